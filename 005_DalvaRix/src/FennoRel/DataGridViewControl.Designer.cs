@@ -1,0 +1,9 @@
+namespace FennoRel
+{
+    partial class DataGridViewControl
+    {
+        #region Component Designer generated code
+
+        #endregion
+    }
+}

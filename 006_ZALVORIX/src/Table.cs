@@ -1,0 +1,75 @@
+using System;
+using System.Collections;
+
+namespace ZALVORIX
+{
+    /// <summary>
+    /// r and c start at -1, so AddRow must come before AddCell. AddRow does not advance r, so the
+    /// caller sets r.
+    /// </summary>
+    public class Table
+    {
+        public ArrayList arTrow = new ArrayList();
+        public ArrayList awidth = new ArrayList();
+        public Cell tmpCell = new Cell();
+
+        public int cols;
+        public int rows;
+        public int c;
+        public int r;
+        public int flag;
+        public int intbl, trrh;
+
+        public Table()
+        {
+            this.Clear();
+        }
+
+        public Cell AddCell()
+        {
+            Cell tc = new Cell();
+            ((ArrayList)arTrow[r]).Add(tc);
+
+            return tc;
+        }
+
+        public void AddRow()
+        {
+            arTrow.Add(new ArrayList());
+        }
+
+        public void Clear()
+        {
+            arTrow.Clear();
+            tmpCell.Clear();
+            awidth.Clear();
+            r = -1;
+            c = -1;
+            flag = 0;
+            intbl = 0;
+            cols = 0;
+            rows = 0;
+
+            trrh = 0;
+        }
+
+        /// <summary>
+        /// Returns the shared placeholder tmpCell when there are no rows or the row is empty.
+        /// Otherwise it indexes directly and throws on an out-of-range row or column.
+        /// </summary>
+        public Cell GetCell(Int32 rr, Int32 cc)
+        {
+            if (rr >= 0 && arTrow.Count <= 0)
+            {
+                return tmpCell;
+            }
+
+            if (cc >= 0 && ((ArrayList)arTrow[rr]).Count <= 0)
+            {
+                return tmpCell;
+            }
+
+            return (Cell)((ArrayList)arTrow[rr])[cc];
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace TickerPlant_MCX_SE
+{
+    /// <summary>
+    /// Download request made of the header and a single Int32 timestamp.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public struct tagInfoFeedMCXSEIndexMasterDownloadReq
+    {
+        public TickerPlant_Common.tagInfoFeedMsgHeader InfoFeedMsgHeader;
+        public Int32 LastUpdateTime;
+    }
+}

@@ -1,0 +1,5 @@
+namespace TickerPlant_RemoteChannel
+{
+    public delegate void ClientTickerRemoteChannelData(byte[] UserId, byte[] UserSessionId, int ConnectionID, byte[] RequestStructure);
+
+}

@@ -1,0 +1,885 @@
+namespace TickerPlant_QueryModule
+{
+    public partial class CFrmStrategyReport
+    {
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            components = new System.ComponentModel.Container();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CFrmStrategyReport));
+            this.m_PanelLabel = new System.Windows.Forms.Panel();
+            this.m_TextBoxLabel = new System.Windows.Forms.TextBox();
+            this.m_PanelBody = new System.Windows.Forms.Panel();
+            this.m_PanelGridView = new System.Windows.Forms.Panel();
+            this.m_dgvGridView = new FennoRel.DataGridViewControl();
+            this.m_PanelHeader = new System.Windows.Forms.Panel();
+            this.m_labelInstType = new System.Windows.Forms.Label();
+            this.m_TPComboBoxInstrument = new FennoRel.CTickerPlantComboBox();
+            this.m_ButtonLinkUnlink = new FennoRel.CTickerPlantButton();
+            this.m_TPComboBoxPortfolio = new FennoRel.CTickerPlantComboBox();
+            this.m_BtnPortfolio = new System.Windows.Forms.Button();
+            this.m_LabelPortfolio = new FennoRel.CTickerPlantLabel();
+            this.m_TextBoxPriceFilter = new FennoRel.CTickerPlantTextBoxStrikePrice();
+            this.m_BtnRelation = new System.Windows.Forms.Button();
+            this.m_TextBoxPercentMovAvg = new FennoRel.CTickerPlantTextBoxStrikePrice();
+            this.m_LabelPercentMovAvg = new FennoRel.CTickerPlantLabel();
+            this.m_TextBoxPercentChange = new FennoRel.CTickerPlantTextBoxStrikePrice();
+            this.m_LabelPercentChange = new FennoRel.CTickerPlantLabel();
+            this.m_BtnMultipleSource = new System.Windows.Forms.Button();
+            this.m_LabelPriceFilter = new FennoRel.CTickerPlantLabel();
+            this.m_TextBoxVolumeFilter = new FennoRel.CTickerPlantTextBoxNumeric();
+            this.m_LabelVolumeFilter = new FennoRel.CTickerPlantLabel();
+            this.m_TextBoxNoOfDays = new FennoRel.CTickerPlantTextBoxNumeric();
+            this.m_LabelNoOfDays = new FennoRel.CTickerPlantLabel();
+            this.m_BtnBuilder = new System.Windows.Forms.Button();
+            this.m_TPComboBoxExchange = new FennoRel.CTickerPlantComboBox();
+            this.m_TPComboBoxCondition = new FennoRel.CTickerPlantComboBox();
+            this.m_BtnApply = new System.Windows.Forms.Button();
+            this.m_LabelCondition = new System.Windows.Forms.Label();
+            this.m_LabelExchange = new System.Windows.Forms.Label();
+            this.m_BtnZoomOut = new System.Windows.Forms.Button();
+            this.m_BtnZoomIn = new System.Windows.Forms.Button();
+            this.m_ContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.m_ToolStripMenuItemPrint = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_ToolStripMenuItemPrintPreview = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_ToolStripMenuItemScrollBars = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_ToolStripMenuItemScrollBarNone = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_ToolStripMenuItemScrollBarHorizontal = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_ToolStripMenuItemScrollBarVertical = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_ToolStripMenuItemScrollBarBoth = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_ToolStripMenuItemVisualSettings = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_ToolStripMenuItemShowHide = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_ToolStripMenuItemHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_ToolStripMenuItemTitle = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_ToolStripMenuItemFloat = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_ToolStripMenuItemLabel = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_ToolStripMenuItemExportExcel = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_ToolStripMenuItemChart = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_ToolStripMenuItemExportToMarketWatch = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_ToolStripMenuItemGetQuote = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_ToolStripMenuItemTimeAndSales = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_ToolStripMenuItemLinkUnlink = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_PanelFooter = new System.Windows.Forms.Panel();
+            this.m_RichTextBoxConfig = new FennoRel.CTickerPlantRichTextBox();
+            this.m_GBPages = new System.Windows.Forms.GroupBox();
+            this.m_BtnFirstPosition = new FennoRel.CTickerPlantButton();
+            this.m_BtnLastPosition = new FennoRel.CTickerPlantButton();
+            this.m_TextBoxCounter = new System.Windows.Forms.TextBox();
+            this.m_BtnPrevious = new FennoRel.CTickerPlantButton();
+            this.m_BtnNext = new FennoRel.CTickerPlantButton();
+            this.m_ToolTip = new System.Windows.Forms.ToolTip(this.components);
+            this.m_ContextMenuStripPortfolio = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.m_MenuItemUserDefined = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_MenuItemPreDefined = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_dataGridViewMktWatch = new System.Windows.Forms.DataGridView();
+            this.m_PanelLabel.SuspendLayout();
+            this.m_PanelBody.SuspendLayout();
+            this.m_PanelGridView.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.m_dgvGridView)).BeginInit();
+            this.m_PanelHeader.SuspendLayout();
+            this.m_ContextMenuStrip.SuspendLayout();
+            this.m_PanelFooter.SuspendLayout();
+            this.m_GBPages.SuspendLayout();
+            this.m_ContextMenuStripPortfolio.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.m_dataGridViewMktWatch)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // m_PanelLabel
+            // 
+            this.m_PanelLabel.Controls.Add(this.m_TextBoxLabel);
+            this.m_PanelLabel.Dock = System.Windows.Forms.DockStyle.Top;
+            this.m_PanelLabel.Location = new System.Drawing.Point(0, 0);
+            this.m_PanelLabel.Name = "m_PanelLabel";
+            this.m_PanelLabel.Size = new System.Drawing.Size(1028, 22);
+            this.m_PanelLabel.TabIndex = 0;
+            // 
+            // m_TextBoxLabel
+            // 
+            this.m_TextBoxLabel.BackColor = System.Drawing.SystemColors.Highlight;
+            this.m_TextBoxLabel.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.m_TextBoxLabel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.m_TextBoxLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_TextBoxLabel.Location = new System.Drawing.Point(0, 0);
+            this.m_TextBoxLabel.Name = "m_TextBoxLabel";
+            this.m_TextBoxLabel.Size = new System.Drawing.Size(1028, 21);
+            this.m_TextBoxLabel.TabIndex = 1;
+            this.m_TextBoxLabel.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.m_TextBoxLabel.TextChanged += new System.EventHandler(this.m_TxtBoxLabel_TextChanged);
+            this.m_TextBoxLabel.KeyDown += new System.Windows.Forms.KeyEventHandler(this.m_TxtBoxLabel_KeyDown);
+            this.m_TextBoxLabel.MouseDown += new System.Windows.Forms.MouseEventHandler(this.m_TxtBoxLabel_MouseDown);
+            this.m_TextBoxLabel.LostFocus += new System.EventHandler(this.m_TxtBoxLabel_LostFocus);
+            // 
+            // m_PanelBody
+            // 
+            this.m_PanelBody.Controls.Add(this.m_PanelGridView);
+            this.m_PanelBody.Controls.Add(this.m_PanelHeader);
+            this.m_PanelBody.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.m_PanelBody.Location = new System.Drawing.Point(0, 22);
+            this.m_PanelBody.Name = "m_PanelBody";
+            this.m_PanelBody.Size = new System.Drawing.Size(1028, 373);
+            this.m_PanelBody.TabIndex = 1;
+            // 
+            // m_PanelGridView
+            // 
+            this.m_PanelGridView.Controls.Add(this.m_dataGridViewMktWatch);
+            this.m_PanelGridView.Controls.Add(this.m_dgvGridView);
+            this.m_PanelGridView.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.m_PanelGridView.Location = new System.Drawing.Point(0, 56);
+            this.m_PanelGridView.Name = "m_PanelGridView";
+            this.m_PanelGridView.Size = new System.Drawing.Size(1028, 317);
+            this.m_PanelGridView.TabIndex = 2;
+            // 
+            // m_dgvGridView
+            // 
+            this.m_dgvGridView.AllowDrop = true;
+            dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Control;
+            dataGridViewCellStyle1.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle1.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle1.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.m_dgvGridView.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
+            this.m_dgvGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle2.BackColor = System.Drawing.SystemColors.Window;
+            dataGridViewCellStyle2.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle2.ForeColor = System.Drawing.SystemColors.ControlText;
+            dataGridViewCellStyle2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+            this.m_dgvGridView.DefaultCellStyle = dataGridViewCellStyle2;
+            this.m_dgvGridView.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.m_dgvGridView.EnableHeadersVisualStyles = false;
+            this.m_dgvGridView.Location = new System.Drawing.Point(0, 0);
+            this.m_dgvGridView.Name = "m_dgvGridView";
+            dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle3.BackColor = System.Drawing.SystemColors.Control;
+            dataGridViewCellStyle3.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle3.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle3.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle3.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle3.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.m_dgvGridView.RowHeadersDefaultCellStyle = dataGridViewCellStyle3;
+            this.m_dgvGridView.Size = new System.Drawing.Size(1028, 317);
+            this.m_dgvGridView.TabIndex = 0;
+            this.m_dgvGridView.TabStop = false;
+            this.m_dgvGridView.MouseDown += new System.Windows.Forms.MouseEventHandler(this.m_dgvGridView_MouseDown);
+            this.m_dgvGridView.MouseMove += new System.Windows.Forms.MouseEventHandler(this.m_dgvGridView_MouseMove);
+            this.m_dgvGridView.DoubleClick += new System.EventHandler(this.m_dgvGridView_DoubleClick);
+            this.m_dgvGridView.ColumnDisplayIndexChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.m_dgvGridView_ColumnDisplayIndexChanged);
+            this.m_dgvGridView.MouseUp += new System.Windows.Forms.MouseEventHandler(this.m_dgvGridView_MouseUp);
+            this.m_dgvGridView.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.m_dgvGridView_CellClick);
+            this.m_dgvGridView.DragEnter += new System.Windows.Forms.DragEventHandler(this.m_dgvGridView_DragEnter);
+            this.m_dgvGridView.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.m_dgvGridView_KeyPress);
+            this.m_dgvGridView.ColumnWidthChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.m_dgvGridView_ColumnWidthChanged);
+            // 
+            // m_PanelHeader
+            // 
+            this.m_PanelHeader.Controls.Add(this.m_labelInstType);
+            this.m_PanelHeader.Controls.Add(this.m_TPComboBoxInstrument);
+            this.m_PanelHeader.Controls.Add(this.m_ButtonLinkUnlink);
+            this.m_PanelHeader.Controls.Add(this.m_TPComboBoxPortfolio);
+            this.m_PanelHeader.Controls.Add(this.m_BtnPortfolio);
+            this.m_PanelHeader.Controls.Add(this.m_LabelPortfolio);
+            this.m_PanelHeader.Controls.Add(this.m_TextBoxPriceFilter);
+            this.m_PanelHeader.Controls.Add(this.m_BtnRelation);
+            this.m_PanelHeader.Controls.Add(this.m_TextBoxPercentMovAvg);
+            this.m_PanelHeader.Controls.Add(this.m_LabelPercentMovAvg);
+            this.m_PanelHeader.Controls.Add(this.m_TextBoxPercentChange);
+            this.m_PanelHeader.Controls.Add(this.m_LabelPercentChange);
+            this.m_PanelHeader.Controls.Add(this.m_BtnMultipleSource);
+            this.m_PanelHeader.Controls.Add(this.m_LabelPriceFilter);
+            this.m_PanelHeader.Controls.Add(this.m_TextBoxVolumeFilter);
+            this.m_PanelHeader.Controls.Add(this.m_LabelVolumeFilter);
+            this.m_PanelHeader.Controls.Add(this.m_TextBoxNoOfDays);
+            this.m_PanelHeader.Controls.Add(this.m_LabelNoOfDays);
+            this.m_PanelHeader.Controls.Add(this.m_BtnBuilder);
+            this.m_PanelHeader.Controls.Add(this.m_TPComboBoxExchange);
+            this.m_PanelHeader.Controls.Add(this.m_TPComboBoxCondition);
+            this.m_PanelHeader.Controls.Add(this.m_BtnApply);
+            this.m_PanelHeader.Controls.Add(this.m_LabelCondition);
+            this.m_PanelHeader.Controls.Add(this.m_LabelExchange);
+            this.m_PanelHeader.Controls.Add(this.m_BtnZoomOut);
+            this.m_PanelHeader.Controls.Add(this.m_BtnZoomIn);
+            this.m_PanelHeader.Dock = System.Windows.Forms.DockStyle.Top;
+            this.m_PanelHeader.Location = new System.Drawing.Point(0, 0);
+            this.m_PanelHeader.Name = "m_PanelHeader";
+            this.m_PanelHeader.Size = new System.Drawing.Size(1028, 56);
+            this.m_PanelHeader.TabIndex = 0;
+            this.m_PanelHeader.MouseUp += new System.Windows.Forms.MouseEventHandler(this.m_PanelHeader_MouseUp);
+            // 
+            // m_labelInstType
+            // 
+            this.m_labelInstType.AutoSize = true;
+            this.m_labelInstType.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_labelInstType.Location = new System.Drawing.Point(198, 10);
+            this.m_labelInstType.Name = "m_labelInstType";
+            this.m_labelInstType.Size = new System.Drawing.Size(54, 13);
+            this.m_labelInstType.TabIndex = 87;
+            this.m_labelInstType.Text = "Inst.Type";
+            // 
+            // m_TPComboBoxInstrument
+            // 
+            this.m_TPComboBoxInstrument.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.m_TPComboBoxInstrument.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.m_TPComboBoxInstrument.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.m_TPComboBoxInstrument.Font = new System.Drawing.Font("Tahoma", 8.25F);
+            this.m_TPComboBoxInstrument.ForeColor = System.Drawing.SystemColors.WindowText;
+            this.m_TPComboBoxInstrument.FormattingEnabled = true;
+            this.m_TPComboBoxInstrument.Location = new System.Drawing.Point(253, 6);
+            this.m_TPComboBoxInstrument.Name = "m_TPComboBoxInstrument";
+            this.m_TPComboBoxInstrument.Size = new System.Drawing.Size(QUERY_MODULE_CONDITION_COMBO_X, 21);
+            this.m_TPComboBoxInstrument.TabIndex = 86;
+            // 
+            // m_ButtonLinkUnlink
+            // 
+            this.m_ButtonLinkUnlink.BackColor = System.Drawing.SystemColors.ButtonFace;
+            this.m_ButtonLinkUnlink.BackgroundImage = global::TickerPlant_QueryModule.Properties.Resources.Link;
+            this.m_ButtonLinkUnlink.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.m_ButtonLinkUnlink.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.m_ButtonLinkUnlink.Location = new System.Drawing.Point(QUERY_MODULE_RELATION_BUTTON_X, 4);
+            this.m_ButtonLinkUnlink.Name = "m_ButtonLinkUnlink";
+            this.m_ButtonLinkUnlink.Size = new System.Drawing.Size(29, 23);
+            this.m_ButtonLinkUnlink.TabIndex = 10;
+            this.m_ButtonLinkUnlink.UseVisualStyleBackColor = true;
+            this.m_ButtonLinkUnlink.Click += new System.EventHandler(this.m_ButtonLinkUnlink_Click);
+            // 
+            // m_TPComboBoxPortfolio
+            // 
+            this.m_TPComboBoxPortfolio.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.m_TPComboBoxPortfolio.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.m_TPComboBoxPortfolio.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.m_TPComboBoxPortfolio.Font = new System.Drawing.Font("Tahoma", 8.25F);
+            this.m_TPComboBoxPortfolio.ForeColor = System.Drawing.SystemColors.WindowText;
+            this.m_TPComboBoxPortfolio.FormattingEnabled = true;
+            this.m_TPComboBoxPortfolio.Location = new System.Drawing.Point(581, 30);
+            this.m_TPComboBoxPortfolio.Name = "m_TPComboBoxPortfolio";
+            this.m_TPComboBoxPortfolio.Size = new System.Drawing.Size(124, 21);
+            this.m_TPComboBoxPortfolio.TabIndex = 15;
+            this.m_TPComboBoxPortfolio.MouseEnter += new System.EventHandler(this.m_TPComboBoxPortfolio_Click);
+            // 
+            // m_BtnPortfolio
+            // 
+            this.m_BtnPortfolio.BackColor = System.Drawing.SystemColors.Info;
+            this.m_BtnPortfolio.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+            this.m_BtnPortfolio.Image = global::TickerPlant_QueryModule.Properties.Resources.buttonDown;
+            this.m_BtnPortfolio.Location = new System.Drawing.Point(518, 31);
+            this.m_BtnPortfolio.Name = "m_BtnPortfolio";
+            this.m_BtnPortfolio.Size = new System.Drawing.Size(18, 18);
+            this.m_BtnPortfolio.TabIndex = 14;
+            this.m_BtnPortfolio.UseVisualStyleBackColor = false;
+            this.m_BtnPortfolio.MouseClick += new System.Windows.Forms.MouseEventHandler(this.m_BtnPortfolio_MouseClick);
+            // 
+            // m_LabelPortfolio
+            // 
+            this.m_LabelPortfolio.AutoSize = true;
+            this.m_LabelPortfolio.BackColor = System.Drawing.SystemColors.ActiveBorder;
+            this.m_LabelPortfolio.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.m_LabelPortfolio.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_LabelPortfolio.Location = new System.Drawing.Point(535, 33);
+            this.m_LabelPortfolio.Name = "m_LabelPortfolio";
+            this.m_LabelPortfolio.Size = new System.Drawing.Size(47, 13);
+            this.m_LabelPortfolio.TabIndex = 85;
+            this.m_LabelPortfolio.Text = "Portfolio";
+            // 
+            // m_TextBoxPriceFilter
+            // 
+            this.m_TextBoxPriceFilter.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.m_TextBoxPriceFilter.Font = new System.Drawing.Font("Tahoma", 8.25F);
+            this.m_TextBoxPriceFilter.Location = new System.Drawing.Point(130, 30);
+            this.m_TextBoxPriceFilter.MaxLength = 9;
+            this.m_TextBoxPriceFilter.Name = "m_TextBoxPriceFilter";
+            this.m_TextBoxPriceFilter.Size = new System.Drawing.Size(67, 21);
+            this.m_TextBoxPriceFilter.TabIndex = 11;
+            // 
+            // m_BtnRelation
+            // 
+            this.m_BtnRelation.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_BtnRelation.Location = new System.Drawing.Point(713, 4);
+            this.m_BtnRelation.Name = "m_BtnRelation";
+            this.m_BtnRelation.Size = new System.Drawing.Size(54, 23);
+            this.m_BtnRelation.TabIndex = 8;
+            this.m_BtnRelation.Text = "Relation";
+            this.m_ToolTip.SetToolTip(this.m_BtnRelation, "Report Relation");
+            this.m_BtnRelation.UseVisualStyleBackColor = true;
+            this.m_BtnRelation.Click += new System.EventHandler(this.m_BtnRelation_Click);
+            // 
+            // m_TextBoxPercentMovAvg
+            // 
+            this.m_TextBoxPercentMovAvg.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.m_TextBoxPercentMovAvg.Font = new System.Drawing.Font("Tahoma", 8.25F);
+            this.m_TextBoxPercentMovAvg.Location = new System.Drawing.Point(618, 30);
+            this.m_TextBoxPercentMovAvg.MaxLength = 8;
+            this.m_TextBoxPercentMovAvg.Name = "m_TextBoxPercentMovAvg";
+            this.m_TextBoxPercentMovAvg.Size = new System.Drawing.Size(70, 21);
+            this.m_TextBoxPercentMovAvg.TabIndex = 13;
+            // 
+            // m_LabelPercentMovAvg
+            // 
+            this.m_LabelPercentMovAvg.AutoSize = true;
+            this.m_LabelPercentMovAvg.BackColor = System.Drawing.SystemColors.ActiveBorder;
+            this.m_LabelPercentMovAvg.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.m_LabelPercentMovAvg.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_LabelPercentMovAvg.Location = new System.Drawing.Point(515, 33);
+            this.m_LabelPercentMovAvg.Name = "m_LabelPercentMovAvg";
+            this.m_LabelPercentMovAvg.Size = new System.Drawing.Size(103, 13);
+            this.m_LabelPercentMovAvg.TabIndex = 60;
+            this.m_LabelPercentMovAvg.Text = "%Chg(MovAvg) >=";
+            // 
+            // m_TextBoxPercentChange
+            // 
+            this.m_TextBoxPercentChange.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.m_TextBoxPercentChange.Font = new System.Drawing.Font("Tahoma", 8.25F);
+            this.m_TextBoxPercentChange.Location = new System.Drawing.Point(444, 30);
+            this.m_TextBoxPercentChange.MaxLength = 8;
+            this.m_TextBoxPercentChange.Name = "m_TextBoxPercentChange";
+            this.m_TextBoxPercentChange.Size = new System.Drawing.Size(70, 21);
+            this.m_TextBoxPercentChange.TabIndex = 13;
+            // 
+            // m_LabelPercentChange
+            // 
+            this.m_LabelPercentChange.AutoSize = true;
+            this.m_LabelPercentChange.BackColor = System.Drawing.SystemColors.ActiveBorder;
+            this.m_LabelPercentChange.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.m_LabelPercentChange.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_LabelPercentChange.Location = new System.Drawing.Point(383, 33);
+            this.m_LabelPercentChange.Name = "m_LabelPercentChange";
+            this.m_LabelPercentChange.Size = new System.Drawing.Size(59, 13);
+            this.m_LabelPercentChange.TabIndex = 84;
+            this.m_LabelPercentChange.Text = "% Chg >=";
+            // 
+            // m_BtnMultipleSource
+            // 
+            this.m_BtnMultipleSource.BackColor = System.Drawing.SystemColors.Info;
+            this.m_BtnMultipleSource.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+            this.m_BtnMultipleSource.Location = new System.Drawing.Point(4, 7);
+            this.m_BtnMultipleSource.Name = "m_BtnMultipleSource";
+            this.m_BtnMultipleSource.Size = new System.Drawing.Size(18, 18);
+            this.m_BtnMultipleSource.TabIndex = 1;
+            this.m_BtnMultipleSource.UseVisualStyleBackColor = false;
+            this.m_BtnMultipleSource.Click += new System.EventHandler(this.m_BtnMultipleSource_Click);
+            // 
+            // m_LabelPriceFilter
+            // 
+            this.m_LabelPriceFilter.AutoSize = true;
+            this.m_LabelPriceFilter.BackColor = System.Drawing.SystemColors.ActiveBorder;
+            this.m_LabelPriceFilter.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.m_LabelPriceFilter.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_LabelPriceFilter.Location = new System.Drawing.Point(89, 33);
+            this.m_LabelPriceFilter.Name = "m_LabelPriceFilter";
+            this.m_LabelPriceFilter.Size = new System.Drawing.Size(43, 13);
+            this.m_LabelPriceFilter.TabIndex = 16;
+            this.m_LabelPriceFilter.Text = "LTP >=";
+            // 
+            // m_TextBoxVolumeFilter
+            // 
+            this.m_TextBoxVolumeFilter.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.m_TextBoxVolumeFilter.Font = new System.Drawing.Font("Tahoma", 8.25F);
+            this.m_TextBoxVolumeFilter.Location = new System.Drawing.Point(260, 30);
+            this.m_TextBoxVolumeFilter.MaxLength = 9;
+            this.m_TextBoxVolumeFilter.Name = "m_TextBoxVolumeFilter";
+            this.m_TextBoxVolumeFilter.Size = new System.Drawing.Size(QUERY_MODULE_CONDITION_COMBO_X, 21);
+            this.m_TextBoxVolumeFilter.TabIndex = 12;
+            // 
+            // m_LabelVolumeFilter
+            // 
+            this.m_LabelVolumeFilter.AutoSize = true;
+            this.m_LabelVolumeFilter.BackColor = System.Drawing.SystemColors.ActiveBorder;
+            this.m_LabelVolumeFilter.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.m_LabelVolumeFilter.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_LabelVolumeFilter.Location = new System.Drawing.Point(212, 33);
+            this.m_LabelVolumeFilter.Name = "m_LabelVolumeFilter";
+            this.m_LabelVolumeFilter.Size = new System.Drawing.Size(44, 13);
+            this.m_LabelVolumeFilter.TabIndex = 15;
+            this.m_LabelVolumeFilter.Text = "Vol. >=";
+            // 
+            // m_TextBoxNoOfDays
+            // 
+            this.m_TextBoxNoOfDays.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.m_TextBoxNoOfDays.Font = new System.Drawing.Font("Tahoma", 8.25F);
+            this.m_TextBoxNoOfDays.Location = new System.Drawing.Point(586, 5);
+            this.m_TextBoxNoOfDays.MaxLength = 3;
+            this.m_TextBoxNoOfDays.Name = "m_TextBoxNoOfDays";
+            this.m_TextBoxNoOfDays.Size = new System.Drawing.Size(70, 21);
+            this.m_TextBoxNoOfDays.TabIndex = 6;
+            this.m_TextBoxNoOfDays.TextChanged += new System.EventHandler(this.m_TextBoxNoOfDays_TextChanged);
+            // 
+            // m_LabelNoOfDays
+            // 
+            this.m_LabelNoOfDays.AutoSize = true;
+            this.m_LabelNoOfDays.BackColor = System.Drawing.SystemColors.ActiveBorder;
+            this.m_LabelNoOfDays.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.m_LabelNoOfDays.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_LabelNoOfDays.Location = new System.Drawing.Point(514, 9);
+            this.m_LabelNoOfDays.Name = "m_LabelNoOfDays";
+            this.m_LabelNoOfDays.Size = new System.Drawing.Size(67, 13);
+            this.m_LabelNoOfDays.TabIndex = 13;
+            this.m_LabelNoOfDays.Text = "No. of Days ";
+            // 
+            // m_BtnBuilder
+            // 
+            this.m_BtnBuilder.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_BtnBuilder.Location = new System.Drawing.Point(772, 4);
+            this.m_BtnBuilder.Name = "m_BtnBuilder";
+            this.m_BtnBuilder.Size = new System.Drawing.Size(47, 23);
+            this.m_BtnBuilder.TabIndex = 9;
+            this.m_BtnBuilder.Text = "Builder";
+            this.m_ToolTip.SetToolTip(this.m_BtnBuilder, "Report Builder");
+            this.m_BtnBuilder.UseVisualStyleBackColor = true;
+            this.m_BtnBuilder.Click += new System.EventHandler(this.m_BtnBuilder_Click);
+            // 
+            // m_TPComboBoxExchange
+            // 
+            this.m_TPComboBoxExchange.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.m_TPComboBoxExchange.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.m_TPComboBoxExchange.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.m_TPComboBoxExchange.Font = new System.Drawing.Font("Tahoma", 8.25F);
+            this.m_TPComboBoxExchange.ForeColor = System.Drawing.SystemColors.WindowText;
+            this.m_TPComboBoxExchange.FormattingEnabled = true;
+            this.m_TPComboBoxExchange.Location = new System.Drawing.Point(126, 5);
+            this.m_TPComboBoxExchange.Name = "m_TPComboBoxExchange";
+            this.m_TPComboBoxExchange.Size = new System.Drawing.Size(70, 21);
+            this.m_TPComboBoxExchange.TabIndex = 4;
+            this.m_TPComboBoxExchange.SelectedIndexChanged += new System.EventHandler(this.m_TPComboBoxExchange_SelectedIndexChanged);
+            // 
+            // m_TPComboBoxCondition
+            // 
+            this.m_TPComboBoxCondition.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.m_TPComboBoxCondition.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.m_TPComboBoxCondition.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.m_TPComboBoxCondition.DropDownWidth = 213;
+            this.m_TPComboBoxCondition.Font = new System.Drawing.Font("Tahoma", 8.25F);
+            this.m_TPComboBoxCondition.ForeColor = System.Drawing.SystemColors.WindowText;
+            this.m_TPComboBoxCondition.FormattingEnabled = true;
+            this.m_TPComboBoxCondition.Location = new System.Drawing.Point(409, 5);
+            this.m_TPComboBoxCondition.Name = "m_TPComboBoxCondition";
+            this.m_TPComboBoxCondition.Size = new System.Drawing.Size(QUERY_MODULE_CONDITION_COMBO_X, 21);
+            this.m_TPComboBoxCondition.TabIndex = 5;
+            this.m_TPComboBoxCondition.SelectedIndexChanged += new System.EventHandler(this.m_TPComboBoxCondition_SelectedIndexChanged);
+            this.m_TPComboBoxCondition.MouseEnter += new System.EventHandler(this.m_TPComboBoxCondition_MouseEnter);
+            // 
+            // m_BtnApply
+            // 
+            this.m_BtnApply.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_BtnApply.Location = new System.Drawing.Point(661, 4);
+            this.m_BtnApply.Name = "m_BtnApply";
+            this.m_BtnApply.Size = new System.Drawing.Size(48, 23);
+            this.m_BtnApply.TabIndex = 7;
+            this.m_BtnApply.Text = " Apply";
+            this.m_ToolTip.SetToolTip(this.m_BtnApply, "Apply");
+            this.m_BtnApply.UseVisualStyleBackColor = true;
+            this.m_BtnApply.Click += new System.EventHandler(this.m_BtnApply_Click);
+            // 
+            // m_LabelCondition
+            // 
+            this.m_LabelCondition.AutoSize = true;
+            this.m_LabelCondition.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_LabelCondition.Location = new System.Drawing.Point(QUERY_MODULE_CONDITION_STRATEGY_REPORT_COMBO_X, 9);
+            this.m_LabelCondition.Name = "m_LabelCondition";
+            this.m_LabelCondition.Size = new System.Drawing.Size(52, 13);
+            this.m_LabelCondition.TabIndex = 11;
+            this.m_LabelCondition.Text = "Condition";
+            this.m_LabelCondition.Click += new System.EventHandler(this.m_LabelCondition_Click);
+            // 
+            // m_LabelExchange
+            // 
+            this.m_LabelExchange.AutoSize = true;
+            this.m_LabelExchange.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_LabelExchange.Location = new System.Drawing.Point(91, 9);
+            this.m_LabelExchange.Name = "m_LabelExchange";
+            this.m_LabelExchange.Size = new System.Drawing.Size(34, 13);
+            this.m_LabelExchange.TabIndex = 8;
+            this.m_LabelExchange.Text = "Exch.";
+            // 
+            // m_BtnZoomOut
+            // 
+            this.m_BtnZoomOut.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_BtnZoomOut.Location = new System.Drawing.Point(56, 4);
+            this.m_BtnZoomOut.Name = "m_BtnZoomOut";
+            this.m_BtnZoomOut.Size = new System.Drawing.Size(30, 23);
+            this.m_BtnZoomOut.TabIndex = 3;
+            this.m_BtnZoomOut.Text = "A-";
+            this.m_BtnZoomOut.UseVisualStyleBackColor = true;
+            this.m_BtnZoomOut.Click += new System.EventHandler(this.m_BtnZoomOut_Click);
+            // 
+            // m_BtnZoomIn
+            // 
+            this.m_BtnZoomIn.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_BtnZoomIn.Location = new System.Drawing.Point(24, 4);
+            this.m_BtnZoomIn.Name = "m_BtnZoomIn";
+            this.m_BtnZoomIn.Size = new System.Drawing.Size(30, 23);
+            this.m_BtnZoomIn.TabIndex = 2;
+            this.m_BtnZoomIn.Text = "A+";
+            this.m_BtnZoomIn.UseVisualStyleBackColor = true;
+            this.m_BtnZoomIn.Click += new System.EventHandler(this.m_BtnZoomIn_Click);
+            // 
+            // m_ContextMenuStrip
+            // 
+            this.m_ContextMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.m_ToolStripMenuItemPrint,
+            this.m_ToolStripMenuItemPrintPreview,
+            this.m_ToolStripMenuItemScrollBars,
+            this.m_ToolStripMenuItemVisualSettings,
+            this.m_ToolStripMenuItemShowHide,
+            this.m_ToolStripMenuItemExportExcel,
+            this.m_ToolStripMenuItemChart,
+            this.m_ToolStripMenuItemExportToMarketWatch,
+            this.m_ToolStripMenuItemGetQuote,
+            this.m_ToolStripMenuItemTimeAndSales,
+            this.m_ToolStripMenuItemLinkUnlink});
+            this.m_ContextMenuStrip.Name = "m_ContextMenuStrip";
+            this.m_ContextMenuStrip.Size = new System.Drawing.Size(201, 246);
+            this.m_ContextMenuStrip.Opening += new System.ComponentModel.CancelEventHandler(this.m_ContextMenuStrip_Opening);
+            // 
+            // m_ToolStripMenuItemPrint
+            // 
+            this.m_ToolStripMenuItemPrint.Name = "m_ToolStripMenuItemPrint";
+            this.m_ToolStripMenuItemPrint.Size = new System.Drawing.Size(QUERY_MODULE_PERFORMANCE_MAX_NO_OF_DAYS, 22);
+            this.m_ToolStripMenuItemPrint.Text = "Print";
+            this.m_ToolStripMenuItemPrint.Click += new System.EventHandler(this.m_ToolStripMenuItemPrint_Click);
+            // 
+            // m_ToolStripMenuItemPrintPreview
+            // 
+            this.m_ToolStripMenuItemPrintPreview.Name = "m_ToolStripMenuItemPrintPreview";
+            this.m_ToolStripMenuItemPrintPreview.Size = new System.Drawing.Size(QUERY_MODULE_PERFORMANCE_MAX_NO_OF_DAYS, 22);
+            this.m_ToolStripMenuItemPrintPreview.Text = "Print Preview";
+            this.m_ToolStripMenuItemPrintPreview.Click += new System.EventHandler(this.m_ToolStripMenuItemPrintPreview_Click);
+            // 
+            // m_ToolStripMenuItemScrollBars
+            // 
+            this.m_ToolStripMenuItemScrollBars.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.m_ToolStripMenuItemScrollBarNone,
+            this.m_ToolStripMenuItemScrollBarHorizontal,
+            this.m_ToolStripMenuItemScrollBarVertical,
+            this.m_ToolStripMenuItemScrollBarBoth});
+            this.m_ToolStripMenuItemScrollBars.Name = "m_ToolStripMenuItemScrollBars";
+            this.m_ToolStripMenuItemScrollBars.Size = new System.Drawing.Size(QUERY_MODULE_PERFORMANCE_MAX_NO_OF_DAYS, 22);
+            this.m_ToolStripMenuItemScrollBars.Text = "ScrollBars";
+            // 
+            // m_ToolStripMenuItemScrollBarNone
+            // 
+            this.m_ToolStripMenuItemScrollBarNone.Name = "m_ToolStripMenuItemScrollBarNone";
+            this.m_ToolStripMenuItemScrollBarNone.Size = new System.Drawing.Size(133, 22);
+            this.m_ToolStripMenuItemScrollBarNone.Text = "None";
+            this.m_ToolStripMenuItemScrollBarNone.Click += new System.EventHandler(this.m_ToolStripMenuItemScrollBarNone_Click);
+            // 
+            // m_ToolStripMenuItemScrollBarHorizontal
+            // 
+            this.m_ToolStripMenuItemScrollBarHorizontal.Name = "m_ToolStripMenuItemScrollBarHorizontal";
+            this.m_ToolStripMenuItemScrollBarHorizontal.Size = new System.Drawing.Size(133, 22);
+            this.m_ToolStripMenuItemScrollBarHorizontal.Text = "Horizontal";
+            this.m_ToolStripMenuItemScrollBarHorizontal.Click += new System.EventHandler(this.m_ToolStripMenuItemScrollBarHorizontal_Click);
+            // 
+            // m_ToolStripMenuItemScrollBarVertical
+            // 
+            this.m_ToolStripMenuItemScrollBarVertical.Name = "m_ToolStripMenuItemScrollBarVertical";
+            this.m_ToolStripMenuItemScrollBarVertical.Size = new System.Drawing.Size(133, 22);
+            this.m_ToolStripMenuItemScrollBarVertical.Text = "Vertical";
+            this.m_ToolStripMenuItemScrollBarVertical.Click += new System.EventHandler(this.m_ToolStripMenuItemScrollBarVertical_Click);
+            // 
+            // m_ToolStripMenuItemScrollBarBoth
+            // 
+            this.m_ToolStripMenuItemScrollBarBoth.Name = "m_ToolStripMenuItemScrollBarBoth";
+            this.m_ToolStripMenuItemScrollBarBoth.Size = new System.Drawing.Size(133, 22);
+            this.m_ToolStripMenuItemScrollBarBoth.Text = "Both";
+            this.m_ToolStripMenuItemScrollBarBoth.Click += new System.EventHandler(this.m_ToolStripMenuItemScrollBarBoth_Click);
+            // 
+            // m_ToolStripMenuItemVisualSettings
+            // 
+            this.m_ToolStripMenuItemVisualSettings.Name = "m_ToolStripMenuItemVisualSettings";
+            this.m_ToolStripMenuItemVisualSettings.Size = new System.Drawing.Size(QUERY_MODULE_PERFORMANCE_MAX_NO_OF_DAYS, 22);
+            this.m_ToolStripMenuItemVisualSettings.Text = "Visual Settings";
+            this.m_ToolStripMenuItemVisualSettings.Click += new System.EventHandler(this.m_ToolStripMenuItemVisualSettings_Click);
+            // 
+            // m_ToolStripMenuItemShowHide
+            // 
+            this.m_ToolStripMenuItemShowHide.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.m_ToolStripMenuItemHeader,
+            this.m_ToolStripMenuItemTitle,
+            this.m_ToolStripMenuItemFloat,
+            this.m_ToolStripMenuItemLabel});
+            this.m_ToolStripMenuItemShowHide.Name = "m_ToolStripMenuItemShowHide";
+            this.m_ToolStripMenuItemShowHide.Size = new System.Drawing.Size(QUERY_MODULE_PERFORMANCE_MAX_NO_OF_DAYS, 22);
+            this.m_ToolStripMenuItemShowHide.Text = "Show/Hide";
+            // 
+            // m_ToolStripMenuItemHeader
+            // 
+            this.m_ToolStripMenuItemHeader.Checked = true;
+            this.m_ToolStripMenuItemHeader.CheckOnClick = true;
+            this.m_ToolStripMenuItemHeader.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.m_ToolStripMenuItemHeader.Name = "m_ToolStripMenuItemHeader";
+            this.m_ToolStripMenuItemHeader.Size = new System.Drawing.Size(120, 22);
+            this.m_ToolStripMenuItemHeader.Text = "Header";
+            this.m_ToolStripMenuItemHeader.CheckedChanged += new System.EventHandler(this.m_ToolStripMenuItemHeader_CheckedChanged);
+            // 
+            // m_ToolStripMenuItemTitle
+            // 
+            this.m_ToolStripMenuItemTitle.Checked = true;
+            this.m_ToolStripMenuItemTitle.CheckOnClick = true;
+            this.m_ToolStripMenuItemTitle.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.m_ToolStripMenuItemTitle.Name = "m_ToolStripMenuItemTitle";
+            this.m_ToolStripMenuItemTitle.Size = new System.Drawing.Size(120, 22);
+            this.m_ToolStripMenuItemTitle.Text = "Title";
+            this.m_ToolStripMenuItemTitle.CheckedChanged += new System.EventHandler(this.m_ToolStripMenuItemTitle_CheckedChanged);
+            // 
+            // m_ToolStripMenuItemFloat
+            // 
+            this.m_ToolStripMenuItemFloat.CheckOnClick = true;
+            this.m_ToolStripMenuItemFloat.Name = "m_ToolStripMenuItemFloat";
+            this.m_ToolStripMenuItemFloat.Size = new System.Drawing.Size(120, 22);
+            this.m_ToolStripMenuItemFloat.Text = "Float";
+            this.m_ToolStripMenuItemFloat.CheckedChanged += new System.EventHandler(this.m_ToolStripMenuItemFloat_CheckedChanged);
+            // 
+            // m_ToolStripMenuItemLabel
+            // 
+            this.m_ToolStripMenuItemLabel.Checked = true;
+            this.m_ToolStripMenuItemLabel.CheckOnClick = true;
+            this.m_ToolStripMenuItemLabel.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.m_ToolStripMenuItemLabel.Name = "m_ToolStripMenuItemLabel";
+            this.m_ToolStripMenuItemLabel.Size = new System.Drawing.Size(120, 22);
+            this.m_ToolStripMenuItemLabel.Text = "Label";
+            this.m_ToolStripMenuItemLabel.CheckedChanged += new System.EventHandler(this.m_ToolStripMenuItemLabel_CheckedChanged);
+            // 
+            // m_ToolStripMenuItemExportExcel
+            // 
+            this.m_ToolStripMenuItemExportExcel.Name = "m_ToolStripMenuItemExportExcel";
+            this.m_ToolStripMenuItemExportExcel.Size = new System.Drawing.Size(QUERY_MODULE_PERFORMANCE_MAX_NO_OF_DAYS, 22);
+            this.m_ToolStripMenuItemExportExcel.Text = "Export Excel";
+            this.m_ToolStripMenuItemExportExcel.Click += new System.EventHandler(this.m_ToolStripMenuItemExportExcel_Click);
+            // 
+            // m_ToolStripMenuItemChart
+            // 
+            this.m_ToolStripMenuItemChart.Name = "m_ToolStripMenuItemChart";
+            this.m_ToolStripMenuItemChart.ShortcutKeys = System.Windows.Forms.Keys.F6;
+            this.m_ToolStripMenuItemChart.Size = new System.Drawing.Size(QUERY_MODULE_PERFORMANCE_MAX_NO_OF_DAYS, 22);
+            this.m_ToolStripMenuItemChart.Text = "Chart";
+            this.m_ToolStripMenuItemChart.Click += new System.EventHandler(this.m_ToolStripMenuItemChart_Click);
+            // 
+            // m_ToolStripMenuItemExportToMarketWatch
+            // 
+            this.m_ToolStripMenuItemExportToMarketWatch.Name = "m_ToolStripMenuItemExportToMarketWatch";
+            this.m_ToolStripMenuItemExportToMarketWatch.ShowShortcutKeys = false;
+            this.m_ToolStripMenuItemExportToMarketWatch.Size = new System.Drawing.Size(QUERY_MODULE_PERFORMANCE_MAX_NO_OF_DAYS, 22);
+            this.m_ToolStripMenuItemExportToMarketWatch.Text = "Export To MarketWatch";
+            this.m_ToolStripMenuItemExportToMarketWatch.Click += new System.EventHandler(this.m_ToolStripMenuItemExportToMarketWatch_Click);
+            // 
+            // m_ToolStripMenuItemGetQuote
+            // 
+            this.m_ToolStripMenuItemGetQuote.Name = "m_ToolStripMenuItemGetQuote";
+            this.m_ToolStripMenuItemGetQuote.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.Shift) 
+            | System.Windows.Forms.Keys.H)));
+            this.m_ToolStripMenuItemGetQuote.Size = new System.Drawing.Size(QUERY_MODULE_PERFORMANCE_MAX_NO_OF_DAYS, 22);
+            this.m_ToolStripMenuItemGetQuote.Text = "Get Quote";
+            this.m_ToolStripMenuItemGetQuote.Click += new System.EventHandler(this.m_ToolStripMenuItemGetQuote_Click);
+            // 
+            // m_ToolStripMenuItemTimeAndSales
+            // 
+            this.m_ToolStripMenuItemTimeAndSales.Name = "m_ToolStripMenuItemTimeAndSales";
+            this.m_ToolStripMenuItemTimeAndSales.ShortcutKeys = System.Windows.Forms.Keys.F2;
+            this.m_ToolStripMenuItemTimeAndSales.Size = new System.Drawing.Size(QUERY_MODULE_PERFORMANCE_MAX_NO_OF_DAYS, 22);
+            this.m_ToolStripMenuItemTimeAndSales.Text = "Time And Sales";
+            this.m_ToolStripMenuItemTimeAndSales.Click += new System.EventHandler(this.m_ToolStripMenuItemTimeAndSales_Click);
+            // 
+            // m_ToolStripMenuItemLinkUnlink
+            // 
+            this.m_ToolStripMenuItemLinkUnlink.Name = "m_ToolStripMenuItemLinkUnlink";
+            this.m_ToolStripMenuItemLinkUnlink.Size = new System.Drawing.Size(QUERY_MODULE_PERFORMANCE_MAX_NO_OF_DAYS, 22);
+            this.m_ToolStripMenuItemLinkUnlink.Text = "Link";
+            this.m_ToolStripMenuItemLinkUnlink.Click += new System.EventHandler(this.m_ToolStripMenuItemLinkUnlink_Click);
+            // 
+            // m_PanelFooter
+            // 
+            this.m_PanelFooter.BackColor = System.Drawing.SystemColors.ActiveBorder;
+            this.m_PanelFooter.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.m_PanelFooter.Controls.Add(this.m_RichTextBoxConfig);
+            this.m_PanelFooter.Controls.Add(this.m_GBPages);
+            this.m_PanelFooter.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.m_PanelFooter.Location = new System.Drawing.Point(0, 395);
+            this.m_PanelFooter.Name = "m_PanelFooter";
+            this.m_PanelFooter.Size = new System.Drawing.Size(1028, 27);
+            this.m_PanelFooter.TabIndex = 17;
+            // 
+            // m_RichTextBoxConfig
+            // 
+            this.m_RichTextBoxConfig.BackColor = System.Drawing.SystemColors.ActiveBorder;
+            this.m_RichTextBoxConfig.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.m_RichTextBoxConfig.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.m_RichTextBoxConfig.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_RichTextBoxConfig.Location = new System.Drawing.Point(0, 0);
+            this.m_RichTextBoxConfig.Multiline = false;
+            this.m_RichTextBoxConfig.Name = "m_RichTextBoxConfig";
+            this.m_RichTextBoxConfig.ReadOnly = true;
+            this.m_RichTextBoxConfig.Size = new System.Drawing.Size(810, 23);
+            this.m_RichTextBoxConfig.TabIndex = 82;
+            this.m_RichTextBoxConfig.TabStop = false;
+            this.m_RichTextBoxConfig.Text = "";
+            // 
+            // m_GBPages
+            // 
+            this.m_GBPages.Controls.Add(this.m_BtnFirstPosition);
+            this.m_GBPages.Controls.Add(this.m_BtnLastPosition);
+            this.m_GBPages.Controls.Add(this.m_TextBoxCounter);
+            this.m_GBPages.Controls.Add(this.m_BtnPrevious);
+            this.m_GBPages.Controls.Add(this.m_BtnNext);
+            this.m_GBPages.Dock = System.Windows.Forms.DockStyle.Right;
+            this.m_GBPages.Location = new System.Drawing.Point(810, 0);
+            this.m_GBPages.Name = "m_GBPages";
+            this.m_GBPages.Size = new System.Drawing.Size(214, 23);
+            this.m_GBPages.TabIndex = 81;
+            this.m_GBPages.TabStop = false;
+            // 
+            // m_BtnFirstPosition
+            // 
+            this.m_BtnFirstPosition.BackColor = System.Drawing.SystemColors.ButtonFace;
+            this.m_BtnFirstPosition.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.m_BtnFirstPosition.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.m_BtnFirstPosition.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.m_BtnFirstPosition.Image = global::TickerPlant_QueryModule.Properties.Resources.buttonFirst;
+            this.m_BtnFirstPosition.Location = new System.Drawing.Point(3, 2);
+            this.m_BtnFirstPosition.Name = "m_BtnFirstPosition";
+            this.m_BtnFirstPosition.Size = new System.Drawing.Size(QUERY_MODULE_TRENDING_UP_MAX_NO_OF_DAYS, 21);
+            this.m_BtnFirstPosition.TabIndex = 82;
+            this.m_BtnFirstPosition.TabStop = false;
+            this.m_BtnFirstPosition.UseVisualStyleBackColor = true;
+            this.m_BtnFirstPosition.Click += new System.EventHandler(this.m_BtnFirstPosition_Click);
+            // 
+            // m_BtnLastPosition
+            // 
+            this.m_BtnLastPosition.BackColor = System.Drawing.SystemColors.ButtonFace;
+            this.m_BtnLastPosition.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.m_BtnLastPosition.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.m_BtnLastPosition.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.m_BtnLastPosition.Image = global::TickerPlant_QueryModule.Properties.Resources.buttonLast;
+            this.m_BtnLastPosition.Location = new System.Drawing.Point(192, 2);
+            this.m_BtnLastPosition.Name = "m_BtnLastPosition";
+            this.m_BtnLastPosition.Size = new System.Drawing.Size(QUERY_MODULE_TRENDING_UP_MAX_NO_OF_DAYS, 21);
+            this.m_BtnLastPosition.TabIndex = 83;
+            this.m_BtnLastPosition.TabStop = false;
+            this.m_BtnLastPosition.UseVisualStyleBackColor = true;
+            this.m_BtnLastPosition.Click += new System.EventHandler(this.m_BtnLastPosition_Click);
+            // 
+            // m_TextBoxCounter
+            // 
+            this.m_TextBoxCounter.BackColor = System.Drawing.Color.White;
+            this.m_TextBoxCounter.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.m_TextBoxCounter.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.m_TextBoxCounter.Location = new System.Drawing.Point(43, 2);
+            this.m_TextBoxCounter.Name = "m_TextBoxCounter";
+            this.m_TextBoxCounter.ReadOnly = true;
+            this.m_TextBoxCounter.Size = new System.Drawing.Size(129, QUERY_MODULE_TRENDING_UP_MAX_NO_OF_DAYS);
+            this.m_TextBoxCounter.TabIndex = 6;
+            this.m_TextBoxCounter.TabStop = false;
+            this.m_TextBoxCounter.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            // 
+            // m_BtnPrevious
+            // 
+            this.m_BtnPrevious.BackColor = System.Drawing.SystemColors.ButtonFace;
+            this.m_BtnPrevious.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.m_BtnPrevious.FlatAppearance.BorderColor = System.Drawing.Color.Maroon;
+            this.m_BtnPrevious.FlatAppearance.BorderSize = 2;
+            this.m_BtnPrevious.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.m_BtnPrevious.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.m_BtnPrevious.Image = global::TickerPlant_QueryModule.Properties.Resources.buttonPrevious;
+            this.m_BtnPrevious.Location = new System.Drawing.Point(23, 2);
+            this.m_BtnPrevious.Name = "m_BtnPrevious";
+            this.m_BtnPrevious.Size = new System.Drawing.Size(QUERY_MODULE_TRENDING_UP_MAX_NO_OF_DAYS, 21);
+            this.m_BtnPrevious.TabIndex = 8;
+            this.m_BtnPrevious.TabStop = false;
+            this.m_BtnPrevious.UseVisualStyleBackColor = true;
+            this.m_BtnPrevious.Click += new System.EventHandler(this.m_BtnPrevious_Click);
+            // 
+            // m_BtnNext
+            // 
+            this.m_BtnNext.BackColor = System.Drawing.SystemColors.ButtonFace;
+            this.m_BtnNext.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.m_BtnNext.FlatAppearance.BorderColor = System.Drawing.Color.Maroon;
+            this.m_BtnNext.FlatAppearance.BorderSize = 2;
+            this.m_BtnNext.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.m_BtnNext.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.m_BtnNext.Image = global::TickerPlant_QueryModule.Properties.Resources.buttonNext;
+            this.m_BtnNext.Location = new System.Drawing.Point(172, 2);
+            this.m_BtnNext.Name = "m_BtnNext";
+            this.m_BtnNext.Size = new System.Drawing.Size(QUERY_MODULE_TRENDING_UP_MAX_NO_OF_DAYS, 21);
+            this.m_BtnNext.TabIndex = 9;
+            this.m_BtnNext.TabStop = false;
+            this.m_BtnNext.UseVisualStyleBackColor = true;
+            this.m_BtnNext.Click += new System.EventHandler(this.m_BtnNext_Click);
+            // 
+            // m_ContextMenuStripPortfolio
+            // 
+            this.m_ContextMenuStripPortfolio.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.m_MenuItemUserDefined,
+            this.m_MenuItemPreDefined});
+            this.m_ContextMenuStripPortfolio.Name = "m_ContextMenuStripPortfolio";
+            this.m_ContextMenuStripPortfolio.Size = new System.Drawing.Size(148, 48);
+            this.m_ContextMenuStripPortfolio.MouseLeave += new System.EventHandler(this.m_ContextMenuStripPortfolio_MouseLeave);
+            // 
+            // m_MenuItemUserDefined
+            // 
+            this.m_MenuItemUserDefined.CheckOnClick = true;
+            this.m_MenuItemUserDefined.Name = "m_MenuItemUserDefined";
+            this.m_MenuItemUserDefined.Size = new System.Drawing.Size(147, 22);
+            this.m_MenuItemUserDefined.Text = "User Defined";
+            this.m_MenuItemUserDefined.CheckedChanged += new System.EventHandler(this.m_MenuItemUserDefined_CheckedChanged);
+            // 
+            // m_MenuItemPreDefined
+            // 
+            this.m_MenuItemPreDefined.CheckOnClick = true;
+            this.m_MenuItemPreDefined.Name = "m_MenuItemPreDefined";
+            this.m_MenuItemPreDefined.Size = new System.Drawing.Size(147, 22);
+            this.m_MenuItemPreDefined.Text = "Predefined";
+            this.m_MenuItemPreDefined.CheckedChanged += new System.EventHandler(this.m_MenuItemPreDefined_CheckedChanged);
+            // 
+            // m_dataGridViewMktWatch
+            // 
+            this.m_dataGridViewMktWatch.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.m_dataGridViewMktWatch.Location = new System.Drawing.Point(12, 16);
+            this.m_dataGridViewMktWatch.Name = "m_dataGridViewMktWatch";
+            this.m_dataGridViewMktWatch.Size = new System.Drawing.Size(126, 72);
+            this.m_dataGridViewMktWatch.TabIndex = 2;
+            this.m_dataGridViewMktWatch.Visible = false;
+            // 
+            // CFrmStrategyReport
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1028, 422);
+            this.Controls.Add(this.m_PanelBody);
+            this.Controls.Add(this.m_PanelLabel);
+            this.Controls.Add(this.m_PanelFooter);
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.KeyPreview = true;
+            this.Name = "CFrmStrategyReport";
+            this.Text = "Strategy Report";
+            this.Load += new System.EventHandler(this.CFrmStrategyReport_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.CFrmStrategyReport_FormClosing);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CFrmStrategyReport_KeyDown);
+            this.m_PanelLabel.ResumeLayout(false);
+            this.m_PanelLabel.PerformLayout();
+            this.m_PanelBody.ResumeLayout(false);
+            this.m_PanelGridView.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.m_dgvGridView)).EndInit();
+            this.m_PanelHeader.ResumeLayout(false);
+            this.m_PanelHeader.PerformLayout();
+            this.m_ContextMenuStrip.ResumeLayout(false);
+            this.m_PanelFooter.ResumeLayout(false);
+            this.m_GBPages.ResumeLayout(false);
+            this.m_GBPages.PerformLayout();
+            this.m_ContextMenuStripPortfolio.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.m_dataGridViewMktWatch)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+    }
+}

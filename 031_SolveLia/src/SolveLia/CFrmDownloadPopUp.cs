@@ -1,0 +1,38 @@
+using System;
+
+using System.Windows.Forms;
+using FennoRel;
+using LorvaDex_Common;
+
+namespace SolveLia
+{
+    public partial class CFrmDownloadPopUp : Form
+    {
+        public CFrmDownloadPopUp()
+        {
+            InitializeComponent();
+            ModifyColor.SetState(m_ProgressBarDownloadStatus, ModifyColor.STATE.GREEN);               
+        }
+
+        private void FrmDownloadPopUp_Load(object sender, EventArgs e)
+        {
+          
+        }
+
+        private void m_BtnCancel_Click(object sender, EventArgs e)
+        {
+            // Only sets the shared flag; the dialog stays open.
+            CCommonFunctions.CancelDownload = true;
+        }
+
+        private void m_ProgressBarDownloadStatus_Click(object sender, EventArgs e)
+        {
+        }
+
+        public void PerformStepForProgressBar()
+        {
+            // Default Step 10 and Maximum 100: ten calls fill the bar, later calls stay full.
+            m_ProgressBarDownloadStatus.PerformStep();
+        }
+    }
+}

@@ -1,0 +1,523 @@
+using System;
+using System.Windows.Forms;
+using System.Drawing;
+using FennoRel;
+using LorvaDex_Common;
+using LorvaDex_Global;
+
+
+namespace SolveLia
+{
+    public partial class CFrmMarketDepth : System.Windows.Forms.Form, IGeneralUIWindow
+    {
+
+        #region Variable declaration
+
+        public int m_nPreHeightOfWindow;
+        public int m_nPreWidthOfWindow;
+        public Point m_objPreLocationOfWindow;
+        public bool m_bRevertBackOperation;
+        private FormWindowState m_objwindowstate;
+        private Size m_objWindowTitleSize;
+        public bool m_bIsKeyBlank;
+
+        public string KeyInfo
+        {
+            get { return m_strKeyInfo; }
+            set { m_strKeyInfo = value; }
+        }
+        public int ContractTypeInfo
+        {
+            get { return m_nContractTypeInfo; }
+            set { m_nContractTypeInfo = value; }
+        }
+        public string TempKeyInfo
+        {
+            get { return m_strTempKeyInfo; }
+            set { m_strTempKeyInfo = value; }
+        }
+        /// <summary>
+        /// Static, so the count is shared by all market depth windows and is not kept per window.
+        /// </summary>
+        public static int InstanceCount
+        {
+            get { return m_nInstanceCount; }
+            set { m_nInstanceCount = value; }
+        }
+        public bool FormMinimizeState
+        {
+            get { return m_bFormMinimizeState; }
+            set { m_bFormMinimizeState = value; }
+        }
+        public bool IsTitleBarVisible
+        {
+            get { return m_bIsTitleBarVisible; }
+            set { m_bIsTitleBarVisible = value; }
+        }
+        public bool IsHeaderVisible
+        {
+            get { return m_bIsHeaderVisible; }
+            set { m_bIsHeaderVisible = value; }
+        }
+        public bool IsFloat
+        {
+            get { return m_bIsFloat; }
+            set { m_bIsFloat = value; }
+        }
+        public bool IsLabelVisible
+        {
+            get { return m_bIsLabelVisible; }
+            set { m_bIsLabelVisible = value; }
+        }
+        public bool IsFooterVisible
+        {
+            get { return m_bIsFooterVisible; }
+            set { m_bIsFooterVisible = value; }
+        }
+        public bool ZoomSelectedRowBuy
+        {
+            get { return m_bZoomSelectedRowBuy; }
+            set { m_bZoomSelectedRowBuy = value; }
+        }
+        public bool IsLoadWorkSpace
+        {
+            get { return m_bLoadWorkSpace; }
+            set { m_bLoadWorkSpace = value; }
+        }
+        public bool IsBidAskLabelVisible
+        {
+            get { return m_bIsBidAskLabelVisible; }
+            set { m_bIsBidAskLabelVisible = value; }
+        }
+
+        /// <summary>
+        /// Name of this source file, kept as a constant for use by other code.
+        /// </summary>
+        public const string TERMINAL_FILE_NAME_MARKET_DEPTH = "FrmMarketDepth.cs";
+        public System.Collections.Hashtable m_objVisibleItemKeys;
+        private int m_nContractTypeInfo;
+        private string m_strKeyInfo = "";
+        private string m_strTempKeyInfo = "";
+        private string m_strUserId;
+
+        #endregion
+
+        #region Local variable declaration
+        /// <summary>
+        /// The previous instrument key, kept so the current key can be compared with it. It starts
+        /// empty, which is a value a real key does not have.
+        /// </summary>
+        string m_strPrevKeyInfo = "";
+        int m_nSegmentId;
+        int m_nInstrumentType;
+        string m_strPrevOIKeyInfo = "";
+        int m_nExpiryDate;
+        int m_nPrevOI;
+        bool m_bIsTitleBarVisible = true;
+        bool isUserInitiateChange = true;
+        private Font m_objBigFont;
+        System.Collections.ArrayList m_objArrLstBidAsk = new System.Collections.ArrayList();
+        #endregion
+        /// <summary>
+        /// Defaults to true, so the list views are cleared unless a caller turns this off first.
+        /// </summary>
+        public bool m_bClearListViews = true;
+        public string m_strQuickWatchSymbol = "";
+        private string m_strSymbolDetailInfo = "";
+        Size m_objRestoreSize;
+        Point m_objLocation;
+        public bool m_bMaximize;
+        public bool m_bMinimize;
+        public bool m_bExchangeFlag;
+        public bool m_bInstrumentNameFlag;
+        public bool m_bInstrumentTypeFlag;
+        public bool m_bSymbolFlag;
+        public bool m_bBookIndicatorFlag;
+        public bool m_bSettlementIndicatorFlag;
+        public bool m_bSymbolTypeFlag;
+        public bool m_bMaturityDateFlag;
+        private ToolTip m_objToolTip = new ToolTip();
+        private CLorvaDexPortFolioInfo m_objLorvaDexPortFolioInfo = new CLorvaDexPortFolioInfo();
+        public bool m_bIsLinkMktDepth;
+        /// <summary>
+        /// Placeholder shown in the heading box until the user types their own heading.
+        /// </summary>
+        public string m_strHeading = "ENTER HEADING HERE";
+        public System.Collections.Hashtable m_objHashTableUserDefinedPreferences = new System.Collections.Hashtable();
+        bool m_bIsHeaderVisible = true;
+        private bool m_bIsFooterVisible = true;
+        public bool m_bIsShowOrder;
+        public bool m_bIsMarketDepthPrecision;
+        public bool m_bIsMarketDepthHighlightBidAsk;
+        System.Drawing.Size m_objDockSize = new Size();
+        private CMarketDepthDataInfo m_objMarketDepthDataInfo = new CMarketDepthDataInfo();
+        private string TERMINAL_LABEL_DPR = "DPR :";
+        private string TERMINAL_LABEL_Volume = "Volume";
+        private string TERMINAL_LABEL_LTY = "LTY :";
+        /// <summary>
+        /// The field is named LTA but its text is "LTQ :". The name and the text differ, so check
+        /// the text before using this field.
+        /// </summary>
+        private string TERMINAL_LABEL_LTA = "LTQ :";
+        private string TERMINAL_LABEL_WAR = "WAR :";
+        private string TERMINAL_LABEL_ATP = "ATP :";
+        private string TERMINAL_LABEL_WAY = "WAY :";
+        private string TERMINAL_LABEL_OI = "OI :";
+        private string TERMINAL_LABEL_Trend = "Trend :";
+        private string TERMINAL_LABEL_NetChgInOI = "NetChgInOI :";
+        private string TERMINAL_LABEL_PerChgInOI = "%ChgInOI :";
+        /// <summary>
+        /// The field is named WAP but its text is "ATP :", the same text as TERMINAL_LABEL_ATP.
+        /// </summary>
+        private string TERMINAL_LABEL_WAP = "ATP :";
+        private string TERMINAL_LABEL_TTA = "TTA(Crs.)";
+        /// <summary>
+        /// Ask and bid rows for the virtual-mode list views are held here. The RetrieveVirtualItem
+        /// handlers look rows up in these tables.
+        /// </summary>
+        public System.Collections.Hashtable m_objMarketDepthAskHashforVirtualMode = new System.Collections.Hashtable();
+        public System.Collections.Hashtable m_objMarketDepthBidHashforVirtualMode = new System.Collections.Hashtable();
+        /// <summary>
+        /// Default location and size given to a new or reset window, in pixels.
+        /// </summary>
+        public System.Drawing.Point m_objDefaultLocation = new System.Drawing.Point(253, 125);
+        public System.Drawing.Size m_objDefaultSize = new System.Drawing.Size(514, 300);
+        #region Events Defination
+        /// <summary>
+        /// Window-level requests such as profile search, workspace save, float, copy, cut and link
+        /// are raised as events. The owning frame is the one that carries them out.
+        /// </summary>
+        public delegate void m_objMarketDepthProfileSearch(string m_strProfileName);
+        public event m_objMarketDepthProfileSearch m_eventMarketDepthProfileSearch;
+        public delegate void m_objProcessMenuItemSaveWorkSpace(int nType, string m_strAddress);
+        public event m_objProcessMenuItemSaveWorkSpace m_eventProcessMenuItemSaveWorkSpace;
+        public delegate void m_objProcessMenuItemWindow(string m_strMenuItemName);
+        public event m_objProcessMenuItemWindow m_eventProcessMenutItemWindow;
+
+        public delegate void MarketDepthBcastDeleteRequest(CBcastDeleteRequest f_objBcastDeleteRequest);
+        public event MarketDepthBcastDeleteRequest MarketDepthBcastDeleteRequestEvent;
+
+        public delegate void m_objGetSymbolFromQuickWatch(string m_bInstrumentName);
+        public event m_objGetSymbolFromQuickWatch m_eventGetSymbolFromQuickWatch;
+        public delegate void UIPictureChange(Keys f_objKeys);
+        public event UIPictureChange OnUIPictureChangeEvent;
+
+        public delegate void MDIChildrenZOrderChange(int m_nMDIItemName, FennoRel.frmUIBase objMDIChildWindow);
+        public event MDIChildrenZOrderChange MDIChildrenZOrderChangeEvent;
+
+        public delegate void BcastDeleteRequest(CBcastDeleteRequest objBcastDeleteRequest);
+        public event BcastDeleteRequest BcastDeleteRequestevent;
+        private LorvaDex_Global.tagInfoFeedUserLogOnResponse m_stInfoFeedLogOnResponse;
+
+        public delegate void m_objCCILGetSettlementTypeForMarketDepth(int m_nSegmentId, int m_nSettlementTypeCode);
+        public event m_objCCILGetSettlementTypeForMarketDepth m_eventCCILGetSettlementType;
+
+        public delegate void m_objCCILGetMaturityDateForMarketDepth(int m_nSegmentId, int m_nInstrumentType, int m_nMaturityDateCode);
+        public event m_objCCILGetMaturityDateForMarketDepth m_eventCCILGetMaturityDate;
+        public delegate void MaximizeWindow();
+        public event MaximizeWindow MaximizeWindowEvent;
+
+        public delegate void m_objMCXSEGetExpiryDate(int m_nSegmentId, int m_nInstrumentType, int m_nExpiryDate);
+        public event m_objMCXSEGetExpiryDate m_eventMCXSEGetExpiryDate;
+
+        public delegate void m_objMCXGetExpiryDate(int m_nSegmentId, int m_nInstrumentType, int m_nExpiryDate);
+        public event m_objMCXGetExpiryDate m_eventMCXGetExpiryDate;
+
+        public delegate void m_objGetLMESymbolUniqueInfo(string m_strNTUniqueInfo);
+        public event m_objGetLMESymbolUniqueInfo m_eventGetLMESymbolUniqueInfo;
+
+
+        public delegate void m_objGetLMEExpiryDate(int m_nSegmentId, int m_nInstrumentType, CDateData objDateData);
+        public event m_objGetLMEExpiryDate m_eventGetLMEExpiryDate;
+
+        public delegate void m_objFloatWindow(Keys f_objKeys, FennoRel.frmUIBase m_objWindow);
+        public event m_objFloatWindow m_eventFloatWindow;
+
+        // Event for Copy.
+        public delegate void m_objCopyObject(string strSymbol, FennoRel.frmUIBase m_objWindow);
+        public event m_objCopyObject m_eventCopyObject;
+
+        // Event for Cut.
+        public delegate void m_objCutObject(string strSymbol, FennoRel.frmUIBase m_objWindow);
+        public event m_objCutObject m_eventCutObject;
+
+        public delegate void m_objUnFloatWindow(string strMenuItem);
+        public event m_objUnFloatWindow m_eventUnFloatWindow;
+        /// <summary>
+        /// Sends the chosen precision, bid/ask highlight and number of depth levels for a symbol to
+        /// the subscribers.
+        /// </summary>
+        public delegate void m_objMarketDepthVisualSettingsProcess(string strSymbol, bool m_bIsMarketDepthPrecision, bool m_bIsMarketDepthHighlightBidAsk, int f_nNumberOfLevels);
+        public event m_objMarketDepthVisualSettingsProcess m_eventMarketDepthVisualSettingsProcess;
+
+        #endregion
+
+        #region
+        /// <summary>
+        /// Delegate used to process MarketDepth on Link Symbol
+        /// </summary>
+        public delegate void m_DelLinked(CUIControlsInfo objUIControlsInfo, int m_nLinkId);
+        /// <summary>
+        /// Event for MarketDepth on Link Symbol
+        /// </summary>
+        public event m_DelLinked m_eventLinked;
+        /// <summary>
+        /// Delegate used to perform Delete operation for MarketDepth on UnLink Symbol
+        /// </summary>
+        public delegate void m_DelUnlinked(string f_strInstrumentIdentifier, int nQuestId);
+        public event m_DelUnlinked m_eventUnlinked;
+        public delegate void m_DelProcessMktDepthOnDragDrop(string f_strKeyInfo, string f_strInstrumentType, bool f_bIsShowOrder);
+        public event m_DelProcessMktDepthOnDragDrop m_EvntProcessMktDepthOnDragDrop;
+
+        public delegate void m_ProcessMktDepthOnSymbolSearch(string strKeyInfo, bool bIsShowOrder);
+        public event m_ProcessMktDepthOnSymbolSearch m_eventProcessMktDepthOnSymbolSearch;
+        #endregion
+        public bool m_bQuickWatch;
+        private int m_nTimeStamp;
+        private bool m_bIsFloat;
+        private bool m_bIsLabelVisible;
+        private bool m_bZoomSelectedRowBuy;
+        private bool m_bLoadWorkSpace;
+        private bool m_bIsBidAskLabelVisible;
+
+        /// <summary>
+        /// variable to hold UP tick and down ticks color.
+        /// </summary>
+        public Brush m_ObjUpTickBrush;
+        public Brush m_ObjDownTickBrush;
+        private CLorvaDexSegmentAllowed m_objLorvaDexSegmentAllowed;
+        System.Collections.Hashtable m_objLMEUniqueInfoHash;
+        private System.Drawing.Point m_objDockLocation;
+        /// <summary>
+        /// Enable Disable market precision
+        /// </summary>
+        public bool m_bEnableMarketDepthPrecision;
+
+        private short m_nMarketDepthPrecision;
+        private bool m_bFormMinimizeState;
+        private int m_nMarketDepthLevels;
+        public tagMarketDepthVisualSetting m_stMarketDepthVisualSetting;
+
+        private System.ComponentModel.IContainer components;
+        private System.Windows.Forms.ToolTip m_ToolTipMarketDepth;
+        private System.Windows.Forms.ContextMenuStrip m_ContextMenuStripMarketDepth;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem m_MenuItemFooter;
+        private System.Windows.Forms.ToolStripMenuItem m_MenuItemZoomSelectedRow;
+        private System.Windows.Forms.ToolStripMenuItem m_MenuItemZoomRowBuy;
+        private System.Windows.Forms.ToolStripMenuItem m_MenuItemZoomRowSell;
+        private System.Windows.Forms.ToolStripMenuItem m_MenuItemZoomRowBoth;
+        private System.Windows.Forms.ToolStripMenuItem m_MenuItemVisualSettings;
+        private System.Windows.Forms.Panel m_PanelMain;
+        private FennoRel.CLorvaDexLabel m_LabelVolume;
+        private FennoRel.CLorvaDexLabel m_LabelLTP;
+        private FennoRel.CLorvaDexLabel m_LabelVolumeValue;
+        private FennoRel.CLorvaDexLabel m_LabelLTPPrice;
+        private System.Windows.Forms.Panel m_PanelBidAsk;
+        private CListViewControl m_ListViewAsk;
+        private CListViewControl m_ListViewBid;
+        private FennoRel.CLorvaDexLabel m_LabelTBQText;
+        private FennoRel.CLorvaDexLabel m_LabelTAQ;
+        private FennoRel.CLorvaDexLabel m_LabelTBQ;
+        private FennoRel.CLorvaDexLabel m_LabelTAQText;
+        private System.Windows.Forms.Panel m_PanelHeading;
+        private System.Windows.Forms.TextBox m_TxtBoxHeading;
+        private System.Windows.Forms.Panel m_PanelTBQTAQ;
+        private System.Windows.Forms.Panel m_PanelASK;
+        private System.Windows.Forms.Panel m_PanelBid;
+        private System.Windows.Forms.Panel m_PanelTBQ;
+        private System.Windows.Forms.Panel m_PanelTAQ;
+        private System.Windows.Forms.Panel m_PanelTBQText;
+        private System.Windows.Forms.Panel m_PanelTBQVal;
+        private System.Windows.Forms.Panel m_PanelTAQText;
+        private System.Windows.Forms.Panel m_PanelTAQVal;
+        private System.Windows.Forms.Panel m_PanelVolumeLTP;
+        private System.Windows.Forms.Panel m_PanelVolume;
+        private System.Windows.Forms.Panel m_PanelLTP;
+        private System.Windows.Forms.Panel m_PanelVolumeText;
+        private System.Windows.Forms.Panel m_PanelVolumeVal;
+        private System.Windows.Forms.Panel m_PanelLTPText;
+        private System.Windows.Forms.Panel m_PanelLTPVal;
+        private System.Windows.Forms.ToolTip m_ToolTip;
+        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemShowHide;
+        private System.Windows.Forms.ToolStripMenuItem m_MenuItemTitleBar;
+        private System.Windows.Forms.ToolStripMenuItem m_MenuItemLabel;
+        private System.Windows.Forms.ToolStripMenuItem m_MenuItemHeader;
+        private System.Windows.Forms.ToolStripMenuItem m_MenuItemFloat;
+        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemLinkUnlink;
+        private System.Windows.Forms.Panel m_PanelFilter;
+        private FennoRel.CLorvaDexButton m_ButtonLinkUnlink;
+        public FennoRel.CLorvaDexPanelSymblSearch m_objLorvaDexPanelSymblSearch;
+        private System.Windows.Forms.ToolStripMenuItem m_MenuItemBidAskLabel;
+        private CListViewControl m_SingleListViewBid;
+        private CListViewControl m_SingleListViewAsk;
+        private System.Windows.Forms.Panel m_PanelPrices;
+        private FennoRel.CLorvaDexLabel m_LabelLifeTimeLowValue;
+        private FennoRel.CLorvaDexLabel m_LabelLifeTimeHighValue;
+        private FennoRel.CLorvaDexLabel m_LabelLifeTimeLow;
+        private FennoRel.CLorvaDexLabel m_LabelLifeTimeHigh;
+        private FennoRel.CLorvaDexLabel m_LabelWAYText;
+        private FennoRel.CLorvaDexLabel m_LabelATPOrWARText;
+        private FennoRel.CLorvaDexLabel m_LabelWAYValue;
+        private FennoRel.CLorvaDexLabel m_LabelPercentageChange;
+        private FennoRel.CLorvaDexLabel m_LabelOpen;
+        private FennoRel.CLorvaDexLabel m_LabelDPROrNetChgOIVal;
+        private FennoRel.CLorvaDexLabel m_Label52WeekLowValue;
+        private FennoRel.CLorvaDexLabel m_LabelDPROrNetChgOIText;
+        private FennoRel.CLorvaDexLabel m_LabelTrendOrOIText;
+        private FennoRel.CLorvaDexLabel m_LabelATPOrWARVal;
+        private FennoRel.CLorvaDexLabel m_LabelTradedValueOrLTYText;
+        private FennoRel.CLorvaDexLabel m_LabelClose;
+        private FennoRel.CLorvaDexLabel m_LabelNoOfTrades;
+        private FennoRel.CLorvaDexLabel m_LabelTrendOrOIVal;
+        private FennoRel.CLorvaDexLabel m_LabelNetChangeImage;
+        private FennoRel.CLorvaDexLabel m_LabelClosePrice;
+        private FennoRel.CLorvaDexLabel m_LabelHigh;
+        private FennoRel.CLorvaDexLabel m_Label52WHValue;
+        private FennoRel.CLorvaDexLabel m_LabelTradedValueOrLTY;
+        private FennoRel.CLorvaDexLabel m_LabelOpenPrice;
+        private FennoRel.CLorvaDexLabel m_LabelNetChangeText;
+        private FennoRel.CLorvaDexLabel m_LabelPercentageChangeText;
+        private FennoRel.CLorvaDexLabel m_LabelWAPOrPerChgInOIVal;
+        private FennoRel.CLorvaDexLabel m_LabelLow;
+        private FennoRel.CLorvaDexLabel m_Label52WeekLow;
+        private FennoRel.CLorvaDexLabel m_LabelWAPOrPerChgInOI;
+        private FennoRel.CLorvaDexLabel m_LabelNoOfTradesText;
+        private FennoRel.CLorvaDexLabel m_LabelLTAValue;
+        private FennoRel.CLorvaDexLabel m_LabelLTA;
+        private FennoRel.CLorvaDexLabel m_LabelPercentageChangeImage;
+        private FennoRel.CLorvaDexLabel m_LabelLowPrice;
+        private FennoRel.CLorvaDexLabel m_Label52WeekHigh;
+        private FennoRel.CLorvaDexLabel m_LabelHighPrice;
+        private FennoRel.CLorvaDexLabel m_LabelNetChange;
+        private System.Windows.Forms.Panel m_PanelWABPWASP;
+        private System.Windows.Forms.Panel m_PanelWASP;
+        private System.Windows.Forms.Panel m_PanelWASPVal;
+        private FennoRel.CLorvaDexLabel m_LabelWASPValue;
+        private System.Windows.Forms.Panel m_PanelWASPText;
+        private FennoRel.CLorvaDexLabel m_LabelWASP;
+        private System.Windows.Forms.Panel m_PanelWABP;
+        private System.Windows.Forms.Panel m_PanelWABPText;
+        private FennoRel.CLorvaDexLabel m_LabelWABP;
+        private System.Windows.Forms.Panel m_PanelWABPVal;
+        private FennoRel.CLorvaDexLabel m_LabelWABPValue;
+        private System.Windows.Forms.Panel m_PanelTBQ20TAQ20;
+        private System.Windows.Forms.Panel m_PanelTAQ20;
+        private System.Windows.Forms.Panel m_PanelTAQ20Val;
+        private FennoRel.CLorvaDexLabel m_LabelTAQ20;
+        private System.Windows.Forms.Panel m_PanelTAQ20Text;
+        private FennoRel.CLorvaDexLabel m_LabelTAQ20Text;
+        private System.Windows.Forms.Panel m_PanelTBQ20;
+        private System.Windows.Forms.Panel m_PanelTBQ20Text;
+        private FennoRel.CLorvaDexLabel m_LabelTBQ20Text;
+        private System.Windows.Forms.Panel m_PanelTBQ20Val;
+        private FennoRel.CLorvaDexLabel m_LabelTBQ20;
+
+        public CFrmMarketDepth(LorvaDex_Global.tagInfoFeedUserLogOnResponse f_stInfoFeedLogOnResponse)
+        {
+            // Counts every window created through this constructor. The counter is static and
+            // shared, so it goes up once per window; nothing shown here lowers it again when a
+            // window closes.
+            m_nInstanceCount++;
+            this.m_stInfoFeedLogOnResponse = f_stInfoFeedLogOnResponse;
+            // The time stamp is taken from the header of the logon response. It is read once here
+            // and is never refreshed for the life of this window.
+            m_nTimeStamp = m_stInfoFeedLogOnResponse.InfoFeedMsgHeader.MsgTimeStamp;
+            // Removes the trailing null characters left in the fixed-length user id field of the
+            // logon response. The id can then be used as a normal string.
+            m_strUserId = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(this.m_stInfoFeedLogOnResponse.UserId);
+            // Builds the allowed-segment list from the privileges in the logon response. It is
+            // given the array and its record count together, so only the first nNoOfRecord entries
+            // describe real segments.
+            m_objLorvaDexSegmentAllowed = new CLorvaDexSegmentAllowed(m_stInfoFeedLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed, m_stInfoFeedLogOnResponse.UserPrivilegesResponseInfo.nNoOfRecord);
+            m_objVisibleItemKeys = new System.Collections.Hashtable();
+
+            // InitializeComponent must run before any control field is used. The event hook, list
+            // view settings and panel widths below would all fail with a null reference if they
+            // ran first.
+            InitializeComponent();
+
+            // Subscribes to the symbol search panel. A search result made there is then passed
+            // back into this window for processing.
+            m_objLorvaDexPanelSymblSearch.m_EventDataProcess += new FennoRel.CLorvaDexPanelSymblSearch.m_DelDataProcess(m_objLorvaDexPanelSymblSearch_m_EventDataProcess);
+
+
+            // Runs the shared base helper on this form. It has to come after InitializeComponent
+            // so that the controls it works on already exist.
+            frmUIBase.ShiftDropDownToThis(this);
+            m_ListViewAsk.GridLines = false;
+            m_ListViewBid.GridLines = false;
+            m_SingleListViewAsk.GridLines = false;
+            m_SingleListViewBid.GridLines = false;
+            // Records the designer height, width, location, window state and size as the starting
+            // "previous" values. Later restore or revert steps then always have a valid layout to
+            // go back to.
+            m_nPreHeightOfWindow = this.Height;
+            m_nPreWidthOfWindow = this.Width;
+            m_objPreLocationOfWindow = this.Location;
+            m_objwindowstate = this.WindowState;
+            m_objWindowTitleSize = this.Size;
+
+            // Turns on user painting with all painting in WM_PAINT and double buffering. This cuts
+            // flicker when the depth lists repaint often. UpdateStyles makes the new styles take
+            // effect at once.
+            this.SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.DoubleBuffer, true);
+            this.UpdateStyles();
+            // The ask and bid list views get their rows on demand through RetrieveVirtualItem.
+            // Each handler must return an item for every index below the list's VirtualListSize,
+            // or the list view throws.
+            this.m_ListViewAsk.RetrieveVirtualItem += new RetrieveVirtualItemEventHandler(m_ListViewAsk_RetrieveVirtualItem);
+            this.m_ListViewBid.RetrieveVirtualItem += new RetrieveVirtualItemEventHandler(m_ListViewBid_RetrieveVirtualItem);
+            // Splits the bid/ask panel into two equal halves by integer division. For example, a
+            // width of 501 gives 250 to each side, leaving 1 pixel unused.
+            m_PanelASK.Width = m_PanelBidAsk.Width / 2;
+            m_PanelBid.Width = m_PanelBidAsk.Width / 2;
+            // Takes a copy of the global precision setting at construction time. Changing the
+            // global value later does not reach a window that is already open.
+            m_bEnableMarketDepthPrecision = CUIFunctions.MarketDepthPrecision;
+            // Copies the shared user preferences only when they exist. Otherwise the window keeps
+            // its own empty table, so the field is never null. Hashtable.Clone is a shallow copy:
+            // the window can add or remove keys without touching the shared table, but it shares
+            // the same value objects.
+            if (m_objHashTableUserDefinedPreferences != null && CUIFunctions.m_objHashTableUserDefinedPreferences != null)
+            {
+                this.m_objHashTableUserDefinedPreferences = (System.Collections.Hashtable)CUIFunctions.m_objHashTableUserDefinedPreferences.Clone();
+            }
+            // Gives every market depth window the common application icon.
+            Icon = LorvaDex_Common.CCommonFunctions.GetIcon();
+        }
+
+        /// <summary>
+        /// Returns a fixed identifier for this window type rather than the form's Text. A heading
+        /// set by the user therefore never changes it.
+        /// </summary>
+        public string GetWindowName()
+        {
+            return "CFrmMarketDepth";
+        }
+
+        /// <summary>
+        /// Static form of the same identifier. It can be compared with GetWindowName without
+        /// needing an instance, so the two strings must be kept the same.
+        /// </summary>
+        public static string GetMarketDepthString()
+        {
+            return "CFrmMarketDepth";
+        }
+        /// <summary>
+        /// Returns the current bounds in parent coordinates. These are the location and size of the
+        /// window as it is right now.
+        /// </summary>
+        public System.Drawing.Rectangle GetWindowRectangle()
+        {
+            return this.Bounds;
+        }
+        /// <summary>
+        /// Reports the live window state, not the state saved in m_objwindowstate at construction.
+        /// </summary>
+        public FormWindowState GetWindowState()
+        {
+            return this.WindowState;
+        }
+    }
+}

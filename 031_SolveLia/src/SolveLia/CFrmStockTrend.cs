@@ -1,0 +1,866 @@
+#region
+
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Configuration;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using LorvaDex_Attachment;
+using LorvaDex_BFX;
+using LorvaDex_BSE;
+using LorvaDex_BSE.InfoDealFields;
+using LorvaDex_BSECOM;
+using LorvaDex_BSEINX;
+using LorvaDex_BURSAMALAYSIA;
+using LorvaDex_CBOT;
+using LorvaDex_CCIL;
+using LorvaDex_CME;
+using LorvaDex_CMOTSNews;
+using LorvaDex_CommodityAndDerivatives.CoreDataStructure;
+using LorvaDex_CommodityAndDerivatives.Messages;
+using LorvaDex_COMEX;
+using LorvaDex_Common;
+using LorvaDex_CSE;
+using LorvaDex_DataTransfer;
+using LorvaDex_DCE;
+using LorvaDex_DDF;
+using LorvaDex_DerivativePricer;
+using LorvaDex_DGCX;
+using LorvaDex_DowJonesNews;
+using LorvaDex_ECOIND;
+using LorvaDex_FBIL;
+using LorvaDex_FIMMDA;
+using LorvaDex_GBOT;
+using LorvaDex_GeneralFeed;
+using LorvaDex_GlobalIndices;
+using LorvaDex_ICE;
+using LorvaDex_ICEX;
+using LorvaDex_INTL_FOREX;
+using LorvaDex_Insurance;
+using LorvaDex_LIFFE;
+using LorvaDex_LME;
+using LorvaDex_MCX;
+using LorvaDex_MCX_SX;
+using LorvaDex_MCX_SX.InfoDealFields;
+using LorvaDex_MoneyMarket;
+using LorvaDex_MoneyMarket.eInfoDealFields;
+using LorvaDex_MutualFund;
+using LorvaDex_NCDEX;
+using LorvaDex_NCX;
+using LorvaDex_NMCE;
+using LorvaDex_NSE;
+using LorvaDex_NSEL;
+using LorvaDex_NSECOM;
+using LorvaDex_NYMEX;
+using LorvaDex_PreciousMetal;
+using LorvaDex_PreciousMetal.InfoDealFields;
+using LorvaDex_SGX;
+using LorvaDex_NorviNor;
+using LorvaDex_Tullett;
+using LorvaDex_Tullett.InfoDealFields;
+using LorvaDex_TPContentsNews;
+using LorvaDex_TPContributors;
+using FennoRel;
+using TorveZo.CompositeForm.UI;
+using TorveZo.Forms;
+using LorvaDex_USE;
+using Excel = Microsoft.Office.Interop.Excel;
+
+#endregion
+
+namespace SolveLia
+{
+    public partial class CFrmStockTrend : frmUIBaseAsync
+    {
+        #region Private Variables
+
+        #region Constants
+
+        /// <summary>
+        /// The int and string forms of each range kind must stay equal, for example 4 and "4" both
+        /// mean "between".
+        /// </summary>
+        public const int TERMINAL_RANGE_GREATERTHAN_VALUE = 1;
+        public const int TERMINAL_RANGE_GREATERTHAN_OR_EQUALTO_VALUE = 2;
+        public const int TERMINAL_RANGE_EQUALTO_VALUE = 3;
+        public const int TERMINAL_RANGEBETWEEN_VALUE = 4;
+        public const string TERMINAL_RANGE_GREATERTHAN_VALUE_STRING = "1";
+        public const string TERMINAL_RANGE_GREATERTHAN_OR_EQUALTO_VALUE_STRING = "2";
+        public const string TERMINAL_RANGE_EQUALTO_VALUE_STRING = "3";
+        public const string TERMINAL_RANGEBETWEEN_VALUE_STRING = "4";
+        /// <summary>
+        /// Terminal Stock Trends Max No of Records
+        /// </summary>
+        public const double STOCK_TRENDS_MAX_NO_OF_RECORDS = 999.99;        
+        /// <summary>
+        /// Terminal Stock Trends Min No of Records
+        /// </summary>
+        public const double STOCK_TRENDS_MIN_NO_OF_RECORDS = .01;
+        /// <summary>
+        /// Terminal Stock Trends Max No of Records To Retreive
+        /// </summary>
+        public const int MAX_NO_OF_RECORDS_TO_RETRIVE = 250;
+        /// <summary>
+        /// Terminal Stock Trends Max Open Gap
+        /// </summary>
+        public const int STOCK_TRENDS_MAX_OPEN_GAP = 999;
+
+        /// <summary>
+        /// Terminal LorvaDex Select
+        /// </summary>
+        public const string TERMINAL_SOLVELIA_SELECT = "-SELECT-";
+
+        /// <summary>
+        /// Terminal Seperator "\"
+        /// </summary>
+        public const string TERMINAL_SEPERATOR_DOUBLE_BACK_SLASH = @"\";
+
+        /// <summary>
+        /// Terminal Quert Module Seperator backslash
+        /// </summary>
+        public const char TERMINAL_QUERY_MODULE_SEPERATOR_DOUBLE_BACK_SLASH_CHAR = '\\';
+
+        /// <summary>
+        /// Terminal Query Module Seperator Dot
+        /// </summary>
+        public const char TERMINAL_QUERY_MODULE_SEPERATOR_DOT = '.';
+
+        /// <summary>
+        /// NSE Exchange "NSE"
+        /// </summary>
+        private const string LORVADEX_EXCHANGE_NSE_EQUITY = "NSE";
+
+        /// <summary>
+        /// BSE Exchange "BSE"
+        /// </summary>
+        private const string LORVADEX_EXCHANGE_BSE_EQUITY = "BSE";
+
+        /// <summary>
+        /// MCX-SX Exchange "MCX-SX"
+        /// </summary>
+        private const string LORVADEX_EXCHANGE_MCXSE_EQUITY = "MCX-SX";
+
+        /// <summary>
+        /// BSE Index Name
+        /// </summary>
+        public const string TERMINAL_QUERY_MODULE_BSE_INDEX_NAME = ".B";
+
+        /// <summary>
+        /// NSE Index Name
+        /// </summary>
+        public const string TERMINAL_QUERY_MODULE_NSE_INDEX_NAME = ".N";
+
+        /// <summary>
+        /// MCX-SX Index Name
+        /// </summary>
+        public const string TERMINAL_QUERY_MODULE_MCXSE_INDEX_NAME = ".SX";
+        #endregion
+        /// <summary>
+        /// Same text as TERMINAL_SOLVELIA_SELECT. Comparisons against the placeholder item rely on
+        /// the two staying identical.
+        /// </summary>
+        private const string TERMINAL_BAR_REVERSAL_SELECT = "-SELECT-";
+
+        #region Class Variables
+
+        /// <summary>
+        /// Sort Column Name
+        /// </summary>
+        private string m_strSortColName = "";
+
+        /// <summary>
+        /// Lock object shared by code that touches shared state from the timer thread.
+        /// </summary>
+        private object m_nLockVar = new object();
+
+        /// <summary>
+        /// Form Name
+        /// </summary>
+        public string m_strFormName = "CFrmStockTrend";
+
+        /// <summary>
+        /// DataSet
+        /// </summary>
+        private DataSet m_objDataSet = new DataSet();
+
+
+
+        /// <summary>
+        /// Is DateTime Clicked
+        /// </summary>
+        private bool m_bIsDateTimeClicked;
+
+        /// <summary>
+        /// Is Sort Apply
+        /// </summary>
+        private bool m_bIsSortApply;
+
+        /// <summary>
+        /// Filter String
+        /// </summary>
+        private string m_strFilterString = "";
+
+        /// <summary>
+        /// Last Update Time
+        /// </summary>
+        private string m_strLastUpdateTime = "";
+
+        /// <summary>
+        /// Encoder Type
+        /// </summary>
+        private int m_nMsgType = 1;
+
+        /// <summary>
+        /// View Type
+        /// </summary>
+        private string m_strViewType = "CompactChart";
+
+        /// <summary>
+        /// Click Count
+        /// </summary>
+        private double m_nClickCount;
+
+        /// <summary>
+        /// Sort Direction
+        /// </summary>
+        private ListSortDirection m_objSortDirection;
+
+        /// <summary>
+        /// True only while SetAttributes runs, marking the start-up pass.
+        /// </summary>
+        private bool m_bIsFirstTime;
+
+        /// <summary>
+        /// ArrayList Group
+        /// </summary>
+        private ArrayList l_arrListGroup = new ArrayList();
+
+        /// <summary>
+        /// ArrayList Sector
+        /// </summary>
+        private ArrayList l_arrListSector = new ArrayList();
+
+        /// <summary>
+        /// ArrayList Index
+        /// </summary>
+        private ArrayList l_arrListIndex = new ArrayList();
+
+        /// <summary>
+        /// ArrayList Key 
+        /// </summary>
+        private ArrayList m_objKeyArrayList = new ArrayList();
+
+        /// <summary>
+        /// ArrayList Key Collection
+        /// </summary>
+        private ArrayList m_objArrayKeyCollection = new ArrayList();
+
+        /// <summary>
+        /// Request structure reused for each data request made by the window.
+        /// </summary>
+        private tagInfoFeedRequestStructure m_stRequestStructure;
+
+        /// <summary>
+        /// CFrmUISelectFields
+        /// </summary>
+        private CFrmUISelectFields m_objFrmUISelectFields;
+
+        /// <summary>
+        /// Current Font
+        /// </summary>
+        private int m_nCurrentFont;
+
+        /// <summary>
+        /// Comparison Percentage 
+        /// </summary>
+        private int m_nComparisonPercentageTrend = 5;
+
+        /// <summary>
+        /// Selected Row Index
+        /// </summary>
+        private int m_nSelectedRowIndex;
+
+        /// <summary>
+        /// Profile Name
+        /// </summary>
+        private string m_strProfileName = "";
+
+        /// <summary>
+        /// Flag tied to the refresh timer.
+        /// </summary>
+        private bool m_bRefreshTimer;
+
+        /// <summary>
+        /// Last Update Time
+        /// </summary>
+        private long m_nLastUpdateTime = -1;
+
+        /// <summary>
+        /// TimerGrid
+        /// </summary>
+        private System.Threading.Timer m_TimerGrid;
+        /// <summary>
+        /// The callback is held in a field so it stays referenced for the lifetime of the timer.
+        /// </summary>
+        private TimerCallback m_TimerCallBackGrid;
+
+        /// <summary>
+        /// DateTime
+        /// </summary>
+        private DateTime m_dateTimeRef = new DateTime(1980, 1, 1);
+
+        #region Added For Split Container
+
+        /// <summary>
+        /// Restore Size
+        /// </summary>
+        private Size l_ObjRestoreSize;
+
+        /// <summary>
+        /// Location
+        /// </summary>
+        private Point l_objLocation;
+
+        #endregion
+
+        /// <summary>
+        /// *
+        /// </summary>
+        private string m_strSearchGrid = "";
+
+        private string m_strUserID;
+
+        /// <summary>
+        /// Column profile keys, public so other windows can read them.
+        /// </summary>
+        public Hashtable m_objProfileKeyCollection = new Hashtable();
+
+        private string m_strPortfolioName = "";
+        private string m_strGroup = "";
+        private string m_strPortfolio = "";
+        private string m_strPortfolioWorkspace = "";
+        private m_objGetGarnoTecNames m_delegateGetGarnoTecNames;
+        private m_objGetNSEIndexNames m_delegateGetNSEIndexNames;
+        private m_objGetMCXSEIndexNames m_delegateGetMCXSEIndexNames;
+        private ApplyPortfolioProfile m_delegateApplyPortfolioProfile;
+        private ToolTip m_objToolTip = new ToolTip();
+        private int m_nSegmentId;
+        private int m_nInstrumentId;
+        private bool m_bIsForPortfolio;
+        private bool m_bIsPortfolioApplied;
+        private DataSet l_datasetStockTrend;
+        private bool m_bIsLinkStockTrend;
+
+        public string m_strChartWebURL = "";
+        public string m_strChartTemplateURL = "";
+
+        /// <summary>
+        /// Synchronized accessors lock on this instance, so handlers can be added or removed from
+        /// any thread without losing updates.
+        /// </summary>
+        public event m_objGetGarnoTecNames m_eventGetGarnoTecNames
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            add { m_delegateGetGarnoTecNames += value; }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove { m_delegateGetGarnoTecNames -= value; }
+        }
+
+        /// <summary>
+        /// Same locking rule as the BSE index event.
+        /// </summary>
+        public event m_objGetNSEIndexNames m_eventGetNSEIndexNames
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            add { m_delegateGetNSEIndexNames += value; }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove { m_delegateGetNSEIndexNames -= value; }
+        }
+
+        /// <summary>
+        /// Same locking rule as the BSE index event.
+        /// </summary>
+        public event m_objGetMCXSEIndexNames m_eventGetMCXSEIndexNames
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            add { m_delegateGetMCXSEIndexNames += value; }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove { m_delegateGetMCXSEIndexNames -= value; }
+        }
+
+        /// <summary>
+        /// Raised to apply a portfolio profile. Subscribers are added under the same instance lock.
+        /// </summary>
+        public event ApplyPortfolioProfile m_eventApplyPorfolioProfile
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            add { m_delegateApplyPortfolioProfile += value; }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove { m_delegateApplyPortfolioProfile -= value; }
+        }
+        #endregion
+
+        #region Controls
+
+        private IContainer components;
+        private DataGridViewControl m_dgvGridView;
+        private Panel m_PanelDataGrid;
+        private ContextMenuStrip m_ContextMenuStrip;
+        private ToolStripMenuItem m_ToolStripMenuItemPrintPreview;
+        private ToolStripMenuItem m_ToolStripMenuItemPrint;
+        private ToolStripMenuItem m_ToolStripMenuItemVisualSettings;
+        private ToolStripMenuItem m_ToolStripMenuItemExportExcel;
+        private ToolStripMenuItem m_ToolStripMenuItemSelectFields;
+        private ToolStripMenuItem m_ToolStripMenuItemSaveColumnProfile;
+        private ToolStripMenuItem m_ToolStripMenuItemScrollBars;
+        private ToolStripMenuItem m_ToolStripMenuItemScrollBarNone;
+        private ToolStripMenuItem m_ToolStripMenuItemScrollBarHorizontal;
+        private ToolStripMenuItem m_ToolStripMenuItemScrollBarVertical;
+        private ToolStripMenuItem m_ToolStripMenuItemScrollBarBoth;
+        private Panel m_PanelLabel;
+        private TextBox m_TxtBoxLabel;
+        private Panel m_PanelBody;
+        private ToolStripMenuItem m_ToolStripMenuItemExportToMarketWatch;
+        private ToolStripMenuItem m_ToolStripMenuItemChart;
+        private ToolStripMenuItem m_ToolStripMenuItemGetQuote;
+        private ToolStripMenuItem m_ToolStripMenuItemTimeAndSales;
+        private ToolStripMenuItem m_ToolStripMenuItemShowHide;
+        private ToolStripMenuItem m_ToolStripMenuItemHeader;
+        private ToolStripMenuItem m_ToolStripMenuItemTitle;
+        private ToolStripMenuItem m_ToolStripMenuItemFloat;
+        private ToolStripMenuItem m_ToolStripMenuItemLabel;
+        private ToolStripMenuItem m_ToolStripMenuItemWindowOption;
+        private ToolStripMenuItem m_ToolStripMenuItemClose;
+        private ToolStripMenuItem m_ToolStripMenuItemMinimize;
+        private ToolStripMenuItem m_ToolStripMenuItemMaximize;
+        private ToolStripMenuItem m_ToolStripMenuItemRestore;
+        private ToolStripMenuItem m_ToolStripMenuItemManageObject;
+        private ToolStripMenuItem m_ToolStripMenuItemCopyObject;
+        private ToolStripMenuItem m_ToolStripMenuItemCutObject;
+        private Panel m_PanelHeader;
+        private Panel m_panelCircuitLimit;
+        private CLorvaDexLabel m_lblCircuitRange;
+        private CLorvaDexComboBox m_ComboCircuitRangeValue;
+        private Panel m_panelOpenGapRange;
+        private Label m_LabelRange;
+        private Panel m_PanelDefault;
+        private CLorvaDexButton m_ButtonLinkUnlink;
+        private TextBox m_TxtBoxDefault;
+        private Label m_LabelDefaultPercent;
+        private CLorvaDexComboBox m_ComboBoxRange;
+        private Panel m_PanelBetween;
+        private TextBox m_TxtBoxTo;
+        private TextBox m_TxtBoxFrom;
+        private Label m_LabelToPercent;
+        private Label m_LabelFromPercent;
+        private Label m_LabelAnd;
+        private CLorvaDexComboBox m_TPStockTrendCombo;
+        private Label m_LabelStockTrend;
+        private Button m_btnZoomOut;
+        private Button m_btnZoomIn;
+        private Label m_LabelExchange;
+        private CLorvaDexComboBox m_TPExchangeComboBox;
+        private CLorvaDexComboBox m_TPGroupComboBox;
+        private CLorvaDexTextBoxNumeric m_TPTextBoxNoOfRecords;
+        private Label m_LabelGroup;
+        private Label m_LabelSector;
+        private CLorvaDexComboBox m_TPIndexComboBox;
+        private CLorvaDexComboBox m_TPSectorComboBox;
+        private Label m_LabelIndex;
+        private Label m_LabelNoOfRecords;
+        private CLorvaDexLabel m_LabelPortfolio;
+        private Button m_BtnPortfolio;
+        private CLorvaDexComboBox m_TPComboBoxPortfolio;
+        private ContextMenuStrip m_ContextMenuStripPortfolio;
+        private ToolStripMenuItem m_MenuItemUserDefined;
+        private Button m_BtnApply;
+        private Label m_LabelX;
+        private TextBox m_TPTextBoxX;
+        private CLorvaDexLabel m_LabelOpenAndReversal;
+        private CLorvaDexLabel m_LabelLow;
+        private TextBox m_txtboxReversal;
+        private Panel m_panelOpenLowRev;
+        private CLorvaDexLabel m_LabelHigh;
+        private Panel m_panelHigh;
+        private TextBox m_txtboxValueX;
+        private TextBox m_txtboxReversalhigh;
+        private CLorvaDexLabel m_LabelOpenAndReversalHigh;
+        private TextBox m_txtBoxX;
+        private Label label1;
+        private Label label4;
+        private Label label3;
+        private Panel m_panelreversalLow;
+        private CLorvaDexLabel m_labelReversalOpenLowFormula;
+        private Label label2;
+        private Panel m_reversalPanelHigh;
+        private CLorvaDexLabel m_labelReversalOpenHighFormula;
+
+        #endregion
+
+        #endregion
+
+        /// <summary>
+        /// Returns the same text as m_strFormName and GetWindowName. All three must stay equal for
+        /// name-based lookups to match.
+        /// </summary>
+        public static string GetStockTrend()
+        {
+            return "CFrmStockTrend";
+        }
+
+        public bool IsLinkStockTrend
+        {
+            get { return m_bIsLinkStockTrend; }
+            set { m_bIsLinkStockTrend = value; }
+        }
+
+        #region constructor
+
+        public CFrmStockTrend()
+        {
+            InitializeComponent();
+
+            // The size comes from the width and height held by the base class, and bd records it
+            // as the reference size.
+            Size = new Size(m_nWidth, m_nHeight);
+            SetGridProperties(m_dgvGridView, true);
+            SetUIChartAndMarketWatchProperties(true, true, true, true);
+            IsLink = true;
+            // The grid's starting Y position is recorded after layout, before any header panels
+            // are shown or hidden.
+            m_nGridViewStartYLocation = m_dgvGridView.Location.Y;
+            bd = Size;
+
+
+
+            // ChartWebPathURL must exist in appSettings. A missing key gives null, and calling
+            // ToString on it throws inside the constructor.
+            var settings = ConfigurationSettings.AppSettings;
+            m_strChartWebURL = settings["ChartWebPathURL"].ToString();
+            m_strChartTemplateURL= CCommonFunctions.ConfigurationSettings("ChartTemplatePathURL");
+
+        }
+
+        #endregion
+
+        #region Private Methods
+
+        private void CFrmStockTrend_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                z = true;
+                #region Set Window Properties
+                bd = Size;
+                #endregion
+
+                #region SetAttributes
+                // A workspace load skips SetAttributes here. A maximised window only takes the
+                // default size and location as its restore bounds.
+                if (CheckWorkSpaceLoad == false)
+                {
+                    SetAttributes();
+
+                }
+                else if (m_bMaximize == true)
+                {
+                    m_objRestoreSize = m_objDefaultSize;
+                    m_objLocation = m_objDefaultLocation;
+                }
+
+                #endregion
+
+
+                CUIFunctions.GetUserId(ref m_strUserID);
+
+                // The button shows the action the user can take. A linked window shows the Unlink
+                // image and tooltip, and only a linked window attaches link events.
+                if (IsLinkStockTrend)
+                {
+                    m_ButtonLinkUnlink.BackgroundImage = Properties.Resources.Unlink;
+                    m_ButtonLinkUnlink.BackgroundImageLayout = ImageLayout.Stretch;
+                    m_objToolTip.SetToolTip(this.m_ButtonLinkUnlink, "Unlink");
+                    AttachLinkEvent(this);
+                }
+                else
+                {
+                    m_ButtonLinkUnlink.BackgroundImage = Properties.Resources.Link;
+                    m_ButtonLinkUnlink.BackgroundImageLayout = ImageLayout.Stretch;
+                    m_objToolTip.SetToolTip(this.m_ButtonLinkUnlink, "Link");
+                }
+
+                // Reset after every load, so a form created outside a workspace load runs
+                // SetAttributes.
+                CheckWorkSpaceLoad = false;
+            }
+            catch (Exception ex)
+            {
+                // Load errors are logged and swallowed, so the form still opens with partial
+                // state.
+                CErrorLog.WriteLog("CFrmStockTrend", "CFrmStockTrend_Load()", ex.Message, 1);
+            }
+        }
+
+        /// <summary>
+        /// Same name as GetStockTrend, but available on the instance.
+        /// </summary>
+        public string GetWindowName()
+        {
+            return "CFrmStockTrend";
+        }
+
+        /// <summary>
+        /// Sets all the attributes
+        /// </summary>
+        public void SetAttributes()
+        {
+            try
+            {
+                m_bIsFirstTime = true;
+                // The tag text is the window's display category.
+                Tag = "Equity - Stock Trends";
+
+                    // Column info is read from web settings only once. A profile already set, for
+                    // example by a workspace, is reused as it is.
+                    if (m_objColumnInfo == null)
+                    {
+                        m_objColumnInfo = new CUIColumnInfo();
+                        ReadWebUISettings(Name, ref m_objColumnInfo);
+                    }
+
+                    UpdateColumnProfileInGridView(m_objColumnInfo);
+                // The form-wide context menu is set after the column profile, so menu actions see
+                // the applied columns.
+                ContextMenuStrip = m_ContextMenuStrip;
+
+                // The reversal and X percent values have no default. When they are zero, the text
+                // boxes keep whatever text they already hold.
+                if (ReversalValueLow != 0)
+                {
+                    if (ReversalValueLow != 0)
+                    {
+                        m_txtboxReversal.Text = ReversalValueLow.ToString();
+                    }
+                }
+                if (ReversalValueHigh != 0)
+                {
+                    if (ReversalValueHigh != 0)
+                    {
+                        m_txtboxReversalhigh.Text = ReversalValueHigh.ToString();
+                    }
+                }
+                if (XpercentLow != 0)
+                {
+                    if (XpercentLow != 0)
+                    {
+                        m_txtBoxX.Text = XpercentLow.ToString();
+                    }
+                }
+                if (XpercentHigh != 0)
+                {
+                    if (XpercentHigh != 0)
+                    {
+                        m_txtboxValueX.Text = XpercentHigh.ToString();
+                    }
+                }
+
+                if (Xpercent != 0)
+                {
+                    if (Xpercent != 0)
+                    {
+                        this.m_TPTextBoxX.Text = Xpercent.ToString();
+                    }
+                }
+                // Zero counts as "not saved", so a saved value of zero can never be restored. Zero
+                // yields the default of 15 records.
+                if (NoOfRecords != 0)
+                {
+                    if (NoOfRecords != 0)
+                    {
+                        m_TPTextBoxNoOfRecords.Text = NoOfRecords.ToString();
+                    }
+                }
+                else
+                {
+                    this.m_TPTextBoxNoOfRecords.Text = (15).ToString();
+                }
+                // Open gap "between" range: a missing From defaults to 2 and a missing To to 50,
+                // giving a 2 to 50 percent band.
+                if (OpenGapFrom != 0)
+                {
+                    if (OpenGapFrom != 0)
+                    {
+                        m_TxtBoxFrom.Text = OpenGapFrom.ToString();
+                    }
+                }
+                else
+                {
+                    this.m_TxtBoxFrom.Text = (2).ToString();
+                }
+                if (OpenGapTo != 0)
+                {
+                    if (OpenGapTo != 0)
+                    {
+                        m_TxtBoxTo.Text = OpenGapTo.ToString();
+                    }
+                }
+                else
+                {
+                    this.m_TxtBoxTo.Text = (50).ToString();
+                }
+                // A missing single open gap value defaults to 2, matching the default lower bound
+                // of the "between" range.
+                if (OpenGap != 0)
+                {
+                    if (OpenGap != 0)
+                    {
+                        m_TxtBoxDefault.Text = OpenGap.ToString();
+                    }
+                }
+                else
+                {
+                    this.m_TxtBoxDefault.Text = (2).ToString();
+                }
+                // With workspace visual settings present, the workspace copy is applied. Otherwise
+                // settings are read by form Name, and that object is also kept as the workspace
+                // copy, so both fields point to the same instance.
+                if (VisualSettings != null)
+                {
+                    CVisualSettingStructure visualSettings = m_objVisualSettingWorkSpace;
+                    SetVisualSetting(visualSettings);
+                }
+                else
+                {
+                    m_objVisualSetting = new CVisualSettingStructure();
+                    ReadWebVisualSettings(Name, ref m_objVisualSetting);
+                    m_objVisualSettingWorkSpace = m_objVisualSetting;
+                    SetVisualSetting(m_objVisualSetting);
+                }
+                // The combos are filled before the refresh timer starts, so the first tick sees
+                // populated exchange and range choices.
+                FillExchangeComboBox();
+                FillRangeComboBox();
+                FillCircuitRangeValueCombo();
+                // Started only after the filters hold their defaults or saved values.
+                StartRefreshTimer();
+
+                m_ToolStripMenuItemHeader.Checked = m_bIsHeaderVisible;
+                m_ToolStripMenuItemTitle.Checked = m_bIsTitileVisible;
+                m_ToolStripMenuItemFloat.Checked = m_bIsFloatWindow;
+                SetScrollBars(ScrollBars);
+
+                m_TxtBoxLabel.Text = m_strLabel;
+                m_ToolStripMenuItemLabel.Checked = m_bIsLabelVisible;
+
+                // Cleared before the portfolio combo is filled, so that handler and the later
+                // apply see the form as fully set up.
+                m_bIsFirstTime = false;
+
+                // Fills the portfolio combo once in every case. The workspace branch below fills
+                // it a second time after restoring the user-defined menu check.
+                m_TPComboBoxPortfolio_Click(null, null);
+
+                // Load calls SetAttributes only while CheckWorkSpaceLoad is false, so this block
+                // runs only when SetAttributes is called while a workspace is loading. It re-reads
+                // the portfolio list and reselects the saved portfolio.
+                if (CheckWorkSpaceLoad == true)
+                {
+                    m_bIsPortfolioApplied = true;
+                    if (LeftCollapsed == true)
+                    {
+                        m_MenuItemUserDefined.Checked = LeftCollapsed;
+                    }
+                    m_TPComboBoxPortfolio_Click(null, null);
+                    // Volume holds the saved portfolio name here. Empty, null and "~" all mean
+                    // none was saved. A name no longer in the list is ignored, so the combo keeps
+                    // its current selection.
+                    if (Volume != "" && Volume != null && Volume != "~" && m_TPComboBoxPortfolio.Items.Contains(Volume))
+                    {
+                        m_TPComboBoxPortfolio.SelectedItem = Volume;
+                    }
+                }
+            }
+
+            catch (Exception ex)
+            {
+                CErrorLog.WriteLog("CFrmStockTrend", "SetAttributes()", ex.Message, 1);
+            }
+            // Runs outside the try block, so the current filter is applied even when an earlier
+            // step has thrown and been logged. Any exception from m_BtnApply_Click itself is not
+            // caught here and reaches the caller.
+            m_BtnApply_Click(null, null);
+        }
+
+        /// <summary>
+        /// Used for setting the visual setting settings
+        /// </summary>
+        private void SetVisualSetting(CVisualSettingStructure f_objVisualSettings)
+        {
+            try
+            {
+                m_dgvGridView.RowsDefaultCellStyle.BackColor = f_objVisualSettings.m_stColorEvenColor;
+                m_dgvGridView.AlternatingRowsDefaultCellStyle.BackColor = f_objVisualSettings.m_stColorOddColor;
+                m_dgvGridView.RowsDefaultCellStyle.ForeColor = f_objVisualSettings.m_stColorForeColor;
+                m_dgvGridView.AlternatingRowsDefaultCellStyle.ForeColor =
+                    f_objVisualSettings.m_stColorForeColor;
+                m_dgvGridView.GridColor = f_objVisualSettings.m_stGridColor;
+                m_dgvGridView.BackgroundColor = f_objVisualSettings.m_stColorEvenColor;
+                m_dgvGridView.CellBorderStyle = f_objVisualSettings.m_DataGridViewCellBorderStyleGridLines;
+                // The font name, size and style come from the visual settings, and the same font
+                // is used for rows and headers.
+                var label = new Font(f_objVisualSettings.m_strFontName, f_objVisualSettings.m_nFontSize,
+                                     f_objVisualSettings.m_nFontStyle);
+                m_dgvGridView.Font = label;
+                // An empty label colour means not configured, so the market watch default is used
+                // instead of an empty colour.
+                if (!f_objVisualSettings.m_stLblBackColor.IsEmpty)
+                    m_TxtBoxLabel.BackColor = f_objVisualSettings.m_stLblBackColor;
+                else
+                    m_TxtBoxLabel.BackColor = CUIConstants.Terminal_MarketWatch_Default_LblBackColor;
+                if (!f_objVisualSettings.m_stLblForeColor.IsEmpty)
+                    m_TxtBoxLabel.ForeColor = f_objVisualSettings.m_stLblForeColor;
+                else
+                    m_TxtBoxLabel.ForeColor = CUIConstants.Terminal_MarketWatch_Default_LblForeColor;
+                // A label font without a name or a size falls back to Tahoma 12, style 1 (Bold).
+                if (f_objVisualSettings.m_strLblFontName == null || f_objVisualSettings.m_nLblFontSize == 0)
+                {
+                    var font = new Font("Tahoma", Convert.ToSingle("12"), (FontStyle) Convert.ToInt32("1"));
+                    m_TxtBoxLabel.Font = font;
+                }
+                else
+                {
+                    var label1 = new Font(f_objVisualSettings.m_strLblFontName, f_objVisualSettings.m_nLblFontSize,
+                                          f_objVisualSettings.m_nLblFontStyle);
+                    m_TxtBoxLabel.Font = label1;
+                }
+
+                // Empty header colours leave the grid's current header style unchanged, unlike the
+                // label colours, which fall back to defaults.
+                if (!f_objVisualSettings.m_objColumnBackColor.IsEmpty)
+                {
+                    m_dgvGridView.ColumnHeadersDefaultCellStyle.BackColor = f_objVisualSettings.m_objColumnBackColor;
+                }
+                if (!f_objVisualSettings.m_objColumnForeColor.IsEmpty)
+                {
+                    m_dgvGridView.ColumnHeadersDefaultCellStyle.ForeColor = f_objVisualSettings.m_objColumnForeColor;
+                }
+
+                // Must run after the label font is set, because the text box height follows its
+                // font and the panel is sized to match it.
+                m_PanelLabel.Height = m_TxtBoxLabel.Height;
+            }
+            catch (Exception Ex)
+            {
+                CErrorLog.WriteLog("CFrmStockTrend", "SetVisualSetting()", Ex.Message, 1);
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,941 @@
+#region Namespaces
+
+using System;
+
+using LorvaDex_Common;
+using FennoRel;
+
+using LorvaDex_ACE;
+using LorvaDex_ICEX;
+using LorvaDex_BSECOM;
+using LorvaDex_MCX;
+
+#endregion
+
+namespace SolveLia
+{
+    public partial class CFrmTimeSales : frmUIBaseAsync, IGeneralUIWindow
+    {
+        /// <summary>
+        /// Routes one live feed message into this window's time-and-sales history. A message is
+        /// kept only when three tests pass, in this order: its segment id selects a case, its
+        /// instrument type and message code match that case's touchline pair, and its key string
+        /// equals this window's KeyInfo. Every other message falls through and is ignored. The
+        /// return value is always 0, including the early return for the delayed segment, so a
+        /// caller cannot tell from it whether the message was kept. f_nOnlineFlag is not read here,
+        /// which means live and non-live messages are treated the same.
+        /// </summary>
+        public short ProcessMessage(CGeneralMessage f_objGeneralMessage, Int16 f_nOnlineFlag)
+        {
+            switch (f_objGeneralMessage.GetSegmentId())
+            {
+                case (int)(C_SegmentIDs.SEGMENTID_ACE):
+                    if (f_objGeneralMessage.GetInstrumentType() == (int)(CMF_InstrumentTypes.INSTRUMENTTYPE_MF_NAV))
+                    {
+                        if (f_objGeneralMessage.GetMsgCode() == (int)(CMF_MsgCode.MSGCODE_MF_NAV))
+                        {
+                            // The key is built only after the cheaper integer tests on type and
+                            // code have passed. This keeps string building off the path for the
+                            // many messages that belong to other instruments. The comparison with
+                            // KeyInfo is an ordinal string equality test, so any difference in
+                            // case or spacing means the message is dropped.
+                            string l_strCompareKeyInfo = GetKeyInfoForWindowMessages(f_objGeneralMessage);
+                            if (l_strCompareKeyInfo == KeyInfo)
+                            {
+                                // A new CCommonFeedDataInfo is made for each kept message, so
+                                // history entries never share one instance. CopyFrom has an
+                                // overload for each exchange class; the compile-time type of the
+                                // cast picks which one runs, so changing the cast target also
+                                // changes which copy is used.
+                                CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
+                                // The cast assumes that every ACE message with this instrument
+                                // type and message code really is a CLorvaDexACETouchline. If the
+                                // feed ever sends another class under the same pair, the cast
+                                // throws InvalidCastException here, and the exception passes out
+                                // of ProcessMessage because nothing in this method catches it. The
+                                // same rule holds for every cast below: each type and code pair
+                                // must always map to exactly one message class.
+                                CLorvaDexACETouchline l_objTPStructInfo = (CLorvaDexACETouchline)(f_objGeneralMessage);
+
+                                Comn_objFeedDataInfo.CopyFrom(l_objTPStructInfo);
+
+                                // Every branch ends in this same call. It is the only place where
+                                // data enters the history, and it receives the common record
+                                // rather than the raw exchange message.
+                                ProcessTimeAndSellsData(Comn_objFeedDataInfo);
+                            }
+                        }
+                    }
+                    break;
+
+                case (int)(C_SegmentIDs.SEGMENTID_ICEX):
+                    // ICEX and BSE_COM both test CInstrumentTypes.INSTRUMENTTYPE_FUTIDX together
+                    // with CComdtyDEx_MsgCode.MSGCODE_DEX_TOUCHLINE. Only the segment id separates
+                    // them, and therefore only the segment id decides which class the message is
+                    // cast to.
+                    if (f_objGeneralMessage.GetInstrumentType() == (int)(CInstrumentTypes.INSTRUMENTTYPE_FUTIDX))
+                    {
+                        if (f_objGeneralMessage.GetMsgCode() == (int)(CComdtyDEx_MsgCode.MSGCODE_DEX_TOUCHLINE))
+                        {
+                            string l_strCompareKeyInfo = GetKeyInfoForWindowMessages(f_objGeneralMessage);
+                            if (l_strCompareKeyInfo == KeyInfo)
+                            {
+                                CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
+                                CLorvaDexICEXTouchline l_objTPStructInfo = (CLorvaDexICEXTouchline)(f_objGeneralMessage);
+
+                                Comn_objFeedDataInfo.CopyFrom(l_objTPStructInfo);
+
+                                ProcessTimeAndSellsData(Comn_objFeedDataInfo);
+                            }
+                        }
+                    }
+                    break;
+
+                case (int)(C_SegmentIDs.SEGMENTID_BSE_COM):
+                    if (f_objGeneralMessage.GetInstrumentType() == (int)(CInstrumentTypes.INSTRUMENTTYPE_FUTIDX))
+                    {
+                        if (f_objGeneralMessage.GetMsgCode() == (int)(CComdtyDEx_MsgCode.MSGCODE_DEX_TOUCHLINE))
+                        {
+                            string l_strCompareKeyInfo = GetKeyInfoForWindowMessages(f_objGeneralMessage);
+                            if (l_strCompareKeyInfo == KeyInfo)
+                            {
+                                CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
+                                // The BSE_COM branch casts to a market-picture detail class, not
+                                // to a touchline class. It is still reached through the DEX
+                                // touchline code, so CopyFrom must accept that class.
+                                CLorvaDexBSECOMMarketPictureDetail l_objTPStructInfo = (CLorvaDexBSECOMMarketPictureDetail)(f_objGeneralMessage);
+
+                                Comn_objFeedDataInfo.CopyFrom(l_objTPStructInfo);
+
+                                ProcessTimeAndSellsData(Comn_objFeedDataInfo);
+                            }
+                        }
+                    }
+                    break;
+
+                case (int)(C_SegmentIDs.SEGMENTID_MCX):
+                    if (f_objGeneralMessage.GetInstrumentType() == (int)(CComdtyEQ_InstrTypes.INSTRUMENTTYPE_FUTCOM))
+                    {
+                        if (f_objGeneralMessage.GetMsgCode() == (int)(CComdtyEQ_MsgCode.MSGCODE_EQCODE_TOUCHLINE))
+                        {
+                            string l_strCompareKeyInfo = GetKeyInfoForWindowMessages(f_objGeneralMessage);
+                            if (l_strCompareKeyInfo == KeyInfo)
+                            {
+                                CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
+                                CLorvaDexMCXTouchline l_objStructInfo = (CLorvaDexMCXTouchline)(f_objGeneralMessage);
+
+                                Comn_objFeedDataInfo.CopyFrom(l_objStructInfo);
+
+                                ProcessTimeAndSellsData(Comn_objFeedDataInfo);
+                            }
+                        }
+
+                    }
+                    break;
+
+                // This segment is given as the literal 3 rather than as a named constant. It
+                // combines the type and code tests with && in one condition, which has the same
+                // effect as the nested ifs used in other cases.
+                case 3:
+                    // CInstrumentTypes.INSTRUMENTTYPE_FUTCOM is used with a CComdtyEQ_MsgCode
+                    // code, mixing two enum families. Changing either enum alone changes which
+                    // messages reach the BSE equity cast.
+                    if (f_objGeneralMessage.GetInstrumentType() == (int)(CInstrumentTypes.INSTRUMENTTYPE_FUTCOM) && (f_objGeneralMessage.GetMsgCode() == (int)(CComdtyEQ_MsgCode.MSGCODE_EQCODE_TOUCHLINE)))
+                    {
+                        string l_strCompareKeyInfo = GetKeyInfoForWindowMessages(f_objGeneralMessage);
+
+                        if (l_strCompareKeyInfo == KeyInfo)
+                        {
+                            CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
+                            LorvaDex_BSE.CLorvaDexBSEEQMarketPictureInfo l_objEQ_Touchline = (LorvaDex_BSE.CLorvaDexBSEEQMarketPictureInfo)(f_objGeneralMessage);
+
+                            Comn_objFeedDataInfo.CopyFrom(l_objEQ_Touchline);
+
+                            ProcessTimeAndSellsData(Comn_objFeedDataInfo);
+                        }
+                    }
+                    break;
+
+                case 9:
+                    if (f_objGeneralMessage.GetInstrumentType() == (int)(CNCDEX_InstrTypes.INSTRUMENTTYPE_FUTIDX) && (f_objGeneralMessage.GetMsgCode() == (int)(CNCDEX_MsgCode.MSGCODE_NCDEX_FAO_TOUCHLINE)))
+                    {
+                        string l_strCompareKeyInfo = GetKeyInfoForWindowMessages(f_objGeneralMessage);
+
+                        if (l_strCompareKeyInfo == KeyInfo)
+                        {
+                            CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
+                            LorvaDex_NCDEX.CLorvaDexNCDEXFAOTouchline l_objEQ_Touchline = (LorvaDex_NCDEX.CLorvaDexNCDEXFAOTouchline)(f_objGeneralMessage);
+
+                            Comn_objFeedDataInfo.CopyFrom(l_objEQ_Touchline);
+
+                            ProcessTimeAndSellsData(Comn_objFeedDataInfo);
+                        }
+                    }
+                    break;
+
+                case 5:
+                    {
+                        // Segments 5 and 8 test exactly the same C_InstrumentType and C_MsgCode
+                        // pair. Only the segment id decides whether the message is treated as
+                        // COMEX or NYMEX, so the segment number must stay distinct for each of
+                        // them.
+                        if (f_objGeneralMessage.GetInstrumentType() == (int)(C_InstrumentType.INSTRUMENTTYPE_FUTIDX) && (f_objGeneralMessage.GetMsgCode() == (int)(C_MsgCode.COMMODITYFEED_MSGCODE_TOUCHLINE)))
+                        {
+                            string l_strCompareKeyInfo = GetKeyInfoForWindowMessages(f_objGeneralMessage);
+
+                            if (l_strCompareKeyInfo == KeyInfo)
+                            {
+                                CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
+                                LorvaDex_COMEX.CLorvaDexCOMEXTouchline l_objEQ_Touchline = (LorvaDex_COMEX.CLorvaDexCOMEXTouchline)(f_objGeneralMessage);
+
+                                Comn_objFeedDataInfo.CopyFrom(l_objEQ_Touchline);
+
+                                ProcessTimeAndSellsData(Comn_objFeedDataInfo);
+                            }
+                        }
+                    }
+                    break;
+
+                case 8:
+                    {
+                        if (f_objGeneralMessage.GetInstrumentType() == (int)(C_InstrumentType.INSTRUMENTTYPE_FUTIDX) && (f_objGeneralMessage.GetMsgCode() == (int)(C_MsgCode.COMMODITYFEED_MSGCODE_TOUCHLINE)))
+                        {
+                            string l_strCompareKeyInfo = GetKeyInfoForWindowMessages(f_objGeneralMessage);
+
+                            if (l_strCompareKeyInfo == KeyInfo)
+                            {
+                                CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
+                                LorvaDex_NYMEX.CLorvaDexNYMEXTouchline l_objEQ_Touchline = (LorvaDex_NYMEX.CLorvaDexNYMEXTouchline)(f_objGeneralMessage);
+
+                                Comn_objFeedDataInfo.CopyFrom(l_objEQ_Touchline);
+
+                                ProcessTimeAndSellsData(Comn_objFeedDataInfo);
+                            }
+                        }
+                    }
+                    break;
+
+                // Segment 4 switches on instrument type, and each case label comes from a
+                // different enum family: NSE_EQ, NSE_FAO and NSE_WDM. C# rejects a switch at
+                // compile time if two of these constants share the same value. So if the enums are
+                // changed so that any two values match, the build fails.
+                case 4:
+                    {
+                        switch (f_objGeneralMessage.GetInstrumentType())
+                        {
+                            // An NSE equity touchline is matched by the FUTIDX value of
+                            // CNSE_EQ_InstrTypes, so the equity class is tied to that instrument
+                            // number.
+                            case (int)(CNSE_EQ_InstrTypes.INSTRUMENTTYPE_FUTIDX):
+                                {
+                                    if (f_objGeneralMessage.GetMsgCode() == (int)(CNSE_EQ_MsgCode.MSGCODE_EQ_TOUCHLINE))
+                                    {
+                                        {
+                                            string l_strCompareKeyInfo = GetKeyInfoForWindowMessages(f_objGeneralMessage);
+
+                                            if (l_strCompareKeyInfo == KeyInfo)
+                                            {
+                                                CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
+                                                LorvaDex_NSE.CLorvaDexNSEEQTouchline l_objEQ_Touchline = (LorvaDex_NSE.CLorvaDexNSEEQTouchline)(f_objGeneralMessage);
+
+                                                Comn_objFeedDataInfo.CopyFrom(l_objEQ_Touchline);
+
+                                                ProcessTimeAndSellsData(Comn_objFeedDataInfo);
+                                            }
+                                        }
+                                    }
+                                }
+                                break;
+
+
+                            case (int)(CNSE_FAO_InstrTypes.INSTRUMENTTYPE_FUTCOM):
+                                {
+                                    if (f_objGeneralMessage.GetMsgCode() == (int)(CNSE_FAO_MsgCode.MSGCODE_NSEFAO_TOUCHLINE))
+                                    {
+                                        string l_strCompareKeyInfo = GetKeyInfoForWindowMessages(f_objGeneralMessage);
+
+                                        if (l_strCompareKeyInfo == KeyInfo)
+                                        {
+                                            CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
+                                            LorvaDex_NSE.CLorvaDexNSEFAOTouchline l_objFAO_Touchline = (LorvaDex_NSE.CLorvaDexNSEFAOTouchline)(f_objGeneralMessage);
+
+                                            Comn_objFeedDataInfo.CopyFrom(l_objFAO_Touchline);
+
+                                            ProcessTimeAndSellsData(Comn_objFeedDataInfo);
+                                        }
+                                    }
+                                }
+                                break;
+
+                            case (int)(CNSE_WDM_InstrTypes.INSTRUMENTTYPE_WDM):
+                                {
+                                    if (f_objGeneralMessage.GetMsgCode() == (int)(CNSE_WDM_MsgCode.MSGCODE_NSEWDM_TOUCHLINE))
+                                    {
+                                        string l_strCompareKeyInfo = GetKeyInfoForWindowMessages(f_objGeneralMessage);
+
+                                        if (l_strCompareKeyInfo == KeyInfo)
+                                        {
+                                            CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
+                                            LorvaDex_NSE.CLorvaDexNSEWDMTouchline l_objWDM_Touchline = (LorvaDex_NSE.CLorvaDexNSEWDMTouchline)(f_objGeneralMessage);
+
+                                            Comn_objFeedDataInfo.CopyFrom(l_objWDM_Touchline);
+
+                                            ProcessTimeAndSellsData(Comn_objFeedDataInfo);
+                                        }
+                                    }
+                                }
+                                break;
+                        }
+                    }
+                    break;
+
+                // Segment 34 has three instrument types that share one message code,
+                // MSGCODE_MCXSE_TOUCHLINE. The instrument type alone picks the target class here:
+                // FUTCUR goes to the touchline class, FUTIRD goes to the EQ class, and OPTIRD goes
+                // to the DERV class.
+                case 34:
+                    {
+                        switch (f_objGeneralMessage.GetInstrumentType())
+                        {
+                            case (int)(CMCXSE_InstrumentTypes.INSTRUMENTTYPE_FUTCUR):
+                                {
+                                    if (f_objGeneralMessage.GetMsgCode() == (int)(CMCXSE_MsgCodes.MSGCODE_MCXSE_TOUCHLINE))
+                                    {
+                                        {
+                                            string l_strCompareKeyInfo = GetKeyInfoForWindowMessages(f_objGeneralMessage);
+
+                                            if (l_strCompareKeyInfo == KeyInfo)
+                                            {
+                                                CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
+                                                LorvaDex_MCX_SE.CLorvaDexMCXSETouchline l_objEQ_Touchline = (LorvaDex_MCX_SE.CLorvaDexMCXSETouchline)(f_objGeneralMessage);
+
+                                                Comn_objFeedDataInfo.CopyFrom(l_objEQ_Touchline);
+
+                                                ProcessTimeAndSellsData(Comn_objFeedDataInfo);
+                                            }
+                                        }
+                                    }
+                                }
+                                break;
+
+
+                            case (int)(CMCXSE_InstrumentTypes.INSTRUMENTTYPE_FUTIRD):
+                                {
+                                    if (f_objGeneralMessage.GetMsgCode() == (int)(CMCXSE_MsgCodes.MSGCODE_MCXSE_TOUCHLINE))
+                                    {
+                                        string l_strCompareKeyInfo = GetKeyInfoForWindowMessages(f_objGeneralMessage);
+
+                                        if (l_strCompareKeyInfo == KeyInfo)
+                                        {
+                                            CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
+                                            // FUTIRD messages are cast to
+                                            // CLorvaDexMCXSEEQTouchline, not to the general MCXSE
+                                            // touchline class. The FUTCUR case above uses the
+                                            // general class.
+                                            LorvaDex_MCX_SE.CLorvaDexMCXSEEQTouchline l_objIRD_Touchline = (LorvaDex_MCX_SE.CLorvaDexMCXSEEQTouchline)(f_objGeneralMessage);
+
+                                            Comn_objFeedDataInfo.CopyFrom(l_objIRD_Touchline);
+
+                                            ProcessTimeAndSellsData(Comn_objFeedDataInfo);
+                                        }
+                                    }
+                                }
+                                break;
+
+                            case (int)(CMCXSE_InstrumentTypes.INSTRUMENTTYPE_OPTIRD):
+                                {
+                                    if (f_objGeneralMessage.GetMsgCode() == (int)(CMCXSE_MsgCodes.MSGCODE_MCXSE_TOUCHLINE))
+                                    {
+                                        string l_strCompareKeyInfo = GetKeyInfoForWindowMessages(f_objGeneralMessage);
+
+                                        if (l_strCompareKeyInfo == KeyInfo)
+                                        {
+                                            CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
+                                            LorvaDex_MCX_SE.CLorvaDexMCXSEDERVTouchline l_objIRD_Touchline = (LorvaDex_MCX_SE.CLorvaDexMCXSEDERVTouchline)(f_objGeneralMessage);
+
+                                            Comn_objFeedDataInfo.CopyFrom(l_objIRD_Touchline);
+
+                                            ProcessTimeAndSellsData(Comn_objFeedDataInfo);
+                                        }
+                                    }
+                                }
+                                break;
+                        }
+                    }
+                    break;
+
+
+                case 35:
+                    {
+                        if (f_objGeneralMessage.GetInstrumentType() == (int)(CNCX_InstrTypes.INSTRUMENTTYPE_FUTIRT) && (f_objGeneralMessage.GetMsgCode() == (int)(CNCX_MsgCode.MSGCODE_NCX_FAO_TOUCHLINE)))
+                        {
+                            string l_strCompareKeyInfo = GetKeyInfoForWindowMessages(f_objGeneralMessage);
+
+                            if (l_strCompareKeyInfo == KeyInfo)
+                            {
+                                CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
+                                LorvaDex_NCX.CLorvaDexNCXFAOTouchline l_objFAO_Touchline = (LorvaDex_NCX.CLorvaDexNCXFAOTouchline)(f_objGeneralMessage);
+
+                                Comn_objFeedDataInfo.CopyFrom(l_objFAO_Touchline);
+
+                                ProcessTimeAndSellsData(Comn_objFeedDataInfo);
+                            }
+                        }
+                    }
+                    break;
+
+                // CCIL mixes two enum families for its cases, C_CCIL_InstrumentType and
+                // CCCIL_InstrTypes. Their values must stay distinct inside this switch, or the
+                // build fails.
+                case (int)(CCCIL_SegmentIDs.CCCIL_SEGMENTID):
+                    switch (f_objGeneralMessage.GetInstrumentType())
+                    {
+                        case (int)C_CCIL_InstrumentType.INSTRUMENTTYPE_CCIL_RBINDSOM:
+                            if (f_objGeneralMessage.GetMsgCode() == (int)(C_CCIL_MsgCodes.CCIL_MSGCODE_TOUCHLINE_MONEYMARKET))
+                            {
+                                string l_strCompareKeyInfo = GetKeyInfoForWindowMessages(f_objGeneralMessage);
+
+                                if (l_strCompareKeyInfo == KeyInfo)
+                                {
+                                    CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
+                                    LorvaDex_CCIL.CLorvaDexCCILRBINDSOMTouchline l_objCCILINDSOMTouchlineInfo = (LorvaDex_CCIL.CLorvaDexCCILRBINDSOMTouchline)(f_objGeneralMessage);
+
+                                    Comn_objFeedDataInfo.CopyFrom(l_objCCILINDSOMTouchlineInfo);
+
+                                    ProcessTimeAndSellsData(Comn_objFeedDataInfo);
+                                }
+                            }
+                            break;
+
+                        //--> DataType - INDIAN : CallMoney : Live Touchline Rates
+                        case (int)(C_CCIL_InstrumentType.INSTRUMENTTYPE_CCIL_RBINDSCALLMONEY):
+                            if (f_objGeneralMessage.GetMsgCode() == (int)(C_CCIL_MsgCodes.CCIL_MSGCODE_TOUCHLINE_CALLMONEY))
+                            {
+                                string l_strCompareKeyInfo = GetKeyInfoForWindowMessages(f_objGeneralMessage);
+
+                                if (l_strCompareKeyInfo == KeyInfo)
+                                {
+                                    CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
+                                    LorvaDex_CCIL.CLorvaDexCCILRBINDSCALLMONEYTouchline l_objCCILCALLMONEYInfo = (LorvaDex_CCIL.CLorvaDexCCILRBINDSCALLMONEYTouchline)(f_objGeneralMessage);
+
+                                    Comn_objFeedDataInfo.CopyFrom(l_objCCILCALLMONEYInfo);
+
+                                    ProcessTimeAndSellsData(Comn_objFeedDataInfo);
+                                }
+                            }
+                            break;
+
+                        case (int)(CCCIL_InstrTypes.INSTRUMENTTYPE_DEPOSITIT):
+                            if (f_objGeneralMessage.GetMsgCode() == (int)(CCCIL_MsgCodes.MSGCODE_DIRECT_CALLMONEY))
+                            {
+                                string l_strCompareKeyInfo = GetKeyInfoForWindowMessages(f_objGeneralMessage);
+
+                                if (l_strCompareKeyInfo == KeyInfo)
+                                {
+                                    CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
+                                    LorvaDex_CCIL.CLorvaDexCCILCBLOTouchline l_objCCILDirectMarketInfo = (LorvaDex_CCIL.CLorvaDexCCILCBLOTouchline)(f_objGeneralMessage);
+
+                                    Comn_objFeedDataInfo.CopyFrom(l_objCCILDirectMarketInfo);
+
+                                    ProcessTimeAndSellsData(Comn_objFeedDataInfo);
+                                }
+                            }
+                            break;
+
+                        case (int)(CCCIL_InstrTypes.INSTRUMENTTYPE_CROMSIT):
+                            // The CROMS case matches the MSGCODE_CBLO code. Meanwhile the
+                            // DEPOSITIT case above casts to the CBLO touchline class while
+                            // matching MSGCODE_DIRECT_CALLMONEY. The pairings follow the code
+                            // exactly as it is written, so check both cases before changing either
+                            // one.
+                            if (f_objGeneralMessage.GetMsgCode() == (int)(CCCIL_MsgCodes.MSGCODE_CBLO))
+                            {
+                                string l_strCompareKeyInfo = GetKeyInfoForWindowMessages(f_objGeneralMessage);
+
+                                if (l_strCompareKeyInfo == KeyInfo)
+                                {
+                                    CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
+                                    LorvaDex_CCIL.CLorvaDexCCILCROMSTouchline l_objCCILCROMSInfo = (LorvaDex_CCIL.CLorvaDexCCILCROMSTouchline)(f_objGeneralMessage);
+
+                                    Comn_objFeedDataInfo.CopyFrom(l_objCCILCROMSInfo);
+
+                                    ProcessTimeAndSellsData(Comn_objFeedDataInfo);
+                                }
+                            }
+                            break;
+                    }
+                    break;
+
+                // In the ICE segment, all three instrument types are paired with the same message
+                // code and the same CLorvaDexICEFuturesTouchline class. Only the set of accepted
+                // instrument types separates them.
+                case (int)(C_SegmentIDs.SEGMENTID_ICE):
+                    switch (f_objGeneralMessage.GetInstrumentType())
+                    {
+                        case (int)(CInstrumentTypes.INSTRUMENTTYPE_FUTCUR):				// FOREX TYPE
+                            {
+                                if (f_objGeneralMessage.GetMsgCode() == (int)(CComdtyEQ40_MsgCode.MSGCODE_EQCODE_TOUCHLINE))
+                                {
+                                    string l_strCompareKeyInfo = GetKeyInfoForWindowMessages(f_objGeneralMessage);
+
+                                    if (l_strCompareKeyInfo == KeyInfo)
+                                    {
+                                        CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
+                                        LorvaDex_ICE.CLorvaDexICEFuturesTouchline l_objTPStructInfo = (LorvaDex_ICE.CLorvaDexICEFuturesTouchline)(f_objGeneralMessage);
+
+                                        Comn_objFeedDataInfo.CopyFrom(l_objTPStructInfo);
+
+                                        ProcessTimeAndSellsData(Comn_objFeedDataInfo);
+                                    }
+                                }
+                            }
+                            break;
+
+                        case (int)(CInstrumentTypes.INSTRUMENTTYPE_FUTIRC):
+                            {
+                                if (f_objGeneralMessage.GetMsgCode() == (int)(CComdtyEQ40_MsgCode.MSGCODE_EQCODE_TOUCHLINE))
+                                {
+                                    string l_strCompareKeyInfo = GetKeyInfoForWindowMessages(f_objGeneralMessage);
+
+                                    if (l_strCompareKeyInfo == KeyInfo)
+                                    {
+                                        CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
+                                        LorvaDex_ICE.CLorvaDexICEFuturesTouchline l_objTPStructInfo = (LorvaDex_ICE.CLorvaDexICEFuturesTouchline)(f_objGeneralMessage);
+
+                                        Comn_objFeedDataInfo.CopyFrom(l_objTPStructInfo);
+
+                                        ProcessTimeAndSellsData(Comn_objFeedDataInfo);
+                                    }
+                                }
+
+                            }
+                            break;
+
+                        case (int)(CInstrumentTypes.INSTRUMENTTYPE_FUTIDX):
+                            {
+                                if (f_objGeneralMessage.GetMsgCode() == (int)(CComdtyEQ40_MsgCode.MSGCODE_EQCODE_TOUCHLINE))
+                                {
+                                    string l_strCompareKeyInfo = GetKeyInfoForWindowMessages(f_objGeneralMessage);
+
+                                    if (l_strCompareKeyInfo == KeyInfo)
+                                    {
+                                        CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
+                                        LorvaDex_ICE.CLorvaDexICEFuturesTouchline l_objTPStructInfo = (LorvaDex_ICE.CLorvaDexICEFuturesTouchline)(f_objGeneralMessage);
+
+                                        Comn_objFeedDataInfo.CopyFrom(l_objTPStructInfo);
+
+                                        ProcessTimeAndSellsData(Comn_objFeedDataInfo);
+                                    }
+                                }
+
+                            }
+                            break;
+                    }
+                    break;
+
+                case 45:
+                    if (f_objGeneralMessage.GetInstrumentType() == (int)(CSGX_InstrTypes.INSTRUMENTTYPE_FUTIDX))
+                    {
+                        if (f_objGeneralMessage.GetMsgCode() == (int)(CSGX_MsgCode.MSGCODE_SGX_TOUCHLINE))
+                        {
+                            string l_strCompareKeyInfo = GetKeyInfoForWindowMessages(f_objGeneralMessage);
+
+                            if (l_strCompareKeyInfo == KeyInfo)
+                            {
+                                CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
+                                LorvaDex_SGX.CLorvaDexSGXTouchline l_objSGX_Touchline = (LorvaDex_SGX.CLorvaDexSGXTouchline)(f_objGeneralMessage);
+
+                                Comn_objFeedDataInfo.CopyFrom(l_objSGX_Touchline);
+
+                                ProcessTimeAndSellsData(Comn_objFeedDataInfo);
+
+                            }
+
+                        }
+                    }
+                    break;
+
+                case (int)(C_SegmentIDs.SEGMENTID_NMCE):
+                    if (f_objGeneralMessage.GetInstrumentType() == (int)(C_InstrumentType.INSTRUMENTTYPE_FUTCOM))
+                    {
+                        if (f_objGeneralMessage.GetMsgCode() == (int)(C_MsgCode.COMMODITYFEED_MSGCODE_TOUCHLINE))
+                        {
+                            string l_strCompareKeyInfo = GetKeyInfoForWindowMessages(f_objGeneralMessage);
+
+                            if (l_strCompareKeyInfo == KeyInfo)
+                            {
+                                CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
+                                LorvaDex_NMCE.CLorvaDexNMCETouchline l_objTouchline = (LorvaDex_NMCE.CLorvaDexNMCETouchline)(f_objGeneralMessage);
+
+                                Comn_objFeedDataInfo.CopyFrom(l_objTouchline);
+
+                                ProcessTimeAndSellsData(Comn_objFeedDataInfo);
+                            }
+
+                        }
+                    }
+                    break;
+
+                // Segment 49 tests the message code first and then the instrument type, the
+                // reverse of most other cases. The result is the same. The FUTCOM and FUTFX cases
+                // both use the CME touchline class.
+                case 49:
+                    if (f_objGeneralMessage.GetMsgCode() == (int)(CMsgCodes.MSGCODE_CME_TOUCHLINE))
+                    {
+                        switch (f_objGeneralMessage.GetInstrumentType())
+                        {
+                            case (int)(CInstrumentTypes.INSTRUMENTTYPE_FUTCOM):
+                                {
+                                    string l_strCompareKeyInfo = GetKeyInfoForWindowMessages(f_objGeneralMessage);
+
+                                    if (l_strCompareKeyInfo == KeyInfo)
+                                    {
+                                        CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
+                                        LorvaDex_CME.CLorvaDexCMETouchline l_objTouchline = (LorvaDex_CME.CLorvaDexCMETouchline)(f_objGeneralMessage);
+
+                                        Comn_objFeedDataInfo.CopyFrom(l_objTouchline);
+
+                                        ProcessTimeAndSellsData(Comn_objFeedDataInfo);
+                                    }
+                                }
+                                break;
+                            case (int)(CInstrumentTypes.INSTRUMENTTYPE_FUTFX):
+                                {
+                                    string l_strCompareKeyInfo = GetKeyInfoForWindowMessages(f_objGeneralMessage);
+
+                                    if (l_strCompareKeyInfo == KeyInfo)
+                                    {
+                                        CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
+                                        LorvaDex_CME.CLorvaDexCMETouchline l_objTouchline = (LorvaDex_CME.CLorvaDexCMETouchline)(f_objGeneralMessage);
+
+                                        Comn_objFeedDataInfo.CopyFrom(l_objTouchline);
+
+                                        ProcessTimeAndSellsData(Comn_objFeedDataInfo);
+                                    }
+                                }
+                                break;
+                        }
+                    }
+                    break;
+
+                // Every Bursa Malaysia instrument type accepted here uses the same message code
+                // and the same class. A type not listed in this switch is ignored, even if its
+                // code matches.
+                case (int)(CM_SegmentIDs.SEGMENTID_BURSA_MALAYSIA):
+                    switch (f_objGeneralMessage.GetInstrumentType())
+                    {
+                        case (int)(C_InstrumentTypes.INSTRUMENTTYPE_FUTIDX):
+                            {
+                                if (f_objGeneralMessage.GetMsgCode() == (int)(C_MsgCodes.MSGCODE_Burs_TOUCHLINE))
+                                {
+                                    string l_strCompareKeyInfo = GetKeyInfoForWindowMessages(f_objGeneralMessage);
+
+                                    if (l_strCompareKeyInfo == KeyInfo)
+                                    {
+                                        CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
+                                        LorvaDex_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline l_objTouchline = (LorvaDex_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline)(f_objGeneralMessage);
+
+                                        Comn_objFeedDataInfo.CopyFrom(l_objTouchline);
+
+                                        ProcessTimeAndSellsData(Comn_objFeedDataInfo);
+                                    }
+                                }
+                            }
+                            break;
+
+                        case (int)(C_InstrumentTypes.INSTRUMENTTYPE_OPTIDX):
+                            {
+                                if (f_objGeneralMessage.GetMsgCode() == (int)(C_MsgCodes.MSGCODE_Burs_TOUCHLINE))
+                                {
+                                    string l_strCompareKeyInfo = GetKeyInfoForWindowMessages(f_objGeneralMessage);
+
+                                    if (l_strCompareKeyInfo == KeyInfo)
+                                    {
+                                        CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
+                                        LorvaDex_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline l_objTouchline = (LorvaDex_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline)(f_objGeneralMessage);
+
+                                        Comn_objFeedDataInfo.CopyFrom(l_objTouchline);
+
+                                        ProcessTimeAndSellsData(Comn_objFeedDataInfo);
+                                    }
+                                }
+                            }
+                            break;
+
+                        case (int)(C_InstrumentTypes.INSTRUMENTTYPE_FUTCOM):
+                            {
+                                if (f_objGeneralMessage.GetMsgCode() == (int)(C_MsgCodes.MSGCODE_Burs_TOUCHLINE))
+                                {
+                                    string l_strCompareKeyInfo = GetKeyInfoForWindowMessages(f_objGeneralMessage);
+
+                                    if (l_strCompareKeyInfo == KeyInfo)
+                                    {
+                                        CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
+                                        LorvaDex_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline l_objTouchline = (LorvaDex_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline)(f_objGeneralMessage);
+
+                                        Comn_objFeedDataInfo.CopyFrom(l_objTouchline);
+
+                                        ProcessTimeAndSellsData(Comn_objFeedDataInfo);
+                                    }
+                                }
+                            }
+                            break;
+
+                        case (int)(C_InstrumentTypes.INSTRUMENTTYPE_FUTCUR):
+                            {
+                                if (f_objGeneralMessage.GetMsgCode() == (int)(C_MsgCodes.MSGCODE_Burs_TOUCHLINE))
+                                {
+                                    string l_strCompareKeyInfo = GetKeyInfoForWindowMessages(f_objGeneralMessage);
+
+                                    if (l_strCompareKeyInfo == KeyInfo)
+                                    {
+                                        CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
+                                        LorvaDex_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline l_objTouchline = (LorvaDex_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline)(f_objGeneralMessage);
+
+                                        Comn_objFeedDataInfo.CopyFrom(l_objTouchline);
+
+                                        ProcessTimeAndSellsData(Comn_objFeedDataInfo);
+                                    }
+                                }
+                            }
+                            break;
+                    }
+                    break;
+
+
+                case 52:
+                    if (f_objGeneralMessage.GetInstrumentType() == (int)(CSMX_InstrTypes.INSTRUMENTTYPE_FUT))
+                    {
+                        if (f_objGeneralMessage.GetMsgCode() == (int)(CSMX_MsgCode.MSGCODE_SMX_FAO_TOUCHLINE))
+                        {
+                            string l_strCompareKeyInfo = GetKeyInfoForWindowMessages(f_objGeneralMessage);
+
+                            if (l_strCompareKeyInfo == KeyInfo)
+                            {
+                                CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
+                                LorvaDex_SMX.CLorvaDexSMXFAOTouchline l_objFAO_Touchline = (LorvaDex_SMX.CLorvaDexSMXFAOTouchline)(f_objGeneralMessage);
+
+                                Comn_objFeedDataInfo.CopyFrom(l_objFAO_Touchline);
+
+                                ProcessTimeAndSellsData(Comn_objFeedDataInfo);
+                            }
+                        }
+                    }
+                    break;
+
+                // In segment 10, each instrument type needs its own message code. FUTCUR expects
+                // the DGCX touchline code, and FUTCOM expects the FNO touchline code.
+                case 10:
+                    switch (f_objGeneralMessage.GetInstrumentType())
+                    {
+                        case (int)(CDGCX_InstrTypes.INSTRUMENTTYPE_FUTCUR):
+                            {
+                                if (f_objGeneralMessage.GetMsgCode() == (int)(CDGCX_MsgCode.MSGCODE_DGCX_TOUCHLINE))
+                                {
+                                    string l_strCompareKeyInfo = GetKeyInfoForWindowMessages(f_objGeneralMessage);
+
+                                    if (l_strCompareKeyInfo == KeyInfo)
+                                    {
+                                        CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
+                                        LorvaDex_DGCX.CLorvaDexDGCXTouchline l_objTPStructInfo = (LorvaDex_DGCX.CLorvaDexDGCXTouchline)(f_objGeneralMessage);
+
+                                        Comn_objFeedDataInfo.CopyFrom(l_objTPStructInfo);
+
+                                        ProcessTimeAndSellsData(Comn_objFeedDataInfo);
+                                    }
+                                }
+                            }
+                            break;
+
+                        case (int)(CDGCX_InstrTypes.INSTRUMENTTYPE_FUTCOM):
+                            {
+                                if (f_objGeneralMessage.GetMsgCode() == (int)(CDGCX_MsgCode.MSGCODE_DGCX_FNO_TOUCHLINE))
+                                {
+                                    string l_strCompareKeyInfo = GetKeyInfoForWindowMessages(f_objGeneralMessage);
+
+                                    if (l_strCompareKeyInfo == KeyInfo)
+                                    {
+                                        CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
+                                        LorvaDex_DGCX.CLorvaDexDGCXFNOTouchline l_objFNOTouchlineInfo = (LorvaDex_DGCX.CLorvaDexDGCXFNOTouchline)(f_objGeneralMessage);
+
+                                        Comn_objFeedDataInfo.CopyFrom(l_objFNOTouchlineInfo);
+
+                                        ProcessTimeAndSellsData(Comn_objFeedDataInfo);
+                                    }
+                                }
+                            }
+                            break;
+                    }
+                    break;
+
+                case 54:
+                    if (f_objGeneralMessage.GetInstrumentType() == (int)(CLIFFE_InstrTypes.INSTRUMENTTYPE_FUTCUR))
+                    {
+                        if (f_objGeneralMessage.GetMsgCode() == (int)(CLIFFE_MsgCode.MSGCODE_LIFFE_TOUCHLINE))
+                        {
+                            string l_strCompareKeyInfo = GetKeyInfoForWindowMessages(f_objGeneralMessage);
+
+                            if (l_strCompareKeyInfo == KeyInfo)
+                            {
+                                CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
+                                LorvaDex_LIFFE.CLorvaDexLIFFETouchline l_objLiffeTouchline = (LorvaDex_LIFFE.CLorvaDexLIFFETouchline)(f_objGeneralMessage);
+
+                                Comn_objFeedDataInfo.CopyFrom(l_objLiffeTouchline);
+
+                                ProcessTimeAndSellsData(Comn_objFeedDataInfo);
+
+                            }
+                        }
+                    }
+                    break;
+
+                case 56:
+                    if (f_objGeneralMessage.GetInstrumentType() == (int)(CBFX_InstrTypes.INSTRUMENTTYPE_FUTIDX))
+                    {
+                        if (f_objGeneralMessage.GetMsgCode() == (int)(CBFX_MsgCodes.MSGCODE_BFX_TOUCHLINE))
+                        {
+                            string l_strCompareKeyInfo = GetKeyInfoForWindowMessages(f_objGeneralMessage);
+
+                            if (l_strCompareKeyInfo == KeyInfo)
+                            {
+                                CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
+                                LorvaDex_BFX.CLorvaDexBFXFAOTouchline l_objFAO_Touchline = (LorvaDex_BFX.CLorvaDexBFXFAOTouchline)(f_objGeneralMessage);
+
+                                Comn_objFeedDataInfo.CopyFrom(l_objFAO_Touchline);
+
+                                ProcessTimeAndSellsData(Comn_objFeedDataInfo);
+                            }
+                        }
+                    }
+                    break;
+
+
+                case 55:
+                    if (f_objGeneralMessage.GetInstrumentType() == (int)(CGBOT_InstrTypes.INSTRUMENTTYPE_FUTIDX))
+                    {
+                        if (f_objGeneralMessage.GetMsgCode() == (int)(CGBOT_MsgCodes.MSGCODE_GBOT_FAO_TOUCHLINE))
+                        {
+                            string l_strCompareKeyInfo = GetKeyInfoForWindowMessages(f_objGeneralMessage);
+
+                            if (l_strCompareKeyInfo == KeyInfo)
+                            {
+                                CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
+                                LorvaDex_GBOT.CLorvaDexGBOTFAOTouchline l_objFAO_Touchline = (LorvaDex_GBOT.CLorvaDexGBOTFAOTouchline)(f_objGeneralMessage);
+
+                                Comn_objFeedDataInfo.CopyFrom(l_objFAO_Touchline);
+
+                                ProcessTimeAndSellsData(Comn_objFeedDataInfo);
+                            }
+                        }
+                    }
+                    break;
+
+                // BCX keeps a message only when its code is MSGCODE_BCX_FAO_MARKET_PICTURE, taken
+                // from the shared C_MsgCode enum. The cast target is a class in the LorvaDex_USE
+                // namespace.
+                case (int)(C_SegmentIDs.SEGMENTID_BCX):
+                    switch (f_objGeneralMessage.GetInstrumentType())
+                    {
+                        case (int)(CBCX_InstrTypes.INSTRUMENTTYPE_FUTIDX):
+                            {
+                                if (f_objGeneralMessage.GetMsgCode() == (int)(C_MsgCode.MSGCODE_BCX_FAO_MARKET_PICTURE))
+                                {
+                                    string l_strCompareKeyInfo = GetKeyInfoForWindowMessages(f_objGeneralMessage);
+
+                                    if (l_strCompareKeyInfo == KeyInfo)
+                                    {
+                                        CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
+                                        LorvaDex_USE.CLorvaDexBCXFAOMarketPictureInfo l_objFAO_MarketPictureInfo = (LorvaDex_USE.CLorvaDexBCXFAOMarketPictureInfo)(f_objGeneralMessage);
+
+                                        Comn_objFeedDataInfo.CopyFrom(l_objFAO_MarketPictureInfo);
+
+                                        ProcessTimeAndSellsData(Comn_objFeedDataInfo);
+
+                                    }
+                                }
+
+                            }
+                            break;
+                    }
+                    break;
+
+                case 57:
+                    if (f_objGeneralMessage.GetInstrumentType() == (int)(CDCE_InstrTypes.INSTRUMENTTYPE_FUTCOM))
+                    {
+                        if (f_objGeneralMessage.GetMsgCode() == (int)(CDCE_MsgCodes.MSGCODE_DCE_TOUCHLINE))
+                        {
+                            string l_strCompareKeyInfo = GetKeyInfoForWindowMessages(f_objGeneralMessage);
+
+                            if (l_strCompareKeyInfo == KeyInfo)
+                            {
+                                CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
+                                LorvaDex_DCE.CLorvaDexDCETouchline l_objTPStructInfo = (LorvaDex_DCE.CLorvaDexDCETouchline)(f_objGeneralMessage);
+
+                                Comn_objFeedDataInfo.CopyFrom(l_objTPStructInfo);
+
+                                ProcessTimeAndSellsData(Comn_objFeedDataInfo);
+                            }
+                        }
+                    }
+                    break;
+
+                case 59:
+                    if (f_objGeneralMessage.GetInstrumentType() == (int)(CCSE_InstrTypes.INSTRUMENTTYPE_CSE_EX_SHARE))
+                    {
+                        // Segment 59 alone asks CCommonFunctions.IsDelayExists before it looks at
+                        // the message code. When that call returns 1, the method returns at once
+                        // and nothing is added to the history. The check uses the message's own
+                        // segment id with the argument 1, and it runs on every share message of
+                        // this segment, before the key comparison is made.
+                        if (1 == CCommonFunctions.IsDelayExists(f_objGeneralMessage.GetSegmentId(), 1))
+                        {
+                            // This is the only exit that comes before the end of the switch. It
+                            // still returns 0, the same value as a message that was processed, so
+                            // the outcome looks identical to the caller.
+                            return 0;
+                        }
+                        if (f_objGeneralMessage.GetMsgCode() == (int)(CCSE_MsgCodes.COMMODITYFEED_MSGCODE_TOUCHLINE))
+                        {
+                            string l_strCompareKeyInfo = GetKeyInfoForWindowMessages(f_objGeneralMessage);
+
+                            if (l_strCompareKeyInfo == KeyInfo)
+                            {
+                                CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
+                                LorvaDex_CSE.CLorvaDexCSETouchlineInfo l_objTP_TouchlineInfo = (LorvaDex_CSE.CLorvaDexCSETouchlineInfo)(f_objGeneralMessage);
+
+                                Comn_objFeedDataInfo.CopyFrom(l_objTP_TouchlineInfo);
+
+                                ProcessTimeAndSellsData(Comn_objFeedDataInfo);
+                            }
+                        }
+                    }
+                    break;
+
+                case 7:
+                    if (f_objGeneralMessage.GetInstrumentType() == (int)(CInstrumentTypes.INSTRUMENTTYPE_FUTCOM))
+                    {
+                        if (f_objGeneralMessage.GetMsgCode() == (int)(CMsgCodes.MSGCODE_LME_TOUCHLINE))
+                        {
+                            string l_strCompareKeyInfo = GetKeyInfoForWindowMessages(f_objGeneralMessage);
+
+                            if (l_strCompareKeyInfo == KeyInfo)
+                            {
+                                CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
+                                LorvaDex_LME.CLorvaDexLMETouchline l_objTouchline = (LorvaDex_LME.CLorvaDexLMETouchline)(f_objGeneralMessage);
+
+                                Comn_objFeedDataInfo.CopyFrom(l_objTouchline);
+
+                                ProcessTimeAndSellsData(Comn_objFeedDataInfo);
+                            }
+
+                        }
+                    }
+                    break;
+            }
+            // This is reached for every message that was not returned early, whether or not it was
+            // added to the history.
+            return (0);
+        }
+
+    }
+}

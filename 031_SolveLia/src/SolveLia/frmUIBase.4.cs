@@ -1,0 +1,459 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+
+using FennoRel;
+using LorvaDex_Common;
+using LorvaDex_Global;
+using LorvaDex_BSE;
+using LorvaDex_NSE;
+using LorvaDex_MCX_SX;
+using LorvaDex_GeneralFeed;
+using LorvaDex_MCX;
+using LorvaDex_NCDEX;
+using LorvaDex_NCX;
+using LorvaDex_CCIL;
+using LorvaDex_LME;
+using LorvaDex_DerivativePricer;
+using LorvaDex_NSECOM;
+using LorvaDex_BSECOM;
+using LorvaDex_ICE;
+using LorvaDex_ACE;
+using LorvaDex_ICEX;
+using LorvaDex_SMX;
+using LorvaDex_DGCX;
+using LorvaDex_GBOT;
+using LorvaDex_BFX;
+using LorvaDex_USE;
+using LorvaDex_BSEINX;
+using LorvaDex_COMEX;
+using LorvaDex_NYMEX;
+using LorvaDex_CSE;
+using LorvaDex_NSEL;
+using LorvaDex_PreciousMetal;
+using LorvaDex_INTL_FOREX;
+using LorvaDex_MoneyMarket;
+using LorvaDex_Tullett;
+using LorvaDex_FIMMDA;
+using LorvaDex_FBIL;
+using LorvaDex_GlobalIndices;
+using LorvaDex_SGX;
+using LorvaDex_NMCE;
+using LorvaDex_CBOT;
+using LorvaDex_CME;
+using LorvaDex_BURSAMALAYSIA;
+using LorvaDex_LIFFE;
+using LorvaDex_Insurance;
+using LorvaDex_MutualFund;
+using LorvaDex_ECOIND;
+using LorvaDex_DCE;
+using LorvaDex_DowJonesNews;
+using Lorvadex_SpreadSymbol;
+using LorvaDex_NorviNor;
+using LorvaDex_TPContentsNews;
+using TorveZo;
+using ZALVORIX;
+using LorvaDex_CMOTSNews;
+
+namespace SolveLia
+{
+    public partial class frmUIBase : System.Windows.Forms.Form
+    {
+        public const string TERMINAL_FILE_NAME_UI_FUNCTIONS = "frmUIBase.cs";
+        public static Excel.Application m_objExcelApplication;
+        public static Excel.Worksheet m_objWorkSheet;
+        public static bool m_bIsExcelInProcess;
+        public static bool m_bIsExcelInProcessFWDCalc;
+        public static int m_nRowFWDCalc;
+        #region Methods
+
+        /// <summary>
+        /// This is UI Method.Adds formatting to the Worksheet.
+        /// </summary>
+        public static void AddExcelProperties()
+        {
+            // Applies the base style to every cell of the sheet, so each export starts from the
+            // same font, colours and borders before any header or data formatting is laid over it.
+            m_objWorkSheet.Cells.Font.Name = "Verdana";
+            m_objWorkSheet.Cells.Font.Size = 8;
+            m_objWorkSheet.Cells.Interior.Color = ColorTranslator.ToOle(Color.White);
+            m_objWorkSheet.Cells.Font.Color = ColorTranslator.ToOle(Color.Black);
+            m_objWorkSheet.Cells.Borders.Color = System.Drawing.ColorTranslator.ToOle(Color.Gray);
+        }
+        /// <summary>
+        /// Queues an export of the main grid together with the forward-calculator grid. Columns and
+        /// rows are copied into plain arrays here so the background call works from its own arrays
+        /// rather than the grids' live collections. The row objects themselves are the same ones
+        /// the grids hold.
+        /// </summary>
+        public void SetExcelDataForProcessFWDCalc(DataGridView f_strDataGridViewToExport, DataGridView f_strDataGridViewToExportCalculator, string f_strExcelTitle, string f_strHeader)
+        {
+            try
+            {
+                m_strFormName = this.Text;                
+                // Both grids are read on the calling thread. OpenExcel only receives the arrays
+                // built here.
+                DataGridViewColumn[] f_objDataGridViewColumnCollection = new DataGridViewColumn[f_strDataGridViewToExport.ColumnCount];
+                f_strDataGridViewToExport.Columns.CopyTo(f_objDataGridViewColumnCollection, 0);
+                DataGridViewRow[] f_objDataGridViewRowCollection = new DataGridViewRow[f_strDataGridViewToExport.RowCount];
+                DataGridViewColumn[] f_objDataGridViewColumnCollectionFWDCalc = new DataGridViewColumn[f_strDataGridViewToExportCalculator.ColumnCount];
+                f_strDataGridViewToExportCalculator.Columns.CopyTo(f_objDataGridViewColumnCollectionFWDCalc, 0);
+                DataGridViewRow[] f_objDataGridViewRowCollectionFWDCalc = new DataGridViewRow[f_strDataGridViewToExportCalculator.RowCount];
+
+                for (int i = 0; i < f_objDataGridViewRowCollection.Length; i++)
+                {
+                    f_objDataGridViewRowCollection[i] = f_strDataGridViewToExport.Rows[i];
+                }
+
+                for (int i = 0; i < f_objDataGridViewRowCollectionFWDCalc.Length; i++)
+                {
+                    f_objDataGridViewRowCollectionFWDCalc[i] = f_strDataGridViewToExportCalculator.Rows[i];
+                }
+
+                // If the delegate has lost its target, it is rebuilt around OpenExcel and
+                // m_bExcelOpen is reset before the request is dispatched.
+                if (m_objDelegateOpenExcelFWDCalc.Target == null)
+                {
+                    m_objDelegateOpenExcelFWDCalc = new DelegateOpenExcelFWDCalc(OpenExcel);
+                    m_bExcelOpen = false;
+                }
+
+                // Starts at once only when nothing is queued and either no export is flagged as
+                // running or Excel has no open workbooks. The request goes through the queue and
+                // is taken straight back out, so the queue stays empty afterwards.
+                if (m_objExcelDataCollection.Count == 0 && (m_bIsExcelInProcess == false || m_objExcelApplication.Workbooks.Count == 0))
+                {
+                    m_objExcelDataCollection.Enqueue(new CExcelData(f_strExcelTitle, f_strHeader, f_objDataGridViewColumnCollection, f_objDataGridViewRowCollection, f_objDataGridViewColumnCollectionFWDCalc, f_objDataGridViewRowCollectionFWDCalc));
+                    // The using block disposes the CExcelData as soon as BeginInvoke returns. Only
+                    // the references read from it before that point reach OpenExcel.
+                    using (CExcelData lobjExcelData = m_objExcelDataCollection.Dequeue())
+                    {
+                        m_objDelegateOpenExcelFWDCalc.BeginInvoke(lobjExcelData.Title, lobjExcelData.Header, lobjExcelData.ExcelColumnCollection, lobjExcelData.ExcelRowCollection, lobjExcelData.ExcelColumnCollectionFWDCalc, lobjExcelData.ExcelRowCollectionFWDCalc, new AsyncCallback(GetCallBackFWDCalc), 0);
+                        // This is set after BeginInvoke, so the background call can already be
+                        // running while the flag still reads false.
+                        m_bIsExcelInProcess = true;
+                    }
+                }
+                else
+                {
+                    // A request that arrives when the queue is not empty and no export is flagged
+                    // as running matches neither branch and is not queued.
+                    if (m_bIsExcelInProcess == true)
+                    {
+                        m_objExcelDataCollection.Enqueue(new CExcelData(f_strExcelTitle, f_strHeader, f_objDataGridViewColumnCollection, f_objDataGridViewRowCollection, f_objDataGridViewColumnCollectionFWDCalc, f_objDataGridViewRowCollectionFWDCalc));
+                    }
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+        /// <summary>
+        /// Runs when each background export completes and chains the next queued request, so
+        /// exports run one after another. The running flag is cleared only when the queue is found
+        /// empty.
+        /// </summary>
+        public void GetCallBackFWDCalc(IAsyncResult f_objCallBackResult)
+        {
+            if (f_objCallBackResult.IsCompleted && m_objExcelDataCollection.Count > 0)
+            {
+                using (CExcelData lobjExcelData = m_objExcelDataCollection.Dequeue())
+                {
+                    m_objDelegateOpenExcelFWDCalc.BeginInvoke(lobjExcelData.Title, lobjExcelData.Header, lobjExcelData.ExcelColumnCollection, lobjExcelData.ExcelRowCollection, lobjExcelData.ExcelColumnCollectionFWDCalc, lobjExcelData.ExcelRowCollectionFWDCalc, new AsyncCallback(GetCallBackFWDCalc), 0);
+                }
+            }
+            else if (f_objCallBackResult.IsCompleted && m_objExcelDataCollection.Count == 0)
+            {
+                m_bIsExcelInProcess = false;
+            }
+        }
+        
+ 
+        /// <summary>
+        /// Writes one export to a fresh worksheet. It does two header-and-row passes: the main grid
+        /// first, then the calculator grid below it.
+        /// </summary>
+        public static void OpenExcel(string f_strExcelTitle, string f_strHeader, DataGridViewColumn[] f_objDataGridViewColumnCollection, DataGridViewRow[] f_objDataGridViewRowCollection, 
+                                    DataGridViewColumn[] f_objDataGridViewColumnCollectionFWDCalc, DataGridViewRow[] f_objDataGridViewRowCollectionFWDCalc)
+        {
+            try
+            {
+                // A return value of -1 means no worksheet was obtained, and nothing is written.
+                if (-1 == GetExcelWorkSheet(ref m_objWorkSheet))
+                {
+                    return;
+                }
+                AddExcelProperties();
+                // The sheet name joins hours, minutes, seconds and milliseconds with no padding or
+                // separators. For example, 9:05:07.042 gives "95742".
+                m_objWorkSheet.Name = (DateTime.Now.TimeOfDay.Hours).ToString() + DateTime.Now.TimeOfDay.Minutes + DateTime.Now.TimeOfDay.Seconds + DateTime.Now.TimeOfDay.Milliseconds;
+                SetExcelTitle(f_strHeader, f_strExcelTitle);
+                // This flag marks the first pass. While it is true, FillExcelSheetColumnsFWDCalc
+                // resets the header row to 3 or 5 and starts from column 0 of the grid.
+                m_bIsExcelInProcessFWDCalc = true;
+                FillExcelSheetColumnsFWDCalc(f_objDataGridViewColumnCollection);
+                if ((m_strExportToExcelTitle == "US-CPI") ||
+                     (m_strExportToExcelTitle == "India's Index of Industrial Production(IIP)") ||
+                     (m_strExportToExcelTitle == "US-PPI") ||
+                     (m_strExportToExcelTitle == "Indian government's finances") ||
+                     (m_strExportToExcelTitle == "Gross Domestic Products(GDP)") ||
+                     (m_strExportToExcelTitle == "Indian Foreign Merchandise Trade") ||
+                     (m_strExportToExcelTitle == "IIP Core Industry Output") ||
+                     (m_strExportToExcelTitle == "Foreign Tourist Arrivals & Earnings") ||
+                     (m_strExportToExcelTitle == "Spreads for Corporates") ||
+                     (m_strExportToExcelTitle == "Spreads for bonds of NBFCs") ||
+                     (m_strExportToExcelTitle == "Spreads for bonds of PSUs & FIs") ||
+                     (m_strExportToExcelTitle == "Spreads for bonds of Banks") ||
+                     (m_strExportToExcelTitle == "Foreign Direct Investment(FDI) - Yearly") ||
+                     (m_strExportToExcelTitle == "CA-CPI") ||
+                     (m_strExportToExcelTitle == "JAPAN-CPI") ||
+                    (m_strExportToExcelTitle == "UK-CPI"))
+                {
+                    // The data start row depends on the report title. These titles place their
+                    // header on row 5, so data begins at row 6.
+                    m_nExcelRowIndex = 6;
+                }
+                else if ((m_strExportToExcelTitle == "CFrmBombayMetalExchange") ||
+                         (m_strExportToExcelTitle == "REER & NEER – 36 Currency based"))
+                {
+                    m_nExcelRowIndex = 4;
+                }
+                else
+                {
+                    m_nExcelRowIndex = 5;
+                }
+                // The main grid's rows are written before the flag is cleared, so
+                // FillExcelSheetColumnsFWDCalc on the second pass does not reset m_nRowFWDCalc. It
+                // uses whatever value the row fill left there.
+                FillExcelSheetRowsFWDCalc(f_objDataGridViewRowCollection, f_objDataGridViewColumnCollection);
+                m_bIsExcelInProcessFWDCalc = false;
+                // For these titles no calculator header row is written. The calculator rows are
+                // still written straight after the main rows.
+                if ((m_strExportToExcelTitle != "GERMANY-CPI") &&
+                    (m_strExportToExcelTitle != "FRANCE-CPI") &&
+                    (m_strExportToExcelTitle != "ITALY-CPI") &&
+                    (m_strExportToExcelTitle != "UK-CPI") &&
+                    (m_strExportToExcelTitle != "US-GDP"))
+                {
+                    FillExcelSheetColumnsFWDCalc(f_objDataGridViewColumnCollectionFWDCalc);
+                }
+                FillExcelSheetRowsFWDCalc(f_objDataGridViewRowCollectionFWDCalc, f_objDataGridViewColumnCollectionFWDCalc);
+            }
+            catch (Exception Exp)
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_UI_FUNCTIONS,"OpenExcel()", Exp.Message, (short)(CSeverity.SEVERITY_FAIL));
+            }
+        }
+       
+        /// <summary>
+        /// Writes one header row from the visible columns at row m_nRowFWDCalc and styles the row
+        /// above it as a sub-title line. On the second pass, lnbegin is 1, so the grid's first
+        /// column is skipped unless the title is in one of the lists below, which set it back to 0.
+        /// </summary>
+        private static void FillExcelSheetColumnsFWDCalc(DataGridViewColumn[] f_objDataGridViewColumnCollection)
+        {
+            try
+            {
+                int lnbegin = 0;
+                if (m_bIsExcelInProcessFWDCalc)
+                {
+                    // The first-pass header goes on row 3, or on row 5 for the titles listed,
+                    // which matches the data start rows 4, 5 and 6 set in OpenExcel.
+                    m_nRowFWDCalc = 3;
+                    if ((m_strExportToExcelTitle == "US-CPI") ||
+                        (m_strExportToExcelTitle == "India's Index of Industrial Production(IIP)") ||
+                        (m_strExportToExcelTitle == "US-PPI") ||
+                        (m_strExportToExcelTitle == "Indian government's finances") ||
+                        (m_strExportToExcelTitle == "Gross Domestic Products(GDP)") ||
+                        (m_strExportToExcelTitle == "Indian Foreign Merchandise Trade") ||
+                        (m_strExportToExcelTitle == "IIP Core Industry Output") ||
+                        (m_strExportToExcelTitle == "Foreign Tourist Arrivals & Earnings") ||
+                        (m_strExportToExcelTitle == "Spreads for Corporates") ||
+                        (m_strExportToExcelTitle == "Spreads for bonds of NBFCs") ||
+                        (m_strExportToExcelTitle == "Spreads for bonds of PSUs & FIs") ||
+                        (m_strExportToExcelTitle == "Spreads for bonds of Banks") ||
+                        (m_strExportToExcelTitle == "Foreign Direct Investment(FDI) - Yearly") ||
+                        (m_strExportToExcelTitle == "CA-CPI") ||
+                        (m_strExportToExcelTitle == "JAPAN-CPI") ||
+                        (m_strExportToExcelTitle == "UK-CPI")
+                        )
+                    {
+                        m_nRowFWDCalc = 5;
+                    }                    
+                }
+                else
+                    lnbegin = 1;
+
+                int lnIndex = 0;
+                int lnColIndex = 1;
+
+                // Each branch below makes the same change for its titles. It keeps the first
+                // column, writes m_strSplitter2HeaderText above the header row (second pass only),
+                // and styles that row plainly on a white fill.
+                if ((m_strExportToExcelTitle == "US-CPI") ||
+                    (m_strExportToExcelTitle == "US-PPI") ||
+                    (m_strExportToExcelTitle == "Foreign Tourist Arrivals & Earnings") ||
+                    (m_strExportToExcelTitle == "Import of Edible Oils - SEA") ||
+                    (m_strExportToExcelTitle == "Export of Oilmeals - SEA") ||
+                    (m_strExportToExcelTitle == "Foreign Direct Investment(FDI) - Yearly") ||
+                    (m_strExportToExcelTitle == "India Exports of Gems & Jewellery") ||
+                    (m_strExportToExcelTitle == "Telecom Subscribers in India") ||
+                    (m_strExportToExcelTitle == "Auto Industry Output(SIAM)") ||
+                    (m_strExportToExcelTitle == "CA-CPI") ||
+                    (m_strExportToExcelTitle == "JAPAN-CPI") ||
+                    (m_strExportToExcelTitle == "UK-CPI")
+                    )
+                {
+                    lnbegin = 0;
+
+                    if (!m_bIsExcelInProcessFWDCalc)
+                    {
+                        ((Excel.Range)m_objWorkSheet.Cells[m_nRowFWDCalc - 1, lnColIndex]).Value2 = "" + m_strSplitter2HeaderText;                        
+                    }
+                    ((Excel.Range)m_objWorkSheet.Cells[m_nRowFWDCalc - 1, lnColIndex]).Font.Bold = false;
+                    ((Excel.Range)m_objWorkSheet.Cells[m_nRowFWDCalc - 1, lnColIndex]).Font.Size = 10;
+                    ((Excel.Range)m_objWorkSheet.Cells[m_nRowFWDCalc - 1, lnColIndex]).EntireRow.Interior.Color = ColorTranslator.ToOle(Color.White);                  
+                }
+                else if ((m_strExportToExcelTitle == "India's Index of Industrial Production(IIP)") || (m_strExportToExcelTitle == "IIP Core Industry Output" && m_strSubReportType == "Yearly"))
+                {
+                    // "IIP Core Industry Output" gets this treatment only when m_strSubReportType
+                    // is "Yearly". Otherwise it falls through with lnbegin unchanged.
+                    lnbegin = 0;
+
+                    if (!m_bIsExcelInProcessFWDCalc)
+                    {
+                        ((Excel.Range)m_objWorkSheet.Cells[m_nRowFWDCalc - 1, lnColIndex]).Value2 = "" + m_strSplitter2HeaderText;                        
+
+                    }
+                    ((Excel.Range)m_objWorkSheet.Cells[m_nRowFWDCalc - 1, lnColIndex]).Font.Bold = false;
+                    ((Excel.Range)m_objWorkSheet.Cells[m_nRowFWDCalc - 1, lnColIndex]).Font.Size = 10;
+                    ((Excel.Range)m_objWorkSheet.Cells[m_nRowFWDCalc - 1, lnColIndex]).EntireRow.Interior.Color = ColorTranslator.ToOle(Color.White);                    
+                }
+                else if (m_strExportToExcelTitle == "ECB")
+                {
+                    lnbegin = 0;
+
+                    if (!m_bIsExcelInProcessFWDCalc)
+                    {
+                        ((Excel.Range)m_objWorkSheet.Cells[m_nRowFWDCalc - 1, lnColIndex]).Value2 = "" + m_strSplitter2HeaderText;                        
+                    }
+                    else
+                        m_nRowFWDCalc = 4;
+
+                    ((Excel.Range)m_objWorkSheet.Cells[m_nRowFWDCalc - 1, lnColIndex]).Font.Bold = false;
+                    ((Excel.Range)m_objWorkSheet.Cells[m_nRowFWDCalc - 1, lnColIndex]).Font.Size = 10;
+                    ((Excel.Range)m_objWorkSheet.Cells[m_nRowFWDCalc - 1, lnColIndex]).EntireRow.Interior.Color = ColorTranslator.ToOle(Color.White);
+                }
+                else if (m_strExportToExcelTitle == "Gross Domestic Products(GDP)")
+                {
+                    lnbegin = 0;
+
+                    if (!m_bIsExcelInProcessFWDCalc)
+                    {
+                        ((Excel.Range)m_objWorkSheet.Cells[m_nRowFWDCalc - 1, lnColIndex]).Value2 = "" + m_strSplitter2HeaderText;                        
+                    }
+                    ((Excel.Range)m_objWorkSheet.Cells[m_nRowFWDCalc - 1, lnColIndex]).Font.Bold = false;
+                    ((Excel.Range)m_objWorkSheet.Cells[m_nRowFWDCalc - 1, lnColIndex]).Font.Size = 10;
+                    ((Excel.Range)m_objWorkSheet.Cells[m_nRowFWDCalc - 1, lnColIndex]).EntireRow.Interior.Color = ColorTranslator.ToOle(Color.White);
+                    
+                }
+                else if (m_strExportToExcelTitle == "REER & NEER – 36 Currency based")
+                {
+                    lnbegin = 0;
+
+                    if (!m_bIsExcelInProcessFWDCalc)
+                    {
+                        ((Excel.Range)m_objWorkSheet.Cells[m_nRowFWDCalc - 1, lnColIndex]).Value2 = "" + m_strSplitter2HeaderText;                        
+                    }
+                    ((Excel.Range)m_objWorkSheet.Cells[m_nRowFWDCalc - 1, lnColIndex]).Font.Bold = false;
+                    ((Excel.Range)m_objWorkSheet.Cells[m_nRowFWDCalc - 1, lnColIndex]).Font.Size = 10;
+                    ((Excel.Range)m_objWorkSheet.Cells[m_nRowFWDCalc - 1, lnColIndex]).EntireRow.Interior.Color = ColorTranslator.ToOle(Color.White);
+                    
+                }
+                else if (m_strExportToExcelTitle == "Indian government's finances")
+                {
+                    lnbegin = 0;
+
+                    if (!m_bIsExcelInProcessFWDCalc)
+                    {
+                        ((Excel.Range)m_objWorkSheet.Cells[m_nRowFWDCalc - 1, lnColIndex]).Value2 = "" + m_strSplitter2HeaderText;                        
+                    }
+                    ((Excel.Range)m_objWorkSheet.Cells[m_nRowFWDCalc - 1, lnColIndex]).Font.Bold = false;
+                    ((Excel.Range)m_objWorkSheet.Cells[m_nRowFWDCalc - 1, lnColIndex]).Font.Size = 10;
+                    ((Excel.Range)m_objWorkSheet.Cells[m_nRowFWDCalc - 1, lnColIndex]).EntireRow.Interior.Color = ColorTranslator.ToOle(Color.White);
+                    
+                }
+                else if (m_strExportToExcelTitle == "Indian Foreign Merchandise Trade")
+                {
+                    lnbegin = 0;
+
+                    if (!m_bIsExcelInProcessFWDCalc)
+                    {
+                        ((Excel.Range)m_objWorkSheet.Cells[m_nRowFWDCalc - 1, lnColIndex]).Value2 = "" + m_strSplitter2HeaderText;                        
+                    }
+                    ((Excel.Range)m_objWorkSheet.Cells[m_nRowFWDCalc - 1, lnColIndex]).Font.Bold = false;
+                    ((Excel.Range)m_objWorkSheet.Cells[m_nRowFWDCalc - 1, lnColIndex]).Font.Size = 10;
+                    ((Excel.Range)m_objWorkSheet.Cells[m_nRowFWDCalc - 1, lnColIndex]).EntireRow.Interior.Color = ColorTranslator.ToOle(Color.White);
+                    
+                }
+                else if (m_strExportToExcelTitle == "CFrmLifeInsurersFirstYrPremium")
+                {
+                    lnbegin = 0;
+
+                    if (!m_bIsExcelInProcessFWDCalc)
+                    {
+                        ((Excel.Range)m_objWorkSheet.Cells[m_nRowFWDCalc - 1, lnColIndex]).Value2 = "" + m_strSplitter2HeaderText;                        
+                    }
+                    ((Excel.Range)m_objWorkSheet.Cells[m_nRowFWDCalc - 1, lnColIndex]).Font.Bold = false;
+                    ((Excel.Range)m_objWorkSheet.Cells[m_nRowFWDCalc - 1, lnColIndex]).Font.Size = 10;
+                    ((Excel.Range)m_objWorkSheet.Cells[m_nRowFWDCalc - 1, lnColIndex]).EntireRow.Interior.Color = ColorTranslator.ToOle(Color.White);
+                    
+                }
+                else if ((m_strExportToExcelTitle == "CFrmBombayMetalExchange") ||
+                        (m_strExportToExcelTitle == "Spreads for Corporates") ||
+                        (m_strExportToExcelTitle == "Spreads for bonds of NBFCs") ||
+                        (m_strExportToExcelTitle == "Spreads for bonds of PSUs & FIs") ||
+                        (m_strExportToExcelTitle == "Spreads for bonds of Banks"))
+                {
+                    // These titles keep the first column and style the row above, but write no
+                    // sub-title text into it on either pass.
+                    lnbegin = 0;
+                    
+                    ((Excel.Range)m_objWorkSheet.Cells[m_nRowFWDCalc - 1, lnColIndex]).Font.Bold = false;
+                    ((Excel.Range)m_objWorkSheet.Cells[m_nRowFWDCalc - 1, lnColIndex]).Font.Size = 10;
+                    ((Excel.Range)m_objWorkSheet.Cells[m_nRowFWDCalc - 1, lnColIndex]).EntireRow.Interior.Color = ColorTranslator.ToOle(Color.White);
+                    
+                }
+                
+                // lnColIndex advances only for visible columns, so hidden grid columns leave no
+                // gap in the sheet. For example, if grid columns 0 and 2 are visible, they land in
+                // sheet columns 1 and 2.
+                for (lnIndex = lnbegin; lnIndex < f_objDataGridViewColumnCollection.Length; lnIndex++)
+                {
+                    if (f_objDataGridViewColumnCollection[lnIndex].Visible == true)
+                    {
+                        ((Excel.Range)m_objWorkSheet.Cells[m_nRowFWDCalc, lnColIndex]).Value2 = f_objDataGridViewColumnCollection[lnIndex].HeaderText + "\n";
+                        ((Excel.Range)m_objWorkSheet.Cells[m_nRowFWDCalc, lnColIndex]).ColumnWidth = 20;
+                        ((Excel.Range)m_objWorkSheet.Cells[m_nRowFWDCalc, lnColIndex]).Font.Bold = false;
+                        lnColIndex++;
+                    }
+                }
+                ((Excel.Range)m_objWorkSheet.Cells[m_nRowFWDCalc, 1]).EntireRow.Interior.Color = ColorTranslator.ToOle(Color.LightYellow);
+                ((Excel.Range)m_objWorkSheet.Cells[m_nRowFWDCalc, 1]).EntireRow.Font.Color = ColorTranslator.ToOle(Color.Red);
+            }
+            catch (System.Exception ex)
+            {
+                // When the COM error carries this code, the whole header pass is run again from
+                // the start with the same arguments, rewriting any cells already set. Any other
+                // exception is swallowed here.
+                if (((ExternalException)ex).ErrorCode == -2146777998)
+                {
+                    FillExcelSheetColumnsFWDCalc(f_objDataGridViewColumnCollection);
+                }
+            }
+        }
+        #endregion
+    }
+}

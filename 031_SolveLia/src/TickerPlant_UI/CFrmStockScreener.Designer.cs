@@ -1,0 +1,521 @@
+namespace TickerPlant_UI
+{
+    partial class CFrmStockScreener
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CFrmStockScreener));
+            this.m_PanelHeader = new System.Windows.Forms.Panel();
+            this.m_ButtonLinkUnlink = new FennoRel.CTickerPlantButton();
+            this.m_btnFilters = new System.Windows.Forms.Button();
+            this.m_BtnApply = new System.Windows.Forms.Button();
+            this.m_btnZoomOut = new System.Windows.Forms.Button();
+            this.m_LabelCompanyInitials = new System.Windows.Forms.Label();
+            this.m_btnZoomIn = new System.Windows.Forms.Button();
+            this.m_TPComboCompanyInitials = new FennoRel.CTickerPlantComboBox();
+            this.m_LabelExchange = new System.Windows.Forms.Label();
+            this.m_TPComboExchange = new FennoRel.CTickerPlantComboBox();
+            this.m_dgvGridView = new FennoRel.TickerPlantPagingDataGridView();
+            this.m_ContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.m_ToolStripMenuItemPrint = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_ToolStripMenuItemPrintPreview = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_ToolStripMenuItemSelectField = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_ToolStripMenuItemSaveColumnProfile = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_ToolStripMenuItemScrollBars = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_ToolStripMenuItemScrollBarNone = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_ToolStripMenuItemScrollBarHorizontal = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_ToolStripMenuItemScrollBarVertical = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_ToolStripMenuItemScrollBarBoth = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_ToolStripMenuItemVisualSettings = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_ToolStripMenuItemShowHide = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_ToolStripMenuItemHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_ToolStripMenuItemTitle = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_ToolStripMenuItemFloat = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_ToolStripMenuItemLabel = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_ToolStripMenuItemExportExcel = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_ToolStripMenuItemChart = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_ToolStripMenuItemExportToMarketWatch = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_ToolStripMenuItemWindowOption = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_ToolStripMenuItemMaximize = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_ToolStripMenuItemRestore = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_ToolStripMenuItemMinimize = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_ToolStripMenuItemClose = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_ToolTipCompareFunds = new System.Windows.Forms.ToolTip(this.components);
+            this.m_PanelGridView = new System.Windows.Forms.Panel();
+            this.m_PanelBody = new System.Windows.Forms.Panel();
+            this.m_PanelLabel = new System.Windows.Forms.Panel();
+            this.m_TxtBoxLabel = new System.Windows.Forms.TextBox();
+            this.m_PanelHeader.SuspendLayout();
+            this.m_ContextMenuStrip.SuspendLayout();
+            this.m_PanelGridView.SuspendLayout();
+            this.m_PanelBody.SuspendLayout();
+            this.m_PanelLabel.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // m_PanelHeader
+            // 
+            this.m_PanelHeader.Controls.Add(this.m_ButtonLinkUnlink);
+            this.m_PanelHeader.Controls.Add(this.m_btnFilters);
+            this.m_PanelHeader.Controls.Add(this.m_BtnApply);
+            this.m_PanelHeader.Controls.Add(this.m_btnZoomOut);
+            this.m_PanelHeader.Controls.Add(this.m_LabelCompanyInitials);
+            this.m_PanelHeader.Controls.Add(this.m_btnZoomIn);
+            this.m_PanelHeader.Controls.Add(this.m_TPComboCompanyInitials);
+            this.m_PanelHeader.Controls.Add(this.m_LabelExchange);
+            this.m_PanelHeader.Controls.Add(this.m_TPComboExchange);
+            this.m_PanelHeader.Dock = System.Windows.Forms.DockStyle.Top;
+            this.m_PanelHeader.Location = new System.Drawing.Point(0, 0);
+            this.m_PanelHeader.Name = "m_PanelHeader";
+            this.m_PanelHeader.Size = new System.Drawing.Size(1015, 31);
+            this.m_PanelHeader.TabIndex = 16;
+            // 
+            // m_ButtonLinkUnlink
+            // 
+            this.m_ButtonLinkUnlink.BackColor = System.Drawing.SystemColors.ButtonFace;
+            this.m_ButtonLinkUnlink.BackgroundImage = global::TickerPlant_UI.Properties.Resources.Link;
+            this.m_ButtonLinkUnlink.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.m_ButtonLinkUnlink.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.m_ButtonLinkUnlink.Location = new System.Drawing.Point(570, 5);
+            this.m_ButtonLinkUnlink.Name = "m_ButtonLinkUnlink";
+            this.m_ButtonLinkUnlink.Size = new System.Drawing.Size(30, 23);
+            this.m_ButtonLinkUnlink.TabIndex = 24;
+            this.m_ButtonLinkUnlink.UseVisualStyleBackColor = true;
+            this.m_ButtonLinkUnlink.Click += new System.EventHandler(this.m_ButtonLinkUnlink_Click);
+            // 
+            // m_btnFilters
+            // 
+            this.m_btnFilters.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_btnFilters.Location = new System.Drawing.Point(474, 5);
+            this.m_btnFilters.Name = "m_btnFilters";
+            this.m_btnFilters.Size = new System.Drawing.Size(45, 22);
+            this.m_btnFilters.TabIndex = 23;
+            this.m_btnFilters.Text = "Filter";
+            this.m_ToolTipCompareFunds.SetToolTip(this.m_btnFilters, "Filter");
+            this.m_btnFilters.UseVisualStyleBackColor = true;
+            this.m_btnFilters.Click += new System.EventHandler(this.m_btnFilters_Click);
+            // 
+            // m_BtnApply
+            // 
+            this.m_BtnApply.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_BtnApply.Location = new System.Drawing.Point(521, 5);
+            this.m_BtnApply.Name = "m_BtnApply";
+            this.m_BtnApply.Size = new System.Drawing.Size(47, 22);
+            this.m_BtnApply.TabIndex = 17;
+            this.m_BtnApply.Text = "Apply";
+            this.m_ToolTipCompareFunds.SetToolTip(this.m_BtnApply, "Apply");
+            this.m_BtnApply.UseVisualStyleBackColor = true;
+            this.m_BtnApply.Click += new System.EventHandler(this.m_BtnApply_Click);
+            // 
+            // m_btnZoomOut
+            // 
+            this.m_btnZoomOut.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_btnZoomOut.Location = new System.Drawing.Point(33, 4);
+            this.m_btnZoomOut.Name = "m_btnZoomOut";
+            this.m_btnZoomOut.Size = new System.Drawing.Size(30, 23);
+            this.m_btnZoomOut.TabIndex = 19;
+            this.m_btnZoomOut.Text = "A-";
+            this.m_btnZoomOut.UseVisualStyleBackColor = true;
+            this.m_btnZoomOut.Click += new System.EventHandler(this.m_btnZoomOut_Click);
+            // 
+            // m_LabelCompanyInitials
+            // 
+            this.m_LabelCompanyInitials.AutoSize = true;
+            this.m_LabelCompanyInitials.Location = new System.Drawing.Point(268, 10);
+            this.m_LabelCompanyInitials.Margin = new System.Windows.Forms.Padding(30);
+            this.m_LabelCompanyInitials.Name = "m_LabelCompanyInitials";
+            this.m_LabelCompanyInitials.Size = new System.Drawing.Size(86, 13);
+            this.m_LabelCompanyInitials.TabIndex = 3;
+            this.m_LabelCompanyInitials.Text = "Company Initials:";
+            // 
+            // m_btnZoomIn
+            // 
+            this.m_btnZoomIn.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_btnZoomIn.Location = new System.Drawing.Point(3, 4);
+            this.m_btnZoomIn.Name = "m_btnZoomIn";
+            this.m_btnZoomIn.Size = new System.Drawing.Size(30, 23);
+            this.m_btnZoomIn.TabIndex = 18;
+            this.m_btnZoomIn.Text = "A+";
+            this.m_btnZoomIn.UseVisualStyleBackColor = true;
+            this.m_btnZoomIn.Click += new System.EventHandler(this.m_btnZoomIn_Click);
+            // 
+            // m_TPComboCompanyInitials
+            // 
+            this.m_TPComboCompanyInitials.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.m_TPComboCompanyInitials.Font = new System.Drawing.Font("Tahoma", 8.25F);
+            this.m_TPComboCompanyInitials.ForeColor = System.Drawing.SystemColors.WindowText;
+            this.m_TPComboCompanyInitials.FormattingEnabled = true;
+            this.m_TPComboCompanyInitials.Location = new System.Drawing.Point(356, 5);
+            this.m_TPComboCompanyInitials.Name = "m_TPComboCompanyInitials";
+            this.m_TPComboCompanyInitials.Size = new System.Drawing.Size(106, 21);
+            this.m_TPComboCompanyInitials.TabIndex = 2;
+            this.m_TPComboCompanyInitials.SelectedIndexChanged += new System.EventHandler(this.m_TPComboCompanyInitials_SelectedIndexChanged);
+            // 
+            // m_LabelExchange
+            // 
+            this.m_LabelExchange.AutoSize = true;
+            this.m_LabelExchange.Location = new System.Drawing.Point(65, 9);
+            this.m_LabelExchange.Margin = new System.Windows.Forms.Padding(30);
+            this.m_LabelExchange.Name = "m_LabelExchange";
+            this.m_LabelExchange.Size = new System.Drawing.Size(58, 13);
+            this.m_LabelExchange.TabIndex = 13;
+            this.m_LabelExchange.Text = "Exchange:";
+            // 
+            // m_TPComboExchange
+            // 
+            this.m_TPComboExchange.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.m_TPComboExchange.Font = new System.Drawing.Font("Tahoma", 8.25F);
+            this.m_TPComboExchange.ForeColor = System.Drawing.SystemColors.WindowText;
+            this.m_TPComboExchange.FormattingEnabled = true;
+            this.m_TPComboExchange.Location = new System.Drawing.Point(126, 5);
+            this.m_TPComboExchange.Name = "m_TPComboExchange";
+            this.m_TPComboExchange.Size = new System.Drawing.Size(133, 21);
+            this.m_TPComboExchange.TabIndex = 1;
+            this.m_TPComboExchange.SelectedIndexChanged += new System.EventHandler(this.m_TPComboExchange_SelectedIndexChanged);
+            // 
+            // m_dgvGridView
+            // 
+            this.m_dgvGridView.ContextMenuStrip = this.m_ContextMenuStrip;
+            this.m_dgvGridView.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.m_dgvGridView.Location = new System.Drawing.Point(0, 0);
+            this.m_dgvGridView.Name = "m_dgvGridView";
+            this.m_dgvGridView.Size = new System.Drawing.Size(1015, 257);
+            this.m_dgvGridView.TabIndex = 7;
+            this.m_dgvGridView.TPDataSource = null;
+            this.m_dgvGridView.TPNoOfRecords = ((short)(0));
+            this.m_dgvGridView.m_dgvGridView.MouseMove += new System.Windows.Forms.MouseEventHandler(this.m_dgvGridView_MouseMove);
+            this.m_dgvGridView.m_dgvGridView.MouseDown += new System.Windows.Forms.MouseEventHandler(this.m_dgvGridView_MouseDown_1);
+            this.m_dgvGridView.m_dgvGridView.DragEnter += new System.Windows.Forms.DragEventHandler(this.m_dgvGridView_DragEnter);
+            this.m_dgvGridView.m_dgvGridView.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.m_dgvGridView_KeyPress);
+            this.m_dgvGridView.TPSetZeroToBlank = true;
+            this.m_dgvGridView.m_dgvGridView.DoubleClick += new System.EventHandler(this.m_dgvGridView_DoubleClick);
+            // 
+            // m_ContextMenuStrip
+            // 
+            this.m_ContextMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.m_ToolStripMenuItemPrint,
+            this.m_ToolStripMenuItemPrintPreview,
+            this.m_ToolStripMenuItemSelectField,
+            this.m_ToolStripMenuItemSaveColumnProfile,
+            this.m_ToolStripMenuItemScrollBars,
+            this.m_ToolStripMenuItemVisualSettings,
+            this.m_ToolStripMenuItemShowHide,
+            this.m_ToolStripMenuItemExportExcel,
+            this.m_ToolStripMenuItemChart,
+            this.m_ToolStripMenuItemExportToMarketWatch,
+            this.m_ToolStripMenuItemWindowOption});
+            this.m_ContextMenuStrip.Name = "m_ContextMenuStrip";
+            this.m_ContextMenuStrip.Size = new System.Drawing.Size(200, 246);
+            this.m_ContextMenuStrip.Opening += new System.ComponentModel.CancelEventHandler(this.m_ContextMenuStrip_Opening);
+            // 
+            // m_ToolStripMenuItemPrint
+            // 
+            this.m_ToolStripMenuItemPrint.Name = "m_ToolStripMenuItemPrint";
+            this.m_ToolStripMenuItemPrint.Size = new System.Drawing.Size(199, 22);
+            this.m_ToolStripMenuItemPrint.Text = "Print";
+            this.m_ToolStripMenuItemPrint.Click += new System.EventHandler(this.m_ToolStripMenuItemPrint_Click);
+            // 
+            // m_ToolStripMenuItemPrintPreview
+            // 
+            this.m_ToolStripMenuItemPrintPreview.Name = "m_ToolStripMenuItemPrintPreview";
+            this.m_ToolStripMenuItemPrintPreview.Size = new System.Drawing.Size(199, 22);
+            this.m_ToolStripMenuItemPrintPreview.Text = "Print Preview";
+            this.m_ToolStripMenuItemPrintPreview.Click += new System.EventHandler(this.m_ToolStripMenuItemPrintPreview_Click);
+            // 
+            // m_ToolStripMenuItemSelectField
+            // 
+            this.m_ToolStripMenuItemSelectField.Name = "m_ToolStripMenuItemSelectField";
+            this.m_ToolStripMenuItemSelectField.Size = new System.Drawing.Size(199, 22);
+            this.m_ToolStripMenuItemSelectField.Text = "Select Fields";
+            this.m_ToolStripMenuItemSelectField.Click += new System.EventHandler(this.m_ToolStripMenuItemSelectField_Click);
+            // 
+            // m_ToolStripMenuItemSaveColumnProfile
+            // 
+            this.m_ToolStripMenuItemSaveColumnProfile.Name = "m_ToolStripMenuItemSaveColumnProfile";
+            this.m_ToolStripMenuItemSaveColumnProfile.Size = new System.Drawing.Size(199, 22);
+            this.m_ToolStripMenuItemSaveColumnProfile.Text = "Save Column Profile";
+            this.m_ToolStripMenuItemSaveColumnProfile.Visible = false;
+            this.m_ToolStripMenuItemSaveColumnProfile.Click += new System.EventHandler(this.m_ToolStripMenuItemSaveColumnProfile_Click);
+            // 
+            // m_ToolStripMenuItemScrollBars
+            // 
+            this.m_ToolStripMenuItemScrollBars.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.m_ToolStripMenuItemScrollBarNone,
+            this.m_ToolStripMenuItemScrollBarHorizontal,
+            this.m_ToolStripMenuItemScrollBarVertical,
+            this.m_ToolStripMenuItemScrollBarBoth});
+            this.m_ToolStripMenuItemScrollBars.Name = "m_ToolStripMenuItemScrollBars";
+            this.m_ToolStripMenuItemScrollBars.Size = new System.Drawing.Size(199, 22);
+            this.m_ToolStripMenuItemScrollBars.Text = "ScrollBars";
+            // 
+            // m_ToolStripMenuItemScrollBarNone
+            // 
+            this.m_ToolStripMenuItemScrollBarNone.Name = "m_ToolStripMenuItemScrollBarNone";
+            this.m_ToolStripMenuItemScrollBarNone.Size = new System.Drawing.Size(133, 22);
+            this.m_ToolStripMenuItemScrollBarNone.Text = "None";
+            this.m_ToolStripMenuItemScrollBarNone.Click += new System.EventHandler(this.m_ToolStripMenuItemScrollBarNone_Click);
+            // 
+            // m_ToolStripMenuItemScrollBarHorizontal
+            // 
+            this.m_ToolStripMenuItemScrollBarHorizontal.Name = "m_ToolStripMenuItemScrollBarHorizontal";
+            this.m_ToolStripMenuItemScrollBarHorizontal.Size = new System.Drawing.Size(133, 22);
+            this.m_ToolStripMenuItemScrollBarHorizontal.Text = "Horizontal";
+            this.m_ToolStripMenuItemScrollBarHorizontal.Click += new System.EventHandler(this.m_ToolStripMenuItemScrollBarHorizontal_Click);
+            // 
+            // m_ToolStripMenuItemScrollBarVertical
+            // 
+            this.m_ToolStripMenuItemScrollBarVertical.Name = "m_ToolStripMenuItemScrollBarVertical";
+            this.m_ToolStripMenuItemScrollBarVertical.Size = new System.Drawing.Size(133, 22);
+            this.m_ToolStripMenuItemScrollBarVertical.Text = "Vertical";
+            this.m_ToolStripMenuItemScrollBarVertical.Click += new System.EventHandler(this.m_ToolStripMenuItemScrollBarVertical_Click);
+            // 
+            // m_ToolStripMenuItemScrollBarBoth
+            // 
+            this.m_ToolStripMenuItemScrollBarBoth.Name = "m_ToolStripMenuItemScrollBarBoth";
+            this.m_ToolStripMenuItemScrollBarBoth.Size = new System.Drawing.Size(133, 22);
+            this.m_ToolStripMenuItemScrollBarBoth.Text = "Both";
+            this.m_ToolStripMenuItemScrollBarBoth.Click += new System.EventHandler(this.m_ToolStripMenuItemScrollBarBoth_Click);
+            // 
+            // m_ToolStripMenuItemVisualSettings
+            // 
+            this.m_ToolStripMenuItemVisualSettings.Name = "m_ToolStripMenuItemVisualSettings";
+            this.m_ToolStripMenuItemVisualSettings.Size = new System.Drawing.Size(199, 22);
+            this.m_ToolStripMenuItemVisualSettings.Text = "Visual Settings";
+            this.m_ToolStripMenuItemVisualSettings.Click += new System.EventHandler(this.m_ToolStripMenuItemVisualSettings_Click);
+            // 
+            // m_ToolStripMenuItemShowHide
+            // 
+            this.m_ToolStripMenuItemShowHide.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.m_ToolStripMenuItemHeader,
+            this.m_ToolStripMenuItemTitle,
+            this.m_ToolStripMenuItemFloat,
+            this.m_ToolStripMenuItemLabel});
+            this.m_ToolStripMenuItemShowHide.Name = "m_ToolStripMenuItemShowHide";
+            this.m_ToolStripMenuItemShowHide.Size = new System.Drawing.Size(199, 22);
+            this.m_ToolStripMenuItemShowHide.Text = "Show/Hide";
+            // 
+            // m_ToolStripMenuItemHeader
+            // 
+            this.m_ToolStripMenuItemHeader.Checked = true;
+            this.m_ToolStripMenuItemHeader.CheckOnClick = true;
+            this.m_ToolStripMenuItemHeader.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.m_ToolStripMenuItemHeader.Name = "m_ToolStripMenuItemHeader";
+            this.m_ToolStripMenuItemHeader.Size = new System.Drawing.Size(120, 22);
+            this.m_ToolStripMenuItemHeader.Text = "Header";
+            this.m_ToolStripMenuItemHeader.CheckedChanged += new System.EventHandler(this.m_ToolStripMenuItemHeader_CheckedChanged);
+            // 
+            // m_ToolStripMenuItemTitle
+            // 
+            this.m_ToolStripMenuItemTitle.Checked = true;
+            this.m_ToolStripMenuItemTitle.CheckOnClick = true;
+            this.m_ToolStripMenuItemTitle.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.m_ToolStripMenuItemTitle.Name = "m_ToolStripMenuItemTitle";
+            this.m_ToolStripMenuItemTitle.Size = new System.Drawing.Size(120, 22);
+            this.m_ToolStripMenuItemTitle.Text = TERMINAL_COLUMN_DISPLAY_NAME_TITLE;
+            this.m_ToolStripMenuItemTitle.CheckedChanged += new System.EventHandler(this.m_ToolStripMenuItemTitle_CheckedChanged);
+            // 
+            // m_ToolStripMenuItemFloat
+            // 
+            this.m_ToolStripMenuItemFloat.CheckOnClick = true;
+            this.m_ToolStripMenuItemFloat.Name = "m_ToolStripMenuItemFloat";
+            this.m_ToolStripMenuItemFloat.Size = new System.Drawing.Size(120, 22);
+            this.m_ToolStripMenuItemFloat.Text = "Float";
+            this.m_ToolStripMenuItemFloat.CheckedChanged += new System.EventHandler(this.m_ToolStripMenuItemFloat_CheckedChanged);
+            // 
+            // m_ToolStripMenuItemLabel
+            // 
+            this.m_ToolStripMenuItemLabel.Checked = true;
+            this.m_ToolStripMenuItemLabel.CheckOnClick = true;
+            this.m_ToolStripMenuItemLabel.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.m_ToolStripMenuItemLabel.Name = "m_ToolStripMenuItemLabel";
+            this.m_ToolStripMenuItemLabel.Size = new System.Drawing.Size(120, 22);
+            this.m_ToolStripMenuItemLabel.Text = "Label";
+            this.m_ToolStripMenuItemLabel.CheckedChanged += new System.EventHandler(this.m_ToolStripMenuItemLabel_CheckedChanged);
+            // 
+            // m_ToolStripMenuItemExportExcel
+            // 
+            this.m_ToolStripMenuItemExportExcel.Name = "m_ToolStripMenuItemExportExcel";
+            this.m_ToolStripMenuItemExportExcel.Size = new System.Drawing.Size(199, 22);
+            this.m_ToolStripMenuItemExportExcel.Text = "Export Excel";
+            this.m_ToolStripMenuItemExportExcel.Click += new System.EventHandler(this.m_ToolStripMenuItemExportExcel_Click);
+            // 
+            // m_ToolStripMenuItemChart
+            // 
+            this.m_ToolStripMenuItemChart.Name = "m_ToolStripMenuItemChart";
+            this.m_ToolStripMenuItemChart.ShortcutKeys = System.Windows.Forms.Keys.F6;
+            this.m_ToolStripMenuItemChart.Size = new System.Drawing.Size(199, 22);
+            this.m_ToolStripMenuItemChart.Text = "Chart";
+            this.m_ToolStripMenuItemChart.Click += new System.EventHandler(this.m_ToolStripMenuItemChart_Click);
+            // 
+            // m_ToolStripMenuItemExportToMarketWatch
+            // 
+            this.m_ToolStripMenuItemExportToMarketWatch.Name = "m_ToolStripMenuItemExportToMarketWatch";
+            this.m_ToolStripMenuItemExportToMarketWatch.Size = new System.Drawing.Size(199, 22);
+            this.m_ToolStripMenuItemExportToMarketWatch.Text = "Export To MarketWatch";
+            this.m_ToolStripMenuItemExportToMarketWatch.Click += new System.EventHandler(this.m_ToolStripMenuItemExportToMarketWatch_Click);
+            // 
+            // m_ToolStripMenuItemWindowOption
+            // 
+            this.m_ToolStripMenuItemWindowOption.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.m_ToolStripMenuItemMaximize,
+            this.m_ToolStripMenuItemRestore,
+            this.m_ToolStripMenuItemMinimize,
+            this.m_ToolStripMenuItemClose});
+            this.m_ToolStripMenuItemWindowOption.Name = "m_ToolStripMenuItemWindowOption";
+            this.m_ToolStripMenuItemWindowOption.Size = new System.Drawing.Size(199, 22);
+            this.m_ToolStripMenuItemWindowOption.Text = "Window Option";
+            this.m_ToolStripMenuItemWindowOption.Visible = false;
+            // 
+            // m_ToolStripMenuItemMaximize
+            // 
+            this.m_ToolStripMenuItemMaximize.Name = "m_ToolStripMenuItemMaximize";
+            this.m_ToolStripMenuItemMaximize.Size = new System.Drawing.Size(128, 22);
+            this.m_ToolStripMenuItemMaximize.Text = "Maximize";
+            this.m_ToolStripMenuItemMaximize.Click += new System.EventHandler(this.m_ToolStripMenuItemMaximize_Click);
+            // 
+            // m_ToolStripMenuItemRestore
+            // 
+            this.m_ToolStripMenuItemRestore.Name = "m_ToolStripMenuItemRestore";
+            this.m_ToolStripMenuItemRestore.Size = new System.Drawing.Size(128, 22);
+            this.m_ToolStripMenuItemRestore.Text = "Restore";
+            this.m_ToolStripMenuItemRestore.Click += new System.EventHandler(this.m_ToolStripMenuItemRestore_Click);
+            // 
+            // m_ToolStripMenuItemMinimize
+            // 
+            this.m_ToolStripMenuItemMinimize.Name = "m_ToolStripMenuItemMinimize";
+            this.m_ToolStripMenuItemMinimize.Size = new System.Drawing.Size(128, 22);
+            this.m_ToolStripMenuItemMinimize.Text = "Minimize";
+            this.m_ToolStripMenuItemMinimize.Click += new System.EventHandler(this.m_ToolStripMenuItemMinimize_Click);
+            // 
+            // m_ToolStripMenuItemClose
+            // 
+            this.m_ToolStripMenuItemClose.Name = "m_ToolStripMenuItemClose";
+            this.m_ToolStripMenuItemClose.Size = new System.Drawing.Size(128, 22);
+            this.m_ToolStripMenuItemClose.Text = "Close";
+            this.m_ToolStripMenuItemClose.Click += new System.EventHandler(this.m_ToolStripMenuItemClose_Click);
+            // 
+            // m_PanelGridView
+            // 
+            this.m_PanelGridView.Controls.Add(this.m_dgvGridView);
+            this.m_PanelGridView.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.m_PanelGridView.Location = new System.Drawing.Point(0, 31);
+            this.m_PanelGridView.Name = "m_PanelGridView";
+            this.m_PanelGridView.Size = new System.Drawing.Size(1015, 257);
+            this.m_PanelGridView.TabIndex = 18;
+            // 
+            // m_PanelBody
+            // 
+            this.m_PanelBody.Controls.Add(this.m_PanelGridView);
+            this.m_PanelBody.Controls.Add(this.m_PanelHeader);
+            this.m_PanelBody.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.m_PanelBody.Location = new System.Drawing.Point(0, 27);
+            this.m_PanelBody.Name = "m_PanelBody";
+            this.m_PanelBody.Size = new System.Drawing.Size(1015, 288);
+            this.m_PanelBody.TabIndex = 19;
+            // 
+            // m_PanelLabel
+            // 
+            this.m_PanelLabel.Controls.Add(this.m_TxtBoxLabel);
+            this.m_PanelLabel.Dock = System.Windows.Forms.DockStyle.Top;
+            this.m_PanelLabel.Location = new System.Drawing.Point(0, 0);
+            this.m_PanelLabel.Name = "m_PanelLabel";
+            this.m_PanelLabel.Size = new System.Drawing.Size(1015, 27);
+            this.m_PanelLabel.TabIndex = 19;
+            // 
+            // m_TxtBoxLabel
+            // 
+            this.m_TxtBoxLabel.BackColor = System.Drawing.SystemColors.Highlight;
+            this.m_TxtBoxLabel.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.m_TxtBoxLabel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.m_TxtBoxLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_TxtBoxLabel.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.m_TxtBoxLabel.Location = new System.Drawing.Point(0, 0);
+            this.m_TxtBoxLabel.Name = "m_TxtBoxLabel";
+            this.m_TxtBoxLabel.Size = new System.Drawing.Size(1015, 21);
+            this.m_TxtBoxLabel.TabIndex = 0;
+            this.m_TxtBoxLabel.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.m_TxtBoxLabel.TextChanged += new System.EventHandler(this.m_TxtBoxLabel_TextChanged);
+            this.m_TxtBoxLabel.KeyDown += new System.Windows.Forms.KeyEventHandler(this.m_TxtBoxLabel_KeyDown);
+            this.m_TxtBoxLabel.MouseDown += new System.Windows.Forms.MouseEventHandler(this.m_TxtBoxLabel_MouseDown);
+            this.m_TxtBoxLabel.LostFocus += new System.EventHandler(this.m_TxtBoxLabel_LostFocus);
+            // 
+            // CFrmStockScreener
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1015, 315);
+            this.Controls.Add(this.m_PanelBody);
+            this.Controls.Add(this.m_PanelLabel);
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.KeyPreview = true;
+            this.Name = "CFrmStockScreener";
+            this.Text = "Fundamental Screener";
+            this.Load += new System.EventHandler(this.FrmStockScreener_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CFrmStockScreener_KeyDown);
+            this.VisibleChanged += new System.EventHandler(this.CFrmStockScreener_VisibleChanged);
+            this.m_PanelHeader.ResumeLayout(false);
+            this.m_PanelHeader.PerformLayout();
+            this.m_ContextMenuStrip.ResumeLayout(false);
+            this.m_PanelGridView.ResumeLayout(false);
+            this.m_PanelBody.ResumeLayout(false);
+            this.m_PanelLabel.ResumeLayout(false);
+            this.m_PanelLabel.PerformLayout();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Panel m_PanelHeader;
+        private System.Windows.Forms.Button m_btnZoomOut;
+        private System.Windows.Forms.Button m_btnZoomIn;
+        private System.Windows.Forms.Label m_LabelExchange;
+        private FennoRel.CTickerPlantComboBox m_TPComboExchange;
+        private System.Windows.Forms.Label m_LabelCompanyInitials;
+        private FennoRel.CTickerPlantComboBox m_TPComboCompanyInitials;
+        private FennoRel.TickerPlantPagingDataGridView m_dgvGridView;
+        private System.Windows.Forms.ContextMenuStrip m_ContextMenuStrip;
+        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemPrintPreview;
+        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemPrint;
+        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemVisualSettings;
+        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemExportExcel;
+        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemSelectField;
+        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemSaveColumnProfile;
+        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemScrollBars;
+        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemScrollBarNone;
+        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemScrollBarHorizontal;
+        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemScrollBarVertical;
+        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemScrollBarBoth;
+        private System.Windows.Forms.ToolTip m_ToolTipCompareFunds;
+        private System.Windows.Forms.Button m_BtnApply;
+        private System.Windows.Forms.Panel m_PanelGridView;
+        private System.Windows.Forms.Panel m_PanelBody;
+        private System.Windows.Forms.Panel m_PanelLabel;
+        private System.Windows.Forms.TextBox m_TxtBoxLabel;
+        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemShowHide;
+        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemHeader;
+        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemTitle;
+        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemFloat;
+        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemLabel;
+        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemWindowOption;
+        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemClose;
+        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemMinimize;
+        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemMaximize;
+        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemRestore; 
+        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemChart;
+        private System.Windows.Forms.Button m_btnFilters;
+        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemExportToMarketWatch;
+        private FennoRel.CTickerPlantButton m_ButtonLinkUnlink;
+    }
+}

@@ -1,0 +1,2604 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Collections.Generic;
+using System.Data.Sql;
+using System.Threading;
+using TickerPlant_Global;
+
+using TickerPlant_Common;
+using TickerPlant_BSE;
+using TickerPlant_MCX_SX;
+using TickerPlant_NCX;
+using TickerPlant_NSE;
+using TickerPlant_ECOIND;
+
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+
+
+using TickerPlant_TPContributors;
+using FennoRel;
+using CommonFunctions = FennoRel.CCommonFuncs;
+using TickerPlant_GeneralFeed;
+namespace TickerPlant_UI
+{
+    public partial class FrmCompSharePortfolio : Form, IGeneralUIWindow
+    {
+        #region Private Variables
+        private CListView CurrentListview;
+        private int currentListView = -1;
+        private int currentItem = -1;
+        private int currentSubItem = 0;
+        private string sLastComboItem=string.Empty;
+        private ColumnHeader SortingColumn=null;
+        private EListViewColumnEntryType m_CurrentColumn = EListViewColumnEntryType.DEFAULT;            
+        private static FrmCompSharePortfolio m_Portfolio;
+        private CGLobalVariables ObjGlobalVariables = null;
+        private static Object m_readFileLock = new Object();
+      
+        #endregion
+
+        #region Designer Code
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmCompSharePortfolio));
+            this.m_GroupBoxPortfolioSearch = new System.Windows.Forms.GroupBox();
+            this.m_ListViewPortfolio = new CListViewControl();
+            this.m_PanelCustomIndex = new System.Windows.Forms.Panel();
+            this.m_LabelExchange = new System.Windows.Forms.Label();
+            this.m_TxtBoxGroupSeries = new FennoRel.CTickerPlantTextBoxAlphaNum();
+            this.m_BtnPortFolioSearch = new FennoRel.CTickerPlantButton();
+            this.m_ComboExchange = new FennoRel.CTickerPlantComboBox();
+            this.m_TxtBoxSymbol = new System.Windows.Forms.TextBox();
+            this.m_ComboIndex = new FennoRel.CTickerPlantComboBox();
+            this.m_LabelGroup = new System.Windows.Forms.Label();
+            this.m_LabelIndex = new System.Windows.Forms.Label();
+            this.m_LabelSector = new System.Windows.Forms.Label();
+            this.m_LabelSymbol = new System.Windows.Forms.Label();
+            this.m_ComboSector = new FennoRel.CTickerPlantComboBox();
+            this.m_ChkStartsWith = new System.Windows.Forms.CheckBox();
+            this.m_GroupBoxCreate = new System.Windows.Forms.GroupBox();
+            this.m_ChkBoxAllowUserInpuMCap = new System.Windows.Forms.CheckBox();
+            this.m_picBoxLoading = new System.Windows.Forms.PictureBox();
+            this.m_TxtBoxBaseCapMkt = new System.Windows.Forms.TextBox();
+            this.m_ComboBoxMCapOn = new FennoRel.CTickerPlantComboBox();
+            this.m_LabelBaseCapMkt = new System.Windows.Forms.Label();
+            this.m_LabelMCapOn = new System.Windows.Forms.Label();
+            this.m_TxtBoxProfileName = new FennoRel.CTickerPlantTextBoxAlphabet();
+            this.m_ComboBoxTargetExchange = new FennoRel.CTickerPlantComboBox();
+            this.m_dtBaseDate = new System.Windows.Forms.DateTimePicker();
+            this.m_LabelTargetExchange = new System.Windows.Forms.Label();
+            this.m_BtnProfileRemove = new FennoRel.CTickerPlantButton();
+            this.m_LabelBaseDate = new System.Windows.Forms.Label();
+            this.m_ComboProfile = new FennoRel.CTickerPlantComboBox();
+            this.m_LabelProfile = new System.Windows.Forms.Label();
+            this.m_TxtBoxBaseIdx = new System.Windows.Forms.TextBox();
+            this.m_LabelBaseIdx = new System.Windows.Forms.Label();
+            this.m_GroupBoxResults = new System.Windows.Forms.GroupBox();
+            this.m_LblRecordsValue = new System.Windows.Forms.Label();
+            this.m_butMarketWatchPortfolio = new FennoRel.CTickerPlantButton();
+            this.m_BtnAddAll = new FennoRel.CTickerPlantButton();
+            this.m_BtnRemoveAll = new FennoRel.CTickerPlantButton();
+            this.m_ListViewCreatePortfolio = new CListViewControl();
+            this.m_BtnSave = new FennoRel.CTickerPlantButton();
+            this.m_BtnAdd = new FennoRel.CTickerPlantButton();
+            this.m_BtnClose = new FennoRel.CTickerPlantButton();
+            this.m_BtnRemove = new FennoRel.CTickerPlantButton();
+            this.m_PortfoliotoolTip = new System.Windows.Forms.ToolTip(this.components);
+            this.m_GroupBoxPortfolioSearch.SuspendLayout();
+            this.m_PanelCustomIndex.SuspendLayout();
+            this.m_GroupBoxCreate.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.m_picBoxLoading)).BeginInit();
+            this.m_GroupBoxResults.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // m_GroupBoxPortfolioSearch
+            // 
+            this.m_GroupBoxPortfolioSearch.Controls.Add(this.m_ListViewPortfolio);
+            this.m_GroupBoxPortfolioSearch.Controls.Add(this.m_PanelCustomIndex);
+            this.m_GroupBoxPortfolioSearch.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_GroupBoxPortfolioSearch.Location = new System.Drawing.Point(3, 74);
+            this.m_GroupBoxPortfolioSearch.Margin = new System.Windows.Forms.Padding(5);
+            this.m_GroupBoxPortfolioSearch.Name = "m_GroupBoxPortfolioSearch";
+            this.m_GroupBoxPortfolioSearch.Size = new System.Drawing.Size(677, 214);
+            this.m_GroupBoxPortfolioSearch.TabIndex = 5;
+            this.m_GroupBoxPortfolioSearch.TabStop = false;
+            this.m_GroupBoxPortfolioSearch.Text = "Portfolio Search";
+            this.m_GroupBoxPortfolioSearch.UseCompatibleTextRendering = true;
+            // 
+            // m_ListViewPortfolio
+            // 
+            this.m_ListViewPortfolio.AllowColumnReorder = true;
+            this.m_ListViewPortfolio.AllowDrop = true;
+            this.m_ListViewPortfolio.AllowReorder = false;
+            this.m_ListViewPortfolio.AllowRowReorder = false;
+            this.m_ListViewPortfolio.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.m_ListViewPortfolio.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.m_ListViewPortfolio.ForeColor = System.Drawing.Color.Black;
+            this.m_ListViewPortfolio.FullRowSelect = true;
+            this.m_ListViewPortfolio.GridLines = true;
+            this.m_ListViewPortfolio.Location = new System.Drawing.Point(7, 79);
+            this.m_ListViewPortfolio.MultiSelect = false;
+            this.m_ListViewPortfolio.Name = "m_ListViewPortfolio";
+            this.m_ListViewPortfolio.Size = new System.Drawing.Size(670, 134);
+            this.m_ListViewPortfolio.SortedColumn = -1;
+            this.m_ListViewPortfolio.TabIndex = 18;
+            this.m_PortfoliotoolTip.SetToolTip(this.m_ListViewPortfolio, "Searched profile");
+            this.m_ListViewPortfolio.UseCompatibleStateImageBehavior = false;
+            this.m_ListViewPortfolio.View = System.Windows.Forms.View.Details;
+            this.m_ListViewPortfolio.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.m_ListViewPortfolio_MouseDoubleClick);
+            this.m_ListViewPortfolio.MouseClick += new System.Windows.Forms.MouseEventHandler(this.m_ListViewPortfolio_MouseClick);
+            this.m_ListViewPortfolio.SelectedIndexChanged += new System.EventHandler(this.m_ListViewPortfolio_SelectedIndexChanged);
+            this.m_ListViewPortfolio.KeyDown += new System.Windows.Forms.KeyEventHandler(this.m_ListViewPortfolio_KeyDown);
+            // 
+            // m_PanelCustomIndex
+            // 
+            this.m_PanelCustomIndex.Controls.Add(this.m_LabelExchange);
+            this.m_PanelCustomIndex.Controls.Add(this.m_TxtBoxGroupSeries);
+            this.m_PanelCustomIndex.Controls.Add(this.m_BtnPortFolioSearch);
+            this.m_PanelCustomIndex.Controls.Add(this.m_ComboExchange);
+            this.m_PanelCustomIndex.Controls.Add(this.m_TxtBoxSymbol);
+            this.m_PanelCustomIndex.Controls.Add(this.m_ComboIndex);
+            this.m_PanelCustomIndex.Controls.Add(this.m_LabelGroup);
+            this.m_PanelCustomIndex.Controls.Add(this.m_LabelIndex);
+            this.m_PanelCustomIndex.Controls.Add(this.m_LabelSector);
+            this.m_PanelCustomIndex.Controls.Add(this.m_LabelSymbol);
+            this.m_PanelCustomIndex.Controls.Add(this.m_ComboSector);
+            this.m_PanelCustomIndex.Location = new System.Drawing.Point(5, 13);
+            this.m_PanelCustomIndex.Name = "m_PanelCustomIndex";
+            this.m_PanelCustomIndex.Size = new System.Drawing.Size(672, 61);
+            this.m_PanelCustomIndex.TabIndex = 27;
+            // 
+            // m_LabelExchange
+            // 
+            this.m_LabelExchange.AutoSize = true;
+            this.m_LabelExchange.Location = new System.Drawing.Point(19, 8);
+            this.m_LabelExchange.Name = "m_LabelExchange";
+            this.m_LabelExchange.Size = new System.Drawing.Size(58, 13);
+            this.m_LabelExchange.TabIndex = 0;
+            this.m_LabelExchange.Text = "Exchange:";
+            // 
+            // m_TxtBoxGroupSeries
+            // 
+            this.m_TxtBoxGroupSeries.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.m_TxtBoxGroupSeries.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.m_TxtBoxGroupSeries.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_TxtBoxGroupSeries.Location = new System.Drawing.Point(276, 32);
+            this.m_TxtBoxGroupSeries.MaxLength = 3;
+            this.m_TxtBoxGroupSeries.Name = "m_TxtBoxGroupSeries";
+            this.m_TxtBoxGroupSeries.Size = new System.Drawing.Size(110, 21);
+            this.m_TxtBoxGroupSeries.TabIndex = 14;
+            this.m_PortfoliotoolTip.SetToolTip(this.m_TxtBoxGroupSeries, "Group/Series");
+            this.m_TxtBoxGroupSeries.KeyDown += new System.Windows.Forms.KeyEventHandler(this.m_TxtBoxGroupSeries_KeyDown);
+            this.m_TxtBoxGroupSeries.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.m_TxtBoxGroupSeries_KeyPress);
+            // 
+            // m_BtnPortFolioSearch
+            // 
+            this.m_BtnPortFolioSearch.BackColor = System.Drawing.SystemColors.Window;
+            this.m_BtnPortFolioSearch.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.m_BtnPortFolioSearch.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_BtnPortFolioSearch.Location = new System.Drawing.Point(434, 29);
+            this.m_BtnPortFolioSearch.Name = "m_BtnPortFolioSearch";
+            this.m_BtnPortFolioSearch.Size = new System.Drawing.Size(66, 25);
+            this.m_BtnPortFolioSearch.TabIndex = 17;
+            this.m_BtnPortFolioSearch.Text = "S&earch";
+            this.m_PortfoliotoolTip.SetToolTip(this.m_BtnPortFolioSearch, "Search");
+            this.m_BtnPortFolioSearch.UseVisualStyleBackColor = false;
+            this.m_BtnPortFolioSearch.Click += new System.EventHandler(this.m_BtnPortFolioSearch_Click);
+            // 
+            // m_ComboExchange
+            // 
+            this.m_ComboExchange.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.m_ComboExchange.BackColor = System.Drawing.SystemColors.Window;
+            this.m_ComboExchange.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.m_ComboExchange.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_ComboExchange.ForeColor = System.Drawing.SystemColors.WindowText;
+            this.m_ComboExchange.FormattingEnabled = true;
+            this.m_ComboExchange.IntegralHeight = false;
+            this.m_ComboExchange.Location = new System.Drawing.Point(85, 4);
+            this.m_ComboExchange.MaxDropDownItems = 25;
+            this.m_ComboExchange.MaxLength = 25;
+            this.m_ComboExchange.Name = "m_ComboExchange";
+            this.m_ComboExchange.Size = new System.Drawing.Size(90, 21);
+            this.m_ComboExchange.Sorted = true;
+            this.m_ComboExchange.TabIndex = 5;
+            this.m_PortfoliotoolTip.SetToolTip(this.m_ComboExchange, "Exchange");
+            this.m_ComboExchange.SelectedIndexChanged += new System.EventHandler(this.m_ComboExchange_SelectedIndexChanged);
+            // 
+            // m_TxtBoxSymbol
+            // 
+            this.m_TxtBoxSymbol.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.m_TxtBoxSymbol.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.m_TxtBoxSymbol.Location = new System.Drawing.Point(84, 31);
+            this.m_TxtBoxSymbol.Name = "m_TxtBoxSymbol";
+            this.m_TxtBoxSymbol.Size = new System.Drawing.Size(90, 21);
+            this.m_TxtBoxSymbol.TabIndex = 13;
+            this.m_PortfoliotoolTip.SetToolTip(this.m_TxtBoxSymbol, "Symbol");
+            this.m_TxtBoxSymbol.KeyDown += new System.Windows.Forms.KeyEventHandler(this.m_TxtBoxSymbol_KeyDown);
+            this.m_TxtBoxSymbol.Leave += new System.EventHandler(this.m_TxtBoxSymbol_Leave);
+            this.m_TxtBoxSymbol.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.m_TxtBoxSymbol_KeyPress);
+            // 
+            // m_ComboIndex
+            // 
+            this.m_ComboIndex.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.m_ComboIndex.BackColor = System.Drawing.SystemColors.Window;
+            this.m_ComboIndex.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.m_ComboIndex.Enabled = false;
+            this.m_ComboIndex.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_ComboIndex.ForeColor = System.Drawing.SystemColors.WindowText;
+            this.m_ComboIndex.FormattingEnabled = true;
+            this.m_ComboIndex.Location = new System.Drawing.Point(275, 4);
+            this.m_ComboIndex.MaxLength = 25;
+            this.m_ComboIndex.Name = "m_ComboIndex";
+            this.m_ComboIndex.Size = new System.Drawing.Size(110, 21);
+            this.m_ComboIndex.TabIndex = 10;
+            this.m_PortfoliotoolTip.SetToolTip(this.m_ComboIndex, "Index");
+            this.m_ComboIndex.SelectedIndexChanged += new System.EventHandler(this.m_ComboIndex_SelectedIndexChanged);
+            this.m_ComboIndex.KeyDown += new System.Windows.Forms.KeyEventHandler(this.m_ComboIndex_KeyDown);
+            // 
+            // m_LabelGroup
+            // 
+            this.m_LabelGroup.AutoSize = true;
+            this.m_LabelGroup.Location = new System.Drawing.Point(201, 36);
+            this.m_LabelGroup.Name = "m_LabelGroup";
+            this.m_LabelGroup.Size = new System.Drawing.Size(73, 13);
+            this.m_LabelGroup.TabIndex = 4;
+            this.m_LabelGroup.Text = "Group/Series:";
+            // 
+            // m_LabelIndex
+            // 
+            this.m_LabelIndex.AutoSize = true;
+            this.m_LabelIndex.Location = new System.Drawing.Point(233, 8);
+            this.m_LabelIndex.Name = "m_LabelIndex";
+            this.m_LabelIndex.Size = new System.Drawing.Size(39, 13);
+            this.m_LabelIndex.TabIndex = 13;
+            this.m_LabelIndex.Text = "Index:";
+            // 
+            // m_LabelSector
+            // 
+            this.m_LabelSector.AutoSize = true;
+            this.m_LabelSector.Location = new System.Drawing.Point(391, 9);
+            this.m_LabelSector.Name = "m_LabelSector";
+            this.m_LabelSector.Size = new System.Drawing.Size(42, 13);
+            this.m_LabelSector.TabIndex = 14;
+            this.m_LabelSector.Text = "Sector:";
+            // 
+            // m_LabelSymbol
+            // 
+            this.m_LabelSymbol.AutoSize = true;
+            this.m_LabelSymbol.Location = new System.Drawing.Point(32, 35);
+            this.m_LabelSymbol.Name = "m_LabelSymbol";
+            this.m_LabelSymbol.Size = new System.Drawing.Size(45, 13);
+            this.m_LabelSymbol.TabIndex = 1;
+            this.m_LabelSymbol.Text = "Symbol:";
+            // 
+            // m_ComboSector
+            // 
+            this.m_ComboSector.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.m_ComboSector.BackColor = System.Drawing.SystemColors.Window;
+            this.m_ComboSector.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.m_ComboSector.Enabled = false;
+            this.m_ComboSector.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_ComboSector.ForeColor = System.Drawing.SystemColors.WindowText;
+            this.m_ComboSector.FormattingEnabled = true;
+            this.m_ComboSector.Location = new System.Drawing.Point(433, 4);
+            this.m_ComboSector.MaxLength = 25;
+            this.m_ComboSector.Name = "m_ComboSector";
+            this.m_ComboSector.Size = new System.Drawing.Size(155, 21);
+            this.m_ComboSector.TabIndex = 11;
+            this.m_PortfoliotoolTip.SetToolTip(this.m_ComboSector, "Sector");
+            this.m_ComboSector.SelectedIndexChanged += new System.EventHandler(this.m_ComboSector_SelectedIndexChanged);
+            this.m_ComboSector.KeyDown += new System.Windows.Forms.KeyEventHandler(this.m_ComboSector_KeyDown);
+            // 
+            // m_ChkStartsWith
+            // 
+            this.m_ChkStartsWith.AutoSize = true;
+            this.m_ChkStartsWith.Checked = true;
+            this.m_ChkStartsWith.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.m_ChkStartsWith.Location = new System.Drawing.Point(6, 74);
+            this.m_ChkStartsWith.Name = "m_ChkStartsWith";
+            this.m_ChkStartsWith.Size = new System.Drawing.Size(87, 17);
+            this.m_ChkStartsWith.TabIndex = 12;
+            this.m_ChkStartsWith.Text = "Start Symbol";
+            this.m_ChkStartsWith.UseVisualStyleBackColor = true;
+            this.m_ChkStartsWith.Visible = false;
+            // 
+            // m_GroupBoxCreate
+            // 
+            this.m_GroupBoxCreate.Controls.Add(this.m_ChkBoxAllowUserInpuMCap);
+            this.m_GroupBoxCreate.Controls.Add(this.m_picBoxLoading);
+            this.m_GroupBoxCreate.Controls.Add(this.m_TxtBoxBaseCapMkt);
+            this.m_GroupBoxCreate.Controls.Add(this.m_ComboBoxMCapOn);
+            this.m_GroupBoxCreate.Controls.Add(this.m_LabelBaseCapMkt);
+            this.m_GroupBoxCreate.Controls.Add(this.m_LabelMCapOn);
+            this.m_GroupBoxCreate.Controls.Add(this.m_TxtBoxProfileName);
+            this.m_GroupBoxCreate.Controls.Add(this.m_ComboBoxTargetExchange);
+            this.m_GroupBoxCreate.Controls.Add(this.m_dtBaseDate);
+            this.m_GroupBoxCreate.Controls.Add(this.m_LabelTargetExchange);
+            this.m_GroupBoxCreate.Controls.Add(this.m_BtnProfileRemove);
+            this.m_GroupBoxCreate.Controls.Add(this.m_LabelBaseDate);
+            this.m_GroupBoxCreate.Controls.Add(this.m_ComboProfile);
+            this.m_GroupBoxCreate.Controls.Add(this.m_LabelProfile);
+            this.m_GroupBoxCreate.Controls.Add(this.m_TxtBoxBaseIdx);
+            this.m_GroupBoxCreate.Controls.Add(this.m_LabelBaseIdx);
+            this.m_GroupBoxCreate.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_GroupBoxCreate.Location = new System.Drawing.Point(3, 0);
+            this.m_GroupBoxCreate.Margin = new System.Windows.Forms.Padding(5);
+            this.m_GroupBoxCreate.Name = "m_GroupBoxCreate";
+            this.m_GroupBoxCreate.Size = new System.Drawing.Size(677, 73);
+            this.m_GroupBoxCreate.TabIndex = 1;
+            this.m_GroupBoxCreate.TabStop = false;
+            this.m_GroupBoxCreate.Text = "Create";
+            // 
+            // m_ChkBoxAllowUserInpuMCap
+            // 
+            this.m_ChkBoxAllowUserInpuMCap.AutoSize = true;
+            this.m_ChkBoxAllowUserInpuMCap.Location = new System.Drawing.Point(225, 47);
+            this.m_ChkBoxAllowUserInpuMCap.Name = "m_ChkBoxAllowUserInpuMCap";
+            this.m_ChkBoxAllowUserInpuMCap.Size = new System.Drawing.Size(72, 17);
+            this.m_ChkBoxAllowUserInpuMCap.TabIndex = 36;
+            this.m_ChkBoxAllowUserInpuMCap.Text = "Allow Edit";
+            this.m_ChkBoxAllowUserInpuMCap.UseVisualStyleBackColor = true;
+            this.m_ChkBoxAllowUserInpuMCap.CheckedChanged += new System.EventHandler(this.m_ChkBoxAllowUserInpuMCap_CheckedChanged);
+            // 
+            // m_picBoxLoading
+            // 
+            this.m_picBoxLoading.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.m_picBoxLoading.ErrorImage = ((System.Drawing.Image)(resources.GetObject("m_picBoxLoading.ErrorImage")));
+            this.m_picBoxLoading.Image = global::TickerPlant_UI.Properties.Resources.loading;
+            this.m_picBoxLoading.InitialImage = ((System.Drawing.Image)(resources.GetObject("m_picBoxLoading.InitialImage")));
+            this.m_picBoxLoading.Location = new System.Drawing.Point(649, 46);
+            this.m_picBoxLoading.Name = "m_picBoxLoading";
+            this.m_picBoxLoading.Size = new System.Drawing.Size(16, 16);
+            this.m_picBoxLoading.TabIndex = 35;
+            this.m_picBoxLoading.TabStop = false;
+            // 
+            // m_TxtBoxBaseCapMkt
+            // 
+            this.m_TxtBoxBaseCapMkt.Location = new System.Drawing.Point(103, 44);
+            this.m_TxtBoxBaseCapMkt.MaxLength = 17;
+            this.m_TxtBoxBaseCapMkt.Name = "m_TxtBoxBaseCapMkt";
+            this.m_TxtBoxBaseCapMkt.Size = new System.Drawing.Size(118, 21);
+            this.m_TxtBoxBaseCapMkt.TabIndex = 31;
+            this.m_PortfoliotoolTip.SetToolTip(this.m_TxtBoxBaseCapMkt, "Base Market Capital");
+            this.m_TxtBoxBaseCapMkt.TextChanged += new System.EventHandler(this.m_TxtBoxBaseCapMkt_TextChanged);
+            this.m_TxtBoxBaseCapMkt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.m_TxtBoxBaseCapMkt_KeyPress);
+            // 
+            // m_ComboBoxMCapOn
+            // 
+            this.m_ComboBoxMCapOn.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
+            this.m_ComboBoxMCapOn.BackColor = System.Drawing.SystemColors.Window;
+            this.m_ComboBoxMCapOn.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.m_ComboBoxMCapOn.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_ComboBoxMCapOn.ForeColor = System.Drawing.SystemColors.WindowText;
+            this.m_ComboBoxMCapOn.FormattingEnabled = true;
+            this.m_ComboBoxMCapOn.Location = new System.Drawing.Point(537, 16);
+            this.m_ComboBoxMCapOn.MaxLength = 25;
+            this.m_ComboBoxMCapOn.Name = "m_ComboBoxMCapOn";
+            this.m_ComboBoxMCapOn.Size = new System.Drawing.Size(112, 21);
+            this.m_ComboBoxMCapOn.TabIndex = 34;
+            this.m_PortfoliotoolTip.SetToolTip(this.m_ComboBoxMCapOn, "Market Capital On");
+            this.m_ComboBoxMCapOn.SelectedIndexChanged += new System.EventHandler(this.m_ComboBoxMCapOn_SelectedIndexChanged);
+            // 
+            // m_LabelBaseCapMkt
+            // 
+            this.m_LabelBaseCapMkt.AutoSize = true;
+            this.m_LabelBaseCapMkt.Location = new System.Drawing.Point(1, 46);
+            this.m_LabelBaseCapMkt.Name = "m_LabelBaseCapMkt";
+            this.m_LabelBaseCapMkt.Size = new System.Drawing.Size(106, 13);
+            this.m_LabelBaseCapMkt.TabIndex = 30;
+            this.m_LabelBaseCapMkt.Text = "Base M. Cap(in Mln):\r\n";
+            // 
+            // m_LabelMCapOn
+            // 
+            this.m_LabelMCapOn.AutoSize = true;
+            this.m_LabelMCapOn.Location = new System.Drawing.Point(477, 19);
+            this.m_LabelMCapOn.Name = "m_LabelMCapOn";
+            this.m_LabelMCapOn.Size = new System.Drawing.Size(62, 13);
+            this.m_LabelMCapOn.TabIndex = 33;
+            this.m_LabelMCapOn.Text = "M. Cap On:";
+            // 
+            // m_TxtBoxProfileName
+            // 
+            this.m_TxtBoxProfileName.BackColor = System.Drawing.SystemColors.Window;
+            this.m_TxtBoxProfileName.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.m_TxtBoxProfileName.Cursor = System.Windows.Forms.Cursors.Arrow;
+            this.m_TxtBoxProfileName.Enabled = false;
+            this.m_TxtBoxProfileName.Font = new System.Drawing.Font("Tahoma", 8.25F);
+            this.m_TxtBoxProfileName.Location = new System.Drawing.Point(104, 15);
+            this.m_TxtBoxProfileName.Name = "m_TxtBoxProfileName";
+            this.m_TxtBoxProfileName.ReadOnly = true;
+            this.m_TxtBoxProfileName.Size = new System.Drawing.Size(100, 21);
+            this.m_TxtBoxProfileName.TabIndex = 6;
+            this.m_TxtBoxProfileName.Text = "Default";
+            this.m_PortfoliotoolTip.SetToolTip(this.m_TxtBoxProfileName, "Portfolio");
+            this.m_TxtBoxProfileName.Visible = false;
+            // 
+            // m_ComboBoxTargetExchange
+            // 
+            this.m_ComboBoxTargetExchange.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
+            this.m_ComboBoxTargetExchange.BackColor = System.Drawing.SystemColors.Window;
+            this.m_ComboBoxTargetExchange.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.m_ComboBoxTargetExchange.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_ComboBoxTargetExchange.ForeColor = System.Drawing.SystemColors.WindowText;
+            this.m_ComboBoxTargetExchange.FormattingEnabled = true;
+            this.m_ComboBoxTargetExchange.Location = new System.Drawing.Point(396, 17);
+            this.m_ComboBoxTargetExchange.MaxLength = 25;
+            this.m_ComboBoxTargetExchange.Name = "m_ComboBoxTargetExchange";
+            this.m_ComboBoxTargetExchange.Size = new System.Drawing.Size(70, 21);
+            this.m_ComboBoxTargetExchange.TabIndex = 30;
+            this.m_PortfoliotoolTip.SetToolTip(this.m_ComboBoxTargetExchange, "Target Exchange");
+            this.m_ComboBoxTargetExchange.SelectedIndexChanged += new System.EventHandler(this.m_ComboBoxTargetExchange_SelectedIndexChanged);
+            // 
+            // m_dtBaseDate
+            // 
+            this.m_dtBaseDate.CustomFormat = "dd MMM yyyy";
+            this.m_dtBaseDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.m_dtBaseDate.Location = new System.Drawing.Point(537, 44);
+            this.m_dtBaseDate.MaxDate = new System.DateTime(2013, 1, 30, 0, 0, 0, 0);
+            this.m_dtBaseDate.MinDate = new System.DateTime(1990, 1, 1, 0, 0, 0, 0);
+            this.m_dtBaseDate.Name = "m_dtBaseDate";
+            this.m_dtBaseDate.Size = new System.Drawing.Size(100, 21);
+            this.m_dtBaseDate.TabIndex = 29;
+            this.m_PortfoliotoolTip.SetToolTip(this.m_dtBaseDate, "Base Index Date");
+            this.m_dtBaseDate.Value = new System.DateTime(2013, 1, 30, 0, 0, 0, 0);
+            this.m_dtBaseDate.ValueChanged += new System.EventHandler(this.m_dtBaseDate_ValueChanged);
+            // 
+            // m_LabelTargetExchange
+            // 
+            this.m_LabelTargetExchange.AutoSize = true;
+            this.m_LabelTargetExchange.Location = new System.Drawing.Point(303, 19);
+            this.m_LabelTargetExchange.Name = "m_LabelTargetExchange";
+            this.m_LabelTargetExchange.Size = new System.Drawing.Size(93, 13);
+            this.m_LabelTargetExchange.TabIndex = 29;
+            this.m_LabelTargetExchange.Text = "Target Exchange:";
+            // 
+            // m_BtnProfileRemove
+            // 
+            this.m_BtnProfileRemove.BackColor = System.Drawing.SystemColors.Window;
+            this.m_BtnProfileRemove.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.m_BtnProfileRemove.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_BtnProfileRemove.Location = new System.Drawing.Point(230, 15);
+            this.m_BtnProfileRemove.Name = "m_BtnProfileRemove";
+            this.m_BtnProfileRemove.Size = new System.Drawing.Size(66, 25);
+            this.m_BtnProfileRemove.TabIndex = 3;
+            this.m_BtnProfileRemove.Text = "&Remove";
+            this.m_PortfoliotoolTip.SetToolTip(this.m_BtnProfileRemove, "Remove");
+            this.m_BtnProfileRemove.UseVisualStyleBackColor = false;
+            this.m_BtnProfileRemove.Click += new System.EventHandler(this.m_BtnProfileRemove_Click);
+            // 
+            // m_LabelBaseDate
+            // 
+            this.m_LabelBaseDate.AutoSize = true;
+            this.m_LabelBaseDate.Location = new System.Drawing.Point(478, 48);
+            this.m_LabelBaseDate.Name = "m_LabelBaseDate";
+            this.m_LabelBaseDate.Size = new System.Drawing.Size(60, 13);
+            this.m_LabelBaseDate.TabIndex = 28;
+            this.m_LabelBaseDate.Text = "Base Date:";
+            // 
+            // m_ComboProfile
+            // 
+            this.m_ComboProfile.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
+            this.m_ComboProfile.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.m_ComboProfile.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.m_ComboProfile.BackColor = System.Drawing.SystemColors.Window;
+            this.m_ComboProfile.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_ComboProfile.ForeColor = System.Drawing.SystemColors.WindowText;
+            this.m_ComboProfile.FormattingEnabled = true;
+            this.m_ComboProfile.Items.AddRange(new object[] {
+            "NEW",
+            "NEW"});
+            this.m_ComboProfile.Location = new System.Drawing.Point(103, 16);
+            this.m_ComboProfile.MaxDropDownItems = 11;
+            this.m_ComboProfile.MaxLength = 15;
+            this.m_ComboProfile.Name = "m_ComboProfile";
+            this.m_ComboProfile.Size = new System.Drawing.Size(122, 21);
+            this.m_ComboProfile.TabIndex = 2;
+            this.m_PortfoliotoolTip.SetToolTip(this.m_ComboProfile, "Portfolio");
+            this.m_ComboProfile.SelectedIndexChanged += new System.EventHandler(this.m_ComboProfile_SelectedIndexChanged);
+            this.m_ComboProfile.Leave += new System.EventHandler(this.m_ComboProfile_Leave);
+            this.m_ComboProfile.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.m_ComboProfile_KeyPress);
+            this.m_ComboProfile.TextUpdate += new System.EventHandler(this.m_ComboProfile_TextUpdate);
+            this.m_ComboProfile.TextChanged += new System.EventHandler(this.m_ComboProfile_TextChanged);
+            // 
+            // m_LabelProfile
+            // 
+            this.m_LabelProfile.AutoSize = true;
+            this.m_LabelProfile.Location = new System.Drawing.Point(25, 19);
+            this.m_LabelProfile.Name = "m_LabelProfile";
+            this.m_LabelProfile.Size = new System.Drawing.Size(69, 13);
+            this.m_LabelProfile.TabIndex = 0;
+            this.m_LabelProfile.Text = "Index Name:";
+            // 
+            // m_TxtBoxBaseIdx
+            // 
+            this.m_TxtBoxBaseIdx.Location = new System.Drawing.Point(396, 45);
+            this.m_TxtBoxBaseIdx.MaxLength = 8;
+            this.m_TxtBoxBaseIdx.Name = "m_TxtBoxBaseIdx";
+            this.m_TxtBoxBaseIdx.Size = new System.Drawing.Size(70, 21);
+            this.m_TxtBoxBaseIdx.TabIndex = 27;
+            this.m_PortfoliotoolTip.SetToolTip(this.m_TxtBoxBaseIdx, "Base Index Value");
+            this.m_TxtBoxBaseIdx.TextChanged += new System.EventHandler(this.m_TxtBoxBaseIdx_TextChanged);
+            this.m_TxtBoxBaseIdx.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.m_TxtBoxBaseIdx_KeyPress);
+            // 
+            // m_LabelBaseIdx
+            // 
+            this.m_LabelBaseIdx.AutoSize = true;
+            this.m_LabelBaseIdx.Location = new System.Drawing.Point(303, 49);
+            this.m_LabelBaseIdx.Name = "m_LabelBaseIdx";
+            this.m_LabelBaseIdx.Size = new System.Drawing.Size(94, 13);
+            this.m_LabelBaseIdx.TabIndex = 26;
+            this.m_LabelBaseIdx.Text = "Base Index Value:";
+            // 
+            // m_GroupBoxResults
+            // 
+            this.m_GroupBoxResults.Controls.Add(this.m_LblRecordsValue);
+            this.m_GroupBoxResults.Controls.Add(this.m_butMarketWatchPortfolio);
+            this.m_GroupBoxResults.Controls.Add(this.m_BtnAddAll);
+            this.m_GroupBoxResults.Controls.Add(this.m_BtnRemoveAll);
+            this.m_GroupBoxResults.Controls.Add(this.m_ListViewCreatePortfolio);
+            this.m_GroupBoxResults.Controls.Add(this.m_BtnSave);
+            this.m_GroupBoxResults.Controls.Add(this.m_BtnAdd);
+            this.m_GroupBoxResults.Controls.Add(this.m_BtnClose);
+            this.m_GroupBoxResults.Controls.Add(this.m_BtnRemove);
+            this.m_GroupBoxResults.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_GroupBoxResults.Location = new System.Drawing.Point(3, 288);
+            this.m_GroupBoxResults.Margin = new System.Windows.Forms.Padding(5);
+            this.m_GroupBoxResults.Name = "m_GroupBoxResults";
+            this.m_GroupBoxResults.Size = new System.Drawing.Size(677, 240);
+            this.m_GroupBoxResults.TabIndex = 17;
+            this.m_GroupBoxResults.TabStop = false;
+            this.m_GroupBoxResults.Text = "Portfolio Results";
+            // 
+            // m_LblRecordsValue
+            // 
+            this.m_LblRecordsValue.AutoSize = true;
+            this.m_LblRecordsValue.Location = new System.Drawing.Point(27, 21);
+            this.m_LblRecordsValue.Name = "m_LblRecordsValue";
+            this.m_LblRecordsValue.Size = new System.Drawing.Size(0, 13);
+            this.m_LblRecordsValue.TabIndex = 28;
+            // 
+            // m_butMarketWatchPortfolio
+            // 
+            this.m_butMarketWatchPortfolio.BackColor = System.Drawing.SystemColors.Window;
+            this.m_butMarketWatchPortfolio.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.m_butMarketWatchPortfolio.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_butMarketWatchPortfolio.Location = new System.Drawing.Point(506, 11);
+            this.m_butMarketWatchPortfolio.Name = "m_butMarketWatchPortfolio";
+            this.m_butMarketWatchPortfolio.Size = new System.Drawing.Size(90, 25);
+            this.m_butMarketWatchPortfolio.TabIndex = 26;
+            this.m_butMarketWatchPortfolio.Text = "MW Portfolio";
+            this.m_PortfoliotoolTip.SetToolTip(this.m_butMarketWatchPortfolio, "Market watch Portfolio");
+            this.m_butMarketWatchPortfolio.UseVisualStyleBackColor = false;
+            this.m_butMarketWatchPortfolio.Click += new System.EventHandler(this.m_butMarketWatchPortfolio_Click);
+            // 
+            // m_BtnAddAll
+            // 
+            this.m_BtnAddAll.BackColor = System.Drawing.SystemColors.Window;
+            this.m_BtnAddAll.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.m_BtnAddAll.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_BtnAddAll.Location = new System.Drawing.Point(157, 11);
+            this.m_BtnAddAll.Name = "m_BtnAddAll";
+            this.m_BtnAddAll.Size = new System.Drawing.Size(62, 25);
+            this.m_BtnAddAll.TabIndex = 19;
+            this.m_BtnAddAll.Text = "Add A&ll";
+            this.m_PortfoliotoolTip.SetToolTip(this.m_BtnAddAll, "Add ALL");
+            this.m_BtnAddAll.UseVisualStyleBackColor = false;
+            this.m_BtnAddAll.Click += new System.EventHandler(this.m_BtnAddAll_Click);
+            // 
+            // m_BtnRemoveAll
+            // 
+            this.m_BtnRemoveAll.BackColor = System.Drawing.SystemColors.Window;
+            this.m_BtnRemoveAll.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.m_BtnRemoveAll.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_BtnRemoveAll.Location = new System.Drawing.Point(286, 11);
+            this.m_BtnRemoveAll.Name = "m_BtnRemoveAll";
+            this.m_BtnRemoveAll.Size = new System.Drawing.Size(83, 25);
+            this.m_BtnRemoveAll.TabIndex = 21;
+            this.m_BtnRemoveAll.Text = "Remo&ve All";
+            this.m_PortfoliotoolTip.SetToolTip(this.m_BtnRemoveAll, "Remove ALL");
+            this.m_BtnRemoveAll.UseVisualStyleBackColor = false;
+            this.m_BtnRemoveAll.Click += new System.EventHandler(this.m_BtnRemoveAll_Click);
+            // 
+            // m_ListViewCreatePortfolio
+            // 
+            this.m_ListViewCreatePortfolio.AllowColumnReorder = true;
+            this.m_ListViewCreatePortfolio.AllowDrop = true;
+            this.m_ListViewCreatePortfolio.AllowReorder = true;
+            this.m_ListViewCreatePortfolio.AllowRowReorder = true;
+            this.m_ListViewCreatePortfolio.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.m_ListViewCreatePortfolio.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.m_ListViewCreatePortfolio.ForeColor = System.Drawing.Color.Black;
+            this.m_ListViewCreatePortfolio.FullRowSelect = true;
+            this.m_ListViewCreatePortfolio.GridLines = true;
+            this.m_ListViewCreatePortfolio.Location = new System.Drawing.Point(6, 43);
+            this.m_ListViewCreatePortfolio.MultiSelect = false;
+            this.m_ListViewCreatePortfolio.Name = "m_ListViewCreatePortfolio";
+            this.m_ListViewCreatePortfolio.Size = new System.Drawing.Size(671, 134);
+            this.m_ListViewCreatePortfolio.SortedColumn = -1;
+            this.m_ListViewCreatePortfolio.TabIndex = 25;
+            this.m_PortfoliotoolTip.SetToolTip(this.m_ListViewCreatePortfolio, "AddedProfile");
+            this.m_ListViewCreatePortfolio.UseCompatibleStateImageBehavior = false;
+            this.m_ListViewCreatePortfolio.View = System.Windows.Forms.View.Details;
+            this.m_ListViewCreatePortfolio.MouseClick += new System.Windows.Forms.MouseEventHandler(this.m_ListViewCreatePortfolio_MouseClick);
+            this.m_ListViewCreatePortfolio.ColumnClick += new System.Windows.Forms.ColumnClickEventHandler(this.m_ListViewCreatePortfolio_ColumnClick);
+            this.m_ListViewCreatePortfolio.KeyDown += new System.Windows.Forms.KeyEventHandler(this.m_ListViewCreatePortfolio_KeyDown);
+            this.m_ListViewCreatePortfolio.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.m_ListViewCreatePortfolio_ItemDrag);
+            // 
+            // m_BtnSave
+            // 
+            this.m_BtnSave.BackColor = System.Drawing.SystemColors.Window;
+            this.m_BtnSave.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.m_BtnSave.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_BtnSave.Location = new System.Drawing.Point(439, 11);
+            this.m_BtnSave.Name = "m_BtnSave";
+            this.m_BtnSave.Size = new System.Drawing.Size(62, 25);
+            this.m_BtnSave.TabIndex = 22;
+            this.m_BtnSave.Text = "&Save";
+            this.m_PortfoliotoolTip.SetToolTip(this.m_BtnSave, "Save");
+            this.m_BtnSave.UseVisualStyleBackColor = false;
+            this.m_BtnSave.Click += new System.EventHandler(this.m_BtnSave_Click);
+            // 
+            // m_BtnAdd
+            // 
+            this.m_BtnAdd.BackColor = System.Drawing.SystemColors.Window;
+            this.m_BtnAdd.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.m_BtnAdd.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_BtnAdd.Location = new System.Drawing.Point(222, 11);
+            this.m_BtnAdd.Name = "m_BtnAdd";
+            this.m_BtnAdd.Size = new System.Drawing.Size(62, 25);
+            this.m_BtnAdd.TabIndex = 20;
+            this.m_BtnAdd.Text = "A&dd";
+            this.m_PortfoliotoolTip.SetToolTip(this.m_BtnAdd, "Add");
+            this.m_BtnAdd.UseVisualStyleBackColor = false;
+            this.m_BtnAdd.Click += new System.EventHandler(this.m_BtnAdd_Click);
+            // 
+            // m_BtnClose
+            // 
+            this.m_BtnClose.BackColor = System.Drawing.SystemColors.Window;
+            this.m_BtnClose.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.m_BtnClose.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_BtnClose.Location = new System.Drawing.Point(600, 11);
+            this.m_BtnClose.Name = "m_BtnClose";
+            this.m_BtnClose.Size = new System.Drawing.Size(62, 25);
+            this.m_BtnClose.TabIndex = 24;
+            this.m_BtnClose.Text = "&Close";
+            this.m_PortfoliotoolTip.SetToolTip(this.m_BtnClose, "Close");
+            this.m_BtnClose.UseVisualStyleBackColor = false;
+            this.m_BtnClose.Click += new System.EventHandler(this.m_BtnClose_Click);
+            // 
+            // m_BtnRemove
+            // 
+            this.m_BtnRemove.BackColor = System.Drawing.SystemColors.Window;
+            this.m_BtnRemove.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.m_BtnRemove.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_BtnRemove.Location = new System.Drawing.Point(371, 11);
+            this.m_BtnRemove.Name = "m_BtnRemove";
+            this.m_BtnRemove.Size = new System.Drawing.Size(66, 25);
+            this.m_BtnRemove.TabIndex = 22;
+            this.m_BtnRemove.Text = "Re&move";
+            this.m_PortfoliotoolTip.SetToolTip(this.m_BtnRemove, "Remove");
+            this.m_BtnRemove.UseVisualStyleBackColor = false;
+            this.m_BtnRemove.Click += new System.EventHandler(this.m_BtnRemove_Click);
+            // 
+            // FrmCompSharePortfolio
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(685, 472);
+            this.Controls.Add(this.m_GroupBoxPortfolioSearch);
+            this.Controls.Add(this.m_GroupBoxResults);
+            this.Controls.Add(this.m_GroupBoxCreate);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.KeyPreview = true;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "FrmCompSharePortfolio";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Company Share Portfolio";
+            this.Load += new System.EventHandler(this.Portfolio_Load);
+            this.Activated += new System.EventHandler(this.CfrmPortfolioSearch_Activated);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.CfrmPortfolioSearch_FormClosed);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.CfrmPortfolioSearch_FormClosing);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CfrmPortfolioSearch_KeyDown);
+            this.m_GroupBoxPortfolioSearch.ResumeLayout(false);
+            this.m_PanelCustomIndex.ResumeLayout(false);
+            this.m_PanelCustomIndex.PerformLayout();
+            this.m_GroupBoxCreate.ResumeLayout(false);
+            this.m_GroupBoxCreate.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.m_picBoxLoading)).EndInit();
+            this.m_GroupBoxResults.ResumeLayout(false);
+            this.m_GroupBoxResults.PerformLayout();
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+
+        #region FRMPortfolio Functions
+
+        #region Private Functions
+
+        private void CfrmPortfolioSearch_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            CMessageContract objReadFileData = new CMessageContract();
+            objReadFileData.m_MessageType = EnumMessageData.MESSAGEDATA_LASTSAVEDPROFILE;
+            // The last-saved-profile record is written only when m_CloseFrmClicked is set. Line
+            // 748 clears that flag after every closing attempt, so each write needs the flag to be
+            // set again.
+            if(m_CloseFrmClicked)
+            ObjGlobalVariables.m_refCPortfolioWatchControl.Readwrite_ProfileReadwrite("MessageData", EnumProtocolType.PROTOCOL_RWFILE,ref objReadFileData);
+            // This is set on every closing attempt, even one that the save prompt below goes on to
+            // cancel.
+            CPortfolioWatchControl.FormCloseInMonitor = true;
+            // A prompt appears only when the create list holds more than
+            // PortfolioMsgFields.nFirstRecord rows and the form is in edit mode. Answering Yes
+            // cancels this close and starts a save. Because the save runs on its own thread, the
+            // form stays open and the user has to close it again.
+            if (m_ListViewCreatePortfolio.Items.Count > PortfolioMsgFields.nFirstRecord && m_PortfolioMode == EPortfolioModes.MODE_EDIT)
+            {
+                this.Activate();
+                this.WindowState = FormWindowState.Normal;
+                DialogResult res = MessageBox.Show("Profile " + m_ComboProfile.Text + " is not saved." + '\n' + "Do you want to save?", "Question", MessageBoxButtons.YesNo);
+                if (res == DialogResult.Yes)
+                {
+                    e.Cancel = true;
+                    m_BtnSave.PerformClick();
+                }
+            }
+            // This reset runs whether or not the close was cancelled, so a later close does not
+            // rewrite the last-saved profile unless the flag is set again.
+            m_CloseFrmClicked = false;
+        }
+
+        /// <summary>
+        /// This sets the scope, puts it into the index combo's reserved slot, and runs a search for
+        /// it.
+        /// </summary>
+        private void InitializeScope(string strString)
+        {
+            try
+            {
+                Scope = strString;
+                m_ComboIndex.Select();
+                EIndexClass enIndex = new EIndexClass();
+                // The index combo holds one fixed item per EIndexClass name except the last, plus
+                // one slot for the scope. For example, with 6 enum names, 5 items means the slot
+                // is still free and gets added, and 6 items means the last slot (index 5) is
+                // overwritten. Any other count leaves the combo unchanged.
+                if (m_ComboIndex.Items.Count == (Enum.GetNames(enIndex.GetType()).Length - 1))
+                {
+                    m_ComboIndex.Items.Add(strString);
+                }
+                else
+                {
+                    if (m_ComboIndex.Items.Count == Enum.GetNames(enIndex.GetType()).Length)
+                    {
+                        m_ComboIndex.Items[Enum.GetNames(enIndex.GetType()).Length - 1] = strString;
+                    }
+                }
+                
+                // m_bIsFormLoaded is cleared around the programmatic text change so that handlers
+                // checking it do nothing here. It is set back before the search runs.
+                m_bIsFormLoaded = false;
+                m_ComboIndex.SelectedText = strString;
+                m_bIsFormLoaded = true;
+                // The search runs after the scope text is placed, so it uses the new scope.
+                OnSearchClick();
+                
+            }
+            catch (Exception ex)
+            {
+                ObjGlobalVariables.m_refComFunc.m_RefFuncWriteXmlException("ButtonClick()", ex);
+            }
+        }
+
+        /// <summary>
+        /// Addes PortFolioData to m_dicCheckedOutCreateData and registered it for Live updates, 
+        /// Called when add button is clicked in Create groupbox
+        /// </summary>
+        private void AddData()
+        {
+            try
+            {
+
+                CMessageContract objMessageContract1 = new CMessageContract();
+                int count = m_ListViewCreatePortfolio.Items.Count;
+                objMessageContract1.m_led_ScripHandlingType = ELargeScripDataHandlingMode.LSDHM_COMPLETEDATAONREQUEST;
+                // ActiveControl is cast straight to CListView, so this must only be reached while
+                // one of the list views has focus.
+                CListView active = (CListView)this.ActiveControl;
+                int nIndex = active.BaseIndex;
+                int[] nIndexes = null;
+                // A negative BaseIndex means there is no single base row, so every selected row is
+                // used instead.
+                if (nIndex < 0 || nIndex > int.MaxValue)
+                {
+                    nIndexes = active.SelectedIndices;
+                }
+                else
+                {
+                    nIndexes = new int[] { nIndex };
+
+                }
+                // With nothing to add, the user is told and nothing changes.
+                if (nIndexes.Length == 0)
+                {
+                   
+                    MessageBox.Show("Please select a scrip.");
+                    return;
+                }
+                
+                foreach (int i in nIndexes)
+                {
+                    if (i != -1)
+                    {
+                        // The create list stops growing once it reaches MaxLimit rows. The
+                        // remaining selected rows are skipped.
+                        if (m_ListViewCreatePortfolio.Items.Count >= MaxLimit)
+                            break;
+                        // The scrip code in the search row is the key that prevents adding the
+                        // same scrip twice.
+                        if (m_dicCheckedOutCreateData.ContainsKey(active.Items[i].SubItems[PortfolioMsgFields.nScripMFSCode].Text) == false)
+                        {
+                            objMessageContract1.m_ltpForm = FormMessageType.SUBSEQUENTSTANDARDDATA;
+                            objMessageContract1.m_UpdatedRecords.SpecificFields = new int[] {
+                                                                                                SFCommonMessageFields.cmfOpenRateMFile   ,
+                                                                                                  SFCommonMessageFields.cmfHighRateMFile   ,
+                                                                                                  SFCommonMessageFields.cmfLowRateMFile    ,
+                                                                                                  SFCommonMessageFields.cmfCloseRateMFile  ,
+                                                                                                  SFCommonMessageFields.cmfAverageRateMFile    ,
+                                                                                                  SFCommonMessageFields.cmfBestBuyRateMFile    ,
+                                                                                                  SFCommonMessageFields.cmfBestSellRateMFile   ,
+                                                                                                  SFCommonMessageFields.cmfMaximumBuyRateMFile ,
+                                                        SFCommonMessageFields.cmfMinimumSellRateMFile,
+                                                        SFCommonMessageFields.cmfSequenceNumber,
+                                                        SFCommonMessageFields.cmfNetChangeIndicator,
+
+                                                          SFCommonMessageFields.cmfNetChangeMFile  ,
+                                                          SFCommonMessageFields.cmfNetChangePerMFile   ,
+                                                          SFCommonMessageFields.cmfTradingStatus   ,
+
+                                                        ECommonMessageFields.cmfTradedQuantity  ,
+                                                          ECommonMessageFields.cmfLastTradedPrice  ,
+                                                          SFCommonMessageFields.cmfTotalNumberOfBuyOrders  ,
+                                                          SFCommonMessageFields.cmfTotalNumberOfSellOrders ,
+                                                          SFCommonMessageFields.cmfBuyQuantity  ,
+                                                          SFCommonMessageFields.cmfSellQuantity   ,
+                                                          SFCommonMessageFields.cmfBuyOrderVolume   ,
+                                                          SFCommonMessageFields.cmfSellOrderVolume   ,
+
+                                                          SFCommonMessageFields.cmfImpliedBuyRate ,                                                         
+                                                          SFCommonMessageFields.cmfImpliedSellRate,
+                                                          //BSEBM FIELDS
+                                                          SFCommonMessageFields.bmfImpliedSellOrderQty,                                                        
+                                                         SFCommonMessageFields.bmfImpliedBuyOrderQty,
+                                                          SFCommonMessageFields.bmfImpliedSellRate,
+                                                          SFCommonMessageFields.bmfImpliedBuyRate,
+                                                          
+                                                          //NSE FIELDS
+                                                          SFCommonMessageFields.nmfImpliedSellOrderQty,                                                        
+                                                         SFCommonMessageFields.nmfImpliedBuyOrderQty,
+                                                          SFCommonMessageFields.nmfImpliedSellRate,
+                                                          SFCommonMessageFields.nmfImpliedBuyRate,
+
+                                                          //USE FIELDS
+                                                          SFCommonMessageFields.ufImpliedSellOrderQty,                                                        
+                                                         SFCommonMessageFields.ufImpliedBuyOrderQty,
+                                                          SFCommonMessageFields.ufImpliedSellRate,
+                                                          SFCommonMessageFields.ufImpliedBuyRate,
+
+                                                          SFCommonMessageFields.bmfEntryCondition,
+                                                   
+                                          
+                                                   SFCommonMessageFields.cmfSNetCashInAmount,
+                                                SFCommonMessageFields.cmfSNetCashInAmount,
+                                                SFCommonMessageFields.cmfSDayCashInValue  ,
+
+                                                SFCommonMessageFields.cmfSMTDQuantity,
+                                                SFCommonMessageFields.cmfSMTDCashInAmount  ,
+                                                SFCommonMessageFields.cmfSMTDValue,
+                                                SFCommonMessageFields.cmfSYTDQuantity,
+                                                SFCommonMessageFields.cmfSYTDCashInAmount,
+                                                SFCommonMessageFields.cmfSYTDValue,
+                                                SFCommonMessageFields.cmfSLTDQuantity,
+                                                SFCommonMessageFields.cmfSLTDCashInAmount  ,
+                                                SFCommonMessageFields.cmfSLTDValue,
+
+
+                                                SFCommonMessageFields.nmfTempSuspendReason,
+                                                 SFCommonMessageFields.nmfMarketType,
+
+                                                                                            SFCommonMessageFields.nmfNetTurnover,
+                                                                                            SFCommonMessageFields.nmfMarketLot ,
+                                                                                            SFCommonMessageFields.nmfHighPriceRange  ,
+                                                                                             SFCommonMessageFields.nmfLowPriceRange   ,
+                                                                                              
+                                   };
+                                objMessageContract1.m_RecordData.SpecificFields  = new int[] {
+                                                                                                                        ECommonMessageFields.cmfScripCode,
+                                                                                                                      ECommonMessageFields.cmfSymbol,
+                                                                                                                        ECommonMessageFields.cmfGroup,
+                                                                                                                        ECommonMessageFields.cmfCompanyName,
+                                }; 
+                                objMessageContract1.m_RecordData.SetMessageLength(true);
+                                // The key is claimed with a null value before the contract is
+                                // filled in. The code therefore counts as present in ContainsKey
+                                // even if a later step exits early.
+                                m_dicCheckedOutCreateData[active.Items[i].SubItems[PortfolioMsgFields.nScripMFSCode].Text] = null;
+                                m_PortfolioMode = EPortfolioModes.MODE_EDIT;
+                                string key = active.Items[i].SubItems[PortfolioMsgFields.nScripMFSCode].Text;
+                                // In bhavcopy mode the loop stops after claiming the key and
+                                // switching to edit mode, before any row is added to the create
+                                // list.
+                                if (m_Bhavcopyflag == true)
+                                {
+                                    break;
+                                }
+                                objMessageContract1.m_nLayerNo = CCommonFuncs.GetInstrumentLayerFromScripCode(key);
+                                objMessageContract1.m_nMarketSegmentID = m_refControl.GetExchCodefromScripCode(key, m_IexchCode);
+
+                                // For market segments from IN_NSE to IN_NSX, subsequent standard
+                                // data always uses layer 3, whatever layer the scrip code gives.
+                                if (objMessageContract1.m_nMarketSegmentID >= (int)IN_EXCHANGE.IN_NSE && objMessageContract1.m_nMarketSegmentID <= (int)IN_EXCHANGE.IN_NSX)
+                                {
+                                    if (objMessageContract1.m_ltpForm == FormMessageType.SUBSEQUENTSTANDARDDATA)
+                                    {
+                                        objMessageContract1.m_nLayerNo = 3;
+                                    }
+                                }
+
+                                // The unique id packs the layer into the hundreds. For example,
+                                // segment 5 on layer 3 gives 305, so segments must stay below 100
+                                // for ids to remain distinct.
+                                objMessageContract1.m_nUniqueId = objMessageContract1.m_nMarketSegmentID + (objMessageContract1.m_nLayerNo * 100);
+
+                                // The contract's scrip code is the index combo text plus the
+                                // running itemNumber, for example "IDX 7". itemNumber only
+                                // advances in CreateRegularData.
+                                objMessageContract1.m_qnScripCode = m_ComboIndex.Text + " " + itemNumber;
+                                objMessageContract1.m_RecordData.ItemValue(true, ECommonMessageFields.cmfScripCode, objMessageContract1.m_qnScripCode);
+                                objMessageContract1.m_RecordData.SetMFSData(ECommonMessageFields.cmfScripCode, objMessageContract1.m_qnScripCode,false);
+                                // Columns are filled in order: scrip code as the key, symbol as
+                                // the text, then group/series and company name as subitems. This
+                                // order must match the PortfolioMsgFields indexes.
+                                m_ListViewCreatePortfolio.Items.Add(active.Items[i].SubItems[PortfolioMsgFields.nScripMFSCode].Text, active.Items[i].SubItems[PortfolioMsgFields.nSymbolMFSCode].Text, m_ListViewCreatePortfolio.ImageIndex);
+                                // count was taken before the loop, so Items[count] is the first
+                                // row appended by this call.
+                                m_ListViewCreatePortfolio.Items[count].SubItems.Add(active.Items[i].SubItems[PortfolioMsgFields.nGroupSeriesMFSCode].Text);
+                                m_ListViewCreatePortfolio.Items[count].SubItems.Add(active.Items[i].SubItems[PortfolioMsgFields.nCompanyNameMFSCode].Text);
+
+                                // The same contract is stored under both the formatted record
+                                // scrip code and m_QResultScripCode, so it can be looked up by
+                                // either key.
+                                m_dicCheckedOutCreateData[objMessageContract1.m_RecordData.ItemValue(EMessageReceiveTypes.MRT_ALLDATA, ECommonMessageFields.cmfScripCode, EItemValueFlags.IVF_NONE)] = objMessageContract1;
+                                m_dicCheckedOutCreateData[objMessageContract1.m_QResultScripCode] = objMessageContract1;
+
+                                //Updating Recent Viewd ScripList
+
+                                string strMessage = string.Empty;
+                                try
+                                {
+                                    // Alternate codes are updated and the feed is synced before
+                                    // the data store is read, so the lookup below can find the
+                                    // entry.
+                                    CAlternateCodes objAlternateCodes=m_refControl.AlternateCode_Updating_MapData(objMessageContract1.m_RecordData, 0, ref strMessage);
+                                    m_refControl.m_refCPortfolioDataGateway.m_refCAlternateCodes.Update(objAlternateCodes);
+                                    m_refControl.Read_ExchangeFeedSync(objAlternateCodes.m_QResultScripCode,objMessageContract1.m_RecordData);
+                                    CDataEntry refDataEntry = ObjGlobalVariables.m_refControl.DataGateway.m_refCDataStore.GetDataEntry(objAlternateCodes.m_QResultScripCode);
+                                    // When the store has no entry, one is built from the raw
+                                    // buffer. The buffer is converted to standard order, parsed,
+                                    // stored, and then converted back to little-endian. The
+                                    // conversions must bracket the parse in this order.
+                                    if (refDataEntry == null)
+                                    {
+                                        refDataEntry = m_refControl[objAlternateCodes.m_QResultScripCode];
+                                        CCommonFuncs.ConvertToStandardData(refDataEntry.m_RawDataBuffer);
+                                       refDataEntry.UpdateDataByMessage(CMessageContractProcessor.GetNewMessageContract(refDataEntry.m_RawDataBuffer));
+                                       ObjGlobalVariables.m_refControl.DataGateway.m_refCDataStore.AddEntry(refDataEntry);
+                                       CCommonFuncs.ConvertToLittleEndianData(refDataEntry.m_RawDataBuffer);
+                                    }
+
+                                    //Symbol is Blank so not able to subscribe
+                                    if (refDataEntry.m_RecordData.ItemValue(ECommonMessageFields.cmfSymbol) == "")
+                                    {
+                                        return;
+                                    }
+                                }
+                                catch (Exception ex)
+                                {
+                                    // A failure in feed registration is logged, but the row that
+                                    // was already added stays in the create list.
+                                    ObjGlobalVariables.m_refCLogger.OnManageException("CfrmPortfolioSearch.AddData-" + ex.ToString());
+                                }
+                            }
+                        }
+                    }
+                // After adding, only the first newly appended row is left selected.
+                m_ListViewCreatePortfolio.SelectedIndices.Clear();
+                m_ListViewCreatePortfolio.SelectedItem(count);
+                ChangeColorforEvenRowCreate();
+            }
+            catch (Exception ex)
+            {
+                ObjGlobalVariables.m_refComFunc.m_RefFuncWriteXmlException("ButtonClick()", ex);
+            }
+        }
+
+        /// <summary>
+        /// Removes data from m_dicCheckedOutCreateData, called when remove button is clicked in Create group box
+        /// </summary>
+        private void RemoveData()
+        {
+            try
+            {
+                int count = m_ListViewCreatePortfolio.Items.Count;
+                CMessageContract objMessageContract1 = new CMessageContract();
+                objMessageContract1.m_led_ScripHandlingType = ELargeScripDataHandlingMode.LSDHM_COMPLETEDATAONREQUEST;
+                // As in AddData, the cast needs a focused CListView.
+                CListView active = (CListView)this.ActiveControl;
+                int nIndex = active.BaseIndex;
+                int[] nIndexes = null;
+                if (nIndex < 0 || nIndex > int.MaxValue)
+                {
+                    nIndexes = active.SelectedIndices;
+                }
+                else
+                {
+                    nIndexes = new int[] { nIndex };
+                }
+                if (nIndexes.Length == 0)
+                {
+                    MessageBox.Show("Please select a scrip.");
+                    return;
+                }
+                foreach (int i in nIndexes)
+                {
+                    if (i != -1)
+                    {
+                        // Only scrips present in m_dicCheckedOutCreateData are removed. Rows
+                        // without a key there stay in the list.
+                        if (m_dicCheckedOutCreateData.ContainsKey(active.Items[i].SubItems[PortfolioMsgFields.nScripMFSCode].Text))
+                        {
+                            objMessageContract1.m_ltpForm = FormMessageType.SUBSEQUENTSTANDARDDATA;
+                            objMessageContract1.m_UpdatedRecords.SpecificFields = new int[] { 
+                                ECommonMessageFields.cmfTradedQuantity  ,
+                                ECommonMessageFields.cmfLastTradedPrice  
+                            };
+                            objMessageContract1.m_RecordData.SpecificFields = new int[] { 
+                                ECommonMessageFields.cmfScripCode 
+                            };
+
+                            string key = active.Items[i].SubItems[PortfolioMsgFields.nScripMFSCode].Text;
+                            objMessageContract1.m_nLayerNo = CCommonFuncs.GetInstrumentLayerFromScripCode(key);
+                            objMessageContract1.m_nMarketSegmentID = m_refControl.GetExchCodefromScripCode(key, m_IexchCode);
+
+                            if (objMessageContract1.m_nMarketSegmentID >= (int)IN_EXCHANGE.IN_NSE && objMessageContract1.m_nMarketSegmentID <= (int)IN_EXCHANGE.IN_NSX)
+                            {
+                                if (objMessageContract1.m_ltpForm == FormMessageType.SUBSEQUENTSTANDARDDATA)
+                                {
+                                    objMessageContract1.m_nLayerNo = 3;
+                                }
+                            }
+
+                            objMessageContract1.m_nUniqueId = objMessageContract1.m_nMarketSegmentID + (objMessageContract1.m_nLayerNo * 100);
+                            // Only the scrip code key is removed here. The second key that AddData
+                            // stored under m_QResultScripCode is not touched.
+                            m_dicCheckedOutCreateData.Remove(active.Items[i].SubItems[PortfolioMsgFields.nScripMFSCode].Text);
+
+                            m_PortfolioMode = EPortfolioModes.MODE_EDIT;
+                            // Removing by index shifts every row after it up by one. The indexes
+                            // in nIndexes were taken before any removal.
+                            m_ListViewCreatePortfolio.Items.RemoveAt(i);
+                        }
+                    }
+                }
+                // After a removal, the row above the removed one is selected, provided the list
+                // held more than one row.
+                if (count > 1)
+                {
+                    m_ListViewCreatePortfolio.SelectedItem(nIndex - 1);
+                }
+                ChangeColorforEvenRowCreate();
+            }
+            catch (Exception ex)
+            {
+                // The log tag is "AddData()", so failures in this method are logged under that
+                // name.
+                ObjGlobalVariables.m_refComFunc.m_RefFuncWriteXmlException("AddData()", ex);
+            }
+        }
+
+        /// <summary>
+        /// Removes all the data from m_dicCheckedOutCreateData, called when remove all button is clicked in create group box
+        /// </summary>
+        private void RemoveAllData()
+        {
+            try
+            {
+                // The list and the dictionary are cleared together so that they stay in step. When
+                // the list is already empty, the dictionary is left as it is.
+                if (m_ListViewCreatePortfolio.Items.Count > 0)
+                {
+                    m_ListViewCreatePortfolio.Items.Clear();
+                    m_dicCheckedOutCreateData.Clear();
+                }
+                // Edit mode is set even when there was nothing to clear, which makes the close
+                // prompt depend only on the row count.
+                m_PortfolioMode = EPortfolioModes.MODE_EDIT;
+            }
+            catch (Exception ex)
+            {
+                ObjGlobalVariables.m_refComFunc.m_RefFuncWriteXmlException("RemoveAllData()", ex);
+            }
+        }
+
+        /// <summary>
+        /// This records the create list as current and resolves duplicates before the selection is
+        /// fixed.
+        /// </summary>
+        private void m_ListViewCreatePortfolio_MouseDown(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                CurrentListview = m_ListViewCreatePortfolio;
+
+                ListViewCreateDuplicateItem();
+
+                // Without Ctrl+A, only the first selected row becomes the base selection. With
+                // Ctrl+A, the first row of the list does.
+                if (!m_flagSelectAllItem)
+                {
+                    foreach (ListViewItem item in m_ListViewCreatePortfolio.SelectedItems)
+                    {
+
+                        m_ListViewCreatePortfolio.SelectedItem(item.Index);
+                        break;
+                    }
+                }
+                else
+                {
+                    foreach (ListViewItem item in m_ListViewCreatePortfolio.Items)
+                    {
+                        m_ListViewCreatePortfolio.SelectedItem(item.Index);
+                        break;
+                    }
+                }
+                
+            }
+            catch (Exception ex)
+            {
+                ObjGlobalVariables.m_refComFunc.m_RefFuncWriteXmlException("Listview2_MouseDown()", ex);
+            }
+        }
+        
+        /// <summary>
+        /// In create mode the limit check is left to AddData.
+        /// </summary>
+        private void ButtonClick()
+        {
+            if (rbFromCreate.Checked)
+            {
+                AddData();
+            }
+            else
+            {
+                // In search mode, adding is allowed only while rows already received plus rows
+                // added stay below MaxLimit.
+                if (m_nOldCount + nCountAddedRecords < MaxLimit)
+                {
+                    AddData();
+                }
+            }
+        }
+
+        private void CfrmPortfolioSearch_KeyDown(object sender, KeyEventArgs e)
+        {
+            // Ctrl+A only sets m_flagSelectAllItem. The flag is read later by the mouse-down
+            // handler, and it stays false while the create list is empty.
+            if ((e.KeyCode == Keys.A) && (e.Control))
+            {
+                if (m_ListViewCreatePortfolio.Items.Count != 0)
+                {
+                    m_flagSelectAllItem = true;
+                }
+                else
+                {
+                    m_flagSelectAllItem = false;
+                }
+            }
+        }
+
+        /// <summary>
+        /// After a drag the row order may change, so the alternating row colours are reapplied.
+        /// </summary>
+        private void m_ListViewCreatePortfolio_ItemDrag(object sender, ItemDragEventArgs e)
+        {
+            try
+            {
+                ChangeColorforEvenRowCreate();
+            }
+            catch (Exception ex)
+            {
+                ObjGlobalVariables.m_refComFunc.m_RefFuncWriteXmlException("Listview3_ItemDrag()", ex);
+            }
+        }
+
+        private void StartsSymbolValueChanged(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Assigns the column type when a column of the search list is clicked
+        /// </summary>
+        /// <param name="e"></param>
+        private void ListColumnClick(ColumnClickEventArgs e)
+        {
+            CListView Lview = null;
+            try
+            {
+                lock (this)
+                {
+                    Lview = m_ListViewPortfolio;
+                    // Only the scrip, symbol, group/series, company name and index weight columns
+                    // set the column type. Any other column returns with the type unchanged.
+                    if (e.Column == PortfolioMsgFields.nScripMFSCode || e.Column == PortfolioMsgFields.nSymbolMFSCode || e.Column == PortfolioMsgFields.nGroupSeriesMFSCode ||
+                        e.Column == PortfolioMsgFields.nCompanyNameMFSCode || e.Column == PortfolioMsgFields.nIndexWeightMFSCode )
+                    {
+                        m_CurrentColumn = EListViewColumnEntryType.DE_PORTFOLIO;
+                    }
+                    else
+                    {
+                        return;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                ObjGlobalVariables.m_refComFunc.m_RefFuncWriteXmlException("LColumnClick()", ex);
+            }
+            finally
+            {
+                // The finally block releases a reader lock on the message table whenever it runs,
+                // including the early return above.
+                Lview.m_tpMessageTable.SLock.ReleaseReaderLock();
+            }
+        }
+        
+        #region Highlighting and Regular
+        /// <summary>
+        /// This adds one received record to the create list and marks the data as changed, so the
+        /// next activation reloads.
+        /// </summary>
+        private void CreateRegularData(CMessageContract raw)
+        {
+            try
+            {
+                string ScripCode = raw.m_RecordData.ItemValue(ECommonMessageFields.cmfScripCode);
+                m_PortfolioMode = EPortfolioModes.MODE_EDIT;
+
+                // The row key and text are both the scrip code. Symbol, group and company are
+                // inserted at their PortfolioMsgFields positions.
+                ListViewItem temp = m_ListViewCreatePortfolio.Items.Add(ScripCode, m_ListViewCreatePortfolio.ImageIndex);
+
+                // This advances the number that AddData appends to build index scrip codes.
+                itemNumber++;
+
+                // Rows on the new spread layer use the index combo text as their symbol instead of
+                // the record's symbol.
+                if (raw.m_nLayerNo == (int)ETPInstruments.INSTRUMENTLAYER_SPREADNEW)
+                {
+                    temp.SubItems.Insert(PortfolioMsgFields.nSymbolMFSCode, new ListViewItem.ListViewSubItem(temp, m_ComboIndex.Text));
+                }
+                else
+                {
+                    temp.SubItems.Insert(PortfolioMsgFields.nSymbolMFSCode, new ListViewItem.ListViewSubItem(temp, raw.m_RecordData.ItemValue(ECommonMessageFields.cmfSymbol)));
+                }
+
+                temp.SubItems.Insert(PortfolioMsgFields.nGroupSeriesMFSCode, new ListViewItem.ListViewSubItem(temp, raw.m_RecordData.ItemValue(ECommonMessageFields.cmfGroup)));
+
+                temp.SubItems.Insert(PortfolioMsgFields.nCompanyNameMFSCode, new ListViewItem.ListViewSubItem(temp, raw.m_RecordData.ItemValue(ECommonMessageFields.cmfCompanyName)));
+
+
+                //ADD THE RECORD TO OUR Hashtable
+                if (m_dicCheckedOutCreateData.ContainsKey(ScripCode) == false)
+                {
+                        m_dicCheckedOutCreateData[raw.m_RecordData.ItemValue(EMessageReceiveTypes.MRT_ALLDATA, ECommonMessageFields.cmfScripCode, EItemValueFlags.IVF_NONE)] = raw;
+                }
+
+                m_bDataChanged = true;
+                ChangeColorforEvenRowCreate();
+            }
+            catch (Exception ex)
+            {
+                ObjGlobalVariables.m_refComFunc.m_RefFuncWriteXmlException("CreateRegularData()", ex);
+            }
+        }
+        #endregion
+
+        /// <summary>
+        /// Used to update m_dicPortfolioData, called when portfolio_live event is fired
+        /// </summary>
+        private void FillLiveDataForPortfolio(CMessageContract ptrMessageContract)
+        {
+            // The lock serializes live updates. Messages that arrive while the form is hidden are
+            // dropped and are not counted.
+            lock (m_bFillLiveDataForPortfolioLock)
+            {
+                if (Visible)
+                {
+                    // Update number of records
+                    m_nOldCount++;
+                    // Every visible message increases the record count, including messages whose
+                    // segment does not match and so add no row.
+                    m_LblRecordsValue.Text = m_nOldCount.ToString();
+
+                    // The arriving scrip is taken out of the pending dictionary for the current
+                    // mode. In edit mode neither dictionary changes.
+                    if (m_PortfolioMode == EPortfolioModes.MODE_SEARCH)
+                    {
+                        m_dicPortfolioData.Remove(ptrMessageContract.m_qsScripCode);
+                    }
+                    else if (m_PortfolioMode == EPortfolioModes.MODE_CREATE)
+                    {
+                        m_dicCreatePortfolioData.Remove(ptrMessageContract.m_qsScripCode);
+                    }
+
+                    // Only messages for the selected exchange become rows in the search list.
+                    if (ptrMessageContract.m_nMarketSegmentID == (int)m_refControl.m_ExchangeTypes.Name)
+                    {
+
+                        m_ListViewPortfolio.AddListViewItemFromMsg(ptrMessageContract, m_ListViewPortfolio.BaseIndex);
+                    }                    
+                    m_bDataChanged = true;
+                }
+            }
+        }
+
+        #endregion
+
+        #region Public Methods
+        #endregion
+
+        #region FrmPortfolio Event Handlers
+
+        private void Portfolio_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                this.CenterToParent();
+                CCommonFuncs.SetFormIcon(this);
+                // Controls are set up and data loaded before the index map is built, so the map
+                // covers the rows that LoadData filled.
+                IntialiseControls();
+                LoadData();
+                Dictionary<int, TickerPlant_UI.CListView.CListViewItem> dicTemp = new Dictionary<int, TickerPlant_UI.CListView.CListViewItem>();
+                ListViewItem ptrItem;
+                // The map is keyed by row position at load time. Reordering or removing rows later
+                // leaves the keys stale until the map is rebuilt.
+                for (int nIndex = 0; nIndex < m_ListViewPortfolio.Items.Count; nIndex++)
+                {
+                    ptrItem = m_ListViewPortfolio.Items[nIndex];
+                    dicTemp.Add(nIndex, (TickerPlant_UI.CListView.CListViewItem)ptrItem);
+                }
+                m_ListViewPortfolio.m_dictListViewItem = dicTemp;
+                CreatePortfolioData();
+                // The main form's connect buttons stay disabled while this window is open.
+                // FormClosed enables them again.
+                CanClose = false;
+                ((TAPComContainer)ObjGlobalVariables.m_refComFunc.m_refMainForm).DisableConnectButtons();
+                // Any change of the gateway's active layer closes this form. The subscription is
+                // removed in UnRegisterEvents on close.
+                m_refControl.DataGateway.ActiveLayerChanged += DataGateway_ActiveLayerChanged;
+            }
+            catch (Exception ex)
+            {
+                ObjGlobalVariables.m_refComFunc.m_RefFuncWriteXmlException("Portfolio_Load()", ex);
+            }
+        }
+
+        void DataGateway_ActiveLayerChanged(object sender, EventArgs e)
+        {
+            // The form is closed instead of refreshed, so no data from the old layer stays on
+            // screen.
+            this.Close();
+        }
+
+        private void CfrmPortfolioSearch_Activated(object sender,EventArgs e)
+        {
+            // A reload happens at most once per time _bReloadIfModified is set, because every path
+            // that reaches a decision clears the flag.
+            if (_bReloadIfModified)
+            {
+                if (m_ListViewPortfolio.Items.Count > 0)
+                {
+                    if (m_bDataChanged)
+                    {
+                        if (m_PortfolioMode == EPortfolioModes.MODE_SEARCH)
+                        {
+                            // In search mode the DEFAULT and GLOBAL profiles are never reloaded on
+                            // activation. Only the flag is cleared.
+                            if (m_ComboProfile.Text.ToUpper() == "DEFAULT" || m_ComboProfile.Text.ToUpper() == "GLOBAL")
+                            {
+                                _bReloadIfModified = false;
+                            }
+                            else
+                            {
+                                _bReloadIfModified = false;
+                                OnSearchClick();
+                            }
+                        }
+                        else
+                        {
+                            _bReloadIfModified = false;
+                            OnSearchClick();
+                        }
+                    }
+                }
+            }
+ 
+        }
+
+        private void CfrmPortfolioSearch_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            try
+            {
+                ((TAPComContainer)ObjGlobalVariables.m_refComFunc.m_refMainForm).EnableConnectButtons();
+               
+                // Event subscriptions are removed only after the connect buttons are restored, so
+                // a failure while unregistering does not leave the buttons disabled.
+                UnRegisterEvents();
+            }
+            catch (Exception ex)
+            {
+                ObjGlobalVariables.m_refComFunc.m_RefFuncWriteXmlException("Portfolio_FormClosed()", ex);
+            }
+        }
+        #endregion
+
+        #endregion
+
+        private void m_TxtBoxGroupSeries_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            // Enter searches and is marked handled, so the key does nothing further in the text
+            // box.
+            if (e.KeyChar == EventArgValues.nPressedEnter)
+            {
+                OnSearchClick();
+                e.Handled = true;
+            }
+        }
+
+        private void m_TxtBoxSymbol_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape)
+            {
+                // Close runs before the flag is set, so FormClosing does not see m_CloseFrmClicked
+                // set by this key.
+                this.Close();
+                m_CloseFrmClicked = true;
+            }
+            else
+            if (e.KeyCode == Keys.Enter)
+            {
+                // Enter and Tab both update the symbol box. The search itself is started from
+                // KeyPress.
+                UpdateSymbolTextBox();
+            }
+            else
+            if (e.KeyCode == Keys.Tab)
+            {
+                UpdateSymbolTextBox();
+            }
+        }
+
+
+        private void m_ListViewPortfolio_KeyDown(object sender, KeyEventArgs e)
+        {
+            try
+            {
+                if ((e.KeyCode == Keys.A) && (e.Control))
+                {
+                    if (m_ListViewPortfolio.Items.Count != 0)
+                    {
+                        m_flagSelectAllItem = true;
+                    }
+                    else
+                    {
+                        m_flagSelectAllItem = false;
+                    }
+                }
+                else if (e.KeyCode == Keys.Return)
+                {
+                    CListView active = (CListView)this.ActiveControl;
+                    int nIndex = active.BaseIndex;
+                    int[] nIndexes = null;
+                    // The same base-index-or-selection rule as AddData applies. Enter with no
+                    // selection only shows a message.
+                    if (nIndex < 0 || nIndex > int.MaxValue)
+                    {
+                        nIndexes = active.SelectedIndices;
+                    }
+                    else
+                    {
+                        nIndexes = new int[] { nIndex };
+                    }
+                    if (nIndexes.Length == 0)
+                    {
+                        MessageBox.Show("Please select a scrip.");
+                        return;
+                    }
+                    // The synthetic event carries a negative X, so the double-click handler
+                    // returns at its e.X < 0 check.
+                    MouseEventArgs ptrMouseEventArgs = new MouseEventArgs(System.Windows.Forms.MouseButtons.None, 0,-3412396,565, 0);
+                    m_ListViewPortfolio_MouseDoubleClick(null, ptrMouseEventArgs);
+                }
+                else
+                {
+                    // Any other key may move the selection, so the alternating colours are
+                    // reapplied.
+                    ChangeColorforEvenRowPortfolio();
+                }
+            }
+            catch (Exception ex)
+            {
+                ObjGlobalVariables.m_refComFunc.m_RefFuncWriteXmlException("Listview1_KeyDown()", ex);
+            }
+        }
+        
+        private void m_BtnPortFolioSearch_Click(object sender, EventArgs e)
+        {
+            // The symbol filter is cleared first, so a button search ignores any typed symbol.
+            m_TxtBoxSymbol.Text = "";
+            OnSearchClick();
+        }
+
+ 
+        private void m_ComboExchange_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void m_TxtBoxGroupSeries_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape)
+            {
+                // As in the symbol box, the flag is set only after Close has run.
+                this.Close();
+                m_CloseFrmClicked = true;
+            }
+            else
+            if (e.KeyCode == Keys.Enter)
+            {
+                UpdateSymbolTextBox();
+            }
+            else
+            if (e.KeyCode == Keys.Tab)
+            {
+                UpdateSymbolTextBox();
+            }
+        }
+
+
+        private void m_TxtBoxSymbol_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == EventArgValues.nPressedEnter)
+            {
+                OnSearchClick();
+                e.Handled = true;
+            }
+        }
+
+
+
+        private void m_ComboIndex_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape)
+            {
+                this.Close();
+                m_CloseFrmClicked = true;
+            }
+        }
+
+        private void m_ComboSector_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void m_ComboSector_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape)
+            {
+                this.Close();
+                m_CloseFrmClicked = true;
+            }
+        }
+
+        #region ListView1 Events
+
+        /// <summary>
+        /// The column under the cursor picks the action: X below 60 opens chart 0, 64 to 88 opens
+        /// chart 4, and 88 to 145 adds the row to the create list when the exchange is BSECM. X
+        /// from 60 to 63 does nothing.
+        /// </summary>
+        private void m_ListViewPortfolio_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            // A double click without a base row, or from a synthetic event with negative X, does
+            // nothing.
+            if (m_ListViewPortfolio.BaseIndex == -1)
+                return;
+            if (e.X < 0)
+                return;
+
+            // Scrips without an assigned feed type cannot be charted or added.
+            if (CUserDefaultSettings.GetAssignedFeedTypeFromScripCode(m_ListViewPortfolio.Items[m_ListViewPortfolio.BaseIndex].Text) == TPContributorsTypes.NO_CONTRIBUTORS)
+            {
+                MessageBox.Show("Feed Type is not assigned for the selected scrip.");
+                return;
+            }
+
+            // Duplicates are resolved after the feed check, so a rejected scrip leaves the list as
+            // it was.
+            ListViewPortfolioDuplicateItem();
+            if (m_ListViewPortfolio.BaseIndex >= 0)
+            {
+
+               
+                if (e.X < 40 || ((e.X < 60 )))
+                {
+                    // The chart key is the scrip code, then "<CH" with the chart number and ">",
+                    // then the symbol. For example, code 500010 with symbol ABC gives
+                    // "500010<CH0>ABC".
+                    string str = m_ListViewPortfolio.Items[m_ListViewPortfolio.BaseIndex].Text + "<CH" +0+ ">" + m_ListViewPortfolio.Items[m_ListViewPortfolio.BaseIndex].SubItems[PortfolioMsgFields.nSymbolMFSCode].Text;
+                    m_refControl.OnScripSelected(m_ListViewPortfolio.Items[m_ListViewPortfolio.BaseIndex].Text);
+                    m_refControl.SendPopUpPosToMainForm();
+                    ObjGlobalVariables.m_refCMoreGraphControl.CallAnotherGraph();
+                    ObjGlobalVariables.m_refCMoreGraphControl.display(str);
+                }
+                else if (e.X >= 64 && e.X <= 88)
+                {
+                    string str = m_ListViewPortfolio.Items[m_ListViewPortfolio.BaseIndex].Text + "<CH" + 4 + ">" + m_ListViewPortfolio.Items[m_ListViewPortfolio.BaseIndex].SubItems[PortfolioMsgFields.nSymbolMFSCode].Text;
+                    m_refControl.OnScripSelected(m_ListViewPortfolio.Items[m_ListViewPortfolio.BaseIndex].Text);
+                    m_refControl.SendPopUpPosToMainForm();
+                    ObjGlobalVariables.m_refCMoreGraphControl.CallAnotherGraph();
+                    ObjGlobalVariables.m_refCMoreGraphControl.display(str);
+                 }
+                else if (e.X >= 88 && e.X <= 120)
+                       {
+
+                               if (m_ComboExchange.Text == "BSECM")
+                               {
+                                   // Index 29 is a fixed position in the exchange combo, so
+                                   // changing the combo's item list changes what this selects.
+                                   m_ComboExchange.SelectedIndex = 29;
+                                   // The base date is set to now and all index-building fields are
+                                   // hidden while adding a single BSECM scrip.
+                                   m_dtBaseDate.Value = DateTime.Now;
+                                   m_LabelMCapOn.Visible = false;
+                                   m_ComboBoxMCapOn.Visible = false;
+                                   m_TxtBoxBaseCapMkt.Visible = false;
+                                   m_LabelBaseCapMkt.Visible = false;
+                                   m_ChkBoxAllowUserInpuMCap.Visible = false;
+                                   m_TxtBoxBaseIdx.Visible = false;
+                                   m_LabelBaseIdx.Visible = false;
+                                   m_LabelBaseDate.Visible = false;
+                                   m_dtBaseDate.Visible = false;
+                                   m_LabelTargetExchange.Visible = false;
+                                   m_ComboBoxTargetExchange.Visible = false;
+                                   m_TxtBoxSymbol.Clear();
+
+                                   foreach (KeyValuePair<int, TickerPlant_UI.CListView.CListViewItem> item in m_ListViewCreatePortfolio.m_dictListViewItem)
+                                   {
+                                               string[] strValue = null;
+                                               strValue = new string[5];
+                                               int index = 0;
+                                               // strValue has five slots, so the search list must
+                                               // not have more than five columns here.
+                                               for (int i = 0; i < m_ListViewPortfolio.Columns.Count; i++)
+                                               {
+                                                       strValue[index] = m_ListViewPortfolio.Items[m_ListViewPortfolio.BaseIndex].SubItems[i].Text;
+                                                       ++index;
+                                               }
+
+                                               // Only the first create-list entry is compared
+                                               // before the break, so the duplicate check covers
+                                               // that entry alone. An empty map adds nothing.
+                                               if (item.Value.SubItems[PortfolioMsgFields.nScripMFSCode].Text != strValue[0])
+                                               {
+                                                       AddFromDoubleClick();
+                                               }
+                                               else if (item.Value.SubItems[PortfolioMsgFields.nScripMFSCode].Text == strValue[0])
+                                               {
+                                                      MessageBox.Show("Already added the item in create list");
+                                               }
+                                               break;
+                                   }
+                                      
+                             }
+                       }
+                else if (e.X >= 120 && e.X <= 145)
+                    {
+
+                            if (m_ComboExchange.Text == "BSECM")
+                            {
+                                m_ComboExchange.SelectedIndex = 29;
+                                m_dtBaseDate.Value = DateTime.Now;
+                                m_LabelMCapOn.Visible = false;
+                                m_ComboBoxMCapOn.Visible = false;
+                                m_TxtBoxBaseCapMkt.Visible = false;
+                                m_LabelBaseCapMkt.Visible = false;
+                                m_ChkBoxAllowUserInpuMCap.Visible = false;
+                                m_TxtBoxBaseIdx.Visible = false;
+                                m_LabelBaseIdx.Visible = false;
+                                m_LabelBaseDate.Visible = false;
+                                m_dtBaseDate.Visible = false;
+                                m_LabelTargetExchange.Visible = false;
+                                m_ComboBoxTargetExchange.Visible = false;
+                                m_TxtBoxSymbol.Clear();
+                                
+
+
+                                 string Code1 = m_ListViewPortfolio.Items[m_ListViewPortfolio.BaseIndex].Text;
+                                 int count7 = m_ListViewCreatePortfolio.m_dictListViewItem.Count;
+                                 // IndexToBeChecked is two below the map count. For example, 5
+                                 // entries give 3, so an add can only happen when the fourth entry
+                                 // differs from the selected code.
+                                 int IndexToBeChecked = count7 - 2;
+
+                                 int Intvalue7 = 0;
+
+                                 // The inner foreach advances Intvalue7 once per entry, so the
+                                 // outer while ends after one full pass. An empty map leaves the
+                                 // while test at 0 <= -1, which is false.
+                                 while (Intvalue7 <= count7 - 1)
+                                                foreach (KeyValuePair<int, TickerPlant_UI.CListView.CListViewItem> item in m_ListViewCreatePortfolio.m_dictListViewItem)
+                                                {
+                                                            if (item.Value.SubItems[PortfolioMsgFields.nScripMFSCode].Text == Code1)
+                                                            {
+                                                            }
+                                                            else if (Intvalue7 == IndexToBeChecked)
+                                                            {
+                                                                    AddFromDoubleClick();
+                                                            }
+                                                            Intvalue7 = Intvalue7 + 1;
+                                  
+                                            
+                                         }
+                            }
+                    }
+            }
+        }
+
+
+        /// <summary>
+        /// A click records the search list as current and resolves duplicates before it checks for
+        /// a base row.
+        /// </summary>
+        private void m_ListViewPortfolio_MouseClick(object sender, MouseEventArgs e)
+        {
+            CurrentListview = m_ListViewPortfolio;
+            m_CurrentColumn = EListViewColumnEntryType.DEPORTFOLIOLIVEFEED;
+
+            ListViewPortfolioDuplicateItem();
+
+            //For getting index of selected rows
+            if (m_ListViewPortfolio.BaseIndex < 0)
+                return;
+
+            // Only left clicks act. A click in the first 40 pixels selects the scrip and sends the
+            // popup position without opening a chart.
+            if (e.Button.ToString() == "Left")
+            {
+                if (e.X < 40 || ((e.X < 70 && e.X > 152)))
+                {
+                    string str = m_ListViewPortfolio.Items[m_ListViewPortfolio.BaseIndex].Text + "<CH" + 0 + ">" + m_ListViewPortfolio.Items[m_ListViewPortfolio.BaseIndex].SubItems[PortfolioMsgFields.nSymbolMFSCode].Text;
+                    m_refControl.OnScripSelected(m_ListViewPortfolio.Items[m_ListViewPortfolio.BaseIndex].Text);
+                    m_refControl.SendPopUpPosToMainForm();
+                }
+             }
+        }
+        #endregion
+
+        #region ListView2 Events
+
+
+        private void m_ListViewCreatePortfolio_MouseClick(object sender, MouseEventArgs e)
+        {
+            // The search list's selection handler is called first. That handler currently does
+            // nothing.
+            m_ListViewPortfolio_SelectedIndexChanged(null, null);
+            
+             m_CurrentColumn = EListViewColumnEntryType.DE_PORTFOLIO;
+              ListViewCreateDuplicateItem();
+            
+            // Clicks with no base row, including the synthetic Enter event, stop here.
+            if (m_ListViewCreatePortfolio.BaseIndex < 0)
+            {
+                return;
+            }
+
+
+            // A synthetic event carries MouseButtons.None, so it never passes this check.
+            if (e.Button.ToString() == "Left")
+            {
+                // Any left click below X 152 takes this branch, so the later X ranges below 152
+                // are not reached from here.
+                if (e.X < 152)
+                {
+                    string Key = m_ListViewCreatePortfolio.Items[m_ListViewCreatePortfolio.BaseIndex].Text + "<CH" + 0;
+
+                            string str = Key;
+                        // Setting the exchange text to BSECM and blanking index and sector resets
+                        // the search filters to single-scrip mode.
+                        m_ComboExchange.Text = "BSECM";
+
+                        m_ComboIndex.Text = "";
+                        m_ComboSector.Text = "";
+                        m_dtBaseDate.Value = DateTime.Now;
+                        m_LabelMCapOn.Visible = false;
+                        m_ComboBoxMCapOn.Visible = false;
+                        m_TxtBoxBaseCapMkt.Visible = false;
+                        m_LabelBaseCapMkt.Visible = false;
+                        m_ChkBoxAllowUserInpuMCap.Visible = false;
+                        m_TxtBoxBaseIdx.Visible = false;
+                        m_LabelBaseIdx.Visible = false;
+                        m_LabelBaseDate.Visible = false;
+                        m_dtBaseDate.Visible = false;
+                        m_LabelTargetExchange.Visible = false;
+                        m_ComboBoxTargetExchange.Visible = false;
+                }
+                else if (e.X >= 64 && e.X <= 88)
+                {
+                    // This branch reads the base row of the search list, not the create list.
+                    string str = m_ListViewPortfolio.Items[m_ListViewPortfolio.BaseIndex].Text + "<CH" + 4 + ">" + m_ListViewPortfolio.Items[m_ListViewPortfolio.BaseIndex].SubItems[PortfolioMsgFields.nSymbolMFSCode].Text;
+                    m_refControl.OnScripSelected(m_ListViewPortfolio.Items[m_ListViewPortfolio.BaseIndex].Text);
+                    m_refControl.SendPopUpPosToMainForm();
+                    ObjGlobalVariables.m_refCMoreGraphControl.CallAnotherGraph();
+                    ObjGlobalVariables.m_refCMoreGraphControl.display(str);
+                }
+
+                else if (e.X >= 88 && e.X <= 120)
+                {
+
+                    if (m_ComboExchange.Text == "BSECM")
+                    {
+                        m_ComboExchange.SelectedIndex = 29;
+                        m_dtBaseDate.Value = DateTime.Now;
+                        m_LabelMCapOn.Visible = false;
+                        m_ComboBoxMCapOn.Visible = false;
+                        m_TxtBoxBaseCapMkt.Visible = false;
+                        m_LabelBaseCapMkt.Visible = false;
+                        m_ChkBoxAllowUserInpuMCap.Visible = false;
+                        m_TxtBoxBaseIdx.Visible = false;
+                        m_LabelBaseIdx.Visible = false;
+                        m_LabelBaseDate.Visible = false;
+                        m_dtBaseDate.Visible = false;
+                        m_LabelTargetExchange.Visible = false;
+                        m_ComboBoxTargetExchange.Visible = false;
+                        m_TxtBoxSymbol.Clear();
+
+                        foreach (KeyValuePair<int, TickerPlant_UI.CListView.CListViewItem> item in m_ListViewCreatePortfolio.m_dictListViewItem)
+                        {
+                            string[] strValue = null;
+                            strValue = new string[5];
+                            int index = 0;
+                            for (int i = 0; i < m_ListViewPortfolio.Columns.Count; i++)
+                            {
+                                strValue[index] = m_ListViewPortfolio.Items[m_ListViewPortfolio.BaseIndex].SubItems[i].Text;
+                                ++index;
+                            }
+
+                            if (item.Value.SubItems[PortfolioMsgFields.nScripMFSCode].Text != strValue[0])
+                            {
+                                AddFromDoubleClick();
+                            }
+                            else if (item.Value.SubItems[PortfolioMsgFields.nScripMFSCode].Text == strValue[0])
+                            {
+                            }
+                            break;
+                        }
+
+                    }
+                }
+                else if (e.X >= 120 && e.X <= 145)
+                {
+
+                    if (m_ComboExchange.Text == "BSECM")
+                    {
+                        m_ComboExchange.SelectedIndex = 29;
+                        m_dtBaseDate.Value = DateTime.Now;
+                        m_LabelMCapOn.Visible = false;
+                        m_ComboBoxMCapOn.Visible = false;
+                        m_TxtBoxBaseCapMkt.Visible = false;
+                        m_LabelBaseCapMkt.Visible = false;
+                        m_ChkBoxAllowUserInpuMCap.Visible = false;
+                        m_TxtBoxBaseIdx.Visible = false;
+                        m_LabelBaseIdx.Visible = false;
+                        m_LabelBaseDate.Visible = false;
+                        m_dtBaseDate.Visible = false;
+                        m_LabelTargetExchange.Visible = false;
+                        m_ComboBoxTargetExchange.Visible = false;
+                        m_TxtBoxSymbol.Clear();
+
+
+
+                        string Code1 = m_ListViewPortfolio.Items[m_ListViewPortfolio.BaseIndex].Text;
+                        int count7 = m_ListViewCreatePortfolio.m_dictListViewItem.Count;
+                        int IndexToBeChecked = count7 - 2;
+
+                        int Intvalue7 = 0;
+
+                        while (Intvalue7 <= count7 - 1)
+                            foreach (KeyValuePair<int, TickerPlant_UI.CListView.CListViewItem> item in m_ListViewCreatePortfolio.m_dictListViewItem)
+                            {
+                                if (item.Value.SubItems[PortfolioMsgFields.nScripMFSCode].Text == Code1)
+                                {
+                                }
+                                else if (Intvalue7 == IndexToBeChecked)
+                                {
+                                    AddFromDoubleClick();
+                                }
+                                Intvalue7 = Intvalue7 + 1;
+
+
+                            }
+                    }
+                    }
+            }
+        }
+
+ 
+        #endregion
+
+        #region Right Click Events
+
+        private void m_ListViewPortfolio_SelectedIndexChanged(object sender, EventArgs e)
+        {
+           
+        }
+
+        private void m_ListViewCreatePortfolio_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+        #endregion
+        #region ColumnHeaderClick
+
+        private void m_ListViewCreatePortfolio_ColumnClick(object sender, ColumnClickEventArgs e)
+        {
+            // The selection handler is detached while the selection is cleared, so clearing it
+            // does not fire the handler.
+            m_ListViewCreatePortfolio.SelectedIndexChanged -=new EventHandler(m_ListViewCreatePortfolio_SelectedIndexChanged);
+            CurrentListview = m_ListViewCreatePortfolio;
+            m_ListViewCreatePortfolio.SelectedIndices.Clear();
+
+            // Assigning Column type here while Sorting
+            if (e.Column == PortfolioMsgFields.nScripMFSCode || e.Column == PortfolioMsgFields.nSymbolMFSCode || e.Column == PortfolioMsgFields.nGroupSeriesMFSCode ||
+                e.Column == PortfolioMsgFields.nCompanyNameMFSCode )
+            {
+                m_CurrentColumn = EListViewColumnEntryType.DE_PORTFOLIO;
+            }
+            else
+            {
+                // For columns outside the four data columns, this return skips the re-attach at
+                // 1802.
+                return;
+            }
+
+            // The handler is attached again only after a recognised column, which keeps the detach
+            // and attach paired for that path.
+            m_ListViewCreatePortfolio.SelectedIndexChanged += m_ListViewCreatePortfolio_SelectedIndexChanged;
+            ChangeColorforEvenRowCreate();
+        }
+        #endregion
+
+        private void m_ListViewPortfolio_ColumnClick(object sender, ColumnClickEventArgs e)
+        {
+            ListColumnClick(e);
+        }
+
+         void LaunchInstanceFramework_LaunchingCompleted(object sender, EventArgs e)
+         {
+
+         }
+
+        private void m_BtnProfileRemove_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // The file lock is taken first and the live-data lock second, in the same order as
+                // SaveProfile, so the two paths cannot deadlock against each other.
+                lock (m_readFileLock)
+                {
+                    lock (CPortfolioWatchControl.m_bGetLiveDataForPortfolioLock)
+                    {
+                        string profile = m_ComboProfile.Text;
+                        // DEFAULT and GLOBAL are protected in any letter case.
+                        if (profile.ToUpper() == "DEFAULT" || profile.ToUpper() == "GLOBAL")
+                        {
+                            MessageBox.Show("Default and Global file can not be deleted.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            return;
+                        }
+
+
+                        string nexchangecode = m_ComboExchange.Text;
+                        if (CCommonFuncs.RemoveProfile(nexchangecode, profile))
+                        {
+
+                            // The name is cleared only when removal succeeds. Clearing it disables
+                            // the results controls through TextChanged.
+                            m_ComboProfile.Text = string.Empty;
+                        }
+                    }
+                }
+            }
+            catch
+            {
+            }
+        }
+
+     
+        #region Create Button Events
+        private void m_ComboProfile_TextChanged(object sender, EventArgs e)
+        {
+            // Changes made before loading finishes, or while InitializeScope has the flag cleared,
+            // leave the controls as they are.
+            if (m_bIsFormLoaded == false)
+                return;
+            // An empty profile name disables the whole results group and every add, remove and
+            // save button. Any non-empty name enables them.
+            if (m_ComboProfile.Text == "")
+            {
+                m_GroupBoxResults.Enabled = false;
+                m_ListViewCreatePortfolio.Enabled = false;
+                m_BtnAdd.Enabled = false;
+                m_BtnRemove.Enabled = false;
+                m_BtnAddAll.Enabled = false;
+                m_BtnRemoveAll.Enabled = false;
+                m_BtnSave.Enabled = false;
+
+            }
+            else
+            {
+                m_GroupBoxResults.Enabled = true;
+                m_ListViewCreatePortfolio.Enabled = true;
+                m_BtnAdd.Enabled = true;
+                m_BtnRemove.Enabled = true;
+                m_BtnAddAll.Enabled = true;
+                m_BtnRemoveAll.Enabled = true;
+                m_BtnSave.Enabled = true;
+            }
+        }
+
+        private bool m_bUpdated;
+        private void m_ComboProfile_TextUpdate(object sender, EventArgs e)
+        {
+            try
+            {
+                if (m_bIsFormLoaded == false)
+                    return;
+
+                // Text longer than m_nMaxProfileLength shows a message and moves the caret to the
+                // limit. The extra characters stay in the box.
+                if ((m_ComboProfile.Text.Length > ObjGlobalVariables.m_refComFunc.m_nMaxProfileLength))
+                {
+                    MessageBox.Show("Your input has exceeded the maximum length of " + Convert.ToString(ObjGlobalVariables.m_refComFunc.m_nMaxProfileLength) + " characters", " Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    m_ComboProfile.SelectionStart = ObjGlobalVariables.m_refComFunc.m_nMaxProfileLength;
+
+                    return;
+                }
+
+                // This applies the same enable rule as TextChanged, for edits typed by the user.
+                if (m_ComboProfile.Text == "")
+                {
+                    m_GroupBoxResults.Enabled = false;
+                    m_ListViewCreatePortfolio.Enabled = false;
+                    m_BtnAdd.Enabled = false;
+                    m_BtnRemove.Enabled = false;
+                    m_BtnAddAll.Enabled = false;
+                    m_BtnRemoveAll.Enabled = false;
+                    m_BtnSave.Enabled = false;
+
+                    return;
+                }
+                m_GroupBoxResults.Enabled = true;
+                m_ListViewCreatePortfolio.Enabled = true;
+                m_BtnAdd.Enabled = true;
+                m_BtnRemove.Enabled = true;
+                m_BtnAddAll.Enabled = true;
+                m_BtnRemoveAll.Enabled = true;
+                m_BtnSave.Enabled = true;
+            }
+            catch (Exception ex)
+            {
+                ObjGlobalVariables.m_refComFunc.m_RefFuncWriteXmlException(" Whencomboprofiletext Update", ex);
+            }
+        }
+
+        private void m_ComboProfile_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            try
+            {
+                // This checks the length before the pressed key is applied, so the text can exceed
+                // the limit by one character before the message appears.
+                if ((m_ComboProfile.Text.Length > ObjGlobalVariables.m_refComFunc.m_nMaxProfileLength))
+                {
+                    MessageBox.Show("Your input has exceeded the maximum length of " + Convert.ToString(ObjGlobalVariables.m_refComFunc.m_nMaxProfileLength) + " characters", " Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    m_ComboProfile.SelectionStart = ObjGlobalVariables.m_refComFunc.m_nMaxProfileLength;
+                }
+            }
+            catch (Exception ex)
+            {
+                ObjGlobalVariables.m_refComFunc.m_RefFuncWriteXmlException(" Whencomboprofilet Keypress", ex);
+            }
+        }
+
+        private void m_ComboProfile_Leave(object sender, EventArgs e)
+        {
+            try
+            {
+                // Leaving with an empty name shows a message and moves focus back to the box.
+                if (m_ComboProfile.Text == "")
+                {
+                    MessageBox.Show("Please enter the Profile" + " Name.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    m_ComboProfile.Focus();
+                }
+            }
+            catch (Exception ex)
+            {
+                ObjGlobalVariables.m_refComFunc.m_RefFuncWriteXmlException(" When WhencomboProfileleave", ex);
+            }
+        }
+        #endregion
+
+        #region Data Display
+
+        #endregion
+
+        private void m_ComboBoxTargetExchange_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            
+        }
+
+        #region FrmCreatePortfolio Events
+
+        private void m_BtnClose_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void m_BtnAdd_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                
+                // Adding disables profile removal so the profile being edited cannot be deleted
+                // mid-edit.
+                m_BtnProfileRemove.Enabled = false;
+                if (m_PortfolioMode == EPortfolioModes.MODE_SEARCH)
+                {
+                    ButtonClick();
+                }
+                else
+                {
+                    // singleFlag latches at 1 once the dictionary reaches MaxLimit, which blocks
+                    // further adds. Only the Remove button resets it to 0.
+                    if (m_dicCheckedOutCreateData.Count < MaxLimit && singleFlag == 0)
+                    {
+                        AddData();
+                        
+                    }
+                    if (m_dicCheckedOutCreateData.Count >= MaxLimit && singleFlag == 0)
+                    {
+                        singleFlag = 1;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                ObjGlobalVariables.m_refComFunc.m_RefFuncWriteXmlException(" When add button is clicked.", ex);
+            }
+        }
+
+     
+        private void m_BtnRemove_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (m_PortfolioMode != EPortfolioModes.MODE_SEARCH)
+                {
+                    // Removal happens only outside search mode, but the row colours are reapplied
+                    // in either case.
+                    RemoveData();
+                    singleFlag = 0;
+                }
+                ChangeColorforEvenRowCreate();
+            }
+            catch (Exception ex)
+            {
+                ObjGlobalVariables.m_refComFunc.m_RefFuncWriteXmlException("Remove Button is clicked.", ex);
+            }
+        }
+
+        private void m_BtnAddAll_Click(object sender, EventArgs e)
+        {
+            try
+            {
+
+                int iSelectedCount = m_ListViewPortfolio.SelectedIndices.Count;
+                m_BtnProfileRemove.Enabled = false;
+                int iMaxLimit = MaxLimit;
+                // Selecting more rows than MaxLimit is refused before anything is added.
+                if (iSelectedCount > iMaxLimit)
+                {
+                    CCommonFuncs.CommonMessageBox(ETPMessageType.ETPMT_TYPE2, 50);
+                    return;
+                }
+
+                // The search-mode ceiling is 99 minus MaxLimit. For example, a MaxLimit of 50
+                // allows 49 rows already received.
+                int iMaxCount = 99 - iMaxLimit;
+                if (m_PortfolioMode == EPortfolioModes.MODE_SEARCH)
+                {
+                    if (m_nOldCount > iMaxCount)
+                    {
+                        CCommonFuncs.CommonMessageBox(ETPMessageType.ETPMT_TYPE2, 50);
+                        return;
+                    }
+                    // The loop runs from 0 up to ItemIndex inclusive, and the check at i == 999
+                    // caps it at 1000 passes.
+                    for (int i = 0; i <= m_ListViewPortfolio.ItemIndex; i++)
+                    {
+                        if (m_nOldCount <= iMaxCount)
+                        {
+                            AddData();
+                        }
+                        else
+                        {
+                            CCommonFuncs.CommonMessageBox(ETPMessageType.ETPMT_TYPE2, 50);
+                            // Once over the ceiling, m_nOldCount is set to m_PortfolioMax. Later
+                            // passes then depend on that value.
+                            m_nOldCount = m_PortfolioMax;
+                        }
+                        if (i == 999)
+                        {
+                            break;
+                        }
+                    }
+                }
+                else
+                {
+                    // In create mode, the create list selection is cleared and then each search
+                    // row is selected in turn, so AddData adds one row per pass.
+                    m_ListViewCreatePortfolio.SelectedIndices.Clear();
+                    if (m_dicCheckedOutCreateData.Count >= iMaxLimit)
+                    {
+                        CCommonFuncs.CommonMessageBox(ETPMessageType.ETPMT_TYPE2, 50);
+                        return;
+                    }
+                    foreach (ListViewItem item in m_ListViewPortfolio.Items)
+                    {
+                        m_ListViewPortfolio.SelectedItem(item.Index);
+                        // The loop stops with a message as soon as the dictionary reaches
+                        // MaxLimit.
+                        if (m_dicCheckedOutCreateData.Count < iMaxLimit)
+                        {
+                            AddData();
+                        }
+                        else
+                        {
+                            CCommonFuncs.CommonMessageBox(ETPMessageType.ETPMT_TYPE2, 50);
+                            break;
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                ObjGlobalVariables.m_refComFunc.m_RefFuncWriteXmlException("Add All Button is Clicked.", ex);
+            }
+        }
+
+        private void m_BtnRemoveAll_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                m_BtnProfileRemove.Enabled = false;
+                if (m_PortfolioMode != EPortfolioModes.MODE_SEARCH)
+                {
+                    RemoveAllData();
+                }
+                // After Remove All, m_flagSelectAllItem is true only when exactly one dictionary
+                // entry remains.
+                if (m_dicCheckedOutCreateData.Count == 1)
+                {
+                    m_flagSelectAllItem = true;
+                }
+                else
+                {
+                    m_flagSelectAllItem = false;
+                }
+            }
+            catch (Exception ex)
+            {
+                ObjGlobalVariables.m_refComFunc.m_RefFuncWriteXmlException("Remove All Button is clicked.", ex);
+            }
+        }
+
+        #endregion
+
+        private static FrmCompSharePortfolio GetPortfolio
+        {
+            get
+            {
+                return m_Portfolio;
+            }
+            set
+            {
+                m_Portfolio = value;
+            }
+        }
+
+        public static bool IsPortfolioAlreadyOpen()
+        {
+            // The cached form is reset on every call, so it is non-null only while a
+            // FrmCompSharePortfolio is open. Only the first such form is found.
+            GetPortfolio = null;
+            foreach (Form ptrForm in Application.OpenForms)
+            {
+                if (ptrForm is FrmCompSharePortfolio)
+                {
+                    GetPortfolio = (FrmCompSharePortfolio)ptrForm;
+                    return true;
+                }
+            }
+            return false;
+        }
+
+
+
+        private void m_ListViewCreatePortfolio_KeyDown(object sender, KeyEventArgs e)
+        {
+            try
+            {
+                if ((e.KeyCode == Keys.A) && (e.Control))
+                {
+                    if (m_ListViewCreatePortfolio.Items.Count != 0)
+                    {
+                        m_flagSelectAllItem = true;
+                    }
+                    else
+                    {
+                        m_flagSelectAllItem = false;
+                    }
+                }
+                else if (e.KeyCode == Keys.Return)
+                {
+                    CListView active = (CListView)this.ActiveControl;
+                    int nIndex = active.BaseIndex;
+                    int[] nIndexes = null;
+                    // This uses the same base-index-or-selection rule. The synthetic click below
+                    // has no button, so only the click handler's preamble runs.
+                    if (nIndex < 0 || nIndex > int.MaxValue)
+                    {
+                        nIndexes = active.SelectedIndices;
+                    }
+                    else
+                    {
+                        nIndexes = new int[] { nIndex };
+                    }
+                    if (nIndexes.Length == 0)
+                    {
+                        MessageBox.Show("Please select a scrip.");
+                        return;
+                    }
+                    MouseEventArgs ptrMouseEventArgs = new MouseEventArgs(System.Windows.Forms.MouseButtons.None, 0, -3412396, 565, 0);
+                    m_ListViewCreatePortfolio_MouseClick(null, ptrMouseEventArgs);
+                }
+                else
+                {
+                    ChangeColorforEvenRowCreate();
+                }
+            }
+            catch (Exception ex)
+            {
+                ObjGlobalVariables.m_refComFunc.m_RefFuncWriteXmlException("Listview1_KeyDown()", ex);
+            }
+        }
+
+        private void m_dtBaseDate_ValueChanged(object sender, EventArgs e)
+        {
+
+        }
+
+        private void m_TxtBoxMCapOn_TextChanged(object sender, EventArgs e)
+        {
+
+        }
+
+        private void m_TxtBoxBaseCapMkt_TextChanged(object sender, EventArgs e)
+        {
+
+        }
+
+        private void m_TxtBoxBaseIdx_TextChanged(object sender, EventArgs e)
+        {
+
+        }
+
+        private void m_ChkBoxAllowUserInpuMCap_CheckedChanged(object sender, EventArgs e)
+        {
+            // Checking the box lets the base market cap be edited. The current value is kept only
+            // when the active mode already holds data; otherwise it is set to "0".
+            if (m_ChkBoxAllowUserInpuMCap.Checked == true)
+            {
+                m_ChkBoxAllowUserInpuMCap.Capture = false;
+
+                m_TxtBoxBaseCapMkt.Enabled = true;
+                if ((m_rbCreateNew.Checked == true) && ((m_dicCheckedOutCreateData.Count > 0)))
+                {
+                }
+                else if ((m_rbSearchNew.Checked == true) && ((m_dicPortfolioData.Count > 0)))
+                {
+                }
+                else
+                {
+                    m_TxtBoxBaseCapMkt.Text = "0";
+                }
+            }
+            else
+            {
+                // Unchecking the box always locks the field and resets it to "0".
+                m_TxtBoxBaseCapMkt.Enabled = false;
+                m_TxtBoxBaseCapMkt.Text = "0";
+            }
+        }
+
+        private void m_BtnSave_Click(object sender, EventArgs e)
+        {
+            // The save runs on a new thread each click, so the click returns at once. Overlapping
+            // saves are serialized by the locks in SaveProfile.
+            Thread SaveProfileThread = new Thread(SaveProfile);
+            SaveProfileThread.Start();
+            
+        }
+
+        private void SaveProfile()
+        {
+            try
+            {
+                // The lock order matches m_BtnProfileRemove_Click, file lock then live-data lock,
+                // so neither path deadlocks the other.
+                lock (m_readFileLock)
+                {
+                    lock (CPortfolioWatchControl.m_bGetLiveDataForPortfolioLock)
+                    {
+                        if (m_ComboProfile.Text == "")
+                        {
+                            MessageBox.Show("Please enter the Profile" + " Name.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            m_ComboProfile.Focus();
+                            return;
+                        }
+
+
+                        string fileToSave = string.Empty;
+                        string nexchangecode = m_ComboExchange.Text;
+                        string profile = m_ComboProfile.Text;
+
+                        // Only a count above MaxLimit is refused; exactly MaxLimit entries still
+                        // save.
+                        if (m_dicCheckedOutCreateData.Count > MaxLimit)
+                        {
+                            CCommonFuncs.CommonMessageBox(ETPMessageType.ETPMT_TYPE2, 50);
+                            return;
+                        }
+
+                        // fileToSave is always empty at this point. The target is decided by the
+                        // exchange text and profile name.
+                        if (CCommonFuncs.SaveProfile(nexchangecode, profile, m_dicCheckedOutCreateData, fileToSave))
+                        {
+                            // A successful save sets edit mode again, so the unsaved prompt still
+                            // depends on the create list row count.
+                            m_PortfolioMode = EPortfolioModes.MODE_EDIT;
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                ObjGlobalVariables.m_refComFunc.m_RefFuncWriteXmlException("SaveProfile()", ex);
+            }
+        }
+        
+        private void rbSearchNew_MouseClick(object sender, MouseEventArgs e)
+        {
+            rbCreateNew.Cursor = Cursors.Hand;
+            rbSearchNew.Cursor = Cursors.Hand;
+        }
+
+        private void m_TxtBoxBaseCapMkt_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            char keyChar = e.KeyChar;
+            // Format mode 1 filters keys for the base market cap. The handler writes the key back,
+            // so the filter can also replace the character typed.
+            e.Handled = CommonFunctions.GetFormattedText(1, ref keyChar, m_TxtBoxBaseCapMkt.Text);
+            e.KeyChar = keyChar;
+        }
+
+        private void BaseIdx_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            char keyChar = e.KeyChar;
+            e.Handled = CommonFunctions.GetFormattedText(2, ref keyChar, m_TxtBoxBaseIdx.Text);
+            e.KeyChar = keyChar;
+        }
+
+        private void m_TxtBoxBaseIdx_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            char keyChar = e.KeyChar;
+            // Format mode 2 filters keys for the base index value.
+            e.Handled = CommonFunctions.GetFormattedText(2, ref keyChar, m_TxtBoxBaseIdx.Text);
+            e.KeyChar = keyChar;
+        }
+
+        private void m_butMarketWatchPortfolio_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // The active control must be a CListView. Any other control type throws, and the
+                // exception is logged.
+                CListView ptrActiveListView = (CListView)this.ActiveControl;
+                if (ptrActiveListView == null)
+                    return;
+                string[] strValues;
+                if ((ptrActiveListView.Items.Count == 0) || (ptrActiveListView.BaseIndex == -1))
+                {
+                    //do nothing
+                }
+                else
+                {
+                    // The first four subitems of the base row are read, in order scrip, symbol,
+                    // group/series and company, so the list needs at least four columns.
+                    strValues = new string[] {
+                                                       ((ListView.ListViewItemCollection)ptrActiveListView.Items)[ptrActiveListView.BaseIndex].SubItems[ 0 ].Text,
+                                                       ((ListView.ListViewItemCollection)ptrActiveListView.Items)[ptrActiveListView.BaseIndex].SubItems[ 1 ].Text,
+                                                       ((ListView.ListViewItemCollection)ptrActiveListView.Items)[ptrActiveListView.BaseIndex].SubItems[ 2].Text,                                                                                                      
+                                                       ((ListView.ListViewItemCollection)ptrActiveListView.Items)[ptrActiveListView.BaseIndex].SubItems[ 3 ].Text,
+                                                      
+                                            };
+                }
+            }
+            catch (Exception ex)
+            {
+                ObjGlobalVariables.m_refComFunc.m_RefFuncWriteXmlException("m_butMarketWatchPortfolio_Click()", ex);
+            }
+
+        }
+
+        private void m_ComboBoxMCapOn_SelectedIndexChanged(object sender, EventArgs e)
+        {
+
+        }
+
+        #region Variables
+
+        #region double click events
+        private UInt64 m_QScripCode;
+        string m_dbcExchange;
+        string m_dbcGroupSeries;
+        string m_dbcScripSymbol;
+        #endregion
+
+        #region SortingVariables
+        private bool m_bSort = false;
+        private int m_nSortDisplay = 0;
+        private bool _Toggling = false;
+        private bool _Toggling2 = false;
+        private ListViewItem temp2 = null;
+        private int listsearch = 0;
+        private ushort nCountAddedRecords;
+        private int itemNumber;
+        #endregion
+        #endregion
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace TickerPlant_Tullett
+{
+    /// <summary>
+    /// A 25-byte entry: FTCode, then a 21-byte exchange symbol.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public struct tagInfoFeedTullettFOREXSpotProfileReq
+    {
+        public System.Int32 FTCode;
+
+        [MarshalAsAttribute(UnmanagedType.ByValArray, SizeConst = 21, ArraySubType = UnmanagedType.U1)]
+        public System.Byte[] ExchangeSymbol;
+    }
+}

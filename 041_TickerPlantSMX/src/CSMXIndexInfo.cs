@@ -1,0 +1,9 @@
+namespace TickerPlant_SMX
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    public class CSMXIndexInfo
+    {
+    } 
+}

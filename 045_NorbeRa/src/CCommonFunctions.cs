@@ -1,0 +1,736 @@
+using System;
+using System.Text;
+using System.Collections;
+using System.Data;
+using System.Globalization;
+using System.IO;
+
+namespace NorbeRa
+{
+    /// <summary>
+    /// Static settings and helpers shared by the add-in. Most methods return SUCCESS1 (0) or
+    /// FAILURE1 (-1) rather than throwing.
+    /// </summary>
+    public class CCommonFunctions
+    {
+        public const Int16 SUCCESS1 = 0;
+        public const Int16 FAILURE1 = -1;
+
+        //setting if excel should be allowed to load
+        private static bool m_bIsExcelAllowed = true;
+        private static bool m_bIsFirstTime = false;
+        private static Boolean m_bAllFields = true;
+        private static Boolean m_bEquity = true;
+        private static Boolean m_bCommodity = true;
+        private static Boolean m_bForex = true;
+        private static Boolean m_bMutualFund = true;
+        private static string m_strBaseLineDate = "";
+
+        /// <summary>
+        /// Lock object for Excel process discovery. It is one boxed instance, so every lock on this
+        /// field uses the same monitor. Reassigning it would break the mutual exclusion.
+        /// </summary>
+        public static object m_objExcelSynchLock = (Int32)1;
+        private static string m_strUniqueSymbolPrefrdAsstCls = "";
+        public static Hashtable m_objMBSymbolsHashTable = new Hashtable();
+
+        private static CDataRecieved m_objCDataRecieved = new CDataRecieved();
+
+        public static bool ExcelAllowed
+        {
+            get
+            {
+                return m_bIsExcelAllowed;
+            }
+            set
+            {
+                m_bIsExcelAllowed = value;
+            }
+        }
+       
+        public static bool FirstTime
+        {
+            get
+            {
+                return m_bIsFirstTime;
+            }
+            set
+            {
+                m_bIsFirstTime = value;
+            }
+        }
+
+        public static Boolean AllChecked
+        {
+            get
+            {
+                return m_bAllFields;
+            }
+            set
+            {
+                m_bAllFields = value;
+            }
+        }
+
+        public static Boolean Equity
+        {
+            get
+            {
+                return m_bEquity;
+            }
+            set
+            {
+                m_bEquity = value;
+            }
+        }
+
+        public static Boolean Commodity
+        {
+            get
+            {
+                return m_bCommodity;
+            }
+            set
+            {
+                m_bCommodity = value;
+            }
+        }
+
+        public static Boolean Forex
+        {
+            get
+            {
+                return m_bForex;
+            }
+            set
+            {
+                m_bForex = value;
+            }
+        }
+
+        public static Boolean MutualFund
+        {
+            get
+            {
+                return m_bMutualFund;
+            }
+            set
+            {
+                m_bMutualFund = value;
+            }
+        }
+       
+        public static string UniqueSymbolPrefrdAsstCls
+        {
+            get
+            {
+                return m_strUniqueSymbolPrefrdAsstCls;
+            }
+            set
+            {
+                m_strUniqueSymbolPrefrdAsstCls = value;
+            }
+        }
+
+        private static int m_nCurrentTimeStamp;
+        public static int CurrentTimeStamp
+        {
+            get { return m_nCurrentTimeStamp; }
+            set { m_nCurrentTimeStamp = value; }
+        }
+
+     
+        public static Int16 CheckFileExists(string f_strFileName)
+        {
+
+            // Relative path, so it resolves against the process's current directory, not the
+            // add-in folder.
+            string l_strMktMasterPath = "MarketViewTerminalMasters";
+
+            // This is always true for the literal above. It only matters if the path ever comes
+            // from configuration.
+            if (l_strMktMasterPath != null)
+            {
+                if (!Directory.Exists(l_strMktMasterPath))
+                {
+                    return FAILURE1;
+                }
+            }
+
+            if (!l_strMktMasterPath.EndsWith("\\"))
+            {
+                l_strMktMasterPath = l_strMktMasterPath + @"\";
+            }
+
+            // For example "ABC" becomes "MarketViewTerminalMasters\ABC.dbf". The caller passes the
+            // name without its extension.
+            string l_strFileName = l_strMktMasterPath + f_strFileName + ".dbf";
+           
+
+            if (!(File.Exists(l_strFileName)))
+            {
+                return FAILURE1;
+            }
+
+            return SUCCESS1;
+        }
+
+        public static object GetObjectOFCommonSortedList()
+        {
+            return CTerminalConstants.m_objSymbolDescrAllEquity;
+        }
+
+        /// <summary>
+        /// Cuts at the first NUL, not only trailing ones, so text after an embedded NUL is dropped.
+        /// A null array gives "". Bytes are read as ASCII, so any byte above 127 becomes '?'.
+        /// </summary>
+        public static string RemoveTrailingNullChar(byte[] f_btByte)
+        {
+            String l_strTemp = "";
+            int l_nIndex = 0;
+
+            if (f_btByte == null)
+                return l_strTemp.Trim();
+
+            l_strTemp = Encoding.ASCII.GetString(f_btByte);
+            l_nIndex = l_strTemp.IndexOf((char)('\0'));
+
+            if (l_nIndex >= 0)
+            {
+                l_strTemp = Encoding.ASCII.GetString(f_btByte, 0, l_nIndex);
+            }
+
+            return (l_strTemp.Trim());
+        }
+
+        /// <summary>
+        /// Doubles single quotes so the text can sit inside a quoted SQL literal, e.g. O'NEIL
+        /// becomes O''NEIL.
+        /// </summary>
+        public static string RemoveTrailingNullCharAndHandleSingleQoute(byte[] f_btByte)
+        {
+            String l_strTemp = RemoveTrailingNullChar(f_btByte);
+
+            if (l_strTemp.Contains("'"))
+            {
+                l_strTemp = l_strTemp.Replace("'", "''");
+            }
+            return l_strTemp;
+        }
+
+
+
+        /// <summary>
+        /// Throws on null input. The trim runs after the quote doubling.
+        /// </summary>
+        public static string RemoveTrailingNullCharAndHandleSingleQoute(string f_strString)
+        {
+            if (f_strString.Contains("'"))
+            {
+                f_strString = f_strString.Replace("'", "''");
+            }
+
+            return f_strString.Trim();
+        }
+     
+       
+        /// <summary>
+        /// Turns an exchange timestamp, in seconds from the segment's baseline, into text such as
+        /// "02JAN1970". With segment "2", 86400 seconds gives that value. Any failure, such as a
+        /// non-numeric segment, yields "" instead of an exception.
+        /// </summary>
+        public static string ConvertToDateTime(double f_dblSeconds, string f_strMktSegId)
+        {
+           string l_strDate;
+           DateTime objbaseLineDate;
+           double l_dblseconds;
+           string l_strDateConverted;
+           string l_strDateConvertedTrim;
+
+           try
+           {
+               l_strDate = GetBaseLineDate(f_strMktSegId);
+
+               // Day and month are both 01, so parsing gives the same date under either day-first
+               // or month-first culture settings.
+               objbaseLineDate = DateTime.Parse(l_strDate);
+
+               l_dblseconds = Convert.ToDouble(f_dblSeconds);
+               // The month abbreviation comes from the current culture, so non-English locales
+               // give other text.
+               l_strDateConverted = objbaseLineDate.AddSeconds(l_dblseconds).ToString("ddMMMyyyy").ToUpper();
+               l_strDateConvertedTrim = l_strDateConverted.Trim();
+           }
+           catch (Exception)
+           {
+               l_strDateConvertedTrim = "";
+               
+           }
+           return l_strDateConvertedTrim;
+            
+        }
+
+        /// <summary>
+        /// Segments 2 and 34 count from 1970. Every other segment counts from 1980. Throws if the
+        /// id is not an integer, because there is no try here.
+        /// </summary>
+        public static string GetBaseLineDate(string f_strMktSegId)
+        {
+            int i = Convert.ToInt32(f_strMktSegId);
+
+            switch (i)
+            {
+                case 4:
+                case 5:
+                case 8:
+                case 9:
+                    m_strBaseLineDate = "01/01/1980 00:00:00";
+                    break;
+
+                case 2:
+                case 34:
+                    m_strBaseLineDate = "01/01/1970 00:00:00";
+                    break;
+
+                default:
+                    m_strBaseLineDate = "01/01/1980 00:00:00";
+                    break;
+
+            }
+            return m_strBaseLineDate;
+        }
+
+        /// <summary>
+        /// Month part only, e.g. "JAN". Returns "" on any failure.
+        /// </summary>
+        public static string ConvertExpiryToMonth(double f_dblSeconds, string f_strMktSegId)
+        {
+            try
+            {
+                string l_strDate = GetBaseLineDate(f_strMktSegId);
+
+                DateTime baseLineDate = DateTime.Parse(l_strDate);
+
+                double l_dblseconds = Convert.ToDouble(f_dblSeconds);
+                DateTime l_dtexpDate = baseLineDate.AddSeconds(l_dblseconds);
+                string l_strDateConverted = l_dtexpDate.ToString("MMM").ToUpper();
+                return l_strDateConverted;
+            }
+            catch (Exception)
+            {
+                return "";
+            }
+
+        }
+        /// <summary>
+        /// Day and month, e.g. "15MAR". Returns "" on any failure.
+        /// </summary>
+        public static string ConvertExpiryToDayAndMonth(double f_dblSeconds, string f_strMktSegId)
+        {
+            try
+            {
+                string l_strDate = GetBaseLineDate(f_strMktSegId);
+
+                DateTime baseLineDate = DateTime.Parse(l_strDate);
+
+                double l_dblseconds = Convert.ToDouble(f_dblSeconds);
+                DateTime l_dtexpDate = baseLineDate.AddSeconds(l_dblseconds);
+                string l_strDateConverted = l_dtexpDate.ToString("ddMMM").ToUpper();
+                return l_strDateConverted;
+            }
+            catch (Exception)
+            {
+                return "";
+            }
+
+        }
+       
+        /// <summary>
+        /// Takes two snapshots of the EXCEL processes and returns the id of one that shows up only
+        /// in the second. Returns 0 when none appears in that short gap.
+        /// </summary>
+        public static uint InitializeExcelApplication()
+        {
+
+            lock (m_objExcelSynchLock)
+            {
+                uint l_dwpid = 0;
+                ArrayList l_arrList = new ArrayList();
+                System.Diagnostics.Process[] l_pProcesses = System.Diagnostics.Process.GetProcessesByName("EXCEL");
+                foreach (System.Diagnostics.Process p in l_pProcesses)
+                {
+                    l_arrList.Add(p.Id);
+                }
+
+                l_pProcesses = System.Diagnostics.Process.GetProcessesByName("EXCEL");
+                foreach (System.Diagnostics.Process p in l_pProcesses)
+                {
+
+                    if (!l_arrList.Contains(p.Id))
+                    {
+                        l_dwpid = (uint)p.Id;
+                        break;
+                    }
+                }
+
+                return l_dwpid;
+            }
+        }
+
+        /// <summary>
+        /// Sets f_nActive to 1 while the current date is on or before the expiry date, and to 0
+        /// after it. Only calendar dates are compared, so a contract expiring today is still
+        /// active. Always returns 0.
+        /// </summary>
+        public static Int16 CheckForExpiry(Int32 f_nSegmentId, Int32 f_nExpiryTimeStamp, ref Int16 f_nActive)
+        {
+            DateTime baseLineDate = new DateTime();
+            switch (f_nSegmentId)
+            {
+               case 2:
+               case 34:
+                   baseLineDate = new DateTime(1970, 1, 1);
+                   break;
+
+               case 9:
+                   baseLineDate = new DateTime(1980, 1, 1);
+                   break;
+
+               case 60:
+                   baseLineDate = new DateTime(1980, 1, 1);
+                   break;
+
+                default:
+                    baseLineDate = new DateTime(1980, 1, 1);
+                    break;
+            }
+
+            DateTime l_dtexpDate =new DateTime(1980, 1, 1);
+            // The expiry is counted from the segment's baseline, 1970 for segments 2 and 34. The
+            // server time below is always counted from 1980, whatever the segment.
+            baseLineDate = baseLineDate.AddSeconds((double)f_nExpiryTimeStamp);
+            l_dtexpDate = l_dtexpDate.AddSeconds(CCommonConstants.TICKERPLANT_ACTUAL_SERVER_TIME_STAMP);
+            // The result is discarded, so this line has no effect on the outcome.
+            Convert.ToDateTime(l_dtexpDate);
+            Int32 l_nresult = l_dtexpDate.Date.CompareTo(baseLineDate.Date);
+
+            if (l_nresult < 0 || l_nresult == 0)
+            {
+                f_nActive = 1;
+            }
+            else
+            {
+                f_nActive = 0;
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// The f_nCurrentTimeStamp argument is overwritten with the server timestamp, so the value
+        /// the caller passes is ignored.
+        /// </summary>
+        public static Int16 CheckForExpiry(Int32 f_nSegmentId, Int32 f_nCurrentTimeStamp, Int32 f_nExpiryTimeStamp, Int32 f_nFirstDeliveryDate, ref Int16 f_nActive)
+        {
+            f_nCurrentTimeStamp = CCommonConstants.TICKERPLANT_ACTUAL_SERVER_TIME_STAMP;
+            DateTime baseLineDate = new DateTime();
+            DateTime baseLineDate1 = new DateTime(1980, 1, 1);
+
+            switch (f_nSegmentId)
+            {
+                case 2:
+                    baseLineDate = new DateTime(1970, 1, 1);
+                    break;
+
+                case 34:
+                    baseLineDate = new DateTime(1970, 1, 1);
+                    // Segments 34, 9 and 60 drop the first delivery date, which leaves only the
+                    // expiry test.
+                    f_nFirstDeliveryDate = 0;
+                    break;
+
+                case 9:
+                    baseLineDate = new DateTime(1980, 1, 1);
+                    f_nFirstDeliveryDate = 0;
+                    break;
+
+                case 60:
+                    baseLineDate = new DateTime(1980, 1, 1);
+                    f_nFirstDeliveryDate = 0;
+                    break;
+
+                default:
+                    baseLineDate = new DateTime(1980, 1, 1);
+                    break;
+            }
+
+
+                DateTime l_dtexpDate = new DateTime(1980, 1, 1);
+                baseLineDate = baseLineDate.AddSeconds((double)f_nExpiryTimeStamp);
+                // The first delivery date is always counted from 1980, even for segment 2.
+                baseLineDate1 = baseLineDate1.AddSeconds((double)f_nFirstDeliveryDate);
+                l_dtexpDate = l_dtexpDate.AddSeconds((double)f_nCurrentTimeStamp);
+                Convert.ToDateTime(l_dtexpDate);
+                System.DateTime l_DateTime1 = l_dtexpDate.Date;
+                Int32 l_nresult = l_DateTime1.CompareTo(baseLineDate.Date);
+                Int32 l_nresult1 = l_dtexpDate.Date.CompareTo(baseLineDate1.Date);
+            
+            if (f_nFirstDeliveryDate <= 0)
+            {
+                if (l_nresult < 0 || l_nresult == 0)
+                {
+                    f_nActive = 1;
+                }
+                else
+                {
+                    f_nActive = 0;
+                }
+            }
+            else
+            {
+                // With a delivery date, the contract is active only if today is on or before
+                // expiry and also strictly before the first delivery date.
+                if (!(l_nresult > 0 || l_nresult1 >= 0))
+                {
+                    f_nActive = 1;
+                }
+                else
+                {
+                    f_nActive = 0;
+                }
+            }
+
+            return 0;
+        }
+
+        /// <summary>
+        /// Same rule as the two-argument overload. The current-timestamp argument is replaced by
+        /// the server timestamp.
+        /// </summary>
+        public static Int16 CheckForExpiry(Int32 f_nSegmentId, Int32 f_nCurrentTimeStamp, 
+                                            Int32 f_nExpiryTimeStamp, ref Int16 f_nActive)
+        {
+            f_nCurrentTimeStamp = CCommonConstants.TICKERPLANT_ACTUAL_SERVER_TIME_STAMP;
+            DateTime baseLineDate = new DateTime();
+            switch (f_nSegmentId)
+            {
+
+                case 2:
+                case 34:
+                    baseLineDate = new DateTime(1970, 1, 1);
+                    break;
+
+                case 9:
+                    baseLineDate = new DateTime(1980, 1, 1);
+                    break;
+
+                case 60:
+                    baseLineDate = new DateTime(1980, 1, 1);
+                    break;
+
+                default:
+                    baseLineDate = new DateTime(1980, 1, 1);
+                    break;
+            }
+
+            DateTime l_dtexpDate = new DateTime(1980, 1, 1);
+            baseLineDate = baseLineDate.AddSeconds((double)f_nExpiryTimeStamp);
+            l_dtexpDate = l_dtexpDate.AddSeconds((double)f_nCurrentTimeStamp);
+            Convert.ToDateTime(l_dtexpDate);
+            Int32 l_nresult = l_dtexpDate.Date.CompareTo(baseLineDate.Date);
+
+            if (l_nresult < 0 || l_nresult == 0)
+            {
+                f_nActive = 1;
+            }
+            else
+            {
+                f_nActive = 0;
+            }
+
+            return 0;
+        }
+
+        /// <summary>
+        /// Returns 1 when the segment and instrument pair is in the privilege table, 0 when it is
+        /// absent, and -1 only if key creation fails.
+        /// </summary>
+        public static Int16 IsUserPrivilegesAllowed(Int32 f_nSegmentId, Int32 f_nInstrumentType)
+        {
+            string l_strKey = "";
+
+            if(-1 == CreateKey(f_nSegmentId,f_nInstrumentType,ref l_strKey))
+            {
+                return FAILURE1;
+            }
+            if (m_objCDataRecieved.Privilege.ContainsKey(l_strKey))
+            {
+                return 1;
+            }
+            return 0;
+        }
+        public static Int16 CreateKey(Int32 f_nSegmentId,Int32 f_nInstrumentType, ref string f_strKey)
+        {
+            // Key format is "segment|instrument", e.g. 4 and 2 give "4|2".
+            f_strKey = f_nSegmentId.ToString() + '|' + f_nInstrumentType.ToString();
+            return 0;
+        }
+
+        public static CCommonTwoDSortedList m_objSymbolDescrAllForex = new CCommonTwoDSortedList();
+
+        private static string EscapeSqlText(string f_strValue)
+        {
+            if (f_strValue == null)
+                return f_strValue;
+            return f_strValue.Replace("'", "''");
+        }
+
+        /// <summary>
+        /// Parses and prints with the invariant culture, so a strike such as 1500.5 keeps a '.' in
+        /// the query under any locale. Non-numeric text throws.
+        /// </summary>
+        private static string ToSqlNumber(string f_strValue)
+        {
+            return Convert.ToDouble(f_strValue, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// Adds to f_ArrSortedList the expiry dates on or after f_nMsgTime that match the '|' key.
+        /// Key fields used: [0] segment, [2] ft code, [3] instrument name or underlying, [5]
+        /// strike, [6] option type. If no rows come back, the caller's list is set to null. Any
+        /// exception is swallowed, so the list may end up only partly filled.
+        /// </summary>
+        public static void GetExpiryDates(string fileName, string f_strKey, Int32 f_nMsgTime,Int32 f_nFtCode,string f_strSymbol, ref System.Collections.ArrayList f_ArrSortedList)
+        {
+            string l_strQuery="";
+
+            try
+            {
+                // This split runs before the empty check and throws on a null key. The catch below
+                // absorbs that.
+                string[] separator1 = f_strKey.Split(new Char[] { '|' });
+
+                if (!String.IsNullOrEmpty(f_strKey))
+                {
+                    separator1 = f_strKey.Split(new Char[] { '|' });
+                }
+                else
+                {
+                    return;
+                }
+
+                DataTable l_objExpDatesAll = new DataTable();
+
+                switch (Convert.ToInt32(separator1[0]))
+                {
+                    //BOM
+                    case 34:
+
+                        l_strQuery = "select * from " + fileName + " where nExpDate  >= " + f_nMsgTime + " and nftcode = " + Convert.ToInt32(separator1[2]) + " and sInstCode = '" + EscapeSqlText(f_strSymbol) + "' order by nExpDate asc ";
+                        
+                        break;
+                    //nseFNO
+                    case 4:
+                                                l_strQuery = "select nExpryDate as nExpDate from " + fileName + " where nExpryDate  >= " + f_nMsgTime + " and nftcode = " + Convert.ToInt32(separator1[2]) + " and sInstName ='" + EscapeSqlText(separator1[3]) + "' and sOptType ='" + EscapeSqlText(separator1[6]) + "' and nStrkPrice =" + ToSqlNumber(separator1[5]) + " and ssymbol  = '" + EscapeSqlText(f_strSymbol) + "' order by nExpryDate asc";
+
+                        break;
+                    //BSEFNO
+                    case 2:
+                        // Segments 2 and 9 use a strict '>' and also return a delivery date, which
+                        // the expiry check below needs.
+                        l_strQuery = "select nOrgExDt as nExpDate,ndelvstdt as nDeliveryDate  from " + fileName + " where nOrgExDt  > " + f_nMsgTime + " and nftcode = " + Convert.ToInt32(separator1[2]) + " and nIdntUnder = " + Convert.ToInt32(separator1[3]) + "order by nOrgExDt asc";
+
+                        break;
+
+                    case 9:
+                        l_strQuery = "select nExpryDate as nExpDate,nNoDelSDat as nDeliveryDate  from " + fileName + " where nExpryDate  > " + f_nMsgTime + " and nftcode = " + Convert.ToInt32(separator1[2]) + " and ssymbol  = '" + EscapeSqlText(f_strSymbol) + "'order by nExpryDate asc";
+                        break;
+
+                    case 10:
+                        l_strQuery = "select nexpdate as nExpDate from " + fileName + " where nexpdate  >= " + f_nMsgTime + " and nftcode = " + Convert.ToInt32(separator1[2]) + " and ninsttype =" + Convert.ToInt32(separator1[3]) + " and sOptType ='" + EscapeSqlText(separator1[6]) + "' and nStkPrice =" + ToSqlNumber(separator1[5]) + " and ssymbol  = '" + EscapeSqlText(f_strSymbol) + "' order by nexpdate asc";
+                        break;
+
+                    case 35:
+                        l_strQuery = "select nExpDate as nExpDate from " + fileName + " where nExpDate  >= " + f_nMsgTime + " and nftcode = " + Convert.ToInt32(separator1[2]) + " and sInstName ='" + EscapeSqlText(separator1[3]) + "' and sOptType ='" + EscapeSqlText(separator1[6]) + "' and nStkPrice =" + ToSqlNumber(separator1[5]) + " and ssymbol  = '" + EscapeSqlText(f_strSymbol) + "' order by nExpDate asc";
+                        break;
+
+                    // Unknown segments leave the query empty, which the data layer then receives
+                    // unchanged.
+                    default:
+                        break;
+                }
+
+                l_objExpDatesAll = (System.Data.DataTable)CDataLayer.DataLayer.ExecuteQueryWithAdapter(l_strQuery);
+
+                if (l_objExpDatesAll != null && l_objExpDatesAll.Rows.Count > 0)
+                {
+                    foreach (DataRow rdr in l_objExpDatesAll.Rows)
+                    {
+                        if (rdr[0] != null)
+                        {
+                           
+                             if (Convert.ToInt32(separator1[0]) == 2 ||
+                                Convert.ToInt32(separator1[0]) == 9)
+                            {
+                                // DataTable column lookup ignores case, so "nexpdate" finds the
+                                // nExpDate alias.
+                                Int32 l_nMaturityDate = Convert.ToInt32(rdr["nexpdate"]);
+                                Int32 l_nFirstDelDate = Convert.ToInt32(rdr["nDeliveryDate"]);
+
+                                Int16 l_nActive=1;
+                                // For segment 9 the delivery date is ignored inside
+                                // CheckForExpiry, so only the expiry decides.
+                                CheckForExpiry(Convert.ToInt32(separator1[0]), CCommonConstants.TICKERPLANT_ACTUAL_SERVER_TIME_STAMP, l_nMaturityDate, l_nFirstDelDate, ref l_nActive);
+                               
+                                if (l_nActive == 1)
+                                {
+                                    f_ArrSortedList.Add(Convert.ToInt32(rdr["nExpDate"]));
+                                }
+                            }
+                            else
+                            {
+                                f_ArrSortedList.Add(Convert.ToInt32(rdr["nExpDate"]));
+                            }
+                        }
+                    }
+                }
+                else
+                {
+                    f_ArrSortedList = null;
+                }
+                return;
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        /// <summary>
+        /// Tries an exclusive read-write open. Any IOException, including a missing file, reports
+        /// the file as locked. Other errors, such as access denied, propagate to the caller.
+        /// </summary>
+        public static bool isFileLocked(FileInfo file)
+        {
+            FileStream stream = null;
+            try
+            {
+                stream = file.Open(FileMode.Open, FileAccess.ReadWrite, FileShare.None);
+            }
+            catch (IOException)
+            {
+                //the file is unavailable because it is:
+                //still being written to
+                //or being processed by another thread
+                //or does not exist (has already been processed)
+                return true;
+            }
+            finally
+            {
+                if (stream != null)
+                    stream.Close();
+            }
+
+            //file is not locked
+            return false;
+        }
+    }
+}

@@ -1,0 +1,340 @@
+using System;
+
+namespace NorbeRa
+{
+	/// <summary>
+	/// Description of CErrorLog.
+	/// </summary>
+	public class CErrorLog
+	{
+
+		/// <summary>
+		/// One shared lock object for all threads, so WriteLog and WriteSuccessLog never write to a
+		/// file at the same time.
+		/// </summary>
+		private static object m_objThreadFlag = 0;
+
+        private string m_strErrorLogPath;
+
+		private string ErrorLogPath
+		{
+			get{return m_strErrorLogPath;}
+			set{m_strErrorLogPath = value;}
+		}
+
+		public CErrorLog()
+		{
+            try
+            {
+                try
+                {
+                    // The folder is chosen by whether a "Program Files (x86)" directory exists.
+                    // When directory creation is refused, the other of the two paths is tried
+                    // before giving up.
+                    if (System.IO.Directory.Exists("C:\\Program Files (x86)"))
+                    {
+						ErrorLogPath = @"C:\Program Files (x86)\TickerPlant\MarketViewTerminal\BriroDor_Log\Excel_ErrorLog";
+                    }
+                    else
+                    {
+						ErrorLogPath = @"C:\Program Files\LorvaDex\MarketViewTerminal\BriroDor_Log\Excel_ErrorLog";
+                    }
+                }
+                catch (Exception oEx)
+                {
+					ErrorLogPath = @"C:\Program Files\LorvaDex\MarketViewTerminal\BriroDor_Log\Excel_ErrorLog";
+                }
+
+                try
+                {
+                    if (m_strErrorLogPath != null && !System.IO.Directory.Exists(m_strErrorLogPath))
+                    {
+                        System.IO.Directory.CreateDirectory(m_strErrorLogPath);
+                    }
+                }
+                catch (UnauthorizedAccessException uoEx)
+                {
+                    try
+                    {
+						if (m_strErrorLogPath == @"C:\Program Files (x86)\TickerPlant\MarketViewTerminal\BriroDor_Log\Excel_ErrorLog")
+                        {
+							m_strErrorLogPath = @"C:\Program Files\LorvaDex\MarketViewTerminal\BriroDor_Log\Excel_ErrorLog";
+                        }
+                        else
+                        {
+							m_strErrorLogPath = @"C:\Program Files (x86)\TickerPlant\MarketViewTerminal\BriroDor_Log\Excel_ErrorLog";
+                        }
+                        if (!System.IO.Directory.Exists(m_strErrorLogPath))
+                        {
+                            System.IO.Directory.CreateDirectory(m_strErrorLogPath);
+                        }
+                    }
+                    catch (Exception oInnerEx)
+                    {
+                    }
+                }
+                catch (Exception oEx)
+                {
+                }
+
+                // Ensures the path ends with a backslash so file names can be added to it by plain
+                // concatenation.
+                if (!ErrorLogPath.EndsWith(@"\"))
+                {
+                    ErrorLogPath += @"\";
+                }
+            }
+            catch (Exception oEx)
+            {
+				// This fallback has no trailing backslash, but WriteLog then finds no such
+				// directory and writes nothing.
+				ErrorLogPath = @"C:\Program Files\LorvaDex\MarketViewTerminal\BriroDor_Log\Excel_ErrorLog";
+            }
+
+		}
+
+
+
+		///************** WriteLog *********************
+		/// Logs a given data with datetime 
+		/// The log is written in a new row or same row 
+		/// based on the TAG passed TAG_NEW_ROW OR TAG_SAME_ROW
+		///********************************************
+		public static void WriteLog(string f_strFileName,string f_strMethodName,string f_strError,short f_nLogFlag)
+		{
+			try
+			{
+				lock(m_objThreadFlag)
+				{
+					string strLogFlag = "";
+					// Each call builds a new instance, so the folder checks and creation in the
+					// constructor run again on every log write.
+					CErrorLog objLogInstance = new CErrorLog();
+					System.DateTime objDateTime = System.DateTime.Now ;
+					string strDateWOTime = objDateTime.ToString("dd-MM-yy");
+					string strDateWithTime = objDateTime.ToString("dd-MM-yy h:mm:ss:ff tt");
+					switch(f_nLogFlag)
+					{
+						case 1: strLogFlag = strDateWOTime + '-' +"AppErrorLog.log";
+							break;
+						case 5: strLogFlag = strDateWOTime + '-' +"BSEErrorLog.log";
+							break;
+						case 2: strLogFlag = strDateWOTime + '-' +"CommonErrorLog.log";
+							break;
+						case 4: strLogFlag = strDateWOTime + '-' +"GlobalErrorLog.log";
+							break;
+						case 3: strLogFlag = strDateWOTime + '-' +"UIErrorLog.log";
+							break;
+						case 6: strLogFlag = strDateWOTime + '-' +"MCXErrorLog.log";
+							break;
+						case 7: strLogFlag = strDateWOTime + '-' +"NCDEXErrorLog.log";
+							break;
+						case 8: strLogFlag = strDateWOTime + '-' +"COMEXErrorLog.log";
+							break;
+						case 9: strLogFlag = strDateWOTime + '-' +"NYMEXErrorLog.log";
+							break;
+						case 10: strLogFlag = strDateWOTime + '-' +"NSEErrorLog.log";
+							break;
+						case 11: strLogFlag = strDateWOTime + '-' +"PRECIOUSMETAL.Log";
+							break;
+						case 12: strLogFlag = strDateWOTime + '-' +"IntlForexErrorLog.log";
+							break;
+						case 14: strLogFlag = strDateWOTime + '-' +"TPContributorsErrorLog.log";
+							break;
+						case 13: strLogFlag = strDateWOTime + '-' +"LMEErrorLog.log";
+							break;
+						case 16: strLogFlag = strDateWOTime + '-' +"NCXErrorLog.log";
+							break;
+						case 17: strLogFlag = strDateWOTime + '-' +"MCXSEErrorLog.log";
+							break;
+						case 19: strLogFlag = strDateWOTime + '-' +"MONEYMARKETErrorLog.log";
+							break;
+						case 20: strLogFlag = strDateWOTime + '-' +"AGRIWATCHErrorLog.log";
+							break;
+						case 21: strLogFlag = strDateWOTime + '-' +"DJNEWSErrorLog.log";
+							break;
+						case 22: strLogFlag = strDateWOTime + '-' +"TICKERWIRENEWSErrorLog.log";
+							break;
+						case 23: strLogFlag = strDateWOTime + '-' +"MUTUALFUNDErrorLog.log";
+							break;
+						case 18: strLogFlag = strDateWOTime + '-' +"CCILErrorLog.log";
+							break;
+						case 24: strLogFlag = strDateWOTime + '-' +"TullettErrorLog.log";
+							break;
+						case 25: strLogFlag = strDateWOTime + '-' +"FIMMDAErrorLog.log";
+							break;
+						case 15: strLogFlag = strDateWOTime + '-' +"DownloadMastersApp.log";
+							break;
+						case 26: strLogFlag = strDateWOTime + '-' +"GLOBALINDICESErrorLog.log";
+							break;
+						case 27: strLogFlag = strDateWOTime + '-' +"TPCONTENTSErrorLog.log";
+							break;
+						case 28: strLogFlag = strDateWOTime + '-' +"INSURANCEErrorLog.log";
+							break;
+						case 29: strLogFlag = strDateWOTime + '-' +"SGXErrorLog.log";
+							break;
+						case 30: strLogFlag = strDateWOTime + '-' +"GENERALFEEDErrorLog.log";
+							break;
+						case 31: strLogFlag = strDateWOTime + '-' +"ICEErrorLog.log";
+							break;
+						case 32: strLogFlag = strDateWOTime + '-' +"NMCEErrorLog.log";
+							break;
+						case 33: strLogFlag = strDateWOTime + '-' +"CBOTErrorLog.log";
+							break;
+						case 34: strLogFlag = strDateWOTime + '-' +"CMEErrorLog.log";
+							break;
+						case 35: strLogFlag = strDateWOTime + '-' +"BURSA_MALAYSIAErrorLog.log";
+							break;
+						case 36: strLogFlag = strDateWOTime + '-' +"FeedPlugInInterface.log";
+							break;
+                        case 37: strLogFlag = strDateWOTime + '-' + "LIFFEErrorLog.log";
+                            break;
+                        case 38: strLogFlag = strDateWOTime + '-' + "SMXErrorLog.log";
+                            break;
+					    case 39: strLogFlag = strDateWOTime + '-' + "DGCXErrorLog.log";
+						    break;
+					    case 40: strLogFlag = strDateWOTime + '-' + "GBOTErrorLog.log";
+						    break;
+					    case 41: strLogFlag = strDateWOTime + '-' + "BFXErrorLog.log";
+						    break;
+                        case 42: strLogFlag = strDateWOTime + '-' + "USEErrorLog.log";
+                            break;
+                        case 43: strLogFlag = strDateWOTime + '-' + "ECONINDWorldErrorLog.log";
+                            break;
+                        case 44: strLogFlag = strDateWOTime + '-' + "DCEErrorLog.log";
+                            break;
+                        case 45: strLogFlag = strDateWOTime + '-' + "TickerSpreadErrorLog.log";
+                            break;
+                        case 46: strLogFlag = strDateWOTime + '-' + "CSEErrorLog.log";
+                            break;
+                        case 47: strLogFlag = strDateWOTime + '-' + "StrategyErrorLog.log";
+                            break;
+                        case 48: strLogFlag = strDateWOTime + '-' + "ACEErrorLog.log";
+                            break;
+                        case 49: strLogFlag = strDateWOTime + '-' + "NSELErrorLog.log";
+                            break;
+					
+					}
+
+					// Picks the first file for today that is still under the size limit, which may
+					// be a numbered copy.
+					strLogFlag = GetFileName(strLogFlag);
+					if (!string.IsNullOrEmpty(objLogInstance.m_strErrorLogPath) && System.IO.Directory.Exists(objLogInstance.m_strErrorLogPath))
+					{
+                        System.IO.StreamWriter sw;
+						if(!System.IO.File.Exists(objLogInstance.m_strErrorLogPath+strLogFlag))
+						{
+                            sw = System.IO.File.CreateText(objLogInstance.ErrorLogPath+strLogFlag);
+						}
+						else
+						{
+                            sw = System.IO.File.AppendText(objLogInstance.ErrorLogPath+strLogFlag);
+						}
+
+						sw.WriteLine(strDateWithTime +" --> File : "+f_strFileName + ",  Method : "+f_strMethodName + ",  Error : "+f_strError);
+						sw.Close();
+					}
+				}
+			}
+			catch(Exception)
+			{
+			}
+		}
+
+		/// <summary>
+		/// Only flags 1 and 15 map to a file here.
+		/// </summary>
+		public static void WriteSuccessLog(string f_strFileName,string f_strMethodName,string f_strMessage,short f_nLogFlag)
+		{
+			try
+			{
+				lock(m_objThreadFlag)
+				{
+					string strLogFlag = "";
+					CErrorLog objLogInstance = new CErrorLog();
+					System.DateTime objDateTime = System.DateTime.Now ;
+					string strDateWOTime = objDateTime.ToString("dd-MM-yy");
+					string strDateWithTime = objDateTime.ToString("dd-MM-yy h:mm:ss:ff tt");
+					switch(f_nLogFlag)
+					{
+						case 1: strLogFlag = strDateWOTime + '-' +"AppInitializeLog.log";
+							break;
+						case 15:strLogFlag = strDateWOTime + '-' +"DownloadMastersApp.log";
+							break;
+					}
+					strLogFlag = GetFileName(strLogFlag);
+					if (!string.IsNullOrEmpty(objLogInstance.m_strErrorLogPath) && System.IO.Directory.Exists(objLogInstance.ErrorLogPath))
+					{
+						System.IO.StreamWriter sw;
+
+						if(!System.IO.File.Exists(objLogInstance.ErrorLogPath+strLogFlag))
+						{
+							sw = System.IO.File.CreateText(objLogInstance.ErrorLogPath+strLogFlag);
+						}
+						else
+						{
+							sw = System.IO.File.AppendText(objLogInstance.ErrorLogPath+strLogFlag);
+						}
+
+						sw.WriteLine(strDateWithTime +" --> "+f_strMessage);
+						sw.Close();
+					}
+				}		
+			}
+			catch(Exception )
+			{
+			}
+		}
+
+		/// <summary>
+		/// Rolls over by size. For "05-03-24-AppErrorLog.log" of 100000 bytes or more it tries
+		/// "05-03-24-AppErrorLog1.log", then 2 and so on, until it finds a file that is missing or
+		/// still smaller.
+		/// </summary>
+		public static string GetFileName(string f_strInputFile)
+		{
+			CErrorLog objLogInstance = new CErrorLog();
+			bool bFlag = false;
+
+			int counter = 0;
+			string strExtension = ".log";
+			// Removes every ".log" from the name, not only the ending. A name ending ".Log", as
+			// the PRECIOUSMETAL one does, is not matched, so its counter is added after the
+			// extension.
+			string strWithoutExtension = f_strInputFile.Replace(strExtension,"");
+			string strFileName = f_strInputFile;
+            try
+            {
+                do
+                {
+                    string strFileFullPath = objLogInstance.ErrorLogPath + strFileName;
+                    if (System.IO.File.Exists(strFileFullPath))
+                    {
+                        System.IO.FileInfo f = new System.IO.FileInfo(strFileFullPath);
+                        // The cast to int is fine below 2 GB, and rollover happens long before
+                        // files reach that size.
+                        int fSize = (int)f.Length;
+                        if (fSize >= 100000)//100kb size is restricted
+                        {
+                            counter++;
+                            strFileName = strWithoutExtension + counter + strExtension;
+                        }
+                        else
+                        {
+                            bFlag = true;
+                        }
+                    }
+                    else
+                    {
+                        bFlag = true;
+                    }
+                } while (!bFlag);
+            }
+            catch (Exception)
+            {
+            }
+			return strFileName;
+            
+		}
+	}
+}

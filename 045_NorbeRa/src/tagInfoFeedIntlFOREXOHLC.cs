@@ -1,0 +1,15 @@
+using System;
+
+namespace NorbeRa
+{
+	/// <summary>
+	/// Four Int32 rates, 16 bytes. It is embedded inline at the end of the Intl FOREX touchline.
+	/// </summary>
+	public struct tagInfoFeedIntlFOREXOHLC
+	{
+		public System.Int32 OpenRate;
+		public System.Int32 HighRate;
+		public System.Int32 LowRate;
+		public System.Int32 CloseRate;
+	}
+}

@@ -1,0 +1,217 @@
+using System;
+using System.Text;
+using System.Net;
+using System.Runtime.InteropServices;
+using System.Data;
+
+using LorvaDex_Common;
+using LorvaDex_NSE;
+using LorvaDex_CCIL;
+using LorvaDex_NCX;
+using LorvaDex_UI;
+using LorvaDex_Global;
+using LorvaDex_ICEX;
+using LorvaDex_MCX;
+using LorvaDex_NCDEX;
+using LorvaDex_BSE;
+using LorvaDex_COMEX;
+using LorvaDex_NYMEX;
+using LorvaDex_BSEINX;
+using LorvaDex_NSECOM;
+using LorvaDex_BSECOM;
+using LorvaDex_PreciousMetal;
+using LorvaDex_INTL_FOREX;
+using LorvaDex_LME;
+using LorvaDex_TPContributors;
+using LorvaDex_MCX_SX;
+using LorvaDex_DowJonesNews;
+using LorvaDex_NorviNor;
+using LorvaDex_TPContentsNews;
+using LorvaDex_MoneyMarket;
+using LorvaDex_MutualFund;
+using LorvaDex_AgriWatch;
+using LorvaDex_Tullett;
+using LorvaDex_FIMMDA;
+using LorvaDex_FBIL;
+using LorvaDex_GlobalIndices;
+using LorvaDex_Insurance;
+using LorvaDex_SGX;
+using LorvaDex_DGCX;
+using LorvaDex_GeneralFeed;
+using LorvaDex_ICE;
+using LorvaDex_NMCE;
+using LorvaDex_CMOTSNews;
+using LorvaDex_CBOT;
+using LorvaDex_CME;
+using LorvaDex_BURSAMALAYSIA;
+using LorvaDex_LIFFE;
+using LorvaDex_SMX;
+using LorvaDex_GBOT;
+using LorvaDex_BFX;
+using LorvaDex_USE;
+using LorvaDex_ECOIND;
+using LorvaDex_DCE;
+using Lorvadex_SpreadSymbol;
+using LorvaDex_CSE;
+using LorvaDex_ACE;
+using LorvaDex_NSEL;
+using TorveZo;
+using TordaVia;
+using VelviNor;
+using NorviNor;
+using SelveLor;
+using DalvaRix;
+
+namespace BriroDor
+{
+    internal partial class CNetworkToHostConversion
+    {
+        /// <summary>
+        /// Reverses all eight bytes every time, whatever the host's byte order. The result is in
+        /// host order only when the host is little-endian. For example, wire bytes 40 59 00 00 00
+        /// 00 00 00 are read as the double 100.0.
+        /// </summary>
+        public double NetworkToHostDouble(double fnInput)
+        {
+            double fnOutput;
+            Byte[] byInBytes = new Byte[8];
+            Byte[] bOutBytes = new Byte[8];
+
+            byInBytes = BitConverter.GetBytes(fnInput);
+            bOutBytes[0] = byInBytes[7];
+            bOutBytes[1] = byInBytes[6];
+            bOutBytes[2] = byInBytes[5];
+            bOutBytes[3] = byInBytes[4];
+            bOutBytes[4] = byInBytes[3];
+            bOutBytes[5] = byInBytes[2];
+            bOutBytes[6] = byInBytes[1];
+            bOutBytes[7] = byInBytes[0];
+            fnOutput = BitConverter.ToDouble(bOutBytes, 0);
+            return fnOutput;
+        }
+
+
+        /// <summary>
+        /// Converts the common header in place. It must run exactly once per received header, and
+        /// it always returns 0.
+        /// </summary>
+        public short ConvertNetworkToHostMsg(ref tagInfoFeedMsgHeader f_stInfoFeedMsgHeader)
+        {
+            f_stInfoFeedMsgHeader.InstrumentType = IPAddress.NetworkToHostOrder(f_stInfoFeedMsgHeader.InstrumentType);
+            f_stInfoFeedMsgHeader.MsgCategory = IPAddress.NetworkToHostOrder(f_stInfoFeedMsgHeader.MsgCategory);
+            f_stInfoFeedMsgHeader.MsgCode = IPAddress.NetworkToHostOrder(f_stInfoFeedMsgHeader.MsgCode);
+            f_stInfoFeedMsgHeader.MsgLength = IPAddress.NetworkToHostOrder(f_stInfoFeedMsgHeader.MsgLength);
+            f_stInfoFeedMsgHeader.MsgTimeStamp = IPAddress.NetworkToHostOrder(f_stInfoFeedMsgHeader.MsgTimeStamp);
+            // The time-zone offset is added only after the byte swap, because adding it to the
+            // still-swapped value would scramble the timestamp. This also means the header
+            // conversion is not idempotent. Running it twice on one header swaps the fields back
+            // and adds the offset a second time.
+            f_stInfoFeedMsgHeader.MsgTimeStamp = f_stInfoFeedMsgHeader.MsgTimeStamp + CCommonConstants.LORVADEX_TIME_ZONE_OFFSET;
+            f_stInfoFeedMsgHeader.SegmentId = IPAddress.NetworkToHostOrder(f_stInfoFeedMsgHeader.SegmentId);
+            return 0;
+        }
+
+        /// <summary>
+        /// Unpacks a logon response from raw bytes and swaps its header, ErrorCode and
+        /// ServerPortNo. Any other fields stay in wire order. It always returns 0.
+        /// </summary>
+        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref tagLBSUserLogonResponse f_stLBSUserLogonResponse)
+        {
+            int nStructSize = Marshal.SizeOf(new tagLBSUserLogonResponse());
+            IntPtr ptr = Marshal.AllocCoTaskMem(nStructSize);
+            // Copies at most the struct's marshalled size, so a longer message cannot overrun the
+            // unmanaged block. Marshal.Copy throws if f_nMessageLen is larger than f_btMessage.
+            System.Runtime.InteropServices.Marshal.Copy(f_btMessage, 0, ptr, Math.Min(f_nMessageLen, nStructSize));
+            object obj = Activator.CreateInstance(f_stLBSUserLogonResponse.GetType());
+            obj = Marshal.PtrToStructure(ptr, f_stLBSUserLogonResponse.GetType());
+            f_stLBSUserLogonResponse = (tagLBSUserLogonResponse)obj;
+            // The block can be freed here because PtrToStructure has already copied its contents
+            // into the managed struct.
+            Marshal.FreeCoTaskMem(ptr);
+
+
+            // The embedded header is converted through the header overload, which also applies the
+            // time-zone offset to its timestamp.
+            ConvertNetworkToHostMsg(ref f_stLBSUserLogonResponse.InfoFeedMsgHeader);
+            f_stLBSUserLogonResponse.ErrorCode = IPAddress.NetworkToHostOrder(f_stLBSUserLogonResponse.ErrorCode);
+            f_stLBSUserLogonResponse.ServerPortNo = IPAddress.NetworkToHostOrder(f_stLBSUserLogonResponse.ServerPortNo);
+
+            return 0;
+        }
+
+        /// <summary>
+        /// Unpacks an admin message. Only its header is converted, so every other field keeps the
+        /// byte order it had on the wire.
+        /// </summary>
+        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref tagAdminClientMessage f_stAdminClientMessage)
+        {
+            int nStructSize = Marshal.SizeOf(new tagAdminClientMessage());
+            IntPtr ptr = Marshal.AllocCoTaskMem(nStructSize);
+            System.Runtime.InteropServices.Marshal.Copy(f_btMessage, 0, ptr, Math.Min(f_nMessageLen, nStructSize));
+            object obj = Activator.CreateInstance(f_stAdminClientMessage.GetType());
+            obj = Marshal.PtrToStructure(ptr, f_stAdminClientMessage.GetType());
+            f_stAdminClientMessage = (tagAdminClientMessage)obj;
+            Marshal.FreeCoTaskMem(ptr);
+
+
+            ConvertNetworkToHostMsg(ref f_stAdminClientMessage.InfoFeedMsgHeader);
+            return 0;
+        }
+
+        /// <summary>
+        /// Unpacks an equity market-picture message and swaps each numeric field it names. Every
+        /// field must be converted exactly once, because a second swap would restore wire order.
+        /// </summary>
+        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref tagInfoFeedBSEEQMarketPictureInfo f_stInfoFeedBSEEQMarketPictureInfo)
+        {
+            int nStructSize = Marshal.SizeOf(new tagInfoFeedBSEEQMarketPictureInfo());
+            IntPtr ptr = Marshal.AllocCoTaskMem(nStructSize);
+            System.Runtime.InteropServices.Marshal.Copy(f_btMessage, 0, ptr, Math.Min(f_nMessageLen, nStructSize));
+            object obj = Activator.CreateInstance(f_stInfoFeedBSEEQMarketPictureInfo.GetType());
+            obj = Marshal.PtrToStructure(ptr, f_stInfoFeedBSEEQMarketPictureInfo.GetType());
+            f_stInfoFeedBSEEQMarketPictureInfo = (tagInfoFeedBSEEQMarketPictureInfo)obj;
+            Marshal.FreeCoTaskMem(ptr);
+
+            int nRows = 0;
+
+            ConvertNetworkToHostMsg(ref f_stInfoFeedBSEEQMarketPictureInfo.InfoFeedMsgHeader);
+
+            f_stInfoFeedBSEEQMarketPictureInfo.MarketPictureDetail.FTCode = IPAddress.NetworkToHostOrder(f_stInfoFeedBSEEQMarketPictureInfo.MarketPictureDetail.FTCode);
+            f_stInfoFeedBSEEQMarketPictureInfo.MarketPictureDetail.LastTradeQty = IPAddress.NetworkToHostOrder(f_stInfoFeedBSEEQMarketPictureInfo.MarketPictureDetail.LastTradeQty);
+            f_stInfoFeedBSEEQMarketPictureInfo.MarketPictureDetail.LastTradeRate = IPAddress.NetworkToHostOrder(f_stInfoFeedBSEEQMarketPictureInfo.MarketPictureDetail.LastTradeRate);
+            f_stInfoFeedBSEEQMarketPictureInfo.MarketPictureDetail.LowerCircuitLimit = IPAddress.NetworkToHostOrder(f_stInfoFeedBSEEQMarketPictureInfo.MarketPictureDetail.LowerCircuitLimit);
+            f_stInfoFeedBSEEQMarketPictureInfo.MarketPictureDetail.NoOfTrades = IPAddress.NetworkToHostOrder(f_stInfoFeedBSEEQMarketPictureInfo.MarketPictureDetail.NoOfTrades);
+            f_stInfoFeedBSEEQMarketPictureInfo.MarketPictureDetail.ScripCode = IPAddress.NetworkToHostOrder(f_stInfoFeedBSEEQMarketPictureInfo.MarketPictureDetail.ScripCode);
+            f_stInfoFeedBSEEQMarketPictureInfo.MarketPictureDetail.TotalBuyQty = IPAddress.NetworkToHostOrder(f_stInfoFeedBSEEQMarketPictureInfo.MarketPictureDetail.TotalBuyQty);
+            f_stInfoFeedBSEEQMarketPictureInfo.MarketPictureDetail.TotalSellQty = IPAddress.NetworkToHostOrder(f_stInfoFeedBSEEQMarketPictureInfo.MarketPictureDetail.TotalSellQty);
+            f_stInfoFeedBSEEQMarketPictureInfo.MarketPictureDetail.TradedValue = IPAddress.NetworkToHostOrder(f_stInfoFeedBSEEQMarketPictureInfo.MarketPictureDetail.TradedValue);
+            f_stInfoFeedBSEEQMarketPictureInfo.MarketPictureDetail.TradedVolume = IPAddress.NetworkToHostOrder(f_stInfoFeedBSEEQMarketPictureInfo.MarketPictureDetail.TradedVolume);
+            f_stInfoFeedBSEEQMarketPictureInfo.MarketPictureDetail.UpperCircuitLimit = IPAddress.NetworkToHostOrder(f_stInfoFeedBSEEQMarketPictureInfo.MarketPictureDetail.UpperCircuitLimit);
+            f_stInfoFeedBSEEQMarketPictureInfo.MarketPictureDetail.WeightedAverage = IPAddress.NetworkToHostOrder(f_stInfoFeedBSEEQMarketPictureInfo.MarketPictureDetail.WeightedAverage);
+
+            // Exactly five best buy/sell levels are converted. This count must match the length of
+            // the marshalled BestBuySell array. A shorter array throws, and a longer one leaves
+            // its extra levels in wire order.
+            for (nRows = 0; nRows < 5; nRows++)
+            {
+                f_stInfoFeedBSEEQMarketPictureInfo.MarketPictureDetail.BestBuySell[nRows].BuyQty = IPAddress.NetworkToHostOrder(f_stInfoFeedBSEEQMarketPictureInfo.MarketPictureDetail.BestBuySell[nRows].BuyQty);
+                f_stInfoFeedBSEEQMarketPictureInfo.MarketPictureDetail.BestBuySell[nRows].BuyRate = IPAddress.NetworkToHostOrder(f_stInfoFeedBSEEQMarketPictureInfo.MarketPictureDetail.BestBuySell[nRows].BuyRate);
+                f_stInfoFeedBSEEQMarketPictureInfo.MarketPictureDetail.BestBuySell[nRows].SellQty = IPAddress.NetworkToHostOrder(f_stInfoFeedBSEEQMarketPictureInfo.MarketPictureDetail.BestBuySell[nRows].SellQty);
+                f_stInfoFeedBSEEQMarketPictureInfo.MarketPictureDetail.BestBuySell[nRows].SellRate = IPAddress.NetworkToHostOrder(f_stInfoFeedBSEEQMarketPictureInfo.MarketPictureDetail.BestBuySell[nRows].SellRate);
+            }
+
+            // The nested OHLC rates need their own swaps, because converting MarketPictureDetail's
+            // top-level fields does not reach into this struct.
+            f_stInfoFeedBSEEQMarketPictureInfo.MarketPictureDetail.InfoFeedBSEOHLC.CloseRate = IPAddress.NetworkToHostOrder(f_stInfoFeedBSEEQMarketPictureInfo.MarketPictureDetail.InfoFeedBSEOHLC.CloseRate);
+            f_stInfoFeedBSEEQMarketPictureInfo.MarketPictureDetail.InfoFeedBSEOHLC.HighRate = IPAddress.NetworkToHostOrder(f_stInfoFeedBSEEQMarketPictureInfo.MarketPictureDetail.InfoFeedBSEOHLC.HighRate);
+            f_stInfoFeedBSEEQMarketPictureInfo.MarketPictureDetail.InfoFeedBSEOHLC.LowRate = IPAddress.NetworkToHostOrder(f_stInfoFeedBSEEQMarketPictureInfo.MarketPictureDetail.InfoFeedBSEOHLC.LowRate);
+            f_stInfoFeedBSEEQMarketPictureInfo.MarketPictureDetail.InfoFeedBSEOHLC.OpenRate = IPAddress.NetworkToHostOrder(f_stInfoFeedBSEEQMarketPictureInfo.MarketPictureDetail.InfoFeedBSEOHLC.OpenRate);
+
+            // PreviousCloseRate is converted separately from the OHLC block and must not be
+            // skipped.
+            f_stInfoFeedBSEEQMarketPictureInfo.MarketPictureDetail.PreviousCloseRate = IPAddress.NetworkToHostOrder(f_stInfoFeedBSEEQMarketPictureInfo.MarketPictureDetail.PreviousCloseRate);
+
+            return 0;
+        }
+    }
+}

@@ -1,0 +1,98 @@
+using System;
+using System.Windows.Forms;
+
+using LorvaDex_Common;
+using LorvaDex_UI;
+
+
+namespace BriroDor
+{
+    /// <summary>
+    /// Sorts boxed ints in descending order. Compare(5, 3) returns -1, so 5 comes first. The casts
+    /// throw InvalidCastException for null or any type other than a boxed int.
+    /// </summary>
+    public class myComparerClass:System.Collections.IComparer
+    {
+        int System.Collections.IComparer.Compare(Object l_objx, Object l_objy)
+        {
+            int l_nx = (int)l_objx;
+            int l_ny = (int)l_objy;
+
+            if (l_nx > l_ny)
+            {
+                return(-1);
+            }
+            else
+                if (l_nx == l_ny)
+                {
+                    return(0);
+                }
+                else
+                    if (l_nx < l_ny)
+                    {
+                        return(1);
+                    }
+                    else
+                    {
+                        return(0);
+                    }
+
+        }
+    }
+
+
+
+    public class CompareDoubleValueClass:System.Collections.IComparer
+    {
+        int System.Collections.IComparer.Compare(Object l_objx, Object l_objy)
+        {
+            Double l_dX=Convert.ToDouble(l_objx);
+            Double l_dY=Convert.ToDouble(l_objy);
+
+            if (l_dX > l_dY)
+            {
+                return -1;
+            }
+            else if (l_dX == l_dY)
+            {
+                return 0;
+            }
+            else if (l_dX < l_dY)
+            {
+                return 1;
+            }
+            else
+            {
+                return 0;
+            }
+
+        }
+    }
+
+
+
+    public class CToolBarConstants
+    {
+        public const string LORVADEX_COL_SCRIPCODE = "nScripCode";
+        public const string LORVADEX_COL_SYMBOL = "sBSESymbol";
+        public const string LORVADEX_COL_SERIES = "sSeries";
+        public const string LORVADEX_COL_ISIN = "sISIN";
+
+        /// <summary>
+        /// Static, so one value is shared by every caller in the process.
+        /// </summary>
+        private static bool m_bCheckQuickWatchChecked;
+
+        public static bool QuickWatchChecked
+        {
+            get
+            {
+                return m_bCheckQuickWatchChecked;
+            }
+            set
+            {
+                m_bCheckQuickWatchChecked = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using TickerPlant_Common;
+
+namespace TickerPlant_NSE
+{
+    /// <summary>
+    /// Market-open record for the equity segment. The constructor creates the header so it is never
+    /// null on a new instance.
+    /// </summary>
+    public class CTickerPlantNSEEQMarketOpen
+    {
+        public CTickerPlantMsgHeader m_objTickerPlantMsgHeader;
+        public Byte m_btMarketType;
+
+        public CTickerPlantNSEEQMarketOpen()
+        {
+            m_objTickerPlantMsgHeader = new CTickerPlantMsgHeader();
+        }
+    }
+}

@@ -1,0 +1,158 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using FennoRel;
+using Microsoft.Win32;
+using System.Drawing.Printing;
+
+namespace SelveLor
+{
+    partial class CFrmBSEAnnouncementsDetails
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CFrmBSEAnnouncementsDetails));
+            this.m_ContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.m_ToolStripMenuItemPrint = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_ToolStripMenuItemPrintPreview = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_PrintPreviewDialog = new System.Windows.Forms.PrintPreviewDialog();
+            this.m_PrintDocument = new System.Drawing.Printing.PrintDocument();
+            this.m_PrintDialog = new System.Windows.Forms.PrintDialog();
+            this.m_PanelAnnouncements = new System.Windows.Forms.Panel();
+            this.m_WebBrowserDetail = new System.Windows.Forms.WebBrowser();
+            this.m_RichTextBoxHeader = new FennoRel.CLorvaDexRichTextBox();
+            this.m_ContextMenuStrip.SuspendLayout();
+            this.m_PanelAnnouncements.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // m_ContextMenuStrip
+            // 
+            this.m_ContextMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.m_ToolStripMenuItemPrint,
+            this.m_ToolStripMenuItemPrintPreview});
+            this.m_ContextMenuStrip.Name = "m_ContextMenuStrip";
+            this.m_ContextMenuStrip.Size = new System.Drawing.Size(149, 48);
+            // 
+            // m_ToolStripMenuItemPrint
+            // 
+            this.m_ToolStripMenuItemPrint.Name = "m_ToolStripMenuItemPrint";
+            this.m_ToolStripMenuItemPrint.Size = new System.Drawing.Size(148, 22);
+            this.m_ToolStripMenuItemPrint.Text = "Print";
+            this.m_ToolStripMenuItemPrint.Click += new System.EventHandler(this.m_ToolStripMenuItemPrint_Click);
+            // 
+            // m_ToolStripMenuItemPrintPreview
+            // 
+            this.m_ToolStripMenuItemPrintPreview.Name = "m_ToolStripMenuItemPrintPreview";
+            this.m_ToolStripMenuItemPrintPreview.Size = new System.Drawing.Size(148, 22);
+            this.m_ToolStripMenuItemPrintPreview.Text = "Print Preview";
+            this.m_ToolStripMenuItemPrintPreview.Click += new System.EventHandler(this.m_ToolStripMenuItemPrintPreview_Click);
+            // 
+            // m_PrintPreviewDialog
+            // 
+            this.m_PrintPreviewDialog.AutoScrollMargin = new System.Drawing.Size(0, 0);
+            this.m_PrintPreviewDialog.AutoScrollMinSize = new System.Drawing.Size(0, 0);
+            this.m_PrintPreviewDialog.ClientSize = new System.Drawing.Size(400, 300);
+            this.m_PrintPreviewDialog.Document = this.m_PrintDocument;
+            this.m_PrintPreviewDialog.Enabled = true;
+            this.m_PrintPreviewDialog.Icon = ((System.Drawing.Icon)(resources.GetObject("m_PrintPreviewDialog.Icon")));
+            this.m_PrintPreviewDialog.Name = "printPreviewDialog1";
+            this.m_PrintPreviewDialog.Visible = false;
+            // 
+            // m_PrintDialog
+            // 
+            this.m_PrintDialog.Document = this.m_PrintDocument;
+            this.m_PrintDialog.UseEXDialog = true;
+            // 
+            // m_PanelAnnouncements
+            // 
+            this.m_PanelAnnouncements.Controls.Add(this.m_WebBrowserDetail);
+            this.m_PanelAnnouncements.Controls.Add(this.m_RichTextBoxHeader);
+            this.m_PanelAnnouncements.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.m_PanelAnnouncements.Location = new System.Drawing.Point(0, 0);
+            this.m_PanelAnnouncements.Name = "m_PanelAnnouncements";
+            this.m_PanelAnnouncements.Size = new System.Drawing.Size(525, 199);
+            this.m_PanelAnnouncements.TabIndex = 1;
+            // 
+            // m_WebBrowserDetail
+            // 
+            this.m_WebBrowserDetail.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.m_WebBrowserDetail.IsWebBrowserContextMenuEnabled = false;
+            this.m_WebBrowserDetail.Location = new System.Drawing.Point(0, 33);
+            this.m_WebBrowserDetail.MinimumSize = new System.Drawing.Size(20, 20);
+            this.m_WebBrowserDetail.Name = "m_WebBrowserDetail";
+            this.m_WebBrowserDetail.Size = new System.Drawing.Size(525, 166);
+            this.m_WebBrowserDetail.TabIndex = 1;
+            // 
+            // m_RichTextBoxHeader
+            // 
+            this.m_RichTextBoxHeader.BackColor = System.Drawing.SystemColors.WindowFrame;
+            this.m_RichTextBoxHeader.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.m_RichTextBoxHeader.Dock = System.Windows.Forms.DockStyle.Top;
+            this.m_RichTextBoxHeader.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_RichTextBoxHeader.ForeColor = System.Drawing.Color.LightBlue;
+            this.m_RichTextBoxHeader.Location = new System.Drawing.Point(0, 0);
+            this.m_RichTextBoxHeader.Name = "m_RichTextBoxHeader";
+            this.m_RichTextBoxHeader.ReadOnly = true;
+            this.m_RichTextBoxHeader.Size = new System.Drawing.Size(525, 33);
+            this.m_RichTextBoxHeader.TabIndex = 2;
+            this.m_RichTextBoxHeader.Text = "";
+            // 
+            // CFrmBSEAnnouncementsDetails
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.White;
+            this.ClientSize = new System.Drawing.Size(525, 199);
+            this.Controls.Add(this.m_PanelAnnouncements);
+            this.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ForeColor = System.Drawing.Color.White;
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.Margin = new System.Windows.Forms.Padding(4);
+            this.MaximizeBox = true;
+            this.MinimizeBox = false;
+            this.Name = "CFrmBSEAnnouncementsDetails";
+            this.Text = "BSE Announcements Details";
+            this.Load += new System.EventHandler(this.CFrmBSEAnnouncementsDetails_Load);
+            this.m_ContextMenuStrip.ResumeLayout(false);
+            this.m_PanelAnnouncements.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+
+        private System.Windows.Forms.ContextMenuStrip m_ContextMenuStrip;
+        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemPrint;
+        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemPrintPreview;
+        private PrintPreviewDialog m_PrintPreviewDialog;
+        private PrintDocument m_PrintDocument;
+        private PrintDialog m_PrintDialog;
+        private Panel m_PanelAnnouncements;
+        private WebBrowser m_WebBrowserDetail;
+        private CLorvaDexRichTextBox m_RichTextBoxHeader;
+        #endregion
+    }
+}
