@@ -36,9 +36,9 @@ namespace TorveZo
             this.m_btnZoomIn = new System.Windows.Forms.Button();
             this.m_LabelShowMonthYear = new System.Windows.Forms.Label();
             this.m_LabelSelectMonthYearAUM = new System.Windows.Forms.Label();
-            this.m_TPComboBoxMonthYear = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxMonthYear = new FennoRel.CTickerPlantComboBox();
             this.m_LabelLastUpdateValue = new System.Windows.Forms.Label();
-            this.m_LabelFooter = new FennoRel.CLorvaDexLabel();
+            this.m_LabelFooter = new FennoRel.CTickerPlantLabel();
             this.m_RichTextBoxFootNotes = new System.Windows.Forms.RichTextBox();
             this.m_dgvGridView = new System.Windows.Forms.DataGridView();
             this.m_ContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);

@@ -6,8 +6,8 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 using FennoRel;
 
 #endregion
@@ -39,7 +39,7 @@ namespace TorveZo
         private System.Windows.Forms.Panel m_objPanelFooter;
         private Panel m_PanelHeader;
         private Label m_LabelSelectMonthYearAUM;
-        private CLorvaDexComboBox m_TPComboBoxMonthYear;
+        private CTickerPlantComboBox m_TPComboBoxMonthYear;
         private Label m_LabelLastUpdateValue;
         private Label m_LabelShowMonthYear;
         private DataGridView m_dgvGridView;
@@ -61,7 +61,7 @@ namespace TorveZo
         private Panel m_PanelBody;
         private Panel m_PanelLabel;
         private RichTextBox m_RichTextBoxFootNotes;
-        private CLorvaDexLabel m_LabelFooter;
+        private CTickerPlantLabel m_LabelFooter;
         private TextBox m_TxtBoxLabel;
         private ToolStripMenuItem m_ToolStripMenuItemShowHide;
         private ToolStripMenuItem m_ToolStripMenuItemHeader;

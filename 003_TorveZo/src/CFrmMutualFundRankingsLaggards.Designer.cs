@@ -28,7 +28,7 @@ namespace TorveZo {
             this.m_PanelHeader = new System.Windows.Forms.Panel();
             this.m_btnZoomOut = new System.Windows.Forms.Button();
             this.m_btnZoomIn = new System.Windows.Forms.Button();
-            this.m_TPTextBoxNoOfRecords = new FennoRel.CTickerPlantTextBoxNumeric();
+            this.m_TPTextBoxNoOfRecords = new FennoRel.CLorvaDexTextBoxNumeric();
             this.m_LabelNoOfRecords = new System.Windows.Forms.Label();
             this.m_LabelSchemeCategory = new System.Windows.Forms.Label();
             this.m_TPComboBoxSchemeCategory = new FennoRel.CTickerPlantComboBox();
@@ -501,7 +501,7 @@ namespace TorveZo {
         #endregion
 
         private System.Windows.Forms.Panel m_PanelHeader;
-        private FennoRel.CTickerPlantTextBoxNumeric m_TPTextBoxNoOfRecords;
+        private FennoRel.CLorvaDexTextBoxNumeric m_TPTextBoxNoOfRecords;
         private System.Windows.Forms.Label m_LabelNoOfRecords;
         private System.Windows.Forms.Label m_LabelSchemeCategory;
         private FennoRel.CTickerPlantComboBox m_TPComboBoxSchemeCategory;

@@ -25,11 +25,11 @@ namespace TorveZo
             this.m_TPTextBoxNoOfRecords = new FennoRel.CLorvaDexTextBoxNumeric();
             this.m_LabelNoOfRecords = new System.Windows.Forms.Label();
             this.m_LabelSchemeCategory = new System.Windows.Forms.Label();
-            this.m_TPComboBoxSchemeCategory = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxSchemeCategory = new FennoRel.CTickerPlantComboBox();
             this.m_LabelSchemeType = new System.Windows.Forms.Label();
-            this.m_TPComboBoxSchemeType = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxSchemeType = new FennoRel.CTickerPlantComboBox();
             this.m_LabelPeriod = new System.Windows.Forms.Label();
-            this.m_TPComboBoxPeriod = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxPeriod = new FennoRel.CTickerPlantComboBox();
             this.m_dgvGridView = new System.Windows.Forms.DataGridView();
             this.m_ContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.m_ToolStripMenuItemPint = new System.Windows.Forms.ToolStripMenuItem();
@@ -496,11 +496,11 @@ namespace TorveZo
 
         private System.Windows.Forms.Panel m_PanelHeader;
         private System.Windows.Forms.Label m_LabelSchemeCategory;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxSchemeCategory;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxSchemeCategory;
         private System.Windows.Forms.Label m_LabelSchemeType;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxSchemeType;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxSchemeType;
         private System.Windows.Forms.Label m_LabelPeriod;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxPeriod;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxPeriod;
         private System.Windows.Forms.DataGridView m_dgvGridView;
         private FennoRel.CLorvaDexTextBoxNumeric m_TPTextBoxNoOfRecords;
         private System.Windows.Forms.Label m_LabelNoOfRecords;

@@ -2,9 +2,9 @@ using System;
 using System.Windows.Forms;
 using System.IO.Ports;
 using System.Timers;
-using LorvaDex_UI;
+using TickerPlant_UI;
 using FennoRel;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace TorveZo

@@ -1,11 +1,11 @@
 #region  UI Include
 using System;
 using System.Windows.Forms;
-using LorvaDex_UI;
+using TickerPlant_UI;
 using FennoRel;
 using FennoRel.Data;
 using LorvaDex_AppConstant;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using NETExcelSCSD = FennoRel.NETExcelSCSD;
 using Microsoft.VisualBasic;
 #endregion

@@ -1,6 +1,6 @@
 namespace TorveZo
 {
-    partial class CFrmNAVReport : LorvaDex_UI.frmUIBaseAsync
+    partial class CFrmNAVReport : TickerPlant_UI.frmUIBaseAsync
     {
         /// <summary>
         /// Required designer variable.
@@ -56,28 +56,28 @@ namespace TorveZo
             this.m_ToolStripMenuItemCopyObject = new System.Windows.Forms.ToolStripMenuItem();
             this.m_ToolStripMenuItemCutObject = new System.Windows.Forms.ToolStripMenuItem();
             this.m_PanelHeader = new System.Windows.Forms.Panel();
-            this.m_BtnApply = new FennoRel.CLorvaDexButton();
+            this.m_BtnApply = new FennoRel.CTickerPlantButton();
             this.m_LabelMainSchemeCategory = new System.Windows.Forms.Label();
-            this.m_TPComboBoxMainSchemeCategory = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxMainSchemeCategory = new FennoRel.CTickerPlantComboBox();
             this.m_LabelPlan = new System.Windows.Forms.Label();
-            this.m_TPCheckComboBoxPlan = new FennoRel.CLorvaDexCheckComboBoxMVT();
+            this.m_TPCheckComboBoxPlan = new FennoRel.CTickerPlantCheckComboBoxMVT();
             this.m_btnZoomOut = new System.Windows.Forms.Button();
             this.m_btnZoomIn = new System.Windows.Forms.Button();
             this.m_LabelSubSchemeCategory = new System.Windows.Forms.Label();
-            this.m_TPCheckComboBoxSchemeCategory = new FennoRel.CLorvaDexCheckComboBoxMVT();
+            this.m_TPCheckComboBoxSchemeCategory = new FennoRel.CTickerPlantCheckComboBoxMVT();
             this.m_LabelSchemeType = new System.Windows.Forms.Label();
-            this.m_TPCheckComboBoxSchemeType = new FennoRel.CLorvaDexCheckComboBoxMVT();
+            this.m_TPCheckComboBoxSchemeType = new FennoRel.CTickerPlantCheckComboBoxMVT();
             this.m_LabelSchemeName = new System.Windows.Forms.Label();
             this.m_TextBoxSchemeName = new System.Windows.Forms.TextBox();
             this.m_LabelMutualFundName = new System.Windows.Forms.Label();
-            this.m_TPComboBoxMutualFundName = new FennoRel.CLorvaDexCheckComboBoxMVT();
+            this.m_TPComboBoxMutualFundName = new FennoRel.CTickerPlantCheckComboBoxMVT();
             this.m_dgvGridView = new System.Windows.Forms.DataGridView();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.m_BtnLastPosition = new FennoRel.CLorvaDexButton();
+            this.m_BtnLastPosition = new FennoRel.CTickerPlantButton();
             this.m_TxtBoxCounter = new System.Windows.Forms.TextBox();
-            this.m_BtnFirstPosition = new FennoRel.CLorvaDexButton();
-            this.m_BtnPrevious = new FennoRel.CLorvaDexButton();
-            this.m_BtnNext = new FennoRel.CLorvaDexButton();
+            this.m_BtnFirstPosition = new FennoRel.CTickerPlantButton();
+            this.m_BtnPrevious = new FennoRel.CTickerPlantButton();
+            this.m_BtnNext = new FennoRel.CTickerPlantButton();
             this.m_PanelGridView = new System.Windows.Forms.Panel();
             this.m_PanelBody = new System.Windows.Forms.Panel();
             this.m_panelFooter = new System.Windows.Forms.Panel();
@@ -617,7 +617,7 @@ namespace TorveZo
             this.MaximumSize = new System.Drawing.Size(10000, 10000);
             this.Name = "CFrmNAVReport";
             this.Tag = "Market Commentry";
-            this.TPWindowType = LorvaDex_UI.CWindowType.Random;
+            this.TPWindowType = TickerPlant_UI.CWindowType.Random;
             this.Text = "NAV Report";
             this.Closed += new System.EventHandler(this.CFrmNAVReport_Closed);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CFrmNAVReport_KeyDown);
@@ -663,7 +663,7 @@ namespace TorveZo
         private System.Windows.Forms.Panel m_PanelBody;
         private System.Windows.Forms.Panel m_PanelLabel;
         private System.Windows.Forms.TextBox m_TxtBoxLabel;
-        private FennoRel.CLorvaDexButton m_BtnApply;
+        private FennoRel.CTickerPlantButton m_BtnApply;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemShowHide;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemHeader;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemTitle;
@@ -678,20 +678,20 @@ namespace TorveZo
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCopyObject;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCutObject;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemChart;
-        private FennoRel.CLorvaDexCheckComboBoxMVT m_TPComboBoxMutualFundName;
+        private FennoRel.CTickerPlantCheckComboBoxMVT m_TPComboBoxMutualFundName;
         private System.Windows.Forms.Panel m_panelFooter;
         private System.Windows.Forms.GroupBox groupBox2;
-        private FennoRel.CLorvaDexButton m_BtnLastPosition;
+        private FennoRel.CTickerPlantButton m_BtnLastPosition;
         private System.Windows.Forms.TextBox m_TxtBoxCounter;
-        private FennoRel.CLorvaDexButton m_BtnFirstPosition;
-        private FennoRel.CLorvaDexButton m_BtnPrevious;
-        private FennoRel.CLorvaDexButton m_BtnNext;
-        private FennoRel.CLorvaDexCheckComboBoxMVT m_TPCheckComboBoxSchemeCategory;
-        private FennoRel.CLorvaDexCheckComboBoxMVT m_TPCheckComboBoxSchemeType;
+        private FennoRel.CTickerPlantButton m_BtnFirstPosition;
+        private FennoRel.CTickerPlantButton m_BtnPrevious;
+        private FennoRel.CTickerPlantButton m_BtnNext;
+        private FennoRel.CTickerPlantCheckComboBoxMVT m_TPCheckComboBoxSchemeCategory;
+        private FennoRel.CTickerPlantCheckComboBoxMVT m_TPCheckComboBoxSchemeType;
         private System.Windows.Forms.TextBox m_TextBoxSchemeName;
         private System.Windows.Forms.Label m_LabelPlan;
-        private FennoRel.CLorvaDexCheckComboBoxMVT m_TPCheckComboBoxPlan;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxMainSchemeCategory;
+        private FennoRel.CTickerPlantCheckComboBoxMVT m_TPCheckComboBoxPlan;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxMainSchemeCategory;
         private System.Windows.Forms.Label m_LabelMainSchemeCategory;
     }
 }

@@ -10,8 +10,8 @@ using System.Security.Permissions;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 using FennoRel;
 
 
@@ -28,8 +28,8 @@ namespace TorveZo
 		const string LORVADEX_MF_PLAN_COMBO_SECOND_ITEM = "Regular";
 		const string LORVADEX_MF_PLAN_COMBO_THIRD_ITEM = "Direct";
 
-		private LorvaDex_UI.tagInfoFeedRequestStructure m_stRequestStructure;
-		private LorvaDex_UI.CFrmUISelectFields m_objFrmUISelectFields;
+		private TickerPlant_UI.tagInfoFeedRequestStructure m_stRequestStructure;
+		private TickerPlant_UI.CFrmUISelectFields m_objFrmUISelectFields;
 		private bool m_bFirstTimeFormLoad;
 		public bool m_bisDefault = false;
 		private Size l_ObjRestoreSize;
@@ -167,7 +167,7 @@ namespace TorveZo
 			}
 			catch (Exception f_objException)
 			{
-				LorvaDex_Common.CErrorLog.WriteLog(this.m_strFormName, "m_BtnFirstPosition_Click()", f_objException.Message, (short)eUILogEnumList.LOG_FILE_ERROR);
+				TickerPlant_Common.CErrorLog.WriteLog(this.m_strFormName, "m_BtnFirstPosition_Click()", f_objException.Message, (short)eUILogEnumList.LOG_FILE_ERROR);
 			}
 		}
 
@@ -188,7 +188,7 @@ namespace TorveZo
 			}
 			catch (Exception f_objException)
 			{
-				LorvaDex_Common.CErrorLog.WriteLog(this.m_strFormName, "m_BtnPrevious_Click()", f_objException.Message, (short)eUILogEnumList.LOG_FILE_ERROR);
+				TickerPlant_Common.CErrorLog.WriteLog(this.m_strFormName, "m_BtnPrevious_Click()", f_objException.Message, (short)eUILogEnumList.LOG_FILE_ERROR);
 			}
 		}
 
@@ -211,7 +211,7 @@ namespace TorveZo
 			}
 			catch (Exception f_objException)
 			{
-				LorvaDex_Common.CErrorLog.WriteLog(this.m_strFormName, "m_BtnNext_Click()", f_objException.Message, (short)eUILogEnumList.LOG_FILE_ERROR);
+				TickerPlant_Common.CErrorLog.WriteLog(this.m_strFormName, "m_BtnNext_Click()", f_objException.Message, (short)eUILogEnumList.LOG_FILE_ERROR);
 			}
 		}
 
@@ -238,7 +238,7 @@ namespace TorveZo
 			}
 			catch (Exception f_objException)
 			{
-				LorvaDex_Common.CErrorLog.WriteLog(this.m_strFormName, "m_BtnLastPosition_Click()", f_objException.Message, (short)eUILogEnumList.LOG_FILE_ERROR);
+				TickerPlant_Common.CErrorLog.WriteLog(this.m_strFormName, "m_BtnLastPosition_Click()", f_objException.Message, (short)eUILogEnumList.LOG_FILE_ERROR);
 			}
 		}
 		#endregion PaginationButtonEvent
@@ -249,7 +249,7 @@ namespace TorveZo
 		/// </summary>
 		/// <param name="f_objWindow">Window Which is goes to for data processing</param>
 		/// <param name="f_stInfoFeedRequestStructure">from frmUIBase</param>
-		private void ProcessWebRequest(object f_objWindow, LorvaDex_UI.tagInfoFeedRequestStructure f_stInfoFeedRequestStructure)
+		private void ProcessWebRequest(object f_objWindow, TickerPlant_UI.tagInfoFeedRequestStructure f_stInfoFeedRequestStructure)
 		{
 			try
 			{
@@ -435,7 +435,7 @@ namespace TorveZo
 				}
 				catch (Exception f_objException)
 				{
-					LorvaDex_Common.CErrorLog.WriteLog(this.m_strFormName.ToString(), "CreateChartKey()", f_objException.Message, (short)eUILogEnumList.LOG_FILE_CONDITIONAL);
+					TickerPlant_Common.CErrorLog.WriteLog(this.m_strFormName.ToString(), "CreateChartKey()", f_objException.Message, (short)eUILogEnumList.LOG_FILE_CONDITIONAL);
 				}
 				finally
 				{
@@ -459,7 +459,7 @@ namespace TorveZo
 			}
 			catch (Exception f_objException)
 			{
-				LorvaDex_Common.CErrorLog.WriteLog("CFrmNAVReport", "m_ToolStripMenuItemCopyObject_Click()", f_objException.Message, (short)eUILogEnumList.LOG_FILE_CONDITIONAL);
+				TickerPlant_Common.CErrorLog.WriteLog("CFrmNAVReport", "m_ToolStripMenuItemCopyObject_Click()", f_objException.Message, (short)eUILogEnumList.LOG_FILE_CONDITIONAL);
 			}
 		}
 
@@ -476,7 +476,7 @@ namespace TorveZo
 			}
 			catch (Exception f_objException)
 			{
-				LorvaDex_Common.CErrorLog.WriteLog("CFrmNAVReport", "m_ToolStripMenuItemCutObject_Click()", f_objException.Message, (short)eUILogEnumList.LOG_FILE_CONDITIONAL);
+				TickerPlant_Common.CErrorLog.WriteLog("CFrmNAVReport", "m_ToolStripMenuItemCutObject_Click()", f_objException.Message, (short)eUILogEnumList.LOG_FILE_CONDITIONAL);
 			}
 		}
 

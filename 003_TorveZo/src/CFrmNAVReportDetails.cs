@@ -7,9 +7,9 @@ using System.Windows.Forms;
 using System.Xml.XPath;
 using System.ComponentModel;
 
-using LorvaDex_UI;
+using TickerPlant_UI;
 using FennoRel;
-using LorvaDex_Common;
+using TickerPlant_Common;
 namespace TorveZo
 {
     public class CFrmNAVReportDetails: frmUIBase
@@ -28,7 +28,7 @@ namespace TorveZo
         private System.Windows.Forms.TabPage m_TabPageFundDetails;
         private System.Windows.Forms.TabPage m_TabPageRatio;
         private System.Windows.Forms.Panel m_PanelPortfolioDetails;
-        private CLorvaDexLabel m_LabelPortfolioAverageMaturity;
+        private CTickerPlantLabel m_LabelPortfolioAverageMaturity;
         private System.Windows.Forms.Label m_LabelDate;
         private System.Windows.Forms.Label m_LabelLatestDate;
         private System.Windows.Forms.GroupBox m_GroupBoxTopHoldings;

@@ -31,9 +31,9 @@ namespace DalvaRix
             this.components = new System.ComponentModel.Container();
             this.m_dgvGridView = new FennoRel.TickerPlantPagingDataGridView();
             this.m_TPBtnToDate = new FennoRel.CTickerPlantButton();
-            this.m_TPTextBoxToDate = new FennoRel.CTickerPlantTextBoxCaps();
+            this.m_TPTextBoxToDate = new FennoRel.CLorvaDexTextBoxCaps();
             this.m_TPBtnFromDate = new FennoRel.CTickerPlantButton();
-            this.m_TPTextBoxFromDate = new FennoRel.CTickerPlantTextBoxCaps();
+            this.m_TPTextBoxFromDate = new FennoRel.CLorvaDexTextBoxCaps();
             this.m_LabelFrom = new System.Windows.Forms.Label();
             this.m_LabelTo = new System.Windows.Forms.Label();
             this.m_ContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -561,9 +561,9 @@ namespace DalvaRix
         private FennoRel.CTickerPlantLabel m_objLabelFormDetails;
 
         private FennoRel.CTickerPlantButton m_TPBtnToDate;
-        private FennoRel.CTickerPlantTextBoxCaps m_TPTextBoxToDate;
+        private FennoRel.CLorvaDexTextBoxCaps m_TPTextBoxToDate;
         private FennoRel.CTickerPlantButton m_TPBtnFromDate;
-        private FennoRel.CTickerPlantTextBoxCaps m_TPTextBoxFromDate;
+        private FennoRel.CLorvaDexTextBoxCaps m_TPTextBoxFromDate;
         private System.Windows.Forms.Label m_LabelFrom;
         private System.Windows.Forms.Label m_LabelTo;
     }

@@ -105,9 +105,9 @@ namespace DalvaRix
         private TickerPlantPagingDataGridView m_dgvGridView;
         private Hashtable m_hashtableRoi = new Hashtable();
         private Label m_lblMinVal;
-        private CTickerPlantTextBoxDecimal m_txtMinValue;
+        private CLorvaDexTextBoxDecimal m_txtMinValue;
         private Label m_lblMaxVal;
-        private CTickerPlantTextBoxDecimal m_txtMaxValue;
+        private CLorvaDexTextBoxDecimal m_txtMaxValue;
         private CTickerPlantCheckComboBoxMVT m_TPSlabCheckComboBox;
         private Label m_LabelSlab;
         private CTickerPlantCheckComboBoxMVT m_TPSectorCheckComboBox;
@@ -177,9 +177,9 @@ namespace DalvaRix
             this.m_LabelSector = new System.Windows.Forms.Label();
             this.m_LabelSlab = new System.Windows.Forms.Label();
             this.m_TPSlabCheckComboBox = new FennoRel.CTickerPlantCheckComboBoxMVT();
-            this.m_txtMaxValue = new FennoRel.CTickerPlantTextBoxDecimal();
+            this.m_txtMaxValue = new FennoRel.CLorvaDexTextBoxDecimal();
             this.m_lblMaxVal = new System.Windows.Forms.Label();
-            this.m_txtMinValue = new FennoRel.CTickerPlantTextBoxDecimal();
+            this.m_txtMinValue = new FennoRel.CLorvaDexTextBoxDecimal();
             this.m_lblMinVal = new System.Windows.Forms.Label();
             this.m_BtnZoomOut = new System.Windows.Forms.Button();
             this.m_BtnZoomIn = new System.Windows.Forms.Button();

@@ -63,8 +63,8 @@ namespace DalvaRix
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemSelectField;
         private System.Windows.Forms.Panel m_PanelBody;
         private System.Windows.Forms.Panel m_PanelGrodView;
-        private FennoRel.CTickerPlantTextBoxDecimal m_txtMaxValue;
-        private FennoRel.CTickerPlantTextBoxDecimal m_txtMinValue;
+        private FennoRel.CLorvaDexTextBoxDecimal m_txtMaxValue;
+        private FennoRel.CLorvaDexTextBoxDecimal m_txtMinValue;
         private System.Windows.Forms.Label m_lblMaxVal;
         private System.Windows.Forms.Label m_lblMinVal;
         private FennoRel.CTickerPlantCheckComboBoxMVT m_TPSectorComboBox;
@@ -127,8 +127,8 @@ namespace DalvaRix
             this.m_PanelGrodView = new System.Windows.Forms.Panel();
             this.m_PanelFIIHeader = new System.Windows.Forms.Panel();
             this.m_TPSectorComboBox = new FennoRel.CTickerPlantCheckComboBoxMVT();
-            this.m_txtMaxValue = new FennoRel.CTickerPlantTextBoxDecimal();
-            this.m_txtMinValue = new FennoRel.CTickerPlantTextBoxDecimal();
+            this.m_txtMaxValue = new FennoRel.CLorvaDexTextBoxDecimal();
+            this.m_txtMinValue = new FennoRel.CLorvaDexTextBoxDecimal();
             this.m_lblMaxVal = new System.Windows.Forms.Label();
             this.m_lblMinVal = new System.Windows.Forms.Label();
             this.m_PanelHeader.SuspendLayout();

@@ -4,10 +4,10 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using FennoRel;
-using LorvaDex_Common;
-using LorvaDex_FIMMDA;
+using TickerPlant_Common;
+using TickerPlant_FIMMDA;
 using System.Resources;
-using LorvaDex_UI;
+using TickerPlant_UI;
 
 namespace DalvaRix
 {

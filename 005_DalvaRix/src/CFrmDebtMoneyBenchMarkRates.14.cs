@@ -19,14 +19,14 @@ namespace DalvaRix
         private Label m_LabelPeriod;
         private DataGridViewControl m_dgvGridView;
         private DataGridViewControl m_dgvGridViewLiborMatrix;
-        private CTickerPlantTextBoxCaps m_TPTextBoxFromDate;
-        private CTickerPlantTextBoxCaps m_TPTextBoxToDate;
-        private CTickerPlantTextBoxCaps m_TxtBoxDateDealt;
+        private CLorvaDexTextBoxCaps m_TPTextBoxFromDate;
+        private CLorvaDexTextBoxCaps m_TPTextBoxToDate;
+        private CLorvaDexTextBoxCaps m_TxtBoxDateDealt;
         private CTickerPlantComboBox m_TPComboBoxExchange;
         private CTickerPlantComboBox m_ComboBoxYear;
         private CTickerPlantComboBox m_ComboBoxMonth;
         private CTickerPlantComboBox m_TPComboBoxType;
-        private CTickerPlantTextBoxCaps m_TPTextBoxDailyDate;
+        private CLorvaDexTextBoxCaps m_TPTextBoxDailyDate;
         private CTickerPlantComboBox m_ComboMonthlyPeriod;
         public string m_strFormName = "";
         private string m_strLastUpdateTime = "";

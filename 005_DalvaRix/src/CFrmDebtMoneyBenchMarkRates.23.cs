@@ -2,10 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using LorvaDex_UI;
+using TickerPlant_UI;
 using Global;
 using FennoRel;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 namespace DalvaRix
 {
@@ -77,10 +77,10 @@ namespace DalvaRix
 
                             // The static lines repeat the box text, split at the numbered points,
                             // so the two must be edited together.
-                            LorvaDex_UI.frmUIBase.m_strFIMMDAGOIFootNotes1 = "The above securities have been valued using FIMMDA's Cubic Spline Methodology";
-                            LorvaDex_UI.frmUIBase.m_strFIMMDAGOIFootNotes2 = "1.SPL (Non SLR) securities are to be valued by adding 25 basis points (bps) to the Base Yield Curve of Central Government Securities.";
-                            LorvaDex_UI.frmUIBase.m_strFIMMDAGOIFootNotes3 = "2.Prices are for marketable lot of Rs 5.00 crores.";
-                            LorvaDex_UI.frmUIBase.m_strFIMMDAGOIFootNotes4 = "3.Definitions :" + "\nBenchmark Securities with 100 Trades and Rs.1000 crores Turnover per month in each tenor" +
+                            TickerPlant_UI.frmUIBase.m_strFIMMDAGOIFootNotes1 = "The above securities have been valued using FIMMDA's Cubic Spline Methodology";
+                            TickerPlant_UI.frmUIBase.m_strFIMMDAGOIFootNotes2 = "1.SPL (Non SLR) securities are to be valued by adding 25 basis points (bps) to the Base Yield Curve of Central Government Securities.";
+                            TickerPlant_UI.frmUIBase.m_strFIMMDAGOIFootNotes3 = "2.Prices are for marketable lot of Rs 5.00 crores.";
+                            TickerPlant_UI.frmUIBase.m_strFIMMDAGOIFootNotes4 = "3.Definitions :" + "\nBenchmark Securities with 100 Trades and Rs.1000 crores Turnover per month in each tenor" +
                                                                                 "\n(P Benchmark) Pseudo Benchmark: Highest Turnover and Trades in maturity tenors 1-7 yrs (regardless of volumes & trades)" +
                                                                                 "\n(***)Securities with 100 Trades & 1000 Crores Turnover per month" +
                                                                                 "\n(**)Securities with more than 25 Crores but less than 1000 Crores turnover and less than 100 Trades in a month" +
@@ -88,10 +88,10 @@ namespace DalvaRix
                                                                                 "\n(#)Securities with no Trades in the past three months" +
                                                                                 "\nThere will be only one Benchmark per tenor" +
                                                                                 "\nWhile a Benchmark has to be (***) security, all (***) securities are not Benchmarks";
-                            LorvaDex_UI.frmUIBase.m_strFIMMDAGOIFootNotes5 = "4.Prices of FRBs are calculated on the basis of valuation model suggested on FIMMDA website.";
-                            LorvaDex_UI.frmUIBase.m_strFIMMDAGOIFootNotes6 = "5.Every effort has been made to ensure that the figures and information given about is correct.Any reliance on information is completely at the risk of the user.";
-                            LorvaDex_UI.frmUIBase.m_strFIMMDAGOIFootNotes7 = "6.Prices and Yields in bold indicate LTP and LTY of securities (including those which is  traded the most) during the day which have atleast 2.82% of number of trades and 4.90% of volume of the most liquid security";
-                            LorvaDex_UI.frmUIBase.m_strFIMMDAGOIFootNotes8 = "7.(i) If Benchmarks are traded their LTP and LTY is indicated even if criteria in (6) above is not satisfied" +
+                            TickerPlant_UI.frmUIBase.m_strFIMMDAGOIFootNotes5 = "4.Prices of FRBs are calculated on the basis of valuation model suggested on FIMMDA website.";
+                            TickerPlant_UI.frmUIBase.m_strFIMMDAGOIFootNotes6 = "5.Every effort has been made to ensure that the figures and information given about is correct.Any reliance on information is completely at the risk of the user.";
+                            TickerPlant_UI.frmUIBase.m_strFIMMDAGOIFootNotes7 = "6.Prices and Yields in bold indicate LTP and LTY of securities (including those which is  traded the most) during the day which have atleast 2.82% of number of trades and 4.90% of volume of the most liquid security";
+                            TickerPlant_UI.frmUIBase.m_strFIMMDAGOIFootNotes8 = "7.(i) If Benchmarks are traded their LTP and LTY is indicated even if criteria in (6) above is not satisfied" +
                                                                              "\n(ii) If Benchmarks are not traded their 'Proxy Yield'  and 'Proxy Price' is calculated according to the FIMMDA Valuation Methodology";
 
                             // The footer text keeps a copy of the box text as it is right after
@@ -108,12 +108,12 @@ namespace DalvaRix
                             "\n3. Every effort has been made to ensure that the figures and information given about is correct." +
                           "\nAny reliance on information is completely at the risk of the user.";
 
-                            LorvaDex_UI.frmUIBase.m_strFIMMDAGOIFootNotes1 = "The above securities have been valued using FIMMDA's Cubic Spline Methodology";
-                            LorvaDex_UI.frmUIBase.m_strFIMMDAGOIFootNotes2 = "Following points may be noted:";
-                            LorvaDex_UI.frmUIBase.m_strFIMMDAGOIFootNotes3 = "1. SDL securities have been valued by adding 25 basis points (bps) to the Par/Base Yield Curve of Central Government Securities.";
-                            LorvaDex_UI.frmUIBase.m_strFIMMDAGOIFootNotes4 = "2. Prices are for marketable lot of Rs 5.00 crores.";
-                            LorvaDex_UI.frmUIBase.m_strFIMMDAGOIFootNotes5 = "3. Every effort has been made to ensure that the figures and information given about is correct.";
-                            LorvaDex_UI.frmUIBase.m_strFIMMDAGOIFootNotes6 = "Any reliance on information is completely at the risk of the user.";
+                            TickerPlant_UI.frmUIBase.m_strFIMMDAGOIFootNotes1 = "The above securities have been valued using FIMMDA's Cubic Spline Methodology";
+                            TickerPlant_UI.frmUIBase.m_strFIMMDAGOIFootNotes2 = "Following points may be noted:";
+                            TickerPlant_UI.frmUIBase.m_strFIMMDAGOIFootNotes3 = "1. SDL securities have been valued by adding 25 basis points (bps) to the Par/Base Yield Curve of Central Government Securities.";
+                            TickerPlant_UI.frmUIBase.m_strFIMMDAGOIFootNotes4 = "2. Prices are for marketable lot of Rs 5.00 crores.";
+                            TickerPlant_UI.frmUIBase.m_strFIMMDAGOIFootNotes5 = "3. Every effort has been made to ensure that the figures and information given about is correct.";
+                            TickerPlant_UI.frmUIBase.m_strFIMMDAGOIFootNotes6 = "Any reliance on information is completely at the risk of the user.";
 
                             m_strFooterText = m_RichTextBoxFootNotes.Text;
 
@@ -127,12 +127,12 @@ namespace DalvaRix
                             "\n3. Every effort has been made to ensure that the figures and information given about is correct." +
                           "\nAny reliance on information is completely at the risk of the user.";
 
-                            LorvaDex_UI.frmUIBase.m_strFIMMDAGOIFootNotes1 = "The above securities have been valued using FIMMDA's Cubic Spline Methodology";
-                            LorvaDex_UI.frmUIBase.m_strFIMMDAGOIFootNotes2 = "Following points may be noted:";
-                            LorvaDex_UI.frmUIBase.m_strFIMMDAGOIFootNotes3 = "1. Special Securities  have been valued by adding 25 basis points (bps) to the Par/Base Yield Curve of Central Government Securities.";
-                            LorvaDex_UI.frmUIBase.m_strFIMMDAGOIFootNotes4 = "2. Prices are for marketable lot of Rs 5.00 crores.";
-                            LorvaDex_UI.frmUIBase.m_strFIMMDAGOIFootNotes5 = "3. Every effort has been made to ensure that the figures and information given about is correct.";
-                            LorvaDex_UI.frmUIBase.m_strFIMMDAGOIFootNotes6 = "Any reliance on information is completely at the risk of the user.";
+                            TickerPlant_UI.frmUIBase.m_strFIMMDAGOIFootNotes1 = "The above securities have been valued using FIMMDA's Cubic Spline Methodology";
+                            TickerPlant_UI.frmUIBase.m_strFIMMDAGOIFootNotes2 = "Following points may be noted:";
+                            TickerPlant_UI.frmUIBase.m_strFIMMDAGOIFootNotes3 = "1. Special Securities  have been valued by adding 25 basis points (bps) to the Par/Base Yield Curve of Central Government Securities.";
+                            TickerPlant_UI.frmUIBase.m_strFIMMDAGOIFootNotes4 = "2. Prices are for marketable lot of Rs 5.00 crores.";
+                            TickerPlant_UI.frmUIBase.m_strFIMMDAGOIFootNotes5 = "3. Every effort has been made to ensure that the figures and information given about is correct.";
+                            TickerPlant_UI.frmUIBase.m_strFIMMDAGOIFootNotes6 = "Any reliance on information is completely at the risk of the user.";
 
                             m_strFooterText = m_RichTextBoxFootNotes.Text;
                         }
@@ -213,7 +213,7 @@ namespace DalvaRix
             }
             catch ( Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "FillYearComboBoxForFIMMDAMonthly()", ex.Message, (short)Global.EErrorType.ERROR);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "FillYearComboBoxForFIMMDAMonthly()", ex.Message, (short)Global.EErrorType.ERROR);
             }
 
         }

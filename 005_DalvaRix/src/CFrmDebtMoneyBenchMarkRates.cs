@@ -148,9 +148,9 @@ namespace DalvaRix
 		private System.Windows.Forms.Panel m_PanelContainer;
 		private System.Windows.Forms.RichTextBox m_RichTextBoxFootNotes;
 		private FennoRel.CTickerPlantButton m_TPBtnFromDate;
-		private FennoRel.CTickerPlantTextBoxCaps m_TPTextBoxFromDate;
+		private FennoRel.CLorvaDexTextBoxCaps m_TPTextBoxFromDate;
 		private FennoRel.CTickerPlantButton m_TPBtnToDate;
-		private FennoRel.CTickerPlantTextBoxCaps m_TPTextBoxToDate;
+		private FennoRel.CLorvaDexTextBoxCaps m_TPTextBoxToDate;
 		private System.Windows.Forms.Panel m_PanelLabel;
 		private System.Windows.Forms.TextBox m_TxtBoxLabel;
 		private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemChart;
@@ -174,7 +174,7 @@ namespace DalvaRix
 		private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemViewMatrix;
 		private System.Windows.Forms.Panel m_PanelFIMMDADateDealt;
 		private FennoRel.CTickerPlantButton m_BtnDateDealt;
-		private FennoRel.CTickerPlantTextBoxCaps m_TxtBoxDateDealt;
+		private FennoRel.CLorvaDexTextBoxCaps m_TxtBoxDateDealt;
 		private System.Windows.Forms.Label m_LabelDateDealt;
 		private FennoRel.CTickerPlantButton m_BtnApply;
 		private FennoRel.CTickerPlantComboBox m_TPComboBoxExchange;
@@ -196,22 +196,22 @@ namespace DalvaRix
 		private CTickerPlantComboBox m_TPComboBoxType;
 		private Label m_labelType;
 		private CTickerPlantButton m_btnDailyDate;
-		private CTickerPlantTextBoxCaps m_TPTextBoxDailyDate;
+		private CLorvaDexTextBoxCaps m_TPTextBoxDailyDate;
 		private Label m_labelDailyDate;
 		private CTickerPlantComboBox m_ComboMonthlyPeriod;
 		private Label m_LabelMonthlyPeriod;		
 		private System.Windows.Forms.Panel m_PanelFIMDAFilter;
 		private FennoRel.CTickerPlantButton m_BtnApplyFilter;
 		private FennoRel.CTickerPlantButton m_BtnFromDateFilter;
-		private FennoRel.CTickerPlantTextBoxCaps m_TextBoxFromFilter;
+		private FennoRel.CLorvaDexTextBoxCaps m_TextBoxFromFilter;
 		private System.Windows.Forms.Label m_lblFromDateDealt;
 		private FennoRel.CTickerPlantButton cTickerPlantButton1;
-		private FennoRel.CTickerPlantTextBoxCaps cTickerPlantTextBoxCaps1;		
+		private FennoRel.CLorvaDexTextBoxCaps cTickerPlantTextBoxCaps1;		
 		private System.Windows.Forms.Label label1;
 		private FennoRel.CTickerPlantComboBox m_CompanyFilterComboBox;
 		private System.Windows.Forms.Label m_lblCompany;
 		private System.Windows.Forms.Label label2;
-		private FennoRel.CTickerPlantTextBoxCaps m_TextBoxISINFilter;
+		private FennoRel.CLorvaDexTextBoxCaps m_TextBoxISINFilter;
 		#endregion
 				
 		/// <summary>

@@ -4,13 +4,13 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using LorvaDex_UI;
-using LorvaDex_Common;
-using LorvaDex_NSE;
-using LorvaDex_BSE;
+using TickerPlant_UI;
+using TickerPlant_Common;
+using TickerPlant_NSE;
+using TickerPlant_BSE;
 using FennoRel;
 using System.Data.SqlTypes;
-using LorvaDex_FIMMDA;
+using TickerPlant_FIMMDA;
 
 namespace DalvaRix
 {

@@ -34,14 +34,14 @@ namespace DalvaRix
             this.m_RichTextBoxFootNotes = new System.Windows.Forms.RichTextBox();
             this.m_PanelHeader = new System.Windows.Forms.Panel();
             this.m_TPBtnToDate = new FennoRel.CTickerPlantButton();
-            this.m_TPTextBoxToDate = new FennoRel.CTickerPlantTextBoxCaps();
+            this.m_TPTextBoxToDate = new FennoRel.CLorvaDexTextBoxCaps();
             this.m_btnZoomOut = new System.Windows.Forms.Button();
             this.m_btnZoomIn = new System.Windows.Forms.Button();
             this.m_LabelTo = new System.Windows.Forms.Label();
             this.m_ComboBoxCurrency = new FennoRel.CTickerPlantComboBox();
             this.m_TPBtnFromDate = new FennoRel.CTickerPlantButton();
             this.m_LabelFrom = new System.Windows.Forms.Label();
-            this.m_TPTextBoxFromDate = new FennoRel.CTickerPlantTextBoxCaps();
+            this.m_TPTextBoxFromDate = new FennoRel.CLorvaDexTextBoxCaps();
             this.m_LabelCurrency = new System.Windows.Forms.Label();
             this.m_LabelUpdateTimeValue = new System.Windows.Forms.Label();
             this.m_PanelLabel = new System.Windows.Forms.Panel();

@@ -118,11 +118,11 @@ namespace DalvaRix
         private DataGridViewControl m_dgvGridViewAnnualSpreads;
         private DataGridViewControl m_dgvGridViewZeroCouponSpreads;
         private CTickerPlantButton m_TPBtnToDate;
-        private CTickerPlantTextBoxCaps m_TPTextBoxToDate;
+        private CLorvaDexTextBoxCaps m_TPTextBoxToDate;
         private Label m_LabelTo;
         private CTickerPlantButton m_TPBtnFromDate;
         private Label m_LabelFrom;
-        private CTickerPlantTextBoxCaps m_TPTextBoxFromDate;
+        private CLorvaDexTextBoxCaps m_TPTextBoxFromDate;
 
         bool m_bIsDailyHistoricalData = false;
         bool m_bCheckValidateDate = false;

@@ -59,9 +59,9 @@ namespace DalvaRix
         private System.Windows.Forms.Button m_btnZoomOut;
         private System.Windows.Forms.Button m_btnZoomIn;
         CTickerPlantButton m_TPBtnToDate;
-        CTickerPlantTextBoxCaps m_TPTextBoxToDate;
+        CLorvaDexTextBoxCaps m_TPTextBoxToDate;
         CTickerPlantButton m_TPBtnFromDate;
-        CTickerPlantTextBoxCaps m_TPTextBoxFromDate;
+        CLorvaDexTextBoxCaps m_TPTextBoxFromDate;
         private System.Windows.Forms.Label m_LabelFrom;
         private System.Windows.Forms.Label m_LabelTo;
         private System.Windows.Forms.Label m_LabelReportType;
@@ -148,9 +148,9 @@ namespace DalvaRix
             this.m_LabelReportType = new System.Windows.Forms.Label();
             this.m_TPComboBoxReportType = new FennoRel.CTickerPlantComboBox();
             this.m_TPBtnToDate = new FennoRel.CTickerPlantButton();
-            this.m_TPTextBoxToDate = new FennoRel.CTickerPlantTextBoxCaps();
+            this.m_TPTextBoxToDate = new FennoRel.CLorvaDexTextBoxCaps();
             this.m_TPBtnFromDate = new FennoRel.CTickerPlantButton();
-            this.m_TPTextBoxFromDate = new FennoRel.CTickerPlantTextBoxCaps();
+            this.m_TPTextBoxFromDate = new FennoRel.CLorvaDexTextBoxCaps();
             this.m_LabelFrom = new System.Windows.Forms.Label();
             this.m_LabelTo = new System.Windows.Forms.Label();
             this.m_btnZoomOut = new System.Windows.Forms.Button();

@@ -37,13 +37,13 @@ namespace DalvaRix
             this.m_PanelCCILPriceYield = new System.Windows.Forms.Panel();
             this.m_RadioButtonByYield = new System.Windows.Forms.RadioButton();
             this.m_RadioButtonByPrice = new System.Windows.Forms.RadioButton();
-            this.m_TPComboBookIndicator = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBookIndicator = new FennoRel.CTickerPlantComboBox();
             this.m_LabelBookIndicator = new System.Windows.Forms.Label();
-            this.m_TPComboInstrumentName = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboInstrumentName = new FennoRel.CTickerPlantComboBox();
             this.m_LabelIntrumentName = new System.Windows.Forms.Label();
-            this.m_TPComboIntrumentType = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboIntrumentType = new FennoRel.CTickerPlantComboBox();
             this.m_LabelInstrumentType = new System.Windows.Forms.Label();
-            this.m_TPComboBoxExchange = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxExchange = new FennoRel.CTickerPlantComboBox();
             this.m_LabelExchange = new System.Windows.Forms.Label();
             this.m_PanelGridView = new System.Windows.Forms.Panel();
             this.m_dgvGridView = new FennoRel.DataGridViewControl();
@@ -607,13 +607,13 @@ namespace DalvaRix
         private System.Windows.Forms.Panel m_PanelGridView;
         private System.Windows.Forms.Label m_LabelExchange;
         private System.Windows.Forms.Label m_LabelInstrumentType;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxExchange;
-        private FennoRel.CLorvaDexComboBox m_TPComboIntrumentType;        
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxExchange;
+        private FennoRel.CTickerPlantComboBox m_TPComboIntrumentType;        
         private System.Windows.Forms.Label m_LabelIntrumentName;
         
         private System.Windows.Forms.Label m_LabelBookIndicator;
-        private FennoRel.CLorvaDexComboBox m_TPComboInstrumentName;        
-        private FennoRel.CLorvaDexComboBox m_TPComboBookIndicator;
+        private FennoRel.CTickerPlantComboBox m_TPComboInstrumentName;        
+        private FennoRel.CTickerPlantComboBox m_TPComboBookIndicator;
         private FennoRel.DataGridViewControl m_dgvGridView;
 
         private int m_nCurrentFont = 0;
@@ -637,7 +637,7 @@ namespace DalvaRix
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemScrollBarVertical;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemScrollBarBoth;
 
-        private LorvaDex_UI.tagInfoFeedRequestStructure m_stRequestStructure;
+        private TickerPlant_UI.tagInfoFeedRequestStructure m_stRequestStructure;
 
         
 
@@ -647,9 +647,9 @@ namespace DalvaRix
         private int m_nMsgType = 1;
         private string m_strViewType = "CompactChart";
 
-        private LorvaDex_UI.CUIVisualSettings m_objUIVisualSettings;
+        private TickerPlant_UI.CUIVisualSettings m_objUIVisualSettings;
 
-        private LorvaDex_UI.CFrmUISelectFields m_objFrmUISelectFields;
+        private TickerPlant_UI.CFrmUISelectFields m_objFrmUISelectFields;
 
         private System.Collections.ArrayList m_objKeyArrayList = new System.Collections.ArrayList();
         private System.Collections.ArrayList m_objArrayKeyCollection = new System.Collections.ArrayList();

@@ -7,11 +7,11 @@ using System.Windows.Forms;
 
 
 using FennoRel;
-using LorvaDex_UI;
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_NSE;
-using LorvaDex_BSE;
+using TickerPlant_UI;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_NSE;
+using TickerPlant_BSE;
 
 
 namespace DalvaRix
@@ -703,7 +703,7 @@ namespace DalvaRix
             
             nInstrumentType = 1;
 
-            m_stRequestStructure = new LorvaDex_UI.tagInfoFeedRequestStructure();
+            m_stRequestStructure = new TickerPlant_UI.tagInfoFeedRequestStructure();
             m_stRequestStructure.l_btUserId = null;
             m_stRequestStructure.l_btUserKey = null;
             m_stRequestStructure.l_nMsgCode = (short)WebServiceConstant.MsgCode.CCIL_RBI_TOP_OF_GAINERS_IS_TOUCHLINE_RESPONSE_MSG;
@@ -1681,7 +1681,7 @@ namespace DalvaRix
                                     // once. That row and every later row keep an empty Key,
                                     // SymbolForChart and SeriesForChart, and their zero values are
                                     // not turned into DBNull.
-                                    if (-1 == LorvaDex_CCIL.CCCILRBINDSOMTouchlineInfo.CreateKey(nSegmentId, nInstrumentType, nFTCode, Encoding.ASCII.GetBytes(sISIN), Encoding.ASCII.GetBytes(sInstrumentSeries),
+                                    if (-1 == TickerPlant_CCIL.CCCILRBINDSOMTouchlineInfo.CreateKey(nSegmentId, nInstrumentType, nFTCode, Encoding.ASCII.GetBytes(sISIN), Encoding.ASCII.GetBytes(sInstrumentSeries),
                                      Encoding.ASCII.GetBytes(sSettlementIndicator), Encoding.ASCII.GetBytes(sInstrumentDescription), Encoding.ASCII.GetBytes(sMarketType), Encoding.ASCII.GetBytes(sBookIndicator), Convert.ToByte(cSymbolType),
                                       ref strChartKey))
                                     {

@@ -6,18 +6,18 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using LorvaDex_UI;
+using TickerPlant_UI;
 using FennoRel;
 
 using Microsoft.Win32;
 
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_GeneralFeed;
-using LorvaDex_CCIL;
-using LorvaDex_NSE;
-using LorvaDex_BSE;
-using LorvaDex_FIMMDA;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_GeneralFeed;
+using TickerPlant_CCIL;
+using TickerPlant_NSE;
+using TickerPlant_BSE;
+using TickerPlant_FIMMDA;
 
 namespace DalvaRix
 {
@@ -34,10 +34,10 @@ namespace DalvaRix
         #endregion GUI Label
 
         #region GUI Combobox
-        private CLorvaDexComboBox m_TPComboBoxExchange;
-        private CLorvaDexComboBox m_TPComboIntrumentType;
-        private CLorvaDexComboBox m_TPComboInstrumentName;
-        private CLorvaDexComboBox m_TPComboBookIndicator;
+        private CTickerPlantComboBox m_TPComboBoxExchange;
+        private CTickerPlantComboBox m_TPComboIntrumentType;
+        private CTickerPlantComboBox m_TPComboInstrumentName;
+        private CTickerPlantComboBox m_TPComboBookIndicator;
         #endregion GUI Combobox
 
         #region GUI Panel
@@ -2966,13 +2966,13 @@ namespace DalvaRix
             this.m_PanelCCILPriceYield = new System.Windows.Forms.Panel();
             this.m_RadioButtonByYield = new System.Windows.Forms.RadioButton();
             this.m_RadioButtonByPrice = new System.Windows.Forms.RadioButton();
-            this.m_TPComboBookIndicator = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBookIndicator = new FennoRel.CTickerPlantComboBox();
             this.m_LabelBookIndicator = new System.Windows.Forms.Label();
-            this.m_TPComboInstrumentName = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboInstrumentName = new FennoRel.CTickerPlantComboBox();
             this.m_LabelIntrumentName = new System.Windows.Forms.Label();
-            this.m_TPComboIntrumentType = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboIntrumentType = new FennoRel.CTickerPlantComboBox();
             this.m_LabelInstrumentType = new System.Windows.Forms.Label();
-            this.m_TPComboBoxExchange = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxExchange = new FennoRel.CTickerPlantComboBox();
             this.m_LabelExchange = new System.Windows.Forms.Label();
             this.m_PanelGridView = new System.Windows.Forms.Panel();
             this.m_dgvGridView = new FennoRel.DataGridViewControl();

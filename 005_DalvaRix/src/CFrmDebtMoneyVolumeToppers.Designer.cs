@@ -1,4 +1,4 @@
-using LorvaDex_Common;
+using TickerPlant_Common;
 namespace DalvaRix
 {
     partial class CFrmDebtMoneyVolumeToppers
@@ -38,13 +38,13 @@ namespace DalvaRix
             this.m_RadioButtonByPrice = new System.Windows.Forms.RadioButton();
             this.m_btnZoomOut = new System.Windows.Forms.Button();
             this.m_btnZoomIn = new System.Windows.Forms.Button();
-            this.m_TPComboBookIndicator = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBookIndicator = new FennoRel.CTickerPlantComboBox();
             this.m_LabelBookIndicator = new System.Windows.Forms.Label();
-            this.m_TPComboInstrumentName = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboInstrumentName = new FennoRel.CTickerPlantComboBox();
             this.m_LabelIntrumentName = new System.Windows.Forms.Label();
-            this.m_TPComboIntrumentType = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboIntrumentType = new FennoRel.CTickerPlantComboBox();
             this.m_LabelInstrumentType = new System.Windows.Forms.Label();
-            this.m_TPComboBoxExchange = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxExchange = new FennoRel.CTickerPlantComboBox();
             this.m_LabelExchange = new System.Windows.Forms.Label();
             this.m_PanelGridView = new System.Windows.Forms.Panel();
             this.m_dgvGridView = new FennoRel.DataGridViewControl();
@@ -615,12 +615,12 @@ namespace DalvaRix
         private System.Windows.Forms.Panel m_PanelGridView;
         private System.Windows.Forms.Label m_LabelExchange;
         private System.Windows.Forms.Label m_LabelInstrumentType;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxExchange;
-        private FennoRel.CLorvaDexComboBox m_TPComboIntrumentType;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxExchange;
+        private FennoRel.CTickerPlantComboBox m_TPComboIntrumentType;
         private System.Windows.Forms.Label m_LabelIntrumentName;
         private System.Windows.Forms.Label m_LabelBookIndicator;
-        private FennoRel.CLorvaDexComboBox m_TPComboInstrumentName;
-        private FennoRel.CLorvaDexComboBox m_TPComboBookIndicator;
+        private FennoRel.CTickerPlantComboBox m_TPComboInstrumentName;
+        private FennoRel.CTickerPlantComboBox m_TPComboBookIndicator;
         private FennoRel.DataGridViewControl m_dgvGridView;
         private System.Windows.Forms.ContextMenuStrip m_ContextMenuStrip;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemPrintPreview;

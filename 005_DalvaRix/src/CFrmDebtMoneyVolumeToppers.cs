@@ -5,14 +5,14 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using LorvaDex_UI;
-using LorvaDex_Common;
-using LorvaDex_Global;
-using NSE = LorvaDex_NSE;
-using BSE = LorvaDex_BSE;
-using FIMMDA = LorvaDex_FIMMDA;
-using CCIL = LorvaDex_CCIL;
-using GF = LorvaDex_GeneralFeed;
+using TickerPlant_UI;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using NSE = TickerPlant_NSE;
+using BSE = TickerPlant_BSE;
+using FIMMDA = TickerPlant_FIMMDA;
+using CCIL = TickerPlant_CCIL;
+using GF = TickerPlant_GeneralFeed;
 
 namespace DalvaRix
 {
@@ -658,7 +658,7 @@ namespace DalvaRix
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_objRefreshTimer_Tick()", ex.Message, LogStructureUICategory.LEVEL_ERROR);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_objRefreshTimer_Tick()", ex.Message, LogStructureUICategory.LEVEL_ERROR);
             }
         }
 
@@ -737,7 +737,7 @@ namespace DalvaRix
 
                 WriteXmlUISettings(Name, m_objColumnInfo);
 
-                LorvaDex_Common.CTopMostMessageBox.Show(
+                TickerPlant_Common.CTopMostMessageBox.Show(
                   "ColumnProfile is Saved Successfully"
                  , "Ticker MVT™"
                   , MessageBoxButtons.OK, MessageBoxIcon.Information

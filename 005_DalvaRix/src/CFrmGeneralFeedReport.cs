@@ -4,15 +4,15 @@ using System.Data;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
-using LorvaDex_GeneralFeed;
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_GeneralFeed;
+using TickerPlant_Common;
+using TickerPlant_UI;
 using FennoRel;
-using LorvaDex_CCIL;
+using TickerPlant_CCIL;
 using System.Collections.Generic;
-using LorvaDex_NSE;
-using LorvaDex_BSE;
-using LorvaDex_FIMMDA;
+using TickerPlant_NSE;
+using TickerPlant_BSE;
+using TickerPlant_FIMMDA;
 
 namespace DalvaRix
 {
@@ -24,7 +24,7 @@ namespace DalvaRix
 
         private DataGridView m_dgvGridView;
         private Label m_LabelInstrumentType;
-        private CLorvaDexComboBox m_TPInstrumentTypeCombo;
+        private CTickerPlantComboBox m_TPInstrumentTypeCombo;
         private Panel m_PanelHeader;
         private Panel m_PanelDataGrid;
 
@@ -84,7 +84,7 @@ namespace DalvaRix
         private Point l_objLocation;
         private Button m_BtnApply;
         private Label m_LabelInstrumentName;
-        private CLorvaDexComboBox m_ComboBoxInstrumentName;
+        private CTickerPlantComboBox m_ComboBoxInstrumentName;
         private System.Data.DataSet m_objDataSetSource;
         private bool m_bRefreshTimer = false;
         private string TERMINAL_COLUMN_RELATEDSEGMENTID = "nRelatedSegmentId";
@@ -151,10 +151,10 @@ namespace DalvaRix
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CFrmGeneralFeedReport));
             this.m_dgvGridView = new System.Windows.Forms.DataGridView();
             this.m_LabelInstrumentType = new System.Windows.Forms.Label();
-            this.m_TPInstrumentTypeCombo = new FennoRel.CLorvaDexComboBox();
+            this.m_TPInstrumentTypeCombo = new FennoRel.CTickerPlantComboBox();
             this.m_PanelHeader = new System.Windows.Forms.Panel();
             this.m_LabelInstrumentName = new System.Windows.Forms.Label();
-            this.m_ComboBoxInstrumentName = new FennoRel.CLorvaDexComboBox();
+            this.m_ComboBoxInstrumentName = new FennoRel.CTickerPlantComboBox();
             this.m_BtnApply = new System.Windows.Forms.Button();
             this.m_btnZoomOut = new System.Windows.Forms.Button();
             this.m_btnZoomIn = new System.Windows.Forms.Button();
@@ -797,7 +797,7 @@ namespace DalvaRix
             }
             catch (Exception Ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "SetVisualSetting()", Ex.Message, 1);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "SetVisualSetting()", Ex.Message, 1);
             }
         }
 

@@ -28,8 +28,8 @@ namespace NorviNor
             this.m_GrpAlertHistory = new System.Windows.Forms.GroupBox();
             this.m_PanelGridview = new System.Windows.Forms.Panel();
             this.m_DataGridViewAlert = new FennoRel.DataGridViewControl();
-            this.m_ComboBoxExchange = new FennoRel.CLorvaDexComboBox();
-            this.m_LabelSource = new FennoRel.CLorvaDexLabel();
+            this.m_ComboBoxExchange = new FennoRel.CTickerPlantComboBox();
+            this.m_LabelSource = new FennoRel.CTickerPlantLabel();
             this.m_GrpAlertHistory.SuspendLayout();
             this.m_PanelGridview.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.m_DataGridViewAlert)).BeginInit();
@@ -142,8 +142,8 @@ namespace NorviNor
         #endregion
 
         private System.Windows.Forms.GroupBox m_GrpAlertHistory;
-        private FennoRel.CLorvaDexComboBox m_ComboBoxExchange;
-        private FennoRel.CLorvaDexLabel m_LabelSource;
+        private FennoRel.CTickerPlantComboBox m_ComboBoxExchange;
+        private FennoRel.CTickerPlantLabel m_LabelSource;
         private System.Windows.Forms.Panel m_PanelGridview;
         private FennoRel.DataGridViewControl m_DataGridViewAlert;
     }

@@ -6,10 +6,10 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using System.Collections;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
-using LorvaDex_UI;
-using LorvaDex_Global;
+using TickerPlant_UI;
+using TickerPlant_Global;
 
 namespace NorviNor
 {

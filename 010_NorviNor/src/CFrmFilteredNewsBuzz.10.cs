@@ -7,14 +7,14 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
-using LorvaDex_UI;
-using LorvaDex_Common;
+using TickerPlant_UI;
+using TickerPlant_Common;
 using FennoRel;
-using LorvaDex_DowJonesNews;
+using TickerPlant_DowJonesNews;
 using System.Xml;
 using System.IO;
 using System.Collections;
-using LorvaDex_CMOTSNews;
+using TickerPlant_CMOTSNews;
 
 namespace NorviNor
 {

@@ -2,9 +2,9 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using LorvaDex_UI;
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_UI;
+using TickerPlant_Common;
+using TickerPlant_Global;
 using System.Collections;
 using NorviNor;
 using System.Data;
@@ -28,18 +28,18 @@ namespace NorviNor
                 l_strPriv = "";
                 // The result has the form "<source id>:<privileges>". If no privilege is granted,
                 // the whole string is reset to empty rather than left as a bare "<source id>:".
-                f_strUserPrivileges = System.Convert.ToString(LorvaDex_Common.Constants.AGRI_WATCH) + System.Convert.ToChar(':');
-                if (1 == CUIFunctions.IsUserPrivilegesAllowed(LorvaDex_Common.Constants.ADDITONAL_INFO_SEGMENT, LorvaDex_Common.Constants.ADDITIONAL_INFO_REAL_TIME))
+                f_strUserPrivileges = System.Convert.ToString(TickerPlant_Common.Constants.AGRI_WATCH) + System.Convert.ToChar(':');
+                if (1 == CUIFunctions.IsUserPrivilegesAllowed(TickerPlant_Common.Constants.ADDITONAL_INFO_SEGMENT, TickerPlant_Common.Constants.ADDITIONAL_INFO_REAL_TIME))
                 {
                     // l_strPriv is always empty at this point, so only the else branch runs and no
                     // '#' separator is added; the same holds in the BSE and CMOTS builders.
                     if (l_strPriv != "")
                     {
-                        l_strPriv = l_strPriv + System.Convert.ToChar('#') + System.Convert.ToString(LorvaDex_Common.Constants.ADDITIONAL_INFO_REAL_TIME);
+                        l_strPriv = l_strPriv + System.Convert.ToChar('#') + System.Convert.ToString(TickerPlant_Common.Constants.ADDITIONAL_INFO_REAL_TIME);
                     }
                     else
                     {
-                        l_strPriv = System.Convert.ToString(LorvaDex_Common.Constants.ADDITIONAL_INFO_REAL_TIME);
+                        l_strPriv = System.Convert.ToString(TickerPlant_Common.Constants.ADDITIONAL_INFO_REAL_TIME);
                     }
                 }
 
@@ -55,7 +55,7 @@ namespace NorviNor
             }
             catch (Exception ex)
             {
-                CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "CheckAWPrivileges()", ex.Message, LorvaDex_Common.Constants.FATAL);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "CheckAWPrivileges()", ex.Message, TickerPlant_Common.Constants.FATAL);
                 return -1;
             }
         }
@@ -65,16 +65,16 @@ namespace NorviNor
             try
             {
                 l_strPriv = "";
-                f_strUserPrivileges = System.Convert.ToString(LorvaDex_Common.Constants.BSE_NEWS) + System.Convert.ToChar(':');
-                if (1 == CUIFunctions.IsUserPrivilegesAllowed(LorvaDex_Common.Constants.MARKET_WATCH, LorvaDex_Common.Constants.REALTIME))
+                f_strUserPrivileges = System.Convert.ToString(TickerPlant_Common.Constants.BSE_NEWS) + System.Convert.ToChar(':');
+                if (1 == CUIFunctions.IsUserPrivilegesAllowed(TickerPlant_Common.Constants.MARKET_WATCH, TickerPlant_Common.Constants.REALTIME))
                 {
                     if (l_strPriv != "")
                     {
-                        l_strPriv = l_strPriv + System.Convert.ToChar('#') + System.Convert.ToString(LorvaDex_Common.Constants.REALTIME);
+                        l_strPriv = l_strPriv + System.Convert.ToChar('#') + System.Convert.ToString(TickerPlant_Common.Constants.REALTIME);
                     }
                     else
                     {
-                        l_strPriv = System.Convert.ToString(LorvaDex_Common.Constants.REALTIME);
+                        l_strPriv = System.Convert.ToString(TickerPlant_Common.Constants.REALTIME);
                     }
                 }
                 if (l_strPriv != "")
@@ -89,7 +89,7 @@ namespace NorviNor
             }
             catch (Exception ex)
             {
-                CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "CheckBSENewsPrivileges()", ex.Message, LorvaDex_Common.Constants.FATAL);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "CheckBSENewsPrivileges()", ex.Message, TickerPlant_Common.Constants.FATAL);
                 return -1;
             }
         }
@@ -99,18 +99,18 @@ namespace NorviNor
             try
             {
                 l_strPriv = "";
-                f_strUserPrivileges = System.Convert.ToString(LorvaDex_Common.Constants.CMOTS_NEWS) + System.Convert.ToChar(':');
+                f_strUserPrivileges = System.Convert.ToString(TickerPlant_Common.Constants.CMOTS_NEWS) + System.Convert.ToChar(':');
 
 
-                if (1 == CUIFunctions.IsUserPrivilegesAllowed(LorvaDex_Common.Constants.CMOTS, LorvaDex_Common.Constants.REALTIME))
+                if (1 == CUIFunctions.IsUserPrivilegesAllowed(TickerPlant_Common.Constants.CMOTS, TickerPlant_Common.Constants.REALTIME))
                 {
                     if (l_strPriv != "")
                     {
-                        l_strPriv = l_strPriv + System.Convert.ToChar('#') + System.Convert.ToString(LorvaDex_Common.Constants.REALTIME);
+                        l_strPriv = l_strPriv + System.Convert.ToChar('#') + System.Convert.ToString(TickerPlant_Common.Constants.REALTIME);
                     }
                     else
                     {
-                        l_strPriv = System.Convert.ToString(LorvaDex_Common.Constants.REALTIME);
+                        l_strPriv = System.Convert.ToString(TickerPlant_Common.Constants.REALTIME);
                     }
                 }
                 if (l_strPriv != "")
@@ -124,7 +124,7 @@ namespace NorviNor
             }
             catch (Exception ex)
             {
-                CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "CheckCMOTSNewsPrivileges()", ex.Message, LorvaDex_Common.Constants.FATAL);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "CheckCMOTSNewsPrivileges()", ex.Message, TickerPlant_Common.Constants.FATAL);
                 return -1;
             }
             return 0;
@@ -140,18 +140,18 @@ namespace NorviNor
                 // segment. Each one is then checked on its own against the user's privileges.
                 for (i = 0; i < m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.nNoOfRecord; i++)
                 {
-                    if (LorvaDex_Common.Constants.BOARD_INFO_SEGMENT == m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed[i].SegmentId)
+                    if (TickerPlant_Common.Constants.BOARD_INFO_SEGMENT == m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed[i].SegmentId)
                     {
                         l_ArrList.Add(m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed[i].InstrumentType);
                     }
                 }
                 l_strPriv2 = "";
-                f_strUserPrivileges = System.Convert.ToString(LorvaDex_Common.Constants.TPN_NEWS) + System.Convert.ToChar(':');
+                f_strUserPrivileges = System.Convert.ToString(TickerPlant_Common.Constants.TPN_NEWS) + System.Convert.ToChar(':');
                 if (l_ArrList.Count > 0)
                 {
                     for (j = 0; j < l_ArrList.Count; j++)
                     {
-                        if (1 == CUIFunctions.IsUserPrivilegesAllowed(LorvaDex_Common.Constants.BOARD_INFO_SEGMENT, System.Convert.ToInt32(l_ArrList[j])))
+                        if (1 == CUIFunctions.IsUserPrivilegesAllowed(TickerPlant_Common.Constants.BOARD_INFO_SEGMENT, System.Convert.ToInt32(l_ArrList[j])))
                         {
                             // Each allowed type is followed by '#', so the list keeps a trailing
                             // separator; for example types 5 and 7 give "5#7#", and the full
@@ -173,7 +173,7 @@ namespace NorviNor
             }
             catch (Exception ex)
             {
-                CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "CheckTPNPrivileges()", ex.Message, LorvaDex_Common.Constants.FATAL);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "CheckTPNPrivileges()", ex.Message, TickerPlant_Common.Constants.FATAL);
                 return -1;
             }
         }
@@ -186,7 +186,7 @@ namespace NorviNor
             {
                 for (i = 0; i < m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.nNoOfRecord; i++)
                 {
-                    if (LorvaDex_Common.Constants.LIVE_EVENTS_SEGMENT == m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed[i].SegmentId)
+                    if (TickerPlant_Common.Constants.LIVE_EVENTS_SEGMENT == m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed[i].SegmentId)
                     {
                         l_ArrList.Add(m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed[i].InstrumentType);
                     }
@@ -195,12 +195,12 @@ namespace NorviNor
                 // Unlike the other privilege builders, this one leaves the "<id>:" prefix in place
                 // when no type is allowed, so the caller receives a bare prefix instead of an
                 // empty string.
-                f_strUserPrivileges = System.Convert.ToString(LorvaDex_Common.Constants.TP_CONTENTS) + System.Convert.ToChar(':');
+                f_strUserPrivileges = System.Convert.ToString(TickerPlant_Common.Constants.TP_CONTENTS) + System.Convert.ToChar(':');
                 if (l_ArrList.Count > 0)
                 {
                     for (j = 0; j < l_ArrList.Count; j++)
                     {
-                        if (1 == CUIFunctions.IsUserPrivilegesAllowed(LorvaDex_Common.Constants.LIVE_EVENTS_SEGMENT, System.Convert.ToInt32(l_ArrList[j])))
+                        if (1 == CUIFunctions.IsUserPrivilegesAllowed(TickerPlant_Common.Constants.LIVE_EVENTS_SEGMENT, System.Convert.ToInt32(l_ArrList[j])))
                         {
                             l_strPriv = l_strPriv + System.Convert.ToInt32(l_ArrList[j]) + System.Convert.ToChar('#');
                         }
@@ -215,7 +215,7 @@ namespace NorviNor
             }
             catch (Exception ex)
             {
-                CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "CheckTPContentsPrivileges()", ex.Message, LorvaDex_Common.Constants.FATAL);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "CheckTPContentsPrivileges()", ex.Message, TickerPlant_Common.Constants.FATAL);
                 return -1;
             }
         }
@@ -251,7 +251,7 @@ namespace NorviNor
             }
             catch (Exception ex)
             {
-                CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "FillNewsRequestStructure()", ex.Message, LorvaDex_Common.Constants.FATAL);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "FillNewsRequestStructure()", ex.Message, TickerPlant_Common.Constants.FATAL);
                 // Off the main UI thread the failure is raised again as an exception so a
                 // background caller can see it. On the UI thread only -1 is returned.
                 if (System.Threading.Thread.CurrentThread.Name != "MAIN STA UI THRD")
@@ -284,7 +284,7 @@ namespace NorviNor
             }
             catch (Exception ex)
             {
-                CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "FillNewsRequestStructure()", ex.Message, LorvaDex_Common.Constants.FATAL);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "FillNewsRequestStructure()", ex.Message, TickerPlant_Common.Constants.FATAL);
                 return -1;
             }
         }
@@ -468,7 +468,7 @@ namespace NorviNor
             }
             catch (Exception ex)
             {
-                CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "CheckOnlineDJNews()", ex.Message, LorvaDex_Common.Constants.FATAL);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "CheckOnlineDJNews()", ex.Message, TickerPlant_Common.Constants.FATAL);
                 return -1;
             }
         }
@@ -535,7 +535,7 @@ namespace NorviNor
             }
             catch (Exception ex)
             {
-                CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "CheckOnlinePTINews()", ex.Message, LorvaDex_Common.Constants.FATAL);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "CheckOnlinePTINews()", ex.Message, TickerPlant_Common.Constants.FATAL);
                 return -1;
             }
         }
@@ -643,7 +643,7 @@ namespace NorviNor
             }
             catch (Exception ex)
             {
-                CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "CheckOnlineNorviNor()", ex.Message, LorvaDex_Common.Constants.FATAL);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "CheckOnlineNorviNor()", ex.Message, TickerPlant_Common.Constants.FATAL);
                 return -1;
             }
         }
@@ -730,7 +730,7 @@ namespace NorviNor
             }
             catch (Exception ex)
             {
-                CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "CheckOnlineAgriWatchNews()", ex.Message, LorvaDex_Common.Constants.FATAL);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "CheckOnlineAgriWatchNews()", ex.Message, TickerPlant_Common.Constants.FATAL);
                 return -1;
             }
         }
@@ -802,10 +802,10 @@ namespace NorviNor
                                             case 3:
                                                 l_nCateogory_found = false;
                                                 break;
-                                            case LorvaDex_Common.Constants.AGRI_WATCH:
+                                            case TickerPlant_Common.Constants.AGRI_WATCH:
                                                 l_nCateogory_found = false;
                                                 break;
-                                            case LorvaDex_Common.Constants.BSE_NEWS:
+                                            case TickerPlant_Common.Constants.BSE_NEWS:
                                                 l_nCateogory_found = false;
                                                 break;
                                         }
@@ -840,7 +840,7 @@ namespace NorviNor
             }
             catch (Exception ex)
             {
-                CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "CheckOnlineAllNews()", ex.Message, LorvaDex_Common.Constants.FATAL);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "CheckOnlineAllNews()", ex.Message, TickerPlant_Common.Constants.FATAL);
                 return -1;
             }
         }
@@ -893,7 +893,7 @@ namespace NorviNor
             }
             catch (Exception ex)
             {
-                CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "CheckOnlineBSENews()", ex.Message, LorvaDex_Common.Constants.FATAL);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "CheckOnlineBSENews()", ex.Message, TickerPlant_Common.Constants.FATAL);
                 return -1;
             }
         }

@@ -1,7 +1,7 @@
 using System;
 using FennoRel;
-using LorvaDex_UI;
-using LorvaDex_Common;
+using TickerPlant_UI;
+using TickerPlant_Common;
 using System.Xml;
 using System.Windows.Forms;
 using System.Data;

@@ -6,9 +6,9 @@ using System.Windows.Forms;
 using System.Xml;
 using System.IO;
 using FennoRel;
-using LorvaDex_Common;
-using LorvaDex_UI;
-using LorvaDex_BSE;
+using TickerPlant_Common;
+using TickerPlant_UI;
+using TickerPlant_BSE;
 
 namespace NorviNor
 {

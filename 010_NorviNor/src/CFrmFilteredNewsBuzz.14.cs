@@ -5,10 +5,10 @@ using System.Data.OleDb;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using LorvaDex_UI;
+using TickerPlant_UI;
 using FennoRel;
-using LorvaDex_Common;
-using LorvaDex_BSE;
+using TickerPlant_Common;
+using TickerPlant_BSE;
 
 namespace NorviNor
 {

@@ -5,9 +5,9 @@ using System.Data;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
-using LorvaDex_UI;
+using TickerPlant_UI;
 using FennoRel;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 
 namespace NorviNor
@@ -250,8 +250,8 @@ namespace NorviNor
             }
             catch (Exception l_oException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "m_BtnApplyFilter_Click()",
-                    l_oException.Message, (int)LorvaDex_Common.CErrorLog.ERROR_DESC.LOG_DEBUG_MESSAGE);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "m_BtnApplyFilter_Click()",
+                    l_oException.Message, (int)TickerPlant_Common.CErrorLog.ERROR_DESC.LOG_DEBUG_MESSAGE);
             }
         }
 
@@ -270,8 +270,8 @@ namespace NorviNor
             }
             catch (Exception m_objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "m_BtnFilterManager_Click()",
-                    m_objException.Message, (int)LorvaDex_Common.CErrorLog.ERROR_DESC.LOG_DEBUG_MESSAGE);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "m_BtnFilterManager_Click()",
+                    m_objException.Message, (int)TickerPlant_Common.CErrorLog.ERROR_DESC.LOG_DEBUG_MESSAGE);
             }
         }
 
@@ -301,8 +301,8 @@ namespace NorviNor
             }
             catch (Exception m_objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "m_BtnFilterManager_Click()",
-                    m_objException.Message, (int)LorvaDex_Common.CErrorLog.ERROR_DESC.LOG_DEBUG_MESSAGE);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "m_BtnFilterManager_Click()",
+                    m_objException.Message, (int)TickerPlant_Common.CErrorLog.ERROR_DESC.LOG_DEBUG_MESSAGE);
                 return -1;
             }
             return 0;
@@ -375,8 +375,8 @@ namespace NorviNor
             }
             catch (Exception l_objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, " OpenNewsDetails()",
-                    l_objException.Message, (int)LorvaDex_Common.CErrorLog.ERROR_DESC.LOG_DEBUG_MESSAGE);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, " OpenNewsDetails()",
+                    l_objException.Message, (int)TickerPlant_Common.CErrorLog.ERROR_DESC.LOG_DEBUG_MESSAGE);
             }
         }
 
@@ -450,8 +450,8 @@ namespace NorviNor
             }
             catch (Exception l_objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, " OpenNewsDetails()",
-                    l_objException.Message, (int)LorvaDex_Common.CErrorLog.ERROR_DESC.LOG_DEBUG_MESSAGE);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, " OpenNewsDetails()",
+                    l_objException.Message, (int)TickerPlant_Common.CErrorLog.ERROR_DESC.LOG_DEBUG_MESSAGE);
             }
         }
 
@@ -503,7 +503,7 @@ namespace NorviNor
                                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ,
                                      " ProcessNewsDetail() :FillNewsRequestStructure",
                                     "FillNewsRequestStructure() failed",
-                                    (int)LorvaDex_Common.CErrorLog.ERROR_DESC.LOG_DEBUG_MESSAGE);
+                                    (int)TickerPlant_Common.CErrorLog.ERROR_DESC.LOG_DEBUG_MESSAGE);
                                 return 0;
                             }
                             DisplayNorviNor(l_DataSetDetailNews, ref l_strDetailNews);
@@ -520,7 +520,7 @@ namespace NorviNor
                                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ,
                                      " ProcessNewsDetail() :FillNewsRequestStructure",
                                     "FillNewsRequestStructure() failed",
-                                    (int)LorvaDex_Common.CErrorLog.ERROR_DESC.LOG_DEBUG_MESSAGE);
+                                    (int)TickerPlant_Common.CErrorLog.ERROR_DESC.LOG_DEBUG_MESSAGE);
                                 return 0;
                             }
                             DisplayTPContentsNews(l_DataSetDetailNews, ref l_strDetailNews);
@@ -538,7 +538,7 @@ namespace NorviNor
                                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ,
                                      " ProcessNewsDetail() :FillNewsRequestStructure",
                                     "FillNewsRequestStructure() DowJone failed",
-                                    (int)LorvaDex_Common.CErrorLog.ERROR_DESC.LOG_DEBUG_MESSAGE);
+                                    (int)TickerPlant_Common.CErrorLog.ERROR_DESC.LOG_DEBUG_MESSAGE);
                                 return 0;
                             }
 
@@ -557,7 +557,7 @@ namespace NorviNor
                                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ,
                                      " ProcessNewsDetail() :FillNewsRequestStructure",
                                     "FillNewsRequestStructure() PTI failed",
-                                    (int)LorvaDex_Common.CErrorLog.ERROR_DESC.LOG_DEBUG_MESSAGE);
+                                    (int)TickerPlant_Common.CErrorLog.ERROR_DESC.LOG_DEBUG_MESSAGE);
                                 return 0;
                             }
 
@@ -576,7 +576,7 @@ namespace NorviNor
                                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ,
                                      " ProcessNewsDetail() :FillNewsRequestStructure",
                                     "FillNewsRequestStructure() AgriWatch failed",
-                                    (int)LorvaDex_Common.CErrorLog.ERROR_DESC.LOG_DEBUG_MESSAGE);
+                                    (int)TickerPlant_Common.CErrorLog.ERROR_DESC.LOG_DEBUG_MESSAGE);
                                 return 0;
                             }
 
@@ -596,7 +596,7 @@ namespace NorviNor
                                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ,
                                      " ProcessNewsDetail() :FillNewsRequestStructure",
                                     "FillNewsRequestStructure() BSE News failed",
-                                    (int)LorvaDex_Common.CErrorLog.ERROR_DESC.LOG_DEBUG_MESSAGE);
+                                    (int)TickerPlant_Common.CErrorLog.ERROR_DESC.LOG_DEBUG_MESSAGE);
                                 return 0;
                             }
 
@@ -615,7 +615,7 @@ namespace NorviNor
                                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ,
                                      " ProcessNewsDetail() :FillNewsRequestStructure",
                                     "FillNewsRequestStructure() BSE News failed",
-                                    (int)LorvaDex_Common.CErrorLog.ERROR_DESC.LOG_DEBUG_MESSAGE);
+                                    (int)TickerPlant_Common.CErrorLog.ERROR_DESC.LOG_DEBUG_MESSAGE);
                                 return 0;
                             }
                             DisplayCMOTSNews(l_DataSetDetailNews, ref l_strDetailNews);
@@ -685,8 +685,8 @@ namespace NorviNor
             }
             catch (System.Exception l_objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "ProcessNewsDetail()",
-                    l_objException.Message, (int)LorvaDex_Common.CErrorLog.ERROR_DESC.LOG_DEBUG_MESSAGE);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "ProcessNewsDetail()",
+                    l_objException.Message, (int)TickerPlant_Common.CErrorLog.ERROR_DESC.LOG_DEBUG_MESSAGE);
                 return -1;
             }
         }
@@ -778,7 +778,7 @@ namespace NorviNor
                                                 {
                                                     // Start MCX:20-FEB-2014:
                                                     // This section will no longer query CST, the delegates will get the data directly from Cache in TP_News and there for there will be NO dependancy on Common/TCP
-                                                    l_objLorvaDexBSEEQScripInfo = new LorvaDex_BSE.CLorvaDexBSEEQScripInfo();
+                                                    l_objLorvaDexBSEEQScripInfo = new TickerPlant_BSE.CTickerPlantBSEEQScripInfo();
                                                     string l_strexchSegment = "";
                                                     string l_szScripId = "";
                                                     l_szNSEScripId = "";
@@ -786,19 +786,19 @@ namespace NorviNor
                                                     l_szScripId = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_btScripId);
                                                     if (l_szScripId != "")
                                                     {
-                                                        l_strexchSegment = Convert.ToString(Convert.ToInt32(LorvaDex_Common.CCommonConstants.InfoFeedSegmentId.BSEEQCASHSEGMENT));
+                                                        l_strexchSegment = Convert.ToString(Convert.ToInt32(TickerPlant_Common.CCommonConstants.InfoFeedSegmentId.BSEEQCASHSEGMENT));
                                                     }
 
                                                     bj(l_nBSESC, ref l_szNSEScripId);
                                                     if (l_szNSEScripId != "")
                                                     {
-                                                        l_strexchSegment = l_strexchSegment + '|' + Convert.ToString(Convert.ToInt32(LorvaDex_Common.CCommonConstants.InfoFeedSegmentId.NSEEQCASHSEGMENT));
+                                                        l_strexchSegment = l_strexchSegment + '|' + Convert.ToString(Convert.ToInt32(TickerPlant_Common.CCommonConstants.InfoFeedSegmentId.NSEEQCASHSEGMENT));
                                                     }
 
                                                     bk(l_nBSESC, ref l_szMCXScripId);
                                                     if (l_szMCXScripId != "")
                                                     {
-                                                        l_strexchSegment = l_strexchSegment + '|' + Convert.ToString(Convert.ToInt32(LorvaDex_Common.CCommonConstants.InfoFeedSegmentId.MCXSXCOMSEGMENT));
+                                                        l_strexchSegment = l_strexchSegment + '|' + Convert.ToString(Convert.ToInt32(TickerPlant_Common.CCommonConstants.InfoFeedSegmentId.MCXSXCOMSEGMENT));
                                                     }
                                                     if (l_szScripId == "" && l_szNSEScripId != "")
                                                         l_szScripId = l_szNSEScripId;
@@ -850,8 +850,8 @@ namespace NorviNor
             }
             catch (System.Exception l_objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "DisplayDJNews()",
-                    l_objException.Message, (int)LorvaDex_Common.CErrorLog.ERROR_DESC.LOG_DEBUG_MESSAGE);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "DisplayDJNews()",
+                    l_objException.Message, (int)TickerPlant_Common.CErrorLog.ERROR_DESC.LOG_DEBUG_MESSAGE);
                 return -1;
             }
         }
@@ -876,8 +876,8 @@ namespace NorviNor
             }
             catch (System.Exception e)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "FillExchangesCombo()", e.Message,
-                    (int)LorvaDex_Common.CErrorLog.ERROR_DESC.LOG_DEBUG_MESSAGE);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "FillExchangesCombo()", e.Message,
+                    (int)TickerPlant_Common.CErrorLog.ERROR_DESC.LOG_DEBUG_MESSAGE);
             }
         }
         #endregion Form Methods

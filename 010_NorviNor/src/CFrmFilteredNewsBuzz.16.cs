@@ -10,15 +10,15 @@ using System.Diagnostics;
 using System.Collections;
 using System.Collections.Generic;
 using ZALVORIX;
-using LorvaDex_Common;
-using LorvaDex_BSE;
+using TickerPlant_Common;
+using TickerPlant_BSE;
 
 namespace NorviNor
 {
     /// <summary>
     /// This form is for implementing the Filtered NewsBuzz functionalities of LorvaDex's applications.  
     /// </summary>
-    public partial class CFrmFilteredNewsBuzz : LorvaDex_UI.frmUIBaseAsync
+    public partial class CFrmFilteredNewsBuzz : TickerPlant_UI.frmUIBaseAsync
     {
         /// <summary>
         /// This method is for Display NorviNor.
@@ -76,7 +76,7 @@ namespace NorviNor
                                     if ((l_nScripCode != 0) && (l_strFTCode != null) && (!m_objFTCodeArrayList.Contains(l_nScripCode)))
                                     {
                                         string l_strExchangeSegments = "";
-                                        l_objLorvaDexBSEEQScripInfo = new CLorvaDexBSEEQScripInfo();
+                                        l_objLorvaDexBSEEQScripInfo = new CTickerPlantBSEEQScripInfo();
                                         l_strScripId = "";
                                         l_strScripName = "";
                                         m_CTBSEEQInputOutputHandler.PPGetScripInfo(l_nScripCode, ref l_objLorvaDexBSEEQScripInfo);

@@ -2,11 +2,11 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Xml;
-using LorvaDex_UI;
+using TickerPlant_UI;
 using System.Drawing;
 using System.IO;
 using FennoRel;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 namespace NorviNor
 {

@@ -4,9 +4,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Text;
 
-using LorvaDex_UI;
-using LorvaDex_Global;
-using LorvaDex_Common;
+using TickerPlant_UI;
+using TickerPlant_Global;
+using TickerPlant_Common;
 
 
 namespace NorviNor

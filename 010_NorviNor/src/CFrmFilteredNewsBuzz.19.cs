@@ -5,8 +5,8 @@ using System.IO;
 using System.Windows.Forms;
 
 
-using LorvaDex_UI;
-using LorvaDex_Common;
+using TickerPlant_UI;
+using TickerPlant_Common;
 using FennoRel;
 
 namespace NorviNor

@@ -7,20 +7,20 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Linq;
 
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_UI;
 using FennoRel;
-using LorvaDex_DowJonesNews;
+using TickerPlant_DowJonesNews;
 using ZALVORIX;
-using LorvaDex_NorviNor;
-using LorvaDex_CMOTSNews;
-using LorvaDex_TPContentsNews;
-using LorvaDex_BSE;
+using TickerPlant_NorviNor;
+using TickerPlant_CMOTSNews;
+using TickerPlant_TPContentsNews;
+using TickerPlant_BSE;
 
 namespace NorviNor
 {
-    public partial class CFrmFilteredNewsBuzz : LorvaDex_UI.frmUIBaseAsync
+    public partial class CFrmFilteredNewsBuzz : TickerPlant_UI.frmUIBaseAsync
     {
         #region Quick Search Related
         private void m_TxtBoxQuickSearch_KeyPress(object sender, KeyPressEventArgs e)

@@ -3,9 +3,9 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
-using LorvaDex_DowJonesNews;
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_DowJonesNews;
+using TickerPlant_Common;
+using TickerPlant_UI;
 
 namespace NorviNor
 {

@@ -1,11 +1,11 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using LorvaDex_BSE;
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_BSE;
+using TickerPlant_Common;
+using TickerPlant_Global;
 using NorviNor.Properties;
-using LorvaDex_UI;
+using TickerPlant_UI;
 using FennoRel;
 
 namespace NorviNor

@@ -9,11 +9,11 @@ using System.Text;
 using System.Windows.Forms;
 
 
-using LorvaDex_Global;
-using LorvaDex_UI;
+using TickerPlant_Global;
+using TickerPlant_UI;
 using FennoRel;
-using LorvaDex_Common;
-using LorvaDex_TPContentsNews;
+using TickerPlant_Common;
+using TickerPlant_TPContentsNews;
 
 
 namespace NorviNor

@@ -3,14 +3,14 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
-using LorvaDex_Global;
-using LorvaDex_UI;
+using TickerPlant_Global;
+using TickerPlant_UI;
 
 namespace NorviNor
 {
-	public partial class CFrmFilteredNewsBuzz : LorvaDex_UI.frmUIBaseAsync
+	public partial class CFrmFilteredNewsBuzz : TickerPlant_UI.frmUIBaseAsync
     {
         #region Filter Local Methods
 

@@ -3,8 +3,8 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
-using LorvaDex_UI;
-using LorvaDex_Common;
+using TickerPlant_UI;
+using TickerPlant_Common;
 #endregion
 
 #region "NAME SPACE"
@@ -249,7 +249,7 @@ namespace NorviNor
                   }
                   catch (Exception exc)
                   {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, " DisplayRelatedFunc()", exc.Message, 3);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, " DisplayRelatedFunc()", exc.Message, 3);
                   }
                   #endregion "normal filter"
                 }
@@ -466,7 +466,7 @@ namespace NorviNor
                   }
                   catch (Exception exc)
                   {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "DisplayRelatedFunc()", exc.Message, 3);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "DisplayRelatedFunc()", exc.Message, 3);
                   }
                   #endregion "normal filter"
                 }
@@ -679,7 +679,7 @@ namespace NorviNor
                   }
                   catch (Exception exc)
                   {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, " DisplayRelatedFunc()", exc.Message, 3);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, " DisplayRelatedFunc()", exc.Message, 3);
                   }
                   #endregion "normal filter"
                 }
@@ -815,7 +815,7 @@ namespace NorviNor
                   }
                   catch (Exception exc)
                   {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, " DisplayRelatedFunc()", exc.Message, 3);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, " DisplayRelatedFunc()", exc.Message, 3);
                   }
                   #endregion "normal filter"
                 }
@@ -953,7 +953,7 @@ namespace NorviNor
                   }
                   catch (Exception exc)
                   {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, " DisplayRelatedFunc()", exc.Message, 3);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, " DisplayRelatedFunc()", exc.Message, 3);
                   }
                   #endregion "normal filter"
                 }
@@ -1088,7 +1088,7 @@ namespace NorviNor
                   }
                   catch (Exception exc)
                   {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, " DisplayRelatedFunc()", exc.Message, 3);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, " DisplayRelatedFunc()", exc.Message, 3);
                   }
                   #endregion "normal filter"
                 }
@@ -1223,7 +1223,7 @@ namespace NorviNor
                   }
                   catch (Exception exc)
                   {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, " DisplayRelatedFunc()", exc.Message, 3);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, " DisplayRelatedFunc()", exc.Message, 3);
                   }
                   #endregion "normal filter"
                 }

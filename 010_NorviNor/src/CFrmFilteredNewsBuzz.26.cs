@@ -4,8 +4,8 @@ using System.IO;
 using System.Xml;
 using System.Data;
 using System.Windows.Forms;
-using LorvaDex_UI;
-using LorvaDex_Common;
+using TickerPlant_UI;
+using TickerPlant_Common;
 using FennoRel;
 using ZALVORIX;
 

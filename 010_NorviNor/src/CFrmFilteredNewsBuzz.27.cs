@@ -10,14 +10,14 @@ using System.Xml;
 using System.IO;
 using Microsoft.Office.Interop.Excel;
 using System.Threading;
-using LorvaDex_BSE;
-using LorvaDex_Common;
-using LorvaDex_CMOTSNews;
-using LorvaDex_DowJonesNews;
-using LorvaDex_Global;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_UI;
+using TickerPlant_BSE;
+using TickerPlant_Common;
+using TickerPlant_CMOTSNews;
+using TickerPlant_DowJonesNews;
+using TickerPlant_Global;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_UI;
 using FennoRel;
 using Excel = Microsoft.Office.Interop.Excel;
 #endregion
@@ -27,7 +27,7 @@ namespace NorviNor
     /// This class is used for filtering the news
     /// /</summary>
 
-    public partial class CFrmFilteredNewsBuzz : LorvaDex_UI.frmUIBaseAsync
+    public partial class CFrmFilteredNewsBuzz : TickerPlant_UI.frmUIBaseAsync
     {
         #region Properties
 

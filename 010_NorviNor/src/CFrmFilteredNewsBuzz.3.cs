@@ -4,20 +4,20 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using System.IO;
-using LorvaDex_Global;
-using LorvaDex_UI;
-using LorvaDex_Common;
+using TickerPlant_Global;
+using TickerPlant_UI;
+using TickerPlant_Common;
 using System.Threading;
 using Microsoft.Win32;
 using ZALVORIX; 
-using LorvaDex_CMOTSNews ;
+using TickerPlant_CMOTSNews ;
 using Microsoft.Office.Interop.Excel;
 
-#region LorvaDex_NorviNor
-using LorvaDex_NorviNor;
-#endregion LorvaDex_NorviNor
-#region LorvaDex_DowJonesNews
-using LorvaDex_DowJonesNews;
+#region TickerPlant_NorviNor
+using TickerPlant_NorviNor;
+#endregion TickerPlant_NorviNor
+#region TickerPlant_DowJonesNews
+using TickerPlant_DowJonesNews;
 #endregion
 namespace NorviNor
 {

@@ -17,9 +17,9 @@ using System.Configuration;
 using System.IO.Compression;
 
 //Platform
-using LorvaDex_Common;
-using LorvaDex_UI;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_UI;
+using TickerPlant_Global;
 using System.Collections;
 using System.ComponentModel;
 using System.Data;
@@ -131,7 +131,7 @@ namespace NorviNor
             }
             catch(Exception f_objException)
             {
-                CErrorLog.WriteLog( TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "CFrmFilteredNewsBuzz()", f_objException.Message, ( short ) LorvaDex_Common.CErrorLog.enuERROR_TYPE.FATAL );
+                CErrorLog.WriteLog( TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "CFrmFilteredNewsBuzz()", f_objException.Message, ( short ) TickerPlant_Common.CErrorLog.enuERROR_TYPE.FATAL );
             }
         }
         #endregion
@@ -684,7 +684,7 @@ namespace NorviNor
             }
             catch (Exception f_objException)
             {
-                CErrorLog.WriteLog( TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "CFrmFilteredNewsBuzz_Load()", f_objException.Message, ( short ) LorvaDex_Common.CErrorLog.enuERROR_TYPE.FATAL );
+                CErrorLog.WriteLog( TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "CFrmFilteredNewsBuzz_Load()", f_objException.Message, ( short ) TickerPlant_Common.CErrorLog.enuERROR_TYPE.FATAL );
             }
         }
         #endregion
@@ -713,7 +713,7 @@ namespace NorviNor
             }
             catch (Exception f_objException)
             {
-                CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "m_objFlashNewsTimer_Tick()", f_objException.Message, (short)LorvaDex_Common.CErrorLog.enuERROR_TYPE.FATAL);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "m_objFlashNewsTimer_Tick()", f_objException.Message, (short)TickerPlant_Common.CErrorLog.enuERROR_TYPE.FATAL);
             }
         }
         #endregion
@@ -832,7 +832,7 @@ namespace NorviNor
             }
             catch (System.Exception f_objException)
             {
-                CErrorLog.WriteLog( TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ,"InitializeListViewControlColumns()" , f_objException.Message , ( short ) LorvaDex_Common.CErrorLog.enuERROR_TYPE.FATAL );
+                CErrorLog.WriteLog( TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ,"InitializeListViewControlColumns()" , f_objException.Message , ( short ) TickerPlant_Common.CErrorLog.enuERROR_TYPE.FATAL );
                 // A return of -1 signals that the column setup failed. The constructor ignores the
                 // value, so a failure only shows up in the log.
                 return -1;

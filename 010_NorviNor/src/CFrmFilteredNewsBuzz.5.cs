@@ -7,14 +7,14 @@ using System.Text;
 using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
 using RTFTOHTMLCONVERTER = RTFTOHTMLConverter;
-using LorvaDex_BSE;
-using LorvaDex_Common;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_CMOTSNews;
-using LorvaDex_Global;
-using LorvaDex_UI;
+using TickerPlant_BSE;
+using TickerPlant_Common;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_CMOTSNews;
+using TickerPlant_Global;
+using TickerPlant_UI;
 using FennoRel;
 #endregion
 

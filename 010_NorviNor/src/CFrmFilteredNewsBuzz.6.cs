@@ -7,8 +7,8 @@ using System.Resources;
 using System.Threading;
 using System.Data;
 using FennoRel;
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 using ZALVORIX;
 
 namespace NorviNor

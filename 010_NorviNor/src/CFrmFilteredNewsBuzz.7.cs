@@ -3,17 +3,17 @@ using System.Data;
 using System.Windows.Forms;
 using System.Xml;
 using ZALVORIX;
-using CommonFunctions = LorvaDex_Common.CCommonFunctions;
-using LorvaDex_UI;
+using CommonFunctions = TickerPlant_Common.CCommonFunctions;
+using TickerPlant_UI;
 using FennoRel;
-using LorvaDex_Common;
-using LorvaDex_Generalmessage = LorvaDex_Common.CLorvaDexGeneralMsgEx;
+using TickerPlant_Common;
+using LorvaDex_Generalmessage = TickerPlant_Common.CLorvaDexGeneralMsgEx;
 using System.IO;
-using Common = LorvaDex_Common;
+using Common = TickerPlant_Common;
 using Excel = Microsoft.Office.Interop.Excel;
-using LorvaDex_Global;
+using TickerPlant_Global;
 using LorvaDex_UIGlobal;
-using LorvaDex_BSE;
+using TickerPlant_BSE;
 
 namespace NorviNor
 {
@@ -438,7 +438,7 @@ namespace NorviNor
                                             // this message class. A different class throws
                                             // InvalidCastException, which is logged, and -1 is
                                             // returned.
-                                            LorvaDex_DowJonesNews.CLorvaDexDJNewsMsg objLorvaDexDJNewsMsg = (LorvaDex_DowJonesNews.CLorvaDexDJNewsMsg)f_objGeneralMessage;
+                                            TickerPlant_DowJonesNews.CLorvaDexDJNewsMsg objLorvaDexDJNewsMsg = (TickerPlant_DowJonesNews.CLorvaDexDJNewsMsg)f_objGeneralMessage;
                                             objCommonNewsData.CopyFrom(objLorvaDexDJNewsMsg);
                                             AddOnlineData(objCommonNewsData);
                                         }
@@ -455,7 +455,7 @@ namespace NorviNor
                                         if (1 == CUIFunctions.IsUserPrivilegesAllowed((short)e_FunctionIds.eDJNEWSWIRE, (short)e_MenuIds.eMENU_LIVE) && (CheckIsDateSelected() == 0))
                                         {
                                             objCommonNewsData = new CCommonNewsData();
-                                            LorvaDex_DowJonesNews.CLorvaDexDJNewsMsg objLorvaDexDJNewsMsg = (LorvaDex_DowJonesNews.CLorvaDexDJNewsMsg)f_objGeneralMessage;
+                                            TickerPlant_DowJonesNews.CLorvaDexDJNewsMsg objLorvaDexDJNewsMsg = (TickerPlant_DowJonesNews.CLorvaDexDJNewsMsg)f_objGeneralMessage;
                                             objCommonNewsData.CopyFrom(objLorvaDexDJNewsMsg);
                                             AddOnlineData(objCommonNewsData);
                                         }
@@ -469,7 +469,7 @@ namespace NorviNor
                                         if (1 == CUIFunctions.IsUserPrivilegesAllowed((short)e_FunctionIds.eDJNEWSWIRE, (short)e_MenuIds.eMENU_HISTORICAL) && (CheckIsDateSelected() == 0))
                                         {
                                             objCommonNewsData = new CCommonNewsData();
-                                            LorvaDex_DowJonesNews.CLorvaDexDJNewsMsg objLorvaDexDJNewsMsg = (LorvaDex_DowJonesNews.CLorvaDexDJNewsMsg)f_objGeneralMessage;
+                                            TickerPlant_DowJonesNews.CLorvaDexDJNewsMsg objLorvaDexDJNewsMsg = (TickerPlant_DowJonesNews.CLorvaDexDJNewsMsg)f_objGeneralMessage;
                                             objCommonNewsData.CopyFrom(objLorvaDexDJNewsMsg);
                                             AddOnlineData(objCommonNewsData);
                                         }
@@ -492,7 +492,7 @@ namespace NorviNor
                                             // object before it is passed on, so the filter and
                                             // grid code work on the copy and not on the incoming
                                             // message.
-                                            LorvaDex_NorviNor.CNorviNorMsg objLorvaDexDJNewsMsg = (LorvaDex_NorviNor.CNorviNorMsg)f_objGeneralMessage;
+                                            TickerPlant_NorviNor.CNorviNorMsg objLorvaDexDJNewsMsg = (TickerPlant_NorviNor.CNorviNorMsg)f_objGeneralMessage;
                                             objCommonNorviNorData.CopyFrom(objLorvaDexDJNewsMsg);
                                             AddOnlineNorviNorData(objCommonNorviNorData);
                                         }
@@ -514,7 +514,7 @@ namespace NorviNor
                                             // This segment is copied into the same common type as
                                             // the ticker wire, but it is sent to a different
                                             // handler and shown as Moneylife.
-                                            LorvaDex_TPContentsNews.CTPContentsNewsMsg objLorvaDexDJNewsMsg = (LorvaDex_TPContentsNews.CTPContentsNewsMsg)f_objGeneralMessage;
+                                            TickerPlant_TPContentsNews.CTPContentsNewsMsg objLorvaDexDJNewsMsg = (TickerPlant_TPContentsNews.CTPContentsNewsMsg)f_objGeneralMessage;
                                             objCommonNorviNorData.CopyFrom(objLorvaDexDJNewsMsg);
                                             AddOnlineTPContentsNewsData(objCommonNorviNorData);
                                         }
@@ -533,7 +533,7 @@ namespace NorviNor
                                         if (CheckIsDateSelected() == 0)
                                         {
                                             CCommonCMOTSNewsData objCommonCMOTSNewsData = new CCommonCMOTSNewsData();
-                                            LorvaDex_CMOTSNews.CLorvaDexCMOTSNewsMsg objCMOTSNewsMsg = (LorvaDex_CMOTSNews.CLorvaDexCMOTSNewsMsg)f_objGeneralMessage;
+                                            TickerPlant_CMOTSNews.CTickerPlantCMOTSNewsMsg objCMOTSNewsMsg = (TickerPlant_CMOTSNews.CTickerPlantCMOTSNewsMsg)f_objGeneralMessage;
                                             objCommonCMOTSNewsData.CopyFrom(objCMOTSNewsMsg);
                                             AddOnlineCMOTSData(objCommonCMOTSNewsData);
                                         }

@@ -5,11 +5,11 @@ using System.IO;
 using System.Data;
 using System.Xml;
 using System.Collections;
-using LorvaDex_Common;
-using LorvaDex_UI;
-using LorvaDex_Global;
-using LorvaDex_UI.SampleTemplateForThreading;
-using LorvaDex_DowJonesNews.DowJonesNews;
+using TickerPlant_Common;
+using TickerPlant_UI;
+using TickerPlant_Global;
+using TickerPlant_UI.SampleTemplateForThreading;
+using TickerPlant_DowJonesNews.DowJonesNews;
 #endregion Using
 
 namespace NorviNor

@@ -7,16 +7,16 @@ using System.Collections.Generic;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Configuration;
 using System.Xml.XPath;
-using LorvaDex_Global;
-using LorvaDex_UI;
-using LorvaDex_BSE;
-using LorvaDex_DowJonesNews;
-using LorvaDex_CMOTSNews;
+using TickerPlant_Global;
+using TickerPlant_UI;
+using TickerPlant_BSE;
+using TickerPlant_DowJonesNews;
+using TickerPlant_CMOTSNews;
 
 using FennoRel;
-using LorvaDex_Common;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
+using TickerPlant_Common;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
 using ZALVORIX;
 namespace NorviNor
 {

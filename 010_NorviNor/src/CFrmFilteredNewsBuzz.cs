@@ -7,17 +7,17 @@ using System.IO;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
-using LorvaDex_Global;
-using LorvaDex_UI;
-using LorvaDex_BSE;
+using TickerPlant_Global;
+using TickerPlant_UI;
+using TickerPlant_BSE;
 using Excel = Microsoft.Office.Interop.Excel;
 using ZALVORIX;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_CMOTSNews;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_CMOTSNews;
 
 #endregion NameSpaces
 namespace NorviNor
@@ -42,7 +42,7 @@ namespace NorviNor
     /// See the example in <c>CFrmFilteredNewsBuzz</c>
     /// </example>
 
-    public partial class CFrmFilteredNewsBuzz : LorvaDex_UI.frmUIBaseAsync
+    public partial class CFrmFilteredNewsBuzz : TickerPlant_UI.frmUIBaseAsync
     {
         #region MEMBER VARIABLES
 
@@ -67,16 +67,16 @@ namespace NorviNor
         /// This combo box holds the news source. It is separate from the multiple-source button and
         /// its context menu declared further down, which offer a multi-select path.
         /// </summary>
-        private CLorvaDexComboBox m_ComboNewsSource;
-        private CLorvaDexLabel m_LabelSearch;
+        private CTickerPlantComboBox m_ComboNewsSource;
+        private CTickerPlantLabel m_LabelSearch;
         private GroupBox m_GroupHeader;
-        private CLorvaDexButton m_BtnPrevious;
-        private CLorvaDexButton m_BtnNext;
-        private CLorvaDexButton m_BtnHideHeader;
-        private CLorvaDexButton m_BtnFirstPosition;
-        private CLorvaDexButton m_BtnLastPosition;
-        private CLorvaDexButton m_BtnPositive;
-        private CLorvaDexButton m_BtnNegative;
+        private CTickerPlantButton m_BtnPrevious;
+        private CTickerPlantButton m_BtnNext;
+        private CTickerPlantButton m_BtnHideHeader;
+        private CTickerPlantButton m_BtnFirstPosition;
+        private CTickerPlantButton m_BtnLastPosition;
+        private CTickerPlantButton m_BtnPositive;
+        private CTickerPlantButton m_BtnNegative;
         private ToolTip m_NewsBuzzToolTip;
         private GroupBox m_GroupButtons;
         private ContextMenuStrip m_ContextMenuStrip;
@@ -94,10 +94,10 @@ namespace NorviNor
         private TextBox m_TxtBoxNewsCounter;
         private ToolStripMenuItem m_MenuItemDetailNews;
         private TextBox m_TxtBoxSearch;
-        private CLorvaDexButton m_BtnApply;
+        private CTickerPlantButton m_BtnApply;
         private ImageList m_ImageList;
-        private CLorvaDexButton m_BtnFilterManager;
-        private CLorvaDexCheckBox m_CheckAllowWrap;
+        private CTickerPlantButton m_BtnFilterManager;
+        private CTickerPlantCheckBox m_CheckAllowWrap;
         private ToolStripMenuItem m_MenuItemAllowWrap;
         private ToolStripMenuItem m_MenuItemSelectFields;
         private ToolStripMenuItem m_menuItemFlashNewsDetail;
@@ -156,9 +156,9 @@ namespace NorviNor
         private ToolStripMenuItem m_ToolStripMenuItemMultiple;
         private Button m_BtnMultipleSource;
         private ContextMenuStrip m_ContextMenuMultipleSource;
-        private CLorvaDexComboBox m_ComboProfile;
+        private CTickerPlantComboBox m_ComboProfile;
         private Panel m_panelProfileBased;
-        private CLorvaDexButton m_BtnApplyProfile;
+        private CTickerPlantButton m_BtnApplyProfile;
         private ToolStripMenuItem m_ToolStripMenuItemAlwaysOnTop;
         private Panel m_PanelAttachment;
         private GroupBox m_GroupBoxAttachment;
@@ -186,30 +186,30 @@ namespace NorviNor
         private TextBox m_TxtBoxKeyword;
         private CheckBox m_CheckKeyWordSearch;
         private Button m_BtnDisplayKeywordHeader;
-        private CLorvaDexButton m_BtnApplyFilter;
-        private CLorvaDexButton m_BtnFromDate;
-        private CLorvaDexButton m_BtnToDate;
+        private CTickerPlantButton m_BtnApplyFilter;
+        private CTickerPlantButton m_BtnFromDate;
+        private CTickerPlantButton m_BtnToDate;
         /// <summary>
         /// The from-date and to-date text boxes pair with their date buttons and are used when the
         /// enter-date radio button is chosen. The select-period radio button uses the period combo
         /// box instead.
         /// </summary>
-        private CLorvaDexTextBoxAlphabet m_TxtBoxToDate;
-        private CLorvaDexTextBoxAlphabet m_TxtBoxFromDate;
-        private CLorvaDexRadioButton m_RdBtnEnterDate;
-        private CLorvaDexComboBox m_ComboSelectPeriod;
-        private CLorvaDexRadioButton m_RdBtnSelectPeriod;
+        private CTickerPlantTextBoxAlphabet m_TxtBoxToDate;
+        private CTickerPlantTextBoxAlphabet m_TxtBoxFromDate;
+        private CTickerPlantRadioButton m_RdBtnEnterDate;
+        private CTickerPlantComboBox m_ComboSelectPeriod;
+        private CTickerPlantRadioButton m_RdBtnSelectPeriod;
         private Panel m_PanelSelectDate;
         private ToolStripSeparator toolStripSeparator6;
         private ToolStripSeparator toolStripSeparator1;
         private PictureBox m_PictureBoxLoading;
-        private CLorvaDexLabel m_LabelTimeInIST;
+        private CTickerPlantLabel m_LabelTimeInIST;
         private ToolStripMenuItem m_ToolStripMenuItemTopMostWindow;
         /// <summary>
         /// This check combo box allows more than one filter profile to be chosen at once, unlike
         /// the single profile combo box.
         /// </summary>
-        private CLorvaDexCheckComboBoxMVT m_ComboFilterProfile;
+        private CTickerPlantCheckComboBoxMVT m_ComboFilterProfile;
         private ToolStripMenuItem m_MenuItemOnlineFlashNews;
         private Label m_lblQuickSearchText;
 
@@ -261,7 +261,7 @@ namespace NorviNor
         /// Stores the structure containing Proxy Registry Details
         /// </summary>
         /// <seealso cref="LorvaDex_Common.tagProxyRegistryValuesStructure"/>
-        private LorvaDex_Common.tagProxyRegistryValuesStructure m_stProxyRegistryValuesStructure;
+        private TickerPlant_Common.tagProxyRegistryValuesStructure m_stProxyRegistryValuesStructure;
 
         #endregion TPProxyValues
 
@@ -642,7 +642,7 @@ namespace NorviNor
         /// Stores the <c>CLorvaDexBSEEQScripInfo</c> object.
         /// </summary>
         /// <seealso cref="CLorvaDexBSEEQScripInfo"/>
-        private CLorvaDexBSEEQScripInfo l_objLorvaDexBSEEQScripInfo = null;
+        private CTickerPlantBSEEQScripInfo l_objLorvaDexBSEEQScripInfo = null;
 
         /// <summary>
         /// Stores the predefined filter set status.
@@ -813,7 +813,7 @@ namespace NorviNor
         /// This calendar form is held in a field so that one instance can be reused for the
         /// from-date and to-date buttons. It stays null until first created.
         /// </summary>
-        private LorvaDex_UI.CFrmCalender m_objFrmCalender;
+        private TickerPlant_UI.CFrmCalender m_objFrmCalender;
 
         #region AsyncMethods
 

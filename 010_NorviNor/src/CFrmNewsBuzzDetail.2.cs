@@ -7,9 +7,9 @@ using System.Threading;
 using System.Net;
 using System.IO;
 using System.Text;
-using LorvaDex_UI;
-using LorvaDex_Common;
-using LorvaDex_BSE;
+using TickerPlant_UI;
+using TickerPlant_Common;
+using TickerPlant_BSE;
 
 namespace NorviNor
 {
@@ -91,7 +91,7 @@ namespace NorviNor
                                     l_nSymbolCode = Convert.ToInt32(arrSourceCode[counter]);
                                     if ((l_nSymbolCode != 0) && (l_strSourceCode != null) && !(m_objArrayList.Contains(l_nSymbolCode)))
                                     {
-                                        l_objLorvaDexBSEEQScripInfo = new CLorvaDexBSEEQScripInfo();
+                                        l_objLorvaDexBSEEQScripInfo = new CTickerPlantBSEEQScripInfo();
                                         string l_strScrip_exch = "";
                                         string l_strNSEScripId = "";
                                         l_strSymbol = "";
@@ -234,7 +234,7 @@ namespace NorviNor
                                         l_nSymbolCode = Convert.ToInt32(arrSourceCode[counter]);
                                         if ((l_nSymbolCode != 0) && (l_strSourceCode != null) && !(m_objArrayList.Contains(l_nSymbolCode)))
                                         {
-                                            l_objLorvaDexBSEEQScripInfo = new CLorvaDexBSEEQScripInfo();
+                                            l_objLorvaDexBSEEQScripInfo = new CTickerPlantBSEEQScripInfo();
                                             string l_strScrip_exch = "";
                                             string l_strNSEScripId = "";
                                             l_strSymbol = "";
@@ -429,7 +429,7 @@ namespace NorviNor
             m_strTPClientFilePath = l_strClientFilePath;
             m_strTPServerFilePath = ((ToolStripDropDownItem)sender).DropDown.OwnerItem.Name;
 
-            LorvaDex_Common.tagTerminalNewsRequest l_objTerminalNewsRequest = new LorvaDex_Common.tagTerminalNewsRequest();
+            TickerPlant_Common.tagTerminalNewsRequest l_objTerminalNewsRequest = new TickerPlant_Common.tagTerminalNewsRequest();
             l_objTerminalNewsRequest.UserId = ASCIIEncoding.ASCII.GetBytes(m_strUserId);
             l_objTerminalNewsRequest.UserKey = null;
             l_objTerminalNewsRequest.SegmentId = 0;

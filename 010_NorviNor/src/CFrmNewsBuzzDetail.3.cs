@@ -3,17 +3,17 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using LorvaDex_UI;
+using TickerPlant_UI;
 using FennoRel;
-using LorvaDex_Common;
-using LorvaDex_TPContentsNews;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_TPContentsNews;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_Global;
 using System.IO;
-using LorvaDex_BSE;
+using TickerPlant_BSE;
 using ZALVORIX;
-using LorvaDex_CMOTSNews;
+using TickerPlant_CMOTSNews;
 
 namespace NorviNor
 {

@@ -3,10 +3,10 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using System.IO;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
-using LorvaDex_UI;
-using LorvaDex_BSE;
+using TickerPlant_UI;
+using TickerPlant_BSE;
 using FennoRel;
 using System.Collections.Generic;
 using System.Xml;

@@ -6,14 +6,14 @@ using System.Windows.Forms;
 using LDMS;
 using System.Text.RegularExpressions;
 
-using LorvaDex_UI;
+using TickerPlant_UI;
 using FennoRel;
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_NorviNor;
-using LorvaDex_DowJonesNews;
-using LorvaDex_BSE;
-using LorvaDex_CMOTSNews;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_NorviNor;
+using TickerPlant_DowJonesNews;
+using TickerPlant_BSE;
+using TickerPlant_CMOTSNews;
 
 namespace NorviNor
 {

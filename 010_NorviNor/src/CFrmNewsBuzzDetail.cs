@@ -16,14 +16,14 @@ using System.Security.Permissions;
 using System.Text;
 using System.Windows.Forms;
 
-using LorvaDex_BSE;
-using LorvaDex_Common;
-using LorvaDex_DowJonesNews;
-using LorvaDex_Global;
-using LorvaDex_NorviNor;
-using LorvaDex_CMOTSNews;
-using LorvaDex_TPContentsNews;
-using LorvaDex_UI;
+using TickerPlant_BSE;
+using TickerPlant_Common;
+using TickerPlant_DowJonesNews;
+using TickerPlant_Global;
+using TickerPlant_NorviNor;
+using TickerPlant_CMOTSNews;
+using TickerPlant_TPContentsNews;
+using TickerPlant_UI;
 using FennoRel;
 
 using Excel = Microsoft.Office.Interop.Excel;
@@ -58,7 +58,7 @@ namespace NorviNor
 
         #region preferaces alert mail datamembers
         private tagProxyRegistryValuesStructure m_stProxyRegistryValuesStructure;
-        private CLorvaDexBSEEQScripInfo l_objLorvaDexBSEEQScripInfo;
+        private CTickerPlantBSEEQScripInfo l_objLorvaDexBSEEQScripInfo;
         private bool m_bIsFoundInNSE = false;
         private bool m_bIsFoundInBSE = false;
         private bool m_bIsFoundInMCXSE = false;
@@ -188,12 +188,12 @@ namespace NorviNor
 
         #region Controls
         private System.ComponentModel.IContainer components;
-        private CLorvaDexLabel m_LabelNewsTime;
-        private CLorvaDexLabel m_LabelNewsHeadLine;
+        private CTickerPlantLabel m_LabelNewsTime;
+        private CTickerPlantLabel m_LabelNewsHeadLine;
         private System.Windows.Forms.GroupBox m_GroupBoxHeadLine;
         private System.Windows.Forms.MenuStrip m_Menumain;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripPageSetup;
-        private CLorvaDexRichTextBox m_RichTxtNewsDetail;
+        private CTickerPlantRichTextBox m_RichTxtNewsDetail;
         private System.Windows.Forms.PrintDialog m_DialogPrint;
         private System.Drawing.Printing.PrintDocument m_DocumentPrint;
         private System.Windows.Forms.PageSetupDialog m_DialogPageSetup;

@@ -4,10 +4,10 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using LorvaDex_Common;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_UI;
 using FennoRel;
 using System.IO;
 
@@ -248,7 +248,7 @@ namespace NorviNor
         private short FillNewsRequestStructure(String f_strUserId, String f_strUserKey, int f_nNewsSourceId,
             Int16 f_nInstrumentType, Int16 f_nNewsMsgCode, String f_strFilterCriteria, ref DataSet f_DataSetNews)
         {
-            LorvaDex_Common.tagTerminalNewsRequest stTerminalNewsReq = new LorvaDex_Common.tagTerminalNewsRequest();
+            TickerPlant_Common.tagTerminalNewsRequest stTerminalNewsReq = new TickerPlant_Common.tagTerminalNewsRequest();
 
             // ASCII encoding turns any non-ASCII character into '?', so user ids and filter text
             // must be ASCII to arrive unchanged.

@@ -5,7 +5,7 @@ using System.Data;
 using System.IO;
 using System.Xml;
 using FennoRel;
-using LorvaDex_Common;
+using TickerPlant_Common;
 namespace NorviNor
 {
     public partial class CFrmNewsFiltersTab : System.Windows.Forms.Form

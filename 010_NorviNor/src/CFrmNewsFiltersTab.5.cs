@@ -9,11 +9,11 @@ using System.Xml;
 using System.Xml.XPath;
 
 
-using LorvaDex_UI;
+using TickerPlant_UI;
 using FennoRel;
-using LorvaDex_Global;
-using LorvaDex_Common;
-using LorvaDex_BSE;
+using TickerPlant_Global;
+using TickerPlant_Common;
+using TickerPlant_BSE;
 
 
 namespace NorviNor

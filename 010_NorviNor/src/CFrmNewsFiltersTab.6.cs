@@ -4,9 +4,9 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using FennoRel;
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_UI;
 using System.Xml;
 
 namespace NorviNor
@@ -27,7 +27,7 @@ namespace NorviNor
             try
             {
                 XmlDocument l_objXmlDocumentPreferencesDetails = new XmlDocument();
-                m_strNewsPreferenceFilePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserID + "\\Preferences.dat";
+                m_strNewsPreferenceFilePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserID + "\\Preferences.dat";
                 // With no preferences file, the built-in defaults are applied.
                 if (System.IO.File.Exists(m_strNewsPreferenceFilePath))
                 {

@@ -10,17 +10,17 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.IO;
 
-using LorvaDex_BSE;
-using LorvaDex_DowJonesNews;
-using LorvaDex_Global;
+using TickerPlant_BSE;
+using TickerPlant_DowJonesNews;
+using TickerPlant_Global;
 using NorviNor.MyFailSafe;
-using LorvaDex_NorviNor;
+using TickerPlant_NorviNor;
 using FennoRel;
-using LorvaDex_UI;
-using LorvaDex_Common;
-using LorvaDex_Common.OtherConfigs;
-using LorvaDex_TPContentsNews;
-using LorvaDex_CMOTSNews;
+using TickerPlant_UI;
+using TickerPlant_Common;
+using TickerPlant_Common.OtherConfigs;
+using TickerPlant_TPContentsNews;
+using TickerPlant_CMOTSNews;
 
 namespace NorviNor
 {
@@ -647,11 +647,11 @@ namespace NorviNor
             {
                 // A blank entry is added to each combo before selecting, so a filter with no value
                 // still has an entry to select.
-                LorvaDex_Common.CFillAsComobosBy_Tables.Check_and_Add_Blank_NewsCategory
+                TickerPlant_Common.CFillAsComobosBy_Tables.Check_and_Add_Blank_NewsCategory
                 (ref m_ComboLorvaDexHouseCode);
-                LorvaDex_Common.CFillAsComobosBy_Tables.Check_and_Add_Blank_NewsCategory
+                TickerPlant_Common.CFillAsComobosBy_Tables.Check_and_Add_Blank_NewsCategory
                     (ref m_ComboTickerSectorCode);
-                LorvaDex_Common.CFillAsComobosBy_Tables.Check_and_Add_Blank_NewsCategory
+                TickerPlant_Common.CFillAsComobosBy_Tables.Check_and_Add_Blank_NewsCategory
                     (ref m_ComboLorvaDexSubCategory);
                 m_TxtBoxMoneyLifeCategories.Text
                 = p_objNorviNorFilter.m_szMoneyLifeCategoryDetails;
@@ -693,7 +693,7 @@ namespace NorviNor
 
         private void SetPageBSENewsFilter(OBSENewsFilter p_objBSENewsFilter)
         {
-            LorvaDex_Common.CFillAsComobosBy_Tables.Check_and_Add_Blank_NewsCategory(ref m_ComboBSENEWSCategory);
+            TickerPlant_Common.CFillAsComobosBy_Tables.Check_and_Add_Blank_NewsCategory(ref m_ComboBSENEWSCategory);
             // The BSE category is matched by its integer value after the blank entry has been
             // added.
             CFillAsComobosBy_Tables.GetSelectedIndexComboBoxFromValue_Using_Integer
@@ -702,13 +702,13 @@ namespace NorviNor
 
         private void SetPagePTINewsFilter(OPTI_ANINewsFilter p_objPTI_ANINewsFilter)
         {
-            LorvaDex_Common.CFillAsComobosBy_Tables.Check_and_Add_Blank_NewsCategory(ref m_ComboPTICategory);
+            TickerPlant_Common.CFillAsComobosBy_Tables.Check_and_Add_Blank_NewsCategory(ref m_ComboPTICategory);
         }
 
         private void SetPageAgriNewsFilter(OAgriNewsFilter p_objAgriNewsFilter)
         {
-            LorvaDex_Common.CFillAsComobosBy_Tables.Check_and_Add_Blank_NewsCategory(ref m_ComboAgriCategory);
-            LorvaDex_Common.CFillAsComobosBy_Tables.Check_and_Add_Blank_NewsCategory(ref m_ComboAgriSubCategory);
+            TickerPlant_Common.CFillAsComobosBy_Tables.Check_and_Add_Blank_NewsCategory(ref m_ComboAgriCategory);
+            TickerPlant_Common.CFillAsComobosBy_Tables.Check_and_Add_Blank_NewsCategory(ref m_ComboAgriSubCategory);
             CFillAsComobosBy_Tables.GetSelectedIndexComboBoxFromValue_Using_Integer_Value
                 (ref m_ComboAgriCategory, (int)p_objAgriNewsFilter.m_Category);
             if (CFillAsComobosBy_Tables.
@@ -722,16 +722,16 @@ namespace NorviNor
 
         private void SetPageDJNewsFilter(ODJNewsFilter p_objDJNewsFilter)
         {
-            LorvaDex_Common.CFillAsComobosBy_Tables.Check_and_Add_Blank_NewsCategory
+            TickerPlant_Common.CFillAsComobosBy_Tables.Check_and_Add_Blank_NewsCategory
                 (ref m_ComboDJIndustryCode);
-            LorvaDex_Common.CFillAsComobosBy_Tables.Check_and_Add_Blank_NewsCategory(ref m_ComboDJNewsType);
-            LorvaDex_Common.CFillAsComobosBy_Tables.Check_and_Add_Blank_NewsCategory
+            TickerPlant_Common.CFillAsComobosBy_Tables.Check_and_Add_Blank_NewsCategory(ref m_ComboDJNewsType);
+            TickerPlant_Common.CFillAsComobosBy_Tables.Check_and_Add_Blank_NewsCategory
                 (ref m_ComboDJNewsSubjectCategory);
-            LorvaDex_Common.CFillAsComobosBy_Tables.Check_and_Add_Blank_NewsCategory(ref m_ComboDJRegion);
-            LorvaDex_Common.CFillAsComobosBy_Tables.Check_and_Add_Blank_NewsCategory(ref m_ComboDJStatisticCode);
-            LorvaDex_Common.CFillAsComobosBy_Tables.Check_and_Add_Blank_NewsCategory
+            TickerPlant_Common.CFillAsComobosBy_Tables.Check_and_Add_Blank_NewsCategory(ref m_ComboDJRegion);
+            TickerPlant_Common.CFillAsComobosBy_Tables.Check_and_Add_Blank_NewsCategory(ref m_ComboDJStatisticCode);
+            TickerPlant_Common.CFillAsComobosBy_Tables.Check_and_Add_Blank_NewsCategory
                 (ref m_ComboDJNewsSubjectCode);
-            LorvaDex_Common.CFillAsComobosBy_Tables.Check_and_Add_Blank_NewsCategory
+            TickerPlant_Common.CFillAsComobosBy_Tables.Check_and_Add_Blank_NewsCategory
                 (ref m_ComboDJNewsCompanyCode);
 
             CFillAsComobosBy_Tables.GetSelectedIndexComboBoxFromValue_Using_Integer_Value
@@ -1149,126 +1149,126 @@ namespace NorviNor
             this.m_TabFilterOption = new System.Windows.Forms.TabControl();
             this.m_TabPageAttribute = new System.Windows.Forms.TabPage();
             this.m_lblMessage = new System.Windows.Forms.Label();
-            this.m_ChkBoxShowPopUp = new FennoRel.CLorvaDexCheckBox();
+            this.m_ChkBoxShowPopUp = new FennoRel.CTickerPlantCheckBox();
             this.m_GroupBoxAttributeSetting = new System.Windows.Forms.GroupBox();
             this.m_TxtBoxSearch = new System.Windows.Forms.TextBox();
-            this.m_LabelSearchText = new FennoRel.CLorvaDexLabel();
+            this.m_LabelSearchText = new FennoRel.CTickerPlantLabel();
             this.m_TxtBoxFilterName = new FennoRel.CLorvaDexTextBoxAlphaNum();
-            this.m_LabelFilterName = new FennoRel.CLorvaDexLabel();
-            this.m_ComboNewsSource = new FennoRel.CLorvaDexComboBox();
-            this.m_LabelNewsSorce = new FennoRel.CLorvaDexLabel();
+            this.m_LabelFilterName = new FennoRel.CTickerPlantLabel();
+            this.m_ComboNewsSource = new FennoRel.CTickerPlantComboBox();
+            this.m_LabelNewsSorce = new FennoRel.CTickerPlantLabel();
             this.m_TabPageFilters = new System.Windows.Forms.TabPage();
             this.m_GroupBoxMoneyLife = new System.Windows.Forms.GroupBox();
-            this.m_LabelMoneyLifeCategoriesEg = new FennoRel.CLorvaDexLabel();
-            this.m_BtnMoneyLifeClear = new FennoRel.CLorvaDexButton();
-            this.m_BtnMoneyLifeCategories = new FennoRel.CLorvaDexButton();
+            this.m_LabelMoneyLifeCategoriesEg = new FennoRel.CTickerPlantLabel();
+            this.m_BtnMoneyLifeClear = new FennoRel.CTickerPlantButton();
+            this.m_BtnMoneyLifeCategories = new FennoRel.CTickerPlantButton();
             this.m_TxtBoxMoneyLifeCategories = new System.Windows.Forms.TextBox();
-            this.m_LabelMoneyLifeCategory = new FennoRel.CLorvaDexLabel();
+            this.m_LabelMoneyLifeCategory = new FennoRel.CTickerPlantLabel();
             this.m_GroupBoxNorviNor = new System.Windows.Forms.GroupBox();
-            this.m_LabelCategoryEg = new FennoRel.CLorvaDexLabel();
-            this.m_BtnClear = new FennoRel.CLorvaDexButton();
-            this.m_lblNewsType = new FennoRel.CLorvaDexLabel();
-            this.m_ComboBoxNewsType = new FennoRel.CLorvaDexComboBox();
-            this.m_btnCategory = new FennoRel.CLorvaDexButton();
-            this.cLorvaDexLabel1 = new FennoRel.CLorvaDexLabel();
-            this.m_ComboTickerStateCode = new FennoRel.CLorvaDexComboBox();
-            this.cLorvaDexLabel2 = new FennoRel.CLorvaDexLabel();
+            this.m_LabelCategoryEg = new FennoRel.CTickerPlantLabel();
+            this.m_BtnClear = new FennoRel.CTickerPlantButton();
+            this.m_lblNewsType = new FennoRel.CTickerPlantLabel();
+            this.m_ComboBoxNewsType = new FennoRel.CTickerPlantComboBox();
+            this.m_btnCategory = new FennoRel.CTickerPlantButton();
+            this.cLorvaDexLabel1 = new FennoRel.CTickerPlantLabel();
+            this.m_ComboTickerStateCode = new FennoRel.CTickerPlantComboBox();
+            this.cLorvaDexLabel2 = new FennoRel.CTickerPlantLabel();
             this.m_TextBoxFixedStoryNumber = new FennoRel.CLorvaDexTextBoxNumeric();
-            this.m_LabelLorvaDexHouseCode = new FennoRel.CLorvaDexLabel();
-            this.m_LabelLorvaDexCompany = new FennoRel.CLorvaDexLabel();
-            this.m_LabelLorvaDexCategory = new FennoRel.CLorvaDexLabel();
-            this.m_LabelLorvaDexSubCategory = new FennoRel.CLorvaDexLabel();
-            this.m_ComboTickerCompany = new FennoRel.CLorvaDexComboBox();
+            this.m_LabelLorvaDexHouseCode = new FennoRel.CTickerPlantLabel();
+            this.m_LabelLorvaDexCompany = new FennoRel.CTickerPlantLabel();
+            this.m_LabelLorvaDexCategory = new FennoRel.CTickerPlantLabel();
+            this.m_LabelLorvaDexSubCategory = new FennoRel.CTickerPlantLabel();
+            this.m_ComboTickerCompany = new FennoRel.CTickerPlantComboBox();
             this.m_TxtBoxCategoryDetails = new System.Windows.Forms.TextBox();
-            this.m_ComboTickerHouseCode = new FennoRel.CLorvaDexComboBox();
-            this.m_LabelLorvadexSectorCode = new FennoRel.CLorvaDexLabel();
-            this.m_ComboTickerSectorCode = new FennoRel.CLorvaDexComboBox();
+            this.m_ComboTickerHouseCode = new FennoRel.CTickerPlantComboBox();
+            this.m_LabelLorvadexSectorCode = new FennoRel.CTickerPlantLabel();
+            this.m_ComboTickerSectorCode = new FennoRel.CTickerPlantComboBox();
             this.m_GroupBoxBSENewsFilter = new System.Windows.Forms.GroupBox();
-            this.m_LabelBSENewsCategory = new FennoRel.CLorvaDexLabel();
-            this.m_ComboBSENEWSCategory = new FennoRel.CLorvaDexComboBox();
+            this.m_LabelBSENewsCategory = new FennoRel.CTickerPlantLabel();
+            this.m_ComboBSENEWSCategory = new FennoRel.CTickerPlantComboBox();
             this.m_GroupBoxPTINewsFilter = new System.Windows.Forms.GroupBox();
-            this.m_ComboPTICategory = new FennoRel.CLorvaDexComboBox();
-            this.m_LabelPTICategory = new FennoRel.CLorvaDexLabel();
+            this.m_ComboPTICategory = new FennoRel.CTickerPlantComboBox();
+            this.m_LabelPTICategory = new FennoRel.CTickerPlantLabel();
             this.m_GroupBoxAgriNewsFilter = new System.Windows.Forms.GroupBox();
-            this.m_LabelAgriCategory = new FennoRel.CLorvaDexLabel();
-            this.m_LabelAgriSubCategory = new FennoRel.CLorvaDexLabel();
-            this.m_ComboAgriSubCategory = new FennoRel.CLorvaDexComboBox();
-            this.m_ComboAgriCategory = new FennoRel.CLorvaDexComboBox();
+            this.m_LabelAgriCategory = new FennoRel.CTickerPlantLabel();
+            this.m_LabelAgriSubCategory = new FennoRel.CTickerPlantLabel();
+            this.m_ComboAgriSubCategory = new FennoRel.CTickerPlantComboBox();
+            this.m_ComboAgriCategory = new FennoRel.CTickerPlantComboBox();
             this.m_GroupBoxDJNewsFilter = new System.Windows.Forms.GroupBox();
-            this.m_LabelDJNewsCompanyCode = new FennoRel.CLorvaDexLabel();
-            this.m_ComboDJNewsCompanyCode = new FennoRel.CLorvaDexComboBox();
-            this.m_LabelDJNewSubjectCategory = new FennoRel.CLorvaDexLabel();
-            this.m_ComboDJNewsType = new FennoRel.CLorvaDexComboBox();
-            this.m_LabelDJNewsType = new FennoRel.CLorvaDexLabel();
-            this.m_ComboDJNewsSubjectCategory = new FennoRel.CLorvaDexComboBox();
-            this.m_LabelDJRegion = new FennoRel.CLorvaDexLabel();
-            this.m_LabelDJStatisticCode = new FennoRel.CLorvaDexLabel();
-            this.m_ComboDJRegion = new FennoRel.CLorvaDexComboBox();
-            this.m_LabelDJIndustryCode = new FennoRel.CLorvaDexLabel();
-            this.m_ComboDJIndustryCode = new FennoRel.CLorvaDexComboBox();
-            this.m_ComboDJStatisticCode = new FennoRel.CLorvaDexComboBox();
-            this.m_LabelDJNewsSubjectCode = new FennoRel.CLorvaDexLabel();
-            this.m_ComboDJNewsSubjectCode = new FennoRel.CLorvaDexComboBox();
+            this.m_LabelDJNewsCompanyCode = new FennoRel.CTickerPlantLabel();
+            this.m_ComboDJNewsCompanyCode = new FennoRel.CTickerPlantComboBox();
+            this.m_LabelDJNewSubjectCategory = new FennoRel.CTickerPlantLabel();
+            this.m_ComboDJNewsType = new FennoRel.CTickerPlantComboBox();
+            this.m_LabelDJNewsType = new FennoRel.CTickerPlantLabel();
+            this.m_ComboDJNewsSubjectCategory = new FennoRel.CTickerPlantComboBox();
+            this.m_LabelDJRegion = new FennoRel.CTickerPlantLabel();
+            this.m_LabelDJStatisticCode = new FennoRel.CTickerPlantLabel();
+            this.m_ComboDJRegion = new FennoRel.CTickerPlantComboBox();
+            this.m_LabelDJIndustryCode = new FennoRel.CTickerPlantLabel();
+            this.m_ComboDJIndustryCode = new FennoRel.CTickerPlantComboBox();
+            this.m_ComboDJStatisticCode = new FennoRel.CTickerPlantComboBox();
+            this.m_LabelDJNewsSubjectCode = new FennoRel.CTickerPlantLabel();
+            this.m_ComboDJNewsSubjectCode = new FennoRel.CTickerPlantComboBox();
             this.m_GroupBoxAll = new System.Windows.Forms.GroupBox();
-            this.m_LabelAllNewsCategories = new FennoRel.CLorvaDexLabel();
-            this.m_BtnAllNewsClear = new FennoRel.CLorvaDexButton();
-            this.m_BtnAllNewsCategories = new FennoRel.CLorvaDexButton();
+            this.m_LabelAllNewsCategories = new FennoRel.CTickerPlantLabel();
+            this.m_BtnAllNewsClear = new FennoRel.CTickerPlantButton();
+            this.m_BtnAllNewsCategories = new FennoRel.CTickerPlantButton();
             this.m_TxtBoxAllNewsCategories = new System.Windows.Forms.TextBox();
-            this.m_LabelAllNewsCategory = new FennoRel.CLorvaDexLabel();
+            this.m_LabelAllNewsCategory = new FennoRel.CTickerPlantLabel();
             this.m_TabPageDate = new System.Windows.Forms.TabPage();
             this.m_GroupBoxDateSetting = new System.Windows.Forms.GroupBox();
-            this.m_BtnFromDate = new FennoRel.CLorvaDexButton();
-            this.m_ComboSelectPeriod = new FennoRel.CLorvaDexComboBox();
-            this.m_RdBtnSelectPeriod = new FennoRel.CLorvaDexRadioButton();
-            this.m_RdBtnEnterDate = new FennoRel.CLorvaDexRadioButton();
-            this.m_BtnToDate = new FennoRel.CLorvaDexButton();
-            this.m_TxtBoxToDate = new FennoRel.CLorvaDexTextBoxAlphabet();
-            this.m_TxtBoxFromDate = new FennoRel.CLorvaDexTextBoxAlphabet();
+            this.m_BtnFromDate = new FennoRel.CTickerPlantButton();
+            this.m_ComboSelectPeriod = new FennoRel.CTickerPlantComboBox();
+            this.m_RdBtnSelectPeriod = new FennoRel.CTickerPlantRadioButton();
+            this.m_RdBtnEnterDate = new FennoRel.CTickerPlantRadioButton();
+            this.m_BtnToDate = new FennoRel.CTickerPlantButton();
+            this.m_TxtBoxToDate = new FennoRel.CTickerPlantTextBoxAlphabet();
+            this.m_TxtBoxFromDate = new FennoRel.CTickerPlantTextBoxAlphabet();
             this.m_TabPageFont = new System.Windows.Forms.TabPage();
             this.m_GroupBoxSpecialNews = new System.Windows.Forms.GroupBox();
-            this.m_BtnSpecialNewsBackColor = new FennoRel.CLorvaDexButton();
-            this.m_BtnSpecialNewsFontColor = new FennoRel.CLorvaDexButton();
-            this.m_LabelSpecialNewsBackColor = new FennoRel.CLorvaDexLabel();
-            this.m_LabelSpecialNewsFontColor = new FennoRel.CLorvaDexLabel();
+            this.m_BtnSpecialNewsBackColor = new FennoRel.CTickerPlantButton();
+            this.m_BtnSpecialNewsFontColor = new FennoRel.CTickerPlantButton();
+            this.m_LabelSpecialNewsBackColor = new FennoRel.CTickerPlantLabel();
+            this.m_LabelSpecialNewsFontColor = new FennoRel.CTickerPlantLabel();
             this.m_GroupBoxFlashNews = new System.Windows.Forms.GroupBox();
-            this.m_BtnFlashNewsBackColor = new FennoRel.CLorvaDexButton();
-            this.m_BtnFlashNewsFontColor = new FennoRel.CLorvaDexButton();
-            this.m_LabelFlashNewsBackColor = new FennoRel.CLorvaDexLabel();
-            this.m_LabelFlashNewsForeColor = new FennoRel.CLorvaDexLabel();
+            this.m_BtnFlashNewsBackColor = new FennoRel.CTickerPlantButton();
+            this.m_BtnFlashNewsFontColor = new FennoRel.CTickerPlantButton();
+            this.m_LabelFlashNewsBackColor = new FennoRel.CTickerPlantLabel();
+            this.m_LabelFlashNewsForeColor = new FennoRel.CTickerPlantLabel();
             this.m_GroupBoxNewsHeadline = new System.Windows.Forms.GroupBox();
             this.m_GroupBoxForeColorSetting = new System.Windows.Forms.GroupBox();
-            this.m_BtnNewsHeadlineOddColor = new FennoRel.CLorvaDexButton();
-            this.m_LabelHeadlineEvenColour = new FennoRel.CLorvaDexLabel();
-            this.m_LabelHeadlineOddColour = new FennoRel.CLorvaDexLabel();
-            this.m_BtnNewsHeadlineEvenColor = new FennoRel.CLorvaDexButton();
-            this.m_ComboFontName = new FennoRel.CLorvaDexComboBox();
-            this.m_LabelHeadlineSize = new FennoRel.CLorvaDexLabel();
-            this.m_DomainUpDownFontSize = new FennoRel.CLorvaDexDomainUpDown();
-            this.m_LabelHeadlineName = new FennoRel.CLorvaDexLabel();
-            this.m_ChkBoxFontBold = new FennoRel.CLorvaDexCheckBox();
-            this.m_ChkBoxItalicFont = new FennoRel.CLorvaDexCheckBox();
+            this.m_BtnNewsHeadlineOddColor = new FennoRel.CTickerPlantButton();
+            this.m_LabelHeadlineEvenColour = new FennoRel.CTickerPlantLabel();
+            this.m_LabelHeadlineOddColour = new FennoRel.CTickerPlantLabel();
+            this.m_BtnNewsHeadlineEvenColor = new FennoRel.CTickerPlantButton();
+            this.m_ComboFontName = new FennoRel.CTickerPlantComboBox();
+            this.m_LabelHeadlineSize = new FennoRel.CTickerPlantLabel();
+            this.m_DomainUpDownFontSize = new FennoRel.CTickerPlantDomainUpDown();
+            this.m_LabelHeadlineName = new FennoRel.CTickerPlantLabel();
+            this.m_ChkBoxFontBold = new FennoRel.CTickerPlantCheckBox();
+            this.m_ChkBoxItalicFont = new FennoRel.CTickerPlantCheckBox();
             this.m_GroupBoxNewsBackgroundSetting = new System.Windows.Forms.GroupBox();
-            this.m_BtnNewsBackgroundOddColor = new FennoRel.CLorvaDexButton();
-            this.m_BtnNewsBackgroundEvenColor = new FennoRel.CLorvaDexButton();
-            this.m_LabelNewsBackgroundOddColor = new FennoRel.CLorvaDexLabel();
-            this.m_LabelNewsBackgroundEvenColor = new FennoRel.CLorvaDexLabel();
+            this.m_BtnNewsBackgroundOddColor = new FennoRel.CTickerPlantButton();
+            this.m_BtnNewsBackgroundEvenColor = new FennoRel.CTickerPlantButton();
+            this.m_LabelNewsBackgroundOddColor = new FennoRel.CTickerPlantLabel();
+            this.m_LabelNewsBackgroundEvenColor = new FennoRel.CTickerPlantLabel();
             this.m_ToolTipNewsFilterTab = new System.Windows.Forms.ToolTip(this.components);
             this.m_ColorDialogFilterOption = new System.Windows.Forms.ColorDialog();
-            this.m_lblHouseCode = new FennoRel.CLorvaDexLabel();
-            this.m_lblCompany = new FennoRel.CLorvaDexLabel();
-            this.m_lblcategory = new FennoRel.CLorvaDexLabel();
-            this.m_lblSubCategory = new FennoRel.CLorvaDexLabel();
-            this.m_ComboCompany = new FennoRel.CLorvaDexComboBox();
-            this.m_ComboHouseCode = new FennoRel.CLorvaDexComboBox();
-            this.m_lblSectorCode = new FennoRel.CLorvaDexLabel();
-            this.m_ComboSectorCode = new FennoRel.CLorvaDexComboBox();
-            this.m_ComboSubCategory = new FennoRel.CLorvaDexComboBox();
-            this.m_LabelHouseCode = new FennoRel.CLorvaDexLabel();
-            this.m_ComboLorvaDexCompany = new FennoRel.CLorvaDexComboBox();
-            this.m_ComboLorvaDexCategory = new FennoRel.CLorvaDexComboBox();
-            this.m_ComboLorvaDexHouseCode = new FennoRel.CLorvaDexComboBox();
-            this.m_ComboLorvaDexSectorCode = new FennoRel.CLorvaDexComboBox();
-            this.m_ComboLorvaDexSubCategory = new FennoRel.CLorvaDexComboBox();
+            this.m_lblHouseCode = new FennoRel.CTickerPlantLabel();
+            this.m_lblCompany = new FennoRel.CTickerPlantLabel();
+            this.m_lblcategory = new FennoRel.CTickerPlantLabel();
+            this.m_lblSubCategory = new FennoRel.CTickerPlantLabel();
+            this.m_ComboCompany = new FennoRel.CTickerPlantComboBox();
+            this.m_ComboHouseCode = new FennoRel.CTickerPlantComboBox();
+            this.m_lblSectorCode = new FennoRel.CTickerPlantLabel();
+            this.m_ComboSectorCode = new FennoRel.CTickerPlantComboBox();
+            this.m_ComboSubCategory = new FennoRel.CTickerPlantComboBox();
+            this.m_LabelHouseCode = new FennoRel.CTickerPlantLabel();
+            this.m_ComboLorvaDexCompany = new FennoRel.CTickerPlantComboBox();
+            this.m_ComboLorvaDexCategory = new FennoRel.CTickerPlantComboBox();
+            this.m_ComboLorvaDexHouseCode = new FennoRel.CTickerPlantComboBox();
+            this.m_ComboLorvaDexSectorCode = new FennoRel.CTickerPlantComboBox();
+            this.m_ComboLorvaDexSubCategory = new FennoRel.CTickerPlantComboBox();
             this.m_TabFilterOption.SuspendLayout();
             this.m_TabPageAttribute.SuspendLayout();
             this.m_GroupBoxAttributeSetting.SuspendLayout();
@@ -2837,7 +2837,7 @@ namespace NorviNor
             this.Controls.Add(this.m_BtnCancel);
             this.Controls.Add(this.m_BtnOk);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-            this.Icon = LorvaDex_Common.CCommonFunctions.GetIcon();
+            this.Icon = TickerPlant_Common.CCommonFunctions.GetIcon();
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "CFrmNewsFiltersTab";

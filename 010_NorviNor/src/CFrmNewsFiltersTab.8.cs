@@ -3,13 +3,13 @@
 using System.Data;
 using System.Windows.Forms;
 
-using LorvaDex_Global;
-using LorvaDex_UI;
+using TickerPlant_Global;
+using TickerPlant_UI;
 using FennoRel;
-using LorvaDex_Common.IoC;
-using LorvaDex_NorviNor;
-using LorvaDex_Common;
-using LorvaDex_TPContentsNews;
+using TickerPlant_Common.IoC;
+using TickerPlant_NorviNor;
+using TickerPlant_Common;
+using TickerPlant_TPContentsNews;
 
 
 #endregion

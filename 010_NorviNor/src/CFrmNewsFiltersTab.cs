@@ -29,37 +29,37 @@ namespace NorviNor
         string m_strUserID;
         string m_strNewsFilterFilePath;
         string m_strNumberOfDays = "";
-        LorvaDex_UI.CFrmCalender m_objFrmCalender;
-        string m_strDJNewsIndustryCodeFilePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
-        string m_strDJNewsSubjectCodeFilePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
-        string m_strDJNewsSubjectCategoriesFilePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
-        string m_strDJNewsRegionalCodesFilePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
-        string m_strDJNewsStatisticsCodesFilePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
+        TickerPlant_UI.CFrmCalender m_objFrmCalender;
+        string m_strDJNewsIndustryCodeFilePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
+        string m_strDJNewsSubjectCodeFilePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
+        string m_strDJNewsSubjectCategoriesFilePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
+        string m_strDJNewsRegionalCodesFilePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
+        string m_strDJNewsStatisticsCodesFilePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
 
-        string m_strPTINewsCategoryFilePath  = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
+        string m_strPTINewsCategoryFilePath  = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
 
-        string m_strNorviNorCategoryFilePath     = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
-        string m_strNorviNorCompanyFilePath      = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
-        string m_strNorviNorSubCategoryFilePath  = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
-        string m_strLorvaDexSectorCodeFilePath       = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
-        string m_strLorvaDexHouseCodeFilePath        = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
-        string m_strLorvaDexSchemeCodeFilePath       = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
-        string m_strLorvaDexStateCodeFilePath        = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
+        string m_strNorviNorCategoryFilePath     = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
+        string m_strNorviNorCompanyFilePath      = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
+        string m_strNorviNorSubCategoryFilePath  = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
+        string m_strLorvaDexSectorCodeFilePath       = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
+        string m_strLorvaDexHouseCodeFilePath        = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
+        string m_strLorvaDexSchemeCodeFilePath       = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
+        string m_strLorvaDexStateCodeFilePath        = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
 
-        string m_strLorvaDexCategoryInstrumentMappingFilePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
+        string m_strLorvaDexCategoryInstrumentMappingFilePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
 
-        string m_strTPContentsCategoryMasterFilePath    = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
-        string m_strTPContentsSubCategoryMasterFilePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
+        string m_strTPContentsCategoryMasterFilePath    = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
+        string m_strTPContentsSubCategoryMasterFilePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
 
-        string m_strNorviNorTestFilePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
+        string m_strNorviNorTestFilePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
 
-        string m_strAgriNewsCategoryFilePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
-        string m_strAgriNewsSubCategoryFilePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
-        string m_strBSENewsCategoryFilePath     = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
+        string m_strAgriNewsCategoryFilePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
+        string m_strAgriNewsSubCategoryFilePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
+        string m_strBSENewsCategoryFilePath     = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
 
-        string m_strAllNewsCategoryMappingFilePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
+        string m_strAllNewsCategoryMappingFilePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
 
-        LorvaDex_Global.tagInfoFeedUserLogOnResponse m_stInfoFeedUserLogOnResponse;
+        TickerPlant_Global.tagInfoFeedUserLogOnResponse m_stInfoFeedUserLogOnResponse;
 
         System.Drawing.Font m_objFontName;
         DataSet m_objNewsTypeDataset;
@@ -70,139 +70,139 @@ namespace NorviNor
         private System.Windows.Forms.TabControl m_TabFilterOption;
         private System.Windows.Forms.TabPage m_TabPageFilters;
         private System.Windows.Forms.TabPage m_TabPageFont;
-        private FennoRel.CLorvaDexDomainUpDown m_DomainUpDownFontSize;
-        private FennoRel.CLorvaDexLabel m_LabelHeadlineSize;
-        private FennoRel.CLorvaDexComboBox m_ComboFontName;
-        private FennoRel.CLorvaDexLabel m_LabelHeadlineName;
-        private FennoRel.CLorvaDexLabel m_LabelHeadlineEvenColour;
-        private FennoRel.CLorvaDexCheckBox m_ChkBoxItalicFont;
-        private FennoRel.CLorvaDexCheckBox m_ChkBoxFontBold;
+        private FennoRel.CTickerPlantDomainUpDown m_DomainUpDownFontSize;
+        private FennoRel.CTickerPlantLabel m_LabelHeadlineSize;
+        private FennoRel.CTickerPlantComboBox m_ComboFontName;
+        private FennoRel.CTickerPlantLabel m_LabelHeadlineName;
+        private FennoRel.CTickerPlantLabel m_LabelHeadlineEvenColour;
+        private FennoRel.CTickerPlantCheckBox m_ChkBoxItalicFont;
+        private FennoRel.CTickerPlantCheckBox m_ChkBoxFontBold;
         private System.Windows.Forms.TabPage m_TabPageDate;
-        private FennoRel.CLorvaDexTextBoxAlphabet m_TxtBoxToDate;
-        private FennoRel.CLorvaDexTextBoxAlphabet m_TxtBoxFromDate;
-        private FennoRel.CLorvaDexButton m_BtnToDate;
-        private FennoRel.CLorvaDexButton m_BtnFromDate;
-        private FennoRel.CLorvaDexRadioButton m_RdBtnEnterDate;
-        private FennoRel.CLorvaDexComboBox m_ComboSelectPeriod;
-        private FennoRel.CLorvaDexRadioButton m_RdBtnSelectPeriod;
-        private FennoRel.CLorvaDexLabel m_LabelDJNewsSubjectCode;
-        private FennoRel.CLorvaDexComboBox m_ComboDJNewsSubjectCode;
-        private FennoRel.CLorvaDexLabel     m_LabelDJRegion;
-        private FennoRel.CLorvaDexComboBox m_ComboDJRegion;
-        private FennoRel.CLorvaDexLabel m_LabelDJStatisticCode;
-        private FennoRel.CLorvaDexComboBox m_ComboDJStatisticCode;
-        private FennoRel.CLorvaDexComboBox m_ComboDJNewsSubjectCategory;
-        private FennoRel.CLorvaDexLabel m_LabelDJIndustryCode;
-        private FennoRel.CLorvaDexComboBox m_ComboDJIndustryCode;
+        private FennoRel.CTickerPlantTextBoxAlphabet m_TxtBoxToDate;
+        private FennoRel.CTickerPlantTextBoxAlphabet m_TxtBoxFromDate;
+        private FennoRel.CTickerPlantButton m_BtnToDate;
+        private FennoRel.CTickerPlantButton m_BtnFromDate;
+        private FennoRel.CTickerPlantRadioButton m_RdBtnEnterDate;
+        private FennoRel.CTickerPlantComboBox m_ComboSelectPeriod;
+        private FennoRel.CTickerPlantRadioButton m_RdBtnSelectPeriod;
+        private FennoRel.CTickerPlantLabel m_LabelDJNewsSubjectCode;
+        private FennoRel.CTickerPlantComboBox m_ComboDJNewsSubjectCode;
+        private FennoRel.CTickerPlantLabel     m_LabelDJRegion;
+        private FennoRel.CTickerPlantComboBox m_ComboDJRegion;
+        private FennoRel.CTickerPlantLabel m_LabelDJStatisticCode;
+        private FennoRel.CTickerPlantComboBox m_ComboDJStatisticCode;
+        private FennoRel.CTickerPlantComboBox m_ComboDJNewsSubjectCategory;
+        private FennoRel.CTickerPlantLabel m_LabelDJIndustryCode;
+        private FennoRel.CTickerPlantComboBox m_ComboDJIndustryCode;
         private System.Windows.Forms.GroupBox m_GroupBoxNewsBackgroundSetting;
-        private FennoRel.CLorvaDexLabel m_LabelNewsBackgroundEvenColor;
+        private FennoRel.CTickerPlantLabel m_LabelNewsBackgroundEvenColor;
         private System.Windows.Forms.GroupBox m_GroupBoxNewsHeadline;
         private System.Windows.Forms.GroupBox m_GroupBoxDateSetting;
         private System.Windows.Forms.ToolTip m_ToolTipNewsFilterTab;
-        private FennoRel.CLorvaDexButton m_BtnNewsHeadlineEvenColor;
+        private FennoRel.CTickerPlantButton m_BtnNewsHeadlineEvenColor;
         private System.Windows.Forms.ColorDialog m_ColorDialogFilterOption;
-        private FennoRel.CLorvaDexLabel m_LabelHeadlineOddColour;
-        private FennoRel.CLorvaDexButton m_BtnNewsHeadlineOddColor;
-        private FennoRel.CLorvaDexLabel m_LabelNewsBackgroundOddColor;
-        private FennoRel.CLorvaDexButton m_BtnNewsBackgroundOddColor;
-        private FennoRel.CLorvaDexButton m_BtnNewsBackgroundEvenColor;
+        private FennoRel.CTickerPlantLabel m_LabelHeadlineOddColour;
+        private FennoRel.CTickerPlantButton m_BtnNewsHeadlineOddColor;
+        private FennoRel.CTickerPlantLabel m_LabelNewsBackgroundOddColor;
+        private FennoRel.CTickerPlantButton m_BtnNewsBackgroundOddColor;
+        private FennoRel.CTickerPlantButton m_BtnNewsBackgroundEvenColor;
         private System.Windows.Forms.GroupBox m_GroupBoxSpecialNews;
-        private FennoRel.CLorvaDexButton m_BtnSpecialNewsBackColor;
-        private FennoRel.CLorvaDexButton m_BtnSpecialNewsFontColor;
-        private FennoRel.CLorvaDexLabel m_LabelSpecialNewsBackColor;
-        private FennoRel.CLorvaDexLabel m_LabelSpecialNewsFontColor;
+        private FennoRel.CTickerPlantButton m_BtnSpecialNewsBackColor;
+        private FennoRel.CTickerPlantButton m_BtnSpecialNewsFontColor;
+        private FennoRel.CTickerPlantLabel m_LabelSpecialNewsBackColor;
+        private FennoRel.CTickerPlantLabel m_LabelSpecialNewsFontColor;
         private System.Windows.Forms.GroupBox m_GroupBoxFlashNews;
-        private FennoRel.CLorvaDexButton m_BtnFlashNewsBackColor;
-        private FennoRel.CLorvaDexButton m_BtnFlashNewsFontColor;
-        private FennoRel.CLorvaDexLabel m_LabelFlashNewsBackColor;
-        private FennoRel.CLorvaDexLabel m_LabelFlashNewsForeColor;
-        private FennoRel.CLorvaDexComboBox m_ComboDJNewsType;
-        private FennoRel.CLorvaDexLabel m_LabelDJNewsType;
+        private FennoRel.CTickerPlantButton m_BtnFlashNewsBackColor;
+        private FennoRel.CTickerPlantButton m_BtnFlashNewsFontColor;
+        private FennoRel.CTickerPlantLabel m_LabelFlashNewsBackColor;
+        private FennoRel.CTickerPlantLabel m_LabelFlashNewsForeColor;
+        private FennoRel.CTickerPlantComboBox m_ComboDJNewsType;
+        private FennoRel.CTickerPlantLabel m_LabelDJNewsType;
         private System.Windows.Forms.GroupBox m_GroupBoxDJNewsFilter;
-        private FennoRel.CLorvaDexLabel m_lblHouseCode;
-        private FennoRel.CLorvaDexLabel m_lblCompany;
-        private FennoRel.CLorvaDexLabel m_lblcategory;
-        private FennoRel.CLorvaDexLabel m_lblSubCategory;
+        private FennoRel.CTickerPlantLabel m_lblHouseCode;
+        private FennoRel.CTickerPlantLabel m_lblCompany;
+        private FennoRel.CTickerPlantLabel m_lblcategory;
+        private FennoRel.CTickerPlantLabel m_lblSubCategory;
 
-        private FennoRel.CLorvaDexComboBox m_ComboCompany;
-        private FennoRel.CLorvaDexComboBox m_ComboHouseCode;
+        private FennoRel.CTickerPlantComboBox m_ComboCompany;
+        private FennoRel.CTickerPlantComboBox m_ComboHouseCode;
         // Mar16
-        private FennoRel.CLorvaDexLabel m_lblSectorCode;
-        private FennoRel.CLorvaDexComboBox m_ComboSectorCode;
-        private FennoRel.CLorvaDexComboBox m_ComboSubCategory;
+        private FennoRel.CTickerPlantLabel m_lblSectorCode;
+        private FennoRel.CTickerPlantComboBox m_ComboSectorCode;
+        private FennoRel.CTickerPlantComboBox m_ComboSubCategory;
 
         private System.Windows.Forms.GroupBox m_GroupBoxNorviNor;
         private System.Windows.Forms.GroupBox m_GroupBoxPTINewsFilter;
-        private FennoRel.CLorvaDexLabel m_LabelLorvaDexHouseCode;
-        private FennoRel.CLorvaDexLabel m_LabelLorvaDexCompany;
-        private FennoRel.CLorvaDexLabel m_LabelLorvaDexCategory;
-        private FennoRel.CLorvaDexLabel m_LabelLorvaDexSubCategory;
+        private FennoRel.CTickerPlantLabel m_LabelLorvaDexHouseCode;
+        private FennoRel.CTickerPlantLabel m_LabelLorvaDexCompany;
+        private FennoRel.CTickerPlantLabel m_LabelLorvaDexCategory;
+        private FennoRel.CTickerPlantLabel m_LabelLorvaDexSubCategory;
 
-        private FennoRel.CLorvaDexComboBox m_ComboTickerCompany;
-        private FennoRel.CLorvaDexComboBox m_ComboTickerHouseCode;
+        private FennoRel.CTickerPlantComboBox m_ComboTickerCompany;
+        private FennoRel.CTickerPlantComboBox m_ComboTickerHouseCode;
         // Mar16
-        private FennoRel.CLorvaDexLabel m_LabelLorvadexSectorCode;
-        private FennoRel.CLorvaDexComboBox m_ComboTickerSectorCode;
-        private FennoRel.CLorvaDexComboBox m_ComboTickerSubCategory;
+        private FennoRel.CTickerPlantLabel m_LabelLorvadexSectorCode;
+        private FennoRel.CTickerPlantComboBox m_ComboTickerSectorCode;
+        private FennoRel.CTickerPlantComboBox m_ComboTickerSubCategory;
 
-        private FennoRel.CLorvaDexComboBox m_ComboPTICategory;
+        private FennoRel.CTickerPlantComboBox m_ComboPTICategory;
 
-        private FennoRel.CLorvaDexLabel m_LabelPTICategory;
+        private FennoRel.CTickerPlantLabel m_LabelPTICategory;
 
-        private FennoRel.CLorvaDexLabel m_LabelHouseCode;
-        private FennoRel.CLorvaDexComboBox m_ComboLorvaDexCompany;
-        private FennoRel.CLorvaDexComboBox m_ComboLorvaDexCategory;
-        private FennoRel.CLorvaDexComboBox m_ComboLorvaDexHouseCode;
+        private FennoRel.CTickerPlantLabel m_LabelHouseCode;
+        private FennoRel.CTickerPlantComboBox m_ComboLorvaDexCompany;
+        private FennoRel.CTickerPlantComboBox m_ComboLorvaDexCategory;
+        private FennoRel.CTickerPlantComboBox m_ComboLorvaDexHouseCode;
         // Mar16
-        private FennoRel.CLorvaDexComboBox m_ComboLorvaDexSectorCode;
-        private FennoRel.CLorvaDexComboBox m_ComboLorvaDexSubCategory;
-        private FennoRel.CLorvaDexLabel m_LabelDJNewSubjectCategory;
-        private FennoRel.CLorvaDexLabel m_LabelAgriCategory;
-        private FennoRel.CLorvaDexLabel m_LabelAgriSubCategory;
-        private FennoRel.CLorvaDexComboBox m_ComboAgriCategory;
-        private FennoRel.CLorvaDexComboBox m_ComboAgriSubCategory;
+        private FennoRel.CTickerPlantComboBox m_ComboLorvaDexSectorCode;
+        private FennoRel.CTickerPlantComboBox m_ComboLorvaDexSubCategory;
+        private FennoRel.CTickerPlantLabel m_LabelDJNewSubjectCategory;
+        private FennoRel.CTickerPlantLabel m_LabelAgriCategory;
+        private FennoRel.CTickerPlantLabel m_LabelAgriSubCategory;
+        private FennoRel.CTickerPlantComboBox m_ComboAgriCategory;
+        private FennoRel.CTickerPlantComboBox m_ComboAgriSubCategory;
         private System.Windows.Forms.GroupBox m_GroupBoxAgriNewsFilter;
-        private FennoRel.CLorvaDexLabel cLorvaDexLabel1;
-        private FennoRel.CLorvaDexComboBox m_ComboTickerStateCode;
-        private FennoRel.CLorvaDexLabel cLorvaDexLabel2;
+        private FennoRel.CTickerPlantLabel cLorvaDexLabel1;
+        private FennoRel.CTickerPlantComboBox m_ComboTickerStateCode;
+        private FennoRel.CTickerPlantLabel cLorvaDexLabel2;
         private FennoRel.CLorvaDexTextBoxNumeric m_TextBoxFixedStoryNumber;
         private System.Windows.Forms.GroupBox m_GroupBoxBSENewsFilter;
-        private FennoRel.CLorvaDexLabel m_LabelBSENewsCategory;
-        private FennoRel.CLorvaDexComboBox m_ComboBSENEWSCategory;
+        private FennoRel.CTickerPlantLabel m_LabelBSENewsCategory;
+        private FennoRel.CTickerPlantComboBox m_ComboBSENEWSCategory;
         private System.Windows.Forms.TextBox m_TxtBoxCategoryDetails;
-        private FennoRel.CLorvaDexButton m_btnCategory;
+        private FennoRel.CTickerPlantButton m_btnCategory;
         private System.Windows.Forms.GroupBox m_GroupBoxForeColorSetting;
-        private FennoRel.CLorvaDexLabel m_lblNewsType;
-        private FennoRel.CLorvaDexComboBox m_ComboBoxNewsType;
-        private FennoRel.CLorvaDexButton m_BtnClear;
-        private FennoRel.CLorvaDexLabel m_LabelCategoryEg;
+        private FennoRel.CTickerPlantLabel m_lblNewsType;
+        private FennoRel.CTickerPlantComboBox m_ComboBoxNewsType;
+        private FennoRel.CTickerPlantButton m_BtnClear;
+        private FennoRel.CTickerPlantLabel m_LabelCategoryEg;
         private System.Windows.Forms.TabPage m_TabPageAttribute;
         private System.Windows.Forms.Label m_lblMessage;
-        private FennoRel.CLorvaDexCheckBox m_ChkBoxShowPopUp;
+        private FennoRel.CTickerPlantCheckBox m_ChkBoxShowPopUp;
         private System.Windows.Forms.GroupBox m_GroupBoxAttributeSetting;
         private System.Windows.Forms.TextBox m_TxtBoxSearch;
-        private FennoRel.CLorvaDexLabel m_LabelSearchText;
+        private FennoRel.CTickerPlantLabel m_LabelSearchText;
         private FennoRel.CLorvaDexTextBoxAlphaNum m_TxtBoxFilterName;
-        private FennoRel.CLorvaDexLabel m_LabelFilterName;
-        private FennoRel.CLorvaDexComboBox m_ComboNewsSource;
-        private FennoRel.CLorvaDexLabel m_LabelNewsSorce;
+        private FennoRel.CTickerPlantLabel m_LabelFilterName;
+        private FennoRel.CTickerPlantComboBox m_ComboNewsSource;
+        private FennoRel.CTickerPlantLabel m_LabelNewsSorce;
         private System.Windows.Forms.GroupBox m_GroupBoxMoneyLife;
-        private FennoRel.CLorvaDexLabel m_LabelMoneyLifeCategoriesEg;
-        private FennoRel.CLorvaDexButton m_BtnMoneyLifeClear;
-        private FennoRel.CLorvaDexButton m_BtnMoneyLifeCategories;
+        private FennoRel.CTickerPlantLabel m_LabelMoneyLifeCategoriesEg;
+        private FennoRel.CTickerPlantButton m_BtnMoneyLifeClear;
+        private FennoRel.CTickerPlantButton m_BtnMoneyLifeCategories;
         private System.Windows.Forms.TextBox m_TxtBoxMoneyLifeCategories;
-        private FennoRel.CLorvaDexLabel m_LabelMoneyLifeCategory;
-        private FennoRel.CLorvaDexLabel m_LabelDJNewsCompanyCode;
-        private FennoRel.CLorvaDexComboBox m_ComboDJNewsCompanyCode;
+        private FennoRel.CTickerPlantLabel m_LabelMoneyLifeCategory;
+        private FennoRel.CTickerPlantLabel m_LabelDJNewsCompanyCode;
+        private FennoRel.CTickerPlantComboBox m_ComboDJNewsCompanyCode;
         private System.Windows.Forms.GroupBox m_GroupBoxAll;
-        private FennoRel.CLorvaDexLabel m_LabelAllNewsCategories;
-        private FennoRel.CLorvaDexButton m_BtnAllNewsClear;
-        private FennoRel.CLorvaDexButton m_BtnAllNewsCategories;
+        private FennoRel.CTickerPlantLabel m_LabelAllNewsCategories;
+        private FennoRel.CTickerPlantButton m_BtnAllNewsClear;
+        private FennoRel.CTickerPlantButton m_BtnAllNewsCategories;
         private System.Windows.Forms.TextBox m_TxtBoxAllNewsCategories;
-        private FennoRel.CLorvaDexLabel m_LabelAllNewsCategory;
+        private FennoRel.CTickerPlantLabel m_LabelAllNewsCategory;
         //Initialization
 
-        public CFrmNewsFiltersTab(LorvaDex_Global.tagInfoFeedUserLogOnResponse f_stInfoFeedUserLogOnResponse, string f_strFilterName, short f_nFilterModifyFlag, string f_strNewsSource,short f_nFilterViewFlag)
+        public CFrmNewsFiltersTab(TickerPlant_Global.tagInfoFeedUserLogOnResponse f_stInfoFeedUserLogOnResponse, string f_strFilterName, short f_nFilterModifyFlag, string f_strNewsSource,short f_nFilterViewFlag)
         {
             InitializeComponent();
             m_nFilterModifyFlag = f_nFilterModifyFlag;
@@ -210,7 +210,7 @@ namespace NorviNor
             m_stInfoFeedUserLogOnResponse = f_stInfoFeedUserLogOnResponse;
             // The user ID comes from a fixed-length logon field, so trailing null characters are
             // removed before it is used as a folder name.
-            m_strUserID = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_stInfoFeedUserLogOnResponse.UserId);
+            m_strUserID = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_stInfoFeedUserLogOnResponse.UserId);
             m_strFilterName = f_strFilterName;
             m_strNewsSource = f_strNewsSource;
 
@@ -227,11 +227,11 @@ namespace NorviNor
         /// modify flag is 0, so the form behaves as a new filter. The view flag and logon response
         /// are left at their defaults.
         /// </summary>
-        public CFrmNewsFiltersTab(LorvaDex_Global.tagInfoFeedUserLogOnResponse f_stInfoFeedUserLogOnResponse, string f_strNewsSource, string f_strSearchText, string f_strNumberOfDays)
+        public CFrmNewsFiltersTab(TickerPlant_Global.tagInfoFeedUserLogOnResponse f_stInfoFeedUserLogOnResponse, string f_strNewsSource, string f_strSearchText, string f_strNumberOfDays)
         {
             InitializeComponent();
             m_nFilterModifyFlag = 0;
-            m_strUserID = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_stInfoFeedUserLogOnResponse.UserId);
+            m_strUserID = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_stInfoFeedUserLogOnResponse.UserId);
             m_strNewsSource = f_strNewsSource;
 
             // Trim is called without a null check, so the search text must not be null.
@@ -246,7 +246,7 @@ namespace NorviNor
             foreach (char achar in f_strSearchText)
             {
                 int aValue = (int)achar;
-                if ( (aValue >= LorvaDex_UI.CUIConstants.VAL_ASCII_A && aValue <= LorvaDex_UI.CUIConstants.VAL_ASCII_Z) || ( aValue >= LorvaDex_UI.CUIConstants.VAL_ASCII_a && aValue <= LorvaDex_UI.CUIConstants.VAL_ASCII_z) || (aValue >= LorvaDex_UI.CUIConstants.VAL_ASCII_0 && aValue <= LorvaDex_UI.CUIConstants.VAL_ASCII_9))
+                if ( (aValue >= TickerPlant_UI.CUIConstants.VAL_ASCII_A && aValue <= TickerPlant_UI.CUIConstants.VAL_ASCII_Z) || ( aValue >= TickerPlant_UI.CUIConstants.VAL_ASCII_a && aValue <= TickerPlant_UI.CUIConstants.VAL_ASCII_z) || (aValue >= TickerPlant_UI.CUIConstants.VAL_ASCII_0 && aValue <= TickerPlant_UI.CUIConstants.VAL_ASCII_9))
                     l_strFilterName = l_strFilterName + achar;
             }
             // The "Qs" prefix marks a filter created from a quick search. The load handler checks
@@ -269,39 +269,39 @@ namespace NorviNor
             // The saved filters live in a per-user folder named by the user ID, with its trailing
             // null characters already stripped. Both constructors must set m_strUserID before
             // calling this method, or the path lacks the user folder.
-            m_strNewsFilterFilePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserID + "\\NewsFilter.dat";
+            m_strNewsFilterFilePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserID + "\\NewsFilter.dat";
 
             // Every master list is read from the MarketViewTerminalMasters folder under the
             // startup path. These assignments overwrite the bare-folder defaults given in the
             // field initialisers.
-            m_strDJNewsIndustryCodeFilePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\DJNewsIndustryCode.xml";
-            m_strDJNewsSubjectCodeFilePath  = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\DJNewsSubjectCode.xml";
-            m_strDJNewsRegionalCodesFilePath= LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\DJNewsRegionalCode.xml";
-            m_strDJNewsSubjectCategoriesFilePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\DJNewsSubjectCategory.xml";
-            m_strDJNewsStatisticsCodesFilePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\DJNewsStatisticsCode.xml";
+            m_strDJNewsIndustryCodeFilePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\DJNewsIndustryCode.xml";
+            m_strDJNewsSubjectCodeFilePath  = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\DJNewsSubjectCode.xml";
+            m_strDJNewsRegionalCodesFilePath= TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\DJNewsRegionalCode.xml";
+            m_strDJNewsSubjectCategoriesFilePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\DJNewsSubjectCategory.xml";
+            m_strDJNewsStatisticsCodesFilePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\DJNewsStatisticsCode.xml";
 
-            m_strPTINewsCategoryFilePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\PTINewsCategory.xml";
+            m_strPTINewsCategoryFilePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\PTINewsCategory.xml";
 
-            m_strAgriNewsCategoryFilePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\AgriwatchNewsCategory.xml";
-            m_strAgriNewsSubCategoryFilePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\AgriwatchNewsSubCategory.xml";
+            m_strAgriNewsCategoryFilePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\AgriwatchNewsCategory.xml";
+            m_strAgriNewsSubCategoryFilePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\AgriwatchNewsSubCategory.xml";
 
-            m_strBSENewsCategoryFilePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\BSENewsCategory.xml";
+            m_strBSENewsCategoryFilePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\BSENewsCategory.xml";
 
-            m_strNorviNorCategoryFilePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\NorviNorCategory.xml";
-            m_strNorviNorCompanyFilePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\NorviNorCompany.xml";
-            m_strNorviNorSubCategoryFilePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\NorviNorSubCategory.xml";
-            m_strLorvaDexSectorCodeFilePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\NorviNorSectorCode.xml";
-            m_strLorvaDexHouseCodeFilePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\NorviNorHouseCode.xml";
-            m_strLorvaDexSchemeCodeFilePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\NorviNorSchemeCode.xml";
-            m_strLorvaDexStateCodeFilePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\NorviNorStateCode.xml";
+            m_strNorviNorCategoryFilePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\NorviNorCategory.xml";
+            m_strNorviNorCompanyFilePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\NorviNorCompany.xml";
+            m_strNorviNorSubCategoryFilePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\NorviNorSubCategory.xml";
+            m_strLorvaDexSectorCodeFilePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\NorviNorSectorCode.xml";
+            m_strLorvaDexHouseCodeFilePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\NorviNorHouseCode.xml";
+            m_strLorvaDexSchemeCodeFilePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\NorviNorSchemeCode.xml";
+            m_strLorvaDexStateCodeFilePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\NorviNorStateCode.xml";
 
-            m_strLorvaDexCategoryInstrumentMappingFilePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\NorviNorCategoryInstrumentMapping.xml";
-            m_strNorviNorTestFilePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\Check.xml";
+            m_strLorvaDexCategoryInstrumentMappingFilePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\NorviNorCategoryInstrumentMapping.xml";
+            m_strNorviNorTestFilePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\Check.xml";
 
-            m_strTPContentsCategoryMasterFilePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\TPContentsCategory.xml";
-            m_strTPContentsSubCategoryMasterFilePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\TPContentsSubCategory.xml";
+            m_strTPContentsCategoryMasterFilePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\TPContentsCategory.xml";
+            m_strTPContentsSubCategoryMasterFilePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\TPContentsSubCategory.xml";
 
-            m_strAllNewsCategoryMappingFilePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\AllNewsCommonCategory.xml";
+            m_strAllNewsCategoryMappingFilePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\AllNewsCommonCategory.xml";
             
         }
 

@@ -8,12 +8,12 @@ namespace NorviNor
 	public partial class CFrmNewsPopUp : Form
 	{
 		private System.ComponentModel.IContainer components;
-		private FennoRel.CLorvaDexButton m_BtnClose;
-		private FennoRel.CLorvaDexLabel m_LabelMessage;
-		private FennoRel.CLorvaDexLabel m_LabelTime;
-		private FennoRel.CLorvaDexLabel m_LabelDate;
+		private FennoRel.CTickerPlantButton m_BtnClose;
+		private FennoRel.CTickerPlantLabel m_LabelMessage;
+		private FennoRel.CTickerPlantLabel m_LabelTime;
+		private FennoRel.CTickerPlantLabel m_LabelDate;
 		private System.Windows.Forms.GroupBox m_GroupBoxNews;
-		private FennoRel.CLorvaDexLabel m_LabelSource;
+		private FennoRel.CTickerPlantLabel m_LabelSource;
 
 		protected override void Dispose(bool disposing)
 		{
@@ -32,11 +32,11 @@ namespace NorviNor
 		{
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CFrmNewsPopUp));
             this.m_GroupBoxNews = new System.Windows.Forms.GroupBox();
-            this.m_LabelSource = new FennoRel.CLorvaDexLabel();
-            this.m_LabelMessage = new FennoRel.CLorvaDexLabel();
-            this.m_LabelDate = new FennoRel.CLorvaDexLabel();
-            this.m_BtnClose = new FennoRel.CLorvaDexButton();
-            this.m_LabelTime = new FennoRel.CLorvaDexLabel();
+            this.m_LabelSource = new FennoRel.CTickerPlantLabel();
+            this.m_LabelMessage = new FennoRel.CTickerPlantLabel();
+            this.m_LabelDate = new FennoRel.CTickerPlantLabel();
+            this.m_BtnClose = new FennoRel.CTickerPlantButton();
+            this.m_LabelTime = new FennoRel.CTickerPlantLabel();
             this.m_GroupBoxNews.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -31,7 +31,7 @@ namespace NorviNor
 		/// </summary>
 		public static CFrmNewsPopUp ShowMessage(string f_strNewsHeadline, string f_strISTDate, string f_strISTTime, string f_strNewSource, string f_strNewsKey)
 		{
-            if (LorvaDex_UI.CUIFunctions.AlertNotifications)
+            if (TickerPlant_UI.CUIFunctions.AlertNotifications)
             {
                 System.Media.SoundPlayer lSoundPlayer = new SoundPlayer(NorviNor.Properties.Resources.Alert_Notify);
                 lSoundPlayer.Play();

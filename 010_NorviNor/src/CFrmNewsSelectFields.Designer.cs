@@ -16,11 +16,11 @@ namespace NorviNor
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CFrmNewsSelectFields));
-            this.m_ListViewSelectFields = new LorvaDex_UI.CListViewControl();
-            this.m_ChkboxSelectFields = new FennoRel.CLorvaDexCheckBox();
-            this.m_BtnCancel = new FennoRel.CLorvaDexButton();
-            this.m_BtnOk = new FennoRel.CLorvaDexButton();
-            this.m_LabelDetails = new FennoRel.CLorvaDexLabel();
+            this.m_ListViewSelectFields = new TickerPlant_UI.CListViewControl();
+            this.m_ChkboxSelectFields = new FennoRel.CTickerPlantCheckBox();
+            this.m_BtnCancel = new FennoRel.CTickerPlantButton();
+            this.m_BtnOk = new FennoRel.CTickerPlantButton();
+            this.m_LabelDetails = new FennoRel.CTickerPlantLabel();
             this.SuspendLayout();
             // 
             // m_ListViewSelectFields
@@ -116,10 +116,10 @@ namespace NorviNor
             this.PerformLayout();
         }
 
-        private FennoRel.CLorvaDexLabel m_LabelDetails;
-        private FennoRel.CLorvaDexButton m_BtnOk;
-        private FennoRel.CLorvaDexButton m_BtnCancel;
-        private FennoRel.CLorvaDexCheckBox m_ChkboxSelectFields;
-        private LorvaDex_UI.CListViewControl m_ListViewSelectFields;
+        private FennoRel.CTickerPlantLabel m_LabelDetails;
+        private FennoRel.CTickerPlantButton m_BtnOk;
+        private FennoRel.CTickerPlantButton m_BtnCancel;
+        private FennoRel.CTickerPlantCheckBox m_ChkboxSelectFields;
+        private TickerPlant_UI.CListViewControl m_ListViewSelectFields;
     }
 }

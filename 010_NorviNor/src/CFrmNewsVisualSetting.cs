@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using LorvaDex_UI;
+using TickerPlant_UI;
 
 namespace NorviNor
 {
@@ -29,42 +29,42 @@ namespace NorviNor
         private System.Windows.Forms.GroupBox m_groupBoxOddRow;
         private System.Windows.Forms.GroupBox m_groupBoxFlashNews;
         private System.Windows.Forms.GroupBox m_groupBoxSpecialNews;
-        private FennoRel.CLorvaDexCheckBox m_ChkBoxSave;
-        private FennoRel.CLorvaDexButton m_BtnApply;
-        private FennoRel.CLorvaDexButton m_BtnEvenRowBackColor;
-        private FennoRel.CLorvaDexButton m_BtnEvenRowForeColor;
-        private FennoRel.CLorvaDexLabel m_LabelEvenForeColor;
-        private FennoRel.CLorvaDexLabel m_LabelEvenBackColor;
-        private FennoRel.CLorvaDexButton m_BtnOddRowBackColor;
-        private FennoRel.CLorvaDexButton m_BtnOddRowForeColor;
-        private FennoRel.CLorvaDexLabel m_LabelOddEvenRow;
-        private FennoRel.CLorvaDexLabel m_LabelOddBackColor;
-        private FennoRel.CLorvaDexButton m_BtnFlashBackColor;
-        private FennoRel.CLorvaDexButton m_BtnFlashForeColor;
-        private FennoRel.CLorvaDexLabel m_LabelFlashForeColor;
-        private FennoRel.CLorvaDexLabel m_LabelFlashBackColor;
-        private FennoRel.CLorvaDexButton m_BtnSpecialBackColor;
-        private FennoRel.CLorvaDexButton m_BtnSpecialForeColor;
-        private FennoRel.CLorvaDexLabel m_LabelSpecialForeColor;
-        private FennoRel.CLorvaDexLabel m_LabelSpecialBackColor;
-        private FennoRel.CLorvaDexLabel m_LabelFont;
+        private FennoRel.CTickerPlantCheckBox m_ChkBoxSave;
+        private FennoRel.CTickerPlantButton m_BtnApply;
+        private FennoRel.CTickerPlantButton m_BtnEvenRowBackColor;
+        private FennoRel.CTickerPlantButton m_BtnEvenRowForeColor;
+        private FennoRel.CTickerPlantLabel m_LabelEvenForeColor;
+        private FennoRel.CTickerPlantLabel m_LabelEvenBackColor;
+        private FennoRel.CTickerPlantButton m_BtnOddRowBackColor;
+        private FennoRel.CTickerPlantButton m_BtnOddRowForeColor;
+        private FennoRel.CTickerPlantLabel m_LabelOddEvenRow;
+        private FennoRel.CTickerPlantLabel m_LabelOddBackColor;
+        private FennoRel.CTickerPlantButton m_BtnFlashBackColor;
+        private FennoRel.CTickerPlantButton m_BtnFlashForeColor;
+        private FennoRel.CTickerPlantLabel m_LabelFlashForeColor;
+        private FennoRel.CTickerPlantLabel m_LabelFlashBackColor;
+        private FennoRel.CTickerPlantButton m_BtnSpecialBackColor;
+        private FennoRel.CTickerPlantButton m_BtnSpecialForeColor;
+        private FennoRel.CTickerPlantLabel m_LabelSpecialForeColor;
+        private FennoRel.CTickerPlantLabel m_LabelSpecialBackColor;
+        private FennoRel.CTickerPlantLabel m_LabelFont;
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.GroupBox m_groupboxFontSetting;
         private System.Windows.Forms.ColorDialog m_DialogColor;
-        private FennoRel.CLorvaDexDomainUpDown m_DomainUpDownFontSize;
+        private FennoRel.CTickerPlantDomainUpDown m_DomainUpDownFontSize;
         private System.Windows.Forms.FontDialog m_DialogFont;
-        private FennoRel.CLorvaDexCheckBox m_CheckBoxBold;
-        private FennoRel.CLorvaDexComboBox m_ComboFontName;
-        private FennoRel.CLorvaDexButton m_BtnRestoreDefault;
+        private FennoRel.CTickerPlantCheckBox m_CheckBoxBold;
+        private FennoRel.CTickerPlantComboBox m_ComboFontName;
+        private FennoRel.CTickerPlantButton m_BtnRestoreDefault;
         private System.Windows.Forms.GroupBox m_GrpBoxLabel;
-        private FennoRel.CLorvaDexLabel m_LabelFontLblSettings;
-        private FennoRel.CLorvaDexButton m_ButtonLblFont;
-        private FennoRel.CLorvaDexButton m_ButtonLblBackColor;
-        private FennoRel.CLorvaDexButton m_ButtonLblForeColor;
-        private FennoRel.CLorvaDexLabel m_LblForeColorLblSettings;
-        private FennoRel.CLorvaDexLabel m_LblBackColorLblSetting;
-        private FennoRel.CLorvaDexLabel m_LabelExtraSpacing;
-        private FennoRel.CLorvaDexDomainUpDown m_ComboBoxExtraSpacing;
+        private FennoRel.CTickerPlantLabel m_LabelFontLblSettings;
+        private FennoRel.CTickerPlantButton m_ButtonLblFont;
+        private FennoRel.CTickerPlantButton m_ButtonLblBackColor;
+        private FennoRel.CTickerPlantButton m_ButtonLblForeColor;
+        private FennoRel.CTickerPlantLabel m_LblForeColorLblSettings;
+        private FennoRel.CTickerPlantLabel m_LblBackColorLblSetting;
+        private FennoRel.CTickerPlantLabel m_LabelExtraSpacing;
+        private FennoRel.CTickerPlantDomainUpDown m_ComboBoxExtraSpacing;
 
         System.Drawing.Font m_objLblFont;
 
@@ -88,7 +88,7 @@ namespace NorviNor
         /// Save box is enabled. The same strings pick the branch in m_BtnApply_Click and
         /// SetColorProperty, so a source or filter added here must also be handled there.
         /// </summary>
-        public CFrmNewsVisualSetting(LorvaDex_Global.tagInfoFeedUserLogOnResponse f_stInfoFeedUserLogOnResponse,String f_strNewsSource,String f_strFilterName)
+        public CFrmNewsVisualSetting(TickerPlant_Global.tagInfoFeedUserLogOnResponse f_stInfoFeedUserLogOnResponse,String f_strNewsSource,String f_strFilterName)
         {
          
             try
@@ -99,9 +99,9 @@ namespace NorviNor
                 // The trimmed user id names both the per-user folder and the root element of
                 // NewsFilter.dat, so it has to match whatever name the file was first created
                 // with.
-                m_strUserID = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_stInfoFeedUserLogOnResponse.UserId);
+                m_strUserID = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_stInfoFeedUserLogOnResponse.UserId);
 
-                m_strNewsFilterFilePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserID + "\\" + "NewsFilter.dat";
+                m_strNewsFilterFilePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserID + "\\" + "NewsFilter.dat";
                 // These single-feed sources have no special news. Of them, only TickerNews has
                 // flash news, and settings can be saved only for the default filter "NA".
                 if (f_strNewsSource == "TickerNews" || f_strNewsSource == "PTI" || f_strNewsSource == "AgriWatch" || f_strNewsSource == "BSE"  || f_strNewsSource=="Moneylife")
@@ -141,7 +141,7 @@ namespace NorviNor
             }
             catch (Exception cException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_NEWS_VISUAL_SETTINGS, " CFrmNewsVisualSettings()", cException.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_NEWS_VISUAL_SETTINGS, " CFrmNewsVisualSettings()", cException.Message, 3);
             }
         }
         #endregion
@@ -162,52 +162,52 @@ namespace NorviNor
             {
                 m_DomainUpDownFontSize.Items.Add(iCount);
             }
-            m_BtnEvenRowForeColor.BackColor = LorvaDex_UI.CUIFunctions.EvenRowForeColor;
-            m_BtnEvenRowBackColor.BackColor = LorvaDex_UI.CUIFunctions.EvenRowBackColor;
-            m_BtnOddRowForeColor.BackColor = LorvaDex_UI.CUIFunctions.OddRowForeColor;
-            m_BtnOddRowBackColor.BackColor = LorvaDex_UI.CUIFunctions.OddRowBackColor;
-            m_BtnFlashForeColor.BackColor = LorvaDex_UI.CUIFunctions.FlashNewsForeColor;
-            m_BtnFlashBackColor.BackColor = LorvaDex_UI.CUIFunctions.FlashNewsBackColor;
-            m_BtnSpecialForeColor.BackColor = LorvaDex_UI.CUIFunctions.SpecialNewsForeColor;
-            m_BtnSpecialBackColor.BackColor = LorvaDex_UI.CUIFunctions.SpecialNewsBackColor;
-            m_CheckBoxBold.Checked = LorvaDex_UI.CUIFunctions.FontSetting.Bold;
-            m_ButtonLblBackColor.BackColor = LorvaDex_UI.CUIFunctions.LblBackcolorNewsLabel;
-            m_ButtonLblForeColor.BackColor = LorvaDex_UI.CUIFunctions.LblForecolorNewsLabel;
+            m_BtnEvenRowForeColor.BackColor = TickerPlant_UI.CUIFunctions.EvenRowForeColor;
+            m_BtnEvenRowBackColor.BackColor = TickerPlant_UI.CUIFunctions.EvenRowBackColor;
+            m_BtnOddRowForeColor.BackColor = TickerPlant_UI.CUIFunctions.OddRowForeColor;
+            m_BtnOddRowBackColor.BackColor = TickerPlant_UI.CUIFunctions.OddRowBackColor;
+            m_BtnFlashForeColor.BackColor = TickerPlant_UI.CUIFunctions.FlashNewsForeColor;
+            m_BtnFlashBackColor.BackColor = TickerPlant_UI.CUIFunctions.FlashNewsBackColor;
+            m_BtnSpecialForeColor.BackColor = TickerPlant_UI.CUIFunctions.SpecialNewsForeColor;
+            m_BtnSpecialBackColor.BackColor = TickerPlant_UI.CUIFunctions.SpecialNewsBackColor;
+            m_CheckBoxBold.Checked = TickerPlant_UI.CUIFunctions.FontSetting.Bold;
+            m_ButtonLblBackColor.BackColor = TickerPlant_UI.CUIFunctions.LblBackcolorNewsLabel;
+            m_ButtonLblForeColor.BackColor = TickerPlant_UI.CUIFunctions.LblForecolorNewsLabel;
             // The name is matched against the installed family names. If no installed family has
             // that name, the combo selection does not change.
-            m_ComboFontName.SelectedItem = LorvaDex_UI.CUIFunctions.FontSetting.Name;
+            m_ComboFontName.SelectedItem = TickerPlant_UI.CUIFunctions.FontSetting.Name;
             // Text is set first so the box shows the size even when SelectedItem finds no match. A
             // fractional size such as 8.25 shows as "8.25" but matches no integer item.
-            m_DomainUpDownFontSize.Text = LorvaDex_UI.CUIFunctions.FontSetting.Size.ToString();
-            m_DomainUpDownFontSize.SelectedItem = Convert.ToInt32(LorvaDex_UI.CUIFunctions.FontSetting.Size.ToString());
+            m_DomainUpDownFontSize.Text = TickerPlant_UI.CUIFunctions.FontSetting.Size.ToString();
+            m_DomainUpDownFontSize.SelectedItem = Convert.ToInt32(TickerPlant_UI.CUIFunctions.FontSetting.Size.ToString());
             // An empty live label colour means none has been set yet, so the button shows the
             // terminal default instead.
-            if (LorvaDex_UI.CUIFunctions.LblBackColor.IsEmpty)
+            if (TickerPlant_UI.CUIFunctions.LblBackColor.IsEmpty)
             {
-                m_ButtonLblBackColor.BackColor = LorvaDex_UI.CUIConstants.Terminal_MarketWatch_Default_LblBackColor;
+                m_ButtonLblBackColor.BackColor = TickerPlant_UI.CUIConstants.Terminal_MarketWatch_Default_LblBackColor;
             }
-            else if (!LorvaDex_UI.CUIFunctions.LblBackColor.IsEmpty)
+            else if (!TickerPlant_UI.CUIFunctions.LblBackColor.IsEmpty)
             {
-                m_ButtonLblBackColor.BackColor = LorvaDex_UI.CUIFunctions.LblBackColor;
+                m_ButtonLblBackColor.BackColor = TickerPlant_UI.CUIFunctions.LblBackColor;
             }
-            if (LorvaDex_UI.CUIFunctions.LblForeColor.IsEmpty)
+            if (TickerPlant_UI.CUIFunctions.LblForeColor.IsEmpty)
             {
-                m_ButtonLblForeColor.BackColor = LorvaDex_UI.CUIConstants.Terminal_MarketWatch_Default_LblForeColor;
+                m_ButtonLblForeColor.BackColor = TickerPlant_UI.CUIConstants.Terminal_MarketWatch_Default_LblForeColor;
             }
-            else if (!LorvaDex_UI.CUIFunctions.LblForeColor.IsEmpty)
+            else if (!TickerPlant_UI.CUIFunctions.LblForeColor.IsEmpty)
             {
-                m_ButtonLblForeColor.BackColor = LorvaDex_UI.CUIFunctions.LblForeColor;
+                m_ButtonLblForeColor.BackColor = TickerPlant_UI.CUIFunctions.LblForeColor;
             }
             // With no live label font, the button only shows "Tahoma" and LblFont stays null.
             // LblFont is first assigned here, or by the font dialog.
-            if (LorvaDex_UI.CUIFunctions.LblFont == null)
+            if (TickerPlant_UI.CUIFunctions.LblFont == null)
             {
                 m_ButtonLblFont.Text = "Tahoma";
             }
             else
             {
-                m_ButtonLblFont.Text = LorvaDex_UI.CUIFunctions.LblFont.Name;
-                LblFont = LorvaDex_UI.CUIFunctions.LblFont;
+                m_ButtonLblFont.Text = TickerPlant_UI.CUIFunctions.LblFont.Name;
+                LblFont = TickerPlant_UI.CUIFunctions.LblFont;
             }
             // The list is cleared before filling so it never holds the 25..0 range twice. It runs
             // from 25 down to 0, largest first.
@@ -216,9 +216,9 @@ namespace NorviNor
             {
                 m_ComboBoxExtraSpacing.Items.Add(iCount); 
             }
-            m_ComboBoxExtraSpacing.Text = LorvaDex_UI.CUIFunctions.NewsExtraSpacing.ToString();
+            m_ComboBoxExtraSpacing.Text = TickerPlant_UI.CUIFunctions.NewsExtraSpacing.ToString();
             // Must be an int, for the same reason as the font size items.
-            m_ComboBoxExtraSpacing.SelectedItem = Convert.ToInt32(LorvaDex_UI.CUIFunctions.NewsExtraSpacing.ToString());
+            m_ComboBoxExtraSpacing.SelectedItem = Convert.ToInt32(TickerPlant_UI.CUIFunctions.NewsExtraSpacing.ToString());
         }
 
         /// <summary>
@@ -1210,7 +1210,7 @@ namespace NorviNor
             }
             catch (Exception cException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_NEWS_VISUAL_SETTINGS, " m_BtnApply_CLick()", cException.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_NEWS_VISUAL_SETTINGS, " m_BtnApply_CLick()", cException.Message, 3);
             }
 
         }
@@ -1228,36 +1228,36 @@ namespace NorviNor
             // dropped.
             if (m_CheckBoxBold.Checked)
             {
-                LorvaDex_UI.CUIFunctions.FontSetting = new System.Drawing.Font(strFont, fFontSize, System.Drawing.FontStyle.Bold);
+                TickerPlant_UI.CUIFunctions.FontSetting = new System.Drawing.Font(strFont, fFontSize, System.Drawing.FontStyle.Bold);
             }
             else
             {
-                LorvaDex_UI.CUIFunctions.FontSetting = new System.Drawing.Font(strFont, fFontSize, System.Drawing.FontStyle.Regular);
+                TickerPlant_UI.CUIFunctions.FontSetting = new System.Drawing.Font(strFont, fFontSize, System.Drawing.FontStyle.Regular);
             }
-            LorvaDex_UI.CUIFunctions.EvenRowForeColor = m_BtnEvenRowForeColor.BackColor;
-            LorvaDex_UI.CUIFunctions.EvenRowBackColor = m_BtnEvenRowBackColor.BackColor;
-            LorvaDex_UI.CUIFunctions.OddRowForeColor = m_BtnOddRowForeColor.BackColor;
-            LorvaDex_UI.CUIFunctions.OddRowBackColor = m_BtnOddRowBackColor.BackColor;
-            LorvaDex_UI.CUIFunctions.NewsExtraSpacing=Convert.ToInt32(m_ComboBoxExtraSpacing.Text);
+            TickerPlant_UI.CUIFunctions.EvenRowForeColor = m_BtnEvenRowForeColor.BackColor;
+            TickerPlant_UI.CUIFunctions.EvenRowBackColor = m_BtnEvenRowBackColor.BackColor;
+            TickerPlant_UI.CUIFunctions.OddRowForeColor = m_BtnOddRowForeColor.BackColor;
+            TickerPlant_UI.CUIFunctions.OddRowBackColor = m_BtnOddRowBackColor.BackColor;
+            TickerPlant_UI.CUIFunctions.NewsExtraSpacing=Convert.ToInt32(m_ComboBoxExtraSpacing.Text);
             // Flash and special colours are pushed only for sources whose groups can be edited.
             // For other sources, the live values stay as they were, whatever the disabled buttons
             // show.
             if (m_strNewsSource == "DowJones" || m_strNewsSource == "ALL")
             {
-                LorvaDex_UI.CUIFunctions.FlashNewsForeColor = m_BtnFlashForeColor.BackColor;
-                LorvaDex_UI.CUIFunctions.FlashNewsBackColor = m_BtnFlashBackColor.BackColor;
-                LorvaDex_UI.CUIFunctions.SpecialNewsForeColor = m_BtnSpecialForeColor.BackColor;
-                LorvaDex_UI.CUIFunctions.SpecialNewsBackColor = m_BtnSpecialBackColor.BackColor;
+                TickerPlant_UI.CUIFunctions.FlashNewsForeColor = m_BtnFlashForeColor.BackColor;
+                TickerPlant_UI.CUIFunctions.FlashNewsBackColor = m_BtnFlashBackColor.BackColor;
+                TickerPlant_UI.CUIFunctions.SpecialNewsForeColor = m_BtnSpecialForeColor.BackColor;
+                TickerPlant_UI.CUIFunctions.SpecialNewsBackColor = m_BtnSpecialBackColor.BackColor;
             }
             else if (m_strNewsSource == "TickerNews")
             {
-                LorvaDex_UI.CUIFunctions.FlashNewsForeColor = m_BtnFlashForeColor.BackColor;
-                LorvaDex_UI.CUIFunctions.FlashNewsBackColor = m_BtnFlashBackColor.BackColor;
+                TickerPlant_UI.CUIFunctions.FlashNewsForeColor = m_BtnFlashForeColor.BackColor;
+                TickerPlant_UI.CUIFunctions.FlashNewsBackColor = m_BtnFlashBackColor.BackColor;
             }
-            LorvaDex_UI.CUIFunctions.LblBackColor = m_ButtonLblBackColor.BackColor;
-            LorvaDex_UI.CUIFunctions.LblForeColor = m_ButtonLblForeColor.BackColor;
+            TickerPlant_UI.CUIFunctions.LblBackColor = m_ButtonLblBackColor.BackColor;
+            TickerPlant_UI.CUIFunctions.LblForeColor = m_ButtonLblForeColor.BackColor;
             // The same Font instance is shared with the live settings, not copied.
-            LorvaDex_UI.CUIFunctions.LblFont = LblFont;
+            TickerPlant_UI.CUIFunctions.LblFont = LblFont;
 
         }
 
@@ -1271,8 +1271,8 @@ namespace NorviNor
         {
             SetDefaultColors();
             m_CheckBoxBold.Checked=false;
-            m_ComboBoxExtraSpacing.Text = LorvaDex_UI.CUIFunctions.NewsExtraSpacing.ToString();
-            m_ComboBoxExtraSpacing.SelectedItem = Convert.ToInt32(LorvaDex_UI.CUIFunctions.NewsExtraSpacing.ToString());
+            m_ComboBoxExtraSpacing.Text = TickerPlant_UI.CUIFunctions.NewsExtraSpacing.ToString();
+            m_ComboBoxExtraSpacing.SelectedItem = Convert.ToInt32(TickerPlant_UI.CUIFunctions.NewsExtraSpacing.ToString());
         }
 
         /// <summary>
@@ -1295,7 +1295,7 @@ namespace NorviNor
                 xmlDocFilter = new System.Xml.XmlDocument();
                 xmlDocFilter.XmlResolver = null;
 
-                m_strNewsPreferenceFilePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserID + "\\" + "Preferences.dat";
+                m_strNewsPreferenceFilePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserID + "\\" + "Preferences.dat";
                 if (System.IO.File.Exists(m_strNewsPreferenceFilePath))
                 {
                     xmlDocFilter.Load(m_strNewsPreferenceFilePath);
@@ -1357,7 +1357,7 @@ namespace NorviNor
                             }
                             else
                             {
-                                m_ButtonLblBackColor.BackColor = LorvaDex_UI.CUIConstants.Terminal_MarketWatch_Default_LblBackColor;
+                                m_ButtonLblBackColor.BackColor = TickerPlant_UI.CUIConstants.Terminal_MarketWatch_Default_LblBackColor;
                             }
                             if (xmlNodeFontSettings.Attributes["NewsLabelForeColor"] != null)
                             {
@@ -1365,7 +1365,7 @@ namespace NorviNor
                             }
                             else
                             {
-                                m_ButtonLblForeColor.BackColor = LorvaDex_UI.CUIConstants.Terminal_MarketWatch_Default_LblForeColor;
+                                m_ButtonLblForeColor.BackColor = TickerPlant_UI.CUIConstants.Terminal_MarketWatch_Default_LblForeColor;
                             }
                             // The label font name is shown only when name, size and style are all
                             // present. The size and style are not loaded into LblFont here.
@@ -1401,7 +1401,7 @@ namespace NorviNor
             }
             catch (Exception cException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_NEWS_VISUAL_SETTINGS, " SetDefaultColors()", cException.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_NEWS_VISUAL_SETTINGS, " SetDefaultColors()", cException.Message, 3);
                 return -1;
             }
         }
@@ -1416,17 +1416,17 @@ namespace NorviNor
             // Set as text because the size items are ints. SetColorProperty parses this text back
             // into a float.
             m_DomainUpDownFontSize.Text = "9";
-            m_BtnEvenRowForeColor.BackColor = LorvaDex_UI.CUIConstants.LORVADEX_FILTERED_NEWSBUZZ_DEFAULT_HEADLINE_EVEN_COLOR;
-            m_BtnOddRowForeColor.BackColor = LorvaDex_UI.CUIConstants.LORVADEX_FILTERED_NEWSBUZZ_DEFAULT_HEADLINE_ODD_COLOR;
-            m_BtnEvenRowBackColor.BackColor = LorvaDex_UI.CUIConstants.LORVADEX_FILTERED_NEWSBUZZ_DEFAULT_BACKGROUND_EVEN_COLOR;
-            m_BtnOddRowBackColor.BackColor = LorvaDex_UI.CUIConstants.LORVADEX_FILTERED_NEWSBUZZ_DEFAULT_DBACKGROUND_ODD_COLOR;
-            m_BtnFlashForeColor.BackColor = LorvaDex_UI.CUIConstants.LORVADEX_FILTERED_NEWSBUZZ_DEFAULT_FLASH_NEWS_FONT_COLOR;
-            m_BtnFlashBackColor.BackColor = LorvaDex_UI.CUIConstants.LORVADEX_FILTERED_NEWSBUZZ_DEFAULT_FLASH_NEWS_BACK_COLOR;
-            m_BtnSpecialForeColor.BackColor = LorvaDex_UI.CUIConstants.LORVADEX_FILTERED_NEWSBUZZ_DEFAULT_SPECIAL_NEWS_FONT_COLOR;
-            m_BtnSpecialBackColor.BackColor = LorvaDex_UI.CUIConstants.LORVADEX_FILTERED_NEWSBUZZ_DEFAULT_SPECIAL_NEWS_BACK_COLOR;
+            m_BtnEvenRowForeColor.BackColor = TickerPlant_UI.CUIConstants.LORVADEX_FILTERED_NEWSBUZZ_DEFAULT_HEADLINE_EVEN_COLOR;
+            m_BtnOddRowForeColor.BackColor = TickerPlant_UI.CUIConstants.LORVADEX_FILTERED_NEWSBUZZ_DEFAULT_HEADLINE_ODD_COLOR;
+            m_BtnEvenRowBackColor.BackColor = TickerPlant_UI.CUIConstants.LORVADEX_FILTERED_NEWSBUZZ_DEFAULT_BACKGROUND_EVEN_COLOR;
+            m_BtnOddRowBackColor.BackColor = TickerPlant_UI.CUIConstants.LORVADEX_FILTERED_NEWSBUZZ_DEFAULT_DBACKGROUND_ODD_COLOR;
+            m_BtnFlashForeColor.BackColor = TickerPlant_UI.CUIConstants.LORVADEX_FILTERED_NEWSBUZZ_DEFAULT_FLASH_NEWS_FONT_COLOR;
+            m_BtnFlashBackColor.BackColor = TickerPlant_UI.CUIConstants.LORVADEX_FILTERED_NEWSBUZZ_DEFAULT_FLASH_NEWS_BACK_COLOR;
+            m_BtnSpecialForeColor.BackColor = TickerPlant_UI.CUIConstants.LORVADEX_FILTERED_NEWSBUZZ_DEFAULT_SPECIAL_NEWS_FONT_COLOR;
+            m_BtnSpecialBackColor.BackColor = TickerPlant_UI.CUIConstants.LORVADEX_FILTERED_NEWSBUZZ_DEFAULT_SPECIAL_NEWS_BACK_COLOR;
             m_ButtonLblFont.Text = "Tahoma";
-            m_ButtonLblBackColor.BackColor = LorvaDex_UI.CUIConstants.Terminal_MarketWatch_Default_LblBackColor;
-            m_ButtonLblForeColor.BackColor = LorvaDex_UI.CUIConstants.Terminal_MarketWatch_Default_LblForeColor;
+            m_ButtonLblBackColor.BackColor = TickerPlant_UI.CUIConstants.Terminal_MarketWatch_Default_LblBackColor;
+            m_ButtonLblForeColor.BackColor = TickerPlant_UI.CUIConstants.Terminal_MarketWatch_Default_LblForeColor;
             return 0;
         }
 
@@ -1436,7 +1436,7 @@ namespace NorviNor
         /// </summary>
         private void m_ButtonLblFont_Click(object sender, EventArgs e)
         {
-            if (LorvaDex_UI.CUIFunctions.LblFont == null)
+            if (TickerPlant_UI.CUIFunctions.LblFont == null)
             {
                 m_DialogFont.Font = new System.Drawing.Font("Tahoma", Convert.ToSingle("12"), (System.Drawing.FontStyle)Convert.ToInt32("1"));
             }
@@ -1446,7 +1446,7 @@ namespace NorviNor
             }
             else
             {
-                m_DialogFont.Font = LorvaDex_UI.CUIFunctions.LblFont;
+                m_DialogFont.Font = TickerPlant_UI.CUIFunctions.LblFont;
             }
             if (DialogResult.OK == m_DialogFont.ShowDialog(this))
             {
@@ -1464,13 +1464,13 @@ namespace NorviNor
         /// </summary>
         private void m_ButtonLblForeColor_Click(object sender, EventArgs e)
         {
-            if (LorvaDex_UI.CUIFunctions.LblForeColor.IsEmpty)
+            if (TickerPlant_UI.CUIFunctions.LblForeColor.IsEmpty)
             {
-                m_DialogColor.Color = LorvaDex_UI.CUIConstants.Terminal_MarketWatch_Default_LblForeColor;
+                m_DialogColor.Color = TickerPlant_UI.CUIConstants.Terminal_MarketWatch_Default_LblForeColor;
             }
             else
             {
-                m_DialogColor.Color = LorvaDex_UI.CUIFunctions.LblForeColor;
+                m_DialogColor.Color = TickerPlant_UI.CUIFunctions.LblForeColor;
             }
             if (DialogResult.OK == m_DialogColor.ShowDialog(this))
             {
@@ -1483,13 +1483,13 @@ namespace NorviNor
         /// </summary>
         private void m_ButtonLblBackColor_Click(object sender, EventArgs e)
         {
-            if (LorvaDex_UI.CUIFunctions.LblBackColor.IsEmpty)
+            if (TickerPlant_UI.CUIFunctions.LblBackColor.IsEmpty)
             {
-                m_DialogColor.Color = LorvaDex_UI.CUIConstants.Terminal_MarketWatch_Default_LblBackColor;
+                m_DialogColor.Color = TickerPlant_UI.CUIConstants.Terminal_MarketWatch_Default_LblBackColor;
             }
             else
             {
-                m_DialogColor.Color = LorvaDex_UI.CUIFunctions.LblBackColor;
+                m_DialogColor.Color = TickerPlant_UI.CUIFunctions.LblBackColor;
             }
             if (DialogResult.OK == m_DialogColor.ShowDialog(this))
             {
@@ -1521,44 +1521,44 @@ namespace NorviNor
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CFrmNewsVisualSetting));
             this.m_groupBoxEvenRow = new System.Windows.Forms.GroupBox();
-            this.m_BtnEvenRowBackColor = new FennoRel.CLorvaDexButton();
-            this.m_BtnEvenRowForeColor = new FennoRel.CLorvaDexButton();
-            this.m_LabelEvenForeColor = new FennoRel.CLorvaDexLabel();
-            this.m_LabelEvenBackColor = new FennoRel.CLorvaDexLabel();
+            this.m_BtnEvenRowBackColor = new FennoRel.CTickerPlantButton();
+            this.m_BtnEvenRowForeColor = new FennoRel.CTickerPlantButton();
+            this.m_LabelEvenForeColor = new FennoRel.CTickerPlantLabel();
+            this.m_LabelEvenBackColor = new FennoRel.CTickerPlantLabel();
             this.m_groupBoxOddRow = new System.Windows.Forms.GroupBox();
-            this.m_BtnOddRowBackColor = new FennoRel.CLorvaDexButton();
-            this.m_BtnOddRowForeColor = new FennoRel.CLorvaDexButton();
-            this.m_LabelOddEvenRow = new FennoRel.CLorvaDexLabel();
-            this.m_LabelOddBackColor = new FennoRel.CLorvaDexLabel();
+            this.m_BtnOddRowBackColor = new FennoRel.CTickerPlantButton();
+            this.m_BtnOddRowForeColor = new FennoRel.CTickerPlantButton();
+            this.m_LabelOddEvenRow = new FennoRel.CTickerPlantLabel();
+            this.m_LabelOddBackColor = new FennoRel.CTickerPlantLabel();
             this.m_groupBoxFlashNews = new System.Windows.Forms.GroupBox();
-            this.m_BtnFlashBackColor = new FennoRel.CLorvaDexButton();
-            this.m_BtnFlashForeColor = new FennoRel.CLorvaDexButton();
-            this.m_LabelFlashForeColor = new FennoRel.CLorvaDexLabel();
-            this.m_LabelFlashBackColor = new FennoRel.CLorvaDexLabel();
+            this.m_BtnFlashBackColor = new FennoRel.CTickerPlantButton();
+            this.m_BtnFlashForeColor = new FennoRel.CTickerPlantButton();
+            this.m_LabelFlashForeColor = new FennoRel.CTickerPlantLabel();
+            this.m_LabelFlashBackColor = new FennoRel.CTickerPlantLabel();
             this.m_groupBoxSpecialNews = new System.Windows.Forms.GroupBox();
-            this.m_BtnSpecialBackColor = new FennoRel.CLorvaDexButton();
-            this.m_BtnSpecialForeColor = new FennoRel.CLorvaDexButton();
-            this.m_LabelSpecialForeColor = new FennoRel.CLorvaDexLabel();
-            this.m_LabelSpecialBackColor = new FennoRel.CLorvaDexLabel();
+            this.m_BtnSpecialBackColor = new FennoRel.CTickerPlantButton();
+            this.m_BtnSpecialForeColor = new FennoRel.CTickerPlantButton();
+            this.m_LabelSpecialForeColor = new FennoRel.CTickerPlantLabel();
+            this.m_LabelSpecialBackColor = new FennoRel.CTickerPlantLabel();
             this.m_groupboxFontSetting = new System.Windows.Forms.GroupBox();
-            this.m_ComboBoxExtraSpacing = new FennoRel.CLorvaDexDomainUpDown();
-            this.m_DomainUpDownFontSize = new FennoRel.CLorvaDexDomainUpDown();
-            this.m_LabelExtraSpacing = new FennoRel.CLorvaDexLabel();
-            this.m_ComboFontName = new FennoRel.CLorvaDexComboBox();
-            this.m_CheckBoxBold = new FennoRel.CLorvaDexCheckBox();
-            this.m_LabelFont = new FennoRel.CLorvaDexLabel();
+            this.m_ComboBoxExtraSpacing = new FennoRel.CTickerPlantDomainUpDown();
+            this.m_DomainUpDownFontSize = new FennoRel.CTickerPlantDomainUpDown();
+            this.m_LabelExtraSpacing = new FennoRel.CTickerPlantLabel();
+            this.m_ComboFontName = new FennoRel.CTickerPlantComboBox();
+            this.m_CheckBoxBold = new FennoRel.CTickerPlantCheckBox();
+            this.m_LabelFont = new FennoRel.CTickerPlantLabel();
             this.m_DialogColor = new System.Windows.Forms.ColorDialog();
             this.m_DialogFont = new System.Windows.Forms.FontDialog();
             this.m_GrpBoxLabel = new System.Windows.Forms.GroupBox();
-            this.m_ButtonLblBackColor = new FennoRel.CLorvaDexButton();
-            this.m_ButtonLblFont = new FennoRel.CLorvaDexButton();
-            this.m_ButtonLblForeColor = new FennoRel.CLorvaDexButton();
-            this.m_LblForeColorLblSettings = new FennoRel.CLorvaDexLabel();
-            this.m_LabelFontLblSettings = new FennoRel.CLorvaDexLabel();
-            this.m_LblBackColorLblSetting = new FennoRel.CLorvaDexLabel();
-            this.m_BtnRestoreDefault = new FennoRel.CLorvaDexButton();
-            this.m_BtnApply = new FennoRel.CLorvaDexButton();
-            this.m_ChkBoxSave = new FennoRel.CLorvaDexCheckBox();
+            this.m_ButtonLblBackColor = new FennoRel.CTickerPlantButton();
+            this.m_ButtonLblFont = new FennoRel.CTickerPlantButton();
+            this.m_ButtonLblForeColor = new FennoRel.CTickerPlantButton();
+            this.m_LblForeColorLblSettings = new FennoRel.CTickerPlantLabel();
+            this.m_LabelFontLblSettings = new FennoRel.CTickerPlantLabel();
+            this.m_LblBackColorLblSetting = new FennoRel.CTickerPlantLabel();
+            this.m_BtnRestoreDefault = new FennoRel.CTickerPlantButton();
+            this.m_BtnApply = new FennoRel.CTickerPlantButton();
+            this.m_ChkBoxSave = new FennoRel.CTickerPlantCheckBox();
             this.m_groupBoxEvenRow.SuspendLayout();
             this.m_groupBoxOddRow.SuspendLayout();
             this.m_groupBoxFlashNews.SuspendLayout();
@@ -2026,7 +2026,7 @@ namespace NorviNor
             this.Controls.Add(this.m_groupBoxOddRow);
             this.Controls.Add(this.m_groupBoxEvenRow);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-            this.Icon = LorvaDex_Common.CCommonFunctions.GetIcon();
+            this.Icon = TickerPlant_Common.CCommonFunctions.GetIcon();
             this.KeyPreview = true;
             this.MaximizeBox = false;
             this.MinimizeBox = false;

@@ -20,9 +20,9 @@ namespace NorviNor
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CFrmNorviNorCategory));
             this.m_TreeViewCategory = new System.Windows.Forms.TreeView();
             this.m_TxtBoxCategory = new System.Windows.Forms.TextBox();
-            this.m_BtnOk = new FennoRel.CLorvaDexButton();
-            this.m_BtnCancel = new FennoRel.CLorvaDexButton();
-            this.cLorvaDexLabel1 = new FennoRel.CLorvaDexLabel();
+            this.m_BtnOk = new FennoRel.CTickerPlantButton();
+            this.m_BtnCancel = new FennoRel.CTickerPlantButton();
+            this.cLorvaDexLabel1 = new FennoRel.CTickerPlantLabel();
             this.SuspendLayout();
             // 
             // m_TreeViewCategory
@@ -110,10 +110,10 @@ namespace NorviNor
 
         #endregion
 
-        private FennoRel.CLorvaDexLabel cLorvaDexLabel1;
+        private FennoRel.CTickerPlantLabel cLorvaDexLabel1;
         private System.Windows.Forms.TreeView m_TreeViewCategory;
-        private FennoRel.CLorvaDexButton m_BtnCancel;
-        private FennoRel.CLorvaDexButton m_BtnOk;
+        private FennoRel.CTickerPlantButton m_BtnCancel;
+        private FennoRel.CTickerPlantButton m_BtnOk;
         private System.Windows.Forms.TextBox m_TxtBoxCategory;
     }
 }

@@ -4,8 +4,8 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using System.IO;
-using LorvaDex_Global;
-using LorvaDex_Common;
+using TickerPlant_Global;
+using TickerPlant_Common;
 
 namespace NorviNor
 {
@@ -37,7 +37,7 @@ namespace NorviNor
         #endregion
 
         #region "Class Specific Functions"
-        public CFrmNorviNorCategory(LorvaDex_Global.tagInfoFeedUserLogOnResponse f_stInfoFeedUserLogOnResponse, string f_strSelectedCategory, int f_nSelectedNewsType, string f_strNewsSource, DataSet f_objNewsTypeDataSet)
+        public CFrmNorviNorCategory(TickerPlant_Global.tagInfoFeedUserLogOnResponse f_stInfoFeedUserLogOnResponse, string f_strSelectedCategory, int f_nSelectedNewsType, string f_strNewsSource, DataSet f_objNewsTypeDataSet)
         {
             InitializeComponent();
             m_strUserID = CCommonFunctions.RemoveTrailingNullChar(f_stInfoFeedUserLogOnResponse.UserId);

@@ -5,15 +5,15 @@ using System.IO;
 using System.Data;
 using System.Xml;
 using Excel = Microsoft.Office.Interop.Excel;
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_UI;
 using FennoRel;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_CMOTSNews;
-using LorvaDex_BSE;
-using LorvaDex_TPContentsNews;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_CMOTSNews;
+using TickerPlant_BSE;
+using TickerPlant_TPContentsNews;
 
 namespace NorviNor
 {

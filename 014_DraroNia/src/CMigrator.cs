@@ -8,8 +8,8 @@ using System.IO;
 using System.Xml;
 using System.Configuration;
 using System.Collections.Specialized;
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 
 #endregion
 
@@ -2031,7 +2031,7 @@ namespace DraroNia
             f_nDownloadCompleted = 0;
             try
             {
-                TPDownloadWebService.WELNORIXDownloadWebService l_objDownloadWebService = new LorvaDex_UI.TPDownloadWebService.WELNORIXDownloadWebService();
+                TPDownloadWebService.WELNORIXDownloadWebService l_objDownloadWebService = new TickerPlant_UI.TPDownloadWebService.WELNORIXDownloadWebService();
                 string l_strProxyAddressName = m_stProxyRegistryValuesStructure.ProxyUserIdRegistryValue.Trim();
                 string l_strProxyAddressPassword = m_stProxyRegistryValuesStructure.ProxyUserPasswordRegistryValue.Trim();
                 if (m_stProxyRegistryValuesStructure.ProxyRemoteAddressRegistryValue.Trim() != "")

@@ -50,7 +50,7 @@ namespace BelbeNor
             this.m_ToolStripMenuItemCopyObject = new System.Windows.Forms.ToolStripMenuItem();
             this.m_ToolStripMenuItemCutObject = new System.Windows.Forms.ToolStripMenuItem();
             this.m_PanelHeader = new System.Windows.Forms.Panel();
-            this.m_ComboBoxDerContracts = new FennoRel.CLorvaDexComboBox();
+            this.m_ComboBoxDerContracts = new FennoRel.CTickerPlantComboBox();
             this.m_btnZoomOut = new System.Windows.Forms.Button();
             this.m_btnZoomIn = new System.Windows.Forms.Button();
             this.m_PanelGridView = new System.Windows.Forms.Panel();
@@ -489,6 +489,6 @@ namespace BelbeNor
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemTimeAndSales;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCopyObject;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCutObject;
-        private FennoRel.CLorvaDexComboBox m_ComboBoxDerContracts;
+        private FennoRel.CTickerPlantComboBox m_ComboBoxDerContracts;
     }
 }

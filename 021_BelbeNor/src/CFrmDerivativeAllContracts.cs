@@ -4,10 +4,10 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Text;
-using LorvaDex_Common;
-using LorvaDex_NSE;
-using LorvaDex_MCX_SE;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_NSE;
+using TickerPlant_MCX_SE;
+using TickerPlant_UI;
 using FennoRel;
 
 namespace BelbeNor

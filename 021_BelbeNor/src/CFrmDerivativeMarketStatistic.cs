@@ -6,11 +6,11 @@ using System.Text;
 using System.Windows.Forms;
 using System.Threading;
 
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 using FennoRel;
-using LorvaDex_NSE;
-using LorvaDex_MCX_SE;
+using TickerPlant_NSE;
+using TickerPlant_MCX_SE;
 
 
 namespace BelbeNor
@@ -24,11 +24,11 @@ namespace BelbeNor
         #region <Variable Declaration>
         private Panel m_PanelHeader;
         private Label m_LabelExchange;
-        private CLorvaDexComboBox m_TPComboBoxExchange;
+        private CTickerPlantComboBox m_TPComboBoxExchange;
         private Label m_LableInstrumentName;
-        private CLorvaDexComboBox m_TPInstrumentNameComboBox;
+        private CTickerPlantComboBox m_TPInstrumentNameComboBox;
         private Label m_LabelOptionType;
-        private CLorvaDexComboBox m_TPOptionComboBox;
+        private CTickerPlantComboBox m_TPOptionComboBox;
         private ContextMenuStrip m_ContextMenuStrip;
         private ToolStripMenuItem m_ToolStripMenuItemPrintPreview;
         private ToolStripMenuItem m_ToolStripMenuItemPint;
@@ -67,7 +67,7 @@ namespace BelbeNor
         private ToolStripMenuItem m_ToolStripMenuItemCutObject;
 
         private Label m_LabelExpiry;
-        private CLorvaDexComboBox m_TPComboBoxExpiry;
+        private CTickerPlantComboBox m_TPComboBoxExpiry;
         private CLorvaDexTextBoxNumeric m_TPTextBoxNoOfRecords;
         private Label m_LabelRecords;
 
@@ -129,15 +129,15 @@ namespace BelbeNor
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CFrmDerivativeMarketStatistic));
             this.m_PanelHeader = new System.Windows.Forms.Panel();
             this.m_LabelExpiry = new System.Windows.Forms.Label();
-            this.m_TPComboBoxExpiry = new CLorvaDexComboBox();
+            this.m_TPComboBoxExpiry = new CTickerPlantComboBox();
             this.m_btnZoomOut = new System.Windows.Forms.Button();
             this.m_btnZoomIn = new System.Windows.Forms.Button();
             this.m_LabelExchange = new System.Windows.Forms.Label();
-            this.m_TPComboBoxExchange = new CLorvaDexComboBox();
+            this.m_TPComboBoxExchange = new CTickerPlantComboBox();
             this.m_LableInstrumentName = new System.Windows.Forms.Label();
-            this.m_TPInstrumentNameComboBox = new CLorvaDexComboBox();
+            this.m_TPInstrumentNameComboBox = new CTickerPlantComboBox();
             this.m_LabelOptionType = new System.Windows.Forms.Label();
-            this.m_TPOptionComboBox = new CLorvaDexComboBox();
+            this.m_TPOptionComboBox = new CTickerPlantComboBox();
             this.m_ContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.m_ToolStripMenuItemPint = new System.Windows.Forms.ToolStripMenuItem();
             this.m_ToolStripMenuItemPrintPreview = new System.Windows.Forms.ToolStripMenuItem();

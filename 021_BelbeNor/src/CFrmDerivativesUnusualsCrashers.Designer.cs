@@ -35,7 +35,7 @@ namespace BelbeNor
             this.m_LabelReportBy = new System.Windows.Forms.Label();
             this.m_btnZoomOut = new System.Windows.Forms.Button();
             this.m_btnZoomIn = new System.Windows.Forms.Button();
-            this.m_TPTextBoxNoOfRecords = new FennoRel.CTickerPlantTextBoxNumeric();
+            this.m_TPTextBoxNoOfRecords = new FennoRel.CLorvaDexTextBoxNumeric();
             this.m_LabelRecords = new System.Windows.Forms.Label();
             this.m_TPInstrumentComboBox = new FennoRel.CTickerPlantComboBox();
             this.m_LabelInstrument = new System.Windows.Forms.Label();
@@ -550,7 +550,7 @@ namespace BelbeNor
         private System.Windows.Forms.Label m_LabelRecords;
         private FennoRel.CTickerPlantComboBox m_TPInstrumentComboBox;
         private System.Windows.Forms.Label m_LabelInstrument;
-        private FennoRel.CTickerPlantTextBoxNumeric m_TPTextBoxNoOfRecords;
+        private FennoRel.CLorvaDexTextBoxNumeric m_TPTextBoxNoOfRecords;
         private System.Windows.Forms.ContextMenuStrip m_ContextMenuStrip;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemPrintPreview;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemPint;

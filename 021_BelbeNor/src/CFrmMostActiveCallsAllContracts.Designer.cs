@@ -48,7 +48,7 @@ namespace BelbeNor
             this.m_ToolStripMenuItemCopyObject = new System.Windows.Forms.ToolStripMenuItem();
             this.m_ToolStripMenuItemCutObject = new System.Windows.Forms.ToolStripMenuItem();
             this.m_panelForHeader = new System.Windows.Forms.Panel();
-            this.m_ComboBoxDerCalls = new FennoRel.CLorvaDexComboBox();
+            this.m_ComboBoxDerCalls = new FennoRel.CTickerPlantComboBox();
             this.m_btnZoomOut = new System.Windows.Forms.Button();
             this.m_btnZoomIn = new System.Windows.Forms.Button();
             this.m_panelForGrid = new System.Windows.Forms.Panel();
@@ -57,7 +57,7 @@ namespace BelbeNor
             this.m_TxtBoxLabel = new System.Windows.Forms.TextBox();
             this.m_PanelBody = new System.Windows.Forms.Panel();
             this.m_LabelExpiry = new System.Windows.Forms.Label();
-            this.m_TPComboBoxExpiry = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxExpiry = new FennoRel.CTickerPlantComboBox();
             this.m_ContextMenuStrip.SuspendLayout();
             this.m_panelForHeader.SuspendLayout();
             this.m_panelForGrid.SuspendLayout();
@@ -509,8 +509,8 @@ namespace BelbeNor
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemManageObject;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCopyObject;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCutObject;
-        private FennoRel.CLorvaDexComboBox m_ComboBoxDerCalls;
+        private FennoRel.CTickerPlantComboBox m_ComboBoxDerCalls;
         private System.Windows.Forms.Label m_LabelExpiry;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxExpiry;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxExpiry;
     }
 }

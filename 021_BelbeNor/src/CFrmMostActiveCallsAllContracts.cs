@@ -6,11 +6,11 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using LorvaDex_UIAccess;
-using LorvaDex_UI;
+using TickerPlant_UI;
 using FennoRel;
-using LorvaDex_Common;
-using LorvaDex_NSE;
-using LorvaDex_MCX_SE;
+using TickerPlant_Common;
+using TickerPlant_NSE;
+using TickerPlant_MCX_SE;
 using System.Data.Sql;
 namespace BelbeNor
 {

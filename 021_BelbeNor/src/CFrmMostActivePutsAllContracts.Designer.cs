@@ -1,4 +1,4 @@
-using LorvaDex_UI;
+using TickerPlant_UI;
 using FennoRel;
 namespace BelbeNor
 {
@@ -53,8 +53,8 @@ namespace BelbeNor
             this.m_ToolStripMenuItemCutObject = new System.Windows.Forms.ToolStripMenuItem();
             this.m_PanelHeader = new System.Windows.Forms.Panel();
             this.m_LabelExpiry = new System.Windows.Forms.Label();
-            this.m_TPComboBoxExpiry = new FennoRel.CLorvaDexComboBox();
-            this.m_ComboBoxDerPuts = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxExpiry = new FennoRel.CTickerPlantComboBox();
+            this.m_ComboBoxDerPuts = new FennoRel.CTickerPlantComboBox();
             this.m_btnZoomOut = new System.Windows.Forms.Button();
             this.m_btnZoomIn = new System.Windows.Forms.Button();
             this.m_PanelGridView = new System.Windows.Forms.Panel();
@@ -515,8 +515,8 @@ namespace BelbeNor
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemTimeAndSales;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCopyObject;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCutObject;
-        private CLorvaDexComboBox m_ComboBoxDerPuts;
+        private CTickerPlantComboBox m_ComboBoxDerPuts;
         private System.Windows.Forms.Label m_LabelExpiry;
-        private CLorvaDexComboBox m_TPComboBoxExpiry;
+        private CTickerPlantComboBox m_TPComboBoxExpiry;
     }
 }

@@ -3,11 +3,11 @@ using System.Collections;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using LorvaDex_NSE;
-using LorvaDex_MCX_SE;
-using LorvaDex_MCX_SX;
-using LorvaDex_UI;
-using LorvaDex_Common;
+using TickerPlant_NSE;
+using TickerPlant_MCX_SE;
+using TickerPlant_MCX_SE;
+using TickerPlant_UI;
+using TickerPlant_Common;
 using System.Text;
 
 namespace BelbeNor

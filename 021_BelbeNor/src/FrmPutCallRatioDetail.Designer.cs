@@ -16,7 +16,7 @@ namespace BelbeNor
         /// <summary>
         /// TextBox Object for Heading - m_TxtBoxHeading
         /// </summary>
-        private FennoRel.CTickerPlantTextBoxCaps m_TxtBoxHeading;
+        private FennoRel.CLorvaDexTextBoxCaps m_TxtBoxHeading;
 
         /// <summary>
         /// Grid Object for PrintPreView and Printing Info - m_dgvDataGridView
@@ -101,7 +101,7 @@ namespace BelbeNor
             this.m_ToolStripMenuItemPrintPreView = new System.Windows.Forms.ToolStripMenuItem();
             this.m_ToolStripMenuItemExportExcel = new System.Windows.Forms.ToolStripMenuItem();
             this.m_dgvDataGridView = new FennoRel.DataGridViewControl();
-            this.m_TxtBoxHeading = new FennoRel.CTickerPlantTextBoxCaps();
+            this.m_TxtBoxHeading = new FennoRel.CLorvaDexTextBoxCaps();
             this.m_LblExchange = new FennoRel.CTickerPlantLabel();
             this.m_LblGroupBy = new FennoRel.CTickerPlantLabel();
             this.m_LblUnderlyingGroupByValue = new FennoRel.CTickerPlantLabel();

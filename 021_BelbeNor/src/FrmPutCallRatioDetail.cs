@@ -5,7 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 
 using TickerPlant_Common;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 using TickerPlant_NSE;
 using TickerPlant_UI;
 

@@ -8,16 +8,16 @@ namespace TickerPlant_TPContributors
 	/// </summary>
 	public class CTPContributorFWDTouchline
 	{
-		private CTickerPlantTPContributorsFOREXTouchline m_objTickerPlantTPContributorsFOREXTouchline;
+		private CLorvaDexTPContributorsFOREXTouchline m_objTickerPlantTPContributorsFOREXTouchline;
 		public CTPContributorFWDTouchline()
 		{
-			m_objTickerPlantTPContributorsFOREXTouchline = new CTickerPlantTPContributorsFOREXTouchline();
+			m_objTickerPlantTPContributorsFOREXTouchline = new CLorvaDexTPContributorsFOREXTouchline();
 		}
-		public void UpdateTPContributorFWDTouchline(CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+		public void UpdateTPContributorFWDTouchline(CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
 		{
 			m_objTickerPlantTPContributorsFOREXTouchline.CopyFrom(f_objTickerPlantTPContributorsFOREXTouchline);
 		}
-		public short GetTPContributorFWDTouchline(CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+		public short GetTPContributorFWDTouchline(CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
 		{
 			f_objTickerPlantTPContributorsFOREXTouchline.CopyFrom(m_objTickerPlantTPContributorsFOREXTouchline);
 			return 0;

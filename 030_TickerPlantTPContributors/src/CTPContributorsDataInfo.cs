@@ -223,7 +223,7 @@ namespace TickerPlant_TPContributors
         }
 
         //:Method to Convert the TickerPlant FEED TP Contributors FOREX Touchline Structure to Class.
-        public short ConvertStructToClassInfo(tagInfoFeedTPContributorsFOREXTouchline f_stInfoFeedTPContributorsFOREXTouchline, CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+        public short ConvertStructToClassInfo(tagInfoFeedTPContributorsFOREXTouchline f_stInfoFeedTPContributorsFOREXTouchline, CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
             //Get TP Contributors Additional Information.
             CTickerPlantTPContributorsFOREXAdditional objTickerPlantTPContributorsFOREXAdditional = new CTickerPlantTPContributorsFOREXAdditional();
@@ -257,7 +257,7 @@ namespace TickerPlant_TPContributors
         }
 
         //:Method to Get the Ticker Plant TP Contributors FWD Touchline Record.
-        public short GetTPContributorFWDTouchlineRecord(int f_nFTCode, byte[] f_btCompositeSymbol, CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+        public short GetTPContributorFWDTouchlineRecord(int f_nFTCode, byte[] f_btCompositeSymbol, CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
             //Call the method to Get the Ticker Plant TP Contributors FWD Touchline Record.
             if (-1 == m_objTPContributorsTouchlineInfo.GetTPContributorFWDTouchlineRecord(f_nFTCode, f_btCompositeSymbol, f_objTickerPlantTPContributorsFOREXTouchline))
@@ -270,7 +270,7 @@ namespace TickerPlant_TPContributors
         }
 
         //:Method to Get the Ticker Plant TP Contributors Spot Touchline Record.
-        public short GetTPContributorSpotTouchlineRecord(int f_nFTCode, byte[] f_btCompositeSymbol, CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+        public short GetTPContributorSpotTouchlineRecord(int f_nFTCode, byte[] f_btCompositeSymbol, CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
             //Call the method to Get the Ticker Plant TP Contributors Spot Touchline Record.
             if (-1 == m_objTPContributorsTouchlineInfo.GetTPContributorSpotTouchlineRecord(f_nFTCode, f_btCompositeSymbol, f_objTickerPlantTPContributorsFOREXTouchline))
@@ -281,7 +281,7 @@ namespace TickerPlant_TPContributors
         }
 
         //:Method to Get the Ticker Plant TP Contributors CrossCurreny Touchline Record.
-        public short GetTPContributorCrossCurrencyTouchlineRecord(int f_nFTCode, byte[] f_btCompositeSymbol, CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+        public short GetTPContributorCrossCurrencyTouchlineRecord(int f_nFTCode, byte[] f_btCompositeSymbol, CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
             //Call the method to Get the Ticker Plant TP Contributors CrossCurreny Touchline Record.
             if (-1 == m_objTPContributorsTouchlineInfo.GetTPContributorCrossCurrencyTouchlineRecord(f_nFTCode, f_btCompositeSymbol, f_objTickerPlantTPContributorsFOREXTouchline))
@@ -293,7 +293,7 @@ namespace TickerPlant_TPContributors
 
 
         //:Method to Get the Ticker Plant TP Contributors FOREXMIFOR Touchline Record.
-        public short GetTPContributorFOREXMIFORTouchlineRecord(int f_nFTCode, byte[] f_btCompositeSymbol, CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+        public short GetTPContributorFOREXMIFORTouchlineRecord(int f_nFTCode, byte[] f_btCompositeSymbol, CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
             //Call the method to Get the Ticker Plant TP Contributors FOREXMIFOR Touchline Record.
             if (-1 == m_objTPContributorsTouchlineInfo.GetTPContributorFOREXMIFORTouchlineRecord(f_nFTCode, f_btCompositeSymbol, f_objTickerPlantTPContributorsFOREXTouchline))
@@ -304,7 +304,7 @@ namespace TickerPlant_TPContributors
         }
 
         //:Method to Get the Ticker Plant TP Contributors FOREXMIOIS Touchline Record.
-        public short GetTPContributorFOREXMIOISTouchlineRecord(int f_nFTCode, byte[] f_btCompositeSymbol, CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+        public short GetTPContributorFOREXMIOISTouchlineRecord(int f_nFTCode, byte[] f_btCompositeSymbol, CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
             //Call the method to Get the Ticker Plant TP Contributors FOREXMIOIS Touchline Record.
             if (-1 == m_objTPContributorsTouchlineInfo.GetTPContributorFOREXMIOISTouchlineRecord(f_nFTCode, f_btCompositeSymbol, f_objTickerPlantTPContributorsFOREXTouchline))
@@ -315,7 +315,7 @@ namespace TickerPlant_TPContributors
         }
 
         //:Method to Get the Ticker Plant TP Contributors FOREXTDR Touchline Record.
-        public short GetTPContributorFOREXTDRTouchlineRecord(int f_nFTCode, byte[] f_btCompositeSymbol, CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+        public short GetTPContributorFOREXTDRTouchlineRecord(int f_nFTCode, byte[] f_btCompositeSymbol, CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
             //Call the method to Get the Ticker Plant TP Contributors FOREXTDR Touchline Record.
             if (-1 == m_objTPContributorsTouchlineInfo.GetTPContributorFOREXTDRTouchlineRecord(f_nFTCode, f_btCompositeSymbol, f_objTickerPlantTPContributorsFOREXTouchline))
@@ -407,7 +407,7 @@ namespace TickerPlant_TPContributors
         }
 
         //:Method to Add or Update the TP Contributor FOREX Touchline Information.
-        public short AddOrUpdateTPContributorTouchlineInfo(CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+        public short AddOrUpdateTPContributorTouchlineInfo(CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
             //Call the method to Add or Update the TP Contributor FOREX Touchline Information.
             if (-1 == m_objTPContributorsTouchlineInfo.AddOrUpdateTPContributorTouchlineInfo(f_objTickerPlantTPContributorsFOREXTouchline))

@@ -38,7 +38,7 @@ namespace TickerPlant_TPContributors
         /// </summary>
         public short ConvertStructToClassInfo(tagInfoFeedTPContributorsFOREXTouchline f_stInfoFeedTPContributorsFOREXTouchline,
                                               CTickerPlantTPContributorsFOREXAdditional f_objTickerPlantTPContributorsFOREXAdditional, 
-                                              CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+                                              CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
 
             f_objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nSegmentId = f_stInfoFeedTPContributorsFOREXTouchline.InfoFeedMsgHeader.SegmentId;
@@ -145,7 +145,7 @@ namespace TickerPlant_TPContributors
         /// The Get wrappers collapse the store's result to -1 or 0. The record passed in is filled
         /// by the store, so on -1 its contents should not be relied on.
         /// </summary>
-        public short GetTPContributorFWDTouchlineRecord(Int32 f_nFTCode, byte[] f_btCompositeSymbol, CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+        public short GetTPContributorFWDTouchlineRecord(Int32 f_nFTCode, byte[] f_btCompositeSymbol, CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
             if (-1 == m_objTPContributorFWDTouchlineInfo.GetTPContributoprFWDTouchlineInfo(f_nFTCode, f_btCompositeSymbol, f_objTickerPlantTPContributorsFOREXTouchline))
                 return -1;
@@ -153,7 +153,7 @@ namespace TickerPlant_TPContributors
                 return 0;
         }
 
-        public short GetTPContributorSpotTouchlineRecord(Int32 f_nFTCode, byte[] f_btCompositeSymbol, CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+        public short GetTPContributorSpotTouchlineRecord(Int32 f_nFTCode, byte[] f_btCompositeSymbol, CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
             if (-1 == m_objTPContributorSpotTouchlineInfo.GetTPContributorSpotTouchlineInfo(f_nFTCode, f_btCompositeSymbol, f_objTickerPlantTPContributorsFOREXTouchline))
                 return -1;
@@ -161,7 +161,7 @@ namespace TickerPlant_TPContributors
                 return 0;
         }
 
-        public short GetTPContributorCrossCurrencyTouchlineRecord(Int32 f_nFTCode, byte[] f_btCompositeSymbol, CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+        public short GetTPContributorCrossCurrencyTouchlineRecord(Int32 f_nFTCode, byte[] f_btCompositeSymbol, CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
             if (-1 == m_objTPContributorCrossCurrencyTouchlineInfo.GetTPContributorCrossCurrencyTouchlineInfo(f_nFTCode, f_btCompositeSymbol, f_objTickerPlantTPContributorsFOREXTouchline))
                 return -1;
@@ -169,7 +169,7 @@ namespace TickerPlant_TPContributors
                 return 0;
         }
 
-        public short GetTPContributorFOREXMIFORTouchlineRecord(Int32 f_nFTCode, byte[] f_btCompositeSymbol, CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+        public short GetTPContributorFOREXMIFORTouchlineRecord(Int32 f_nFTCode, byte[] f_btCompositeSymbol, CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
             if (-1 == m_objTPContributorFOREXMIFORTouchlineInfo.GetTPContributorFOREXMIFORTouchlineInfo(f_nFTCode, f_btCompositeSymbol, f_objTickerPlantTPContributorsFOREXTouchline))
                 return -1;
@@ -177,7 +177,7 @@ namespace TickerPlant_TPContributors
                 return 0;
         }
 
-        public short GetTPContributorFOREXMIOISTouchlineRecord(Int32 f_nFTCode, byte[] f_btCompositeSymbol, CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+        public short GetTPContributorFOREXMIOISTouchlineRecord(Int32 f_nFTCode, byte[] f_btCompositeSymbol, CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
             if (-1 == m_objTPContributorFOREXMIOISTouchlineInfo.GetTPContributorFOREXMIOISTouchlineInfo(f_nFTCode, f_btCompositeSymbol, f_objTickerPlantTPContributorsFOREXTouchline))
                 return -1;
@@ -185,7 +185,7 @@ namespace TickerPlant_TPContributors
                 return 0;
         }
 
-        public short GetTPContributorFOREXTDRTouchlineRecord(Int32 f_nFTCode, byte[] f_btCompositeSymbol, CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+        public short GetTPContributorFOREXTDRTouchlineRecord(Int32 f_nFTCode, byte[] f_btCompositeSymbol, CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
             if (-1 == m_objTPContributorFOREXTDRTouchlineInfo.GetTPContributorFOREXTDRTouchlineInfo(f_nFTCode, f_btCompositeSymbol, f_objTickerPlantTPContributorsFOREXTouchline))
                 return -1;
@@ -251,7 +251,7 @@ namespace TickerPlant_TPContributors
         /// filled in before this is called. Any type other than the six listed is logged and
         /// returns -1 without being stored.
         /// </summary>
-        public short AddOrUpdateTPContributorTouchlineInfo(CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+        public short AddOrUpdateTPContributorTouchlineInfo(CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
             if (f_objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType == (short)ENUM_TP_INSTRUMENT_TYPE.TP_FOREX_FWD)
             {

@@ -19,7 +19,7 @@ namespace TickerPlant_TPContributors
         /// only on whether the key exists. The same key is always used for add, get and delete, so
         /// a quote can be found again after it is stored.
         /// </summary>
-        private short AddOrUpdateTPContributorFWDTouchlineDetail(CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+        private short AddOrUpdateTPContributorFWDTouchlineDetail(CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
             string l_strTPContibutorFWDTouchlineKey = "";
 
@@ -107,7 +107,7 @@ namespace TickerPlant_TPContributors
         /// That object must already exist, and it is only written on success. A missing key returns
         /// failure and leaves the caller's object untouched.
         /// </summary>
-        public short GetTPContributorFWDTouchlineDetail(int f_nFTCode, byte[] f_btCompositeSymbol, CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+        public short GetTPContributorFWDTouchlineDetail(int f_nFTCode, byte[] f_btCompositeSymbol, CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
             string l_strTPContibutorFWDTouchlineKey = "";
             // This instance is replaced by the table lookup whenever the key exists. It is never
@@ -139,7 +139,7 @@ namespace TickerPlant_TPContributors
             return ((short)CTPConstant.TP_RESULT.TP_SUCCESS);
         }
 
-        public short UpdateTPContributorFWDTouchlineDetail(CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+        public short UpdateTPContributorFWDTouchlineDetail(CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
             if (-1 == AddOrUpdateTPContributorFWDTouchlineDetail(f_objTickerPlantTPContributorsFOREXTouchline))
             {
@@ -210,7 +210,7 @@ namespace TickerPlant_TPContributors
         /// Routes the quote to the bucket for its code, creating the bucket on first use. The inner
         /// level then adds or updates by symbol, so two symbols with one code share a bucket.
         /// </summary>
-        private short AddOrUpdateTPContributorFWDTouchlineInfo(CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+        private short AddOrUpdateTPContributorFWDTouchlineInfo(CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
             string l_strTPContibutorFWDTouchlineKey = "";
 
@@ -272,7 +272,7 @@ namespace TickerPlant_TPContributors
         /// fails if either level lacks the key. The caller's object is filled only when both levels
         /// are found.
         /// </summary>
-        public short GetTPContributoprFWDTouchlineInfo(int f_nFTCode, byte[] f_btCompositeSymbol, CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+        public short GetTPContributoprFWDTouchlineInfo(int f_nFTCode, byte[] f_btCompositeSymbol, CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
             string l_strTPContibutorFWDTouchlineKey = "";
             // Overwritten by the table lookup when the bucket exists.
@@ -302,7 +302,7 @@ namespace TickerPlant_TPContributors
             return ((short)CTPConstant.TP_RESULT.TP_SUCCESS);
         }
 
-        public short UpdateTPContributorFWDTouchlineInfo(CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+        public short UpdateTPContributorFWDTouchlineInfo(CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
             if (-1 == AddOrUpdateTPContributorFWDTouchlineInfo(f_objTickerPlantTPContributorsFOREXTouchline))
             {
@@ -383,18 +383,18 @@ namespace TickerPlant_TPContributors
     //Cross rate DS 
     public class CTPContributorCrossCurrencyTouchline
     {
-        CTickerPlantTPContributorsFOREXTouchline m_objTickerPlantTPContributorsFOREXTouchline;
+        CLorvaDexTPContributorsFOREXTouchline m_objTickerPlantTPContributorsFOREXTouchline;
 
         public CTPContributorCrossCurrencyTouchline()
         {
-            m_objTickerPlantTPContributorsFOREXTouchline = new CTickerPlantTPContributorsFOREXTouchline();
+            m_objTickerPlantTPContributorsFOREXTouchline = new CLorvaDexTPContributorsFOREXTouchline();
         }
 
         /// <summary>
         /// Fills the owned object through CopyFrom. The caller's object is not kept as the stored
         /// reference.
         /// </summary>
-        public void UpdateTPContributorCrossCurrencyTouchline(CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+        public void UpdateTPContributorCrossCurrencyTouchline(CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
             m_objTickerPlantTPContributorsFOREXTouchline.CopyFrom(f_objTickerPlantTPContributorsFOREXTouchline);
         }
@@ -403,7 +403,7 @@ namespace TickerPlant_TPContributors
         /// Writes the stored values into the caller's object, which must not be null. It always
         /// reports success.
         /// </summary>
-        public short GetTPContributorCrossCurrencyTouchline(CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+        public short GetTPContributorCrossCurrencyTouchline(CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
             f_objTickerPlantTPContributorsFOREXTouchline.CopyFrom(m_objTickerPlantTPContributorsFOREXTouchline);
 
@@ -424,7 +424,7 @@ namespace TickerPlant_TPContributors
         /// Adds or updates one cross-rate line by its full key. An existing entry is refreshed in
         /// place.
         /// </summary>
-        private short AddOrUpdateTPContributorCrossCurrencyTouchlineDetail(CTickerPlantTPContributorsFOREXTouchline f_objTPContributorsCrossCurrencyFOREXTouchline)
+        private short AddOrUpdateTPContributorCrossCurrencyTouchlineDetail(CLorvaDexTPContributorsFOREXTouchline f_objTPContributorsCrossCurrencyFOREXTouchline)
         {
             string l_strTPContibutorCrossCurrencyTouchlineKey = "";
 
@@ -500,7 +500,7 @@ namespace TickerPlant_TPContributors
         /// Fills the caller's object from the stored cross-rate line. A missing key returns failure
         /// without writing anything.
         /// </summary>
-        public short GetTPContributorCrossCurrencyTouchlineDetail(int f_nFTCode, byte[] f_btCompositeSymbol, CTickerPlantTPContributorsFOREXTouchline f_objTPContributorsCrossCurrencyFOREXTouchline)
+        public short GetTPContributorCrossCurrencyTouchlineDetail(int f_nFTCode, byte[] f_btCompositeSymbol, CLorvaDexTPContributorsFOREXTouchline f_objTPContributorsCrossCurrencyFOREXTouchline)
         {
             string l_strTPContibutorCrossCurrencyTouchlineKey = "";
             CTPContributorCrossCurrencyTouchline l_objTPContributorCrossCurrencyTouchline = new CTPContributorCrossCurrencyTouchline();
@@ -530,7 +530,7 @@ namespace TickerPlant_TPContributors
             return ((short)CTPConstant.TP_RESULT.TP_SUCCESS);
         }
 
-        public short UpdateTPContributorCrossCurrencyTouchlineDetail(CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsCrossCurrencyFOREXTouchline)
+        public short UpdateTPContributorCrossCurrencyTouchlineDetail(CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsCrossCurrencyFOREXTouchline)
         {
             if (-1 == AddOrUpdateTPContributorCrossCurrencyTouchlineDetail(f_objTickerPlantTPContributorsCrossCurrencyFOREXTouchline))
             {
@@ -592,7 +592,7 @@ namespace TickerPlant_TPContributors
         /// Creates the bucket for a new code on first use, then lets the bucket add or update the
         /// symbol.
         /// </summary>
-        private short AddOrUpdateTPConributorCrossCurrencyTouchlineInfo(CTickerPlantTPContributorsFOREXTouchline f_objTPContributorsCrossCurrencyFOREXTouchline)
+        private short AddOrUpdateTPConributorCrossCurrencyTouchlineInfo(CLorvaDexTPContributorsFOREXTouchline f_objTPContributorsCrossCurrencyFOREXTouchline)
         {
             string l_strTPContibutorCrossCurrencyTouchlineKey = "";
 
@@ -650,7 +650,7 @@ namespace TickerPlant_TPContributors
         /// Looks up the bucket by code, then the line by code and symbol. It fails if either is
         /// missing.
         /// </summary>
-        public short GetTPContributorCrossCurrencyTouchlineInfo(int f_nFTCode, byte[] f_btCompositeSymbol, CTickerPlantTPContributorsFOREXTouchline f_objTPContributorsSpotFOREXTouchline)
+        public short GetTPContributorCrossCurrencyTouchlineInfo(int f_nFTCode, byte[] f_btCompositeSymbol, CLorvaDexTPContributorsFOREXTouchline f_objTPContributorsSpotFOREXTouchline)
         {
             string l_strTPContibutorCrossCurrencyTouchlineKey = "";
             CTPContributorCrossCurrencyTouchlineDetail l_objTPContributorCrossCurrencyTouchlineDetail = new CTPContributorCrossCurrencyTouchlineDetail();
@@ -679,7 +679,7 @@ namespace TickerPlant_TPContributors
             return ((short)CTPConstant.TP_RESULT.TP_SUCCESS);
         }
 
-        public short UpdateTPContributorCrossCurrencyTouchlineInfo(CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+        public short UpdateTPContributorCrossCurrencyTouchlineInfo(CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
             if (-1 == AddOrUpdateTPConributorCrossCurrencyTouchlineInfo(f_objTickerPlantTPContributorsFOREXTouchline))
             {
@@ -757,16 +757,16 @@ namespace TickerPlant_TPContributors
     //MIFOR DS Start
     public class CTPContributorFOREXMIFORTouchline
     {
-        CTickerPlantTPContributorsFOREXTouchline m_objTickerPlantTPContributorsFOREXTouchline;
+        CLorvaDexTPContributorsFOREXTouchline m_objTickerPlantTPContributorsFOREXTouchline;
         public CTPContributorFOREXMIFORTouchline()
         {
-            m_objTickerPlantTPContributorsFOREXTouchline = new CTickerPlantTPContributorsFOREXTouchline();
+            m_objTickerPlantTPContributorsFOREXTouchline = new CLorvaDexTPContributorsFOREXTouchline();
         }
 
         /// <summary>
         /// Refreshes the owned object via CopyFrom instead of storing the caller's reference.
         /// </summary>
-        public void UpdateTPContributorFOREXMIFORTouchline(CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+        public void UpdateTPContributorFOREXMIFORTouchline(CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
             m_objTickerPlantTPContributorsFOREXTouchline.CopyFrom(f_objTickerPlantTPContributorsFOREXTouchline);
         }
@@ -774,7 +774,7 @@ namespace TickerPlant_TPContributors
         /// <summary>
         /// Copies stored values out to the caller's object and always reports success.
         /// </summary>
-        public short GetTPContributorFOREXMIFORTouchline(CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+        public short GetTPContributorFOREXMIFORTouchline(CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
             f_objTickerPlantTPContributorsFOREXTouchline.CopyFrom(m_objTickerPlantTPContributorsFOREXTouchline);
 
@@ -794,7 +794,7 @@ namespace TickerPlant_TPContributors
         /// Adds or refreshes one MIFOR line. The instrument type must stay the same as in Get and
         /// Delete.
         /// </summary>
-        private short AddOrUpdateTPContributorFOREXMIFORTouchlineDetail(CTickerPlantTPContributorsFOREXTouchline f_objTPContributorsFOREXMIFORTouchline)
+        private short AddOrUpdateTPContributorFOREXMIFORTouchlineDetail(CLorvaDexTPContributorsFOREXTouchline f_objTPContributorsFOREXMIFORTouchline)
         {
             string l_strTPContibutorFOREXMIFORTouchlineKey = "";
 
@@ -866,7 +866,7 @@ namespace TickerPlant_TPContributors
         /// <summary>
         /// Fills the caller's object only if the key exists. Otherwise it returns failure.
         /// </summary>
-        public short GetTPContributorFOREXMIFORTouchlineDetail(int f_nFTCode, byte[] f_btCompositeSymbol, CTickerPlantTPContributorsFOREXTouchline f_objTPContributorsFOREXMIFORTouchline)
+        public short GetTPContributorFOREXMIFORTouchlineDetail(int f_nFTCode, byte[] f_btCompositeSymbol, CLorvaDexTPContributorsFOREXTouchline f_objTPContributorsFOREXMIFORTouchline)
         {
             string l_strTPContibutorFOREXMIFORTouchlineKey = "";
             CTPContributorFOREXMIFORTouchline l_objTPContributorFOREXMIFORTouchline = new CTPContributorFOREXMIFORTouchline();
@@ -898,7 +898,7 @@ namespace TickerPlant_TPContributors
             return ((short)CTPConstant.TP_RESULT.TP_SUCCESS);
         }
 
-        public short UpdateTPContributorFOREXMIFORTouchlineDetail(CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXMIFORTouchline)
+        public short UpdateTPContributorFOREXMIFORTouchlineDetail(CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXMIFORTouchline)
         {
             if (-1 == AddOrUpdateTPContributorFOREXMIFORTouchlineDetail(f_objTickerPlantTPContributorsFOREXMIFORTouchline))
             {

@@ -10,19 +10,19 @@ namespace TickerPlant_TPContributors
 	/// </summary>
 	public class CTPContributorsSpotTouchline
 	{
-		private CTickerPlantTPContributorsFOREXTouchline m_objTickerPlantTPContributorsFOREXTouchline;
+		private CLorvaDexTPContributorsFOREXTouchline m_objTickerPlantTPContributorsFOREXTouchline;
 		public CTPContributorsSpotTouchline()
 		{
-			m_objTickerPlantTPContributorsFOREXTouchline = new CTickerPlantTPContributorsFOREXTouchline();
+			m_objTickerPlantTPContributorsFOREXTouchline = new CLorvaDexTPContributorsFOREXTouchline();
 		}
-		public void UpdateTPContributorTouchline(CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+		public void UpdateTPContributorTouchline(CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
 		{
 			m_objTickerPlantTPContributorsFOREXTouchline.CopyFrom(f_objTickerPlantTPContributorsFOREXTouchline);
 		}
 		/// <summary>
 		/// Copies out into a caller-owned object; it always returns 0.
 		/// </summary>
-		public short GetTPContributorTouchline(CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+		public short GetTPContributorTouchline(CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
 		{
 			f_objTickerPlantTPContributorsFOREXTouchline.CopyFrom(m_objTickerPlantTPContributorsFOREXTouchline);
 			return 0;
@@ -42,7 +42,7 @@ namespace TickerPlant_TPContributors
 		/// Creates the holder on first sight of a key and otherwise copies the new values over the
 		/// stored ones.
 		/// </summary>
-		private short AddOrUpdateTPContributorTouchlineDetail(CTickerPlantTPContributorsFOREXTouchline f_objTPContributorsSpotFOREXTouchline)
+		private short AddOrUpdateTPContributorTouchlineDetail(CLorvaDexTPContributorsFOREXTouchline f_objTPContributorsSpotFOREXTouchline)
 		{
 			string l_strTPContributorsSpotTouchlineKey="";
 			if(-1 == CreateKey((int)SEGMENT.SEGMENT_FOREX,(int)INSTRUMENTTYPE.FOREX_SPOT,f_objTPContributorsSpotFOREXTouchline.m_nFTCode,f_objTPContributorsSpotFOREXTouchline.m_btCompositeSymbol,ref l_strTPContributorsSpotTouchlineKey))
@@ -99,7 +99,7 @@ namespace TickerPlant_TPContributors
 		/// <summary>
 		/// Returns -1 when the key is unknown; the caller's object is then left untouched.
 		/// </summary>
-		public short GetTPContributorTouchlineDetail(int f_nFTCode,byte[] f_btCompositeSymbol,CTickerPlantTPContributorsFOREXTouchline f_objTPContributorsSpotFOREXTouchline)
+		public short GetTPContributorTouchlineDetail(int f_nFTCode,byte[] f_btCompositeSymbol,CLorvaDexTPContributorsFOREXTouchline f_objTPContributorsSpotFOREXTouchline)
 		{
 			string l_strTPContributorsTouchlineKey="";
 			// The object created here is replaced by the table lookup and never used on its own.
@@ -126,7 +126,7 @@ namespace TickerPlant_TPContributors
 			}
 			return 0;
 		}
-		public short UpdateTPContributorSpotTouchlineDetail(CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+		public short UpdateTPContributorSpotTouchlineDetail(CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
 		{
 			if(-1 == AddOrUpdateTPContributorTouchlineDetail(f_objTickerPlantTPContributorsFOREXTouchline))
 			{
@@ -174,7 +174,7 @@ namespace TickerPlant_TPContributors
 		#region private data member
 		private Hashtable m_objTPContributorSpotTouchlineInfoHashTable = new Hashtable();
 		#endregion
-		private short AddOrUpdateTPConributorSpotTouchlineInfo(CTickerPlantTPContributorsFOREXTouchline f_objTPContributorsSpotFOREXTouchline)
+		private short AddOrUpdateTPConributorSpotTouchlineInfo(CLorvaDexTPContributorsFOREXTouchline f_objTPContributorsSpotFOREXTouchline)
 		{
 			string l_strTPContributorsSpotTouchlineKey="";
 			// The symbol is not part of this key; it is resolved inside the detail table.
@@ -218,7 +218,7 @@ namespace TickerPlant_TPContributors
 			}
 			return 1;
 		}
-		public short GetTPContributorSpotTouchlineInfo(int f_nFTCode,byte[] f_btCompositeSymbol,CTickerPlantTPContributorsFOREXTouchline f_objTPContributorsSpotFOREXTouchline)
+		public short GetTPContributorSpotTouchlineInfo(int f_nFTCode,byte[] f_btCompositeSymbol,CLorvaDexTPContributorsFOREXTouchline f_objTPContributorsSpotFOREXTouchline)
 		{
 			string l_strTPContributorsSpotTouchlineKey="";
 			CTPContributorSpotTouchlineDetail l_objTPContributorSpotTouchlineDetail = new CTPContributorSpotTouchlineDetail();
@@ -244,7 +244,7 @@ namespace TickerPlant_TPContributors
 			}
 			return 0;
 		}
-		public short UpdateTPContributorSpotTouchlineInfo(CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+		public short UpdateTPContributorSpotTouchlineInfo(CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
 		{
 			if(-1 == AddOrUpdateTPConributorSpotTouchlineInfo(f_objTickerPlantTPContributorsFOREXTouchline))
 			{

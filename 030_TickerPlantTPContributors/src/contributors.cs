@@ -23,7 +23,7 @@ namespace TickerPlant_TPContributors
 			return 0;
 			return 1;
 		}
-		private short AddOrUpdateTPConributorFOREXMIFORTouchlineInfo(CTickerPlantTPContributorsFOREXTouchline f_objTPContributorsFOREXTouchline)
+		private short AddOrUpdateTPConributorFOREXMIFORTouchlineInfo(CLorvaDexTPContributorsFOREXTouchline f_objTPContributorsFOREXTouchline)
 		{	
 			string strTPContributorFOREXMIFORTouchlineKey = "";
 			// Segment 17 and instrument type 4 are fixed for this class. Get and Delete must pass
@@ -64,7 +64,7 @@ namespace TickerPlant_TPContributors
 		/// This returns 0 on success and -1 only if the add or update step reports failure, which
 		/// it logs first.
 		/// </summary>
-		public short UpdateTPContributorFOREXMIFORTouchlineInfo(CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+		public short UpdateTPContributorFOREXMIFORTouchlineInfo(CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
 		{
 			if(-1 == AddOrUpdateTPConributorFOREXMIFORTouchlineInfo(f_objTickerPlantTPContributorsFOREXTouchline))
 			{
@@ -77,7 +77,7 @@ namespace TickerPlant_TPContributors
 		/// This returns 0 when the FT code and symbol are both found and the output is filled, and
 		/// -1 otherwise.
 		/// </summary>
-		public short GetTPContributorFOREXMIFORTouchlineInfo(int f_nFTCode,byte[] f_btCompositeSymbol,CTickerPlantTPContributorsFOREXTouchline f_objTPContributorsFOREXMIFORTouchline)
+		public short GetTPContributorFOREXMIFORTouchlineInfo(int f_nFTCode,byte[] f_btCompositeSymbol,CLorvaDexTPContributorsFOREXTouchline f_objTPContributorsFOREXMIFORTouchline)
 		{
 			string strTPContributorFOREXMIFORTouchlineKey = "";
 			CTPContributorFOREXMIFORTouchlineDetail objTPContributorFOREXMIFORTouchlineDetail = new CTPContributorFOREXMIFORTouchlineDetail();
@@ -169,19 +169,19 @@ namespace TickerPlant_TPContributors
 	/// </summary>
 	public class CTPContributorFOREXMIOISTouchline
 	{
-		private CTickerPlantTPContributorsFOREXTouchline m_objTickerPlantTPContributorsFOREXTouchline;
+		private CLorvaDexTPContributorsFOREXTouchline m_objTickerPlantTPContributorsFOREXTouchline;
 		public CTPContributorFOREXMIOISTouchline()
 		{
-			m_objTickerPlantTPContributorsFOREXTouchline = new CTickerPlantTPContributorsFOREXTouchline();
+			m_objTickerPlantTPContributorsFOREXTouchline = new CLorvaDexTPContributorsFOREXTouchline();
 		}
-		public void UpdateTPContributorFOREXMIOISTouchline(CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+		public void UpdateTPContributorFOREXMIOISTouchline(CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
 		{
 			// The snapshot lives in the instance created by the constructor and is refilled on
 			// every update. Callers get data out only through Get, which fills an object they
 			// supply.
 			m_objTickerPlantTPContributorsFOREXTouchline.CopyFrom(f_objTickerPlantTPContributorsFOREXTouchline);			
 		}
-		public short GetTPContributorFOREXMIOISTouchline(CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+		public short GetTPContributorFOREXMIOISTouchline(CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
 		{
 			// This fills the caller's object from the stored snapshot. The caller must pass a
 			// non-null object, and this always returns 0.
@@ -200,7 +200,7 @@ namespace TickerPlant_TPContributors
 	public class CTPContributorFOREXMIOISTouchlineDetail
 	{
 		private Hashtable m_objTPContributorFOREXMIOISTouchlineDetailHashTable = new Hashtable();
-		private short AddOrUpdateTPContributorFOREXMIOISTouchlineDetail(CTickerPlantTPContributorsFOREXTouchline f_objTPContributorsFOREXMIOISTouchline)
+		private short AddOrUpdateTPContributorFOREXMIOISTouchlineDetail(CLorvaDexTPContributorsFOREXTouchline f_objTPContributorsFOREXMIOISTouchline)
 		{	
 			string strTPContributorFOREXMIOISTouchlineKey = "";
 			int nRetCode = CreateKey(17,5,f_objTPContributorsFOREXMIOISTouchline.m_nFTCode,f_objTPContributorsFOREXMIOISTouchline.m_btCompositeSymbol,ref strTPContributorFOREXMIOISTouchlineKey);
@@ -247,7 +247,7 @@ namespace TickerPlant_TPContributors
 			return 0;
 			return 1;
 		}
-		public short GetTPContributorFOREXMIOISTouchlineDetail(int f_nFTCode,byte[] f_btCompositeSymbol,CTickerPlantTPContributorsFOREXTouchline f_objTPContributorsFOREXMIOISTouchline)
+		public short GetTPContributorFOREXMIOISTouchlineDetail(int f_nFTCode,byte[] f_btCompositeSymbol,CLorvaDexTPContributorsFOREXTouchline f_objTPContributorsFOREXMIOISTouchline)
 		{
 			string strTPContributorFOREXMIOISTouchlineKey = "";
 			CTPContributorFOREXMIOISTouchline objTPContributorFOREXMIOISTouchline = new CTPContributorFOREXMIOISTouchline();
@@ -275,7 +275,7 @@ namespace TickerPlant_TPContributors
 			}			
 			return 0;
 		}	
-		public short UpdateTPContributorFOREXMIOISTouchlineDetail(CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXMIOISTouchline)
+		public short UpdateTPContributorFOREXMIOISTouchlineDetail(CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXMIOISTouchline)
 		{
 			if(-1 == AddOrUpdateTPContributorFOREXMIOISTouchlineDetail(f_objTickerPlantTPContributorsFOREXMIOISTouchline))
 			{
@@ -327,7 +327,7 @@ namespace TickerPlant_TPContributors
 	public class CTPContributorFOREXMIOISTouchlineInfo
 	{
 		private Hashtable m_objTPContributorFOREXMIOISTouchlineInfoHashTable = new Hashtable();
-		private short AddOrUpdateTPConributorFOREXMIOISTouchlineInfo(CTickerPlantTPContributorsFOREXTouchline f_objTPContributorsFOREXMIOISTouchline)
+		private short AddOrUpdateTPConributorFOREXMIOISTouchlineInfo(CLorvaDexTPContributorsFOREXTouchline f_objTPContributorsFOREXMIOISTouchline)
 		{	
 			string strTPContributorFOREXMIOISTouchlineKey = "";
 			// Type 5 marks this contributor's entries. Every call to CreateKey in this class and
@@ -375,7 +375,7 @@ namespace TickerPlant_TPContributors
 			return 0;
 			return 1;
 		}
-		public short GetTPContributorFOREXMIOISTouchlineInfo(int f_nFTCode,byte[] f_btCompositeSymbol,CTickerPlantTPContributorsFOREXTouchline f_objTPContributorsFOREXMIOISTouchline)
+		public short GetTPContributorFOREXMIOISTouchlineInfo(int f_nFTCode,byte[] f_btCompositeSymbol,CLorvaDexTPContributorsFOREXTouchline f_objTPContributorsFOREXMIOISTouchline)
 		{
 			string strTPContributorFOREXMIOISTouchlineKey = "";
 			CTPContributorFOREXMIOISTouchlineDetail objTPContributorFOREXMIOISTouchlineDetail = new CTPContributorFOREXMIOISTouchlineDetail();
@@ -402,7 +402,7 @@ namespace TickerPlant_TPContributors
 			}			
 			return 0;
 		}
-		public short UpdateTPContributorFOREXMIOISTouchlineInfo(CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXMIOISTouchline)
+		public short UpdateTPContributorFOREXMIOISTouchlineInfo(CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXMIOISTouchline)
 		{
 			if(-1 == AddOrUpdateTPConributorFOREXMIOISTouchlineInfo(f_objTickerPlantTPContributorsFOREXMIOISTouchline))
 			{
@@ -469,18 +469,18 @@ namespace TickerPlant_TPContributors
 	/// </summary>
 	public class CTPContributorFOREXTDRTouchline
 	{
-		private CTickerPlantTPContributorsFOREXTouchline m_objTickerPlantTPContributorsFOREXTouchline;
+		private CLorvaDexTPContributorsFOREXTouchline m_objTickerPlantTPContributorsFOREXTouchline;
 		public CTPContributorFOREXTDRTouchline()
 		{
-			m_objTickerPlantTPContributorsFOREXTouchline = new CTickerPlantTPContributorsFOREXTouchline();
+			m_objTickerPlantTPContributorsFOREXTouchline = new CLorvaDexTPContributorsFOREXTouchline();
 		}
-		public void UpdateTPContributorFOREXTDRTouchline(CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+		public void UpdateTPContributorFOREXTDRTouchline(CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
 		{
 			// Each update overwrites the one stored snapshot in place, so only the latest quote
 			// per symbol is kept.
 			m_objTickerPlantTPContributorsFOREXTouchline.CopyFrom(f_objTickerPlantTPContributorsFOREXTouchline);			
 		}
-		public short GetTPContributorFOREXTDRTouchline(CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+		public short GetTPContributorFOREXTDRTouchline(CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
 		{
 			// The caller supplies the target object, and the stored instance itself is never
 			// handed out.
@@ -498,7 +498,7 @@ namespace TickerPlant_TPContributors
 	public class CTPContributorFOREXTDRTouchlineDetail
 	{
 		private Hashtable m_objTPContributorFOREXTDRTouchlineDetailHashTable = new Hashtable();
-		private short AddOrUpdateTPContributorFOREXTDRTouchlineDetail(CTickerPlantTPContributorsFOREXTouchline f_objTPContributorsFOREXTDRTouchline)
+		private short AddOrUpdateTPContributorFOREXTDRTouchlineDetail(CLorvaDexTPContributorsFOREXTouchline f_objTPContributorsFOREXTDRTouchline)
 		{	
 			string strTPContributorFOREXTDRTouchlineKey = "";
 			int nRetCode = CreateKey(17,6,f_objTPContributorsFOREXTDRTouchline.m_nFTCode,f_objTPContributorsFOREXTDRTouchline.m_btCompositeSymbol,ref strTPContributorFOREXTDRTouchlineKey);
@@ -549,7 +549,7 @@ namespace TickerPlant_TPContributors
 			return 0;
 			return 1;
 		}
-		public short GetTPContributorFOREXTDRTouchlineDetail(int f_nFTCode,byte[] f_btCompositeSymbol,CTickerPlantTPContributorsFOREXTouchline f_objTPContributorsFOREXTDRTouchline)
+		public short GetTPContributorFOREXTDRTouchlineDetail(int f_nFTCode,byte[] f_btCompositeSymbol,CLorvaDexTPContributorsFOREXTouchline f_objTPContributorsFOREXTDRTouchline)
 		{
 			string strTPContributorFOREXTDRTouchlineKey = "";
 			CTPContributorFOREXTDRTouchline objTPContributorFOREXTDRTouchline = new CTPContributorFOREXTDRTouchline();
@@ -578,7 +578,7 @@ namespace TickerPlant_TPContributors
 			}			
 			return 0;
 		}	
-		public short UpdateTPContributorFOREXTDRTouchlineDetail(CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTDRTouchline)
+		public short UpdateTPContributorFOREXTDRTouchlineDetail(CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTDRTouchline)
 		{
 			if(-1 == AddOrUpdateTPContributorFOREXTDRTouchlineDetail(f_objTickerPlantTPContributorsFOREXTDRTouchline))
 			{
@@ -624,7 +624,7 @@ namespace TickerPlant_TPContributors
 	public class CTPContributorFOREXTDRTouchlineInfo
 	{
 		private Hashtable m_objTPContributorFOREXTDRTouchlineInfoHashTable = new Hashtable();
-		private short AddOrUpdateTPConributorFOREXTDRTouchlineInfo(CTickerPlantTPContributorsFOREXTouchline f_objTPContributorsFOREXTDRTouchline)
+		private short AddOrUpdateTPConributorFOREXTDRTouchlineInfo(CLorvaDexTPContributorsFOREXTouchline f_objTPContributorsFOREXTDRTouchline)
 		{	
 			string strTPContributorFOREXTDRTouchlineKey = "";
 			// Type 6 marks this contributor's entries. Every call in this class and in its detail
@@ -673,7 +673,7 @@ namespace TickerPlant_TPContributors
 			return 0;
 			return 1;
 		}
-		public short GetTPContributorFOREXTDRTouchlineInfo(int f_nFTCode,byte[] f_btCompositeSymbol,CTickerPlantTPContributorsFOREXTouchline f_objTPContributorsFOREXTDRTouchline)
+		public short GetTPContributorFOREXTDRTouchlineInfo(int f_nFTCode,byte[] f_btCompositeSymbol,CLorvaDexTPContributorsFOREXTouchline f_objTPContributorsFOREXTDRTouchline)
 		{
 			string strTPContributorFOREXTDRTouchlineKey = "";
 			CTPContributorFOREXTDRTouchlineDetail objTPContributorFOREXTDRTouchlineDetail = new CTPContributorFOREXTDRTouchlineDetail();
@@ -700,7 +700,7 @@ namespace TickerPlant_TPContributors
 			}			
 			return 0;
 		}
-		public short UpdateTPContributorFOREXTDRTouchlineInfo(CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTDRTouchline)
+		public short UpdateTPContributorFOREXTDRTouchlineInfo(CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTDRTouchline)
 		{
 			if(-1 == AddOrUpdateTPConributorFOREXTDRTouchlineInfo(f_objTickerPlantTPContributorsFOREXTDRTouchline))
 			{

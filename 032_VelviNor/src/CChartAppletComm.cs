@@ -1,5 +1,5 @@
 using System;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 namespace VelviNor
 {

@@ -1,13 +1,13 @@
 using System;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
-using LorvaDex_Global;
+using TickerPlant_Global;
 using System.Drawing;
 
 namespace VelviNor
 {
-    public partial class CFrmChartDataWindow : LorvaDex_UI.frmUIBase
+    public partial class CFrmChartDataWindow : TickerPlant_UI.frmUIBase
     {
         public const string TERMINAL_FILE_CHART_DATA_WINDOW = "CFrmChartDataWindow.cs";
 

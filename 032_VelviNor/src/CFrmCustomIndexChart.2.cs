@@ -8,10 +8,10 @@ using System.Security.Permissions;
 using Microsoft.Win32;
 using System.Drawing;
 using System.Collections.Specialized;
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_Global;
 using FennoRel;
-using LorvaDex_UI;
+using TickerPlant_UI;
 using System.Xml;
 using System.Security.Cryptography;
 using System.Security;
@@ -443,7 +443,7 @@ namespace VelviNor
         #region Constructor
 
        
-        public CFrmCustomIndexChart(LorvaDex_Global.tagInfoFeedUserLogOnResponse f_stInfoFeedLogOnResponse, string f_strSessionId, string f_strKey, int f_nContractType, string f_strChartkey, int f_nSegmentId, string f_strChartTitle, string f_strViewType,
+        public CFrmCustomIndexChart(TickerPlant_Global.tagInfoFeedUserLogOnResponse f_stInfoFeedLogOnResponse, string f_strSessionId, string f_strKey, int f_nContractType, string f_strChartkey, int f_nSegmentId, string f_strChartTitle, string f_strViewType,
             int f_nMDIWidth, int f_nMDIHeight, string f_strChartScreenString, tagProxyRegistryValuesStructure f_stProxyRegistryValuesStructure, bool f_bUseChartCustomTimings, bool f_bChartCustomTimingsUseDefaults, string f_strChartDaysIgnoredString, int f_nIsContractSpeccific)
         {
             // Copy the strategy on which Chart plotting is going to be done (specified by the user) to 'ChartDaysIgnoredString' member used for plotting (uses this class also for other things though..!)
@@ -572,7 +572,7 @@ namespace VelviNor
                     InitializeWorksheetChart(f_strChartTitle);
                     m_bWindowLoadCheck = true;
                 }
-                Icon = LorvaDex_Common.CCommonFunctions.GetIcon();
+                Icon = TickerPlant_Common.CCommonFunctions.GetIcon();
             
 
         }
@@ -628,7 +628,7 @@ namespace VelviNor
         }
     }
     #region Chart Enhancement
-    public partial class CFrmCustomIndexChart : System.Windows.Forms.Form, LorvaDex_Common.IChartToolbar
+    public partial class CFrmCustomIndexChart : System.Windows.Forms.Form, TickerPlant_Common.IChartToolbar
     {
         #region IChartToolbar Members
         /// <summary>

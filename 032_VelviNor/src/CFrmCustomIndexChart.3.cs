@@ -4,14 +4,14 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using LorvaDex_UI;
-using LorvaDex_Common;
+using TickerPlant_UI;
+using TickerPlant_Common;
 using System.Collections;
 using System.Security.Permissions;
 
 namespace VelviNor
 {
-    public partial class CFrmCustomIndexChart : System.Windows.Forms.Form, LorvaDex_UI.IGeneralUIWindow, LorvaDex_Common.IChartToolbar
+    public partial class CFrmCustomIndexChart : System.Windows.Forms.Form, TickerPlant_UI.IGeneralUIWindow, TickerPlant_Common.IChartToolbar
     {
         /// <summary>
         /// The page talks to this window only by changing its document title, so the title is the

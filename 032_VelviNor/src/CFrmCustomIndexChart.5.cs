@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
-using LorvaDex_UI;
-using LorvaDex_Common;
+using TickerPlant_UI;
+using TickerPlant_Common;
 using System.Collections;
 using System.Drawing;
 using System.Security.Permissions;
@@ -328,11 +328,11 @@ namespace VelviNor
                             {
                                 // The cast throws if m_strSpreadTickerSymbol has no entry in the
                                 // spread table.
-                                case "Col1": m_strTickerFormula = ((Lorvadex_SpreadSymbol.SpreadSymbolDetails)(m_objSpreadTickerSymbolHasTable[m_strSpreadTickerSymbol])).Formula1; break;
-                                case "Col2": m_strTickerFormula = ((Lorvadex_SpreadSymbol.SpreadSymbolDetails)(m_objSpreadTickerSymbolHasTable[m_strSpreadTickerSymbol])).Formula2; break;
-                                case "Col3": m_strTickerFormula = ((Lorvadex_SpreadSymbol.SpreadSymbolDetails)(m_objSpreadTickerSymbolHasTable[m_strSpreadTickerSymbol])).Formula3; break;
-                                case "Col4": m_strTickerFormula = ((Lorvadex_SpreadSymbol.SpreadSymbolDetails)(m_objSpreadTickerSymbolHasTable[m_strSpreadTickerSymbol])).Formula4; break;
-                                case "Col5": m_strTickerFormula = ((Lorvadex_SpreadSymbol.SpreadSymbolDetails)(m_objSpreadTickerSymbolHasTable[m_strSpreadTickerSymbol])).Formula5; break;
+                                case "Col1": m_strTickerFormula = ((Tickerplant_SpreadSymbol.SpreadSymbolDetails)(m_objSpreadTickerSymbolHasTable[m_strSpreadTickerSymbol])).Formula1; break;
+                                case "Col2": m_strTickerFormula = ((Tickerplant_SpreadSymbol.SpreadSymbolDetails)(m_objSpreadTickerSymbolHasTable[m_strSpreadTickerSymbol])).Formula2; break;
+                                case "Col3": m_strTickerFormula = ((Tickerplant_SpreadSymbol.SpreadSymbolDetails)(m_objSpreadTickerSymbolHasTable[m_strSpreadTickerSymbol])).Formula3; break;
+                                case "Col4": m_strTickerFormula = ((Tickerplant_SpreadSymbol.SpreadSymbolDetails)(m_objSpreadTickerSymbolHasTable[m_strSpreadTickerSymbol])).Formula4; break;
+                                case "Col5": m_strTickerFormula = ((Tickerplant_SpreadSymbol.SpreadSymbolDetails)(m_objSpreadTickerSymbolHasTable[m_strSpreadTickerSymbol])).Formula5; break;
                                 default: m_strTickerFormula = ""; break;
                             }
                             if (m_strFormula != m_strTickerFormula)

@@ -5,9 +5,9 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Security.Permissions;
 using System.Runtime.InteropServices;
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_UI;
 using FennoRel;
 
 namespace VelviNor
@@ -111,7 +111,7 @@ namespace VelviNor
             m_strChartFormula = m_strChartFormula.Replace("_", ".");
             m_nCount = l_nCount;
             m_objWebBrowserChart.Document.GetElementById("Chart").InvokeMember("setCustomFormulaExpression", new object[] { m_strChartFormula.ToUpper(), l_nCount });
-            LorvaDex_Common.CCommonFunctions.SetProcessWorkingSetToMinMemory();
+            TickerPlant_Common.CCommonFunctions.SetProcessWorkingSetToMinMemory();
         }
 
         #region ParseFormula
@@ -128,7 +128,7 @@ namespace VelviNor
             m_strChartFormula = m_strChartFormula.Replace("_", ".");
             m_nCount = l_nCount;
             m_objWebBrowserChart.Document.GetElementById("Chart").InvokeMember("setCustomFormulaExpression", new object[] { m_strChartFormula.ToUpper(), l_nCount });
-            LorvaDex_Common.CCommonFunctions.SetProcessWorkingSetToMinMemory();
+            TickerPlant_Common.CCommonFunctions.SetProcessWorkingSetToMinMemory();
             IDictionaryEnumerator EnumOfScripDetailsHashTable = m_objScripDetailsHashTable.GetEnumerator();
             ArrayList m_objParseFormulaOrderNew = new ArrayList();
             bool m_bFlagLinesAndValues = false;
@@ -373,7 +373,7 @@ namespace VelviNor
                 // of the table.
                 m_nCount = m_objParseFormulaOrderNew.Count;
                 m_objWebBrowserChart.Document.GetElementById("Chart").InvokeMember("setCustomFormulaExpression", new object[] { m_strChartFormula.ToUpper(), m_objParseFormulaOrderNew.Count });
-                LorvaDex_Common.CCommonFunctions.SetProcessWorkingSetToMinMemory();
+                TickerPlant_Common.CCommonFunctions.SetProcessWorkingSetToMinMemory();
                 if (m_objParseFormulaOrderNew.Count > 0)
                 {
                     LoadChart(m_objParseFormulaOrderNew, m_strChartTemplate);
@@ -414,7 +414,7 @@ namespace VelviNor
                 // The chart receives the new expression even when the formula is unchanged and
                 // nothing is reloaded.
                 m_objWebBrowserChart.Document.GetElementById("Chart").InvokeMember("setCustomFormulaExpression", new object[] { m_strChartFormula.ToUpper(), m_objParseFormulaOrderNew.Count });
-                LorvaDex_Common.CCommonFunctions.SetProcessWorkingSetToMinMemory();
+                TickerPlant_Common.CCommonFunctions.SetProcessWorkingSetToMinMemory();
                 // An empty stored formula means no chart is loaded yet, so there are no
                 // subscriptions to drop.
                 if (m_strFormula == "")
@@ -898,14 +898,14 @@ namespace VelviNor
                 }
                 catch (Exception ex)
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CUSTOM_CHART, "SendDeleteBCast()", "" + ex.Message, (short)LorvaDex_Global.ErrorLogEnumeration.LogLevel.INFO);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CUSTOM_CHART, "SendDeleteBCast()", "" + ex.Message, (short)TickerPlant_Global.ErrorLogEnumeration.LogLevel.INFO);
                 }
 
                 // The flag is set before navigation starts. The loop below pumps messages until it
                 // is cleared, so a page that never finishes loading keeps this method spinning.
                 m_bChartNavigating = true;
-                m_objWebBrowserChart.Url = new Uri(LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\TickerCustomIndexChart.html");
-                LorvaDex_Common.CCommonFunctions.SetProcessWorkingSetToMinMemory();
+                m_objWebBrowserChart.Url = new Uri(TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\TickerCustomIndexChart.html");
+                TickerPlant_Common.CCommonFunctions.SetProcessWorkingSetToMinMemory();
                 while (m_bChartNavigating)
                 {
                     Application.DoEvents();

@@ -523,7 +523,7 @@ namespace VelviNor
 
         tagInfoFeedUserLogOnResponse m_stInfoFeedLogOnResponse;
 
-        CTickerPlantSegmentAllowed m_objTickerPlantSegmentAllowed;
+        CLorvaDexSegmentAllowed m_objTickerPlantSegmentAllowed;
 
         /// <summary>
         /// This method fires a process menu eventwindow event to the MDI parent

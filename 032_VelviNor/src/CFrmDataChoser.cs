@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 using FennoRel;
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 #endregion
 
@@ -18,7 +18,7 @@ namespace VelviNor
         #region CFrmDataChoser GLOBAL Variables
 
             private System.ComponentModel.IContainer components;
-            private FennoRel.CLorvaDexComboBox m_ComboDataFields;
+            private FennoRel.CTickerPlantComboBox m_ComboDataFields;
             private System.Windows.Forms.Label m_LblData;
             private System.Windows.Forms.Button m_BtnOK;
 
@@ -54,7 +54,7 @@ namespace VelviNor
 			private void InitializeComponent()
 			{
 				System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CFrmDataChoser));
-                this.m_ComboDataFields = new FennoRel.CLorvaDexComboBox();
+                this.m_ComboDataFields = new FennoRel.CTickerPlantComboBox();
                 this.m_LblData = new System.Windows.Forms.Label();
                 this.m_BtnOK = new System.Windows.Forms.Button();
                 this.SuspendLayout();
@@ -98,7 +98,7 @@ namespace VelviNor
                 this.Controls.Add(this.m_LblData);
                 this.Controls.Add(this.m_ComboDataFields);
                 this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-                this.Icon = LorvaDex_Common.CCommonFunctions.GetIcon();
+                this.Icon = TickerPlant_Common.CCommonFunctions.GetIcon();
                 this.MaximizeBox = false;
                 this.MinimizeBox = false;
                 this.Name = "CFrmDataChoser";

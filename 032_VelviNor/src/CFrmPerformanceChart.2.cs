@@ -6,8 +6,8 @@ using System.Resources;
 using System.Security.Permissions;
 using System.Windows.Forms;
 using VelviNor;
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 using FennoRel;
 namespace VelviNor
 {
@@ -766,7 +766,7 @@ namespace VelviNor
             {
                 m_bChartNavigating = true;
                 m_objWebBrowserChart.Url = new Uri(CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\TickerPerformanceChart.html");
-                LorvaDex_Common.CCommonFunctions.SetProcessWorkingSetToMinMemory();
+                TickerPlant_Common.CCommonFunctions.SetProcessWorkingSetToMinMemory();
                 // This pumps messages until m_bChartNavigating is cleared so the page is loaded
                 // before the document is read. Other events can run during this loop.
                 while (m_bChartNavigating)
@@ -816,7 +816,7 @@ namespace VelviNor
         {
             // The worksheet chart is set up only once per window. It is skipped when the default
             // chart load setting is 0.
-            if (!m_bWindowLoadCheck && LorvaDex_Common.CCommonFunctions.IsDefaultChartLoadConfig != 0)
+            if (!m_bWindowLoadCheck && TickerPlant_Common.CCommonFunctions.IsDefaultChartLoadConfig != 0)
             {
                 Exchange = "";
                 Symbol = "";

@@ -4,9 +4,9 @@ using System.Drawing;
 using System.Security.Permissions;
 using System.Windows.Forms;
 
-using LorvaDex_UI;
-using Lorvadex_SpreadSymbol;
-using LorvaDex_Common;
+using TickerPlant_UI;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_Common;
 
 namespace VelviNor
 {

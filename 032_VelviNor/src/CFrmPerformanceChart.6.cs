@@ -3,31 +3,31 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-using LorvaDex_BSE;
-using LorvaDex_NSE;
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_UI;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_NCX;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_PreciousMetal;
-using LorvaDex_LME;
-using LorvaDex_MoneyMarket;
-using LorvaDex_CCIL;
-using LorvaDex_NMCE;
-using LorvaDex_TPContributors;
-using LorvaDex_FIMMDA;
-using LorvaDex_Tullett;
-using LorvaDex_ICE;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_DGCX;
+using TickerPlant_BSE;
+using TickerPlant_NSE;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_UI;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_NCX;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_LME;
+using TickerPlant_MoneyMarket;
+using TickerPlant_CCIL;
+using TickerPlant_NMCE;
+using TickerPlant_TPContributors;
+using TickerPlant_FIMMDA;
+using TickerPlant_Tullett;
+using TickerPlant_ICE;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_DGCX;
 
 namespace VelviNor
 {
-    public partial class CFrmPerformanceChart : Form, LorvaDex_UI.IGeneralUIWindow, LorvaDex_Common.IChartToolbar
+    public partial class CFrmPerformanceChart : Form, TickerPlant_UI.IGeneralUIWindow, TickerPlant_Common.IChartToolbar
     {
         private void m_ToolStripButtonLabel_CheckedChanged(object sender, EventArgs e)
         {
@@ -130,12 +130,12 @@ namespace VelviNor
         /// Only filters while custom timings are on and the ignored-days setting is non-empty; any
         /// parse or format error falls through to 0, so a bad setting keeps every tick.
         /// </summary>
-        private int CheckChartTimeSettings(LorvaDex_UI.CCommonFeedDataInfo f_objCommonFeedDataInfo)
+        private int CheckChartTimeSettings(TickerPlant_UI.CCommonFeedDataInfo f_objCommonFeedDataInfo)
         {
             try
             {
                 string strIgnoredDays = "";
-                if (UseChartCustomTimings && LorvaDex_UI.CUIFunctions.ChartDaysIgnoredSetting != "")
+                if (UseChartCustomTimings && TickerPlant_UI.CUIFunctions.ChartDaysIgnoredSetting != "")
                 {
                     DateTime dt = new DateTime(1980, 1, 1);
                     // The message timestamp is taken as seconds counted from 1 Jan 1980, so a
@@ -144,7 +144,7 @@ namespace VelviNor
                     // The setting is expected as "startSeconds|endSeconds|days", with the days
                     // joined by '~'. For example "18000|73800|1~7" gives a start of 5:00, an end
                     // of 20:30, and day codes 1 and 7.
-                    string[] strData = LorvaDex_UI.CUIFunctions.ChartDaysIgnoredSetting.Split('|');
+                    string[] strData = TickerPlant_UI.CUIFunctions.ChartDaysIgnoredSetting.Split('|');
                     int ist_0500 = Convert.ToInt32(strData[0]);
                     int ist_2030 = Convert.ToInt32(strData[1]);
                     strIgnoredDays = strData[2];
@@ -192,30 +192,30 @@ namespace VelviNor
         {
         }
 
-        public void ProcessChartToolbarMsg(LorvaDex_Common.ChartToolbarMsgArgs f_objChartToolbarMsgArgs)
+        public void ProcessChartToolbarMsg(TickerPlant_Common.ChartToolbarMsgArgs f_objChartToolbarMsgArgs)
         {
             // Toolbar messages can come from other threads, so they are posted to the UI thread
             // before the browser document is touched. BeginInvoke returns at once and does not
             // wait for the chart to update.
             if (this.InvokeRequired == true)
             {
-                LorvaDex_Common.delMethodInvoker objDelegate = new LorvaDex_Common.delMethodInvoker(ProcessChartToolbarMsg);
+                TickerPlant_Common.delMethodInvoker objDelegate = new TickerPlant_Common.delMethodInvoker(ProcessChartToolbarMsg);
                 this.BeginInvoke(objDelegate, f_objChartToolbarMsgArgs);
                 return;
             }
-            if (f_objChartToolbarMsgArgs.MessageType == (UInt16)LorvaDex_Common.ChartToolbarMessageType.CHANGE_INTERVAL)
+            if (f_objChartToolbarMsgArgs.MessageType == (UInt16)TickerPlant_Common.ChartToolbarMessageType.CHANGE_INTERVAL)
             {
                 // The argument order must match what the chart's setDataMenuToApp script expects:
                 // type, duration, period, then custom duration.
                 object[] objArray = { f_objChartToolbarMsgArgs.ChartType, f_objChartToolbarMsgArgs.Duration, f_objChartToolbarMsgArgs.Period, f_objChartToolbarMsgArgs.DrurationCustom };
                 m_objWebBrowserChart.Document.GetElementById("Chart").InvokeMember("setDataMenuToApp", objArray);
             }
-            else if (f_objChartToolbarMsgArgs.MessageType == (UInt16)LorvaDex_Common.ChartToolbarMessageType.CHANGE_OVERLAY_STUDIES)
+            else if (f_objChartToolbarMsgArgs.MessageType == (UInt16)TickerPlant_Common.ChartToolbarMessageType.CHANGE_OVERLAY_STUDIES)
             {
                 object[] objArray = { f_objChartToolbarMsgArgs.Message };
                 m_objWebBrowserChart.Document.GetElementById("Chart").InvokeMember("commonToolBar", objArray);
             }
-            else if (f_objChartToolbarMsgArgs.MessageType == (UInt16)LorvaDex_Common.ChartToolbarMessageType.CHANGE_STUDIES)
+            else if (f_objChartToolbarMsgArgs.MessageType == (UInt16)TickerPlant_Common.ChartToolbarMessageType.CHANGE_STUDIES)
             {
                 object[] objArray = { f_objChartToolbarMsgArgs.Message };
                 m_objWebBrowserChart.Document.GetElementById("Chart").InvokeMember("createStudie", objArray);

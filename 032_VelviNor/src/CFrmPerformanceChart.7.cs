@@ -8,15 +8,15 @@ using System.Security.Permissions;
 using Microsoft.Win32;
 using System.Collections.Concurrent;
 
-using LorvaDex_Global;
-using LorvaDex_Common;
+using TickerPlant_Global;
+using TickerPlant_Common;
 using FennoRel;
-using LorvaDex_UI;
+using TickerPlant_UI;
 using SpreadSymbol;
 
 namespace VelviNor
 {
-    public partial class CFrmPerformanceChart : Form, LorvaDex_UI.IGeneralUIWindow, IChartToolbar
+    public partial class CFrmPerformanceChart : Form, TickerPlant_UI.IGeneralUIWindow, IChartToolbar
     {
         #region "Member Variables"
         /// <summary>

@@ -45,7 +45,7 @@ namespace VelviNor
         private Size m_objWindowTitleSize;
         public bool m_bWindowLoad;
         private tagInfoFeedUserLogOnResponse m_stInfoFeedLogOnResponse;
-        private CTickerPlantSegmentAllowed m_objTickerPlantSegmentAllowed;
+        private CLorvaDexSegmentAllowed m_objTickerPlantSegmentAllowed;
 
         public event m_objProcessMenuItemWindow m_eventProcessMenutItemWindow;
         public event m_objProcessMenuItemSaveWorkSpace m_eventProcessMenuItemSaveWorkSpace;
@@ -657,7 +657,7 @@ namespace VelviNor
             m_strUserId = CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedLogOnResponse.UserId);
 
             // The segment rights come from the logon response and are built once per window.
-            m_objTickerPlantSegmentAllowed = new CTickerPlantSegmentAllowed(m_stInfoFeedLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed, m_stInfoFeedLogOnResponse.UserPrivilegesResponseInfo.nNoOfRecord);
+            m_objTickerPlantSegmentAllowed = new CLorvaDexSegmentAllowed(m_stInfoFeedLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed, m_stInfoFeedLogOnResponse.UserPrivilegesResponseInfo.nNoOfRecord);
             m_PanelSymbolSearch.Visible = false;
             m_nSymbolSearchPanelHeight = 0;
 

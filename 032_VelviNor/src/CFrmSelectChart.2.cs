@@ -124,7 +124,7 @@ namespace VelviNor
                 m_stInfoFeedLogOnResponse = f_stInfoFeedLogOnResponse;
                 m_strSessionId = f_strSessionId;
                 m_strUserId = CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedLogOnResponse.UserId);
-                m_objTickerPlantSegmentAllowed = new CTickerPlantSegmentAllowed(
+                m_objTickerPlantSegmentAllowed = new CLorvaDexSegmentAllowed(
                 m_stInfoFeedLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed,
                 m_stInfoFeedLogOnResponse.UserPrivilegesResponseInfo.nNoOfRecord);
                 m_strKeyInfo = f_strKey;
@@ -164,7 +164,7 @@ namespace VelviNor
                         // Repeats the user id and segment setup already done above, with the same
                         // inputs.
                         m_strUserId = CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedLogOnResponse.UserId);
-                        m_objTickerPlantSegmentAllowed = new CTickerPlantSegmentAllowed(
+                        m_objTickerPlantSegmentAllowed = new CLorvaDexSegmentAllowed(
                         m_stInfoFeedLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed,
                         m_stInfoFeedLogOnResponse.UserPrivilegesResponseInfo.nNoOfRecord);
                         InitializeChartComponent();
@@ -240,7 +240,7 @@ namespace VelviNor
                 this.Text = "Chart: Please select scrip from Quick Watch to view chart";
                 this.Tag = "Chart: Please select scrip from Quick Watch to view chart";
                 m_strUserId = CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedLogOnResponse.UserId);
-                m_objTickerPlantSegmentAllowed = new CTickerPlantSegmentAllowed(
+                m_objTickerPlantSegmentAllowed = new CLorvaDexSegmentAllowed(
                 m_stInfoFeedLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed,
                 m_stInfoFeedLogOnResponse.UserPrivilegesResponseInfo.nNoOfRecord);
                 InitializeChartComponent();

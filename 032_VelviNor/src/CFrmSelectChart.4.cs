@@ -5,12 +5,12 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Security;
 using System.Security.Permissions;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
 
 namespace VelviNor
 {
-	public partial class CFrmSelectChart : System.Windows.Forms.Form, LorvaDex_Common.IChartToolbar, LorvaDex_UI.IGeneralUIWindow
+	public partial class CFrmSelectChart : System.Windows.Forms.Form, TickerPlant_Common.IChartToolbar, TickerPlant_UI.IGeneralUIWindow
     {
         /// <summary>
         /// Builds the chart template from every saved backtest parameter set and returns it through

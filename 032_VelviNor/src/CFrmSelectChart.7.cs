@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 using System.Data;
 using System.Data.OleDb;
 using FennoRel;

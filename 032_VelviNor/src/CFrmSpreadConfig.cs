@@ -1106,11 +1106,11 @@ namespace VelviNor
         private CTickerPlantButton m_BtnCol1;
         private CTickerPlantRichTextBox m_RichTxtBoxFormula1;
         private System.Windows.Forms.GroupBox m_GrpBoxSymbols;
-        private CTickerPlantListBox m_ListBoxSymbols;
-        private CTickerPlantTextBoxCaps m_TxtBoxSymbolName;
+        private CLorvaDexListBox m_ListBoxSymbols;
+        private CLorvaDexTextBoxCaps m_TxtBoxSymbolName;
         private CTickerPlantButton m_BtnDeleteSymbol;
         private System.Windows.Forms.GroupBox m_GrpBoxScrips;
-        private CTickerPlantListBox m_ListBoxScrips;
+        private CLorvaDexListBox m_ListBoxScrips;
         private CTickerPlantButton m_BtnClear;
         private CTickerPlantButton m_BtnSave;
         
@@ -1133,11 +1133,11 @@ namespace VelviNor
 			this.m_BtnCol1 = new FennoRel.CTickerPlantButton();
 			this.m_RichTxtBoxFormula1 = new FennoRel.CTickerPlantRichTextBox();
 			this.m_GrpBoxSymbols = new System.Windows.Forms.GroupBox();
-			this.m_ListBoxSymbols = new FennoRel.CTickerPlantListBox();
-			this.m_TxtBoxSymbolName = new FennoRel.CTickerPlantTextBoxCaps();
+			this.m_ListBoxSymbols = new FennoRel.CLorvaDexListBox();
+			this.m_TxtBoxSymbolName = new FennoRel.CLorvaDexTextBoxCaps();
 			this.m_BtnDeleteSymbol = new FennoRel.CTickerPlantButton();
 			this.m_GrpBoxScrips = new System.Windows.Forms.GroupBox();
-			this.m_ListBoxScrips = new FennoRel.CTickerPlantListBox();
+			this.m_ListBoxScrips = new FennoRel.CLorvaDexListBox();
 			this.m_BtnClear = new FennoRel.CTickerPlantButton();
 			this.m_BtnSave = new FennoRel.CTickerPlantButton();
 			this.m_PanelBody.SuspendLayout();

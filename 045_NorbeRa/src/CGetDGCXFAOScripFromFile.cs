@@ -46,7 +46,7 @@ namespace NorbeRa
         /// Fills the caller's existing object in place from record number f_longPositionInFile.
         /// Record numbers are 1-based. Always returns 0.
         /// </summary>
-        public Int16 GetStructureFromFileStream(long f_longPositionInFile, ref CLorvaDexDGCXScripInfo f_objCLorvaDexDGCXScripInfo)
+        public Int16 GetStructureFromFileStream(long f_longPositionInFile, ref CTickerPlantDGCXScripInfo f_objCLorvaDexDGCXScripInfo)
         {
             // The buffer is sized by the marshaled size of the record, not its managed size. This
             // same size is the record stride in the file.
@@ -85,7 +85,7 @@ namespace NorbeRa
         /// Serializes the object and writes it over record number f_longPositionInFile, 1-based,
         /// using the same offset rule as the read. Always returns 0.
         /// </summary>
-        public Int16 WriteStructureFromFileStream(long f_longPositionInFile, CLorvaDexDGCXScripInfo f_objCLorvaDexDGCXScripInfo)
+        public Int16 WriteStructureFromFileStream(long f_longPositionInFile, CTickerPlantDGCXScripInfo f_objCLorvaDexDGCXScripInfo)
         {
             // Starts from a default struct, so any field ConvertClassToStructInfo does not set is
             // written with its default value.
@@ -120,7 +120,7 @@ namespace NorbeRa
         /// well. The lengths here must stay equal to those in ConvertStructToClassInfo, or a round
         /// trip will shift or truncate text fields.
         /// </summary>
-        private Int16 ConvertClassToStructInfo(CLorvaDexDGCXScripInfo f_objLorvaDexDGCXScripInfo, ref tagInfoFeedDGCXScripInfo f_stInfoFeedDGCXScripInfo)
+        private Int16 ConvertClassToStructInfo(CTickerPlantDGCXScripInfo f_objLorvaDexDGCXScripInfo, ref tagInfoFeedDGCXScripInfo f_stInfoFeedDGCXScripInfo)
         {
             f_stInfoFeedDGCXScripInfo.InfoFeedMsgHeader.SegmentId = f_objLorvaDexDGCXScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
             f_stInfoFeedDGCXScripInfo.InfoFeedMsgHeader.InstrumentType = f_objLorvaDexDGCXScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
@@ -232,7 +232,7 @@ namespace NorbeRa
         /// and hold at least the lengths copied here, or Buffer.BlockCopy throws. Only the first N
         /// bytes of a longer array are overwritten, and the rest keep their old contents.
         /// </summary>
-        private Int16 ConvertStructToClassInfo(tagInfoFeedDGCXScripInfo f_stInfoFeedDGCXScripInfo, CLorvaDexDGCXScripInfo f_objLorvaDexDGCXScripInfo)
+        private Int16 ConvertStructToClassInfo(tagInfoFeedDGCXScripInfo f_stInfoFeedDGCXScripInfo, CTickerPlantDGCXScripInfo f_objLorvaDexDGCXScripInfo)
         {
             f_objLorvaDexDGCXScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId = f_stInfoFeedDGCXScripInfo.InfoFeedMsgHeader.SegmentId;
             f_objLorvaDexDGCXScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = f_stInfoFeedDGCXScripInfo.InfoFeedMsgHeader.InstrumentType;

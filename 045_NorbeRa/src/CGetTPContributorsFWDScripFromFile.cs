@@ -88,7 +88,7 @@ namespace NorbeRa
         //Return Type	:	Type: <short> Range : (-32768 to 32767)
         //Remarks       :   Update the values of f_objCLorvaDexTPContributorsFOREXScripInfo
         //*******************************************************************************
-        public short GetStructureFromFileStream(long f_longPositionInFile, ref CLorvaDexTPContributorsFOREXScripInfo f_objCLorvaDexTPContributorsFOREXScripInfo)
+        public short GetStructureFromFileStream(long f_longPositionInFile, ref CTickerPlantTPContributorsFOREXScripInfo f_objCLorvaDexTPContributorsFOREXScripInfo)
         {
             Int32 l_nLengthInBytes = 0;
             Byte[] l_btBuffer;
@@ -131,7 +131,7 @@ namespace NorbeRa
         //Return Type	:	Type: <short> Range : (-32768 to 32767)
         //Remarks       :   
         //*******************************************************************************
-        private short ConvertStructToClassInfo (tagInfoFeedTPContributorsFOREXScripInfo f_stInfoFeedTPContributorsFOREXScripInfo, CLorvaDexTPContributorsFOREXScripInfo f_objLorvaDexTPContributorsFOREXScripInfo)
+        private short ConvertStructToClassInfo (tagInfoFeedTPContributorsFOREXScripInfo f_stInfoFeedTPContributorsFOREXScripInfo, CTickerPlantTPContributorsFOREXScripInfo f_objLorvaDexTPContributorsFOREXScripInfo)
         {
             // Copies header and scrip detail fields into the caller's existing objects. Each byte
             // array copies a fixed count (12 for the version; 41, 21, 21, 7, 11, 65 and 26 for the
@@ -168,7 +168,7 @@ namespace NorbeRa
         //Return Type	:	Type: <short> Range : (-32768 to 32767)
         //Remarks       :   
         //*******************************************************************************
-        private short ConvertClassToStructInfo (CLorvaDexTPContributorsFOREXScripInfo f_objLorvaDexTPContributorsFOREXScripInfo, ref tagInfoFeedTPContributorsFOREXScripInfo f_stInfoFeedTPContributorsFOREXScripInfo )
+        private short ConvertClassToStructInfo (CTickerPlantTPContributorsFOREXScripInfo f_objLorvaDexTPContributorsFOREXScripInfo, ref tagInfoFeedTPContributorsFOREXScripInfo f_stInfoFeedTPContributorsFOREXScripInfo )
         {
             f_stInfoFeedTPContributorsFOREXScripInfo.InfoFeedMsgHeader.SegmentId= f_objLorvaDexTPContributorsFOREXScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
 	        f_stInfoFeedTPContributorsFOREXScripInfo.InfoFeedMsgHeader.InstrumentType = f_objLorvaDexTPContributorsFOREXScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
@@ -214,7 +214,7 @@ namespace NorbeRa
         //Return Type	:	Type: <short> Range : (-32768 to 32767)
         //Remarks       :   
         //*******************************************************************************
-        public short WriteStructureFromFileStream (long f_longPositionInFile, CLorvaDexTPContributorsFOREXScripInfo f_objCLorvaDexTPContributorsFOREXScripInfo)
+        public short WriteStructureFromFileStream (long f_longPositionInFile, CTickerPlantTPContributorsFOREXScripInfo f_objCLorvaDexTPContributorsFOREXScripInfo)
         {
             Int32 l_nLengthInBytes = 0;
             Byte[] l_btBuffer;

@@ -10,7 +10,7 @@ namespace NorbeRa
     public class CLorvaDexTPContributorsFOREXTouchline : CGeneralMessage  
     {
         #region Data Members
-        public CLorvaDexMsgHeader m_objLorvaDexMsgHeader;
+        public CTickerPlantMsgHeader m_objLorvaDexMsgHeader;
         public Int32 m_nFTCode;
         public Byte[] m_btSource;
         public Byte[] m_btExchangeSymbol;
@@ -38,7 +38,7 @@ namespace NorbeRa
 	    public Int64 m_nPercentNetChange;
 	    public Int32 m_nLastUpdateTime;
 
-        public CLorvaDexTPContributorsFOREXOHLC m_objLorvaDexTPContributorsFOREXOHLC;
+        public CTickerPlantTPContributorsFOREXOHLC m_objLorvaDexTPContributorsFOREXOHLC;
         public Byte[] m_btDescription;
         public Byte[] m_btSourceShortName;
         public Byte[] m_btShortSymbol;
@@ -60,8 +60,8 @@ namespace NorbeRa
         /// </summary>
         public CLorvaDexTPContributorsFOREXTouchline()
         {
-            m_objLorvaDexMsgHeader = new CLorvaDexMsgHeader();
-            m_objLorvaDexTPContributorsFOREXOHLC = new CLorvaDexTPContributorsFOREXOHLC();
+            m_objLorvaDexMsgHeader = new CTickerPlantMsgHeader();
+            m_objLorvaDexTPContributorsFOREXOHLC = new CTickerPlantTPContributorsFOREXOHLC();
             m_btExchangeSymbol = new Byte[21];
             m_btCompositeSymbol = new Byte[41];
             m_btSource = new Byte[21];

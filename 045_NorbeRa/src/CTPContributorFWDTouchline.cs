@@ -9,19 +9,19 @@ namespace NorbeRa
     {
         #region FileLevel Variables
 
-        private CTickerPlantTPContributorsFOREXTouchline      m_objTickerPlantTPContributorsFOREXTouchline      ;
+        private CLorvaDexTPContributorsFOREXTouchline      m_objTickerPlantTPContributorsFOREXTouchline      ;
         #endregion
 
         #region Public Methods
         public CTPContributorFWDTouchline()
         {
-            m_objTickerPlantTPContributorsFOREXTouchline = new CTickerPlantTPContributorsFOREXTouchline();
+            m_objTickerPlantTPContributorsFOREXTouchline = new CLorvaDexTPContributorsFOREXTouchline();
         }
-        public void UpdateTPContributorFWDTouchline(CTickerPlantTPContributorsFOREXTouchline  f_objTickerPlantTPContributorsFOREXTouchline)
+        public void UpdateTPContributorFWDTouchline(CLorvaDexTPContributorsFOREXTouchline  f_objTickerPlantTPContributorsFOREXTouchline)
         {
             m_objTickerPlantTPContributorsFOREXTouchline.CopyFrom(f_objTickerPlantTPContributorsFOREXTouchline);
         }
-        public Int16 GetTPContributorFWDTouchline(CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+        public Int16 GetTPContributorFWDTouchline(CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
             f_objTickerPlantTPContributorsFOREXTouchline.CopyFrom(m_objTickerPlantTPContributorsFOREXTouchline);
             return 0;

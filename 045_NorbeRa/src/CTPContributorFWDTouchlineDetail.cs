@@ -15,7 +15,7 @@ namespace NorbeRa
         #endregion
 
         #region Private Methods
-        private Int16 AddOrUpdateTPContributorFWDTouchlineDetail(CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+        private Int16 AddOrUpdateTPContributorFWDTouchlineDetail(CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
             string l_strTPContributorFWDTouchlineKey            = "" ;
             // The symbol bytes go through RemoveTrailingNullChar, so the same symbol padded to
@@ -77,7 +77,7 @@ namespace NorbeRa
         /// <summary>
         /// Copies the stored quote into the caller's object. Returns -1 when the key is absent.
         /// </summary>
-        public Int16 GetTPContributorFWDTouchlineDetail(Int32 f_nFTCode,byte[] f_btCompositeSymbol,CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+        public Int16 GetTPContributorFWDTouchlineDetail(Int32 f_nFTCode,byte[] f_btCompositeSymbol,CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
 
             string l_strTPContributorFWDTouchlineKey = "";
@@ -105,7 +105,7 @@ namespace NorbeRa
             return 0;
 
         }
-        public Int16 UpdateTPContributorFWDTouchlineDetail(CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+        public Int16 UpdateTPContributorFWDTouchlineDetail(CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
             if (-1 == AddOrUpdateTPContributorFWDTouchlineDetail(f_objTickerPlantTPContributorsFOREXTouchline))
             {

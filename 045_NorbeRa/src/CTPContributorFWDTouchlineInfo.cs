@@ -14,7 +14,7 @@ namespace NorbeRa
         #endregion
 
         #region Private Methods
-        private Int16 AddOrUpdateTPContributorFWDTouchlineInfo(CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+        private Int16 AddOrUpdateTPContributorFWDTouchlineInfo(CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
             string l_strTPContributorFWDTouchlineKey            = "" ;
 
@@ -74,7 +74,7 @@ namespace NorbeRa
         /// <summary>
         /// Returns -1 when the code is missing or when the symbol is missing under that code.
         /// </summary>
-        public Int16 GetTPContributoprFWDTouchlineInfo(Int32 f_nFTCode, byte[] f_btCompositeSymbol, CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+        public Int16 GetTPContributoprFWDTouchlineInfo(Int32 f_nFTCode, byte[] f_btCompositeSymbol, CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
 
             string l_strTPContributorFWDTouchlineKey = "";
@@ -102,7 +102,7 @@ namespace NorbeRa
             return 0;
         }
 
-        public Int16 UpdateTPContributorFWDTouchlineInfo(CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+        public Int16 UpdateTPContributorFWDTouchlineInfo(CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
             if (-1 == AddOrUpdateTPContributorFWDTouchlineInfo(f_objTickerPlantTPContributorsFOREXTouchline))
             {

@@ -16,7 +16,7 @@ namespace NorbeRa
         #endregion
 
         #region Private Methods
-        private Int16 AddOrUpdateTPContributorTouchlineDetail(CTickerPlantTPContributorsFOREXTouchline f_objTPContributorsSpotFOREXTouchline)
+        private Int16 AddOrUpdateTPContributorTouchlineDetail(CLorvaDexTPContributorsFOREXTouchline f_objTPContributorsSpotFOREXTouchline)
         {
             string l_strTPContributorTouchlineKey            = "" ;
             // Segment 17 and type 1 must match the values used by get and delete here.
@@ -76,7 +76,7 @@ namespace NorbeRa
         /// <summary>
         /// Copies the stored spot quote into the caller's object, or returns -1 when it is absent.
         /// </summary>
-        public Int16 GetTPContributorTouchlineDetail(Int32 f_nFTCode,byte[] f_btCompositeSymbol,CTickerPlantTPContributorsFOREXTouchline f_objTPContributorsSpotFOREXTouchline)
+        public Int16 GetTPContributorTouchlineDetail(Int32 f_nFTCode,byte[] f_btCompositeSymbol,CLorvaDexTPContributorsFOREXTouchline f_objTPContributorsSpotFOREXTouchline)
         {
 
             string l_strTPContributorTouchlineKey            = "" ;
@@ -103,7 +103,7 @@ namespace NorbeRa
             }
             return 0;
         }
-        public Int16 UpdateTPContributorSpotTouchlineDetail(CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+        public Int16 UpdateTPContributorSpotTouchlineDetail(CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
             if(-1 == AddOrUpdateTPContributorTouchlineDetail(f_objTickerPlantTPContributorsFOREXTouchline))
             {

@@ -15,7 +15,7 @@ namespace NorbeRa
          #endregion   
 
         #region Private Methods
-        private Int16 AddOrUpdateTPConributorSpotTouchlineInfo(CTickerPlantTPContributorsFOREXTouchline  f_objTPContributorsSpotFOREXTouchline)
+        private Int16 AddOrUpdateTPConributorSpotTouchlineInfo(CLorvaDexTPContributorsFOREXTouchline  f_objTPContributorsSpotFOREXTouchline)
         {
             string l_strTPContributorSpotTouchlineKey = "" ;
             // The segment is fixed at 17 and the instrument type at 1. Add, get and delete must
@@ -75,7 +75,7 @@ namespace NorbeRa
         /// <summary>
         /// Returns -1 when the code is unknown or when the symbol is absent under that code.
         /// </summary>
-        public Int16 GetTPContributorSpotTouchlineInfo(Int32 f_nFTCode,byte[] f_btCompositeSymbol,CTickerPlantTPContributorsFOREXTouchline f_objTPContributorsSpotFOREXTouchline)
+        public Int16 GetTPContributorSpotTouchlineInfo(Int32 f_nFTCode,byte[] f_btCompositeSymbol,CLorvaDexTPContributorsFOREXTouchline f_objTPContributorsSpotFOREXTouchline)
         {
 
             string l_strTPContributorSpotTouchlineKey  = "" ;
@@ -102,7 +102,7 @@ namespace NorbeRa
             }
             return 0;
         }
-        public Int16 UpdateTPContributorSpotTouchlineInfo(CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+        public Int16 UpdateTPContributorSpotTouchlineInfo(CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
             if(-1 == AddOrUpdateTPConributorSpotTouchlineInfo(f_objTickerPlantTPContributorsFOREXTouchline))
             {

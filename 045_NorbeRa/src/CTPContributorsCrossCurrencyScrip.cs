@@ -13,12 +13,12 @@ namespace NorbeRa
 
 		}
 
-        public void UpdateTPContributorsCrossCurrencyScrip(CLorvaDexTPContributorsFOREXScripInfo f_objLorvaDexTPContributorsFOREXScripInfo)
+        public void UpdateTPContributorsCrossCurrencyScrip(CTickerPlantTPContributorsFOREXScripInfo f_objLorvaDexTPContributorsFOREXScripInfo)
         {
             m_longPositionInFile = f_objLorvaDexTPContributorsFOREXScripInfo.m_objScripDetail.m_nRecordNo;
         }
 
-        public short GetTPContributorsCrossCurrencyScrip(CLorvaDexTPContributorsFOREXScripInfo f_objLorvaDexTPContributorsFOREXScripInfo)
+        public short GetTPContributorsCrossCurrencyScrip(CTickerPlantTPContributorsFOREXScripInfo f_objLorvaDexTPContributorsFOREXScripInfo)
         {
             // The record is reread from the stored file position, and the record number is reset
             // from that position because the read replaces the caller's object.

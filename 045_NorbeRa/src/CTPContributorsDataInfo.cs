@@ -104,7 +104,7 @@ namespace NorbeRa
 
         //This function will fill TPContributors Struct to class for Forex Touchline
         public Int16 ConvertStructToClassInfo(tagInfoFeedTPContributorsFOREXTouchline f_stInfoFeedTPContributorsFOREXTouchline ,
-                                              CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline
+                                              CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline
                                               )
         {
             // This fresh object is the fallback. When no additional record exists for the
@@ -144,7 +144,7 @@ namespace NorbeRa
         // get the FWD Record from FWD segment
         public Int16 GetTPContributorFWDTouchlineRecord(int f_nFTCode,
                                                         byte[] f_btCompositeSymbol,
-                                                        CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+                                                        CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
             if (-1 == m_objTPContributorsTouchlineInfo.GetTPContributorFWDTouchlineRecord(f_nFTCode, f_btCompositeSymbol, f_objTickerPlantTPContributorsFOREXTouchline))
             {
@@ -157,7 +157,7 @@ namespace NorbeRa
         // get the FTS Record from Spot segment
         public Int16 GetTPContributorSpotTouchlineRecord(int f_nFTCode,
                                                          byte[] f_btCompositeSymbol,
-                                                         CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+                                                         CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
             if (-1 == m_objTPContributorsTouchlineInfo.GetTPContributorSpotTouchlineRecord(f_nFTCode, f_btCompositeSymbol, f_objTickerPlantTPContributorsFOREXTouchline))
             {
@@ -207,7 +207,7 @@ namespace NorbeRa
         /// <summary>
         /// Forwards to the touchline store, which decides between add and update.
         /// </summary>
-        public Int16 AddOrUpdateTPContributorTouchlineInfo(CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+        public Int16 AddOrUpdateTPContributorTouchlineInfo(CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
             if (-1 == m_objTPContributorsTouchlineInfo.AddOrUpdateTPContributorTouchlineInfo(f_objTickerPlantTPContributorsFOREXTouchline))
             {

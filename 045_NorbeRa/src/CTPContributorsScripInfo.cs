@@ -55,7 +55,7 @@ namespace NorbeRa
         /// a fixed length (12, 41, 21, 21, 65, 7, 11, 26 bytes). These must match the struct's
         /// array sizes, or BlockCopy throws. It always returns 0.
         /// </summary>
-        private short ConvertStructToClassInfo(tagInfoFeedTPContributorsFOREXScripInfo f_stInfoFeedTPContributorsFOREXScripInfo, CLorvaDexTPContributorsFOREXScripInfo f_objLorvaDexTPContributorsFOREXScripInfo)
+        private short ConvertStructToClassInfo(tagInfoFeedTPContributorsFOREXScripInfo f_stInfoFeedTPContributorsFOREXScripInfo, CTickerPlantTPContributorsFOREXScripInfo f_objLorvaDexTPContributorsFOREXScripInfo)
         {
             //MsgHeader
             f_objLorvaDexTPContributorsFOREXScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId = f_stInfoFeedTPContributorsFOREXScripInfo.InfoFeedMsgHeader.SegmentId;
@@ -274,8 +274,8 @@ namespace NorbeRa
                             int l_nSizeOfTagInfoFeedTPContributorsFOREXScripInfo;
                             l_nSizeOfTagInfoFeedTPContributorsFOREXScripInfo = Marshal.SizeOf(stInfoFeedTPContributorsFOREXScripInfo);
 
-                            CLorvaDexTPContributorsFOREXScripInfo objLorvaDexTPContributorsFOREXScripInfo;
-                            objLorvaDexTPContributorsFOREXScripInfo = new CLorvaDexTPContributorsFOREXScripInfo();
+                            CTickerPlantTPContributorsFOREXScripInfo objLorvaDexTPContributorsFOREXScripInfo;
+                            objLorvaDexTPContributorsFOREXScripInfo = new CTickerPlantTPContributorsFOREXScripInfo();
 
                             IntPtr p_stInfoFeedTPContributorsFOREXScripInfo = IntPtr.Zero;
                             // Unmanaged scratch memory is used for one record at a time.
@@ -317,8 +317,8 @@ namespace NorbeRa
 
                                 tagInfoFeedTPContributorsFOREXScripInfo stInfoFeedTPContributorsFOREXScripInfo = new tagInfoFeedTPContributorsFOREXScripInfo();
 
-                                CLorvaDexTPContributorsFOREXScripInfo objLorvaDexTPContributorsFOREXScripInfo;
-                                objLorvaDexTPContributorsFOREXScripInfo = new CLorvaDexTPContributorsFOREXScripInfo();
+                                CTickerPlantTPContributorsFOREXScripInfo objLorvaDexTPContributorsFOREXScripInfo;
+                                objLorvaDexTPContributorsFOREXScripInfo = new CTickerPlantTPContributorsFOREXScripInfo();
 
                                 IntPtr p_stInfoFeedTPContributorsFOREXScripInfo = IntPtr.Zero;
                                 p_stInfoFeedTPContributorsFOREXScripInfo = Marshal.AllocCoTaskMem(Marshal.SizeOf(stInfoFeedTPContributorsFOREXScripInfo));
@@ -359,8 +359,8 @@ namespace NorbeRa
                             {
                                 tagInfoFeedTPContributorsFOREXScripInfo stInfoFeedTPContributorsFOREXScripInfo = new tagInfoFeedTPContributorsFOREXScripInfo();
 
-                                CLorvaDexTPContributorsFOREXScripInfo objLorvaDexTPContributorsFOREXScripInfo;
-                                objLorvaDexTPContributorsFOREXScripInfo = new CLorvaDexTPContributorsFOREXScripInfo();
+                                CTickerPlantTPContributorsFOREXScripInfo objLorvaDexTPContributorsFOREXScripInfo;
+                                objLorvaDexTPContributorsFOREXScripInfo = new CTickerPlantTPContributorsFOREXScripInfo();
 
                                 IntPtr p_stInfoFeedTPContributorsFOREXScripInfo = IntPtr.Zero;
                                 p_stInfoFeedTPContributorsFOREXScripInfo = Marshal.AllocCoTaskMem(Marshal.SizeOf(stInfoFeedTPContributorsFOREXScripInfo));
@@ -412,8 +412,8 @@ namespace NorbeRa
 
                             tagInfoFeedTPContributorsFOREXScripInfo stInfoFeedTPContributorsFOREXScripInfo = new tagInfoFeedTPContributorsFOREXScripInfo();
 
-                            CLorvaDexTPContributorsFOREXScripInfo objLorvaDexTPContributorsFOREXScripInfo;
-                            objLorvaDexTPContributorsFOREXScripInfo = new CLorvaDexTPContributorsFOREXScripInfo();
+                            CTickerPlantTPContributorsFOREXScripInfo objLorvaDexTPContributorsFOREXScripInfo;
+                            objLorvaDexTPContributorsFOREXScripInfo = new CTickerPlantTPContributorsFOREXScripInfo();
 
                             IntPtr p_stInfoFeedTPContributorsFOREXScripInfo = IntPtr.Zero;
                             p_stInfoFeedTPContributorsFOREXScripInfo = Marshal.AllocCoTaskMem(Marshal.SizeOf(stInfoFeedTPContributorsFOREXScripInfo));
@@ -455,7 +455,7 @@ namespace NorbeRa
         /// </summary>
         public short LoadTPContributorsScripMasterFileInfo(CLINKLIST f_objTPContributorsScripMasterList)
         {
-            CLorvaDexTPContributorsFOREXScripInfo objLorvaDexTPContributorsFOREXScripInfo = null;
+            CTickerPlantTPContributorsFOREXScripInfo objLorvaDexTPContributorsFOREXScripInfo = null;
 
             int l_nContributorsSpotRecordsRec = f_objTPContributorsScripMasterList.GetNoOfNodes();
 
@@ -467,11 +467,11 @@ namespace NorbeRa
                 // loop.
                 if (l_nTPContributorRecordsIndex == 0)
                 {
-                    objLorvaDexTPContributorsFOREXScripInfo = (CLorvaDexTPContributorsFOREXScripInfo)(f_objTPContributorsScripMasterList.GetFirstNode());
+                    objLorvaDexTPContributorsFOREXScripInfo = (CTickerPlantTPContributorsFOREXScripInfo)(f_objTPContributorsScripMasterList.GetFirstNode());
                 }
                 else
                 {
-                    objLorvaDexTPContributorsFOREXScripInfo = (CLorvaDexTPContributorsFOREXScripInfo)(f_objTPContributorsScripMasterList.GetNextNode());
+                    objLorvaDexTPContributorsFOREXScripInfo = (CTickerPlantTPContributorsFOREXScripInfo)(f_objTPContributorsScripMasterList.GetNextNode());
                 }
                 
                 if (objLorvaDexTPContributorsFOREXScripInfo != null)
@@ -498,7 +498,7 @@ namespace NorbeRa
             return 0;
         }
 
-        public short GetTPContributorsFWDScripInfo(CLorvaDexPortFolioInfo f_objLorvaDexPortFolioInfo, ref CLINKLIST f_objLinkListTPContributorsFWDScripMaster)
+        public short GetTPContributorsFWDScripInfo(CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo, ref CLINKLIST f_objLinkListTPContributorsFWDScripMaster)
         {
             if (-1 == m_objTPContributorsFWDScripInfo.GetTPContributorsFWDScripInfo(f_objLorvaDexPortFolioInfo, ref f_objLinkListTPContributorsFWDScripMaster))
             {
@@ -507,7 +507,7 @@ namespace NorbeRa
             return 0;
         }
 
-        public short GetTPContributorsFWDScripInfo(int f_nFTCode, byte[] f_btCompositeSymbol, CLorvaDexTPContributorsFOREXScripInfo f_objLorvaDexTPContributorsFOREXScripInfo)
+        public short GetTPContributorsFWDScripInfo(int f_nFTCode, byte[] f_btCompositeSymbol, CTickerPlantTPContributorsFOREXScripInfo f_objLorvaDexTPContributorsFOREXScripInfo)
         {
             if (-1 == m_objTPContributorsFWDScripInfo.GetTPContributorsFWDScripInfo(f_nFTCode, f_btCompositeSymbol, f_objLorvaDexTPContributorsFOREXScripInfo))
             {
@@ -516,7 +516,7 @@ namespace NorbeRa
             return 0;
         }
 
-        public short GetTPContributorsSpotScripInfo(CLorvaDexPortFolioInfo f_objLorvaDexPortFolioInfo, ref CLINKLIST f_objLinkListTPContributorsSpotScripMaster)
+        public short GetTPContributorsSpotScripInfo(CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo, ref CLINKLIST f_objLinkListTPContributorsSpotScripMaster)
         {
             if (-1 == m_objTPContributorsSpotScripInfo.GetTPContributorsSpotScripInfo(f_objLorvaDexPortFolioInfo, ref f_objLinkListTPContributorsSpotScripMaster))
             {
@@ -524,7 +524,7 @@ namespace NorbeRa
             }
             return 0;
         }
-        public short GetTPContributorsSpotScripInfo(int f_nFTCode, byte[] f_btCompositeSymbol, CLorvaDexTPContributorsFOREXScripInfo f_objLorvaDexTPContributorsFOREXScripInfo)
+        public short GetTPContributorsSpotScripInfo(int f_nFTCode, byte[] f_btCompositeSymbol, CTickerPlantTPContributorsFOREXScripInfo f_objLorvaDexTPContributorsFOREXScripInfo)
         {
             if (-1 == m_objTPContributorsSpotScripInfo.GetTPContributorsSpotScripInfo(f_nFTCode, f_btCompositeSymbol, f_objLorvaDexTPContributorsFOREXScripInfo))
             {
@@ -551,7 +551,7 @@ namespace NorbeRa
             return 0;
         }
 
-        public short GetTPContributorFWDScripInfo(byte[] f_btCompositeSymbol, CLorvaDexTPContributorsFOREXScripInfo f_objLorvaDexTPContributorsFOREXScripInfo)
+        public short GetTPContributorFWDScripInfo(byte[] f_btCompositeSymbol, CTickerPlantTPContributorsFOREXScripInfo f_objLorvaDexTPContributorsFOREXScripInfo)
         {
             if (-1 == m_objTPContributorsFWDScripInfo.GetTPContributorFWDScripInfo(f_btCompositeSymbol, f_objLorvaDexTPContributorsFOREXScripInfo))
             {
@@ -560,7 +560,7 @@ namespace NorbeRa
             return 0;
         }
 
-        public short GetTPContributorSpotScripInfo(byte[] f_btCompositeSymbol, CLorvaDexTPContributorsFOREXScripInfo f_objLorvaDexTPContributorsFOREXScripInfo)
+        public short GetTPContributorSpotScripInfo(byte[] f_btCompositeSymbol, CTickerPlantTPContributorsFOREXScripInfo f_objLorvaDexTPContributorsFOREXScripInfo)
         {
             if (-1 == m_objTPContributorsSpotScripInfo.GetTPContributorSpotScripInfo(f_btCompositeSymbol, f_objLorvaDexTPContributorsFOREXScripInfo))
             {

@@ -8,19 +8,19 @@ namespace NorbeRa
     /// </summary>
     public class CTPContributorsSpotTouchline
     {
-        CTickerPlantTPContributorsFOREXTouchline m_objTickerPlantTPContributorsFOREXTouchline;
+        CLorvaDexTPContributorsFOREXTouchline m_objTickerPlantTPContributorsFOREXTouchline;
 
         public CTPContributorsSpotTouchline()
         {
 
-            m_objTickerPlantTPContributorsFOREXTouchline = new CTickerPlantTPContributorsFOREXTouchline();
+            m_objTickerPlantTPContributorsFOREXTouchline = new CLorvaDexTPContributorsFOREXTouchline();
 
         }
 
         /// <summary>
         /// The argument must not be null. Its values are copied into the stored object.
         /// </summary>
-        public void UpdateTPContributorTouchline(CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+        public void UpdateTPContributorTouchline(CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
 
             m_objTickerPlantTPContributorsFOREXTouchline.CopyFrom(f_objTickerPlantTPContributorsFOREXTouchline);
@@ -28,7 +28,7 @@ namespace NorbeRa
         }
 
         //Methods, which will be triggered by OBDARIA
-        public Int16 GetTPContributorTouchline(CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+        public Int16 GetTPContributorTouchline(CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
 
             f_objTickerPlantTPContributorsFOREXTouchline.CopyFrom(m_objTickerPlantTPContributorsFOREXTouchline);

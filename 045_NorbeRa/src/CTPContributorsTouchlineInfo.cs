@@ -26,7 +26,7 @@ namespace NorbeRa
         /// from the additional record. The touchline object is overwritten field by field, so no
         /// stale values survive from a previous quote. Always returns 0.
         /// </summary>
-        public Int16 ConvertStructToClassInfo(tagInfoFeedTPContributorsFOREXTouchline f_stInfoFeedTPContributorsFOREXTouchline,CTickerPlantTPContributorsFOREXAdditional f_objTickerPlantTPContributorsFOREXAdditional, CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+        public Int16 ConvertStructToClassInfo(tagInfoFeedTPContributorsFOREXTouchline f_stInfoFeedTPContributorsFOREXTouchline,CTickerPlantTPContributorsFOREXAdditional f_objTickerPlantTPContributorsFOREXAdditional, CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
             f_objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nSegmentId      = f_stInfoFeedTPContributorsFOREXTouchline.InfoFeedMsgHeader.SegmentId      ;
             f_objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = f_stInfoFeedTPContributorsFOREXTouchline.InfoFeedMsgHeader.InstrumentType ;
@@ -117,7 +117,7 @@ namespace NorbeRa
         /// Returns -1 when no forward quote exists for this code and symbol. On success the
         /// caller's object is filled in place.
         /// </summary>
-        public Int16 GetTPContributorFWDTouchlineRecord(Int32 f_nFTCode,byte[] f_btCompositeSymbol,CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+        public Int16 GetTPContributorFWDTouchlineRecord(Int32 f_nFTCode,byte[] f_btCompositeSymbol,CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
             if(-1  == m_objTPContributorFWDTouchlineInfo.GetTPContributoprFWDTouchlineInfo(f_nFTCode,f_btCompositeSymbol,f_objTickerPlantTPContributorsFOREXTouchline))
             {
@@ -129,7 +129,7 @@ namespace NorbeRa
         /// <summary>
         /// This is the spot counterpart of the forward lookup and has the same -1 and 0 contract.
         /// </summary>
-        public Int16 GetTPContributorSpotTouchlineRecord(Int32 f_nFTCode,byte[] f_btCompositeSymbol,CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+        public Int16 GetTPContributorSpotTouchlineRecord(Int32 f_nFTCode,byte[] f_btCompositeSymbol,CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
             if(-1  == m_objTPContributorSpotTouchlineInfo.GetTPContributorSpotTouchlineInfo(f_nFTCode,f_btCompositeSymbol,f_objTickerPlantTPContributorsFOREXTouchline))
             {
@@ -163,7 +163,7 @@ namespace NorbeRa
         /// Instrument type 2 goes to the forward store and 1 goes to the spot store. Any other type
         /// is rejected with -1 and is not stored.
         /// </summary>
-        public Int16 AddOrUpdateTPContributorTouchlineInfo(CTickerPlantTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
+        public Int16 AddOrUpdateTPContributorTouchlineInfo(CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
             if(f_objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType == 2)
             {

@@ -60,7 +60,7 @@ namespace NorbeRa
 		/// Reads one fixed-size record by its 1-based record number and copies its fields into the
 		/// caller's object. Always returns 0.
 		/// </summary>
-		public short GetStructureFromFileStream(long f_longPositionInFile, ref CLorvaDexIntlFOREXScripInfo f_objCLorvaDexINTLFOREXSpotScripInfo)
+		public short GetStructureFromFileStream(long f_longPositionInFile, ref CTickerPlantIntlFOREXScripInfo f_objCLorvaDexINTLFOREXSpotScripInfo)
 		{
 			byte[] arrData;
 
@@ -89,7 +89,7 @@ namespace NorbeRa
 			return 0;
 		}
 
-		public short WriteStructureFromFileStream(long f_longPositionInFile, CLorvaDexIntlFOREXScripInfo f_objCLorvaDexINTLFOREXSpotScripInfo)
+		public short WriteStructureFromFileStream(long f_longPositionInFile, CTickerPlantIntlFOREXScripInfo f_objCLorvaDexINTLFOREXSpotScripInfo)
 		{
 			tagInfoFeedIntlFOREXScripInfo stLorvaDexIntlFOREXScripInfo;
 			byte[] arrData;
@@ -114,7 +114,7 @@ namespace NorbeRa
 		/// Copies the header and detail fields from the class into the struct. The array widths
 		/// (12, 21, 21, 65) must match the fixed sizes in the struct layout.
 		/// </summary>
-		private short ConvertClassToStructInfo(CLorvaDexIntlFOREXScripInfo f_objLorvaDexIntlFOREXScripInfo, ref tagInfoFeedIntlFOREXScripInfo f_stInfoFeedIntlFOREXScripinfo)
+		private short ConvertClassToStructInfo(CTickerPlantIntlFOREXScripInfo f_objLorvaDexIntlFOREXScripInfo, ref tagInfoFeedIntlFOREXScripInfo f_stInfoFeedIntlFOREXScripinfo)
 		{
 
 			f_stInfoFeedIntlFOREXScripinfo.InfoFeedMsgHeader.SegmentId = f_objLorvaDexIntlFOREXScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
@@ -147,7 +147,7 @@ namespace NorbeRa
 		/// Copies the struct back into the class. BlockCopy needs the target arrays to be at least
 		/// 12, 21, 21 and 65 bytes long.
 		/// </summary>
-		private short ConvertStructToClassInfo(tagInfoFeedIntlFOREXScripInfo f_stInfoFeedIntlFOREXScripinfo, CLorvaDexIntlFOREXScripInfo f_objLorvaDexIntlFOREXScripInfo)
+		private short ConvertStructToClassInfo(tagInfoFeedIntlFOREXScripInfo f_stInfoFeedIntlFOREXScripinfo, CTickerPlantIntlFOREXScripInfo f_objLorvaDexIntlFOREXScripInfo)
 		{
 				f_objLorvaDexIntlFOREXScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId = f_stInfoFeedIntlFOREXScripinfo.InfoFeedMsgHeader.SegmentId;
 				f_objLorvaDexIntlFOREXScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = f_stInfoFeedIntlFOREXScripinfo.InfoFeedMsgHeader.InstrumentType;
@@ -193,7 +193,7 @@ namespace NorbeRa
 		{
 		}
 
-		public void UpdateIntlFOREXFwdScrip(CLorvaDexIntlFOREXScripInfo f_objLorvaDexIntlFOREXScripInfo)
+		public void UpdateIntlFOREXFwdScrip(CTickerPlantIntlFOREXScripInfo f_objLorvaDexIntlFOREXScripInfo)
 		{
 			m_longPositionInFile = f_objLorvaDexIntlFOREXScripInfo.m_objLorvaDexIntlFOREXScripDetail.m_nRecordNo;
 		}
@@ -202,7 +202,7 @@ namespace NorbeRa
 		/// Reads this entry's record from the file and then sets RecordNo to the stored position,
 		/// replacing whatever the file held.
 		/// </summary>
-		public short GetIntlFOREXFwdScrip(CLorvaDexIntlFOREXScripInfo f_objLorvaDexIntlFOREXScripInfo)
+		public short GetIntlFOREXFwdScrip(CTickerPlantIntlFOREXScripInfo f_objLorvaDexIntlFOREXScripInfo)
 		{
 			CGetINTL_FOREXFwdScripFromFile objCGetINTL_FOREXFwdScripFromFile;
 			objCGetINTL_FOREXFwdScripFromFile = CGetINTL_FOREXFwdScripFromFile.GetINTL_FOREXFwdScripFromFile();
@@ -224,7 +224,7 @@ namespace NorbeRa
         /// Adds a forward entry or refreshes an existing one, then registers its display symbol for
         /// symbol search.
         /// </summary>
-        private short AddOrUpdateIntlFOREXFwdScrip(CLorvaDexIntlFOREXScripInfo f_objLorvaDexIntlFOREXScripInfo, ref int f_nRecordNo)
+        private short AddOrUpdateIntlFOREXFwdScrip(CTickerPlantIntlFOREXScripInfo f_objLorvaDexIntlFOREXScripInfo, ref int f_nRecordNo)
 		{
 			string l_strKey = "";
 			string l_strForexKey = "";
@@ -241,7 +241,7 @@ namespace NorbeRa
                 CINTL_FOREXFwdScrip objIntlFOREXScrip = (CINTL_FOREXFwdScrip)m_objIntlFOREXFwdScripDetailHashtable[l_strKey];
                 if ((objIntlFOREXScrip != null))
                 {
-                    CLorvaDexIntlFOREXScripInfo objLorvaDexIntlFORExScripInfoTemp = new CLorvaDexIntlFOREXScripInfo();
+                    CTickerPlantIntlFOREXScripInfo objLorvaDexIntlFORExScripInfoTemp = new CTickerPlantIntlFOREXScripInfo();
                     objIntlFOREXScrip.GetIntlFOREXFwdScrip(objLorvaDexIntlFORExScripInfoTemp);
                     f_objLorvaDexIntlFOREXScripInfo.m_objLorvaDexIntlFOREXScripDetail.m_nRecordNo = objLorvaDexIntlFORExScripInfoTemp.m_objLorvaDexIntlFOREXScripDetail.m_nRecordNo;
                     objIntlFOREXScrip.UpdateIntlFOREXFwdScrip(f_objLorvaDexIntlFOREXScripInfo);
@@ -325,7 +325,7 @@ namespace NorbeRa
 		/// Returns -1 only when adding or updating fails; f_nRecordNo carries the advanced counter
 		/// back to the caller.
 		/// </summary>
-		public short UpdateIntlFOREXFwdScripDetail(CLorvaDexIntlFOREXScripInfo f_objLorvaDexIntlFOREXScripInfo, ref int f_nRecordNo)
+		public short UpdateIntlFOREXFwdScripDetail(CTickerPlantIntlFOREXScripInfo f_objLorvaDexIntlFOREXScripInfo, ref int f_nRecordNo)
 		{
 
             if (-1 == AddOrUpdateIntlFOREXFwdScrip(f_objLorvaDexIntlFOREXScripInfo, ref f_nRecordNo))
@@ -344,11 +344,11 @@ namespace NorbeRa
             IDictionaryEnumerator objIDicEnumIntlForex = m_objIntlFOREXFwdScripDetailHashtable.GetEnumerator();
 
             CINTL_FOREXFwdScrip objCINTLFOREXScrip1;
-			CLorvaDexIntlFOREXScripInfo objLorvaDexIntlFOREXScripInfo = new CLorvaDexIntlFOREXScripInfo();
+			CTickerPlantIntlFOREXScripInfo objLorvaDexIntlFOREXScripInfo = new CTickerPlantIntlFOREXScripInfo();
 
             while (objIDicEnumIntlForex.MoveNext())
 			{
-				objLorvaDexIntlFOREXScripInfo = new CLorvaDexIntlFOREXScripInfo();
+				objLorvaDexIntlFOREXScripInfo = new CTickerPlantIntlFOREXScripInfo();
                 objCINTLFOREXScrip1 = (CINTL_FOREXFwdScrip)(objIDicEnumIntlForex.Value);
 				objCINTLFOREXScrip1.GetIntlFOREXFwdScrip(objLorvaDexIntlFOREXScripInfo);
 				if ((objLorvaDexIntlFOREXScripInfo != null))
@@ -362,7 +362,7 @@ namespace NorbeRa
         /// Looks up by FTCode and exchange symbol under segment 12, type 1. Returns -1 when the key
         /// is not found.
         /// </summary>
-        public short GetIntlFOREXFwdDetail(int f_nFTCode, byte[] f_btExchangeSymbol, CLorvaDexIntlFOREXScripInfo f_objLorvaDexIntlFOREXScripInfo)
+        public short GetIntlFOREXFwdDetail(int f_nFTCode, byte[] f_btExchangeSymbol, CTickerPlantIntlFOREXScripInfo f_objLorvaDexIntlFOREXScripInfo)
 		{
 			string l_strKey = "";
 			if (-1 == CreateKey(12, 1, f_nFTCode, f_btExchangeSymbol, ref l_strKey))
@@ -384,7 +384,7 @@ namespace NorbeRa
         /// <summary>
         /// Expects a full four-part key as produced by CreateKey.
         /// </summary>
-        public short GetIntlFOREXFwdDetail(string f_strKey, CLorvaDexIntlFOREXScripInfo f_objLorvaDexIntlFOREXScripInfo)
+        public short GetIntlFOREXFwdDetail(string f_strKey, CTickerPlantIntlFOREXScripInfo f_objLorvaDexIntlFOREXScripInfo)
 		{
 			string l_strKey = f_strKey;
 			CINTL_FOREXFwdScrip objIntlFOREXScrip = (CINTL_FOREXFwdScrip)m_objIntlFOREXFwdScripDetailHashtable[l_strKey];
@@ -407,7 +407,7 @@ namespace NorbeRa
 		/// </summary>
 		public short GetIntlFOREXFwdDetail(string f_strKey, ref int f_nRecordPosition)
 		{
-			CLorvaDexIntlFOREXScripInfo objLorvaDexIntlFOREXScripInfo = new CLorvaDexIntlFOREXScripInfo();
+			CTickerPlantIntlFOREXScripInfo objLorvaDexIntlFOREXScripInfo = new CTickerPlantIntlFOREXScripInfo();
 			string l_strKey = f_strKey;
 
             CINTL_FOREXFwdScrip objIntlFOREXScrip = new CINTL_FOREXFwdScrip();
@@ -445,7 +445,7 @@ namespace NorbeRa
 		{
 		}
 
-		public void UpdateIntlFOREXSpotScrip(CLorvaDexIntlFOREXScripInfo f_objLorvaDexIntlFOREXScripInfo)
+		public void UpdateIntlFOREXSpotScrip(CTickerPlantIntlFOREXScripInfo f_objLorvaDexIntlFOREXScripInfo)
 		{
 			m_longPositionInFile = f_objLorvaDexIntlFOREXScripInfo.m_objLorvaDexIntlFOREXScripDetail.m_nRecordNo;
 		}
@@ -454,7 +454,7 @@ namespace NorbeRa
 		/// Reads through the shared spot reader, which is reopened on each call because every read
 		/// closes the stream.
 		/// </summary>
-		public short GetIntlFOREXSpotScrip(CLorvaDexIntlFOREXScripInfo f_objLorvaDexIntlFOREXScripInfo)
+		public short GetIntlFOREXSpotScrip(CTickerPlantIntlFOREXScripInfo f_objLorvaDexIntlFOREXScripInfo)
 		{
 			CGetINTL_FOREXSpotScripFromFile objCGetINTL_FOREXSpotScripFromFile;
 			objCGetINTL_FOREXSpotScripFromFile = CGetINTL_FOREXSpotScripFromFile.GetINTL_FOREXSpotScripFromFile();
@@ -472,7 +472,7 @@ namespace NorbeRa
 		/// </summary>
 		private Hashtable m_objIntlFOREXSpotScripDetailHashtable = new Hashtable();
 
-        private short AddOrUpdateIntlFOREXSpotScrip(CLorvaDexIntlFOREXScripInfo f_objLorvaDexIntlFOREXScripInfo, ref int f_nRecordNo)
+        private short AddOrUpdateIntlFOREXSpotScrip(CTickerPlantIntlFOREXScripInfo f_objLorvaDexIntlFOREXScripInfo, ref int f_nRecordNo)
 		{
 			string l_strKey = "";
 			string l_strForexKey = "";
@@ -489,7 +489,7 @@ namespace NorbeRa
                 // number the caller passes in.
                 if ((objIntlFOREXScrip != null))
                 {
-                    CLorvaDexIntlFOREXScripInfo objLorvaDexIntlFORExScripInfoTemp = new CLorvaDexIntlFOREXScripInfo();
+                    CTickerPlantIntlFOREXScripInfo objLorvaDexIntlFORExScripInfoTemp = new CTickerPlantIntlFOREXScripInfo();
                     objIntlFOREXScrip.GetIntlFOREXSpotScrip(objLorvaDexIntlFORExScripInfoTemp);
                     f_objLorvaDexIntlFOREXScripInfo.m_objLorvaDexIntlFOREXScripDetail.m_nRecordNo = objLorvaDexIntlFORExScripInfoTemp.m_objLorvaDexIntlFOREXScripDetail.m_nRecordNo;
                     objIntlFOREXScrip.UpdateIntlFOREXSpotScrip(f_objLorvaDexIntlFOREXScripInfo);
@@ -540,7 +540,7 @@ namespace NorbeRa
 			return 1;
 		}
 
-		public short UpdateIntlFOREXSpotScripDetail(CLorvaDexIntlFOREXScripInfo f_objLorvaDexIntlFOREXScripInfo, ref int f_nRecordNo)
+		public short UpdateIntlFOREXSpotScripDetail(CTickerPlantIntlFOREXScripInfo f_objLorvaDexIntlFOREXScripInfo, ref int f_nRecordNo)
 		{
 
             if (-1 == AddOrUpdateIntlFOREXSpotScrip(f_objLorvaDexIntlFOREXScripInfo, ref f_nRecordNo))
@@ -554,11 +554,11 @@ namespace NorbeRa
 		{
             IDictionaryEnumerator objIDicEnumIntlForex = m_objIntlFOREXSpotScripDetailHashtable.GetEnumerator();
             CINTL_FOREXSpotScrip objCINTLFOREXScrip1;
-			CLorvaDexIntlFOREXScripInfo objLorvaDexIntlFOREXScripInfo = new CLorvaDexIntlFOREXScripInfo();
+			CTickerPlantIntlFOREXScripInfo objLorvaDexIntlFOREXScripInfo = new CTickerPlantIntlFOREXScripInfo();
 
             while (objIDicEnumIntlForex.MoveNext())
 			{
-				objLorvaDexIntlFOREXScripInfo = new CLorvaDexIntlFOREXScripInfo();
+				objLorvaDexIntlFOREXScripInfo = new CTickerPlantIntlFOREXScripInfo();
                 objCINTLFOREXScrip1 = (CINTL_FOREXSpotScrip)(objIDicEnumIntlForex.Value);
 				objCINTLFOREXScrip1.GetIntlFOREXSpotScrip(objLorvaDexIntlFOREXScripInfo);
 				if ((objLorvaDexIntlFOREXScripInfo != null))
@@ -574,7 +574,7 @@ namespace NorbeRa
         /// Looks up by FTCode and exchange symbol under segment 12, type 2. Returns -1 when the key
         /// is not found.
         /// </summary>
-        public short GetIntlFOREXSpotDetail(int f_nFTCode, byte[] f_btExchangeSymbol, CLorvaDexIntlFOREXScripInfo f_objLorvaDexIntlFOREXScripInfo)
+        public short GetIntlFOREXSpotDetail(int f_nFTCode, byte[] f_btExchangeSymbol, CTickerPlantIntlFOREXScripInfo f_objLorvaDexIntlFOREXScripInfo)
 		{
 			string l_strKey = "";
             if (-1 == CreateKey(12, 2, f_nFTCode, f_btExchangeSymbol, ref l_strKey))
@@ -593,7 +593,7 @@ namespace NorbeRa
 			}
 			return 0;
 		}
-        public short GetIntlFOREXSpotDetail(string f_strkey, CLorvaDexIntlFOREXScripInfo f_objLorvaDexIntlFOREXScripInfo)
+        public short GetIntlFOREXSpotDetail(string f_strkey, CTickerPlantIntlFOREXScripInfo f_objLorvaDexIntlFOREXScripInfo)
 		{
 			string l_strKey = f_strkey;
 			CINTL_FOREXSpotScrip objIntlFOREXScrip = (CINTL_FOREXSpotScrip)m_objIntlFOREXSpotScripDetailHashtable[l_strKey];
@@ -615,7 +615,7 @@ namespace NorbeRa
 		/// </summary>
 		public short GetIntlFOREXSpotDetail(string f_strKey, ref int f_nRecordPosition)
 		{
-			CLorvaDexIntlFOREXScripInfo objLorvaDexIntlFOREXScripInfo = new CLorvaDexIntlFOREXScripInfo();
+			CTickerPlantIntlFOREXScripInfo objLorvaDexIntlFOREXScripInfo = new CTickerPlantIntlFOREXScripInfo();
 			string l_strKey = f_strKey;
 
             CINTL_FOREXSpotScrip objIntlFOREXScrip = new CINTL_FOREXSpotScrip();

@@ -6,10 +6,10 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Configuration.Install;
 using Microsoft.Win32;
-using LorvaDex_Common;
-using LorvaDex_TPContributors ;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_Tullett;
+using TickerPlant_Common;
+using TickerPlant_TPContributors ;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_Tullett;
 namespace BriroDor
 {
 	public partial class CMDITerminalApp : System.Windows.Forms.Form
@@ -62,7 +62,7 @@ namespace BriroDor
             switch( nSegmentID )
             {
                 case 17:
-                    LorvaDex_TPContributors.CLorvaDexTPContributorsFOREXTouchline  objTPContributorFOREXTicker    = null;
+                    TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline  objTPContributorFOREXTicker    = null;
 
                     string strSymbol        = "";
 			        int    nFTCode          = 0;
@@ -377,7 +377,7 @@ namespace BriroDor
                             }
                         break;
                 case 12 :
-                    CLorvaDexIntlFOREXTouchline  objIntlFOREXTicker              = null;
+                    CTickerPlantIntlFOREXTouchline  objIntlFOREXTicker              = null;
 			
                     string	strExchangeSymbol                                                  = "";
 			        int		nIntlFORFTCode                                                     = 0;
@@ -385,7 +385,7 @@ namespace BriroDor
                     string	strIntlFORLUTime                                                   = "";
 
 
-                    objIntlFOREXTicker  = (CLorvaDexIntlFOREXTouchline)f_objGeneralMessage;
+                    objIntlFOREXTicker  = (CTickerPlantIntlFOREXTouchline)f_objGeneralMessage;
                     strExchangeSymbol   = CCommonFunctions.RemoveTrailingNullChar(objIntlFOREXTicker.m_btExchangeSymbol);
                     nIntlFORFTCode      = objIntlFOREXTicker.m_nFTCode;
                     strIntlSourceName   = CCommonFunctions.RemoveTrailingNullChar(objIntlFOREXTicker.m_btSourceName); 

@@ -7,62 +7,62 @@ using System.Threading;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Text;
-using LorvaDex_CCIL;
+using TickerPlant_CCIL;
 /*********************************Class Library**************************/
-using LorvaDex_UI;
-using LorvaDex_Common;
-using LorvaDex_NSE;
-using LorvaDex_NCX;
-using LorvaDex_ICEX;
-using LorvaDex_BSE;
-using LorvaDex_MCX;
-using LorvaDex_Global;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
+using TickerPlant_UI;
+using TickerPlant_Common;
+using TickerPlant_NSE;
+using TickerPlant_NCX;
+using TickerPlant_ICEX;
+using TickerPlant_BSE;
+using TickerPlant_MCX;
+using TickerPlant_Global;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
 using SelveLor; 
-using LorvaDex_SGX;
-using LorvaDex_DGCX; 
-using LorvaDex_NCDEX;
-using LorvaDex_CMOTSNews; 
-using LorvaDex_LME;
-using LorvaDex_DCE; 
-using LorvaDex_PreciousMetal;
-using LorvaDex_NYMEX;
-using LorvaDex_COMEX;
+using TickerPlant_SGX;
+using TickerPlant_DGCX; 
+using TickerPlant_NCDEX;
+using TickerPlant_CMOTSNews; 
+using TickerPlant_LME;
+using TickerPlant_DCE; 
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_NYMEX;
+using TickerPlant_COMEX;
 using TorveZo;
-using LorvaDex_MCX_SX;
-using LorvaDex_CBOT;
+using TickerPlant_MCX_SE;
+using TickerPlant_CBOT;
 using DalvaRix;
-using LorvaDex_CSE;
-using LorvaDex_BURSAMALAYSIA;
+using TickerPlant_CSE;
+using TickerPlant_BURSAMALAYSIA;
 using TordaVia;
-using LorvaDex_CME;
-using LorvaDex_GlobalIndices;
-using LorvaDex_BSEINX;
-using LorvaDex_ICE;
-using LorvaDex_Insurance;
-using LorvaDex_UI.Utility;
-using LorvaDex_GeneralFeed;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NMCE;
-using LorvaDex_NSECOM;
-using LorvaDex_SMX;
-using LorvaDex_BSECOM;
-using LorvaDex_FBIL;
-using LorvaDex_ECOIND;
-using LorvaDex_TPContributors;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using Lorvadex_SpreadSymbol;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_GeneralFeed.FITLChat;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_UI.Splash;
+using TickerPlant_CME;
+using TickerPlant_GlobalIndices;
+using TickerPlant_BSEINX;
+using TickerPlant_ICE;
+using TickerPlant_Insurance;
+using TickerPlant_UI.Utility;
+using TickerPlant_GeneralFeed;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NMCE;
+using TickerPlant_NSECOM;
+using TickerPlant_SMX;
+using TickerPlant_BSECOM;
+using TickerPlant_FBIL;
+using TickerPlant_ECOIND;
+using TickerPlant_TPContributors;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_GeneralFeed.FITLChat;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_UI.Splash;
 using System.Security.AccessControl;
 using System.Security.Principal;
 using System.Reflection;
@@ -123,8 +123,8 @@ namespace BriroDor
             // NYMEXFAOProfileReq array of that size.
             const int nMaxRecordsPerSend = 20;
 
-            LorvaDex_NYMEX.tagInfoFeedNYMEXFAOCntrlBCastReqMsg objCntrlBCastReqMsg;
-            objCntrlBCastReqMsg = new LorvaDex_NYMEX.tagInfoFeedNYMEXFAOCntrlBCastReqMsg();
+            TickerPlant_NYMEX.tagInfoFeedNYMEXFAOCntrlBCastReqMsg objCntrlBCastReqMsg;
+            objCntrlBCastReqMsg = new TickerPlant_NYMEX.tagInfoFeedNYMEXFAOCntrlBCastReqMsg();
 
             nLoopIndex = 0;
             nLoopIndexArrayList = 0;
@@ -148,7 +148,7 @@ namespace BriroDor
                 {
                     // A new request object is built for every batch. Records from a batch already
                     // sent never leak into the next one.
-                    objCntrlBCastReqMsg = new LorvaDex_NYMEX.tagInfoFeedNYMEXFAOCntrlBCastReqMsg();
+                    objCntrlBCastReqMsg = new TickerPlant_NYMEX.tagInfoFeedNYMEXFAOCntrlBCastReqMsg();
                     objCntrlBCastReqMsg.InfoFeedMsgHeader = new tagInfoFeedMsgHeader();
 
                     objCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = (int)eConnectApiEqOption.CONNECT_API_EQ;
@@ -164,7 +164,7 @@ namespace BriroDor
                     {
                         objCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = (int)eTouchlineDetailRepType.NYMEXFAO_DELETE_SCRIP_NORMAL_BCAST_REQUEST;
                     }
-                    objCntrlBCastReqMsg.NYMEXFAOProfileReq = new LorvaDex_NYMEX.tagInfoFeedNYMEXFAOProfileReq[(int)eOtherConstants.MAX_ADD_DELETE_SCRIP_PER_CNTRL_BCAST_REQ];
+                    objCntrlBCastReqMsg.NYMEXFAOProfileReq = new TickerPlant_NYMEX.tagInfoFeedNYMEXFAOProfileReq[(int)eOtherConstants.MAX_ADD_DELETE_SCRIP_PER_CNTRL_BCAST_REQ];
                 }
 
                 // Decrement the counter for the fixed based List Box only at the time of deletion from second list box.
@@ -249,8 +249,8 @@ namespace BriroDor
                                 if (nInstanceCount > 0)
                                 {
                                     //Sent fixed Request message
-                                    LorvaDex_NYMEX.tagInfoFeedNYMEXFAOProfileReq objNYMEXFixedArr;
-                                    objNYMEXFixedArr = new LorvaDex_NYMEX.tagInfoFeedNYMEXFAOProfileReq();
+                                    TickerPlant_NYMEX.tagInfoFeedNYMEXFAOProfileReq objNYMEXFixedArr;
+                                    objNYMEXFixedArr = new TickerPlant_NYMEX.tagInfoFeedNYMEXFAOProfileReq();
 
                                     // The record is parsed again from the message string. The
                                     // profile entry built here is independent of the batch array.
@@ -275,8 +275,8 @@ namespace BriroDor
                                     objControlBCastDetail.GetNonFixedInstancesCount(ref nInstanceCount);
                                     if (nInstanceCount > 0)
                                     {
-                                        LorvaDex_NYMEX.tagInfoFeedNYMEXFAOProfileReq objNYMEXNonFixedArr;
-                                        objNYMEXNonFixedArr = new LorvaDex_NYMEX.tagInfoFeedNYMEXFAOProfileReq();
+                                        TickerPlant_NYMEX.tagInfoFeedNYMEXFAOProfileReq objNYMEXNonFixedArr;
+                                        objNYMEXNonFixedArr = new TickerPlant_NYMEX.tagInfoFeedNYMEXFAOProfileReq();
 
                                         string[] objNonFixedStr = objMessageStr.Split('|');
                                         int nNonFixedFTCode = Convert.ToInt32(objNonFixedStr[(int)eFieldIndexForAddBCast.FTCODE_OF_ADD_BCAST_MSG]);
@@ -338,11 +338,11 @@ namespace BriroDor
                         // actually used. For example, with a header part H, capacity M and record
                         // size P, 3 records give H + M·P − M·P + 3·P = H + 3·P bytes.
                         objCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength =
-                            (Marshal.SizeOf(new LorvaDex_NYMEX.tagInfoFeedNYMEXFAOCntrlBCastReqMsg()) -
+                            (Marshal.SizeOf(new TickerPlant_NYMEX.tagInfoFeedNYMEXFAOCntrlBCastReqMsg()) -
                              ((int)eOtherConstants.MAX_ADD_DELETE_SCRIP_PER_CNTRL_BCAST_REQ *
-                                 Marshal.SizeOf(new LorvaDex_NYMEX.tagInfoFeedNYMEXFAOProfileReq())) +
+                                 Marshal.SizeOf(new TickerPlant_NYMEX.tagInfoFeedNYMEXFAOProfileReq())) +
                                 (objCntrlBCastReqMsg.NoOfRecords *
-                                 Marshal.SizeOf(new LorvaDex_NYMEX.tagInfoFeedNYMEXFAOProfileReq())));
+                                 Marshal.SizeOf(new TickerPlant_NYMEX.tagInfoFeedNYMEXFAOProfileReq())));
 
 
                         // The packet buffer is sized from MsgLength. The conversion must write no
@@ -441,8 +441,8 @@ namespace BriroDor
             objNSEEQScripInfo = new CLorvaDexNSEEQScripInfo();
 
 
-            CLorvaDexNSEEQTouchline objNSEEQTouchline;
-            objNSEEQTouchline = new CLorvaDexNSEEQTouchline();
+            CTickerPlantNSEEQTouchline objNSEEQTouchline;
+            objNSEEQTouchline = new CTickerPlantNSEEQTouchline();
 
                             
             // dbOK becomes 0 when no stored touchline exists for the scrip. Only Tick Watch

@@ -1,6 +1,6 @@
 using System;
 using System.Collections;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 namespace BriroDor
 {

@@ -4,57 +4,57 @@ using System.Net;
 using System.Runtime.InteropServices;
 
 using LorvaDex_InformationFeed;
-using LorvaDex_CCIL;
-using LorvaDex_Common;
-using LorvaDex_TPContributors;
+using TickerPlant_CCIL;
+using TickerPlant_Common;
+using TickerPlant_TPContributors;
 
-using LorvaDex_NSE;
-using LorvaDex_NCX;
-using LorvaDex_BSE;
-using LorvaDex_BSECOM;
-using LorvaDex_NSECOM;
-using LorvaDex_BSEINX;
-using LorvaDex_MCX;
-using LorvaDex_MCX_SX;
-using LorvaDex_NCDEX;
-using LorvaDex_DowJonesNews;
-using LorvaDex_TPContentsNews;
-using LorvaDex_NorviNor;
-using LorvaDex_MoneyMarket;
-using LorvaDex_PreciousMetal;
-using LorvaDex_MutualFund;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_AgriWatch;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_ICEX;
-using LorvaDex_CMOTSNews;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using LorvaDex_Spreadsymbol;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using TickerPlant_NSE;
+using TickerPlant_NCX;
+using TickerPlant_BSE;
+using TickerPlant_BSECOM;
+using TickerPlant_NSECOM;
+using TickerPlant_BSEINX;
+using TickerPlant_MCX;
+using TickerPlant_MCX_SE;
+using TickerPlant_NCDEX;
+using TickerPlant_DowJonesNews;
+using TickerPlant_TPContentsNews;
+using TickerPlant_NorviNor;
+using TickerPlant_MoneyMarket;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_MutualFund;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_AgriWatch;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_ICEX;
+using TickerPlant_CMOTSNews;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 
-using LorvaDex_LME;
+using TickerPlant_LME;
 namespace BriroDor
 {
     public partial class CHostToNetworkConversion
@@ -64,7 +64,7 @@ namespace BriroDor
         /// record) into f_btMessage in network byte order. f_btMessage must be at least MsgLength
         /// bytes long, or the final copy throws. The method always returns 0.
         /// </summary>
-        public short ConvertHostMsgToNetworkMsg(LorvaDex_CCIL.tagInfoFeedCCILCALLCntrlBCastReqMsg f_stInfoFeedCCILCALLCntrlBCastReqMsg, ref byte[] f_btMessage)
+        public short ConvertHostMsgToNetworkMsg(TickerPlant_CCIL.tagInfoFeedCCILCALLCntrlBCastReqMsg f_stInfoFeedCCILCALLCntrlBCastReqMsg, ref byte[] f_btMessage)
         {
             byte[] btZeroInByte = new byte[(int)CIFConstant.BINARYINTEGER];
             byte[] btTwoInByte = new byte[(int)CIFConstant.BINARYSHORT];
@@ -120,7 +120,7 @@ namespace BriroDor
 
             // This unmanaged size must match Marshal.SizeOf of each array element, since every
             // element is marshalled into a block of this size.
-            int iSizeOftagInfoFeedCCILCALLProfileReq = Marshal.SizeOf(new LorvaDex_CCIL.tagInfoFeedCCILCALLProfileReq());
+            int iSizeOftagInfoFeedCCILCALLProfileReq = Marshal.SizeOf(new TickerPlant_CCIL.tagInfoFeedCCILCALLProfileReq());
             byte[] btBufferInArray;
 
             // Record i starts at H + BINARYSHORT + BINARYINTEGER + i*R, where H is the header size
@@ -154,7 +154,7 @@ namespace BriroDor
         /// header, tag, count, records. It has the same buffer-size precondition, and it always
         /// returns 0.
         /// </summary>
-        public short ConvertHostMsgToNetworkMsg(LorvaDex_Global.tagInfoFeedEQPriceAnalysisCntrlBCastReqMsg f_stInfoFeedEQPriceAnalysisCntrlBCastReqMsg, ref byte[] f_btMessage)
+        public short ConvertHostMsgToNetworkMsg(TickerPlant_Global.tagInfoFeedEQPriceAnalysisCntrlBCastReqMsg f_stInfoFeedEQPriceAnalysisCntrlBCastReqMsg, ref byte[] f_btMessage)
         {
             byte[] btZeroInByte = new byte[(int)CIFConstant.BINARYINTEGER];
             byte[] btTwoInByte = new byte[(int)CIFConstant.BINARYSHORT];
@@ -206,7 +206,7 @@ namespace BriroDor
 
             // Per-record marshal size. It must equal the element size used for the offsets in the
             // loop below.
-            int iSizeOftagInfoFeedEQPriceAnalysisProfileReq = Marshal.SizeOf(new LorvaDex_Global.tagInfoFeedEQPriceAnalysisProfileReq());
+            int iSizeOftagInfoFeedEQPriceAnalysisProfileReq = Marshal.SizeOf(new TickerPlant_Global.tagInfoFeedEQPriceAnalysisProfileReq());
             byte[] btBufferInArray;
 
             for (int i = 0; i < iNoOfRecords; i++)
@@ -232,7 +232,7 @@ namespace BriroDor
         /// Packs a news request for this feed. Only the segment id and instrument type of each
         /// record are swapped, and it always returns 0.
         /// </summary>
-        public short ConvertHostMsgToNetworkMsg(LorvaDex_NorviNor.tagInfoFeedNorviNorCntrlBCastReqMsg f_stInfoFeedNorviNorCntrlBCastReqMsg, ref byte[] f_btMessage)
+        public short ConvertHostMsgToNetworkMsg(TickerPlant_NorviNor.tagInfoFeedNorviNorCntrlBCastReqMsg f_stInfoFeedNorviNorCntrlBCastReqMsg, ref byte[] f_btMessage)
         {
             byte[] btZeroInByte = new byte[(int)CIFConstant.BINARYINTEGER];
             byte[] btTwoInByte = new byte[(int)CIFConstant.BINARYSHORT];
@@ -271,7 +271,7 @@ namespace BriroDor
 
             Marshal.FreeCoTaskMem(ptrToArrangedMessage);
 
-            int iSizeOftagInfoFeedNorviNorProfileReq = Marshal.SizeOf(new LorvaDex_NorviNor.tagInfoFeedNorviNorProfileReq());
+            int iSizeOftagInfoFeedNorviNorProfileReq = Marshal.SizeOf(new TickerPlant_NorviNor.tagInfoFeedNorviNorProfileReq());
             byte[] btBufferInArray;
 
             for (int i = 0; i < iNoOfRecords; i++)
@@ -296,7 +296,7 @@ namespace BriroDor
         /// Packs a news request for this feed using the same layout and swapping as the other news
         /// overloads. It always returns 0.
         /// </summary>
-        public short ConvertHostMsgToNetworkMsg(LorvaDex_CMOTSNews.tagInfoFeedCMOTSNewsCntrlBCastReqMsg f_stInfoFeedCMOTSNewsCntrlBCastReqMsg, ref byte[] f_btMessage)
+        public short ConvertHostMsgToNetworkMsg(TickerPlant_CMOTSNews.tagInfoFeedCMOTSNewsCntrlBCastReqMsg f_stInfoFeedCMOTSNewsCntrlBCastReqMsg, ref byte[] f_btMessage)
         {
             byte[] btZeroInByte = new byte[(int)CIFConstant.BINARYINTEGER];
             byte[] btTwoInByte = new byte[(int)CIFConstant.BINARYSHORT];
@@ -334,7 +334,7 @@ namespace BriroDor
 
             Marshal.FreeCoTaskMem(ptrToArrangedMessage);
 
-            int iSizeOftagInfoFeedCMOTSNewsProfileReq = Marshal.SizeOf(new LorvaDex_CMOTSNews.tagInfoFeedCMOTSNewsProfileReq());
+            int iSizeOftagInfoFeedCMOTSNewsProfileReq = Marshal.SizeOf(new TickerPlant_CMOTSNews.tagInfoFeedCMOTSNewsProfileReq());
             byte[] btBufferInArray;
 
             // With zero records this loop does nothing, and only the header, tag and count are
@@ -360,7 +360,7 @@ namespace BriroDor
         /// Packs a news request for this feed into f_btMessage. It has the same layout and
         /// precondition as the overloads above, and it always returns 0.
         /// </summary>
-        public short ConvertHostMsgToNetworkMsg(LorvaDex_TPContentsNews.tagInfoFeedTPContentsNewsCntrlBCastReqMsg f_stInfoFeedTPContentsNewsCntrlBCastReqMsg, ref byte[] f_btMessage)
+        public short ConvertHostMsgToNetworkMsg(TickerPlant_TPContentsNews.tagInfoFeedTPContentsNewsCntrlBCastReqMsg f_stInfoFeedTPContentsNewsCntrlBCastReqMsg, ref byte[] f_btMessage)
         {
             byte[] btZeroInByte = new byte[(int)CIFConstant.BINARYINTEGER];
             byte[] btTwoInByte = new byte[(int)CIFConstant.BINARYSHORT];
@@ -396,7 +396,7 @@ namespace BriroDor
 
             Marshal.FreeCoTaskMem(ptrToArrangedMessage);
 
-            int iSizeOftagInfoFeedTPContentsNewsProfileReq = Marshal.SizeOf(new LorvaDex_TPContentsNews.tagInfoFeedTPContentsNewsProfileReq());
+            int iSizeOftagInfoFeedTPContentsNewsProfileReq = Marshal.SizeOf(new TickerPlant_TPContentsNews.tagInfoFeedTPContentsNewsProfileReq());
             byte[] btBufferInArray;
 
             for (int i = 0; i < iNoOfRecords; i++)
@@ -422,7 +422,7 @@ namespace BriroDor
         /// Packs a news request for this feed. Each record's segment id and instrument type are
         /// swapped to network order, and it always returns 0.
         /// </summary>
-        public short ConvertHostMsgToNetworkMsg(LorvaDex_DowJonesNews.tagInfoFeedDJNewsCntrlBCastReqMsg f_stInfoFeedDJNewsCntrlBCastReqMsg, ref byte[] f_btMessage)
+        public short ConvertHostMsgToNetworkMsg(TickerPlant_DowJonesNews.tagInfoFeedDJNewsCntrlBCastReqMsg f_stInfoFeedDJNewsCntrlBCastReqMsg, ref byte[] f_btMessage)
         {
             byte[] btZeroInByte = new byte[(int)CIFConstant.BINARYINTEGER];
             byte[] btTwoInByte = new byte[(int)CIFConstant.BINARYSHORT];
@@ -457,7 +457,7 @@ namespace BriroDor
 
             Marshal.FreeCoTaskMem(ptrToArrangedMessage);
 
-            int iSizeOftagInfoFeedDJNewsProfileReq = Marshal.SizeOf(new LorvaDex_DowJonesNews.tagInfoFeedDJNewsProfileReq());
+            int iSizeOftagInfoFeedDJNewsProfileReq = Marshal.SizeOf(new TickerPlant_DowJonesNews.tagInfoFeedDJNewsProfileReq());
             byte[] btBufferInArray;
 
             for (int i = 0; i < iNoOfRecords; i++)

@@ -2,11 +2,11 @@ using System;
 using System.Net;
 using System.Text;
 using System.Runtime.InteropServices;
-using LorvaDex_Common;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_QueryModule;
+using TickerPlant_Common;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_QueryModule;
 
 namespace BriroDor
 {

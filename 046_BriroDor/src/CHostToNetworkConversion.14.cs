@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Runtime.InteropServices;
 using System.Net;
-using LorvaDex_QueryModule;
+using TickerPlant_QueryModule;
 namespace BriroDor
 {
     public partial class CHostToNetworkConversion

@@ -2,7 +2,7 @@ using System;
 using System.Text;
 using System.Runtime.InteropServices;
 using System.Net;
-using LorvaDex_QueryModule;
+using TickerPlant_QueryModule;
 
 namespace BriroDor
 {

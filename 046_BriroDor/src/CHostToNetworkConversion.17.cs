@@ -15,7 +15,7 @@ namespace BriroDor
         /// byte-swapped. Packing the same message twice would swap them back. Any exception is
         /// swallowed and the method always returns 0, so callers cannot detect a failed pack.
         /// </summary>
-        public short ConvertHostMsgToNetworkMsg(LorvaDex_QueryModule.tagInfoFeedParabolicSARCntrlBCastReqMsg f_stInfoFeedParabolicSARCntrlBCastReqMsg, ref byte[] f_btMessage)
+        public short ConvertHostMsgToNetworkMsg(TickerPlant_QueryModule.tagInfoFeedParabolicSARCntrlBCastReqMsg f_stInfoFeedParabolicSARCntrlBCastReqMsg, ref byte[] f_btMessage)
         {
             try
             {
@@ -92,7 +92,7 @@ namespace BriroDor
 
                 Marshal.FreeCoTaskMem(ptrIN);
 
-                int ExactLength = Marshal.SizeOf(new LorvaDex_QueryModule.tagInfoFeedParabolicSARProfileReq());
+                int ExactLength = Marshal.SizeOf(new TickerPlant_QueryModule.tagInfoFeedParabolicSARProfileReq());
 
                 ptrIN = Marshal.AllocCoTaskMem(ExactLength);
 
@@ -126,7 +126,7 @@ namespace BriroDor
         /// filler, 2-byte tag, 4-byte count, first profile record. The caller's shared profile
         /// array is swapped in place. Exceptions are swallowed and 0 is always returned.
         /// </summary>
-        public short ConvertHostMsgToNetworkMsg(LorvaDex_QueryModule.tagInfoFeedAROONCntrlBCastReqMsg f_stInfoFeedAROONCntrlBCastReqMsg, ref byte[] f_btMessage)
+        public short ConvertHostMsgToNetworkMsg(TickerPlant_QueryModule.tagInfoFeedAROONCntrlBCastReqMsg f_stInfoFeedAROONCntrlBCastReqMsg, ref byte[] f_btMessage)
         {
             try
             {
@@ -194,7 +194,7 @@ namespace BriroDor
 
                 Marshal.FreeCoTaskMem(ptrIN);
 
-                int ExactLength = Marshal.SizeOf(new LorvaDex_QueryModule.tagInfoFeedQMAROONProfileReq());
+                int ExactLength = Marshal.SizeOf(new TickerPlant_QueryModule.tagInfoFeedQMAROONProfileReq());
 
 
                 ptrIN = Marshal.AllocCoTaskMem(ExactLength);
@@ -221,7 +221,7 @@ namespace BriroDor
         /// Packs an RSI request in the same layout as the other overloads. The caller's shared
         /// profile array is swapped in place. Exceptions are swallowed and 0 is always returned.
         /// </summary>
-        public short ConvertHostMsgToNetworkMsg(LorvaDex_QueryModule.tagInfoFeedRSICntrlBCastReqMsg f_stInfoFeedRSICntrlBCastReqMsg, ref byte[] f_btMessage)
+        public short ConvertHostMsgToNetworkMsg(TickerPlant_QueryModule.tagInfoFeedRSICntrlBCastReqMsg f_stInfoFeedRSICntrlBCastReqMsg, ref byte[] f_btMessage)
         {
             try
             {
@@ -291,7 +291,7 @@ namespace BriroDor
 
                 Marshal.FreeCoTaskMem(ptrIN);
 
-                int ExactLength = Marshal.SizeOf(new LorvaDex_QueryModule.tagInfoFeedRSIProfileReq());
+                int ExactLength = Marshal.SizeOf(new TickerPlant_QueryModule.tagInfoFeedRSIProfileReq());
 
 
                 ptrIN = Marshal.AllocCoTaskMem(ExactLength);

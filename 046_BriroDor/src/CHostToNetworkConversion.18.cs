@@ -14,7 +14,7 @@ namespace BriroDor
         /// runs.
         /// </summary>
         public short ConvertHostMsgToNetworkMsg(
-            LorvaDex_QueryModule.tagInfoFeedCMOCntrlBCastReqMsg f_stInfoFeedCMOCntrlBCastReqMsg,
+            TickerPlant_QueryModule.tagInfoFeedCMOCntrlBCastReqMsg f_stInfoFeedCMOCntrlBCastReqMsg,
             ref byte[] f_btMessage)
         {
             try
@@ -113,7 +113,7 @@ namespace BriroDor
         /// the first ATR profile record at offset H+22.
         /// </summary>
         public short ConvertHostMsgToNetworkMsg(
-           LorvaDex_QueryModule.tagInfoFeedATRCntrlBCastReqMsg f_stInfoFeedATRCntrlBCastReqMsg,
+           TickerPlant_QueryModule.tagInfoFeedATRCntrlBCastReqMsg f_stInfoFeedATRCntrlBCastReqMsg,
            ref byte[] f_btMessage)
         {
             try
@@ -171,7 +171,7 @@ namespace BriroDor
 
                 // The size is taken from a default instance rather than element 0. This matches
                 // element 0 only if the struct has a fixed marshaled size.
-                int l_iSizeOfCMOProfileReq = Marshal.SizeOf(new LorvaDex_QueryModule.tagInfoFeedATRProfileReq());
+                int l_iSizeOfCMOProfileReq = Marshal.SizeOf(new TickerPlant_QueryModule.tagInfoFeedATRProfileReq());
                 ptr = Marshal.AllocCoTaskMem(l_iSizeOfCMOProfileReq);
                 // Only ATRProfileReq[0] is marshaled and placed after the count.
                 byte[] l_btbuf = new byte[Marshal.SizeOf(f_stInfoFeedATRCntrlBCastReqMsg.ATRProfileReq[0])];
@@ -198,7 +198,7 @@ namespace BriroDor
         /// the 4-byte count and one CMF profile record.
         /// </summary>
         public short ConvertHostMsgToNetworkMsg(
-            LorvaDex_QueryModule.tagInfoFeedCMFCntrlBCastReqMsg f_stInfoFeedCMFCntrlBCastReqMsg,
+            TickerPlant_QueryModule.tagInfoFeedCMFCntrlBCastReqMsg f_stInfoFeedCMFCntrlBCastReqMsg,
             ref byte[] f_btMessage)
         {
             try
@@ -255,7 +255,7 @@ namespace BriroDor
 
                 // The unmanaged block is sized from a default CMF profile instance and must match
                 // the size of element 0 used below.
-                int l_iSizeOfCMOProfileReq = Marshal.SizeOf(new LorvaDex_QueryModule.tagInfoFeedCMFProfileReq());
+                int l_iSizeOfCMOProfileReq = Marshal.SizeOf(new TickerPlant_QueryModule.tagInfoFeedCMFProfileReq());
                 ptr = Marshal.AllocCoTaskMem(l_iSizeOfCMOProfileReq);
                 byte[] l_btbuf = new byte[Marshal.SizeOf(f_stInfoFeedCMFCntrlBCastReqMsg.CMFProfileReq[0])];
                 Marshal.StructureToPtr(f_stInfoFeedCMFCntrlBCastReqMsg.CMFProfileReq[0], ptr, true);

@@ -11,7 +11,7 @@ namespace BriroDor
         /// converted to network byte order, and the result is written into f_btMessage. The header
         /// is converted by the overload that takes it by ref.
         /// </summary>
-        public  short ConvertHostMsgToNetworkMsg( LorvaDex_ICEX.tagInfoFeedICEXCntrlBCastReqMsg 
+        public  short ConvertHostMsgToNetworkMsg( TickerPlant_ICEX.tagInfoFeedICEXCntrlBCastReqMsg 
                         f_stInfoFeedICEXCntrlBCastReqMsg,  ref byte[] f_btMessage)
         {
             byte[] OneByteArray  = new byte[4];
@@ -63,7 +63,7 @@ namespace BriroDor
                       
             // free the native memory
             Marshal.FreeCoTaskMem(paramInfoBuffer);
-            int messageSize = Marshal.SizeOf(new LorvaDex_ICEX.tagInfoFeedICEXProfileReq());
+            int messageSize = Marshal.SizeOf(new TickerPlant_ICEX.tagInfoFeedICEXProfileReq());
             for (int index = 0; index < length; ++index)
             {
                 paramInfoBuffer = Marshal.AllocCoTaskMem(messageSize);
@@ -83,7 +83,7 @@ namespace BriroDor
             // Always returns 0. Failures surface only as exceptions.
             return 0;
         }
-        public short ConvertHostMsgToNetworkMsg(LorvaDex_NSE.tagInfoFeedNSEEQCntrlBCastReqMsg f_stInfoFeedNSEEQCntrlBCastReqMsg,
+        public short ConvertHostMsgToNetworkMsg(TickerPlant_NSE.tagInfoFeedNSEEQCntrlBCastReqMsg f_stInfoFeedNSEEQCntrlBCastReqMsg,
                                                                                  ref byte[] f_btMessage )
         {
             byte[] OneByteArray = new byte[4];
@@ -121,7 +121,7 @@ namespace BriroDor
 
             // free the native memory
             Marshal.FreeCoTaskMem(paramInfoBuffer);
-            int messageSize = Marshal.SizeOf(new LorvaDex_NSE.tagInfoFeedNSEEQProfileReq());
+            int messageSize = Marshal.SizeOf(new TickerPlant_NSE.tagInfoFeedNSEEQProfileReq());
             for (int index = 0; index < length; ++index)
             {
                 paramInfoBuffer = Marshal.AllocCoTaskMem(messageSize);
@@ -138,7 +138,7 @@ namespace BriroDor
 
             return 0;
         }
-        public short ConvertHostMsgToNetworkMsg(LorvaDex_MCX_SE.tagInfoFeedMCXSEEQCntrlBCastReqMsg f_stInfoFeedMCXSEEQCntrlBCastReqMsg,
+        public short ConvertHostMsgToNetworkMsg(TickerPlant_MCX_SE.tagInfoFeedMCXSEEQCntrlBCastReqMsg f_stInfoFeedMCXSEEQCntrlBCastReqMsg,
                                                                                  ref byte[] f_btMessage )
         {
             byte[] OneByteArray = new byte[4];
@@ -180,7 +180,7 @@ namespace BriroDor
 
             // free the native memory
             Marshal.FreeCoTaskMem(paramInfoBuffer);
-            int messageSize = Marshal.SizeOf(new LorvaDex_MCX_SE.tagInfoFeedMCXSEEQProfileReq());
+            int messageSize = Marshal.SizeOf(new TickerPlant_MCX_SE.tagInfoFeedMCXSEEQProfileReq());
             for (int index = 0; index < length; ++index)
             {
                 paramInfoBuffer = Marshal.AllocCoTaskMem(messageSize);
@@ -197,7 +197,7 @@ namespace BriroDor
             return 0;
         }
 
-        public short ConvertHostMsgToNetworkMsg(LorvaDex_MCX_SE.tagInfoFeedMCXSEDEBTCntrlBCastReqMsg f_stInfoFeedMCXSEDEBTCntrlBCastReqMsg,
+        public short ConvertHostMsgToNetworkMsg(TickerPlant_MCX_SE.tagInfoFeedMCXSEDEBTCntrlBCastReqMsg f_stInfoFeedMCXSEDEBTCntrlBCastReqMsg,
                                                                                  ref byte[] f_btMessage)
         {
             byte[] OneByteArray = new byte[4];
@@ -237,7 +237,7 @@ namespace BriroDor
 
             // free the native memory
             Marshal.FreeCoTaskMem(paramInfoBuffer);
-            int messageSize = Marshal.SizeOf(new LorvaDex_MCX_SE.tagInfoFeedMCXSEDEBTProfileReq());
+            int messageSize = Marshal.SizeOf(new TickerPlant_MCX_SE.tagInfoFeedMCXSEDEBTProfileReq());
             for (int index = 0; index < length; ++index)
             {
                 paramInfoBuffer = Marshal.AllocCoTaskMem(messageSize);
@@ -256,7 +256,7 @@ namespace BriroDor
 
 
 
-        public short ConvertHostMsgToNetworkMsg(LorvaDex_NSE.tagInfoFeedNSEFAOCntrlBCastReqMsg f_stInfoFeedNSEFAOCntrlBCastReqMsg,
+        public short ConvertHostMsgToNetworkMsg(TickerPlant_NSE.tagInfoFeedNSEFAOCntrlBCastReqMsg f_stInfoFeedNSEFAOCntrlBCastReqMsg,
                                                                                  ref byte[] f_btMessage)
         {
             byte[] OneByteArray = new byte[4];
@@ -297,7 +297,7 @@ namespace BriroDor
 
             // free the native memory
             Marshal.FreeCoTaskMem(paramInfoBuffer);
-            int messageSize = Marshal.SizeOf(new LorvaDex_NSE.tagInfoFeedNSEFAOProfileReq());
+            int messageSize = Marshal.SizeOf(new TickerPlant_NSE.tagInfoFeedNSEFAOProfileReq());
             for (int index = 0; index < length; ++index)
             {
                 paramInfoBuffer = Marshal.AllocCoTaskMem(messageSize);
@@ -317,7 +317,7 @@ namespace BriroDor
         /// Spread requests carry two legs per record, and both legs' code, expiry and strike fields
         /// are converted.
         /// </summary>
-        public short ConvertHostMsgToNetworkMsg(LorvaDex_NSE.tagInfoFeedNSEFAOSpreadCntrlBCastReqMsg f_stInfoFeedNSEFAOCntrlBCastReqMsg,
+        public short ConvertHostMsgToNetworkMsg(TickerPlant_NSE.tagInfoFeedNSEFAOSpreadCntrlBCastReqMsg f_stInfoFeedNSEFAOCntrlBCastReqMsg,
                                                                                  ref byte[] f_btMessage)
         {
             byte[] OneByteArray = new byte[4];
@@ -366,7 +366,7 @@ namespace BriroDor
             // free the native memory
             Marshal.FreeCoTaskMem(paramInfoBuffer);
             // The record size comes from the spread record type, not the single-leg one.
-            int messageSize = Marshal.SizeOf(new LorvaDex_NSE.tagInfoFeedNSEFAOSpreadProfileReq());
+            int messageSize = Marshal.SizeOf(new TickerPlant_NSE.tagInfoFeedNSEFAOSpreadProfileReq());
             for (int index = 0; index < length; ++index)
             {
                 paramInfoBuffer = Marshal.AllocCoTaskMem(messageSize);

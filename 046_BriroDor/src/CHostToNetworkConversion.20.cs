@@ -1,8 +1,8 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Net;
-using LorvaDex_LIFFE;
-using LorvaDex_QueryModule;
+using TickerPlant_LIFFE;
+using TickerPlant_QueryModule;
 
 namespace BriroDor
 {

@@ -1,10 +1,10 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Net;
-using LorvaDex_SMX;
-using LorvaDex_Insurance;
-using LorvaDex_QueryModule;
-using LorvaDex_DGCX;
+using TickerPlant_SMX;
+using TickerPlant_Insurance;
+using TickerPlant_QueryModule;
+using TickerPlant_DGCX;
 namespace BriroDor
 {
     public partial class CHostToNetworkConversion

@@ -17,7 +17,7 @@ using TickerPlant_CBOT;
 using TickerPlant_CSE;
 using TickerPlant_GlobalIndices;
 
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 using TorveZo;
 
 using TickerPlant_CME;

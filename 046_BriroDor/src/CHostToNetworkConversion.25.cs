@@ -14,7 +14,7 @@ namespace BriroDor
         /// throws. The record array must have at least NoOfRecords entries. The return value is
         /// always 0.
         /// </summary>
-        public short ConvertHostMsgToNetworkMsg(LorvaDex_BFX.tagInfoFeedBFXFAOIndicesCntrlBCastReqMsg f_stInfoFeedBFXFAOIndicesCntrlBCastReqMsg, ref byte[] f_btMessage)
+        public short ConvertHostMsgToNetworkMsg(TickerPlant_BFX.tagInfoFeedBFXFAOIndicesCntrlBCastReqMsg f_stInfoFeedBFXFAOIndicesCntrlBCastReqMsg, ref byte[] f_btMessage)
         {
 
             byte[] lbtNoOfRecords;
@@ -78,7 +78,7 @@ namespace BriroDor
             // Every record is the same marshalled size, so each one starts at header + 6 + index *
             // record size. For example, with a 10-byte header and 12-byte records, record 2 starts
             // at 10 + 6 + 24 = 40.
-            int liProfileRecord = Marshal.SizeOf(new LorvaDex_BFX.tagInfoFeedBFXFAOIndicesProfileReq());
+            int liProfileRecord = Marshal.SizeOf(new TickerPlant_BFX.tagInfoFeedBFXFAOIndicesProfileReq());
             for (int liIndex = 0; liIndex < liNumberOfRecords; liIndex++)
             {
                 // Each record gets its own unmanaged block, which is freed before the next
@@ -107,7 +107,7 @@ namespace BriroDor
         /// Same layout and rules as the other overloads: header, 2-byte tag, 4-byte count, then
         /// fixed-size records. f_btMessage must hold MsgLength bytes. The return value is always 0.
         /// </summary>
-        public short ConvertHostMsgToNetworkMsg(LorvaDex_GBOT.tagInfoFeedGBOTFAOIndicesCntrlBCastReqMsg f_stInfoFeedGBOTFAOIndicesCntrlBCastReqMsg, ref byte[] f_btMessage)
+        public short ConvertHostMsgToNetworkMsg(TickerPlant_GBOT.tagInfoFeedGBOTFAOIndicesCntrlBCastReqMsg f_stInfoFeedGBOTFAOIndicesCntrlBCastReqMsg, ref byte[] f_btMessage)
         {
 
             byte[] lbtNoOfRecords;
@@ -158,7 +158,7 @@ namespace BriroDor
             byte[] lbtInfoFeedGBOTFAOIndicesCntrlBCastReqProfileReq;
 
             // All records share this size, so record i sits at header + 6 + i * size.
-            int liProfileRecord = Marshal.SizeOf(new LorvaDex_GBOT.tagInfoFeedGBOTFAOIndicesProfileReq());
+            int liProfileRecord = Marshal.SizeOf(new TickerPlant_GBOT.tagInfoFeedGBOTFAOIndicesProfileReq());
             for (int liIndex = 0; liIndex < liNumberOfRecords; liIndex++)
             {
                 pOrg = Marshal.AllocCoTaskMem(liProfileRecord);
@@ -183,7 +183,7 @@ namespace BriroDor
         /// that loop must use liNumberOfRecords and never NoOfRecords. The return value is always
         /// 0.
         /// </summary>
-        public short ConvertHostMsgToNetworkMsg(LorvaDex_BSE.tagInfoFeedBSEAnnouncementCntrlBCastReqMsg f_stInfoFeedBSEAnnouncementCntrlBCastReqMsg, ref byte[] f_btMessage)
+        public short ConvertHostMsgToNetworkMsg(TickerPlant_BSE.tagInfoFeedBSEAnnouncementCntrlBCastReqMsg f_stInfoFeedBSEAnnouncementCntrlBCastReqMsg, ref byte[] f_btMessage)
         {
 
             byte[] lbtNoOfRecords;
@@ -233,7 +233,7 @@ namespace BriroDor
             byte[] lbtInfoFeedBSEAnnouncementCntrlBCastReqProfileReq;
 
             // Record i is placed at header + 6 + i * this size.
-            int liProfileRecord = Marshal.SizeOf(new LorvaDex_BSE.tagInfoFeedBSEAnnouncementProfileReq());
+            int liProfileRecord = Marshal.SizeOf(new TickerPlant_BSE.tagInfoFeedBSEAnnouncementProfileReq());
             for (int liIndex = 0; liIndex < liNumberOfRecords; liIndex++)
             {
                 pOrg = Marshal.AllocCoTaskMem(liProfileRecord);
@@ -258,7 +258,7 @@ namespace BriroDor
         /// Same layout as the other overloads. Four fields of every record are swapped before
         /// copying. The return value is always 0.
         /// </summary>
-        public short ConvertHostMsgToNetworkMsg(LorvaDex_USE.tagInfoFeedBCXFAOCntrlBCastReqMsg f_stInfoFeedBCXFAOCntrlBCastReqMsg, ref byte[] f_btMessage)
+        public short ConvertHostMsgToNetworkMsg(TickerPlant_USE.tagInfoFeedBCXFAOCntrlBCastReqMsg f_stInfoFeedBCXFAOCntrlBCastReqMsg, ref byte[] f_btMessage)
         {
 
             byte[] lbtNoOfRecords;
@@ -310,7 +310,7 @@ namespace BriroDor
             byte[] lbtInfoFeedBCXFAOCntrlBCastReqProfileReq;
 
             // Fixed record size, giving offsets of header + 6 + i * size.
-            int liProfileRecord = Marshal.SizeOf(new LorvaDex_USE.tagInfoFeedBCXFAOProfileReq());
+            int liProfileRecord = Marshal.SizeOf(new TickerPlant_USE.tagInfoFeedBCXFAOProfileReq());
             for (int liIndex = 0; liIndex < liNumberOfRecords; liIndex++)
             {
                 pOrg = Marshal.AllocCoTaskMem(liProfileRecord);
@@ -335,7 +335,7 @@ namespace BriroDor
         /// Same layout as the other overloads. Five fields of every record are swapped before
         /// copying. The return value is always 0.
         /// </summary>
-        public short ConvertHostMsgToNetworkMsg(LorvaDex_BSEINX.tagInfoFeedBSEINXCntrlBCastReqMsg f_stInfoFeedBSEINXCntrlBCastReqMsg, ref byte[] f_btMessage)
+        public short ConvertHostMsgToNetworkMsg(TickerPlant_BSEINX.tagInfoFeedBSEINXCntrlBCastReqMsg f_stInfoFeedBSEINXCntrlBCastReqMsg, ref byte[] f_btMessage)
         {
 
             byte[] lbtNoOfRecords;
@@ -387,7 +387,7 @@ namespace BriroDor
             byte[] lbtInfoFeedBSEINXCntrlBCastReqProfileReq;
 
             // Fixed record size, giving offsets of header + 6 + i * size.
-            int liProfileRecord = Marshal.SizeOf(new LorvaDex_BSEINX.tagInfoFeedBSEINXProfileReq());
+            int liProfileRecord = Marshal.SizeOf(new TickerPlant_BSEINX.tagInfoFeedBSEINXProfileReq());
             for (int liIndex = 0; liIndex < liNumberOfRecords; liIndex++)
             {
                 pOrg = Marshal.AllocCoTaskMem(liProfileRecord);
@@ -411,7 +411,7 @@ namespace BriroDor
         /// Same layout as the other overloads. Only FTCode is swapped in each record. The return
         /// value is always 0.
         /// </summary>
-        public short ConvertHostMsgToNetworkMsg(LorvaDex_DCE.tagInfoFeedDCEFAOCntrlBCastReqMsg f_stInfoFeedDCEFAOCntrlBCastReqMsg, ref byte[] f_btMessage)
+        public short ConvertHostMsgToNetworkMsg(TickerPlant_DCE.tagInfoFeedDCEFAOCntrlBCastReqMsg f_stInfoFeedDCEFAOCntrlBCastReqMsg, ref byte[] f_btMessage)
         {
 
             byte[] lbtNoOfRecords;
@@ -460,7 +460,7 @@ namespace BriroDor
             byte[] lbtInfoFeedDCEFAOCntrlBCastReqProfileReq;
 
             // Fixed record size, giving offsets of header + 6 + i * size.
-            int liProfileRecord = Marshal.SizeOf(new LorvaDex_DCE.tagInfoFeedDCEFAOProfileReq());
+            int liProfileRecord = Marshal.SizeOf(new TickerPlant_DCE.tagInfoFeedDCEFAOProfileReq());
             for (int liIndex = 0; liIndex < liNumberOfRecords; liIndex++)
             {
                 pOrg = Marshal.AllocCoTaskMem(liProfileRecord);

@@ -1,9 +1,9 @@
 using System;
 using System.Net;
 using System.Runtime.InteropServices;
-using LorvaDex_ACE;
-using LorvaDex_CSE;
-using LorvaDex_NSEL;
+using TickerPlant_ACE;
+using TickerPlant_CSE;
+using TickerPlant_NSEL;
 
 namespace BriroDor
 {

@@ -1,9 +1,9 @@
 using System;
 using System.Text;
-using LorvaDex_NSE;
-using LorvaDex_NCX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
+using TickerPlant_NSE;
+using TickerPlant_NCX;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
 using System.Runtime.InteropServices;
 using System.Net;
 

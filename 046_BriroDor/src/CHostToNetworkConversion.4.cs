@@ -3,11 +3,11 @@ using System.Text;
 using System.Runtime.InteropServices;
 using System.Net;
 using System.Xml.Serialization;
-using LorvaDex_Common;
-using LorvaDex_Common.MessageHandler;
-using LorvaDex_NCX;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
+using TickerPlant_Common;
+using TickerPlant_Common.MessageHandler;
+using TickerPlant_NCX;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
 
 namespace BriroDor
 {

@@ -2,11 +2,11 @@ using System;
 using System.Text;
 using System.Net;
 using System.Runtime.InteropServices;
-using LorvaDex_NCDEX;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_NSE;
-using LorvaDex_MCX_SE;
+using TickerPlant_NCDEX;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_NSE;
+using TickerPlant_MCX_SE;
 
 namespace BriroDor
 {

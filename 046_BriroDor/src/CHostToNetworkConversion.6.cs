@@ -2,9 +2,9 @@ using System;
 using System.Runtime.InteropServices;
 using System.Net;
 
-using LorvaDex_INTL_FOREX ;
-using LorvaDex_LME ;
-using LorvaDex_TPContributors;
+using TickerPlant_INTL_FOREX ;
+using TickerPlant_LME ;
+using TickerPlant_TPContributors;
 
 namespace BriroDor
 {
@@ -21,7 +21,7 @@ namespace BriroDor
         /// this method before packing. With zero records only the header, tag and count are
         /// written.
         /// </summary>
-        public short ConvertHostMsgToNetworkMsg(LorvaDex_INTL_FOREX.
+        public short ConvertHostMsgToNetworkMsg(TickerPlant_INTL_FOREX.
             tagInfoFeedIntlFOREXFwdCntrlBCastReqMsg f_stInfoFeedIntlFOREXFwdCntrlBCastReqMsg, ref byte[] f_btMessage)
         {
             byte[] btNoOfRecords = new byte[4];
@@ -83,7 +83,7 @@ namespace BriroDor
             Marshal.FreeCoTaskMem(ptrHeader);
 
             int nSizeOfFeedProfileReq =
-                Marshal.SizeOf(new LorvaDex_INTL_FOREX.tagInfoFeedIntlFOREXFwdProfileReq());
+                Marshal.SizeOf(new TickerPlant_INTL_FOREX.tagInfoFeedIntlFOREXFwdProfileReq());
             // The loop is bounded by the saved host-order count, not the swapped field.
             for (int nLoop = 0; nLoop < nNoOfRecords; nLoop++)
             {
@@ -124,7 +124,7 @@ namespace BriroDor
         /// The spot-rate version follows the same layout and order of steps as the forward version:
         /// header, tag, count, records.
         /// </summary>
-        public short ConvertHostMsgToNetworkMsg(LorvaDex_INTL_FOREX.
+        public short ConvertHostMsgToNetworkMsg(TickerPlant_INTL_FOREX.
             tagInfoFeedIntlFOREXSpotCntrlBCastReqMsg f_stInfoFeedIntlFOREXSpotCntrlBCastReqMsg, ref byte[] f_btMessage)
         {
             byte[] btNoOfRecords = new byte[4];
@@ -172,7 +172,7 @@ namespace BriroDor
             Marshal.FreeCoTaskMem(ptrHeader);
 
             int nSizeOfFeedProfileReq =
-                Marshal.SizeOf(new LorvaDex_INTL_FOREX.tagInfoFeedIntlFOREXSpotProfileReq());
+                Marshal.SizeOf(new TickerPlant_INTL_FOREX.tagInfoFeedIntlFOREXSpotProfileReq());
             for (int nLoop = 0; nLoop < nNoOfRecords; nLoop++)
             {
                 ptrHeader = Marshal.AllocCoTaskMem(nSizeOfFeedProfileReq);
@@ -208,7 +208,7 @@ namespace BriroDor
         /// Packs a metal control broadcast request with the same header, tag, count and records
         /// layout in network byte order.
         /// </summary>
-        public short ConvertHostMsgToNetworkMsg(LorvaDex_LME.
+        public short ConvertHostMsgToNetworkMsg(TickerPlant_LME.
             tagInfoFeedLMEMetalCntrlBCastReqMsg f_stInfoFeedLMEMetalCntrlBCastReqMsg, ref byte[] f_btMessage)
         {
             byte[] btNoOfRecords = new byte[4];
@@ -253,7 +253,7 @@ namespace BriroDor
             Marshal.FreeCoTaskMem(ptrHeader);
 
             int nSizeOfFeedProfileReq =
-                Marshal.SizeOf(new LorvaDex_LME.tagInfoFeedLMEMetalProfileReq());
+                Marshal.SizeOf(new TickerPlant_LME.tagInfoFeedLMEMetalProfileReq());
             for (int nLoop = 0; nLoop < nNoOfRecords; nLoop++)
             {
                 ptrHeader = Marshal.AllocCoTaskMem(nSizeOfFeedProfileReq);
@@ -284,7 +284,7 @@ namespace BriroDor
         /// Packs a plastics control broadcast request with the same layout and step order as the
         /// metal version.
         /// </summary>
-        public short ConvertHostMsgToNetworkMsg(LorvaDex_LME.
+        public short ConvertHostMsgToNetworkMsg(TickerPlant_LME.
             tagInfoFeedLMEPlasticCntrlBCastReqMsg f_stInfoFeedLMEPlasticCntrlBCastReqMsg, ref byte[] f_btMessage)
         {
             byte[] btNoOfRecords = new byte[4];
@@ -329,7 +329,7 @@ namespace BriroDor
             Marshal.FreeCoTaskMem(ptrHeader);
 
             int nSizeOfFeedProfileReq =
-                Marshal.SizeOf(new LorvaDex_LME.tagInfoFeedLMEMetalProfileReq());
+                Marshal.SizeOf(new TickerPlant_LME.tagInfoFeedLMEMetalProfileReq());
             for (int nLoop = 0; nLoop < nNoOfRecords; nLoop++)
             {
                 ptrHeader = Marshal.AllocCoTaskMem(nSizeOfFeedProfileReq);
@@ -360,7 +360,7 @@ namespace BriroDor
         /// Packs a steel control broadcast request with the same header, tag, count and records
         /// layout.
         /// </summary>
-        public short ConvertHostMsgToNetworkMsg(LorvaDex_LME.
+        public short ConvertHostMsgToNetworkMsg(TickerPlant_LME.
             tagInfoFeedLMESteelCntrlBCastReqMsg f_stInfoFeedLMESteelCntrlBCastReqMsg, ref byte[] f_btMessage)
         {
             byte[] btNoOfRecords = new byte[4];
@@ -405,7 +405,7 @@ namespace BriroDor
             Marshal.FreeCoTaskMem(ptrHeader);
 
             int nSizeOfFeedProfileReq =
-                Marshal.SizeOf(new LorvaDex_LME.tagInfoFeedLMESteelProfileReq());
+                Marshal.SizeOf(new TickerPlant_LME.tagInfoFeedLMESteelProfileReq());
             for (int nLoop = 0; nLoop < nNoOfRecords; nLoop++)
             {
                 ptrHeader = Marshal.AllocCoTaskMem(nSizeOfFeedProfileReq);
@@ -441,7 +441,7 @@ namespace BriroDor
         /// named NumberOfRecords, but the layout is the same: header, 2-byte tag, 4-byte count,
         /// records.
         /// </summary>
-        public short ConvertHostMsgToNetworkMsg(LorvaDex_TPContributors.
+        public short ConvertHostMsgToNetworkMsg(TickerPlant_TPContributors.
             tagInfoFeedTPContributorsFOREXFwdCntrlBCastReqMsg f_stInfoFeedTPContributorsFOREXFwdCntrlBCastReqMsg, ref byte[] f_btMessage)
         {
             byte[] btNumberOfRecords = new byte[4];
@@ -493,7 +493,7 @@ namespace BriroDor
             Marshal.FreeCoTaskMem(ptrHeader);
 
             int nSizeOfFeedProfileReq =
-                Marshal.SizeOf(new LorvaDex_TPContributors.tagInfoFeedTPContributorsFOREXFwdProfileReq());
+                Marshal.SizeOf(new TickerPlant_TPContributors.tagInfoFeedTPContributorsFOREXFwdProfileReq());
             // The loop uses the saved host-order count.
             for (int nLoop = 0; nLoop < nNumberOfRecords; nLoop++)
             {

@@ -11,7 +11,7 @@ namespace BriroDor
         /// every path that completes. The other overloads in this file follow the same layout and
         /// steps.
         /// </summary>
-        public short ConvertHostMsgToNetworkMsg(LorvaDex_TPContributors.tagInfoFeedTPContributorsFOREXSpotCntrlBCastReqMsg f_stInfoFeedTPContributorsFOREXSpotCntrlBCastReqMsg, ref byte []f_btMessage)
+        public short ConvertHostMsgToNetworkMsg(TickerPlant_TPContributors.tagInfoFeedTPContributorsFOREXSpotCntrlBCastReqMsg f_stInfoFeedTPContributorsFOREXSpotCntrlBCastReqMsg, ref byte []f_btMessage)
         {
             byte [] btTemp1 = new byte[4];
             byte [] btTemp2 = new byte[2];
@@ -67,7 +67,7 @@ namespace BriroDor
 
             // An empty record instance is created only so that SizeOf can measure the record
             // layout for the allocation below.
-            LorvaDex_TPContributors.tagInfoFeedTPContributorsFOREXSpotProfileReq stTPContributorsFOREXSpotProfileReq = new LorvaDex_TPContributors.tagInfoFeedTPContributorsFOREXSpotProfileReq();
+            TickerPlant_TPContributors.tagInfoFeedTPContributorsFOREXSpotProfileReq stTPContributorsFOREXSpotProfileReq = new TickerPlant_TPContributors.tagInfoFeedTPContributorsFOREXSpotProfileReq();
             int iIndex = System.Runtime.InteropServices.Marshal.SizeOf(stTPContributorsFOREXSpotProfileReq);
 
             // The loop is bounded by the saved host-order count, not by the field swapped above.
@@ -97,7 +97,7 @@ namespace BriroDor
         }
 
         /****  FOREX Cross Currency BroadCast Reqest Message ****/
-        public short ConvertHostMsgToNetworkMsg(LorvaDex_TPContributors.tagInfoFeedTPContributorsFOREXCrossCurrencySpotCntrlBCastReqMsg f_stInfoFeedTPContributorsFOREXCrossCurrencySpotCntrlBCastReqMsg, ref byte[] f_btMessage)
+        public short ConvertHostMsgToNetworkMsg(TickerPlant_TPContributors.tagInfoFeedTPContributorsFOREXCrossCurrencySpotCntrlBCastReqMsg f_stInfoFeedTPContributorsFOREXCrossCurrencySpotCntrlBCastReqMsg, ref byte[] f_btMessage)
         {
             byte[] btTemp1 = new byte[4];
             byte[] btTemp2 = new byte[2];
@@ -135,7 +135,7 @@ namespace BriroDor
 
             System.Runtime.InteropServices.Marshal.FreeCoTaskMem(ptr);
 
-            LorvaDex_TPContributors.tagInfoFeedTPContributorsFOREXCrossCurrencySpotProfileReq stTPContributorsFOREXCrossCurrencySpotProfileReq = new LorvaDex_TPContributors.tagInfoFeedTPContributorsFOREXCrossCurrencySpotProfileReq();
+            TickerPlant_TPContributors.tagInfoFeedTPContributorsFOREXCrossCurrencySpotProfileReq stTPContributorsFOREXCrossCurrencySpotProfileReq = new TickerPlant_TPContributors.tagInfoFeedTPContributorsFOREXCrossCurrencySpotProfileReq();
             int iIndex = System.Runtime.InteropServices.Marshal.SizeOf(stTPContributorsFOREXCrossCurrencySpotProfileReq);
 
             // The loop uses iCnt because the field above is now byte-swapped.
@@ -159,7 +159,7 @@ namespace BriroDor
 
 
         /****  FOREX MIOIS BroadCast Reqest Message ****/
-        public short ConvertHostMsgToNetworkMsg(LorvaDex_TPContributors.tagInfoFeedTPContributorsFOREXMIOISCntrlBCastReqMsg f_stInfoFeedTPContributorsFOREXMIOISCntrlBCastReqMsg, ref byte[] f_btMessage)
+        public short ConvertHostMsgToNetworkMsg(TickerPlant_TPContributors.tagInfoFeedTPContributorsFOREXMIOISCntrlBCastReqMsg f_stInfoFeedTPContributorsFOREXMIOISCntrlBCastReqMsg, ref byte[] f_btMessage)
         {
             byte[] btTemp1 = new byte[4];
             byte[] btTemp2 = new byte[2];
@@ -197,7 +197,7 @@ namespace BriroDor
 
             System.Runtime.InteropServices.Marshal.FreeCoTaskMem(ptr);
 
-            LorvaDex_TPContributors.tagInfoFeedTPContributorsFOREXMIOISProfileReq stTPContributorsFOREXMIOISProfileReq = new LorvaDex_TPContributors.tagInfoFeedTPContributorsFOREXMIOISProfileReq();
+            TickerPlant_TPContributors.tagInfoFeedTPContributorsFOREXMIOISProfileReq stTPContributorsFOREXMIOISProfileReq = new TickerPlant_TPContributors.tagInfoFeedTPContributorsFOREXMIOISProfileReq();
             int iIndex = System.Runtime.InteropServices.Marshal.SizeOf(stTPContributorsFOREXMIOISProfileReq);
 
             // The loop is bounded by iCnt, not by the swapped NoOfRecords.
@@ -220,7 +220,7 @@ namespace BriroDor
         }
 
          /****  FOREX TDR BroadCast Reqest Message ****/
-        public short ConvertHostMsgToNetworkMsg(LorvaDex_TPContributors.tagInfoFeedTPContributorsFOREXTDRCntrlBCastReqMsg f_stInfoFeedTPContributorsFOREXTDRCntrlBCastReqMsg, ref byte[] f_btMessage)
+        public short ConvertHostMsgToNetworkMsg(TickerPlant_TPContributors.tagInfoFeedTPContributorsFOREXTDRCntrlBCastReqMsg f_stInfoFeedTPContributorsFOREXTDRCntrlBCastReqMsg, ref byte[] f_btMessage)
         {
             byte[] btTemp1 = new byte[4];
             byte[] btTemp2 = new byte[2];
@@ -256,7 +256,7 @@ namespace BriroDor
 
             System.Runtime.InteropServices.Marshal.FreeCoTaskMem(ptr);
 
-            LorvaDex_TPContributors.tagInfoFeedTPContributorsFOREXTDRProfileReq stTPContributorsFOREXTDRProfileReq = new LorvaDex_TPContributors.tagInfoFeedTPContributorsFOREXTDRProfileReq();
+            TickerPlant_TPContributors.tagInfoFeedTPContributorsFOREXTDRProfileReq stTPContributorsFOREXTDRProfileReq = new TickerPlant_TPContributors.tagInfoFeedTPContributorsFOREXTDRProfileReq();
             int iIndex = System.Runtime.InteropServices.Marshal.SizeOf(stTPContributorsFOREXTDRProfileReq);
 
             // The loop uses the saved count because the field is now in network order.
@@ -278,7 +278,7 @@ namespace BriroDor
         }
 
         /****  FOREX MIFOR BroadCast Reqest Message ****/
-        public short ConvertHostMsgToNetworkMsg(LorvaDex_TPContributors.tagInfoFeedTPContributorsFOREXMIFORCntrlBCastReqMsg f_stInfoFeedTPContributorsFOREXMIFORCntrlBCastReqMsg, ref byte[] f_btMessage)
+        public short ConvertHostMsgToNetworkMsg(TickerPlant_TPContributors.tagInfoFeedTPContributorsFOREXMIFORCntrlBCastReqMsg f_stInfoFeedTPContributorsFOREXMIFORCntrlBCastReqMsg, ref byte[] f_btMessage)
         {
             byte[] btTemp1 = new byte[4];
             byte[] btTemp2 = new byte[2];
@@ -314,7 +314,7 @@ namespace BriroDor
 
             System.Runtime.InteropServices.Marshal.FreeCoTaskMem(ptr);
 
-            LorvaDex_TPContributors.tagInfoFeedTPContributorsFOREXMIFORProfileReq stTPContributorsFOREXMIFORProfileReq = new LorvaDex_TPContributors.tagInfoFeedTPContributorsFOREXMIFORProfileReq();
+            TickerPlant_TPContributors.tagInfoFeedTPContributorsFOREXMIFORProfileReq stTPContributorsFOREXMIFORProfileReq = new TickerPlant_TPContributors.tagInfoFeedTPContributorsFOREXMIFORProfileReq();
             int iIndex = System.Runtime.InteropServices.Marshal.SizeOf(stTPContributorsFOREXMIFORProfileReq);
 
             // The loop is bounded by the saved count rather than the swapped field.

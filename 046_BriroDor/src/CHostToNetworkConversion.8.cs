@@ -1,8 +1,8 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Net;
-using LorvaDex_Global;
-using LorvaDex_MoneyMarket;
+using TickerPlant_Global;
+using TickerPlant_MoneyMarket;
 
 namespace BriroDor
 {
@@ -100,7 +100,7 @@ namespace BriroDor
         /// Same layout as the event request, with futures and options profile records. The swap
         /// order and the saved count follow the same rules.
         /// </summary>
-        public Int16 ConvertHostMsgToNetworkMsg(LorvaDex_MCX_SE.tagInfoFeedMCXSEFAOCntrlBCastReqMsg f_stInfoFeedMCXSEFAOCntrlBCastReqMsg, ref byte[] f_btMessage)
+        public Int16 ConvertHostMsgToNetworkMsg(TickerPlant_MCX_SE.tagInfoFeedMCXSEFAOCntrlBCastReqMsg f_stInfoFeedMCXSEFAOCntrlBCastReqMsg, ref byte[] f_btMessage)
         {
             IntPtr l_ptrAdd;
             int l_iLoop;
@@ -146,7 +146,7 @@ namespace BriroDor
             for (l_iLoop = 0; l_iLoop < l_iNoOfRecords; l_iLoop++)
             {
 
-                l_iSize = Marshal.SizeOf(new LorvaDex_MCX_SE.tagInfoFeedMCXSEFAOProfileReq());
+                l_iSize = Marshal.SizeOf(new TickerPlant_MCX_SE.tagInfoFeedMCXSEFAOProfileReq());
                 l_ptrAdd = Marshal.AllocCoTaskMem(l_iSize);
                 byte[] l_btDataBuffer = new byte[Marshal.SizeOf(f_stInfoFeedMCXSEFAOCntrlBCastReqMsg.MCXSEFAOProfileReq[l_iLoop])];
                 Marshal.StructureToPtr(f_stInfoFeedMCXSEFAOCntrlBCastReqMsg.MCXSEFAOProfileReq[l_iLoop], (IntPtr)l_ptrAdd, true);
@@ -165,7 +165,7 @@ namespace BriroDor
          /// Same layout for interest rate profile records. The swap runs before packing, and the
          /// count is swapped last.
          /// </summary>
-         public Int16 ConvertHostMsgToNetworkMsg(LorvaDex_MCX_SE.tagInfoFeedMCXSEIRDCntrlBCastReqMsg f_stInfoFeedMCXSEIRDCntrlBCastReqMsg, ref byte[] f_btMessage)
+         public Int16 ConvertHostMsgToNetworkMsg(TickerPlant_MCX_SE.tagInfoFeedMCXSEIRDCntrlBCastReqMsg f_stInfoFeedMCXSEIRDCntrlBCastReqMsg, ref byte[] f_btMessage)
         {
             IntPtr l_ptrAdd;
             int l_iLoop;
@@ -209,7 +209,7 @@ namespace BriroDor
             for (l_iLoop = 0; l_iLoop < l_iNoOfRecords; l_iLoop++)
             {
 
-                l_iSize = Marshal.SizeOf(new LorvaDex_MCX_SE.tagInfoFeedMCXSEIRDProfileReq());
+                l_iSize = Marshal.SizeOf(new TickerPlant_MCX_SE.tagInfoFeedMCXSEIRDProfileReq());
                 l_ptrAdd = Marshal.AllocCoTaskMem(l_iSize);
                 byte[] l_btDataBuffer = new byte[Marshal.SizeOf(f_stInfoFeedMCXSEIRDCntrlBCastReqMsg.MCXSEIRDProfileReq[l_iLoop])];
                 Marshal.StructureToPtr(f_stInfoFeedMCXSEIRDCntrlBCastReqMsg.MCXSEIRDProfileReq[l_iLoop], (IntPtr)l_ptrAdd, true);
@@ -227,7 +227,7 @@ namespace BriroDor
          /// Same layout for derivatives profile records, which carry underlying, expiry date and
          /// strike price as their swapped fields.
          /// </summary>
-         public Int16 ConvertHostMsgToNetworkMsg(LorvaDex_MCX_SE.tagInfoFeedMCXSEDERVCntrlBCastReqMsg f_stInfoFeedMCXSEDERCntrlBCastReqMsg, ref byte[] f_btMessage)
+         public Int16 ConvertHostMsgToNetworkMsg(TickerPlant_MCX_SE.tagInfoFeedMCXSEDERVCntrlBCastReqMsg f_stInfoFeedMCXSEDERCntrlBCastReqMsg, ref byte[] f_btMessage)
         {
             IntPtr l_ptrAdd;
             int l_iLoop;
@@ -270,7 +270,7 @@ namespace BriroDor
             for (l_iLoop = 0; l_iLoop < l_iNoOfRecords; l_iLoop++)
             {
 
-                l_iSize = Marshal.SizeOf(new LorvaDex_MCX_SE.tagInfoFeedMCXSEFAOProfileReq());
+                l_iSize = Marshal.SizeOf(new TickerPlant_MCX_SE.tagInfoFeedMCXSEFAOProfileReq());
                 l_ptrAdd = Marshal.AllocCoTaskMem(l_iSize);
                 // The copy length comes from the derivatives record's own marshalled size.
                 byte[] l_btDataBuffer = new byte[Marshal.SizeOf(f_stInfoFeedMCXSEDERCntrlBCastReqMsg.MCXSEDERVProfileReq[l_iLoop])];

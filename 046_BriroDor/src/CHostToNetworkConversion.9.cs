@@ -2,7 +2,7 @@ using System;
 using System.Net;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
-using LorvaDex_CCIL;
+using TickerPlant_CCIL;
 namespace BriroDor
 {
     public partial class CHostToNetworkConversion

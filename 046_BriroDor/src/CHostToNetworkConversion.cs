@@ -3,11 +3,11 @@ using System.Text;
 using System.Runtime.InteropServices;
 using System.Net;
 
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_NSE;
-using LorvaDex_BSE;
-using LorvaDex_MCX;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_NSE;
+using TickerPlant_BSE;
+using TickerPlant_MCX;
 
 
 
@@ -279,7 +279,7 @@ namespace BriroDor
         /// records. Only FTCode is swapped in each record.
         /// </summary>
         public short ConvertHostMsgToNetworkMsg(
-                                    LorvaDex_PRECIOUSMETAL.tagInfoFeedPreciousMetalCntrlBCastReqMsg f_stInfoFeedPreciousMetalCntrlBCastReqMsg,
+                                    TickerPlant_PRECIOUSMETAL.tagInfoFeedPreciousMetalCntrlBCastReqMsg f_stInfoFeedPreciousMetalCntrlBCastReqMsg,
                                     ref byte[] f_btMessage
                                 )
         {

@@ -2,7 +2,7 @@ using System;
 using System.Text;
 using System.IO;
 using System.Runtime.InteropServices;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 namespace BriroDor
 {
@@ -76,7 +76,7 @@ namespace BriroDor
             }
 
             //Check the presence of dll "jZlib.dll"
-            String strDLLFilePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\JZLib.dll";
+            String strDLLFilePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\JZLib.dll";
             // Only checks that the file exists in the startup folder; the runtime loads the DLL at
             // the first native call.
             if (false == File.Exists(strDLLFilePath))

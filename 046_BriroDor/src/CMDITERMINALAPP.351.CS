@@ -449,7 +449,7 @@ namespace BriroDor
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("ExcelRTD.cs", "TPContributerLiveDataUpdate()", ex.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog("ExcelRTD.cs", "TPContributerLiveDataUpdate()", ex.Message, 3);
             }
         }
 

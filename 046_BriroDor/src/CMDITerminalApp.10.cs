@@ -6,62 +6,62 @@ using System.Configuration.Install;
 using System.IO;
 
 
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_UI;
-using LorvaDex_NSE;
-using LorvaDex_CCIL;
-using LorvaDex_NCX;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_UI;
+using TickerPlant_NSE;
+using TickerPlant_CCIL;
+using TickerPlant_NCX;
 using LorvaDex_Global_ExchangeTxn;
 using LorvaDex_UI_ScripSheet;
 using LorvaDex_UI_ExchangeTxn;
 using LorvaDex_Global_Indices;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_ICEX;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_BSEINX;
-using LorvaDex_BSE;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_LME;
-using LorvaDex_TPContributors;
-using LorvaDex_MCX_SX;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_ICEX;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_BSEINX;
+using TickerPlant_BSE;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_LME;
+using TickerPlant_TPContributors;
+using TickerPlant_MCX_SE;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
 using SelveLor;
-using LorvaDex_Insurance;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_CMOTSNews;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE; 
-using LorvaDex_SMX; 
-using LorvaDex_GBOT;
-using LorvaDex_BFX; 
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE; 
-using Lorvadex_SpreadSymbol;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using TickerPlant_Insurance;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_CMOTSNews;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE; 
+using TickerPlant_SMX; 
+using TickerPlant_GBOT;
+using TickerPlant_BFX; 
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE; 
+using Tickerplant_SpreadSymbol;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 using TorveZo;
 using TordaVia;
 using DalvaRix;
@@ -174,7 +174,7 @@ namespace BriroDor
                 // Readers of the options scrip data hold this same lock object. Holding it here
                 // keeps them from reading a half-replaced file. If ReplaceFile still fails, the
                 // copy kept in the main folder lets the next step load the whole file again.
-                lock (LorvaDex_NSE.CNSEDataInfo.m_objMRENSEOptionsScrip)
+                lock (TickerPlant_NSE.CNSEDataInfo.m_objMRENSEOptionsScrip)
                 {
                     if (-1 == CCommonFunctions.ReplaceFile(strDestFile + strFileName))
                     {
@@ -344,7 +344,7 @@ namespace BriroDor
                     // Packing is done under the same lock readers use, and it is repeated after
                     // every applied file. strFileName is reused here, so it no longer names the
                     // incremental file after this point.
-                    lock (LorvaDex_NSE.CNSEDataInfo.m_objMRENSEOptionsScrip)
+                    lock (TickerPlant_NSE.CNSEDataInfo.m_objMRENSEOptionsScrip)
                     {
                         strFileName = "NSEOptionsScripMaster";
                         CDataLayer.DataLayer.PackFile(strFileName);
@@ -404,7 +404,7 @@ namespace BriroDor
                 // The file is replaced under the index link lock, so readers of this master never
                 // see it mid-swap. If it is busy, the copy in the main folder is loaded again in
                 // the next step.
-                lock (LorvaDex_NSE.CNSEDataInfo.m_objMRENSEEQIndexFTCodeLinkMaster)
+                lock (TickerPlant_NSE.CNSEDataInfo.m_objMRENSEEQIndexFTCodeLinkMaster)
                 {
                     if (-1 == CCommonFunctions.ReplaceFile(strDestFile + strFileName)) 
                     {
@@ -474,15 +474,15 @@ namespace BriroDor
                 // Both the NCX and the NSECOM scrip locks are held during the swap, always taken
                 // NCX first and then NSECOM. Any other code that takes both must use the same
                 // order, or the two threads can deadlock.
-                lock (LorvaDex_NCX.CNCXDataInfo.m_objMRENCXFAOScrip)
+                lock (TickerPlant_NCX.CNCXDataInfo.m_objMRENCXFAOScrip)
                 {
-                     lock (LorvaDex_NSECOM.CNSECOMDataInfo.m_objMRENSECOMFAOScrip)
+                     lock (TickerPlant_NSECOM.CNSECOMDataInfo.m_objMRENSECOMFAOScrip)
                     {
-                        if (-1 == LorvaDex_Common.CCommonFunctions.ReplaceFile(strDestFile + strFileName))
+                        if (-1 == TickerPlant_Common.CCommonFunctions.ReplaceFile(strDestFile + strFileName))
                         {
                             // While the file is being copied, somebody is reading that file. File is in use and so cannot be replaced.
                             // Instead keep a copy in the main folder, so that in the next step the entire data is uploaded again properly.
-                            LorvaDex_Common.CCommonFunctions.CopyFullDownloadedFileToMain(strDestFile + strFileName, strFileName);
+                            TickerPlant_Common.CCommonFunctions.CopyFullDownloadedFileToMain(strDestFile + strFileName, strFileName);
                         }
                     }
                 }
@@ -542,13 +542,13 @@ namespace BriroDor
 
                 // Readers of BSECOM scrip data share this lock. A busy file is copied to the main
                 // folder instead of being replaced.
-                lock (LorvaDex_BSECOM.BSECOMDataInfo.m_objMREBSECOMFAOScrip)
+                lock (TickerPlant_BSECOM.BSECOMDataInfo.m_objMREBSECOMFAOScrip)
                 {
-                    if (-1 == LorvaDex_Common.CCommonFunctions.ReplaceFile(strDestFile + strFileName))
+                    if (-1 == TickerPlant_Common.CCommonFunctions.ReplaceFile(strDestFile + strFileName))
                     {
                         // While the file is being copied, somebody is reading that file. File is in use and so cannot be replaced.
                         // Instead keep a copy in the main folder, so that in the next step the entire data is uploaded again properly.
-                        LorvaDex_Common.CCommonFunctions.CopyFullDownloadedFileToMain(strDestFile + strFileName, strFileName);
+                        TickerPlant_Common.CCommonFunctions.CopyFullDownloadedFileToMain(strDestFile + strFileName, strFileName);
 
                         
                     }
@@ -605,13 +605,13 @@ namespace BriroDor
 
                 // Only the NCX lock is taken here, while the NSECOM swap above takes NCX and then
                 // NSECOM. Lock order is kept consistent either way.
-                lock (LorvaDex_NCX.CNCXDataInfo.m_objMRENCXFAOScrip)
+                lock (TickerPlant_NCX.CNCXDataInfo.m_objMRENCXFAOScrip)
                 {
-                    if (-1 == LorvaDex_Common.CCommonFunctions.ReplaceFile(strDestFile + strFileName))
+                    if (-1 == TickerPlant_Common.CCommonFunctions.ReplaceFile(strDestFile + strFileName))
                     {
                         // While the file is being copied, somebody is reading that file. File is in use and so cannot be replaced.
                         // Instead keep a copy in the main folder, so that in the next step the entire data is uploaded again properly.
-                        LorvaDex_Common.CCommonFunctions.CopyFullDownloadedFileToMain(strDestFile + strFileName, strFileName);
+                        TickerPlant_Common.CCommonFunctions.CopyFullDownloadedFileToMain(strDestFile + strFileName, strFileName);
                     }
 
                 }
@@ -678,13 +678,13 @@ namespace BriroDor
 
                 // The IRD data has its own lock, separate from the NCX scrip lock, so the two
                 // masters can be swapped independently.
-                lock (LorvaDex_NCX.CNCXDataInfo.m_objMRENCXIRDScrip)
+                lock (TickerPlant_NCX.CNCXDataInfo.m_objMRENCXIRDScrip)
                 {
-                    if (-1 == LorvaDex_Common.CCommonFunctions.ReplaceFile(strDestFile + strFileName))
+                    if (-1 == TickerPlant_Common.CCommonFunctions.ReplaceFile(strDestFile + strFileName))
                     {
                         // While the file is being copied, somebody is reading that file. File is in use and so cannot be replaced.
                         // Instead keep a copy in the main folder, so that in the next step the entire data is uploaded again properly.
-                        LorvaDex_Common.CCommonFunctions.CopyFullDownloadedFileToMain(strDestFile + strFileName, strFileName);
+                        TickerPlant_Common.CCommonFunctions.CopyFullDownloadedFileToMain(strDestFile + strFileName, strFileName);
                     }
                 }
             }
@@ -739,13 +739,13 @@ namespace BriroDor
 
                 // The file is swapped under the MCX index lock. If the file is in use, it is
                 // copied to the main folder instead.
-                lock (LorvaDex_MCX.CMCXDataInfo.m_objMREMCXIndexMaster)
+                lock (TickerPlant_MCX.CMCXDataInfo.m_objMREMCXIndexMaster)
                 {
-                    if (-1 == LorvaDex_Common.CCommonFunctions.ReplaceFile(strDestFile + strFileName))
+                    if (-1 == TickerPlant_Common.CCommonFunctions.ReplaceFile(strDestFile + strFileName))
                     {
                         // While the file is being copied, somebody is reading that file. File is in use and so cannot be replaced.
                         // Instead keep a copy in the main folder, so that in the next step the entire data is uploaded again properly.
-                        LorvaDex_Common.CCommonFunctions.CopyFullDownloadedFileToMain(strDestFile + strFileName, strFileName);
+                        TickerPlant_Common.CCommonFunctions.CopyFullDownloadedFileToMain(strDestFile + strFileName, strFileName);
                     }
                 }
             }

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Data;
 using System.Collections;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using System.Xml.Serialization;
 using System.Runtime.InteropServices;
 using System.Text;
@@ -299,7 +299,7 @@ namespace BriroDor
                     if (f_nInstrumentType == CommonConstants.INSTRUMENTTYPE_INDEX)
                     {
                         short nHasBSE500 = 0;
-                        LorvaDex_BSE.CTerminalGarnoTecMasterInfo l_objBSEMasterData = new LorvaDex_BSE.CTerminalGarnoTecMasterInfo();
+                        TickerPlant_BSE.CTerminalGarnoTecMasterInfo l_objBSEMasterData = new TickerPlant_BSE.CTerminalGarnoTecMasterInfo();
                         // The BSE master lookup sets nHasBSE500, and that flag selects between the
                         // two index codes. A failed lookup only logs and leaves -1.
                         if (-1 == m_objBSEDataInfo.GetBSEEQIndexMasterRecord(f_nFTCode, ref nHasBSE500, ref l_objBSEMasterData))
@@ -322,7 +322,7 @@ namespace BriroDor
                 case CommonConstants.SEGMENT_NSE:
                     if (f_nInstrumentType == CommonConstants.INSTRUMENTTYPE_INDEX)
                     {
-                        LorvaDex_NSE.CLorvaDexNSEEQIndexMasterInfo m_objNSEEQIndexMasterInfo = new LorvaDex_NSE.CLorvaDexNSEEQIndexMasterInfo();
+                        TickerPlant_NSE.CTickerPlantNSEEQIndexMasterInfo m_objNSEEQIndexMasterInfo = new TickerPlant_NSE.CTickerPlantNSEEQIndexMasterInfo();
                         // When the NSE index master lookup returns -1, the series lookup decides
                         // the code and fills f_strSeries through the ref parameter. A found master
                         // record always gives the N500 code and leaves the series unchanged.

@@ -5,11 +5,11 @@ using System.Threading;
 using System.Data;
 using System.Text;
 using System.IO;
-using LorvaDex_Common;
-using LorvaDex_UI;
-using LorvaDex_Global;
-using LorvaDex_NSE;
-using LorvaDex_ICEX;
+using TickerPlant_Common;
+using TickerPlant_UI;
+using TickerPlant_Global;
+using TickerPlant_NSE;
+using TickerPlant_ICEX;
 
 namespace BriroDor
 {

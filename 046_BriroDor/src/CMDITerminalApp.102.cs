@@ -8,8 +8,8 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 using FennoRel;
 using SelveLor;
 using DalvaRix;
@@ -61,7 +61,7 @@ namespace BriroDor
   /// </summary>
   public MarketWatchProperties m_stMarketWatchProperties;
   private ListView m_ListViewShowStatus;
-  private CLorvaDexTextBoxWorkSpace m_MenuItemTextBoxWrkSpaceName;
+  private CTickerPlantTextBoxWorkSpace m_MenuItemTextBoxWrkSpaceName;
   /// <summary>
   /// Determines whether DLL has changed or not
   /// </summary>
@@ -264,7 +264,7 @@ namespace BriroDor
    DialogResult objMessageBoxResult, dr;
    switch (m.Msg)
    {
-       case (int)LorvaDex_Common.CCommonConstants.WindowsMessageTypes.WM_CLOSE ://16
+       case (int)TickerPlant_Common.CCommonConstants.WindowsMessageTypes.WM_CLOSE ://16
         objMessageBoxResult = CTopMostMessageBox.Show("Are You Sure You Want To Exit?", "Ticker MVT™",
          MessageBoxButtons.YesNo, MessageBoxIcon.Question);
         // Answering No returns before base.WndProc, so WM_CLOSE is swallowed and the window stays
@@ -289,7 +289,7 @@ namespace BriroDor
           else if(
               !m_MenuItemTextBoxWrkSpaceName.Text.ToUpper().StartsWith("TPDefault".ToUpper())) // no need to save default workspace
           {
-           dr= LorvaDex_Common.CTopMostMessageBox.Show("Do You Want to Save WorkSpace?", "Ticker MVT™",
+           dr= TickerPlant_Common.CTopMostMessageBox.Show("Do You Want to Save WorkSpace?", "Ticker MVT™",
             MessageBoxButtons.YesNo, MessageBoxIcon.Question);
            if(dr == DialogResult.Yes)
            {
@@ -649,48 +649,48 @@ namespace BriroDor
        // when absent.
        if(objSettingNode.Attributes["SelBackColor"] != null)
        {
-        LorvaDex_UI.CUIFunctions.SelBackColorVS = Color.FromArgb(Convert.ToInt32(
+        TickerPlant_UI.CUIFunctions.SelBackColorVS = Color.FromArgb(Convert.ToInt32(
          objSettingNode.Attributes["SelBackColor"].Value));
        }
        else
        {
-        LorvaDex_UI.CUIFunctions.SelBackColorVS = SystemColors.Highlight;
+        TickerPlant_UI.CUIFunctions.SelBackColorVS = SystemColors.Highlight;
        }
        if(objSettingNode.Attributes["SelForeColor"] != null)
        {
-        LorvaDex_UI.CUIFunctions.SelForecolorVS = Color.FromArgb(Convert.ToInt32(
+        TickerPlant_UI.CUIFunctions.SelForecolorVS = Color.FromArgb(Convert.ToInt32(
          objSettingNode.Attributes["SelForeColor"].Value));
        }
        else
        {
-        LorvaDex_UI.CUIFunctions.SelForecolorVS = SystemColors.HighlightText;
+        TickerPlant_UI.CUIFunctions.SelForecolorVS = SystemColors.HighlightText;
        }
        if(objSettingNode.Attributes[WORKSPACE_XML_ATTRIBUTE_COLUMN_BACKCOLOR] != null)
        {
-        LorvaDex_UI.CUIFunctions.ColBackColor = Color.FromArgb(Convert.ToInt32(
+        TickerPlant_UI.CUIFunctions.ColBackColor = Color.FromArgb(Convert.ToInt32(
          objSettingNode.Attributes[WORKSPACE_XML_ATTRIBUTE_COLUMN_BACKCOLOR].Value));
        }
        else
        {
-        LorvaDex_UI.CUIFunctions.ColBackColor = LorvaDex_UI.CUIConstants.Terminal_MarketWatch_Default_Column_BackColor;
+        TickerPlant_UI.CUIFunctions.ColBackColor = TickerPlant_UI.CUIConstants.Terminal_MarketWatch_Default_Column_BackColor;
        }
        if(objSettingNode.Attributes[WORKSPACE_XML_ATTRIBUTE_COLUMN_FORECOLOR] != null)
        {
-        LorvaDex_UI.CUIFunctions.ColForeColor = Color.FromArgb(Convert.ToInt32(
+        TickerPlant_UI.CUIFunctions.ColForeColor = Color.FromArgb(Convert.ToInt32(
          objSettingNode.Attributes[WORKSPACE_XML_ATTRIBUTE_COLUMN_FORECOLOR].Value));
        }
        else
        {
-        LorvaDex_UI.CUIFunctions.ColForeColor = LorvaDex_UI.CUIConstants.Terminal_MarketWatch_Default_Column_ForeColor;
+        TickerPlant_UI.CUIFunctions.ColForeColor = TickerPlant_UI.CUIConstants.Terminal_MarketWatch_Default_Column_ForeColor;
        }
        if(objSettingNode.Attributes[WORKSPACE_XML_ATTRIBUTE_SYMBOL_FORECOLOR] != null)
        {
-        LorvaDex_UI.CUIFunctions.SymbollForeColor = Color.FromArgb(Convert.ToInt32(
+        TickerPlant_UI.CUIFunctions.SymbollForeColor = Color.FromArgb(Convert.ToInt32(
          objSettingNode.Attributes[WORKSPACE_XML_ATTRIBUTE_SYMBOL_FORECOLOR].Value));
        }
        else
        {
-        LorvaDex_UI.CUIFunctions.SymbollForeColor = LorvaDex_UI.CUIConstants.Terminal_MarketWatch_Default_ForeColor;
+        TickerPlant_UI.CUIFunctions.SymbollForeColor = TickerPlant_UI.CUIConstants.Terminal_MarketWatch_Default_ForeColor;
        }
 
        // When TransparentSelection is missing, the previous static value stays as it is.
@@ -698,11 +698,11 @@ namespace BriroDor
        {
         if(objSettingNode.Attributes["TransparentSelection"].Value == "1")
         {
-         LorvaDex_UI.CUIFunctions.TransparentSelection = true;
+         TickerPlant_UI.CUIFunctions.TransparentSelection = true;
         }
         else
         {
-         LorvaDex_UI.CUIFunctions.TransparentSelection = false;
+         TickerPlant_UI.CUIFunctions.TransparentSelection = false;
         }
        }
 
@@ -722,9 +722,9 @@ namespace BriroDor
 
        m_stMarketWatchProperties.m_ObjLblFont = new Font(strFontName, nFontSize, FontStyle);
 
-       m_stMarketWatchProperties.m_objColumnBackColor = LorvaDex_UI.CUIFunctions.ColBackColor;
-       m_stMarketWatchProperties.m_objColumnForeColor = LorvaDex_UI.CUIFunctions.ColForeColor;
-       m_stMarketWatchProperties.m_objSymbolForeColor = LorvaDex_UI.CUIFunctions.SymbollForeColor;
+       m_stMarketWatchProperties.m_objColumnBackColor = TickerPlant_UI.CUIFunctions.ColBackColor;
+       m_stMarketWatchProperties.m_objColumnForeColor = TickerPlant_UI.CUIFunctions.ColForeColor;
+       m_stMarketWatchProperties.m_objSymbolForeColor = TickerPlant_UI.CUIFunctions.SymbollForeColor;
        // Spacing and grid are not read from the file and are always reset to 1 and off.
        m_stMarketWatchProperties.m_nExtraSpace = Convert.ToInt32("1");
        m_stMarketWatchProperties.m_bGridAllowed = false;
@@ -748,10 +748,10 @@ namespace BriroDor
   {
    try
    {
-    m_stMarketWatchProperties.m_ObjBackColor = LorvaDex_UI.CUIConstants.Terminal_MarketWatch_Default_BackColor;
-    m_stMarketWatchProperties.m_ObjForeColor = LorvaDex_UI.CUIConstants.Terminal_MarketWatch_Default_ForeColor;
-    m_stMarketWatchProperties.m_ObjUpTickColor = LorvaDex_UI.CUIConstants.Terminal_MarketWatch_Default_UpTickColor;
-    m_stMarketWatchProperties.m_ObjDownTickColor = LorvaDex_UI.CUIConstants.Terminal_MarketWatch_Default_DownTickColor;
+    m_stMarketWatchProperties.m_ObjBackColor = TickerPlant_UI.CUIConstants.Terminal_MarketWatch_Default_BackColor;
+    m_stMarketWatchProperties.m_ObjForeColor = TickerPlant_UI.CUIConstants.Terminal_MarketWatch_Default_ForeColor;
+    m_stMarketWatchProperties.m_ObjUpTickColor = TickerPlant_UI.CUIConstants.Terminal_MarketWatch_Default_UpTickColor;
+    m_stMarketWatchProperties.m_ObjDownTickColor = TickerPlant_UI.CUIConstants.Terminal_MarketWatch_Default_DownTickColor;
 
     // InvariantCulture keeps 8.25 parsing the same whatever the user's decimal separator. Style 0
     // is Regular and 1 is Bold.
@@ -759,8 +759,8 @@ namespace BriroDor
      Convert.ToSingle("8.25", CultureInfo.InvariantCulture),
      (FontStyle)Convert.ToInt32("0"));
 
-    m_stMarketWatchProperties.m_ObjLblBackColor = LorvaDex_UI.CUIConstants.Terminal_MarketWatch_Default_LblBackColor;
-    m_stMarketWatchProperties.m_ObjLblForeColor = LorvaDex_UI.CUIConstants.Terminal_MarketWatch_Default_LblForeColor;
+    m_stMarketWatchProperties.m_ObjLblBackColor = TickerPlant_UI.CUIConstants.Terminal_MarketWatch_Default_LblBackColor;
+    m_stMarketWatchProperties.m_ObjLblForeColor = TickerPlant_UI.CUIConstants.Terminal_MarketWatch_Default_LblForeColor;
     m_stMarketWatchProperties.m_ObjLblFont = new Font("Tahoma",
      Convert.ToSingle("12", CultureInfo.InvariantCulture),
      (FontStyle)Convert.ToInt32("1"));
@@ -769,21 +769,21 @@ namespace BriroDor
     m_stMarketWatchProperties.m_bGridAllowed = false;
 
 
-    m_stMarketWatchProperties.m_objOddRowColor = LorvaDex_UI.CUIConstants.Terminal_MarketWatch_Default_OddRowColor;
-    m_stMarketWatchProperties.m_objEvenRowColor = LorvaDex_UI.CUIConstants.Terminal_MarketWatch_Default_EvenRowColor;
-    m_stMarketWatchProperties.m_objGridColor = LorvaDex_UI.CUIConstants.Terminal_MarketWatch_Default_GridColor;
+    m_stMarketWatchProperties.m_objOddRowColor = TickerPlant_UI.CUIConstants.Terminal_MarketWatch_Default_OddRowColor;
+    m_stMarketWatchProperties.m_objEvenRowColor = TickerPlant_UI.CUIConstants.Terminal_MarketWatch_Default_EvenRowColor;
+    m_stMarketWatchProperties.m_objGridColor = TickerPlant_UI.CUIConstants.Terminal_MarketWatch_Default_GridColor;
 
-    m_stMarketWatchProperties.m_objColumnForeColor = LorvaDex_UI.CUIConstants.Terminal_MarketWatch_Default_Column_ForeColor;
-    m_stMarketWatchProperties.m_objColumnBackColor = LorvaDex_UI.CUIConstants.Terminal_MarketWatch_Default_Column_BackColor;
+    m_stMarketWatchProperties.m_objColumnForeColor = TickerPlant_UI.CUIConstants.Terminal_MarketWatch_Default_Column_ForeColor;
+    m_stMarketWatchProperties.m_objColumnBackColor = TickerPlant_UI.CUIConstants.Terminal_MarketWatch_Default_Column_BackColor;
 
     // These shared static UI settings are reset together with the instance fields, so every market
     // watch sees the same defaults.
-    LorvaDex_UI.CUIFunctions.ColForeColor = LorvaDex_UI.CUIConstants.Terminal_MarketWatch_Default_Column_ForeColor;
-    LorvaDex_UI.CUIFunctions.ColBackColor = LorvaDex_UI.CUIConstants.Terminal_MarketWatch_Default_Column_BackColor;
-    LorvaDex_UI.CUIFunctions.SelForecolorVS = SystemColors.HighlightText;
-    LorvaDex_UI.CUIFunctions.SelBackColorVS = SystemColors.Highlight;
-    LorvaDex_UI.CUIFunctions.SymbollForeColor = LorvaDex_UI.CUIConstants.Terminal_MarketWatch_Default_ForeColor;
-    LorvaDex_UI.CUIFunctions.TransparentSelection = false;
+    TickerPlant_UI.CUIFunctions.ColForeColor = TickerPlant_UI.CUIConstants.Terminal_MarketWatch_Default_Column_ForeColor;
+    TickerPlant_UI.CUIFunctions.ColBackColor = TickerPlant_UI.CUIConstants.Terminal_MarketWatch_Default_Column_BackColor;
+    TickerPlant_UI.CUIFunctions.SelForecolorVS = SystemColors.HighlightText;
+    TickerPlant_UI.CUIFunctions.SelBackColorVS = SystemColors.Highlight;
+    TickerPlant_UI.CUIFunctions.SymbollForeColor = TickerPlant_UI.CUIConstants.Terminal_MarketWatch_Default_ForeColor;
+    TickerPlant_UI.CUIFunctions.TransparentSelection = false;
    }
    catch (Exception exp)
    {

@@ -6,7 +6,7 @@ using System.IO;
 using System.Net.NetworkInformation;
 using System.Data;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using LorvaDex_BSEDatabase;
 using LorvaDex_GlobalDatabase;
 using LorvaDex_ICEXDatabase;
@@ -38,14 +38,14 @@ using LorvaDex_GeneralFeedDatabase;
 using LorvaDex_ICEDatabase;
 using LorvaDex_NMCEDatabase;
 using LorvaDex_CMOTSNewsDatabase;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
 using LorvaDex_CBOTDatabase;
 using LorvaDex_CMEDatabase;
 using LorvaDex_MCXSEDatabase;
 using LorvaDex_ECOINDDatabase;
 using LorvaDex_DCEDatabase;
-using LorvaDex_BURSAMALAYSIA;
+using TickerPlant_BURSAMALAYSIA;
 using LorvaDex_CSEDatabase;
 using LorvaDex_ACEDatabase;
 using LorvaDex_NSELDatabase;
@@ -69,7 +69,7 @@ namespace BriroDor
 		/// a master list comes back null. Otherwise it returns 0, and it also returns 0 when no
 		/// case matched and nothing was shown.
 		/// </summary>
-		private short PortFolioSearch(CLorvaDexPortFolioInfo f_objLorvaDexPortFolioInfo)
+		private short PortFolioSearch(CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo)
 		{
 			// This list collects the results for every segment, not only BSE. Each branch appends
 			// to it and then passes it to ProcessProfileSearchInfo.
@@ -124,10 +124,10 @@ namespace BriroDor
 								// already collected are not shown.
 								for (i=0;i<l_objGarnoTecFTCodeLinkMasterList.GetNoOfNodes();i++)
 								{
-									int l_nFTCode = ((LorvaDex_BSE.CTerminalGarnoTecFTCodeMasterInfo) l_objGarnoTecFTCodeLinkMasterList.GetNode(i)).m_objTerminalGarnoTecFTCodeMasterDetail.m_nFTCode;
+									int l_nFTCode = ((TickerPlant_BSE.CTerminalGarnoTecFTCodeMasterInfo) l_objGarnoTecFTCodeLinkMasterList.GetNode(i)).m_objTerminalGarnoTecFTCodeMasterDetail.m_nFTCode;
                             
 									short	l_sScripIndex=0;
-									LorvaDex_BSE.CLorvaDexBSEEQScripInfo l_objLorvaDexBSEEQScripInfo = new LorvaDex_BSE.CLorvaDexBSEEQScripInfo();
+									TickerPlant_BSE.CTickerPlantBSEEQScripInfo l_objLorvaDexBSEEQScripInfo = new TickerPlant_BSE.CTickerPlantBSEEQScripInfo();
 
 									if(-1==m_objBSEDataInfo.GetBSEEQScrip(l_nFTCode,ref l_sScripIndex,ref l_objLorvaDexBSEEQScripInfo))
 									{
@@ -200,10 +200,10 @@ namespace BriroDor
 								int i;
 								for (i=0;i<l_objCompanyScripMasterList.GetNoOfNodes();i++)
 								{
-									int l_nFTCode = ((LorvaDex_Global.CLorvaDexCompanyMaster) l_objCompanyScripMasterList.GetNode(i)).m_nFTCode;
+									int l_nFTCode = ((TickerPlant_Global.CLorvaDexCompanyMaster) l_objCompanyScripMasterList.GetNode(i)).m_nFTCode;
                             
 									short	l_sScripIndex=0;
-									LorvaDex_BSE.CLorvaDexBSEEQScripInfo l_objLorvaDexBSEEQScripInfo = new LorvaDex_BSE.CLorvaDexBSEEQScripInfo();
+									TickerPlant_BSE.CTickerPlantBSEEQScripInfo l_objLorvaDexBSEEQScripInfo = new TickerPlant_BSE.CTickerPlantBSEEQScripInfo();
 
 									if(-1==m_objBSEDataInfo.GetBSEEQScrip(l_nFTCode,ref l_sScripIndex,ref l_objLorvaDexBSEEQScripInfo))
 									{
@@ -321,7 +321,7 @@ namespace BriroDor
 				case CommonConstants.MCX:
 				
 					// This MCX scrip object is created but not used in the branches shown.
-					LorvaDex_MCX.CLorvaDexMCXScripInfo l_objLorvaDexMCXScripInfo = new LorvaDex_MCX.CLorvaDexMCXScripInfo();
+					TickerPlant_MCX.CLorvaDexMCXScripInfo l_objLorvaDexMCXScripInfo = new TickerPlant_MCX.CLorvaDexMCXScripInfo();
 
 					switch (l_nInstrumentType)
 					{
@@ -400,7 +400,7 @@ namespace BriroDor
 				
 				case CommonConstants.ICEX:
 				
-					LorvaDex_ICEX.CLorvaDexICEXScripInfo l_objLorvaDexICEXScripInfo = new LorvaDex_ICEX.CLorvaDexICEXScripInfo();
+					TickerPlant_ICEX.CLorvaDexICEXScripInfo l_objLorvaDexICEXScripInfo = new TickerPlant_ICEX.CLorvaDexICEXScripInfo();
 
 					switch (l_nInstrumentType)
 					{
@@ -466,7 +466,7 @@ namespace BriroDor
 
 				case CommonConstants.NCDEX:
 				
-					LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo l_objLorvaDexNCDEXScripInfo = new LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo();
+					TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo l_objLorvaDexNCDEXScripInfo = new TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo();
 
 					switch (l_nInstrumentType)
 					{
@@ -538,7 +538,7 @@ namespace BriroDor
 
 				case CommonConstants.COMEX:
 					
-					LorvaDex_COMEX.CLorvaDexCOMEXScripInfo l_objLorvaDexCOMEXScripInfo = new LorvaDex_COMEX.CLorvaDexCOMEXScripInfo();
+					TickerPlant_COMEX.CLorvaDexCOMEXScripInfo l_objLorvaDexCOMEXScripInfo = new TickerPlant_COMEX.CLorvaDexCOMEXScripInfo();
 					
 					switch (l_nInstrumentType)
 					{
@@ -569,7 +569,7 @@ namespace BriroDor
 
 				case CommonConstants.NYMEX:
 					
-					LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo l_objLorvaDexNYMEXScripInfo = new LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo();
+					TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo l_objLorvaDexNYMEXScripInfo = new TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo();
 					
 					switch (l_nInstrumentType)
 					{
@@ -625,7 +625,7 @@ namespace BriroDor
 
 								for (int i=0;i<l_objNSEIndexFTCodeLinkMasterList.GetNoOfNodes();i++)
 								{
-									int l_nFTCode = ((LorvaDex_NSE.CTerminalNSEIndexFTCodeMasterInfo) l_objNSEIndexFTCodeLinkMasterList.GetNode(i)).m_objTerminalNSEIndexFTCodeMasterDetail.m_nFTCode;
+									int l_nFTCode = ((TickerPlant_NSE.CTerminalNSEIndexFTCodeMasterInfo) l_objNSEIndexFTCodeLinkMasterList.GetNode(i)).m_objTerminalNSEIndexFTCodeMasterDetail.m_nFTCode;
 									// When no series is given, each member's series is looked up
 									// by FT code. If the lookup fails, the returned series is used
 									// as it stands.
@@ -647,7 +647,7 @@ namespace BriroDor
 										l_btArraySeries = System.Text.Encoding.ASCII.GetBytes(l_stSeries);										
 									}
 
-									LorvaDex_NSE.CLorvaDexNSEEQScripInfo l_objNSEEQScripInfo = new LorvaDex_NSE.CLorvaDexNSEEQScripInfo();
+									TickerPlant_NSE.CLorvaDexNSEEQScripInfo l_objNSEEQScripInfo = new TickerPlant_NSE.CLorvaDexNSEEQScripInfo();
 
 									// A failed scrip lookup is ignored. The FT code check below
 									// drops records that were never filled.
@@ -719,7 +719,7 @@ namespace BriroDor
 						
 								for (int i=0;i<l_objCompanyScripMasterList.GetNoOfNodes();i++)
 								{
-									l_nFTCode = ((LorvaDex_Global.CLorvaDexCompanyMaster) l_objCompanyScripMasterList.GetNode(i)).m_nFTCode;
+									l_nFTCode = ((TickerPlant_Global.CLorvaDexCompanyMaster) l_objCompanyScripMasterList.GetNode(i)).m_nFTCode;
 									l_arlNSEEQScripListMiscOne.Add(l_nFTCode);
 								}
 
@@ -817,7 +817,7 @@ namespace BriroDor
 
 									for (int i=0;i<l_objNSEIndexFTCodeLinkMasterList.GetNoOfNodes();i++)
 									{
-										int l_nFTCode = ((LorvaDex_NSE.CTerminalNSEIndexFTCodeMasterInfo) l_objNSEIndexFTCodeLinkMasterList.GetNode(i)).m_objTerminalNSEIndexFTCodeMasterDetail.m_nFTCode;
+										int l_nFTCode = ((TickerPlant_NSE.CTerminalNSEIndexFTCodeMasterInfo) l_objNSEIndexFTCodeLinkMasterList.GetNode(i)).m_objTerminalNSEIndexFTCodeMasterDetail.m_nFTCode;
 										l_arlNSEIndexFTCodeLinkMasterList.Add(l_nFTCode);
 									}
 								}
@@ -826,7 +826,7 @@ namespace BriroDor
 									l_arlNSEIndexFTCodeLinkMasterList.Add(f_objLorvaDexPortFolioInfo.m_nIndexFTCode);
 								}
 
-								LorvaDex_NSE.CLorvaDexNSEFAOScripInfo l_objLorvaDexNSEFAOScripInfo = new LorvaDex_NSE.CLorvaDexNSEFAOScripInfo();
+								TickerPlant_NSE.CLorvaDexNSEFAOScripInfo l_objLorvaDexNSEFAOScripInfo = new TickerPlant_NSE.CLorvaDexNSEFAOScripInfo();
 
 								// With no contract type, the lookup is filtered by expiry date.
 								// With a contract type, the lookup has no expiry filter and
@@ -873,11 +873,11 @@ namespace BriroDor
 						
 								for (int i=0;i<l_objCompanyScripMasterList.GetNoOfNodes();i++)
 								{
-									int l_nFTCode = ((LorvaDex_Global.CLorvaDexCompanyMaster) l_objCompanyScripMasterList.GetNode(i)).m_nFTCode;
+									int l_nFTCode = ((TickerPlant_Global.CLorvaDexCompanyMaster) l_objCompanyScripMasterList.GetNode(i)).m_nFTCode;
 									l_arlNSEIndexFTCodeLinkMasterList.Add(l_nFTCode);
 								}
 
-								LorvaDex_NSE.CLorvaDexNSEFAOScripInfo l_objLorvaDexNSEFAOScripInfo = new LorvaDex_NSE.CLorvaDexNSEFAOScripInfo();
+								TickerPlant_NSE.CLorvaDexNSEFAOScripInfo l_objLorvaDexNSEFAOScripInfo = new TickerPlant_NSE.CLorvaDexNSEFAOScripInfo();
 
 								if(f_objLorvaDexPortFolioInfo.m_nContractType < 0)
 								{
@@ -1227,7 +1227,7 @@ namespace BriroDor
 
 								for (int i=0;i<l_objMCXSEIndexFTCodeLinkMasterList.GetNoOfNodes();i++)
 								{
-									int l_nFTCode = ((LorvaDex_MCX_SE.CTerminalMCXSEIndexFTCodeMasterInfo) l_objMCXSEIndexFTCodeLinkMasterList.GetNode(i)).m_nFTCode;
+									int l_nFTCode = ((TickerPlant_MCX_SE.CTerminalMCXSEIndexFTCodeMasterInfo) l_objMCXSEIndexFTCodeLinkMasterList.GetNode(i)).m_nFTCode;
 									string l_stSeries = CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexPortFolioInfo.m_btSeries);
 									byte[] l_btArraySeries = new byte[3];
 
@@ -1245,7 +1245,7 @@ namespace BriroDor
 										l_btArraySeries = System.Text.Encoding.ASCII.GetBytes(l_stSeries);										
 									}
 
-									LorvaDex_MCX_SE.CLorvaDexMCXSEEQScripInfo l_objMCXSEEQScripInfo = new LorvaDex_MCX_SE.CLorvaDexMCXSEEQScripInfo();
+									TickerPlant_MCX_SE.CLorvaDexMCXSEEQScripInfo l_objMCXSEEQScripInfo = new TickerPlant_MCX_SE.CLorvaDexMCXSEEQScripInfo();
 
 									// The literal 2 passed here differs from the 0 passed in the
 									// NSE lookup. Its meaning is defined by GetMCXSEEQScrip.
@@ -1309,7 +1309,7 @@ namespace BriroDor
 						
 								for (int i=0;i<l_objCompanyScripMasterList.GetNoOfNodes();i++)
 								{
-									l_nFTCode = ((LorvaDex_Global.CLorvaDexCompanyMaster) l_objCompanyScripMasterList.GetNode(i)).m_nFTCode;
+									l_nFTCode = ((TickerPlant_Global.CLorvaDexCompanyMaster) l_objCompanyScripMasterList.GetNode(i)).m_nFTCode;
 									l_arlCompanyScripMasterList.Add(l_nFTCode);
 								}
 
@@ -1442,7 +1442,7 @@ namespace BriroDor
 
 									for (int i=0;i<l_objMCXSEIndexFTCodeLinkMasterList.GetNoOfNodes();i++)
 									{
-										int l_nFTCode = ((LorvaDex_MCX_SE.CTerminalMCXSEIndexFTCodeMasterInfo) l_objMCXSEIndexFTCodeLinkMasterList.GetNode(i)).m_nFTCode;
+										int l_nFTCode = ((TickerPlant_MCX_SE.CTerminalMCXSEIndexFTCodeMasterInfo) l_objMCXSEIndexFTCodeLinkMasterList.GetNode(i)).m_nFTCode;
 										l_arlMCXSEIndexFTCodeLinkMasterList.Add(l_nFTCode);
 									}
 								}
@@ -1451,7 +1451,7 @@ namespace BriroDor
 									l_arlMCXSEIndexFTCodeLinkMasterList.Add(f_objLorvaDexPortFolioInfo.m_nIndexFTCode);
 								}
 
-								LorvaDex_MCX_SE.CLorvaDexMCXSEDERScripInfo l_objLorvaDexNSEFAOScripInfo = new LorvaDex_MCX_SE.CLorvaDexMCXSEDERScripInfo();
+								TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo l_objLorvaDexNSEFAOScripInfo = new TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo();
 
 								if(f_objLorvaDexPortFolioInfo.m_nContractType < 0)
 								{
@@ -1493,14 +1493,14 @@ namespace BriroDor
 						
 								for (int i=0;i<l_objCompanyScripMasterList.GetNoOfNodes();i++)
 								{
-									int l_nFTCode = ((LorvaDex_Global.CLorvaDexCompanyMaster) l_objCompanyScripMasterList.GetNode(i)).m_nFTCode;
+									int l_nFTCode = ((TickerPlant_Global.CLorvaDexCompanyMaster) l_objCompanyScripMasterList.GetNode(i)).m_nFTCode;
 									l_arlMCXSEIndexFTCodeLinkMasterList.Add(l_nFTCode);
 									// Sorting inside the loop leaves the list sorted after every
 									// addition, so the final list is in ascending FT code order.
 									l_arlMCXSEIndexFTCodeLinkMasterList.Sort();
 								}
 
-								LorvaDex_MCX_SE.CLorvaDexMCXSEDERScripInfo l_objLorvaDexNSEFAOScripInfo = new LorvaDex_MCX_SE.CLorvaDexMCXSEDERScripInfo();
+								TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo l_objLorvaDexNSEFAOScripInfo = new TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo();
 
 								if(f_objLorvaDexPortFolioInfo.m_nContractType < 0)
 								{
@@ -1758,7 +1758,7 @@ namespace BriroDor
 
 				case CommonConstants.SGX:
 
-					LorvaDex_SGX.CLorvaDexSGXScripInfo l_objLorvaDexSGXScripInfo = new LorvaDex_SGX.CLorvaDexSGXScripInfo();
+					TickerPlant_SGX.CLorvaDexSGXScripInfo l_objLorvaDexSGXScripInfo = new TickerPlant_SGX.CLorvaDexSGXScripInfo();
 					
 					switch (l_nInstrumentType)
 					{
@@ -1787,7 +1787,7 @@ namespace BriroDor
 				case CommonConstants.ICE:
 				
 					
-					LorvaDex_ICE.CLorvaDexICEFutureScripInfo l_objLorvaDexICEScripInfo = new LorvaDex_ICE.CLorvaDexICEFutureScripInfo();
+					TickerPlant_ICE.CLorvaDexICEFutureScripInfo l_objLorvaDexICEScripInfo = new TickerPlant_ICE.CLorvaDexICEFutureScripInfo();
 
 					switch (l_nInstrumentType)
 					{
@@ -1878,7 +1878,7 @@ namespace BriroDor
 
 				case CommonConstants.NMCE:
 				
-					LorvaDex_NMCE.CLorvaDexNMCEScripInfo l_objLorvaDexNMCEScripInfo = new LorvaDex_NMCE.CLorvaDexNMCEScripInfo();
+					TickerPlant_NMCE.CLorvaDexNMCEScripInfo l_objLorvaDexNMCEScripInfo = new TickerPlant_NMCE.CLorvaDexNMCEScripInfo();
 
 					switch (l_nInstrumentType)
 					{
@@ -1909,7 +1909,7 @@ namespace BriroDor
 
 				case CommonConstants.CBOT:
 				
-					LorvaDex_CBOT.CLorvaDexCBOTScripInfo l_objLorvaDexCBOTScripInfo = new LorvaDex_CBOT.CLorvaDexCBOTScripInfo();
+					TickerPlant_CBOT.CLorvaDexCBOTScripInfo l_objLorvaDexCBOTScripInfo = new TickerPlant_CBOT.CLorvaDexCBOTScripInfo();
 					switch (l_nInstrumentType)
 					{
 						case CommonConstants.CBOT_FXIDX_INSTRUMENT_TYPE:
@@ -1954,7 +1954,7 @@ namespace BriroDor
 
 				case CommonConstants.CME:
 				
-					LorvaDex_CME.CLorvaDexCMEScripInfo l_objLorvaDexCMEScripInfo = new LorvaDex_CME.CLorvaDexCMEScripInfo();
+					TickerPlant_CME.CLorvaDexCMEScripInfo l_objLorvaDexCMEScripInfo = new TickerPlant_CME.CLorvaDexCMEScripInfo();
 
 					switch (l_nInstrumentType)
 					{
@@ -2004,7 +2004,7 @@ namespace BriroDor
 
 				case CommonConstants.BURSAMALAYSIA:
 				
-					LorvaDex_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo l_objLorvaDexBURSAMALAYSIAScripInfo = new LorvaDex_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo();
+					TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo l_objLorvaDexBURSAMALAYSIAScripInfo = new TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo();
 					
 					switch (l_nInstrumentType)
 					{
@@ -2100,7 +2100,7 @@ namespace BriroDor
 
 				case CommonConstants.LIFFE:
 				
-					LorvaDex_LIFFE.CLorvaDexLIFFEScripInfo l_objLorvaDexLIFFEScripInfo = new LorvaDex_LIFFE.CLorvaDexLIFFEScripInfo();
+					TickerPlant_LIFFE.CLorvaDexLIFFEScripInfo l_objLorvaDexLIFFEScripInfo = new TickerPlant_LIFFE.CLorvaDexLIFFEScripInfo();
 
 					switch (l_nInstrumentType)
 					{
@@ -2126,7 +2126,7 @@ namespace BriroDor
 					break; //end of LIFFE
 			
 				case CommonConstants.SMX:
-					LorvaDex_SMX.CLorvaDexSMXScripInfo l_objLorvaDexSMXScripInfo = new LorvaDex_SMX.CLorvaDexSMXScripInfo();
+					TickerPlant_SMX.CLorvaDexSMXScripInfo l_objLorvaDexSMXScripInfo = new TickerPlant_SMX.CLorvaDexSMXScripInfo();
 					
 					switch (l_nInstrumentType)
 					{
@@ -2156,8 +2156,8 @@ namespace BriroDor
 				// Segment 10 is the DGCX case. Type 1 searches FAO and type 2 searches FNO.
 				case 10:
 
-					LorvaDex_DGCX.CLorvaDexDGCXScripInfo l_objLorvaDexDGCXScripInfo = new LorvaDex_DGCX.CLorvaDexDGCXScripInfo();
-					LorvaDex_DGCX.CLorvaDexDGCXFNOScripInfo l_objLorvaDexDGCXFNOScripInfo = new LorvaDex_DGCX.CLorvaDexDGCXFNOScripInfo();
+					TickerPlant_DGCX.CTickerPlantDGCXScripInfo l_objLorvaDexDGCXScripInfo = new TickerPlant_DGCX.CTickerPlantDGCXScripInfo();
+					TickerPlant_DGCX.CLorvaDexDGCXFNOScripInfo l_objLorvaDexDGCXFNOScripInfo = new TickerPlant_DGCX.CLorvaDexDGCXFNOScripInfo();
 
 					switch (l_nInstrumentType)
 					{
@@ -2207,7 +2207,7 @@ namespace BriroDor
 
 				case CommonConstants.GBOT:
 				
-					LorvaDex_GBOT.CLorvaDexGBOTScripInfo l_objLorvaDexGBOTScripInfo = new LorvaDex_GBOT.CLorvaDexGBOTScripInfo();
+					TickerPlant_GBOT.CLorvaDexGBOTScripInfo l_objLorvaDexGBOTScripInfo = new TickerPlant_GBOT.CLorvaDexGBOTScripInfo();
 
 					switch (l_nInstrumentType)
 					{
@@ -2248,7 +2248,7 @@ namespace BriroDor
 
 				case CommonConstants.BFX:
 				
-					LorvaDex_BFX.CLorvaDexBFXScripInfo l_objLorvaDexBFXScripInfo = new LorvaDex_BFX.CLorvaDexBFXScripInfo();
+					TickerPlant_BFX.CLorvaDexBFXScripInfo l_objLorvaDexBFXScripInfo = new TickerPlant_BFX.CLorvaDexBFXScripInfo();
 
 					switch (l_nInstrumentType)
 					{
@@ -2377,7 +2377,7 @@ namespace BriroDor
 
 				case CommonConstants.DCE:
 
-					LorvaDex_DCE.CLorvaDexDCEScripInfo l_objLorvaDexDCEScripInfo = new LorvaDex_DCE.CLorvaDexDCEScripInfo();
+					TickerPlant_DCE.CLorvaDexDCEScripInfo l_objLorvaDexDCEScripInfo = new TickerPlant_DCE.CLorvaDexDCEScripInfo();
 
 					switch (l_nInstrumentType)
 					{
@@ -2403,7 +2403,7 @@ namespace BriroDor
 
 				case CommonConstants.CSE:
 
-					LorvaDex_CSE.CLorvaDexCSEEQScripInfo l_objLorvaDexCSEScripInfo = new LorvaDex_CSE.CLorvaDexCSEEQScripInfo();
+					TickerPlant_CSE.CLorvaDexCSEEQScripInfo l_objLorvaDexCSEScripInfo = new TickerPlant_CSE.CLorvaDexCSEEQScripInfo();
 
 					switch (l_nInstrumentType)
 					{
@@ -2433,7 +2433,7 @@ namespace BriroDor
 				#region ACE
 				case CommonConstants.ACE:
 
-					LorvaDex_ACE.CLorvaDexACEScripInfo l_objLorvaDexACEScripInfo = new LorvaDex_ACE.CLorvaDexACEScripInfo();
+					TickerPlant_ACE.CLorvaDexACEScripInfo l_objLorvaDexACEScripInfo = new TickerPlant_ACE.CLorvaDexACEScripInfo();
 					
 					// For ACE and NSEL, the search key is built from the portfolio window's own
 					// controls, not from the message. It is "type|symbol", or just "type" when the
@@ -2477,7 +2477,7 @@ namespace BriroDor
 
 				case CommonConstants.NSEL:
 					
-					LorvaDex_NSEL.CLorvaDexNSELScripInfo l_objLorvaDexNSELScripInfo = new LorvaDex_NSEL.CLorvaDexNSELScripInfo();
+					TickerPlant_NSEL.CLorvaDexNSELScripInfo l_objLorvaDexNSELScripInfo = new TickerPlant_NSEL.CLorvaDexNSELScripInfo();
 					
 					string l_stNSELTempSymbol			= m_objfrmPortfolio.m_TxtBoxSymbol.Text;
 					string l_stNSELTempInstrumentSymbol	= "";

@@ -1,8 +1,8 @@
 using System;
 using System.Windows.Forms;
-using LorvaDex_Global;
-using LorvaDex_Common;
-using LorvaDex_BSE;
+using TickerPlant_Global;
+using TickerPlant_Common;
+using TickerPlant_BSE;
 
 
 
@@ -15,7 +15,7 @@ namespace BriroDor
 		/// f_objLinkListScripDetail from the catalogue; returns -1 as soon as a search fails, 0
 		/// otherwise.
 		/// </summary>
-		private short SearchData(CLorvaDexPortFolioInfo f_objLorvaDexPortFolioInfo, CLINKLIST f_objLinkListCompanyCatalogMaster,CLINKLIST f_objLinkListScripDetail)
+		private short SearchData(CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo, CLINKLIST f_objLinkListCompanyCatalogMaster,CLINKLIST f_objLinkListScripDetail)
 		{
 			int             nSegmentId          =   f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
 			int             nInstrumentType     =   f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
@@ -42,7 +42,7 @@ namespace BriroDor
 						CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP,
 							"SearchData()",
 							"SearchBSEData() Failed .",
-							LorvaDex_Global.FOCommonDefines.LEVEL_ONE 
+							TickerPlant_Global.FOCommonDefines.LEVEL_ONE 
 							);
 
 						return(-1);
@@ -52,7 +52,7 @@ namespace BriroDor
 				case 8:
 					switch(nInstrumentType) 
 					{
-						case LorvaDex_Global.FOCommonDefines.EQUITY_CASH:
+						case TickerPlant_Global.FOCommonDefines.EQUITY_CASH:
 							if ( -1 == this.SearchNYMEXData(
 								nSegmentId,	
 								nInstrumentType,
@@ -64,7 +64,7 @@ namespace BriroDor
 								CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP,
 									"SearchData()",
 									"SearchNYMEXData() Failed .",
-									LorvaDex_Global.FOCommonDefines.LEVEL_ONE 
+									TickerPlant_Global.FOCommonDefines.LEVEL_ONE 
 									);	
          	
 								return(-1);
@@ -76,7 +76,7 @@ namespace BriroDor
 				case 9:
 				switch(nInstrumentType) 
                 {
-					case LorvaDex_Global.FOCommonDefines.EQUITY_CASH:
+					case TickerPlant_Global.FOCommonDefines.EQUITY_CASH:
 						if ( -1 == this.SearchNCDEXData(
 							nSegmentId,	
 							nInstrumentType,
@@ -87,7 +87,7 @@ namespace BriroDor
 							CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP,
 								"SearchData()",
 								"SearchNCDEXData() Failed .",
-								LorvaDex_Global.FOCommonDefines.LEVEL_ONE 
+								TickerPlant_Global.FOCommonDefines.LEVEL_ONE 
 								);	
          	
 							return(-1);
@@ -96,7 +96,7 @@ namespace BriroDor
 
 					// FUTURE_CASH is accepted for segment 9 but performs no search and still
 					// returns 0.
-					case LorvaDex_Global.FOCommonDefines.FUTURE_CASH:
+					case TickerPlant_Global.FOCommonDefines.FUTURE_CASH:
 						break;
 				}
 				break;
@@ -104,7 +104,7 @@ namespace BriroDor
 				case 2:
 					switch(nInstrumentType) 
 					{
-						case LorvaDex_Global.FOCommonDefines.EQUITY_CASH:
+						case TickerPlant_Global.FOCommonDefines.EQUITY_CASH:
 							if ( -1 == this.SearchMCXData(
 								nSegmentId,	
 								nInstrumentType,
@@ -115,7 +115,7 @@ namespace BriroDor
 								CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP,
 									"SearchData()",
 									"SearchMCXData() Failed .",
-									LorvaDex_Global.FOCommonDefines.LEVEL_ONE 
+									TickerPlant_Global.FOCommonDefines.LEVEL_ONE 
 									);				
 								return(-1); 
 							}
@@ -125,7 +125,7 @@ namespace BriroDor
 				case 60:
 					switch(nInstrumentType) 
 					{
-						case LorvaDex_Global.FOCommonDefines.EQUITY_CASH:
+						case TickerPlant_Global.FOCommonDefines.EQUITY_CASH:
 							if ( -1 == this.SearchACEData(
 								f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,	
 								f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,	
@@ -136,7 +136,7 @@ namespace BriroDor
 								CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP,
 									"SearchData()",
 									"SearchACEData() Failed .",
-									LorvaDex_Global.FOCommonDefines.LEVEL_ONE 
+									TickerPlant_Global.FOCommonDefines.LEVEL_ONE 
 									);	
 								return(-1); 
 							}
@@ -146,7 +146,7 @@ namespace BriroDor
 				case 40:
 					switch(nInstrumentType) 
 					{
-						case LorvaDex_Global.FOCommonDefines.EQUITY_CASH:
+						case TickerPlant_Global.FOCommonDefines.EQUITY_CASH:
 							if ( -1 == this.SearchNSELData(
 								f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,	
 								f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,		
@@ -156,7 +156,7 @@ namespace BriroDor
 								CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP,
 									"SearchData()",
 									"SearchNSELData() Failed .",
-									LorvaDex_Global.FOCommonDefines.LEVEL_ONE 
+									TickerPlant_Global.FOCommonDefines.LEVEL_ONE 
 									);	
 								return(-1); 
 							}
@@ -180,17 +180,17 @@ namespace BriroDor
 			CLINKLIST	 f_objLinkListBSEScripDetail)
 		{ 
 			
-			CLorvaDexBSEEQScripInfo  objLorvaDexBSEEQScripInfo	    =    null;
-			CLorvaDexFTMasterRecord	objLorvaDexFTMasterRecord        =    null;
+			CTickerPlantBSEEQScripInfo  objLorvaDexBSEEQScripInfo	    =    null;
+			CTickerPlantFTMasterRecord	objLorvaDexFTMasterRecord        =    null;
 			short                       nIndexStatus					    =    0;
 
 
 			for(int i=0;i < f_objLinkListCompanyCatalogMaster.GetNoOfNodes();i++)
 			{
-				objLorvaDexFTMasterRecord    =     (CLorvaDexFTMasterRecord)f_objLinkListCompanyCatalogMaster.GetNode(i);
+				objLorvaDexFTMasterRecord    =     (CTickerPlantFTMasterRecord)f_objLinkListCompanyCatalogMaster.GetNode(i);
 				// A fresh object per node is required because matching objects are stored in the
 				// list; reusing one would make every stored entry the same instance.
-				objLorvaDexBSEEQScripInfo     =     new    CLorvaDexBSEEQScripInfo();
+				objLorvaDexBSEEQScripInfo     =     new    CTickerPlantBSEEQScripInfo();
 
 				if ( -1 == this.m_objBSEDataInfo.GetBSEEQScrip(
 					objLorvaDexFTMasterRecord.m_nFTCode, 
@@ -200,14 +200,14 @@ namespace BriroDor
 					CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP,
 						"SearchBSEData()",
 						"GetBSEEQScrip() Failed .",
-						LorvaDex_Global.FOCommonDefines.LEVEL_ONE 
+						TickerPlant_Global.FOCommonDefines.LEVEL_ONE 
 						);				
 					return(-1); 								    
 				} 
 
 				// A successful lookup can still report the scrip as absent through nIndexStatus;
 				// such records are skipped rather than treated as errors.
-				if ( LorvaDex_Global.FOCommonDefines.ON == nIndexStatus )
+				if ( TickerPlant_Global.FOCommonDefines.ON == nIndexStatus )
 				{
 					// A zero FT code in the returned detail is treated as an empty record and
 					// skipped.

@@ -10,7 +10,7 @@ namespace BriroDor
         /// Returns 0 in every other case, including when the subscription limit stops the view from
         /// opening, when the lookup dialog was shown, and when no contract matched.
         /// </summary>
-        private short MarketDepthSymbolSearch(LorvaDex_Common.CLorvaDexPortFolioInfo f_objLorvaDexMarketDepthInfo, object sender)
+        private short MarketDepthSymbolSearch(TickerPlant_Common.CTickerPlantPortFolioInfo f_objLorvaDexMarketDepthInfo, object sender)
         {
             // Filled by ref in the per-segment CreateKey call. It stays empty if the segment or
             // instrument type has no key branch below.
@@ -21,7 +21,7 @@ namespace BriroDor
             // One list collects the matches from whichever segment lookup runs. Its node count
             // later decides whether the depth opens directly, the lookup dialog is shown, or
             // nothing happens.
-            LorvaDex_Common.CLINKLIST objScripList = new LorvaDex_Common.CLINKLIST();
+            TickerPlant_Common.CLINKLIST objScripList = new TickerPlant_Common.CLINKLIST();
 
             // Segment ids with no case here leave the list empty and strFailure null. The method
             // then skips to the final branch and returns 0 without logging.
@@ -143,13 +143,13 @@ namespace BriroDor
             // assigned, so a failed lookup leaves m_objfrmMarketDepth unchanged.
             if (strFailure != null)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP, "MarketDepthSymbolSearch()", strFailure, (short)1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP, "MarketDepthSymbolSearch()", strFailure, (short)1);
                 return -1;
             }
 
             // The cast throws InvalidCastException if sender is not a CFrmMarketDepth. Callers
             // must pass the depth form itself.
-            m_objfrmMarketDepth = (LorvaDex_UI.CFrmMarketDepth)sender;
+            m_objfrmMarketDepth = (TickerPlant_UI.CFrmMarketDepth)sender;
 
             if (objScripList.GetNoOfNodes() > 0)
             {
@@ -168,47 +168,47 @@ namespace BriroDor
                         {
                             case 2:
                             {
-                                LorvaDex_MCX.CLorvaDexMCXScripInfo objMCX = (LorvaDex_MCX.CLorvaDexMCXScripInfo)objNode;
+                                TickerPlant_MCX.CLorvaDexMCXScripInfo objMCX = (TickerPlant_MCX.CLorvaDexMCXScripInfo)objNode;
                                 // Here and in the DGCX, SMX, GBOT and BFX keys, the expiry date
                                 // comes from the request object rather than from the matched node.
-                                if (-1 == LorvaDex_MCX.CMCXFAOTouchlineDetail.CreateKey(objMCX.m_objLorvaDexMsgHeader.m_nSegmentId, objMCX.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCX.m_objScripDetail.m_nFTCode, objMCX.m_objScripDetail.m_nIdentifieroftheUnderlying, f_objLorvaDexMarketDepthInfo.m_nExpiryDate, objMCX.m_objScripDetail.m_nStrikePrice, objMCX.m_objScripDetail.m_btOptionType, ref strKey))
+                                if (-1 == TickerPlant_MCX.CMCXFAOTouchlineDetail.CreateKey(objMCX.m_objLorvaDexMsgHeader.m_nSegmentId, objMCX.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCX.m_objScripDetail.m_nFTCode, objMCX.m_objScripDetail.m_nIdentifieroftheUnderlying, f_objLorvaDexMarketDepthInfo.m_nExpiryDate, objMCX.m_objScripDetail.m_nStrikePrice, objMCX.m_objScripDetail.m_btOptionType, ref strKey))
                                     strFailure = " CMCXFAOTouchlineDetail.CreateKey() Failed .";
                                 break;
                             }
                             case 3:
                             {
-                                LorvaDex_BSE.CLorvaDexBSEEQScripInfo objBSE = (LorvaDex_BSE.CLorvaDexBSEEQScripInfo)objNode;
-                                if (-1 == LorvaDex_BSE.CBSEEQMarketPictureInfo.CreateKey(objBSE.m_objLorvaDexMsgHeader.m_nSegmentId, objBSE.m_objLorvaDexMsgHeader.m_nInstrumentType, objBSE.m_objLorvaDexBSEEQScripDetail.m_nFTCode, ref strKey))
+                                TickerPlant_BSE.CTickerPlantBSEEQScripInfo objBSE = (TickerPlant_BSE.CTickerPlantBSEEQScripInfo)objNode;
+                                if (-1 == TickerPlant_BSE.CBSEEQMarketPictureInfo.CreateKey(objBSE.m_objLorvaDexMsgHeader.m_nSegmentId, objBSE.m_objLorvaDexMsgHeader.m_nInstrumentType, objBSE.m_objLorvaDexBSEEQScripDetail.m_nFTCode, ref strKey))
                                     strFailure = " CBSEEQMarketPictureInfo.CreateKey() Failed .";
                                 break;
                             }
                             case 5:
                             {
-                                LorvaDex_COMEX.CLorvaDexCOMEXScripInfo objCOMEX = (LorvaDex_COMEX.CLorvaDexCOMEXScripInfo)objNode;
-                                if (-1 == LorvaDex_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(objCOMEX.m_objLorvaDexMsgHeader.m_nSegmentId, objCOMEX.m_objLorvaDexMsgHeader.m_nInstrumentType, objCOMEX.m_objLorvaDexCOMEXScripDetail.m_nFTCode, objCOMEX.m_objLorvaDexCOMEXScripDetail.m_btExchangeSymbol, ref strKey))
+                                TickerPlant_COMEX.CLorvaDexCOMEXScripInfo objCOMEX = (TickerPlant_COMEX.CLorvaDexCOMEXScripInfo)objNode;
+                                if (-1 == TickerPlant_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(objCOMEX.m_objLorvaDexMsgHeader.m_nSegmentId, objCOMEX.m_objLorvaDexMsgHeader.m_nInstrumentType, objCOMEX.m_objLorvaDexCOMEXScripDetail.m_nFTCode, objCOMEX.m_objLorvaDexCOMEXScripDetail.m_btExchangeSymbol, ref strKey))
                                     strFailure = " CCOMEXFAOTouchlineDetail.CreateKey() Failed .";
                                 break;
                             }
                             case 7:
                             {
-                                LorvaDex_LME.CLorvaDexLMEScripInfo objLME;
+                                TickerPlant_LME.CLorvaDexLMEScripInfo objLME;
                                 // All three LME instrument types share the same node type. They
                                 // differ only in which touchline class builds the key.
                                 switch (f_objLorvaDexMarketDepthInfo.m_objLorvaDexMsgHeader.m_nInstrumentType)
                                 {
                                     case 1:
-                                        objLME = (LorvaDex_LME.CLorvaDexLMEScripInfo)objNode;
-                                        if (-1 == LorvaDex_LME.CLMEMetalTouchlineDetail.CreateKey(objLME.m_objLorvaDexMsgHeader.m_nSegmentId, objLME.m_objLorvaDexMsgHeader.m_nInstrumentType, objLME.m_objScripDetail.m_nFTCode, objLME.m_objScripDetail.m_btExchangeSymbol, ref strKey))
+                                        objLME = (TickerPlant_LME.CLorvaDexLMEScripInfo)objNode;
+                                        if (-1 == TickerPlant_LME.CLMEMetalTouchlineDetail.CreateKey(objLME.m_objLorvaDexMsgHeader.m_nSegmentId, objLME.m_objLorvaDexMsgHeader.m_nInstrumentType, objLME.m_objScripDetail.m_nFTCode, objLME.m_objScripDetail.m_btExchangeSymbol, ref strKey))
                                             strFailure = " CLMEMetalTouchlineDetail.CreateKey() Failed .";
                                         break;
                                     case 2:
-                                        objLME = (LorvaDex_LME.CLorvaDexLMEScripInfo)objNode;
-                                        if (-1 == LorvaDex_LME.CLMEPlasticTouchlineDetail.CreateKey(objLME.m_objLorvaDexMsgHeader.m_nSegmentId, objLME.m_objLorvaDexMsgHeader.m_nInstrumentType, objLME.m_objScripDetail.m_nFTCode, objLME.m_objScripDetail.m_btExchangeSymbol, ref strKey))
+                                        objLME = (TickerPlant_LME.CLorvaDexLMEScripInfo)objNode;
+                                        if (-1 == TickerPlant_LME.CLMEPlasticTouchlineDetail.CreateKey(objLME.m_objLorvaDexMsgHeader.m_nSegmentId, objLME.m_objLorvaDexMsgHeader.m_nInstrumentType, objLME.m_objScripDetail.m_nFTCode, objLME.m_objScripDetail.m_btExchangeSymbol, ref strKey))
                                             strFailure = " CLMEPlasticTouchlineDetail.CreateKey() Failed .";
                                         break;
                                     case 3:
-                                        objLME = (LorvaDex_LME.CLorvaDexLMEScripInfo)objNode;
-                                        if (-1 == LorvaDex_LME.CLMESteelTouchlineDetail.CreateKey(objLME.m_objLorvaDexMsgHeader.m_nSegmentId, objLME.m_objLorvaDexMsgHeader.m_nInstrumentType, objLME.m_objScripDetail.m_nFTCode, objLME.m_objScripDetail.m_btExchangeSymbol, ref strKey))
+                                        objLME = (TickerPlant_LME.CLorvaDexLMEScripInfo)objNode;
+                                        if (-1 == TickerPlant_LME.CLMESteelTouchlineDetail.CreateKey(objLME.m_objLorvaDexMsgHeader.m_nSegmentId, objLME.m_objLorvaDexMsgHeader.m_nInstrumentType, objLME.m_objScripDetail.m_nFTCode, objLME.m_objScripDetail.m_btExchangeSymbol, ref strKey))
                                             strFailure = " CLMESteelTouchlineDetail.CreateKey() Failed .";
                                         break;
                                 }
@@ -216,15 +216,15 @@ namespace BriroDor
                             }
                             case 8:
                             {
-                                LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo objNYMEX = (LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo)objNode;
-                                if (-1 == LorvaDex_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(objNYMEX.m_objLorvaDexMsgHeader.m_nSegmentId, objNYMEX.m_objLorvaDexMsgHeader.m_nInstrumentType, objNYMEX.m_objLorvaDexNYMEXScripDetail.m_nFTCode, objNYMEX.m_objLorvaDexNYMEXScripDetail.m_btExchangeSymbol, ref strKey))
+                                TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo objNYMEX = (TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo)objNode;
+                                if (-1 == TickerPlant_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(objNYMEX.m_objLorvaDexMsgHeader.m_nSegmentId, objNYMEX.m_objLorvaDexMsgHeader.m_nInstrumentType, objNYMEX.m_objLorvaDexNYMEXScripDetail.m_nFTCode, objNYMEX.m_objLorvaDexNYMEXScripDetail.m_btExchangeSymbol, ref strKey))
                                     strFailure = " CNYMEXFAOTouchlineDetail.CreateKey() Failed .";
                                 break;
                             }
                             case 10:
                             {
-                                LorvaDex_DGCX.CLorvaDexDGCXScripInfo objDGCX = (LorvaDex_DGCX.CLorvaDexDGCXScripInfo)objNode;
-                                if (-1 == LorvaDex_DGCX.CDGCXFAOTouchlineDetail.CreateKey(objDGCX.m_objLorvaDexMsgHeader.m_nSegmentId, objDGCX.m_objLorvaDexMsgHeader.m_nInstrumentType, objDGCX.m_objLorvaDexDGCXScripDetail.m_nFTCode, objDGCX.m_objLorvaDexDGCXScripDetail.m_nUnderlyingUniqueIdentifier, f_objLorvaDexMarketDepthInfo.m_nExpiryDate, objDGCX.m_objLorvaDexDGCXScripDetail.m_nStrikePrice, objDGCX.m_objLorvaDexDGCXScripDetail.m_btOptionType, ref strKey))
+                                TickerPlant_DGCX.CTickerPlantDGCXScripInfo objDGCX = (TickerPlant_DGCX.CTickerPlantDGCXScripInfo)objNode;
+                                if (-1 == TickerPlant_DGCX.CDGCXFAOTouchlineDetail.CreateKey(objDGCX.m_objLorvaDexMsgHeader.m_nSegmentId, objDGCX.m_objLorvaDexMsgHeader.m_nInstrumentType, objDGCX.m_objLorvaDexDGCXScripDetail.m_nFTCode, objDGCX.m_objLorvaDexDGCXScripDetail.m_nUnderlyingUniqueIdentifier, f_objLorvaDexMarketDepthInfo.m_nExpiryDate, objDGCX.m_objLorvaDexDGCXScripDetail.m_nStrikePrice, objDGCX.m_objLorvaDexDGCXScripDetail.m_btOptionType, ref strKey))
                                     strFailure = " CDGCXFAOTouchlineDetail.CreateKey() Failed .";
                                 break;
                             }
@@ -233,50 +233,50 @@ namespace BriroDor
                                 {
                                     case 1:
                                     {
-                                        LorvaDex_CCIL.CLorvaDexCCILRBINDSOMScripInfo objSOM = (LorvaDex_CCIL.CLorvaDexCCILRBINDSOMScripInfo)objNode;
-                                        if (-1 == LorvaDex_CCIL.CCCILRBINDSOMTouchlineInfo.CreateKey(objSOM.m_objLorvaDexMsgHeader.m_nSegmentId, objSOM.m_objLorvaDexMsgHeader.m_nInstrumentType, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_nFTCode, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_btISIN, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_btInstrument, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_btSettlementIndicator, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_btInstrumentShortDescription, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_btTypeOfMarket, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_btBookIndicator, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_btSymbolType, ref strKey))
+                                        TickerPlant_CCIL.CLorvaDexCCILRBINDSOMScripInfo objSOM = (TickerPlant_CCIL.CLorvaDexCCILRBINDSOMScripInfo)objNode;
+                                        if (-1 == TickerPlant_CCIL.CCCILRBINDSOMTouchlineInfo.CreateKey(objSOM.m_objLorvaDexMsgHeader.m_nSegmentId, objSOM.m_objLorvaDexMsgHeader.m_nInstrumentType, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_nFTCode, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_btISIN, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_btInstrument, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_btSettlementIndicator, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_btInstrumentShortDescription, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_btTypeOfMarket, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_btBookIndicator, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_btSymbolType, ref strKey))
                                             strFailure = "  CCCILRBINDSOMTouchlineInfo.CreateKey() Failed .";
                                         break;
                                     }
                                     case 2:
                                     {
-                                        LorvaDex_CCIL.CLorvaDexCCILRBINDSCALLMONEYScripInfo objCallMoney = (LorvaDex_CCIL.CLorvaDexCCILRBINDSCALLMONEYScripInfo)objNode;
-                                        if (-1 == LorvaDex_CCIL.CCCILRBINDSCALLMONEYTouchlineInfo.CreateKey(objCallMoney.m_objLorvaDexMsgHeader.m_nSegmentId, objCallMoney.m_objLorvaDexMsgHeader.m_nInstrumentType, objCallMoney.m_objScripDetail.m_nFTCode, objCallMoney.m_objScripDetail.m_btInstrumentIdentity, objCallMoney.m_objScripDetail.m_btInstrumentIndicator, objCallMoney.m_objScripDetail.m_btSettlementIndicator, ref strKey))
+                                        TickerPlant_CCIL.CLorvaDexCCILRBINDSCALLMONEYScripInfo objCallMoney = (TickerPlant_CCIL.CLorvaDexCCILRBINDSCALLMONEYScripInfo)objNode;
+                                        if (-1 == TickerPlant_CCIL.CCCILRBINDSCALLMONEYTouchlineInfo.CreateKey(objCallMoney.m_objLorvaDexMsgHeader.m_nSegmentId, objCallMoney.m_objLorvaDexMsgHeader.m_nInstrumentType, objCallMoney.m_objScripDetail.m_nFTCode, objCallMoney.m_objScripDetail.m_btInstrumentIdentity, objCallMoney.m_objScripDetail.m_btInstrumentIndicator, objCallMoney.m_objScripDetail.m_btSettlementIndicator, ref strKey))
                                             strFailure = "  CCCILRBINDSCALLMONEYTouchlineInfo.CreateKey() Failed .";
                                         break;
                                     }
                                     case 3:
                                     {
-                                        LorvaDex_CCIL.CLorvaDexCCILCBLOScripInfo objCBLO = (LorvaDex_CCIL.CLorvaDexCCILCBLOScripInfo)objNode;
-                                        if (-1 == LorvaDex_CCIL.CCILCBLOTouchlineInfo.CreateKey(objCBLO.m_objLorvaDexMsgHeader.m_nSegmentId, objCBLO.m_objLorvaDexMsgHeader.m_nInstrumentType, objCBLO.m_objScripDetail.m_nFTCode, objCBLO.m_objScripDetail.m_btCBLOID, objCBLO.m_objScripDetail.m_btSettlementIndicator, ref strKey))
+                                        TickerPlant_CCIL.CLorvaDexCCILCBLOScripInfo objCBLO = (TickerPlant_CCIL.CLorvaDexCCILCBLOScripInfo)objNode;
+                                        if (-1 == TickerPlant_CCIL.CCILCBLOTouchlineInfo.CreateKey(objCBLO.m_objLorvaDexMsgHeader.m_nSegmentId, objCBLO.m_objLorvaDexMsgHeader.m_nInstrumentType, objCBLO.m_objScripDetail.m_nFTCode, objCBLO.m_objScripDetail.m_btCBLOID, objCBLO.m_objScripDetail.m_btSettlementIndicator, ref strKey))
                                             strFailure = "  CCCILRBINDSOMTouchlineInfo.CreateKey() Failed .";
                                         break;
                                     }
                                     case 4:
                                     {
-                                        LorvaDex_CCIL.CLorvaDexCCILREPOScripInfo objREPO = (LorvaDex_CCIL.CLorvaDexCCILREPOScripInfo)objNode;
-                                        if (-1 == LorvaDex_CCIL.CCCILREPOTouchlineInfo.CreateKey(objREPO.m_objLorvaDexMsgHeader.m_nSegmentId, objREPO.m_objLorvaDexMsgHeader.m_nInstrumentType, objREPO.m_objScripDetail.m_nFTCode, objREPO.m_objScripDetail.m_btCCILSymbol, ref strKey))
+                                        TickerPlant_CCIL.CLorvaDexCCILREPOScripInfo objREPO = (TickerPlant_CCIL.CLorvaDexCCILREPOScripInfo)objNode;
+                                        if (-1 == TickerPlant_CCIL.CCCILREPOTouchlineInfo.CreateKey(objREPO.m_objLorvaDexMsgHeader.m_nSegmentId, objREPO.m_objLorvaDexMsgHeader.m_nInstrumentType, objREPO.m_objScripDetail.m_nFTCode, objREPO.m_objScripDetail.m_btCCILSymbol, ref strKey))
                                             strFailure = "  CCCILREPOTouchlineInfo.CreateKey() Failed .";
                                         break;
                                     }
                                     case 5:
                                     {
-                                        LorvaDex_CCIL.CLorvaDexCCILCALLScripInfo objCALL = (LorvaDex_CCIL.CLorvaDexCCILCALLScripInfo)objNode;
-                                        if (-1 == LorvaDex_CCIL.CCCILCALLTouchlineInfo.CreateKey(objCALL.m_objLorvaDexMsgHeader.m_nSegmentId, objCALL.m_objLorvaDexMsgHeader.m_nInstrumentType, objCALL.m_objCCILCALLScripDetail.m_nFTCode, objCALL.m_objCCILCALLScripDetail.m_btCCILSymbol, ref strKey))
+                                        TickerPlant_CCIL.CLorvaDexCCILCALLScripInfo objCALL = (TickerPlant_CCIL.CLorvaDexCCILCALLScripInfo)objNode;
+                                        if (-1 == TickerPlant_CCIL.CCCILCALLTouchlineInfo.CreateKey(objCALL.m_objLorvaDexMsgHeader.m_nSegmentId, objCALL.m_objLorvaDexMsgHeader.m_nInstrumentType, objCALL.m_objCCILCALLScripDetail.m_nFTCode, objCALL.m_objCCILCALLScripDetail.m_btCCILSymbol, ref strKey))
                                             strFailure = "  CCCILCALLTouchlineInfo.CreateKey() Failed .";
                                         break;
                                     }
                                     case 7:
                                     {
-                                        LorvaDex_CCIL.CLorvaDexCCILFOREXSpotScripInfo objForexSpot = (LorvaDex_CCIL.CLorvaDexCCILFOREXSpotScripInfo)objNode;
-                                        if (-1 == LorvaDex_CCIL.CCCILFOREXSpotTouchlineInfo.CreateKey(objForexSpot.m_objLorvaDexMsgHeader.m_nSegmentId, objForexSpot.m_objLorvaDexMsgHeader.m_nInstrumentType, objForexSpot.m_objLorvaDexScripDetail.m_nFTCode, objForexSpot.m_objLorvaDexScripDetail.m_btCompositeSymbol, ref strKey))
+                                        TickerPlant_CCIL.CLorvaDexCCILFOREXSpotScripInfo objForexSpot = (TickerPlant_CCIL.CLorvaDexCCILFOREXSpotScripInfo)objNode;
+                                        if (-1 == TickerPlant_CCIL.CCCILFOREXSpotTouchlineInfo.CreateKey(objForexSpot.m_objLorvaDexMsgHeader.m_nSegmentId, objForexSpot.m_objLorvaDexMsgHeader.m_nInstrumentType, objForexSpot.m_objLorvaDexScripDetail.m_nFTCode, objForexSpot.m_objLorvaDexScripDetail.m_btCompositeSymbol, ref strKey))
                                             strFailure = "  CCCILFOREXSpotTouchlineInfo.CreateKey() Failed .";
                                         break;
                                     }
                                     case 8:
                                     {
-                                        LorvaDex_CCIL.CLorvaDexCCILCROMSScripInfo objCROMS = (LorvaDex_CCIL.CLorvaDexCCILCROMSScripInfo)objNode;
-                                        if (-1 == LorvaDex_CCIL.CCCILCROMSTouchlineInfo.CreateKey(objCROMS.m_objLorvaDexMsgHeader.m_nSegmentId, objCROMS.m_objLorvaDexMsgHeader.m_nInstrumentType, objCROMS.m_objLorvaDexCCILCROMSScripDetail.m_nFTCode, objCROMS.m_objLorvaDexCCILCROMSScripDetail.m_btInstrumentIdentifier, objCROMS.m_objLorvaDexCCILCROMSScripDetail.m_btREPOIndicator, objCROMS.m_objLorvaDexCCILCROMSScripDetail.m_btSettlementIndicator, objCROMS.m_objLorvaDexCCILCROMSScripDetail.m_btInstrumentIndicator, ref strKey))
+                                        TickerPlant_CCIL.CLorvaDexCCILCROMSScripInfo objCROMS = (TickerPlant_CCIL.CLorvaDexCCILCROMSScripInfo)objNode;
+                                        if (-1 == TickerPlant_CCIL.CCCILCROMSTouchlineInfo.CreateKey(objCROMS.m_objLorvaDexMsgHeader.m_nSegmentId, objCROMS.m_objLorvaDexMsgHeader.m_nInstrumentType, objCROMS.m_objLorvaDexCCILCROMSScripDetail.m_nFTCode, objCROMS.m_objLorvaDexCCILCROMSScripDetail.m_btInstrumentIdentifier, objCROMS.m_objLorvaDexCCILCROMSScripDetail.m_btREPOIndicator, objCROMS.m_objLorvaDexCCILCROMSScripDetail.m_btSettlementIndicator, objCROMS.m_objLorvaDexCCILCROMSScripDetail.m_btInstrumentIndicator, ref strKey))
                                             strFailure = "  CCCILCROMSTouchlineInfo.CreateKey() Failed .";
                                         break;
                                     }
@@ -284,7 +284,7 @@ namespace BriroDor
                                 break;
                             case 34:
                             {
-                                LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo objMCXSE = (LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo)objNode;
+                                TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo objMCXSE = (TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo)objNode;
                                 // This switch reads the instrument type from the matched node, not
                                 // from the request. Elsewhere the request header is used.
                                 switch (objMCXSE.m_objLorvaDexMsgHeader.m_nInstrumentType)
@@ -294,11 +294,11 @@ namespace BriroDor
                                         // node's own original expiry date. Note that the option
                                         // type comes before the expiry date in this argument
                                         // order.
-                                        if (-1 == LorvaDex_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(objMCXSE.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXSE.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCXSE.m_objLorvaDexScripDetail.m_nFTCode, objMCXSE.m_objLorvaDexScripDetail.m_nIdentifieroftheUnderlying, objMCXSE.m_objLorvaDexScripDetail.m_btOptionType, objMCXSE.m_objLorvaDexScripDetail.m_nOriginalExpiryDate, objMCXSE.m_objLorvaDexScripDetail.m_nStrikePrice, ref strKey))
+                                        if (-1 == TickerPlant_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(objMCXSE.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXSE.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCXSE.m_objLorvaDexScripDetail.m_nFTCode, objMCXSE.m_objLorvaDexScripDetail.m_nIdentifieroftheUnderlying, objMCXSE.m_objLorvaDexScripDetail.m_btOptionType, objMCXSE.m_objLorvaDexScripDetail.m_nOriginalExpiryDate, objMCXSE.m_objLorvaDexScripDetail.m_nStrikePrice, ref strKey))
                                             strFailure = " CMCXSEFAOTouchlineDetail.CreateKey() Failed .";
                                         break;
                                     case 2:
-                                        if (-1 == LorvaDex_MCX_SE.CMCXSEIRDTouchlineDetail.CreateKey(objMCXSE.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXSE.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCXSE.m_objLorvaDexScripDetail.m_nFTCode, objMCXSE.m_objLorvaDexScripDetail.m_nIdentifieroftheUnderlying, objMCXSE.m_objLorvaDexScripDetail.m_btOptionType, objMCXSE.m_objLorvaDexScripDetail.m_nOriginalExpiryDate, objMCXSE.m_objLorvaDexScripDetail.m_nStrikePrice, ref strKey))
+                                        if (-1 == TickerPlant_MCX_SE.CMCXSEIRDTouchlineDetail.CreateKey(objMCXSE.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXSE.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCXSE.m_objLorvaDexScripDetail.m_nFTCode, objMCXSE.m_objLorvaDexScripDetail.m_nIdentifieroftheUnderlying, objMCXSE.m_objLorvaDexScripDetail.m_btOptionType, objMCXSE.m_objLorvaDexScripDetail.m_nOriginalExpiryDate, objMCXSE.m_objLorvaDexScripDetail.m_nStrikePrice, ref strKey))
                                             strFailure = " CMCXSEIRDTouchlineDetail.CreateKey() Failed .";
                                         break;
                                 }
@@ -306,43 +306,43 @@ namespace BriroDor
                             }
                             case 36:
                             {
-                                LorvaDex_USE.CLorvaDexBCXFAOScripInfo objBCX = (LorvaDex_USE.CLorvaDexBCXFAOScripInfo)objNode;
-                                if (-1 == LorvaDex_USE.CBCXFAOMarketPictureDetail.CreateKey(objBCX.m_objLorvaDexMsgHeader.m_nSegmentId, objBCX.m_objLorvaDexMsgHeader.m_nInstrumentType, objBCX.m_objLorvaDexBCXFAOScripDetail.m_nFTCode, objBCX.m_objLorvaDexBCXFAOScripDetail.m_nAssetToken, objBCX.m_objLorvaDexBCXFAOScripDetail.m_btOptionType, objBCX.m_objLorvaDexBCXFAOScripDetail.m_btInstrumentTypeName, objBCX.m_objLorvaDexBCXFAOScripDetail.m_btSymbol, objBCX.m_objLorvaDexBCXFAOScripDetail.m_nExpiryDate, objBCX.m_objLorvaDexBCXFAOScripDetail.m_nStrikePrice, ref strKey))
+                                TickerPlant_USE.CLorvaDexBCXFAOScripInfo objBCX = (TickerPlant_USE.CLorvaDexBCXFAOScripInfo)objNode;
+                                if (-1 == TickerPlant_USE.CBCXFAOMarketPictureDetail.CreateKey(objBCX.m_objLorvaDexMsgHeader.m_nSegmentId, objBCX.m_objLorvaDexMsgHeader.m_nInstrumentType, objBCX.m_objLorvaDexBCXFAOScripDetail.m_nFTCode, objBCX.m_objLorvaDexBCXFAOScripDetail.m_nAssetToken, objBCX.m_objLorvaDexBCXFAOScripDetail.m_btOptionType, objBCX.m_objLorvaDexBCXFAOScripDetail.m_btInstrumentTypeName, objBCX.m_objLorvaDexBCXFAOScripDetail.m_btSymbol, objBCX.m_objLorvaDexBCXFAOScripDetail.m_nExpiryDate, objBCX.m_objLorvaDexBCXFAOScripDetail.m_nStrikePrice, ref strKey))
                                     strFailure = " CBCXFAOMarketPictureDetail.CreateKey() Failed .";
                                 break;
                             }
                             case 40:
                             {
-                                LorvaDex_NSEL.CLorvaDexNSELScripInfo objNSEL = (LorvaDex_NSEL.CLorvaDexNSELScripInfo)objNode;
-                                if (-1 == LorvaDex_NSEL.CNSELSPOTTouchlineDetail.CreateKey(objNSEL.m_objLorvaDexMsgHeader.m_nSegmentId, objNSEL.m_objLorvaDexMsgHeader.m_nInstrumentType, objNSEL.m_objScripDetail.m_nFTCode, objNSEL.m_objScripDetail.m_nInstrumentIdentifier, objNSEL.m_objScripDetail.m_btInstrumentCode, ref strKey))
+                                TickerPlant_NSEL.CLorvaDexNSELScripInfo objNSEL = (TickerPlant_NSEL.CLorvaDexNSELScripInfo)objNode;
+                                if (-1 == TickerPlant_NSEL.CNSELSPOTTouchlineDetail.CreateKey(objNSEL.m_objLorvaDexMsgHeader.m_nSegmentId, objNSEL.m_objLorvaDexMsgHeader.m_nInstrumentType, objNSEL.m_objScripDetail.m_nFTCode, objNSEL.m_objScripDetail.m_nInstrumentIdentifier, objNSEL.m_objScripDetail.m_btInstrumentCode, ref strKey))
                                     strFailure = " CNSELSPOTTouchlineDetail.CreateKey() Failed .";
                                 break;
                             }
                             case 52:
                             {
-                                LorvaDex_SMX.CLorvaDexSMXScripInfo objSMX = (LorvaDex_SMX.CLorvaDexSMXScripInfo)objNode;
-                                if (-1 == LorvaDex_SMX.CSMXFAOTouchlineDetail.CreateKey(objSMX.m_objLorvaDexMsgHeader.m_nSegmentId, objSMX.m_objLorvaDexMsgHeader.m_nInstrumentType, objSMX.m_objSMXFAOScripDetail.m_nFTCode, objSMX.m_objSMXFAOScripDetail.m_nUnderlyingUniqueIdentifier, f_objLorvaDexMarketDepthInfo.m_nExpiryDate, objSMX.m_objSMXFAOScripDetail.m_nStrikePrice, objSMX.m_objSMXFAOScripDetail.m_btOptionType, ref strKey))
+                                TickerPlant_SMX.CLorvaDexSMXScripInfo objSMX = (TickerPlant_SMX.CLorvaDexSMXScripInfo)objNode;
+                                if (-1 == TickerPlant_SMX.CSMXFAOTouchlineDetail.CreateKey(objSMX.m_objLorvaDexMsgHeader.m_nSegmentId, objSMX.m_objLorvaDexMsgHeader.m_nInstrumentType, objSMX.m_objSMXFAOScripDetail.m_nFTCode, objSMX.m_objSMXFAOScripDetail.m_nUnderlyingUniqueIdentifier, f_objLorvaDexMarketDepthInfo.m_nExpiryDate, objSMX.m_objSMXFAOScripDetail.m_nStrikePrice, objSMX.m_objSMXFAOScripDetail.m_btOptionType, ref strKey))
                                     strFailure = " CMCXFAOTouchlineDetail.CreateKey() Failed .";
                                 break;
                             }
                             case 55:
                             {
-                                LorvaDex_GBOT.CLorvaDexGBOTScripInfo objGBOT = (LorvaDex_GBOT.CLorvaDexGBOTScripInfo)objNode;
-                                if (-1 == LorvaDex_GBOT.CGBOTFAOTouchlineDetail.CreateKey(objGBOT.m_objLorvaDexMsgHeader.m_nSegmentId, objGBOT.m_objLorvaDexMsgHeader.m_nInstrumentType, objGBOT.m_objGBOTFAOScripDetail.m_nFTCode, objGBOT.m_objGBOTFAOScripDetail.m_nUnderlyingUniqueIdentifier, f_objLorvaDexMarketDepthInfo.m_nExpiryDate, objGBOT.m_objGBOTFAOScripDetail.m_nStrikePrice, objGBOT.m_objGBOTFAOScripDetail.m_btOptionType, ref strKey))
+                                TickerPlant_GBOT.CLorvaDexGBOTScripInfo objGBOT = (TickerPlant_GBOT.CLorvaDexGBOTScripInfo)objNode;
+                                if (-1 == TickerPlant_GBOT.CGBOTFAOTouchlineDetail.CreateKey(objGBOT.m_objLorvaDexMsgHeader.m_nSegmentId, objGBOT.m_objLorvaDexMsgHeader.m_nInstrumentType, objGBOT.m_objGBOTFAOScripDetail.m_nFTCode, objGBOT.m_objGBOTFAOScripDetail.m_nUnderlyingUniqueIdentifier, f_objLorvaDexMarketDepthInfo.m_nExpiryDate, objGBOT.m_objGBOTFAOScripDetail.m_nStrikePrice, objGBOT.m_objGBOTFAOScripDetail.m_btOptionType, ref strKey))
                                     strFailure = " CMCXFAOTouchlineDetail.CreateKey() Failed .";
                                 break;
                             }
                             case 56:
                             {
-                                LorvaDex_BFX.CLorvaDexBFXScripInfo objBFX = (LorvaDex_BFX.CLorvaDexBFXScripInfo)objNode;
-                                if (-1 == LorvaDex_BFX.CBFXFAOTouchlineDetail.CreateKey(objBFX.m_objLorvaDexMsgHeader.m_nSegmentId, objBFX.m_objLorvaDexMsgHeader.m_nInstrumentType, objBFX.m_objBFXFAOScripDetail.m_nFTCode, objBFX.m_objBFXFAOScripDetail.m_nUnderlyingUniqueIdentifier, f_objLorvaDexMarketDepthInfo.m_nExpiryDate, objBFX.m_objBFXFAOScripDetail.m_nStrikePrice, objBFX.m_objBFXFAOScripDetail.m_btOptionType, ref strKey))
+                                TickerPlant_BFX.CLorvaDexBFXScripInfo objBFX = (TickerPlant_BFX.CLorvaDexBFXScripInfo)objNode;
+                                if (-1 == TickerPlant_BFX.CBFXFAOTouchlineDetail.CreateKey(objBFX.m_objLorvaDexMsgHeader.m_nSegmentId, objBFX.m_objLorvaDexMsgHeader.m_nInstrumentType, objBFX.m_objBFXFAOScripDetail.m_nFTCode, objBFX.m_objBFXFAOScripDetail.m_nUnderlyingUniqueIdentifier, f_objLorvaDexMarketDepthInfo.m_nExpiryDate, objBFX.m_objBFXFAOScripDetail.m_nStrikePrice, objBFX.m_objBFXFAOScripDetail.m_btOptionType, ref strKey))
                                     strFailure = " CMCXFAOTouchlineDetail.CreateKey() Failed .";
                                 break;
                             }
                             case 60:
                             {
-                                LorvaDex_ACE.CLorvaDexACEScripInfo objACE = (LorvaDex_ACE.CLorvaDexACEScripInfo)objNode;
-                                if (-1 == LorvaDex_ACE.CACEFAOTouchlineDetail.CreateKey(objACE.m_objLorvaDexMsgHeader.m_nSegmentId, objACE.m_objLorvaDexMsgHeader.m_nInstrumentType, objACE.m_objScripDetail.m_nFTCode, objACE.m_objScripDetail.m_btUniqueIdentifier, objACE.m_objScripDetail.m_btSymbol, ref strKey))
+                                TickerPlant_ACE.CLorvaDexACEScripInfo objACE = (TickerPlant_ACE.CLorvaDexACEScripInfo)objNode;
+                                if (-1 == TickerPlant_ACE.CACEFAOTouchlineDetail.CreateKey(objACE.m_objLorvaDexMsgHeader.m_nSegmentId, objACE.m_objLorvaDexMsgHeader.m_nInstrumentType, objACE.m_objScripDetail.m_nFTCode, objACE.m_objScripDetail.m_btUniqueIdentifier, objACE.m_objScripDetail.m_btSymbol, ref strKey))
                                     strFailure = " CMCXFAOTouchlineDetail.CreateKey() Failed .";
                                 break;
                             }
@@ -352,7 +352,7 @@ namespace BriroDor
                         // leaves strKey empty and does not fail here.
                         if (strFailure != null)
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP, "MarketDepthSymbolSearch()", strFailure, (short)1);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP, "MarketDepthSymbolSearch()", strFailure, (short)1);
                             return -1;
                         }
 
@@ -363,7 +363,7 @@ namespace BriroDor
                         {
                             // Hitting the limit is reported to the user and returns 0, not -1, so
                             // callers do not log it as a failure.
-                            LorvaDex_Common.CTopMostMessageBox.Show(" Maximum subscription limit exceeded.", "Ticker MVT™", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            TickerPlant_Common.CTopMostMessageBox.Show(" Maximum subscription limit exceeded.", "Ticker MVT™", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             return 0;
                         }
 
@@ -371,7 +371,7 @@ namespace BriroDor
                         // no entry in the key table.
                         if (-1 == ProcessMarketDepthInfo(m_objfrmMarketDepth, strKey))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP, "MarketDepthSymbolSearch()", " ProcessMarketDepthInfo() Failed .", (short)1);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP, "MarketDepthSymbolSearch()", " ProcessMarketDepthInfo() Failed .", (short)1);
                             return -1;
                         }
 
@@ -392,11 +392,11 @@ namespace BriroDor
                         m_objfrmSymbolLookup.Close();
                     }
 
-                    m_objfrmSymbolLookup = new LorvaDex_UI.CFrmSymbolLookUp(f_objLorvaDexMarketDepthInfo.m_btCodeSymbol);
+                    m_objfrmSymbolLookup = new TickerPlant_UI.CFrmSymbolLookUp(f_objLorvaDexMarketDepthInfo.m_btCodeSymbol);
                     m_objfrmSymbolLookup.m_strParentForm = "Market Depth";
                     // The handlers are attached before the search and before ShowDialog, so they
                     // are wired for any event the search or the dialog raises.
-                    m_objfrmSymbolLookup.m_objEventSymbolLookupProfileSearch += new LorvaDex_UI.CFrmSymbolLookUp.m_objDelegateSymbolLookupProfileSearch(m_objfrmSymbolLookup_m_objEventSymbolLookupProfileSearch);
+                    m_objfrmSymbolLookup.m_objEventSymbolLookupProfileSearch += new TickerPlant_UI.CFrmSymbolLookUp.m_objDelegateSymbolLookupProfileSearch(m_objfrmSymbolLookup_m_objEventSymbolLookupProfileSearch);
                     m_objfrmSymbolLookup.FormClosed += new FormClosedEventHandler(m_objfrmSymbolLookup_FormClosed);
 
                     // A search failure returns -1 after the new dialog is already created but
@@ -404,7 +404,7 @@ namespace BriroDor
                     // displayed.
                     if (-1 == SymbolLookupSearch(f_objLorvaDexMarketDepthInfo, m_objfrmMarketDepth))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP, "MarketDepthSymbolSearch()", " SymbolLookupSearch() Failed .", (short)1);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP, "MarketDepthSymbolSearch()", " SymbolLookupSearch() Failed .", (short)1);
                         return -1;
                     }
 

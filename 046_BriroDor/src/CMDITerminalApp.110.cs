@@ -11,24 +11,24 @@ namespace BriroDor
 		/// Name written to the error log as the source of these messages.
 		/// </summary>
 		public const string TERMINAL_FILE_NAME_PORTFOLIO_APP = "PortfolioApp.cs";
-		private LorvaDex_Global.CUserPrivilegesInfo m_objUserPrivilegesInfo = null;
-		private LorvaDex_MCX.CMCXDataInfo m_objMCXDataInfo = null;
-		private LorvaDex_BSE.CBSEDataInfo m_objBSEDataInfo = null;
-		private LorvaDex_Global.CGlobalDataInfo m_objGlobalDataInfo = null;
-		private LorvaDex_NSE.CNSEDataInfo m_objNSEDataInfo = null;
-		private LorvaDex_CCIL.CCCILDataInfo m_objCCILDataInfo = null;
-		private LorvaDex_ACE.CACEDataInfo m_objACEDataInfo = null;
-		private LorvaDex_UI.CFrmSymbolLookUp m_objfrmSymbolLookup = null;
+		private TickerPlant_Global.CUserPrivilegesInfo m_objUserPrivilegesInfo = null;
+		private TickerPlant_MCX.CMCXDataInfo m_objMCXDataInfo = null;
+		private TickerPlant_BSE.CBSEDataInfo m_objBSEDataInfo = null;
+		private TickerPlant_Global.CGlobalDataInfo m_objGlobalDataInfo = null;
+		private TickerPlant_NSE.CNSEDataInfo m_objNSEDataInfo = null;
+		private TickerPlant_CCIL.CCCILDataInfo m_objCCILDataInfo = null;
+		private TickerPlant_ACE.CACEDataInfo m_objACEDataInfo = null;
+		private TickerPlant_UI.CFrmSymbolLookUp m_objfrmSymbolLookup = null;
 		#endregion FIELDS
 
 		/// <summary>
 		/// Fills the symbol lookup window with matching scrips and their company descriptions.
 		/// Returns 0 on success and -1 if any lookup or the display fails.
 		/// </summary>
-		short SymbolLookupSearch(LorvaDex_Common.CLorvaDexPortFolioInfo f_objLorvaDexMarketDepthInfo, object sender)
+		short SymbolLookupSearch(TickerPlant_Common.CTickerPlantPortFolioInfo f_objLorvaDexMarketDepthInfo, object sender)
 		{
-			LorvaDex_Common.CLINKLIST pobjFTMasterListOfReqSegment = new LorvaDex_Common.CLINKLIST();
-			LorvaDex_Common.CLINKLIST pobjScripsInfoList = new LorvaDex_Common.CLINKLIST();
+			TickerPlant_Common.CLINKLIST pobjFTMasterListOfReqSegment = new TickerPlant_Common.CLINKLIST();
+			TickerPlant_Common.CLINKLIST pobjScripsInfoList = new TickerPlant_Common.CLINKLIST();
 
 			// Without the starts-with flag the search runs over the company catalog; with it, the
 			// segment's own scrip lookup is used.
@@ -36,13 +36,13 @@ namespace BriroDor
 			{
 				if (-1 == m_objGlobalDataInfo.GetCompanyCatalogMaster(f_objLorvaDexMarketDepthInfo, pobjFTMasterListOfReqSegment, false))
 				{
-					LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP, "SymbolLookupSearch()", " GetCompanyCatalogMaster() Failed .", 1);
+					TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP, "SymbolLookupSearch()", " GetCompanyCatalogMaster() Failed .", 1);
 					return -1;
 				}
 
 				if (-1 == SearchData(f_objLorvaDexMarketDepthInfo, pobjFTMasterListOfReqSegment, pobjScripsInfoList))
 				{
-					LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP, "SymbolLookupSearch()", " SearchData() Failed .", 1);
+					TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP, "SymbolLookupSearch()", " SearchData() Failed .", 1);
 					return -1;
 				}
 
@@ -57,7 +57,7 @@ namespace BriroDor
 					case (3) :
 						if (-1 == m_objBSEDataInfo.GetBSEEQScripInfo(f_objLorvaDexMarketDepthInfo, pobjScripsInfoList))
 						{
-							LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP, "SymbolLookupSearch()", " GetBSEEQScripInfo() Failed .", 1);
+							TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP, "SymbolLookupSearch()", " GetBSEEQScripInfo() Failed .", 1);
 							return -1;
 						}
 
@@ -68,7 +68,7 @@ namespace BriroDor
 
 						if (-1 == m_objMCXDataInfo.GetMCXFAOScripInfo(f_objLorvaDexMarketDepthInfo, ref pobjScripsInfoList, true))
 						{
-							LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP, "SymbolLookupSearch()", " GetBSEEQScripInfo() Failed .", 1);
+							TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP, "SymbolLookupSearch()", " GetBSEEQScripInfo() Failed .", 1);
 							return -1;
 						}
 						break;
@@ -78,7 +78,7 @@ namespace BriroDor
 					case (24) :
 						if (-1 == m_objCCILDataInfo.GetCCILRBINDSOMScripInfo(f_objLorvaDexMarketDepthInfo, ref pobjScripsInfoList))
 						{
-							LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP, "SymbolLookupSearch()", " GetBSEEQScripInfo() Failed .", 1);
+							TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP, "SymbolLookupSearch()", " GetBSEEQScripInfo() Failed .", 1);
 							return -1;
 						}
 
@@ -89,7 +89,7 @@ namespace BriroDor
 					case (60) :
 						if (-1 == m_objACEDataInfo.GetACEFAOScripInfo(f_objLorvaDexMarketDepthInfo, ref pobjScripsInfoList, true))
 						{
-							LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP, "SymbolLookupSearch()", " GetBSEEQScripInfo() Failed .", 1);
+							TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP, "SymbolLookupSearch()", " GetBSEEQScripInfo() Failed .", 1);
 							return -1;
 						}
 						break;
@@ -103,7 +103,7 @@ namespace BriroDor
 
 			// Starts an empty list so that only descriptions fetched in the loop below are read
 			// back by index.
-			pobjFTMasterListOfReqSegment = new LorvaDex_Common.CLINKLIST();
+			pobjFTMasterListOfReqSegment = new TickerPlant_Common.CLINKLIST();
 			for (int i = 0; i < pobjScripsInfoList.GetNoOfNodes(); i++)
 			{
 				object pobjScripInfo = (object)pobjScripsInfoList.GetNode(i);
@@ -112,8 +112,8 @@ namespace BriroDor
 					// Only segment 3 fetches a company description per match; other segments leave
 					// the description list empty.
 					case (3) :
-						LorvaDex_BSE.CLorvaDexBSEEQScripInfo objBSEEQScripInfo = new LorvaDex_BSE.CLorvaDexBSEEQScripInfo();
-						objBSEEQScripInfo = (LorvaDex_BSE.CLorvaDexBSEEQScripInfo)pobjScripInfo;
+						TickerPlant_BSE.CTickerPlantBSEEQScripInfo objBSEEQScripInfo = new TickerPlant_BSE.CTickerPlantBSEEQScripInfo();
+						objBSEEQScripInfo = (TickerPlant_BSE.CTickerPlantBSEEQScripInfo)pobjScripInfo;
 						//Get Company Info
 						if (-1 == m_objGlobalDataInfo.GetFTDescription(objBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_nFTCode, pobjFTMasterListOfReqSegment))
 						{
@@ -122,8 +122,8 @@ namespace BriroDor
 						break;
 					// Segment 24 matches are cast to their scrip type but fetch no description.
 					case (24) :
-						LorvaDex_CCIL.CLorvaDexCCILRBINDSOMScripInfo objCCILRBINDSOMScripInfo = new LorvaDex_CCIL.CLorvaDexCCILRBINDSOMScripInfo();
-						objCCILRBINDSOMScripInfo = (LorvaDex_CCIL.CLorvaDexCCILRBINDSOMScripInfo)pobjScripInfo;
+						TickerPlant_CCIL.CLorvaDexCCILRBINDSOMScripInfo objCCILRBINDSOMScripInfo = new TickerPlant_CCIL.CLorvaDexCCILRBINDSOMScripInfo();
+						objCCILRBINDSOMScripInfo = (TickerPlant_CCIL.CLorvaDexCCILRBINDSOMScripInfo)pobjScripInfo;
 						break;
 
 
@@ -135,8 +135,8 @@ namespace BriroDor
 				object pObjFtMasterInfo = pobjFTMasterListOfReqSegment.GetNode(i);
 				if (pObjFtMasterInfo != null)
 				{
-					LorvaDex_Global.CLorvaDexFTMasterRecord objScripEQFtMasterInfo = new LorvaDex_Global.CLorvaDexFTMasterRecord();
-					objScripEQFtMasterInfo = (LorvaDex_Global.CLorvaDexFTMasterRecord)pObjFtMasterInfo;
+					TickerPlant_Global.CTickerPlantFTMasterRecord objScripEQFtMasterInfo = new TickerPlant_Global.CTickerPlantFTMasterRecord();
+					objScripEQFtMasterInfo = (TickerPlant_Global.CTickerPlantFTMasterRecord)pObjFtMasterInfo;
 					btFTDescription[i] = objScripEQFtMasterInfo.m_btFTDescription;
 				}
 			}
@@ -144,7 +144,7 @@ namespace BriroDor
 			// is never shown.
 			if (-1 == m_objfrmSymbolLookup.DisplaySymbolLookupInfo(pobjScripsInfoList, btFTDescription))
 			{
-				LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP, "SymbolLookupSearch()", " DisplaySymbolLookupInfo() Failed .", 1);
+				TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP, "SymbolLookupSearch()", " DisplaySymbolLookupInfo() Failed .", 1);
 				return -1;
 			}
 
@@ -158,19 +158,19 @@ namespace BriroDor
 		/// Collects the scrip details for every catalog entry into the output list. Returns 0 in
 		/// all cases.
 		/// </summary>
-		short SearchACEData(int f_nSegmentId, int f_nInstrumentType, int f_nExpiryDate, LorvaDex_Common.CLINKLIST f_objLinkListCompanyCatalogMaster, LorvaDex_Common.CLINKLIST f_objLinkListACEScripDetail)
+		short SearchACEData(int f_nSegmentId, int f_nInstrumentType, int f_nExpiryDate, TickerPlant_Common.CLINKLIST f_objLinkListCompanyCatalogMaster, TickerPlant_Common.CLINKLIST f_objLinkListACEScripDetail)
 		{
 			{
-				LorvaDex_Global.CLorvaDexFTMasterRecord objFTMasterInfo = null;
+				TickerPlant_Global.CTickerPlantFTMasterRecord objFTMasterInfo = null;
 				for (int i = 0; i < f_objLinkListCompanyCatalogMaster.GetNoOfNodes(); i++)
 				{
-					objFTMasterInfo = (LorvaDex_Global.CLorvaDexFTMasterRecord)f_objLinkListCompanyCatalogMaster.GetNode(i);
-					LorvaDex_Common.CLINKLIST objScripInfoList = new LorvaDex_Common.CLINKLIST();
-					LorvaDex_ACE.CLorvaDexACEScripInfo objACEScripInfo = null;
+					objFTMasterInfo = (TickerPlant_Global.CTickerPlantFTMasterRecord)f_objLinkListCompanyCatalogMaster.GetNode(i);
+					TickerPlant_Common.CLINKLIST objScripInfoList = new TickerPlant_Common.CLINKLIST();
+					TickerPlant_ACE.CLorvaDexACEScripInfo objACEScripInfo = null;
 					// The inner list is created empty just above, so this loop adds no nodes.
 					for (int j = 0; j < objScripInfoList.GetNoOfNodes(); j++)
 					{
-						objACEScripInfo = (LorvaDex_ACE.CLorvaDexACEScripInfo)objScripInfoList.GetNode(j);
+						objACEScripInfo = (TickerPlant_ACE.CLorvaDexACEScripInfo)objScripInfoList.GetNode(j);
 						f_objLinkListACEScripDetail.AddNode((object)objACEScripInfo);
 					}
 				}
@@ -179,18 +179,18 @@ namespace BriroDor
 			return 0;
 		}  //End of SearchACEData
 
-		short SearchNSELData(int f_nSegmentId, int f_nInstrumentType, LorvaDex_Common.CLINKLIST f_objLinkListCompanyCatalogMaster, LorvaDex_Common.CLINKLIST f_objLinkListNSELScripDetail)
+		short SearchNSELData(int f_nSegmentId, int f_nInstrumentType, TickerPlant_Common.CLINKLIST f_objLinkListCompanyCatalogMaster, TickerPlant_Common.CLINKLIST f_objLinkListNSELScripDetail)
 		{
 			{
-				LorvaDex_Global.CLorvaDexFTMasterRecord objFTMasterInfo = null;
+				TickerPlant_Global.CTickerPlantFTMasterRecord objFTMasterInfo = null;
 				for (int i = 0; i < f_objLinkListCompanyCatalogMaster.GetNoOfNodes(); i++)
 				{
-					objFTMasterInfo = (LorvaDex_Global.CLorvaDexFTMasterRecord)f_objLinkListCompanyCatalogMaster.GetNode(i);
-					LorvaDex_Common.CLINKLIST objScripInfoList = new LorvaDex_Common.CLINKLIST();
-					LorvaDex_NSEL.CLorvaDexNSELScripInfo objNSELScripInfo = null;
+					objFTMasterInfo = (TickerPlant_Global.CTickerPlantFTMasterRecord)f_objLinkListCompanyCatalogMaster.GetNode(i);
+					TickerPlant_Common.CLINKLIST objScripInfoList = new TickerPlant_Common.CLINKLIST();
+					TickerPlant_NSEL.CLorvaDexNSELScripInfo objNSELScripInfo = null;
 					for (int j = 0; j < objScripInfoList.GetNoOfNodes(); j++)
 					{
-						objNSELScripInfo = (LorvaDex_NSEL.CLorvaDexNSELScripInfo)objScripInfoList.GetNode(j);
+						objNSELScripInfo = (TickerPlant_NSEL.CLorvaDexNSELScripInfo)objScripInfoList.GetNode(j);
 						f_objLinkListNSELScripDetail.AddNode((object)objNSELScripInfo);
 					}
 				}
@@ -199,18 +199,18 @@ namespace BriroDor
 			return 0;
 		}  //End of SearchNSELData
 
-		short SearchMCXData(int f_nSegmentId, int f_nInstrumentType, int f_nExpiryDate, LorvaDex_Common.CLINKLIST f_objLinkListCompanyCatalogMaster, LorvaDex_Common.CLINKLIST f_objLinkListMCXScripDetail)
+		short SearchMCXData(int f_nSegmentId, int f_nInstrumentType, int f_nExpiryDate, TickerPlant_Common.CLINKLIST f_objLinkListCompanyCatalogMaster, TickerPlant_Common.CLINKLIST f_objLinkListMCXScripDetail)
 		{
 			{
-				LorvaDex_Global.CLorvaDexFTMasterRecord objFTMasterInfo = null;
+				TickerPlant_Global.CTickerPlantFTMasterRecord objFTMasterInfo = null;
 				for (int i = 0; i < f_objLinkListCompanyCatalogMaster.GetNoOfNodes(); i++)
 				{
-					objFTMasterInfo = (LorvaDex_Global.CLorvaDexFTMasterRecord)f_objLinkListCompanyCatalogMaster.GetNode(i);
-					LorvaDex_Common.CLINKLIST objScripInfoList = new LorvaDex_Common.CLINKLIST();
-					LorvaDex_MCX.CLorvaDexMCXScripInfo objMCXScripInfo = null;
+					objFTMasterInfo = (TickerPlant_Global.CTickerPlantFTMasterRecord)f_objLinkListCompanyCatalogMaster.GetNode(i);
+					TickerPlant_Common.CLINKLIST objScripInfoList = new TickerPlant_Common.CLINKLIST();
+					TickerPlant_MCX.CLorvaDexMCXScripInfo objMCXScripInfo = null;
 					for (int j = 0; j < objScripInfoList.GetNoOfNodes(); j++)
 					{
-						objMCXScripInfo = (LorvaDex_MCX.CLorvaDexMCXScripInfo)objScripInfoList.GetNode(j);
+						objMCXScripInfo = (TickerPlant_MCX.CLorvaDexMCXScripInfo)objScripInfoList.GetNode(j);
 						f_objLinkListMCXScripDetail.AddNode((object)objMCXScripInfo);
 					}
 				}
@@ -219,18 +219,18 @@ namespace BriroDor
 			return 0;
 		}  //End of SearchMCXData
 
-		short SearchNCDEXData(int f_nSegmentId, int f_nInstrumentType, int f_nExpiryDate, LorvaDex_Common.CLINKLIST f_objLinkListCompanyCatalogMaster, LorvaDex_Common.CLINKLIST f_objLinkListNCDEXScripDetail)
+		short SearchNCDEXData(int f_nSegmentId, int f_nInstrumentType, int f_nExpiryDate, TickerPlant_Common.CLINKLIST f_objLinkListCompanyCatalogMaster, TickerPlant_Common.CLINKLIST f_objLinkListNCDEXScripDetail)
 		{
 			{
-				LorvaDex_Global.CLorvaDexFTMasterRecord objFTMasterInfo = null;
+				TickerPlant_Global.CTickerPlantFTMasterRecord objFTMasterInfo = null;
 				for (int i = 0; i < f_objLinkListCompanyCatalogMaster.GetNoOfNodes(); i++)
 				{
-					objFTMasterInfo = (LorvaDex_Global.CLorvaDexFTMasterRecord)f_objLinkListCompanyCatalogMaster.GetNode(i);
-					LorvaDex_Common.CLINKLIST objScripInfoList = new LorvaDex_Common.CLINKLIST();
-					LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo objNCDEXScripInfo = null;
+					objFTMasterInfo = (TickerPlant_Global.CTickerPlantFTMasterRecord)f_objLinkListCompanyCatalogMaster.GetNode(i);
+					TickerPlant_Common.CLINKLIST objScripInfoList = new TickerPlant_Common.CLINKLIST();
+					TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo objNCDEXScripInfo = null;
 					for (int j = 0; j < objScripInfoList.GetNoOfNodes(); j++)
 					{
-						objNCDEXScripInfo = (LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo)objScripInfoList.GetNode(j);
+						objNCDEXScripInfo = (TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo)objScripInfoList.GetNode(j);
 						f_objLinkListNCDEXScripDetail.AddNode((object)objNCDEXScripInfo);
 					}
 				}
@@ -242,7 +242,7 @@ namespace BriroDor
 		/// <summary>
 		/// Always returns 0 and leaves the output list untouched.
 		/// </summary>
-		short SearchNYMEXData(int f_nSegmentId, int f_nInstrumentType, byte[] f_btOptionType, int f_nExpiryDate, LorvaDex_Common.CLINKLIST f_objLinkListCompanyCatalogMaster, LorvaDex_Common.CLINKLIST f_objLinkListNYMEXScripDetail)
+		short SearchNYMEXData(int f_nSegmentId, int f_nInstrumentType, byte[] f_btOptionType, int f_nExpiryDate, TickerPlant_Common.CLINKLIST f_objLinkListCompanyCatalogMaster, TickerPlant_Common.CLINKLIST f_objLinkListNYMEXScripDetail)
 		{
 			return 0;
 		}  //End of SearchNYMEXData
@@ -253,7 +253,7 @@ namespace BriroDor
 		/// Returns 0 when the key is empty or no case matches, and -1 when access is denied or the
 		/// scrip lookup fails.
 		/// </summary>
-		short GetLASReportProfileData(string f_strSearhKey, LorvaDex_UI.CFrmLASReport f_objLASReport, ref string f_strReturnKey)
+		short GetLASReportProfileData(string f_strSearhKey, TickerPlant_UI.CFrmLASReport f_objLASReport, ref string f_strReturnKey)
 		{
 			short pnComputedFound = 0;
 			// Cleared first so that every early return leaves an empty return key.
@@ -300,7 +300,7 @@ namespace BriroDor
 							}
 							int pnFTCode = Convert.ToInt32(strSearchKeys[3]);
 
-							LorvaDex_BSE.CLorvaDexBSEEQScripInfo pobjScripsInfoList = new LorvaDex_BSE.CLorvaDexBSEEQScripInfo();
+							TickerPlant_BSE.CTickerPlantBSEEQScripInfo pobjScripsInfoList = new TickerPlant_BSE.CTickerPlantBSEEQScripInfo();
 							if (-1 == m_objBSEDataInfo.GetBSEEQScrip(pnFTCode, ref pnComputedFound, ref pobjScripsInfoList))
 							{
 								return -1;
@@ -346,7 +346,7 @@ namespace BriroDor
 										pbtScripSeries = System.Text.Encoding.ASCII.GetBytes(sBtScripSeries);
 									}
 
-									LorvaDex_NSE.CLorvaDexNSEEQScripInfo pobjNSEScripsInfoList = new LorvaDex_NSE.CLorvaDexNSEEQScripInfo();
+									TickerPlant_NSE.CLorvaDexNSEEQScripInfo pobjNSEScripsInfoList = new TickerPlant_NSE.CLorvaDexNSEEQScripInfo();
 									// The code is already an int, so this conversion leaves it
 									// unchanged.
 									if (-1 == m_objNSEDataInfo.GetNSEEQScrip(Convert.ToInt32(pnFTCode), pbtScripSeries, Convert.ToByte('N'), ref pobjNSEScripsInfoList))

@@ -2,72 +2,72 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using System.Windows.Threading;
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_NSE;
-using LorvaDex_MCX;
-using LorvaDex_MCX_SE;
-using LorvaDex_MCX_SX;
-using LorvaDex_NCDEX;
-using LorvaDex_BSE;
-using LorvaDex_ICEX;
-using LorvaDex_CCIL;
-using LorvaDex_BSEINX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_NYMEX;
-using LorvaDex_COMEX;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_TPContributors;
-using LorvaDex_LME;
-using LorvaDex_NCX;
-using LorvaDex_NorviNor;
-using LorvaDex_DowJonesNews;
-using LorvaDex_TPContentsNews;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_NSE;
+using TickerPlant_MCX;
+using TickerPlant_MCX_SE;
+using TickerPlant_MCX_SE;
+using TickerPlant_NCDEX;
+using TickerPlant_BSE;
+using TickerPlant_ICEX;
+using TickerPlant_CCIL;
+using TickerPlant_BSEINX;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_NYMEX;
+using TickerPlant_COMEX;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_TPContributors;
+using TickerPlant_LME;
+using TickerPlant_NCX;
+using TickerPlant_NorviNor;
+using TickerPlant_DowJonesNews;
+using TickerPlant_TPContentsNews;
 using LorvaDex_ContentProvider;
 
 using NorviNor;
 
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
 
-using LorvaDex_AgriWatch;
-using LorvaDex_MutualFund;
-using LorvaDex_CMOTSNews;
+using TickerPlant_AgriWatch;
+using TickerPlant_MutualFund;
+using TickerPlant_CMOTSNews;
 
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
 
-using Lorvadex_SpreadSymbol;
-using LorvaDex_UI;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_UI;
 using VelviNor;
 
 using System.Data;
 using System.Data.OleDb;
 
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
 
-using LorvaDex_CSE;
+using TickerPlant_CSE;
 
-using LorvaDex_ACE;
+using TickerPlant_ACE;
 
-using LorvaDex_NSEL;
+using TickerPlant_NSEL;
 using TorveZo;
 using TordaVia;
 using SelveLor;
@@ -437,32 +437,32 @@ namespace BriroDor
 
             // BSE grants the toolbar with privilege 1 or 5. This matches the test used when
             // loading the BSE item.
-            if ((1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)LorvaDex_Common.MarketSegmentDetail.LORVADEX_BSE_SEGMENT, 1)) ||
-                (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)LorvaDex_Common.MarketSegmentDetail.LORVADEX_BSE_SEGMENT, 5)))
+            if ((1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Common.MarketSegmentDetail.LORVADEX_BSE_SEGMENT, 1)) ||
+                (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Common.MarketSegmentDetail.LORVADEX_BSE_SEGMENT, 5)))
             {
                 l_bIsIndexToolBarVisible = true;
             }
-            if (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)LorvaDex_Common.MarketSegmentDetail.LORVADEX_MCX_SEGMENT, 1))
+            if (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Common.MarketSegmentDetail.LORVADEX_MCX_SEGMENT, 1))
             {
                 l_bIsIndexToolBarVisible = true;
             }
            // NSE cash grants it with privilege 1 or 7, the same pair tested for NIFTY and NIFTY
            // BANK.
-           if ((1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)LorvaDex_Common.MarketSegmentDetail.LORVADEX_NSECM_SEGMENT, 1)) ||
-               (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)LorvaDex_Common.MarketSegmentDetail.LORVADEX_NSECM_SEGMENT, 7)))
+           if ((1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Common.MarketSegmentDetail.LORVADEX_NSECM_SEGMENT, 1)) ||
+               (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Common.MarketSegmentDetail.LORVADEX_NSECM_SEGMENT, 7)))
             {
                 l_bIsIndexToolBarVisible = true;
             }
-            if (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)LorvaDex_Common.MarketSegmentDetail.LORVADEX_TPCONTRIBUTORS_SEGMENT, 1))
+            if (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Common.MarketSegmentDetail.LORVADEX_TPCONTRIBUTORS_SEGMENT, 1))
             {
                 l_bIsIndexToolBarVisible = true;
             }
-            if (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)LorvaDex_Common.MarketSegmentDetail.LORVADEX_COMEX_SEGMENT, 1))
+            if (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Common.MarketSegmentDetail.LORVADEX_COMEX_SEGMENT, 1))
             {
                 l_bIsIndexToolBarVisible = true;
             }
             // MCX-SX is tested with privilege 3, not 1, consistent with the MCX-SX item load.
-            if (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)LorvaDex_Common.MarketSegmentDetail.LORVADEX_MCXSX_SEGMENT, 3))
+            if (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Common.MarketSegmentDetail.LORVADEX_MCXSX_SEGMENT, 3))
             {
                 l_bIsIndexToolBarVisible = true;
             }
@@ -537,8 +537,8 @@ namespace BriroDor
                     switch (l_nToolBarItemID)
                     {
                         case (int)FEED_CONSTANT_INDICES.ID_BSE_INDICES:
-                            if ((1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)LorvaDex_Common.MarketSegmentDetail.LORVADEX_BSE_SEGMENT, 1)) ||
-                            (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)LorvaDex_Common.MarketSegmentDetail.LORVADEX_BSE_SEGMENT, 5)))
+                            if ((1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Common.MarketSegmentDetail.LORVADEX_BSE_SEGMENT, 1)) ||
+                            (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Common.MarketSegmentDetail.LORVADEX_BSE_SEGMENT, 5)))
                             {
                                 m_LabelBSE.Visible = true;
                                 m_ButtonGarnoTecValue.Visible = true;
@@ -553,7 +553,7 @@ namespace BriroDor
                                 // The second argument is 0 for single-index segments. Only NIFTY
                                 // BANK passes its own item id, to pick its key within the NSE
                                 // segment.
-                                if (-1 == ProcessBCast((int)LorvaDex_Common.MarketSegmentDetail.LORVADEX_BSE_SEGMENT, 0))
+                                if (-1 == ProcessBCast((int)TickerPlant_Common.MarketSegmentDetail.LORVADEX_BSE_SEGMENT, 0))
                                 {
                                     CErrorLog.WriteLog(TERMINAL_INDEX_WATCH_TOOLBAR_FILENAME, "LoadIndexWatchToolBar()", "ProcessBCast() failed.", (Int16)(LogType.DEBUG_LOG));
                                 }
@@ -569,7 +569,7 @@ namespace BriroDor
 
                         // MCX index is shown only with MCX privilege 1.
                         case (int)FEED_CONSTANT_INDICES.ID_MCX_INDICES:
-                            if (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)LorvaDex_Common.MarketSegmentDetail.LORVADEX_MCX_SEGMENT, 1))
+                            if (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Common.MarketSegmentDetail.LORVADEX_MCX_SEGMENT, 1))
                             {
                                 m_LabelMCX.Visible = true;
                                 m_ButtonMCXIndexValue.Visible = true;
@@ -578,7 +578,7 @@ namespace BriroDor
 
                                 m_MenuItemMCXCOMDEX.Checked = true;
                                 m_nIndexToolBarItems++;
-                                if (-1 == ProcessBCast((int)LorvaDex_Common.MarketSegmentDetail.LORVADEX_MCX_SEGMENT, 0))
+                                if (-1 == ProcessBCast((int)TickerPlant_Common.MarketSegmentDetail.LORVADEX_MCX_SEGMENT, 0))
                                 {
                                     CErrorLog.WriteLog(TERMINAL_INDEX_WATCH_TOOLBAR_FILENAME, "LoadIndexWatchToolBar()", "ProcessBCast() failed.", (Int16)(LogType.DEBUG_LOG));
                                 }
@@ -594,7 +594,7 @@ namespace BriroDor
 
                         // MCX-SX uses privilege 3, the same value tested in IsIndexWatchVisible.
                         case (int)FEED_CONSTANT_INDICES.ID_MCXSX_INDICES:
-                            if (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)LorvaDex_Common.MarketSegmentDetail.LORVADEX_MCXSX_SEGMENT, 3))
+                            if (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Common.MarketSegmentDetail.LORVADEX_MCXSX_SEGMENT, 3))
                             {
                                 m_LabelMCXSX.Visible = true;
                                 m_ButtonMCXSXIndexValue.Visible = true;
@@ -603,7 +603,7 @@ namespace BriroDor
 
                                 m_MenuItemMCXSX40.Checked = true;
                                 m_nIndexToolBarItems++;
-                                if (-1 == ProcessBCast((int)LorvaDex_Common.MarketSegmentDetail.LORVADEX_MCXSX_SEGMENT, 0))
+                                if (-1 == ProcessBCast((int)TickerPlant_Common.MarketSegmentDetail.LORVADEX_MCXSX_SEGMENT, 0))
                                 {
                                     CErrorLog.WriteLog(TERMINAL_INDEX_WATCH_TOOLBAR_FILENAME, "LoadIndexWatchToolBar()", "ProcessBCast() failed.", (Int16)(LogType.DEBUG_LOG));
                                 }
@@ -621,8 +621,8 @@ namespace BriroDor
                         // item id then picks which controls, menu item and key are used.
                         case (int)FEED_CONSTANT_INDICES.ID_NSE_NIFTY_INDICES:
                         case (int)FEED_CONSTANT_INDICES.ID_NSE_BANKNIFTY_INDICES:
-                            if ((1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)LorvaDex_Common.MarketSegmentDetail.LORVADEX_NSECM_SEGMENT, 1)) ||
-                            (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)LorvaDex_Common.MarketSegmentDetail.LORVADEX_NSECM_SEGMENT, 7)))
+                            if ((1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Common.MarketSegmentDetail.LORVADEX_NSECM_SEGMENT, 1)) ||
+                            (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Common.MarketSegmentDetail.LORVADEX_NSECM_SEGMENT, 7)))
                             {
                                 if (l_nToolBarItemID == (int)FEED_CONSTANT_INDICES.ID_NSE_BANKNIFTY_INDICES)
                                 {
@@ -636,7 +636,7 @@ namespace BriroDor
                                     // The item id is passed so that the key for NIFTY BANK is
                                     // built instead of the NIFTY 50 key. ProcessDeleteBCast makes
                                     // the same split on this id.
-                                    if (-1 == ProcessBCast((int)LorvaDex_Common.MarketSegmentDetail.LORVADEX_NSECM_SEGMENT, l_nToolBarItemID))
+                                    if (-1 == ProcessBCast((int)TickerPlant_Common.MarketSegmentDetail.LORVADEX_NSECM_SEGMENT, l_nToolBarItemID))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_INDEX_WATCH_TOOLBAR_FILENAME, "LoadIndexWatchToolBar()", "ProcessBCast() failed. for NSE", (Int16)(LogType.DEBUG_LOG));
                                     }
@@ -651,7 +651,7 @@ namespace BriroDor
                                     m_MenuItemNIFTY.Checked = true;
                                     m_nIndexToolBarItems++;
                                     // NIFTY 50 passes 0, so the NSE default key is used.
-                                    if (-1 == ProcessBCast((int)LorvaDex_Common.MarketSegmentDetail.LORVADEX_NSECM_SEGMENT, 0))
+                                    if (-1 == ProcessBCast((int)TickerPlant_Common.MarketSegmentDetail.LORVADEX_NSECM_SEGMENT, 0))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_INDEX_WATCH_TOOLBAR_FILENAME, "LoadIndexWatchToolBar()", "ProcessBCast() failed. for NSE", (Int16)(LogType.DEBUG_LOG));
                                     }
@@ -669,7 +669,7 @@ namespace BriroDor
                         // The USDINR composite quote needs privilege 1 on the TP contributors
                         // segment.
                         case (int)FEED_CONSTANT_INDICES.ID_FOREX_CONTRIBUTORS_INDICES:
-                            if (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)LorvaDex_Common.MarketSegmentDetail.LORVADEX_TPCONTRIBUTORS_SEGMENT, 1))
+                            if (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Common.MarketSegmentDetail.LORVADEX_TPCONTRIBUTORS_SEGMENT, 1))
                             {
                                 m_LabelUSDINR.Visible = true;
                                 m_ButtonUSDINRValue.Visible = true;
@@ -678,7 +678,7 @@ namespace BriroDor
 
                                 m_MenuItemUSDINRCOMP.Checked = true;
                                 m_nIndexToolBarItems++;
-                                if (-1 == ProcessBCast((int)LorvaDex_Common.MarketSegmentDetail.LORVADEX_TPCONTRIBUTORS_SEGMENT, 0))
+                                if (-1 == ProcessBCast((int)TickerPlant_Common.MarketSegmentDetail.LORVADEX_TPCONTRIBUTORS_SEGMENT, 0))
                                 {
                                     CErrorLog.WriteLog(TERMINAL_INDEX_WATCH_TOOLBAR_FILENAME, "LoadIndexWatchToolBar()", "ProcessBCast() failed. for TPContributor", (Int16)(LogType.DEBUG_LOG));
                                 }
@@ -695,7 +695,7 @@ namespace BriroDor
                         // COMEX gold needs COMEX privilege 1. Its key is later read back by the
                         // gold chart button.
                         case (int)FEED_CONSTANT_INDICES.ID_COMEX_INDICES:
-                            if (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)LorvaDex_Common.MarketSegmentDetail.LORVADEX_COMEX_SEGMENT, 1))
+                            if (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Common.MarketSegmentDetail.LORVADEX_COMEX_SEGMENT, 1))
                             {
                                 m_LabelCOMEXGOLD.Visible = true;
                                 m_ButtonGOLDValue.Visible = true;
@@ -704,7 +704,7 @@ namespace BriroDor
 
                                 m_MenuItemCOMEXGOLD.Checked = true;
                                 m_nIndexToolBarItems++;
-                                if (-1 == ProcessBCast((int)LorvaDex_Common.MarketSegmentDetail.LORVADEX_COMEX_SEGMENT, 0))
+                                if (-1 == ProcessBCast((int)TickerPlant_Common.MarketSegmentDetail.LORVADEX_COMEX_SEGMENT, 0))
                                 {
                                     CErrorLog.WriteLog(TERMINAL_INDEX_WATCH_TOOLBAR_FILENAME, "LoadIndexWatchToolBar()", "ProcessBCast() failed. for COMEX", (Int16)(LogType.DEBUG_LOG));
                                 }
@@ -720,7 +720,7 @@ namespace BriroDor
 
                         // NYMEX crude needs NYMEX privilege 1.
                         case (int)FEED_CONSTANT_INDICES.ID_NYMEX_INDICES:
-                            if (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)LorvaDex_Common.MarketSegmentDetail.LORVADEX_NYMEX_SEGMENT, 1))
+                            if (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Common.MarketSegmentDetail.LORVADEX_NYMEX_SEGMENT, 1))
                             {
                                 m_LabelNYMEXCRUDE.Visible = true;
                                 m_ButtonCRUDEValue.Visible = true;
@@ -729,7 +729,7 @@ namespace BriroDor
 
                                 m_MenuItemNYMEXCRUDE.Checked = true;
                                 m_nIndexToolBarItems++;
-                                if (-1 == ProcessBCast((int)LorvaDex_Common.MarketSegmentDetail.LORVADEX_NYMEX_SEGMENT, 0))
+                                if (-1 == ProcessBCast((int)TickerPlant_Common.MarketSegmentDetail.LORVADEX_NYMEX_SEGMENT, 0))
                                 {
                                     CErrorLog.WriteLog(TERMINAL_INDEX_WATCH_TOOLBAR_FILENAME, "LoadIndexWatchToolBar()", "ProcessBCast() failed. for NYMEX", (Int16)(LogType.DEBUG_LOG));
                                 }
@@ -744,7 +744,7 @@ namespace BriroDor
                             break;
                        // The 10Y G-Sec yield needs CCIL privilege 1.
                        case (int)FEED_CONSTANT_INDICES.ID_CCIL_INDICES:
-                            if (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)LorvaDex_Common.MarketSegmentDetail.LORVADEX_CCIL_SEGMENT, 1))
+                            if (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Common.MarketSegmentDetail.LORVADEX_CCIL_SEGMENT, 1))
                             {
                                 m_Label10YGSecYield.Visible = true;
                                 m_ButtonBank10YGSecYield.Visible = true;
@@ -753,7 +753,7 @@ namespace BriroDor
 
                                 m_MenuItem10YGSecYield.Checked = true;
                                 m_nIndexToolBarItems++;
-                                if (-1 == ProcessBCast((int)LorvaDex_Common.MarketSegmentDetail.LORVADEX_CCIL_SEGMENT, 0))
+                                if (-1 == ProcessBCast((int)TickerPlant_Common.MarketSegmentDetail.LORVADEX_CCIL_SEGMENT, 0))
                                 {
                                     CErrorLog.WriteLog(TERMINAL_INDEX_WATCH_TOOLBAR_FILENAME, "LoadIndexWatchToolBar()", "ProcessBCast() failed. for NYMEX", (Int16)(LogType.DEBUG_LOG));
                                 }
@@ -836,42 +836,42 @@ namespace BriroDor
 
             switch (f_nSegmentId)
             {
-                case (int)LorvaDex_Common.MarketSegmentDetail.LORVADEX_BSE_SEGMENT:
-                    if (-1 == LorvaDex_BSE.CGarnoTecMasterInfo.CreateKey(f_nSegmentId, 1, 658, ref l_strKey))
+                case (int)TickerPlant_Common.MarketSegmentDetail.LORVADEX_BSE_SEGMENT:
+                    if (-1 == TickerPlant_BSE.CGarnoTecMasterInfo.CreateKey(f_nSegmentId, 1, 658, ref l_strKey))
                     {
                         CErrorLog.WriteLog(TERMINAL_INDEX_WATCH_TOOLBAR_FILENAME, "ProcessBCast()", "CGarnoTecMasterInfo.CreateKey() failed.", (Int16)(LogType.DEBUG_LOG));
                         return -1;
                     }
                     break;
 
-                case (int)LorvaDex_Common.MarketSegmentDetail.LORVADEX_MCX_SEGMENT:
-                    if (-1 == LorvaDex_MCX.CMCXIndexMasterInfo.CreateKey(f_nSegmentId, 1, 4944, ref l_strKey))
+                case (int)TickerPlant_Common.MarketSegmentDetail.LORVADEX_MCX_SEGMENT:
+                    if (-1 == TickerPlant_MCX.CMCXIndexMasterInfo.CreateKey(f_nSegmentId, 1, 4944, ref l_strKey))
                     {
                         CErrorLog.WriteLog(TERMINAL_INDEX_WATCH_TOOLBAR_FILENAME, "ProcessBCast()", "CMCXIndexMasterInfo.CreateKey() failed.", (Int16)(LogType.DEBUG_LOG));
                         return -1;
                     }
                     break;
 
-                case (int)LorvaDex_Common.MarketSegmentDetail.LORVADEX_MCXSX_SEGMENT:
-                    if (-1 == LorvaDex_MCX_SE.CMCXSE_EQIndexMasterInfo.CreateKey(f_nSegmentId, 3, 12674, ref l_strKey))
+                case (int)TickerPlant_Common.MarketSegmentDetail.LORVADEX_MCXSX_SEGMENT:
+                    if (-1 == TickerPlant_MCX_SE.CMCXSE_EQIndexMasterInfo.CreateKey(f_nSegmentId, 3, 12674, ref l_strKey))
                     {
                         CErrorLog.WriteLog(TERMINAL_INDEX_WATCH_TOOLBAR_FILENAME, "ProcessBCast()", "CMCXSE_EQIndexMasterInfo.CreateKey() failed.", (Int16)(LogType.DEBUG_LOG));
                         return -1;
                     }
                     break;
 
-                case (int)LorvaDex_Common.MarketSegmentDetail.LORVADEX_NSECM_SEGMENT:
+                case (int)TickerPlant_Common.MarketSegmentDetail.LORVADEX_NSECM_SEGMENT:
                     // NIFTY BANK and NIFTY 50 share the NSE cash segment, and f_nFtcode picks
                     // which index key is rebuilt. Any other code falls to the NIFTY 50 key.
                     if (f_nFtcode == (int)FEED_CONSTANT_INDICES.ID_NSE_BANKNIFTY_INDICES)
                     {
-                        if (-1 == LorvaDex_NSE.CNSEIndexMasterInfo.CreateKey(f_nSegmentId, 1, 458, ref l_strKey))
+                        if (-1 == TickerPlant_NSE.CNSEIndexMasterInfo.CreateKey(f_nSegmentId, 1, 458, ref l_strKey))
                         {
                             CErrorLog.WriteLog(TERMINAL_INDEX_WATCH_TOOLBAR_FILENAME, "ProcessBCast()", "CNSEIndexMasterInfo.CreateKey() failed. for NSE", (Int16)(LogType.DEBUG_LOG));
                             return -1;
                         }
                     }
-                    else if (-1 == LorvaDex_NSE.CNSEIndexMasterInfo.CreateKey(f_nSegmentId, 1, 3556, ref l_strKey))
+                    else if (-1 == TickerPlant_NSE.CNSEIndexMasterInfo.CreateKey(f_nSegmentId, 1, 3556, ref l_strKey))
                     {
                         CErrorLog.WriteLog(TERMINAL_INDEX_WATCH_TOOLBAR_FILENAME, "ProcessBCast()", "CNSEIndexMasterInfo.CreateKey() failed. for NSE", (Int16)(LogType.DEBUG_LOG));
                         return -1;
@@ -881,8 +881,8 @@ namespace BriroDor
                 // The TP contributors key also needs the instrument name as ASCII bytes. It was
                 // subscribed through the server, so it is deleted there and returns early,
                 // skipping the local delete at the end.
-                case (int)LorvaDex_Common.MarketSegmentDetail.LORVADEX_TPCONTRIBUTORS_SEGMENT:
-                    if (-1 == LorvaDex_TPContributors.CTPContributorsSpotScripDetail.CreateKey(f_nSegmentId, 1, 6069, System.Text.Encoding.ASCII.GetBytes("USDINRCOMP"), ref l_strKey))
+                case (int)TickerPlant_Common.MarketSegmentDetail.LORVADEX_TPCONTRIBUTORS_SEGMENT:
+                    if (-1 == TickerPlant_TPContributors.CTPContributorsSpotScripDetail.CreateKey(f_nSegmentId, 1, 6069, System.Text.Encoding.ASCII.GetBytes("USDINRCOMP"), ref l_strKey))
                     {
                         CErrorLog.WriteLog(TERMINAL_INDEX_WATCH_TOOLBAR_FILENAME, "ProcessDeleteBCast()", "CLorvaDexTPContributorsFOREXScripDetail.CreateKey() failed.", (Int16)(LogType.DEBUG_LOG));
                         return -1;
@@ -892,12 +892,12 @@ namespace BriroDor
                     m_IndexToolBarHashInfo.Remove(l_strKey);
                     return 0;
 
-                case (int)LorvaDex_Common.MarketSegmentDetail.LORVADEX_COMEX_SEGMENT:
-                case (int)LorvaDex_Common.MarketSegmentDetail.LORVADEX_NYMEX_SEGMENT:
+                case (int)TickerPlant_Common.MarketSegmentDetail.LORVADEX_COMEX_SEGMENT:
+                case (int)TickerPlant_Common.MarketSegmentDetail.LORVADEX_NYMEX_SEGMENT:
                 // For these segments the key is not rebuilt. The first tracked key that begins
                 // with the segment id and '|' is taken. Only one key per segment is expected,
                 // since only the first match is deleted.
-                case (int)LorvaDex_Common.MarketSegmentDetail.LORVADEX_CCIL_SEGMENT:
+                case (int)TickerPlant_Common.MarketSegmentDetail.LORVADEX_CCIL_SEGMENT:
                     {
                         /* The key of these segments starts with the segment id */
                         string l_strKeyPrefix = f_nSegmentId.ToString() + "|";

@@ -6,85 +6,85 @@ using System.Drawing;
 using System.Timers;
 using System.Text;
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 using LorvaDex_Message;
-using LorvaDex_UI;
+using TickerPlant_UI;
 using LorvaDex_Utility;
 
-using LorvaDex_ACE;
-using LorvaDex_BFX;
-using LorvaDex_BSE;
+using TickerPlant_ACE;
+using TickerPlant_BFX;
+using TickerPlant_BSE;
 using LorvaDex_BSENSX;
 using LorvaDex_BSECDX;
-using LorvaDex_BSECOM;
-using LorvaDex_BSEINX;
+using TickerPlant_BSECOM;
+using TickerPlant_BSEINX;
 using LorvaDex_BSEOTC;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_CBOT;
-using LorvaDex_CCIL;
-using LorvaDex_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_CBOT;
+using TickerPlant_CCIL;
+using TickerPlant_CME;
 using LorvaDex_CMOTS;
-using LorvaDex_CMOTSNews;
+using TickerPlant_CMOTSNews;
 using LorvaDex_CME_FOREIGN;
-using LorvaDex_CSE;
-using LorvaDex_DCE;
-using LorvaDex_DowJonesNews;
-using LorvaDex_DGCX;
+using TickerPlant_CSE;
+using TickerPlant_DCE;
+using TickerPlant_DowJonesNews;
+using TickerPlant_DGCX;
 using LorvaDex_DSE;
-using LorvaDex_ECOIND;
+using TickerPlant_ECOIND;
 using LorvaDex_ECOIND_NEWS;
-using LorvaDex_FBIL;
-using LorvaDex_FIMMDA;
-using LorvaDex_GBOT;
-using LorvaDex_Global;
-using LorvaDex_GeneralFeed;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
+using TickerPlant_FBIL;
+using TickerPlant_FIMMDA;
+using TickerPlant_GBOT;
+using TickerPlant_Global;
+using TickerPlant_GeneralFeed;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
 using LorvaDex_ItemInfo;
-using LorvaDex_LIFFE;
-using LorvaDex_LME;
-using LorvaDex_ICEX;
-using LorvaDex_ICE;
+using TickerPlant_LIFFE;
+using TickerPlant_LME;
+using TickerPlant_ICEX;
+using TickerPlant_ICE;
 using LorvaDex_IN_MSEI;
 using LorvaDex_India;
-using LorvaDex_NMCE;
-using LorvaDex_MCX;
-using LorvaDex_MCX_SX;
-using LorvaDex_MCX_SE;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_NCDEX;
+using TickerPlant_NMCE;
+using TickerPlant_MCX;
+using TickerPlant_MCX_SE;
+using TickerPlant_MCX_SE;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_NCDEX;
 using LorvaDex_NCDEX_SPOT;
 using LorvaDex_NCDEX_REPO;
 using LorvaDex_NCFE;
-using LorvaDex_NCX;
+using TickerPlant_NCX;
 using LorvaDex_NOW;
-using LorvaDex_NSE;
-using LorvaDex_NSEL;
+using TickerPlant_NSE;
+using TickerPlant_NSEL;
 using LorvaDex_NSE_IDX;
 using LorvaDex_NSECDS;
 using LorvaDex_NSECM;
-using LorvaDex_NSECOM;
+using TickerPlant_NSECOM;
 using LorvaDex_NSECURR;
 using LorvaDex_NSEFO;
 using LorvaDex_NSX;
-using LorvaDex_NYMEX;
-using LorvaDex_PreciousMetal;
-using LorvaDex_SGX;
+using TickerPlant_NYMEX;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_SGX;
 using LorvaDex_SLBM;
-using LorvaDex_SMX;
+using TickerPlant_SMX;
 using LorvaDex_SSE;
-using LorvaDex_Tullett;
-using LorvaDex_TPContributors;
+using TickerPlant_Tullett;
+using TickerPlant_TPContributors;
 using LorvaDex_TPContents;
-using LorvaDex_TPContentsNews;
-using LorvaDex_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_NorviNor;
 using SelveLor;
 using DalvaRix;
 using TordaVia;
 using TorveZo;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_USE;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_USE;
 using LorvaDex_I2EX;
 using LorvaDex_Matriz;
 using LorvaDex_WCL;
@@ -125,9 +125,9 @@ namespace BriroDor
                             {
                                 case (int)CMessages.EnumMessageCodesIN_BSE.ENUM_MSGCODE_IN_BSE_EQ_INDICES_INFO:
                                     CIndexWatchData l_objIndexWatchData = new CIndexWatchData();
-                                    LorvaDex_BSE.CTerminalBSEEQIndicesInfo l_objBSEEQIndices = (LorvaDex_BSE.CTerminalBSEEQIndicesInfo)f_objGeneralMessage;
+                                    TickerPlant_BSE.CTerminalBSEEQIndicesInfo l_objBSEEQIndices = (TickerPlant_BSE.CTerminalBSEEQIndicesInfo)f_objGeneralMessage;
                                     String l_szkey = "";
-                                    if (-1 == LorvaDex_BSE.CBSEEQIndicesInfo.CreateKey(l_objBSEEQIndices.m_objLorvaDexMsgHeader.m_nSegmentId, l_objBSEEQIndices.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objBSEEQIndices.m_objTerminalBSEEQIndicesInfoReply.m_nFTCode, out l_szkey))
+                                    if (-1 == TickerPlant_BSE.CBSEEQIndicesInfo.CreateKey(l_objBSEEQIndices.m_objLorvaDexMsgHeader.m_nSegmentId, l_objBSEEQIndices.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objBSEEQIndices.m_objTerminalBSEEQIndicesInfoReply.m_nFTCode, out l_szkey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_INDEX_WATCH_TOOLBAR_FILENAME, "IndexWatchToolBarProcessMessage()", "CBSEEQIndicesInfo.CreateKey() failed.", 1);
                                         return -1;
@@ -170,8 +170,8 @@ namespace BriroDor
                                 {
                                     case (int)CMessages.EnumMessageCodesIN_CCIL.ENUM_MSGCODE_IN_CCIL_RBI_NDSOM_TOUCHLINE:
                                         CIndexWatchData l_objIndexWatchData = new CIndexWatchData();
-                                        LorvaDex_CCIL.CCCILRBINDSOMScripInfo l_objCCILInfo = new LorvaDex_CCIL.CCCILRBINDSOMScripInfo();
-                                        LorvaDex_CCIL.CLorvaDexCCILRBINDSOMTouchline l_objCCILTouchline = (LorvaDex_CCIL.CLorvaDexCCILRBINDSOMTouchline)f_objGeneralMessage;
+                                        TickerPlant_CCIL.CCCILRBINDSOMScripInfo l_objCCILInfo = new TickerPlant_CCIL.CCCILRBINDSOMScripInfo();
+                                        TickerPlant_CCIL.CTickerPlantCCILRBINDSOMTouchline l_objCCILTouchline = (TickerPlant_CCIL.CTickerPlantCCILRBINDSOMTouchline)f_objGeneralMessage;
                                         String l_szkey = "";
                                         byte[] l_btExchangeCode;
                                         byte[] l_btProductCode;
@@ -196,7 +196,7 @@ namespace BriroDor
                                         // above. Any message whose FT code differs gives a
                                         // different key and is not shown while the table is
                                         // populated.
-                                        if (-1 == LorvaDex_CCIL.CCCILRBINDSOMTouchlineInfo.CreateKey(l_objCCILTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, l_objCCILTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objCCILTouchline.m_nFTCode,
+                                        if (-1 == TickerPlant_CCIL.CCCILRBINDSOMTouchlineInfo.CreateKey(l_objCCILTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, l_objCCILTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objCCILTouchline.m_nFTCode,
                                                                            ASCIIEncoding.ASCII.GetBytes(""), l_btExchangeCode, l_btProductCode, l_btInstrumentDesc, l_btSettlementType, l_btSegment, l_btExchangeSegment,
                                                                            out l_szkey))
                                         {
@@ -237,9 +237,9 @@ namespace BriroDor
                             {
                                 case (int)CMessages.EnumMessageCodesCommodity_IN_MCX.ENUM_MSGCODE_COMMODITY_IN_DEL_MCX_INDEX_BCAST:
                                     CIndexWatchData l_objIndexWatchData = new CIndexWatchData();
-                                    LorvaDex_MCX.CLorvaDexMCXIndex l_objMCXIndex = (LorvaDex_MCX.CLorvaDexMCXIndex)f_objGeneralMessage;
+                                    TickerPlant_MCX.CTickerPlantMCXIndex l_objMCXIndex = (TickerPlant_MCX.CTickerPlantMCXIndex)f_objGeneralMessage;
                                     String l_szkey = "";
-                                    if (-1 == LorvaDex_MCX.CMCXIndexInfo.CreateKey(l_objMCXIndex.m_objLorvaDexMsgHeader.m_nSegmentId, l_objMCXIndex.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objMCXIndex.m_nFTCode, out l_szkey))
+                                    if (-1 == TickerPlant_MCX.CMCXIndexInfo.CreateKey(l_objMCXIndex.m_objLorvaDexMsgHeader.m_nSegmentId, l_objMCXIndex.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objMCXIndex.m_nFTCode, out l_szkey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_INDEX_WATCH_TOOLBAR_FILENAME, "IndexWatchToolBarProcessMessage()", "CMCXIndexInfo.CreateKey() failed.", 1);
                                         return -1;
@@ -270,9 +270,9 @@ namespace BriroDor
                             {
                                 case (int)CMessages.EnumMessageCodesCommodity_IN_MCX.ENUM_MSGCODE_COMMODITY_IN_OPT_MCX_INDEX_BCAST:
                                     CIndexWatchData l_objIndexWatchData = new CIndexWatchData();
-                                    LorvaDex_MCX.CLorvaDexMCXIndex l_objMCXIndex = (LorvaDex_MCX.CLorvaDexMCXIndex)f_objGeneralMessage;
+                                    TickerPlant_MCX.CTickerPlantMCXIndex l_objMCXIndex = (TickerPlant_MCX.CTickerPlantMCXIndex)f_objGeneralMessage;
                                     String l_szkey = "";
-                                    if (-1 == LorvaDex_MCX.CMCXIndexInfo.CreateKey(l_objMCXIndex.m_objLorvaDexMsgHeader.m_nSegmentId, l_objMCXIndex.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objMCXIndex.m_nFTCode, out l_szkey))
+                                    if (-1 == TickerPlant_MCX.CMCXIndexInfo.CreateKey(l_objMCXIndex.m_objLorvaDexMsgHeader.m_nSegmentId, l_objMCXIndex.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objMCXIndex.m_nFTCode, out l_szkey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_INDEX_WATCH_TOOLBAR_FILENAME, "IndexWatchToolBarProcessMessage()", "CMCXIndexInfo.CreateKey() failed.", 1);
                                         return -1;
@@ -309,9 +309,9 @@ namespace BriroDor
                             {
                                 case (int)CMessages.EnumMessageCodesCommodity_IN_MCX_SX.ENUM_MSGCODE_COMMODITY_IN_MCX_SX_INDEX_BCAST:
                                     CIndexWatchData l_objIndexWatchData = new CIndexWatchData();
-                                    LorvaDex_MCX_SE.CLorvaDexMCXSEIndex l_objMCXIndex = (LorvaDex_MCX_SE.CLorvaDexMCXSEIndex)f_objGeneralMessage;
+                                    TickerPlant_MCX_SE.CLorvaDexMCXSEIndex l_objMCXIndex = (TickerPlant_MCX_SE.CLorvaDexMCXSEIndex)f_objGeneralMessage;
                                     String l_szkey = "";
-                                    if (-1 == LorvaDex_MCX_SE.CMCXSE_EQIndexMasterInfo.CreateKey(l_objMCXIndex.m_objLorvaDexMsgHeader.m_nSegmentId, l_objMCXIndex.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objMCXIndex.m_nFTCode, out l_szkey))
+                                    if (-1 == TickerPlant_MCX_SE.CMCXSE_EQIndexMasterInfo.CreateKey(l_objMCXIndex.m_objLorvaDexMsgHeader.m_nSegmentId, l_objMCXIndex.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objMCXIndex.m_nFTCode, out l_szkey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_INDEX_WATCH_TOOLBAR_FILENAME, "IndexWatchToolBarProcessMessage()", "CMCXSE_EQIndexMasterInfo.CreateKey() failed.", 1);
                                         return -1;
@@ -345,10 +345,10 @@ namespace BriroDor
                     {
                         case (int)CMessages.EnumInstrumentTypeIN_NSE.ENUM_IT_IN_NSE_EQ_OPEN:
                             CIndexWatchData l_objNIndex2ToolBarNIFTYIndexWatchData = new CIndexWatchData();
-                            LorvaDex_NSE.CLorvaDexNSEEQMultipleIndicesBcast l_objIndex2NIFTYToolBarNSEMultipleIndices = (LorvaDex_NSE.CLorvaDexNSEEQMultipleIndicesBcast)f_objGeneralMessage;
+                            TickerPlant_NSE.CTickerPlantNSEEQMultipleIndicesBcast l_objIndex2NIFTYToolBarNSEMultipleIndices = (TickerPlant_NSE.CTickerPlantNSEEQMultipleIndicesBcast)f_objGeneralMessage;
 
                             String l_szkeysNSE = "";
-                            if (-1 == LorvaDex_NSE.CNSEEQIndexInfo.CreateKey(l_objIndex2NIFTYToolBarNSEMultipleIndices.m_objLorvaDexMsgHeader.m_nSegmentId, l_objIndex2NIFTYToolBarNSEMultipleIndices.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objIndex2NIFTYToolBarNSEMultipleIndices.m_nFTCode, out l_szkeysNSE))
+                            if (-1 == TickerPlant_NSE.CNSEEQIndexInfo.CreateKey(l_objIndex2NIFTYToolBarNSEMultipleIndices.m_objLorvaDexMsgHeader.m_nSegmentId, l_objIndex2NIFTYToolBarNSEMultipleIndices.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objIndex2NIFTYToolBarNSEMultipleIndices.m_nFTCode, out l_szkeysNSE))
                             {
                                 CErrorLog.WriteLog(TERMINAL_INDEX_WATCH_TOOLBAR_FILENAME, "IndexWatchToolBarProcessMessage()", "CNSEEQIndexInfo.CreateKey() failed.", 1);
                                 return -1;
@@ -394,8 +394,8 @@ namespace BriroDor
                         case (int)CMessages.EnumInstrumentTypeFX_IN_INTL_FOREX.ENUM_IT_FX_IN_INTL_FOREX_SPOT:
                             string l_skC1 = "";
                             CMarketWatchDataInfo l_objMarketWatchData = new CMarketWatchDataInfo();
-                            LorvaDex_TPContributors.CLorvaDexTPContributorsFOREXTouchline l_objINTLSpot = (LorvaDex_TPContributors.CLorvaDexTPContributorsFOREXTouchline)f_objGeneralMessage;
-                            if (-1 == LorvaDex_TPContributors.CTPContributorSpotTouchlineDetail.CreateKey(l_objINTLSpot.m_objLorvaDexMsgHeader.m_nSegmentId, l_objINTLSpot.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objINTLSpot.m_nFTCode, l_objINTLSpot.m_btCompositeSymbol, out l_skC1))
+                            TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline l_objINTLSpot = (TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline)f_objGeneralMessage;
+                            if (-1 == TickerPlant_TPContributors.CTPContributorSpotTouchlineDetail.CreateKey(l_objINTLSpot.m_objLorvaDexMsgHeader.m_nSegmentId, l_objINTLSpot.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objINTLSpot.m_nFTCode, l_objINTLSpot.m_btCompositeSymbol, out l_skC1))
                             {
                                 CErrorLog.WriteLog(TERMINAL_INDEX_WATCH_TOOLBAR_FILENAME, "IndexWatchToolBarProcessMessage()", "CTPContributorSpotTouchlineDetail.CreateKey() failed.", 1);
                                 return -1;
@@ -427,8 +427,8 @@ namespace BriroDor
                         case (int)CMessages.EnumInstrumentTypeIN_COMEX.ENUM_IT_IN_COMEX_FAO_OPEN:
                             string l_skComex = "";
                             CMarketWatchDataInfo l_objMarketWatchCOMEXData = new CMarketWatchDataInfo();
-                            LorvaDex_COMEX.CLorvaDexCOMEXTouchline l_objCOMEXSpot = (LorvaDex_COMEX.CLorvaDexCOMEXTouchline)f_objGeneralMessage;
-                            if (-1 == LorvaDex_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(l_objCOMEXSpot.m_objLorvaDexMsgHeader.m_nSegmentId, l_objCOMEXSpot.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objCOMEXSpot.m_nFTCode, l_objCOMEXSpot.m_btExchangeSymbol, out l_skComex))
+                            TickerPlant_COMEX.CLorvaDexCOMEXTouchline l_objCOMEXSpot = (TickerPlant_COMEX.CLorvaDexCOMEXTouchline)f_objGeneralMessage;
+                            if (-1 == TickerPlant_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(l_objCOMEXSpot.m_objLorvaDexMsgHeader.m_nSegmentId, l_objCOMEXSpot.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objCOMEXSpot.m_nFTCode, l_objCOMEXSpot.m_btExchangeSymbol, out l_skComex))
                             {
                                 CErrorLog.WriteLog(TERMINAL_INDEX_WATCH_TOOLBAR_FILENAME, "IndexWatchToolBarProcessMessage()", "CCOMEXFAOTouchlineDetail.CreateKey() failed.", 1);
                                 return -1;
@@ -460,8 +460,8 @@ namespace BriroDor
                         case (int)CMessages.EnumInstrumentTypeIN_NYMEX.ENUM_IT_IN_NYMEX_FAO_OPEN:
                             string l_skNYMEX = "";
                             CMarketWatchDataInfo l_objMarketWatchNYMEXData = new CMarketWatchDataInfo();
-                            LorvaDex_NYMEX.CLorvaDexNYMEXTouchline l_objNYMEXSpot = (LorvaDex_NYMEX.CLorvaDexNYMEXTouchline)f_objGeneralMessage;
-                            if (-1 == LorvaDex_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(l_objNYMEXSpot.m_objLorvaDexMsgHeader.m_nSegmentId, l_objNYMEXSpot.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objNYMEXSpot.m_nFTCode, l_objNYMEXSpot.m_btExchangeSymbol, out l_skNYMEX))
+                            TickerPlant_NYMEX.CLorvaDexNYMEXTouchline l_objNYMEXSpot = (TickerPlant_NYMEX.CLorvaDexNYMEXTouchline)f_objGeneralMessage;
+                            if (-1 == TickerPlant_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(l_objNYMEXSpot.m_objLorvaDexMsgHeader.m_nSegmentId, l_objNYMEXSpot.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objNYMEXSpot.m_nFTCode, l_objNYMEXSpot.m_btExchangeSymbol, out l_skNYMEX))
                             {
                                 CErrorLog.WriteLog(TERMINAL_INDEX_WATCH_TOOLBAR_FILENAME, "IndexWatchToolBarProcessMessage()", "CNYMEXFAOTouchlineDetail.CreateKey() failed.", 1);
                                 return -1;

@@ -2,57 +2,57 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
-using LorvaDex_Common;
-using LorvaDex_NSE;
-using LorvaDex_CCIL;
-using LorvaDex_NCX;
-using LorvaDex_UI;
-using LorvaDex_Global;
-using LorvaDex_ICEX;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_BSE;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_BSEINX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_LME;
-using LorvaDex_TPContributors;
-using LorvaDex_MCX_SX;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_CMOTSNews;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using Lorvadex_SpreadSymbol;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using TickerPlant_Common;
+using TickerPlant_NSE;
+using TickerPlant_CCIL;
+using TickerPlant_NCX;
+using TickerPlant_UI;
+using TickerPlant_Global;
+using TickerPlant_ICEX;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_BSE;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_BSEINX;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_LME;
+using TickerPlant_TPContributors;
+using TickerPlant_MCX_SE;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_CMOTSNews;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 using TorveZo;
 using TordaVia;
 using VelviNor;
@@ -843,7 +843,7 @@ namespace BriroDor
                 /// <summary>
                 /// GET END SCRIPT COUNT
                 /// </summary>
-                public int GetEndScripCount(LorvaDex_UI.CfrmMarketWatch f_objMarketWatch)
+                public int GetEndScripCount(TickerPlant_UI.CfrmMarketWatch f_objMarketWatch)
                 {
                         // Fills a fresh list with the window's keys. It then counts the keys for
                         // which the broadcast monitor reports the last instance, meaning that no
@@ -866,7 +866,7 @@ namespace BriroDor
                 /// <summary>
                 /// GET END SCRIPT COUNT
                 /// </summary>
-                public int GetEndScripCount(LorvaDex_UI.CfrmArbitrageWatch f_objArbitrageWatch)
+                public int GetEndScripCount(TickerPlant_UI.CfrmArbitrageWatch f_objArbitrageWatch)
                 {
                         // Same counting rule as the market watch overload, applied to the keys of
                         // an arbitrage watch.

@@ -14,57 +14,57 @@ using System.Timers;
 using System.Collections.Generic;
 
 
-using LorvaDex_Common;
-using LorvaDex_UI;
-using LorvaDex_NSE;
-using LorvaDex_CCIL;
-using LorvaDex_NCX;
-using LorvaDex_Global;
-using LorvaDex_ICEX;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_BSE;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_BSEINX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_PRECIOUSMETAL;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_LME;
-using LorvaDex_TPContributors;
-using LorvaDex_MCX_SE;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_CMOTSNews;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using Lorvadex_SpreadSymbol;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using TickerPlant_Common;
+using TickerPlant_UI;
+using TickerPlant_NSE;
+using TickerPlant_CCIL;
+using TickerPlant_NCX;
+using TickerPlant_Global;
+using TickerPlant_ICEX;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_BSE;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_BSEINX;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_LME;
+using TickerPlant_TPContributors;
+using TickerPlant_MCX_SE;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_CMOTSNews;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 using TorveZo;
 using TordaVia;
 using VelviNor;
@@ -663,7 +663,7 @@ namespace BriroDor
                                                                 
                                                                 if (-1 == CNSEFAOTouchlineDetail.CreateKey(nSegmentType, nExchangeType, nAssetInstrument, nProductName, nExpiryVal, nProductCode, nProductSeriesName, ref l_strKey))
                                                                 {
-                                                                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CNSEFAOTouchlineDetail.CreateKey() Failed.", 1);
+                                                                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CNSEFAOTouchlineDetail.CreateKey() Failed.", 1);
                                                                     // A key build failure here rejects the whole
                                                                     // portfolio with -1, even though most other branches
                                                                     // only skip the scrip.
@@ -753,7 +753,7 @@ namespace BriroDor
                                                                 
                                                                 if (-1 == CNSEFAOSpreadTouchlineDetail.CreateKey(nSegmentType, nExchangeType, nAssetInstrument, nProductName, nExpiryVal, nProductCode, nProductSeriesName, nProductCode2, nProductName2, nExpiryVal2, nExpiryVal1, nProductSeriesName2, ref l_strKey))
                                                                 {
-                                                                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CNSEFAOTouchlineDetail.CreateKey() Failed.", 1);
+                                                                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CNSEFAOTouchlineDetail.CreateKey() Failed.", 1);
                                                                     return -1;
                                                                 }
                                                                 nNewBCastSentForMarketWatch += GetNewBCastCountForIntegrity(l_strKey, lvwControl, null);
@@ -846,7 +846,7 @@ namespace BriroDor
                                                                     
                                                                 if (-1 == CNCXFAOTouchlineDetail.CreateKey(nSegmentType, nExchangeType, nAssetInstrument, nProductName, nExpiryVal, nProductCode, nProductSeriesName, ref l_strKey))
                                                                 {
-                                                                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CNCXFAOTouchlineDetail.CreateKey() Failed.", 1);
+                                                                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CNCXFAOTouchlineDetail.CreateKey() Failed.", 1);
                                                                     return -1;
                                                                 }
                                                                 nNewBCastSentForMarketWatch += GetNewBCastCountForIntegrity(l_strKey, lvwControl, null);
@@ -887,7 +887,7 @@ namespace BriroDor
                                                                 
                                                                 if (-1 == CNCXIRDTouchlineDetail.CreateKey(nSegmentType, nExchangeType, nAssetInstrument, nProductName, nExpiryVal, nProductCode, nProductSeriesName, ref l_strKey))
                                                                 {
-                                                                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CNCXIRDTouchlineDetail.CreateKey() Failed.", 1);
+                                                                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CNCXIRDTouchlineDetail.CreateKey() Failed.", 1);
                                                                     return -1;
                                                                 }
                                                                 nNewBCastSentForMarketWatch += GetNewBCastCountForIntegrity(l_strKey, lvwControl, null);
@@ -1074,7 +1074,7 @@ namespace BriroDor
                                                                 }
                                                                 if (-1 == CMCXSEFAOTouchlineDetail.CreateKey(nSegmentType, nExchangeType, nAssetInstrument, nProductCode, nProductName, nExpiryDate, nStrikePrice, ref l_strKey))
                                                                 {
-                                                                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CMCXFAOScripDetail.CreateKey() Failed.", 1);
+                                                                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CMCXFAOScripDetail.CreateKey() Failed.", 1);
                                                                     return -1;
                                                                 }
                                                                 nNewBCastSentForMarketWatch += GetNewBCastCountForIntegrity(l_strKey, lvwControl, null);
@@ -1107,7 +1107,7 @@ namespace BriroDor
                                                                 }
                                                                 if (-1 == CMCXSEIRDTouchlineDetail.CreateKey(nSegmentType, nExchangeType, nAssetInstrument, nProductCode, nProductName, nExpiryDate, nStrikePrice, ref l_strKey))
                                                                 {
-                                                                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CMCXSEIRDTouchlineDetail.CreateKey() Failed.", 1);
+                                                                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CMCXSEIRDTouchlineDetail.CreateKey() Failed.", 1);
                                                                     return -1;
                                                                 }
                                                                 nNewBCastSentForMarketWatch += GetNewBCastCountForIntegrity(l_strKey, lvwControl, null);
@@ -1172,7 +1172,7 @@ namespace BriroDor
                                                                 }
                                                                 if (-1 == CMCXSEDERVTouchlineDetail.CreateKey(nSegmentType, nExchangeType, nAssetInstrument, nProductCode, nProductName, nExpiryDate, nStrikePrice, ref l_strKey))
                                                                 {
-                                                                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CMCXSEDERVTouchlineDetail.CreateKey() Failed.", 1);
+                                                                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CMCXSEDERVTouchlineDetail.CreateKey() Failed.", 1);
                                                                     return -1;
                                                                 }
                                                                 nNewBCastSentForMarketWatch += GetNewBCastCountForIntegrity(l_strKey, lvwControl, null);
@@ -1982,7 +1982,7 @@ namespace BriroDor
                                                         }
                                                         if (-1 == CBCXFAOMarketPictureDetail.CreateKey(nSegmentType, nExchangeType, nAssetInstrument, nProductCode, nOptionType, nProductName, nSeriesName, nExpiryDate, nStrikePrice, ref l_strKey))
                                                         {
-                                                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CBCXFAOMarketPictureDetail.CreateKey() Failed.", 1);
+                                                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CBCXFAOMarketPictureDetail.CreateKey() Failed.", 1);
                                                             return -1;
                                                         }
                                                         nNewBCastSentForMarketWatch += GetNewBCastCountForIntegrity(l_strKey, lvwControl, null);
@@ -2210,7 +2210,7 @@ namespace BriroDor
                                                         }
                                                         if (-1 == CNSECOMFAOTouchlineDetail.CreateKey(nSegmentType, nExchangeType, nAssetInstrument, nProductName, nInstrumentName, nExpiryVal, nStrikePrice, nOptionType, ref l_strKey))
                                                         {
-                                                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CNSECOMFAOTouchlineDetail.CreateKey() Failed.", 1);
+                                                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CNSECOMFAOTouchlineDetail.CreateKey() Failed.", 1);
                                                             return -1;
                                                         }
                                                         nNewBCastSentForMarketWatch += GetNewBCastCountForIntegrity(l_strKey, lvwControl, null);
@@ -2251,7 +2251,7 @@ namespace BriroDor
                                                         }
                                                         if (-1 == CBSECOMMarketPictureDetail.CreateKey(nSegmentType, nExchangeType, nAssetInstrument, nProductCode, nProductName, nInstrumentName, nExpiryVal, nStrikePrice, nOptionType, ref l_strKey))
                                                         {
-                                                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CBSECOMMarketPictureDetail.CreateKey() Failed.", 1);
+                                                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CBSECOMMarketPictureDetail.CreateKey() Failed.", 1);
                                                             return -1;
                                                         }
                                                         nNewBCastSentForMarketWatch += GetNewBCastCountForIntegrity(l_strKey, lvwControl, null);

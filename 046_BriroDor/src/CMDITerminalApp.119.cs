@@ -8,58 +8,58 @@ using Dde;
 using System.Media;
 using System.Runtime.Remoting.Messaging;
 using System.Security.Cryptography.X509Certificates;
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_NMCE;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_CCIL;
-using LorvaDex_NCX;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_CMOTSNews;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_UI;
-using LorvaDex_NCDEX;
-using LorvaDex_PreciousMetal;
-using LorvaDex_MCX;
-using LorvaDex_ICEX;
-using LorvaDex_LME;
-using LorvaDex_TPContributors;
-using LorvaDex_MCX_SX;
-using LorvaDex_TPContentsNews;
-using LorvaDex_NorviNor;
-using LorvaDex_AgriWatch;
-using LorvaDex_NSE;
-using LorvaDex_BSE;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_MoneyMarket;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_NMCE;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_CCIL;
+using TickerPlant_NCX;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_CMOTSNews;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_UI;
+using TickerPlant_NCDEX;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_MCX;
+using TickerPlant_ICEX;
+using TickerPlant_LME;
+using TickerPlant_TPContributors;
+using TickerPlant_MCX_SE;
+using TickerPlant_TPContentsNews;
+using TickerPlant_NorviNor;
+using TickerPlant_AgriWatch;
+using TickerPlant_NSE;
+using TickerPlant_BSE;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_MoneyMarket;
 using SelveLor;
 using DalvaRix;
-using LorvaDex_MutualFund;
+using TickerPlant_MutualFund;
 using VelviNor;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
 using NorviNor;
-using LorvaDex_Insurance;
-using LorvaDex_BSEINX;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
+using TickerPlant_Insurance;
+using TickerPlant_BSEINX;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
 using TordaVia;
 using System.Resources;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
 using System.Drawing.Drawing2D;
 using Panel = System.Windows.Forms.Panel;
 using System.Linq;
-using LorvaDex_DCE;
+using TickerPlant_DCE;
 using System.Diagnostics.CodeAnalysis;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 using TorveZo;
 
 namespace BriroDor
@@ -75,10 +75,10 @@ namespace BriroDor
         /// user, and also when an NSE F&amp;O key cannot be built. Only DATA child nodes are read;
         /// a node with no children returns 0 without any check.
         /// </summary>
-        public short CheckPortfolioIntegrity(LorvaDex_UI.CfrmArbitrageWatch f_objArbitrageWatch, XmlNode f_objProfileNode)
+        public short CheckPortfolioIntegrity(TickerPlant_UI.CfrmArbitrageWatch f_objArbitrageWatch, XmlNode f_objProfileNode)
         {
             short nRetVal = 0;
-            LorvaDex_UI.CListViewControl objPortfolioLv = null;
+            TickerPlant_UI.CListViewControl objPortfolioLv = null;
             int nPortfolioScripsCount = 0;
             int nMarketWatchScripsCount = -1;
             int nDuplicateScripsCount = 0;
@@ -160,7 +160,7 @@ namespace BriroDor
                                         nScripCode = Convert.ToInt32(arrNodesOne[3]);
                                         // A key that cannot be built means the instrument cannot
                                         // be subscribed, so it is left out of the count.
-                                        if (-1 == LorvaDex_BSE.CBSEEQMarketPictureInfo.CreateKey(nMarketType, nSegmentType, nScripCode, ref strKey))
+                                        if (-1 == TickerPlant_BSE.CBSEEQMarketPictureInfo.CreateKey(nMarketType, nSegmentType, nScripCode, ref strKey))
                                         {
                                             continue;
                                         }
@@ -190,7 +190,7 @@ namespace BriroDor
                                             continue;
                                         }
                                         nScripCode = Convert.ToInt32(arrNodesOne[3]);
-                                        if (-1 == LorvaDex_BSE.CBSEEQIndicesInfo.CreateKey(nMarketType, nSegmentType, nScripCode, ref strKey))
+                                        if (-1 == TickerPlant_BSE.CBSEEQIndicesInfo.CreateKey(nMarketType, nSegmentType, nScripCode, ref strKey))
                                         {
                                             continue;
                                         }
@@ -223,7 +223,7 @@ namespace BriroDor
                                             // the fixed byte 'N' as well as the scrip code, so the
                                             // same code under another symbol gives a different
                                             // key.
-                                            if (-1 == LorvaDex_NSE.CNSEEQTouchlineDetail.CreateKey(nMarketType, nSegmentType, nScripCode, arrSymbol, System.Convert.ToByte('N'), ref strKey))
+                                            if (-1 == TickerPlant_NSE.CNSEEQTouchlineDetail.CreateKey(nMarketType, nSegmentType, nScripCode, arrSymbol, System.Convert.ToByte('N'), ref strKey))
                                             {
                                                 continue;
                                             }
@@ -246,7 +246,7 @@ namespace BriroDor
                                                 continue;
                                             }
                                             nScripCode = Convert.ToInt32(arrNodesOne[3]);
-                                            if (-1 == LorvaDex_NSE.CNSEEQIndexInfo.CreateKey(nMarketType, nSegmentType, nScripCode, ref strKey))
+                                            if (-1 == TickerPlant_NSE.CNSEEQIndexInfo.CreateKey(nMarketType, nSegmentType, nScripCode, ref strKey))
                                             {
                                                 continue;
                                             }
@@ -323,9 +323,9 @@ namespace BriroDor
                                         // A key failure here ends the whole check with -1 and
                                         // writes to the error log. In every other branch, a failed
                                         // key only skips that entry.
-                                        if (-1 == LorvaDex_NSE.CNSEFAOTouchlineDetail.CreateKey(nMarketType, nSegmentType, nScripCode, arrFAOSymbol, nExpiry1, nExpiry2, arrFAOInstrument, ref strKey))
+                                        if (-1 == TickerPlant_NSE.CNSEFAOTouchlineDetail.CreateKey(nMarketType, nSegmentType, nScripCode, arrFAOSymbol, nExpiry1, nExpiry2, arrFAOInstrument, ref strKey))
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CNSEFAOTouchlineDetail.CreateKey() Failed.", (short)1);
+                                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CNSEFAOTouchlineDetail.CreateKey() Failed.", (short)1);
                                             nRetVal = -1;
                                             return nRetVal;
                                         }
@@ -352,7 +352,7 @@ namespace BriroDor
                                         {
                                             nScripCode = Convert.ToInt32(arrNodesOne[3]);
                                             byte[] arrSymbol = Encoding.ASCII.GetBytes(arrNodesOne[4]);
-                                            if (-1 == LorvaDex_NSE.CNSEWDMScripInfo.CreateKey(nMarketType, nSegmentType, nScripCode, arrSymbol, ref strKey))
+                                            if (-1 == TickerPlant_NSE.CNSEWDMScripInfo.CreateKey(nMarketType, nSegmentType, nScripCode, arrSymbol, ref strKey))
                                             {
                                                 continue;
                                             }
@@ -377,7 +377,7 @@ namespace BriroDor
                                         {
                                             nScripCode = Convert.ToInt32(arrNodesOne[3]);
                                             byte[] arrSymbol = Encoding.ASCII.GetBytes(arrNodesOne[4]);
-                                            if (-1 == LorvaDex_NSE.CNSECORPBONDBCASTScripInfo.CreateKey(nMarketType, nSegmentType, nScripCode, arrSymbol, ref strKey))
+                                            if (-1 == TickerPlant_NSE.CNSECORPBONDBCASTScripInfo.CreateKey(nMarketType, nSegmentType, nScripCode, arrSymbol, ref strKey))
                                             {
                                                 continue;
                                             }
@@ -405,7 +405,7 @@ namespace BriroDor
                                             // Segment 6 builds its key with the same helper as
                                             // segment 4. It is kept apart so that it can be
                                             // checked against its own privilege.
-                                            if (-1 == LorvaDex_NSE.CNSEWDMScripInfo.CreateKey(nMarketType, nSegmentType, nScripCode, arrSymbol, ref strKey))
+                                            if (-1 == TickerPlant_NSE.CNSEWDMScripInfo.CreateKey(nMarketType, nSegmentType, nScripCode, arrSymbol, ref strKey))
                                             {
                                                 continue;
                                             }
@@ -487,7 +487,7 @@ namespace BriroDor
                                     // check, so an expired entry never needs these fields.
                                     nExpiry3 = Convert.ToInt32(arrNodesOne[6]);
                                     byte[] arrInstrument = Encoding.ASCII.GetBytes(arrNodesOne[7]);
-                                    if (-1 == LorvaDex_MCX.CMCXFAOTouchlineDetail.CreateKey(nMarketType, nSegmentType, nScripCode, nExpiry1, nExpiry2, nExpiry3, arrInstrument, ref strKey))
+                                    if (-1 == TickerPlant_MCX.CMCXFAOTouchlineDetail.CreateKey(nMarketType, nSegmentType, nScripCode, nExpiry1, nExpiry2, nExpiry3, arrInstrument, ref strKey))
                                     {
                                         continue;
                                     }
@@ -560,7 +560,7 @@ namespace BriroDor
                                     }
                                     nExpiry3 = Convert.ToInt32(arrNodesOne[6]);
                                     byte[] arrInstrument = Encoding.ASCII.GetBytes(arrNodesOne[7]);
-                                    if (-1 == LorvaDex_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(nMarketType, nSegmentType, nScripCode, arrSymbol, nExpiry2, nExpiry3, arrInstrument, System.Convert.ToByte('N'), arrSymbolFlag, ref strKey))
+                                    if (-1 == TickerPlant_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(nMarketType, nSegmentType, nScripCode, arrSymbol, nExpiry2, nExpiry3, arrInstrument, System.Convert.ToByte('N'), arrSymbolFlag, ref strKey))
                                     {
                                         continue;
                                     }
@@ -628,7 +628,7 @@ namespace BriroDor
                                         continue;
                                     }
 
-                                    if (-1 == LorvaDex_ACE.CACEFAOTouchlineDetail.CreateKey(nMarketType, nSegmentType, nScripCode, arrScripName, arrSymbol, ref strKey))
+                                    if (-1 == TickerPlant_ACE.CACEFAOTouchlineDetail.CreateKey(nMarketType, nSegmentType, nScripCode, arrScripName, arrSymbol, ref strKey))
                                     {
                                         continue;
                                     }
@@ -657,7 +657,7 @@ namespace BriroDor
                                     // check even though the flag is set.
                                     int nCurve = Convert.ToInt32(arrNodesOne[4]);
 
-                                    if (-1 == LorvaDex_NSEL.CNSELSPOTTouchlineDetail.CreateKey(nMarketType, nSegmentType, nScripCode, nCurve, arrSymbol, ref strKey))
+                                    if (-1 == TickerPlant_NSEL.CNSELSPOTTouchlineDetail.CreateKey(nMarketType, nSegmentType, nScripCode, nCurve, arrSymbol, ref strKey))
                                     {
                                         continue;
                                     }

@@ -5,61 +5,61 @@ using System.Timers;
 using System.Text;
 using System.Collections;
 using System.Linq.Expressions;
-using LorvaDex_UI;
+using TickerPlant_UI;
 using System.Configuration;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using System.Configuration.Install;
 using System.Drawing.Drawing2D;
-using LorvaDex_BSE;
-using LorvaDex_MCX;
-using LorvaDex_MCX_SX;
-using LorvaDex_NCDEX;
-using LorvaDex_NCX;
-using LorvaDex_NSE;
-using LorvaDex_NSECOM;
+using TickerPlant_BSE;
+using TickerPlant_MCX;
+using TickerPlant_MCX_SE;
+using TickerPlant_NCDEX;
+using TickerPlant_NCX;
+using TickerPlant_NSE;
+using TickerPlant_NSECOM;
 using System.Windows.Forms;
-using LorvaDex_ICEX;
-using LorvaDex_NYMEX;
-using LorvaDex_COMEX;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BSEINX;
-using LorvaDex_CCIL;
-using LorvaDex_BSECOM;
-using LorvaDex_PreciousMetal;
-using LorvaDex_FBIL;
-using LorvaDex_FIMMDA;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Global;
-using LorvaDex_Tullett;
-using LorvaDex_LME;
-using LorvaDex_DowJonesNews;
-using LorvaDex_Insurance;
-using LorvaDex_MoneyMarket;
-using LorvaDex_CMOTSNews;
+using TickerPlant_ICEX;
+using TickerPlant_NYMEX;
+using TickerPlant_COMEX;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BSEINX;
+using TickerPlant_CCIL;
+using TickerPlant_BSECOM;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_FBIL;
+using TickerPlant_FIMMDA;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Global;
+using TickerPlant_Tullett;
+using TickerPlant_LME;
+using TickerPlant_DowJonesNews;
+using TickerPlant_Insurance;
+using TickerPlant_MoneyMarket;
+using TickerPlant_CMOTSNews;
 using TordaVia;
-using LorvaDex_DGCX;
-using LorvaDex_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_SGX;
 using System.Collections.Generic;
-using LorvaDex_NMCE;
-using LorvaDex_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_ICE;
 using SelveLor;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_TPContentsNews;
-using LorvaDex_ECOIND;
-using LorvaDex_CSE;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_TPContentsNews;
+using TickerPlant_ECOIND;
+using TickerPlant_CSE;
 using TorveZo;
 using NorviNor;
 using DalvaRix;
 using System.Linq;
-using LorvaDex_SMX;
-using LorvaDex_LIFFE;
-using LorvaDex_GBOT;
-using LorvaDex_DCE;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_ACE;
+using TickerPlant_SMX;
+using TickerPlant_LIFFE;
+using TickerPlant_GBOT;
+using TickerPlant_DCE;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_ACE;
 
 
 namespace BriroDor
@@ -221,7 +221,7 @@ namespace BriroDor
                                                                 // A CreateKey result of -1 means no key could be
                                                                 // built, so the line is skipped before anything is
                                                                 // stored or requested.
-                                                                if (LorvaDex_NSE.CNSEEQTouchlineDetail.CreateKey
+                                                                if (TickerPlant_NSE.CNSEEQTouchlineDetail.CreateKey
                                                                     (nSegmentCode, nExchCode, nToken
                                                                     , bySeries, Convert.ToByte('N'), ref Key) == -1)
                                                                 {
@@ -325,7 +325,7 @@ namespace BriroDor
                                                                 // with a contract type therefore maps to the current
                                                                 // contract's key, not to the expiry written in the
                                                                 // file.
-                                                                if (-1 == LorvaDex_NSE.CNSEFAOTouchlineDetail.CreateKey(nSegmentCode, nExchCode
+                                                                if (-1 == TickerPlant_NSE.CNSEFAOTouchlineDetail.CreateKey(nSegmentCode, nExchCode
                                                                       , nInstType
                                                                       , bySymbol
                                                                       , nExpairy
@@ -372,7 +372,7 @@ namespace BriroDor
                                                             // to build the key.
                                                             int nScripCode = Convert.ToInt32(strArr[3]);
 
-                                                            if (LorvaDex_BSE.CBSEEQMarketPictureInfo.CreateKey
+                                                            if (TickerPlant_BSE.CBSEEQMarketPictureInfo.CreateKey
                                                                 (nSegmentCode,
                                                                 nExchCode,
                                                                 nScripCode,
@@ -473,7 +473,7 @@ namespace BriroDor
                                                                 continue;
                                                             }
 
-                                                            if (-1 == LorvaDex_MCX.CMCXFAOTouchlineDetail.CreateKey(nSegmentCode, nExchCode
+                                                            if (-1 == TickerPlant_MCX.CMCXFAOTouchlineDetail.CreateKey(nSegmentCode, nExchCode
                                                                   , nInstType
                                                                   , nToken
                                                                   , nExpairy
@@ -569,7 +569,7 @@ namespace BriroDor
                                                                     continue;
                                                                 }
 
-                                                                if (-1 == LorvaDex_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(nSegmentCode, nExchCode
+                                                                if (-1 == TickerPlant_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(nSegmentCode, nExchCode
                                                                       , nInstType
                                                                       , nToken
                                                                       , byOptionType
@@ -577,7 +577,7 @@ namespace BriroDor
                                                                       , nStrikePrice
                                                                       , ref Key))
                                                                 {
-                                                                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()"
+                                                                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()"
                                                                                                           , "CMCXFAOScripDetail.CreateKey() Failed.",
                                                                                                           1);
                                                                     continue;
@@ -618,7 +618,7 @@ namespace BriroDor
                                                                 // short.
                                                                 short nEQMarketType = Convert.ToInt16(strArr[4]);
 
-                                                                if (-1 == LorvaDex_MCX_SE.CMCXSEEQTouchlineDetail.CreateKey(nSegmentCode, nExchCode
+                                                                if (-1 == TickerPlant_MCX_SE.CMCXSEEQTouchlineDetail.CreateKey(nSegmentCode, nExchCode
                                                                       , nToken
                                                                       , bySeries
                                                                       , nEQMarketType
@@ -700,7 +700,7 @@ namespace BriroDor
                                                                     continue;
                                                                 }
 
-                                                                if (-1 == LorvaDex_MCX_SE.CMCXSEDERVTouchlineDetail.CreateKey(nSegmentCode, nExchCode
+                                                                if (-1 == TickerPlant_MCX_SE.CMCXSEDERVTouchlineDetail.CreateKey(nSegmentCode, nExchCode
                                                                       , nInstType
                                                                       , nToken
                                                                       , byOptionType
@@ -786,7 +786,7 @@ namespace BriroDor
                                                                 continue;
                                                             }
 
-                                                            if (-1 == LorvaDex_NCX.CNCXFAOTouchlineDetail.CreateKey(nSegmentCode, nExchCode
+                                                            if (-1 == TickerPlant_NCX.CNCXFAOTouchlineDetail.CreateKey(nSegmentCode, nExchCode
                                                                   , nInstType
                                                                   , bySymbol
                                                                   , nExpairy
@@ -888,7 +888,7 @@ namespace BriroDor
                                                             {
                                                                 continue;
                                                             }
-                                                            if ((-1 == LorvaDex_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(nSegmentCode, nExchCode
+                                                            if ((-1 == TickerPlant_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(nSegmentCode, nExchCode
                                                                                                         , nInstType
                                                                                                         , bySymbol
                                                                                                         , nExpairy
@@ -935,7 +935,7 @@ namespace BriroDor
                                                             // no expiry.
                                                             byte[] bSeries = Encoding.ASCII.GetBytes(strArr[5]);
 
-                                                            if ((-1 == LorvaDex_NSEL.CNSELSPOTTouchlineDetail.CreateKey(nSegmentCode, nExchCode
+                                                            if ((-1 == TickerPlant_NSEL.CNSELSPOTTouchlineDetail.CreateKey(nSegmentCode, nExchCode
                                                                                              , nInstType
                                                                                              , nToken
                                                                                              , bSeries
@@ -1031,7 +1031,7 @@ namespace BriroDor
                                                             // set, the contract bytes come from the chosen
                                                             // expiry's entry, and that is what distinguishes one
                                                             // expiry from another in the key.
-                                                            if ((-1 == LorvaDex_ACE.CACEFAOTouchlineDetail.CreateKey(nSegmentCode, nExchCode
+                                                            if ((-1 == TickerPlant_ACE.CACEFAOTouchlineDetail.CreateKey(nSegmentCode, nExchCode
                                                                                                         , nInstType
                                                                                                         , byContract
                                                                                                         , bySymbol

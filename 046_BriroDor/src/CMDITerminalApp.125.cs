@@ -8,58 +8,58 @@ using System.Security.Cryptography;
 using System.Windows.Forms;
 using System.Xml;
 using Microsoft.Win32;
-using LorvaDex_BSE;
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_NSE;
-using LorvaDex_MCX;
-using LorvaDex_MCX_SE;
-using LorvaDex_CCIL;
-using LorvaDex_NCX;
-using LorvaDex_NCDEX;
-using LorvaDex_UI;
-using LorvaDex_ICEX;
-using LorvaDex_NMCE;
-using LorvaDex_NYMEX;
-using LorvaDex_COMEX;
-using LorvaDex_BSEINX;
-using LorvaDex_MCX_SX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_LME;
-using LorvaDex_TPContributors;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_CMOTSNews;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using Lorvadex_SpreadSymbol;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using TickerPlant_BSE;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_NSE;
+using TickerPlant_MCX;
+using TickerPlant_MCX_SE;
+using TickerPlant_CCIL;
+using TickerPlant_NCX;
+using TickerPlant_NCDEX;
+using TickerPlant_UI;
+using TickerPlant_ICEX;
+using TickerPlant_NMCE;
+using TickerPlant_NYMEX;
+using TickerPlant_COMEX;
+using TickerPlant_BSEINX;
+using TickerPlant_MCX_SE;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_LME;
+using TickerPlant_TPContributors;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_CMOTSNews;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 using TorveZo;
 using TordaVia;
 using VelviNor;
@@ -245,7 +245,7 @@ namespace BriroDor
                                             // so expired contracts never reach the broadcast
                                             // table, and the || short-circuit skips CreateKey for
                                             // them.
-                                            if ((-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(nContractType, m_nTimeStamp, nExpiry, ref nCheckExpiryResult))
+                                            if ((-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(nContractType, m_nTimeStamp, nExpiry, ref nCheckExpiryResult))
                                                 || (nCheckExpiryResult == 0)
                                                 || (-1 == CMCXFAOTouchlineDetail.CreateKey(nContractType, nQuery, nToken, nInstType, nExpiry
                                                 , nStrikeprice, byteInstType, ref strHashKey)))
@@ -339,7 +339,7 @@ namespace BriroDor
                                                 }
                                             }
                                             UInt16 nCheckExpiryResult = 1;
-                                            if ((-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(nContractType, m_nTimeStamp, nExpiry, ref nCheckExpiryResult))
+                                            if ((-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(nContractType, m_nTimeStamp, nExpiry, ref nCheckExpiryResult))
                                                 || (nCheckExpiryResult == 0)
                                                 || (-1 == CNSEFAOTouchlineDetail.CreateKey(nContractType, nQuery, nToken, byteSymbol, nExpiry, nStrikeprice, byteOptionType, ref strHashKey)))
                                             {
@@ -380,7 +380,7 @@ namespace BriroDor
                                                 // trailing nulls are present only if the stored text
                                                 // contained them. They are stripped before the text
                                                 // is used as a lookup key.
-                                                String szTokenString = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(byteUnderlyingExchId);
+                                                String szTokenString = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(byteUnderlyingExchId);
                                                 SortedList ExpiryList = new SortedList();
                                                 m_objfrmPortfolio_m_eventGetExpiry(nContractType, nQuery, szTokenString, ref ExpiryList);
                                                 if (nContractTypeFromDB == Convert.ToInt32(CCommonConstants.ContractType.FUTURES))
@@ -411,7 +411,7 @@ namespace BriroDor
                                                     }
                                                 }
                                             }
-                                            if ((-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(nContractType, m_nTimeStamp, nExpiry, ref nCheckExpiryResult))
+                                            if ((-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(nContractType, m_nTimeStamp, nExpiry, ref nCheckExpiryResult))
                                                 || (nCheckExpiryResult == 0)
                                                 || (-1 == CNCDEXFAOTouchlineDetail.CreateKey(nContractType, nQuery, nToken, byteInstType
                                                 , nExpiry, nStrikeprice, byteSymbol, (byte)'N', byteUnderlyingExchId, ref strHashKey)))
@@ -496,7 +496,7 @@ namespace BriroDor
                                                 }
                                             }
                                             UInt16 nCheckExpiry = 1;
-                                            if ((-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(nContractType, m_nTimeStamp, nExpiry, ref nCheckExpiry))
+                                            if ((-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(nContractType, m_nTimeStamp, nExpiry, ref nCheckExpiry))
                                                 || (nCheckExpiry == 0)
                                                 || (-1 == CMCXSEDERVTouchlineDetail.CreateKey(nContractType, nQuery, nToken, nInstType, byteInstType, nExpiry, nStrikeprice, ref strHashKey)))
                                             {
@@ -559,7 +559,7 @@ namespace BriroDor
                                             // so spot-like entries without an expiry are still
                                             // registered. Any non-zero expiry that fails or has
                                             // lapsed is skipped without a log entry.
-                                            if (nExpiry != 0 && ((-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(nContractType, m_nTimeStamp, nExpiry, ref nCheckExpiry))
+                                            if (nExpiry != 0 && ((-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(nContractType, m_nTimeStamp, nExpiry, ref nCheckExpiry))
                                                 || (nCheckExpiry == 0)))
                                             {
                                                 continue;
@@ -568,7 +568,7 @@ namespace BriroDor
                                             {
                                                 // Only this key failure is logged. The other
                                                 // branches skip a bad key silently.
-                                                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CMCXFAOScripDetail.CreateKey() Failed.", (short)1);
+                                                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CMCXFAOScripDetail.CreateKey() Failed.", (short)1);
                                                 continue;
                                             }
                                             else
@@ -625,7 +625,7 @@ namespace BriroDor
                                                     }
                                                 }
                                             }
-                                            if ((-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(nContractType, m_nTimeStamp, nExpiry, ref nCheckExpiryResult))
+                                            if ((-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(nContractType, m_nTimeStamp, nExpiry, ref nCheckExpiryResult))
                                                 || (nCheckExpiryResult == 0)
                                                 || (-1 == CNCXFAOTouchlineDetail.CreateKey(nContractType, nQuery, nToken, byteSymbol, nExpiry, nStrikeprice, byteOptionType, ref strHashKey)))
                                             {
@@ -714,7 +714,7 @@ namespace BriroDor
                                                     }
                                                 }
                                             }
-                                            if ((-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(nContractType, m_nTimeStamp, nExpiry, ref nCheckExpiryResult))
+                                            if ((-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(nContractType, m_nTimeStamp, nExpiry, ref nCheckExpiryResult))
                                                 || (nCheckExpiryResult == 0)
                                                 || (-1 == CACEFAOTouchlineDetail.CreateKey(nContractType, nQuery, nToken, byteSymbol, byteInstType, ref strHashKey)))
                                             {

@@ -4,11 +4,11 @@ using System.Text;
 using System.Collections;
 using Microsoft.Win32;
 using System.Windows.Forms;
-using LorvaDex_Common;
-using LorvaDex_NSE;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Global;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_NSE;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Global;
+using TickerPlant_UI;
 using VelviNor;
 #endregion
 
@@ -21,7 +21,7 @@ namespace BriroDor
         /// "cartridge|segment|timestamp|fields...", optionally prefixed by "contracttype@@". The
         /// method always returns 0, even when individual entries fail or are skipped.
         /// </summary>
-        public short ProcessBulkDealPortfolioInfo(global::LorvaDex_UI.CFrmOnlineBulkDeal f_objOnlineBulkDeal, System.Collections.ArrayList f_objKeyCollection)
+        public short ProcessBulkDealPortfolioInfo(global::TickerPlant_UI.CFrmOnlineBulkDeal f_objOnlineBulkDeal, System.Collections.ArrayList f_objKeyCollection)
         {
             int nCartridge = 0, nSubscribed = 0;
             int nTimeStamp = 0;
@@ -87,7 +87,7 @@ namespace BriroDor
                                         // For example, keys 20240125 and 20240229 give the second
                                         // month as 20240229.
                                         m_objfrmPortfolio_m_eventGetExpiry(nCartridge, nSubscribed, nScripCode.ToString(), ref sListVal);
-                                        if (contrtype == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FIRST_MONTH))
+                                        if (contrtype == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FIRST_MONTH))
                                         {
                                             // When fewer expiries exist than the rolling month
                                             // asks for, the saved expiry date and scrip code are
@@ -102,7 +102,7 @@ namespace BriroDor
                                                 nScripCode = Convert.ToInt32(((object[])sListVal[nExpiryDate])[0].ToString());
                                             }
                                         }
-                                        else if (contrtype == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.SECOND_MONTH))
+                                        else if (contrtype == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.SECOND_MONTH))
                                         {
                                             if (sListVal.Count > 1)
                                             {
@@ -110,7 +110,7 @@ namespace BriroDor
                                                 nScripCode = Convert.ToInt32(((object[])sListVal[nExpiryDate])[0].ToString());
                                             }
                                         }
-                                        else if (contrtype == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.THIRD_MONTH))
+                                        else if (contrtype == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.THIRD_MONTH))
                                         {
                                             if (sListVal.Count > 2)
                                             {
@@ -123,11 +123,11 @@ namespace BriroDor
                                     // A `break` here leaves the switch, not the loop, so an
                                     // expired contract is skipped and the loop moves on. The same
                                     // happens when CheckForExpiry sets pOpt to 0.
-                                    if (-1 == global::LorvaDex_Common.CCommonFunctions.CheckForExpiry(2, m_nTimeStamp, nExpiryDate, ref pOpt) || pOpt == 0)
+                                    if (-1 == global::TickerPlant_Common.CCommonFunctions.CheckForExpiry(2, m_nTimeStamp, nExpiryDate, ref pOpt) || pOpt == 0)
                                         break;
 
                                     //'Key Must Contain ExchangeCode,SegmentCode, ScripGroup, ScripCode, ExpiryDate
-                                    if (-1 == global::LorvaDex_MCX.CMCXFAOTouchlineDetail.CreateKey(nCartridge, nSubscribed, nInstrument, nScripCode, nExpiryDate, nStrikePrice, optionType, ref strScripDetail))
+                                    if (-1 == global::TickerPlant_MCX.CMCXFAOTouchlineDetail.CreateKey(nCartridge, nSubscribed, nInstrument, nScripCode, nExpiryDate, nStrikePrice, optionType, ref strScripDetail))
                                     {
                                         //'"Unable to Create Key for Processing. 
                                         continue;
@@ -149,12 +149,12 @@ namespace BriroDor
                             // delayed feed applies to the segment.
                             if (nSubscribed == 1 &&
                                 0 != m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(3, 1) &&
-                                (1 != LorvaDex_Common.CCommonFunctions.IsDelayExists(3, 1)))
+                                (1 != TickerPlant_Common.CCommonFunctions.IsDelayExists(3, 1)))
                             {
                                 if (nTimeStamp == 1)
                                 {
                                     int nScripCode = Convert.ToInt32(arrStr[3]);
-                                    if (-1 == global::LorvaDex_BSE.CBSEEQMarketPictureInfo.CreateKey(nCartridge, nSubscribed, nScripCode, ref strScripDetail))
+                                    if (-1 == global::TickerPlant_BSE.CBSEEQMarketPictureInfo.CreateKey(nCartridge, nSubscribed, nScripCode, ref strScripDetail))
                                     {
                                         //'"Unable to Create Key for Processing. 
                                         continue;
@@ -170,7 +170,7 @@ namespace BriroDor
                             if (nSubscribed == 1)
                             {
                                 if (0 != m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(4, 1)
-                                    && (1 != LorvaDex_Common.CCommonFunctions.IsDelayExists(4, 1)))
+                                    && (1 != TickerPlant_Common.CCommonFunctions.IsDelayExists(4, 1)))
                                 {
                                     if (nTimeStamp == 1)
                                     {
@@ -178,7 +178,7 @@ namespace BriroDor
                                         byte[] objScrip = Encoding.ASCII.GetBytes(arrStr[4]);
                                         // The cash key uses the scrip name from field 4 and the
                                         // fixed byte 'N'.
-                                        if (-1 == global::LorvaDex_NSE.CNSEEQTouchlineDetail.CreateKey(nCartridge, nSubscribed, nScripCode, objScrip, Convert.ToByte('N'), ref strScripDetail))
+                                        if (-1 == global::TickerPlant_NSE.CNSEEQTouchlineDetail.CreateKey(nCartridge, nSubscribed, nScripCode, objScrip, Convert.ToByte('N'), ref strScripDetail))
                                         {
                                             //'"Unable to Create Key for Processing. 
                                             continue;
@@ -193,7 +193,7 @@ namespace BriroDor
                             else if (nSubscribed == 2)
                             {
                                 if (0 != m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(4, 2)
-                                    && (1 != LorvaDex_Common.CCommonFunctions.IsDelayExists(4, 2)))
+                                    && (1 != TickerPlant_Common.CCommonFunctions.IsDelayExists(4, 2)))
                                 {
                                     if (nTimeStamp == 1)
                                     {
@@ -213,17 +213,17 @@ namespace BriroDor
                                             // is assumed to be in ascending order. Unlike the
                                             // SortedList lookups, it never changes the scrip code.
                                             m_objfrmPortfolio_m_eventGetExpiry(nCartridge, nSubscribed, strScrip, nScripCode, ref alColl);
-                                            if (contrtype == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FIRST_MONTH))
+                                            if (contrtype == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FIRST_MONTH))
                                             {
                                                 if (alColl.Count > 0)
                                                     nExpiryDate = Convert.ToInt32(alColl[0]);
                                             }
-                                            else if (contrtype == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.SECOND_MONTH))
+                                            else if (contrtype == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.SECOND_MONTH))
                                             {
                                                 if (alColl.Count > 1)
                                                     nExpiryDate = Convert.ToInt32(alColl[1]);
                                             }
-                                            else if (contrtype == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.THIRD_MONTH))
+                                            else if (contrtype == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.THIRD_MONTH))
                                             {
                                                 if (alColl.Count > 2)
                                                     nExpiryDate = Convert.ToInt32(alColl[2]);
@@ -232,11 +232,11 @@ namespace BriroDor
                                         short pOpt = 1;
                                         // An expired or rejected contract leaves the switch and
                                         // skips registration for this entry.
-                                        if (-1 == global::LorvaDex_Common.CCommonFunctions.CheckForExpiry(4, m_nTimeStamp, nExpiryDate, ref pOpt) || pOpt == 0)
+                                        if (-1 == global::TickerPlant_Common.CCommonFunctions.CheckForExpiry(4, m_nTimeStamp, nExpiryDate, ref pOpt) || pOpt == 0)
                                             break;
 
                                         //'Key Must Contain ExchangeCode,SegmentCode, ScripGroup, ScripCode, ExpiryDate
-                                        if (-1 == global::LorvaDex_NSE.CNSEFAOTouchlineDetail.CreateKey(nCartridge, nSubscribed, nScripCode, objScrip, nExpiryDate, nStrikePrice, optionType, ref strScripDetail))
+                                        if (-1 == global::TickerPlant_NSE.CNSEFAOTouchlineDetail.CreateKey(nCartridge, nSubscribed, nScripCode, objScrip, nExpiryDate, nStrikePrice, optionType, ref strScripDetail))
                                         {
                                             //'"Unable to Create Key for Processing. 
                                             continue;
@@ -270,10 +270,10 @@ namespace BriroDor
                                     {
                                         // Trailing nulls are stripped so that the name matches the
                                         // keys used by the expiry lookup.
-                                        string SNo = global::LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(objScrip);
+                                        string SNo = global::TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objScrip);
                                         System.Collections.SortedList sListVal = new System.Collections.SortedList();
                                         m_objfrmPortfolio_m_eventGetExpiry(nCartridge, nSubscribed, SNo, ref sListVal);
-                                        if (contrtype == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FIRST_MONTH))
+                                        if (contrtype == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FIRST_MONTH))
                                         {
                                             if (sListVal.Count > 0)
                                             {
@@ -283,7 +283,7 @@ namespace BriroDor
                                                 objScrip = Encoding.ASCII.GetBytes(((object[])sListVal[nExpiryDate])[0].ToString());
                                             }
                                         }
-                                        else if (contrtype == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.SECOND_MONTH))
+                                        else if (contrtype == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.SECOND_MONTH))
                                         {
                                             if (sListVal.Count > 1)
                                             {
@@ -291,7 +291,7 @@ namespace BriroDor
                                                 objScrip = Encoding.ASCII.GetBytes(((object[])sListVal[nExpiryDate])[0].ToString());
                                             }
                                         }
-                                        else if (contrtype == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.THIRD_MONTH))
+                                        else if (contrtype == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.THIRD_MONTH))
                                         {
                                             if (sListVal.Count > 2)
                                             {
@@ -301,10 +301,10 @@ namespace BriroDor
                                         }
                                     }
 
-                                    if (-1 == global::LorvaDex_Common.CCommonFunctions.CheckForExpiry(9, m_nTimeStamp, nExpiryDate, ref pOpt) || pOpt == 0)
+                                    if (-1 == global::TickerPlant_Common.CCommonFunctions.CheckForExpiry(9, m_nTimeStamp, nExpiryDate, ref pOpt) || pOpt == 0)
                                         break;
                                     //'Key Must Contain ExchangeCode,SegmentCode, ScripGroup, ScripCode, ExpiryDate
-                                    if (-1 == global::LorvaDex_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(nCartridge, nSubscribed, nScripCode, instType, nExpiryDate, nStrikePrice, optionType, (byte)'N', objScrip, ref strScripDetail))
+                                    if (-1 == global::TickerPlant_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(nCartridge, nSubscribed, nScripCode, instType, nExpiryDate, nStrikePrice, optionType, (byte)'N', objScrip, ref strScripDetail))
                                     {
                                         // A key failure skips the entry without logging it.
                                         continue;
@@ -336,7 +336,7 @@ namespace BriroDor
                                     {
                                         System.Collections.SortedList sListVal = new System.Collections.SortedList();
                                         m_objfrmPortfolio_m_eventGetExpiry(nCartridge, nSubscribed, nScripCode.ToString(), ref sListVal);
-                                        if (contrtype == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FIRST_MONTH))
+                                        if (contrtype == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FIRST_MONTH))
                                         {
                                             if (sListVal.Count > 0)
                                             {
@@ -344,7 +344,7 @@ namespace BriroDor
                                                 nScripCode = Convert.ToInt32(((object[])sListVal[nExpiryDate])[0].ToString());
                                             }
                                         }
-                                        else if (contrtype == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.SECOND_MONTH))
+                                        else if (contrtype == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.SECOND_MONTH))
                                         {
                                             if (sListVal.Count > 1)
                                             {
@@ -352,7 +352,7 @@ namespace BriroDor
                                                 nScripCode = Convert.ToInt32(((object[])sListVal[nExpiryDate])[0].ToString());
                                             }
                                         }
-                                        else if (contrtype == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.THIRD_MONTH))
+                                        else if (contrtype == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.THIRD_MONTH))
                                         {
                                             if (sListVal.Count > 2)
                                             {
@@ -366,15 +366,15 @@ namespace BriroDor
                                     // when the expiry date is 0. An entry with no expiry is
                                     // therefore still registered. When the check does run, a pOpt
                                     // left at 0 drops the entry.
-                                    if (nExpiryDate != 0 && (-1 == global::LorvaDex_Common.CCommonFunctions.CheckForExpiry(34, m_nTimeStamp, nExpiryDate, ref pOpt) || pOpt == 0))
+                                    if (nExpiryDate != 0 && (-1 == global::TickerPlant_Common.CCommonFunctions.CheckForExpiry(34, m_nTimeStamp, nExpiryDate, ref pOpt) || pOpt == 0))
                                         break;
 
                                     //'Key Must Contain ExchangeCode,SegmentCode, ScripGroup, ScripCode, ExpiryDate
-                                    if (-1 == global::LorvaDex_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(nCartridge, nSubscribed, nInstType, nScripCode, objScrip, nExpiryDate, nStrikePrice, ref strScripDetail))
+                                    if (-1 == global::TickerPlant_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(nCartridge, nSubscribed, nInstType, nScripCode, objScrip, nExpiryDate, nStrikePrice, ref strScripDetail))
                                     {
                                         // The log text names another method and class. Only the
                                         // failure itself matters here.
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CMCXFAOScripDetail.CreateKey() Failed.", 1);
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CMCXFAOScripDetail.CreateKey() Failed.", 1);
                                         continue;
                                     }
                                     if (!f_objOnlineBulkDeal.m_objEventBCastHash.Contains(strScripDetail))
@@ -386,7 +386,7 @@ namespace BriroDor
                             else if (nSubscribed == 3)
                             {
                                 if (0 != m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(34, 3)
-                                    && (1 != LorvaDex_Common.CCommonFunctions.IsDelayExists(34, 3))
+                                    && (1 != TickerPlant_Common.CCommonFunctions.IsDelayExists(34, 3))
                                     && nTimeStamp == 1)
                                 {
                                     int nScripCode = Convert.ToInt32(arrStr[3]);
@@ -394,7 +394,7 @@ namespace BriroDor
                                     // The series is read from field 4 and must fit in a short, or
                                     // Convert.ToInt16 throws.
                                     short nSeries = Convert.ToInt16(arrStr[4]);
-                                    if (-1 == global::LorvaDex_MCX_SE.CMCXSEEQTouchlineDetail.CreateKey(nCartridge, nSubscribed, nScripCode, objScrip, nSeries, ref strScripDetail))
+                                    if (-1 == global::TickerPlant_MCX_SE.CMCXSEEQTouchlineDetail.CreateKey(nCartridge, nSubscribed, nScripCode, objScrip, nSeries, ref strScripDetail))
                                     {
                                         //'"Unable to Create Key for Processing. 
                                         continue;
@@ -408,7 +408,7 @@ namespace BriroDor
                             else if (nSubscribed == 4)
                             {
                                 if (0 != m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(34, 4)
-                                    && (1 != LorvaDex_Common.CCommonFunctions.IsDelayExists(34, 4))
+                                    && (1 != TickerPlant_Common.CCommonFunctions.IsDelayExists(34, 4))
                                     && nTimeStamp == 1)
                                 {
                                     int nInstType = Convert.ToInt32(arrStr[3]);
@@ -423,27 +423,27 @@ namespace BriroDor
                                     {
                                         // The lookup is made by scrip code converted to text.
                                         m_objfrmPortfolio_m_eventGetExpiry(nCartridge, nSubscribed, nScripCode.ToString(), ref sListVal);
-                                        if (contrtype == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FIRST_MONTH))
+                                        if (contrtype == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FIRST_MONTH))
                                         {
                                             if (sListVal.Count > 0)
                                                 nExpiryDate = Convert.ToInt32(sListVal.GetKey(0));
                                         }
-                                        else if (contrtype == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.SECOND_MONTH))
+                                        else if (contrtype == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.SECOND_MONTH))
                                         {
                                             if (sListVal.Count > 1)
                                                 nExpiryDate = Convert.ToInt32(sListVal.GetKey(1));
                                         }
-                                        else if (contrtype == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.THIRD_MONTH))
+                                        else if (contrtype == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.THIRD_MONTH))
                                         {
                                             if (sListVal.Count > 2)
                                                 nExpiryDate = Convert.ToInt32(sListVal.GetKey(2));
                                         }
                                     }
                                     short pOpt = 1;
-                                    if (-1 == global::LorvaDex_Common.CCommonFunctions.CheckForExpiry(34, m_nTimeStamp, nExpiryDate, ref pOpt) || pOpt == 0)
+                                    if (-1 == global::TickerPlant_Common.CCommonFunctions.CheckForExpiry(34, m_nTimeStamp, nExpiryDate, ref pOpt) || pOpt == 0)
                                         break;
 
-                                    if (-1 == global::LorvaDex_MCX_SE.CMCXSEDERVTouchlineDetail.CreateKey(nCartridge, nSubscribed, nInstType, nScripCode, objScrip, nExpiryDate, nStrikePrice, ref strScripDetail))
+                                    if (-1 == global::TickerPlant_MCX_SE.CMCXSEDERVTouchlineDetail.CreateKey(nCartridge, nSubscribed, nInstType, nScripCode, objScrip, nExpiryDate, nStrikePrice, ref strScripDetail))
                                     {
                                         //'"Unable to Create Key for Processing. 
                                         continue;
@@ -474,29 +474,29 @@ namespace BriroDor
                                         System.Collections.ArrayList alColl = new System.Collections.ArrayList();
                                         // The trimmed scrip name and the code together select the
                                         // expiry list.
-                                        m_objfrmPortfolio_m_eventGetExpiry(nCartridge, nSubscribed, global::LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(objScrip), nScripCode, ref alColl);
-                                        if (contrtype == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FIRST_MONTH))
+                                        m_objfrmPortfolio_m_eventGetExpiry(nCartridge, nSubscribed, global::TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objScrip), nScripCode, ref alColl);
+                                        if (contrtype == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FIRST_MONTH))
                                         {
                                             if (alColl.Count > 0)
                                                 nExpiryDate = Convert.ToInt32(alColl[0]);
                                         }
-                                        else if (contrtype == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.SECOND_MONTH))
+                                        else if (contrtype == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.SECOND_MONTH))
                                         {
                                             if (alColl.Count > 1)
                                                 nExpiryDate = Convert.ToInt32(alColl[1]);
                                         }
-                                        else if (contrtype == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.THIRD_MONTH))
+                                        else if (contrtype == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.THIRD_MONTH))
                                         {
                                             if (alColl.Count > 2)
                                                 nExpiryDate = Convert.ToInt32(alColl[2]);
                                         }
                                     }
 
-                                    if (-1 == global::LorvaDex_Common.CCommonFunctions.CheckForExpiry(35, m_nTimeStamp, nExpiryDate, ref pOpt) || pOpt == 0)
+                                    if (-1 == global::TickerPlant_Common.CCommonFunctions.CheckForExpiry(35, m_nTimeStamp, nExpiryDate, ref pOpt) || pOpt == 0)
                                         break;
 
                                     //'Key Must Contain ExchangeCode,SegmentCode, ScripGroup, ScripCode, ExpiryDate
-                                    if (-1 == global::LorvaDex_NCX.CNCXFAOTouchlineDetail.CreateKey(nCartridge, nSubscribed, nScripCode, objScrip, nExpiryDate, nStrikePrice, optionType, ref strScripDetail))
+                                    if (-1 == global::TickerPlant_NCX.CNCXFAOTouchlineDetail.CreateKey(nCartridge, nSubscribed, nScripCode, objScrip, nExpiryDate, nStrikePrice, optionType, ref strScripDetail))
                                     {
                                         //'"Unable to Create Key for Processing. 
                                         continue;
@@ -519,7 +519,7 @@ namespace BriroDor
                                     int nScripCode = Convert.ToInt32(arrStr[3]);
                                     int nSpotInst = Convert.ToInt32(arrStr[4]);
                                     byte[] objScrip = Encoding.ASCII.GetBytes(arrStr[5]);
-                                    if (-1 == global::LorvaDex_NSEL.CNSELSPOTTouchlineDetail.CreateKey(nCartridge, nSubscribed, nScripCode, nSpotInst, objScrip, ref strScripDetail))
+                                    if (-1 == global::TickerPlant_NSEL.CNSELSPOTTouchlineDetail.CreateKey(nCartridge, nSubscribed, nScripCode, nSpotInst, objScrip, ref strScripDetail))
                                     {
                                         //'"Unable to Create Key for Processing. 
                                         continue;
@@ -552,7 +552,7 @@ namespace BriroDor
                                         // The lookup is made by scrip name, taken from field 5,
                                         // which also becomes objScrip.
                                         m_objfrmPortfolio_m_eventGetExpiry(nCartridge, nSubscribed, strScripName, ref sListVal);
-                                        if (contrtype == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FIRST_MONTH))
+                                        if (contrtype == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FIRST_MONTH))
                                         {
                                             if (sListVal.Count > 0)
                                             {
@@ -562,7 +562,7 @@ namespace BriroDor
                                                 instType = Encoding.ASCII.GetBytes(Convert.ToString(((object[])sListVal[nExpiryDate])[0].ToString()));
                                             }
                                         }
-                                        else if (contrtype == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.SECOND_MONTH))
+                                        else if (contrtype == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.SECOND_MONTH))
                                         {
                                             if (sListVal.Count > 1)
                                             {
@@ -570,7 +570,7 @@ namespace BriroDor
                                                 instType = Encoding.ASCII.GetBytes(Convert.ToString(((object[])sListVal[nExpiryDate])[0].ToString()));
                                             }
                                         }
-                                        else if (contrtype == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.THIRD_MONTH))
+                                        else if (contrtype == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.THIRD_MONTH))
                                         {
                                             if (sListVal.Count > 2)
                                             {
@@ -582,10 +582,10 @@ namespace BriroDor
 
                                     // The resolved expiry is used only for this check. The ACE key
                                     // does not include it.
-                                    if (-1 == global::LorvaDex_Common.CCommonFunctions.CheckForExpiry(60, m_nTimeStamp, nExpiryDate, ref pOpt) || pOpt == 0)
+                                    if (-1 == global::TickerPlant_Common.CCommonFunctions.CheckForExpiry(60, m_nTimeStamp, nExpiryDate, ref pOpt) || pOpt == 0)
                                         break;
                                     //'Key Must Contain ExchangeCode,SegmentCode, ScripGroup, ScripCode, ExpiryDate
-                                    if (-1 == global::LorvaDex_ACE.CACEFAOTouchlineDetail.CreateKey(nCartridge, nSubscribed, nScripCode, instType, objScrip, ref strScripDetail))
+                                    if (-1 == global::TickerPlant_ACE.CACEFAOTouchlineDetail.CreateKey(nCartridge, nSubscribed, nScripCode, instType, objScrip, ref strScripDetail))
                                     {
                                         //'"Unable to Create Key for Processing. 
                                         continue;

@@ -3,15 +3,15 @@ using System.Collections;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml;
-using LorvaDex_Common;
-using LorvaDex_QueryModule;
-using LorvaDex_BSE;
-using LorvaDex_MCX;
-using LorvaDex_MCX_SE;
-using LorvaDex_NCDEX;
-using LorvaDex_NCX;
-using LorvaDex_NSE;
-using LorvaDex_TPContributors;
+using TickerPlant_Common;
+using TickerPlant_QueryModule;
+using TickerPlant_BSE;
+using TickerPlant_MCX;
+using TickerPlant_MCX_SE;
+using TickerPlant_NCDEX;
+using TickerPlant_NCX;
+using TickerPlant_NSE;
+using TickerPlant_TPContributors;
 
 namespace BriroDor
 {

@@ -2,12 +2,12 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using System.Xml;
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_NSE;
-using LorvaDex_BSE;
-using LorvaDex_MCX_SE;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_NSE;
+using TickerPlant_BSE;
+using TickerPlant_MCX_SE;
+using TickerPlant_UI;
 using SelveLor;
 using BelbeNor;
 
@@ -35,14 +35,14 @@ namespace BriroDor
 			objXmlDoc.XmlResolver = null;
 			// The Bulk Deal folder is tried first. The Market Watch folder is used only if no file
 			// of this name exists there.
-			string strFileName =LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH+"\\" +m_strUserId + "\\Portfolio\\Bulk Deal\\" + f_strPortfolioName + ".pf";
+			string strFileName =TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH+"\\" +m_strUserId + "\\Portfolio\\Bulk Deal\\" + f_strPortfolioName + ".pf";
 			// With an empty name, the existence checks are skipped and Load is attempted on the
 			// path built above.
 			if(f_strPortfolioName!="")
 			{
                 if (!System.IO.File.Exists(strFileName))
                 {
-                    strFileName = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH+"\\" + m_strUserId + "\\Portfolio\\Market Watch\\" + f_strPortfolioName + ".pf";
+                    strFileName = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH+"\\" + m_strUserId + "\\Portfolio\\Market Watch\\" + f_strPortfolioName + ".pf";
                     if (!System.IO.File.Exists(strFileName))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessDerivativeTrendUserDefinedPortFolio()", "Profile XML Not Exist .", (short)CErrorLog.enuErrorType.Warning);
@@ -268,13 +268,13 @@ namespace BriroDor
 
 			System.Xml.XmlDocument objXmlDoc = new System.Xml.XmlDocument(); 
 			objXmlDoc.XmlResolver = null;
-			string strFileName =LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH+ "\\" + m_strUserId + "\\Portfolio\\Bulk Deal\\" + f_strPortfolioName + ".pf";
+			string strFileName =TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH+ "\\" + m_strUserId + "\\Portfolio\\Bulk Deal\\" + f_strPortfolioName + ".pf";
 
 			if(f_strPortfolioName!="")
 			{
 				if(!System.IO.File.Exists(strFileName))
 				{
-                    strFileName = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH+ "\\" + m_strUserId + "\\Portfolio\\Market Watch\\" + f_strPortfolioName + ".pf";
+                    strFileName = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH+ "\\" + m_strUserId + "\\Portfolio\\Market Watch\\" + f_strPortfolioName + ".pf";
 					if(!System.IO.File.Exists(strFileName))
 					{
 						CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessStockTrendUserDefinedPortFolio()","Profile XML Not Exist .",(short)CErrorLog.enuErrorType.Warning);
@@ -366,7 +366,7 @@ namespace BriroDor
                                                                     // For NSE Cash, the key uses field 3 as the token
                                                                     // and field 4 as the name. The byte 'N' is fixed. A
                                                                     // result of -1 means the key could not be built.
-                                                                    if(-1==LorvaDex_NSE.CNSEEQTouchlineDetail.CreateKey(nExchange,nSegment,nToken,byatScripName,Convert.ToByte('N'),ref strKey))
+                                                                    if(-1==TickerPlant_NSE.CNSEEQTouchlineDetail.CreateKey(nExchange,nSegment,nToken,byatScripName,Convert.ToByte('N'),ref strKey))
                                                                         continue;
                                                                     strKeyInfoStockTrend = strKey; 
                                                                     if(!f_objFrmStockTrend.m_objProfileKeyCollection.Contains(strKeyInfoStockTrend))
@@ -432,13 +432,13 @@ namespace BriroDor
 
 			System.Xml.XmlDocument objXmlDoc = new System.Xml.XmlDocument(); 
 			objXmlDoc.XmlResolver = null;
-			string strFileName =LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH+  "\\" + m_strUserId + "\\Portfolio\\Bulk Deal\\" + f_strPortfolioName + ".pf";
+			string strFileName =TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH+  "\\" + m_strUserId + "\\Portfolio\\Bulk Deal\\" + f_strPortfolioName + ".pf";
 
 			if(f_strPortfolioName!="")
 			{
 				if(!System.IO.File.Exists(strFileName))
 				{
-                    strFileName = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH+ "\\" + m_strUserId + "\\Portfolio\\Market Watch\\" + f_strPortfolioName + ".pf";
+                    strFileName = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH+ "\\" + m_strUserId + "\\Portfolio\\Market Watch\\" + f_strPortfolioName + ".pf";
 					if(!System.IO.File.Exists(strFileName))
 					{
 						CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessBSEAnnouncementOnlinePortfolioInfo()","Profile XML Not Exist .",(short)CErrorLog.enuErrorType.Warning);
@@ -533,13 +533,13 @@ namespace BriroDor
 
 			System.Xml.XmlDocument objXmlDoc = new System.Xml.XmlDocument(); 
 			objXmlDoc.XmlResolver = null;
-			string strFileName =LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH+  "\\" + m_strUserId + "\\Portfolio\\Bulk Deal\\" + f_strPortfolioName + ".pf";
+			string strFileName =TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH+  "\\" + m_strUserId + "\\Portfolio\\Bulk Deal\\" + f_strPortfolioName + ".pf";
 
 			if(f_strPortfolioName!="")
 			{
 				if(!System.IO.File.Exists(strFileName))
 				{
-                    strFileName = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH+ "\\" + m_strUserId + "\\Portfolio\\Market Watch\\" + f_strPortfolioName + ".pf";
+                    strFileName = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH+ "\\" + m_strUserId + "\\Portfolio\\Market Watch\\" + f_strPortfolioName + ".pf";
 					if(!System.IO.File.Exists(strFileName))
 					{
 						CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessBSEAnnouncementOnlinePortfolioInfo()","Profile XML Not Exist .",(short)CErrorLog.enuErrorType.Warning);
@@ -632,13 +632,13 @@ namespace BriroDor
 
 			System.Xml.XmlDocument objXmlDoc = new System.Xml.XmlDocument(); 
 			objXmlDoc.XmlResolver = null;
-			string strFileName =LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH+  "\\" + m_strUserId + "\\Portfolio\\Bulk Deal\\" + f_strPortfolioName + ".pf";
+			string strFileName =TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH+  "\\" + m_strUserId + "\\Portfolio\\Bulk Deal\\" + f_strPortfolioName + ".pf";
 
 			if(f_strPortfolioName!="")
 			{
 				if(!System.IO.File.Exists(strFileName))
 				{
-                    strFileName = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserId + "\\Portfolio\\Market Watch\\" + f_strPortfolioName + ".pf";
+                    strFileName = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserId + "\\Portfolio\\Market Watch\\" + f_strPortfolioName + ".pf";
 					if(!System.IO.File.Exists(strFileName))
 					{
 						CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessDailyPriceTrendPortfolioInfo()","Profile XML Not Exist .",(short)CErrorLog.enuErrorType.Warning);
@@ -719,7 +719,7 @@ namespace BriroDor
                                                                     byte[] byatScripName=System.Text.Encoding.ASCII.GetBytes(strInfo[4]); 
                                                                     // For NSE Cash, field 3 is the token and field 4 the
                                                                     // name, and -1 marks failure.
-                                                                    if(-1==LorvaDex_NSE.CNSEEQTouchlineDetail.CreateKey(nExchange,nSegment,nToken,byatScripName,Convert.ToByte('N'),ref strKey))
+                                                                    if(-1==TickerPlant_NSE.CNSEEQTouchlineDetail.CreateKey(nExchange,nSegment,nToken,byatScripName,Convert.ToByte('N'),ref strKey))
                                                                         continue;
                                                                     strKeyInfoStockTrend = strKey; 
                                                                     if(!f_objFrmDailyPriceTrend.m_objProfileKeyCollection.Contains(strKeyInfoStockTrend))

@@ -19,7 +19,7 @@ using TickerPlant_TPContributors;
 using TickerPlant_LME;
 using TickerPlant_NSECOM;
 using TickerPlant_BSECOM;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 using TickerPlant_DowJonesNews;
 using TickerPlant_NorviNor;
 using TickerPlant_TPContentsNews;

@@ -34,7 +34,7 @@ using TickerPlant_GBOT;
 using TickerPlant_ECOIND;
 using TickerPlant_DCE;
 using VelviNor;
-using TickerPlant_PreciousMetal;
+using TickerPlant_PRECIOUSMETAL;
 using TickerPlant_INTL_FOREX;
 using TickerPlant_FIMMDA;
 using TickerPlant_FBIL;

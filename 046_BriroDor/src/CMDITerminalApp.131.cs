@@ -3,16 +3,16 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Data;
 
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_UI;
-using LorvaDex_BSE;
-using LorvaDex_NSE;
-using LorvaDex_MCX;
-using LorvaDex_NCX;
-using LorvaDex_NCDEX;
-using LorvaDex_MCX_SE;
-using LorvaDex_TPContributors;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_UI;
+using TickerPlant_BSE;
+using TickerPlant_NSE;
+using TickerPlant_MCX;
+using TickerPlant_NCX;
+using TickerPlant_NCDEX;
+using TickerPlant_MCX_SE;
+using TickerPlant_TPContributors;
 
 namespace BriroDor
 	{

@@ -6,9 +6,9 @@ using System.IO;
 using System.Text;
 using System.Net.Sockets;
 using System.Xml;
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_UI;
 
 namespace BriroDor
 {
@@ -130,7 +130,7 @@ namespace BriroDor
                                                             }
                                                             if (-1 == CCommonFunctions.CheckForExpiry(BarReversalCodes.NCX, m_nTimeStamp, nExpiry, ref nIsExpired) || nIsExpired == 0)
                                                                 continue;
-                                                            if (-1 == LorvaDex_NCX.CNCXFAOTouchlineDetail.CreateKey(nExchangeType, nMarketType, nSegment, arrbyFunction, nExpiry, nSession, arrbyExpiry, ref strKey))
+                                                            if (-1 == TickerPlant_NCX.CNCXFAOTouchlineDetail.CreateKey(nExchangeType, nMarketType, nSegment, arrbyFunction, nExpiry, nSession, arrbyExpiry, ref strKey))
                                                                 continue;
                                                             if (!(f_objFrmBarReversalReport.m_objProfileKeyCollection.Contains(strKey)))
                                                                 f_objFrmBarReversalReport.m_objProfileKeyCollection.Add(strKey, strTempData);
@@ -192,7 +192,7 @@ namespace BriroDor
                                                                 if (-1 == CCommonFunctions.CheckForExpiry(BarReversalCodes.MCX_SX, m_nTimeStamp, nExpiryDate, ref nBelongsToActiveSeries) || nBelongsToActiveSeries == 0)
                                                                     continue;
                                                             }
-                                                            if (-1 == LorvaDex_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(nExchangeType, nMarketType, nInstrument, nUnderlying, arrStrikePrice, nExpiryDate, nOptionType, ref strKey))
+                                                            if (-1 == TickerPlant_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(nExchangeType, nMarketType, nInstrument, nUnderlying, arrStrikePrice, nExpiryDate, nOptionType, ref strKey))
                                                             {
                                                                 CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CMCXFAOScripDetail.CreateKey() Failed.", ErrorMessage.INFO);
                                                                 continue;
@@ -214,7 +214,7 @@ namespace BriroDor
                                                             int nScripToken = Convert.ToInt32(strArrData[3]);
                                                             byte[] arrSymbolName = System.Text.Encoding.ASCII.GetBytes(strArrData[5]);
 
-                                                            if (-1 != LorvaDex_MCX_SE.CMCXSEEQTouchlineInfo.CreateKey(nExchangeType, nMarketType, nScripToken, arrSymbolName, Convert.ToByte(2), ref strKey))
+                                                            if (-1 != TickerPlant_MCX_SE.CMCXSEEQTouchlineInfo.CreateKey(nExchangeType, nMarketType, nScripToken, arrSymbolName, Convert.ToByte(2), ref strKey))
                                                             {
                                                                 if (!(f_objFrmBarReversalReport.m_objProfileKeyCollection.Contains(strKey)))
                                                                     f_objFrmBarReversalReport.m_objProfileKeyCollection.Add(strKey, strTempData);
@@ -237,7 +237,7 @@ namespace BriroDor
                                                             int nScripToken = Convert.ToInt32(strArrData[3]);
                                                             byte[] arrSymbolName = System.Text.Encoding.ASCII.GetBytes(strArrData[4]);
 
-                                                            if (-1 != LorvaDex_TPContributors.CTPContributorsSpotScripDetail.CreateKey(nExchangeType, nMarketType, nScripToken, arrSymbolName, ref strKey))
+                                                            if (-1 != TickerPlant_TPContributors.CTPContributorsSpotScripDetail.CreateKey(nExchangeType, nMarketType, nScripToken, arrSymbolName, ref strKey))
                                                             {
                                                                 if (!(f_objFrmBarReversalReport.m_objProfileKeyCollection.Contains(strKey)))
                                                                     f_objFrmBarReversalReport.m_objProfileKeyCollection.Add(strKey, strTempData);
@@ -259,7 +259,7 @@ namespace BriroDor
                                                         if (nToken == BarReversalCodes.TOKEN_RT)
                                                         {
                                                             int nInstrGroup = Convert.ToInt32(strArrData[3]);
-                                                            if (-1 != LorvaDex_BSE.CBSEEQMarketPictureInfo.CreateKey(nExchangeType, nMarketType, nInstrGroup, ref strKey))
+                                                            if (-1 != TickerPlant_BSE.CBSEEQMarketPictureInfo.CreateKey(nExchangeType, nMarketType, nInstrGroup, ref strKey))
                                                             {
 
                                                                 if (!(f_objFrmBarReversalReport.m_objProfileKeyCollection.Contains(strKey)))
@@ -286,7 +286,7 @@ namespace BriroDor
                                                             int nUnderlyingToken = Convert.ToInt32(strArrData[3]);
                                                             byte[] arrUnderlyingName = System.Text.Encoding.ASCII.GetBytes(strArrData[4]);
                                                   
-                                                            if (-1 != LorvaDex_NSE.CNSEEQTouchlineDetail.CreateKey(nExchangeType, nMarketType, nUnderlyingToken, arrUnderlyingName, Convert.ToByte('N'), ref strKey))
+                                                            if (-1 != TickerPlant_NSE.CNSEEQTouchlineDetail.CreateKey(nExchangeType, nMarketType, nUnderlyingToken, arrUnderlyingName, Convert.ToByte('N'), ref strKey))
                                                             {
                                                                 if (!(f_objFrmBarReversalReport.m_objProfileKeyCollection.Contains(strKey)))
                                                                     f_objFrmBarReversalReport.m_objProfileKeyCollection.Add(strKey, strTempData);
@@ -345,7 +345,7 @@ namespace BriroDor
                                                             if (-1 == CCommonFunctions.CheckForExpiry(BarReversalCodes.NSE, m_nTimeStamp, nExpiryDate, ref nBelongsToActiveSeries) || nBelongsToActiveSeries == 0)
                                                                 continue;
 
-                                                            if (-1 != LorvaDex_NSE.CNSEFAOTouchlineDetail.CreateKey(nExchangeType, nMarketType, nUnderlyingToken, arrUnderlyingName, nExpiryDate, nStrikePrice, arrOptionType, ref strKey))
+                                                            if (-1 != TickerPlant_NSE.CNSEFAOTouchlineDetail.CreateKey(nExchangeType, nMarketType, nUnderlyingToken, arrUnderlyingName, nExpiryDate, nStrikePrice, arrOptionType, ref strKey))
                                                             {
                                                                 if (!(f_objFrmBarReversalReport.m_objProfileKeyCollection.Contains(strKey)))
                                                                     f_objFrmBarReversalReport.m_objProfileKeyCollection.Add(strKey, strTempData);
@@ -407,7 +407,7 @@ namespace BriroDor
                                                             }
                                                             if (-1 == CCommonFunctions.CheckForExpiry(BarReversalCodes.MCX, m_nTimeStamp, nExpiryDate, ref nBelongsToActiveSeries) || nBelongsToActiveSeries == 0)
                                                                 continue;
-                                                            if (-1 != LorvaDex_MCX.CMCXFAOTouchlineDetail.CreateKey(nExchangeType, nMarketType, nInstrument, nUnderlying, nExpiryDate, nOptionType, strStrikePrice, ref strKey))
+                                                            if (-1 != TickerPlant_MCX.CMCXFAOTouchlineDetail.CreateKey(nExchangeType, nMarketType, nInstrument, nUnderlying, nExpiryDate, nOptionType, strStrikePrice, ref strKey))
                                                             {
                                                                 if (!(f_objFrmBarReversalReport.m_objProfileKeyCollection.Contains(strKey)))
                                                                     f_objFrmBarReversalReport.m_objProfileKeyCollection.Add(strKey, strTempData);
@@ -438,7 +438,7 @@ namespace BriroDor
                                                         short nBelongsToActiveSeries = 1;
                                                         if (nContractType > 0)
                                                         {
-                                                            string strStrikePrice = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(arStrikePriceDecimalLocator) ;
+                                                            string strStrikePrice = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(arStrikePriceDecimalLocator) ;
                                                             SortedList objExpiry = new SortedList();
                                                             m_objfrmPortfolio_m_eventGetExpiry(nExchangeType, nMarketType, strStrikePrice, ref objExpiry);
                                                             if (nContractType == Convert.ToInt32(CCommonConstants.ContractType.CURRENT))
@@ -468,7 +468,7 @@ namespace BriroDor
                                                         }
                                                         if (-1 == CCommonFunctions.CheckForExpiry(BarReversalCodes.NCDEX, m_nTimeStamp, nExpiryDate, ref nBelongsToActiveSeries) || nBelongsToActiveSeries == 0)
                                                             continue;
-                                                        if (-1 != LorvaDex_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(nExchangeType, nMarketType, nInstrument, arMarketSegment, nExpiryDate, nUnderlying, arrStrikePrice, (byte)'N', arStrikePriceDecimalLocator, ref strKey))
+                                                        if (-1 != TickerPlant_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(nExchangeType, nMarketType, nInstrument, arMarketSegment, nExpiryDate, nUnderlying, arrStrikePrice, (byte)'N', arStrikePriceDecimalLocator, ref strKey))
                                                         {
                                                             if (!(f_objFrmBarReversalReport.m_objProfileKeyCollection.Contains(strKey)))
                                                                 f_objFrmBarReversalReport.m_objProfileKeyCollection.Add(strKey, strTempData);

@@ -3,16 +3,16 @@ using System.IO;
 using System.Configuration.Install;
 using System.Windows.Forms;
 using System.Collections;
-using LorvaDex_BSE;
-using LorvaDex_MCX;
-using LorvaDex_MCX_SE;
-using LorvaDex_NCDEX;
-using LorvaDex_NCX;
-using LorvaDex_NSE;
-using LorvaDex_TPContributors;
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_UI;
+using TickerPlant_BSE;
+using TickerPlant_MCX;
+using TickerPlant_MCX_SE;
+using TickerPlant_NCDEX;
+using TickerPlant_NCX;
+using TickerPlant_NSE;
+using TickerPlant_TPContributors;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_UI;
 
 namespace BriroDor
 {

@@ -7,16 +7,16 @@ using System.Windows.Forms;
 using System.Xml;
 using Microsoft.Win32;
 
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_UI;
-using LorvaDex_NCX;
-using LorvaDex_MCX_SE;
-using LorvaDex_BSE;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_NSE;
-using LorvaDex_TPContributors;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_UI;
+using TickerPlant_NCX;
+using TickerPlant_MCX_SE;
+using TickerPlant_BSE;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_NSE;
+using TickerPlant_TPContributors;
 
 namespace BriroDor
 {
@@ -895,7 +895,7 @@ namespace BriroDor
                                                                             Convert.ToInt32(nSplitData[4]), 0, System.Text.Encoding.ASCII.GetBytes("XX"),
                                                                             ref strRemainingData))
                                                             {
-                                                                LorvaDex_Common.CErrorLog.WriteLog("NCXFAOTouchlineInfo.cs", " AddOrUpdateNCXFAOTouchlineDetail()", " CreateKey() Failed.", 16);
+                                                                TickerPlant_Common.CErrorLog.WriteLog("NCXFAOTouchlineInfo.cs", " AddOrUpdateNCXFAOTouchlineDetail()", " CreateKey() Failed.", 16);
                                                                 // A key failure aborts the whole load with -1. The
                                                                 // grid has already been cleared and no portfolio
                                                                 // name is set.
@@ -962,7 +962,7 @@ namespace BriroDor
                                 // failure leaves the watch cleared and unnamed.
                                 if (-1 == CheckPortfolioIntegrity(f_objArbitrageWatch, f_strPortfolioName, objArlRemainingData, f_objArbitrageWatch.m_strSelectedConfiguration))
                                 {
-                                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessPortfolioInfo()", " CheckPortfolioIntegrity() Failed.", CCommonConstants.FATAL_ERROR);
+                                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessPortfolioInfo()", " CheckPortfolioIntegrity() Failed.", CCommonConstants.FATAL_ERROR);
                                     return -1;
                                 }
 

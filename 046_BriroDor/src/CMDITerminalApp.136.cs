@@ -1,6 +1,6 @@
 using System;
 using System.Collections;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 namespace BriroDor
 {
@@ -12,7 +12,7 @@ namespace BriroDor
 		/// and, for dated contracts, against expiry. It is then handed to the matching Process*
 		/// routine. A null window is ignored, and every path shown returns 0.
 		/// </summary>
-		public short ProcessPortfolioWithoutBCast(LorvaDex_UI.CfrmMarketWatch f_objMarketWatch, string f_strPortfolioName)
+		public short ProcessPortfolioWithoutBCast(TickerPlant_UI.CfrmMarketWatch f_objMarketWatch, string f_strPortfolioName)
 		{
 			// A Tag token of 1 marks a saved instrument row, and 2 marks a saved index row.
 			const int MARKET_PICTURE_TOKEN = 1;
@@ -253,7 +253,7 @@ namespace BriroDor
 
 												// This lookup goes by asset and segment name and
 												// returns a flat list of dates.
-												m_objfrmPortfolio_m_eventGetExpiry(LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(lAssetName), LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(lSegmentName), true, ref alExpiryDates);
+												m_objfrmPortfolio_m_eventGetExpiry(TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(lAssetName), TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(lSegmentName), true, ref alExpiryDates);
 												for (int lITerator = 0; lITerator < alExpiryDates.Count; lITerator++)
 												{
 													// Each date is used as both key and value so the
@@ -339,7 +339,7 @@ namespace BriroDor
 											{
 												// Trailing null characters are stripped so the name
 												// matches the lookup key.
-												string lstrInstName = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(lInstNameByte);
+												string lstrInstName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(lInstNameByte);
 												SortedList lSortedList = new SortedList();
 												m_objfrmPortfolio_m_eventGetExpiry(lAssetType, lSegment, lstrInstName, ref lSortedList);
 
@@ -426,7 +426,7 @@ namespace BriroDor
 
 											if (lContractType > 0)
 											{
-												string lstrSecurityName = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(lSecurityName);
+												string lstrSecurityName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(lSecurityName);
 												SortedList lSortedList = new SortedList();
 												m_objfrmPortfolio_m_eventGetExpiry(lAssetType, lSegment, lstrSecurityName, lSecurityToken, ref lSortedList);
 
@@ -491,7 +491,7 @@ namespace BriroDor
 
 											if (lContractType > 0)
 											{
-												string lstrSecurityName = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(lSecurityName);
+												string lstrSecurityName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(lSecurityName);
 												SortedList lSortedList = new SortedList();
 												m_objfrmPortfolio_m_eventGetExpiry(lAssetType, lSegment, lstrSecurityName, lSecurityToken, ref lSortedList);
 
@@ -673,9 +673,9 @@ namespace BriroDor
 													int lExpryDate = Convert.ToInt32(lstr.Split('|')[0]);
 													// A failed check is only logged. The entry is
 													// removed if the flag no longer reads 1 afterwards.
-													if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((byte)lAssetType, m_nTimeStamp, lExpryDate, ref lExpiryFlag2))
+													if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((byte)lAssetType, m_nTimeStamp, lExpryDate, ref lExpiryFlag2))
 													{
-														LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for MCX Failed.", (short)CCommonConstants.ERROR_TYPE.WARNING);
+														TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for MCX Failed.", (short)CCommonConstants.ERROR_TYPE.WARNING);
 													}
 
 													if (lExpiryFlag2 != 1)
@@ -797,7 +797,7 @@ namespace BriroDor
 											{
 												SortedList lSortedList = new SortedList();
 												m_objfrmPortfolio_m_eventGetExpiry(lAssetType, lSegment, 
-													LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(lSecurityName),
+													TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(lSecurityName),
 													lINTToken,lSecurityToken, lAssetName,ref lSortedList);
 
 												if (lContractType == Convert.ToInt32(CCommonConstants.ContractType.NEAR))
@@ -863,7 +863,7 @@ namespace BriroDor
 											if (lContractType > 0)
 											{
 												ArrayList alExpiryDates = new ArrayList();
-												m_objfrmPortfolio_m_eventGetExpiry(lAssetType, lSegment, LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(lSecurityName), lSecurityToken, lAssetName, ref alExpiryDates);
+												m_objfrmPortfolio_m_eventGetExpiry(lAssetType, lSegment, TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(lSecurityName), lSecurityToken, lAssetName, ref alExpiryDates);
 
 												if (lContractType == Convert.ToInt32(CCommonConstants.ContractType.NEAR))
 												{
@@ -921,7 +921,7 @@ namespace BriroDor
 											if (lContractType > 0)
 											{
 												ArrayList alExpiryDates = new ArrayList();
-												m_objfrmPortfolio_m_eventGetExpiry(lAssetType, lSegment, LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(lSecurityName), lSecurityToken, ref alExpiryDates);
+												m_objfrmPortfolio_m_eventGetExpiry(lAssetType, lSegment, TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(lSecurityName), lSecurityToken, ref alExpiryDates);
 
 												if (lContractType == Convert.ToInt32(CCommonConstants.ContractType.NEAR))
 												{
@@ -1582,7 +1582,7 @@ namespace BriroDor
 
 											if (lContractType > 0)
 											{
-												string lstrSecurityName = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(lSecurityName);
+												string lstrSecurityName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(lSecurityName);
 												SortedList lSortedList = new SortedList();
 												m_objfrmPortfolio_m_eventGetExpiry(lAssetType, lSegment, lstrSecurityName, lSecurityToken, ref lSortedList);
 
@@ -1645,7 +1645,7 @@ namespace BriroDor
 
 											if (lContractType > 0)
 											{
-												string lstrSecurityName = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(lSecurityName);
+												string lstrSecurityName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(lSecurityName);
 												SortedList lSortedList = new SortedList();
 												m_objfrmPortfolio_m_eventGetExpiry(lAssetType, lSegment, lstrSecurityName, lSecurityToken, ref lSortedList);
 
@@ -1698,7 +1698,7 @@ namespace BriroDor
 
 											if (lContractType > 0)
 											{
-												string lstrSecurityName = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(lSecurityName);
+												string lstrSecurityName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(lSecurityName);
 												SortedList lSortedList = new SortedList();
 												m_objfrmPortfolio_m_eventGetExpiry(lAssetType, lSegment, lstrSecurityName, lSecurityToken, ref lSortedList);
 
@@ -1751,7 +1751,7 @@ namespace BriroDor
 
 											if (lContractType > 0)
 											{
-												string lstrSecurityName = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(lSecurityName);
+												string lstrSecurityName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(lSecurityName);
 												SortedList lSortedList = new SortedList();
 												m_objfrmPortfolio_m_eventGetExpiry(lAssetType, lSegment, lstrSecurityName, lSecurityToken, ref lSortedList);
 
@@ -1804,7 +1804,7 @@ namespace BriroDor
 
 											if (lContractType > 0)
 											{
-												string lstrSecurityName = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(lSecurityName);
+												string lstrSecurityName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(lSecurityName);
 												SortedList lSortedList = new SortedList();
 												m_objfrmPortfolio_m_eventGetExpiry(lAssetType, lSegment, lstrSecurityName, lSecurityToken, ref lSortedList);
 
@@ -1874,7 +1874,7 @@ namespace BriroDor
 
 											if (lContractType > 0)
 											{
-												string lstrAssetName = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(lAssetName);
+												string lstrAssetName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(lAssetName);
 												SortedList lSortedList = new SortedList();
 												// The lookup is keyed by asset name and security
 												// token. Each entry holds the index token in element
@@ -1945,7 +1945,7 @@ namespace BriroDor
 
 											if (lContractType > 0)
 											{
-												string lstrSecurityName = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(lSecurityName);
+												string lstrSecurityName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(lSecurityName);
 												SortedList lSortedList = new SortedList();
 												m_objfrmPortfolio_m_eventGetExpiry(lAssetType, lSegment, lstrSecurityName, lSecurityToken, ref lSortedList);
 
@@ -1998,7 +1998,7 @@ namespace BriroDor
 
 											if (lContractType > 0)
 											{
-												string lstrSecurityName = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(lSecurityName);
+												string lstrSecurityName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(lSecurityName);
 												SortedList lSortedList = new SortedList();
 												m_objfrmPortfolio_m_eventGetExpiry(lAssetType, lSegment, lstrSecurityName, lSecurityToken, ref lSortedList);
 
@@ -2056,7 +2056,7 @@ namespace BriroDor
 
 											if (lContractType > 0)
 											{
-												string lstrSecurityName = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(lSecurityName);
+												string lstrSecurityName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(lSecurityName);
 												SortedList lSortedList = new SortedList();
 												m_objfrmPortfolio_m_eventGetExpiry(lAssetType, lSegment, lstrSecurityName, lSecurityToken, ref lSortedList);
 
@@ -2109,7 +2109,7 @@ namespace BriroDor
 
 											if (lContractType > 0)
 											{
-												string lstrSecurityName = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(lSecurityName);
+												string lstrSecurityName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(lSecurityName);
 												SortedList lSortedList = new SortedList();
 												m_objfrmPortfolio_m_eventGetExpiry(lAssetType, lSegment, lstrSecurityName, lSecurityToken, ref lSortedList);
 
@@ -2167,7 +2167,7 @@ namespace BriroDor
 
 											if (lContractType > 0)
 											{
-												string lstrSecurityName = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(lSecurityName);
+												string lstrSecurityName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(lSecurityName);
 												SortedList lSortedList = new SortedList();
 												m_objfrmPortfolio_m_eventGetExpiry(lAssetType, lSegment, lstrSecurityName, lSecurityToken, ref lSortedList);
 
@@ -2220,7 +2220,7 @@ namespace BriroDor
 
 											if (lContractType > 0)
 											{
-												string lstrSecurityName = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(lSecurityName);
+												string lstrSecurityName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(lSecurityName);
 												SortedList lSortedList = new SortedList();
 												m_objfrmPortfolio_m_eventGetExpiry(lAssetType, lSegment, lstrSecurityName, lSecurityToken, ref lSortedList);
 
@@ -2273,7 +2273,7 @@ namespace BriroDor
 
 											if (lContractType > 0)
 											{
-												string lstrSecurityName = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(lSecurityName);
+												string lstrSecurityName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(lSecurityName);
 												SortedList lSortedList = new SortedList();
 												m_objfrmPortfolio_m_eventGetExpiry(lAssetType, lSegment, lstrSecurityName, lSecurityToken, ref lSortedList);
 
@@ -2326,7 +2326,7 @@ namespace BriroDor
 
 											if (lContractType > 0)
 											{
-												string lstrSecurityName = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(lSecurityName);
+												string lstrSecurityName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(lSecurityName);
 												SortedList lSortedList = new SortedList();
 												m_objfrmPortfolio_m_eventGetExpiry(lAssetType, lSegment, lstrSecurityName, lSecurityToken, ref lSortedList);
 
@@ -2580,7 +2580,7 @@ namespace BriroDor
 
 											if (lContractType > 0)
 											{
-												string lstrSecurityName = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(lSecurityName);
+												string lstrSecurityName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(lSecurityName);
 												SortedList lSortedList = new SortedList();
 												m_objfrmPortfolio_m_eventGetExpiry(lAssetType, lSegment, lstrSecurityName, lSecurityToken, ref lSortedList);
 
@@ -2865,9 +2865,9 @@ namespace BriroDor
 													// InvalidCastException.
 													int lExpiryDateKey = (int)de.Key;
 													short lExpiryFlag2 = 1;
-													if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((byte)lAssetType, m_nTimeStamp, lExpiryDateKey, ref lExpiryFlag2))
+													if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((byte)lAssetType, m_nTimeStamp, lExpiryDateKey, ref lExpiryFlag2))
 													{
-														LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for BFX Failed.", (short)CCommonConstants.ERROR_TYPE.WARNING);
+														TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for BFX Failed.", (short)CCommonConstants.ERROR_TYPE.WARNING);
 													}
 
 													if (lExpiryFlag2 != 1)
@@ -2972,7 +2972,7 @@ namespace BriroDor
 
 											if (lContractType > 0)
 											{
-												string lstrSecurityName = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(lSecurityName);
+												string lstrSecurityName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(lSecurityName);
 												SortedList lSortedList = new SortedList();
 												m_objfrmPortfolio_m_eventGetExpiry(lAssetType, lSegment, lstrSecurityName, lSecurityToken, ref lSortedList);
 

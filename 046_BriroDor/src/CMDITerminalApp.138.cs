@@ -54,11 +54,11 @@ namespace BriroDor
                             // -1 or sets compare to 0. Compare starts at 1, so only the callee can
                             // turn it off. Returning 0 here means no broadcast request goes out,
                             // and the caller cannot tell this apart from success.
-                            if ((-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(2, this.m_nTimeStamp, contractExpiry, ref compare)) || (compare == 0))
+                            if ((-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(2, this.m_nTimeStamp, contractExpiry, ref compare)) || (compare == 0))
                             {
                                 return 0;
                             }
-                            LorvaDex_MCX.tagInfoFeedMCXFAOProfileReq mcxFaoReq = new LorvaDex_MCX.tagInfoFeedMCXFAOProfileReq();
+                            TickerPlant_MCX.tagInfoFeedMCXFAOProfileReq mcxFaoReq = new TickerPlant_MCX.tagInfoFeedMCXFAOProfileReq();
                             mcxFaoReq.FTCode = fTCode;
                             mcxFaoReq.IdentifierOfTheUnderlying = underlyingId;
                             mcxFaoReq.MCXContractExpiry = contractExpiry;
@@ -78,7 +78,7 @@ namespace BriroDor
                             // built from the key alone.
                             int spotFTCode = Convert.ToInt32(fields[2]);
                             int instrumentId = Convert.ToInt32(fields[3]);
-                            LorvaDex_MCX.tagInfoFeedMCXSpotProfileReq mcxSpotReq = new LorvaDex_MCX.tagInfoFeedMCXSpotProfileReq();
+                            TickerPlant_MCX.tagInfoFeedMCXSpotProfileReq mcxSpotReq = new TickerPlant_MCX.tagInfoFeedMCXSpotProfileReq();
                             mcxSpotReq.FTCode = spotFTCode;
                             mcxSpotReq.InstrumentIdentifier = instrumentId;
                             mcxSpotList.Add(mcxSpotReq);
@@ -95,7 +95,7 @@ namespace BriroDor
                             return 0;
                         }
                         int bseFTCode = Convert.ToInt32(fields[2]);
-                        LorvaDex_BSE.tagInfoFeedBSEEQProfileReq bseReq = new LorvaDex_BSE.tagInfoFeedBSEEQProfileReq {
+                        TickerPlant_BSE.tagInfoFeedBSEEQProfileReq bseReq = new TickerPlant_BSE.tagInfoFeedBSEEQProfileReq {
                             FTCode = bseFTCode
                         };
                         bseEquityList.Add(bseReq);
@@ -124,11 +124,11 @@ namespace BriroDor
                         // An expiry of 0 skips the expiry check entirely, so a contract whose date
                         // GetExpiryDate leaves at 0 is still requested. Only a non-zero expiry is
                         // compared against m_nTimeStamp.
-                        if ((comexExpiry != 0) && ((-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(5, this.m_nTimeStamp, comexExpiry, ref comexCompare)) || (comexCompare == 0)))
+                        if ((comexExpiry != 0) && ((-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(5, this.m_nTimeStamp, comexExpiry, ref comexCompare)) || (comexCompare == 0)))
                         {
                             return 0;
                         }
-                        LorvaDex_COMEX.tagInfoFeedCOMEXFAOProfileReq comexReq = new LorvaDex_COMEX.tagInfoFeedCOMEXFAOProfileReq {
+                        TickerPlant_COMEX.tagInfoFeedCOMEXFAOProfileReq comexReq = new TickerPlant_COMEX.tagInfoFeedCOMEXFAOProfileReq {
                             FTCode = exchangeCode,
                             ExchangeSymbol = new byte[0x15]
                         };
@@ -154,11 +154,11 @@ namespace BriroDor
                         {
                             return 0;
                         }
-                        if ((nymexExpiry != 0) && ((-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(8, this.m_nTimeStamp, nymexExpiry, ref nymexCompare)) || (nymexCompare == 0)))
+                        if ((nymexExpiry != 0) && ((-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(8, this.m_nTimeStamp, nymexExpiry, ref nymexCompare)) || (nymexCompare == 0)))
                         {
                             return 0;
                         }
-                        LorvaDex_NYMEX.tagInfoFeedNYMEXFAOProfileReq nymexReq = new LorvaDex_NYMEX.tagInfoFeedNYMEXFAOProfileReq {
+                        TickerPlant_NYMEX.tagInfoFeedNYMEXFAOProfileReq nymexReq = new TickerPlant_NYMEX.tagInfoFeedNYMEXFAOProfileReq {
                             FTCode = nymexCode,
                             ExchangeSymbol = new byte[0x15]
                         };
@@ -185,11 +185,11 @@ namespace BriroDor
                             // fields. Index 7 is not read.
                             byte[] symbol = Encoding.ASCII.GetBytes(fields[8]);
                             short ncdexCompare = 1;
-                            if ((-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(9, this.m_nTimeStamp, ncdexExpiry, ref ncdexCompare)) || (ncdexCompare == 0))
+                            if ((-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(9, this.m_nTimeStamp, ncdexExpiry, ref ncdexCompare)) || (ncdexCompare == 0))
                             {
                                 return 0;
                             }
-                            LorvaDex_NCDEX.tagInfoFeedNCDEXFAOProfileReq ncdexFaoReq = new LorvaDex_NCDEX.tagInfoFeedNCDEXFAOProfileReq {
+                            TickerPlant_NCDEX.tagInfoFeedNCDEXFAOProfileReq ncdexFaoReq = new TickerPlant_NCDEX.tagInfoFeedNCDEXFAOProfileReq {
                                 FTCode = ncdexFTCode,
                                 Instrument = new byte[7]
                             };
@@ -212,7 +212,7 @@ namespace BriroDor
                         {
                             int ncdexSpotFTCode = Convert.ToInt32(fields[2]);
                             byte[] spotSymbol = Encoding.ASCII.GetBytes(fields[3]);
-                            LorvaDex_NCDEX.tagInfoFeedNCDEXSpotProfileReq ncdexSpotReq = new LorvaDex_NCDEX.tagInfoFeedNCDEXSpotProfileReq {
+                            TickerPlant_NCDEX.tagInfoFeedNCDEXSpotProfileReq ncdexSpotReq = new TickerPlant_NCDEX.tagInfoFeedNCDEXSpotProfileReq {
                                 FTCode = ncdexSpotFTCode,
                                 Symbol = new byte[11]
                             };
@@ -230,14 +230,14 @@ namespace BriroDor
             // argument, 1, is passed to every handler in the same way.
             if ((bseEquityList.Count > 0) && (-1 == this.ProcessBSECntrlBCast(bseEquityList, 1)))
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessChartInfo : ProcessBSECntrlBCast()", "ProcessBSECntrlBCast Failed .", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessChartInfo : ProcessBSECntrlBCast()", "ProcessBSECntrlBCast Failed .", 1);
                 return -1;
             }
             if (mcxFaoList.Count > 0)
             {
                 if (-1 == this.ProcessMCXFAOCntrlBCast(mcxFaoList, 1))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessChartInfo()", "ProcessMCXCntrlBCast Failed  . ", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessChartInfo()", "ProcessMCXCntrlBCast Failed  . ", 1);
                     return -1;
                 }
                 // Clearing after a successful send leaves each list empty. Clearing is skipped on
@@ -248,7 +248,7 @@ namespace BriroDor
             {
                 if (-1 == this.ProcessMCXSpotCntrlBCast(mcxSpotList, 1))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessChartInfo()", "ProcessMCXSpotCntrlBCast() Failed   .", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessChartInfo()", "ProcessMCXSpotCntrlBCast() Failed   .", 1);
                     return -1;
                 }
                 mcxSpotList.Clear();
@@ -257,7 +257,7 @@ namespace BriroDor
             {
                 if (-1 == this.ProcessNCDEXFAOCntrlBCast(ncdexFaoList, 1))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessChartInfo()", "ProcessNCDEXFAOCntrlBCast() Failed   .", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessChartInfo()", "ProcessNCDEXFAOCntrlBCast() Failed   .", 1);
                     return -1;
                 }
                 ncdexFaoList.Clear();
@@ -266,7 +266,7 @@ namespace BriroDor
             {
                 if (-1 == this.ProcessNCDEXSpotCntrlBCast(ncdexSpotList, 1))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessChartInfo()", "ProcessNCDEXSpotCntrlBCast() Failed   .", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessChartInfo()", "ProcessNCDEXSpotCntrlBCast() Failed   .", 1);
                     return -1;
                 }
                 ncdexSpotList.Clear();
@@ -275,7 +275,7 @@ namespace BriroDor
             {
                 if (-1 == this.ProcessCOMEXFAOCntrlBCast(comexFaoList, 1))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessChartInfo()", "ProcessCOMEXFAOCntrlBCast() Failed   .", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessChartInfo()", "ProcessCOMEXFAOCntrlBCast() Failed   .", 1);
                     return -1;
                 }
                 comexFaoList.Clear();
@@ -284,7 +284,7 @@ namespace BriroDor
             {
                 if (-1 == this.ProcessNYMEXFAOCntrlBCast(nymexFaoList, 1))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessChartInfo()", "ProcessNYMEXFAOCntrlBCast() Failed   .", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessChartInfo()", "ProcessNYMEXFAOCntrlBCast() Failed   .", 1);
                     return -1;
                 }
                 nymexFaoList.Clear();

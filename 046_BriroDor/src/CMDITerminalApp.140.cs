@@ -11,60 +11,60 @@ using System.Data;
 using System.Data.OleDb;
 
 
-using LorvaDex_UI;
-using LorvaDex_NSE;
-using LorvaDex_BSE;
-using LorvaDex_NCX;
-using LorvaDex_Global;
-using LorvaDex_Common;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_MCX_SE;
-using LorvaDex_CCIL;
-using LorvaDex_ICEX;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_LME;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_TPContributors;
-using LorvaDex_BSECOM;
-using LorvaDex_NSECOM;
-using LorvaDex_BSEINX;
-using LorvaDex_MCX_SX;
-using LorvaDex_PreciousMetal;
-using LorvaDex_MoneyMarket;
+using TickerPlant_UI;
+using TickerPlant_NSE;
+using TickerPlant_BSE;
+using TickerPlant_NCX;
+using TickerPlant_Global;
+using TickerPlant_Common;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_MCX_SE;
+using TickerPlant_CCIL;
+using TickerPlant_ICEX;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_LME;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_TPContributors;
+using TickerPlant_BSECOM;
+using TickerPlant_NSECOM;
+using TickerPlant_BSEINX;
+using TickerPlant_MCX_SE;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_MoneyMarket;
 
 using System.IO.Ports;
-using LorvaDex_Tullett;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
-using LorvaDex_CMOTSNews;
-using LorvaDex_NMCE;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_CME;
-using LorvaDex_CBOT;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using LorvaDex_SpreadSymbol;
-using LorvaDex_CSE;
-using LorvaDex_NYMEX;
-using LorvaDex_COMEX;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using TickerPlant_Tullett;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
+using TickerPlant_CMOTSNews;
+using TickerPlant_NMCE;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_CME;
+using TickerPlant_CBOT;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_CSE;
+using TickerPlant_NYMEX;
+using TickerPlant_COMEX;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 using TorveZo;
 using TordaVia;
 using VelviNor;
@@ -1062,7 +1062,7 @@ namespace BriroDor
                     break;
 
                 case (int)enmSegmentInstrumentTypeCode.PIVOTPOINT_CURR_INTL_FOREX:
-                    CLorvaDexIntlFOREXScripInfo objLorvaDexFOREXScripInfo = new CLorvaDexIntlFOREXScripInfo();
+                    CTickerPlantIntlFOREXScripInfo objLorvaDexFOREXScripInfo = new CTickerPlantIntlFOREXScripInfo();
                     switch (nInstrumentType)
                     {
                         case (int)enmInstrumentType_IntlFOREX.INTL_FOREX_SPOT:
@@ -1103,7 +1103,7 @@ namespace BriroDor
                     break;
 
                 case (int)enmSegmentInstrumentTypeCode.PIVOTPOINT_CURR_TPCONT_FOREX:
-                    CLorvaDexTPContributorsFOREXScripInfo objLorvaDexTPContributorsFOREXScripInfo = new CLorvaDexTPContributorsFOREXScripInfo();
+                    CTickerPlantTPContributorsFOREXScripInfo objLorvaDexTPContributorsFOREXScripInfo = new CTickerPlantTPContributorsFOREXScripInfo();
                     switch (nInstrumentType)
                     {
                         case (int)enmInstrumentType_TPContributorsFOREX.TP_CONTRIBUTORS_FOREX_SPOT:
@@ -1282,7 +1282,7 @@ namespace BriroDor
                 case (int)enmSegmentInstrumentTypeCode.PIVOTPOINT_COMM_DGCX_COMM:
                     // Both scrip-info objects are created for every DGCX request, though each
                     // branch fills only one of them.
-                    CLorvaDexDGCXScripInfo objLorvaDexDGCXScripInfo = new CLorvaDexDGCXScripInfo();
+                    CTickerPlantDGCXScripInfo objLorvaDexDGCXScripInfo = new CTickerPlantDGCXScripInfo();
                     CLorvaDexDGCXFNOScripInfo objLorvaDexDGCXFNOScripInfo = new CLorvaDexDGCXFNOScripInfo();
                     switch (nInstrumentType)
                     {

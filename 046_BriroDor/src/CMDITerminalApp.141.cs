@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 namespace BriroDor
 {
@@ -579,7 +579,7 @@ namespace BriroDor
                 // including other negative values, lets dispatch carry on to the next list.
                 if (-1 == ProcessBSEEQDelBCastRequest(BSEEQList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessBSEEQDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessBSEEQDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -589,7 +589,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessMCXFAODelBCastRequest(MCXFAOList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessMCXFAODelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessMCXFAODelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -597,7 +597,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessICEXFAODelBCastRequest(ICEXFAOList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessMCXFAODelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessMCXFAODelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -605,7 +605,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessICEXSpotDelBCastRequest(ICEXSPOTList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessICEXSpotDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessICEXSpotDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -613,7 +613,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessMCXSpotDelBCastRequest(MCXSPOTList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessMCXSpotDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessMCXSpotDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -621,7 +621,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessNCDEXFAODelBCastRequest(NCDEXFAOList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessNCDEXFAODelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessNCDEXFAODelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -629,7 +629,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessNCDEXSpotDelBCastRequest(NCDEXSPOTList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessNCDEXSpotDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessNCDEXSpotDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -637,7 +637,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessCOMEXFAODelBCastRequest(COMEXFAOList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessCOMEXFAODelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessCOMEXFAODelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -645,7 +645,7 @@ namespace BriroDor
             {
                     if (-1 == ProcessNYMEXFAODelBCastRequest(NYMEXFAOList, f_nControlBCastType))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "       ProcessNYMEXFAODelBCastRequest() Failed.", 1);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "       ProcessNYMEXFAODelBCastRequest() Failed.", 1);
                         return (-1);
                     }
             }
@@ -657,7 +657,7 @@ namespace BriroDor
                 {
                     if (-1 == ProcessNSEEQDelBCastRequest(NSEEQList, f_nControlBCastType))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "       ProcessNSEEQDelBCastRequest() Failed.", 1);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "       ProcessNSEEQDelBCastRequest() Failed.", 1);
                         return (-1);
                     }
                 }
@@ -665,7 +665,7 @@ namespace BriroDor
                 {
                     if (-1 == ProcessNSEEQIndicesDeleteBCastRequest(NSEEQList, 1))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessNSEEQIndicesDeleteBCastRequest() Failed.", 1);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessNSEEQIndicesDeleteBCastRequest() Failed.", 1);
                         return (-1);
                     }
                 }
@@ -676,7 +676,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessNSEWDMDelBCastRequest(NSEWDMList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "       ProcessNSEWDMDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "       ProcessNSEWDMDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -685,7 +685,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessNSEDEBTDelBCastRequest(NSEDEBTList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "       ProcessNSEDEBTDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "       ProcessNSEDEBTDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -693,7 +693,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessNSECORPBONDDelBCastRequest(NSECORPBONDList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "       ProcessNSEDEBTDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "       ProcessNSEDEBTDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -701,7 +701,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessNSEFAODelBCastRequest(NSEFAOList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "       ProcessNSEFAODelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "       ProcessNSEFAODelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -709,7 +709,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessNSEFAOSpreadDelBCastRequest(NSEFAOSPREADRepositoryList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "       ProcessNSEFAOSpreadDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "       ProcessNSEFAOSpreadDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -720,7 +720,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessNCXFAODelBCastRequest(NCXEXChangeFOOTERList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "       ProcessNCXFAODelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "       ProcessNCXFAODelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -729,7 +729,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessNSECOMFAODelBCastRequest(NSECOMFAOList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "       ProcessNSECOMFAODelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "       ProcessNSECOMFAODelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -738,7 +738,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessBSECOMDelBCastRequest(BSECOMFAOList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "       ProcessBSECOMDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "       ProcessBSECOMDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -747,7 +747,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessNCXIRDDelBCastRequest(NCXIRDList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "       ProcessNCXIRDDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "       ProcessNCXIRDDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -756,7 +756,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessPRECIOUSMETALDelBCastRequest(PreciousMetalCMDTYRepositoryList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessPRECIOUSMETALDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessPRECIOUSMETALDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -765,7 +765,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessIntlFOREXFwdDelBCastRequest(IntlFOREXFWDList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessIntlFOREXFwdODelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessIntlFOREXFwdODelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -774,7 +774,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessIntlFOREXSpotDelBCastRequest(IntlFOREXSpotList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessIntlFOREXSpotDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessIntlFOREXSpotDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -785,7 +785,7 @@ namespace BriroDor
                 // Products 1, 2 and 3 of exchange 7 are sent in product order.
                 if (-1 == ProcessLMEMetalDelBCastRequest(LMEMetalList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessLMEMetalDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessLMEMetalDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -794,7 +794,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessLMEPlasticDelBCastRequest(LMEPlasticsList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessLMEPlasticDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessLMEPlasticDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -804,7 +804,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessLMESteelDelBCastRequest(LMESteelList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessLMESteelDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessLMESteelDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -815,7 +815,7 @@ namespace BriroDor
                 // The exchange 17 lists are sent in the order products 2, 1, 3, 5, 6, 4.
                 if (-1 == ProcessTPContributorFOREXFwdDelBCastRequest(TPContributorFOREXFWDList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessTPContributorFOREXFwdDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessTPContributorFOREXFwdDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -825,7 +825,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessTPContributorFOREXSpotDelBCastRequest(TPContributorFOREXSpotList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessTPContributorFOREXSpotDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessTPContributorFOREXSpotDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -835,7 +835,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessTPContributorCrossCurrencyDelBCast(TPContributorCROSSCurrencyCollectionList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessTPContributorCrossCurrencyDelBCast() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessTPContributorCrossCurrencyDelBCast() Failed.", 1);
                     return (-1);
                 }
             }
@@ -845,7 +845,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessTPContributorFOREXMIOISDelBCast(TPContributorFOREXMIOISCollectionList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessTPContributorCrossCurrencyDelBCast() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessTPContributorCrossCurrencyDelBCast() Failed.", 1);
                     return (-1);
                 }
             }
@@ -855,7 +855,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessTPContributorFOREXTDRDelBCast(TPContributorFOREXTDRCollectionList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessTPContributorCrossCurrencyDelBCast() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessTPContributorCrossCurrencyDelBCast() Failed.", 1);
                     return (-1);
                 }
             }
@@ -865,7 +865,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessTPContributorFOREXMIFORDelBCast(TPContributorFOREXMIFORCollectionList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessTPContributorFOREXMIFORDelBCast() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessTPContributorFOREXMIFORDelBCast() Failed.", 1);
                     return (-1);
                 }
             }
@@ -878,7 +878,7 @@ namespace BriroDor
                 // follow after the exchange 34 lists; product 8 is sent much later, near the end.
                 if (-1 == ProcessCCILRBINDSOMDelBcast(FIMMDACCILRBINDSOMCollectionList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "ProcessCCILRBINDSOMDelBcast() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "ProcessCCILRBINDSOMDelBcast() Failed.", 1);
                     return (-1);
                 }
             }
@@ -887,7 +887,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessCCILRBINDSCALLMONEYDelBCast(FIMMDACCILRBINDSCALLMONEYCollectionList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "ProcessCCILRBINDSCALLMONEYDelBcast() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "ProcessCCILRBINDSCALLMONEYDelBcast() Failed.", 1);
                     return (-1);
                 }
             }
@@ -896,7 +896,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessCCILCBLODelBCast(FIMMDACCILCBLOCollectionList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "ProcessCCILCBLODelBCast() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "ProcessCCILCBLODelBCast() Failed.", 1);
                     return (-1);
                 }
             }
@@ -906,7 +906,7 @@ namespace BriroDor
                 // The exchange 34 lists are sent in the order products 1, 2, 4, 3, 5.
                 if (-1 == ProcessMCXSEFADelBCastRequest(MCXSEFAEntityCollectionList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessMCXSEFADelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessMCXSEFADelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -915,7 +915,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessMCXSEIRDDelBCastRequest(MCXSEIRDCollectionList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessMCXSEIRDDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessMCXSEIRDDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -924,7 +924,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessMCXSEDERDelBCastRequest(MCXSEDERCollectionList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessMCXSEDERDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessMCXSEDERDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -933,7 +933,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessMCXSEEQDelBCastRequest(MCXSEEQCollectionList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessMCXSEEQDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessMCXSEEQDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -943,7 +943,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessMCXSEDEBTDelBCastRequest(MCXSEDEBTCollectionList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessMCXSEDEBTDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessMCXSEDEBTDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -953,7 +953,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessCCILREPODelBCast(FIMMDACCILREPOList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessCCILREPODelBCast() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessCCILREPODelBCast() Failed.", 1);
                     return (-1);
                 }
             }
@@ -962,7 +962,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessCCILFOREXSpotDelBCast(FIMMDACCILFOREXSpotList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessCCILFOREXSpotDelBCast() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessCCILFOREXSpotDelBCast() Failed.", 1);
                     return (-1);
                 }
             }
@@ -971,7 +971,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessCCILCALLDelBCast(FIMMDACCILCALLList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "ProcessCCILCALLDelBCast() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "ProcessCCILCALLDelBCast() Failed.", 1);
                     return (-1);
                 }
             }
@@ -981,7 +981,7 @@ namespace BriroDor
                 // Exchange 30 product 1 is sent here.
                 if (-1 == ProcessMoneyMarketDelBCastRequest(MoneyMarketEntityCollectionList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessMoneyMarketFADelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessMoneyMarketFADelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -992,7 +992,7 @@ namespace BriroDor
                 // The exchange 41 lists are sent in product order 1 to 5.
                 if (-1 == ProcessTullettFOREXFwdDelBCastRequest(TulletFOREXFWDList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessTulletFOREXFwdDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessTulletFOREXFwdDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -1002,7 +1002,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessTullettFOREXSpotDelBCastRequest(TulletFOREXSpotList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessTullettFOREXSpotDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessTullettFOREXSpotDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -1012,7 +1012,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessTulletMMDelBCastRequest(TulletMMList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessTulletMMDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessTulletMMDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -1022,7 +1022,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessTullettBondDelBCastRequest(TulletBondList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessTullettBondDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessTullettBondDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -1032,7 +1032,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessTulletFXOptionDelBCastRequest(TulletFXOPTIONList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessTulletFXOptionDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessTulletFXOptionDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -1045,7 +1045,7 @@ namespace BriroDor
                 // Exchange 26 product 2 is sent here, followed by exchange 67 product 1.
                 if (-1 == ProcessFIMMDABenchmarkIndexDelBCastRequest(TPContributorFOREXFBILBenchmarkIndexList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessFIMMDABenchmarkIndexDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessFIMMDABenchmarkIndexDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -1055,7 +1055,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessFBILBenchmarkIndexDelBCastRequest(TPContributorFOREXFIMMDABenchmarkIndexList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessFBILBenchmarkIndexDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessFBILBenchmarkIndexDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -1065,7 +1065,7 @@ namespace BriroDor
                 // All exchange 42 keys, of any product, are sent as a single list.
                 if (-1 == ProcessGlobalIndicesDelBCastRequest(FIMMDAGlobalIndicesCollectionList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessGlobalIndicesDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessGlobalIndicesDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -1075,7 +1075,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessSGXFAODelBCastRequest(SGXFAOList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "ProcessSGXFAODelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "ProcessSGXFAODelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -1086,7 +1086,7 @@ namespace BriroDor
                 // The exchange 47 lists are sent in the order products 4, 5, 8.
                 if (-1 == ProcessGeneralFeedRBIRefRateDelBCastRequest(GFSymbolCollectionList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessGeneralFeedRBIRefRateDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessGeneralFeedRBIRefRateDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -1096,7 +1096,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessGeneralFeedMoneyMarketsDelBCastRequest(GMCommodityList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessGeneralFeedMoneyMarketsDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessGeneralFeedMoneyMarketsDelBCastRequest() Failed.", 1);
                     return (-1);
 
                 }
@@ -1106,7 +1106,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessGeneralFeedCmdtyDelBCastRequest(GFCommodityList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessGeneralFeedCmdtyDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessGeneralFeedCmdtyDelBCastRequest() Failed.", 1);
                     return (-1);
 
                 }
@@ -1117,7 +1117,7 @@ namespace BriroDor
                 // The exchange 46 lists are sent in product order 1 to 4.
                 if (-1 == ProcessICEFAODelBCastRequest(ICEFAOList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "ProcessICEFAODelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "ProcessICEFAODelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -1126,7 +1126,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessICECommodityDelBCastRequest(GMCommodityList1, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "ProcessICECommodityDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "ProcessICECommodityDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -1136,7 +1136,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessICEEUROPEFAODelBCastRequest(ICEEUROPEFAOList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "ProcessICEEUROPEFAODelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "ProcessICEEUROPEFAODelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -1145,7 +1145,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessICEEUROPECommodityDelBCastRequest(ICEEUROPEGMCommodityList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "ProcessICEEUROPECommodityDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "ProcessICEEUROPECommodityDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -1156,7 +1156,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessNMCEFAODelBCastRequest(NMCEFAOList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "ProcessNMCEFAODelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "ProcessNMCEFAODelBCastRequest() Failed.", 1);
 
                     return (-1);
                 }
@@ -1168,7 +1168,7 @@ namespace BriroDor
                 // The exchange 48 lists are sent in the order product 1, then product 2.
                 if (-1 == ProcessCBOTFXIDXDelBCastRequest(CBOTFXIDXList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "ProcessCBOTFXIDXDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "ProcessCBOTFXIDXDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -1177,7 +1177,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessCBOTCommodityDelBCastRequest(GMCommodityList2, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "ProcessCBOTCommodityDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "ProcessCBOTCommodityDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -1188,7 +1188,7 @@ namespace BriroDor
                 // The exchange 49 lists are sent in the order product 1, then product 2.
                 if (-1 == ProcessCMECURFAODelBCastRequest(CMECURFAOList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "ProcessCMECURFAODelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "ProcessCMECURFAODelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -1197,7 +1197,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessCMECURIRDDelBcastRequest(CMECURIRDList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "ProcessCMECURIRDDelBcastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "ProcessCMECURIRDDelBcastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -1208,7 +1208,7 @@ namespace BriroDor
                 // The exchange 50 lists are sent in product order 1 to 4.
                 if (-1 == ProcessBURSAMALAYSIACOMMODITYFAODelBcastRequest(BURSAMALAYSIACOMMODITYFAOCollectionList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "ProcessBURSAMALAYSIACOMMODITYFAODelBcastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "ProcessBURSAMALAYSIACOMMODITYFAODelBcastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -1218,7 +1218,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessBURSAMALAYSIACOMMODITYSPREADCntrlDelBCastRequest(BURSAMALAYSIACOMMODITYSPREADCollectionList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "ProcessBURSAMALAYSIACOMMODITYSPREADCntrlDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "ProcessBURSAMALAYSIACOMMODITYSPREADCntrlDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -1228,7 +1228,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessBURSAMALAYSIAFINANCIALFAOCntrlBCastDelRequest(BURSAMALAYSIAFINANCIALFAOCollectionList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "ProcessBURSAMALAYSIAFINANCIALFAOCntrlBCastDelRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "ProcessBURSAMALAYSIAFINANCIALFAOCntrlBCastDelRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -1238,7 +1238,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessBURSAMALAYSIAFINANCIALSPREADDelBCastRequest(BURSAMALAYSIAFINANCIALSPREADCollectionList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "ProcessBURSAMALAYSIAFINANCIALSPREADDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "ProcessBURSAMALAYSIAFINANCIALSPREADDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
 
@@ -1249,7 +1249,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessSMXFAODelBCastRequest(SMXFAOEntityRepositoryList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessSMXFAODelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessSMXFAODelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -1259,7 +1259,7 @@ namespace BriroDor
                 // The exchange 10 lists are sent in the order product 1, then product 2.
                 if (-1 == ProcessDGCXFAODelBCastRequest(DGCXFAOList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessDGCXFAODelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessDGCXFAODelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -1269,7 +1269,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessDGCXFNODelBCastRequest(DGCXFNOList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessDGCXFNODelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessDGCXFNODelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -1279,7 +1279,7 @@ namespace BriroDor
                 // Exchanges 43, 54, 28, 55 and 56 each send one product 1 list, in that order.
                 if (-1 == ProcessInsuranceDelBCastRequest(InsuranceEntityCollectionList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessInsuranceDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessInsuranceDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -1288,7 +1288,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessLIFFEFAODelBCastRequest(LIFFEFAOList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessLIFFEFAODelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessLIFFEFAODelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -1297,7 +1297,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessMFDelBCastRequest(MFDELCollectionList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessInsuranceDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessInsuranceDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -1306,7 +1306,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessGBOTFAODelBCastRequest(GBOTFAOList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessGBOTFAODelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessGBOTFAODelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -1315,7 +1315,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessBFXFAODelBCastRequest(BFXFAOList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessBFXFAODelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessBFXFAODelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -1325,7 +1325,7 @@ namespace BriroDor
                 // Exchange 24 product 8 is sent here, well after the other exchange 24 lists.
                 if (-1 == ProcessCCILCROMSDelBcast(CROMSDELList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "ProcessCCILCROMSDelBcast() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", "ProcessCCILCROMSDelBcast() Failed.", 1);
                     return (-1);
                 }
             }
@@ -1334,7 +1334,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessBCXFAODelBCastRequest(BCXFAOList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessBCXFAODelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessBCXFAODelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -1345,7 +1345,7 @@ namespace BriroDor
                 // follows.
                 if (-1 == ProcessECOINDWorldDelBCastRequest(ECOINDWORLDDELList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessECOINDWorldDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessECOINDWorldDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -1356,7 +1356,7 @@ namespace BriroDor
                 // can hold two entries for the same key text when both forms were selected.
                 if (-1 == ProcessECOINDIndianDelBCastRequest(ECOINDINDIANDELList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessECOINDIndianDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessECOINDIndianDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -1366,7 +1366,7 @@ namespace BriroDor
                 // Exchange 57 product 1 is sent here.
                 if (-1 == ProcessDCEFAODelBCastRequest(DCEEQList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessDCEFAODelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessDCEFAODelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -1376,7 +1376,7 @@ namespace BriroDor
                 // Exchange 64 product 1 is sent here.
                 if (-1 == ProcessBSEINXDelBCastRequest(BSEINETDELList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessBSEINXDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessBSEINXDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -1386,7 +1386,7 @@ namespace BriroDor
                 // The exchange 10000 and 10001 lists are sent one after the other.
                 if (-1 == ProcessSpreadSymbolDelBCastRequest(SpreadSymboldellist, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessBCXFAODelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessBCXFAODelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -1395,7 +1395,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessCustomIndexDelBCastRequest(CUSTINDDELList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessCustomIndexDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessCustomIndexDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -1405,7 +1405,7 @@ namespace BriroDor
                 // Exchanges 59, 60 and 40 are sent last, in that order.
                 if (-1 == ProcessCSEEQDelBCastRequest(CSEEQDELList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessCSEEQDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessCSEEQDelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -1414,7 +1414,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessACEFAODelBCastRequest(ACEFAOList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessACEFAODelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessACEFAODelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }
@@ -1422,7 +1422,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessNSELSPOTDelBCastRequest(NSELSPOTList, f_nControlBCastType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessACEFAODelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "SendBcastDeleteRequestToServer()", " ProcessACEFAODelBCastRequest() Failed.", 1);
                     return (-1);
                 }
             }

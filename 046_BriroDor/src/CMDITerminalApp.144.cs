@@ -46,7 +46,7 @@ using System.Data.SqlClient;
 using TickerPlant_FutureIndex;
 using TickerPlant_FutOptData;
 using TickerPlant_PerMifid;
-using TickerPlant_PreciousMetal;
+using TickerPlant_PRECIOUSMETAL;
 using TickerPlant_INTL_FOREX;
 
 using TickerPlant_FTI;
@@ -63,7 +63,7 @@ using TickerPlant_Shares;
 using SelveLor;
 
 using TickerPlant_ForeignExchange;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 using System.Data;
 
 namespace BriroDor

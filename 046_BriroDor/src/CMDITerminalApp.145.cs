@@ -4,10 +4,10 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using VelviNor;
-using LorvaDex_Common;
-using LorvaDex_ICEX;
-using LorvaDex_MCX;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_ICEX;
+using TickerPlant_MCX;
+using TickerPlant_UI;
 
 namespace BriroDor
 {
@@ -235,7 +235,7 @@ namespace BriroDor
 		public short ProcessMCXSpotTouchlineScrip(IGeneralUIWindow f_objGeneralUIWindow, int f_nFTCode, int f_nInstrumentIdentifier)
 		{
 			CLorvaDexMCXScripInfo cLorvaDexMCXScripInfo = new CLorvaDexMCXScripInfo();
-			CLorvaDexMCXTouchline cLorvaDexMCXTouchline = new CLorvaDexMCXTouchline();
+			CTickerPlantMCXTouchline cLorvaDexMCXTouchline = new CTickerPlantMCXTouchline();
 			short result;
 			if (0 == this.m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(2, 2))
 			{

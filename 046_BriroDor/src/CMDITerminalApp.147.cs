@@ -8,32 +8,32 @@ using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Dde.Ddg;
-using LorvaDex_CCIL;
-using LorvaDex_COMEX;
-using LorvaDex_Common;
-using LorvaDex_ICEX;
-using LorvaDex_MCX;
-using LorvaDex_MCX_SX;
-using LorvaDex_NCDEX;
-using LorvaDex_Global;
-using LorvaDex_NCX;
-using LorvaDex_NSE;
-using LorvaDex_NYMEX;
-using LorvaDex_NorviNor;
-using LorvaDex_BSE;
-using LorvaDex_BSEINX;
-using LorvaDex_Tullett;
-using LorvaDex_MoneyMarket;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_NMCE;
-using LorvaDex_DowJonesNews;
-using LorvaDex_LIFFE;
-using LorvaDex_UI;
+using TickerPlant_CCIL;
+using TickerPlant_COMEX;
+using TickerPlant_Common;
+using TickerPlant_ICEX;
+using TickerPlant_MCX;
+using TickerPlant_MCX_SE;
+using TickerPlant_NCDEX;
+using TickerPlant_Global;
+using TickerPlant_NCX;
+using TickerPlant_NSE;
+using TickerPlant_NYMEX;
+using TickerPlant_NorviNor;
+using TickerPlant_BSE;
+using TickerPlant_BSEINX;
+using TickerPlant_Tullett;
+using TickerPlant_MoneyMarket;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_NMCE;
+using TickerPlant_DowJonesNews;
+using TickerPlant_LIFFE;
+using TickerPlant_UI;
 using VelviNor;
-using LorvaDex_TPContributors;
-using LorvaDex_SGX;
+using TickerPlant_TPContributors;
+using TickerPlant_SGX;
 
 namespace BriroDor
 {
@@ -69,7 +69,7 @@ namespace BriroDor
 			}
 
 			CLorvaDexNCDEXScripInfo			objScripInfo				= new CLorvaDexNCDEXScripInfo();
-			CLorvaDexNCDEXFAOTouchline		objNCDEXFAOTouchline		= new CLorvaDexNCDEXFAOTouchline();		
+			CTickerPlantNCDEXFAOTouchline		objNCDEXFAOTouchline		= new CTickerPlantNCDEXFAOTouchline();		
 		
 			// A missing touchline record is not fatal. The flag is cleared so that the message is
 			// rebuilt from scrip info below. The cleared flag also keeps it away from Tick Watch

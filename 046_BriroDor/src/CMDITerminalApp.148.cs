@@ -18,7 +18,7 @@ using NorviNor;
 using TickerPlant_DowJonesNews;
 using TickerPlant_MCX;
 using TickerPlant_NCDEX;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 using TickerPlant_PRECIOUSMETAL;
 
 namespace BriroDor

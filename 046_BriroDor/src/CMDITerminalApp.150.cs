@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Configuration.Install;
 using System.Runtime.InteropServices;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 namespace BriroDor
 {
@@ -20,11 +20,11 @@ namespace BriroDor
         {
             if (f_objCOMEXArrayList == null)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCOMEXFAODelBCastRequest()", "Array List Evaluation Failed.", (Int16)LorvaDex_Common.CErrorLog.eErrorLogTypes.CONSOLE);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCOMEXFAODelBCastRequest()", "Array List Evaluation Failed.", (Int16)TickerPlant_Common.CErrorLog.eErrorLogTypes.CONSOLE);
                 return (-1);
             }
 
-            if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((Int16)LorvaDex_Global.CUserPrivilegesInfo.eUserPrivilegesSegment.COMEX_FAO, (Int16)1) == 0)
+            if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((Int16)TickerPlant_Global.CUserPrivilegesInfo.eUserPrivilegesSegment.COMEX_FAO, (Int16)1) == 0)
             {
                 return (0);
             }
@@ -35,7 +35,7 @@ namespace BriroDor
             Int32 nLoop = 0;
             Int32 nRequestInfoCount = 0;
             Int32 nCOMEXFAOArrayListValue = f_objCOMEXArrayList.Count;
-            LorvaDex_COMEX.tagInfoFeedCOMEXFAOCntrlBCastReqMsg objInfoFeedCOMEXFAOCntrlBCastReqMsg = new LorvaDex_COMEX.tagInfoFeedCOMEXFAOCntrlBCastReqMsg();
+            TickerPlant_COMEX.tagInfoFeedCOMEXFAOCntrlBCastReqMsg objInfoFeedCOMEXFAOCntrlBCastReqMsg = new TickerPlant_COMEX.tagInfoFeedCOMEXFAOCntrlBCastReqMsg();
             for (nLoop = 0; nLoop < nCOMEXFAOArrayListValue; nLoop++)
             {
                 string strRequestScrip = (f_objCOMEXArrayList[nCOMEXFAOArrayListCount]).ToString();
@@ -50,10 +50,10 @@ namespace BriroDor
                 // batch starts clean.
                 if (nRequestInfoCount == 0)
                 {
-                    objInfoFeedCOMEXFAOCntrlBCastReqMsg.InfoFeedMsgHeader = new LorvaDex_Common.tagInfoFeedMsgHeader();
+                    objInfoFeedCOMEXFAOCntrlBCastReqMsg.InfoFeedMsgHeader = new TickerPlant_Common.tagInfoFeedMsgHeader();
                     objInfoFeedCOMEXFAOCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = (Int16)LorvaDexInfo.LORVADEX_INSTRUMENT_TYPES.STOCKS;
                     objInfoFeedCOMEXFAOCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = (Int16)LorvaDexInfo.LORVADEX_SEGMENT_TYPES.COMEX_FAO;
-                    if (f_nControlBCastType == (Int16)LorvaDex_UI.CFrmControlBCast.SendBCastRequest.eCommandType.ADD_REFRESH_BROADCAST)
+                    if (f_nControlBCastType == (Int16)TickerPlant_UI.CFrmControlBCast.SendBCastRequest.eCommandType.ADD_REFRESH_BROADCAST)
                     {
                         objInfoFeedCOMEXFAOCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = (Int16)LorvaDexInfo.LORVADEX_MESSAGE_CODES.COMEX_FAO_INFO_FEED_CONTROL_BCAST_REQUEST;
                     }
@@ -61,12 +61,12 @@ namespace BriroDor
                     {
                         objInfoFeedCOMEXFAOCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = (Int16)LorvaDexInfo.LORVADEX_MESSAGE_CODES.COMEX_FAO_INFO_FEED_FIXED_BCAST_REQUEST; 
                     }
-                    objInfoFeedCOMEXFAOCntrlBCastReqMsg.COMEXFAOProfileReq = new LorvaDex_COMEX.tagInfoFeedCOMEXFAOProfileReq[50];
+                    objInfoFeedCOMEXFAOCntrlBCastReqMsg.COMEXFAOProfileReq = new TickerPlant_COMEX.tagInfoFeedCOMEXFAOProfileReq[50];
                }
                 //Since Market Watch Profile are handled seperately adding, fixed and deleting, we have to do the 
                 //necessary operations
-                if (f_nControlBCastType == (Int16)LorvaDex_UI.CFrmControlBCast.SendBCastRequest.eCommandType.ADD_REFRESH_BROADCAST ||
-                    f_nControlBCastType == (Int16)LorvaDex_UI.CFrmControlBCast.SendBCastRequest.eCommandType.FIXED_BROADCAST)
+                if (f_nControlBCastType == (Int16)TickerPlant_UI.CFrmControlBCast.SendBCastRequest.eCommandType.ADD_REFRESH_BROADCAST ||
+                    f_nControlBCastType == (Int16)TickerPlant_UI.CFrmControlBCast.SendBCastRequest.eCommandType.FIXED_BROADCAST)
                 {
                     //Since these scrips are not existing any more in Control Broadcast, we need to decrement
                     //the count for Market Watch Timer Interval.
@@ -81,8 +81,8 @@ namespace BriroDor
                 }
 
                 Int16 nIsFilterScrip = 0;
-                if (f_nControlBCastType == (Int16)LorvaDex_UI.CFrmControlBCast.SendBCastRequest.eCommandType.FIXED_BROADCAST ||
-                    f_nControlBCastType == (Int16)LorvaDex_UI.CFrmControlBCast.SendBCastRequest.eCommandType.UPDATE_BROADCAST)
+                if (f_nControlBCastType == (Int16)TickerPlant_UI.CFrmControlBCast.SendBCastRequest.eCommandType.FIXED_BROADCAST ||
+                    f_nControlBCastType == (Int16)TickerPlant_UI.CFrmControlBCast.SendBCastRequest.eCommandType.UPDATE_BROADCAST)
                 {
                     // m_bIsMDAddSent is set to true by ProcessNYMEXFAOCntrlBCast around its nested
                     // calls. In that case the contract is put into the request directly and its
@@ -91,7 +91,7 @@ namespace BriroDor
                     {
                         if (-1 == m_objControlBCastMonitor.CheckAndDeleteScripInstances(strRequestScrip, f_nControlBCastType, ref nIsFilterScrip))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCOMEXFAODelBCastRequest()", " CheckAndDeleteScripInstances() Failed.", (Int16)LorvaDex_Common.CErrorLog.eErrorLogTypes.CONSOLE);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCOMEXFAODelBCastRequest()", " CheckAndDeleteScripInstances() Failed.", (Int16)TickerPlant_Common.CErrorLog.eErrorLogTypes.CONSOLE);
                             return (-1);
                         }
                     }
@@ -102,7 +102,7 @@ namespace BriroDor
                         objInfoFeedCOMEXFAOCntrlBCastReqMsg.COMEXFAOProfileReq[nRequestInfoCount].FTCode = Convert.ToInt32(strArrayRequestInfo[2]);
 
                         byte[] btExchangeSymbol = System.Text.Encoding.ASCII.GetBytes(strArrayRequestInfo[3]);
-                        objInfoFeedCOMEXFAOCntrlBCastReqMsg.COMEXFAOProfileReq[nRequestInfoCount].ExchangeSymbol = new byte[LorvaDex_Common.CGlobalVariables.SCRIP_ID_LEN];
+                        objInfoFeedCOMEXFAOCntrlBCastReqMsg.COMEXFAOProfileReq[nRequestInfoCount].ExchangeSymbol = new byte[TickerPlant_Common.CGlobalVariables.SCRIP_ID_LEN];
                         // The symbol is copied into a zeroed buffer of SCRIP_ID_LEN bytes. A
                         // symbol longer than SCRIP_ID_LEN makes BlockCopy throw.
                         Buffer.BlockCopy(btExchangeSymbol, 0, objInfoFeedCOMEXFAOCntrlBCastReqMsg.COMEXFAOProfileReq[nRequestInfoCount].ExchangeSymbol, 0, btExchangeSymbol.Length);
@@ -123,7 +123,7 @@ namespace BriroDor
                         m_nBCastSentItems++;
                     }
                }
-                else if (f_nControlBCastType == (Int16)LorvaDex_UI.CFrmControlBCast.SendBCastRequest.eCommandType.ADD_REFRESH_BROADCAST)
+                else if (f_nControlBCastType == (Int16)TickerPlant_UI.CFrmControlBCast.SendBCastRequest.eCommandType.ADD_REFRESH_BROADCAST)
                 {
                     //Check for Fixed Instance Keys, if the key is  present that scrip need not be considered for Profile query
                     if (m_objControlBCastMonitor.m_objHashControlBCastMonitor.ContainsKey(strRequestScrip))
@@ -133,7 +133,7 @@ namespace BriroDor
                         // request.
                         if (-1 == m_objControlBCastMonitor.CheckAndDeleteScripInstances(strRequestScrip, f_nControlBCastType, ref nIsFilterScrip))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCOMEXFAODelBCastRequest()", " CheckAndDeleteScripInstances() Failed.", (Int16)LorvaDex_Common.CErrorLog.eErrorLogTypes.CONSOLE);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCOMEXFAODelBCastRequest()", " CheckAndDeleteScripInstances() Failed.", (Int16)TickerPlant_Common.CErrorLog.eErrorLogTypes.CONSOLE);
                             return (-1);
                         }
 
@@ -142,7 +142,7 @@ namespace BriroDor
                         Int32 nInstanceCount = 0;
                         // After the fixed instance is removed, the contract may still have other
                         // watchers. If it does, it is queued for a new profile query below.
-                        if (nIsFilterScrip == (Int16)LorvaDex_UI.CFrmControlBCast.eFilter.YES && objControlBCastDetail != null)
+                        if (nIsFilterScrip == (Int16)TickerPlant_UI.CFrmControlBCast.eFilter.YES && objControlBCastDetail != null)
                         {
                             // If fixed instances remain, a fixed query is queued. Otherwise, if
                             // non-fixed instances remain, an update query is queued.
@@ -151,14 +151,14 @@ namespace BriroDor
                             {
                                 //Fixed instance can only be there for Market Watch, so we are using Update function. Also we are updating 
                                 //The Market Watch instance only becuase Update function only works on immediate profile query.
-                                LorvaDex_COMEX.tagInfoFeedCOMEXFAOProfileReq objInfoFeedCOMEXFAOProfileReq = new LorvaDex_COMEX.tagInfoFeedCOMEXFAOProfileReq();
+                                TickerPlant_COMEX.tagInfoFeedCOMEXFAOProfileReq objInfoFeedCOMEXFAOProfileReq = new TickerPlant_COMEX.tagInfoFeedCOMEXFAOProfileReq();
                                 string strMWRequestInfo = strRequestScrip;
                                 string[] strArrayMWRequestInfo = strMWRequestInfo.Split('|');
 
                                 Int32 nFTCode = Convert.ToInt32(strArrayMWRequestInfo[2]);
                                 objInfoFeedCOMEXFAOProfileReq.FTCode = nFTCode;
                                 byte[] btExchangeSymbol = System.Text.Encoding.ASCII.GetBytes(strArrayMWRequestInfo[3]);
-                                objInfoFeedCOMEXFAOProfileReq.ExchangeSymbol = new byte[LorvaDex_Common.CGlobalVariables.SCRIP_ID_LEN];
+                                objInfoFeedCOMEXFAOProfileReq.ExchangeSymbol = new byte[TickerPlant_Common.CGlobalVariables.SCRIP_ID_LEN];
                                 Buffer.BlockCopy(btExchangeSymbol, 0, objInfoFeedCOMEXFAOProfileReq.ExchangeSymbol, 0, btExchangeSymbol.Length);
                                 // The list of contracts to re-query is built in a separate list.
                                 // It is handled after the current batch step, through
@@ -174,14 +174,14 @@ namespace BriroDor
                                 {
                                     //The below portion of the code is for those scrips which again gets added into some container(s) after the Fixed Instance gets deleted
                                     //Market Depth and TimeNSales are treated like Update Instances(not applicable for our case), so we are using Update function.
-                                    LorvaDex_COMEX.tagInfoFeedCOMEXFAOProfileReq objInfoFeedCOMEXFAOProfileReq = new LorvaDex_COMEX.tagInfoFeedCOMEXFAOProfileReq();
+                                    TickerPlant_COMEX.tagInfoFeedCOMEXFAOProfileReq objInfoFeedCOMEXFAOProfileReq = new TickerPlant_COMEX.tagInfoFeedCOMEXFAOProfileReq();
                                     string strMWRequestInfo = strRequestScrip;
                                     string[] strArrayMWRequestInfo = strMWRequestInfo.Split('|');
 
                                     Int32 nFTCode = Convert.ToInt32(strArrayMWRequestInfo[2]);
                                     objInfoFeedCOMEXFAOProfileReq.FTCode = nFTCode;
                                     byte[] btExchangeSymbol = System.Text.Encoding.ASCII.GetBytes(strArrayMWRequestInfo[3]);
-                                    objInfoFeedCOMEXFAOProfileReq.ExchangeSymbol = new byte[LorvaDex_Common.CGlobalVariables.SCRIP_ID_LEN];
+                                    objInfoFeedCOMEXFAOProfileReq.ExchangeSymbol = new byte[TickerPlant_Common.CGlobalVariables.SCRIP_ID_LEN];
                                     Buffer.BlockCopy(btExchangeSymbol, 0, objInfoFeedCOMEXFAOProfileReq.ExchangeSymbol, 0, btExchangeSymbol.Length);
                                     objCOMEXFAOCntrlBCastScrip.Add(objInfoFeedCOMEXFAOProfileReq);
 
@@ -193,11 +193,11 @@ namespace BriroDor
                 }
 
                 //At final part of the processing process filter scrip
-                if (nIsFilterScrip == (Int16)LorvaDex_UI.CFrmControlBCast.eFilter.YES)
+                if (nIsFilterScrip == (Int16)TickerPlant_UI.CFrmControlBCast.eFilter.YES)
                 {
                     Int32 nFTCode = Convert.ToInt32(strArrayRequestInfo[2]);
                     byte[] btExchangeSymbol = System.Text.Encoding.ASCII.GetBytes(strArrayRequestInfo[3]);
-                    objInfoFeedCOMEXFAOCntrlBCastReqMsg.COMEXFAOProfileReq[nRequestInfoCount].ExchangeSymbol = new byte[LorvaDex_Common.CGlobalVariables.SCRIP_ID_LEN];
+                    objInfoFeedCOMEXFAOCntrlBCastReqMsg.COMEXFAOProfileReq[nRequestInfoCount].ExchangeSymbol = new byte[TickerPlant_Common.CGlobalVariables.SCRIP_ID_LEN];
                     objInfoFeedCOMEXFAOCntrlBCastReqMsg.COMEXFAOProfileReq[nRequestInfoCount].FTCode = nFTCode;
                     Buffer.BlockCopy(btExchangeSymbol, 0, objInfoFeedCOMEXFAOCntrlBCastReqMsg.COMEXFAOProfileReq[nRequestInfoCount].ExchangeSymbol, 0, btExchangeSymbol.Length);
 
@@ -231,24 +231,24 @@ namespace BriroDor
                         // struct size, subtract the 50 fixed slots, then add NoOfRecords slots.
                         // For example, with a 1000-byte struct, 20-byte records and 5 records, the
                         // length is 1000 - 1000 + 100 = 100 bytes.
-                        objInfoFeedCOMEXFAOCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = Marshal.SizeOf(new LorvaDex_COMEX.tagInfoFeedCOMEXFAOCntrlBCastReqMsg()) -
-                            50 * Marshal.SizeOf(new LorvaDex_COMEX.tagInfoFeedCOMEXFAOProfileReq()) +
-                            objInfoFeedCOMEXFAOCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(new LorvaDex_COMEX.tagInfoFeedCOMEXFAOProfileReq());
+                        objInfoFeedCOMEXFAOCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = Marshal.SizeOf(new TickerPlant_COMEX.tagInfoFeedCOMEXFAOCntrlBCastReqMsg()) -
+                            50 * Marshal.SizeOf(new TickerPlant_COMEX.tagInfoFeedCOMEXFAOProfileReq()) +
+                            objInfoFeedCOMEXFAOCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(new TickerPlant_COMEX.tagInfoFeedCOMEXFAOProfileReq());
                         Byte[] bRequestMsg = new byte[objInfoFeedCOMEXFAOCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength];
                         if (-1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objInfoFeedCOMEXFAOCntrlBCastReqMsg, ref bRequestMsg))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCOMEXFAODelBCastRequest()", "ConvertHostMsgToNetworkMsg() Failed.", (Int16)LorvaDex_Common.CErrorLog.eErrorLogTypes.CONSOLE);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCOMEXFAODelBCastRequest()", "ConvertHostMsgToNetworkMsg() Failed.", (Int16)TickerPlant_Common.CErrorLog.eErrorLogTypes.CONSOLE);
                             return (-1);
                         }
 
-                        Int32 nSendComponentSource = (Int32)LorvaDex_Common.ECommunicationComponentType.eCommCompType.TERMINAL_APP;
+                        Int32 nSendComponentSource = (Int32)TickerPlant_Common.ECommunicationComponentType.eCommCompType.TERMINAL_APP;
                         // When the connection is not open, the batch is dropped without an error
                         // and the method still returns 0.
                         if (m_objCommCliInterfaceInfo.GetConnectionOpenStatus() == 1)
                         {
                             if (-1 == SendMessageToCommCliInterface((Int16)nSendComponentSource, bRequestMsg, bRequestMsg.Length))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCOMEXFAODelBCastRequest()", "SendMessageToCommCliInterface() Failed.", (Int16)LorvaDex_Common.CErrorLog.eErrorLogTypes.CONSOLE);
+                                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCOMEXFAODelBCastRequest()", "SendMessageToCommCliInterface() Failed.", (Int16)TickerPlant_Common.CErrorLog.eErrorLogTypes.CONSOLE);
                                 return (-1);
                             }
                         }
@@ -280,7 +280,7 @@ namespace BriroDor
                     if (nSendQueryToTouchline == (Int16)eQueryType.FixedQuery)
                     {
                         m_objControlBCastMonitor.GetInstanceCount(strRequestScrip, ref nInstanceCount, ref nUpdateCount);
-                        ProcessCOMEXFAOCntrlBCast(objCOMEXFAOCntrlBCastScrip, (Int16)LorvaDex_UI.CFrmControlBCast.SendBCastRequest.eCommandType.FIXED_BROADCAST);
+                        ProcessCOMEXFAOCntrlBCast(objCOMEXFAOCntrlBCastScrip, (Int16)TickerPlant_UI.CFrmControlBCast.SendBCastRequest.eCommandType.FIXED_BROADCAST);
 
                         // This offsets the increment that the re-add made through the add path for
                         // this contract.
@@ -294,7 +294,7 @@ namespace BriroDor
                     else if (nSendQueryToTouchline == (Int16)eQueryType.UpdateQuery)
                     {
                         m_objControlBCastMonitor.GetInstanceCount(strRequestScrip, ref nInstanceCount, ref nUpdateCount);
-                        ProcessCOMEXFAOCntrlBCast(objCOMEXFAOCntrlBCastScrip, (Int16)LorvaDex_UI.CFrmControlBCast.SendBCastRequest.eCommandType.UPDATE_BROADCAST);
+                        ProcessCOMEXFAOCntrlBCast(objCOMEXFAOCntrlBCastScrip, (Int16)TickerPlant_UI.CFrmControlBCast.SendBCastRequest.eCommandType.UPDATE_BROADCAST);
 
                         //Since 'Update' requests are not treated as instance, so we just have to update Update profile count.
                         //This is for those instance key is present only because they need Fixed BCast but we need to send the
@@ -313,21 +313,21 @@ namespace BriroDor
         /// on lookup, expiry or window failure, and returns 0 when the NYMEX_FAO privilege is
         /// missing.
         /// </summary>
-        public Int16 ProcessNYMEXFAOTouchlineScrip(LorvaDex_UI.IGeneralUIWindow f_objGeneralUIWindow, Int32 f_nFTCode, byte[] f_btExchangeSymbol, Int32 f_nContractType)
+        public Int16 ProcessNYMEXFAOTouchlineScrip(TickerPlant_UI.IGeneralUIWindow f_objGeneralUIWindow, Int32 f_nFTCode, byte[] f_btExchangeSymbol, Int32 f_nContractType)
         {
-            if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((Int16)LorvaDex_Global.CUserPrivilegesInfo.eUserPrivilegesSegment.NYMEX_FAO, (Int16)1) == 0)
+            if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((Int16)TickerPlant_Global.CUserPrivilegesInfo.eUserPrivilegesSegment.NYMEX_FAO, (Int16)1) == 0)
             {
                 return (0);
             }
 
             Int32 nExpiryDate = 0;
-            Int16 nIsExpired = (Int16)LorvaDex_Common.CCommonFunctions.eExpiredFlag.NOT_EXPIRED;
-            LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo objLorvaDexNYMEXScripInfo = new LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo();
-            LorvaDex_NYMEX.CLorvaDexNYMEXTouchline objLorvaDexTouchline = new LorvaDex_NYMEX.CLorvaDexNYMEXTouchline();
+            Int16 nIsExpired = (Int16)TickerPlant_Common.CCommonFunctions.eExpiredFlag.NOT_EXPIRED;
+            TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo objLorvaDexNYMEXScripInfo = new TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo();
+            TickerPlant_NYMEX.CLorvaDexNYMEXTouchline objLorvaDexTouchline = new TickerPlant_NYMEX.CLorvaDexNYMEXTouchline();
 
             if (-1 == m_objNYMEXDataInfo.GetNYMEXFAOScripInfo(f_nFTCode, f_btExchangeSymbol, ref objLorvaDexNYMEXScripInfo))
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNYMEXFAOTouchlineScrip()", " GetNYMEXFAOScripInfo() Failed.", (Int16)LorvaDex_Common.CErrorLog.eErrorLogTypes.CONSOLE);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNYMEXFAOTouchlineScrip()", " GetNYMEXFAOScripInfo() Failed.", (Int16)TickerPlant_Common.CErrorLog.eErrorLogTypes.CONSOLE);
                 return (-1);
             }
 
@@ -338,16 +338,16 @@ namespace BriroDor
             if (nExpiryDate != 0)
             {
                 //Check For Expiry
-                if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((Int32)LorvaDexInfo.LORVADEX_SEGMENT_TYPES.NYMEX_FAO, m_nTimeStamp, nExpiryDate, ref nIsExpired))
+                if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((Int32)LorvaDexInfo.LORVADEX_SEGMENT_TYPES.NYMEX_FAO, m_nTimeStamp, nExpiryDate, ref nIsExpired))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNYMEXFAOTouchlineScrip()", "CCommonFunctions.CheckForExpiry() Failed.", (Int16)LorvaDex_Common.CErrorLog.eErrorLogTypes.CONSOLE);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNYMEXFAOTouchlineScrip()", "CCommonFunctions.CheckForExpiry() Failed.", (Int16)TickerPlant_Common.CErrorLog.eErrorLogTypes.CONSOLE);
                     return (-1);
                 }
 
                 // An expired contract is rejected before any window receives data.
-                if (nIsExpired != (Int16)LorvaDex_Common.CCommonFunctions.eExpiredFlag.NOT_EXPIRED)
+                if (nIsExpired != (Int16)TickerPlant_Common.CCommonFunctions.eExpiredFlag.NOT_EXPIRED)
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNYMEXFAOTouchlineScrip()", "CCommonFunctions.CheckForExpiry() Failed.", (Int16)LorvaDex_Common.CErrorLog.eErrorLogTypes.CONSOLE);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNYMEXFAOTouchlineScrip()", "CCommonFunctions.CheckForExpiry() Failed.", (Int16)TickerPlant_Common.CErrorLog.eErrorLogTypes.CONSOLE);
                     return (-1);
                 }
             }
@@ -365,7 +365,7 @@ namespace BriroDor
                 objLorvaDexTouchline.m_nSessionIndicator = objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_nSessionIndicator;
                 objLorvaDexTouchline.m_nContractExpiry = objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_nExpiryDate;
 
-                Buffer.BlockCopy(objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_btExchangeSymbol, 0, objLorvaDexTouchline.m_btExchangeSymbol, 0, LorvaDex_Common.CGlobalVariables.SCRIP_ID_LEN);
+                Buffer.BlockCopy(objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_btExchangeSymbol, 0, objLorvaDexTouchline.m_btExchangeSymbol, 0, TickerPlant_Common.CGlobalVariables.SCRIP_ID_LEN);
                 // The option type copy is a fixed 3 bytes, so both buffers must be at least 3
                 // bytes long.
                 Buffer.BlockCopy(objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_btOptionType, 0, objLorvaDexTouchline.m_btOptionType, 0, 3);
@@ -373,44 +373,44 @@ namespace BriroDor
             }
             // These fields are always overwritten from the scrip master and the caller's contract
             // type, even when a cached touchline was found.
-            Buffer.BlockCopy(objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_btSymbol, 0, objLorvaDexTouchline.m_btSymbol, 0, LorvaDex_Common.CGlobalVariables.SCRIP_ID_LEN);
+            Buffer.BlockCopy(objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_btSymbol, 0, objLorvaDexTouchline.m_btSymbol, 0, TickerPlant_Common.CGlobalVariables.SCRIP_ID_LEN);
             objLorvaDexTouchline.m_nContarctType = f_nContractType;
             objLorvaDexTouchline.m_nTPPrecision = objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_nTPPrecision;
             objLorvaDexTouchline.m_nStrikePrice = objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_nStrikePrice;
             objLorvaDexTouchline.m_nStrikePriceMultiplier = objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_nStrikePriceMultiplier;
 
-            LorvaDex_Common.CGeneralMessage objGeneralMessage = objLorvaDexTouchline;
+            TickerPlant_Common.CGeneralMessage objGeneralMessage = objLorvaDexTouchline;
 
             if (f_objGeneralUIWindow != null)
             {
                 // Dispatch is by window name. A window whose name matches none of these receives
                 // nothing, and 0 is still returned.
-                if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmMarketDepth.GetMarketDepthString())
+                if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmMarketDepth.GetMarketDepthString())
                 {
-                    LorvaDex_UI.CFrmMarketDepth objFrmMarketDepth = (LorvaDex_UI.CFrmMarketDepth)f_objGeneralUIWindow;
-                    if (-1 == objFrmMarketDepth.ProcessMessage(objGeneralMessage, (Int16)LorvaDex_UI.IGeneralUIWindow.eMessageProcessIndicator.EXTERNAL_PROCESS))
+                    TickerPlant_UI.CFrmMarketDepth objFrmMarketDepth = (TickerPlant_UI.CFrmMarketDepth)f_objGeneralUIWindow;
+                    if (-1 == objFrmMarketDepth.ProcessMessage(objGeneralMessage, (Int16)TickerPlant_UI.IGeneralUIWindow.eMessageProcessIndicator.EXTERNAL_PROCESS))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNYMEXFAOTouchlineScrip()", " ProcessMessage() for Market Depth Failed.", (Int16)LorvaDex_Common.CErrorLog.eErrorLogTypes.CONSOLE);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNYMEXFAOTouchlineScrip()", " ProcessMessage() for Market Depth Failed.", (Int16)TickerPlant_Common.CErrorLog.eErrorLogTypes.CONSOLE);
                         return (-1);
                     }
                 }
 
-                if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CfrmMarketWatch.GetMarketWatchString())
+                if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CfrmMarketWatch.GetMarketWatchString())
                 {
-                    LorvaDex_UI.CfrmMarketWatch objFrmMarketWatch = (LorvaDex_UI.CfrmMarketWatch)f_objGeneralUIWindow;
-                    if (-1 == objFrmMarketWatch.ProcessMessage(objGeneralMessage, (Int16)LorvaDex_UI.IGeneralUIWindow.eMessageProcessIndicator.EXTERNAL_PROCESS))
+                    TickerPlant_UI.CfrmMarketWatch objFrmMarketWatch = (TickerPlant_UI.CfrmMarketWatch)f_objGeneralUIWindow;
+                    if (-1 == objFrmMarketWatch.ProcessMessage(objGeneralMessage, (Int16)TickerPlant_UI.IGeneralUIWindow.eMessageProcessIndicator.EXTERNAL_PROCESS))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNYMEXFAOTouchlineScrip()", " ProcessMessage() for Market Watch Failed.", (Int16)LorvaDex_Common.CErrorLog.eErrorLogTypes.CONSOLE);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNYMEXFAOTouchlineScrip()", " ProcessMessage() for Market Watch Failed.", (Int16)TickerPlant_Common.CErrorLog.eErrorLogTypes.CONSOLE);
                         return (-1);
                     }
                 }
 
-                if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmGetQuotes.GetGetQuoteString())
+                if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmGetQuotes.GetGetQuoteString())
                 {
-                    LorvaDex_UI.CFrmGetQuotes objFrmGetQuote = (LorvaDex_UI.CFrmGetQuotes)f_objGeneralUIWindow;
-                    if (-1 == objFrmGetQuote.ProcessMessage(objGeneralMessage, (Int16)LorvaDex_UI.IGeneralUIWindow.eMessageProcessIndicator.EXTERNAL_PROCESS))
+                    TickerPlant_UI.CFrmGetQuotes objFrmGetQuote = (TickerPlant_UI.CFrmGetQuotes)f_objGeneralUIWindow;
+                    if (-1 == objFrmGetQuote.ProcessMessage(objGeneralMessage, (Int16)TickerPlant_UI.IGeneralUIWindow.eMessageProcessIndicator.EXTERNAL_PROCESS))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNYMEXFAOTouchlineScrip", " ProcessMessage() for Get Quote Failed.", (Int16)LorvaDex_Common.CErrorLog.eErrorLogTypes.CONSOLE);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNYMEXFAOTouchlineScrip", " ProcessMessage() for Get Quote Failed.", (Int16)TickerPlant_Common.CErrorLog.eErrorLogTypes.CONSOLE);
                         return (-1);
                     }
                 }
@@ -418,9 +418,9 @@ namespace BriroDor
                 if (f_objGeneralUIWindow.GetWindowName() == VelviNor.CFrmSelectChart.GetSelectChartString())
                 {
                     VelviNor.CFrmSelectChart objfrmHistoryChart = (VelviNor.CFrmSelectChart)f_objGeneralUIWindow;
-                    if (-1 == objfrmHistoryChart.ProcessMessage(objGeneralMessage, (Int16)LorvaDex_UI.IGeneralUIWindow.eMessageProcessIndicator.EXTERNAL_PROCESS))
+                    if (-1 == objfrmHistoryChart.ProcessMessage(objGeneralMessage, (Int16)TickerPlant_UI.IGeneralUIWindow.eMessageProcessIndicator.EXTERNAL_PROCESS))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNYMEXFAOTouchlineScrip()", " ProcessMessage() for Normal Chart Failed.", (Int16)LorvaDex_Common.CErrorLog.eErrorLogTypes.CONSOLE);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNYMEXFAOTouchlineScrip()", " ProcessMessage() for Normal Chart Failed.", (Int16)TickerPlant_Common.CErrorLog.eErrorLogTypes.CONSOLE);
                         return (-1);
                     }
                 }
@@ -428,9 +428,9 @@ namespace BriroDor
                 if (f_objGeneralUIWindow.GetWindowName() == VelviNor.CFrmPerformanceChart.GetPerformanceChartString())
                 {
                     VelviNor.CFrmPerformanceChart objFrmPerformanceChart = (VelviNor.CFrmPerformanceChart)f_objGeneralUIWindow;
-                    if (-1 == objFrmPerformanceChart.ProcessMessage(objGeneralMessage, (Int16)LorvaDex_UI.IGeneralUIWindow.eMessageProcessIndicator.EXTERNAL_PROCESS))
+                    if (-1 == objFrmPerformanceChart.ProcessMessage(objGeneralMessage, (Int16)TickerPlant_UI.IGeneralUIWindow.eMessageProcessIndicator.EXTERNAL_PROCESS))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNYMEXFAOTouchlineScrip", " ProcessMessage() for Performance Chart Failed.", (Int16)LorvaDex_Common.CErrorLog.eErrorLogTypes.CONSOLE);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNYMEXFAOTouchlineScrip", " ProcessMessage() for Performance Chart Failed.", (Int16)TickerPlant_Common.CErrorLog.eErrorLogTypes.CONSOLE);
                         return (-1);
                     }
                 }
@@ -438,55 +438,55 @@ namespace BriroDor
                 if (f_objGeneralUIWindow.GetWindowName() == VelviNor.CFrmCustomIndexChart.GetCustomChartString())
                 {
                     VelviNor.CFrmCustomIndexChart objFrmCustomChart = (VelviNor.CFrmCustomIndexChart)f_objGeneralUIWindow;
-                    if (-1 == objFrmCustomChart.ProcessMessage(objGeneralMessage, (Int16)LorvaDex_UI.IGeneralUIWindow.eMessageProcessIndicator.EXTERNAL_PROCESS))
+                    if (-1 == objFrmCustomChart.ProcessMessage(objGeneralMessage, (Int16)TickerPlant_UI.IGeneralUIWindow.eMessageProcessIndicator.EXTERNAL_PROCESS))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNYMEXFAOTouchlineScrip", " ProcessMessage() for Custom Index Chart Failed.", (Int16)LorvaDex_Common.CErrorLog.eErrorLogTypes.CONSOLE);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNYMEXFAOTouchlineScrip", " ProcessMessage() for Custom Index Chart Failed.", (Int16)TickerPlant_Common.CErrorLog.eErrorLogTypes.CONSOLE);
                         return (-1);
                     }
                 }
 
-                if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmTimeSales.GetTimeSalesString())
+                if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmTimeSales.GetTimeSalesString())
                 {
-                    LorvaDex_UI.CFrmTimeSales objFrmTimeSales = (LorvaDex_UI.CFrmTimeSales)f_objGeneralUIWindow;
-                    if (-1 == objFrmTimeSales.ProcessMessage(objGeneralMessage, (Int16)LorvaDex_UI.IGeneralUIWindow.eMessageProcessIndicator.EXTERNAL_PROCESS))
+                    TickerPlant_UI.CFrmTimeSales objFrmTimeSales = (TickerPlant_UI.CFrmTimeSales)f_objGeneralUIWindow;
+                    if (-1 == objFrmTimeSales.ProcessMessage(objGeneralMessage, (Int16)TickerPlant_UI.IGeneralUIWindow.eMessageProcessIndicator.EXTERNAL_PROCESS))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNYMEXFAOTouchlineScrip", " ProcessMessage() for TimeNSales Failed.", (Int16)LorvaDex_Common.CErrorLog.eErrorLogTypes.CONSOLE);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNYMEXFAOTouchlineScrip", " ProcessMessage() for TimeNSales Failed.", (Int16)TickerPlant_Common.CErrorLog.eErrorLogTypes.CONSOLE);
                         return (-1);
                     }
                 }
 
-                if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmParityCalculator.GetParityCalculatorString())
+                if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmParityCalculator.GetParityCalculatorString())
                 {
-                    LorvaDex_UI.CFrmParityCalculator objfrmParityCalculator = (LorvaDex_UI.CFrmParityCalculator)f_objGeneralUIWindow;
+                    TickerPlant_UI.CFrmParityCalculator objfrmParityCalculator = (TickerPlant_UI.CFrmParityCalculator)f_objGeneralUIWindow;
                     // The parity calculator takes the message without a processing indicator,
                     // unlike the other windows.
                     if (-1 == objfrmParityCalculator.ProcessMessage(objGeneralMessage))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNYMEXFAOTouchlineScrip()", " ProcessMessage() for Parity Calculator Failed.", (Int16)LorvaDex_Common.CErrorLog.eErrorLogTypes.CONSOLE);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNYMEXFAOTouchlineScrip()", " ProcessMessage() for Parity Calculator Failed.", (Int16)TickerPlant_Common.CErrorLog.eErrorLogTypes.CONSOLE);
                         return (-1);
                     }
                 }
 
-                if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmPivotPointCalculator.GetPivotPointCalculatorString())
+                if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmPivotPointCalculator.GetPivotPointCalculatorString())
                 {
-                    LorvaDex_UI.CFrmPivotPointCalculator objFrmPivotPointCalculator = (LorvaDex_UI.CFrmPivotPointCalculator)f_objGeneralUIWindow;
-                    if (-1 == objFrmPivotPointCalculator.ProcessMessage(objGeneralMessage, (Int16)LorvaDex_UI.IGeneralUIWindow.eMessageProcessIndicator.EXTERNAL_PROCESS))
+                    TickerPlant_UI.CFrmPivotPointCalculator objFrmPivotPointCalculator = (TickerPlant_UI.CFrmPivotPointCalculator)f_objGeneralUIWindow;
+                    if (-1 == objFrmPivotPointCalculator.ProcessMessage(objGeneralMessage, (Int16)TickerPlant_UI.IGeneralUIWindow.eMessageProcessIndicator.EXTERNAL_PROCESS))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSEFAOTouchlineScrip", " ProcessMessage() for Pivot Point Calculator Failed.", (Int16)LorvaDex_Common.CErrorLog.eErrorLogTypes.CONSOLE);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSEFAOTouchlineScrip", " ProcessMessage() for Pivot Point Calculator Failed.", (Int16)TickerPlant_Common.CErrorLog.eErrorLogTypes.CONSOLE);
                         return (-1);
                     }
                 }
 
                 // Tick watch is fed only for contracts that are not expired. Expired contracts
                 // have already returned -1 above, so this check always passes here.
-                if (nIsExpired == (Int16)LorvaDex_Common.CCommonFunctions.eExpiredFlag.NOT_EXPIRED)
+                if (nIsExpired == (Int16)TickerPlant_Common.CCommonFunctions.eExpiredFlag.NOT_EXPIRED)
                 {
-                    if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmScripWatch.GetTickWatchString())
+                    if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmScripWatch.GetTickWatchString())
                     {
-                        LorvaDex_UI.CFrmScripWatch objfrmCustomScrips = (LorvaDex_UI.CFrmScripWatch)f_objGeneralUIWindow;
-                        if (-1 == objfrmCustomScrips.ProcessMessage(objGeneralMessage, (Int16)LorvaDex_UI.IGeneralUIWindow.eMessageProcessIndicator.EXTERNAL_PROCESS))
+                        TickerPlant_UI.CFrmScripWatch objfrmCustomScrips = (TickerPlant_UI.CFrmScripWatch)f_objGeneralUIWindow;
+                        if (-1 == objfrmCustomScrips.ProcessMessage(objGeneralMessage, (Int16)TickerPlant_UI.IGeneralUIWindow.eMessageProcessIndicator.EXTERNAL_PROCESS))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNYMEXFAOTouchlineScrip", " ProcessMessage() for Tick Watch Failed.", (Int16)LorvaDex_Common.CErrorLog.eErrorLogTypes.CONSOLE);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNYMEXFAOTouchlineScrip", " ProcessMessage() for Tick Watch Failed.", (Int16)TickerPlant_Common.CErrorLog.eErrorLogTypes.CONSOLE);
                             return (-1);
                         }
                     }
@@ -501,7 +501,7 @@ namespace BriroDor
                 // indicator 0.
                 if (-1 == ProcessOtherWindowMessages(objGeneralMessage, 0))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNYMEXFAOTouchlineScrip()", "ProcessOtherWindowMessages() Failed.", (Int16)LorvaDex_Common.CErrorLog.eErrorLogTypes.CONSOLE);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNYMEXFAOTouchlineScrip()", "ProcessOtherWindowMessages() Failed.", (Int16)TickerPlant_Common.CErrorLog.eErrorLogTypes.CONSOLE);
                     return (-1);
                 }
             }
@@ -516,14 +516,14 @@ namespace BriroDor
         /// </summary>
         private Int16 ProcessNYMEXFAOCntrlBCast(ArrayList f_objNYMEXFAOTouchlineProfileData, Int16 f_nControlBCastType)
         {
-            if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((Int16)LorvaDex_Global.CUserPrivilegesInfo.eUserPrivilegesSegment.NYMEX_FAO, (Int16)1) == 0)
+            if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((Int16)TickerPlant_Global.CUserPrivilegesInfo.eUserPrivilegesSegment.NYMEX_FAO, (Int16)1) == 0)
             {
                 return (0);
             }
 
             int nIndex = 0;
             int nRequestInfoCount = 0;
-            LorvaDex_NYMEX.tagInfoFeedNYMEXFAOCntrlBCastReqMsg objInfoFeedNYMEXFAOCntrlBCastReqMsg = new LorvaDex_NYMEX.tagInfoFeedNYMEXFAOCntrlBCastReqMsg();
+            TickerPlant_NYMEX.tagInfoFeedNYMEXFAOCntrlBCastReqMsg objInfoFeedNYMEXFAOCntrlBCastReqMsg = new TickerPlant_NYMEX.tagInfoFeedNYMEXFAOCntrlBCastReqMsg();
             int nArrayCount = f_objNYMEXFAOTouchlineProfileData.Count;
             Int16 nIsFilterScrip = 0;
 
@@ -532,14 +532,14 @@ namespace BriroDor
             {
                 m_nBCastProcessedItems++;
 
-                LorvaDex_NYMEX.tagInfoFeedNYMEXFAOProfileReq objInfoFeedNYMEXFAOProfileReq = (LorvaDex_NYMEX.tagInfoFeedNYMEXFAOProfileReq)objProfile;
+                TickerPlant_NYMEX.tagInfoFeedNYMEXFAOProfileReq objInfoFeedNYMEXFAOProfileReq = (TickerPlant_NYMEX.tagInfoFeedNYMEXFAOProfileReq)objProfile;
 
                 if (nRequestInfoCount == 0)
                 {
-                    objInfoFeedNYMEXFAOCntrlBCastReqMsg.InfoFeedMsgHeader = new LorvaDex_Common.tagInfoFeedMsgHeader();
+                    objInfoFeedNYMEXFAOCntrlBCastReqMsg.InfoFeedMsgHeader = new TickerPlant_Common.tagInfoFeedMsgHeader();
                     objInfoFeedNYMEXFAOCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = (Int16)LorvaDexInfo.LORVADEX_INSTRUMENT_TYPES.STOCKS;
                     objInfoFeedNYMEXFAOCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = (Int16)LorvaDexInfo.LORVADEX_SEGMENT_TYPES.NYMEX_FAO;
-                    if (f_nControlBCastType == (Int16)LorvaDex_UI.CFrmControlBCast.SendBCastRequest.eCommandType.ADD_REFRESH_BROADCAST)
+                    if (f_nControlBCastType == (Int16)TickerPlant_UI.CFrmControlBCast.SendBCastRequest.eCommandType.ADD_REFRESH_BROADCAST)
                     {
                         objInfoFeedNYMEXFAOCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = (Int16)LorvaDexInfo.LORVADEX_MESSAGE_CODES.NYMEX_FAO_INFO_FEED_CONTROL_BCAST_REQUEST;
                     }
@@ -547,26 +547,26 @@ namespace BriroDor
                     {
                         objInfoFeedNYMEXFAOCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = (Int16)LorvaDexInfo.LORVADEX_MESSAGE_CODES.NYMEX_FAO_INFO_FEED_FIXED_BCAST_REQUEST;
                     }
-                    objInfoFeedNYMEXFAOCntrlBCastReqMsg.NYMEXFAOProfileReq = new LorvaDex_NYMEX.tagInfoFeedNYMEXFAOProfileReq[50];
+                    objInfoFeedNYMEXFAOCntrlBCastReqMsg.NYMEXFAOProfileReq = new TickerPlant_NYMEX.tagInfoFeedNYMEXFAOProfileReq[50];
                 }
                 //The below condition is taken for Market Watch. Market Watch should be checked here before adding nFTCode
                 //and Exchange Symbol.
                 string strKey = "";
                 // The monitor key is built from segment, instrument, FT code and symbol. The hash
                 // lookups below trim it, but the nested delete calls pass it untrimmed.
-                if (-1 == LorvaDex_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(
-                    (Int16)LorvaDex_Common.LorvaDexInfo.LORVADEX_SEGMENT_TYPES.NYMEX_FAO, (Int16)LorvaDex_Common.LorvaDexInfo.LORVADEX_INSTRUMENT_TYPES.STOCKS,
+                if (-1 == TickerPlant_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(
+                    (Int16)TickerPlant_Common.LorvaDexInfo.LORVADEX_SEGMENT_TYPES.NYMEX_FAO, (Int16)TickerPlant_Common.LorvaDexInfo.LORVADEX_INSTRUMENT_TYPES.STOCKS,
                     objInfoFeedNYMEXFAOProfileReq.FTCode, objInfoFeedNYMEXFAOProfileReq.ExchangeSymbol, ref strKey))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNYMEXFAOCntrlBCast()", "CNYMEXFAOTouchlineDetail.CreateKey() Failed", (Int16)LorvaDex_Common.CErrorLog.eErrorLogTypes.CONSOLE);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNYMEXFAOCntrlBCast()", "CNYMEXFAOTouchlineDetail.CreateKey() Failed", (Int16)TickerPlant_Common.CErrorLog.eErrorLogTypes.CONSOLE);
                     return (-1);
                 }
                 //Since these scrips are existing in Control Broadcast for the first time, we need to increment
                 //the count for Market Watch Timer Interval.
                 //Second part of if condition takes care of the case in which Scrip was part of Master/New order and
                 //User wants to do Control Broadcast for CB. 
-                if (f_nControlBCastType == (Int16)LorvaDex_UI.CFrmControlBCast.SendBCastRequest.eCommandType.ADD_REFRESH_BROADCAST ||
-                    f_nControlBCastType == (Int16)LorvaDex_UI.CFrmControlBCast.SendBCastRequest.eCommandType.FIXED_BROADCAST)
+                if (f_nControlBCastType == (Int16)TickerPlant_UI.CFrmControlBCast.SendBCastRequest.eCommandType.ADD_REFRESH_BROADCAST ||
+                    f_nControlBCastType == (Int16)TickerPlant_UI.CFrmControlBCast.SendBCastRequest.eCommandType.FIXED_BROADCAST)
                 {
                     // The Market Watch timer count goes up only the first time a contract gets a
                     // fixed instance.
@@ -576,9 +576,9 @@ namespace BriroDor
                     }
                 }
  
-                nIsFilterScrip = (Int16)LorvaDex_UI.CFrmControlBCast.eFilter.NO;
+                nIsFilterScrip = (Int16)TickerPlant_UI.CFrmControlBCast.eFilter.NO;
 
-                if (f_nControlBCastType == (Int16)LorvaDex_UI.CFrmControlBCast.SendBCastRequest.eCommandType.ADD_REFRESH_BROADCAST)
+                if (f_nControlBCastType == (Int16)TickerPlant_UI.CFrmControlBCast.SendBCastRequest.eCommandType.ADD_REFRESH_BROADCAST)
                 {
                     // On add/refresh, a contract that already has fixed or non-fixed watchers but
                     // no market depth is first removed through the delete path with m_bIsMDAddSent
@@ -605,7 +605,7 @@ namespace BriroDor
                                 m_objControlBCastMonitor.m_bIsMDAddSent = true;
                                 // Passing a one-item list makes the nested call send its own
                                 // single-record message straight away.
-                                ProcessNYMEXFAODelBCastRequest(objProfileInformationList, (Int16)LorvaDex_UI.CFrmControlBCast.SendBCastRequest.eCommandType.FIXED_BROADCAST);
+                                ProcessNYMEXFAODelBCastRequest(objProfileInformationList, (Int16)TickerPlant_UI.CFrmControlBCast.SendBCastRequest.eCommandType.FIXED_BROADCAST);
                                 //Fixed Broadcast should be a single time event and not happen every 5 seconds
                                 //Fixed Broadcast can be for one scrip and multiple instances.
                                 //So we need not increment Market Watch Count
@@ -625,7 +625,7 @@ namespace BriroDor
                                     ArrayList objProfileInformationList = new ArrayList();
                                     objProfileInformationList.Add(strKey);
                                     m_objControlBCastMonitor.m_bIsMDAddSent = true;
-                                    ProcessNYMEXFAODelBCastRequest(objProfileInformationList, (Int16)LorvaDex_UI.CFrmControlBCast.SendBCastRequest.eCommandType.UPDATE_BROADCAST);
+                                    ProcessNYMEXFAODelBCastRequest(objProfileInformationList, (Int16)TickerPlant_UI.CFrmControlBCast.SendBCastRequest.eCommandType.UPDATE_BROADCAST);
                                     m_objControlBCastMonitor.m_bIsMDAddSent = false;
                                 }
                             }
@@ -636,18 +636,18 @@ namespace BriroDor
                     // nIsFilterScrip whether the server request is needed.
                     if (-1 == m_objControlBCastMonitor.CheckAndAddScripInstances(strKey.Trim(), f_nControlBCastType, (Int16)CControlBCastDetail.eInstanceType.FIXED_TYPE, ref nIsFilterScrip))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNYMEXFAOCntrlBCast()", "CheckAndAddScripInstances() Failed.", (Int16)LorvaDex_Common.CErrorLog.eErrorLogTypes.CONSOLE);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNYMEXFAOCntrlBCast()", "CheckAndAddScripInstances() Failed.", (Int16)TickerPlant_Common.CErrorLog.eErrorLogTypes.CONSOLE);
                         return (-1);
                     }
 
                 }
-                else if (f_nControlBCastType == (Int16)LorvaDex_UI.CFrmControlBCast.SendBCastRequest.eCommandType.FIXED_BROADCAST ||
-                    f_nControlBCastType == (Int16)LorvaDex_UI.CFrmControlBCast.SendBCastRequest.eCommandType.UPDATE_BROADCAST)
+                else if (f_nControlBCastType == (Int16)TickerPlant_UI.CFrmControlBCast.SendBCastRequest.eCommandType.FIXED_BROADCAST ||
+                    f_nControlBCastType == (Int16)TickerPlant_UI.CFrmControlBCast.SendBCastRequest.eCommandType.UPDATE_BROADCAST)
                 {
                     // Fixed and update commands register an update instance.
                     if (-1 == m_objControlBCastMonitor.CheckAndAddScripInstances(strKey.Trim(), f_nControlBCastType, (Int16)CControlBCastDetail.eInstanceType.UPDATE_TYPE, ref nIsFilterScrip))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBSECntrlBCast()", "CheckAndAddScripInstances() Failed.", (Int16)LorvaDex_Common.CErrorLog.eErrorLogTypes.CONSOLE);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBSECntrlBCast()", "CheckAndAddScripInstances() Failed.", (Int16)TickerPlant_Common.CErrorLog.eErrorLogTypes.CONSOLE);
                         return (-1);
                     }
 
@@ -663,14 +663,14 @@ namespace BriroDor
                         // monitor returned.
                         if (nMarketDeptCount > 0)
                         {
-                            nIsFilterScrip = (Int16)LorvaDex_UI.CFrmControlBCast.eFilter.YES;
+                            nIsFilterScrip = (Int16)TickerPlant_UI.CFrmControlBCast.eFilter.YES;
                         }
                     }
                 }
 
-                if (nIsFilterScrip == (Int16)LorvaDex_UI.CFrmControlBCast.eFilter.YES)
+                if (nIsFilterScrip == (Int16)TickerPlant_UI.CFrmControlBCast.eFilter.YES)
                 {
-                    objInfoFeedNYMEXFAOCntrlBCastReqMsg.NYMEXFAOProfileReq[nRequestInfoCount].ExchangeSymbol = new byte[LorvaDex_Common.CGlobalVariables.SCRIP_ID_LEN];
+                    objInfoFeedNYMEXFAOCntrlBCastReqMsg.NYMEXFAOProfileReq[nRequestInfoCount].ExchangeSymbol = new byte[TickerPlant_Common.CGlobalVariables.SCRIP_ID_LEN];
                     objInfoFeedNYMEXFAOCntrlBCastReqMsg.NYMEXFAOProfileReq[nRequestInfoCount].FTCode = objInfoFeedNYMEXFAOProfileReq.FTCode;
                     // The incoming ExchangeSymbol must not be longer than SCRIP_ID_LEN, or
                     // BlockCopy throws.
@@ -692,23 +692,23 @@ namespace BriroDor
                         objInfoFeedNYMEXFAOCntrlBCastReqMsg.NoOfRecords = nRequestInfoCount;
                         // The length counts only the records used: struct size minus 50 slots plus
                         // NoOfRecords slots.
-                        objInfoFeedNYMEXFAOCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = Marshal.SizeOf(new LorvaDex_NYMEX.tagInfoFeedNYMEXFAOCntrlBCastReqMsg()) -
-                            50 * Marshal.SizeOf(new LorvaDex_NYMEX.tagInfoFeedNYMEXFAOProfileReq()) +
-                            objInfoFeedNYMEXFAOCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(new LorvaDex_NYMEX.tagInfoFeedNYMEXFAOProfileReq());
+                        objInfoFeedNYMEXFAOCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = Marshal.SizeOf(new TickerPlant_NYMEX.tagInfoFeedNYMEXFAOCntrlBCastReqMsg()) -
+                            50 * Marshal.SizeOf(new TickerPlant_NYMEX.tagInfoFeedNYMEXFAOProfileReq()) +
+                            objInfoFeedNYMEXFAOCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(new TickerPlant_NYMEX.tagInfoFeedNYMEXFAOProfileReq());
                         Byte[] bRequestMsg = new byte[objInfoFeedNYMEXFAOCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength];
                         if (-1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objInfoFeedNYMEXFAOCntrlBCastReqMsg, ref bRequestMsg))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNYMEXFAOCntrlBCast()", "CheckAndAddScripInstances() Failed.", (Int16)LorvaDex_Common.CErrorLog.eErrorLogTypes.CONSOLE);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNYMEXFAOCntrlBCast()", "CheckAndAddScripInstances() Failed.", (Int16)TickerPlant_Common.CErrorLog.eErrorLogTypes.CONSOLE);
                             return (-1);
                         }
 
-                        Int32 nSendComponentSource = (Int32)LorvaDex_Common.ECommunicationComponentType.eCommCompType.TERMINAL_APP;
+                        Int32 nSendComponentSource = (Int32)TickerPlant_Common.ECommunicationComponentType.eCommCompType.TERMINAL_APP;
                         // A closed connection drops the batch, and the method still returns 0.
                         if (m_objCommCliInterfaceInfo.GetConnectionOpenStatus() == 1)
                         {
                             if (-1 == SendMessageToCommCliInterface((Int16)nSendComponentSource, bRequestMsg, bRequestMsg.Length))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNYMEXFAOCntrlBCast()", "SendMessageToCommCliInterface() Failed.", (Int16)LorvaDex_Common.CErrorLog.eErrorLogTypes.CONSOLE);
+                                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNYMEXFAOCntrlBCast()", "SendMessageToCommCliInterface() Failed.", (Int16)TickerPlant_Common.CErrorLog.eErrorLogTypes.CONSOLE);
                                 return (-1);
                             }
                         }

@@ -4,11 +4,11 @@ using System.Collections;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_NSE;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_NSE;
 using VelviNor;
-using LorvaDex_UI;
+using TickerPlant_UI;
 
 
 
@@ -43,17 +43,17 @@ namespace BriroDor
                 return 0;
 
             CLorvaDexNSEFAOScripInfo objNSEFAOScripRecord;
-            CLorvaDexNSEFAOTouchline objNSEFAOTouchlineRecord;
+            CTickerPlantNSEFAOTouchline objNSEFAOTouchlineRecord;
             string  strCompName="";
             string strSectorName="";
             int  nSectorCode=0;
             string strKey="";
 
-            LorvaDex_Common.tagTerminalHistoricalColInfo objHistoricalColInfo = new LorvaDex_Common.tagTerminalHistoricalColInfo();
+            TickerPlant_Common.tagTerminalHistoricalColInfo objHistoricalColInfo = new TickerPlant_Common.tagTerminalHistoricalColInfo();
             objHistoricalColInfo.LTP = 0;
             objHistoricalColInfo.OI = 0;
-            objNSEFAOScripRecord = new LorvaDex_NSE.CLorvaDexNSEFAOScripInfo();
-            objNSEFAOTouchlineRecord = new LorvaDex_NSE.CLorvaDexNSEFAOTouchline();
+            objNSEFAOScripRecord = new TickerPlant_NSE.CLorvaDexNSEFAOScripInfo();
+            objNSEFAOTouchlineRecord = new TickerPlant_NSE.CTickerPlantNSEFAOTouchline();
            
             // When no stored touchline exists, the status is set to 0 so that the tick watch
             // window below skips this contract. Other windows still receive the record, which is
@@ -367,20 +367,20 @@ namespace BriroDor
             short nRetGetQuoteAdded=0;
 
 
-            LorvaDex_NSE.tagInfoFeedNSEFAOCntrlBCastReqMsg objPacket;
-            objPacket = new LorvaDex_NSE.tagInfoFeedNSEFAOCntrlBCastReqMsg();
-            LorvaDex_NSE.tagInfoFeedNSEFAOProfileReq objInfoFeedNSEFAOProfileReq;
+            TickerPlant_NSE.tagInfoFeedNSEFAOCntrlBCastReqMsg objPacket;
+            objPacket = new TickerPlant_NSE.tagInfoFeedNSEFAOCntrlBCastReqMsg();
+            TickerPlant_NSE.tagInfoFeedNSEFAOProfileReq objInfoFeedNSEFAOProfileReq;
 
             foreach (object objTemp in f_objNSEFAOTouchlineProfileData)
             {
                 // This counts every input record, sent or not; the throttle below compares it with
                 // the total to decide whether more work remains.
                 m_nBCastProcessedItems++;
-                objInfoFeedNSEFAOProfileReq = (LorvaDex_NSE.tagInfoFeedNSEFAOProfileReq)objTemp;
+                objInfoFeedNSEFAOProfileReq = (TickerPlant_NSE.tagInfoFeedNSEFAOProfileReq)objTemp;
 
                 if (0 == nScripIndex)
                 {
-                    objPacket.InfoFeedMsgHeader = new LorvaDex_Common.tagInfoFeedMsgHeader();
+                    objPacket.InfoFeedMsgHeader = new TickerPlant_Common.tagInfoFeedMsgHeader();
                     objPacket.InfoFeedMsgHeader.InstrumentType = 2;
                     objPacket.InfoFeedMsgHeader.SegmentId = 4;
                     // The message code depends on the request type: type 3 uses the market depth
@@ -396,7 +396,7 @@ namespace BriroDor
                     }
                     // A fresh 50-slot array is made at the start of each batch, so entries left
                     // over from the last sent batch are not reused.
-                    objPacket.NSEFAOProfileReq = new LorvaDex_NSE.tagInfoFeedNSEFAOProfileReq[50];
+                    objPacket.NSEFAOProfileReq = new TickerPlant_NSE.tagInfoFeedNSEFAOProfileReq[50];
                 }
 
                 string strKey = "";
@@ -540,7 +540,7 @@ namespace BriroDor
                         // size of S, the length is the struct size minus 43 times S. The buffer
                         // below is sized from this value, so the header must be set before it is
                         // allocated.
-                        objPacket.InfoFeedMsgHeader.MsgLength = (short)Marshal.SizeOf(typeof(LorvaDex_NSE.tagInfoFeedNSEFAOCntrlBCastReqMsg)) - 50 * (short)Marshal.SizeOf(typeof(LorvaDex_NSE.tagInfoFeedNSEFAOProfileReq)) + (short)((objPacket.NoOfRecords) * Marshal.SizeOf(typeof(LorvaDex_NSE.tagInfoFeedNSEFAOProfileReq)));
+                        objPacket.InfoFeedMsgHeader.MsgLength = (short)Marshal.SizeOf(typeof(TickerPlant_NSE.tagInfoFeedNSEFAOCntrlBCastReqMsg)) - 50 * (short)Marshal.SizeOf(typeof(TickerPlant_NSE.tagInfoFeedNSEFAOProfileReq)) + (short)((objPacket.NoOfRecords) * Marshal.SizeOf(typeof(TickerPlant_NSE.tagInfoFeedNSEFAOProfileReq)));
 
                         byte[] btToBeDispatched = new byte[objPacket.InfoFeedMsgHeader.MsgLength];
                         if (-1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objPacket, ref btToBeDispatched))

@@ -28,7 +28,7 @@ namespace BriroDor
 		{
 			// Without the control-broadcast privilege for this exchange, nothing is sent and the
 			// call still reports success (0).
-			if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(LorvaDex_Common.tagExchangeCode.NSE_FAO,UserPrivileges.USER_PRIVILEGE_REQ_CNTRL_BCAST)==0)
+			if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(TickerPlant_Common.tagExchangeCode.NSE_FAO,UserPrivileges.USER_PRIVILEGE_REQ_CNTRL_BCAST)==0)
 				return 0;
 			int							l_nRecordCounter										= 0;
 			int							l_nNoOfRecords											= 0;
@@ -36,7 +36,7 @@ namespace BriroDor
 			// including ones that add no record to the request.
 			int							l_nTotalRecsCounter										= f_objNSEFAOTouchlineProfileData.Count;
 			short						l_nInstanceCount										= 0;				
-			LorvaDex_NSE.tagInfoFeedNSEFAOSpreadCntrlBCastReqMsg	l_objNSECntrlBCastReq					= new LorvaDex_NSE.tagInfoFeedNSEFAOSpreadCntrlBCastReqMsg();
+			TickerPlant_NSE.tagInfoFeedNSEFAOSpreadCntrlBCastReqMsg	l_objNSECntrlBCastReq					= new TickerPlant_NSE.tagInfoFeedNSEFAOSpreadCntrlBCastReqMsg();
 			// Each item must be a tagInfoFeedNSEFAOSpreadProfileReq. Any other type throws in the
 			// cast, and the catch below skips that item.
 			foreach(object l_objNSECntrlBCastData in f_objNSEFAOTouchlineProfileData)
@@ -46,26 +46,26 @@ namespace BriroDor
 				m_nBCastProcessedItems++;
 				try
 				{
-                    LorvaDex_NSE.tagInfoFeedNSEFAOSpreadProfileReq l_objNSEFAOCntrlBCastData = (LorvaDex_NSE.tagInfoFeedNSEFAOSpreadProfileReq)l_objNSECntrlBCastData;
+                    TickerPlant_NSE.tagInfoFeedNSEFAOSpreadProfileReq l_objNSEFAOCntrlBCastData = (TickerPlant_NSE.tagInfoFeedNSEFAOSpreadProfileReq)l_objNSECntrlBCastData;
 					// l_nNoOfRecords is zero at the start of each batch, so the header and a fresh
 					// 50-slot record array are set up here. Records from the previous batch are
 					// never sent twice.
 					if(l_nNoOfRecords==0)
 					{
-                        l_objNSECntrlBCastReq.InfoFeedMsgHeader = new LorvaDex_Common.tagInfoFeedMsgHeader();
-						l_objNSECntrlBCastReq.InfoFeedMsgHeader.InstrumentType		 = LorvaDex_Common.tagInstrumentTypes.FUTIDX;
-						l_objNSECntrlBCastReq.InfoFeedMsgHeader.SegmentId			 = LorvaDex_Common.tagSegmentCode.FAO;
+                        l_objNSECntrlBCastReq.InfoFeedMsgHeader = new TickerPlant_Common.tagInfoFeedMsgHeader();
+						l_objNSECntrlBCastReq.InfoFeedMsgHeader.InstrumentType		 = TickerPlant_Common.tagInstrumentTypes.FUTIDX;
+						l_objNSECntrlBCastReq.InfoFeedMsgHeader.SegmentId			 = TickerPlant_Common.tagSegmentCode.FAO;
 						// The ALL type requests the profile broadcast. Every other type requests
 						// the touchline broadcast.
 						if(f_nControlBCastType == (short)CControlBCastDetail.CONTROL_BCAST_TYPE.ALL)
 						{
-							l_objNSECntrlBCastReq.InfoFeedMsgHeader.MsgCode =  LorvaDex_NSE.tagNSEFAOSpreadCntrlBCastMsgCode.FEEDMSG_NSEFAOSPREADPROFILE_CNTRL_BCAST_REQ;
+							l_objNSECntrlBCastReq.InfoFeedMsgHeader.MsgCode =  TickerPlant_NSE.tagNSEFAOSpreadCntrlBCastMsgCode.FEEDMSG_NSEFAOSPREADPROFILE_CNTRL_BCAST_REQ;
 						}
 						else
 						{
-							l_objNSECntrlBCastReq.InfoFeedMsgHeader.MsgCode =  LorvaDex_NSE.tagNSEFAOSpreadCntrlBCastMsgCode.FEEDMSG_NSEFAOSPREADTOUCHLINE_CNTRL_BCAST_REQ;
+							l_objNSECntrlBCastReq.InfoFeedMsgHeader.MsgCode =  TickerPlant_NSE.tagNSEFAOSpreadCntrlBCastMsgCode.FEEDMSG_NSEFAOSPREADTOUCHLINE_CNTRL_BCAST_REQ;
 						}
-                        l_objNSECntrlBCastReq.NSEFAOProfileReq = new LorvaDex_NSE.tagInfoFeedNSEFAOSpreadProfileReq[50];
+                        l_objNSECntrlBCastReq.NSEFAOProfileReq = new TickerPlant_NSE.tagInfoFeedNSEFAOSpreadProfileReq[50];
 					}
 
 
@@ -73,13 +73,13 @@ namespace BriroDor
 					// The key is a '|'-separated string. The delete path reads the two contract
 					// legs back from fields 2 to 11, so CreateKey and that parsing must keep the
 					// same field order.
-					if(-1==LorvaDex_NSE.CNSEFAOSpreadTouchlineDetail.CreateKey(LorvaDex_Common.tagExchangeCode.NSE_FAO,LorvaDex_Common.tagSegmentCode.NSECUR,
+					if(-1==TickerPlant_NSE.CNSEFAOSpreadTouchlineDetail.CreateKey(TickerPlant_Common.tagExchangeCode.NSE_FAO,TickerPlant_Common.tagSegmentCode.NSECUR,
 							l_objNSEFAOCntrlBCastData.FTCode1,l_objNSEFAOCntrlBCastData.Instrument1,l_objNSEFAOCntrlBCastData.ExpiryDate1,
 							l_objNSEFAOCntrlBCastData.StrikePrice1,l_objNSEFAOCntrlBCastData.OptionType1,l_objNSEFAOCntrlBCastData.FTCode2,
 							l_objNSEFAOCntrlBCastData.Instrument2,l_objNSEFAOCntrlBCastData.ExpiryDate2,l_objNSEFAOCntrlBCastData.StrikePrice2,
 							l_objNSEFAOCntrlBCastData.OptionType2,ref l_strCntrlBCastKey ))
 					{
-						LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessNSEFAOCntrlBCast()","CNSEFAOTouchlineDetail.CreateKey() Failed",LorvaDex_Common.tagErrorLevel.ERR_ERROR);  
+						TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessNSEFAOCntrlBCast()","CNSEFAOTouchlineDetail.CreateKey() Failed",TickerPlant_Common.tagErrorLevel.ERR_ERROR);  
 						return -1;
 					}
 
@@ -167,7 +167,7 @@ namespace BriroDor
 					
 						if(-1==m_objControlBCastMonitor.CheckAndAddScripInstances(l_strCntrlBCastKey.Trim(),f_nControlBCastType,(short)CControlBCastDetail.NSE_SCRIP_STATUS.ACTIVE,ref l_nInstanceCount))
 						{
-							LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessNSEFAOCntrlBCast()","CheckAndAddScripInstances() Failed.",LorvaDex_Common.tagErrorLevel.ERR_ERROR);  
+							TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessNSEFAOCntrlBCast()","CheckAndAddScripInstances() Failed.",TickerPlant_Common.tagErrorLevel.ERR_ERROR);  
 							return -1;
 						}
 
@@ -178,7 +178,7 @@ namespace BriroDor
 					{
 						if(-1==m_objControlBCastMonitor.CheckAndAddScripInstances(l_strCntrlBCastKey.Trim(),f_nControlBCastType,(short)CControlBCastDetail.NSE_SCRIP_STATUS.ACTIVE,ref l_nInstanceCount))
 						{
-							LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessNSEFAOCntrlBCast()","CheckAndAddScripInstances() Failed.",LorvaDex_Common.tagErrorLevel.ERR_ERROR);  
+							TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessNSEFAOCntrlBCast()","CheckAndAddScripInstances() Failed.",TickerPlant_Common.tagErrorLevel.ERR_ERROR);  
 							return -1;
 						}
 						if(m_objControlBCastMonitor.m_objHashControlBCastMonitor.ContainsKey(l_strCntrlBCastKey.Trim()))
@@ -245,15 +245,15 @@ namespace BriroDor
 							// slots are subtracted. Example: if one record marshals to S bytes, 20
 							// records give the fixed part plus 20*S.
 							l_objNSECntrlBCastReq.InfoFeedMsgHeader.MsgLength				= System.Runtime.InteropServices.Marshal.SizeOf(l_objNSECntrlBCastReq)
-								-  (50 * System.Runtime.InteropServices.Marshal.SizeOf(typeof(LorvaDex_NSE.tagInfoFeedNSEFAOSpreadProfileReq)))
-								+ (l_objNSECntrlBCastReq.NoOfRecords * System.Runtime.InteropServices.Marshal.SizeOf(typeof(LorvaDex_NSE.tagInfoFeedNSEFAOSpreadProfileReq)));
+								-  (50 * System.Runtime.InteropServices.Marshal.SizeOf(typeof(TickerPlant_NSE.tagInfoFeedNSEFAOSpreadProfileReq)))
+								+ (l_objNSECntrlBCastReq.NoOfRecords * System.Runtime.InteropServices.Marshal.SizeOf(typeof(TickerPlant_NSE.tagInfoFeedNSEFAOSpreadProfileReq)));
 
 							byte[] l_arrReqMsgBuffer								= new byte[l_objNSECntrlBCastReq.InfoFeedMsgHeader.MsgLength];
 
 
 							if(-1==m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(l_objNSECntrlBCastReq, ref l_arrReqMsgBuffer))
 							{
-								LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessNSEFAOCntrlBCast()","ConvertHostMsgToNetworkMsg() Failed.",LorvaDex_Common.tagErrorLevel.ERR_ERROR);  
+								TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessNSEFAOCntrlBCast()","ConvertHostMsgToNetworkMsg() Failed.",TickerPlant_Common.tagErrorLevel.ERR_ERROR);  
 								return -1;
 							}
 
@@ -264,7 +264,7 @@ namespace BriroDor
 							if(1==m_objCommCliInterfaceInfo.GetConnectionOpenStatus() &&
 								-1==SendMessageToCommCliInterface(nCommCliInterfaceToken, l_arrReqMsgBuffer, l_arrReqMsgBuffer.Length))
 							{
-								LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessNSEFAOCntrlBCast()","SendMessageToCommCliInterface() Failed.",LorvaDex_Common.tagErrorLevel.ERR_ERROR);  
+								TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessNSEFAOCntrlBCast()","SendMessageToCommCliInterface() Failed.",TickerPlant_Common.tagErrorLevel.ERR_ERROR);  
 								return -1;
 							}
 
@@ -304,10 +304,10 @@ namespace BriroDor
 			// A null list fails at once. An empty list sends nothing and returns 0.
 			if(f_objNSEFAOArrayList==null)
 			{
-				LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessNSEFAODelBCastRequest()","ArrayList Evaluation Failed.",LorvaDex_Common.tagErrorLevel.ERR_ERROR);  
+				TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessNSEFAODelBCastRequest()","ArrayList Evaluation Failed.",TickerPlant_Common.tagErrorLevel.ERR_ERROR);  
 				return -1;
 			}
-			if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(LorvaDex_Common.tagExchangeCode.NSE_FAO,UserPrivileges.USER_PRIVILEGE_REQ_CNTRL_BCAST)==0)
+			if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(TickerPlant_Common.tagExchangeCode.NSE_FAO,UserPrivileges.USER_PRIVILEGE_REQ_CNTRL_BCAST)==0)
 				return 0;
 			int										l_nSpreadCount							= 0;
 			System.Collections.ArrayList			l_objCntrlBCastDataList					= new System.Collections.ArrayList();
@@ -317,7 +317,7 @@ namespace BriroDor
 			// flush depends on it reaching the total count.
 			int										l_nArrayIncreasingCounter				= 0;
 			int										l_nTotalRecsCounter						= f_objNSEFAOArrayList.Count;
-			LorvaDex_NSE.tagInfoFeedNSEFAOSpreadCntrlBCastReqMsg	l_objNSECntrlBCastReq					= new LorvaDex_NSE.tagInfoFeedNSEFAOSpreadCntrlBCastReqMsg();
+			TickerPlant_NSE.tagInfoFeedNSEFAOSpreadCntrlBCastReqMsg	l_objNSECntrlBCastReq					= new TickerPlant_NSE.tagInfoFeedNSEFAOSpreadCntrlBCastReqMsg();
 
 			l_nArrayIncreasingCounter				= 0;	
 			for( int l_nArrayCounter=0; l_nArrayCounter< l_nTotalRecsCounter; l_nArrayCounter++)
@@ -334,19 +334,19 @@ namespace BriroDor
 
 				if(l_nNoOfRecords==0)
 				{
-					l_objNSECntrlBCastReq.InfoFeedMsgHeader.InstrumentType		  = LorvaDex_Common.tagInstrumentTypes.FUTIDX ;
-					l_objNSECntrlBCastReq.InfoFeedMsgHeader.SegmentId			  = LorvaDex_Common.tagSegmentCode.FAO;
+					l_objNSECntrlBCastReq.InfoFeedMsgHeader.InstrumentType		  = TickerPlant_Common.tagInstrumentTypes.FUTIDX ;
+					l_objNSECntrlBCastReq.InfoFeedMsgHeader.SegmentId			  = TickerPlant_Common.tagSegmentCode.FAO;
 					if(f_nControlBCastType == (short)CControlBCastDetail.CONTROL_BCAST_TYPE.ALL)
 					{
-						l_objNSECntrlBCastReq.InfoFeedMsgHeader.MsgCode = LorvaDex_NSE.tagNSEFAOSpreadCntrlBCastMsgCode.FEEDMSG_NSEFAOSPREADPROFILE_CNTRL_BCAST_DEL_REQ;
+						l_objNSECntrlBCastReq.InfoFeedMsgHeader.MsgCode = TickerPlant_NSE.tagNSEFAOSpreadCntrlBCastMsgCode.FEEDMSG_NSEFAOSPREADPROFILE_CNTRL_BCAST_DEL_REQ;
 					}
 					else
 					{
-						l_objNSECntrlBCastReq.InfoFeedMsgHeader.MsgCode = LorvaDex_NSE.tagNSEFAOSpreadCntrlBCastMsgCode.FEEDMSG_NSEFAOSPREADTOUCHLINE_CNTRL_BCAST_DEL_REQ;
+						l_objNSECntrlBCastReq.InfoFeedMsgHeader.MsgCode = TickerPlant_NSE.tagNSEFAOSpreadCntrlBCastMsgCode.FEEDMSG_NSEFAOSPREADTOUCHLINE_CNTRL_BCAST_DEL_REQ;
 					}
 					// A fresh 50-slot array is created at the start of each batch, as in the add
 					// path.
-					l_objNSECntrlBCastReq.NSEFAOProfileReq = new LorvaDex_NSE.tagInfoFeedNSEFAOSpreadProfileReq[50];
+					l_objNSECntrlBCastReq.NSEFAOProfileReq = new TickerPlant_NSE.tagInfoFeedNSEFAOSpreadProfileReq[50];
 				}
 
 				if(f_nControlBCastType == (short)CControlBCastDetail.CONTROL_BCAST_TYPE.ONLY_MARKET_WATCH)
@@ -367,7 +367,7 @@ namespace BriroDor
 					{
 						if(-1==m_objControlBCastMonitor.CheckAndDeleteScripInstances(l_strKey,f_nControlBCastType,ref l_nBroadCastStatus ))
 						{
-							LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessNSEFAOSpreadDelBCastRequest()"," CheckAndDeleteScripInstances() Failed.",LorvaDex_Common.tagErrorLevel.ERR_ERROR);  
+							TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessNSEFAOSpreadDelBCastRequest()"," CheckAndDeleteScripInstances() Failed.",TickerPlant_Common.tagErrorLevel.ERR_ERROR);  
 							return -1;
 						}
 					}
@@ -419,7 +419,7 @@ namespace BriroDor
 				{
 					if(-1==m_objControlBCastMonitor.CheckAndDeleteScripInstances(l_strKey,f_nControlBCastType,ref l_nBroadCastStatus ))
 					{
-						LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessNSEFAODelBCastRequest()"," CheckAndDeleteScripInstances() Failed.",LorvaDex_Common.tagErrorLevel.ERR_ERROR);  
+						TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessNSEFAODelBCastRequest()"," CheckAndDeleteScripInstances() Failed.",TickerPlant_Common.tagErrorLevel.ERR_ERROR);  
 						return -1;
 					}
 
@@ -437,8 +437,8 @@ namespace BriroDor
 							ref nIntanceCount);
 						if(nIntanceCount > 0)
 						{
-							LorvaDex_NSE.tagInfoFeedNSEFAOSpreadProfileReq    l_objCommanBCast		=
-									new LorvaDex_NSE.tagInfoFeedNSEFAOSpreadProfileReq();
+							TickerPlant_NSE.tagInfoFeedNSEFAOSpreadProfileReq    l_objCommanBCast		=
+									new TickerPlant_NSE.tagInfoFeedNSEFAOSpreadProfileReq();
 							string[] l_objKeyCollection;
 							l_objKeyCollection							= l_strKey.Split('|');
 
@@ -487,8 +487,8 @@ namespace BriroDor
 							ref nIntanceCount);
 							if(nIntanceCount > 0)
 							{
-								LorvaDex_NSE.tagInfoFeedNSEFAOSpreadProfileReq    l_objCommanBCast		=
-									new LorvaDex_NSE.tagInfoFeedNSEFAOSpreadProfileReq();
+								TickerPlant_NSE.tagInfoFeedNSEFAOSpreadProfileReq    l_objCommanBCast		=
+									new TickerPlant_NSE.tagInfoFeedNSEFAOSpreadProfileReq();
 
 								string[] l_objKeyCollection;
 								l_objKeyCollection						= l_strKey.Split('|');
@@ -559,14 +559,14 @@ namespace BriroDor
 						// The same length rule as the add path applies: the full struct size,
 						// minus the 50 slots, plus the records actually filled.
 						l_objNSECntrlBCastReq.InfoFeedMsgHeader.MsgLength				= System.Runtime.InteropServices.Marshal.SizeOf(l_objNSECntrlBCastReq)
-							-  (50 * System.Runtime.InteropServices.Marshal.SizeOf(typeof(LorvaDex_NSE.tagInfoFeedNSEFAOSpreadProfileReq)))
-							+ (l_objNSECntrlBCastReq.NoOfRecords * System.Runtime.InteropServices.Marshal.SizeOf(typeof(LorvaDex_NSE.tagInfoFeedNSEFAOSpreadProfileReq)));
+							-  (50 * System.Runtime.InteropServices.Marshal.SizeOf(typeof(TickerPlant_NSE.tagInfoFeedNSEFAOSpreadProfileReq)))
+							+ (l_objNSECntrlBCastReq.NoOfRecords * System.Runtime.InteropServices.Marshal.SizeOf(typeof(TickerPlant_NSE.tagInfoFeedNSEFAOSpreadProfileReq)));
 
 						byte[] l_arrReqMsgBuffer								= new byte[l_objNSECntrlBCastReq.InfoFeedMsgHeader.MsgLength];
 
 						if(-1==m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(l_objNSECntrlBCastReq, ref l_arrReqMsgBuffer))
 						{
-							LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessNSEFAODelBCastRequest()"," ConvertHostMsgToNetworkMsg() Failed.",LorvaDex_Common.tagErrorLevel.ERR_ERROR);  
+							TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessNSEFAODelBCastRequest()"," ConvertHostMsgToNetworkMsg() Failed.",TickerPlant_Common.tagErrorLevel.ERR_ERROR);  
 							return -1;
 						}
 
@@ -576,7 +576,7 @@ namespace BriroDor
 						if(1==m_objCommCliInterfaceInfo.GetConnectionOpenStatus() &&
 							-1==SendMessageToCommCliInterface(nCommCliInterfaceToken, l_arrReqMsgBuffer, l_arrReqMsgBuffer.Length))
 						{
-							LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessNSEFAODelBCastRequest()"," SendMessageToCommCliInterface() Failed.",LorvaDex_Common.tagErrorLevel.ERR_ERROR);  
+							TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessNSEFAODelBCastRequest()"," SendMessageToCommCliInterface() Failed.",TickerPlant_Common.tagErrorLevel.ERR_ERROR);  
 							return -1;
 						}
 					}

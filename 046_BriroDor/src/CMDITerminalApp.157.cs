@@ -1,44 +1,44 @@
 using System;
 using System.Windows.Forms;
 using System.Collections;
-using LorvaDex_Global;
-using LorvaDex_NCX;
+using TickerPlant_Global;
+using TickerPlant_NCX;
 using System.Runtime.InteropServices;
 using System.Data.OleDb;
 using System.Threading;
 using System.Security.Cryptography;
 using Microsoft.Win32;
-using LorvaDex_Common;
-using LorvaDex_BSE;
-using LorvaDex_CCIL;
-using LorvaDex_COMEX;
-using LorvaDex_ICEX;
-using LorvaDex_MCX;
-using LorvaDex_MCX_SX;
-using LorvaDex_NMCE;
-using LorvaDex_NSE;
-using LorvaDex_NYMEX;
-using LorvaDex_NCDEX;
-using LorvaDex_UI;
-using LorvaDex_MutualFund;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_Insurance;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_CMOTSNews;
-using LorvaDex_LIFFE;
+using TickerPlant_Common;
+using TickerPlant_BSE;
+using TickerPlant_CCIL;
+using TickerPlant_COMEX;
+using TickerPlant_ICEX;
+using TickerPlant_MCX;
+using TickerPlant_MCX_SE;
+using TickerPlant_NMCE;
+using TickerPlant_NSE;
+using TickerPlant_NYMEX;
+using TickerPlant_NCDEX;
+using TickerPlant_UI;
+using TickerPlant_MutualFund;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_Insurance;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_CMOTSNews;
+using TickerPlant_LIFFE;
 using VelviNor;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_DCE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_DCE;
 
 namespace BriroDor
 {
@@ -59,11 +59,11 @@ namespace BriroDor
         if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(LorvaDexMacros.SEGMENT_ID_NSE,LorvaDexMacros.INSTRUMENT_TYPE_WDM) == 0)
             return 0;
 
-        LorvaDex_NSE.CLorvaDexNSEWDMScripInfo objNSEWDMScrip =
-            new LorvaDex_NSE.CLorvaDexNSEWDMScripInfo();
+        TickerPlant_NSE.CLorvaDexNSEWDMScripInfo objNSEWDMScrip =
+            new TickerPlant_NSE.CLorvaDexNSEWDMScripInfo();
 
-        LorvaDex_NSE.CLorvaDexNSEWDMTouchline objNSEWDMTouchline = 
-            new LorvaDex_NSE.CLorvaDexNSEWDMTouchline();
+        TickerPlant_NSE.CTickerPlantNSEWDMTouchline objNSEWDMTouchline = 
+            new TickerPlant_NSE.CTickerPlantNSEWDMTouchline();
 
         m_objNSEDataInfo.GetNSEWDMTouchlineRecord(f_nFTCode, f_btSymbol, objNSEWDMTouchline);
 
@@ -112,7 +112,7 @@ namespace BriroDor
         // Security type "TB" skips the issue name, so for those instruments the touchline keeps
         // whatever issue name it already had. Trailing nulls are stripped first so the padded byte
         // field compares equal to the two-letter string.
-        if (LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(objNSEWDMScrip.
+        if (TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objNSEWDMScrip.
             m_objScripDetail.m_btSecurityType) != "TB")
         {
         // Buffer.BlockCopy copies the whole source length, so each target byte array must be at
@@ -282,11 +282,11 @@ namespace BriroDor
         // Without the corporate-bond privilege this returns 0, just as it does on success.
         if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(LorvaDexMacros.SEGMENT_ID_NSE,LorvaDexMacros.INSTRUMENT_TYPE_CORPBOND) == 0)
             return 0;
-        LorvaDex_NSE.CLorvaDexNSECORPBONDScripInfo objNSECORPBONDScrip =
-            new LorvaDex_NSE.CLorvaDexNSECORPBONDScripInfo();
+        TickerPlant_NSE.CLorvaDexNSECORPBONDScripInfo objNSECORPBONDScrip =
+            new TickerPlant_NSE.CLorvaDexNSECORPBONDScripInfo();
 
-        LorvaDex_NSE.CLorvaDexNSECORPBONDTouchline objNSECORPBONDTouchline = 
-            new LorvaDex_NSE.CLorvaDexNSECORPBONDTouchline();
+        TickerPlant_NSE.CLorvaDexNSECORPBONDTouchline objNSECORPBONDTouchline = 
+            new TickerPlant_NSE.CLorvaDexNSECORPBONDTouchline();
 
         m_objNSEDataInfo.GetNSECORPBONDTouchlineRecord(f_nFTCode,f_btSymbol, objNSECORPBONDTouchline);
 
@@ -481,16 +481,16 @@ namespace BriroDor
 
     //Request new or fixed BCast
     short nRequestStatus = 0;
-    LorvaDex_NSE.tagInfoFeedNSEWDMCntrlBCastReqMsg objNSEWDMCntrlBCastReq = new 
-        LorvaDex_NSE.tagInfoFeedNSEWDMCntrlBCastReqMsg();
+    TickerPlant_NSE.tagInfoFeedNSEWDMCntrlBCastReqMsg objNSEWDMCntrlBCastReq = new 
+        TickerPlant_NSE.tagInfoFeedNSEWDMCntrlBCastReqMsg();
 
     foreach(object objRequest in f_objNSEWDMTouchlineProfileData)
     {
         // The item counts as processed before any failure check, so an early -1 return leaves the
         // shared progress counter advanced.
         m_nBCastProcessedItems++;
-        LorvaDex_NSE.tagInfoFeedNSEWDMProfileReq objNSEWDMTouchlineProfileReq = 
-            ((LorvaDex_NSE.tagInfoFeedNSEWDMProfileReq)objRequest);
+        TickerPlant_NSE.tagInfoFeedNSEWDMProfileReq objNSEWDMTouchlineProfileReq = 
+            ((TickerPlant_NSE.tagInfoFeedNSEWDMProfileReq)objRequest);
         // A fresh header and a 50-slot record array are built at the start of each batch. Flushing
         // at 20 keeps the index below 50.
         if (nRecords == 0)
@@ -509,7 +509,7 @@ namespace BriroDor
         }
 
         string strKey = "";
-        if (-1 == LorvaDex_NSE.CNSEWDMTouchlineDetail.CreateKey(LorvaDexMacros.SEGMENT_ID_NSE,
+        if (-1 == TickerPlant_NSE.CNSEWDMTouchlineDetail.CreateKey(LorvaDexMacros.SEGMENT_ID_NSE,
             LorvaDexMacros.INSTRUMENT_TYPE_WDM, objNSEWDMTouchlineProfileReq.FTCode,
             objNSEWDMTouchlineProfileReq.Symbol, ref strKey))
         {
@@ -573,10 +573,10 @@ namespace BriroDor
                 // minus the 50 reserved slots, plus NoOfRecords slots. For example, with header
                 // size H and record size R, 20 records give H + 20R.
                 objNSEWDMCntrlBCastReq.InfoFeedMsgHeader.MsgLength =
-                 Marshal.SizeOf(new LorvaDex_NSE.tagInfoFeedNSEWDMCntrlBCastReqMsg())
-                 - (50 * Marshal.SizeOf(new LorvaDex_NSE.tagInfoFeedNSEWDMProfileReq())) +
+                 Marshal.SizeOf(new TickerPlant_NSE.tagInfoFeedNSEWDMCntrlBCastReqMsg())
+                 - (50 * Marshal.SizeOf(new TickerPlant_NSE.tagInfoFeedNSEWDMProfileReq())) +
                   (objNSEWDMCntrlBCastReq.NoOfRecords *
-                  Marshal.SizeOf(new LorvaDex_NSE.tagInfoFeedNSEWDMProfileReq()));
+                  Marshal.SizeOf(new TickerPlant_NSE.tagInfoFeedNSEWDMProfileReq()));
 
                 byte[] btBroadCastMessage = new byte[objNSEWDMCntrlBCastReq.
                     InfoFeedMsgHeader.MsgLength];
@@ -590,7 +590,7 @@ namespace BriroDor
                 }
 
                 int sockRecvChannelID =
-                    LorvaDex_Common.LorvaDexMacros.DATA_RECV_SRC_CHNL_MARKET_DATA_SOCKET;
+                    TickerPlant_Common.LorvaDexMacros.DATA_RECV_SRC_CHNL_MARKET_DATA_SOCKET;
                 // When the connection is not open, the built batch is dropped without error, and
                 // the method still returns 0.
                 if (m_objCommCliInterfaceInfo.GetConnectionOpenStatus() == 1)
@@ -644,14 +644,14 @@ namespace BriroDor
 
     //Request new or fixed BCast
     short nRequestStatus = 0;
-    LorvaDex_NSE.tagInfoFeedNSECORPBONDCntrlBCastReqMsg objNSECORPBONDCntrlBCastReq = new 
-        LorvaDex_NSE.tagInfoFeedNSECORPBONDCntrlBCastReqMsg();
+    TickerPlant_NSE.tagInfoFeedNSECORPBONDCntrlBCastReqMsg objNSECORPBONDCntrlBCastReq = new 
+        TickerPlant_NSE.tagInfoFeedNSECORPBONDCntrlBCastReqMsg();
 
     foreach(object objRequest in f_objNSECORPBONDTouchlineProfileData)
     {
         m_nBCastProcessedItems++;
-        LorvaDex_NSE.tagInfoFeedNSECORPBONDProfileReq objNSECORPBONDTouchlineProfileReq = 
-            ((LorvaDex_NSE.tagInfoFeedNSECORPBONDProfileReq)objRequest);
+        TickerPlant_NSE.tagInfoFeedNSECORPBONDProfileReq objNSECORPBONDTouchlineProfileReq = 
+            ((TickerPlant_NSE.tagInfoFeedNSECORPBONDProfileReq)objRequest);
         if (nRecords == 0)
         {
             objNSECORPBONDCntrlBCastReq.InfoFeedMsgHeader = new tagInfoFeedMsgHeader();
@@ -668,7 +668,7 @@ namespace BriroDor
         }
 
         string strKey = "";
-        if (-1 == LorvaDex_NSE.CNSECORPBONDTouchlineDetail.CreateKey(LorvaDexMacros.SEGMENT_ID_NSE,
+        if (-1 == TickerPlant_NSE.CNSECORPBONDTouchlineDetail.CreateKey(LorvaDexMacros.SEGMENT_ID_NSE,
             LorvaDexMacros.INSTRUMENT_TYPE_CORPBOND, 
             objNSECORPBONDTouchlineProfileReq.FTCode,
             objNSECORPBONDTouchlineProfileReq.Symbol, ref strKey))
@@ -724,10 +724,10 @@ namespace BriroDor
                 // The length is computed the same way as for WDM: the struct size with the 50
                 // reserved slots replaced by the NoOfRecords actually filled.
                 objNSECORPBONDCntrlBCastReq.InfoFeedMsgHeader.MsgLength =
-                 Marshal.SizeOf(new LorvaDex_NSE.tagInfoFeedNSECORPBONDCntrlBCastReqMsg())
-                 - (50 * Marshal.SizeOf(new LorvaDex_NSE.tagInfoFeedNSECORPBONDProfileReq())) +
+                 Marshal.SizeOf(new TickerPlant_NSE.tagInfoFeedNSECORPBONDCntrlBCastReqMsg())
+                 - (50 * Marshal.SizeOf(new TickerPlant_NSE.tagInfoFeedNSECORPBONDProfileReq())) +
                   (objNSECORPBONDCntrlBCastReq.NoOfRecords *
-                  Marshal.SizeOf(new LorvaDex_NSE.tagInfoFeedNSECORPBONDProfileReq()));
+                  Marshal.SizeOf(new TickerPlant_NSE.tagInfoFeedNSECORPBONDProfileReq()));
 
                 byte[] btBroadCastMessage = new byte[objNSECORPBONDCntrlBCastReq.
                     InfoFeedMsgHeader.MsgLength];
@@ -741,7 +741,7 @@ namespace BriroDor
                 }
 
                 int sockRecvChannelID =
-                    LorvaDex_Common.LorvaDexMacros.DATA_RECV_SRC_CHNL_MARKET_DATA_SOCKET;
+                    TickerPlant_Common.LorvaDexMacros.DATA_RECV_SRC_CHNL_MARKET_DATA_SOCKET;
                 // When the connection is closed, the batch is discarded silently and processing
                 // continues.
                 if (m_objCommCliInterfaceInfo.GetConnectionOpenStatus() == 1)

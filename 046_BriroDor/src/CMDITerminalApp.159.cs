@@ -3,11 +3,11 @@ using System.Collections;
 using System.Threading;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 using VelviNor;
-using LorvaDex_BSECOM;
-using LorvaDex_Global;
+using TickerPlant_BSECOM;
+using TickerPlant_Global;
 using Dde;
 namespace BriroDor
 {
@@ -39,7 +39,7 @@ namespace BriroDor
                 if (nValidSeries == 0)
                     return (short)CConstants.ERROR_NONE;
                 CLorvaDexBSECOMScripInfo objBSECOMScripInfo = new CLorvaDexBSECOMScripInfo();
-                CLorvaDexBSECOMMarketPictureDetail objBSECOMMarketPictureDetail = new CLorvaDexBSECOMMarketPictureDetail();
+                CTickerPlantBSECOMMarketPictureDetail objBSECOMMarketPictureDetail = new CTickerPlantBSECOMMarketPictureDetail();
 
                 switch (f_nInstrumentType)
                 {

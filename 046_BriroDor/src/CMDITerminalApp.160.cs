@@ -80,67 +80,67 @@ using System.Data;
 using System.Configuration.Install;
 using System.Runtime.InteropServices;
 
-using LorvaDex_Common;
-using LorvaDex_NSECOM;
-using LorvaDex_BSEINX;
+using TickerPlant_Common;
+using TickerPlant_NSECOM;
+using TickerPlant_BSEINX;
 using LorvaDex_NSECOMDerivatives;
 
-using LorvaDex_BSECOM;
+using TickerPlant_BSECOM;
 using LorvaDex_MseCommon;
 
-using LorvaDex_Global;
-using LorvaDex_UI;
+using TickerPlant_Global;
+using TickerPlant_UI;
 using VelviNor;
-using LorvaDex_NCX;
-using LorvaDex_ICEX;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_BSE;
-using LorvaDex_NSE;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_LME;
-using LorvaDex_TPContributors;
-using LorvaDex_MCX_SX;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
+using TickerPlant_NCX;
+using TickerPlant_ICEX;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_BSE;
+using TickerPlant_NSE;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_LME;
+using TickerPlant_TPContributors;
+using TickerPlant_MCX_SE;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
 using LorvaDex_TPFileNews;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_CMOTSNews;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_LIFFE;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_CMOTSNews;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_LIFFE;
 using LorvaDex_EUREX;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
 using Dde;
 using SelveLor;
 using DalvaRix;
-using Lorvadex_SpreadSymbol;
-using LorvaDex_CSE;
-using LorvaDex_CCIL;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_CSE;
+using TickerPlant_CCIL;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 using TorveZo;
 using TordaVia;
 
@@ -544,7 +544,7 @@ namespace BriroDor
 				}
 
 				CLorvaDexNSECOMFAOScripInfo l_objNSECOMTouchlineScripInfo=new CLorvaDexNSECOMFAOScripInfo();
-				CLorvaDexNSECOMFAOTouchline l_objNSECOMFAOTouchlineScrip = new CLorvaDexNSECOMFAOTouchline();
+				CTickerPlantNSECOMFAOTouchline l_objNSECOMFAOTouchlineScrip = new CTickerPlantNSECOMFAOTouchline();
 				 
 				switch(f_nInstrumentType)
 				{
@@ -640,8 +640,8 @@ namespace BriroDor
 						break;
 				}
 
-				CLorvaDexNSECOMFAOTouchline l_objLorvaDexFAOTouchline;
-				l_objLorvaDexFAOTouchline = (CLorvaDexNSECOMFAOTouchline)l_objNSECOMFAOTouchlineScrip;
+				CTickerPlantNSECOMFAOTouchline l_objLorvaDexFAOTouchline;
+				l_objLorvaDexFAOTouchline = (CTickerPlantNSECOMFAOTouchline)l_objNSECOMFAOTouchlineScrip;
 
                 l_objLorvaDexFAOTouchline.m_nContractType = f_nContractType;
 				CGeneralMessage l_objGeneralMessage = l_objLorvaDexFAOTouchline;

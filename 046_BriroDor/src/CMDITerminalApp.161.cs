@@ -4,10 +4,10 @@ using System.Data;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using LorvaDex_Common;
-using LorvaDex_NSE;
-using LorvaDex_NSECOM;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_NSE;
+using TickerPlant_NSECOM;
+using TickerPlant_Global;
 using System.Runtime.InteropServices;
 
 namespace BriroDor
@@ -51,17 +51,17 @@ namespace BriroDor
 					if (nCurrentCount == 0)
 					{
 						objInfoFeedNSECOMFAOCntrlBCastReqMsg.InfoFeedMsgHeader = new tagInfoFeedMsgHeader();
-						objInfoFeedNSECOMFAOCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = LorvaDex_Common.CConstants.INSTRUMENTTYPE_NSECOM_FAO;
-						objInfoFeedNSECOMFAOCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = LorvaDex_Common.CConstants.SEGMENT_ID_NSECOM;
+						objInfoFeedNSECOMFAOCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = TickerPlant_Common.CConstants.INSTRUMENTTYPE_NSECOM_FAO;
+						objInfoFeedNSECOMFAOCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = TickerPlant_Common.CConstants.SEGMENT_ID_NSECOM;
 						// Refresh uses the scrip-request message code. Fixed and non-fixed
 						// requests use the broadcast-request code.
 						if (f_nControlBCastType == (short)(enumBCastInfo.eBCASTINFO_REFRESH))
 						{
-							objInfoFeedNSECOMFAOCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = LorvaDex_Common.CConstants.MSG_CODE_NSECOM_FAO_ADD_PROFILE_SCRIP_REQUEST_OUT;
+							objInfoFeedNSECOMFAOCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = TickerPlant_Common.CConstants.MSG_CODE_NSECOM_FAO_ADD_PROFILE_SCRIP_REQUEST_OUT;
 						}
 						else
 						{
-							objInfoFeedNSECOMFAOCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = LorvaDex_Common.CConstants.MSG_CODE_NSECOM_FAO_ADD_PROFILE_BROADCAST_REQUEST;
+							objInfoFeedNSECOMFAOCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = TickerPlant_Common.CConstants.MSG_CODE_NSECOM_FAO_ADD_PROFILE_BROADCAST_REQUEST;
 						}
 						objInfoFeedNSECOMFAOCntrlBCastReqMsg.NSECOMFAOProfileReq = new tagInfoFeedNSECOMFAOProfileReq[50];
 					}
@@ -71,9 +71,9 @@ namespace BriroDor
 					// The key built here is the lookup for every monitor call below. A failure
 					// aborts the whole call: earlier flushed batches stay sent, and records not
 					// yet flushed are dropped.
-					if (-1 == CNSECOMFAOTouchlineDetail.CreateKey(LorvaDex_Common.CConstants.SEGMENT_ID_NSECOM, LorvaDex_Common.CConstants.SUB_SEGMENT_ID_NSECOM_FAO, objInfoFeedNSECOMFAOProfileReq.FTCode, objInfoFeedNSECOMFAOProfileReq.Instrument, objInfoFeedNSECOMFAOProfileReq.Symbol, objInfoFeedNSECOMFAOProfileReq.ExpiryDate, objInfoFeedNSECOMFAOProfileReq.StrikePrice, objInfoFeedNSECOMFAOProfileReq.OptionType, ref strKey))		
+					if (-1 == CNSECOMFAOTouchlineDetail.CreateKey(TickerPlant_Common.CConstants.SEGMENT_ID_NSECOM, TickerPlant_Common.CConstants.SUB_SEGMENT_ID_NSECOM_FAO, objInfoFeedNSECOMFAOProfileReq.FTCode, objInfoFeedNSECOMFAOProfileReq.Instrument, objInfoFeedNSECOMFAOProfileReq.Symbol, objInfoFeedNSECOMFAOProfileReq.ExpiryDate, objInfoFeedNSECOMFAOProfileReq.StrikePrice, objInfoFeedNSECOMFAOProfileReq.OptionType, ref strKey))		
 					{
-						CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSECOMFAOCntrlBCast()", "CNSECOMFAOTouchlineDetail.CreateKey() Failed", LorvaDex_Common.CConstants.BUFFER_INFO);
+						CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSECOMFAOCntrlBCast()", "CNSECOMFAOTouchlineDetail.CreateKey() Failed", TickerPlant_Common.CConstants.BUFFER_INFO);
 						return -1;
 					}
 					// The market-watch count rises only when this key is not yet held as a fixed
@@ -137,17 +137,17 @@ namespace BriroDor
 						// 0 means a request still has to go to the feed.
 						if (-1 == m_objControlBCastMonitor.CheckAndAddScripInstances(strKey.Trim(), f_nControlBCastType, CConstants.ADD_REQUEST, ref nIsSent))
 						{
-							CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSECOMFAOCntrlBCast()", "CheckAndAddScripInstances() Failed.", LorvaDex_Common.CConstants.BUFFER_INFO);
+							CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSECOMFAOCntrlBCast()", "CheckAndAddScripInstances() Failed.", TickerPlant_Common.CConstants.BUFFER_INFO);
 							return -1;
 						}
 
 					}
 
-					if (f_nControlBCastType == (short)(enumBCastInfo.eBCASTINFO_FIXED) || f_nControlBCastType == (short)(LorvaDex_Global.enumBCastInfo.eBCASTINFO_NONFIXED))
+					if (f_nControlBCastType == (short)(enumBCastInfo.eBCASTINFO_FIXED) || f_nControlBCastType == (short)(TickerPlant_Global.enumBCastInfo.eBCASTINFO_NONFIXED))
 					{
 						if (-1 == m_objControlBCastMonitor.CheckAndAddScripInstances(strKey.Trim(), f_nControlBCastType, CConstants.ADD_REQUEST, ref nIsSent))
 						{
-							CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSECOMFAOCntrlBCast()", " CheckAndAddScripInstances() Failed.", LorvaDex_Common.CConstants.BUFFER_INFO);
+							CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSECOMFAOCntrlBCast()", " CheckAndAddScripInstances() Failed.", TickerPlant_Common.CConstants.BUFFER_INFO);
 							return -1;
 						}
 
@@ -200,21 +200,21 @@ namespace BriroDor
 							// slots are dropped from the length. For example, with record size R
 							// and 20 records filled, MsgLength = full size - 50R + 20R = full size
 							// - 30R.
-							objInfoFeedNSECOMFAOCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = Marshal.SizeOf(typeof(tagInfoFeedNSECOMFAOCntrlBCastReqMsg)) - 50 * Marshal.SizeOf(typeof(LorvaDex_NSECOM.tagInfoFeedNSECOMFAOProfileReq)) + (objInfoFeedNSECOMFAOCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(typeof(LorvaDex_NSECOM.tagInfoFeedNSECOMFAOProfileReq)));
+							objInfoFeedNSECOMFAOCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = Marshal.SizeOf(typeof(tagInfoFeedNSECOMFAOCntrlBCastReqMsg)) - 50 * Marshal.SizeOf(typeof(TickerPlant_NSECOM.tagInfoFeedNSECOMFAOProfileReq)) + (objInfoFeedNSECOMFAOCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(typeof(TickerPlant_NSECOM.tagInfoFeedNSECOMFAOProfileReq)));
 
 							byte[] arrCntrlBCastInReqMsg = new byte[(objInfoFeedNSECOMFAOCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength)];
 
 							if (-1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objInfoFeedNSECOMFAOCntrlBCastReqMsg, ref arrCntrlBCastInReqMsg))
 							{
-								CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSECOMFAOCntrlBCast()", "ConvertHostMsgToNetworkMsg() Failed.", LorvaDex_Common.CConstants.BUFFER_INFO);
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSECOMFAOCntrlBCast()", "ConvertHostMsgToNetworkMsg() Failed.", TickerPlant_Common.CConstants.BUFFER_INFO);
 								return -1;
 							}
-							int nClientID = LorvaDex_Common.CConstants.CLIENT_MGR;
+							int nClientID = TickerPlant_Common.CConstants.CLIENT_MGR;
 							// Nothing is sent while the connection is closed. That is not treated
 							// as a failure, and the batch is still discarded.
 							if ((1 == (m_objCommCliInterfaceInfo.GetConnectionOpenStatus())) && (-1 == SendMessageToCommCliInterface(nClientID, arrCntrlBCastInReqMsg, arrCntrlBCastInReqMsg.Length)))
 							{
-								CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSECOMFAOCntrlBCast()", "SendMessageToCommCliInterface() Failed.", LorvaDex_Common.CConstants.BUFFER_INFO);
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSECOMFAOCntrlBCast()", "SendMessageToCommCliInterface() Failed.", TickerPlant_Common.CConstants.BUFFER_INFO);
 								return -1;
 							}
 						}
@@ -247,7 +247,7 @@ namespace BriroDor
 		{
 			if (f_objNSECOMFAOArrayList == null)
 			{
-				CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSECOMFAODelBCastRequest()", "ArrayList Evaluation Failed.", LorvaDex_Common.CConstants.BUFFER_INFO);
+				CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSECOMFAODelBCastRequest()", "ArrayList Evaluation Failed.", TickerPlant_Common.CConstants.BUFFER_INFO);
 				return -1;
 			}
 
@@ -272,15 +272,15 @@ namespace BriroDor
 				m_nBCastProcessedItems++;
 				if (nCurrentCount == 0)
 				{
-					objInfoFeedNSECOMFAOCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = LorvaDex_Common.CConstants.INSTRUMENTTYPE_NSECOM_FAO;
-					objInfoFeedNSECOMFAOCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = LorvaDex_Common.CConstants.SEGMENT_ID_NSECOM;
+					objInfoFeedNSECOMFAOCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = TickerPlant_Common.CConstants.INSTRUMENTTYPE_NSECOM_FAO;
+					objInfoFeedNSECOMFAOCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = TickerPlant_Common.CConstants.SEGMENT_ID_NSECOM;
 					if (f_nControlBCastType == (short)(enumBCastInfo.eBCASTINFO_REFRESH))
 					{
-						objInfoFeedNSECOMFAOCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = LorvaDex_Common.CConstants.MSG_CODE_NSECOM_FAO_DEL_PROFILE_SCRIP_REQUEST_OUT;
+						objInfoFeedNSECOMFAOCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = TickerPlant_Common.CConstants.MSG_CODE_NSECOM_FAO_DEL_PROFILE_SCRIP_REQUEST_OUT;
 					}
 					else
 					{
-						objInfoFeedNSECOMFAOCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = LorvaDex_Common.CConstants.MSG_CODE_NSECOM_FAO_DEL_PROFILE_BROADCAST_REQUEST;
+						objInfoFeedNSECOMFAOCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = TickerPlant_Common.CConstants.MSG_CODE_NSECOM_FAO_DEL_PROFILE_BROADCAST_REQUEST;
 					}
 					objInfoFeedNSECOMFAOCntrlBCastReqMsg.NSECOMFAOProfileReq = new tagInfoFeedNSECOMFAOProfileReq[50];
 				}
@@ -304,7 +304,7 @@ namespace BriroDor
 					{
 						if (-1 == m_objControlBCastMonitor.CheckAndDeleteScripInstances(f_objNSECOMFAOArrayList[i].ToString(), f_nControlBCastType, ref nIsDel))
 						{
-							CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSECOMFAODelBCastRequest()", " CheckAndDeleteScripInstances() Failed.", LorvaDex_Common.CConstants.BUFFER_INFO);
+							CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSECOMFAODelBCastRequest()", " CheckAndDeleteScripInstances() Failed.", TickerPlant_Common.CConstants.BUFFER_INFO);
 							return -1;
 						}
 					}
@@ -347,7 +347,7 @@ namespace BriroDor
 					{
 						if (-1 == m_objControlBCastMonitor.CheckAndDeleteScripInstances(f_objNSECOMFAOArrayList[i].ToString(), f_nControlBCastType, ref nIsDel))
 						{
-							CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSECOMFAODelBCastRequest()", " CheckAndDeleteScripInstances() Failed.", LorvaDex_Common.CConstants.BUFFER_INFO);
+							CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSECOMFAODelBCastRequest()", " CheckAndDeleteScripInstances() Failed.", TickerPlant_Common.CConstants.BUFFER_INFO);
 							return -1;
 						}
 						CControlBCastDetail objControlBCastDetail = (CControlBCastDetail)m_objControlBCastMonitor.m_objHashControlBCastMonitor[(f_objNSECOMFAOArrayList[i].ToString())];
@@ -483,15 +483,15 @@ namespace BriroDor
 
 						if (-1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objInfoFeedNSECOMFAOCntrlBCastReqMsg, ref arrCntrlBCastInReqMsg))
 						{
-							CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSECOMFAODelBCastRequest()", " ConvertHostMsgToNetworkMsg() Failed.", LorvaDex_Common.CConstants.BUFFER_INFO);
+							CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSECOMFAODelBCastRequest()", " ConvertHostMsgToNetworkMsg() Failed.", TickerPlant_Common.CConstants.BUFFER_INFO);
 							return -1;
 						}
 
-						int nClientID = LorvaDex_Common.CConstants.CLIENT_MGR;
+						int nClientID = TickerPlant_Common.CConstants.CLIENT_MGR;
 
 						if ((1 == (m_objCommCliInterfaceInfo.GetConnectionOpenStatus())) && (-1 == SendMessageToCommCliInterface(nClientID, arrCntrlBCastInReqMsg, arrCntrlBCastInReqMsg.Length)))
 						{
-							CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNCXFAODelBCastRequest()", " SendMessageToCommCliInterface() Failed.", LorvaDex_Common.CConstants.BUFFER_INFO);
+							CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNCXFAODelBCastRequest()", " SendMessageToCommCliInterface() Failed.", TickerPlant_Common.CConstants.BUFFER_INFO);
 							return -1;
 						}
 					}

@@ -7,62 +7,62 @@ using System.Security.Cryptography;
 using System.Threading;
 using Dde.Advanced.Client;
 using Microsoft.Win32;
-using LorvaDex_Common;
-using LorvaDex_UI;
-using LorvaDex_NSE;
-using LorvaDex_BSE;
-using LorvaDex_MCX;
-using LorvaDex_BSEINX;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_NCDEX;
-using LorvaDex_ICEX;
-using LorvaDex_NCX;
-using LorvaDex_Global;
-using LorvaDex_CCIL;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_FBIL;
-using LorvaDex_FIMMDA;
+using TickerPlant_Common;
+using TickerPlant_UI;
+using TickerPlant_NSE;
+using TickerPlant_BSE;
+using TickerPlant_MCX;
+using TickerPlant_BSEINX;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_NCDEX;
+using TickerPlant_ICEX;
+using TickerPlant_NCX;
+using TickerPlant_Global;
+using TickerPlant_CCIL;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_FBIL;
+using TickerPlant_FIMMDA;
 using NorviNor;
-using LorvaDex_DowJonesNews;
-using LorvaDex_TPContributors;
-using LorvaDex_Tullett;
-using LorvaDex_GlobalIndices;
-using LorvaDex_PreciousMetal;
-using LorvaDex_TPContentsNews;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_MCX_SX;
-using LorvaDex_LME;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_CMOTSNews;
-using LorvaDex_CBOT;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_CME;
+using TickerPlant_DowJonesNews;
+using TickerPlant_TPContributors;
+using TickerPlant_Tullett;
+using TickerPlant_GlobalIndices;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_TPContentsNews;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_MCX_SE;
+using TickerPlant_LME;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_CMOTSNews;
+using TickerPlant_CBOT;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_CME;
 using VelviNor;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_Insurance;
-using LorvaDex_DCE;
-using Lorvadex_SpreadSymbol;
-using LorvaDex_NSEL;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using TickerPlant_Insurance;
+using TickerPlant_DCE;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_NSEL;
 using TorveZo;
 using SelveLor;
 using DalvaRix;
 using TordaVia;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
 
 
 namespace BriroDor
@@ -97,7 +97,7 @@ namespace BriroDor
     short nResult = (short)1;
     // nResult starts at 1. The expiry check may set it to 0, which means the quote is skipped, and
     // other non-zero values change which windows receive it.
-    if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(35 , m_nTimeStamp, f_nExpiryDate, ref nResult))
+    if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(35 , m_nTimeStamp, f_nExpiryDate, ref nResult))
     {
       CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_BROADCAST_APP , "ProcessNCXFAOTouchlineScrip()", " CCommonFunctions.CheckForExpiry() Failed." 
           , CHelperFunctions.LOG_LEVEL_ONE);
@@ -113,7 +113,7 @@ namespace BriroDor
     // record lookup below.
     CLorvaDexNCXFAOScripInfo m_objNCXFAOScripInfo = new CLorvaDexNCXFAOScripInfo();
  
-    CLorvaDexNCXFAOTouchline f_objLorvaDexNCXFAOTouchline = new CLorvaDexNCXFAOTouchline();
+    CTickerPlantNCXFAOTouchline f_objLorvaDexNCXFAOTouchline = new CTickerPlantNCXFAOTouchline();
     
     string strHistHashKey = "";
     tagTerminalHistoricalColInfo objHistoricalColInfo = new tagTerminalHistoricalColInfo();
@@ -281,9 +281,9 @@ namespace BriroDor
         }
       }
 
-      if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmPivotPointCalculator.GetPivotPointCalculatorString())
+      if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmPivotPointCalculator.GetPivotPointCalculatorString())
       {
-          LorvaDex_UI.CFrmPivotPointCalculator f_objCustomIndexChart = (LorvaDex_UI.CFrmPivotPointCalculator)f_objGeneralUIWindow;
+          TickerPlant_UI.CFrmPivotPointCalculator f_objCustomIndexChart = (TickerPlant_UI.CFrmPivotPointCalculator)f_objGeneralUIWindow;
           if (-1 == f_objCustomIndexChart.ProcessMessage(f_objGeneralMessage, (short)0 /*Touchline*/))
           {
               CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSEFAOTouchlineScrip", " ProcessMessage() for Pivot Point Calculator Failed.", CHelperFunctions.LOG_LEVEL_ONE);
@@ -291,9 +291,9 @@ namespace BriroDor
           }
       }
 
-      if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmTimeSales.GetTimeSalesString())
+      if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmTimeSales.GetTimeSalesString())
       {
-          LorvaDex_UI.CFrmTimeSales f_objCustomIndexChart = (LorvaDex_UI.CFrmTimeSales)f_objGeneralUIWindow;
+          TickerPlant_UI.CFrmTimeSales f_objCustomIndexChart = (TickerPlant_UI.CFrmTimeSales)f_objGeneralUIWindow;
           if (-1 == f_objCustomIndexChart.ProcessMessage(f_objGeneralMessage, (short)0 /*Touchline*/))
           {
               CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSEFAOTouchlineScrip", " ProcessMessage() for TimeAndSales Failed.", CHelperFunctions.LOG_LEVEL_ONE);
@@ -301,18 +301,18 @@ namespace BriroDor
           }
       }
 
-      if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmOptionCalculator.GetOptionCalculatorString())
+      if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmOptionCalculator.GetOptionCalculatorString())
       {
-          LorvaDex_UI.CFrmOptionCalculator f_objCustomIndexChart = (LorvaDex_UI.CFrmOptionCalculator)f_objGeneralUIWindow;
+          TickerPlant_UI.CFrmOptionCalculator f_objCustomIndexChart = (TickerPlant_UI.CFrmOptionCalculator)f_objGeneralUIWindow;
           if (-1 == f_objCustomIndexChart.ProcessMessage(f_objGeneralMessage, (short)0 /*Touchline*/))
           {
               CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSEEQTouchlineScrip", " ProcessMessage() for TimeSales Failed.", CHelperFunctions.LOG_LEVEL_ONE);
               return -1;
           }
       }
-      if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmOptionChainReq.GetOptionChainString())
+      if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmOptionChainReq.GetOptionChainString())
       {
-          LorvaDex_UI.CFrmOptionChainReq f_objCustomIndexChart = (LorvaDex_UI.CFrmOptionChainReq)f_objGeneralUIWindow;
+          TickerPlant_UI.CFrmOptionChainReq f_objCustomIndexChart = (TickerPlant_UI.CFrmOptionChainReq)f_objGeneralUIWindow;
           if (-1 == f_objCustomIndexChart.ProcessMessage(f_objGeneralMessage, (short)0 /*Touchline*/))
           {
               CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSEFAOTouchlineScrip", " ProcessMessage() for TimeAndSales Failed.", CHelperFunctions.LOG_LEVEL_ONE);
@@ -320,9 +320,9 @@ namespace BriroDor
           }
       }
 
-      if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmOptionIVandGreek.GetOptionGreekString())
+      if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmOptionIVandGreek.GetOptionGreekString())
       {
-          LorvaDex_UI.CFrmOptionIVandGreek f_objIVandGreeks = (LorvaDex_UI.CFrmOptionIVandGreek)f_objGeneralUIWindow;
+          TickerPlant_UI.CFrmOptionIVandGreek f_objIVandGreeks = (TickerPlant_UI.CFrmOptionIVandGreek)f_objGeneralUIWindow;
           if (-1 == f_objIVandGreeks.ProcessMessage(f_objGeneralMessage, (short)0 /*Touchline*/))
           {
               CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSEFAOTouchlineScrip", " ProcessMessage() for Option Greeks Failed.", CHelperFunctions.LOG_LEVEL_ONE);
@@ -330,9 +330,9 @@ namespace BriroDor
           }
       }
 
-      if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmOptionIVandGreeksChart.GetOptionGreekChartString())
+      if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmOptionIVandGreeksChart.GetOptionGreekChartString())
       {
-          LorvaDex_UI.CFrmOptionIVandGreeksChart f_objIVandGreeksChart = (LorvaDex_UI.CFrmOptionIVandGreeksChart)f_objGeneralUIWindow;
+          TickerPlant_UI.CFrmOptionIVandGreeksChart f_objIVandGreeksChart = (TickerPlant_UI.CFrmOptionIVandGreeksChart)f_objGeneralUIWindow;
           if (-1 == f_objIVandGreeksChart.ProcessMessage(f_objGeneralMessage, (short)0 /*Touchline*/))
           {
               CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSEFAOTouchlineScrip", " ProcessMessage() for Option Greeks Chart Failed.", CHelperFunctions.LOG_LEVEL_ONE);
@@ -341,9 +341,9 @@ namespace BriroDor
       }
 
       // The tick watch gets the quote only when the expiry check returned exactly 1.
-      if (((short)1 == nResult) && f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmScripWatch.GetTickWatchString())
+      if (((short)1 == nResult) && f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmScripWatch.GetTickWatchString())
       {
-        LorvaDex_UI.CFrmScripWatch f_objfrmScripWatch = (LorvaDex_UI.CFrmScripWatch)f_objGeneralUIWindow;
+        TickerPlant_UI.CFrmScripWatch f_objfrmScripWatch = (TickerPlant_UI.CFrmScripWatch)f_objGeneralUIWindow;
         if (-1 == f_objfrmScripWatch.ProcessMessage(f_objGeneralMessage, (short)0 /*Touchline*/))
         {
           CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_BROADCAST_APP , "ProcessNCXFAOTouchlineScrip", " ProcessMessage() for Tick Watch Failed."

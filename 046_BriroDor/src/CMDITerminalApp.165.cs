@@ -6,9 +6,9 @@ using System.Text;
 using System.Runtime.InteropServices;
 using System.Threading;
 
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_UI;
 
 
 
@@ -43,7 +43,7 @@ namespace BriroDor
 				return 0;	
 			}
 
-			LorvaDex_INTL_FOREX.tagInfoFeedIntlFOREXFwdCntrlBCastReqMsg objIntlFOREXFwdCntrlMsg= new LorvaDex_INTL_FOREX.tagInfoFeedIntlFOREXFwdCntrlBCastReqMsg();
+			TickerPlant_INTL_FOREX.tagInfoFeedIntlFOREXFwdCntrlBCastReqMsg objIntlFOREXFwdCntrlMsg= new TickerPlant_INTL_FOREX.tagInfoFeedIntlFOREXFwdCntrlBCastReqMsg();
 
 			Int32 nLocCount=0;
 			Int32 nCount=0;
@@ -70,12 +70,12 @@ namespace BriroDor
 				// never holds more than 20 records.
 				if(nRecordCount == 0)
 				{
-					objIntlFOREXFwdCntrlMsg.InfoFeedMsgHeader=new LorvaDex_Common.tagInfoFeedMsgHeader();	
+					objIntlFOREXFwdCntrlMsg.InfoFeedMsgHeader=new TickerPlant_Common.tagInfoFeedMsgHeader();	
 					objIntlFOREXFwdCntrlMsg.InfoFeedMsgHeader.InstrumentType = 1;
 					objIntlFOREXFwdCntrlMsg.InfoFeedMsgHeader.SegmentId = 12;
 					objIntlFOREXFwdCntrlMsg.InfoFeedMsgHeader.MsgCode = 10033;										
 
-					objIntlFOREXFwdCntrlMsg.IntlFOREXFwdProfileReq=new LorvaDex_INTL_FOREX.tagInfoFeedIntlFOREXFwdProfileReq[50];
+					objIntlFOREXFwdCntrlMsg.IntlFOREXFwdProfileReq=new TickerPlant_INTL_FOREX.tagInfoFeedIntlFOREXFwdProfileReq[50];
 				}
                 
                 if(f_nControlBCastType == 1)
@@ -203,7 +203,7 @@ namespace BriroDor
 			Int32 nRecordCount=0;
 			Int32 nTotalCount = f_objIntlFOREXArrayList.Count;
 
-			LorvaDex_INTL_FOREX.tagInfoFeedIntlFOREXSpotCntrlBCastReqMsg objIntlFOREXSpotCntrlMsg = new LorvaDex_INTL_FOREX.tagInfoFeedIntlFOREXSpotCntrlBCastReqMsg();
+			TickerPlant_INTL_FOREX.tagInfoFeedIntlFOREXSpotCntrlBCastReqMsg objIntlFOREXSpotCntrlMsg = new TickerPlant_INTL_FOREX.tagInfoFeedIntlFOREXSpotCntrlBCastReqMsg();
 			
 			objIntlFOREXSpotCntrlMsg.InfoFeedMsgHeader.MsgVersion = new Byte[12];
 
@@ -219,12 +219,12 @@ namespace BriroDor
 
 				if(nRecordCount == 0)
 				{
-					objIntlFOREXSpotCntrlMsg.InfoFeedMsgHeader=new LorvaDex_Common.tagInfoFeedMsgHeader();
+					objIntlFOREXSpotCntrlMsg.InfoFeedMsgHeader=new TickerPlant_Common.tagInfoFeedMsgHeader();
 					objIntlFOREXSpotCntrlMsg.InfoFeedMsgHeader.InstrumentType = 2;
 					objIntlFOREXSpotCntrlMsg.InfoFeedMsgHeader.SegmentId = 12;
 					objIntlFOREXSpotCntrlMsg.InfoFeedMsgHeader.MsgCode = 10035;					
 					
-					objIntlFOREXSpotCntrlMsg.IntlFOREXSpotProfileReq=new LorvaDex_INTL_FOREX.tagInfoFeedIntlFOREXSpotProfileReq[50];						
+					objIntlFOREXSpotCntrlMsg.IntlFOREXSpotProfileReq=new TickerPlant_INTL_FOREX.tagInfoFeedIntlFOREXSpotProfileReq[50];						
 				}
 
                 // The market-watch counter must be checked before the instances are deleted below.
@@ -338,8 +338,8 @@ namespace BriroDor
             // that case.
             Int16 nSpecialCaseToProcessForReports = 1;
 
-            LorvaDex_LME.CLorvaDexLMEScripInfo objLorvaDexLMEScripInfo = new LorvaDex_LME.CLorvaDexLMEScripInfo();
-            LorvaDex_LME.CLorvaDexLMETouchline objLorvaDexLMETouchline = new LorvaDex_LME.CLorvaDexLMETouchline();
+            TickerPlant_LME.CLorvaDexLMEScripInfo objLorvaDexLMEScripInfo = new TickerPlant_LME.CLorvaDexLMEScripInfo();
+            TickerPlant_LME.CTickerPlantLMETouchline objLorvaDexLMETouchline = new TickerPlant_LME.CTickerPlantLMETouchline();
 
             Int32 nRetVal = -1;
             // This result is overwritten and never used. The call that decides the outcome is the

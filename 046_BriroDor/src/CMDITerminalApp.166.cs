@@ -5,9 +5,9 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Threading;
 
-using LorvaDex_Common;
-using LorvaDex_UI;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_UI;
+using TickerPlant_Global;
 
 namespace BriroDor
 {
@@ -25,7 +25,7 @@ namespace BriroDor
         #region Control BCast Request
         private short ProcessLMEMetalCntrlBCast(ArrayList f_objLMEMetalTouchlineProfileData, short f_nControlBCastType)
         {
-            if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((short)CONTRIBUTOR_GROUP_ID_VALUES.CONTRIBUTOR_GROUP_ID_LME, (short)LorvaDex_LME.INSTRUMENT_TYPES_UNION_VALUES.INSTRUMENT_TYPE_METAL) == 0)
+            if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((short)CONTRIBUTOR_GROUP_ID_VALUES.CONTRIBUTOR_GROUP_ID_LME, (short)TickerPlant_LME.INSTRUMENT_TYPES_UNION_VALUES.INSTRUMENT_TYPE_METAL) == 0)
             {
                 return 0;
             }
@@ -33,42 +33,42 @@ namespace BriroDor
             int nTouchlineIndex = 0;
             int nSize = f_objLMEMetalTouchlineProfileData.Count;
             Int16 nBCastNotSent = 0;
-            LorvaDex_LME.tagInfoFeedLMEMetalCntrlBCastReqMsg objLMEMetalCntrlBCastReq = new LorvaDex_LME.tagInfoFeedLMEMetalCntrlBCastReqMsg();
-            LorvaDex_LME.tagInfoFeedLMEMetalProfileReq objLMEMetalProfileReq = new LorvaDex_LME.tagInfoFeedLMEMetalProfileReq();
+            TickerPlant_LME.tagInfoFeedLMEMetalCntrlBCastReqMsg objLMEMetalCntrlBCastReq = new TickerPlant_LME.tagInfoFeedLMEMetalCntrlBCastReqMsg();
+            TickerPlant_LME.tagInfoFeedLMEMetalProfileReq objLMEMetalProfileReq = new TickerPlant_LME.tagInfoFeedLMEMetalProfileReq();
 
             foreach (object objItem in f_objLMEMetalTouchlineProfileData)
             {
                 // Counted for every item, sent or not, so the pacing check below can tell whether
                 // work remains.
                 m_nBCastProcessedItems++;
-                objLMEMetalProfileReq = (LorvaDex_LME.tagInfoFeedLMEMetalProfileReq)objItem;
+                objLMEMetalProfileReq = (TickerPlant_LME.tagInfoFeedLMEMetalProfileReq)objItem;
                 // A new message header and record array are created at the start of each batch.
                 if (nTouchlineIndex == 0)
                 {
                     objLMEMetalCntrlBCastReq.InfoFeedMsgHeader = new tagInfoFeedMsgHeader();
-                    objLMEMetalCntrlBCastReq.InfoFeedMsgHeader.InstrumentType = (short)LorvaDex_LME.INSTRUMENT_TYPES_UNION_VALUES.INSTRUMENT_TYPE_METAL; // 1
+                    objLMEMetalCntrlBCastReq.InfoFeedMsgHeader.InstrumentType = (short)TickerPlant_LME.INSTRUMENT_TYPES_UNION_VALUES.INSTRUMENT_TYPE_METAL; // 1
                     objLMEMetalCntrlBCastReq.InfoFeedMsgHeader.SegmentId = (short)CONTRIBUTOR_GROUP_ID_VALUES.CONTRIBUTOR_GROUP_ID_LME;// 7
                     if (f_nControlBCastType == 3)
                     {
-                        objLMEMetalCntrlBCastReq.InfoFeedMsgHeader.MsgCode = (short)LorvaDex_NSE.MBPMSG_TYPE.ALL_DEL_BCAST_ON_DEM_LME_METAL_MSG;
+                        objLMEMetalCntrlBCastReq.InfoFeedMsgHeader.MsgCode = (short)TickerPlant_NSE.MBPMSG_TYPE.ALL_DEL_BCAST_ON_DEM_LME_METAL_MSG;
                     }
                     else
                     {
-                        objLMEMetalCntrlBCastReq.InfoFeedMsgHeader.MsgCode = (short)LorvaDex_NSE.MBPMSG_TYPE.ALL_CNTRL_BCAST_ON_DEM_LME_METAL_MSG;
+                        objLMEMetalCntrlBCastReq.InfoFeedMsgHeader.MsgCode = (short)TickerPlant_NSE.MBPMSG_TYPE.ALL_CNTRL_BCAST_ON_DEM_LME_METAL_MSG;
                     }
-                    objLMEMetalCntrlBCastReq.LMEMetalProfileReq = new LorvaDex_LME.tagInfoFeedLMEMetalProfileReq[50];
+                    objLMEMetalCntrlBCastReq.LMEMetalProfileReq = new TickerPlant_LME.tagInfoFeedLMEMetalProfileReq[50];
                 }
                 string strKey = "";
                 // Keys are built from segment, instrument type, FT code and symbol. A failure
                 // stops the whole list, and batches already sent stay sent.
-                if (-1 == LorvaDex_LME.CLMEMetalTouchlineDetail.CreateKey((short)CONTRIBUTOR_GROUP_ID_VALUES.CONTRIBUTOR_GROUP_ID_LME, (short)LorvaDex_LME.INSTRUMENT_TYPES_UNION_VALUES.INSTRUMENT_TYPE_METAL, objLMEMetalProfileReq.FTCode, objLMEMetalProfileReq.ExchangeSymbol, ref strKey))
+                if (-1 == TickerPlant_LME.CLMEMetalTouchlineDetail.CreateKey((short)CONTRIBUTOR_GROUP_ID_VALUES.CONTRIBUTOR_GROUP_ID_LME, (short)TickerPlant_LME.INSTRUMENT_TYPES_UNION_VALUES.INSTRUMENT_TYPE_METAL, objLMEMetalProfileReq.FTCode, objLMEMetalProfileReq.ExchangeSymbol, ref strKey))
                 {
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessLMEMetalCntrlBCast()", "CLMEMetalTouchlineDetail.CreateKey() Failed", (short)TRACE_FLAG.TRACE_ERROR);
                     return -1;
                 }
                 // Counts keys newly added to the fixed (market watch) set, for both plain fixed
                 // requests and type 3.
-                if (f_nControlBCastType == (short)LorvaDex_Global.CControlBCastMonitor.BCAST_TYPE.BCAST_ONLY_FIXED_INSTANCES || f_nControlBCastType == 3)
+                if (f_nControlBCastType == (short)TickerPlant_Global.CControlBCastMonitor.BCAST_TYPE.BCAST_ONLY_FIXED_INSTANCES || f_nControlBCastType == 3)
                 {
                     if (m_objControlBCastMonitor.IsKeyExistForFixedBCast(strKey.Trim()) == 0)
                     {
@@ -107,7 +107,7 @@ namespace BriroDor
                                     // skips CheckAndDeleteScripInstances and only builds and sends
                                     // the delete record for this key, so the monitor's counts are
                                     // left alone.
-                                    ProcessLMEMetalDelBCastRequest(objArraList, (short)LorvaDex_Global.CControlBCastMonitor.BCAST_TYPE.BCAST_ONLY_FIXED_INSTANCES);
+                                    ProcessLMEMetalDelBCastRequest(objArraList, (short)TickerPlant_Global.CControlBCastMonitor.BCAST_TYPE.BCAST_ONLY_FIXED_INSTANCES);
                                     // The market watch counter is raised only when exactly one
                                     // fixed instance existed before this delete-and-re-add.
                                     if (nTempSize == 1)
@@ -125,7 +125,7 @@ namespace BriroDor
                                         objArraList.Add(strKey);
 
                                         m_objControlBCastMonitor.m_bIsMDAddSent = true;
-                                        ProcessLMEMetalDelBCastRequest(objArraList, (short)LorvaDex_Global.CControlBCastMonitor.BCAST_TYPE.BCAST_ONLY_NON_FIXED_INSTANCES);
+                                        ProcessLMEMetalDelBCastRequest(objArraList, (short)TickerPlant_Global.CControlBCastMonitor.BCAST_TYPE.BCAST_ONLY_NON_FIXED_INSTANCES);
                                         m_objControlBCastMonitor.m_bIsMDAddSent = false;
                                     }
                                 }
@@ -137,15 +137,15 @@ namespace BriroDor
                     // then tells whether it still has to be requested.
                     if (-1 == m_objControlBCastMonitor.CheckAndAddScripInstances(strKey.Trim(), f_nControlBCastType, (short)LORVADEX_WINDOWS.MARKET_DEPTH, ref nBCastNotSent))
                     {
-                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessLMEMetalCntrlBCast()", (String)" CheckAndAddScripInstances() Failed.", (short)LorvaDex_Global.HTTP_API_CONTROL_VALUES.HTTP_API_CONTROL_VALUE_TRACE_ERRORS);
+                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessLMEMetalCntrlBCast()", (String)" CheckAndAddScripInstances() Failed.", (short)TickerPlant_Global.HTTP_API_CONTROL_VALUES.HTTP_API_CONTROL_VALUE_TRACE_ERRORS);
                         return -1;
                     }
                 }
-                if (f_nControlBCastType == (short)LorvaDex_Global.CControlBCastMonitor.BCAST_TYPE.BCAST_ONLY_NON_FIXED_INSTANCES || f_nControlBCastType == (short)LorvaDex_Global.CControlBCastMonitor.BCAST_TYPE.BCAST_ONLY_FIXED_INSTANCES)
+                if (f_nControlBCastType == (short)TickerPlant_Global.CControlBCastMonitor.BCAST_TYPE.BCAST_ONLY_NON_FIXED_INSTANCES || f_nControlBCastType == (short)TickerPlant_Global.CControlBCastMonitor.BCAST_TYPE.BCAST_ONLY_FIXED_INSTANCES)
                 {
                     if (-1 == m_objControlBCastMonitor.CheckAndAddScripInstances(strKey.Trim(), f_nControlBCastType, (short)LORVADEX_WINDOWS.MARKET_DEPTH, ref nBCastNotSent))
                     {
-                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessLMEMetalCntrlBCast()", "CheckAndAddScripInstances() Failed.", (short)LorvaDex_Global.HTTP_API_CONTROL_VALUES.HTTP_API_CONTROL_VALUE_TRACE_ERRORS);
+                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessLMEMetalCntrlBCast()", "CheckAndAddScripInstances() Failed.", (short)TickerPlant_Global.HTTP_API_CONTROL_VALUES.HTTP_API_CONTROL_VALUE_TRACE_ERRORS);
                         return -1; 
                     }
                     if (m_objControlBCastMonitor.m_objHashControlBCastMonitor.ContainsKey(strKey.Trim()))
@@ -166,7 +166,7 @@ namespace BriroDor
                 if (nBCastNotSent == 0)
                 {
                     objLMEMetalCntrlBCastReq.LMEMetalProfileReq[nTouchlineIndex].FTCode = objLMEMetalProfileReq.FTCode;
-                    objLMEMetalCntrlBCastReq.LMEMetalProfileReq[nTouchlineIndex].ExchangeSymbol = new byte[LorvaDex_Global.Global.MAX_EXCH_SYMBOL_SIZE];
+                    objLMEMetalCntrlBCastReq.LMEMetalProfileReq[nTouchlineIndex].ExchangeSymbol = new byte[TickerPlant_Global.Global.MAX_EXCH_SYMBOL_SIZE];
                     // The symbol is copied at its own length into a zeroed buffer of
                     // MAX_EXCH_SYMBOL_SIZE, so a longer source symbol would throw.
                     Buffer.BlockCopy(objLMEMetalProfileReq.ExchangeSymbol, 0, objLMEMetalCntrlBCastReq.LMEMetalProfileReq[nTouchlineIndex].ExchangeSymbol, 0, objLMEMetalProfileReq.ExchangeSymbol.Length);
@@ -187,7 +187,7 @@ namespace BriroDor
                         // minus the 50-slot array, plus NoOfRecords records. Example: if the
                         // struct is 1064 bytes with 50 records of 20 bytes, then 3 records give
                         // 1064 - 1000 + 60 = 124 bytes.
-                        objLMEMetalCntrlBCastReq.InfoFeedMsgHeader.MsgLength = (Marshal.SizeOf(new LorvaDex_LME.tagInfoFeedLMEMetalCntrlBCastReqMsg()) - ((50) * (Marshal.SizeOf(new LorvaDex_LME.tagInfoFeedLMEMetalProfileReq())))) + (objLMEMetalCntrlBCastReq.NoOfRecords * Marshal.SizeOf(new LorvaDex_LME.tagInfoFeedLMEMetalProfileReq()));
+                        objLMEMetalCntrlBCastReq.InfoFeedMsgHeader.MsgLength = (Marshal.SizeOf(new TickerPlant_LME.tagInfoFeedLMEMetalCntrlBCastReqMsg()) - ((50) * (Marshal.SizeOf(new TickerPlant_LME.tagInfoFeedLMEMetalProfileReq())))) + (objLMEMetalCntrlBCastReq.NoOfRecords * Marshal.SizeOf(new TickerPlant_LME.tagInfoFeedLMEMetalProfileReq()));
                         byte[] btCntrlInfoArray = new byte[objLMEMetalCntrlBCastReq.InfoFeedMsgHeader.MsgLength];
                         
                         if (-1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objLMEMetalCntrlBCastReq, ref btCntrlInfoArray))
@@ -196,7 +196,7 @@ namespace BriroDor
                             return -1;
                         }
 
-                        int nServerQID = (int)LorvaDex_Global.MESSAGE_TYPE.FO_SERVER_QID;
+                        int nServerQID = (int)TickerPlant_Global.MESSAGE_TYPE.FO_SERVER_QID;
                         // When the connection is not open, the batch is dropped without error and
                         // the method still returns 0.
                         if (m_objCommCliInterfaceInfo.GetConnectionOpenStatus() == (int)Global.CONNECTION)
@@ -237,7 +237,7 @@ namespace BriroDor
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessLMEMetalDelBCastRequest()", "ArrayList Evaluation Failed.", (short)TRACE_FLAG.TRACE_ERROR);
                 return -1;
             }
-            if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((short)CONTRIBUTOR_GROUP_ID_VALUES.CONTRIBUTOR_GROUP_ID_LME, (short)LorvaDex_LME.INSTRUMENT_TYPES_UNION_VALUES.INSTRUMENT_TYPE_METAL) == 0)
+            if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((short)CONTRIBUTOR_GROUP_ID_VALUES.CONTRIBUTOR_GROUP_ID_LME, (short)TickerPlant_LME.INSTRUMENT_TYPES_UNION_VALUES.INSTRUMENT_TYPE_METAL) == 0)
             {
                 return 0;
             }
@@ -247,7 +247,7 @@ namespace BriroDor
             int nBCastedSize = 0;
             int nSize = 0;
             nSize = f_objLMEMetalArrayList.Count;
-            LorvaDex_LME.tagInfoFeedLMEMetalCntrlBCastReqMsg objLMEMetalCntrlBCastReqMsg = new LorvaDex_LME.tagInfoFeedLMEMetalCntrlBCastReqMsg();
+            TickerPlant_LME.tagInfoFeedLMEMetalCntrlBCastReqMsg objLMEMetalCntrlBCastReqMsg = new TickerPlant_LME.tagInfoFeedLMEMetalCntrlBCastReqMsg();
             for (nLoopIndex = 0; nLoopIndex < nSize; nLoopIndex++)
             {
                 string[] saRequestMsg;
@@ -262,23 +262,23 @@ namespace BriroDor
 
                 if (nBCastedSize == 0)
                 {
-                    objLMEMetalCntrlBCastReqMsg = new LorvaDex_LME.tagInfoFeedLMEMetalCntrlBCastReqMsg();
-                    objLMEMetalCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = (short)LorvaDex_LME.INSTRUMENT_TYPES_UNION_VALUES.INSTRUMENT_TYPE_METAL;//1;
+                    objLMEMetalCntrlBCastReqMsg = new TickerPlant_LME.tagInfoFeedLMEMetalCntrlBCastReqMsg();
+                    objLMEMetalCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = (short)TickerPlant_LME.INSTRUMENT_TYPES_UNION_VALUES.INSTRUMENT_TYPE_METAL;//1;
                     objLMEMetalCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = (short)CONTRIBUTOR_GROUP_ID_VALUES.CONTRIBUTOR_GROUP_ID_LME; //7;
 
                     // Only BCAST_ALL_INSTANCES gets the delete message code; every other type
                     // sends the control code.
-                    if (f_nControlBCastType == (short)LorvaDex_Global.CControlBCastMonitor.BCAST_TYPE.BCAST_ALL_INSTANCES)
+                    if (f_nControlBCastType == (short)TickerPlant_Global.CControlBCastMonitor.BCAST_TYPE.BCAST_ALL_INSTANCES)
                     {
-                        objLMEMetalCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = (short)LorvaDex_NSE.MBPMSG_TYPE.ALL_DEL_BCAST_ON_DEM_LME_METAL_MSG;
+                        objLMEMetalCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = (short)TickerPlant_NSE.MBPMSG_TYPE.ALL_DEL_BCAST_ON_DEM_LME_METAL_MSG;
                     }
                     else
                     {
-                        objLMEMetalCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = (short)LorvaDex_NSE.MBPMSG_TYPE.ALL_CNTRL_BCAST_ON_DEM_LME_METAL_MSG;
+                        objLMEMetalCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = (short)TickerPlant_NSE.MBPMSG_TYPE.ALL_CNTRL_BCAST_ON_DEM_LME_METAL_MSG;
                     }
-                    objLMEMetalCntrlBCastReqMsg.LMEMetalProfileReq = new LorvaDex_LME.tagInfoFeedLMEMetalProfileReq[50];
+                    objLMEMetalCntrlBCastReqMsg.LMEMetalProfileReq = new TickerPlant_LME.tagInfoFeedLMEMetalProfileReq[50];
                 }
-                if (f_nControlBCastType == (short)LorvaDex_Global.CControlBCastMonitor.BCAST_TYPE.BCAST_ONLY_FIXED_INSTANCES || f_nControlBCastType == 3)
+                if (f_nControlBCastType == (short)TickerPlant_Global.CControlBCastMonitor.BCAST_TYPE.BCAST_ONLY_FIXED_INSTANCES || f_nControlBCastType == 3)
                 {
                     // The market watch counter drops only when this is the last fixed instance of
                     // the key.
@@ -290,7 +290,7 @@ namespace BriroDor
                 #region "BCast_ONLY_FIXED_INSTANCES"
                 Int16 nIsCmpltScripBCasted = 0;
                 // Type 2 is handled together with BCAST_ONLY_FIXED_INSTANCES in this branch.
-                if (f_nControlBCastType == (short)LorvaDex_Global.CControlBCastMonitor.BCAST_TYPE.BCAST_ONLY_FIXED_INSTANCES || f_nControlBCastType == 2)
+                if (f_nControlBCastType == (short)TickerPlant_Global.CControlBCastMonitor.BCAST_TYPE.BCAST_ONLY_FIXED_INSTANCES || f_nControlBCastType == 2)
                 {
                     if (m_objControlBCastMonitor.m_bIsMDAddSent != true)
                     {
@@ -298,7 +298,7 @@ namespace BriroDor
                         // is nIsCmpltScripBCasted set to 1 and a delete record added below.
                         if (-1 == m_objControlBCastMonitor.CheckAndDeleteScripInstances(strKey, f_nControlBCastType, ref nIsCmpltScripBCasted))
                         {
-                            CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessLMEMetalDelBCastRequest()", (String)" CheckAndDeleteScripInstances() Failed.", (short)LorvaDex_Global.HTTP_API_CONTROL_VALUES.HTTP_API_CONTROL_VALUE_TRACE_ERRORS);
+                            CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessLMEMetalDelBCastRequest()", (String)" CheckAndDeleteScripInstances() Failed.", (short)TickerPlant_Global.HTTP_API_CONTROL_VALUES.HTTP_API_CONTROL_VALUE_TRACE_ERRORS);
                             return -1;
                         }
                     }
@@ -306,13 +306,13 @@ namespace BriroDor
                     {
                         byte[] btExchangeSymbol;
                         btExchangeSymbol = System.Text.Encoding.ASCII.GetBytes(saRequestMsg[3]);
-                        objLMEMetalCntrlBCastReqMsg.LMEMetalProfileReq[nBCastedSize].ExchangeSymbol = new byte[LorvaDex_Global.Global.MAX_EXCH_SYMBOL_SIZE];
+                        objLMEMetalCntrlBCastReqMsg.LMEMetalProfileReq[nBCastedSize].ExchangeSymbol = new byte[TickerPlant_Global.Global.MAX_EXCH_SYMBOL_SIZE];
                         objLMEMetalCntrlBCastReqMsg.LMEMetalProfileReq[nBCastedSize].FTCode = Convert.ToInt32(saRequestMsg[2]);
                         Buffer.BlockCopy(btExchangeSymbol, 0, objLMEMetalCntrlBCastReqMsg.LMEMetalProfileReq[nBCastedSize].ExchangeSymbol, 0, btExchangeSymbol.Length);
                         // Cached touchline and additional data are dropped together with the
                         // unsubscribe, so windows do not show old quotes.
                         m_objLMEDataInfo.DeleteLMEMetalTouchlineInfo(Convert.ToInt32(saRequestMsg[2]), btExchangeSymbol);
-                        m_objLMEDataInfo.DeleteLMEAdditionalRecord(Convert.ToInt32(saRequestMsg[2]), (int)LorvaDex_LME.INSTRUMENT_TYPES_UNION_VALUES.INSTRUMENT_TYPE_METAL, btExchangeSymbol);
+                        m_objLMEDataInfo.DeleteLMEAdditionalRecord(Convert.ToInt32(saRequestMsg[2]), (int)TickerPlant_LME.INSTRUMENT_TYPES_UNION_VALUES.INSTRUMENT_TYPE_METAL, btExchangeSymbol);
                         nBCastedSize++;
                         m_nBCastSentItems++;
                     }
@@ -326,7 +326,7 @@ namespace BriroDor
                     {
                         if (-1 == m_objControlBCastMonitor.CheckAndDeleteScripInstances(strKey, f_nControlBCastType, ref nIsCmpltScripBCasted))
                         {
-                            CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessLMEMetalDelBCastRequest()", "CheckAndDeleteScripInstances() Failed.", (short)LorvaDex_Global.HTTP_API_CONTROL_VALUES.HTTP_API_CONTROL_VALUE_TRACE_ERRORS);
+                            CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessLMEMetalDelBCastRequest()", "CheckAndDeleteScripInstances() Failed.", (short)TickerPlant_Global.HTTP_API_CONTROL_VALUES.HTTP_API_CONTROL_VALUE_TRACE_ERRORS);
                             return -1;
                         }
                         CControlBCastDetail Temp = (CControlBCastDetail)m_objControlBCastMonitor.m_objHashControlBCastMonitor[strKey];
@@ -338,19 +338,19 @@ namespace BriroDor
                             if (nTempSize > 0)
                             {
                                 ArrayList objArraList = new ArrayList();
-                                LorvaDex_LME.tagInfoFeedLMEMetalProfileReq objLMEMetalProfileReq = new LorvaDex_LME.tagInfoFeedLMEMetalProfileReq();
+                                TickerPlant_LME.tagInfoFeedLMEMetalProfileReq objLMEMetalProfileReq = new TickerPlant_LME.tagInfoFeedLMEMetalProfileReq();
                                 string[] saDelIndex = strKey.Split('|');
                                 Int32 nFtCode = Convert.ToInt32(saDelIndex[2]);
                                 byte[] btExgSymbol = System.Text.Encoding.ASCII.GetBytes(saDelIndex[3]);
                                 objLMEMetalProfileReq.FTCode = nFtCode;
-                                objLMEMetalProfileReq.ExchangeSymbol = new byte[LorvaDex_Global.Global.MAX_EXCH_SYMBOL_SIZE];
+                                objLMEMetalProfileReq.ExchangeSymbol = new byte[TickerPlant_Global.Global.MAX_EXCH_SYMBOL_SIZE];
                                 Buffer.BlockCopy(btExgSymbol, 0, objLMEMetalProfileReq.ExchangeSymbol, 0, btExgSymbol.Length);
                                 objArraList.Add(objLMEMetalProfileReq);
                                 // Instance counts are saved before the nested subscribe and
                                 // restored after it, because that call registers the key again and
                                 // would otherwise double-count.
                                 m_objControlBCastMonitor.GetInstanceCount(strKey, ref nTempSize1, ref nTempSize2);
-                                ProcessLMEMetalCntrlBCast(objArraList, (short)LorvaDex_Global.CControlBCastMonitor.BCAST_TYPE.BCAST_ONLY_FIXED_INSTANCES);
+                                ProcessLMEMetalCntrlBCast(objArraList, (short)TickerPlant_Global.CControlBCastMonitor.BCAST_TYPE.BCAST_ONLY_FIXED_INSTANCES);
                                 // Undoes the increment made for the re-add of a fixed instance
                                 // inside the nested subscribe.
                                 m_nBCastSentForMarketWatch--;
@@ -366,16 +366,16 @@ namespace BriroDor
                                 if (nTempSize > 0)
                                 {
                                     ArrayList objArraList = new ArrayList();
-                                    LorvaDex_LME.tagInfoFeedLMEMetalProfileReq objLMEMetalProfileReq = new LorvaDex_LME.tagInfoFeedLMEMetalProfileReq();
+                                    TickerPlant_LME.tagInfoFeedLMEMetalProfileReq objLMEMetalProfileReq = new TickerPlant_LME.tagInfoFeedLMEMetalProfileReq();
                                     string[] saDelIndex = strKey.Split('|');
                                     Int32 nFtCode = Convert.ToInt32(saDelIndex[2]);
                                     byte[] btExgSymbol = System.Text.Encoding.ASCII.GetBytes(saDelIndex[3]);
                                     objLMEMetalProfileReq.FTCode = nFtCode;
-                                    objLMEMetalProfileReq.ExchangeSymbol = new byte[LorvaDex_Global.Global.MAX_EXCH_SYMBOL_SIZE];
+                                    objLMEMetalProfileReq.ExchangeSymbol = new byte[TickerPlant_Global.Global.MAX_EXCH_SYMBOL_SIZE];
                                     Buffer.BlockCopy(btExgSymbol, 0, objLMEMetalProfileReq.ExchangeSymbol, 0, btExgSymbol.Length);
                                     objArraList.Add(objLMEMetalProfileReq);
                                     m_objControlBCastMonitor.GetInstanceCount(strKey, ref nTempSize1, ref nTempSize2);
-                                    ProcessLMEMetalCntrlBCast(objArraList, (short)LorvaDex_Global.CControlBCastMonitor.BCAST_TYPE.BCAST_ONLY_NON_FIXED_INSTANCES);
+                                    ProcessLMEMetalCntrlBCast(objArraList, (short)TickerPlant_Global.CControlBCastMonitor.BCAST_TYPE.BCAST_ONLY_NON_FIXED_INSTANCES);
                                     m_objControlBCastMonitor.UpdateInstanceCount(strKey, nTempSize1, nTempSize2);
                                     if (!m_objHashAppliedBCastKeys.ContainsKey(strKey))
                                     {
@@ -396,12 +396,12 @@ namespace BriroDor
                     // by the next allocation.
                     byte[] btExchangeSymbolEns = new byte[21];
                     btExchangeSymbolEns = System.Text.Encoding.ASCII.GetBytes(saRequestMsg[3]);
-                    objLMEMetalCntrlBCastReqMsg.LMEMetalProfileReq[nBCastedSize].ExchangeSymbol = new byte[LorvaDex_Global.Global.MAX_EXCH_SYMBOL_SIZE];
+                    objLMEMetalCntrlBCastReqMsg.LMEMetalProfileReq[nBCastedSize].ExchangeSymbol = new byte[TickerPlant_Global.Global.MAX_EXCH_SYMBOL_SIZE];
                     objLMEMetalCntrlBCastReqMsg.LMEMetalProfileReq[nBCastedSize].FTCode = nFtCode;
                     Buffer.BlockCopy(btExchangeSymbolEns, 0, objLMEMetalCntrlBCastReqMsg.LMEMetalProfileReq[nBCastedSize].ExchangeSymbol, 0, btExchangeSymbolEns.Length);
 
                     m_objLMEDataInfo.DeleteLMEMetalTouchlineInfo(nFtCode, btExchangeSymbolEns);
-                    m_objLMEDataInfo.DeleteLMEAdditionalRecord(nFtCode, (int)LorvaDex_LME.INSTRUMENT_TYPES_UNION_VALUES.INSTRUMENT_TYPE_METAL, btExchangeSymbolEns);
+                    m_objLMEDataInfo.DeleteLMEAdditionalRecord(nFtCode, (int)TickerPlant_LME.INSTRUMENT_TYPES_UNION_VALUES.INSTRUMENT_TYPE_METAL, btExchangeSymbolEns);
                     nBCastedSize++;
                     m_nBCastSentItems++;
                 }
@@ -414,7 +414,7 @@ namespace BriroDor
                         objLMEMetalCntrlBCastReqMsg.NoOfRecords = nBCastedSize;
                         // Same length rule as the subscribe path: header part plus only the filled
                         // records.
-                        objLMEMetalCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = (Marshal.SizeOf(new LorvaDex_LME.tagInfoFeedLMEMetalCntrlBCastReqMsg()) - ((50) * (Marshal.SizeOf(new LorvaDex_LME.tagInfoFeedLMEMetalProfileReq())))) + (objLMEMetalCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(new LorvaDex_LME.tagInfoFeedLMEMetalProfileReq()));
+                        objLMEMetalCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = (Marshal.SizeOf(new TickerPlant_LME.tagInfoFeedLMEMetalCntrlBCastReqMsg()) - ((50) * (Marshal.SizeOf(new TickerPlant_LME.tagInfoFeedLMEMetalProfileReq())))) + (objLMEMetalCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(new TickerPlant_LME.tagInfoFeedLMEMetalProfileReq()));
                         byte[] btCntrlInfoArray = new byte[objLMEMetalCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength];
                         
                         if (-1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objLMEMetalCntrlBCastReqMsg, ref btCntrlInfoArray))
@@ -423,7 +423,7 @@ namespace BriroDor
                             return -1;
                         }
 
-                        int[] nServerQID = {(int)LorvaDex_Global.MESSAGE_TYPE.FO_SERVER_QID };
+                        int[] nServerQID = {(int)TickerPlant_Global.MESSAGE_TYPE.FO_SERVER_QID };
                         if (m_objCommCliInterfaceInfo.GetConnectionOpenStatus() == (int)Global.CONNECTION)
                         {
                             if (-1 == SendMessageToCommCliInterface(nServerQID[0], btCntrlInfoArray, btCntrlInfoArray.Length))
@@ -451,7 +451,7 @@ namespace BriroDor
         /// </summary>
         short ProcessLMEPlasticTouchlineScrip(IGeneralUIWindow f_objGeneralUIWindow, int f_nFtCode, byte[] f_btExchangeSymbol)
         {
-            if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((short)CONTRIBUTOR_GROUP_ID_VALUES.CONTRIBUTOR_GROUP_ID_LME, (short)LorvaDex_LME.INSTRUMENT_TYPES_UNION_VALUES.INSTRUMENT_TYPE_PLASTIC) == 0)
+            if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((short)CONTRIBUTOR_GROUP_ID_VALUES.CONTRIBUTOR_GROUP_ID_LME, (short)TickerPlant_LME.INSTRUMENT_TYPES_UNION_VALUES.INSTRUMENT_TYPE_PLASTIC) == 0)
                 return 0;
             // nResult is always TRUE, so the early return below is never taken.
             Int16 nResult = (Int16)Global.TRUE;
@@ -459,13 +459,13 @@ namespace BriroDor
             {
                 return 0;
             }
-            LorvaDex_LME.CLorvaDexLMEScripInfo objLMEScripInfo = new LorvaDex_LME.CLorvaDexLMEScripInfo();
-            LorvaDex_LME.CLorvaDexLMETouchline objLMEPlasticTouchline = new LorvaDex_LME.CLorvaDexLMETouchline();
+            TickerPlant_LME.CLorvaDexLMEScripInfo objLMEScripInfo = new TickerPlant_LME.CLorvaDexLMEScripInfo();
+            TickerPlant_LME.CTickerPlantLMETouchline objLMEPlasticTouchline = new TickerPlant_LME.CTickerPlantLMETouchline();
             
             // The result of this first call is ignored; the same lookup is done again below, where
             // its result is checked.
             m_objLMEDataInfo.GetLMEPlasticTouchLineInfo(f_nFtCode, f_btExchangeSymbol, objLMEPlasticTouchline);
-            if (-1 == m_objLMEDataInfo.GetLMEScripInfo((short)LorvaDex_LME.INSTRUMENT_TYPES_UNION_VALUES.INSTRUMENT_TYPE_PLASTIC, f_nFtCode, f_btExchangeSymbol, ref objLMEScripInfo))
+            if (-1 == m_objLMEDataInfo.GetLMEScripInfo((short)TickerPlant_LME.INSTRUMENT_TYPES_UNION_VALUES.INSTRUMENT_TYPE_PLASTIC, f_nFtCode, f_btExchangeSymbol, ref objLMEScripInfo))
             {
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessLMEPlasticTouchlineScrip()", " GetLMEPlasticScripInfo() Failed.", (short)TRACE_FLAG.TRACE_ERROR);
                 return -1;
@@ -476,29 +476,29 @@ namespace BriroDor
             {
                 objLMEPlasticTouchline.m_objLorvaDexMsgHeader.m_nSegmentId = objLMEScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
                 objLMEPlasticTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = objLMEScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                objLMEPlasticTouchline.m_objLorvaDexMsgHeader.m_nMsgCode = (int)LorvaDex_LME.CTPMsg.MSG_TYPE.TOUCHLINE_MSG_TYPE;//1
+                objLMEPlasticTouchline.m_objLorvaDexMsgHeader.m_nMsgCode = (int)TickerPlant_LME.CTPMsg.MSG_TYPE.TOUCHLINE_MSG_TYPE;//1
                 objLMEPlasticTouchline.m_objLorvaDexMsgHeader.m_nMsgLength = objLMEScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
                 objLMEPlasticTouchline.m_nFTCode = objLMEScripInfo.m_objScripDetail.m_nFTCode;
                 objLMEPlasticTouchline.m_nLastTradedTime = objLMEScripInfo.m_objScripDetail.m_nLastUpdateTime;
                 objLMEPlasticTouchline.m_nStrikePrice = objLMEScripInfo.m_objScripDetail.m_nStrikePrice;
                 objLMEPlasticTouchline.m_nSessionIndicator = objLMEScripInfo.m_objScripDetail.m_nSessionIndicator;
                 objLMEPlasticTouchline.m_nContractExpiry = objLMEScripInfo.m_objScripDetail.m_nExpiryDate;
-                Buffer.BlockCopy(objLMEScripInfo.m_objScripDetail.m_btExchangeSymbol, 0, objLMEPlasticTouchline.m_btExchangeSymbol, 0, LorvaDex_LME.CLMEScripInfoDetail.MAX_EXCH_SYMBOL_SIZE);
-                Buffer.BlockCopy(objLMEScripInfo.m_objScripDetail.m_btSymbol, 0, objLMEPlasticTouchline.m_btSymbol, 0, LorvaDex_LME.CLMEScripInfoDetail.MAX_EXCH_SYMBOL_SIZE);
-                Buffer.BlockCopy(objLMEScripInfo.m_objScripDetail.m_btOptionType, 0, objLMEPlasticTouchline.m_btOptionType, 0, LorvaDex_LME.CLMEScripInfoDetail.MAX_OPTION_TYPE_SIZE);
-                Buffer.BlockCopy(objLMEScripInfo.m_objScripDetail.m_btInstrumentName, 0, objLMEPlasticTouchline.m_btInstrumentName, 0, LorvaDex_LME.CLMEScripInfoDetail.MAX_INSTRUMENT_NAME_SIZE);
-                Buffer.BlockCopy(objLMEScripInfo.m_objScripDetail.m_btCurrencyName, 0, objLMEPlasticTouchline.m_btCurrencyName, 0, LorvaDex_LME.CLMEScripInfoDetail.MAX_CURRENCY_NAME_SIZE);
+                Buffer.BlockCopy(objLMEScripInfo.m_objScripDetail.m_btExchangeSymbol, 0, objLMEPlasticTouchline.m_btExchangeSymbol, 0, TickerPlant_LME.CLMEScripInfoDetail.MAX_EXCH_SYMBOL_SIZE);
+                Buffer.BlockCopy(objLMEScripInfo.m_objScripDetail.m_btSymbol, 0, objLMEPlasticTouchline.m_btSymbol, 0, TickerPlant_LME.CLMEScripInfoDetail.MAX_EXCH_SYMBOL_SIZE);
+                Buffer.BlockCopy(objLMEScripInfo.m_objScripDetail.m_btOptionType, 0, objLMEPlasticTouchline.m_btOptionType, 0, TickerPlant_LME.CLMEScripInfoDetail.MAX_OPTION_TYPE_SIZE);
+                Buffer.BlockCopy(objLMEScripInfo.m_objScripDetail.m_btInstrumentName, 0, objLMEPlasticTouchline.m_btInstrumentName, 0, TickerPlant_LME.CLMEScripInfoDetail.MAX_INSTRUMENT_NAME_SIZE);
+                Buffer.BlockCopy(objLMEScripInfo.m_objScripDetail.m_btCurrencyName, 0, objLMEPlasticTouchline.m_btCurrencyName, 0, TickerPlant_LME.CLMEScripInfoDetail.MAX_CURRENCY_NAME_SIZE);
             }
             // The strike price multiplier and symbol detail are always taken from the scrip info,
             // even when a cached touchline exists.
             objLMEPlasticTouchline.m_nStrikePriceMultiplier = objLMEScripInfo.m_objScripDetail.m_nStrikePriceMultiplier;
             // Symbol detail is copied only when it is non-empty after trailing nulls are removed,
             // so an existing value is not blanked.
-            if (LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(objLMEScripInfo.m_objScripDetail.m_btSymbolDetailInfo) != "")
+            if (TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objLMEScripInfo.m_objScripDetail.m_btSymbolDetailInfo) != "")
             {
-                Buffer.BlockCopy(objLMEScripInfo.m_objScripDetail.m_btSymbolDetailInfo, 0, objLMEPlasticTouchline.m_btSymbolDetailInfo, 0, LorvaDex_LME.CLMEScripInfoDetail.MAX_SYMBOL_DETAIL_INFO_SIZE);
+                Buffer.BlockCopy(objLMEScripInfo.m_objScripDetail.m_btSymbolDetailInfo, 0, objLMEPlasticTouchline.m_btSymbolDetailInfo, 0, TickerPlant_LME.CLMEScripInfoDetail.MAX_SYMBOL_DETAIL_INFO_SIZE);
             }
-            LorvaDex_Common.CGeneralMessage objGeneralMessage = objLMEPlasticTouchline;
+            TickerPlant_Common.CGeneralMessage objGeneralMessage = objLMEPlasticTouchline;
             // Exactly one window type matches the name; each match casts the window and forwards
             // the message, and the first failure returns -1.
             if (f_objGeneralUIWindow != null)

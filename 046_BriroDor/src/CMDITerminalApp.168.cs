@@ -6,10 +6,10 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Net.Sockets;
 
-using LorvaDex_Common;
-using LorvaDex_LME;
+using TickerPlant_Common;
+using TickerPlant_LME;
 using System.Runtime.InteropServices;
-using LorvaDex_TPContributors;
+using TickerPlant_TPContributors;
 
 namespace BriroDor
 {
@@ -548,7 +548,7 @@ namespace BriroDor
         /// window. With no window, it goes to the other open windows. Without forex privileges it
         /// returns SUCCESS and does nothing.
         /// </summary>
-        short ProcessTPContributorFwdTouchlineScrip(LorvaDex_UI.IGeneralUIWindow f_objGeneralUIWindow, int f_nFTCode,
+        short ProcessTPContributorFwdTouchlineScrip(TickerPlant_UI.IGeneralUIWindow f_objGeneralUIWindow, int f_nFTCode,
                                                          byte[] f_btCompositeSymbol)
         {
             if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(CGlobalVariables.TPCONTRIBUTORS_EXCHANGE_CODE,
@@ -558,7 +558,7 @@ namespace BriroDor
             short nTouchLineKeyExists = CGlobalVariables.SUCCESS;
             short pszSuccess = CGlobalVariables.TRUE;
 
-            CLorvaDexTPContributorsFOREXScripInfo objScripInfo = new CLorvaDexTPContributorsFOREXScripInfo();
+            CTickerPlantTPContributorsFOREXScripInfo objScripInfo = new CTickerPlantTPContributorsFOREXScripInfo();
             CLorvaDexTPContributorsFOREXTouchline objUpdTouchline = new CLorvaDexTPContributorsFOREXTouchline();
 
 
@@ -608,9 +608,9 @@ namespace BriroDor
 
                 // The window type is matched by name, and the first failing window aborts with
                 // FAILURE.
-                if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CfrmArbitrageWatch.GetArbitrageWatchString())
+                if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CfrmArbitrageWatch.GetArbitrageWatchString())
                 {
-                    LorvaDex_UI.CfrmArbitrageWatch objArbitrageWatch = (LorvaDex_UI.CfrmArbitrageWatch)f_objGeneralUIWindow;
+                    TickerPlant_UI.CfrmArbitrageWatch objArbitrageWatch = (TickerPlant_UI.CfrmArbitrageWatch)f_objGeneralUIWindow;
 
                     if (CGlobalVariables.FAILURE == objArbitrageWatch.ProcessMessage(objAllMsg, CGlobalVariables.PROCESS_FOR_EVERY_REQUEST))
                     {
@@ -620,9 +620,9 @@ namespace BriroDor
                     }
                 }
 
-                if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CfrmMarketWatch.GetMarketWatchString())
+                if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CfrmMarketWatch.GetMarketWatchString())
                 {
-                    LorvaDex_UI.CfrmMarketWatch objMW = (LorvaDex_UI.CfrmMarketWatch)f_objGeneralUIWindow;
+                    TickerPlant_UI.CfrmMarketWatch objMW = (TickerPlant_UI.CfrmMarketWatch)f_objGeneralUIWindow;
                     if (CGlobalVariables.FAILURE == objMW.ProcessMessage(objAllMsg, CGlobalVariables.PROCESS_FOR_EVERY_REQUEST))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessTPContributorFwdTouchlineScrip()"
@@ -631,9 +631,9 @@ namespace BriroDor
                     }
                 }
 
-                if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmGetQuotes.GetGetQuoteString())
+                if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmGetQuotes.GetGetQuoteString())
                 {
-                    LorvaDex_UI.CFrmGetQuotes objGetQuote = ((LorvaDex_UI.CFrmGetQuotes)f_objGeneralUIWindow);
+                    TickerPlant_UI.CFrmGetQuotes objGetQuote = ((TickerPlant_UI.CFrmGetQuotes)f_objGeneralUIWindow);
                     if (CGlobalVariables.FAILURE == objGetQuote.ProcessMessage(objAllMsg, CGlobalVariables.PROCESS_FOR_EVERY_REQUEST))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessIntlFOREXFwdTouchlineScrip()"
@@ -641,9 +641,9 @@ namespace BriroDor
                         return CGlobalVariables.FAILURE;
                     }
                 }
-                if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.FrmForexQuote.GetFOREXQuoteString())
+                if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.FrmForexQuote.GetFOREXQuoteString())
                 {
-                    LorvaDex_UI.FrmForexQuote objGetQuote = ((LorvaDex_UI.FrmForexQuote)f_objGeneralUIWindow);
+                    TickerPlant_UI.FrmForexQuote objGetQuote = ((TickerPlant_UI.FrmForexQuote)f_objGeneralUIWindow);
                     if (CGlobalVariables.FAILURE == objGetQuote.ProcessMessage(objAllMsg, CGlobalVariables.PROCESS_FOR_EVERY_REQUEST))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessIntlFOREXSpotTouchlineScrip", " ProcessMessage() for Custom Index Chart Failed.", CGlobalVariables.ERROR);
@@ -663,14 +663,14 @@ namespace BriroDor
                 }
 
                 // The forward calculator only receives touchlines that were found in the cache.
-                if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmFWDRateCalculator.GetFWDCalculatorString() && nTouchLineKeyExists == CGlobalVariables.SUCCESS)
+                if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmFWDRateCalculator.GetFWDCalculatorString() && nTouchLineKeyExists == CGlobalVariables.SUCCESS)
                 {
                     if (true)
                     {
-                        LorvaDex_UI.CCommonFeedDataInfo objCommonDataInfo = new LorvaDex_UI.CCommonFeedDataInfo();
+                        TickerPlant_UI.CCommonFeedDataInfo objCommonDataInfo = new TickerPlant_UI.CCommonFeedDataInfo();
                         objCommonDataInfo.CopyFrom(objUpdTouchline);
 
-                        LorvaDex_UI.CFrmFWDRateCalculator objFOREXCalc = (LorvaDex_UI.CFrmFWDRateCalculator)f_objGeneralUIWindow;
+                        TickerPlant_UI.CFrmFWDRateCalculator objFOREXCalc = (TickerPlant_UI.CFrmFWDRateCalculator)f_objGeneralUIWindow;
                         if (CGlobalVariables.FAILURE == objFOREXCalc.ProcessMessage(objAllMsg))
                         {
                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessTPContributorFwdTouchlineScrip()"
@@ -700,9 +700,9 @@ namespace BriroDor
                     }
                 }
 
-                if (pszSuccess == CGlobalVariables.TRUE && f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmScripWatch.GetTickWatchString())
+                if (pszSuccess == CGlobalVariables.TRUE && f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmScripWatch.GetTickWatchString())
                 {
-                    LorvaDex_UI.CFrmScripWatch objGetQuote = ((LorvaDex_UI.CFrmScripWatch)f_objGeneralUIWindow);
+                    TickerPlant_UI.CFrmScripWatch objGetQuote = ((TickerPlant_UI.CFrmScripWatch)f_objGeneralUIWindow);
                     if (CGlobalVariables.FAILURE == objGetQuote.ProcessMessage(objAllMsg, CGlobalVariables.PROCESS_FOR_EVERY_REQUEST))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSEEQTouchlineScrip", " ProcessMessage() for Tick Watch Failed.", CGlobalVariables.ERROR);

@@ -5,19 +5,19 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Text;
 using System.Runtime.InteropServices;
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_UI;
-using LorvaDex_GlobalIndices;
-using LorvaDex_TPContributors;
-using LorvaDex_BFX;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_CMOTSNews;
-using LorvaDex_TPContentsNews;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_UI;
+using TickerPlant_GlobalIndices;
+using TickerPlant_TPContributors;
+using TickerPlant_BFX;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_CMOTSNews;
+using TickerPlant_TPContentsNews;
 
 using VelviNor;
-using LorvaDex_SpreadSymbol;
+using Tickerplant_SpreadSymbol;
 using NorviNor;
 
 
@@ -191,7 +191,7 @@ namespace BriroDor
             short nScripTouchlineExist = 1;
             short isArbitrageCase = 1;
 
-            CLorvaDexTPContributorsFOREXScripInfo objScripInfo = new CLorvaDexTPContributorsFOREXScripInfo();
+            CTickerPlantTPContributorsFOREXScripInfo objScripInfo = new CTickerPlantTPContributorsFOREXScripInfo();
             CLorvaDexTPContributorsFOREXTouchline objTPContributorsFOREXTouchline = new CLorvaDexTPContributorsFOREXTouchline();
 
             // The scrip must be in the spot profile, because its details fill any touchline fields

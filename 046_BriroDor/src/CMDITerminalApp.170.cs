@@ -15,11 +15,11 @@ using TickerPlant_NYMEX;
 using TickerPlant_BSEINX;
 using TickerPlant_NSECOM;
 using TickerPlant_BSECOM;
-using TickerPlant_PreciousMetal;
+using TickerPlant_PRECIOUSMETAL;
 using TickerPlant_INTL_FOREX;
 using TickerPlant_LME;
 using TickerPlant_TPContributors;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 using TickerPlant_DowJonesNews;
 using TickerPlant_NorviNor;
 using TickerPlant_TPContentsNews;
@@ -73,7 +73,7 @@ namespace BriroDor
             if (bAllow == false) return 0;
           
             CTickerPlantTPContributorsFOREXScripInfo objTPContributorsFOREXScripInfo = new CTickerPlantTPContributorsFOREXScripInfo();
-            CTickerPlantTPContributorsFOREXTouchline tpContributorsFOREXTouchlineRecord = new CTickerPlantTPContributorsFOREXTouchline();
+            CLorvaDexTPContributorsFOREXTouchline tpContributorsFOREXTouchlineRecord = new CLorvaDexTPContributorsFOREXTouchline();
 
             //Get the Scrip Info
             if(-1 == this.m_objTPContributorsDataInfo.GetTPContributorCrossCurrencyScripInfo(f_btCompositeSymbol,objTPContributorsFOREXScripInfo))
@@ -474,7 +474,7 @@ namespace BriroDor
             if (bAllow == false) return 0;
           
             CTickerPlantTPContributorsFOREXScripInfo objTPContributorsFOREXScripInfo = new CTickerPlantTPContributorsFOREXScripInfo();
-            CTickerPlantTPContributorsFOREXTouchline tpContributorsFOREXTouchlineRecord = new CTickerPlantTPContributorsFOREXTouchline();
+            CLorvaDexTPContributorsFOREXTouchline tpContributorsFOREXTouchlineRecord = new CLorvaDexTPContributorsFOREXTouchline();
 
             //Get the Scrip Info
             if(-1 == this.m_objTPContributorsDataInfo.GetTPContributorFOREXMIOISScripInfo(f_btCompositeSymbol,objTPContributorsFOREXScripInfo))

@@ -9,45 +9,45 @@ using System.Windows.Forms;
 using System.Threading;
 
 
-using LorvaDex_Common;
-using LorvaDex_UI;
-using LorvaDex_MCX_SE;
-using LorvaDex_MCX;
-using LorvaDex_BSE;
-using LorvaDex_NSE;
-using LorvaDex_NCDEX;
-using LorvaDex_NCX;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_COMEX;
-using LorvaDex_GBOT;
-using LorvaDex_ICEX;
-using LorvaDex_NYMEX;
-using LorvaDex_GlobalIndices;
-using LorvaDex_BSEINX;
-using LorvaDex_NSECOM;
-using LorvaDex_FIMMDA;
-using LorvaDex_ICE;
-using LorvaDex_DGCX;
-using LorvaDex_Insurance;
-using LorvaDex_Global;
-using LorvaDex_SGX;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LME;
-using LorvaDex_MutualFund;
+using TickerPlant_Common;
+using TickerPlant_UI;
+using TickerPlant_MCX_SE;
+using TickerPlant_MCX;
+using TickerPlant_BSE;
+using TickerPlant_NSE;
+using TickerPlant_NCDEX;
+using TickerPlant_NCX;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_COMEX;
+using TickerPlant_GBOT;
+using TickerPlant_ICEX;
+using TickerPlant_NYMEX;
+using TickerPlant_GlobalIndices;
+using TickerPlant_BSEINX;
+using TickerPlant_NSECOM;
+using TickerPlant_FIMMDA;
+using TickerPlant_ICE;
+using TickerPlant_DGCX;
+using TickerPlant_Insurance;
+using TickerPlant_Global;
+using TickerPlant_SGX;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LME;
+using TickerPlant_MutualFund;
 using VelviNor;
 using NorviNor;
-using LorvaDex_TPContributors;
-using LorvaDex_ECOIND;
-using LorvaDex_LIFFE;
-using LorvaDex_CSE;
-using LorvaDex_SMX;
-using LorvaDex_AgriWatch;
-using LorvaDex_USE;
-using LorvaDex_DCE;
-using Lorvadex_SpreadSymbol;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using TickerPlant_TPContributors;
+using TickerPlant_ECOIND;
+using TickerPlant_LIFFE;
+using TickerPlant_CSE;
+using TickerPlant_SMX;
+using TickerPlant_AgriWatch;
+using TickerPlant_USE;
+using TickerPlant_DCE;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 using SelveLor;
 using DalvaRix;
 using TorveZo;
@@ -327,7 +327,7 @@ namespace BriroDor
             switch (f_nInstrumentTYpe)
             {
                 case CGlobalVariables.MCXSEEQD:
-                    CLorvaDexMCXSETouchline objMCXSETouchline = new CLorvaDexMCXSETouchline();
+                    CTickerPlantMCXSETouchline objMCXSETouchline = new CTickerPlantMCXSETouchline();
                     if (-1 == m_objMCXSEDataInfo.GetMCXSEScripInfo(CGlobalVariables.MCXSEEQD, f_nFTCode, f_nIdentifierOfTheUnderLying, f_btOptionType, f_nExpiryDate, f_nStrikePrice, ref objMCXSEDetail))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMCXSEFAOTouchlineScrip()", " GetMCXSEFAOScripInfo() Failed.", CGlobalVariables.LOG_TO_FILE);
@@ -367,7 +367,7 @@ namespace BriroDor
                     objGeneralInfo = objMCXSETouchline;
                     break;
                 case CGlobalVariables.MCXSEIRD:
-                    CLorvaDexMCXSEIRDTouchline objMCXSEIRDTouchline = new CLorvaDexMCXSEIRDTouchline();
+                    CTickerPlantMCXSEIRDTouchline objMCXSEIRDTouchline = new CTickerPlantMCXSEIRDTouchline();
                     if (-1 == m_objMCXSEDataInfo.GetMCXSEScripInfo(CGlobalVariables.MCXSEIRD, f_nFTCode, f_nIdentifierOfTheUnderLying, f_btOptionType, f_nExpiryDate, f_nStrikePrice, ref objMCXSEDetail))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMCXSEFAOTouchlineScrip()", " GetMCXSEIRDScripInfo() Failed.", CGlobalVariables.LOG_TO_FILE);

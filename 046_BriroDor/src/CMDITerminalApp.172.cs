@@ -12,59 +12,59 @@ using NDde.Server;
 using NDde.Client;
 using Microsoft.Win32;
 
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_UI;
 
-using LorvaDex_NSE;
-using LorvaDex_CCIL;
-using LorvaDex_NCX;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_BSE;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_BSEINX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_LME;
-using LorvaDex_TPContributors;
-using LorvaDex_MCX_SX;
-using LorvaDex_ICEX;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_CMOTSNews;
+using TickerPlant_NSE;
+using TickerPlant_CCIL;
+using TickerPlant_NCX;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_BSE;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_BSEINX;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_LME;
+using TickerPlant_TPContributors;
+using TickerPlant_MCX_SE;
+using TickerPlant_ICEX;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_CMOTSNews;
 using VelviNor;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using Lorvadex_SpreadSymbol;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 using TorveZo;
 using TordaVia;
 using NorviNor;
@@ -84,14 +84,14 @@ namespace BriroDor
         {
             // A user with no privilege for this segment and instrument gets a silent success, and
             // nothing is built.
-            if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)LorvaDex_MCX_SE.CMCXSE_ErrorCodes.MCXSE_FAO_SEGMENT_ID, f_nInstrumentTYpe) == 0)
+            if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_MCX_SE.CMCXSE_ErrorCodes.MCXSE_FAO_SEGMENT_ID, f_nInstrumentTYpe) == 0)
             {
                 return 0;
             }
             short nIsScripValid = (short)UIConstants.SCRIP_ACTIVE;
             int nSectorCode = 0;
             //This call has been done to take care of expiry
-            if (CCommonFunctions.CheckForExpiry((int)LorvaDex_MCX_SE.CMCXSE_ErrorCodes.MCXSE_FAO_SEGMENT_ID, m_nTimeStamp, f_nExpiryDate, ref nIsScripValid) == (int)CErrorCodes.ERROR_FAILURE)
+            if (CCommonFunctions.CheckForExpiry((int)TickerPlant_MCX_SE.CMCXSE_ErrorCodes.MCXSE_FAO_SEGMENT_ID, m_nTimeStamp, f_nExpiryDate, ref nIsScripValid) == (int)CErrorCodes.ERROR_FAILURE)
             {
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMCXSEDERTouchlineScrip()", "CCommonFunctions.CheckForExpiry() Failed.", (short)CErrorCodes.INFORMATION_LEVEL);
                 return (short)CErrorCodes.ERROR_FAILURE;
@@ -105,7 +105,7 @@ namespace BriroDor
 
             CGeneralMessage objGeneralMessage = null;
 
-            LorvaDex_MCX_SE.CLorvaDexMCXSEDERScripInfo objLorvaDexMCXSEDERScripInfo = new LorvaDex_MCX_SE.CLorvaDexMCXSEDERScripInfo();
+            TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo objLorvaDexMCXSEDERScripInfo = new TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo();
             String strCompanyName = "";
             String strFtDescr = "";
             String strSectorName = ""; 
@@ -128,7 +128,7 @@ namespace BriroDor
             {
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMCXSEEQTouchlineScrip()", "  GetSectorCode() Failed.", (short)CErrorCodes.INFORMATION_LEVEL);
             }
-            LorvaDex_MCX_SE.CLorvaDexMCXSEDERVTouchline objLorvaDexMCXSEDERVTouchline = new LorvaDex_MCX_SE.CLorvaDexMCXSEDERVTouchline();
+            TickerPlant_MCX_SE.CLorvaDexMCXSEDERVTouchline objLorvaDexMCXSEDERVTouchline = new TickerPlant_MCX_SE.CLorvaDexMCXSEDERVTouchline();
             // Contract details are required, since face value, lot size and symbol come only from
             // here.
             if (-1 == m_objMCXSEDataInfo.GetMCXSEDERScrip(f_nFTCode,f_nUnderlyingUniqueIdentifier, null, f_nExpiryDate, f_nStrikePrice, f_btOptionType, ref objLorvaDexMCXSEDERScripInfo))
@@ -143,7 +143,7 @@ namespace BriroDor
             {
                 objLorvaDexMCXSEDERVTouchline.m_objLorvaDexMsgHeader.m_nSegmentId = objLorvaDexMCXSEDERScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
                 objLorvaDexMCXSEDERVTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = objLorvaDexMCXSEDERScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                objLorvaDexMCXSEDERVTouchline.m_objLorvaDexMsgHeader.m_nMsgCode = (int)LorvaDex_MCX_SE.CMCXSETouchlineDetail.TP_MSG_TYPE_TOUCHLINE;
+                objLorvaDexMCXSEDERVTouchline.m_objLorvaDexMsgHeader.m_nMsgCode = (int)TickerPlant_MCX_SE.CMCXSETouchlineDetail.TP_MSG_TYPE_TOUCHLINE;
                 objLorvaDexMCXSEDERVTouchline.m_objLorvaDexMsgHeader.m_nMsgLength = objLorvaDexMCXSEDERScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
 
                 objLorvaDexMCXSEDERVTouchline.m_nFTCode = objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_nFTCode;
@@ -151,7 +151,7 @@ namespace BriroDor
                 objLorvaDexMCXSEDERVTouchline.m_nStrikePrice = objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_nStrikePrice;
                 objLorvaDexMCXSEDERVTouchline.m_nExpiryDate = objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_nExpiryDate;
                 objLorvaDexMCXSEDERVTouchline.m_nTickSize = objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_nTickSize;
-                Buffer.BlockCopy(objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_btOptionType, 0, objLorvaDexMCXSEDERVTouchline.m_btOptionType, 0, LorvaDex_MCX_SE.CMCXSETouchlineDetail.MCXSE_OPTION_TYPE_SIZE);
+                Buffer.BlockCopy(objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_btOptionType, 0, objLorvaDexMCXSEDERVTouchline.m_btOptionType, 0, TickerPlant_MCX_SE.CMCXSETouchlineDetail.MCXSE_OPTION_TYPE_SIZE);
 
             }
             //now copy all items that are not provided in be message
@@ -164,8 +164,8 @@ namespace BriroDor
             // locator of 0 throws.
             objLorvaDexMCXSEDERVTouchline.m_nFaceValue = objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_nFaceValue / objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_nDecimalLocator;
             objLorvaDexMCXSEDERVTouchline.m_nDecimalLocator = objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_nDecimalLocator;
-            Buffer.BlockCopy(objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_btInstrumentCode, 0, objLorvaDexMCXSEDERVTouchline.m_btSymbol, 0, LorvaDex_MCX_SE.CMCXSETouchlineDetail.MCXSE_INSTRUMENT_CODE_SIZE);
-            Buffer.BlockCopy(objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_btInstrumentName, 0, objLorvaDexMCXSEDERVTouchline.m_btInstrumentName, 0, LorvaDex_MCX_SE.CMCXSETouchlineDetail.MCXSE_INSTRUMENT_NAME_SIZE);
+            Buffer.BlockCopy(objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_btInstrumentCode, 0, objLorvaDexMCXSEDERVTouchline.m_btSymbol, 0, TickerPlant_MCX_SE.CMCXSETouchlineDetail.MCXSE_INSTRUMENT_CODE_SIZE);
+            Buffer.BlockCopy(objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_btInstrumentName, 0, objLorvaDexMCXSEDERVTouchline.m_btInstrumentName, 0, TickerPlant_MCX_SE.CMCXSETouchlineDetail.MCXSE_INSTRUMENT_NAME_SIZE);
             // The lot size is carried in m_nQL.
             objLorvaDexMCXSEDERVTouchline.m_nQL = objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_nLotSize;
             objLorvaDexMCXSEDERVTouchline.m_nContractType = f_nContractType;
@@ -302,7 +302,7 @@ namespace BriroDor
         private short ProcessMCXSEFAOCntrlBCast(ArrayList f_objMCXSETouchlineProfileData, short f_nControlBCastType)
         {
             //check for user privilege
-            if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)LorvaDex_MCX_SE.CMCXSE_ErrorCodes.MCXSE_FAO_SEGMENT_ID, (int)UIConstants.EQUITY_INSTRUMENT_ID) == 0)
+            if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_MCX_SE.CMCXSE_ErrorCodes.MCXSE_FAO_SEGMENT_ID, (int)UIConstants.EQUITY_INSTRUMENT_ID) == 0)
             {
                 // If the user has no privilege to this instrument, we need not invoke MD.
                 return 0;
@@ -313,21 +313,21 @@ namespace BriroDor
             // nLength is the input count and is used to detect the last item.
             int nLength = f_objMCXSETouchlineProfileData.Count;
             short nMarketDepthRequired = 0;
-            LorvaDex_MCX_SE.tagInfoFeedMCXSEFAOCntrlBCastReqMsg stMCXSEFAOProfileMsgReq = new LorvaDex_MCX_SE.tagInfoFeedMCXSEFAOCntrlBCastReqMsg();
+            TickerPlant_MCX_SE.tagInfoFeedMCXSEFAOCntrlBCastReqMsg stMCXSEFAOProfileMsgReq = new TickerPlant_MCX_SE.tagInfoFeedMCXSEFAOCntrlBCastReqMsg();
 
             foreach (Object objTouchLineData in f_objMCXSETouchlineProfileData)
             {
                 // Processed items are counted before any early return, so a failure partway
                 // through leaves the batch counters advanced.
                 m_nBCastProcessedItems++;
-                LorvaDex_MCX_SE.tagInfoFeedMCXSEFAOProfileReq objTouchLine = (LorvaDex_MCX_SE.tagInfoFeedMCXSEFAOProfileReq)objTouchLineData;
+                TickerPlant_MCX_SE.tagInfoFeedMCXSEFAOProfileReq objTouchLine = (TickerPlant_MCX_SE.tagInfoFeedMCXSEFAOProfileReq)objTouchLineData;
                 // A new header and record array are set up at the start of each frame. Records
                 // from the previous frame are dropped along with the old array.
                 if (nNoOfRecordsInFrame == 0)
                 {
                     stMCXSEFAOProfileMsgReq.InfoFeedMsgHeader = new tagInfoFeedMsgHeader();
                     stMCXSEFAOProfileMsgReq.InfoFeedMsgHeader.InstrumentType = (int)UIConstants.EQUITY_INSTRUMENT_ID; //1
-                    stMCXSEFAOProfileMsgReq.InfoFeedMsgHeader.SegmentId = (int)LorvaDex_MCX_SE.CMCXSE_ErrorCodes.MCXSE_FAO_SEGMENT_ID;
+                    stMCXSEFAOProfileMsgReq.InfoFeedMsgHeader.SegmentId = (int)TickerPlant_MCX_SE.CMCXSE_ErrorCodes.MCXSE_FAO_SEGMENT_ID;
                     // A fixed invocation from the market watch gets the tick-watch message code.
                     // Every other type gets the fixed bcast code.
                     if (f_nControlBCastType == (int)UIConstants.FIXED_SCRIP_INVOCATION_REQ_FROM_MARKET_WATCH)
@@ -338,14 +338,14 @@ namespace BriroDor
                     {
                         stMCXSEFAOProfileMsgReq.InfoFeedMsgHeader.MsgCode = (int)UIConstants.MCXSESPLUS_FIXED_BCAST_REQ;
                     }
-                    stMCXSEFAOProfileMsgReq.MCXSEFAOProfileReq = new LorvaDex_MCX_SE.tagInfoFeedMCXSEFAOProfileReq[CControlBCastDetail.MAXIMUM_RECORDS_IN_BCAST_FRAME];
+                    stMCXSEFAOProfileMsgReq.MCXSEFAOProfileReq = new TickerPlant_MCX_SE.tagInfoFeedMCXSEFAOProfileReq[CControlBCastDetail.MAXIMUM_RECORDS_IN_BCAST_FRAME];
                 }
 
                 String strKey = "";
 
                 // A CreateKey failure aborts the whole batch. Frames already sent stay sent, and a
                 // partly filled frame is discarded.
-                if (-1 == LorvaDex_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey((int)LorvaDex_MCX_SE.CMCXSE_ErrorCodes.MCXSE_FAO_SEGMENT_ID, (int)UIConstants.EQUITY_INSTRUMENT_ID,
+                if (-1 == TickerPlant_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey((int)TickerPlant_MCX_SE.CMCXSE_ErrorCodes.MCXSE_FAO_SEGMENT_ID, (int)UIConstants.EQUITY_INSTRUMENT_ID,
                     objTouchLine.FTCode, objTouchLine.IdentifierOfTheUnderlying, objTouchLine.MCXSEOptionType, objTouchLine.MCXSEContractExpiry, objTouchLine.MCXSEStrikePrice, ref strKey))
                 {
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMCXSEFAOCntrlBCast()", "CMCXSEFAOTouchlineDetail.CreateKey() Failed.", (short)(int)CErrorCodes.INFORMATION_LEVEL);
@@ -488,9 +488,9 @@ namespace BriroDor
                         // example, with a 2000-byte struct, 10 slots of 40 bytes and 7 records
                         // filled, the length is 2000 - 400 + 280 = 1880.
                         stMCXSEFAOProfileMsgReq.InfoFeedMsgHeader.MsgLength =
-                            Marshal.SizeOf(new LorvaDex_MCX_SE.tagInfoFeedMCXSEFAOCntrlBCastReqMsg()) -
-                            (CControlBCastDetail.MAXIMUM_RECORDS_IN_BCAST_FRAME * Marshal.SizeOf(new LorvaDex_MCX_SE.tagInfoFeedMCXSEFAOProfileReq())) +
-                            (stMCXSEFAOProfileMsgReq.NoOfRecords * Marshal.SizeOf(new LorvaDex_MCX_SE.tagInfoFeedMCXSEFAOProfileReq()));
+                            Marshal.SizeOf(new TickerPlant_MCX_SE.tagInfoFeedMCXSEFAOCntrlBCastReqMsg()) -
+                            (CControlBCastDetail.MAXIMUM_RECORDS_IN_BCAST_FRAME * Marshal.SizeOf(new TickerPlant_MCX_SE.tagInfoFeedMCXSEFAOProfileReq())) +
+                            (stMCXSEFAOProfileMsgReq.NoOfRecords * Marshal.SizeOf(new TickerPlant_MCX_SE.tagInfoFeedMCXSEFAOProfileReq()));
 
                         // The send buffer is sized to the trimmed MsgLength, so
                         // ConvertHostMsgToNetworkMsg has to write no more than NoOfRecords entries

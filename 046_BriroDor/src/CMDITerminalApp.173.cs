@@ -9,62 +9,62 @@ using System.Configuration.Install;
 using System.Threading;
 using Microsoft.Win32;
 
-using LorvaDex_Global;
-using LorvaDex_Common;
-using LorvaDex_UI;
-using LorvaDex_NSE;
-using LorvaDex_CCIL;
-using LorvaDex_NCX;
+using TickerPlant_Global;
+using TickerPlant_Common;
+using TickerPlant_UI;
+using TickerPlant_NSE;
+using TickerPlant_CCIL;
+using TickerPlant_NCX;
 
-using LorvaDex_TPContributors;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_BSE;
+using TickerPlant_TPContributors;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_BSE;
 
-using LorvaDex_LME;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_PreciousMetal;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_BSEINX;
-using LorvaDex_NYMEX;
-using LorvaDex_COMEX;
-using LorvaDex_ICEX;
+using TickerPlant_LME;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_BSEINX;
+using TickerPlant_NYMEX;
+using TickerPlant_COMEX;
+using TickerPlant_ICEX;
 
 
-using Lorvadex_SpreadSymbol;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_ECOIND;
-using LorvaDex_MutualFund;
-using LorvaDex_MoneyMarket;
-using LorvaDex_AgriWatch;
-using LorvaDex_Tullett;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
-using LorvaDex_FIMMDA;
-using LorvaDex_BFX;
-using LorvaDex_GBOT;
-using LorvaDex_USE;
-using LorvaDex_DCE;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_NMCE;
-using LorvaDex_SMX;
-using LorvaDex_CMOTSNews;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_TPContentsNews;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_LIFFE;
-using LorvaDex_MCX_SX;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_ECOIND;
+using TickerPlant_MutualFund;
+using TickerPlant_MoneyMarket;
+using TickerPlant_AgriWatch;
+using TickerPlant_Tullett;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
+using TickerPlant_FIMMDA;
+using TickerPlant_BFX;
+using TickerPlant_GBOT;
+using TickerPlant_USE;
+using TickerPlant_DCE;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_NMCE;
+using TickerPlant_SMX;
+using TickerPlant_CMOTSNews;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_TPContentsNews;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_LIFFE;
+using TickerPlant_MCX_SE;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
 using TorveZo;
-using LorvaDex_NSEL;
+using TickerPlant_NSEL;
 using TordaVia;
 using VelviNor;
 using NorviNor;
@@ -102,7 +102,7 @@ namespace BriroDor
 				return 0;
 			}
 
-			LorvaDex_MCX_SE.tagInfoFeedMCXSEFAOCntrlBCastReqMsg                      objMCXSEFAOCntrlBCast = new LorvaDex_MCX_SE.tagInfoFeedMCXSEFAOCntrlBCastReqMsg();
+			TickerPlant_MCX_SE.tagInfoFeedMCXSEFAOCntrlBCastReqMsg                      objMCXSEFAOCntrlBCast = new TickerPlant_MCX_SE.tagInfoFeedMCXSEFAOCntrlBCastReqMsg();
 
 			int                                                                         nLoopCnt = 0,
 				nFutcomBCastCount = 0,
@@ -126,7 +126,7 @@ namespace BriroDor
 				// batch, so no records from the previous batch are carried over.
 				if (nFutcomBCastCount == 0)
 				{
-					objMCXSEFAOCntrlBCast.InfoFeedMsgHeader = new LorvaDex_Common.tagInfoFeedMsgHeader();
+					objMCXSEFAOCntrlBCast.InfoFeedMsgHeader = new TickerPlant_Common.tagInfoFeedMsgHeader();
 					objMCXSEFAOCntrlBCast.InfoFeedMsgHeader.InstrumentType         = 1;
 					objMCXSEFAOCntrlBCast.InfoFeedMsgHeader.SegmentId              = 34;
 
@@ -139,7 +139,7 @@ namespace BriroDor
 					{
 						objMCXSEFAOCntrlBCast.InfoFeedMsgHeader.MsgCode                = 10091;
 					}
-					objMCXSEFAOCntrlBCast.MCXSEFAOProfileReq = new LorvaDex_MCX_SE.tagInfoFeedMCXSEFAOProfileReq[50];
+					objMCXSEFAOCntrlBCast.MCXSEFAOProfileReq = new TickerPlant_MCX_SE.tagInfoFeedMCXSEFAOProfileReq[50];
 
 				}
 
@@ -217,7 +217,7 @@ namespace BriroDor
 							objControlBCastDetail.GetFixedInstancesCount(ref nFxInstanceCount);
 							if (nFxInstanceCount > 0)
 							{
-								LorvaDex_MCX_SE.tagInfoFeedMCXSEFAOProfileReq objMCXSEFAOProfileReq = new LorvaDex_MCX_SE.tagInfoFeedMCXSEFAOProfileReq();
+								TickerPlant_MCX_SE.tagInfoFeedMCXSEFAOProfileReq objMCXSEFAOProfileReq = new TickerPlant_MCX_SE.tagInfoFeedMCXSEFAOProfileReq();
 
 								string str = strMCXKey;
 								string[] str_array = str.Split(new char[] { '|' });
@@ -241,7 +241,7 @@ namespace BriroDor
 								objControlBCastDetail.GetNonFixedInstancesCount(ref nFxInstanceCount);
 								if (nFxInstanceCount > 0)
 								{
-									LorvaDex_MCX_SE.tagInfoFeedMCXSEFAOProfileReq objMCXSEFAOProfileReq = new LorvaDex_MCX_SE.tagInfoFeedMCXSEFAOProfileReq();
+									TickerPlant_MCX_SE.tagInfoFeedMCXSEFAOProfileReq objMCXSEFAOProfileReq = new TickerPlant_MCX_SE.tagInfoFeedMCXSEFAOProfileReq();
 									string str = strMCXKey;
 									string[] str_array = str.Split(new char[] { '|' });
 
@@ -305,13 +305,13 @@ namespace BriroDor
 						// The message struct reserves 50 profile slots, so the length keeps only
 						// the used ones. For example, a 1000-byte struct with 16-byte slots and 3
 						// records gives 1000 - 800 + 48 = 248 bytes.
-						objMCXSEFAOCntrlBCast.InfoFeedMsgHeader.MsgLength = Marshal.SizeOf(new LorvaDex_MCX_SE.tagInfoFeedMCXSEFAOCntrlBCastReqMsg())
-							- (50 * Marshal.SizeOf(new LorvaDex_MCX_SE.tagInfoFeedMCXSEFAOProfileReq())) +
+						objMCXSEFAOCntrlBCast.InfoFeedMsgHeader.MsgLength = Marshal.SizeOf(new TickerPlant_MCX_SE.tagInfoFeedMCXSEFAOCntrlBCastReqMsg())
+							- (50 * Marshal.SizeOf(new TickerPlant_MCX_SE.tagInfoFeedMCXSEFAOProfileReq())) +
 							(objMCXSEFAOCntrlBCast.NoOfRecords *
-							Marshal.SizeOf(new LorvaDex_MCX_SE.tagInfoFeedMCXSEFAOProfileReq()));
+							Marshal.SizeOf(new TickerPlant_MCX_SE.tagInfoFeedMCXSEFAOProfileReq()));
 						byte[] arrMcxMsg = new byte[objMCXSEFAOCntrlBCast.InfoFeedMsgHeader.MsgLength];
 
-						if (-1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg((LorvaDex_MCX_SE.tagInfoFeedMCXSEFAOCntrlBCastReqMsg)objMCXSEFAOCntrlBCast, ref arrMcxMsg))
+						if (-1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg((TickerPlant_MCX_SE.tagInfoFeedMCXSEFAOCntrlBCastReqMsg)objMCXSEFAOCntrlBCast, ref arrMcxMsg))
 						{
 							CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMCXSEFAODelBCastRequest()", "ConvertHostMsgToNetworkMsg Failed. <SendMessageToCommCliInterface -- 3>", 1);
 							return -1;
@@ -373,8 +373,8 @@ namespace BriroDor
 		private short ProcessMCXSEDERCntrlBCast(ArrayList f_objMCXSETouchlineProfileData, short f_nControlBCastType)
 		{
 			if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(
-				LorvaDex_UI.CUIGlobal.SEGMENT_ID_MCXSE44,
-				LorvaDex_UI.CUIGlobal.INSTRUMENT_TYPE_DERIVATIVES_OPTION_ON_FUTURE)
+				TickerPlant_UI.CUIGlobal.SEGMENT_ID_MCXSE44,
+				TickerPlant_UI.CUIGlobal.INSTRUMENT_TYPE_DERIVATIVES_OPTION_ON_FUTURE)
 				== 0)
 			{
 				return 0;
@@ -384,38 +384,38 @@ namespace BriroDor
 				nMCXBCastCount = 0,
 				nSize = f_objMCXSETouchlineProfileData.Count;
 
-			LorvaDex_MCX_SE.tagInfoFeedMCXSEDERVCntrlBCastReqMsg                     objMCXSEDERVCntrlBCast = new LorvaDex_MCX_SE.tagInfoFeedMCXSEDERVCntrlBCastReqMsg();
+			TickerPlant_MCX_SE.tagInfoFeedMCXSEDERVCntrlBCastReqMsg                     objMCXSEDERVCntrlBCast = new TickerPlant_MCX_SE.tagInfoFeedMCXSEDERVCntrlBCastReqMsg();
 
 			foreach (object objMsg in f_objMCXSETouchlineProfileData)
 			{
 				m_nBCastProcessedItems += 1;
 
-				LorvaDex_MCX_SE.tagInfoFeedMCXSEDERVProfileReq objMCXSEDERVProfileReq = (LorvaDex_MCX_SE.tagInfoFeedMCXSEDERVProfileReq)objMsg;
+				TickerPlant_MCX_SE.tagInfoFeedMCXSEDERVProfileReq objMCXSEDERVProfileReq = (TickerPlant_MCX_SE.tagInfoFeedMCXSEDERVProfileReq)objMsg;
 
 				if (nMCXBCastCount == 0)
 				{
-					objMCXSEDERVCntrlBCast.InfoFeedMsgHeader = new LorvaDex_Common.tagInfoFeedMsgHeader();
-					objMCXSEDERVCntrlBCast.InfoFeedMsgHeader.InstrumentType         = LorvaDex_UI.CUIGlobal.INSTRUMENT_TYPE_DERIVATIVES_OPTION_ON_FUTURE;
-					objMCXSEDERVCntrlBCast.InfoFeedMsgHeader.SegmentId              = LorvaDex_UI.CUIGlobal.SEGMENT_ID_MCXSE44;
+					objMCXSEDERVCntrlBCast.InfoFeedMsgHeader = new TickerPlant_Common.tagInfoFeedMsgHeader();
+					objMCXSEDERVCntrlBCast.InfoFeedMsgHeader.InstrumentType         = TickerPlant_UI.CUIGlobal.INSTRUMENT_TYPE_DERIVATIVES_OPTION_ON_FUTURE;
+					objMCXSEDERVCntrlBCast.InfoFeedMsgHeader.SegmentId              = TickerPlant_UI.CUIGlobal.SEGMENT_ID_MCXSE44;
 					if (f_nControlBCastType == CONTROL_BCAST_FIXED || f_nControlBCastType == CONTROL_BCAST_NON_FIXED)
 					{
-						objMCXSEDERVCntrlBCast.InfoFeedMsgHeader.MsgCode                = LorvaDex_UI.CUIGlobal.
+						objMCXSEDERVCntrlBCast.InfoFeedMsgHeader.MsgCode                = TickerPlant_UI.CUIGlobal.
 							MSG_CODE_MCXSE_DERIVATIVES_OPTION_ON_FUTURES_CONTROL_BROADCAST_REQUEST;
 					}
 					else
 					{
-						objMCXSEDERVCntrlBCast.InfoFeedMsgHeader.MsgCode                = LorvaDex_UI.CUIGlobal.
+						objMCXSEDERVCntrlBCast.InfoFeedMsgHeader.MsgCode                = TickerPlant_UI.CUIGlobal.
 							MSG_CODE_MCXSE_DERIVATIVES_OPTION_ON_FUTURES_MARKET_WATCH_BROADCAST_CANCEL_REQUEST;
 					}
-					objMCXSEDERVCntrlBCast.MCXSEDERVProfileReq = new LorvaDex_MCX_SE.tagInfoFeedMCXSEDERVProfileReq[50];
+					objMCXSEDERVCntrlBCast.MCXSEDERVProfileReq = new TickerPlant_MCX_SE.tagInfoFeedMCXSEDERVProfileReq[50];
 				}
 
 				string strKey = "";
 				// The key is built the same way the monitor stores it. It is trimmed before every
 				// monitor lookup, because the monitor is keyed on the trimmed form.
-				if (-1 == LorvaDex_MCX_SE.CMCXSEDERTouchlineInfo.
-					CreateKey(LorvaDex_UI.CUIGlobal.SEGMENT_ID_MCXSE44,
-							LorvaDex_UI.CUIGlobal.INSTRUMENT_TYPE_DERIVATIVES_OPTION_ON_FUTURE,
+				if (-1 == TickerPlant_MCX_SE.CMCXSEDERTouchlineInfo.
+					CreateKey(TickerPlant_UI.CUIGlobal.SEGMENT_ID_MCXSE44,
+							TickerPlant_UI.CUIGlobal.INSTRUMENT_TYPE_DERIVATIVES_OPTION_ON_FUTURE,
 							objMCXSEDERVProfileReq.FTCode,
 							objMCXSEDERVProfileReq.UnderlyingUniqueIdentifier,
 							objMCXSEDERVProfileReq.OptionType,
@@ -546,14 +546,14 @@ namespace BriroDor
 						objMCXSEDERVCntrlBCast.NoOfRecords = nMCXBCastCount;
 						// This length keeps only the used profile slots: the full struct size
 						// minus 50 slots, plus NoOfRecords slots.
-						objMCXSEDERVCntrlBCast.InfoFeedMsgHeader.MsgLength = Marshal.SizeOf(new LorvaDex_MCX_SE.tagInfoFeedMCXSEDERVCntrlBCastReqMsg())
-							- (50 * Marshal.SizeOf(new LorvaDex_MCX_SE.tagInfoFeedMCXSEDERVProfileReq())) +
+						objMCXSEDERVCntrlBCast.InfoFeedMsgHeader.MsgLength = Marshal.SizeOf(new TickerPlant_MCX_SE.tagInfoFeedMCXSEDERVCntrlBCastReqMsg())
+							- (50 * Marshal.SizeOf(new TickerPlant_MCX_SE.tagInfoFeedMCXSEDERVProfileReq())) +
 							(objMCXSEDERVCntrlBCast.NoOfRecords *
-							Marshal.SizeOf(new LorvaDex_MCX_SE.tagInfoFeedMCXSEDERVProfileReq()));
+							Marshal.SizeOf(new TickerPlant_MCX_SE.tagInfoFeedMCXSEDERVProfileReq()));
 						byte[] arrMcxMsg = new byte[objMCXSEDERVCntrlBCast.InfoFeedMsgHeader.MsgLength];
 
 						if (-1 == m_objHostToNetworkConversion.
-							ConvertHostMsgToNetworkMsg((LorvaDex_MCX_SE.tagInfoFeedMCXSEDERVCntrlBCastReqMsg)objMCXSEDERVCntrlBCast,
+							ConvertHostMsgToNetworkMsg((TickerPlant_MCX_SE.tagInfoFeedMCXSEDERVCntrlBCastReqMsg)objMCXSEDERVCntrlBCast,
 							ref arrMcxMsg))
 						{
 							CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMCXSEDERCntrlBCast()", "ConvertHostMsgToNetworkMsg() Failed.", 1);
@@ -607,7 +607,7 @@ namespace BriroDor
 				return 0;
 			}
 
-			LorvaDex_MCX_SE.tagInfoFeedMCXSEDERVCntrlBCastReqMsg objMCXSEDERVCntrlBCast = new LorvaDex_MCX_SE.tagInfoFeedMCXSEDERVCntrlBCastReqMsg();
+			TickerPlant_MCX_SE.tagInfoFeedMCXSEDERVCntrlBCastReqMsg objMCXSEDERVCntrlBCast = new TickerPlant_MCX_SE.tagInfoFeedMCXSEDERVCntrlBCastReqMsg();
 
 			int nLoopCnt = 0,
 				nMCXBCastCount = 0,
@@ -627,7 +627,7 @@ namespace BriroDor
 				// The header and a fresh 50-slot array are rebuilt at the start of each batch.
 				if (nMCXBCastCount == 0)
 				{
-					objMCXSEDERVCntrlBCast.InfoFeedMsgHeader = new LorvaDex_Common.tagInfoFeedMsgHeader();
+					objMCXSEDERVCntrlBCast.InfoFeedMsgHeader = new TickerPlant_Common.tagInfoFeedMsgHeader();
 					objMCXSEDERVCntrlBCast.InfoFeedMsgHeader.InstrumentType = 4;
 					objMCXSEDERVCntrlBCast.InfoFeedMsgHeader.SegmentId = 34;
 
@@ -640,7 +640,7 @@ namespace BriroDor
 					{
 						objMCXSEDERVCntrlBCast.InfoFeedMsgHeader.MsgCode = 10279;
 					}
-					objMCXSEDERVCntrlBCast.MCXSEDERVProfileReq = new LorvaDex_MCX_SE.tagInfoFeedMCXSEDERVProfileReq[50];
+					objMCXSEDERVCntrlBCast.MCXSEDERVProfileReq = new TickerPlant_MCX_SE.tagInfoFeedMCXSEDERVProfileReq[50];
 				}
 
 				if (f_nControlBCastType == CONTROL_BCAST_FIXED || f_nControlBCastType == 3)
@@ -710,7 +710,7 @@ namespace BriroDor
 							{
 								//create the profile request list to be sent to Info Feed for market watch only
 
-								LorvaDex_MCX_SE.tagInfoFeedMCXSEDERVProfileReq objMCXSEDERVProfileReq = new LorvaDex_MCX_SE.tagInfoFeedMCXSEDERVProfileReq();
+								TickerPlant_MCX_SE.tagInfoFeedMCXSEDERVProfileReq objMCXSEDERVProfileReq = new TickerPlant_MCX_SE.tagInfoFeedMCXSEDERVProfileReq();
 
 								string str = strMCXKey;
 								string[] str_array = str.Split(new char[] { '|' });
@@ -734,7 +734,7 @@ namespace BriroDor
 								objControlBCastDetail.GetNonFixedInstancesCount(ref nFxInstanceCount);
 								if (nFxInstanceCount > 0)
 								{
-									LorvaDex_MCX_SE.tagInfoFeedMCXSEDERVProfileReq objMCXSEDERVProfileReq = new LorvaDex_MCX_SE.tagInfoFeedMCXSEDERVProfileReq();
+									TickerPlant_MCX_SE.tagInfoFeedMCXSEDERVProfileReq objMCXSEDERVProfileReq = new TickerPlant_MCX_SE.tagInfoFeedMCXSEDERVProfileReq();
 									string str = strMCXKey;
 									string[] str_array = str.Split(new char[] { '|' });
 
@@ -796,13 +796,13 @@ namespace BriroDor
 						objMCXSEDERVCntrlBCast.NoOfRecords = nMCXBCastCount;
 						// This length keeps only the used profile slots: the full struct size
 						// minus 50 slots, plus NoOfRecords slots.
-						objMCXSEDERVCntrlBCast.InfoFeedMsgHeader.MsgLength = Marshal.SizeOf(new LorvaDex_MCX_SE.tagInfoFeedMCXSEDERVCntrlBCastReqMsg())
-							- (50 * Marshal.SizeOf(new LorvaDex_MCX_SE.tagInfoFeedMCXSEDERVProfileReq())) +
+						objMCXSEDERVCntrlBCast.InfoFeedMsgHeader.MsgLength = Marshal.SizeOf(new TickerPlant_MCX_SE.tagInfoFeedMCXSEDERVCntrlBCastReqMsg())
+							- (50 * Marshal.SizeOf(new TickerPlant_MCX_SE.tagInfoFeedMCXSEDERVProfileReq())) +
 							(objMCXSEDERVCntrlBCast.NoOfRecords *
-							Marshal.SizeOf(new LorvaDex_MCX_SE.tagInfoFeedMCXSEDERVProfileReq()));
+							Marshal.SizeOf(new TickerPlant_MCX_SE.tagInfoFeedMCXSEDERVProfileReq()));
 						byte[] arrMcxMsg = new byte[objMCXSEDERVCntrlBCast.InfoFeedMsgHeader.MsgLength];
 
-						if (-1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg((LorvaDex_MCX_SE.tagInfoFeedMCXSEDERVCntrlBCastReqMsg)objMCXSEDERVCntrlBCast, ref arrMcxMsg))
+						if (-1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg((TickerPlant_MCX_SE.tagInfoFeedMCXSEDERVCntrlBCastReqMsg)objMCXSEDERVCntrlBCast, ref arrMcxMsg))
 						{
 							CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMCXSEDERDelBCastRequest()", "ConvertHostMsgToNetworkMsg Failed. <SendMessageToCommCliInterface -- 3>", 1);
 							return -1;

@@ -48,20 +48,20 @@ namespace BriroDor
 
 	    short nOptionStatus = 0;
 
-	    LorvaDex_MCX_SE.tagInfoFeedMCXSEIRDCntrlBCastReqMsg stMCXSEControlBCast = new LorvaDex_MCX_SE.tagInfoFeedMCXSEIRDCntrlBCastReqMsg();
+	    TickerPlant_MCX_SE.tagInfoFeedMCXSEIRDCntrlBCastReqMsg stMCXSEControlBCast = new TickerPlant_MCX_SE.tagInfoFeedMCXSEIRDCntrlBCastReqMsg();
 
 	    
 	    foreach(object objMCXSETouchlineProfile in f_objMCXSETouchlineProfileData)
 	    {
 		    m_nBCastProcessedItems++;
 
-		    LorvaDex_MCX_SE.tagInfoFeedMCXSEIRDProfileReq stMCXSEIRDProfileRequest = (LorvaDex_MCX_SE.tagInfoFeedMCXSEIRDProfileReq)objMCXSETouchlineProfile;
+		    TickerPlant_MCX_SE.tagInfoFeedMCXSEIRDProfileReq stMCXSEIRDProfileRequest = (TickerPlant_MCX_SE.tagInfoFeedMCXSEIRDProfileReq)objMCXSETouchlineProfile;
 
 		    // The header and slot array are rebuilt at the start of every batch, since nIndex goes
 		    // back to 0 after each send.
 		    if(nIndex == 0)
 		    {
-			    stMCXSEControlBCast.InfoFeedMsgHeader = new LorvaDex_Common.tagInfoFeedMsgHeader();
+			    stMCXSEControlBCast.InfoFeedMsgHeader = new TickerPlant_Common.tagInfoFeedMsgHeader();
 
 			    stMCXSEControlBCast.InfoFeedMsgHeader.InstrumentType = 2;
 
@@ -78,16 +78,16 @@ namespace BriroDor
                     stMCXSEControlBCast.InfoFeedMsgHeader.MsgCode = 10130;
                 }
 			    
-			    stMCXSEControlBCast.MCXSEIRDProfileReq = new LorvaDex_MCX_SE.tagInfoFeedMCXSEIRDProfileReq[50];
+			    stMCXSEControlBCast.MCXSEIRDProfileReq = new TickerPlant_MCX_SE.tagInfoFeedMCXSEIRDProfileReq[50];
 		    }
 
 		    string strFileKey = "";
 
 		    // On key build failure the whole call stops with -1, and items already batched but not
 		    // yet sent are dropped.
-		    if(-1 == LorvaDex_MCX_SE.CMCXSEIRDTouchlineDetail.CreateKey(34, 2, stMCXSEIRDProfileRequest.FTCode, stMCXSEIRDProfileRequest.IdentifierOfTheUnderlying, stMCXSEIRDProfileRequest.MCXSEOptionType, stMCXSEIRDProfileRequest.MCXSEContractExpiry, stMCXSEIRDProfileRequest.MCXSEStrikePrice, ref strFileKey))
+		    if(-1 == TickerPlant_MCX_SE.CMCXSEIRDTouchlineDetail.CreateKey(34, 2, stMCXSEIRDProfileRequest.FTCode, stMCXSEIRDProfileRequest.IdentifierOfTheUnderlying, stMCXSEIRDProfileRequest.MCXSEOptionType, stMCXSEIRDProfileRequest.MCXSEContractExpiry, stMCXSEIRDProfileRequest.MCXSEStrikePrice, ref strFileKey))
 		    {
-			    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMCXSEIRDCntrlBCast()",
+			    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMCXSEIRDCntrlBCast()",
 				    "CMCXSEIRDTouchlineDetail.CreateKey() Failed.", 1);
 
 			    return -1;
@@ -179,7 +179,7 @@ namespace BriroDor
 	 
 			    if (-1 == m_objControlBCastMonitor.CheckAndAddScripInstances(strFileKey.Trim(), f_nControlBCastType, 1, ref nOptionStatus))
 			    {
-				    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMCXSEIRDCntrlBCast()", 
+				    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMCXSEIRDCntrlBCast()", 
 					    "CheckAndAddScripInstances() Failed.", 1);
 
 				    return -1;
@@ -192,7 +192,7 @@ namespace BriroDor
 		    {
 			    if (-1 == m_objControlBCastMonitor.CheckAndAddScripInstances(strFileKey.Trim(), f_nControlBCastType, 1, ref nOptionStatus))
 			    {
-				    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMCXSEIRDCntrlBCast()", 
+				    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMCXSEIRDCntrlBCast()", 
 					    "CheckAndAddScripInstances() Failed.", 1);
 
 				    return -1;
@@ -239,12 +239,12 @@ namespace BriroDor
 				    // Wire length counts only the filled slots: full struct size, minus the 50
 				    // fixed slots, plus NoOfRecords slots. With 3 records it is header size plus 3
 				    // * slot size, not 50 slots.
-				    stMCXSEControlBCast.InfoFeedMsgHeader.MsgLength = (System.Runtime.InteropServices.Marshal.SizeOf(new LorvaDex_MCX_SE.tagInfoFeedMCXSEIRDCntrlBCastReqMsg()) - (50 * Marshal.SizeOf(new LorvaDex_MCX_SE.tagInfoFeedMCXSEIRDProfileReq())) + (stMCXSEControlBCast.NoOfRecords * Marshal.SizeOf(new LorvaDex_MCX_SE.tagInfoFeedMCXSEIRDProfileReq())));
+				    stMCXSEControlBCast.InfoFeedMsgHeader.MsgLength = (System.Runtime.InteropServices.Marshal.SizeOf(new TickerPlant_MCX_SE.tagInfoFeedMCXSEIRDCntrlBCastReqMsg()) - (50 * Marshal.SizeOf(new TickerPlant_MCX_SE.tagInfoFeedMCXSEIRDProfileReq())) + (stMCXSEControlBCast.NoOfRecords * Marshal.SizeOf(new TickerPlant_MCX_SE.tagInfoFeedMCXSEIRDProfileReq())));
 
 				    byte[] byBuffer = new byte[stMCXSEControlBCast.InfoFeedMsgHeader.MsgLength];
 				    if(-1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(stMCXSEControlBCast, ref byBuffer))
 				    {
-					    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMCXSEIRDCntrlBCast()", 
+					    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMCXSEIRDCntrlBCast()", 
 						    "ConvertHostMsgToNetworkMsg() Failed.", 1);
 
 					    return -1;                            
@@ -259,7 +259,7 @@ namespace BriroDor
 				    {
 					    if(-1 == SendMessageToCommCliInterface(nDestination, byBuffer, byBuffer.Length))
 					    {
-						    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMCXSEIRDCntrlBCast()", 
+						    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMCXSEIRDCntrlBCast()", 
 							    "SendMessageToCommCliInterface() Failed.", 1);
 
 						    return -1;
@@ -292,7 +292,7 @@ namespace BriroDor
 	  	{
 		    if (null == f_objMCXSEArrayList)
 		    {
-			    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMCXSEIRDDelBCastRequest()",
+			    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMCXSEIRDDelBCastRequest()",
 				    "       ProcessMCXSEIRDDelBCastRequest() Failed.", 1);
 
 			    return -1;            
@@ -305,7 +305,7 @@ namespace BriroDor
 			    return 0;
 		    }
 
-		    LorvaDex_MCX_SE.tagInfoFeedMCXSEIRDCntrlBCastReqMsg stMCXSEControlBCast = new LorvaDex_MCX_SE.tagInfoFeedMCXSEIRDCntrlBCastReqMsg();
+		    TickerPlant_MCX_SE.tagInfoFeedMCXSEIRDCntrlBCastReqMsg stMCXSEControlBCast = new TickerPlant_MCX_SE.tagInfoFeedMCXSEIRDCntrlBCastReqMsg();
 
 		    int nItem = 0;
 
@@ -328,7 +328,7 @@ namespace BriroDor
 
 			    if(0 == nIndex)
 			    {
-				    stMCXSEControlBCast.InfoFeedMsgHeader = new LorvaDex_Common.tagInfoFeedMsgHeader();
+				    stMCXSEControlBCast.InfoFeedMsgHeader = new TickerPlant_Common.tagInfoFeedMsgHeader();
 
 				    stMCXSEControlBCast.InfoFeedMsgHeader.InstrumentType = 2;
 
@@ -343,7 +343,7 @@ namespace BriroDor
 					    stMCXSEControlBCast.InfoFeedMsgHeader.MsgCode = 10131;
 				    }
 
-				    stMCXSEControlBCast.MCXSEIRDProfileReq = new LorvaDex_MCX_SE.tagInfoFeedMCXSEIRDProfileReq[50];
+				    stMCXSEControlBCast.MCXSEIRDProfileReq = new TickerPlant_MCX_SE.tagInfoFeedMCXSEIRDProfileReq[50];
 			    }
 
                 if (f_nControlBCastType == 1 || f_nControlBCastType == 3)
@@ -366,7 +366,7 @@ namespace BriroDor
                     {
                         if (-1 == m_objControlBCastMonitor.CheckAndDeleteScripInstances(strTouchlineDetail, f_nControlBCastType, ref nOptionStatus))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMCXSEFADelBCastRequest()",
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMCXSEFADelBCastRequest()",
                                 " CheckAndDeleteScripInstances() Failed.", 1);
 
                             return -1;
@@ -397,7 +397,7 @@ namespace BriroDor
                     {
                         if (-1 == m_objControlBCastMonitor.CheckAndDeleteScripInstances(strTouchlineDetail, f_nControlBCastType, ref nOptionStatus))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMCXSEIRDDelBCastRequest()",
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMCXSEIRDDelBCastRequest()",
                                 " CheckAndDeleteScripInstances() Failed.", 1);
 
                             return -1;
@@ -427,7 +427,7 @@ namespace BriroDor
 
                                     ArrayList objMCXSEArrayList = new ArrayList();
 
-                                    LorvaDex_MCX_SE.tagInfoFeedMCXSEIRDProfileReq stMCXSEIRDProfileRequest = new LorvaDex_MCX_SE.tagInfoFeedMCXSEIRDProfileReq();
+                                    TickerPlant_MCX_SE.tagInfoFeedMCXSEIRDProfileReq stMCXSEIRDProfileRequest = new TickerPlant_MCX_SE.tagInfoFeedMCXSEIRDProfileReq();
 
                                     string[] strUnderlyingIdentifier = strTouchlineDetail.Split(new Char[] { '|' });
 
@@ -473,7 +473,7 @@ namespace BriroDor
 
                                         ArrayList objMCXSEArrayList = new ArrayList();
 
-                                        LorvaDex_MCX_SE.tagInfoFeedMCXSEIRDProfileReq stMCXSEIRDProfileRequest = new LorvaDex_MCX_SE.tagInfoFeedMCXSEIRDProfileReq();
+                                        TickerPlant_MCX_SE.tagInfoFeedMCXSEIRDProfileReq stMCXSEIRDProfileRequest = new TickerPlant_MCX_SE.tagInfoFeedMCXSEIRDProfileReq();
 
                                         string[] strUnderlyingIdentifier = strTouchlineDetail.Split(new Char[] { '|' });
 
@@ -539,13 +539,13 @@ namespace BriroDor
                     if (nIndex > 0)
                     {
                         stMCXSEControlBCast.NoOfRecords = nIndex;
-                        stMCXSEControlBCast.InfoFeedMsgHeader.MsgLength = (System.Runtime.InteropServices.Marshal.SizeOf(new LorvaDex_MCX_SE.tagInfoFeedMCXSEIRDCntrlBCastReqMsg()) - (50 * Marshal.SizeOf(new LorvaDex_MCX_SE.tagInfoFeedMCXSEIRDProfileReq())) + (stMCXSEControlBCast.NoOfRecords * Marshal.SizeOf(new LorvaDex_MCX_SE.tagInfoFeedMCXSEIRDProfileReq())));
+                        stMCXSEControlBCast.InfoFeedMsgHeader.MsgLength = (System.Runtime.InteropServices.Marshal.SizeOf(new TickerPlant_MCX_SE.tagInfoFeedMCXSEIRDCntrlBCastReqMsg()) - (50 * Marshal.SizeOf(new TickerPlant_MCX_SE.tagInfoFeedMCXSEIRDProfileReq())) + (stMCXSEControlBCast.NoOfRecords * Marshal.SizeOf(new TickerPlant_MCX_SE.tagInfoFeedMCXSEIRDProfileReq())));
 
                         byte[] byBuffer = new byte[stMCXSEControlBCast.InfoFeedMsgHeader.MsgLength];
 
                         if (-1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(stMCXSEControlBCast, ref byBuffer))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMCXSEIRDDelBCastRequest()",
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMCXSEIRDDelBCastRequest()",
                                 "ConvertHostMsgToNetworkMsg Failed. <SendMessageToCommCliInterface -- 3>", 1);
 
                             return -1;
@@ -556,7 +556,7 @@ namespace BriroDor
                         {
                             if (-1 == SendMessageToCommCliInterface(nDestination, byBuffer, byBuffer.Length))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMCXSEIRDDelBCastRequest:SendMessageToCommCliInterface()",
+                                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMCXSEIRDDelBCastRequest:SendMessageToCommCliInterface()",
                                     "SendMessageToClientInterface failed <ProcessMCXDelBCastRequest>", 1);
 
                                 return -1;

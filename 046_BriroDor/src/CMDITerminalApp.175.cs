@@ -8,8 +8,8 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Net.Sockets;
 
-using LorvaDex_Common;
-using LorvaDex_NCDEX;
+using TickerPlant_Common;
+using TickerPlant_NCDEX;
 
 using Dde.Windows;
 
@@ -35,7 +35,7 @@ namespace BriroDor
         /// array sends nothing and returns 0. A non-numeric field makes Convert.ToInt32 throw, and
         /// a row with too few fields throws IndexOutOfRangeException; neither is caught here.
         /// </summary>
-        public short ProcessAddRequest(string[] f_strArrayOfVisibleItems, LorvaDex_UI.IGeneralUIWindow f_objGeneralUIWindow, short f_nControlBCastType)
+        public short ProcessAddRequest(string[] f_strArrayOfVisibleItems, TickerPlant_UI.IGeneralUIWindow f_objGeneralUIWindow, short f_nControlBCastType)
         {
             // Progress counters are reset at the start of every call. The total is the raw row
             // count, including rows later dropped.
@@ -67,27 +67,27 @@ namespace BriroDor
             ArrayList l_objArrayOfTPContributorFwdProfileReq = new ArrayList();
             ArrayList l_objArrayOfTPContributorSpotProfileReq = new ArrayList();
 
-            LorvaDex_BSE.tagInfoFeedBSEEQProfileReq l_objInfoFeedBSEEQProfileReq;
-            LorvaDex_MCX.tagInfoFeedMCXFAOProfileReq l_objInfoFeedMCXFAOProfileReq;
-            LorvaDex_ACE.tagInfoFeedACEFAOProfileReq l_objInfoFeedACEFAOProfileReq;
-            LorvaDex_NSEL.tagInfoFeedNSELSpotProfileReq l_objInfoFeedNSELSpotProfileReq;
-            LorvaDex_MCX.tagInfoFeedMCXSpotProfileReq l_objInfoFeedMCXSpotProfileReq;
-            LorvaDex_NCDEX.tagInfoFeedNCDEXFAOProfileReq l_objInfoFeedNCDEXFAOProfileReq;
-            LorvaDex_NCDEX.tagInfoFeedNCDEXSpotProfileReq l_objInfoFeedNCDEXSpotProfileReq;
-            LorvaDex_COMEX.tagInfoFeedCOMEXFAOProfileReq l_objInfoFeedCOMEXFAOProfileReq;
-            LorvaDex_NYMEX.tagInfoFeedNYMEXFAOProfileReq l_objInfoFeedNYMEXFAOProfileReq;
-            LorvaDex_NSE.tagInfoFeedNSEEQProfileReq l_objInfoFeedNSEEQProfileReq;
-            LorvaDex_NSE.tagInfoFeedNSEFAOProfileReq l_objInfoFeedNSEFAOProfileReq;
-            LorvaDex_NCX.tagInfoFeedNCXFAOProfileReq l_objInfoFeedNCXFAOProfileReq;
-            LorvaDex_PRECIOUSMETAL.tagInfoFeedPreciousMetalProfileReq l_objInfoFeedPreciousMetalProfileReq;
-            LorvaDex_INTL_FOREX.tagInfoFeedIntlFOREXFwdProfileReq l_objInfoFeedIntlFOREXFwdProfileReq;
-            LorvaDex_INTL_FOREX.tagInfoFeedIntlFOREXSpotProfileReq l_objInfoFeedIntlFOREXSpotProfileReq;
-            LorvaDex_LME.tagInfoFeedLMEMetalProfileReq l_objInfoFeedLMEMetalProfileReq;
-            LorvaDex_LME.tagInfoFeedLMEPlasticProfileReq l_objInfoFeedLMEPlasticProfileReq;
-            LorvaDex_LME.tagInfoFeedLMESteelProfileReq l_objInfoFeedLMESteelProfileReq;
-            LorvaDex_TPContributors.tagInfoFeedTPContributorsFOREXFwdProfileReq l_objInfoFeedTPContributorFwdProfileReq;
-            LorvaDex_TPContributors.tagInfoFeedTPContributorsFOREXSpotProfileReq l_objInfoFeedTPContributorSpotProfileReq;
-            LorvaDex_MCX_SE.tagInfoFeedMCXSEFAOProfileReq l_objInfoFeedMCXSEFAOProfileReq;
+            TickerPlant_BSE.tagInfoFeedBSEEQProfileReq l_objInfoFeedBSEEQProfileReq;
+            TickerPlant_MCX.tagInfoFeedMCXFAOProfileReq l_objInfoFeedMCXFAOProfileReq;
+            TickerPlant_ACE.tagInfoFeedACEFAOProfileReq l_objInfoFeedACEFAOProfileReq;
+            TickerPlant_NSEL.tagInfoFeedNSELSpotProfileReq l_objInfoFeedNSELSpotProfileReq;
+            TickerPlant_MCX.tagInfoFeedMCXSpotProfileReq l_objInfoFeedMCXSpotProfileReq;
+            TickerPlant_NCDEX.tagInfoFeedNCDEXFAOProfileReq l_objInfoFeedNCDEXFAOProfileReq;
+            TickerPlant_NCDEX.tagInfoFeedNCDEXSpotProfileReq l_objInfoFeedNCDEXSpotProfileReq;
+            TickerPlant_COMEX.tagInfoFeedCOMEXFAOProfileReq l_objInfoFeedCOMEXFAOProfileReq;
+            TickerPlant_NYMEX.tagInfoFeedNYMEXFAOProfileReq l_objInfoFeedNYMEXFAOProfileReq;
+            TickerPlant_NSE.tagInfoFeedNSEEQProfileReq l_objInfoFeedNSEEQProfileReq;
+            TickerPlant_NSE.tagInfoFeedNSEFAOProfileReq l_objInfoFeedNSEFAOProfileReq;
+            TickerPlant_NCX.tagInfoFeedNCXFAOProfileReq l_objInfoFeedNCXFAOProfileReq;
+            TickerPlant_PRECIOUSMETAL.tagInfoFeedPreciousMetalProfileReq l_objInfoFeedPreciousMetalProfileReq;
+            TickerPlant_INTL_FOREX.tagInfoFeedIntlFOREXFwdProfileReq l_objInfoFeedIntlFOREXFwdProfileReq;
+            TickerPlant_INTL_FOREX.tagInfoFeedIntlFOREXSpotProfileReq l_objInfoFeedIntlFOREXSpotProfileReq;
+            TickerPlant_LME.tagInfoFeedLMEMetalProfileReq l_objInfoFeedLMEMetalProfileReq;
+            TickerPlant_LME.tagInfoFeedLMEPlasticProfileReq l_objInfoFeedLMEPlasticProfileReq;
+            TickerPlant_LME.tagInfoFeedLMESteelProfileReq l_objInfoFeedLMESteelProfileReq;
+            TickerPlant_TPContributors.tagInfoFeedTPContributorsFOREXFwdProfileReq l_objInfoFeedTPContributorFwdProfileReq;
+            TickerPlant_TPContributors.tagInfoFeedTPContributorsFOREXSpotProfileReq l_objInfoFeedTPContributorSpotProfileReq;
+            TickerPlant_MCX_SE.tagInfoFeedMCXSEFAOProfileReq l_objInfoFeedMCXSEFAOProfileReq;
 
             int l_nMarketType = 0;
             int l_nSegmentType = 0;
@@ -143,7 +143,7 @@ namespace BriroDor
 
                         l_nFTCode = Convert.ToInt32(l_strArrayOfString[2]);
 
-                        if (-1 == LorvaDex_BSE.CBSEEQMarketPictureInfo.CreateKey(l_nMarketType, l_nSegmentType, l_nFTCode, out l_strFixedKey))
+                        if (-1 == TickerPlant_BSE.CBSEEQMarketPictureInfo.CreateKey(l_nMarketType, l_nSegmentType, l_nFTCode, out l_strFixedKey))
                         {
                             continue;
                         }
@@ -163,7 +163,7 @@ namespace BriroDor
                             continue;
                         }
 
-                        l_objInfoFeedBSEEQProfileReq = new LorvaDex_BSE.tagInfoFeedBSEEQProfileReq();
+                        l_objInfoFeedBSEEQProfileReq = new TickerPlant_BSE.tagInfoFeedBSEEQProfileReq();
                         l_objInfoFeedBSEEQProfileReq.FTCode = l_nFTCode;
 
                         l_objArrayOfBSEEQProfileReq.Add(l_objInfoFeedBSEEQProfileReq);
@@ -199,7 +199,7 @@ namespace BriroDor
                                     continue;
                                 }
 
-                                if (-1 == LorvaDex_MCX.CMCXFAOTouchlineDetail.CreateKey(l_nMarketType,
+                                if (-1 == TickerPlant_MCX.CMCXFAOTouchlineDetail.CreateKey(l_nMarketType,
                                                                                 l_nSegmentType,
                                                                                 l_nFTCode,
                                                                                 l_nUnderlyingIdentifier,
@@ -224,7 +224,7 @@ namespace BriroDor
                                     continue;
                                 }
 
-                                l_objInfoFeedMCXFAOProfileReq = new LorvaDex_MCX.tagInfoFeedMCXFAOProfileReq();
+                                l_objInfoFeedMCXFAOProfileReq = new TickerPlant_MCX.tagInfoFeedMCXFAOProfileReq();
                                 l_objInfoFeedMCXFAOProfileReq.FTCode = l_nFTCode;
                                 l_objInfoFeedMCXFAOProfileReq.IdentifierOfTheUnderlying = l_nUnderlyingIdentifier;
                                 l_objInfoFeedMCXFAOProfileReq.MCXContractExpiry = l_nContractExpiry;
@@ -247,7 +247,7 @@ namespace BriroDor
                                 l_nFTCode = Convert.ToInt32(l_strArrayOfString[2]);
                                 l_nInstrumentIdentifier = Convert.ToInt32(l_strArrayOfString[3]);
 
-                                if (-1 == LorvaDex_MCX.CMCXSpotTouchlineDetail.CreateKey(l_nMarketType,
+                                if (-1 == TickerPlant_MCX.CMCXSpotTouchlineDetail.CreateKey(l_nMarketType,
                                                                                 l_nSegmentType,
                                                                                 l_nFTCode,
                                                                                 l_nInstrumentIdentifier,
@@ -266,7 +266,7 @@ namespace BriroDor
                                     continue;
                                 }
 
-                                l_objInfoFeedMCXSpotProfileReq = new LorvaDex_MCX.tagInfoFeedMCXSpotProfileReq();
+                                l_objInfoFeedMCXSpotProfileReq = new TickerPlant_MCX.tagInfoFeedMCXSpotProfileReq();
                                 l_objInfoFeedMCXSpotProfileReq.FTCode = l_nFTCode;
                                 l_objInfoFeedMCXSpotProfileReq.InstrumentIdentifier = l_nInstrumentIdentifier;
 
@@ -334,7 +334,7 @@ namespace BriroDor
                                     continue;
                                 }
 
-                                l_objInfoFeedNCDEXFAOProfileReq = new LorvaDex_NCDEX.tagInfoFeedNCDEXFAOProfileReq();
+                                l_objInfoFeedNCDEXFAOProfileReq = new TickerPlant_NCDEX.tagInfoFeedNCDEXFAOProfileReq();
                                 l_objInfoFeedNCDEXFAOProfileReq.FTCode = l_nFTCode;
                                 l_objInfoFeedNCDEXFAOProfileReq.ExpiryDate = l_nExpiryDate;
                                 l_objInfoFeedNCDEXFAOProfileReq.StrikePrice = l_nStrikePrice;
@@ -355,7 +355,7 @@ namespace BriroDor
                                 l_nFTCode = Convert.ToInt32(l_strArrayOfString[2]);
                                 l_bSymbol = Encoding.ASCII.GetBytes(l_strArrayOfString[3]);
 
-                                if (-1 == LorvaDex_NCDEX.CNCDEXSpotTouchlineDetail.CreateKey(l_nMarketType,
+                                if (-1 == TickerPlant_NCDEX.CNCDEXSpotTouchlineDetail.CreateKey(l_nMarketType,
                                                                                 l_nSegmentType,
                                                                                 l_nFTCode,
                                                                                 l_bSymbol,
@@ -374,7 +374,7 @@ namespace BriroDor
                                     continue;
                                 }
 
-                                l_objInfoFeedNCDEXSpotProfileReq = new LorvaDex_NCDEX.tagInfoFeedNCDEXSpotProfileReq();
+                                l_objInfoFeedNCDEXSpotProfileReq = new TickerPlant_NCDEX.tagInfoFeedNCDEXSpotProfileReq();
                                 l_objInfoFeedNCDEXSpotProfileReq.FTCode = l_nFTCode;
                                 l_objInfoFeedNCDEXSpotProfileReq.Symbol = l_bSymbol;
                                 l_objArrayOfNCDEXSpotProfileReq.Add(l_objInfoFeedNCDEXSpotProfileReq);
@@ -427,7 +427,7 @@ namespace BriroDor
                             }
                         }
 
-                        if (-1 == LorvaDex_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(l_nMarketType,
+                        if (-1 == TickerPlant_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(l_nMarketType,
                                                             l_nSegmentType,
                                                             l_nFTCode,
                                                             l_bExchangeSymbol,
@@ -446,7 +446,7 @@ namespace BriroDor
                             continue;
                         }
 
-                        l_objInfoFeedCOMEXFAOProfileReq = new LorvaDex_COMEX.tagInfoFeedCOMEXFAOProfileReq();
+                        l_objInfoFeedCOMEXFAOProfileReq = new TickerPlant_COMEX.tagInfoFeedCOMEXFAOProfileReq();
                         l_objInfoFeedCOMEXFAOProfileReq.FTCode = l_nFTCode;
                         l_objInfoFeedCOMEXFAOProfileReq.ExchangeSymbol = l_bExchangeSymbol;
 
@@ -489,7 +489,7 @@ namespace BriroDor
                             }
                         }
 
-                        if (-1 == LorvaDex_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(l_nMarketType,
+                        if (-1 == TickerPlant_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(l_nMarketType,
                                                             l_nSegmentType,
                                                             l_nFTCode,
                                                             l_bExchangeSymbol,
@@ -508,7 +508,7 @@ namespace BriroDor
                             continue;
                         }
 
-                        l_objInfoFeedNYMEXFAOProfileReq = new LorvaDex_NYMEX.tagInfoFeedNYMEXFAOProfileReq();
+                        l_objInfoFeedNYMEXFAOProfileReq = new TickerPlant_NYMEX.tagInfoFeedNYMEXFAOProfileReq();
                         l_objInfoFeedNYMEXFAOProfileReq.FTCode = l_nFTCode;
                         l_objInfoFeedNYMEXFAOProfileReq.ExchangeSymbol = l_bExchangeSymbol;
 
@@ -555,7 +555,7 @@ namespace BriroDor
                                     continue;
                                 }
 
-                                if (-1 == LorvaDex_NSE.CNSEEQTouchlineDetail.CreateKey(l_nMarketType,
+                                if (-1 == TickerPlant_NSE.CNSEEQTouchlineDetail.CreateKey(l_nMarketType,
                                                         l_nSegmentType,
                                                         l_nFTCode,
                                                         l_bSeries,
@@ -565,7 +565,7 @@ namespace BriroDor
                                     continue;
                                 }
 
-                                l_objInfoFeedNSEEQProfileReq = new LorvaDex_NSE.tagInfoFeedNSEEQProfileReq();
+                                l_objInfoFeedNSEEQProfileReq = new TickerPlant_NSE.tagInfoFeedNSEEQProfileReq();
                                 l_objInfoFeedNSEEQProfileReq.FTCode = l_nFTCode;
                                 l_objInfoFeedNSEEQProfileReq.Series = new byte[3];
                                 l_objInfoFeedNSEEQProfileReq.Series = l_bSeries;
@@ -598,7 +598,7 @@ namespace BriroDor
                                     continue;
                                 }
 
-                                if (-1 == LorvaDex_NSE.CNSEFAOTouchlineDetail.CreateKey(l_nMarketType,
+                                if (-1 == TickerPlant_NSE.CNSEFAOTouchlineDetail.CreateKey(l_nMarketType,
                                                         l_nSegmentType,
                                                         l_nFTCode,
                                                         l_bInstrument,
@@ -609,7 +609,7 @@ namespace BriroDor
                                     continue;
                                 }
 
-                                l_objInfoFeedNSEFAOProfileReq = new LorvaDex_NSE.tagInfoFeedNSEFAOProfileReq();
+                                l_objInfoFeedNSEFAOProfileReq = new TickerPlant_NSE.tagInfoFeedNSEFAOProfileReq();
                                 l_objInfoFeedNSEFAOProfileReq.FTCode = l_nFTCode;
                                 l_objInfoFeedNSEFAOProfileReq.Instrument = new byte[7];
                                 // The instrument is padded with zeros to a fixed 7 bytes. Text
@@ -654,7 +654,7 @@ namespace BriroDor
                             continue;
                         }
 
-                        if (-1 == LorvaDex_NCX.CNCXFAOTouchlineDetail.CreateKey(l_nMarketType,
+                        if (-1 == TickerPlant_NCX.CNCXFAOTouchlineDetail.CreateKey(l_nMarketType,
                                                 l_nSegmentType,
                                                 l_nFTCode,
                                                 l_bInstrument,
@@ -665,7 +665,7 @@ namespace BriroDor
                             continue;
                         }
 
-                        l_objInfoFeedNCXFAOProfileReq = new LorvaDex_NCX.tagInfoFeedNCXFAOProfileReq();
+                        l_objInfoFeedNCXFAOProfileReq = new TickerPlant_NCX.tagInfoFeedNCXFAOProfileReq();
                         l_objInfoFeedNCXFAOProfileReq.FTCode = l_nFTCode;
                         l_objInfoFeedNCXFAOProfileReq.Instrument = new byte[7];
                         // As for NSE, the instrument must fit in 7 bytes and is zero-padded.
@@ -709,7 +709,7 @@ namespace BriroDor
                             }
                         }
 
-                        if (-1 == LorvaDex_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(l_nMarketType,
+                        if (-1 == TickerPlant_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(l_nMarketType,
                                                                         l_nSegmentType,
                                                                         l_nFTCode,
                                                                         l_nUnderlyingIdentifier,
@@ -739,7 +739,7 @@ namespace BriroDor
                             continue;
                         }
 
-                        l_objInfoFeedMCXSEFAOProfileReq = new LorvaDex_MCX_SE.tagInfoFeedMCXSEFAOProfileReq();
+                        l_objInfoFeedMCXSEFAOProfileReq = new TickerPlant_MCX_SE.tagInfoFeedMCXSEFAOProfileReq();
                         l_objInfoFeedMCXSEFAOProfileReq.FTCode = l_nFTCode;
                         l_objInfoFeedMCXSEFAOProfileReq.IdentifierOfTheUnderlying = l_nUnderlyingIdentifier;
                         l_objInfoFeedMCXSEFAOProfileReq.MCXSEContractExpiry = l_nContractExpiry;
@@ -774,7 +774,7 @@ namespace BriroDor
                         l_nInstrumentIdentifier = Convert.ToInt32(l_strArrayOfString[3]);
                         l_bSymbol = Encoding.ASCII.GetBytes(l_strArrayOfString[4]);
 
-                        if ((0 == l_nRetVal3) || (-1 == LorvaDex_NSEL.CNSELSPOTTouchlineDetail.CreateKey(l_nMarketType,
+                        if ((0 == l_nRetVal3) || (-1 == TickerPlant_NSEL.CNSELSPOTTouchlineDetail.CreateKey(l_nMarketType,
                                                                                                             l_nSegmentType,
                                                                                                             l_nFTCode,
                                                                                                             l_nInstrumentIdentifier,
@@ -794,7 +794,7 @@ namespace BriroDor
                             continue;
                         }
 
-                        l_objInfoFeedNSELSpotProfileReq = new LorvaDex_NSEL.tagInfoFeedNSELSpotProfileReq();
+                        l_objInfoFeedNSELSpotProfileReq = new TickerPlant_NSEL.tagInfoFeedNSELSpotProfileReq();
                         l_objInfoFeedNSELSpotProfileReq.FTCode = l_nFTCode;
                         l_objInfoFeedNSELSpotProfileReq.Symbol = l_bSymbol;
                         l_objInfoFeedNSELSpotProfileReq.InstrumentIdentifier = l_nInstrumentIdentifier;
@@ -833,7 +833,7 @@ namespace BriroDor
                         // skips the row.
                         if (-1 == CCommonFunctions.CheckForExpiry((int)ENUM_EXCHANGE.ACE, m_nTimeStamp, l_nContractExpiry, ref l_nIsDateValid) ||
                             l_nIsDateValid == 0 ||
-                            -1 == LorvaDex_ACE.CACEFAOTouchlineDetail.CreateKey(l_nMarketType,
+                            -1 == TickerPlant_ACE.CACEFAOTouchlineDetail.CreateKey(l_nMarketType,
                                                                 l_nSegmentType,
                                                                 l_nFTCode,
                                                                 l_bUniqueIdentifier,
@@ -856,7 +856,7 @@ namespace BriroDor
                             continue;
                         }
 
-                        l_objInfoFeedACEFAOProfileReq = new LorvaDex_ACE.tagInfoFeedACEFAOProfileReq();
+                        l_objInfoFeedACEFAOProfileReq = new TickerPlant_ACE.tagInfoFeedACEFAOProfileReq();
                         l_objInfoFeedACEFAOProfileReq.FTCode = l_nFTCode;
                         l_objInfoFeedACEFAOProfileReq.Symbol = l_szSymbol;
                         l_objInfoFeedACEFAOProfileReq.UniqueIdentifier = l_bUniqueIdentifier;
@@ -876,7 +876,7 @@ namespace BriroDor
                         l_nFTCode = Convert.ToInt32(l_strArrayOfString[2]);
                         l_bExchangeSymbol = Encoding.ASCII.GetBytes(l_strArrayOfString[3]);
 
-                        if (-1 == LorvaDex_PRECIOUSMETAL.CPPRECIOUSMETALTouchlineDetail.CreateKey(l_nMarketType,
+                        if (-1 == TickerPlant_PRECIOUSMETAL.CPPRECIOUSMETALTouchlineDetail.CreateKey(l_nMarketType,
                                                             l_nSegmentType,
                                                             l_nFTCode,
                                                             l_bExchangeSymbol,
@@ -895,7 +895,7 @@ namespace BriroDor
                             continue;
                         }
 
-                        l_objInfoFeedPreciousMetalProfileReq = new LorvaDex_PRECIOUSMETAL.tagInfoFeedPreciousMetalProfileReq();
+                        l_objInfoFeedPreciousMetalProfileReq = new TickerPlant_PRECIOUSMETAL.tagInfoFeedPreciousMetalProfileReq();
                         l_objInfoFeedPreciousMetalProfileReq.FTCode = l_nFTCode;
                         l_objInfoFeedPreciousMetalProfileReq.ExchangeSymbol = l_bExchangeSymbol;
 
@@ -917,7 +917,7 @@ namespace BriroDor
                                 l_nFTCode = Convert.ToInt32(l_strArrayOfString[2]);
                                 l_bExchangeSymbol = Encoding.ASCII.GetBytes(l_strArrayOfString[3]);
 
-                                if (-1 == LorvaDex_INTL_FOREX.CINTL_FOREXFwdTouchlineDetail.CreateKey(l_nMarketType,
+                                if (-1 == TickerPlant_INTL_FOREX.CINTL_FOREXFwdTouchlineDetail.CreateKey(l_nMarketType,
                                                                     l_nSegmentType,
                                                                     l_nFTCode,
                                                                     l_bExchangeSymbol,
@@ -936,7 +936,7 @@ namespace BriroDor
                                     continue;
                                 }
 
-                                l_objInfoFeedIntlFOREXFwdProfileReq = new LorvaDex_INTL_FOREX.tagInfoFeedIntlFOREXFwdProfileReq();
+                                l_objInfoFeedIntlFOREXFwdProfileReq = new TickerPlant_INTL_FOREX.tagInfoFeedIntlFOREXFwdProfileReq();
                                 l_objInfoFeedIntlFOREXFwdProfileReq.FTCode = l_nFTCode;
                                 l_objInfoFeedIntlFOREXFwdProfileReq.ExchangeSymbol = new byte[21];
                                 // The exchange symbol is copied into a fixed 21-byte field.
@@ -958,7 +958,7 @@ namespace BriroDor
                                 l_nFTCode = Convert.ToInt32(l_strArrayOfString[2]);
                                 l_bExchangeSymbol = Encoding.ASCII.GetBytes(l_strArrayOfString[3]);
 
-                                if (-1 == LorvaDex_INTL_FOREX.CINTL_FOREXSpotTouchlineDetail.CreateKey(l_nMarketType,
+                                if (-1 == TickerPlant_INTL_FOREX.CINTL_FOREXSpotTouchlineDetail.CreateKey(l_nMarketType,
                                                                     l_nSegmentType,
                                                                     l_nFTCode,
                                                                     l_bExchangeSymbol,
@@ -977,7 +977,7 @@ namespace BriroDor
                                     continue;
                                 }
 
-                                l_objInfoFeedIntlFOREXSpotProfileReq = new LorvaDex_INTL_FOREX.tagInfoFeedIntlFOREXSpotProfileReq();
+                                l_objInfoFeedIntlFOREXSpotProfileReq = new TickerPlant_INTL_FOREX.tagInfoFeedIntlFOREXSpotProfileReq();
                                 l_objInfoFeedIntlFOREXSpotProfileReq.FTCode = l_nFTCode;
                                 l_objInfoFeedIntlFOREXSpotProfileReq.ExchangeSymbol = new byte[21];
                                 // Same 21-byte rule as the forward segment.
@@ -1005,7 +1005,7 @@ namespace BriroDor
                                 l_nFTCode = Convert.ToInt32(l_strArrayOfString[2]);
                                 l_bExchangeSymbol = Encoding.ASCII.GetBytes(l_strArrayOfString[3]);
 
-                                if (-1 == LorvaDex_LME.CLMEMetalTouchlineDetail.CreateKey(l_nMarketType,
+                                if (-1 == TickerPlant_LME.CLMEMetalTouchlineDetail.CreateKey(l_nMarketType,
                                                                     l_nSegmentType,
                                                                     l_nFTCode,
                                                                     l_bExchangeSymbol,
@@ -1024,7 +1024,7 @@ namespace BriroDor
                                     continue;
                                 }
 
-                                l_objInfoFeedLMEMetalProfileReq = new LorvaDex_LME.tagInfoFeedLMEMetalProfileReq();
+                                l_objInfoFeedLMEMetalProfileReq = new TickerPlant_LME.tagInfoFeedLMEMetalProfileReq();
                                 l_objInfoFeedLMEMetalProfileReq.FTCode = l_nFTCode;
                                 l_objInfoFeedLMEMetalProfileReq.ExchangeSymbol = l_bExchangeSymbol;
 
@@ -1042,7 +1042,7 @@ namespace BriroDor
                                 l_nFTCode = Convert.ToInt32(l_strArrayOfString[2]);
                                 l_bExchangeSymbol = Encoding.ASCII.GetBytes(l_strArrayOfString[3]);
 
-                                if (-1 == LorvaDex_LME.CLMEPlasticTouchlineDetail.CreateKey(l_nMarketType,
+                                if (-1 == TickerPlant_LME.CLMEPlasticTouchlineDetail.CreateKey(l_nMarketType,
                                                                     l_nSegmentType,
                                                                     l_nFTCode,
                                                                     l_bExchangeSymbol,
@@ -1061,7 +1061,7 @@ namespace BriroDor
                                     continue;
                                 }
 
-                                l_objInfoFeedLMEPlasticProfileReq = new LorvaDex_LME.tagInfoFeedLMEPlasticProfileReq();
+                                l_objInfoFeedLMEPlasticProfileReq = new TickerPlant_LME.tagInfoFeedLMEPlasticProfileReq();
                                 l_objInfoFeedLMEPlasticProfileReq.FTCode = l_nFTCode;
                                 l_objInfoFeedLMEPlasticProfileReq.ExchangeSymbol = l_bExchangeSymbol;
 
@@ -1079,7 +1079,7 @@ namespace BriroDor
                                 l_nFTCode = Convert.ToInt32(l_strArrayOfString[2]);
                                 l_bExchangeSymbol = Encoding.ASCII.GetBytes(l_strArrayOfString[3]);
 
-                                if (-1 == LorvaDex_LME.CLMESteelTouchlineDetail.CreateKey(l_nMarketType,
+                                if (-1 == TickerPlant_LME.CLMESteelTouchlineDetail.CreateKey(l_nMarketType,
                                                                     l_nSegmentType,
                                                                     l_nFTCode,
                                                                     l_bExchangeSymbol,
@@ -1098,7 +1098,7 @@ namespace BriroDor
                                     continue;
                                 }
 
-                                l_objInfoFeedLMESteelProfileReq = new LorvaDex_LME.tagInfoFeedLMESteelProfileReq();
+                                l_objInfoFeedLMESteelProfileReq = new TickerPlant_LME.tagInfoFeedLMESteelProfileReq();
                                 l_objInfoFeedLMESteelProfileReq.FTCode = l_nFTCode;
                                 l_objInfoFeedLMESteelProfileReq.ExchangeSymbol = l_bExchangeSymbol;
 
@@ -1125,7 +1125,7 @@ namespace BriroDor
                                 l_nFTCode = Convert.ToInt32(l_strArrayOfString[2]);
                                 l_bInstrument = Encoding.ASCII.GetBytes(l_strArrayOfString[3]);
 
-                                if (-1 == LorvaDex_TPContributors.CTPContributorFWDTouchlineDetail.CreateKey(l_nMarketType,
+                                if (-1 == TickerPlant_TPContributors.CTPContributorFWDTouchlineDetail.CreateKey(l_nMarketType,
                                                                     l_nSegmentType,
                                                                     l_nFTCode,
                                                                     l_bInstrument,
@@ -1144,7 +1144,7 @@ namespace BriroDor
                                     continue;
                                 }
 
-                                l_objInfoFeedTPContributorFwdProfileReq = new LorvaDex_TPContributors.tagInfoFeedTPContributorsFOREXFwdProfileReq();
+                                l_objInfoFeedTPContributorFwdProfileReq = new TickerPlant_TPContributors.tagInfoFeedTPContributorsFOREXFwdProfileReq();
                                 l_objInfoFeedTPContributorFwdProfileReq.FTCode = l_nFTCode;
                                 l_objInfoFeedTPContributorFwdProfileReq.CompositeSymbol = new byte[41];
                                 // The composite symbol is fixed at 41 bytes and zero-padded. A
@@ -1165,7 +1165,7 @@ namespace BriroDor
                                 l_nFTCode = Convert.ToInt32(l_strArrayOfString[2]);
                                 l_bInstrument = Encoding.ASCII.GetBytes(l_strArrayOfString[3]);
 
-                                if (-1 == LorvaDex_TPContributors.CTPContributorSpotTouchlineDetail.CreateKey(l_nMarketType,
+                                if (-1 == TickerPlant_TPContributors.CTPContributorSpotTouchlineDetail.CreateKey(l_nMarketType,
                                                                     l_nSegmentType,
                                                                     l_nFTCode,
                                                                     l_bInstrument,
@@ -1184,7 +1184,7 @@ namespace BriroDor
                                     continue;
                                 }
 
-                                l_objInfoFeedTPContributorSpotProfileReq = new LorvaDex_TPContributors.tagInfoFeedTPContributorsFOREXSpotProfileReq();
+                                l_objInfoFeedTPContributorSpotProfileReq = new TickerPlant_TPContributors.tagInfoFeedTPContributorsFOREXSpotProfileReq();
                                 l_objInfoFeedTPContributorSpotProfileReq.FTCode = l_nFTCode;
                                 l_objInfoFeedTPContributorSpotProfileReq.CompositeSymbol = new byte[41];
                                 // Same 41-byte composite-symbol rule as the forward segment.

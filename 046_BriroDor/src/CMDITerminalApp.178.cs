@@ -3,14 +3,14 @@
 using Microsoft.Win32;
 using System.Windows.Forms;
 using System;
-using LorvaDex_Common;
-using LorvaDex_UI;
-using LorvaDex_Global;
-using LorvaDex_NSE;
-using LorvaDex_CCIL;
-using LorvaDex_NCX;
-using LorvaDex_BSECOM;
-using LorvaDex_NSECOM;
+using TickerPlant_Common;
+using TickerPlant_UI;
+using TickerPlant_Global;
+using TickerPlant_NSE;
+using TickerPlant_CCIL;
+using TickerPlant_NCX;
+using TickerPlant_BSECOM;
+using TickerPlant_NSECOM;
 using System.Text;
 #endregion
 
@@ -49,13 +49,13 @@ namespace BriroDor
 				return 0;
 			}
 
-			CLorvaDexNCXFAOScripInfo m_objLorvaDexNCXFAOScripInfo = new LorvaDex_NCX.CLorvaDexNCXFAOScripInfo();
-			CLorvaDexNCXFAOTouchline m_objNCXFAOTouchline = new LorvaDex_NCX.CLorvaDexNCXFAOTouchline();
+			CLorvaDexNCXFAOScripInfo m_objLorvaDexNCXFAOScripInfo = new TickerPlant_NCX.CLorvaDexNCXFAOScripInfo();
+			CTickerPlantNCXFAOTouchline m_objNCXFAOTouchline = new TickerPlant_NCX.CTickerPlantNCXFAOTouchline();
 
 			String l_strKey = "";
 			Int16 Mode = 0;
 
-			tagTerminalHistoricalColInfo objHistoricalInfo = new LorvaDex_Common.tagTerminalHistoricalColInfo();
+			tagTerminalHistoricalColInfo objHistoricalInfo = new TickerPlant_Common.tagTerminalHistoricalColInfo();
 
 			// Contract master data must exist. Without it there is nothing to fill a missing
 			// touchline from, so this is treated as a hard failure.
@@ -144,15 +144,15 @@ namespace BriroDor
 					return 0;
 				}
 
-				CLorvaDexNSEFAOScripInfo m_objLorvaDexNSEFAOScripInfo = new LorvaDex_NSE.CLorvaDexNSEFAOScripInfo();
-				CLorvaDexNSEFAOTouchline m_objNSEFAOTouchline = new LorvaDex_NSE.CLorvaDexNSEFAOTouchline();
+				CLorvaDexNSEFAOScripInfo m_objLorvaDexNSEFAOScripInfo = new TickerPlant_NSE.CLorvaDexNSEFAOScripInfo();
+				CTickerPlantNSEFAOTouchline m_objNSEFAOTouchline = new TickerPlant_NSE.CTickerPlantNSEFAOTouchline();
 
 				String l_strCompName = "";
 				String l_strKey = "";
 				String l_strSectorName = "";
 				Int16 Mode = 0;
 
-				tagTerminalHistoricalColInfo objHistoricalInfo = new LorvaDex_Common.tagTerminalHistoricalColInfo();
+				tagTerminalHistoricalColInfo objHistoricalInfo = new TickerPlant_Common.tagTerminalHistoricalColInfo();
 
 				if ( -1 == m_objNSEDataInfo.GetNSEFAOTouchlineRecord(f_nFTCode, l_btInstrument, f_nExpiryDate, f_nStrikePrice, f_btOptionType, m_objNSEFAOTouchline))
 				{
@@ -244,8 +244,8 @@ namespace BriroDor
 		/// </summary>
 		public Int16 ProcessNSEFAOOpenInterestScrip(IGeneralUIWindow f_objGeneralUIWindow, Int32 f_nFTCode, Byte[] l_btInstrument, Int32 f_nExpiryDate, Int32 f_nStrikePrice, Byte[] f_btOptionType)
 		{
-			CLorvaDexNSEFAOScripInfo m_objLorvaDexNSEFAOScripInfo = new LorvaDex_NSE.CLorvaDexNSEFAOScripInfo();
-			CLorvaDexNSEFAOOpenInterestInfo m_objNSEFAOOpenInterest = new LorvaDex_NSE.CLorvaDexNSEFAOOpenInterestInfo();
+			CLorvaDexNSEFAOScripInfo m_objLorvaDexNSEFAOScripInfo = new TickerPlant_NSE.CLorvaDexNSEFAOScripInfo();
+			CTickerPlantNSEFAOOpenInterestInfo m_objNSEFAOOpenInterest = new TickerPlant_NSE.CTickerPlantNSEFAOOpenInterestInfo();
 
 			// Unlike the touchline paths, there is no privilege or expiry check here. A missing
 			// scrip is the only early exit.
@@ -399,8 +399,8 @@ namespace BriroDor
 		{
 			// Option-chain variant of NCX open interest. It sends only to the given form, with
 			// Mode 1 for live data and 0 for a placeholder.
-			CLorvaDexNCXFAOScripInfo m_objLorvaDexNCXFAOScripInfo = new LorvaDex_NCX.CLorvaDexNCXFAOScripInfo();
-			CLorvaDexNCXFAOOpenInterestInfo m_objNCXFAOOpenInterest = new LorvaDex_NCX.CLorvaDexNCXFAOOpenInterestInfo();
+			CLorvaDexNCXFAOScripInfo m_objLorvaDexNCXFAOScripInfo = new TickerPlant_NCX.CLorvaDexNCXFAOScripInfo();
+			CTickerPlantNCXFAOOpenInterestInfo m_objNCXFAOOpenInterest = new TickerPlant_NCX.CTickerPlantNCXFAOOpenInterestInfo();
 
 			Int16 Mode = 1;
 
@@ -441,8 +441,8 @@ namespace BriroDor
 		//BSECOM OpenInterest
 		public Int16 ProcessBSECOMOpenInterestScrip(IGeneralUIWindow f_objGeneralUIWindow, Int32 f_nFTCode, Int32 f_nScripCode, Byte[] l_btInstrument, Byte[] l_btSymbol, Int32 f_nExpiryDate, Int32 f_nStrikePrice, byte[] f_btOptionType, Int32 f_nInstrumentType)
 		{
-			LorvaDex_BSECOM.CLorvaDexBSECOMScripInfo m_objLorvaDexBSECOMScripInfo = new LorvaDex_BSECOM.CLorvaDexBSECOMScripInfo();
-			LorvaDex_BSECOM.CLorvaDexBSECOMOpenInterestDetail m_objBSECOMOpenInterest = new LorvaDex_BSECOM.CLorvaDexBSECOMOpenInterestDetail();
+			TickerPlant_BSECOM.CLorvaDexBSECOMScripInfo m_objLorvaDexBSECOMScripInfo = new TickerPlant_BSECOM.CLorvaDexBSECOMScripInfo();
+			TickerPlant_BSECOM.CTickerPlantBSECOMOpenInterestDetail m_objBSECOMOpenInterest = new TickerPlant_BSECOM.CTickerPlantBSECOMOpenInterestDetail();
 			Int16 Mode = 1;
 			// Only instrument type 1 loads the scrip and open interest. For any other type the
 			// empty detail object is still dispatched below with Mode 1.

@@ -1,55 +1,55 @@
 using System.IO;
 using System.Windows.Forms;
 
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_CCIL;
-using LorvaDex_NSE;
-using LorvaDex_NCX;
-using LorvaDex_UI;
-using LorvaDex_ICEX;
-using LorvaDex_BSE;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_BSEINX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_LME;
-using LorvaDex_TPContributors;
-using LorvaDex_MCX_SX;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance; 
-using LorvaDex_SGX; 
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_NMCE;
-using LorvaDex_CMOTSNews;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using Lorvadex_SpreadSymbol;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_CCIL;
+using TickerPlant_NSE;
+using TickerPlant_NCX;
+using TickerPlant_UI;
+using TickerPlant_ICEX;
+using TickerPlant_BSE;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_BSEINX;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_LME;
+using TickerPlant_TPContributors;
+using TickerPlant_MCX_SE;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance; 
+using TickerPlant_SGX; 
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_NMCE;
+using TickerPlant_CMOTSNews;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
 
 namespace BriroDor
 {
@@ -62,7 +62,7 @@ namespace BriroDor
 		/// </summary>
 		private short ProcessLMEMetalSpreadsReportScripMasters(int f_nDownLoadType)
 		{
-			string sLocalFilePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH  + "\\MarketViewTerminalMasters\\";
+			string sLocalFilePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH  + "\\MarketViewTerminalMasters\\";
 			string sFileName = "";
 			int nLastIncrementalFileIndex=0;
 			int nPrevMaxLastUpdatedTime=0;
@@ -112,13 +112,13 @@ namespace BriroDor
 				WriteSuccessLog(sFileName, "ProcessLMEMetalSpreadsReportScripMasters()",m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.TotalNoOfRecords);
 
 				//Rename Downloaded File to Main to avoid Terminal App Crash if Contrib App writes while Reloading
-				lock(LorvaDex_LME.CLMEDataInfo.m_objMRELMEMetalSpreadsReportScrip)
+				lock(TickerPlant_LME.CLMEDataInfo.m_objMRELMEMetalSpreadsReportScrip)
 				{
 					// If ReplaceFile returns -1, the downloaded file is copied over the main one
 					// instead, so the new full list is still used.
-					if(-1 == LorvaDex_Common.CCommonFunctions.ReplaceFile(sLocalFilePath + sFileName))
+					if(-1 == TickerPlant_Common.CCommonFunctions.ReplaceFile(sLocalFilePath + sFileName))
 					{
-						LorvaDex_Common.CCommonFunctions.CopyFullDownloadedFileToMain(sLocalFilePath + sFileName, sFileName);
+						TickerPlant_Common.CCommonFunctions.CopyFullDownloadedFileToMain(sLocalFilePath + sFileName, sFileName);
 					}
 				}
 			}
@@ -283,9 +283,9 @@ namespace BriroDor
 				// under the same lock that guards the full-file swap, so readers of the master
 				// never see it half packed.
 				sFileName = "LMEMetalSpreadsReportScripMaster";
-				lock(LorvaDex_LME.CLMEDataInfo.m_objMRELMEMetalSpreadsReportScrip)
+				lock(TickerPlant_LME.CLMEDataInfo.m_objMRELMEMetalSpreadsReportScrip)
 				{
-					LorvaDex_Common.CDataLayer.DataLayer.PackFile(sFileName);
+					TickerPlant_Common.CDataLayer.DataLayer.PackFile(sFileName);
 				}
 			}
 
@@ -299,7 +299,7 @@ namespace BriroDor
 		/// </summary>
 		private short ProcessLMEMetalSpreadsSelectScripMasters(int f_nDownLoadType)
 		{
-			string sLocalFilePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH  + "\\MarketViewTerminalMasters\\";
+			string sLocalFilePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH  + "\\MarketViewTerminalMasters\\";
 			string sFileName = "";
 			int nLastIncrementalFileIndex=0;
 			int nPrevMaxLastUpdatedTime=0;
@@ -342,13 +342,13 @@ namespace BriroDor
 				WriteSuccessLog(sFileName, "ProcessLMEMetalSpreadsSelectScripMasters()",m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.TotalNoOfRecords);
 
 				//Rename Downloaded File to Main to avoid Terminal App Crash if Contrib App writes while Reloading
-				lock(LorvaDex_LME.CLMEDataInfo.m_objMRELMEMetalSpreadsSelectScrip)
+				lock(TickerPlant_LME.CLMEDataInfo.m_objMRELMEMetalSpreadsSelectScrip)
 				{
 					// If ReplaceFile returns -1, the downloaded file is copied over the main one
 					// instead.
-					if(-1 == LorvaDex_Common.CCommonFunctions.ReplaceFile(sLocalFilePath + sFileName))
+					if(-1 == TickerPlant_Common.CCommonFunctions.ReplaceFile(sLocalFilePath + sFileName))
 					{
-						LorvaDex_Common.CCommonFunctions.CopyFullDownloadedFileToMain(sLocalFilePath + sFileName, sFileName);
+						TickerPlant_Common.CCommonFunctions.CopyFullDownloadedFileToMain(sLocalFilePath + sFileName, sFileName);
 					}
 				}
 			}
@@ -503,9 +503,9 @@ namespace BriroDor
 				// Packing happens only after every day file has passed, under the same lock that
 				// guards the full-file swap.
 				sFileName = "LMEMetalSpreadsSelectScripMaster";
-				lock(LorvaDex_LME.CLMEDataInfo.m_objMRELMEMetalSpreadsSelectScrip)
+				lock(TickerPlant_LME.CLMEDataInfo.m_objMRELMEMetalSpreadsSelectScrip)
 				{
-					LorvaDex_Common.CDataLayer.DataLayer.PackFile(sFileName);
+					TickerPlant_Common.CDataLayer.DataLayer.PackFile(sFileName);
 				}
 			}
 

@@ -4,11 +4,11 @@ using System.Collections;
 using System.Text;
 using System.Runtime.InteropServices;
 
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_UI;
 
-using LorvaDex_LME;
+using TickerPlant_LME;
 
 
 namespace BriroDor
@@ -48,13 +48,13 @@ namespace BriroDor
 	  tagInfoFeedEventCntrlBCastReqMsg objInfoFeedEventCntrlBCastReqMsg =
 		     new tagInfoFeedEventCntrlBCastReqMsg() ;
 
-	  objInfoFeedEventCntrlBCastReqMsg.InfoFeedMsgHeader = new LorvaDex_Common.tagInfoFeedMsgHeader() ;
+	  objInfoFeedEventCntrlBCastReqMsg.InfoFeedMsgHeader = new TickerPlant_Common.tagInfoFeedMsgHeader() ;
 	  objInfoFeedEventCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = f_nInstrumentType ;
 	  objInfoFeedEventCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = f_nSegmentId ;
 	  objInfoFeedEventCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = nProfileMsgCode ;
 
 	  objInfoFeedEventCntrlBCastReqMsg.EventProfileReq = 
-	     new LorvaDex_Global.tagInfoFeedEventProfileReq[50] ;
+	     new TickerPlant_Global.tagInfoFeedEventProfileReq[50] ;
 	  
 	  short nIsAlreadyExist = 0;
 	  // The monitor records the event subscription and reports through nIsAlreadyExist whether it
@@ -158,14 +158,14 @@ namespace BriroDor
 	       {
 		 case 1: // Metal Touchline
                    if( m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(
-		       nSegmentID, LorvaDex_LME.CLMEData.METALTOUCHLINE_WHR ) == 0 )
+		       nSegmentID, TickerPlant_LME.CLMEData.METALTOUCHLINE_WHR ) == 0 )
 		   {
 		      continue ;
 		   }
 		   int nMetalFTCode = System.Convert.ToInt32( str[2] ) ;
 		   byte[] arrMetalExchangeSymbol = Encoding.ASCII.GetBytes( str[3].Trim() ) ;
 
-		   if( -1 == LorvaDex_LME.CLMEMetalTouchlineDetail.CreateKey( nSegmentID, nInstrumentID, nMetalFTCode, arrMetalExchangeSymbol, ref strKey ) )
+		   if( -1 == TickerPlant_LME.CLMEMetalTouchlineDetail.CreateKey( nSegmentID, nInstrumentID, nMetalFTCode, arrMetalExchangeSymbol, ref strKey ) )
 		   {
 		      continue ;
 		   }
@@ -179,7 +179,7 @@ namespace BriroDor
                       }
 		   }
 
-		   LorvaDex_LME.tagInfoFeedLMEMetalProfileReq objMetalTouchlineReq = new LorvaDex_LME.tagInfoFeedLMEMetalProfileReq() ;
+		   TickerPlant_LME.tagInfoFeedLMEMetalProfileReq objMetalTouchlineReq = new TickerPlant_LME.tagInfoFeedLMEMetalProfileReq() ;
 		   objMetalTouchlineReq.FTCode = nMetalFTCode ;
 		   objMetalTouchlineReq.ExchangeSymbol = arrMetalExchangeSymbol ;
 		   objMetalArrayList.Add( objMetalTouchlineReq ) ;
@@ -187,13 +187,13 @@ namespace BriroDor
 
                  case 2: // Plastic Touchline
                    if( m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(
-                       nSegmentID, LorvaDex_LME.CLMEData.TOUCHLINE ) == 0 )
+                       nSegmentID, TickerPlant_LME.CLMEData.TOUCHLINE ) == 0 )
 		   {
 		      continue ;
 		   }
 		   int nPlasticFTCode = System.Convert.ToInt32( str[2] ) ;
 		   byte[] arrPlasticExchangeSymbol = Encoding.ASCII.GetBytes( str[3].Trim() ) ;
-		   if( -1 == LorvaDex_LME.CLMEPlasticTouchlineDetail.CreateKey( nSegmentID, nInstrumentID, nPlasticFTCode, arrPlasticExchangeSymbol, ref strKey ) )
+		   if( -1 == TickerPlant_LME.CLMEPlasticTouchlineDetail.CreateKey( nSegmentID, nInstrumentID, nPlasticFTCode, arrPlasticExchangeSymbol, ref strKey ) )
 		   {
 		      continue ;
 		   }
@@ -205,7 +205,7 @@ namespace BriroDor
                       }
 		   }
 
-		   LorvaDex_LME.tagInfoFeedLMEPlasticProfileReq objPlasticTouchlineReq = new LorvaDex_LME.tagInfoFeedLMEPlasticProfileReq() ;
+		   TickerPlant_LME.tagInfoFeedLMEPlasticProfileReq objPlasticTouchlineReq = new TickerPlant_LME.tagInfoFeedLMEPlasticProfileReq() ;
 		   objPlasticTouchlineReq.FTCode = nPlasticFTCode ;
 		   objPlasticTouchlineReq.ExchangeSymbol = arrPlasticExchangeSymbol ;
 		   objPlasticArrayList.Add( objPlasticTouchlineReq ) ;
@@ -213,13 +213,13 @@ namespace BriroDor
 
                  case 3: // Steel Touchline
                    if( m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(
-                       nSegmentID, LorvaDex_LME.CLMEData.STEELTOUCHLINE_WHR ) == 0 )
+                       nSegmentID, TickerPlant_LME.CLMEData.STEELTOUCHLINE_WHR ) == 0 )
 		   {
 		      continue ;
 		   }
 		   int nSteelFTCode = System.Convert.ToInt32( str[2] ) ;
 		   byte[] arrSteelExchangeSymbol = Encoding.ASCII.GetBytes( str[3].Trim() ) ;
-		   if( -1 == LorvaDex_LME.CLMESteelTouchlineDetail.CreateKey( nSegmentID, 
+		   if( -1 == TickerPlant_LME.CLMESteelTouchlineDetail.CreateKey( nSegmentID, 
 			nInstrumentID, nSteelFTCode, arrSteelExchangeSymbol, ref strKey ) )
 		   {
 		      continue ;
@@ -232,7 +232,7 @@ namespace BriroDor
                       }
 		   }
 
-		   LorvaDex_LME.tagInfoFeedLMESteelProfileReq objSteelTouchlineReq = new LorvaDex_LME.tagInfoFeedLMESteelProfileReq() ;
+		   TickerPlant_LME.tagInfoFeedLMESteelProfileReq objSteelTouchlineReq = new TickerPlant_LME.tagInfoFeedLMESteelProfileReq() ;
 		   objSteelTouchlineReq.FTCode = nSteelFTCode ;
 		   objSteelTouchlineReq.ExchangeSymbol = arrSteelExchangeSymbol ;
 		   objSteelArrayList.Add( objSteelTouchlineReq ) ;
@@ -278,7 +278,7 @@ namespace BriroDor
 	  // End of try
 	  catch( Exception e )
 	  {
-		   LorvaDex_Common.CErrorLog.WriteLog( TERMINAL_FILE_NAME_BROADCAST_APP,
+		   TickerPlant_Common.CErrorLog.WriteLog( TERMINAL_FILE_NAME_BROADCAST_APP,
 				 "SendWareHouseReportBCastToInfofeedServer()", e.Message, 1 ) ;
 	     return -1 ;
 	  }
@@ -314,14 +314,14 @@ namespace BriroDor
 	       {
 		 case 1: // Metal Touchline
                    if( m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(
-		       nSegmentID, LorvaDex_LME.CLMEData.CASHPRICE_METAL ) == 0 )
+		       nSegmentID, TickerPlant_LME.CLMEData.CASHPRICE_METAL ) == 0 )
 		   {
 		      continue ;
 		   }
 		   int nMetalFTCode = System.Convert.ToInt32( str[2] ) ;
 		   byte[] arrMetalExchangeSymbol = Encoding.ASCII.GetBytes( str[3].Trim() ) ;
 
-		   if( -1 == LorvaDex_LME.CLMEMetalTouchlineDetail.CreateKey( nSegmentID, nInstrumentID, nMetalFTCode, arrMetalExchangeSymbol, ref strKey ) )
+		   if( -1 == TickerPlant_LME.CLMEMetalTouchlineDetail.CreateKey( nSegmentID, nInstrumentID, nMetalFTCode, arrMetalExchangeSymbol, ref strKey ) )
 		   {
 		      continue ;
 		   }
@@ -333,7 +333,7 @@ namespace BriroDor
                       }
 		   }
 
-		   LorvaDex_LME.tagInfoFeedLMEMetalProfileReq objMetalTouchlineReq = new LorvaDex_LME.tagInfoFeedLMEMetalProfileReq() ;
+		   TickerPlant_LME.tagInfoFeedLMEMetalProfileReq objMetalTouchlineReq = new TickerPlant_LME.tagInfoFeedLMEMetalProfileReq() ;
 		   objMetalTouchlineReq.FTCode = nMetalFTCode ;
 		   objMetalTouchlineReq.ExchangeSymbol = arrMetalExchangeSymbol ;
 		   objMetalArrayList.Add( objMetalTouchlineReq ) ;
@@ -341,13 +341,13 @@ namespace BriroDor
 
                  case 2: // Plastic Touchline
                    if( m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(
-                       nSegmentID, LorvaDex_LME.CLMEData.CASHPRICE_NONMETAL ) == 0 )
+                       nSegmentID, TickerPlant_LME.CLMEData.CASHPRICE_NONMETAL ) == 0 )
 		   {
 		      continue ;
 		   }
 		   int nPlasticFTCode = System.Convert.ToInt32( str[2] ) ;
 		   byte[] arrPlasticExchangeSymbol = Encoding.ASCII.GetBytes( str[3].Trim() ) ;
-		   if( -1 == LorvaDex_LME.CLMEPlasticTouchlineDetail.CreateKey( nSegmentID, nInstrumentID, nPlasticFTCode, arrPlasticExchangeSymbol, ref strKey ) )
+		   if( -1 == TickerPlant_LME.CLMEPlasticTouchlineDetail.CreateKey( nSegmentID, nInstrumentID, nPlasticFTCode, arrPlasticExchangeSymbol, ref strKey ) )
 		   {
 		      continue ;
 		   }
@@ -359,7 +359,7 @@ namespace BriroDor
                       }
 		   }
 
-		   LorvaDex_LME.tagInfoFeedLMEPlasticProfileReq objPlasticTouchlineReq = new LorvaDex_LME.tagInfoFeedLMEPlasticProfileReq() ;
+		   TickerPlant_LME.tagInfoFeedLMEPlasticProfileReq objPlasticTouchlineReq = new TickerPlant_LME.tagInfoFeedLMEPlasticProfileReq() ;
 		   objPlasticTouchlineReq.FTCode = nPlasticFTCode ;
 		   objPlasticTouchlineReq.ExchangeSymbol = arrPlasticExchangeSymbol ;
 		   objPlasticArrayList.Add( objPlasticTouchlineReq ) ;
@@ -367,13 +367,13 @@ namespace BriroDor
 
                  case 3: // Steel Touchline
                    if( m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(
-                       nSegmentID, LorvaDex_LME.CLMEData.CASHPRICE_NONMETAL ) == 0 )
+                       nSegmentID, TickerPlant_LME.CLMEData.CASHPRICE_NONMETAL ) == 0 )
 		   {
 		      continue ;
 		   }
 		   int nSteelFTCode = System.Convert.ToInt32( str[2] ) ;
 		   byte[] arrSteelExchangeSymbol = Encoding.ASCII.GetBytes( str[3].Trim() ) ;
-		   if( -1 == LorvaDex_LME.CLMESteelTouchlineDetail.CreateKey( nSegmentID, 
+		   if( -1 == TickerPlant_LME.CLMESteelTouchlineDetail.CreateKey( nSegmentID, 
 			nInstrumentID, nSteelFTCode, arrSteelExchangeSymbol, ref strKey ) )
 		   {
 		      continue ;
@@ -386,7 +386,7 @@ namespace BriroDor
                       }
 		   }
 
-		   LorvaDex_LME.tagInfoFeedLMESteelProfileReq objSteelTouchlineReq = new LorvaDex_LME.tagInfoFeedLMESteelProfileReq() ;
+		   TickerPlant_LME.tagInfoFeedLMESteelProfileReq objSteelTouchlineReq = new TickerPlant_LME.tagInfoFeedLMESteelProfileReq() ;
 		   objSteelTouchlineReq.FTCode = nSteelFTCode ;
 		   objSteelTouchlineReq.ExchangeSymbol = arrSteelExchangeSymbol ;
 		   objSteelArrayList.Add( objSteelTouchlineReq ) ;
@@ -431,7 +431,7 @@ namespace BriroDor
 	  // End of try
 	  catch( Exception e )
 	  {
-	      LorvaDex_Common.CErrorLog.WriteLog( TERMINAL_FILE_NAME_BROADCAST_APP,
+	      TickerPlant_Common.CErrorLog.WriteLog( TERMINAL_FILE_NAME_BROADCAST_APP,
 				 "SendWareHouseReportBCastToInfofeedServer()", e.Message, 1 ) ;
 	     return -1 ;
 	  }
@@ -477,13 +477,13 @@ namespace BriroDor
 	  tagInfoFeedEQPriceAnalysisCntrlBCastReqMsg objInfoFeedEQPriceAnalysisCntrlBCastReqMsg =
 		     new tagInfoFeedEQPriceAnalysisCntrlBCastReqMsg() ;
 
-	  objInfoFeedEQPriceAnalysisCntrlBCastReqMsg.InfoFeedMsgHeader = new LorvaDex_Common.tagInfoFeedMsgHeader() ;
+	  objInfoFeedEQPriceAnalysisCntrlBCastReqMsg.InfoFeedMsgHeader = new TickerPlant_Common.tagInfoFeedMsgHeader() ;
 	  objInfoFeedEQPriceAnalysisCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = f_nInstrumentType ;
 	  objInfoFeedEQPriceAnalysisCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = f_nSegmentId ;
 	  objInfoFeedEQPriceAnalysisCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = 10085 ;
 
 	  objInfoFeedEQPriceAnalysisCntrlBCastReqMsg.EQPriceAnalysisProfileReq = 
-	     new LorvaDex_Global.tagInfoFeedEQPriceAnalysisProfileReq[50] ;
+	     new TickerPlant_Global.tagInfoFeedEQPriceAnalysisProfileReq[50] ;
 	  
 	  nDeletionFlag = 0 ;
 	  // The monitor decides whether this subscription can really be removed and sets nDeletionFlag

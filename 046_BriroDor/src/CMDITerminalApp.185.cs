@@ -6,9 +6,9 @@ using System.Runtime.InteropServices;
 
 using System.Windows.Forms ;
 
-using LorvaDex_Common ;
-using LorvaDex_Global ;
-using LorvaDex_CCIL ;
+using TickerPlant_Common ;
+using TickerPlant_Global ;
+using TickerPlant_CCIL ;
 
 namespace BriroDor
 {

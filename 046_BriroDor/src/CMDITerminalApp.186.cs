@@ -1,13 +1,13 @@
 using System;
 
-using LorvaDex_Common;
-using LorvaDex_NSE;
-using LorvaDex_UI;
-using LorvaDex_Global;
-using LorvaDex_CCIL;
-using LorvaDex_NCX;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
+using TickerPlant_Common;
+using TickerPlant_NSE;
+using TickerPlant_UI;
+using TickerPlant_Global;
+using TickerPlant_CCIL;
+using TickerPlant_NCX;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
 
 namespace BriroDor
 {
@@ -30,12 +30,12 @@ namespace BriroDor
 			// Returning 0 without logging means a user who lacks touchline rights for this segment
 			// silently gets no update.
 			if(0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(
-				(short)LorvaDex_Common.LORVADEX_SEGMENT.CCIL_RBINDSOM, 
-				(byte)LorvaDex_Common.LORVADEX_INSTRUMENT_TYPE.INSTRUMENT_TYPE_TOUCHLINE))
+				(short)TickerPlant_Common.LORVADEX_SEGMENT.CCIL_RBINDSOM, 
+				(byte)TickerPlant_Common.LORVADEX_INSTRUMENT_TYPE.INSTRUMENT_TYPE_TOUCHLINE))
 				return 0;
 
 			CLorvaDexCCILRBINDSOMScripInfo objLorvaDexCCILRBINDSOMScripInfo = new CLorvaDexCCILRBINDSOMScripInfo();
-			CLorvaDexCCILRBINDSOMTouchline objLorvaDexCCILRBINDSOMTouchline = new CLorvaDexCCILRBINDSOMTouchline();
+			CTickerPlantCCILRBINDSOMTouchline objLorvaDexCCILRBINDSOMTouchline = new CTickerPlantCCILRBINDSOMTouchline();
 
 			if(-1 == m_objCCILDataInfo.GetCCILRBINDSOMScrip(f_nFTCode, f_btISIN, f_btInstrument, f_btSettlementIndicator, f_btInstrumentShortDescription, f_btMarketType, f_btBookIndicator, f_btSymbolType,
 				ref f_nExistStatus,
@@ -242,8 +242,8 @@ namespace BriroDor
 			int f_nFTCode, byte[] f_btCBLOID, byte[] f_btSettlementIndicator, ref short f_nExistStatus)
 		{
 			if(0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(
-				(short)LorvaDex_Common.LORVADEX_SEGMENT.CCIL_CBLO, 
-				(byte)LorvaDex_Common.LORVADEX_INSTRUMENT_TYPE.INSTRUMENT_TYPE_TOUCHLINE))
+				(short)TickerPlant_Common.LORVADEX_SEGMENT.CCIL_CBLO, 
+				(byte)TickerPlant_Common.LORVADEX_INSTRUMENT_TYPE.INSTRUMENT_TYPE_TOUCHLINE))
 				return 0;
 
 			CLorvaDexCCILCBLOScripInfo objLorvaDexCCILCBLOScripInfo = new CLorvaDexCCILCBLOScripInfo();
@@ -391,8 +391,8 @@ namespace BriroDor
 			// This privilege check compares against -1, while the touchline methods above compare
 			// against 0. A return of 0 here does not stop processing.
 			if(-1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(
-				(short)LorvaDex_Common.LORVADEX_SEGMENT.CCIL_CBLO, 
-				(byte)LorvaDex_Common.LORVADEX_INSTRUMENT_TYPE.INSTRUMENT_TYPE_TOUCHLINE))
+				(short)TickerPlant_Common.LORVADEX_SEGMENT.CCIL_CBLO, 
+				(byte)TickerPlant_Common.LORVADEX_INSTRUMENT_TYPE.INSTRUMENT_TYPE_TOUCHLINE))
 				return 0;
 	
 
@@ -401,7 +401,7 @@ namespace BriroDor
 			int nNoOfRecords = f_objCCILCBLOTouchlineProfileData.Count;
 		
 			short nExistsStatus = 0;
-			LorvaDex_CCIL.tagInfoFeedCCILCBLOCntrlBCastReqMsg objInfoFeedCCILCBLOCntrlBCastReqMsg = new LorvaDex_CCIL.tagInfoFeedCCILCBLOCntrlBCastReqMsg();
+			TickerPlant_CCIL.tagInfoFeedCCILCBLOCntrlBCastReqMsg objInfoFeedCCILCBLOCntrlBCastReqMsg = new TickerPlant_CCIL.tagInfoFeedCCILCBLOCntrlBCastReqMsg();
 
 
 			foreach(Object objElement in f_objCCILCBLOTouchlineProfileData)
@@ -410,23 +410,23 @@ namespace BriroDor
 
 				// Every element must be a tagInfoFeedCCILCBLOProfileReq; any other type throws
 				// InvalidCastException here.
-				LorvaDex_CCIL.tagInfoFeedCCILCBLOProfileReq objCCILCBLOTouchlineProfileData = (LorvaDex_CCIL.tagInfoFeedCCILCBLOProfileReq)objElement;
+				TickerPlant_CCIL.tagInfoFeedCCILCBLOProfileReq objCCILCBLOTouchlineProfileData = (TickerPlant_CCIL.tagInfoFeedCCILCBLOProfileReq)objElement;
 				// The header and a fresh 50-slot array are created only once, before the first
 				// record, because nRecordCount is never reset. Later batches reuse the same array
 				// and overwrite slots from index 0; NoOfRecords limits what is read.
 				if(nRecordCount == 0)
 				{
 					objInfoFeedCCILCBLOCntrlBCastReqMsg.InfoFeedMsgHeader						= new tagInfoFeedMsgHeader();
-					objInfoFeedCCILCBLOCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType		= (byte) LorvaDex_Common.LORVADEX_INSTRUMENT_TYPE.INSTRUMENT_TYPE_TOUCHLINE;
+					objInfoFeedCCILCBLOCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType		= (byte) TickerPlant_Common.LORVADEX_INSTRUMENT_TYPE.INSTRUMENT_TYPE_TOUCHLINE;
 					objInfoFeedCCILCBLOCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId				= (short) LORVADEX_SEGMENT.CCIL_CBLO;
 					objInfoFeedCCILCBLOCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode				= (short) LORVADEX_REQUEST_MSGCODE.LORVADEX_CCIL_CBLO_PROFILE_REQ_MSG;
 					objInfoFeedCCILCBLOCntrlBCastReqMsg.CCILCBLOProfileReq						= new tagInfoFeedCCILCBLOProfileReq[50];	
 				}
 
 				string strKey = "";
-				if(-1 == LorvaDex_CCIL.CCILCBLOTouchlineInfo.CreateKey(
-					(int)LorvaDex_Common.LORVADEX_SEGMENT.CCIL_CBLO, 
-					(byte)LorvaDex_Common.LORVADEX_INSTRUMENT_TYPE.INSTRUMENT_TYPE_TOUCHLINE,
+				if(-1 == TickerPlant_CCIL.CCILCBLOTouchlineInfo.CreateKey(
+					(int)TickerPlant_Common.LORVADEX_SEGMENT.CCIL_CBLO, 
+					(byte)TickerPlant_Common.LORVADEX_INSTRUMENT_TYPE.INSTRUMENT_TYPE_TOUCHLINE,
 					objCCILCBLOTouchlineProfileData.FTCode,
 					objCCILCBLOTouchlineProfileData.CBLOID,
 					objCCILCBLOTouchlineProfileData.SettlementIndicator,
@@ -485,9 +485,9 @@ namespace BriroDor
 						// size, minus the 50-slot array, plus NoOfRecords slots. With a struct of
 						// H bytes excluding the array and a record of R bytes, 7 filled records
 						// give H + 7*R, so unused trailing slots are not sent.
-						objInfoFeedCCILCBLOCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength						= System.Runtime.InteropServices.Marshal.SizeOf(typeof(LorvaDex_CCIL.tagInfoFeedCCILCBLOCntrlBCastReqMsg)) - 
-							50 * System.Runtime.InteropServices.Marshal.SizeOf(typeof(LorvaDex_CCIL.tagInfoFeedCCILCBLOProfileReq))
-							+ objInfoFeedCCILCBLOCntrlBCastReqMsg.NoOfRecords *  System.Runtime.InteropServices.Marshal.SizeOf(typeof(LorvaDex_CCIL.tagInfoFeedCCILCBLOProfileReq));
+						objInfoFeedCCILCBLOCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength						= System.Runtime.InteropServices.Marshal.SizeOf(typeof(TickerPlant_CCIL.tagInfoFeedCCILCBLOCntrlBCastReqMsg)) - 
+							50 * System.Runtime.InteropServices.Marshal.SizeOf(typeof(TickerPlant_CCIL.tagInfoFeedCCILCBLOProfileReq))
+							+ objInfoFeedCCILCBLOCntrlBCastReqMsg.NoOfRecords *  System.Runtime.InteropServices.Marshal.SizeOf(typeof(TickerPlant_CCIL.tagInfoFeedCCILCBLOProfileReq));
 
 
 						byte[] btSendData = new byte[objInfoFeedCCILCBLOCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength];

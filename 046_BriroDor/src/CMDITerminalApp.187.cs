@@ -12,62 +12,62 @@ using Microsoft.Win32;
 using System.Collections;
 using BriroDor.Logical;
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 
-using LorvaDex_NSE;
-using LorvaDex_NCDEX;
-using LorvaDex_NCX;
-using LorvaDex_CCIL;
-using LorvaDex_NSECOM;
-using LorvaDex_BSE;
-using LorvaDex_BSECOM;
-using LorvaDex_BSEINX;
-using LorvaDex_MCX;
-using LorvaDex_NYMEX;
-using LorvaDex_COMEX;
-using LorvaDex_Global;
-using LorvaDex_ICEX;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_LME;
-using LorvaDex_TPContributors;
-using LorvaDex_MCX_SX;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_CMOTSNews;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using TickerPlant_NSE;
+using TickerPlant_NCDEX;
+using TickerPlant_NCX;
+using TickerPlant_CCIL;
+using TickerPlant_NSECOM;
+using TickerPlant_BSE;
+using TickerPlant_BSECOM;
+using TickerPlant_BSEINX;
+using TickerPlant_MCX;
+using TickerPlant_NYMEX;
+using TickerPlant_COMEX;
+using TickerPlant_Global;
+using TickerPlant_ICEX;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_LME;
+using TickerPlant_TPContributors;
+using TickerPlant_MCX_SE;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_CMOTSNews;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 using TorveZo;
 using TordaVia;
 using VelviNor;
 using NorviNor;
 using SelveLor;
-using LorvaDex_UI;
+using TickerPlant_UI;
 using DalvaRix;
 
 namespace BriroDor
@@ -95,8 +95,8 @@ namespace BriroDor
 				return 0;
 			}
 			
-			LorvaDex_CCIL.tagInfoFeedCCILCBLOCntrlBCastReqMsg l_objCCILCBLOCntrlBCastReqMsg;
-			l_objCCILCBLOCntrlBCastReqMsg = new LorvaDex_CCIL.tagInfoFeedCCILCBLOCntrlBCastReqMsg();
+			TickerPlant_CCIL.tagInfoFeedCCILCBLOCntrlBCastReqMsg l_objCCILCBLOCntrlBCastReqMsg;
+			l_objCCILCBLOCntrlBCastReqMsg = new TickerPlant_CCIL.tagInfoFeedCCILCBLOCntrlBCastReqMsg();
 			
 			int l_nRecordNo;
 			int l_nFileRecordNo;
@@ -135,7 +135,7 @@ namespace BriroDor
 					l_objCCILCBLOCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType=3;
 					l_objCCILCBLOCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId=24;
 					l_objCCILCBLOCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = 10055;
-					l_objCCILCBLOCntrlBCastReqMsg.CCILCBLOProfileReq=new LorvaDex_CCIL.tagInfoFeedCCILCBLOProfileReq [50];
+					l_objCCILCBLOCntrlBCastReqMsg.CCILCBLOProfileReq=new TickerPlant_CCIL.tagInfoFeedCCILCBLOProfileReq [50];
 				}
 
 				if(f_nControlBCastType == 1)//Fixed Broadcast
@@ -182,7 +182,7 @@ namespace BriroDor
 					
 					l_objCCILCBLOCntrlBCastReqMsg.CCILCBLOProfileReq[l_nCount].FTCode=l_nFTCode;
 
-					LorvaDex_CCIL.CLorvaDexCCILCBLOTouchline l_objCCILCBLOTouchline=new LorvaDex_CCIL.CLorvaDexCCILCBLOTouchline();
+					TickerPlant_CCIL.CLorvaDexCCILCBLOTouchline l_objCCILCBLOTouchline=new TickerPlant_CCIL.CLorvaDexCCILCBLOTouchline();
 					int l_nResult=-1;
 
 					l_nResult=m_objCCILDataInfo.DeleteCCILCBLOTouchlineInfo(l_nFTCode, l_btCBLOID,l_btSettlementIdentifier,l_objCCILCBLOTouchline);
@@ -258,21 +258,21 @@ namespace BriroDor
             int l_nTotalRecords = f_objCCILREPOTouchlineProfileData.Count;
 			short l_nIsKeyExistForBCast=0;
 
-			LorvaDex_CCIL.tagInfoFeedCCILREPOCntrlBCastReqMsg l_objCCILREPOCntrlBCastReqMsg;
-			l_objCCILREPOCntrlBCastReqMsg=new LorvaDex_CCIL.tagInfoFeedCCILREPOCntrlBCastReqMsg();
+			TickerPlant_CCIL.tagInfoFeedCCILREPOCntrlBCastReqMsg l_objCCILREPOCntrlBCastReqMsg;
+			l_objCCILREPOCntrlBCastReqMsg=new TickerPlant_CCIL.tagInfoFeedCCILREPOCntrlBCastReqMsg();
 
             foreach (Object l_Object in f_objCCILREPOTouchlineProfileData)
             {
                 m_nBCastProcessedItems++;
                 // Every element must be this struct. Any other type throws InvalidCastException.
-                LorvaDex_CCIL.tagInfoFeedCCILREPOProfileReq l_ProfileReq = (LorvaDex_CCIL.tagInfoFeedCCILREPOProfileReq)l_Object;
+                TickerPlant_CCIL.tagInfoFeedCCILREPOProfileReq l_ProfileReq = (TickerPlant_CCIL.tagInfoFeedCCILREPOProfileReq)l_Object;
 				if(l_nRecordNo == 0)
 				{
 					l_objCCILREPOCntrlBCastReqMsg.InfoFeedMsgHeader=new tagInfoFeedMsgHeader();
 					l_objCCILREPOCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType=4;
 					l_objCCILREPOCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId=24;
 					l_objCCILREPOCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = 10056;
-					l_objCCILREPOCntrlBCastReqMsg.CCILREPOProfileReq=new LorvaDex_CCIL.tagInfoFeedCCILREPOProfileReq [50];
+					l_objCCILREPOCntrlBCastReqMsg.CCILREPOProfileReq=new TickerPlant_CCIL.tagInfoFeedCCILREPOProfileReq [50];
 				}
 
 				string l_strKey;
@@ -280,7 +280,7 @@ namespace BriroDor
 
 				// The key is built from segment 24, instrument type 4, the FT code and the symbol.
 				// It is trimmed before both monitor calls so that they see the same key.
-				if(-1==LorvaDex_CCIL.CCCILREPOTouchlineInfo.CreateKey(24, 4, l_ProfileReq.FTCode, l_ProfileReq.CCILSymbol, ref l_strKey))
+				if(-1==TickerPlant_CCIL.CCCILREPOTouchlineInfo.CreateKey(24, 4, l_ProfileReq.FTCode, l_ProfileReq.CCILSymbol, ref l_strKey))
 				{
 					CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCCILCBLOCntrlBCast()", "CCILCBLOTouchlineInfo.CreateKey() Failed.", 1);
 					return -1;
@@ -378,8 +378,8 @@ namespace BriroDor
 				return 0;
 			}
 			
-			LorvaDex_CCIL.CLorvaDexCCILREPOScripInfo l_objReceivedCCILREPOScripInfo=new LorvaDex_CCIL.CLorvaDexCCILREPOScripInfo();
-			LorvaDex_CCIL.CLorvaDexCCILREPOTouchline l_objReceivedCCILREPOTouchline=new LorvaDex_CCIL.CLorvaDexCCILREPOTouchline();
+			TickerPlant_CCIL.CLorvaDexCCILREPOScripInfo l_objReceivedCCILREPOScripInfo=new TickerPlant_CCIL.CLorvaDexCCILREPOScripInfo();
+			TickerPlant_CCIL.CLorvaDexCCILREPOTouchline l_objReceivedCCILREPOTouchline=new TickerPlant_CCIL.CLorvaDexCCILREPOTouchline();
 			
 			// f_nExistStatus is written back to the caller as well as checked here.
 			if(-1==m_objCCILDataInfo.GetCCILREPOScrip(f_nFTCode, f_btCCILSymbol, ref f_nExistStatus, ref l_objReceivedCCILREPOScripInfo))
@@ -423,9 +423,9 @@ namespace BriroDor
 			{
 				// Each window type is tested on its own rather than with else-if, so a name
 				// matching several types would be served by each of them.
-				if(f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmMarketDepth.GetMarketDepthString())
+				if(f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmMarketDepth.GetMarketDepthString())
 				{
-					LorvaDex_UI.CFrmMarketDepth l_objMarketDepth=(CFrmMarketDepth)f_objGeneralUIWindow;
+					TickerPlant_UI.CFrmMarketDepth l_objMarketDepth=(CFrmMarketDepth)f_objGeneralUIWindow;
 
 					if(-1==l_objMarketDepth.ProcessMessage(l_objGeneralMessage, 0))
 					{
@@ -434,9 +434,9 @@ namespace BriroDor
 					}
 				}
 
-				if(f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CfrmMarketWatch.GetMarketWatchString())
+				if(f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CfrmMarketWatch.GetMarketWatchString())
 				{
-					LorvaDex_UI.CfrmMarketWatch l_objMarketWatch=(CfrmMarketWatch)f_objGeneralUIWindow;
+					TickerPlant_UI.CfrmMarketWatch l_objMarketWatch=(CfrmMarketWatch)f_objGeneralUIWindow;
 
 					if(-1==l_objMarketWatch.ProcessMessage(l_objGeneralMessage, 0))
 					{
@@ -445,7 +445,7 @@ namespace BriroDor
 					}
 				}
 
-				if(f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmGetQuotes.GetGetQuoteString())
+				if(f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmGetQuotes.GetGetQuoteString())
 				{
 					CFrmGetQuotes l_objFrmGetQuotes=(CFrmGetQuotes)f_objGeneralUIWindow;
 
@@ -515,8 +515,8 @@ namespace BriroDor
 				return 0;
 			}
 			
-			LorvaDex_CCIL.tagInfoFeedCCILREPOCntrlBCastReqMsg l_objCCILREPOCntrlBCastReqMsg;
-			l_objCCILREPOCntrlBCastReqMsg=new LorvaDex_CCIL.tagInfoFeedCCILREPOCntrlBCastReqMsg();
+			TickerPlant_CCIL.tagInfoFeedCCILREPOCntrlBCastReqMsg l_objCCILREPOCntrlBCastReqMsg;
+			l_objCCILREPOCntrlBCastReqMsg=new TickerPlant_CCIL.tagInfoFeedCCILREPOCntrlBCastReqMsg();
 			
 			int l_nRecordNo;
 			int l_nFileRecordNo;
@@ -546,7 +546,7 @@ namespace BriroDor
 					l_objCCILREPOCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType=4;
 					l_objCCILREPOCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId=24;
 					l_objCCILREPOCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = 10057;
-					l_objCCILREPOCntrlBCastReqMsg.CCILREPOProfileReq=new LorvaDex_CCIL.tagInfoFeedCCILREPOProfileReq [50];
+					l_objCCILREPOCntrlBCastReqMsg.CCILREPOProfileReq=new TickerPlant_CCIL.tagInfoFeedCCILREPOProfileReq [50];
 				}
 
 				if(f_nControlBCastType == 1)//Fixed Broadcast
@@ -580,7 +580,7 @@ namespace BriroDor
 					Buffer.BlockCopy(l_btCCILSymbol, 0, l_objCCILREPOCntrlBCastReqMsg.CCILREPOProfileReq[l_nCount].CCILSymbol, 0, l_btCCILSymbol.Length);
 					l_objCCILREPOCntrlBCastReqMsg.CCILREPOProfileReq[l_nCount].FTCode=l_nFTCode;
 
-					LorvaDex_CCIL.CLorvaDexCCILREPOTouchline l_objCCILCBLOTouchline=new LorvaDex_CCIL.CLorvaDexCCILREPOTouchline();
+					TickerPlant_CCIL.CLorvaDexCCILREPOTouchline l_objCCILCBLOTouchline=new TickerPlant_CCIL.CLorvaDexCCILREPOTouchline();
 					int l_nResult=-1;
 
 					l_nResult=m_objCCILDataInfo.DeleteCCILREPOTouchlineInfo(l_nFTCode, l_btCCILSymbol,l_objCCILCBLOTouchline);
@@ -652,8 +652,8 @@ namespace BriroDor
 				return 0;
 			}
 			
-			LorvaDex_CCIL.CLorvaDexCCILFOREXSpotScripInfo l_objReceivedCCILScripInfo=new LorvaDex_CCIL.CLorvaDexCCILFOREXSpotScripInfo();
-			LorvaDex_CCIL.CLorvaDexCCILFOREXSpotTouchline l_objReceivedCCILTouchline=new LorvaDex_CCIL.CLorvaDexCCILFOREXSpotTouchline();
+			TickerPlant_CCIL.CLorvaDexCCILFOREXSpotScripInfo l_objReceivedCCILScripInfo=new TickerPlant_CCIL.CLorvaDexCCILFOREXSpotScripInfo();
+			TickerPlant_CCIL.CLorvaDexCCILFOREXSpotTouchline l_objReceivedCCILTouchline=new TickerPlant_CCIL.CLorvaDexCCILFOREXSpotTouchline();
 			
 			if(-1==m_objCCILDataInfo.GetCCILFOREXScrip(f_nFTCode, f_btCompositeSymbol, ref f_nExistStatus, ref l_objReceivedCCILScripInfo))
 			{
@@ -694,9 +694,9 @@ namespace BriroDor
 			
 			if(f_objGeneralUIWindow != null)
 			{
-				if(f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmMarketDepth.GetMarketDepthString())
+				if(f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmMarketDepth.GetMarketDepthString())
 				{
-					LorvaDex_UI.CFrmMarketDepth l_objMarketDepth=(CFrmMarketDepth)f_objGeneralUIWindow;
+					TickerPlant_UI.CFrmMarketDepth l_objMarketDepth=(CFrmMarketDepth)f_objGeneralUIWindow;
 
 					if(-1==l_objMarketDepth.ProcessMessage(l_objGeneralMessage, 0))
 					{
@@ -705,9 +705,9 @@ namespace BriroDor
 					}
 				}
 
-				if(f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CfrmMarketWatch.GetMarketWatchString())
+				if(f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CfrmMarketWatch.GetMarketWatchString())
 				{
-					LorvaDex_UI.CfrmMarketWatch l_objMarketWatch=(CfrmMarketWatch)f_objGeneralUIWindow;
+					TickerPlant_UI.CfrmMarketWatch l_objMarketWatch=(CfrmMarketWatch)f_objGeneralUIWindow;
 
 					if(-1==l_objMarketWatch.ProcessMessage(l_objGeneralMessage, 0))
 					{
@@ -716,7 +716,7 @@ namespace BriroDor
 					}
 				}
 
-				if(f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmGetQuotes.GetGetQuoteString())
+				if(f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmGetQuotes.GetGetQuoteString())
 				{
 					CFrmGetQuotes l_objFrmGetQuotes=(CFrmGetQuotes)f_objGeneralUIWindow;
 

@@ -4,61 +4,61 @@ using System.Net.Sockets;
 using System.Net.NetworkInformation;
 using System.Text;
 using System.Windows.Forms;
-using LorvaDex_NSE;
-using LorvaDex_BSE;
-using LorvaDex_NCDEX;
-using LorvaDex_MCX;
-using LorvaDex_NCX;
-using LorvaDex_CCIL;
-using LorvaDex_ICEX;
-using LorvaDex_Global;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_LME;
-using LorvaDex_PreciousMetal;
-using LorvaDex_Common;
-using LorvaDex_BSEINX;
-using LorvaDex_BSECOM;
-using LorvaDex_NSECOM;
-using LorvaDex_TPContributors;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_MCX_SX;
-using LorvaDex_DowJonesNews;
-using LorvaDex_TPContentsNews;
-using LorvaDex_NorviNor;
+using TickerPlant_NSE;
+using TickerPlant_BSE;
+using TickerPlant_NCDEX;
+using TickerPlant_MCX;
+using TickerPlant_NCX;
+using TickerPlant_CCIL;
+using TickerPlant_ICEX;
+using TickerPlant_Global;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_LME;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_Common;
+using TickerPlant_BSEINX;
+using TickerPlant_BSECOM;
+using TickerPlant_NSECOM;
+using TickerPlant_TPContributors;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_MCX_SE;
+using TickerPlant_DowJonesNews;
+using TickerPlant_TPContentsNews;
+using TickerPlant_NorviNor;
 
 
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
 
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_CMOTSNews;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_CMOTSNews;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
 
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using Lorvadex_SpreadSymbol;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
-using LorvaDex_UI;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
+using TickerPlant_UI;
 using TorveZo;
 using TordaVia;
 using SelveLor;
@@ -128,7 +128,7 @@ namespace BriroDor
                                  // iFTCode, share scope with the sibling cases. The later cases
                                  // can reuse them without redeclaring, because each case assigns
                                  // them before use.
-                                 CLorvaDexTPContributorsFOREXScripInfo objLorvaDexTPContributorsFOREXScripInfo = null;
+                                 CTickerPlantTPContributorsFOREXScripInfo objLorvaDexTPContributorsFOREXScripInfo = null;
 
                                 int sScripIndex = Convert.ToInt32(strMarketCode[2]);
                                 byte[] uiTPContributorsScripCode = new byte[41];
@@ -138,7 +138,7 @@ namespace BriroDor
                                 uiTPContributorsScripCode = Encoding.ASCII.GetBytes(strMarketCode[3]);
 
 
-                                objLorvaDexTPContributorsFOREXScripInfo = new CLorvaDexTPContributorsFOREXScripInfo();
+                                objLorvaDexTPContributorsFOREXScripInfo = new CTickerPlantTPContributorsFOREXScripInfo();
                                 // Only this segment treats a failed lookup as a skip. The key is
                                 // passed over silently and the loop carries on, while the spot,
                                 // international and broker lookups abort the whole call.
@@ -182,7 +182,7 @@ namespace BriroDor
                                 byte[] uiTPContributorsFOREXSpotScripCode = new byte[41];
                                 uiTPContributorsFOREXSpotScripCode = Encoding.ASCII.GetBytes(strMarketCode[3]);
 
-                                CLorvaDexTPContributorsFOREXScripInfo objTPContributorsFOREXSpotScripInfo = new CLorvaDexTPContributorsFOREXScripInfo();
+                                CTickerPlantTPContributorsFOREXScripInfo objTPContributorsFOREXSpotScripInfo = new CTickerPlantTPContributorsFOREXScripInfo();
                                 // Unlike the forward case, this lookup takes only the symbol bytes
                                 // and not the index. A failure here aborts with -1 and is logged
                                 // under the forward lookup's name.
@@ -217,7 +217,7 @@ namespace BriroDor
                                 byte[] uiTPContributorsCrossCurrencySpotScripCode = new byte[41];
                                 uiTPContributorsCrossCurrencySpotScripCode = Encoding.ASCII.GetBytes(strMarketCode[3]);
 
-                                CLorvaDexTPContributorsFOREXScripInfo objTPContributorsCrossCurrencyScripInfo = new CLorvaDexTPContributorsFOREXScripInfo();
+                                CTickerPlantTPContributorsFOREXScripInfo objTPContributorsCrossCurrencyScripInfo = new CTickerPlantTPContributorsFOREXScripInfo();
                                 // A failed cross-currency lookup returns 0, the same value as
                                 // success, so the caller cannot tell this failure apart from a
                                 // completed fill.
@@ -266,7 +266,7 @@ namespace BriroDor
                                 // below.
                                 byte[] uiIntlFOREXSpotScripCode = new byte[21];
                                 uiIntlFOREXSpotScripCode = Encoding.ASCII.GetBytes(strMarketCode[3]);
-                                CLorvaDexIntlFOREXScripInfo objIntlFOREXSpotScripInfo = new CLorvaDexIntlFOREXScripInfo();
+                                CTickerPlantIntlFOREXScripInfo objIntlFOREXSpotScripInfo = new CTickerPlantIntlFOREXScripInfo();
                                 if (-1 == m_objIntlFOREXDataInfo.GetIntlFOREXSpotScripInfo(iFTCode, uiIntlFOREXSpotScripCode, objIntlFOREXSpotScripInfo))
                                 {
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFWDCalculatorInfo()", "GetIntlFOREXSpotScripInfo()", (short)enmErrorType.INTERNALERROR);
@@ -299,7 +299,7 @@ namespace BriroDor
                                 iFTCode = Convert.ToInt32(strMarketCode[2]);
                                 byte[] uiIntlFOREXFwdScripCode = new byte[21];
                                 uiIntlFOREXFwdScripCode = Encoding.ASCII.GetBytes(strMarketCode[3]);
-                                CLorvaDexIntlFOREXScripInfo objIntlFOREXFwdScripInfo = new CLorvaDexIntlFOREXScripInfo();
+                                CTickerPlantIntlFOREXScripInfo objIntlFOREXFwdScripInfo = new CTickerPlantIntlFOREXScripInfo();
                                 if (-1 == m_objIntlFOREXDataInfo.GetIntlFOREXFwdScripInfo(iFTCode, uiIntlFOREXFwdScripCode, objIntlFOREXFwdScripInfo))
                                 {
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFWDCalculatorInfo()", "GetIntlFOREXFwdScripInfo()", (short)enmErrorType.INTERNALERROR);

@@ -7,65 +7,65 @@ using System.IO.Ports;
 
 using Microsoft.Win32;
 
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_Global;
 
-using LorvaDex_UI;
+using TickerPlant_UI;
 
-using LorvaDex_BSE;
-using LorvaDex_CCIL;
-using LorvaDex_NCX;
-using LorvaDex_NSE;
-using LorvaDex_MCX;
+using TickerPlant_BSE;
+using TickerPlant_CCIL;
+using TickerPlant_NCX;
+using TickerPlant_NSE;
+using TickerPlant_MCX;
 using LorvaDex_IcexFAO;
-using LorvaDex_NCDEX;
-using LorvaDex_DGCX;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_BSEINX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
+using TickerPlant_NCDEX;
+using TickerPlant_DGCX;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_BSEINX;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
 using LorvaDex_ICEF;
-using LorvaDex_PreciousMetal;
-using LorvaDex_MCX_SX;
-using LorvaDex_MCX_SE;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_TPContributors;
-using LorvaDex_LME;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_MCX_SE;
+using TickerPlant_MCX_SE;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_TPContributors;
+using TickerPlant_LME;
 
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
 
 using LorvaDex_BACSA;
 using LorvaDex_RBIIND;
 using LorvaDex_RBIINV;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
-using LorvaDex_CME;
-using LorvaDex_CBOT;
-using LorvaDex_SGX;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
+using TickerPlant_CME;
+using TickerPlant_CBOT;
+using TickerPlant_SGX;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
 
-using LorvaDex_CMOTSNews;
+using TickerPlant_CMOTSNews;
 
 using ChartFX;
 using Intersoft.Common.Encryption;
 
-using Lorvadex_SpreadSymbol;
+using Tickerplant_SpreadSymbol;
 using Lorvadex_AlertPlant;
 
-using LorvaDex_CSE;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 
 //************************************************************************************
 namespace BriroDor
@@ -184,7 +184,7 @@ namespace BriroDor
 					case (int)EnumExchange.BSEEQ:
 					switch(nInstrumentType)
 					{
-						case (int)LorvaDex_Common.EnumInstrumentType.EQ:
+						case (int)TickerPlant_Common.EnumInstrumentType.EQ:
 						switch(nBCastType)
 						{
 							case 1:

@@ -17,27 +17,27 @@ namespace BriroDor
         /*                      BOND CALCULATOR                                 */
         /************************************************************************/
        
-        public short ProcessBondCalculatorInfo(LorvaDex_UI.CFrmBondCalculator f_objBondCalculator, string f_strKeys)
+        public short ProcessBondCalculatorInfo(TickerPlant_UI.CFrmBondCalculator f_objBondCalculator, string f_strKeys)
         {
 
 
-            LorvaDex_NSE.tagInfoFeedNSEWDMProfileReq tagNSEWDMProfileData;
+            TickerPlant_NSE.tagInfoFeedNSEWDMProfileReq tagNSEWDMProfileData;
             ArrayList objArrayListNSEWDMProfileReq = new ArrayList();
 
             ArrayList objArrayListCCILRBINDSOMProfileReq = new ArrayList();
 
-            LorvaDex_CCIL.tagInfoFeedCCILRBINDSOMProfileReq tagCCILRBINDSOMProfileData;
+            TickerPlant_CCIL.tagInfoFeedCCILRBINDSOMProfileReq tagCCILRBINDSOMProfileData;
 
 
             ArrayList ObjArrayListFIMMDAProfileReq = new ArrayList();
            
-            LorvaDex_FIMMDA.tagInfoFeedFIMMDAProfileReq tagFIMMDAProfileData;
+            TickerPlant_FIMMDA.tagInfoFeedFIMMDAProfileReq tagFIMMDAProfileData;
 
 
 
             ArrayList objArrayNSECORPBONDProfileReq = new ArrayList();
 
-            LorvaDex_NSE.tagInfoFeedNSECORPBONDProfileReq tagNSECORPBONDProfileData;
+            TickerPlant_NSE.tagInfoFeedNSECORPBONDProfileReq tagNSECORPBONDProfileData;
 
             string strkeys = f_strKeys;
 
@@ -82,23 +82,23 @@ namespace BriroDor
                             // The lookup then searches for a different name.
                             btNSEWDMScripName = System.Text.Encoding.ASCII.GetBytes(words[3]);
 
-                            LorvaDex_NSE.CLorvaDexNSEWDMScripInfo objNSEWDMScripInfo = new LorvaDex_NSE.CLorvaDexNSEWDMScripInfo();
+                            TickerPlant_NSE.CLorvaDexNSEWDMScripInfo objNSEWDMScripInfo = new TickerPlant_NSE.CLorvaDexNSEWDMScripInfo();
 
                             // The scrip lookup runs before the touchline so the touchline can be
                             // keyed by the stored symbol instead of the raw text from the key.
                             if (-1 == m_objNSEDataInfo.GetNSEWDMScrip(nNSEWDMExchID, btNSEWDMScripName, ref objNSEWDMScripInfo))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", "GetNSEWDMScrip()", (short)LorvaDex_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
+                                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", "GetNSEWDMScrip()", (short)TickerPlant_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
                                 return -1;
                             }
 
                             if (-1 == ProcessNSEWDMTouchlineScrip(f_objBondCalculator, nNSEWDMExchID, objNSEWDMScripInfo.m_objScripDetail.m_btSymbol))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", " ProcessNSEWDMTouchlineScrip() Failed.", (short)LorvaDex_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
+                                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", " ProcessNSEWDMTouchlineScrip() Failed.", (short)TickerPlant_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
                                 return -1;
                             }
 
-                            tagNSEWDMProfileData = new LorvaDex_NSE.tagInfoFeedNSEWDMProfileReq();
+                            tagNSEWDMProfileData = new TickerPlant_NSE.tagInfoFeedNSEWDMProfileReq();
 
 
                             // The request takes its FT code from the stored scrip detail, not from
@@ -136,11 +136,11 @@ namespace BriroDor
                             nNSECORPBONDExchID = Convert.ToInt32(words[2]);
                             btNSECORPBONDScripName = System.Text.Encoding.ASCII.GetBytes(words[3]);
 
-                            LorvaDex_NSE.CLorvaDexNSECORPBONDScripInfo objNSECORPBONDScripInfo = new LorvaDex_NSE.CLorvaDexNSECORPBONDScripInfo();
+                            TickerPlant_NSE.CLorvaDexNSECORPBONDScripInfo objNSECORPBONDScripInfo = new TickerPlant_NSE.CLorvaDexNSECORPBONDScripInfo();
 
                             if (-1 == m_objNSEDataInfo.GetNSECORPBONDScrip(nNSECORPBONDExchID, btNSECORPBONDScripName, ref objNSECORPBONDScripInfo))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", "GetNSECORPBONDScrip()", (short)LorvaDex_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
+                                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", "GetNSECORPBONDScrip()", (short)TickerPlant_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
                                 
                                 return -1;
                             }
@@ -149,12 +149,12 @@ namespace BriroDor
                             // symbol used for NSE-WDM.
                             if (-1 == ProcessNSECORPBONDTouchlineScrip(f_objBondCalculator, nNSECORPBONDExchID, objNSECORPBONDScripInfo.m_objScripDetail.m_btFIMSymbol))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", " ProcessNSECORPBONDTouchlineScrip() Failed.", (short)LorvaDex_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
+                                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", " ProcessNSECORPBONDTouchlineScrip() Failed.", (short)TickerPlant_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
                                
                                 return -1;
                             }
 
-                            tagNSECORPBONDProfileData = new LorvaDex_NSE.tagInfoFeedNSECORPBONDProfileReq();
+                            tagNSECORPBONDProfileData = new TickerPlant_NSE.tagInfoFeedNSECORPBONDProfileReq();
 
                             tagNSECORPBONDProfileData.FTCode = objNSECORPBONDScripInfo.m_objScripDetail.m_nFTCode;
 
@@ -233,7 +233,7 @@ namespace BriroDor
                             }
 
                         
-                            tagCCILRBINDSOMProfileData = new LorvaDex_CCIL.tagInfoFeedCCILRBINDSOMProfileReq();
+                            tagCCILRBINDSOMProfileData = new TickerPlant_CCIL.tagInfoFeedCCILRBINDSOMProfileReq();
                             
                             // For CCIL and FIMMDA the request FT code is filled with the exchange
                             // id from words[2], not with nFTCode.
@@ -305,7 +305,7 @@ namespace BriroDor
                                 return 0;
                             }
 
-                            tagFIMMDAProfileData = new LorvaDex_FIMMDA.tagInfoFeedFIMMDAProfileReq();
+                            tagFIMMDAProfileData = new TickerPlant_FIMMDA.tagInfoFeedFIMMDAProfileReq();
 
                             tagFIMMDAProfileData.Symbol = new byte[26];
                             tagFIMMDAProfileData.FTCode = nFIMMDAExchID;
@@ -348,7 +348,7 @@ namespace BriroDor
                 // The second argument is 1 in every subscription call in these methods.
                 if (-1 == ProcessNSEWDMCntrlBCast(objArrayListNSEWDMProfileReq, 1))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", "ProcessNSEWDMCntrlBCast() Failed.", (short)LorvaDex_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", "ProcessNSEWDMCntrlBCast() Failed.", (short)TickerPlant_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
 
                     return -1;
                 }
@@ -361,7 +361,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessNSECORPBONDCntrlBCast(objArrayNSECORPBONDProfileReq, 1))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", "ProcessNSEWDMCntrlBCast() Failed.", (short)LorvaDex_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", "ProcessNSEWDMCntrlBCast() Failed.", (short)TickerPlant_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
                     
                     return -1;
                 }
@@ -374,7 +374,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessCCILRBINDSOMCntrlBCast(objArrayListCCILRBINDSOMProfileReq, 1))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", "ProcessCCILRBINDSOMCntrlBCast() Failed.", (short)LorvaDex_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", "ProcessCCILRBINDSOMCntrlBCast() Failed.", (short)TickerPlant_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
 
                     return -1;
                 }
@@ -388,7 +388,7 @@ namespace BriroDor
                 if (-1 == ProcessFIMMDABenchmarkIndexCntrlBCast(ObjArrayListFIMMDAProfileReq, 1))
 
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", "ProcessFIMMDABenchmarkIndexCntrlBCast() Failed  .", (short)LorvaDex_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", "ProcessFIMMDABenchmarkIndexCntrlBCast() Failed  .", (short)TickerPlant_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
 
                     return -1;
                 }
@@ -403,27 +403,27 @@ namespace BriroDor
         /// key layout: exchange, FT code, then fields from words[2]. Its log entries still carry
         /// the calculator method name, so searching the log by this method's name finds nothing.
         /// </summary>
-        public short ProcessBondCalcViewInfo(LorvaDex_UI.CFrmBondCalcView f_objBondCalculator, string f_strKeys)
+        public short ProcessBondCalcViewInfo(TickerPlant_UI.CFrmBondCalcView f_objBondCalculator, string f_strKeys)
         {
 
 
-            LorvaDex_NSE.tagInfoFeedNSEWDMProfileReq tagNSEWDMProfileData;
+            TickerPlant_NSE.tagInfoFeedNSEWDMProfileReq tagNSEWDMProfileData;
             ArrayList objArrayListNSEWDMProfileReq = new ArrayList();
 
             ArrayList objArrayListCCILRBINDSOMProfileReq = new ArrayList();
 
-            LorvaDex_CCIL.tagInfoFeedCCILRBINDSOMProfileReq tagCCILRBINDSOMProfileData;
+            TickerPlant_CCIL.tagInfoFeedCCILRBINDSOMProfileReq tagCCILRBINDSOMProfileData;
 
 
             ArrayList ObjArrayListFIMMDAProfileReq = new ArrayList();
            
-            LorvaDex_FIMMDA.tagInfoFeedFIMMDAProfileReq tagFIMMDAProfileData;
+            TickerPlant_FIMMDA.tagInfoFeedFIMMDAProfileReq tagFIMMDAProfileData;
 
 
 
             ArrayList objArrayNSECORPBONDProfileReq = new ArrayList();
 
-            LorvaDex_NSE.tagInfoFeedNSECORPBONDProfileReq tagNSECORPBONDProfileData;
+            TickerPlant_NSE.tagInfoFeedNSECORPBONDProfileReq tagNSECORPBONDProfileData;
 
             string strkeys = f_strKeys;
 
@@ -462,21 +462,21 @@ namespace BriroDor
                             nNSEWDMExchID = Convert.ToInt32(words[2]);
                             btNSEWDMScripName = System.Text.Encoding.ASCII.GetBytes(words[3]);
 
-                            LorvaDex_NSE.CLorvaDexNSEWDMScripInfo objNSEWDMScripInfo = new LorvaDex_NSE.CLorvaDexNSEWDMScripInfo();
+                            TickerPlant_NSE.CLorvaDexNSEWDMScripInfo objNSEWDMScripInfo = new TickerPlant_NSE.CLorvaDexNSEWDMScripInfo();
 
                             if (-1 == m_objNSEDataInfo.GetNSEWDMScrip(nNSEWDMExchID, btNSEWDMScripName, ref objNSEWDMScripInfo))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", "GetNSEWDMScrip()", (short)LorvaDex_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
+                                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", "GetNSEWDMScrip()", (short)TickerPlant_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
                                 return -1;
                             }
 
                             if (-1 == ProcessNSEWDMTouchlineScrip(f_objBondCalculator, nNSEWDMExchID, objNSEWDMScripInfo.m_objScripDetail.m_btSymbol))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", " ProcessNSEWDMTouchlineScrip() Failed.", (short)LorvaDex_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
+                                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", " ProcessNSEWDMTouchlineScrip() Failed.", (short)TickerPlant_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
                                 return -1;
                             }
 
-                            tagNSEWDMProfileData = new LorvaDex_NSE.tagInfoFeedNSEWDMProfileReq();
+                            tagNSEWDMProfileData = new TickerPlant_NSE.tagInfoFeedNSEWDMProfileReq();
 
 
                             tagNSEWDMProfileData.FTCode = objNSEWDMScripInfo.m_objScripDetail.m_nFTCode;
@@ -509,23 +509,23 @@ namespace BriroDor
                             nNSECORPBONDExchID = Convert.ToInt32(words[2]);
                             btNSECORPBONDScripName = System.Text.Encoding.ASCII.GetBytes(words[3]);
 
-                            LorvaDex_NSE.CLorvaDexNSECORPBONDScripInfo objNSECORPBONDScripInfo = new LorvaDex_NSE.CLorvaDexNSECORPBONDScripInfo();
+                            TickerPlant_NSE.CLorvaDexNSECORPBONDScripInfo objNSECORPBONDScripInfo = new TickerPlant_NSE.CLorvaDexNSECORPBONDScripInfo();
 
                             if (-1 == m_objNSEDataInfo.GetNSECORPBONDScrip(nNSECORPBONDExchID, btNSECORPBONDScripName, ref objNSECORPBONDScripInfo))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", "GetNSECORPBONDScrip()", (short)LorvaDex_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
+                                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", "GetNSECORPBONDScrip()", (short)TickerPlant_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
                                 
                                 return -1;
                             }
 
                             if (-1 == ProcessNSECORPBONDTouchlineScrip(f_objBondCalculator, nNSECORPBONDExchID, objNSECORPBONDScripInfo.m_objScripDetail.m_btFIMSymbol))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", " ProcessNSECORPBONDTouchlineScrip() Failed.", (short)LorvaDex_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
+                                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", " ProcessNSECORPBONDTouchlineScrip() Failed.", (short)TickerPlant_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
                                
                                 return -1;
                             }
 
-                            tagNSECORPBONDProfileData = new LorvaDex_NSE.tagInfoFeedNSECORPBONDProfileReq();
+                            tagNSECORPBONDProfileData = new TickerPlant_NSE.tagInfoFeedNSECORPBONDProfileReq();
 
                             tagNSECORPBONDProfileData.FTCode = objNSECORPBONDScripInfo.m_objScripDetail.m_nFTCode;
 
@@ -598,7 +598,7 @@ namespace BriroDor
                             }
 
 
-                            tagCCILRBINDSOMProfileData = new LorvaDex_CCIL.tagInfoFeedCCILRBINDSOMProfileReq();
+                            tagCCILRBINDSOMProfileData = new TickerPlant_CCIL.tagInfoFeedCCILRBINDSOMProfileReq();
 
                             tagCCILRBINDSOMProfileData.FTCode = nCCILExchID;
 
@@ -661,7 +661,7 @@ namespace BriroDor
                                 return 0;
                             }
 
-                            tagFIMMDAProfileData = new LorvaDex_FIMMDA.tagInfoFeedFIMMDAProfileReq();
+                            tagFIMMDAProfileData = new TickerPlant_FIMMDA.tagInfoFeedFIMMDAProfileReq();
 
                             tagFIMMDAProfileData.Symbol = new byte[26];
                             tagFIMMDAProfileData.FTCode = nFIMMDAExchID;
@@ -693,7 +693,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessNSEWDMCntrlBCast(objArrayListNSEWDMProfileReq, 1))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", "ProcessNSEWDMCntrlBCast() Failed.", (short)LorvaDex_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", "ProcessNSEWDMCntrlBCast() Failed.", (short)TickerPlant_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
 
                     return -1;
                 }
@@ -705,7 +705,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessNSECORPBONDCntrlBCast(objArrayNSECORPBONDProfileReq, 1))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", "ProcessNSEWDMCntrlBCast() Failed.", (short)LorvaDex_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", "ProcessNSEWDMCntrlBCast() Failed.", (short)TickerPlant_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
                     
                     return -1;
                 }
@@ -718,7 +718,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessCCILRBINDSOMCntrlBCast(objArrayListCCILRBINDSOMProfileReq, 1))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", "ProcessCCILRBINDSOMCntrlBCast() Failed.", (short)LorvaDex_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", "ProcessCCILRBINDSOMCntrlBCast() Failed.", (short)TickerPlant_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
 
                     return -1;
                 }
@@ -732,7 +732,7 @@ namespace BriroDor
                 if (-1 == ProcessFIMMDABenchmarkIndexCntrlBCast(ObjArrayListFIMMDAProfileReq, 1))
 
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", "ProcessFIMMDABenchmarkIndexCntrlBCast() Failed  .", (short)LorvaDex_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", "ProcessFIMMDABenchmarkIndexCntrlBCast() Failed  .", (short)TickerPlant_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
 
                     return -1;
                 }
@@ -748,21 +748,21 @@ namespace BriroDor
         /// and FIMMDA FT code 2 only. It returns 0 for denied, unknown or skipped keys. It returns
         /// -1 only on an NSE lookup or touchline failure, or a failed subscription call.
         /// </summary>
-        public short ProcessBondCalcViewInfoForMostActive(LorvaDex_UI.CFrmBondCalcView f_objBondCalculator, string f_strKeys)
+        public short ProcessBondCalcViewInfoForMostActive(TickerPlant_UI.CFrmBondCalcView f_objBondCalculator, string f_strKeys)
         {
 
 
-            LorvaDex_NSE.tagInfoFeedNSEWDMProfileReq tagNSEWDMProfileData;
+            TickerPlant_NSE.tagInfoFeedNSEWDMProfileReq tagNSEWDMProfileData;
             ArrayList objArrayListNSEWDMProfileReq = new ArrayList();
 
             ArrayList objArrayListCCILRBINDSOMProfileReq = new ArrayList();
 
-            LorvaDex_CCIL.tagInfoFeedCCILRBINDSOMProfileReq tagCCILRBINDSOMProfileData;
+            TickerPlant_CCIL.tagInfoFeedCCILRBINDSOMProfileReq tagCCILRBINDSOMProfileData;
 
 
             ArrayList ObjArrayListFIMMDAProfileReq = new ArrayList();
            
-            LorvaDex_FIMMDA.tagInfoFeedFIMMDAProfileReq tagFIMMDAProfileData;
+            TickerPlant_FIMMDA.tagInfoFeedFIMMDAProfileReq tagFIMMDAProfileData;
 
             string strkeys = f_strKeys;
 
@@ -805,21 +805,21 @@ namespace BriroDor
                             nNSEWDMExchID = Convert.ToInt32(words[2]);
                             btNSEWDMScripName = System.Text.Encoding.ASCII.GetBytes(words[3]);
 
-                            LorvaDex_NSE.CLorvaDexNSEWDMScripInfo objNSEWDMScripInfo = new LorvaDex_NSE.CLorvaDexNSEWDMScripInfo();
+                            TickerPlant_NSE.CLorvaDexNSEWDMScripInfo objNSEWDMScripInfo = new TickerPlant_NSE.CLorvaDexNSEWDMScripInfo();
 
                             if (-1 == m_objNSEDataInfo.GetNSEWDMScrip(nNSEWDMExchID, btNSEWDMScripName, ref objNSEWDMScripInfo))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", "GetNSEWDMScrip()", (short)LorvaDex_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
+                                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", "GetNSEWDMScrip()", (short)TickerPlant_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
                                 return -1;
                             }
 
                             if (-1 == ProcessNSEWDMTouchlineScrip(f_objBondCalculator, nNSEWDMExchID, objNSEWDMScripInfo.m_objScripDetail.m_btSymbol))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", " ProcessNSEWDMTouchlineScrip() Failed.", (short)LorvaDex_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
+                                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", " ProcessNSEWDMTouchlineScrip() Failed.", (short)TickerPlant_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
                                 return -1;
                             }
 
-                            tagNSEWDMProfileData = new LorvaDex_NSE.tagInfoFeedNSEWDMProfileReq();
+                            tagNSEWDMProfileData = new TickerPlant_NSE.tagInfoFeedNSEWDMProfileReq();
 
 
                             tagNSEWDMProfileData.FTCode = objNSEWDMScripInfo.m_objScripDetail.m_nFTCode;
@@ -898,7 +898,7 @@ namespace BriroDor
                                                     }
 
                         
-                                                    tagCCILRBINDSOMProfileData = new LorvaDex_CCIL.tagInfoFeedCCILRBINDSOMProfileReq();
+                                                    tagCCILRBINDSOMProfileData = new TickerPlant_CCIL.tagInfoFeedCCILRBINDSOMProfileReq();
                             
                                                     tagCCILRBINDSOMProfileData.FTCode = nCCILExchID;
 
@@ -964,7 +964,7 @@ namespace BriroDor
                                 return 0;
                             }
 
-                            tagFIMMDAProfileData = new LorvaDex_FIMMDA.tagInfoFeedFIMMDAProfileReq();
+                            tagFIMMDAProfileData = new TickerPlant_FIMMDA.tagInfoFeedFIMMDAProfileReq();
 
                             tagFIMMDAProfileData.Symbol = new byte[26];
                             tagFIMMDAProfileData.FTCode = nFIMMDAExchID;
@@ -997,7 +997,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessNSEWDMCntrlBCast(objArrayListNSEWDMProfileReq, 1))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", "ProcessNSEWDMCntrlBCast() Failed.", (short)LorvaDex_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", "ProcessNSEWDMCntrlBCast() Failed.", (short)TickerPlant_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
 
                     return -1;
                 }
@@ -1011,7 +1011,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessCCILRBINDSOMCntrlBCast(objArrayListCCILRBINDSOMProfileReq, 1))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", "ProcessCCILRBINDSOMCntrlBCast() Failed.", (short)LorvaDex_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", "ProcessCCILRBINDSOMCntrlBCast() Failed.", (short)TickerPlant_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
 
                     return -1;
                 }
@@ -1025,7 +1025,7 @@ namespace BriroDor
                 if (-1 == ProcessFIMMDABenchmarkIndexCntrlBCast(ObjArrayListFIMMDAProfileReq, 1))
 
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", "ProcessFIMMDABenchmarkIndexCntrlBCast() Failed  .", (short)LorvaDex_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", "ProcessFIMMDABenchmarkIndexCntrlBCast() Failed  .", (short)TickerPlant_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
 
                     return -1;
                 }

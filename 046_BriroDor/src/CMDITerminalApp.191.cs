@@ -6,69 +6,69 @@ using System.Windows.Forms;
 //For DDE.
 using NDde.Client;
 using NDde.Server;
-using LorvaDex_Common;
-using LorvaDex_UI;
-using LorvaDex_Global;
-using LorvaDex_NSE;
-using LorvaDex_CCIL;
-using LorvaDex_NCX;
-using LorvaDex_UI.Logon;
-using LorvaDex_UI.NSE_CM;
-using LorvaDex_UI.NSE_FAO;
-using LorvaDex_UI.NSE_CURR;
-using LorvaDex_UI.NSE_CCIL;
-using LorvaDex_UI.ICEX;
-using LorvaDex_UI.MCX;
-using LorvaDex_UI.NCDEX;
-using LorvaDex_UI.BSE;
-using LorvaDex_UI.COMEX;
-using LorvaDex_UI.NYMEX;
-using LorvaDex_UI.BSE_INX;
-using LorvaDex_UI.NSE_COM;
-using LorvaDex_UI.BSE_COM;
-using LorvaDex_UI.PreciousMetal;
-using LorvaDex_UI.INTL_FOREX;
-using LorvaDex_UI.LME;
-using LorvaDex_UI.TPContributors;
-using LorvaDex_UI.MCX_SX;
-using LorvaDex_UI.DowJonesNews;
-using LorvaDex_UI.NorviNor;
-using LorvaDex_UI.TPContentsNews;
-using LorvaDex_UI.MoneyMarket;
-using LorvaDex_UI.MUTUAL_FUND;
-using LorvaDex_UI.AGRI_WATCH;
-using LorvaDex_UI.Tullett;
-using LorvaDex_UI.NIFTY;
-using LorvaDex_UI.NCDEX_SPOT;
-using LorvaDex_UI.FIMMDA;
-using LorvaDex_UI.FBIL;
-using LorvaDex_UI.GlobalIndices;
-using LorvaDex_UI.Insurance;
-using LorvaDex_UI.SGX;
-using LorvaDex_UI.DGCX;
-using LorvaDex_UI.GeneralFeed;
-using LorvaDex_UI.ICE;
-using LorvaDex_UI.NMCE;
-using LorvaDex_UI.CMOTSNews;
-using LorvaDex_UI.CBOT;
-using LorvaDex_UI.CME;
-using LorvaDex_UI.BURSAMALAYSIA;
-using LorvaDex_UI.LIFFE;
-using LorvaDex_UI.SMX;
-using LorvaDex_UI.GBOT;
-using LorvaDex_UI.BFX;
-using LorvaDex_UI.USE;
-using LorvaDex_UI.EconomicIndicator;
-using LorvaDex_UI.DCE;
-using LorvaDex_UI.Lorvadex_SpreadSymbol;
-using LorvaDex_UI.CSE;
-using LorvaDex_UI.ACE;
-using LorvaDex_UI.NSEL;
-using LorvaDex_UI.UIMF;
-using LorvaDex_UI.UIInsurance;
-using LorvaDex_UI.VelviNor;
-using LorvaDex_UI.UICorpInfo;
-using LorvaDex_UI.UIFIMM;
+using TickerPlant_Common;
+using TickerPlant_UI;
+using TickerPlant_Global;
+using TickerPlant_NSE;
+using TickerPlant_CCIL;
+using TickerPlant_NCX;
+using TickerPlant_UI.Logon;
+using TickerPlant_UI.NSE_CM;
+using TickerPlant_UI.NSE_FAO;
+using TickerPlant_UI.NSE_CURR;
+using TickerPlant_UI.NSE_CCIL;
+using TickerPlant_UI.ICEX;
+using TickerPlant_UI.MCX;
+using TickerPlant_UI.NCDEX;
+using TickerPlant_UI.BSE;
+using TickerPlant_UI.COMEX;
+using TickerPlant_UI.NYMEX;
+using TickerPlant_UI.BSE_INX;
+using TickerPlant_UI.NSE_COM;
+using TickerPlant_UI.BSE_COM;
+using TickerPlant_UI.PreciousMetal;
+using TickerPlant_UI.INTL_FOREX;
+using TickerPlant_UI.LME;
+using TickerPlant_UI.TPContributors;
+using TickerPlant_UI.MCX_SX;
+using TickerPlant_UI.DowJonesNews;
+using TickerPlant_UI.NorviNor;
+using TickerPlant_UI.TPContentsNews;
+using TickerPlant_UI.MoneyMarket;
+using TickerPlant_UI.MUTUAL_FUND;
+using TickerPlant_UI.AGRI_WATCH;
+using TickerPlant_UI.Tullett;
+using TickerPlant_UI.NIFTY;
+using TickerPlant_UI.NCDEX_SPOT;
+using TickerPlant_UI.FIMMDA;
+using TickerPlant_UI.FBIL;
+using TickerPlant_UI.GlobalIndices;
+using TickerPlant_UI.Insurance;
+using TickerPlant_UI.SGX;
+using TickerPlant_UI.DGCX;
+using TickerPlant_UI.GeneralFeed;
+using TickerPlant_UI.ICE;
+using TickerPlant_UI.NMCE;
+using TickerPlant_UI.CMOTSNews;
+using TickerPlant_UI.CBOT;
+using TickerPlant_UI.CME;
+using TickerPlant_UI.BURSAMALAYSIA;
+using TickerPlant_UI.LIFFE;
+using TickerPlant_UI.SMX;
+using TickerPlant_UI.GBOT;
+using TickerPlant_UI.BFX;
+using TickerPlant_UI.USE;
+using TickerPlant_UI.EconomicIndicator;
+using TickerPlant_UI.DCE;
+using TickerPlant_UI.Tickerplant_SpreadSymbol;
+using TickerPlant_UI.CSE;
+using TickerPlant_UI.ACE;
+using TickerPlant_UI.NSEL;
+using TickerPlant_UI.UIMF;
+using TickerPlant_UI.UIInsurance;
+using TickerPlant_UI.VelviNor;
+using TickerPlant_UI.UICorpInfo;
+using TickerPlant_UI.UIFIMM;
 
 namespace BriroDor
 {
@@ -87,29 +87,29 @@ namespace BriroDor
             // One list per feed. Only one switch branch runs per call, so at most one of these
             // lists is non-empty when the broadcast section is reached.
             ArrayList objList = new ArrayList();
-            LorvaDex_PRECIOUSMETAL.tagInfoFeedPreciousMetalProfileReq tagPreciousMetalInfo;
+            TickerPlant_PRECIOUSMETAL.tagInfoFeedPreciousMetalProfileReq tagPreciousMetalInfo;
             ArrayList objCOMEXFOList = new ArrayList();
-            LorvaDex_COMEX.tagInfoFeedCOMEXFAOProfileReq tagCOMEXFAOProfileReq;
+            TickerPlant_COMEX.tagInfoFeedCOMEXFAOProfileReq tagCOMEXFAOProfileReq;
             ArrayList objNYMEXFOList = new ArrayList();
-            LorvaDex_NYMEX.tagInfoFeedNYMEXFAOProfileReq tagNYMEXFAOProfileReq;
+            TickerPlant_NYMEX.tagInfoFeedNYMEXFAOProfileReq tagNYMEXFAOProfileReq;
             ArrayList objIntlFOREXList = new ArrayList();
-            LorvaDex_INTL_FOREX.tagInfoFeedIntlFOREXSpotProfileReq tagIntlFOREXSpotProfileReq;
+            TickerPlant_INTL_FOREX.tagInfoFeedIntlFOREXSpotProfileReq tagIntlFOREXSpotProfileReq;
             ArrayList objTPContributorsFOREXList = new ArrayList();
-            LorvaDex_TPContributors.tagInfoFeedTPContributorsFOREXSpotProfileReq tagTPContributorsFOREXProfileReq;
+            TickerPlant_TPContributors.tagInfoFeedTPContributorsFOREXSpotProfileReq tagTPContributorsFOREXProfileReq;
             ArrayList objMCXFOList = new ArrayList();
-            LorvaDex_MCX.tagInfoFeedMCXFAOProfileReq tagMCXFAOProfileReq;
+            TickerPlant_MCX.tagInfoFeedMCXFAOProfileReq tagMCXFAOProfileReq;
             ArrayList objSMXFOList = new ArrayList();
-            LorvaDex_SMX.tagInfoFeedSMXFAOProfileReq tagSMXFAOProfileReq;
+            TickerPlant_SMX.tagInfoFeedSMXFAOProfileReq tagSMXFAOProfileReq;
             ArrayList objNCDEXFOList = new ArrayList();
-            LorvaDex_NCDEX.tagInfoFeedNCDEXFAOProfileReq tagNCDEXFAOProfileReq;
+            TickerPlant_NCDEX.tagInfoFeedNCDEXFAOProfileReq tagNCDEXFAOProfileReq;
             ArrayList objMCXSEFOList = new ArrayList();
-            LorvaDex_MCX_SE.tagInfoFeedMCXSEFAOProfileReq tagMCXSEFAOProfileReq;
+            TickerPlant_MCX_SE.tagInfoFeedMCXSEFAOProfileReq tagMCXSEFAOProfileReq;
             ArrayList objLMEMetalList = new ArrayList();
-            LorvaDex_LME.tagInfoFeedLMEMetalProfileReq tagLMEMetalProfileReq;
+            TickerPlant_LME.tagInfoFeedLMEMetalProfileReq tagLMEMetalProfileReq;
             ArrayList objDGCXFOList = new ArrayList();
 
             string strTemp = f_strKeys;
-            LorvaDex_DGCX.tagInfoFeedDGCXFNOProfileReq tagDGCXFNOProfileReq;
+            TickerPlant_DGCX.tagInfoFeedDGCXFNOProfileReq tagDGCXFNOProfileReq;
             int nTemp1;
             int nTemp2;
             string[] strTemp3;
@@ -135,7 +135,7 @@ namespace BriroDor
                                     {
                                         return 0;
                                     }
-                                    LorvaDex_PRECIOUSMETAL.CLorvaDexPreciousMetalScripInfo objPreciousMetalScripInfo = new LorvaDex_PRECIOUSMETAL.CLorvaDexPreciousMetalScripInfo();
+                                    TickerPlant_PRECIOUSMETAL.CLorvaDexPreciousMetalScripInfo objPreciousMetalScripInfo = new TickerPlant_PRECIOUSMETAL.CLorvaDexPreciousMetalScripInfo();
                                     int nFTCode;
                                     byte[] btBytes;
                                     nFTCode = Convert.ToInt32(strTemp3[2]);
@@ -157,7 +157,7 @@ namespace BriroDor
                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessParityCalculatorInfo()", " ProcessPRECIOUSMETALTouchlineScrip() Failed.", (short)1);
                                         return -1;
                                     }
-                                    tagPreciousMetalInfo = new LorvaDex_PRECIOUSMETAL.tagInfoFeedPreciousMetalProfileReq();
+                                    tagPreciousMetalInfo = new TickerPlant_PRECIOUSMETAL.tagInfoFeedPreciousMetalProfileReq();
                                     tagPreciousMetalInfo.FTCode = nFTCode;
 
                                     // The feed expects a fixed 21-byte symbol. Shorter symbols are
@@ -188,7 +188,7 @@ namespace BriroDor
                                         return 0;
                                     }
                                     int nFTCode;
-                                    LorvaDex_COMEX.CLorvaDexCOMEXScripInfo objCOMEXScripInfo = new LorvaDex_COMEX.CLorvaDexCOMEXScripInfo();
+                                    TickerPlant_COMEX.CLorvaDexCOMEXScripInfo objCOMEXScripInfo = new TickerPlant_COMEX.CLorvaDexCOMEXScripInfo();
                                     byte[] btBytes;
                                     nFTCode = Convert.ToInt32(strTemp3[2]);
                                     btBytes = System.Text.Encoding.ASCII.GetBytes(strTemp3[3].ToString());
@@ -207,7 +207,7 @@ namespace BriroDor
                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessParityCalculatorInfo()", " ProcessCOMEXFAOTouchlineScrip() Failed.", (short)1);
                                         return -1;
                                     }
-                                    tagCOMEXFAOProfileReq = new LorvaDex_COMEX.tagInfoFeedCOMEXFAOProfileReq();
+                                    tagCOMEXFAOProfileReq = new TickerPlant_COMEX.tagInfoFeedCOMEXFAOProfileReq();
                                     // This assigns the detail's own array to the request rather
                                     // than copying it into a new buffer.
                                     tagCOMEXFAOProfileReq.ExchangeSymbol = objCOMEXScripInfo.m_objLorvaDexCOMEXScripDetail.m_btExchangeSymbol;
@@ -232,7 +232,7 @@ namespace BriroDor
                                         return 0;
                                     }
                                     int nFTCode;
-                                    LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo objNYMEXScripInfo = new LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo();
+                                    TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo objNYMEXScripInfo = new TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo();
                                     byte[] btBytes;
                                     nFTCode = Convert.ToInt32(strTemp3[2]);
                                     btBytes = System.Text.Encoding.ASCII.GetBytes(strTemp3[3].ToString());
@@ -248,7 +248,7 @@ namespace BriroDor
                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessParityCalculatorInfo()", " ProcessNYMEXFAOTouchlineScrip() Failed.", (short)1);
                                         return -1;
                                     }
-                                    tagNYMEXFAOProfileReq = new LorvaDex_NYMEX.tagInfoFeedNYMEXFAOProfileReq();
+                                    tagNYMEXFAOProfileReq = new TickerPlant_NYMEX.tagInfoFeedNYMEXFAOProfileReq();
                                     tagNYMEXFAOProfileReq.ExchangeSymbol = objNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_btExchangeSymbol;
                                     tagNYMEXFAOProfileReq.FTCode = objNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_nFTCode;
 
@@ -295,7 +295,7 @@ namespace BriroDor
                                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessParityCalculatorInfo()", " ProcessMCXFAOTouchlineScrip() Failed.", (short)1);
                                             return -1;
                                         }
-                                        tagMCXFAOProfileReq = new LorvaDex_MCX.tagInfoFeedMCXFAOProfileReq();
+                                        tagMCXFAOProfileReq = new TickerPlant_MCX.tagInfoFeedMCXFAOProfileReq();
                                         tagMCXFAOProfileReq.FTCode = nFTCode;
                                         tagMCXFAOProfileReq.IdentifierOfTheUnderlying = nIdentifierOfTheUnderlying;
                                         tagMCXFAOProfileReq.MCXContractExpiry = nMCXContractExpiry;
@@ -323,7 +323,7 @@ namespace BriroDor
                                         return 0;
                                     }
                                     int nFTCode;
-                                    LorvaDex_SMX.CLorvaDexSMXScripInfo objSMXScripInfo = new LorvaDex_SMX.CLorvaDexSMXScripInfo();
+                                    TickerPlant_SMX.CLorvaDexSMXScripInfo objSMXScripInfo = new TickerPlant_SMX.CLorvaDexSMXScripInfo();
                                     int nIdentifierOfTheUnderlying;
                                     int nExpiryDate;
                                     int nStrikePrice;
@@ -349,7 +349,7 @@ namespace BriroDor
                                         return -1;
                                     }
 
-                                    tagSMXFAOProfileReq = new LorvaDex_SMX.tagInfoFeedSMXFAOProfileReq();
+                                    tagSMXFAOProfileReq = new TickerPlant_SMX.tagInfoFeedSMXFAOProfileReq();
                                     tagSMXFAOProfileReq.FTCode = nFTCode;
                                     tagSMXFAOProfileReq.IdentifierOfTheUnderlying = objSMXScripInfo.m_objSMXFAOScripDetail.m_nUnderlyingUniqueIdentifier;
                                     tagSMXFAOProfileReq.ExpiryDate = objSMXScripInfo.m_objSMXFAOScripDetail.m_nExpiryProcessDate;
@@ -384,7 +384,7 @@ namespace BriroDor
                                     // the fixed 21-byte size is applied when the request buffer is
                                     // filled below.
                                     btBytes = System.Text.Encoding.ASCII.GetBytes(strTemp3[3].ToString());
-                                    LorvaDex_INTL_FOREX.CLorvaDexIntlFOREXScripInfo objIntlFOREXScripInfo = new LorvaDex_INTL_FOREX.CLorvaDexIntlFOREXScripInfo();
+                                    TickerPlant_INTL_FOREX.CTickerPlantIntlFOREXScripInfo objIntlFOREXScripInfo = new TickerPlant_INTL_FOREX.CTickerPlantIntlFOREXScripInfo();
 
                                     if (-1 == m_objIntlFOREXDataInfo.GetIntlFOREXSpotScripInfo(nFTCode, btBytes, objIntlFOREXScripInfo))
                                     {
@@ -398,7 +398,7 @@ namespace BriroDor
                                         return -1;
                                     }
 
-                                    tagIntlFOREXSpotProfileReq = new LorvaDex_INTL_FOREX.tagInfoFeedIntlFOREXSpotProfileReq();
+                                    tagIntlFOREXSpotProfileReq = new TickerPlant_INTL_FOREX.tagInfoFeedIntlFOREXSpotProfileReq();
                                     tagIntlFOREXSpotProfileReq.FTCode = nFTCode;
                                     // Same 21-byte fixed field as the precious metal request; a
                                     // longer symbol throws in BlockCopy.
@@ -451,7 +451,7 @@ namespace BriroDor
                                     }
                                     // Unlike the fixed-size symbol branches, the byte arrays from
                                     // the key are assigned as they are, with their own lengths.
-                                    tagNCDEXFAOProfileReq = new LorvaDex_NCDEX.tagInfoFeedNCDEXFAOProfileReq();
+                                    tagNCDEXFAOProfileReq = new TickerPlant_NCDEX.tagInfoFeedNCDEXFAOProfileReq();
                                     tagNCDEXFAOProfileReq.ExpiryDate = nExpiryDate;
                                     tagNCDEXFAOProfileReq.FTCode = nFTCode;
                                     tagNCDEXFAOProfileReq.Instrument = byInstrument;
@@ -484,7 +484,7 @@ namespace BriroDor
                                     nFTCode = Convert.ToInt32(strTemp3[2]);
                                     btBytes = new byte[41];
                                     btBytes = System.Text.Encoding.ASCII.GetBytes(strTemp3[3].ToString());
-                                    LorvaDex_TPContributors.CLorvaDexTPContributorsFOREXScripInfo objTPContributorsFOREXScripInfo = new LorvaDex_TPContributors.CLorvaDexTPContributorsFOREXScripInfo();
+                                    TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXScripInfo objTPContributorsFOREXScripInfo = new TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXScripInfo();
 
                                     // The TPContributors lookup uses only the composite symbol;
                                     // FTCode is not part of it.
@@ -500,7 +500,7 @@ namespace BriroDor
                                         return -1;
                                     }
 
-                                    tagTPContributorsFOREXProfileReq = new LorvaDex_TPContributors.tagInfoFeedTPContributorsFOREXSpotProfileReq();
+                                    tagTPContributorsFOREXProfileReq = new TickerPlant_TPContributors.tagInfoFeedTPContributorsFOREXSpotProfileReq();
                                     tagTPContributorsFOREXProfileReq.FTCode = nFTCode;
                                     // The composite symbol field is 41 bytes. A longer symbol
                                     // makes BlockCopy throw ArgumentException.
@@ -540,7 +540,7 @@ namespace BriroDor
                                     nMCXSEContractExpiry = Convert.ToInt32(strTemp3[5]);
                                     nMCXSEStrikePrice = Convert.ToInt32(strTemp3[6]);
                                     btMCXSEOptionType = System.Text.Encoding.ASCII.GetBytes(strTemp3[4].ToString());
-                                    LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo objMCXSEScripInfo = new LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo();
+                                    TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo objMCXSEScripInfo = new TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo();
 
                                     // The lookup only checks that the contract exists; the
                                     // subscription and the request use the key values, not the
@@ -557,7 +557,7 @@ namespace BriroDor
                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessParityCalculatorInfo()", " ProcessMCXSEFAOTouchlineScrip() Failed.", (short)1);
                                         return -1;
                                     }
-                                    tagMCXSEFAOProfileReq = new LorvaDex_MCX_SE.tagInfoFeedMCXSEFAOProfileReq();
+                                    tagMCXSEFAOProfileReq = new TickerPlant_MCX_SE.tagInfoFeedMCXSEFAOProfileReq();
                                     tagMCXSEFAOProfileReq.FTCode = nFTCode;
                                     tagMCXSEFAOProfileReq.IdentifierOfTheUnderlying = nIdentifierOfTheUnderlying;
                                     tagMCXSEFAOProfileReq.MCXSEContractExpiry = nMCXSEContractExpiry;
@@ -601,7 +601,7 @@ namespace BriroDor
                                         return -1;
                                     }
 
-                                    tagLMEMetalProfileReq = new LorvaDex_LME.tagInfoFeedLMEMetalProfileReq();
+                                    tagLMEMetalProfileReq = new TickerPlant_LME.tagInfoFeedLMEMetalProfileReq();
                                     tagLMEMetalProfileReq.FTCode = nFTCode;
                                     tagLMEMetalProfileReq.ExchangeSymbol = new byte[21];
                                     Buffer.BlockCopy(btBytes, 0, tagLMEMetalProfileReq.ExchangeSymbol, 0, btBytes.Length);
@@ -630,7 +630,7 @@ namespace BriroDor
                                         return 0;
                                     }
 
-                                    LorvaDex_DGCX.CLorvaDexDGCXFNOScripInfo objDGCXScripDetail = new LorvaDex_DGCX.CLorvaDexDGCXFNOScripInfo();
+                                    TickerPlant_DGCX.CLorvaDexDGCXFNOScripInfo objDGCXScripDetail = new TickerPlant_DGCX.CLorvaDexDGCXFNOScripInfo();
                                     int nFTCode;
                                     byte[] btBytes1;
                                     byte[] btBytes2;
@@ -655,7 +655,7 @@ namespace BriroDor
                                             return -1;
                                         }
                                         
-                                        tagDGCXFNOProfileReq = new LorvaDex_DGCX.tagInfoFeedDGCXFNOProfileReq();
+                                        tagDGCXFNOProfileReq = new TickerPlant_DGCX.tagInfoFeedDGCXFNOProfileReq();
                                         tagDGCXFNOProfileReq.FTCode = nFTCode;
 
                                         // The unique identifier field is 65 bytes and the symbol

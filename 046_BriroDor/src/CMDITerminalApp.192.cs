@@ -6,38 +6,38 @@ using System.Windows.Forms;
 using System.Collections;
 
 using LorvaDex_Ncx;
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_Global;
 using LorvaDex_Nse;
 using LorvaDex_Intl;
-using LorvaDex_CCIL;
+using TickerPlant_CCIL;
 using LorvaDex_Combom;
 using LorvaDex_Ice;
-using LorvaDex_PreciousMetal;
+using TickerPlant_PRECIOUSMETAL;
 using LorvaDex_TPContributor;
 using LorvaDex_Mcx_Sx;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_MutualFund;
-using LorvaDex_MoneyMarket;
-using LorvaDex_AgriWatch;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_MutualFund;
+using TickerPlant_MoneyMarket;
+using TickerPlant_AgriWatch;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
 using LorvaDex_Sgx;
 using LorvaDex_Dgcx;
-using LorvaDex_GeneralFeed;
-using LorvaDex_CMOTSNews;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
+using TickerPlant_GeneralFeed;
+using TickerPlant_CMOTSNews;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
 using LorvaDex_Smx;
-using LorvaDex_UI;
+using TickerPlant_UI;
 using VelviNor;
-using LorvaDex_SpreadSymbol;
+using Tickerplant_SpreadSymbol;
 using LorvaDex_Ace;
 using SelveLor;
 using LorvaDex_Ecoind;
@@ -540,7 +540,7 @@ namespace BriroDor
                 return 0;
 
             CLorvaDexCCILCALLScripInfo l_objScripInfo = new CLorvaDexCCILCALLScripInfo();
-            CLorvaDexCCILCALLTouchline l_objCCILCALLTouchline = new CLorvaDexCCILCALLTouchline();
+            CTickerPlantCCILCALLTouchline l_objCCILCALLTouchline = new CTickerPlantCCILCALLTouchline();
 
             // The scrip record is needed even when a cached touchline exists. Its exist status
             // decides whether the symbol is known at all.
@@ -586,7 +586,7 @@ namespace BriroDor
             // gets nothing, and 0 is returned.
             if (f_objGeneralUIWindow != null)
             {
-                if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmMarketDepth.GetMarketDepthString())
+                if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmMarketDepth.GetMarketDepthString())
                 {
                     CFrmMarketDepth l_objMarketDepth = (CFrmMarketDepth)f_objGeneralUIWindow;
                     if (-1 == l_objMarketDepth.ProcessMessage(l_objGeneralMessage, (short)CGlobalVariables.ON_RECEIVE))
@@ -597,7 +597,7 @@ namespace BriroDor
                     }
                 }
 
-                if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CfrmMarketWatch.GetMarketWatchString())
+                if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CfrmMarketWatch.GetMarketWatchString())
                 {
                     CfrmMarketWatch l_objMarketWatch = (CfrmMarketWatch)f_objGeneralUIWindow;
                     if (-1 == l_objMarketWatch.ProcessMessage(l_objGeneralMessage, (short)CGlobalVariables.ON_RECEIVE))
@@ -608,7 +608,7 @@ namespace BriroDor
                     }
                 }
 
-                if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmGetQuotes.GetGetQuoteString())
+                if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmGetQuotes.GetGetQuoteString())
                 {
                     CFrmGetQuotes l_objMarketWatch = (CFrmGetQuotes)f_objGeneralUIWindow;
                     if (-1 == l_objMarketWatch.ProcessMessage(l_objGeneralMessage, (short)CGlobalVariables.ON_RECEIVE))

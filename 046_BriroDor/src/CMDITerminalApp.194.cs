@@ -5,38 +5,38 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Security.Cryptography;
-using LorvaDex_Global;
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Global;
+using TickerPlant_Common;
+using TickerPlant_UI;
 using VelviNor;
 using System.Xml.Serialization;
 using System.Threading;
 using System.Resources;
 using Microsoft.Win32;
-using LorvaDex_CCIL;
-using LorvaDex_NSE;
+using TickerPlant_CCIL;
+using TickerPlant_NSE;
 using SelveLor;
 using DalvaRix;
-using LorvaDex_SGX;
+using TickerPlant_SGX;
 using NorviNor;
-using LorvaDex_MCX;
-using LorvaDex_LME;
-using LorvaDex_FIMMDA;
-using LorvaDex_NCDEX;
-using LorvaDex_BSEINX;
-using LorvaDex_FBIL;
-using LorvaDex_DGCX;
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_SpreadSymbol;
-using LorvaDex_MCX_SX;
+using TickerPlant_MCX;
+using TickerPlant_LME;
+using TickerPlant_FIMMDA;
+using TickerPlant_NCDEX;
+using TickerPlant_BSEINX;
+using TickerPlant_FBIL;
+using TickerPlant_DGCX;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_MCX_SE;
 using TorveZo;
 using TordaVia;
-using LorvaDex_Tullett;
-using LorvaDex_AgriWatch;
-using LorvaDex_NCX;
-using LorvaDex_ICEX;
-using LorvaDex_NSEL;
+using TickerPlant_Tullett;
+using TickerPlant_AgriWatch;
+using TickerPlant_NCX;
+using TickerPlant_ICEX;
+using TickerPlant_NSEL;
 
 namespace BriroDor
 {
@@ -293,7 +293,7 @@ namespace BriroDor
                         // profile slots, so 50 slot sizes are subtracted and NoOfRecords slot
                         // sizes added back. If the struct is 1000 bytes with 20-byte slots and 7
                         // records are filled, MsgLength is 1000 - 1000 + 140 = 140.
-                        objInfoFeedCCILRBICROMSCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = (int)(Marshal.SizeOf(typeof(LorvaDex_CCIL.tagInfoFeedCCILRBICROMSCntrlBCastReqMsg)) - (50 * Marshal.SizeOf(typeof(LorvaDex_CCIL.tagInfoFeedCCILRBICROMSProfileReq))) + (objInfoFeedCCILRBICROMSCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(typeof(LorvaDex_CCIL.tagInfoFeedCCILRBICROMSProfileReq))));
+                        objInfoFeedCCILRBICROMSCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = (int)(Marshal.SizeOf(typeof(TickerPlant_CCIL.tagInfoFeedCCILRBICROMSCntrlBCastReqMsg)) - (50 * Marshal.SizeOf(typeof(TickerPlant_CCIL.tagInfoFeedCCILRBICROMSProfileReq))) + (objInfoFeedCCILRBICROMSCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(typeof(TickerPlant_CCIL.tagInfoFeedCCILRBICROMSProfileReq))));
                         byte[] readSocket = new byte[objInfoFeedCCILRBICROMSCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength];
                         // On a conversion or send failure, the method returns -1 at once. Records
                         // built for the rest of the input are not sent, and the counters updated
@@ -346,7 +346,7 @@ namespace BriroDor
                 return 0;
 
             CLorvaDexCCILCROMSScripInfo objLorvaDexNSEScripInfo = new CLorvaDexCCILCROMSScripInfo();
-            CLorvaDexCCILCROMSTouchline objLorvaDexCCILCROMSTouchline = new CLorvaDexCCILCROMSTouchline();
+            CTickerPlantCCILCROMSTouchline objLorvaDexCCILCROMSTouchline = new CTickerPlantCCILCROMSTouchline();
 
             if (-1 == m_objCCILDataInfo.GetCCILCROMSScrip(f_nFTCode, f_btInstrumentIdentifier, f_btREPOIndicator, f_btSettlementIndicator,
                 f_btInstrumentIndicator, ref f_nExistStatus, ref objLorvaDexNSEScripInfo))
@@ -407,7 +407,7 @@ namespace BriroDor
                 if (f_objGeneralUIWindow.GetWindowName() == CFrmMarketDepth.GetMarketDepthString())
                 {
                     CFrmMarketDepth locCFrmMarketDepth = (CFrmMarketDepth)f_objGeneralUIWindow;
-                    if (-1 == locCFrmMarketDepth.ProcessMessage(objGeneralMessage, (short)LorvaDex_Common.CommonEnums.BROADCAST_MSGS))
+                    if (-1 == locCFrmMarketDepth.ProcessMessage(objGeneralMessage, (short)TickerPlant_Common.CommonEnums.BROADCAST_MSGS))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCCILCROMSTouchlineScrip()", "ProcessMessage() for Market Depth Failed.", CommonConstants.TP_EXCEPTION_LEVEL_ERROR);
                         return -1;
@@ -416,7 +416,7 @@ namespace BriroDor
                 if (f_objGeneralUIWindow.GetWindowName() == CfrmMarketWatch.GetMarketWatchString())
                 {
                     CfrmMarketWatch locCfrmMarketWatch = (CfrmMarketWatch)f_objGeneralUIWindow;
-                    if (-1 == locCfrmMarketWatch.ProcessMessage(objGeneralMessage, (short)LorvaDex_Common.CommonEnums.BROADCAST_MSGS))
+                    if (-1 == locCfrmMarketWatch.ProcessMessage(objGeneralMessage, (short)TickerPlant_Common.CommonEnums.BROADCAST_MSGS))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCCILCROMSTouchlineScrip()", "ProcessMessage() for Market Watch Failed.", CommonConstants.TP_EXCEPTION_LEVEL_ERROR);
                         return -1;
@@ -425,7 +425,7 @@ namespace BriroDor
                 if (f_objGeneralUIWindow.GetWindowName() == CFrmGetQuotes.GetGetQuoteString())
                 {
                     CFrmGetQuotes locCFrmGetQuotes = (CFrmGetQuotes)f_objGeneralUIWindow;
-                    if (-1 == locCFrmGetQuotes.ProcessMessage(objGeneralMessage, (short)LorvaDex_Common.CommonEnums.BROADCAST_MSGS))
+                    if (-1 == locCFrmGetQuotes.ProcessMessage(objGeneralMessage, (short)TickerPlant_Common.CommonEnums.BROADCAST_MSGS))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCCILCROMSTouchlineScrip", " ProcessMessage() for Get Quote Failed.", CommonConstants.TP_EXCEPTION_LEVEL_ERROR);
                         return -1;
@@ -434,7 +434,7 @@ namespace BriroDor
                 if (f_objGeneralUIWindow.GetWindowName() == CFrmSelectChart.GetSelectChartString())
                 {
                     CFrmSelectChart locCFrmSelectChart = (CFrmSelectChart)f_objGeneralUIWindow;
-                    if (-1 == locCFrmSelectChart.ProcessMessage(objGeneralMessage, (short)LorvaDex_Common.CommonEnums.BROADCAST_MSGS))
+                    if (-1 == locCFrmSelectChart.ProcessMessage(objGeneralMessage, (short)TickerPlant_Common.CommonEnums.BROADCAST_MSGS))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCCILCROMSTouchlineScrip()", " ProcessMessage() for Normal Chart Failed.", CommonConstants.TP_EXCEPTION_LEVEL_ERROR);
                         return -1;
@@ -443,7 +443,7 @@ namespace BriroDor
                 if (f_objGeneralUIWindow.GetWindowName() == CFrmPerformanceChart.GetPerformanceChartString())
                 {
                     CFrmPerformanceChart locCFrmPerformanceChart = (CFrmPerformanceChart)f_objGeneralUIWindow;
-                    if (-1 == locCFrmPerformanceChart.ProcessMessage(objGeneralMessage, (short)LorvaDex_Common.CommonEnums.BROADCAST_MSGS))
+                    if (-1 == locCFrmPerformanceChart.ProcessMessage(objGeneralMessage, (short)TickerPlant_Common.CommonEnums.BROADCAST_MSGS))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCCILCROMSTouchlineScrip", " ProcessMessage() for Performance Chart Failed.", CommonConstants.TP_EXCEPTION_LEVEL_ERROR);
                         return -1;
@@ -452,7 +452,7 @@ namespace BriroDor
                 if (f_objGeneralUIWindow.GetWindowName() == CFrmCustomIndexChart.GetCustomChartString())
                 {
                     CFrmCustomIndexChart locCFrmCustomIndexChart = (CFrmCustomIndexChart)f_objGeneralUIWindow;
-                    if (-1 == locCFrmCustomIndexChart.ProcessMessage(objGeneralMessage, (short)LorvaDex_Common.CommonEnums.BROADCAST_MSGS))
+                    if (-1 == locCFrmCustomIndexChart.ProcessMessage(objGeneralMessage, (short)TickerPlant_Common.CommonEnums.BROADCAST_MSGS))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCCILFOREXSpotTouchlineScrip", " ProcessMessage() for Custom Index Chart Failed.", CommonConstants.TP_EXCEPTION_LEVEL_ERROR);
                         return -1;
@@ -461,7 +461,7 @@ namespace BriroDor
                 if (f_objGeneralUIWindow.GetWindowName() == CFrmTimeSales.GetTimeSalesString())
                 {
                     CFrmTimeSales locCFrmTimeSales = (CFrmTimeSales)f_objGeneralUIWindow;
-                    if (-1 == locCFrmTimeSales.ProcessMessage(objGeneralMessage, (short)LorvaDex_Common.CommonEnums.BROADCAST_MSGS))
+                    if (-1 == locCFrmTimeSales.ProcessMessage(objGeneralMessage, (short)TickerPlant_Common.CommonEnums.BROADCAST_MSGS))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCCILCROMSTouchlineScrip", " ProcessMessage() for TimeSales Failed.", CommonConstants.TP_EXCEPTION_LEVEL_ERROR);
                         return -1;
@@ -470,7 +470,7 @@ namespace BriroDor
                 if (f_objGeneralUIWindow.GetWindowName() == CFrmBondCalculator.GetBondCalculatorString())
                 {
                     CFrmBondCalculator locCFrmBondCalculator = (CFrmBondCalculator)f_objGeneralUIWindow;
-                    if (-1 == locCFrmBondCalculator.ProcessMessage(objGeneralMessage, (short)LorvaDex_Common.CommonEnums.BROADCAST_MSGS))
+                    if (-1 == locCFrmBondCalculator.ProcessMessage(objGeneralMessage, (short)TickerPlant_Common.CommonEnums.BROADCAST_MSGS))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCCILCROMSTouchlineScrip", " ProcessMessage() for TimeSales Failed.", CommonConstants.TP_EXCEPTION_LEVEL_ERROR);
                         return -1;
@@ -479,7 +479,7 @@ namespace BriroDor
                 if (f_objGeneralUIWindow.GetWindowName() == CFrmBondCalcView.GetBondCalculatorViewString())
                 {
                     CFrmBondCalcView locCFrmBondCalculator = (CFrmBondCalcView)f_objGeneralUIWindow;
-                    if (-1 == locCFrmBondCalculator.ProcessMessage(objGeneralMessage, (short)LorvaDex_Common.CommonEnums.BROADCAST_MSGS))
+                    if (-1 == locCFrmBondCalculator.ProcessMessage(objGeneralMessage, (short)TickerPlant_Common.CommonEnums.BROADCAST_MSGS))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCCILCROMSTouchlineScrip", " ProcessMessage() for TimeSales Failed.", CommonConstants.TP_EXCEPTION_LEVEL_ERROR);
                         return -1;
@@ -552,7 +552,7 @@ namespace BriroDor
                 if (f_objGeneralUIWindow.GetWindowName() == CFrmMarketDepth.GetMarketDepthString())
                 {
                     CFrmMarketDepth locCFrmMarketDepth = (CFrmMarketDepth)f_objGeneralUIWindow;
-                    if (-1 == locCFrmMarketDepth.ProcessMessage(objGeneralMessage, (short)LorvaDex_Common.CommonEnums.BROADCAST_MSGS))
+                    if (-1 == locCFrmMarketDepth.ProcessMessage(objGeneralMessage, (short)TickerPlant_Common.CommonEnums.BROADCAST_MSGS))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessTullettBondTouchLineScrip()", "ProcessMessage() for Market Depth Failed.", CommonConstants.TP_EXCEPTION_LEVEL_ERROR);
                         return -1;
@@ -561,7 +561,7 @@ namespace BriroDor
                 if (f_objGeneralUIWindow.GetWindowName() == CfrmMarketWatch.GetMarketWatchString())
                 {
                     CfrmMarketWatch locCfrmMarketWatch = (CfrmMarketWatch)f_objGeneralUIWindow;
-                    if (-1 == locCfrmMarketWatch.ProcessMessage(objGeneralMessage, (short)LorvaDex_Common.CommonEnums.BROADCAST_MSGS))
+                    if (-1 == locCfrmMarketWatch.ProcessMessage(objGeneralMessage, (short)TickerPlant_Common.CommonEnums.BROADCAST_MSGS))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessTullettBondTouchLineScrip()", "ProcessMessage() for Market Watch Failed.", CommonConstants.TP_EXCEPTION_LEVEL_ERROR);
                         return -1;
@@ -570,7 +570,7 @@ namespace BriroDor
                 if (f_objGeneralUIWindow.GetWindowName() == CFrmGetQuotes.GetGetQuoteString())
                 {
                     CFrmGetQuotes locCFrmGetQuotes = (CFrmGetQuotes)f_objGeneralUIWindow;
-                    if (-1 == locCFrmGetQuotes.ProcessMessage(objGeneralMessage, (short)LorvaDex_Common.CommonEnums.BROADCAST_MSGS))
+                    if (-1 == locCFrmGetQuotes.ProcessMessage(objGeneralMessage, (short)TickerPlant_Common.CommonEnums.BROADCAST_MSGS))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessTullettBondTouchLineScrip()", "ProcessMessage() for Get Quote Failed.", CommonConstants.TP_EXCEPTION_LEVEL_ERROR);
                         return -1;
@@ -579,7 +579,7 @@ namespace BriroDor
                 if (f_objGeneralUIWindow.GetWindowName() == CFrmSelectChart.GetSelectChartString())
                 {
                     CFrmSelectChart locCFrmSelectChart = (CFrmSelectChart)f_objGeneralUIWindow;
-                    if (-1 == locCFrmSelectChart.ProcessMessage(objGeneralMessage, (short)LorvaDex_Common.CommonEnums.BROADCAST_MSGS))
+                    if (-1 == locCFrmSelectChart.ProcessMessage(objGeneralMessage, (short)TickerPlant_Common.CommonEnums.BROADCAST_MSGS))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessTullettBondTouchLineScrip()", " ProcessMessage() for Normal Chart Failed.", CommonConstants.TP_EXCEPTION_LEVEL_ERROR);
                         return -1;
@@ -588,7 +588,7 @@ namespace BriroDor
                 if (f_objGeneralUIWindow.GetWindowName() == CFrmPerformanceChart.GetPerformanceChartString())
                 {
                     CFrmPerformanceChart locCFrmPerformanceChart = (CFrmPerformanceChart)f_objGeneralUIWindow;
-                    if (-1 == locCFrmPerformanceChart.ProcessMessage(objGeneralMessage, (short)LorvaDex_Common.CommonEnums.BROADCAST_MSGS))
+                    if (-1 == locCFrmPerformanceChart.ProcessMessage(objGeneralMessage, (short)TickerPlant_Common.CommonEnums.BROADCAST_MSGS))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessTullettBondTouchLineScrip", " ProcessMessage() for Performance Chart Failed.", CommonConstants.TP_EXCEPTION_LEVEL_ERROR);
                         return -1;
@@ -597,7 +597,7 @@ namespace BriroDor
                 if (f_objGeneralUIWindow.GetWindowName() == CFrmCustomIndexChart.GetCustomChartString())
                 {
                     CFrmCustomIndexChart locCFrmCustomIndexChart = (CFrmCustomIndexChart)f_objGeneralUIWindow;
-                    if (-1 == locCFrmCustomIndexChart.ProcessMessage(objGeneralMessage, (short)LorvaDex_Common.CommonEnums.BROADCAST_MSGS))
+                    if (-1 == locCFrmCustomIndexChart.ProcessMessage(objGeneralMessage, (short)TickerPlant_Common.CommonEnums.BROADCAST_MSGS))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessTullettBondTouchLineScrip", " ProcessMessage() for Custom Index Chart Failed.", CommonConstants.TP_EXCEPTION_LEVEL_ERROR);
                         return -1;

@@ -15,10 +15,10 @@ namespace BriroDor
         public const string TERMINAL_FILE_NAME_BROADCAST_APP = "BroadCastApp.cs";
         
         private CControlBCastMonitor m_objControlBCastMonitor;
-        private LorvaDex_Global.CUserPrivilegesInfo m_objUserPrivilegesInfo;
+        private TickerPlant_Global.CUserPrivilegesInfo m_objUserPrivilegesInfo;
         private CCommCliInterfaceInfo m_objCommCliInterfaceInfo;
         private CHostToNetworkConversion m_objHostToNetworkConversion;
-        private LorvaDex_Tullett.CTullettDataInfo m_objTullettDataInfo;
+        private TickerPlant_Tullett.CTullettDataInfo m_objTullettDataInfo;
         private int m_nBCastSentForMarketWatch;
 
         private int m_nBCastTotalItemsToBeProcess;
@@ -53,37 +53,37 @@ namespace BriroDor
             // An empty list never enters the loop and returns 0 with nothing sent.
             int nTotalItemsInBCastRequestQuery = f_objTullettBondArraylist.Count;
             short nScripInstancesExist = 0;
-            LorvaDex_Tullett.tagInfoFeedTullettBondCntrlBCastReqMsg bondCntrlBCastReqMsg =
-                new LorvaDex_Tullett.tagInfoFeedTullettBondCntrlBCastReqMsg();
-            LorvaDex_Tullett.tagInfoFeedTullettBondProfileReq objProfileReq;
+            TickerPlant_Tullett.tagInfoFeedTullettBondCntrlBCastReqMsg bondCntrlBCastReqMsg =
+                new TickerPlant_Tullett.tagInfoFeedTullettBondCntrlBCastReqMsg();
+            TickerPlant_Tullett.tagInfoFeedTullettBondProfileReq objProfileReq;
             string strKey;
             foreach (object oTullettBond in f_objTullettBondArraylist)
             {
                 // This field is shared across calls and, with m_nBCastTotalItemsToBeProcess,
                 // decides whether the throttle below still has work ahead of it.
                 m_nBCastProcessedItems++;
-                objProfileReq = (LorvaDex_Tullett.tagInfoFeedTullettBondProfileReq) oTullettBond;
+                objProfileReq = (TickerPlant_Tullett.tagInfoFeedTullettBondProfileReq) oTullettBond;
                 // A zero count means a new message is starting, so the header and a fresh 50-slot
                 // record array are set up; records from the previous batch are not reused.
                 if (nTotalItemsInBCastMsg == 0)
                 {
-                    bondCntrlBCastReqMsg.InfoFeedMsgHeader = new LorvaDex_Common.tagInfoFeedMsgHeader();
+                    bondCntrlBCastReqMsg.InfoFeedMsgHeader = new TickerPlant_Common.tagInfoFeedMsgHeader();
                     bondCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = 4;
                     bondCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = 41;
                     bondCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = 10114;
                     bondCntrlBCastReqMsg.InfoFeedTullettBondProfileReq =
-                        new LorvaDex_Tullett.tagInfoFeedTullettBondProfileReq[50];
+                        new TickerPlant_Tullett.tagInfoFeedTullettBondProfileReq[50];
                 }
                 strKey = "";
                 // The key built here is what the broadcast monitor uses to count instances of the
                 // scrip, so the same inputs must always give the same key.
                 if (-1 ==
-                    LorvaDex_Tullett.CTulletBondTouchlineDetail.CreateKey(
+                    TickerPlant_Tullett.CTulletBondTouchlineDetail.CreateKey(
                         41,
                         4, objProfileReq.FTCode,
                         objProfileReq.ExchangeSymbol, ref strKey))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
                                                           "ProcessTullettBondCntrlBCast()",
                                                           "CTulletBondTouchlineDetail.CreateKey() Failed.",
                                                           1);
@@ -106,7 +106,7 @@ namespace BriroDor
                                                                         1,
                                                                        ref nScripInstancesExist))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
                                                           "ProcessTullettBondCntrlBCast()",
                                                           "CheckAndAddScripInstances() Failed.",
                                                           1);
@@ -156,7 +156,7 @@ namespace BriroDor
                         byte[] btBCastRequest = new byte[bondCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength];
                         if (-1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(bondCntrlBCastReqMsg, ref btBCastRequest))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
                                                                   "ProcessTullettBondCntrlBCast()",
                                                                   "ConvertHostMsgToNetworkMsg() Failed.",
                                                                   1);
@@ -169,7 +169,7 @@ namespace BriroDor
                         if (1==m_objCommCliInterfaceInfo.GetConnectionOpenStatus() && -1 ==
                             SendMessageToCommCliInterface(objCommTermCliId, btBCastRequest, btBCastRequest.Length))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
                                                                   "ProcessTullettBondCntrlBCast()",
                                                                   "SendMessageToCommCliInterface() Failed.",
                                                                   1);
@@ -212,7 +212,7 @@ namespace BriroDor
             // null check.
             if (null == f_objTulletBondArraylist)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessTullettBondDelBCastRequest()",
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessTullettBondDelBCastRequest()",
                     "       ProcessTullettBondDelBCastRequest() Failed.", 1);
                 return -1;
             }
@@ -223,8 +223,8 @@ namespace BriroDor
             {
                 return 0;
             }
-            LorvaDex_Tullett.tagInfoFeedTullettBondCntrlBCastReqMsg objBondCntrlBCastReqMsg =
-                new LorvaDex_Tullett.tagInfoFeedTullettBondCntrlBCastReqMsg();
+            TickerPlant_Tullett.tagInfoFeedTullettBondCntrlBCastReqMsg objBondCntrlBCastReqMsg =
+                new TickerPlant_Tullett.tagInfoFeedTullettBondCntrlBCastReqMsg();
             int nCntrlRecCount = 0;
             int anCounter = 0;
             int anTotalItemsInBCastMsg = 0;
@@ -246,13 +246,13 @@ namespace BriroDor
                 //we Need to send MaxNoOfScripsPerBCast in one Bcast.
                 if (anTotalItemsInBCastMsg == 0) //this indicates new msg started.
                 {
-                    objBondCntrlBCastReqMsg.InfoFeedMsgHeader = new LorvaDex_Common.tagInfoFeedMsgHeader();
+                    objBondCntrlBCastReqMsg.InfoFeedMsgHeader = new TickerPlant_Common.tagInfoFeedMsgHeader();
                     objBondCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = 4;
                     objBondCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = 41;
                     objBondCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = 10115;//Tullett BondDeleteCntrlMsg
 
                     objBondCntrlBCastReqMsg.InfoFeedTullettBondProfileReq =
-                        new LorvaDex_Tullett.tagInfoFeedTullettBondProfileReq[50];
+                        new TickerPlant_Tullett.tagInfoFeedTullettBondProfileReq[50];
                 }
                 // This must run before CheckAndDeleteScripInstances, because that call removes the
                 // instance this check looks for.
@@ -270,7 +270,7 @@ namespace BriroDor
                     m_objControlBCastMonitor.CheckAndDeleteScripInstances(strValue, f_nControlBCastType,
                                                                           ref nScripDeleteInMemory))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
                                                           "ProcessTullettBondDelBCastRequest()",
                                                           " CheckAndDeleteScripInstances() Failed.",
                                                           1);
@@ -319,7 +319,7 @@ namespace BriroDor
                         byte[] btBCastRequest = new byte[objBondCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength];
                         if (-1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objBondCntrlBCastReqMsg, ref btBCastRequest))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessTullettBondDelBCastRequest()",
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessTullettBondDelBCastRequest()",
                                  "ConvertHostMsgToNetworkMsg Failed. <SendMessageToCommCliInterface -- 3>", 1);
                             return (-1);
                         }
@@ -329,7 +329,7 @@ namespace BriroDor
                         // reaches the server.
                         if (1==m_objCommCliInterfaceInfo.GetConnectionOpenStatus() && -1 == SendMessageToCommCliInterface(objCommTermCliId, btBCastRequest, btBCastRequest.Length))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessTullettBondDelBCastRequest:SendMessageToCommCliInterface()",
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessTullettBondDelBCastRequest:SendMessageToCommCliInterface()",
                                 "SendMessageToClientInterface failed ", 1);
                             return (-1);
                         }
@@ -360,7 +360,7 @@ namespace BriroDor
         /// 0 on success
         /// -1 on error.
         /// </returns>
-        private short ProcessTullettForexSpotTouchLineScrip(LorvaDex_UI.IGeneralUIWindow f_objGeneralUIWindow,
+        private short ProcessTullettForexSpotTouchLineScrip(TickerPlant_UI.IGeneralUIWindow f_objGeneralUIWindow,
                                                             Int32 f_nFTCode, byte[] f_btExchangeSymbol)
         {
             // Returns 0 without updating any window when the privilege check answers 0.
@@ -368,17 +368,17 @@ namespace BriroDor
             {
                 return 0;
             }
-            LorvaDex_Tullett.CLorvaDexTullettFOREXTouchline objLorvaDexTullettForexTl =
-                new LorvaDex_Tullett.CLorvaDexTullettFOREXTouchline();
+            TickerPlant_Tullett.CLorvaDexTullettFOREXTouchline objLorvaDexTullettForexTl =
+                new TickerPlant_Tullett.CLorvaDexTullettFOREXTouchline();
 
-            LorvaDex_Tullett.CLorvaDexTullettScripInfo objLorvaDexTullettFeedForexScripInf =
-                new LorvaDex_Tullett.CLorvaDexTullettScripInfo();
+            TickerPlant_Tullett.CLorvaDexTullettScripInfo objLorvaDexTullettFeedForexScripInf =
+                new TickerPlant_Tullett.CLorvaDexTullettScripInfo();
             // The scrip info is required; without it nothing is shown and -1 is returned.
             if (-1 ==
                 m_objTullettDataInfo.GetTulletFOREXSpotScripInfo(f_nFTCode, f_btExchangeSymbol,
                                                                  ref objLorvaDexTullettFeedForexScripInf))
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
                                                       "ProcessTullettForexSpotTouchLineScrip()",
                                                       " GetTulletFOREXSpotScripInfo() Failed.",
                                                       1);
@@ -435,22 +435,22 @@ namespace BriroDor
 
             // The touchline is passed as the common message base type that every window's
             // ProcessMessage takes.
-            LorvaDex_Common.CGeneralMessage objBroadCastMessage = objLorvaDexTullettForexTl;
+            TickerPlant_Common.CGeneralMessage objBroadCastMessage = objLorvaDexTullettForexTl;
             // With a window given, only that window is updated; with null, every other open window
             // gets the record through ProcessOtherWindowMessages.
             if (null != f_objGeneralUIWindow)
             {
                 // Windows are matched by name and then cast, so a window whose name matches must
                 // be of that form type or the cast throws.
-                if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmMarketDepth.GetMarketDepthString())
+                if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmMarketDepth.GetMarketDepthString())
                 {
-                    LorvaDex_UI.CFrmMarketDepth objMktDepth =
-                        (LorvaDex_UI.CFrmMarketDepth) f_objGeneralUIWindow;
+                    TickerPlant_UI.CFrmMarketDepth objMktDepth =
+                        (TickerPlant_UI.CFrmMarketDepth) f_objGeneralUIWindow;
                     if (-1 ==
                         objMktDepth.ProcessMessage(objBroadCastMessage,
                                                    0))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
                                                               "ProcessTullettForexSpotTouchLineScrip()",
                                                               "ProcessMessage() for Market Depth Failed.",
                                                               1);
@@ -459,30 +459,30 @@ namespace BriroDor
                 }
                 // Separate ifs rather than else-if: each name is tested, but a window matches at
                 // most one.
-                if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CfrmMarketWatch.GetMarketWatchString())
+                if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CfrmMarketWatch.GetMarketWatchString())
                 {
-                    LorvaDex_UI.CfrmMarketWatch objMktWatch = (LorvaDex_UI.CfrmMarketWatch)
+                    TickerPlant_UI.CfrmMarketWatch objMktWatch = (TickerPlant_UI.CfrmMarketWatch)
                                                                  f_objGeneralUIWindow;
                     if (-1 ==
                         objMktWatch.ProcessMessage(objBroadCastMessage,
                                                    0))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
                                                               "ProcessTullettForexSpotTouchLineScrip()",
                                                               "ProcessMessage() for Market Watch Failed.",
                                                               1);
                         return -1;
                     }
                 }
-                if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmGetQuotes.GetGetQuoteString())
+                if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmGetQuotes.GetGetQuoteString())
                 {
-                    LorvaDex_UI.CFrmGetQuotes objGetQuote = (LorvaDex_UI.CFrmGetQuotes)
+                    TickerPlant_UI.CFrmGetQuotes objGetQuote = (TickerPlant_UI.CFrmGetQuotes)
                                                                f_objGeneralUIWindow;
                     if (-1 ==
                         objGetQuote.ProcessMessage(objBroadCastMessage,
                                                    0))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
                                                               "ProcessTullettForexSpotTouchLineScrip()",
                                                               "ProcessMessage() for Get Quote Failed.",
                                                               1);
@@ -498,7 +498,7 @@ namespace BriroDor
                         objSelectChart.ProcessMessage(objBroadCastMessage,
                                                       0))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
                                                               "ProcessTullettForexSpotTouchLineScrip()",
                                                               " ProcessMessage() for Normal Chart Failed.",
                                                               1);
@@ -515,7 +515,7 @@ namespace BriroDor
                         objPerfChart.ProcessMessage(objBroadCastMessage,
                                                     0))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
                                                               "ProcessTullettForexSpotTouchLineScrip",
                                                               " ProcessMessage() for Performance Chart Failed.",
                                                               1);
@@ -532,7 +532,7 @@ namespace BriroDor
                         objCustChart.ProcessMessage(objBroadCastMessage,
                                                     0))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
                                                               "ProcessTullettForexSpotTouchLineScrip",
                                                               " ProcessMessage() for Custom Index Chart Failed.",
                                                               1);
@@ -544,7 +544,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessOtherWindowMessages(objBroadCastMessage, 0))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
                                                           "ProcessTullettForexSpotTouchLineScrip()",
                                                           "ProcessOtherWindowMessages() Failed.",
                                                           1);
@@ -583,38 +583,38 @@ namespace BriroDor
             int nTotalItemsInBCastRequestQuery = f_objTullettMMTouchlineArraylist.Count;
             short nScripInstancesExist = 0;
 
-            LorvaDex_Tullett.tagInfoFeedTullettMMCntrlBCastReqMsg MMCntrlBCastReqMsg =
-                new LorvaDex_Tullett.tagInfoFeedTullettMMCntrlBCastReqMsg();
+            TickerPlant_Tullett.tagInfoFeedTullettMMCntrlBCastReqMsg MMCntrlBCastReqMsg =
+                new TickerPlant_Tullett.tagInfoFeedTullettMMCntrlBCastReqMsg();
 
-            LorvaDex_Tullett.tagInfoFeedTullettMMProfileReq objProfileReq;
+            TickerPlant_Tullett.tagInfoFeedTullettMMProfileReq objProfileReq;
             string strKey;
 
             foreach (object oTullettMMObject in f_objTullettMMTouchlineArraylist)
             {
                 // Shared counter that the throttle below compares with the total to be processed.
                 m_nBCastProcessedItems++;
-                objProfileReq = (LorvaDex_Tullett.tagInfoFeedTullettMMProfileReq) oTullettMMObject;
+                objProfileReq = (TickerPlant_Tullett.tagInfoFeedTullettMMProfileReq) oTullettMMObject;
 
                 // A zero count starts a new MM message with its own header and a fresh 50-slot
                 // array.
                 if (nTotalItemsInBCastMsg == 0)
                 {
-                    MMCntrlBCastReqMsg.InfoFeedMsgHeader = new LorvaDex_Common.tagInfoFeedMsgHeader();
+                    MMCntrlBCastReqMsg.InfoFeedMsgHeader = new TickerPlant_Common.tagInfoFeedMsgHeader();
                     MMCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = 3;
                     MMCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = 41;
                     MMCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = 10112;
                     MMCntrlBCastReqMsg.InfoFeedTullettMMProfileReq =
-                        new LorvaDex_Tullett.tagInfoFeedTullettMMProfileReq[50];
+                        new TickerPlant_Tullett.tagInfoFeedTullettMMProfileReq[50];
                 }
 
                 strKey = "";
                 if (-1 ==
-                    LorvaDex_Tullett.CTullettMMTouchlineDetail.CreateKey(
+                    TickerPlant_Tullett.CTullettMMTouchlineDetail.CreateKey(
                         41,
                         3, objProfileReq.FTCode,
                         objProfileReq.ExchangeSymbol, ref strKey))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
                                                           "ProcessTullettMMCntrlBCast()",
                                                           "CTullettMMTouchlineDetail.CreateKey() Failed.",
                                                           1);
@@ -637,7 +637,7 @@ namespace BriroDor
                                                                        1,
                                                                        ref nScripInstancesExist))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
                                                           "ProcessCCILCALLCntrlBCast()",
                                                           "CheckAndAddScripInstances() Failed.",
                                                           1);
@@ -682,7 +682,7 @@ namespace BriroDor
 
                         if (-1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(MMCntrlBCastReqMsg, ref btBCastRequest))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
                                                                   "ProcessTullettMMCntrlBCast()",
                                                                   "ConvertHostMsgToNetworkMsg() Failed.",
                                                                   1);
@@ -694,7 +694,7 @@ namespace BriroDor
                         if (1 == m_objCommCliInterfaceInfo.GetConnectionOpenStatus() && -1 ==
                             SendMessageToCommCliInterface(objCommTermCliId, btBCastRequest, btBCastRequest.Length))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
                                                                   "ProcessTullettMMCntrlBCast()",
                                                                   "SendMessageToCommCliInterface() Failed.",
                                                                   1);
@@ -725,7 +725,7 @@ namespace BriroDor
         /// 0 on success
         /// -1 on error.
         /// </returns>
-        private short ProcessTullettMMTouchLineScrip(LorvaDex_UI.IGeneralUIWindow f_objGeneralUIWindow,
+        private short ProcessTullettMMTouchLineScrip(TickerPlant_UI.IGeneralUIWindow f_objGeneralUIWindow,
                                                      Int32 f_nFTCode, byte[] f_btExchangeSymbol)
         {
             // Returns 0 without updating any window when the privilege check answers 0.
@@ -734,11 +734,11 @@ namespace BriroDor
                 return 0;
             }
 
-            LorvaDex_Tullett.CLorvaDexTullettMMTouchline objLorvaDexTullettMMTl =
-                new LorvaDex_Tullett.CLorvaDexTullettMMTouchline();
+            TickerPlant_Tullett.CLorvaDexTullettMMTouchline objLorvaDexTullettMMTl =
+                new TickerPlant_Tullett.CLorvaDexTullettMMTouchline();
 
-            LorvaDex_Tullett.CLorvaDexTullettScripInfo objLorvaDexTullettMMScripInf =
-                new LorvaDex_Tullett.CLorvaDexTullettScripInfo();
+            TickerPlant_Tullett.CLorvaDexTullettScripInfo objLorvaDexTullettMMScripInf =
+                new TickerPlant_Tullett.CLorvaDexTullettScripInfo();
 
             // The scrip info is required; without it the touchline cannot be filled and -1 is
             // returned.
@@ -746,7 +746,7 @@ namespace BriroDor
                 m_objTullettDataInfo.GetTulletMMScripInfo(f_nFTCode, f_btExchangeSymbol,
                                                           ref objLorvaDexTullettMMScripInf))
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
                                                       "ProcessTullettMMTouchLineScrip()",
                                                       " GetTulletMMScripInfo() Failed.",
                                                       1);
@@ -782,7 +782,7 @@ namespace BriroDor
 
             // Trailing nulls are stripped from the scrip info's description before it is copied,
             // so the source buffer itself is changed.
-            LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexTullettMMScripInf.m_objLorvaDexTullettScripDetail.m_btLongDescription);
+            TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexTullettMMScripInf.m_objLorvaDexTullettScripDetail.m_btLongDescription);
             // The description is copied again after trimming, so it overwrites the copy made above
             // whether or not a touchline was stored.
             Buffer.BlockCopy(
@@ -805,37 +805,37 @@ namespace BriroDor
                 0, objLorvaDexTullettMMTl.m_btTenor, 0, 21);
 
             // Passed as the common message base type that each window's ProcessMessage takes.
-            LorvaDex_Common.CGeneralMessage objBroadCastMessage = objLorvaDexTullettMMTl;
+            TickerPlant_Common.CGeneralMessage objBroadCastMessage = objLorvaDexTullettMMTl;
 
             // With a window given only that window is updated; with null every other window gets
             // the record.
             if (null != f_objGeneralUIWindow)
             {
                 // Matched by window name and then cast, so the name must belong to that form type.
-                if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CfrmMarketWatch.GetMarketWatchString())
+                if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CfrmMarketWatch.GetMarketWatchString())
                 {
-                    LorvaDex_UI.CfrmMarketWatch objMktWatch = (LorvaDex_UI.CfrmMarketWatch)
+                    TickerPlant_UI.CfrmMarketWatch objMktWatch = (TickerPlant_UI.CfrmMarketWatch)
                                                                  f_objGeneralUIWindow;
                     if (-1 ==
                         objMktWatch.ProcessMessage(objBroadCastMessage,
                                                    0))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
                                                               "ProcessTullettMMTouchLineScrip()",
                                                               "ProcessMessage() for Market Watch Failed.",
                                                               1);
                         return -1;
                     }
                 }
-                if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmGetQuotes.GetGetQuoteString())
+                if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmGetQuotes.GetGetQuoteString())
                 {
-                    LorvaDex_UI.CFrmGetQuotes objGetQuote = (LorvaDex_UI.CFrmGetQuotes)
+                    TickerPlant_UI.CFrmGetQuotes objGetQuote = (TickerPlant_UI.CFrmGetQuotes)
                                                                f_objGeneralUIWindow;
                     if (-1 ==
                         objGetQuote.ProcessMessage(objBroadCastMessage,
                                                    0))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
                                                               "ProcessTullettMMTouchLineScrip()",
                                                               "ProcessMessage() for Get Quote Failed.",
                                                               1);
@@ -851,7 +851,7 @@ namespace BriroDor
                         objSelectChart.ProcessMessage(objBroadCastMessage,
                                                       0))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
                                                               "ProcessTullettMMTouchLineScrip()",
                                                               " ProcessMessage() for Normal Chart Failed.",
                                                               1);
@@ -868,7 +868,7 @@ namespace BriroDor
                         objPerfChart.ProcessMessage(objBroadCastMessage,
                                                     0))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
                                                               "ProcessTullettMMTouchLineScrip",
                                                               " ProcessMessage() for Performance Chart Failed.",
                                                               1);
@@ -885,7 +885,7 @@ namespace BriroDor
                         objCustChart.ProcessMessage(objBroadCastMessage,
                                                     0))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
                                                               "ProcessTullettMMTouchLineScrip",
                                                               " ProcessMessage() for Custom Index Chart Failed.",
                                                               1);
@@ -897,7 +897,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessOtherWindowMessages(objBroadCastMessage, 0))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
                                                           "ProcessTullettForexSpotTouchLineScrip()",
                                                           "ProcessOtherWindowMessages() Failed.",
                                                           1);

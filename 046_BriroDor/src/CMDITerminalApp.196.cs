@@ -7,12 +7,12 @@ using System.Runtime.InteropServices;
 using System.Data;
 using System.Threading;
 using System.Data.SqlClient;
-using LorvaDex_Common;
-using LorvaDex_UI;
-using LorvaDex_ICE;
-using LorvaDex_GlobalIndices;
-using LorvaDex_NMCE;
-using LorvaDex_CMOTSNews;
+using TickerPlant_Common;
+using TickerPlant_UI;
+using TickerPlant_ICE;
+using TickerPlant_GlobalIndices;
+using TickerPlant_NMCE;
+using TickerPlant_CMOTSNews;
 using VelviNor;
 using NorviNor;
 using DalvaRix;
@@ -30,15 +30,15 @@ namespace BriroDor
         public short ProcessFIMMDABenchmarkIndexTouchLineScrip( IGeneralUIWindow f_objGeneralUIWindow, int f_nFTCode, byte[] f_btSymbol )
 		{
                 if ( m_objUserPrivilegesInfo.IsUserPrivilegesAllowed ( ( int )E_LorvaDexSegmentID.SEGMENTID_FIMMDA, 
-					 ( int )LorvaDex_FIMMDA.E_FIMMDAMessageCode.MSGCODE_FIMMDA_BENCH_MARK_TOUCHLINE_REQUEST ) == 0 )
+					 ( int )TickerPlant_FIMMDA.E_FIMMDAMessageCode.MSGCODE_FIMMDA_BENCH_MARK_TOUCHLINE_REQUEST ) == 0 )
                 {
                     return 0;
                 }
 
 
-                LorvaDex_FIMMDA.CLorvaDexFIMMDATouchline objFIMMDATouchline = new LorvaDex_FIMMDA.CLorvaDexFIMMDATouchline();
+                TickerPlant_FIMMDA.CTickerPlantFIMMDATouchline objFIMMDATouchline = new TickerPlant_FIMMDA.CTickerPlantFIMMDATouchline();
 
-			    LorvaDex_FIMMDA.CLorvaDexFIMMDAScripInfo objFIMMDAScripInfo = new LorvaDex_FIMMDA.CLorvaDexFIMMDAScripInfo();
+			    TickerPlant_FIMMDA.CLorvaDexFIMMDAScripInfo objFIMMDAScripInfo = new TickerPlant_FIMMDA.CLorvaDexFIMMDAScripInfo();
 
 			    if ( -1 == m_objFIMMDADataInfo.GetFIMMDABenchmarkIndexScripInfo(f_nFTCode, f_btSymbol, ref objFIMMDAScripInfo) )
                 {
@@ -60,7 +60,7 @@ namespace BriroDor
                     objFIMMDAScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
 
                 objFIMMDATouchline.m_objLorvaDexMsgHeader.m_nMsgCode = 
-                  ( int )LorvaDex_FIMMDA.E_FIMMDAMessageCode.MSGCODE_FIMMDA_BENCH_MARK_TOUCHLINE_RESPONSE;
+                  ( int )TickerPlant_FIMMDA.E_FIMMDAMessageCode.MSGCODE_FIMMDA_BENCH_MARK_TOUCHLINE_RESPONSE;
 
                 objFIMMDATouchline.m_objLorvaDexMsgHeader.m_nMsgLength = objFIMMDAScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
 
@@ -242,8 +242,8 @@ namespace BriroDor
                 return 0;
             }
 
-            LorvaDex_Tullett.tagInfoFeedTullettMMCntrlBCastReqMsg objInfoFeedTullettMMCntrlBCastReqMsg =
-                               new LorvaDex_Tullett.tagInfoFeedTullettMMCntrlBCastReqMsg();
+            TickerPlant_Tullett.tagInfoFeedTullettMMCntrlBCastReqMsg objInfoFeedTullettMMCntrlBCastReqMsg =
+                               new TickerPlant_Tullett.tagInfoFeedTullettMMCntrlBCastReqMsg();
 
             int Count = 0, nIndx = 0, nRecordCnt = 0;
             int nSize = f_objTulletMMArraylist.Count;
@@ -271,7 +271,7 @@ namespace BriroDor
                     objInfoFeedTullettMMCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode =
                         (int)E_TullettMMMessageCode.MSGCODE_TULLETT_MM_DELREQUEST;
                     objInfoFeedTullettMMCntrlBCastReqMsg.InfoFeedTullettMMProfileReq = 
-                        new LorvaDex_Tullett.tagInfoFeedTullettMMProfileReq[50];
+                        new TickerPlant_Tullett.tagInfoFeedTullettMMProfileReq[50];
                 }
 
                 // The market-watch subscription count drops only for fixed broadcasts, and only
@@ -337,10 +337,10 @@ namespace BriroDor
                         // part, 28-byte records and 3 records filled, it is 40 + 50*28 - 50*28 +
                         // 3*28 = 124 bytes, so unused slots are never sent.
                         objInfoFeedTullettMMCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength =
-                        Marshal.SizeOf(typeof(LorvaDex_Tullett.tagInfoFeedTullettMMCntrlBCastReqMsg))
-                        - (50 * Marshal.SizeOf(typeof(LorvaDex_Tullett.tagInfoFeedTullettMMProfileReq)))
+                        Marshal.SizeOf(typeof(TickerPlant_Tullett.tagInfoFeedTullettMMCntrlBCastReqMsg))
+                        - (50 * Marshal.SizeOf(typeof(TickerPlant_Tullett.tagInfoFeedTullettMMProfileReq)))
                         + (objInfoFeedTullettMMCntrlBCastReqMsg.NoOfRecords
-                        * Marshal.SizeOf(typeof(LorvaDex_Tullett.tagInfoFeedTullettMMProfileReq)));
+                        * Marshal.SizeOf(typeof(TickerPlant_Tullett.tagInfoFeedTullettMMProfileReq)));
 
                         byte[] btArray = new byte[objInfoFeedTullettMMCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength];
                         // The host-order structure is converted to network byte order into a
@@ -410,13 +410,13 @@ namespace BriroDor
 
             int nSize = f_objTullettFXOptionTouchlineArraylist.Count;
 
-            LorvaDex_Tullett.tagInfoFeedTullettFXOptionCntrlBCastReqMsg objInfoFeedTullettFXOptionCntrlBCastReqMsg =
-                               new LorvaDex_Tullett.tagInfoFeedTullettFXOptionCntrlBCastReqMsg();
+            TickerPlant_Tullett.tagInfoFeedTullettFXOptionCntrlBCastReqMsg objInfoFeedTullettFXOptionCntrlBCastReqMsg =
+                               new TickerPlant_Tullett.tagInfoFeedTullettFXOptionCntrlBCastReqMsg();
 
-            foreach (LorvaDex_Tullett.tagInfoFeedTullettFXOptionProfileReq objProfile in f_objTullettFXOptionTouchlineArraylist)
+            foreach (TickerPlant_Tullett.tagInfoFeedTullettFXOptionProfileReq objProfile in f_objTullettFXOptionTouchlineArraylist)
             {
                 m_nBCastProcessedItems++;
-                LorvaDex_Tullett.tagInfoFeedTullettFXOptionProfileReq objTullettFXOptionReq = objProfile;
+                TickerPlant_Tullett.tagInfoFeedTullettFXOptionProfileReq objTullettFXOptionReq = objProfile;
                 if (nRecordCnt == 0)
                 {
                     objInfoFeedTullettFXOptionCntrlBCastReqMsg.InfoFeedMsgHeader = new tagInfoFeedMsgHeader();
@@ -426,14 +426,14 @@ namespace BriroDor
                         (int)E_LorvaDexSegmentID.SEGMENTID_TULLETT_MM;
                     objInfoFeedTullettFXOptionCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode =
                         (int)E_TullettFXOptionMessageCode.MSGCODE_TULLETT_FXOPTION_PROFILE_REQUEST;
-                    objInfoFeedTullettFXOptionCntrlBCastReqMsg.InfoFeedTullettFXOptionProfileReq = new LorvaDex_Tullett.tagInfoFeedTullettFXOptionProfileReq[50];
+                    objInfoFeedTullettFXOptionCntrlBCastReqMsg.InfoFeedTullettFXOptionProfileReq = new TickerPlant_Tullett.tagInfoFeedTullettFXOptionProfileReq[50];
                 }
 
                 string objCreatedKey = "";
                 // The monitor key is built from the segment, the instrument type, the FT code and
                 // the exchange symbol. If the key cannot be built, the whole run stops, including
                 // any batch that is only partly filled.
-                if (-1 == LorvaDex_Tullett.CTullettFXOptionTouchlineDetail.CreateKey((int)E_LorvaDexSegmentID.SEGMENTID_TULLETT_MM,
+                if (-1 == TickerPlant_Tullett.CTullettFXOptionTouchlineDetail.CreateKey((int)E_LorvaDexSegmentID.SEGMENTID_TULLETT_MM,
                (int)E_InstrumentType.INSTRUMENT_TYPE_FXOPIONS, objTullettFXOptionReq.FTCode, objTullettFXOptionReq.ExchangeSymbol, ref objCreatedKey))
                 {
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessTullettFXOptionCntrlBCast()",
@@ -482,10 +482,10 @@ namespace BriroDor
                         objInfoFeedTullettFXOptionCntrlBCastReqMsg.NoOfRecords = nRecordCnt;
 
                         objInfoFeedTullettFXOptionCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength =
-                                    Marshal.SizeOf(typeof(LorvaDex_Tullett.tagInfoFeedTullettFXOptionCntrlBCastReqMsg))
-                                    - (50 * Marshal.SizeOf(typeof(LorvaDex_Tullett.tagInfoFeedTullettFXOptionProfileReq)))
+                                    Marshal.SizeOf(typeof(TickerPlant_Tullett.tagInfoFeedTullettFXOptionCntrlBCastReqMsg))
+                                    - (50 * Marshal.SizeOf(typeof(TickerPlant_Tullett.tagInfoFeedTullettFXOptionProfileReq)))
                                     + (objInfoFeedTullettFXOptionCntrlBCastReqMsg.NoOfRecords
-                                    * Marshal.SizeOf(typeof(LorvaDex_Tullett.tagInfoFeedTullettFXOptionProfileReq)));
+                                    * Marshal.SizeOf(typeof(TickerPlant_Tullett.tagInfoFeedTullettFXOptionProfileReq)));
 
                         byte[] btArray = new byte[objInfoFeedTullettFXOptionCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength];
                         if (-1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objInfoFeedTullettFXOptionCntrlBCastReqMsg, ref btArray))
@@ -533,9 +533,9 @@ namespace BriroDor
                 return 0;
             }
 
-            LorvaDex_Tullett.CLorvaDexTullettFXOptionTouchline objTullettMMTouchline = new LorvaDex_Tullett.CLorvaDexTullettFXOptionTouchline();
+            TickerPlant_Tullett.CLorvaDexTullettFXOptionTouchline objTullettMMTouchline = new TickerPlant_Tullett.CLorvaDexTullettFXOptionTouchline();
 
-            LorvaDex_Tullett.CLorvaDexTullettScripInfo objTullettScripInfo = new LorvaDex_Tullett.CLorvaDexTullettScripInfo();
+            TickerPlant_Tullett.CLorvaDexTullettScripInfo objTullettScripInfo = new TickerPlant_Tullett.CLorvaDexTullettScripInfo();
 
             if (-1 == m_objTullettDataInfo.GetTulletFXOptionScripInfo(f_nFTCode, f_btExchangeSymbol, ref objTullettScripInfo))
             {
@@ -556,7 +556,7 @@ namespace BriroDor
                     objTullettScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
 
                 objTullettMMTouchline.m_objLorvaDexMsgHeader.m_nMsgCode =
-                  (int)LorvaDex_Tullett.E_TullettMessageCode.MSGCODE_TULLETT_FXOPTION_TOUCHLINE;
+                  (int)TickerPlant_Tullett.E_TullettMessageCode.MSGCODE_TULLETT_FXOPTION_TOUCHLINE;
 
                 objTullettMMTouchline.m_objLorvaDexMsgHeader.m_nMsgLength = objTullettScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
 
@@ -574,7 +574,7 @@ namespace BriroDor
 
             // Trailing nulls are stripped from the master description before the copy. The copy
             // length stays fixed at 101, so the source buffer must still hold at least 101 bytes.
-            LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(objTullettScripInfo.m_objLorvaDexTullettScripDetail.m_btLongDescription);
+            TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objTullettScripInfo.m_objLorvaDexTullettScripDetail.m_btLongDescription);
 
             // The description, ISIN, coupon, dates and tenor are always taken from the scrip
             // master, even when a cached touchline exists, so static details follow the current
@@ -694,8 +694,8 @@ namespace BriroDor
                 return 0;
             }
 
-            LorvaDex_Tullett.tagInfoFeedTullettFXOptionCntrlBCastReqMsg objInfoFeedTullettFXOptionCntrlBCastReqMsg =
-                               new LorvaDex_Tullett.tagInfoFeedTullettFXOptionCntrlBCastReqMsg();
+            TickerPlant_Tullett.tagInfoFeedTullettFXOptionCntrlBCastReqMsg objInfoFeedTullettFXOptionCntrlBCastReqMsg =
+                               new TickerPlant_Tullett.tagInfoFeedTullettFXOptionCntrlBCastReqMsg();
 
             int Count = 0, nIndx = 0, nRecordCnt = 0;
             int nSize = f_objTulletFXOptionArraylist.Count;
@@ -718,7 +718,7 @@ namespace BriroDor
                     objInfoFeedTullettFXOptionCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode =
                         (int)E_TullettFXOptionMessageCode.MSGCODE_TULLETT_FXOPTION_DELREQUEST;
                     objInfoFeedTullettFXOptionCntrlBCastReqMsg.InfoFeedTullettFXOptionProfileReq = 
-                        new LorvaDex_Tullett.tagInfoFeedTullettFXOptionProfileReq[50];
+                        new TickerPlant_Tullett.tagInfoFeedTullettFXOptionProfileReq[50];
                 }
 
                 // Checked before the instance is removed, for the same reason as the money-market
@@ -763,10 +763,10 @@ namespace BriroDor
                         objInfoFeedTullettFXOptionCntrlBCastReqMsg.NoOfRecords = nRecordCnt;
 
                         objInfoFeedTullettFXOptionCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength =
-                        Marshal.SizeOf(typeof(LorvaDex_Tullett.tagInfoFeedTullettFXOptionCntrlBCastReqMsg))
-                        - (50 * Marshal.SizeOf(typeof(LorvaDex_Tullett.tagInfoFeedTullettFXOptionProfileReq)))
+                        Marshal.SizeOf(typeof(TickerPlant_Tullett.tagInfoFeedTullettFXOptionCntrlBCastReqMsg))
+                        - (50 * Marshal.SizeOf(typeof(TickerPlant_Tullett.tagInfoFeedTullettFXOptionProfileReq)))
                         + (objInfoFeedTullettFXOptionCntrlBCastReqMsg.NoOfRecords
-                        * Marshal.SizeOf(typeof(LorvaDex_Tullett.tagInfoFeedTullettFXOptionProfileReq)));
+                        * Marshal.SizeOf(typeof(TickerPlant_Tullett.tagInfoFeedTullettFXOptionProfileReq)));
 
                         byte[] btArray = new byte[objInfoFeedTullettFXOptionCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength];
                         

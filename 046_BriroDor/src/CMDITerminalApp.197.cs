@@ -1,7 +1,7 @@
 #region USING DIRECTIVES
 using System;
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_Global;
 #endregion
 
 namespace BriroDor
@@ -19,8 +19,8 @@ namespace BriroDor
 		/// </summary>
 		private short ProcessFIMMDABenchmarkIndexCntrlBCast(System.Collections.ArrayList f_objFIMMDABenchmarkIndexTouchlineArraylist, short f_nControlBCastType)
 		{
-			if(-1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)LorvaDex_Common.ESegmentId.FIMMDA_SEGEMENT, 
-				(int)LorvaDex_Common.EInstrumentType.FIMMDA_BENCHMARKINDEX))
+			if(-1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Common.ESegmentId.FIMMDA_SEGEMENT, 
+				(int)TickerPlant_Common.EInstrumentType.FIMMDA_BENCHMARKINDEX))
 			{
 				return 0;
 			}
@@ -29,9 +29,9 @@ namespace BriroDor
 			int nProcessedCount = 0;
 			int nLstCount = f_objFIMMDABenchmarkIndexTouchlineArraylist.Count;
 			short nStatus =0;
-			LorvaDex_FIMMDA.tagInfoFeedFIMMDACntrlBCastReqMsg objInfoFeedFIMMDACntrlBCastReqMsg = new LorvaDex_FIMMDA.tagInfoFeedFIMMDACntrlBCastReqMsg();
+			TickerPlant_FIMMDA.tagInfoFeedFIMMDACntrlBCastReqMsg objInfoFeedFIMMDACntrlBCastReqMsg = new TickerPlant_FIMMDA.tagInfoFeedFIMMDACntrlBCastReqMsg();
 		
-			foreach(LorvaDex_FIMMDA.tagInfoFeedFIMMDAProfileReq objInfoFeedFIMMDAProfileReq in f_objFIMMDABenchmarkIndexTouchlineArraylist)
+			foreach(TickerPlant_FIMMDA.tagInfoFeedFIMMDAProfileReq objInfoFeedFIMMDAProfileReq in f_objFIMMDABenchmarkIndexTouchlineArraylist)
 			{
 				m_nBCastProcessedItems++;
 
@@ -39,26 +39,26 @@ namespace BriroDor
 				{
 					// A new header and a new 50-slot array are made at the start of each batch, so
 					// records from the previous batch are not carried over.
-					objInfoFeedFIMMDACntrlBCastReqMsg.InfoFeedMsgHeader	= new LorvaDex_Common.tagInfoFeedMsgHeader();
-					objInfoFeedFIMMDACntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = (int)LorvaDex_Common.EInstrumentType.FIMMDA_BENCHMARKINDEX;
-					objInfoFeedFIMMDACntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = (int)LorvaDex_Common.ESegmentId.FIMMDA_SEGEMENT;
-					objInfoFeedFIMMDACntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = (int)LorvaDex_Common.EMessageProfileReqResCode.FIMMDA_BENCHMARKINDEX_CONTRACT_CONTROL_BCAST_REQUEST;
-					objInfoFeedFIMMDACntrlBCastReqMsg.InfofeedFIMMDAProfileReq = new LorvaDex_FIMMDA.tagInfoFeedFIMMDAProfileReq[50];
+					objInfoFeedFIMMDACntrlBCastReqMsg.InfoFeedMsgHeader	= new TickerPlant_Common.tagInfoFeedMsgHeader();
+					objInfoFeedFIMMDACntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = (int)TickerPlant_Common.EInstrumentType.FIMMDA_BENCHMARKINDEX;
+					objInfoFeedFIMMDACntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = (int)TickerPlant_Common.ESegmentId.FIMMDA_SEGEMENT;
+					objInfoFeedFIMMDACntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = (int)TickerPlant_Common.EMessageProfileReqResCode.FIMMDA_BENCHMARKINDEX_CONTRACT_CONTROL_BCAST_REQUEST;
+					objInfoFeedFIMMDACntrlBCastReqMsg.InfofeedFIMMDAProfileReq = new TickerPlant_FIMMDA.tagInfoFeedFIMMDAProfileReq[50];
 				}				
 
 				string strFIMMDABenchmarkIndexKey = "";
-				if(-1 == LorvaDex_FIMMDA.CFIMMDABenchmarkIndexTouchlineDetail.CreateKey((int)LorvaDex_Common.ESegmentId.FIMMDA_SEGEMENT,
-					(int)LorvaDex_Common.EInstrumentType.FIMMDA_BENCHMARKINDEX,
+				if(-1 == TickerPlant_FIMMDA.CFIMMDABenchmarkIndexTouchlineDetail.CreateKey((int)TickerPlant_Common.ESegmentId.FIMMDA_SEGEMENT,
+					(int)TickerPlant_Common.EInstrumentType.FIMMDA_BENCHMARKINDEX,
 					objInfoFeedFIMMDAProfileReq.FTCode, objInfoFeedFIMMDAProfileReq.Symbol, ref strFIMMDABenchmarkIndexKey))
 				{
-					LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFIMMDABenchmarkIndexCntrlBCast()",
+					TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFIMMDABenchmarkIndexCntrlBCast()",
 						"CFIMMDABenchmarkIndexTouchlineDetail.CreateKey() Failed.",(short)ELogLevel.ELOGLEVEL_CONFIGURATION);
 					// An early return leaves batches already sent and counters already raised. The
 					// caller sees -1, but part of the list has taken effect.
 					return -1;
 				}
 
-				if((short)LorvaDex_Common.EControlBCastType.CONTROLBCAST_MARKETWATCH == f_nControlBCastType)
+				if((short)TickerPlant_Common.EControlBCastType.CONTROLBCAST_MARKETWATCH == f_nControlBCastType)
 				{
 					// This is tested before CheckAndAddScripInstances registers the key. A key
 					// already known for fixed broadcast is therefore not counted twice for market
@@ -74,7 +74,7 @@ namespace BriroDor
 				// only the instance count rises.
 				if(-1 == m_objControlBCastMonitor.CheckAndAddScripInstances(strFIMMDABenchmarkIndexKey.Trim(), f_nControlBCastType, 1, ref nStatus))
 				{
-					LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFIMMDABenchmarkIndexCntrlBCast()",
+					TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFIMMDABenchmarkIndexCntrlBCast()",
 						"CheckAndAddScripInstances() Failed.", (short)ELogLevel.ELOGLEVEL_CONFIGURATION);
 					return -1;
 				}
@@ -83,7 +83,7 @@ namespace BriroDor
 				{
 					// The symbol buffer is sized to the token limit. The copy uses the incoming
 					// symbol length, so that length must not exceed the buffer.
-					objInfoFeedFIMMDACntrlBCastReqMsg.InfofeedFIMMDAProfileReq[nProcessedCount].Symbol = new byte[(int)LorvaDex_Common.ETokenLimitSize.TKN_SYMBOL];
+					objInfoFeedFIMMDACntrlBCastReqMsg.InfofeedFIMMDAProfileReq[nProcessedCount].Symbol = new byte[(int)TickerPlant_Common.ETokenLimitSize.TKN_SYMBOL];
 					objInfoFeedFIMMDACntrlBCastReqMsg.InfofeedFIMMDAProfileReq[nProcessedCount].FTCode = objInfoFeedFIMMDAProfileReq.FTCode;
 					Buffer.BlockCopy(objInfoFeedFIMMDAProfileReq.Symbol, 0, objInfoFeedFIMMDACntrlBCastReqMsg.InfofeedFIMMDAProfileReq[nProcessedCount].Symbol, 0, (int)objInfoFeedFIMMDAProfileReq.Symbol.Length);
 					nProcessedCount++;
@@ -104,12 +104,12 @@ namespace BriroDor
 						// example, if a record marshals to 30 bytes and 20 records are filled, the
 						// length is the full size minus 1500 plus 600, so 900 bytes of unused
 						// slots are never sent.
-						objInfoFeedFIMMDACntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = System.Runtime.InteropServices.Marshal.SizeOf(typeof(LorvaDex_FIMMDA.tagInfoFeedFIMMDACntrlBCastReqMsg)) - (50 * System.Runtime.InteropServices.Marshal.SizeOf(typeof(LorvaDex_FIMMDA.tagInfoFeedFIMMDAProfileReq))) + (objInfoFeedFIMMDACntrlBCastReqMsg.NoOfRecords * System.Runtime.InteropServices.Marshal.SizeOf(typeof(LorvaDex_FIMMDA.tagInfoFeedFIMMDAProfileReq)));
+						objInfoFeedFIMMDACntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = System.Runtime.InteropServices.Marshal.SizeOf(typeof(TickerPlant_FIMMDA.tagInfoFeedFIMMDACntrlBCastReqMsg)) - (50 * System.Runtime.InteropServices.Marshal.SizeOf(typeof(TickerPlant_FIMMDA.tagInfoFeedFIMMDAProfileReq))) + (objInfoFeedFIMMDACntrlBCastReqMsg.NoOfRecords * System.Runtime.InteropServices.Marshal.SizeOf(typeof(TickerPlant_FIMMDA.tagInfoFeedFIMMDAProfileReq)));
 		
 						byte[] btNetworkByteOrderData = new byte[objInfoFeedFIMMDACntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength];
 						if(-1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objInfoFeedFIMMDACntrlBCastReqMsg, ref btNetworkByteOrderData))
 						{
-							LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFIMMDABenchmarkIndexCntrlBCast()",
+							TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFIMMDABenchmarkIndexCntrlBCast()",
 								"ConvertHostMsgToNetworkMsg() Failed.", (short)ELogLevel.ELOGLEVEL_CONFIGURATION);
 							return -1;
 						}
@@ -122,7 +122,7 @@ namespace BriroDor
 						{
 						if (-1 == SendMessageToCommCliInterface(nFunctionId, btNetworkByteOrderData, btNetworkByteOrderData.Length))						
 							{
-								LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFIMMDABenchmarkIndexCntrlBCast()",
+								TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFIMMDABenchmarkIndexCntrlBCast()",
 									"SendMessageToCommCliInterface() Failed.", (short)ELogLevel.ELOGLEVEL_CONFIGURATION);
 								return -1;
 							}
@@ -151,18 +151,18 @@ namespace BriroDor
 		{
 			if(f_objFIMMDABenchmarkIndexArraylist == null)
 			{
-				LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFIMMDABenchmarkIndexDelBCastRequest()",
+				TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFIMMDABenchmarkIndexDelBCastRequest()",
 					"       ProcessFIMMDABenchmarkIndexDelBCastRequest() Failed.", (short)ELogLevel.ELOGLEVEL_CONFIGURATION);
 				return -1;
 			}
 			
-			if(0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)LorvaDex_Common.ESegmentId.FIMMDA_SEGEMENT,
-					(int)LorvaDex_Common.EInstrumentType.FIMMDA_BENCHMARKINDEX))
+			if(0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Common.ESegmentId.FIMMDA_SEGEMENT,
+					(int)TickerPlant_Common.EInstrumentType.FIMMDA_BENCHMARKINDEX))
 			{
 				return 0;
 			}
 			
-			LorvaDex_FIMMDA.tagInfoFeedFIMMDACntrlBCastReqMsg objInfoFeedFIMMDACntrlBCastReqMsg = new LorvaDex_FIMMDA.tagInfoFeedFIMMDACntrlBCastReqMsg();
+			TickerPlant_FIMMDA.tagInfoFeedFIMMDACntrlBCastReqMsg objInfoFeedFIMMDACntrlBCastReqMsg = new TickerPlant_FIMMDA.tagInfoFeedFIMMDACntrlBCastReqMsg();
 			int nScripCount = 0;
 			int nProcessedCount = 0;
 			int nProcessedContractStructureBCast =0;
@@ -177,13 +177,13 @@ namespace BriroDor
 				if(nProcessedContractStructureBCast == 0)
 				{
 					objInfoFeedFIMMDACntrlBCastReqMsg.InfoFeedMsgHeader = new tagInfoFeedMsgHeader();
-					objInfoFeedFIMMDACntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = (int)LorvaDex_Common.EInstrumentType.FIMMDA_BENCHMARKINDEX;
-					objInfoFeedFIMMDACntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = (int)LorvaDex_Common.ESegmentId.FIMMDA_SEGEMENT;
-					objInfoFeedFIMMDACntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = (int)LorvaDex_Common.EMessageProfileReqResCode.FIMMDA_BENCHMARKINDEX_CONTRACT_DEL_REQUEST;
-					objInfoFeedFIMMDACntrlBCastReqMsg.InfofeedFIMMDAProfileReq = new LorvaDex_FIMMDA.tagInfoFeedFIMMDAProfileReq[50];
+					objInfoFeedFIMMDACntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = (int)TickerPlant_Common.EInstrumentType.FIMMDA_BENCHMARKINDEX;
+					objInfoFeedFIMMDACntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = (int)TickerPlant_Common.ESegmentId.FIMMDA_SEGEMENT;
+					objInfoFeedFIMMDACntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = (int)TickerPlant_Common.EMessageProfileReqResCode.FIMMDA_BENCHMARKINDEX_CONTRACT_DEL_REQUEST;
+					objInfoFeedFIMMDACntrlBCastReqMsg.InfofeedFIMMDAProfileReq = new TickerPlant_FIMMDA.tagInfoFeedFIMMDAProfileReq[50];
 				}
 
-				if((short)LorvaDex_Common.EControlBCastType.CONTROLBCAST_MARKETWATCH == f_nControlBCastType)
+				if((short)TickerPlant_Common.EControlBCastType.CONTROLBCAST_MARKETWATCH == f_nControlBCastType)
 				{
 					// This must run before CheckAndDeleteScripInstances. Once the last instance
 					// has been removed, it can no longer be identified as the last one, and the
@@ -197,7 +197,7 @@ namespace BriroDor
 				if(-1 == m_objControlBCastMonitor.CheckAndDeleteScripInstances(strFIMMDABenchmarkIndexKey,f_nControlBCastType, 
 					ref nStatus))
 				{
-					LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFIMMDABenchmarkIndexDelBCastRequest()",
+					TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFIMMDABenchmarkIndexDelBCastRequest()",
 						" CheckAndDeleteScripInstances() Failed.", (short)ELogLevel.ELOGLEVEL_CONFIGURATION);
 					return -1;
 				}
@@ -233,12 +233,12 @@ namespace BriroDor
 						// The length covers only the filled records: the full marshalled size,
 						// less the 50 reserved record slots, plus NoOfRecords slots. For example,
 						// with 5 records of 30 bytes each, the length is the full size minus 1350.
-						objInfoFeedFIMMDACntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = System.Runtime.InteropServices.Marshal.SizeOf(typeof(LorvaDex_FIMMDA.tagInfoFeedFIMMDACntrlBCastReqMsg)) - (50 * System.Runtime.InteropServices.Marshal.SizeOf(typeof(LorvaDex_FIMMDA.tagInfoFeedFIMMDAProfileReq))) + (objInfoFeedFIMMDACntrlBCastReqMsg.NoOfRecords * System.Runtime.InteropServices.Marshal.SizeOf(typeof(LorvaDex_FIMMDA.tagInfoFeedFIMMDAProfileReq)));
+						objInfoFeedFIMMDACntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = System.Runtime.InteropServices.Marshal.SizeOf(typeof(TickerPlant_FIMMDA.tagInfoFeedFIMMDACntrlBCastReqMsg)) - (50 * System.Runtime.InteropServices.Marshal.SizeOf(typeof(TickerPlant_FIMMDA.tagInfoFeedFIMMDAProfileReq))) + (objInfoFeedFIMMDACntrlBCastReqMsg.NoOfRecords * System.Runtime.InteropServices.Marshal.SizeOf(typeof(TickerPlant_FIMMDA.tagInfoFeedFIMMDAProfileReq)));
 					
 						byte[] btNetworkByteOrderData = new byte[objInfoFeedFIMMDACntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength];
 						if(-1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objInfoFeedFIMMDACntrlBCastReqMsg, ref btNetworkByteOrderData))
 						{
-							LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFIMMDABenchmarkIndexDelBCastRequest()",
+							TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFIMMDABenchmarkIndexDelBCastRequest()",
 								"ConvertHostMsgToNetworkMsg Failed. <SendMessageToCommCliInterface -- 3>",(short)ELogLevel.ELOGLEVEL_CONFIGURATION);
 							return -1;
 						}
@@ -250,7 +250,7 @@ namespace BriroDor
 						{
 							if (-1 == SendMessageToCommCliInterface(nFunctionId, btNetworkByteOrderData, btNetworkByteOrderData.Length))
 							{
-								LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFIMMDABenchmarkIndexDelBCastRequest:SendMessageToCommCliInterface()",
+								TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFIMMDABenchmarkIndexDelBCastRequest:SendMessageToCommCliInterface()",
 									"SendMessageToClientInterface failed <ProcessFIMMDABenchmarkIndexDelBCastRequest>", (short)ELogLevel.ELOGLEVEL_CONFIGURATION);
 								return -1;
 							}
@@ -274,20 +274,20 @@ namespace BriroDor
 		/// when no window is given, to the other open windows. The scrip master must exist, or -1
 		/// is returned.
 		/// </summary>
-		public short ProcessFBILBenchmarkIndexTouchLineScrip(LorvaDex_UI.IGeneralUIWindow f_objGeneralUIWindow, int f_nFTCode, byte[] f_btSymbol)
+		public short ProcessFBILBenchmarkIndexTouchLineScrip(TickerPlant_UI.IGeneralUIWindow f_objGeneralUIWindow, int f_nFTCode, byte[] f_btSymbol)
 		{
-			if(0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)LorvaDex_Common.ESegmentId.FBIL_SEGEMENT,
-				(int)LorvaDex_Common.EInstrumentType.FBIL_BENCHMARKINDEX))
+			if(0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Common.ESegmentId.FBIL_SEGEMENT,
+				(int)TickerPlant_Common.EInstrumentType.FBIL_BENCHMARKINDEX))
 			{
 				return 0;
 			}
 
-			LorvaDex_FBIL.CLorvaDexFBILTouchline objTPFBILTouchline = new LorvaDex_FBIL.CLorvaDexFBILTouchline();
-			LorvaDex_FBIL.CLorvaDexFBILScripInfo objTPFBILScripInfo = new LorvaDex_FBIL.CLorvaDexFBILScripInfo();
+			TickerPlant_FBIL.CTickerPlantFBILTouchline objTPFBILTouchline = new TickerPlant_FBIL.CTickerPlantFBILTouchline();
+			TickerPlant_FBIL.CLorvaDexFBILScripInfo objTPFBILScripInfo = new TickerPlant_FBIL.CLorvaDexFBILScripInfo();
 
 			if(-1 == m_objFBILDataInfo.GetFBILBenchmarkIndexScripInfo(f_nFTCode, f_btSymbol, ref objTPFBILScripInfo))
 			{
-				LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFBILBenchmarkIndexTouchLineScrip()",
+				TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFBILBenchmarkIndexTouchLineScrip()",
 					" GetFBILBenchmarkIndexScripInfo() Failed.", (short)ELogLevel.ELOGLEVEL_CONFIGURATION);
 				return -1;
 			}
@@ -329,12 +329,12 @@ namespace BriroDor
 
 				// The window name picks the concrete type for the cast. A window matching neither
 				// name receives nothing, and the method still returns 0.
-				if(LorvaDex_UI.CfrmMarketWatch.GetMarketWatchString() == f_objGeneralUIWindow.GetWindowName())
+				if(TickerPlant_UI.CfrmMarketWatch.GetMarketWatchString() == f_objGeneralUIWindow.GetWindowName())
 				{
-					LorvaDex_UI.CfrmMarketWatch objfrmMarketWatch = (LorvaDex_UI.CfrmMarketWatch) f_objGeneralUIWindow;
+					TickerPlant_UI.CfrmMarketWatch objfrmMarketWatch = (TickerPlant_UI.CfrmMarketWatch) f_objGeneralUIWindow;
 					if(-1 == objfrmMarketWatch.ProcessMessage(objGeneralInterMsg, (short)EMessageDirection.FROM_BIT_MASK_DIARY))
 					{
-						LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFBILBenchmarkIndexTouchLineScrip()",
+						TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFBILBenchmarkIndexTouchLineScrip()",
 							"ProcessMessage() for Market Watch Failed.", (short)ELogLevel.ELOGLEVEL_CONFIGURATION);
 						return -1;
 					}
@@ -345,7 +345,7 @@ namespace BriroDor
 					VelviNor.CFrmSelectChart objfrmNormalSelectChart = (VelviNor.CFrmSelectChart) f_objGeneralUIWindow;
 					if (-1 == objfrmNormalSelectChart.ProcessMessage (objGeneralInterMsg, (short) EMessageDirection.FROM_BIT_MASK_DIARY))
 					{
-						LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFBILBenchmarkIndexTouchLineScrip()",
+						TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFBILBenchmarkIndexTouchLineScrip()",
 							" ProcessMessage() for Normal Chart Failed.", (short)ELogLevel.ELOGLEVEL_CONFIGURATION);
 						return -1;
 					}
@@ -358,7 +358,7 @@ namespace BriroDor
 				// instead.
 				if (-1 == ProcessOtherWindowMessages ((CGeneralMessage) objGeneralInterMsg, (short) EMessageDirection.FROM_BIT_MASK_DIARY))
 				{
-					LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFBILBenchmarkIndexTouchLineScrip()",
+					TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFBILBenchmarkIndexTouchLineScrip()",
 						"ProcessOtherWindowMessages() Failed.", (short)ELogLevel.ELOGLEVEL_CONFIGURATION);
 					return -1;
 				}
@@ -372,8 +372,8 @@ namespace BriroDor
 		/// </summary>
 		private short ProcessFBILBenchmarkIndexCntrlBCast(System.Collections.ArrayList f_objFBILBenchmarkIndexTouchlineArraylist, short f_nControlBCastType)
 		{
-			if(-1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)LorvaDex_Common.ESegmentId.FBIL_SEGEMENT, 
-				(int)LorvaDex_Common.EInstrumentType.FBIL_BENCHMARKINDEX))
+			if(-1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Common.ESegmentId.FBIL_SEGEMENT, 
+				(int)TickerPlant_Common.EInstrumentType.FBIL_BENCHMARKINDEX))
 			{
 				return 0;
 			}
@@ -382,32 +382,32 @@ namespace BriroDor
 			int nProcessedCount = 0;
 			int nLstCount = f_objFBILBenchmarkIndexTouchlineArraylist.Count;
 			short nStatus =0;
-			LorvaDex_FBIL.tagInfoFeedFBILCntrlBCastReqMsg objInfoFeedFBILCntrlBCastReqMsg = new LorvaDex_FBIL.tagInfoFeedFBILCntrlBCastReqMsg();
+			TickerPlant_FBIL.tagInfoFeedFBILCntrlBCastReqMsg objInfoFeedFBILCntrlBCastReqMsg = new TickerPlant_FBIL.tagInfoFeedFBILCntrlBCastReqMsg();
 		
-			foreach(LorvaDex_FBIL.tagInfoFeedFBILProfileReq objInfoFeedFBILProfileReq in f_objFBILBenchmarkIndexTouchlineArraylist)
+			foreach(TickerPlant_FBIL.tagInfoFeedFBILProfileReq objInfoFeedFBILProfileReq in f_objFBILBenchmarkIndexTouchlineArraylist)
 			{
 				m_nBCastProcessedItems++;
 
 				if(nProcessedCount == 0)
 				{
-					objInfoFeedFBILCntrlBCastReqMsg.InfoFeedMsgHeader	= new LorvaDex_Common.tagInfoFeedMsgHeader();
-					objInfoFeedFBILCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = (int)LorvaDex_Common.EInstrumentType.FBIL_BENCHMARKINDEX;
-					objInfoFeedFBILCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = (int)LorvaDex_Common.ESegmentId.FBIL_SEGEMENT;
-					objInfoFeedFBILCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = (int)LorvaDex_Common.EMessageProfileReqResCode.FBIL_BENCHMARKINDEX_CONTRACT_CONTROL_BCAST_REQUEST;
-					objInfoFeedFBILCntrlBCastReqMsg.InfofeedFBILProfileReq = new LorvaDex_FBIL.tagInfoFeedFBILProfileReq[50];
+					objInfoFeedFBILCntrlBCastReqMsg.InfoFeedMsgHeader	= new TickerPlant_Common.tagInfoFeedMsgHeader();
+					objInfoFeedFBILCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = (int)TickerPlant_Common.EInstrumentType.FBIL_BENCHMARKINDEX;
+					objInfoFeedFBILCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = (int)TickerPlant_Common.ESegmentId.FBIL_SEGEMENT;
+					objInfoFeedFBILCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = (int)TickerPlant_Common.EMessageProfileReqResCode.FBIL_BENCHMARKINDEX_CONTRACT_CONTROL_BCAST_REQUEST;
+					objInfoFeedFBILCntrlBCastReqMsg.InfofeedFBILProfileReq = new TickerPlant_FBIL.tagInfoFeedFBILProfileReq[50];
 				}				
 
 				string strFBILBenchmarkIndexKey = "";
-				if(-1 == LorvaDex_FBIL.CFBILBenchmarkIndexTouchlineDetail.CreateKey((int)LorvaDex_Common.ESegmentId.FBIL_SEGEMENT,
-					(int)LorvaDex_Common.EInstrumentType.FBIL_BENCHMARKINDEX,
+				if(-1 == TickerPlant_FBIL.CFBILBenchmarkIndexTouchlineDetail.CreateKey((int)TickerPlant_Common.ESegmentId.FBIL_SEGEMENT,
+					(int)TickerPlant_Common.EInstrumentType.FBIL_BENCHMARKINDEX,
 					objInfoFeedFBILProfileReq.FTCode, objInfoFeedFBILProfileReq.Symbol, ref strFBILBenchmarkIndexKey))
 				{
-					LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFBILBenchmarkIndexCntrlBCast()",
+					TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFBILBenchmarkIndexCntrlBCast()",
 						"CFBILBenchmarkIndexTouchlineDetail.CreateKey() Failed.",(short)ELogLevel.ELOGLEVEL_CONFIGURATION);
 					return -1;
 				}
 
-				if((short)LorvaDex_Common.EControlBCastType.CONTROLBCAST_MARKETWATCH == f_nControlBCastType)
+				if((short)TickerPlant_Common.EControlBCastType.CONTROLBCAST_MARKETWATCH == f_nControlBCastType)
 				{
 					// This is tested before the key is registered, so each new key raises the
 					// market-watch count only once.
@@ -421,14 +421,14 @@ namespace BriroDor
 				// needed. Otherwise the count rises and nothing is sent.
 				if(-1 == m_objControlBCastMonitor.CheckAndAddScripInstances(strFBILBenchmarkIndexKey.Trim(), f_nControlBCastType, 1, ref nStatus))
 				{
-					LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFBILBenchmarkIndexCntrlBCast()",
+					TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFBILBenchmarkIndexCntrlBCast()",
 						"CheckAndAddScripInstances() Failed.", (short)ELogLevel.ELOGLEVEL_CONFIGURATION);
 					return -1;
 				}
 
 				if(0 == nStatus)
 				{
-					objInfoFeedFBILCntrlBCastReqMsg.InfofeedFBILProfileReq[nProcessedCount].Symbol = new byte[(int)LorvaDex_Common.ETokenLimitSize.TKN_SYMBOL];
+					objInfoFeedFBILCntrlBCastReqMsg.InfofeedFBILProfileReq[nProcessedCount].Symbol = new byte[(int)TickerPlant_Common.ETokenLimitSize.TKN_SYMBOL];
 					objInfoFeedFBILCntrlBCastReqMsg.InfofeedFBILProfileReq[nProcessedCount].FTCode = objInfoFeedFBILProfileReq.FTCode;
 					Buffer.BlockCopy(objInfoFeedFBILProfileReq.Symbol, 0, objInfoFeedFBILCntrlBCastReqMsg.InfofeedFBILProfileReq[nProcessedCount].Symbol, 0, (int)objInfoFeedFBILProfileReq.Symbol.Length);
 					nProcessedCount++;
@@ -446,12 +446,12 @@ namespace BriroDor
 						// The length covers only the filled records: the full marshalled size,
 						// less the 50 reserved slots, plus NoOfRecords slots. For example, 20
 						// records of 30 bytes give the full size minus 900.
-						objInfoFeedFBILCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = System.Runtime.InteropServices.Marshal.SizeOf(typeof(LorvaDex_FBIL.tagInfoFeedFBILCntrlBCastReqMsg)) - (50 * System.Runtime.InteropServices.Marshal.SizeOf(typeof(LorvaDex_FBIL.tagInfoFeedFBILProfileReq))) + (objInfoFeedFBILCntrlBCastReqMsg.NoOfRecords * System.Runtime.InteropServices.Marshal.SizeOf(typeof(LorvaDex_FBIL.tagInfoFeedFBILProfileReq)));
+						objInfoFeedFBILCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = System.Runtime.InteropServices.Marshal.SizeOf(typeof(TickerPlant_FBIL.tagInfoFeedFBILCntrlBCastReqMsg)) - (50 * System.Runtime.InteropServices.Marshal.SizeOf(typeof(TickerPlant_FBIL.tagInfoFeedFBILProfileReq))) + (objInfoFeedFBILCntrlBCastReqMsg.NoOfRecords * System.Runtime.InteropServices.Marshal.SizeOf(typeof(TickerPlant_FBIL.tagInfoFeedFBILProfileReq)));
 		
 						byte[] btNetworkByteOrderData = new byte[objInfoFeedFBILCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength];
 						if(-1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objInfoFeedFBILCntrlBCastReqMsg, ref btNetworkByteOrderData))
 						{
-							LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFBILBenchmarkIndexCntrlBCast()",
+							TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFBILBenchmarkIndexCntrlBCast()",
 								"ConvertHostMsgToNetworkMsg() Failed.", (short)ELogLevel.ELOGLEVEL_CONFIGURATION);
 							return -1;
 						}
@@ -463,7 +463,7 @@ namespace BriroDor
 						{
 							if (-1 == SendMessageToCommCliInterface(nFunctionId, btNetworkByteOrderData, btNetworkByteOrderData.Length))						
 							{
-								LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFBILBenchmarkIndexCntrlBCast()",
+								TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFBILBenchmarkIndexCntrlBCast()",
 									"SendMessageToCommCliInterface() Failed.", (short)ELogLevel.ELOGLEVEL_CONFIGURATION);
 								return -1;
 							}
@@ -490,18 +490,18 @@ namespace BriroDor
 		{
 			if(f_objFBILBenchmarkIndexArraylist == null)
 			{
-				LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFBILBenchmarkIndexDelBCastRequest()",
+				TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFBILBenchmarkIndexDelBCastRequest()",
 					"       ProcessFBILBenchmarkIndexDelBCastRequest() Failed.", (short)ELogLevel.ELOGLEVEL_CONFIGURATION);
 				return -1;
 			}
 			
-			if(0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)LorvaDex_Common.ESegmentId.FBIL_SEGEMENT,
-					(int)LorvaDex_Common.EInstrumentType.FBIL_BENCHMARKINDEX))
+			if(0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Common.ESegmentId.FBIL_SEGEMENT,
+					(int)TickerPlant_Common.EInstrumentType.FBIL_BENCHMARKINDEX))
 			{
 				return 0;
 			}
 			
-			LorvaDex_FBIL.tagInfoFeedFBILCntrlBCastReqMsg objInfoFeedFBILCntrlBCastReqMsg = new LorvaDex_FBIL.tagInfoFeedFBILCntrlBCastReqMsg();
+			TickerPlant_FBIL.tagInfoFeedFBILCntrlBCastReqMsg objInfoFeedFBILCntrlBCastReqMsg = new TickerPlant_FBIL.tagInfoFeedFBILCntrlBCastReqMsg();
 			int nScripCount = 0;
 			int nProcessedCount = 0;
 			int nProcessedContractStructureBCast =0;
@@ -516,13 +516,13 @@ namespace BriroDor
 				if(nProcessedContractStructureBCast == 0)
 				{
 					objInfoFeedFBILCntrlBCastReqMsg.InfoFeedMsgHeader = new tagInfoFeedMsgHeader();
-					objInfoFeedFBILCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = (int)LorvaDex_Common.EInstrumentType.FBIL_BENCHMARKINDEX;
-					objInfoFeedFBILCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = (int)LorvaDex_Common.ESegmentId.FBIL_SEGEMENT;
-					objInfoFeedFBILCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = (int)LorvaDex_Common.EMessageProfileReqResCode.FBIL_BENCHMARKINDEX_CONTRACT_DEL_REQUEST;
-					objInfoFeedFBILCntrlBCastReqMsg.InfofeedFBILProfileReq = new LorvaDex_FBIL.tagInfoFeedFBILProfileReq[50];
+					objInfoFeedFBILCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = (int)TickerPlant_Common.EInstrumentType.FBIL_BENCHMARKINDEX;
+					objInfoFeedFBILCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = (int)TickerPlant_Common.ESegmentId.FBIL_SEGEMENT;
+					objInfoFeedFBILCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = (int)TickerPlant_Common.EMessageProfileReqResCode.FBIL_BENCHMARKINDEX_CONTRACT_DEL_REQUEST;
+					objInfoFeedFBILCntrlBCastReqMsg.InfofeedFBILProfileReq = new TickerPlant_FBIL.tagInfoFeedFBILProfileReq[50];
 				}
 
-				if((short)LorvaDex_Common.EControlBCastType.CONTROLBCAST_MARKETWATCH == f_nControlBCastType)
+				if((short)TickerPlant_Common.EControlBCastType.CONTROLBCAST_MARKETWATCH == f_nControlBCastType)
 				{
 					// This must run before CheckAndDeleteScripInstances, because the removal
 					// erases the instance this test looks for.
@@ -535,7 +535,7 @@ namespace BriroDor
 				if(-1 == m_objControlBCastMonitor.CheckAndDeleteScripInstances(strFBILBenchmarkIndexKey,f_nControlBCastType, 
 					ref nStatus))
 				{
-					LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFBILBenchmarkIndexDelBCastRequest()",
+					TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFBILBenchmarkIndexDelBCastRequest()",
 						" CheckAndDeleteScripInstances() Failed.", (short)ELogLevel.ELOGLEVEL_CONFIGURATION);
 					return -1;
 				}
@@ -569,12 +569,12 @@ namespace BriroDor
 						// The length covers only the filled records: the full marshalled size,
 						// less the 50 reserved slots, plus NoOfRecords slots. With 1 record of 30
 						// bytes, that is the full size minus 1470.
-						objInfoFeedFBILCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = System.Runtime.InteropServices.Marshal.SizeOf(typeof(LorvaDex_FBIL.tagInfoFeedFBILCntrlBCastReqMsg)) - (50 * System.Runtime.InteropServices.Marshal.SizeOf(typeof(LorvaDex_FBIL.tagInfoFeedFBILProfileReq))) + (objInfoFeedFBILCntrlBCastReqMsg.NoOfRecords * System.Runtime.InteropServices.Marshal.SizeOf(typeof(LorvaDex_FBIL.tagInfoFeedFBILProfileReq)));
+						objInfoFeedFBILCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = System.Runtime.InteropServices.Marshal.SizeOf(typeof(TickerPlant_FBIL.tagInfoFeedFBILCntrlBCastReqMsg)) - (50 * System.Runtime.InteropServices.Marshal.SizeOf(typeof(TickerPlant_FBIL.tagInfoFeedFBILProfileReq))) + (objInfoFeedFBILCntrlBCastReqMsg.NoOfRecords * System.Runtime.InteropServices.Marshal.SizeOf(typeof(TickerPlant_FBIL.tagInfoFeedFBILProfileReq)));
 					
 						byte[] btNetworkByteOrderData = new byte[objInfoFeedFBILCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength];
 						if(-1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objInfoFeedFBILCntrlBCastReqMsg, ref btNetworkByteOrderData))
 						{
-							LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFBILBenchmarkIndexDelBCastRequest()",
+							TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFBILBenchmarkIndexDelBCastRequest()",
 								"ConvertHostMsgToNetworkMsg Failed. <SendMessageToCommCliInterface -- 3>",(short)ELogLevel.ELOGLEVEL_CONFIGURATION);
 							return -1;
 						}
@@ -586,7 +586,7 @@ namespace BriroDor
 						{
 							if (-1 == SendMessageToCommCliInterface(nFunctionId, btNetworkByteOrderData, btNetworkByteOrderData.Length))
 							{
-								LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFBILBenchmarkIndexDelBCastRequest:SendMessageToCommCliInterface()",
+								TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFBILBenchmarkIndexDelBCastRequest:SendMessageToCommCliInterface()",
 									"SendMessageToClientInterface failed <ProcessFBILBenchmarkIndexDelBCastRequest>", (short)ELogLevel.ELOGLEVEL_CONFIGURATION);
 								return -1;
 							}

@@ -6,56 +6,56 @@ using System.Runtime.InteropServices;
 using System.Collections;
 using System.Configuration.Install;
 	#region Namespaces
-using LorvaDex_Common;
-using LorvaDex_UI;
-using LorvaDex_Global;
-using LorvaDex_ICEX;
-using LorvaDex_NSE;
-using LorvaDex_NCX;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_COMEX;
-using LorvaDex_CCIL;
-using LorvaDex_NYMEX;
-using LorvaDex_BSE;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_PreciousMetal;
-using LorvaDex_LME;
-using LorvaDex_TPContributors;
-using LorvaDex_ACE;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_ICE;
-using LorvaDex_LIFFE;
-using LorvaDex_NMCE;
-using LorvaDex_SGX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
+using TickerPlant_Common;
+using TickerPlant_UI;
+using TickerPlant_Global;
+using TickerPlant_ICEX;
+using TickerPlant_NSE;
+using TickerPlant_NCX;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_COMEX;
+using TickerPlant_CCIL;
+using TickerPlant_NYMEX;
+using TickerPlant_BSE;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_LME;
+using TickerPlant_TPContributors;
+using TickerPlant_ACE;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_ICE;
+using TickerPlant_LIFFE;
+using TickerPlant_NMCE;
+using TickerPlant_SGX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
 using SelveLor;
 using DalvaRix;
-using LorvaDex_DGCX;
-using LorvaDex_CSE;
-using LorvaDex_SMX;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
+using TickerPlant_DGCX;
+using TickerPlant_CSE;
+using TickerPlant_SMX;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
 using VelviNor;
-using LorvaDex_CMOTSNews;
+using TickerPlant_CMOTSNews;
 using NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_NorviNor;
-using LorvaDex_Tullett;
-using LorvaDex_DowJonesNews;
-using LorvaDex_GeneralFeed;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MCX_SX;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
-using LorvaDex_NSEL;
+using TickerPlant_TPContentsNews;
+using TickerPlant_NorviNor;
+using TickerPlant_Tullett;
+using TickerPlant_DowJonesNews;
+using TickerPlant_GeneralFeed;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MCX_SE;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
+using TickerPlant_NSEL;
 using TorveZo;
 using TordaVia;
 	#endregion Namespaces
@@ -74,7 +74,7 @@ namespace BriroDor
 			m_objUserPrivilegesInfo.GetUserPrivileges(ref hashTable);
 			IDictionaryEnumerator enume					= hashTable.GetEnumerator();
 			ArrayList arrInstrumentType					= new ArrayList();
-			LorvaDex_NorviNor.tagInfoFeedNorviNorCntrlBCastReqMsg tagInfoFeedMsg = new LorvaDex_NorviNor.tagInfoFeedNorviNorCntrlBCastReqMsg();
+			TickerPlant_NorviNor.tagInfoFeedNorviNorCntrlBCastReqMsg tagInfoFeedMsg = new TickerPlant_NorviNor.tagInfoFeedNorviNorCntrlBCastReqMsg();
 			
 			// Privilege keys are read as "exchangeId|instrumentType"; a key whose first part is
 			// not numeric makes Convert.ToInt32 throw, and a matching key with no second part
@@ -146,7 +146,7 @@ namespace BriroDor
 			m_objUserPrivilegesInfo.GetUserPrivileges(ref hashTable);
 			IDictionaryEnumerator enume					= hashTable.GetEnumerator();
 			ArrayList arrInstrumentType					= new ArrayList();
-			LorvaDex_NorviNor.tagInfoFeedNorviNorCntrlBCastReqMsg tagInfoFeedMsg = new LorvaDex_NorviNor.tagInfoFeedNorviNorCntrlBCastReqMsg();
+			TickerPlant_NorviNor.tagInfoFeedNorviNorCntrlBCastReqMsg tagInfoFeedMsg = new TickerPlant_NorviNor.tagInfoFeedNorviNorCntrlBCastReqMsg();
 			
 			while(enume.MoveNext())
 			{
@@ -202,7 +202,7 @@ namespace BriroDor
 			m_objUserPrivilegesInfo.GetUserPrivileges(ref hashTable);
 			IDictionaryEnumerator enume					= hashTable.GetEnumerator();
 			ArrayList arrInstrumentType					= new ArrayList();
-			LorvaDex_TPContentsNews.tagInfoFeedTPContentsNewsCntrlBCastReqMsg tagInfoFeedMsg = new LorvaDex_TPContentsNews.tagInfoFeedTPContentsNewsCntrlBCastReqMsg();
+			TickerPlant_TPContentsNews.tagInfoFeedTPContentsNewsCntrlBCastReqMsg tagInfoFeedMsg = new TickerPlant_TPContentsNews.tagInfoFeedTPContentsNewsCntrlBCastReqMsg();
 			
 			while(enume.MoveNext())
 			{
@@ -257,7 +257,7 @@ namespace BriroDor
 			m_objUserPrivilegesInfo.GetUserPrivileges(ref hashTable);
 			IDictionaryEnumerator enume					= hashTable.GetEnumerator();
 			ArrayList arrInstrumentType					= new ArrayList();
-			LorvaDex_TPContentsNews.tagInfoFeedTPContentsNewsCntrlBCastReqMsg tagInfoFeedMsg = new LorvaDex_TPContentsNews.tagInfoFeedTPContentsNewsCntrlBCastReqMsg();
+			TickerPlant_TPContentsNews.tagInfoFeedTPContentsNewsCntrlBCastReqMsg tagInfoFeedMsg = new TickerPlant_TPContentsNews.tagInfoFeedTPContentsNewsCntrlBCastReqMsg();
 			
 			while(enume.MoveNext())
 			{
@@ -311,7 +311,7 @@ namespace BriroDor
 			m_objUserPrivilegesInfo.GetUserPrivileges(ref hashTable);
 			IDictionaryEnumerator enume					= hashTable.GetEnumerator();
 			ArrayList arrInstrumentType					= new ArrayList();
-			LorvaDex_CMOTSNews.tagInfoFeedCMOTSNewsCntrlBCastReqMsg tagInfoFeedMsg = new LorvaDex_CMOTSNews.tagInfoFeedCMOTSNewsCntrlBCastReqMsg();
+			TickerPlant_CMOTSNews.tagInfoFeedCMOTSNewsCntrlBCastReqMsg tagInfoFeedMsg = new TickerPlant_CMOTSNews.tagInfoFeedCMOTSNewsCntrlBCastReqMsg();
 			
 			while(enume.MoveNext())
 			{
@@ -372,7 +372,7 @@ namespace BriroDor
 			m_objUserPrivilegesInfo.GetUserPrivileges(ref hashTable);
 			IDictionaryEnumerator enume					= hashTable.GetEnumerator();
 			ArrayList arrInstrumentType					= new ArrayList();
-			LorvaDex_CMOTSNews.tagInfoFeedCMOTSNewsCntrlBCastReqMsg tagInfoFeedMsg = new LorvaDex_CMOTSNews.tagInfoFeedCMOTSNewsCntrlBCastReqMsg();
+			TickerPlant_CMOTSNews.tagInfoFeedCMOTSNewsCntrlBCastReqMsg tagInfoFeedMsg = new TickerPlant_CMOTSNews.tagInfoFeedCMOTSNewsCntrlBCastReqMsg();
 			
 			while(enume.MoveNext())
 			{
@@ -436,8 +436,8 @@ namespace BriroDor
 				return 0;
 			}
 			int lnExpiryDate;
-			LorvaDex_SGX.CLorvaDexSGXScripInfo lObjLorvaDexSGXScripInfo = new LorvaDex_SGX.CLorvaDexSGXScripInfo();
-			LorvaDex_SGX.CLorvaDexSGXTouchline lObjLorvaDexSGXTouchline = new LorvaDex_SGX.CLorvaDexSGXTouchline();			
+			TickerPlant_SGX.CLorvaDexSGXScripInfo lObjLorvaDexSGXScripInfo = new TickerPlant_SGX.CLorvaDexSGXScripInfo();
+			TickerPlant_SGX.CTickerPlantSGXTouchline lObjLorvaDexSGXTouchline = new TickerPlant_SGX.CTickerPlantSGXTouchline();			
 			if(-1 == this.m_objSGXDataInfo.GetSGXFAOScripInfo(f_nFTCode,f_btExchangeSymbol,lObjLorvaDexSGXScripInfo ))
 			{
 				CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessSGXFAOTouchlineScrip()"," GetSGXFAOScripInfo() Failed.",(short)ENUM_ERRORLOG_SEVERITY.ERRORLOG_SEVERITY_SERIOUS);				
@@ -453,7 +453,7 @@ namespace BriroDor
 				// contract is treated as expired and the snapshot is dropped with -1, the same
 				// result as a failed call.
 				nExpiryStatus = 1;
-				if(-1==LorvaDex_Common.CCommonFunctions.CheckForExpiry(45,this.m_nTimeStamp,lnExpiryDate,ref nExpiryStatus))
+				if(-1==TickerPlant_Common.CCommonFunctions.CheckForExpiry(45,this.m_nTimeStamp,lnExpiryDate,ref nExpiryStatus))
 				{
 					CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessSGXFAOTouchlineScrip()","CCommonFunctions.CheckForExpiry() Failed.",(short)ENUM_ERRORLOG_SEVERITY.ERRORLOG_SEVERITY_SERIOUS);				
 					return -1;
@@ -496,27 +496,27 @@ namespace BriroDor
 				// Windows are matched by their name string, not by type, and each test is
 				// independent; a window whose name matches none of these gets nothing and the
 				// method still returns 0.
-				if(f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmMarketDepth.GetMarketDepthString())
+				if(f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmMarketDepth.GetMarketDepthString())
 				{
-					LorvaDex_UI.CFrmMarketDepth lObjMarketDepth = (LorvaDex_UI.CFrmMarketDepth)f_objGeneralUIWindow;
+					TickerPlant_UI.CFrmMarketDepth lObjMarketDepth = (TickerPlant_UI.CFrmMarketDepth)f_objGeneralUIWindow;
 					if(-1 == lObjMarketDepth.ProcessMessage(lObjGeneralMessage,(short)ENUM_TERMINAL_SCRIPWISE_PROCESS_STATUS.FROM_INITIAL_PROCESSING))//Process Touchline request
 					{
 						CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessSGXFAOTouchlineScrip()"," ProcessMessage() for Market Depth Failed.",(short)ENUM_ERRORLOG_SEVERITY.ERRORLOG_SEVERITY_SERIOUS);				
 						return -1;
 					}						
 				}		
-				if(f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CfrmMarketWatch.GetMarketWatchString())
+				if(f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CfrmMarketWatch.GetMarketWatchString())
 				{
-					LorvaDex_UI.CfrmMarketWatch lObjMarketWatch = (LorvaDex_UI.CfrmMarketWatch)f_objGeneralUIWindow;
+					TickerPlant_UI.CfrmMarketWatch lObjMarketWatch = (TickerPlant_UI.CfrmMarketWatch)f_objGeneralUIWindow;
 					if(-1 == lObjMarketWatch.ProcessMessage(lObjGeneralMessage,(short)ENUM_TERMINAL_SCRIPWISE_PROCESS_STATUS.FROM_INITIAL_PROCESSING))//Process Touchline request
 					{
 						CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessSGXFAOTouchlineScrip()"," ProcessMessage() for Market Watch Failed.",(short)ENUM_ERRORLOG_SEVERITY.ERRORLOG_SEVERITY_SERIOUS);				
 						return -1;
 					}						
 				}					
-				if(f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmGetQuotes.GetGetQuoteString())
+				if(f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmGetQuotes.GetGetQuoteString())
 				{
-					LorvaDex_UI.CFrmGetQuotes lObjGetQuotes = (LorvaDex_UI.CFrmGetQuotes)f_objGeneralUIWindow;
+					TickerPlant_UI.CFrmGetQuotes lObjGetQuotes = (TickerPlant_UI.CFrmGetQuotes)f_objGeneralUIWindow;
 					if(-1 == lObjGetQuotes.ProcessMessage(lObjGeneralMessage,(short)ENUM_TERMINAL_SCRIPWISE_PROCESS_STATUS.FROM_INITIAL_PROCESSING))//Process Touchline request
 					{
 						CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessSGXFAOTouchlineScrip"," ProcessMessage() for Get Quote Failed.",(short)ENUM_ERRORLOG_SEVERITY.ERRORLOG_SEVERITY_SERIOUS);				
@@ -550,9 +550,9 @@ namespace BriroDor
 						return -1;
 					}						
 				}					
-				if(f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmTimeSales.GetTimeSalesString())
+				if(f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmTimeSales.GetTimeSalesString())
 				{
-					LorvaDex_UI.CFrmTimeSales lObjTimeSales = (LorvaDex_UI.CFrmTimeSales)f_objGeneralUIWindow;
+					TickerPlant_UI.CFrmTimeSales lObjTimeSales = (TickerPlant_UI.CFrmTimeSales)f_objGeneralUIWindow;
 					if(-1 == lObjTimeSales.ProcessMessage(lObjGeneralMessage,(short)ENUM_TERMINAL_SCRIPWISE_PROCESS_STATUS.FROM_INITIAL_PROCESSING))//Process Touchline request
 					{
 						CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessSGXFAOTouchlineScrip()"," ProcessMessage() for TimeNSales Failed.",(short)ENUM_ERRORLOG_SEVERITY.ERRORLOG_SEVERITY_SERIOUS);				

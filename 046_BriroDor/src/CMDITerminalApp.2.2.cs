@@ -4,8 +4,8 @@ using System.Data;
 using System.Windows.Forms;
 using System.Collections;
 using System.Net.Sockets;
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_Global;
 using System.Configuration.Install;
 using DalvaRix;
 #endregion
@@ -28,7 +28,7 @@ namespace BriroDor
         /// this form.
         /// </summary>
         private m_objDelegateToPumpData m_objMasterDelegateToPumpData;
-        private LorvaDex_UI.CFrmDownloadPopUp m_objFrmDownloadPopUp;
+        private TickerPlant_UI.CFrmDownloadPopUp m_objFrmDownloadPopUp;
         private System.Windows.Forms.ToolStripMenuItem m_MenuItemUserStatus;
         private System.Windows.Forms.ToolStripMenuItem m_MenuItemEquities;
         private System.Windows.Forms.ToolStripMenuItem m_MenuItemCommodities;
@@ -57,7 +57,7 @@ namespace BriroDor
         /// Zero means not logged in. Every handler below returns early on zero.
         /// </summary>
         short m_nLoginStatus;
-        LorvaDex_Global.tagInfoFeedUserLogOnResponse m_stInfoFeedUserLogOnResponse; 
+        TickerPlant_Global.tagInfoFeedUserLogOnResponse m_stInfoFeedUserLogOnResponse; 
         #endregion
         #region Public Member Variables
         #region Delegate Variable Defination
@@ -103,11 +103,11 @@ namespace BriroDor
                 }
                 // The menu item's text is passed to the report, so this one form serves both the
                 // futures and the options report.
-                LorvaDex_UI.CFrmLMEFuturesAndOptionReport l_objLMEFutureAndOption = new LorvaDex_UI.CFrmLMEFuturesAndOptionReport(sender.ToString());
+                TickerPlant_UI.CFrmLMEFuturesAndOptionReport l_objLMEFutureAndOption = new TickerPlant_UI.CFrmLMEFuturesAndOptionReport(sender.ToString());
                 l_objLMEFutureAndOption.StartPosition = FormStartPosition.CenterScreen;
                 AttachUIFormEvents(l_objLMEFutureAndOption);
 
-                l_objLMEFutureAndOption.m_eventFillLMESymbolName += new LorvaDex_UI.CFrmLMEFuturesAndOptionReport.m_DelFillLMESymbolName(l_objLMEFutureAndOption_m_eventFillLMESymbolName);
+                l_objLMEFutureAndOption.m_eventFillLMESymbolName += new TickerPlant_UI.CFrmLMEFuturesAndOptionReport.m_DelFillLMESymbolName(l_objLMEFutureAndOption_m_eventFillLMESymbolName);
 
                 l_objLMEFutureAndOption.MdiParent = this;
                 l_objLMEFutureAndOption.Show();
@@ -143,10 +143,10 @@ namespace BriroDor
 
                 // Same form as the futures report. It is told apart only by the caller's text from
                 // sender.ToString().
-                LorvaDex_UI.CFrmLMEFuturesAndOptionReport l_objLMEFutureAndOption = new LorvaDex_UI.CFrmLMEFuturesAndOptionReport(sender.ToString());
+                TickerPlant_UI.CFrmLMEFuturesAndOptionReport l_objLMEFutureAndOption = new TickerPlant_UI.CFrmLMEFuturesAndOptionReport(sender.ToString());
                 l_objLMEFutureAndOption.StartPosition = FormStartPosition.CenterScreen;
                 AttachUIFormEvents(l_objLMEFutureAndOption);
-                l_objLMEFutureAndOption.m_eventFillLMESymbolName += new LorvaDex_UI.CFrmLMEFuturesAndOptionReport.m_DelFillLMESymbolName(l_objLMEFutureAndOption_m_eventFillLMESymbolName);
+                l_objLMEFutureAndOption.m_eventFillLMESymbolName += new TickerPlant_UI.CFrmLMEFuturesAndOptionReport.m_DelFillLMESymbolName(l_objLMEFutureAndOption_m_eventFillLMESymbolName);
 
                 l_objLMEFutureAndOption.MdiParent = this;
                 l_objLMEFutureAndOption.Show();
@@ -195,10 +195,10 @@ namespace BriroDor
                 // Turns column profiles off before a non-market-watch report window opens.
                 EnableColumnProfile(false);
 
-                LorvaDex_UI.CFrmLASReport l_ObjFrmLASReport = new LorvaDex_UI.CFrmLASReport();
+                TickerPlant_UI.CFrmLASReport l_ObjFrmLASReport = new TickerPlant_UI.CFrmLASReport();
                 l_ObjFrmLASReport.StartPosition = FormStartPosition.CenterScreen;
                 AttachUIFormEvents(l_ObjFrmLASReport);
-                l_ObjFrmLASReport.m_objEventGetProfileData += new LorvaDex_UI.CFrmLASReport.m_objGetProfileData(l_ObjFrmLASReport_m_objEventGetProfileData);
+                l_ObjFrmLASReport.m_objEventGetProfileData += new TickerPlant_UI.CFrmLASReport.m_objGetProfileData(l_ObjFrmLASReport_m_objEventGetProfileData);
 
                 l_ObjFrmLASReport.MdiParent = this;
                 l_ObjFrmLASReport.Show();
@@ -250,14 +250,14 @@ namespace BriroDor
 
         private void m_MenuItemSpreadConfigToolStrip_Click(object sender, EventArgs e)
         {
-            LorvaDex_UI.CfrmMarketWatch f_objfrmMarketWatch = null;
+            TickerPlant_UI.CfrmMarketWatch f_objfrmMarketWatch = null;
             #region Null Checks
 
             // The MDI child is matched by its Name string. A market watch whose Name differs falls
             // through to the no-symbol path.
             if (ActiveMdiChild != null && ActiveMdiChild.Name == "CfrmMarketWatch")
             {
-                f_objfrmMarketWatch = (LorvaDex_UI.CfrmMarketWatch)ActiveMdiChild;
+                f_objfrmMarketWatch = (TickerPlant_UI.CfrmMarketWatch)ActiveMdiChild;
             }
             if (f_objfrmMarketWatch == null)
             {
@@ -369,7 +369,7 @@ namespace BriroDor
                 return;
             }
 
-            LorvaDex_UI.CFrmCandlestickPatternsCommodity l_objCandlestickPatReport = new LorvaDex_UI.CFrmCandlestickPatternsCommodity();          
+            TickerPlant_UI.CFrmCandlestickPatternsCommodity l_objCandlestickPatReport = new TickerPlant_UI.CFrmCandlestickPatternsCommodity();          
             l_objCandlestickPatReport.StartPosition = FormStartPosition.CenterScreen;
             AttachUIFormEvents(l_objCandlestickPatReport);
             l_objCandlestickPatReport.MdiParent = this;
@@ -405,7 +405,7 @@ namespace BriroDor
                 return;
             }
             EnableColumnProfile(false);
-            LorvaDex_UI.CFrmBullionReport l_objlBullionReport = new LorvaDex_UI.CFrmBullionReport();
+            TickerPlant_UI.CFrmBullionReport l_objlBullionReport = new TickerPlant_UI.CFrmBullionReport();
             l_objlBullionReport.MdiParent = this;
             l_objlBullionReport.StartPosition = FormStartPosition.CenterScreen;
             AttachUIFormEvents(l_objlBullionReport);
@@ -477,18 +477,18 @@ namespace BriroDor
                 return;
             }
             EnableColumnProfile(false);
-            LorvaDex_UI.CFrmDerivativeBarReversal l_objlDervBarReversal = new LorvaDex_UI.CFrmDerivativeBarReversal();
+            TickerPlant_UI.CFrmDerivativeBarReversal l_objlDervBarReversal = new TickerPlant_UI.CFrmDerivativeBarReversal();
             l_objlDervBarReversal.MdiParent = this;
             l_objlDervBarReversal.StartPosition = FormStartPosition.CenterScreen;
             AttachUIFormEvents(l_objlDervBarReversal);
 
             // Index name lookups for each exchange are served by the filtered market watch
             // handlers.
-            l_objlDervBarReversal.m_eventGetGarnoTecNames += new LorvaDex_UI.CFrmDerivativeBarReversal.m_objGetGarnoTecNames(m_objFrmFilteredMarketWatch_m_eventGetGarnoTecNames);
-            l_objlDervBarReversal.m_eventGetNSEIndexNames += new LorvaDex_UI.CFrmDerivativeBarReversal.m_objGetNSEIndexNames(m_objFrmFilteredMarketWatch_m_eventGetNSEIndexNames);
-            l_objlDervBarReversal.m_eventGetMCXSEIndexNames += new LorvaDex_UI.CFrmDerivativeBarReversal.m_objGetMCXSEIndexNames(m_objFrmFilteredMarketWatch_m_eventGetMCXSEIndexNames);
+            l_objlDervBarReversal.m_eventGetGarnoTecNames += new TickerPlant_UI.CFrmDerivativeBarReversal.m_objGetGarnoTecNames(m_objFrmFilteredMarketWatch_m_eventGetGarnoTecNames);
+            l_objlDervBarReversal.m_eventGetNSEIndexNames += new TickerPlant_UI.CFrmDerivativeBarReversal.m_objGetNSEIndexNames(m_objFrmFilteredMarketWatch_m_eventGetNSEIndexNames);
+            l_objlDervBarReversal.m_eventGetMCXSEIndexNames += new TickerPlant_UI.CFrmDerivativeBarReversal.m_objGetMCXSEIndexNames(m_objFrmFilteredMarketWatch_m_eventGetMCXSEIndexNames);
 
-            l_objlDervBarReversal.m_eventApplyPorfolioProfile += new LorvaDex_UI.CFrmDerivativeBarReversal.ApplyPortfolioProfile(l_objFrmDervBarReversal_m_eventApplyPorfolioProfile);
+            l_objlDervBarReversal.m_eventApplyPorfolioProfile += new TickerPlant_UI.CFrmDerivativeBarReversal.ApplyPortfolioProfile(l_objFrmDervBarReversal_m_eventApplyPorfolioProfile);
 
             l_objlDervBarReversal.Show();
         }

@@ -8,10 +8,10 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using Microsoft.Win32;
 using System.Configuration.Install;
-using LorvaDex_Common;
-using LorvaDex_UI;
-using LorvaDex_Global;
-using LorvaDex_ICE;
+using TickerPlant_Common;
+using TickerPlant_UI;
+using TickerPlant_Global;
+using TickerPlant_ICE;
 using VelviNor;
 
 namespace BriroDor
@@ -306,7 +306,7 @@ namespace BriroDor
             int nExpiry = 0;
 
             CLorvaDexICEFutureScripInfo objLorvaDexICEFutureScripInfo = new CLorvaDexICEFutureScripInfo();
-            CLorvaDexICEFuturesTouchline objICEFAOTouchline = new CLorvaDexICEFuturesTouchline();
+            CTickerPlantICEFuturesTouchline objICEFAOTouchline = new CTickerPlantICEFuturesTouchline();
 
             if (-1 == m_objICEDataInfo.GetICEFAOScripInfo(f_nFTCode, f_btExchangeSymbol, objLorvaDexICEFutureScripInfo))
             {

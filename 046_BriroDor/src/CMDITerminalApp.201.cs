@@ -7,58 +7,58 @@ using System.Resources;
 using System.Threading;
 using Microsoft.Win32;
 
-using LorvaDex_Common;
-using LorvaDex_NSE;
-using LorvaDex_CCIL;
-using LorvaDex_NCX;
-using LorvaDex_UI;
-using LorvaDex_Global;
-using LorvaDex_ICE;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_BSE;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_BSEINX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_LME;
-using LorvaDex_TPContributors;
-using LorvaDex_MCX_SX;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
-using LorvaDex_SGX;
+using TickerPlant_Common;
+using TickerPlant_NSE;
+using TickerPlant_CCIL;
+using TickerPlant_NCX;
+using TickerPlant_UI;
+using TickerPlant_Global;
+using TickerPlant_ICE;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_BSE;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_BSEINX;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_LME;
+using TickerPlant_TPContributors;
+using TickerPlant_MCX_SE;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
+using TickerPlant_SGX;
 using VelviNor;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_CMOTSNews;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using Lorvadex_SpreadSymbol;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_CMOTSNews;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 using TorveZo;
 using TordaVia;
 using NorviNor;
@@ -87,7 +87,7 @@ namespace BriroDor
 
             int l_nExpiryDate = 0;
             CLorvaDexICEFutureScripInfo l_objLorvaDexICEScripInfo = new CLorvaDexICEFutureScripInfo();
-            CLorvaDexICEFuturesTouchline l_objTPLorvaDexMessage = new CLorvaDexICEFuturesTouchline();
+            CTickerPlantICEFuturesTouchline l_objTPLorvaDexMessage = new CTickerPlantICEFuturesTouchline();
 
             if (-1 == m_objICEDataInfo.GetICECommodityScripInfo(f_nFTCode, f_btExchangeSymbol, l_objLorvaDexICEScripInfo))
             {
@@ -99,7 +99,7 @@ namespace BriroDor
             // delivered.
             if (l_nExpiryDate != 0)
             {
-                short l_nValidContractDate = LorvaDex_Common.CGlobals.YES;
+                short l_nValidContractDate = TickerPlant_Common.CGlobals.YES;
                 if (-1 == CCommonFunctions.CheckForExpiry(CTerminalGlobals.SEGMENT_ID_ICE_FUTURES, m_nTimeStamp, l_nExpiryDate, ref l_nValidContractDate))
                 {
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessICECommodityTouchlineScrip()", "CCommonFunctions.CheckForExpiry() Failed.", CErrorLog.LOG);
@@ -107,7 +107,7 @@ namespace BriroDor
                 }
                 // An expired contract is logged and treated as a failure (-1), so no window
                 // receives a snapshot for it.
-                if (LorvaDex_Common.CGlobals.NO == l_nValidContractDate)
+                if (TickerPlant_Common.CGlobals.NO == l_nValidContractDate)
                 {
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessICECommodityTouchlineScrip()", "CCommonFunctions.CheckForExpiry() Failed.", CErrorLog.LOG);
                     return -1;
@@ -120,7 +120,7 @@ namespace BriroDor
             {
                 l_objTPLorvaDexMessage.m_objLorvaDexMsgHeader.m_nSegmentId = l_objLorvaDexICEScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
                 l_objTPLorvaDexMessage.m_objLorvaDexMsgHeader.m_nInstrumentType = l_objLorvaDexICEScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                l_objTPLorvaDexMessage.m_objLorvaDexMsgHeader.m_nMsgCode = LorvaDex_Common.MsgCodes.CONTRACT_TOUCHLINE;
+                l_objTPLorvaDexMessage.m_objLorvaDexMsgHeader.m_nMsgCode = TickerPlant_Common.MsgCodes.CONTRACT_TOUCHLINE;
                 l_objTPLorvaDexMessage.m_objLorvaDexMsgHeader.m_nMsgLength = l_objLorvaDexICEScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
 
                 l_objTPLorvaDexMessage.m_nFTCode = l_objLorvaDexICEScripInfo.m_objLorvaDexICEFutureScripDetail.m_nFTCode;
@@ -155,16 +155,16 @@ namespace BriroDor
                 if (f_objGeneralUIWindow.GetWindowName() == CFrmMarketDepth.GetMarketDepthString())
                 {
                     CFrmMarketDepth l_objFrmMarketDepth = (CFrmMarketDepth)f_objGeneralUIWindow;
-                    if (-1 == l_objFrmMarketDepth.ProcessMessage(l_objGeneralMessage, LorvaDex_Common.CGlobals.STATE_TP_BROADCAST_MESSAGE))
+                    if (-1 == l_objFrmMarketDepth.ProcessMessage(l_objGeneralMessage, TickerPlant_Common.CGlobals.STATE_TP_BROADCAST_MESSAGE))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessICECommodityTouchlineScrip()", " ProcessMessage() for Market Depth Failed.", CErrorLog.LOG);
                         return -1;
                     }
                 }
-                if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CfrmMarketWatch.GetMarketWatchString())
+                if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CfrmMarketWatch.GetMarketWatchString())
                 {
                     CfrmMarketWatch l_objfrmMarketWatch = (CfrmMarketWatch)f_objGeneralUIWindow;
-                    if (-1 == l_objfrmMarketWatch.ProcessMessage(l_objGeneralMessage, LorvaDex_Common.CGlobals.STATE_TP_BROADCAST_MESSAGE))
+                    if (-1 == l_objfrmMarketWatch.ProcessMessage(l_objGeneralMessage, TickerPlant_Common.CGlobals.STATE_TP_BROADCAST_MESSAGE))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessICECommodityTouchlineScrip()", " ProcessMessage() for Market Watch Failed.", CErrorLog.LOG);
                         return -1;
@@ -173,7 +173,7 @@ namespace BriroDor
                 if (f_objGeneralUIWindow.GetWindowName() == CFrmGetQuotes.GetGetQuoteString())
                 {
                     CFrmGetQuotes l_objFrmGetQuotes = (CFrmGetQuotes)f_objGeneralUIWindow;
-                    if (-1 == l_objFrmGetQuotes.ProcessMessage(l_objGeneralMessage, LorvaDex_Common.CGlobals.STATE_TP_BROADCAST_MESSAGE))
+                    if (-1 == l_objFrmGetQuotes.ProcessMessage(l_objGeneralMessage, TickerPlant_Common.CGlobals.STATE_TP_BROADCAST_MESSAGE))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessICECommodityTouchlineScrip", " ProcessMessage() for Get Quote Failed.", CErrorLog.LOG);
                         return -1;
@@ -182,7 +182,7 @@ namespace BriroDor
                 if (f_objGeneralUIWindow.GetWindowName() == CFrmSelectChart.GetSelectChartString())
                 {
                     CFrmSelectChart l_objFrmSelectChart = (CFrmSelectChart)f_objGeneralUIWindow;
-                    if (-1 == l_objFrmSelectChart.ProcessMessage(l_objGeneralMessage, LorvaDex_Common.CGlobals.STATE_TP_BROADCAST_MESSAGE))
+                    if (-1 == l_objFrmSelectChart.ProcessMessage(l_objGeneralMessage, TickerPlant_Common.CGlobals.STATE_TP_BROADCAST_MESSAGE))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessICECommodityTouchlineScrip()", " ProcessMessage() for Normal Chart Failed.", CErrorLog.LOG);
                         return -1;
@@ -191,7 +191,7 @@ namespace BriroDor
                 if (f_objGeneralUIWindow.GetWindowName() == CFrmPerformanceChart.GetPerformanceChartString())
                 {
                     CFrmPerformanceChart l_objFrmPerformanceChart = (CFrmPerformanceChart)f_objGeneralUIWindow;
-                    if (-1 == l_objFrmPerformanceChart.ProcessMessage(l_objGeneralMessage, LorvaDex_Common.CGlobals.STATE_TP_BROADCAST_MESSAGE))
+                    if (-1 == l_objFrmPerformanceChart.ProcessMessage(l_objGeneralMessage, TickerPlant_Common.CGlobals.STATE_TP_BROADCAST_MESSAGE))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessICECommodityTouchlineScrip()", " ProcessMessage() for Performance Chart Failed.", CErrorLog.LOG);
                         return -1;
@@ -200,7 +200,7 @@ namespace BriroDor
                 if (f_objGeneralUIWindow.GetWindowName() == CFrmCustomIndexChart.GetCustomChartString())
                 {
                     CFrmCustomIndexChart l_objFrmCustomIndexChart = (CFrmCustomIndexChart)f_objGeneralUIWindow;
-                    if (-1 == l_objFrmCustomIndexChart.ProcessMessage(l_objGeneralMessage, LorvaDex_Common.CGlobals.STATE_TP_BROADCAST_MESSAGE))
+                    if (-1 == l_objFrmCustomIndexChart.ProcessMessage(l_objGeneralMessage, TickerPlant_Common.CGlobals.STATE_TP_BROADCAST_MESSAGE))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessICECommodityTouchlineScrip", " ProcessMessage() for Custom Index Chart Failed.", CErrorLog.LOG);
                         return -1;
@@ -209,7 +209,7 @@ namespace BriroDor
                 if (f_objGeneralUIWindow.GetWindowName() == CFrmTimeSales.GetTimeSalesString())
                 {
                     CFrmTimeSales l_objFrmTimeSales = (CFrmTimeSales)f_objGeneralUIWindow;
-                    if (-1 == l_objFrmTimeSales.ProcessMessage(l_objGeneralMessage, LorvaDex_Common.CGlobals.STATE_TP_BROADCAST_MESSAGE))
+                    if (-1 == l_objFrmTimeSales.ProcessMessage(l_objGeneralMessage, TickerPlant_Common.CGlobals.STATE_TP_BROADCAST_MESSAGE))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessICECommodityTouchlineScrip()", " ProcessMessage() for TimeNSales Failed.", CErrorLog.LOG);
                         return -1;
@@ -265,7 +265,7 @@ namespace BriroDor
                 }
 
                 string l_strICEEUROPEFutureKey = "";
-                if (-1 == LorvaDex_ICE.CICEEUROPEFAOTouchlineDetail.CreateKey(CTerminalGlobals.SEGMENT_ID_ICEEUROPEFAO, CTerminalGlobals.INSTRUMENT_TYPE_INDEX_OR_COMMODITY, l_objICEEUROPEFutureProfileReq.FTCode, l_objICEEUROPEFutureProfileReq.ExchangeSymbol, ref l_strICEEUROPEFutureKey))
+                if (-1 == TickerPlant_ICE.CICEEUROPEFAOTouchlineDetail.CreateKey(CTerminalGlobals.SEGMENT_ID_ICEEUROPEFAO, CTerminalGlobals.INSTRUMENT_TYPE_INDEX_OR_COMMODITY, l_objICEEUROPEFutureProfileReq.FTCode, l_objICEEUROPEFutureProfileReq.ExchangeSymbol, ref l_strICEEUROPEFutureKey))
                 {
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessICEEUROPEFAOCntrlBCast()", "CICEEUROPEFAOTouchlineDetail.CreateKey() Failed", CErrorLog.LOG);
                     return -1;
@@ -477,7 +477,7 @@ namespace BriroDor
 
             int l_nExpiryDate = 0;
             CLorvaDexICEFutureScripInfo l_objLorvaDexICEFutureScripInfo = new CLorvaDexICEFutureScripInfo();
-            CLorvaDexICEFuturesTouchline l_objTPLorvaDexMessage = new CLorvaDexICEFuturesTouchline();
+            CTickerPlantICEFuturesTouchline l_objTPLorvaDexMessage = new CTickerPlantICEFuturesTouchline();
 
             if (-1 == m_objICEDataInfo.GetICEEUROPEFAOScripInfo(f_nFTCode, f_btExchangeSymbol, l_objLorvaDexICEFutureScripInfo))
             {
@@ -489,13 +489,13 @@ namespace BriroDor
             // An expiry of 0 bypasses the expiry check.
             if (l_nExpiryDate != 0)
             {
-                short l_nValidContractDate = LorvaDex_Common.CGlobals.YES;
+                short l_nValidContractDate = TickerPlant_Common.CGlobals.YES;
                 if (-1 == CCommonFunctions.CheckForExpiry(CTerminalGlobals.SEGMENT_ID_ICEEUROPEFAO, m_nTimeStamp, l_nExpiryDate, ref l_nValidContractDate))
                 {
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessICEEUROPEFAOTouchlineScrip()", "CCommonFunctions.CheckForExpiry() Failed.", CErrorLog.LOG);
                     return -1;
                 }
-                if (LorvaDex_Common.CGlobals.NO == l_nValidContractDate)
+                if (TickerPlant_Common.CGlobals.NO == l_nValidContractDate)
                 {
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessICEEUROPEFAOTouchlineScrip()", "CCommonFunctions.CheckForExpiry() Failed.", CErrorLog.LOG);
                     return -1;
@@ -508,7 +508,7 @@ namespace BriroDor
             {
                 l_objTPLorvaDexMessage.m_objLorvaDexMsgHeader.m_nSegmentId = l_objLorvaDexICEFutureScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
                 l_objTPLorvaDexMessage.m_objLorvaDexMsgHeader.m_nInstrumentType = l_objLorvaDexICEFutureScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                l_objTPLorvaDexMessage.m_objLorvaDexMsgHeader.m_nMsgCode = LorvaDex_Common.MsgCodes.CONTRACT_TOUCHLINE;
+                l_objTPLorvaDexMessage.m_objLorvaDexMsgHeader.m_nMsgCode = TickerPlant_Common.MsgCodes.CONTRACT_TOUCHLINE;
                 l_objTPLorvaDexMessage.m_objLorvaDexMsgHeader.m_nMsgLength = l_objLorvaDexICEFutureScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
 
                 l_objTPLorvaDexMessage.m_nFTCode = l_objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nFTCode;
@@ -541,16 +541,16 @@ namespace BriroDor
                 if (f_objGeneralUIWindow.GetWindowName() == CFrmMarketDepth.GetMarketDepthString())
                 {
                     CFrmMarketDepth l_objFrmMarketDepth = (CFrmMarketDepth)f_objGeneralUIWindow;
-                    if (-1 == l_objFrmMarketDepth.ProcessMessage(l_objGeneralMessage, LorvaDex_Common.CGlobals.STATE_TP_BROADCAST_MESSAGE))
+                    if (-1 == l_objFrmMarketDepth.ProcessMessage(l_objGeneralMessage, TickerPlant_Common.CGlobals.STATE_TP_BROADCAST_MESSAGE))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessICEEUROPEFAOTouchlineScrip()", " ProcessMessage() for Market Depth Failed.", CErrorLog.LOG);
                         return -1;
                     }
                 }
-                if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CfrmMarketWatch.GetMarketWatchString())
+                if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CfrmMarketWatch.GetMarketWatchString())
                 {
                     CfrmMarketWatch l_objfrmMarketWatch = (CfrmMarketWatch)f_objGeneralUIWindow;
-                    if (-1 == l_objfrmMarketWatch.ProcessMessage(l_objGeneralMessage, LorvaDex_Common.CGlobals.STATE_TP_BROADCAST_MESSAGE))
+                    if (-1 == l_objfrmMarketWatch.ProcessMessage(l_objGeneralMessage, TickerPlant_Common.CGlobals.STATE_TP_BROADCAST_MESSAGE))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessICEEUROPEFAOTouchlineScrip()", " ProcessMessage() for Market Watch Failed.", CErrorLog.LOG);
                         return -1;
@@ -559,7 +559,7 @@ namespace BriroDor
                 if (f_objGeneralUIWindow.GetWindowName() == CFrmGetQuotes.GetGetQuoteString())
                 {
                     CFrmGetQuotes l_objFrmGetQuotes = (CFrmGetQuotes)f_objGeneralUIWindow;
-                    if (-1 == l_objFrmGetQuotes.ProcessMessage(l_objGeneralMessage, LorvaDex_Common.CGlobals.STATE_TP_BROADCAST_MESSAGE))
+                    if (-1 == l_objFrmGetQuotes.ProcessMessage(l_objGeneralMessage, TickerPlant_Common.CGlobals.STATE_TP_BROADCAST_MESSAGE))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessICEEUROPEFAOTouchlineScrip", " ProcessMessage() for Get Quote Failed.", CErrorLog.LOG);
                         return -1;
@@ -568,7 +568,7 @@ namespace BriroDor
                 if (f_objGeneralUIWindow.GetWindowName() == CFrmSelectChart.GetSelectChartString())
                 {
                     CFrmSelectChart l_objFrmSelectChart = (CFrmSelectChart)f_objGeneralUIWindow;
-                    if (-1 == l_objFrmSelectChart.ProcessMessage(l_objGeneralMessage, LorvaDex_Common.CGlobals.STATE_TP_BROADCAST_MESSAGE))
+                    if (-1 == l_objFrmSelectChart.ProcessMessage(l_objGeneralMessage, TickerPlant_Common.CGlobals.STATE_TP_BROADCAST_MESSAGE))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessICEEUROPEFAOTouchlineScrip()", " ProcessMessage() for Normal Chart Failed.", CErrorLog.LOG);
                         return -1;
@@ -577,7 +577,7 @@ namespace BriroDor
                 if (f_objGeneralUIWindow.GetWindowName() == CFrmPerformanceChart.GetPerformanceChartString())
                 {
                     CFrmPerformanceChart l_objFrmPerformanceChart = (CFrmPerformanceChart)f_objGeneralUIWindow;
-                    if (-1 == l_objFrmPerformanceChart.ProcessMessage(l_objGeneralMessage, LorvaDex_Common.CGlobals.STATE_TP_BROADCAST_MESSAGE))
+                    if (-1 == l_objFrmPerformanceChart.ProcessMessage(l_objGeneralMessage, TickerPlant_Common.CGlobals.STATE_TP_BROADCAST_MESSAGE))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessICEEUROPEFAOTouchlineScrip()", " ProcessMessage() for Performance Chart Failed.", CErrorLog.LOG);
                         return -1;
@@ -586,7 +586,7 @@ namespace BriroDor
                 if (f_objGeneralUIWindow.GetWindowName() == CFrmCustomIndexChart.GetCustomChartString())
                 {
                     CFrmCustomIndexChart l_objFrmCustomIndexChart = (CFrmCustomIndexChart)f_objGeneralUIWindow;
-                    if (-1 == l_objFrmCustomIndexChart.ProcessMessage(l_objGeneralMessage, LorvaDex_Common.CGlobals.STATE_TP_BROADCAST_MESSAGE))
+                    if (-1 == l_objFrmCustomIndexChart.ProcessMessage(l_objGeneralMessage, TickerPlant_Common.CGlobals.STATE_TP_BROADCAST_MESSAGE))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessICEEUROPEFAOTouchlineScrip", " ProcessMessage() for Custom Index Chart Failed.", CErrorLog.LOG);
                         return -1;
@@ -595,7 +595,7 @@ namespace BriroDor
                 if (f_objGeneralUIWindow.GetWindowName() == CFrmTimeSales.GetTimeSalesString())
                 {
                     CFrmTimeSales l_objFrmTimeSales = (CFrmTimeSales)f_objGeneralUIWindow;
-                    if (-1 == l_objFrmTimeSales.ProcessMessage(l_objGeneralMessage, LorvaDex_Common.CGlobals.STATE_TP_BROADCAST_MESSAGE))
+                    if (-1 == l_objFrmTimeSales.ProcessMessage(l_objGeneralMessage, TickerPlant_Common.CGlobals.STATE_TP_BROADCAST_MESSAGE))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessICEEUROPEFAOTouchlineScrip()", " ProcessMessage() for TimeNSales Failed.", CErrorLog.LOG);
                         return -1;

@@ -7,63 +7,63 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 
-using LorvaDex_UI;
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_BSEINX;
-using LorvaDex_MCX_SX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_MutualFund;
+using TickerPlant_UI;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_BSEINX;
+using TickerPlant_MCX_SE;
+using TickerPlant_GeneralFeed;
+using TickerPlant_MutualFund;
 using VelviNor;
-using LorvaDex_NYMEX;
-using LorvaDex_COMEX;
-using LorvaDex_NSE;
-using LorvaDex_NCDEX;
-using LorvaDex_ICEX;
-using LorvaDex_MCX;
-using LorvaDex_NCX;
-using LorvaDex_BSE;
-using LorvaDex_PreciousMetal;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_CMOTSNews;
-using LorvaDex_Tullett;
-using LorvaDex_Insurance;
-using LorvaDex_MoneyMarket;
-using LorvaDex_FBIL;
-using LorvaDex_FIMMDA;
-using LorvaDex_CCIL;
-using LorvaDex_AgriWatch;
-using LorvaDex_SGX;
-using LorvaDex_GlobalIndices;
+using TickerPlant_NYMEX;
+using TickerPlant_COMEX;
+using TickerPlant_NSE;
+using TickerPlant_NCDEX;
+using TickerPlant_ICEX;
+using TickerPlant_MCX;
+using TickerPlant_NCX;
+using TickerPlant_BSE;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_CMOTSNews;
+using TickerPlant_Tullett;
+using TickerPlant_Insurance;
+using TickerPlant_MoneyMarket;
+using TickerPlant_FBIL;
+using TickerPlant_FIMMDA;
+using TickerPlant_CCIL;
+using TickerPlant_AgriWatch;
+using TickerPlant_SGX;
+using TickerPlant_GlobalIndices;
 using TorveZo;
 using DalvaRix;
 using TordaVia;
-using LorvaDex_DGCX;
-using LorvaDex_NMCE;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_ICE;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_LME;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using LorvaDex_SpreadSymbol;
+using TickerPlant_DGCX;
+using TickerPlant_NMCE;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_ICE;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_LME;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using Tickerplant_SpreadSymbol;
 
 using Microsoft.Win32;
 
-using LorvaDex_CSE;
-using LorvaDex_ACE;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
 
-using LorvaDex_NSEL;
+using TickerPlant_NSEL;
 using SelveLor;
 
 
@@ -234,7 +234,7 @@ namespace BriroDor
             // Query the database for updating touchlineMessage
 
             CLorvaDexGeneralFeedScripInfo l_objGeneralFeedScripInfo = new CLorvaDexGeneralFeedScripInfo();
-            CLorvaDexGeneralFeedTouchline l_objGeneralFeedTouchlineRecord = new CLorvaDexGeneralFeedTouchline();
+            CTickerPlantGeneralFeedTouchline l_objGeneralFeedTouchlineRecord = new CTickerPlantGeneralFeedTouchline();
 
             if (-1 == m_objGeneralFeedDataInfo.GetGeneralFeedCommodityScripInfo(f_nFTCode, f_btSymbol, ref l_objGeneralFeedScripInfo))
             {

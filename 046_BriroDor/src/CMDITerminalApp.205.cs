@@ -23,7 +23,7 @@ using TickerPlant_COMEX;
 using TickerPlant_BSEINX;
 using TickerPlant_BSECOM;
 using TickerPlant_TPContributors;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 using TickerPlant_DowJonesNews;
 using TickerPlant_NorviNor;
 using TickerPlant_TPContentsNews;

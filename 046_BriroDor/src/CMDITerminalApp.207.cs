@@ -6,12 +6,12 @@ using System.Runtime.InteropServices;
 using System.Diagnostics;
 using System.Threading;
 
-using LorvaDex_UI;
+using TickerPlant_UI;
 using VelviNor;
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_CME;
-using LorvaDex_QueryModule;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_CME;
+using TickerPlant_QueryModule;
 
 namespace BriroDor
 {

@@ -4,14 +4,14 @@ using System.Windows.Forms;
 using System.Text;
 using System.Runtime.InteropServices;
 using NDde.Server;
-using LorvaDex_Common;
-using LorvaDex_QueryModule;
+using TickerPlant_Common;
+using TickerPlant_QueryModule;
 using MarketWatchModule;
-using LorvaDex_Global;
-using LorvaDex_UI;
+using TickerPlant_Global;
+using TickerPlant_UI;
 using VelviNor;
 using NorviNor;
-using LorvaDex_QueryModule.LorvaDex_Tullett;
+using TickerPlant_QueryModule.TickerPlant_Tullett;
 using SelveLor;
 using DalvaRix;
 
@@ -80,14 +80,14 @@ namespace BriroDor
                 queryIndicator = Convert.ToInt16(strKeyDetails[18]);
                 nMessageCode = Convert.ToInt16(strKeyDetails[14]);
 
-                LorvaDex_QueryModule.tagInfoFeedIchimokuCntrlBCastReqMsg objInfoFeedIchimokuCntrlBCastReqMsg;
-                LorvaDex_QueryModule.tagInfoFeedIchimokuProfileReq objInfoFeedIchimokuProfileReq;
-                objInfoFeedIchimokuCntrlBCastReqMsg = new LorvaDex_QueryModule.tagInfoFeedIchimokuCntrlBCastReqMsg();
-                objInfoFeedIchimokuProfileReq = new LorvaDex_QueryModule.tagInfoFeedIchimokuProfileReq();
+                TickerPlant_QueryModule.tagInfoFeedIchimokuCntrlBCastReqMsg objInfoFeedIchimokuCntrlBCastReqMsg;
+                TickerPlant_QueryModule.tagInfoFeedIchimokuProfileReq objInfoFeedIchimokuProfileReq;
+                objInfoFeedIchimokuCntrlBCastReqMsg = new TickerPlant_QueryModule.tagInfoFeedIchimokuCntrlBCastReqMsg();
+                objInfoFeedIchimokuProfileReq = new TickerPlant_QueryModule.tagInfoFeedIchimokuProfileReq();
                 // The array always gets 50 slots, and only slot 0 is filled. The length below
                 // counts only NoOfRecords slots, so unused slots are not sent.
-                objInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq = new LorvaDex_QueryModule.tagInfoFeedIchimokuProfileReq[50];
-                objInfoFeedIchimokuCntrlBCastReqMsg.InfoFeedMsgHeader = new LorvaDex_Common.tagInfoFeedMsgHeader();
+                objInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq = new TickerPlant_QueryModule.tagInfoFeedIchimokuProfileReq[50];
+                objInfoFeedIchimokuCntrlBCastReqMsg.InfoFeedMsgHeader = new TickerPlant_Common.tagInfoFeedMsgHeader();
                 objInfoFeedIchimokuCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = nSegmentId;
                 objInfoFeedIchimokuCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = nInstrumentType;
                 objInfoFeedIchimokuCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = (int)EnumInformationalMessages.ICHIMOKU_BCAST_REQ;
@@ -95,8 +95,8 @@ namespace BriroDor
                 // Length = full struct size - 50 slots + NoOfRecords slots. With NoOfRecords = 1
                 // this is the header plus one profile entry.
                 objInfoFeedIchimokuCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = Marshal.SizeOf(objInfoFeedIchimokuCntrlBCastReqMsg) -
-                    50 * Marshal.SizeOf(typeof(LorvaDex_QueryModule.tagInfoFeedMovAvgProfileReq)) +
-                    objInfoFeedIchimokuCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(typeof(LorvaDex_QueryModule.tagInfoFeedMovAvgProfileReq));
+                    50 * Marshal.SizeOf(typeof(TickerPlant_QueryModule.tagInfoFeedMovAvgProfileReq)) +
+                    objInfoFeedIchimokuCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(typeof(TickerPlant_QueryModule.tagInfoFeedMovAvgProfileReq));
                 objInfoFeedIchimokuCntrlBCastReqMsg.UserId = System.Text.Encoding.ASCII.GetBytes(m_strUserId);
                 objInfoFeedIchimokuProfileReq.QueryIndicator = queryIndicator;
                 objInfoFeedIchimokuProfileReq.RequestedSegmentId = nSegmentId;
@@ -204,12 +204,12 @@ namespace BriroDor
                 nConditionType = Convert.ToInt16(strKeyDetails[14]);
                 nQueryIndicator = Convert.ToInt16(strKeyDetails[15]);
                 nNoOfBars = Convert.ToInt16(strKeyDetails[16]);
-                LorvaDex_QueryModule.tagInfoFeedMovAvgCntrlBCastReqMsg objInfoFeedMovAvgCntrlBCastReqMsg;
-                LorvaDex_QueryModule.tagInfoFeedMovAvgProfileReq objInfoFeedMovAvgProfileReq;
-                objInfoFeedMovAvgCntrlBCastReqMsg = new LorvaDex_QueryModule.tagInfoFeedMovAvgCntrlBCastReqMsg();
-                objInfoFeedMovAvgProfileReq = new LorvaDex_QueryModule.tagInfoFeedMovAvgProfileReq();
-                objInfoFeedMovAvgCntrlBCastReqMsg.MovAvgProfileReq = new LorvaDex_QueryModule.tagInfoFeedMovAvgProfileReq[50];
-                objInfoFeedMovAvgCntrlBCastReqMsg.InfoFeedMsgHeader = new LorvaDex_Common.tagInfoFeedMsgHeader();
+                TickerPlant_QueryModule.tagInfoFeedMovAvgCntrlBCastReqMsg objInfoFeedMovAvgCntrlBCastReqMsg;
+                TickerPlant_QueryModule.tagInfoFeedMovAvgProfileReq objInfoFeedMovAvgProfileReq;
+                objInfoFeedMovAvgCntrlBCastReqMsg = new TickerPlant_QueryModule.tagInfoFeedMovAvgCntrlBCastReqMsg();
+                objInfoFeedMovAvgProfileReq = new TickerPlant_QueryModule.tagInfoFeedMovAvgProfileReq();
+                objInfoFeedMovAvgCntrlBCastReqMsg.MovAvgProfileReq = new TickerPlant_QueryModule.tagInfoFeedMovAvgProfileReq[50];
+                objInfoFeedMovAvgCntrlBCastReqMsg.InfoFeedMsgHeader = new TickerPlant_Common.tagInfoFeedMsgHeader();
                 objInfoFeedMovAvgCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = nSegmentId;
                 objInfoFeedMovAvgCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = nInstrumentType;
                 // The field count picks the message code. An 18-field key gets the bars-count
@@ -226,8 +226,8 @@ namespace BriroDor
                 objInfoFeedMovAvgCntrlBCastReqMsg.NoOfRecords = 1;
                 // Only one of the 50 profile slots is counted: struct size - 50 slots + 1 slot.
                 objInfoFeedMovAvgCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = Marshal.SizeOf(objInfoFeedMovAvgCntrlBCastReqMsg) -
-                    50 * Marshal.SizeOf(typeof(LorvaDex_QueryModule.tagInfoFeedMovAvgProfileReq)) +
-                    objInfoFeedMovAvgCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(typeof(LorvaDex_QueryModule.tagInfoFeedMovAvgProfileReq));
+                    50 * Marshal.SizeOf(typeof(TickerPlant_QueryModule.tagInfoFeedMovAvgProfileReq)) +
+                    objInfoFeedMovAvgCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(typeof(TickerPlant_QueryModule.tagInfoFeedMovAvgProfileReq));
                 objInfoFeedMovAvgCntrlBCastReqMsg.UserId = System.Text.Encoding.ASCII.GetBytes(m_strUserId);
                 objInfoFeedMovAvgProfileReq.QueryIndicator = nQueryIndicator;
                 objInfoFeedMovAvgProfileReq.RequestedSegmentId = nSegmentId;
@@ -288,7 +288,7 @@ namespace BriroDor
             try
             {
                 /*Check if User has Privilige for Volume Studies*/
-                if (0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(19, (short)LorvaDex_Global.CUserPrivilegesInfo.EnumFeatures.QRY_VOLUME))
+                if (0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(19, (short)TickerPlant_Global.CUserPrivilegesInfo.EnumFeatures.QRY_VOLUME))
                 {
                     return (short)EnumReturnValue.SUCCESS;
                 }
@@ -353,12 +353,12 @@ namespace BriroDor
                     if (5 == nFieldType1 && 5 == nFieldType2)
                     {
 
-                        LorvaDex_QueryModule.tagInfoFeedPriceScannerQueryCntrlBCastReqMsg objInfoFeedPriceScannerQueryCntrlBCastReqMsg;
-                        LorvaDex_QueryModule.tagInfoFeedNPriceScannerProfileReq objInfoFeedNPriceScannerProfileReq;
-                        objInfoFeedPriceScannerQueryCntrlBCastReqMsg = new LorvaDex_QueryModule.tagInfoFeedPriceScannerQueryCntrlBCastReqMsg();
-                        objInfoFeedNPriceScannerProfileReq = new LorvaDex_QueryModule.tagInfoFeedNPriceScannerProfileReq();
-                        objInfoFeedPriceScannerQueryCntrlBCastReqMsg.PriceQueryProfileReq = new LorvaDex_QueryModule.tagInfoFeedNPriceScannerProfileReq[50];
-                        objInfoFeedPriceScannerQueryCntrlBCastReqMsg.InfoFeedMsgHeader = new LorvaDex_Common.tagInfoFeedMsgHeader();
+                        TickerPlant_QueryModule.tagInfoFeedPriceScannerQueryCntrlBCastReqMsg objInfoFeedPriceScannerQueryCntrlBCastReqMsg;
+                        TickerPlant_QueryModule.tagInfoFeedNPriceScannerProfileReq objInfoFeedNPriceScannerProfileReq;
+                        objInfoFeedPriceScannerQueryCntrlBCastReqMsg = new TickerPlant_QueryModule.tagInfoFeedPriceScannerQueryCntrlBCastReqMsg();
+                        objInfoFeedNPriceScannerProfileReq = new TickerPlant_QueryModule.tagInfoFeedNPriceScannerProfileReq();
+                        objInfoFeedPriceScannerQueryCntrlBCastReqMsg.PriceQueryProfileReq = new TickerPlant_QueryModule.tagInfoFeedNPriceScannerProfileReq[50];
+                        objInfoFeedPriceScannerQueryCntrlBCastReqMsg.InfoFeedMsgHeader = new TickerPlant_Common.tagInfoFeedMsgHeader();
                         objInfoFeedPriceScannerQueryCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = nSegmentId;
                         objInfoFeedPriceScannerQueryCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = nInstrumentType;
                         objInfoFeedPriceScannerQueryCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = (int)EnumInformationalMessages.NEW_ZSCAN_QMCNTRL_BCAST_REQ;
@@ -368,8 +368,8 @@ namespace BriroDor
                         // example, with a 2100-byte struct and 40-byte slots, 2100 - 2000 + 40 =
                         // 140 bytes.
                         objInfoFeedPriceScannerQueryCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = Marshal.SizeOf(objInfoFeedPriceScannerQueryCntrlBCastReqMsg) -
-                            50 * Marshal.SizeOf(typeof(LorvaDex_QueryModule.tagInfoFeedNPriceScannerProfileReq)) +
-                            objInfoFeedPriceScannerQueryCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(typeof(LorvaDex_QueryModule.tagInfoFeedNPriceScannerProfileReq));
+                            50 * Marshal.SizeOf(typeof(TickerPlant_QueryModule.tagInfoFeedNPriceScannerProfileReq)) +
+                            objInfoFeedPriceScannerQueryCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(typeof(TickerPlant_QueryModule.tagInfoFeedNPriceScannerProfileReq));
                         objInfoFeedPriceScannerQueryCntrlBCastReqMsg.UserId = System.Text.Encoding.ASCII.GetBytes(m_strUserId);
                         objInfoFeedNPriceScannerProfileReq.RequestedSegmentId = nSegmentId;
                         objInfoFeedNPriceScannerProfileReq.RequestedInstrumentType = nInstrumentType;
@@ -416,19 +416,19 @@ namespace BriroDor
                     }
                     else
                     {
-                        LorvaDex_QueryModule.tagInfoFeedQMVolumeCntrlBCastReqMsg objInfoFeedQMVolumeCntrlBCastReqMsg;
-                        LorvaDex_QueryModule.tagInfoFeedQMVolumeProfileReq objInfoFeedQMVolumeProfileReq;
-                        objInfoFeedQMVolumeCntrlBCastReqMsg = new LorvaDex_QueryModule.tagInfoFeedQMVolumeCntrlBCastReqMsg();
-                        objInfoFeedQMVolumeProfileReq = new LorvaDex_QueryModule.tagInfoFeedQMVolumeProfileReq();
-                        objInfoFeedQMVolumeCntrlBCastReqMsg.QMVolumeProfileReq = new LorvaDex_QueryModule.tagInfoFeedQMVolumeProfileReq[50];
-                        objInfoFeedQMVolumeCntrlBCastReqMsg.InfoFeedMsgHeader = new LorvaDex_Common.tagInfoFeedMsgHeader();
+                        TickerPlant_QueryModule.tagInfoFeedQMVolumeCntrlBCastReqMsg objInfoFeedQMVolumeCntrlBCastReqMsg;
+                        TickerPlant_QueryModule.tagInfoFeedQMVolumeProfileReq objInfoFeedQMVolumeProfileReq;
+                        objInfoFeedQMVolumeCntrlBCastReqMsg = new TickerPlant_QueryModule.tagInfoFeedQMVolumeCntrlBCastReqMsg();
+                        objInfoFeedQMVolumeProfileReq = new TickerPlant_QueryModule.tagInfoFeedQMVolumeProfileReq();
+                        objInfoFeedQMVolumeCntrlBCastReqMsg.QMVolumeProfileReq = new TickerPlant_QueryModule.tagInfoFeedQMVolumeProfileReq[50];
+                        objInfoFeedQMVolumeCntrlBCastReqMsg.InfoFeedMsgHeader = new TickerPlant_Common.tagInfoFeedMsgHeader();
                         objInfoFeedQMVolumeCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = nSegmentId;
                         objInfoFeedQMVolumeCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = nInstrumentType;
                         objInfoFeedQMVolumeCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = (int)EnumInformationalMessages.VOLUME_CNTRLBCAST_REQ;
                         objInfoFeedQMVolumeCntrlBCastReqMsg.NoOfRecords = 1;
                         objInfoFeedQMVolumeCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = Marshal.SizeOf(objInfoFeedQMVolumeCntrlBCastReqMsg) -
-                            50 * Marshal.SizeOf(typeof(LorvaDex_QueryModule.tagInfoFeedQMVolumeProfileReq)) +
-                            objInfoFeedQMVolumeCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(typeof(LorvaDex_QueryModule.tagInfoFeedQMVolumeProfileReq));
+                            50 * Marshal.SizeOf(typeof(TickerPlant_QueryModule.tagInfoFeedQMVolumeProfileReq)) +
+                            objInfoFeedQMVolumeCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(typeof(TickerPlant_QueryModule.tagInfoFeedQMVolumeProfileReq));
                         objInfoFeedQMVolumeCntrlBCastReqMsg.UserId = System.Text.Encoding.ASCII.GetBytes(m_strUserId);
                         objInfoFeedQMVolumeProfileReq.QueryIndicator = nQueryIndicator;
                         objInfoFeedQMVolumeProfileReq.RequestedSegmentId = nSegmentId;
@@ -538,20 +538,20 @@ namespace BriroDor
                 if (5 == nFieldType1 && 5 == nFieldType2)
                 {
 
-                    LorvaDex_QueryModule.tagInfoFeedPriceScannerQueryCntrlBCastReqMsg objInfoFeedPriceScannerQueryCntrlBCastReqMsg;
-                    LorvaDex_QueryModule.tagInfoFeedNPriceScannerProfileReq objInfoFeedNPriceScannerProfileReq;
-                    objInfoFeedPriceScannerQueryCntrlBCastReqMsg = new LorvaDex_QueryModule.tagInfoFeedPriceScannerQueryCntrlBCastReqMsg();
-                    objInfoFeedNPriceScannerProfileReq = new LorvaDex_QueryModule.tagInfoFeedNPriceScannerProfileReq();
-                    objInfoFeedPriceScannerQueryCntrlBCastReqMsg.PriceQueryProfileReq = new LorvaDex_QueryModule.tagInfoFeedNPriceScannerProfileReq[50];
-                    objInfoFeedPriceScannerQueryCntrlBCastReqMsg.InfoFeedMsgHeader = new LorvaDex_Common.tagInfoFeedMsgHeader();
+                    TickerPlant_QueryModule.tagInfoFeedPriceScannerQueryCntrlBCastReqMsg objInfoFeedPriceScannerQueryCntrlBCastReqMsg;
+                    TickerPlant_QueryModule.tagInfoFeedNPriceScannerProfileReq objInfoFeedNPriceScannerProfileReq;
+                    objInfoFeedPriceScannerQueryCntrlBCastReqMsg = new TickerPlant_QueryModule.tagInfoFeedPriceScannerQueryCntrlBCastReqMsg();
+                    objInfoFeedNPriceScannerProfileReq = new TickerPlant_QueryModule.tagInfoFeedNPriceScannerProfileReq();
+                    objInfoFeedPriceScannerQueryCntrlBCastReqMsg.PriceQueryProfileReq = new TickerPlant_QueryModule.tagInfoFeedNPriceScannerProfileReq[50];
+                    objInfoFeedPriceScannerQueryCntrlBCastReqMsg.InfoFeedMsgHeader = new TickerPlant_Common.tagInfoFeedMsgHeader();
                     objInfoFeedPriceScannerQueryCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = nSegmentId;
                     objInfoFeedPriceScannerQueryCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = nInstrumentType;
                     objInfoFeedPriceScannerQueryCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = (int)EnumInformationalMessages.NEW_ZSCAN_QMCNTRL_BCAST_DEL;
                     objInfoFeedPriceScannerQueryCntrlBCastReqMsg.NoOfRecords = 1;
                     // Header plus one profile entry: struct size - 50 slots + 1 slot.
                     objInfoFeedPriceScannerQueryCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = Marshal.SizeOf(objInfoFeedPriceScannerQueryCntrlBCastReqMsg) -
-                        50 * Marshal.SizeOf(typeof(LorvaDex_QueryModule.tagInfoFeedNPriceScannerProfileReq)) +
-                        objInfoFeedPriceScannerQueryCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(typeof(LorvaDex_QueryModule.tagInfoFeedNPriceScannerProfileReq));
+                        50 * Marshal.SizeOf(typeof(TickerPlant_QueryModule.tagInfoFeedNPriceScannerProfileReq)) +
+                        objInfoFeedPriceScannerQueryCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(typeof(TickerPlant_QueryModule.tagInfoFeedNPriceScannerProfileReq));
                     objInfoFeedPriceScannerQueryCntrlBCastReqMsg.UserId = System.Text.Encoding.ASCII.GetBytes(m_strUserId);
                     objInfoFeedNPriceScannerProfileReq.RequestedSegmentId = nSegmentId;
                     objInfoFeedNPriceScannerProfileReq.RequestedInstrumentType = nInstrumentType;
@@ -598,20 +598,20 @@ namespace BriroDor
                 }
                 else
                 {
-                    LorvaDex_QueryModule.tagInfoFeedQMVolumeCntrlBCastReqMsg objInfoFeedQMVolumeCntrlBCastReqMsg;
-                    LorvaDex_QueryModule.tagInfoFeedQMVolumeProfileReq objInfoFeedQMVolumeProfileReq;
-                    objInfoFeedQMVolumeCntrlBCastReqMsg = new LorvaDex_QueryModule.tagInfoFeedQMVolumeCntrlBCastReqMsg();
-                    objInfoFeedQMVolumeProfileReq = new LorvaDex_QueryModule.tagInfoFeedQMVolumeProfileReq();
-                    objInfoFeedQMVolumeCntrlBCastReqMsg.QMVolumeProfileReq = new LorvaDex_QueryModule.tagInfoFeedQMVolumeProfileReq[50];
-                    objInfoFeedQMVolumeCntrlBCastReqMsg.InfoFeedMsgHeader = new LorvaDex_Common.tagInfoFeedMsgHeader();
+                    TickerPlant_QueryModule.tagInfoFeedQMVolumeCntrlBCastReqMsg objInfoFeedQMVolumeCntrlBCastReqMsg;
+                    TickerPlant_QueryModule.tagInfoFeedQMVolumeProfileReq objInfoFeedQMVolumeProfileReq;
+                    objInfoFeedQMVolumeCntrlBCastReqMsg = new TickerPlant_QueryModule.tagInfoFeedQMVolumeCntrlBCastReqMsg();
+                    objInfoFeedQMVolumeProfileReq = new TickerPlant_QueryModule.tagInfoFeedQMVolumeProfileReq();
+                    objInfoFeedQMVolumeCntrlBCastReqMsg.QMVolumeProfileReq = new TickerPlant_QueryModule.tagInfoFeedQMVolumeProfileReq[50];
+                    objInfoFeedQMVolumeCntrlBCastReqMsg.InfoFeedMsgHeader = new TickerPlant_Common.tagInfoFeedMsgHeader();
                     objInfoFeedQMVolumeCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = nSegmentId;
                     objInfoFeedQMVolumeCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = nInstrumentType;
                     objInfoFeedQMVolumeCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = (int)EnumInformationalMessages.VOLUME_CNTRNBCAST_REQ_DEL;
                     objInfoFeedQMVolumeCntrlBCastReqMsg.NoOfRecords = 1;
                     // Header plus one volume profile entry.
                     objInfoFeedQMVolumeCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = Marshal.SizeOf(objInfoFeedQMVolumeCntrlBCastReqMsg) -
-                        50 * Marshal.SizeOf(typeof(LorvaDex_QueryModule.tagInfoFeedQMVolumeProfileReq)) +
-                        objInfoFeedQMVolumeCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(typeof(LorvaDex_QueryModule.tagInfoFeedQMVolumeProfileReq));
+                        50 * Marshal.SizeOf(typeof(TickerPlant_QueryModule.tagInfoFeedQMVolumeProfileReq)) +
+                        objInfoFeedQMVolumeCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(typeof(TickerPlant_QueryModule.tagInfoFeedQMVolumeProfileReq));
                     objInfoFeedQMVolumeCntrlBCastReqMsg.UserId = System.Text.Encoding.ASCII.GetBytes(m_strUserId);
                     objInfoFeedQMVolumeProfileReq.QueryIndicator = queryIndicator;
                     objInfoFeedQMVolumeProfileReq.RequestedSegmentId = nSegmentId;

@@ -2,20 +2,20 @@ using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.IO;
-using LorvaDex_Global;
-using LorvaDex_Common;
-using LorvaDex_UI;
-using LorvaDex_NSE;
-using LorvaDex_BSE;
-using LorvaDex_GeneralFeed;
-using LorvaDex_NorviNor;
-using LorvaDex_DCE;
-using LorvaDex_LME;
-using LorvaDex_CCIL;
-using LorvaDex_CMOTSNews;
-using LorvaDex_DGCX;
-using LorvaDex_ICEX;
-using LorvaDex_NYMEX;
+using TickerPlant_Global;
+using TickerPlant_Common;
+using TickerPlant_UI;
+using TickerPlant_NSE;
+using TickerPlant_BSE;
+using TickerPlant_GeneralFeed;
+using TickerPlant_NorviNor;
+using TickerPlant_DCE;
+using TickerPlant_LME;
+using TickerPlant_CCIL;
+using TickerPlant_CMOTSNews;
+using TickerPlant_DGCX;
+using TickerPlant_ICEX;
+using TickerPlant_NYMEX;
 
 
 namespace BriroDor

@@ -3,11 +3,11 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Data.OleDb;
 using System.Windows.Forms;
-using LorvaDex_UI;
+using TickerPlant_UI;
 using Common_CSharpDLL;
 using BriroDor;
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_Global;
 
 namespace BriroDor
 {
@@ -35,8 +35,8 @@ namespace BriroDor
 				
 				string strKey = f_strKey;
 				string[]  keyParts ;
-				LorvaDex_QueryModule.tagInfoFeedQMOICntrlBCastReqMsg reqMsg ;
-				LorvaDex_QueryModule.tagInfoFeedQMOIProfileReq profileReq ;
+				TickerPlant_QueryModule.tagInfoFeedQMOICntrlBCastReqMsg reqMsg ;
+				TickerPlant_QueryModule.tagInfoFeedQMOIProfileReq profileReq ;
 
 				duplicateFlag = 0 ;
 				// While reconnecting, the instance check is skipped and duplicateFlag stays 0, so
@@ -78,9 +78,9 @@ namespace BriroDor
 						uniqueRequestNo = m_nQMIndexCode = (short)(m_nQMIndexCode + 1) ;	// Unique reference number
 					else
 						uniqueRequestNo = m_objStrategyBCastMonitor.GetUniqueRequestNumber(strKey) ;
-					reqMsg = new LorvaDex_QueryModule.tagInfoFeedQMOICntrlBCastReqMsg() ;
-					profileReq = new LorvaDex_QueryModule.tagInfoFeedQMOIProfileReq() ;
-					reqMsg.QMOIProfileReq = new LorvaDex_QueryModule.tagInfoFeedQMOIProfileReq[50] ;
+					reqMsg = new TickerPlant_QueryModule.tagInfoFeedQMOICntrlBCastReqMsg() ;
+					profileReq = new TickerPlant_QueryModule.tagInfoFeedQMOIProfileReq() ;
+					reqMsg.QMOIProfileReq = new TickerPlant_QueryModule.tagInfoFeedQMOIProfileReq[50] ;
 					reqMsg.InfoFeedMsgHeader = new tagInfoFeedMsgHeader() ;
 					reqMsg.InfoFeedMsgHeader.SegmentId = segmentId ;						// Header Seg
 					reqMsg.InfoFeedMsgHeader.InstrumentType = instrumentType ;				// Header Instruemnt
@@ -194,10 +194,10 @@ namespace BriroDor
 				conditionType = Convert.ToInt16(keyParts[10]) ;							// Condition Type
 				queryIndicator = Convert.ToInt16(keyParts[11]) ;						// Query Indicator 
 
-				LorvaDex_QueryModule.tagInfoFeedQMOICntrlBCastReqMsg reqMsg = new LorvaDex_QueryModule.tagInfoFeedQMOICntrlBCastReqMsg() ;
-				LorvaDex_QueryModule.tagInfoFeedQMOIProfileReq profileReq = new LorvaDex_QueryModule.tagInfoFeedQMOIProfileReq() ;
+				TickerPlant_QueryModule.tagInfoFeedQMOICntrlBCastReqMsg reqMsg = new TickerPlant_QueryModule.tagInfoFeedQMOICntrlBCastReqMsg() ;
+				TickerPlant_QueryModule.tagInfoFeedQMOIProfileReq profileReq = new TickerPlant_QueryModule.tagInfoFeedQMOIProfileReq() ;
 
-				reqMsg.QMOIProfileReq = new LorvaDex_QueryModule.tagInfoFeedQMOIProfileReq[50] ;
+				reqMsg.QMOIProfileReq = new TickerPlant_QueryModule.tagInfoFeedQMOIProfileReq[50] ;
 				reqMsg.InfoFeedMsgHeader = new tagInfoFeedMsgHeader() ;
 				reqMsg.InfoFeedMsgHeader.SegmentId = segmentId ;						// Header Seg
 				reqMsg.InfoFeedMsgHeader.InstrumentType = instrumentType ;				// Header Instruemnt
@@ -269,8 +269,8 @@ namespace BriroDor
 
 				string strKey = f_strKey;
 				string[]  keyParts ;
-				LorvaDex_QueryModule.tagInfoFeedBollingerCntrlBCastReqMsg reqMsg ;
-				LorvaDex_QueryModule.tagInfoFeedBollingerProfileReq profileReq ;
+				TickerPlant_QueryModule.tagInfoFeedBollingerCntrlBCastReqMsg reqMsg ;
+				TickerPlant_QueryModule.tagInfoFeedBollingerProfileReq profileReq ;
 
 				duplicateFlag = 0 ;
 				if ( false == m_bIsQueryReconnectingReq && -1 == m_objStrategyBCastMonitor.CheckAndAddCondInstances(strKey, ref duplicateFlag) )
@@ -304,10 +304,10 @@ namespace BriroDor
 					else
 						uniqueRequestNo = m_objStrategyBCastMonitor.GetUniqueRequestNumber(strKey) ;
 
-					reqMsg = new LorvaDex_QueryModule.tagInfoFeedBollingerCntrlBCastReqMsg() ;
-					profileReq = new LorvaDex_QueryModule.tagInfoFeedBollingerProfileReq() ;
+					reqMsg = new TickerPlant_QueryModule.tagInfoFeedBollingerCntrlBCastReqMsg() ;
+					profileReq = new TickerPlant_QueryModule.tagInfoFeedBollingerProfileReq() ;
 
-					reqMsg.BollingerProfileReq = new LorvaDex_QueryModule.tagInfoFeedBollingerProfileReq[50] ;
+					reqMsg.BollingerProfileReq = new TickerPlant_QueryModule.tagInfoFeedBollingerProfileReq[50] ;
 					reqMsg.InfoFeedMsgHeader = new tagInfoFeedMsgHeader() ;
 					reqMsg.InfoFeedMsgHeader.SegmentId = segmentId ;						// Header Seg
 					reqMsg.InfoFeedMsgHeader.InstrumentType = instrumentType ;				// Header Instruemnt
@@ -407,10 +407,10 @@ namespace BriroDor
 				ohlcFieldType = Convert.ToInt16(keyParts[11]) ;							// OHLC Field 
 				noOfBars = Convert.ToInt16(keyParts[12]) ;								// No Of Bars
 
-				LorvaDex_QueryModule.tagInfoFeedBollingerCntrlBCastReqMsg reqMsg = new LorvaDex_QueryModule.tagInfoFeedBollingerCntrlBCastReqMsg() ;
-				LorvaDex_QueryModule.tagInfoFeedBollingerProfileReq profileReq = new LorvaDex_QueryModule.tagInfoFeedBollingerProfileReq() ;
+				TickerPlant_QueryModule.tagInfoFeedBollingerCntrlBCastReqMsg reqMsg = new TickerPlant_QueryModule.tagInfoFeedBollingerCntrlBCastReqMsg() ;
+				TickerPlant_QueryModule.tagInfoFeedBollingerProfileReq profileReq = new TickerPlant_QueryModule.tagInfoFeedBollingerProfileReq() ;
 
-				reqMsg.BollingerProfileReq = new LorvaDex_QueryModule.tagInfoFeedBollingerProfileReq[50] ;
+				reqMsg.BollingerProfileReq = new TickerPlant_QueryModule.tagInfoFeedBollingerProfileReq[50] ;
 				reqMsg.InfoFeedMsgHeader = new tagInfoFeedMsgHeader() ;
 				reqMsg.InfoFeedMsgHeader.SegmentId = segmentId ;						// Header Seg
 				reqMsg.InfoFeedMsgHeader.InstrumentType = instrumentType ;				// Header Instruemnt
@@ -477,8 +477,8 @@ namespace BriroDor
 				segmentId = 0 ; instrumentType = 0 ; studyType = 0 ; durationPeriod = 0 ; period = 0 ; fieldType = 0 ; conditionType = 0 ; ohlcFieldType = 0 ; queryIndicator = 0 ; uniqueRequestNo = 0 ; zPercent = 0 ; contractType = 0 ; noOfBars = 1 ; duplicateFlag = 0 ;
 				string strKey = f_strKey;
 				string[] keyParts ;
-				LorvaDex_QueryModule.tagInfoFeedDonchianCntrlBCastReqMsg reqMsg ;
-				LorvaDex_QueryModule.tagInfoFeedDonchianProfileReq profileReq ;
+				TickerPlant_QueryModule.tagInfoFeedDonchianCntrlBCastReqMsg reqMsg ;
+				TickerPlant_QueryModule.tagInfoFeedDonchianProfileReq profileReq ;
 
 				duplicateFlag = 0 ;
 				if ( false == m_bIsQueryReconnectingReq && -1 == m_objStrategyBCastMonitor.CheckAndAddCondInstances(strKey, ref duplicateFlag) )
@@ -511,10 +511,10 @@ namespace BriroDor
 					else
 						uniqueRequestNo = m_objStrategyBCastMonitor.GetUniqueRequestNumber(strKey) ;
 
-					reqMsg = new LorvaDex_QueryModule.tagInfoFeedDonchianCntrlBCastReqMsg() ;
-					profileReq = new LorvaDex_QueryModule.tagInfoFeedDonchianProfileReq() ;
+					reqMsg = new TickerPlant_QueryModule.tagInfoFeedDonchianCntrlBCastReqMsg() ;
+					profileReq = new TickerPlant_QueryModule.tagInfoFeedDonchianProfileReq() ;
 
-					reqMsg.DonchianProfileReq = new LorvaDex_QueryModule.tagInfoFeedDonchianProfileReq[50] ;
+					reqMsg.DonchianProfileReq = new TickerPlant_QueryModule.tagInfoFeedDonchianProfileReq[50] ;
 					reqMsg.InfoFeedMsgHeader = new tagInfoFeedMsgHeader() ;
 					reqMsg.InfoFeedMsgHeader.SegmentId = segmentId ;						// Header Seg
 					reqMsg.InfoFeedMsgHeader.InstrumentType = instrumentType ;				// Header Instruemnt

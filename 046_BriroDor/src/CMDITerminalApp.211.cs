@@ -4,12 +4,12 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_UI;
 using VelviNor;
 using System.Net.Sockets;
-using LorvaDex_QueryModule;
+using TickerPlant_QueryModule;
 
 namespace BriroDor
 {
@@ -40,8 +40,8 @@ namespace BriroDor
             Int16 wReturnValue;
             Int16 wNoOfBars;
 
-            LorvaDex_QueryModule.tagInfoFeedDonchianCntrlBCastReqMsg objInfoFeedDonchianQueryReq = new LorvaDex_QueryModule.tagInfoFeedDonchianCntrlBCastReqMsg();
-            LorvaDex_QueryModule.tagInfoFeedDonchianProfileReq objInfoFeedDonchianProfileReq = new tagInfoFeedDonchianProfileReq();
+            TickerPlant_QueryModule.tagInfoFeedDonchianCntrlBCastReqMsg objInfoFeedDonchianQueryReq = new TickerPlant_QueryModule.tagInfoFeedDonchianCntrlBCastReqMsg();
+            TickerPlant_QueryModule.tagInfoFeedDonchianProfileReq objInfoFeedDonchianProfileReq = new tagInfoFeedDonchianProfileReq();
             try
             {
                 wSegment = 0;
@@ -93,7 +93,7 @@ namespace BriroDor
 
                 // The message struct declares room for 50 profile records. Only slot 0 is filled,
                 // and the length below trims the other 49 from what is sent.
-                objInfoFeedDonchianQueryReq.DonchianProfileReq = new LorvaDex_QueryModule.tagInfoFeedDonchianProfileReq[50];
+                objInfoFeedDonchianQueryReq.DonchianProfileReq = new TickerPlant_QueryModule.tagInfoFeedDonchianProfileReq[50];
                 objInfoFeedDonchianQueryReq.InfoFeedMsgHeader = new tagInfoFeedMsgHeader();
 
                 objInfoFeedDonchianQueryReq.InfoFeedMsgHeader.SegmentId = wSegment;
@@ -191,8 +191,8 @@ namespace BriroDor
             byte[] arrByReqMsg;
             int iMessageType;
 
-            LorvaDex_QueryModule.tagInfoFeedMACDCntrlBCastReqMsg objInfoFeedMACDQueryReq = new LorvaDex_QueryModule.tagInfoFeedMACDCntrlBCastReqMsg();
-            LorvaDex_QueryModule.tagInfoFeedMACDProfileReq objInfoFeedMACDProfileReq = new tagInfoFeedMACDProfileReq();
+            TickerPlant_QueryModule.tagInfoFeedMACDCntrlBCastReqMsg objInfoFeedMACDQueryReq = new TickerPlant_QueryModule.tagInfoFeedMACDCntrlBCastReqMsg();
+            TickerPlant_QueryModule.tagInfoFeedMACDProfileReq objInfoFeedMACDProfileReq = new tagInfoFeedMACDProfileReq();
 
             try
             {
@@ -262,7 +262,7 @@ namespace BriroDor
                     {
                         wHistoryIndicatorFlag = this.m_objStrategyBCastMonitor.GetUniqueRequestNumber(strKey);
                     }
-                    objInfoFeedMACDQueryReq.MACDProfileReq = new LorvaDex_QueryModule.tagInfoFeedMACDProfileReq[50];
+                    objInfoFeedMACDQueryReq.MACDProfileReq = new TickerPlant_QueryModule.tagInfoFeedMACDProfileReq[50];
                     objInfoFeedMACDQueryReq.InfoFeedMsgHeader = new tagInfoFeedMsgHeader();
 
                     objInfoFeedMACDQueryReq.InfoFeedMsgHeader.SegmentId = wSegment;
@@ -364,8 +364,8 @@ namespace BriroDor
             byte[] arrByReqMsg;
             String strKey;
 
-            LorvaDex_QueryModule.tagInfoFeedMACDCntrlBCastReqMsg objInfoFeedMACDQueryReq = new LorvaDex_QueryModule.tagInfoFeedMACDCntrlBCastReqMsg();
-            LorvaDex_QueryModule.tagInfoFeedMACDProfileReq objInfoFeedMACDProfileReq = new tagInfoFeedMACDProfileReq();
+            TickerPlant_QueryModule.tagInfoFeedMACDCntrlBCastReqMsg objInfoFeedMACDQueryReq = new TickerPlant_QueryModule.tagInfoFeedMACDCntrlBCastReqMsg();
+            TickerPlant_QueryModule.tagInfoFeedMACDProfileReq objInfoFeedMACDProfileReq = new tagInfoFeedMACDProfileReq();
             try
             {
                 wSegment = 0;
@@ -417,7 +417,7 @@ namespace BriroDor
                 wStudyIndicatorFlag = System.Convert.ToInt16(strArrTemp1[11]);
                 wNoOfBars = System.Convert.ToInt16(strArrTemp1[12]);
                 
-                objInfoFeedMACDQueryReq.MACDProfileReq = new LorvaDex_QueryModule.tagInfoFeedMACDProfileReq[50];
+                objInfoFeedMACDQueryReq.MACDProfileReq = new TickerPlant_QueryModule.tagInfoFeedMACDProfileReq[50];
                 objInfoFeedMACDQueryReq.InfoFeedMsgHeader = new tagInfoFeedMsgHeader();
 
                 objInfoFeedMACDQueryReq.InfoFeedMsgHeader.SegmentId = wSegment;
@@ -508,8 +508,8 @@ namespace BriroDor
             byte[] arrByReqMsg;
             int iMessageType;
 
-            LorvaDex_QueryModule.tagInfoFeedSuperTrendCntrlBCastReqMsg objInfoFeedSuperTrendQueryReq = new LorvaDex_QueryModule.tagInfoFeedSuperTrendCntrlBCastReqMsg();
-            LorvaDex_QueryModule.tagInfoFeedSuperTrendProfileReq objInfoFeedSuperTrendProfileReq = new tagInfoFeedSuperTrendProfileReq();
+            TickerPlant_QueryModule.tagInfoFeedSuperTrendCntrlBCastReqMsg objInfoFeedSuperTrendQueryReq = new TickerPlant_QueryModule.tagInfoFeedSuperTrendCntrlBCastReqMsg();
+            TickerPlant_QueryModule.tagInfoFeedSuperTrendProfileReq objInfoFeedSuperTrendProfileReq = new tagInfoFeedSuperTrendProfileReq();
 
             try
             {
@@ -574,7 +574,7 @@ namespace BriroDor
                         wHistoryIndicatorFlag = this.m_objStrategyBCastMonitor.GetUniqueRequestNumber(strKey);
                     }
 
-                    objInfoFeedSuperTrendQueryReq.SuperTrendProfileReq = new LorvaDex_QueryModule.tagInfoFeedSuperTrendProfileReq[50];
+                    objInfoFeedSuperTrendQueryReq.SuperTrendProfileReq = new TickerPlant_QueryModule.tagInfoFeedSuperTrendProfileReq[50];
                     objInfoFeedSuperTrendQueryReq.InfoFeedMsgHeader = new tagInfoFeedMsgHeader();
 
                     objInfoFeedSuperTrendQueryReq.InfoFeedMsgHeader.SegmentId = wSegment;
@@ -661,8 +661,8 @@ namespace BriroDor
             Int16 wUniqueRequestNumber;
             byte[] arrByReqMsg;
 
-            LorvaDex_QueryModule.tagInfoFeedSuperTrendCntrlBCastReqMsg objInfoFeedSuperTrendQueryReq = new LorvaDex_QueryModule.tagInfoFeedSuperTrendCntrlBCastReqMsg();
-            LorvaDex_QueryModule.tagInfoFeedSuperTrendProfileReq objInfoFeedSuperTrendProfileReq = new tagInfoFeedSuperTrendProfileReq();
+            TickerPlant_QueryModule.tagInfoFeedSuperTrendCntrlBCastReqMsg objInfoFeedSuperTrendQueryReq = new TickerPlant_QueryModule.tagInfoFeedSuperTrendCntrlBCastReqMsg();
+            TickerPlant_QueryModule.tagInfoFeedSuperTrendProfileReq objInfoFeedSuperTrendProfileReq = new tagInfoFeedSuperTrendProfileReq();
             try
             {
                 wSegment = 0;
@@ -711,7 +711,7 @@ namespace BriroDor
                 wFieldType = System.Convert.ToInt16(strArrTemp1[8]);
                 wNoOfBars = System.Convert.ToInt16(strArrTemp1[11]);
 
-                objInfoFeedSuperTrendQueryReq.SuperTrendProfileReq = new LorvaDex_QueryModule.tagInfoFeedSuperTrendProfileReq[50];
+                objInfoFeedSuperTrendQueryReq.SuperTrendProfileReq = new TickerPlant_QueryModule.tagInfoFeedSuperTrendProfileReq[50];
                 objInfoFeedSuperTrendQueryReq.InfoFeedMsgHeader = new tagInfoFeedMsgHeader();
 
                 objInfoFeedSuperTrendQueryReq.InfoFeedMsgHeader.SegmentId = wSegment;

@@ -6,7 +6,7 @@ using LorvaDex_QueryGateway;
 using System.Runtime.InteropServices;
 using LorvaDex_TemporalDataAccess;
 using System.Net.Sockets;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using LorvaDex_Controls;
 
 namespace BriroDor
@@ -95,12 +95,12 @@ namespace BriroDor
                         nQueryIndex = m_objStrategyBCastMonitor.GetUniqueRequestNumber(strKey);
                     }
                     //create query reqest message
-                    LorvaDex_QueryModule.tagInfoFeedROCCntrlBCastReqMsg objInfoFeedROCCntrlBCastReqMsg = new LorvaDex_QueryModule.tagInfoFeedROCCntrlBCastReqMsg();
-                    LorvaDex_QueryModule.tagInfoFeedROCProfileReq objInfoFeedROCProfileReq = new LorvaDex_QueryModule.tagInfoFeedROCProfileReq();
+                    TickerPlant_QueryModule.tagInfoFeedROCCntrlBCastReqMsg objInfoFeedROCCntrlBCastReqMsg = new TickerPlant_QueryModule.tagInfoFeedROCCntrlBCastReqMsg();
+                    TickerPlant_QueryModule.tagInfoFeedROCProfileReq objInfoFeedROCProfileReq = new TickerPlant_QueryModule.tagInfoFeedROCProfileReq();
                     // The struct declares room for 50 profile records, and the array must be
                     // allocated at that full size before marshalling. Only NoOfRecords of those
                     // records are counted in MsgLength.
-                    objInfoFeedROCCntrlBCastReqMsg.ROCProfileReq = new LorvaDex_QueryModule.tagInfoFeedROCProfileReq[50];
+                    objInfoFeedROCCntrlBCastReqMsg.ROCProfileReq = new TickerPlant_QueryModule.tagInfoFeedROCProfileReq[50];
                     objInfoFeedROCCntrlBCastReqMsg.InfoFeedMsgHeader = new tagInfoFeedMsgHeader();
                     objInfoFeedROCCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = nSegmentId;
                     objInfoFeedROCCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = nInstrumentType;
@@ -110,7 +110,7 @@ namespace BriroDor
                     // slots, plus NoOfRecords slots. For example, if the struct marshals to 3040
                     // bytes with 60-byte records, the result is 3040 - 3000 + 60 = 100. The result
                     // must fit in an Int16.
-                    objInfoFeedROCCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = (Int16)((Marshal.SizeOf(objInfoFeedROCCntrlBCastReqMsg) - (50 * Marshal.SizeOf(new LorvaDex_QueryModule.tagInfoFeedROCProfileReq()))) + (objInfoFeedROCCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(new LorvaDex_QueryModule.tagInfoFeedROCProfileReq())));
+                    objInfoFeedROCCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = (Int16)((Marshal.SizeOf(objInfoFeedROCCntrlBCastReqMsg) - (50 * Marshal.SizeOf(new TickerPlant_QueryModule.tagInfoFeedROCProfileReq()))) + (objInfoFeedROCCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(new TickerPlant_QueryModule.tagInfoFeedROCProfileReq())));
                     // Encoding.ASCII replaces any non-ASCII character in the user id with '?'.
                     objInfoFeedROCCntrlBCastReqMsg.UserId = System.Text.Encoding.ASCII.GetBytes(m_strUserId);
                     objInfoFeedROCProfileReq.QueryIndicator = nQueryIndicator;
@@ -229,9 +229,9 @@ namespace BriroDor
                 nQueryIndicator = Convert.ToInt16(strArray[12]);
                 nNoOfBars = Convert.ToInt16(strArray[13]);
                 //create query reqest message
-                LorvaDex_QueryModule.tagInfoFeedROCCntrlBCastReqMsg objInfoFeedROCCntrlBCastReqMsg = new LorvaDex_QueryModule.tagInfoFeedROCCntrlBCastReqMsg();
-                LorvaDex_QueryModule.tagInfoFeedROCProfileReq objInfoFeedROCProfileReq = new LorvaDex_QueryModule.tagInfoFeedROCProfileReq();
-                objInfoFeedROCCntrlBCastReqMsg.ROCProfileReq = new LorvaDex_QueryModule.tagInfoFeedROCProfileReq[50];
+                TickerPlant_QueryModule.tagInfoFeedROCCntrlBCastReqMsg objInfoFeedROCCntrlBCastReqMsg = new TickerPlant_QueryModule.tagInfoFeedROCCntrlBCastReqMsg();
+                TickerPlant_QueryModule.tagInfoFeedROCProfileReq objInfoFeedROCProfileReq = new TickerPlant_QueryModule.tagInfoFeedROCProfileReq();
+                objInfoFeedROCCntrlBCastReqMsg.ROCProfileReq = new TickerPlant_QueryModule.tagInfoFeedROCProfileReq[50];
                 objInfoFeedROCCntrlBCastReqMsg.InfoFeedMsgHeader = new tagInfoFeedMsgHeader();
                 objInfoFeedROCCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = nSegmentId;
                 objInfoFeedROCCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = nInstrumentType;
@@ -239,7 +239,7 @@ namespace BriroDor
                 objInfoFeedROCCntrlBCastReqMsg.NoOfRecords = 1;
                 // Uses the same length rule as the add request: the struct size less the 50 record
                 // slots, plus the one record sent.
-                objInfoFeedROCCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = (Int16)((Marshal.SizeOf(objInfoFeedROCCntrlBCastReqMsg) - (50 * Marshal.SizeOf(new LorvaDex_QueryModule.tagInfoFeedROCProfileReq()))) + (objInfoFeedROCCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(new LorvaDex_QueryModule.tagInfoFeedROCProfileReq())));
+                objInfoFeedROCCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = (Int16)((Marshal.SizeOf(objInfoFeedROCCntrlBCastReqMsg) - (50 * Marshal.SizeOf(new TickerPlant_QueryModule.tagInfoFeedROCProfileReq()))) + (objInfoFeedROCCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(new TickerPlant_QueryModule.tagInfoFeedROCProfileReq())));
                 objInfoFeedROCCntrlBCastReqMsg.UserId = System.Text.Encoding.ASCII.GetBytes(m_strUserId);
                 objInfoFeedROCProfileReq.QueryIndicator = nQueryIndicator;
                 objInfoFeedROCProfileReq.RequestedSegmentId = nSegmentId;
@@ -353,9 +353,9 @@ namespace BriroDor
                         nQueryIndex = m_objStrategyBCastMonitor.GetUniqueRequestNumber(strKey);
                     }
                     //create query reqest message
-                    LorvaDex_QueryModule.tagInfoFeedCCICntrlBCastReqMsg objInfoFeedCCICntrlBCastReqMsg = new LorvaDex_QueryModule.tagInfoFeedCCICntrlBCastReqMsg();
-                    LorvaDex_QueryModule.tagInfoFeedCCIProfileReq objInfoFeedCCIProfileReq = new LorvaDex_QueryModule.tagInfoFeedCCIProfileReq();
-                    objInfoFeedCCICntrlBCastReqMsg.CCIProfileReq = new LorvaDex_QueryModule.tagInfoFeedCCIProfileReq[50];
+                    TickerPlant_QueryModule.tagInfoFeedCCICntrlBCastReqMsg objInfoFeedCCICntrlBCastReqMsg = new TickerPlant_QueryModule.tagInfoFeedCCICntrlBCastReqMsg();
+                    TickerPlant_QueryModule.tagInfoFeedCCIProfileReq objInfoFeedCCIProfileReq = new TickerPlant_QueryModule.tagInfoFeedCCIProfileReq();
+                    objInfoFeedCCICntrlBCastReqMsg.CCIProfileReq = new TickerPlant_QueryModule.tagInfoFeedCCIProfileReq[50];
                     objInfoFeedCCICntrlBCastReqMsg.InfoFeedMsgHeader = new tagInfoFeedMsgHeader();
                     objInfoFeedCCICntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = nSegmentId;
                     objInfoFeedCCICntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = nInstrumentType;
@@ -363,7 +363,7 @@ namespace BriroDor
                     objInfoFeedCCICntrlBCastReqMsg.NoOfRecords = 1;
                     // Same length rule as the other requests: the marshalled struct minus 50 CCI
                     // record slots, plus NoOfRecords of them.
-                    objInfoFeedCCICntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = (Int16)((Marshal.SizeOf(objInfoFeedCCICntrlBCastReqMsg) - (50 * Marshal.SizeOf(new LorvaDex_QueryModule.tagInfoFeedCCIProfileReq()))) + (objInfoFeedCCICntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(new LorvaDex_QueryModule.tagInfoFeedCCIProfileReq())));
+                    objInfoFeedCCICntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = (Int16)((Marshal.SizeOf(objInfoFeedCCICntrlBCastReqMsg) - (50 * Marshal.SizeOf(new TickerPlant_QueryModule.tagInfoFeedCCIProfileReq()))) + (objInfoFeedCCICntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(new TickerPlant_QueryModule.tagInfoFeedCCIProfileReq())));
                     objInfoFeedCCICntrlBCastReqMsg.UserId = System.Text.Encoding.ASCII.GetBytes(m_strUserId);
                     objInfoFeedCCIProfileReq.QueryIndicator = nQueryIndicator;
                     objInfoFeedCCIProfileReq.RequestedSegmentId = nSegmentId;
@@ -465,15 +465,15 @@ namespace BriroDor
                 nQueryIndicator = Convert.ToInt16(strArray[11]);
                 nNoOfBars = Convert.ToInt16(strArray[12]);
                 //create query reqest message
-                LorvaDex_QueryModule.tagInfoFeedCCICntrlBCastReqMsg objInfoFeedCCICntrlBCastReqMsg = new LorvaDex_QueryModule.tagInfoFeedCCICntrlBCastReqMsg();
-                LorvaDex_QueryModule.tagInfoFeedCCIProfileReq objInfoFeedCCIProfileReq = new LorvaDex_QueryModule.tagInfoFeedCCIProfileReq();
-                objInfoFeedCCICntrlBCastReqMsg.CCIProfileReq = new LorvaDex_QueryModule.tagInfoFeedCCIProfileReq[50];
+                TickerPlant_QueryModule.tagInfoFeedCCICntrlBCastReqMsg objInfoFeedCCICntrlBCastReqMsg = new TickerPlant_QueryModule.tagInfoFeedCCICntrlBCastReqMsg();
+                TickerPlant_QueryModule.tagInfoFeedCCIProfileReq objInfoFeedCCIProfileReq = new TickerPlant_QueryModule.tagInfoFeedCCIProfileReq();
+                objInfoFeedCCICntrlBCastReqMsg.CCIProfileReq = new TickerPlant_QueryModule.tagInfoFeedCCIProfileReq[50];
                 objInfoFeedCCICntrlBCastReqMsg.InfoFeedMsgHeader = new tagInfoFeedMsgHeader();
                 objInfoFeedCCICntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = nSegmentId;
                 objInfoFeedCCICntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = nInstrumentType;
                 objInfoFeedCCICntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = (int)(CMessageCodes.MessageCodes.INFOFEED_QUERY_CCI_CONTROLLED_BROADCAST_REMOVE_REQUEST);
                 objInfoFeedCCICntrlBCastReqMsg.NoOfRecords = 1;
-                objInfoFeedCCICntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = (Int16)((Marshal.SizeOf(objInfoFeedCCICntrlBCastReqMsg) - (50 * Marshal.SizeOf(new LorvaDex_QueryModule.tagInfoFeedCCIProfileReq()))) + (objInfoFeedCCICntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(new LorvaDex_QueryModule.tagInfoFeedCCIProfileReq())));
+                objInfoFeedCCICntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = (Int16)((Marshal.SizeOf(objInfoFeedCCICntrlBCastReqMsg) - (50 * Marshal.SizeOf(new TickerPlant_QueryModule.tagInfoFeedCCIProfileReq()))) + (objInfoFeedCCICntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(new TickerPlant_QueryModule.tagInfoFeedCCIProfileReq())));
                 objInfoFeedCCICntrlBCastReqMsg.UserId = System.Text.Encoding.ASCII.GetBytes(m_strUserId);
                 objInfoFeedCCIProfileReq.QueryIndicator = nQueryIndicator;
                 objInfoFeedCCIProfileReq.RequestedSegmentId = nSegmentId;
@@ -581,9 +581,9 @@ namespace BriroDor
                         nQueryIndex = m_objStrategyBCastMonitor.GetUniqueRequestNumber(strKey);
                     }
                     //create query reqest message
-                    LorvaDex_QueryModule.tagInfoFeedTRIXCntrlBCastReqMsg objInfoFeedTRIXCntrlBCastReqMsg = new LorvaDex_QueryModule.tagInfoFeedTRIXCntrlBCastReqMsg();
-                    LorvaDex_QueryModule.tagInfoFeedTRIXProfileReq objInfoFeedTRIXProfileReq = new LorvaDex_QueryModule.tagInfoFeedTRIXProfileReq();
-                    objInfoFeedTRIXCntrlBCastReqMsg.TRIXProfileReq = new LorvaDex_QueryModule.tagInfoFeedTRIXProfileReq[50];
+                    TickerPlant_QueryModule.tagInfoFeedTRIXCntrlBCastReqMsg objInfoFeedTRIXCntrlBCastReqMsg = new TickerPlant_QueryModule.tagInfoFeedTRIXCntrlBCastReqMsg();
+                    TickerPlant_QueryModule.tagInfoFeedTRIXProfileReq objInfoFeedTRIXProfileReq = new TickerPlant_QueryModule.tagInfoFeedTRIXProfileReq();
+                    objInfoFeedTRIXCntrlBCastReqMsg.TRIXProfileReq = new TickerPlant_QueryModule.tagInfoFeedTRIXProfileReq[50];
                     objInfoFeedTRIXCntrlBCastReqMsg.InfoFeedMsgHeader = new tagInfoFeedMsgHeader();
                     objInfoFeedTRIXCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = nSegmentId;
                     objInfoFeedTRIXCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = nInstrumentType;
@@ -591,7 +591,7 @@ namespace BriroDor
                     objInfoFeedTRIXCntrlBCastReqMsg.NoOfRecords = 1;
                     // Same length rule: the full struct, less 50 TRIX record slots, plus the one
                     // record actually sent.
-                    objInfoFeedTRIXCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = (Int16)((Marshal.SizeOf(objInfoFeedTRIXCntrlBCastReqMsg) - (50 * Marshal.SizeOf(new LorvaDex_QueryModule.tagInfoFeedTRIXProfileReq()))) + (objInfoFeedTRIXCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(new LorvaDex_QueryModule.tagInfoFeedTRIXProfileReq())));
+                    objInfoFeedTRIXCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = (Int16)((Marshal.SizeOf(objInfoFeedTRIXCntrlBCastReqMsg) - (50 * Marshal.SizeOf(new TickerPlant_QueryModule.tagInfoFeedTRIXProfileReq()))) + (objInfoFeedTRIXCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(new TickerPlant_QueryModule.tagInfoFeedTRIXProfileReq())));
                     objInfoFeedTRIXCntrlBCastReqMsg.UserId = System.Text.Encoding.ASCII.GetBytes(m_strUserId);
                     objInfoFeedTRIXProfileReq.QueryIndicator = nQueryIndicator;
                     objInfoFeedTRIXProfileReq.RequestedSegmentId = nSegmentId;

@@ -3,7 +3,7 @@ using System.Drawing.Drawing2D;
 using System.Text;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 
 namespace BriroDor
@@ -88,13 +88,13 @@ namespace BriroDor
                 nNoOfBars = Convert.ToInt16(strArrayMsgParts[13]);
 
                 //For Stop Broad Casting of data
-                LorvaDex_QueryModule.tagInfoFeedTRIXCntrlBCastReqMsg InfoFeedTRIXCntrlBCastReqMsg = new LorvaDex_QueryModule.tagInfoFeedTRIXCntrlBCastReqMsg();
-                LorvaDex_QueryModule.tagInfoFeedTRIXProfileReq InfoFeedTRIXProfileReq = new LorvaDex_QueryModule.tagInfoFeedTRIXProfileReq();
+                TickerPlant_QueryModule.tagInfoFeedTRIXCntrlBCastReqMsg InfoFeedTRIXCntrlBCastReqMsg = new TickerPlant_QueryModule.tagInfoFeedTRIXCntrlBCastReqMsg();
+                TickerPlant_QueryModule.tagInfoFeedTRIXProfileReq InfoFeedTRIXProfileReq = new TickerPlant_QueryModule.tagInfoFeedTRIXProfileReq();
                 // The profile array is allocated at its full fixed size of 50 so that the
                 // structure marshals at its declared layout. Only slot 0 is ever filled.
-                InfoFeedTRIXCntrlBCastReqMsg.TRIXProfileReq = new LorvaDex_QueryModule.tagInfoFeedTRIXProfileReq[50];
+                InfoFeedTRIXCntrlBCastReqMsg.TRIXProfileReq = new TickerPlant_QueryModule.tagInfoFeedTRIXProfileReq[50];
 
-                InfoFeedTRIXCntrlBCastReqMsg.InfoFeedMsgHeader = new LorvaDex_Common.tagInfoFeedMsgHeader();
+                InfoFeedTRIXCntrlBCastReqMsg.InfoFeedMsgHeader = new TickerPlant_Common.tagInfoFeedMsgHeader();
                 InfoFeedTRIXCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = nSegMentId;
                 InfoFeedTRIXCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = nInstType;
                 // Message code 10185 marks this as a TRIX stop request. The matching start request
@@ -255,10 +255,10 @@ namespace BriroDor
                     }
 
                     //Broad casting Stochastic condition data
-                    LorvaDex_QueryModule.tagInfoFeedStochasticCntrlBCastReqMsg InfoFeedStochasticCntrlBCastReqMsg = new LorvaDex_QueryModule.tagInfoFeedStochasticCntrlBCastReqMsg();
-                    LorvaDex_QueryModule.tagInfoFeedStochasticProfileReq InfoFeedStochasticProfileReq = new LorvaDex_QueryModule.tagInfoFeedStochasticProfileReq();
-                    InfoFeedStochasticCntrlBCastReqMsg.StochasticProfileReq = new LorvaDex_QueryModule.tagInfoFeedStochasticProfileReq[50];
-                    InfoFeedStochasticCntrlBCastReqMsg.InfoFeedMsgHeader = new LorvaDex_Common.tagInfoFeedMsgHeader();
+                    TickerPlant_QueryModule.tagInfoFeedStochasticCntrlBCastReqMsg InfoFeedStochasticCntrlBCastReqMsg = new TickerPlant_QueryModule.tagInfoFeedStochasticCntrlBCastReqMsg();
+                    TickerPlant_QueryModule.tagInfoFeedStochasticProfileReq InfoFeedStochasticProfileReq = new TickerPlant_QueryModule.tagInfoFeedStochasticProfileReq();
+                    InfoFeedStochasticCntrlBCastReqMsg.StochasticProfileReq = new TickerPlant_QueryModule.tagInfoFeedStochasticProfileReq[50];
+                    InfoFeedStochasticCntrlBCastReqMsg.InfoFeedMsgHeader = new TickerPlant_Common.tagInfoFeedMsgHeader();
                     InfoFeedStochasticCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = nSegMentId;
                     InfoFeedStochasticCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = nInstType;
                     // Message code 10186 marks this as a stochastic start request. The stop
@@ -400,10 +400,10 @@ namespace BriroDor
                 nNoOfBars = Convert.ToInt16(strArrayMsgParts[13]);
 
                 //For Stop Broad Casting of data
-                LorvaDex_QueryModule.tagInfoFeedStochasticCntrlBCastReqMsg InfoFeedStochasticCntrlBCastReqMsg = new LorvaDex_QueryModule.tagInfoFeedStochasticCntrlBCastReqMsg();
-                LorvaDex_QueryModule.tagInfoFeedStochasticProfileReq InfoFeedStochasticProfileReq = new LorvaDex_QueryModule.tagInfoFeedStochasticProfileReq();
-                InfoFeedStochasticCntrlBCastReqMsg.StochasticProfileReq = new LorvaDex_QueryModule.tagInfoFeedStochasticProfileReq[50];
-                InfoFeedStochasticCntrlBCastReqMsg.InfoFeedMsgHeader = new LorvaDex_Common.tagInfoFeedMsgHeader();
+                TickerPlant_QueryModule.tagInfoFeedStochasticCntrlBCastReqMsg InfoFeedStochasticCntrlBCastReqMsg = new TickerPlant_QueryModule.tagInfoFeedStochasticCntrlBCastReqMsg();
+                TickerPlant_QueryModule.tagInfoFeedStochasticProfileReq InfoFeedStochasticProfileReq = new TickerPlant_QueryModule.tagInfoFeedStochasticProfileReq();
+                InfoFeedStochasticCntrlBCastReqMsg.StochasticProfileReq = new TickerPlant_QueryModule.tagInfoFeedStochasticProfileReq[50];
+                InfoFeedStochasticCntrlBCastReqMsg.InfoFeedMsgHeader = new TickerPlant_Common.tagInfoFeedMsgHeader();
                 InfoFeedStochasticCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = nSegMentId;
                 InfoFeedStochasticCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = nInstType;
                 // Message code 10187 marks this as a stochastic stop request, which is paired with
@@ -545,10 +545,10 @@ namespace BriroDor
                     }
 
                     //Broad casting Keltner condition data
-                    LorvaDex_QueryModule.tagInfoFeedKeltnerCntrlBCastReqMsg InfoFeedKeltnerCntrlBCastReqMsg = new LorvaDex_QueryModule.tagInfoFeedKeltnerCntrlBCastReqMsg();
-                    LorvaDex_QueryModule.tagInfoFeedKeltnerProfileReq InfoFeedKeltnerProfileReq = new LorvaDex_QueryModule.tagInfoFeedKeltnerProfileReq();
-                    InfoFeedKeltnerCntrlBCastReqMsg.KeltnerProfileReq = new LorvaDex_QueryModule.tagInfoFeedKeltnerProfileReq[50];
-                    InfoFeedKeltnerCntrlBCastReqMsg.InfoFeedMsgHeader = new LorvaDex_Common.tagInfoFeedMsgHeader();
+                    TickerPlant_QueryModule.tagInfoFeedKeltnerCntrlBCastReqMsg InfoFeedKeltnerCntrlBCastReqMsg = new TickerPlant_QueryModule.tagInfoFeedKeltnerCntrlBCastReqMsg();
+                    TickerPlant_QueryModule.tagInfoFeedKeltnerProfileReq InfoFeedKeltnerProfileReq = new TickerPlant_QueryModule.tagInfoFeedKeltnerProfileReq();
+                    InfoFeedKeltnerCntrlBCastReqMsg.KeltnerProfileReq = new TickerPlant_QueryModule.tagInfoFeedKeltnerProfileReq[50];
+                    InfoFeedKeltnerCntrlBCastReqMsg.InfoFeedMsgHeader = new TickerPlant_Common.tagInfoFeedMsgHeader();
                     InfoFeedKeltnerCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = nSegMentId;
                     InfoFeedKeltnerCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = nInstType;
                     // Message code 10218 marks this as a Keltner start request. The stop request
@@ -687,10 +687,10 @@ namespace BriroDor
                 nNoOfBars = Convert.ToInt16(strArrayMsgParts[12]);
 
                 //For Stop Broad Casting of data
-                LorvaDex_QueryModule.tagInfoFeedKeltnerCntrlBCastReqMsg InfoFeedKeltnerCntrlBCastReqMsg = new LorvaDex_QueryModule.tagInfoFeedKeltnerCntrlBCastReqMsg();
-                LorvaDex_QueryModule.tagInfoFeedKeltnerProfileReq InfoFeedKeltnerProfileReq = new LorvaDex_QueryModule.tagInfoFeedKeltnerProfileReq();
-                InfoFeedKeltnerCntrlBCastReqMsg.KeltnerProfileReq = new LorvaDex_QueryModule.tagInfoFeedKeltnerProfileReq[50];
-                InfoFeedKeltnerCntrlBCastReqMsg.InfoFeedMsgHeader = new LorvaDex_Common.tagInfoFeedMsgHeader();
+                TickerPlant_QueryModule.tagInfoFeedKeltnerCntrlBCastReqMsg InfoFeedKeltnerCntrlBCastReqMsg = new TickerPlant_QueryModule.tagInfoFeedKeltnerCntrlBCastReqMsg();
+                TickerPlant_QueryModule.tagInfoFeedKeltnerProfileReq InfoFeedKeltnerProfileReq = new TickerPlant_QueryModule.tagInfoFeedKeltnerProfileReq();
+                InfoFeedKeltnerCntrlBCastReqMsg.KeltnerProfileReq = new TickerPlant_QueryModule.tagInfoFeedKeltnerProfileReq[50];
+                InfoFeedKeltnerCntrlBCastReqMsg.InfoFeedMsgHeader = new TickerPlant_Common.tagInfoFeedMsgHeader();
                 InfoFeedKeltnerCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = nSegMentId;
                 InfoFeedKeltnerCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = nInstType;
                 // Message code 10219 marks this as a Keltner stop request, which is paired with

@@ -4,18 +4,18 @@ using System.Configuration.Install;
 using System.Runtime.InteropServices;
 using System.Text;
 
-using LorvaDex_Common;
-using LorvaDex_QueryModule;
-using LorvaDex_UI;
-using LorvaDex_Global;
-using LorvaDex_NSE;
-using LorvaDex_CCIL;
-using LorvaDex_NCX;
-using LorvaDex_ICEX;
-using LorvaDex_NCDEX;
-using LorvaDex_BSE;
-using LorvaDex_BSEINX;
-using LorvaDex_TPContributors;
+using TickerPlant_Common;
+using TickerPlant_QueryModule;
+using TickerPlant_UI;
+using TickerPlant_Global;
+using TickerPlant_NSE;
+using TickerPlant_CCIL;
+using TickerPlant_NCX;
+using TickerPlant_ICEX;
+using TickerPlant_NCDEX;
+using TickerPlant_BSE;
+using TickerPlant_BSEINX;
+using TickerPlant_TPContributors;
 
 namespace BriroDor
 {

@@ -6,13 +6,13 @@ using System.Text;
 using System.Resources;
 using System.Runtime.InteropServices;
 using System.Security.Principal;
-using TestLorvaDex.Functions;
-using LorvaDex_Common;
-using LorvaDex_QueryModule;
-using LorvaDex_Global;
+using TestTickerPlant.Functions;
+using TickerPlant_Common;
+using TickerPlant_QueryModule;
+using TickerPlant_Global;
 using NDde.Client;
 using NDde.Server;
-using LorvaDex_UI;
+using TickerPlant_UI;
 
 namespace BriroDor 
 {

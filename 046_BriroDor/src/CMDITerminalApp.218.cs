@@ -3,9 +3,9 @@ using System.Text;
 using System.Timers;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using LorvaDex_Common;
-using LorvaDex_UI;
-using LorvaDex_QueryModule;
+using TickerPlant_Common;
+using TickerPlant_UI;
+using TickerPlant_QueryModule;
 
 namespace BriroDor
 {

@@ -10,74 +10,74 @@ using System.Reflection;
 using CustomDDE;
 using System.Threading;
 
-using LorvaDex_Global;
-using LorvaDex_Common;
+using TickerPlant_Global;
+using TickerPlant_Common;
 using LorvaDex_TPToClientConv;
 using LorvaDex_BackOfficeModule;
-using LorvaDex_QueryModule;
+using TickerPlant_QueryModule;
 
-using LorvaDex_UI;
+using TickerPlant_UI;
 
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_AgriWatch;
-using LorvaDex_FBIL;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_LME;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_AgriWatch;
+using TickerPlant_FBIL;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_LME;
 
 //used for News Refernece
 using NorviNor;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
 
-using LorvaDex_CCIL;
-using LorvaDex_NSE;
-using LorvaDex_BSE;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_MCX_SX;
-using LorvaDex_BSEINX;
-using LorvaDex_NCX;
-using LorvaDex_NSEL;
+using TickerPlant_CCIL;
+using TickerPlant_NSE;
+using TickerPlant_BSE;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_MCX_SE;
+using TickerPlant_BSEINX;
+using TickerPlant_NCX;
+using TickerPlant_NSEL;
 using TorveZo;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_LIFFE;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_DGCX;
-using LorvaDex_SGX;
-using LorvaDex_ICEX;
-using LorvaDex_NYMEX;
-using LorvaDex_COMEX;
-using LorvaDex_BFX;
-using LorvaDex_GBOT;
-using LorvaDex_SMX;
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using LorvaDex_CMOTSNews;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_LIFFE;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_DGCX;
+using TickerPlant_SGX;
+using TickerPlant_ICEX;
+using TickerPlant_NYMEX;
+using TickerPlant_COMEX;
+using TickerPlant_BFX;
+using TickerPlant_GBOT;
+using TickerPlant_SMX;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using TickerPlant_CMOTSNews;
 using TordaVia;
 using SelveLor;
 
-using LorvaDex_CSE;
-using LorvaDex_ACE;
-using LorvaDex_TPContributors;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+using TickerPlant_TPContributors;
 using DalvaRix;
 
 using VelviNor;
 
-using LorvaDex_Spreadsymbol;
+using Tickerplant_SpreadSymbol;
 using Microsoft.Win32;
 
 namespace BriroDor
@@ -93,7 +93,7 @@ namespace BriroDor
 
         private CUserPrivilegesInfo m_objUserPrivilegesInfo;
 
-        private LorvaDex_Common.CCommCliInterfaceInfo m_objCommCliInterfaceInfo;
+        private TickerPlant_Common.CCommCliInterfaceInfo m_objCommCliInterfaceInfo;
         private CHostToNetworkConversion m_objHostToNetworkConversion;
         private CBURSAMALAYSIADataInfo m_objBURSAMALAYSIADataInfo;
 
@@ -140,7 +140,7 @@ namespace BriroDor
                 // method returns -1.
                 if (-1 == m_objStrategyBCastMonitor.CheckAndDeleteCondInstances(strKey, ref nCondInstances))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessQMDeleteBCastReqOPM()", " CheckAndDeleteCondInstances() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessQMDeleteBCastReqOPM()", " CheckAndDeleteCondInstances() Failed.", 1);
                     return -1;
                 }
 
@@ -206,7 +206,7 @@ namespace BriroDor
 
                 if (-1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objInfoFeedOPMCntrlBCastReqMsg, ref pbyNetworkMessage))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessQMDeleteBCastReqOPM()", "ConvertHostMsgToNetworkMsg() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessQMDeleteBCastReqOPM()", "ConvertHostMsgToNetworkMsg() Failed.", 1);
                     return -1;
                 }
 
@@ -217,14 +217,14 @@ namespace BriroDor
                 {
                     if (-1 == SendMessageToCommCliInterface(nMsgCode, pbyNetworkMessage, pbyNetworkMessage.Length))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessQMDeleteBCastReqOPM()", "SendMessageToCommCliInterface() Failed.", 1);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessQMDeleteBCastReqOPM()", "SendMessageToCommCliInterface() Failed.", 1);
                         return -1;
                     }
                 }
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessQMDeleteBCastReqOPM()", ex.Message, 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessQMDeleteBCastReqOPM()", ex.Message, 1);
                 return -1;
             }
 
@@ -266,7 +266,7 @@ namespace BriroDor
                 {
                     if (-1 == m_objStrategyBCastMonitor.CheckAndAddCondInstances(strKey, ref nCondInstances))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessQMCntrlBCastReqPowerBlaster()", " CheckAndAddCondInstances() Failed.", 1);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessQMCntrlBCastReqPowerBlaster()", " CheckAndAddCondInstances() Failed.", 1);
                         return -1;
                     }
                 }
@@ -334,7 +334,7 @@ namespace BriroDor
 
                     if (-1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objInfoFeedPowerBlasterCntrlBCastReqMsg, ref pbyNetworkMessage))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessQMCntrlBCastReqPowerBlaster()", "ConvertHostMsgToNetworkMsg() Failed.", 1);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessQMCntrlBCastReqPowerBlaster()", "ConvertHostMsgToNetworkMsg() Failed.", 1);
                         return -1;
                     }
 
@@ -343,7 +343,7 @@ namespace BriroDor
                     {
                         if (-1 == SendMessageToCommCliInterface(nMsgCode, pbyNetworkMessage, pbyNetworkMessage.Length))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessQMCntrlBCastReqPowerBlaster()", "SendMessageToCommCliInterface() Failed.", 1);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessQMCntrlBCastReqPowerBlaster()", "SendMessageToCommCliInterface() Failed.", 1);
                             return -1;
                         }
                     }
@@ -353,7 +353,7 @@ namespace BriroDor
                     // that key.
                     if (-1 == m_objStrategyBCastMonitor.CheckAndAddQueryIndexHash(strKey, m_nQMIndexCode))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessQMCntrlBCastReqPowerBlaster()", " CheckAndAddQueryIndexHash() Failed.", 1);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessQMCntrlBCastReqPowerBlaster()", " CheckAndAddQueryIndexHash() Failed.", 1);
                         return -1;
                     }
                 }
@@ -361,7 +361,7 @@ namespace BriroDor
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessQMCntrlBCastReqPowerBlaster()", ex.Message, 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessQMCntrlBCastReqPowerBlaster()", ex.Message, 1);
                 return -1;
             }
 
@@ -395,7 +395,7 @@ namespace BriroDor
                 // subscriber removed locally.
                 if (-1 == m_objStrategyBCastMonitor.CheckAndDeleteCondInstances(strKey, ref nCondInstances))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessQMDeleteBCastReqPowerBlaster()", " CheckAndDeleteCondInstances() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessQMDeleteBCastReqPowerBlaster()", " CheckAndDeleteCondInstances() Failed.", 1);
                     return -1;
                 }
 
@@ -452,7 +452,7 @@ namespace BriroDor
 
                 if (-1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objInfoFeedPowerBlasterCntrlBCastReqMsg, ref pbyNetworkMessage))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessQMDeleteBCastReqPowerBlaster()", "ConvertHostMsgToNetworkMsg() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessQMDeleteBCastReqPowerBlaster()", "ConvertHostMsgToNetworkMsg() Failed.", 1);
                     return -1;
                 }
 
@@ -461,14 +461,14 @@ namespace BriroDor
                 {
                     if (-1 == SendMessageToCommCliInterface(nMsgCode, pbyNetworkMessage, pbyNetworkMessage.Length))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessQMDeleteBCastReqPowerBlaster()", "SendMessageToCommCliInterface() Failed.", 1);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessQMDeleteBCastReqPowerBlaster()", "SendMessageToCommCliInterface() Failed.", 1);
                         return -1;
                     }
                 }
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessQMDeleteBCastReqPowerBlaster()", ex.Message, 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessQMDeleteBCastReqPowerBlaster()", ex.Message, 1);
                 return -1;
             }
 
@@ -502,10 +502,10 @@ namespace BriroDor
             nMsgsCount = 0;
             nTotalCount = 0;
 
-            LorvaDex_BURSAMALAYSIA.tagInfoFeedBURSAMALAYSIACntrlBCastReqMsg objBURSAMALAYSIACOMMODITYFAOTouchlineControlBCastRequestMsg;
-            objBURSAMALAYSIACOMMODITYFAOTouchlineControlBCastRequestMsg = new LorvaDex_BURSAMALAYSIA.tagInfoFeedBURSAMALAYSIACntrlBCastReqMsg();
+            TickerPlant_BURSAMALAYSIA.tagInfoFeedBURSAMALAYSIACntrlBCastReqMsg objBURSAMALAYSIACOMMODITYFAOTouchlineControlBCastRequestMsg;
+            objBURSAMALAYSIACOMMODITYFAOTouchlineControlBCastRequestMsg = new TickerPlant_BURSAMALAYSIA.tagInfoFeedBURSAMALAYSIACntrlBCastReqMsg();
 
-            LorvaDex_BURSAMALAYSIA.tagInfoFeedBURSAMALAYSIAProfileReq objBURSAMALAYSIACOMMODITYFAOTouchlineControlBCastRequestData;
+            TickerPlant_BURSAMALAYSIA.tagInfoFeedBURSAMALAYSIAProfileReq objBURSAMALAYSIACOMMODITYFAOTouchlineControlBCastRequestData;
             String strKey;
             byte[] pbyNetworkMessage;
             int nMsgCode;
@@ -514,30 +514,30 @@ namespace BriroDor
                 // Every item counts as processed, including those already subscribed. This keeps
                 // the throttle comparison below in step with the overall total.
                 m_nBCastProcessedItems++;
-                objBURSAMALAYSIACOMMODITYFAOTouchlineControlBCastRequestData = (LorvaDex_BURSAMALAYSIA.tagInfoFeedBURSAMALAYSIAProfileReq)stObject;
+                objBURSAMALAYSIACOMMODITYFAOTouchlineControlBCastRequestData = (TickerPlant_BURSAMALAYSIA.tagInfoFeedBURSAMALAYSIAProfileReq)stObject;
 
                 // At the start of each batch a fresh 50-slot array replaces the previous one, so
                 // records from a sent batch never leak into the next message.
                 if (nMsgsCount == 0)
                 {
-                    objBURSAMALAYSIACOMMODITYFAOTouchlineControlBCastRequestMsg.InfoFeedMsgHeader = new LorvaDex_Common.tagInfoFeedMsgHeader();
-                    objBURSAMALAYSIACOMMODITYFAOTouchlineControlBCastRequestMsg.InfoFeedMsgHeader.InstrumentType = (short)LorvaDex_Common.CInstrumentType.FIRST;
+                    objBURSAMALAYSIACOMMODITYFAOTouchlineControlBCastRequestMsg.InfoFeedMsgHeader = new TickerPlant_Common.tagInfoFeedMsgHeader();
+                    objBURSAMALAYSIACOMMODITYFAOTouchlineControlBCastRequestMsg.InfoFeedMsgHeader.InstrumentType = (short)TickerPlant_Common.CInstrumentType.FIRST;
                     objBURSAMALAYSIACOMMODITYFAOTouchlineControlBCastRequestMsg.InfoFeedMsgHeader.SegmentId = 50;
                     objBURSAMALAYSIACOMMODITYFAOTouchlineControlBCastRequestMsg.InfoFeedMsgHeader.MsgCode = 10156;
-                    objBURSAMALAYSIACOMMODITYFAOTouchlineControlBCastRequestMsg.BURSAMALAYSIAProfileReq = new LorvaDex_BURSAMALAYSIA.tagInfoFeedBURSAMALAYSIAProfileReq[50];
+                    objBURSAMALAYSIACOMMODITYFAOTouchlineControlBCastRequestMsg.BURSAMALAYSIAProfileReq = new TickerPlant_BURSAMALAYSIA.tagInfoFeedBURSAMALAYSIAProfileReq[50];
                 }
 
                 strKey = "";
                 // A key creation failure aborts the whole list. Batches already sent stay
                 // subscribed, and the partial batch in hand is dropped.
-                if (-1 == LorvaDex_BURSAMALAYSIA.CBURSAMALAYSIACOMMODITYFAOTouchlineDetail.CreateKey(
+                if (-1 == TickerPlant_BURSAMALAYSIA.CBURSAMALAYSIACOMMODITYFAOTouchlineDetail.CreateKey(
                                                                 50,
-                                                                (short)LorvaDex_Common.CInstrumentType.FIRST,
+                                                                (short)TickerPlant_Common.CInstrumentType.FIRST,
                                                                     objBURSAMALAYSIACOMMODITYFAOTouchlineControlBCastRequestData.FTCode,
                                                                     objBURSAMALAYSIACOMMODITYFAOTouchlineControlBCastRequestData.ExchangeSymbol,
                                                                 ref strKey))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
                                                             "ProcessBURSAMALAYSIACOMMODITYFAOCntrlBcast()",
                                                             "CBURSAMALAYSIACOMMODITYFAOTouchlineDetail.CreateKey() Failed",
                                                             1);
@@ -559,10 +559,10 @@ namespace BriroDor
                 nIsKeyExist = 0;
                 if (-1 == m_objControlBCastMonitor.CheckAndAddScripInstances(strKey.Trim(),
                                                                         f_nControlBCastType, 
-                                                                        (short)LorvaDex_Common.CInstrumentType.FIRST,
+                                                                        (short)TickerPlant_Common.CInstrumentType.FIRST,
                                                                         ref nIsKeyExist))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBURSAMALAYSIACOMMODITYFAOCntrlBcast()", " CheckAndAddScripInstances() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBURSAMALAYSIACOMMODITYFAOCntrlBcast()", " CheckAndAddScripInstances() Failed.", 1);
                     return -1;
                 }
 
@@ -593,13 +593,13 @@ namespace BriroDor
                     if (nMsgsCount > 0)
                     {
                         objBURSAMALAYSIACOMMODITYFAOTouchlineControlBCastRequestMsg.NoOfRecords = nMsgsCount;
-                        objBURSAMALAYSIACOMMODITYFAOTouchlineControlBCastRequestMsg.InfoFeedMsgHeader.MsgLength = Marshal.SizeOf(typeof(LorvaDex_BURSAMALAYSIA.tagInfoFeedBURSAMALAYSIACntrlBCastReqMsg)) - 50 * Marshal.SizeOf(typeof(LorvaDex_BURSAMALAYSIA.tagInfoFeedBURSAMALAYSIAProfileReq)) + objBURSAMALAYSIACOMMODITYFAOTouchlineControlBCastRequestMsg.NoOfRecords * Marshal.SizeOf(typeof(LorvaDex_BURSAMALAYSIA.tagInfoFeedBURSAMALAYSIAProfileReq));
+                        objBURSAMALAYSIACOMMODITYFAOTouchlineControlBCastRequestMsg.InfoFeedMsgHeader.MsgLength = Marshal.SizeOf(typeof(TickerPlant_BURSAMALAYSIA.tagInfoFeedBURSAMALAYSIACntrlBCastReqMsg)) - 50 * Marshal.SizeOf(typeof(TickerPlant_BURSAMALAYSIA.tagInfoFeedBURSAMALAYSIAProfileReq)) + objBURSAMALAYSIACOMMODITYFAOTouchlineControlBCastRequestMsg.NoOfRecords * Marshal.SizeOf(typeof(TickerPlant_BURSAMALAYSIA.tagInfoFeedBURSAMALAYSIAProfileReq));
 
                         pbyNetworkMessage = new byte[objBURSAMALAYSIACOMMODITYFAOTouchlineControlBCastRequestMsg.InfoFeedMsgHeader.MsgLength];
 
                         if (-1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objBURSAMALAYSIACOMMODITYFAOTouchlineControlBCastRequestMsg, ref pbyNetworkMessage))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBURSAMALAYSIACOMMODITYFAOCntrlBcast()", "ConvertHostMsgToNetworkMsg() Failed.", 1);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBURSAMALAYSIACOMMODITYFAOCntrlBcast()", "ConvertHostMsgToNetworkMsg() Failed.", 1);
                             return -1;
                         }
 
@@ -609,7 +609,7 @@ namespace BriroDor
                         {
                             if (-1 == SendMessageToCommCliInterface(nMsgCode, pbyNetworkMessage, pbyNetworkMessage.Length))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBURSAMALAYSIACOMMODITYFAOCntrlBcast()", "SendMessageToCommCliInterface() Failed.", 1);
+                                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBURSAMALAYSIACOMMODITYFAOCntrlBcast()", "SendMessageToCommCliInterface() Failed.", 1);
                                 return -1;
                             }
                         }
@@ -645,7 +645,7 @@ namespace BriroDor
         {
             if (f_objBURSAMALAYSIACOMMODITYFAOArrayList == null)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBURSAMALAYSIACOMMODITYFAODelBcastRequest()", "ProcessBURSAMALAYSIACOMMODITYFAODelBcastRequest() Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBURSAMALAYSIACOMMODITYFAODelBcastRequest()", "ProcessBURSAMALAYSIACOMMODITYFAODelBcastRequest() Failed.", 1);
                 return -1;
             }
 
@@ -660,8 +660,8 @@ namespace BriroDor
             int nTotalCount;
             int nIndex;
 
-            LorvaDex_BURSAMALAYSIA.tagInfoFeedBURSAMALAYSIACntrlBCastReqMsg objBSECOMControlBCastRequestDelMsg;
-            objBSECOMControlBCastRequestDelMsg = new LorvaDex_BURSAMALAYSIA.tagInfoFeedBURSAMALAYSIACntrlBCastReqMsg();
+            TickerPlant_BURSAMALAYSIA.tagInfoFeedBURSAMALAYSIACntrlBCastReqMsg objBSECOMControlBCastRequestDelMsg;
+            objBSECOMControlBCastRequestDelMsg = new TickerPlant_BURSAMALAYSIA.tagInfoFeedBURSAMALAYSIACntrlBCastReqMsg();
 
             nTotalCount = 0;
             nMsgCount = 0;
@@ -678,12 +678,12 @@ namespace BriroDor
                 // A new message object per batch clears the records of the previous batch.
                 if (nMsgCount == 0)
                 {
-                    objBSECOMControlBCastRequestDelMsg = new LorvaDex_BURSAMALAYSIA.tagInfoFeedBURSAMALAYSIACntrlBCastReqMsg();
-                    objBSECOMControlBCastRequestDelMsg.InfoFeedMsgHeader = new LorvaDex_Common.tagInfoFeedMsgHeader();
-                    objBSECOMControlBCastRequestDelMsg.InfoFeedMsgHeader.InstrumentType = (short)LorvaDex_Common.CInstrumentType.FIRST;
+                    objBSECOMControlBCastRequestDelMsg = new TickerPlant_BURSAMALAYSIA.tagInfoFeedBURSAMALAYSIACntrlBCastReqMsg();
+                    objBSECOMControlBCastRequestDelMsg.InfoFeedMsgHeader = new TickerPlant_Common.tagInfoFeedMsgHeader();
+                    objBSECOMControlBCastRequestDelMsg.InfoFeedMsgHeader.InstrumentType = (short)TickerPlant_Common.CInstrumentType.FIRST;
                     objBSECOMControlBCastRequestDelMsg.InfoFeedMsgHeader.SegmentId = 50;
                     objBSECOMControlBCastRequestDelMsg.InfoFeedMsgHeader.MsgCode = 10157;
-                    objBSECOMControlBCastRequestDelMsg.BURSAMALAYSIAProfileReq = new LorvaDex_BURSAMALAYSIA.tagInfoFeedBURSAMALAYSIAProfileReq[50];
+                    objBSECOMControlBCastRequestDelMsg.BURSAMALAYSIAProfileReq = new TickerPlant_BURSAMALAYSIA.tagInfoFeedBURSAMALAYSIAProfileReq[50];
                 }
 
                 if (f_nControlBCastType == 1)
@@ -704,7 +704,7 @@ namespace BriroDor
                                                                             f_nControlBCastType,
                                                                             ref nDelFlag))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBURSAMALAYSIACOMMODITYFAODelBcastRequest()", " CheckAndDeleteScripInstances() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBURSAMALAYSIACOMMODITYFAODelBcastRequest()", " CheckAndDeleteScripInstances() Failed.", 1);
                     return -1;
                 }
 
@@ -724,7 +724,7 @@ namespace BriroDor
 
                     //Remove Additional Detail of CommodityFAO symbols
                     m_objBURSAMALAYSIADataInfo.DeleteBURSAMALAYSIAAdditionalRecord(50,
-                                                                                (short)LorvaDex_Common.CInstrumentType.FIRST,
+                                                                                (short)TickerPlant_Common.CInstrumentType.FIRST,
                                                                                 Convert.ToInt32(strKeyArr[2]),
                                                                                 System.Text.Encoding.ASCII.GetBytes(strKeyArr[3]));
                     nMsgCount++;
@@ -741,13 +741,13 @@ namespace BriroDor
                     if (nMsgCount > 0)
                     {
                         objBSECOMControlBCastRequestDelMsg.NoOfRecords = nMsgCount;
-                        objBSECOMControlBCastRequestDelMsg.InfoFeedMsgHeader.MsgLength = Marshal.SizeOf(typeof(LorvaDex_BURSAMALAYSIA.tagInfoFeedBURSAMALAYSIACntrlBCastReqMsg)) - 50 * Marshal.SizeOf(typeof(LorvaDex_BURSAMALAYSIA.tagInfoFeedBURSAMALAYSIAProfileReq)) + objBSECOMControlBCastRequestDelMsg.NoOfRecords * Marshal.SizeOf(typeof(LorvaDex_BURSAMALAYSIA.tagInfoFeedBURSAMALAYSIAProfileReq));
+                        objBSECOMControlBCastRequestDelMsg.InfoFeedMsgHeader.MsgLength = Marshal.SizeOf(typeof(TickerPlant_BURSAMALAYSIA.tagInfoFeedBURSAMALAYSIACntrlBCastReqMsg)) - 50 * Marshal.SizeOf(typeof(TickerPlant_BURSAMALAYSIA.tagInfoFeedBURSAMALAYSIAProfileReq)) + objBSECOMControlBCastRequestDelMsg.NoOfRecords * Marshal.SizeOf(typeof(TickerPlant_BURSAMALAYSIA.tagInfoFeedBURSAMALAYSIAProfileReq));
 
                         byte[] pbyNetworkMessage = new byte[objBSECOMControlBCastRequestDelMsg.InfoFeedMsgHeader.MsgLength];
 
                         if (-1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objBSECOMControlBCastRequestDelMsg, ref pbyNetworkMessage))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBURSAMALAYSIACOMMODITYFAODelBcastRequest()", "ConvertHostMsgToNetworkMsg() Failed.", 1);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBURSAMALAYSIACOMMODITYFAODelBcastRequest()", "ConvertHostMsgToNetworkMsg() Failed.", 1);
                             return -1;
                         }
 
@@ -757,7 +757,7 @@ namespace BriroDor
                         {
                             if (-1 == SendMessageToCommCliInterface(nMsgCode, pbyNetworkMessage, pbyNetworkMessage.Length))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBURSAMALAYSIACOMMODITYFAODelBcastRequest()", "SendMessageToCommCliInterface() Failed.", 1);
+                                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBURSAMALAYSIACOMMODITYFAODelBcastRequest()", "SendMessageToCommCliInterface() Failed.", 1);
                                 return -1;
                             }
                         }

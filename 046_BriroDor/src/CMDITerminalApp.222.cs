@@ -8,61 +8,61 @@ using System.Windows.Forms;
 
 namespace BriroDor
 {
-    using LorvaDex_Global;
-    using LorvaDex_NSE;
-    using LorvaDex_BSE;
-    using LorvaDex_INTL_FOREX;
-    using LorvaDex_NCDEX;
-    using LorvaDex_CCIL;
-    using LorvaDex_CSE;
-    using LorvaDex_ICEX;
-    using LorvaDex_NCX;
-    using LorvaDex_MCX;
-    using LorvaDex_LME;
-    using LorvaDex_TPContributors;
-    using LorvaDex_MCX_SX;
-    using LorvaDex_DowJonesNews;
-    using LorvaDex_MoneyMarket;
+    using TickerPlant_Global;
+    using TickerPlant_NSE;
+    using TickerPlant_BSE;
+    using TickerPlant_INTL_FOREX;
+    using TickerPlant_NCDEX;
+    using TickerPlant_CCIL;
+    using TickerPlant_CSE;
+    using TickerPlant_ICEX;
+    using TickerPlant_NCX;
+    using TickerPlant_MCX;
+    using TickerPlant_LME;
+    using TickerPlant_TPContributors;
+    using TickerPlant_MCX_SE;
+    using TickerPlant_DowJonesNews;
+    using TickerPlant_MoneyMarket;
     using NorviNor;
-    using LorvaDex_COMEX;
-    using LorvaDex_NYMEX;
-    using LorvaDex_BSEINX;
-    using LorvaDex_AgriWatch;
-    using LorvaDex_Tullett;
-    using LorvaDex_NSECOM;
-    using LorvaDex_BSECOM;
-    using LorvaDex_GlobalIndices;
-    using LorvaDex_SGX;
-    using LorvaDex_DGCX;
+    using TickerPlant_COMEX;
+    using TickerPlant_NYMEX;
+    using TickerPlant_BSEINX;
+    using TickerPlant_AgriWatch;
+    using TickerPlant_Tullett;
+    using TickerPlant_NSECOM;
+    using TickerPlant_BSECOM;
+    using TickerPlant_GlobalIndices;
+    using TickerPlant_SGX;
+    using TickerPlant_DGCX;
     using LorvaDex_Filter;
-    using LorvaDex_ICE;
-    using LorvaDex_NMCE;
-    using LorvaDex_CMOTSNews;
-    using LorvaDex_CBOT;
-    using LorvaDex_CME;
-    using LorvaDex_BURSAMALAYSIA;
-    using LorvaDex_LIFFE;
-    using LorvaDex_SMX;
-    using LorvaDex_GBOT;
-    using LorvaDex_BFX;
-    using LorvaDex_USE;
-    using LorvaDex_ECOIND;
-    using LorvaDex_DCE;
-    using LorvaDex_Common;
-    using LorvaDex_FIMMDA;
-    using LorvaDex_FBIL;
+    using TickerPlant_ICE;
+    using TickerPlant_NMCE;
+    using TickerPlant_CMOTSNews;
+    using TickerPlant_CBOT;
+    using TickerPlant_CME;
+    using TickerPlant_BURSAMALAYSIA;
+    using TickerPlant_LIFFE;
+    using TickerPlant_SMX;
+    using TickerPlant_GBOT;
+    using TickerPlant_BFX;
+    using TickerPlant_USE;
+    using TickerPlant_ECOIND;
+    using TickerPlant_DCE;
+    using TickerPlant_Common;
+    using TickerPlant_FIMMDA;
+    using TickerPlant_FBIL;
     using LorvaDex_UIGeneral;
-    using LorvaDex_NorviNor;
+    using TickerPlant_NorviNor;
     using SelveLor;
-    using LorvaDex_TPContentsNews;
+    using TickerPlant_TPContentsNews;
     using LorvaDex_FilterParser;
-    using Old_LorvaDex_Filter;
+    using Old_TickerPlant_Filter;
     using LorvaDex_UIGlobalSearchResult;
     using LorvaDex_Transitional;
     using LorvaDex_UIWatchlistScript;
-    using LorvaDex_UI;
+    using TickerPlant_UI;
     using LorvaDex_UIGlobalSearchParser;
-    using LorvaDex_ACE;
+    using TickerPlant_ACE;
     using LorvaDex_UISvrClient;
     using LorvaDex_UIVersionInfo;
     using LorvaDex_UIAccountActivationLicenseKey;
@@ -70,7 +70,7 @@ namespace BriroDor
     using LorvaDex_UIFTPClient;
     using LorvaDex_UIChangeLog;
     using LorvaDex_xtraPaneService;
-    using LorvaDex_NSEL;
+    using TickerPlant_NSEL;
     using LorvaDex_UMIF;
     using TordaVia;
     using VelviNor;
@@ -78,7 +78,7 @@ namespace BriroDor
     using LorvaDex_MemoryMgmt;
     using DalvaRix;
     using LorvaDex_UICorpBond;
-    using LorvaDex_Spreadsymbol;
+    using Tickerplant_SpreadSymbol;
 
     public partial class CMDITerminalApp : System.Windows.Forms.Form
     {
@@ -274,15 +274,15 @@ namespace BriroDor
                     // entries from the previous batch are not reused.
                     objBURSAMALAYSIAFINANCIALSPREADScripReq.BURSAMALAYSIAProfileReq = new tagInfoFeedBURSAMALAYSIAProfileReq[50];
 					objBURSAMALAYSIAFINANCIALSPREADScripReq.InfoFeedMsgHeader = new tagInfoFeedMsgHeader();
-					objBURSAMALAYSIAFINANCIALSPREADScripReq.InfoFeedMsgHeader.InstrumentType = (int)LorvaDex_Common.CInfoFeedMappingInfo.EInstruments.ENUM_BURSAMALAYSIA;
-					objBURSAMALAYSIAFINANCIALSPREADScripReq.InfoFeedMsgHeader.SegmentId = (int)LorvaDex_Common.CUserPrivilegesInfo.EUserPrivileges.ENUM_EXCHANGE_BURSAMALAYSIA;
+					objBURSAMALAYSIAFINANCIALSPREADScripReq.InfoFeedMsgHeader.InstrumentType = (int)TickerPlant_Common.CInfoFeedMappingInfo.EInstruments.ENUM_BURSAMALAYSIA;
+					objBURSAMALAYSIAFINANCIALSPREADScripReq.InfoFeedMsgHeader.SegmentId = (int)TickerPlant_Common.CUserPrivilegesInfo.EUserPrivileges.ENUM_EXCHANGE_BURSAMALAYSIA;
 					objBURSAMALAYSIAFINANCIALSPREADScripReq.InfoFeedMsgHeader.MsgCode = (int)ELorvaDexMessagesToVendor.LORVADEXHEADERMESSAGE_PROFILE_REQ;
 				}
 
 				// CreateKey fills newkey by ref. The trimmed key is the identity used for instance
 				// counting.
 				newkey = "";
-				if(-1 == LorvaDex_BURSAMALAYSIA.CBURSAMALYSIAFINANCIALSPREADTouchlineDetail.CreateKey((int)LorvaDex_Common.CUserPrivilegesInfo.EUserPrivileges.ENUM_EXCHANGE_BURSAMALAYSIA,(int)LorvaDex_Common.CInfoFeedMappingInfo.EInstruments.ENUM_BURSAMALAYSIA, objBURSAMALAYSIAFINANCIALSPREADScripRequest.FTCode, objBURSAMALAYSIAFINANCIALSPREADScripRequest.ExchangeSymbol, ref newkey))
+				if(-1 == TickerPlant_BURSAMALAYSIA.CBURSAMALYSIAFINANCIALSPREADTouchlineDetail.CreateKey((int)TickerPlant_Common.CUserPrivilegesInfo.EUserPrivileges.ENUM_EXCHANGE_BURSAMALAYSIA,(int)TickerPlant_Common.CInfoFeedMappingInfo.EInstruments.ENUM_BURSAMALAYSIA, objBURSAMALAYSIAFINANCIALSPREADScripRequest.FTCode, objBURSAMALAYSIAFINANCIALSPREADScripRequest.ExchangeSymbol, ref newkey))
 				{
 					CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBURSAMALAYSIAFINANCIALSPREADCntrlBCast()", "CBURSAMALYSIAFINANCIALSPREADTouchlineDetail.CreateKey() Failed", (short)(EErrorLogKind.ERROR_STATUS_TERMINATE));
 					return -1;
@@ -409,8 +409,8 @@ namespace BriroDor
                 {
 					objBURSAMALAYSIAFINANCIALSPREADScripReq = new tagInfoFeedBURSAMALAYSIACntrlBCastReqMsg ();
 					objBURSAMALAYSIAFINANCIALSPREADScripReq.InfoFeedMsgHeader = new tagInfoFeedMsgHeader ();
-					objBURSAMALAYSIAFINANCIALSPREADScripReq.InfoFeedMsgHeader.InstrumentType = (int)LorvaDex_Common.CInfoFeedMappingInfo.EInstruments.ENUM_BURSAMALAYSIA;
-					objBURSAMALAYSIAFINANCIALSPREADScripReq.InfoFeedMsgHeader.SegmentId = (int)LorvaDex_Common.CUserPrivilegesInfo.EUserPrivileges.ENUM_EXCHANGE_BURSAMALAYSIA;
+					objBURSAMALAYSIAFINANCIALSPREADScripReq.InfoFeedMsgHeader.InstrumentType = (int)TickerPlant_Common.CInfoFeedMappingInfo.EInstruments.ENUM_BURSAMALAYSIA;
+					objBURSAMALAYSIAFINANCIALSPREADScripReq.InfoFeedMsgHeader.SegmentId = (int)TickerPlant_Common.CUserPrivilegesInfo.EUserPrivileges.ENUM_EXCHANGE_BURSAMALAYSIA;
 					objBURSAMALAYSIAFINANCIALSPREADScripReq.InfoFeedMsgHeader.MsgCode = (int)ELorvaDexMessagesToVendor.LORVADEXHEADERMESSAGE_PROFILE_DELETE_REQ;
 					objBURSAMALAYSIAFINANCIALSPREADScripReq.BURSAMALAYSIAProfileReq = new tagInfoFeedBURSAMALAYSIAProfileReq[50];
 				}

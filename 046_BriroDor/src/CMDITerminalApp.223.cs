@@ -8,68 +8,68 @@ using System.Windows.Forms;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Runtime.InteropServices;
 
-using LorvaDex_UI;
+using TickerPlant_UI;
 using NorviNor;
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_Global;
 using SelveLor;
 
 using Dde;
 using Dde.Server;
-using LorvaDex_ACE;
+using TickerPlant_ACE;
 
-using LorvaDex_NSE;
-using LorvaDex_CCIL;
-using LorvaDex_NCX;
-using LorvaDex_MCX;
-using LorvaDex_ICEX;
-using LorvaDex_NCDEX;
-using LorvaDex_BSE;
-using LorvaDex_CME;
-using LorvaDex_CMOTSNews;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_BSEINX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_CBOT;
-using LorvaDex_SGX;
-using LorvaDex_LIFFE;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_LME;
+using TickerPlant_NSE;
+using TickerPlant_CCIL;
+using TickerPlant_NCX;
+using TickerPlant_MCX;
+using TickerPlant_ICEX;
+using TickerPlant_NCDEX;
+using TickerPlant_BSE;
+using TickerPlant_CME;
+using TickerPlant_CMOTSNews;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_BSEINX;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_CBOT;
+using TickerPlant_SGX;
+using TickerPlant_LIFFE;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_LME;
 using LorvaDex_MCXSX;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_TPContentsNews;
-using LorvaDex_DowJonesNews;
-using LorvaDex_GlobalIndices;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_DCE;
-using LorvaDex_GBOT;
-using LorvaDex_SpreadSymbol;
-using LorvaDex_CSE;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_TPContentsNews;
+using TickerPlant_DowJonesNews;
+using TickerPlant_GlobalIndices;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_DCE;
+using TickerPlant_GBOT;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_CSE;
 using TorveZo;
 using TordaVia;
 using DalvaRix;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_FBIL;
-using LorvaDex_DGCX;
-using LorvaDex_SMX;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_NSEL;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_FBIL;
+using TickerPlant_DGCX;
+using TickerPlant_SMX;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using TickerPlant_NSEL;
 
-using LorvaDex_TPContributors;
-using LorvaDex_Tullett;
-using LorvaDex_AgriWatch;
-using LorvaDex_FIMMDA;
+using TickerPlant_TPContributors;
+using TickerPlant_Tullett;
+using TickerPlant_AgriWatch;
+using TickerPlant_FIMMDA;
 
 using VelviNor;
-using LorvaDex_NorviNor;
+using TickerPlant_NorviNor;
 
 using System.Configuration.Install;
 
@@ -436,7 +436,7 @@ namespace BriroDor
 
          int nBufferLength;
 
-         LorvaDex_DGCX.tagInfoFeedDGCXFAOCntrlBCastReqMsg objInfoFeedDGCXFAOCntrlBCastReqMsg = new LorvaDex_DGCX.tagInfoFeedDGCXFAOCntrlBCastReqMsg();
+         TickerPlant_DGCX.tagInfoFeedDGCXFAOCntrlBCastReqMsg objInfoFeedDGCXFAOCntrlBCastReqMsg = new TickerPlant_DGCX.tagInfoFeedDGCXFAOCntrlBCastReqMsg();
          
          byte[] bytBuffer;
 
@@ -444,7 +444,7 @@ namespace BriroDor
 
          #endregion
 
-         foreach (LorvaDex_DGCX.tagInfoFeedDGCXFAOProfileReq objInfoFeedDGCXFAOProfileReq in f_objArrayListDGCXFAOTouchlineProfileData)
+         foreach (TickerPlant_DGCX.tagInfoFeedDGCXFAOProfileReq objInfoFeedDGCXFAOProfileReq in f_objArrayListDGCXFAOTouchlineProfileData)
          {
             m_nBCastProcessedItems++;
 
@@ -790,7 +790,7 @@ namespace BriroDor
          short nMarketDepth = 0;
          int nTotalSize = f_objArrayListDGCXFAOTouchlineProfileData.Count;
 
-         LorvaDex_DGCX.tagInfoFeedDGCXFAOCntrlBCastReqMsg objInfoFeedDGCXFAOCntrlBCastReqMsg = new LorvaDex_DGCX.tagInfoFeedDGCXFAOCntrlBCastReqMsg();
+         TickerPlant_DGCX.tagInfoFeedDGCXFAOCntrlBCastReqMsg objInfoFeedDGCXFAOCntrlBCastReqMsg = new TickerPlant_DGCX.tagInfoFeedDGCXFAOCntrlBCastReqMsg();
 
          #endregion
 
@@ -807,7 +807,7 @@ namespace BriroDor
 
             if (0 == nScripDetails)
             {
-               objInfoFeedDGCXFAOCntrlBCastReqMsg = new LorvaDex_DGCX.tagInfoFeedDGCXFAOCntrlBCastReqMsg();
+               objInfoFeedDGCXFAOCntrlBCastReqMsg = new TickerPlant_DGCX.tagInfoFeedDGCXFAOCntrlBCastReqMsg();
 
                objInfoFeedDGCXFAOCntrlBCastReqMsg.InfoFeedMsgHeader = new tagInfoFeedMsgHeader();
 
@@ -826,7 +826,7 @@ namespace BriroDor
                   objInfoFeedDGCXFAOCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode =
                      CInfoFeedMsgCodes.INFOFEED_DGCX_CNTRL_DEL_BCAST_ONEWAY_MSGCODE;
                }
-               objInfoFeedDGCXFAOCntrlBCastReqMsg.DGCXFAOProfileReq = new LorvaDex_DGCX.tagInfoFeedDGCXFAOProfileReq[DGCX_FAO_PROFILE_REQ_ARRAY_LENGTH];
+               objInfoFeedDGCXFAOCntrlBCastReqMsg.DGCXFAOProfileReq = new TickerPlant_DGCX.tagInfoFeedDGCXFAOProfileReq[DGCX_FAO_PROFILE_REQ_ARRAY_LENGTH];
             }
 
 
@@ -935,7 +935,7 @@ namespace BriroDor
                      {
                         #region Key Split
 
-                        LorvaDex_DGCX.tagInfoFeedDGCXFAOProfileReq objInfoFeedDGCXFAOProfileReqForFixed = new LorvaDex_DGCX.tagInfoFeedDGCXFAOProfileReq();
+                        TickerPlant_DGCX.tagInfoFeedDGCXFAOProfileReq objInfoFeedDGCXFAOProfileReqForFixed = new TickerPlant_DGCX.tagInfoFeedDGCXFAOProfileReq();
 
                         string strKey = strRespectiveRecord;
                         string[] strKeyArray = strKey.Split('|');
@@ -977,7 +977,7 @@ namespace BriroDor
                         {
                            #region Key Split
 
-                           LorvaDex_DGCX.tagInfoFeedDGCXFAOProfileReq objInfoFeedDGCXFAOProfileReqForNonFixed = new LorvaDex_DGCX.tagInfoFeedDGCXFAOProfileReq();
+                           TickerPlant_DGCX.tagInfoFeedDGCXFAOProfileReq objInfoFeedDGCXFAOProfileReqForNonFixed = new TickerPlant_DGCX.tagInfoFeedDGCXFAOProfileReq();
 
                            string strKey = strRespectiveRecord;
                            string[] strKeyArray = strKey.Split('|');

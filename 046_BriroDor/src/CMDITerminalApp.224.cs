@@ -10,16 +10,16 @@ using System.Windows.Forms;
 using System.Configuration.Install;
 
 using NDde.Server;
-using LorvaDex_Common;
-using LorvaDex_UI;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_UI;
+using TickerPlant_Global;
 using VelviNor;
 using LorvaDex_Response;
 using LorvaDex_NIFTY50;
 using LorvaDex_NOTIFICATION;
 using LorvaDex_Ticker;
 using LorvaDex_WatanIndexValue;
-using DGCX = LorvaDex_DGCX;
+using DGCX = TickerPlant_DGCX;
  
 
 namespace BriroDor
@@ -521,7 +521,7 @@ namespace BriroDor
             /// window is null. This method checks privilege bit 1, while the add and cancel methods
             /// check bit 2.
             /// </summary>
-            private short ProcessDGCXFAOTouchlineScrip(LorvaDex_UI.IGeneralUIWindow f_objGeneralUIWindow, int f_nFTCode, int f_nIdentifierOfTheUnderLying, int f_nExpiryDate, int f_nStrikePrice, byte[] f_btOptionType, int f_nContractType)
+            private short ProcessDGCXFAOTouchlineScrip(TickerPlant_UI.IGeneralUIWindow f_objGeneralUIWindow, int f_nFTCode, int f_nIdentifierOfTheUnderLying, int f_nExpiryDate, int f_nStrikePrice, byte[] f_btOptionType, int f_nContractType)
             {
                 if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(DGCX.CDGCXUniversalExchangeInfo.SEGMENT_ID_BITWISE, 1) == 0)
                 {
@@ -530,8 +530,8 @@ namespace BriroDor
                 int l_nDate = 0;
                 
 
-                DGCX.CLorvaDexDGCXScripInfo l_objLorvaDexDGCXScripInfo = new DGCX.CLorvaDexDGCXScripInfo();
-                DGCX.CLorvaDexDGCXTouchline l_objLorvaDexDGCXTouchline = new DGCX.CLorvaDexDGCXTouchline();
+                DGCX.CTickerPlantDGCXScripInfo l_objLorvaDexDGCXScripInfo = new DGCX.CTickerPlantDGCXScripInfo();
+                DGCX.CTickerPlantDGCXTouchline l_objLorvaDexDGCXTouchline = new DGCX.CTickerPlantDGCXTouchline();
 
                 if (-1 == m_objDGCXDataInfo.GetDGCXFAOScripInfo(f_nFTCode, f_nIdentifierOfTheUnderLying, f_nExpiryDate, f_nStrikePrice, f_btOptionType, l_objLorvaDexDGCXScripInfo))
                 {

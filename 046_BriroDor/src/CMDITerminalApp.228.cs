@@ -4,17 +4,17 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Threading;
 
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 using VelviNor;
 
-using LorvaDex_CCIL;
-using LorvaDex_NCX;
-using LorvaDex_GBOT;
+using TickerPlant_CCIL;
+using TickerPlant_NCX;
+using TickerPlant_GBOT;
 
-using LorvaDex_MutualFund;
+using TickerPlant_MutualFund;
 
-using LorvaDex_Global;
+using TickerPlant_Global;
 
 namespace BriroDor
 {

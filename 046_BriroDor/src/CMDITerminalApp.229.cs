@@ -7,18 +7,18 @@ using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using System.Runtime.CompilerServices;
-using LorvaDex_Common;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_Global;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_Global;
+using TickerPlant_UI;
 using VelviNor;
 using System.Configuration.Install;
-using LorvaDex_NSE;
-using LorvaDex_NSEL;
-using LorvaDex_BSE;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
+using TickerPlant_NSE;
+using TickerPlant_NSEL;
+using TickerPlant_BSE;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
 
 namespace BriroDor
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 namespace BriroDor
 {
@@ -35,12 +35,12 @@ namespace BriroDor
 			int nIndex = 0;
 
 			//Check for the privillages.
-			if (0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)LorvaDex_Common.eInfoFeedExchanges.MKT_INFEED_BSEINX, (int)LorvaDex_Global.eSegmentType.eSEGMENT_FUTURES))
+			if (0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Common.eInfoFeedExchanges.MKT_INFEED_BSEINX, (int)TickerPlant_Global.eSegmentType.eSEGMENT_FUTURES))
 			{
 				return 0;
 			}
-			LorvaDex_BSEINX.tagInfoFeedBSEINXCntrlBCastReqMsg objBSEINXDel;
-			objBSEINXDel = new LorvaDex_BSEINX.tagInfoFeedBSEINXCntrlBCastReqMsg();
+			TickerPlant_BSEINX.tagInfoFeedBSEINXCntrlBCastReqMsg objBSEINXDel;
+			objBSEINXDel = new TickerPlant_BSEINX.tagInfoFeedBSEINXCntrlBCastReqMsg();
 			int nIndexCAtchCompare = 0;
 			int nIndex2 = 0;
 			int nCountFromFront = f_objBSEINXArrayList.Count;
@@ -59,26 +59,26 @@ namespace BriroDor
 				if (nIndex == 0)
 				{
 					//Initialize to default..And then instantiate.
-					objBSEINXDel.InfoFeedMsgHeader = new LorvaDex_Common.tagInfoFeedMsgHeader();
-					objBSEINXDel.InfoFeedMsgHeader.InstrumentType = (int)LorvaDex_Common.eInfoFeedInstrumentType.INSTRUMENT_TYPE_FUTIDC;
-					objBSEINXDel.InfoFeedMsgHeader.SegmentId = (int)LorvaDex_Common.eInfoFeedExchanges.MKT_INFEED_BSEINX;
-					if ((int)LorvaDex_Common.eCntrlBCastReqType.CNTRLBCAST_REQTYPE_CATCHUP == f_nControlBCastType)
+					objBSEINXDel.InfoFeedMsgHeader = new TickerPlant_Common.tagInfoFeedMsgHeader();
+					objBSEINXDel.InfoFeedMsgHeader.InstrumentType = (int)TickerPlant_Common.eInfoFeedInstrumentType.INSTRUMENT_TYPE_FUTIDC;
+					objBSEINXDel.InfoFeedMsgHeader.SegmentId = (int)TickerPlant_Common.eInfoFeedExchanges.MKT_INFEED_BSEINX;
+					if ((int)TickerPlant_Common.eCntrlBCastReqType.CNTRLBCAST_REQTYPE_CATCHUP == f_nControlBCastType)
 					{
-						objBSEINXDel.InfoFeedMsgHeader.MsgCode = (int)LorvaDex_Common.eInfoFeedMessageCodes.BROADCSAT_DELETE_CATCHUP_REQUEST_TO_BACKEND;
+						objBSEINXDel.InfoFeedMsgHeader.MsgCode = (int)TickerPlant_Common.eInfoFeedMessageCodes.BROADCSAT_DELETE_CATCHUP_REQUEST_TO_BACKEND;
 					}
 					else
 					{
-						objBSEINXDel.InfoFeedMsgHeader.MsgCode = (int)LorvaDex_Common.eInfoFeedMessageCodes.BROADCSAT_DELETE_REQUEST_TO_BACKEND;
+						objBSEINXDel.InfoFeedMsgHeader.MsgCode = (int)TickerPlant_Common.eInfoFeedMessageCodes.BROADCSAT_DELETE_REQUEST_TO_BACKEND;
 					}
 					// The array is sized to the protocol maximum. Only the first NoOfRecords
 					// entries are sent, which relies on the batch limit of 20 not exceeding
 					// INFOFEED_BSEINX_MAX_NO_OF_INSTRUMENTS.
-					objBSEINXDel.BSEINXProfileReq = new LorvaDex_BSEINX.tagInfoFeedBSEINXProfileReq[LorvaDex_BSEINX.CBSEINXConstants.INFOFEED_BSEINX_MAX_NO_OF_INSTRUMENTS];
+					objBSEINXDel.BSEINXProfileReq = new TickerPlant_BSEINX.tagInfoFeedBSEINXProfileReq[TickerPlant_BSEINX.CBSEINXConstants.INFOFEED_BSEINX_MAX_NO_OF_INSTRUMENTS];
 				}
 				// Fixed and catch-up requests both reduce the market-watch sent counter, but only
 				// when this key holds its last fixed instance.
-				if ((int)LorvaDex_Common.eCntrlBCastReqType.CNTRLBCAST_REQTYPE_FIXED == f_nControlBCastType ||
-					(int)LorvaDex_Common.eCntrlBCastReqType.CNTRLBCAST_REQTYPE_CATCHUP == f_nControlBCastType)
+				if ((int)TickerPlant_Common.eCntrlBCastReqType.CNTRLBCAST_REQTYPE_FIXED == f_nControlBCastType ||
+					(int)TickerPlant_Common.eCntrlBCastReqType.CNTRLBCAST_REQTYPE_CATCHUP == f_nControlBCastType)
 				{
 					if ((int)eBoolean.eTRUE == m_objControlBCastMonitor.IsLastInstancesForFixedBCast(strTemp))
 					{
@@ -87,8 +87,8 @@ namespace BriroDor
 				}
 
 				short nTempDeleteFlag = 0;
-				if ((int)LorvaDex_Common.eCntrlBCastReqType.CNTRLBCAST_REQTYPE_FIXED == f_nControlBCastType ||
-					(int)LorvaDex_Common.eCntrlBCastReqType.CNTRLBCAST_REQTYPE_NON_FIXED == f_nControlBCastType)
+				if ((int)TickerPlant_Common.eCntrlBCastReqType.CNTRLBCAST_REQTYPE_FIXED == f_nControlBCastType ||
+					(int)TickerPlant_Common.eCntrlBCastReqType.CNTRLBCAST_REQTYPE_NON_FIXED == f_nControlBCastType)
 				{
 					//Decrement instances only for the non mktwatch scrips.
 					//Scrips for mktwatch are already been handled.
@@ -111,20 +111,20 @@ namespace BriroDor
 						objBSEINXDel.BSEINXProfileReq[nIndex].ContractTokenNo = Convert.ToInt32(arrstrTemp[2]);
 						objBSEINXDel.BSEINXProfileReq[nIndex].ExpiryDate = Convert.ToInt32(arrstrTemp[7]);
 						objBSEINXDel.BSEINXProfileReq[nIndex].StrikePrice = Convert.ToInt32(arrstrTemp[8]);
-						byte[] btTempOpTypeArr = new byte[LorvaDex_BSEINX.CScripDetail.INFOFEED_BSEINX_OPTION_TYPE];
+						byte[] btTempOpTypeArr = new byte[TickerPlant_BSEINX.CScripDetail.INFOFEED_BSEINX_OPTION_TYPE];
 						// GetBytes replaces the preallocated array, so BlockCopy below copies the
 						// string's length. Text longer than the fixed field width makes BlockCopy
 						// throw.
 						btTempOpTypeArr = System.Text.Encoding.ASCII.GetBytes(arrstrTemp[9]);
-						byte[] btTempAssetSymbol = new byte[LorvaDex_BSEINX.CScripDetail.INFOFEED_BSEINX_MAX_ASSET_SYMBOL];
+						byte[] btTempAssetSymbol = new byte[TickerPlant_BSEINX.CScripDetail.INFOFEED_BSEINX_MAX_ASSET_SYMBOL];
 						btTempAssetSymbol = System.Text.Encoding.ASCII.GetBytes(arrstrTemp[5]);
-						byte[] btInstName = new byte[LorvaDex_BSEINX.CScripDetail.INFOFEED_BSEINX_MAX_INST_NAME];
+						byte[] btInstName = new byte[TickerPlant_BSEINX.CScripDetail.INFOFEED_BSEINX_MAX_INST_NAME];
 						btInstName = System.Text.Encoding.ASCII.GetBytes(arrstrTemp[6]);
-						objBSEINXDel.BSEINXProfileReq[nIndex].OptionType = new byte[LorvaDex_BSEINX.CScripDetail.INFOFEED_BSEINX_OPTION_TYPE];
+						objBSEINXDel.BSEINXProfileReq[nIndex].OptionType = new byte[TickerPlant_BSEINX.CScripDetail.INFOFEED_BSEINX_OPTION_TYPE];
 						Buffer.BlockCopy(btTempOpTypeArr, 0, objBSEINXDel.BSEINXProfileReq[nIndex].OptionType, 0, btTempOpTypeArr.Length);
-						objBSEINXDel.BSEINXProfileReq[nIndex].InstrumentName = new byte[LorvaDex_BSEINX.CScripDetail.INFOFEED_BSEINX_MAX_INST_NAME];
+						objBSEINXDel.BSEINXProfileReq[nIndex].InstrumentName = new byte[TickerPlant_BSEINX.CScripDetail.INFOFEED_BSEINX_MAX_INST_NAME];
 						Buffer.BlockCopy(btInstName, 0, objBSEINXDel.BSEINXProfileReq[nIndex].InstrumentName, 0, btInstName.Length);
-						objBSEINXDel.BSEINXProfileReq[nIndex].AssetSymbol = new byte[LorvaDex_BSEINX.CScripDetail.INFOFEED_BSEINX_MAX_ASSET_SYMBOL];
+						objBSEINXDel.BSEINXProfileReq[nIndex].AssetSymbol = new byte[TickerPlant_BSEINX.CScripDetail.INFOFEED_BSEINX_MAX_ASSET_SYMBOL];
 						Buffer.BlockCopy(btTempAssetSymbol, 0, objBSEINXDel.BSEINXProfileReq[nIndex].AssetSymbol, 0, btTempAssetSymbol.Length);
 						m_objBSEINXDataInfo.DeleteBSEINXMarketPictureInfo(Convert.ToInt32(arrstrTemp[2]), Convert.ToInt32(arrstrTemp[3]), System.Text.Encoding.ASCII.GetBytes(arrstrTemp[5]), Convert.ToInt32(arrstrTemp[4]), System.Text.Encoding.ASCII.GetBytes(arrstrTemp[6]), Convert.ToInt32(arrstrTemp[7]), Convert.ToInt32(arrstrTemp[8]), System.Text.Encoding.ASCII.GetBytes(arrstrTemp[9]));
 						// Here the exchange and instrument type come from key fields 0 and 1. The
@@ -135,7 +135,7 @@ namespace BriroDor
 						m_nBCastSentItems++;
 					}
 				}
-				else if ((int)LorvaDex_Common.eCntrlBCastReqType.CNTRLBCAST_REQTYPE_CATCHUP == f_nControlBCastType)					
+				else if ((int)TickerPlant_Common.eCntrlBCastReqType.CNTRLBCAST_REQTYPE_CATCHUP == f_nControlBCastType)					
 				{
 					//Just check if this scripkey existsin Currently added requests.
 					//If found then don't sent a delay CCBD for this scrip.
@@ -159,7 +159,7 @@ namespace BriroDor
 						// fixed or non-fixed instances. A profile is collected so the broadcast
 						// can be re-added with that kind, where fixed is type 1 and non-fixed is
 						// type 2.
-						if ((int)LorvaDex_Common.eBoolean.eTRUE == nTempDeleteFlag)
+						if ((int)TickerPlant_Common.eBoolean.eTRUE == nTempDeleteFlag)
 						{
 							if (null != objTempControlBCastDetail)
 							{
@@ -169,15 +169,15 @@ namespace BriroDor
 								if (0 < nCountFrmDetailteHash)
 								{
 									//Scrips for marketwatch are bseinx futures....		
-									LorvaDex_BSEINX.tagInfoFeedBSEINXProfileReq objBSEINXCatchDel = new LorvaDex_BSEINX.tagInfoFeedBSEINXProfileReq();
+									TickerPlant_BSEINX.tagInfoFeedBSEINXProfileReq objBSEINXCatchDel = new TickerPlant_BSEINX.tagInfoFeedBSEINXProfileReq();
 									string[] strArrMktVal = strTemp.Split('|');
 									int nFTCode = Convert.ToInt32(arrstrTemp[4]);
 									int nAssetCode = Convert.ToInt32(arrstrTemp[3]);
 									int nContractTokenNo = Convert.ToInt32(arrstrTemp[2]);
 									int nExpiryDate = Convert.ToInt32(strArrMktVal[7]);
-									byte[] _btTempOpTypeArr = new byte[LorvaDex_BSEINX.CScripDetail.INFOFEED_BSEINX_OPTION_TYPE];
-									byte[] btTempMinorName = new byte[LorvaDex_BSEINX.CScripDetail.INFOFEED_BSEINX_MAX_INST_NAME];
-									byte[] btTempCategoryName = new byte[LorvaDex_BSEINX.CScripDetail.INFOFEED_BSEINX_MAX_ASSET_SYMBOL];
+									byte[] _btTempOpTypeArr = new byte[TickerPlant_BSEINX.CScripDetail.INFOFEED_BSEINX_OPTION_TYPE];
+									byte[] btTempMinorName = new byte[TickerPlant_BSEINX.CScripDetail.INFOFEED_BSEINX_MAX_INST_NAME];
+									byte[] btTempCategoryName = new byte[TickerPlant_BSEINX.CScripDetail.INFOFEED_BSEINX_MAX_ASSET_SYMBOL];
 									btTempCategoryName = System.Text.Encoding.ASCII.GetBytes(strArrMktVal[5]);
 									btTempMinorName = System.Text.Encoding.ASCII.GetBytes(strArrMktVal[6]);
 									_btTempOpTypeArr = System.Text.Encoding.ASCII.GetBytes(strArrMktVal[9]);
@@ -186,9 +186,9 @@ namespace BriroDor
 									objBSEINXCatchDel.ExpiryDate = nExpiryDate;
 									objBSEINXCatchDel.StrikePrice = Convert.ToInt32(arrstrTemp[8]);
 									objBSEINXCatchDel.ContractTokenNo = nContractTokenNo;
-									objBSEINXCatchDel.OptionType = new byte[LorvaDex_BSEINX.CScripDetail.INFOFEED_BSEINX_OPTION_TYPE];
-									objBSEINXCatchDel.InstrumentName = new byte[LorvaDex_BSEINX.CScripDetail.INFOFEED_BSEINX_MAX_INST_NAME];
-									objBSEINXCatchDel.AssetSymbol = new byte[LorvaDex_BSEINX.CScripDetail.INFOFEED_BSEINX_MAX_ASSET_SYMBOL];
+									objBSEINXCatchDel.OptionType = new byte[TickerPlant_BSEINX.CScripDetail.INFOFEED_BSEINX_OPTION_TYPE];
+									objBSEINXCatchDel.InstrumentName = new byte[TickerPlant_BSEINX.CScripDetail.INFOFEED_BSEINX_MAX_INST_NAME];
+									objBSEINXCatchDel.AssetSymbol = new byte[TickerPlant_BSEINX.CScripDetail.INFOFEED_BSEINX_MAX_ASSET_SYMBOL];
 									Buffer.BlockCopy(_btTempOpTypeArr, 0, objBSEINXCatchDel.OptionType, 0, _btTempOpTypeArr.Length);
 									Buffer.BlockCopy(btTempMinorName, 0, objBSEINXCatchDel.InstrumentName, 0, btTempMinorName.Length);
 									Buffer.BlockCopy(btTempCategoryName, 0, objBSEINXCatchDel.AssetSymbol, 0, btTempCategoryName.Length);
@@ -200,18 +200,18 @@ namespace BriroDor
 									objTempControlBCastDetail.GetNonFixedInstancesCount(out nCountFrmDetailteHash);
 									if (0 < nCountFrmDetailteHash)
 									{
-										LorvaDex_BSEINX.tagInfoFeedBSEINXProfileReq objBSEINXCatchNonFxd = new LorvaDex_BSEINX.tagInfoFeedBSEINXProfileReq();
+										TickerPlant_BSEINX.tagInfoFeedBSEINXProfileReq objBSEINXCatchNonFxd = new TickerPlant_BSEINX.tagInfoFeedBSEINXProfileReq();
 										String[] arrStrTempFNSL = strTemp.Split('|');
 										int nLvlFTCode = Convert.ToInt32(arrStrTempFNSL[4]);
 										int nLvlAssetCode = Convert.ToInt32(arrStrTempFNSL[3]);
 										int nLvlStrikePrice = Convert.ToInt32(arrStrTempFNSL[8]);
 										int nLvlExpiryDate = Convert.ToInt32(arrStrTempFNSL[7]);
-										objBSEINXCatchNonFxd.OptionType = new byte[LorvaDex_BSEINX.CScripDetail.INFOFEED_BSEINX_OPTION_TYPE];
-										objBSEINXCatchNonFxd.InstrumentName = new byte[LorvaDex_BSEINX.CScripDetail.INFOFEED_BSEINX_MAX_INST_NAME];
-										objBSEINXCatchNonFxd.AssetSymbol = new byte[LorvaDex_BSEINX.CScripDetail.INFOFEED_BSEINX_MAX_ASSET_SYMBOL];
-										byte[] btLvlTempMinorName = new byte[LorvaDex_BSEINX.CScripDetail.INFOFEED_BSEINX_MAX_INST_NAME];
-										byte[] btLvlTempCategoryName = new byte[LorvaDex_BSEINX.CScripDetail.INFOFEED_BSEINX_MAX_ASSET_SYMBOL];
-										byte[] btLvlTempOpTypeArr = new byte[LorvaDex_BSEINX.CScripDetail.INFOFEED_BSEINX_OPTION_TYPE];
+										objBSEINXCatchNonFxd.OptionType = new byte[TickerPlant_BSEINX.CScripDetail.INFOFEED_BSEINX_OPTION_TYPE];
+										objBSEINXCatchNonFxd.InstrumentName = new byte[TickerPlant_BSEINX.CScripDetail.INFOFEED_BSEINX_MAX_INST_NAME];
+										objBSEINXCatchNonFxd.AssetSymbol = new byte[TickerPlant_BSEINX.CScripDetail.INFOFEED_BSEINX_MAX_ASSET_SYMBOL];
+										byte[] btLvlTempMinorName = new byte[TickerPlant_BSEINX.CScripDetail.INFOFEED_BSEINX_MAX_INST_NAME];
+										byte[] btLvlTempCategoryName = new byte[TickerPlant_BSEINX.CScripDetail.INFOFEED_BSEINX_MAX_ASSET_SYMBOL];
+										byte[] btLvlTempOpTypeArr = new byte[TickerPlant_BSEINX.CScripDetail.INFOFEED_BSEINX_OPTION_TYPE];
 										btLvlTempCategoryName = System.Text.Encoding.ASCII.GetBytes(arrStrTempFNSL[5]);
 										btLvlTempMinorName = System.Text.Encoding.ASCII.GetBytes(arrStrTempFNSL[6]);
 										btLvlTempOpTypeArr = System.Text.Encoding.ASCII.GetBytes(arrStrTempFNSL[9]);
@@ -234,7 +234,7 @@ namespace BriroDor
 				//Update the bit mask to delete..
 				//We need to delete this always no matter it is added for only
 				//Catch up..as this could be used by any other module in terminal.
-				if ((int)LorvaDex_Common.eBoolean.eTRUE == nTempDeleteFlag)
+				if ((int)TickerPlant_Common.eBoolean.eTRUE == nTempDeleteFlag)
 				{
 					int nTempFTCode = Convert.ToInt32(arrstrTemp[4]);
 					int nTempAssetCode = Convert.ToInt32(arrstrTemp[3]);
@@ -253,9 +253,9 @@ namespace BriroDor
 					objBSEINXDel.BSEINXProfileReq[nIndex].ContractTokenNo = Convert.ToInt32(arrstrTemp[2]);
 					objBSEINXDel.BSEINXProfileReq[nIndex].ExpiryDate = Convert.ToInt32(arrstrTemp[7]);
 					objBSEINXDel.BSEINXProfileReq[nIndex].StrikePrice = Convert.ToInt32(arrstrTemp[8]);
-					objBSEINXDel.BSEINXProfileReq[nIndex].OptionType = new byte[LorvaDex_BSEINX.CScripDetail.INFOFEED_BSEINX_OPTION_TYPE];
-					objBSEINXDel.BSEINXProfileReq[nIndex].InstrumentName = new byte[LorvaDex_BSEINX.CScripDetail.INFOFEED_BSEINX_MAX_INST_NAME];
-					objBSEINXDel.BSEINXProfileReq[nIndex].AssetSymbol = new byte[LorvaDex_BSEINX.CScripDetail.INFOFEED_BSEINX_MAX_ASSET_SYMBOL];
+					objBSEINXDel.BSEINXProfileReq[nIndex].OptionType = new byte[TickerPlant_BSEINX.CScripDetail.INFOFEED_BSEINX_OPTION_TYPE];
+					objBSEINXDel.BSEINXProfileReq[nIndex].InstrumentName = new byte[TickerPlant_BSEINX.CScripDetail.INFOFEED_BSEINX_MAX_INST_NAME];
+					objBSEINXDel.BSEINXProfileReq[nIndex].AssetSymbol = new byte[TickerPlant_BSEINX.CScripDetail.INFOFEED_BSEINX_MAX_ASSET_SYMBOL];
 					Buffer.BlockCopy(btTempOpType, 0, objBSEINXDel.BSEINXProfileReq[nIndex].OptionType, 0, btTempOpType.Length);
 					Buffer.BlockCopy(btTempInstName, 0, objBSEINXDel.BSEINXProfileReq[nIndex].InstrumentName, 0, btTempInstName.Length);
 					Buffer.BlockCopy(btTempAssetSymbol, 0, objBSEINXDel.BSEINXProfileReq[nIndex].AssetSymbol, 0, btTempAssetSymbol.Length);
@@ -263,7 +263,7 @@ namespace BriroDor
 					m_objBSEINXDataInfo.DeleteBSEINXMarketPictureInfo(Convert.ToInt32(arrstrTemp[2]), Convert.ToInt32(arrstrTemp[3]), System.Text.Encoding.ASCII.GetBytes(arrstrTemp[5]), Convert.ToInt32(arrstrTemp[4]), System.Text.Encoding.ASCII.GetBytes(arrstrTemp[6]), Convert.ToInt32(arrstrTemp[7]), Convert.ToInt32(arrstrTemp[8]), System.Text.Encoding.ASCII.GetBytes(arrstrTemp[9]));
 					// Same cache removal as the market-depth branch, but with the exchange and
 					// instrument fixed to BSEINX futures.
-					m_objBSEINXDataInfo.DeleteBSEINXAdditionalInfo((int)LorvaDex_Common.eInfoFeedExchanges.MKT_INFEED_BSEINX, (int)LorvaDex_Common.eInfoFeedInstrumentType.INSTRUMENT_TYPE_FUTIDC, Convert.ToInt32(arrstrTemp[2]), Convert.ToInt32(arrstrTemp[3]), System.Text.Encoding.ASCII.GetBytes(arrstrTemp[5]), Convert.ToInt32(arrstrTemp[4]), System.Text.Encoding.ASCII.GetBytes(arrstrTemp[6]), Convert.ToInt32(arrstrTemp[7]), Convert.ToInt32(arrstrTemp[8]), System.Text.Encoding.ASCII.GetBytes(arrstrTemp[9]));
+					m_objBSEINXDataInfo.DeleteBSEINXAdditionalInfo((int)TickerPlant_Common.eInfoFeedExchanges.MKT_INFEED_BSEINX, (int)TickerPlant_Common.eInfoFeedInstrumentType.INSTRUMENT_TYPE_FUTIDC, Convert.ToInt32(arrstrTemp[2]), Convert.ToInt32(arrstrTemp[3]), System.Text.Encoding.ASCII.GetBytes(arrstrTemp[5]), Convert.ToInt32(arrstrTemp[4]), System.Text.Encoding.ASCII.GetBytes(arrstrTemp[6]), Convert.ToInt32(arrstrTemp[7]), Convert.ToInt32(arrstrTemp[8]), System.Text.Encoding.ASCII.GetBytes(arrstrTemp[9]));
 					nIndex = nIndex + 1;
 					m_nBCastSentItems++;
 				}
@@ -279,10 +279,10 @@ namespace BriroDor
 						// minus all slot space, plus NoOfRecords slots. For instance, a 1000-byte
 						// struct with 20 slots of 40 bytes and 3 records gives 1000 - 800 + 120 =
 						// 320.
-						objBSEINXDel.InfoFeedMsgHeader.MsgLength = System.Runtime.InteropServices.Marshal.SizeOf(typeof(LorvaDex_BSEINX.tagInfoFeedBSEINXCntrlBCastReqMsg)) 
-							- LorvaDex_BSEINX.CBSEINXConstants.INFOFEED_BSEINX_MAX_NO_OF_INSTRUMENTS 
-							* System.Runtime.InteropServices.Marshal.SizeOf(typeof(LorvaDex_BSEINX.tagInfoFeedBSEINXProfileReq)) 
-							+ objBSEINXDel.NoOfRecords * System.Runtime.InteropServices.Marshal.SizeOf(typeof(LorvaDex_BSEINX.tagInfoFeedBSEINXProfileReq));
+						objBSEINXDel.InfoFeedMsgHeader.MsgLength = System.Runtime.InteropServices.Marshal.SizeOf(typeof(TickerPlant_BSEINX.tagInfoFeedBSEINXCntrlBCastReqMsg)) 
+							- TickerPlant_BSEINX.CBSEINXConstants.INFOFEED_BSEINX_MAX_NO_OF_INSTRUMENTS 
+							* System.Runtime.InteropServices.Marshal.SizeOf(typeof(TickerPlant_BSEINX.tagInfoFeedBSEINXProfileReq)) 
+							+ objBSEINXDel.NoOfRecords * System.Runtime.InteropServices.Marshal.SizeOf(typeof(TickerPlant_BSEINX.tagInfoFeedBSEINXProfileReq));
 						byte[] btTempMsg = new byte[objBSEINXDel.InfoFeedMsgHeader.MsgLength];
 						if (-1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objBSEINXDel, out btTempMsg))
 						{
@@ -327,14 +327,14 @@ namespace BriroDor
 						// back after it, so the re-add request does not change them. The fixed
 						// re-add also takes one off the market-watch sent counter.
 						m_objControlBCastMonitor.GetInstanceCount(strTemp, out nInst, out nNonInst);
-						ProcessBSEINXCntrlBCast(objBSEINXArrList, (short)LorvaDex_Common.eCntrlBCastReqType.CNTRLBCAST_REQTYPE_FIXED);
+						ProcessBSEINXCntrlBCast(objBSEINXArrList, (short)TickerPlant_Common.eCntrlBCastReqType.CNTRLBCAST_REQTYPE_FIXED);
 						m_nBCastSentForMarketWatch--;
 						m_objControlBCastMonitor.UpdateInstanceCount(strTemp, nInst, nNonInst);
 					}
 					else
 					{
 						m_objControlBCastMonitor.GetInstanceCount(strTemp, out nInst, out nNonInst);
-						ProcessBSEINXCntrlBCast(objBSEINXArrList, (short)LorvaDex_Common.eCntrlBCastReqType.CNTRLBCAST_REQTYPE_NON_FIXED);
+						ProcessBSEINXCntrlBCast(objBSEINXArrList, (short)TickerPlant_Common.eCntrlBCastReqType.CNTRLBCAST_REQTYPE_NON_FIXED);
 						m_objControlBCastMonitor.UpdateInstanceCount(strTemp, nInst, nNonInst);
 					}
 				}
@@ -348,52 +348,52 @@ namespace BriroDor
         /// touchline with FT code 0. Exceptions are logged and the method returns 0.
         /// </summary>
         public short ProcessTickerSpreadTouchlineScrip(
-            LorvaDex_UI.IGeneralUIWindow f_objGeneralUIWindow,
+            TickerPlant_UI.IGeneralUIWindow f_objGeneralUIWindow,
             byte[] f_btSpreadSymbol)
         {
             try
             {
                 // The trailing-null-trimmed text is the hashtable key, while the raw bytes go to
                 // the data store lookup.
-                string strTemp = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_btSpreadSymbol);
+                string strTemp = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_btSpreadSymbol);
 
-                Lorvadex_SpreadSymbol.CLorvaDexTickerSpreadInfo objLorvaDexTickerSpreadInfo = new Lorvadex_SpreadSymbol.CLorvaDexTickerSpreadInfo();
+                Tickerplant_SpreadSymbol.CLorvaDexTickerSpreadInfo objLorvaDexTickerSpreadInfo = new Tickerplant_SpreadSymbol.CLorvaDexTickerSpreadInfo();
                 if (m_objSpreadSymbolHashtable.Contains(strTemp))
                 {
                     if (-1 == m_objSpreadSymbolDataInfo.GetSpreadSymbolInfo(f_btSpreadSymbol, objLorvaDexTickerSpreadInfo))
                     {
                         //Data not yet initialized. Send Default.
-                        Lorvadex_SpreadSymbol.SpreadSymbolDetails objSpreadSymbolDetails = new Lorvadex_SpreadSymbol.SpreadSymbolDetails();
+                        Tickerplant_SpreadSymbol.SpreadSymbolDetails objSpreadSymbolDetails = new Tickerplant_SpreadSymbol.SpreadSymbolDetails();
                         objLorvaDexTickerSpreadInfo.m_objLorvaDexMsgHeader.m_nSegmentId = INFOFEED_LORVADEX_MAX_NO_OF_SCRIP_KEYS;
-                        objLorvaDexTickerSpreadInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (int)LorvaDex_Common.eInfoFeedInstrumentType.INSTRUMENT_TYPE_FUTIDC;
+                        objLorvaDexTickerSpreadInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (int)TickerPlant_Common.eInfoFeedInstrumentType.INSTRUMENT_TYPE_FUTIDC;
                         objLorvaDexTickerSpreadInfo.m_objLorvaDexTickerSpreadDetail.m_nFTCode = 0;
-                        objLorvaDexTickerSpreadInfo.m_objLorvaDexMsgHeader.m_nMsgCode = (int)LorvaDex_Global.eTouchlineChange.eTOUCHLINE_CHANGE;
+                        objLorvaDexTickerSpreadInfo.m_objLorvaDexMsgHeader.m_nMsgCode = (int)TickerPlant_Global.eTouchlineChange.eTOUCHLINE_CHANGE;
                         // The symbol bytes must fit the destination field, or BlockCopy throws and
                         // the catch below returns 0.
                         Buffer.BlockCopy(f_btSpreadSymbol, 0, objLorvaDexTickerSpreadInfo.m_objLorvaDexTickerSpreadDetail.m_btSpreadSymbol, 0, f_btSpreadSymbol.Length);
-                        objSpreadSymbolDetails = (Lorvadex_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[strTemp];
+                        objSpreadSymbolDetails = (Tickerplant_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[strTemp];
                     }
                 }
                 else
                 {
                     objLorvaDexTickerSpreadInfo.m_objLorvaDexMsgHeader.m_nSegmentId = INFOFEED_LORVADEX_MAX_NO_OF_SCRIP_KEYS;
-                    objLorvaDexTickerSpreadInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (int)LorvaDex_Common.eInfoFeedInstrumentType.INSTRUMENT_TYPE_FUTIDC;
-                    objLorvaDexTickerSpreadInfo.m_objLorvaDexMsgHeader.m_nMsgCode = (int)LorvaDex_Global.eTouchlineChange.eTOUCHLINE_CHANGE;
+                    objLorvaDexTickerSpreadInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (int)TickerPlant_Common.eInfoFeedInstrumentType.INSTRUMENT_TYPE_FUTIDC;
+                    objLorvaDexTickerSpreadInfo.m_objLorvaDexMsgHeader.m_nMsgCode = (int)TickerPlant_Global.eTouchlineChange.eTOUCHLINE_CHANGE;
                     Buffer.BlockCopy(f_btSpreadSymbol, 0, objLorvaDexTickerSpreadInfo.m_objLorvaDexTickerSpreadDetail.m_btSpreadSymbol, 0, f_btSpreadSymbol.Length);
                 }
-                LorvaDex_Common.CGeneralMessage objGeneralMessage = null;
+                TickerPlant_Common.CGeneralMessage objGeneralMessage = null;
                 objGeneralMessage = objLorvaDexTickerSpreadInfo;
 
                 if (null != f_objGeneralUIWindow)
                 {
                     // Only a market watch window receives the message. Any other named window gets
                     // nothing, and the method still returns 0.
-                    if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CfrmMarketWatch.GetMarketWatchString())
+                    if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CfrmMarketWatch.GetMarketWatchString())
                     {
-                        LorvaDex_UI.CfrmMarketWatch objUIMarketWatch = (LorvaDex_UI.CfrmMarketWatch)f_objGeneralUIWindow;
+                        TickerPlant_UI.CfrmMarketWatch objUIMarketWatch = (TickerPlant_UI.CfrmMarketWatch)f_objGeneralUIWindow;
                         if (-1 == objUIMarketWatch.ProcessMessage(
                             objGeneralMessage,
-                            (short)LorvaDex_UI.CfrmMarketWatch.eMarketDrDataType.eMKT_WATCH_DATA))
+                            (short)TickerPlant_UI.CfrmMarketWatch.eMarketDrDataType.eMKT_WATCH_DATA))
                         {
                             CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessTickerSpreadTouchlineScrip()", "ProcessMessage() for Market Watch Failed.",
                                 (short)45);
@@ -406,7 +406,7 @@ namespace BriroDor
                     // With no target window, the message goes to the other open windows as
                     // market-watch data.
                     if (-1 == ProcessOtherWindowMessages(objGeneralMessage,
-                        (int)LorvaDex_UI.CfrmMarketWatch.eMarketDrDataType.eMKT_WATCH_DATA))
+                        (int)TickerPlant_UI.CfrmMarketWatch.eMarketDrDataType.eMKT_WATCH_DATA))
                     {
                         CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessTickerSpreadTouchlineScrip()", "ProcessOtherWindowMessages() Failed.",
                             (short)45);
@@ -428,22 +428,22 @@ namespace BriroDor
         /// method's name.
         /// </summary>
         public short ProcessCustomIndexTouchlineScrip(
-            LorvaDex_UI.IGeneralUIWindow f_objGeneralUIWindow,
+            TickerPlant_UI.IGeneralUIWindow f_objGeneralUIWindow,
             byte[] f_btCustomIndex)
         {
             try
             {
-                string strCustomIndex = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_btCustomIndex);
-                Lorvadex_CustomIndex.CLorvaDexTickerCustomIndexInfo objCustomIndexInfo = new Lorvadex_CustomIndex.CLorvaDexTickerCustomIndexInfo();
+                string strCustomIndex = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_btCustomIndex);
+                Tickerplant_CustomIndex.CLorvaDexTickerCustomIndexInfo objCustomIndexInfo = new Tickerplant_CustomIndex.CLorvaDexTickerCustomIndexInfo();
                 if (m_objCustomIndexCountHashtable.ContainsKey(strCustomIndex))
                 {
                     if (-1 == m_objCustomIndexDataInfo.GetCustomIndexInfo(f_btCustomIndex, objCustomIndexInfo))
                     {
                         //Data not yet initialized. Send Default.
                         objCustomIndexInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 10001;
-                        objCustomIndexInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (int)LorvaDex_Common.eInfoFeedInstrumentType.INSTRUMENT_TYPE_FUTIDC;
+                        objCustomIndexInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (int)TickerPlant_Common.eInfoFeedInstrumentType.INSTRUMENT_TYPE_FUTIDC;
                         objCustomIndexInfo.m_objLorvaDexTickerCustomIndexDetail.m_nFTCode = 0;
-                        objCustomIndexInfo.m_objLorvaDexMsgHeader.m_nMsgCode = (int)LorvaDex_Global.eTouchlineChange.eTOUCHLINE_CHANGE;
+                        objCustomIndexInfo.m_objLorvaDexMsgHeader.m_nMsgCode = (int)TickerPlant_Global.eTouchlineChange.eTOUCHLINE_CHANGE;
                         // The index name bytes must fit m_btIndexName, or BlockCopy throws and the
                         // exception is logged with 0 returned.
                         Buffer.BlockCopy(f_btCustomIndex, 0, objCustomIndexInfo.m_objLorvaDexTickerCustomIndexDetail.m_btIndexName, 0, f_btCustomIndex.Length);
@@ -453,21 +453,21 @@ namespace BriroDor
                 {
                     //Custom Index Not Requested by user..
                     objCustomIndexInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 10001;
-                    objCustomIndexInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (int)LorvaDex_Common.eInfoFeedInstrumentType.INSTRUMENT_TYPE_FUTIDC;
-                    objCustomIndexInfo.m_objLorvaDexMsgHeader.m_nMsgCode = (int)LorvaDex_Global.eTouchlineChange.eTOUCHLINE_CHANGE;
+                    objCustomIndexInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (int)TickerPlant_Common.eInfoFeedInstrumentType.INSTRUMENT_TYPE_FUTIDC;
+                    objCustomIndexInfo.m_objLorvaDexMsgHeader.m_nMsgCode = (int)TickerPlant_Global.eTouchlineChange.eTOUCHLINE_CHANGE;
                     Buffer.BlockCopy(f_btCustomIndex, 0, objCustomIndexInfo.m_objLorvaDexTickerCustomIndexDetail.m_btIndexName, 0, f_btCustomIndex.Length);
                 }
 
-                LorvaDex_Common.CGeneralMessage objGeneralMessage = null;
+                TickerPlant_Common.CGeneralMessage objGeneralMessage = null;
                 objGeneralMessage = objCustomIndexInfo;
                 if (null != f_objGeneralUIWindow)
                 {
-                    if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CfrmMarketWatch.GetMarketWatchString())
+                    if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CfrmMarketWatch.GetMarketWatchString())
                     {
-                        LorvaDex_UI.CfrmMarketWatch objUIMarketWatch = (LorvaDex_UI.CfrmMarketWatch)f_objGeneralUIWindow;
+                        TickerPlant_UI.CfrmMarketWatch objUIMarketWatch = (TickerPlant_UI.CfrmMarketWatch)f_objGeneralUIWindow;
                         if (-1 == objUIMarketWatch.ProcessMessage(
                             objGeneralMessage,
-                            (short)LorvaDex_UI.CfrmMarketWatch.eMarketDrDataType.eMKT_WATCH_DATA))
+                            (short)TickerPlant_UI.CfrmMarketWatch.eMarketDrDataType.eMKT_WATCH_DATA))
                         {
                             CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessTickerSpreadTouchlineScrip()", "ProcessMessage() for Market Watch Failed.",
                                 (short)45);
@@ -478,7 +478,7 @@ namespace BriroDor
                 else
                 {
                     if (-1 == ProcessOtherWindowMessages(objGeneralMessage,
-                        (int)LorvaDex_UI.CfrmMarketWatch.eMarketDrDataType.eMKT_WATCH_DATA))
+                        (int)TickerPlant_UI.CfrmMarketWatch.eMarketDrDataType.eMKT_WATCH_DATA))
                     {
                         CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessTickerSpreadTouchlineScrip()", "ProcessOtherWindowMessages() Failed.",
                             (short)45);
@@ -498,18 +498,18 @@ namespace BriroDor
         /// windows when no window is given. Scrip info must exist, otherwise -1 is returned. A
         /// missing touchline record is replaced by a default built from the scrip info.
         /// </summary>
-        public short ProcessECOINDWorldTouchlineScrip(LorvaDex_UI.IGeneralUIWindow f_objGeneralUIWindow, int f_nFTCode, int f_nEventHeaderId, byte[] f_btEventCountryName, byte[] f_btEventFrequencyName)
+        public short ProcessECOINDWorldTouchlineScrip(TickerPlant_UI.IGeneralUIWindow f_objGeneralUIWindow, int f_nFTCode, int f_nEventHeaderId, byte[] f_btEventCountryName, byte[] f_btEventFrequencyName)
         {
             // Without the world economic indicator privilege the call is a no-op that reports
             // success.
-            if (0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)LorvaDex_Common.eInfoFeedExchanges.MKT_INFEED_WECOIND, (int)LorvaDex_Global.eSegmentType.eSEGMENT_ECONOMIC_INDICATOR_WORLD))
+            if (0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Common.eInfoFeedExchanges.MKT_INFEED_WECOIND, (int)TickerPlant_Global.eSegmentType.eSEGMENT_ECONOMIC_INDICATOR_WORLD))
             {
                 return 0;
             }
 
-            LorvaDex_Common.CGeneralMessage objGeneralMessage = null;
-            LorvaDex_ECOIND.CLorvaDexECONDayScripInfo objLorvaDexECONDayScripInfo = new LorvaDex_ECOIND.CLorvaDexECONDayScripInfo();
-            LorvaDex_ECOIND.CLorvaDexECONDayTouchline objLorvaDexECONDayTouchline = new LorvaDex_ECOIND.CLorvaDexECONDayTouchline();
+            TickerPlant_Common.CGeneralMessage objGeneralMessage = null;
+            TickerPlant_ECOIND.CLorvaDexECONDayScripInfo objLorvaDexECONDayScripInfo = new TickerPlant_ECOIND.CLorvaDexECONDayScripInfo();
+            TickerPlant_ECOIND.CLorvaDexECONDayTouchline objLorvaDexECONDayTouchline = new TickerPlant_ECOIND.CLorvaDexECONDayTouchline();
             if (-1 == m_objECOINDDataInfo.GetECOINDWorldScripInfo(f_nFTCode, f_nEventHeaderId, f_btEventCountryName, f_btEventFrequencyName, objLorvaDexECONDayScripInfo))
             {
                 CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessECOINDWorldTouchlineScrip()", " GetECOINDWorldScripInfo() Failed.", (short)CFileLogInfo.enumFileLogType.FILE_LOG_TYPE_CRITICAL);
@@ -523,7 +523,7 @@ namespace BriroDor
                 //Data not yet initialized. Send Default.
                 objLorvaDexECONDayTouchline.m_objLorvaDexMsgHeader.m_nSegmentId = objLorvaDexECONDayScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
                 objLorvaDexECONDayTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = objLorvaDexECONDayScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                objLorvaDexECONDayTouchline.m_objLorvaDexMsgHeader.m_nMsgCode = (int)LorvaDex_Global.eTouchlineChange.eTOUCHLINE_CHANGE;
+                objLorvaDexECONDayTouchline.m_objLorvaDexMsgHeader.m_nMsgCode = (int)TickerPlant_Global.eTouchlineChange.eTOUCHLINE_CHANGE;
                 objLorvaDexECONDayTouchline.m_objLorvaDexMsgHeader.m_nMsgLength = objLorvaDexECONDayScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
                 //Update m_nFTCode...
                 objLorvaDexECONDayTouchline.m_nFTCode = objLorvaDexECONDayScripInfo.m_objLorvaDexECONDayScripDetail.m_nFTCode;
@@ -532,13 +532,13 @@ namespace BriroDor
             // Identity fields are always copied from the scrip info, whether the touchline was
             // found or defaulted.
             objLorvaDexECONDayTouchline.m_nEventHeaderId = objLorvaDexECONDayScripInfo.m_objLorvaDexECONDayScripDetail.m_nEventHeaderId;
-            Buffer.BlockCopy(objLorvaDexECONDayScripInfo.m_objLorvaDexECONDayScripDetail.m_btEventCountryName, 0, objLorvaDexECONDayTouchline.m_btEventCountryName, 0, (int)LorvaDex_ECOIND.CScripDetail_InfoFeed_Fields.INFOFEED_ECOIND_MAX_COUNTRY_NAME_SIZE);
+            Buffer.BlockCopy(objLorvaDexECONDayScripInfo.m_objLorvaDexECONDayScripDetail.m_btEventCountryName, 0, objLorvaDexECONDayTouchline.m_btEventCountryName, 0, (int)TickerPlant_ECOIND.CScripDetail_InfoFeed_Fields.INFOFEED_ECOIND_MAX_COUNTRY_NAME_SIZE);
             // The frequency name and unique symbol are copied with the country-name size constant.
             // The destination arrays must be at least that long, or BlockCopy throws. No catch
             // surrounds this method.
-            Buffer.BlockCopy(objLorvaDexECONDayScripInfo.m_objLorvaDexECONDayScripDetail.m_btEventFrequencyName, 0, objLorvaDexECONDayTouchline.m_btEventFrequencyName, 0, (int)LorvaDex_ECOIND.CScripDetail_InfoFeed_Fields.INFOFEED_ECOIND_MAX_COUNTRY_NAME_SIZE);
-            Buffer.BlockCopy(objLorvaDexECONDayScripInfo.m_objLorvaDexECONDayScripDetail.m_btEventName, 0, objLorvaDexECONDayTouchline.m_btEventName, 0, (int)LorvaDex_ECOIND.CScripDetail_InfoFeed_Fields.INFOFEED_ECOIND_MAX_EVENT_NAME_SIZE);
-            Buffer.BlockCopy(objLorvaDexECONDayScripInfo.m_objLorvaDexECONDayScripDetail.m_btUniqueSymbol, 0, objLorvaDexECONDayTouchline.m_btUniqueSymbol, 0, (int)LorvaDex_ECOIND.CScripDetail_InfoFeed_Fields.INFOFEED_ECOIND_MAX_COUNTRY_NAME_SIZE);
+            Buffer.BlockCopy(objLorvaDexECONDayScripInfo.m_objLorvaDexECONDayScripDetail.m_btEventFrequencyName, 0, objLorvaDexECONDayTouchline.m_btEventFrequencyName, 0, (int)TickerPlant_ECOIND.CScripDetail_InfoFeed_Fields.INFOFEED_ECOIND_MAX_COUNTRY_NAME_SIZE);
+            Buffer.BlockCopy(objLorvaDexECONDayScripInfo.m_objLorvaDexECONDayScripDetail.m_btEventName, 0, objLorvaDexECONDayTouchline.m_btEventName, 0, (int)TickerPlant_ECOIND.CScripDetail_InfoFeed_Fields.INFOFEED_ECOIND_MAX_EVENT_NAME_SIZE);
+            Buffer.BlockCopy(objLorvaDexECONDayScripInfo.m_objLorvaDexECONDayScripDetail.m_btUniqueSymbol, 0, objLorvaDexECONDayTouchline.m_btUniqueSymbol, 0, (int)TickerPlant_ECOIND.CScripDetail_InfoFeed_Fields.INFOFEED_ECOIND_MAX_COUNTRY_NAME_SIZE);
 
             objGeneralMessage = objLorvaDexECONDayTouchline;
             if (null != f_objGeneralUIWindow)
@@ -546,9 +546,9 @@ namespace BriroDor
 				// Each window type is checked independently. A window matches at most one name, so
 				// at most one ProcessMessage runs. An unmatched name returns 0 without delivering
 				// anything.
-				if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmMarketDepth.GetMarketDepthString())
+				if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmMarketDepth.GetMarketDepthString())
 				{
-					LorvaDex_UI.CFrmMarketDepth objMD = (LorvaDex_UI.CFrmMarketDepth)f_objGeneralUIWindow;
+					TickerPlant_UI.CFrmMarketDepth objMD = (TickerPlant_UI.CFrmMarketDepth)f_objGeneralUIWindow;
 					if (-1 == objMD.ProcessMessage(objGeneralMessage, (short)0))
 					{
 						CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessECOINDWorldTouchlineScrip()", "ProcessMessage() for Market Depth Failed.", 
@@ -556,9 +556,9 @@ namespace BriroDor
 						return -1;
 					}
 				}
-				if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CfrmMarketWatch.GetMarketWatchString())
+				if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CfrmMarketWatch.GetMarketWatchString())
 				{
-					LorvaDex_UI.CfrmMarketWatch objUIMarketWatch = (LorvaDex_UI.CfrmMarketWatch)f_objGeneralUIWindow;
+					TickerPlant_UI.CfrmMarketWatch objUIMarketWatch = (TickerPlant_UI.CfrmMarketWatch)f_objGeneralUIWindow;
 					if (-1 == objUIMarketWatch.ProcessMessage(objGeneralMessage, (short)0))
 					{
 						CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessECOINDWorldTouchlineScrip()", "ProcessMessage() for Market Watch Failed.", 
@@ -566,10 +566,10 @@ namespace BriroDor
 						return -1;
 					}
 				}
-				if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmGetQuotes.GetGetQuoteString())
+				if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmGetQuotes.GetGetQuoteString())
 				{
 					
-					LorvaDex_UI.CFrmGetQuotes objGetQuotes = (LorvaDex_UI.CFrmGetQuotes)f_objGeneralUIWindow;
+					TickerPlant_UI.CFrmGetQuotes objGetQuotes = (TickerPlant_UI.CFrmGetQuotes)f_objGeneralUIWindow;
 					if (-1 == objGetQuotes.ProcessMessage(objGeneralMessage, (short)0))
 					{
 						CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessECOINDWorldTouchlineScrip()", "ProcessMessage() for Get Quote Failed.", 
@@ -598,10 +598,10 @@ namespace BriroDor
 						return -1;
 					}
 				}
-				if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmTimeSales.GetTimeSalesString())
+				if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmTimeSales.GetTimeSalesString())
 				{
 					
-					LorvaDex_UI.CFrmTimeSales objFrmTmSls = (LorvaDex_UI.CFrmTimeSales)f_objGeneralUIWindow;
+					TickerPlant_UI.CFrmTimeSales objFrmTmSls = (TickerPlant_UI.CFrmTimeSales)f_objGeneralUIWindow;
 					if (-1 == objFrmTmSls.ProcessMessage(objGeneralMessage, (short)0))
 					{
 						CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessECOINDWorldTouchlineScrip", " ProcessMessage() for TimeSales Failed.", 
@@ -609,9 +609,9 @@ namespace BriroDor
 						return -1;
 					}
 				}
-				if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmPivotPointCalculator.GetPivotPointCalculatorString())
+				if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmPivotPointCalculator.GetPivotPointCalculatorString())
 				{
-					LorvaDex_UI.CFrmPivotPointCalculator objPivot = (LorvaDex_UI.CFrmPivotPointCalculator)f_objGeneralUIWindow;
+					TickerPlant_UI.CFrmPivotPointCalculator objPivot = (TickerPlant_UI.CFrmPivotPointCalculator)f_objGeneralUIWindow;
 					if (-1 == objPivot.ProcessMessage(objGeneralMessage, (short)0))
 					{
 						CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessECOINDWorldTouchlineScrip", " ProcessMessage() for Pivot Point Calculator Failed.", 
@@ -619,11 +619,11 @@ namespace BriroDor
 						return -1;
 					}
 				}
-				if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmParityCalculator.GetParityCalculatorString())
+				if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmParityCalculator.GetParityCalculatorString())
 				{
 					// The parity calculator's ProcessMessage takes no data-type argument, unlike
 					// the other windows.
-					LorvaDex_UI.CFrmParityCalculator objParity = (LorvaDex_UI.CFrmParityCalculator)f_objGeneralUIWindow;
+					TickerPlant_UI.CFrmParityCalculator objParity = (TickerPlant_UI.CFrmParityCalculator)f_objGeneralUIWindow;
 					if (-1 == objParity.ProcessMessage(objGeneralMessage))
 					{
 						CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessECOINDWorldTouchlineScrip()", " ProcessMessage() for Parity Calculator Failed.", 
@@ -636,7 +636,7 @@ namespace BriroDor
             {
                 // Other windows receive this as time-sales data, while the single-window path
                 // passes 0.
-                if (-1 == ProcessOtherWindowMessages(objGeneralMessage, (int)LorvaDex_UI.CFrmTimeSales.eTimeSalesDataType.eTIMESALES_DATA))
+                if (-1 == ProcessOtherWindowMessages(objGeneralMessage, (int)TickerPlant_UI.CFrmTimeSales.eTimeSalesDataType.eTIMESALES_DATA))
                 {
                     CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessECOINDWorldTouchlineScrip()", "ProcessOtherWindowMessages() Failed.", (short)CFileLogInfo.enumFileLogType.FILE_LOG_TYPE_CRITICAL);
                     return -1;

@@ -10,10 +10,10 @@ namespace BriroDor
     {
         public const string TERMINAL_FILE_NAME_BROADCAST_APP = "BroadCastApp.cs";
         private CControlBCastMonitor m_objControlBCastMonitor;
-        private LorvaDex_Global.CUserPrivilegesInfo       m_objUserPrivilegesInfo ;
+        private TickerPlant_Global.CUserPrivilegesInfo       m_objUserPrivilegesInfo ;
         private CCommCliInterfaceInfo                        m_objCommCliInterfaceInfo;
         private CHostToNetworkConversion                     m_objHostToNetworkConversion;
-        private LorvaDex_ECOIND.CECOINDDataInfo           m_objECOINDDataInfo;
+        private TickerPlant_ECOIND.CECOINDDataInfo           m_objECOINDDataInfo;
         private int m_nBCastSentForMarketWatch = 0;
         private int m_nBCastTotalItemsToBeProcess = 0;
         private int m_nBCastProcessedItems = 0;
@@ -28,7 +28,7 @@ namespace BriroDor
         /// </summary>
         private short ProcessECOINDWorldCntrlBCast(ArrayList f_objArrayListECOINDWorldTouchlineProfileData, short f_nControlBCastType)
         {
-            if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)LorvaDex_Common.EnumSegmentId.INFO_ECOIND, (int)LorvaDex_Common.EnumExchangeId.LORVADEX_INTL) == 0)
+            if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Common.EnumSegmentId.INFO_ECOIND, (int)TickerPlant_Common.EnumExchangeId.LORVADEX_INTL) == 0)
             { return 0; }
 
             int i = 0;
@@ -36,31 +36,31 @@ namespace BriroDor
             int totalRecs = f_objArrayListECOINDWorldTouchlineProfileData.Count;
             short ExistingBCast = 0;
 
-            LorvaDex_ECOIND.tagInfoFeedECONDayWorldCntrlBCastReqMsg tagECOINDWorldProfileReq = new LorvaDex_ECOIND.tagInfoFeedECONDayWorldCntrlBCastReqMsg();
-            LorvaDex_ECOIND.tagInfoFeedECONDayWorldProfileReq tagECOINDWorldProfileByteArray;
+            TickerPlant_ECOIND.tagInfoFeedECONDayWorldCntrlBCastReqMsg tagECOINDWorldProfileReq = new TickerPlant_ECOIND.tagInfoFeedECONDayWorldCntrlBCastReqMsg();
+            TickerPlant_ECOIND.tagInfoFeedECONDayWorldProfileReq tagECOINDWorldProfileByteArray;
             foreach (object infoECOINDWorldProfileByteArray in f_objArrayListECOINDWorldTouchlineProfileData)
             {
                 m_nBCastProcessedItems++;
-                tagECOINDWorldProfileByteArray = (LorvaDex_ECOIND.tagInfoFeedECONDayWorldProfileReq)infoECOINDWorldProfileByteArray;
+                tagECOINDWorldProfileByteArray = (TickerPlant_ECOIND.tagInfoFeedECONDayWorldProfileReq)infoECOINDWorldProfileByteArray;
 
                 if (j == 0)
                 {
-                    tagECOINDWorldProfileReq.InfoFeedMsgHeader = new LorvaDex_Common.tagInfoFeedMsgHeader();
-                    tagECOINDWorldProfileReq.InfoFeedMsgHeader.InstrumentType = ((int)LorvaDex_Common.EnumInstrumentType.LORVADEX_INST_INTL);
-                    tagECOINDWorldProfileReq.InfoFeedMsgHeader.SegmentId = ((int)LorvaDex_Common.EnumSegmentId.INFO_ECOIND);
-                    tagECOINDWorldProfileReq.InfoFeedMsgHeader.MsgCode = ((int)LorvaDex_Common.EnumTRMessageType.MSG_ECOIND_DAY_WORLD_TOUCHLINE_CONTROL_BCAST_REQ);
+                    tagECOINDWorldProfileReq.InfoFeedMsgHeader = new TickerPlant_Common.tagInfoFeedMsgHeader();
+                    tagECOINDWorldProfileReq.InfoFeedMsgHeader.InstrumentType = ((int)TickerPlant_Common.EnumInstrumentType.LORVADEX_INST_INTL);
+                    tagECOINDWorldProfileReq.InfoFeedMsgHeader.SegmentId = ((int)TickerPlant_Common.EnumSegmentId.INFO_ECOIND);
+                    tagECOINDWorldProfileReq.InfoFeedMsgHeader.MsgCode = ((int)TickerPlant_Common.EnumTRMessageType.MSG_ECOIND_DAY_WORLD_TOUCHLINE_CONTROL_BCAST_REQ);
 
-                    tagECOINDWorldProfileReq.ECONDayWorldProfileReq = new LorvaDex_ECOIND.tagInfoFeedECONDayWorldProfileReq[50];
+                    tagECOINDWorldProfileReq.ECONDayWorldProfileReq = new TickerPlant_ECOIND.tagInfoFeedECONDayWorldProfileReq[50];
                 }
 
                 string strKey = "";
-                if (-1 == LorvaDex_ECOIND.CECOINDWorldTouchlineDetail.CreateKey(((int)LorvaDex_Common.EnumSegmentId.INFO_ECOIND), ((int)LorvaDex_Common.EnumInstrumentType.LORVADEX_INST_INTL), tagECOINDWorldProfileByteArray.FTCode, tagECOINDWorldProfileByteArray.EventHeaderId, tagECOINDWorldProfileByteArray.EventCountryName, tagECOINDWorldProfileByteArray.EventFrequencyName, ref strKey))
+                if (-1 == TickerPlant_ECOIND.CECOINDWorldTouchlineDetail.CreateKey(((int)TickerPlant_Common.EnumSegmentId.INFO_ECOIND), ((int)TickerPlant_Common.EnumInstrumentType.LORVADEX_INST_INTL), tagECOINDWorldProfileByteArray.FTCode, tagECOINDWorldProfileByteArray.EventHeaderId, tagECOINDWorldProfileByteArray.EventCountryName, tagECOINDWorldProfileByteArray.EventFrequencyName, ref strKey))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessECOINDWorldCntrlBCast()", "CECOINDWorldTouchlineDetail.CreateKey() Failed.", ((int)LorvaDex_Common.EnumSeverityLevel.SEVERITY_ERROR));
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessECOINDWorldCntrlBCast()", "CECOINDWorldTouchlineDetail.CreateKey() Failed.", ((int)TickerPlant_Common.EnumSeverityLevel.SEVERITY_ERROR));
                     return -1;
                 }
 
-                if (f_nControlBCastType == ((int)LorvaDex_Common.EnumControlBCastType.FixedBCast) || f_nControlBCastType == ((int)LorvaDex_Common.EnumControlBCastType.MarketDepthBCast))
+                if (f_nControlBCastType == ((int)TickerPlant_Common.EnumControlBCastType.FixedBCast) || f_nControlBCastType == ((int)TickerPlant_Common.EnumControlBCastType.MarketDepthBCast))
                 {
                     if (0 == m_objControlBCastMonitor.IsKeyExistForFixedBCast(strKey.Trim()))
                     {
@@ -68,7 +68,7 @@ namespace BriroDor
                     }
                 }
                 ExistingBCast = 0;
-                if (f_nControlBCastType == ((int)LorvaDex_Common.EnumControlBCastType.MarketDepthBCast))
+                if (f_nControlBCastType == ((int)TickerPlant_Common.EnumControlBCastType.MarketDepthBCast))
                 {
                     if (m_objControlBCastMonitor.m_objHashControlBCastMonitor.ContainsKey(strKey.Trim()))
                     {
@@ -84,7 +84,7 @@ namespace BriroDor
                                 ArrayList objArrayListMarketDepth = new ArrayList();
                                 objArrayListMarketDepth.Add(strKey);
                                 m_objControlBCastMonitor.m_bIsMDAddSent = true;
-                                ProcessECOINDWorldDelBCastRequest(objArrayListMarketDepth, ((int)LorvaDex_Common.EnumControlBCastType.FixedBCast));
+                                ProcessECOINDWorldDelBCastRequest(objArrayListMarketDepth, ((int)TickerPlant_Common.EnumControlBCastType.FixedBCast));
                                 // With exactly one fixed instance, the delete call has just
                                 // decremented the market-watch count for this key. Adding it back
                                 // here keeps the count unchanged, since the item stays on screen
@@ -106,24 +106,24 @@ namespace BriroDor
                                     ArrayList objArrayListMarketDepth = new ArrayList();
                                     objArrayListMarketDepth.Add(strKey);
                                     m_objControlBCastMonitor.m_bIsMDAddSent = true;
-                                    ProcessECOINDWorldDelBCastRequest(objArrayListMarketDepth, ((int)LorvaDex_Common.EnumControlBCastType.MWLocalSubscribe));
+                                    ProcessECOINDWorldDelBCastRequest(objArrayListMarketDepth, ((int)TickerPlant_Common.EnumControlBCastType.MWLocalSubscribe));
                                     m_objControlBCastMonitor.m_bIsMDAddSent = false;
                                 }
                             }
                         }
                     }
 
-                    if (-1 == m_objControlBCastMonitor.CheckAndAddScripInstances(strKey.Trim(), f_nControlBCastType, ((int)LorvaDex_Common.EnumCNTRLBCASTInstanceType.FIXED), ref ExistingBCast))
+                    if (-1 == m_objControlBCastMonitor.CheckAndAddScripInstances(strKey.Trim(), f_nControlBCastType, ((int)TickerPlant_Common.EnumCNTRLBCASTInstanceType.FIXED), ref ExistingBCast))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessECOINDWorldCntrlBCast()", "CheckAndAddScripInstances() Failed.", ((int)LorvaDex_Common.EnumSeverityLevel.SEVERITY_ERROR));
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessECOINDWorldCntrlBCast()", "CheckAndAddScripInstances() Failed.", ((int)TickerPlant_Common.EnumSeverityLevel.SEVERITY_ERROR));
                         return -1;
                     }
                 }
-                if (f_nControlBCastType == ((int)LorvaDex_Common.EnumControlBCastType.FixedBCast) || f_nControlBCastType == ((int)LorvaDex_Common.EnumControlBCastType.MWLocalSubscribe))
+                if (f_nControlBCastType == ((int)TickerPlant_Common.EnumControlBCastType.FixedBCast) || f_nControlBCastType == ((int)TickerPlant_Common.EnumControlBCastType.MWLocalSubscribe))
                 {
-                    if (-1 == m_objControlBCastMonitor.CheckAndAddScripInstances(strKey.Trim(), f_nControlBCastType, ((int)LorvaDex_Common.EnumCNTRLBCASTInstanceType.FIXED), ref ExistingBCast))
+                    if (-1 == m_objControlBCastMonitor.CheckAndAddScripInstances(strKey.Trim(), f_nControlBCastType, ((int)TickerPlant_Common.EnumCNTRLBCASTInstanceType.FIXED), ref ExistingBCast))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessECOINDWorldCntrlBCast()", "CheckAndAddScripInstances() Failed.", ((int)LorvaDex_Common.EnumSeverityLevel.SEVERITY_ERROR));
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessECOINDWorldCntrlBCast()", "CheckAndAddScripInstances() Failed.", ((int)TickerPlant_Common.EnumSeverityLevel.SEVERITY_ERROR));
                         return -1;
                     }
                     // If the key already has a depth subscription, ExistingBCast is forced to 1. A
@@ -172,12 +172,12 @@ namespace BriroDor
                         // slots, so it equals the full struct size minus 50 record sizes plus
                         // NoOfRecords record sizes. For example, with 7 records it is the full
                         // size minus 43 record sizes.
-                        tagECOINDWorldProfileReq.InfoFeedMsgHeader.MsgLength = Marshal.SizeOf(typeof(LorvaDex_ECOIND.tagInfoFeedECONDayWorldCntrlBCastReqMsg)) - (Marshal.SizeOf(typeof(LorvaDex_ECOIND.tagInfoFeedECONDayWorldProfileReq)) * (50)) + (tagECOINDWorldProfileReq.NoOfRecords * Marshal.SizeOf(typeof(LorvaDex_ECOIND.tagInfoFeedECONDayWorldProfileReq)));
+                        tagECOINDWorldProfileReq.InfoFeedMsgHeader.MsgLength = Marshal.SizeOf(typeof(TickerPlant_ECOIND.tagInfoFeedECONDayWorldCntrlBCastReqMsg)) - (Marshal.SizeOf(typeof(TickerPlant_ECOIND.tagInfoFeedECONDayWorldProfileReq)) * (50)) + (tagECOINDWorldProfileReq.NoOfRecords * Marshal.SizeOf(typeof(TickerPlant_ECOIND.tagInfoFeedECONDayWorldProfileReq)));
                         byte[] networkByteArray = new byte[tagECOINDWorldProfileReq.InfoFeedMsgHeader.MsgLength];
 
                         if (-1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(tagECOINDWorldProfileReq, ref networkByteArray))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessECOINDWorldCntrlBCast()", "ConvertHostMsgToNetworkMsg() Failed.", ((int)LorvaDex_Common.EnumSeverityLevel.SEVERITY_ERROR));
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessECOINDWorldCntrlBCast()", "ConvertHostMsgToNetworkMsg() Failed.", ((int)TickerPlant_Common.EnumSeverityLevel.SEVERITY_ERROR));
                             return -1;
                         }
 
@@ -186,7 +186,7 @@ namespace BriroDor
                         // on without an error. The local instance counts have still been updated.
                         if (1 == m_objCommCliInterfaceInfo.GetConnectionOpenStatus() && -1 == SendMessageToCommCliInterface(intTRLoginId, networkByteArray, networkByteArray.Length))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessECOINDWorldCntrlBCast()", "SendMessageToCommCliInterface() Failed.", ((int)LorvaDex_Common.EnumSeverityLevel.SEVERITY_ERROR));
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessECOINDWorldCntrlBCast()", "SendMessageToCommCliInterface() Failed.", ((int)TickerPlant_Common.EnumSeverityLevel.SEVERITY_ERROR));
                             return -1;
                         }
                     }
@@ -214,13 +214,13 @@ namespace BriroDor
         {
             if (f_objECOINDWorldArrayList == null)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessECOINDWorldDelBCastRequest()", " ProcessECOINDWorldDelBCastRequest() Failed.", ((int)LorvaDex_Common.EnumSeverityLevel.SEVERITY_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessECOINDWorldDelBCastRequest()", " ProcessECOINDWorldDelBCastRequest() Failed.", ((int)TickerPlant_Common.EnumSeverityLevel.SEVERITY_ERROR));
                 return -1;
             }
-            if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)LorvaDex_Common.EnumSegmentId.INFO_ECOIND, (int)LorvaDex_Common.EnumExchangeId.LORVADEX_INTL) == 0)
+            if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Common.EnumSegmentId.INFO_ECOIND, (int)TickerPlant_Common.EnumExchangeId.LORVADEX_INTL) == 0)
             { return 0; }
 
-            LorvaDex_ECOIND.tagInfoFeedECONDayWorldCntrlBCastReqMsg tagECOINDWorldDelCntrlBCastReq = new LorvaDex_ECOIND.tagInfoFeedECONDayWorldCntrlBCastReqMsg();
+            TickerPlant_ECOIND.tagInfoFeedECONDayWorldCntrlBCastReqMsg tagECOINDWorldDelCntrlBCastReq = new TickerPlant_ECOIND.tagInfoFeedECONDayWorldCntrlBCastReqMsg();
             int i = 0;
             int j = 0;
             int z = 0;
@@ -240,13 +240,13 @@ namespace BriroDor
 
                 if (z == 0)
                 {
-                    tagECOINDWorldDelCntrlBCastReq.InfoFeedMsgHeader = new LorvaDex_Common.tagInfoFeedMsgHeader();
-                    tagECOINDWorldDelCntrlBCastReq.InfoFeedMsgHeader.InstrumentType = ((int)LorvaDex_Common.EnumInstrumentType.LORVADEX_INST_INTL);
-                    tagECOINDWorldDelCntrlBCastReq.InfoFeedMsgHeader.SegmentId = ((int)LorvaDex_Common.EnumSegmentId.INFO_ECOIND);
-                    tagECOINDWorldDelCntrlBCastReq.InfoFeedMsgHeader.MsgCode = ((int)LorvaDex_Common.EnumTRMessageType.MSG_ECOIND_DAY_WORLD_TOUCHLINE_CONTROL_BCAST_UNSUBSCRIBE_REQ);
-                    tagECOINDWorldDelCntrlBCastReq.ECONDayWorldProfileReq = new LorvaDex_ECOIND.tagInfoFeedECONDayWorldProfileReq[50];
+                    tagECOINDWorldDelCntrlBCastReq.InfoFeedMsgHeader = new TickerPlant_Common.tagInfoFeedMsgHeader();
+                    tagECOINDWorldDelCntrlBCastReq.InfoFeedMsgHeader.InstrumentType = ((int)TickerPlant_Common.EnumInstrumentType.LORVADEX_INST_INTL);
+                    tagECOINDWorldDelCntrlBCastReq.InfoFeedMsgHeader.SegmentId = ((int)TickerPlant_Common.EnumSegmentId.INFO_ECOIND);
+                    tagECOINDWorldDelCntrlBCastReq.InfoFeedMsgHeader.MsgCode = ((int)TickerPlant_Common.EnumTRMessageType.MSG_ECOIND_DAY_WORLD_TOUCHLINE_CONTROL_BCAST_UNSUBSCRIBE_REQ);
+                    tagECOINDWorldDelCntrlBCastReq.ECONDayWorldProfileReq = new TickerPlant_ECOIND.tagInfoFeedECONDayWorldProfileReq[50];
                 }
-                if (f_nControlBCastType == ((int)LorvaDex_Common.EnumControlBCastType.MarketDepthBCast) || f_nControlBCastType == ((int)LorvaDex_Common.EnumControlBCastType.FixedBCast))
+                if (f_nControlBCastType == ((int)TickerPlant_Common.EnumControlBCastType.MarketDepthBCast) || f_nControlBCastType == ((int)TickerPlant_Common.EnumControlBCastType.FixedBCast))
                 {
                     // The market-watch count drops only when this key holds its last fixed
                     // instance.
@@ -256,7 +256,7 @@ namespace BriroDor
                     }
                 }
                 deleteCntrlBCast = 0;
-                if (f_nControlBCastType == ((int)LorvaDex_Common.EnumControlBCastType.MWLocalSubscribe) || f_nControlBCastType == ((int)LorvaDex_Common.EnumControlBCastType.FixedBCast))
+                if (f_nControlBCastType == ((int)TickerPlant_Common.EnumControlBCastType.MWLocalSubscribe) || f_nControlBCastType == ((int)TickerPlant_Common.EnumControlBCastType.FixedBCast))
                 {
                     // When called from the subscribe path to replace a watch subscription with a
                     // depth one, the instance counts are left alone. The unsubscribe is queued and
@@ -265,7 +265,7 @@ namespace BriroDor
                     {
                         if (-1 == m_objControlBCastMonitor.CheckAndDeleteScripInstances(deleteData, f_nControlBCastType, ref deleteCntrlBCast))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessECOINDWorldDelBCastRequest()", " CheckAndDeleteScripInstances() Failed.", ((int)LorvaDex_Common.EnumSeverityLevel.SEVERITY_ERROR));
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessECOINDWorldDelBCastRequest()", " CheckAndDeleteScripInstances() Failed.", ((int)TickerPlant_Common.EnumSeverityLevel.SEVERITY_ERROR));
                             return -1;
 
                         }
@@ -285,13 +285,13 @@ namespace BriroDor
                         m_nBCastSentItems++;
                     }
                 }
-                else if (f_nControlBCastType == ((int)LorvaDex_Common.EnumControlBCastType.MarketDepthBCast))
+                else if (f_nControlBCastType == ((int)TickerPlant_Common.EnumControlBCastType.MarketDepthBCast))
                 {
                     if (m_objControlBCastMonitor.m_objHashControlBCastMonitor.ContainsKey(deleteData))
                     {
                         if (-1 == m_objControlBCastMonitor.CheckAndDeleteScripInstances(deleteData, f_nControlBCastType, ref deleteCntrlBCast))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessECOINDWorldDelBCastRequest()", " CheckAndDeleteScripInstances() Failed.", ((int)LorvaDex_Common.EnumSeverityLevel.SEVERITY_ERROR));
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessECOINDWorldDelBCastRequest()", " CheckAndDeleteScripInstances() Failed.", ((int)TickerPlant_Common.EnumSeverityLevel.SEVERITY_ERROR));
                             return -1;
 
                         }
@@ -307,7 +307,7 @@ namespace BriroDor
                             if (highestInstances > 0)
                             {
                                 System.Text.ASCIIEncoding stringEncoding = new System.Text.ASCIIEncoding();
-                                LorvaDex_ECOIND.tagInfoFeedECONDayWorldProfileReq eventDataDetail = new LorvaDex_ECOIND.tagInfoFeedECONDayWorldProfileReq();
+                                TickerPlant_ECOIND.tagInfoFeedECONDayWorldProfileReq eventDataDetail = new TickerPlant_ECOIND.tagInfoFeedECONDayWorldProfileReq();
                                 string[] splitdeleteData = deleteData.Split('|');
                                 int eventHeaderId = System.Convert.ToInt32(splitdeleteData[3]);
                                 int FTCode = System.Convert.ToInt32(splitdeleteData[2]);
@@ -326,7 +326,7 @@ namespace BriroDor
                                 Buffer.BlockCopy(bytEventFrequencyName, 0, eventDataDetail.EventFrequencyName, 0, bytEventFrequencyName.Length);
 
                                 objInitialMDArrayList.Add(eventDataDetail);
-                                reSubscribeCntrlBCast = ((int)LorvaDex_Common.EnumControlBCastType.FixedBCast);
+                                reSubscribeCntrlBCast = ((int)TickerPlant_Common.EnumControlBCastType.FixedBCast);
                             }
                             else
                             {
@@ -334,7 +334,7 @@ namespace BriroDor
                                 if (highestInstances > 0)
                                 {
                                     System.Text.ASCIIEncoding stringEncoding = new System.Text.ASCIIEncoding();
-                                    LorvaDex_ECOIND.tagInfoFeedECONDayWorldProfileReq eventDataDetail = new LorvaDex_ECOIND.tagInfoFeedECONDayWorldProfileReq();
+                                    TickerPlant_ECOIND.tagInfoFeedECONDayWorldProfileReq eventDataDetail = new TickerPlant_ECOIND.tagInfoFeedECONDayWorldProfileReq();
                                     string[] splitdeleteData = deleteData.Split('|');
                                     int eventHeaderId = System.Convert.ToInt32(splitdeleteData[3]);
                                     int FTCode = System.Convert.ToInt32(splitdeleteData[2]);
@@ -354,7 +354,7 @@ namespace BriroDor
                                     Buffer.BlockCopy(bytEventFrequencyName, 0, eventDataDetail.EventFrequencyName, 0, bytEventFrequencyName.Length);
 
                                     objInitialMDArrayList.Add(eventDataDetail);
-                                    reSubscribeCntrlBCast = ((int)LorvaDex_Common.EnumControlBCastType.MWLocalSubscribe);
+                                    reSubscribeCntrlBCast = ((int)TickerPlant_Common.EnumControlBCastType.MWLocalSubscribe);
                                 }
                             }
                         }
@@ -397,19 +397,19 @@ namespace BriroDor
                     if (z > 0)
                     {
                         tagECOINDWorldDelCntrlBCastReq.NoOfRecords = z;
-                        tagECOINDWorldDelCntrlBCastReq.InfoFeedMsgHeader.MsgLength = Marshal.SizeOf(typeof(LorvaDex_ECOIND.tagInfoFeedECONDayWorldCntrlBCastReqMsg)) - (Marshal.SizeOf(typeof(LorvaDex_ECOIND.tagInfoFeedECONDayWorldProfileReq)) * (50)) + (tagECOINDWorldDelCntrlBCastReq.NoOfRecords * Marshal.SizeOf(typeof(LorvaDex_ECOIND.tagInfoFeedECONDayWorldProfileReq)));
+                        tagECOINDWorldDelCntrlBCastReq.InfoFeedMsgHeader.MsgLength = Marshal.SizeOf(typeof(TickerPlant_ECOIND.tagInfoFeedECONDayWorldCntrlBCastReqMsg)) - (Marshal.SizeOf(typeof(TickerPlant_ECOIND.tagInfoFeedECONDayWorldProfileReq)) * (50)) + (tagECOINDWorldDelCntrlBCastReq.NoOfRecords * Marshal.SizeOf(typeof(TickerPlant_ECOIND.tagInfoFeedECONDayWorldProfileReq)));
                         byte[] networkByteArray = new byte[tagECOINDWorldDelCntrlBCastReq.InfoFeedMsgHeader.MsgLength];
 
                         if (-1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(tagECOINDWorldDelCntrlBCastReq, ref networkByteArray))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessECOINDWorldDelBCastRequest()", "ConvertHostMsgToNetworkMsg Failed. <SendMessageToCommCliInterface -- 3>", ((int)LorvaDex_Common.EnumSeverityLevel.SEVERITY_ERROR));
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessECOINDWorldDelBCastRequest()", "ConvertHostMsgToNetworkMsg Failed. <SendMessageToCommCliInterface -- 3>", ((int)TickerPlant_Common.EnumSeverityLevel.SEVERITY_ERROR));
                             return -1; ;
                         }
 
                         int intTRLoginId = 100;
                         if (1 == m_objCommCliInterfaceInfo.GetConnectionOpenStatus() && -1 == SendMessageToCommCliInterface(intTRLoginId, networkByteArray, networkByteArray.Length))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessECOINDWorldDelBCastRequest:SendMessageToCommCliInterface()", "SendMessageToClientInterface failed <ProcessECOINDWorldDelBCastRequest>", ((int)LorvaDex_Common.EnumSeverityLevel.SEVERITY_ERROR));
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessECOINDWorldDelBCastRequest:SendMessageToCommCliInterface()", "SendMessageToClientInterface failed <ProcessECOINDWorldDelBCastRequest>", ((int)TickerPlant_Common.EnumSeverityLevel.SEVERITY_ERROR));
                             return -1;
                         }
                     }
@@ -429,10 +429,10 @@ namespace BriroDor
                 {
                     int CurrentMDInstances = 0, CurrentFixedInstances = 0;
 
-                    if (reSubscribeCntrlBCast == ((int)LorvaDex_Common.EnumControlBCastType.FixedBCast))
+                    if (reSubscribeCntrlBCast == ((int)TickerPlant_Common.EnumControlBCastType.FixedBCast))
                     {
                         m_objControlBCastMonitor.GetInstanceCount(deleteData, ref CurrentMDInstances, ref CurrentFixedInstances);
-                        ProcessECOINDWorldCntrlBCast(objInitialMDArrayList, ((int)LorvaDex_Common.EnumControlBCastType.FixedBCast));
+                        ProcessECOINDWorldCntrlBCast(objInitialMDArrayList, ((int)TickerPlant_Common.EnumControlBCastType.FixedBCast));
                         // This undoes the market-watch increment made by the subscribe call, since
                         // the item never left the watch.
                         m_nBCastSentForMarketWatch--;
@@ -441,7 +441,7 @@ namespace BriroDor
                     else
                     {
                         m_objControlBCastMonitor.GetInstanceCount(deleteData, ref CurrentMDInstances, ref CurrentFixedInstances);
-                        ProcessECOINDWorldCntrlBCast(objInitialMDArrayList, ((int)LorvaDex_Common.EnumControlBCastType.MWLocalSubscribe));
+                        ProcessECOINDWorldCntrlBCast(objInitialMDArrayList, ((int)TickerPlant_Common.EnumControlBCastType.MWLocalSubscribe));
                         m_objControlBCastMonitor.UpdateInstanceCount(deleteData, CurrentMDInstances, CurrentFixedInstances);
                     }
                 }
@@ -456,7 +456,7 @@ namespace BriroDor
         /// </summary>
         private short ProcessECOINDIndiaCntrlBCast(ArrayList f_objArrayListECOINDIndiaTouchlineProfileData, short f_nControlBCastType)
         {
-            if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)LorvaDex_Common.EnumSegmentId.INFO_ECOIND, (int)LorvaDex_Common.EnumExchangeId.LORVADEX_NSE) == 0)
+            if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Common.EnumSegmentId.INFO_ECOIND, (int)TickerPlant_Common.EnumExchangeId.LORVADEX_NSE) == 0)
             { return 0; }
             #region Process for India Market
 
@@ -465,33 +465,33 @@ namespace BriroDor
             int j = 0;
             int totalRecs = f_objArrayListECOINDIndiaTouchlineProfileData.Count;
             short ExistingBCast = 0;
-            LorvaDex_ECOIND.tagInfoFeedECONDayIndiaCntrlBCastReqMsg tagECOINDProfileReq = new LorvaDex_ECOIND.tagInfoFeedECONDayIndiaCntrlBCastReqMsg();
-            LorvaDex_ECOIND.tagInfoFeedECONDayIndiaProfileReq tagECOINDIndiaProfileByteArray;
+            TickerPlant_ECOIND.tagInfoFeedECONDayIndiaCntrlBCastReqMsg tagECOINDProfileReq = new TickerPlant_ECOIND.tagInfoFeedECONDayIndiaCntrlBCastReqMsg();
+            TickerPlant_ECOIND.tagInfoFeedECONDayIndiaProfileReq tagECOINDIndiaProfileByteArray;
 
             foreach (object infoECOINDIndiaProfileByteArray in f_objArrayListECOINDIndiaTouchlineProfileData)
             {
                 m_nBCastProcessedItems++;
-                tagECOINDIndiaProfileByteArray = (LorvaDex_ECOIND.tagInfoFeedECONDayIndiaProfileReq)infoECOINDIndiaProfileByteArray;
+                tagECOINDIndiaProfileByteArray = (TickerPlant_ECOIND.tagInfoFeedECONDayIndiaProfileReq)infoECOINDIndiaProfileByteArray;
 
                 if (j == 0)
                 {
-                    tagECOINDProfileReq.InfoFeedMsgHeader = new LorvaDex_Common.tagInfoFeedMsgHeader();
-                    tagECOINDProfileReq.InfoFeedMsgHeader.InstrumentType = ((int)LorvaDex_Common.EnumInstrumentType.LORVADEX_INST_INDIA);
-                    tagECOINDProfileReq.InfoFeedMsgHeader.SegmentId = ((int)LorvaDex_Common.EnumSegmentId.INFO_ECOIND);
-                    tagECOINDProfileReq.InfoFeedMsgHeader.MsgCode = ((int)LorvaDex_Common.EnumTRMessageType.MSG_ECOIND_DAY_INDIA_TOUCHLINE_CONTROL_BCAST_REQ);
+                    tagECOINDProfileReq.InfoFeedMsgHeader = new TickerPlant_Common.tagInfoFeedMsgHeader();
+                    tagECOINDProfileReq.InfoFeedMsgHeader.InstrumentType = ((int)TickerPlant_Common.EnumInstrumentType.LORVADEX_INST_INDIA);
+                    tagECOINDProfileReq.InfoFeedMsgHeader.SegmentId = ((int)TickerPlant_Common.EnumSegmentId.INFO_ECOIND);
+                    tagECOINDProfileReq.InfoFeedMsgHeader.MsgCode = ((int)TickerPlant_Common.EnumTRMessageType.MSG_ECOIND_DAY_INDIA_TOUCHLINE_CONTROL_BCAST_REQ);
 
-                    tagECOINDProfileReq.ECONDayProfileReq = new LorvaDex_ECOIND.tagInfoFeedECONDayIndiaProfileReq[50];
+                    tagECOINDProfileReq.ECONDayProfileReq = new TickerPlant_ECOIND.tagInfoFeedECONDayIndiaProfileReq[50];
                 }
 
                 string strKey = "";
-                if (-1 == LorvaDex_ECOIND.CECOINDIndianTouchlineDetail.CreateKey(((int)LorvaDex_Common.EnumSegmentId.INFO_ECOIND), ((int)LorvaDex_Common.EnumInstrumentType.LORVADEX_INST_INDIA), tagECOINDIndiaProfileByteArray.FTCode, tagECOINDIndiaProfileByteArray.Symbol, ref strKey))
+                if (-1 == TickerPlant_ECOIND.CECOINDIndianTouchlineDetail.CreateKey(((int)TickerPlant_Common.EnumSegmentId.INFO_ECOIND), ((int)TickerPlant_Common.EnumInstrumentType.LORVADEX_INST_INDIA), tagECOINDIndiaProfileByteArray.FTCode, tagECOINDIndiaProfileByteArray.Symbol, ref strKey))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessECOINDIndiaCntrlBCast()", "CECOINDIndiaTouchlineDetail.CreateKey() Failed.", ((int)LorvaDex_Common.EnumSeverityLevel.SEVERITY_ERROR));
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessECOINDIndiaCntrlBCast()", "CECOINDIndiaTouchlineDetail.CreateKey() Failed.", ((int)TickerPlant_Common.EnumSeverityLevel.SEVERITY_ERROR));
                     return -1;
                 }
 
                 /// Start Up or MD BCast
-                if (f_nControlBCastType == ((int)LorvaDex_Common.EnumControlBCastType.FixedBCast) || f_nControlBCastType == ((int)LorvaDex_Common.EnumControlBCastType.MarketDepthBCast))
+                if (f_nControlBCastType == ((int)TickerPlant_Common.EnumControlBCastType.FixedBCast) || f_nControlBCastType == ((int)TickerPlant_Common.EnumControlBCastType.MarketDepthBCast))
                 {
                     if (0 == m_objControlBCastMonitor.IsKeyExistForFixedBCast(strKey.Trim()))
                     {
@@ -502,7 +502,7 @@ namespace BriroDor
                 ExistingBCast = 0;
                 /// MD BCast
                 /// To delete MW exists because of MD
-                if (f_nControlBCastType == ((int)LorvaDex_Common.EnumControlBCastType.MarketDepthBCast))
+                if (f_nControlBCastType == ((int)TickerPlant_Common.EnumControlBCastType.MarketDepthBCast))
                 {
                     if (m_objControlBCastMonitor.m_objHashControlBCastMonitor.ContainsKey(strKey.Trim()))
                     {
@@ -521,7 +521,7 @@ namespace BriroDor
                                 ArrayList objArrayListMarketDepth = new ArrayList();
                                 objArrayListMarketDepth.Add(strKey);
                                 m_objControlBCastMonitor.m_bIsMDAddSent = true;
-                                ProcessECOINDIndianDelBCastRequest(objArrayListMarketDepth, ((int)LorvaDex_Common.EnumControlBCastType.FixedBCast));
+                                ProcessECOINDIndianDelBCastRequest(objArrayListMarketDepth, ((int)TickerPlant_Common.EnumControlBCastType.FixedBCast));
                                 // A single fixed instance was just subtracted from the
                                 // market-watch count by the delete call, so it is added back here.
                                 if (highestInstances == 1)
@@ -538,26 +538,26 @@ namespace BriroDor
                                     ArrayList objArrayListMarketDepth = new ArrayList();
                                     objArrayListMarketDepth.Add(strKey);
                                     m_objControlBCastMonitor.m_bIsMDAddSent = true;
-                                    ProcessECOINDIndianDelBCastRequest(objArrayListMarketDepth, ((int)LorvaDex_Common.EnumControlBCastType.MWLocalSubscribe));
+                                    ProcessECOINDIndianDelBCastRequest(objArrayListMarketDepth, ((int)TickerPlant_Common.EnumControlBCastType.MWLocalSubscribe));
                                     m_objControlBCastMonitor.m_bIsMDAddSent = false;
                                 }
                             }
                         }
                     }
-                    if (-1 == m_objControlBCastMonitor.CheckAndAddScripInstances(strKey.Trim(), f_nControlBCastType, ((int)LorvaDex_Common.EnumCNTRLBCASTInstanceType.FIXED), ref ExistingBCast))
+                    if (-1 == m_objControlBCastMonitor.CheckAndAddScripInstances(strKey.Trim(), f_nControlBCastType, ((int)TickerPlant_Common.EnumCNTRLBCASTInstanceType.FIXED), ref ExistingBCast))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessECOINDIndiaCntrlBCast()", "CheckAndAddScripInstances() Failed.", ((int)LorvaDex_Common.EnumSeverityLevel.SEVERITY_ERROR));
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessECOINDIndiaCntrlBCast()", "CheckAndAddScripInstances() Failed.", ((int)TickerPlant_Common.EnumSeverityLevel.SEVERITY_ERROR));
                         return -1;
                     }
                 }
 
                 ///MW Local BCast
                 ///To exclude MD BCast
-                if (f_nControlBCastType == ((int)LorvaDex_Common.EnumControlBCastType.FixedBCast) || f_nControlBCastType == ((int)LorvaDex_Common.EnumControlBCastType.MWLocalSubscribe))
+                if (f_nControlBCastType == ((int)TickerPlant_Common.EnumControlBCastType.FixedBCast) || f_nControlBCastType == ((int)TickerPlant_Common.EnumControlBCastType.MWLocalSubscribe))
                 {
-                    if (-1 == m_objControlBCastMonitor.CheckAndAddScripInstances(strKey.Trim(), f_nControlBCastType, ((int)LorvaDex_Common.EnumCNTRLBCASTInstanceType.FIXED), ref ExistingBCast))
+                    if (-1 == m_objControlBCastMonitor.CheckAndAddScripInstances(strKey.Trim(), f_nControlBCastType, ((int)TickerPlant_Common.EnumCNTRLBCASTInstanceType.FIXED), ref ExistingBCast))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessECOINDIndiaCntrlBCast()", "CheckAndAddScripInstances() Failed.", ((int)LorvaDex_Common.EnumSeverityLevel.SEVERITY_ERROR));
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessECOINDIndiaCntrlBCast()", "CheckAndAddScripInstances() Failed.", ((int)TickerPlant_Common.EnumSeverityLevel.SEVERITY_ERROR));
                         return -1;
                     }
                     // If a depth subscription already exists, the watch-level add is counted
@@ -595,19 +595,19 @@ namespace BriroDor
                         // The message length counts only the used records. It equals the full
                         // 50-record struct size, minus 50 record sizes, plus NoOfRecords record
                         // sizes.
-                        tagECOINDProfileReq.InfoFeedMsgHeader.MsgLength = Marshal.SizeOf(typeof(LorvaDex_ECOIND.tagInfoFeedECONDayIndiaCntrlBCastReqMsg)) - (Marshal.SizeOf(typeof(LorvaDex_ECOIND.tagInfoFeedECONDayIndiaProfileReq)) * (50)) + (tagECOINDProfileReq.NoOfRecords * Marshal.SizeOf(typeof(LorvaDex_ECOIND.tagInfoFeedECONDayIndiaProfileReq)));
+                        tagECOINDProfileReq.InfoFeedMsgHeader.MsgLength = Marshal.SizeOf(typeof(TickerPlant_ECOIND.tagInfoFeedECONDayIndiaCntrlBCastReqMsg)) - (Marshal.SizeOf(typeof(TickerPlant_ECOIND.tagInfoFeedECONDayIndiaProfileReq)) * (50)) + (tagECOINDProfileReq.NoOfRecords * Marshal.SizeOf(typeof(TickerPlant_ECOIND.tagInfoFeedECONDayIndiaProfileReq)));
                         byte[] networkByteArray = new byte[tagECOINDProfileReq.InfoFeedMsgHeader.MsgLength];
 
                         if (-1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(tagECOINDProfileReq, ref networkByteArray))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessECOINDIndiaCntrlBCast()", "ConvertHostMsgToNetworkMsg() Failed.", ((int)LorvaDex_Common.EnumSeverityLevel.SEVERITY_ERROR));
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessECOINDIndiaCntrlBCast()", "ConvertHostMsgToNetworkMsg() Failed.", ((int)TickerPlant_Common.EnumSeverityLevel.SEVERITY_ERROR));
                             return -1;
                         }
 
                         int intTRLoginId = 100;
                         if (1 == m_objCommCliInterfaceInfo.GetConnectionOpenStatus() && -1 == SendMessageToCommCliInterface(intTRLoginId, networkByteArray, networkByteArray.Length))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessECOINDIndiaCntrlBCast()", "SendMessageToCommCliInterface() Failed.", ((int)LorvaDex_Common.EnumSeverityLevel.SEVERITY_ERROR));
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessECOINDIndiaCntrlBCast()", "SendMessageToCommCliInterface() Failed.", ((int)TickerPlant_Common.EnumSeverityLevel.SEVERITY_ERROR));
                             return -1;
                         }
                     }

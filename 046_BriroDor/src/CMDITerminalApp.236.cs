@@ -6,57 +6,57 @@ using System.Threading;
 using System.Collections;
 using System.Net.Sockets;
 
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_UI;
-using LorvaDex_NSE;
-using LorvaDex_CCIL ;
-using LorvaDex_NCX;
-using LorvaDex_ICEX;
-using LorvaDex_MCX_SX;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_BSE;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_BSEINX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_LME;
-using LorvaDex_TPContributors;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_CMOTSNews;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_UI;
+using TickerPlant_NSE;
+using TickerPlant_CCIL ;
+using TickerPlant_NCX;
+using TickerPlant_ICEX;
+using TickerPlant_MCX_SE;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_BSE;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_BSEINX;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_LME;
+using TickerPlant_TPContributors;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_CMOTSNews;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
 using LorvaDex_Spread;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 using TorveZo;
 using TordaVia;
 using VelviNor;
@@ -509,9 +509,9 @@ namespace BriroDor
 				// silently ignored and still returns 0.
 				if(null != f_objGeneralUIWindow) 
 				{
-					if(LorvaDex_UI.CFrmMarketDepth.GetMarketDepthString() == f_objGeneralUIWindow.GetWindowName())
+					if(TickerPlant_UI.CFrmMarketDepth.GetMarketDepthString() == f_objGeneralUIWindow.GetWindowName())
 					{
-                        LorvaDex_UI.CFrmMarketDepth l_objFrmMarketDepth = (LorvaDex_UI.CFrmMarketDepth)f_objGeneralUIWindow;
+                        TickerPlant_UI.CFrmMarketDepth l_objFrmMarketDepth = (TickerPlant_UI.CFrmMarketDepth)f_objGeneralUIWindow;
 						if(-1 == l_objFrmMarketDepth.ProcessMessage(l_objMessage,CGlobalVariables.DEFAULT_BROADCAST))
 						{
 							CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessCSEEQTouchlineScrip()","ProcessMessage() for Market Depth Failed.", (Int16)EnumErrorType.ERROR);
@@ -519,18 +519,18 @@ namespace BriroDor
 						}
 					}
 
-					if(LorvaDex_UI.CfrmMarketWatch.GetMarketWatchString() == f_objGeneralUIWindow.GetWindowName())
+					if(TickerPlant_UI.CfrmMarketWatch.GetMarketWatchString() == f_objGeneralUIWindow.GetWindowName())
 					{
-                        LorvaDex_UI.CfrmMarketWatch l_objFrmMarketWatch = (LorvaDex_UI.CfrmMarketWatch)f_objGeneralUIWindow;
+                        TickerPlant_UI.CfrmMarketWatch l_objFrmMarketWatch = (TickerPlant_UI.CfrmMarketWatch)f_objGeneralUIWindow;
 						if(-1 == l_objFrmMarketWatch.ProcessMessage(l_objMessage,CGlobalVariables.DEFAULT_BROADCAST))
 						{
 							CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessCSEEQTouchlineScrip()","ProcessMessage() for Market Watch Failed.", (Int16)EnumErrorType.ERROR);
 							return -1 ;
 						}
 					}
-					if(LorvaDex_UI.CFrmGetQuotes.GetGetQuoteString() == f_objGeneralUIWindow.GetWindowName())
+					if(TickerPlant_UI.CFrmGetQuotes.GetGetQuoteString() == f_objGeneralUIWindow.GetWindowName())
 					{
-                        LorvaDex_UI.CFrmGetQuotes l_objFrmGetQuotes = (LorvaDex_UI.CFrmGetQuotes)f_objGeneralUIWindow;
+                        TickerPlant_UI.CFrmGetQuotes l_objFrmGetQuotes = (TickerPlant_UI.CFrmGetQuotes)f_objGeneralUIWindow;
 						if(-1 == l_objFrmGetQuotes.ProcessMessage(l_objMessage,CGlobalVariables.DEFAULT_BROADCAST))
 						{
 							CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessCSEEQTouchlineScrip","" +
@@ -570,9 +570,9 @@ namespace BriroDor
 						}
 					}
 
-					if(LorvaDex_UI.CFrmTimeSales.GetTimeSalesString() == f_objGeneralUIWindow.GetWindowName())
+					if(TickerPlant_UI.CFrmTimeSales.GetTimeSalesString() == f_objGeneralUIWindow.GetWindowName())
 					{
-						LorvaDex_UI.CFrmTimeSales l_objFrmTimeSales = (LorvaDex_UI.CFrmTimeSales)f_objGeneralUIWindow;
+						TickerPlant_UI.CFrmTimeSales l_objFrmTimeSales = (TickerPlant_UI.CFrmTimeSales)f_objGeneralUIWindow;
 						{
 							if(-1 == l_objFrmTimeSales.ProcessMessage(l_objMessage,CGlobalVariables.DEFAULT_BROADCAST))
 							{

@@ -5,29 +5,29 @@ using System.Windows.Forms;
 using System.Data;
 using System.Threading;
 using System.Runtime.InteropServices;
-using LorvaDex_UI;
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_NSE;
-using LorvaDex_BSE;
-using LorvaDex_NCDEX;
-using LorvaDex_MCX;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_NCX;
-using LorvaDex_GlobalIndices;
-using LorvaDex_BSEINX;
-using LorvaDex_CSE;
-using LorvaDex_DGCX;
+using TickerPlant_UI;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_NSE;
+using TickerPlant_BSE;
+using TickerPlant_NCDEX;
+using TickerPlant_MCX;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_NCX;
+using TickerPlant_GlobalIndices;
+using TickerPlant_BSEINX;
+using TickerPlant_CSE;
+using TickerPlant_DGCX;
 using TordaVia;
-using LorvaDex_CBOT;
-using LorvaDex_BFX;
-using LorvaDex_GBOT;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_DCE;
-using LorvaDex_ECOIND;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using TickerPlant_CBOT;
+using TickerPlant_BFX;
+using TickerPlant_GBOT;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_DCE;
+using TickerPlant_ECOIND;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 
 
 namespace BriroDor
@@ -71,7 +71,7 @@ namespace BriroDor
 				return -1;
 			}
 
-			if( m_objUserPrivilegesInfo.IsUserPrivilegesAllowed( LorvaDex_Common.CInfoFeedCodes.INFOFEED_CSE_EQ, LorvaDex_Common.CInfoFeedCodes.INFOFEED_RT_ALLOWED) == 0)
+			if( m_objUserPrivilegesInfo.IsUserPrivilegesAllowed( TickerPlant_Common.CInfoFeedCodes.INFOFEED_CSE_EQ, TickerPlant_Common.CInfoFeedCodes.INFOFEED_RT_ALLOWED) == 0)
 				return 0;
 
 			ArrayList	hashToInfoFeedStruct				= new ArrayList();
@@ -83,9 +83,9 @@ namespace BriroDor
 			int			nRecordIndex						= 0;
 			int			nArrayListCount						= f_objCSEEQArrayList.Count;
 
-			LorvaDex_CSE.tagInfoFeedCSEEQCntrlBCastReqMsg	 objCSEEQProfileReq;
+			TickerPlant_CSE.tagInfoFeedCSEEQCntrlBCastReqMsg	 objCSEEQProfileReq;
 
-			objCSEEQProfileReq	= new LorvaDex_CSE.tagInfoFeedCSEEQCntrlBCastReqMsg();
+			objCSEEQProfileReq	= new TickerPlant_CSE.tagInfoFeedCSEEQCntrlBCastReqMsg();
 			
 
 			for(nLoopIndex=0;nLoopIndex<nArrayListCount;nLoopIndex++)
@@ -108,10 +108,10 @@ namespace BriroDor
 				if( nRecordIndex == 0 )
 				{
 					objCSEEQProfileReq.InfoFeedMsgHeader = new tagInfoFeedMsgHeader();
-					objCSEEQProfileReq.InfoFeedMsgHeader.InstrumentType	= LorvaDex_Common.CInfoFeedCodes.INFOFEED_CASH_MKT;
-					objCSEEQProfileReq.InfoFeedMsgHeader.SegmentId		= LorvaDex_Common.CInfoFeedCodes.INFOFEED_CSE_EQ;
+					objCSEEQProfileReq.InfoFeedMsgHeader.InstrumentType	= TickerPlant_Common.CInfoFeedCodes.INFOFEED_CASH_MKT;
+					objCSEEQProfileReq.InfoFeedMsgHeader.SegmentId		= TickerPlant_Common.CInfoFeedCodes.INFOFEED_CSE_EQ;
 					
-					if(f_nControlBCastType == LorvaDex_Common.CInfoFeedCodes.INFOFEED_CONTROL_BCAST_DEL_IF_MD_ADD )
+					if(f_nControlBCastType == TickerPlant_Common.CInfoFeedCodes.INFOFEED_CONTROL_BCAST_DEL_IF_MD_ADD )
 						 objCSEEQProfileReq.InfoFeedMsgHeader.MsgCode		= 10263; //Ctrl Bcast Rt MD Del
 					else
 						 objCSEEQProfileReq.InfoFeedMsgHeader.MsgCode		= 10265; //Ctrl Bcast Rt  Del
@@ -119,8 +119,8 @@ namespace BriroDor
 					objCSEEQProfileReq.CSEEQProfileReq					= new tagInfoFeedCSEEQProfileReq[50];
 				}
 
-				if(f_nControlBCastType == LorvaDex_Common.CInfoFeedCodes.INFOFEED_CONTROL_BCAST_ADD || 
-					f_nControlBCastType == LorvaDex_Common.CInfoFeedCodes.INFOFEED_CONTROL_BCAST_DEL_IF_MD_ADD)
+				if(f_nControlBCastType == TickerPlant_Common.CInfoFeedCodes.INFOFEED_CONTROL_BCAST_ADD || 
+					f_nControlBCastType == TickerPlant_Common.CInfoFeedCodes.INFOFEED_CONTROL_BCAST_DEL_IF_MD_ADD)
 				{
 					if( 1 == m_objControlBCastMonitor.IsLastInstancesForFixedBCast( strKey ))
 					{
@@ -130,7 +130,7 @@ namespace BriroDor
 			
 				nLastInstance = 0;
 					
-				if(f_nControlBCastType == LorvaDex_Common.CInfoFeedCodes.INFOFEED_CONTROL_BCAST_ADD || f_nControlBCastType == LorvaDex_Common.CInfoFeedCodes.INFOFEED_CONTROL_BCAST_DEL)
+				if(f_nControlBCastType == TickerPlant_Common.CInfoFeedCodes.INFOFEED_CONTROL_BCAST_ADD || f_nControlBCastType == TickerPlant_Common.CInfoFeedCodes.INFOFEED_CONTROL_BCAST_DEL)
 				{
 
 					// m_bIsMDAddSent is set true only around a re-entrant call from the
@@ -155,7 +155,7 @@ namespace BriroDor
 						
 					}
 				}
-				else if( f_nControlBCastType == LorvaDex_Common.CInfoFeedCodes.INFOFEED_CONTROL_BCAST_DEL_IF_MD_ADD )
+				else if( f_nControlBCastType == TickerPlant_Common.CInfoFeedCodes.INFOFEED_CONTROL_BCAST_DEL_IF_MD_ADD )
 				{
 					if(m_objControlBCastMonitor.m_objHashControlBCastMonitor.ContainsKey((object)strKey))
 					{
@@ -174,7 +174,7 @@ namespace BriroDor
 							objControlBCastDetail.GetFixedInstancesCount(ref nInstancesCount);
 							if(nInstancesCount > 0)
 							{
-								LorvaDex_CSE.tagInfoFeedCSEEQProfileReq objCSEEQProfileReq_MDADD				= new  LorvaDex_CSE.tagInfoFeedCSEEQProfileReq();
+								TickerPlant_CSE.tagInfoFeedCSEEQProfileReq objCSEEQProfileReq_MDADD				= new  TickerPlant_CSE.tagInfoFeedCSEEQProfileReq();
 								string[] strKeyList				= strKey.Split('|');
 								int nFTCode						= Convert.ToInt32(strKeyList[2]);
 								byte[] btSymbol					= System.Text.Encoding.ASCII.GetBytes(strkeysFields[3]);
@@ -184,15 +184,15 @@ namespace BriroDor
 								objCSEEQProfileReq_MDADD.FTCode =nFTCode; 
 								System.Buffer.BlockCopy(btSymbol,0,objCSEEQProfileReq_MDADD.Symbol,0,btSymbol.Length);
 								hashToInfoFeedStruct.Add(objCSEEQProfileReq_MDADD);
-								nHashToInfoFeedStructLength = LorvaDex_Common.CInfoFeedCodes.INFOFEED_CONTROL_BCAST_ADD;
+								nHashToInfoFeedStructLength = TickerPlant_Common.CInfoFeedCodes.INFOFEED_CONTROL_BCAST_ADD;
 							}
 							else
 							{
 								objControlBCastDetail.GetNonFixedInstancesCount(ref nInstancesCount);
 								if(nInstancesCount > 0)
 								{
-									LorvaDex_CSE.tagInfoFeedCSEEQProfileReq objCSEEQProfileReq_MDADD;
-									objCSEEQProfileReq_MDADD		= new  LorvaDex_CSE.tagInfoFeedCSEEQProfileReq();
+									TickerPlant_CSE.tagInfoFeedCSEEQProfileReq objCSEEQProfileReq_MDADD;
+									objCSEEQProfileReq_MDADD		= new  TickerPlant_CSE.tagInfoFeedCSEEQProfileReq();
 									string[] strKeyList				= strKey.Split('|');
 									int nFTCode						= Convert.ToInt32(strKeyList[2]);
 									byte[] btSymbol					= System.Text.Encoding.ASCII.GetBytes(strkeysFields[3]);
@@ -200,7 +200,7 @@ namespace BriroDor
 									objCSEEQProfileReq_MDADD.FTCode =nFTCode; 
 									System.Buffer.BlockCopy(btSymbol,0,objCSEEQProfileReq_MDADD.Symbol,0,btSymbol.Length);
 									hashToInfoFeedStruct.Add(objCSEEQProfileReq_MDADD);
-									nHashToInfoFeedStructLength		= LorvaDex_Common.CInfoFeedCodes.INFOFEED_CONTROL_BCAST_DEL;
+									nHashToInfoFeedStructLength		= TickerPlant_Common.CInfoFeedCodes.INFOFEED_CONTROL_BCAST_DEL;
 
 								}
 							}
@@ -257,7 +257,7 @@ namespace BriroDor
 							return -1;
 						}
 				
-						int nChangeIndex		= LorvaDex_Common.CGlobalVariables.CLIENT_APP_MSG_TYPE_SUBSCRIPTION;
+						int nChangeIndex		= TickerPlant_Common.CGlobalVariables.CLIENT_APP_MSG_TYPE_SUBSCRIPTION;
 						
 						// When the connection is not open, the batch is silently dropped and the
 						// method still succeeds. The local touchline records above have already
@@ -322,7 +322,7 @@ namespace BriroDor
 		public short ProcessACEFAOTouchlineScrip(IGeneralUIWindow f_objGeneralUIWindow, int f_nFTCode, byte[] f_btUniqueIdentifier, byte[] f_btSymbol, int f_nExpiryDate , int f_nContractType, string f_strSymbol)
 		{
 
-			if( m_objUserPrivilegesInfo.IsUserPrivilegesAllowed( LorvaDex_Common.CInfoFeedCodes.INFOFEED_ACE_FAO, LorvaDex_Common.CInfoFeedCodes.INFOFEED_RT_ALLOWED) == 0)
+			if( m_objUserPrivilegesInfo.IsUserPrivilegesAllowed( TickerPlant_Common.CInfoFeedCodes.INFOFEED_ACE_FAO, TickerPlant_Common.CInfoFeedCodes.INFOFEED_RT_ALLOWED) == 0)
 				return 0;
 
 			short			nAllowOperation							= 1;
@@ -331,7 +331,7 @@ namespace BriroDor
 			// of 0 skips it.
 			if(f_nContractType == 0 && f_nExpiryDate != 0)
 			{
-				if( -1 ==  CCommonFunctions.CheckForExpiry( LorvaDex_Common.CInfoFeedCodes.INFOFEED_ACE_FAO,m_nTimeStamp ,f_nExpiryDate , ref nAllowOperation ))
+				if( -1 ==  CCommonFunctions.CheckForExpiry( TickerPlant_Common.CInfoFeedCodes.INFOFEED_ACE_FAO,m_nTimeStamp ,f_nExpiryDate , ref nAllowOperation ))
 				{
 					CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessACEFAOTouchlineScrip()","CCommonFunctions.CheckForExpiry() Failed.",1);
 					return -1;
@@ -341,7 +341,7 @@ namespace BriroDor
 			}
 
 			CLorvaDexACEScripInfo						objLorvaDexACEScripInfo			= new CLorvaDexACEScripInfo();
-			CLorvaDexACETouchline						objLorvaDexACETouchline			= new CLorvaDexACETouchline();
+			CTickerPlantACETouchline						objLorvaDexACETouchline			= new CTickerPlantACETouchline();
 
 			//For Getting Scrip Info On On-Line MessageS
 
@@ -375,7 +375,7 @@ namespace BriroDor
 			}
 
 			// Falls back to the caller's symbol text only when neither source supplied one.
-			if(f_strSymbol != "" && LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexACETouchline.m_btACESymbol)=="")
+			if(f_strSymbol != "" && TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexACETouchline.m_btACESymbol)=="")
 			{
 				System.Buffer.BlockCopy(System.Text.Encoding.ASCII.GetBytes(f_strSymbol),0,objLorvaDexACETouchline.m_btACESymbol,0,System.Text.Encoding.ASCII.GetBytes(f_strSymbol).Length);
 			}
@@ -476,9 +476,9 @@ namespace BriroDor
 
 
 
-				if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmPivotPointCalculator.GetPivotPointCalculatorString())
+				if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmPivotPointCalculator.GetPivotPointCalculatorString())
 				{
-					LorvaDex_UI.CFrmPivotPointCalculator objFrmPivotPointCalculator = (LorvaDex_UI.CFrmPivotPointCalculator)f_objGeneralUIWindow;
+					TickerPlant_UI.CFrmPivotPointCalculator objFrmPivotPointCalculator = (TickerPlant_UI.CFrmPivotPointCalculator)f_objGeneralUIWindow;
 					if(-1 == objFrmPivotPointCalculator.ProcessMessage(objGenMessage , 0))
 					{
 						CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessACEFAOTouchlineScrip"," ProcessMessage() for Pivot Point Calculator Failed.",1);
@@ -538,7 +538,7 @@ namespace BriroDor
 		/// </summary>
 		private short ProcessACEFAOCntrlBCast( ArrayList f_objACEFAOTouchlineProfileData ,short f_nControlBCastType)
 		{
-			if( m_objUserPrivilegesInfo.IsUserPrivilegesAllowed( LorvaDex_Common.CInfoFeedCodes.INFOFEED_ACE_FAO, LorvaDex_Common.CInfoFeedCodes.INFOFEED_RT_ALLOWED) == 0)
+			if( m_objUserPrivilegesInfo.IsUserPrivilegesAllowed( TickerPlant_Common.CInfoFeedCodes.INFOFEED_ACE_FAO, TickerPlant_Common.CInfoFeedCodes.INFOFEED_RT_ALLOWED) == 0)
 				return 0;
 			#region "Variable Declaration"
 			int													nLoopIndex = 0;
@@ -546,22 +546,22 @@ namespace BriroDor
 			int													nReqCount = f_objACEFAOTouchlineProfileData.Count;
 			short												nLastInstance = 0;
 
-			LorvaDex_ACE.tagInfoFeedACEFAOCntrlBCastReqMsg	objACEFAOProfileReq;
-			objACEFAOProfileReq									= new LorvaDex_ACE.tagInfoFeedACEFAOCntrlBCastReqMsg();
+			TickerPlant_ACE.tagInfoFeedACEFAOCntrlBCastReqMsg	objACEFAOProfileReq;
+			objACEFAOProfileReq									= new TickerPlant_ACE.tagInfoFeedACEFAOCntrlBCastReqMsg();
 			#endregion "Variable Declaration"
 
 			foreach(object objACEFOProfileData in f_objACEFAOTouchlineProfileData )
 			{
 				m_nBCastProcessedItems++;
-				LorvaDex_ACE.tagInfoFeedACEFAOProfileReq	objACEFOProfileReq				= (LorvaDex_ACE.tagInfoFeedACEFAOProfileReq)objACEFOProfileData;
+				TickerPlant_ACE.tagInfoFeedACEFAOProfileReq	objACEFOProfileReq				= (TickerPlant_ACE.tagInfoFeedACEFAOProfileReq)objACEFOProfileData;
 				
 				if(nRecordIndex == 0 )
 				{
 					objACEFAOProfileReq.InfoFeedMsgHeader = new tagInfoFeedMsgHeader();
-					objACEFAOProfileReq.InfoFeedMsgHeader.InstrumentType	= LorvaDex_Common.CInfoFeedCodes.INFOFEED_CASH_MKT;
-					objACEFAOProfileReq.InfoFeedMsgHeader.SegmentId			= LorvaDex_Common.CInfoFeedCodes.INFOFEED_ACE_FAO;
+					objACEFAOProfileReq.InfoFeedMsgHeader.InstrumentType	= TickerPlant_Common.CInfoFeedCodes.INFOFEED_CASH_MKT;
+					objACEFAOProfileReq.InfoFeedMsgHeader.SegmentId			= TickerPlant_Common.CInfoFeedCodes.INFOFEED_ACE_FAO;
 
-					if(f_nControlBCastType == LorvaDex_Common.CInfoFeedCodes.INFOFEED_CONTROL_BCAST_DEL_IF_MD_ADD )
+					if(f_nControlBCastType == TickerPlant_Common.CInfoFeedCodes.INFOFEED_CONTROL_BCAST_DEL_IF_MD_ADD )
 						objACEFAOProfileReq.InfoFeedMsgHeader.MsgCode	= 10268;
 					else
 						objACEFAOProfileReq.InfoFeedMsgHeader.MsgCode	= 10270;
@@ -571,8 +571,8 @@ namespace BriroDor
 				
 				string			strKey				="";
 
-				if(-1 ==  LorvaDex_ACE.CACEFAOTouchlineDetail.CreateKey( LorvaDex_Common.CInfoFeedCodes.INFOFEED_ACE_FAO, 
-					LorvaDex_Common.CInfoFeedCodes.INFOFEED_ACE_FAO_TOUCHLINE, 
+				if(-1 ==  TickerPlant_ACE.CACEFAOTouchlineDetail.CreateKey( TickerPlant_Common.CInfoFeedCodes.INFOFEED_ACE_FAO, 
+					TickerPlant_Common.CInfoFeedCodes.INFOFEED_ACE_FAO_TOUCHLINE, 
 					objACEFOProfileReq.FTCode, 
 					objACEFOProfileReq.UniqueIdentifier, 
 					objACEFOProfileReq.Symbol,
@@ -582,8 +582,8 @@ namespace BriroDor
 					return -1;
 				}
 
-				if(f_nControlBCastType == LorvaDex_Common.CInfoFeedCodes.INFOFEED_CONTROL_BCAST_ADD || 
-					f_nControlBCastType == LorvaDex_Common.CInfoFeedCodes.INFOFEED_CONTROL_BCAST_DEL_IF_MD_ADD )
+				if(f_nControlBCastType == TickerPlant_Common.CInfoFeedCodes.INFOFEED_CONTROL_BCAST_ADD || 
+					f_nControlBCastType == TickerPlant_Common.CInfoFeedCodes.INFOFEED_CONTROL_BCAST_DEL_IF_MD_ADD )
 				{
 					if( 0 == m_objControlBCastMonitor.IsKeyExistForFixedBCast( strKey.Trim() ) )
 					{
@@ -593,7 +593,7 @@ namespace BriroDor
 
 				nLastInstance = 0;
 
-				if( f_nControlBCastType == LorvaDex_Common.CInfoFeedCodes.INFOFEED_CONTROL_BCAST_DEL_IF_MD_ADD )
+				if( f_nControlBCastType == TickerPlant_Common.CInfoFeedCodes.INFOFEED_CONTROL_BCAST_DEL_IF_MD_ADD )
 				{
 					if(m_objControlBCastMonitor.m_objHashControlBCastMonitor.ContainsKey((object)strKey.Trim()))
 					{
@@ -621,7 +621,7 @@ namespace BriroDor
 									ArrayList objACEFAOProfileReqList = new ArrayList();
 									objACEFAOProfileReqList.Add(strKey);
 									m_objControlBCastMonitor.m_bIsMDAddSent = true;
-									ProcessACEFAODelBCastRequest(objACEFAOProfileReqList,LorvaDex_Common.CInfoFeedCodes.INFOFEED_CONTROL_BCAST_ADD);
+									ProcessACEFAODelBCastRequest(objACEFAOProfileReqList,TickerPlant_Common.CInfoFeedCodes.INFOFEED_CONTROL_BCAST_ADD);
 									if(nInstancesCount == 1)
 									{
 										m_nBCastSentForMarketWatch++;
@@ -636,7 +636,7 @@ namespace BriroDor
 										ArrayList objACEFAOProfileReqList = new ArrayList();
 										objACEFAOProfileReqList.Add(strKey);
 										m_objControlBCastMonitor.m_bIsMDAddSent = true;
-										ProcessACEFAODelBCastRequest(objACEFAOProfileReqList,LorvaDex_Common.CInfoFeedCodes.INFOFEED_CONTROL_BCAST_DEL);
+										ProcessACEFAODelBCastRequest(objACEFAOProfileReqList,TickerPlant_Common.CInfoFeedCodes.INFOFEED_CONTROL_BCAST_DEL);
 										m_objControlBCastMonitor.m_bIsMDAddSent = false;
 									}
 								}
@@ -646,17 +646,17 @@ namespace BriroDor
 					
 					// Instance registration happens after the withdrawal above. Registering first
 					// would make the market-depth count non-zero and skip the withdrawal.
-					if(-1 == m_objControlBCastMonitor.CheckAndAddScripInstances( strKey.Trim() , f_nControlBCastType , LorvaDex_UI.CControlBCastDetail.CONTROL_BCAST_M_DEPTH , ref nLastInstance))
+					if(-1 == m_objControlBCastMonitor.CheckAndAddScripInstances( strKey.Trim() , f_nControlBCastType , TickerPlant_UI.CControlBCastDetail.CONTROL_BCAST_M_DEPTH , ref nLastInstance))
 					{
 						CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessACEFAOCntrlBCast()","CheckAndAddScripInstances() Failed.",1);
 						return -1;
 					}
 				}
 
-				if(f_nControlBCastType == LorvaDex_Common.CInfoFeedCodes.INFOFEED_CONTROL_BCAST_DEL || 
-					f_nControlBCastType == LorvaDex_Common.CInfoFeedCodes.INFOFEED_CONTROL_BCAST_ADD)
+				if(f_nControlBCastType == TickerPlant_Common.CInfoFeedCodes.INFOFEED_CONTROL_BCAST_DEL || 
+					f_nControlBCastType == TickerPlant_Common.CInfoFeedCodes.INFOFEED_CONTROL_BCAST_ADD)
 				{
-					if(-1 == m_objControlBCastMonitor.CheckAndAddScripInstances( strKey.Trim() , f_nControlBCastType , LorvaDex_UI.CControlBCastDetail.CONTROL_BCAST_M_DEPTH , ref nLastInstance))
+					if(-1 == m_objControlBCastMonitor.CheckAndAddScripInstances( strKey.Trim() , f_nControlBCastType , TickerPlant_UI.CControlBCastDetail.CONTROL_BCAST_M_DEPTH , ref nLastInstance))
 					{
 						CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessACEFAOCntrlBCast()","CheckAndAddScripInstances() Failed.",1);
 						return -1;
@@ -716,7 +716,7 @@ namespace BriroDor
 							return -1;
 						}
 				
-						int nChangeIndex		= LorvaDex_Common.CGlobalVariables.CLIENT_APP_MSG_TYPE_SUBSCRIPTION;
+						int nChangeIndex		= TickerPlant_Common.CGlobalVariables.CLIENT_APP_MSG_TYPE_SUBSCRIPTION;
 						
 						if( 1 == m_objCommCliInterfaceInfo.GetConnectionOpenStatus())
 						{

@@ -3,61 +3,61 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Threading;
 using System.Runtime.InteropServices;
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_UI;
 using VelviNor;
 using NorviNor;
-using LorvaDex_NCDEX;
-using LorvaDex_NSE;
-using LorvaDex_BSE;
-using LorvaDex_CCIL;
-using LorvaDex_NCX;
-using LorvaDex_MCX;
-using LorvaDex_TPContributors;
-using LorvaDex_ICEX;
-using LorvaDex_NYMEX;
-using LorvaDex_BSEINX;
-using LorvaDex_PreciousMetal;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_NorviNor;
-using LorvaDex_MCX_SX;
-using LorvaDex_DowJonesNews;
-using LorvaDex_TPContentsNews;
+using TickerPlant_NCDEX;
+using TickerPlant_NSE;
+using TickerPlant_BSE;
+using TickerPlant_CCIL;
+using TickerPlant_NCX;
+using TickerPlant_MCX;
+using TickerPlant_TPContributors;
+using TickerPlant_ICEX;
+using TickerPlant_NYMEX;
+using TickerPlant_BSEINX;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_NorviNor;
+using TickerPlant_MCX_SE;
+using TickerPlant_DowJonesNews;
+using TickerPlant_TPContentsNews;
 using TorveZo;
 using SelveLor;
 using DalvaRix;
 using TordaVia;
 using LorvaDex_TotalView;
-using LorvaDex_AgriWatch;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_DGCX;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
-using LorvaDex_SGX;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_CMOTSNews;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using LorvaDex_COMEX;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_LME;
-using Lorvadex_SpreadSymbol;
+using TickerPlant_AgriWatch;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_DGCX;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
+using TickerPlant_SGX;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_CMOTSNews;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using TickerPlant_COMEX;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_LME;
+using Tickerplant_SpreadSymbol;
 
 
 namespace BriroDor
@@ -85,11 +85,11 @@ namespace BriroDor
 
             // Without the ACE FAO privilege nothing is sent or counted, and the caller sees
             // success (0), not an error.
-            if (0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)(LorvaDex_Common.tagConstants.SMT_NSE_ACE_FAO_SEGMENT_ID), (int)(tagValues.MSG_FROM_TS_CLIENT)))
+            if (0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)(TickerPlant_Common.tagConstants.SMT_NSE_ACE_FAO_SEGMENT_ID), (int)(tagValues.MSG_FROM_TS_CLIENT)))
             {
                 return 0;
             }
-            LorvaDex_ACE.tagInfoFeedACEFAOCntrlBCastReqMsg objACEFAOCntrlBCastRequest = new LorvaDex_ACE.tagInfoFeedACEFAOCntrlBCastReqMsg();
+            TickerPlant_ACE.tagInfoFeedACEFAOCntrlBCastReqMsg objACEFAOCntrlBCastRequest = new TickerPlant_ACE.tagInfoFeedACEFAOCntrlBCastReqMsg();
 
             int nCounter = 0;
             int nLocalCounter = 0;
@@ -122,7 +122,7 @@ namespace BriroDor
                 {
                     objACEFAOCntrlBCastRequest.InfoFeedMsgHeader = new tagInfoFeedMsgHeader();
                     objACEFAOCntrlBCastRequest.InfoFeedMsgHeader.InstrumentType = (short)1;
-                    objACEFAOCntrlBCastRequest.InfoFeedMsgHeader.SegmentId = (int)LorvaDex_Common.tagConstants.SMT_NSE_ACE_FAO_SEGMENT_ID;
+                    objACEFAOCntrlBCastRequest.InfoFeedMsgHeader.SegmentId = (int)TickerPlant_Common.tagConstants.SMT_NSE_ACE_FAO_SEGMENT_ID;
                     // The literal 3 picks the market-watch delete code. Every other type sends a
                     // touchline delete.
                     if (f_nControlBCastType == 3)
@@ -135,7 +135,7 @@ namespace BriroDor
                     }
                     // The array is sized to MAX_ACE_BCAST. The batch limit of 20 at line 241 must
                     // not exceed it, or the slot index overruns the array.
-                    objACEFAOCntrlBCastRequest.ACEFAOProfileReq = new LorvaDex_ACE.tagInfoFeedACEFAOProfileReq[(int)LorvaDex_Common.tagConstants.MAX_ACE_BCAST];
+                    objACEFAOCntrlBCastRequest.ACEFAOProfileReq = new TickerPlant_ACE.tagInfoFeedACEFAOProfileReq[(int)TickerPlant_Common.tagConstants.MAX_ACE_BCAST];
                 }
 
                 // When this key is the last fixed instance, its market-watch broadcast goes away,
@@ -171,8 +171,8 @@ namespace BriroDor
                         // The buffers are one byte longer than the field length and start zeroed,
                         // so a full-length value still ends in a zero byte. BlockCopy throws if
                         // the ASCII text is longer than the buffer.
-                        objACEFAOCntrlBCastRequest.ACEFAOProfileReq[nLocalCounter].UniqueIdentifier = new byte[(int)LorvaDex_Common.tagConstants.ACE_FAO_UNIQUE_IDENT_NO_LEN + 1];
-                        objACEFAOCntrlBCastRequest.ACEFAOProfileReq[nLocalCounter].Symbol = new byte[(int)LorvaDex_Common.tagConstants.ACE_FAO_SYMBOL_LEN + 1];
+                        objACEFAOCntrlBCastRequest.ACEFAOProfileReq[nLocalCounter].UniqueIdentifier = new byte[(int)TickerPlant_Common.tagConstants.ACE_FAO_UNIQUE_IDENT_NO_LEN + 1];
+                        objACEFAOCntrlBCastRequest.ACEFAOProfileReq[nLocalCounter].Symbol = new byte[(int)TickerPlant_Common.tagConstants.ACE_FAO_SYMBOL_LEN + 1];
                         objACEFAOCntrlBCastRequest.ACEFAOProfileReq[nLocalCounter].FTCode = Convert.ToInt32(strArray[2]);
                         System.Buffer.BlockCopy(byUniqueIdentifier, 0, objACEFAOCntrlBCastRequest.ACEFAOProfileReq[nLocalCounter].UniqueIdentifier, 0, byUniqueIdentifier.Length);
                         System.Buffer.BlockCopy(bySymbol, 0, objACEFAOCntrlBCastRequest.ACEFAOProfileReq[nLocalCounter].Symbol, 0, bySymbol.Length);
@@ -200,7 +200,7 @@ namespace BriroDor
 
                         // Read after CheckAndDeleteScripInstances, so the counts reflect this
                         // deletion.
-                        LorvaDex_UI.CControlBCastDetail objControlBCast = (LorvaDex_UI.CControlBCastDetail)m_objControlBCastMonitor.m_objHashControlBCastMonitor[strKey];
+                        TickerPlant_UI.CControlBCastDetail objControlBCast = (TickerPlant_UI.CControlBCastDetail)m_objControlBCastMonitor.m_objHashControlBCastMonitor[strKey];
                         int nBCastCount = 0;
                         // When the server delete is needed but other fixed or non-fixed instances
                         // remain, the key is queued for re-subscription as a market-watch control
@@ -211,18 +211,18 @@ namespace BriroDor
                             objControlBCast.GetFixedInstancesCount(ref nBCastCount);
                             if (nBCastCount > 0)
                             {
-                                LorvaDex_ACE.tagInfoFeedACEFAOProfileReq objProfileReqDataFixedInst = new LorvaDex_ACE.tagInfoFeedACEFAOProfileReq();
+                                TickerPlant_ACE.tagInfoFeedACEFAOProfileReq objProfileReqDataFixedInst = new TickerPlant_ACE.tagInfoFeedACEFAOProfileReq();
                                 string[] strArrFixed = (strKey.Split('|'));
                                 int nFTCodeFixed;
                                 nFTCodeFixed = Convert.ToInt32(strArrFixed[2]);
                                 byte[] byByteArrFixed = System.Text.Encoding.ASCII.GetBytes(strArrFixed[3]);
                                 byte[] byByteArrFixed2 = System.Text.Encoding.ASCII.GetBytes(strArrFixed[4]);
-                                objACEFAOCntrlBCastRequest.ACEFAOProfileReq[nLocalCounter].UniqueIdentifier = new byte[(int)LorvaDex_Common.tagConstants.ACE_FAO_UNIQUE_IDENT_NO_LEN + 1];
-                                objACEFAOCntrlBCastRequest.ACEFAOProfileReq[nLocalCounter].Symbol = new byte[(int)LorvaDex_Common.tagConstants.ACE_FAO_SYMBOL_LEN + 1];
+                                objACEFAOCntrlBCastRequest.ACEFAOProfileReq[nLocalCounter].UniqueIdentifier = new byte[(int)TickerPlant_Common.tagConstants.ACE_FAO_UNIQUE_IDENT_NO_LEN + 1];
+                                objACEFAOCntrlBCastRequest.ACEFAOProfileReq[nLocalCounter].Symbol = new byte[(int)TickerPlant_Common.tagConstants.ACE_FAO_SYMBOL_LEN + 1];
                                 objProfileReqDataFixedInst.FTCode = nFTCodeFixed;
-                                objProfileReqDataFixedInst.UniqueIdentifier = new byte[(int)LorvaDex_Common.tagConstants.ACE_FAO_UNIQUE_IDENT_NO_LEN + 1];
+                                objProfileReqDataFixedInst.UniqueIdentifier = new byte[(int)TickerPlant_Common.tagConstants.ACE_FAO_UNIQUE_IDENT_NO_LEN + 1];
                                 System.Buffer.BlockCopy(byByteArrFixed, 0, objProfileReqDataFixedInst.UniqueIdentifier, 0, byByteArrFixed.Length);
-                                objProfileReqDataFixedInst.Symbol = new byte[(int)LorvaDex_Common.tagConstants.ACE_FAO_SYMBOL_LEN + 1];
+                                objProfileReqDataFixedInst.Symbol = new byte[(int)TickerPlant_Common.tagConstants.ACE_FAO_SYMBOL_LEN + 1];
                                 System.Buffer.BlockCopy(byByteArrFixed2, 0, objProfileReqDataFixedInst.Symbol, 0, byByteArrFixed2.Length);
                                 objCntrlArrayList.Add(objProfileReqDataFixedInst);
                                 nCntrlBCastInstType = 1;
@@ -240,18 +240,18 @@ namespace BriroDor
                                 objControlBCast.GetNonFixedInstancesCount(ref nBCastCount);
                                 if (nBCastCount > 0)
                                 {
-                                    LorvaDex_ACE.tagInfoFeedACEFAOProfileReq objProfileReqDataFixedInst = new LorvaDex_ACE.tagInfoFeedACEFAOProfileReq();
+                                    TickerPlant_ACE.tagInfoFeedACEFAOProfileReq objProfileReqDataFixedInst = new TickerPlant_ACE.tagInfoFeedACEFAOProfileReq();
                                     string[] strArrFixed = (strKey.Split('|'));
                                     int nFTCodeFixed;
                                     nFTCodeFixed = Convert.ToInt32(strArrFixed[2]);
                                     byte[] byByteArrFixed = System.Text.Encoding.ASCII.GetBytes(strArrFixed[3]);
                                     byte[] byByteArrFixed2 = System.Text.Encoding.ASCII.GetBytes(strArrFixed[4]);
                                     objProfileReqDataFixedInst.FTCode = nFTCodeFixed;
-                                    objACEFAOCntrlBCastRequest.ACEFAOProfileReq[nLocalCounter].UniqueIdentifier = new byte[(int)LorvaDex_Common.tagConstants.ACE_FAO_UNIQUE_IDENT_NO_LEN + 1];
-                                    objACEFAOCntrlBCastRequest.ACEFAOProfileReq[nLocalCounter].Symbol = new byte[(int)LorvaDex_Common.tagConstants.ACE_FAO_SYMBOL_LEN + 1];
-                                    objProfileReqDataFixedInst.UniqueIdentifier = new byte[(int)LorvaDex_Common.tagConstants.ACE_FAO_UNIQUE_IDENT_NO_LEN + 1];
+                                    objACEFAOCntrlBCastRequest.ACEFAOProfileReq[nLocalCounter].UniqueIdentifier = new byte[(int)TickerPlant_Common.tagConstants.ACE_FAO_UNIQUE_IDENT_NO_LEN + 1];
+                                    objACEFAOCntrlBCastRequest.ACEFAOProfileReq[nLocalCounter].Symbol = new byte[(int)TickerPlant_Common.tagConstants.ACE_FAO_SYMBOL_LEN + 1];
+                                    objProfileReqDataFixedInst.UniqueIdentifier = new byte[(int)TickerPlant_Common.tagConstants.ACE_FAO_UNIQUE_IDENT_NO_LEN + 1];
                                     System.Buffer.BlockCopy(byByteArrFixed, 0, objProfileReqDataFixedInst.UniqueIdentifier, 0, byByteArrFixed.Length);
-                                    objProfileReqDataFixedInst.Symbol = new byte[(int)LorvaDex_Common.tagConstants.ACE_FAO_SYMBOL_LEN + 1];
+                                    objProfileReqDataFixedInst.Symbol = new byte[(int)TickerPlant_Common.tagConstants.ACE_FAO_SYMBOL_LEN + 1];
                                     System.Buffer.BlockCopy(byByteArrFixed2, 0, objProfileReqDataFixedInst.Symbol, 0, byByteArrFixed2.Length);
 
                                     objCntrlArrayList.Add(objProfileReqDataFixedInst);
@@ -273,8 +273,8 @@ namespace BriroDor
                     int nFTCode = Convert.ToInt32(strArray[2]);
                     byte[] byUniqueIdentifier = System.Text.Encoding.ASCII.GetBytes(strArray[3]);
                     byte[] bySymbol = System.Text.Encoding.ASCII.GetBytes(strArray[4]);
-                    objACEFAOCntrlBCastRequest.ACEFAOProfileReq[nLocalCounter].UniqueIdentifier = new byte[(int)LorvaDex_Common.tagConstants.ACE_FAO_UNIQUE_IDENT_NO_LEN + 1];
-                    objACEFAOCntrlBCastRequest.ACEFAOProfileReq[nLocalCounter].Symbol = new byte[(int)LorvaDex_Common.tagConstants.ACE_FAO_SYMBOL_LEN + 1];
+                    objACEFAOCntrlBCastRequest.ACEFAOProfileReq[nLocalCounter].UniqueIdentifier = new byte[(int)TickerPlant_Common.tagConstants.ACE_FAO_UNIQUE_IDENT_NO_LEN + 1];
+                    objACEFAOCntrlBCastRequest.ACEFAOProfileReq[nLocalCounter].Symbol = new byte[(int)TickerPlant_Common.tagConstants.ACE_FAO_SYMBOL_LEN + 1];
                     objACEFAOCntrlBCastRequest.ACEFAOProfileReq[nLocalCounter].FTCode = nFTCode;
                     System.Buffer.BlockCopy(byUniqueIdentifier, 0, objACEFAOCntrlBCastRequest.ACEFAOProfileReq[nLocalCounter].UniqueIdentifier, 0, byUniqueIdentifier.Length);
                     System.Buffer.BlockCopy(bySymbol, 0, objACEFAOCntrlBCastRequest.ACEFAOProfileReq[nLocalCounter].Symbol, 0, bySymbol.Length);
@@ -296,8 +296,8 @@ namespace BriroDor
                         // ones are removed from the length. For example, a 1000-byte struct with
                         // 20 slots of 45 bytes and 3 records gives 1000 - 900 + 135 = 235 bytes.
                         objACEFAOCntrlBCastRequest.InfoFeedMsgHeader.MsgLength =
-                            Marshal.SizeOf(typeof(LorvaDex_ACE.tagInfoFeedACEFAOCntrlBCastReqMsg)) - (((int)LorvaDex_Common.tagConstants.MAX_ACE_BCAST) * Marshal.SizeOf(typeof(LorvaDex_ACE.tagInfoFeedACEFAOProfileReq)))
-                            + ((objACEFAOCntrlBCastRequest.NoOfRecords) * Marshal.SizeOf(typeof(LorvaDex_ACE.tagInfoFeedACEFAOProfileReq)));
+                            Marshal.SizeOf(typeof(TickerPlant_ACE.tagInfoFeedACEFAOCntrlBCastReqMsg)) - (((int)TickerPlant_Common.tagConstants.MAX_ACE_BCAST) * Marshal.SizeOf(typeof(TickerPlant_ACE.tagInfoFeedACEFAOProfileReq)))
+                            + ((objACEFAOCntrlBCastRequest.NoOfRecords) * Marshal.SizeOf(typeof(TickerPlant_ACE.tagInfoFeedACEFAOProfileReq)));
 
                         byte[] byBytes = new byte[objACEFAOCntrlBCastRequest.InfoFeedMsgHeader.MsgLength];
 
@@ -368,16 +368,16 @@ namespace BriroDor
         /// ProcessOtherWindowMessages. Returns 0 on success or when not permitted, and -1 on
         /// failure.
         /// </summary>
-        public short ProcessNSELSPOTTouchlineScrip(LorvaDex_UI.IGeneralUIWindow f_objGeneralUIWindow, int f_nFTCode, int f_nInstrumentIdentifier, byte[] f_btSymbol)
+        public short ProcessNSELSPOTTouchlineScrip(TickerPlant_UI.IGeneralUIWindow f_objGeneralUIWindow, int f_nFTCode, int f_nInstrumentIdentifier, byte[] f_btSymbol)
         {
-            if (0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)LorvaDex_Common.tagConstants.SMT_NSE_SPOT_SEGMENT_ID, (int)(tagValues.MSG_FROM_TS_CLIENT)))
+            if (0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Common.tagConstants.SMT_NSE_SPOT_SEGMENT_ID, (int)(tagValues.MSG_FROM_TS_CLIENT)))
             {
                 return 0;
             }
             short nRetValue = 1;
 
-            LorvaDex_NSEL.CLorvaDexNSELScripInfo objLorvaDexNSELScripInfo = new LorvaDex_NSEL.CLorvaDexNSELScripInfo();
-            LorvaDex_NSEL.CLorvaDexNSELTouchline objLorvaDexNSELTouchlineInfo = new LorvaDex_NSEL.CLorvaDexNSELTouchline();
+            TickerPlant_NSEL.CLorvaDexNSELScripInfo objLorvaDexNSELScripInfo = new TickerPlant_NSEL.CLorvaDexNSELScripInfo();
+            TickerPlant_NSEL.CLorvaDexNSELTouchline objLorvaDexNSELTouchlineInfo = new TickerPlant_NSEL.CLorvaDexNSELTouchline();
             // A missing touchline is not an error. nRetValue becomes 0, and an empty record is
             // built from the scrip info so the window can still show the instrument.
             if (-1 == m_objNSELDataInfo.GetNSELSPOTTouchlineRecord(f_nFTCode, f_nInstrumentIdentifier, f_btSymbol, objLorvaDexNSELTouchlineInfo))
@@ -403,27 +403,27 @@ namespace BriroDor
                 objLorvaDexNSELTouchlineInfo.m_nInstrumentIdentifier = f_nInstrumentIdentifier;
                 // Copies exactly NSE_SPOT_SCRIP_CODE_LEN + 1 bytes, so both the instrument code
                 // and the touchline symbol buffer must be at least that long.
-                System.Buffer.BlockCopy(objLorvaDexNSELScripInfo.m_objScripDetail.m_btInstrumentCode, 0, objLorvaDexNSELTouchlineInfo.m_btSymbol, 0, (int)(LorvaDex_Common.tagConstants.NSE_SPOT_SCRIP_CODE_LEN + 1));
+                System.Buffer.BlockCopy(objLorvaDexNSELScripInfo.m_objScripDetail.m_btInstrumentCode, 0, objLorvaDexNSELTouchlineInfo.m_btSymbol, 0, (int)(TickerPlant_Common.tagConstants.NSE_SPOT_SCRIP_CODE_LEN + 1));
             }
 
-            LorvaDex_Common.CGeneralMessage objMessage = (LorvaDex_Common.CGeneralMessage)objLorvaDexNSELTouchlineInfo;
+            TickerPlant_Common.CGeneralMessage objMessage = (TickerPlant_Common.CGeneralMessage)objLorvaDexNSELTouchlineInfo;
 
             if (null != f_objGeneralUIWindow)
             {
                 // A window name can match at most one of these strings, so the checks do not stop
                 // early. Each matching form is cast to its own type to reach its ProcessMessage.
-                if ((f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmMarketDepth.GetMarketDepthString()))
+                if ((f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmMarketDepth.GetMarketDepthString()))
                 {
-                    LorvaDex_UI.CFrmMarketDepth objTempFrmMarketDepth = (LorvaDex_UI.CFrmMarketDepth)f_objGeneralUIWindow;
+                    TickerPlant_UI.CFrmMarketDepth objTempFrmMarketDepth = (TickerPlant_UI.CFrmMarketDepth)f_objGeneralUIWindow;
                     if (-1 == objTempFrmMarketDepth.ProcessMessage(objMessage, (short)tagValues.MESSAGE_BY_APP))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSELSPOTTouchlineScrip()", "ProcessMessage() for Market Depth Failed.", (short)enumErrorLevel.INFORM);
                         return -1;
                     }
                 }
-                if ((f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CfrmMarketWatch.GetMarketWatchString()))
+                if ((f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CfrmMarketWatch.GetMarketWatchString()))
                 {
-                    LorvaDex_UI.CfrmMarketWatch objTempCfrmMarketWatch = (LorvaDex_UI.CfrmMarketWatch)f_objGeneralUIWindow;
+                    TickerPlant_UI.CfrmMarketWatch objTempCfrmMarketWatch = (TickerPlant_UI.CfrmMarketWatch)f_objGeneralUIWindow;
                     if (-1 == objTempCfrmMarketWatch.ProcessMessage(objMessage, (short)tagValues.MESSAGE_BY_APP))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSELSPOTTouchlineScrip()", "ProcessMessage() for Market Watch Failed.", (short)enumErrorLevel.INFORM);
@@ -477,7 +477,7 @@ namespace BriroDor
         /// </summary>
         private short ProcessNSELSPOTCntrlBCast(ArrayList f_objNSELSPOTTouchlineProfileData, short f_nControlBCastType)
         {
-            if (0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)LorvaDex_Common.tagConstants.SMT_NSE_SPOT_SEGMENT_ID, (int)(tagValues.MSG_FROM_TS_CLIENT)))
+            if (0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Common.tagConstants.SMT_NSE_SPOT_SEGMENT_ID, (int)(tagValues.MSG_FROM_TS_CLIENT)))
             {
                 return 0;
             }
@@ -490,16 +490,16 @@ namespace BriroDor
 
             short nFixedAndNonFixed = 0;
 
-            LorvaDex_NSEL.tagInfoFeedNSELSpotCntrlBCastReqMsg objMCXSpotCntrlBCastRequest = new LorvaDex_NSEL.tagInfoFeedNSELSpotCntrlBCastReqMsg();
+            TickerPlant_NSEL.tagInfoFeedNSELSpotCntrlBCastReqMsg objMCXSpotCntrlBCastRequest = new TickerPlant_NSEL.tagInfoFeedNSELSpotCntrlBCastReqMsg();
             foreach (Object objItem in f_objNSELSPOTTouchlineProfileData)
             {
                 m_nBCastProcessedItems++;
-                LorvaDex_NSEL.tagInfoFeedNSELSpotProfileReq objProfileReqData = (LorvaDex_NSEL.tagInfoFeedNSELSpotProfileReq)objItem;
+                TickerPlant_NSEL.tagInfoFeedNSELSpotProfileReq objProfileReqData = (TickerPlant_NSEL.tagInfoFeedNSELSpotProfileReq)objItem;
                 if (0 == nLocalCounter)
                 {
                     objMCXSpotCntrlBCastRequest.InfoFeedMsgHeader = new tagInfoFeedMsgHeader();
                     objMCXSpotCntrlBCastRequest.InfoFeedMsgHeader.InstrumentType = (short)1;
-                    objMCXSpotCntrlBCastRequest.InfoFeedMsgHeader.SegmentId = (int)LorvaDex_Common.tagConstants.SMT_NSE_SPOT_SEGMENT_ID;
+                    objMCXSpotCntrlBCastRequest.InfoFeedMsgHeader.SegmentId = (int)TickerPlant_Common.tagConstants.SMT_NSE_SPOT_SEGMENT_ID;
                     if (f_nControlBCastType == (int)(tagValues.MARKET_WATCH_ARRANGEMENT_BCAST))
                     {
                         objMCXSpotCntrlBCastRequest.InfoFeedMsgHeader.MsgCode = (short)(INFO_FEED_MSG_CODES)(INFO_FEED_MSG_CODES.INFOFEED_NSE_SPOT_CONTROL_MARKETWATCH_ADD_REQUEST);
@@ -511,13 +511,13 @@ namespace BriroDor
                         // at line 412.
                         objMCXSpotCntrlBCastRequest.InfoFeedMsgHeader.MsgCode = (short)(INFO_FEED_MSG_CODES)(INFO_FEED_MSG_CODES.INFOFEED_MCX_SPOT_CONTROL_TOUCHLINE_ADD_REQUEST);
                     }
-                    objMCXSpotCntrlBCastRequest.NSELSPOTProfileReq = new LorvaDex_NSEL.tagInfoFeedNSELSpotProfileReq[(int)LorvaDex_Common.tagConstants.MAX_NSE_SPOT_BCAST];
+                    objMCXSpotCntrlBCastRequest.NSELSPOTProfileReq = new TickerPlant_NSEL.tagInfoFeedNSELSpotProfileReq[(int)TickerPlant_Common.tagConstants.MAX_NSE_SPOT_BCAST];
                 }
 
                 String strKey = "";
                 // The key built here must match the one used when deleting, so the instance counts
                 // pair up.
-                if (-1 == LorvaDex_NSEL.CNSELSPOTTouchlineDetail.CreateKey((int)LorvaDex_Common.tagConstants.SMT_NSE_SPOT_SEGMENT_ID, 1, objProfileReqData.FTCode, objProfileReqData.InstrumentIdentifier, objProfileReqData.Symbol, ref strKey))
+                if (-1 == TickerPlant_NSEL.CNSELSPOTTouchlineDetail.CreateKey((int)TickerPlant_Common.tagConstants.SMT_NSE_SPOT_SEGMENT_ID, 1, objProfileReqData.FTCode, objProfileReqData.InstrumentIdentifier, objProfileReqData.Symbol, ref strKey))
                 {
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSELSPOTCntrlBCast()", "CNSELSPOTTouchlineDetail.CreateKey() Failed.", (short)enumErrorLevel.INFORM);
                     return -1;
@@ -548,7 +548,7 @@ namespace BriroDor
                     objMCXSpotCntrlBCastRequest.NSELSPOTProfileReq[nLocalCounter].InstrumentIdentifier = objProfileReqData.InstrumentIdentifier;
                     // Sized by MCX_SPOT_SYMBOL_LEN + 1 and filled with the whole source symbol.
                     // BlockCopy throws if the source symbol is longer.
-                    objMCXSpotCntrlBCastRequest.NSELSPOTProfileReq[nLocalCounter].Symbol = new byte[(int)LorvaDex_Common.tagConstants.MCX_SPOT_SYMBOL_LEN + 1];
+                    objMCXSpotCntrlBCastRequest.NSELSPOTProfileReq[nLocalCounter].Symbol = new byte[(int)TickerPlant_Common.tagConstants.MCX_SPOT_SYMBOL_LEN + 1];
                     objMCXSpotCntrlBCastRequest.NSELSPOTProfileReq[nLocalCounter].FTCode = objProfileReqData.FTCode;
                     System.Buffer.BlockCopy(objProfileReqData.Symbol, 0, objMCXSpotCntrlBCastRequest.NSELSPOTProfileReq[nLocalCounter].Symbol, 0, (int)objProfileReqData.Symbol.Length);
                     nLocalCounter++;
@@ -567,8 +567,8 @@ namespace BriroDor
                         // Same trimming as the delete message: the full marshalled size, minus the
                         // unused profile slots.
                         objMCXSpotCntrlBCastRequest.InfoFeedMsgHeader.MsgLength =
-                            Marshal.SizeOf(typeof(LorvaDex_NSEL.tagInfoFeedNSELSpotCntrlBCastReqMsg)) - (((int)LorvaDex_Common.tagConstants.MAX_NSE_SPOT_BCAST) * Marshal.SizeOf(typeof(LorvaDex_NSEL.tagInfoFeedNSELSpotProfileReq)))
-                            + ((objMCXSpotCntrlBCastRequest.NoOfRecords) * Marshal.SizeOf(typeof(LorvaDex_NSEL.tagInfoFeedNSELSpotProfileReq)));
+                            Marshal.SizeOf(typeof(TickerPlant_NSEL.tagInfoFeedNSELSpotCntrlBCastReqMsg)) - (((int)TickerPlant_Common.tagConstants.MAX_NSE_SPOT_BCAST) * Marshal.SizeOf(typeof(TickerPlant_NSEL.tagInfoFeedNSELSpotProfileReq)))
+                            + ((objMCXSpotCntrlBCastRequest.NoOfRecords) * Marshal.SizeOf(typeof(TickerPlant_NSEL.tagInfoFeedNSELSpotProfileReq)));
 
                         byte[] byBytes = new byte[objMCXSpotCntrlBCastRequest.InfoFeedMsgHeader.MsgLength];
 

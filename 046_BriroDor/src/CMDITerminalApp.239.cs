@@ -7,7 +7,7 @@ using TickerPlant_Global;
 using TickerPlant_BSE;
 using TickerPlant_NSE;
 using TickerPlant_MCX;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 using TickerPlant_MCX_SE;
 using TickerPlant_ICEX;
 using TickerPlant_NCX;

@@ -9,56 +9,56 @@ using System.Net.NetworkInformation;
 using System.Configuration.Install;
 using System.Runtime.InteropServices;
 
-using LorvaDex_Global;
-using LorvaDex_Common;
-using LorvaDex_NSE;
-using LorvaDex_CCIL;
-using LorvaDex_NCX;
-using LorvaDex_UI;
-using LorvaDex_ICEX;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_BSE;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_BSEINX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_LME;
-using LorvaDex_TPContributors;
-using LorvaDex_MCX_SX;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_CMOTSNews;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
+using TickerPlant_Global;
+using TickerPlant_Common;
+using TickerPlant_NSE;
+using TickerPlant_CCIL;
+using TickerPlant_NCX;
+using TickerPlant_UI;
+using TickerPlant_ICEX;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_BSE;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_BSEINX;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_LME;
+using TickerPlant_TPContributors;
+using TickerPlant_MCX_SE;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_CMOTSNews;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
 using LorvaDex_Spreads;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 using TorveZo;
 using TordaVia;
 using LorvaDex_FundamentalChart;
@@ -68,7 +68,7 @@ using DalvaRix;
 
 using Dde;
 
-using LorvaDex_BURSAMALAYSIA;
+using TickerPlant_BURSAMALAYSIA;
 
 
 #endregion
@@ -99,9 +99,9 @@ namespace BriroDor
 			// batch.
 			int NoRecords = 1;		//Indicates no of index for closing rate request is 1
 			Int16 nAlreadyAdded = 0;
-			LorvaDex_NCDEX.tagInfoFeedNCDEXFAOIndicesCntrlBCastReqMsg
-				objNCDEXFAOIndexCntrlBCastReqMsg = new LorvaDex_NCDEX.tagInfoFeedNCDEXFAOIndicesCntrlBCastReqMsg();
-			LorvaDex_NCDEX.CLorvaDexNCDEXIndexMasterInfo objLorvaDexNCDEXIndexMasterInfo = null;
+			TickerPlant_NCDEX.tagInfoFeedNCDEXFAOIndicesCntrlBCastReqMsg
+				objNCDEXFAOIndexCntrlBCastReqMsg = new TickerPlant_NCDEX.tagInfoFeedNCDEXFAOIndicesCntrlBCastReqMsg();
+			TickerPlant_NCDEX.CLorvaDexNCDEXIndexMasterInfo objLorvaDexNCDEXIndexMasterInfo = null;
 
 			for(nIndex = 0; nIndex < NoRecords; nIndex++)
 			{
@@ -117,19 +117,19 @@ namespace BriroDor
 					objNCDEXFAOIndexCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = (short)CControlBCastMessageTypes.CTRLBCAST_NCDEX_FAO_INDICES;
 					// The array is allocated at its full per-feed capacity to match the marshalled
 					// struct layout. The length sent is trimmed later.
-					objNCDEXFAOIndexCntrlBCastReqMsg.NCDEXFAOIndicesProfileReq = new LorvaDex_NCDEX.tagInfoFeedNCDEXFAOIndicesProfileReq[(int)LorvaDex_NCDEX.CNCDEXIndexConstants.NCDEX_MAXNOOFINDEX_PERFEED];
+					objNCDEXFAOIndexCntrlBCastReqMsg.NCDEXFAOIndicesProfileReq = new TickerPlant_NCDEX.tagInfoFeedNCDEXFAOIndicesProfileReq[(int)TickerPlant_NCDEX.CNCDEXIndexConstants.NCDEX_MAXNOOFINDEX_PERFEED];
 				
 				}
 				string strKey = "";
-				objLorvaDexNCDEXIndexMasterInfo = new LorvaDex_NCDEX.CLorvaDexNCDEXIndexMasterInfo();
+				objLorvaDexNCDEXIndexMasterInfo = new TickerPlant_NCDEX.CLorvaDexNCDEXIndexMasterInfo();
 				
-				LorvaDex_NCDEX.CLorvaDexNCDEXIndex objLorvaDexNCDEXIndex = new LorvaDex_NCDEX.CLorvaDexNCDEXIndex();
+				TickerPlant_NCDEX.CTickerPlantNCDEXIndex objLorvaDexNCDEXIndex = new TickerPlant_NCDEX.CTickerPlantNCDEXIndex();
 					
 							
 				// The key built here is what the monitor uses to count instances. It must match
 				// the key format used by the delete path, which is split on '|' with segment,
 				// instrument type and FT code in that order.
-				if(-1 == LorvaDex_NCDEX.CNCDEXIndexInfo.CreateKey(f_objIndicesSegment.m_nSegmentId, f_objIndicesSegment.m_nInstrumentType, f_objIndicesSegment.m_nFTCode, ref strKey))
+				if(-1 == TickerPlant_NCDEX.CNCDEXIndexInfo.CreateKey(f_objIndicesSegment.m_nSegmentId, f_objIndicesSegment.m_nInstrumentType, f_objIndicesSegment.m_nFTCode, ref strKey))
 				{
 					CErrorLog.WriteLog(TERMINAL_FILE_NAME_INDICES_BCAST_APP,"ProcessNCDEXFAOIndexBCastRequest()", "CNCDEXIndexInfo.CreateKey() Failed .",(Int16)CErrorCodes.BT_ERR_NOT_INDEX);
 					return -1;
@@ -143,7 +143,7 @@ namespace BriroDor
 					return -1;
 				}
 				//to check weather any request came for fixed BCast
-				if(f_nControlBCastType == (Int16)LorvaDex_Common.CBCastType.FIXED_BCAST)
+				if(f_nControlBCastType == (Int16)TickerPlant_Common.CBCastType.FIXED_BCAST)
 				{
 					//checking whether this is the first time 
 					if(0==m_objControlBCastMonitor.IsKeyExistForFixedBCast(strKey.Trim()))
@@ -159,7 +159,7 @@ namespace BriroDor
 				// The monitor counts instances per key. nAlreadyAdded stays 0 only for the first
 				// subscriber, and only then is the FT code put into the request. Later screens
 				// showing the same index share the existing broadcast.
-				m_objControlBCastMonitor.CheckAndAddScripInstances(strKey.Trim(), f_nControlBCastType, (Int16)LorvaDex_Common.CBCastFormat.BYFTCODE,ref nAlreadyAdded);
+				m_objControlBCastMonitor.CheckAndAddScripInstances(strKey.Trim(), f_nControlBCastType, (Int16)TickerPlant_Common.CBCastFormat.BYFTCODE,ref nAlreadyAdded);
 
 				if(nAlreadyAdded == 0)
 				{
@@ -181,7 +181,7 @@ namespace BriroDor
 					// 220-byte struct, 50 slots of 4 bytes and 3 records, the length is 220 - 200
 					// + 12 = 32 bytes. The result is cast to Int16, so the used part must stay
 					// within Int16 range.
-					objNCDEXFAOIndexCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = (Int16)(Marshal.SizeOf(typeof(LorvaDex_NCDEX.tagInfoFeedNCDEXFAOIndicesCntrlBCastReqMsg)) - ((int)LorvaDex_NCDEX.CNCDEXIndexConstants.NCDEX_MAXNOOFINDEX_PERFEED * Marshal.SizeOf(typeof(LorvaDex_NCDEX.tagInfoFeedNCDEXFAOIndicesProfileReq))) + (objNCDEXFAOIndexCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(typeof(LorvaDex_NCDEX.tagInfoFeedNCDEXFAOIndicesProfileReq))));
+					objNCDEXFAOIndexCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = (Int16)(Marshal.SizeOf(typeof(TickerPlant_NCDEX.tagInfoFeedNCDEXFAOIndicesCntrlBCastReqMsg)) - ((int)TickerPlant_NCDEX.CNCDEXIndexConstants.NCDEX_MAXNOOFINDEX_PERFEED * Marshal.SizeOf(typeof(TickerPlant_NCDEX.tagInfoFeedNCDEXFAOIndicesProfileReq))) + (objNCDEXFAOIndexCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(typeof(TickerPlant_NCDEX.tagInfoFeedNCDEXFAOIndicesProfileReq))));
 					// The buffer is sized to the trimmed length, so the network conversion writes
 					// only the header, the count and the used records, and not the empty tail
 					// slots.
@@ -237,8 +237,8 @@ namespace BriroDor
 			int nRecordsSent = 0;
 			int NoRecords = 1;		//Indicates no of index for closing rate request is 1
 			Int16 nAlreadyAdded = 0;
-            LorvaDex_BFX.tagInfoFeedBFXFAOIndicesCntrlBCastReqMsg objBFXFAOIndexCntrlBCastReqMsg = new LorvaDex_BFX.tagInfoFeedBFXFAOIndicesCntrlBCastReqMsg();
-            LorvaDex_BFX.CLorvaDexBFXIndexMasterInfo objLorvaDexBFXIndexMasterInfo = null;
+            TickerPlant_BFX.tagInfoFeedBFXFAOIndicesCntrlBCastReqMsg objBFXFAOIndexCntrlBCastReqMsg = new TickerPlant_BFX.tagInfoFeedBFXFAOIndicesCntrlBCastReqMsg();
+            TickerPlant_BFX.CLorvaDexBFXIndexMasterInfo objLorvaDexBFXIndexMasterInfo = null;
 
 			for(nIndex = 0; nIndex < NoRecords; nIndex++)
 			{
@@ -248,15 +248,15 @@ namespace BriroDor
                     objBFXFAOIndexCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = 1; 
 					objBFXFAOIndexCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = (short)CSegments.SEGMENT_BFX;
 					objBFXFAOIndexCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = (short)CControlBCastMessageTypes.CTRLBCAST_BFX_FAO_INDICES;
-					objBFXFAOIndexCntrlBCastReqMsg.BFXFAOIndicesProfileReq = new LorvaDex_BFX.tagInfoFeedBFXFAOIndicesProfileReq[(int)LorvaDex_BFX.CBFXIndexConstants.BFX_MAXNOOFINDEX_PERFEED];
+					objBFXFAOIndexCntrlBCastReqMsg.BFXFAOIndicesProfileReq = new TickerPlant_BFX.tagInfoFeedBFXFAOIndicesProfileReq[(int)TickerPlant_BFX.CBFXIndexConstants.BFX_MAXNOOFINDEX_PERFEED];
 				}
 				string strKey = "";
-				objLorvaDexBFXIndexMasterInfo = new LorvaDex_BFX.CLorvaDexBFXIndexMasterInfo();
+				objLorvaDexBFXIndexMasterInfo = new TickerPlant_BFX.CLorvaDexBFXIndexMasterInfo();
 				
-				LorvaDex_BFX.CLorvaDexBFXIndex objLorvaDexBFXIndex = new LorvaDex_BFX.CLorvaDexBFXIndex();
+				TickerPlant_BFX.CLorvaDexBFXIndex objLorvaDexBFXIndex = new TickerPlant_BFX.CLorvaDexBFXIndex();
 					
 							
-				if(-1 == LorvaDex_BFX.CBFXIndexInfo.CreateKey(f_objIndicesSegment.m_nSegmentId, f_objIndicesSegment.m_nInstrumentType, f_objIndicesSegment.m_nFTCode, ref strKey))
+				if(-1 == TickerPlant_BFX.CBFXIndexInfo.CreateKey(f_objIndicesSegment.m_nSegmentId, f_objIndicesSegment.m_nInstrumentType, f_objIndicesSegment.m_nFTCode, ref strKey))
 				{
 					CErrorLog.WriteLog(TERMINAL_FILE_NAME_INDICES_BCAST_APP,"ProcessBFXFAOIndexBCastRequest()", "CBFXIndexInfo.CreateKey() Failed .",(Int16)CErrorCodes.BT_ERR_NOT_INDEX);
 					return -1;
@@ -268,7 +268,7 @@ namespace BriroDor
 					return -1;
 				}
 				//to check weather any request came for fixed BCast
-				if(f_nControlBCastType == (Int16)LorvaDex_Common.CBCastType.FIXED_BCAST)
+				if(f_nControlBCastType == (Int16)TickerPlant_Common.CBCastType.FIXED_BCAST)
 				{
 					//checking whether this is the first time 
 					if(0==m_objControlBCastMonitor.IsKeyExistForFixedBCast(strKey.Trim()))
@@ -280,7 +280,7 @@ namespace BriroDor
 				nAlreadyAdded = 0;
 				// Only the first instance of a key produces a subscribe record. Later instances
 				// are only counted in the monitor.
-				m_objControlBCastMonitor.CheckAndAddScripInstances(strKey.Trim(), f_nControlBCastType, (Int16)LorvaDex_Common.CBCastFormat.BYFTCODE,ref nAlreadyAdded);
+				m_objControlBCastMonitor.CheckAndAddScripInstances(strKey.Trim(), f_nControlBCastType, (Int16)TickerPlant_Common.CBCastFormat.BYFTCODE,ref nAlreadyAdded);
 
 				if(nAlreadyAdded == 0)
 				{
@@ -296,7 +296,7 @@ namespace BriroDor
                     objBFXFAOIndexCntrlBCastReqMsg.NoOfRecords = nRecordcount;
                     // The length is computed as the full struct size minus all per-feed slots plus
                     // the used slots, so that only filled records are sent.
-                    objBFXFAOIndexCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = (Int16)(Marshal.SizeOf(typeof(LorvaDex_BFX.tagInfoFeedBFXFAOCntrlBCastReqMsg)) - ((int)LorvaDex_BFX.CBFXIndexConstants.BFX_MAXNOOFINDEX_PERFEED * Marshal.SizeOf(typeof(LorvaDex_BFX.tagInfoFeedBFXFAOProfileReq))) + (objBFXFAOIndexCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(typeof(LorvaDex_BFX.tagInfoFeedBFXFAOProfileReq))));
+                    objBFXFAOIndexCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = (Int16)(Marshal.SizeOf(typeof(TickerPlant_BFX.tagInfoFeedBFXFAOCntrlBCastReqMsg)) - ((int)TickerPlant_BFX.CBFXIndexConstants.BFX_MAXNOOFINDEX_PERFEED * Marshal.SizeOf(typeof(TickerPlant_BFX.tagInfoFeedBFXFAOProfileReq))) + (objBFXFAOIndexCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(typeof(TickerPlant_BFX.tagInfoFeedBFXFAOProfileReq))));
 					byte[] abyMsg = new byte[objBFXFAOIndexCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength];						
                     if (-1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objBFXFAOIndexCntrlBCastReqMsg, ref abyMsg))
 					{
@@ -339,8 +339,8 @@ namespace BriroDor
 			int nRecordsSent = 0;
 			int NoRecords = 1;		//Indicates no of index for closing rate request is 1
 			Int16 nAlreadyAdded = 0;
-            LorvaDex_GBOT.tagInfoFeedGBOTFAOIndicesCntrlBCastReqMsg objGBOTFAOIndexCntrlBCastReqMsg = new LorvaDex_GBOT.tagInfoFeedGBOTFAOIndicesCntrlBCastReqMsg();
-            LorvaDex_GBOT.CLorvaDexGBOTIndexMasterInfo objLorvaDexGBOTIndexMasterInfo = null;
+            TickerPlant_GBOT.tagInfoFeedGBOTFAOIndicesCntrlBCastReqMsg objGBOTFAOIndexCntrlBCastReqMsg = new TickerPlant_GBOT.tagInfoFeedGBOTFAOIndicesCntrlBCastReqMsg();
+            TickerPlant_GBOT.CLorvaDexGBOTIndexMasterInfo objLorvaDexGBOTIndexMasterInfo = null;
 
 			for(nIndex = 0; nIndex < NoRecords; nIndex++)
 			{
@@ -350,15 +350,15 @@ namespace BriroDor
                     objGBOTFAOIndexCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = 1; 
 					objGBOTFAOIndexCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = (short)CSegments.SEGMENT_GBOT;
 					objGBOTFAOIndexCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = (short)CControlBCastMessageTypes.CTRLBCAST_GBOT_FAO_INDICES;
-					objGBOTFAOIndexCntrlBCastReqMsg.GBOTFAOIndicesProfileReq = new LorvaDex_GBOT.tagInfoFeedGBOTFAOIndicesProfileReq[(int)LorvaDex_GBOT.CGBOTIndexConstants.GBOT_MAXNOOFINDEX_PERFEED];
+					objGBOTFAOIndexCntrlBCastReqMsg.GBOTFAOIndicesProfileReq = new TickerPlant_GBOT.tagInfoFeedGBOTFAOIndicesProfileReq[(int)TickerPlant_GBOT.CGBOTIndexConstants.GBOT_MAXNOOFINDEX_PERFEED];
 				}
 				string strKey = "";
-				objLorvaDexGBOTIndexMasterInfo = new LorvaDex_GBOT.CLorvaDexGBOTIndexMasterInfo();
+				objLorvaDexGBOTIndexMasterInfo = new TickerPlant_GBOT.CLorvaDexGBOTIndexMasterInfo();
 				
-				LorvaDex_GBOT.CLorvaDexGBOTIndex objLorvaDexGBOTIndex = new LorvaDex_GBOT.CLorvaDexGBOTIndex();
+				TickerPlant_GBOT.CLorvaDexGBOTIndex objLorvaDexGBOTIndex = new TickerPlant_GBOT.CLorvaDexGBOTIndex();
 					
 							
-				if(-1 == LorvaDex_GBOT.CGBOTIndexInfo.CreateKey(f_objIndicesSegment.m_nSegmentId, f_objIndicesSegment.m_nInstrumentType, f_objIndicesSegment.m_nFTCode, ref strKey))
+				if(-1 == TickerPlant_GBOT.CGBOTIndexInfo.CreateKey(f_objIndicesSegment.m_nSegmentId, f_objIndicesSegment.m_nInstrumentType, f_objIndicesSegment.m_nFTCode, ref strKey))
 				{
 					CErrorLog.WriteLog(TERMINAL_FILE_NAME_INDICES_BCAST_APP,"ProcessGBOTFAOIndexBCastRequest()", "CGBOTIndexInfo.CreateKey() Failed .",(Int16)CErrorCodes.BT_ERR_NOT_INDEX);
 					return -1;
@@ -370,7 +370,7 @@ namespace BriroDor
 					return -1;
 				}
 				//to check weather any request came for fixed BCast
-				if(f_nControlBCastType == (Int16)LorvaDex_Common.CBCastType.FIXED_BCAST)
+				if(f_nControlBCastType == (Int16)TickerPlant_Common.CBCastType.FIXED_BCAST)
 				{
 					//checking whether this is the first time 
 					if(0==m_objControlBCastMonitor.IsKeyExistForFixedBCast(strKey.Trim()))
@@ -382,7 +382,7 @@ namespace BriroDor
 				nAlreadyAdded = 0;
 				// The instance count for the key is updated here. A record is added to the request
 				// only for a new key.
-				m_objControlBCastMonitor.CheckAndAddScripInstances(strKey.Trim(), f_nControlBCastType, (Int16)LorvaDex_Common.CBCastFormat.BYFTCODE,ref nAlreadyAdded);
+				m_objControlBCastMonitor.CheckAndAddScripInstances(strKey.Trim(), f_nControlBCastType, (Int16)TickerPlant_Common.CBCastFormat.BYFTCODE,ref nAlreadyAdded);
 
 				if(nAlreadyAdded == 0)
 				{
@@ -396,7 +396,7 @@ namespace BriroDor
                     objGBOTFAOIndexCntrlBCastReqMsg.NoOfRecords = nRecordcount;
                     // Only the used records count in the message length. Empty slots of the fixed
                     // array are excluded.
-                    objGBOTFAOIndexCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = (Int16)(Marshal.SizeOf(typeof(LorvaDex_GBOT.tagInfoFeedGBOTFAOCntrlBCastReqMsg)) - ((int)LorvaDex_GBOT.CGBOTIndexConstants.GBOT_MAXNOOFINDEX_PERFEED * Marshal.SizeOf(typeof(LorvaDex_GBOT.tagInfoFeedGBOTFAOProfileReq))) + (objGBOTFAOIndexCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(typeof(LorvaDex_GBOT.tagInfoFeedGBOTFAOProfileReq))));
+                    objGBOTFAOIndexCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = (Int16)(Marshal.SizeOf(typeof(TickerPlant_GBOT.tagInfoFeedGBOTFAOCntrlBCastReqMsg)) - ((int)TickerPlant_GBOT.CGBOTIndexConstants.GBOT_MAXNOOFINDEX_PERFEED * Marshal.SizeOf(typeof(TickerPlant_GBOT.tagInfoFeedGBOTFAOProfileReq))) + (objGBOTFAOIndexCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(typeof(TickerPlant_GBOT.tagInfoFeedGBOTFAOProfileReq))));
 					byte[] abyMsg = new byte[objGBOTFAOIndexCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength];						
                     if (-1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objGBOTFAOIndexCntrlBCastReqMsg, ref abyMsg))
 					{
@@ -664,7 +664,7 @@ namespace BriroDor
 			{
 				return 0;
 			}
-			LorvaDex_BSE.tagInfoFeedBSEEQIndicesCntrlBCastReqMsg objBSEEQIndicesCntrlBCastReqMsg = new LorvaDex_BSE.tagInfoFeedBSEEQIndicesCntrlBCastReqMsg();
+			TickerPlant_BSE.tagInfoFeedBSEEQIndicesCntrlBCastReqMsg objBSEEQIndicesCntrlBCastReqMsg = new TickerPlant_BSE.tagInfoFeedBSEEQIndicesCntrlBCastReqMsg();
 			int nRecordcountinMsg = 0;
 			int index = 0;
 			int nRecordsSent = 0;
@@ -679,10 +679,10 @@ namespace BriroDor
 					objBSEEQIndicesCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = 1;
 					objBSEEQIndicesCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = (short)CSegments.SEGMENT_BSE;
 					objBSEEQIndicesCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = (short)CControlBCastMessageTypes.CTRLBCAST_BSE_EQ_INDICES;
-					objBSEEQIndicesCntrlBCastReqMsg.BSEEQIndicesProfileReq = new LorvaDex_BSE.tagInfoFeedBSEEQIndicesProfileReq[(int)LorvaDex_BSE.CGarnoTecConstants.BSE_MAXNOOFINDEX_PERFEED];
+					objBSEEQIndicesCntrlBCastReqMsg.BSEEQIndicesProfileReq = new TickerPlant_BSE.tagInfoFeedBSEEQIndicesProfileReq[(int)TickerPlant_BSE.CGarnoTecConstants.BSE_MAXNOOFINDEX_PERFEED];
 				}
 				//to check weather any request came for fixed BCast
-				if (f_nControlBCastType == (Int16)LorvaDex_Common.CBCastType.FIXED_BCAST)
+				if (f_nControlBCastType == (Int16)TickerPlant_Common.CBCastType.FIXED_BCAST)
 				{
 					//checking whether these keys are already there or not
 					if (1 == m_objControlBCastMonitor.IsLastInstancesForFixedBCast(strKey))
@@ -718,7 +718,7 @@ namespace BriroDor
 					{
 						objBSEEQIndicesCntrlBCastReqMsg.NoOfRecords = nRecordcountinMsg;
 						// Only the used records count in the length, as in the subscribe path.
-						objBSEEQIndicesCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = (Int16)(Marshal.SizeOf(typeof(LorvaDex_BSE.tagInfoFeedBSEEQIndicesCntrlBCastReqMsg)) - ((int)LorvaDex_BSE.CGarnoTecConstants.BSE_MAXNOOFINDEX_PERFEED * Marshal.SizeOf(typeof(LorvaDex_BSE.tagInfoFeedBSEEQIndicesProfileReq))) + (objBSEEQIndicesCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(typeof(LorvaDex_BSE.tagInfoFeedBSEEQIndicesProfileReq))));
+						objBSEEQIndicesCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = (Int16)(Marshal.SizeOf(typeof(TickerPlant_BSE.tagInfoFeedBSEEQIndicesCntrlBCastReqMsg)) - ((int)TickerPlant_BSE.CGarnoTecConstants.BSE_MAXNOOFINDEX_PERFEED * Marshal.SizeOf(typeof(TickerPlant_BSE.tagInfoFeedBSEEQIndicesProfileReq))) + (objBSEEQIndicesCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(typeof(TickerPlant_BSE.tagInfoFeedBSEEQIndicesProfileReq))));
 						byte[] abyMsg = new byte[objBSEEQIndicesCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength];
 						if (-1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objBSEEQIndicesCntrlBCastReqMsg, ref abyMsg))
 						{
@@ -778,7 +778,7 @@ namespace BriroDor
 					objMCXFAOIndicesCntrlBCastReqMsg.MCXFAOIndicesProfileReq = new tagInfoFeedMCXFAOIndicesProfileReq[(int)CMCXIndexConstants.MCX_MAXNOOFINDEX_PERFEED];				
 				}
 				//to check weather any request came for fixed BCast
-				if(f_nControlBCastType == (Int16)LorvaDex_Common.CBCastType.FIXED_BCAST)
+				if(f_nControlBCastType == (Int16)TickerPlant_Common.CBCastType.FIXED_BCAST)
 				{					
 					//checking whether these keys are already there or not
 					if(1==m_objControlBCastMonitor.IsLastInstancesForFixedBCast(strKey))

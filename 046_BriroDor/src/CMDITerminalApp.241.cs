@@ -5,13 +5,13 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.Threading;
 
-using LorvaDex_Common;
-using LorvaDex_UI;
-using LorvaDex_Global;
-using LorvaDex_MCX;
-using LorvaDex_NSE;
+using TickerPlant_Common;
+using TickerPlant_UI;
+using TickerPlant_Global;
+using TickerPlant_MCX;
+using TickerPlant_NSE;
 
-using LorvaDex_NCDEX;
+using TickerPlant_NCDEX;
 namespace BriroDor
 {
     public partial class CMDITerminalApp : Form
@@ -254,7 +254,7 @@ namespace BriroDor
                 }
                 string l_strArrKeys = "";
                 l_objNCDEXSpotIndexMasterInfo = new CLorvaDexNCDEXIndexMasterInfo();
-                CLorvaDexNCDEXIndex l_objNCDEXIndex = new CLorvaDexNCDEXIndex();
+                CTickerPlantNCDEXIndex l_objNCDEXIndex = new CTickerPlantNCDEXIndex();
                 // The key and the master record are looked up first. If either fails, the method
                 // returns -1 before the monitor or the counters change.
                 if (-1 == CNCDEXIndexInfo.CreateKey(f_objIndicesSegment.m_nSegmentId, f_objIndicesSegment.m_nInstrumentType, f_objIndicesSegment.m_nFTCode, ref l_strArrKeys))
@@ -435,7 +435,7 @@ namespace BriroDor
             int l_nCnt, l_nByteSent, l_nReqCtr = 0;
             short l_nControlBCastOn;
             tagInfoFeedNSEEQIndicesCntrlBCastReqMsg l_NSEEQIndicesCntrlBCastReqMsg = new tagInfoFeedNSEEQIndicesCntrlBCastReqMsg();
-            CLorvaDexNSEEQIndexMasterInfo l_objNSEEQIndexMasterInfo;
+            CTickerPlantNSEEQIndexMasterInfo l_objNSEEQIndexMasterInfo;
             for (l_nCnt = 0; l_nCnt < 1; l_nCnt++)
             {
                 if (l_nReqCtr == 0)
@@ -447,8 +447,8 @@ namespace BriroDor
                     l_NSEEQIndicesCntrlBCastReqMsg.NSEEQIndicesProfileReq = new tagInfoFeedNSEEQIndicesProfileReq[50];
                 }
                 string l_strArrKeys = "";
-                l_objNSEEQIndexMasterInfo = new CLorvaDexNSEEQIndexMasterInfo();
-                CLorvaDexNSEEQMultipleIndicesBcast l_objNSEEQMultipleIndicesBcast = new CLorvaDexNSEEQMultipleIndicesBcast();
+                l_objNSEEQIndexMasterInfo = new CTickerPlantNSEEQIndexMasterInfo();
+                CTickerPlantNSEEQMultipleIndicesBcast l_objNSEEQMultipleIndicesBcast = new CTickerPlantNSEEQMultipleIndicesBcast();
                 // If CreateKey or the master lookup fails, the method returns -1 before any
                 // counter or monitor change.
                 if (-1 == CNSEEQIndexInfo.CreateKey(f_objIndicesSegment.m_nSegmentId, f_objIndicesSegment.m_nInstrumentType,f_objIndicesSegment.m_nFTCode , ref l_strArrKeys))

@@ -3,23 +3,23 @@ using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_Global;
 using VelviNor;
 using NorviNor;
-using LorvaDex_UI;
+using TickerPlant_UI;
 using LorvaDex_UI_Broadcast;
 using LorvaDex_UI_Reports;
 using LorvaDex_UI_Ticker;
 using LorvaDex_UI_Indices;
 using LorvaDex_MFTS;
 using LorvaDex_Mutual_Fund;
-using LorvaDex_MCX;
-using LorvaDex_BSE;
-using LorvaDex_MCX_SE;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_CCIL;
+using TickerPlant_MCX;
+using TickerPlant_BSE;
+using TickerPlant_MCX_SE;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_CCIL;
 namespace BriroDor
 {
     /// <summary>
@@ -451,9 +451,9 @@ namespace BriroDor
                 // window type not listed here gets nothing and the method returns 0.
                 if (f_objGeneralUIWindow != null)
                 {
-                    if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CfrmMarketWatch.GetMarketWatchString())
+                    if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CfrmMarketWatch.GetMarketWatchString())
                     {
-                        LorvaDex_UI.CfrmMarketWatch objMarketWatch = (LorvaDex_UI.CfrmMarketWatch)f_objGeneralUIWindow;
+                        TickerPlant_UI.CfrmMarketWatch objMarketWatch = (TickerPlant_UI.CfrmMarketWatch)f_objGeneralUIWindow;
                         if (-1 == objMarketWatch.ProcessMessage(objGeneralMessage, (short)INFOFEEDCLIENT_ENUM_SEGMENTID.INFOFEEDCLIENT_TPBCASTSEGMENTID_BSEEQINDEX))
                         {
                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_INDICES_BCAST_APP, "ProcessBSEEQIndexRecord", "ProcessMessage() for Market Watch Failed.", ERROR_LOG_ENUM_TYPE.InfoFeed);
@@ -491,9 +491,9 @@ namespace BriroDor
                         }
                     }
 
-                    if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmScripWatch.GetTickWatchString())
+                    if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmScripWatch.GetTickWatchString())
                     {
-                        LorvaDex_UI.CFrmScripWatch objFrmMarketMovement = (LorvaDex_UI.CFrmScripWatch)f_objGeneralUIWindow;
+                        TickerPlant_UI.CFrmScripWatch objFrmMarketMovement = (TickerPlant_UI.CFrmScripWatch)f_objGeneralUIWindow;
                         if (-1 == objFrmMarketMovement.ProcessMessage(objGeneralMessage, (short)INFOFEEDCLIENT_ENUM_SEGMENTID.INFOFEEDCLIENT_TPBCASTSEGMENTID_BSEEQINDEX))
                         {
                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBSEEQIndexRecord", " ProcessMessage() for Market Movement Failed.", ERROR_LOG_ENUM_TYPE.InfoFeed);
@@ -649,7 +649,7 @@ namespace BriroDor
                 return 0;
 
             CTerminalMCXIndexMasterInfo objTerminalMCXIndexMasterInfo = new CTerminalMCXIndexMasterInfo();
-            CLorvaDexMCXIndex objLorvaDexMCXIndex = new CLorvaDexMCXIndex();
+            CTickerPlantMCXIndex objLorvaDexMCXIndex = new CTickerPlantMCXIndex();
 
             m_objMCXDataInfo.GetMCXIndexInfoRecord((int)INFOFEEDCLIENT_ENUM_SEGMENTID.INFOFEEDCLIENT_TPBCASTSEGMENTID_MCXFAOINDEX,
                                                     (int)INFOFEEDCLIENT_ENUM_INSTRUMENTTYPE.INFOFEEDCLIENT_TPBCASTINSTRUMENT_FUTURE,
@@ -690,9 +690,9 @@ namespace BriroDor
             // branch here.
             if (f_objGeneralUIWindow != null)
             {
-                if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CfrmMarketWatch.GetMarketWatchString())
+                if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CfrmMarketWatch.GetMarketWatchString())
                 {
-                    LorvaDex_UI.CfrmMarketWatch objMarketWatch = (LorvaDex_UI.CfrmMarketWatch)f_objGeneralUIWindow;
+                    TickerPlant_UI.CfrmMarketWatch objMarketWatch = (TickerPlant_UI.CfrmMarketWatch)f_objGeneralUIWindow;
                     if (-1 == objMarketWatch.ProcessMessage(objGeneralMessage, (short)INFOFEEDCLIENT_ENUM_SEGMENTID.INFOFEEDCLIENT_TPBCASTSEGMENTID_MCXFAOINDEX))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_INDICES_BCAST_APP, "ProcessMCXFAOIndexRecord", "ProcessMessage() for Market Watch Failed.", ERROR_LOG_ENUM_TYPE.InfoFeed);

@@ -5,63 +5,63 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using Microsoft.Win32;
 
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_Global;
 
-using LorvaDex_NSE;
-using LorvaDex_CCIL;
-using LorvaDex_NCX;
-using LorvaDex_UI;
+using TickerPlant_NSE;
+using TickerPlant_CCIL;
+using TickerPlant_NCX;
+using TickerPlant_UI;
 
-using LorvaDex_MCX;
-using LorvaDex_ICEX;
-using LorvaDex_NCDEX;
-using LorvaDex_BSECOM;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_BSEINX;
-using LorvaDex_NSECOM;
-using LorvaDex_LME;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_TPContributors;
-using LorvaDex_MCX_SX;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
+using TickerPlant_MCX;
+using TickerPlant_ICEX;
+using TickerPlant_NCDEX;
+using TickerPlant_BSECOM;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_BSEINX;
+using TickerPlant_NSECOM;
+using TickerPlant_LME;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_TPContributors;
+using TickerPlant_MCX_SE;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
 using VelviNor;
 using NorviNor;
 
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_CMOTSNews;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using Lorvadex_SpreadSymbol;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_CMOTSNews;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 using TorveZo;
 using TordaVia;
 using SelveLor;
 using DalvaRix;
-using LorvaDex_MCX_SE;
+using TickerPlant_MCX_SE;
 
 namespace BriroDor
 {
@@ -74,7 +74,7 @@ namespace BriroDor
             if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(2, 2) == 0)
                 return 0;
             CTerminalMCXIndexMasterInfo l_objTerminalMCXIndexMaster = new CTerminalMCXIndexMasterInfo();
-            CLorvaDexMCXIndex l_objMCXIndexInfo = new CLorvaDexMCXIndex();
+            CTickerPlantMCXIndex l_objMCXIndexInfo = new CTickerPlantMCXIndex();
 
             // This first lookup uses the fixed segment 2 and instrument 2. Its return value is
             // ignored; the lookup is repeated below with the master's own header values, and that
@@ -158,7 +158,7 @@ namespace BriroDor
             if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(9, 1) == 0)
                 return 0;
             CLorvaDexNCDEXIndexMasterInfo l_objTerminalNCDEXIndexMasterInfo = new CLorvaDexNCDEXIndexMasterInfo();
-            CLorvaDexNCDEXIndex l_objNCDEXIndexInfo = new CLorvaDexNCDEXIndex();
+            CTickerPlantNCDEXIndex l_objNCDEXIndexInfo = new CTickerPlantNCDEXIndex();
 
             // As in the MCX handler, this early lookup's result is not checked; the later lookup
             // keyed by the master header decides whether the fallback fields are filled.
@@ -186,7 +186,7 @@ namespace BriroDor
 
             if ((f_objGeneralUIWindow != null))
             {
-                if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CfrmMarketWatch.GetMarketWatchString())
+                if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CfrmMarketWatch.GetMarketWatchString())
                 {
                     CfrmMarketWatch l_objfrmMarketWatch = (CfrmMarketWatch)f_objGeneralUIWindow;
                     if ((-1 == l_objfrmMarketWatch.ProcessMessage(l_objGeneralMessage, 0)))
@@ -229,7 +229,7 @@ namespace BriroDor
             if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(9, 2) == 0)
                 return 0;
             CLorvaDexNCDEXIndexMasterInfo l_objTerminalNCDEXIndexMasterInfo = new CLorvaDexNCDEXIndexMasterInfo();
-            CLorvaDexNCDEXIndex l_objNCDEXIndexInfo = new CLorvaDexNCDEXIndex();
+            CTickerPlantNCDEXIndex l_objNCDEXIndexInfo = new CTickerPlantNCDEXIndex();
 
             m_objNCDEXDataInfo.GetNCDEXIndexInfoRecord(9, 2, f_nFTCode, l_objNCDEXIndexInfo);
 
@@ -256,7 +256,7 @@ namespace BriroDor
 
             if ((f_objGeneralUIWindow != null))
             {
-                if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CfrmMarketWatch.GetMarketWatchString())
+                if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CfrmMarketWatch.GetMarketWatchString())
                 {
                     CfrmMarketWatch l_objfrmMarketWatch = (CfrmMarketWatch)f_objGeneralUIWindow;
                     if ((-1 == l_objfrmMarketWatch.ProcessMessage(l_objGeneralMessage, 0)))
@@ -302,8 +302,8 @@ namespace BriroDor
             // l_flag is set to 0 and never changed in the code shown, so the tick watch branch
             // below is always taken.
             short l_flag = 0;
-            CLorvaDexNSEEQIndexMasterInfo l_objTerminalNSEEQIndexMasterInfo = new CLorvaDexNSEEQIndexMasterInfo();
-            CLorvaDexNSEEQMultipleIndicesBcast l_objLorvaDexNSEEQMultipleIndicesBcast = new CLorvaDexNSEEQMultipleIndicesBcast();
+            CTickerPlantNSEEQIndexMasterInfo l_objTerminalNSEEQIndexMasterInfo = new CTickerPlantNSEEQIndexMasterInfo();
+            CTickerPlantNSEEQMultipleIndicesBcast l_objLorvaDexNSEEQMultipleIndicesBcast = new CTickerPlantNSEEQMultipleIndicesBcast();
 
             l_flag = 0;
             // Without a master record there is no FT code or name to build a quote from, so the
@@ -370,7 +370,7 @@ namespace BriroDor
 
             if ((f_objGeneralUIWindow != null))
             {
-                if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CfrmMarketWatch.GetMarketWatchString())
+                if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CfrmMarketWatch.GetMarketWatchString())
                 {
                     CfrmMarketWatch l_objfrmMarketWatch = (CfrmMarketWatch)f_objGeneralUIWindow;
                     if ((-1 == l_objfrmMarketWatch.ProcessMessage(l_objGeneralMessage, 0)))
@@ -511,7 +511,7 @@ namespace BriroDor
 
             if ((f_objGeneralUIWindow != null))
             {
-                if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CfrmMarketWatch.GetMarketWatchString())
+                if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CfrmMarketWatch.GetMarketWatchString())
                 {
                     CfrmMarketWatch l_objfrmMarketWatch = (CfrmMarketWatch)f_objGeneralUIWindow;
                     if ((-1 == l_objfrmMarketWatch.ProcessMessage(l_objGeneralMessage, 0)))

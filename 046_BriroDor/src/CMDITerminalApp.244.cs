@@ -5,35 +5,35 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Collections;
 using System.Runtime.InteropServices;
-using LorvaDex_Common;
-using LorvaDex_UI;
-using LorvaDex_BSE;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_NSE;
-using LorvaDex_PreciousMetal;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_NCX;
-using LorvaDex_FIMMDA;
-using LorvaDex_MoneyMarket;
-using LorvaDex_NorviNor;
+using TickerPlant_Common;
+using TickerPlant_UI;
+using TickerPlant_BSE;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_NSE;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_NCX;
+using TickerPlant_FIMMDA;
+using TickerPlant_MoneyMarket;
+using TickerPlant_NorviNor;
 using LorvaDex_NorviNor_Contents;
-using LorvaDex_TPContributors;
-using LorvaDex_CMOTSNews;
-using LorvaDex_MCX_SX;
-using LorvaDex_LME;
+using TickerPlant_TPContributors;
+using TickerPlant_CMOTSNews;
+using TickerPlant_MCX_SE;
+using TickerPlant_LME;
 using TorveZo;
 using TordaVia;
 using DalvaRix;
 using SelveLor;
-using LorvaDex_BFX;
-using LorvaDex_Insurance;
-using LorvaDex_GBOT;
-using LorvaDex_FBIL;
-using LorvaDex_DowJonesNews;
+using TickerPlant_BFX;
+using TickerPlant_Insurance;
+using TickerPlant_GBOT;
+using TickerPlant_FBIL;
+using TickerPlant_DowJonesNews;
 using NorviNor;
-using LorvaDex_CSE;
+using TickerPlant_CSE;
 
 #endregion "References"
 
@@ -244,7 +244,7 @@ namespace BriroDor
 
             int nCnt = 0, nCnt1 = 0, index = 0;
             short nCBastCount = 0;
-            tagInfoFeedCSEEQIndicesCntrlBCastReqMsg ststagInfoFeedCSEEQIndicesCntrlBCastReqMsg = new LorvaDex_CSE.tagInfoFeedCSEEQIndicesCntrlBCastReqMsg();
+            tagInfoFeedCSEEQIndicesCntrlBCastReqMsg ststagInfoFeedCSEEQIndicesCntrlBCastReqMsg = new TickerPlant_CSE.tagInfoFeedCSEEQIndicesCntrlBCastReqMsg();
             CTerminalCSEEQIndexMasterInfo objCSEEQIndexMasterInfo;
             int nNumberofRecordsToFetch_Request = (int)CConstants.ONE;
             // The loop is written for batches but fetches one record here, so it always makes
@@ -264,7 +264,7 @@ namespace BriroDor
                 string strKey = "";
                 objCSEEQIndexMasterInfo = new CTerminalCSEEQIndexMasterInfo();
 
-                if (-1 == LorvaDex_CSE.CCSEEQIndexMasterInfo.CreateKey(f_objIndicesSegment.m_nSegmentId, f_objIndicesSegment.m_nInstrumentType, f_objIndicesSegment.m_nFTCode, ref strKey))
+                if (-1 == TickerPlant_CSE.CCSEEQIndexMasterInfo.CreateKey(f_objIndicesSegment.m_nSegmentId, f_objIndicesSegment.m_nInstrumentType, f_objIndicesSegment.m_nFTCode, ref strKey))
                 {
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_INDICES_BCAST_APP, "ProcessCSEEQIndexBCastRequest()", "CCSEEQIndexInfo.CreateKey Failed .", (short)enumSeverityLevels.SEVERITY_LEVEL_2);
                     return CConstants.ERROR;
@@ -363,7 +363,7 @@ namespace BriroDor
             {
                 return CConstants.SUCCESS;
             }
-            tagInfoFeedCSEEQIndicesCntrlBCastReqMsg ststagInfoFeedCSEEQIndicesCntrlBCastReqMsg = new LorvaDex_CSE.tagInfoFeedCSEEQIndicesCntrlBCastReqMsg();
+            tagInfoFeedCSEEQIndicesCntrlBCastReqMsg ststagInfoFeedCSEEQIndicesCntrlBCastReqMsg = new TickerPlant_CSE.tagInfoFeedCSEEQIndicesCntrlBCastReqMsg();
             int nCnt = (int)CConstants.ZERO, nCnt1 = (int)CConstants.ZERO, index = (int)CConstants.ZERO;
             int nNumberofRecordsToFetch_Request = f_objCSEEQArrayList.Count;
 

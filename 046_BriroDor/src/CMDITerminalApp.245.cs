@@ -13,36 +13,36 @@ using System.Collections.Generic;
 using System.Net;
 using Microsoft.Win32;
 using VelviNor;
-using LorvaDex_UI;
-using LorvaDex_Common;
-using LorvaDex_NSE;
-using LorvaDex_CCIL;
-using LorvaDex_NCX;
-using LorvaDex_LIFFE;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_BSE;
+using TickerPlant_UI;
+using TickerPlant_Common;
+using TickerPlant_NSE;
+using TickerPlant_CCIL;
+using TickerPlant_NCX;
+using TickerPlant_LIFFE;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_BSE;
 using LorvaDex_CPE;
 using LorvaDex_UIMCX;
-using LorvaDex_BSE.UIBSE;
+using TickerPlant_BSE.UIBSE;
 using LorvaDex_UINSEL;
-using LorvaDex_MCX_SX;
+using TickerPlant_MCX_SE;
 using LorvaDex_UINCDEX;
-using LorvaDex_BSE.InfoFeed;
-using LorvaDex_MCX.InfoFeed;
-using LorvaDex_NCDEX.InfoFeed;
-using LorvaDex_MCX.UIMCX;
+using TickerPlant_BSE.InfoFeed;
+using TickerPlant_MCX.InfoFeed;
+using TickerPlant_NCDEX.InfoFeed;
+using TickerPlant_MCX.UIMCX;
 using TordaVia;
-using LorvaDex_DGCX;
-using LorvaDex_NMCE;
+using TickerPlant_DGCX;
+using TickerPlant_NMCE;
 using LorvaDex_TPContents;
 using LorvaDex_DowJoines;
 using LorvaDex_AgriCommodity;
 using LorvaDex_CMOTS;
 using SelveLor;
 using LorvaDex_INTL_INDICES.InfoFeed;
-using LorvaDex_MoneyMarket;
-using LorvaDex_GeneralFeed;
+using TickerPlant_MoneyMarket;
+using TickerPlant_GeneralFeed;
 using LorvaDex_Gold.InfoFeed;
 
 namespace BriroDor
@@ -80,9 +80,9 @@ namespace BriroDor
 
                 string l_strNewsSelectionCategories = "";
 
-                CheckUserPrivileges((int)LorvaDex_Common.tagMessageType.TP_CONTRIBUTORS, ref l_strNewsSelectionCategories);
+                CheckUserPrivileges((int)TickerPlant_Common.tagMessageType.TP_CONTRIBUTORS, ref l_strNewsSelectionCategories);
 
-                FillNewsRequestStructure(m_strUserId, null, (int)LorvaDex_Common.tagMessageType.TP_CONTRIBUTORS, (short)tagNorviNorMsgType.TP_NEWS_DWLD_MSG_TYPE, (short)tagNorviNorMsgCode.TP_NEWS, l_strNewsSelectionCategories, valuetobeUsed, ref m_objFlareNewsData);
+                FillNewsRequestStructure(m_strUserId, null, (int)TickerPlant_Common.tagMessageType.TP_CONTRIBUTORS, (short)tagNorviNorMsgType.TP_NEWS_DWLD_MSG_TYPE, (short)tagNorviNorMsgCode.TP_NEWS, l_strNewsSelectionCategories, valuetobeUsed, ref m_objFlareNewsData);
                 if (m_objFlareNewsData.Tables.Count > 0)
                 {
                     CreateTickerBar();
@@ -115,7 +115,7 @@ namespace BriroDor
                                 {
                                     case 1:
                                         CCommonNorviNorData l_objCommonNorviNorData = new CCommonNorviNorData();
-                                        LorvaDex_NorviNor.CNorviNorMsg l_pCurrMessage = (LorvaDex_NorviNor.CNorviNorMsg)f_objGeneralMessage;
+                                        TickerPlant_NorviNor.CNorviNorMsg l_pCurrMessage = (TickerPlant_NorviNor.CNorviNorMsg)f_objGeneralMessage;
                                         l_objCommonNorviNorData.CopyFrom(l_pCurrMessage);
 
                                         // Remove the old News item
@@ -266,7 +266,7 @@ namespace BriroDor
 
             try
             {
-                LorvaDex_UI.TPDownloadWebService.WELNORIXDownloadWebService l_objDownloadWebService = new LorvaDex_UI.TPDownloadWebService.WELNORIXDownloadWebService();
+                TickerPlant_UI.TPDownloadWebService.WELNORIXDownloadWebService l_objDownloadWebService = new TickerPlant_UI.TPDownloadWebService.WELNORIXDownloadWebService();
 
                 String strUserId = m_stProxyRegistryValuesStructure.ProxyUserIdRegistryValue.Trim();
                 String strPswd = m_stProxyRegistryValuesStructure.ProxyUserPasswordRegistryValue.Trim();
@@ -324,7 +324,7 @@ namespace BriroDor
 
             try
             {
-                LorvaDex_UI.TPDownloadWebService.WELNORIXDownloadWebService l_objDownloadWebService = new LorvaDex_UI.TPDownloadWebService.WELNORIXDownloadWebService();
+                TickerPlant_UI.TPDownloadWebService.WELNORIXDownloadWebService l_objDownloadWebService = new TickerPlant_UI.TPDownloadWebService.WELNORIXDownloadWebService();
 
                 String strUserId = m_stProxyRegistryValuesStructure.ProxyUserIdRegistryValue.Trim();
                 String strPswd = m_stProxyRegistryValuesStructure.ProxyUserPasswordRegistryValue.Trim();
@@ -377,7 +377,7 @@ namespace BriroDor
 
         // 3.9 Major change to remove the database type as user can still view the data after booting up
         // For database type "g"  the data needs to be retrieved from the webservice
-        void GetMessageFromWebServiceInterface(Object f_objWindow, LorvaDex_UI.tagInfoFeedRequestStructure f_stWebRequestStructure, ref DataSet f_objDataSet)
+        void GetMessageFromWebServiceInterface(Object f_objWindow, TickerPlant_UI.tagInfoFeedRequestStructure f_stWebRequestStructure, ref DataSet f_objDataSet)
         {
             if (m_nLoginStatus == 0)
                 return;
@@ -386,7 +386,7 @@ namespace BriroDor
             {
                 if (l_objDataWebServiceAPI == null)
                 {
-                    l_objDataWebServiceAPI = new LorvaDex_UI.TPDataWebService.WELNORIXDataWebServiceAPI();
+                    l_objDataWebServiceAPI = new TickerPlant_UI.TPDataWebService.WELNORIXDataWebServiceAPI();
                 }
                 Byte[] btByteArr = null;
 
@@ -424,7 +424,7 @@ namespace BriroDor
 
                 l_objDataWebServiceAPI.Url = CCommonFunctions.ConfigurationSettings("DataWebService");
 
-                LorvaDex_UI.TPDataWebService.tagInfoFeedRequestStructure l_stWebRequestStructure = new LorvaDex_UI.TPDataWebService.tagInfoFeedRequestStructure();
+                TickerPlant_UI.TPDataWebService.tagInfoFeedRequestStructure l_stWebRequestStructure = new TickerPlant_UI.TPDataWebService.tagInfoFeedRequestStructure();
                 l_stWebRequestStructure.l_btUserId = f_stWebRequestStructure.l_btUserId;
                 l_stWebRequestStructure.l_btUserKey = f_stWebRequestStructure.l_btUserKey;
                 l_stWebRequestStructure.l_nInstrumentType = f_stWebRequestStructure.l_nInstrumentType;
@@ -702,7 +702,7 @@ namespace BriroDor
 
                 if (l_objDataWebServiceAPI == null)
                 {
-                    l_objDataWebServiceAPI = new LorvaDex_UI.TPDataWebService.WELNORIXDataWebServiceAPI();
+                    l_objDataWebServiceAPI = new TickerPlant_UI.TPDataWebService.WELNORIXDataWebServiceAPI();
                 }
 
                 String strUserId = m_stProxyRegistryValuesStructure.ProxyUserIdRegistryValue.Trim();

@@ -3,18 +3,18 @@ using System.Text;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
-using LorvaDex_Common;
-using LorvaDex_UI;
-using LorvaDex_NCX;
+using TickerPlant_Common;
+using TickerPlant_UI;
+using TickerPlant_NCX;
 using System.Resources;
 
-using LorvaDex_NSE;
-using LorvaDex_CCIL;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_BSE;
-using LorvaDex_ICEX; 
-using LorvaDex_MCX_SX; 
+using TickerPlant_NSE;
+using TickerPlant_CCIL;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_BSE;
+using TickerPlant_ICEX; 
+using TickerPlant_MCX_SE; 
 
 namespace BriroDor
 {

@@ -5,8 +5,8 @@ using System.Timers;
 using System.Net.Sockets;
 using System.Data.SqlClient;
 using System.Xml.Schema;
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 using Dde.Advanced;
 using Dde;
 

@@ -10,7 +10,7 @@ using Systemsharp.Dde;
 using TickerPlant_UI;
 using TickerPlant_Common;
 using TickerPlant_DataRepository;
-using TickerPlant_SpreadSymbol;
+using Tickerplant_SpreadSymbol;
 using VelviNor;
 using UIOG_MCXSX;
 

@@ -1,9 +1,9 @@
 using System;
 using System.Windows.Forms;
 using System.Text;
-using LorvaDex_Common;
-using LorvaDex_UI;
-using NotificationInfo = LorvaDex_Common.NotificationInfo;
+using TickerPlant_Common;
+using TickerPlant_UI;
+using NotificationInfo = TickerPlant_Common.NotificationInfo;
 using System.Net.NetworkInformation;
 using System.Security.Principal;
 

@@ -6,8 +6,8 @@ using System.Data.OleDb;
 using System.Text;
 using NDde.Server;
 
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 
 #endregion
 
@@ -20,7 +20,7 @@ namespace BriroDor
         /// ticker page and fires the page's refresh. It always returns 0, whether or not a tick was
         /// sent.
         /// </summary>
-        private short ShowTickerIntlFOREXSpotDataInfo(LorvaDex_UI.CCommonFeedDataInfo f_objTickerDataInfo)
+        private short ShowTickerIntlFOREXSpotDataInfo(TickerPlant_UI.CCommonFeedDataInfo f_objTickerDataInfo)
         {
             System.Text.StringBuilder l_szRate = new System.Text.StringBuilder();
 
@@ -46,50 +46,50 @@ namespace BriroDor
 
                 // The first pair has no leading delimiter; every later pair starts with one, so
                 // the string never begins or ends with a delimiter.
-                l_szRate.Append(Convert.ToString(LorvaDex_Common.TagNames.m_nMsgNumber) + "=0");
+                l_szRate.Append(Convert.ToString(TickerPlant_Common.TagNames.m_nMsgNumber) + "=0");
                 // The FX string leaves the transaction code empty, while the metal string sends 0.
-                l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nTransactionCode + "=");
-                l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nRecordType + "=0");
+                l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nTransactionCode + "=");
+                l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nRecordType + "=0");
 
-                l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nSegmentType + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId);
-                l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nInstrumentType + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgCategory);
-                l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nCategoryIndustryCode + "=" + (f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType));
-                l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nMsgTradingSessionID + "=" + l_nTickType);
-                l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nLastTradedDate + "=" + l_szLastTradedTime);
+                l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nSegmentType + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId);
+                l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nInstrumentType + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgCategory);
+                l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nCategoryIndustryCode + "=" + (f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType));
+                l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nMsgTradingSessionID + "=" + l_nTickType);
+                l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nLastTradedDate + "=" + l_szLastTradedTime);
 
-                l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nTimeSinceLastUpdate + "=");
-                l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nMsgLength + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgLength);
+                l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nTimeSinceLastUpdate + "=");
+                l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nMsgLength + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgLength);
 
-                l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nFeedTypeTag + "=" + f_objTickerDataInfo.m_nFTCode);
+                l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nFeedTypeTag + "=" + f_objTickerDataInfo.m_nFTCode);
 
 
-                l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nSecurityIdTag + "=" + LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btSymbol));
-                l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nAltSecIdTag + "=" + LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btExchangeSymbol));
-                l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nAltSecIdSourceTag + "=" + f_objTickerDataInfo.m_nContributorCode);
-                l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nAltSecIdSourceTag1 + "=" + f_objTickerDataInfo.m_nRegionCode);
-                l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nAltSecIdSourceTag2 + "=" + f_objTickerDataInfo.m_nCityCode);
-                l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nSecurityDesc + "=" + l_nCount);
+                l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nSecurityIdTag + "=" + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btSymbol));
+                l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nAltSecIdTag + "=" + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btExchangeSymbol));
+                l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nAltSecIdSourceTag + "=" + f_objTickerDataInfo.m_nContributorCode);
+                l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nAltSecIdSourceTag1 + "=" + f_objTickerDataInfo.m_nRegionCode);
+                l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nAltSecIdSourceTag2 + "=" + f_objTickerDataInfo.m_nCityCode);
+                l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nSecurityDesc + "=" + l_nCount);
                 // Numeric tags such as 2539, 2564 and 2565 are written as literals and must match
                 // what the ticker page expects.
-                l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + 2539 + "=" + (f_objTickerDataInfo.m_nPercentageChange));
+                l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + 2539 + "=" + (f_objTickerDataInfo.m_nPercentageChange));
 
                 // FX rates arrive scaled by 100 and are shown with two decimals. For example,
                 // 12345 becomes 123.45. Math.Round here rounds midpoints to even.
-                l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nQuoteRateBuy + "=" + System.Math.Round(f_objTickerDataInfo.m_objBestBuySell[0].m_nBuyRate / 100d, 2));
+                l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nQuoteRateBuy + "=" + System.Math.Round(f_objTickerDataInfo.m_objBestBuySell[0].m_nBuyRate / 100d, 2));
 
-                l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nQuoteRateSell + "=" + System.Math.Round(f_objTickerDataInfo.m_objBestBuySell[0].m_nSellRate / 100d, 2));
+                l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nQuoteRateSell + "=" + System.Math.Round(f_objTickerDataInfo.m_objBestBuySell[0].m_nSellRate / 100d, 2));
 
-                l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + 2564 + "=" + f_objTickerDataInfo.m_nNetChange);
-                l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nTradeDealPrice + "=" + System.Math.Round(f_objTickerDataInfo.m_nLastTradeRate / 100d, 2));
+                l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + 2564 + "=" + f_objTickerDataInfo.m_nNetChange);
+                l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nTradeDealPrice + "=" + System.Math.Round(f_objTickerDataInfo.m_nLastTradeRate / 100d, 2));
                 // The trading time is the raw header timestamp, not the formatted date sent under
                 // the last traded date tag.
-                l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nTradingTime + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
-                l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + 2565 + "=" + f_objTickerDataInfo.m_nPreviousCloseRate);
+                l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nTradingTime + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
+                l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + 2565 + "=" + f_objTickerDataInfo.m_nPreviousCloseRate);
 
-                l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nOpenRate + "=" + f_objTickerDataInfo.m_nOpenRate);
-                l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nHighRate + "=" + f_objTickerDataInfo.m_nHighRate);
-                l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nLowRate + "=" + f_objTickerDataInfo.m_nLowRate);
-                l_szRate.Append(TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nCloseRate + "=" + f_objTickerDataInfo.m_nCloseRate);
+                l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nOpenRate + "=" + f_objTickerDataInfo.m_nOpenRate);
+                l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nHighRate + "=" + f_objTickerDataInfo.m_nHighRate);
+                l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nLowRate + "=" + f_objTickerDataInfo.m_nLowRate);
+                l_szRate.Append(TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nCloseRate + "=" + f_objTickerDataInfo.m_nCloseRate);
 
                 // The hidden field must be filled before the click, because the page reads it when
                 // the button fires. GetElementById returns null when an id is missing and the
@@ -105,7 +105,7 @@ namespace BriroDor
         /// Builds the base-metal tick in the same tag=value layout as the FX string, with more
         /// fields, and pushes it to the ticker page. It always returns 0.
         /// </summary>
-        private short ShowTickerLMEMETALDataInfo(LorvaDex_UI.CCommonFeedDataInfo f_objTickerDataInfo)
+        private short ShowTickerLMEMETALDataInfo(TickerPlant_UI.CCommonFeedDataInfo f_objTickerDataInfo)
                 {
                     System.Text.StringBuilder l_szRate = new System.Text.StringBuilder();
 
@@ -122,69 +122,69 @@ namespace BriroDor
                     if ((f_objTickerDataInfo.m_nLastTradeRate != 0) || (f_objTickerDataInfo.m_nNetChange != 0) || (f_objTickerDataInfo.m_nTradedVolume != 0))
                     {
 
-                        l_szRate.Append(Convert.ToString(LorvaDex_Common.TagNames.m_nMsgNumber) + "=0");
-                        l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nTransactionCode + "=0");
-                        l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nRecordType + "=0");
+                        l_szRate.Append(Convert.ToString(TickerPlant_Common.TagNames.m_nMsgNumber) + "=0");
+                        l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nTransactionCode + "=0");
+                        l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nRecordType + "=0");
 
-                        l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nSegmentType + "="  + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId);
-                        l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nInstrumentType + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgCategory);
-                        l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nCategoryIndustryCode + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType);
-                        l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nMsgTradingSessionID + "=" + l_nTickType);
+                        l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nSegmentType + "="  + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId);
+                        l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nInstrumentType + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgCategory);
+                        l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nCategoryIndustryCode + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType);
+                        l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nMsgTradingSessionID + "=" + l_nTickType);
                         // "hh" is a 12-hour clock with no AM/PM marker, and "MMM" uses the current
                         // culture's month abbreviation. For example, the 3600-second case above
                         // prints as "01Jan1980 01:00:00".
-                        l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nLastTradedDate + "=" + m_UTCTime.ToString("ddMMMyyyy hh:mm:ss"));
+                        l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nLastTradedDate + "=" + m_UTCTime.ToString("ddMMMyyyy hh:mm:ss"));
 
-                        l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nTimeSinceLastUpdate + "=");
-                        l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nMsgLength + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgLength);
+                        l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nTimeSinceLastUpdate + "=");
+                        l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nMsgLength + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgLength);
 
-                        l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nFeedTypeTag + "=" + f_objTickerDataInfo.m_nFTCode);
+                        l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nFeedTypeTag + "=" + f_objTickerDataInfo.m_nFTCode);
 
-                        l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nSecurityIdTag + "=" + LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btSymbol));
+                        l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nSecurityIdTag + "=" + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btSymbol));
 
                         // Backslashes are stripped from the exchange symbol before it goes into
                         // the page field.
-                        l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nAltSecIdTag + "=" + LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btExchangeSymbol).Replace("\\",""));
+                        l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nAltSecIdTag + "=" + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btExchangeSymbol).Replace("\\",""));
 
-                        l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nSecuritySeries + "=" + LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btOptionType));
+                        l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nSecuritySeries + "=" + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btOptionType));
 
                         // Price and strike multipliers are both sent as negated base-10 exponents,
                         // with the same infinity and NaN results for 0 or negative values as in
                         // the FX method.
-                        l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nSecurityDesc + "=" + -System.Math.Log10(f_objTickerDataInfo.m_nPriceMultiplier));
-                        l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nSecurityStatus + "=" + -System.Math.Log10(f_objTickerDataInfo.m_nStrikePriceMultiplier));
-                        l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nPriceDate + "=" + (f_objTickerDataInfo.m_nExpiryDate));
-                        l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nHigh + "=" + f_objTickerDataInfo.m_nStrikePrice);
+                        l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nSecurityDesc + "=" + -System.Math.Log10(f_objTickerDataInfo.m_nPriceMultiplier));
+                        l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nSecurityStatus + "=" + -System.Math.Log10(f_objTickerDataInfo.m_nStrikePriceMultiplier));
+                        l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nPriceDate + "=" + (f_objTickerDataInfo.m_nExpiryDate));
+                        l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nHigh + "=" + f_objTickerDataInfo.m_nStrikePrice);
 
                         // Metal rates and quantities are passed raw, with no division by 100, so
                         // the page applies the scaling itself.
-                        l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + 2509 + "=" + f_objTickerDataInfo.m_objBestBuySell[0].m_nBuyQty);
-                        l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nQuoteRateBuy + "=" + f_objTickerDataInfo.m_objBestBuySell[0].m_nBuyRate);
+                        l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + 2509 + "=" + f_objTickerDataInfo.m_objBestBuySell[0].m_nBuyQty);
+                        l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nQuoteRateBuy + "=" + f_objTickerDataInfo.m_objBestBuySell[0].m_nBuyRate);
 
 
-                        l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nLow + "=" + f_objTickerDataInfo.m_objBestBuySell[0].m_nSellQty);
-                        l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nQuoteRateSell + "=" + f_objTickerDataInfo.m_objBestBuySell[0].m_nSellRate);
+                        l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nLow + "=" + f_objTickerDataInfo.m_objBestBuySell[0].m_nSellQty);
+                        l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nQuoteRateSell + "=" + f_objTickerDataInfo.m_objBestBuySell[0].m_nSellRate);
 
 
-                        l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + 2539 + "=" + f_objTickerDataInfo.m_nPercentageChange);
-                        l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + 2564 + "=" + f_objTickerDataInfo.m_nNetChange);
-                        l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nTradeDealPrice + "=" + f_objTickerDataInfo.m_nLastTradeRate);
+                        l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + 2539 + "=" + f_objTickerDataInfo.m_nPercentageChange);
+                        l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + 2564 + "=" + f_objTickerDataInfo.m_nNetChange);
+                        l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nTradeDealPrice + "=" + f_objTickerDataInfo.m_nLastTradeRate);
                         // The traded volume is written under two tags, here and again under the
                         // open price tag.
-                        l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nActualOpenPosition + "=" + f_objTickerDataInfo.m_nTradedVolume);
+                        l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nActualOpenPosition + "=" + f_objTickerDataInfo.m_nTradedVolume);
                         
-                        l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nTradingTime + "=" + f_objTickerDataInfo.m_nLastTradedTime);
-                        l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_OpenPrice + "=" + f_objTickerDataInfo.m_nTradedVolume);
-                        l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_DeletedNegPrice +"=" + f_objTickerDataInfo.m_nOpenInterest);
+                        l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nTradingTime + "=" + f_objTickerDataInfo.m_nLastTradedTime);
+                        l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_OpenPrice + "=" + f_objTickerDataInfo.m_nTradedVolume);
+                        l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_DeletedNegPrice +"=" + f_objTickerDataInfo.m_nOpenInterest);
 
-                        l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nOptionStriker +"=" +LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btTrend));
+                        l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nOptionStriker +"=" +TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btTrend));
 
-                        l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + 2565 + "=" + f_objTickerDataInfo.m_nPreviousCloseRate);
-                        l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nOpenRate +"=" + f_objTickerDataInfo.m_nOpenRate);
-                        l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nHighRate +"="+ f_objTickerDataInfo.m_nHighRate);
-                        l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nLowRate +"=" + f_objTickerDataInfo.m_nLowRate);
-                        l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nCloseRate + "=" + f_objTickerDataInfo.m_nCloseRate);
-                        l_szRate.Append(LorvaDex_Common.TagNames.m_Delimeter.ToString() + LorvaDex_Common.TagNames.m_nSessionIndicator + "=" + f_objTickerDataInfo.m_nSessionIndicator);
+                        l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + 2565 + "=" + f_objTickerDataInfo.m_nPreviousCloseRate);
+                        l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nOpenRate +"=" + f_objTickerDataInfo.m_nOpenRate);
+                        l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nHighRate +"="+ f_objTickerDataInfo.m_nHighRate);
+                        l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nLowRate +"=" + f_objTickerDataInfo.m_nLowRate);
+                        l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nCloseRate + "=" + f_objTickerDataInfo.m_nCloseRate);
+                        l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nSessionIndicator + "=" + f_objTickerDataInfo.m_nSessionIndicator);
 
                         // The order is the same as in the FX method: fill the hidden field first,
                         // then raise the click so the page picks up the new string.

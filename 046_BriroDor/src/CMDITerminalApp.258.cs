@@ -3,8 +3,8 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
-using LorvaDex_UI;
-using LorvaDex_Common;
+using TickerPlant_UI;
+using TickerPlant_Common;
 
 #endregion  NameSpaces
 namespace BriroDor

@@ -4,8 +4,8 @@ using System.Text;
 using System.Windows.Forms;
 using System.IO.MemoryMappedFiles;
 using System.Reflection.Emit;
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 using System.Configuration.Install;
 
 namespace BriroDor

@@ -1,8 +1,8 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
-using LorvaDex_UI;
-using LorvaDex_Common;
+using TickerPlant_UI;
+using TickerPlant_Common;
 
 
 namespace BriroDor

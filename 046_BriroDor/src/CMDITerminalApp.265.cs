@@ -1,8 +1,8 @@
 using System;
 using System.Windows.Forms;
 using System.Text;
-using LorvaDex_Common ;
-using LorvaDex_UI;
+using TickerPlant_Common ;
+using TickerPlant_UI;
 namespace BriroDor
 { //Declarations 
    

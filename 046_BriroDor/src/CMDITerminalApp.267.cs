@@ -4,8 +4,8 @@ using System;
 using System.Windows.Forms;
 using System.Text;
 using System.Configuration.Install;
-using LorvaDex_UI;
-using LorvaDex_Common;
+using TickerPlant_UI;
+using TickerPlant_Common;
 using NDDEDotNET;
 #endregion
 namespace BriroDor

@@ -3,7 +3,7 @@ using System.ComponentModel.Design;
 using System.Windows.Forms;
 using System.Configuration.Install;
 using System.IO;
-using LorvaDex_UI;
+using TickerPlant_UI;
 using NorviNor;
 
 namespace BriroDor
@@ -23,7 +23,7 @@ namespace BriroDor
 
             // This stays empty unless a download type below assigns a name.
             string strLocalFileName = "";
-            string strTerminalMastersPath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\";
+            string strTerminalMastersPath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\";
 
             int iNoOfTimesToDownLoadFiles = 0;
 
@@ -36,7 +36,7 @@ namespace BriroDor
             // loop below relies on.
             if(-1 == FindIncrementalOrFull(iTPContributorsFOREXMIOISMaxLastUpdateTime, m_stTerminalMastersTimeInfo.TerminalTPContributorsFOREXMIOISScripMasterTimeInfo.TerminalTimeInfo, m_stPrevTerminalMastersTimeInfo.TerminalTPContributorsFOREXMIOISScripMasterTimeInfo.TerminalTimeInfo, ref m_enumDownloadType, ref iNoOfTimesToDownLoadFiles))
             {
-                LorvaDex_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFROEXMIOISScripMasters()", "FindIncrementalOrFull() failed", 15);
+                TickerPlant_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFROEXMIOISScripMasters()", "FindIncrementalOrFull() failed", 15);
                 return -1;
             }
             if (m_enumDownloadType == DownloadType.INCREMENTAL)
@@ -46,7 +46,7 @@ namespace BriroDor
                 // afterwards.
                 if (-1 == CheckIncrementalRecords(m_stTerminalMastersTimeInfo.TerminalTPContributorsFOREXMIOISScripMasterTimeInfo.TerminalTimeInfo, iNoOfTimesToDownLoadFiles, ref m_enumDownloadType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFROEXMIOISScripMasters()", "CheckIncrementalRecords() failed", 15);
+                    TickerPlant_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFROEXMIOISScripMasters()", "CheckIncrementalRecords() failed", 15);
                     return -1;
                 }
             }
@@ -71,7 +71,7 @@ namespace BriroDor
 
                 if (-1 == DownloadMastersFile(strLocalFileName))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFROEXMIOISScripMasters()", "DownloadMastersFile()", 15);
+                    TickerPlant_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFROEXMIOISScripMasters()", "DownloadMastersFile()", 15);
                     return -1;
                 }
                 // The success log records the total record count from the terminal time info,
@@ -80,7 +80,7 @@ namespace BriroDor
 
                 if (-1 == GetFileSize(strLocalFileName, out lngFileSize))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFROEXMIOISScripMasters()", "GetFileSize()", 15);
+                    TickerPlant_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFROEXMIOISScripMasters()", "GetFileSize()", 15);
                     return -1;
                 }
 
@@ -88,7 +88,7 @@ namespace BriroDor
                 // truncated or malformed download is rejected before it can replace the master.
                 if (-1 == m_objTPContributorsDataInfo.CheckTPContributorsFOREXMIOISFileSizeIntegrity(lngFileSize))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFROEXMIOISScripMasters()", "CheckTPContributorsFOREXMIOISFileSizeIntegrity()", 15);
+                    TickerPlant_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFROEXMIOISScripMasters()", "CheckTPContributorsFOREXMIOISFileSizeIntegrity()", 15);
                     return -1;
                 }
 
@@ -97,7 +97,7 @@ namespace BriroDor
                 // steps below use that full path.
                 if (!File.Exists(strTerminalMastersPath + strLocalFileName))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFROEXMIOISScripMasters()", "File not exists", 15);
+                    TickerPlant_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFROEXMIOISScripMasters()", "File not exists", 15);
                     return -1;
                 }
 
@@ -105,12 +105,12 @@ namespace BriroDor
                 {
                     if (-1 == m_objTPContributorsDataInfo.InitialiseTPContributorsFOREXMIOISScripMasterFTPFileInfo(strLocalFileName))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFOREXMIOISScripMasters()", "InitialiseTPContributorsFOREXMIOISScripMasterFTPFileInfo() failed", 15);
+                        TickerPlant_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFOREXMIOISScripMasters()", "InitialiseTPContributorsFOREXMIOISScripMasterFTPFileInfo() failed", 15);
                         return -1;
                     }
                     if (m_objTPContributorsDataInfo.GetTempTPContributorsFOREXMIOISMaxLastUpdateTime() < iTPContributorsFOREXMIOISMaxLastUpdateTime)
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFOREXMIOISScripMasters()", "Condition(GetTempTPContributorsFOREXMIOISMaxLastUpdateTime) failed", 15);
+                        TickerPlant_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFOREXMIOISScripMasters()", "Condition(GetTempTPContributorsFOREXMIOISMaxLastUpdateTime) failed", 15);
                         return -1;
                     }
                     File.Delete(strTerminalMastersPath + strLocalFileName);
@@ -122,15 +122,15 @@ namespace BriroDor
                         m_objTPContributorsDataInfo.CleanUpFOREXMIOISScripInfo();
                         // The cached scrip info is cleared before the live master is swapped, so
                         // no entries from the old file remain mixed with the new one.
-                        LorvaDex_TPContributors.CGetTPContributorsFOREXMIOISScripFromFile.GetObj_CGetTPContributorsFOREXMIOISScripFromFile().l_ReadFileTPContributorsFOREXMIOIS.Dispose();
+                        TickerPlant_TPContributors.CGetTPContributorsFOREXMIOISScripFromFile.GetObj_CGetTPContributorsFOREXMIOISScripFromFile().l_ReadFileTPContributorsFOREXMIOIS.Dispose();
                         // The reader stream on the live master is disposed first because
                         // File.Replace cannot overwrite a file that is still held open; it is
                         // reopened on the next line so later reads use the new content.
-                        File.Replace(strTerminalMastersPath + strLocalFileName, LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\" + @"TPContributorsMioisScripMaster.dat", null);
-                        LorvaDex_TPContributors.CGetTPContributorsFOREXMIOISScripFromFile.GetObj_CGetTPContributorsFOREXMIOISScripFromFile().l_ReadFileTPContributorsFOREXMIOIS = new FileStream("MarketViewTerminalMasters\\" + @"TPContributorsMioisScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                        File.Replace(strTerminalMastersPath + strLocalFileName, TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\" + @"TPContributorsMioisScripMaster.dat", null);
+                        TickerPlant_TPContributors.CGetTPContributorsFOREXMIOISScripFromFile.GetObj_CGetTPContributorsFOREXMIOISScripFromFile().l_ReadFileTPContributorsFOREXMIOIS = new FileStream("MarketViewTerminalMasters\\" + @"TPContributorsMioisScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
                         if (-1 == m_objTPContributorsDataInfo.InitialiseTPContributorsFOREXMIOISScripMasterFileInfo(@"TPContributorsMioisScripMaster.dat"))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFOREXMIOISyScripMasters()", "InitialiseTPContributorsFOREXMIOISScripMasterFileInfo() failed", 15);
+                            TickerPlant_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFOREXMIOISyScripMasters()", "InitialiseTPContributorsFOREXMIOISScripMasterFileInfo() failed", 15);
                             return -1;
                         }
                         // After the swap, the new master's latest update time must not be older
@@ -138,7 +138,7 @@ namespace BriroDor
                         // terminal back to older data, so the refresh fails.
                         if (m_objTPContributorsDataInfo.GetTPContributorsFOREXMIOISMaxLastUpdateTime() < iTPContributorsFOREXMIOISMaxLastUpdateTime)
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFOREXMIOISScripMasters()", "Condition(GetTPContributorsFOREXMIOISMaxLastUpdateTime) failed", 15);
+                            TickerPlant_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFOREXMIOISScripMasters()", "Condition(GetTPContributorsFOREXMIOISMaxLastUpdateTime) failed", 15);
                             return -1;
                         }
                     }
@@ -166,32 +166,32 @@ namespace BriroDor
 
                     if (-1 == DownloadMastersFile(strLocalFileName))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFOREXMIOISScripMasters()", "DownloadMastersFile() failed", 15);
+                        TickerPlant_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFOREXMIOISScripMasters()", "DownloadMastersFile() failed", 15);
                         return -1;
                     }
 
                     if (-1 == GetFileSize(strLocalFileName, out lngFileSize))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFOREXMIOISScripMasters()", "GetFileSize() failed", 15);
+                        TickerPlant_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFOREXMIOISScripMasters()", "GetFileSize() failed", 15);
                         return -1;
                     }
 
                     if (-1 == m_objTPContributorsDataInfo.CheckTPContributorsFOREXMIOISFileSizeIntegrity(lngFileSize))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFOREXMIOISScripMasters()", "CheckTPContributorsFOREXMIOISFileSizeIntegrity() failed", 15);
+                        TickerPlant_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFOREXMIOISScripMasters()", "CheckTPContributorsFOREXMIOISFileSizeIntegrity() failed", 15);
                         return -1;
                     }
 
                     if (!File.Exists(strTerminalMastersPath + strLocalFileName))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFOREXMIOISScripMasters()", "file not exists", 15);
+                        TickerPlant_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFOREXMIOISScripMasters()", "file not exists", 15);
                         return -1;
                     }
 
 
                     if (-1 == m_objTPContributorsDataInfo.InitialiseTPContributorsFOREXMIOISScripMasterFTPFileInfo(strLocalFileName))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFOREXMIOISScripMasters()", "InitialiseTPContributorsFOREXMIOISScripMasterFTPFileInfo() failed", 15);
+                        TickerPlant_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFOREXMIOISScripMasters()", "InitialiseTPContributorsFOREXMIOISScripMasterFTPFileInfo() failed", 15);
                         return -1;
                     }
 
@@ -199,7 +199,7 @@ namespace BriroDor
                     // held is rejected, so stale data never replaces newer records.
                     if (m_objTPContributorsDataInfo.GetTempTPContributorsFOREXMIOISMaxLastUpdateTime() < iTPContributorsFOREXMIOISMaxLastUpdateTime)
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFOREXMIOISScripMasters()", "Condition(GetTempTPContributorsFOREXMIOISMaxLastUpdateTime) failed", 15);
+                        TickerPlant_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFOREXMIOISScripMasters()", "Condition(GetTempTPContributorsFOREXMIOISMaxLastUpdateTime) failed", 15);
                         return -1;
                     }
 
@@ -222,7 +222,7 @@ namespace BriroDor
                         if (iMaxTime != m_stTerminalMastersTimeInfo.TerminalTPContributorsFOREXMIOISScripMasterTimeInfo.TerminalTimeInfo.CurrentDayMaxTime
                           || iMinTime != m_stTerminalMastersTimeInfo.TerminalTPContributorsFOREXMIOISScripMasterTimeInfo.TerminalTimeInfo.CurrentDayMinTime)
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFOREXMIOISScripMasters()", "File Integrity of Max and Min Time Failed, File :" + strLocalFileName, 15);
+                            TickerPlant_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFOREXMIOISScripMasters()", "File Integrity of Max and Min Time Failed, File :" + strLocalFileName, 15);
                             return -1;
                         }
                         else
@@ -239,7 +239,7 @@ namespace BriroDor
                         if (iMaxTime != m_stTerminalMastersTimeInfo.TerminalTPContributorsFOREXMIOISScripMasterTimeInfo.TerminalTimeInfo.FirstDayMaxTime
                           || iMinTime != m_stTerminalMastersTimeInfo.TerminalTPContributorsFOREXMIOISScripMasterTimeInfo.TerminalTimeInfo.FirstDayMinTime)
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFOREXMIOISScripMasters()", "File Max and Min Time Integrity,File :" + strLocalFileName, 15);
+                            TickerPlant_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFOREXMIOISScripMasters()", "File Max and Min Time Integrity,File :" + strLocalFileName, 15);
                             return -1;
                         }
                         else
@@ -253,7 +253,7 @@ namespace BriroDor
                         if (iMaxTime != m_stTerminalMastersTimeInfo.TerminalTPContributorsFOREXMIOISScripMasterTimeInfo.TerminalTimeInfo.SecondDayMaxTime
                           || iMinTime != m_stTerminalMastersTimeInfo.TerminalTPContributorsFOREXMIOISScripMasterTimeInfo.TerminalTimeInfo.SecondDayMinTime)
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFOREXMIOISScripMasters()", "File Max and Min Time Integrity,File :" + strLocalFileName, 15);
+                            TickerPlant_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFOREXMIOISScripMasters()", "File Max and Min Time Integrity,File :" + strLocalFileName, 15);
                             return -1;
                         }
                         else
@@ -267,7 +267,7 @@ namespace BriroDor
                         if (iMaxTime != m_stTerminalMastersTimeInfo.TerminalTPContributorsFOREXMIOISScripMasterTimeInfo.TerminalTimeInfo.ThirdDayMaxTime
                           || iMinTime != m_stTerminalMastersTimeInfo.TerminalTPContributorsFOREXMIOISScripMasterTimeInfo.TerminalTimeInfo.ThirdDayMinTime)
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFOREXMIOISScripMasters()", "File Max and Min Time Integrity,File :" + strLocalFileName, 15);
+                            TickerPlant_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFOREXMIOISScripMasters()", "File Max and Min Time Integrity,File :" + strLocalFileName, 15);
                             return -1;
                         }
                         else
@@ -281,7 +281,7 @@ namespace BriroDor
                         if (iMaxTime != m_stTerminalMastersTimeInfo.TerminalTPContributorsFOREXMIOISScripMasterTimeInfo.TerminalTimeInfo.FourthDayMaxTime
                           || iMinTime != m_stTerminalMastersTimeInfo.TerminalTPContributorsFOREXMIOISScripMasterTimeInfo.TerminalTimeInfo.FourthDayMinTime)
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFOREXMIOISScripMasters()", "File Max and Min Time Integrity,File :" + strLocalFileName, 15);
+                            TickerPlant_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFOREXMIOISScripMasters()", "File Max and Min Time Integrity,File :" + strLocalFileName, 15);
                             return -1;
                         }
                         else
@@ -295,7 +295,7 @@ namespace BriroDor
                         if (iMaxTime != m_stTerminalMastersTimeInfo.TerminalTPContributorsFOREXMIOISScripMasterTimeInfo.TerminalTimeInfo.FifthDayMaxTime
                           || iMinTime != m_stTerminalMastersTimeInfo.TerminalTPContributorsFOREXMIOISScripMasterTimeInfo.TerminalTimeInfo.FifthDayMinTime)
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFOREXMIOISScripMasters()", "File Max and Min Time Integrity,File :" + strLocalFileName, 15);
+                            TickerPlant_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFOREXMIOISScripMasters()", "File Max and Min Time Integrity,File :" + strLocalFileName, 15);
                             return -1;
                         }
                         else
@@ -309,7 +309,7 @@ namespace BriroDor
                         if (iMaxTime != m_stTerminalMastersTimeInfo.TerminalTPContributorsFOREXMIOISScripMasterTimeInfo.TerminalTimeInfo.SixthDayMaxTime
                           || iMinTime != m_stTerminalMastersTimeInfo.TerminalTPContributorsFOREXMIOISScripMasterTimeInfo.TerminalTimeInfo.SixthDayMinTime)
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFOREXMIOISScripMasters()", "File Max and Min Time Integrity,File :" + strLocalFileName, 15);
+                            TickerPlant_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFOREXMIOISScripMasters()", "File Max and Min Time Integrity,File :" + strLocalFileName, 15);
                             return -1;
                         }
                         else
@@ -335,7 +335,7 @@ namespace BriroDor
         {
             if (-1 == ProcessTPContributersFOREXMIFORScripMasters())
             {
-                LorvaDex_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFOREXMIFORScripMasters()", "ProcessTPContributersCrossCurrencyScripMasters() failed", 15);
+                TickerPlant_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFOREXMIFORScripMasters()", "ProcessTPContributersCrossCurrencyScripMasters() failed", 15);
                 return -1;
             }
 
@@ -343,7 +343,7 @@ namespace BriroDor
             // records reach the main set.
             if (-1 == m_objTPContributorsDataInfo.AddOrUpdateTempToMainTPContributorsFOREXMIFORScripFileInfo())
             {
-                LorvaDex_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributorsFOREXMIFORMasters()", "AddOrUpdateTempToMainTPContributorsFOREXMIFORScripFileInfo() failed", 15);
+                TickerPlant_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributorsFOREXMIFORMasters()", "AddOrUpdateTempToMainTPContributorsFOREXMIFORScripFileInfo() failed", 15);
                 return -1;
             }
 
@@ -351,11 +351,11 @@ namespace BriroDor
             // main set.
             if (-1 == m_objTPContributorsDataInfo.WriteTPContributorsFOREXMIFORScrip())
             {
-                LorvaDex_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributorsFOREXMIFORMasters()", "WriteTPContributorsFOREXMIFORScrip() failed", 15);
+                TickerPlant_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributorsFOREXMIFORMasters()", "WriteTPContributorsFOREXMIFORScrip() failed", 15);
                 return -1;
             }
 
-            LorvaDex_Common.CErrorLog.WriteSuccessLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributorsFOREXMIFORMasters()", "SUCCESS", 15);
+            TickerPlant_Common.CErrorLog.WriteSuccessLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributorsFOREXMIFORMasters()", "SUCCESS", 15);
 
             return 0;
         }

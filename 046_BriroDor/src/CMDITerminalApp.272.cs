@@ -3,7 +3,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 namespace BriroDor
 {
@@ -16,7 +16,7 @@ namespace BriroDor
         /// Flattens one commodity quote into the ticker's tag=value profile string, stores it in
         /// the web page, and triggers the page to refresh; it always returns 0.
         /// </summary>
-        private Int16 ShowTickerICECommodityDataInfo(LorvaDex_UI.CCommonFeedDataInfo f_objTickerDataInfo)
+        private Int16 ShowTickerICECommodityDataInfo(TickerPlant_UI.CCommonFeedDataInfo f_objTickerDataInfo)
         {
             StringBuilder sbTemp = new StringBuilder();
             // Parsing "01/01/1980" depends on the current culture's date order, although that
@@ -120,7 +120,7 @@ namespace BriroDor
         /// Builds the same tag layout as ShowTickerICECommodityDataInfo for currency and index
         /// quotes, so any change to the tags has to be made in both methods.
         /// </summary>
-        private Int16 ShowTickerCBOTFXIDXDataInfo(LorvaDex_UI.CCommonFeedDataInfo f_objTickerDataInfo)
+        private Int16 ShowTickerCBOTFXIDXDataInfo(TickerPlant_UI.CCommonFeedDataInfo f_objTickerDataInfo)
         {
             StringBuilder sbTemp = new StringBuilder();
             DateTime dDateTime = Convert.ToDateTime("01/01/1980");

@@ -11,7 +11,7 @@ namespace BriroDor
         /// the ticker page. Quotes with both a zero last trade rate and zero traded volume are
         /// skipped. It always returns 0.
         /// </summary>
-        private short ShowTickerBFXFAODataInfo (LorvaDex_UI.CCommonFeedDataInfo f_objTickerDataInfo)
+        private short ShowTickerBFXFAODataInfo (TickerPlant_UI.CCommonFeedDataInfo f_objTickerDataInfo)
 		{
 			StringBuilder lStrTickerString = new StringBuilder (10240);
 			// The header timestamp counts seconds from 1 January 1980. The date string is parsed
@@ -44,10 +44,10 @@ namespace BriroDor
 				lStrTickerString.Append ("700="+f_objTickerDataInfo.m_nFTCode+'|');
 				lStrTickerString.Append ("2545="+f_objTickerDataInfo.m_nInstrumentIdentifier+'|');
 				lStrTickerString.Append ("2548="+f_objTickerDataInfo.m_nIdentifierOfTheUnderlying+'|');
-				lStrTickerString.Append ("2501="+LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar (f_objTickerDataInfo.m_btSymbol)+'|');
+				lStrTickerString.Append ("2501="+TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar (f_objTickerDataInfo.m_btSymbol)+'|');
 				lStrTickerString.Append ("1014="+f_objTickerDataInfo.m_nContractExpiry+'|');
 				lStrTickerString.Append ("2541="+f_objTickerDataInfo.m_nStrikePrice+'|');
-				lStrTickerString.Append ("2542="+LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar (f_objTickerDataInfo.m_btOptionType) + '|');
+				lStrTickerString.Append ("2542="+TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar (f_objTickerDataInfo.m_btOptionType) + '|');
 				lStrTickerString.Append ("2509="+f_objTickerDataInfo.m_objBestBuySell[0].m_nBuyQty+'|');
 				// Rates come in as whole hundredths and are divided by 100 and rounded to two
 				// places, so a buy rate of 12345 is sent as 123.45. The previous close, open,
@@ -62,7 +62,7 @@ namespace BriroDor
 				lStrTickerString.Append ("2517="+ f_objTickerDataInfo.m_nTradedVolume +'|');
 				lStrTickerString.Append ("2535="+ f_objTickerDataInfo.m_nOpenInterest + '|');
 				lStrTickerString.Append ("2518=" + '|');
-				lStrTickerString.Append ("2549="+ LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar (f_objTickerDataInfo.m_btRateUnit) + '|');
+				lStrTickerString.Append ("2549="+ TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar (f_objTickerDataInfo.m_btRateUnit) + '|');
 				lStrTickerString.Append ("2537="+ f_objTickerDataInfo.m_nQuotationSize +'|');
 				lStrTickerString.Append ("2565=" + f_objTickerDataInfo.m_nPreviousCloseRate + '|');				
 				lStrTickerString.Append ("2512=" + f_objTickerDataInfo.m_nOpenRate + '|');
@@ -89,7 +89,7 @@ namespace BriroDor
         /// Builds a version 3 record for an index quote. Only a non-zero last trade rate makes it
         /// shown. The last trade rate is sent twice: raw under 1301 and scaled by 1/100 under 2520.
         /// </summary>
-        private short ShowTickerBFXFAOIndicesDataInfo (LorvaDex_UI.CCommonFeedDataInfo f_objTickerDataInfo)
+        private short ShowTickerBFXFAOIndicesDataInfo (TickerPlant_UI.CCommonFeedDataInfo f_objTickerDataInfo)
 		{
 			StringBuilder lStrTickerString = new StringBuilder ();
 			DateTime lDtTimeStamp,ldtMarketTime = Convert.ToDateTime ("01/01/1980");
@@ -111,9 +111,9 @@ namespace BriroDor
 				lStrTickerString.Append ("103=" + '|');
 				lStrTickerString.Append ("104="+f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgLength+ '|');
 				lStrTickerString.Append ("700="+f_objTickerDataInfo.m_nFTCode+ '|');
-				lStrTickerString.Append ("2552="+LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar (f_objTickerDataInfo.m_btInstrument)+ '|');
+				lStrTickerString.Append ("2552="+TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar (f_objTickerDataInfo.m_btInstrument)+ '|');
 				lStrTickerString.Append ("2565="+f_objTickerDataInfo.m_nPreviousCloseRate+'|');
-				lStrTickerString.Append ("2550="+LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar (f_objTickerDataInfo.m_btSymbol) + '|');
+				lStrTickerString.Append ("2550="+TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar (f_objTickerDataInfo.m_btSymbol) + '|');
 				lStrTickerString.Append ("2562="+ -System.Math.Log10 ((double) f_objTickerDataInfo.m_nPriceMultiplier)+ '|');
 				lStrTickerString.Append ("1301="+f_objTickerDataInfo.m_nLastTradeRate+'|');
 				lStrTickerString.Append ("2520="+System.Math.Round(f_objTickerDataInfo.m_nLastTradeRate/100d,2)+ '|');
@@ -135,7 +135,7 @@ namespace BriroDor
         /// Builds a version 4 futures and options record with asset token, product code and symbol
         /// info fields. It uses the same zero-rate-and-volume skip as the version 1 record.
         /// </summary>
-        private short ShowTickerBCXFAODataInfo (LorvaDex_UI.CCommonFeedDataInfo f_objTickerDataInfo)
+        private short ShowTickerBCXFAODataInfo (TickerPlant_UI.CCommonFeedDataInfo f_objTickerDataInfo)
 		{
 			StringBuilder lStrTickerString = new StringBuilder ();					
 			DateTime lDtTimeStamp,ldtMarketTime = Convert.ToDateTime ("01/01/1980");
@@ -167,12 +167,12 @@ namespace BriroDor
 				lStrTickerString.Append ("700="+f_objTickerDataInfo.m_nFTCode+ '|');
 
 				lStrTickerString.Append ("2769="+f_objTickerDataInfo.m_nAssetToken+'|');
-				lStrTickerString.Append ("2628="+LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar (f_objTickerDataInfo.m_btProductCode) + '|');
-				lStrTickerString.Append ("2501=" + LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar (f_objTickerDataInfo.m_btSymbolInfo) + '|');
+				lStrTickerString.Append ("2628="+TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar (f_objTickerDataInfo.m_btProductCode) + '|');
+				lStrTickerString.Append ("2501=" + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar (f_objTickerDataInfo.m_btSymbolInfo) + '|');
 				
 				lStrTickerString.Append ("1014="+f_objTickerDataInfo.m_nContractExpiry+'|');
 				lStrTickerString.Append ("2541="+f_objTickerDataInfo.m_nStrikePrice+'|');
-				lStrTickerString.Append ("2542="+LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar (f_objTickerDataInfo.m_btOptionType) + '|');
+				lStrTickerString.Append ("2542="+TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar (f_objTickerDataInfo.m_btOptionType) + '|');
 				
 				lStrTickerString.Append ("2509="+f_objTickerDataInfo.m_objBestBuySell[0].m_nBuyQty+'|');
 				// Unlike the other futures and options record, this one sends best buy and sell
@@ -189,7 +189,7 @@ namespace BriroDor
 				lStrTickerString.Append ("2517="+ f_objTickerDataInfo.m_nTradedVolume +'|');
 				lStrTickerString.Append ("2535="+ f_objTickerDataInfo.m_nOpenInterest + '|');
 				lStrTickerString.Append ("2518=" + '|');
-				lStrTickerString.Append ("2549="+ LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar (f_objTickerDataInfo.m_btRateUnit) + '|');
+				lStrTickerString.Append ("2549="+ TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar (f_objTickerDataInfo.m_btRateUnit) + '|');
 				lStrTickerString.Append ("2537="+ f_objTickerDataInfo.m_nQuotationSize +'|');
 				lStrTickerString.Append ("2565=" + f_objTickerDataInfo.m_nPreviousCloseRate + '|');
 				lStrTickerString.Append ("2512=" + f_objTickerDataInfo.m_nOpenRate + '|');

@@ -14,61 +14,61 @@ namespace BriroDor
     using System.Security.Principal;
     using System.Text;
     using System.Windows.Forms;
-    using LorvaDex_GlobalIndices;
-    using LorvaDex_TPContentsNews ;
-    using LorvaDex_Tullett;
-    using LorvaDex_Insurance;
-    using LorvaDex_Common;
-    using LorvaDex_UI;
-    using LorvaDex_SGX;
-    using LorvaDex_DGCX;
-    using LorvaDex_GeneralFeed;
-    using LorvaDex_ICE;
-    using LorvaDex_NMCE;
+    using TickerPlant_GlobalIndices;
+    using TickerPlant_TPContentsNews ;
+    using TickerPlant_Tullett;
+    using TickerPlant_Insurance;
+    using TickerPlant_Common;
+    using TickerPlant_UI;
+    using TickerPlant_SGX;
+    using TickerPlant_DGCX;
+    using TickerPlant_GeneralFeed;
+    using TickerPlant_ICE;
+    using TickerPlant_NMCE;
 
-    using LorvaDex_NSE;
-    using LorvaDex_NCX;
-    using LorvaDex_MCX;
-    using LorvaDex_NCDEX;
-    using LorvaDex_BSE;
-    using LorvaDex_COMEX;
-    using LorvaDex_NYMEX;
-    using LorvaDex_BSEINX;
-    using LorvaDex_NSECOM;
-    using LorvaDex_BSECOM;
-    using LorvaDex_TPContributors;
-    using LorvaDex_PreciousMetal;
-    using LorvaDex_INTL_FOREX;
-    using LorvaDex_LME;
-    using LorvaDex_DowJonesNews;
-    using LorvaDex_NorviNor; 
-    using LorvaDex_CMOTSNews;
-    using LorvaDex_CBOT;
-    using LorvaDex_CME;
-    using LorvaDex_BURSAMALAYSIA;
-    using LorvaDex_LIFFE;
-    using LorvaDex_SMX;
-    using LorvaDex_GBOT;
-    using LorvaDex_BFX;
-    using LorvaDex_CCIL;
-    using LorvaDex_USE;
-    using LorvaDex_ECOIND;
-    using LorvaDex_DCE;
-    using LorvaDex_CSE;
-    using LorvaDex_ACE;
-    using LorvaDex_NSEL;
+    using TickerPlant_NSE;
+    using TickerPlant_NCX;
+    using TickerPlant_MCX;
+    using TickerPlant_NCDEX;
+    using TickerPlant_BSE;
+    using TickerPlant_COMEX;
+    using TickerPlant_NYMEX;
+    using TickerPlant_BSEINX;
+    using TickerPlant_NSECOM;
+    using TickerPlant_BSECOM;
+    using TickerPlant_TPContributors;
+    using TickerPlant_PRECIOUSMETAL;
+    using TickerPlant_INTL_FOREX;
+    using TickerPlant_LME;
+    using TickerPlant_DowJonesNews;
+    using TickerPlant_NorviNor; 
+    using TickerPlant_CMOTSNews;
+    using TickerPlant_CBOT;
+    using TickerPlant_CME;
+    using TickerPlant_BURSAMALAYSIA;
+    using TickerPlant_LIFFE;
+    using TickerPlant_SMX;
+    using TickerPlant_GBOT;
+    using TickerPlant_BFX;
+    using TickerPlant_CCIL;
+    using TickerPlant_USE;
+    using TickerPlant_ECOIND;
+    using TickerPlant_DCE;
+    using TickerPlant_CSE;
+    using TickerPlant_ACE;
+    using TickerPlant_NSEL;
     using TorveZo;
     using TordaVia;
     using SelveLor;
     using VelviNor;
     using NorviNor;
     using DalvaRix;
-    using LorvaDex_FIMMDA;
-    using LorvaDex_FBIL;
-    using LorvaDex_AgriWatch;
-    using LorvaDex_MoneyMarket;
-    using LorvaDex_MutualFund;
-    using LorvaDex_MCX_SX;
+    using TickerPlant_FIMMDA;
+    using TickerPlant_FBIL;
+    using TickerPlant_AgriWatch;
+    using TickerPlant_MoneyMarket;
+    using TickerPlant_MutualFund;
+    using TickerPlant_MCX_SE;
 
 
 
@@ -107,9 +107,9 @@ namespace BriroDor
             strBufProfileString.Append("|103=0");
             strBufProfileString.Append("|104=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgLength);
             strBufProfileString.Append("|700=" + f_objTickerDataInfo.m_nFTCode);
-            strBufProfileString.Append("|2501=" + LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btSymbol));
-            strBufProfileString.Append("|2561=" + LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btExchangeSymbol));
-            strBufProfileString.Append("|2542=" + LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btOptionType));
+            strBufProfileString.Append("|2501=" + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btSymbol));
+            strBufProfileString.Append("|2561=" + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btExchangeSymbol));
+            strBufProfileString.Append("|2542=" + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btOptionType));
             // The multipliers are written as decimal places by taking minus log10: a multiplier of
             // 0.01 gives 2, a multiplier of 1 gives 0. A multiplier of 0 yields Infinity and a
             // negative one yields NaN, and the text of either goes into the string as is.
@@ -191,7 +191,7 @@ namespace BriroDor
                 strBufProfileString.Append("|103=");
                 strBufProfileString.Append("|104=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgLength);
                 strBufProfileString.Append("|700=" + f_objTickerDataInfo.m_nFTCode);
-                strBufProfileString.Append("|2501=" + LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btSymbol));
+                strBufProfileString.Append("|2501=" + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btSymbol));
                 strBufProfileString.Append("|2562=" + (-Math.Log10(f_objTickerDataInfo.m_nPriceMultiplier)));
                 // Unlike the DCE builder, the rates here, including 2520 and the best bid and ask,
                 // are sent raw without dividing by 100.
@@ -250,9 +250,9 @@ namespace BriroDor
             strBufProfileString.Append("|104=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgLength);
             strBufProfileString.Append("|700=" + f_objTickerDataInfo.m_nFTCode);
             strBufProfileString.Append("|2517=" + f_objTickerDataInfo.m_nTradedVolume);
-            strBufProfileString.Append("|2552=" + LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btInstrument) );
+            strBufProfileString.Append("|2552=" + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btInstrument) );
             strBufProfileString.Append("|2565=" + f_objTickerDataInfo.m_nPreviousCloseRate);
-            strBufProfileString.Append("|2550=" + LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btSymbol) );
+            strBufProfileString.Append("|2550=" + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btSymbol) );
             strBufProfileString.Append("|2562=" + (-Math.Log10(f_objTickerDataInfo.m_nPriceMultiplier)));
             // The last trade rate goes out twice: raw as tag 1301, and divided by 100 and rounded
             // as tag 2520, e.g. 2534575 becomes 25345.75.

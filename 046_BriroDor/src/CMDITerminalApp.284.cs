@@ -8,9 +8,9 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Dde.Server;
-using LorvaDex_UI;
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_UI;
+using TickerPlant_Common;
+using TickerPlant_Global;
 
 
 namespace BriroDor

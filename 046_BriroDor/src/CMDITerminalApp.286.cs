@@ -6,7 +6,7 @@ using System.IO.Compression;
 using VelviNor;
 using Microsoft.Win32;
 using Dde;
-using LorvaDex_UI;
+using TickerPlant_UI;
 //======================================
 namespace BriroDor
 //======================================

@@ -5,9 +5,9 @@ using System.Data;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using LorvaDex_UI;
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_UI;
+using TickerPlant_Common;
+using TickerPlant_Global;
 
 namespace BriroDor
 {
@@ -38,7 +38,7 @@ namespace BriroDor
         #region Declare_Variable
 
         private short m_nLoginStatus;
-        private LorvaDex_Global.tagInfoFeedUserLogOnResponse m_stInfoFeedUserLogOnResponse;
+        private TickerPlant_Global.tagInfoFeedUserLogOnResponse m_stInfoFeedUserLogOnResponse;
         private string m_strExcelDumpFolderPathValue;
 
         #endregion
@@ -51,8 +51,8 @@ namespace BriroDor
             string m_csvReportFooter = "";                // Added footer information for csv file
             string m_csvReportStartDate = "";
 
-            LorvaDex_UI.tagInfoFeedRequestStructure stInfoFeedRequest;
-            stInfoFeedRequest = new LorvaDex_UI.tagInfoFeedRequestStructure();
+            TickerPlant_UI.tagInfoFeedRequestStructure stInfoFeedRequest;
+            stInfoFeedRequest = new TickerPlant_UI.tagInfoFeedRequestStructure();
             DataSet IndDataSet = new DataSet();
             DataTable dt = null;
             int from = 0;
@@ -62,9 +62,9 @@ namespace BriroDor
             {
                 stInfoFeedRequest.l_btUserId = null;
                 stInfoFeedRequest.l_btUserKey = null;
-                stInfoFeedRequest.l_nMsgCode = Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.MSG_CODE_INDEX_INFO_REQUEST);
-                stInfoFeedRequest.l_nSegmentId = (int)LorvaDex_UI.WebServiceConstant.Exchange.BENCHMARK_INDICES;
-                stInfoFeedRequest.l_nInstrumentType = (int)LorvaDex_UI.WebServiceConstant.InstrumentType.S_LIBOR;
+                stInfoFeedRequest.l_nMsgCode = Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.MSG_CODE_INDEX_INFO_REQUEST);
+                stInfoFeedRequest.l_nSegmentId = (int)TickerPlant_UI.WebServiceConstant.Exchange.BENCHMARK_INDICES;
+                stInfoFeedRequest.l_nInstrumentType = (int)TickerPlant_UI.WebServiceConstant.InstrumentType.S_LIBOR;
 
                 // Both bounds are 0, so the filter is always sent as "|0|0": a leading separator,
                 // then the from and to values.
@@ -149,8 +149,8 @@ namespace BriroDor
             string m_csvReportFooter = "";                // Added footer information for csv file
             string m_csvReportStartDate = "";
 
-            LorvaDex_UI.tagInfoFeedRequestStructure stInfoFeedRequest;
-            stInfoFeedRequest = new LorvaDex_UI.tagInfoFeedRequestStructure();
+            TickerPlant_UI.tagInfoFeedRequestStructure stInfoFeedRequest;
+            stInfoFeedRequest = new TickerPlant_UI.tagInfoFeedRequestStructure();
             DataSet IndDataSet = new DataSet();
             DataTable dt = null;
             try
@@ -159,9 +159,9 @@ namespace BriroDor
                 stInfoFeedRequest.l_btUserKey = null;
                 // This family uses a different message code and segment from the LIBOR export, and
                 // it sends no filter criteria.
-                stInfoFeedRequest.l_nMsgCode = Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.MSG_CODE_BENCHMARK_INFO_REQUEST);
-                stInfoFeedRequest.l_nSegmentId = (int)LorvaDex_UI.WebServiceConstant.Exchange.SIBOR_BENCHMARK_INDICES;
-                stInfoFeedRequest.l_nInstrumentType = (int)LorvaDex_UI.WebServiceConstant.InstrumentType.S_SIBOR;
+                stInfoFeedRequest.l_nMsgCode = Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.MSG_CODE_BENCHMARK_INFO_REQUEST);
+                stInfoFeedRequest.l_nSegmentId = (int)TickerPlant_UI.WebServiceConstant.Exchange.SIBOR_BENCHMARK_INDICES;
+                stInfoFeedRequest.l_nInstrumentType = (int)TickerPlant_UI.WebServiceConstant.InstrumentType.S_SIBOR;
 
                 GetMessageFromWebServiceInterface(this, stInfoFeedRequest, ref IndDataSet);
 
@@ -307,7 +307,7 @@ namespace BriroDor
             // Trailing null characters are removed from the user id so it can be used as a folder
             // name.
             string l_strPfFilePath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" +
-                LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedUserLogOnResponse.UserId) + "\\COLUMNPROFILE\\" + f_colProfileName + ".pf";
+                TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedUserLogOnResponse.UserId) + "\\COLUMNPROFILE\\" + f_colProfileName + ".pf";
 
 
             #region import column profile file, if any

@@ -1,10 +1,10 @@
 using System;
 using System.IO;
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_UI;
-using LorvaDex_TPContributors;
-using LorvaDex_MCX_SE;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_UI;
+using TickerPlant_TPContributors;
+using TickerPlant_MCX_SE;
 
 namespace BriroDor
 {

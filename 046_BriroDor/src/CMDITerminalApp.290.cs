@@ -1,8 +1,8 @@
 #region Using Directives
 using System;
 using System.Windows.Forms;
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 using System.Resources;
 #endregion
 

@@ -5,41 +5,41 @@ using System.Windows.Forms;
 using System.Net.Sockets;
 using System.Text;
 using System.Resources;         //resources
-using LorvaDex_Common;
-using LorvaDex_NSE;
-using LorvaDex_UI;
-using LorvaDex_Global;
-using LorvaDex_BSE;
-using LorvaDex_MCX;
-using LorvaDex_MCX_SX;
-using LorvaDex_NCDEX;
-using LorvaDex_ICEX;
-using LorvaDex_CCIL;
-using LorvaDex_NCX;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_BSEINX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_GeneralFeed;
-using LorvaDex_INTL_FOREX; 
-using LorvaDex_LME;
-using LorvaDex_NMCE;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_ICE;
-using LorvaDex_GBOT;
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using Lorvadex_SpreadSymbol;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using TickerPlant_Common;
+using TickerPlant_NSE;
+using TickerPlant_UI;
+using TickerPlant_Global;
+using TickerPlant_BSE;
+using TickerPlant_MCX;
+using TickerPlant_MCX_SE;
+using TickerPlant_NCDEX;
+using TickerPlant_ICEX;
+using TickerPlant_CCIL;
+using TickerPlant_NCX;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_BSEINX;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_GeneralFeed;
+using TickerPlant_INTL_FOREX; 
+using TickerPlant_LME;
+using TickerPlant_NMCE;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_ICE;
+using TickerPlant_GBOT;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 using NorviNor;
 using TorveZo;
 using SelveLor;
@@ -93,7 +93,7 @@ namespace BriroDor
                                 {
                                     if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(2, 1) == 0)
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "IsUserPrivilegesAllowed() Failed . ", 1);
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "IsUserPrivilegesAllowed() Failed . ", 1);
                                         return;
                                     }
                                     // nFlag starts at 1 so that it means "allowed" unless
@@ -108,15 +108,15 @@ namespace BriroDor
                                     // CheckForExpiry has two ways to reject. A return of -1 means
                                     // the check itself failed. A cleared nFlag means the check ran
                                     // and refused the contract. Both are tested, in that order.
-                                    if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(2, m_nTimeStamp, nExpDate, ref nFlag))
+                                    if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(2, m_nTimeStamp, nExpDate, ref nFlag))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
                                             "CCommonFunctions.CheckForExpiry()<MCX FAO> Failed . ", 1);
                                         return;
                                     }
                                     if (nFlag == 0)
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
                                                                    "IsUserPrivilegesAllowed() <MCX FAO> Failed . ", 1);
                                         return;
                                     }
@@ -129,9 +129,9 @@ namespace BriroDor
                                     // same values as when the subscription was added. Otherwise
                                     // the rebuilt key will not match the entry in
                                     // m_objChartInfoHashTable and nothing is queued.
-                                    if (-1 == LorvaDex_MCX.CMCXFAOTouchlineDetail.CreateKey(nMsgType, nExchange, nToken, nScripLen, nExpDate, nStrikePrice, ByteArr, ref strKey))
+                                    if (-1 == TickerPlant_MCX.CMCXFAOTouchlineDetail.CreateKey(nMsgType, nExchange, nToken, nScripLen, nExpDate, nStrikePrice, ByteArr, ref strKey))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
                                                             "CMCXFAOTouchlineDetail.CreateKey() Failed . ", 1);
                                         return;
                                     }
@@ -153,17 +153,17 @@ namespace BriroDor
                                 {
                                     if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(2, 2) == 0)
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "IsUserPrivilegesAllowed()<MCX SPOT> Failed . ", 1);
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "IsUserPrivilegesAllowed()<MCX SPOT> Failed . ", 1);
                                         return;
                                     }
                                     strXChgCode = "";
                                     //Get Informtion from Query String 
                                     nToken = Convert.ToInt32(strArray[2]);
                                     nExchangeType = Convert.ToInt32(strArray[3]);
-                                    if (-1 == LorvaDex_MCX.CMCXSpotTouchlineDetail.CreateKey(nMsgType, nExchange, nToken,
+                                    if (-1 == TickerPlant_MCX.CMCXSpotTouchlineDetail.CreateKey(nMsgType, nExchange, nToken,
                                                                             nExchangeType, ref strXChgCode))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "CMCXSpotTouchlineDetail.CreateKey() Failed . ", 1);
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "CMCXSpotTouchlineDetail.CreateKey() Failed . ", 1);
                                         return;
                                     }
                                     if (m_objChartInfoHashTable.ContainsKey(strKey))
@@ -191,15 +191,15 @@ namespace BriroDor
                                 {
                                     if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(3, 1) == 0)
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "IsUserPrivilegesAllowed() Failed . ", 1);
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "IsUserPrivilegesAllowed() Failed . ", 1);
                                         return;
                                     }
                                     // For BSE EQ the token in field 2 is the only input to the
                                     // key.
                                     nToken = Convert.ToInt32(strArray[2]);
-                                    if (-1 == LorvaDex_BSE.CBSEEQMarketPictureInfo.CreateKey(nMsgType, nExchange, nToken, ref strKey))
+                                    if (-1 == TickerPlant_BSE.CBSEEQMarketPictureInfo.CreateKey(nMsgType, nExchange, nToken, ref strKey))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
                                                                     "CBSEEQMarketPictureInfo.CreateKey() Failed . ", 1);
                                         return;
                                     }
@@ -225,7 +225,7 @@ namespace BriroDor
                                 {
                                     if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(4, 1) == 0)
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "IsUserPrivilegesAllowed() <NSE EQ> Failed . ", 1);
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "IsUserPrivilegesAllowed() <NSE EQ> Failed . ", 1);
                                         return;
                                     }
                                     //Get Informtion from Query String 
@@ -233,9 +233,9 @@ namespace BriroDor
                                     ByteArr1 = Encoding.ASCII.GetBytes(strArray[3]);
                                     // The fixed 'N' byte is part of the key, so it has to match
                                     // the value used when the subscription was created.
-                                    if (-1 == LorvaDex_NSE.CNSEEQTouchlineDetail.CreateKey(nMsgType, nExchange, nToken, ByteArr1, Convert.ToByte('N'), ref strKey))
+                                    if (-1 == TickerPlant_NSE.CNSEEQTouchlineDetail.CreateKey(nMsgType, nExchange, nToken, ByteArr1, Convert.ToByte('N'), ref strKey))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "CNSEEQTouchlineDetail.CreateKey() Failed . ", 1);
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "CNSEEQTouchlineDetail.CreateKey() Failed . ", 1);
                                         return;
                                     }
                                     if (m_objChartInfoHashTable.ContainsKey(strKey))
@@ -250,7 +250,7 @@ namespace BriroDor
                                 {
                                     if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(4, 2) == 0)
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "IsUserPrivilegesAllowed() <NSE EQ> Failed . ", 1);
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "IsUserPrivilegesAllowed() <NSE EQ> Failed . ", 1);
                                         return;
                                     }
                                     //Get Informtion from Query String 
@@ -267,9 +267,9 @@ namespace BriroDor
                                     // only after the privilege check.
                                     nStrikePrice = Convert.ToInt32(strArray[5]);
                                     nExpDate = Convert.ToInt32(strArray[4]);
-                                    if (-1 == LorvaDex_NSE.CNSEFAOTouchlineDetail.CreateKey(nMsgType, nExchange, nToken, ByteArr, nExpDate, nStrikePrice, ByteArr1, ref strKey))
+                                    if (-1 == TickerPlant_NSE.CNSEFAOTouchlineDetail.CreateKey(nMsgType, nExchange, nToken, ByteArr, nExpDate, nStrikePrice, ByteArr1, ref strKey))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "CNSEEQTouchlineDetail.CreateKey() Failed . ", 1);
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "CNSEEQTouchlineDetail.CreateKey() Failed . ", 1);
                                         return;
                                     }
                                     if (m_objChartInfoHashTable.ContainsKey(strKey))
@@ -294,7 +294,7 @@ namespace BriroDor
                                 {
                                     if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(5, 1) == 0)
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "IsUserPrivilegesAllowed() <COMEX FAO> Failed . ", 1);
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "IsUserPrivilegesAllowed() <COMEX FAO> Failed . ", 1);
                                         return;
                                     }
                                     nFlag = 1;
@@ -308,7 +308,7 @@ namespace BriroDor
                                     ByteArr = Encoding.ASCII.GetBytes(strArray[3]);
                                     if (-1 == m_objCOMEXDataInfo.GetExpiryDate(nToken, ByteArr, ref nExpDate))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
                                                            "GetExpiryDate() <COMEX FAO>  Failed . ", 1);
                                         return;
                                     }
@@ -316,23 +316,23 @@ namespace BriroDor
                                     // nFlag stays 1, so the delete goes ahead.
                                     if (nExpDate != 0)
                                     {
-                                        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(5, m_nTimeStamp, nExpDate, ref nFlag))
+                                        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(5, m_nTimeStamp, nExpDate, ref nFlag))
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
+                                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
                                                 "CCommonFunctions.CheckForExpiry() <COMEX FAO> Failed . ", 1);
                                             return;
                                         }
 
                                         if (nFlag == 0)
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
+                                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
                                                                        "CCommonFunctions.CheckForExpiry() <COMEX FAO> Failed . ", 1);
                                             return;
                                         }
                                     }
-                                    if (-1 == LorvaDex_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(nMsgType, nExchange, nToken, ByteArr, ref strKey))
+                                    if (-1 == TickerPlant_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(nMsgType, nExchange, nToken, ByteArr, ref strKey))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
                                                             "CCOMEXFAOTouchlineDetail.CreateKey() Failed . ", 1);
                                         return;
                                     }
@@ -357,7 +357,7 @@ namespace BriroDor
                                 {
                                     if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(8, 1) == 0)
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "IsUserPrivilegesAllowed() <NYMEX FAO> Failed . ", 1);
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "IsUserPrivilegesAllowed() <NYMEX FAO> Failed . ", 1);
                                         return;
                                     }
                                     nFlag = 1;
@@ -369,29 +369,29 @@ namespace BriroDor
                                     ByteArr = Encoding.ASCII.GetBytes(strArray[3]);
                                     if (-1 == m_objNYMEXDataInfo.GetExpiryDate(nToken, ByteArr, ref nExpDate))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
                                                            "GetExpiryDate() <NYMEX FAO> Failed . ", 1);
                                         return;
                                     }
                                     if (nExpDate != 0)
                                     {
-                                        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(8, m_nTimeStamp, nExpDate, ref nFlag))
+                                        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(8, m_nTimeStamp, nExpDate, ref nFlag))
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
+                                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
                                                 "CCommonFunctions.CheckForExpiry() <NYMEX FAO> Failed . ", 1);
                                             return;
                                         }
 
                                         if (nFlag == 0)
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
+                                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
                                                                        "CCommonFunctions.CheckForExpiry() <NYMEX FAO> Failed . ", 1);
                                             return;
                                         }
                                     }
-                                    if (-1 == LorvaDex_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(nMsgType, nExchange, nToken, ByteArr, ref strKey))
+                                    if (-1 == TickerPlant_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(nMsgType, nExchange, nToken, ByteArr, ref strKey))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
                                                             "CNYMEXFAOTouchlineDetail.CreateKey() Failed . ", 1);
                                         return;
                                     }
@@ -417,7 +417,7 @@ namespace BriroDor
                                 {
                                     if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(9, 1) == 0)
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "IsUserPrivilegesAllowed() <NCDEX FAO> Failed . ", 1);
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "IsUserPrivilegesAllowed() <NCDEX FAO> Failed . ", 1);
                                         return;
                                     }
                                     nFlag = 1;
@@ -429,25 +429,25 @@ namespace BriroDor
                                     nToken = Convert.ToInt32(strArray[2]);
                                     ByteArr = Encoding.ASCII.GetBytes(strArray[3]);
                                     nExpDate = Convert.ToInt32(strArray[4]);
-                                    if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(9, m_nTimeStamp, nExpDate, ref nFlag))
+                                    if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(9, m_nTimeStamp, nExpDate, ref nFlag))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
                                             "CCommonFunctions.CheckForExpiry() <NCDEX FAO> Failed . ", 1);
                                         return;
                                     }
 
                                     if (nFlag == 0)
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
                                                                    " CCommonFunctions.CheckForExpiry() <NCDEX FAO> Failed . ", 1);
                                         return;
                                     }
                                     nStrikePrice = Convert.ToInt32(strArray[5]);
                                     ByteArr1 = Encoding.ASCII.GetBytes(strArray[6]);
                                     ByteArr2 = Encoding.ASCII.GetBytes(strArray[8]);
-                                    if (-1 == LorvaDex_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(nMsgType, nExchange, nToken, ByteArr, nExpDate, nStrikePrice, ByteArr1, Convert.ToByte('N'), ByteArr2, ref strXChgCode))
+                                    if (-1 == TickerPlant_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(nMsgType, nExchange, nToken, ByteArr, nExpDate, nStrikePrice, ByteArr1, Convert.ToByte('N'), ByteArr2, ref strXChgCode))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
                                                             "CNCDEXFAOTouchlineDetail.CreateKey() Failed . ", 1);
                                         return;
                                     }
@@ -463,7 +463,7 @@ namespace BriroDor
                                 {
                                     if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(9, 2) == 0)
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "IsUserPrivilegesAllowed() ,<NCDEX SPOT> Failed . ", 1);
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "IsUserPrivilegesAllowed() ,<NCDEX SPOT> Failed . ", 1);
                                         return;
                                     }
                                     strXChgCode = "";
@@ -471,10 +471,10 @@ namespace BriroDor
                                     //Get Informtion from Query String 
                                     nToken = Convert.ToInt32(strArray[2]);
                                     ByteArr = Encoding.ASCII.GetBytes(strArray[3]);
-                                    if (-1 == LorvaDex_NCDEX.CNCDEXSpotTouchlineDetail.CreateKey(nMsgType, nExchange, nToken,
+                                    if (-1 == TickerPlant_NCDEX.CNCDEXSpotTouchlineDetail.CreateKey(nMsgType, nExchange, nToken,
                                                                             ByteArr, ref strXChgCode))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "CNCDEXSpotTouchlineDetail.CreateKey() Failed . ", 1);
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "CNCDEXSpotTouchlineDetail.CreateKey() Failed . ", 1);
                                         return;
                                     }
                                     if (m_objChartInfoHashTable.ContainsKey(strKey))
@@ -498,7 +498,7 @@ namespace BriroDor
                                 {
                                     if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(10, 1) == 0)
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "IsUserPrivilegesAllowed() Failed . ", 1);
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "IsUserPrivilegesAllowed() Failed . ", 1);
                                         return;
                                     }
                                     nFlag = 1;
@@ -510,9 +510,9 @@ namespace BriroDor
                                     // The && short-circuits: with an expiry of 0, CheckForExpiry
                                     // is never called and nFlag keeps its preset 1. The nFlag test
                                     // below then always passes.
-                                    if (nExpDate != 0 && -1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(10, m_nTimeStamp, nExpDate, ref nFlag))
+                                    if (nExpDate != 0 && -1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(10, m_nTimeStamp, nExpDate, ref nFlag))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
                                             "CCommonFunctions.CheckForExpiry()<DGCX FAO> Failed . ", 1);
                                         return;
                                     }
@@ -520,15 +520,15 @@ namespace BriroDor
                                     // can only fail if CheckForExpiry ran and cleared nFlag.
                                     if (nFlag == 0)
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
                                                                    "IsUserPrivilegesAllowed() <DGXC FAO> Failed . ", 1);
                                         return;
                                     }
                                     nStrikePrice = Convert.ToInt32(strArray[5]);
                                     ByteArr = Encoding.ASCII.GetBytes(strArray[6]);
-                                    if (-1 == LorvaDex_DGCX.CDGCXFAOTouchlineDetail.CreateKey(nMsgType, nExchange, nToken, nScripLen, nExpDate, nStrikePrice, ByteArr, ref strKey))
+                                    if (-1 == TickerPlant_DGCX.CDGCXFAOTouchlineDetail.CreateKey(nMsgType, nExchange, nToken, nScripLen, nExpDate, nStrikePrice, ByteArr, ref strKey))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "CMCXFAOTouchlineDetail.CreateKey() Failed . ", 1);
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "CMCXFAOTouchlineDetail.CreateKey() Failed . ", 1);
                                         return;
                                     }
                                     if (m_objChartInfoHashTable.ContainsKey(strKey))
@@ -551,7 +551,7 @@ namespace BriroDor
                                 {
                                     if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(9, 2) == 0)
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "IsUserPrivilegesAllowed() ,<PRECUIOUSMETAL> Failed . ", 1);
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "IsUserPrivilegesAllowed() ,<PRECUIOUSMETAL> Failed . ", 1);
                                         return;
                                     }
                                     strXChgCode = "";
@@ -559,9 +559,9 @@ namespace BriroDor
                                     //Get Informtion from Query String 
                                     nToken = Convert.ToInt32(strArray[2]);
                                     ByteArr = Encoding.ASCII.GetBytes(strArray[3]);
-                                    if (-1 == LorvaDex_PRECIOUSMETAL.CPPRECIOUSMETALTouchlineDetail.CreateKey(nMsgType, nExchange, nToken, ByteArr, ref strXChgCode))
+                                    if (-1 == TickerPlant_PRECIOUSMETAL.CPPRECIOUSMETALTouchlineDetail.CreateKey(nMsgType, nExchange, nToken, ByteArr, ref strXChgCode))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "CNCDEXSpotTouchlineDetail.CreateKey() Failed . ", 1);
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "CNCDEXSpotTouchlineDetail.CreateKey() Failed . ", 1);
                                         return;
                                     }
                                     if (m_objChartInfoHashTable.ContainsKey(strKey))
@@ -585,7 +585,7 @@ namespace BriroDor
                                 {
                                     if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(40, 1) == 0)
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "IsUserPrivilegesAllowed()<NSEL SPOT> Failed . ", 1);
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "IsUserPrivilegesAllowed()<NSEL SPOT> Failed . ", 1);
                                         return;
                                     }
                                     strXChgCode = "";
@@ -596,10 +596,10 @@ namespace BriroDor
                                     // type, and the symbol bytes come from field 4.
                                     nExchangeType = Convert.ToInt32(strArray[3]);
                                     ByteArr = Encoding.ASCII.GetBytes(strArray[4]);
-                                    if (-1 == LorvaDex_NSEL.CNSELSPOTTouchlineDetail.CreateKey(nMsgType, nExchange, nToken,
+                                    if (-1 == TickerPlant_NSEL.CNSELSPOTTouchlineDetail.CreateKey(nMsgType, nExchange, nToken,
                                                                             nExchangeType, ByteArr, ref strXChgCode))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "CMCXSpotTouchlineDetail.CreateKey() Failed . ", 1);
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "CMCXSpotTouchlineDetail.CreateKey() Failed . ", 1);
                                         return;
                                     }
                                     if (m_objChartInfoHashTable.ContainsKey(strKey))
@@ -622,7 +622,7 @@ namespace BriroDor
                                 {
                                     if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(52, 1) == 0)
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "IsUserPrivilegesAllowed() Failed . ", 1);
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "IsUserPrivilegesAllowed() Failed . ", 1);
                                         return;
                                     }
                                     nFlag = 1;
@@ -635,25 +635,25 @@ namespace BriroDor
                                     // contracts with no expiry can always be removed.
                                     if (nExpDate != 0)
                                     {
-                                        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(52, m_nTimeStamp, nExpDate, ref nFlag))
+                                        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(52, m_nTimeStamp, nExpDate, ref nFlag))
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
+                                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
                                                 "CCommonFunctions.CheckForExpiry()<SMX FAO> Failed . ", 1);
                                             return;
                                         }
 
                                         if (nFlag == 0)
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
+                                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
                                                                        "IsUserPrivilegesAllowed() <SMX FAO> Failed . ", 1);
                                             return;
                                         }
                                     }
                                     nStrikePrice = Convert.ToInt32(strArray[5]);
                                     ByteArr = Encoding.ASCII.GetBytes(strArray[6]);
-                                    if (-1 == LorvaDex_SMX.CSMXFAOTouchlineDetail.CreateKey(nMsgType, nExchange, nToken, nScripLen, nExpDate, nStrikePrice, ByteArr, ref strKey))
+                                    if (-1 == TickerPlant_SMX.CSMXFAOTouchlineDetail.CreateKey(nMsgType, nExchange, nToken, nScripLen, nExpDate, nStrikePrice, ByteArr, ref strKey))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "CSMXFAOTouchlineDetail.CreateKey() Failed . ", 1);
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "CSMXFAOTouchlineDetail.CreateKey() Failed . ", 1);
                                         return;
                                     }
                                     if (m_objChartInfoHashTable.ContainsKey(strKey))
@@ -678,7 +678,7 @@ namespace BriroDor
                                 {
                                     if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(54, 1) == 0)
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "IsUserPrivilegesAllowed() <LIFFE FAO> Failed . ", 1);
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "IsUserPrivilegesAllowed() <LIFFE FAO> Failed . ", 1);
                                         return;
                                     }
                                     nFlag = 1;
@@ -691,29 +691,29 @@ namespace BriroDor
                                     ByteArr = Encoding.ASCII.GetBytes(strArray[3]);
                                     if (-1 == m_objLIFFEDataInfo.GetExpiryDate(nToken, ByteArr, ref nExpDate))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
                                                            "GetExpiryDate() <LIFFE FAO>  Failed . ", 1);
                                         return;
                                     }
                                     if (nExpDate != 0)
                                     {
-                                        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(54, m_nTimeStamp, nExpDate, ref nFlag))
+                                        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(54, m_nTimeStamp, nExpDate, ref nFlag))
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
+                                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
                                                 "CCommonFunctions.CheckForExpiry() <LIFFE FAO> Failed . ", 1);
                                             return;
                                         }
 
                                         if (nFlag == 0)
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
+                                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
                                                                        "CCommonFunctions.CheckForExpiry() <LIFFE FAO> Failed . ", 1);
                                             return;
                                         }
                                     }
-                                    if (-1 == LorvaDex_LIFFE.CLIFFEFAOTouchlineDetail.CreateKey(nMsgType, nExchange, nToken, ByteArr, ref strKey))
+                                    if (-1 == TickerPlant_LIFFE.CLIFFEFAOTouchlineDetail.CreateKey(nMsgType, nExchange, nToken, ByteArr, ref strKey))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
                                                             "CLIFFEFAOTouchlineDetail.CreateKey() Failed . ", 1);
                                         return;
                                     }
@@ -738,7 +738,7 @@ namespace BriroDor
                                 {
                                     if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(57, 1) == 0)
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "IsUserPrivilegesAllowed() <DCE FAO> Failed . ", 1);
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "IsUserPrivilegesAllowed() <DCE FAO> Failed . ", 1);
                                         return;
                                     }
                                     nFlag = 1;
@@ -749,29 +749,29 @@ namespace BriroDor
                                     ByteArr = Encoding.ASCII.GetBytes(strArray[3]);
                                     if (-1 == m_objCOMEXDataInfo.GetExpiryDate(nToken, ByteArr, ref nExpDate))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
                                                            "GetExpiryDate() <COMEX FAO>  Failed . ", 1);
                                         return;
                                     }
                                     if (nExpDate != 0)
                                     {
-                                        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(57, m_nTimeStamp, nExpDate, ref nFlag))
+                                        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(57, m_nTimeStamp, nExpDate, ref nFlag))
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
+                                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
                                                 "CCommonFunctions.CheckForExpiry() <DCE FAO> Failed . ", 1);
                                             return;
                                         }
 
                                         if (nFlag == 0)
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
+                                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
                                                                        "CCommonFunctions.CheckForExpiry() <DCE FAO> Failed . ", 1);
                                             return;
                                         }
                                     }
-                                    if (-1 == LorvaDex_DCE.CDCEFAOTouchlineDetail.CreateKey(nMsgType, nExchange, nToken, ByteArr, ref strKey))
+                                    if (-1 == TickerPlant_DCE.CDCEFAOTouchlineDetail.CreateKey(nMsgType, nExchange, nToken, ByteArr, ref strKey))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
                                                             "CDCEFAOTouchlineDetail.CreateKey() Failed . ", 1);
                                         return;
                                     }
@@ -805,21 +805,21 @@ namespace BriroDor
                                     // the key, so the result depends only on how CheckForExpiry
                                     // treats 0.
                                     nExpDate = 0;
-                                    if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(60, m_nTimeStamp, nExpDate, ref nFlag))
+                                    if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(60, m_nTimeStamp, nExpDate, ref nFlag))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
                                             "CCommonFunctions.CheckForExpiry()<ACE FAO> Failed . ", 1);
                                         return;
                                     }
                                     if (nFlag == 0)
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
                                                                    "IsUserPrivilegesAllowed() <ACE FAO> Failed . ", 1);
                                         return;
                                     }
-                                    if (-1 == LorvaDex_ACE.CACEFAOTouchlineDetail.CreateKey(nMsgType, nExchange, nToken, ByteArr, ByteArr1, ref strKey))
+                                    if (-1 == TickerPlant_ACE.CACEFAOTouchlineDetail.CreateKey(nMsgType, nExchange, nToken, ByteArr, ByteArr1, ref strKey))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
                                                             "CACEFAOTouchlineDetail.CreateKey() Failed . ", 1);
                                         return;
                                     }
@@ -843,7 +843,7 @@ namespace BriroDor
                                 {
                                     if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(66, 1) == 0)
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "IsUserPrivilegesAllowed() Failed . ", 1);
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "IsUserPrivilegesAllowed() Failed . ", 1);
                                         return;
                                     }
                                     nFlag = 1;
@@ -856,23 +856,23 @@ namespace BriroDor
                                     ByteArr = Encoding.ASCII.GetBytes(strArray[4]);
                                     nExpDate = Convert.ToInt32(strArray[6]);
                                     ByteArr1 = Encoding.ASCII.GetBytes(strArray[5]);
-                                    if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(66, m_nTimeStamp, nExpDate, ref nFlag))
+                                    if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(66, m_nTimeStamp, nExpDate, ref nFlag))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
                                             "CCommonFunctions.CheckForExpiry()<MCX FAO> Failed . ", 1);
                                         return;
                                     }
                                     if (nFlag == 0)
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
                                                                    "IsUserPrivilegesAllowed() <MCX FAO> Failed . ", 1);
                                         return;
                                     }
                                     nStrikePrice = Convert.ToInt32(strArray[7]);
                                     ByteArr2 = Encoding.ASCII.GetBytes(strArray[8]);
-                                    if (-1 == LorvaDex_ICEX.CICEXFAOTouchlineDetail.CreateKey(nMsgType, nExchange, nToken, ByteArr, ByteArr1, nExpDate, nStrikePrice, ByteArr2, ref strKey))
+                                    if (-1 == TickerPlant_ICEX.CICEXFAOTouchlineDetail.CreateKey(nMsgType, nExchange, nToken, ByteArr, ByteArr1, nExpDate, nStrikePrice, ByteArr2, ref strKey))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()",
                                                             "CMCXFAOTouchlineDetail.CreateKey() Failed . ", 1);
                                         return;
                                     }
@@ -887,7 +887,7 @@ namespace BriroDor
                                 {
                                     if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(66, 2) == 0)
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "IsUserPrivilegesAllowed()<MCX SPOT> Failed . ", 1);
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "IsUserPrivilegesAllowed()<MCX SPOT> Failed . ", 1);
                                         return;
                                     }
                                     //Get Informtion from Query String 
@@ -899,9 +899,9 @@ namespace BriroDor
                                     nStrikePrice = Convert.ToInt32(strArray[7]);
                                     ByteArr2 = Encoding.ASCII.GetBytes(strArray[8]);
                                     ByteArr1 = Encoding.ASCII.GetBytes(strArray[5]);
-                                    if (-1 == LorvaDex_ICEX.CICEXSpotTouchlineDetail.CreateKey(nMsgType, nExchange, nToken, ByteArr, ByteArr1, nExpDate, nStrikePrice, ByteArr2, ref strKey))
+                                    if (-1 == TickerPlant_ICEX.CICEXSpotTouchlineDetail.CreateKey(nMsgType, nExchange, nToken, ByteArr, ByteArr1, nExpDate, nStrikePrice, ByteArr2, ref strKey))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "CMCXSpotTouchlineDetail.CreateKey() Failed . ", 1);
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "CMCXSpotTouchlineDetail.CreateKey() Failed . ", 1);
                                         return;
                                     }
                                     if (m_objChartInfoHashTable.ContainsKey(strKey))
@@ -927,7 +927,7 @@ namespace BriroDor
                 // remove.
                 if (-1 == ProcessBSEEQDelBCastRequest(arrBSEEQ, 1))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "ProcessBSEEQDelBCastRequest() Failed . ", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "ProcessBSEEQDelBCastRequest() Failed . ", 1);
                     return;
                 }
             }
@@ -935,7 +935,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessMCXFAODelBCastRequest(arrMCXFAO, 1))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "ProcessMCXFAODelBCastRequest() Failed . ", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "ProcessMCXFAODelBCastRequest() Failed . ", 1);
                     return;
                 }
             }
@@ -943,7 +943,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessMCXSpotDelBCastRequest(arrMCXSpot, 1))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "ProcessMCXSpotDelBCastRequest() Failed . ", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "ProcessMCXSpotDelBCastRequest() Failed . ", 1);
                     return;
                 }
             }
@@ -951,7 +951,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessNCDEXFAODelBCastRequest(arrNCDEXFAO, 1))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "ProcessNCDEXFAODelBCastRequest() Failed . ", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "ProcessNCDEXFAODelBCastRequest() Failed . ", 1);
                     return;
                 }
             }
@@ -959,7 +959,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessNCDEXSpotDelBCastRequest(arrNCDEXSpot, 1))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "ProcessNCDEXSpotDelBCastRequest() Failed . ", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "ProcessNCDEXSpotDelBCastRequest() Failed . ", 1);
                     return;
                 }
             }
@@ -967,7 +967,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessCOMEXFAODelBCastRequest(arrCOMEXFAO, 1))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "ProcessCOMEXFAODelBCastRequest() Failed . ", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "ProcessCOMEXFAODelBCastRequest() Failed . ", 1);
                     return;
                 }
             }
@@ -975,7 +975,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessNYMEXFAODelBCastRequest(arrNYMEXFAO, 1))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "ProcessNYMEXFAODelBCastRequest() Failed . ", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "ProcessNYMEXFAODelBCastRequest() Failed . ", 1);
                     return;
                 }
             }
@@ -983,7 +983,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessNSEEQDelBCastRequest(arrNSEEQ, 1))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "ProcessNSEEQDelBCastRequest() Failed . ", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "ProcessNSEEQDelBCastRequest() Failed . ", 1);
                     return;
                 }
             }
@@ -991,7 +991,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessNSEFAODelBCastRequest(arrNSEFAO, 1))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "ProcessNSEFAODelBCastRequest() Failed . ", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "ProcessNSEFAODelBCastRequest() Failed . ", 1);
                     return;
                 }
             }
@@ -999,7 +999,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessPRECIOUSMETALDelBCastRequest(arrPRECIOUSMETAL, 1))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "ProcessPRECIOUSMETALDelBCastRequest() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "ProcessPRECIOUSMETALDelBCastRequest() Failed.", 1);
                     return;
                 }
             }
@@ -1007,7 +1007,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessSMXFAODelBCastRequest(arrSMXFAO, 1))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "ProcessSMXFAODelBCastRequest() Failed . ", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "ProcessSMXFAODelBCastRequest() Failed . ", 1);
                     return;
                 }
             }
@@ -1015,7 +1015,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessDGCXFAODelBCastRequest(arrDGCXFAO, 1))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "ProcessDGCXFAODelBCastRequest() Failed . ", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "ProcessDGCXFAODelBCastRequest() Failed . ", 1);
                     return;
                 }
             }
@@ -1023,7 +1023,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessLIFFEFAODelBCastRequest(arrLIFFEFAO, 1))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "ProcessLIFFEFAODelBCastRequest() Failed . ", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "ProcessLIFFEFAODelBCastRequest() Failed . ", 1);
                     return;
                 }
             }
@@ -1031,7 +1031,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessDCEFAODelBCastRequest(arrDCEFAO, 1))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "ProcessDCEFAODelBCastRequest() Failed . ", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "ProcessDCEFAODelBCastRequest() Failed . ", 1);
                     return;
                 }
             }
@@ -1039,7 +1039,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessACEFAODelBCastRequest(arrACEFAO, 1))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "ProcessACEFAODelBCastRequest() Failed . ", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "ProcessACEFAODelBCastRequest() Failed . ", 1);
                     return;
                 }
             }
@@ -1048,7 +1048,7 @@ namespace BriroDor
                 // This is the last send, so there is nothing after it for an early return to skip.
                 if (-1 == ProcessNSELSPOTDelBCastRequest(arrNSELSpot, 1))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "ProcessNSELSPOTDelBCastRequest() Failed . ", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "ProcessNSELSPOTDelBCastRequest() Failed . ", 1);
 
                 }
             }

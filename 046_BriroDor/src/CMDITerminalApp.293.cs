@@ -4,42 +4,42 @@ using System.Windows.Forms;
 using System.Data;
 using System.Collections;
 
-using LorvaDex_Common;
-using LorvaDex_NSE;
-using LorvaDex_MCX;
-using LorvaDex_DGCX;
-using LorvaDex_NCDEX;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_BSE;
-using LorvaDex_NCX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_MCX_SE;
-using LorvaDex_SGX;
-using LorvaDex_LIFFE;
-using LorvaDex_NMCE;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_SMX;
-using LorvaDex_Insurance;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_MutualFund;
-using LorvaDex_ICEX;
-using LorvaDex_GlobalIndices;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ECOIND;
-using LorvaDex_ICE;
-using LorvaDex_LME;
-using LorvaDex_DCE;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
-using LorvaDex_TPContributors;
+using TickerPlant_Common;
+using TickerPlant_NSE;
+using TickerPlant_MCX;
+using TickerPlant_DGCX;
+using TickerPlant_NCDEX;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_BSE;
+using TickerPlant_NCX;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_MCX_SE;
+using TickerPlant_SGX;
+using TickerPlant_LIFFE;
+using TickerPlant_NMCE;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_SMX;
+using TickerPlant_Insurance;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_MutualFund;
+using TickerPlant_ICEX;
+using TickerPlant_GlobalIndices;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ECOIND;
+using TickerPlant_ICE;
+using TickerPlant_LME;
+using TickerPlant_DCE;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
+using TickerPlant_TPContributors;
 
 namespace BriroDor
 {
@@ -91,7 +91,7 @@ namespace BriroDor
                             CLorvaDexICEXScripInfo objLorvaDexICEXScripInfo = new CLorvaDexICEXScripInfo();
                             switch (nRequestType)
                             {
-                                case (int)LorvaDex_Common.Constants.Broadcast: //broadcast
+                                case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
                                     {
                                         switch (nCount)
                                         {
@@ -187,7 +187,7 @@ namespace BriroDor
                             Int16 nSessionIndicator = 0;
                             switch (nRequestType)
                             {
-                                case (int)LorvaDex_Common.Constants.Broadcast: //broadcast
+                                case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
                                     {
                                         switch (nCount)
                                         {
@@ -211,7 +211,7 @@ namespace BriroDor
                                                     }
                                                     else
                                                     {
-                                                        CLorvaDexBSEEQScripInfo objLorvaDexBSEEQScripInfo = new CLorvaDexBSEEQScripInfo();
+                                                        CTickerPlantBSEEQScripInfo objLorvaDexBSEEQScripInfo = new CTickerPlantBSEEQScripInfo();
 
                                                         if (m_objBSEDataInfo.GetBSEEQScrip(nToken, ref nSessionIndicator, ref objLorvaDexBSEEQScripInfo) == -1)
                                                         {
@@ -255,7 +255,7 @@ namespace BriroDor
                             CLorvaDexMCXScripInfo objLorvaDexMCXScripInfo = new CLorvaDexMCXScripInfo();
                             switch (nRequestType)
                             {
-                                case (int)LorvaDex_Common.Constants.Broadcast: //broadcast
+                                case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
                                     {
                                         switch (nCount)
                                         {
@@ -327,7 +327,7 @@ namespace BriroDor
                                     }
                                 // For GetRecord, field 3 is a unit that is passed to the spot
                                 // lookup. No expiry check is done.
-                                case (int)LorvaDex_Common.Constants.GetRecord: //snapshot
+                                case (int)TickerPlant_Common.Constants.GetRecord: //snapshot
                                     {
                                         switch (nCount)
                                         {
@@ -364,11 +364,11 @@ namespace BriroDor
                         }
                     case CCommonFunctions.DGCX:
                         {
-                            CLorvaDexDGCXScripInfo objLorvaDexDGCXScripInfo = new CLorvaDexDGCXScripInfo();
+                            CTickerPlantDGCXScripInfo objLorvaDexDGCXScripInfo = new CTickerPlantDGCXScripInfo();
                             CLorvaDexDGCXFNOScripInfo objLorvaDexDGCXFNOScripInfo = new CLorvaDexDGCXFNOScripInfo();
                             switch (nRequestType)
                             {
-                                case (int)LorvaDex_Common.Constants.Broadcast: //broadcast
+                                case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
                                     {
                                         switch (nCount)
                                         {
@@ -469,7 +469,7 @@ namespace BriroDor
                         {
                             switch (nRequestType)
                             {
-                                case (int)LorvaDex_Common.Constants.Broadcast: //broadcast
+                                case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
                                     {
 
                                         switch (nCount)
@@ -573,7 +573,7 @@ namespace BriroDor
                             CLorvaDexCOMEXScripInfo objLorvaDexCOMEXScripInfo = new CLorvaDexCOMEXScripInfo();
                             switch (nRequestType)
                             {
-                                case (int)LorvaDex_Common.Constants.Broadcast: //broadcast
+                                case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
                                     {
 
                                         byte[] bytInstrumentDescription = System.Text.Encoding.ASCII.GetBytes(strKeyStringArray[3]);
@@ -658,7 +658,7 @@ namespace BriroDor
                             CLorvaDexNYMEXScripInfo objLorvaDexNYMEXScripInfo = new CLorvaDexNYMEXScripInfo();
                             switch (nRequestType)
                             {
-                                case (int)LorvaDex_Common.Constants.Broadcast: //broadcast
+                                case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
                                     {
 
                                         byte[] bytInstrumentDescription = System.Text.Encoding.ASCII.GetBytes(strKeyStringArray[3]);
@@ -722,7 +722,7 @@ namespace BriroDor
                         {
                             switch (nRequestType)
                             {
-                                case (int)LorvaDex_Common.Constants.Broadcast: //broadcast
+                                case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
                                     {
                                         switch (nCount)
                                         {
@@ -730,7 +730,7 @@ namespace BriroDor
                                                 {
                                                     // A user without the equity broadcast privilege gets
                                                     // -1 before any lookup is made.
-                                                    if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(CCommonFunctions.NSE, (int)LorvaDex_Common.Constants.EQBroadCast) == 0)
+                                                    if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(CCommonFunctions.NSE, (int)TickerPlant_Common.Constants.EQBroadCast) == 0)
                                                     {
                                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "GetSymbolInfoforChart()", "User does Not have rights to View EQDerivativeBroadCast.", (Int16)TPErrorType.Inform);
                                                         return (-1);
@@ -787,13 +787,13 @@ namespace BriroDor
                                                 {
                                                     // Access is allowed if either privilege is present.
                                                     // Only a user holding neither is refused.
-                                                    if ((m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(CCommonFunctions.NSE, (int)LorvaDex_Common.Constants.EQBroadCast) == 0) &&
-                                                        (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(CCommonFunctions.NSE, (int)LorvaDex_Common.Constants.EQIndexRiskFreeOpnChgBroadcast) == 0))
+                                                    if ((m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(CCommonFunctions.NSE, (int)TickerPlant_Common.Constants.EQBroadCast) == 0) &&
+                                                        (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(CCommonFunctions.NSE, (int)TickerPlant_Common.Constants.EQIndexRiskFreeOpnChgBroadcast) == 0))
                                                     {
                                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "GetSymbolInfoforChart()", "User does Not have rights to View EQIndexBroadCast.", (Int16)TPErrorType.Inform);
                                                         return (-1);
                                                     }
-                                                    CLorvaDexNSEEQIndexMasterInfo objLorvaDexNSEIndexMasterInfo = new CLorvaDexNSEEQIndexMasterInfo();
+                                                    CTickerPlantNSEEQIndexMasterInfo objLorvaDexNSEIndexMasterInfo = new CTickerPlantNSEEQIndexMasterInfo();
 
                                                     if (m_objNSEDataInfo.GetNSEIndexMasterRecord(nSegment, nRequestType, nToken, ref
                                                         objLorvaDexNSEIndexMasterInfo) == -1)
@@ -808,7 +808,7 @@ namespace BriroDor
                                         }
                                         break;
                                     }
-                                case (int)LorvaDex_Common.Constants.Market_Watch: //market watch
+                                case (int)TickerPlant_Common.Constants.Market_Watch: //market watch
                                     {
                                         switch (nCount)
                                         {
@@ -828,7 +828,7 @@ namespace BriroDor
                                         }
                                         break;
                                     }
-                                case (int)LorvaDex_Common.Constants.Corp_BOND: //corporate bond
+                                case (int)TickerPlant_Common.Constants.Corp_BOND: //corporate bond
                                     {
                                         switch (nCount)
                                         {
@@ -847,7 +847,7 @@ namespace BriroDor
                                         }
                                         break;
                                     }
-                                case (int)LorvaDex_Common.Constants.Corp_Debt: //debt
+                                case (int)TickerPlant_Common.Constants.Corp_Debt: //debt
                                     {
                                         switch (nCount)
                                         {
@@ -870,9 +870,9 @@ namespace BriroDor
                                         }
                                         break;
                                     }
-                                case (int)LorvaDex_Common.Constants.Snapshot: //snapshot
+                                case (int)TickerPlant_Common.Constants.Snapshot: //snapshot
                                     {
-                                        if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(CCommonFunctions.NSE, (int)LorvaDex_Common.Constants.FAOBroadCast) == 0)
+                                        if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(CCommonFunctions.NSE, (int)TickerPlant_Common.Constants.FAOBroadCast) == 0)
                                         {
                                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "GetSymbolInfoforChart()", "User does Not have rights to View FAOBroadCast.", (Int16)TPErrorType.Inform);
                                             return (-1);
@@ -924,9 +924,9 @@ namespace BriroDor
 
                                         break;
                                     }
-                                case (int)LorvaDex_Common.Constants.SpreadSnapshot: //snapshot
+                                case (int)TickerPlant_Common.Constants.SpreadSnapshot: //snapshot
                                     {
-                                        if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(CCommonFunctions.NSE, (int)LorvaDex_Common.Constants.FAOBroadCast) == 0)
+                                        if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(CCommonFunctions.NSE, (int)TickerPlant_Common.Constants.FAOBroadCast) == 0)
                                         {
                                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "GetSymbolInfoforChart()", "User does Not have rights to View FAOBroadCast.", (Int16)TPErrorType.Inform);
                                             return (-1);
@@ -990,7 +990,7 @@ namespace BriroDor
                             CLorvaDexNCXFAOScripInfo objLorvaDexNCXFAOScripInfo = new CLorvaDexNCXFAOScripInfo();
                             switch (nRequestType)
                             {
-                                case (int)LorvaDex_Common.Constants.Broadcast: //broadcast
+                                case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
                                     {
 
                                         switch (nCount)
@@ -1085,7 +1085,7 @@ namespace BriroDor
                             CLorvaDexNSECOMFAOScripInfo objLorvaDexNSECOMFAOScripInfo = new CLorvaDexNSECOMFAOScripInfo();
                             switch (nRequestType)
                             {
-                                case (int)LorvaDex_Common.Constants.Broadcast: //broadcast
+                                case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
                                     {
                                         switch (nCount)
                                         {
@@ -1148,7 +1148,7 @@ namespace BriroDor
                             CLorvaDexBSECOMScripInfo objLorvaDexBSECOMScripInfo = new CLorvaDexBSECOMScripInfo();
                             switch (nRequestType)
                             {
-                                case (int)LorvaDex_Common.Constants.Broadcast: //broadcast
+                                case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
                                     {
                                         switch (nCount)
                                         {
@@ -1212,7 +1212,7 @@ namespace BriroDor
                             CLorvaDexMCXSEScripInfo objLorvaDexMCXSEScripInfo = new CLorvaDexMCXSEScripInfo();
                             switch (nRequestType)
                             {
-                                case (int)LorvaDex_Common.Constants.Broadcast: //broadcast
+                                case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
                                     {
                                         switch (nCount)
                                         {
@@ -1303,7 +1303,7 @@ namespace BriroDor
                                                     {
                                                         case (int)TPCommon.EachRecord: //each record
                                                             {
-                                                                if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(CCommonFunctions.MCX_SX, (int)LorvaDex_Common.Constants.EQBroadCast) == 0)
+                                                                if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(CCommonFunctions.MCX_SX, (int)TickerPlant_Common.Constants.EQBroadCast) == 0)
                                                                 {
                                                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "GetSymbolInfoforChart()", "User does Not have rights to View EQDerivativeBroadCast.", (Int16)TPErrorType.Inform);
                                                                     return (-1);
@@ -1357,7 +1357,7 @@ namespace BriroDor
                                                     {
                                                         case (int)TPCommon.EachRecord: //each record
                                                             {
-                                                                if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(CCommonFunctions.MCX_SX, (int)LorvaDex_Common.Constants.EQBroadCast) == 0)
+                                                                if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(CCommonFunctions.MCX_SX, (int)TickerPlant_Common.Constants.EQBroadCast) == 0)
                                                                 {
                                                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "GetSymbolInfoforChart()", "User does Not have rights to View EQIndexBroadCast.", (Int16)TPErrorType.Inform);
                                                                     return (-1);
@@ -1430,7 +1430,7 @@ namespace BriroDor
                                                     {
                                                         case (int)TPCommon.EachRecord: //each record
                                                             {
-                                                                if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(CCommonFunctions.MCX_SX, (int)LorvaDex_Common.Constants.DEBBroadcast) == 0)
+                                                                if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(CCommonFunctions.MCX_SX, (int)TickerPlant_Common.Constants.DEBBroadcast) == 0)
                                                                 {
                                                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "GetSymbolInfoforChart()", "User does Not have rights to View DERDerivativeBroadCast.", (Int16)TPErrorType.Inform);
                                                                     return (-1);
@@ -1460,7 +1460,7 @@ namespace BriroDor
                             CLorvaDexSGXScripInfo objLorvaDexSGXScripInfo = new CLorvaDexSGXScripInfo();
                             switch (nRequestType)
                             {
-                                case (int)LorvaDex_Common.Constants.Broadcast: //broadcast
+                                case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
                                     {
 
                                         byte[] bytScripToken = System.Text.Encoding.ASCII.GetBytes(strKeyStringArray[3]);
@@ -1536,7 +1536,7 @@ namespace BriroDor
                             CLorvaDexICEFutureScripInfo objLorvaDexICEFutureScripInfo = new CLorvaDexICEFutureScripInfo();
                             switch (nRequestType)
                             {
-                                case (int)LorvaDex_Common.Constants.Broadcast: //broadcast
+                                case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
                                     {
 
                                         byte[] bytInstrumentDescription = System.Text.Encoding.ASCII.GetBytes(strKeyStringArray[3]);
@@ -1596,7 +1596,7 @@ namespace BriroDor
                                         }
                                         break;
                                     }
-                                case (int)LorvaDex_Common.Constants.Snapshot_Instrument:
+                                case (int)TickerPlant_Common.Constants.Snapshot_Instrument:
                                     {
                                         byte[] bytInstrumentDescription = System.Text.Encoding.ASCII.GetBytes(strKeyStringArray[3]);
 
@@ -1654,7 +1654,7 @@ namespace BriroDor
                                         }
                                         break;
                                     }
-                                case (int)LorvaDex_Common.Constants.Snapshot_Instrument_Europe:
+                                case (int)TickerPlant_Common.Constants.Snapshot_Instrument_Europe:
                                     {
                                         byte[] bytInstrumentDescription = System.Text.Encoding.ASCII.GetBytes(strKeyStringArray[3]);
 
@@ -1685,7 +1685,7 @@ namespace BriroDor
                                         strExchSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_btExchangeSymbol);
                                         break;
                                     }
-                                case (int)LorvaDex_Common.Constants.Snapshot_Commodity_Europe:
+                                case (int)TickerPlant_Common.Constants.Snapshot_Commodity_Europe:
                                     {
                                         byte[] bytInstrumentDescription = System.Text.Encoding.ASCII.GetBytes(strKeyStringArray[3]);
 
@@ -1723,7 +1723,7 @@ namespace BriroDor
                             CLorvaDexNMCEScripInfo objLorvaDexNMCEScripInfo = new CLorvaDexNMCEScripInfo();
                             switch (nRequestType)
                             {
-                                case (int)LorvaDex_Common.Constants.Broadcast: //broadcast
+                                case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
                                     {
                                         switch (nCount)
                                         {
@@ -1776,7 +1776,7 @@ namespace BriroDor
                             CLorvaDexCBOTScripInfo objLorvaDexCBOTScripInfo1 = new CLorvaDexCBOTScripInfo();
                             switch (nRequestType)
                             {
-                                case (int)LorvaDex_Common.Constants.Broadcast: //broadcast
+                                case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
                                     {
 
                                         byte[] bytInstrumentDescription = System.Text.Encoding.ASCII.GetBytes(strKeyStringArray[3]);
@@ -1841,7 +1841,7 @@ namespace BriroDor
 
                                         break;
                                     }
-                                case (int)LorvaDex_Common.Constants.Request_By_SEG_REQTYPE:
+                                case (int)TickerPlant_Common.Constants.Request_By_SEG_REQTYPE:
                                     {
                                         byte[] bytInstrumentDescription1 = System.Text.Encoding.ASCII.GetBytes(strKeyStringArray[3]);
 
@@ -1908,7 +1908,7 @@ namespace BriroDor
                             CLorvaDexCMEScripInfo objLorvaDexCMEScripInfo1 = new CLorvaDexCMEScripInfo();
                             switch (nRequestType)
                             {
-                                case (int)LorvaDex_Common.Constants.Broadcast: //broadcast
+                                case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
                                     {
 
                                         byte[] bytInstrumentDescription = System.Text.Encoding.ASCII.GetBytes(strKeyStringArray[3]);
@@ -1968,7 +1968,7 @@ namespace BriroDor
 
                                         break;
                                     }
-                                case (int)LorvaDex_Common.Constants.Request_By_SEG_REQTYPE:
+                                case (int)TickerPlant_Common.Constants.Request_By_SEG_REQTYPE:
                                     {
 
                                         byte[] bytInstrumentDescription1 = System.Text.Encoding.ASCII.GetBytes(strKeyStringArray[3]);
@@ -2037,7 +2037,7 @@ namespace BriroDor
                             CLorvaDexBURSAMALAYSIAScripInfo objLorvaDexBURSAMALAYSIAScripInfo3 = new CLorvaDexBURSAMALAYSIAScripInfo();
                             switch (nRequestType)
                             {
-                                case (int)LorvaDex_Common.Constants.Broadcast: //broadcast
+                                case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
                                     {
 
                                         byte[] bytInstrumentDescription = System.Text.Encoding.ASCII.GetBytes(strKeyStringArray[3]);
@@ -2098,7 +2098,7 @@ namespace BriroDor
 
                                         break;
                                     }
-                                case (int)LorvaDex_Common.Constants.Request_By_SEG_REQTYPE:
+                                case (int)TickerPlant_Common.Constants.Request_By_SEG_REQTYPE:
                                     {
                                         byte[] bytInstrumentDescription1 = System.Text.Encoding.ASCII.GetBytes(strKeyStringArray[3]);
 
@@ -2155,7 +2155,7 @@ namespace BriroDor
 
                                         break;
                                     }
-                                case (int)LorvaDex_Common.Constants.Request_By_SEG_RECID:
+                                case (int)TickerPlant_Common.Constants.Request_By_SEG_RECID:
                                     {
                                         byte[] bytInstrumentDescription2 = System.Text.Encoding.ASCII.GetBytes(strKeyStringArray[3]);
 
@@ -2212,7 +2212,7 @@ namespace BriroDor
 
                                         break;
                                     }
-                                case (int)LorvaDex_Common.Constants.Request_By_SEG_TOKNO:
+                                case (int)TickerPlant_Common.Constants.Request_By_SEG_TOKNO:
                                     {
 
                                         byte[] bytInstrumentDescription3 = System.Text.Encoding.ASCII.GetBytes(strKeyStringArray[3]);
@@ -2277,7 +2277,7 @@ namespace BriroDor
                             CLorvaDexSMXScripInfo objLorvaDexSMXScripInfo = new CLorvaDexSMXScripInfo();
                             switch (nRequestType)
                             {
-                                case (int)LorvaDex_Common.Constants.Broadcast: //broadcast
+                                case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
                                     {
                                         int nStrikePrice = Convert.ToInt32(strKeyStringArray[3]);
                                         byte[] bytProductCode = System.Text.Encoding.ASCII.GetBytes(strKeyStringArray[6]);
@@ -2319,7 +2319,7 @@ namespace BriroDor
                             CLorvaDexInsuranceInfoScripInfo objLorvaDexInsuranceScripInfo = new CLorvaDexInsuranceInfoScripInfo();
                             switch (nRequestType)
                             {
-                                case (int)LorvaDex_Common.Constants.Broadcast: //broadcast
+                                case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
                                     {
                                         byte[] bytScripID = System.Text.Encoding.ASCII.GetBytes(strKeyStringArray[3]);
 
@@ -2340,7 +2340,7 @@ namespace BriroDor
                             CLorvaDexLIFFEScripInfo objLorvaDexLIFFEScripInfo = new CLorvaDexLIFFEScripInfo();
                             switch (nRequestType)
                             {
-                                case (int)LorvaDex_Common.Constants.Broadcast: //broadcast
+                                case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
                                     {
                                         byte[] bytInstrumentDescription = System.Text.Encoding.ASCII.GetBytes(strKeyStringArray[3]);
 
@@ -2401,7 +2401,7 @@ namespace BriroDor
                             CLorvaDexMFScripInfo objLorvaDexMFScripInfo = new CLorvaDexMFScripInfo();
                             switch (nRequestType)
                             {
-                                case (int)LorvaDex_Common.Constants.Broadcast: //broadcast
+                                case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
                                     {
                                         byte[] bytScripID = System.Text.Encoding.ASCII.GetBytes(strKeyStringArray[3]);
 
@@ -2422,7 +2422,7 @@ namespace BriroDor
                             CLorvaDexGBOTScripInfo objLorvaDexGBOTScripInfo = new CLorvaDexGBOTScripInfo();
                             switch (nRequestType)
                             {
-                                case (int)LorvaDex_Common.Constants.Broadcast: //broadcast
+                                case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
                                     {
                                         int nStrikePrice = Convert.ToInt32(strKeyStringArray[3]);
                                         byte[] bytProductCode = System.Text.Encoding.ASCII.GetBytes(strKeyStringArray[6]);
@@ -2461,7 +2461,7 @@ namespace BriroDor
                             CLorvaDexBFXScripInfo objLorvaDexBFXScripInfo = new CLorvaDexBFXScripInfo();
                             switch (nRequestType)
                             {
-                                case (int)LorvaDex_Common.Constants.Broadcast: //broadcast
+                                case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
                                     {
                                         int nStrikePrice = Convert.ToInt32(strKeyStringArray[3]);
                                         byte[] bytProductCode = System.Text.Encoding.ASCII.GetBytes(strKeyStringArray[6]);
@@ -2500,7 +2500,7 @@ namespace BriroDor
                             CLorvaDexBCXFAOScripInfo objLorvaDexUSEScripInfo = new CLorvaDexBCXFAOScripInfo();
                             switch (nRequestType)
                             {
-                                case (int)LorvaDex_Common.Constants.Broadcast: //broadcast
+                                case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
                                     {
                                         int nStrikePrice = Convert.ToInt32(strKeyStringArray[3]);
                                         byte[] bytProductCode = System.Text.Encoding.ASCII.GetBytes(strKeyStringArray[8]);
@@ -2541,12 +2541,12 @@ namespace BriroDor
                         }
                     case CCommonFunctions.INTL_FOREX:
                         {
-                            CLorvaDexIntlFOREXScripInfo objLorvaDexIntlFOREXScripInfo = new CLorvaDexIntlFOREXScripInfo();
+                            CTickerPlantIntlFOREXScripInfo objLorvaDexIntlFOREXScripInfo = new CTickerPlantIntlFOREXScripInfo();
                             strExchSymbol = Convert.ToString(strKeyStringArray[3]);
                             byte[] bytInstrumentName = System.Text.Encoding.ASCII.GetBytes(strExchSymbol);
                             switch (nRequestType)
                             {
-                                case (int)LorvaDex_Common.Constants.Broadcast: //broadcast
+                                case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
                                     {
                                         if (m_objIntlFOREXDataInfo.GetIntlFOREXFwdScripInfo(nToken, bytInstrumentName, objLorvaDexIntlFOREXScripInfo) == -1)
                                         {
@@ -2567,7 +2567,7 @@ namespace BriroDor
                                         }
                                         break;
                                     }
-                                case (int)LorvaDex_Common.Constants.Snapshot: // snapshot
+                                case (int)TickerPlant_Common.Constants.Snapshot: // snapshot
                                     {
                                         if (m_objIntlFOREXDataInfo.GetIntlFOREXSpotScripInfo(nToken, bytInstrumentName, objLorvaDexIntlFOREXScripInfo) == -1)
                                         {
@@ -2591,13 +2591,13 @@ namespace BriroDor
                         }
                     case CCommonFunctions.TP_CONTRIBUTORS:
                         {
-                            CLorvaDexTPContributorsFOREXScripInfo objLorvaDexTPContributorFOREXSpotScripInfo = new CLorvaDexTPContributorsFOREXScripInfo();
+                            CTickerPlantTPContributorsFOREXScripInfo objLorvaDexTPContributorFOREXSpotScripInfo = new CTickerPlantTPContributorsFOREXScripInfo();
                             strExchSymbol = Convert.ToString(strKeyStringArray[3]);
                             byte[] bytInstrumentID = System.Text.Encoding.ASCII.GetBytes(strExchSymbol);
 
                             switch (nRequestType)
                             {
-                                case (int)LorvaDex_Common.Constants.Snapshot: //FWD
+                                case (int)TickerPlant_Common.Constants.Snapshot: //FWD
                                     {
                                         // The return values of the contributor lookups are not
                                         // checked, so a failed lookup still produces a label made
@@ -2608,21 +2608,21 @@ namespace BriroDor
                                         f_strSymbolInfo = CCommonFunctions.GetStringForSegment(nSegment) + " " + CCommonFunctions.RemoveTrailingNullChar(objLorvaDexTPContributorFOREXSpotScripInfo.m_objScripDetail.m_btCompositeSymbol);
                                         break;
                                     }
-                                case (int)LorvaDex_Common.Constants.Market_Watch: //SPOT
+                                case (int)TickerPlant_Common.Constants.Market_Watch: //SPOT
                                     {
                                         int nReturn = -1;
                                         m_objTPContributorsDataInfo.GetTPContributorSpotScripInfo(bytInstrumentID, objLorvaDexTPContributorFOREXSpotScripInfo);
                                         f_strSymbolInfo = CCommonFunctions.GetStringForSegment(nSegment) + " " + CCommonFunctions.RemoveTrailingNullChar(objLorvaDexTPContributorFOREXSpotScripInfo.m_objScripDetail.m_btCompositeSymbol);
                                         break;
                                     }
-                                case (int)LorvaDex_Common.Constants.Market_Watch_CC: //cross currency
+                                case (int)TickerPlant_Common.Constants.Market_Watch_CC: //cross currency
                                     {
                                         int nReturn = -1;
                                         m_objTPContributorsDataInfo.GetTPContributorCrossCurrencyScripInfo(bytInstrumentID, objLorvaDexTPContributorFOREXSpotScripInfo);
                                         f_strSymbolInfo = CCommonFunctions.GetStringForSegment(nSegment) + " " + CCommonFunctions.RemoveTrailingNullChar(objLorvaDexTPContributorFOREXSpotScripInfo.m_objScripDetail.m_btCompositeSymbol);
                                         break;
                                     }
-                                case (int)LorvaDex_Common.Constants.Broadcast_MF: //MIFOR
+                                case (int)TickerPlant_Common.Constants.Broadcast_MF: //MIFOR
                                     {
                                         int nReturn = -1;
                                         m_objTPContributorsDataInfo.GetTPContributorFOREXMIFORScripInfo(bytInstrumentID, objLorvaDexTPContributorFOREXSpotScripInfo);
@@ -2630,7 +2630,7 @@ namespace BriroDor
                                         f_strSymbolInfo = CCommonFunctions.GetStringForSegment(nSegment) + " " + CCommonFunctions.RemoveTrailingNullChar(objLorvaDexTPContributorFOREXSpotScripInfo.m_objScripDetail.m_btCompositeSymbol);
                                         break;
                                     }
-                                case (int)LorvaDex_Common.Constants.Request_By_RBI_REFRATE: //TDR
+                                case (int)TickerPlant_Common.Constants.Request_By_RBI_REFRATE: //TDR
                                     {
                                         int nReturn = -1;
                                         m_objTPContributorsDataInfo.GetTPContributorFOREXTDRScripInfo(bytInstrumentID, objLorvaDexTPContributorFOREXSpotScripInfo);
@@ -2646,7 +2646,7 @@ namespace BriroDor
                             CLorvaDexGlobalIndicesScripInfo objLorvaDexGlobalIndicesScripInfo = new CLorvaDexGlobalIndicesScripInfo();
                             switch (nRequestType)
                             {
-                                case (int)LorvaDex_Common.Constants.Broadcast: //broadcast
+                                case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
                                     {
                                         // If the symbol cannot be found, the default scrip object
                                         // is used, and the label may be just the segment name.
@@ -2670,7 +2670,7 @@ namespace BriroDor
                             CLorvaDexGeneralFeedScripInfo objLorvaDexGeneralFeedScripInfo = new CLorvaDexGeneralFeedScripInfo();
                             switch (nRequestType)
                             {
-                                case (int)LorvaDex_Common.Constants.Broadcast_RBI_RefRate: //broadcast
+                                case (int)TickerPlant_Common.Constants.Broadcast_RBI_RefRate: //broadcast
                                     {
                                         byte[] bytScripID = System.Text.Encoding.ASCII.GetBytes(strKeyStringArray[3]);
 
@@ -2692,7 +2692,7 @@ namespace BriroDor
                         {
                             switch (nRequestType)
                             {
-                                case (int)LorvaDex_Common.Constants.EventIndicator_DayEvent:
+                                case (int)TickerPlant_Common.Constants.EventIndicator_DayEvent:
                                     {           //dayevent
                                         CLorvaDexECONDayScripInfo objLorvaDexECONDayScripInfo = new CLorvaDexECONDayScripInfo();
                                         // Economic event id, country and frequency are key fields
@@ -2712,7 +2712,7 @@ namespace BriroDor
                                                                 CCommonFunctions.RemoveTrailingNullChar(objLorvaDexECONDayScripInfo.m_objLorvaDexECONDayScripDetail.m_btEventFrequencyName);
                                         break;
                                     }
-                                case (int)LorvaDex_Common.Constants.EventIndicator_DayIndian:
+                                case (int)TickerPlant_Common.Constants.EventIndicator_DayIndian:
                                     {              //dayindian
                                         CLorvaDexECONDayIndianScripInfo objLorvaDexECONDayIndianScripInfo = new CLorvaDexECONDayIndianScripInfo();
                                         byte[] bytSymbolDescription = System.Text.Encoding.ASCII.GetBytes(strKeyStringArray[3]);
@@ -2733,7 +2733,7 @@ namespace BriroDor
                             CLorvaDexDCEScripInfo objLorvaDexDCEScripInfo = new CLorvaDexDCEScripInfo();
                             switch (nRequestType)
                             {
-                                case (int)LorvaDex_Common.Constants.Broadcast: //broadcast
+                                case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
                                     {
                                         byte[] bytInstrumentDescription = System.Text.Encoding.ASCII.GetBytes(strKeyStringArray[3]);
 
@@ -2772,9 +2772,9 @@ namespace BriroDor
                             CLorvaDexCSEEQScripInfo objLorvaDexCSEEQScripInfo = new CLorvaDexCSEEQScripInfo();
                             switch (nRequestType)
                             {
-                                case (int)LorvaDex_Common.Constants.Broadcast: //broadcast
+                                case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
                                     {
-                                        if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(CCommonFunctions.CSE, (int)LorvaDex_Common.Constants.EQBroadCast) == 0)
+                                        if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(CCommonFunctions.CSE, (int)TickerPlant_Common.Constants.EQBroadCast) == 0)
                                         {
                                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "GetSymbolInfoforChart()", "User does Not have rights to View EQDerivativeBroadCast.", (Int16)TPErrorType.Inform);
                                             return (-1);
@@ -2789,7 +2789,7 @@ namespace BriroDor
                                         f_strSymbolInfo = (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCSEEQScripInfo.m_objLorvaDexCSEScripDetail.m_btSymbol));
                                         break;
                                     }
-                                case (int)LorvaDex_Common.Constants.Corp_BOND:
+                                case (int)TickerPlant_Common.Constants.Corp_BOND:
                                     {
                                         switch (nCount)
                                         {
@@ -2818,7 +2818,7 @@ namespace BriroDor
                             CLorvaDexACEScripInfo objLorvaDexACEScripInfo = new CLorvaDexACEScripInfo();
                             switch (nRequestType)
                             {
-                                case (int)LorvaDex_Common.Constants.Broadcast: //broadcast
+                                case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
                                     {
                                         byte[] bytInstrumentType = System.Text.Encoding.ASCII.GetBytes(strKeyStringArray[3]);
                                         byte[] bytProductCode = System.Text.Encoding.ASCII.GetBytes(strKeyStringArray[4]);
@@ -2877,7 +2877,7 @@ namespace BriroDor
                             CLorvaDexNSELScripInfo objLorvaDexNSELScripInfo = new CLorvaDexNSELScripInfo();
                             switch (nRequestType)
                             {
-                                case (int)LorvaDex_Common.Constants.Broadcast: //broadcast
+                                case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
                                     {
                                         switch (nCount)
                                         {
@@ -2909,7 +2909,7 @@ namespace BriroDor
 
                             switch (nRequestType)
                             {
-                                case (int)LorvaDex_Common.Constants.Broadcast: //broadcast
+                                case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
                                     {
 
 
@@ -2952,7 +2952,7 @@ namespace BriroDor
                 }
                 // Labels that already start with the segment name lose it here, so the prefix
                 // added below is not doubled. Market-breadth tokens keep it.
-                if (f_strSymbolInfo.StartsWith(CCommonFunctions.GetStringForSegment(nSegment)) && !LorvaDex_Common.CCommonFunctions.m_objMBSymbolsHashTable.Contains(nToken))
+                if (f_strSymbolInfo.StartsWith(CCommonFunctions.GetStringForSegment(nSegment)) && !TickerPlant_Common.CCommonFunctions.m_objMBSymbolsHashTable.Contains(nToken))
                 {
                     // Replace removes every occurrence of the segment name, not only the leading
                     // one.
@@ -2964,7 +2964,7 @@ namespace BriroDor
                 if (!string.IsNullOrEmpty(f_strSymbolInfo))
                 {
                     m_strSymbol = f_strSymbolInfo;
-                    m_strExchange = LorvaDex_Common.CCommonFunctions.GetStringForSegment(nSegment);
+                    m_strExchange = TickerPlant_Common.CCommonFunctions.GetStringForSegment(nSegment);
                 }
                 // Labels containing "CME", "BURSAMALAYSIA" or "LIFFE", an empty label and segment
                 // 0 are returned without the segment prefix. For example, NSE "INFY EQ" becomes

@@ -6,54 +6,54 @@
         using System.Net.Sockets;
         using System.Runtime.CompilerServices;
         using System.Windows.Forms;
-        using LorvaDex_Common;
-        using LorvaDex_ACE;
-        using LorvaDex_BSE;
-        using LorvaDex_BSECOM;
-        using LorvaDex_BSEINX;
-        using LorvaDex_BURSAMALAYSIA;
-        using LorvaDex_CBOT;
-        using LorvaDex_CCIL;
-        using LorvaDex_CME;
-        using LorvaDex_COMEX;
-        using LorvaDex_CSE;
-        using LorvaDex_DCE;
-        using LorvaDex_DGCX;
-        using LorvaDex_FBIL;
-        using LorvaDex_FIMMDA;
-        using LorvaDex_GlobalIndices;
-        using LorvaDex_SpreadSymbol;
-        using LorvaDex_GBOT;
-        using LorvaDex_ICE;
-        using LorvaDex_ICEX;
-        using LorvaDex_INTL_FOREX;
-        using LorvaDex_Insurance;
-        using LorvaDex_LIFFE;
-        using LorvaDex_LME;
-        using LorvaDex_MCX;
-        using LorvaDex_MCX_SX;
-        using LorvaDex_MoneyMarket;
-        using LorvaDex_MutualFund;
-        using LorvaDex_NCDEX;
-        using LorvaDex_NCX;
-        using LorvaDex_NMCE;
-        using LorvaDex_NSE;
-        using LorvaDex_NSECOM;
-        using LorvaDex_NYMEX;
-        using LorvaDex_PreciousMetal;
-        using LorvaDex_SGX;
-        using LorvaDex_SMX;
-        using LorvaDex_TPContributors;
-        using LorvaDex_Tullett;
-        using LorvaDex_USE;
-        using LorvaDex_AgriWatch;
-        using LorvaDex_UI;
+        using TickerPlant_Common;
+        using TickerPlant_ACE;
+        using TickerPlant_BSE;
+        using TickerPlant_BSECOM;
+        using TickerPlant_BSEINX;
+        using TickerPlant_BURSAMALAYSIA;
+        using TickerPlant_CBOT;
+        using TickerPlant_CCIL;
+        using TickerPlant_CME;
+        using TickerPlant_COMEX;
+        using TickerPlant_CSE;
+        using TickerPlant_DCE;
+        using TickerPlant_DGCX;
+        using TickerPlant_FBIL;
+        using TickerPlant_FIMMDA;
+        using TickerPlant_GlobalIndices;
+        using Tickerplant_SpreadSymbol;
+        using TickerPlant_GBOT;
+        using TickerPlant_ICE;
+        using TickerPlant_ICEX;
+        using TickerPlant_INTL_FOREX;
+        using TickerPlant_Insurance;
+        using TickerPlant_LIFFE;
+        using TickerPlant_LME;
+        using TickerPlant_MCX;
+        using TickerPlant_MCX_SE;
+        using TickerPlant_MoneyMarket;
+        using TickerPlant_MutualFund;
+        using TickerPlant_NCDEX;
+        using TickerPlant_NCX;
+        using TickerPlant_NMCE;
+        using TickerPlant_NSE;
+        using TickerPlant_NSECOM;
+        using TickerPlant_NYMEX;
+        using TickerPlant_PRECIOUSMETAL;
+        using TickerPlant_SGX;
+        using TickerPlant_SMX;
+        using TickerPlant_TPContributors;
+        using TickerPlant_Tullett;
+        using TickerPlant_USE;
+        using TickerPlant_AgriWatch;
+        using TickerPlant_UI;
         using VelviNor;
         using NorviNor;
-        using LorvaDex_DowJonesNews;
-        using LorvaDex_NorviNor;
-        using LorvaDex_TPContentsNews;
-        using LorvaDex_CMOTSNews;
+        using TickerPlant_DowJonesNews;
+        using TickerPlant_NorviNor;
+        using TickerPlant_TPContentsNews;
+        using TickerPlant_CMOTSNews;
         using SelveLor;
         using DalvaRix;
         using TorveZo;
@@ -72,7 +72,7 @@
         // A null, empty or whitespace-only key is rejected before splitting, so every later branch
         // can assume at least one field exists. Trim only affects this test; the untrimmed key is
         // what gets split.
-        if (f_strKey == null || f_strKey.Trim() == "") return (LorvaDex_Common.Constants.FAILURE);
+        if (f_strKey == null || f_strKey.Trim() == "") return (TickerPlant_Common.Constants.FAILURE);
 
         System.Int32 l_nIndex;
         System.Int32 l_nVendorNameLength = 0;
@@ -112,7 +112,7 @@
         // segment and sub-branch pair, and the key is reported as failed.
         if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(66, 1) == 0)
         {
-        return LorvaDex_Common.Constants.FAILURE;
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         // Only message type 1 parses the key; other message types pass straight through to SUCCESS
@@ -138,18 +138,18 @@
         // CheckForExpiry reports two separate outcomes. A -1 return means the check itself could
         // not be made, while l_nResult set to 0 means it ran and the contract is treated as
         // expired. Both are logged and mapped to FAILURE so the caller drops the key.
-        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(66, m_nTimeStamp, l_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(66, m_nTimeStamp, l_nExpiryDate, ref l_nResult))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for ICEX FAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for ICEX FAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         // l_nResult is passed by ref, so it holds whatever CheckForExpiry wrote; 0 is the only
         // value treated as expired.
         if (l_nResult == 0)
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for MCX FAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for MCX FAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         }
@@ -161,7 +161,7 @@
         {
         if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(66, 2) == 0)
         {
-        return LorvaDex_Common.Constants.FAILURE;
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         // In this sub-branch the fields are parsed but no expiry check is made, so an entitled key
@@ -200,7 +200,7 @@
         {
         if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(2, 1) == 0)
         {
-        return LorvaDex_Common.Constants.FAILURE;
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         switch (f_nMessageType)
@@ -219,16 +219,16 @@
         l_nExpiryDate = System.Convert.ToInt32(l_strArray[4]);
         l_nRecordCount = System.Convert.ToInt32(l_strArray[5]);
         l_cSecurityDesc = System.Text.Encoding.ASCII.GetBytes(l_strArray[6].ToString());
-        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(2, m_nTimeStamp, l_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(2, m_nTimeStamp, l_nExpiryDate, ref l_nResult))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for MCX FAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for MCX FAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         if (l_nResult == 0)
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for MCX FAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for MCX FAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         }
@@ -247,7 +247,7 @@
         {
         if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(9, 1) == 0)
         {
-        return LorvaDex_Common.Constants.FAILURE;
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         switch (f_nMessageType)
@@ -268,16 +268,16 @@
         l_nRecordCount = System.Convert.ToInt32(l_strArray[5]);
         l_cSymbol = System.Text.Encoding.ASCII.GetBytes(l_strArray[6].ToString());
         l_cSeries = System.Text.Encoding.ASCII.GetBytes(l_strArray[8].ToString());
-        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(9, m_nTimeStamp, l_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(9, m_nTimeStamp, l_nExpiryDate, ref l_nResult))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for NCDEX FAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for NCDEX FAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         if (l_nResult == 0)
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for NCDEX FAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for NCDEX FAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         }
@@ -294,7 +294,7 @@
         // only privilege (5, 1) is checked.
         if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(5, 1) == 0)
         {
-        return LorvaDex_Common.Constants.FAILURE;
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         // The expiry date here is not taken from the key. It comes from the scrip record found by
@@ -308,20 +308,20 @@
         // member supplies the expiry date on the next call.
         if (-1 == m_objCOMEXDataInfo.GetCOMEXFAOScripInfo(l_nScripCode, l_cSecurityDesc, ref l_objLorvaDexCOMEXScripInfo))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "GetCOMEXFAOScripInfo()", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "GetCOMEXFAOScripInfo()", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
-        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(5, m_nTimeStamp, l_objLorvaDexCOMEXScripInfo.m_objLorvaDexCOMEXScripDetail.m_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(5, m_nTimeStamp, l_objLorvaDexCOMEXScripInfo.m_objLorvaDexCOMEXScripDetail.m_nExpiryDate, ref l_nResult))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() COMEX Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() COMEX Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         if (l_nResult == 0)
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for MCX FAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for MCX FAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         }
@@ -332,7 +332,7 @@
         // lookup.
         if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(8, 1) == 0)
         {
-        return LorvaDex_Common.Constants.FAILURE;
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         // The expiry again comes from the NYMEX scrip record, not from the key fields.
@@ -343,20 +343,20 @@
         l_cSecurityDesc = System.Text.Encoding.ASCII.GetBytes(l_strArray[3].ToString());
         if (-1 == m_objNYMEXDataInfo.GetNYMEXFAOScripInfo(l_nScripCode, l_cSecurityDesc, ref l_objLorvaDexNYMEXScripInfo))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "GetNYMEXFAOScripInfo()", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "GetNYMEXFAOScripInfo()", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
-        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(8, m_nTimeStamp, l_objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(8, m_nTimeStamp, l_objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_nExpiryDate, ref l_nResult))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for NYMEX Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for NYMEX Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         if (l_nResult == 0)
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for MCX FAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for MCX FAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         }
@@ -372,7 +372,7 @@
         {
         if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(15, 1) == 0)
         {
-        return LorvaDex_Common.Constants.FAILURE;
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         switch (f_nMessageType)
@@ -397,16 +397,16 @@
         // Field 9 must be exactly one character. Convert.ToChar throws on longer or empty text,
         // and Convert.ToByte throws OverflowException for a character code above 255.
         System.Byte l_cGroupId = System.Convert.ToByte(System.Convert.ToChar(l_strArray[9]));
-        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(15, m_nTimeStamp, l_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(15, m_nTimeStamp, l_nExpiryDate, ref l_nResult))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for NMCE FAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for NMCE FAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         if (l_nResult == 0)
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for NMCE FAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for NMCE FAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         }
@@ -418,7 +418,7 @@
         {
         if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(15, 2) == 0)
         {
-        return LorvaDex_Common.Constants.FAILURE;
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         switch (f_nMessageType)
@@ -443,16 +443,16 @@
         // Unlike sub-branch 1, field 8 is parsed as a number, so it must be decimal text in the
         // range 0 to 255.
         System.Byte l_cGroupId = System.Convert.ToByte(l_strArray[8].ToString());
-        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(15, m_nTimeStamp, l_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(15, m_nTimeStamp, l_nExpiryDate, ref l_nResult))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for NMCE FAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for NMCE FAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         if (l_nResult == 0)
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for NMCE FAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for NMCE FAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         }
@@ -472,7 +472,7 @@
         {
         if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(4, 2) == 0)
         {
-        return LorvaDex_Common.Constants.FAILURE;
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         System.Int32 l_nAssetInstrument;
@@ -489,16 +489,16 @@
         l_nScripId = System.Convert.ToInt32(l_strArray[5]);
 
         // The third argument here is the value parsed from index 4 of the key.
-        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(4, m_nTimeStamp, l_nScripCode, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(4, m_nTimeStamp, l_nScripCode, ref l_nResult))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for NSE Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for NSE Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         if (l_nResult == 0)
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for NSE FAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for NSE FAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         }
@@ -508,7 +508,7 @@
         // Sub-value 8 carries two legs in one key, so the same privilege as sub-value 2 gates it.
         if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(4, 2) == 0)
         {
-        return LorvaDex_Common.Constants.FAILURE;
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         System.Int32 l_nAssetInstrument;
@@ -536,16 +536,16 @@
         l_nSecScripCode = System.Convert.ToInt32(l_strArray[9]);
         // Only the value from index 4 is passed to the expiry check; the second-leg fields are
         // parsed but not checked.
-        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(4, m_nTimeStamp, l_nScripCode, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(4, m_nTimeStamp, l_nScripCode, ref l_nResult))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for NSE Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for NSE Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         if (l_nResult == 0)
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for NSE FAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for NSE FAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         }
@@ -561,7 +561,7 @@
         {
         if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(35, 1) == 0)
         {
-        return LorvaDex_Common.Constants.FAILURE;
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         System.Int32 l_nAssetInstrument;
@@ -579,16 +579,16 @@
         l_nScripId = System.Convert.ToInt32(l_strArray[5]);
 
         // The third argument here is the value parsed from index 4 of the key.
-        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(35, m_nTimeStamp, l_nScripCode, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(35, m_nTimeStamp, l_nScripCode, ref l_nResult))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for NCX Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for NCX Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         if (l_nResult == 0)
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for NCX FAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for NCX FAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         }
@@ -597,7 +597,7 @@
         {
         if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(35, 2) == 0)
         {
-        return LorvaDex_Common.Constants.FAILURE;
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         System.Int32 l_nAssetInstrument;
@@ -612,16 +612,16 @@
         l_cSymbol = System.Text.Encoding.ASCII.GetBytes(l_strArray[6].ToString());
         l_nScripId = System.Convert.ToInt32(l_strArray[5]);
 
-        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(35, m_nTimeStamp, l_nScripCode, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(35, m_nTimeStamp, l_nScripCode, ref l_nResult))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for NCX IRD Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for NCX IRD Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         if (l_nResult == 0)
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for NCX IRD Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for NCX IRD Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         }
@@ -654,16 +654,16 @@
         // An expiry date of 0 skips the check entirely, so such keys are never dropped as expired.
         if (l_nExpiryDate != 0)
         {
-        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(34, m_nTimeStamp, l_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(34, m_nTimeStamp, l_nExpiryDate, ref l_nResult))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for MCXSE Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for MCXSE Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         if (l_nResult == 0)
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for MCXSE Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for MCXSE Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         }
@@ -693,16 +693,16 @@
         // Zero expiry skips the check, as in sub-branch 1.
         if (l_nExpiryDate != 0)
         {
-        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(34, m_nTimeStamp, l_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(34, m_nTimeStamp, l_nExpiryDate, ref l_nResult))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for MCXSE Failed.IRD", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for MCXSE Failed.IRD", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         if (l_nResult == 0)
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for MCXSE Failed. IRD ", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for MCXSE Failed. IRD ", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         }
@@ -720,7 +720,7 @@
         // checked.
         if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(45, 1) == 0)
         {
-        return LorvaDex_Common.Constants.FAILURE;
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         CLorvaDexSGXScripInfo l_objLorvaDexSGXScripInfo = new CLorvaDexSGXScripInfo();
@@ -731,26 +731,26 @@
 
         // This lookup is compared against Constants.FAILURE rather than -1, and it takes the info
         // object without ref, so it fills the object passed in.
-        if (LorvaDex_Common.Constants.FAILURE == m_objSGXDataInfo.GetSGXFAOScripInfo(l_nScripCode, l_cSecurityDesc, l_objLorvaDexSGXScripInfo))
+        if (TickerPlant_Common.Constants.FAILURE == m_objSGXDataInfo.GetSGXFAOScripInfo(l_nScripCode, l_cSecurityDesc, l_objLorvaDexSGXScripInfo))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "GetSGXFAOScripInfo()", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "GetSGXFAOScripInfo()", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         // The expiry check runs only when the looked-up record sets m_nCheckExpiryFlag to 1. Any
         // other flag value returns SUCCESS whatever the expiry date.
         if (l_objLorvaDexSGXScripInfo.m_objLorvaDexSGXScripDetail.m_nCheckExpiryFlag == 1)
         {
-        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(45, m_nTimeStamp, l_objLorvaDexSGXScripInfo.m_objLorvaDexSGXScripDetail.m_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(45, m_nTimeStamp, l_objLorvaDexSGXScripInfo.m_objLorvaDexSGXScripDetail.m_nExpiryDate, ref l_nResult))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for SGX Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for SGX Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         if (l_nResult == 0)
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for SGX FAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for SGX FAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         }
@@ -764,7 +764,7 @@
         {
         if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(46, 1) == 0)
         {
-        return LorvaDex_Common.Constants.FAILURE;
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         // Each of the four sub-branches differs only in the lookup method and privilege sub-value;
@@ -777,22 +777,22 @@
 
         // The expiry date comes from the looked-up record, so a lookup failure is reported before
         // any expiry check.
-        if (LorvaDex_Common.Constants.FAILURE == m_objICEDataInfo.GetICEFAOScripInfo(l_nScripCode, l_cSymbol, l_objLorvaDexICEFutureScripInfo))
+        if (TickerPlant_Common.Constants.FAILURE == m_objICEDataInfo.GetICEFAOScripInfo(l_nScripCode, l_cSymbol, l_objLorvaDexICEFutureScripInfo))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "GetICEFAOScripInfo()", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "GetICEFAOScripInfo()", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
-        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(46, m_nTimeStamp, l_objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(46, m_nTimeStamp, l_objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nExpiryDate, ref l_nResult))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for ICEFAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for ICEFAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         if (l_nResult == 0)
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for ICE FAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for ICE FAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         }
@@ -801,7 +801,7 @@
         {
         if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(46, 2) == 0)
         {
-        return LorvaDex_Common.Constants.FAILURE;
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         CLorvaDexICEFutureScripInfo l_objLorvaDexICEFutureScripInfo = new CLorvaDexICEFutureScripInfo();
@@ -811,22 +811,22 @@
         l_cSymbol = System.Text.Encoding.ASCII.GetBytes(l_strArray[3].ToString());
 
         // Same flow as sub-branch 1, using the commodity lookup and privilege (46, 2).
-        if (LorvaDex_Common.Constants.FAILURE == m_objICEDataInfo.GetICECommodityScripInfo(l_nScripCode, l_cSymbol, l_objLorvaDexICEFutureScripInfo))
+        if (TickerPlant_Common.Constants.FAILURE == m_objICEDataInfo.GetICECommodityScripInfo(l_nScripCode, l_cSymbol, l_objLorvaDexICEFutureScripInfo))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "GetICECommodityScripInfo()", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "GetICECommodityScripInfo()", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
-        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(46, m_nTimeStamp, l_objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(46, m_nTimeStamp, l_objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nExpiryDate, ref l_nResult))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for ICEFAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for ICEFAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         if (l_nResult == 0)
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for ICE FAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for ICE FAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         }
@@ -835,7 +835,7 @@
         {
         if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(46, 3) == 0)
         {
-        return LorvaDex_Common.Constants.FAILURE;
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         System.Int32 l_nScripCode;
@@ -845,22 +845,22 @@
         l_cSymbol = System.Text.Encoding.ASCII.GetBytes(l_strArray[3].ToString());
 
         // Same flow, using the Europe lookup and privilege (46, 3).
-        if (LorvaDex_Common.Constants.FAILURE == m_objICEDataInfo.GetICEEUROPEFAOScripInfo(l_nScripCode, l_cSymbol, l_objLorvaDexICEFutureScripInfo))
+        if (TickerPlant_Common.Constants.FAILURE == m_objICEDataInfo.GetICEEUROPEFAOScripInfo(l_nScripCode, l_cSymbol, l_objLorvaDexICEFutureScripInfo))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "GetICEEUROPEFAOScripInfo()", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "GetICEEUROPEFAOScripInfo()", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
-        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(46, m_nTimeStamp, l_objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(46, m_nTimeStamp, l_objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nExpiryDate, ref l_nResult))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for ICEFAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for ICEFAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         if (l_nResult == 0)
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for ICE Europe FAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for ICE Europe FAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         }
@@ -869,7 +869,7 @@
         {
         if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(46, 4) == 0)
         {
-        return LorvaDex_Common.Constants.FAILURE;
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         CLorvaDexICEFutureScripInfo l_objLorvaDexICEFutureScripInfo = new CLorvaDexICEFutureScripInfo();
@@ -879,22 +879,22 @@
         l_cSymbol = System.Text.Encoding.ASCII.GetBytes(l_strArray[3].ToString());
 
         // Same flow, using the Europe commodity lookup and privilege (46, 4).
-        if (LorvaDex_Common.Constants.FAILURE == m_objICEDataInfo.GetICEEUROPECommodityScripInfo(l_nScripCode, l_cSymbol, l_objLorvaDexICEFutureScripInfo))
+        if (TickerPlant_Common.Constants.FAILURE == m_objICEDataInfo.GetICEEUROPECommodityScripInfo(l_nScripCode, l_cSymbol, l_objLorvaDexICEFutureScripInfo))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "GetICEEUROPECommodityScripInfo()", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "GetICEEUROPECommodityScripInfo()", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
-        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(46, m_nTimeStamp, l_objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(46, m_nTimeStamp, l_objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nExpiryDate, ref l_nResult))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for ICEFAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for ICEFAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         if (l_nResult == 0)
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for ICE FAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for ICE FAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         }
@@ -910,7 +910,7 @@
         {
         if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(48, 1) == 0)
         {
-        return LorvaDex_Common.Constants.FAILURE;
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         // Converted before the privilege-independent lookup; a non-numeric index 2 throws here
@@ -921,22 +921,22 @@
         l_cSymbol = System.Text.Encoding.ASCII.GetBytes(l_strArray[3].ToString());
 
         // The expiry date is taken from the CBOT record filled by this lookup.
-        if (LorvaDex_Common.Constants.FAILURE == m_objCBOTDataInfo.GetCBOTFXIDXScripInfo(l_nScripCode, l_cSymbol, l_objLorvaDexCBOTScripInfo))
+        if (TickerPlant_Common.Constants.FAILURE == m_objCBOTDataInfo.GetCBOTFXIDXScripInfo(l_nScripCode, l_cSymbol, l_objLorvaDexCBOTScripInfo))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "GetCBOTFXIDXScripInfo()", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "GetCBOTFXIDXScripInfo()", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
-        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(48, m_nTimeStamp, l_objLorvaDexCBOTScripInfo.m_objLorvaDexCBOTScripDetail.m_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(48, m_nTimeStamp, l_objLorvaDexCBOTScripInfo.m_objLorvaDexCBOTScripDetail.m_nExpiryDate, ref l_nResult))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for CBOT FXIDX Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for CBOT FXIDX Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         if (l_nResult == 0)
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for CBOT FXIDX Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for CBOT FXIDX Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         }
@@ -945,7 +945,7 @@
         {
         if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(48, 2) == 0)
         {
-        return LorvaDex_Common.Constants.FAILURE;
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         System.Int32 l_nScripCode = System.Convert.ToInt32(l_strArray[2]);
@@ -955,22 +955,22 @@
 
         // Same flow as sub-branch 1 but with the commodity lookup and privilege (48, 2); the log
         // text is shared.
-        if (LorvaDex_Common.Constants.FAILURE == m_objCBOTDataInfo.GetCBOTCommodityScripInfo(l_nScripCode, l_cSymbol, l_objLorvaDexCBOTScripInfo))
+        if (TickerPlant_Common.Constants.FAILURE == m_objCBOTDataInfo.GetCBOTCommodityScripInfo(l_nScripCode, l_cSymbol, l_objLorvaDexCBOTScripInfo))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "GetCBOTCommodityScripInfo()", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "GetCBOTCommodityScripInfo()", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
-        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(48, m_nTimeStamp, l_objLorvaDexCBOTScripInfo.m_objLorvaDexCBOTScripDetail.m_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(48, m_nTimeStamp, l_objLorvaDexCBOTScripInfo.m_objLorvaDexCBOTScripDetail.m_nExpiryDate, ref l_nResult))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for CBOT FXIDX Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for CBOT FXIDX Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         if (l_nResult == 0)
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for CBOT FXIDX Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for CBOT FXIDX Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         }
@@ -986,7 +986,7 @@
         {
         if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(49, 1) == 0)
         {
-        return LorvaDex_Common.Constants.FAILURE;
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         System.Int32 l_nScripCode = System.Convert.ToInt32(l_strArray[2]);
@@ -995,22 +995,22 @@
         l_cSymbol = System.Text.Encoding.ASCII.GetBytes(l_strArray[3].ToString());
 
         // The expiry date is taken from the CME record filled by this lookup.
-        if (LorvaDex_Common.Constants.FAILURE == m_objCMEDataInfo.GetCMECURFAOScripInfo(l_nScripCode, l_cSymbol, l_objLorvaDexCMEScripInfo))
+        if (TickerPlant_Common.Constants.FAILURE == m_objCMEDataInfo.GetCMECURFAOScripInfo(l_nScripCode, l_cSymbol, l_objLorvaDexCMEScripInfo))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "GetCMECURFAOScripInfo()", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "GetCMECURFAOScripInfo()", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
-        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(49, m_nTimeStamp, l_objLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(49, m_nTimeStamp, l_objLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_nExpiryDate, ref l_nResult))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for CME CURFAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for CME CURFAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         if (l_nResult == 0)
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for CME CURFAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for CME CURFAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         }
@@ -1019,7 +1019,7 @@
         {
         if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(49, 2) == 0)
         {
-        return LorvaDex_Common.Constants.FAILURE;
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         System.Int32 l_nScripCode = System.Convert.ToInt32(l_strArray[2]);
@@ -1028,22 +1028,22 @@
         l_cSymbol = System.Text.Encoding.ASCII.GetBytes(l_strArray[3].ToString());
 
         // Same flow as sub-branch 1 using the IRD lookup and privilege (49, 2).
-        if (LorvaDex_Common.Constants.FAILURE == m_objCMEDataInfo.GetCMECURIRDScripInfo(l_nScripCode, l_cSymbol, l_objLorvaDexCMEScripInfo))
+        if (TickerPlant_Common.Constants.FAILURE == m_objCMEDataInfo.GetCMECURIRDScripInfo(l_nScripCode, l_cSymbol, l_objLorvaDexCMEScripInfo))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "GetCMECURIRDScripInfo()", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "GetCMECURIRDScripInfo()", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
-        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(49, m_nTimeStamp, l_objLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(49, m_nTimeStamp, l_objLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_nExpiryDate, ref l_nResult))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for CME CURFAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for CME CURFAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         if (l_nResult == 0)
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for CME CURFAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for CME CURFAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         }
@@ -1059,7 +1059,7 @@
         {
         if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(50, 1) == 0)
         {
-        return LorvaDex_Common.Constants.FAILURE;
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         System.Int32 l_nScripCode = System.Convert.ToInt32(l_strArray[2]);
@@ -1069,22 +1069,22 @@
 
         // The four sub-branches share the info type and differ only in lookup method and privilege
         // sub-value; the expiry comes from the record found.
-        if (LorvaDex_Common.Constants.FAILURE == m_objBURSAMALAYSIADataInfo.GetBURSAMALYSIACommodityFAOScripInfo(l_nScripCode, l_cSymbol, l_objLorvaDexBURSAMALAYSIAScripInfo))
+        if (TickerPlant_Common.Constants.FAILURE == m_objBURSAMALAYSIADataInfo.GetBURSAMALYSIACommodityFAOScripInfo(l_nScripCode, l_cSymbol, l_objLorvaDexBURSAMALAYSIAScripInfo))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "GetBURSAMALYSIAFAOScripInfo()", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "GetBURSAMALYSIAFAOScripInfo()", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
-        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(50, m_nTimeStamp, l_objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(50, m_nTimeStamp, l_objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nExpiryDate, ref l_nResult))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for BURSAMALAYSIA COMMODITYFAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for BURSAMALAYSIA COMMODITYFAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         if (l_nResult == 0)
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for BURSAMALAYSIA COMMODITYFAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for BURSAMALAYSIA COMMODITYFAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         }
@@ -1093,7 +1093,7 @@
         {
         if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(50, 2) == 0)
         {
-        return LorvaDex_Common.Constants.FAILURE;
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         System.Int32 l_nScripCode = System.Convert.ToInt32(l_strArray[2]);
@@ -1102,22 +1102,22 @@
         l_cSymbol = System.Text.Encoding.ASCII.GetBytes(l_strArray[3].ToString());
 
         // Same flow, using the spread lookup and privilege (50, 2).
-        if (LorvaDex_Common.Constants.FAILURE == m_objBURSAMALAYSIADataInfo.GetBURSAMALYSIACommoditySPREADScripInfo(l_nScripCode, l_cSymbol, l_objLorvaDexBURSAMALAYSIAScripInfo))
+        if (TickerPlant_Common.Constants.FAILURE == m_objBURSAMALAYSIADataInfo.GetBURSAMALYSIACommoditySPREADScripInfo(l_nScripCode, l_cSymbol, l_objLorvaDexBURSAMALAYSIAScripInfo))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "GetBURSAMALYSIASPREADScripInfo()", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "GetBURSAMALYSIASPREADScripInfo()", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
-        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(50, m_nTimeStamp, l_objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(50, m_nTimeStamp, l_objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nExpiryDate, ref l_nResult))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for BURSAMALAYSIA COMMODITYSPREAD Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for BURSAMALAYSIA COMMODITYSPREAD Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         if (l_nResult == 0)
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for BURSAMALAYSIA COMMODITYSPREAD Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for BURSAMALAYSIA COMMODITYSPREAD Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         }
@@ -1126,7 +1126,7 @@
         {
         if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(50, 3) == 0)
         {
-        return LorvaDex_Common.Constants.FAILURE;
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         System.Int32 l_nScripCode = System.Convert.ToInt32(l_strArray[2]);
@@ -1135,22 +1135,22 @@
         l_cSymbol = System.Text.Encoding.ASCII.GetBytes(l_strArray[3].ToString());
 
         // Same flow, using the financial lookup and privilege (50, 3).
-        if (LorvaDex_Common.Constants.FAILURE == m_objBURSAMALAYSIADataInfo.GetBURSAMALYSIAFINANCIALFAOScripInfo(l_nScripCode, l_cSymbol, l_objLorvaDexBURSAMALAYSIAScripInfo))
+        if (TickerPlant_Common.Constants.FAILURE == m_objBURSAMALAYSIADataInfo.GetBURSAMALYSIAFINANCIALFAOScripInfo(l_nScripCode, l_cSymbol, l_objLorvaDexBURSAMALAYSIAScripInfo))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "GetBURSAMALYSIAFINANCIALFAOScripInfo()", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "GetBURSAMALYSIAFINANCIALFAOScripInfo()", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
-        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(50, m_nTimeStamp, l_objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(50, m_nTimeStamp, l_objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nExpiryDate, ref l_nResult))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for BURSAMALAYSIA FINANCIALFAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for BURSAMALAYSIA FINANCIALFAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         if (l_nResult == 0)
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for BURSAMALAYSIA FINANCIALFAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for BURSAMALAYSIA FINANCIALFAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         }
@@ -1159,7 +1159,7 @@
         {
         if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(50, 4) == 0)
         {
-        return LorvaDex_Common.Constants.FAILURE;
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         System.Int32 l_nScripCode = System.Convert.ToInt32(l_strArray[2]);
@@ -1168,22 +1168,22 @@
         l_cSymbol = System.Text.Encoding.ASCII.GetBytes(l_strArray[3].ToString());
 
         // Same flow, using the financial spread lookup and privilege (50, 4).
-        if (LorvaDex_Common.Constants.FAILURE == m_objBURSAMALAYSIADataInfo.GetBURSAMALYSIAFINANCIALSPREADScripInfo(l_nScripCode, l_cSymbol, l_objLorvaDexBURSAMALAYSIAScripInfo))
+        if (TickerPlant_Common.Constants.FAILURE == m_objBURSAMALAYSIADataInfo.GetBURSAMALYSIAFINANCIALSPREADScripInfo(l_nScripCode, l_cSymbol, l_objLorvaDexBURSAMALAYSIAScripInfo))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "GetBURSAMALYSIAFINANCIALSPREADScripInfo()", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "GetBURSAMALYSIAFINANCIALSPREADScripInfo()", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
-        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(50, m_nTimeStamp, l_objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(50, m_nTimeStamp, l_objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nExpiryDate, ref l_nResult))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for BURSAMALAYSIA FINANCIALSPREAD Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for BURSAMALAYSIA FINANCIALSPREAD Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         if (l_nResult == 0)
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for BURSAMALAYSIA FINANCIALSPREAD Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for BURSAMALAYSIA FINANCIALSPREAD Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         }
@@ -1199,7 +1199,7 @@
         {
         if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(52, 1) == 0)
         {
-        return LorvaDex_Common.Constants.FAILURE;
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         switch (f_nMessageType)
@@ -1220,16 +1220,16 @@
         // A zero expiry date skips the check and leaves the key as SUCCESS.
         if (l_nExpiryDate != 0)
         {
-        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(52, m_nTimeStamp, l_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(52, m_nTimeStamp, l_nExpiryDate, ref l_nResult))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for SMX FAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for SMX FAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         if (l_nResult == 0)
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for SMX FAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for SMX FAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         }
@@ -1244,14 +1244,14 @@
         case 10:
         {
         // Created outside the sub-branch switch and filled only by the lookup in message type 1.
-        CLorvaDexDGCXScripInfo l_objLorvaDexDGCXScripInfo = new CLorvaDexDGCXScripInfo();
+        CTickerPlantDGCXScripInfo l_objLorvaDexDGCXScripInfo = new CTickerPlantDGCXScripInfo();
         switch (l_nVendorNameLength)
         {
         case 1:
         {
         if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(10, 1) == 0)
         {
-        return LorvaDex_Common.Constants.FAILURE;
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         switch (f_nMessageType)
@@ -1272,24 +1272,24 @@
         l_cSymbol = System.Text.Encoding.ASCII.GetBytes(l_strArray[6].ToString());
         if (-1 == m_objDGCXDataInfo.GetDGCXFAOScripInfo(l_nScripCode, l_nInstrumentSeriesID, l_nExpiryDate, l_nUnderlyingID, l_cSymbol, l_objLorvaDexDGCXScripInfo))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", " GetDGCXFAOScripInfo() Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", " GetDGCXFAOScripInfo() Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         // Records whose instrument ID is 4 skip the expiry check and return SUCCESS. For all other
         // IDs the date parsed from the key, not a value from the record, is what gets checked.
         if (l_objLorvaDexDGCXScripInfo.m_objLorvaDexDGCXScripDetail.m_nInstrumentID != 4)
         {
-        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(10, m_nTimeStamp, l_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(10, m_nTimeStamp, l_nExpiryDate, ref l_nResult))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for DGCX FAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for DGCX FAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         if (l_nResult == 0)
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for DGCX FAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for DGCX FAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         }
@@ -1310,7 +1310,7 @@
         {
         if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(54, 1) == 0)
         {
-        return LorvaDex_Common.Constants.FAILURE;
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         System.Int32 l_nScripCode;
@@ -1323,20 +1323,20 @@
         // its detail member is read only after success.
         if (-1 == m_objLIFFEDataInfo.GetLIFFEFAOScripInfo(l_nScripCode, l_cSecurityDesc, ref l_objLorvaDexLIFFEScripInfo))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "m_objLIFFEDataInfo()", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "m_objLIFFEDataInfo()", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
-        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(54, m_nTimeStamp, l_objLorvaDexLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(54, m_nTimeStamp, l_objLorvaDexLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_nExpiryDate, ref l_nResult))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for LIFFE Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for LIFFE Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         if (l_nResult == 0)
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for CME CURFAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for CME CURFAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         }
@@ -1352,7 +1352,7 @@
         {
         if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(55, 1) == 0)
         {
-        return LorvaDex_Common.Constants.FAILURE;
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         switch (f_nMessageType)
@@ -1373,16 +1373,16 @@
         // A zero expiry date skips the check and leaves the key as SUCCESS.
         if (l_nExpiryDate != 0)
         {
-        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(55, m_nTimeStamp, l_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(55, m_nTimeStamp, l_nExpiryDate, ref l_nResult))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for GBOT FAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for GBOT FAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         if (l_nResult == 0)
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for GBOT FAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for GBOT FAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         }
@@ -1402,7 +1402,7 @@
         {
         if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(56, 1) == 0)
         {
-        return LorvaDex_Common.Constants.FAILURE;
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         switch (f_nMessageType)
@@ -1423,16 +1423,16 @@
         // A zero expiry date skips the check and leaves the key as SUCCESS.
         if (l_nExpiryDate != 0)
         {
-        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(56, m_nTimeStamp, l_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(56, m_nTimeStamp, l_nExpiryDate, ref l_nResult))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for BFX FAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for BFX FAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         if (l_nResult == 0)
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for BFX FAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for BFX FAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         }
@@ -1452,7 +1452,7 @@
         {
         if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(36, 1) == 0)
         {
-        return LorvaDex_Common.Constants.FAILURE;
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         switch (f_nMessageType)
@@ -1476,16 +1476,16 @@
         // A zero expiry date skips the check and leaves the key as SUCCESS.
         if (l_nExpiryDate != 0)
         {
-        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(36, m_nTimeStamp, l_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(36, m_nTimeStamp, l_nExpiryDate, ref l_nResult))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for USE FAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for USE FAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         if (l_nResult == 0)
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for USE FAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for USE FAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         }
@@ -1502,7 +1502,7 @@
         // No sub-branch switch here; field 1 is parsed but only privilege (57, 1) is checked.
         if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(57, 1) == 0)
         {
-        return LorvaDex_Common.Constants.FAILURE;
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         CLorvaDexDCEScripInfo l_objLorvaDexDCEScripInfo = new CLorvaDexDCEScripInfo();
@@ -1513,22 +1513,22 @@
 
         // The expiry date comes from the DCE record filled by this lookup, which is compared
         // against Constants.FAILURE.
-        if (LorvaDex_Common.Constants.FAILURE == m_objDCEDataInfo.GetDCEFAOScripInfo(l_nScripCode, l_cSecurityDesc, l_objLorvaDexDCEScripInfo))
+        if (TickerPlant_Common.Constants.FAILURE == m_objDCEDataInfo.GetDCEFAOScripInfo(l_nScripCode, l_cSecurityDesc, l_objLorvaDexDCEScripInfo))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "GetDCEFAOScripInfo()", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "GetDCEFAOScripInfo()", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
-        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(57, m_nTimeStamp, l_objLorvaDexDCEScripInfo.m_objLorvaDexDCEScripDetail.m_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(57, m_nTimeStamp, l_objLorvaDexDCEScripInfo.m_objLorvaDexDCEScripDetail.m_nExpiryDate, ref l_nResult))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() DCE Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() DCE Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         if (l_nResult == 0)
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for DCE FAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for DCE FAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         }
@@ -1542,7 +1542,7 @@
         {
         if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(60, 1) == 0)
         {
-        return LorvaDex_Common.Constants.FAILURE;
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         switch (f_nMessageType)
@@ -1563,8 +1563,8 @@
         System.String l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(l_cSymbol);
         if (-1 == m_objACEDataInfo.GetACEFAOScripInfo(l_nScripCode, l_cSymbol, l_cSecurityDesc, l_objLorvaDexACEScripInfo))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCustomIndexChartInfo()", " GetACEFAOScripInfo() Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCustomIndexChartInfo()", " GetACEFAOScripInfo() Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         // Only security type 1 goes through the expiry check; any other type returns SUCCESS.
@@ -1579,29 +1579,29 @@
         {
         if (-1 == m_objACEDataInfo.GetExpiryDates(l_strSymbol, l_cSecurityDesc, l_objSortedlist, ref l_iExpiryDate))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "GetSymbolInfoforChart()", "CCommonFunctions.CheckForExpiry() <ACE FAO> Failed . ", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "GetSymbolInfoforChart()", "CCommonFunctions.CheckForExpiry() <ACE FAO> Failed . ", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
         }
         else
 
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "GetSymbolInfoforChart()", "CCommonFunctions.CheckForExpiry() <ACE FAO> Failed . ", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "GetSymbolInfoforChart()", "CCommonFunctions.CheckForExpiry() <ACE FAO> Failed . ", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         // The date checked here is the one selected from the symbol's list, not a field of the
         // key.
-        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(60, m_nTimeStamp, l_iExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(60, m_nTimeStamp, l_iExpiryDate, ref l_nResult))
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for ACE FAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for ACE FAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         if (l_nResult == 0)
         {
-        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for ACE FAO Failed.", LorvaDex_Common.Constants.LOG_LEVEL_1);
-        return LorvaDex_Common.Constants.FAILURE;
+        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for ACE FAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
+        return TickerPlant_Common.Constants.FAILURE;
         }
 
         }
@@ -1616,7 +1616,7 @@
         }
         // Reached when the chosen branch passed every check, skipped its check, or matched no case
         // at all.
-        return LorvaDex_Common.Constants.SUCCESS;
+        return TickerPlant_Common.Constants.SUCCESS;
 
         }
         }

@@ -56,8 +56,8 @@ using Research;
 using TP;
 using TPol;
 
-using LorvaDex_UI;
-using LorvaDex_Common;
+using TickerPlant_UI;
+using TickerPlant_Common;
 
 using System.Collections.Generic;
 

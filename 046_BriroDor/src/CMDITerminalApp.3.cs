@@ -3,7 +3,7 @@ using System.Collections;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 namespace BriroDor
 {
@@ -19,7 +19,7 @@ namespace BriroDor
         {
             try
             {
-                if (LorvaDex_UI.CUIFunctions.DownloadMastersLocal == false)
+                if (TickerPlant_UI.CUIFunctions.DownloadMastersLocal == false)
                 {
                     System.Collections.Specialized.NameValueCollection appSettings = System.Configuration.ConfigurationSettings.AppSettings;
                     string s_FTPConfig = "";
@@ -161,7 +161,7 @@ namespace BriroDor
                 }
 
                 //Check for download to be canceled
-                if (LorvaDex_Common.CCommonFunctions.CancelDownload == true)
+                if (TickerPlant_Common.CCommonFunctions.CancelDownload == true)
                     return 0;
 
                 // FOREX type 2 gates the spot masters; type 1 below gates the forward masters. The
@@ -209,7 +209,7 @@ namespace BriroDor
                     m_objIntlFOREXDataInfo.CleanUpFwdScripInfo();
                 }
                 //Check for download to be canceled
-                if (LorvaDex_Common.CCommonFunctions.CancelDownload == true)
+                if (TickerPlant_Common.CCommonFunctions.CancelDownload == true)
                     return 0;
 
 
@@ -325,7 +325,7 @@ namespace BriroDor
                 }
 
                 //Check for download to be canceled
-                if (LorvaDex_Common.CCommonFunctions.CancelDownload == true)
+                if (TickerPlant_Common.CCommonFunctions.CancelDownload == true)
                     return 0;
 
                 // The popup is optional, for example when no download window is shown. Progress
@@ -342,7 +342,7 @@ namespace BriroDor
 
 
                 //Check for download to be canceled
-                if (LorvaDex_Common.CCommonFunctions.CancelDownload == true)
+                if (TickerPlant_Common.CCommonFunctions.CancelDownload == true)
                     return 0;
 
                 if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)EnumExchangeCode.AGRIWATCH, 1) == 1)
@@ -362,7 +362,7 @@ namespace BriroDor
                 }
 
                 //Check for download to be canceled
-                if (LorvaDex_Common.CCommonFunctions.CancelDownload == true)
+                if (TickerPlant_Common.CCommonFunctions.CancelDownload == true)
                     return 0;
 
                 // Global indices have no single entitlement flag. The user counts as entitled when
@@ -398,7 +398,7 @@ namespace BriroDor
                 }
 
                 //Check for download to be canceled
-                if (LorvaDex_Common.CCommonFunctions.CancelDownload == true)
+                if (TickerPlant_Common.CCommonFunctions.CancelDownload == true)
                     return 0;
 
                 if (m_objFrmDownloadPopUp != null)
@@ -409,14 +409,14 @@ namespace BriroDor
                 }
 
                 //Check for download to be canceled
-                if (LorvaDex_Common.CCommonFunctions.CancelDownload == true)
+                if (TickerPlant_Common.CCommonFunctions.CancelDownload == true)
                     return 0;
 
               
                   
 
                 //Check for download to be canceled
-                if (LorvaDex_Common.CCommonFunctions.CancelDownload == true)
+                if (TickerPlant_Common.CCommonFunctions.CancelDownload == true)
                     return 0;
 
                 if (m_objFrmDownloadPopUp != null)
@@ -445,7 +445,7 @@ namespace BriroDor
                 }
 
                 //Check for download to be canceled
-                if (LorvaDex_Common.CCommonFunctions.CancelDownload == true)
+                if (TickerPlant_Common.CCommonFunctions.CancelDownload == true)
                     return 0;
 
 
@@ -466,7 +466,7 @@ namespace BriroDor
                 }
 
                 //Check for download to be canceled
-                if (LorvaDex_Common.CCommonFunctions.CancelDownload == true)
+                if (TickerPlant_Common.CCommonFunctions.CancelDownload == true)
                     return 0;
 
                 if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)EnumExchangeCode.ICE, (int)EnumExchangeType.FAO) == 1)
@@ -536,7 +536,7 @@ namespace BriroDor
 
 
                 //Check for download to be canceled
-                if (LorvaDex_Common.CCommonFunctions.CancelDownload == true)
+                if (TickerPlant_Common.CCommonFunctions.CancelDownload == true)
                     return 0;
 
                 if (m_objFrmDownloadPopUp != null)
@@ -579,7 +579,7 @@ namespace BriroDor
                     m_objCBOTDataInfo.CleanUpCommodity();
                 }
                 //Check for download to be canceled
-                if (LorvaDex_Common.CCommonFunctions.CancelDownload == true)
+                if (TickerPlant_Common.CCommonFunctions.CancelDownload == true)
                     return 0;
 
                 if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)EnumExchangeCode.CME, (int)EnumExchangeType.CURFAO) == 1)
@@ -614,7 +614,7 @@ namespace BriroDor
                     m_objCMEDataInfo.CleanUpCURIRD();
                 }
                 //Check for download to be canceled
-                if (LorvaDex_Common.CCommonFunctions.CancelDownload == true)
+                if (TickerPlant_Common.CCommonFunctions.CancelDownload == true)
                     return 0;
 
                 if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)EnumExchangeCode.BURSAMALAYSIA, (int)EnumExchangeType.COMMODITYFAO) == 1)
@@ -681,7 +681,7 @@ namespace BriroDor
                     m_objBURSAMALAYSIADataInfo.CleanupBURSAMALAYSIAFINANCIALSPREAD();
                 }
                 //Check for download to be canceled
-                if (LorvaDex_Common.CCommonFunctions.CancelDownload == true)
+                if (TickerPlant_Common.CCommonFunctions.CancelDownload == true)
                     return 0;
 
                 // if LME isactive then call Process Intl.Contributors Masters where all the Intl Contributors masters are downloaded
@@ -701,7 +701,7 @@ namespace BriroDor
                 }
 
                 //Check for download to be canceled
-                if (LorvaDex_Common.CCommonFunctions.CancelDownload == true)
+                if (TickerPlant_Common.CCommonFunctions.CancelDownload == true)
                     return 0;
 
                 if (m_objFrmDownloadPopUp != null)
@@ -723,7 +723,7 @@ namespace BriroDor
                 }
 
                 //Check for download to be canceled
-                if (LorvaDex_Common.CCommonFunctions.CancelDownload == true)
+                if (TickerPlant_Common.CCommonFunctions.CancelDownload == true)
                     return 0;
 
 
@@ -744,7 +744,7 @@ namespace BriroDor
                 }
 
                 //Check for download to be canceled
-                if (LorvaDex_Common.CCommonFunctions.CancelDownload == true)
+                if (TickerPlant_Common.CCommonFunctions.CancelDownload == true)
                     return 0;
 
 
@@ -765,7 +765,7 @@ namespace BriroDor
                 }
 
 									//Check for download to be canceled
-                if (LorvaDex_Common.CCommonFunctions.CancelDownload == true)
+                if (TickerPlant_Common.CCommonFunctions.CancelDownload == true)
                     return 0;
 
 					if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)EnumExchangeCode.BFX, (int)EnumExchangeType.FAO) == 1)
@@ -785,7 +785,7 @@ namespace BriroDor
                 }
 
 				//Check for download to be canceled
-                if (LorvaDex_Common.CCommonFunctions.CancelDownload == true)
+                if (TickerPlant_Common.CCommonFunctions.CancelDownload == true)
                     return 0;
 
                 // Unlike most branches, BCX has no else branch. When the user is not entitled, its
@@ -809,7 +809,7 @@ namespace BriroDor
                 }
 
                 //Check for download to be canceled
-                if (LorvaDex_Common.CCommonFunctions.CancelDownload == true)
+                if (TickerPlant_Common.CCommonFunctions.CancelDownload == true)
                     return 0;
 
                 if (m_objFrmDownloadPopUp != null)
@@ -867,7 +867,7 @@ namespace BriroDor
                 }
 
                 //Check for download to be canceled
-                if (LorvaDex_Common.CCommonFunctions.CancelDownload == true)
+                if (TickerPlant_Common.CCommonFunctions.CancelDownload == true)
                     return 0;
 
                 if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)EnumExchangeCode.ACE, (int)EnumExchangeType.FAO) == 1)
@@ -887,7 +887,7 @@ namespace BriroDor
                 }
 
                 //Check for download to be canceled
-                if (LorvaDex_Common.CCommonFunctions.CancelDownload == true)
+                if (TickerPlant_Common.CCommonFunctions.CancelDownload == true)
                     return 0;
 
                 if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)EnumExchangeCode.NSEL, (int)EnumExchangeType.SPOT) == 1)
@@ -907,7 +907,7 @@ namespace BriroDor
                 }
 
                 //Check for download to be canceled
-                if (LorvaDex_Common.CCommonFunctions.CancelDownload == true)
+                if (TickerPlant_Common.CCommonFunctions.CancelDownload == true)
                     return 0;
 
                 if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)EnumExchangeCode.GENERALFEED, (int)EnumExchangeType.GENERALFEED) == 1)
@@ -929,7 +929,7 @@ namespace BriroDor
                 }
 
                 //Check for download to be canceled
-                if (LorvaDex_Common.CCommonFunctions.CancelDownload == true)
+                if (TickerPlant_Common.CCommonFunctions.CancelDownload == true)
                     return 0;
 
                 // BSEINX, like ICEX below, has no cleanup for an unentitled user, and it too is
@@ -950,7 +950,7 @@ namespace BriroDor
                 }
 
                 //Check for download to be canceled
-                if (LorvaDex_Common.CCommonFunctions.CancelDownload == true)
+                if (TickerPlant_Common.CCommonFunctions.CancelDownload == true)
                     return 0;
 
                 if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)EnumExchangeCode.ICEX, (int)EnumExchangeType.SPOT) == 1)
@@ -969,7 +969,7 @@ namespace BriroDor
                 }
 
                 //Check for download to be canceled
-                if (LorvaDex_Common.CCommonFunctions.CancelDownload == true)
+                if (TickerPlant_Common.CCommonFunctions.CancelDownload == true)
                     return 0;
 
                 // The timestamp files live in the MarketViewTerminalMasters folder under the app

@@ -1,9 +1,9 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using System.IO;
-using LorvaDex_UI;
+using TickerPlant_UI;
 using System.Xml;
 namespace BriroDor
 {
@@ -24,7 +24,7 @@ namespace BriroDor
 			m_strUserLoginId = "";
 			l_strPreferencesFilePath = l_strPreferencesFilePath + @"\" + m_strUserId + @"\Preferences.dat";
 			string l_strPortfolioFilePath = "";
-			string filePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\" + m_strUserId + @"\Portfolio\Alerts";
+			string filePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\" + m_strUserId + @"\Portfolio\Alerts";
 			if (!filePath.EndsWith(@"\"))
 				filePath += @"\";
 			l_strPortfolioFilePath = filePath + "Alerts.pf";
@@ -131,7 +131,7 @@ namespace BriroDor
 			if (!string.IsNullOrEmpty(m_strUserId))
 			{
 				string l_strPortfolioPath = "";
-				string filePath = (LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\" + m_strUserId + @"\Portfolio" + @"\" + "Alerts");
+				string filePath = (TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\" + m_strUserId + @"\Portfolio" + @"\" + "Alerts");
 				if (!Directory.Exists(filePath))
 				{
 					Directory.CreateDirectory(filePath);

@@ -4,46 +4,46 @@ using System.Text;
 using System.Windows.Forms;
 using System.Data.OleDb;
 
-using LorvaDex_Common;
-using LorvaDex_NSE;
-using LorvaDex_CCIL;
-using LorvaDex_NCX;
-using LorvaDex_UI;
-using LorvaDex_Global;
-using LorvaDex_ICEX;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_BSE;
+using TickerPlant_Common;
+using TickerPlant_NSE;
+using TickerPlant_CCIL;
+using TickerPlant_NCX;
+using TickerPlant_UI;
+using TickerPlant_Global;
+using TickerPlant_ICEX;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_BSE;
 using VelviNor;
-using LorvaDex_TPContributors;
-using LorvaDex_DGCX;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_PRECIOUSMETAL;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_LME;
-using LorvaDex_MCX_SE;
-using LorvaDex_MoneyMarket;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_GlobalIndices;
-using LorvaDex_SGX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_SMX;
-using LorvaDex_LIFFE;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_BSEINX;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
+using TickerPlant_TPContributors;
+using TickerPlant_DGCX;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_LME;
+using TickerPlant_MCX_SE;
+using TickerPlant_MoneyMarket;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_GlobalIndices;
+using TickerPlant_SGX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_SMX;
+using TickerPlant_LIFFE;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_BSEINX;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
 
 
 namespace BriroDor
@@ -86,7 +86,7 @@ namespace BriroDor
                                     {
                                         case 1:
                                             {
-                                                LorvaDex_BSE.CLorvaDexBSEEQScripInfo objLorvaDexBSEEQScrip = new LorvaDex_BSE.CLorvaDexBSEEQScripInfo();
+                                                TickerPlant_BSE.CTickerPlantBSEEQScripInfo objLorvaDexBSEEQScrip = new TickerPlant_BSE.CTickerPlantBSEEQScripInfo();
 
                                                 if (-1 == CBSEEQScripInfo.CreateKey(nTDBFileType, nSegmentCode, nExchangeCode, ref _strKey))
                                                 {
@@ -124,7 +124,7 @@ namespace BriroDor
                                             break;
                                         case 3:
                                             {
-                                                LorvaDex_BSE.CTerminalGarnoTecMasterInfo objLorvaDexBSEMasterInfo = new CTerminalGarnoTecMasterInfo();
+                                                TickerPlant_BSE.CTerminalGarnoTecMasterInfo objLorvaDexBSEMasterInfo = new CTerminalGarnoTecMasterInfo();
 
                                                 if (-1 == CGarnoTecMasterInfo.CreateKey(nTDBFileType, nSegmentCode, (int)nExchangeCode, ref _strKey))
                                                 {
@@ -152,7 +152,7 @@ namespace BriroDor
                 // MCX
                 case 2:
                     {
-                        LorvaDex_MCX.CLorvaDexMCXScripInfo objLorvaDexMCXScrip = new CLorvaDexMCXScripInfo();
+                        TickerPlant_MCX.CLorvaDexMCXScripInfo objLorvaDexMCXScrip = new CLorvaDexMCXScripInfo();
                         switch (nSegmentCode)
                         {
                             case 1:
@@ -194,7 +194,7 @@ namespace BriroDor
                                             break;
                                         case 2:
                                             {
-                                                LorvaDex_MCX.CTerminalMCXIndexMasterInfo objLorvaDexMCXMasterInfo = new CTerminalMCXIndexMasterInfo();
+                                                TickerPlant_MCX.CTerminalMCXIndexMasterInfo objLorvaDexMCXMasterInfo = new CTerminalMCXIndexMasterInfo();
                                                 if (-1 == m_objMCXDataInfo.GetMCXIndexMasterRecord(nTDBFileType, nSegmentCode, nExchangeCode, ref objLorvaDexMCXMasterInfo))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "GetSymbolInfo()", "GetMCXIndexMasterRecord() Failed.", 1);
@@ -224,7 +224,7 @@ namespace BriroDor
                                             break;
                                         case 2:
                                             {
-                                                LorvaDex_MCX.CTerminalMCXIndexMasterInfo objLorvaDexMCXMasterInfo = new CTerminalMCXIndexMasterInfo();
+                                                TickerPlant_MCX.CTerminalMCXIndexMasterInfo objLorvaDexMCXMasterInfo = new CTerminalMCXIndexMasterInfo();
                                                 if (-1 == m_objMCXDataInfo.GetMCXIndexMasterRecord(nTDBFileType, nSegmentCode, nExchangeCode, ref objLorvaDexMCXMasterInfo))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "GetSymbolInfo()", "GetMCXIndexMasterRecord() Failed.", 1);
@@ -243,8 +243,8 @@ namespace BriroDor
                 // DGCX..
                 case 10:
                     {
-                        LorvaDex_DGCX.CLorvaDexDGCXScripInfo objLorvaDexDGCXScrip = new LorvaDex_DGCX.CLorvaDexDGCXScripInfo();
-                        LorvaDex_DGCX.CLorvaDexDGCXFNOScripInfo objLorvaDexDGCXFNOScrip = new LorvaDex_DGCX.CLorvaDexDGCXFNOScripInfo();
+                        TickerPlant_DGCX.CTickerPlantDGCXScripInfo objLorvaDexDGCXScrip = new TickerPlant_DGCX.CTickerPlantDGCXScripInfo();
+                        TickerPlant_DGCX.CLorvaDexDGCXFNOScripInfo objLorvaDexDGCXFNOScrip = new TickerPlant_DGCX.CLorvaDexDGCXFNOScripInfo();
                         switch (nSegmentCode)
                         {
                             case 1:
@@ -372,7 +372,7 @@ namespace BriroDor
                 //NCDEX
                 case 9:
                     {
-                        LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo objLorvaDexNcdexScrip = new CLorvaDexNCDEXScripInfo();
+                        TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo objLorvaDexNcdexScrip = new CLorvaDexNCDEXScripInfo();
                         switch (nSegmentCode)
                         {
                             case 1:
@@ -469,7 +469,7 @@ namespace BriroDor
                                             break;
                                         case 2:
                                             {
-                                                LorvaDex_NCDEX.CLorvaDexNCDEXIndexMasterInfo objLorvaDexNCDEXIndexMasterInfo = new CLorvaDexNCDEXIndexMasterInfo();
+                                                TickerPlant_NCDEX.CLorvaDexNCDEXIndexMasterInfo objLorvaDexNCDEXIndexMasterInfo = new CLorvaDexNCDEXIndexMasterInfo();
                                                 if (-1 == m_objNCDEXDataInfo.GetNCDEXIndexMasterRecord(nTDBFileType, nSegmentCode, nExchangeCode, ref objLorvaDexNCDEXIndexMasterInfo))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "GetSymbolInfo()", "GetNCDEXIndexMasterRecord() Failed.", 1);
@@ -509,7 +509,7 @@ namespace BriroDor
                                             break;
                                         case 2:
                                             {
-                                                LorvaDex_NCDEX.CLorvaDexNCDEXIndexMasterInfo objLorvaDexNCDEXIndexMasterInfo = new CLorvaDexNCDEXIndexMasterInfo();
+                                                TickerPlant_NCDEX.CLorvaDexNCDEXIndexMasterInfo objLorvaDexNCDEXIndexMasterInfo = new CLorvaDexNCDEXIndexMasterInfo();
                                                 if (-1 == m_objNCDEXDataInfo.GetNCDEXIndexMasterRecord(nTDBFileType, nSegmentCode, nExchangeCode, ref objLorvaDexNCDEXIndexMasterInfo))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "GetSymbolInfo()", "GetNCDEXIndexMasterRecord() Failed.", 1);
@@ -533,7 +533,7 @@ namespace BriroDor
                         {
                             case 1:
                                 {
-                                    LorvaDex_COMEX.CLorvaDexCOMEXScripInfo objLorvaDexCOMEXScripInfo = new CLorvaDexCOMEXScripInfo();
+                                    TickerPlant_COMEX.CLorvaDexCOMEXScripInfo objLorvaDexCOMEXScripInfo = new CLorvaDexCOMEXScripInfo();
                                     String strSymbol = "";
                                     String strExchangeSymbol = "";
                                     byte[] szExchangeSymbol = Encoding.ASCII.GetBytes(token[4]);
@@ -581,7 +581,7 @@ namespace BriroDor
                         {
                             case 1:
                                 {
-                                    LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo objLorvaDexNYMEXScripInfo = new CLorvaDexNYMEXScripInfo();
+                                    TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo objLorvaDexNYMEXScripInfo = new CLorvaDexNYMEXScripInfo();
                                     String strSymbol = "";
                                     byte[] szExchangeSymbol = Encoding.ASCII.GetBytes(token[4]);
                                     String strExchangeSymbol = "";
@@ -630,7 +630,7 @@ namespace BriroDor
                                     {
                                         case 1:
                                             {
-                                                LorvaDex_NSE.CLorvaDexNSEEQScripInfo objLorvaDexNSEEQScrip = new CLorvaDexNSEEQScripInfo();
+                                                TickerPlant_NSE.CLorvaDexNSEEQScripInfo objLorvaDexNSEEQScrip = new CLorvaDexNSEEQScripInfo();
                                                 byte[] btScripId = Encoding.ASCII.GetBytes(token[4]);
 
                                                 // Scrip lookup with 'N' as the byte argument. If it
@@ -659,7 +659,7 @@ namespace BriroDor
                                             break;
                                         case 2:
                                             {
-                                                LorvaDex_NSE.CLorvaDexNSEEQIndexMasterInfo objLorvaDexNSEMasterInfo = new CLorvaDexNSEEQIndexMasterInfo();
+                                                TickerPlant_NSE.CTickerPlantNSEEQIndexMasterInfo objLorvaDexNSEMasterInfo = new CTickerPlantNSEEQIndexMasterInfo();
                                                 if (-1 == m_objNSEDataInfo.GetNSEIndexMasterRecord(nTDBFileType, nSegmentCode, nExchangeCode, ref objLorvaDexNSEMasterInfo))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "GetSymbolInfo()", "GetNSEIndexMasterRecord() Failed.", 1);
@@ -676,7 +676,7 @@ namespace BriroDor
                                 break;
                             case 2:
                                 {
-                                    LorvaDex_NSE.CLorvaDexNSEFAOScripInfo objLorvaDexNSEFAOScrip = new CLorvaDexNSEFAOScripInfo();
+                                    TickerPlant_NSE.CLorvaDexNSEFAOScripInfo objLorvaDexNSEFAOScrip = new CLorvaDexNSEFAOScripInfo();
 
                                     // These preallocated arrays are replaced by GetBytes, so the
                                     // key text sets the real length, not 7 or 3.
@@ -730,7 +730,7 @@ namespace BriroDor
                                 break;
                             case 4:
                                 {
-                                    LorvaDex_NSE.CLorvaDexNSEWDMScripInfo objLorvaDexNSEWDMScrip = new CLorvaDexNSEWDMScripInfo();
+                                    TickerPlant_NSE.CLorvaDexNSEWDMScripInfo objLorvaDexNSEWDMScrip = new CLorvaDexNSEWDMScripInfo();
                                     byte[] btIssueID = new byte[26];
                                     btIssueID = Encoding.ASCII.GetBytes(token[4]);
 
@@ -748,7 +748,7 @@ namespace BriroDor
 
                             case 5:
                                 {
-                                    LorvaDex_NSE.CLorvaDexNSECORPBONDScripInfo objLorvaDexNSECORPBONDScrip = new CLorvaDexNSECORPBONDScripInfo();
+                                    TickerPlant_NSE.CLorvaDexNSECORPBONDScripInfo objLorvaDexNSECORPBONDScrip = new CLorvaDexNSECORPBONDScripInfo();
                                     byte[] btSecurityId = new byte[26];
                                     btSecurityId = Encoding.ASCII.GetBytes(token[4]);
 
@@ -774,7 +774,7 @@ namespace BriroDor
                         {
                             case 1:
                                 {
-                                    LorvaDex_NCX.CLorvaDexNCXFAOScripInfo objLorvaDexNCXFAOScrip = new CLorvaDexNCXFAOScripInfo();
+                                    TickerPlant_NCX.CLorvaDexNCXFAOScripInfo objLorvaDexNCXFAOScrip = new CLorvaDexNCXFAOScripInfo();
 
                                     // NCX keys use the same token layout as NSE derivatives: scrip
                                     // id, expiry, strike and instrument type in tokens 4, 5, 6 and
@@ -822,7 +822,7 @@ namespace BriroDor
                                 break;
                             case 2:
                                 {
-                                    LorvaDex_NCX.CLorvaDexNCXFAOScripInfo objLorvaDexNCXFAOScrip = new CLorvaDexNCXFAOScripInfo();
+                                    TickerPlant_NCX.CLorvaDexNCXFAOScripInfo objLorvaDexNCXFAOScrip = new CLorvaDexNCXFAOScripInfo();
 
                                     byte[] btScripId = new byte[7];
                                     byte[] btInstType = new byte[3];
@@ -874,7 +874,7 @@ namespace BriroDor
                 // PreciousMetal..
                 case 13:
                     {
-                        LorvaDex_PRECIOUSMETAL.CLorvaDexPreciousMetalScripInfo objLorvaDexPreciousMetalScrip = new CLorvaDexPreciousMetalScripInfo();
+                        TickerPlant_PRECIOUSMETAL.CLorvaDexPreciousMetalScripInfo objLorvaDexPreciousMetalScrip = new CLorvaDexPreciousMetalScripInfo();
                         byte[] szScripSymbol = Encoding.ASCII.GetBytes(token[4]);
 
                         if (-1 == m_objPRECIOUSMETALDataInfo.GetPreciousMetalScripInfo((int)nExchangeCode, szScripSymbol, objLorvaDexPreciousMetalScrip))
@@ -890,7 +890,7 @@ namespace BriroDor
                 // International FOREX..
                 case 12:
                     {
-                        LorvaDex_INTL_FOREX.CLorvaDexIntlFOREXScripInfo objLorvaDexIntlFOREXScrip = new CLorvaDexIntlFOREXScripInfo();
+                        TickerPlant_INTL_FOREX.CTickerPlantIntlFOREXScripInfo objLorvaDexIntlFOREXScrip = new CTickerPlantIntlFOREXScripInfo();
                         switch (nSegmentCode)
                         {
                             case 1:
@@ -935,7 +935,7 @@ namespace BriroDor
                                     // Segment 3 of this feed is looked up through the
                                     // contributors' cross-currency data, but the result text is
                                     // its composite symbol.
-                                    LorvaDex_TPContributors.CLorvaDexTPContributorsFOREXScripInfo objLorvaDexTPContributorsFOREXScrip = new LorvaDex_TPContributors.CLorvaDexTPContributorsFOREXScripInfo();
+                                    TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXScripInfo objLorvaDexTPContributorsFOREXScrip = new TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXScripInfo();
 
                                     byte[] btScripCode = new byte[41];
                                     btScripCode = Encoding.ASCII.GetBytes(token[4]);
@@ -963,7 +963,7 @@ namespace BriroDor
                 //LME
                 case 7:
                     {
-                        LorvaDex_LME.CLorvaDexLMEScripInfo objLorvaDexLMEScrip = new CLorvaDexLMEScripInfo();
+                        TickerPlant_LME.CLorvaDexLMEScripInfo objLorvaDexLMEScrip = new CLorvaDexLMEScripInfo();
 
                         byte[] btScripCode = new byte[21];
                         btScripCode = Encoding.ASCII.GetBytes(token[4]);
@@ -1002,7 +1002,7 @@ namespace BriroDor
                 //TPContributors
                 case 17:
                     {
-                        LorvaDex_TPContributors.CLorvaDexTPContributorsFOREXScripInfo objLorvaDexTPContributorsForexScrip = new CLorvaDexTPContributorsFOREXScripInfo();
+                        TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXScripInfo objLorvaDexTPContributorsForexScrip = new CTickerPlantTPContributorsFOREXScripInfo();
 
                         switch (nSegmentCode)
                         {
@@ -1123,7 +1123,7 @@ namespace BriroDor
                                     {
                                         case 1:
                                             {
-                                                LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo objLorvaDexMCXSEScrip = new CLorvaDexMCXSEScripInfo();
+                                                TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo objLorvaDexMCXSEScrip = new CLorvaDexMCXSEScripInfo();
 
                                                 // MCX SE segment 1 keys: token[4] is the option
                                                 // type, token[5] the instrument name, token[6] the
@@ -1191,7 +1191,7 @@ namespace BriroDor
                                     {
                                         case 1:
                                             {
-                                                LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo objLorvaDexMCXSEScrip = new CLorvaDexMCXSEScripInfo();
+                                                TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo objLorvaDexMCXSEScrip = new CLorvaDexMCXSEScripInfo();
                                                 // Segment 2 reads token[4] as a number and passes it
                                                 // where segment 1 passes the option type.
                                                 int nInstrumentname = Convert.ToInt32(token[4]); // Scrip ID.
@@ -1231,7 +1231,7 @@ namespace BriroDor
                                     {
                                         case 1:
                                             {
-                                                LorvaDex_MCX_SE.CLorvaDexMCXSEEQScripInfo objLorvaDexMCXSEEQScrip = new CLorvaDexMCXSEEQScripInfo();
+                                                TickerPlant_MCX_SE.CLorvaDexMCXSEEQScripInfo objLorvaDexMCXSEEQScrip = new CLorvaDexMCXSEEQScripInfo();
 
                                                 // Equity keys carry the scrip id in token[5] and a
                                                 // short indicator in token[4].
@@ -1264,7 +1264,7 @@ namespace BriroDor
                                             break;
                                         case 2:
                                             {
-                                                LorvaDex_MCX_SE.CLorvaDexMCXSEEQIndexMasterInfo objLorvaDexMCXSEMasterInfo = new CLorvaDexMCXSEEQIndexMasterInfo();
+                                                TickerPlant_MCX_SE.CLorvaDexMCXSEEQIndexMasterInfo objLorvaDexMCXSEMasterInfo = new CLorvaDexMCXSEEQIndexMasterInfo();
                                                 if (-1 == m_objMCXSEDataInfo.GetMCXSEIndexMasterRecord(nTDBFileType, nSegmentCode, nExchangeCode, ref objLorvaDexMCXSEMasterInfo))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "GetSymbolInfo()", "GetMCXSEIndexMasterRecord() Failed.", 1);
@@ -1282,7 +1282,7 @@ namespace BriroDor
 
                             case 4:
                                 {
-                                    LorvaDex_MCX_SE.CLorvaDexMCXSEDERScripInfo objLorvaDexMCXSEDERScrip = new CLorvaDexMCXSEDERScripInfo();
+                                    TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo objLorvaDexMCXSEDERScrip = new CLorvaDexMCXSEDERScripInfo();
 
                                     int nInstrumentIdentifierIndicator = Convert.ToInt32(token[4]);
                                     byte[] btInstrumentCode = new byte[3];
@@ -1335,13 +1335,13 @@ namespace BriroDor
                 // CCIL
                 case 24:
                     {
-                        LorvaDex_CCIL.CLorvaDexCCILRBINDSOMScripInfo objLorvaDexCCILRBINDSOMScrip = new CLorvaDexCCILRBINDSOMScripInfo();
-                        LorvaDex_CCIL.CLorvaDexCCILRBINDSCALLMONEYScripInfo objLorvaDexCCILRBINDSCALLMONEYScrip = new CLorvaDexCCILRBINDSCALLMONEYScripInfo();
-                        LorvaDex_CCIL.CLorvaDexCCILCBLOScripInfo objLorvaDexCcilCBLOScrip = new CLorvaDexCCILCBLOScripInfo();
-                        LorvaDex_CCIL.CLorvaDexCCILREPOScripInfo objLorvaDexCCILREPOScrip = new CLorvaDexCCILREPOScripInfo();
-                        LorvaDex_CCIL.CLorvaDexCCILCALLScripInfo objLorvaDexCCILCALLScrip = new CLorvaDexCCILCALLScripInfo();
-                        LorvaDex_CCIL.CLorvaDexCCILFOREXSpotScripInfo objLorvaDexCCILFORESpotScrip = new CLorvaDexCCILFOREXSpotScripInfo();
-                        LorvaDex_CCIL.CLorvaDexCCILCROMSScripInfo objLorvaDexCCILCROMSScrip = new CLorvaDexCCILCROMSScripInfo();
+                        TickerPlant_CCIL.CLorvaDexCCILRBINDSOMScripInfo objLorvaDexCCILRBINDSOMScrip = new CLorvaDexCCILRBINDSOMScripInfo();
+                        TickerPlant_CCIL.CLorvaDexCCILRBINDSCALLMONEYScripInfo objLorvaDexCCILRBINDSCALLMONEYScrip = new CLorvaDexCCILRBINDSCALLMONEYScripInfo();
+                        TickerPlant_CCIL.CLorvaDexCCILCBLOScripInfo objLorvaDexCcilCBLOScrip = new CLorvaDexCCILCBLOScripInfo();
+                        TickerPlant_CCIL.CLorvaDexCCILREPOScripInfo objLorvaDexCCILREPOScrip = new CLorvaDexCCILREPOScripInfo();
+                        TickerPlant_CCIL.CLorvaDexCCILCALLScripInfo objLorvaDexCCILCALLScrip = new CLorvaDexCCILCALLScripInfo();
+                        TickerPlant_CCIL.CLorvaDexCCILFOREXSpotScripInfo objLorvaDexCCILFORESpotScrip = new CLorvaDexCCILFOREXSpotScripInfo();
+                        TickerPlant_CCIL.CLorvaDexCCILCROMSScripInfo objLorvaDexCCILCROMSScrip = new CLorvaDexCCILCROMSScripInfo();
                         switch (nSegmentCode)
                         {
                             case 1:
@@ -1604,7 +1604,7 @@ namespace BriroDor
                 case 30:
                     // This case has no braces, so this variable belongs to the whole outer switch
                     // block. A variable with the same name in another case would not compile.
-                    LorvaDex_MoneyMarket.CLorvaDexMoneyMarketScripInfo objLorvaDexMoneyMarketScripInfo = new CLorvaDexMoneyMarketScripInfo();
+                    TickerPlant_MoneyMarket.CLorvaDexMoneyMarketScripInfo objLorvaDexMoneyMarketScripInfo = new CLorvaDexMoneyMarketScripInfo();
                     switch (nSegmentCode)
                     {
                         case 1:
@@ -1638,7 +1638,7 @@ namespace BriroDor
                 // TULLETT
                 case 41:
                     // Also declared without braces, in the scope of the outer switch.
-                    LorvaDex_Tullett.CLorvaDexTullettScripInfo objLorvaDexTullettScripInfo = new CLorvaDexTullettScripInfo();
+                    TickerPlant_Tullett.CLorvaDexTullettScripInfo objLorvaDexTullettScripInfo = new CLorvaDexTullettScripInfo();
                     switch (nSegmentCode)
                     {
                         case 1:
@@ -1784,7 +1784,7 @@ namespace BriroDor
                                     {
                                         case 5:
                                             {
-                                                LorvaDex_FIMMDA.CLorvaDexFIMMDAScripInfo objLorvaDexFIMMDAScrip = new CLorvaDexFIMMDAScripInfo();
+                                                TickerPlant_FIMMDA.CLorvaDexFIMMDAScripInfo objLorvaDexFIMMDAScrip = new CLorvaDexFIMMDAScripInfo();
                                                 byte[] btInstrumentCode = Encoding.ASCII.GetBytes(token[4]);
 
                                                 if (-1 == m_objFIMMDADataInfo.GetFIMMDABenchmarkIndexScripInfo(nExchangeCode, btInstrumentCode, ref objLorvaDexFIMMDAScrip))
@@ -1815,7 +1815,7 @@ namespace BriroDor
                                     // token[4] must fit in a 16-bit integer, or Convert.ToInt16
                                     // throws OverflowException.
                                     Int16 nIndexID = Convert.ToInt16(token[4]);
-                                    LorvaDex_GlobalIndices.CLorvaDexGlobalIndicesScripInfo objLorvaDexGlobalIndicesScrip = new CLorvaDexGlobalIndicesScripInfo();
+                                    TickerPlant_GlobalIndices.CLorvaDexGlobalIndicesScripInfo objLorvaDexGlobalIndicesScrip = new CLorvaDexGlobalIndicesScripInfo();
 
                                     if (-1 == m_objGlobalIndicesDataInfo.GetGlobalIndicesScripInfo(nExchangeCode, nIndexID, nSegmentCode, objLorvaDexGlobalIndicesScrip))
                                     {
@@ -1836,7 +1836,7 @@ namespace BriroDor
                         {
                             case 1:
                                 {
-                                    LorvaDex_SGX.CLorvaDexSGXScripInfo objLorvaDexSGXScrip = new CLorvaDexSGXScripInfo();
+                                    TickerPlant_SGX.CLorvaDexSGXScripInfo objLorvaDexSGXScrip = new CLorvaDexSGXScripInfo();
                                     String strSymbol = "";
                                     String strExchangeSymbol = "";
                                     byte[] szExchangeSymbol = Encoding.ASCII.GetBytes(token[4]);
@@ -1875,7 +1875,7 @@ namespace BriroDor
                 // GENERAL FEED..
                 case 47:
                     {
-                        LorvaDex_GeneralFeed.CLorvaDexGeneralFeedScripInfo objLorvaDexGeneralFeedScrip = new CLorvaDexGeneralFeedScripInfo();
+                        TickerPlant_GeneralFeed.CLorvaDexGeneralFeedScripInfo objLorvaDexGeneralFeedScrip = new CLorvaDexGeneralFeedScripInfo();
                         switch (nSegmentCode)
                         {
                             case 4:
@@ -1973,7 +1973,7 @@ namespace BriroDor
                                                 String strSymbol = "";
                                                 String strExchangeSymbol = "";
                                                 String strInstrumentName = "";
-                                                LorvaDex_ICE.CLorvaDexICEFutureScripInfo objICEFutureScrip = new CLorvaDexICEFutureScripInfo();
+                                                TickerPlant_ICE.CLorvaDexICEFutureScripInfo objICEFutureScrip = new CLorvaDexICEFutureScripInfo();
                                                 if (-1 == m_objICEDataInfo.GetICEFAOScripInfo(nExchangeCode, btScripSymbol, objICEFutureScrip))
                                                 {
                                                     // ICE lookup failures return -1 without logging.
@@ -2017,7 +2017,7 @@ namespace BriroDor
                                                 String strSymbol = "";
                                                 String strExchangeSymbol = "";
                                                 String strInstrumentName = "";
-                                                LorvaDex_ICE.CLorvaDexICEFutureScripInfo objICEFutureScrip = new CLorvaDexICEFutureScripInfo();
+                                                TickerPlant_ICE.CLorvaDexICEFutureScripInfo objICEFutureScrip = new CLorvaDexICEFutureScripInfo();
                                                 if (-1 == m_objICEDataInfo.GetICECommodityScripInfo(nExchangeCode, btScripSymbol, objICEFutureScrip))
                                                 {
                                                     return -1;
@@ -2057,7 +2057,7 @@ namespace BriroDor
                                                 String strSymbol = "";
                                                 String strExchangeSymbol = "";
                                                 String strInstrumentName = "";
-                                                LorvaDex_ICE.CLorvaDexICEFutureScripInfo objICEFutureScrip = new CLorvaDexICEFutureScripInfo();
+                                                TickerPlant_ICE.CLorvaDexICEFutureScripInfo objICEFutureScrip = new CLorvaDexICEFutureScripInfo();
                                                 if (-1 == m_objICEDataInfo.GetICEEUROPEFAOScripInfo(nExchangeCode, btScripSymbol, objICEFutureScrip))
                                                 {
                                                     return -1;
@@ -2098,7 +2098,7 @@ namespace BriroDor
                                                 String strSymbol = "";
                                                 String strExchangeSymbol = "";
                                                 String strInstrumentName = "";
-                                                LorvaDex_ICE.CLorvaDexICEFutureScripInfo objICEFutureScrip = new CLorvaDexICEFutureScripInfo();
+                                                TickerPlant_ICE.CLorvaDexICEFutureScripInfo objICEFutureScrip = new CLorvaDexICEFutureScripInfo();
                                                 if (-1 == m_objICEDataInfo.GetICEEUROPECommodityScripInfo(nExchangeCode, btScripSymbol, objICEFutureScrip))
                                                 {
                                                     return -1;
@@ -2159,7 +2159,7 @@ namespace BriroDor
                                                 byte cMarketSegmentID = cExerciseStyle;
                                                 String strExpiryDate = "";
                                                 String strScripInstrumentname = "";
-                                                LorvaDex_NMCE.CLorvaDexNMCEScripInfo objNMCEFAOScrip = new CLorvaDexNMCEScripInfo();
+                                                TickerPlant_NMCE.CLorvaDexNMCEScripInfo objNMCEFAOScrip = new CLorvaDexNMCEScripInfo();
                                                 if (-1 == m_objNMCEDataInfo.GetNMCEFAOScripInfo(nExchangeCode, nMarketType, nInstrumentGroup, btInstrumentType, nOptionType,
                                                                       nStrikePrice, btScripInstrumentName, cMarketSegmentID, ref objNMCEFAOScrip))
                                                 {
@@ -2202,7 +2202,7 @@ namespace BriroDor
                                                 String strSymbol = "";
                                                 String strExchangeSymbol = "";
                                                 String strInstrumentName = "";
-                                                LorvaDex_CBOT.CLorvaDexCBOTScripInfo objCBOTFXIDXScrip = new CLorvaDexCBOTScripInfo();
+                                                TickerPlant_CBOT.CLorvaDexCBOTScripInfo objCBOTFXIDXScrip = new CLorvaDexCBOTScripInfo();
                                                 if (-1 == m_objCBOTDataInfo.GetCBOTFXIDXScripInfo(nExchangeCode, btScripSymbol, objCBOTFXIDXScrip))
                                                 {
                                                     return -1;
@@ -2245,7 +2245,7 @@ namespace BriroDor
                                                 String strSymbol = "";
                                                 String strExchangeSymbol = "";
                                                 String strInstrumentName = "";
-                                                LorvaDex_CBOT.CLorvaDexCBOTScripInfo objCBOTCommodityScrip = new CLorvaDexCBOTScripInfo();
+                                                TickerPlant_CBOT.CLorvaDexCBOTScripInfo objCBOTCommodityScrip = new CLorvaDexCBOTScripInfo();
                                                 if (-1 == m_objCBOTDataInfo.GetCBOTCommodityScripInfo(nExchangeCode, btScripSymbol, objCBOTCommodityScrip))
                                                 {
                                                     return -1;
@@ -2294,7 +2294,7 @@ namespace BriroDor
                                                 byte[] btScripSymbol = new byte[21];
                                                 btScripSymbol = Encoding.ASCII.GetBytes(token[4]);
 
-                                                LorvaDex_CME.CLorvaDexCMEScripInfo objCMECURFAOScrip = new CLorvaDexCMEScripInfo();
+                                                TickerPlant_CME.CLorvaDexCMEScripInfo objCMECURFAOScrip = new CLorvaDexCMEScripInfo();
                                                 if (-1 == m_objCMEDataInfo.GetCMECURFAOScripInfo(nExchangeCode, btScripSymbol, objCMECURFAOScrip))
                                                 {
                                                     return -1;
@@ -2321,7 +2321,7 @@ namespace BriroDor
                                                 byte[] btScripSymbol = new byte[21];
                                                 btScripSymbol = Encoding.ASCII.GetBytes(token[4]);
 
-                                                LorvaDex_CME.CLorvaDexCMEScripInfo objCMECURIRDScrip = new CLorvaDexCMEScripInfo();
+                                                TickerPlant_CME.CLorvaDexCMEScripInfo objCMECURIRDScrip = new CLorvaDexCMEScripInfo();
                                                 if (-1 == m_objCMEDataInfo.GetCMECURIRDScripInfo(nExchangeCode, btScripSymbol, objCMECURIRDScrip))
                                                 {
                                                     return -1;
@@ -2355,7 +2355,7 @@ namespace BriroDor
                                                 byte[] btScripSymbol = new byte[21];
                                                 btScripSymbol = Encoding.ASCII.GetBytes(token[4]);
 
-                                                LorvaDex_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo objBURSAMALAYSIA_CSM_FAOScrip = new CLorvaDexBURSAMALAYSIAScripInfo();
+                                                TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo objBURSAMALAYSIA_CSM_FAOScrip = new CLorvaDexBURSAMALAYSIAScripInfo();
                                                 if (-1 == m_objBURSAMALAYSIADataInfo.GetBURSAMALYSIACommodityFAOScripInfo(nExchangeCode, btScripSymbol, objBURSAMALAYSIA_CSM_FAOScrip))
                                                 {
                                                     return -1;
@@ -2380,7 +2380,7 @@ namespace BriroDor
                                                 byte[] btScripSymbol = new byte[21];
                                                 btScripSymbol = Encoding.ASCII.GetBytes(token[4]);
 
-                                                LorvaDex_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo objBURSAMALAYSIA_CSM_SpreadScrip = new CLorvaDexBURSAMALAYSIAScripInfo();
+                                                TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo objBURSAMALAYSIA_CSM_SpreadScrip = new CLorvaDexBURSAMALAYSIAScripInfo();
                                                 if (-1 == m_objBURSAMALAYSIADataInfo.GetBURSAMALYSIACommoditySPREADScripInfo(nExchangeCode, btScripSymbol, objBURSAMALAYSIA_CSM_SpreadScrip))
                                                 {
                                                     return -1;
@@ -2404,7 +2404,7 @@ namespace BriroDor
                                                 byte[] btScripSymbol = new byte[21];
                                                 btScripSymbol = Encoding.ASCII.GetBytes(token[4]);
 
-                                                LorvaDex_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo objBURSAMALAYSIA_CSM_FAOScrip = new CLorvaDexBURSAMALAYSIAScripInfo();
+                                                TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo objBURSAMALAYSIA_CSM_FAOScrip = new CLorvaDexBURSAMALAYSIAScripInfo();
                                                 if (-1 == m_objBURSAMALAYSIADataInfo.GetBURSAMALYSIAFINANCIALFAOScripInfo(nExchangeCode, btScripSymbol, objBURSAMALAYSIA_CSM_FAOScrip))
                                                 {
                                                     return -1;
@@ -2428,7 +2428,7 @@ namespace BriroDor
                                                 byte[] btScripSymbol = new byte[21];
                                                 btScripSymbol = Encoding.ASCII.GetBytes(token[4]);
 
-                                                LorvaDex_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo objBURSAMALAYSIA_CSM_SpreadScrip = new CLorvaDexBURSAMALAYSIAScripInfo();
+                                                TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo objBURSAMALAYSIA_CSM_SpreadScrip = new CLorvaDexBURSAMALAYSIAScripInfo();
                                                 if (-1 == m_objBURSAMALAYSIADataInfo.GetBURSAMALYSIAFINANCIALSPREADScripInfo(nExchangeCode, btScripSymbol, objBURSAMALAYSIA_CSM_SpreadScrip))
                                                 {
                                                     return -1;
@@ -2451,7 +2451,7 @@ namespace BriroDor
                 // SMX..
                 case 52:
                     {
-                        LorvaDex_SMX.CLorvaDexSMXScripInfo objLorvaDexSMXScrip = new CLorvaDexSMXScripInfo();
+                        TickerPlant_SMX.CLorvaDexSMXScripInfo objLorvaDexSMXScrip = new CLorvaDexSMXScripInfo();
                         switch (nSegmentCode)
                         {
                             case 1:
@@ -2493,7 +2493,7 @@ namespace BriroDor
                             case 1:
                                 {
                                     String strExchangeSymbol = "";
-                                    LorvaDex_LIFFE.CLorvaDexLIFFEScripInfo objLorvaDexLIFFEScripInfo = new CLorvaDexLIFFEScripInfo();
+                                    TickerPlant_LIFFE.CLorvaDexLIFFEScripInfo objLorvaDexLIFFEScripInfo = new CLorvaDexLIFFEScripInfo();
                                     byte[] btScripSymbol = Encoding.ASCII.GetBytes(token[4]);
                                     if (-1 == m_objLIFFEDataInfo.GetLIFFEFAOScripInfo((int)nExchangeCode, btScripSymbol, ref objLorvaDexLIFFEScripInfo))
                                     {
@@ -2513,7 +2513,7 @@ namespace BriroDor
                 // GBOT..
                 case 55:
                     {
-                        LorvaDex_GBOT.CLorvaDexGBOTScripInfo objLorvaDexGBOTScrip = new CLorvaDexGBOTScripInfo();
+                        TickerPlant_GBOT.CLorvaDexGBOTScripInfo objLorvaDexGBOTScrip = new CLorvaDexGBOTScripInfo();
                         switch (nSegmentCode)
                         {
                             case 1:
@@ -2541,7 +2541,7 @@ namespace BriroDor
                                             break;
                                         case 3:
                                             {
-                                                LorvaDex_GBOT.CLorvaDexGBOTIndexMasterInfo objLorvaDexGBOTMasterInfo = new CLorvaDexGBOTIndexMasterInfo();
+                                                TickerPlant_GBOT.CLorvaDexGBOTIndexMasterInfo objLorvaDexGBOTMasterInfo = new CLorvaDexGBOTIndexMasterInfo();
                                                 if (-1 == m_objGBOTDataInfo.GetGBOTIndexMasterRecord(nTDBFileType, nSegmentCode, nExchangeCode, objLorvaDexGBOTMasterInfo))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "GetSymbolInfo()", "GetGBOTIndexMasterRecord() Failed.", 1);
@@ -2559,7 +2559,7 @@ namespace BriroDor
                 // BFX FAO..
                 case 56:
                     {
-                        LorvaDex_BFX.CLorvaDexBFXScripInfo objLorvaDexBFXScrip = new CLorvaDexBFXScripInfo();
+                        TickerPlant_BFX.CLorvaDexBFXScripInfo objLorvaDexBFXScrip = new CLorvaDexBFXScripInfo();
                         switch (nSegmentCode)
                         {
                             case 1:
@@ -2587,7 +2587,7 @@ namespace BriroDor
                                             break;
                                         case 3:
                                             {
-                                                LorvaDex_BFX.CLorvaDexBFXIndexMasterInfo objLorvaDexBFXMasterInfo = new CLorvaDexBFXIndexMasterInfo();
+                                                TickerPlant_BFX.CLorvaDexBFXIndexMasterInfo objLorvaDexBFXMasterInfo = new CLorvaDexBFXIndexMasterInfo();
                                                 if (-1 == m_objBFXDataInfo.GetBFXIndexMasterRecord(nTDBFileType, nSegmentCode, nExchangeCode, objLorvaDexBFXMasterInfo))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "GetSymbolInfo()", "GetBFXIndexMasterRecord() Failed.", 1);
@@ -2613,7 +2613,7 @@ namespace BriroDor
                                     {
                                         case 4:
                                             {
-                                                LorvaDex_USE.CLorvaDexBCXFAOScripInfo objLorvaDexBCXFAOScrip = new CLorvaDexBCXFAOScripInfo();
+                                                TickerPlant_USE.CLorvaDexBCXFAOScripInfo objLorvaDexBCXFAOScrip = new CLorvaDexBCXFAOScripInfo();
 
                                                 // BCX keys: token[4] is the token number, token[5]
                                                 // the option type, token[6] the strike text,
@@ -2697,7 +2697,7 @@ namespace BriroDor
                                     {
                                         case 5:
                                             {
-                                                LorvaDex_BSEINX.CLorvaDexBSEINXScripInfo objLorvaDexBSEINXScrip = new CLorvaDexBSEINXScripInfo();
+                                                TickerPlant_BSEINX.CLorvaDexBSEINXScripInfo objLorvaDexBSEINXScrip = new CLorvaDexBSEINXScripInfo();
 
                                                 // BSEINX keys: token[5] is read as the expiry,
                                                 // token[8] as the value used for the expiry check
@@ -2788,7 +2788,7 @@ namespace BriroDor
                         {
                             case 2:
                                 {
-                                    LorvaDex_ECOIND.CLorvaDexECONDayScripInfo objLorvaDexECODayScrip = new CLorvaDexECONDayScripInfo();
+                                    TickerPlant_ECOIND.CLorvaDexECONDayScripInfo objLorvaDexECODayScrip = new CLorvaDexECONDayScripInfo();
 
                                     int nAssetToken = Convert.ToInt32(token[4]);
                                     byte[] btScriptDateZone = Encoding.ASCII.GetBytes(token[6]);
@@ -2812,7 +2812,7 @@ namespace BriroDor
                                 break;
                             case 1:
                                 {
-                                    LorvaDex_ECOIND.CLorvaDexECONDayIndianScripInfo objLorvaDexECODayIndianScrip = new CLorvaDexECONDayIndianScripInfo();
+                                    TickerPlant_ECOIND.CLorvaDexECONDayIndianScripInfo objLorvaDexECODayIndianScrip = new CLorvaDexECONDayIndianScripInfo();
 
                                     byte[] btScripHeadline = Encoding.ASCII.GetBytes(token[4]);
 
@@ -2840,7 +2840,7 @@ namespace BriroDor
                         {
                             case 1:
                                 {
-                                    LorvaDex_DCE.CLorvaDexDCEScripInfo objLorvaDexDCEScrip = new CLorvaDexDCEScripInfo();
+                                    TickerPlant_DCE.CLorvaDexDCEScripInfo objLorvaDexDCEScrip = new CLorvaDexDCEScripInfo();
                                     byte[] btScripSymbol = Encoding.ASCII.GetBytes(token[4]);
                                     if (-1 == m_objDCEDataInfo.GetDCEFAOScripInfo(nExchangeCode, btScripSymbol, objLorvaDexDCEScrip))
                                     {
@@ -2869,7 +2869,7 @@ namespace BriroDor
                                     {
                                         case 1:
                                             {
-                                                LorvaDex_CSE.CLorvaDexCSEEQScripInfo objLorvaDexCSEEQScrip = new CLorvaDexCSEEQScripInfo();
+                                                TickerPlant_CSE.CLorvaDexCSEEQScripInfo objLorvaDexCSEEQScrip = new CLorvaDexCSEEQScripInfo();
                                                 byte[] btScripId = Encoding.ASCII.GetBytes(token[4]);
                                                 // No lookup is done here. The object was just
                                                 // created, so this test always passes and the scrip
@@ -2882,7 +2882,7 @@ namespace BriroDor
                                             break;
                                         case 2:
                                             {
-                                                LorvaDex_CSE.CTerminalCSEEQIndexMasterInfo objLorvaDexCSEMasterInfo = new CTerminalCSEEQIndexMasterInfo();
+                                                TickerPlant_CSE.CTerminalCSEEQIndexMasterInfo objLorvaDexCSEMasterInfo = new CTerminalCSEEQIndexMasterInfo();
                                                 if (-1 == m_objCSEDataInfo.GetCSEEQIndexMasterRecord(nTDBFileType, nSegmentCode, nExchangeCode, objLorvaDexCSEMasterInfo))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "GetSymbolInfo()", "GetCSEEQIndexMasterRecord() Failed.", 1);
@@ -2902,7 +2902,7 @@ namespace BriroDor
                 // ACE..
                 case 60:
                     {
-                        LorvaDex_ACE.CLorvaDexACEScripInfo objLorvaDexACEScrip = new CLorvaDexACEScripInfo();
+                        TickerPlant_ACE.CLorvaDexACEScripInfo objLorvaDexACEScrip = new CLorvaDexACEScripInfo();
                         switch (nSegmentCode)
                         {
                             case 1:

@@ -2,8 +2,8 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 
 namespace BriroDor
 {
@@ -20,7 +20,7 @@ namespace BriroDor
         /// -1 when a scrip key cannot be built, when the global-index lookup fails or when an alert
         /// delete fails. Returns 0 in every other case, including when nothing matched.
         /// </summary>
-        private short ProcessAlertMessage(LorvaDex_UI.CCommonFeedDataInfo f_objCommonFeedDataInfo)
+        private short ProcessAlertMessage(TickerPlant_UI.CCommonFeedDataInfo f_objCommonFeedDataInfo)
         {
             // Set only by branches whose rules compare open interest. While it is true, only the
             // "OPEN INTEREST" and "CHANGE IN OI" rules are checked, and every other entity is
@@ -91,7 +91,7 @@ namespace BriroDor
                                         // comes from CBSEEQScripInfo.
                                         case 1:
                                             {
-                                                if (-1 == LorvaDex_BSE.CBSEEQScripInfo.CreateKey(ExchangeCode, nInstrumentType, FTCode, ref strScripKey))
+                                                if (-1 == TickerPlant_BSE.CBSEEQScripInfo.CreateKey(ExchangeCode, nInstrumentType, FTCode, ref strScripKey))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CBSEEQScripInfo.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                                     return -1;
@@ -102,7 +102,7 @@ namespace BriroDor
                                         // alert key stays at the base form.
                                         case 3:
                                             {
-                                                if (-1 == LorvaDex_BSE.CGarnoTecMasterInfo.CreateKey(ExchangeCode, nInstrumentType, FTCode, ref strScripKey))
+                                                if (-1 == TickerPlant_BSE.CGarnoTecMasterInfo.CreateKey(ExchangeCode, nInstrumentType, FTCode, ref strScripKey))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CGarnoTecMasterInfo.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                                     return -1;
@@ -143,7 +143,7 @@ namespace BriroDor
 
                                                 strAlertKey = strAlertKey + "|" + nIdentifierOfTheUnderlying + "|" + nContractExpiry + "|" + nStrikePrice + "|" + strOptionType;
 
-                                                if (-1 == LorvaDex_MCX.CMCXFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, nIdentifierOfTheUnderlying, nContractExpiry, nStrikePrice, f_objCommonFeedDataInfo.m_btOptionType, ref strScripKey))
+                                                if (-1 == TickerPlant_MCX.CMCXFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, nIdentifierOfTheUnderlying, nContractExpiry, nStrikePrice, f_objCommonFeedDataInfo.m_btOptionType, ref strScripKey))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CMCXFAOTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                                     return -1;
@@ -155,7 +155,7 @@ namespace BriroDor
                                         // enough.
                                         case 2:
                                             {
-                                                if (-1 == LorvaDex_MCX.CMCXIndexInfo.CreateKey(ExchangeCode, nInstrumentType, FTCode, ref strScripKey))
+                                                if (-1 == TickerPlant_MCX.CMCXIndexInfo.CreateKey(ExchangeCode, nInstrumentType, FTCode, ref strScripKey))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CMCXIndexInfo.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                                     return -1;
@@ -178,7 +178,7 @@ namespace BriroDor
 
                                                 strAlertKey = strAlertKey + "|" + nInstrumentIdentifier;
 
-                                                if (-1 == LorvaDex_MCX.CMCXSpotTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, nInstrumentIdentifier, ref strScripKey))
+                                                if (-1 == TickerPlant_MCX.CMCXSpotTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, nInstrumentIdentifier, ref strScripKey))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CMCXSpotTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                                     return -1;
@@ -187,7 +187,7 @@ namespace BriroDor
                                             }
                                         case 2:
                                             {
-                                                if (-1 == LorvaDex_MCX.CMCXIndexInfo.CreateKey(ExchangeCode, nInstrumentType, FTCode, ref strScripKey))
+                                                if (-1 == TickerPlant_MCX.CMCXIndexInfo.CreateKey(ExchangeCode, nInstrumentType, FTCode, ref strScripKey))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CMCXIndexInfo.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                                     return -1;
@@ -228,7 +228,7 @@ namespace BriroDor
                                                 // option type, the reserved 'N' field, then symbol.
                                                 strAlertKey = strAlertKey + "|" + strInstrument + "|" + nContractExpiry + "|" + nStrikePrice + "|" + strOptionType + "|" + strReservedField + "|" + strSymbol;
 
-                                                if (-1 == LorvaDex_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btInstrument, nContractExpiry, nStrikePrice, f_objCommonFeedDataInfo.m_btOptionType, (byte)'N', f_objCommonFeedDataInfo.m_btSymbol, ref strScripKey))
+                                                if (-1 == TickerPlant_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btInstrument, nContractExpiry, nStrikePrice, f_objCommonFeedDataInfo.m_btOptionType, (byte)'N', f_objCommonFeedDataInfo.m_btSymbol, ref strScripKey))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CNCDEXFAOTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                                     return -1;
@@ -237,7 +237,7 @@ namespace BriroDor
                                             }
                                         case 2:
                                             {
-                                                if (-1 == LorvaDex_NCDEX.CNCDEXIndexInfo.CreateKey(ExchangeCode, nInstrumentType, FTCode, ref strScripKey))
+                                                if (-1 == TickerPlant_NCDEX.CNCDEXIndexInfo.CreateKey(ExchangeCode, nInstrumentType, FTCode, ref strScripKey))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CNCDEXIndexInfo.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                                     return -1;
@@ -259,7 +259,7 @@ namespace BriroDor
 
                                                 strAlertKey = strAlertKey + "|" + strInstrument + "|" + nContractExpiry + "|" + nStrikePrice + "|" + strOptionType + "|" + strReservedField + "|" + strSymbol;
 
-                                                if (-1 == LorvaDex_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btInstrument, nContractExpiry, nStrikePrice, f_objCommonFeedDataInfo.m_btOptionType, (byte)'N', f_objCommonFeedDataInfo.m_btSymbol, ref strScripKey))
+                                                if (-1 == TickerPlant_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btInstrument, nContractExpiry, nStrikePrice, f_objCommonFeedDataInfo.m_btOptionType, (byte)'N', f_objCommonFeedDataInfo.m_btSymbol, ref strScripKey))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CNCDEXFAOTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                                     return -1;
@@ -283,7 +283,7 @@ namespace BriroDor
 
                                                 strAlertKey = strAlertKey + "|" + strSymbol;
 
-                                                if (-1 == LorvaDex_NCDEX.CNCDEXSpotTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btSymbol, ref strScripKey))
+                                                if (-1 == TickerPlant_NCDEX.CNCDEXSpotTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btSymbol, ref strScripKey))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CNCDEXSpotTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                                     return -1;
@@ -292,7 +292,7 @@ namespace BriroDor
                                             }
                                         case 2:
                                             {
-                                                if (-1 == LorvaDex_NCDEX.CNCDEXIndexInfo.CreateKey(ExchangeCode, nInstrumentType, FTCode, ref strScripKey))
+                                                if (-1 == TickerPlant_NCDEX.CNCDEXIndexInfo.CreateKey(ExchangeCode, nInstrumentType, FTCode, ref strScripKey))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CNCDEXIndexInfo.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                                     return -1;
@@ -321,7 +321,7 @@ namespace BriroDor
 
                                         strAlertKey = strAlertKey + "|" + strSecurityId;
 
-                                        if (-1 == LorvaDex_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
+                                        if (-1 == TickerPlant_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
                                         {
                                             CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CCOMEXFAOTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                             return -1;
@@ -353,7 +353,7 @@ namespace BriroDor
 
                                         strAlertKey = strAlertKey + "|" + strSecurityId;
 
-                                        if (-1 == LorvaDex_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
+                                        if (-1 == TickerPlant_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
                                         {
                                             CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CNYMEXFAOTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                             return -1;
@@ -387,7 +387,7 @@ namespace BriroDor
                                                 // The symbol read just above is not used in the key.
                                                 strAlertKey = strAlertKey + "|" + CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btSeries) + "|" + 'N';
 
-                                                if (-1 == LorvaDex_NSE.CNSEEQTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btSeries, f_objCommonFeedDataInfo.m_btMarketType, ref strScripKey))
+                                                if (-1 == TickerPlant_NSE.CNSEEQTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btSeries, f_objCommonFeedDataInfo.m_btMarketType, ref strScripKey))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CNSEEQTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                                     return -1;
@@ -396,7 +396,7 @@ namespace BriroDor
                                             }
                                         case 2:
                                             {
-                                                if (-1 == LorvaDex_NSE.CNSEEQIndicesInfo.CreateKey(ExchangeCode, nInstrumentType, FTCode, ref strScripKey))
+                                                if (-1 == TickerPlant_NSE.CNSEEQIndicesInfo.CreateKey(ExchangeCode, nInstrumentType, FTCode, ref strScripKey))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CNSEEQIndicesInfo.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                                     return -1;
@@ -423,7 +423,7 @@ namespace BriroDor
 
                                                 strAlertKey = strAlertKey + "|" + strInstrument + "|" + nExpiryDate + "|" + nStrikePrice + "|" + strOptionType;
 
-                                                if (-1 == LorvaDex_NSE.CNSEFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btInstrument, nExpiryDate, nStrikePrice, f_objCommonFeedDataInfo.m_btOptionType, ref strScripKey))
+                                                if (-1 == TickerPlant_NSE.CNSEFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btInstrument, nExpiryDate, nStrikePrice, f_objCommonFeedDataInfo.m_btOptionType, ref strScripKey))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CNSEFAOTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                                     return -1;
@@ -442,7 +442,7 @@ namespace BriroDor
 
                                                 strAlertKey = strAlertKey + "|" + strInstrument + "|" + nExpiryDate + "|" + nStrikePrice + "|" + strOptionType;
 
-                                                if (-1 == LorvaDex_NSE.CNSEFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btInstrument, nExpiryDate, nStrikePrice, f_objCommonFeedDataInfo.m_btOptionType, ref strScripKey))
+                                                if (-1 == TickerPlant_NSE.CNSEFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btInstrument, nExpiryDate, nStrikePrice, f_objCommonFeedDataInfo.m_btOptionType, ref strScripKey))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CNSEFAOTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                                     return -1;
@@ -463,7 +463,7 @@ namespace BriroDor
 
                                                 strAlertKey = strAlertKey + "|" + strSymbol;
 
-                                                if (-1 == LorvaDex_NSE.CNSEWDMTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btSymbol, ref strScripKey))
+                                                if (-1 == TickerPlant_NSE.CNSEWDMTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btSymbol, ref strScripKey))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CNSEWDMTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                                     return -1;
@@ -489,7 +489,7 @@ namespace BriroDor
 
                                                 strAlertKey = strAlertKey + "|" + strSymbol;
 
-                                                if (-1 == LorvaDex_NSE.CNSECORPBONDTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btSymbol, ref strScripKey))
+                                                if (-1 == TickerPlant_NSE.CNSECORPBONDTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btSymbol, ref strScripKey))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CNSECORPBONDTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                                     return -1;
@@ -527,7 +527,7 @@ namespace BriroDor
 
                                                 strAlertKey = strAlertKey + "|" + strInstrument + "|" + nExpiryDate + "|" + nStrikePrice + "|" + strOptionType;
 
-                                                if (-1 == LorvaDex_NCX.CNCXFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btInstrument, nExpiryDate, nStrikePrice, f_objCommonFeedDataInfo.m_btOptionType, ref strScripKey))
+                                                if (-1 == TickerPlant_NCX.CNCXFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btInstrument, nExpiryDate, nStrikePrice, f_objCommonFeedDataInfo.m_btOptionType, ref strScripKey))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CNCXFAOTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                                     return -1;
@@ -545,7 +545,7 @@ namespace BriroDor
 
                                                 strAlertKey = strAlertKey + "|" + strInstrument + "|" + nExpiryDate + "|" + nStrikePrice + "|" + strOptionType;
 
-                                                if (-1 == LorvaDex_NCX.CNCXFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btInstrument, nExpiryDate, nStrikePrice, f_objCommonFeedDataInfo.m_btOptionType, ref strScripKey))
+                                                if (-1 == TickerPlant_NCX.CNCXFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btInstrument, nExpiryDate, nStrikePrice, f_objCommonFeedDataInfo.m_btOptionType, ref strScripKey))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CNCXFAOTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                                     return -1;
@@ -569,7 +569,7 @@ namespace BriroDor
 
                                                 strAlertKey = strAlertKey + "|" + strInstrument + "|" + nExpiryDate + "|" + nStrikePrice + "|" + strOptionType;
 
-                                                if (-1 == LorvaDex_NCX.CNCXIRDTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btInstrument, nExpiryDate, nStrikePrice, f_objCommonFeedDataInfo.m_btOptionType, ref strScripKey))
+                                                if (-1 == TickerPlant_NCX.CNCXIRDTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btInstrument, nExpiryDate, nStrikePrice, f_objCommonFeedDataInfo.m_btOptionType, ref strScripKey))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CNCXIRDTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                                     return -1;
@@ -587,7 +587,7 @@ namespace BriroDor
 
                                                 strAlertKey = strAlertKey + "|" + strInstrument + "|" + nExpiryDate + "|" + nStrikePrice + "|" + strOptionType;
 
-                                                if (-1 == LorvaDex_NCX.CNCXIRDTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btInstrument, nExpiryDate, nStrikePrice, f_objCommonFeedDataInfo.m_btOptionType, ref strScripKey))
+                                                if (-1 == TickerPlant_NCX.CNCXIRDTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btInstrument, nExpiryDate, nStrikePrice, f_objCommonFeedDataInfo.m_btOptionType, ref strScripKey))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CNCXIRDTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                                     return -1;
@@ -615,7 +615,7 @@ namespace BriroDor
 
                                     strAlertKey = strAlertKey + "|" + strSecurityId;
 
-                                    if (-1 == LorvaDex_PRECIOUSMETAL.CPPRECIOUSMETALTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
+                                    if (-1 == TickerPlant_PRECIOUSMETAL.CPPRECIOUSMETALTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CPPRECIOUSMETALTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                         return -1;
@@ -637,7 +637,7 @@ namespace BriroDor
 
                                     strAlertKey = strAlertKey + "|" + strSecurityId;
 
-                                    if (-1 == LorvaDex_INTL_FOREX.CINTL_FOREXFwdTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
+                                    if (-1 == TickerPlant_INTL_FOREX.CINTL_FOREXFwdTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CINTL_FOREXFwdTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                         return -1;
@@ -650,7 +650,7 @@ namespace BriroDor
 
                                     strAlertKey = strAlertKey + "|" + strSecurityId;
 
-                                    if (-1 == LorvaDex_INTL_FOREX.CINTL_FOREXSpotTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
+                                    if (-1 == TickerPlant_INTL_FOREX.CINTL_FOREXSpotTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CINTL_FOREXSpotTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                         return -1;
@@ -675,7 +675,7 @@ namespace BriroDor
 
                                     strAlertKey = strAlertKey + "|" + strSecurityId;
 
-                                    if (-1 == LorvaDex_TPContributors.CTPContributorFWDTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btCompositeSymbol, ref strScripKey))
+                                    if (-1 == TickerPlant_TPContributors.CTPContributorFWDTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btCompositeSymbol, ref strScripKey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CTPContributorFWDTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                         return -1;
@@ -688,7 +688,7 @@ namespace BriroDor
 
                                     strAlertKey = strAlertKey + "|" + strSecurityId;
 
-                                    if (-1 == LorvaDex_TPContributors.CTPContributorSpotTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btCompositeSymbol, ref strScripKey))
+                                    if (-1 == TickerPlant_TPContributors.CTPContributorSpotTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btCompositeSymbol, ref strScripKey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CTPContributorSpotTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                         return -1;
@@ -702,7 +702,7 @@ namespace BriroDor
 
                                     strAlertKey = strAlertKey + "|" + strSecurityId;
 
-                                    if (-1 == LorvaDex_TPContributors.CTPContributorSpotTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btCompositeSymbol, ref strScripKey))
+                                    if (-1 == TickerPlant_TPContributors.CTPContributorSpotTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btCompositeSymbol, ref strScripKey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CTPContributorSpotTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                         return -1;
@@ -715,7 +715,7 @@ namespace BriroDor
 
                                     strAlertKey = strAlertKey + "|" + strSecurityId;
 
-                                    if (-1 == LorvaDex_TPContributors.CTPContributorFOREXMIOISTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btCompositeSymbol, ref strScripKey))
+                                    if (-1 == TickerPlant_TPContributors.CTPContributorFOREXMIOISTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btCompositeSymbol, ref strScripKey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CTPContributorFOREXMIOISTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                         return -1;
@@ -728,7 +728,7 @@ namespace BriroDor
 
                                     strAlertKey = strAlertKey + "|" + strSecurityId;
 
-                                    if (-1 == LorvaDex_TPContributors.CTPContributorFOREXMIFORTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btCompositeSymbol, ref strScripKey))
+                                    if (-1 == TickerPlant_TPContributors.CTPContributorFOREXMIFORTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btCompositeSymbol, ref strScripKey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CTPContributorFOREXMIFORTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                         return -1;
@@ -741,7 +741,7 @@ namespace BriroDor
 
                                     strAlertKey = strAlertKey + "|" + strSecurityId;
 
-                                    if (-1 == LorvaDex_TPContributors.CTPContributorFOREXTDRTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btCompositeSymbol, ref strScripKey))
+                                    if (-1 == TickerPlant_TPContributors.CTPContributorFOREXTDRTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btCompositeSymbol, ref strScripKey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CTPContributorFOREXTDRTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                         return -1;
@@ -764,7 +764,7 @@ namespace BriroDor
 
                                     strAlertKey = strAlertKey + "|" + strSecurityId;
 
-                                    if (-1 == LorvaDex_LME.CLMEMetalTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
+                                    if (-1 == TickerPlant_LME.CLMEMetalTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CLMEMetalTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                         return -1;
@@ -778,7 +778,7 @@ namespace BriroDor
 
                                     strAlertKey = strAlertKey + "|" + strSecurityId;
 
-                                    if (-1 == LorvaDex_LME.CLMEPlasticTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
+                                    if (-1 == TickerPlant_LME.CLMEPlasticTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CLMEPlasticTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                         return -1;
@@ -792,7 +792,7 @@ namespace BriroDor
 
                                     strAlertKey = strAlertKey + "|" + strSecurityId;
 
-                                    if (-1 == LorvaDex_LME.CLMESteelTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
+                                    if (-1 == TickerPlant_LME.CLMESteelTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CLMESteelTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                         return -1;
@@ -819,7 +819,7 @@ namespace BriroDor
                                     // then strike. This differs from the order used by MCX.
                                     strAlertKey = strAlertKey + "|" + nIdentifierOfTheUnderlying + "|" + CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btOptionType) + "|" + nContractExpiry + "|" + nStrikePrice;
 
-                                    if (-1 == LorvaDex_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, nIdentifierOfTheUnderlying, btOptionType, nContractExpiry, nStrikePrice, ref strScripKey))
+                                    if (-1 == TickerPlant_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, nIdentifierOfTheUnderlying, btOptionType, nContractExpiry, nStrikePrice, ref strScripKey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CMCXFAOTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                         return -1;
@@ -835,7 +835,7 @@ namespace BriroDor
                                     byte[] btOptionType = f_objCommonFeedDataInfo.m_btOptionType;
                                     strAlertKey = strAlertKey + "|" + nIdentifierOfTheUnderlying + "|" + CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btOptionType) + "|" + nContractExpiry + "|" + nStrikePrice;
 
-                                    if (-1 == LorvaDex_MCX_SE.CMCXSEIRDTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, nIdentifierOfTheUnderlying, btOptionType, nContractExpiry, nStrikePrice, ref strScripKey))
+                                    if (-1 == TickerPlant_MCX_SE.CMCXSEIRDTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, nIdentifierOfTheUnderlying, btOptionType, nContractExpiry, nStrikePrice, ref strScripKey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CMCXSEIRDTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                         return -1;
@@ -850,7 +850,7 @@ namespace BriroDor
                                     byte[] btOptionType = f_objCommonFeedDataInfo.m_btOptionType;
                                     strAlertKey = strAlertKey + "|" + nIdentifierOfTheUnderlying + "|" + CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btOptionType) + "|" + nContractExpiry + "|" + nStrikePrice;
 
-                                    if (-1 == LorvaDex_MCX_SE.CMCXSEDERVTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, nIdentifierOfTheUnderlying, btOptionType, nContractExpiry, nStrikePrice, ref strScripKey))
+                                    if (-1 == TickerPlant_MCX_SE.CMCXSEDERVTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, nIdentifierOfTheUnderlying, btOptionType, nContractExpiry, nStrikePrice, ref strScripKey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CMCXSEDERVTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                         return -1;
@@ -869,7 +869,7 @@ namespace BriroDor
                                                 // series.
                                                 strAlertKey = strAlertKey + "|" + 2 + "|" + CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btSeries);
 
-                                                if (-1 == LorvaDex_MCX_SE.CMCXSEEQTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btSeries, f_objCommonFeedDataInfo.m_nMarketType, ref strScripKey))
+                                                if (-1 == TickerPlant_MCX_SE.CMCXSEEQTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btSeries, f_objCommonFeedDataInfo.m_nMarketType, ref strScripKey))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CMCXSEEQTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                                     return -1;
@@ -879,7 +879,7 @@ namespace BriroDor
                                         case 2:
                                             {
 
-                                                if (-1 == LorvaDex_MCX_SE.CMCXSE_EQIndexMasterInfo.CreateKey(ExchangeCode, nInstrumentType, FTCode, ref strScripKey))
+                                                if (-1 == TickerPlant_MCX_SE.CMCXSE_EQIndexMasterInfo.CreateKey(ExchangeCode, nInstrumentType, FTCode, ref strScripKey))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CMCXSE_EQIndexMasterInfo.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                                     return -1;
@@ -920,7 +920,7 @@ namespace BriroDor
 
                                     strAlertKey = strAlertKey + "|" + CCommonFunctions.RemoveTrailingNullChar(ISIN) + "|" + CCommonFunctions.RemoveTrailingNullChar(InstrumentType) + "|" + CCommonFunctions.RemoveTrailingNullChar(SettlementIndication) + "|" + CCommonFunctions.RemoveTrailingNullChar(InstrumentShortDescription) + "|" + CCommonFunctions.RemoveTrailingNullChar(MarketType) + "|" + CCommonFunctions.RemoveTrailingNullChar(BookIndication) + "|" + CCommonFunctions.RemoveTrailingNullChar(SymbolType);
 
-                                    if (-1 == LorvaDex_CCIL.CCCILRBINDSOMTouchlineInfo.CreateKey(ExchangeCode, nInstrumentType, FTCode, ISIN, InstrumentType, SettlementIndication, InstrumentShortDescription, MarketType, BookIndication, SymbolType, ref strScripKey))
+                                    if (-1 == TickerPlant_CCIL.CCCILRBINDSOMTouchlineInfo.CreateKey(ExchangeCode, nInstrumentType, FTCode, ISIN, InstrumentType, SettlementIndication, InstrumentShortDescription, MarketType, BookIndication, SymbolType, ref strScripKey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CCCILRBINDSOMTouchlineInfo.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                         return -1;
@@ -942,7 +942,7 @@ namespace BriroDor
                                     string date = MaturityDate.ToString();
                                     strAlertKey = strAlertKey + "|" + CCommonFunctions.RemoveTrailingNullChar(InstrumentIdentity) + "|" + CCommonFunctions.RemoveTrailingNullChar(InstrumentIndicator) + "|" + CCommonFunctions.RemoveTrailingNullChar(SettlementIndication) + "|" + date;
 
-                                    if (-1 == LorvaDex_CCIL.CCCILRBINDSCALLMONEYTouchlineInfo.CreateKey(ExchangeCode, nInstrumentType, FTCode, InstrumentIdentity, InstrumentIndicator, SettlementIndication, ref strScripKey))
+                                    if (-1 == TickerPlant_CCIL.CCCILRBINDSCALLMONEYTouchlineInfo.CreateKey(ExchangeCode, nInstrumentType, FTCode, InstrumentIdentity, InstrumentIndicator, SettlementIndication, ref strScripKey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CCCILRBINDSCALLMONEYTouchlineInfo.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                         return -1;
@@ -959,7 +959,7 @@ namespace BriroDor
                                     Buffer.BlockCopy(f_objCommonFeedDataInfo.m_btSettlementIndicator, 0, SettlementIndication, 0, SettlementIndication.Length);
                                     strAlertKey = strAlertKey + "|" + CCommonFunctions.RemoveTrailingNullChar(CBLOID) + "|" + CCommonFunctions.RemoveTrailingNullChar(SettlementIndication);
 
-                                    if (-1 == LorvaDex_CCIL.CCILCBLOTouchlineInfo.CreateKey(ExchangeCode, nInstrumentType, FTCode, CBLOID, SettlementIndication, ref strScripKey))
+                                    if (-1 == TickerPlant_CCIL.CCILCBLOTouchlineInfo.CreateKey(ExchangeCode, nInstrumentType, FTCode, CBLOID, SettlementIndication, ref strScripKey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CCILCBLOTouchlineInfo.CreateKey() Failed.", (short)(CErrorLog.LogType.APP_ERROR_LOG));
                                         return -1;
@@ -973,7 +973,7 @@ namespace BriroDor
                                     Buffer.BlockCopy(f_objCommonFeedDataInfo.m_btCCILSymbol, 0, CCILSymbol, 0, CCILSymbol.Length);
                                     strAlertKey = strAlertKey + "|" + CCommonFunctions.RemoveTrailingNullChar(CCILSymbol);
 
-                                    if (-1 == LorvaDex_CCIL.CCCILREPOTouchlineInfo.CreateKey(ExchangeCode, nInstrumentType, FTCode, CCILSymbol, ref strScripKey))
+                                    if (-1 == TickerPlant_CCIL.CCCILREPOTouchlineInfo.CreateKey(ExchangeCode, nInstrumentType, FTCode, CCILSymbol, ref strScripKey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CCCILREPOTouchlineInfo.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                         return -1;
@@ -988,7 +988,7 @@ namespace BriroDor
                                     Buffer.BlockCopy(f_objCommonFeedDataInfo.m_btCompositeSymbol, 0, CompositeSymbol, 0, CompositeSymbol.Length);
                                     strAlertKey = strAlertKey + "|" + CCommonFunctions.RemoveTrailingNullChar(CompositeSymbol);
 
-                                    if (-1 == LorvaDex_CCIL.CCCILFOREXSpotTouchlineInfo.CreateKey(ExchangeCode, nInstrumentType, FTCode, CompositeSymbol, ref strScripKey))
+                                    if (-1 == TickerPlant_CCIL.CCCILFOREXSpotTouchlineInfo.CreateKey(ExchangeCode, nInstrumentType, FTCode, CompositeSymbol, ref strScripKey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CCCILFOREXSpotTouchlineInfo.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                         return -1;
@@ -1003,7 +1003,7 @@ namespace BriroDor
                                     Buffer.BlockCopy(f_objCommonFeedDataInfo.m_btCCILSymbol, 0, CCILSymbol, 0, CCILSymbol.Length);
                                     strAlertKey = strAlertKey + "|" + CCommonFunctions.RemoveTrailingNullChar(CCILSymbol);
 
-                                    if (-1 == LorvaDex_CCIL.CCCILCALLTouchlineInfo.CreateKey(ExchangeCode, nInstrumentType, FTCode, CCILSymbol, ref strScripKey))
+                                    if (-1 == TickerPlant_CCIL.CCCILCALLTouchlineInfo.CreateKey(ExchangeCode, nInstrumentType, FTCode, CCILSymbol, ref strScripKey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CCCILCALLTouchlineInfo.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                         return -1;
@@ -1026,7 +1026,7 @@ namespace BriroDor
                                     // copied in.
                                     strAlertKey = strAlertKey + "|" + CCommonFunctions.RemoveTrailingNullChar(InstrumentShortDescription) + "|" + CCommonFunctions.RemoveTrailingNullChar(CCILREPO_Indicator) + "|" + CCommonFunctions.RemoveTrailingNullChar(SettlementIndication) + "|" + CCommonFunctions.RemoveTrailingNullChar(InstrumentType);
 
-                                    if (-1 == LorvaDex_CCIL.CCCILCROMSTouchlineInfo.CreateKey(ExchangeCode, nInstrumentType, FTCode, InstrumentShortDescription, CCILREPO_Indicator, SettlementIndication, InstrumentType, ref strScripKey))
+                                    if (-1 == TickerPlant_CCIL.CCCILCROMSTouchlineInfo.CreateKey(ExchangeCode, nInstrumentType, FTCode, InstrumentShortDescription, CCILREPO_Indicator, SettlementIndication, InstrumentType, ref strScripKey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CCCILCROMSTouchlineInfo.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                         return -1;
@@ -1052,7 +1052,7 @@ namespace BriroDor
 
                                     strAlertKey = strAlertKey + "|" + CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btExchangeSymbol);
 
-                                    if (-1 == LorvaDex_MoneyMarket.CMoneyMarketTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, btSecurityId, ref strScripKey))
+                                    if (-1 == TickerPlant_MoneyMarket.CMoneyMarketTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, btSecurityId, ref strScripKey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CMoneyMarketTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                         return -1;
@@ -1076,7 +1076,7 @@ namespace BriroDor
 
                                     strAlertKey = strAlertKey + "|" + CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btExchangeSymbol);
 
-                                    if (-1 == LorvaDex_Tullett.CTulletFOREXFwdTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, btSecurityId, ref strScripKey))
+                                    if (-1 == TickerPlant_Tullett.CTulletFOREXFwdTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, btSecurityId, ref strScripKey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CTulletFOREXFwdTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                         return -1;
@@ -1090,7 +1090,7 @@ namespace BriroDor
 
                                     strAlertKey = strAlertKey + "|" + CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btExchangeSymbol);
 
-                                    if (-1 == LorvaDex_Tullett.CTulletFOREXSpotTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, btSecurityId, ref strScripKey))
+                                    if (-1 == TickerPlant_Tullett.CTulletFOREXSpotTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, btSecurityId, ref strScripKey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CTulletFOREXSpotTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                         return -1;
@@ -1104,7 +1104,7 @@ namespace BriroDor
 
                                     strAlertKey = strAlertKey + "|" + CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btExchangeSymbol);
 
-                                    if (-1 == LorvaDex_Tullett.CTullettMMTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, btSecurityId, ref strScripKey))
+                                    if (-1 == TickerPlant_Tullett.CTullettMMTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, btSecurityId, ref strScripKey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CTullettMMTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                         return -1;
@@ -1118,7 +1118,7 @@ namespace BriroDor
 
                                     strAlertKey = strAlertKey + "|" + CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btExchangeSymbol);
 
-                                    if (-1 == LorvaDex_Tullett.CTulletBondTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, btSecurityId, ref strScripKey))
+                                    if (-1 == TickerPlant_Tullett.CTulletBondTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, btSecurityId, ref strScripKey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CTulletBondTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                         return -1;
@@ -1132,7 +1132,7 @@ namespace BriroDor
 
                                     strAlertKey = strAlertKey + "|" + CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btExchangeSymbol);
 
-                                    if (-1 == LorvaDex_Tullett.CTullettFXOptionTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, btSecurityId, ref strScripKey))
+                                    if (-1 == TickerPlant_Tullett.CTullettFXOptionTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, btSecurityId, ref strScripKey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CTullettFXOptionTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                         return -1;
@@ -1154,7 +1154,7 @@ namespace BriroDor
 
                                     strAlertKey = strAlertKey + "|" + strSymbol;
 
-                                    if (-1 == LorvaDex_FIMMDA.CFIMMDABenchmarkIndexTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btSymbol, ref strScripKey))
+                                    if (-1 == TickerPlant_FIMMDA.CFIMMDABenchmarkIndexTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btSymbol, ref strScripKey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CFIMMDABenchmarkIndexTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                         return -1;
@@ -1174,7 +1174,7 @@ namespace BriroDor
                 // strScripCode gets the index name but is not used afterward.
                 case 42:
                     {
-                        LorvaDex_GlobalIndices.CLorvaDexGlobalIndicesScripInfo objTPGlobalIndicesScripInfo = new LorvaDex_GlobalIndices.CLorvaDexGlobalIndicesScripInfo();
+                        TickerPlant_GlobalIndices.CLorvaDexGlobalIndicesScripInfo objTPGlobalIndicesScripInfo = new TickerPlant_GlobalIndices.CLorvaDexGlobalIndicesScripInfo();
                         strExchange = "Global IDX";
                         // This is set before the lookup, so the 0.0001 price scale applies even
                         // when the lookup fails and the method returns.
@@ -1189,7 +1189,7 @@ namespace BriroDor
                         string sInstType = Convert.ToString(objTPGlobalIndicesScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType);
                         strAlertKey = strAlertKey + "|" + sInstType;
 
-                        if (-1 == LorvaDex_GlobalIndices.CGlobalIndicesTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_nIndexCode, ref strScripKey))
+                        if (-1 == TickerPlant_GlobalIndices.CGlobalIndicesTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_nIndexCode, ref strScripKey))
                         {
                             CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CGlobalIndicesTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                             return -1;
@@ -1210,7 +1210,7 @@ namespace BriroDor
 
                                         strAlertKey = strAlertKey + "|" + strSecurityId;
 
-                                        if (-1 == LorvaDex_SGX.CSGXFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
+                                        if (-1 == TickerPlant_SGX.CSGXFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
                                         {
                                             CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CSGXFAOTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                             return -1;
@@ -1242,7 +1242,7 @@ namespace BriroDor
 
                                     strAlertKey = strAlertKey + "|" + CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btSymbol);
 
-                                    if (-1 == LorvaDex_GeneralFeed.CGeneralFeedTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, btSecurityID, ref strScripKey))
+                                    if (-1 == TickerPlant_GeneralFeed.CGeneralFeedTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, btSecurityID, ref strScripKey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CGeneralFeedTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                         return -1;
@@ -1257,7 +1257,7 @@ namespace BriroDor
 
                                     strAlertKey = strAlertKey + "|" + CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btSymbol);
 
-                                    if (-1 == LorvaDex_GeneralFeed.CGeneralFeedTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, btSecurityID, ref strScripKey))
+                                    if (-1 == TickerPlant_GeneralFeed.CGeneralFeedTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, btSecurityID, ref strScripKey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CGeneralFeedTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                         return -1;
@@ -1271,7 +1271,7 @@ namespace BriroDor
 
                                     strAlertKey = strAlertKey + "|" + CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btSymbol);
 
-                                    if (-1 == LorvaDex_GeneralFeed.CGeneralFeedTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, btSecurityID, ref strScripKey))
+                                    if (-1 == TickerPlant_GeneralFeed.CGeneralFeedTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, btSecurityID, ref strScripKey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CGeneralFeedTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                         return -1;
@@ -1290,7 +1290,7 @@ namespace BriroDor
 
                             strAlertKey = strAlertKey + "|" + strSecurityId;
 
-                            if (-1 == LorvaDex_ICE.CICEFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
+                            if (-1 == TickerPlant_ICE.CICEFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
                             {
                                 CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CICEFAOTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                 return -1;
@@ -1302,7 +1302,7 @@ namespace BriroDor
 
                             strAlertKey = strAlertKey + "|" + strSecurityId;
 
-                            if (-1 == LorvaDex_ICE.CICECommodityTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
+                            if (-1 == TickerPlant_ICE.CICECommodityTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
                             {
                                 CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CICECommodityTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                 return -1;
@@ -1314,7 +1314,7 @@ namespace BriroDor
 
                             strAlertKey = strAlertKey + "|" + strSecurityId;
 
-                            if (-1 == LorvaDex_ICE.CICEEUROPEFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
+                            if (-1 == TickerPlant_ICE.CICEEUROPEFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
                             {
                                 CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CICEEUROPEFAOTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                 return -1;
@@ -1326,7 +1326,7 @@ namespace BriroDor
 
                             strAlertKey = strAlertKey + "|" + strSecurityId;
 
-                            if (-1 == LorvaDex_ICE.CICEEUROPECommodityTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
+                            if (-1 == TickerPlant_ICE.CICEEUROPECommodityTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
                             {
                                 CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CICEEUROPECommodityTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                 return -1;
@@ -1358,7 +1358,7 @@ namespace BriroDor
                                     // character.
                                     strAlertKey = strAlertKey + "|" + nInstrumentIdentifier + "|" + nIdentifierOfTheUnderlying + "|" + CCommonFunctions.RemoveTrailingNullChar(btUniqueIdentifier) + "|" + nContractExpiry + "|" + nStrikePrice + "|" + CCommonFunctions.RemoveTrailingNullChar(btOptionType) + "|" + Convert.ToString(Convert.ToChar(nMarketType));
 
-                                    if (-1 == LorvaDex_NMCE.CNMCEFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, nInstrumentIdentifier, nIdentifierOfTheUnderlying, btUniqueIdentifier, nContractExpiry, nStrikePrice, btOptionType, nMarketType, ref strScripKey))
+                                    if (-1 == TickerPlant_NMCE.CNMCEFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, nInstrumentIdentifier, nIdentifierOfTheUnderlying, btUniqueIdentifier, nContractExpiry, nStrikePrice, btOptionType, nMarketType, ref strScripKey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CNMCEFAOTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                         return -1;
@@ -1383,7 +1383,7 @@ namespace BriroDor
 
                             strAlertKey = strAlertKey + "|" + strSecurityId;
 
-                            if (-1 == LorvaDex_CBOT.CCBOTFXIDXTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
+                            if (-1 == TickerPlant_CBOT.CCBOTFXIDXTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
                             {
                                 CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CCBOTFXIDXTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                 return -1;
@@ -1395,7 +1395,7 @@ namespace BriroDor
 
                             strAlertKey = strAlertKey + "|" + strSecurityId;
 
-                            if (-1 == LorvaDex_CBOT.CCBOTCommodityTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
+                            if (-1 == TickerPlant_CBOT.CCBOTCommodityTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
                             {
                                 CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CCBOTCommodityTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                 return -1;
@@ -1413,7 +1413,7 @@ namespace BriroDor
 
                             strAlertKey = strAlertKey + "|" + strSecurityId;
 
-                            if (-1 == LorvaDex_CME.CCMECURFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
+                            if (-1 == TickerPlant_CME.CCMECURFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
                             {
                                 CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CCMECURFAOTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                 return -1;
@@ -1425,7 +1425,7 @@ namespace BriroDor
 
                             strAlertKey = strAlertKey + "|" + strSecurityId;
 
-                            if (-1 == LorvaDex_CME.CCMECURIRDTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
+                            if (-1 == TickerPlant_CME.CCMECURIRDTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
                             {
                                 CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CCMECURIRDTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                 return -1;
@@ -1443,7 +1443,7 @@ namespace BriroDor
 
                             strAlertKey = strAlertKey + "|" + strSecurityId;
 
-                            if (-1 == LorvaDex_BURSAMALAYSIA.CBURSAMALAYSIACOMMODITYFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
+                            if (-1 == TickerPlant_BURSAMALAYSIA.CBURSAMALAYSIACOMMODITYFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
                             {
                                 CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CBURSAMALAYSIACOMMODITYFAOTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                 return -1;
@@ -1455,7 +1455,7 @@ namespace BriroDor
 
                             strAlertKey = strAlertKey + "|" + strSecurityId;
 
-                            if (-1 == LorvaDex_BURSAMALAYSIA.CBURSAMALAYSIACOMMODITYSPREADTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
+                            if (-1 == TickerPlant_BURSAMALAYSIA.CBURSAMALAYSIACOMMODITYSPREADTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
                             {
                                 CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CBURSAMALAYSIACOMMODITYSPREADTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                 return -1;
@@ -1467,7 +1467,7 @@ namespace BriroDor
 
                             strAlertKey = strAlertKey + "|" + strSecurityId;
 
-                            if (-1 == LorvaDex_BURSAMALAYSIA.CBURSAMALYSIAFINANCIALFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
+                            if (-1 == TickerPlant_BURSAMALAYSIA.CBURSAMALYSIAFINANCIALFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
                             {
                                 CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CBURSAMALYSIAFINANCIALFAOTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                 return -1;
@@ -1479,7 +1479,7 @@ namespace BriroDor
 
                             strAlertKey = strAlertKey + "|" + strSecurityId;
 
-                            if (-1 == LorvaDex_BURSAMALAYSIA.CBURSAMALYSIAFINANCIALSPREADTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
+                            if (-1 == TickerPlant_BURSAMALAYSIA.CBURSAMALYSIAFINANCIALSPREADTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
                             {
                                 CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CBURSAMALYSIAFINANCIALSPREADTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                 return -1;
@@ -1503,7 +1503,7 @@ namespace BriroDor
 
                                         strAlertKey = strAlertKey + "|" + nIdentifierOfTheUnderlying + "|" + nContractExpiry + "|" + nStrikePrice + "|" + strOptionType;
 
-                                        if (-1 == LorvaDex_SMX.CSMXFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, nIdentifierOfTheUnderlying, nContractExpiry, nStrikePrice, f_objCommonFeedDataInfo.m_btOptionType, ref strScripKey))
+                                        if (-1 == TickerPlant_SMX.CSMXFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, nIdentifierOfTheUnderlying, nContractExpiry, nStrikePrice, f_objCommonFeedDataInfo.m_btOptionType, ref strScripKey))
                                         {
                                             CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CSMXFAOTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                             return -1;
@@ -1531,7 +1531,7 @@ namespace BriroDor
                                         strAlertKey = strAlertKey + "|" + nIdentifierOfTheUnderlying + "|" + nContractExpiry + "|" + nStrikePrice + "|" + strOptionType;
 
                                         // DGCX type 1 builds its scrip key with the MCX builder.
-                                        if (-1 == LorvaDex_MCX.CMCXFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, nIdentifierOfTheUnderlying, nContractExpiry, nStrikePrice, f_objCommonFeedDataInfo.m_btOptionType, ref strScripKey))
+                                        if (-1 == TickerPlant_MCX.CMCXFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, nIdentifierOfTheUnderlying, nContractExpiry, nStrikePrice, f_objCommonFeedDataInfo.m_btOptionType, ref strScripKey))
                                         {
                                             CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CDGCXFAOTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                             return -1;
@@ -1553,7 +1553,7 @@ namespace BriroDor
 
                                         strAlertKey = strAlertKey + "|" + CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(btUniqueIdentifier) + "|" + CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(btSymbol);
 
-                                        if (-1 == LorvaDex_DGCX.CDGCXFNOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, btUniqueIdentifier, btSymbol, ref strScripKey))
+                                        if (-1 == TickerPlant_DGCX.CDGCXFNOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, btUniqueIdentifier, btSymbol, ref strScripKey))
                                         {
                                             CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CDGCXFAOTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                             return -1;
@@ -1574,7 +1574,7 @@ namespace BriroDor
 
                             strAlertKey = strAlertKey + "|" + strSecurityId;
 
-                            if (-1 == LorvaDex_LIFFE.CLIFFEFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
+                            if (-1 == TickerPlant_LIFFE.CLIFFEFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
                             {
                                 CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CLIFFEFAOTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                 return -1;
@@ -1605,7 +1605,7 @@ namespace BriroDor
 
                                                 strAlertKey = strAlertKey + "|" + nIdentifierOfTheUnderlying + "|" + nContractExpiry + "|" + nStrikePrice + "|" + strOptionType;
 
-                                                if (-1 == LorvaDex_GBOT.CGBOTFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, nIdentifierOfTheUnderlying, nContractExpiry, nStrikePrice, f_objCommonFeedDataInfo.m_btOptionType, ref strScripKey))
+                                                if (-1 == TickerPlant_GBOT.CGBOTFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, nIdentifierOfTheUnderlying, nContractExpiry, nStrikePrice, f_objCommonFeedDataInfo.m_btOptionType, ref strScripKey))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CGBOTFAOTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                                     return -1;
@@ -1614,7 +1614,7 @@ namespace BriroDor
                                             }
                                         case 3:
                                             {
-                                                if (-1 == LorvaDex_GBOT.CGBOTIndexInfo.CreateKey(ExchangeCode, nInstrumentType, FTCode, ref strScripKey))
+                                                if (-1 == TickerPlant_GBOT.CGBOTIndexInfo.CreateKey(ExchangeCode, nInstrumentType, FTCode, ref strScripKey))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CGBOTIndexInfo.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                                     return -1;
@@ -1647,7 +1647,7 @@ namespace BriroDor
 
                                                 strAlertKey = strAlertKey + "|" + nIdentifierOfTheUnderlying + "|" + nContractExpiry + "|" + nStrikePrice + "|" + strOptionType;
 
-                                                if (-1 == LorvaDex_BFX.CBFXFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, nIdentifierOfTheUnderlying, nContractExpiry, nStrikePrice, f_objCommonFeedDataInfo.m_btOptionType, ref strScripKey))
+                                                if (-1 == TickerPlant_BFX.CBFXFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, nIdentifierOfTheUnderlying, nContractExpiry, nStrikePrice, f_objCommonFeedDataInfo.m_btOptionType, ref strScripKey))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CBFXFAOTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                                     return -1;
@@ -1656,7 +1656,7 @@ namespace BriroDor
                                             }
                                         case 3:
                                             {
-                                                if (-1 == LorvaDex_BFX.CBFXIndexInfo.CreateKey(ExchangeCode, nInstrumentType, FTCode, ref strScripKey))
+                                                if (-1 == TickerPlant_BFX.CBFXIndexInfo.CreateKey(ExchangeCode, nInstrumentType, FTCode, ref strScripKey))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CBFXIndexInfo.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                                     return -1;
@@ -1692,7 +1692,7 @@ namespace BriroDor
                                         // expiry, strike ×10000 and option type.
                                         strAlertKey = strAlertKey + "|" + nAssetToken + "|" + CCommonFunctions.RemoveTrailingNullChar(btInstrumentName) + "|" + CCommonFunctions.RemoveTrailingNullChar(btSymbol) + "|" + nContractExpiry + "|" + nStrikePrice + "|" + CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btOptionType);
 
-                                        if (-1 == LorvaDex_USE.CBCXFAOMarketPictureDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, nAssetToken, btOptionType, btInstrumentName, btSymbol, nContractExpiry, nStrikePrice, ref strScripKey))
+                                        if (-1 == TickerPlant_USE.CBCXFAOMarketPictureDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, nAssetToken, btOptionType, btInstrumentName, btSymbol, nContractExpiry, nStrikePrice, ref strScripKey))
                                         {
                                             CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CBCXFAOMarketPictureDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                             return -1;
@@ -1716,7 +1716,7 @@ namespace BriroDor
 
                                         strAlertKey = strAlertKey + "|" + nAssetToken + "|" + nExpiryDate + "|" + nStrikePrice + "|" + strOptionType;
 
-                                        if (-1 == LorvaDex_USE.CBCXFAOMarketPictureDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_nAssetToken, f_objCommonFeedDataInfo.m_btOptionType, f_objCommonFeedDataInfo.m_btInstrumentName, f_objCommonFeedDataInfo.m_btSymbol, nExpiryDate, nStrikePrice, ref strScripKey))
+                                        if (-1 == TickerPlant_USE.CBCXFAOMarketPictureDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_nAssetToken, f_objCommonFeedDataInfo.m_btOptionType, f_objCommonFeedDataInfo.m_btInstrumentName, f_objCommonFeedDataInfo.m_btSymbol, nExpiryDate, nStrikePrice, ref strScripKey))
                                         {
                                             CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CBCXFAOMarketPictureDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                             return -1;
@@ -1751,7 +1751,7 @@ namespace BriroDor
                                     // type.
                                     strAlertKey = nSegmentId + "|" + nInstrumentType + "|" + nMsgCode + "|" + nContractType + "|" + nAssetToken + "|" + FTCode + "|" + CCommonFunctions.RemoveTrailingNullChar(btSymbol) + "|" + CCommonFunctions.RemoveTrailingNullChar(btInstrument) + "|" + nContractExpiry + "|" + nStrikePrice + "|" + CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btOptionType);
 
-                                    if (-1 == LorvaDex_BSEINX.CBSEINXMarketPictureDetail.CreateKey(ExchangeCode, nInstrumentType, nContractType, nAssetToken, btSymbol, FTCode, btInstrument, nContractExpiry, nStrikePrice, btOptionType, ref strScripKey))
+                                    if (-1 == TickerPlant_BSEINX.CBSEINXMarketPictureDetail.CreateKey(ExchangeCode, nInstrumentType, nContractType, nAssetToken, btSymbol, FTCode, btInstrument, nContractExpiry, nStrikePrice, btOptionType, ref strScripKey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CBSEINXMarketPictureDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                         return -1;
@@ -1772,7 +1772,7 @@ namespace BriroDor
 
                                         strAlertKey = strAlertKey + "|" + nAssetToken + "|" + nExpiryDate + "|" + nStrikePrice + "|" + strOptionType;
 
-                                        if (-1 == LorvaDex_USE.CBCXFAOMarketPictureDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_nAssetToken, f_objCommonFeedDataInfo.m_btOptionType, f_objCommonFeedDataInfo.m_btInstrumentName, f_objCommonFeedDataInfo.m_btSymbol, nExpiryDate, nStrikePrice, ref strScripKey))
+                                        if (-1 == TickerPlant_USE.CBCXFAOMarketPictureDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_nAssetToken, f_objCommonFeedDataInfo.m_btOptionType, f_objCommonFeedDataInfo.m_btInstrumentName, f_objCommonFeedDataInfo.m_btSymbol, nExpiryDate, nStrikePrice, ref strScripKey))
                                         {
                                             CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CBCXFAOMarketPictureDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                             return -1;
@@ -1798,7 +1798,7 @@ namespace BriroDor
 
                                     strAlertKey = strAlertKey + "|" + nEventHeaderId + "|" + CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btEventCountryName) + "|" + CCommonFunctions.RemoveTrailingNullChar(btEventFrequencyName);
 
-                                    if (-1 == LorvaDex_ECOIND.CECOINDWorldTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, nEventHeaderId, btEventCountryName, btEventFrequencyName, ref strScripKey))
+                                    if (-1 == TickerPlant_ECOIND.CECOINDWorldTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, nEventHeaderId, btEventCountryName, btEventFrequencyName, ref strScripKey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CECOINDWorldTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                         return -1;
@@ -1811,7 +1811,7 @@ namespace BriroDor
 
                                     strAlertKey = strAlertKey + "|" + CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btSymbol);
 
-                                    if (-1 == LorvaDex_ECOIND.CECOINDIndianTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, btSecurityID, ref strScripKey))
+                                    if (-1 == TickerPlant_ECOIND.CECOINDIndianTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, btSecurityID, ref strScripKey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CECOINDIndianTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                         return -1;
@@ -1834,7 +1834,7 @@ namespace BriroDor
 
                                         strAlertKey = strAlertKey + "|" + strSecurityId;
 
-                                        if (-1 == LorvaDex_DCE.CDCEFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
+                                        if (-1 == TickerPlant_DCE.CDCEFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
                                         {
                                             CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CDCEFAOTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                             return -1;
@@ -1864,7 +1864,7 @@ namespace BriroDor
                                                 byte[] byBKey = f_objCommonFeedDataInfo.m_btSymbol;
                                                 strAlertKey = strAlertKey + "|" + CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btSymbol);
 
-                                                if (-1 == LorvaDex_CSE.CCSEEQTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btSymbol, ref strScripKey))
+                                                if (-1 == TickerPlant_CSE.CCSEEQTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btSymbol, ref strScripKey))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CCSEEQTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                                     return -1;
@@ -1873,7 +1873,7 @@ namespace BriroDor
                                             }
                                         case 2:
                                             {
-                                                if (-1 == LorvaDex_CSE.CCSEEQIndexInfo.CreateKey(ExchangeCode, nInstrumentType, FTCode, ref strScripKey))
+                                                if (-1 == TickerPlant_CSE.CCSEEQIndexInfo.CreateKey(ExchangeCode, nInstrumentType, FTCode, ref strScripKey))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CCSEEQIndexInfo.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                                     return -1;
@@ -1900,7 +1900,7 @@ namespace BriroDor
 
                                         strAlertKey = strAlertKey + "|" + strUniqueID + "|" + strsymbol;
 
-                                        if (-1 == LorvaDex_ACE.CACEFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btUniqueIdentifier, f_objCommonFeedDataInfo.m_btSymbol, ref strScripKey))
+                                        if (-1 == TickerPlant_ACE.CACEFAOTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btUniqueIdentifier, f_objCommonFeedDataInfo.m_btSymbol, ref strScripKey))
                                         {
                                             CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CACEFAOTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                             return -1;
@@ -1935,7 +1935,7 @@ namespace BriroDor
                 while (hashTableEnumerator.MoveNext())
                 {
                     alertInComing = false;
-                    LorvaDex_UI.CAlertData objData = (LorvaDex_UI.CAlertData)hashTableEnumerator.Value;
+                    TickerPlant_UI.CAlertData objData = (TickerPlant_UI.CAlertData)hashTableEnumerator.Value;
 
                     // A rule applies only when its stored key equals the built key exactly.
                     if (objData.m_strKey == strAlertKey)
@@ -1974,7 +1974,7 @@ namespace BriroDor
                                             // present and the event time is not later than the
                                             // current time. It skips the armed check, so it can
                                             // fire on every qualifying update.
-                                            if (!f_objCommonFeedDataInfo.m_bIsSnapShot && f_objCommonFeedDataInfo.m_nLastTradeRate != 0 && f_objCommonFeedDataInfo.m_nEventTime <= LorvaDex_Common.CCommonFunctions.GetCurrentTime())
+                                            if (!f_objCommonFeedDataInfo.m_bIsSnapShot && f_objCommonFeedDataInfo.m_nLastTradeRate != 0 && f_objCommonFeedDataInfo.m_nEventTime <= TickerPlant_Common.CCommonFunctions.GetCurrentTime())
                                             {
                                                 bIsAlertGenerated = true;
                                                 alertInComing = true;
@@ -2629,30 +2629,30 @@ namespace BriroDor
                 {
                     strSymbolInfo = strExchange + " " + strSymbolInfo;
                     strMsg = strMsg.Replace("\n", " ");
-                    LorvaDex_UI.CFrmAlertPopUp objFrmAlertPopUp = new LorvaDex_UI.CFrmAlertPopUp();
+                    TickerPlant_UI.CFrmAlertPopUp objFrmAlertPopUp = new TickerPlant_UI.CFrmAlertPopUp();
                     // Pop-ups stack upward from the bottom-right corner of the working area, at
                     // most three high. A fourth closes the oldest one, and the new pop-up takes
                     // the top slot.
-                    if (LorvaDex_UI.CUIFunctions.AlertPopUpWindows.Count == 0)
+                    if (TickerPlant_UI.CUIFunctions.AlertPopUpWindows.Count == 0)
                     {
                         objFrmAlertPopUp.Location = new Point(System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Right - objFrmAlertPopUp.Width, System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Bottom - objFrmAlertPopUp.Height);
                     }
-                    else if (LorvaDex_UI.CUIFunctions.AlertPopUpWindows.Count == 1)
+                    else if (TickerPlant_UI.CUIFunctions.AlertPopUpWindows.Count == 1)
                     {
                         objFrmAlertPopUp.Location = new Point(System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Right - objFrmAlertPopUp.Width, System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Bottom - (objFrmAlertPopUp.Height * 2));
                     }
-                    else if (LorvaDex_UI.CUIFunctions.AlertPopUpWindows.Count == 2)
+                    else if (TickerPlant_UI.CUIFunctions.AlertPopUpWindows.Count == 2)
                     {
                         objFrmAlertPopUp.Location = new Point(System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Right - objFrmAlertPopUp.Width, System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Bottom - (objFrmAlertPopUp.Height * 3));
                     }
                     else
                     {
-                        LorvaDex_UI.CFrmAlertPopUp objAlertPopUp = (LorvaDex_UI.CFrmAlertPopUp)LorvaDex_UI.CUIFunctions.AlertPopUpWindows[0];
+                        TickerPlant_UI.CFrmAlertPopUp objAlertPopUp = (TickerPlant_UI.CFrmAlertPopUp)TickerPlant_UI.CUIFunctions.AlertPopUpWindows[0];
                         objAlertPopUp.Close();
                         objFrmAlertPopUp.Location = new Point(System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Right - objFrmAlertPopUp.Width, System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Bottom - (objFrmAlertPopUp.Height * 3));
                     }
-                    LorvaDex_UI.CUIFunctions.AlertPopUpWindows.Add(objFrmAlertPopUp);
-                    objFrmAlertPopUp.DisplayMessage(strSymbolInfo, strMsg, publishingDateTime.ToString(LorvaDex_UI.CUIFunctions.TimeFormat));
+                    TickerPlant_UI.CUIFunctions.AlertPopUpWindows.Add(objFrmAlertPopUp);
+                    objFrmAlertPopUp.DisplayMessage(strSymbolInfo, strMsg, publishingDateTime.ToString(TickerPlant_UI.CUIFunctions.TimeFormat));
                 }
 
                 if (hAlertKeys.Count > 0)

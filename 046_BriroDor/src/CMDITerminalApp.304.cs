@@ -5,8 +5,8 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using System.Drawing.Printing;
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 using System.Resources;
 
 
@@ -48,7 +48,7 @@ namespace BriroDor
 				byte[] szOptionType=null;
 				byte[] szSLBMToken=null;
 				byte byMarketType=0;
-				LorvaDex_ACE.CLorvaDexACEScripInfo objLorvaDexACEScripInfo=null;
+				TickerPlant_ACE.CLorvaDexACEScripInfo objLorvaDexACEScripInfo=null;
 
 				string[] strArrData;
 				string strKey="";
@@ -113,7 +113,7 @@ namespace BriroDor
 											continue;	
 										}
 										nInstrument=Convert.ToInt32(strArrData[3]);
-										if( -1 == LorvaDex_BSE.CBSEEQMarketPictureInfo.CreateKey(i1Interval,i1AlertType,nInstrument,ref strAlertKey))
+										if( -1 == TickerPlant_BSE.CBSEEQMarketPictureInfo.CreateKey(i1Interval,i1AlertType,nInstrument,ref strAlertKey))
 										{
 											continue; 
 										}
@@ -165,7 +165,7 @@ namespace BriroDor
 											continue;	
 										}
 										nInstrument=Convert.ToInt32(strArrData[3]);
-										if( -1 == LorvaDex_BSE.CBSEEQIndicesInfo.CreateKey(i1Interval,i1AlertType,nInstrument,ref strAlertKey))
+										if( -1 == TickerPlant_BSE.CBSEEQIndicesInfo.CreateKey(i1Interval,i1AlertType,nInstrument,ref strAlertKey))
 										{
 											continue; 
 										}
@@ -222,7 +222,7 @@ namespace BriroDor
 												nExpiryDate = Convert.ToInt32(strArrData[5]);
 
 												//check the expiry date of contract
-												if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.MCX_UPPER, m_nTimeStamp,nExpiryDate, ref i2RetVal) || i2RetVal==0)
+												if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.MCX_UPPER, m_nTimeStamp,nExpiryDate, ref i2RetVal) || i2RetVal==0)
 												{
 													continue; //contract expired
 												}
@@ -233,7 +233,7 @@ namespace BriroDor
 												// thrown into the catch.
 												nStrikePrice=Convert.ToInt32(strArrData[6]);
 												szSLBMToken= System.Text.Encoding.ASCII.GetBytes(strArrData[7]);
-												if( -1 == LorvaDex_MCX.CMCXFAOTouchlineDetail.CreateKey(i1Interval,i1AlertType,nSegment,nInstrument,nExpiryDate,nStrikePrice,szSLBMToken,ref strAlertKey))
+												if( -1 == TickerPlant_MCX.CMCXFAOTouchlineDetail.CreateKey(i1Interval,i1AlertType,nSegment,nInstrument,nExpiryDate,nStrikePrice,szSLBMToken,ref strAlertKey))
 												{
 													continue; 
 												}
@@ -268,7 +268,7 @@ namespace BriroDor
 												break;
 											case (int)TERMINAL_ALERT_FIELD_TYPE.INDEX:
 												nInstrument=Convert.ToInt32(strArrData[3]);
-												if( -1 == LorvaDex_MCX.CMCXIndexInfo.CreateKey(i1Interval,i1AlertType,nInstrument,ref strAlertKey))
+												if( -1 == TickerPlant_MCX.CMCXIndexInfo.CreateKey(i1Interval,i1AlertType,nInstrument,ref strAlertKey))
 												{
 													continue; 
 												}
@@ -317,7 +317,7 @@ namespace BriroDor
 												strAlertKey="";
 												nSegment = Convert.ToInt32(strArrData[3]);
 												nInstrument = Convert.ToInt32(strArrData[4]);
-												if( -1 == LorvaDex_MCX.CMCXSpotTouchlineDetail.CreateKey(i1Interval,i1AlertType,nSegment,
+												if( -1 == TickerPlant_MCX.CMCXSpotTouchlineDetail.CreateKey(i1Interval,i1AlertType,nSegment,
 													nInstrument,ref strAlertKey) )
 												{
 													continue; 
@@ -353,7 +353,7 @@ namespace BriroDor
 												break;
 											case (int)TERMINAL_ALERT_FIELD_TYPE.INDEX:
 												nSegment = Convert.ToInt32(strArrData[3]);
-												if( -1 == LorvaDex_MCX.CMCXIndexInfo.CreateKey(i1Interval,i1AlertType,nSegment,ref strAlertKey))
+												if( -1 == TickerPlant_MCX.CMCXIndexInfo.CreateKey(i1Interval,i1AlertType,nSegment,ref strAlertKey))
 												{
 													continue; 
 												}
@@ -415,14 +415,14 @@ namespace BriroDor
 												szSeries = System.Text.Encoding.ASCII.GetBytes(strArrData[9]);
 
 												//check the expiry date of contract
-												if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.NCDEX, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0)
+												if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.NCDEX, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0)
 												{
 													continue; //contract expired
 												}
 
 												nStrikePrice = Convert.ToInt32(strArrData[6]);
 												szOptionType = System.Text.Encoding.ASCII.GetBytes(strArrData[7]);
-												if( -1 == LorvaDex_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(i1Interval,i1AlertType,nSegment,szSymbol,nExpiryDate,nStrikePrice,szOptionType,Convert.ToByte('N'),szSeries,ref strAlertKey))
+												if( -1 == TickerPlant_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(i1Interval,i1AlertType,nSegment,szSymbol,nExpiryDate,nStrikePrice,szOptionType,Convert.ToByte('N'),szSeries,ref strAlertKey))
 												{
 													continue; 
 												}
@@ -457,7 +457,7 @@ namespace BriroDor
 												break;
 											case (int)TERMINAL_ALERT_FIELD_TYPE.INDEX:
 												nInstrument = Convert.ToInt32(strArrData[3]);
-												if( -1 == LorvaDex_NCDEX.CNCDEXIndexInfo.CreateKey(i1Interval,i1AlertType,nInstrument,ref strAlertKey))
+												if( -1 == TickerPlant_NCDEX.CNCDEXIndexInfo.CreateKey(i1Interval,i1AlertType,nInstrument,ref strAlertKey))
 												{
 													continue; 
 												}
@@ -506,7 +506,7 @@ namespace BriroDor
 												strAlertKey = "";
 												nInstrument = Convert.ToInt32(strArrData[3]);
 												szMktInd = System.Text.Encoding.ASCII.GetBytes(strArrData[4]);
-												if( -1 == LorvaDex_NCDEX.CNCDEXSpotTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
+												if( -1 == TickerPlant_NCDEX.CNCDEXSpotTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
 												{
 													continue; 
 												}
@@ -541,7 +541,7 @@ namespace BriroDor
 												break;
 											case (int)TERMINAL_ALERT_FIELD_TYPE.INDEX:
 												nInstrument = Convert.ToInt32(strArrData[3]);
-												if( -1 == LorvaDex_NCDEX.CNCDEXIndexInfo.CreateKey(i1Interval,i1AlertType,nInstrument,ref strAlertKey))
+												if( -1 == TickerPlant_NCDEX.CNCDEXIndexInfo.CreateKey(i1Interval,i1AlertType,nInstrument,ref strAlertKey))
 												{
 													continue; 
 												}
@@ -600,11 +600,11 @@ namespace BriroDor
 									continue;
 								}
 								//check the expiry date of contract
-								if(nExpiryDate != 0 && (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.COMEX, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
+								if(nExpiryDate != 0 && (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.COMEX, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
 								{
 									continue; //contract expired
 								}
-								if(-1 == LorvaDex_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
+								if(-1 == TickerPlant_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
 								{
 									continue;
 								}
@@ -656,11 +656,11 @@ namespace BriroDor
 									continue;
 								}
 								//check the expiry date of contract
-								if(nExpiryDate != 0 && (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.NYMEX, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
+								if(nExpiryDate != 0 && (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.NYMEX, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
 								{
 									continue; //contract expired
 								}
-								if(-1 == LorvaDex_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
+								if(-1 == TickerPlant_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
 								{
 									continue;
 								}
@@ -710,7 +710,7 @@ namespace BriroDor
 												}
 												nSegment = Convert.ToInt32(strArrData[3]);
 												szMktInd=System.Text.Encoding.ASCII.GetBytes(strArrData[4]);
-												if( -1 == LorvaDex_NSE.CNSEEQTouchlineDetail.CreateKey(i1Interval, i1AlertType, nSegment, 
+												if( -1 == TickerPlant_NSE.CNSEEQTouchlineDetail.CreateKey(i1Interval, i1AlertType, nSegment, 
 													szMktInd, Convert.ToByte('N'), ref strAlertKey) )
 												{
 													continue; 
@@ -751,7 +751,7 @@ namespace BriroDor
 													continue;	
 												}
 												nInstrument = Convert.ToInt32(strArrData[3]);
-												if( -1 == LorvaDex_NSE.CNSEEQIndexInfo.CreateKey(i1Interval,i1AlertType,nInstrument,ref strAlertKey) )
+												if( -1 == TickerPlant_NSE.CNSEEQIndexInfo.CreateKey(i1Interval,i1AlertType,nInstrument,ref strAlertKey) )
 												{
 													continue; 
 												}
@@ -798,19 +798,19 @@ namespace BriroDor
 										nExpiryDate = Convert.ToInt32(strArrData[5]);
 
 										//check the expiry date of contract
-										if (nExpiryDate != 0 && (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.NSE, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
+										if (nExpiryDate != 0 && (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.NSE, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
 										{
 											continue; //contract expired
 										}
 
-										if( -1 == LorvaDex_NSE.CNSEFAOTouchlineDetail.CreateKey(i1Interval,i1AlertType,nSegment,
+										if( -1 == TickerPlant_NSE.CNSEFAOTouchlineDetail.CreateKey(i1Interval,i1AlertType,nSegment,
 											szSymbol,nExpiryDate,nStrikePrice,szOptionType,ref strAlertKey) )
 										{
 											// For this type a failed key build rejects the whole
 											// profile, returning -1 instead of skipping the alert.
 											// The branches that return -1 on a CreateKey failure
 											// differ from those that continue.
-											LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME
+											TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME
 												,"CheckPortfolioIntegrity()"
 												,"CNSEFAOTouchlineDetail.CreateKey() Failed."
 												,1);
@@ -858,10 +858,10 @@ namespace BriroDor
 
 										szMktInd = System.Text.Encoding.ASCII.GetBytes(strArrData[4]);
 										nSegment = Convert.ToInt32(strArrData[3]);
-										if( -1 == LorvaDex_NSE.CNSEWDMTouchlineDetail.CreateKey(i1Interval,i1AlertType,nSegment,szMktInd
+										if( -1 == TickerPlant_NSE.CNSEWDMTouchlineDetail.CreateKey(i1Interval,i1AlertType,nSegment,szMktInd
 											,ref strAlertKey))
 										{
-											LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME
+											TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME
 												,"CheckPortfolioIntegrity()"
 												,"CNSEWDMTouchlineDetail.CreateKey() Failed."
 												,1);
@@ -909,10 +909,10 @@ namespace BriroDor
 
 										szMktInd = System.Text.Encoding.ASCII.GetBytes(strArrData[4]);
 										nSegment = Convert.ToInt32(strArrData[3]);
-										if( -1 == LorvaDex_NSE.CNSECORPBONDTouchlineDetail.CreateKey(i1Interval,
+										if( -1 == TickerPlant_NSE.CNSECORPBONDTouchlineDetail.CreateKey(i1Interval,
 											i1AlertType,nSegment,szMktInd,ref strAlertKey) )
 										{
-											LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME
+											TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME
 												,"CheckPortfolioIntegrity()"
 												,"CNSECORPBONDTouchlineDetail.CreateKey() Failed."
 												,1);
@@ -968,17 +968,17 @@ namespace BriroDor
 										nExpiryDate = Convert.ToInt32(strArrData[5]);
 
 										//check the expiry date of contract
-										if (nExpiryDate != 0 && (-1 == LorvaDex_Common.CCommonFunctions.
+										if (nExpiryDate != 0 && (-1 == TickerPlant_Common.CCommonFunctions.
 											CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.NCX, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
 										{
 											continue; //contract expired
 										}
 
-										if( -1 == LorvaDex_NCX.CNCXFAOTouchlineDetail.CreateKey(i1Interval
+										if( -1 == TickerPlant_NCX.CNCXFAOTouchlineDetail.CreateKey(i1Interval
 											,i1AlertType,nSegment,szSymbol,nExpiryDate,nStrikePrice
 											,szOptionType,ref strAlertKey) )
 										{
-											LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME
+											TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME
 												,"CheckPortfolioIntegrity()"
 												,"CNCXFAOTouchlineDetail.CreateKey() Failed."
 												,1);
@@ -1029,16 +1029,16 @@ namespace BriroDor
 										nExpiryDate = Convert.ToInt32(strArrData[5]);
 
 										//check the expiry date of contract
-										if (nExpiryDate != 0 && (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.NCX, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
+										if (nExpiryDate != 0 && (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.NCX, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
 										{
 											continue; //contract expired
 										}
 
-										if( -1 == LorvaDex_NCX.CNCXIRDTouchlineDetail.CreateKey(i1Interval
+										if( -1 == TickerPlant_NCX.CNCXIRDTouchlineDetail.CreateKey(i1Interval
 											,i1AlertType,nSegment,szSymbol,nExpiryDate,nStrikePrice
 											,szOptionType,ref strAlertKey) )
 										{
-											LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME
+											TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME
 												,"CheckPortfolioIntegrity()"
 												,"CNCXIRDTouchlineDetail.CreateKey() Failed."
 												,1);
@@ -1090,7 +1090,7 @@ namespace BriroDor
 								strAlertKey = "";
 								nInstrument = Convert.ToInt32(strArrData[3]);
 								szMktInd = System.Text.Encoding.ASCII.GetBytes(strArrData[4]);
-								if( -1 == LorvaDex_PRECIOUSMETAL.CPPRECIOUSMETALTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,
+								if( -1 == TickerPlant_PRECIOUSMETAL.CPPRECIOUSMETALTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,
 									szMktInd,ref strAlertKey) )
 								{
 									continue; 
@@ -1141,7 +1141,7 @@ namespace BriroDor
 										i2RetVal = 1;
 										nInstrument = Convert.ToInt32(strArrData[3]);
 										szMktInd = System.Text.Encoding.ASCII.GetBytes(strArrData[4]);
-										if( -1 == LorvaDex_INTL_FOREX.CINTL_FOREXFwdTouchlineDetail.CreateKey(
+										if( -1 == TickerPlant_INTL_FOREX.CINTL_FOREXFwdTouchlineDetail.CreateKey(
 											i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
 										{
 											continue; 
@@ -1190,7 +1190,7 @@ namespace BriroDor
 										strAlertKey = "";
 										nInstrument = Convert.ToInt32(strArrData[3]);
 										szMktInd = System.Text.Encoding.ASCII.GetBytes(strArrData[4]);
-										if( -1 == LorvaDex_INTL_FOREX.CINTL_FOREXSpotTouchlineDetail.CreateKey(
+										if( -1 == TickerPlant_INTL_FOREX.CINTL_FOREXSpotTouchlineDetail.CreateKey(
 											i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
 										{
 											continue; 
@@ -1244,7 +1244,7 @@ namespace BriroDor
 										strAlertKey = "";
 										nInstrument = Convert.ToInt32(strArrData[3]);
 										szMktInd = System.Text.Encoding.ASCII.GetBytes(strArrData[4]);
-										if( -1 == LorvaDex_LME.CLMEMetalTouchlineDetail.CreateKey(i1Interval
+										if( -1 == TickerPlant_LME.CLMEMetalTouchlineDetail.CreateKey(i1Interval
 											,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
 										{
 											continue; 
@@ -1293,7 +1293,7 @@ namespace BriroDor
 										strAlertKey = "";
 										nInstrument = Convert.ToInt32(strArrData[3]);
 										szMktInd = System.Text.Encoding.ASCII.GetBytes(strArrData[4]);
-										if( -1 == LorvaDex_LME.CLMEPlasticTouchlineDetail.CreateKey
+										if( -1 == TickerPlant_LME.CLMEPlasticTouchlineDetail.CreateKey
 											(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
 										{
 											continue; 
@@ -1342,7 +1342,7 @@ namespace BriroDor
 										strAlertKey = "";
 										nInstrument = Convert.ToInt32(strArrData[3]);
 										szMktInd = System.Text.Encoding.ASCII.GetBytes(strArrData[4]);
-										if( -1 == LorvaDex_LME.CLMESteelTouchlineDetail.CreateKey
+										if( -1 == TickerPlant_LME.CLMESteelTouchlineDetail.CreateKey
 											(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
 										{
 											continue; 
@@ -1396,7 +1396,7 @@ namespace BriroDor
 										i2RetVal = 1;
 										nInstrument = Convert.ToInt32(strArrData[3]);
 										szMktInd = System.Text.Encoding.ASCII.GetBytes(strArrData[4]);
-										if( -1 == LorvaDex_TPContributors.CTPContributorFWDTouchlineDetail.CreateKey(
+										if( -1 == TickerPlant_TPContributors.CTPContributorFWDTouchlineDetail.CreateKey(
 											i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
 										{
 											continue; 
@@ -1445,7 +1445,7 @@ namespace BriroDor
 										i2RetVal = 1;
 										nInstrument = Convert.ToInt32(strArrData[3]);
 										szMktInd = System.Text.Encoding.ASCII.GetBytes(strArrData[4]);
-										if( -1 == LorvaDex_TPContributors.CTPContributorSpotTouchlineDetail.
+										if( -1 == TickerPlant_TPContributors.CTPContributorSpotTouchlineDetail.
 											CreateKey(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
 										{
 											continue; 
@@ -1494,7 +1494,7 @@ namespace BriroDor
 										i2RetVal = 1;
 										nInstrument = Convert.ToInt32(strArrData[3]);
 										szMktInd = System.Text.Encoding.ASCII.GetBytes(strArrData[4]);
-										if( -1 == LorvaDex_TPContributors.CTPContributorSpotTouchlineDetail.
+										if( -1 == TickerPlant_TPContributors.CTPContributorSpotTouchlineDetail.
 											CreateKey(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
 										{
 											continue; 
@@ -1543,7 +1543,7 @@ namespace BriroDor
 										i2RetVal = 1;
 										nInstrument = Convert.ToInt32(strArrData[3]);
 										szMktInd = System.Text.Encoding.ASCII.GetBytes(strArrData[4]);
-										if( -1 == LorvaDex_TPContributors.CTPContributorFOREXMIOISTouchlineDetail.CreateKey(
+										if( -1 == TickerPlant_TPContributors.CTPContributorFOREXMIOISTouchlineDetail.CreateKey(
 											i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
 										{
 											continue; 
@@ -1592,7 +1592,7 @@ namespace BriroDor
 										i2RetVal = 1;
 										nInstrument = Convert.ToInt32(strArrData[3]);
 										szMktInd = System.Text.Encoding.ASCII.GetBytes(strArrData[4]);
-										if( -1 == LorvaDex_TPContributors.CTPContributorFOREXMIFORTouchlineDetail.CreateKey(
+										if( -1 == TickerPlant_TPContributors.CTPContributorFOREXMIFORTouchlineDetail.CreateKey(
 											i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
 										{
 											continue; 
@@ -1645,7 +1645,7 @@ namespace BriroDor
 											case (int)TERMINAL_ALERT_FIELD_TYPE.TOUCHLINE:
 												nSegment = Convert.ToInt32(strArrData[3]);
 												szSymbol = System.Text.Encoding.ASCII.GetBytes(strArrData[5]);
-												if( -1 == LorvaDex_MCX_SE.CMCXSEEQTouchlineDetail.CreateKey(i1Interval, i1AlertType,nSegment,
+												if( -1 == TickerPlant_MCX_SE.CMCXSEEQTouchlineDetail.CreateKey(i1Interval, i1AlertType,nSegment,
 													szSymbol,2,ref strAlertKey) )
 												{
 													continue; 
@@ -1681,7 +1681,7 @@ namespace BriroDor
 												break;
 											case (int)TERMINAL_ALERT_FIELD_TYPE.INDEX:
 												nInstrument = Convert.ToInt32(strArrData[3]);
-												if( -1 == LorvaDex_MCX_SE.CMCXSE_EQIndexMasterInfo.CreateKey(i1Interval,i1AlertType,nInstrument,ref strAlertKey))
+												if( -1 == TickerPlant_MCX_SE.CMCXSE_EQIndexMasterInfo.CreateKey(i1Interval,i1AlertType,nInstrument,ref strAlertKey))
 												{
 													continue;
 												}
@@ -1727,15 +1727,15 @@ namespace BriroDor
 										szSymbol = System.Text.Encoding.ASCII.GetBytes(strArrData[5]);
 
 										//check the expiry date of contract
-										if (nExpiryDate != 0 && (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.MCX_SX, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
+										if (nExpiryDate != 0 && (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.MCX_SX, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
 										{
 											continue; //contract expired
 										}
 
-										if( -1 == LorvaDex_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(i1Interval,i1AlertType,nSegment,nInstrument,
+										if( -1 == TickerPlant_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(i1Interval,i1AlertType,nSegment,nInstrument,
 											szSymbol,nExpiryDate,nStrikePrice,ref strAlertKey) )
 										{
-											LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME
+											TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME
 												,"CheckPortfolioIntegrity()"
 												,"CMCXFAOScripDetail.CreateKey() Failed."
 												,1);
@@ -1786,15 +1786,15 @@ namespace BriroDor
 										szSymbol = System.Text.Encoding.ASCII.GetBytes(strArrData[5]);
 
 										//check the expiry date of contract
-										if (nExpiryDate != 0 && (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.MCX_SX, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
+										if (nExpiryDate != 0 && (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.MCX_SX, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
 										{
 											continue; //contract expired
 										}
 
-										if( -1 == LorvaDex_MCX_SE.CMCXSEIRDTouchlineDetail.CreateKey(i1Interval,i1AlertType,nSegment,nInstrument,
+										if( -1 == TickerPlant_MCX_SE.CMCXSEIRDTouchlineDetail.CreateKey(i1Interval,i1AlertType,nSegment,nInstrument,
 											szSymbol,nExpiryDate,nStrikePrice,ref strAlertKey) )
 										{
-											LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME
+											TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME
 												,"CheckPortfolioIntegrity()"
 												,"CMCXSEIRDTouchlineDetail.CreateKey() Failed."
 												,1);
@@ -1845,15 +1845,15 @@ namespace BriroDor
 										szSymbol = System.Text.Encoding.ASCII.GetBytes(strArrData[5]);
 
 										//check the expiry date of contract
-										if (nExpiryDate != 0 && (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.MCX_SX, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
+										if (nExpiryDate != 0 && (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.MCX_SX, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
 										{
 											continue; //contract expired
 										}
 
-										if( -1 == LorvaDex_MCX_SE.CMCXSEDERVTouchlineDetail.CreateKey(i1Interval,i1AlertType,nSegment,nInstrument,
+										if( -1 == TickerPlant_MCX_SE.CMCXSEDERVTouchlineDetail.CreateKey(i1Interval,i1AlertType,nSegment,nInstrument,
 											szSymbol,nExpiryDate,nStrikePrice,ref strAlertKey) )
 										{
-											LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME
+											TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME
 												,"CheckPortfolioIntegrity()"
 												,"CMCXSEDERVTouchlineDetail.CreateKey() Failed."
 												,1);
@@ -1892,9 +1892,9 @@ namespace BriroDor
 									}
 								}
 								break;
-							case LorvaDex_Common.CTPVariables.TERMINAL_BROADCAST_TYPE.MONEY_MARKET:
+							case TickerPlant_Common.CTPVariables.TERMINAL_BROADCAST_TYPE.MONEY_MARKET:
 								//UserPrivilegeCheck
-								if(i1AlertType != LorvaDex_Common.CTPVariables.TERMINAL_MONEY_MARKET_TYPE.TOUCHLINE || m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(LorvaDex_Common.CTPVariables.TERMINAL_BROADCAST_TYPE.MONEY_MARKET,LorvaDex_Common.CTPVariables.TERMINAL_MONEY_MARKET_TYPE.TOUCHLINE) == 0)
+								if(i1AlertType != TickerPlant_Common.CTPVariables.TERMINAL_MONEY_MARKET_TYPE.TOUCHLINE || m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(TickerPlant_Common.CTPVariables.TERMINAL_BROADCAST_TYPE.MONEY_MARKET,TickerPlant_Common.CTPVariables.TERMINAL_MONEY_MARKET_TYPE.TOUCHLINE) == 0)
 								{
 									continue;	
 								}
@@ -1902,7 +1902,7 @@ namespace BriroDor
 								szMktInd = System.Text.Encoding.ASCII.GetBytes(strArrData[4]);
 								// The money market key is built from the fixed broadcast and alert
 								// type values, not from parts 0 and 1 of the stored key.
-								if(-1 == LorvaDex_MoneyMarket.CMoneyMarketTouchlineDetail.CreateKey(LorvaDex_Common.CTPVariables.TERMINAL_BROADCAST_TYPE.MONEY_MARKET,LorvaDex_Common.CTPVariables.TERMINAL_MONEY_MARKET_TYPE.TOUCHLINE,nInstrument,szMktInd,ref strAlertKey))
+								if(-1 == TickerPlant_MoneyMarket.CMoneyMarketTouchlineDetail.CreateKey(TickerPlant_Common.CTPVariables.TERMINAL_BROADCAST_TYPE.MONEY_MARKET,TickerPlant_Common.CTPVariables.TERMINAL_MONEY_MARKET_TYPE.TOUCHLINE,nInstrument,szMktInd,ref strAlertKey))
 								{
 									nError=(short)-1;
 									return nError;
@@ -1936,13 +1936,13 @@ namespace BriroDor
 								}
 								nTotalAlertCount++;
 								break;
-							case LorvaDex_Common.CTPVariables.TERMINAL_BROADCAST_TYPE.CCIL:
+							case TickerPlant_Common.CTPVariables.TERMINAL_BROADCAST_TYPE.CCIL:
 								switch(i1AlertType)
 								{
-									case (int) LorvaDex_Common.CTPVariables.TERMINAL_CCIL_TYPE.OUTRIGHT :
+									case (int) TickerPlant_Common.CTPVariables.TERMINAL_CCIL_TYPE.OUTRIGHT :
 									{
 										//UserPrivilegeCheck
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(LorvaDex_Common.CTPVariables.TERMINAL_BROADCAST_TYPE.CCIL,(int)LorvaDex_Common.CTPVariables.TERMINAL_CCIL_TYPE.OUTRIGHT) == 0)
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(TickerPlant_Common.CTPVariables.TERMINAL_BROADCAST_TYPE.CCIL,(int)TickerPlant_Common.CTPVariables.TERMINAL_CCIL_TYPE.OUTRIGHT) == 0)
 										{
 											continue;	
 										}
@@ -1964,12 +1964,12 @@ namespace BriroDor
 										// throws otherwise and the scan ends in the catch.
 										byte aucttype = Convert.ToByte(Convert.ToChar(strArrData[10]));
 										if( -1 == 
-											LorvaDex_CCIL.CCCILRBINDSOMTouchlineInfo.CreateKey(
+											TickerPlant_CCIL.CCCILRBINDSOMTouchlineInfo.CreateKey(
 											i1Interval,i1AlertType,nInstrument ,IncomeRate,inttCode,dealDate
 											,maturity,isin,cusip
 											,aucttype ,ref strAlertKey))
 										{
-											LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP
+											TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP
 												,"CheckPortfolioIntegrity()"
 												,"CCCILRBINDSOMTouchlineInfo.CreateKey() Failed."
 												,1);
@@ -2006,10 +2006,10 @@ namespace BriroDor
 										nTotalAlertCount++;
 										break;
 									}//case (int) TERMINAL_CCIL_TYPE.OUTRIGHT :
-									case (int) LorvaDex_Common.CTPVariables.TERMINAL_CCIL_TYPE.CALL_MONEY:
+									case (int) TickerPlant_Common.CTPVariables.TERMINAL_CCIL_TYPE.CALL_MONEY:
 									{
 										//UserPrivilegeCheck
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(LorvaDex_Common.CTPVariables.TERMINAL_BROADCAST_TYPE.CCIL,(int)LorvaDex_Common.CTPVariables.TERMINAL_CCIL_TYPE.CALL_MONEY) == 0)
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(TickerPlant_Common.CTPVariables.TERMINAL_BROADCAST_TYPE.CCIL,(int)TickerPlant_Common.CTPVariables.TERMINAL_CCIL_TYPE.CALL_MONEY) == 0)
 										{
 											continue;	
 										}
@@ -2022,11 +2022,11 @@ namespace BriroDor
 										Byte[] szCallSeries = 
 											System.Text.Encoding.ASCII.GetBytes(strArrData[5]);
 										if( -1 == 
-											LorvaDex_CCIL.CCCILRBINDSCALLMONEYTouchlineInfo.CreateKey
+											TickerPlant_CCIL.CCCILRBINDSCALLMONEYTouchlineInfo.CreateKey
 											(i1Interval,i1AlertType,nInstrument ,szIntlSeries
 											,szCallSeries,inttType,ref strAlertKey))
 										{
-											LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP
+											TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP
 												,"CheckPortfolioIntegrity()"
 												,"CCCILRBINDSOMTouchlineInfo.CreateKey() Failed."
 												,1);
@@ -2063,12 +2063,12 @@ namespace BriroDor
 										nTotalAlertCount++;
 										break;
 									}//case (int) TERMINAL_CCIL_TYPE.CALL_MONEY:
-									case (int)LorvaDex_Common.CTPVariables.TERMINAL_CCIL_TYPE.CBLO:
+									case (int)TickerPlant_Common.CTPVariables.TERMINAL_CCIL_TYPE.CBLO:
 									{
 										//UserPrivilegeCheck
 										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed
-											(LorvaDex_Common.CTPVariables.TERMINAL_BROADCAST_TYPE.CCIL,
-											(int)LorvaDex_Common.CTPVariables.TERMINAL_CCIL_TYPE.CBLO) == 0)
+											(TickerPlant_Common.CTPVariables.TERMINAL_BROADCAST_TYPE.CCIL,
+											(int)TickerPlant_Common.CTPVariables.TERMINAL_CCIL_TYPE.CBLO) == 0)
 										{
 											continue;	
 										}
@@ -2078,7 +2078,7 @@ namespace BriroDor
 										Byte[] szCbloSeries = 
 											System.Text.Encoding.ASCII.GetBytes(strArrData[5]);
 										if( -1 == 
-											LorvaDex_CCIL.CCILCBLOTouchlineInfo.CreateKey(
+											TickerPlant_CCIL.CCILCBLOTouchlineInfo.CreateKey(
 											i1Interval,i1AlertType,nInstrument ,szIntlSeries ,szCbloSeries 
 											,ref strAlertKey))
 										{
@@ -2118,10 +2118,10 @@ namespace BriroDor
 										nTotalAlertCount++;
 										break;
 									}//case (int)TERMINAL_CCIL_TYPE.CBLO:
-									case (int)LorvaDex_Common.CTPVariables.TERMINAL_CCIL_TYPE.REPO:
+									case (int)TickerPlant_Common.CTPVariables.TERMINAL_CCIL_TYPE.REPO:
 									{
 										//UserPrivilegeCheck
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(LorvaDex_Common.CTPVariables.TERMINAL_BROADCAST_TYPE.CCIL,(int)LorvaDex_Common.CTPVariables.TERMINAL_CCIL_TYPE.REPO) == 0)
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(TickerPlant_Common.CTPVariables.TERMINAL_BROADCAST_TYPE.CCIL,(int)TickerPlant_Common.CTPVariables.TERMINAL_CCIL_TYPE.REPO) == 0)
 										{
 											continue;	
 										}
@@ -2129,7 +2129,7 @@ namespace BriroDor
 										Byte[] szIntlSeries = 
 											System.Text.Encoding.ASCII.GetBytes(strArrData[4]);
 										if( -1 == 
-											LorvaDex_CCIL.CCCILREPOTouchlineInfo.CreateKey(
+											TickerPlant_CCIL.CCCILREPOTouchlineInfo.CreateKey(
 											i1Interval,i1AlertType,nInstrument ,szIntlSeries 
 											,ref strAlertKey))
 										{
@@ -2166,10 +2166,10 @@ namespace BriroDor
 										nTotalAlertCount++;
 										break;
 									}// case (int)TERMINAL_CCIL_TYPE.REPO:
-									case (int)LorvaDex_Common.CTPVariables.TERMINAL_CCIL_TYPE.FOREX_SPOT:
+									case (int)TickerPlant_Common.CTPVariables.TERMINAL_CCIL_TYPE.FOREX_SPOT:
 									{
 										//UserPrivilegeCheck
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(LorvaDex_Common.CTPVariables.TERMINAL_BROADCAST_TYPE.CCIL,(int)LorvaDex_Common.CTPVariables.TERMINAL_CCIL_TYPE.FOREX_SPOT) == 0)
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(TickerPlant_Common.CTPVariables.TERMINAL_BROADCAST_TYPE.CCIL,(int)TickerPlant_Common.CTPVariables.TERMINAL_CCIL_TYPE.FOREX_SPOT) == 0)
 										{
 											continue;	
 										}
@@ -2177,7 +2177,7 @@ namespace BriroDor
 										Byte[] szCurpair = 
 											System.Text.Encoding.ASCII.GetBytes(strArrData[4]);
 										if( -1 == 
-											LorvaDex_CCIL.CCCILFOREXSpotTouchlineInfo.CreateKey(
+											TickerPlant_CCIL.CCCILFOREXSpotTouchlineInfo.CreateKey(
 											i1Interval,i1AlertType,nInstrument ,szCurpair ,ref strAlertKey))
 										{
 											nError=-1;
@@ -2213,10 +2213,10 @@ namespace BriroDor
 										nTotalAlertCount++;
 										break;
 									}//case (int)TERMINAL_CCIL_TYPE.FOREX_SPOT:
-									case (int)LorvaDex_Common.CTPVariables.TERMINAL_CCIL_TYPE.LVCALL:
+									case (int)TickerPlant_Common.CTPVariables.TERMINAL_CCIL_TYPE.LVCALL:
 									{
 										//UserPrivilegeCheck
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(LorvaDex_Common.CTPVariables.TERMINAL_BROADCAST_TYPE.CCIL,(int)LorvaDex_Common.CTPVariables.TERMINAL_CCIL_TYPE.LVCALL) == 0)
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(TickerPlant_Common.CTPVariables.TERMINAL_BROADCAST_TYPE.CCIL,(int)TickerPlant_Common.CTPVariables.TERMINAL_CCIL_TYPE.LVCALL) == 0)
 										{
 											continue;	
 										}
@@ -2224,7 +2224,7 @@ namespace BriroDor
 										Byte[] szIntlSeries = 
 											System.Text.Encoding.ASCII.GetBytes(strArrData[4]);
 										if( -1 == 
-											LorvaDex_CCIL.CCCILCALLTouchlineInfo.CreateKey(
+											TickerPlant_CCIL.CCCILCALLTouchlineInfo.CreateKey(
 											i1Interval,i1AlertType,nInstrument ,szIntlSeries ,ref strAlertKey))
 										{
 											nError=-1;
@@ -2260,10 +2260,10 @@ namespace BriroDor
 										nTotalAlertCount++;
 										break;
 									}//case (int)LorvaDex_Common.CTPVariables.TERMINAL_CCIL_TYPE.LVCALL:
-									case (int)LorvaDex_Common.CTPVariables.TERMINAL_CCIL_TYPE.CROMS:
+									case (int)TickerPlant_Common.CTPVariables.TERMINAL_CCIL_TYPE.CROMS:
 									{
 										//UserPrivilegeCheck
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(LorvaDex_Common.CTPVariables.TERMINAL_BROADCAST_TYPE.CCIL,(int)LorvaDex_Common.CTPVariables.TERMINAL_CCIL_TYPE.CROMS) == 0)
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(TickerPlant_Common.CTPVariables.TERMINAL_BROADCAST_TYPE.CCIL,(int)TickerPlant_Common.CTPVariables.TERMINAL_CCIL_TYPE.CROMS) == 0)
 										{
 											continue;	
 										}
@@ -2277,12 +2277,12 @@ namespace BriroDor
 										Byte[] szOriginalSegment = 
 											System.Text.Encoding.ASCII.GetBytes(strArrData[5]);
 										if( -1 == 
-											LorvaDex_CCIL.CCCILCROMSTouchlineInfo.CreateKey(
+											TickerPlant_CCIL.CCCILCROMSTouchlineInfo.CreateKey(
 											i1Interval,i1AlertType,nInstrument ,szIntlCategory ,
 											szOriginalSegment,szOriginalCategory,szIntlSegment
 											,ref strAlertKey))
 										{
-											LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP
+											TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP
 												,"CheckPortfolioIntegrity()"
 												,"CCCILCROMSTouchlineInfo.CreateKey() Failed."
 												,1);
@@ -2338,7 +2338,7 @@ namespace BriroDor
 										// rather than i1Interval and i1AlertType. Only the
 										// instrument and contract type come from the stored key.
 										if( -1 == 
-											LorvaDex_Tullett.CTulletFOREXFwdTouchlineDetail.CreateKey
+											TickerPlant_Tullett.CTulletFOREXFwdTouchlineDetail.CreateKey
 											(41,1,nInstrument ,szContracttype ,ref strAlertKey))
 										{
 											nError=-1;
@@ -2385,7 +2385,7 @@ namespace BriroDor
 										Byte[] szContracttype = 
 											System.Text.Encoding.ASCII.GetBytes(strArrData[4]);
 										if( -1 == 
-											LorvaDex_Tullett.CTulletFOREXSpotTouchlineDetail.CreateKey
+											TickerPlant_Tullett.CTulletFOREXSpotTouchlineDetail.CreateKey
 											(41,2,nInstrument ,szContracttype ,ref strAlertKey))
 										{
 											nError=-1;
@@ -2432,7 +2432,7 @@ namespace BriroDor
 										szMktInd = 
 											System.Text.Encoding.ASCII.GetBytes(strArrData[4]);
 										if( -1 == 
-											LorvaDex_Tullett.CTulletBondTouchlineDetail.CreateKey
+											TickerPlant_Tullett.CTulletBondTouchlineDetail.CreateKey
 											(41,4,nInstrument ,szMktInd ,ref strAlertKey))
 										{
 											nError=-1;
@@ -2479,7 +2479,7 @@ namespace BriroDor
 										Byte[] szContracttype = 
 											System.Text.Encoding.ASCII.GetBytes(strArrData[4]);
 										if( -1 == 
-											LorvaDex_Tullett.CTullettMMTouchlineDetail.CreateKey(
+											TickerPlant_Tullett.CTullettMMTouchlineDetail.CreateKey(
 											41,3,nInstrument ,szContracttype ,ref strAlertKey))
 										{
 											nError=-1;
@@ -2526,7 +2526,7 @@ namespace BriroDor
 										Byte[] szContracttype = 
 											System.Text.Encoding.ASCII.GetBytes(strArrData[4]);
 										if( -1 == 
-											LorvaDex_Tullett.CTullettFXOptionTouchlineDetail.CreateKey
+											TickerPlant_Tullett.CTullettFXOptionTouchlineDetail.CreateKey
 											(41,5,nInstrument ,szContracttype ,ref strAlertKey))
 										{
 											nError=-1;
@@ -2572,7 +2572,7 @@ namespace BriroDor
 								}
 								nInstrument = Convert.ToInt32(strArrData[3]);
 								szMktInd = System.Text.Encoding.ASCII.GetBytes(strArrData[4]);
-								if( -1 == LorvaDex_FIMMDA.CFIMMDABenchmarkIndexTouchlineDetail.CreateKey(i1Interval,
+								if( -1 == TickerPlant_FIMMDA.CFIMMDABenchmarkIndexTouchlineDetail.CreateKey(i1Interval,
 									i1AlertType,nInstrument,szMktInd,ref strAlertKey) )
 								{
 									nError=-1;
@@ -2615,7 +2615,7 @@ namespace BriroDor
 								// The index type must fit in a short; Convert.ToInt16 throws on a
 								// larger value.
 								short i2IndexType = Convert.ToInt16(strArrData[4]);
-								if( -1 == LorvaDex_GlobalIndices.CGlobalIndicesTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,i2IndexType,ref strAlertKey) )
+								if( -1 == TickerPlant_GlobalIndices.CGlobalIndicesTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,i2IndexType,ref strAlertKey) )
 								{
 									nError=-1;
 									return nError;
@@ -2662,7 +2662,7 @@ namespace BriroDor
 										}
 										nInstrument = Convert.ToInt32(strArrData[3]);
 										szMktInd = System.Text.Encoding.ASCII.GetBytes(strArrData[4]);
-										if(-1 == LorvaDex_GeneralFeed.CGeneralFeedTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,
+										if(-1 == TickerPlant_GeneralFeed.CGeneralFeedTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,
 											szMktInd,ref strAlertKey))
 										{
 											nError=-1;
@@ -2707,7 +2707,7 @@ namespace BriroDor
 										}
 										nInstrument = Convert.ToInt32(strArrData[3]);
 										szMktInd = System.Text.Encoding.ASCII.GetBytes(strArrData[4]);
-										if(-1 == LorvaDex_GeneralFeed.CGeneralFeedTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,
+										if(-1 == TickerPlant_GeneralFeed.CGeneralFeedTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,
 											szMktInd,ref strAlertKey))
 										{
 											nError=-1;
@@ -2752,7 +2752,7 @@ namespace BriroDor
 										}										
 										nInstrument = Convert.ToInt32(strArrData[3]);
 										szMktInd = System.Text.Encoding.ASCII.GetBytes(strArrData[4]);
-										if(-1 == LorvaDex_GeneralFeed.CGeneralFeedTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,
+										if(-1 == TickerPlant_GeneralFeed.CGeneralFeedTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,
 											szMktInd,ref strAlertKey))
 										{
 											nError=-1;
@@ -2809,11 +2809,11 @@ namespace BriroDor
 									continue;
 								}
 								//check the expiry date of contract
-								if(nExpiryDate != 0 && (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.SGX, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
+								if(nExpiryDate != 0 && (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.SGX, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
 								{
 									continue; //contract expired
 								}
-								if(-1 == LorvaDex_SGX.CSGXFAOTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
+								if(-1 == TickerPlant_SGX.CSGXFAOTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
 								{
 									continue;
 								}
@@ -2869,11 +2869,11 @@ namespace BriroDor
 											continue;
 										}
 										//check the expiry date of contract
-										if(nExpiryDate != 0 && (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.ICE, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
+										if(nExpiryDate != 0 && (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.ICE, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
 										{
 											continue; //contract expired
 										}
-										if(-1 == LorvaDex_ICE.CICEFAOTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
+										if(-1 == TickerPlant_ICE.CICEFAOTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
 										{
 											continue;
 										}
@@ -2927,11 +2927,11 @@ namespace BriroDor
 											continue;
 										}
 										//check the expiry date of contract
-										if(nExpiryDate != 0 && (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.ICE, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
+										if(nExpiryDate != 0 && (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.ICE, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
 										{
 											continue; //contract expired
 										}
-										if(-1 == LorvaDex_ICE.CICECommodityTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
+										if(-1 == TickerPlant_ICE.CICECommodityTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
 										{
 											continue;
 										}
@@ -2985,11 +2985,11 @@ namespace BriroDor
 											continue;
 										}
 										//check the expiry date of contract
-										if(nExpiryDate != 0 && (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.ICE, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
+										if(nExpiryDate != 0 && (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.ICE, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
 										{
 											continue; //contract expired
 										}
-										if(-1 == LorvaDex_ICE.CICEEUROPEFAOTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
+										if(-1 == TickerPlant_ICE.CICEEUROPEFAOTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
 										{
 											continue;
 										}
@@ -3043,11 +3043,11 @@ namespace BriroDor
 											continue;
 										}
 										//check the expiry date of contract
-										if(nExpiryDate != 0 && (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.ICE, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
+										if(nExpiryDate != 0 && (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.ICE, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
 										{
 											continue; //contract expired
 										}
-										if(-1 == LorvaDex_ICE.CICEEUROPECommodityTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
+										if(-1 == TickerPlant_ICE.CICEEUROPECommodityTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
 										{
 											continue;
 										}
@@ -3106,13 +3106,13 @@ namespace BriroDor
 								// Trailing null characters are removed from the symbol before the
 								// key is built. The result then matches keys made from fixed-width
 								// symbol fields.
-								LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(szSymbol);
+								TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(szSymbol);
 								//check the expiry date of contract
-								if(nExpiryDate != 0 && (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.NMCE, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
+								if(nExpiryDate != 0 && (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.NMCE, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
 								{
 									continue; //contract expired
 								}
-								if(-1 == LorvaDex_NMCE.CNMCEFAOTouchlineDetail.CreateKey(i1Interval,i1AlertType,nSegment,nInstrument,nSymToken,szSymbol,nExpiryDate,nStrikePrice,szOptionType,byMarketType,ref strAlertKey))
+								if(-1 == TickerPlant_NMCE.CNMCEFAOTouchlineDetail.CreateKey(i1Interval,i1AlertType,nSegment,nInstrument,nSymToken,szSymbol,nExpiryDate,nStrikePrice,szOptionType,byMarketType,ref strAlertKey))
 								{
 									continue;
 								}
@@ -3168,11 +3168,11 @@ namespace BriroDor
 											continue;
 										}
 										//check the expiry date of contract
-										if(nExpiryDate != 0 && (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.CBOT, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
+										if(nExpiryDate != 0 && (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.CBOT, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
 										{
 											continue; //contract expired
 										}
-										if(-1 == LorvaDex_CBOT.CCBOTFXIDXTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
+										if(-1 == TickerPlant_CBOT.CCBOTFXIDXTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
 										{
 											continue;
 										}
@@ -3226,11 +3226,11 @@ namespace BriroDor
 											continue;
 										}
 										//check the expiry date of contract
-										if(nExpiryDate != 0 && (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.CBOT, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
+										if(nExpiryDate != 0 && (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.CBOT, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
 										{
 											continue; //contract expired
 										}
-										if(-1 == LorvaDex_CBOT.CCBOTCommodityTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
+										if(-1 == TickerPlant_CBOT.CCBOTCommodityTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
 										{
 											continue;
 										}
@@ -3289,11 +3289,11 @@ namespace BriroDor
 											continue;
 										}
 										//check the expiry date of contract
-										if(nExpiryDate != 0 && (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.CME, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
+										if(nExpiryDate != 0 && (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.CME, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
 										{
 											continue; //contract expired
 										}
-										if(-1 == LorvaDex_CME.CCMECURFAOTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
+										if(-1 == TickerPlant_CME.CCMECURFAOTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
 										{
 											continue;
 										}
@@ -3347,11 +3347,11 @@ namespace BriroDor
 											continue;
 										}
 										//check the expiry date of contract
-										if(nExpiryDate != 0 && (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.CME, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
+										if(nExpiryDate != 0 && (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.CME, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
 										{
 											continue; //contract expired
 										}
-										if(-1 == LorvaDex_CME.CCMECURIRDTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
+										if(-1 == TickerPlant_CME.CCMECURIRDTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
 										{
 											continue;
 										}
@@ -3410,11 +3410,11 @@ namespace BriroDor
 											continue;
 										}
 										//check the expiry date of contract
-										if(nExpiryDate != 0 && (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.BURSAMALAYSIA, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
+										if(nExpiryDate != 0 && (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.BURSAMALAYSIA, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
 										{
 											continue; //contract expired
 										}
-										if(-1 == LorvaDex_BURSAMALAYSIA.CBURSAMALAYSIACOMMODITYFAOTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
+										if(-1 == TickerPlant_BURSAMALAYSIA.CBURSAMALAYSIACOMMODITYFAOTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
 										{
 											continue;
 										}
@@ -3468,11 +3468,11 @@ namespace BriroDor
 											continue;
 										}
 										//check the expiry date of contract
-										if(nExpiryDate != 0 && (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.BURSAMALAYSIA, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
+										if(nExpiryDate != 0 && (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.BURSAMALAYSIA, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
 										{
 											continue; //contract expired
 										}
-										if(-1 == LorvaDex_BURSAMALAYSIA.CBURSAMALAYSIACOMMODITYSPREADTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
+										if(-1 == TickerPlant_BURSAMALAYSIA.CBURSAMALAYSIACOMMODITYSPREADTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
 										{
 											continue;
 										}
@@ -3526,11 +3526,11 @@ namespace BriroDor
 											continue;
 										}
 										//check the expiry date of contract
-										if(nExpiryDate != 0 && (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.BURSAMALAYSIA, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
+										if(nExpiryDate != 0 && (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.BURSAMALAYSIA, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
 										{
 											continue; //contract expired
 										}
-										if(-1 == LorvaDex_BURSAMALAYSIA.CBURSAMALYSIAFINANCIALFAOTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
+										if(-1 == TickerPlant_BURSAMALAYSIA.CBURSAMALYSIAFINANCIALFAOTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
 										{
 											continue;
 										}
@@ -3584,11 +3584,11 @@ namespace BriroDor
 											continue;
 										}
 										//check the expiry date of contract
-										if(nExpiryDate != 0 && (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.BURSAMALAYSIA, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
+										if(nExpiryDate != 0 && (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.BURSAMALAYSIA, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
 										{
 											continue; //contract expired
 										}
-										if(-1 == LorvaDex_BURSAMALAYSIA.CBURSAMALYSIAFINANCIALSPREADTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
+										if(-1 == TickerPlant_BURSAMALAYSIA.CBURSAMALYSIAFINANCIALSPREADTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
 										{
 											continue;
 										}
@@ -3639,13 +3639,13 @@ namespace BriroDor
 								nInstrument = Convert.ToInt32(strArrData[4]);
 								nExpiryDate = Convert.ToInt32(strArrData[5]);
 								//check the expiry date of contract
-								if(nExpiryDate != 0 && (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.SMX, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
+								if(nExpiryDate != 0 && (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.SMX, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
 								{
 									continue; //contract expired
 								}
 								nStrikePrice = Convert.ToInt32(strArrData[6]);
 								szOptionType = System.Text.Encoding.ASCII.GetBytes(strArrData[7]);
-								if(-1 == LorvaDex_SMX.CSMXFAOTouchlineDetail.CreateKey(i1Interval,i1AlertType,nSegment,nInstrument,nExpiryDate,nStrikePrice,szOptionType,ref strAlertKey))
+								if(-1 == TickerPlant_SMX.CSMXFAOTouchlineDetail.CreateKey(i1Interval,i1AlertType,nSegment,nInstrument,nExpiryDate,nStrikePrice,szOptionType,ref strAlertKey))
 								{
 									continue;
 								}
@@ -3693,13 +3693,13 @@ namespace BriroDor
 								nInstrument = Convert.ToInt32(strArrData[4]);
 								nExpiryDate = Convert.ToInt32(strArrData[5]);
 								//check the expiry date of contract
-								if((nExpiryDate != 0 && -1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.MCX, m_nTimeStamp, nExpiryDate, ref i2RetVal)) || i2RetVal==0)
+								if((nExpiryDate != 0 && -1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.MCX, m_nTimeStamp, nExpiryDate, ref i2RetVal)) || i2RetVal==0)
 								{
 									continue; //contract expired
 								}
 								nStrikePrice = Convert.ToInt32(strArrData[6]);
 								szSLBMToken = System.Text.Encoding.ASCII.GetBytes(strArrData[7]);
-								if(-1 == LorvaDex_MCX.CMCXFAOTouchlineDetail.CreateKey(i1Interval,i1AlertType,nSegment,nInstrument,nExpiryDate,nStrikePrice,szSLBMToken,ref strAlertKey))
+								if(-1 == TickerPlant_MCX.CMCXFAOTouchlineDetail.CreateKey(i1Interval,i1AlertType,nSegment,nInstrument,nExpiryDate,nStrikePrice,szSLBMToken,ref strAlertKey))
 								{
 									continue;
 								}
@@ -3751,11 +3751,11 @@ namespace BriroDor
 									continue;
 								}
 								//check the expiry date of contract
-								if(nExpiryDate != 0 && (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.LIFFE, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
+								if(nExpiryDate != 0 && (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.LIFFE, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
 								{
 									continue; //contract expired
 								}
-								if(-1 == LorvaDex_LIFFE.CLIFFEFAOTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
+								if(-1 == TickerPlant_LIFFE.CLIFFEFAOTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
 								{
 									continue;
 								}
@@ -3802,13 +3802,13 @@ namespace BriroDor
 										nInstrument = Convert.ToInt32(strArrData[4]);
 										nExpiryDate = Convert.ToInt32(strArrData[5]);
 										//check the expiry date of contract
-										if(nExpiryDate != 0 && (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.GBOT, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
+										if(nExpiryDate != 0 && (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.GBOT, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
 										{
 											continue; //contract expired
 										}
 										nStrikePrice = Convert.ToInt32(strArrData[6]);
 										szOptionType = System.Text.Encoding.ASCII.GetBytes(strArrData[7]);
-										if(-1 == LorvaDex_GBOT.CGBOTFAOTouchlineDetail.CreateKey(i1Interval,i1AlertType,nSegment,nInstrument,nExpiryDate,nStrikePrice,szOptionType,ref strAlertKey))
+										if(-1 == TickerPlant_GBOT.CGBOTFAOTouchlineDetail.CreateKey(i1Interval,i1AlertType,nSegment,nInstrument,nExpiryDate,nStrikePrice,szOptionType,ref strAlertKey))
 										{
 											continue;
 										}
@@ -3843,7 +3843,7 @@ namespace BriroDor
 										break;
 									case (int)TERMINAL_GBOT_FIELD_TYPE.INDEX:
 										nInstrument = Convert.ToInt32(strArrData[3]);
-										if(-1 == LorvaDex_GBOT.CGBOTIndexInfo.CreateKey(i1Interval,i1AlertType,nInstrument,ref strAlertKey))
+										if(-1 == TickerPlant_GBOT.CGBOTIndexInfo.CreateKey(i1Interval,i1AlertType,nInstrument,ref strAlertKey))
 										{
 											continue;
 										}
@@ -3892,13 +3892,13 @@ namespace BriroDor
 										nInstrument = Convert.ToInt32(strArrData[4]);
 										nExpiryDate = Convert.ToInt32(strArrData[5]);
 										//check the expiry date of contract
-										if(nExpiryDate != 0 && (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.BFX, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
+										if(nExpiryDate != 0 && (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.BFX, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
 										{
 											continue; //contract expired
 										}
 										nStrikePrice = Convert.ToInt32(strArrData[6]);
 										szOptionType = System.Text.Encoding.ASCII.GetBytes(strArrData[7]);
-										if(-1 == LorvaDex_BFX.CBFXFAOTouchlineDetail.CreateKey(i1Interval,i1AlertType,nSegment,nInstrument,nExpiryDate,nStrikePrice,szOptionType,ref strAlertKey))
+										if(-1 == TickerPlant_BFX.CBFXFAOTouchlineDetail.CreateKey(i1Interval,i1AlertType,nSegment,nInstrument,nExpiryDate,nStrikePrice,szOptionType,ref strAlertKey))
 										{
 											continue;
 										}
@@ -3933,7 +3933,7 @@ namespace BriroDor
 										break;
 									case (int)TERMINAL_BFX_FIELD_TYPE.INDEX:
 										nInstrument = Convert.ToInt32(strArrData[3]);
-										if(-1 == LorvaDex_BFX.CBFXIndexInfo.CreateKey(i1Interval,i1AlertType,nInstrument,ref strAlertKey))
+										if(-1 == TickerPlant_BFX.CBFXIndexInfo.CreateKey(i1Interval,i1AlertType,nInstrument,ref strAlertKey))
 										{
 											continue;
 										}
@@ -3984,13 +3984,13 @@ namespace BriroDor
 								szSymbol = System.Text.Encoding.ASCII.GetBytes(strArrData[5]);
 								szSeries = System.Text.Encoding.ASCII.GetBytes(strArrData[6]);
 								//check the expiry date of contract
-								if(nExpiryDate != 0 && (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.USE, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
+								if(nExpiryDate != 0 && (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.USE, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
 								{
 									continue; //contract expired
 								}
-								if(-1 == LorvaDex_USE.CBCXFAOMarketPictureDetail.CreateKey(i1Interval,i1AlertType,nSegment,nInstrument,szOptionType,szSymbol,szSeries,nExpiryDate,nStrikePrice,ref strAlertKey))
+								if(-1 == TickerPlant_USE.CBCXFAOMarketPictureDetail.CreateKey(i1Interval,i1AlertType,nSegment,nInstrument,szOptionType,szSymbol,szSeries,nExpiryDate,nStrikePrice,ref strAlertKey))
 								{
-									LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME
+									TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME
 										,"CheckPortfolioIntegrity()"
 										,"CBCXFAOMarketPictureDetail.CreateKey() Failed."
 										,1);
@@ -4043,13 +4043,13 @@ namespace BriroDor
 								szSeries = System.Text.Encoding.ASCII.GetBytes(strArrData[7]);
 								szSymbol = System.Text.Encoding.ASCII.GetBytes(strArrData[6]);
 								//check the expiry date of contract
-								if(nExpiryDate != 0 && (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.BSEINX, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
+								if(nExpiryDate != 0 && (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.BSEINX, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
 								{
 									continue; //contract expired
 								}
-								if(-1 == LorvaDex_BSEINX.CBSEINXMarketPictureDetail.CreateKey(i1Interval,i1AlertType,nSegment,nInstrument,szSymbol,nSymToken,szSeries,nExpiryDate,nStrikePrice,szOptionType,ref strAlertKey))
+								if(-1 == TickerPlant_BSEINX.CBSEINXMarketPictureDetail.CreateKey(i1Interval,i1AlertType,nSegment,nInstrument,szSymbol,nSymToken,szSeries,nExpiryDate,nStrikePrice,szOptionType,ref strAlertKey))
 								{
-									LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME
+									TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME
 										,"CheckPortfolioIntegrity()"
 										,"CBCXFAOMarketPictureDetail.CreateKey() Failed."
 										,1);
@@ -4099,9 +4099,9 @@ namespace BriroDor
 										nSymToken = Convert.ToInt32(strArrData[4]);
 										szSymbol = System.Text.Encoding.ASCII.GetBytes(strArrData[5]);
 										szSeries = System.Text.Encoding.ASCII.GetBytes(strArrData[6]);
-										if(-1 == LorvaDex_ECOIND.CECOINDWorldTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,nSymToken,szSymbol,szSeries,ref strAlertKey))
+										if(-1 == TickerPlant_ECOIND.CECOINDWorldTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,nSymToken,szSymbol,szSeries,ref strAlertKey))
 										{
-											LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME
+											TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME
 												,"CheckPortfolioIntegrity()"
 												,"CECOINDWorldTouchlineDetail.CreateKey() Failed."
 												,1);
@@ -4147,9 +4147,9 @@ namespace BriroDor
 										}
 										nInstrument = Convert.ToInt32(strArrData[3]);
 										szMktInd = System.Text.Encoding.ASCII.GetBytes(strArrData[4]);
-										if(-1 == LorvaDex_ECOIND.CECOINDIndianTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
+										if(-1 == TickerPlant_ECOIND.CECOINDIndianTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
 										{
-											LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME
+											TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME
 												,"CheckPortfolioIntegrity()"
 												,"CECOINDIndianTouchlineDetail.CreateKey() Failed."
 												,1);
@@ -4209,11 +4209,11 @@ namespace BriroDor
 									continue;
 								}
 								//check the expiry date of contract
-								if(nExpiryDate != 0 && (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.DCE, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
+								if(nExpiryDate != 0 && (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.DCE, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0))
 								{
 									continue; //contract expired
 								}
-								if(-1 == LorvaDex_DCE.CDCEFAOTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
+								if(-1 == TickerPlant_DCE.CDCEFAOTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
 								{
 									continue;
 								}
@@ -4257,7 +4257,7 @@ namespace BriroDor
 									case (int)TERMINAL_ALERT_FIELD_TYPE.TOUCHLINE:
 										nInstrument = Convert.ToInt32(strArrData[3]);
 										szMktInd = System.Text.Encoding.ASCII.GetBytes(strArrData[4]);
-										if(-1 == LorvaDex_CSE.CCSEEQTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
+										if(-1 == TickerPlant_CSE.CCSEEQTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,szMktInd,ref strAlertKey))
 										{
 											continue;
 										}
@@ -4292,7 +4292,7 @@ namespace BriroDor
 										break;
 									case (int)TERMINAL_ALERT_FIELD_TYPE.INDEX:
 										nInstrument = Convert.ToInt32(strArrData[3]);
-										if(-1 == LorvaDex_CSE.CCSEEQIndexInfo.CreateKey(i1Interval,i1AlertType,nInstrument,ref strAlertKey))
+										if(-1 == TickerPlant_CSE.CCSEEQIndexInfo.CreateKey(i1Interval,i1AlertType,nInstrument,ref strAlertKey))
 										{
 											continue;
 										}
@@ -4330,7 +4330,7 @@ namespace BriroDor
 							case (int)TERMINAL_BROADCAST_TYPE.ACE:
 								// A fresh scrip-info object is created for each ACE alert.
 								// GetACEFAOScripInfo then fills it for this token.
-								objLorvaDexACEScripInfo=new LorvaDex_ACE.CLorvaDexACEScripInfo();
+								objLorvaDexACEScripInfo=new TickerPlant_ACE.CLorvaDexACEScripInfo();
 								//UserPrivilegeCheck
 								if(i1AlertType != (int)TERMINAL_ACE_ALERT_TYPE.FAO_TOUCHLINE || m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TERMINAL_BROADCAST_TYPE.ACE,(int)TERMINAL_ACE_ALERT_TYPE.FAO_TOUCHLINE) == 0)
 								{
@@ -4357,12 +4357,12 @@ namespace BriroDor
 								{
 									nExpiryDate = objLorvaDexACEScripInfo.m_objScripDetail.m_nExpiryDate;
 									//check the expiry date of contract
-									if(-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.ACE, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0)
+									if(-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)TERMINAL_BROADCAST_TYPE.ACE, m_nTimeStamp, nExpiryDate, ref i2RetVal) || i2RetVal==0)
 									{
 										continue; //contract expired
 									}
 								}
-								if(-1 == LorvaDex_ACE.CACEFAOTouchlineDetail.CreateKey(i1Interval,i1AlertType,nToken,szSymbol,szSeries,ref strAlertKey))
+								if(-1 == TickerPlant_ACE.CACEFAOTouchlineDetail.CreateKey(i1Interval,i1AlertType,nToken,szSymbol,szSeries,ref strAlertKey))
 								{
 									continue;
 								}

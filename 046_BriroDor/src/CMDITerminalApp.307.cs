@@ -22,11 +22,11 @@ using TickerPlant_NYMEX;
 using TickerPlant_BSEINX;
 using TickerPlant_NSECOM;
 using TickerPlant_BSECOM;
-using TickerPlant_PreciousMetal;
+using TickerPlant_PRECIOUSMETAL;
 using TickerPlant_INTL_FOREX;
 using TickerPlant_LME;
 using TickerPlant_TPContributors;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 using TickerPlant_DowJonesNews;
 using TickerPlant_NorviNor;
 using TickerPlant_TPContentsNews;
@@ -79,7 +79,7 @@ namespace BriroDor
     {
         #region QuickWatch
 
-        CTickerPlantToolStrip m_ToolStripQuickWatch;
+        CLorvaDexToolStrip m_ToolStripQuickWatch;
         bool m_bShowToolBarToolTips = SettingsHelper.AppSetting("IsToolBarTooltips", false);
         private ToolStripLabel m_lblQuickWatch;
         private ToolStripComboBox m_ComboBoxExchange;
@@ -91,7 +91,7 @@ namespace BriroDor
         private ToolStripButton m_BtnQuickWatch;
         private ToolStripComboBox m_ComboBoxOptionType;
         private ToolStripComboBox m_ComboBoxSessionIndicator;
-        private CTickerPlantQuickWatchTextBoxStrikePrice m_TextBoxStrikePrice;
+        private CLorvaDexQuickWatchTextBoxStrikePrice m_TextBoxStrikePrice;
         private ToolStripComboBox m_ComboBoxScripCode;
         private ToolStripComboBox m_ComboBoxGroupSeries;
         private ToolStripComboBox m_ComboBoxCurrencyName;
@@ -124,7 +124,7 @@ namespace BriroDor
             // depends on it. m_dtQuickWatchScripInfo must already exist when this runs, or Columns
             // throws NullReferenceException.
             m_dtQuickWatchScripInfo.Columns.AddRange(new DataColumn[] { ClmScripCode, ClmSeries, ClmBSESymbol, ClmISIN });
-            m_ToolStripQuickWatch = new CTickerPlantToolStrip();
+            m_ToolStripQuickWatch = new CLorvaDexToolStrip();
             m_lblQuickWatch = new ToolStripLabel();
             m_lblQuickWatch.Font = new Font("Tahoma", 8.25f, System.Drawing.FontStyle.Bold);
             m_lblQuickWatch.Text = "Q";
@@ -329,7 +329,7 @@ namespace BriroDor
             m_ToolStripQuickWatch.Items.Add(m_ComboBoxLMEUniqueInfo);
             // The strike price is typed here as free text. It is capped at 10 characters and
             // upper-cased as typed. KeyUp runs after the text has changed, unlike KeyDown.
-            m_TextBoxStrikePrice = new CTickerPlantQuickWatchTextBoxStrikePrice();
+            m_TextBoxStrikePrice = new CLorvaDexQuickWatchTextBoxStrikePrice();
             m_TextBoxStrikePrice.BorderStyle = BorderStyle.FixedSingle;
             m_TextBoxStrikePrice.CharacterCasing = CharacterCasing.Upper;
             m_TextBoxStrikePrice.Font = new Font("Tahoma", 8.25f);

@@ -2,12 +2,12 @@ using System;
 using System.Drawing;
 using System.Collections;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using Dde;
 using System.Data.OleDb;
-using LorvaDex_UI;
-using LorvaDex_UI.Ticker;
-using LorvaDex_QueryModule;
+using TickerPlant_UI;
+using TickerPlant_UI.Ticker;
+using TickerPlant_QueryModule;
 using System.Net.Sockets;
 
 namespace BriroDor
@@ -451,7 +451,7 @@ namespace BriroDor
 
                 ArrayList objArrayList = new ArrayList();
 
-                LorvaDex_Common.CLorvaDexPortFolioInfo objLorvaDexPortFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                TickerPlant_Common.CTickerPlantPortFolioInfo objLorvaDexPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
 
                 // The portfolio is filled from the current toolbar fields before the CROMS symbols
                 // are queried. The return value of the symbol-list call is not checked, so on

@@ -1,10 +1,10 @@
 using System.IO;
 using System.Windows.Forms;
 
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_MCX_SE;
-using LorvaDex_ECOIND;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_MCX_SE;
+using TickerPlant_ECOIND;
 
 namespace BriroDor
 {

@@ -2,9 +2,9 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using LorvaDex_UI;
-using LorvaDex_Common;
-using LorvaDex_BSE;
+using TickerPlant_UI;
+using TickerPlant_Common;
+using TickerPlant_BSE;
 
 namespace BriroDor
 {

@@ -4,57 +4,57 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Timers;
 using System.Resources;
-using LorvaDex_Common;
-using LorvaDex_NSE;
-using LorvaDex_CCIL;
-using LorvaDex_NCX;
-using LorvaDex_UI;
-using LorvaDex_Global;
-using LorvaDex_ICEX;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_BSE;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_BSEINX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_LME;
-using LorvaDex_TPContributors;
-using LorvaDex_MCX_SX;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_CMOTSNews;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using LorvaDex_SpreadSymbol;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using TickerPlant_Common;
+using TickerPlant_NSE;
+using TickerPlant_CCIL;
+using TickerPlant_NCX;
+using TickerPlant_UI;
+using TickerPlant_Global;
+using TickerPlant_ICEX;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_BSE;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_BSEINX;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_LME;
+using TickerPlant_TPContributors;
+using TickerPlant_MCX_SE;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_CMOTSNews;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 using TorveZo;
 using TordaVia;
 using VelviNor;
@@ -108,63 +108,63 @@ namespace BriroDor
             string l_strISINNo;
 
 
-            LorvaDex_Common.CLorvaDexPortFolioInfo l_objCCILPortFolioInfo;
+            TickerPlant_Common.CTickerPlantPortFolioInfo l_objCCILPortFolioInfo;
 
             string l_strSelectedPortfolio;
             string l_strSelectedSTPInstrument;
 
-            LorvaDex_Common.CLorvaDexPortFolioInfo l_objSGXPortFolioInfo;
+            TickerPlant_Common.CTickerPlantPortFolioInfo l_objSGXPortFolioInfo;
 
-            LorvaDex_Common.CLorvaDexPortFolioInfo l_objICEFOInfo;
-            LorvaDex_Common.CLorvaDexPortFolioInfo l_objICECOMInfo;
-            LorvaDex_Common.CLorvaDexPortFolioInfo l_objICEEUROPEFOInfo;
-            LorvaDex_Common.CLorvaDexPortFolioInfo l_objICEEUROPECOMInfo;
+            TickerPlant_Common.CTickerPlantPortFolioInfo l_objICEFOInfo;
+            TickerPlant_Common.CTickerPlantPortFolioInfo l_objICECOMInfo;
+            TickerPlant_Common.CTickerPlantPortFolioInfo l_objICEEUROPEFOInfo;
+            TickerPlant_Common.CTickerPlantPortFolioInfo l_objICEEUROPECOMInfo;
 
-            LorvaDex_Common.CLorvaDexPortFolioInfo l_objCBOTAgriInfo;
-            LorvaDex_Common.CLorvaDexPortFolioInfo l_objCBOTForexInfo;
+            TickerPlant_Common.CTickerPlantPortFolioInfo l_objCBOTAgriInfo;
+            TickerPlant_Common.CTickerPlantPortFolioInfo l_objCBOTForexInfo;
 
-            LorvaDex_Common.CLorvaDexPortFolioInfo l_objCMEInfo;
-            LorvaDex_Common.CLorvaDexPortFolioInfo l_objCMEIRDInfo;
+            TickerPlant_Common.CTickerPlantPortFolioInfo l_objCMEInfo;
+            TickerPlant_Common.CTickerPlantPortFolioInfo l_objCMEIRDInfo;
 
-            LorvaDex_Common.CLorvaDexPortFolioInfo l_objBURSAMALAYSIAInfo;
-            LorvaDex_Common.CLorvaDexPortFolioInfo l_objBURSAMALAYSIASpreadInfo;
-            LorvaDex_Common.CLorvaDexPortFolioInfo l_objBURSAMALAYSIAFInfo;
-            LorvaDex_Common.CLorvaDexPortFolioInfo l_objBURSAMALAYSIAFSpreadInfo;
+            TickerPlant_Common.CTickerPlantPortFolioInfo l_objBURSAMALAYSIAInfo;
+            TickerPlant_Common.CTickerPlantPortFolioInfo l_objBURSAMALAYSIASpreadInfo;
+            TickerPlant_Common.CTickerPlantPortFolioInfo l_objBURSAMALAYSIAFInfo;
+            TickerPlant_Common.CTickerPlantPortFolioInfo l_objBURSAMALAYSIAFSpreadInfo;
 
-            LorvaDex_Common.CLorvaDexPortFolioInfo l_objLIFFEInfo;
+            TickerPlant_Common.CTickerPlantPortFolioInfo l_objLIFFEInfo;
 
-            LorvaDex_Common.CLorvaDexPortFolioInfo l_objSMXInfo;
-            LorvaDex_Common.CLINKLIST l_objLLSMXWatchList;
+            TickerPlant_Common.CTickerPlantPortFolioInfo l_objSMXInfo;
+            TickerPlant_Common.CLINKLIST l_objLLSMXWatchList;
 
-            LorvaDex_Common.CLorvaDexPortFolioInfo l_objDGCXInfo;
-            LorvaDex_Common.CLorvaDexPortFolioInfo l_objDGCXFNOInfo;
-            LorvaDex_Common.CLorvaDexPortFolioInfo l_objBSEINXInfo;
-            LorvaDex_Common.CLINKLIST l_objLLDGCXWatchList;
-            LorvaDex_Common.CLINKLIST l_objLLDGCXFNOWatchList;
-            LorvaDex_Common.CLINKLIST l_objLLBSEINXWatchList;
+            TickerPlant_Common.CTickerPlantPortFolioInfo l_objDGCXInfo;
+            TickerPlant_Common.CTickerPlantPortFolioInfo l_objDGCXFNOInfo;
+            TickerPlant_Common.CTickerPlantPortFolioInfo l_objBSEINXInfo;
+            TickerPlant_Common.CLINKLIST l_objLLDGCXWatchList;
+            TickerPlant_Common.CLINKLIST l_objLLDGCXFNOWatchList;
+            TickerPlant_Common.CLINKLIST l_objLLBSEINXWatchList;
 
-            LorvaDex_Common.CLorvaDexPortFolioInfo l_objGBOTInfo;
-            LorvaDex_Common.CLINKLIST l_objLLGBOTWatchList;
+            TickerPlant_Common.CTickerPlantPortFolioInfo l_objGBOTInfo;
+            TickerPlant_Common.CLINKLIST l_objLLGBOTWatchList;
 
-            LorvaDex_Common.CLorvaDexPortFolioInfo l_objBFXInfo;
-            LorvaDex_Common.CLINKLIST l_objLLBFXWatchList;
+            TickerPlant_Common.CTickerPlantPortFolioInfo l_objBFXInfo;
+            TickerPlant_Common.CLINKLIST l_objLLBFXWatchList;
 
-            LorvaDex_Common.CLorvaDexPortFolioInfo l_objUSEInfo;
-            LorvaDex_Common.CLINKLIST l_objLLUSEWatchList;
+            TickerPlant_Common.CTickerPlantPortFolioInfo l_objUSEInfo;
+            TickerPlant_Common.CLINKLIST l_objLLUSEWatchList;
 
             
 
             switch (f_nSegmentId)
             {
-                case (int)LorvaDex_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_BSECOM:
+                case (int)TickerPlant_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_BSECOM:
                     switch (f_nInstrumentType)
                     {
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FUTURE:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FUTURE:
 
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objBSECOMDataInfo.GetBSECOMFAOSymbolforQuickWatch(m_ComboBoxInstrument.Text, ref l_objArrSymbolList))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objBSECOMDataInfo.GetBSECOMFAOSymbolforQuickWatch(m_ComboBoxInstrument.Text, ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSECOMFAOSymbolforQuickWatch() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSECOMFAOSymbolforQuickWatch() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
                             break;
 
@@ -174,23 +174,23 @@ namespace BriroDor
 
                     break;
 
-                case (int)LorvaDex_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_NSECOM:
+                case (int)TickerPlant_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_NSECOM:
                     switch (f_nInstrumentType)
                     {
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FUTURE:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FUTURE:
 
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNSECOMDataInfo.GetNSECOMFAOSymbolforQuickWatch(m_ComboBoxInstrument.Text, ref l_objArrSymbolList))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNSECOMDataInfo.GetNSECOMFAOSymbolforQuickWatch(m_ComboBoxInstrument.Text, ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSECOMFAOSymbolforQuickWatch() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSECOMFAOSymbolforQuickWatch() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
                             break;
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_OPTION:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_OPTION:
 
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNSECOMDataInfo.GetNSECOMFAOSymbolforQuickWatch(m_ComboBoxInstrument.Text, ref l_objArrSymbolList))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNSECOMDataInfo.GetNSECOMFAOSymbolforQuickWatch(m_ComboBoxInstrument.Text, ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSECOMFAOSymbolforQuickWatch() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSECOMFAOSymbolforQuickWatch() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
                             break;
 
@@ -200,23 +200,23 @@ namespace BriroDor
 
                     break;
 
-                case (int)LorvaDex_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_ICEX:
+                case (int)TickerPlant_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_ICEX:
                 switch (f_nInstrumentType)
                 {
-                    case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FUTURE:
+                    case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FUTURE:
                         
-                        if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objICEXDataInfo.GetICEXFAOScripInfo(ref l_objArrSymbolList))
+                        if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objICEXDataInfo.GetICEXFAOScripInfo(ref l_objArrSymbolList))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetMCXFAOScripInfo() Failed .", (short)LOG_WARN);
-                            return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                            TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetMCXFAOScripInfo() Failed .", (short)LOG_WARN);
+                            return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                         }
                         break;
-                    case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_SPOT:
+                    case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_SPOT:
                         
-                        if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objICEXDataInfo.GetICEXSpotScripInfo(ref l_objArrSymbolList))
+                        if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objICEXDataInfo.GetICEXSpotScripInfo(ref l_objArrSymbolList))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetMCXSpotScripInfo() Failed .", (short)LOG_WARN);
-                            return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                            TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetMCXSpotScripInfo() Failed .", (short)LOG_WARN);
+                            return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                         }
                         break;
 
@@ -225,27 +225,27 @@ namespace BriroDor
                 }
                 break;
 
-                case (int)LorvaDex_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_BSE:
+                case (int)TickerPlant_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_BSE:
                     switch (f_nInstrumentType)
                     {
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_EQUITY:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_EQUITY:
 
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == m_objBSEDataInfo.GetBSEEQScripCode(l_objllysis))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == m_objBSEDataInfo.GetBSEEQScripCode(l_objllysis))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetBSEEQScripCode() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetBSEEQScripCode() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
 
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == m_objBSEDataInfo.GetBSEEQIndexNames(l_objArrQuickWatchWindowType))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == m_objBSEDataInfo.GetBSEEQIndexNames(l_objArrQuickWatchWindowType))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetBSEEQIndexNames() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetBSEEQIndexNames() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
 
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == m_objBSEDataInfo.GetBSEEQMarketBreadthNames(l_objArrMarketBreadthNames))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == m_objBSEDataInfo.GetBSEEQMarketBreadthNames(l_objArrMarketBreadthNames))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetBSEEQMarketBreadthNames() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetBSEEQMarketBreadthNames() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
 
                             // This holds a reference to the list FillData receives, not a copy.
@@ -257,10 +257,10 @@ namespace BriroDor
                     }
                     break;
 
-                case (int)LorvaDex_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_MCX:
+                case (int)TickerPlant_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_MCX:
                     switch (f_nInstrumentType)
                     {
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FUTURE:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FUTURE:
 
                             l_strInstrument = m_ComboBoxInstrument.Text;
                             // "FUTCOM" loads the full futures script list together with the
@@ -268,26 +268,26 @@ namespace BriroDor
                             // only the symbols for that instrument and no index names.
                             if (l_strInstrument == "FUTCOM")
                             {
-                                if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objMCXDataInfo.GetMCXFAOScripInfo(ref l_objArrSymbolList))
+                                if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objMCXDataInfo.GetMCXFAOScripInfo(ref l_objArrSymbolList))
                                 {
-                                    LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetMCXFAOScripInfo() Failed .", (short)LOG_WARN);
-                                    return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                    TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetMCXFAOScripInfo() Failed .", (short)LOG_WARN);
+                                    return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                 }
 
-                                if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objMCXDataInfo.GetMCXFAOIndexNames(l_objArrQuickWatchWindowType))
+                                if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objMCXDataInfo.GetMCXFAOIndexNames(l_objArrQuickWatchWindowType))
                                 {
-                                    LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetMCXFAOIndexNames() Failed .", (short)LOG_WARN);
-                                    return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                    TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetMCXFAOIndexNames() Failed .", (short)LOG_WARN);
+                                    return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                 }
                             }
                             else
                             {
                                 if (l_strInstrument == "FUTIDX")
                                 {
-                                    if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objMCXDataInfo.GetMCXFAOScripInfoQuickWatch(l_strInstrument, ref l_objArrSymbolList))
+                                    if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objMCXDataInfo.GetMCXFAOScripInfoQuickWatch(l_strInstrument, ref l_objArrSymbolList))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetMCXFAOScripInfoQuickWatch() Failed .", (short)LOG_WARN);
-                                        return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                        TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetMCXFAOScripInfoQuickWatch() Failed .", (short)LOG_WARN);
+                                        return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                     }
                                     
 
@@ -295,27 +295,27 @@ namespace BriroDor
                                 }
                                 else
                                 {
-                                    if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objMCXDataInfo.GetMCXFAOScripInfoQuickWatch(l_strInstrument, ref l_objArrSymbolList))
+                                    if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objMCXDataInfo.GetMCXFAOScripInfoQuickWatch(l_strInstrument, ref l_objArrSymbolList))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetMCXFAOScripInfo() Failed .", (short)LOG_WARN);
-                                        return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                        TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetMCXFAOScripInfo() Failed .", (short)LOG_WARN);
+                                        return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                     }
                                 }
 
                             }
                             break;
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_SPOT:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_SPOT:
 
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objMCXDataInfo.GetMCXSpotScripInfo(ref l_objArrSymbolList))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objMCXDataInfo.GetMCXSpotScripInfo(ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetMCXSpotScripInfo() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetMCXSpotScripInfo() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
 
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objMCXDataInfo.GetMCXSpotIndexNames(l_objArrQuickWatchWindowType))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objMCXDataInfo.GetMCXSpotIndexNames(l_objArrQuickWatchWindowType))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetMCXSpotIndexNames() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetMCXSpotIndexNames() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
                             break;
 
@@ -325,49 +325,49 @@ namespace BriroDor
                     break;
 
 
-                case (int)LorvaDex_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_NCDEX:
+                case (int)TickerPlant_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_NCDEX:
                     switch (f_nInstrumentType)
                     {
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FUTURE:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FUTURE:
 
                             l_strInstrument = m_ComboBoxInstrument.Text;
                             // "FUTCOM" also loads index names. Other instruments are filtered by
                             // the instrument text and get no index names.
                             if (l_strInstrument == "FUTCOM")
                             {
-                                if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNCDEXDataInfo.GetNCDEXFAOScripInfo(ref l_objArrSymbolList))
+                                if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNCDEXDataInfo.GetNCDEXFAOScripInfo(ref l_objArrSymbolList))
                                 {
-                                    LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNCDEXFAOScripInfo() Failed .", (short)LOG_WARN);
-                                    return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                    TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNCDEXFAOScripInfo() Failed .", (short)LOG_WARN);
+                                    return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                 }
 
-                                if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNCDEXDataInfo.GetNCDEXFAOIndexNames(l_objArrQuickWatchWindowType))
+                                if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNCDEXDataInfo.GetNCDEXFAOIndexNames(l_objArrQuickWatchWindowType))
                                 {
-                                    LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNCDEXFAOIndexNames() Failed .", (short)LOG_WARN);
-                                    return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                    TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNCDEXFAOIndexNames() Failed .", (short)LOG_WARN);
+                                    return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                 }
                             }
                             else
                             {
-                                if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNCDEXDataInfo.GetNCDEXFAOScripInfoQuickWatch(l_strInstrument, ref l_objArrSymbolList))
+                                if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNCDEXDataInfo.GetNCDEXFAOScripInfoQuickWatch(l_strInstrument, ref l_objArrSymbolList))
                                 {
-                                    LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNCDEXFAOScripInfo() Failed .", (short)LOG_WARN);
-                                    return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                    TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNCDEXFAOScripInfo() Failed .", (short)LOG_WARN);
+                                    return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                 }
                             }
                             break;
 
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_SPOT:
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNCDEXDataInfo.GetNCDEXSpotScripInfo(ref l_objArrSymbolList))
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_SPOT:
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNCDEXDataInfo.GetNCDEXSpotScripInfo(ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNCDEXSpotScripInfo() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNCDEXSpotScripInfo() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
 
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNCDEXDataInfo.GetNCDEXSpotIndexNames(l_objArrQuickWatchWindowType))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNCDEXDataInfo.GetNCDEXSpotIndexNames(l_objArrQuickWatchWindowType))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNCDEXSpotIndexNames() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNCDEXSpotIndexNames() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
                             break;
 
@@ -377,10 +377,10 @@ namespace BriroDor
                     break;
 
 
-                case (int)LorvaDex_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_NYMEX:
+                case (int)TickerPlant_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_NYMEX:
                     switch (f_nInstrumentType)
                     {
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FUTURE:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FUTURE:
 
                             l_strInstrument = m_ComboBoxInstrument.Text;
                             l_strOptionType = m_ComboBoxOptionType.Text;
@@ -400,10 +400,10 @@ namespace BriroDor
                                         break;
                                 }
                             }
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNYMEXDataInfo.GetNYMEXFAOSymbol(l_strInstrument, l_strOptionType, l_ucSessionType, ref l_objArrSymbolList))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNYMEXDataInfo.GetNYMEXFAOSymbol(l_strInstrument, l_strOptionType, l_ucSessionType, ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNYMEXFAOSymbol() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNYMEXFAOSymbol() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
                             break;
 
@@ -412,10 +412,10 @@ namespace BriroDor
                     }
                     break;
 
-                case (int)LorvaDex_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_COMEX:
+                case (int)TickerPlant_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_COMEX:
                     switch (f_nInstrumentType)
                     {
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FUTURE:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FUTURE:
 
                             l_strInstrument = m_ComboBoxInstrument.Text;
                             l_strOptionType = m_ComboBoxOptionType.Text;
@@ -435,10 +435,10 @@ namespace BriroDor
                                         break;
                                 }
                             }
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objCOMEXDataInfo.GetCOMEXFAOSymbol(l_strInstrument, l_strOptionType, l_ucSessionType, ref l_objArrSymbolList))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objCOMEXDataInfo.GetCOMEXFAOSymbol(l_strInstrument, l_strOptionType, l_ucSessionType, ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetCOMEXFAOSymbol() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetCOMEXFAOSymbol() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
                             break;
 
@@ -451,14 +451,14 @@ namespace BriroDor
 
 
 
-                case (int)LorvaDex_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_NSE:
+                case (int)TickerPlant_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_NSE:
                     switch (f_nInstrumentType)
                     {
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_EQUITY:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_EQUITY:
                             // The equity privilege takes precedence over the index privilege. A
                             // user with only the index privilege gets index names for series "EQ"
                             // and no symbols.
-                            if (1 == LorvaDex_UI.CUIFunctions.IsUserPrivilegesAllowed((int)LorvaDex_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_NSE, (int)LorvaDex_Common.ENUM_TERMINAL_NSE_CAPITALMARKET_ALLOWED_INSTRUMENT_TYPES.CM_EQ_ALLOWED))
+                            if (1 == TickerPlant_UI.CUIFunctions.IsUserPrivilegesAllowed((int)TickerPlant_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_NSE, (int)TickerPlant_Common.ENUM_TERMINAL_NSE_CAPITALMARKET_ALLOWED_INSTRUMENT_TYPES.CM_EQ_ALLOWED))
                             {
                                 if (m_ComboBoxInstrumentType.Text == "EQUITY")
                                 {
@@ -467,28 +467,28 @@ namespace BriroDor
                                     // symbol list stays empty. Any other series loads symbols.
                                     if (m_objMBSeriesHash.Contains(m_ComboBoxGroupSeries.Text) == false)
                                     {
-                                        if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNSEDataInfo.GetNSEEQ_BESymbolforQuickWatch(m_ComboBoxGroupSeries.Text.Trim(), ref l_objArrSymbolList))
+                                        if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNSEDataInfo.GetNSEEQ_BESymbolforQuickWatch(m_ComboBoxGroupSeries.Text.Trim(), ref l_objArrSymbolList))
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSEEQSymbolforQuickWatch() Failed .", (short)LOG_WARN);
-                                            return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                            TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSEEQSymbolforQuickWatch() Failed .", (short)LOG_WARN);
+                                            return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                         }
                                         // Index names are added only for series "EQ". Other plain
                                         // series show symbols without index names.
                                         if (m_ComboBoxGroupSeries.Text == "EQ")
                                         {
-                                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNSEDataInfo.GetNSEEQIndexNames(l_objArrQuickWatchWindowType))
+                                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNSEDataInfo.GetNSEEQIndexNames(l_objArrQuickWatchWindowType))
                                             {
-                                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSEEQIndexNames() Failed .", (short)LOG_WARN);
-                                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSEEQIndexNames() Failed .", (short)LOG_WARN);
+                                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                             }
                                         }
                                     }
                                     else
                                     {
-                                        if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNSEDataInfo.GetNSEEQMarketBreadthNames(m_ComboBoxGroupSeries.Text, l_objArrMarketBreadthNames))
+                                        if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNSEDataInfo.GetNSEEQMarketBreadthNames(m_ComboBoxGroupSeries.Text, l_objArrMarketBreadthNames))
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSEEQMarketBreadthNames() Failed .", (short)LOG_WARN);
-                                            return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                            TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSEEQMarketBreadthNames() Failed .", (short)LOG_WARN);
+                                            return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                         }
                                     }
                                     // This stores a reference to the same list passed to FillData,
@@ -501,18 +501,18 @@ namespace BriroDor
                                 {
                                     if (m_objMBSeriesHash.Contains(m_ComboBoxGroupSeries.Text) == false)
                                     {
-                                        if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNSEDataInfo.GetNSEDebentures_BESymbolforQuickWatch(m_ComboBoxGroupSeries.Text.Trim(), ref l_objArrSymbolList))
+                                        if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNSEDataInfo.GetNSEDebentures_BESymbolforQuickWatch(m_ComboBoxGroupSeries.Text.Trim(), ref l_objArrSymbolList))
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSEDebentures_BESymbolforQuickWatch() Failed .", (short)LOG_WARN);
-                                            return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                            TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSEDebentures_BESymbolforQuickWatch() Failed .", (short)LOG_WARN);
+                                            return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                         }
                                     }
                                     else
                                     {
-                                        if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNSEDataInfo.GetNSEEQMarketBreadthNames(m_ComboBoxGroupSeries.Text, l_objArrMarketBreadthNames))
+                                        if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNSEDataInfo.GetNSEEQMarketBreadthNames(m_ComboBoxGroupSeries.Text, l_objArrMarketBreadthNames))
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSEEQMarketBreadthNames() Failed .", (short)LOG_WARN);
-                                            return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                            TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSEEQMarketBreadthNames() Failed .", (short)LOG_WARN);
+                                            return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                         }
                                     }
                                 }
@@ -520,18 +520,18 @@ namespace BriroDor
                                 {
                                     if (m_objMBSeriesHash.Contains(m_ComboBoxGroupSeries.Text) == false)
                                     {
-                                        if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNSEDataInfo.GetNSEWarrant_BESymbolforQuickWatch(m_ComboBoxGroupSeries.Text.Trim(), ref l_objArrSymbolList))
+                                        if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNSEDataInfo.GetNSEWarrant_BESymbolforQuickWatch(m_ComboBoxGroupSeries.Text.Trim(), ref l_objArrSymbolList))
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSEWarrant_BESymbolforQuickWatch() Failed .", (short)LOG_WARN);
-                                            return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                            TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSEWarrant_BESymbolforQuickWatch() Failed .", (short)LOG_WARN);
+                                            return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                         }
                                     }
                                     else
                                     {
-                                        if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNSEDataInfo.GetNSEEQMarketBreadthNames(m_ComboBoxGroupSeries.Text, l_objArrMarketBreadthNames))
+                                        if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNSEDataInfo.GetNSEEQMarketBreadthNames(m_ComboBoxGroupSeries.Text, l_objArrMarketBreadthNames))
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSEEQMarketBreadthNames() Failed .", (short)LOG_WARN);
-                                            return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                            TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSEEQMarketBreadthNames() Failed .", (short)LOG_WARN);
+                                            return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                         }
                                     }
                                 }
@@ -539,67 +539,67 @@ namespace BriroDor
                                 {
                                     if (m_objMBSeriesHash.Contains(m_ComboBoxGroupSeries.Text) == false)
                                     {
-                                        if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNSEDataInfo.GetNSEPreference_BESymbolforQuickWatch(m_ComboBoxGroupSeries.Text.Trim(), ref l_objArrSymbolList))
+                                        if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNSEDataInfo.GetNSEPreference_BESymbolforQuickWatch(m_ComboBoxGroupSeries.Text.Trim(), ref l_objArrSymbolList))
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSEPreference_BESymbolforQuickWatch() Failed .", (short)LOG_WARN);
-                                            return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                            TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSEPreference_BESymbolforQuickWatch() Failed .", (short)LOG_WARN);
+                                            return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                         }
                                     }
                                     else
                                     {
-                                        if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNSEDataInfo.GetNSEEQMarketBreadthNames(m_ComboBoxGroupSeries.Text, l_objArrMarketBreadthNames))
+                                        if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNSEDataInfo.GetNSEEQMarketBreadthNames(m_ComboBoxGroupSeries.Text, l_objArrMarketBreadthNames))
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSEEQMarketBreadthNames() Failed .", (short)LOG_WARN);
-                                            return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                            TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSEEQMarketBreadthNames() Failed .", (short)LOG_WARN);
+                                            return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                         }
                                     }
                                 }
                             }
-                            else if (1 == LorvaDex_UI.CUIFunctions.IsUserPrivilegesAllowed((int)LorvaDex_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_NSE, (int)LorvaDex_Common.ENUM_TERMINAL_NSE_CAPITALMARKET_ALLOWED_INSTRUMENT_TYPES.CM_INDEX_ALLOWED))
+                            else if (1 == TickerPlant_UI.CUIFunctions.IsUserPrivilegesAllowed((int)TickerPlant_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_NSE, (int)TickerPlant_Common.ENUM_TERMINAL_NSE_CAPITALMARKET_ALLOWED_INSTRUMENT_TYPES.CM_INDEX_ALLOWED))
                             {
                                 if (m_ComboBoxGroupSeries.Text == "EQ")
                                 {
-                                    if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNSEDataInfo.GetNSEEQIndexNames(l_objArrQuickWatchWindowType))
+                                    if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNSEDataInfo.GetNSEEQIndexNames(l_objArrQuickWatchWindowType))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSEEQIndexNames() Failed .", (short)LOG_WARN);
-                                        return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                        TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSEEQIndexNames() Failed .", (short)LOG_WARN);
+                                        return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                     }
                                 }
                             }
                             break;
 
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FUTURE:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FUTURE:
                             
                             l_strInstrument = m_ComboBoxInstrument.Text;
 
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNSEDataInfo.GetNSEFAOSymbolforQuickWatch(l_strInstrument, ref l_objArrSymbolList))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNSEDataInfo.GetNSEFAOSymbolforQuickWatch(l_strInstrument, ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSEFAOSymbolforQuickWatch() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSEFAOSymbolforQuickWatch() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
                             break;
 
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_CALENDAR_SPREAD:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_CALENDAR_SPREAD:
                             
                             l_strInstrument = m_ComboBoxInstrument.Text;
 
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNSEDataInfo.GetNSEFAOSpreadSymbolforQuickWatch(l_strInstrument, ref l_objArrSymbolList))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNSEDataInfo.GetNSEFAOSpreadSymbolforQuickWatch(l_strInstrument, ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSEFAOSymbolforQuickWatch() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSEFAOSymbolforQuickWatch() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
                             break;
 
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_MERGED_STP:
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == m_objNSEDataInfo.GetNSEWDMSymbolList(m_ComboBoxInstrument.Text, m_ComboBoxGroupSeries.Text, ref l_objArrSymbolList))
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_MERGED_STP:
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == m_objNSEDataInfo.GetNSEWDMSymbolList(m_ComboBoxInstrument.Text, m_ComboBoxGroupSeries.Text, ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSEFAOSymbolforQuickWatch() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSEFAOSymbolforQuickWatch() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
 
                             break;
 
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_DEBT:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_DEBT:
                             l_strISINNo = m_ComboBoxISINNo.Text;
 
                             // An empty ISIN, the placeholder, or a refresh triggered by an
@@ -622,10 +622,10 @@ namespace BriroDor
                                 this.FillNSEDEBTComboInstrumentList("", "");
                                 this.FillISIN();
 
-                                if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == m_objNSEDataInfo.GetNSEDEBTSymbolList(m_ComboBoxInstrument.Text, "ALL", l_strISINNo, ref l_objArrSymbolList))
+                                if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == m_objNSEDataInfo.GetNSEDEBTSymbolList(m_ComboBoxInstrument.Text, "ALL", l_strISINNo, ref l_objArrSymbolList))
                                 {
-                                    LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSEDEBTSymbolforQuickWatch() Failed .", (short)LOG_WARN);
-                                    return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                    TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSEDEBTSymbolforQuickWatch() Failed .", (short)LOG_WARN);
+                                    return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                 }
                                 // Selecting index 0 can fire the ISIN combo's SelectedIndexChanged
                                 // handler. m_bIsFromInstrumentType is still true at that point and
@@ -644,18 +644,18 @@ namespace BriroDor
                                     m_ComboBoxISINNo.Text = "";
                                     this.FillISIN();
                                     m_ComboBoxISINNo.SelectedIndex = 0;
-                                    if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == m_objNSEDataInfo.GetNSEDEBTSymbolList(m_ComboBoxInstrument.Text, "ALL", m_ComboBoxISINNo.Text, ref l_objArrSymbolList))
+                                    if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == m_objNSEDataInfo.GetNSEDEBTSymbolList(m_ComboBoxInstrument.Text, "ALL", m_ComboBoxISINNo.Text, ref l_objArrSymbolList))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSEDEBTSymbolforQuickWatch() Failed .", (short)LOG_WARN);
-                                        return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                        TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSEDEBTSymbolforQuickWatch() Failed .", (short)LOG_WARN);
+                                        return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                     }
                                 }
                                 else
                                 {
-                                    if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == m_objNSEDataInfo.GetNSEDEBTSymbolList(m_ComboBoxInstrument.Text, "ALL", m_ComboBoxISINNo.Text, ref l_objArrSymbolList))
+                                    if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == m_objNSEDataInfo.GetNSEDEBTSymbolList(m_ComboBoxInstrument.Text, "ALL", m_ComboBoxISINNo.Text, ref l_objArrSymbolList))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSEDEBTSymbolforQuickWatch() Failed .", (short)LOG_WARN);
-                                        return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                        TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSEDEBTSymbolforQuickWatch() Failed .", (short)LOG_WARN);
+                                        return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                     }
                                 }
                                 m_bIsFromInstrument = false;
@@ -681,10 +681,10 @@ namespace BriroDor
                                 // FAILURE.
                                 m_bIsFromISIN = false;
                                 m_bIsFromSymbol = false;
-                                if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == m_objNSEDataInfo.GetNSEDEBTSymbolList(m_ComboBoxInstrument.Text, "ALL", l_strISINNo, ref l_objArrSymbolList))
+                                if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == m_objNSEDataInfo.GetNSEDEBTSymbolList(m_ComboBoxInstrument.Text, "ALL", l_strISINNo, ref l_objArrSymbolList))
                                 {
-                                    LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSEDEBTSymbolforQuickWatch() Failed .", (short)LOG_WARN);
-                                    return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                    TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSEDEBTSymbolforQuickWatch() Failed .", (short)LOG_WARN);
+                                    return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                 }
                             }
                             break;
@@ -708,10 +708,10 @@ namespace BriroDor
                                 this.FillNSEDEBTComboInstrumentList("", "");
                                 this.FillISIN();
 
-                                if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == m_objNSEDataInfo.GetNSECORPBONDBCASTSymbolList(m_ComboBoxInstrument.Text, "ALL", l_strISINNo, ref l_objArrSymbolList))
+                                if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == m_objNSEDataInfo.GetNSECORPBONDBCASTSymbolList(m_ComboBoxInstrument.Text, "ALL", l_strISINNo, ref l_objArrSymbolList))
                                 {
-                                    LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSEDEBTSymbolforQuickWatch() Failed .", (short)LOG_WARN);
-                                    return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                    TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSEDEBTSymbolforQuickWatch() Failed .", (short)LOG_WARN);
+                                    return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                 }
                                 else
                                 {
@@ -734,14 +734,14 @@ namespace BriroDor
                     }
                     break;
 
-                case (int)LorvaDex_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_PRECIOUSMETAL:
+                case (int)TickerPlant_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_PRECIOUSMETAL:
                     switch (f_nInstrumentType)
                     {
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_PRECIOUS_METAL_SETS:
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objPRECIOUSMETALDataInfo.GetPreciousMetalScripDescription(ref l_objArrSymbolList))
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_PRECIOUS_METAL_SETS:
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objPRECIOUSMETALDataInfo.GetPreciousMetalScripDescription(ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetPreciousMetalScripInfo() Failed.", (short)LOG_ERROR);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetPreciousMetalScripInfo() Failed.", (short)LOG_ERROR);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
 
                             break;
@@ -752,7 +752,7 @@ namespace BriroDor
 
                     break;
 
-                case (int)LorvaDex_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_INTL_FOREX:
+                case (int)TickerPlant_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_INTL_FOREX:
 
                     // Both lists are created on every INTL_FOREX call. l_objForexArrlist only
                     // serves as the staging list for the cross-currency merge in the spot case.
@@ -762,14 +762,14 @@ namespace BriroDor
 
                     switch (f_nInstrumentType)
                     {
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FORWARD:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FORWARD:
 
                             if (m_bFOREXAllowed == true)
                             {
-                                if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objIntlFOREXDataInfo.GetIntlFOREXFwdSymbol(ref l_objArrSymbolList))
+                                if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objIntlFOREXDataInfo.GetIntlFOREXFwdSymbol(ref l_objArrSymbolList))
                                 {
-                                    LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetIntlFOREXFwdSymbol() Failed .", (short)LOG_WARN);
-                                    return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                    TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetIntlFOREXFwdSymbol() Failed .", (short)LOG_WARN);
+                                    return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                 }
 
                                 // The hashtable holds a reference to this list, not a copy. That
@@ -792,19 +792,19 @@ namespace BriroDor
                                 if (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)ENUM_INSTRUMENT_CLASS.INSTRUMENT_TP_CONTRIBUTORS, (int)ENUM_TERMINAL_TPCONTRIBUTORS_FOREX_ALLOWED_INSTRUMENT_TYPES.NODE_INSTRUMENT_FOREX_FWD))
                                 {
                                     //Getting the AllTPContributor(FWD) Symbol list
-                                    if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objTPContributorsDataInfo.GetTPContributorFWDSymbol(ref l_objArrSymbolList))
+                                    if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objTPContributorsDataInfo.GetTPContributorFWDSymbol(ref l_objArrSymbolList))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetTPContributorFWDSymbol() Failed .", (short)LOG_WARN);
-                                        return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                        TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetTPContributorFWDSymbol() Failed .", (short)LOG_WARN);
+                                        return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                     }
                                 }
                                 if (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)ENUM_INSTRUMENT_CLASS.INSTRUMENT_TP_CONTRIBUTORS, (int)ENUM_TERMINAL_TPCONTRIBUTORS_FOREX_ALLOWED_INSTRUMENT_TYPES.NODE_INSTRUMENT_FOREX_MIFOR))
                                 {
                                     //Getting the AllTPContributor(MIFOR) Symbol list
-                                    if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objTPContributorsDataInfo.GetTPContributorFOREXMIFORSymbol(ref l_objArrSymbolList))
+                                    if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objTPContributorsDataInfo.GetTPContributorFOREXMIFORSymbol(ref l_objArrSymbolList))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetTPContributorFOREXMIFORSymbol() Failed .", (short)LOG_WARN);
-                                        return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                        TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetTPContributorFOREXMIFORSymbol() Failed .", (short)LOG_WARN);
+                                        return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                     }
                                 }
 
@@ -814,14 +814,14 @@ namespace BriroDor
                                 l_objllysis.Add("DOMESTIC FOREX", l_objArrSymbolList);
                             }
                             break;
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_SPOT:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_SPOT:
 
                             if (m_bFOREXAllowed == true)
                             {
-                                if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objIntlFOREXDataInfo.GetIntlFOREXSpotSymbol(ref l_objArrSymbolList))
+                                if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objIntlFOREXDataInfo.GetIntlFOREXSpotSymbol(ref l_objArrSymbolList))
                                 {
-                                    LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetIntlFOREXSpotSymbol() Failed .", (short)LOG_WARN);
-                                    return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                    TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetIntlFOREXSpotSymbol() Failed .", (short)LOG_WARN);
+                                    return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                 }
 
                                 l_objllysis.Add("FOREX", l_objArrSymbolList);
@@ -836,10 +836,10 @@ namespace BriroDor
                                 if (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)ENUM_INSTRUMENT_CLASS.INSTRUMENT_TP_CONTRIBUTORS, (int)ENUM_TERMINAL_TPCONTRIBUTORS_FOREX_ALLOWED_INSTRUMENT_TYPES.NODE_INSTRUMENT_FOREX_SPOT))
                                 {
                                     // Getting the AllTPContributor(SPOT) Symbol list 
-                                    if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objTPContributorsDataInfo.GetTPContributorSpotSymbol(ref l_objArrSymbolList))
+                                    if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objTPContributorsDataInfo.GetTPContributorSpotSymbol(ref l_objArrSymbolList))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetTPContributorSpotSymbol() Failed .", (short)LOG_WARN);
-                                        return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                        TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetTPContributorSpotSymbol() Failed .", (short)LOG_WARN);
+                                        return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                     }
                                 }
 
@@ -849,10 +849,10 @@ namespace BriroDor
                                 if (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)ENUM_INSTRUMENT_CLASS.INSTRUMENT_TP_CONTRIBUTORS, (int)ENUM_TERMINAL_TPCONTRIBUTORS_FOREX_ALLOWED_INSTRUMENT_TYPES.NODE_INSTRUMENT_FOREX_CROSSCURRENCY))
                                 {
                                     // Getting the Cross currency rates from the list
-                                    if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objTPContributorsDataInfo.GetTPContributorCrossCurrencySymbol(ref l_objForexArrlist))
+                                    if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objTPContributorsDataInfo.GetTPContributorCrossCurrencySymbol(ref l_objForexArrlist))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetTPContributorSpotSymbol() Failed .", (short)LOG_WARN);
-                                        return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                        TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetTPContributorSpotSymbol() Failed .", (short)LOG_WARN);
+                                        return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                     }
                                     // Merging it to the list.
                                     l_objArrSymbolList.AddRange(l_objForexArrlist);
@@ -863,7 +863,7 @@ namespace BriroDor
 
                             break;
 
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_CROSS_CURRENCY:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_CROSS_CURRENCY:
 
                             // Cross-currency data here depends on the domestic forex flag alone;
                             // no TP contributor privilege is checked. The result is stored under
@@ -873,33 +873,33 @@ namespace BriroDor
                                 l_objArrSymbolList = new ArrayList();
 
                                 // Getting the AllTPContributor(Cross Currency) Symbol list 
-                                if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objTPContributorsDataInfo.GetTPContributorCrossCurrencySymbol(ref l_objArrSymbolList))
+                                if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objTPContributorsDataInfo.GetTPContributorCrossCurrencySymbol(ref l_objArrSymbolList))
                                 {
-                                    LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetTPContributorSpotSymbol() Failed .", (short)LOG_WARN);
-                                    return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                    TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetTPContributorSpotSymbol() Failed .", (short)LOG_WARN);
+                                    return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                 }
 
                                 l_objllysis.Add("FOREX", l_objArrSymbolList);
                             }
                             break;
 
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_GENERAL_FEED:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_GENERAL_FEED:
 
                             // The general-feed symbols go into their own list under "GENERAL
                             // FEED". This case never touches the flat symbol list.
                             l_objICFArrSymbolList = new System.Collections.ArrayList();
 
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objGeneralFeedDataInfo.GetGeneralFeedRBIRefRateSymbol(m_ComboBoxInstrumentType.Text, ref l_objICFArrSymbolList))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objGeneralFeedDataInfo.GetGeneralFeedRBIRefRateSymbol(m_ComboBoxInstrumentType.Text, ref l_objICFArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetGeneralFeedRBIRefRateSymbol() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetGeneralFeedRBIRefRateSymbol() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
 
                             l_objllysis.Add("GENERAL FEED", l_objICFArrSymbolList);
 
                             break;
 
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_TDR_FOREIGN_CURRENCY:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_TDR_FOREIGN_CURRENCY:
 
                             // Without the domestic forex flag no group is added, so FillData
                             // receives the empty flat list.
@@ -907,10 +907,10 @@ namespace BriroDor
                             {
                                 l_objArrSymbolList = new System.Collections.ArrayList();
 
-                                if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objTPContributorsDataInfo.GetTPContributorFOREXTDRSymbol(ref l_objArrSymbolList))
+                                if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objTPContributorsDataInfo.GetTPContributorFOREXTDRSymbol(ref l_objArrSymbolList))
                                 {
-                                    LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetTPContributorFOREXTDRSymbol() Failed .", (short)LOG_WARN);
-                                    return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                    TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetTPContributorFOREXTDRSymbol() Failed .", (short)LOG_WARN);
+                                    return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                 }
 
                                 l_objllysis.Add("DOMESTIC FOREX", l_objArrSymbolList);
@@ -924,113 +924,113 @@ namespace BriroDor
 
                     break;
 
-                case (int)LorvaDex_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_LME:
+                case (int)TickerPlant_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_LME:
                     switch (f_nInstrumentType)
                     {
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_METALS:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_METALS:
 
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objLMEDataInfo.GetLMEMetalScripInfo(ref l_objArrSymbolList))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objLMEDataInfo.GetLMEMetalScripInfo(ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetLMEMetalScripInfo() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetLMEMetalScripInfo() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
                             break;
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_PLASTICS:
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objLMEDataInfo.GetLMEPlasticScripInfo(ref l_objArrSymbolList))
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_PLASTICS:
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objLMEDataInfo.GetLMEPlasticScripInfo(ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetLMEPlasticScripInfo() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetLMEPlasticScripInfo() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
                             break;
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_STEELS:
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objLMEDataInfo.GetLMESteelScripInfo(ref l_objArrSymbolList))
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_STEELS:
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objLMEDataInfo.GetLMESteelScripInfo(ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetLMESteelScripInfo() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetLMESteelScripInfo() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
                             break;
                         // Any LME instrument type other than metals, plastics and steels falls
                         // through to the metal index scripts, so this default case also loads
                         // data.
                         default:
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objLMEDataInfo.GetLMEMetalINDEXScripInfo(ref l_objArrSymbolList))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objLMEDataInfo.GetLMEMetalINDEXScripInfo(ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetLMEMetalScripInfo() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetLMEMetalScripInfo() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
                             break;
                     }
                     break;
 
-                case (int)LorvaDex_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_MCX_SX:
+                case (int)TickerPlant_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_MCX_SX:
                     switch (f_nInstrumentType)
                     {
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_EQUITY:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_EQUITY:
                             if (m_objMBSeriesHash.Contains(m_ComboBoxGroupSeries.Text) == false)
                             {
-                                if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objMCXSEDataInfo.GetMCXSEEQ_BESymbolforQuickWatch(m_ComboBoxGroupSeries.Text.Trim(), ref l_objArrSymbolList))
+                                if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objMCXSEDataInfo.GetMCXSEEQ_BESymbolforQuickWatch(m_ComboBoxGroupSeries.Text.Trim(), ref l_objArrSymbolList))
                                 {
-                                    LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetMCXSEEQ_BESymbolforQuickWatch() Failed .", (short)LOG_WARN);
-                                    return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                    TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetMCXSEEQ_BESymbolforQuickWatch() Failed .", (short)LOG_WARN);
+                                    return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                 }
                                 if (m_ComboBoxGroupSeries.Text == "EQ")
                                 {
-                                    if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objMCXSEDataInfo.GetMCXSEEQIndexNames(l_objArrQuickWatchWindowType))
+                                    if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objMCXSEDataInfo.GetMCXSEEQIndexNames(l_objArrQuickWatchWindowType))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetMCXSEEQIndexNames() Failed .", (short)LOG_WARN);
-                                        return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                        TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetMCXSEEQIndexNames() Failed .", (short)LOG_WARN);
+                                        return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                     }
                                 }
                             }
                             else
                             {
-                                if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objMCXSEDataInfo.GetMCXSEEQMarketBreadthNames(m_ComboBoxGroupSeries.Text, l_objArrMarketBreadthNames))
+                                if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objMCXSEDataInfo.GetMCXSEEQMarketBreadthNames(m_ComboBoxGroupSeries.Text, l_objArrMarketBreadthNames))
                                 {
-                                    LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetMCXSEEQMarketBreadthNames() Failed .", (short)LOG_WARN);
-                                    return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                    TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetMCXSEEQMarketBreadthNames() Failed .", (short)LOG_WARN);
+                                    return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                 }
                             }
                             break;
 
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_CURRENCY:
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objMCXSEDataInfo.GetMCXSESymbol((int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_CURRENCY,
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_CURRENCY:
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objMCXSEDataInfo.GetMCXSESymbol((int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_CURRENCY,
                                 m_ComboBoxInstrument.Text, ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetMCXSESymbol() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetMCXSESymbol() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
                             break;
 
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_INTEREST_RATE:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_INTEREST_RATE:
                             // Interest-rate symbols are fetched with an empty instrument filter,
                             // unlike the currency case, which passes the instrument combo text.
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objMCXSEDataInfo.GetMCXSESymbol((int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_INTEREST_RATE, "",
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objMCXSEDataInfo.GetMCXSESymbol((int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_INTEREST_RATE, "",
                                 ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetMCXSEIRDSymbol() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetMCXSEIRDSymbol() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
                             break;
 
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_DERIVATIVE:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_DERIVATIVE:
                             l_strInstrument = m_ComboBoxInstrument.Text;
 
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objMCXSEDataInfo.GetMCXSEDERSymbolforQuickWatch(l_strInstrument, ref l_objArrSymbolList))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objMCXSEDataInfo.GetMCXSEDERSymbolforQuickWatch(l_strInstrument, ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSEFAOSymbolforQuickWatch() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSEFAOSymbolforQuickWatch() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
                             break;
 
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_DEBT:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_DEBT:
                             // For MCX_SX debt, the group/series combo supplies the filter, not the
                             // instrument combo.
                             l_strInstrument = m_ComboBoxGroupSeries.Text;
 
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objMCXSEDataInfo.GetMCXSEDEBTSymbolforQuickWatch(l_strInstrument, ref l_objArrSymbolList))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objMCXSEDataInfo.GetMCXSEDEBTSymbolforQuickWatch(l_strInstrument, ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetMCXSEDEBTSymbolforQuickWatch() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetMCXSEDEBTSymbolforQuickWatch() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
                             break;
 
@@ -1039,37 +1039,37 @@ namespace BriroDor
                     }
                     break;
 
-                case (int)LorvaDex_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_NCX:
+                case (int)TickerPlant_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_NCX:
                     switch (f_nInstrumentType)
                     {
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FUTURE:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FUTURE:
 
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNCXDataInfo.GetNCXFAOSymbolforQuickWatch(m_ComboBoxInstrument.Text, ref l_objArrSymbolList))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNCXDataInfo.GetNCXFAOSymbolforQuickWatch(m_ComboBoxInstrument.Text, ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNCXFAOSymbolforQuickWatch() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNCXFAOSymbolforQuickWatch() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
 
                             break;
 
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_INTEREST_RATE:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_INTEREST_RATE:
                             // Only "FUTIRD" and "FUTIRT" load anything. Other instrument text
                             // leaves the list empty.
                             if (m_ComboBoxInstrument.Text == "FUTIRD")
                             {
 
-                                if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNCXDataInfo.GetNCXIRDSymbolforQuickWatch(ref l_objArrSymbolList))
+                                if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNCXDataInfo.GetNCXIRDSymbolforQuickWatch(ref l_objArrSymbolList))
                                 {
-                                    LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNCXIRDSymbolforQuickWatch() Failed .", (short)LOG_WARN);
-                                    return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                    TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNCXIRDSymbolforQuickWatch() Failed .", (short)LOG_WARN);
+                                    return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                 }
                             }
                             else if (m_ComboBoxInstrument.Text == "FUTIRT")
                             {
-                                if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNCXDataInfo.GetNCXFUTIRTSymbolforQuickWatch(ref l_objArrSymbolList))
+                                if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNCXDataInfo.GetNCXFUTIRTSymbolforQuickWatch(ref l_objArrSymbolList))
                                 {
-                                    LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNCXIRDSymbolforQuickWatch() Failed .", (short)LOG_WARN);
-                                    return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                    TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNCXIRDSymbolforQuickWatch() Failed .", (short)LOG_WARN);
+                                    return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                 }
                             }
 
@@ -1082,84 +1082,84 @@ namespace BriroDor
 
 
 
-                case (int)LorvaDex_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_CCIL:
+                case (int)TickerPlant_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_CCIL:
                     switch (f_nInstrumentType)
                     {
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_RBIND_SOM:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_RBIND_SOM:
 
                             // Each CCIL case fills a new portfolio from the form. For REPO, FOREX
                             // spot and RBI call, the symbol fetch does not take that portfolio, so
                             // only RBIND SOM, CBLO and CROMS are filtered by it.
-                            l_objCCILPortFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                            l_objCCILPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
 
                             this.FillPortFolioForCCIL(l_objCCILPortFolioInfo);
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objCCILDataInfo.GetCCILRBINDSOMSymbolList(l_objCCILPortFolioInfo, ref l_objArrSymbolList))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objCCILDataInfo.GetCCILRBINDSOMSymbolList(l_objCCILPortFolioInfo, ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetCCILRBINDSOMSymbolList() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetCCILRBINDSOMSymbolList() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
                             break;
 
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_CBLO:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_CBLO:
 
-                            l_objCCILPortFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
-
-                            this.FillPortFolioForCCIL(l_objCCILPortFolioInfo);
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objCCILDataInfo.GetCCILCBLOSymbolList(l_objCCILPortFolioInfo, ref l_objArrSymbolList))
-                            {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetCCILRBINDSOMSymbolList() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
-                            }
-                            break;
-
-
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_REPO:
-
-                            l_objCCILPortFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                            l_objCCILPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
 
                             this.FillPortFolioForCCIL(l_objCCILPortFolioInfo);
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objCCILDataInfo.GetCCILREPOSymbolList(ref l_objArrSymbolList))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objCCILDataInfo.GetCCILCBLOSymbolList(l_objCCILPortFolioInfo, ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetCCILRBINDSOMSymbolList() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetCCILRBINDSOMSymbolList() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
                             break;
 
 
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FOREX_SPOT_CCIL:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_REPO:
 
-                            l_objCCILPortFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                            l_objCCILPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
 
                             this.FillPortFolioForCCIL(l_objCCILPortFolioInfo);
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objCCILDataInfo.GetCCILFOREXSpotSymbolList(ref l_objArrSymbolList))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objCCILDataInfo.GetCCILREPOSymbolList(ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetCCILFOREXSpotSymbolList() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetCCILRBINDSOMSymbolList() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
                             break;
 
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_CCIL_RBI_CALL:
 
-                            l_objCCILPortFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FOREX_SPOT_CCIL:
+
+                            l_objCCILPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
+
+                            this.FillPortFolioForCCIL(l_objCCILPortFolioInfo);
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objCCILDataInfo.GetCCILFOREXSpotSymbolList(ref l_objArrSymbolList))
+                            {
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetCCILFOREXSpotSymbolList() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
+                            }
+                            break;
+
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_CCIL_RBI_CALL:
+
+                            l_objCCILPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
 
                             this.FillPortFolioForCCIL(l_objCCILPortFolioInfo);
                             //We need to get the Symbol List from the CCIL Data Info Buffer.
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objCCILDataInfo.GetCCILCALLSymbolList(ref l_objArrSymbolList))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objCCILDataInfo.GetCCILCALLSymbolList(ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetCCILRBICALLSymbolList() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetCCILRBICALLSymbolList() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
                             break;
 
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_CROMS:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_CROMS:
 
-                            l_objCCILPortFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                            l_objCCILPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
 
                             this.FillPortFolioForCCIL(l_objCCILPortFolioInfo);
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objCCILDataInfo.GetCCILCROMSSymbolList(l_objCCILPortFolioInfo, ref l_objArrSymbolList))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objCCILDataInfo.GetCCILCROMSSymbolList(l_objCCILPortFolioInfo, ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetCCILRBINDSOMSymbolList() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetCCILRBINDSOMSymbolList() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
                             break;
                         default:
@@ -1167,14 +1167,14 @@ namespace BriroDor
                     }
                     break;
 
-                case (int)LorvaDex_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_MONEY_MARKET:
+                case (int)TickerPlant_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_MONEY_MARKET:
                     switch (f_nInstrumentType)
                     {
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_MONEY_MARKET:
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objMoneyMarketDataInfo.GetMoneyMarketSymbol(ref l_objArrSymbolList))
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_MONEY_MARKET:
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objMoneyMarketDataInfo.GetMoneyMarketSymbol(ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetMoneyMarketSymbol() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetMoneyMarketSymbol() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
                             break;
 
@@ -1185,15 +1185,15 @@ namespace BriroDor
 
 
 
-                case (int)LorvaDex_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_TP_CONTRIBUTORS:
+                case (int)TickerPlant_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_TP_CONTRIBUTORS:
 
                     switch (f_nInstrumentType)
                     {
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FOREX_MIOIS:
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objTPContributorsDataInfo.GetTPContributorFOREXMIOISSymbol(ref l_objArrSymbolList))
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FOREX_MIOIS:
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objTPContributorsDataInfo.GetTPContributorFOREXMIOISSymbol(ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetTPContributorFOREXMIOISSymbol() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetTPContributorFOREXMIOISSymbol() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
                             break;
 
@@ -1203,26 +1203,26 @@ namespace BriroDor
 
                     break;
 
-                case (int)LorvaDex_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_TULLETT:
+                case (int)TickerPlant_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_TULLETT:
 
                     // An instrument type with no matching case leaves this empty, and
                     // GetTullettCountryCode is still called with "".
                     l_strInstrumentType = "";
                     switch (f_nInstrumentType)
                     {
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_TULLETT_FOREX_FWD:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_TULLETT_FOREX_FWD:
                             l_strInstrumentType = "FWD";
                             break;
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_TULLETT_FOREX_SPOT:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_TULLETT_FOREX_SPOT:
                             l_strInstrumentType = "SPOT";
                             break;
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.INSTRUMENT_TULLETT_MONEY_MARKET:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.INSTRUMENT_TULLETT_MONEY_MARKET:
                             l_strInstrumentType = "MM";
                             break;
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_TULLETT_BOND:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_TULLETT_BOND:
                             l_strInstrumentType = "BOND";
                             break;
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_TULLETT_FX_OPTION:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_TULLETT_FX_OPTION:
                             l_strInstrumentType = "FX OPTION";
                             break;
                         default:
@@ -1230,26 +1230,26 @@ namespace BriroDor
                     }
                     // This call runs after the inner switch for every Tullett instrument type, so
                     // all of them share one fetch path that differs only by the type string.
-                    if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objTullettDataInfo.GetTullettCountryCode(l_strInstrumentType, ref l_objArrSymbolList))
+                    if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objTullettDataInfo.GetTullettCountryCode(l_strInstrumentType, ref l_objArrSymbolList))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetTullettForexFWDSymbol() Failed .", (short)LOG_WARN);
-                        return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                        TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetTullettForexFWDSymbol() Failed .", (short)LOG_WARN);
+                        return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                     }
 
 
                     break;
 
-                case (int)LorvaDex_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_FIMMDA:
+                case (int)TickerPlant_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_FIMMDA:
 
                     switch (f_nInstrumentType)
                     {
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FIMMDA_BENCH_INDEX:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FIMMDA_BENCH_INDEX:
                             l_strFixedInstrument = m_ComboBoxInstrument.Text;
 
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objFIMMDADataInfo.GetFIMMDABenchmarkIndexSymbol(l_strFixedInstrument, ref l_objArrSymbolList))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objFIMMDADataInfo.GetFIMMDABenchmarkIndexSymbol(l_strFixedInstrument, ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetFIMMDABenchmarkIndexSymbol() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetFIMMDABenchmarkIndexSymbol() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
                             break;
 
@@ -1259,17 +1259,17 @@ namespace BriroDor
 
                     break;
 
-                case (int)LorvaDex_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_FBIL:
+                case (int)TickerPlant_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_FBIL:
 
                     switch (f_nInstrumentType)
                     {
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FBIL_BENCH_INDEX:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FBIL_BENCH_INDEX:
                             l_strFixedInstrument = m_ComboBoxInstrument.Text;
 
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objFBILDataInfo.GetFBILBenchmarkIndexSymbol(l_strFixedInstrument, ref l_objArrSymbolList))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objFBILDataInfo.GetFBILBenchmarkIndexSymbol(l_strFixedInstrument, ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetFBILBenchmarkIndexSymbol() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetFBILBenchmarkIndexSymbol() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
                             break;
 
@@ -1279,18 +1279,18 @@ namespace BriroDor
 
                     break;
 
-                case (int)LorvaDex_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_GLOBAL_INDICES:
+                case (int)TickerPlant_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_GLOBAL_INDICES:
 
-                    LorvaDex_Common.CLINKLIST l_objLinklist = null;
-                    l_objLinklist = new LorvaDex_Common.CLINKLIST();
+                    TickerPlant_Common.CLINKLIST l_objLinklist = null;
+                    l_objLinklist = new TickerPlant_Common.CLINKLIST();
 
 
                     // If the allowed instrument types for "Global IDX" cannot be read, this
                     // returns SUCCESS without logging and without calling FillData. The caller
                     // therefore sees success while the display is not refreshed.
-                    if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objLorvaDexSegmentAllowed.GetInstrumentTypes("Global IDX", l_objLinklist))
+                    if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objLorvaDexSegmentAllowed.GetInstrumentTypes("Global IDX", l_objLinklist))
                     {
-                        return (short)LorvaDex_Common.ENUM_RETURN_VALUE.SUCCESS;
+                        return (short)TickerPlant_Common.ENUM_RETURN_VALUE.SUCCESS;
                     }
 
 
@@ -1298,23 +1298,23 @@ namespace BriroDor
                     // instrument type. Otherwise FillData is called with an empty list.
                     if (l_objLinklist.GetNoOfNodes() > 0)
                     {
-                        if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objGlobalIndicesDataInfo.GetGlobalIndicesSymbol(ref l_objArrSymbolList))
+                        if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objGlobalIndicesDataInfo.GetGlobalIndicesSymbol(ref l_objArrSymbolList))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetFIMMDABenchmarkIndexSymbol() Failed .", (short)LOG_WARN);
-                            return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                            TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetFIMMDABenchmarkIndexSymbol() Failed .", (short)LOG_WARN);
+                            return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                         }
                     }
                     break;
 
 
 
-                case (int)LorvaDex_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_SGX:
+                case (int)TickerPlant_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_SGX:
 
                     switch (f_nInstrumentType)
                     {
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_DERIVATIVE:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_DERIVATIVE:
 
-                            l_objSGXPortFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                            l_objSGXPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
 
                             // Only the portfolio is filled here; no symbols are fetched. FillData
                             // is then called with an empty list for SGX derivatives.
@@ -1329,27 +1329,27 @@ namespace BriroDor
 
                     break;
 
-                case (int)LorvaDex_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_GEN_FEED:
+                case (int)TickerPlant_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_GEN_FEED:
 
                     switch (f_nInstrumentType)
                     {
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_MONEY_MARKETS:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_MONEY_MARKETS:
 
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objGeneralFeedDataInfo.GetGeneralFeedMoneyMarketsSymbol(this.m_ComboBoxInstrumentType.Text, ref l_objArrSymbolList))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objGeneralFeedDataInfo.GetGeneralFeedMoneyMarketsSymbol(this.m_ComboBoxInstrumentType.Text, ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetGeneralFeedMoneyMarketsSymbol() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetGeneralFeedMoneyMarketsSymbol() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
 
                             break;
                         // Seasonals are filtered by the option-type combo text, which here holds
                         // the underlying.
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_SEASONALS:                           
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_SEASONALS:                           
 
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objGeneralFeedDataInfo.GetGeneralFeedCommoditySymbolFromUnderlying(this.m_ComboBoxOptionType.Text, ref l_objArrSymbolList))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objGeneralFeedDataInfo.GetGeneralFeedCommoditySymbolFromUnderlying(this.m_ComboBoxOptionType.Text, ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetGeneralFeedCommoditySymbol() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetGeneralFeedCommoditySymbol() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
 
                             break;
@@ -1359,53 +1359,53 @@ namespace BriroDor
                     }
 
                     break;
-                case (int)LorvaDex_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_ICE:
+                case (int)TickerPlant_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_ICE:
                     switch (f_nInstrumentType)
                     {
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FUTURE:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FUTURE:
                             // Each ICE case builds its own portfolio from the current form state
                             // before the fetch; none of these objects is kept after the call.
-                            l_objICEFOInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                            l_objICEFOInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
 
                             this.FillPortFolioForICE(l_objICEFOInfo);
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objICEDataInfo.GetICEFAOSymbol(l_objICEFOInfo, ref l_objArrSymbolList))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objICEDataInfo.GetICEFAOSymbol(l_objICEFOInfo, ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetICEFAOSymbol() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetICEFAOSymbol() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
                             break;
 
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_COMMODITY:
-                            l_objICECOMInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_COMMODITY:
+                            l_objICECOMInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
 
                             this.FillPortFolioForICE(l_objICECOMInfo);
 
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objICEDataInfo.GetICECommoditySymbol(l_objICECOMInfo, ref l_objArrSymbolList))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objICEDataInfo.GetICECommoditySymbol(l_objICECOMInfo, ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetICECommoditySymbol() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetICECommoditySymbol() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
                             break;
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_EUROPE_FUTURE:
-                            l_objICEEUROPEFOInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_EUROPE_FUTURE:
+                            l_objICEEUROPEFOInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
 
                             this.FillPortFolioForICE(l_objICEEUROPEFOInfo);
 
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objICEDataInfo.GetICEEUROPEFAOSymbol(l_objICEEUROPEFOInfo, ref l_objArrSymbolList))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objICEDataInfo.GetICEEUROPEFAOSymbol(l_objICEEUROPEFOInfo, ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetICEEUROPEFAOSymbol() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetICEEUROPEFAOSymbol() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
                             break;
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_EUROPE_COM:
-                            l_objICEEUROPECOMInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_EUROPE_COM:
+                            l_objICEEUROPECOMInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
 
                             this.FillPortFolioForICE(l_objICEEUROPECOMInfo);
 
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objICEDataInfo.GetICEEUROPECommoditySymbol(l_objICEEUROPECOMInfo, ref l_objArrSymbolList))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objICEDataInfo.GetICEEUROPECommoditySymbol(l_objICEEUROPECOMInfo, ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetICEEUROPECommoditySymbol() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetICEEUROPECommoditySymbol() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
                             break;
                         default:
@@ -1413,16 +1413,16 @@ namespace BriroDor
                     }
                     break;
 
-                case (int)LorvaDex_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_NMCE:
+                case (int)TickerPlant_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_NMCE:
 
                     switch (f_nInstrumentType)
                     {
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FUTURE:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FUTURE:
 
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNMCEDataInfo.GetNMCEFAOScripInfo(ref l_objArrSymbolList))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNMCEDataInfo.GetNMCEFAOScripInfo(ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNMCEFAOScripInfo() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNMCEFAOScripInfo() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
                             break;
                         default:
@@ -1431,31 +1431,31 @@ namespace BriroDor
 
                     break;
 
-                case (int)LorvaDex_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_CBOT:
+                case (int)TickerPlant_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_CBOT:
 
                     switch (f_nInstrumentType)
                     {
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FUTURE:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FUTURE:
 
-                            l_objCBOTAgriInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                            l_objCBOTAgriInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
 
                             this.FillPortFolioForCBOT(l_objCBOTAgriInfo);
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objCBOTDataInfo.GetCBOTFXIDXSymbol(l_objCBOTAgriInfo, ref l_objArrSymbolList))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objCBOTDataInfo.GetCBOTFXIDXSymbol(l_objCBOTAgriInfo, ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetCBOTFXIDXSymbol() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetCBOTFXIDXSymbol() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
                             break;
 
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_COMMODITY:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_COMMODITY:
 
-                            l_objCBOTForexInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                            l_objCBOTForexInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
 
                             this.FillPortFolioForCBOT(l_objCBOTForexInfo);
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objCBOTDataInfo.GetCBOTCommoditySymbol(l_objCBOTForexInfo, ref l_objArrSymbolList))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objCBOTDataInfo.GetCBOTCommoditySymbol(l_objCBOTForexInfo, ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetCBOTCommoditySymbol() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetCBOTCommoditySymbol() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
                             break;
 
@@ -1465,30 +1465,30 @@ namespace BriroDor
 
                     break;
 
-                case (int)LorvaDex_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_CME:
+                case (int)TickerPlant_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_CME:
 
                     switch (f_nInstrumentType)
                     {
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_CUR:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_CUR:
 
-                            l_objCMEInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                            l_objCMEInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
 
                             this.FillPortFolioForCME(l_objCMEInfo);
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objCMEDataInfo.GetCMECURFAOSymbol(l_objCMEInfo, ref l_objArrSymbolList))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objCMEDataInfo.GetCMECURFAOSymbol(l_objCMEInfo, ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetCMECURFAOSymbol() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetCMECURFAOSymbol() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
                             break;
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_INTEREST_RATE:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_INTEREST_RATE:
 
-                            l_objCMEIRDInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                            l_objCMEIRDInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
 
                             this.FillPortFolioForCME(l_objCMEIRDInfo);
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objCMEDataInfo.GetCMECURIRDSymbol(l_objCMEIRDInfo, ref l_objArrSymbolList))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objCMEDataInfo.GetCMECURIRDSymbol(l_objCMEIRDInfo, ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetCMECURFAOSymbol() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetCMECURFAOSymbol() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
                             break;
 
@@ -1497,56 +1497,56 @@ namespace BriroDor
                     }
                     break;
 
-                case (int)LorvaDex_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_BURSAMALAYSIA:
+                case (int)TickerPlant_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_BURSAMALAYSIA:
 
 
                     switch (f_nInstrumentType)
                     {
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FUTURE:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FUTURE:
 
-                            l_objBURSAMALAYSIAInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                            l_objBURSAMALAYSIAInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
 
                             this.FillPortfolioForBURSAMALAYSIA(l_objBURSAMALAYSIAInfo);
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objBURSAMALAYSIADataInfo.GetBURSAMALYSIACommodityFAOSymbol(l_objBURSAMALAYSIAInfo, ref l_objArrSymbolList))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objBURSAMALAYSIADataInfo.GetBURSAMALYSIACommodityFAOSymbol(l_objBURSAMALAYSIAInfo, ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetBURSAMALYSIAFAOSymbol() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetBURSAMALYSIAFAOSymbol() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
                             break;
 
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_CALENDAR_SPREAD:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_CALENDAR_SPREAD:
 
-                            l_objBURSAMALAYSIASpreadInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                            l_objBURSAMALAYSIASpreadInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
 
                             this.FillPortfolioForBURSAMALAYSIA(l_objBURSAMALAYSIASpreadInfo);
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objBURSAMALAYSIADataInfo.GetBURSAMALYSIACommoditySPREADSymbol(l_objBURSAMALAYSIASpreadInfo, ref l_objArrSymbolList))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objBURSAMALAYSIADataInfo.GetBURSAMALYSIACommoditySPREADSymbol(l_objBURSAMALAYSIASpreadInfo, ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetBURSAMALYSIASPREADSymbol() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetBURSAMALYSIASPREADSymbol() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
                             break;
 
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_F_FUTURE:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_F_FUTURE:
 
-                            l_objBURSAMALAYSIAFInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                            l_objBURSAMALAYSIAFInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
 
                             this.FillPortfolioForBURSAMALAYSIA(l_objBURSAMALAYSIAFInfo);
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objBURSAMALAYSIADataInfo.GetBURSAMALYSIAFINANCIALFAOSymbol(l_objBURSAMALAYSIAFInfo, ref l_objArrSymbolList))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objBURSAMALAYSIADataInfo.GetBURSAMALYSIAFINANCIALFAOSymbol(l_objBURSAMALAYSIAFInfo, ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetBURSAMALYSIAFINANCIALFAOSymbol() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetBURSAMALYSIAFINANCIALFAOSymbol() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
                             break;
 
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_F_CALENDAR_SPREAD:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_F_CALENDAR_SPREAD:
 
-                            l_objBURSAMALAYSIAFSpreadInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                            l_objBURSAMALAYSIAFSpreadInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
 
                             this.FillPortfolioForBURSAMALAYSIA(l_objBURSAMALAYSIAFSpreadInfo);
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objBURSAMALAYSIADataInfo.GetBURSAMALYSIAFINANCIALSPREADSymbol(l_objBURSAMALAYSIAFSpreadInfo, ref l_objArrSymbolList))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objBURSAMALAYSIADataInfo.GetBURSAMALYSIAFINANCIALSPREADSymbol(l_objBURSAMALAYSIAFSpreadInfo, ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetBURSAMALYSIAFINANCIALSPREADSymbol() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetBURSAMALYSIAFINANCIALSPREADSymbol() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
                             break;
 
@@ -1555,28 +1555,28 @@ namespace BriroDor
                     }
                     break;
 
-                case (int)LorvaDex_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_SMX:
+                case (int)TickerPlant_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_SMX:
 
                     switch (f_nInstrumentType)
                     {
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FUTURE:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FUTURE:
                             // The placeholder is inserted at index 0 of the symbol combo and then
                             // selected. Selecting it can fire that combo's SelectedIndexChanged
                             // handler before the symbol list below is built.
                             m_ComboBoxSymbol.Items.Insert(0, " -SELECT- ");
                             m_ComboBoxSymbol.SelectedIndex = 0;
-                            l_objSMXInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                            l_objSMXInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                             this.FillPortFolioForSMX(l_objSMXInfo);
-                            l_objLLSMXWatchList = new LorvaDex_Common.CLINKLIST();
+                            l_objLLSMXWatchList = new TickerPlant_Common.CLINKLIST();
                             // This is set after FillPortFolioForSMX, so it overrides any contract
                             // type that method wrote. The fetch therefore always runs with -1.
                             l_objSMXInfo.m_nContractType = -1;
                             // A failed fetch is only logged; execution does not return. The loop
                             // below then works on whatever nodes the linked list holds, which may
                             // be none, and FillData is still called.
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objSMXDataInfo.GetSMXFAOScripInfoForQuickWatch(l_objSMXInfo, ref l_objLLSMXWatchList))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objSMXDataInfo.GetSMXFAOScripInfoForQuickWatch(l_objSMXInfo, ref l_objLLSMXWatchList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged()", "GetSMXFAOScripInfo Failed .", (short)LOG_WARN);
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged()", "GetSMXFAOScripInfo Failed .", (short)LOG_WARN);
                             }
                             // Each node is cast to the SMX script type, so a node of another type
                             // would throw InvalidCastException here. The new instance made on the
@@ -1584,8 +1584,8 @@ namespace BriroDor
                             for (int i = 0; i < l_objLLSMXWatchList.GetNoOfNodes(); i++)
                             {
                                 object lParam = l_objLLSMXWatchList.GetNode(i);
-                                LorvaDex_SMX.CLorvaDexSMXScripInfo l_objLorvaDexSMXScripInfo = new LorvaDex_SMX.CLorvaDexSMXScripInfo();
-                                l_objLorvaDexSMXScripInfo = (LorvaDex_SMX.CLorvaDexSMXScripInfo)lParam;
+                                TickerPlant_SMX.CLorvaDexSMXScripInfo l_objLorvaDexSMXScripInfo = new TickerPlant_SMX.CLorvaDexSMXScripInfo();
+                                l_objLorvaDexSMXScripInfo = (TickerPlant_SMX.CLorvaDexSMXScripInfo)lParam;
                                 // The display symbol comes from a fixed byte buffer, so trailing
                                 // null characters are removed before the text is compared or
                                 // shown.
@@ -1606,18 +1606,18 @@ namespace BriroDor
 
                     break;
 
-                case (int)LorvaDex_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_LIFFE:
+                case (int)TickerPlant_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_LIFFE:
                     switch (f_nInstrumentType)
                     {
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FUTURE:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FUTURE:
 
-                            l_objLIFFEInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                            l_objLIFFEInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
 
                             this.FillPortFolioForLIFFE(l_objLIFFEInfo);
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objLIFFEDataInfo.GetLIFFEFAOSymbol(l_objLIFFEInfo, ref l_objArrSymbolList))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objLIFFEDataInfo.GetLIFFEFAOSymbol(l_objLIFFEInfo, ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetCMECURFAOSymbol() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetCMECURFAOSymbol() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
                             break;
 
@@ -1626,10 +1626,10 @@ namespace BriroDor
                     }
                     break;
 
-                case (int)LorvaDex_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_DGCX:
+                case (int)TickerPlant_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_DGCX:
                     switch (f_nInstrumentType)
                     {
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FUTURE:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FUTURE:
                             {
                                 // Same placeholder-then-select step as the SMX branch. It runs
                                 // again in each DGCX case, so each call inserts another " -SELECT-
@@ -1637,23 +1637,23 @@ namespace BriroDor
                                 // elsewhere.
                                 m_ComboBoxSymbol.Items.Insert(0, " -SELECT- ");
                                 m_ComboBoxSymbol.SelectedIndex = 0;
-                                l_objDGCXInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                                l_objDGCXInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                                 this.FillPortFolioForDGCX(l_objDGCXInfo);
-                                l_objLLDGCXWatchList = new LorvaDex_Common.CLINKLIST();
+                                l_objLLDGCXWatchList = new TickerPlant_Common.CLINKLIST();
                                 // This is set after FillPortFolioForDGCX, so the fetch always runs
                                 // with contract type -1 whatever the fill set.
                                 l_objDGCXInfo.m_nContractType = -1;
                                 // A failure is logged and not returned. The loop below copes with
                                 // an empty or partial node list.
-                                if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objDGCXDataInfo.GetDGCXFAOScripInfoForQuickWatch(l_objDGCXInfo, ref l_objLLDGCXWatchList))
+                                if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objDGCXDataInfo.GetDGCXFAOScripInfoForQuickWatch(l_objDGCXInfo, ref l_objLLDGCXWatchList))
                                 {
-                                    LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged()", "GetDGCXFAOScripInfo Failed .", (short)LOG_WARN);
+                                    TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged()", "GetDGCXFAOScripInfo Failed .", (short)LOG_WARN);
                                 }
                                 for (int i = 0; i < l_objLLDGCXWatchList.GetNoOfNodes(); i++)
                                 {
                                     object lParam = l_objLLDGCXWatchList.GetNode(i);
-                                    LorvaDex_DGCX.CLorvaDexDGCXScripInfo l_objLorvaDexDGCXScripInfo = new LorvaDex_DGCX.CLorvaDexDGCXScripInfo();
-                                    l_objLorvaDexDGCXScripInfo = (LorvaDex_DGCX.CLorvaDexDGCXScripInfo)lParam;
+                                    TickerPlant_DGCX.CTickerPlantDGCXScripInfo l_objLorvaDexDGCXScripInfo = new TickerPlant_DGCX.CTickerPlantDGCXScripInfo();
+                                    l_objLorvaDexDGCXScripInfo = (TickerPlant_DGCX.CTickerPlantDGCXScripInfo)lParam;
                                     // Trailing nulls are removed from the fixed-width display
                                     // symbol before de-duplication.
                                     string l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexDGCXScripInfo.m_objLorvaDexDGCXScripDetail.m_btDisplaySymbol);
@@ -1664,26 +1664,26 @@ namespace BriroDor
                                 }
                             }
                             break;
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_OPTION:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_OPTION:
                             {
                                 m_ComboBoxSymbol.Items.Insert(0, " -SELECT- ");
                                 m_ComboBoxSymbol.SelectedIndex = 0;
-                                l_objDGCXFNOInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                                l_objDGCXFNOInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                                 this.FillPortFolioForDGCX(l_objDGCXFNOInfo);
-                                l_objLLDGCXFNOWatchList = new LorvaDex_Common.CLINKLIST();
+                                l_objLLDGCXFNOWatchList = new TickerPlant_Common.CLINKLIST();
                                 // The FNO portfolio gets the same -1 override as the futures case.
                                 // It is a separate portfolio object, so the futures settings are
                                 // not shared.
                                 l_objDGCXFNOInfo.m_nContractType = -1;
-                                if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objDGCXDataInfo.GetDGCXFNOScripInfoForQuickWatch(l_objDGCXFNOInfo, ref l_objLLDGCXFNOWatchList))
+                                if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objDGCXDataInfo.GetDGCXFNOScripInfoForQuickWatch(l_objDGCXFNOInfo, ref l_objLLDGCXFNOWatchList))
                                 {
-                                    LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged()", "GetDGCXFNOScripInfo Failed .", (short)LOG_WARN);
+                                    TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged()", "GetDGCXFNOScripInfo Failed .", (short)LOG_WARN);
                                 }
                                 for (int i = 0; i < l_objLLDGCXFNOWatchList.GetNoOfNodes(); i++)
                                 {
                                     object lParam = l_objLLDGCXFNOWatchList.GetNode(i);
-                                    LorvaDex_DGCX.CLorvaDexDGCXFNOScripInfo l_objLorvaDexDGCXFNOScripInfo = new LorvaDex_DGCX.CLorvaDexDGCXFNOScripInfo();
-                                    l_objLorvaDexDGCXFNOScripInfo = (LorvaDex_DGCX.CLorvaDexDGCXFNOScripInfo)lParam;
+                                    TickerPlant_DGCX.CLorvaDexDGCXFNOScripInfo l_objLorvaDexDGCXFNOScripInfo = new TickerPlant_DGCX.CLorvaDexDGCXFNOScripInfo();
+                                    l_objLorvaDexDGCXFNOScripInfo = (TickerPlant_DGCX.CLorvaDexDGCXFNOScripInfo)lParam;
                                     // The option scripts carry their display symbol in the FNO
                                     // detail structure, not the futures one. The cast above must
                                     // match that type.
@@ -1700,27 +1700,27 @@ namespace BriroDor
                     }
 
                     break;
-                case (int)LorvaDex_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_BSEINX:
+                case (int)TickerPlant_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_BSEINX:
                     // This branch tests the instrument-type combo text, not f_nInstrumentType.
                     // Only "EQUITY", "FUTURE" and "SPOT" load symbols; any other text leaves the
                     // list empty.
                     if ((m_ComboBoxInstrumentType.Text == "EQUITY") || (m_ComboBoxInstrumentType.Text == "FUTURE") || (m_ComboBoxInstrumentType.Text == "SPOT"))
                     {
-                        l_objBSEINXInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                        l_objBSEINXInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                         this.FillPortFolioForBSEINX(l_objBSEINXInfo);
-                        l_objLLBSEINXWatchList = new LorvaDex_Common.CLINKLIST();
+                        l_objLLBSEINXWatchList = new TickerPlant_Common.CLINKLIST();
                         // A failure is only logged, and the loop then works on whatever nodes came
                         // back.
-                        if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objBSEINXDataInfo.GetBSEINXScripInfoForQuickWatch(l_objBSEINXInfo, ref l_objLLBSEINXWatchList))
+                        if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objBSEINXDataInfo.GetBSEINXScripInfoForQuickWatch(l_objBSEINXInfo, ref l_objLLBSEINXWatchList))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged()", "GetSMXFAOScripInfo Failed .", (short)LOG_WARN);
+                            TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged()", "GetSMXFAOScripInfo Failed .", (short)LOG_WARN);
                         }
 
                         for (int i = 0; i < l_objLLBSEINXWatchList.GetNoOfNodes(); i++)
                         {
                             object lParam = l_objLLBSEINXWatchList.GetNode(i);
-                            LorvaDex_BSEINX.CLorvaDexBSEINXScripInfo l_objLorvaDexBSEINXScripInfo = new LorvaDex_BSEINX.CLorvaDexBSEINXScripInfo();
-                            l_objLorvaDexBSEINXScripInfo = (LorvaDex_BSEINX.CLorvaDexBSEINXScripInfo)lParam;
+                            TickerPlant_BSEINX.CLorvaDexBSEINXScripInfo l_objLorvaDexBSEINXScripInfo = new TickerPlant_BSEINX.CLorvaDexBSEINXScripInfo();
+                            l_objLorvaDexBSEINXScripInfo = (TickerPlant_BSEINX.CLorvaDexBSEINXScripInfo)lParam;
                             // BSEINX takes the asset symbol, not a display symbol. Many scripts
                             // share one asset, so the Contains check below collapses them to one
                             // entry each.
@@ -1733,29 +1733,29 @@ namespace BriroDor
                     }
                     break;
 
-                case (int)LorvaDex_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_GBOT:
+                case (int)TickerPlant_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_GBOT:
                     switch (f_nInstrumentType)
                     {
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FUTURE:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FUTURE:
 
                             {
                                 m_ComboBoxSymbol.Items.Insert(0, " -SELECT- ");
                                 m_ComboBoxSymbol.SelectedIndex = 0;
-                                l_objGBOTInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                                l_objGBOTInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                                 this.FillPortFolioForGBOT(l_objGBOTInfo);
-                                l_objLLGBOTWatchList = new LorvaDex_Common.CLINKLIST();
+                                l_objLLGBOTWatchList = new TickerPlant_Common.CLINKLIST();
                                 // This is set after FillPortFolioForGBOT, so the fetch always sees
                                 // contract type -1.
                                 l_objGBOTInfo.m_nContractType = -1;
-                                if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objGBOTDataInfo.GetGBOTFAOScripInfoForQuickWatch(l_objGBOTInfo, ref l_objLLGBOTWatchList))
+                                if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objGBOTDataInfo.GetGBOTFAOScripInfoForQuickWatch(l_objGBOTInfo, ref l_objLLGBOTWatchList))
                                 {
-                                    LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged()", "GetSMXFAOScripInfo Failed .", (short)LOG_WARN);
+                                    TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged()", "GetSMXFAOScripInfo Failed .", (short)LOG_WARN);
                                 }
                                 for (int i = 0; i < l_objLLGBOTWatchList.GetNoOfNodes(); i++)
                                 {
                                     object lParam = l_objLLGBOTWatchList.GetNode(i);
-                                    LorvaDex_GBOT.CLorvaDexGBOTScripInfo l_objLorvaDexGBOTScripInfo = new LorvaDex_GBOT.CLorvaDexGBOTScripInfo();
-                                    l_objLorvaDexGBOTScripInfo = (LorvaDex_GBOT.CLorvaDexGBOTScripInfo)lParam;
+                                    TickerPlant_GBOT.CLorvaDexGBOTScripInfo l_objLorvaDexGBOTScripInfo = new TickerPlant_GBOT.CLorvaDexGBOTScripInfo();
+                                    l_objLorvaDexGBOTScripInfo = (TickerPlant_GBOT.CLorvaDexGBOTScripInfo)lParam;
                                     string l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexGBOTScripInfo.m_objGBOTFAOScripDetail.m_btDisplaySymbol);
                                     if (!l_objArrSymbolList.Contains(l_strSymbol))
                                     {
@@ -1783,10 +1783,10 @@ namespace BriroDor
                                 // The index names go into the quick-watch window list. The symbol
                                 // list above is already built at this point, so a failure here
                                 // still discards it by returning before FillData.
-                                if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objGBOTDataInfo.GetGBOTFAOIndexNames(l_nIndexType, ref l_objArrQuickWatchWindowType))
+                                if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objGBOTDataInfo.GetGBOTFAOIndexNames(l_nIndexType, ref l_objArrQuickWatchWindowType))
                                 {
-                                    LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetGBOTFAOIndexNames() Failed .", (short)LOG_WARN);
-                                    return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                    TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetGBOTFAOIndexNames() Failed .", (short)LOG_WARN);
+                                    return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                 }
                             }
                             break;
@@ -1795,29 +1795,29 @@ namespace BriroDor
                             break;
                     }
                     break;
-                case (int)LorvaDex_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_BFX:
+                case (int)TickerPlant_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_BFX:
                     switch (f_nInstrumentType)
                     {
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FUTURE:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FUTURE:
 
                             {
                                 m_ComboBoxSymbol.Items.Insert(0, " -SELECT- ");
                                 m_ComboBoxSymbol.SelectedIndex = 0;
-                                l_objBFXInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                                l_objBFXInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                                 this.FillPortFolioForBFX(l_objBFXInfo);
-                                l_objLLBFXWatchList = new LorvaDex_Common.CLINKLIST();
+                                l_objLLBFXWatchList = new TickerPlant_Common.CLINKLIST();
                                 // Same contract-type override as in GBOT, applied after the
                                 // portfolio fill.
                                 l_objBFXInfo.m_nContractType = -1;
-                                if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objBFXDataInfo.GetBFXFAOScripInfoForQuickWatch(l_objBFXInfo, ref l_objLLBFXWatchList))
+                                if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objBFXDataInfo.GetBFXFAOScripInfoForQuickWatch(l_objBFXInfo, ref l_objLLBFXWatchList))
                                 {
-                                    LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged()", "GetSMXFAOScripInfo Failed .", (short)LOG_WARN);
+                                    TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged()", "GetSMXFAOScripInfo Failed .", (short)LOG_WARN);
                                 }
                                 for (int i = 0; i < l_objLLBFXWatchList.GetNoOfNodes(); i++)
                                 {
                                     object lParam = l_objLLBFXWatchList.GetNode(i);
-                                    LorvaDex_BFX.CLorvaDexBFXScripInfo l_objLorvaDexBFXScripInfo = new LorvaDex_BFX.CLorvaDexBFXScripInfo();
-                                    l_objLorvaDexBFXScripInfo = (LorvaDex_BFX.CLorvaDexBFXScripInfo)lParam;
+                                    TickerPlant_BFX.CLorvaDexBFXScripInfo l_objLorvaDexBFXScripInfo = new TickerPlant_BFX.CLorvaDexBFXScripInfo();
+                                    l_objLorvaDexBFXScripInfo = (TickerPlant_BFX.CLorvaDexBFXScripInfo)lParam;
                                     string l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexBFXScripInfo.m_objBFXFAOScripDetail.m_btDisplaySymbol);
                                     if (!l_objArrSymbolList.Contains(l_strSymbol))
                                     {
@@ -1842,10 +1842,10 @@ namespace BriroDor
                                         l_nIndexType = (int)ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_SPREAD;
                                         break;
                                 }
-                                if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objBFXDataInfo.GetBFXFAOIndexNames(l_nIndexType, ref l_objArrQuickWatchWindowType))
+                                if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objBFXDataInfo.GetBFXFAOIndexNames(l_nIndexType, ref l_objArrQuickWatchWindowType))
                                 {
-                                    LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetBFXFAOIndexNames() Failed .", (short)LOG_WARN);
-                                    return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                    TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetBFXFAOIndexNames() Failed .", (short)LOG_WARN);
+                                    return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                 }
                             }
                             break;
@@ -1855,19 +1855,19 @@ namespace BriroDor
                     }
                     break;
 
-                case (int)LorvaDex_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_USE:
+                case (int)TickerPlant_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_USE:
                     switch (f_nInstrumentType)
                     {
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FUTURE:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FUTURE:
 
-                            l_objUSEInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                            l_objUSEInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                             this.FillPortFolioForUSE(l_objUSEInfo);
-                            l_objLLUSEWatchList = new LorvaDex_Common.CLINKLIST();
+                            l_objLLUSEWatchList = new TickerPlant_Common.CLINKLIST();
                             // A fetch failure is only logged. m_nInstrumentId is then read from
                             // whatever FillPortFolioForUSE left in the portfolio.
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objBCXFAODataInfo.GetBCXFAOScripInfoForQuickWatch(l_objUSEInfo, ref l_objLLUSEWatchList))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objBCXFAODataInfo.GetBCXFAOScripInfoForQuickWatch(l_objUSEInfo, ref l_objLLUSEWatchList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged()", "GetSMXFAOScripInfo Failed .", (short)LOG_WARN);
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged()", "GetSMXFAOScripInfo Failed .", (short)LOG_WARN);
                             }
                             // The branch follows the instrument id that the portfolio fill wrote,
                             // not f_nInstrumentType.
@@ -1877,8 +1877,8 @@ namespace BriroDor
                                 for (int i = 0; i < l_objLLUSEWatchList.GetNoOfNodes(); i++)
                                 {
                                     object lParam = l_objLLUSEWatchList.GetNode(i);
-                                    LorvaDex_USE.CLorvaDexBCXFAOScripInfo l_objLorvaDexBCXFAOScripInfo = new LorvaDex_USE.CLorvaDexBCXFAOScripInfo();
-                                    l_objLorvaDexBCXFAOScripInfo = (LorvaDex_USE.CLorvaDexBCXFAOScripInfo)lParam;
+                                    TickerPlant_USE.CLorvaDexBCXFAOScripInfo l_objLorvaDexBCXFAOScripInfo = new TickerPlant_USE.CLorvaDexBCXFAOScripInfo();
+                                    l_objLorvaDexBCXFAOScripInfo = (TickerPlant_USE.CLorvaDexBCXFAOScripInfo)lParam;
                                     // The plain symbol field is used here, with trailing nulls
                                     // removed and duplicates dropped as in the other exchanges.
                                     string l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_btSymbol);
@@ -1893,8 +1893,8 @@ namespace BriroDor
                                 for (int i = 0; i < l_objLLUSEWatchList.GetNoOfNodes(); i++)
                                 {
                                     object lParam = l_objLLUSEWatchList.GetNode(i);
-                                    LorvaDex_USE.CLorvaDexBCXFAOScripInfo l_objLorvaDexBCXFAOScripInfo = new LorvaDex_USE.CLorvaDexBCXFAOScripInfo();
-                                    l_objLorvaDexBCXFAOScripInfo = (LorvaDex_USE.CLorvaDexBCXFAOScripInfo)lParam;
+                                    TickerPlant_USE.CLorvaDexBCXFAOScripInfo l_objLorvaDexBCXFAOScripInfo = new TickerPlant_USE.CLorvaDexBCXFAOScripInfo();
+                                    l_objLorvaDexBCXFAOScripInfo = (TickerPlant_USE.CLorvaDexBCXFAOScripInfo)lParam;
                                     string l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_btSymbol);
                                     if (!l_objArrSymbolList.Contains(l_strSymbol))
                                     {
@@ -1910,10 +1910,10 @@ namespace BriroDor
                     }
                     break;
 
-                case (int)LorvaDex_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_ECOIND:
+                case (int)TickerPlant_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_ECOIND:
                     switch (f_nInstrumentType)
                     {
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_ECONOMIC_DATA:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_ECONOMIC_DATA:
                             {
 
                                 l_strSelectedPortfolio = m_ComboBoxInstrument.Text;
@@ -1923,28 +1923,28 @@ namespace BriroDor
                                 // comparison needs the exact spaced placeholder text.
                                 if ((l_strSelectedPortfolio != " -SELECT- ") && (l_strSelectedSTPInstrument != " -SELECT- "))
                                 {
-                                    if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objECOINDDataInfo.GetEconDataSymbolList(l_strSelectedPortfolio,
+                                    if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objECOINDDataInfo.GetEconDataSymbolList(l_strSelectedPortfolio,
                                         l_strSelectedSTPInstrument, ref l_objArrSymbolList))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetEconDataSymbolList() Failed .", (short)LOG_WARN);
-                                        return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                        TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetEconDataSymbolList() Failed .", (short)LOG_WARN);
+                                        return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                     }
                                 }
 
                             }
                             break;
 
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_ECONOMIC_DATA_INDIA:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_ECONOMIC_DATA_INDIA:
                             {
                                 l_strSelectedPortfolio = m_ComboBoxInstrument.Text;
                                 l_strSelectedSTPInstrument = m_ComboBoxGroupSeries.Text;
                                 if ((l_strSelectedPortfolio != " -SELECT- ") && (l_strSelectedSTPInstrument != " -SELECT- "))
                                 {
-                                    if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objECOINDDataInfo.GetEconIndiaDataSymbolList(l_strSelectedPortfolio,
+                                    if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objECOINDDataInfo.GetEconIndiaDataSymbolList(l_strSelectedPortfolio,
                                         l_strSelectedSTPInstrument, ref l_objArrSymbolList))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetEconDataSymbolList() Failed .", (short)LOG_WARN);
-                                        return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                        TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetEconDataSymbolList() Failed .", (short)LOG_WARN);
+                                        return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                     }
                                 }
                             }
@@ -1956,10 +1956,10 @@ namespace BriroDor
 
                     break;
 
-                case (int)LorvaDex_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_DCE:
+                case (int)TickerPlant_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_DCE:
                     switch (f_nInstrumentType)
                     {
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FUTURE:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FUTURE:
                             {
                                 String l_strInstrumentSub = m_ComboBoxInstrument.Text;
                                 // Same session mapping, held in an int for this call. The
@@ -1977,10 +1977,10 @@ namespace BriroDor
                                             break;
                                     }
                                 }
-                                if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objDCEDataInfo.GetDCEFAOSymbol(l_strInstrumentSub, "", l_nSessionInd, ref l_objArrSymbolList))
+                                if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objDCEDataInfo.GetDCEFAOSymbol(l_strInstrumentSub, "", l_nSessionInd, ref l_objArrSymbolList))
                                 {
-                                    LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetCOMEXFAOSymbol() Failed .", (short)LOG_WARN);
-                                    return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                    TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetCOMEXFAOSymbol() Failed .", (short)LOG_WARN);
+                                    return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                 }
                             }
                             break;
@@ -1990,35 +1990,35 @@ namespace BriroDor
                     }
                     break;
 
-                case (int)LorvaDex_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_CSE:
+                case (int)TickerPlant_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_CSE:
                     switch (f_nInstrumentType)
                     {
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_CSE:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_CSE:
                             // Trimming the literal " -SELECT- " gives "-SELECT-", so placeholder
                             // text with any surrounding whitespace is treated as no selection.
                             // "INDEX" takes the branch below, and any other series loads its
                             // symbols.
                             if ((m_ComboBoxGroupSeries.Text.Trim() != Convert.ToString(" -SELECT- ").Trim()) && (m_ComboBoxGroupSeries.Text.Trim() != Convert.ToString("INDEX").Trim()))
                             {
-                                if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objCSEDataInfo.GetCSESymbolforQuickWatch(m_ComboBoxGroupSeries.Text.Trim(), ref l_objArrSymbolList))
+                                if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objCSEDataInfo.GetCSESymbolforQuickWatch(m_ComboBoxGroupSeries.Text.Trim(), ref l_objArrSymbolList))
                                 {
-                                    LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetCSESymbolforQuickWatch() Failed .", (short)LOG_WARN);
-                                    return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                    TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetCSESymbolforQuickWatch() Failed .", (short)LOG_WARN);
+                                    return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                 }
                             }
                             else if (m_ComboBoxGroupSeries.Text.Trim() == Convert.ToString("INDEX").Trim())
                             {
                                 // For "INDEX", the same index list is loaded twice: once as the
                                 // symbols and once as the quick-watch window names.
-                                if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objCSEDataInfo.GetCSEIndexforQuickWatch(ref l_objArrSymbolList))
+                                if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objCSEDataInfo.GetCSEIndexforQuickWatch(ref l_objArrSymbolList))
                                 {
-                                    LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetCSESymbolforQuickWatch() Failed .", (short)LOG_WARN);
-                                    return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                    TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetCSESymbolforQuickWatch() Failed .", (short)LOG_WARN);
+                                    return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                 }
-                                if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objCSEDataInfo.GetCSEIndexforQuickWatch(ref l_objArrQuickWatchWindowType))
+                                if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objCSEDataInfo.GetCSEIndexforQuickWatch(ref l_objArrQuickWatchWindowType))
                                 {
-                                    LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetCSEIndexforQuickWatch() Failed .", (short)LOG_WARN);
-                                    return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                    TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetCSEIndexforQuickWatch() Failed .", (short)LOG_WARN);
+                                    return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                                 }
                             }
                             break;
@@ -2027,16 +2027,16 @@ namespace BriroDor
                     }
                     break;
 
-                case (int)LorvaDex_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_ACE:
+                case (int)TickerPlant_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_ACE:
                     switch (f_nInstrumentType)
                     {
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_ACE:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_ACE:
                             l_strInstrumentType = m_ComboBoxInstrumentType.Text;
 
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objACEDataInfo.GetACEFAOScripInfo(l_strInstrumentType, ref l_objArrSymbolList))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objACEDataInfo.GetACEFAOScripInfo(l_strInstrumentType, ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetACEFAOScripInfo() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetACEFAOScripInfo() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
                             break;
                         default:
@@ -2044,16 +2044,16 @@ namespace BriroDor
                     }
                     break;
 
-                case (int)LorvaDex_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_NSEL:
+                case (int)TickerPlant_Common.ENUM_INSTRUMENT_CLASS.INSTRUMENT_NSEL:
                     switch (f_nInstrumentType)
                     {
-                        case (int)LorvaDex_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_NSEL:
+                        case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_NSEL:
                             l_strInstrumentType = m_ComboBoxInstrumentType.Text;
 
-                            if ((int)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNSELDataInfo.GetNSELSPOTScripInfo(l_strInstrumentType, ref l_objArrSymbolList))
+                            if ((int)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE == (int)m_objNSELDataInfo.GetNSELSPOTScripInfo(l_strInstrumentType, ref l_objArrSymbolList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSELSPOTScripInfo() Failed .", (short)LOG_WARN);
-                                return (short)LorvaDex_Common.ENUM_RETURN_VALUE.FAILURE;
+                                TickerPlant_Common.CErrorLog.WriteLog((String)TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNSELSPOTScripInfo() Failed .", (short)LOG_WARN);
+                                return (short)TickerPlant_Common.ENUM_RETURN_VALUE.FAILURE;
                             }
                             break;
                         default:
@@ -2075,7 +2075,7 @@ namespace BriroDor
             {
                 FillData(f_nSegmentId, f_nInstrumentType, l_objArrSymbolList, l_objArrQuickWatchWindowType, l_objArrMarketBreadthNames);
             }
-            return (short)LorvaDex_Common.ENUM_RETURN_VALUE.SUCCESS;
+            return (short)TickerPlant_Common.ENUM_RETURN_VALUE.SUCCESS;
         }
 
     }

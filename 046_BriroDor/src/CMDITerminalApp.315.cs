@@ -8,63 +8,63 @@ using System.Collections;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using LorvaDex_Common;
-using LorvaDex_NSE;
-using LorvaDex_CCIL;
-using LorvaDex_NCX;
-using LorvaDex_UI;
-using LorvaDex_Global;
-using LorvaDex_ICEX;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_BSE;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_BSEINX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_LME;
-using LorvaDex_TPContributors;
-using LorvaDex_MCX_SX;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor; 
-using LorvaDex_TPContentsNews; 
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch; 
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed; 
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_CMOTSNews;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA ;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using Lorvadex_SpreadSymbol;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using TickerPlant_Common;
+using TickerPlant_NSE;
+using TickerPlant_CCIL;
+using TickerPlant_NCX;
+using TickerPlant_UI;
+using TickerPlant_Global;
+using TickerPlant_ICEX;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_BSE;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_BSEINX;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_LME;
+using TickerPlant_TPContributors;
+using TickerPlant_MCX_SE;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor; 
+using TickerPlant_TPContentsNews; 
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch; 
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed; 
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_CMOTSNews;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA ;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 using TorveZo;
 using TordaVia;
 using VelviNor;
 using NorviNor;
 using SelveLor;
-using LorvaDex_MCX_SE;
+using TickerPlant_MCX_SE;
 using DalvaRix;
 #endregion
 
@@ -91,21 +91,21 @@ namespace BriroDor
             // so callers cannot tell "no dates" from "nothing looked up".
             switch (f_nSegmentId)
             {
-                case LorvaDex_Common.CCommonGlobalVariables.LORVADEX_NSE_COMM:
+                case TickerPlant_Common.CCommonGlobalVariables.LORVADEX_NSE_COMM:
                     if (-1 == m_objNSECOMDataInfo.GetExpiryDates(f_strOptionType, f_strSymbol, true, ref f_nArrayExpiryDates))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "GetExpiryDate()", "NSECOM GetExpiryDates() failed", (short)EErrorLog.ERR_LOG);
                         return -1;
                     }
                     break;
-                case LorvaDex_Common.CCommonGlobalVariables.LORVADEX_BSE_COMM:
+                case TickerPlant_Common.CCommonGlobalVariables.LORVADEX_BSE_COMM:
                     if (-1 == m_objBSECOMDataInfo.GetExpiryDates(f_strOptionType, f_strSymbol, true, ref f_nArrayExpiryDates))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "GetExpiryDate()", "BSECOM GetExpiryDates() failed", (short)EErrorLog.ERR_LOG);
                         return -1;
                     }
                     break;
-                case LorvaDex_Common.CCommonGlobalVariables.LORVADEX_ICEX:
+                case TickerPlant_Common.CCommonGlobalVariables.LORVADEX_ICEX:
                     if (-1 == m_objICEXDataInfo.GetExpiryDates(f_strOptionType, f_strSymbol, true, ref f_nArrayExpiryDates))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "GetExpiryDate()", "MCX GetExpiryDates() failed", (short)EErrorLog.ERR_LOG);
@@ -113,7 +113,7 @@ namespace BriroDor
                     }
                     break;
 
-                case LorvaDex_Common.CCommonGlobalVariables.LORVADEX_MCX:
+                case TickerPlant_Common.CCommonGlobalVariables.LORVADEX_MCX:
                     switch (f_strInstrument)
                     {
                         case "OPTFUT":
@@ -134,7 +134,7 @@ namespace BriroDor
                     }
 
                     break;
-                case LorvaDex_Common.CCommonGlobalVariables.LORVADEX_NCDEX:
+                case TickerPlant_Common.CCommonGlobalVariables.LORVADEX_NCDEX:
                     switch (f_strInstrument)
                     {
                         case "OPTFUT":
@@ -154,7 +154,7 @@ namespace BriroDor
                     }
 
                     break;
-                case LorvaDex_Common.CCommonGlobalVariables.LORVADEX_NYMEX:
+                case TickerPlant_Common.CCommonGlobalVariables.LORVADEX_NYMEX:
                     if (-1 == m_objNYMEXDataInfo.GetExpiryDates(f_strSymbol, f_strOptionType, f_strInstrument, f_nSessionIndicator, true,
                                                                 ref f_nArrayExpiryDates))
                     {
@@ -162,7 +162,7 @@ namespace BriroDor
                         return -1;
                     }
                     break;
-                case LorvaDex_Common.CCommonGlobalVariables.LORVADEX_COMEX:
+                case TickerPlant_Common.CCommonGlobalVariables.LORVADEX_COMEX:
                     if (-1 == m_objCOMEXDataInfo.GetExpiryDates(f_strSymbol, f_strOptionType, f_strInstrument, f_nSessionIndicator, true,
                                                                 ref f_nArrayExpiryDates))
                     {
@@ -171,11 +171,11 @@ namespace BriroDor
                         return -1;
                     }
                     break;
-                case LorvaDex_Common.CCommonGlobalVariables.LORVADEX_BSE_EQUITY:
+                case TickerPlant_Common.CCommonGlobalVariables.LORVADEX_BSE_EQUITY:
                     // For BSE equity the dates come from the NSE data object. An instrument type
                     // equal to LORVADEX_INSTRUMENT_NONE_INDEX is passed as a string to one
                     // overload, and any other type uses the overload that takes the option type.
-                    if (f_nInstrumentType == LorvaDex_UI.CUIConstants.LORVADEX_INSTRUMENT_NONE_INDEX)
+                    if (f_nInstrumentType == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_NONE_INDEX)
                     {
                         if (-1 == m_objNSEDataInfo.GetExpiryDates(f_strSymbol, f_strInstrument, true, f_nInstrumentType.ToString(), ref f_nArrayExpiryDates))
                         {
@@ -194,7 +194,7 @@ namespace BriroDor
                     }
                     break;
 
-                case LorvaDex_Common.CCommonGlobalVariables.LORVADEX_MCXSE:
+                case TickerPlant_Common.CCommonGlobalVariables.LORVADEX_MCXSE:
 
                     // This branch keys on the instrument type combo box text, not on the
                     // parameters. The result therefore depends on what the UI shows at call time,
@@ -207,7 +207,7 @@ namespace BriroDor
                             return 0;
                         case "CDS":
 
-                            if (-1 == m_objMCXSEDataInfo.GetExpiryDates(LorvaDex_Common.CMCXSECommon.CD_SEGMENT, f_strInstrument, f_strSymbol, f_strOptionType, true, ref f_nArrayExpiryDates))
+                            if (-1 == m_objMCXSEDataInfo.GetExpiryDates(TickerPlant_Common.CMCXSECommon.CD_SEGMENT, f_strInstrument, f_strSymbol, f_strOptionType, true, ref f_nArrayExpiryDates))
                             {
                                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "GetExpiryDate()", "MCXSE GetExpiryDates() failed", (short)EErrorLog.ERR_LOG);
                                 return -1;
@@ -216,7 +216,7 @@ namespace BriroDor
                         // The IRD lookup takes only the segment and symbol. The instrument and
                         // option type passed in play no part in it.
                         case "IRD":
-                            if (-1 == m_objMCXSEDataInfo.GetExpiryDates(LorvaDex_Common.CMCXSECommon.IRD_SEGMENT, f_strSymbol, ref f_nArrayExpiryDates))
+                            if (-1 == m_objMCXSEDataInfo.GetExpiryDates(TickerPlant_Common.CMCXSECommon.IRD_SEGMENT, f_strSymbol, ref f_nArrayExpiryDates))
                             {
                                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "GetExpiryDate()", "MCXSE GetMCXSEIRDExpiryDates() failed", (short)EErrorLog.ERR_LOG);
                                 return -1;
@@ -232,7 +232,7 @@ namespace BriroDor
 
                     }
                     break;
-                case LorvaDex_Common.CCommonGlobalVariables.LORVADEX_NCEX:
+                case TickerPlant_Common.CCommonGlobalVariables.LORVADEX_NCEX:
                     // NCEX also branches on the instrument type combo box text, and an empty type
                     // returns success with no dates added.
                     switch (m_ComboBoxInstrumentType.Text)
@@ -271,7 +271,7 @@ namespace BriroDor
                     }
                     break;
 
-                case LorvaDex_Common.CCommonGlobalVariables.LORVADEX_ICE:
+                case TickerPlant_Common.CCommonGlobalVariables.LORVADEX_ICE:
                     {
                         if (-1 == m_objICEDataInfo.GetExpiryDates(f_strSymbol, f_nInstrumentType, f_strOptionType, f_strInstrument, f_nSessionIndicator, true, ref f_nArrayExpiryDates))
                         {
@@ -282,7 +282,7 @@ namespace BriroDor
                     }
 
 
-                case LorvaDex_Common.CCommonGlobalVariables.LORVADEX_NMCE:
+                case TickerPlant_Common.CCommonGlobalVariables.LORVADEX_NMCE:
                     {
                         if (-1 == m_objNMCEDataInfo.GetExpiryDates(f_strSymbol, true, ref f_nArrayExpiryDates))
                         {
@@ -292,7 +292,7 @@ namespace BriroDor
                         break;
                     }
 
-                case LorvaDex_Common.CCommonGlobalVariables.LORVADEX_CBOT:
+                case TickerPlant_Common.CCommonGlobalVariables.LORVADEX_CBOT:
                     {
                         if (-1 == m_objCBOTDataInfo.GetExpiryDates(f_strSymbol, f_nInstrumentType, f_strOptionType, f_strInstrument, f_nSessionIndicator, true, ref f_nArrayExpiryDates))
                         {
@@ -301,7 +301,7 @@ namespace BriroDor
                         }
                         break;
                     }
-                case LorvaDex_Common.CCommonGlobalVariables.LORVADEX_CME:
+                case TickerPlant_Common.CCommonGlobalVariables.LORVADEX_CME:
                     {
                         if (-1 == m_objCMEDataInfo.GetExpiryDates(f_strSymbol, f_nInstrumentType, f_strOptionType, f_strInstrument, f_nSessionIndicator, true, ref f_nArrayExpiryDates))
                         {
@@ -311,7 +311,7 @@ namespace BriroDor
                         break;
                     }
 
-                case LorvaDex_Common.CCommonGlobalVariables.LORVADEX_BURSAMALAYSIA:
+                case TickerPlant_Common.CCommonGlobalVariables.LORVADEX_BURSAMALAYSIA:
                     {
                         if (-1 == m_objBURSAMALAYSIADataInfo.GetBURSAMALYSIAExpiryDates(f_strSymbol, f_nInstrumentType, f_strOptionType, f_strInstrument, f_nSessionIndicator, true, ref f_nArrayExpiryDates))
                         {
@@ -320,7 +320,7 @@ namespace BriroDor
                         }
                         break;
                     }
-                case LorvaDex_Common.CCommonGlobalVariables.LORVADEX_SMX:
+                case TickerPlant_Common.CCommonGlobalVariables.LORVADEX_SMX:
                     {
                         // The option type argument is overwritten with the option type combo box
                         // text, so for SMX the value passed by the caller is ignored. GBOT, BFX,
@@ -333,7 +333,7 @@ namespace BriroDor
                         }
                         break;
                     }
-                case LorvaDex_Common.CCommonGlobalVariables.LORVADEX_LIFFE:
+                case TickerPlant_Common.CCommonGlobalVariables.LORVADEX_LIFFE:
                     {
                         if (-1 == m_objLIFFEDataInfo.GetExpiryDates(f_strSymbol, f_nInstrumentType, f_strOptionType, f_strInstrument, f_nSessionIndicator, true, ref f_nArrayExpiryDates))
                         {
@@ -342,7 +342,7 @@ namespace BriroDor
                         }
                         break;
                     }
-                case LorvaDex_Common.CCommonGlobalVariables.LORVADEX_DGCX:
+                case TickerPlant_Common.CCommonGlobalVariables.LORVADEX_DGCX:
                     //DGCX
                     switch (f_strInstrument)
                     {
@@ -368,7 +368,7 @@ namespace BriroDor
                     }
                     break;
 
-                case LorvaDex_Common.CCommonGlobalVariables.LORVADEX_GBOT:
+                case TickerPlant_Common.CCommonGlobalVariables.LORVADEX_GBOT:
                     {
                         f_strOptionType = m_ComboBoxOptionType.Text;
                         if (-1 == m_objGBOTDataInfo.GetExpiryDates(f_strSymbol, true, f_strInstrument, f_strOptionType,  ref f_nArrayExpiryDates))
@@ -378,7 +378,7 @@ namespace BriroDor
                         }
                         break;
                     }
-                case LorvaDex_Common.CCommonGlobalVariables.LORVADEX_BFX:
+                case TickerPlant_Common.CCommonGlobalVariables.LORVADEX_BFX:
                     {
                         f_strOptionType = m_ComboBoxOptionType.Text;
                         if (-1 == m_objBFXDataInfo.GetExpiryDates(f_strSymbol, true, f_strInstrument, f_strOptionType, ref f_nArrayExpiryDates))
@@ -388,7 +388,7 @@ namespace BriroDor
                         }
                         break;
                     }
-                case LorvaDex_Common.CCommonGlobalVariables.LORVADEX_BCXFAO:
+                case TickerPlant_Common.CCommonGlobalVariables.LORVADEX_BCXFAO:
                     {
                         f_strOptionType = m_ComboBoxOptionType.Text;
                         if (-1 == m_objBCXFAODataInfo.GetExpiryDates(f_strSymbol, true, f_strInstrument, f_strOptionType, ref f_nArrayExpiryDates))
@@ -398,7 +398,7 @@ namespace BriroDor
                         }
                         break;
                     }
-                case LorvaDex_Common.CCommonGlobalVariables.LORVADEX_BSEINX:
+                case TickerPlant_Common.CCommonGlobalVariables.LORVADEX_BSEINX:
                     {
                         f_strOptionType = m_ComboBoxOptionType.Text;
                         if (-1 == m_objBSEINXDataInfo.GetExpiryDates(f_strSymbol, true, f_strInstrument, f_strOptionType, ref f_nArrayExpiryDates))
@@ -408,7 +408,7 @@ namespace BriroDor
                         }
                         break;
                     }
-                case LorvaDex_Common.CCommonGlobalVariables.LORVADEX_DCE:
+                case TickerPlant_Common.CCommonGlobalVariables.LORVADEX_DCE:
                     {
                         if (-1 == m_objDCEDataInfo.GetExpiryDates(f_strSymbol, f_strOptionType, f_strInstrument, f_nSessionIndicator, true, ref f_nArrayExpiryDates))
                         {
@@ -417,7 +417,7 @@ namespace BriroDor
                         }
                         break;
                     }
-                case LorvaDex_Common.CCommonGlobalVariables.LORVADEX_ACE:
+                case TickerPlant_Common.CCommonGlobalVariables.LORVADEX_ACE:
                     {
                         if (-1 == m_objACEDataInfo.GetExpiryDates(f_strSymbol, true, ref f_nArrayExpiryDates))
                         {
@@ -449,19 +449,19 @@ namespace BriroDor
             // 1970-01-01. Every other segment counts from 01/01/1980. For example, 86400 shows as
             // 02 JAN 1970 in the first case and 02 JAN 1980 in the second. A segment that changes
             // its format must be moved between these branches.
-            if (f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_MCX ||
-                f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_BSE_COMM ||
-                f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_CBOT ||
-                f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_BURSAMALAYSIA ||
-               f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_LIFFE ||
-               f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_GBOT ||
-                f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_BFX ||
-                f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_BCXFAO ||
-               f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_MCXSE) // AS PER NEW FORMAT EXPIRY DATE VALUE IS IN SECONDS FROM 1/1/1970 
+            if (f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_MCX ||
+                f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_BSE_COMM ||
+                f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_CBOT ||
+                f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_BURSAMALAYSIA ||
+               f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_LIFFE ||
+               f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_GBOT ||
+                f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_BFX ||
+                f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_BCXFAO ||
+               f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_MCXSE) // AS PER NEW FORMAT EXPIRY DATE VALUE IS IN SECONDS FROM 1/1/1970 
             {
                 l_DateStart = System.Convert.ToDateTime("1970-01-01");
             }
-            else if (f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_CME)
+            else if (f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_CME)
             {
                 l_DateStart = System.Convert.ToDateTime("1970-01-01");
             }
@@ -476,8 +476,8 @@ namespace BriroDor
             // For NSE index spreads each entry is "startSeconds|endSeconds" and is shown as a
             // month pair such as "JAN-FEB". m_objExpiryDates maps each label back to the raw
             // string, so the selection can be resolved to both legs.
-            if (f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_NSE_INDEX
-                && this.m_ComboBoxInstrumentType.Text == LorvaDex_UI.CUIConstants.LORVADEX_INSTRUMENT_TYPE_SPREAD)
+            if (f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_NSE_INDEX
+                && this.m_ComboBoxInstrumentType.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_TYPE_SPREAD)
             {
                 // The map is cleared first because Add throws on a duplicate key. Two spreads
                 // whose legs fall in the same months would produce the same label and also throw.
@@ -492,7 +492,7 @@ namespace BriroDor
                     Int32 l_nExpiryDateStart = System.Convert.ToInt32((l_objExpiryDate.Split('|'))[0]);
                     // The expiry check looks only at the start leg against the current timestamp,
                     // which means the far leg has no influence on whether a spread is shown.
-                    if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(f_nSegmentId, 
+                    if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(f_nSegmentId, 
                         l_nLTT, l_nExpiryDateStart, ref f_nSetFlag))
                     {
                         // On -1 the method returns at once. Dates already added stay in the combo
@@ -520,7 +520,7 @@ namespace BriroDor
                 {
                     int l_nLTT = 0;
                     l_nLTT = m_nTimeStamp;
-                    if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(f_nSegmentId, l_nLTT, 
+                    if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(f_nSegmentId, l_nLTT, 
                         l_nExpiryDate, ref f_nSetFlag))
                     {
                         return;
@@ -530,7 +530,7 @@ namespace BriroDor
                     {
                         // CME expiries show only month and year, so two CME dates in the same
                         // month produce the same text twice in the list.
-                        if (f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_CME)
+                        if (f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_CME)
                         {
                             l_strExpiryDateString = l_DateStart.AddSeconds(
                                  System.Convert.ToInt32(l_nExpiryDate)).ToString("MMM yyyy").ToUpper();
@@ -553,187 +553,187 @@ namespace BriroDor
                 // The NEAR/NEXT/FAR shortcuts are added only for futures-type selections in each
                 // segment. Which combo box is tested differs by branch: the instrument for some
                 // segments and the instrument type for others.
-                if (f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_NSE_INDEX)
+                if (f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_NSE_INDEX)
                 {
-                    if (m_ComboBoxInstrument.Text == LorvaDex_UI.CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_FUTURE_INDEX
-                        || m_ComboBoxInstrument.Text == LorvaDex_UI.CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_FUTURE_STOCK)
+                    if (m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_FUTURE_INDEX
+                        || m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_FUTURE_STOCK)
                     {
                         m_ComboBoxExpiryDate.Items.Insert(1, "NEAR");
                         m_ComboBoxExpiryDate.Items.Insert(2, "NEXT");
                         m_ComboBoxExpiryDate.Items.Insert(3, "FAR");
                     }
                 }
-                else if (f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_BSE_COMM &&
-                    m_ComboBoxInstrument.Text == LorvaDex_UI.CUIConstants.LORVADEX_INSTRUMENT_COMMODITY_FUT)
+                else if (f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_BSE_COMM &&
+                    m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_COMMODITY_FUT)
                 {
                     m_ComboBoxExpiryDate.Items.Insert(1, "NEAR");
                     m_ComboBoxExpiryDate.Items.Insert(2, "NEXT");
                     m_ComboBoxExpiryDate.Items.Insert(3, "FAR");
                 }
-                else if (f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_NSE_COMM &&
-                    m_ComboBoxInstrument.Text == LorvaDex_UI.CUIConstants.LORVADEX_INSTRUMENT_COMMODITY_FUT)
+                else if (f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_NSE_COMM &&
+                    m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_COMMODITY_FUT)
                 {
                     m_ComboBoxExpiryDate.Items.Insert(1, "NEAR");
                     m_ComboBoxExpiryDate.Items.Insert(2, "NEXT");
                     m_ComboBoxExpiryDate.Items.Insert(3, "FAR");
                 }
-                else if (f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_ICEX)
+                else if (f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_ICEX)
                 {
                     m_ComboBoxExpiryDate.Items.Insert(1, "NEAR");
                     m_ComboBoxExpiryDate.Items.Insert(2, "NEXT");
                     m_ComboBoxExpiryDate.Items.Insert(3, "FAR");
                 }
-                else if (f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_ICE)
+                else if (f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_ICE)
                 {
-                    if (m_ComboBoxInstrument.Text == LorvaDex_UI.CUIConstants.LORVADEX_INSTRUMENT_COMMODITY_FUT)
+                    if (m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_COMMODITY_FUT)
                     {
                         m_ComboBoxExpiryDate.Items.Insert(1, "NEAR");
                         m_ComboBoxExpiryDate.Items.Insert(2, "NEXT");
                         m_ComboBoxExpiryDate.Items.Insert(3, "FAR");
                     }
                 }
-                else if (f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_CBOT)
+                else if (f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_CBOT)
                 {
-                    if (m_ComboBoxInstrument.Text == LorvaDex_UI.CUIConstants.LORVADEX_INSTRUMENT_COMMODITY_FUT)
+                    if (m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_COMMODITY_FUT)
                     {
                         m_ComboBoxExpiryDate.Items.Insert(1, "NEAR");
                         m_ComboBoxExpiryDate.Items.Insert(2, "NEXT");
                         m_ComboBoxExpiryDate.Items.Insert(3, "FAR");
                     }
                 }
-                else if (f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_CME)
+                else if (f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_CME)
                 {
-                    if (m_ComboBoxInstrument.Text == LorvaDex_UI.CUIConstants.LORVADEX_INSTRUMENT_COMMODITY_FUT)
+                    if (m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_COMMODITY_FUT)
                     {
                         m_ComboBoxExpiryDate.Items.Insert(1, "NEAR");
                         m_ComboBoxExpiryDate.Items.Insert(2, "NEXT");
                         m_ComboBoxExpiryDate.Items.Insert(3, "FAR");
                     }
                 }
-                else if (f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_BURSAMALAYSIA)
+                else if (f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_BURSAMALAYSIA)
                 {
-                    if (m_ComboBoxInstrument.Text == LorvaDex_UI.CUIConstants.LORVADEX_INSTRUMENT_COMMODITY_FUT
-                        || m_ComboBoxInstrument.Text == LorvaDex_UI.CUIConstants.LORVADEX_INSTRUMENT_COMMODITY_SPREAD)
+                    if (m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_COMMODITY_FUT
+                        || m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_COMMODITY_SPREAD)
                     {
                         m_ComboBoxExpiryDate.Items.Insert(1, "NEAR");
                         m_ComboBoxExpiryDate.Items.Insert(2, "NEXT");
                         m_ComboBoxExpiryDate.Items.Insert(3, "FAR");
                     }
                 }
-                else if (f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_COMEX
-                        || f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_NYMEX)
+                else if (f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_COMEX
+                        || f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_NYMEX)
                 {
-                    if (m_ComboBoxInstrument.Text == LorvaDex_UI.CUIConstants.LORVADEX_INSTRUMENT_COMMODITY_FUT)
+                    if (m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_COMMODITY_FUT)
                     {
                         m_ComboBoxExpiryDate.Items.Insert(1, "NEAR");
                         m_ComboBoxExpiryDate.Items.Insert(2, "NEXT");
                         m_ComboBoxExpiryDate.Items.Insert(3, "FAR");
                     }
                 }
-                else if (f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_SMX)
+                else if (f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_SMX)
                 {
-                    if (m_ComboBoxInstrumentType.Text == LorvaDex_UI.CUIConstants.LORVADEX_INSTRUMENT_COMMODITY_FUT)
+                    if (m_ComboBoxInstrumentType.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_COMMODITY_FUT)
                     {
                         m_ComboBoxExpiryDate.Items.Insert(1, "NEAR");
                         m_ComboBoxExpiryDate.Items.Insert(2, "NEXT");
                         m_ComboBoxExpiryDate.Items.Insert(3, "FAR");
                     }
                 }
-                else if (f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_GBOT || f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_BSEINX)
+                else if (f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_GBOT || f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_BSEINX)
                 {
-                    if (m_ComboBoxInstrumentType.Text == LorvaDex_UI.CUIConstants.LORVADEX_INSTRUMENT_COMMODITY_FUT)
+                    if (m_ComboBoxInstrumentType.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_COMMODITY_FUT)
                     {
                         m_ComboBoxExpiryDate.Items.Insert(1, "NEAR");
                         m_ComboBoxExpiryDate.Items.Insert(2, "NEXT");
                         m_ComboBoxExpiryDate.Items.Insert(3, "FAR");
                     }
                 }
-                else if (f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_BCXFAO)
+                else if (f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_BCXFAO)
                 {
-                    if (m_ComboBoxInstrumentType.Text == LorvaDex_UI.CUIConstants.LORVADEX_INSTRUMENT_COMMODITY_FUT)
+                    if (m_ComboBoxInstrumentType.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_COMMODITY_FUT)
                     {
                         m_ComboBoxExpiryDate.Items.Insert(1, "NEAR");
                         m_ComboBoxExpiryDate.Items.Insert(2, "NEXT");
                         m_ComboBoxExpiryDate.Items.Insert(3, "FAR");
                     }
                 }
-                else if (f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_DCE)
+                else if (f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_DCE)
                 {
-                    if (m_ComboBoxInstrument.Text == LorvaDex_UI.CUIConstants.LORVADEX_INSTRUMENT_COMMODITY_FUT)
+                    if (m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_COMMODITY_FUT)
                     {
                         m_ComboBoxExpiryDate.Items.Insert(1, "NEAR");
                         m_ComboBoxExpiryDate.Items.Insert(2, "NEXT");
                         m_ComboBoxExpiryDate.Items.Insert(3, "FAR");
                     }
                 }
-                else if (f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_LIFFE)
+                else if (f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_LIFFE)
                 {
-                    if (m_ComboBoxInstrument.Text == LorvaDex_UI.CUIConstants.LORVADEX_INSTRUMENT_COMMODITY_FUT)
+                    if (m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_COMMODITY_FUT)
                     {
                         m_ComboBoxExpiryDate.Items.Insert(1, "NEAR");
                         m_ComboBoxExpiryDate.Items.Insert(2, "NEXT");
                         m_ComboBoxExpiryDate.Items.Insert(3, "FAR");
                     }
                 }
-                else if (f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_NCDEX)
+                else if (f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_NCDEX)
                 {
-                    if (m_ComboBoxInstrument.Text == LorvaDex_UI.CUIConstants.LORVADEX_INSTRUMENT_COMMODITY_FUT)
+                    if (m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_COMMODITY_FUT)
                     {
                         m_ComboBoxExpiryDate.Items.Insert(1, "NEAR");
                         m_ComboBoxExpiryDate.Items.Insert(2, "NEXT");
                         m_ComboBoxExpiryDate.Items.Insert(3, "FAR");
                     }
                 }
-                else if (f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_BSE_EQUITY || f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_NCDEX)
+                else if (f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_BSE_EQUITY || f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_NCDEX)
                 {
-                    if (m_ComboBoxInstrument.Text == LorvaDex_UI.CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_FUTCOM ||
-                        m_ComboBoxInstrument.Text == LorvaDex_UI.CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_FUTIDX)
+                    if (m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_FUTCOM ||
+                        m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_FUTIDX)
                     {
                         m_ComboBoxExpiryDate.Items.Insert(1, "NEAR");
                         m_ComboBoxExpiryDate.Items.Insert(2, "NEXT");
                         m_ComboBoxExpiryDate.Items.Insert(3, "FAR");
                     }
                 }
-                else if (f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_NCEX)
+                else if (f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_NCEX)
                 {
-                    if (m_ComboBoxInstrument.Text == LorvaDex_UI.CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_FUTCOM ||
-                        m_ComboBoxInstrument.Text == LorvaDex_UI.CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_FUTIDX)
+                    if (m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_FUTCOM ||
+                        m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_FUTIDX)
                     {
                         m_ComboBoxExpiryDate.Items.Insert(1, "NEAR");
                         m_ComboBoxExpiryDate.Items.Insert(2, "NEXT");
                         m_ComboBoxExpiryDate.Items.Insert(3, "FAR");
                     }
                 }
-                else if (f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_NMCE)
+                else if (f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_NMCE)
                 {
-                    if (m_ComboBoxInstrument.Text == LorvaDex_UI.CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_FUTCOM ||
-                        m_ComboBoxInstrument.Text == LorvaDex_UI.CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_FUTIDX)
+                    if (m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_FUTCOM ||
+                        m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_FUTIDX)
                     {
                         m_ComboBoxExpiryDate.Items.Insert(1, "NEAR");
                         m_ComboBoxExpiryDate.Items.Insert(2, "NEXT");
                         m_ComboBoxExpiryDate.Items.Insert(3, "FAR");
                     }
                 }
-                else if (f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_MCXSE)
+                else if (f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_MCXSE)
                 {
-                    if (m_ComboBoxInstrumentType.Text == LorvaDex_UI.CUIConstants.LORVADEX_INSTRUMENT_COMMODITY_FUT
-                        || m_ComboBoxInstrument.Text == LorvaDex_Common.CMCXSECommon.INSTRUMENT_FIELD_ID_OPT_CURR
-                        || m_ComboBoxInstrument.Text == LorvaDex_UI.CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_FUTIDX
-                        || m_ComboBoxInstrument.Text == LorvaDex_UI.CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_FUTSTK
-                        || m_ComboBoxInstrument.Text == LorvaDex_Common.CMCXSECommon.INSTRUMENT_FIELD_ID_FUTURE_IRD)
+                    if (m_ComboBoxInstrumentType.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_COMMODITY_FUT
+                        || m_ComboBoxInstrument.Text == TickerPlant_Common.CMCXSECommon.INSTRUMENT_FIELD_ID_OPT_CURR
+                        || m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_FUTIDX
+                        || m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_FUTSTK
+                        || m_ComboBoxInstrument.Text == TickerPlant_Common.CMCXSECommon.INSTRUMENT_FIELD_ID_FUTURE_IRD)
                     {
                         m_ComboBoxExpiryDate.Items.Insert(1, "NEAR");
                         m_ComboBoxExpiryDate.Items.Insert(2, "NEXT");
                         m_ComboBoxExpiryDate.Items.Insert(3, "FAR");
                     }
                 }
-                else if (f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_NCDEX_SPOT)
+                else if (f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_NCDEX_SPOT)
                 {
-                    if (m_ComboBoxInstrumentType.Text == LorvaDex_UI.CUIConstants.LORVADEX_INSTRUMENT_COMMODITY_FUT
-                        || m_ComboBoxInstrument.Text == LorvaDex_Common.CMCXSECommon.INSTRUMENT_FIELD_ID_OPT_CURR
-                        || m_ComboBoxInstrument.Text == LorvaDex_UI.CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_FUTIDX
-                        || m_ComboBoxInstrument.Text == LorvaDex_UI.CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_FUTSTK
-                        || m_ComboBoxInstrument.Text == LorvaDex_Common.CMCXSECommon.INSTRUMENT_FIELD_ID_FUTURE_IRD)
+                    if (m_ComboBoxInstrumentType.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_COMMODITY_FUT
+                        || m_ComboBoxInstrument.Text == TickerPlant_Common.CMCXSECommon.INSTRUMENT_FIELD_ID_OPT_CURR
+                        || m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_FUTIDX
+                        || m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_FUTSTK
+                        || m_ComboBoxInstrument.Text == TickerPlant_Common.CMCXSECommon.INSTRUMENT_FIELD_ID_FUTURE_IRD)
                     {
                         m_ComboBoxExpiryDate.Items.Insert(1, "NEAR");
                         m_ComboBoxExpiryDate.Items.Insert(2, "NEXT");
@@ -744,24 +744,24 @@ namespace BriroDor
                 {
                     // MCX, CME, LIFFE, GBOT, BSEINX, SMX and BCXFAO are all matched by earlier
                     // branches, so within this check only BFX reaches here.
-                    if ((f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_MCX) || (f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_CME)
-                        || f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_LIFFE || f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_GBOT
-                        || f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_BSEINX || f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_SMX
-                        || f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_BCXFAO || f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_BFX)
+                    if ((f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_MCX) || (f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_CME)
+                        || f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_LIFFE || f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_GBOT
+                        || f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_BSEINX || f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_SMX
+                        || f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_BCXFAO || f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_BFX)
                     {
-                        if (m_ComboBoxInstrumentType.Text == LorvaDex_UI.CUIConstants.LORVADEX_INSTRUMENT_COMMODITY_FUT
-                            || m_ComboBoxInstrument.Text == LorvaDex_UI.CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_OPT_CURR)
+                        if (m_ComboBoxInstrumentType.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_COMMODITY_FUT
+                            || m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_OPT_CURR)
                         {
                             m_ComboBoxExpiryDate.Items.Insert(1, "NEAR");
                             m_ComboBoxExpiryDate.Items.Insert(2, "NEXT");
                             m_ComboBoxExpiryDate.Items.Insert(3, "FAR");
                         }
                     }
-                    else if (f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_DGCX)
+                    else if (f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_DGCX)
                     {
-                        if (m_ComboBoxInstrumentType.Text == LorvaDex_UI.CUIConstants.LORVADEX_INSTRUMENT_COMMODITY_FUT ||
-                            m_ComboBoxInstrumentType.Text == LorvaDex_UI.CUIConstants.LORVADEX_INSTRUMENT_TYPE_FUTURES ||
-                            m_ComboBoxInstrumentType.Text == LorvaDex_UI.CUIConstants.LORVADEX_INSTRUMENT_TYPE_FUTURE)
+                        if (m_ComboBoxInstrumentType.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_COMMODITY_FUT ||
+                            m_ComboBoxInstrumentType.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_TYPE_FUTURES ||
+                            m_ComboBoxInstrumentType.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_TYPE_FUTURE)
                         {
                             m_ComboBoxExpiryDate.Items.Insert(1, "NEAR");
                             m_ComboBoxExpiryDate.Items.Insert(2, "NEXT");
@@ -769,9 +769,9 @@ namespace BriroDor
 
                         }
                     }
-                    else if ((f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_FORWARD) || (f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_DCE))
+                    else if ((f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_FORWARD) || (f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_DCE))
                     {
-                        if (m_ComboBoxInstrument.Text == LorvaDex_UI.CUIConstants.LORVADEX_INSTRUMENT_COMMODITY_FUT)
+                        if (m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_COMMODITY_FUT)
                         {
                             m_ComboBoxExpiryDate.Items.Insert(1, "NEAR");
                             m_ComboBoxExpiryDate.Items.Insert(2, "NEXT");
@@ -812,13 +812,13 @@ namespace BriroDor
             short f_nSetFlag = 1;
             // This epoch list is not the same as the one in FillExpiryDate: CBOT, BURSAMALAYSIA
             // and CME are absent here, so those segments are counted from 1980 in this method.
-            if (f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_MCX ||
-               f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_BSE_COMM ||
-               f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_LIFFE ||
-               f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_GBOT ||
-               f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_BFX ||
-               f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_BCXFAO ||
-               f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_MCXSE
+            if (f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_MCX ||
+               f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_BSE_COMM ||
+               f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_LIFFE ||
+               f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_GBOT ||
+               f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_BFX ||
+               f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_BCXFAO ||
+               f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_MCXSE
                ) // AS PER NEW FORMAT EXPIRY DATE VALUE IS IN SECONDS FROM 1/1/1970 
             {
                 l_DateStart = System.Convert.ToDateTime("1970-01-01");
@@ -833,7 +833,7 @@ namespace BriroDor
             {
                 Int32 l_nLTT = 0;
                 l_nLTT = m_nTimeStamp;
-                if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(f_nSegmentId, l_nLTT, l_nExpiryDate, ref f_nSetFlag))
+                if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(f_nSegmentId, l_nLTT, l_nExpiryDate, ref f_nSetFlag))
                 {
                     // On -1 the method returns with a partly filled combo box, no header and no
                     // selection.
@@ -852,7 +852,7 @@ namespace BriroDor
                 m_ComboBoxLMEUniqueInfo.Items.Insert(0, " -SELECT- ");
                 // Only SGX gets the NEAR/NEXT/FAR shortcuts here, and always without any
                 // instrument check.
-                if (f_nSegmentId == LorvaDex_Common.CCommonGlobalVariables.LORVADEX_SGX)
+                if (f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_SGX)
                 {
                     m_ComboBoxLMEUniqueInfo.Items.Insert(1, "NEAR");
                     m_ComboBoxLMEUniqueInfo.Items.Insert(2, "NEXT");

@@ -7,57 +7,57 @@ using System.Configuration.Install;
 using Microsoft.Win32;
 using System.Collections.Generic;
 
-using LorvaDex_Common;
-using LorvaDex_NSE;
-using LorvaDex_CCIL;
-using LorvaDex_NCX;
-using LorvaDex_UI;
-using LorvaDex_Global;
-using LorvaDex_ICEX;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_BSE;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_BSEINX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_LME;
-using LorvaDex_TPContributors;
-using LorvaDex_MCX_SE;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_CMOTSNews;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using Lorvadex_SpreadSymbol;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using TickerPlant_Common;
+using TickerPlant_NSE;
+using TickerPlant_CCIL;
+using TickerPlant_NCX;
+using TickerPlant_UI;
+using TickerPlant_Global;
+using TickerPlant_ICEX;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_BSE;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_BSEINX;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_LME;
+using TickerPlant_TPContributors;
+using TickerPlant_MCX_SE;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_CMOTSNews;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 using TorveZo;
 using TordaVia;
 using VelviNor;
@@ -94,15 +94,15 @@ namespace BriroDor
             // The symbol combos belong to the main toolbar, so they are read only when one of
             // these windows is active.
             if ((ActiveMdiChild == null) ||
-               ((ActiveMdiChild.Name != LorvaDex_UI.CfrmArbitrageWatch.GetArbitrageWatchString()) &&
-               (ActiveMdiChild.Name != LorvaDex_UI.CfrmMarketWatch.GetMarketWatchString()) &&
+               ((ActiveMdiChild.Name != TickerPlant_UI.CfrmArbitrageWatch.GetArbitrageWatchString()) &&
+               (ActiveMdiChild.Name != TickerPlant_UI.CfrmMarketWatch.GetMarketWatchString()) &&
                (ActiveMdiChild.Name != VelviNor.CFrmSelectChart.GetSelectChartString()) &&
-               (ActiveMdiChild.Name != LorvaDex_UI.CFrmTimeSales.GetTimeSalesWindowName()) &&
+               (ActiveMdiChild.Name != TickerPlant_UI.CFrmTimeSales.GetTimeSalesWindowName()) &&
                (ActiveMdiChild.Name != VelviNor.CFrmPerformanceChart.GetPerformanceChartString()) &&
-               (ActiveMdiChild.Name != LorvaDex_UI.CFrmGetQuotes.GetGetQuoteString()) &&
-               (ActiveMdiChild.Name != LorvaDex_UI.CFrmMarketDepth.GetMarketDepthString()) &&
+               (ActiveMdiChild.Name != TickerPlant_UI.CFrmGetQuotes.GetGetQuoteString()) &&
+               (ActiveMdiChild.Name != TickerPlant_UI.CFrmMarketDepth.GetMarketDepthString()) &&
                (ActiveMdiChild.Name != VelviNor.CFrmCustomIndexChart.GetCustomChartString()) &&
-               (ActiveMdiChild.Name != LorvaDex_UI.FrmForexQuote.GetFOREXQuoteString())))
+               (ActiveMdiChild.Name != TickerPlant_UI.FrmForexQuote.GetFOREXQuoteString())))
             {
                 return;
             }
@@ -262,7 +262,7 @@ namespace BriroDor
             //if bse get scrip info from bse databank			
             if (strExchange == "BSE")
             {
-                LorvaDex_BSE.CLorvaDexBSEEQScripInfo objBSEEQScripInfo = new LorvaDex_BSE.CLorvaDexBSEEQScripInfo();
+                TickerPlant_BSE.CTickerPlantBSEEQScripInfo objBSEEQScripInfo = new TickerPlant_BSE.CTickerPlantBSEEQScripInfo();
                 if (-1 == m_objBSEDataInfo.GetBSEEQQuickWatchData(strSymbol, ref objBSEEQScripInfo))
                 {
                     return;
@@ -273,7 +273,7 @@ namespace BriroDor
             //if NSE equity get scrip info from nse databank
             else if ((strExchange == "NSE") && (strInstrumentType == "EQUITY"))
             {
-                LorvaDex_NSE.CLorvaDexNSEEQScripInfo objNSEEQScripInfo = new LorvaDex_NSE.CLorvaDexNSEEQScripInfo();
+                TickerPlant_NSE.CLorvaDexNSEEQScripInfo objNSEEQScripInfo = new TickerPlant_NSE.CLorvaDexNSEEQScripInfo();
                 if (-1 == m_objNSEDataInfo.GetNSEEQScripForQuickWatch(strGroupSeries, strSymbol, objNSEEQScripInfo))
                 {
                     return;
@@ -283,9 +283,9 @@ namespace BriroDor
             //if NSE F&O get scrip info from nse databank
             else if ((strExchange == "NSE") && (strInstrumentType == "F&O"))
             {
-                LorvaDex_NSE.CLorvaDexNSEFAOScripInfo objNSEFAOScripInfo = new LorvaDex_NSE.CLorvaDexNSEFAOScripInfo();
+                TickerPlant_NSE.CLorvaDexNSEFAOScripInfo objNSEFAOScripInfo = new TickerPlant_NSE.CLorvaDexNSEFAOScripInfo();
                 CLINKLIST objNSEFAOLinkList = new CLINKLIST();
-                CLorvaDexPortFolioInfo objNSEPortFolioInfo = new CLorvaDexPortFolioInfo();
+                CTickerPlantPortFolioInfo objNSEPortFolioInfo = new CTickerPlantPortFolioInfo();
 
                 // The contract type here is always the current month, so the comparison below
                 // always passes and the nearest unexpired contract is used. The NSE F&O selection
@@ -308,14 +308,14 @@ namespace BriroDor
                 {
                     for (int i = 0, nNoOfNodes = objNSEFAOLinkList.GetNoOfNodes(); i < nNoOfNodes; i++)
                     {
-                        SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo> objNSEFAOScripList = new SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo>();
+                        SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo> objNSEFAOScripList = new SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>();
                         if (i == 0)
                         {
-                            objNSEFAOScripList = (SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo>)objNSEFAOLinkList.GetFirstNode();
+                            objNSEFAOScripList = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)objNSEFAOLinkList.GetFirstNode();
                         }
                         else
                         {
-                            objNSEFAOScripList = (SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo>)objNSEFAOLinkList.GetNextNode();
+                            objNSEFAOScripList = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)objNSEFAOLinkList.GetNextNode();
                         }
                         ArrayList objList = new ArrayList();
                         for (int j = 0; j < objNSEFAOScripList.Count; j++)
@@ -359,11 +359,11 @@ namespace BriroDor
             //if MCX get scrip info from mcx databank
             else if ((strExchange == "MCX") && (strInstrumentType == "F&O"))
             {
-                LorvaDex_MCX.CLorvaDexMCXScripInfo objMCXScripInfo = new LorvaDex_MCX.CLorvaDexMCXScripInfo();
+                TickerPlant_MCX.CLorvaDexMCXScripInfo objMCXScripInfo = new TickerPlant_MCX.CLorvaDexMCXScripInfo();
                 //get scrips with symbol n name 
                 bool bExpiredContract = true;
                 CLINKLIST objMCXLinkList = new CLINKLIST();
-                CLorvaDexPortFolioInfo objMCXPortFolioInfo = new CLorvaDexPortFolioInfo();
+                CTickerPlantPortFolioInfo objMCXPortFolioInfo = new CTickerPlantPortFolioInfo();
 
                 //filling port folio info 
                 int nContTyp = (int)CCommonConstants.MCX_CONTRACT_TYPE.CURRENT_MONTH;
@@ -381,14 +381,14 @@ namespace BriroDor
                 {
                     for (int i = 0, nNoOfNodes = objMCXLinkList.GetNoOfNodes(); i < nNoOfNodes; i++)
                     {
-                        SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo> objMCXScripInfoList = new SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo>();
+                        SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo> objMCXScripInfoList = new SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>();
                         if (i == 0)
                         {
-                            objMCXScripInfoList = (SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo>)objMCXLinkList.GetFirstNode();
+                            objMCXScripInfoList = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)objMCXLinkList.GetFirstNode();
                         }
                         else
                         {
-                            objMCXScripInfoList = (SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo>)objMCXLinkList.GetNextNode();
+                            objMCXScripInfoList = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)objMCXLinkList.GetNextNode();
                         }
                         ArrayList objList = new ArrayList();
                         for (int j = 0; j < objMCXScripInfoList.Count; j++)
@@ -427,13 +427,13 @@ namespace BriroDor
 
             else if ((strExchange == "MCX-SX") && (strInstrumentType == "CDS"))
             {
-                LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo objMCXSEScripInfo = new LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo();
+                TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo objMCXSEScripInfo = new TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo();
 
                 nSegmentID = (int)CCommonConstants.MCXSE_SEGMENT.FAO;
                 nInstrumentType = (short)CCommonConstants.INSTRUMENT_TYPE.MCXFUTINDEX;
                 bool bExpiredContract = true;
                 CLINKLIST objMCXSELinkList = new CLINKLIST();
-                CLorvaDexPortFolioInfo objMCXSEPortFolioInfo = new CLorvaDexPortFolioInfo();
+                CTickerPlantPortFolioInfo objMCXSEPortFolioInfo = new CTickerPlantPortFolioInfo();
 
                 //filling port folio info 
 
@@ -487,14 +487,14 @@ namespace BriroDor
                     {
                         for (int i = 0, nNoOfNodes = objMCXSELinkList.GetNoOfNodes(); i < nNoOfNodes; i++)
                         {
-                            SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo> objMCXSEScripInfoList = new SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo>();
+                            SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo> objMCXSEScripInfoList = new SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>();
                             if (i == 0)
                             {
-                                objMCXSEScripInfoList = (SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo>)objMCXSELinkList.GetFirstNode();
+                                objMCXSEScripInfoList = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>)objMCXSELinkList.GetFirstNode();
                             }
                             else
                             {
-                                objMCXSEScripInfoList = (SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo>)objMCXSELinkList.GetNextNode();
+                                objMCXSEScripInfoList = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>)objMCXSELinkList.GetNextNode();
                             }
                             ArrayList objList = new ArrayList();
                             for (int j = 0; j < objMCXSEScripInfoList.Count; j++)
@@ -532,14 +532,14 @@ namespace BriroDor
                     {
                         for (int i = 0, nNoOfNodes = objMCXSELinkList.GetNoOfNodes(); i < nNoOfNodes; i++)
                         {
-                            SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo> objMCXSEScripInfoList = new SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo>();
+                            SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo> objMCXSEScripInfoList = new SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>();
                             if (i == 0)
                             {
-                                objMCXSEScripInfoList = (SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo>)objMCXSELinkList.GetFirstNode();
+                                objMCXSEScripInfoList = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>)objMCXSELinkList.GetFirstNode();
                             }
                             else
                             {
-                                objMCXSEScripInfoList = (SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo>)objMCXSELinkList.GetNextNode();
+                                objMCXSEScripInfoList = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>)objMCXSELinkList.GetNextNode();
                             }
                             ArrayList objList = new ArrayList();
                             for (int j = 0; j < objMCXSEScripInfoList.Count; j++)
@@ -578,14 +578,14 @@ namespace BriroDor
                     {
                         for (int i = 0, nNoOfNodes = objMCXSELinkList.GetNoOfNodes(); i < nNoOfNodes; i++)
                         {
-                            SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo> objMCXSEScripInfoList = new SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo>();
+                            SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo> objMCXSEScripInfoList = new SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>();
                             if (i == 0)
                             {
-                                objMCXSEScripInfoList = (SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo>)objMCXSELinkList.GetFirstNode();
+                                objMCXSEScripInfoList = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>)objMCXSELinkList.GetFirstNode();
                             }
                             else
                             {
-                                objMCXSEScripInfoList = (SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo>)objMCXSELinkList.GetNextNode();
+                                objMCXSEScripInfoList = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>)objMCXSELinkList.GetNextNode();
                             }
                             ArrayList objList = new ArrayList();
                             for (int j = 0; j < objMCXSEScripInfoList.Count; j++)
@@ -635,7 +635,7 @@ namespace BriroDor
             }
             else if ((strExchange == "FOREX") && (strInstrumentType == "FWD"))
             {
-                LorvaDex_TPContributors.CLorvaDexTPContributorsFOREXScripInfo objTPContributorsFOREXScripInfo = new LorvaDex_TPContributors.CLorvaDexTPContributorsFOREXScripInfo();
+                TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXScripInfo objTPContributorsFOREXScripInfo = new TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXScripInfo();
                 string strTokenNumber = "";
                 nSegmentID = (int)CCommonConstants.TPCONTRIBUTORS_SEGMENT.NSECD;
                 nInstrumentType = 2;
@@ -659,7 +659,7 @@ namespace BriroDor
                 {
                     nInstrumentToken = objTPContributorsFOREXScripInfo.m_objScripDetail.m_nFTCode;
 
-                    if (-1 == LorvaDex_TPContributors.CTPContributorFWDTouchlineDetail.CreateKey(nSegmentID, nInstrumentType, nInstrumentToken, btSymbol, ref strTokenNumber))
+                    if (-1 == TickerPlant_TPContributors.CTPContributorFWDTouchlineDetail.CreateKey(nSegmentID, nInstrumentType, nInstrumentToken, btSymbol, ref strTokenNumber))
                     {
                         return;
                     }
@@ -673,7 +673,7 @@ namespace BriroDor
             {
                 nSegmentID = (int)CCommonConstants.NSECUR_SEGMENT.NSECUR;
                 nInstrumentType = (short)CCommonConstants.INSTRUMENT_TYPE.FUTCUR;
-                LorvaDex_NCX.CLorvaDexNCXFAOScripInfo objNCXFAOScripInfo = new LorvaDex_NCX.CLorvaDexNCXFAOScripInfo();
+                TickerPlant_NCX.CLorvaDexNCXFAOScripInfo objNCXFAOScripInfo = new TickerPlant_NCX.CLorvaDexNCXFAOScripInfo();
                 int nSelectedContractType = 0;
                 bool bExpiredContract = true;
                 string strTokenNumber1 = "";
@@ -724,14 +724,14 @@ namespace BriroDor
                     {
                         for (int i = 0, nNoOfNodes = objNCXFAOLinkList.GetNoOfNodes(); i < nNoOfNodes; i++)
                         {
-                            SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo> objNCXFAOScripList = new SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>();
+                            SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo> objNCXFAOScripList = new SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>();
                             if (i == 0)
                             {
-                                objNCXFAOScripList = (SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>)objNCXFAOLinkList.GetFirstNode();
+                                objNCXFAOScripList = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)objNCXFAOLinkList.GetFirstNode();
                             }
                             else
                             {
-                                objNCXFAOScripList = (SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>)objNCXFAOLinkList.GetNextNode();
+                                objNCXFAOScripList = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)objNCXFAOLinkList.GetNextNode();
                             }
                             ArrayList objList = new ArrayList();
                             for (int j = 0; j < objNCXFAOScripList.Count; j++)
@@ -769,14 +769,14 @@ namespace BriroDor
                     {
                         for (int i = 0, nNoOfNodes = objNCXFAOLinkList.GetNoOfNodes(); i < nNoOfNodes; i++)
                         {
-                            SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo> objNCXFAOScripList = new SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>();
+                            SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo> objNCXFAOScripList = new SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>();
                             if (i == 0)
                             {
-                                objNCXFAOScripList = (SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>)objNCXFAOLinkList.GetFirstNode();
+                                objNCXFAOScripList = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)objNCXFAOLinkList.GetFirstNode();
                             }
                             else
                             {
-                                objNCXFAOScripList = (SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>)objNCXFAOLinkList.GetNextNode();
+                                objNCXFAOScripList = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)objNCXFAOLinkList.GetNextNode();
                             }
                             ArrayList objList = new ArrayList();
                             for (int j = 0; j < objNCXFAOScripList.Count; j++)
@@ -814,14 +814,14 @@ namespace BriroDor
                     {
                         for (int i = 0, nNoOfNodes = objNCXFAOLinkList.GetNoOfNodes(); i < nNoOfNodes; i++)
                         {
-                            SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo> objNCXFAOScripList = new SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>();
+                            SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo> objNCXFAOScripList = new SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>();
                             if (i == 0)
                             {
-                                objNCXFAOScripList = (SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>)objNCXFAOLinkList.GetFirstNode();
+                                objNCXFAOScripList = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)objNCXFAOLinkList.GetFirstNode();
                             }
                             else
                             {
-                                objNCXFAOScripList = (SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>)objNCXFAOLinkList.GetNextNode();
+                                objNCXFAOScripList = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)objNCXFAOLinkList.GetNextNode();
                             }
                             ArrayList objList = new ArrayList();
                             for (int j = 0; j < objNCXFAOScripList.Count; j++)
@@ -879,8 +879,8 @@ namespace BriroDor
                 int nContTyp = (int)CCommonConstants.NCDEX_CONTRACT_TYPE.CURRENT_MONTH;
                 bool bExpiredContract = true;
                 CLINKLIST objNCDEXLinkList = new CLINKLIST();
-                CLorvaDexPortFolioInfo objNCDEXPortFolioInfo = new CLorvaDexPortFolioInfo();
-                LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo objNCDEXScripInfo = new LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo();
+                CTickerPlantPortFolioInfo objNCDEXPortFolioInfo = new CTickerPlantPortFolioInfo();
+                TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo objNCDEXScripInfo = new TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo();
 
                 //filling port folio info 
                 objNCDEXPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (int)CCommonConstants.NCDEX_SEGMENT.NCDEX;
@@ -899,14 +899,14 @@ namespace BriroDor
                 {
                     for (int i = 0, nNoOfNodes = objNCDEXLinkList.GetNoOfNodes(); i < nNoOfNodes; i++)
                     {
-                        SortedList<int, LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo> objNCDEXScripInfoList = new SortedList<int, LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo>();
+                        SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo> objNCDEXScripInfoList = new SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>();
                         if (i == 0)
                         {
-                            objNCDEXScripInfoList = (SortedList<int, LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo>)objNCDEXLinkList.GetFirstNode();
+                            objNCDEXScripInfoList = (SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>)objNCDEXLinkList.GetFirstNode();
                         }
                         else
                         {
-                            objNCDEXScripInfoList = (SortedList<int, LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo>)objNCDEXLinkList.GetNextNode();
+                            objNCDEXScripInfoList = (SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>)objNCDEXLinkList.GetNextNode();
                         }
                         ArrayList objList = new ArrayList();
                         for (int j = 0; j < objNCDEXScripInfoList.Count; j++)

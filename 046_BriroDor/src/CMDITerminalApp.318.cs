@@ -4,71 +4,71 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 
-using LorvaDex_UI;
-using LorvaDex_NSE;
-using LorvaDex_CCIL;
-using LorvaDex_NCX;
-using LorvaDex_Global;
-using LorvaDex_ICEX;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_BSE;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_BSEINX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_LME;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_TPContributors;
+using TickerPlant_UI;
+using TickerPlant_NSE;
+using TickerPlant_CCIL;
+using TickerPlant_NCX;
+using TickerPlant_Global;
+using TickerPlant_ICEX;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_BSE;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_BSEINX;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_LME;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_TPContributors;
 using LorvaDex_CommonVerifier;
-using LorvaDex_MCX_SX;
+using TickerPlant_MCX_SE;
 using LorvaDex_OPTIONMKT;
 using LorvaDex_OPTIONWATCH;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
 
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_Tullett;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_Tullett;
 using LorvaDex_RoundTable_UI;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
 using LorvaDex_DerivativeWatch;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
 using VelviNor;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
 using LorvaDex_TpContentsTBAR_UI;
-using LorvaDex_CMOTSNews;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_ECOIND;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
+using TickerPlant_CMOTSNews;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_ECOIND;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
 using LorvaDex_UIIE;
-using LorvaDex_BFX;
+using TickerPlant_BFX;
 using LorvaDex_DataInfoLib;
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
 using LorvaDex_DataConstants;
-using Lorvadex_SpreadSymbol;
+using Tickerplant_SpreadSymbol;
 
-using LorvaDex_CSE;
+using TickerPlant_CSE;
 
-using LorvaDex_ACE;
+using TickerPlant_ACE;
 
-using LorvaDex_NSEL;
+using TickerPlant_NSEL;
 
 using TorveZo;
 using TordaVia;
@@ -77,7 +77,7 @@ using TordaVia;
 using LorvaDex_QuickWatch_UI;
 using NorviNor;
 using SelveLor;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using LorvaDex_UIIndicativeNews;
 using LorvaDex_UIGeneralFeed;
 using Microsoft.Win32;
@@ -101,19 +101,19 @@ namespace BriroDor
         /// This variable is used to hold NSE arrays and constants values 
         ///</summary>
         ///<returntype>LorvaDex_NSE.CNSEDataInfo</returntype>
-        private LorvaDex_NSE.CNSEDataInfo m_objNSEDataInfo = null;
+        private TickerPlant_NSE.CNSEDataInfo m_objNSEDataInfo = null;
 
         ///<summary>
         /// This variable is used to hold the FIMDA arrays and constant 
         ///</summary>
         ///<returntype>LorvaDex_FIMMDA.CFIMMDADataInfo</returntype>
-        private LorvaDex_FIMMDA.CFIMMDADataInfo m_objFIMMDADataInfo = null;
+        private TickerPlant_FIMMDA.CFIMMDADataInfo m_objFIMMDADataInfo = null;
 
         ///<summary>
         /// This variable is used to hold the FBIL arrays and constant 
         ///</summary>
         ///<returntype>LorvaDex_FBIL.CFBILDataInfo</returntype>
-        private LorvaDex_FBIL.CFBILDataInfo m_objFBILDataInfo = null;
+        private TickerPlant_FBIL.CFBILDataInfo m_objFBILDataInfo = null;
 
         ///<summary>
         /// This variable is used to hold the Index Name Hash

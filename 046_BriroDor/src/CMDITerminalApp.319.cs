@@ -2,9 +2,9 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 
-using LorvaDex_UI;
-using LorvaDex_Common;
-using LorvaDex_MCX;
+using TickerPlant_UI;
+using TickerPlant_Common;
+using TickerPlant_MCX;
 
 namespace BriroDor
 {

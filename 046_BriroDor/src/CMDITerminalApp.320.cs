@@ -11,41 +11,41 @@ using System.ServiceProcess;
 using System.Media;
 using System.Xml.Serialization;
 
-using LorvaDex_Common;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_UI;
-using LorvaDex_LME;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
+using TickerPlant_Common;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_UI;
+using TickerPlant_LME;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
 using SelveLor;
-using LorvaDex_GlobalIndices;
-using LorvaDex_AgriWatch;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_FIMMDA;
-using LorvaDex_Insurance;
-using LorvaDex_Tullett;
+using TickerPlant_GlobalIndices;
+using TickerPlant_AgriWatch;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_FIMMDA;
+using TickerPlant_Insurance;
+using TickerPlant_Tullett;
 using DalvaRix;
-using LorvaDex_FBIL;
-using LorvaDex_GeneralFeed;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_USE;
-using LorvaDex_BFX;
-using LorvaDex_DCE;
-using LorvaDex_ECOIND;
-using LorvaDex_TPContentsNews;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using TickerPlant_FBIL;
+using TickerPlant_GeneralFeed;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_USE;
+using TickerPlant_BFX;
+using TickerPlant_DCE;
+using TickerPlant_ECOIND;
+using TickerPlant_TPContentsNews;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 using TorveZo;
 
 namespace BriroDor
@@ -62,7 +62,7 @@ namespace BriroDor
         private short CheckListingOnSelectedConfiguration(int f_nSegmentId, int f_nInstrumentType, int f_nFTCode, int f_nIdentifierOfUnderlying, String f_strSymbol, String f_strSelectedConfiguration)
         {
             String l_strSymbol = "";
-            LorvaDex_BSE.CLorvaDexBSEEQScripInfo l_objBSEEQScripInfo = new LorvaDex_BSE.CLorvaDexBSEEQScripInfo();
+            TickerPlant_BSE.CTickerPlantBSEEQScripInfo l_objBSEEQScripInfo = new TickerPlant_BSE.CTickerPlantBSEEQScripInfo();
             List<String> l_strlstCurrencyFutures = new List<String>();
 
             // Exact, case-sensitive names accepted for USDINRCOMP currency forwards; List.Contains
@@ -86,7 +86,7 @@ namespace BriroDor
                 // Privilege checks come before any listing lookup, so a user without rights gets
                 // -1 without touching the data files. Any single pair returning 0 is enough to
                 // refuse.
-                if ((LorvaDex_UI.CUIFunctions.IsUserPrivilegesAllowed(17, 2) == 0) || (LorvaDex_UI.CUIFunctions.IsUserPrivilegesAllowed(17, 1) == 0) || (LorvaDex_UI.CUIFunctions.IsUserPrivilegesAllowed(34, 1) == 0))
+                if ((TickerPlant_UI.CUIFunctions.IsUserPrivilegesAllowed(17, 2) == 0) || (TickerPlant_UI.CUIFunctions.IsUserPrivilegesAllowed(17, 1) == 0) || (TickerPlant_UI.CUIFunctions.IsUserPrivilegesAllowed(34, 1) == 0))
                 {
                     return -1;
                 }
@@ -94,7 +94,7 @@ namespace BriroDor
             //Check for the user privileges.
             if ((f_strSelectedConfiguration == "FWD ME/NSE-CUR") || (f_strSelectedConfiguration == "NSE-CUR/FWD ME"))
             {
-                if ((LorvaDex_UI.CUIFunctions.IsUserPrivilegesAllowed(17, 2) == 0) || (LorvaDex_UI.CUIFunctions.IsUserPrivilegesAllowed(17, 1) == 0) || (LorvaDex_UI.CUIFunctions.IsUserPrivilegesAllowed(35, 1) == 0))
+                if ((TickerPlant_UI.CUIFunctions.IsUserPrivilegesAllowed(17, 2) == 0) || (TickerPlant_UI.CUIFunctions.IsUserPrivilegesAllowed(17, 1) == 0) || (TickerPlant_UI.CUIFunctions.IsUserPrivilegesAllowed(35, 1) == 0))
                 {
                     return -1;
                 }
@@ -102,7 +102,7 @@ namespace BriroDor
             // check for the user privileges
             if ((f_strSelectedConfiguration == "MCX-SX/NSE-CUR") || (f_strSelectedConfiguration == "NSE-CUR/MCX-SX"))
             {
-                if ((LorvaDex_UI.CUIFunctions.IsUserPrivilegesAllowed(34, 1) == 0) || (LorvaDex_UI.CUIFunctions.IsUserPrivilegesAllowed(35, 1) == 0))
+                if ((TickerPlant_UI.CUIFunctions.IsUserPrivilegesAllowed(34, 1) == 0) || (TickerPlant_UI.CUIFunctions.IsUserPrivilegesAllowed(35, 1) == 0))
                 {
                     return -1;
                 }
@@ -123,7 +123,7 @@ namespace BriroDor
                 }
 
                 // check the corresponding FT Code NSEEQ scrip exists...or not in ...MemoryMapFile...
-                if ((-1 == m_objNSEDataInfo.GetNSEEQSymbol(LorvaDex_Common.en_Segment_Info.NSE_FAO_SEGMENT, LorvaDex_Common.en_InstrumentType.CM, f_nFTCode, ref l_strSymbol)))
+                if ((-1 == m_objNSEDataInfo.GetNSEEQSymbol(TickerPlant_Common.en_Segment_Info.NSE_FAO_SEGMENT, TickerPlant_Common.en_InstrumentType.CM, f_nFTCode, ref l_strSymbol)))
                 {
                     return -1;
                 }
@@ -140,14 +140,14 @@ namespace BriroDor
             else if ((f_strSelectedConfiguration == "MCX-SX/FWD ME") || (f_strSelectedConfiguration == "FWD ME/MCX-SX"))
             {
                 // NCDEX segment instruments cannot be shown in the MCX-SX/FWD ME pair.
-                if (f_nSegmentId == (int)LorvaDex_Common.en_Segment_Info.NCDEX_SEGMENT)
+                if (f_nSegmentId == (int)TickerPlant_Common.en_Segment_Info.NCDEX_SEGMENT)
                 {
                     return -1;
                 }
 
-                if (f_nSegmentId == (int)LorvaDex_Common.en_Segment_Info.FWDFX)
+                if (f_nSegmentId == (int)TickerPlant_Common.en_Segment_Info.FWDFX)
                 {
-                    if (f_nInstrumentType == (int)LorvaDex_Common.en_InstrumentType.FUTCUR)
+                    if (f_nInstrumentType == (int)TickerPlant_Common.en_InstrumentType.FUTCUR)
                     {
                         // A USDINRCOMP forward passes only if its name is one of the twelve
                         // month-end tenors built above, 0M to 11M; for example "USDINRCOMP Fwd ME
@@ -158,14 +158,14 @@ namespace BriroDor
                         }
                     }
                 }
-                LorvaDex_TPContributors.CLorvaDexTPContributorsFOREXScripInfo TPContributorsScripInfo = new LorvaDex_TPContributors.CLorvaDexTPContributorsFOREXScripInfo();
-                LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo pobjMCXSEScripDetail = new LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo();
+                TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXScripInfo TPContributorsScripInfo = new TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXScripInfo();
+                TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo pobjMCXSEScripDetail = new TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo();
                 int nCompFTCode = 0;
-                byte[] fstrCompSymbol = new byte[LorvaDex_Common.LENGTH.SYMBOL];
+                byte[] fstrCompSymbol = new byte[TickerPlant_Common.LENGTH.SYMBOL];
                 fstrCompSymbol = Encoding.ASCII.GetBytes("USDINRCOMP");
                 if (-1 == m_objTPContributorsDataInfo.GetTPContributorSpotScripInfo(fstrCompSymbol, TPContributorsScripInfo))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessMarketWatchKey()", " GetTPContributorSpotScripInfo() .", LorvaDex_Common.CErrorLog.enumErrorLocale.FIRST_LOCATION);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessMarketWatchKey()", " GetTPContributorSpotScripInfo() .", TickerPlant_Common.CErrorLog.enumErrorLocale.FIRST_LOCATION);
                 }
                 // The spot FT code is read even when the lookup above returned -1, so in that case
                 // the comparison runs against whatever the info object holds; only a code equal to
@@ -181,7 +181,7 @@ namespace BriroDor
             else if ((f_strSelectedConfiguration == "MCX-SX/NSE-CUR") || (f_strSelectedConfiguration == "NSE-CUR/MCX-SX"))
             {
                 // Forward FX instruments are not accepted in the MCX-SX/NSE-CUR pair.
-                if (f_nSegmentId == (int)LorvaDex_Common.en_Segment_Info.FWDFX)
+                if (f_nSegmentId == (int)TickerPlant_Common.en_Segment_Info.FWDFX)
                 {
                     return -1;
                 }
@@ -234,14 +234,14 @@ namespace BriroDor
             else if ((f_strSelectedConfiguration == "FWD ME/NSE-CUR") || (f_strSelectedConfiguration == "NSE-CUR/FWD ME"))
             {
                 // NCX segment instruments are rejected for the FWD ME/NSE-CUR pair.
-                if (f_nSegmentId == (int)LorvaDex_Common.en_Segment_Info.NCX_SEGMENT)
+                if (f_nSegmentId == (int)TickerPlant_Common.en_Segment_Info.NCX_SEGMENT)
                 {
                     return -1;
                 }
 
-                if (f_nSegmentId == (int)LorvaDex_Common.en_Segment_Info.FWDFX)
+                if (f_nSegmentId == (int)TickerPlant_Common.en_Segment_Info.FWDFX)
                 {
-                    if (f_nInstrumentType == (int)LorvaDex_Common.en_InstrumentType.FUTCUR)
+                    if (f_nInstrumentType == (int)TickerPlant_Common.en_InstrumentType.FUTCUR)
                     {
                         // Same tenor filter as the MCX-SX/FWD ME branch: a USDINRCOMP name outside
                         // the 0M to 11M list is rejected.
@@ -251,14 +251,14 @@ namespace BriroDor
                         }
                     }
                 }
-                LorvaDex_TPContributors.CLorvaDexTPContributorsFOREXScripInfo TPContributorsScripInfo = new LorvaDex_TPContributors.CLorvaDexTPContributorsFOREXScripInfo();
-                LorvaDex_NCX.CLorvaDexNCXFAOScripInfo pobjNCXScripInfo = new LorvaDex_NCX.CLorvaDexNCXFAOScripInfo();
+                TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXScripInfo TPContributorsScripInfo = new TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXScripInfo();
+                TickerPlant_NCX.CLorvaDexNCXFAOScripInfo pobjNCXScripInfo = new TickerPlant_NCX.CLorvaDexNCXFAOScripInfo();
                 int nCompFTCode = 0;
-                byte[] fstrCompSymbol = new byte[LorvaDex_Common.LENGTH.SYMBOL];
+                byte[] fstrCompSymbol = new byte[TickerPlant_Common.LENGTH.SYMBOL];
                 fstrCompSymbol = Encoding.ASCII.GetBytes("USDINRCOMP");
                 if (-1 == m_objTPContributorsDataInfo.GetTPContributorSpotScripInfo(fstrCompSymbol, TPContributorsScripInfo))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessMarketWatchKey()", " GetTPContributorSpotScripInfo() .", LorvaDex_Common.CErrorLog.enumErrorLocale.FIRST_LOCATION);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessMarketWatchKey()", " GetTPContributorSpotScripInfo() .", TickerPlant_Common.CErrorLog.enumErrorLocale.FIRST_LOCATION);
                 }
                 // Only the USDINRCOMP spot instrument can pass the FWD ME/NSE-CUR pair; any other
                 // FT code returns -1 here, whatever its segment.
@@ -274,7 +274,7 @@ namespace BriroDor
             {
                 // Both the cash-market and the FUTCUR symbol must resolve for the same FT code
                 // before this pair is accepted.
-                if ((-1 == m_objNSEDataInfo.GetNSEEQSymbol(LorvaDex_Common.en_Segment_Info.NSE_FAO_SEGMENT, LorvaDex_Common.en_InstrumentType.CM, f_nFTCode, ref l_strSymbol)))
+                if ((-1 == m_objNSEDataInfo.GetNSEEQSymbol(TickerPlant_Common.en_Segment_Info.NSE_FAO_SEGMENT, TickerPlant_Common.en_InstrumentType.CM, f_nFTCode, ref l_strSymbol)))
                 {
                     return -1;
                 }
@@ -286,7 +286,7 @@ namespace BriroDor
 
                 // bind the data here NSE_FAO_SEGMENT == 4
                 l_strSymbol = "";
-                if ((-1 == m_objNSEDataInfo.GetNSEFAOSymbol(LorvaDex_Common.en_Segment_Info.NSE_FAO_SEGMENT, LorvaDex_Common.en_InstrumentType.FUTCUR, f_nFTCode, ref l_strSymbol)))
+                if ((-1 == m_objNSEDataInfo.GetNSEFAOSymbol(TickerPlant_Common.en_Segment_Info.NSE_FAO_SEGMENT, TickerPlant_Common.en_InstrumentType.FUTCUR, f_nFTCode, ref l_strSymbol)))
                 {
                     return -1;
                 }
@@ -311,7 +311,7 @@ namespace BriroDor
                     return -1;
                 }
 
-                if ((-1 == m_objNSEDataInfo.GetNSEFAOSymbol(LorvaDex_Common.en_Segment_Info.NSE_FAO_SEGMENT, LorvaDex_Common.en_InstrumentType.FUTCUR, f_nFTCode, ref l_strSymbol)))
+                if ((-1 == m_objNSEDataInfo.GetNSEFAOSymbol(TickerPlant_Common.en_Segment_Info.NSE_FAO_SEGMENT, TickerPlant_Common.en_InstrumentType.FUTCUR, f_nFTCode, ref l_strSymbol)))
                 {
                     return -1;
                 }
@@ -325,7 +325,7 @@ namespace BriroDor
             else if (f_strSelectedConfiguration == "NSE FAO/NSE FAO")
             {
                 // Passes only if the FT code resolves to a non-empty NSE FUTCUR symbol.
-                if ((-1 == m_objNSEDataInfo.GetNSEFAOSymbol(LorvaDex_Common.en_Segment_Info.NSE_FAO_SEGMENT, LorvaDex_Common.en_InstrumentType.FUTCUR, f_nFTCode, ref l_strSymbol)))
+                if ((-1 == m_objNSEDataInfo.GetNSEFAOSymbol(TickerPlant_Common.en_Segment_Info.NSE_FAO_SEGMENT, TickerPlant_Common.en_InstrumentType.FUTCUR, f_nFTCode, ref l_strSymbol)))
                 {
                     return -1;
                 }

@@ -6,19 +6,19 @@ using System.Collections;
 using System.ComponentModel.Design;
 using System.Windows.Forms;
 
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_UI;
-using LorvaDex_BSE;
-using LorvaDex_NCDEX;
-using LorvaDex_NCX;
-using LorvaDex_NSE;
-using LorvaDex_MCX;
-using LorvaDex_MCX_SE;
-using LorvaDex_MCX_SX;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_UI;
+using TickerPlant_BSE;
+using TickerPlant_NCDEX;
+using TickerPlant_NCX;
+using TickerPlant_NSE;
+using TickerPlant_MCX;
+using TickerPlant_MCX_SE;
+using TickerPlant_MCX_SE;
 using VelviNor;
-using LorvaDex_TPContributors;
-using LorvaDex_INTL_FOREX;
+using TickerPlant_TPContributors;
+using TickerPlant_INTL_FOREX;
 
 using System.Data.SqlClient;
 using System.Security.Cryptography;
@@ -135,7 +135,7 @@ namespace BriroDor
                                                     {
                                                         #region BSE_MsgType -- 1 
                                                         tagInfoFeedBSEEQProfileReq l_stLorvaDexBSEEQProfileReq;
-                                                        CLorvaDexBSEEQScripInfo l_objLorvaDexBSEEQScripInfo = new CLorvaDexBSEEQScripInfo();
+                                                        CTickerPlantBSEEQScripInfo l_objLorvaDexBSEEQScripInfo = new CTickerPlantBSEEQScripInfo();
                                                         // An FT code of 0 in the returned scrip detail means
                                                         // no scrip was found, so the leg is skipped quietly.
                                                         if (-1 == m_objBSEDataInfo.GetBSEEQQuickWatchData(l_nFTCode, ref l_objLorvaDexBSEEQScripInfo))
@@ -305,7 +305,7 @@ namespace BriroDor
                                                         // Message type 2 handles an index rather than a
                                                         // scrip, and it looks the index up by symbol instead
                                                         // of by FT code.
-                                                        CLorvaDexNSEEQIndexMasterInfo l_objNSEEQIndexMasterInfo = new CLorvaDexNSEEQIndexMasterInfo();
+                                                        CTickerPlantNSEEQIndexMasterInfo l_objNSEEQIndexMasterInfo = new CTickerPlantNSEEQIndexMasterInfo();
                                                         if (-1 == m_objNSEDataInfo.GetNSEIndexMasterRecord(f_strSymbol, ref l_objNSEEQIndexMasterInfo))
                                                         {
                                                             return -1;
@@ -379,7 +379,7 @@ namespace BriroDor
                                             {
                                                 CLorvaDexNSEFAOScripInfo l_objNSEFAOScripFile = new CLorvaDexNSEFAOScripInfo();
                                                 CLINKLIST l_objArrLorvaDexNSEFAOScripFile = new CLINKLIST();
-                                                CLorvaDexPortFolioInfo l_objLorvaDexPortFolioInfo = new CLorvaDexPortFolioInfo();
+                                                CTickerPlantPortFolioInfo l_objLorvaDexPortFolioInfo = new CTickerPlantPortFolioInfo();
                                                 int l_nContrctTpe = 0;
                                                 if (i == 0)
                                                 {
@@ -438,7 +438,7 @@ namespace BriroDor
                                                             // kept. If the expiry check fails and does not write
                                                             // the flag, the contract is treated as live.
                                                             short l_nExpiryDate = 1;
-                                                            if (-1 == CCommonFunctions.CheckForExpiry((int)LorvaDex_Common.CCommonConstants.Segment.NSEFAO, m_nTimeStamp, l_unSortedlist.Keys[l_nPos1], ref l_nExpiryDate))
+                                                            if (-1 == CCommonFunctions.CheckForExpiry((int)TickerPlant_Common.CCommonConstants.Segment.NSEFAO, m_nTimeStamp, l_unSortedlist.Keys[l_nPos1], ref l_nExpiryDate))
                                                             {
                                                                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessArbitrageWatchKey()", "CCommonFunctions.CheckForExpiry() for NSE  Failed.", (short)1);
                                                             }
@@ -482,7 +482,7 @@ namespace BriroDor
                                                         for (int l_nPos1 = 0; l_nPos1 < l_unSortedlist.Count; l_nPos1++)
                                                         {
                                                             short l_nExpiryDate = 1;
-                                                            if (-1 == CCommonFunctions.CheckForExpiry((int)LorvaDex_Common.CCommonConstants.Segment.NSEFAO, m_nTimeStamp, l_unSortedlist.Keys[l_nPos1], ref l_nExpiryDate))
+                                                            if (-1 == CCommonFunctions.CheckForExpiry((int)TickerPlant_Common.CCommonConstants.Segment.NSEFAO, m_nTimeStamp, l_unSortedlist.Keys[l_nPos1], ref l_nExpiryDate))
                                                             {
                                                                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessArbitrageWatchKey()", "CCommonFunctions.CheckForExpiry() for NSE  Failed.", (short)1);
                                                             }
@@ -523,7 +523,7 @@ namespace BriroDor
                                                         for (int l_nPos1 = 0; l_nPos1 < l_unSortedlist.Count; l_nPos1++)
                                                         {
                                                             short l_nExpiryDate = 1;
-                                                            if (-1 == CCommonFunctions.CheckForExpiry((int)LorvaDex_Common.CCommonConstants.Segment.NSEFAO, m_nTimeStamp, l_unSortedlist.Keys[l_nPos1], ref l_nExpiryDate))
+                                                            if (-1 == CCommonFunctions.CheckForExpiry((int)TickerPlant_Common.CCommonConstants.Segment.NSEFAO, m_nTimeStamp, l_unSortedlist.Keys[l_nPos1], ref l_nExpiryDate))
                                                             {
                                                                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessArbitrageWatchKey()", "CCommonFunctions.CheckForExpiry() for NSE  Failed.", (short)1);
                                                             }
@@ -669,7 +669,7 @@ namespace BriroDor
                                                                 int l_nFtCodeFutures = 0;
                                                                 int l_nContractType = 0;
                                                                 CLINKLIST l_objArrLorvaDexMCXScripFile = new CLINKLIST();
-                                                                CLorvaDexPortFolioInfo l_objLorvaDexPortFolioInfo = new CLorvaDexPortFolioInfo();
+                                                                CTickerPlantPortFolioInfo l_objLorvaDexPortFolioInfo = new CTickerPlantPortFolioInfo();
                                                                 if (i == 0)
                                                                 {
                                                                     l_nContractType = Convert.ToInt32(CCommonConstants.ContractType.NSE_MCX_NCDEX_CURR_MONTH);
@@ -716,7 +716,7 @@ namespace BriroDor
                                                                             short l_nExpiryDate = 1;
                                                                             // MCX expiry checks also take the delivery start
                                                                             // date into account.
-                                                                            if (-1 == CCommonFunctions.CheckForExpiry((int)LorvaDex_Common.CCommonConstants.Segment.MCXFO, m_nTimeStamp, l_unSortedlist.Keys[l_nPos1], l_unSortedlist.Values[l_nPos1].m_objScripDetail.m_nDeliveryStartDate, ref l_nExpiryDate))
+                                                                            if (-1 == CCommonFunctions.CheckForExpiry((int)TickerPlant_Common.CCommonConstants.Segment.MCXFO, m_nTimeStamp, l_unSortedlist.Keys[l_nPos1], l_unSortedlist.Values[l_nPos1].m_objScripDetail.m_nDeliveryStartDate, ref l_nExpiryDate))
                                                                             {
                                                                                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "CCommonFunctions.CheckForExpiry()", "ProcessArbitrageWatchKey() for MCX Failed.", (short)1);
                                                                             }
@@ -757,7 +757,7 @@ namespace BriroDor
                                                                         for (int l_nPos1 = 0; l_nPos1 < l_unSortedlist.Count; l_nPos1++)
                                                                         {
                                                                             short l_nExpiryDate = 1;
-                                                                            if (-1 == CCommonFunctions.CheckForExpiry((int)LorvaDex_Common.CCommonConstants.Segment.MCXFO, m_nTimeStamp, l_unSortedlist.Keys[l_nPos1], l_unSortedlist.Values[l_nPos1].m_objScripDetail.m_nDeliveryStartDate, ref l_nExpiryDate))
+                                                                            if (-1 == CCommonFunctions.CheckForExpiry((int)TickerPlant_Common.CCommonConstants.Segment.MCXFO, m_nTimeStamp, l_unSortedlist.Keys[l_nPos1], l_unSortedlist.Values[l_nPos1].m_objScripDetail.m_nDeliveryStartDate, ref l_nExpiryDate))
                                                                             {
                                                                                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "mCCommonFunctions.CheckForExpiry()", "ProcessArbitrageWatchKey() for MCX Failed.", (short)1);
                                                                             }
@@ -798,7 +798,7 @@ namespace BriroDor
                                                                         for (int l_nPos1 = 0; l_nPos1 < l_unSortedlist.Count; l_nPos1++)
                                                                         {
                                                                             short l_nExpiryDate = 1;
-                                                                            if (-1 == CCommonFunctions.CheckForExpiry((int)LorvaDex_Common.CCommonConstants.Segment.MCXFO, m_nTimeStamp, l_unSortedlist.Keys[l_nPos1], l_unSortedlist.Values[l_nPos1].m_objScripDetail.m_nDeliveryStartDate, ref l_nExpiryDate))
+                                                                            if (-1 == CCommonFunctions.CheckForExpiry((int)TickerPlant_Common.CCommonConstants.Segment.MCXFO, m_nTimeStamp, l_unSortedlist.Keys[l_nPos1], l_unSortedlist.Values[l_nPos1].m_objScripDetail.m_nDeliveryStartDate, ref l_nExpiryDate))
                                                                             {
                                                                                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "mCCommonFunctions.CheckForExpiry()", "ProcessArbitrageWatchKey() for MCX Failed.", (short)1);
                                                                             }
@@ -939,7 +939,7 @@ namespace BriroDor
                                                             int l_nFtCodeFutures = 0;
                                                             int l_nContractType = 0;
                                                             CLINKLIST l_objArrLorvaDexNCDEXScripFile = new CLINKLIST();
-                                                            CLorvaDexPortFolioInfo l_objLorvaDexPortFolioInfo = new CLorvaDexPortFolioInfo();
+                                                            CTickerPlantPortFolioInfo l_objLorvaDexPortFolioInfo = new CTickerPlantPortFolioInfo();
                                                             if (i == 0)
                                                             {
                                                                 l_nContractType = Convert.ToInt32(CCommonConstants.ContractType.NSE_MCX_NCDEX_CURR_MONTH);
@@ -978,7 +978,7 @@ namespace BriroDor
                                                                         short l_nExpiryDate = 1;
                                                                         // NCDEX expiry checks use the no-delivery start
                                                                         // date.
-                                                                        if (-1 == CCommonFunctions.CheckForExpiry((int)LorvaDex_Common.CCommonConstants.Segment.NCXFUT, m_nTimeStamp, l_unSortedlist.Keys[l_nPos1], l_unSortedlist.Values[l_nPos1].m_objLorvaDexSCripDetail.m_nNoDeliveryStartDate, ref l_nExpiryDate))
+                                                                        if (-1 == CCommonFunctions.CheckForExpiry((int)TickerPlant_Common.CCommonConstants.Segment.NCXFUT, m_nTimeStamp, l_unSortedlist.Keys[l_nPos1], l_unSortedlist.Values[l_nPos1].m_objLorvaDexSCripDetail.m_nNoDeliveryStartDate, ref l_nExpiryDate))
                                                                         {
                                                                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "CCommonFunctions.CheckForExpiry()", "ProcessArbitrageWatchKey() for NCDEX Failed.", (short)1);
                                                                         }
@@ -1018,7 +1018,7 @@ namespace BriroDor
                                                                     for (int l_nPos1 = 0; l_nPos1 < l_unSortedlist.Count; l_nPos1++)
                                                                     {
                                                                         short l_nExpiryDate = 1;
-                                                                        if (-1 == CCommonFunctions.CheckForExpiry((int)LorvaDex_Common.CCommonConstants.Segment.NCXFUT, m_nTimeStamp, l_unSortedlist.Keys[l_nPos1], l_unSortedlist.Values[l_nPos1].m_objLorvaDexSCripDetail.m_nNoDeliveryStartDate, ref l_nExpiryDate))
+                                                                        if (-1 == CCommonFunctions.CheckForExpiry((int)TickerPlant_Common.CCommonConstants.Segment.NCXFUT, m_nTimeStamp, l_unSortedlist.Keys[l_nPos1], l_unSortedlist.Values[l_nPos1].m_objLorvaDexSCripDetail.m_nNoDeliveryStartDate, ref l_nExpiryDate))
                                                                         {
                                                                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "mCCommonFunctions.CheckForExpiry()", "ProcessArbitrageWatchKey() for NCDEX Failed.", (short)1);
                                                                         }
@@ -1059,7 +1059,7 @@ namespace BriroDor
                                                                     for (int l_nPos1 = 0; l_nPos1 < l_unSortedlist.Count; l_nPos1++)
                                                                     {
                                                                         short l_nExpiryDate = 1;
-                                                                        if (-1 == CCommonFunctions.CheckForExpiry((int)LorvaDex_Common.CCommonConstants.Segment.NCXFUT, m_nTimeStamp, l_unSortedlist.Keys[l_nPos1], l_unSortedlist.Values[l_nPos1].m_objLorvaDexSCripDetail.m_nNoDeliveryStartDate, ref l_nExpiryDate))
+                                                                        if (-1 == CCommonFunctions.CheckForExpiry((int)TickerPlant_Common.CCommonConstants.Segment.NCXFUT, m_nTimeStamp, l_unSortedlist.Keys[l_nPos1], l_unSortedlist.Values[l_nPos1].m_objLorvaDexSCripDetail.m_nNoDeliveryStartDate, ref l_nExpiryDate))
                                                                         {
                                                                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "mCCommonFunctions.CheckForExpiry()", "ProcessArbitrageWatchKey() for NCDEX Failed.", (short)1);
                                                                         }
@@ -1199,7 +1199,7 @@ namespace BriroDor
                                                                 int l_nKeyName = 0;
                                                                 int l_nFtCodeFutures = 0;
                                                                 CLINKLIST l_objArrLorvaDexMCXScripFile = new CLINKLIST();
-                                                                CLorvaDexPortFolioInfo l_objLorvaDexPortFolioInfo = new CLorvaDexPortFolioInfo();
+                                                                CTickerPlantPortFolioInfo l_objLorvaDexPortFolioInfo = new CTickerPlantPortFolioInfo();
 
 
                                                                 bool l_nflag = true;
@@ -1238,7 +1238,7 @@ namespace BriroDor
                                                                             for (int l_nPos1 = 0; l_nPos1 < l_unSortedlist.Count; l_nPos1++)
                                                                             {
                                                                                 short l_nExpiryDate = 1;
-                                                                                if (-1 == CCommonFunctions.CheckForExpiry((int)LorvaDex_Common.CCommonConstants.Segment.MCXSECD, m_nTimeStamp, l_unSortedlist.Keys[l_nPos1], l_unSortedlist.Values[l_nPos1].m_objLorvaDexScripDetail.m_nDeliveryStartDate, ref l_nExpiryDate))
+                                                                                if (-1 == CCommonFunctions.CheckForExpiry((int)TickerPlant_Common.CCommonConstants.Segment.MCXSECD, m_nTimeStamp, l_unSortedlist.Keys[l_nPos1], l_unSortedlist.Values[l_nPos1].m_objLorvaDexScripDetail.m_nDeliveryStartDate, ref l_nExpiryDate))
                                                                                 {
                                                                                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for MCXSE Failed.", (short)1);
                                                                                 }
@@ -1285,7 +1285,7 @@ namespace BriroDor
                                                                             for (int l_nPos1 = 0; l_nPos1 < l_unSortedlist.Count; l_nPos1++)
                                                                             {
                                                                                 short l_nExpiryDate = 1;
-                                                                                if (-1 == CCommonFunctions.CheckForExpiry((int)LorvaDex_Common.CCommonConstants.Segment.MCXSECD, m_nTimeStamp, l_unSortedlist.Keys[l_nPos1], l_unSortedlist.Values[l_nPos1].m_objLorvaDexScripDetail.m_nDeliveryStartDate, ref l_nExpiryDate))
+                                                                                if (-1 == CCommonFunctions.CheckForExpiry((int)TickerPlant_Common.CCommonConstants.Segment.MCXSECD, m_nTimeStamp, l_unSortedlist.Keys[l_nPos1], l_unSortedlist.Values[l_nPos1].m_objLorvaDexScripDetail.m_nDeliveryStartDate, ref l_nExpiryDate))
                                                                                 {
                                                                                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for MCXSE Failed.", (short)1);
                                                                                 }
@@ -1330,7 +1330,7 @@ namespace BriroDor
                                                                             for (int l_nPos1 = 0; l_nPos1 < l_unSortedlist.Count; l_nPos1++)
                                                                             {
                                                                                 short l_nExpiryDate = 1;
-                                                                                if (-1 == CCommonFunctions.CheckForExpiry((int)LorvaDex_Common.CCommonConstants.Segment.MCXSECD, m_nTimeStamp, l_unSortedlist.Keys[l_nPos1], l_unSortedlist.Values[l_nPos1].m_objLorvaDexScripDetail.m_nDeliveryStartDate, ref l_nExpiryDate))
+                                                                                if (-1 == CCommonFunctions.CheckForExpiry((int)TickerPlant_Common.CCommonConstants.Segment.MCXSECD, m_nTimeStamp, l_unSortedlist.Keys[l_nPos1], l_unSortedlist.Values[l_nPos1].m_objLorvaDexScripDetail.m_nDeliveryStartDate, ref l_nExpiryDate))
                                                                                 {
                                                                                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for MCXSE Failed.", (short)1);
                                                                                 }
@@ -1365,10 +1365,10 @@ namespace BriroDor
                                                                 // the source row.
                                                                 if (f_nContract == 0)
                                                                 {
-                                                                    if (Convert.ToInt16(f_strKeyArr[0]) == (int)LorvaDex_Common.CCommonConstants.Segment.MCXSECD)
+                                                                    if (Convert.ToInt16(f_strKeyArr[0]) == (int)TickerPlant_Common.CCommonConstants.Segment.MCXSECD)
                                                                     {
                                                                         short l_nExpiryDate1 = 1;
-                                                                        if (-1 == CCommonFunctions.CheckForExpiry((int)LorvaDex_Common.CCommonConstants.Segment.MCXSECD, m_nTimeStamp, f_nExpiry, 0, ref l_nExpiryDate1))
+                                                                        if (-1 == CCommonFunctions.CheckForExpiry((int)TickerPlant_Common.CCommonConstants.Segment.MCXSECD, m_nTimeStamp, f_nExpiry, 0, ref l_nExpiryDate1))
                                                                         {
                                                                             CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for MCXSE Failed.", (short)1);
                                                                         }
@@ -1379,10 +1379,10 @@ namespace BriroDor
                                                                             break;
                                                                         }
                                                                     }
-                                                                    else if (Convert.ToInt16(f_strKeyArr[0]) == (int)LorvaDex_Common.CCommonConstants.Segment.MCXSX)
+                                                                    else if (Convert.ToInt16(f_strKeyArr[0]) == (int)TickerPlant_Common.CCommonConstants.Segment.MCXSX)
                                                                     {
                                                                         short l_nExpiryDate1 = 1;
-                                                                        if (-1 == CCommonFunctions.CheckForExpiry((int)LorvaDex_Common.CCommonConstants.Segment.MCXSX, m_nTimeStamp, f_nExpiry, 0, ref l_nExpiryDate1))
+                                                                        if (-1 == CCommonFunctions.CheckForExpiry((int)TickerPlant_Common.CCommonConstants.Segment.MCXSX, m_nTimeStamp, f_nExpiry, 0, ref l_nExpiryDate1))
                                                                         {
                                                                             CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for MCXSE Failed.", (short)1);
                                                                         }
@@ -1398,7 +1398,7 @@ namespace BriroDor
                                                                     // pair. Only the first lookup reads the data source,
                                                                     // removes expired dates and stores the sorted
                                                                     // result.
-                                                                    LorvaDex_UI.CUIFunctions.GetNCXExpiryDates(ref l_NCXobjscrip1);
+                                                                    TickerPlant_UI.CUIFunctions.GetNCXExpiryDates(ref l_NCXobjscrip1);
                                                                     if (!l_NCXobjscrip1.ContainsKey(l_data))
                                                                     {
                                                                         if (-1 == m_objNCXDataInfo.GetExpiryDates("FUTCUR", l_data, "XX", l_flag, ref l_Expirydates))
@@ -1411,7 +1411,7 @@ namespace BriroDor
                                                                         {
                                                                             {
                                                                                 short l_nExpiryDate = 1;
-                                                                                if (-1 == CCommonFunctions.CheckForExpiry((int)LorvaDex_Common.CCommonConstants.Segment.NCX, m_nTimeStamp, l_nDate, ref l_nExpiryDate))
+                                                                                if (-1 == CCommonFunctions.CheckForExpiry((int)TickerPlant_Common.CCommonConstants.Segment.NCX, m_nTimeStamp, l_nDate, ref l_nExpiryDate))
                                                                                 {
                                                                                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for NCX FAO Failed.", (short)1);
                                                                                 }
@@ -1429,7 +1429,7 @@ namespace BriroDor
                                                                         // The cache keeps its own reference to this list, so
                                                                         // it must not be changed after it is stored.
                                                                         l_NCXobjscrip1.Add(l_data, l_Expirydates);
-                                                                        LorvaDex_UI.CUIFunctions.SetNCXExpiryDates(l_NCXobjscrip1);
+                                                                        TickerPlant_UI.CUIFunctions.SetNCXExpiryDates(l_NCXobjscrip1);
                                                                     }
                                                                     else
                                                                     {
@@ -1439,7 +1439,7 @@ namespace BriroDor
                                                                     #region MCXSE
                                                                     ArrayList l_Expirydate1 = new ArrayList();
                                                                     Hashtable l_MCXSEobjscrip1 = new Hashtable();
-                                                                    LorvaDex_UI.CUIFunctions.GetMCXSEExpiryDates(ref l_MCXSEobjscrip1);
+                                                                    TickerPlant_UI.CUIFunctions.GetMCXSEExpiryDates(ref l_MCXSEobjscrip1);
                                                                     if (!l_MCXSEobjscrip1.ContainsKey(l_data))
                                                                     {
                                                                         if (-1 == m_objMCXSEDataInfo.GetExpiryDates("FUTCUR", l_data, "XX", l_flag, ref l_objdate))
@@ -1452,7 +1452,7 @@ namespace BriroDor
                                                                         {
                                                                             {
                                                                                 short l_nExpiryDate = 1;
-                                                                                if (-1 == CCommonFunctions.CheckForExpiry((int)LorvaDex_Common.CCommonConstants.Segment.MCXSE, m_nTimeStamp, l_nDate, ref l_nExpiryDate))
+                                                                                if (-1 == CCommonFunctions.CheckForExpiry((int)TickerPlant_Common.CCommonConstants.Segment.MCXSE, m_nTimeStamp, l_nDate, ref l_nExpiryDate))
                                                                                 {
                                                                                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for MCXSE FAO Failed.", (short)1);
                                                                                 }
@@ -1468,7 +1468,7 @@ namespace BriroDor
                                                                             l_objdate.Remove(l_nDate);
                                                                         }
                                                                         l_MCXSEobjscrip1.Add(l_data, l_objdate);
-                                                                        LorvaDex_UI.CUIFunctions.SetMCXSEExpiryDates(l_MCXSEobjscrip1);
+                                                                        TickerPlant_UI.CUIFunctions.SetMCXSEExpiryDates(l_MCXSEobjscrip1);
                                                                     }
                                                                     else
                                                                     {
@@ -1764,7 +1764,7 @@ namespace BriroDor
                                                         #region FWD_MsgType -- 1
                                                         try
                                                         {
-                                                            CLorvaDexTPContributorsFOREXScripInfo l_objTPContributorsForex = new CLorvaDexTPContributorsFOREXScripInfo();
+                                                            CTickerPlantTPContributorsFOREXScripInfo l_objTPContributorsForex = new CTickerPlantTPContributorsFOREXScripInfo();
                                                             ArrayList l_objdate = new ArrayList();
                                                             ArrayList l_Expirydates = new ArrayList();
                                                             int l_nTempCompositeSymbol = 0;
@@ -1772,7 +1772,7 @@ namespace BriroDor
                                                             byte[] l_strCompositecode = new byte[41];
                                                             byte[] l_Symbol = new byte[41];
                                                             CLINKLIST l_objArrLorvaDexNSEFAOScripFile = new CLINKLIST();
-                                                            CLorvaDexPortFolioInfo l_objLorvaDexPortFolioInfo = new CLorvaDexPortFolioInfo();
+                                                            CTickerPlantPortFolioInfo l_objLorvaDexPortFolioInfo = new CTickerPlantPortFolioInfo();
                                                             l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 17;
                                                             l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 2;
                                                             string l_strSymbol = "";
@@ -1786,7 +1786,7 @@ namespace BriroDor
                                                             string l_data = l_strSymbol.Substring(0, 6);
                                                             ArrayList l_Expirydate1 = new ArrayList();
                                                             Hashtable l_NCXobjscrip1 = new Hashtable();
-                                                            LorvaDex_UI.CUIFunctions.GetNCXExpiryDates(ref l_NCXobjscrip1);
+                                                            TickerPlant_UI.CUIFunctions.GetNCXExpiryDates(ref l_NCXobjscrip1);
                                                             if (!l_NCXobjscrip1.ContainsKey(l_data))
                                                             {
 
@@ -1800,7 +1800,7 @@ namespace BriroDor
                                                                 {
                                                                     {
                                                                         short l_nExpiryDate = 1;
-                                                                        if (-1 == CCommonFunctions.CheckForExpiry((int)LorvaDex_Common.CCommonConstants.Segment.NCX, m_nTimeStamp, l_nDate, ref l_nExpiryDate))
+                                                                        if (-1 == CCommonFunctions.CheckForExpiry((int)TickerPlant_Common.CCommonConstants.Segment.NCX, m_nTimeStamp, l_nDate, ref l_nExpiryDate))
                                                                         {
                                                                             CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for NCX FAO Failed.", (short)1);
                                                                         }
@@ -1816,14 +1816,14 @@ namespace BriroDor
                                                                     l_objdate.Remove(l_nDate);
                                                                 }
                                                                 l_NCXobjscrip1.Add(l_data, l_objdate);
-                                                                LorvaDex_UI.CUIFunctions.SetNCXExpiryDates(l_NCXobjscrip1);
+                                                                TickerPlant_UI.CUIFunctions.SetNCXExpiryDates(l_NCXobjscrip1);
                                                             }
                                                             else
                                                             {
                                                                 l_objdate = (ArrayList)l_NCXobjscrip1[l_data];
                                                             }
                                                             Hashtable l_MCXSEobjscrip1 = new Hashtable();
-                                                            LorvaDex_UI.CUIFunctions.GetMCXSEExpiryDates(ref l_MCXSEobjscrip1);
+                                                            TickerPlant_UI.CUIFunctions.GetMCXSEExpiryDates(ref l_MCXSEobjscrip1);
                                                             if (!l_MCXSEobjscrip1.ContainsKey(l_data))
                                                             {
                                                                 ArrayList l_Expirydate2 = new ArrayList();
@@ -1837,7 +1837,7 @@ namespace BriroDor
                                                                 {
                                                                     {
                                                                         short l_nExpiryDate = 1;
-                                                                        if (-1 == CCommonFunctions.CheckForExpiry((int)LorvaDex_Common.CCommonConstants.Segment.MCXSE, m_nTimeStamp, l_nDate, ref l_nExpiryDate))
+                                                                        if (-1 == CCommonFunctions.CheckForExpiry((int)TickerPlant_Common.CCommonConstants.Segment.MCXSE, m_nTimeStamp, l_nDate, ref l_nExpiryDate))
                                                                         {
                                                                             CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for MCXSE FAO Failed.", (short)1);
                                                                         }
@@ -1853,7 +1853,7 @@ namespace BriroDor
                                                                     l_Expirydates.Remove(l_nDate);
                                                                 }
                                                                 l_MCXSEobjscrip1.Add(l_data, l_Expirydates);
-                                                                LorvaDex_UI.CUIFunctions.SetMCXSEExpiryDates(l_MCXSEobjscrip1);
+                                                                TickerPlant_UI.CUIFunctions.SetMCXSEExpiryDates(l_MCXSEobjscrip1);
                                                             }
                                                             else
                                                             {
@@ -2044,7 +2044,7 @@ namespace BriroDor
                                                             // A forward leg also subscribes the matching spot
                                                             // composite, because spot and forward rows are added
                                                             // together.
-                                                            CLorvaDexTPContributorsFOREXScripInfo l_objTPContributorsForex1 = new CLorvaDexTPContributorsFOREXScripInfo();
+                                                            CTickerPlantTPContributorsFOREXScripInfo l_objTPContributorsForex1 = new CTickerPlantTPContributorsFOREXScripInfo();
                                                             if (-1 == m_objTPContributorsDataInfo.GetTPContributorSpotScripInfo(Encoding.ASCII.GetBytes("USDINRCOMP"), l_objTPContributorsForex1))
                                                             {
                                                                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessMarketWatchKey()", " GetTPContributorSpotScripInfo() .", (short)1);
@@ -2177,7 +2177,7 @@ namespace BriroDor
                                                             CLorvaDexNCXFAOScripInfo l_objNCXScripFile = new CLorvaDexNCXFAOScripInfo();
                                                             int l_nKeyName = 0;
                                                             CLINKLIST l_objArrLorvaDexNSEFAOScripFile = new CLINKLIST();
-                                                            CLorvaDexPortFolioInfo l_objLorvaDexPortFolioInfo = new CLorvaDexPortFolioInfo();
+                                                            CTickerPlantPortFolioInfo l_objLorvaDexPortFolioInfo = new CTickerPlantPortFolioInfo();
 
                                                             bool l_nflag = true;
                                                             l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 35;
@@ -2210,7 +2210,7 @@ namespace BriroDor
                                                                         for (int l_nPos1 = 0; l_nPos1 < l_unSortedlist.Count; l_nPos1++)
                                                                         {
                                                                             short l_nExpiryDate1 = 1;
-                                                                            if (-1 == CCommonFunctions.CheckForExpiry((int)LorvaDex_Common.CCommonConstants.Segment.NCX, m_nTimeStamp, l_unSortedlist.Keys[l_nPos1], ref l_nExpiryDate1))
+                                                                            if (-1 == CCommonFunctions.CheckForExpiry((int)TickerPlant_Common.CCommonConstants.Segment.NCX, m_nTimeStamp, l_unSortedlist.Keys[l_nPos1], ref l_nExpiryDate1))
                                                                             {
                                                                                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessMarketWatchKey()", "CCommonFunctions.CheckForExpiry() for MCX Failed.", (short)1);
                                                                             }
@@ -2258,7 +2258,7 @@ namespace BriroDor
                                                                         for (int l_nPos1 = 0; l_nPos1 < l_unSortedlist.Count; l_nPos1++)
                                                                         {
                                                                             short l_nExpiryDate1 = 1;
-                                                                            if (-1 == CCommonFunctions.CheckForExpiry((int)LorvaDex_Common.CCommonConstants.Segment.NCX, m_nTimeStamp, l_unSortedlist.Keys[l_nPos1], ref l_nExpiryDate1))
+                                                                            if (-1 == CCommonFunctions.CheckForExpiry((int)TickerPlant_Common.CCommonConstants.Segment.NCX, m_nTimeStamp, l_unSortedlist.Keys[l_nPos1], ref l_nExpiryDate1))
                                                                             {
                                                                                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessMarketWatchKey()", "CCommonFunctions.CheckForExpiry() for NCX Failed.", (short)1);
                                                                             }
@@ -2303,7 +2303,7 @@ namespace BriroDor
                                                                         for (int l_nPos1 = 0; l_nPos1 < l_unSortedlist.Count; l_nPos1++)
                                                                         {
                                                                             short l_nExpiryDate1 = 1;
-                                                                            if (-1 == CCommonFunctions.CheckForExpiry((int)LorvaDex_Common.CCommonConstants.Segment.NCX, m_nTimeStamp, l_unSortedlist.Keys[l_nPos1], ref l_nExpiryDate1))
+                                                                            if (-1 == CCommonFunctions.CheckForExpiry((int)TickerPlant_Common.CCommonConstants.Segment.NCX, m_nTimeStamp, l_unSortedlist.Keys[l_nPos1], ref l_nExpiryDate1))
                                                                             {
                                                                                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessMarketWatchKey()", "CCommonFunctions.CheckForExpiry() for NCX Failed.", (short)1);
                                                                             }
@@ -2333,10 +2333,10 @@ namespace BriroDor
                                                             }
                                                             if (f_nContract == 0)
                                                             {
-                                                                if (Convert.ToInt16(f_strKeyArr[0]) == (int)LorvaDex_Common.CCommonConstants.Segment.MCXSECD)
+                                                                if (Convert.ToInt16(f_strKeyArr[0]) == (int)TickerPlant_Common.CCommonConstants.Segment.MCXSECD)
                                                                 {
                                                                     short l_nExpiryDate = 1;
-                                                                    if (-1 == CCommonFunctions.CheckForExpiry((int)LorvaDex_Common.CCommonConstants.Segment.MCXSECD, m_nTimeStamp, f_nExpiry, 0, ref l_nExpiryDate))
+                                                                    if (-1 == CCommonFunctions.CheckForExpiry((int)TickerPlant_Common.CCommonConstants.Segment.MCXSECD, m_nTimeStamp, f_nExpiry, 0, ref l_nExpiryDate))
                                                                     {
                                                                         CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for MCXSE Failed.", (short)1);
                                                                     }
@@ -2345,10 +2345,10 @@ namespace BriroDor
                                                                         break;
                                                                     }
                                                                 }
-                                                                else if (Convert.ToInt16(f_strKeyArr[0]) == (int)LorvaDex_Common.CCommonConstants.Segment.MCXSX)
+                                                                else if (Convert.ToInt16(f_strKeyArr[0]) == (int)TickerPlant_Common.CCommonConstants.Segment.MCXSX)
                                                                 {
                                                                     short l_nExpiryDate = 1;
-                                                                    if (-1 == CCommonFunctions.CheckForExpiry((int)LorvaDex_Common.CCommonConstants.Segment.MCXSX, m_nTimeStamp, f_nExpiry, 0, ref l_nExpiryDate))
+                                                                    if (-1 == CCommonFunctions.CheckForExpiry((int)TickerPlant_Common.CCommonConstants.Segment.MCXSX, m_nTimeStamp, f_nExpiry, 0, ref l_nExpiryDate))
                                                                     {
                                                                         CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for MCXSE Failed.", (short)1);
                                                                     }
@@ -2358,7 +2358,7 @@ namespace BriroDor
                                                                     }
                                                                 }
                                                                 Hashtable l_NCXobjscrip = new Hashtable();
-                                                                LorvaDex_UI.CUIFunctions.GetNCXExpiryDates(ref l_NCXobjscrip);
+                                                                TickerPlant_UI.CUIFunctions.GetNCXExpiryDates(ref l_NCXobjscrip);
                                                                 if (!l_NCXobjscrip.ContainsKey(l_data))
                                                                 {
                                                                     ArrayList l_objdate1 = new ArrayList();
@@ -2372,7 +2372,7 @@ namespace BriroDor
                                                                     {
                                                                         {
                                                                             short l_nExpiryDate1 = 1;
-                                                                            if (-1 == CCommonFunctions.CheckForExpiry((int)LorvaDex_Common.CCommonConstants.Segment.NCX, m_nTimeStamp, l_nDate, ref l_nExpiryDate1))
+                                                                            if (-1 == CCommonFunctions.CheckForExpiry((int)TickerPlant_Common.CCommonConstants.Segment.NCX, m_nTimeStamp, l_nDate, ref l_nExpiryDate1))
                                                                             {
                                                                                 CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for NCX FAO Failed.", (short)1);
                                                                             }
@@ -2388,7 +2388,7 @@ namespace BriroDor
                                                                         l_objdate.Remove(l_nDate);
                                                                     }
                                                                     l_NCXobjscrip.Add(l_data, l_objdate);
-                                                                    LorvaDex_UI.CUIFunctions.SetNCXExpiryDates(l_NCXobjscrip);
+                                                                    TickerPlant_UI.CUIFunctions.SetNCXExpiryDates(l_NCXobjscrip);
                                                                 }
                                                                 else
                                                                 {
@@ -2397,7 +2397,7 @@ namespace BriroDor
 
                                                                 ArrayList l_MCXSEobjscrip = new ArrayList();
                                                                 Hashtable l_MCXSEobjscrip1 = new Hashtable();
-                                                                LorvaDex_UI.CUIFunctions.GetMCXSEExpiryDates(ref l_MCXSEobjscrip1);
+                                                                TickerPlant_UI.CUIFunctions.GetMCXSEExpiryDates(ref l_MCXSEobjscrip1);
                                                                 if (!l_MCXSEobjscrip1.ContainsKey(l_data))
                                                                 {
                                                                     if (-1 == m_objMCXSEDataInfo.GetExpiryDates("FUTCUR", l_data, "XX", l_flag, ref l_Expirydates))
@@ -2410,7 +2410,7 @@ namespace BriroDor
                                                                     {
                                                                         {
                                                                             short l_nExpiryDate1 = 1;
-                                                                            if (-1 == CCommonFunctions.CheckForExpiry((int)LorvaDex_Common.CCommonConstants.Segment.MCXSE, m_nTimeStamp, l_nDate, ref l_nExpiryDate1))
+                                                                            if (-1 == CCommonFunctions.CheckForExpiry((int)TickerPlant_Common.CCommonConstants.Segment.MCXSE, m_nTimeStamp, l_nDate, ref l_nExpiryDate1))
                                                                             {
                                                                                 CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for MCXSE FAO Failed.", (short)1);
                                                                             }
@@ -2426,7 +2426,7 @@ namespace BriroDor
                                                                         l_Expirydates.Remove(l_nDate);
                                                                     }
                                                                     l_MCXSEobjscrip1.Add(l_data, l_Expirydates);
-                                                                    LorvaDex_UI.CUIFunctions.SetMCXSEExpiryDates(l_MCXSEobjscrip1);
+                                                                    TickerPlant_UI.CUIFunctions.SetMCXSEExpiryDates(l_MCXSEobjscrip1);
                                                                 }
                                                                 else
                                                                 {

@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 namespace BriroDor
 {
 	public partial class CMDITerminalApp:Form
@@ -31,30 +31,30 @@ namespace BriroDor
 		           System.Collections.ArrayList arTempBSE_Touchline = new System.Collections.ArrayList();
 		           System.Collections.ArrayList arTempMCXSE_Touchline = new System.Collections.ArrayList();
 		           
-		           LorvaDex_NSE.tagInfoFeedNSEEQProfileReq objInfoFeedNSEEQProfileReq;	
-		           LorvaDex_BSE.tagInfoFeedBSEEQProfileReq objInfoFeedBSEEQProfileReq;
-		           LorvaDex_MCX_SE.tagInfoFeedMCXSEEQProfileReq objInfoFeedMCXSEEQProfileReq;
+		           TickerPlant_NSE.tagInfoFeedNSEEQProfileReq objInfoFeedNSEEQProfileReq;	
+		           TickerPlant_BSE.tagInfoFeedBSEEQProfileReq objInfoFeedBSEEQProfileReq;
+		           TickerPlant_MCX_SE.tagInfoFeedMCXSEEQProfileReq objInfoFeedMCXSEEQProfileReq;
 		           
                     
 		           // Starting from BSE, NSE is added only if the user has that privilege, while
 		           // MCX SE is always tried.
-		           if(nExchangeType == (int)LorvaDex_Global.LORVADEX_EXCHANGE.BSE_EQ)
+		           if(nExchangeType == (int)TickerPlant_Global.LORVADEX_EXCHANGE.BSE_EQ)
 	                {
-					   if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)LorvaDex_Global.LORVADEX_EXCHANGE.NSE_EQ,1)==1)
+					   if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Global.LORVADEX_EXCHANGE.NSE_EQ,1)==1)
 					   {
 						
-	                        nExchangeType = (int)LorvaDex_Global.LORVADEX_EXCHANGE.NSE_EQ;
-						    nMarketType = (int)LorvaDex_Global.LORVADEX_EXCHANGE.EQ;
+	                        nExchangeType = (int)TickerPlant_Global.LORVADEX_EXCHANGE.NSE_EQ;
+						    nMarketType = (int)TickerPlant_Global.LORVADEX_EXCHANGE.EQ;
                             
 							// The NSE lookup goes by symbol and series found for the incoming
 							// FTCode, so the NSE row can carry a different FTCode from the
 							// selected one.
 							m_objNSEDataInfo.GetNSEEQSymbol(nExchangeType,nMarketType,nFTCode,ref strSymbol);
 					        m_objNSEDataInfo.GetSeriesForSymbol(ref strSeries,strSymbol);
-							LorvaDex_NSE.CLorvaDexNSEEQScripInfo objLorvaDexNSEEQScripInfo = new LorvaDex_NSE.CLorvaDexNSEEQScripInfo();
+							TickerPlant_NSE.CLorvaDexNSEEQScripInfo objLorvaDexNSEEQScripInfo = new TickerPlant_NSE.CLorvaDexNSEEQScripInfo();
                             if(-1==m_objNSEDataInfo.GetNSEEQScripForQuickWatch(strSeries,strSymbol,objLorvaDexNSEEQScripInfo))
 							{
-							   CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKeyForBSENSE()","GetNSEEQSymbolforQuickWatch() Failed",(short)LorvaDex_Global.SEVERITY_LEVEL.HIGH);
+							   CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKeyForBSENSE()","GetNSEEQSymbolforQuickWatch() Failed",(short)TickerPlant_Global.SEVERITY_LEVEL.HIGH);
 							   return -1;
 							}  
 
@@ -75,9 +75,9 @@ namespace BriroDor
 								return 0;
 							}
 							
-							if(-1==LorvaDex_NSE.CNSEEQTouchlineDetail.CreateKey(nExchangeType,nMarketType,nFTCode,btSeries,btMarketType,ref strKey))							
+							if(-1==TickerPlant_NSE.CNSEEQTouchlineDetail.CreateKey(nExchangeType,nMarketType,nFTCode,btSeries,btMarketType,ref strKey))							
 							{
-							   CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKey()","CNCDEXSpotTouchlineDetail.CreateKey() Failed",(short)LorvaDex_Global.SEVERITY_LEVEL.HIGH);
+							   CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKey()","CNCDEXSpotTouchlineDetail.CreateKey() Failed",(short)TickerPlant_Global.SEVERITY_LEVEL.HIGH);
 							   return -1;
 							}	
 
@@ -85,7 +85,7 @@ namespace BriroDor
 							if(m_objfrmMarketWatch.IsKeyExistsInMarketWatch(strKey)==0)
 							{
 								  //Send Bcast
-								 objInfoFeedNSEEQProfileReq = new LorvaDex_NSE.tagInfoFeedNSEEQProfileReq();
+								 objInfoFeedNSEEQProfileReq = new TickerPlant_NSE.tagInfoFeedNSEEQProfileReq();
 							    
 							    objInfoFeedNSEEQProfileReq.FTCode = nFTCode;
 								objInfoFeedNSEEQProfileReq.MarketType = btMarketType;
@@ -116,7 +116,7 @@ namespace BriroDor
 													  nFTCode,
 													  objLorvaDexNSEEQScripInfo.m_objScripDetail.m_btSeries,btMarketType))
 								{							
-									CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKey()","ProcessNSEEQTouchlineScrip() Failed",(short)LorvaDex_Global.SEVERITY_LEVEL.HIGH);
+									CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKey()","ProcessNSEEQTouchlineScrip() Failed",(short)TickerPlant_Global.SEVERITY_LEVEL.HIGH);
 									return -1;
 								}
 
@@ -124,9 +124,9 @@ namespace BriroDor
 						
 							   if(arTempNSE_Touchline.Count>0)
 								{
-									if(-1==ProcessNSEEQCntrlBCast(arTempNSE_Touchline,(short)LorvaDex_Global.ACTION_TYPE.KEY_ADDED))
+									if(-1==ProcessNSEEQCntrlBCast(arTempNSE_Touchline,(short)TickerPlant_Global.ACTION_TYPE.KEY_ADDED))
 								        {
-									        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKey()","ProcessNSEEQCntrlBCast() Failed",(short)LorvaDex_Global.SEVERITY_LEVEL.HIGH);
+									        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKey()","ProcessNSEEQCntrlBCast() Failed",(short)TickerPlant_Global.SEVERITY_LEVEL.HIGH);
 									        return -1;
 								        }
 								}
@@ -138,28 +138,28 @@ namespace BriroDor
 
 					   // MCX SE uses market type 3 in the key and 2 in the request and row. Both
 					   // values must stay paired as they are for the key lookup to match.
-					   nExchangeType = (int)LorvaDex_Global.LORVADEX_EXCHANGE.MCX_SE;
+					   nExchangeType = (int)TickerPlant_Global.LORVADEX_EXCHANGE.MCX_SE;
 					   nMarketType = 3;
 						   short shMarketType = 2;
 						// A failed series lookup returns -1 after any NSE row has already been
 						// added and subscribed, and that row stays.
 						if(-1==m_objMCXSEDataInfo.GetSeriesForFTCode(nFTCode,ref strSeries))
 						{
-							CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKey()","CMCXSXEQTouchlineDetail.GetSeriesForFTCode() Failed",(short)LorvaDex_Global.SEVERITY_LEVEL.HIGH);
+							CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKey()","CMCXSXEQTouchlineDetail.GetSeriesForFTCode() Failed",(short)TickerPlant_Global.SEVERITY_LEVEL.HIGH);
 							return -1;
 						}
 						// The series bytes are copied into a 3-byte buffer below, so a series
 						// longer than three ASCII characters makes BlockCopy throw.
 						byte[] btMCXSESeries = Encoding.ASCII.GetBytes(strSeries);
-						if(-1==LorvaDex_MCX_SE.CMCXSEEQTouchlineDetail.CreateKey(nExchangeType,nMarketType,nFTCode,btMCXSESeries,shMarketType,ref strKey))
+						if(-1==TickerPlant_MCX_SE.CMCXSEEQTouchlineDetail.CreateKey(nExchangeType,nMarketType,nFTCode,btMCXSESeries,shMarketType,ref strKey))
 						{
-							CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKey()","CMCXSXEQTouchlineDetail.CreateKey() Failed",(short)LorvaDex_Global.SEVERITY_LEVEL.HIGH);
+							CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKey()","CMCXSXEQTouchlineDetail.CreateKey() Failed",(short)TickerPlant_Global.SEVERITY_LEVEL.HIGH);
 							return -1;
 						} 
 						if(m_objfrmMarketWatch.IsKeyExistsInMarketWatch(strKey)==0)
 					  	{
 						  	
-							objInfoFeedMCXSEEQProfileReq = new LorvaDex_MCX_SE.tagInfoFeedMCXSEEQProfileReq();
+							objInfoFeedMCXSEEQProfileReq = new TickerPlant_MCX_SE.tagInfoFeedMCXSEEQProfileReq();
                             
 							objInfoFeedMCXSEEQProfileReq.FTCode = nFTCode;
 							objInfoFeedMCXSEEQProfileReq.MarketType = shMarketType;
@@ -183,7 +183,7 @@ namespace BriroDor
 												  shMarketType))
 								{							
 									
-									CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKey()","ProcessMCXSEEQTouchlineScrip() Failed",(short)LorvaDex_Global.SEVERITY_LEVEL.HIGH);
+									CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKey()","ProcessMCXSEEQTouchlineScrip() Failed",(short)TickerPlant_Global.SEVERITY_LEVEL.HIGH);
 									return -1;
 								}
 
@@ -191,9 +191,9 @@ namespace BriroDor
 							
 							if(arTempMCXSE_Touchline.Count>0)
 							{
-                                if(-1==ProcessMCXSEEQCntrlBCast(arTempMCXSE_Touchline,(short)LorvaDex_Global.ACTION_TYPE.KEY_ADDED))
+                                if(-1==ProcessMCXSEEQCntrlBCast(arTempMCXSE_Touchline,(short)TickerPlant_Global.ACTION_TYPE.KEY_ADDED))
 									{
-										CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKey()","ProcessMCXSEEQCntrlBCast() Failed",(short)LorvaDex_Global.SEVERITY_LEVEL.HIGH);
+										CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKey()","ProcessMCXSEEQCntrlBCast() Failed",(short)TickerPlant_Global.SEVERITY_LEVEL.HIGH);
 										return -1;
 									}
 							}
@@ -202,20 +202,20 @@ namespace BriroDor
 
 	                }
 		           
-	               else if(nExchangeType == (int)LorvaDex_Global.LORVADEX_EXCHANGE.NSE_EQ)
+	               else if(nExchangeType == (int)TickerPlant_Global.LORVADEX_EXCHANGE.NSE_EQ)
 	                {
 					     // An FTCode of 0 skips BSE but still goes on to try MCX SE.
-					     if(nFTCode!=0 && m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)LorvaDex_Global.LORVADEX_EXCHANGE.BSE_EQ,1)==1)
+					     if(nFTCode!=0 && m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Global.LORVADEX_EXCHANGE.BSE_EQ,1)==1)
 					   {
 						
-                        nExchangeType = (int)LorvaDex_Global.LORVADEX_EXCHANGE.BSE_EQ;
-					    nMarketType = (int)LorvaDex_Global.LORVADEX_EXCHANGE.EQ;
+                        nExchangeType = (int)TickerPlant_Global.LORVADEX_EXCHANGE.BSE_EQ;
+					    nMarketType = (int)TickerPlant_Global.LORVADEX_EXCHANGE.EQ;
 
                              // The BSE key is built from the FTCode alone, with no series, unlike
                              // the NSE and MCX SE keys.
-                             if(-1==LorvaDex_BSE.CBSEEQMarketPictureInfo.CreateKey(nExchangeType,nMarketType,nFTCode,ref strKey))
+                             if(-1==TickerPlant_BSE.CBSEEQMarketPictureInfo.CreateKey(nExchangeType,nMarketType,nFTCode,ref strKey))
 							{
-							   CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKeyForBSENSE()","CBSEEQMarketPictureInfo.CreateKey() Failed",(short)LorvaDex_Global.SEVERITY_LEVEL.HIGH);
+							   CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKeyForBSENSE()","CBSEEQMarketPictureInfo.CreateKey() Failed",(short)TickerPlant_Global.SEVERITY_LEVEL.HIGH);
 							   return -1;
 							}
 
@@ -223,7 +223,7 @@ namespace BriroDor
 							if(m_objfrmMarketWatch.IsKeyExistsInMarketWatch(strKey)==0)
 							{
 								  //Send Bcast
-								 objInfoFeedBSEEQProfileReq = new LorvaDex_BSE.tagInfoFeedBSEEQProfileReq();
+								 objInfoFeedBSEEQProfileReq = new TickerPlant_BSE.tagInfoFeedBSEEQProfileReq();
 							    
 							    // The BSE request carries only the FTCode.
 							    objInfoFeedBSEEQProfileReq.FTCode = nFTCode;
@@ -241,7 +241,7 @@ namespace BriroDor
 								if(-1==ProcessBSEEQMarketPictureScrip(m_objfrmMarketWatch,
 													  nFTCode))
 								{							
-									CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKey()","ProcessBSEEQMarketPictureScrip() Failed",(short)LorvaDex_Global.SEVERITY_LEVEL.HIGH);
+									CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKey()","ProcessBSEEQMarketPictureScrip() Failed",(short)TickerPlant_Global.SEVERITY_LEVEL.HIGH);
 									return -1;
 								}
 
@@ -249,9 +249,9 @@ namespace BriroDor
 						
 							   if(arTempBSE_Touchline.Count>0)
 								{
-									if(-1==ProcessBSECntrlBCast(arTempBSE_Touchline,(short)LorvaDex_Global.ACTION_TYPE.KEY_ADDED))
+									if(-1==ProcessBSECntrlBCast(arTempBSE_Touchline,(short)TickerPlant_Global.ACTION_TYPE.KEY_ADDED))
 								        {
-									        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKey()","ProcessBSECntrlBCast() Failed",(short)LorvaDex_Global.SEVERITY_LEVEL.HIGH);
+									        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKey()","ProcessBSECntrlBCast() Failed",(short)TickerPlant_Global.SEVERITY_LEVEL.HIGH);
 									        return -1;
 								        }
 								}
@@ -262,24 +262,24 @@ namespace BriroDor
 
 					    // The same MCX SE steps as in the BSE branch. strKey is left holding the
 					    // last key built, which is the one brought into view at the end.
-					    nExchangeType = (int)LorvaDex_Global.LORVADEX_EXCHANGE.MCX_SE;
+					    nExchangeType = (int)TickerPlant_Global.LORVADEX_EXCHANGE.MCX_SE;
 					    nMarketType = 3;
 						short shMarketType = 2;
 						if(-1==m_objMCXSEDataInfo.GetSeriesForFTCode(nFTCode,ref strSeries))
 						{
-							CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKey()","CMCXSXEQTouchlineDetail.GetSeriesForFTCode() Failed",(short)LorvaDex_Global.SEVERITY_LEVEL.HIGH);
+							CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKey()","CMCXSXEQTouchlineDetail.GetSeriesForFTCode() Failed",(short)TickerPlant_Global.SEVERITY_LEVEL.HIGH);
 							return -1;
 						}
 						byte[] btMCXSESeries = Encoding.ASCII.GetBytes(strSeries);
-						if(-1==LorvaDex_MCX_SE.CMCXSEEQTouchlineDetail.CreateKey(nExchangeType,nMarketType,nFTCode,btMCXSESeries,shMarketType,ref strKey))
+						if(-1==TickerPlant_MCX_SE.CMCXSEEQTouchlineDetail.CreateKey(nExchangeType,nMarketType,nFTCode,btMCXSESeries,shMarketType,ref strKey))
 							{
-							   CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKey()","CMCXSXEQTouchlineDetail.CreateKey() Failed",(short)LorvaDex_Global.SEVERITY_LEVEL.HIGH);
+							   CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKey()","CMCXSXEQTouchlineDetail.CreateKey() Failed",(short)TickerPlant_Global.SEVERITY_LEVEL.HIGH);
 							   return -1;
 							} 
 							if(m_objfrmMarketWatch.IsKeyExistsInMarketWatch(strKey)==0)
 							  {
 								  	
-								objInfoFeedMCXSEEQProfileReq = new LorvaDex_MCX_SE.tagInfoFeedMCXSEEQProfileReq();
+								objInfoFeedMCXSEEQProfileReq = new TickerPlant_MCX_SE.tagInfoFeedMCXSEEQProfileReq();
                                 
 								objInfoFeedMCXSEEQProfileReq.FTCode = nFTCode;
 								objInfoFeedMCXSEEQProfileReq.MarketType = shMarketType;
@@ -300,16 +300,16 @@ namespace BriroDor
 												   shMarketType))
 									{							
 										
-										CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKey()","ProcessMCXSEEQTouchlineScrip() Failed",(short)LorvaDex_Global.SEVERITY_LEVEL.HIGH);
+										CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKey()","ProcessMCXSEEQTouchlineScrip() Failed",(short)TickerPlant_Global.SEVERITY_LEVEL.HIGH);
 										return -1;
 									}
 
 							   
 							   if(arTempMCXSE_Touchline.Count>0)
 									{
-										if(-1==ProcessMCXSEEQCntrlBCast(arTempMCXSE_Touchline,(short)LorvaDex_Global.ACTION_TYPE.KEY_ADDED))
+										if(-1==ProcessMCXSEEQCntrlBCast(arTempMCXSE_Touchline,(short)TickerPlant_Global.ACTION_TYPE.KEY_ADDED))
 										{
-											CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKey()","ProcessMCXSEEQCntrlBCast() Failed",(short)LorvaDex_Global.SEVERITY_LEVEL.HIGH);
+											CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKey()","ProcessMCXSEEQCntrlBCast() Failed",(short)TickerPlant_Global.SEVERITY_LEVEL.HIGH);
 											return -1;
 										}
 									}
@@ -319,20 +319,20 @@ namespace BriroDor
 				  }//if(nExchangeType == (int)LORVADEX_EXCHANGE.NSE_EQ)
 						    
 		
-				 else if(nExchangeType == (int)LorvaDex_Global.LORVADEX_EXCHANGE.MCX_SE)
+				 else if(nExchangeType == (int)TickerPlant_Global.LORVADEX_EXCHANGE.MCX_SE)
 					  {
 			//MCX SE
-							nExchangeType = (int)LorvaDex_Global.LORVADEX_EXCHANGE.NSE_EQ;
+							nExchangeType = (int)TickerPlant_Global.LORVADEX_EXCHANGE.NSE_EQ;
 							// Starting from MCX SE, NSE is tried without the privilege check used
 							// in the other branches.
-							nMarketType = (int)LorvaDex_Global.LORVADEX_EXCHANGE.EQ;
+							nMarketType = (int)TickerPlant_Global.LORVADEX_EXCHANGE.EQ;
 
 							m_objNSEDataInfo.GetNSEEQSymbol(nExchangeType,nMarketType,nFTCode,ref strSymbol);
 							m_objNSEDataInfo.GetSeriesForSymbol(ref strSeries,strSymbol);
-							LorvaDex_NSE.CLorvaDexNSEEQScripInfo objLorvaDexNSEEQScripInfo = new LorvaDex_NSE.CLorvaDexNSEEQScripInfo();
+							TickerPlant_NSE.CLorvaDexNSEEQScripInfo objLorvaDexNSEEQScripInfo = new TickerPlant_NSE.CLorvaDexNSEEQScripInfo();
 							if(-1==m_objNSEDataInfo.GetNSEEQScripForQuickWatch(strSeries,strSymbol,objLorvaDexNSEEQScripInfo))
 							{
-							   CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKeyForBSENSE()","GetNSEEQSymbolforQuickWatch() Failed",(short)LorvaDex_Global.SEVERITY_LEVEL.HIGH);
+							   CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKeyForBSENSE()","GetNSEEQSymbolforQuickWatch() Failed",(short)TickerPlant_Global.SEVERITY_LEVEL.HIGH);
 							   return -1;
 							}  
 
@@ -350,9 +350,9 @@ namespace BriroDor
 								return 0;
 							}
 
-							if(-1==LorvaDex_NSE.CNSEEQTouchlineDetail.CreateKey(nExchangeType,nMarketType,nFTCode,btSeries,btMarketType,ref strKey))							
+							if(-1==TickerPlant_NSE.CNSEEQTouchlineDetail.CreateKey(nExchangeType,nMarketType,nFTCode,btSeries,btMarketType,ref strKey))							
 							{
-							   CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKey()","CNCDEXSpotTouchlineDetail.CreateKey() Failed",(short)LorvaDex_Global.SEVERITY_LEVEL.HIGH);
+							   CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKey()","CNCDEXSpotTouchlineDetail.CreateKey() Failed",(short)TickerPlant_Global.SEVERITY_LEVEL.HIGH);
 							   return -1;
 							}	
 
@@ -361,7 +361,7 @@ namespace BriroDor
 							{
 								 
 									//Send Bcast
-								objInfoFeedNSEEQProfileReq = new LorvaDex_NSE.tagInfoFeedNSEEQProfileReq();
+								objInfoFeedNSEEQProfileReq = new TickerPlant_NSE.tagInfoFeedNSEEQProfileReq();
 							    
 							    objInfoFeedNSEEQProfileReq.FTCode = nFTCode;
 								objInfoFeedNSEEQProfileReq.MarketType = btMarketType;
@@ -382,7 +382,7 @@ namespace BriroDor
 													  nFTCode,
 													  objLorvaDexNSEEQScripInfo.m_objScripDetail.m_btSeries,btMarketType))
 								{							
-									CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKey()","ProcessNSEEQTouchlineScrip() Failed",(short)LorvaDex_Global.SEVERITY_LEVEL.HIGH);
+									CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKey()","ProcessNSEEQTouchlineScrip() Failed",(short)TickerPlant_Global.SEVERITY_LEVEL.HIGH);
 									return -1;
 								}
 
@@ -390,9 +390,9 @@ namespace BriroDor
 						
 							   if(arTempNSE_Touchline.Count>0)
 								{
-									if(-1==ProcessNSEEQCntrlBCast(arTempNSE_Touchline,(short)LorvaDex_Global.ACTION_TYPE.KEY_ADDED))
+									if(-1==ProcessNSEEQCntrlBCast(arTempNSE_Touchline,(short)TickerPlant_Global.ACTION_TYPE.KEY_ADDED))
 								        {
-									        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKey()","ProcessNSEEQCntrlBCast() Failed",(short)LorvaDex_Global.SEVERITY_LEVEL.HIGH);
+									        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKey()","ProcessNSEEQCntrlBCast() Failed",(short)TickerPlant_Global.SEVERITY_LEVEL.HIGH);
 									        return -1;
 								        }
 								}
@@ -405,12 +405,12 @@ namespace BriroDor
 							if(nFTCode!=0)
 							{
 							
-							nExchangeType = (int)LorvaDex_Global.LORVADEX_EXCHANGE.BSE_EQ;
-							nMarketType = (int)LorvaDex_Global.LORVADEX_EXCHANGE.EQ;
+							nExchangeType = (int)TickerPlant_Global.LORVADEX_EXCHANGE.BSE_EQ;
+							nMarketType = (int)TickerPlant_Global.LORVADEX_EXCHANGE.EQ;
 
-							 if(-1==LorvaDex_BSE.CBSEEQMarketPictureInfo.CreateKey(nExchangeType,nMarketType,nFTCode,ref strKey))
+							 if(-1==TickerPlant_BSE.CBSEEQMarketPictureInfo.CreateKey(nExchangeType,nMarketType,nFTCode,ref strKey))
 								{
-								   CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKeyForBSENSE()","CBSEEQMarketPictureInfo.CreateKey() Failed",(short)LorvaDex_Global.SEVERITY_LEVEL.HIGH);
+								   CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKeyForBSENSE()","CBSEEQMarketPictureInfo.CreateKey() Failed",(short)TickerPlant_Global.SEVERITY_LEVEL.HIGH);
 								   return -1;
 								}
 
@@ -418,7 +418,7 @@ namespace BriroDor
 								if(m_objfrmMarketWatch.IsKeyExistsInMarketWatch(strKey)==0)
 								{
 									  //Send Bcast
-									 objInfoFeedBSEEQProfileReq = new LorvaDex_BSE.tagInfoFeedBSEEQProfileReq();
+									 objInfoFeedBSEEQProfileReq = new TickerPlant_BSE.tagInfoFeedBSEEQProfileReq();
 									
 									objInfoFeedBSEEQProfileReq.FTCode = nFTCode;
 
@@ -435,7 +435,7 @@ namespace BriroDor
 									if(-1==ProcessBSEEQMarketPictureScrip(m_objfrmMarketWatch,
 														  nFTCode))
 									{							
-										CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKey()","ProcessBSEEQMarketPictureScrip() Failed",(short)LorvaDex_Global.SEVERITY_LEVEL.HIGH);
+										CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKey()","ProcessBSEEQMarketPictureScrip() Failed",(short)TickerPlant_Global.SEVERITY_LEVEL.HIGH);
 										return -1;
 									}
 
@@ -443,9 +443,9 @@ namespace BriroDor
 							
 								   if(arTempBSE_Touchline.Count>0)
 									{
-										if(-1==ProcessBSECntrlBCast(arTempBSE_Touchline,(short)LorvaDex_Global.ACTION_TYPE.KEY_ADDED))
+										if(-1==ProcessBSECntrlBCast(arTempBSE_Touchline,(short)TickerPlant_Global.ACTION_TYPE.KEY_ADDED))
 										{
-											CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKey()","ProcessBSECntrlBCast() Failed",(short)LorvaDex_Global.SEVERITY_LEVEL.HIGH);
+											CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKey()","ProcessBSECntrlBCast() Failed",(short)TickerPlant_Global.SEVERITY_LEVEL.HIGH);
 											return -1;
 										}
 									}

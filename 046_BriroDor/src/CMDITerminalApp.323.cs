@@ -3,18 +3,18 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using System.Collections;
-using LorvaDex_UI;
+using TickerPlant_UI;
 
-using LorvaDex_MCX_SX;
+using TickerPlant_MCX_SE;
 
-using LorvaDex_SGX;
+using TickerPlant_SGX;
 
 using SelveLor;
-using LorvaDex_MoneyMarket;
-using LorvaDex_LME;
+using TickerPlant_MoneyMarket;
+using TickerPlant_LME;
 
-using LorvaDex_NCX;
-using LorvaDex_Common;
+using TickerPlant_NCX;
+using TickerPlant_Common;
 using Microsoft.Win32;
 namespace BriroDor
 {
@@ -23,7 +23,7 @@ namespace BriroDor
         #region CTPubVariables
 
         #region private inits
-        private LorvaDex_LME.CLMEDataInfo m_objLMEDataInfo;
+        private TickerPlant_LME.CLMEDataInfo m_objLMEDataInfo;
         private System.Collections.Hashtable m_objLMEUniqueInfoHash;
 
         private ToolStripComboBox m_ComboBoxInstrumentType;
@@ -47,7 +47,7 @@ namespace BriroDor
         /// instrument type and text fields are set before any lookup. An instrument type outside
         /// the three cases also returns 0, with only the session indicator set.
         /// </summary>
-        private short FillPortfolioforLME(LorvaDex_Common.CLorvaDexPortFolioInfo f_objLorvaDexPortFolioInfo)
+        private short FillPortfolioforLME(TickerPlant_Common.CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo)
         {
             string strBuySell = m_ComboBoxSessionIndicator.Text;
             string strOption = m_ComboBoxInstrument.Text;
@@ -58,7 +58,7 @@ namespace BriroDor
             string m_strLMEUniqueInfo = m_ComboBoxLMEUniqueInfo.Text;
             string m_strStrikePrice = m_ComboBoxStrikePrice.Text;
             int m_nSessionIndicator=0;
-            LorvaDex_LME.CLorvaDexLMEScripInfo m_objLorvaDexLMEScripInfo = new @LorvaDex_LME.CLorvaDexLMEScripInfo();
+            TickerPlant_LME.CLorvaDexLMEScripInfo m_objLorvaDexLMEScripInfo = new @TickerPlant_LME.CLorvaDexLMEScripInfo();
 
             // Maps the session text to its numeric code. Any text not listed here, including an
             // empty combo, leaves the code at 0.

@@ -1,8 +1,8 @@
 using System;
 using System.Windows.Forms;
-using LorvaDex_NSE;
-using LorvaDex_UI;
-using LorvaDex_Common;
+using TickerPlant_NSE;
+using TickerPlant_UI;
+using TickerPlant_Common;
 using System.Data;
 using System.Data.OleDb;
 using System.Text;
@@ -14,9 +14,9 @@ namespace BriroDor
 	{
 		public const string TERMINAL_FILE_NAME_QUICK_WATCH = "QuickWatch.cs";
 
-		private LorvaDex_INTL_FOREX.CINTL_FOREXDataInfo m_objIntlFOREXDataInfo;
-		private LorvaDex_TPContributors.CTPContributorsDataInfo m_objTPContributorsDataInfo;
-		private LorvaDex_GeneralFeed.CGeneralFeedDataInfo m_objGeneralFeedDataInfo;
+		private TickerPlant_INTL_FOREX.CINTL_FOREXDataInfo m_objIntlFOREXDataInfo;
+		private TickerPlant_TPContributors.CTPContributorsDataInfo m_objTPContributorsDataInfo;
+		private TickerPlant_GeneralFeed.CGeneralFeedDataInfo m_objGeneralFeedDataInfo;
         /// <summary>
         /// Returns -1 when a lookup or key build fails, and ERROR_SUCCESS otherwise. That includes
         /// an unhandled exchange or instrument type, and the case where the quote window already
@@ -35,9 +35,9 @@ namespace BriroDor
             switch (f_strExchange)
             {
                 case "FOREX":
-                    LorvaDex_INTL_FOREX.CLorvaDexIntlFOREXScripInfo l_objLorvaDexFOREXScripInfo = new LorvaDex_INTL_FOREX.CLorvaDexIntlFOREXScripInfo();
-                    LorvaDex_TPContributors.CLorvaDexTPContributorsFOREXScripInfo l_objLorvaDexTPContributorsFOREXScripInfo = new LorvaDex_TPContributors.CLorvaDexTPContributorsFOREXScripInfo();
-                    LorvaDex_GeneralFeed.CLorvaDexGeneralFeedScripInfo l_objLorvaDexGeneralFeedScripInfo = new LorvaDex_GeneralFeed.CLorvaDexGeneralFeedScripInfo();
+                    TickerPlant_INTL_FOREX.CTickerPlantIntlFOREXScripInfo l_objLorvaDexFOREXScripInfo = new TickerPlant_INTL_FOREX.CTickerPlantIntlFOREXScripInfo();
+                    TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXScripInfo l_objLorvaDexTPContributorsFOREXScripInfo = new TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXScripInfo();
+                    TickerPlant_GeneralFeed.CLorvaDexGeneralFeedScripInfo l_objLorvaDexGeneralFeedScripInfo = new TickerPlant_GeneralFeed.CLorvaDexGeneralFeedScripInfo();
                     switch (f_strInstrumentType)
                     {
                         case "SPOT":
@@ -73,7 +73,7 @@ namespace BriroDor
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessGetQuotesFromforQuickWatch()", "INTL FOREX Spot FT Code is 0 .", CErrorHandler.INFO);
                                     return -1;
                                 }
-                                if (-1 == LorvaDex_INTL_FOREX.CINTL_FOREXSpotTouchlineDetail.CreateKey(l_nSegmentId, l_nStreamNo, l_nFTCode, tmpSpotKeyInfo, ref l_strKey))
+                                if (-1 == TickerPlant_INTL_FOREX.CINTL_FOREXSpotTouchlineDetail.CreateKey(l_nSegmentId, l_nStreamNo, l_nFTCode, tmpSpotKeyInfo, ref l_strKey))
                                 {
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessGetQuotesFromforQuickWatch()", "CINTL_FOREXSpotTouchlineDetail.CreateKey() Failed", CErrorHandler.INFO);
                                     return -1;
@@ -82,7 +82,7 @@ namespace BriroDor
 							// The reference-rate lookup always runs after the spot lookup. When it
 							// finds an FT code, its key overwrites any spot key, so a
 							// reference-rate match takes priority.
-							l_objLorvaDexGeneralFeedScripInfo = new LorvaDex_GeneralFeed.CLorvaDexGeneralFeedScripInfo();
+							l_objLorvaDexGeneralFeedScripInfo = new TickerPlant_GeneralFeed.CLorvaDexGeneralFeedScripInfo();
                             byte[] tmpCrossKeyInfo = new Byte[26];
                             tmpCrossKeyInfo = System.Text.Encoding.ASCII.GetBytes(f_strSymbol);
 							m_objGeneralFeedDataInfo.GetGeneralFeedRBIRefRateScripInfo(tmpCrossKeyInfo, ref l_objLorvaDexGeneralFeedScripInfo);
@@ -100,7 +100,7 @@ namespace BriroDor
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessGetQuotesFromforQuickWatch()", "GeneralFeed FOREX FT Code is 0 .", CErrorHandler.INFO);
                                     return -1;
                                 }
-                                if (-1 == LorvaDex_GeneralFeed.CGeneralFeedTouchlineDetail.CreateKey(l_objLorvaDexGeneralFeedScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId, l_nStreamNo, l_nFTCode, tmpCrossKeyInfo, ref l_strKey))
+                                if (-1 == TickerPlant_GeneralFeed.CGeneralFeedTouchlineDetail.CreateKey(l_objLorvaDexGeneralFeedScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId, l_nStreamNo, l_nFTCode, tmpCrossKeyInfo, ref l_strKey))
                                 {
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessGetQuotesFromforQuickWatch()", "CGeneralFeedTouchlineDetail.CreateKey() Failed", CErrorHandler.INFO);
                                     return -1;
@@ -127,7 +127,7 @@ namespace BriroDor
                     // Domestic quotes use segment 17. Stream 1 is for spot and stream 3 for
                     // cross-currency.
                     l_nSegmentId = 17;
-                    LorvaDex_TPContributors.CLorvaDexTPContributorsFOREXScripInfo l_ObjTPCScripInfo1 = new LorvaDex_TPContributors.CLorvaDexTPContributorsFOREXScripInfo();
+                    TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXScripInfo l_ObjTPCScripInfo1 = new TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXScripInfo();
                     switch (f_strInstrumentType)
                     {
                         case "SPOT":
@@ -154,7 +154,7 @@ namespace BriroDor
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessGetQuotesFromforQuickWatch()", "TPContributors SPOT FT Code is 0 .", CErrorHandler.INFO);
                                     return -1;
                                 }
-                                if (-1 == LorvaDex_TPContributors.CTPContributorSpotTouchlineDetail.CreateKey(l_nSegmentId, l_nStreamNo, l_nFTCode, TPCkeyInfo, ref l_strKey))
+                                if (-1 == TickerPlant_TPContributors.CTPContributorSpotTouchlineDetail.CreateKey(l_nSegmentId, l_nStreamNo, l_nFTCode, TPCkeyInfo, ref l_strKey))
                                 {
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessGetQuotesFromforQuickWatch()", "CTPContributorSPOTTouchlineDetail.CreateKey() Failed", CErrorHandler.INFO);
                                     return -1;
@@ -179,7 +179,7 @@ namespace BriroDor
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessGetQuotesFromforQuickWatch()", "TPContributors Cross Currency FT Code is 0 .", CErrorHandler.INFO);
                                     return -1;
                                 }
-                                if (-1 == LorvaDex_TPContributors.CTPContributorCrossCurrencyTouchlineDetail.CreateKey(l_nSegmentId, l_nStreamNo, l_nFTCode, TPCkeyInfo, ref l_strKey))
+                                if (-1 == TickerPlant_TPContributors.CTPContributorCrossCurrencyTouchlineDetail.CreateKey(l_nSegmentId, l_nStreamNo, l_nFTCode, TPCkeyInfo, ref l_strKey))
                                 {
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessGetQuotesFromforQuickWatch()", "CTPContributorCrossCurrencyTouchlineDetail.CreateKey() Failed", CErrorHandler.INFO);
                                     return -1;

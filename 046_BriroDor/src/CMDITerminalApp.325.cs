@@ -57,7 +57,7 @@ namespace BriroDor
                                 // leaves this case and returns 0.
                                 if (f_nMsgType == 1)
                                 {
-                                    LorvaDex_BSE.CLorvaDexBSEEQScripInfo l_objLorvaDexBSEEQScripInfo = new LorvaDex_BSE.CLorvaDexBSEEQScripInfo();
+                                    TickerPlant_BSE.CTickerPlantBSEEQScripInfo l_objLorvaDexBSEEQScripInfo = new TickerPlant_BSE.CTickerPlantBSEEQScripInfo();
                                     // If the scrip is found but its FT code is 0, no key is built
                                     // and the method still returns 0.
                                     if (-1 == m_objBSEDataInfo.GetBSEEQQuickWatchData(f_strSymbol, ref l_objLorvaDexBSEEQScripInfo))
@@ -69,10 +69,10 @@ namespace BriroDor
                                         int l_nReqdInstrumentIdentifier = l_objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_nFTCode;
 
                                         //-----------------creating key and assigning to the variable for search------
-                                        if (-1 == LorvaDex_BSE.CBSEEQMarketPictureInfo.CreateKey(l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId,
+                                        if (-1 == TickerPlant_BSE.CBSEEQMarketPictureInfo.CreateKey(l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId,
                                             l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, l_nReqdInstrumentIdentifier, ref l_strKeyToSearch))
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsFromQuickWatch()"
+                                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsFromQuickWatch()"
                                                                 , "CBSEEQMarketPictureInfo.CreateKey() Failed", 1);
                                             return -1;
                                         }
@@ -88,7 +88,7 @@ namespace BriroDor
                 case "MCX":
                     {
                         l_nSegmentId = (int)Segment_Ids.MCX;
-                        LorvaDex_MCX.CLorvaDexMCXScripInfo l_objLorvaDexMCXScripInfo = new LorvaDex_MCX.CLorvaDexMCXScripInfo();
+                        TickerPlant_MCX.CLorvaDexMCXScripInfo l_objLorvaDexMCXScripInfo = new TickerPlant_MCX.CLorvaDexMCXScripInfo();
 
                         switch (f_strInstrumentType)
                         {
@@ -104,7 +104,7 @@ namespace BriroDor
                                         // Mixing up the two reference dates shifts every expiry by
                                         // ten years of seconds.
                                         DateTime l_objMCXReferenceDateTime = new DateTime(1970, 1, 1);
-                                        LorvaDex_Common.CLINKLIST l_objScripList = new LorvaDex_Common.CLINKLIST();
+                                        TickerPlant_Common.CLINKLIST l_objScripList = new TickerPlant_Common.CLINKLIST();
                                         byte[] l_btOptionType = null;
                                         int l_nMCXOptExp = 0;
                                         // A concrete date string is converted to an expiry in
@@ -150,7 +150,7 @@ namespace BriroDor
                                             // instrument text from the caller into this lookup.
                                             if (-1 == m_objMCXDataInfo.GetContractTypeRecordsWithSymbol(f_strSymbol, l_blFromQutoes, f_strInstrument, ref l_objScripList))
                                             {
-                                                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessCustomIndexChartFormforQuickWattch()"
+                                                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessCustomIndexChartFormforQuickWattch()"
                                                     , "GetContractTypeRecordsWithSymbol() Failed.", 1);
                                                 return -1;
                                             }
@@ -159,7 +159,7 @@ namespace BriroDor
                                             // index 0, 1 or 2 of what is left is chosen. Because
                                             // the SortedList is ordered by key, and the key is the
                                             // expiry, index 0 is the earliest live contract.
-                                            if (l_nContract_Type == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR))
+                                            if (l_nContract_Type == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR))
                                             {
                                                 //---------------------check the expiry days----
                                                 int l_nTempCount = l_objScripList.GetNoOfNodes();
@@ -171,18 +171,18 @@ namespace BriroDor
                                                 // contracts ends the whole call with 0.
                                                 for (int l_nListIterator = 0; l_nListIterator < l_nTempCount; ++l_nListIterator)
                                                 {
-                                                    SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo>();
+                                                    SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>();
                                                     if (l_nListIterator == 0)
                                                     {
                                                         // GetFirstNode must come before any GetNextNode,
                                                         // because the list keeps its own cursor. The cast
                                                         // assumes every node holds a SortedList of MCX scrip
                                                         // info.
-                                                        l_objContractTypeFilterSortedList = (SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo>)l_objScripList.GetFirstNode();
+                                                        l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)l_objScripList.GetFirstNode();
                                                     }
                                                     else
                                                     {
-                                                        l_objContractTypeFilterSortedList = (SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo>)l_objScripList.GetNextNode();
+                                                        l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)l_objScripList.GetNextNode();
                                                     }
                                                     // Keys are collected first and removed after the
                                                     // scan. Removing inside the indexed loop would shift
@@ -199,11 +199,11 @@ namespace BriroDor
                                                         // both checked against m_nTimeStamp. A contract is
                                                         // removed whenever the visibility comes back as
                                                         // anything other than 1.
-                                                        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)Segment_Ids.MCX, m_nTimeStamp
+                                                        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)Segment_Ids.MCX, m_nTimeStamp
                                                             , l_objContractTypeFilterSortedList.Keys[l_nInternalCounter], l_objContractTypeFilterSortedList.Values[l_nInternalCounter].m_objScripDetail.m_nDeliveryStartDate
                                                             , ref l_btVisibility))
                                                         {
-                                                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessCustomIndexChartFormforQuickWattch()"
+                                                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessCustomIndexChartFormforQuickWattch()"
                                                                 , "CCommonFunctions.CheckForExpiry() for MCX Failed.", 1);
                                                         }
                                                         if (l_btVisibility != 1)
@@ -228,31 +228,31 @@ namespace BriroDor
                                                     }
                                                 }
                                             }
-                                            else if (l_nContract_Type == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+                                            else if (l_nContract_Type == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
                                             {
                                                 //---------------------check the expiry days----
                                                 int l_nTempCount = l_objScripList.GetNoOfNodes();
 
                                                 for (int l_nListIterator = 0; l_nListIterator < l_nTempCount; ++l_nListIterator)
                                                 {
-                                                    SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo>();
+                                                    SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>();
                                                     if (l_nListIterator == 0)
                                                     {
-                                                        l_objContractTypeFilterSortedList = (SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo>)l_objScripList.GetFirstNode();
+                                                        l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)l_objScripList.GetFirstNode();
                                                     }
                                                     else
                                                     {
-                                                        l_objContractTypeFilterSortedList = (SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo>)l_objScripList.GetNextNode();
+                                                        l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)l_objScripList.GetNextNode();
                                                     }
                                                     ArrayList l_objArrayListToRemove = new ArrayList();
                                                     for (int l_nInternalCounter = 0; l_nInternalCounter < l_objContractTypeFilterSortedList.Count; l_nInternalCounter++)
                                                     {
                                                         short l_btVisibility = 1;
-                                                        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)Segment_Ids.MCX, m_nTimeStamp
+                                                        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)Segment_Ids.MCX, m_nTimeStamp
                                                             , l_objContractTypeFilterSortedList.Keys[l_nInternalCounter], l_objContractTypeFilterSortedList.Values[l_nInternalCounter].m_objScripDetail.m_nDeliveryStartDate
                                                             , ref l_btVisibility))
                                                         {
-                                                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
+                                                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                                                 , "CCommonFunctions.CheckForExpiry() for MCX Failed.", 1);
                                                         }
                                                         if (l_btVisibility != 1)
@@ -278,31 +278,31 @@ namespace BriroDor
                                                     }
                                                 }
                                             }
-                                            else if (l_nContract_Type == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+                                            else if (l_nContract_Type == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
                                             {
                                                 //---------------------check the expiry days----
                                                 int l_nTempCount = l_objScripList.GetNoOfNodes();
 
                                                 for (int l_nListIterator = 0; l_nListIterator < l_nTempCount; ++l_nListIterator)
                                                 {
-                                                    SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo>();
+                                                    SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>();
                                                     if (l_nListIterator == 0)
                                                     {
-                                                        l_objContractTypeFilterSortedList = (SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo>)l_objScripList.GetFirstNode();
+                                                        l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)l_objScripList.GetFirstNode();
                                                     }
                                                     else
                                                     {
-                                                        l_objContractTypeFilterSortedList = (SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo>)l_objScripList.GetNextNode();
+                                                        l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)l_objScripList.GetNextNode();
                                                     }
                                                     ArrayList l_objArrayListToRemove = new ArrayList();
                                                     for (int l_nInternalCounter = 0; l_nInternalCounter < l_objContractTypeFilterSortedList.Count; l_nInternalCounter++)
                                                     {
                                                         short l_btVisibility = 1;
-                                                        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)Segment_Ids.MCX, m_nTimeStamp
+                                                        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)Segment_Ids.MCX, m_nTimeStamp
                                                             , l_objContractTypeFilterSortedList.Keys[l_nInternalCounter], l_objContractTypeFilterSortedList.Values[l_nInternalCounter].m_objScripDetail.m_nDeliveryStartDate
                                                             , ref l_btVisibility))
                                                         {
-                                                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
+                                                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                                                 , "CCommonFunctions.CheckForExpiry() for MCX Failed.", 1);
                                                         }
                                                         if (l_btVisibility != 1)
@@ -342,17 +342,17 @@ namespace BriroDor
                                         }
                                         else
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
+                                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                                                 , " l_objLorvaDexMCXScripInfo is null", 1);
                                             return -1;
                                         }
                                         // The expiry passed here is the seconds value. It comes
                                         // either from the parsed date or from the key of the
                                         // chosen contract.
-                                        if (-1 == LorvaDex_MCX.CMCXFAOTouchlineDetail.CreateKey(l_nSegmentId, l_nSym, l_nReqdInstrumentIdentifier
+                                        if (-1 == TickerPlant_MCX.CMCXFAOTouchlineDetail.CreateKey(l_nSegmentId, l_nSym, l_nReqdInstrumentIdentifier
                                             , l_nReqdIdentifierofUnderlying, l_nMCXOptExp, l_nReqDStrikePrice, l_btOptionType , ref l_strKeyToSearch))
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
+                                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                                                 , "CMCXFAOTouchlineDetail.CreateKey() Failed", 1);
                                             return -1;
                                         }
@@ -392,9 +392,9 @@ namespace BriroDor
                                             {
                                                 return -1;
                                             }
-                                            if (-1 == LorvaDex_MCX.CMCXSpotTouchlineDetail.CreateKey(l_nSegmentId, l_nSym, l_nReqdInstrumentIdentifier, l_nUnderlyingIndex, ref l_strKeyToSearch))
+                                            if (-1 == TickerPlant_MCX.CMCXSpotTouchlineDetail.CreateKey(l_nSegmentId, l_nSym, l_nReqdInstrumentIdentifier, l_nUnderlyingIndex, ref l_strKeyToSearch))
                                             {
-                                                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessChartFormforQuickWatch()"
+                                                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessChartFormforQuickWatch()"
                                                     , "CMCXSpotTouchlineDetail.CreateKey() Failed", 1);
                                                 return -1;
                                             }
@@ -405,7 +405,7 @@ namespace BriroDor
                                     }
                                     else
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessChartFormforQuickWatch()", "Error Symbol not Exists.", 1);
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessChartFormforQuickWatch()", "Error Symbol not Exists.", 1);
                                         return -1;
                                     }
                                 }
@@ -418,7 +418,7 @@ namespace BriroDor
                 case "NCDEX":
                     {
                         l_nSegmentId = (int)Segment_Ids.NCDEX;
-                        LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo l_objLorvaDexNCDEXScripInfo = new LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo();
+                        TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo l_objLorvaDexNCDEXScripInfo = new TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo();
 
                         switch (f_strInstrumentType)
                         {
@@ -441,7 +441,7 @@ namespace BriroDor
                                             byte l_btProductType = 0;
 
                                             DateTime l_objNCDEXReferenceDateTime = new DateTime(1980, 1, 1);
-                                             LorvaDex_Common.CLINKLIST l_objScripList = new LorvaDex_Common.CLINKLIST();
+                                             TickerPlant_Common.CLINKLIST l_objScripList = new TickerPlant_Common.CLINKLIST();
 
                                             if (f_strExpiryDate != "NEAR" && f_strExpiryDate != "NEXT" && f_strExpiryDate != "FAR")
                                             {
@@ -488,25 +488,25 @@ namespace BriroDor
                                                 // without the instrument text.
                                                 if (-1 == m_objNCDEXDataInfo.GetContractTypeRecordsWithSymbol(f_strSymbol, l_blFromQutoes, ref l_objScripList))
                                                 {
-                                                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
+                                                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                                              , "NCDEX  FAO GetContractTypeRecordsWithSymbol() Failed .", 1);
                                                     return -1;
                                                 }
-                                                if (l_nContract_Type == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR))
+                                                if (l_nContract_Type == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR))
                                                 {
                                                     //---------------------check the expiry days----
                                                     int l_nTempCount = l_objScripList.GetNoOfNodes();
 
                                                     for (int l_nListIterator = 0; l_nListIterator < l_nTempCount; ++l_nListIterator)
                                                     {
-                                                        SortedList<int, LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo>();
+                                                        SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>();
                                                         if (l_nListIterator == 0)
                                                         {
-                                                            l_objContractTypeFilterSortedList = (SortedList<int, LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo>)l_objScripList.GetFirstNode();
+                                                            l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>)l_objScripList.GetFirstNode();
                                                         }
                                                         else
                                                         {
-                                                            l_objContractTypeFilterSortedList = (SortedList<int, LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo>)l_objScripList.GetNextNode();
+                                                            l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>)l_objScripList.GetNextNode();
                                                         }
                                                         ArrayList l_objArrayListToRemove = new ArrayList();
                                                         for (int l_nInternalCounter = 0; l_nInternalCounter < l_objContractTypeFilterSortedList.Count; l_nInternalCounter++)
@@ -514,11 +514,11 @@ namespace BriroDor
                                                             short l_btVisibility = 1;
                                                             // NCDEX checks expiry against the no-delivery start
                                                             // date rather than a delivery start date.
-                                                            if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)Segment_Ids.NCDEX, m_nTimeStamp
+                                                            if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)Segment_Ids.NCDEX, m_nTimeStamp
                                                                 , l_objContractTypeFilterSortedList.Keys[l_nInternalCounter]
                                                                 , l_objContractTypeFilterSortedList.Values[l_nInternalCounter].m_objLorvaDexSCripDetail.m_nNoDeliveryStartDate, ref l_btVisibility))
                                                             {
-                                                                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
+                                                                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                                                     , "CCommonFunctions.CheckForExpiry() for NCDEX  Failed.", 1);
                                                             }
                                                             if (l_btVisibility != 1)
@@ -541,31 +541,31 @@ namespace BriroDor
                                                         }
                                                     }
                                                 }
-                                                else if (l_nContract_Type == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+                                                else if (l_nContract_Type == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
                                                 {
                                                     //---------------------check the expiry days----
                                                     int l_nTempCount = l_objScripList.GetNoOfNodes();
 
                                                     for (int l_nListIterator = 0; l_nListIterator < l_nTempCount; ++l_nListIterator)
                                                     {
-                                                        SortedList<int, LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo>();
+                                                        SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>();
                                                         if (l_nListIterator == 0)
                                                         {
-                                                            l_objContractTypeFilterSortedList = (SortedList<int, LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo>)l_objScripList.GetFirstNode();
+                                                            l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>)l_objScripList.GetFirstNode();
                                                         }
                                                         else
                                                         {
-                                                            l_objContractTypeFilterSortedList = (SortedList<int, LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo>)l_objScripList.GetNextNode();
+                                                            l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>)l_objScripList.GetNextNode();
                                                         }
                                                         ArrayList l_objArrayListToRemove = new ArrayList();
                                                         for (int l_nInternalCounter = 0; l_nInternalCounter < l_objContractTypeFilterSortedList.Count; l_nInternalCounter++)
                                                         {
                                                             short l_btVisibility = 1;
-                                                            if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)Segment_Ids.NCDEX, m_nTimeStamp
+                                                            if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)Segment_Ids.NCDEX, m_nTimeStamp
                                                                  , l_objContractTypeFilterSortedList.Keys[l_nInternalCounter]
                                                                  , l_objContractTypeFilterSortedList.Values[l_nInternalCounter].m_objLorvaDexSCripDetail.m_nNoDeliveryStartDate, ref l_btVisibility))
                                                             {
-                                                                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
+                                                                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                                                     , "CCommonFunctions.CheckForExpiry() for MCX Failed.", 1);
                                                             }
                                                             if (l_btVisibility != 1)
@@ -588,31 +588,31 @@ namespace BriroDor
                                                         }
                                                     }
                                                 }
-                                                else if (l_nContract_Type == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+                                                else if (l_nContract_Type == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
                                                 {
                                                     //---------------------check the expiry days----
                                                     int l_nTempCount = l_objScripList.GetNoOfNodes();
 
                                                     for (int l_nListIterator = 0; l_nListIterator < l_nTempCount; ++l_nListIterator)
                                                     {
-                                                        SortedList<int, LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo>();
+                                                        SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>();
                                                         if (l_nListIterator == 0)
                                                         {
-                                                            l_objContractTypeFilterSortedList = (SortedList<int, LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo>)l_objScripList.GetFirstNode();
+                                                            l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>)l_objScripList.GetFirstNode();
                                                         }
                                                         else
                                                         {
-                                                            l_objContractTypeFilterSortedList = (SortedList<int, LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo>)l_objScripList.GetNextNode();
+                                                            l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>)l_objScripList.GetNextNode();
                                                         }
                                                         ArrayList l_objArrayListToRemove = new ArrayList();
                                                         for (int l_nInternalCounter = 0; l_nInternalCounter < l_objContractTypeFilterSortedList.Count; l_nInternalCounter++)
                                                         {
                                                             short l_btVisibility = 1;
-                                                            if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)Segment_Ids.NCDEX, m_nTimeStamp
+                                                            if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)Segment_Ids.NCDEX, m_nTimeStamp
                                                                  , l_objContractTypeFilterSortedList.Keys[l_nInternalCounter]
                                                                  , l_objContractTypeFilterSortedList.Values[l_nInternalCounter].m_objLorvaDexSCripDetail.m_nNoDeliveryStartDate, ref l_btVisibility))
                                                             {
-                                                                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
+                                                                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                                                     , "CCommonFunctions.CheckForExpiry() for MCX Failed.", 1);
                                                             }
                                                             if (l_btVisibility != 1)
@@ -653,10 +653,10 @@ namespace BriroDor
                                             {
                                                 return 0;
                                             }
-                                            if (-1 == LorvaDex_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(l_nSegmentId, l_nSym, l_nReqdInstrumentIdentifier
+                                            if (-1 == TickerPlant_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(l_nSegmentId, l_nSym, l_nReqdInstrumentIdentifier
                                                 , l_btInstrumentName, l_nExpDateNCDEX, l_nReqDStrikePrice, l_btOptionType, l_btProductType, l_btExchangeSymbol, ref l_strKeyToSearch))
                                             {
-                                                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
+                                                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                                                     , "CNCDEXFAOTouchlineDetail.CreateKey() Failed", 1);
                                                 return -1;
                                             }
@@ -693,10 +693,10 @@ namespace BriroDor
                                                 // returns 0 silently.
                                                 return 0;
                                             }
-                                            if (-1 == LorvaDex_NCDEX.CNCDEXSpotTouchlineDetail.CreateKey(l_nSegmentId, l_nSym, l_nReqdInstrumentIdentifier
+                                            if (-1 == TickerPlant_NCDEX.CNCDEXSpotTouchlineDetail.CreateKey(l_nSegmentId, l_nSym, l_nReqdInstrumentIdentifier
                                                                                             , l_btExchangeSymbol, ref l_strKeyToSearch))
                                             {
-                                                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessChartFormforQuickWatch()"
+                                                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessChartFormforQuickWatch()"
                                                     , "CNCDEXSpotTouchlineDetail.CreateKey() Failed", 1);
                                                 return -1;
                                             }
@@ -721,7 +721,7 @@ namespace BriroDor
                 case "COMEX":
                     {
                         l_nSegmentId = (int)Segment_Ids.COMEX;
-                        LorvaDex_COMEX.CLorvaDexCOMEXScripInfo l_objLorvaDexCOMEXScripInfo = new LorvaDex_COMEX.CLorvaDexCOMEXScripInfo();
+                        TickerPlant_COMEX.CLorvaDexCOMEXScripInfo l_objLorvaDexCOMEXScripInfo = new TickerPlant_COMEX.CLorvaDexCOMEXScripInfo();
 
                         switch (f_strInstrumentType)
                         {
@@ -746,8 +746,8 @@ namespace BriroDor
                                     Int32 l_nSessionIndicator = 0;
                                     byte[] l_btExchangeSymbol = new byte[21];
                                     DateTime l_objRef = new DateTime(1980, 1, 1);
-                                    LorvaDex_Common.CLorvaDexPortFolioInfo l_objInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
-                                    LorvaDex_Common.CLINKLIST l_nScripList = new LorvaDex_Common.CLINKLIST();
+                                    TickerPlant_Common.CTickerPlantPortFolioInfo l_objInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
+                                    TickerPlant_Common.CLINKLIST l_nScripList = new TickerPlant_Common.CLINKLIST();
 
                                     if (f_strExpiryDate != "NEAR" && f_strExpiryDate != "NEXT" && f_strExpiryDate != "FAR")
                                     {
@@ -762,11 +762,11 @@ namespace BriroDor
                                         // the session indicator at 0.
                                         if (f_strSessionIndicator == "ETH")
                                         {
-                                            l_nSessionIndicator = (int)LorvaDex_Common.CCommonConstants.SessionIndicator.ETH;
+                                            l_nSessionIndicator = (int)TickerPlant_Common.CCommonConstants.SessionIndicator.ETH;
                                         }
                                         else if (f_strSessionIndicator == "RTH")
                                         {
-                                            l_nSessionIndicator = (int)LorvaDex_Common.CCommonConstants.SessionIndicator.RTH;
+                                            l_nSessionIndicator = (int)TickerPlant_Common.CCommonConstants.SessionIndicator.RTH;
                                         }
                                         if (-1 == m_objCOMEXDataInfo.GetCOMEXFAOQuickWatch(f_strInstrument, f_strSymbol, f_strOptionType, f_strStrikePrice, l_nFtcode, l_nSessionIndicator, ref l_objLorvaDexCOMEXScripInfo))
                                         {
@@ -790,11 +790,11 @@ namespace BriroDor
                                         }
                                         if (f_strSessionIndicator == "ETH")
                                         {
-                                            l_nSessionIndicator = (int)LorvaDex_Common.CCommonConstants.SessionIndicator.ETH;
+                                            l_nSessionIndicator = (int)TickerPlant_Common.CCommonConstants.SessionIndicator.ETH;
                                         }
                                         else if (f_strSessionIndicator == "RTH")
                                         {
-                                            l_nSessionIndicator = (int)LorvaDex_Common.CCommonConstants.SessionIndicator.RTH;
+                                            l_nSessionIndicator = (int)TickerPlant_Common.CCommonConstants.SessionIndicator.RTH;
                                         }
 
                                         // The contract list is requested through a portfolio-info
@@ -811,25 +811,25 @@ namespace BriroDor
 
                                         if (-1 == m_objCOMEXDataInfo.GetCOMEXFAOScripInfo(l_objInfo, ref l_nScripList))
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
+                                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                               , "COMEX FAO GetCOMEXFAOScripInfo() Failed .", 1);
                                             return -1;
                                         }
-                                        if (l_nContract_Type == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR))
+                                        if (l_nContract_Type == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR))
                                         {
                                             //---------------------check the expiry days----
                                             int l_nTempCount = l_nScripList.GetNoOfNodes();
 
                                             for (int l_nListIterator = 0; l_nListIterator < l_nTempCount; ++l_nListIterator)
                                             {
-                                                SortedList<int, LorvaDex_COMEX.CLorvaDexCOMEXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, LorvaDex_COMEX.CLorvaDexCOMEXScripInfo>();
+                                                SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>();
                                                 if (l_nListIterator == 0)
                                                 {
-                                                    l_objContractTypeFilterSortedList = (SortedList<int, LorvaDex_COMEX.CLorvaDexCOMEXScripInfo>)l_nScripList.GetFirstNode();
+                                                    l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>)l_nScripList.GetFirstNode();
                                                 }
                                                 else
                                                 {
-                                                    l_objContractTypeFilterSortedList = (SortedList<int, LorvaDex_COMEX.CLorvaDexCOMEXScripInfo>)l_nScripList.GetNextNode();
+                                                    l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>)l_nScripList.GetNextNode();
                                                 }
                                                 ArrayList l_objArrayListToRemove = new ArrayList();
                                                 for (int l_nInternalCounter = 0; l_nInternalCounter < l_objContractTypeFilterSortedList.Count; l_nInternalCounter++)
@@ -837,11 +837,11 @@ namespace BriroDor
                                                     short l_btVisibility = 1;
                                                     // COMEX and NYMEX check expiry against the first
                                                     // delivery date.
-                                                    if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)Segment_Ids.COMEX, m_nTimeStamp
+                                                    if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)Segment_Ids.COMEX, m_nTimeStamp
                                                         , l_objContractTypeFilterSortedList.Keys[l_nInternalCounter]
                                                         , l_objContractTypeFilterSortedList.Values[l_nInternalCounter].m_objLorvaDexCOMEXScripDetail.m_nFirstDeliveryDate, ref l_btVisibility))
                                                     {
-                                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
+                                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                                            , "CCommonFunctions.CheckForExpiry() for NSE  Failed.", 1);
                                                     }
                                                     if (l_btVisibility != 1)
@@ -864,31 +864,31 @@ namespace BriroDor
                                                 }
                                             }
                                         }
-                                        else if (l_nContract_Type == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+                                        else if (l_nContract_Type == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
                                         {
                                             //---------------------check the expiry days----
                                             int l_nTempCount = l_nScripList.GetNoOfNodes();
 
                                             for (int l_nListIterator = 0; l_nListIterator < l_nTempCount; ++l_nListIterator)
                                             {
-                                                SortedList<int, LorvaDex_COMEX.CLorvaDexCOMEXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, LorvaDex_COMEX.CLorvaDexCOMEXScripInfo>();
+                                                SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>();
                                                 if (l_nListIterator == 0)
                                                 {
-                                                    l_objContractTypeFilterSortedList = (SortedList<int, LorvaDex_COMEX.CLorvaDexCOMEXScripInfo>)l_nScripList.GetFirstNode();
+                                                    l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>)l_nScripList.GetFirstNode();
                                                 }
                                                 else
                                                 {
-                                                    l_objContractTypeFilterSortedList = (SortedList<int, LorvaDex_COMEX.CLorvaDexCOMEXScripInfo>)l_nScripList.GetNextNode();
+                                                    l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>)l_nScripList.GetNextNode();
                                                 }
                                                 ArrayList l_objArrayListToRemove = new ArrayList();
                                                 for (int l_nInternalCounter = 0; l_nInternalCounter < l_objContractTypeFilterSortedList.Count; l_nInternalCounter++)
                                                 {
                                                     short l_btVisibility = 1;
-                                                    if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)Segment_Ids.COMEX, m_nTimeStamp
+                                                    if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)Segment_Ids.COMEX, m_nTimeStamp
                                                         , l_objContractTypeFilterSortedList.Keys[l_nInternalCounter]
                                                         , l_objContractTypeFilterSortedList.Values[l_nInternalCounter].m_objLorvaDexCOMEXScripDetail.m_nFirstDeliveryDate, ref l_btVisibility))
                                                     {
-                                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
+                                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                                            , "CCommonFunctions.CheckForExpiry() for NSE  Failed.", 1);
                                                     }
                                                     if (l_btVisibility != 1)
@@ -911,31 +911,31 @@ namespace BriroDor
                                                 }
                                             }
                                         }
-                                        else if (l_nContract_Type == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+                                        else if (l_nContract_Type == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
                                         {
                                             //---------------------check the expiry days----
                                             int l_nTempCount = l_nScripList.GetNoOfNodes();
 
                                             for (int l_nListIterator = 0; l_nListIterator < l_nTempCount; ++l_nListIterator)
                                             {
-                                                SortedList<int, LorvaDex_COMEX.CLorvaDexCOMEXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, LorvaDex_COMEX.CLorvaDexCOMEXScripInfo>();
+                                                SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>();
                                                 if (l_nListIterator == 0)
                                                 {
-                                                    l_objContractTypeFilterSortedList = (SortedList<int, LorvaDex_COMEX.CLorvaDexCOMEXScripInfo>)l_nScripList.GetFirstNode();
+                                                    l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>)l_nScripList.GetFirstNode();
                                                 }
                                                 else
                                                 {
-                                                    l_objContractTypeFilterSortedList = (SortedList<int, LorvaDex_COMEX.CLorvaDexCOMEXScripInfo>)l_nScripList.GetNextNode();
+                                                    l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>)l_nScripList.GetNextNode();
                                                 }
                                                 ArrayList l_objArrayListToRemove = new ArrayList();
                                                 for (int l_nInternalCounter = 0; l_nInternalCounter < l_objContractTypeFilterSortedList.Count; l_nInternalCounter++)
                                                 {
                                                     short l_btVisibility = 1;
-                                                    if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)Segment_Ids.COMEX, m_nTimeStamp
+                                                    if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)Segment_Ids.COMEX, m_nTimeStamp
                                                         , l_objContractTypeFilterSortedList.Keys[l_nInternalCounter]
                                                         , l_objContractTypeFilterSortedList.Values[l_nInternalCounter].m_objLorvaDexCOMEXScripDetail.m_nFirstDeliveryDate, ref l_btVisibility))
                                                     {
-                                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
+                                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                                            , "CCommonFunctions.CheckForExpiry() for NSE  Failed.", 1);
                                                     }
                                                     if (l_btVisibility != 1)
@@ -971,13 +971,13 @@ namespace BriroDor
                                     }
                                     else
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                            , "Error FtCode do not Exists.", 1);
                                         return -1;
                                     }
-                                    if (-1 == LorvaDex_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(l_nSegmentId, l_nSym, l_btNextstrikePrice, l_btExchangeSymbol, ref l_strKeyToSearch))
+                                    if (-1 == TickerPlant_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(l_nSegmentId, l_nSym, l_btNextstrikePrice, l_btExchangeSymbol, ref l_strKeyToSearch))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                          , "CCOMEXFAOTouchlineDetail.CreateKey() Failed", 1);
                                         return -1;
                                     }
@@ -995,7 +995,7 @@ namespace BriroDor
                 case "NYMEX":
                     {
                         l_nSegmentId = (int)Segment_Ids.NYMEX;
-                        LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo l_objLorvaDexNYMEXScripInfo = new LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo();
+                        TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo l_objLorvaDexNYMEXScripInfo = new TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo();
 
                         switch (f_strInstrumentType)
                         {
@@ -1016,8 +1016,8 @@ namespace BriroDor
                                     Int32 l_nSessionIndicator = 0;
                                     Int32 l_nFtCode = 0, l_btNextstrikePrice = 0;
                                     byte[] l_btExchangeSymbol = new byte[21];
-                                    LorvaDex_Common.CLorvaDexPortFolioInfo l_objInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
-                                    LorvaDex_Common.CLINKLIST l_nScripList = new LorvaDex_Common.CLINKLIST();
+                                    TickerPlant_Common.CTickerPlantPortFolioInfo l_objInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
+                                    TickerPlant_Common.CLINKLIST l_nScripList = new TickerPlant_Common.CLINKLIST();
 
                                     if (f_strExpiryDate != "NEAR" && f_strExpiryDate != "NEXT" && f_strExpiryDate != "FAR")
                                     {
@@ -1031,11 +1031,11 @@ namespace BriroDor
 
                                         if (f_strSessionIndicator == "ETH")
                                         {
-                                            l_nSessionIndicator = (int)LorvaDex_Common.CCommonConstants.SessionIndicator.ETH;
+                                            l_nSessionIndicator = (int)TickerPlant_Common.CCommonConstants.SessionIndicator.ETH;
                                         }
                                         else if (f_strSessionIndicator == "RTH")
                                         {
-                                            l_nSessionIndicator = (int)LorvaDex_Common.CCommonConstants.SessionIndicator.RTH;
+                                            l_nSessionIndicator = (int)TickerPlant_Common.CCommonConstants.SessionIndicator.RTH;
                                         }
 
                                         if (-1 == m_objNYMEXDataInfo.GetNYMEXFAOQuickWatch(f_strInstrument, f_strSymbol, f_strOptionType, f_strStrikePrice, l_nTFTCode, l_nSessionIndicator, ref l_objLorvaDexNYMEXScripInfo))
@@ -1060,11 +1060,11 @@ namespace BriroDor
                                         }
                                         if (f_strSessionIndicator == "ETH")
                                         {
-                                            l_nSessionIndicator = (int)LorvaDex_Common.CCommonConstants.SessionIndicator.ETH;
+                                            l_nSessionIndicator = (int)TickerPlant_Common.CCommonConstants.SessionIndicator.ETH;
                                         }
                                         else if (f_strSessionIndicator == "RTH")
                                         {
-                                            l_nSessionIndicator = (int)LorvaDex_Common.CCommonConstants.SessionIndicator.RTH;
+                                            l_nSessionIndicator = (int)TickerPlant_Common.CCommonConstants.SessionIndicator.RTH;
                                         }
                                         l_objInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (int)Exchange_Segments.NYMEX;
                                         l_objInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (int)Segment_Instruments.FUTCOM;
@@ -1074,35 +1074,35 @@ namespace BriroDor
                                         l_objInfo.m_btInstrument = ASCIIEncoding.ASCII.GetBytes(m_ComboBoxInstrument.Text);
                                         if (-1 == m_objNYMEXDataInfo.GetNYMEXFAOScripInfo(l_objInfo, ref l_nScripList))
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
+                                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                               , "GetNYMEXFAOScripInfo() Failed .", 1);
                                             return -1;
                                         }
-                                        if (l_nContract_Type == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR))
+                                        if (l_nContract_Type == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR))
                                         {
                                             //---------------------check the expiry days----
                                             int l_nTempCount = l_nScripList.GetNoOfNodes();
 
                                             for (int l_nListIterator = 0; l_nListIterator < l_nTempCount; ++l_nListIterator)
                                             {
-                                                SortedList<int, LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo>();
+                                                SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>();
                                                 if (l_nListIterator == 0)
                                                 {
-                                                    l_objContractTypeFilterSortedList = (SortedList<int, LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo>)l_nScripList.GetFirstNode();
+                                                    l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>)l_nScripList.GetFirstNode();
                                                 }
                                                 else
                                                 {
-                                                    l_objContractTypeFilterSortedList = (SortedList<int, LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo>)l_nScripList.GetNextNode();
+                                                    l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>)l_nScripList.GetNextNode();
                                                 }
                                                 ArrayList l_objArrayListToRemove = new ArrayList();
                                                 for (int l_nInternalCounter = 0; l_nInternalCounter < l_objContractTypeFilterSortedList.Count; l_nInternalCounter++)
                                                 {
                                                     short l_btVisibility = 1;
-                                                    if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)Segment_Ids.NYMEX, m_nTimeStamp
+                                                    if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)Segment_Ids.NYMEX, m_nTimeStamp
                                                         , l_objContractTypeFilterSortedList.Keys[l_nInternalCounter]
                                                         , l_objContractTypeFilterSortedList.Values[l_nInternalCounter].m_objLorvaDexNYMEXScripDetail.m_nFirstDeliveryDate, ref l_btVisibility))
                                                     {
-                                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
+                                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                                            , "CCommonFunctions.CheckForExpiry() for NSE  Failed.", 1);
                                                     }
                                                     if (l_btVisibility != 1)
@@ -1125,31 +1125,31 @@ namespace BriroDor
                                                 }
                                             }
                                         }
-                                        else if (l_nContract_Type == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+                                        else if (l_nContract_Type == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
                                         {
                                             //---------------------check the expiry days----
                                             int l_nTempCount = l_nScripList.GetNoOfNodes();
 
                                             for (int l_nListIterator = 0; l_nListIterator < l_nTempCount; ++l_nListIterator)
                                             {
-                                                SortedList<int, LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo>();
+                                                SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>();
                                                 if (l_nListIterator == 0)
                                                 {
-                                                    l_objContractTypeFilterSortedList = (SortedList<int, LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo>)l_nScripList.GetFirstNode();
+                                                    l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>)l_nScripList.GetFirstNode();
                                                 }
                                                 else
                                                 {
-                                                    l_objContractTypeFilterSortedList = (SortedList<int, LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo>)l_nScripList.GetNextNode();
+                                                    l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>)l_nScripList.GetNextNode();
                                                 }
                                                 ArrayList l_objArrayListToRemove = new ArrayList();
                                                 for (int l_nInternalCounter = 0; l_nInternalCounter < l_objContractTypeFilterSortedList.Count; l_nInternalCounter++)
                                                 {
                                                     short l_btVisibility = 1;
-                                                    if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)Segment_Ids.NYMEX, m_nTimeStamp
+                                                    if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)Segment_Ids.NYMEX, m_nTimeStamp
                                                         , l_objContractTypeFilterSortedList.Keys[l_nInternalCounter]
                                                         , l_objContractTypeFilterSortedList.Values[l_nInternalCounter].m_objLorvaDexNYMEXScripDetail.m_nFirstDeliveryDate, ref l_btVisibility))
                                                     {
-                                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
+                                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                                            , "CCommonFunctions.CheckForExpiry() for NSE Failed.", 1);
                                                     }
                                                     if (l_btVisibility != 1)
@@ -1172,31 +1172,31 @@ namespace BriroDor
                                                 }
                                             }
                                         }
-                                        else if (l_nContract_Type == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+                                        else if (l_nContract_Type == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
                                         {
                                             //---------------------check the expiry days----
                                             int l_nTempCount = l_nScripList.GetNoOfNodes();
 
                                             for (int l_nListIterator = 0; l_nListIterator < l_nTempCount; ++l_nListIterator)
                                             {
-                                                SortedList<int, LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo>();
+                                                SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>();
                                                 if (l_nListIterator == 0)
                                                 {
-                                                    l_objContractTypeFilterSortedList = (SortedList<int, LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo>)l_nScripList.GetFirstNode();
+                                                    l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>)l_nScripList.GetFirstNode();
                                                 }
                                                 else
                                                 {
-                                                    l_objContractTypeFilterSortedList = (SortedList<int, LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo>)l_nScripList.GetNextNode();
+                                                    l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>)l_nScripList.GetNextNode();
                                                 }
                                                 ArrayList l_objArrayListToRemove = new ArrayList();
                                                 for (int l_nInternalCounter = 0; l_nInternalCounter < l_objContractTypeFilterSortedList.Count; l_nInternalCounter++)
                                                 {
                                                     short l_btVisibility = 1;
-                                                    if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)Segment_Ids.NYMEX, m_nTimeStamp
+                                                    if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)Segment_Ids.NYMEX, m_nTimeStamp
                                                         , l_objContractTypeFilterSortedList.Keys[l_nInternalCounter]
                                                         , l_objContractTypeFilterSortedList.Values[l_nInternalCounter].m_objLorvaDexNYMEXScripDetail.m_nFirstDeliveryDate, ref l_btVisibility))
                                                     {
-                                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
+                                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                                            , "CCommonFunctions.CheckForExpiry() for NSE Failed.", 1);
                                                     }
                                                     if (l_btVisibility != 1)
@@ -1229,15 +1229,15 @@ namespace BriroDor
                                     }
                                     else
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                            , "Error FTCode do not Exists.", 1);
                                         return -1;
                                     }
                                     // As for COMEX, the NYMEX key is built from the FT code and
                                     // exchange symbol only.
-                                    if (-1 == LorvaDex_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(l_nSegmentId, l_nSym, l_btNextstrikePrice, l_btExchangeSymbol, ref l_strKeyToSearch))
+                                    if (-1 == TickerPlant_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(l_nSegmentId, l_nSym, l_btNextstrikePrice, l_btExchangeSymbol, ref l_strKeyToSearch))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                          , "CNYMEXFAOTouchlineDetail.CreateKey() Failed", 1);
                                         return -1;
                                     }
@@ -1261,12 +1261,12 @@ namespace BriroDor
                             // always tries to resolve and show headlines.
                             case "F&O":
                                 #region "For FAO"
-                                LorvaDex_NSE.CLorvaDexNSEFAOScripInfo l_objLorvaDexNSEFAOScripInfo = new LorvaDex_NSE.CLorvaDexNSEFAOScripInfo();
+                                TickerPlant_NSE.CLorvaDexNSEFAOScripInfo l_objLorvaDexNSEFAOScripInfo = new TickerPlant_NSE.CLorvaDexNSEFAOScripInfo();
                                 Int32 l_nOptExpNSE = 0;
                                 DateTime l_objNSEReferenceDateTime = new DateTime(1980, 1, 1);
-                                LorvaDex_Common.CLINKLIST l_nScripList = new LorvaDex_Common.CLINKLIST();
+                                TickerPlant_Common.CLINKLIST l_nScripList = new TickerPlant_Common.CLINKLIST();
                                 l_nSym = (int)Exchange_Segment_Instrument_MarketWatch_Mode.NSE_FUTCOM;
-                                LorvaDex_Common.CLorvaDexPortFolioInfo l_objFAOSubInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                                TickerPlant_Common.CTickerPlantPortFolioInfo l_objFAOSubInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                                 if (f_strExpiryDate != "NEAR" && f_strExpiryDate != "NEXT" && f_strExpiryDate != "FAR")
                                 {
                                     if (f_strExpiryDate != null && f_strExpiryDate != "")
@@ -1308,32 +1308,32 @@ namespace BriroDor
                                     // m_nFlag is raised only around GetNSEFAOScrip and lowered
                                     // right after it, whether the call succeeded or not. Any other
                                     // code reading this static flag sees 1 only during this call.
-                                    LorvaDex_NSE.CNSEScrip.m_nFlag = 1;
+                                    TickerPlant_NSE.CNSEScrip.m_nFlag = 1;
                                     // A failed lookup is only logged. The flow goes on with an
                                     // empty list, so an empty or missing contract ends in 0, or in
                                     // the FT-code check.
                                     if (-1 == m_objNSEDataInfo.GetNSEFAOScrip(l_objFAOSubInfo, ref l_nScripList))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                             , "NSE DERIVATIVE GetNSEFAOScrip() Failed .", 1);
                                     }
-                                    LorvaDex_NSE.CNSEScrip.m_nFlag = 0;
+                                    TickerPlant_NSE.CNSEScrip.m_nFlag = 0;
 
-                                    if (l_nContract_Type == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR))
+                                    if (l_nContract_Type == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR))
                                     {
                                         //---------------------check the expiry days----
                                         int l_nTempCount = l_nScripList.GetNoOfNodes();
 
                                         for (int l_nListIterator = 0; l_nListIterator < l_nTempCount; ++l_nListIterator)
                                         {
-                                            SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo>();
+                                            SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>();
                                             if (l_nListIterator == 0)
                                             {
-                                                l_objContractTypeFilterSortedList = (SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo>)l_nScripList.GetFirstNode();
+                                                l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)l_nScripList.GetFirstNode();
                                             }
                                             else
                                             {
-                                                l_objContractTypeFilterSortedList = (SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo>)l_nScripList.GetNextNode();
+                                                l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)l_nScripList.GetNextNode();
                                             }
                                             ArrayList l_objArrayListToRemove = new ArrayList();
                                             for (int l_nInternalCounter = 0; l_nInternalCounter < l_objContractTypeFilterSortedList.Count; l_nInternalCounter++)
@@ -1341,10 +1341,10 @@ namespace BriroDor
                                                 short l_btVisibility = 1;
                                                 // NSE passes only the expiry key to CheckForExpiry.
                                                 // There is no delivery date for this segment.
-                                                if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)Segment_Ids.NSEFAO, m_nTimeStamp
+                                                if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)Segment_Ids.NSEFAO, m_nTimeStamp
                                                     , l_objContractTypeFilterSortedList.Keys[l_nInternalCounter], ref l_btVisibility))
                                                 {
-                                                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
+                                                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                                        , "CCommonFunctions.CheckForExpiry() for NSE  Failed.", 1);
                                                 }
                                                 if (l_btVisibility != 1)
@@ -1369,30 +1369,30 @@ namespace BriroDor
 
 
                                     }
-                                    else if (l_nContract_Type == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+                                    else if (l_nContract_Type == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
                                     {
                                         //---------------------check the expiry days----
                                         int l_nTempCount = l_nScripList.GetNoOfNodes();
 
                                         for (int l_nListIterator = 0; l_nListIterator < l_nTempCount; ++l_nListIterator)
                                         {
-                                            SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo>();
+                                            SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>();
                                             if (l_nListIterator == 0)
                                             {
-                                                l_objContractTypeFilterSortedList = (SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo>)l_nScripList.GetFirstNode();
+                                                l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)l_nScripList.GetFirstNode();
                                             }
                                             else
                                             {
-                                                l_objContractTypeFilterSortedList = (SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo>)l_nScripList.GetNextNode();
+                                                l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)l_nScripList.GetNextNode();
                                             }
                                             ArrayList l_objArrayListToRemove = new ArrayList();
                                             for (int l_nInternalCounter = 0; l_nInternalCounter < l_objContractTypeFilterSortedList.Count; l_nInternalCounter++)
                                             {
                                                 short l_btVisibility = 1;
-                                                if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)Segment_Ids.NSEFAO, m_nTimeStamp
+                                                if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)Segment_Ids.NSEFAO, m_nTimeStamp
                                                     , l_objContractTypeFilterSortedList.Keys[l_nInternalCounter], ref l_btVisibility))
                                                 {
-                                                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
+                                                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                                        , "CCommonFunctions.CheckForExpiry() for NSE Failed.", 1);
                                                 }
                                                 if (l_btVisibility != 1)
@@ -1415,30 +1415,30 @@ namespace BriroDor
                                             }
                                         }
                                     }
-                                    else if (l_nContract_Type == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+                                    else if (l_nContract_Type == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
                                     {
                                         //---------------------check the expiry days----
                                         int l_nTempCount = l_nScripList.GetNoOfNodes();
 
                                         for (int l_nListIterator = 0; l_nListIterator < l_nTempCount; ++l_nListIterator)
                                         {
-                                            SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo>();
+                                            SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>();
                                             if (l_nListIterator == 0)
                                             {
-                                                l_objContractTypeFilterSortedList = (SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo>)l_nScripList.GetFirstNode();
+                                                l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)l_nScripList.GetFirstNode();
                                             }
                                             else
                                             {
-                                                l_objContractTypeFilterSortedList = (SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo>)l_nScripList.GetNextNode();
+                                                l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)l_nScripList.GetNextNode();
                                             }
                                             ArrayList l_objArrayListToRemove = new ArrayList();
                                             for (int l_nInternalCounter = 0; l_nInternalCounter < l_objContractTypeFilterSortedList.Count; l_nInternalCounter++)
                                             {
                                                 short l_btVisibility = 1;
-                                                if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry((int)Segment_Ids.NSEFAO, m_nTimeStamp
+                                                if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)Segment_Ids.NSEFAO, m_nTimeStamp
                                                     , l_objContractTypeFilterSortedList.Keys[l_nInternalCounter], ref l_btVisibility))
                                                 {
-                                                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
+                                                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                                        , "CCommonFunctions.CheckForExpiry() for NSE Failed.", 1);
                                                 }
                                                 if (l_btVisibility != 1)
@@ -1467,19 +1467,19 @@ namespace BriroDor
                                 // or FAR loop found no list nodes, and the method returns -1.
                                 if (l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode == 0)
                                 {
-                                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
+                                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                                            , "NSE FAO FT Code is 0 .", 1);
                                     return -1;
                                 }
 
-                                else if (-1 == LorvaDex_NSE.CNSEFAOTouchlineDetail.CreateKey(l_nSegmentId, l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType
+                                else if (-1 == TickerPlant_NSE.CNSEFAOTouchlineDetail.CreateKey(l_nSegmentId, l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType
                                     , l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode
                                     , l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName
                                     , l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate
                                     , l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice
                                     , l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_btOptionType, ref l_strKeyToSearch))
                                 {
-                                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
+                                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                                            , "CNSEFAOTouchlineDetail.CreateKey() Failed", 1);
                                     return -1;
                                 }
@@ -1498,7 +1498,7 @@ namespace BriroDor
                                         {
                                             #region "GetQuickWatch Record For NSE Equity"
                                             /* Get Record Of Quotes */
-                                            LorvaDex_NSE.CLorvaDexNSEEQScripInfo l_objLorvaDexNSEEQScripInfo = new LorvaDex_NSE.CLorvaDexNSEEQScripInfo();
+                                            TickerPlant_NSE.CLorvaDexNSEEQScripInfo l_objLorvaDexNSEEQScripInfo = new TickerPlant_NSE.CLorvaDexNSEEQScripInfo();
 
                                             // The group or series argument selects the equity
                                             // series. The scrip is filled in place.
@@ -1519,14 +1519,14 @@ namespace BriroDor
                                             }
                                             else
                                             {
-                                                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
+                                                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                           , "NSE EQ FT CODE IS NULL", 1);
                                                 return -1;
                                             }
-                                            if (-1 == LorvaDex_NSE.CNSEEQTouchlineDetail.CreateKey(l_nSegmentId, l_nSym
+                                            if (-1 == TickerPlant_NSE.CNSEEQTouchlineDetail.CreateKey(l_nSegmentId, l_nSym
                                                  , l_nReqdInstrumentIdentifier, l_objLorvaDexNSEEQScripInfo.m_objScripDetail.m_btSeries, l_btReqdProductType, ref l_strKeyToSearch))
                                             {
-                                                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
+                                                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                                                     , "CNCDEXSpotTouchlineDetail.CreateKey() Failed", 1);
                                                 return -1;
                                             }
@@ -1555,7 +1555,7 @@ namespace BriroDor
                                 l_nSym = (int)Exchange_Segment_Instrument_MarketWatch_Mode.ECOIND_WORLD;
                                 if (f_nMsgType == 1)
                                 {
-                                    LorvaDex_ECOIND.CLorvaDexECONDayScripInfo l_objDayWatch = new LorvaDex_ECOIND.CLorvaDexECONDayScripInfo();
+                                    TickerPlant_ECOIND.CLorvaDexECONDayScripInfo l_objDayWatch = new TickerPlant_ECOIND.CLorvaDexECONDayScripInfo();
                                     String l_strEconomicIndicatorInstrument = "";
                                     String l_strEconomicIndicatorGroup = "";
 
@@ -1577,13 +1577,13 @@ namespace BriroDor
                                     // The World key combines the FT code, the event header, the
                                     // country name and the frequency name. The segment and
                                     // instrument type come from the record's own header.
-                                    if (-1 == LorvaDex_ECOIND.CECOINDWorldTouchlineDetail.CreateKey(l_objDayWatch.m_objLorvaDexMsgHeader.m_nSegmentId
+                                    if (-1 == TickerPlant_ECOIND.CECOINDWorldTouchlineDetail.CreateKey(l_objDayWatch.m_objLorvaDexMsgHeader.m_nSegmentId
                                                         , l_objDayWatch.m_objLorvaDexMsgHeader.m_nInstrumentType
                                                         , l_nReqdInstrumentIdentifier, l_objDayWatch.m_objLorvaDexECONDayScripDetail.m_nEventHeaderId
                                                         , l_objDayWatch.m_objLorvaDexECONDayScripDetail.m_btEventCountryName
                                                         , l_objDayWatch.m_objLorvaDexECONDayScripDetail.m_btEventFrequencyName, ref l_strKeyToSearch))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                                           , "CECOINDWorldTouchlineInfo.CreateKey() Failed", 1);
                                         return -1;
                                     }
@@ -1598,7 +1598,7 @@ namespace BriroDor
                                 l_nSym = (int)Exchange_Segment_Instrument_MarketWatch_Mode.ECOIND_INDIAN;
                                 if (f_nMsgType == 1)
                                 {
-                                    LorvaDex_ECOIND.CLorvaDexECONDayIndianScripInfo l_objDayWatch = new LorvaDex_ECOIND.CLorvaDexECONDayIndianScripInfo();
+                                    TickerPlant_ECOIND.CLorvaDexECONDayIndianScripInfo l_objDayWatch = new TickerPlant_ECOIND.CLorvaDexECONDayIndianScripInfo();
                                     String l_strEconomicIndicatorInstrument = "";
                                     String l_strEconomicIndicatorGroup = "";
 
@@ -1613,11 +1613,11 @@ namespace BriroDor
                                     if (l_objDayWatch.m_objLorvaDexECONDayIndianScripDetail.m_nFTCode != 0)
                                     {
                                         int l_nReqdInstrumentIdentifier = l_objDayWatch.m_objLorvaDexECONDayIndianScripDetail.m_nFTCode;
-                                        if (-1 == LorvaDex_ECOIND.CECOINDIndianTouchlineDetail.CreateKey(l_objDayWatch.m_objLorvaDexMsgHeader.m_nSegmentId
+                                        if (-1 == TickerPlant_ECOIND.CECOINDIndianTouchlineDetail.CreateKey(l_objDayWatch.m_objLorvaDexMsgHeader.m_nSegmentId
                                                             , l_objDayWatch.m_objLorvaDexMsgHeader.m_nInstrumentType
                                                             , l_nReqdInstrumentIdentifier, l_objDayWatch.m_objLorvaDexECONDayIndianScripDetail.m_btSymbol, ref l_strKeyToSearch))
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
+                                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                                               , "CECOINDIndianTouchlineDetail.CreateKey() Failed", 1);
                                             return -1;
                                         }

@@ -3,59 +3,59 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Text;
-using LorvaDex_Common;
-using LorvaDex_BSE;
-using LorvaDex_NSE;
-using LorvaDex_MCX;
-using LorvaDex_NCX;
-using LorvaDex_NCDEX;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_UI;
-using LorvaDex_CCIL;
-using LorvaDex_Global;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_TPContributors;
-using LorvaDex_MCX_SX;
-using LorvaDex_LME;
-using LorvaDex_ICEX;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_MCX_SE;
-using LorvaDex_AgriWatch;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
+using TickerPlant_Common;
+using TickerPlant_BSE;
+using TickerPlant_NSE;
+using TickerPlant_MCX;
+using TickerPlant_NCX;
+using TickerPlant_NCDEX;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_UI;
+using TickerPlant_CCIL;
+using TickerPlant_Global;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_TPContributors;
+using TickerPlant_MCX_SE;
+using TickerPlant_LME;
+using TickerPlant_ICEX;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_MCX_SE;
+using TickerPlant_AgriWatch;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
 using VelviNor;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
 using NorviNor;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_CMOTSNews;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_CMOTSNews;
 using SelveLor;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
 using TorveZo;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_NSEL;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_NSEL;
 using TordaVia;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
 using DalvaRix;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
 
 namespace BriroDor
 {
@@ -148,7 +148,7 @@ namespace BriroDor
             FrmDashBoard objFrmDashBoard = (FrmDashBoard)f_objDashBoard;
             switch (l_strExchange)
             {
-                case LorvaDex_Common.CDefines.EIDMC_BSE:
+                case TickerPlant_Common.CDefines.EIDMC_BSE:
                     {
                         // Segment code 3 goes into the key, so the dashboard matches streaming
                         // quotes by it.
@@ -158,16 +158,16 @@ namespace BriroDor
                         switch (l_strInstrumentType)
                         {
                             #region BSE EQUITY
-                            case LorvaDex_Common.CDefines.NAME_EQUITY:
+                            case TickerPlant_Common.CDefines.NAME_EQUITY:
                                 {
                                     l_nInstrumentType = 1;
                                     switch (l_hIndexFlag)
                                     {
-                                        case LorvaDex_Common.CDefines.NOT_AN_INDEX:
+                                        case TickerPlant_Common.CDefines.NOT_AN_INDEX:
                                             {
                                                 // A BSE scrip is found by symbol; on failure it is
                                                 // logged and the add aborts with -1.
-                                                LorvaDex_BSE.CLorvaDexBSEEQScripInfo l_objBSEEQScripData = new LorvaDex_BSE.CLorvaDexBSEEQScripInfo();
+                                                TickerPlant_BSE.CTickerPlantBSEEQScripInfo l_objBSEEQScripData = new TickerPlant_BSE.CTickerPlantBSEEQScripInfo();
                                                 int l_iErrCode = m_objBSEDataInfo.GetBSEEQQuickWatchData(l_strSymbol, ref l_objBSEEQScripData);
                                                 if (l_iErrCode == -1)
                                                 {
@@ -203,12 +203,12 @@ namespace BriroDor
                                                 objFrmDashBoard.ShowInfoFromQuickWatch(l_nExchangeSegment, l_nInstrumentType, l_hIndexFlag, l_strKeyGenerated);
                                                 break;
                                             }
-                                        case LorvaDex_Common.CDefines.SPECIAL_INDEX:
+                                        case TickerPlant_Common.CDefines.SPECIAL_INDEX:
                                             {
                                                 // A BSE index is read from the index master rather
                                                 // than the scrip table. Its key is built by
                                                 // CBSEEQIndicesInfo instead of CBSEEQScripInfo.
-                                                LorvaDex_BSE.CTerminalGarnoTecMasterInfo l_objBSEEQIndexData = new LorvaDex_BSE.CTerminalGarnoTecMasterInfo();
+                                                TickerPlant_BSE.CTerminalGarnoTecMasterInfo l_objBSEEQIndexData = new TickerPlant_BSE.CTerminalGarnoTecMasterInfo();
                                                 int l_iErrCode = m_objBSEDataInfo.GetBSEEQIndexMasterRecord(l_strSymbol, ref l_objBSEEQIndexData);
                                                 if (l_iErrCode == -1)
                                                 {
@@ -242,7 +242,7 @@ namespace BriroDor
                     }
                     break;
                 #region NSE
-                case LorvaDex_Common.CDefines.EIDMC_NSE:
+                case TickerPlant_Common.CDefines.EIDMC_NSE:
                     {
                         // Segment code 4 is shared by NSE equity and NSE derivatives. They are
                         // told apart by instrument type 1 or 2.
@@ -252,18 +252,18 @@ namespace BriroDor
                         {
                             // Equity, debentures, warrants and preference shares all take the same
                             // path and are keyed as instrument type 1.
-                            case LorvaDex_Common.CDefines.NAME_EQUITY:
-                            case LorvaDex_Common.CDefines.NAME_DEBENTURES:
-                            case LorvaDex_Common.CDefines.NAME_WARRANTS:
-                            case LorvaDex_Common.CDefines.NAME_PREFERENCE:
+                            case TickerPlant_Common.CDefines.NAME_EQUITY:
+                            case TickerPlant_Common.CDefines.NAME_DEBENTURES:
+                            case TickerPlant_Common.CDefines.NAME_WARRANTS:
+                            case TickerPlant_Common.CDefines.NAME_PREFERENCE:
                                 #region NSE EQUITY
                                 {
                                     l_nInstrumentType = 1;
                                     switch (l_hIndexFlag)
                                     {
-                                        case LorvaDex_Common.CDefines.NOT_AN_INDEX:
+                                        case TickerPlant_Common.CDefines.NOT_AN_INDEX:
                                             {
-                                                LorvaDex_NSE.CLorvaDexNSEEQScripInfo l_objNSEEQScripData = new LorvaDex_NSE.CLorvaDexNSEEQScripInfo();
+                                                TickerPlant_NSE.CLorvaDexNSEEQScripInfo l_objNSEEQScripData = new TickerPlant_NSE.CLorvaDexNSEEQScripInfo();
                                                 // The NSE scrip is found by series plus symbol,
                                                 // because the same symbol can trade in more than one
                                                 // series.
@@ -299,9 +299,9 @@ namespace BriroDor
                                                 objFrmDashBoard.ShowInfoFromQuickWatch(l_nExchangeSegment, l_nInstrumentType, l_hIndexFlag, l_strKeyGenerated);
                                                 break;
                                             }
-                                        case LorvaDex_Common.CDefines.SPECIAL_INDEX:
+                                        case TickerPlant_Common.CDefines.SPECIAL_INDEX:
                                             {
-                                                LorvaDex_NSE.CLorvaDexNSEEQIndexMasterInfo l_objNSEEQIndexData = new LorvaDex_NSE.CLorvaDexNSEEQIndexMasterInfo();
+                                                TickerPlant_NSE.CTickerPlantNSEEQIndexMasterInfo l_objNSEEQIndexData = new TickerPlant_NSE.CTickerPlantNSEEQIndexMasterInfo();
                                                 if (m_objNSEDataInfo.GetNSEIndexMasterRecord(l_strSymbol, ref l_objNSEEQIndexData) == -1)
                                                     return -1;
                                                 // An index with FT code 0 skips key creation but is
@@ -328,7 +328,7 @@ namespace BriroDor
                                     break;
                                 }
                                 #endregion
-                            case LorvaDex_Common.CDefines.NAME_FUTURE_OPT:
+                            case TickerPlant_Common.CDefines.NAME_FUTURE_OPT:
                                 {
                                     #region NSE DERIVATIVE
                                     // Instrument type 2 marks NSE futures and options; the
@@ -348,23 +348,23 @@ namespace BriroDor
                                                 return -1;
                                         }
                                     }
-                                    LorvaDex_NSE.CLorvaDexNSEFAOScripInfo l_objNSEScripData = new LorvaDex_NSE.CLorvaDexNSEFAOScripInfo();
+                                    TickerPlant_NSE.CLorvaDexNSEFAOScripInfo l_objNSEScripData = new TickerPlant_NSE.CLorvaDexNSEFAOScripInfo();
                                     int l_nProductKey = 0;
                                     // NSE expiries are counted in seconds from 1 Jan 1980. A date
                                     // of 2 Jan 1980 gives 86400. The int cast holds dates up to
                                     // about 2048, since int.MaxValue seconds is about 68 years.
                                     DateTime l_objDateTime1 = new DateTime(1980, 1, 1);
                                     CLINKLIST lListExRecords = new CLINKLIST();
-                                    CLorvaDexPortFolioInfo l_objLorvaDexPortFolioInfo = new CLorvaDexPortFolioInfo();
+                                    CTickerPlantPortFolioInfo l_objLorvaDexPortFolioInfo = new CTickerPlantPortFolioInfo();
                                     // A near, next or far choice is resolved from the list of live
                                     // contracts below. Any other text is read as a calendar date.
-                                    if (l_strExpiry == LorvaDex_Common.CDefines.SETDATE_AS_NEAR_CONTRACT || l_strExpiry == LorvaDex_Common.CDefines.SETDATE_AS_NEXT_CONTRACT || l_strExpiry == LorvaDex_Common.CDefines.SETDATE_AS_FAR_CONTRACT)
+                                    if (l_strExpiry == TickerPlant_Common.CDefines.SETDATE_AS_NEAR_CONTRACT || l_strExpiry == TickerPlant_Common.CDefines.SETDATE_AS_NEXT_CONTRACT || l_strExpiry == TickerPlant_Common.CDefines.SETDATE_AS_FAR_CONTRACT)
                                     {
-                                        if (l_strExpiry == LorvaDex_Common.CDefines.SETDATE_AS_NEAR_CONTRACT)
+                                        if (l_strExpiry == TickerPlant_Common.CDefines.SETDATE_AS_NEAR_CONTRACT)
                                             l_iContractTypeIndicator = (int)CCommonConstants.ContractType.NEAR_CONTRACT;
-                                        else if (l_strExpiry == LorvaDex_Common.CDefines.SETDATE_AS_NEXT_CONTRACT)
+                                        else if (l_strExpiry == TickerPlant_Common.CDefines.SETDATE_AS_NEXT_CONTRACT)
                                             l_iContractTypeIndicator = (int)CCommonConstants.ContractType.NEXT_CONTRACT;
-                                        else if (l_strExpiry == LorvaDex_Common.CDefines.SETDATE_AS_FAR_CONTRACT)
+                                        else if (l_strExpiry == TickerPlant_Common.CDefines.SETDATE_AS_FAR_CONTRACT)
                                             l_iContractTypeIndicator = (int)CCommonConstants.ContractType.FAR_CONTRACT;
                                         // The portfolio request carries segment, instrument,
                                         // symbol and contract type for GetNSEFAOScrip. The symbol
@@ -405,14 +405,14 @@ namespace BriroDor
                                             // with no live entry ends the method with 0.
                                             for (int nDx = 0; nDx < l_nSize; nDx++)
                                             {
-                                                SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo> _objTreeMap = new SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo>();
+                                                SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>();
                                                 if (nDx == 0)
                                                 {
-                                                    _objTreeMap = (SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo>)lListExRecords.GetFirstNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)lListExRecords.GetFirstNode();
                                                 }
                                                 else
                                                 {
-                                                    _objTreeMap = (SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo>)lListExRecords.GetNextNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)lListExRecords.GetNextNode();
                                                 }
                                                 ArrayList _objAList = new ArrayList();
                                                 Int32 _nHashSize;
@@ -462,14 +462,14 @@ namespace BriroDor
                                             int l_nSize = lListExRecords.GetNoOfNodes();
                                             for (int nDx = 0; nDx < l_nSize; nDx++)
                                             {
-                                                SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo> _objTreeMap = new SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo>();
+                                                SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>();
                                                 if (nDx == 0)
                                                 {
-                                                    _objTreeMap = (SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo>)lListExRecords.GetFirstNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)lListExRecords.GetFirstNode();
                                                 }
                                                 else
                                                 {
-                                                    _objTreeMap = (SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo>)lListExRecords.GetNextNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)lListExRecords.GetNextNode();
                                                 }
                                                 ArrayList _objAList = new ArrayList();
                                                 Int32 _nHashSize;
@@ -511,17 +511,17 @@ namespace BriroDor
                                             int l_nSize = lListExRecords.GetNoOfNodes();
                                             for (int nDx = 0; nDx < l_nSize; nDx++)
                                             {
-                                                SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo> _objTreeMap = new SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo>();
+                                                SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>();
                                                 if (nDx == 0)
                                                 {
                                                     _objTreeMap =
-                                                        (SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo>)lListExRecords.
+                                                        (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)lListExRecords.
                                                             GetFirstNode();
                                                 }
                                                 else
                                                 {
                                                     _objTreeMap =
-                                                        (SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo>)lListExRecords.
+                                                        (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)lListExRecords.
                                                             GetNextNode();
                                                 }
                                                 ArrayList _objAList = new ArrayList();
@@ -612,7 +612,7 @@ namespace BriroDor
                     break;
                 #endregion
                 #region MCX-SX
-                case LorvaDex_Common.CDefines.EIDMC_MCXSE:
+                case TickerPlant_Common.CDefines.EIDMC_MCXSE:
                     {
                         // Segment 34 is shared by the three MCX-SX branches. They differ by
                         // instrument type 1, 3 and 4.
@@ -625,7 +625,7 @@ namespace BriroDor
                             case "CDS":
                                 {
                                     l_nInstrumentType = 1;
-                                    LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo l_objMCXSECurScripData = new LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo();
+                                    TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo l_objMCXSECurScripData = new TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo();
                                     Int32 l_eExpiryDate = 0;
                                     // MCX-SX counts expiry seconds from 1 Jan 1970, not 1980 as
                                     // NSE does. 2 Jan 1970 gives 86400, and the int cast holds
@@ -634,9 +634,9 @@ namespace BriroDor
                                     CLINKLIST lListExRecords = new CLINKLIST();
                                     // Here the expiry is tested from the combo text rather than
                                     // the local copy; both come from the same combo.
-                                    if (m_ComboBoxExpiryDate.Text != Convert.ToString(LorvaDex_Common.CDefines.SETDATE_AS_NEAR_CONTRACT) &&
-                                            m_ComboBoxExpiryDate.Text != Convert.ToString(LorvaDex_Common.CDefines.SETDATE_AS_NEXT_CONTRACT) &&
-                                            m_ComboBoxExpiryDate.Text != Convert.ToString(LorvaDex_Common.CDefines.SETDATE_AS_FAR_CONTRACT))
+                                    if (m_ComboBoxExpiryDate.Text != Convert.ToString(TickerPlant_Common.CDefines.SETDATE_AS_NEAR_CONTRACT) &&
+                                            m_ComboBoxExpiryDate.Text != Convert.ToString(TickerPlant_Common.CDefines.SETDATE_AS_NEXT_CONTRACT) &&
+                                            m_ComboBoxExpiryDate.Text != Convert.ToString(TickerPlant_Common.CDefines.SETDATE_AS_FAR_CONTRACT))
                                     {
                                         if (l_strExpiry != null && l_strExpiry != "")
                                         {
@@ -655,11 +655,11 @@ namespace BriroDor
                                     }
                                     else
                                     {
-                                        if (m_ComboBoxExpiryDate.Text == Convert.ToString(LorvaDex_Common.CDefines.SETDATE_AS_NEAR_CONTRACT))
+                                        if (m_ComboBoxExpiryDate.Text == Convert.ToString(TickerPlant_Common.CDefines.SETDATE_AS_NEAR_CONTRACT))
                                             l_iContractTypeIndicator = (int)CCommonConstants.ContractType.NEAR_CONTRACT;
-                                        else if (m_ComboBoxExpiryDate.Text == Convert.ToString(LorvaDex_Common.CDefines.SETDATE_AS_NEXT_CONTRACT))
+                                        else if (m_ComboBoxExpiryDate.Text == Convert.ToString(TickerPlant_Common.CDefines.SETDATE_AS_NEXT_CONTRACT))
                                             l_iContractTypeIndicator = (int)CCommonConstants.ContractType.NEXT_CONTRACT;
-                                        else if (m_ComboBoxExpiryDate.Text == Convert.ToString(LorvaDex_Common.CDefines.SETDATE_AS_FAR_CONTRACT))
+                                        else if (m_ComboBoxExpiryDate.Text == Convert.ToString(TickerPlant_Common.CDefines.SETDATE_AS_FAR_CONTRACT))
                                             l_iContractTypeIndicator = (int)CCommonConstants.ContractType.FAR_CONTRACT;
                                         // For a rolling choice, all contracts of the symbol are
                                         // fetched. A failure here aborts with -1, whereas the NSE
@@ -677,14 +677,14 @@ namespace BriroDor
                                             int l_nSize = lListExRecords.GetNoOfNodes();
                                             for (int l_nDx = 0; l_nDx < l_nSize; l_nDx++)
                                             {
-                                                SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo> _objTreeMap = new SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo>();
+                                                SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo> _objTreeMap = new SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>();
                                                 if (l_nDx == 0)
                                                 {
-                                                    _objTreeMap = (SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo>)lListExRecords.GetFirstNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>)lListExRecords.GetFirstNode();
                                                 }
                                                 else
                                                 {
-                                                    _objTreeMap = (SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo>)lListExRecords.GetNextNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>)lListExRecords.GetNextNode();
                                                 }
                                                 ArrayList _objAList = new ArrayList();
                                                 Int32 _nHashSize;
@@ -724,14 +724,14 @@ namespace BriroDor
                                             int l_nSize = lListExRecords.GetNoOfNodes();
                                             for (int l_nDx = 0; l_nDx < l_nSize; l_nDx++)
                                             {
-                                                SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo> _objTreeMap = new SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo>();
+                                                SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo> _objTreeMap = new SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>();
                                                 if (l_nDx == 0)
                                                 {
-                                                    _objTreeMap = (SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo>)lListExRecords.GetFirstNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>)lListExRecords.GetFirstNode();
                                                 }
                                                 else
                                                 {
-                                                    _objTreeMap = (SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo>)lListExRecords.GetNextNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>)lListExRecords.GetNextNode();
                                                 }
                                                 ArrayList _objAList = new ArrayList();
                                                 Int32 _nHashSize;
@@ -771,14 +771,14 @@ namespace BriroDor
                                             int l_nSize = lListExRecords.GetNoOfNodes();
                                             for (int l_nDx = 0; l_nDx < l_nSize; l_nDx++)
                                             {
-                                                SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo> _objTreeMap = new SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo>();
+                                                SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo> _objTreeMap = new SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>();
                                                 if (l_nDx == 0)
                                                 {
-                                                    _objTreeMap = (SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo>)lListExRecords.GetFirstNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>)lListExRecords.GetFirstNode();
                                                 }
                                                 else
                                                 {
-                                                    _objTreeMap = (SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo>)lListExRecords.GetNextNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>)lListExRecords.GetNextNode();
                                                 }
                                                 ArrayList _objAList = new ArrayList();
                                                 Int32 _nHashSize;
@@ -849,15 +849,15 @@ namespace BriroDor
                             #endregion
 
                             #region MCX-SX CURRENCY EQUITY
-                            case LorvaDex_Common.CDefines.NAME_EQUITY:
+                            case TickerPlant_Common.CDefines.NAME_EQUITY:
                                 {
                                     // MCX-SX equity is instrument type 3.
                                     l_nInstrumentType = 3;
                                     switch (l_hIndexFlag)
                                     {
-                                        case LorvaDex_Common.CDefines.NOT_AN_INDEX:
+                                        case TickerPlant_Common.CDefines.NOT_AN_INDEX:
                                             {
-                                                LorvaDex_MCX_SE.CLorvaDexMCXSEEQScripInfo l_objMCXSEEQScripData = new LorvaDex_MCX_SE.CLorvaDexMCXSEEQScripInfo();
+                                                TickerPlant_MCX_SE.CLorvaDexMCXSEEQScripInfo l_objMCXSEEQScripData = new TickerPlant_MCX_SE.CLorvaDexMCXSEEQScripInfo();
                                                 // The scrip is found by series plus symbol, as for
                                                 // NSE equity.
                                                 if (m_objMCXSEDataInfo.GetMCXSEEQScripForQuickWatch(l_strGroupSeries, l_strSymbol, ref l_objMCXSEEQScripData) == -1)
@@ -890,9 +890,9 @@ namespace BriroDor
                                                 objFrmDashBoard.ShowInfoFromQuickWatch(l_nExchangeSegment, l_nInstrumentType, l_hIndexFlag, l_strKeyGenerated);
                                                 break;
                                             }
-                                        case LorvaDex_Common.CDefines.SPECIAL_INDEX:
+                                        case TickerPlant_Common.CDefines.SPECIAL_INDEX:
                                             {
-                                                LorvaDex_MCX_SE.CLorvaDexMCXSEEQIndexMasterInfo l_objMCXSEEQIndexData = new LorvaDex_MCX_SE.CLorvaDexMCXSEEQIndexMasterInfo();
+                                                TickerPlant_MCX_SE.CLorvaDexMCXSEEQIndexMasterInfo l_objMCXSEEQIndexData = new TickerPlant_MCX_SE.CLorvaDexMCXSEEQIndexMasterInfo();
                                                 if (m_objMCXSEDataInfo.GetMCXSEIndexMasterRecord(l_strSymbol, ref l_objMCXSEEQIndexData) == -1)
                                                     return -1;
                                                 // As with NSE indices, FT code 0 skips key creation
@@ -916,18 +916,18 @@ namespace BriroDor
                             #endregion
 
                             #region MCX-SX CURRENCY DERIVATIVE
-                            case LorvaDex_Common.CDefines.NAME_FUTURE_OPT:
+                            case TickerPlant_Common.CDefines.NAME_FUTURE_OPT:
                                 {
                                     // MCX-SX derivatives are instrument type 4.
                                     l_nInstrumentType = 4;
-                                    LorvaDex_MCX_SE.CLorvaDexMCXSEDERScripInfo l_objMCXSEScripData = new LorvaDex_MCX_SE.CLorvaDexMCXSEDERScripInfo();
+                                    TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo l_objMCXSEScripData = new TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo();
                                     Int32 l_eExpiryDate = 0;
                                     // These expiry seconds are also counted from 1970.
                                     DateTime l_objDateTime1 = new DateTime(1970, 1, 1);
                                     CLINKLIST lListExRecords = new CLINKLIST();
-                                    if (m_ComboBoxExpiryDate.Text != Convert.ToString(LorvaDex_Common.CDefines.SETDATE_AS_NEAR_CONTRACT) &&
-                                            m_ComboBoxExpiryDate.Text != Convert.ToString(LorvaDex_Common.CDefines.SETDATE_AS_NEXT_CONTRACT) &&
-                                            m_ComboBoxExpiryDate.Text != Convert.ToString(LorvaDex_Common.CDefines.SETDATE_AS_FAR_CONTRACT))
+                                    if (m_ComboBoxExpiryDate.Text != Convert.ToString(TickerPlant_Common.CDefines.SETDATE_AS_NEAR_CONTRACT) &&
+                                            m_ComboBoxExpiryDate.Text != Convert.ToString(TickerPlant_Common.CDefines.SETDATE_AS_NEXT_CONTRACT) &&
+                                            m_ComboBoxExpiryDate.Text != Convert.ToString(TickerPlant_Common.CDefines.SETDATE_AS_FAR_CONTRACT))
                                     {
                                         if (l_strExpiry != null && l_strExpiry != "")
                                         {
@@ -943,11 +943,11 @@ namespace BriroDor
                                     }
                                     else
                                     {
-                                        if (m_ComboBoxExpiryDate.Text == Convert.ToString(LorvaDex_Common.CDefines.SETDATE_AS_NEAR_CONTRACT))
+                                        if (m_ComboBoxExpiryDate.Text == Convert.ToString(TickerPlant_Common.CDefines.SETDATE_AS_NEAR_CONTRACT))
                                             l_iContractTypeIndicator = (int)CCommonConstants.ContractType.NEAR_CONTRACT;
-                                        else if (m_ComboBoxExpiryDate.Text == Convert.ToString(LorvaDex_Common.CDefines.SETDATE_AS_NEXT_CONTRACT))
+                                        else if (m_ComboBoxExpiryDate.Text == Convert.ToString(TickerPlant_Common.CDefines.SETDATE_AS_NEXT_CONTRACT))
                                             l_iContractTypeIndicator = (int)CCommonConstants.ContractType.NEXT_CONTRACT;
-                                        else if (m_ComboBoxExpiryDate.Text == Convert.ToString(LorvaDex_Common.CDefines.SETDATE_AS_FAR_CONTRACT))
+                                        else if (m_ComboBoxExpiryDate.Text == Convert.ToString(TickerPlant_Common.CDefines.SETDATE_AS_FAR_CONTRACT))
                                             l_iContractTypeIndicator = (int)CCommonConstants.ContractType.FAR_CONTRACT;
                                         // Unlike the currency branch, this fetch also filters by
                                         // instrument.
@@ -963,16 +963,16 @@ namespace BriroDor
                                         // afterwards. Only the last node's map is kept, so earlier
                                         // nodes are filtered but never chosen from.
                                         Int32 l_nSize = lListExRecords.GetNoOfNodes();
-                                        SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEDERScripInfo> TEMPTreeMap = new SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEDERScripInfo>();
+                                        SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo> TEMPTreeMap = new SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo>();
                                         for (Int32 l_nDx = 0; l_nDx < l_nSize; l_nDx++)
                                         {
                                             if (l_nDx == 0)
                                             {
-                                                TEMPTreeMap = (SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEDERScripInfo>)lListExRecords.GetFirstNode();
+                                                TEMPTreeMap = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo>)lListExRecords.GetFirstNode();
                                             }
                                             else
                                             {
-                                                TEMPTreeMap = (SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEDERScripInfo>)lListExRecords.GetNextNode();
+                                                TEMPTreeMap = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo>)lListExRecords.GetNextNode();
                                             }
                                             ArrayList _objAList = new ArrayList();
                                             Int32 _nHashSize;
@@ -1069,22 +1069,22 @@ namespace BriroDor
                     break;
                 #endregion
                 #region MCX
-                case LorvaDex_Common.CDefines.EIDMC_MCX:
+                case TickerPlant_Common.CDefines.EIDMC_MCX:
                     {
                         // Segment 2 covers MCX futures (type 1) and spot (type 2).
                         l_nExchangeSegment = 2;
                         switch (l_strInstrumentType)
                         {
                             #region MCX  FUTURE
-                            case LorvaDex_Common.CDefines.NAME_FUTURE_OPT:
+                            case TickerPlant_Common.CDefines.NAME_FUTURE_OPT:
                                 {
                                     l_nInstrumentType = 1;
                                     // Ordinary and index symbols share one path for MCX futures,
                                     // so an index name is keyed like any contract.
                                     switch (l_hIndexFlag)
                                     {
-                                        case LorvaDex_Common.CDefines.NOT_AN_INDEX:
-                                        case LorvaDex_Common.CDefines.SPECIAL_INDEX:
+                                        case TickerPlant_Common.CDefines.NOT_AN_INDEX:
+                                        case TickerPlant_Common.CDefines.SPECIAL_INDEX:
                                             {
                                                 // A placeholder expiry is rejected unless the symbol
                                                 // is in the index-name table; a null table rejects
@@ -1097,14 +1097,14 @@ namespace BriroDor
                                                             return -1;
                                                     }
                                                 }
-                                                LorvaDex_MCX.CLorvaDexMCXScripInfo l_objMCXScripData = new LorvaDex_MCX.CLorvaDexMCXScripInfo();
+                                                TickerPlant_MCX.CLorvaDexMCXScripInfo l_objMCXScripData = new TickerPlant_MCX.CLorvaDexMCXScripInfo();
                                                 Int32 l_eExpiryDate = 0;
                                                 // MCX counts expiry seconds from 1970; the int cast
                                                 // holds dates up to about 2038.
                                                 DateTime l_objDateTime1 = new DateTime(1970, 1, 1);
                                                 CLINKLIST lListExRecords = new CLINKLIST();
-                                                CLorvaDexPortFolioInfo l_objLorvaDexPortFolioInfo = new CLorvaDexPortFolioInfo();
-                                                if (l_strExpiry != LorvaDex_Common.CDefines.SETDATE_AS_NEAR_CONTRACT && l_strExpiry != LorvaDex_Common.CDefines.SETDATE_AS_NEXT_CONTRACT && l_strExpiry != LorvaDex_Common.CDefines.SETDATE_AS_FAR_CONTRACT)
+                                                CTickerPlantPortFolioInfo l_objLorvaDexPortFolioInfo = new CTickerPlantPortFolioInfo();
+                                                if (l_strExpiry != TickerPlant_Common.CDefines.SETDATE_AS_NEAR_CONTRACT && l_strExpiry != TickerPlant_Common.CDefines.SETDATE_AS_NEXT_CONTRACT && l_strExpiry != TickerPlant_Common.CDefines.SETDATE_AS_FAR_CONTRACT)
                                                 {
                                                     if (l_strExpiry != null && l_strExpiry != "")
                                                     {
@@ -1127,11 +1127,11 @@ namespace BriroDor
 
                                                 else
                                                 {
-                                                    if (l_strExpiry == LorvaDex_Common.CDefines.SETDATE_AS_NEAR_CONTRACT)
+                                                    if (l_strExpiry == TickerPlant_Common.CDefines.SETDATE_AS_NEAR_CONTRACT)
                                                         l_iContractTypeIndicator = (int)CCommonConstants.ContractType.NEAR_CONTRACT;
-                                                    else if (l_strExpiry == LorvaDex_Common.CDefines.SETDATE_AS_NEXT_CONTRACT)
+                                                    else if (l_strExpiry == TickerPlant_Common.CDefines.SETDATE_AS_NEXT_CONTRACT)
                                                         l_iContractTypeIndicator = (int)CCommonConstants.ContractType.NEXT_CONTRACT;
-                                                    else if (l_strExpiry == LorvaDex_Common.CDefines.SETDATE_AS_FAR_CONTRACT)
+                                                    else if (l_strExpiry == TickerPlant_Common.CDefines.SETDATE_AS_FAR_CONTRACT)
                                                         l_iContractTypeIndicator = (int)CCommonConstants.ContractType.FAR_CONTRACT;
                                                     // This portfolio header is filled in but not passed
                                                     // to the fetch below, which takes symbol, flag and
@@ -1156,14 +1156,14 @@ namespace BriroDor
                                                         int l_nSize = lListExRecords.GetNoOfNodes();
                                                         for (int l_nDx = 0; l_nDx < l_nSize; l_nDx++)
                                                         {
-                                                            SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo> _objTreeMap = new SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo>();
+                                                            SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo> _objTreeMap = new SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>();
                                                             if (l_nDx == 0)
                                                             {
-                                                                _objTreeMap = (SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo>)lListExRecords.GetFirstNode();
+                                                                _objTreeMap = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)lListExRecords.GetFirstNode();
                                                             }
                                                             else
                                                             {
-                                                                _objTreeMap = (SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo>)lListExRecords.GetNextNode();
+                                                                _objTreeMap = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)lListExRecords.GetNextNode();
                                                             }
                                                             ArrayList _objAList = new ArrayList();
                                                             Int32 _nHashSize;
@@ -1201,14 +1201,14 @@ namespace BriroDor
                                                         int l_nSize = lListExRecords.GetNoOfNodes();
                                                         for (int l_nDx = 0; l_nDx < l_nSize; l_nDx++)
                                                         {
-                                                            SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo> _objTreeMap = new SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo>();
+                                                            SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo> _objTreeMap = new SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>();
                                                             if (l_nDx == 0)
                                                             {
-                                                                _objTreeMap = (SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo>)lListExRecords.GetFirstNode();
+                                                                _objTreeMap = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)lListExRecords.GetFirstNode();
                                                             }
                                                             else
                                                             {
-                                                                _objTreeMap = (SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo>)lListExRecords.GetNextNode();
+                                                                _objTreeMap = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)lListExRecords.GetNextNode();
                                                             }
                                                             ArrayList _objAList = new ArrayList();
                                                             Int32 _nHashSize;
@@ -1245,14 +1245,14 @@ namespace BriroDor
                                                         int l_nSize = lListExRecords.GetNoOfNodes();
                                                         for (int l_nDx = 0; l_nDx < l_nSize; l_nDx++)
                                                         {
-                                                            SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo> _objTreeMap = new SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo>();
+                                                            SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo> _objTreeMap = new SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>();
                                                             if (l_nDx == 0)
                                                             {
-                                                                _objTreeMap = (SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo>)lListExRecords.GetFirstNode();
+                                                                _objTreeMap = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)lListExRecords.GetFirstNode();
                                                             }
                                                             else
                                                             {
-                                                                _objTreeMap = (SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo>)lListExRecords.GetNextNode();
+                                                                _objTreeMap = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)lListExRecords.GetNextNode();
                                                             }
                                                             ArrayList _objAList = new ArrayList();
                                                             Int32 _nHashSize;
@@ -1320,7 +1320,7 @@ namespace BriroDor
                                 }
                             #endregion
                             #region MCX EQUITY
-                            case LorvaDex_Common.CDefines.NAME_SPOT:
+                            case TickerPlant_Common.CDefines.NAME_SPOT:
                                 {
                                     // MCX spot is instrument type 2 and handles only ordinary
                                     // symbols. An index name matches no case, and the method
@@ -1328,9 +1328,9 @@ namespace BriroDor
                                     l_nInstrumentType = 2;
                                     switch (l_hIndexFlag)
                                     {
-                                        case LorvaDex_Common.CDefines.NOT_AN_INDEX:
+                                        case TickerPlant_Common.CDefines.NOT_AN_INDEX:
                                             {
-                                                LorvaDex_MCX.CLorvaDexMCXScripInfo l_objMCXSpotScripData = new LorvaDex_MCX.CLorvaDexMCXScripInfo();
+                                                TickerPlant_MCX.CLorvaDexMCXScripInfo l_objMCXSpotScripData = new TickerPlant_MCX.CLorvaDexMCXScripInfo();
                                                 // The spot record is found by symbol alone.
                                                 if (m_objMCXDataInfo.GetMCXSpotQuickWatch(l_strSymbol, ref l_objMCXSpotScripData) == -1)
                                                 {
@@ -1366,15 +1366,15 @@ namespace BriroDor
                     break;
                 #endregion
                 #region NCDEX
-                case LorvaDex_Common.CDefines.EIDMC_NCDEX:
+                case TickerPlant_Common.CDefines.EIDMC_NCDEX:
                     {
                         // Segment 9; only futures/options are handled for NCDEX.
                         l_nExchangeSegment = 9;
-                        LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo l_objNCDEXScripData = new LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo();
+                        TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo l_objNCDEXScripData = new TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo();
                         switch (l_strInstrumentType)
                         {
                             #region NCDEX FUTURE
-                            case LorvaDex_Common.CDefines.NAME_FUTURE_OPT:
+                            case TickerPlant_Common.CDefines.NAME_FUTURE_OPT:
                                 {
                                     l_nInstrumentType = 1;
                                     // Rejects an empty symbol.
@@ -1384,7 +1384,7 @@ namespace BriroDor
                                     // nothing and returns 0.
                                     switch (l_hIndexFlag)
                                     {
-                                        case LorvaDex_Common.CDefines.NOT_AN_INDEX:
+                                        case TickerPlant_Common.CDefines.NOT_AN_INDEX:
                                             {
                                                 Int32 l_eExpiryDate = 0;
                                                 // NCDEX counts expiry seconds from 1 Jan 1980; the
@@ -1392,7 +1392,7 @@ namespace BriroDor
                                                 DateTime l_objDateTime1 = new DateTime(1980, 1, 1);
                                                 CLINKLIST lListExRecords = new CLINKLIST();
 
-                                                if (l_strExpiry != LorvaDex_Common.CDefines.SETDATE_AS_NEAR_CONTRACT && l_strExpiry != LorvaDex_Common.CDefines.SETDATE_AS_NEXT_CONTRACT && l_strExpiry != LorvaDex_Common.CDefines.SETDATE_AS_FAR_CONTRACT)
+                                                if (l_strExpiry != TickerPlant_Common.CDefines.SETDATE_AS_NEAR_CONTRACT && l_strExpiry != TickerPlant_Common.CDefines.SETDATE_AS_NEXT_CONTRACT && l_strExpiry != TickerPlant_Common.CDefines.SETDATE_AS_FAR_CONTRACT)
                                                 {
                                                     if (l_strExpiry != null && l_strExpiry != "")
                                                     {
@@ -1417,11 +1417,11 @@ namespace BriroDor
                                                 }
                                                 else
                                                 {
-                                                    if (l_strExpiry == LorvaDex_Common.CDefines.SETDATE_AS_NEAR_CONTRACT)
+                                                    if (l_strExpiry == TickerPlant_Common.CDefines.SETDATE_AS_NEAR_CONTRACT)
                                                         l_iContractTypeIndicator = (int)CCommonConstants.ContractType.NEAR_CONTRACT;
-                                                    else if (l_strExpiry == LorvaDex_Common.CDefines.SETDATE_AS_NEXT_CONTRACT)
+                                                    else if (l_strExpiry == TickerPlant_Common.CDefines.SETDATE_AS_NEXT_CONTRACT)
                                                         l_iContractTypeIndicator = (int)CCommonConstants.ContractType.NEXT_CONTRACT;
-                                                    else if (l_strExpiry == LorvaDex_Common.CDefines.SETDATE_AS_FAR_CONTRACT)
+                                                    else if (l_strExpiry == TickerPlant_Common.CDefines.SETDATE_AS_FAR_CONTRACT)
                                                         l_iContractTypeIndicator = (int)CCommonConstants.ContractType.FAR_CONTRACT;
 
                                                     // Rolling choices fetch all contracts of the symbol;
@@ -1440,17 +1440,17 @@ namespace BriroDor
                                                         int l_nSize = lListExRecords.GetNoOfNodes();
                                                         for (int l_nDx = 0; l_nDx < l_nSize; l_nDx++)
                                                         {
-                                                            SortedList<int, LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo> _objTreeMap = new SortedList<int, LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo>();
+                                                            SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>();
                                                             if (l_nDx == 0)
                                                             {
                                                                 _objTreeMap =
-                                                                    (SortedList<int, LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo>)lListExRecords.
+                                                                    (SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>)lListExRecords.
                                                                         GetFirstNode();
                                                             }
                                                             else
                                                             {
                                                                 _objTreeMap =
-                                                                    (SortedList<int, LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo>)lListExRecords.
+                                                                    (SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>)lListExRecords.
                                                                         GetNextNode();
                                                             }
                                                             ArrayList _objAList = new ArrayList();
@@ -1490,17 +1490,17 @@ namespace BriroDor
                                                         int l_nSize = lListExRecords.GetNoOfNodes();
                                                         for (int l_nDx = 0; l_nDx < l_nSize; l_nDx++)
                                                         {
-                                                            SortedList<int, LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo> _objTreeMap = new SortedList<int, LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo>();
+                                                            SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>();
                                                             if (l_nDx == 0)
                                                             {
                                                                 _objTreeMap =
-                                                                    (SortedList<int, LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo>)lListExRecords.
+                                                                    (SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>)lListExRecords.
                                                                         GetFirstNode();
                                                             }
                                                             else
                                                             {
                                                                 _objTreeMap =
-                                                                    (SortedList<int, LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo>)lListExRecords.
+                                                                    (SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>)lListExRecords.
                                                                         GetNextNode();
                                                             }
                                                             ArrayList _objAList = new ArrayList();
@@ -1539,17 +1539,17 @@ namespace BriroDor
                                                         int l_nSize = lListExRecords.GetNoOfNodes();
                                                         for (int l_nDx = 0; l_nDx < l_nSize; l_nDx++)
                                                         {
-                                                            SortedList<int, LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo> _objTreeMap = new SortedList<int, LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo>();
+                                                            SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>();
                                                             if (l_nDx == 0)
                                                             {
                                                                 _objTreeMap =
-                                                                    (SortedList<int, LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo>)lListExRecords.
+                                                                    (SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>)lListExRecords.
                                                                         GetFirstNode();
                                                             }
                                                             else
                                                             {
                                                                 _objTreeMap =
-                                                                    (SortedList<int, LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo>)lListExRecords.
+                                                                    (SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>)lListExRecords.
                                                                         GetNextNode();
                                                             }
                                                             ArrayList _objAList = new ArrayList();
@@ -1638,15 +1638,15 @@ namespace BriroDor
                     break;
                 #endregion
                 #region COMEX
-                case LorvaDex_Common.CDefines.EIDMC_COMEX:
+                case TickerPlant_Common.CDefines.EIDMC_COMEX:
                     {
                         // Segment 5; only futures/options are handled for COMEX.
                         l_nExchangeSegment = 5;
-                        LorvaDex_COMEX.CLorvaDexCOMEXScripInfo l_objCOMEXScripData = new LorvaDex_COMEX.CLorvaDexCOMEXScripInfo();
+                        TickerPlant_COMEX.CLorvaDexCOMEXScripInfo l_objCOMEXScripData = new TickerPlant_COMEX.CLorvaDexCOMEXScripInfo();
                         switch (l_strInstrumentType)
                         {
                             #region COMEX FUTURE
-                            case LorvaDex_Common.CDefines.NAME_FUTURE_OPT:
+                            case TickerPlant_Common.CDefines.NAME_FUTURE_OPT:
                                 {
                                     l_nInstrumentType = 1;
                                     // Rejects an empty symbol. The block below is a plain scope,
@@ -1659,9 +1659,9 @@ namespace BriroDor
                                         // COMEX counts expiry seconds from 1980; the int cast
                                         // holds dates up to about 2048.
                                         DateTime l_objDateTime1 = new DateTime(1980, 1, 1);
-                                        CLorvaDexPortFolioInfo l_objLorvaDexPortFolioInfo = new CLorvaDexPortFolioInfo();
+                                        CTickerPlantPortFolioInfo l_objLorvaDexPortFolioInfo = new CTickerPlantPortFolioInfo();
                                         CLINKLIST lListExRecords = new CLINKLIST();
-                                        if (l_strExpiry != LorvaDex_Common.CDefines.SETDATE_AS_NEAR_CONTRACT && l_strExpiry != LorvaDex_Common.CDefines.SETDATE_AS_NEXT_CONTRACT && l_strExpiry != LorvaDex_Common.CDefines.SETDATE_AS_FAR_CONTRACT)
+                                        if (l_strExpiry != TickerPlant_Common.CDefines.SETDATE_AS_NEAR_CONTRACT && l_strExpiry != TickerPlant_Common.CDefines.SETDATE_AS_NEXT_CONTRACT && l_strExpiry != TickerPlant_Common.CDefines.SETDATE_AS_FAR_CONTRACT)
                                         {
                                             if (l_strExpiry != null && l_strExpiry != "")
                                             {
@@ -1695,11 +1695,11 @@ namespace BriroDor
                                         }
                                         else
                                         {
-                                            if (l_strExpiry == LorvaDex_Common.CDefines.SETDATE_AS_NEAR_CONTRACT)
+                                            if (l_strExpiry == TickerPlant_Common.CDefines.SETDATE_AS_NEAR_CONTRACT)
                                                 l_iContractTypeIndicator = (int)CCommonConstants.ContractType.NEAR_CONTRACT;
-                                            else if (l_strExpiry == LorvaDex_Common.CDefines.SETDATE_AS_NEXT_CONTRACT)
+                                            else if (l_strExpiry == TickerPlant_Common.CDefines.SETDATE_AS_NEXT_CONTRACT)
                                                 l_iContractTypeIndicator = (int)CCommonConstants.ContractType.NEXT_CONTRACT;
-                                            else if (l_strExpiry == LorvaDex_Common.CDefines.SETDATE_AS_FAR_CONTRACT)
+                                            else if (l_strExpiry == TickerPlant_Common.CDefines.SETDATE_AS_FAR_CONTRACT)
                                                 l_iContractTypeIndicator = (int)CCommonConstants.ContractType.FAR_CONTRACT;
                                             // Rolling choices carry the session in the portfolio
                                             // request as well.
@@ -1736,14 +1736,14 @@ namespace BriroDor
                                                 int l_nSize = lListExRecords.GetNoOfNodes();
                                                 for (int nDx = 0; nDx < l_nSize; nDx++)
                                                 {
-                                                    SortedList<int, LorvaDex_COMEX.CLorvaDexCOMEXScripInfo> _objTreeMap = new SortedList<int, LorvaDex_COMEX.CLorvaDexCOMEXScripInfo>();
+                                                    SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo> _objTreeMap = new SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>();
                                                     if (nDx == 0)
                                                     {
-                                                        _objTreeMap = (SortedList<int, LorvaDex_COMEX.CLorvaDexCOMEXScripInfo>)lListExRecords.GetFirstNode();
+                                                        _objTreeMap = (SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>)lListExRecords.GetFirstNode();
                                                     }
                                                     else
                                                     {
-                                                        _objTreeMap = (SortedList<int, LorvaDex_COMEX.CLorvaDexCOMEXScripInfo>)lListExRecords.GetNextNode();
+                                                        _objTreeMap = (SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>)lListExRecords.GetNextNode();
                                                     }
                                                     ArrayList _objAList = new ArrayList();
                                                     Int32 _nHashSize;
@@ -1781,14 +1781,14 @@ namespace BriroDor
                                                 int l_nSize = lListExRecords.GetNoOfNodes();
                                                 for (int nDx = 0; nDx < l_nSize; nDx++)
                                                 {
-                                                    SortedList<int, LorvaDex_COMEX.CLorvaDexCOMEXScripInfo> _objTreeMap = new SortedList<int, LorvaDex_COMEX.CLorvaDexCOMEXScripInfo>();
+                                                    SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo> _objTreeMap = new SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>();
                                                     if (nDx == 0)
                                                     {
-                                                        _objTreeMap = (SortedList<int, LorvaDex_COMEX.CLorvaDexCOMEXScripInfo>)lListExRecords.GetFirstNode();
+                                                        _objTreeMap = (SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>)lListExRecords.GetFirstNode();
                                                     }
                                                     else
                                                     {
-                                                        _objTreeMap = (SortedList<int, LorvaDex_COMEX.CLorvaDexCOMEXScripInfo>)lListExRecords.GetNextNode();
+                                                        _objTreeMap = (SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>)lListExRecords.GetNextNode();
                                                     }
                                                     ArrayList _objAList = new ArrayList();
                                                     Int32 _nHashSize;
@@ -1826,14 +1826,14 @@ namespace BriroDor
                                                 int l_nSize = lListExRecords.GetNoOfNodes();
                                                 for (int nDx = 0; nDx < l_nSize; nDx++)
                                                 {
-                                                    SortedList<int, LorvaDex_COMEX.CLorvaDexCOMEXScripInfo> _objTreeMap = new SortedList<int, LorvaDex_COMEX.CLorvaDexCOMEXScripInfo>();
+                                                    SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo> _objTreeMap = new SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>();
                                                     if (nDx == 0)
                                                     {
-                                                        _objTreeMap = (SortedList<int, LorvaDex_COMEX.CLorvaDexCOMEXScripInfo>)lListExRecords.GetFirstNode();
+                                                        _objTreeMap = (SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>)lListExRecords.GetFirstNode();
                                                     }
                                                     else
                                                     {
-                                                        _objTreeMap = (SortedList<int, LorvaDex_COMEX.CLorvaDexCOMEXScripInfo>)lListExRecords.GetNextNode();
+                                                        _objTreeMap = (SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>)lListExRecords.GetNextNode();
                                                     }
                                                     ArrayList _objAList = new ArrayList();
                                                     Int32 _nHashSize;
@@ -1874,7 +1874,7 @@ namespace BriroDor
                                             l_nFTCode = l_objCOMEXScripData.m_objLorvaDexCOMEXScripDetail.m_nFTCode;
                                             l_btExchangeSymbol = l_objCOMEXScripData.m_objLorvaDexCOMEXScripDetail.m_btExchangeSymbol;
                                             var l_btSymbol1 = l_objCOMEXScripData.m_objLorvaDexCOMEXScripDetail.m_btSymbol;
-                                            string l_btCommodity = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_btExchangeSymbol);
+                                            string l_btCommodity = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btExchangeSymbol);
                                             l_btCommodity = l_btCommodity.Substring(l_btCommodity.LastIndexOf(':') + 1).Replace("\\", " ");
                                         }
                                         else
@@ -1907,16 +1907,16 @@ namespace BriroDor
                     break;
                 #endregion
                 #region NYMEX
-                case LorvaDex_Common.CDefines.EIDMC_NYMEX:
+                case TickerPlant_Common.CDefines.EIDMC_NYMEX:
                     {
                         // Segment 8; only futures/options are handled for NYMEX.
                         l_nExchangeSegment = 8;
-                        LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo l_objNYMEXScripData = new LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo();
+                        TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo l_objNYMEXScripData = new TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo();
 
                         switch (l_strInstrumentType)
                         {
                             #region NYMEX FUTURE
-                            case LorvaDex_Common.CDefines.NAME_FUTURE_OPT:
+                            case TickerPlant_Common.CDefines.NAME_FUTURE_OPT:
                                 {
                                     // Unlike COMEX, a placeholder or empty expiry is rejected
                                     // before anything else.
@@ -1928,9 +1928,9 @@ namespace BriroDor
                                     {
                                         Int32 l_eExpiryDate = 0;
                                         byte[] l_btExchangeSymbol = new byte[21];
-                                        CLorvaDexPortFolioInfo l_objLorvaDexPortFolioInfo = new CLorvaDexPortFolioInfo();
+                                        CTickerPlantPortFolioInfo l_objLorvaDexPortFolioInfo = new CTickerPlantPortFolioInfo();
                                         CLINKLIST lListExRecords = new CLINKLIST();
-                                        if (l_strExpiry != LorvaDex_Common.CDefines.SETDATE_AS_NEAR_CONTRACT && l_strExpiry != LorvaDex_Common.CDefines.SETDATE_AS_NEXT_CONTRACT && l_strExpiry != LorvaDex_Common.CDefines.SETDATE_AS_FAR_CONTRACT)
+                                        if (l_strExpiry != TickerPlant_Common.CDefines.SETDATE_AS_NEAR_CONTRACT && l_strExpiry != TickerPlant_Common.CDefines.SETDATE_AS_NEXT_CONTRACT && l_strExpiry != TickerPlant_Common.CDefines.SETDATE_AS_FAR_CONTRACT)
                                         {
                                             if (l_strExpiry != null && l_strExpiry != "")
                                             {
@@ -1963,11 +1963,11 @@ namespace BriroDor
                                         }
                                         else
                                         {
-                                            if (l_strExpiry == LorvaDex_Common.CDefines.SETDATE_AS_NEAR_CONTRACT)
+                                            if (l_strExpiry == TickerPlant_Common.CDefines.SETDATE_AS_NEAR_CONTRACT)
                                                 l_iContractTypeIndicator = (int)CCommonConstants.ContractType.NEAR_CONTRACT;
-                                            else if (l_strExpiry == LorvaDex_Common.CDefines.SETDATE_AS_NEXT_CONTRACT)
+                                            else if (l_strExpiry == TickerPlant_Common.CDefines.SETDATE_AS_NEXT_CONTRACT)
                                                 l_iContractTypeIndicator = (int)CCommonConstants.ContractType.NEXT_CONTRACT;
-                                            else if (l_strExpiry == LorvaDex_Common.CDefines.SETDATE_AS_FAR_CONTRACT)
+                                            else if (l_strExpiry == TickerPlant_Common.CDefines.SETDATE_AS_FAR_CONTRACT)
                                                 l_iContractTypeIndicator = (int)CCommonConstants.ContractType.FAR_CONTRACT;
                                             switch (l_strSession)
                                             {
@@ -2001,14 +2001,14 @@ namespace BriroDor
                                                 int l_nSize = lListExRecords.GetNoOfNodes();
                                                 for (int nDx = 0; nDx < l_nSize; nDx++)
                                                 {
-                                                    SortedList<int, LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo> _objTreeMap = new SortedList<int, LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo>();
+                                                    SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>();
                                                     if (nDx == 0)
                                                     {
-                                                        _objTreeMap = (SortedList<int, LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo>)lListExRecords.GetFirstNode();
+                                                        _objTreeMap = (SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>)lListExRecords.GetFirstNode();
                                                     }
                                                     else
                                                     {
-                                                        _objTreeMap = (SortedList<int, LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo>)lListExRecords.GetNextNode();
+                                                        _objTreeMap = (SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>)lListExRecords.GetNextNode();
                                                     }
                                                     ArrayList _objAList = new ArrayList();
                                                     Int32 _nHashSize;
@@ -2047,17 +2047,17 @@ namespace BriroDor
                                                 int l_nSize = lListExRecords.GetNoOfNodes();
                                                 for (int nDx = 0; nDx < l_nSize; nDx++)
                                                 {
-                                                    SortedList<int, LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo> _objTreeMap = new SortedList<int, LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo>();
+                                                    SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>();
                                                     if (nDx == 0)
                                                     {
                                                         _objTreeMap =
-                                                            (SortedList<int, LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo>)lListExRecords.
+                                                            (SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>)lListExRecords.
                                                                 GetFirstNode();
                                                     }
                                                     else
                                                     {
                                                         _objTreeMap =
-                                                            (SortedList<int, LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo>)lListExRecords.
+                                                            (SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>)lListExRecords.
                                                                 GetNextNode();
                                                     }
                                                     ArrayList _objAList = new ArrayList();
@@ -2096,17 +2096,17 @@ namespace BriroDor
                                                 int l_nSize = lListExRecords.GetNoOfNodes();
                                                 for (int nDx = 0; nDx < l_nSize; nDx++)
                                                 {
-                                                    SortedList<int, LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo> _objTreeMap = new SortedList<int, LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo>();
+                                                    SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>();
                                                     if (nDx == 0)
                                                     {
                                                         _objTreeMap =
-                                                            (SortedList<int, LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo>)lListExRecords.
+                                                            (SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>)lListExRecords.
                                                                 GetFirstNode();
                                                     }
                                                     else
                                                     {
                                                         _objTreeMap =
-                                                            (SortedList<int, LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo>)lListExRecords.
+                                                            (SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>)lListExRecords.
                                                                 GetNextNode();
                                                     }
                                                     ArrayList _objAList = new ArrayList();
@@ -2147,7 +2147,7 @@ namespace BriroDor
                                             l_nFTCode = l_objNYMEXScripData.m_objLorvaDexNYMEXScripDetail.m_nFTCode;
                                             l_btExchangeSymbol = l_objNYMEXScripData.m_objLorvaDexNYMEXScripDetail.m_btExchangeSymbol;
                                             var l_btSymbol1 = l_objNYMEXScripData.m_objLorvaDexNYMEXScripDetail.m_btSymbol;
-                                            string l_btCommodity = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_btExchangeSymbol);
+                                            string l_btCommodity = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btExchangeSymbol);
                                             l_btCommodity = l_btCommodity.Substring(l_btCommodity.LastIndexOf(':') + 1).Replace("\\", " ");
                                         }
                                         else
@@ -2179,20 +2179,20 @@ namespace BriroDor
                     break;
                 #endregion
                 #region NCX
-                case LorvaDex_Common.CDefines.EIDMC_NCX:
+                case TickerPlant_Common.CDefines.EIDMC_NCX:
                     {
                         // Segment 35 covers NCX futures/options (type 1) and IRD (type 2).
                         l_nExchangeSegment = 35;
                         switch (l_strInstrumentType)
                         {
                             #region NCX FUTUREOPTIONS
-                            case LorvaDex_Common.CDefines.NAME_FUTURE_OPT:
+                            case TickerPlant_Common.CDefines.NAME_FUTURE_OPT:
                                 {
                                     l_nInstrumentType = 1;
-                                    LorvaDex_NCX.CLorvaDexNCXFAOScripInfo l_objNCXScripData = new LorvaDex_NCX.CLorvaDexNCXFAOScripInfo();
+                                    TickerPlant_NCX.CLorvaDexNCXFAOScripInfo l_objNCXScripData = new TickerPlant_NCX.CLorvaDexNCXFAOScripInfo();
                                     Int32 l_eExpiryDate = 0;
                                     CLINKLIST lListExRecords = new CLINKLIST();
-                                    if (l_strExpiry != LorvaDex_Common.CDefines.SETDATE_AS_NEAR_CONTRACT && l_strExpiry != LorvaDex_Common.CDefines.SETDATE_AS_NEXT_CONTRACT && l_strExpiry != LorvaDex_Common.CDefines.SETDATE_AS_FAR_CONTRACT)
+                                    if (l_strExpiry != TickerPlant_Common.CDefines.SETDATE_AS_NEAR_CONTRACT && l_strExpiry != TickerPlant_Common.CDefines.SETDATE_AS_NEXT_CONTRACT && l_strExpiry != TickerPlant_Common.CDefines.SETDATE_AS_FAR_CONTRACT)
                                     {
                                         if (l_strExpiry != null && l_strExpiry != "")
                                         {
@@ -2211,11 +2211,11 @@ namespace BriroDor
                                     }
                                     else
                                     {
-                                        if (l_strExpiry == LorvaDex_Common.CDefines.SETDATE_AS_NEAR_CONTRACT)
+                                        if (l_strExpiry == TickerPlant_Common.CDefines.SETDATE_AS_NEAR_CONTRACT)
                                             l_iContractTypeIndicator = (int)CCommonConstants.ContractType.NEAR_CONTRACT;
-                                        else if (l_strExpiry == LorvaDex_Common.CDefines.SETDATE_AS_NEXT_CONTRACT)
+                                        else if (l_strExpiry == TickerPlant_Common.CDefines.SETDATE_AS_NEXT_CONTRACT)
                                             l_iContractTypeIndicator = (int)CCommonConstants.ContractType.NEXT_CONTRACT;
-                                        else if (l_strExpiry == LorvaDex_Common.CDefines.SETDATE_AS_FAR_CONTRACT)
+                                        else if (l_strExpiry == TickerPlant_Common.CDefines.SETDATE_AS_FAR_CONTRACT)
                                             l_iContractTypeIndicator = (int)CCommonConstants.ContractType.FAR_CONTRACT;
                                         // A failed fetch aborts with -1.
                                         if (m_objNCXDataInfo.GetContractTypeRecordsWithSymbol(l_strSymbol, l_nflag, ref lListExRecords) == -1)
@@ -2229,14 +2229,14 @@ namespace BriroDor
                                             int l_nSize = lListExRecords.GetNoOfNodes();
                                             for (int l_nDx = 0; l_nDx < l_nSize; l_nDx++)
                                             {
-                                                SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo> _objTreeMap = new SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>();
+                                                SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>();
                                                 if (l_nDx == 0)
                                                 {
-                                                    _objTreeMap = (SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>)lListExRecords.GetFirstNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)lListExRecords.GetFirstNode();
                                                 }
                                                 else
                                                 {
-                                                    _objTreeMap = (SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>)lListExRecords.GetNextNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)lListExRecords.GetNextNode();
                                                 }
                                                 ArrayList _objAList = new ArrayList();
                                                 Int32 _nHashSize;
@@ -2273,14 +2273,14 @@ namespace BriroDor
                                             int l_nSize = lListExRecords.GetNoOfNodes();
                                             for (int l_nDx = 0; l_nDx < l_nSize; l_nDx++)
                                             {
-                                                SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo> _objTreeMap = new SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>();
+                                                SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>();
                                                 if (l_nDx == 0)
                                                 {
-                                                    _objTreeMap = (SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>)lListExRecords.GetFirstNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)lListExRecords.GetFirstNode();
                                                 }
                                                 else
                                                 {
-                                                    _objTreeMap = (SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>)lListExRecords.GetNextNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)lListExRecords.GetNextNode();
                                                 }
                                                 ArrayList _objAList = new ArrayList();
                                                 Int32 _nHashSize;
@@ -2317,14 +2317,14 @@ namespace BriroDor
                                             int l_nSize = lListExRecords.GetNoOfNodes();
                                             for (int l_nDx = 0; l_nDx < l_nSize; l_nDx++)
                                             {
-                                                SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo> _objTreeMap = new SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>();
+                                                SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>();
                                                 if (l_nDx == 0)
                                                 {
-                                                    _objTreeMap = (SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>)lListExRecords.GetFirstNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)lListExRecords.GetFirstNode();
                                                 }
                                                 else
                                                 {
-                                                    _objTreeMap = (SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>)lListExRecords.GetNextNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)lListExRecords.GetNextNode();
                                                 }
                                                 ArrayList _objAList = new ArrayList();
                                                 Int32 _nHashSize;
@@ -2389,15 +2389,15 @@ namespace BriroDor
                                 }
                             #endregion
                             #region NCX IRD
-                            case LorvaDex_Common.CDefines.NAME_IRD:
+                            case TickerPlant_Common.CDefines.NAME_IRD:
                                 {
                                     // IRD uses the same record type and key builder as NCX
                                     // futures/options, with instrument type 2.
                                     l_nInstrumentType = 2;
-                                    LorvaDex_NCX.CLorvaDexNCXFAOScripInfo l_objNCXScripData = new LorvaDex_NCX.CLorvaDexNCXFAOScripInfo();
+                                    TickerPlant_NCX.CLorvaDexNCXFAOScripInfo l_objNCXScripData = new TickerPlant_NCX.CLorvaDexNCXFAOScripInfo();
                                     Int32 l_eExpiryDate = 0;
                                     CLINKLIST lListExRecords = new CLINKLIST();
-                                    if (l_strExpiry != LorvaDex_Common.CDefines.SETDATE_AS_NEAR_CONTRACT && l_strExpiry != LorvaDex_Common.CDefines.SETDATE_AS_NEXT_CONTRACT && l_strExpiry != LorvaDex_Common.CDefines.SETDATE_AS_FAR_CONTRACT)
+                                    if (l_strExpiry != TickerPlant_Common.CDefines.SETDATE_AS_NEAR_CONTRACT && l_strExpiry != TickerPlant_Common.CDefines.SETDATE_AS_NEXT_CONTRACT && l_strExpiry != TickerPlant_Common.CDefines.SETDATE_AS_FAR_CONTRACT)
                                     {
                                         if (l_strExpiry != null && l_strExpiry != "")
                                         {
@@ -2415,11 +2415,11 @@ namespace BriroDor
                                     }
                                     else
                                     {
-                                        if (l_strExpiry == LorvaDex_Common.CDefines.SETDATE_AS_NEAR_CONTRACT)
+                                        if (l_strExpiry == TickerPlant_Common.CDefines.SETDATE_AS_NEAR_CONTRACT)
                                             l_iContractTypeIndicator = (int)CCommonConstants.ContractType.NEAR_CONTRACT;
-                                        else if (l_strExpiry == LorvaDex_Common.CDefines.SETDATE_AS_NEXT_CONTRACT)
+                                        else if (l_strExpiry == TickerPlant_Common.CDefines.SETDATE_AS_NEXT_CONTRACT)
                                             l_iContractTypeIndicator = (int)CCommonConstants.ContractType.NEXT_CONTRACT;
-                                        else if (l_strExpiry == LorvaDex_Common.CDefines.SETDATE_AS_FAR_CONTRACT)
+                                        else if (l_strExpiry == TickerPlant_Common.CDefines.SETDATE_AS_FAR_CONTRACT)
                                             l_iContractTypeIndicator = (int)CCommonConstants.ContractType.FAR_CONTRACT;
                                         // Rolling IRD choices use the same symbol-wide fetch as
                                         // futures/options, without filtering by instrument.
@@ -2433,14 +2433,14 @@ namespace BriroDor
                                             int l_nSize = lListExRecords.GetNoOfNodes();
                                             for (int l_nDx = 0; l_nDx < l_nSize; l_nDx++)
                                             {
-                                                SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo> _objTreeMap = new SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>();
+                                                SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>();
                                                 if (l_nDx == 0)
                                                 {
-                                                    _objTreeMap = (SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>)lListExRecords.GetFirstNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)lListExRecords.GetFirstNode();
                                                 }
                                                 else
                                                 {
-                                                    _objTreeMap = (SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>)lListExRecords.GetNextNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)lListExRecords.GetNextNode();
                                                 }
                                                 ArrayList _objAList = new ArrayList();
                                                 Int32 _nHashSize;
@@ -2477,14 +2477,14 @@ namespace BriroDor
                                             int l_nSize = lListExRecords.GetNoOfNodes();
                                             for (int l_nDx = 0; l_nDx < l_nSize; l_nDx++)
                                             {
-                                                SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo> _objTreeMap = new SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>();
+                                                SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>();
                                                 if (l_nDx == 0)
                                                 {
-                                                    _objTreeMap = (SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>)lListExRecords.GetFirstNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)lListExRecords.GetFirstNode();
                                                 }
                                                 else
                                                 {
-                                                    _objTreeMap = (SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>)lListExRecords.GetNextNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)lListExRecords.GetNextNode();
                                                 }
                                                 ArrayList _objAList = new ArrayList();
                                                 Int32 _nHashSize;
@@ -2521,14 +2521,14 @@ namespace BriroDor
                                             int l_nSize = lListExRecords.GetNoOfNodes();
                                             for (int l_nDx = 0; l_nDx < l_nSize; l_nDx++)
                                             {
-                                                SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo> _objTreeMap = new SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>();
+                                                SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>();
                                                 if (l_nDx == 0)
                                                 {
-                                                    _objTreeMap = (SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>)lListExRecords.GetFirstNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)lListExRecords.GetFirstNode();
                                                 }
                                                 else
                                                 {
-                                                    _objTreeMap = (SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>)lListExRecords.GetNextNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)lListExRecords.GetNextNode();
                                                 }
                                                 ArrayList _objAList = new ArrayList();
                                                 Int32 _nHashSize;
@@ -2595,7 +2595,7 @@ namespace BriroDor
                     break;
                 #endregion
                 #region FOREX
-                case LorvaDex_Common.CDefines.EIDMC_INTL_FOREX:
+                case TickerPlant_Common.CDefines.EIDMC_INTL_FOREX:
                     {
                         // Segment 12 covers international forward (type 1) and spot (type 2)
                         // rates.
@@ -2603,7 +2603,7 @@ namespace BriroDor
                         switch (l_strInstrumentType)
                         {
                             #region INTL FOREX FWD
-                            case LorvaDex_Common.CDefines.NAME_FOREX_FWD:
+                            case TickerPlant_Common.CDefines.NAME_FOREX_FWD:
                                 {
                                     l_nInstrumentType = 1;
                                     // The symbol is normalised into the stored form: trailing
@@ -2612,8 +2612,8 @@ namespace BriroDor
                                     // behind that prefix.
                                     l_strSymbol = l_strSymbol.TrimEnd(' ');
                                     l_strSymbol = l_strSymbol.Replace(" ", "\\");
-                                    l_strSymbol = l_strSymbol.Insert(0, LorvaDex_Common.CDefines.FOREX_FWD.ToString());
-                                    LorvaDex_INTL_FOREX.CLorvaDexIntlFOREXScripInfo l_objINTLFOREXFWDScripData = new LorvaDex_INTL_FOREX.CLorvaDexIntlFOREXScripInfo();
+                                    l_strSymbol = l_strSymbol.Insert(0, TickerPlant_Common.CDefines.FOREX_FWD.ToString());
+                                    TickerPlant_INTL_FOREX.CTickerPlantIntlFOREXScripInfo l_objINTLFOREXFWDScripData = new TickerPlant_INTL_FOREX.CTickerPlantIntlFOREXScripInfo();
                                     byte[] l_strInstName = new byte[21];
                                     // The byte form of the normalised name is used both for the
                                     // lookup and inside the key, so the two must stay identical.
@@ -2640,15 +2640,15 @@ namespace BriroDor
                                 }
                             #endregion
                             #region INTL FOREX SPOT
-                            case LorvaDex_Common.CDefines.NAME_FOREX_SPOT:
+                            case TickerPlant_Common.CDefines.NAME_FOREX_SPOT:
                                 {
                                     l_nInstrumentType = 2;
                                     byte[] l_strSymbol1 = new byte[21];
                                     // Spot only adds the FOREX_SPOT prefix and keeps spaces,
                                     // unlike the forward rewrite. The plain symbol and the
                                     // prefixed bytes are both passed to the lookup.
-                                    l_strSymbol1 = Encoding.ASCII.GetBytes(l_strSymbol.Insert(0, LorvaDex_Common.CDefines.FOREX_SPOT.ToString()));
-                                    LorvaDex_INTL_FOREX.CLorvaDexIntlFOREXScripInfo l_objINTLFOREXSpotScripData = new LorvaDex_INTL_FOREX.CLorvaDexIntlFOREXScripInfo();
+                                    l_strSymbol1 = Encoding.ASCII.GetBytes(l_strSymbol.Insert(0, TickerPlant_Common.CDefines.FOREX_SPOT.ToString()));
+                                    TickerPlant_INTL_FOREX.CTickerPlantIntlFOREXScripInfo l_objINTLFOREXSpotScripData = new TickerPlant_INTL_FOREX.CTickerPlantIntlFOREXScripInfo();
                                     if (m_objIntlFOREXDataInfo.GetIntlFOREXSpotScripforQuickWatch(l_strSymbol, l_strSymbol1, l_objINTLFOREXSpotScripData) == -1)
                                     {
                                         return -1;
@@ -2677,16 +2677,16 @@ namespace BriroDor
                 #endregion
                 #region TP Contributor
 
-                case LorvaDex_Common.CDefines.EIDMC_TP_CONTRIBUTOR:
+                case TickerPlant_Common.CDefines.EIDMC_TP_CONTRIBUTOR:
                     {
                         // Segment 17; forward is instrument type 2 and spot type 1, the reverse of
                         // the international FOREX branch.
                         l_nExchangeSegment = 17;
-                        LorvaDex_TPContributors.CLorvaDexTPContributorsFOREXScripInfo l_objTPFOREXScripData = new LorvaDex_TPContributors.CLorvaDexTPContributorsFOREXScripInfo();
+                        TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXScripInfo l_objTPFOREXScripData = new TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXScripInfo();
                         switch (l_strInstrumentType)
                         {
                             #region INTL FOREX FWD
-                            case LorvaDex_Common.CDefines.NAME_FOREX_FWD:
+                            case TickerPlant_Common.CDefines.NAME_FOREX_FWD:
                                 {
                                     l_nInstrumentType = 2;
                                     byte[] l_strInstName = new byte[41];
@@ -2715,7 +2715,7 @@ namespace BriroDor
                                 }
                             #endregion
                             #region INTL FOREX SPOT
-                            case LorvaDex_Common.CDefines.NAME_FOREX_SPOT:
+                            case TickerPlant_Common.CDefines.NAME_FOREX_SPOT:
                                 {
                                     // Spot is tried first; if it yields no FT code, the same
                                     // symbol is retried as a cross currency.

@@ -9,17 +9,17 @@ using System.Windows.Forms;
 using System.IO;
 using System.Runtime.InteropServices;
 
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_NSE;
-using LorvaDex_CCIL;
-using LorvaDex_NCX;
-using LorvaDex_BSE;
-using LorvaDex_TPContributors;
-using LorvaDex_MCX_SX;
-using LorvaDex_UI;
-using LorvaDex_GlobalIndices;
-using LorvaDex_DowJonesNews;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_NSE;
+using TickerPlant_CCIL;
+using TickerPlant_NCX;
+using TickerPlant_BSE;
+using TickerPlant_TPContributors;
+using TickerPlant_MCX_SE;
+using TickerPlant_UI;
+using TickerPlant_GlobalIndices;
+using TickerPlant_DowJonesNews;
 
 namespace BriroDor
 {
@@ -384,9 +384,9 @@ namespace BriroDor
                 {            
                     // If ReplaceFile reports -1, the downloaded file is copied over the main file
                     // instead, so either route ends with the main copy updated.
-                    if (-1 == LorvaDex_Common.CCommonFunctions.ReplaceFile(strTempPath + strLocalFileName))
+                    if (-1 == TickerPlant_Common.CCommonFunctions.ReplaceFile(strTempPath + strLocalFileName))
                     {
-                        LorvaDex_Common.CCommonFunctions.CopyFullDownloadedFileToMain(strTempPath + strLocalFileName, strLocalFileName);
+                        TickerPlant_Common.CCommonFunctions.CopyFullDownloadedFileToMain(strTempPath + strLocalFileName, strLocalFileName);
                     }
                 }
             }
@@ -456,9 +456,9 @@ namespace BriroDor
                     // users of the bond schedule file.
                     lock (CGlobalDataInfo.m_objMREBondMaster)
                     {
-                        if (-1 == LorvaDex_Common.CCommonFunctions.ReplaceFile(strTempPath + strLocalFileName))
+                        if (-1 == TickerPlant_Common.CCommonFunctions.ReplaceFile(strTempPath + strLocalFileName))
                         {
-                            LorvaDex_Common.CCommonFunctions.CopyFullDownloadedFileToMain(strTempPath + strLocalFileName, strLocalFileName);
+                            TickerPlant_Common.CCommonFunctions.CopyFullDownloadedFileToMain(strTempPath + strLocalFileName, strLocalFileName);
                         }
                     }
                 }

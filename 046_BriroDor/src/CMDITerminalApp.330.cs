@@ -5,17 +5,17 @@ using System.Text;
 using System.Collections.Generic;
 using System.Configuration.Install;
 using Microsoft.Win32;
-using LorvaDex_Common;
-using LorvaDex_MCX;
-using LorvaDex_MCX_SE;
-using LorvaDex_NSE;
-using LorvaDex_BSE;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_NCX;
-using LorvaDex_NCDEX;
-using LorvaDex_ICEX;
-using LorvaDex_QueryModule;
+using TickerPlant_Common;
+using TickerPlant_MCX;
+using TickerPlant_MCX_SE;
+using TickerPlant_NSE;
+using TickerPlant_BSE;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_NCX;
+using TickerPlant_NCDEX;
+using TickerPlant_ICEX;
+using TickerPlant_QueryModule;
 namespace BriroDor
 
 {
@@ -130,7 +130,7 @@ namespace BriroDor
 							{
 								case 1:
                                         {
-                                            CLorvaDexBSEEQScripInfo s_objBSEEQScrip = new CLorvaDexBSEEQScripInfo();
+                                            CTickerPlantBSEEQScripInfo s_objBSEEQScrip = new CTickerPlantBSEEQScripInfo();
                                             // Looks up the scrip by symbol only. BSE ignores the
                                             // series box.
                                             int s_nRetVal = m_objBSEDataInfo.GetBSEEQQuickWatchData(s_stStrSymbol, ref  s_objBSEEQScrip);
@@ -257,7 +257,7 @@ namespace BriroDor
 							
 									case 2: 
                                         {
-                                            CLorvaDexNSEEQIndexMasterInfo s_objNSEIndex = new CLorvaDexNSEEQIndexMasterInfo();
+                                            CTickerPlantNSEEQIndexMasterInfo s_objNSEIndex = new CTickerPlantNSEEQIndexMasterInfo();
                                             // The index path reads the master record by symbol. An
                                             // index with FTCode 0 skips key creation and is shown
                                             // with an empty key.
@@ -312,7 +312,7 @@ namespace BriroDor
 								// example, 2 January 1980 gives 86400.
 								DateTime s_objDefaultExpiryDate					= new DateTime(1980,1,1);
 								CLINKLIST s_objScripList						= new CLINKLIST();
-								LorvaDex_Common.CLorvaDexPortFolioInfo s_objPortFolio	= new LorvaDex_Common.CLorvaDexPortFolioInfo();
+								TickerPlant_Common.CTickerPlantPortFolioInfo s_objPortFolio	= new TickerPlant_Common.CTickerPlantPortFolioInfo();
 								
 								// A specific date does a direct lookup. NEAR, NEXT or FAR instead
 								// load every live contract and pick one by its position.
@@ -408,7 +408,7 @@ namespace BriroDor
                                                 // current timestamp m_nTimeStamp and the contract's
                                                 // expiry key. A failed check is logged and treated
                                                 // as not expired.
-                                                if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(4,
+                                                if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(4,
                                                                                         m_nTimeStamp,
                                                                                         s_objSortedListScripInfo.Keys[s_nCtr],
                                                                                         ref s_nExpiryFlag))
@@ -467,7 +467,7 @@ namespace BriroDor
 											for(int s_nCtr=0;s_nCtr < (s_objSortedListScripInfo.Count);s_nCtr++)
 											{
 												short s_nExpiryFlag						= (short) CCommonConstants.ExpiryFlag.NOT_APPLICABLE;	
-                                                if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(4,
+                                                if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(4,
                                                                                         m_nTimeStamp,
                                                                                         s_objSortedListScripInfo.Keys[s_nCtr],
                                                                                         ref s_nExpiryFlag))
@@ -523,7 +523,7 @@ namespace BriroDor
 											for(int s_nCtr=0;s_nCtr < (s_objSortedListScripInfo.Count);s_nCtr++)
 											{
 												short s_nExpiryFlag						= (short) CCommonConstants.ExpiryFlag.NOT_APPLICABLE;	
-                                                if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(4,
+                                                if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(4,
                                                                                         m_nTimeStamp,
                                                                                         s_objSortedListScripInfo.Keys[s_nCtr],
                                                                                         ref s_nExpiryFlag))
@@ -752,7 +752,7 @@ namespace BriroDor
 												// Commodity-style expiry checks also take the
 												// delivery start date, so a contract can drop out
 												// before its expiry key passes.
-												if(-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(34,
+												if(-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(34,
 																						m_nTimeStamp,
 																						s_objSortedListScripInfo.Keys[s_nCtr],
 																						s_objSortedListScripInfo.Values[s_nCtr].m_objLorvaDexScripDetail.m_nDeliveryStartDate,
@@ -808,7 +808,7 @@ namespace BriroDor
 											for(int s_nCtr=0;s_nCtr < (s_objSortedListScripInfo.Count);s_nCtr++)
 											{
 												short s_nExpiryFlag						= (short) CCommonConstants.ExpiryFlag.NOT_APPLICABLE;
-												if(-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(34,
+												if(-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(34,
 																						m_nTimeStamp,
 																						s_objSortedListScripInfo.Keys[s_nCtr],
 																						s_objSortedListScripInfo.Values[s_nCtr].m_objLorvaDexScripDetail.m_nDeliveryStartDate,
@@ -862,7 +862,7 @@ namespace BriroDor
 											for(int s_nCtr=0;s_nCtr < (s_objSortedListScripInfo.Count);s_nCtr++)
 											{
 												short s_nExpiryFlag						= (short) CCommonConstants.ExpiryFlag.NOT_APPLICABLE;
-												if(-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(34,
+												if(-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(34,
 																						m_nTimeStamp,
 																						s_objSortedListScripInfo.Keys[s_nCtr],
 																						s_objSortedListScripInfo.Values[s_nCtr].m_objLorvaDexScripDetail.m_nDeliveryStartDate,
@@ -1005,7 +1005,7 @@ namespace BriroDor
 											short s_nExpiryFlag					= (short) CCommonConstants.ExpiryFlag.NOT_APPLICABLE;	
                                             // The derivative expiry check omits the delivery date
                                             // that the CDS check passes.
-                                            if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(34,
+                                            if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(34,
                                                                                     m_nTimeStamp,
                                                                                     s_objSortedListScripInfo.Keys[s_nCtr],
                                                                                     ref s_nExpiryFlag))
@@ -1129,7 +1129,7 @@ namespace BriroDor
 								int s_nExpiryTimeStamp						= 0;
 								DateTime s_objDefaultExpiryDate				= new DateTime(1970,1,1);
 								CLINKLIST s_objScripList					= new CLINKLIST();
-								LorvaDex_Common.CLorvaDexPortFolioInfo s_objPortFolio	= new LorvaDex_Common.CLorvaDexPortFolioInfo();
+								TickerPlant_Common.CTickerPlantPortFolioInfo s_objPortFolio	= new TickerPlant_Common.CTickerPlantPortFolioInfo();
 								
 								if(m_ComboBoxExpiryDate.Text != "NEAR" && m_ComboBoxExpiryDate.Text != "NEXT" && m_ComboBoxExpiryDate.Text != "FAR")
 								{
@@ -1201,7 +1201,7 @@ namespace BriroDor
 												short s_nExpiryFlag						= (short) CCommonConstants.ExpiryFlag.NOT_APPLICABLE;	
                                                 // MCX checks expiry on the key alone, with no
                                                 // delivery date.
-                                                if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(2,
+                                                if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(2,
                                                                                         m_nTimeStamp,
                                                                                         s_objSortedListScripInfo.Keys[s_nCtr],
                                                                                         ref s_nExpiryFlag))
@@ -1255,7 +1255,7 @@ namespace BriroDor
 											for(int s_nCtr=0;s_nCtr < (s_objSortedListScripInfo.Count);s_nCtr++)
 											{
 												short s_nExpiryFlag						= (short) CCommonConstants.ExpiryFlag.NOT_APPLICABLE;	
-                                                if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(2,
+                                                if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(2,
                                                                                         m_nTimeStamp,
                                                                                         s_objSortedListScripInfo.Keys[s_nCtr],
                                                                                         ref s_nExpiryFlag))
@@ -1308,7 +1308,7 @@ namespace BriroDor
 											for(int s_nCtr=0;s_nCtr < (s_objSortedListScripInfo.Count);s_nCtr++)
 											{
 												short s_nExpiryFlag						= (short) CCommonConstants.ExpiryFlag.NOT_APPLICABLE;	
-                                                if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(2,
+                                                if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(2,
                                                                                         m_nTimeStamp,
                                                                                         s_objSortedListScripInfo.Keys[s_nCtr],
                                                                                         ref s_nExpiryFlag))
@@ -1495,7 +1495,7 @@ namespace BriroDor
 																	short s_nExpiryFlag						= (short) CCommonConstants.ExpiryFlag.NOT_APPLICABLE;
                                                                     // The NCDEX expiry check also takes the no-delivery
                                                                     // start date of each contract.
-                                                                    if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(9,
+                                                                    if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(9,
                                                                                                             m_nTimeStamp,
                                                                                                             s_objSortedListScripInfo.Keys[s_nCtr],
                                                                                                             s_objSortedListScripInfo.Values[s_nCtr].m_objLorvaDexSCripDetail.m_nNoDeliveryStartDate,
@@ -1550,7 +1550,7 @@ namespace BriroDor
 																for(int s_nCtr=0;s_nCtr < (s_objSortedListScripInfo.Count);s_nCtr++)
 																{
 																	short s_nExpiryFlag						= (short) CCommonConstants.ExpiryFlag.NOT_APPLICABLE;
-                                                                    if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(9,
+                                                                    if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(9,
                                                                                                             m_nTimeStamp,
                                                                                                             s_objSortedListScripInfo.Keys[s_nCtr],
                                                                                                             s_objSortedListScripInfo.Values[s_nCtr].m_objLorvaDexSCripDetail.m_nNoDeliveryStartDate,
@@ -1604,7 +1604,7 @@ namespace BriroDor
 																for(int s_nCtr=0;s_nCtr < (s_objSortedListScripInfo.Count);s_nCtr++)
 																{
 																	short s_nExpiryFlag						= (short) CCommonConstants.ExpiryFlag.NOT_APPLICABLE;	
-                                                                    if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(9,
+                                                                    if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(9,
                                                                                                             m_nTimeStamp,
                                                                                                             s_objSortedListScripInfo.Keys[s_nCtr],
                                                                                                             s_objSortedListScripInfo.Values[s_nCtr].m_objLorvaDexSCripDetail.m_nNoDeliveryStartDate,
@@ -1733,7 +1733,7 @@ namespace BriroDor
 											{
 												// COMEX expiry seconds count from 1 January 1980.
 												DateTime s_objDefaultExpiryDate					= new DateTime(1980,1,1);
-												LorvaDex_Common.CLorvaDexPortFolioInfo s_objPortFolio	= new LorvaDex_Common.CLorvaDexPortFolioInfo();
+												TickerPlant_Common.CTickerPlantPortFolioInfo s_objPortFolio	= new TickerPlant_Common.CTickerPlantPortFolioInfo();
 												CLINKLIST s_objScripList						= new CLINKLIST();
 								
 												if(m_ComboBoxExpiryDate.Text != "NEAR" && m_ComboBoxExpiryDate.Text != "NEXT" && m_ComboBoxExpiryDate.Text != "FAR")
@@ -1826,7 +1826,7 @@ namespace BriroDor
 																short s_nExpiryFlag						= (short) CCommonConstants.ExpiryFlag.NOT_APPLICABLE;
                                                                 // COMEX passes the first delivery date to the expiry
                                                                 // check.
-                                                                if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(5,
+                                                                if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(5,
                                                                                                         m_nTimeStamp,
                                                                                                         s_objSortedListScripInfo.Keys[s_nCtr],
                                                                                                         s_objSortedListScripInfo.Values[s_nCtr].m_objLorvaDexCOMEXScripDetail.m_nFirstDeliveryDate,
@@ -1881,7 +1881,7 @@ namespace BriroDor
 															for(int s_nCtr=0;s_nCtr < (s_objSortedListScripInfo.Count);s_nCtr++)
 															{
 																short s_nExpiryFlag						= (short) CCommonConstants.ExpiryFlag.NOT_APPLICABLE;	
-                                                                if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(5,
+                                                                if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(5,
                                                                                                         m_nTimeStamp,
                                                                                                         s_objSortedListScripInfo.Keys[s_nCtr],
                                                                                                         s_objSortedListScripInfo.Values[s_nCtr].m_objLorvaDexCOMEXScripDetail.m_nFirstDeliveryDate,
@@ -1936,7 +1936,7 @@ namespace BriroDor
 															for(int s_nCtr=0;s_nCtr < (s_objSortedListScripInfo.Count);s_nCtr++)
 															{
 																short s_nExpiryFlag						= (short) CCommonConstants.ExpiryFlag.NOT_APPLICABLE;	
-                                                                if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(5,
+                                                                if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(5,
                                                                                                         m_nTimeStamp,
                                                                                                         s_objSortedListScripInfo.Keys[s_nCtr],
                                                                                                         s_objSortedListScripInfo.Values[s_nCtr].m_objLorvaDexCOMEXScripDetail.m_nFirstDeliveryDate,
@@ -1981,7 +1981,7 @@ namespace BriroDor
 												// The symbol bytes and the token string below are
 												// computed but not used by the key.
 												byte[] s_stSymbol					= s_objCOMEXScrip.m_objLorvaDexCOMEXScripDetail.m_btSymbol;
-												string s_stTokenNumber				= LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(s_btExchangeSymbol);
+												string s_stTokenNumber				= TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(s_btExchangeSymbol);
 												// The token is the part after the last ':' with
 												// backslashes turned into spaces. For example,
 												// "X:AB\C" gives "AB C".
@@ -2062,7 +2062,7 @@ namespace BriroDor
 											byte[] s_btExchangeSymbol						= new byte[21];
 											// NYMEX expiry seconds count from 1 January 1980.
 											DateTime s_objDefaultExpiryDate					= new DateTime(1980,1,1);
-											LorvaDex_Common.CLorvaDexPortFolioInfo s_objPortFolio	= new LorvaDex_Common.CLorvaDexPortFolioInfo();
+											TickerPlant_Common.CTickerPlantPortFolioInfo s_objPortFolio	= new TickerPlant_Common.CTickerPlantPortFolioInfo();
 											CLINKLIST s_objScripList						= new CLINKLIST();
 								
 											if(m_ComboBoxExpiryDate.Text != "NEAR" && m_ComboBoxExpiryDate.Text != "NEXT" && m_ComboBoxExpiryDate.Text != "FAR")
@@ -2149,7 +2149,7 @@ namespace BriroDor
 														for(int s_nCtr=0;s_nCtr < (s_objSortedListScripInfo.Count);s_nCtr++)
 														{
 															short s_nExpiryFlag						= (short) CCommonConstants.ExpiryFlag.NOT_APPLICABLE;
-                                                            if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(8,
+                                                            if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(8,
                                                                                                     m_nTimeStamp,
                                                                                                     s_objSortedListScripInfo.Keys[s_nCtr],
                                                                                                     s_objSortedListScripInfo.Values[s_nCtr].m_objLorvaDexNYMEXScripDetail.m_nFirstDeliveryDate,
@@ -2204,7 +2204,7 @@ namespace BriroDor
 														for(int s_nCtr=0;s_nCtr < (s_objSortedListScripInfo.Count);s_nCtr++)
 														{
 															short s_nExpiryFlag						= (short) CCommonConstants.ExpiryFlag.NOT_APPLICABLE;	
-                                                            if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(8,
+                                                            if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(8,
                                                                                                     m_nTimeStamp,
                                                                                                     s_objSortedListScripInfo.Keys[s_nCtr],
                                                                                                     s_objSortedListScripInfo.Values[s_nCtr].m_objLorvaDexNYMEXScripDetail.m_nFirstDeliveryDate,
@@ -2260,7 +2260,7 @@ namespace BriroDor
 														for(int s_nCtr=0;s_nCtr < (s_objSortedListScripInfo.Count);s_nCtr++)
 														{
 															short s_nExpiryFlag						= (short) CCommonConstants.ExpiryFlag.NOT_APPLICABLE;	
-                                                            if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(8,
+                                                            if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(8,
                                                                                                     m_nTimeStamp,
                                                                                                     s_objSortedListScripInfo.Keys[s_nCtr],
                                                                                                     s_objSortedListScripInfo.Values[s_nCtr].m_objLorvaDexNYMEXScripDetail.m_nFirstDeliveryDate,
@@ -2300,7 +2300,7 @@ namespace BriroDor
 												s_nFTCode							= s_objNYMEXScrip.m_objLorvaDexNYMEXScripDetail.m_nFTCode;
 												s_btExchangeSymbol					= s_objNYMEXScrip.m_objLorvaDexNYMEXScripDetail.m_btExchangeSymbol;
 												byte[] s_stSymbol					= s_objNYMEXScrip.m_objLorvaDexNYMEXScripDetail.m_btSymbol;												
-												string s_stTokenNumber				= LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(s_btExchangeSymbol);
+												string s_stTokenNumber				= TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(s_btExchangeSymbol);
 												// As with COMEX, the token is derived here but never
 												// used.
 												s_stTokenNumber						= s_stTokenNumber.Substring(s_stTokenNumber.LastIndexOf(':')+1).Replace("\\"," ");
@@ -2429,7 +2429,7 @@ namespace BriroDor
 													short s_nExpiryFlag						= (short) CCommonConstants.ExpiryFlag.NOT_APPLICABLE;
                                                     // The NCX expiry check uses the key alone, with no
                                                     // delivery date.
-                                                    if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(35,
+                                                    if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(35,
                                                                                             m_nTimeStamp,
                                                                                             s_objSortedListScripInfo.Keys[s_nCtr],
                                                                                             ref s_nExpiryFlag))
@@ -2483,7 +2483,7 @@ namespace BriroDor
 												for(int s_nCtr=0;s_nCtr < (s_objSortedListScripInfo.Count);s_nCtr++)
 												{
 													short s_nExpiryFlag						= (short) CCommonConstants.ExpiryFlag.NOT_APPLICABLE;	
-                                                    if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(35,
+                                                    if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(35,
                                                                                             m_nTimeStamp,
                                                                                             s_objSortedListScripInfo.Keys[s_nCtr],
                                                                                             ref s_nExpiryFlag))
@@ -2537,7 +2537,7 @@ namespace BriroDor
 												for(int s_nCtr=0;s_nCtr < (s_objSortedListScripInfo.Count);s_nCtr++)
 												{
 													short s_nExpiryFlag						= (short) CCommonConstants.ExpiryFlag.NOT_APPLICABLE;	
-                                                    if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(35,
+                                                    if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(35,
                                                                                             m_nTimeStamp,
                                                                                             s_objSortedListScripInfo.Keys[s_nCtr],
                                                                                             ref s_nExpiryFlag))
@@ -2693,7 +2693,7 @@ namespace BriroDor
 												for(int s_nCtr=0;s_nCtr < (s_objSortedListScripInfo.Count);s_nCtr++)
 												{
 													short s_nExpiryFlag						= (short) CCommonConstants.ExpiryFlag.NOT_APPLICABLE;
-                                                    if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(35,
+                                                    if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(35,
                                                                                             m_nTimeStamp,
                                                                                             s_objSortedListScripInfo.Keys[s_nCtr],
                                                                                             ref s_nExpiryFlag))
@@ -2747,7 +2747,7 @@ namespace BriroDor
 												for(int s_nCtr=0;s_nCtr < (s_objSortedListScripInfo.Count);s_nCtr++)
 												{
 													short s_nExpiryFlag						= (short) CCommonConstants.ExpiryFlag.NOT_APPLICABLE;	
-                                                    if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(35,
+                                                    if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(35,
                                                                                             m_nTimeStamp,
                                                                                             s_objSortedListScripInfo.Keys[s_nCtr],
                                                                                             ref s_nExpiryFlag))
@@ -2801,7 +2801,7 @@ namespace BriroDor
 												for(int s_nCtr=0;s_nCtr < (s_objSortedListScripInfo.Count);s_nCtr++)
 												{
 													short s_nExpiryFlag						= (short) CCommonConstants.ExpiryFlag.NOT_APPLICABLE;	
-                                                    if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(35,
+                                                    if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(35,
                                                                                             m_nTimeStamp,
                                                                                             s_objSortedListScripInfo.Keys[s_nCtr],
                                                                                             ref s_nExpiryFlag))

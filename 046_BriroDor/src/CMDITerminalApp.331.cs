@@ -6,8 +6,8 @@ using System.Windows.Forms;
 using System.Timers;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Collections.Generic;
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 
 namespace BriroDor
 {
@@ -128,8 +128,8 @@ namespace BriroDor
 						l_sSeriesStatus = 1;
 						if (l_nViewNo == 1)
 						{
-							LorvaDex_BSE.CLorvaDexBSEEQScripInfo objTickWatchScripinfo;
-							objTickWatchScripinfo = new LorvaDex_BSE.CLorvaDexBSEEQScripInfo();
+							TickerPlant_BSE.CTickerPlantBSEEQScripInfo objTickWatchScripinfo;
+							objTickWatchScripinfo = new TickerPlant_BSE.CTickerPlantBSEEQScripInfo();
 							// get an instance of the quick watch scrip details
 							if (m_objBSEDataInfo.GetBSEEQQuickWatchData(l_sScripSymbol, ref objTickWatchScripinfo) == -1)
 							{
@@ -145,7 +145,7 @@ namespace BriroDor
 								return -1;
 							}
 							// Create the FT code key
-							if (LorvaDex_BSE.CBSEEQScripInfo.CreateKey(l_sSegmentCode, l_sSeriesStatus, objTickWatchScripinfo.m_objLorvaDexBSEEQScripDetail.m_nFTCode, ref l_sFTCodeKey) == -1)
+							if (TickerPlant_BSE.CBSEEQScripInfo.CreateKey(l_sSegmentCode, l_sSeriesStatus, objTickWatchScripinfo.m_objLorvaDexBSEEQScripDetail.m_nFTCode, ref l_sFTCodeKey) == -1)
 							{
 								// log the error
 								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CBSEEQScripInfo.CreateKey() Failed", 1);
@@ -165,8 +165,8 @@ namespace BriroDor
 						if (l_nViewNo == 1)
 						{
 							// get an instance of the scrip information
-							LorvaDex_NSE.CLorvaDexNSEEQScripInfo lo_objTempScripInfo;
-							lo_objTempScripInfo = new LorvaDex_NSE.CLorvaDexNSEEQScripInfo();
+							TickerPlant_NSE.CLorvaDexNSEEQScripInfo lo_objTempScripInfo;
+							lo_objTempScripInfo = new TickerPlant_NSE.CLorvaDexNSEEQScripInfo();
 							if (m_objNSEDataInfo.GetNSEEQScripForQuickWatch(l_sserisegroup, l_sScripSymbol, lo_objTempScripInfo) == -1)
 							{
 								return -1;
@@ -188,7 +188,7 @@ namespace BriroDor
 								return -1;
 							}
 							// Create the FT code key
-							if (LorvaDex_NSE.CNSEEQTouchlineDetail.CreateKey(l_sSegmentCode, l_sSeriesStatus, l_sFTCode, lo_objTempScripInfo.m_objScripDetail.m_btSeries, l_chrMktSeg, ref l_sFTCodeKey) == -1)
+							if (TickerPlant_NSE.CNSEEQTouchlineDetail.CreateKey(l_sSegmentCode, l_sSeriesStatus, l_sFTCode, lo_objTempScripInfo.m_objScripDetail.m_btSeries, l_chrMktSeg, ref l_sFTCodeKey) == -1)
 							{
 								// log the error
 								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CNCDEXSpotTouchlineDetail.CreateKey() Failed", 1);
@@ -199,8 +199,8 @@ namespace BriroDor
 						else if (l_nViewNo == 2)
 						{
 							// get an instance of the nse index scrip information
-							LorvaDex_NSE.CLorvaDexNSEEQIndexMasterInfo objLorvaDexNSEEQIndexMasterInfo;
-							objLorvaDexNSEEQIndexMasterInfo = new LorvaDex_NSE.CLorvaDexNSEEQIndexMasterInfo();
+							TickerPlant_NSE.CTickerPlantNSEEQIndexMasterInfo objLorvaDexNSEEQIndexMasterInfo;
+							objLorvaDexNSEEQIndexMasterInfo = new TickerPlant_NSE.CTickerPlantNSEEQIndexMasterInfo();
 							if (-1 == m_objNSEDataInfo.GetNSEIndexMasterRecord(l_sScripSymbol, ref objLorvaDexNSEEQIndexMasterInfo))
 							{
 								return -1;
@@ -215,7 +215,7 @@ namespace BriroDor
 							// get the FT Code
 							l_sFTCode = objLorvaDexNSEEQIndexMasterInfo.m_objIndexMasterRecord.m_nFTCode;
 							// Create the touchline Key
-							if (LorvaDex_NSE.CNSEEQMultipleIndicesBcast.CreateKey(l_sSegmentCode, l_sSeriesStatus, l_sFTCode, ref l_sFTCodeKey) == -1)
+							if (TickerPlant_NSE.CNSEEQMultipleIndicesBcast.CreateKey(l_sSegmentCode, l_sSeriesStatus, l_sFTCode, ref l_sFTCodeKey) == -1)
 							{
 								// display the error
 								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CNSEEQMultipleIndicesBcast.CreateKey() Failed", 1);
@@ -240,8 +240,8 @@ namespace BriroDor
 								}
 							}
 						}
-						LorvaDex_NSE.CLorvaDexNSEFAOScripInfo objLorvaDexScripInfo;
-						objLorvaDexScripInfo = new LorvaDex_NSE.CLorvaDexNSEFAOScripInfo();
+						TickerPlant_NSE.CLorvaDexNSEFAOScripInfo objLorvaDexScripInfo;
+						objLorvaDexScripInfo = new TickerPlant_NSE.CLorvaDexNSEFAOScripInfo();
 						int l_nExpiryDate1;
 						l_nExpiryDate1 = 0;
 						DateTime l_dtStartTime;
@@ -251,8 +251,8 @@ namespace BriroDor
 						l_dtStartTime = new DateTime(1980, 1, 1);
 						CLINKLIST objClinklist;
 						objClinklist = new CLINKLIST();
-						CLorvaDexPortFolioInfo objPortFolioInfo;
-						objPortFolioInfo = new CLorvaDexPortFolioInfo();
+						CTickerPlantPortFolioInfo objPortFolioInfo;
+						objPortFolioInfo = new CTickerPlantPortFolioInfo();
 						// A concrete date uses a direct lookup. NEAR, NEXT and FAR instead pick
 						// from the live contracts, ordered by expiry.
 						if ((l_sExpiryDateSTR != "NEAR") && (l_sExpiryDateSTR != "NEXT") && (l_sExpiryDateSTR != "FAR"))
@@ -316,14 +316,14 @@ namespace BriroDor
 								// returns 0 at once.
 								for (int nloop = 0; nloop < nSize; nloop++)
 								{
-									SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo> l_objsorttableips = new SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo>();
+									SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>();
 									if (nloop == 0)
 									{
-										l_objsorttableips = (SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo>)objClinklist.GetFirstNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)objClinklist.GetFirstNode();
 									}
 									else
 									{
-										l_objsorttableips = (SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo>)objClinklist.GetNextNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)objClinklist.GetNextNode();
 									}
 									// Expired keys are collected first and removed after the scan.
 									// Removing them inside the indexed loop would shift the
@@ -371,14 +371,14 @@ namespace BriroDor
 								nSize = objClinklist.GetNoOfNodes();
 								for (int nloop = 0; nloop < nSize; nloop++)
 								{
-									SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo> l_objsorttableips = new SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo>();
+									SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>();
 									if (nloop == 0)
 									{
-										l_objsorttableips = (SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo>)objClinklist.GetFirstNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)objClinklist.GetFirstNode();
 									}
 									else
 									{
-										l_objsorttableips = (SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo>)objClinklist.GetNextNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)objClinklist.GetNextNode();
 									}
 									ArrayList l_arrExpKeys = new ArrayList();
 									for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -415,14 +415,14 @@ namespace BriroDor
 								nSize = objClinklist.GetNoOfNodes();
 								for (int nloop = 0; nloop < nSize; nloop++)
 								{
-									SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo> l_objsorttableips = new SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo>();
+									SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>();
 									if (nloop == 0)
 									{
-										l_objsorttableips = (SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo>)objClinklist.GetFirstNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)objClinklist.GetFirstNode();
 									}
 									else
 									{
-										l_objsorttableips = (SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo>)objClinklist.GetNextNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)objClinklist.GetNextNode();
 									}
 									ArrayList l_arrExpKeys = new ArrayList();
 									for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -461,7 +461,7 @@ namespace BriroDor
 							return -1;
 						}
 						// create the touchline Key
-						if (LorvaDex_NSE.CNSEFAOTouchlineDetail.CreateKey(l_sSegmentCode, objLorvaDexScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objLorvaDexScripInfo.m_objLorvaDexScripDetail.m_nFTCode, objLorvaDexScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName, objLorvaDexScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate, objLorvaDexScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice, objLorvaDexScripInfo.m_objLorvaDexScripDetail.m_btOptionType, ref l_sFTCodeKey) == -1)
+						if (TickerPlant_NSE.CNSEFAOTouchlineDetail.CreateKey(l_sSegmentCode, objLorvaDexScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objLorvaDexScripInfo.m_objLorvaDexScripDetail.m_nFTCode, objLorvaDexScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName, objLorvaDexScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate, objLorvaDexScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice, objLorvaDexScripInfo.m_objLorvaDexScripDetail.m_btOptionType, ref l_sFTCodeKey) == -1)
 						{
 							//display the error
 							CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CNSEFAOTouchlineDetail.CreateKey() Failed", 1);
@@ -482,8 +482,8 @@ namespace BriroDor
 					if (l_sRbuttontext == "CDS")
 					{
 						l_sSeriesStatus = 1;
-						LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo objMCXSEScripInfo;
-						objMCXSEScripInfo = new LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo();
+						TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo objMCXSEScripInfo;
+						objMCXSEScripInfo = new TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo();
 						int l_nExpiryDate1;
 						l_nExpiryDate1 = 0;
 						DateTime l_dtStartTime;
@@ -535,14 +535,14 @@ namespace BriroDor
 								nSize = objClinklist.GetNoOfNodes();
 								for (int nloop = 0; nloop < nSize; nloop++)
 								{
-									SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo> l_objsorttableips = new SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo>();
+									SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>();
 									if (nloop == 0)
 									{
-										l_objsorttableips = (SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo>)objClinklist.GetFirstNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>)objClinklist.GetFirstNode();
 									}
 									else
 									{
-										l_objsorttableips = (SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo>)objClinklist.GetNextNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>)objClinklist.GetNextNode();
 									}
 									ArrayList l_arrExpKeys = new ArrayList();
 									for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -582,14 +582,14 @@ namespace BriroDor
 								nSize = objClinklist.GetNoOfNodes();
 								for (int nloop = 0; nloop < nSize; nloop++)
 								{
-									SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo> l_objsorttableips = new SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo>();
+									SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>();
 									if (nloop == 0)
 									{
-										l_objsorttableips = (SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo>)objClinklist.GetFirstNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>)objClinklist.GetFirstNode();
 									}
 									else
 									{
-										l_objsorttableips = (SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo>)objClinklist.GetNextNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>)objClinklist.GetNextNode();
 									}
 									ArrayList l_arrExpKeys = new ArrayList();
 									for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -624,14 +624,14 @@ namespace BriroDor
 								nSize = objClinklist.GetNoOfNodes();
 								for (int nloop = 0; nloop < nSize; nloop++)
 								{
-									SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo> l_objsorttableips = new SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo>();
+									SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>();
 									if (nloop == 0)
 									{
-										l_objsorttableips = (SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo>)objClinklist.GetFirstNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>)objClinklist.GetFirstNode();
 									}
 									else
 									{
-										l_objsorttableips = (SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo>)objClinklist.GetNextNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>)objClinklist.GetNextNode();
 									}
 									ArrayList l_arrExpKeys = new ArrayList();
 									for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -671,7 +671,7 @@ namespace BriroDor
 						Buffer.BlockCopy(objMCXSEScripInfo.m_objLorvaDexScripDetail.m_btOptionType, 0, l_chrOptionType, 0, l_chrOptionType.Length);
 						l_sFTCode = objMCXSEScripInfo.m_objLorvaDexScripDetail.m_nFTCode;
 						// create the touchline key
-						if (LorvaDex_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(objMCXSEScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXSEScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, l_sFTCode, l_sInstType, l_chrOptionType, l_nExpiryDate1, objMCXSEScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice, ref l_sFTCodeKey) == -1)
+						if (TickerPlant_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(objMCXSEScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXSEScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, l_sFTCode, l_sInstType, l_chrOptionType, l_nExpiryDate1, objMCXSEScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice, ref l_sFTCodeKey) == -1)
 						{
 							// display the error
 							CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CMCXSEFAOTouchlineDetail.CreateKey() Failed.", 1);
@@ -687,8 +687,8 @@ namespace BriroDor
 						l_sSeriesStatus = 3;
 						if (l_nViewNo == 1)
 						{
-							LorvaDex_MCX_SE.CLorvaDexMCXSEEQScripInfo objTickWatchScripinfo;
-							objTickWatchScripinfo = new LorvaDex_MCX_SE.CLorvaDexMCXSEEQScripInfo();
+							TickerPlant_MCX_SE.CLorvaDexMCXSEEQScripInfo objTickWatchScripinfo;
+							objTickWatchScripinfo = new TickerPlant_MCX_SE.CLorvaDexMCXSEEQScripInfo();
 							// get an instance of the quick watch scrip details
 							if (m_objMCXSEDataInfo.GetMCXSEEQScripForQuickWatch(l_sserisegroup, l_sScripSymbol, ref objTickWatchScripinfo) == -1)
 							{
@@ -709,7 +709,7 @@ namespace BriroDor
 								return -1;
 							}
 							// create the touchline key
-							if (LorvaDex_MCX_SE.CMCXSEEQTouchlineDetail.CreateKey(l_sSegmentCode, l_sSeriesStatus, l_sFTCode, objTickWatchScripinfo.m_objScripDetail.m_btInstrumentSeries, l_chrMktSeg, ref l_sFTCodeKey) == -1)
+							if (TickerPlant_MCX_SE.CMCXSEEQTouchlineDetail.CreateKey(l_sSegmentCode, l_sSeriesStatus, l_sFTCode, objTickWatchScripinfo.m_objScripDetail.m_btInstrumentSeries, l_chrMktSeg, ref l_sFTCodeKey) == -1)
 							{
 								// display error message
 								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CMCXSEEQTouchlineDetail.CreateKey() Failed", 1);
@@ -720,8 +720,8 @@ namespace BriroDor
 						else if (l_nViewNo == 2)
 						{
 							// get an instance of the scrip information
-							LorvaDex_MCX_SE.CLorvaDexMCXSEEQIndexMasterInfo objLorvaDexMCXSEEQIndexMasterInfo;
-							objLorvaDexMCXSEEQIndexMasterInfo = new LorvaDex_MCX_SE.CLorvaDexMCXSEEQIndexMasterInfo();
+							TickerPlant_MCX_SE.CLorvaDexMCXSEEQIndexMasterInfo objLorvaDexMCXSEEQIndexMasterInfo;
+							objLorvaDexMCXSEEQIndexMasterInfo = new TickerPlant_MCX_SE.CLorvaDexMCXSEEQIndexMasterInfo();
 							if (-1 == m_objMCXSEDataInfo.GetMCXSEIndexMasterRecord(l_sScripSymbol, ref objLorvaDexMCXSEEQIndexMasterInfo))
 							{
 								return -1;
@@ -732,7 +732,7 @@ namespace BriroDor
 							}
 							l_sFTCode = objLorvaDexMCXSEEQIndexMasterInfo.m_objIndexMasterRecord.m_nFTCode;
 							// create the index key
-							if (-1 == LorvaDex_MCX_SE.CMCXSE_EQIndexMasterInfo.CreateKey(l_sSegmentCode, l_sSeriesStatus, l_sFTCode, ref l_sFTCodeKey))
+							if (-1 == TickerPlant_MCX_SE.CMCXSE_EQIndexMasterInfo.CreateKey(l_sSegmentCode, l_sSeriesStatus, l_sFTCode, ref l_sFTCodeKey))
 							{
 								// display the error
 								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CMCXSE_EQIndexMasterInfo.CreateKey() Failed", 1);
@@ -743,8 +743,8 @@ namespace BriroDor
 					else if (l_sRbuttontext == "F&O")
 					{
 						l_sSeriesStatus = 4;
-						LorvaDex_MCX_SE.CLorvaDexMCXSEDERScripInfo objMCXSEScripInfo;
-						objMCXSEScripInfo = new LorvaDex_MCX_SE.CLorvaDexMCXSEDERScripInfo();
+						TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo objMCXSEScripInfo;
+						objMCXSEScripInfo = new TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo();
 						int l_nExpiryDate1;
 						l_nExpiryDate1 = 0;
 						DateTime l_dtStartTime;
@@ -789,7 +789,7 @@ namespace BriroDor
 							}
 							int l_nLinkNodes;
 							l_nLinkNodes = objClinklist.GetNoOfNodes();
-							SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEDERScripInfo> l_objsorttableidr = new SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEDERScripInfo>();
+							SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo> l_objsorttableidr = new SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo>();
 							// Unlike the other branches, this one filters expired contracts in
 							// every node first and picks from the last node afterwards. A node
 							// left empty does not stop the scan, and only the final list's size
@@ -798,11 +798,11 @@ namespace BriroDor
 							{
 								if (l_nloop1 == 0)
 								{
-									l_objsorttableidr = (SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEDERScripInfo>)objClinklist.GetFirstNode();
+									l_objsorttableidr = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo>)objClinklist.GetFirstNode();
 								}
 								else
 								{
-									l_objsorttableidr = (SortedList<int, LorvaDex_MCX_SE.CLorvaDexMCXSEDERScripInfo>)objClinklist.GetNextNode();
+									l_objsorttableidr = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo>)objClinklist.GetNextNode();
 
 								}
 								ArrayList l_arrExpKeys = new ArrayList();
@@ -868,7 +868,7 @@ namespace BriroDor
 						Buffer.BlockCopy(objMCXSEScripInfo.m_objScripDetail.m_btOptionType, 0, l_chrOptionType, 0, l_chrOptionType.Length);
 						l_sFTCode = objMCXSEScripInfo.m_objScripDetail.m_nFTCode;
 						// create the touchline key
-						if (LorvaDex_MCX_SE.CMCXSEDERVTouchlineDetail.CreateKey(objMCXSEScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXSEScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, l_sFTCode, l_sInstType, l_chrOptionType, l_nExpiryDate1, objMCXSEScripInfo.m_objScripDetail.m_nStrikePrice, ref l_sFTCodeKey) == -1)
+						if (TickerPlant_MCX_SE.CMCXSEDERVTouchlineDetail.CreateKey(objMCXSEScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXSEScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, l_sFTCode, l_sInstType, l_chrOptionType, l_nExpiryDate1, objMCXSEScripInfo.m_objScripDetail.m_nStrikePrice, ref l_sFTCodeKey) == -1)
 						{
 							CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CMCXSEDERVTouchlineDetail.CreateKey() Failed.", 1);
 							return -1;
@@ -896,8 +896,8 @@ namespace BriroDor
 								}
 							}
 						}
-						LorvaDex_MCX.CLorvaDexMCXScripInfo objMCXScripInfo;
-						objMCXScripInfo = new LorvaDex_MCX.CLorvaDexMCXScripInfo();
+						TickerPlant_MCX.CLorvaDexMCXScripInfo objMCXScripInfo;
+						objMCXScripInfo = new TickerPlant_MCX.CLorvaDexMCXScripInfo();
 						int l_nExpiryDate1;
 						l_nExpiryDate1 = 0;
 						DateTime l_dtStartTime;
@@ -905,8 +905,8 @@ namespace BriroDor
 						l_dtStartTime = new DateTime(1970, 1, 1);
 						CLINKLIST objClinklist;
 						objClinklist = new CLINKLIST();
-						CLorvaDexPortFolioInfo objPortFolioInfo;
-						objPortFolioInfo = new CLorvaDexPortFolioInfo();
+						CTickerPlantPortFolioInfo objPortFolioInfo;
+						objPortFolioInfo = new CTickerPlantPortFolioInfo();
 						if (m_ComboBoxExpiryDate.Text != "NEAR" && m_ComboBoxExpiryDate.Text != "NEXT" && m_ComboBoxExpiryDate.Text != "FAR")
 						{
 							//check the expiry date
@@ -983,14 +983,14 @@ namespace BriroDor
 								nSize = objClinklist.GetNoOfNodes();
 								for (int nloop = 0; nloop < nSize; nloop++)
 								{
-									SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo> l_objsorttableips = new SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo>();
+									SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>();
 									if (nloop == 0)
 									{
-										l_objsorttableips = (SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo>)objClinklist.GetFirstNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)objClinklist.GetFirstNode();
 									}
 									else
 									{
-										l_objsorttableips = (SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo>)objClinklist.GetNextNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)objClinklist.GetNextNode();
 									}
 									ArrayList l_arrExpKeys = new ArrayList();
 									for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -1024,14 +1024,14 @@ namespace BriroDor
 								nSize = objClinklist.GetNoOfNodes();
 								for (int nloop = 0; nloop < nSize; nloop++)
 								{
-									SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo> l_objsorttableips = new SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo>();
+									SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>();
 									if (nloop == 0)
 									{
-										l_objsorttableips = (SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo>)objClinklist.GetFirstNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)objClinklist.GetFirstNode();
 									}
 									else
 									{
-										l_objsorttableips = (SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo>)objClinklist.GetNextNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)objClinklist.GetNextNode();
 									}
 									ArrayList l_arrExpKeys = new ArrayList();
 									for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -1065,14 +1065,14 @@ namespace BriroDor
 								nSize = objClinklist.GetNoOfNodes();
 								for (int nloop = 0; nloop < nSize; nloop++)
 								{
-									SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo> l_objsorttableips = new SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo>();
+									SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>();
 									if (nloop == 0)
 									{
-										l_objsorttableips = (SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo>)objClinklist.GetFirstNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)objClinklist.GetFirstNode();
 									}
 									else
 									{
-										l_objsorttableips = (SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo>)objClinklist.GetNextNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)objClinklist.GetNextNode();
 									}
 									ArrayList l_arrExpKeys = new ArrayList();
 									for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -1108,7 +1108,7 @@ namespace BriroDor
 							return -1;
 						}
 						// create the touchline key
-						if (LorvaDex_MCX.CMCXFAOTouchlineDetail.CreateKey(l_sSegmentCode, objMCXScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCXScripInfo.m_objScripDetail.m_nFTCode, objMCXScripInfo.m_objScripDetail.m_nIdentifieroftheUnderlying, objMCXScripInfo.m_objScripDetail.m_nOriginalExpiryDate, objMCXScripInfo.m_objScripDetail.m_nStrikePrice, objMCXScripInfo.m_objScripDetail.m_btOptionType, ref l_sFTCodeKey) == -1)
+						if (TickerPlant_MCX.CMCXFAOTouchlineDetail.CreateKey(l_sSegmentCode, objMCXScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCXScripInfo.m_objScripDetail.m_nFTCode, objMCXScripInfo.m_objScripDetail.m_nIdentifieroftheUnderlying, objMCXScripInfo.m_objScripDetail.m_nOriginalExpiryDate, objMCXScripInfo.m_objScripDetail.m_nStrikePrice, objMCXScripInfo.m_objScripDetail.m_btOptionType, ref l_sFTCodeKey) == -1)
 						{
 							// display the error
 							CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CNSEFAOTouchlineDetail.CreateKey() Failed", 1);
@@ -1139,8 +1139,8 @@ namespace BriroDor
 						if (l_nViewNo == 1)
 						{
 							// get an instance of the mcx scrip information
-							LorvaDex_MCX.CLorvaDexMCXScripInfo objTickerScripinfo;
-							objTickerScripinfo = new LorvaDex_MCX.CLorvaDexMCXScripInfo();
+							TickerPlant_MCX.CLorvaDexMCXScripInfo objTickerScripinfo;
+							objTickerScripinfo = new TickerPlant_MCX.CLorvaDexMCXScripInfo();
 							if (m_objMCXDataInfo.GetMCXSpotQuickWatch(l_sScripSymbol, ref objTickerScripinfo) == -1)
 							{
 								return -1;
@@ -1161,7 +1161,7 @@ namespace BriroDor
 
 								// The spot key uses the instrument identifier, not expiry or
 								// strike fields.
-								if (LorvaDex_MCX.CMCXSpotTouchlineDetail.CreateKey(l_sSegmentCode, l_sSeriesStatus, l_sFTCode, objTickerScripinfo.m_objScripDetail.m_nInstrumentIdentifier, ref l_sFTCodeKey) == -1)
+								if (TickerPlant_MCX.CMCXSpotTouchlineDetail.CreateKey(l_sSegmentCode, l_sSeriesStatus, l_sFTCode, objTickerScripinfo.m_objScripDetail.m_nInstrumentIdentifier, ref l_sFTCodeKey) == -1)
 								{
 									// Display the Error Message
 									CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CMCXSpotTouchlineDetail.CreateKey() Failed", 1);
@@ -1191,8 +1191,8 @@ namespace BriroDor
 				else if (l_sExchange == "NCDEX")
 				{
 					l_sSegmentCode = 9;
-					LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo objTickerScripinfo;
-					objTickerScripinfo = new LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo();
+					TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo objTickerScripinfo;
+					objTickerScripinfo = new TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo();
 					if (l_sRbuttontext == "F&O")
 					{
 						l_sSeriesStatus = 1;
@@ -1266,14 +1266,14 @@ namespace BriroDor
 									nSize = objClinklist.GetNoOfNodes();
 									for (int nloop = 0; nloop < nSize; nloop++)
 									{
-										SortedList<int, LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo> l_objsorttableips = new SortedList<int, LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo>();
+										SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>();
 										if (nloop == 0)
 										{
-											l_objsorttableips = (SortedList<int, LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo>)objClinklist.GetFirstNode();
+											l_objsorttableips = (SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>)objClinklist.GetFirstNode();
 										}
 										else
 										{
-											l_objsorttableips = (SortedList<int, LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo>)objClinklist.GetNextNode();
+											l_objsorttableips = (SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>)objClinklist.GetNextNode();
 										}
 										ArrayList l_arrExpKeys = new ArrayList();
 										for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -1309,14 +1309,14 @@ namespace BriroDor
 									nSize = objClinklist.GetNoOfNodes();
 									for (int nloop = 0; nloop < nSize; nloop++)
 									{
-										SortedList<int, LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo> l_objsorttableips = new SortedList<int, LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo>();
+										SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>();
 										if (nloop == 0)
 										{
-											l_objsorttableips = (SortedList<int, LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo>)objClinklist.GetFirstNode();
+											l_objsorttableips = (SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>)objClinklist.GetFirstNode();
 										}
 										else
 										{
-											l_objsorttableips = (SortedList<int, LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo>)objClinklist.GetNextNode();
+											l_objsorttableips = (SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>)objClinklist.GetNextNode();
 										}
 										ArrayList l_arrExpKeys = new ArrayList();
 										for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -1350,14 +1350,14 @@ namespace BriroDor
 									nSize = objClinklist.GetNoOfNodes();
 									for (int nloop = 0; nloop < nSize; nloop++)
 									{
-										SortedList<int, LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo> l_objsorttableips = new SortedList<int, LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo>();
+										SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>();
 										if (nloop == 0)
 										{
-											l_objsorttableips = (SortedList<int, LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo>)objClinklist.GetFirstNode();
+											l_objsorttableips = (SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>)objClinklist.GetFirstNode();
 										}
 										else
 										{
-											l_objsorttableips = (SortedList<int, LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo>)objClinklist.GetNextNode();
+											l_objsorttableips = (SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>)objClinklist.GetNextNode();
 										}
 										ArrayList l_arrExpKeys = new ArrayList();
 										for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -1433,7 +1433,7 @@ namespace BriroDor
 								// return -1.
 								return 0;
 							}
-							if (LorvaDex_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(l_sSegmentCode, l_sSeriesStatus, l_sFTCode, l_chrInstType, l_nExpiryDate1, objTickerScripinfo.m_objLorvaDexSCripDetail.m_nStrikePrice, l_chrOption, l_chrDeliveryType, l_chrSymbol, ref l_sFTCodeKey) == -1)
+							if (TickerPlant_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(l_sSegmentCode, l_sSeriesStatus, l_sFTCode, l_chrInstType, l_nExpiryDate1, objTickerScripinfo.m_objLorvaDexSCripDetail.m_nStrikePrice, l_chrOption, l_chrDeliveryType, l_chrSymbol, ref l_sFTCodeKey) == -1)
 							{
 								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CNCDEXFAOTouchlineDetail.CreateKey() Failed", 1);
 								return -1;
@@ -1483,7 +1483,7 @@ namespace BriroDor
 							}
 
 							// create the ftcode key
-							if (LorvaDex_NCDEX.CNCDEXSpotTouchlineDetail.CreateKey(l_sSegmentCode, l_sSeriesStatus, l_sFTCode, l_chrSymbol, ref l_sFTCodeKey) == -1)
+							if (TickerPlant_NCDEX.CNCDEXSpotTouchlineDetail.CreateKey(l_sSegmentCode, l_sSeriesStatus, l_sFTCode, l_chrSymbol, ref l_sFTCodeKey) == -1)
 							{
 								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessChartFormforQuickWatch()", "CNCDEXSpotTouchlineDetail.CreateKey() Failed", 1);
 								return -1;
@@ -1495,8 +1495,8 @@ namespace BriroDor
 				else if (l_sExchange == "COMEX")
 				{
 					l_sSegmentCode = 5;
-					LorvaDex_COMEX.CLorvaDexCOMEXScripInfo objTickerScripinfo;
-					objTickerScripinfo = new LorvaDex_COMEX.CLorvaDexCOMEXScripInfo();
+					TickerPlant_COMEX.CLorvaDexCOMEXScripInfo objTickerScripinfo;
+					objTickerScripinfo = new TickerPlant_COMEX.CLorvaDexCOMEXScripInfo();
 					if (l_sRbuttontext == "F&O")
 					{
 						l_sSeriesStatus = 1;
@@ -1511,8 +1511,8 @@ namespace BriroDor
 						DateTime l_dtStartTime;
 						// COMEX expiries are counted from 1 Jan 1980.
 						l_dtStartTime = new DateTime(1980, 1, 1);
-						CLorvaDexPortFolioInfo objPortFolioInfo;
-						objPortFolioInfo = new CLorvaDexPortFolioInfo();
+						CTickerPlantPortFolioInfo objPortFolioInfo;
+						objPortFolioInfo = new CTickerPlantPortFolioInfo();
 						CLINKLIST objClinklist;
 						objClinklist = new CLINKLIST();
 						if (l_sExpiryDateSTR != "NEAR" && l_sExpiryDateSTR != "NEXT" && l_sExpiryDateSTR != "FAR")
@@ -1585,14 +1585,14 @@ namespace BriroDor
 								nSize = objClinklist.GetNoOfNodes();
 								for (int nloop = 0; nloop < nSize; nloop++)
 								{
-									SortedList<int, LorvaDex_COMEX.CLorvaDexCOMEXScripInfo> l_objsorttableips = new SortedList<int, LorvaDex_COMEX.CLorvaDexCOMEXScripInfo>();
+									SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>();
 									if (nloop == 0)
 									{
-										l_objsorttableips = (SortedList<int, LorvaDex_COMEX.CLorvaDexCOMEXScripInfo>)objClinklist.GetFirstNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>)objClinklist.GetFirstNode();
 									}
 									else
 									{
-										l_objsorttableips = (SortedList<int, LorvaDex_COMEX.CLorvaDexCOMEXScripInfo>)objClinklist.GetNextNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>)objClinklist.GetNextNode();
 									}
 									ArrayList l_arrExpKeys = new ArrayList();
 									for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -1629,14 +1629,14 @@ namespace BriroDor
 								nSize = objClinklist.GetNoOfNodes();
 								for (int nloop = 0; nloop < nSize; nloop++)
 								{
-									SortedList<int, LorvaDex_COMEX.CLorvaDexCOMEXScripInfo> l_objsorttableips = new SortedList<int, LorvaDex_COMEX.CLorvaDexCOMEXScripInfo>();
+									SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>();
 									if (nloop == 0)
 									{
-										l_objsorttableips = (SortedList<int, LorvaDex_COMEX.CLorvaDexCOMEXScripInfo>)objClinklist.GetFirstNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>)objClinklist.GetFirstNode();
 									}
 									else
 									{
-										l_objsorttableips = (SortedList<int, LorvaDex_COMEX.CLorvaDexCOMEXScripInfo>)objClinklist.GetNextNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>)objClinklist.GetNextNode();
 									}
 									ArrayList l_arrExpKeys = new ArrayList();
 									for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -1670,14 +1670,14 @@ namespace BriroDor
 								nSize = objClinklist.GetNoOfNodes();
 								for (int nloop = 0; nloop < nSize; nloop++)
 								{
-									SortedList<int, LorvaDex_COMEX.CLorvaDexCOMEXScripInfo> l_objsorttableips = new SortedList<int, LorvaDex_COMEX.CLorvaDexCOMEXScripInfo>();
+									SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>();
 									if (nloop == 0)
 									{
-										l_objsorttableips = (SortedList<int, LorvaDex_COMEX.CLorvaDexCOMEXScripInfo>)objClinklist.GetFirstNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>)objClinklist.GetFirstNode();
 									}
 									else
 									{
-										l_objsorttableips = (SortedList<int, LorvaDex_COMEX.CLorvaDexCOMEXScripInfo>)objClinklist.GetNextNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>)objClinklist.GetNextNode();
 									}
 									ArrayList l_arrExpKeys = new ArrayList();
 									for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -1718,7 +1718,7 @@ namespace BriroDor
 						}
 						// The COMEX key uses only the FT code and exchange symbol, so expiry and
 						// strike do not appear in it.
-						if (LorvaDex_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(l_sSegmentCode, l_sSeriesStatus, l_sFTCode, l_chrExchangeSymbol, ref l_sFTCodeKey) == -1)
+						if (TickerPlant_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(l_sSegmentCode, l_sSeriesStatus, l_sFTCode, l_chrExchangeSymbol, ref l_sFTCodeKey) == -1)
 						{
 							CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CCOMEXFAOTouchlineDetail.CreateKey() Failed", 1);
 							return -1;
@@ -1733,8 +1733,8 @@ namespace BriroDor
 				else if (l_sExchange == "NYMEX")
 				{
 					l_sSegmentCode = 8;
-					LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo objTickerScripinfo;
-					objTickerScripinfo = new LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo();
+					TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo objTickerScripinfo;
+					objTickerScripinfo = new TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo();
 					if (l_sRbuttontext == "F&O")
 					{
 						// NYMEX rejects placeholder or empty expiries before any lookup, with no
@@ -1752,8 +1752,8 @@ namespace BriroDor
 						l_nExpiryDate1 = 0;
 						byte[] l_chrExchangeSymbol;
 						l_chrExchangeSymbol = new byte[21];
-						CLorvaDexPortFolioInfo objPortFolioInfo;
-						objPortFolioInfo = new CLorvaDexPortFolioInfo();
+						CTickerPlantPortFolioInfo objPortFolioInfo;
+						objPortFolioInfo = new CTickerPlantPortFolioInfo();
 						CLINKLIST objClinklist;
 						objClinklist = new CLINKLIST();
 						if (l_sExpiryDateSTR != "NEAR" && l_sExpiryDateSTR != "NEXT" && l_sExpiryDateSTR != "FAR")
@@ -1824,14 +1824,14 @@ namespace BriroDor
 								nSize = objClinklist.GetNoOfNodes();
 								for (int nloop = 0; nloop < nSize; nloop++)
 								{
-									SortedList<int, LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo> l_objsorttableips = new SortedList<int, LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo>();
+									SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>();
 									if (nloop == 0)
 									{
-										l_objsorttableips = (SortedList<int, LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo>)objClinklist.GetFirstNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>)objClinklist.GetFirstNode();
 									}
 									else
 									{
-										l_objsorttableips = (SortedList<int, LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo>)objClinklist.GetNextNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>)objClinklist.GetNextNode();
 									}
 									ArrayList l_arrExpKeys = new ArrayList();
 									for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -1866,14 +1866,14 @@ namespace BriroDor
 								nSize = objClinklist.GetNoOfNodes();
 								for (int nloop = 0; nloop < nSize; nloop++)
 								{
-									SortedList<int, LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo> l_objsorttableips = new SortedList<int, LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo>();
+									SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>();
 									if (nloop == 0)
 									{
-										l_objsorttableips = (SortedList<int, LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo>)objClinklist.GetFirstNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>)objClinklist.GetFirstNode();
 									}
 									else
 									{
-										l_objsorttableips = (SortedList<int, LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo>)objClinklist.GetNextNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>)objClinklist.GetNextNode();
 									}
 									ArrayList l_arrExpKeys = new ArrayList();
 									for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -1908,14 +1908,14 @@ namespace BriroDor
 								nSize = objClinklist.GetNoOfNodes();
 								for (int nloop = 0; nloop < nSize; nloop++)
 								{
-									SortedList<int, LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo> l_objsorttableips = new SortedList<int, LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo>();
+									SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>();
 									if (nloop == 0)
 									{
-										l_objsorttableips = (SortedList<int, LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo>)objClinklist.GetFirstNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>)objClinklist.GetFirstNode();
 									}
 									else
 									{
-										l_objsorttableips = (SortedList<int, LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo>)objClinklist.GetNextNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>)objClinklist.GetNextNode();
 									}
 									ArrayList l_arrExpKeys = new ArrayList();
 									for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -1956,7 +1956,7 @@ namespace BriroDor
 						}
 						// Like COMEX, the NYMEX key is made only from the FT code and exchange
 						// symbol.
-						if (LorvaDex_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(l_sSegmentCode, l_sSeriesStatus, l_sFTCode, l_chrExchangeSymbol, ref l_sFTCodeKey) == -1)
+						if (TickerPlant_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(l_sSegmentCode, l_sSeriesStatus, l_sFTCode, l_chrExchangeSymbol, ref l_sFTCodeKey) == -1)
 						{
 							CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessTimeNSalesFromfroQuickWatch()", "CNYMEXFAOTouchlineDetail.CreateKey() Failed", 1);
 							return -1;
@@ -1973,8 +1973,8 @@ namespace BriroDor
 					if (l_sRbuttontext == "F&O")
 					{
 						l_sSeriesStatus = 1;
-						LorvaDex_NCX.CLorvaDexNCXFAOScripInfo objTickerScripinfo;
-						objTickerScripinfo = new LorvaDex_NCX.CLorvaDexNCXFAOScripInfo();
+						TickerPlant_NCX.CLorvaDexNCXFAOScripInfo objTickerScripinfo;
+						objTickerScripinfo = new TickerPlant_NCX.CLorvaDexNCXFAOScripInfo();
 						int l_nExpiryDate1;
 						l_nExpiryDate1 = 0;
 						DateTime l_dtStartTime;
@@ -2023,14 +2023,14 @@ namespace BriroDor
 								nSize = objClinklist.GetNoOfNodes();
 								for (int nloop = 0; nloop < nSize; nloop++)
 								{
-									SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo> l_objsorttableips = new SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>();
+									SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>();
 									if (nloop == 0)
 									{
-										l_objsorttableips = (SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>)objClinklist.GetFirstNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)objClinklist.GetFirstNode();
 									}
 									else
 									{
-										l_objsorttableips = (SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>)objClinklist.GetNextNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)objClinklist.GetNextNode();
 									}
 									ArrayList l_arrExpKeys = new ArrayList();
 									for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -2066,14 +2066,14 @@ namespace BriroDor
 								nSize = objClinklist.GetNoOfNodes();
 								for (int nloop = 0; nloop < nSize; nloop++)
 								{
-									SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo> l_objsorttableips = new SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>();
+									SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>();
 									if (nloop == 0)
 									{
-										l_objsorttableips = (SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>)objClinklist.GetFirstNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)objClinklist.GetFirstNode();
 									}
 									else
 									{
-										l_objsorttableips = (SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>)objClinklist.GetNextNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)objClinklist.GetNextNode();
 									}
 									ArrayList l_arrExpKeys = new ArrayList();
 									for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -2108,14 +2108,14 @@ namespace BriroDor
 								nSize = objClinklist.GetNoOfNodes();
 								for (int nloop = 0; nloop < nSize; nloop++)
 								{
-									SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo> l_objsorttableips = new SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>();
+									SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>();
 									if (nloop == 0)
 									{
-										l_objsorttableips = (SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>)objClinklist.GetFirstNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)objClinklist.GetFirstNode();
 									}
 									else
 									{
-										l_objsorttableips = (SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>)objClinklist.GetNextNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)objClinklist.GetNextNode();
 									}
 									ArrayList l_arrExpKeys = new ArrayList();
 									for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -2160,7 +2160,7 @@ namespace BriroDor
 						l_sFTCode = objTickerScripinfo.m_objLorvaDexScripDetail.m_nFTCode;
 						// The key carries the instrument name, expiry, strike and option type. The
 						// expiry comes from the lookup or the rolling pick, not from the record.
-						if (LorvaDex_NCX.CNCXFAOTouchlineDetail.CreateKey(l_sSegmentCode, l_sSeriesStatus, l_sFTCode, l_chrInstType, l_nExpiryDate1, objTickerScripinfo.m_objLorvaDexScripDetail.m_nStrikePrice, l_chrOption, ref l_sFTCodeKey) == -1)
+						if (TickerPlant_NCX.CNCXFAOTouchlineDetail.CreateKey(l_sSegmentCode, l_sSeriesStatus, l_sFTCode, l_chrInstType, l_nExpiryDate1, objTickerScripinfo.m_objLorvaDexScripDetail.m_nStrikePrice, l_chrOption, ref l_sFTCodeKey) == -1)
 						{
 							// Display the Error
 							CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CNCXFAOTouchlineDetail.CreateKey() Failed.", 1);
@@ -2176,8 +2176,8 @@ namespace BriroDor
 						// IRD uses series status 2 but the same scrip type and key builder as
 						// currency F&O.
 						l_sSeriesStatus = 2;
-						LorvaDex_NCX.CLorvaDexNCXFAOScripInfo objTickerScripinfo;
-						objTickerScripinfo = new LorvaDex_NCX.CLorvaDexNCXFAOScripInfo();
+						TickerPlant_NCX.CLorvaDexNCXFAOScripInfo objTickerScripinfo;
+						objTickerScripinfo = new TickerPlant_NCX.CLorvaDexNCXFAOScripInfo();
 						int l_nExpiryDate1;
 						l_nExpiryDate1 = 0;
 						CLINKLIST objClinklist;
@@ -2228,14 +2228,14 @@ namespace BriroDor
 								nSize = objClinklist.GetNoOfNodes();
 								for (int nloop = 0; nloop < nSize; nloop++)
 								{
-									SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo> l_objsorttableips = new SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>();
+									SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>();
 									if (nloop == 0)
 									{
-										l_objsorttableips = (SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>)objClinklist.GetFirstNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)objClinklist.GetFirstNode();
 									}
 									else
 									{
-										l_objsorttableips = (SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>)objClinklist.GetNextNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)objClinklist.GetNextNode();
 									}
 									ArrayList l_arrExpKeys = new ArrayList();
 									for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -2270,14 +2270,14 @@ namespace BriroDor
 								nSize = objClinklist.GetNoOfNodes();
 								for (int nloop = 0; nloop < nSize; nloop++)
 								{
-									SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo> l_objsorttableips = new SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>();
+									SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>();
 									if (nloop == 0)
 									{
-										l_objsorttableips = (SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>)objClinklist.GetFirstNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)objClinklist.GetFirstNode();
 									}
 									else
 									{
-										l_objsorttableips = (SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>)objClinklist.GetNextNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)objClinklist.GetNextNode();
 									}
 									ArrayList l_arrExpKeys = new ArrayList();
 									for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -2312,14 +2312,14 @@ namespace BriroDor
 								nSize = objClinklist.GetNoOfNodes();
 								for (int nloop = 0; nloop < nSize; nloop++)
 								{
-									SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo> l_objsorttableips = new SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>();
+									SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>();
 									if (nloop == 0)
 									{
-										l_objsorttableips = (SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>)objClinklist.GetFirstNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)objClinklist.GetFirstNode();
 									}
 									else
 									{
-										l_objsorttableips = (SortedList<int, LorvaDex_NCX.CLorvaDexNCXFAOScripInfo>)objClinklist.GetNextNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)objClinklist.GetNextNode();
 									}
 									ArrayList l_arrExpKeys = new ArrayList();
 									for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -2361,7 +2361,7 @@ namespace BriroDor
 						l_chrInstType = objTickerScripinfo.m_objLorvaDexScripDetail.m_btInstrumentName;
 						l_chrOption = objTickerScripinfo.m_objLorvaDexScripDetail.m_btOptionType;
 						l_sFTCode = objTickerScripinfo.m_objLorvaDexScripDetail.m_nFTCode;
-						if (LorvaDex_NCX.CNCXFAOTouchlineDetail.CreateKey(l_sSegmentCode, l_sSeriesStatus, l_sFTCode, l_chrInstType, l_nExpiryDate1, objTickerScripinfo.m_objLorvaDexScripDetail.m_nStrikePrice, l_chrOption, ref l_sFTCodeKey) == -1)
+						if (TickerPlant_NCX.CNCXFAOTouchlineDetail.CreateKey(l_sSegmentCode, l_sSeriesStatus, l_sFTCode, l_chrInstType, l_nExpiryDate1, objTickerScripinfo.m_objLorvaDexScripDetail.m_nStrikePrice, l_chrOption, ref l_sFTCodeKey) == -1)
 						{
 							CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CNCXFAOTouchlineDetail.CreateKey() Failed.", 1);
 							return -1;

@@ -22,7 +22,7 @@ using TickerPlant_DowJonesNews;
 using TickerPlant_NorviNor;
 using TickerPlant_TPContentsNews;
 using TickerPlant_Tullett;
-using TickerPlant_PreciousMetal;
+using TickerPlant_PRECIOUSMETAL;
 using TickerPlant_FBIL;
 using TickerPlant_GlobalIndices;
 using TickerPlant_Insurance;

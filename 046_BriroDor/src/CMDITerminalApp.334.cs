@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 namespace BriroDor
 {
@@ -84,11 +84,11 @@ namespace BriroDor
                                 // empty one.
                                 if (strSessionIndicator == "RTH")
                                 {
-                                    nIndicator = (int)LorvaDex_Common.ESessionIndicatorEnum.SESS_RTH;
+                                    nIndicator = (int)TickerPlant_Common.ESessionIndicatorEnum.SESS_RTH;
                                 }
                                 else
                                 {
-                                    nIndicator = (int)LorvaDex_Common.ESessionIndicatorEnum.SESS_ETH;
+                                    nIndicator = (int)TickerPlant_Common.ESessionIndicatorEnum.SESS_ETH;
                                 }
                                 ArrayList arraylistSymbols = new ArrayList();
 
@@ -96,7 +96,7 @@ namespace BriroDor
                                 // leaving the symbol and expiry combos as they were.
                                 if (m_objCOMEXDataInfo.GetCOMEXFAOSymbol(strInstrument, strOption, nIndicator, ref arraylistSymbols) == -1)
                                 {
-                                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetCOMEXFAOSymbol() Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetCOMEXFAOSymbol() Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                     return;
                                 }
                                 m_ComboBoxSymbol.Items.Clear();
@@ -120,16 +120,16 @@ namespace BriroDor
                                 }
                                 if (strSessionIndicator == "RTH")
                                 {
-                                    nIndicator = (int)LorvaDex_Common.ESessionIndicatorEnum.SESS_RTH;
+                                    nIndicator = (int)TickerPlant_Common.ESessionIndicatorEnum.SESS_RTH;
                                 }
                                 else
                                 {
-                                    nIndicator = (int)LorvaDex_Common.ESessionIndicatorEnum.SESS_ETH;
+                                    nIndicator = (int)TickerPlant_Common.ESessionIndicatorEnum.SESS_ETH;
                                 }
                                 ArrayList arraylistSymbols = new ArrayList();
                                 if (m_objNYMEXDataInfo.GetNYMEXFAOSymbol(strInstrument, strOption, nIndicator, ref arraylistSymbols) == -1)
                                 {
-                                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNYMEXFAOSymbol() Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetNYMEXFAOSymbol() Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                     return;
                                 }
                                 m_ComboBoxSymbol.Items.Clear();
@@ -147,11 +147,11 @@ namespace BriroDor
                                 // lookups in these cases take only the portfolio object.
                                 if (strSessionIndicator == "ETH")
                                 {
-                                    nIndicator = (int)LorvaDex_Common.ESessionIndicatorEnum.SESS_ETH;
+                                    nIndicator = (int)TickerPlant_Common.ESessionIndicatorEnum.SESS_ETH;
                                 }
                                 else if (strSessionIndicator == "COMP")
                                 {
-                                    nIndicator = (int)LorvaDex_Common.ESessionIndicatorEnum.SESS_COMP;
+                                    nIndicator = (int)TickerPlant_Common.ESessionIndicatorEnum.SESS_COMP;
                                 }
 
                                 // The symbol combo is first reduced to the placeholder and
@@ -167,7 +167,7 @@ namespace BriroDor
                                 }
                                 // The Fill call must run before the lookup, because the lookup
                                 // reads its filter from this object.
-                                LorvaDex_Common.CLorvaDexPortFolioInfo objLorvaDexPortFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                                TickerPlant_Common.CTickerPlantPortFolioInfo objLorvaDexPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                                 FillPortFolioForSGX(objLorvaDexPortFolioInfo);
                                 ArrayList arraylistSymbols = new ArrayList();
                                 if (m_objSGXDataInfo.GetSGXFAOSymbol(objLorvaDexPortFolioInfo, ref arraylistSymbols) == -1)
@@ -193,11 +193,11 @@ namespace BriroDor
                             {
                                 if (strSessionIndicator == "ETH")
                                 {
-                                    nIndicator = (int)LorvaDex_Common.ESessionIndicatorEnum.SESS_ETH;
+                                    nIndicator = (int)TickerPlant_Common.ESessionIndicatorEnum.SESS_ETH;
                                 }
                                 else if (strSessionIndicator == "COMP")
                                 {
-                                    nIndicator = (int)LorvaDex_Common.ESessionIndicatorEnum.SESS_COMP;
+                                    nIndicator = (int)TickerPlant_Common.ESessionIndicatorEnum.SESS_COMP;
                                 }
 
                                 m_ComboBoxSymbol.Items.Clear();
@@ -208,7 +208,7 @@ namespace BriroDor
                                 {
                                     m_ComboBoxSessionIndicator.SelectedIndex = 0;
                                 }
-                                LorvaDex_Common.CLorvaDexPortFolioInfo objLorvaDexPortFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                                TickerPlant_Common.CTickerPlantPortFolioInfo objLorvaDexPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                                 FillPortFolioForICE(objLorvaDexPortFolioInfo);
                                 ArrayList arraylistSymbols = new ArrayList();
                                 // The instrument type decides which ICE list to load. An
@@ -256,11 +256,11 @@ namespace BriroDor
                             {
                                 if (strSessionIndicator == "ETH")
                                 {
-                                    nIndicator = (int)LorvaDex_Common.ESessionIndicatorEnum.SESS_ETH;
+                                    nIndicator = (int)TickerPlant_Common.ESessionIndicatorEnum.SESS_ETH;
                                 }
                                 else if (strSessionIndicator == "COMP")
                                 {
-                                    nIndicator = (int)LorvaDex_Common.ESessionIndicatorEnum.SESS_COMP;
+                                    nIndicator = (int)TickerPlant_Common.ESessionIndicatorEnum.SESS_COMP;
                                 }
 
                                 m_ComboBoxSymbol.Items.Clear();
@@ -271,7 +271,7 @@ namespace BriroDor
                                 {
                                     m_ComboBoxSessionIndicator.SelectedIndex = 0;
                                 }
-                                LorvaDex_Common.CLorvaDexPortFolioInfo objLorvaDexPortFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                                TickerPlant_Common.CTickerPlantPortFolioInfo objLorvaDexPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                                 FillPortFolioForCBOT(objLorvaDexPortFolioInfo);
                                 ArrayList arraylistSymbols = new ArrayList();
                                 // Only "FX IDX" and "COMMODITY" load CBOT symbols. Any other
@@ -305,11 +305,11 @@ namespace BriroDor
                             {
                                 if (strSessionIndicator == "ETH")
                                 {
-                                    nIndicator = (int)LorvaDex_Common.ESessionIndicatorEnum.SESS_ETH;
+                                    nIndicator = (int)TickerPlant_Common.ESessionIndicatorEnum.SESS_ETH;
                                 }
                                 else if (strSessionIndicator == "COMP")
                                 {
-                                    nIndicator = (int)LorvaDex_Common.ESessionIndicatorEnum.SESS_COMP;
+                                    nIndicator = (int)TickerPlant_Common.ESessionIndicatorEnum.SESS_COMP;
                                 }
 
                                 m_ComboBoxSymbol.Items.Clear();
@@ -320,7 +320,7 @@ namespace BriroDor
                                 {
                                     m_ComboBoxSessionIndicator.SelectedIndex = 0;
                                 }
-                                LorvaDex_Common.CLorvaDexPortFolioInfo objLorvaDexPortFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                                TickerPlant_Common.CTickerPlantPortFolioInfo objLorvaDexPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                                 FillPortFolioForCME(objLorvaDexPortFolioInfo);
                                 ArrayList arraylistSymbols = new ArrayList();
                                 // Only "CUR-FAO" and "CUR-IRD" load CME symbols, and the symbol
@@ -356,11 +356,11 @@ namespace BriroDor
                             {
                                 if (strSessionIndicator == "ETH")
                                 {
-                                    nIndicator = (int)LorvaDex_Common.ESessionIndicatorEnum.SESS_ETH;
+                                    nIndicator = (int)TickerPlant_Common.ESessionIndicatorEnum.SESS_ETH;
                                 }
                                 else if (strSessionIndicator == "COMP")
                                 {
-                                    nIndicator = (int)LorvaDex_Common.ESessionIndicatorEnum.SESS_COMP;
+                                    nIndicator = (int)TickerPlant_Common.ESessionIndicatorEnum.SESS_COMP;
                                 }
 
                                 m_ComboBoxSymbol.Items.Clear();
@@ -371,7 +371,7 @@ namespace BriroDor
                                 {
                                     m_ComboBoxSessionIndicator.SelectedIndex = 0;
                                 }
-                                LorvaDex_Common.CLorvaDexPortFolioInfo objLorvaDexPortFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                                TickerPlant_Common.CTickerPlantPortFolioInfo objLorvaDexPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                                 FillPortfolioForBURSAMALAYSIA(objLorvaDexPortFolioInfo);
                                 ArrayList arraylistSymbols = new ArrayList();
                                 // The two-part instrument type and instrument are combined into
@@ -466,9 +466,9 @@ namespace BriroDor
                                 m_ComboBoxSymbol.Items.Insert(0, " -SELECT- ");
                                 m_ComboBoxSymbol.SelectedIndex = 0;
 
-                                LorvaDex_Common.CLorvaDexPortFolioInfo objLorvaDexPortFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                                TickerPlant_Common.CTickerPlantPortFolioInfo objLorvaDexPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                                 FillPortFolioForDGCX(objLorvaDexPortFolioInfo);
-                                LorvaDex_Common.CLINKLIST objLink = new LorvaDex_Common.CLINKLIST();
+                                TickerPlant_Common.CLINKLIST objLink = new TickerPlant_Common.CLINKLIST();
                                 // The contract type is set after FillPortFolioForDGCX, so -1
                                 // overrides whatever the fill put there. Swapping the two lines
                                 // would change what the lookup receives.
@@ -479,7 +479,7 @@ namespace BriroDor
                                 // empty.
                                 if (m_objDGCXDataInfo.GetDGCXFAOScripInfoForQuickWatch(objLorvaDexPortFolioInfo, ref objLink) == -1)
                                 {
-                                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged()", "GetDGCXFAOScripInfo Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged()", "GetDGCXFAOScripInfo Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                 }
 
 
@@ -490,12 +490,12 @@ namespace BriroDor
                                 {
 
                                     object objCObject = objLink.GetNode(nIndex);
-                                    LorvaDex_DGCX.CLorvaDexDGCXScripInfo objLorvaDexDGCXScripInfo = new LorvaDex_DGCX.CLorvaDexDGCXScripInfo();
-                                    objLorvaDexDGCXScripInfo = (LorvaDex_DGCX.CLorvaDexDGCXScripInfo)objCObject;
+                                    TickerPlant_DGCX.CTickerPlantDGCXScripInfo objLorvaDexDGCXScripInfo = new TickerPlant_DGCX.CTickerPlantDGCXScripInfo();
+                                    objLorvaDexDGCXScripInfo = (TickerPlant_DGCX.CTickerPlantDGCXScripInfo)objCObject;
                                     // The symbol is stored as a byte field, and trailing null
                                     // characters are trimmed before comparing so that padded
                                     // copies of the same symbol match.
-                                    string strDisplaySymbol = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexDGCXScripInfo.m_objLorvaDexDGCXScripDetail.m_btDisplaySymbol);
+                                    string strDisplaySymbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexDGCXScripInfo.m_objLorvaDexDGCXScripDetail.m_btDisplaySymbol);
                                     if (!arrylist.Contains(strDisplaySymbol))
                                     {
                                         arrylist.Add(strDisplaySymbol);
@@ -516,11 +516,11 @@ namespace BriroDor
                             {
                                 if (strSessionIndicator == "ETH")
                                 {
-                                    nIndicator = (int)LorvaDex_Common.ESessionIndicatorEnum.SESS_ETH;
+                                    nIndicator = (int)TickerPlant_Common.ESessionIndicatorEnum.SESS_ETH;
                                 }
                                 else if (strSessionIndicator == "COMP")
                                 {
-                                    nIndicator = (int)LorvaDex_Common.ESessionIndicatorEnum.SESS_COMP;
+                                    nIndicator = (int)TickerPlant_Common.ESessionIndicatorEnum.SESS_COMP;
                                 }
 
                                 m_ComboBoxSymbol.Items.Clear();
@@ -531,7 +531,7 @@ namespace BriroDor
                                 {
                                     m_ComboBoxSessionIndicator.SelectedIndex = 0;
                                 }
-                                LorvaDex_Common.CLorvaDexPortFolioInfo objLorvaDexPortFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                                TickerPlant_Common.CTickerPlantPortFolioInfo objLorvaDexPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                                 FillPortFolioForLIFFE(objLorvaDexPortFolioInfo);
                                 ArrayList arraylistSymbols = new ArrayList();
                                 if (m_ComboBoxInstrumentType.Text == "F&O")
@@ -558,15 +558,15 @@ namespace BriroDor
                                 m_ComboBoxSymbol.Items.Insert(0, " -SELECT- ");
                                 m_ComboBoxSymbol.SelectedIndex = 0;
 
-                                LorvaDex_Common.CLorvaDexPortFolioInfo objLorvaDexPortFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                                TickerPlant_Common.CTickerPlantPortFolioInfo objLorvaDexPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                                 FillPortFolioForSMX(objLorvaDexPortFolioInfo);
-                                LorvaDex_Common.CLINKLIST objLink = new LorvaDex_Common.CLINKLIST();
+                                TickerPlant_Common.CLINKLIST objLink = new TickerPlant_Common.CLINKLIST();
                                 // The contract type is set after FillPortFolioForSMX for the same
                                 // reason as in the DGCX case.
                                 objLorvaDexPortFolioInfo.m_nContractType = -1;
                                 if (m_objSMXDataInfo.GetSMXFAOScripInfoForQuickWatch(objLorvaDexPortFolioInfo, ref objLink) == -1)
                                 {
-                                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged()", "GetSMXFAOScripInfo Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged()", "GetSMXFAOScripInfo Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                 }
 
 
@@ -574,9 +574,9 @@ namespace BriroDor
                                 {
 
                                     object objCObject = objLink.GetNode(nIndex);
-                                    LorvaDex_SMX.CLorvaDexSMXScripInfo objLorvaDexSMXScripInfo = new LorvaDex_SMX.CLorvaDexSMXScripInfo();
-                                    objLorvaDexSMXScripInfo = (LorvaDex_SMX.CLorvaDexSMXScripInfo)objCObject;
-                                    string strDisplaySymbol = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexSMXScripInfo.m_objSMXFAOScripDetail.m_btDisplaySymbol);
+                                    TickerPlant_SMX.CLorvaDexSMXScripInfo objLorvaDexSMXScripInfo = new TickerPlant_SMX.CLorvaDexSMXScripInfo();
+                                    objLorvaDexSMXScripInfo = (TickerPlant_SMX.CLorvaDexSMXScripInfo)objCObject;
+                                    string strDisplaySymbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexSMXScripInfo.m_objSMXFAOScripDetail.m_btDisplaySymbol);
                                     if (!arrylist.Contains(strDisplaySymbol))
                                     {
                                         arrylist.Add(strDisplaySymbol);
@@ -603,16 +603,16 @@ namespace BriroDor
                                 // entry, not the user's earlier choice.
                                 if (m_ComboBoxSessionIndicator.Text == "RTH")
                                 {
-                                    nIndicator = (int)LorvaDex_Common.ESessionIndicatorEnum.SESS_RTH;
+                                    nIndicator = (int)TickerPlant_Common.ESessionIndicatorEnum.SESS_RTH;
                                 }
                                 else
                                 {
-                                    nIndicator = (int)LorvaDex_Common.ESessionIndicatorEnum.SESS_ETH;
+                                    nIndicator = (int)TickerPlant_Common.ESessionIndicatorEnum.SESS_ETH;
                                 }
                                 ArrayList arraylistSymbols = new ArrayList();
                                 if (m_objDCEDataInfo.GetDCEFAOSymbol(strInstrument, strOption, nIndicator, ref arraylistSymbols) == -1)
                                 {
-                                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetDCEFAOSymbol() Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetDCEFAOSymbol() Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                     return;
                                 }
                                 m_ComboBoxSymbol.Items.Clear();
@@ -727,7 +727,7 @@ namespace BriroDor
                         m_ComboBoxSymbol.Items.Add(" -SELECT- ");
                         if (-1 == SymbolSearch("NSE", "DEBT"))
                         {
-                            CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxGroupSeries_SelectedIndexChanged", "SymbolSearch() Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                            CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxGroupSeries_SelectedIndexChanged", "SymbolSearch() Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                             return;
 
                         }
@@ -758,7 +758,7 @@ namespace BriroDor
                     {
                         if (m_objGeneralFeedDataInfo.GetGeneralFeedMoneyMarketsSymbol(m_ComboBoxInstrumentType.Text, ref arraylistSymbolList) == -1)
                         {
-                            CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetGeneralFeedMoneyMarketsSymbol() Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                            CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "GetQuickWatch()", "GetGeneralFeedMoneyMarketsSymbol() Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                             return;
                         }
                     }
@@ -821,7 +821,7 @@ namespace BriroDor
                                     m_ComboBoxStrikePrice.Visible = false;
                                     if (-1 == SymbolSearch(strExchange, strInstrumentType))
                                     {
-                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged", "SymbolSearch() Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged", "SymbolSearch() Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                         return;
                                     }
                                     // Expiry dates are fetched only when a real symbol is showing
@@ -836,7 +836,7 @@ namespace BriroDor
                                     // 35 for NSE-CUR.
                                     if (-1 == GetExpiryDate(4, 0, m_ComboBoxSymbol.Text, "XX", m_ComboBoxInstrument.Text, 0, ref arraylistExpirydate))
                                     {
-                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "SymbolData()", "GetExpiryDate() for NSE FAO Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "SymbolData()", "GetExpiryDate() for NSE FAO Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                         return;
                                     }
                                     break;
@@ -850,7 +850,7 @@ namespace BriroDor
                                     m_ComboBoxStrikePrice.Visible = false;
                                     if (-1 == SymbolSearch(strExchange, strInstrumentType))
                                     {
-                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged", "SymbolSearch() Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged", "SymbolSearch() Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                         return;
                                     }
                                     if (m_ComboBoxSymbol.Text.Trim() == " -SELECT- ".Trim() || m_ComboBoxSymbol.Text == "")
@@ -859,7 +859,7 @@ namespace BriroDor
                                     }
                                     if (-1 == GetExpiryDate(4, 0, m_ComboBoxSymbol.Text, "XX", m_ComboBoxInstrument.Text, 0, ref arraylistExpirydate))
                                     {
-                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "SymbolData()", "GetExpiryDate() for NSE FAO Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "SymbolData()", "GetExpiryDate() for NSE FAO Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                         return;
                                     }
                                     break;
@@ -878,7 +878,7 @@ namespace BriroDor
                                     m_ComboBoxSymbol.Items.Add(" -SELECT- ");
                                     if (-1 == SymbolSearch(strExchange, strInstrumentType))
                                     {
-                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged", "SymbolSearch() Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged", "SymbolSearch() Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                         return;
                                     }
                                     if (m_ComboBoxSymbol.Text.Trim() == " -SELECT- ".Trim() || m_ComboBoxSymbol.Text == "")
@@ -887,7 +887,7 @@ namespace BriroDor
                                     }
                                     if (-1 == GetExpiryDate(4, 0, m_ComboBoxSymbol.Text, "XX", m_ComboBoxInstrument.Text, 0, ref arraylistExpirydate))
                                     {
-                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "SymbolData()", "GetExpiryDate() for NSE FAO Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "SymbolData()", "GetExpiryDate() for NSE FAO Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                         return;
                                     }
                                     break;
@@ -908,7 +908,7 @@ namespace BriroDor
                                     m_ComboBoxSymbol.Items.Add(" -SELECT- ");
                                     if (-1 == SymbolSearch(strExchange, strInstrumentType))
                                     {
-                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged", "SymbolSearch() Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged", "SymbolSearch() Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                         return;
                                     }
                                     if (m_ComboBoxSymbol.Text.Trim() == " -SELECT- ".Trim() || m_ComboBoxSymbol.Text == "")
@@ -917,7 +917,7 @@ namespace BriroDor
                                     }
                                     if (-1 == GetExpiryDate(4, 0, m_ComboBoxSymbol.Text, "XX", m_ComboBoxInstrument.Text, 0, ref arraylistExpirydate))
                                     {
-                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "SymbolData()", "GetExpiryDate() for NSE FAO Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "SymbolData()", "GetExpiryDate() for NSE FAO Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                         return;
                                     }
                                     break;
@@ -925,7 +925,7 @@ namespace BriroDor
                         }
                         // This runs after every NSE F&O instrument. For an instrument that matches
                         // no case, arraylistExpirydate is still empty when it is passed.
-                        FillExpiryDate((int)LorvaDex_Common.EExchangeEnum.NSEFAO, arraylistExpirydate);
+                        FillExpiryDate((int)TickerPlant_Common.EExchangeEnum.NSEFAO, arraylistExpirydate);
                     }
 
                     #endregion NSE-FAO
@@ -958,7 +958,7 @@ namespace BriroDor
                                             m_ComboBoxStrikePrice.Visible = false;
                                             if (-1 == SymbolSearch(strExchange, strInstrumentType))
                                             {
-                                                CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged", "SymbolSearch() Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                                CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged", "SymbolSearch() Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                                 return;
                                             }
                                             if (m_ComboBoxSymbol.Text.Trim() == " -SELECT- ".Trim() || m_ComboBoxSymbol.Text == "")
@@ -967,7 +967,7 @@ namespace BriroDor
                                             }
                                             if (-1 == GetExpiryDate(2, 0, m_ComboBoxSymbol.Text, "XX", m_ComboBoxInstrument.Text, 0, ref arraylistExpirydate))
                                             {
-                                                CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "SymbolData()", "GetExpiryDate() for MCX FAO Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                                CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "SymbolData()", "GetExpiryDate() for MCX FAO Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                                 return;
                                             }
                                             break;
@@ -990,7 +990,7 @@ namespace BriroDor
                                                 m_ComboBoxOptionType.Items.Add("PE");
                                                 if (-1 == SymbolSearch(strExchange, strInstrumentType))
                                                 {
-                                                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged", "SymbolSearch() Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged", "SymbolSearch() Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                                     return;
                                                 }
                                                 m_ComboBoxOptionType.SelectedIndex = 0;
@@ -1000,7 +1000,7 @@ namespace BriroDor
                                                 }
                                                 if (-1 == GetExpiryDate(2, 0, m_ComboBoxSymbol.Text, "XX", m_ComboBoxInstrument.Text, 0, ref arraylistExpirydate))
                                                 {
-                                                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "SymbolData()", "GetExpiryDate() for MCX FAO Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "SymbolData()", "GetExpiryDate() for MCX FAO Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                                     return;
                                                 }
                                                 break;
@@ -1009,7 +1009,7 @@ namespace BriroDor
                                     // MCX expiry dates are filled with the MCXFAO code. An
                                     // instrument outside the listed cases reaches this with an
                                     // empty list.
-                                    FillExpiryDate((int)LorvaDex_Common.EExchangeEnum.MCXFAO, arraylistExpirydate);
+                                    FillExpiryDate((int)TickerPlant_Common.EExchangeEnum.MCXFAO, arraylistExpirydate);
 
 
                                     break;
@@ -1033,7 +1033,7 @@ namespace BriroDor
                                             m_ComboBoxStrikePrice.Visible = false;
                                             if (-1 == SymbolSearch(strExchange, strInstrumentType))
                                             {
-                                                CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged", "SymbolSearch() Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                                CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged", "SymbolSearch() Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                                 return;
                                             }
                                             if (m_ComboBoxSymbol.Text.Trim() == " -SELECT- ".Trim() || m_ComboBoxSymbol.Text == "")
@@ -1042,7 +1042,7 @@ namespace BriroDor
                                             }
                                             if (-1 == GetExpiryDate(9, 0, m_ComboBoxSymbol.Text, "XX", m_ComboBoxInstrument.Text, 0, ref arraylistExpirydate))
                                             {
-                                                CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "SymbolData()", "GetExpiryDate() for NCDEX FAO Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                                CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "SymbolData()", "GetExpiryDate() for NCDEX FAO Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                                 return;
                                             }
                                             break;
@@ -1067,7 +1067,7 @@ namespace BriroDor
                                                 m_ComboBoxOptionType.Items.Add("PE");
                                                 if (-1 == SymbolSearch(strExchange, strInstrumentType))
                                                 {
-                                                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged", "SymbolSearch() Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged", "SymbolSearch() Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                                     return;
                                                 }
                                                 m_ComboBoxOptionType.SelectedIndex = 0;
@@ -1077,13 +1077,13 @@ namespace BriroDor
                                                 }
                                                 if (-1 == GetExpiryDate(9, 0, m_ComboBoxSymbol.Text, "XX", m_ComboBoxInstrument.Text, 0, ref arraylistExpirydate))
                                                 {
-                                                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "SymbolData()", "GetExpiryDate() for NCDEX FAO Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "SymbolData()", "GetExpiryDate() for NCDEX FAO Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                                     return;
                                                 }
                                                 break;
                                             }
                                     }
-                                    FillExpiryDate((int)LorvaDex_Common.EExchangeEnum.NCDEXFAO, arraylistExpirydate);
+                                    FillExpiryDate((int)TickerPlant_Common.EExchangeEnum.NCDEXFAO, arraylistExpirydate);
                                     break;
                             } break;
                         #endregion MCX
@@ -1111,7 +1111,7 @@ namespace BriroDor
                                     m_ComboBoxStrikePrice.Enabled = true;
                                     if (-1 == SymbolSearch(strExchange, strInstrumentType))
                                     {
-                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged", "SymbolSearch() Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged", "SymbolSearch() Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                         return;
                                     }
                                     // Index 0 is selected after the search. If the placeholder is
@@ -1125,7 +1125,7 @@ namespace BriroDor
                                     }
                                     if (-1 == GetExpiryDate(34, 0, m_ComboBoxSymbol.Text, "XX", m_ComboBoxInstrument.Text, 0, ref arraylistExpirydate))
                                     {
-                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged()", "GetExpiryDate() for MCXSEFAO Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged()", "GetExpiryDate() for MCXSEFAO Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                         return;
                                     }
                                     break;
@@ -1142,7 +1142,7 @@ namespace BriroDor
                                     m_ComboBoxStrikePrice.Enabled = false;
                                     if (-1 == SymbolSearch(strExchange, strInstrumentType))
                                     {
-                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged", "SymbolSearch() Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged", "SymbolSearch() Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                         return;
                                     }
                                     m_ComboBoxSymbol.SelectedIndex = 0;
@@ -1157,7 +1157,7 @@ namespace BriroDor
                                     m_ComboBoxSymbol.Items.Add(" -SELECT- ");
                                     if (-1 == SymbolSearch(strExchange, strInstrumentType))
                                     {
-                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged", "SymbolSearch() Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged", "SymbolSearch() Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                         return;
                                     }
                                     if (m_ComboBoxSymbol.Text.Trim() == " -SELECT- ".Trim() || m_ComboBoxSymbol.Text == "")
@@ -1166,7 +1166,7 @@ namespace BriroDor
                                     }
                                     if (-1 == GetExpiryDate(34, 0, m_ComboBoxSymbol.Text, "XX", m_ComboBoxInstrument.Text, 0, ref arraylistExpirydate))
                                     {
-                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "SymbolData()", "GetExpiryDate() for MCXSE FAO Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "SymbolData()", "GetExpiryDate() for MCXSE FAO Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                         return;
                                     }
                                     break;
@@ -1180,7 +1180,7 @@ namespace BriroDor
                                     m_ComboBoxSymbol.Items.Add(" -SELECT- ");
                                     if (-1 == SymbolSearch(strExchange, strInstrumentType))
                                     {
-                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged", "SymbolSearch() Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged", "SymbolSearch() Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                         return;
                                     }
                                     if (m_ComboBoxSymbol.Text.Trim() == " -SELECT- ".Trim() || m_ComboBoxSymbol.Text == "")
@@ -1189,7 +1189,7 @@ namespace BriroDor
                                     }
                                     if (-1 == GetExpiryDate(34, 0, m_ComboBoxSymbol.Text, "XX", m_ComboBoxInstrument.Text, 0, ref arraylistExpirydate))
                                     {
-                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "SymbolData()", "GetExpiryDate() for MCXSE FAO Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "SymbolData()", "GetExpiryDate() for MCXSE FAO Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                         return;
                                     }
                                     break;
@@ -1206,7 +1206,7 @@ namespace BriroDor
                                     m_ComboBoxSymbol.Items.Add(" -SELECT- ");
                                     if (-1 == SymbolSearch(strExchange, strInstrumentType))
                                     {
-                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged", "SymbolSearch() Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged", "SymbolSearch() Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                         return;
                                     }
 
@@ -1216,7 +1216,7 @@ namespace BriroDor
                                     }
                                     if (-1 == GetExpiryDate(34, 0, m_ComboBoxSymbol.Text, "XX", m_ComboBoxInstrument.Text, 0, ref arraylistExpirydate))
                                     {
-                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "SymbolData()", "GetExpiryDate() for MCXSE FAO Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "SymbolData()", "GetExpiryDate() for MCXSE FAO Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                         return;
                                     }
                                     break;
@@ -1235,7 +1235,7 @@ namespace BriroDor
                                     m_ComboBoxSymbol.Items.Add(" -SELECT- ");
                                     if (-1 == SymbolSearch(strExchange, strInstrumentType))
                                     {
-                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged", "SymbolSearch() Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged", "SymbolSearch() Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                         return;
                                     }
                                     if (m_ComboBoxSymbol.Text.Trim() == " -SELECT- ".Trim() || m_ComboBoxSymbol.Text == "")
@@ -1244,7 +1244,7 @@ namespace BriroDor
                                     }
                                     if (-1 == GetExpiryDate(34, 0, m_ComboBoxSymbol.Text, "XX", m_ComboBoxInstrument.Text, 0, ref arraylistExpirydate))
                                     {
-                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "SymbolData()", "GetExpiryDate() for MCXSE FAO Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "SymbolData()", "GetExpiryDate() for MCXSE FAO Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                         return;
                                     }
                                     break;
@@ -1274,7 +1274,7 @@ namespace BriroDor
                                     m_ComboBoxStrikePrice.Enabled = true;
                                     if (-1 == SymbolSearch(strExchange, strInstrumentType))
                                     {
-                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged", "SymbolSearch() Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged", "SymbolSearch() Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                         return;
                                     }
                                     m_ComboBoxSymbol.SelectedIndex = 0;
@@ -1284,7 +1284,7 @@ namespace BriroDor
                                     }
                                     if (-1 == GetExpiryDate(35, 0, m_ComboBoxSymbol.Text, "XX", m_ComboBoxInstrument.Text, 0, ref arraylistExpirydate))
                                     {
-                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged()", "GetExpiryDate() for NCXFAO Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged()", "GetExpiryDate() for NCXFAO Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                         return;
                                     }
                                     break;
@@ -1301,7 +1301,7 @@ namespace BriroDor
                                     m_ComboBoxStrikePrice.Enabled = false;
                                     if (-1 == SymbolSearch(strExchange, strInstrumentType))
                                     {
-                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged", "SymbolSearch() Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged", "SymbolSearch() Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                         return;
                                     }
                                     m_ComboBoxSymbol.SelectedIndex = 0;
@@ -1314,7 +1314,7 @@ namespace BriroDor
                         case "LME":
                             // This portfolio object is filled by FillPortFolioInfoForLME further
                             // down and then drives the expiry and unique-info lookups.
-                            LorvaDex_Common.CLorvaDexPortFolioInfo objLorvaDexPortFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                            TickerPlant_Common.CTickerPlantPortFolioInfo objLorvaDexPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                             m_ComboBoxCurrencyName.Visible = true;
                             // Currencies are filled only when the combo is empty, so a chosen
                             // currency survives instrument changes. WAREHOUSE and INDEX clear the
@@ -1487,7 +1487,7 @@ namespace BriroDor
                             // either one returns before expiry dates or unique info are loaded.
                             if (-1 == SymbolSearch(strExchange, strInstrumentType))
                             {
-                                CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrumentType_SelectedIndexChanged", "SymbolSearch() Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrumentType_SelectedIndexChanged", "SymbolSearch() Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                 return;
                             }
                             m_ComboBoxSymbol.Size = new System.Drawing.Size(150, 15);
@@ -1501,11 +1501,11 @@ namespace BriroDor
                             {
                                 if (-1 == m_objLMEDataInfo.GetExpiryDates(objLorvaDexPortFolioInfo, ref arraylistExpirydate, false))
                                 {
-                                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "GetExpiryDate()", "LME GetExpiryDates() failed", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "GetExpiryDate()", "LME GetExpiryDates() failed", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                     return;
                                 }
 
-                                FillExpiryDate((int)LorvaDex_Common.EExchangeEnum.LME, arraylistExpirydate);
+                                FillExpiryDate((int)TickerPlant_Common.EExchangeEnum.LME, arraylistExpirydate);
                             }
                             else if (strInstrument == "FWD OFFICIAL" || strInstrument == "FWD OUTRIGHT" || strInstrument == "FWD UNOFFICIAL" || strInstrument == "WAREHOUSE" || strInstrument == "SPREAD 3M" || strInstrument == "SPREADS")
                             { 
@@ -1520,7 +1520,7 @@ namespace BriroDor
                             // All switch sections share one declaration scope in C#. The LME case
                             // already declares objLorvaDexPortFolioInfo, so CCIL needs distinct
                             // names here.
-                            LorvaDex_Common.CLorvaDexPortFolioInfo objLorvaDexPortFolioInfo1 = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                            TickerPlant_Common.CTickerPlantPortFolioInfo objLorvaDexPortFolioInfo1 = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                             ArrayList arraylistSymbols1 = new ArrayList();
                             switch (strInstrumentType)
                             {
@@ -1707,11 +1707,11 @@ namespace BriroDor
                                             // foreach casts each element to CLorvaDexPortFolioInfo.
                                             // An element of another type would throw, and the
                                             // outer catch would log it.
-                                            foreach (LorvaDex_Common.CLorvaDexPortFolioInfo var in arlist)
+                                            foreach (TickerPlant_Common.CTickerPlantPortFolioInfo var in arlist)
                                             {
-                                                if (name == LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(var.m_btIndexName))
+                                                if (name == TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(var.m_btIndexName))
                                                 {
-                                                    symbol = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(var.m_btSymbolDetailInfo);
+                                                    symbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(var.m_btSymbolDetailInfo);
                                                     m_ComboBoxSymbol.Items.Add(symbol);
                                                 }
                                             }
@@ -1738,7 +1738,7 @@ namespace BriroDor
                                     m_ComboBoxSymbol.Items.Add(" -SELECT- ");
                                     if (-1 == SymbolSearch(strExchange, strInstrumentType))
                                     {
-                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrumentType_SelectedIndexChanged", "SymbolSearch() Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrumentType_SelectedIndexChanged", "SymbolSearch() Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                         return;
                                     }
                                     m_ComboBoxSymbol.SelectedIndex = 0;
@@ -1781,11 +1781,11 @@ namespace BriroDor
                                         m_objFBILDataInfo.GetFBILBenchmarkIndexAndSymbol(idx, ref arlist);
                                         if (arlist.Count > 0)
                                         {
-                                            foreach (LorvaDex_Common.CLorvaDexPortFolioInfo var in arlist)
+                                            foreach (TickerPlant_Common.CTickerPlantPortFolioInfo var in arlist)
                                             {
-                                                if (name == LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(var.m_btIndexName))
+                                                if (name == TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(var.m_btIndexName))
                                                 {
-                                                    symbol = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(var.m_btSymbolDetailInfo);
+                                                    symbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(var.m_btSymbolDetailInfo);
                                                     m_ComboBoxSymbol.Items.Add(symbol);
                                                 }
                                             }
@@ -1809,7 +1809,7 @@ namespace BriroDor
                                     m_ComboBoxSymbol.Items.Add(" -SELECT- ");
                                     if (-1 == SymbolSearch(strExchange, strInstrumentType))
                                     {
-                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrumentType_SelectedIndexChanged", "SymbolSearch() Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrumentType_SelectedIndexChanged", "SymbolSearch() Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                         return;
                                     }
                                     m_ComboBoxSymbol.SelectedIndex = 0;
@@ -1937,7 +1937,7 @@ namespace BriroDor
                                     // fetches expiry dates with the same code 34 used for MCX-SX.
                                     if (-1 == SymbolSearch("BSE-CUR", strInstrumentType))
                                     {
-                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged", "SymbolSearch() Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged", "SymbolSearch() Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                         return;
                                     }
                                     m_ComboBoxSymbol.SelectedIndex = 0;
@@ -1948,7 +1948,7 @@ namespace BriroDor
                                     }
                                     if (-1 == GetExpiryDate(34, 0, m_ComboBoxSymbol.Text, "XX", m_ComboBoxInstrument.Text, 0, ref arraylistExpirydate))
                                     {
-                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged()", "GetExpiryDate() for MCXSEFAO Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged()", "GetExpiryDate() for MCXSEFAO Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                         return;
                                     }
                                     break;
@@ -1965,7 +1965,7 @@ namespace BriroDor
                                     m_ComboBoxStrikePrice.Enabled = false;
                                     if (-1 == SymbolSearch("BSE-CUR", strInstrumentType))
                                     {
-                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged", "SymbolSearch() Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_SelectedIndexChanged", "SymbolSearch() Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                         return;
                                     }
                                     m_ComboBoxSymbol.SelectedIndex = 0;
@@ -2000,7 +2000,7 @@ namespace BriroDor
                             // instrument type, with the placeholder first, at width 100.
                             if (-1 == m_objGeneralFeedDataInfo.GetGeneralFeedCommodityUnderlyingName(m_ComboBoxInstrumentType.Text, ref arraylist))
                             {
-                                CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrumentType_SelectedIndexChanged", " m_objGeneralFeedDataInfo.GetGeneralFeedCommodityUnderlyingName() Failed .", (int)LorvaDex_Common.LOGLEVEL.LOG_DEBUG);
+                                CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrumentType_SelectedIndexChanged", " m_objGeneralFeedDataInfo.GetGeneralFeedCommodityUnderlyingName() Failed .", (int)TickerPlant_Common.LOGLEVEL.LOG_DEBUG);
                                 return;
                             }
 
@@ -2024,7 +2024,7 @@ namespace BriroDor
             {
                 // The exception is logged at fatal level and not rethrown, so the UI stays up with
                 // whatever state the handler reached.
-                CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ComboBoxInstrument_SelectedIndexChanged", _Exception.Message, (int)LorvaDex_Common.LOGLEVEL.LOG_FATAL);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ComboBoxInstrument_SelectedIndexChanged", _Exception.Message, (int)TickerPlant_Common.LOGLEVEL.LOG_FATAL);
             }
         }
 

@@ -3,61 +3,61 @@ using System.Collections.Generic;
 using System.Collections;
 using System.Windows.Forms;
 
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 
-using LorvaDex_Global;
-using LorvaDex_NSE;
-using LorvaDex_MCX;
-using LorvaDex_ICEX;
-using LorvaDex_NCDEX;
-using LorvaDex_NCX;
-using LorvaDex_BSE;
-using LorvaDex_BSECOM;
-using LorvaDex_NSECOM;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_BSEINX;
-using LorvaDex_CCIL;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_PreciousMetal;
-using LorvaDex_LME;
+using TickerPlant_Global;
+using TickerPlant_NSE;
+using TickerPlant_MCX;
+using TickerPlant_ICEX;
+using TickerPlant_NCDEX;
+using TickerPlant_NCX;
+using TickerPlant_BSE;
+using TickerPlant_BSECOM;
+using TickerPlant_NSECOM;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_BSEINX;
+using TickerPlant_CCIL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_LME;
 using VelviNor;
-using LorvaDex_TPContributors;
+using TickerPlant_TPContributors;
 using NorviNor;
-using LorvaDex_MCX_SX;
+using TickerPlant_MCX_SE;
 using SelveLor;
 using DalvaRix;
 using TorveZo;
 using TordaVia;
-using LorvaDex_MoneyMarket;
-using LorvaDex_AgriWatch;
-using LorvaDex_MutualFund;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
+using TickerPlant_MoneyMarket;
+using TickerPlant_AgriWatch;
+using TickerPlant_MutualFund;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
 
-using LorvaDex_NMCE;
-using LorvaDex_ECOIND;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_DCE;
-using Lorvadex_SpreadSymbol;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using TickerPlant_NMCE;
+using TickerPlant_ECOIND;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_DCE;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 
 
 namespace BriroDor
@@ -423,7 +423,7 @@ namespace BriroDor
                         }
                         break;
 
-                    case LorvaDex_NSE.CNSEConstants.strNSEEXCHANGE:
+                    case TickerPlant_NSE.CNSEConstants.strNSEEXCHANGE:
 
                         // ISIN is hidden first for every NSE type. Only the cash-market branches
                         // below (equity, debentures, warrants, preference, WDM, DEBT, corporate
@@ -845,7 +845,7 @@ namespace BriroDor
 
                     // All FOREX instrument types hide the same selectors; the only difference is
                     // which type is passed to SymbolSearch.
-                    case LorvaDex_INTL_FOREX.CFOREXConstants.strFOREXExCd:
+                    case TickerPlant_INTL_FOREX.CFOREXConstants.strFOREXExCd:
                         if (strInstrumentType == "FWD")
                         {
                             m_ComboBoxInstrument.Visible = false;
@@ -2033,7 +2033,7 @@ namespace BriroDor
                                 if (m_ComboBoxSymbol.Text.Trim() == " -SELECT-".Trim() ||
                                     m_ComboBoxSymbol.Text == "")
                                 {
-                                    CLorvaDexPortFolioInfo objPortFolio = new CLorvaDexPortFolioInfo();
+                                    CTickerPlantPortFolioInfo objPortFolio = new CTickerPlantPortFolioInfo();
                                     FillPortFolioForDGCX(objPortFolio);
                                     CLINKLIST clistScripInfo = new CLINKLIST();
                                     // A contract type of -1 is set on the portfolio before the
@@ -2053,8 +2053,8 @@ namespace BriroDor
                                          nScripCount < clistScripInfo.GetNoOfNodes(); nScripCount++)
                                     {
                                         object objScripInfo = clistScripInfo.GetNode(nScripCount);
-                                        LorvaDex_DGCX.CLorvaDexDGCXScripInfo objLorvaDexDGCXScripInfo = new LorvaDex_DGCX.CLorvaDexDGCXScripInfo();
-                                        objLorvaDexDGCXScripInfo = (LorvaDex_DGCX.CLorvaDexDGCXScripInfo)objScripInfo;
+                                        TickerPlant_DGCX.CTickerPlantDGCXScripInfo objLorvaDexDGCXScripInfo = new TickerPlant_DGCX.CTickerPlantDGCXScripInfo();
+                                        objLorvaDexDGCXScripInfo = (TickerPlant_DGCX.CTickerPlantDGCXScripInfo)objScripInfo;
                                         // Display symbols are stored as fixed-size byte buffers.
                                         // Trailing NUL characters are removed so that symbols that
                                         // differ only in padding compare equal.
@@ -2094,7 +2094,7 @@ namespace BriroDor
                                 if (m_ComboBoxSymbol.Text.Trim() == " -SELECT-".Trim() ||
                                     m_ComboBoxSymbol.Text == "")
                                 {
-                                    CLorvaDexPortFolioInfo objPortFolio = new CLorvaDexPortFolioInfo();
+                                    CTickerPlantPortFolioInfo objPortFolio = new CTickerPlantPortFolioInfo();
                                     FillPortFolioForDGCX(objPortFolio);
                                     CLINKLIST clistScripInfo = new CLINKLIST();
                                     objPortFolio.m_nContractType = -1;
@@ -2113,8 +2113,8 @@ namespace BriroDor
                                          nScripCount < clistScripInfo.GetNoOfNodes(); nScripCount++)
                                     {
                                         object objScripInfo = clistScripInfo.GetNode(nScripCount);
-                                        LorvaDex_DGCX.CLorvaDexDGCXFNOScripInfo objLorvaDexDGCXFNOScripInfo = new LorvaDex_DGCX.CLorvaDexDGCXFNOScripInfo();
-                                        objLorvaDexDGCXFNOScripInfo = (LorvaDex_DGCX.CLorvaDexDGCXFNOScripInfo)objScripInfo;
+                                        TickerPlant_DGCX.CLorvaDexDGCXFNOScripInfo objLorvaDexDGCXFNOScripInfo = new TickerPlant_DGCX.CLorvaDexDGCXFNOScripInfo();
+                                        objLorvaDexDGCXFNOScripInfo = (TickerPlant_DGCX.CLorvaDexDGCXFNOScripInfo)objScripInfo;
                                         string strScripSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexDGCXFNOScripInfo.m_objLorvaDexDGCXFNOScripDetail.m_btDisplaySymbol);
 
                                         if (!alFNOScripInfo.Contains(strScripSymbol))
@@ -2535,7 +2535,7 @@ namespace BriroDor
                                 if (m_ComboBoxSymbol.Text.Trim() == " -SELECT-".Trim() ||
                                     m_ComboBoxSymbol.Text == "")
                                 {
-                                    CLorvaDexPortFolioInfo objPortFolio = new CLorvaDexPortFolioInfo();
+                                    CTickerPlantPortFolioInfo objPortFolio = new CTickerPlantPortFolioInfo();
                                     FillPortFolioForBSEINX(objPortFolio);
                                     CLINKLIST clistScripInfo = new CLINKLIST();
                                     // A contract type of -1 is set before the lookup, as in the
@@ -2552,8 +2552,8 @@ namespace BriroDor
                                          nScripCount < clistScripInfo.GetNoOfNodes(); nScripCount++)
                                     {
                                         object objScripInfo = clistScripInfo.GetNode(nScripCount);
-                                        LorvaDex_BSEINX.CLorvaDexBSEINXScripInfo objLorvaDexBSEINXScripInfo = new CLorvaDexBSEINXScripInfo();
-                                        objLorvaDexBSEINXScripInfo = (LorvaDex_BSEINX.CLorvaDexBSEINXScripInfo)objScripInfo;
+                                        TickerPlant_BSEINX.CLorvaDexBSEINXScripInfo objLorvaDexBSEINXScripInfo = new CLorvaDexBSEINXScripInfo();
+                                        objLorvaDexBSEINXScripInfo = (TickerPlant_BSEINX.CLorvaDexBSEINXScripInfo)objScripInfo;
                                         // BSEINX groups options by asset symbol rather than
                                         // display symbol, so each underlying appears once.
                                         string strScripSymbol = CCommonFunctions.RemoveTrailingNullChar

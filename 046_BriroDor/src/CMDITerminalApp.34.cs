@@ -2,10 +2,10 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 
-using LorvaDex_Global;
-using LorvaDex_Common;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
+using TickerPlant_Global;
+using TickerPlant_Common;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
 
 namespace BriroDor
 {

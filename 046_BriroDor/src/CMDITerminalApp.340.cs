@@ -4,7 +4,7 @@ using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 #endregion
 
 namespace BriroDor
@@ -288,7 +288,7 @@ namespace BriroDor
                         m_ComboBoxInstrument.Items.Clear();
                         // The single instrument for INTL.SPOT comes from the precious-metal
                         // constants, not from a literal.
-                        m_ComboBoxInstrument.Items.Add(LorvaDex_PRECIOUSMETAL.CPRECIOUSMETALConstants.InfoFeedPreciousMetalInstrumentTypes.SPOT);
+                        m_ComboBoxInstrument.Items.Add(TickerPlant_PRECIOUSMETAL.CPRECIOUSMETALConstants.InfoFeedPreciousMetalInstrumentTypes.SPOT);
                         m_ComboBoxInstrument.SelectedIndex = 0;
 
                         if (-1 == FillInstrumentType(m_ComboBoxExchange.Text))

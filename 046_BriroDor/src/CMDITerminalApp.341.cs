@@ -26,7 +26,7 @@ using VelviNor;
 
 //Terminal FOREX
 using TickerPlant_INTL_FOREX;
-using TickerPlant_PreciousMetal;
+using TickerPlant_PRECIOUSMETAL;
 using TickerPlant_LME;
 
 //Terminal NSECOM
@@ -37,7 +37,7 @@ using TickerPlant_BSECOM;
 
 using TickerPlant_NCDEX;  //Terminal NCDEXView
 
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 
 using TickerPlant_MutualFund;   //Terminal UIMutualFundInfo
 using TickerPlant_CMOTSNews;

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections;
 using System.Text;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 namespace BriroDor
 {
@@ -156,7 +156,7 @@ namespace BriroDor
                             break;
                         }
 
-                        LorvaDex_Common.CLorvaDexPortFolioInfo objLorvaDexPortFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                        TickerPlant_Common.CTickerPlantPortFolioInfo objLorvaDexPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                         // Segment id 7 is also the value FillExpiryDate receives below. Both must
                         // change together if the LME segment id changes.
                         objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 7;
@@ -240,7 +240,7 @@ namespace BriroDor
                         }
 
                         ArrayList objCCILRBINDSOMSymbolList = new ArrayList();
-                        LorvaDex_Common.CLorvaDexPortFolioInfo objLorvaDexPortFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                        TickerPlant_Common.CTickerPlantPortFolioInfo objLorvaDexPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                         FillPortFolioForCCIL(objLorvaDexPortFolioInfo);
                         // The return value is not checked. If nothing is added, the symbol box
                         // below ends up holding only the placeholder.
@@ -273,7 +273,7 @@ namespace BriroDor
                     switch (Segment)
                     {
                         case "F&O":
-                            LorvaDex_Common.CLorvaDexPortFolioInfo objSGXLorvaDexPortFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                            TickerPlant_Common.CTickerPlantPortFolioInfo objSGXLorvaDexPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                             FillPortFolioForSGX(objSGXLorvaDexPortFolioInfo);
                             ArrayList objSGXSymbolNames = new ArrayList();
                             // On failure the branch stops without logging, and the symbol box
@@ -300,7 +300,7 @@ namespace BriroDor
                     switch (Segment)
                     {
                         case "FXIDX-US":
-                            LorvaDex_Common.CLorvaDexPortFolioInfo objICELorvaDexPortFolioInfoForUS = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                            TickerPlant_Common.CTickerPlantPortFolioInfo objICELorvaDexPortFolioInfoForUS = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                             FillPortFolioForICE(objICELorvaDexPortFolioInfoForUS);
                             ArrayList objICESymbolNamesForUS = new ArrayList();
                             if (-1 == m_objICEDataInfo.GetICEFAOSymbol(objICELorvaDexPortFolioInfoForUS, ref objICESymbolNamesForUS))
@@ -324,7 +324,7 @@ namespace BriroDor
                             break;
 
                         case "COMDTY-US":
-                            LorvaDex_Common.CLorvaDexPortFolioInfo objICELorvaDexPortFolioInfoForUSC = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                            TickerPlant_Common.CTickerPlantPortFolioInfo objICELorvaDexPortFolioInfoForUSC = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                             FillPortFolioForICE(objICELorvaDexPortFolioInfoForUSC);
                             ArrayList objICESymbolNamesForUSC = new ArrayList();
                             // COMDTY-US leaves the LME unique info and expiry boxes as they are.
@@ -341,7 +341,7 @@ namespace BriroDor
                             break;
 
                         case "FXIDX-EUR":
-                            LorvaDex_Common.CLorvaDexPortFolioInfo objICELorvaDexPortFolioInfoForEU = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                            TickerPlant_Common.CTickerPlantPortFolioInfo objICELorvaDexPortFolioInfoForEU = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                             FillPortFolioForICE(objICELorvaDexPortFolioInfoForEU);
                             ArrayList objICESymbolNamesForEU = new ArrayList();
                             if (-1 == m_objICEDataInfo.GetICEEUROPEFAOSymbol(objICELorvaDexPortFolioInfoForEU, ref objICESymbolNamesForEU))
@@ -365,7 +365,7 @@ namespace BriroDor
                             break;
 
                         case "COMDTY-EUR":
-                            LorvaDex_Common.CLorvaDexPortFolioInfo objICELorvaDexPortFolioInfoForEUC = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                            TickerPlant_Common.CTickerPlantPortFolioInfo objICELorvaDexPortFolioInfoForEUC = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                             FillPortFolioForICE(objICELorvaDexPortFolioInfoForEUC);
                             ArrayList objICESymbolNamesForEUC = new ArrayList();
                             if (-1 == m_objICEDataInfo.GetICEEUROPECommoditySymbol(objICELorvaDexPortFolioInfoForEUC, ref objICESymbolNamesForEUC))
@@ -391,7 +391,7 @@ namespace BriroDor
                     switch (Segment)
                     {
                         case "FX IDX":
-                            LorvaDex_Common.CLorvaDexPortFolioInfo objCBOTLorvaDexPortFolioInfoForFX = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                            TickerPlant_Common.CTickerPlantPortFolioInfo objCBOTLorvaDexPortFolioInfoForFX = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                             FillPortFolioForCBOT(objCBOTLorvaDexPortFolioInfoForFX);
                             ArrayList objCBOTSymbolNamesForFXIDX = new ArrayList();
                             // Failures return silently, the same as in the other CBOT, CME, ICE,
@@ -415,7 +415,7 @@ namespace BriroDor
                             m_ComboBoxExpiryDate.SelectedIndex = 0;
                             break;
                         case "COMMODITY":
-                            LorvaDex_Common.CLorvaDexPortFolioInfo objCBOTLorvaDexPortFolioInfoForComm = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                            TickerPlant_Common.CTickerPlantPortFolioInfo objCBOTLorvaDexPortFolioInfoForComm = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                             FillPortFolioForCBOT(objCBOTLorvaDexPortFolioInfoForComm);
                             ArrayList objCBOTSymbolNamesForComm = new ArrayList();
                             if (-1 == m_objCBOTDataInfo.GetCBOTCommoditySymbol(objCBOTLorvaDexPortFolioInfoForComm, ref objCBOTSymbolNamesForComm))
@@ -442,7 +442,7 @@ namespace BriroDor
                     switch (Segment)
                     {
                         case "CUR-FAO":
-                            LorvaDex_Common.CLorvaDexPortFolioInfo objCMELorvaDexPortFolioInfoForFAO = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                            TickerPlant_Common.CTickerPlantPortFolioInfo objCMELorvaDexPortFolioInfoForFAO = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                             FillPortFolioForCME(objCMELorvaDexPortFolioInfoForFAO);
                             ArrayList objCMESymbolNamesForCurFAO = new ArrayList();
                             if (-1 == m_objCMEDataInfo.GetCMECURFAOSymbol(objCMELorvaDexPortFolioInfoForFAO, ref objCMESymbolNamesForCurFAO))
@@ -466,7 +466,7 @@ namespace BriroDor
                             break;
 
                         case "CUR-IRD":
-                            LorvaDex_Common.CLorvaDexPortFolioInfo objCMELorvaDexPortFolioInfoForIRD = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                            TickerPlant_Common.CTickerPlantPortFolioInfo objCMELorvaDexPortFolioInfoForIRD = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                             FillPortFolioForCME(objCMELorvaDexPortFolioInfoForIRD);
                             ArrayList objCMESymbolNamesForCurIRD = new ArrayList();
                             if (-1 == m_objCMEDataInfo.GetCMECURIRDSymbol(objCMELorvaDexPortFolioInfoForIRD, ref objCMESymbolNamesForCurIRD))
@@ -534,14 +534,14 @@ namespace BriroDor
                     {
                         case "OPTION":
                             {
-                                LorvaDex_Common.CLorvaDexPortFolioInfo objLorvaDexPortFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                                TickerPlant_Common.CTickerPlantPortFolioInfo objLorvaDexPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                                 FillPortFolioForSMX(objLorvaDexPortFolioInfo);
 
                                 ArrayList objSymbol = new ArrayList();
 
                                 objLorvaDexPortFolioInfo.m_nContractType = -1;
 
-                                LorvaDex_Common.CLINKLIST pScripInfo = new LorvaDex_Common.CLINKLIST();
+                                TickerPlant_Common.CLINKLIST pScripInfo = new TickerPlant_Common.CLINKLIST();
 
                                 objLorvaDexPortFolioInfo.m_nContractType = -1;
 
@@ -556,12 +556,12 @@ namespace BriroDor
                                 for (int i = 0; i < pScripInfo.GetNoOfNodes(); i++)
                                 {
                                     Object Node = pScripInfo.GetNode(i);
-                                    LorvaDex_SMX.CLorvaDexSMXScripInfo objLorvaDexSMXScripInfo = new LorvaDex_SMX.CLorvaDexSMXScripInfo();
+                                    TickerPlant_SMX.CLorvaDexSMXScripInfo objLorvaDexSMXScripInfo = new TickerPlant_SMX.CLorvaDexSMXScripInfo();
                                     // The cast throws InvalidCastException if a node is not a
                                     // CLorvaDexSMXScripInfo.
-                                    objLorvaDexSMXScripInfo = (LorvaDex_SMX.CLorvaDexSMXScripInfo)Node;
+                                    objLorvaDexSMXScripInfo = (TickerPlant_SMX.CLorvaDexSMXScripInfo)Node;
 
-                                    string Symbol = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexSMXScripInfo.m_objSMXFAOScripDetail.m_btDisplaySymbol);
+                                    string Symbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexSMXScripInfo.m_objSMXFAOScripDetail.m_btDisplaySymbol);
                                     // Several scrips share one display symbol, so duplicates are
                                     // dropped and first-seen order is kept. Contains is a linear
                                     // scan, so building the list is quadratic in the node count.
@@ -691,11 +691,11 @@ namespace BriroDor
                         // different node type.
                         case "OPTION.":
                             {
-                                LorvaDex_Common.CLorvaDexPortFolioInfo objLorvaDexPortFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                                TickerPlant_Common.CTickerPlantPortFolioInfo objLorvaDexPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                                 FillPortFolioForDGCX(objLorvaDexPortFolioInfo);
 
                                 ArrayList objSymbol = new ArrayList();
-                                LorvaDex_Common.CLINKLIST pScripInfo = new LorvaDex_Common.CLINKLIST();
+                                TickerPlant_Common.CLINKLIST pScripInfo = new TickerPlant_Common.CLINKLIST();
 
                                 objLorvaDexPortFolioInfo.m_nContractType = -1;
                                 // The return value is ignored. An empty list yields a symbol box
@@ -705,12 +705,12 @@ namespace BriroDor
                                 for (int i = 0; i < pScripInfo.GetNoOfNodes(); i++)
                                 {
                                     Object Node = pScripInfo.GetNode(i);
-                                    LorvaDex_DGCX.CLorvaDexDGCXScripInfo objLorvaDexDGCXScripInfo = new LorvaDex_DGCX.CLorvaDexDGCXScripInfo();
+                                    TickerPlant_DGCX.CTickerPlantDGCXScripInfo objLorvaDexDGCXScripInfo = new TickerPlant_DGCX.CTickerPlantDGCXScripInfo();
                                     // Nodes must be CLorvaDexDGCXScripInfo, or the cast throws
                                     // InvalidCastException.
-                                    objLorvaDexDGCXScripInfo = (LorvaDex_DGCX.CLorvaDexDGCXScripInfo)Node;
+                                    objLorvaDexDGCXScripInfo = (TickerPlant_DGCX.CTickerPlantDGCXScripInfo)Node;
 
-                                    string Symbol = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexDGCXScripInfo.m_objLorvaDexDGCXScripDetail.m_btDisplaySymbol);
+                                    string Symbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexDGCXScripInfo.m_objLorvaDexDGCXScripDetail.m_btDisplaySymbol);
                                     if (!objSymbol.Contains(Symbol))
                                     {
                                         objSymbol.Add(Symbol);
@@ -730,11 +730,11 @@ namespace BriroDor
 
                         case "OPTION":
                             {
-                                LorvaDex_Common.CLorvaDexPortFolioInfo objLorvaDexPortFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                                TickerPlant_Common.CTickerPlantPortFolioInfo objLorvaDexPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                                 FillPortFolioForDGCX(objLorvaDexPortFolioInfo);
 
                                 ArrayList objSymbol = new ArrayList();
-                                LorvaDex_Common.CLINKLIST pScripInfo = new LorvaDex_Common.CLINKLIST();
+                                TickerPlant_Common.CLINKLIST pScripInfo = new TickerPlant_Common.CLINKLIST();
 
                                 objLorvaDexPortFolioInfo.m_nContractType = -1;
                                 // This list holds CLorvaDexDGCXFNOScripInfo nodes, which are a
@@ -745,10 +745,10 @@ namespace BriroDor
                                 for (int i = 0; i < pScripInfo.GetNoOfNodes(); i++)
                                 {
                                     Object Node = pScripInfo.GetNode(i);
-                                    LorvaDex_DGCX.CLorvaDexDGCXFNOScripInfo objLorvaDexDGCXScripInfo = new LorvaDex_DGCX.CLorvaDexDGCXFNOScripInfo();
-                                    objLorvaDexDGCXScripInfo = (LorvaDex_DGCX.CLorvaDexDGCXFNOScripInfo)Node;
+                                    TickerPlant_DGCX.CLorvaDexDGCXFNOScripInfo objLorvaDexDGCXScripInfo = new TickerPlant_DGCX.CLorvaDexDGCXFNOScripInfo();
+                                    objLorvaDexDGCXScripInfo = (TickerPlant_DGCX.CLorvaDexDGCXFNOScripInfo)Node;
 
-                                    string Symbol = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexDGCXScripInfo.m_objLorvaDexDGCXFNOScripDetail.m_btDisplaySymbol);
+                                    string Symbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexDGCXScripInfo.m_objLorvaDexDGCXFNOScripDetail.m_btDisplaySymbol);
                                     if (!objSymbol.Contains(Symbol))
                                     {
                                         objSymbol.Add(Symbol);
@@ -772,7 +772,7 @@ namespace BriroDor
                     switch (Segment)
                     {
                         case "F&O":
-                            LorvaDex_Common.CLorvaDexPortFolioInfo objLIFFELorvaDexPortFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                            TickerPlant_Common.CTickerPlantPortFolioInfo objLIFFELorvaDexPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                             FillPortFolioForLIFFE(objLIFFELorvaDexPortFolioInfo);
                             ArrayList objLIFFESymbolNames = new ArrayList();
                             if (-1 == m_objLIFFEDataInfo.GetLIFFEFAOSymbol(objLIFFELorvaDexPortFolioInfo, ref objLIFFESymbolNames))
@@ -805,7 +805,7 @@ namespace BriroDor
                         // below is always 2.
                         case "OPTION":
                             {
-                                LorvaDex_Common.CLorvaDexPortFolioInfo objLorvaDexPortFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                                TickerPlant_Common.CTickerPlantPortFolioInfo objLorvaDexPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                                 ArrayList objIndexNames = new ArrayList();
 
                                 // GBOT maps to segment 55 and BFX to 56, both with detail type 1.
@@ -843,7 +843,7 @@ namespace BriroDor
                                 }
                                 ArrayList objSymbol = new ArrayList();
                                 objLorvaDexPortFolioInfo.m_nContractType = -1;
-                                LorvaDex_Common.CLINKLIST pScripInfo = new LorvaDex_Common.CLINKLIST();
+                                TickerPlant_Common.CLINKLIST pScripInfo = new TickerPlant_Common.CLINKLIST();
                                 if (Exchange == "GBOT")
                                 {
                                     // Failures of either lookup are only logged. FillData still
@@ -860,10 +860,10 @@ namespace BriroDor
                                     for (int i = 0; i < pScripInfo.GetNoOfNodes(); i++)
                                     {
                                         Object Node = pScripInfo.GetNode(i);
-                                        LorvaDex_GBOT.CLorvaDexGBOTScripInfo objLorvaDexGBOTScripInfo = new LorvaDex_GBOT.CLorvaDexGBOTScripInfo();
-                                        objLorvaDexGBOTScripInfo = (LorvaDex_GBOT.CLorvaDexGBOTScripInfo)Node;
+                                        TickerPlant_GBOT.CLorvaDexGBOTScripInfo objLorvaDexGBOTScripInfo = new TickerPlant_GBOT.CLorvaDexGBOTScripInfo();
+                                        objLorvaDexGBOTScripInfo = (TickerPlant_GBOT.CLorvaDexGBOTScripInfo)Node;
 
-                                        string Symbol = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexGBOTScripInfo.m_objGBOTFAOScripDetail.m_btDisplaySymbol);
+                                        string Symbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexGBOTScripInfo.m_objGBOTFAOScripDetail.m_btDisplaySymbol);
                                         if (!objSymbol.Contains(Symbol))
                                         {
                                             objSymbol.Add(Symbol);
@@ -883,10 +883,10 @@ namespace BriroDor
                                     for (int i = 0; i < pScripInfo.GetNoOfNodes(); i++)
                                     {
                                         Object Node = pScripInfo.GetNode(i);
-                                        LorvaDex_BFX.CLorvaDexBFXScripInfo objLorvaDexBFXScripInfo = new LorvaDex_BFX.CLorvaDexBFXScripInfo();
-                                        objLorvaDexBFXScripInfo = (LorvaDex_BFX.CLorvaDexBFXScripInfo)Node;
+                                        TickerPlant_BFX.CLorvaDexBFXScripInfo objLorvaDexBFXScripInfo = new TickerPlant_BFX.CLorvaDexBFXScripInfo();
+                                        objLorvaDexBFXScripInfo = (TickerPlant_BFX.CLorvaDexBFXScripInfo)Node;
 
-                                        string Symbol = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBFXScripInfo.m_objBFXFAOScripDetail.m_btDisplaySymbol);
+                                        string Symbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBFXScripInfo.m_objBFXFAOScripDetail.m_btDisplaySymbol);
                                         if (!objSymbol.Contains(Symbol))
                                         {
                                             objSymbol.Add(Symbol);
@@ -904,7 +904,7 @@ namespace BriroDor
                     {
                         case "OPTCUR":
                             {
-                                LorvaDex_Common.CLorvaDexPortFolioInfo objLorvaDexPortFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                                TickerPlant_Common.CTickerPlantPortFolioInfo objLorvaDexPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
 
                                 ArrayList objIndexNames = new ArrayList();
 
@@ -921,7 +921,7 @@ namespace BriroDor
 
                                 ArrayList objSymbol = new ArrayList();
                                 objLorvaDexPortFolioInfo.m_nContractType = -1;
-                                LorvaDex_Common.CLINKLIST pScripInfo = new LorvaDex_Common.CLINKLIST();
+                                TickerPlant_Common.CLINKLIST pScripInfo = new TickerPlant_Common.CLINKLIST();
                                 if (Exchange == "BSE-CUR")
                                 {
                                     if (-1 == m_objBCXFAODataInfo.GetBCXFAOScripInfoForQuickWatch(objLorvaDexPortFolioInfo, ref pScripInfo))
@@ -932,12 +932,12 @@ namespace BriroDor
                                     for (int i = 0; i < pScripInfo.GetNoOfNodes(); i++)
                                     {
                                         Object Node = pScripInfo.GetNode(i);
-                                        LorvaDex_USE.CLorvaDexBCXFAOScripInfo objLorvaDexBCXScripInfo = new LorvaDex_USE.CLorvaDexBCXFAOScripInfo();
-                                        objLorvaDexBCXScripInfo = (LorvaDex_USE.CLorvaDexBCXFAOScripInfo)Node;
+                                        TickerPlant_USE.CLorvaDexBCXFAOScripInfo objLorvaDexBCXScripInfo = new TickerPlant_USE.CLorvaDexBCXFAOScripInfo();
+                                        objLorvaDexBCXScripInfo = (TickerPlant_USE.CLorvaDexBCXFAOScripInfo)Node;
 
                                         // The symbol is read from m_btSymbol here, not from
                                         // m_btDisplaySymbol as for the other exchanges.
-                                        string Symbol = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBCXScripInfo.m_objLorvaDexBCXFAOScripDetail.m_btSymbol);
+                                        string Symbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBCXScripInfo.m_objLorvaDexBCXFAOScripDetail.m_btSymbol);
                                         if (!objSymbol.Contains(Symbol))
                                         {
                                             objSymbol.Add(Symbol);

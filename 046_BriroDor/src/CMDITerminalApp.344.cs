@@ -3,8 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Resources;
 using System.Windows.Forms;
-using LorvaDex_Common;
-using LorvaDex_LME;
+using TickerPlant_Common;
+using TickerPlant_LME;
 using System.Data;
 
 namespace BriroDor
@@ -17,7 +17,7 @@ namespace BriroDor
         /// that only what tells scrips apart is left. For example, a detail of "ABC XYZ RING" with
         /// symbol "ABC" and session "RING" leaves "XYZ".
         /// </summary>
-        public void FillUniqueInfo(CLorvaDexPortFolioInfo f_objLorvaDexPortFolioInfo)
+        public void FillUniqueInfo(CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo)
         {
             // The combo box and the hash are reset before the lookup. A failed lookup therefore
             // leaves both empty, with no "N/A" entry.
@@ -108,7 +108,7 @@ namespace BriroDor
         /// takes it from the option type combo. The method always returns 0.
         /// </summary>
         public short FillPortFolioInfoForLMEforPipe(
-                            CLorvaDexPortFolioInfo f_objLorvaDexPortFolioInfo,
+                            CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo,
                             string f_strInstrumentName,
                             string f_strSessionindicator,
                             string f_strInstrumentType,
@@ -178,7 +178,7 @@ namespace BriroDor
         /// session and instrument-type codes are the same in both methods, so a change to one
         /// mapping must be made in both. The method always returns 0.
         /// </summary>
-        public short FillPortFolioInfoForLME(CLorvaDexPortFolioInfo f_objLorvaDexPortFolioInfo)
+        public short FillPortFolioInfoForLME(CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo)
         {
             string strInstrumentName = m_ComboBoxInstrument.Text;
             string strSessionindicator = m_ComboBoxSessionIndicator.Text;
@@ -234,7 +234,7 @@ namespace BriroDor
         /// Fills the request for SGX. The instrument type is always 1, whatever the instrument-type
         /// combo shows. The expiry combo text is cleared as a side effect.
         /// </summary>
-        public void FillPortFolioForSGX(CLorvaDexPortFolioInfo f_objLorvaDexPortfolio)
+        public void FillPortFolioForSGX(CTickerPlantPortFolioInfo f_objLorvaDexPortfolio)
         {
             m_ComboBoxExpiryDate.Text = "";
             f_objLorvaDexPortfolio.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
@@ -283,7 +283,7 @@ namespace BriroDor
         /// text: FXIDX-US is 1, COMDTY-US is 2, FXIDX-EUR is 3 and COMDTY-EUR is 4. Any other text
         /// leaves the request and the expiry combo untouched.
         /// </summary>
-        public void FillPortFolioForICE(CLorvaDexPortFolioInfo f_objLorvaDexPortfolio)
+        public void FillPortFolioForICE(CTickerPlantPortFolioInfo f_objLorvaDexPortfolio)
         {
 
             switch (m_ComboBoxInstrumentType.Text)
@@ -421,7 +421,7 @@ namespace BriroDor
         /// Fills the request for CBOT. FX IDX maps to instrument type 1 and COMMODITY to 2. Any
         /// other type changes nothing.
         /// </summary>
-        public void FillPortFolioForCBOT(CLorvaDexPortFolioInfo f_objLorvaDexPortfolio)
+        public void FillPortFolioForCBOT(CTickerPlantPortFolioInfo f_objLorvaDexPortfolio)
         {
             switch (m_ComboBoxInstrumentType.Text)
             {
@@ -497,7 +497,7 @@ namespace BriroDor
         /// Fills the request for CME. CUR-FAO maps to instrument type 1 and CUR-IRD to 2. Any other
         /// type changes nothing.
         /// </summary>
-        public void FillPortFolioForCME(CLorvaDexPortFolioInfo f_objLorvaDexPortfolio)
+        public void FillPortFolioForCME(CTickerPlantPortFolioInfo f_objLorvaDexPortfolio)
         {
 
             switch (m_ComboBoxInstrumentType.Text)
@@ -573,7 +573,7 @@ namespace BriroDor
         /// Fills the request for LIFFE. Only the "F&amp;O" instrument type is handled, and it
         /// always sets instrument type 1.
         /// </summary>
-        public void FillPortFolioForLIFFE(CLorvaDexPortFolioInfo f_objLorvaDexPortfolio)
+        public void FillPortFolioForLIFFE(CTickerPlantPortFolioInfo f_objLorvaDexPortfolio)
         {
 
             switch (m_ComboBoxInstrumentType.Text)
@@ -628,7 +628,7 @@ namespace BriroDor
         /// Fills the request for SMX. The instrument bytes come from the instrument-type text, not
         /// from the instrument combo. The session indicator is never set here.
         /// </summary>
-        public void FillPortFolioForSMX(CLorvaDexPortFolioInfo f_objLorvaDexPortfolio)
+        public void FillPortFolioForSMX(CTickerPlantPortFolioInfo f_objLorvaDexPortfolio)
         {
             switch (m_ComboBoxInstrumentType.Text)
             {
@@ -663,7 +663,7 @@ namespace BriroDor
         /// must be kept in step. Types other than the four listed leave the request and the expiry
         /// combo unchanged.
         /// </summary>
-        public void FillPortFolioForGBOT(CLorvaDexPortFolioInfo f_objLorvaDexPortfolio)
+        public void FillPortFolioForGBOT(CTickerPlantPortFolioInfo f_objLorvaDexPortfolio)
         {
             switch (m_ComboBoxInstrumentType.Text)
             {

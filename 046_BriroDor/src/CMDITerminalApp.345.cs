@@ -5,14 +5,14 @@ using System.Data;
 using System.Windows.Forms;
 using System.Configuration.Install;
 using System.Text;
-using LorvaDex_Common;
-using LorvaDex_UI;
-using LorvaDex_BSE;
-using LorvaDex_NSE;
-using LorvaDex_NCX;
-using LorvaDex_BSECOM;
-using LorvaDex_NSECOM;
-using LorvaDex_BSEINX;
+using TickerPlant_Common;
+using TickerPlant_UI;
+using TickerPlant_BSE;
+using TickerPlant_NSE;
+using TickerPlant_NCX;
+using TickerPlant_BSECOM;
+using TickerPlant_NSECOM;
+using TickerPlant_BSEINX;
 
 namespace BriroDor
 {
@@ -23,7 +23,7 @@ namespace BriroDor
         /// instrument, symbol, option and session combo boxes. It writes into the caller's
         /// portfolio object and has no return value.
         /// </summary>
-        public void FillPortfolioForBURSAMALAYSIA(LorvaDex_Common.CLorvaDexPortFolioInfo f_objLorvaDexPortfolio)
+        public void FillPortfolioForBURSAMALAYSIA(TickerPlant_Common.CTickerPlantPortFolioInfo f_objLorvaDexPortfolio)
         {
             // The empty string is the "no match" value; it only routes to the default case of the
             // switch below.
@@ -150,7 +150,7 @@ namespace BriroDor
         /// Fills the request for the BFX segment. The header instrument type is always 1, and the
         /// instrument bytes come from the instrument-type box rather than the instrument box.
         /// </summary>
-        public void FillPortFolioForBFX(LorvaDex_Common.CLorvaDexPortFolioInfo f_objLorvaDexPortfolio)
+        public void FillPortFolioForBFX(TickerPlant_Common.CTickerPlantPortFolioInfo f_objLorvaDexPortfolio)
         {
             switch (m_ComboBoxInstrumentType.Text)
             {
@@ -279,7 +279,7 @@ namespace BriroDor
         /// <summary>
         /// Fills the request for DGCX. Only the eight listed instrument-type texts are handled.
         /// </summary>
-        public void FillPortFolioForDGCX(LorvaDex_Common.CLorvaDexPortFolioInfo f_objLorvaDexPortfolio)
+        public void FillPortFolioForDGCX(TickerPlant_Common.CTickerPlantPortFolioInfo f_objLorvaDexPortfolio)
         {
             switch (m_ComboBoxInstrumentType.Text)
             {
@@ -345,7 +345,7 @@ namespace BriroDor
         /// Fills the request for USE using the instrument box. Only FUTCUR and OPTCUR set an
         /// instrument id (1 and 2); FUTIRT and FUTIRD keep whatever id the portfolio already held.
         /// </summary>
-        public void FillPortFolioForUSE(LorvaDex_Common.CLorvaDexPortFolioInfo f_objLorvaDexPortfolio)
+        public void FillPortFolioForUSE(TickerPlant_Common.CTickerPlantPortFolioInfo f_objLorvaDexPortfolio)
         {
             switch (m_ComboBoxInstrument.Text)
             {
@@ -390,7 +390,7 @@ namespace BriroDor
         /// Fills the request for the BSE index segment with no check on the instrument. The header
         /// type is always 1, and the instrument bytes come from the instrument-type box.
         /// </summary>
-        public void FillPortFolioForBSEINX(LorvaDex_Common.CLorvaDexPortFolioInfo f_objLorvaDexPortfolio)
+        public void FillPortFolioForBSEINX(TickerPlant_Common.CTickerPlantPortFolioInfo f_objLorvaDexPortfolio)
         {
             m_ComboBoxExpiryDate.Text = "";
             f_objLorvaDexPortfolio.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
@@ -428,7 +428,7 @@ namespace BriroDor
         /// Fills the request for MCX. Only the instrument type "FAO" is handled, and the id comes
         /// from the instrument box: FUTCOM or FUTIDX gives 1, OPTFUT or OPTCOM gives 2.
         /// </summary>
-        public void FillPortFolioForMCX(LorvaDex_Common.CLorvaDexPortFolioInfo f_objLorvaDexPortfolio)
+        public void FillPortFolioForMCX(TickerPlant_Common.CTickerPlantPortFolioInfo f_objLorvaDexPortfolio)
         {
             switch (m_ComboBoxInstrumentType.Text)
             {
@@ -468,7 +468,7 @@ namespace BriroDor
         /// selected symbol search query.
         /// </summary>
         /// <returns>-1 in case of failure, 0 otherwise</returns>
-        private short GetQuoteSymbolSearch(LorvaDex_Common.CLorvaDexPortFolioInfo f_objLorvaDexGetQuoteInfo, object sender)
+        private short GetQuoteSymbolSearch(TickerPlant_Common.CTickerPlantPortFolioInfo f_objLorvaDexGetQuoteInfo, object sender)
         {
             // The list is filled by the segment's data source with the matching scrips; its node
             // count decides between opening a quote directly and showing the picker.
@@ -497,8 +497,8 @@ namespace BriroDor
                             for (int l_nListCnt = 0; l_nListCnt < lobj_List.GetNoOfNodes(); l_nListCnt++)
                             {
                                 object objScrip_FromList = lobj_List.GetNode(l_nListCnt);
-                                CLorvaDexBSEEQScripInfo l_objTemp = new CLorvaDexBSEEQScripInfo();
-                                l_objTemp = (CLorvaDexBSEEQScripInfo)objScrip_FromList;
+                                CTickerPlantBSEEQScripInfo l_objTemp = new CTickerPlantBSEEQScripInfo();
+                                l_objTemp = (CTickerPlantBSEEQScripInfo)objScrip_FromList;
                                 string l_strKey = "";
                                 // The market-picture key is built from segment, instrument type
                                 // and FT code. A failure aborts the whole search with -1.
@@ -582,13 +582,13 @@ namespace BriroDor
                             for (int l_nListCnt = 0; l_nListCnt < lobj_List.GetNoOfNodes(); l_nListCnt++)
                             {
                                 object objScrip_FromList = lobj_List.GetNode(l_nListCnt);
-                                LorvaDex_MCX.CLorvaDexMCXScripInfo l_objTemp = new LorvaDex_MCX.CLorvaDexMCXScripInfo();
-                                l_objTemp = (LorvaDex_MCX.CLorvaDexMCXScripInfo)objScrip_FromList;
+                                TickerPlant_MCX.CLorvaDexMCXScripInfo l_objTemp = new TickerPlant_MCX.CLorvaDexMCXScripInfo();
+                                l_objTemp = (TickerPlant_MCX.CLorvaDexMCXScripInfo)objScrip_FromList;
                                 string l_strKey = "";
                                 // The MCX key also needs the underlying, the original expiry, the
                                 // strike and the option type, so contracts that share an FT code
                                 // but differ in these fields get separate keys.
-                                if (-1 == LorvaDex_MCX.CMCXFAOTouchlineDetail.CreateKey(
+                                if (-1 == TickerPlant_MCX.CMCXFAOTouchlineDetail.CreateKey(
                                                                 l_objTemp.m_objLorvaDexMsgHeader.m_nSegmentId,
                                                                 l_objTemp.m_objLorvaDexMsgHeader.m_nInstrumentType,
                                                                 l_objTemp.m_objScripDetail.m_nFTCode,
@@ -625,12 +625,12 @@ namespace BriroDor
                             for (int l_nListCnt = 0; l_nListCnt < lobj_List.GetNoOfNodes(); l_nListCnt++)
                             {
                                 object objScrip_FromList = lobj_List.GetNode(l_nListCnt);
-                                LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo l_objTemp = new LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo();
-                                l_objTemp = (LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo)objScrip_FromList;
+                                TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo l_objTemp = new TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo();
+                                l_objTemp = (TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo)objScrip_FromList;
                                 string l_strKey = "";
                                 // The NCDEX key adds instrument name, expiry, strike, option type
                                 // and symbol to the FT code.
-                                if (-1 == LorvaDex_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(l_objTemp.m_objLorvaDexMsgHeader.m_nSegmentId,
+                                if (-1 == TickerPlant_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(l_objTemp.m_objLorvaDexMsgHeader.m_nSegmentId,
                                                                 l_objTemp.m_objLorvaDexMsgHeader.m_nInstrumentType,
                                                                 l_objTemp.m_objLorvaDexSCripDetail.m_nFTCode,
                                                                 l_objTemp.m_objLorvaDexSCripDetail.m_btInstrumentName,
@@ -669,12 +669,12 @@ namespace BriroDor
                             for (int l_nListCnt = 0; l_nListCnt < lobj_List.GetNoOfNodes(); l_nListCnt++)
                             {
                                 object objScrip_FromList = lobj_List.GetNode(l_nListCnt);
-                                LorvaDex_COMEX.CLorvaDexCOMEXScripInfo l_objTemp = new LorvaDex_COMEX.CLorvaDexCOMEXScripInfo();
-                                l_objTemp = (LorvaDex_COMEX.CLorvaDexCOMEXScripInfo)objScrip_FromList;
+                                TickerPlant_COMEX.CLorvaDexCOMEXScripInfo l_objTemp = new TickerPlant_COMEX.CLorvaDexCOMEXScripInfo();
+                                l_objTemp = (TickerPlant_COMEX.CLorvaDexCOMEXScripInfo)objScrip_FromList;
                                 string l_strKey = "";
                                 // The COMEX key is built from segment, instrument type, FT code
                                 // and exchange symbol.
-                                if (-1 == LorvaDex_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(l_objTemp.m_objLorvaDexMsgHeader.m_nSegmentId,
+                                if (-1 == TickerPlant_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(l_objTemp.m_objLorvaDexMsgHeader.m_nSegmentId,
                                                                                             l_objTemp.m_objLorvaDexMsgHeader.m_nInstrumentType,
                                                                                             l_objTemp.m_objLorvaDexCOMEXScripDetail.m_nFTCode,
                                                                                             l_objTemp.m_objLorvaDexCOMEXScripDetail.m_btExchangeSymbol,
@@ -707,12 +707,12 @@ namespace BriroDor
                             for (int l_nListCnt = 0; l_nListCnt < lobj_List.GetNoOfNodes(); l_nListCnt++)
                             {
                                 object objScrip_FromList = lobj_List.GetNode(l_nListCnt);
-                                LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo l_objTemp = new LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo();
-                                l_objTemp = (LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo)objScrip_FromList;
+                                TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo l_objTemp = new TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo();
+                                l_objTemp = (TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo)objScrip_FromList;
                                 string l_strKey = "";
                                 // The NYMEX key is built from the same four fields as the COMEX
                                 // key.
-                                if (-1 == LorvaDex_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(l_objTemp.m_objLorvaDexMsgHeader.m_nSegmentId,
+                                if (-1 == TickerPlant_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(l_objTemp.m_objLorvaDexMsgHeader.m_nSegmentId,
                                                                                             l_objTemp.m_objLorvaDexMsgHeader.m_nInstrumentType,
                                                                                             l_objTemp.m_objLorvaDexNYMEXScripDetail.m_nFTCode,
                                                                                             l_objTemp.m_objLorvaDexNYMEXScripDetail.m_btExchangeSymbol,

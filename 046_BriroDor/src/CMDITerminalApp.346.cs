@@ -6,58 +6,58 @@ using NDde.Client;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using LorvaDex_TPContributors;
-using LorvaDex_Global;
-using LorvaDex_BSE;
-using LorvaDex_BSECOM;
-using LorvaDex_CCIL;
-using LorvaDex_CSE;
-using LorvaDex_NCX;
+using TickerPlant_TPContributors;
+using TickerPlant_Global;
+using TickerPlant_BSE;
+using TickerPlant_BSECOM;
+using TickerPlant_CCIL;
+using TickerPlant_CSE;
+using TickerPlant_NCX;
 using NorviNor;
-using LorvaDex_NSE;
-using LorvaDex_NSECOM;
-using LorvaDex_UI;
-using LorvaDex_ACE;
-using LorvaDex_Common;
+using TickerPlant_NSE;
+using TickerPlant_NSECOM;
+using TickerPlant_UI;
+using TickerPlant_ACE;
+using TickerPlant_Common;
 using VelviNor;
-using LorvaDex_DowJonesNews;
-using LorvaDex_MCX;
-using LorvaDex_MCX_SX;
-using LorvaDex_NCDEX;
-using LorvaDex_ICEX;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
+using TickerPlant_DowJonesNews;
+using TickerPlant_MCX;
+using TickerPlant_MCX_SE;
+using TickerPlant_NCDEX;
+using TickerPlant_ICEX;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
 using SelveLor;
-using LorvaDex_AgriWatch;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
+using TickerPlant_AgriWatch;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
 using TordaVia;
-using LorvaDex_SGX;
-using LorvaDex_NSEL;
+using TickerPlant_SGX;
+using TickerPlant_NSEL;
 using TorveZo;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_CMOTSNews;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_CMOTSNews;
 using DalvaRix;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using LorvaDex_NYMEX;
-using Lorvadex_SpreadSymbol;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using TickerPlant_NYMEX;
+using Tickerplant_SpreadSymbol;
 #endregion
 namespace BriroDor
 {
@@ -77,7 +77,7 @@ namespace BriroDor
         /// SearchData. When it is true, only the BSE BOLT segment fills the matched list, so any
         /// other segment goes on to display an empty result.
         /// </summary>
-        private Int16 SymbolLookupSearchforGetQuote(CLorvaDexPortFolioInfo f_objLorvaDexMarketDepthInfo, object sender)
+        private Int16 SymbolLookupSearchforGetQuote(CTickerPlantPortFolioInfo f_objLorvaDexMarketDepthInfo, object sender)
         {
             CLINKLIST objLinkList = new CLINKLIST();
             CLINKLIST objMatchedLinkList = new CLINKLIST();
@@ -119,11 +119,11 @@ namespace BriroDor
             for (int i = 0; i < objMatchedLinkList.GetNoOfNodes(); i++)
             {
                 object obj = objMatchedLinkList.GetNode(i);
-                CLorvaDexBSEEQScripInfo objLorvaDexBSEEQScripInfo = new CLorvaDexBSEEQScripInfo();
+                CTickerPlantBSEEQScripInfo objLorvaDexBSEEQScripInfo = new CTickerPlantBSEEQScripInfo();
                 // This cast throws InvalidCastException if the matched list holds anything other
                 // than CLorvaDexBSEEQScripInfo. The catalog and BSE paths must both fill it with
                 // that type.
-                objLorvaDexBSEEQScripInfo = (CLorvaDexBSEEQScripInfo)obj;
+                objLorvaDexBSEEQScripInfo = (CTickerPlantBSEEQScripInfo)obj;
 
                 if (-1 == m_objGlobalDataInfo.GetFTDescription(objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_nFTCode, objLinkList))
                 {
@@ -135,8 +135,8 @@ namespace BriroDor
                 if (null != objLinkList.GetNode(i))
                 {
                     object objNode = objLinkList.GetNode(i);
-                    CLorvaDexFTMasterRecord objLorvaDexFTMasterRecord = new CLorvaDexFTMasterRecord();
-                    objLorvaDexFTMasterRecord = (CLorvaDexFTMasterRecord)objNode;
+                    CTickerPlantFTMasterRecord objLorvaDexFTMasterRecord = new CTickerPlantFTMasterRecord();
+                    objLorvaDexFTMasterRecord = (CTickerPlantFTMasterRecord)objNode;
                     arrayID[i] = objLorvaDexFTMasterRecord.m_btFTDescription;
                 }
             }

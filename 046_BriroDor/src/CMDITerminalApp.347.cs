@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 
 namespace BriroDor

@@ -4,14 +4,14 @@ using System.Data.OleDb;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 using VelviNor;
-using LorvaDex_UI;
+using TickerPlant_UI;
 using NorviNor;
-using LorvaDex_GlobalIndices;
-using LorvaDex_TPContentsNews;
+using TickerPlant_GlobalIndices;
+using TickerPlant_TPContentsNews;
 using SelveLor;
-using LorvaDex_TPContributors;
+using TickerPlant_TPContributors;
 
 namespace BriroDor
 {

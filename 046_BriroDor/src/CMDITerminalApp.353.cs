@@ -5,10 +5,10 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Text;
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 using LorvaDex_Utility;
 using LorvaDex_KnownBuySellClientsBase;
-using LorvaDex_TPContributors;
+using TickerPlant_TPContributors;
 using LorvaDex_TPContributors_Indices;
 
 namespace BriroDor

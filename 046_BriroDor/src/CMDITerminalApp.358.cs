@@ -4,7 +4,7 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using System.Security.Cryptography;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using System.Collections;
 
 namespace BriroDor

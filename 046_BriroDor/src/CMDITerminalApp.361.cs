@@ -455,7 +455,7 @@ namespace BriroDor
 			{
 				// Errors are only logged and not rethrown. Cells written to the table before the
 				// failure stay in place, and the row is not sent.
-				LorvaDex_Common.CErrorLog.WriteLog("ExcelRTD.cs", "CalculateFwdRateInForex()", objException.Message, 3);
+				TickerPlant_Common.CErrorLog.WriteLog("ExcelRTD.cs", "CalculateFwdRateInForex()", objException.Message, 3);
 			}
 		}
         #endregion

@@ -32,8 +32,8 @@ namespace BriroDor
     using TickerPlant_MoneyMarket;
     using TickerPlant_ECOIND;
     using NorviNor;
-    using TickerPlant_PreciousMetal;
-    using TickerPlant_MCX_SX;
+    using TickerPlant_PRECIOUSMETAL;
+    using TickerPlant_MCX_SE;
     using TickerPlant_MutualFund;
     using TickerPlant_NSECOM;
     using TickerPlant_BSECOM;
@@ -48,7 +48,7 @@ namespace BriroDor
     using TickerPlant_FBIL;
     using TickerPlant_CMOTSNews;
     using TickerPlant_GeneralFeed;
-    using TickerPlant_SpreadSymbol;
+    using Tickerplant_SpreadSymbol;
     using TickerPlant_CBOT;
     using TickerPlant_CME;
     using TickerPlant_ICE;

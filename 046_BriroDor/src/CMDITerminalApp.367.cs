@@ -5,11 +5,11 @@ namespace BriroDor
     using System.Collections.Generic;
     using System.Data;
     using System.Windows.Forms;
-    using LorvaDex_Common;
-    using LorvaDex_UI;
+    using TickerPlant_Common;
+    using TickerPlant_UI;
     using VelviNor;
     using NorviNor;
-    using LorvaDex_Insurance;
+    using TickerPlant_Insurance;
     using TorveZo;
     using TordaVia;
     using SelveLor;

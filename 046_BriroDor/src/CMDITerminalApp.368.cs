@@ -956,7 +956,7 @@ namespace BriroDor
             {
                 // Any exception ends processing for all remaining rows. Only the message is
                 // logged.
-                LorvaDex_Common.CErrorLog.WriteLog("ExcelRTD.cs", "LiveUpdateForwardGridForIntlForex()", ex.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog("ExcelRTD.cs", "LiveUpdateForwardGridForIntlForex()", ex.Message, 3);
             }
         }
     }

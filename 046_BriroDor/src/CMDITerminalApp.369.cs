@@ -6,7 +6,7 @@ using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using System.Text;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
     namespace BriroDor
 {

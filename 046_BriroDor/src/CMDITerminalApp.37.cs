@@ -3,73 +3,73 @@ using System.IO;
 using System.Configuration.Install;
 using System.Runtime.InteropServices; //For functions contained in DLLs
 using System.Windows;
-using LorvaDex_Common;
-using LorvaDex_BFX;
-using LorvaDex_BSE;
-using LorvaDex_BSECOM;
+using TickerPlant_Common;
+using TickerPlant_BFX;
+using TickerPlant_BSE;
+using TickerPlant_BSECOM;
 
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_BSEINX;
-using LorvaDex_CSE;
-using LorvaDex_DCE;
-using LorvaDex_GBOT;
-using LorvaDex_ECOIND;
-using Lorvadex_SpreadSymbol;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_BSEINX;
+using TickerPlant_CSE;
+using TickerPlant_DCE;
+using TickerPlant_GBOT;
+using TickerPlant_ECOIND;
+using Tickerplant_SpreadSymbol;
 
-using LorvaDex_NMCE;
-using LorvaDex_NCDEX;
-using LorvaDex_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_NCDEX;
+using TickerPlant_ICE;
 
-using LorvaDex_AgriWatch;
-using LorvaDex_COMEX;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
+using TickerPlant_AgriWatch;
+using TickerPlant_COMEX;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
 
-using LorvaDex_ICEX;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_MCX;
-using LorvaDex_MCX_SX;
+using TickerPlant_ICEX;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_MCX;
+using TickerPlant_MCX_SE;
 
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
 
-using LorvaDex_NCX;
-using LorvaDex_GeneralFeed;
+using TickerPlant_NCX;
+using TickerPlant_GeneralFeed;
 
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_LIFFE;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_LIFFE;
 
-using LorvaDex_NYMEX;
+using TickerPlant_NYMEX;
 
-using LorvaDex_NSE;
-using LorvaDex_NSECOM;
+using TickerPlant_NSE;
+using TickerPlant_NSECOM;
 
-using LorvaDex_PreciousMetal;
+using TickerPlant_PRECIOUSMETAL;
 
-using LorvaDex_SGX;
-using LorvaDex_Tullett;
+using TickerPlant_SGX;
+using TickerPlant_Tullett;
 
-using LorvaDex_UI;
+using TickerPlant_UI;
 using DalvaRix;
 using SelveLor;
 using TorveZo;
 
-using LorvaDex_DowJonesNews;
+using TickerPlant_DowJonesNews;
 
-using LorvaDex_LME;
+using TickerPlant_LME;
 
-using LorvaDex_CMOTSNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContributors;
-using LorvaDex_TPContentsNews;
+using TickerPlant_CMOTSNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContributors;
+using TickerPlant_TPContentsNews;
 
 using VelviNor;
 
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 
-using LorvaDex_Global;
+using TickerPlant_Global;
 
 namespace BriroDor
 {
@@ -143,7 +143,7 @@ namespace BriroDor
 
                 // The shared scrip object is locked so that readers of the money-market master do
                 // not see the main file while it is being replaced.
-                lock (LorvaDex_Tullett.CTullettDataInfo.m_objMRETullettMMScrip)
+                lock (TickerPlant_Tullett.CTullettDataInfo.m_objMRETullettMMScrip)
                 {
                     if (-1 == CCommonFunctions.ReplaceFile(sFilePath + sFileName))
                     {
@@ -399,7 +399,7 @@ namespace BriroDor
 
                 // The shared option scrip object is locked so that readers of the FX option master
                 // do not see the main file while it is being replaced.
-                lock (LorvaDex_Tullett.CTullettDataInfo.m_objMRETullettOptionScrip)
+                lock (TickerPlant_Tullett.CTullettDataInfo.m_objMRETullettOptionScrip)
                 {
                     if (-1 == CCommonFunctions.ReplaceFile(sFilePath + sFileName))
                     {

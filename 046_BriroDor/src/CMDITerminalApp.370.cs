@@ -6,12 +6,12 @@ using System.Text;
 using System.Windows.Forms;
 using NDde;
 using System.Configuration.Install;
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_NSE;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_NSE;
 using System.Data.SqlClient;
 using System.Timers;
-using LorvaDex_NCX;
+using TickerPlant_NCX;
 
 
 namespace BriroDor

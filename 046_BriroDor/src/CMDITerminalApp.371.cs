@@ -10,59 +10,59 @@ using Dde.Server.Server;  // DDE Server Project Namespaces
 using System.Configuration.Install;
 
 
-using LorvaDex_Common;
-using LorvaDex_NSE;
-using LorvaDex_CCIL;
-using LorvaDex_NCX;
-using LorvaDex_UI;
-using LorvaDex_Global;
-using LorvaDex_ICEX;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_BSE;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_BSEINX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_LME;
-using LorvaDex_TPContributors;
-using LorvaDex_MCX_SE;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_CMOTSNews;
+using TickerPlant_Common;
+using TickerPlant_NSE;
+using TickerPlant_CCIL;
+using TickerPlant_NCX;
+using TickerPlant_UI;
+using TickerPlant_Global;
+using TickerPlant_ICEX;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_BSE;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_BSEINX;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_LME;
+using TickerPlant_TPContributors;
+using TickerPlant_MCX_SE;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_CMOTSNews;
 using LorvaDex_CMOTSNewsUI;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
 
-using Lorvadex_SpreadSymbol;
+using Tickerplant_SpreadSymbol;
 using VelviNor;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 
 namespace BriroDor
 {
@@ -340,7 +340,7 @@ namespace BriroDor
 
                 // An expire flag of TRUE points at a single instrument, while MULTIPLE_INDEX
                 // points at an index broadcast, which is keyed without a token.
-                if (nExpireFlag == (int)LorvaDex_Global.CGlobalVariables.TRUE)
+                if (nExpireFlag == (int)TickerPlant_Global.CGlobalVariables.TRUE)
                 {
                     if (f_strSheetIdentifierKey.Contains("FUTIDX") == false && f_strSheetIdentifierKey.Contains("FUTSTK") == false)
                     {
@@ -358,7 +358,7 @@ namespace BriroDor
                         }
                     }
                 }
-                else if (nExpireFlag == (int)LorvaDex_Global.CGlobalVariables.MULTIPLE_INDEX)
+                else if (nExpireFlag == (int)TickerPlant_Global.CGlobalVariables.MULTIPLE_INDEX)
                 {
                     int nTempExchangetype = nExchangetype;
 
@@ -378,7 +378,7 @@ namespace BriroDor
             {
                 if (f_strSheetIdentifierKey.Contains("FUTCUR") == false)
                     nInstrumenttype = (int)InstrumentTypeNCXCD.NCXInstrument_EQ;
-                if (nExpireFlag == (int)LorvaDex_Global.CGlobalVariables.TRUE)
+                if (nExpireFlag == (int)TickerPlant_Global.CGlobalVariables.TRUE)
                 {
                     if (f_strSheetIdentifierKey.Contains("FUTCUR") == false)
                     {
@@ -409,13 +409,13 @@ namespace BriroDor
                 // Instrument type 1 never reaches this branch. Every other instrument type is
                 // keyed as an MCX-SX equity.
                 nInstrumenttype = (int)InstrumentTypeMCXCD.MCXInstrument_EQ;
-                if (nExpireFlag == (int)LorvaDex_Global.CGlobalVariables.TRUE)
+                if (nExpireFlag == (int)TickerPlant_Global.CGlobalVariables.TRUE)
                 {
                     if (-1 == CMCXSEEQTouchlineDetail.CreateKey(nSegmentId, nInstrumenttype, nExchangetype, ASCIIEncoding.ASCII.GetBytes(strToken), Convert.ToByte('N'), ref strEqKey))
                     {
                     }
                 }
-                else if (nExpireFlag == (int)LorvaDex_Global.CGlobalVariables.MULTIPLE_INDEX)
+                else if (nExpireFlag == (int)TickerPlant_Global.CGlobalVariables.MULTIPLE_INDEX)
                 {
                     int nTempExchangetype = nExchangetype;
                     if (-1 == CMCXSXIndexInfo.CreateKey(nSegmentId, nInstrumenttype, nTempExchangetype, ref strEqKey))
@@ -476,7 +476,7 @@ namespace BriroDor
             else if (nSegmentId == CGlobalVariables.NSE_CD && nInstrumenttype == 1)
             {
                 nInstrumenttype = (int)InstrumentTypeNSECD.NSEInstrument_EQ;
-                if (nExpireFlag == (int)LorvaDex_Global.CGlobalVariables.TRUE)
+                if (nExpireFlag == (int)TickerPlant_Global.CGlobalVariables.TRUE)
                 {
                     if (-1 == CNCXEQTouchlineDetail.CreateKey(nSegmentId, nInstrumenttype, nExchangetype, ASCIIEncoding.ASCII.GetBytes(strToken), ref strEqKey))
                     {
@@ -504,7 +504,7 @@ namespace BriroDor
                     else
                         f_nMsgCode = (int)EXCELRealTimeMessageCode.ERTMC_SHRT_SPECIAL_BCAST;
                     break;
-                case LorvaDex_Global.CGlobalVariables.NCX:
+                case TickerPlant_Global.CGlobalVariables.NCX:
                     f_nMsgCode= (int)EXCELRealTimeMessageCode.ERTMC_SHRT_TOUCHLINE;
                     break;
                 case CGlobalVariables.MCX_SX:

@@ -15,7 +15,7 @@ namespace BriroDor
         private const int SEGMENT_NSECD = 34;
         private const int SEGMENT_NSEFO = 35;
 
-        private void UpdateEqOPRCExcelDataOptionChain(LorvaDex_UI.CMarketWatchDataInfo f_objMarketWatchDataInfo, string f_strKeyInfo, short f_nOnlineFlag)
+        private void UpdateEqOPRCExcelDataOptionChain(TickerPlant_UI.CMarketWatchDataInfo f_objMarketWatchDataInfo, string f_strKeyInfo, short f_nOnlineFlag)
         {
             try
             {

@@ -1,44 +1,44 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using LorvaDex_ICEX;
-using LorvaDex_BSE;
-using LorvaDex_NCX;
-using LorvaDex_NSE;
-using LorvaDex_NCDEX;
-using LorvaDex_MCX;
-using LorvaDex_CCIL;
+using TickerPlant_ICEX;
+using TickerPlant_BSE;
+using TickerPlant_NCX;
+using TickerPlant_NSE;
+using TickerPlant_NCDEX;
+using TickerPlant_MCX;
+using TickerPlant_CCIL;
 using LorvaDex_GenMessage;
 using LorvaDex_MCX_BCAST;
-using LorvaDex_UI;
-using LorvaDex_Common;
-using LorvaDex_BSECOM;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
+using TickerPlant_UI;
+using TickerPlant_Common;
+using TickerPlant_BSECOM;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
 using LorvaDex_INTL_LME;
-using LorvaDex_MCX_SX;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_Insurance;
+using TickerPlant_MCX_SE;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_Insurance;
 using LorvaDex_KSEGlobalIndices;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
 using LorvaDex_GenericFeed;
-using LorvaDex_NMCE;
+using TickerPlant_NMCE;
 using System.Collections.Generic;
 using System.Data;
 using LorvaDex_BURSA;
-using LorvaDex_BFX;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using Lorvadex_SpreadSymbol;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using TickerPlant_BFX;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 using TorveZo;
 using TordaVia;
 using Microsoft.SqlServer.Server;
-using LorvaDex_USE;
+using TickerPlant_USE;
 using DalvaRix;
 using SelveLor;
 using VelviNor;
@@ -70,7 +70,7 @@ namespace BriroDor
                 {
                     // The cast assumes message type 4 always comes with this open-interest class.
                     // A different object throws and is swallowed below.
-                    CLorvaDexNSEFAOOpenInterestInfo l_objNSEFAOOpenInterst = (CLorvaDexNSEFAOOpenInterestInfo)f_objGeneralMessage;
+                    CTickerPlantNSEFAOOpenInterestInfo l_objNSEFAOOpenInterst = (CTickerPlantNSEFAOOpenInterestInfo)f_objGeneralMessage;
                     double l_dOpenInterest = 0.0;
                     string l_strExpiryDate = "";
                     string l_strInstrumentName = "";
@@ -294,7 +294,7 @@ namespace BriroDor
                 {
                     // The currency branch does the same work as type 4, but reads the currency
                     // open-interest class and keeps its own previous-OI maps.
-                    CLorvaDexNCXFAOOpenInterestInfo l_objNSECUROpenInterst = (CLorvaDexNCXFAOOpenInterestInfo)f_objGeneralMessage;
+                    CTickerPlantNCXFAOOpenInterestInfo l_objNSECUROpenInterst = (CTickerPlantNCXFAOOpenInterestInfo)f_objGeneralMessage;
                     double l_dOpenInterest = 0.0;
                     string l_strExpiryDate = "";
                     string l_strInstrumentName = "";

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 namespace BriroDor
 {

@@ -8,12 +8,12 @@ using System.Runtime.Serialization.Json;
 using System.Threading;
 using System.Windows.Forms;
 using RTD_Excel;
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_UI;
 using LorvaDex.LorvaDexDDE;
 using LorvaDex_Keys;
-using LorvaDex_UI.LorvaDex_UIOptionChain;
+using TickerPlant_UI.LorvaDex_UIOptionChain;
 
 namespace BriroDor
 {

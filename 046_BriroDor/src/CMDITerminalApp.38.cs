@@ -57,7 +57,7 @@ namespace BriroDor
     using TickerPlant_BORSAITALIANA;
     using TickerPlant_BURSAMALAYSIA;
     using TickerPlant_LIFFE;
-    using TickerPlant_PreciousMetal;
+    using TickerPlant_PRECIOUSMETAL;
     using TickerPlant_BSEINDIA;
     using TickerPlant_SSE;
     using TickerPlant_TickerPlant_SGX;

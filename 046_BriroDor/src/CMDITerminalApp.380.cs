@@ -6,15 +6,15 @@ namespace BriroDor
     using System.Data;
     using System.Text;
     using System.Windows.Forms;
-    using LorvaDex_ACE;
-    using LorvaDex_BSECOM;
-    using LorvaDex_BURSAMALAYSIA;
-    using LorvaDex_COMEX;
-    using LorvaDex_Common;
-    using LorvaDex_DGCX;
-    using LorvaDex_MoneyMarket;
-    using LorvaDex_NYMEX;
-    using LorvaDex_UI;
+    using TickerPlant_ACE;
+    using TickerPlant_BSECOM;
+    using TickerPlant_BURSAMALAYSIA;
+    using TickerPlant_COMEX;
+    using TickerPlant_Common;
+    using TickerPlant_DGCX;
+    using TickerPlant_MoneyMarket;
+    using TickerPlant_NYMEX;
+    using TickerPlant_UI;
 
     public partial class CMDITerminalApp : Form
     {
@@ -2101,7 +2101,7 @@ namespace BriroDor
 							// with the sheet.
 							strReqIdNew = strReqIdNew.Replace('|', '#');
                         }
-                        LorvaDex_UI.CColumnInfo clmInfo = new LorvaDex_UI.CColumnInfo();
+                        TickerPlant_UI.CColumnInfo clmInfo = new TickerPlant_UI.CColumnInfo();
 						string strTemPSIKey = "";
                         string strRTDCol = "";
                         if (strReqIdNew != "")

@@ -2,9 +2,9 @@ using System;
 using System.Windows.Forms;
 using System.Xml;
 
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_UI;
 
 namespace BriroDor
 {
@@ -26,8 +26,8 @@ namespace BriroDor
 
             // The path is the startup folder, then the user id folder, then the preferences file.
             // m_strUserId must be set before this runs, or the path points at the wrong folder.
-            string l_strPreferencesPath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserId + "\\" +
-                                                      LorvaDex_Global.CUserPreferenceConstants.USER_PREFERENCES_FILE;
+            string l_strPreferencesPath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserId + "\\" +
+                                                      TickerPlant_Global.CUserPreferenceConstants.USER_PREFERENCES_FILE;
 
 
 

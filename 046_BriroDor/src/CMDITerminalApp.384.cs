@@ -3,16 +3,16 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Configuration.Install;
 using System.Net.Sockets;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using System.Data.OleDb;
 using System.Collections.Generic;
 using Microsoft.Win32;
-using LorvaDex_UI;
-using LorvaDex_ICEX;
-using LorvaDex_NCX;
-using LorvaDex_Tullett;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
+using TickerPlant_UI;
+using TickerPlant_ICEX;
+using TickerPlant_NCX;
+using TickerPlant_Tullett;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
 
 namespace BriroDor
     {
@@ -53,11 +53,11 @@ namespace BriroDor
                                     // over from an earlier message.
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                         {
-                                        LorvaDex_ICEX.CLorvaDexICEXTouchline objICEXTouchline = (LorvaDex_ICEX.CLorvaDexICEXTouchline)f_objGeneralMessage;
+                                        TickerPlant_ICEX.CLorvaDexICEXTouchline objICEXTouchline = (TickerPlant_ICEX.CLorvaDexICEXTouchline)f_objGeneralMessage;
                                         string strKey = "";
                                         // The key builder fills strKey. On failure the whole call
                                         // returns -1 at once, with no update and no log line.
-                                        if (-1 == LorvaDex_ICEX.CICEXFAOTouchlineDetail.CreateKey(objICEXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objICEXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objICEXTouchline.m_nFTCode, objICEXTouchline.m_btUniqueIdentifier, objICEXTouchline.m_btSymbol, objICEXTouchline.m_nExpiryDate, objICEXTouchline.m_nStrikePrice, objICEXTouchline.m_btOptionType, out strKey))
+                                        if (-1 == TickerPlant_ICEX.CICEXFAOTouchlineDetail.CreateKey(objICEXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objICEXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objICEXTouchline.m_nFTCode, objICEXTouchline.m_btUniqueIdentifier, objICEXTouchline.m_btSymbol, objICEXTouchline.m_nExpiryDate, objICEXTouchline.m_nStrikePrice, objICEXTouchline.m_btOptionType, out strKey))
                                             { return (-1); }
 
                                         // The key is '|'-separated, and field 5 is the contract
@@ -120,11 +120,11 @@ namespace BriroDor
                                 case CICEXMsgCode.TOUCHLINE:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    LorvaDex_ICEX.CLorvaDexICEXTouchline objICEXTouchline = (LorvaDex_ICEX.CLorvaDexICEXTouchline)f_objGeneralMessage;
+                                    TickerPlant_ICEX.CLorvaDexICEXTouchline objICEXTouchline = (TickerPlant_ICEX.CLorvaDexICEXTouchline)f_objGeneralMessage;
                                     string strKey = "";
                                     // The spot key builder is used here and no alias is applied,
                                     // so spot rows are always keyed by the real contract.
-                                    if (-1 == LorvaDex_ICEX.CICEXSpotTouchlineDetail.CreateKey(objICEXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objICEXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objICEXTouchline.m_nFTCode, objICEXTouchline.m_btUniqueIdentifier, objICEXTouchline.m_btSymbol, objICEXTouchline.m_nExpiryDate, objICEXTouchline.m_nStrikePrice, objICEXTouchline.m_btOptionType, out strKey))
+                                    if (-1 == TickerPlant_ICEX.CICEXSpotTouchlineDetail.CreateKey(objICEXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objICEXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objICEXTouchline.m_nFTCode, objICEXTouchline.m_btUniqueIdentifier, objICEXTouchline.m_btSymbol, objICEXTouchline.m_nExpiryDate, objICEXTouchline.m_nStrikePrice, objICEXTouchline.m_btOptionType, out strKey))
                                         { return (-1); }
                                         objMarketWatchDataInfo.CopyFrom(objICEXTouchline);
                                         // Without an alias, both the minute check and the
@@ -163,10 +163,10 @@ namespace BriroDor
                                         {
                                         objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                         var strKey = "";
-                                        var objLorvaDexBSEEQMarketPictureInfo = (LorvaDex_BSE.CLorvaDexBSEEQMarketPictureInfo)f_objGeneralMessage;
+                                        var objLorvaDexBSEEQMarketPictureInfo = (TickerPlant_BSE.CTickerPlantBSEEQMarketPictureInfo)f_objGeneralMessage;
                                         // The BSE market picture key uses only segment, instrument
                                         // and the code nested in the detail record.
-                                        if (-1 == LorvaDex_BSE.CBSEEQMarketPictureInfo.CreateKey(objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nFTCode, out strKey))
+                                        if (-1 == TickerPlant_BSE.CBSEEQMarketPictureInfo.CreateKey(objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nFTCode, out strKey))
                                             { return (-1); }
 
                                         objMarketWatchDataInfo.CopyFrom(objLorvaDexBSEEQMarketPictureInfo);
@@ -185,9 +185,9 @@ namespace BriroDor
                                     case CBSEEQIndicesMsgCode.INDICES:
                                         {
                                         objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                        var objTerminalBSEEQIndicesInfo = (LorvaDex_BSE.CTerminalBSEEQIndicesInfo)f_objGeneralMessage;
+                                        var objTerminalBSEEQIndicesInfo = (TickerPlant_BSE.CTerminalBSEEQIndicesInfo)f_objGeneralMessage;
                                         var strKey = "";
-                                        if (-1 == LorvaDex_BSE.CBSEEQIndicesInfo.CreateKey(objTerminalBSEEQIndicesInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objTerminalBSEEQIndicesInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objTerminalBSEEQIndicesInfo.m_objTerminalBSEEQIndicesInfoReply.m_nFTCode, out strKey))
+                                        if (-1 == TickerPlant_BSE.CBSEEQIndicesInfo.CreateKey(objTerminalBSEEQIndicesInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objTerminalBSEEQIndicesInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objTerminalBSEEQIndicesInfo.m_objTerminalBSEEQIndicesInfoReply.m_nFTCode, out strKey))
                                             {
                                             // This failure is logged before returning -1, unlike
                                             // most branches that return silently.
@@ -237,11 +237,11 @@ namespace BriroDor
                                 case CNSEEQIndicesMsgCode.EQ:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objNSEEQTouchline = (LorvaDex_NSE.CLorvaDexNSEEQTouchline)f_objGeneralMessage;
+                                    var objNSEEQTouchline = (TickerPlant_NSE.CTickerPlantNSEEQTouchline)f_objGeneralMessage;
                                     var strKey = "";
                                     // The NSE equity key includes series and market type, so the
                                     // same code in another series is a separate row.
-                                    if (-1 == LorvaDex_NSE.CNSEEQTouchlineDetail.CreateKey(objNSEEQTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNSEEQTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNSEEQTouchline.m_nFTCode, objNSEEQTouchline.m_btSeries, objNSEEQTouchline.m_btMarketType, out strKey))
+                                    if (-1 == TickerPlant_NSE.CNSEEQTouchlineDetail.CreateKey(objNSEEQTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNSEEQTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNSEEQTouchline.m_nFTCode, objNSEEQTouchline.m_btSeries, objNSEEQTouchline.m_btMarketType, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objNSEEQTouchline);
                                     if (m_objDailyMinuteHashTable.ContainsKey(strKey) && m_objControlBCastMonitor.IsBCastKeyExist(strKey) == 1)
@@ -265,12 +265,12 @@ namespace BriroDor
                                     }
                                 case CNSEEQIndicesMsgCode.MULTIPLE_INDICES_BCAST:
                                     {
-                                    var objNSEEQMultipleIndicesBcast = (LorvaDex_NSE.CLorvaDexNSEEQMultipleIndicesBcast)f_objGeneralMessage;
+                                    var objNSEEQMultipleIndicesBcast = (TickerPlant_NSE.CTickerPlantNSEEQMultipleIndicesBcast)f_objGeneralMessage;
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var strKey = "";
                                     // Multiple-index broadcasts share this one handler. Each call
                                     // carries one index's code.
-                                    if (-1 == LorvaDex_NSE.CNSEEQIndicesInfo.CreateKey(objNSEEQMultipleIndicesBcast.m_objLorvaDexMsgHeader.m_nSegmentId, objNSEEQMultipleIndicesBcast.m_objLorvaDexMsgHeader.m_nInstrumentType, objNSEEQMultipleIndicesBcast.m_nFTCode, out strKey))
+                                    if (-1 == TickerPlant_NSE.CNSEEQIndicesInfo.CreateKey(objNSEEQMultipleIndicesBcast.m_objLorvaDexMsgHeader.m_nSegmentId, objNSEEQMultipleIndicesBcast.m_objLorvaDexMsgHeader.m_nInstrumentType, objNSEEQMultipleIndicesBcast.m_nFTCode, out strKey))
                                         {
                                         // Logged on failure like the BSE indices path. The tag
                                         // text differs from the BSE one, which affects log
@@ -307,11 +307,11 @@ namespace BriroDor
                                 case CNSEFAOMsgCode.TOUCHLINE:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objNSEFAOTouchline = (LorvaDex_NSE.CLorvaDexNSEFAOTouchline)f_objGeneralMessage;
+                                    var objNSEFAOTouchline = (TickerPlant_NSE.CTickerPlantNSEFAOTouchline)f_objGeneralMessage;
                                     var strKey = "";
                                     // The FAO key builder takes instrument, expiry, strike and
                                     // option type, so each strike and side is its own row.
-                                    if (-1 == LorvaDex_NSE.CNSEFAOTouchlineDetail.CreateKey(objNSEFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNSEFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNSEFAOTouchline.m_nFTCode, objNSEFAOTouchline.m_btInstrument, objNSEFAOTouchline.m_nExpiryDate, objNSEFAOTouchline.m_nStrikePrice, objNSEFAOTouchline.m_btOptionType, out strKey))
+                                    if (-1 == TickerPlant_NSE.CNSEFAOTouchlineDetail.CreateKey(objNSEFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNSEFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNSEFAOTouchline.m_nFTCode, objNSEFAOTouchline.m_btInstrument, objNSEFAOTouchline.m_nExpiryDate, objNSEFAOTouchline.m_nStrikePrice, objNSEFAOTouchline.m_btOptionType, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objNSEFAOTouchline);
                                     // The contract type is set before the OI lookups so every
@@ -393,11 +393,11 @@ namespace BriroDor
                                 case CNSEFAOMsgCode.OI:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objNSEFAOOpenInterestInfo = (LorvaDex_NSE.CLorvaDexNSEFAOOpenInterestInfo)f_objGeneralMessage;
+                                    var objNSEFAOOpenInterestInfo = (TickerPlant_NSE.CTickerPlantNSEFAOOpenInterestInfo)f_objGeneralMessage;
                                     var strKey = "";
                                     // The touchline key builder is reused so OI rows line up with
                                     // the touchline rows of the same contract.
-                                    if (-1 == LorvaDex_NSE.CNSEFAOTouchlineDetail.CreateKey(objNSEFAOOpenInterestInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objNSEFAOOpenInterestInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objNSEFAOOpenInterestInfo.m_nFTCode, objNSEFAOOpenInterestInfo.m_btInstrument, objNSEFAOOpenInterestInfo.m_nExpiryDate, objNSEFAOOpenInterestInfo.m_nStrikePrice, objNSEFAOOpenInterestInfo.m_btOptionType, out strKey))
+                                    if (-1 == TickerPlant_NSE.CNSEFAOTouchlineDetail.CreateKey(objNSEFAOOpenInterestInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objNSEFAOOpenInterestInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objNSEFAOOpenInterestInfo.m_nFTCode, objNSEFAOOpenInterestInfo.m_btInstrument, objNSEFAOOpenInterestInfo.m_nExpiryDate, objNSEFAOOpenInterestInfo.m_nStrikePrice, objNSEFAOOpenInterestInfo.m_btOptionType, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objNSEFAOOpenInterestInfo);
                                     objMarketWatchDataInfo.m_nContractType = nContType;
@@ -508,11 +508,11 @@ namespace BriroDor
                                 case CNSEFAOMsgCode.MARKET_PICTURE_SPREAD:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objNSEFAOSpreadTouchline = (LorvaDex_NSE.CLorvaDexNSEFAOSpreadTouchline)f_objGeneralMessage;
+                                    var objNSEFAOSpreadTouchline = (TickerPlant_NSE.CTickerPlantNSEFAOSpreadTouchline)f_objGeneralMessage;
                                     var strKey = "";
                                     // Spread keys combine both legs' code, instrument, expiry,
                                     // strike and option type.
-                                    if (-1 == LorvaDex_NSE.CNSEFAOSpreadTouchlineDetail.CreateKey(objNSEFAOSpreadTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNSEFAOSpreadTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNSEFAOSpreadTouchline.m_nFTCode1, objNSEFAOSpreadTouchline.m_btInstrument1, objNSEFAOSpreadTouchline.m_nExpiryDate1, objNSEFAOSpreadTouchline.m_nStrikePrice1, objNSEFAOSpreadTouchline.m_btOptionType1, objNSEFAOSpreadTouchline.m_nFTCode2, objNSEFAOSpreadTouchline.m_btInstrument2, objNSEFAOSpreadTouchline.m_nExpiryDate2, objNSEFAOSpreadTouchline.m_nStrikePrice2, objNSEFAOSpreadTouchline.m_btOptionType2, out strKey))
+                                    if (-1 == TickerPlant_NSE.CNSEFAOSpreadTouchlineDetail.CreateKey(objNSEFAOSpreadTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNSEFAOSpreadTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNSEFAOSpreadTouchline.m_nFTCode1, objNSEFAOSpreadTouchline.m_btInstrument1, objNSEFAOSpreadTouchline.m_nExpiryDate1, objNSEFAOSpreadTouchline.m_nStrikePrice1, objNSEFAOSpreadTouchline.m_btOptionType1, objNSEFAOSpreadTouchline.m_nFTCode2, objNSEFAOSpreadTouchline.m_btInstrument2, objNSEFAOSpreadTouchline.m_nExpiryDate2, objNSEFAOSpreadTouchline.m_nStrikePrice2, objNSEFAOSpreadTouchline.m_btOptionType2, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objNSEFAOSpreadTouchline);
                                     objMarketWatchDataInfo.m_nContractType = nContType;
@@ -588,9 +588,9 @@ namespace BriroDor
                                 case CNSEWDMMsgCode.TOUCHLINE:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objNSEWDMTouchline = (LorvaDex_NSE.CLorvaDexNSEWDMTouchline)f_objGeneralMessage;
+                                    var objNSEWDMTouchline = (TickerPlant_NSE.CTickerPlantNSEWDMTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == LorvaDex_NSE.CNSEWDMTouchlineDetail.CreateKey(objNSEWDMTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNSEWDMTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNSEWDMTouchline.m_nFTCode, objNSEWDMTouchline.m_btSymbol, out strKey))
+                                    if (-1 == TickerPlant_NSE.CNSEWDMTouchlineDetail.CreateKey(objNSEWDMTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNSEWDMTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNSEWDMTouchline.m_nFTCode, objNSEWDMTouchline.m_btSymbol, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objNSEWDMTouchline);
                                     // STO touchlines are pushed with no subscription, minute or
@@ -612,9 +612,9 @@ namespace BriroDor
                                 case CNSECorporateBondMsgCode.TOUCHLINE:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objNSECORPBONDTouchline = (LorvaDex_NSE.CLorvaDexNSECORPBONDTouchline)f_objGeneralMessage;
+                                    var objNSECORPBONDTouchline = (TickerPlant_NSE.CLorvaDexNSECORPBONDTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == LorvaDex_NSE.CNSECORPBONDTouchlineDetail.CreateKey(objNSECORPBONDTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNSECORPBONDTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNSECORPBONDTouchline.m_nFTCode, objNSECORPBONDTouchline.m_btFIMSymbol, out strKey))
+                                    if (-1 == TickerPlant_NSE.CNSECORPBONDTouchlineDetail.CreateKey(objNSECORPBONDTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNSECORPBONDTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNSECORPBONDTouchline.m_nFTCode, objNSECORPBONDTouchline.m_btFIMSymbol, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objNSECORPBONDTouchline);
                                     // Corporate bond rows are also pushed for every message, with
@@ -635,11 +635,11 @@ namespace BriroDor
                                 case CNSEDebtMsgCode.TOUCHLINE:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objNSEDEBTTouchline = (LorvaDex_NSE.CLorvaDexNSEDEBTTouchline)f_objGeneralMessage;
+                                    var objNSEDEBTTouchline = (TickerPlant_NSE.CTickerPlantNSEDEBTTouchline)f_objGeneralMessage;
                                     var strKey = "";
                                     // Debt keys include the maturity date as well as symbol and
                                     // instrument.
-                                    if (-1 == LorvaDex_NSE.CNSEDEBTTouchlineDetail.CreateKey(objNSEDEBTTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNSEDEBTTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNSEDEBTTouchline.m_nFTCode, objNSEDEBTTouchline.m_btInstrument, objNSEDEBTTouchline.m_btSymbol, objNSEDEBTTouchline.m_nMaturityDate, out strKey))
+                                    if (-1 == TickerPlant_NSE.CNSEDEBTTouchlineDetail.CreateKey(objNSEDEBTTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNSEDEBTTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNSEDEBTTouchline.m_nFTCode, objNSEDEBTTouchline.m_btInstrument, objNSEDEBTTouchline.m_btSymbol, objNSEDEBTTouchline.m_nMaturityDate, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objNSEDEBTTouchline);
                                     UpdateExcelData(objMarketWatchDataInfo, strKey, f_objArrayList, f_nOnlineFlag);
@@ -668,11 +668,11 @@ namespace BriroDor
                                 case CMCX.MCXMsgCode.TOUCHLINE:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objMCXFAOTouchline = (LorvaDex_MCX.CLorvaDexMCXTouchline)f_objGeneralMessage;
+                                    var objMCXFAOTouchline = (TickerPlant_MCX.CTickerPlantMCXTouchline)f_objGeneralMessage;
                                     var strKey = "";
                                     // The MCX FAO key uses the underlying identifier with the
                                     // MCX-specific expiry, strike and option fields.
-                                    if (-1 == LorvaDex_MCX.CMCXFAOTouchlineDetail.CreateKey(objMCXFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCXFAOTouchline.m_nFTCode, objMCXFAOTouchline.m_nIdentifierOfTheUnderlying, objMCXFAOTouchline.m_nMCXContractExpiry, objMCXFAOTouchline.m_nMCXStrikePrice, objMCXFAOTouchline.m_btMCXOptionType, out strKey))
+                                    if (-1 == TickerPlant_MCX.CMCXFAOTouchlineDetail.CreateKey(objMCXFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCXFAOTouchline.m_nFTCode, objMCXFAOTouchline.m_nIdentifierOfTheUnderlying, objMCXFAOTouchline.m_nMCXContractExpiry, objMCXFAOTouchline.m_nMCXStrikePrice, objMCXFAOTouchline.m_btMCXOptionType, out strKey))
                                         { return (-1); }
 
                                     String[] arFieldsArray = strKey.Split(new Char[] { '|' });
@@ -737,9 +737,9 @@ namespace BriroDor
                                 case CMCX.MCXMsgCode.INDICES:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objMCXIndex = (LorvaDex_MCX.CLorvaDexMCXIndex)f_objGeneralMessage;
+                                    var objMCXIndex = (TickerPlant_MCX.CTickerPlantMCXIndex)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == LorvaDex_MCX.CMCXIndexInfo.CreateKey(objMCXIndex.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXIndex.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCXIndex.m_nFTCode, out strKey))
+                                    if (-1 == TickerPlant_MCX.CMCXIndexInfo.CreateKey(objMCXIndex.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXIndex.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCXIndex.m_nFTCode, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objMCXIndex);
                                     // MCX index rows are pushed for every message, with no
@@ -761,11 +761,11 @@ namespace BriroDor
                                 case CMCX.MCXMsgCode.TOUCHLINE:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objMCXFAOTouchline = (LorvaDex_MCX.CLorvaDexMCXTouchline)f_objGeneralMessage;
+                                    var objMCXFAOTouchline = (TickerPlant_MCX.CTickerPlantMCXTouchline)f_objGeneralMessage;
                                     var strKey = "";
                                     // MCX spot rows are keyed by the instrument identifier with no
                                     // alias. A spot row therefore has one fixed key.
-                                    if (-1 == LorvaDex_MCX.CMCXSpotTouchlineDetail.CreateKey(objMCXFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCXFAOTouchline.m_nFTCode, objMCXFAOTouchline.m_nInstrumentIdentifier, out strKey))
+                                    if (-1 == TickerPlant_MCX.CMCXSpotTouchlineDetail.CreateKey(objMCXFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCXFAOTouchline.m_nFTCode, objMCXFAOTouchline.m_nInstrumentIdentifier, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objMCXFAOTouchline);
                                     if (m_objDailyMinuteHashTable.ContainsKey(strKey) && m_objControlBCastMonitor.IsBCastKeyExist(strKey) == 1)
@@ -782,9 +782,9 @@ namespace BriroDor
                                 case CMCX.MCXMsgCode.INDICES:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objMCXIndex = (LorvaDex_MCX.CLorvaDexMCXIndex)f_objGeneralMessage;
+                                    var objMCXIndex = (TickerPlant_MCX.CTickerPlantMCXIndex)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == LorvaDex_MCX.CMCXIndexInfo.CreateKey(objMCXIndex.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXIndex.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCXIndex.m_nFTCode, out strKey))
+                                    if (-1 == TickerPlant_MCX.CMCXIndexInfo.CreateKey(objMCXIndex.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXIndex.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCXIndex.m_nFTCode, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objMCXIndex);
                                     UpdateExcelData(objMarketWatchDataInfo, strKey, f_objArrayList, f_nOnlineFlag);
@@ -815,11 +815,11 @@ namespace BriroDor
                                 case CCOMEX.COMEXMsgCode.TOUCHLINE:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objCOMEXFAOTouchline = (LorvaDex_COMEX.CLorvaDexCOMEXTouchline)f_objGeneralMessage;
+                                    var objCOMEXFAOTouchline = (TickerPlant_COMEX.CLorvaDexCOMEXTouchline)f_objGeneralMessage;
                                     var strKey = "";
                                     // COMEX keys have no '|' contract field. The alias replaces
                                     // the last backslash segment instead.
-                                    if (-1 == LorvaDex_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(objCOMEXFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCOMEXFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCOMEXFAOTouchline.m_nFTCode, objCOMEXFAOTouchline.m_btExchangeSymbol, out strKey))
+                                    if (-1 == TickerPlant_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(objCOMEXFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCOMEXFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCOMEXFAOTouchline.m_nFTCode, objCOMEXFAOTouchline.m_btExchangeSymbol, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objCOMEXFAOTouchline);
                                     objMarketWatchDataInfo.m_nContractType = nContType;
@@ -885,11 +885,11 @@ namespace BriroDor
                                 case CNCDEXMsgCode.TOUCHLINE:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objNCDEXFAOTouchline = (LorvaDex_NCDEX.CLorvaDexNCDEXFAOTouchline)f_objGeneralMessage;
+                                    var objNCDEXFAOTouchline = (TickerPlant_NCDEX.CTickerPlantNCDEXFAOTouchline)f_objGeneralMessage;
                                     var strKey = "";
                                     // NCDEX FAO keys also carry market type and symbol, so the
                                     // builder takes nine key fields.
-                                    if (-1 == LorvaDex_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(objNCDEXFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNCDEXFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNCDEXFAOTouchline.m_nFTCode, objNCDEXFAOTouchline.m_btInstrument, objNCDEXFAOTouchline.m_nExpiryDate, objNCDEXFAOTouchline.m_nStrikePrice, objNCDEXFAOTouchline.m_btOptionType,objNCDEXFAOTouchline.m_btMarketType,objNCDEXFAOTouchline.m_btSymbol, out strKey))
+                                    if (-1 == TickerPlant_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(objNCDEXFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNCDEXFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNCDEXFAOTouchline.m_nFTCode, objNCDEXFAOTouchline.m_btInstrument, objNCDEXFAOTouchline.m_nExpiryDate, objNCDEXFAOTouchline.m_nStrikePrice, objNCDEXFAOTouchline.m_btOptionType,objNCDEXFAOTouchline.m_btMarketType,objNCDEXFAOTouchline.m_btSymbol, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objNCDEXFAOTouchline);
                                     objMarketWatchDataInfo.m_nContractType = nContType;
@@ -963,9 +963,9 @@ namespace BriroDor
                                 case CNCDEXMsgCode.INDICES:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objNCDEXIndex = (LorvaDex_NCDEX.CLorvaDexNCDEXIndex)f_objGeneralMessage;
+                                    var objNCDEXIndex = (TickerPlant_NCDEX.CTickerPlantNCDEXIndex)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == LorvaDex_NCDEX.CNCDEXIndexInfo.CreateKey(objNCDEXIndex.m_objLorvaDexMsgHeader.m_nSegmentId, objNCDEXIndex.m_objLorvaDexMsgHeader.m_nInstrumentType, objNCDEXIndex.m_nFTCode, out strKey))
+                                    if (-1 == TickerPlant_NCDEX.CNCDEXIndexInfo.CreateKey(objNCDEXIndex.m_objLorvaDexMsgHeader.m_nSegmentId, objNCDEXIndex.m_objLorvaDexMsgHeader.m_nInstrumentType, objNCDEXIndex.m_nFTCode, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objNCDEXIndex);
                                     // NCDEX index rows are pushed for every message, with no
@@ -976,11 +976,11 @@ namespace BriroDor
                                 case CNCDEXMsgCode.OI:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objNCDEXOpenInterest = (LorvaDex_NCDEX.CLorvaDexNCDEXOpenInterest)f_objGeneralMessage;
+                                    var objNCDEXOpenInterest = (TickerPlant_NCDEX.CLorvaDexNCDEXOpenInterest)f_objGeneralMessage;
                                     var strKey = "";
                                     // The OI key is built with the touchline builder and the same
                                     // nine fields, so OI and price rows share one key.
-                                    if (-1 == LorvaDex_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(objNCDEXOpenInterest.m_objLorvaDexMsgHeader.m_nSegmentId, objNCDEXOpenInterest.m_objLorvaDexMsgHeader.m_nInstrumentType, objNCDEXOpenInterest.m_nFTCode, objNCDEXOpenInterest.m_btInstrument, objNCDEXOpenInterest.m_nExpiryDate, objNCDEXOpenInterest.m_nStrikePrice, objNCDEXOpenInterest.m_btOptionType, objNCDEXOpenInterest.m_btMarketType, objNCDEXOpenInterest.m_btSymbol, out strKey))
+                                    if (-1 == TickerPlant_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(objNCDEXOpenInterest.m_objLorvaDexMsgHeader.m_nSegmentId, objNCDEXOpenInterest.m_objLorvaDexMsgHeader.m_nInstrumentType, objNCDEXOpenInterest.m_nFTCode, objNCDEXOpenInterest.m_btInstrument, objNCDEXOpenInterest.m_nExpiryDate, objNCDEXOpenInterest.m_nStrikePrice, objNCDEXOpenInterest.m_btOptionType, objNCDEXOpenInterest.m_btMarketType, objNCDEXOpenInterest.m_btSymbol, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objNCDEXOpenInterest);
                                     objMarketWatchDataInfo.m_nContractType = nContType;
@@ -1052,9 +1052,9 @@ namespace BriroDor
                                 case CNCDEXMsgCode.TOUCHLINE:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objNCDEXSpotTouchline = (LorvaDex_NCDEX.CLorvaDexNCDEXSpotTouchline)f_objGeneralMessage;
+                                    var objNCDEXSpotTouchline = (TickerPlant_NCDEX.CLorvaDexNCDEXSpotTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == LorvaDex_NCDEX.CNCDEXSpotTouchlineDetail.CreateKey(objNCDEXSpotTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNCDEXSpotTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNCDEXSpotTouchline.m_nFTCode, objNCDEXSpotTouchline.m_btSymbol, out strKey))
+                                    if (-1 == TickerPlant_NCDEX.CNCDEXSpotTouchlineDetail.CreateKey(objNCDEXSpotTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNCDEXSpotTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNCDEXSpotTouchline.m_nFTCode, objNCDEXSpotTouchline.m_btSymbol, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objNCDEXSpotTouchline);
                                     // NCDEX spot rows are pushed for every message under the real
@@ -1066,9 +1066,9 @@ namespace BriroDor
                                 case CNCDEXMsgCode.INDICES:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objNCDEXIndex = (LorvaDex_NCDEX.CLorvaDexNCDEXIndex)f_objGeneralMessage;
+                                    var objNCDEXIndex = (TickerPlant_NCDEX.CTickerPlantNCDEXIndex)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == LorvaDex_NCDEX.CNCDEXIndexInfo.CreateKey(objNCDEXIndex.m_objLorvaDexMsgHeader.m_nSegmentId, objNCDEXIndex.m_objLorvaDexMsgHeader.m_nInstrumentType, objNCDEXIndex.m_nFTCode, out strKey))
+                                    if (-1 == TickerPlant_NCDEX.CNCDEXIndexInfo.CreateKey(objNCDEXIndex.m_objLorvaDexMsgHeader.m_nSegmentId, objNCDEXIndex.m_objLorvaDexMsgHeader.m_nInstrumentType, objNCDEXIndex.m_nFTCode, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objNCDEXIndex);
                                     UpdateExcelData(objMarketWatchDataInfo, strKey, f_objArrayList, f_nOnlineFlag);
@@ -1099,9 +1099,9 @@ namespace BriroDor
                                 case CLME.LMEMsgCode.METAL_TOUCHLINE:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objLMETouchline = (LorvaDex_LME.CLorvaDexLMETouchline)f_objGeneralMessage;
+                                    var objLMETouchline = (TickerPlant_LME.CTickerPlantLMETouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == LorvaDex_LME.CLMEMetalTouchlineDetail.CreateKey(objLMETouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objLMETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objLMETouchline.m_nFTCode, objLMETouchline.m_btExchangeSymbol, out strKey))
+                                    if (-1 == TickerPlant_LME.CLMEMetalTouchlineDetail.CreateKey(objLMETouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objLMETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objLMETouchline.m_nFTCode, objLMETouchline.m_btExchangeSymbol, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objLMETouchline);
 
@@ -1109,7 +1109,7 @@ namespace BriroDor
                                     // stripped, the detail text is copied in. The symbol buffer
                                     // must be at least as long as the detail buffer, or BlockCopy
                                     // throws ArgumentException.
-                                    if (LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(objMarketWatchDataInfo.m_btSymbolInfo) == "")
+                                    if (TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objMarketWatchDataInfo.m_btSymbolInfo) == "")
                                     {
                                         Buffer.BlockCopy(objMarketWatchDataInfo.m_btSymbolDetailInfo, 0, objMarketWatchDataInfo.m_btSymbolInfo, 0, objMarketWatchDataInfo.m_btSymbolDetailInfo.Length);
                                     }
@@ -1139,9 +1139,9 @@ namespace BriroDor
                                 case CLME.LMEMsgCode.PLASTIC_TOUCHLINE:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objLMETouchline = (LorvaDex_LME.CLorvaDexLMETouchline)f_objGeneralMessage;
+                                    var objLMETouchline = (TickerPlant_LME.CTickerPlantLMETouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == LorvaDex_LME.CLMEPlasticTouchlineDetail.CreateKey(objLMETouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objLMETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objLMETouchline.m_nFTCode, objLMETouchline.m_btExchangeSymbol, out strKey))
+                                    if (-1 == TickerPlant_LME.CLMEPlasticTouchlineDetail.CreateKey(objLMETouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objLMETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objLMETouchline.m_nFTCode, objLMETouchline.m_btExchangeSymbol, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objLMETouchline);
                                     UpdateExcelData(objMarketWatchDataInfo, strKey, f_objArrayList, f_nOnlineFlag);
@@ -1159,9 +1159,9 @@ namespace BriroDor
                                 case CLME.LMEMsgCode.STEEL_TOUCHLINE:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objLMETouchline = (LorvaDex_LME.CLorvaDexLMETouchline)f_objGeneralMessage;
+                                    var objLMETouchline = (TickerPlant_LME.CTickerPlantLMETouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == LorvaDex_LME.CLMESteelTouchlineDetail.CreateKey(objLMETouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objLMETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objLMETouchline.m_nFTCode, objLMETouchline.m_btExchangeSymbol, out strKey))
+                                    if (-1 == TickerPlant_LME.CLMESteelTouchlineDetail.CreateKey(objLMETouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objLMETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objLMETouchline.m_nFTCode, objLMETouchline.m_btExchangeSymbol, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objLMETouchline);
                                     UpdateExcelData(objMarketWatchDataInfo, strKey, f_objArrayList, f_nOnlineFlag);
@@ -1191,11 +1191,11 @@ namespace BriroDor
                             case CMCXSE_Terminal.CMCXSETerminalMsgCode.TERMINAL_CURRENCY_FUT_TOUCHLINE:
                                 {
                                 objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                var objMCXFAOTouchline = (LorvaDex_MCX_SE.CLorvaDexMCXSETouchline)f_objGeneralMessage;
+                                var objMCXFAOTouchline = (TickerPlant_MCX_SE.CTickerPlantMCXSETouchline)f_objGeneralMessage;
                                 var strKey = "";
                                 // The MCXSX builder takes option type before expiry and strike, an
                                 // order different from MCX.
-                                if (-1 == LorvaDex_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(objMCXFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCXFAOTouchline.m_nFTCode, objMCXFAOTouchline.m_nIdentifierOfTheUnderlying, objMCXFAOTouchline.m_btMCXSEOptionType, objMCXFAOTouchline.m_nMCXSEContractExpiry, objMCXFAOTouchline.m_nMCXSEStrikePrice, out strKey))
+                                if (-1 == TickerPlant_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(objMCXFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCXFAOTouchline.m_nFTCode, objMCXFAOTouchline.m_nIdentifierOfTheUnderlying, objMCXFAOTouchline.m_btMCXSEOptionType, objMCXFAOTouchline.m_nMCXSEContractExpiry, objMCXFAOTouchline.m_nMCXSEStrikePrice, out strKey))
                                     { return (-1); }
 
                                     String[] arFieldsArray = strKey.Split(new Char[] { '|' });
@@ -1251,9 +1251,9 @@ namespace BriroDor
                             case CMCXSE_Terminal.CMCXSETerminalMsgCode.TERMINAL_CURRENCY_IRD_TOUCHLINE:
                                 {
                                 objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                var objMCXSEFAOTouchline = (LorvaDex_MCX_SE.CLorvaDexMCXSEIRDTouchline)f_objGeneralMessage;
+                                var objMCXSEFAOTouchline = (TickerPlant_MCX_SE.CTickerPlantMCXSEIRDTouchline)f_objGeneralMessage;
                                 var strKey = "";
-                                if (-1 == LorvaDex_MCX_SE.CMCXSEIRDTouchlineDetail.CreateKey(objMCXSEFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXSEFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCXSEFAOTouchline.m_nFTCode, objMCXSEFAOTouchline.m_nIdentifierOfTheUnderlying, objMCXSEFAOTouchline.m_btMCXSEOptionType, objMCXSEFAOTouchline.m_nMCXSEContractExpiry, objMCXSEFAOTouchline.m_nMCXSEStrikePrice, out strKey))
+                                if (-1 == TickerPlant_MCX_SE.CMCXSEIRDTouchlineDetail.CreateKey(objMCXSEFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXSEFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCXSEFAOTouchline.m_nFTCode, objMCXSEFAOTouchline.m_nIdentifierOfTheUnderlying, objMCXSEFAOTouchline.m_btMCXSEOptionType, objMCXSEFAOTouchline.m_nMCXSEContractExpiry, objMCXSEFAOTouchline.m_nMCXSEStrikePrice, out strKey))
                                     {
                                     return (-1);
                                     }
@@ -1281,9 +1281,9 @@ namespace BriroDor
                             case CMCXSE_Terminal.CMCXSETerminalMsgCode.TERMINAL_EQUITY_EQ_TOUCHLINE:
                                 {
                                 objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                var objMCXSEEQTouchline = (LorvaDex_MCX_SE.CLorvaDexMCXSEEQTouchline)f_objGeneralMessage;
+                                var objMCXSEEQTouchline = (TickerPlant_MCX_SE.CTickerPlantMCXSEEQTouchline)f_objGeneralMessage;
                                 var strKey = "";
-                                if (-1 == LorvaDex_MCX_SE.CMCXSEEQTouchlineDetail.CreateKey(objMCXSEEQTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXSEEQTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCXSEEQTouchline.m_nFTCode, objMCXSEEQTouchline.m_btSeries, objMCXSEEQTouchline.m_nMarketType, out strKey))
+                                if (-1 == TickerPlant_MCX_SE.CMCXSEEQTouchlineDetail.CreateKey(objMCXSEEQTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXSEEQTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCXSEEQTouchline.m_nFTCode, objMCXSEEQTouchline.m_btSeries, objMCXSEEQTouchline.m_nMarketType, out strKey))
                                     { return (-1); }
                                 objMarketWatchDataInfo.CopyFrom(objMCXSEEQTouchline);
 
@@ -1305,13 +1305,13 @@ namespace BriroDor
                                 }
                             case CMCXSE_Terminal.CMCXSETerminalMsgCode.TERMINAL_EQUITY_IDX:
                                 {
-                                var objMCXSEIndex = (LorvaDex_MCX_SE.CLorvaDexMCXSEIndex)f_objGeneralMessage;
+                                var objMCXSEIndex = (TickerPlant_MCX_SE.CLorvaDexMCXSEIndex)f_objGeneralMessage;
                                 objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                 var strKey = "";
                                 // The key for this MCXSX index comes from the NSE index builder,
                                 // so it has that builder's format. Sheets must subscribe with a
                                 // key in that format.
-                                if (-1 == LorvaDex_NSE.CNSEEQIndicesInfo.CreateKey(objMCXSEIndex.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXSEIndex.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCXSEIndex.m_nFTCode, out strKey))
+                                if (-1 == TickerPlant_NSE.CNSEEQIndicesInfo.CreateKey(objMCXSEIndex.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXSEIndex.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCXSEIndex.m_nFTCode, out strKey))
                                     {
                                     CErrorLog.WriteLog("ExcelRTD", "ProcessMessage()", "CMCXSEEQIndicesInfo.CreateKey() Failed.", CErrorLog.ERROR);
                                     return (-1);
@@ -1346,12 +1346,12 @@ namespace BriroDor
                             case CMCXSE_Terminal.CMCXSETerminalMsgCode.TERMINAL_EQUITY_DERV_TOUCHLINE:
                                 {
                                 objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                LorvaDex_MCX_SE.CLorvaDexMCXSEDERVTouchline objMCXSEDERVTouchline = (LorvaDex_MCX_SE.CLorvaDexMCXSEDERVTouchline)f_objGeneralMessage;
+                                TickerPlant_MCX_SE.CLorvaDexMCXSEDERVTouchline objMCXSEDERVTouchline = (TickerPlant_MCX_SE.CLorvaDexMCXSEDERVTouchline)f_objGeneralMessage;
                                 string strKey = "";
                                     {
                                     // The DERV builder takes the underlying identifier, option
                                     // type, expiry and strike in that order.
-                                    if (-1 == LorvaDex_MCX_SE.CMCXSEDERVTouchlineDetail.CreateKey(objMCXSEDERVTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXSEDERVTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCXSEDERVTouchline.m_nFTCode, objMCXSEDERVTouchline.m_nUnderlyingUniqueIdentifier, objMCXSEDERVTouchline.m_btOptionType, objMCXSEDERVTouchline.m_nExpiryDate, objMCXSEDERVTouchline.m_nStrikePrice, out strKey))
+                                    if (-1 == TickerPlant_MCX_SE.CMCXSEDERVTouchlineDetail.CreateKey(objMCXSEDERVTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXSEDERVTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCXSEDERVTouchline.m_nFTCode, objMCXSEDERVTouchline.m_nUnderlyingUniqueIdentifier, objMCXSEDERVTouchline.m_btOptionType, objMCXSEDERVTouchline.m_nExpiryDate, objMCXSEDERVTouchline.m_nStrikePrice, out strKey))
                                         { return (-1); }
 
                                     String[] arFieldsArray = strKey.Split(new Char[] { '|' });
@@ -1404,11 +1404,11 @@ namespace BriroDor
                             case CMCXSE_Terminal.CMCXSETerminalMsgCode.TERMINAL_EQUITY_DEBT_TOUCHLINE:
                                 {
                                 objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                var objMCXSEDEBTTouchline = (LorvaDex_MCX_SE.CLorvaDexMCXSEDEBTTouchline)f_objGeneralMessage;
+                                var objMCXSEDEBTTouchline = (TickerPlant_MCX_SE.CTickerPlantMCXSEDEBTTouchline)f_objGeneralMessage;
                                 var strKey = "";
                                 // MCXSX debt keys use the unique instrument identifier and have no
                                 // alias.
-                                if (-1 == LorvaDex_MCX_SE.CMCXSEDEBTTouchlineDetail.CreateKey(objMCXSEDEBTTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXSEDEBTTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCXSEDEBTTouchline.m_nFTCode, objMCXSEDEBTTouchline.m_nUniqueInstrumentIdentifier, out strKey))
+                                if (-1 == TickerPlant_MCX_SE.CMCXSEDEBTTouchlineDetail.CreateKey(objMCXSEDEBTTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXSEDEBTTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCXSEDEBTTouchline.m_nFTCode, objMCXSEDEBTTouchline.m_nUniqueInstrumentIdentifier, out strKey))
                                     { return (-1); }
 
                                 objMarketWatchDataInfo.CopyFrom(objMCXSEDEBTTouchline);
@@ -1444,11 +1444,11 @@ namespace BriroDor
                                 case CBSECOM_Terminal.CBSECOMTerminalMsgCode.TERMINAL_MARKET_PICTURE:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objBSECOMMarketPictureDetail = (LorvaDex_BSECOM.CLorvaDexBSECOMMarketPictureDetail)f_objGeneralMessage;
+                                    var objBSECOMMarketPictureDetail = (TickerPlant_BSECOM.CTickerPlantBSECOMMarketPictureDetail)f_objGeneralMessage;
                                     var strKey = "";
                                     // BSECOM keys carry scrip code, instrument type and symbol
                                     // ahead of the contract fields.
-                                    if (-1 == LorvaDex_BSECOM.CBSECOMMarketPictureDetail.CreateKey(objBSECOMMarketPictureDetail.m_objLorvaDexMsgHeader.m_nSegmentId, objBSECOMMarketPictureDetail.m_objLorvaDexMsgHeader.m_nInstrumentType, objBSECOMMarketPictureDetail.m_nFTCode, objBSECOMMarketPictureDetail.m_nScripCode, objBSECOMMarketPictureDetail.m_btInstrumentType, objBSECOMMarketPictureDetail.m_btSymbol, objBSECOMMarketPictureDetail.m_nExpiryDate, objBSECOMMarketPictureDetail.m_nStrikePrice, objBSECOMMarketPictureDetail.m_btOptionType, out strKey))
+                                    if (-1 == TickerPlant_BSECOM.CBSECOMMarketPictureDetail.CreateKey(objBSECOMMarketPictureDetail.m_objLorvaDexMsgHeader.m_nSegmentId, objBSECOMMarketPictureDetail.m_objLorvaDexMsgHeader.m_nInstrumentType, objBSECOMMarketPictureDetail.m_nFTCode, objBSECOMMarketPictureDetail.m_nScripCode, objBSECOMMarketPictureDetail.m_btInstrumentType, objBSECOMMarketPictureDetail.m_btSymbol, objBSECOMMarketPictureDetail.m_nExpiryDate, objBSECOMMarketPictureDetail.m_nStrikePrice, objBSECOMMarketPictureDetail.m_btOptionType, out strKey))
                                         { return (-1); }
 
                                     String[] arFieldsArray = strKey.Split(new Char[] { '|' });
@@ -1510,11 +1510,11 @@ namespace BriroDor
                                     {
 
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objBSECOMOpenInterestDetail = (LorvaDex_BSECOM.CLorvaDexBSECOMOpenInterestDetail)f_objGeneralMessage;
+                                    var objBSECOMOpenInterestDetail = (TickerPlant_BSECOM.CTickerPlantBSECOMOpenInterestDetail)f_objGeneralMessage;
                                     var strKey = "";
                                     // OI keys reuse the market picture builder, so OI and price
                                     // rows share a key.
-                                    if (-1 == LorvaDex_BSECOM.CBSECOMMarketPictureDetail.CreateKey(objBSECOMOpenInterestDetail.m_objLorvaDexMsgHeader.m_nSegmentId, objBSECOMOpenInterestDetail.m_objLorvaDexMsgHeader.m_nInstrumentType, objBSECOMOpenInterestDetail.m_nFTCode, objBSECOMOpenInterestDetail.m_nScripCode, objBSECOMOpenInterestDetail.m_btInstrumentType, objBSECOMOpenInterestDetail.m_btSymbol, objBSECOMOpenInterestDetail.m_nExpiryDate, objBSECOMOpenInterestDetail.m_nStrikePrice, objBSECOMOpenInterestDetail.m_btOptionType, out strKey))
+                                    if (-1 == TickerPlant_BSECOM.CBSECOMMarketPictureDetail.CreateKey(objBSECOMOpenInterestDetail.m_objLorvaDexMsgHeader.m_nSegmentId, objBSECOMOpenInterestDetail.m_objLorvaDexMsgHeader.m_nInstrumentType, objBSECOMOpenInterestDetail.m_nFTCode, objBSECOMOpenInterestDetail.m_nScripCode, objBSECOMOpenInterestDetail.m_btInstrumentType, objBSECOMOpenInterestDetail.m_btSymbol, objBSECOMOpenInterestDetail.m_nExpiryDate, objBSECOMOpenInterestDetail.m_nStrikePrice, objBSECOMOpenInterestDetail.m_btOptionType, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objBSECOMOpenInterestDetail);
                                     objMarketWatchDataInfo.m_nContractType = nContType;
@@ -1596,11 +1596,11 @@ namespace BriroDor
                                 case CNSECOMMainBoard.NSECOM_TX_MESSAGE.TRADING.TERMINAL.TOUCHLINE:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objNSECOMFAOTouchline = (LorvaDex_NSECOM.CLorvaDexNSECOMFAOTouchline)f_objGeneralMessage;
+                                    var objNSECOMFAOTouchline = (TickerPlant_NSECOM.CTickerPlantNSECOMFAOTouchline)f_objGeneralMessage;
                                     var strKey = "";
                                     // The NSECOM builder takes symbol before expiry, and the
                                     // contract field is at index 5.
-                                    if (-1 == LorvaDex_NSECOM.CNSECOMFAOTouchlineDetail.CreateKey(objNSECOMFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNSECOMFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNSECOMFAOTouchline.m_nFTCode, objNSECOMFAOTouchline.m_btInstrument, objNSECOMFAOTouchline.m_btSymbol, objNSECOMFAOTouchline.m_nExpiryDate, objNSECOMFAOTouchline.m_nStrikePrice, objNSECOMFAOTouchline.m_btOptionType, out strKey))
+                                    if (-1 == TickerPlant_NSECOM.CNSECOMFAOTouchlineDetail.CreateKey(objNSECOMFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNSECOMFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNSECOMFAOTouchline.m_nFTCode, objNSECOMFAOTouchline.m_btInstrument, objNSECOMFAOTouchline.m_btSymbol, objNSECOMFAOTouchline.m_nExpiryDate, objNSECOMFAOTouchline.m_nStrikePrice, objNSECOMFAOTouchline.m_btOptionType, out strKey))
                                         { return (-1); }
 
                                     String[] arFieldsArray = strKey.Split(new Char[] { '|' });
@@ -1659,9 +1659,9 @@ namespace BriroDor
                                     {
 
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objNSECOMFAOOpenInterestInfo = (LorvaDex_NSECOM.CLorvaDexNSECOMFAOOpenInterestInfo)f_objGeneralMessage;
+                                    var objNSECOMFAOOpenInterestInfo = (TickerPlant_NSECOM.CTickerPlantNSECOMFAOOpenInterestInfo)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == LorvaDex_NSECOM.CNSECOMFAOTouchlineDetail.CreateKey(objNSECOMFAOOpenInterestInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objNSECOMFAOOpenInterestInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objNSECOMFAOOpenInterestInfo.m_nFTCode, objNSECOMFAOOpenInterestInfo.m_btInstrument, objNSECOMFAOOpenInterestInfo.m_btSymbol, objNSECOMFAOOpenInterestInfo.m_nExpiryDate, objNSECOMFAOOpenInterestInfo.m_nStrikePrice, objNSECOMFAOOpenInterestInfo.m_btOptionType, out strKey))
+                                    if (-1 == TickerPlant_NSECOM.CNSECOMFAOTouchlineDetail.CreateKey(objNSECOMFAOOpenInterestInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objNSECOMFAOOpenInterestInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objNSECOMFAOOpenInterestInfo.m_nFTCode, objNSECOMFAOOpenInterestInfo.m_btInstrument, objNSECOMFAOOpenInterestInfo.m_btSymbol, objNSECOMFAOOpenInterestInfo.m_nExpiryDate, objNSECOMFAOOpenInterestInfo.m_nStrikePrice, objNSECOMFAOOpenInterestInfo.m_btOptionType, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objNSECOMFAOOpenInterestInfo);
                                     objMarketWatchDataInfo.m_nContractType = nContType;
@@ -1746,12 +1746,12 @@ namespace BriroDor
                                 #region Touchline
                                 case CNCX.MsgCode.TOUCHLINE:
                                     {
-                                    var objNCXFAOTouchline = (LorvaDex_NCX.CLorvaDexNCXFAOTouchline)f_objGeneralMessage;
+                                    var objNCXFAOTouchline = (TickerPlant_NCX.CTickerPlantNCXFAOTouchline)f_objGeneralMessage;
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var strKey = "";
 
                                     // This failure returns -1 without a log line.
-                                    if (-1 == LorvaDex_NCX.CNCXFAOTouchlineDetail.CreateKey(objNCXFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNCXFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNCXFAOTouchline.m_nFTCode, objNCXFAOTouchline.m_btInstrument, objNCXFAOTouchline.m_nExpiryDate, objNCXFAOTouchline.m_nStrikePrice, objNCXFAOTouchline.m_btOptionType, out strKey))
+                                    if (-1 == TickerPlant_NCX.CNCXFAOTouchlineDetail.CreateKey(objNCXFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNCXFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNCXFAOTouchline.m_nFTCode, objNCXFAOTouchline.m_btInstrument, objNCXFAOTouchline.m_nExpiryDate, objNCXFAOTouchline.m_nStrikePrice, objNCXFAOTouchline.m_btOptionType, out strKey))
                                         {
                                         return -1;
                                         }
@@ -1818,9 +1818,9 @@ namespace BriroDor
                                 case CNCX.MsgCode.OI:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objNCXFAOOpenInterestInfo = (LorvaDex_NCX.CLorvaDexNCXFAOOpenInterestInfo)f_objGeneralMessage;
+                                    var objNCXFAOOpenInterestInfo = (TickerPlant_NCX.CTickerPlantNCXFAOOpenInterestInfo)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == LorvaDex_NCX.CNCXFAOTouchlineDetail.CreateKey(objNCXFAOOpenInterestInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objNCXFAOOpenInterestInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objNCXFAOOpenInterestInfo.m_nFTCode, objNCXFAOOpenInterestInfo.m_btInstrument, objNCXFAOOpenInterestInfo.m_nExpiryDate, objNCXFAOOpenInterestInfo.m_nStrikePrice, objNCXFAOOpenInterestInfo.m_btOptionType, out strKey))
+                                    if (-1 == TickerPlant_NCX.CNCXFAOTouchlineDetail.CreateKey(objNCXFAOOpenInterestInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objNCXFAOOpenInterestInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objNCXFAOOpenInterestInfo.m_nFTCode, objNCXFAOOpenInterestInfo.m_btInstrument, objNCXFAOOpenInterestInfo.m_nExpiryDate, objNCXFAOOpenInterestInfo.m_nStrikePrice, objNCXFAOOpenInterestInfo.m_btOptionType, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objNCXFAOOpenInterestInfo);
                                     objMarketWatchDataInfo.m_nContractType = nContType;
@@ -1902,7 +1902,7 @@ namespace BriroDor
                                     {
                                     // IRD touchlines use the same message class as NCX FAO, with
                                     // an IRD-specific key builder.
-                                    var objNCXIRDTouchline = (LorvaDex_NCX.CLorvaDexNCXFAOTouchline)f_objGeneralMessage;
+                                    var objNCXIRDTouchline = (TickerPlant_NCX.CTickerPlantNCXFAOTouchline)f_objGeneralMessage;
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var strKey = "";
                                     if (-1 == CNCXIRDTouchlineDetail.CreateKey(objNCXIRDTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNCXIRDTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNCXIRDTouchline.m_nFTCode, objNCXIRDTouchline.m_btInstrument, objNCXIRDTouchline.m_nExpiryDate, objNCXIRDTouchline.m_nStrikePrice, objNCXIRDTouchline.m_btOptionType, out strKey))
@@ -1923,7 +1923,7 @@ namespace BriroDor
                                 #region OPEN INTEREST IT =IRD
                                 case CNCX.MsgCode.OI:
                                     {
-                                    var objNCXIRDOpenInterestInfo = (LorvaDex_NCX.CLorvaDexNCXFAOOpenInterestInfo)f_objGeneralMessage;
+                                    var objNCXIRDOpenInterestInfo = (TickerPlant_NCX.CTickerPlantNCXFAOOpenInterestInfo)f_objGeneralMessage;
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var strKey = "";
                                     if (-1 == CNCXIRDTouchlineDetail.CreateKey(objNCXIRDOpenInterestInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objNCXIRDOpenInterestInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objNCXIRDOpenInterestInfo.m_nFTCode, objNCXIRDOpenInterestInfo.m_btInstrument, objNCXIRDOpenInterestInfo.m_nExpiryDate, objNCXIRDOpenInterestInfo.m_nStrikePrice, objNCXIRDOpenInterestInfo.m_btOptionType, out strKey))
@@ -1966,9 +1966,9 @@ namespace BriroDor
                                 case CINTL_FOREX.MsgCode.FOREX_FORWARD:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objINTLFOREXTouchline = (LorvaDex_INTL_FOREX.CLorvaDexIntlFOREXTouchline)f_objGeneralMessage;
+                                    var objINTLFOREXTouchline = (TickerPlant_INTL_FOREX.CTickerPlantIntlFOREXTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == LorvaDex_INTL_FOREX.CINTL_FOREXFwdTouchlineDetail.CreateKey(objINTLFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objINTLFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objINTLFOREXTouchline.m_nFTCode, objINTLFOREXTouchline.m_btExchangeSymbol, out strKey))
+                                    if (-1 == TickerPlant_INTL_FOREX.CINTL_FOREXFwdTouchlineDetail.CreateKey(objINTLFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objINTLFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objINTLFOREXTouchline.m_nFTCode, objINTLFOREXTouchline.m_btExchangeSymbol, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objINTLFOREXTouchline);
 
@@ -1998,9 +1998,9 @@ namespace BriroDor
                                 case CINTL_FOREX.MsgCode.FOREX_SPOT:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objINTLFOREXTouchline = (LorvaDex_INTL_FOREX.CLorvaDexIntlFOREXTouchline)f_objGeneralMessage;
+                                    var objINTLFOREXTouchline = (TickerPlant_INTL_FOREX.CTickerPlantIntlFOREXTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == LorvaDex_INTL_FOREX.CINTL_FOREXSpotTouchlineDetail.CreateKey(objINTLFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objINTLFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objINTLFOREXTouchline.m_nFTCode, objINTLFOREXTouchline.m_btExchangeSymbol, out strKey))
+                                    if (-1 == TickerPlant_INTL_FOREX.CINTL_FOREXSpotTouchlineDetail.CreateKey(objINTLFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objINTLFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objINTLFOREXTouchline.m_nFTCode, objINTLFOREXTouchline.m_btExchangeSymbol, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objINTLFOREXTouchline);
 
@@ -2036,12 +2036,12 @@ namespace BriroDor
                                 case CTPContributor.MsgCode.FOREX_MRRATE:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objTPCONTRIBUTORSFOREXTouchline = (LorvaDex_TPContributors.CLorvaDexTPContributorsFOREXTouchline)f_objGeneralMessage;
+                                    var objTPCONTRIBUTORSFOREXTouchline = (TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline)f_objGeneralMessage;
                                     var strKey = "";
                                     // Each TP contributor instrument type has its own key builder,
                                     // so a symbol appearing under several types gives distinct
                                     // rows.
-                                    if (-1 == LorvaDex_TPContributors.CTPContributorFWDTouchlineDetail.CreateKey(objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objTPCONTRIBUTORSFOREXTouchline.m_nFTCode, objTPCONTRIBUTORSFOREXTouchline.m_btCompositeSymbol, out strKey))
+                                    if (-1 == TickerPlant_TPContributors.CTPContributorFWDTouchlineDetail.CreateKey(objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objTPCONTRIBUTORSFOREXTouchline.m_nFTCode, objTPCONTRIBUTORSFOREXTouchline.m_btCompositeSymbol, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objTPCONTRIBUTORSFOREXTouchline);
 
@@ -2069,9 +2069,9 @@ namespace BriroDor
                                 case CTPContributor.MsgCode.FOREX_BCAST:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objTPCONTRIBUTORSFOREXTouchline = (LorvaDex_TPContributors.CLorvaDexTPContributorsFOREXTouchline)f_objGeneralMessage;
+                                    var objTPCONTRIBUTORSFOREXTouchline = (TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == LorvaDex_TPContributors.CTPContributorSpotTouchlineDetail.CreateKey(objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objTPCONTRIBUTORSFOREXTouchline.m_nFTCode, objTPCONTRIBUTORSFOREXTouchline.m_btCompositeSymbol, out strKey))
+                                    if (-1 == TickerPlant_TPContributors.CTPContributorSpotTouchlineDetail.CreateKey(objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objTPCONTRIBUTORSFOREXTouchline.m_nFTCode, objTPCONTRIBUTORSFOREXTouchline.m_btCompositeSymbol, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objTPCONTRIBUTORSFOREXTouchline);
 
@@ -2106,9 +2106,9 @@ namespace BriroDor
                                 case CTPContributor.MsgCode.FOREX_MRRATE:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objTPCONTRIBUTORSFOREXTouchline = (LorvaDex_TPContributors.CLorvaDexTPContributorsFOREXTouchline)f_objGeneralMessage;
+                                    var objTPCONTRIBUTORSFOREXTouchline = (TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == LorvaDex_TPContributors.CTPContributorCrossCurrencyTouchlineDetail.CreateKey(objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objTPCONTRIBUTORSFOREXTouchline.m_nFTCode, objTPCONTRIBUTORSFOREXTouchline.m_btCompositeSymbol, out strKey))
+                                    if (-1 == TickerPlant_TPContributors.CTPContributorCrossCurrencyTouchlineDetail.CreateKey(objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objTPCONTRIBUTORSFOREXTouchline.m_nFTCode, objTPCONTRIBUTORSFOREXTouchline.m_btCompositeSymbol, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objTPCONTRIBUTORSFOREXTouchline);
 
@@ -2136,9 +2136,9 @@ namespace BriroDor
                                 case CTPContributor.MsgCode.FOREIGN_MIS_BROADCAST:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objTPCONTRIBUTORSFOREXTouchline = (LorvaDex_TPContributors.CLorvaDexTPContributorsFOREXTouchline)f_objGeneralMessage;
+                                    var objTPCONTRIBUTORSFOREXTouchline = (TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == LorvaDex_TPContributors.CTPContributorFOREXMIOISTouchlineDetail.CreateKey(objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objTPCONTRIBUTORSFOREXTouchline.m_nFTCode, objTPCONTRIBUTORSFOREXTouchline.m_btCompositeSymbol, out strKey))
+                                    if (-1 == TickerPlant_TPContributors.CTPContributorFOREXMIOISTouchlineDetail.CreateKey(objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objTPCONTRIBUTORSFOREXTouchline.m_nFTCode, objTPCONTRIBUTORSFOREXTouchline.m_btCompositeSymbol, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objTPCONTRIBUTORSFOREXTouchline);
                                     // MIS and MIFOR rows are pushed for every message, with no
@@ -2160,9 +2160,9 @@ namespace BriroDor
                                 case CTPContributor.MsgCode.FOREIGN_MIFOR_BROADCAST:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objTPCONTRIBUTORSFOREXTouchline = (LorvaDex_TPContributors.CLorvaDexTPContributorsFOREXTouchline)f_objGeneralMessage;
+                                    var objTPCONTRIBUTORSFOREXTouchline = (TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == LorvaDex_TPContributors.CTPContributorFOREXMIFORTouchlineDetail.CreateKey(objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objTPCONTRIBUTORSFOREXTouchline.m_nFTCode, objTPCONTRIBUTORSFOREXTouchline.m_btCompositeSymbol, out strKey))
+                                    if (-1 == TickerPlant_TPContributors.CTPContributorFOREXMIFORTouchlineDetail.CreateKey(objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objTPCONTRIBUTORSFOREXTouchline.m_nFTCode, objTPCONTRIBUTORSFOREXTouchline.m_btCompositeSymbol, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objTPCONTRIBUTORSFOREXTouchline);
                                     UpdateExcelData(objMarketWatchDataInfo, strKey, f_objArrayList, f_nOnlineFlag);
@@ -2181,9 +2181,9 @@ namespace BriroDor
                                 case CTPContributor.MsgCode.FOREIGN_TDR_BROADCAST:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objTPCONTRIBUTORSFOREXTouchline = (LorvaDex_TPContributors.CLorvaDexTPContributorsFOREXTouchline)f_objGeneralMessage;
+                                    var objTPCONTRIBUTORSFOREXTouchline = (TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == LorvaDex_TPContributors.CTPContributorFOREXTDRTouchlineDetail.CreateKey(objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objTPCONTRIBUTORSFOREXTouchline.m_nFTCode, objTPCONTRIBUTORSFOREXTouchline.m_btCompositeSymbol, out strKey))
+                                    if (-1 == TickerPlant_TPContributors.CTPContributorFOREXTDRTouchlineDetail.CreateKey(objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objTPCONTRIBUTORSFOREXTouchline.m_nFTCode, objTPCONTRIBUTORSFOREXTouchline.m_btCompositeSymbol, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objTPCONTRIBUTORSFOREXTouchline);
 
@@ -2228,11 +2228,11 @@ namespace BriroDor
                                     case CCCIL.MsgCode.OM:
                                     {
                                         objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                        var objCCILRBINDSOMTouchline = (LorvaDex_CCIL.CLorvaDexCCILRBINDSOMTouchline)f_objGeneralMessage;
+                                        var objCCILRBINDSOMTouchline = (TickerPlant_CCIL.CTickerPlantCCILRBINDSOMTouchline)f_objGeneralMessage;
                                         var strKey = "";
                                         // CCIL NDS-OM keys combine ISIN, instrument, settlement,
                                         // description, market, book and symbol type.
-                                        if (-1 == LorvaDex_CCIL.CCCILRBINDSOMTouchlineInfo.CreateKey(objCCILRBINDSOMTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCCILRBINDSOMTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCCILRBINDSOMTouchline.m_nFTCode, objCCILRBINDSOMTouchline.m_btISIN, objCCILRBINDSOMTouchline.m_btInstrument, objCCILRBINDSOMTouchline.m_btSettlementIndicator, objCCILRBINDSOMTouchline.m_btInstrumentShortDescription, objCCILRBINDSOMTouchline.m_btMarketType, objCCILRBINDSOMTouchline.m_btBookIndicator, objCCILRBINDSOMTouchline.m_btSymbolType, out strKey))
+                                        if (-1 == TickerPlant_CCIL.CCCILRBINDSOMTouchlineInfo.CreateKey(objCCILRBINDSOMTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCCILRBINDSOMTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCCILRBINDSOMTouchline.m_nFTCode, objCCILRBINDSOMTouchline.m_btISIN, objCCILRBINDSOMTouchline.m_btInstrument, objCCILRBINDSOMTouchline.m_btSettlementIndicator, objCCILRBINDSOMTouchline.m_btInstrumentShortDescription, objCCILRBINDSOMTouchline.m_btMarketType, objCCILRBINDSOMTouchline.m_btBookIndicator, objCCILRBINDSOMTouchline.m_btSymbolType, out strKey))
                                         { return (-1); }
                                         objMarketWatchDataInfo.CopyFrom(objCCILRBINDSOMTouchline);
                                         if (m_objDailyMinuteHashTable.ContainsKey(strKey) && m_objControlBCastMonitor.IsBCastKeyExist(strKey) == 1)
@@ -2260,9 +2260,9 @@ namespace BriroDor
                                 case CCCIL.MsgCode.CALLMONEY:
                                 {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objCCILRBINDSCOLLMONEYTouchline = (LorvaDex_CCIL.CLorvaDexCCILRBINDSCALLMONEYTouchline)f_objGeneralMessage;
+                                    var objCCILRBINDSCOLLMONEYTouchline = (TickerPlant_CCIL.CTickerPlantCCILRBINDSCALLMONEYTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == LorvaDex_CCIL.CCCILRBINDSCALLMONEYTouchlineInfo.CreateKey(objCCILRBINDSCOLLMONEYTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCCILRBINDSCOLLMONEYTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCCILRBINDSCOLLMONEYTouchline.m_nFTCode, objCCILRBINDSCOLLMONEYTouchline.m_btInstrumentIdentity, objCCILRBINDSCOLLMONEYTouchline.m_btInstrumentIndicator, objCCILRBINDSCOLLMONEYTouchline.m_btSettlementIndicator, out strKey))
+                                    if (-1 == TickerPlant_CCIL.CCCILRBINDSCALLMONEYTouchlineInfo.CreateKey(objCCILRBINDSCOLLMONEYTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCCILRBINDSCOLLMONEYTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCCILRBINDSCOLLMONEYTouchline.m_nFTCode, objCCILRBINDSCOLLMONEYTouchline.m_btInstrumentIdentity, objCCILRBINDSCOLLMONEYTouchline.m_btInstrumentIndicator, objCCILRBINDSCOLLMONEYTouchline.m_btSettlementIndicator, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objCCILRBINDSCOLLMONEYTouchline);
 
@@ -2284,9 +2284,9 @@ namespace BriroDor
                                 case CCCIL.MsgCode.CBLO:
                                 {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objCCILCBLOTouchline = (LorvaDex_CCIL.CLorvaDexCCILCBLOTouchline)f_objGeneralMessage;
+                                    var objCCILCBLOTouchline = (TickerPlant_CCIL.CLorvaDexCCILCBLOTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == LorvaDex_CCIL.CCILCBLOTouchlineInfo.CreateKey(objCCILCBLOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCCILCBLOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCCILCBLOTouchline.m_nFTCode, objCCILCBLOTouchline.m_btCBLOID, objCCILCBLOTouchline.m_btSettlementIndicator, out strKey))
+                                    if (-1 == TickerPlant_CCIL.CCILCBLOTouchlineInfo.CreateKey(objCCILCBLOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCCILCBLOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCCILCBLOTouchline.m_nFTCode, objCCILCBLOTouchline.m_btCBLOID, objCCILCBLOTouchline.m_btSettlementIndicator, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objCCILCBLOTouchline);
 
@@ -2306,9 +2306,9 @@ namespace BriroDor
                                 case CCCIL.MsgCode.REPO:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objCCILREPOTouchline = (LorvaDex_CCIL.CLorvaDexCCILREPOTouchline)f_objGeneralMessage;
+                                    var objCCILREPOTouchline = (TickerPlant_CCIL.CLorvaDexCCILREPOTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == LorvaDex_CCIL.CCCILREPOTouchlineInfo.CreateKey(objCCILREPOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCCILREPOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCCILREPOTouchline.m_nFTCode, objCCILREPOTouchline.m_btCCILSymbol, out strKey))
+                                    if (-1 == TickerPlant_CCIL.CCCILREPOTouchlineInfo.CreateKey(objCCILREPOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCCILREPOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCCILREPOTouchline.m_nFTCode, objCCILREPOTouchline.m_btCCILSymbol, out strKey))
                                         { return (-1); }
 
                                     objMarketWatchDataInfo.CopyFrom(objCCILREPOTouchline);
@@ -2330,9 +2330,9 @@ namespace BriroDor
                                 case CCCIL.MsgCode.SPOT:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objCCILFOREXSpotTouchline = (LorvaDex_CCIL.CLorvaDexCCILFOREXSpotTouchline)f_objGeneralMessage;
+                                    var objCCILFOREXSpotTouchline = (TickerPlant_CCIL.CLorvaDexCCILFOREXSpotTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == LorvaDex_CCIL.CCCILFOREXSpotTouchlineInfo.CreateKey(objCCILFOREXSpotTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCCILFOREXSpotTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCCILFOREXSpotTouchline.m_nFTCode, objCCILFOREXSpotTouchline.m_btCompositeSymbol, out strKey))
+                                    if (-1 == TickerPlant_CCIL.CCCILFOREXSpotTouchlineInfo.CreateKey(objCCILFOREXSpotTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCCILFOREXSpotTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCCILFOREXSpotTouchline.m_nFTCode, objCCILFOREXSpotTouchline.m_btCompositeSymbol, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objCCILFOREXSpotTouchline);
 
@@ -2352,9 +2352,9 @@ namespace BriroDor
                                 case CCCIL.MsgCode.CALL_:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objCCILCALLTouchline = (LorvaDex_CCIL.CLorvaDexCCILCALLTouchline)f_objGeneralMessage;
+                                    var objCCILCALLTouchline = (TickerPlant_CCIL.CTickerPlantCCILCALLTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == LorvaDex_CCIL.CCCILCALLTouchlineInfo.CreateKey(objCCILCALLTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCCILCALLTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCCILCALLTouchline.m_nFTCode, objCCILCALLTouchline.m_btCCILSymbol, out strKey))
+                                    if (-1 == TickerPlant_CCIL.CCCILCALLTouchlineInfo.CreateKey(objCCILCALLTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCCILCALLTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCCILCALLTouchline.m_nFTCode, objCCILCALLTouchline.m_btCCILSymbol, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objCCILCALLTouchline);
 
@@ -2374,9 +2374,9 @@ namespace BriroDor
                                 case CCCIL.MsgCode.CROMS:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objCCILCROMSTouchline = (LorvaDex_CCIL.CLorvaDexCCILCROMSTouchline)f_objGeneralMessage;
+                                    var objCCILCROMSTouchline = (TickerPlant_CCIL.CTickerPlantCCILCROMSTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == LorvaDex_CCIL.CCCILCROMSTouchlineInfo.CreateKey(objCCILCROMSTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCCILCROMSTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCCILCROMSTouchline.m_nFTCode, objCCILCROMSTouchline.m_btInstrumentIdentifier, objCCILCROMSTouchline.m_btREPOIndicator, objCCILCROMSTouchline.m_btSettlementIndicator, objCCILCROMSTouchline.m_btInstrumentIndicator, out strKey))
+                                    if (-1 == TickerPlant_CCIL.CCCILCROMSTouchlineInfo.CreateKey(objCCILCROMSTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCCILCROMSTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCCILCROMSTouchline.m_nFTCode, objCCILCROMSTouchline.m_btInstrumentIdentifier, objCCILCROMSTouchline.m_btREPOIndicator, objCCILCROMSTouchline.m_btSettlementIndicator, objCCILCROMSTouchline.m_btInstrumentIndicator, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objCCILCROMSTouchline);
 
@@ -2407,9 +2407,9 @@ namespace BriroDor
                         case CPRECIOUSMETAL.PRECIOUSMETALMsgCode.PRECIOUSMETAL_TOUCHLINE:
                             {
                             objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                            LorvaDex_PRECIOUSMETAL.CLorvaDexPreciousMetalTouchline objPRECIOUSMETALTouchline = (LorvaDex_PRECIOUSMETAL.CLorvaDexPreciousMetalTouchline)f_objGeneralMessage;
+                            TickerPlant_PRECIOUSMETAL.CLorvaDexPreciousMetalTouchline objPRECIOUSMETALTouchline = (TickerPlant_PRECIOUSMETAL.CLorvaDexPreciousMetalTouchline)f_objGeneralMessage;
                             string strKey = "";
-                            if (-1 == LorvaDex_PRECIOUSMETAL.CPPRECIOUSMETALTouchlineDetail.CreateKey(objPRECIOUSMETALTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objPRECIOUSMETALTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objPRECIOUSMETALTouchline.m_nFTCode, objPRECIOUSMETALTouchline.m_btExchangeSymbol, out strKey))
+                            if (-1 == TickerPlant_PRECIOUSMETAL.CPPRECIOUSMETALTouchlineDetail.CreateKey(objPRECIOUSMETALTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objPRECIOUSMETALTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objPRECIOUSMETALTouchline.m_nFTCode, objPRECIOUSMETALTouchline.m_btExchangeSymbol, out strKey))
                                 {
                                     return (-1);
                                 }
@@ -2440,9 +2440,9 @@ namespace BriroDor
                 if (nInstrumentType == CInstrument.GBI && nMsgCode == CGlobalIndices.MsgCode.GBI_TOUCHLINE)
                     {
                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                    var objGlobalIndicesTouchline = (LorvaDex_GlobalIndices.CLorvaDexGlobalIndicesTouchline)f_objGeneralMessage;
+                    var objGlobalIndicesTouchline = (TickerPlant_GlobalIndices.CTickerPlantGlobalIndicesTouchline)f_objGeneralMessage;
                     var strKey = "";
-                    if (-1 == LorvaDex_GlobalIndices.CGlobalIndicesTouchlineDetail.CreateKey(objGlobalIndicesTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objGlobalIndicesTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objGlobalIndicesTouchline.m_nFTCode, objGlobalIndicesTouchline.m_nIndexCode, out strKey))
+                    if (-1 == TickerPlant_GlobalIndices.CGlobalIndicesTouchlineDetail.CreateKey(objGlobalIndicesTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objGlobalIndicesTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objGlobalIndicesTouchline.m_nFTCode, objGlobalIndicesTouchline.m_nIndexCode, out strKey))
                         { return (-1); }
                     objMarketWatchDataInfo.CopyFrom(objGlobalIndicesTouchline);
                     UpdateExcelData(objMarketWatchDataInfo, strKey, f_objArrayList, f_nOnlineFlag);
@@ -2462,9 +2462,9 @@ namespace BriroDor
                             // those names.
                             case CFIMMDA.MsgCode.FIMMDA_BENCHMARK_TOUCHLINE:
                                 objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                LorvaDex_FIMMDA.CLorvaDexFIMMDATouchline objFIMMDATouchline = (LorvaDex_FIMMDA.CLorvaDexFIMMDATouchline)f_objGeneralMessage;
+                                TickerPlant_FIMMDA.CTickerPlantFIMMDATouchline objFIMMDATouchline = (TickerPlant_FIMMDA.CTickerPlantFIMMDATouchline)f_objGeneralMessage;
                                 string strKey = "";
-                                if (-1 == LorvaDex_FIMMDA.CFIMMDABenchmarkIndexTouchlineDetail.CreateKey(objFIMMDATouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objFIMMDATouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objFIMMDATouchline.m_nFTCode, objFIMMDATouchline.m_btSymbol, out strKey))
+                                if (-1 == TickerPlant_FIMMDA.CFIMMDABenchmarkIndexTouchlineDetail.CreateKey(objFIMMDATouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objFIMMDATouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objFIMMDATouchline.m_nFTCode, objFIMMDATouchline.m_btSymbol, out strKey))
                                     { return (-1); }
                                 objMarketWatchDataInfo.CopyFrom(objFIMMDATouchline);
                                 UpdateExcelData(objMarketWatchDataInfo, strKey, f_objArrayList, f_nOnlineFlag);
@@ -2491,9 +2491,9 @@ namespace BriroDor
                                 // switch scope.
                                 case CFBIL.MsgCode.FBIL_CIBIL_TOUCHLINE:
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    LorvaDex_FBIL.CLorvaDexFBILTouchline objFIMMDATouchline = (LorvaDex_FBIL.CLorvaDexFBILTouchline)f_objGeneralMessage;
+                                    TickerPlant_FBIL.CTickerPlantFBILTouchline objFIMMDATouchline = (TickerPlant_FBIL.CTickerPlantFBILTouchline)f_objGeneralMessage;
                                     string strKey = "";
-                                    if (-1 == LorvaDex_FBIL.CFBILBenchmarkIndexTouchlineDetail.CreateKey(objFIMMDATouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objFIMMDATouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objFIMMDATouchline.m_nFTCode, objFIMMDATouchline.m_btSymbol, out strKey))
+                                    if (-1 == TickerPlant_FBIL.CFBILBenchmarkIndexTouchlineDetail.CreateKey(objFIMMDATouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objFIMMDATouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objFIMMDATouchline.m_nFTCode, objFIMMDATouchline.m_btSymbol, out strKey))
                                     { return (-1); }
                                         objMarketWatchDataInfo.CopyFrom(objFIMMDATouchline);
                                     UpdateExcelData(objMarketWatchDataInfo, strKey, f_objArrayList, f_nOnlineFlag);
@@ -2522,9 +2522,9 @@ namespace BriroDor
                                 // Each Tullett case declares strKey without braces. This works
                                 // only because each sits in its own inner switch.
                                 objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                LorvaDex_Tullett.CLorvaDexTullettBondTouchline objBondTouchline = (LorvaDex_Tullett.CLorvaDexTullettBondTouchline)f_objGeneralMessage;
+                                TickerPlant_Tullett.CLorvaDexTullettBondTouchline objBondTouchline = (TickerPlant_Tullett.CLorvaDexTullettBondTouchline)f_objGeneralMessage;
                                 string strKey = "";
-                                if (-1 == LorvaDex_Tullett.CTulletBondTouchlineDetail.CreateKey(objBondTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objBondTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objBondTouchline.m_nFTCode, objBondTouchline.m_btExchangeSymbol, out strKey))
+                                if (-1 == TickerPlant_Tullett.CTulletBondTouchlineDetail.CreateKey(objBondTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objBondTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objBondTouchline.m_nFTCode, objBondTouchline.m_btExchangeSymbol, out strKey))
                                     { return (-1); }
                                 objMarketWatchDataInfo.CopyFrom(objBondTouchline);
                                 UpdateExcelData(objMarketWatchDataInfo, strKey, f_objArrayList, f_nOnlineFlag);
@@ -2538,9 +2538,9 @@ namespace BriroDor
                             {
                             case CTullett.MsgCode.FOREX_FORWARD:
                                 objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                LorvaDex_Tullett.CLorvaDexTullettFOREXTouchline objTullettFOREXFwdTouchline = (LorvaDex_Tullett.CLorvaDexTullettFOREXTouchline)f_objGeneralMessage;
+                                TickerPlant_Tullett.CLorvaDexTullettFOREXTouchline objTullettFOREXFwdTouchline = (TickerPlant_Tullett.CLorvaDexTullettFOREXTouchline)f_objGeneralMessage;
                                 string strKey = "";
-                                if (-1 == LorvaDex_Tullett.CTulletFOREXFwdTouchlineDetail.CreateKey(objTullettFOREXFwdTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objTullettFOREXFwdTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objTullettFOREXFwdTouchline.m_nFTCode, objTullettFOREXFwdTouchline.m_btExchangeSymbol, out strKey))
+                                if (-1 == TickerPlant_Tullett.CTulletFOREXFwdTouchlineDetail.CreateKey(objTullettFOREXFwdTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objTullettFOREXFwdTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objTullettFOREXFwdTouchline.m_nFTCode, objTullettFOREXFwdTouchline.m_btExchangeSymbol, out strKey))
                                     { return (-1); }
                                 objMarketWatchDataInfo.CopyFrom(objTullettFOREXFwdTouchline);
                                 UpdateExcelData(objMarketWatchDataInfo, strKey, f_objArrayList, f_nOnlineFlag);
@@ -2554,9 +2554,9 @@ namespace BriroDor
                             {
                             case CTullett.MsgCode.FOREX_SPOT:
                                 objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                LorvaDex_Tullett.CLorvaDexTullettFOREXTouchline objTullettFOREXSpotTouchline = (LorvaDex_Tullett.CLorvaDexTullettFOREXTouchline)f_objGeneralMessage;
+                                TickerPlant_Tullett.CLorvaDexTullettFOREXTouchline objTullettFOREXSpotTouchline = (TickerPlant_Tullett.CLorvaDexTullettFOREXTouchline)f_objGeneralMessage;
                                 string strKey = "";
-                                if (-1 == LorvaDex_Tullett.CTulletFOREXSpotTouchlineDetail.CreateKey(objTullettFOREXSpotTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objTullettFOREXSpotTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objTullettFOREXSpotTouchline.m_nFTCode, objTullettFOREXSpotTouchline.m_btExchangeSymbol, out strKey))
+                                if (-1 == TickerPlant_Tullett.CTulletFOREXSpotTouchlineDetail.CreateKey(objTullettFOREXSpotTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objTullettFOREXSpotTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objTullettFOREXSpotTouchline.m_nFTCode, objTullettFOREXSpotTouchline.m_btExchangeSymbol, out strKey))
                                     { return (-1); }
                                 objMarketWatchDataInfo.CopyFrom(objTullettFOREXSpotTouchline);
                                 UpdateExcelData(objMarketWatchDataInfo, strKey, f_objArrayList, f_nOnlineFlag);
@@ -2571,9 +2571,9 @@ namespace BriroDor
                             case CTullett.MsgCode.MM_BOND:
                             case CTullett.MsgCode.INTER_BANK:
                                 objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                LorvaDex_Tullett.CLorvaDexTullettMMTouchline objMMTouchline = (LorvaDex_Tullett.CLorvaDexTullettMMTouchline)f_objGeneralMessage;
+                                TickerPlant_Tullett.CLorvaDexTullettMMTouchline objMMTouchline = (TickerPlant_Tullett.CLorvaDexTullettMMTouchline)f_objGeneralMessage;
                                 string strKey = "";
-                                if (-1 == LorvaDex_Tullett.CTullettMMTouchlineDetail.CreateKey(objMMTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objMMTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objMMTouchline.m_nFTCode, objMMTouchline.m_btExchangeSymbol, out strKey))
+                                if (-1 == TickerPlant_Tullett.CTullettMMTouchlineDetail.CreateKey(objMMTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objMMTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objMMTouchline.m_nFTCode, objMMTouchline.m_btExchangeSymbol, out strKey))
                                     { return (-1); }
                                 objMarketWatchDataInfo.CopyFrom(objMMTouchline);
                                 UpdateExcelData(objMarketWatchDataInfo, strKey, f_objArrayList, f_nOnlineFlag);
@@ -2590,9 +2590,9 @@ namespace BriroDor
                             case CTullett.MsgCode.FX_OPTION:
                             case CTullett.MsgCode.FX_SWAP:
                                 objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                LorvaDex_Tullett.CLorvaDexTullettFXOptionTouchline objFXOptionTouchline = (LorvaDex_Tullett.CLorvaDexTullettFXOptionTouchline)f_objGeneralMessage;
+                                TickerPlant_Tullett.CLorvaDexTullettFXOptionTouchline objFXOptionTouchline = (TickerPlant_Tullett.CLorvaDexTullettFXOptionTouchline)f_objGeneralMessage;
                                 string strKey = "";
-                                if (-1 == LorvaDex_Tullett.CTullettFXOptionTouchlineDetail.CreateKey(objFXOptionTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objFXOptionTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objFXOptionTouchline.m_nFTCode, objFXOptionTouchline.m_btExchangeSymbol, out strKey))
+                                if (-1 == TickerPlant_Tullett.CTullettFXOptionTouchlineDetail.CreateKey(objFXOptionTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objFXOptionTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objFXOptionTouchline.m_nFTCode, objFXOptionTouchline.m_btExchangeSymbol, out strKey))
                                     { return (-1); }
                                 objMarketWatchDataInfo.CopyFrom(objFXOptionTouchline);
                                 UpdateExcelData(objMarketWatchDataInfo, strKey, f_objArrayList, f_nOnlineFlag);
@@ -2617,9 +2617,9 @@ namespace BriroDor
                             {
                             case CMoneyMarket.MsgCode.MM_INTERBANK:
                                 objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                LorvaDex_MoneyMarket.CLorvaDexMoneyMarketTouchline objMoneyMarketTouchline = (LorvaDex_MoneyMarket.CLorvaDexMoneyMarketTouchline)f_objGeneralMessage;
+                                TickerPlant_MoneyMarket.CTickerPlantMoneyMarketTouchline objMoneyMarketTouchline = (TickerPlant_MoneyMarket.CTickerPlantMoneyMarketTouchline)f_objGeneralMessage;
                                 string strKey = "";
-                                if (-1 == LorvaDex_MoneyMarket.CMoneyMarketTouchlineDetail.CreateKey(objMoneyMarketTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objMoneyMarketTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objMoneyMarketTouchline.m_nFTCode, objMoneyMarketTouchline.m_btExchangeSymbol, out strKey))
+                                if (-1 == TickerPlant_MoneyMarket.CMoneyMarketTouchlineDetail.CreateKey(objMoneyMarketTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objMoneyMarketTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objMoneyMarketTouchline.m_nFTCode, objMoneyMarketTouchline.m_btExchangeSymbol, out strKey))
                                     { return (-1); }
                                 objMarketWatchDataInfo.CopyFrom(objMoneyMarketTouchline);
                                 UpdateExcelData(objMarketWatchDataInfo, strKey, f_objArrayList, f_nOnlineFlag);
@@ -2646,9 +2646,9 @@ namespace BriroDor
                                 case CSGXMsgCode.TOUCHLINE:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objSGXFAOTouchline = (LorvaDex_SGX.CLorvaDexSGXTouchline)f_objGeneralMessage;
+                                    var objSGXFAOTouchline = (TickerPlant_SGX.CTickerPlantSGXTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == LorvaDex_SGX.CSGXFAOTouchlineDetail.CreateKey(objSGXFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objSGXFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objSGXFAOTouchline.m_nFTCode, objSGXFAOTouchline.m_btExchangeSymbol, out strKey))
+                                    if (-1 == TickerPlant_SGX.CSGXFAOTouchlineDetail.CreateKey(objSGXFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objSGXFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objSGXFAOTouchline.m_nFTCode, objSGXFAOTouchline.m_btExchangeSymbol, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objSGXFAOTouchline);
                                     objMarketWatchDataInfo.m_nContractType = nContType;
@@ -2683,9 +2683,9 @@ namespace BriroDor
                             // one touchline type.
                             case CMsgCode.NEWS_UPDATE:
                                 objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                var objGeneralFeedTouchline = (LorvaDex_GeneralFeed.CLorvaDexGeneralFeedTouchline)f_objGeneralMessage;
+                                var objGeneralFeedTouchline = (TickerPlant_GeneralFeed.CTickerPlantGeneralFeedTouchline)f_objGeneralMessage;
                                 var strKey = "";
-                                if (-1 == LorvaDex_GeneralFeed.CGeneralFeedTouchlineDetail.CreateKey(objGeneralFeedTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objGeneralFeedTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objGeneralFeedTouchline.m_nFTCode, objGeneralFeedTouchline.m_btSymbol, out strKey))
+                                if (-1 == TickerPlant_GeneralFeed.CGeneralFeedTouchlineDetail.CreateKey(objGeneralFeedTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objGeneralFeedTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objGeneralFeedTouchline.m_nFTCode, objGeneralFeedTouchline.m_btSymbol, out strKey))
                                     { return (-1); }
                                 objMarketWatchDataInfo.CopyFrom(objGeneralFeedTouchline);
                                 UpdateExcelData(objMarketWatchDataInfo, strKey, f_objArrayList, f_nOnlineFlag);
@@ -2714,9 +2714,9 @@ namespace BriroDor
                                 case CICE.ICEMsgCode.ICE_FUTURES_TOUCHLINE:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    LorvaDex_ICE.CLorvaDexICEFuturesTouchline _objICETouchline = (LorvaDex_ICE.CLorvaDexICEFuturesTouchline)f_objGeneralMessage;
+                                    TickerPlant_ICE.CTickerPlantICEFuturesTouchline _objICETouchline = (TickerPlant_ICE.CTickerPlantICEFuturesTouchline)f_objGeneralMessage;
                                     string strKey = "";
-                                    if (-1 == LorvaDex_ICE.CICEFAOTouchlineDetail.CreateKey(_objICETouchline.m_objLorvaDexMsgHeader.m_nSegmentId, _objICETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, _objICETouchline.m_nFTCode, _objICETouchline.m_btExchangeSymbol, out strKey))
+                                    if (-1 == TickerPlant_ICE.CICEFAOTouchlineDetail.CreateKey(_objICETouchline.m_objLorvaDexMsgHeader.m_nSegmentId, _objICETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, _objICETouchline.m_nFTCode, _objICETouchline.m_btExchangeSymbol, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(_objICETouchline);
                                     objMarketWatchDataInfo.m_nContractType = nContType;
@@ -2736,9 +2736,9 @@ namespace BriroDor
                             case CICE.ICEMsgCode.ICE_SPOT_TOUCHLINE:
                                 {
                                 objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                LorvaDex_ICE.CLorvaDexICEFuturesTouchline _objICETouchline = (LorvaDex_ICE.CLorvaDexICEFuturesTouchline)f_objGeneralMessage;
+                                TickerPlant_ICE.CTickerPlantICEFuturesTouchline _objICETouchline = (TickerPlant_ICE.CTickerPlantICEFuturesTouchline)f_objGeneralMessage;
                                 string strKey = "";
-                                if (-1 == LorvaDex_ICE.CICECommodityTouchlineDetail.CreateKey(_objICETouchline.m_objLorvaDexMsgHeader.m_nSegmentId, _objICETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, _objICETouchline.m_nFTCode, _objICETouchline.m_btExchangeSymbol, out strKey))
+                                if (-1 == TickerPlant_ICE.CICECommodityTouchlineDetail.CreateKey(_objICETouchline.m_objLorvaDexMsgHeader.m_nSegmentId, _objICETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, _objICETouchline.m_nFTCode, _objICETouchline.m_btExchangeSymbol, out strKey))
                                     { return (-1); }
                                 objMarketWatchDataInfo.CopyFrom(_objICETouchline);
                                 objMarketWatchDataInfo.m_nContractType = nContType;
@@ -2758,9 +2758,9 @@ namespace BriroDor
                         case CICE.ICEMsgCode.ICE_EUROPE_FUT_TOUCHLINE:
                             {
                             objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                            LorvaDex_ICE.CLorvaDexICEFuturesTouchline _objICETouchline = (LorvaDex_ICE.CLorvaDexICEFuturesTouchline)f_objGeneralMessage;
+                            TickerPlant_ICE.CTickerPlantICEFuturesTouchline _objICETouchline = (TickerPlant_ICE.CTickerPlantICEFuturesTouchline)f_objGeneralMessage;
                             string strKey = "";
-                            if (-1 == LorvaDex_ICE.CICEEUROPEFAOTouchlineDetail.CreateKey(_objICETouchline.m_objLorvaDexMsgHeader.m_nSegmentId, _objICETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, _objICETouchline.m_nFTCode, _objICETouchline.m_btExchangeSymbol, out strKey))
+                            if (-1 == TickerPlant_ICE.CICEEUROPEFAOTouchlineDetail.CreateKey(_objICETouchline.m_objLorvaDexMsgHeader.m_nSegmentId, _objICETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, _objICETouchline.m_nFTCode, _objICETouchline.m_btExchangeSymbol, out strKey))
                                 { return (-1); }
                             objMarketWatchDataInfo.CopyFrom(_objICETouchline);
                             objMarketWatchDataInfo.m_nContractType = nContType; 
@@ -2780,9 +2780,9 @@ namespace BriroDor
                         case CICE.ICEMsgCode.ICE_EUROPE_COM_TOUCHLINE:
                             {
                             objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                            LorvaDex_ICE.CLorvaDexICEFuturesTouchline _objICETouchline = (LorvaDex_ICE.CLorvaDexICEFuturesTouchline)f_objGeneralMessage;
+                            TickerPlant_ICE.CTickerPlantICEFuturesTouchline _objICETouchline = (TickerPlant_ICE.CTickerPlantICEFuturesTouchline)f_objGeneralMessage;
                             string strKey = "";
-                            if (-1 == LorvaDex_ICE.CICEEUROPECommodityTouchlineDetail.CreateKey(_objICETouchline.m_objLorvaDexMsgHeader.m_nSegmentId, _objICETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, _objICETouchline.m_nFTCode, _objICETouchline.m_btExchangeSymbol, out strKey))
+                            if (-1 == TickerPlant_ICE.CICEEUROPECommodityTouchlineDetail.CreateKey(_objICETouchline.m_objLorvaDexMsgHeader.m_nSegmentId, _objICETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, _objICETouchline.m_nFTCode, _objICETouchline.m_btExchangeSymbol, out strKey))
                                 { return (-1); }
                             objMarketWatchDataInfo.CopyFrom(_objICETouchline);
                             objMarketWatchDataInfo.m_nContractType = nContType; 
@@ -2814,11 +2814,11 @@ namespace BriroDor
                                         case CNMCE.MsgCode.TOUCHLINE:
                                           {                                    
                                             objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                             var objNMCEFAOTouchline = (LorvaDex_NMCE.CLorvaDexNMCETouchline)f_objGeneralMessage;
+                                             var objNMCEFAOTouchline = (TickerPlant_NMCE.CLorvaDexNMCETouchline)f_objGeneralMessage;
                                                 var strKey = "";
                                                 // NMCE keys include both instrument and underlying
                                                 // identifiers plus market type.
-                                                if (-1 == LorvaDex_NMCE.CNMCEFAOTouchlineDetail.CreateKey(objNMCEFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNMCEFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNMCEFAOTouchline.m_nFTCode, objNMCEFAOTouchline.m_nInstrumentIdentifier, objNMCEFAOTouchline.m_nIdentifierOfTheUnderlying, objNMCEFAOTouchline.m_btSymbol, objNMCEFAOTouchline.m_nContractExpiry, objNMCEFAOTouchline.m_nStrikePrice, objNMCEFAOTouchline.m_btOptionType, objNMCEFAOTouchline.m_btMarketType, out strKey))
+                                                if (-1 == TickerPlant_NMCE.CNMCEFAOTouchlineDetail.CreateKey(objNMCEFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNMCEFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNMCEFAOTouchline.m_nFTCode, objNMCEFAOTouchline.m_nInstrumentIdentifier, objNMCEFAOTouchline.m_nIdentifierOfTheUnderlying, objNMCEFAOTouchline.m_btSymbol, objNMCEFAOTouchline.m_nContractExpiry, objNMCEFAOTouchline.m_nStrikePrice, objNMCEFAOTouchline.m_btOptionType, objNMCEFAOTouchline.m_btMarketType, out strKey))
                                                 { return (-1); }
                                                 objMarketWatchDataInfo.CopyFrom(objNMCEFAOTouchline);
                                                 objMarketWatchDataInfo.m_nContractType = nContType;
@@ -2849,9 +2849,9 @@ namespace BriroDor
                                 case CCBOT.MsgCode.TOUCHLINE:
                                 {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objCBOTFAOTouchline = (LorvaDex_CBOT.CLorvaDexCBOTTouchline)f_objGeneralMessage;
+                                    var objCBOTFAOTouchline = (TickerPlant_CBOT.CLorvaDexCBOTTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == LorvaDex_CBOT.CCBOTFXIDXTouchlineDetail.CreateKey(objCBOTFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCBOTFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCBOTFAOTouchline.m_nFTCode, objCBOTFAOTouchline.m_btExchangeSymbol, out strKey))
+                                    if (-1 == TickerPlant_CBOT.CCBOTFXIDXTouchlineDetail.CreateKey(objCBOTFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCBOTFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCBOTFAOTouchline.m_nFTCode, objCBOTFAOTouchline.m_btExchangeSymbol, out strKey))
                                     { return (-1); }
                                     string[] arFieldsArray = strKey.Split(new Char[] { '|' });
                                     // As for COMEX, the expiry list must exist and hold enough
@@ -2907,9 +2907,9 @@ namespace BriroDor
                                 case CCBOT.MsgCode.TOUCHLINE:
                                 {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objCBOTFAOTouchline = (LorvaDex_CBOT.CLorvaDexCBOTTouchline)f_objGeneralMessage;
+                                    var objCBOTFAOTouchline = (TickerPlant_CBOT.CLorvaDexCBOTTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == LorvaDex_CBOT.CCBOTCommodityTouchlineDetail.CreateKey(objCBOTFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCBOTFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCBOTFAOTouchline.m_nFTCode, objCBOTFAOTouchline.m_btExchangeSymbol, out strKey))
+                                    if (-1 == TickerPlant_CBOT.CCBOTCommodityTouchlineDetail.CreateKey(objCBOTFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCBOTFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCBOTFAOTouchline.m_nFTCode, objCBOTFAOTouchline.m_btExchangeSymbol, out strKey))
                                     { return (-1); }
 
                                     // The CURIDX path follows the same expiry-list rule as FUTIDX,
@@ -2971,9 +2971,9 @@ namespace BriroDor
                                 case CBURSAMALAYSIA.MsgCode.TOUCHLINE:
                                 {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objBURSAINDICESTouchline = (LorvaDex_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline)f_objGeneralMessage;
+                                    var objBURSAINDICESTouchline = (TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == LorvaDex_BURSAMALAYSIA.CBURSAMALAYSIACOMMODITYFAOTouchlineDetail.CreateKey(objBURSAINDICESTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objBURSAINDICESTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objBURSAINDICESTouchline.m_nFTCode, objBURSAINDICESTouchline.m_btExchangeSymbol, out strKey))
+                                    if (-1 == TickerPlant_BURSAMALAYSIA.CBURSAMALAYSIACOMMODITYFAOTouchlineDetail.CreateKey(objBURSAINDICESTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objBURSAINDICESTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objBURSAINDICESTouchline.m_nFTCode, objBURSAINDICESTouchline.m_btExchangeSymbol, out strKey))
                                     { return (-1); }
 
                                     objMarketWatchDataInfo.CopyFrom(objBURSAINDICESTouchline);
@@ -3003,9 +3003,9 @@ namespace BriroDor
                                 case CBURSAMALAYSIA.MsgCode.TOUCHLINE:
                                     {
                                         objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                        var objBURSAINDICESTouchline = (LorvaDex_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline)f_objGeneralMessage;
+                                        var objBURSAINDICESTouchline = (TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline)f_objGeneralMessage;
                                         var strKey = "";
-                                        if (-1 == LorvaDex_BURSAMALAYSIA.CBURSAMALAYSIACOMMODITYSPREADTouchlineDetail.CreateKey(objBURSAINDICESTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objBURSAINDICESTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objBURSAINDICESTouchline.m_nFTCode, objBURSAINDICESTouchline.m_btExchangeSymbol, out strKey))
+                                        if (-1 == TickerPlant_BURSAMALAYSIA.CBURSAMALAYSIACOMMODITYSPREADTouchlineDetail.CreateKey(objBURSAINDICESTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objBURSAINDICESTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objBURSAINDICESTouchline.m_nFTCode, objBURSAINDICESTouchline.m_btExchangeSymbol, out strKey))
                                         { return (-1); }
 
                                         objMarketWatchDataInfo.CopyFrom(objBURSAINDICESTouchline);
@@ -3032,9 +3032,9 @@ namespace BriroDor
                                 case CBURSAMALAYSIA.MsgCode.TOUCHLINE:
                                     {
                                         objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                        var objBURSAINDICESTouchline = (LorvaDex_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline)f_objGeneralMessage;
+                                        var objBURSAINDICESTouchline = (TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline)f_objGeneralMessage;
                                         var strKey = "";
-                                        if (-1 == LorvaDex_BURSAMALAYSIA.CBURSAMALYSIAFINANCIALFAOTouchlineDetail.CreateKey(objBURSAINDICESTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objBURSAINDICESTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objBURSAINDICESTouchline.m_nFTCode, objBURSAINDICESTouchline.m_btExchangeSymbol, out strKey))
+                                        if (-1 == TickerPlant_BURSAMALAYSIA.CBURSAMALYSIAFINANCIALFAOTouchlineDetail.CreateKey(objBURSAINDICESTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objBURSAINDICESTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objBURSAINDICESTouchline.m_nFTCode, objBURSAINDICESTouchline.m_btExchangeSymbol, out strKey))
                                         { return (-1); }
 
                                         objMarketWatchDataInfo.CopyFrom(objBURSAINDICESTouchline);
@@ -3062,9 +3062,9 @@ namespace BriroDor
                                 case CBURSAMALAYSIA.MsgCode.TOUCHLINE:
                                     {
                                         objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                        var objBURSAINDICESTouchline = (LorvaDex_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline)f_objGeneralMessage;
+                                        var objBURSAINDICESTouchline = (TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline)f_objGeneralMessage;
                                         var strKey = "";
-                                        if (-1 == LorvaDex_BURSAMALAYSIA.CBURSAMALYSIAFINANCIALSPREADTouchlineDetail.CreateKey(objBURSAINDICESTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objBURSAINDICESTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objBURSAINDICESTouchline.m_nFTCode, objBURSAINDICESTouchline.m_btExchangeSymbol, out strKey))
+                                        if (-1 == TickerPlant_BURSAMALAYSIA.CBURSAMALYSIAFINANCIALSPREADTouchlineDetail.CreateKey(objBURSAINDICESTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objBURSAINDICESTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objBURSAINDICESTouchline.m_nFTCode, objBURSAINDICESTouchline.m_btExchangeSymbol, out strKey))
                                         { return (-1); }
 
                                         objMarketWatchDataInfo.CopyFrom(objBURSAINDICESTouchline);
@@ -3104,9 +3104,9 @@ namespace BriroDor
                                 case CCME.MsgCode.TOUCHLINE:
                                 {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objCMETouchline = (LorvaDex_CME.CLorvaDexCMETouchline)f_objGeneralMessage;
+                                    var objCMETouchline = (TickerPlant_CME.CLorvaDexCMETouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == LorvaDex_CME.CCMECURFAOTouchlineDetail.CreateKey(objCMETouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCMETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCMETouchline.m_nFTCode, objCMETouchline.m_btExchangeSymbol, out strKey))
+                                    if (-1 == TickerPlant_CME.CCMECURFAOTouchlineDetail.CreateKey(objCMETouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCMETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCMETouchline.m_nFTCode, objCMETouchline.m_btExchangeSymbol, out strKey))
                                     { return (-1); }
 
                                     // The CME expiry list must be present and large enough for the
@@ -3159,9 +3159,9 @@ namespace BriroDor
                                 case CCME.MsgCode.TOUCHLINE:
                                 {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objCMETouchline = (LorvaDex_CME.CLorvaDexCMETouchline)f_objGeneralMessage;
+                                    var objCMETouchline = (TickerPlant_CME.CLorvaDexCMETouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == LorvaDex_CME.CCMECURIRDTouchlineDetail.CreateKey(objCMETouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCMETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCMETouchline.m_nFTCode, objCMETouchline.m_btExchangeSymbol, out strKey))
+                                    if (-1 == TickerPlant_CME.CCMECURIRDTouchlineDetail.CreateKey(objCMETouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCMETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCMETouchline.m_nFTCode, objCMETouchline.m_btExchangeSymbol, out strKey))
                                     { return (-1); }
 
                                     var expiryDateSortedList = (SortedList)m_objHashForExpiryDatesExcel[strKey];
@@ -3222,9 +3222,9 @@ namespace BriroDor
                                 case CNYMEX.MsgCode.TOUCHLINE:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objNYMEXFAOTouchline = (LorvaDex_NYMEX.CLorvaDexNYMEXTouchline)f_objGeneralMessage;
+                                    var objNYMEXFAOTouchline = (TickerPlant_NYMEX.CLorvaDexNYMEXTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == LorvaDex_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(objNYMEXFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNYMEXFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNYMEXFAOTouchline.m_nFTCode, objNYMEXFAOTouchline.m_btExchangeSymbol, out strKey))
+                                    if (-1 == TickerPlant_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(objNYMEXFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNYMEXFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNYMEXFAOTouchline.m_nFTCode, objNYMEXFAOTouchline.m_btExchangeSymbol, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objNYMEXFAOTouchline);
                                     objMarketWatchDataInfo.m_nContractType = nContType;
@@ -3284,9 +3284,9 @@ namespace BriroDor
                                 case CSMX.MsgCode.TOUCHLINE:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objMCXFAOTouchline = (LorvaDex_SMX.CLorvaDexSMXFAOTouchline)f_objGeneralMessage;
+                                    var objMCXFAOTouchline = (TickerPlant_SMX.CTickerPlantSMXFAOTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == LorvaDex_SMX.CSMXFAOTouchlineDetail.CreateKey(objMCXFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCXFAOTouchline.m_nFTCode, objMCXFAOTouchline.m_nIdentifierOfTheUnderlying, objMCXFAOTouchline.m_nExpiryDate, objMCXFAOTouchline.m_nStrikePrice, objMCXFAOTouchline.m_btOptionType, out strKey))
+                                    if (-1 == TickerPlant_SMX.CSMXFAOTouchlineDetail.CreateKey(objMCXFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCXFAOTouchline.m_nFTCode, objMCXFAOTouchline.m_nIdentifierOfTheUnderlying, objMCXFAOTouchline.m_nExpiryDate, objMCXFAOTouchline.m_nStrikePrice, objMCXFAOTouchline.m_btOptionType, out strKey))
                                         { return (-1); }
 
                                     objMarketWatchDataInfo.CopyFrom(objMCXFAOTouchline);
@@ -3320,11 +3320,11 @@ namespace BriroDor
                                 case CLIFFE.MsgCode.TOUCHLINE:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    LorvaDex_LIFFE.CLorvaDexLIFFETouchline objLIFFEFAOTouchline = (LorvaDex_LIFFE.CLorvaDexLIFFETouchline)f_objGeneralMessage;
+                                    TickerPlant_LIFFE.CLorvaDexLIFFETouchline objLIFFEFAOTouchline = (TickerPlant_LIFFE.CLorvaDexLIFFETouchline)f_objGeneralMessage;
                                     string strKey = "";
                                     // The LIFFE key comes from the COMEX FAO builder, so LIFFE
                                     // keys have the COMEX format.
-                                    if (-1 == LorvaDex_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(objLIFFEFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objLIFFEFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objLIFFEFAOTouchline.m_nFTCode, objLIFFEFAOTouchline.m_btExchangeSymbol, out strKey))
+                                    if (-1 == TickerPlant_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(objLIFFEFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objLIFFEFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objLIFFEFAOTouchline.m_nFTCode, objLIFFEFAOTouchline.m_btExchangeSymbol, out strKey))
                                         { return (-1); }
                             
                                     objMarketWatchDataInfo.CopyFrom(objLIFFEFAOTouchline);
@@ -3356,9 +3356,9 @@ namespace BriroDor
                                 case CDGCX.MsgCode.TOUCHLINE:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objDGCXFAOTouchline = (LorvaDex_DGCX.CLorvaDexDGCXTouchline)f_objGeneralMessage;
+                                    var objDGCXFAOTouchline = (TickerPlant_DGCX.CTickerPlantDGCXTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == LorvaDex_DGCX.CDGCXFAOTouchlineDetail.CreateKey(objDGCXFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objDGCXFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objDGCXFAOTouchline.m_nFTCode, objDGCXFAOTouchline.m_nIdentifierOfTheUnderlying, objDGCXFAOTouchline.m_nExpiryDate, objDGCXFAOTouchline.m_nStrikePrice, objDGCXFAOTouchline.m_btOptionType, out strKey))
+                                    if (-1 == TickerPlant_DGCX.CDGCXFAOTouchlineDetail.CreateKey(objDGCXFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objDGCXFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objDGCXFAOTouchline.m_nFTCode, objDGCXFAOTouchline.m_nIdentifierOfTheUnderlying, objDGCXFAOTouchline.m_nExpiryDate, objDGCXFAOTouchline.m_nStrikePrice, objDGCXFAOTouchline.m_btOptionType, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objDGCXFAOTouchline);
                                     objMarketWatchDataInfo.m_nContractType = nContType;
@@ -3378,9 +3378,9 @@ namespace BriroDor
                                 case CDGCX.MsgCode.TOUCHLINE:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objDGCXFNOTouchline = (LorvaDex_DGCX.CLorvaDexDGCXFNOTouchline)f_objGeneralMessage;
+                                    var objDGCXFNOTouchline = (TickerPlant_DGCX.CLorvaDexDGCXFNOTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == LorvaDex_DGCX.CDGCXFNOTouchlineDetail.CreateKey(objDGCXFNOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objDGCXFNOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objDGCXFNOTouchline.m_nFTCode, objDGCXFNOTouchline.m_btUniqueIdentifier, objDGCXFNOTouchline.m_btSymbol, out strKey))
+                                    if (-1 == TickerPlant_DGCX.CDGCXFNOTouchlineDetail.CreateKey(objDGCXFNOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objDGCXFNOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objDGCXFNOTouchline.m_nFTCode, objDGCXFNOTouchline.m_btUniqueIdentifier, objDGCXFNOTouchline.m_btSymbol, out strKey))
                                         { return (-1); }
 
                                     String strKeys = strKey;
@@ -3440,9 +3440,9 @@ namespace BriroDor
                                 case CINSURANCE.MsgCode.INSURENCE_NAV:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objInsuranceTouchline = (LorvaDex_Insurance.CLorvaDexINSURANCETouchline)f_objGeneralMessage;
+                                    var objInsuranceTouchline = (TickerPlant_Insurance.CLorvaDexINSURANCETouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == LorvaDex_Insurance.CInsuranceTouchlineDetail.CreateKey(objInsuranceTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objInsuranceTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objInsuranceTouchline.m_nFTCode, objInsuranceTouchline.m_btPolicyCode, out strKey))
+                                    if (-1 == TickerPlant_Insurance.CInsuranceTouchlineDetail.CreateKey(objInsuranceTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objInsuranceTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objInsuranceTouchline.m_nFTCode, objInsuranceTouchline.m_btPolicyCode, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objInsuranceTouchline);
                                     // Insurance NAV rows are keyed by policy code and pushed for
@@ -3473,9 +3473,9 @@ namespace BriroDor
                                 case CUIMutualFund.CMsgCode.MUTUAL_FUND_HOLDING:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objLorvaDexMFTouchline = (LorvaDex_MutualFund.CLorvaDexMFTouchline)f_objGeneralMessage;
+                                    var objLorvaDexMFTouchline = (TickerPlant_MutualFund.CLorvaDexMFTouchline)f_objGeneralMessage;
                                     string strKey = "";
-                                    if (-1 == LorvaDex_MutualFund.CMFTouchlineDetail.CreateKey(objLorvaDexMFTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objLorvaDexMFTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objLorvaDexMFTouchline.m_nFTCode, objLorvaDexMFTouchline.m_btTPSchemeCode, out strKey))
+                                    if (-1 == TickerPlant_MutualFund.CMFTouchlineDetail.CreateKey(objLorvaDexMFTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objLorvaDexMFTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objLorvaDexMFTouchline.m_nFTCode, objLorvaDexMFTouchline.m_btTPSchemeCode, out strKey))
                                         { return (-1); }
                                         // Mutual fund holdings are keyed by scheme code and pushed
                                         // for every message.
@@ -3511,9 +3511,9 @@ namespace BriroDor
                                 case CGBOT.MsgCode.TOUCHLINE:
                                 {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objGBOTFAOTouchline = (LorvaDex_GBOT.CLorvaDexGBOTFAOTouchline)f_objGeneralMessage;
+                                    var objGBOTFAOTouchline = (TickerPlant_GBOT.CLorvaDexGBOTFAOTouchline)f_objGeneralMessage;
                                     string strKey = "";
-                                    if (-1 == LorvaDex_GBOT.CGBOTFAOTouchlineDetail.CreateKey(objGBOTFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objGBOTFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objGBOTFAOTouchline.m_nFTCode, objGBOTFAOTouchline.m_nIdentifierOfTheUnderlying, objGBOTFAOTouchline.m_nExpiryDate, objGBOTFAOTouchline.m_nStrikePrice, objGBOTFAOTouchline.m_btOptionType, out strKey))
+                                    if (-1 == TickerPlant_GBOT.CGBOTFAOTouchlineDetail.CreateKey(objGBOTFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objGBOTFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objGBOTFAOTouchline.m_nFTCode, objGBOTFAOTouchline.m_nIdentifierOfTheUnderlying, objGBOTFAOTouchline.m_nExpiryDate, objGBOTFAOTouchline.m_nStrikePrice, objGBOTFAOTouchline.m_btOptionType, out strKey))
                                         {
                                         return (-1);
                                         }
@@ -3529,9 +3529,9 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     // GBOT index messages are cast to the GBOT index type and
                                     // keyed by code only.
-                                    LorvaDex_GBOT.CLorvaDexGBOTIndex objBFXIndex = (LorvaDex_GBOT.CLorvaDexGBOTIndex)f_objGeneralMessage;
+                                    TickerPlant_GBOT.CLorvaDexGBOTIndex objBFXIndex = (TickerPlant_GBOT.CLorvaDexGBOTIndex)f_objGeneralMessage;
                                     string strKey = "";
-                                    if (-1 == LorvaDex_GBOT.CGBOTIndexInfo.CreateKey(objBFXIndex.m_objLorvaDexMsgHeader.m_nSegmentId, objBFXIndex.m_objLorvaDexMsgHeader.m_nInstrumentType, objBFXIndex.m_nFTCode, out strKey))
+                                    if (-1 == TickerPlant_GBOT.CGBOTIndexInfo.CreateKey(objBFXIndex.m_objLorvaDexMsgHeader.m_nSegmentId, objBFXIndex.m_objLorvaDexMsgHeader.m_nInstrumentType, objBFXIndex.m_nFTCode, out strKey))
                                         { return (-1); }
 
                                     objMarketWatchDataInfo.CopyFrom(objBFXIndex);
@@ -3564,11 +3564,11 @@ namespace BriroDor
                                 case CBFX.MsgCode.TOUCHLINE:
                                 {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objBFXFAOTouchline = (LorvaDex_BFX.CLorvaDexBFXFAOTouchline)f_objGeneralMessage;
+                                    var objBFXFAOTouchline = (TickerPlant_BFX.CLorvaDexBFXFAOTouchline)f_objGeneralMessage;
                                     string strKey = "";
                                     // BFX FAO keys take the underlying, expiry, strike and option
                                     // type.
-                                    if (-1 == LorvaDex_BFX.CBFXFAOTouchlineDetail.CreateKey(objBFXFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objBFXFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objBFXFAOTouchline.m_nFTCode, objBFXFAOTouchline.m_nIdentifierOfTheUnderlying, objBFXFAOTouchline.m_nExpiryDate, objBFXFAOTouchline.m_nStrikePrice, objBFXFAOTouchline.m_btOptionType, out strKey))
+                                    if (-1 == TickerPlant_BFX.CBFXFAOTouchlineDetail.CreateKey(objBFXFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objBFXFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objBFXFAOTouchline.m_nFTCode, objBFXFAOTouchline.m_nIdentifierOfTheUnderlying, objBFXFAOTouchline.m_nExpiryDate, objBFXFAOTouchline.m_nStrikePrice, objBFXFAOTouchline.m_btOptionType, out strKey))
                                         {
                                         return (-1);
                                         }
@@ -3582,9 +3582,9 @@ namespace BriroDor
                                 case CBFX.MsgCode.INDICES:
                                 {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    LorvaDex_BFX.CLorvaDexBFXIndex objBFXIndex = (LorvaDex_BFX.CLorvaDexBFXIndex)f_objGeneralMessage;
+                                    TickerPlant_BFX.CLorvaDexBFXIndex objBFXIndex = (TickerPlant_BFX.CLorvaDexBFXIndex)f_objGeneralMessage;
                                     string strKey = "";
-                                    if (-1 == LorvaDex_BFX.CBFXIndexInfo.CreateKey(objBFXIndex.m_objLorvaDexMsgHeader.m_nSegmentId, objBFXIndex.m_objLorvaDexMsgHeader.m_nInstrumentType, objBFXIndex.m_nFTCode, out strKey))
+                                    if (-1 == TickerPlant_BFX.CBFXIndexInfo.CreateKey(objBFXIndex.m_objLorvaDexMsgHeader.m_nSegmentId, objBFXIndex.m_objLorvaDexMsgHeader.m_nInstrumentType, objBFXIndex.m_nFTCode, out strKey))
                                         { return (-1); }
 
                                     objMarketWatchDataInfo.CopyFrom(objBFXIndex);
@@ -3618,12 +3618,12 @@ namespace BriroDor
                                 case CUSE.USEMsgCode.MARKETPICTURE:
                                 {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objBCXFAOMarketPictureInfo = (LorvaDex_USE.CLorvaDexBCXFAOMarketPictureInfo)f_objGeneralMessage;
+                                    var objBCXFAOMarketPictureInfo = (TickerPlant_USE.CLorvaDexBCXFAOMarketPictureInfo)f_objGeneralMessage;
 
                                     string strKey = "";
                                     // The USE key builder takes option type before instrument
                                     // name, symbol, expiry and strike.
-                                    if (-1 == LorvaDex_USE.CBCXFAOMarketPictureDetail.CreateKey(objBCXFAOMarketPictureInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objBCXFAOMarketPictureInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nFTCode, objBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nAssetToken, objBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_btOptionType , objBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_btInstrumentTypeName, objBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_btSymbol, objBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nExpiryDate, objBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nStrikePrice, out strKey))
+                                    if (-1 == TickerPlant_USE.CBCXFAOMarketPictureDetail.CreateKey(objBCXFAOMarketPictureInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objBCXFAOMarketPictureInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nFTCode, objBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nAssetToken, objBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_btOptionType , objBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_btInstrumentTypeName, objBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_btSymbol, objBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nExpiryDate, objBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nStrikePrice, out strKey))
                                         {
                                         return (-1);
                                         }
@@ -3637,12 +3637,12 @@ namespace BriroDor
                                 case CUSE.USEMsgCode.OI:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objBCXFAOOpenInterestInfo = (LorvaDex_USE.CLorvaDexBCXFAOOpenInterestInfo)f_objGeneralMessage;
+                                    var objBCXFAOOpenInterestInfo = (TickerPlant_USE.CLorvaDexBCXFAOOpenInterestInfo)f_objGeneralMessage;
                                     var strKey = "";
 
                                     // OI keys reuse the market picture builder with the same field
                                     // order, so OI rows match price rows.
-                                    if (-1 == LorvaDex_USE.CBCXFAOMarketPictureDetail.CreateKey(objBCXFAOOpenInterestInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objBCXFAOOpenInterestInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objBCXFAOOpenInterestInfo.m_nFTCode, objBCXFAOOpenInterestInfo.m_nAssetToken, objBCXFAOOpenInterestInfo.m_btOptionType  , objBCXFAOOpenInterestInfo.m_btInstrumentTypeName, objBCXFAOOpenInterestInfo.m_btSymbol, objBCXFAOOpenInterestInfo.m_nExpiryDate, objBCXFAOOpenInterestInfo.m_nStrikePrice, out strKey))
+                                    if (-1 == TickerPlant_USE.CBCXFAOMarketPictureDetail.CreateKey(objBCXFAOOpenInterestInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objBCXFAOOpenInterestInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objBCXFAOOpenInterestInfo.m_nFTCode, objBCXFAOOpenInterestInfo.m_nAssetToken, objBCXFAOOpenInterestInfo.m_btOptionType  , objBCXFAOOpenInterestInfo.m_btInstrumentTypeName, objBCXFAOOpenInterestInfo.m_btSymbol, objBCXFAOOpenInterestInfo.m_nExpiryDate, objBCXFAOOpenInterestInfo.m_nStrikePrice, out strKey))
                                         { return (-1); }
 
                                     objMarketWatchDataInfo.CopyFrom(objBCXFAOOpenInterestInfo);
@@ -3679,11 +3679,11 @@ namespace BriroDor
                                 case CECOIND.MsgCode.ECOIND_TOUCHLINE_WORLD:
                                 {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    LorvaDex_ECOIND.CLorvaDexECONDayTouchline objEconomyIndicatorTouchline = (LorvaDex_ECOIND.CLorvaDexECONDayTouchline)f_objGeneralMessage;
+                                    TickerPlant_ECOIND.CLorvaDexECONDayTouchline objEconomyIndicatorTouchline = (TickerPlant_ECOIND.CLorvaDexECONDayTouchline)f_objGeneralMessage;
                                     string strKey = "";
                                     // World economic indicator keys combine event id, country and
                                     // frequency.
-                                    if (-1 == LorvaDex_ECOIND.CECOINDWorldTouchlineDetail.CreateKey(objEconomyIndicatorTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objEconomyIndicatorTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objEconomyIndicatorTouchline.m_nFTCode, objEconomyIndicatorTouchline.m_nEventHeaderId, objEconomyIndicatorTouchline.m_btEventCountryName, objEconomyIndicatorTouchline.m_btEventFrequencyName, out strKey))
+                                    if (-1 == TickerPlant_ECOIND.CECOINDWorldTouchlineDetail.CreateKey(objEconomyIndicatorTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objEconomyIndicatorTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objEconomyIndicatorTouchline.m_nFTCode, objEconomyIndicatorTouchline.m_nEventHeaderId, objEconomyIndicatorTouchline.m_btEventCountryName, objEconomyIndicatorTouchline.m_btEventFrequencyName, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objEconomyIndicatorTouchline);
                                     UpdateExcelData(objMarketWatchDataInfo, strKey, f_objArrayList, f_nOnlineFlag);
@@ -3699,10 +3699,10 @@ namespace BriroDor
                                 case CECOIND.MsgCode.ECOIND_TOUCHLINE:
                                 {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    LorvaDex_ECOIND.CLorvaDexECONDayIndianTouchline objEconomyIndicatorTouchline = (LorvaDex_ECOIND.CLorvaDexECONDayIndianTouchline)f_objGeneralMessage;
+                                    TickerPlant_ECOIND.CLorvaDexECONDayIndianTouchline objEconomyIndicatorTouchline = (TickerPlant_ECOIND.CLorvaDexECONDayIndianTouchline)f_objGeneralMessage;
                                     string strKey = "";
                                     // Indian economic indicator keys use the symbol only.
-                                    if (-1 == LorvaDex_ECOIND.CECOINDIndianTouchlineDetail.CreateKey(objEconomyIndicatorTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objEconomyIndicatorTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objEconomyIndicatorTouchline.m_nFTCode, objEconomyIndicatorTouchline.m_btSymbol, out strKey))
+                                    if (-1 == TickerPlant_ECOIND.CECOINDIndianTouchlineDetail.CreateKey(objEconomyIndicatorTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objEconomyIndicatorTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objEconomyIndicatorTouchline.m_nFTCode, objEconomyIndicatorTouchline.m_btSymbol, out strKey))
                                     { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objEconomyIndicatorTouchline);
                                 UpdateExcelData(objMarketWatchDataInfo, strKey, f_objArrayList, f_nOnlineFlag);
@@ -3731,11 +3731,11 @@ namespace BriroDor
                                 case CDCE.DCEMsgCode.TOUCHLINE:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    LorvaDex_DCE.CLorvaDexDCETouchline objDCEFAOTouchline = (LorvaDex_DCE.CLorvaDexDCETouchline)f_objGeneralMessage;
+                                    TickerPlant_DCE.CLorvaDexDCETouchline objDCEFAOTouchline = (TickerPlant_DCE.CLorvaDexDCETouchline)f_objGeneralMessage;
                                     string strKey = "";
                                     // DCE rows are pushed under the real key with the contract
                                     // type attached.
-                                    if (-1 == LorvaDex_DCE.CDCEFAOTouchlineDetail.CreateKey(objDCEFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objDCEFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objDCEFAOTouchline.m_nFTCode, objDCEFAOTouchline.m_btExchangeSymbol, out strKey))
+                                    if (-1 == TickerPlant_DCE.CDCEFAOTouchlineDetail.CreateKey(objDCEFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objDCEFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objDCEFAOTouchline.m_nFTCode, objDCEFAOTouchline.m_btExchangeSymbol, out strKey))
                                         { return (-1); }
 
                                     objMarketWatchDataInfo.CopyFrom(objDCEFAOTouchline);
@@ -3767,10 +3767,10 @@ namespace BriroDor
                             {
                                 objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                 string strKey = "";
-                                var objSpreadSymbolTouchline = (Lorvadex_SpreadSymbol.CLorvaDexTickerSpreadInfo)f_objGeneralMessage;
+                                var objSpreadSymbolTouchline = (Tickerplant_SpreadSymbol.CLorvaDexTickerSpreadInfo)f_objGeneralMessage;
                                 // Spread symbol keys come from the spread symbol text alone, with
                                 // no segment or code.
-                                if (-1 == Lorvadex_SpreadSymbol.CSpreadSymbolTouchlineInfo.SpreadSymbolCreateKey(objSpreadSymbolTouchline.m_objLorvaDexTickerSpreadDetail.m_btSpreadSymbol, out strKey))
+                                if (-1 == Tickerplant_SpreadSymbol.CSpreadSymbolTouchlineInfo.SpreadSymbolCreateKey(objSpreadSymbolTouchline.m_objLorvaDexTickerSpreadDetail.m_btSpreadSymbol, out strKey))
                                 {
                                     return -1;
                                 }
@@ -3804,9 +3804,9 @@ namespace BriroDor
                             {
                                 objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                 string strKey = "";
-                                var objCustomIndexTouchline = (Lorvadex_CustomIndex.CLorvaDexTickerCustomIndexInfo)f_objGeneralMessage;
+                                var objCustomIndexTouchline = (Tickerplant_CustomIndex.CLorvaDexTickerCustomIndexInfo)f_objGeneralMessage;
                                 // Custom index keys come from the index name alone.
-                                if (-1 == Lorvadex_CustomIndex.CCustomIndexTouchlineInfo.CustomIndexCreateKey(objCustomIndexTouchline.m_objLorvaDexTickerCustomIndexDetail.m_btIndexName, out strKey))
+                                if (-1 == Tickerplant_CustomIndex.CCustomIndexTouchlineInfo.CustomIndexCreateKey(objCustomIndexTouchline.m_objLorvaDexTickerCustomIndexDetail.m_btIndexName, out strKey))
                                 {
                                     return -1;
                                 }
@@ -3837,9 +3837,9 @@ namespace BriroDor
                                 case CCSE.MsgCode.TOUCHLINE:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objCSEEQTouchline = (LorvaDex_CSE.CLorvaDexCSETouchlineInfo)f_objGeneralMessage;
+                                    var objCSEEQTouchline = (TickerPlant_CSE.CLorvaDexCSETouchlineInfo)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == LorvaDex_CSE.CCSEEQTouchlineDetail.CreateKey(objCSEEQTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCSEEQTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCSEEQTouchline.m_nFTCode, objCSEEQTouchline.m_btSymbol, out strKey))
+                                    if (-1 == TickerPlant_CSE.CCSEEQTouchlineDetail.CreateKey(objCSEEQTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCSEEQTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCSEEQTouchline.m_nFTCode, objCSEEQTouchline.m_btSymbol, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objCSEEQTouchline);
                                     UpdateExcelData(objMarketWatchDataInfo, strKey, f_objArrayList, f_nOnlineFlag);
@@ -3848,10 +3848,10 @@ namespace BriroDor
                                 case CCSE.MsgCode.IDX:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objCSEEQIndicesInfo = (LorvaDex_CSE.CLorvaDexCSEEQIndexInformation)f_objGeneralMessage;
+                                    var objCSEEQIndicesInfo = (TickerPlant_CSE.CLorvaDexCSEEQIndexInformation)f_objGeneralMessage;
                                     var strKey = "";
                                     // A CSE index key failure is logged before returning -1.
-                                    if (-1 == LorvaDex_CSE.CCSEEQIndexInfo.CreateKey(objCSEEQIndicesInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objCSEEQIndicesInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objCSEEQIndicesInfo.m_nFTCode, out strKey))
+                                    if (-1 == TickerPlant_CSE.CCSEEQIndexInfo.CreateKey(objCSEEQIndicesInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objCSEEQIndicesInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objCSEEQIndicesInfo.m_nFTCode, out strKey))
                                         {
                                         CErrorLog.WriteLog("ExcelRTD", "ProcessMessage()", "CSEEQIndicesInfo.CreateKey() Failed.", CErrorLog.ERROR);
                                         return (-1);
@@ -3881,11 +3881,11 @@ namespace BriroDor
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                         {
-                                        LorvaDex_ACE.CLorvaDexACETouchline objACETouchline = (LorvaDex_ACE.CLorvaDexACETouchline)f_objGeneralMessage;
+                                        TickerPlant_ACE.CTickerPlantACETouchline objACETouchline = (TickerPlant_ACE.CTickerPlantACETouchline)f_objGeneralMessage;
                                         string strKey = "";
                                         // ACE keys use the unique identifier and ACE symbol. The
                                         // contract type is attached, but no alias is applied.
-                                        if (-1 == LorvaDex_ACE.CACEFAOTouchlineDetail.CreateKey(objACETouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objACETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objACETouchline.m_nFTCode, objACETouchline.m_btUniqueIdentifier, objACETouchline.m_btACESymbol, out strKey))
+                                        if (-1 == TickerPlant_ACE.CACEFAOTouchlineDetail.CreateKey(objACETouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objACETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objACETouchline.m_nFTCode, objACETouchline.m_btUniqueIdentifier, objACETouchline.m_btACESymbol, out strKey))
                                             { return (-1); }
 
                                         objMarketWatchDataInfo.CopyFrom(objACETouchline);
@@ -3915,9 +3915,9 @@ namespace BriroDor
                                 case CNSEL.MsgCode.TOUCHLINE:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objNSELTouchline = (LorvaDex_NSEL.CLorvaDexNSELTouchline)f_objGeneralMessage;
+                                    var objNSELTouchline = (TickerPlant_NSEL.CLorvaDexNSELTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == LorvaDex_NSEL.CNSELSPOTTouchlineDetail.CreateKey(objNSELTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNSELTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNSELTouchline.m_nFTCode, objNSELTouchline.m_nInstrumentIdentifier, objNSELTouchline.m_btSymbol, out strKey))
+                                    if (-1 == TickerPlant_NSEL.CNSELSPOTTouchlineDetail.CreateKey(objNSELTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNSELTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNSELTouchline.m_nFTCode, objNSELTouchline.m_nInstrumentIdentifier, objNSELTouchline.m_btSymbol, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objNSELTouchline);
                                     // NSEL spot checks minute and subscription tables by the real
@@ -3954,11 +3954,11 @@ namespace BriroDor
                                 case CBSEINX.MsgCode.MARKETPICTURE:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objBSEINXMarketPictureInfo = (LorvaDex_BSEINX.CLorvaDexBSEINXMarketPictureInfo)f_objGeneralMessage;
+                                    var objBSEINXMarketPictureInfo = (TickerPlant_BSEINX.CLorvaDexBSEINXMarketPictureInfo)f_objGeneralMessage;
                                     var strKey = "";
                                     // BSEINX keys take segment and instrument from the message
                                     // accessors, not from the header fields.
-                                    if (-1 == LorvaDex_BSEINX.CBSEINXMarketPictureDetail.CreateKey(f_objGeneralMessage.GetSegmentId(), f_objGeneralMessage.GetInstrumentType(), objBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nContractTokenNo, objBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nAssetCode, objBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_btAssetSymbol, objBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nFTCode, objBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_btInstrumentName, objBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nExpiaryDate, objBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nStrikePrice, objBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_btOptionType, out strKey))
+                                    if (-1 == TickerPlant_BSEINX.CBSEINXMarketPictureDetail.CreateKey(f_objGeneralMessage.GetSegmentId(), f_objGeneralMessage.GetInstrumentType(), objBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nContractTokenNo, objBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nAssetCode, objBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_btAssetSymbol, objBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nFTCode, objBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_btInstrumentName, objBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nExpiaryDate, objBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nStrikePrice, objBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_btOptionType, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objBSEINXMarketPictureInfo);
                                     objMarketWatchDataInfo.m_nContractType = nContType;
@@ -3968,9 +3968,9 @@ namespace BriroDor
                                 case CBSEINX.MsgCode.OI:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objBSEINXOpenInterestInfo = (LorvaDex_BSEINX.CLorvaDexBSEINXOpenInterestInfo)f_objGeneralMessage;
+                                    var objBSEINXOpenInterestInfo = (TickerPlant_BSEINX.CLorvaDexBSEINXOpenInterestInfo)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == LorvaDex_BSEINX.CBSEINXMarketPictureDetail.CreateKey(f_objGeneralMessage.GetSegmentId(), f_objGeneralMessage.GetInstrumentType(), objBSEINXOpenInterestInfo.m_nContractTokenNo, objBSEINXOpenInterestInfo.m_nAssetCode, objBSEINXOpenInterestInfo.m_btAssetSymbol, objBSEINXOpenInterestInfo.m_nFTCode, objBSEINXOpenInterestInfo.m_btInstrumentName, objBSEINXOpenInterestInfo.m_nExpiryDate, objBSEINXOpenInterestInfo.m_nStrikePrice, objBSEINXOpenInterestInfo.m_btOptionType, out strKey))
+                                    if (-1 == TickerPlant_BSEINX.CBSEINXMarketPictureDetail.CreateKey(f_objGeneralMessage.GetSegmentId(), f_objGeneralMessage.GetInstrumentType(), objBSEINXOpenInterestInfo.m_nContractTokenNo, objBSEINXOpenInterestInfo.m_nAssetCode, objBSEINXOpenInterestInfo.m_btAssetSymbol, objBSEINXOpenInterestInfo.m_nFTCode, objBSEINXOpenInterestInfo.m_btInstrumentName, objBSEINXOpenInterestInfo.m_nExpiryDate, objBSEINXOpenInterestInfo.m_nStrikePrice, objBSEINXOpenInterestInfo.m_btOptionType, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objBSEINXOpenInterestInfo);
                                     objMarketWatchDataInfo.m_nContractType = nContType;

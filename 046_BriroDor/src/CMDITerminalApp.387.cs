@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
-using LorvaDex_UI;
-using LorvaDex_Common;
+using TickerPlant_UI;
+using TickerPlant_Common;
 using TPDDE;
 using System.Xml.Serialization;
 using System.Collections.Generic;

@@ -4,7 +4,7 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
 using System.Collections;
-using LorvaDex_UI;
+using TickerPlant_UI;
 using FennoRel;
 using LorvaDex_UIMain;
 using LorvaDex_Utility;
@@ -21,7 +21,7 @@ using System.Data.SqlClient;
 
 using System.Security.Cryptography;
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 using DalvaRix;
 
 
@@ -43,7 +43,7 @@ namespace BriroDor
         /// string. Values are assigned by position, so the counter must stay in step with the
         /// foreach order.
         /// </summary>
-        public void SetVariableValues(LorvaDex_UI.CMarketWatchDataInfo f_objMarketWatchDataInfo, ref Token f_objToken)
+        public void SetVariableValues(TickerPlant_UI.CMarketWatchDataInfo f_objMarketWatchDataInfo, ref Token f_objToken)
         {
 			// Raw prices are scaled by the instrument's multiplier. When the record carries 0, the
 			// default of 0.01 applies, so a raw 12345 becomes 123.45.
@@ -635,12 +635,12 @@ namespace BriroDor
         /// </summary>
         public void ProcessFormulaRequests(string f_strFormula, string f_strKey, List<IntPtr> f_objWindowHandleArrayList)
         {
-            LorvaDex_UI.CMarketWatchDataInfo objMarketWatchDataInfo;
+            TickerPlant_UI.CMarketWatchDataInfo objMarketWatchDataInfo;
 
 			
 			if (m_objExcelDataCollectionHash.Contains(f_strKey))
 			{
-                objMarketWatchDataInfo = (LorvaDex_UI.CMarketWatchDataInfo)m_objExcelDataCollectionHash[f_strKey];
+                objMarketWatchDataInfo = (TickerPlant_UI.CMarketWatchDataInfo)m_objExcelDataCollectionHash[f_strKey];
 			}
 			else
 			{

@@ -14,54 +14,54 @@ using System.Net.Sockets;
 using System.Net.NetworkInformation;
 using Microsoft.Win32;
 
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 
-using LorvaDex_NSE;
-using LorvaDex_BSE;
-using LorvaDex_Global;
-using LorvaDex_NCX;
-using LorvaDex_CCIL;
-using LorvaDex_ICEX;
-using LorvaDex_MCX;
-using LorvaDex_MCX_SE;
-using LorvaDex_NCDEX;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_PreciousMetal;
-using LorvaDex_LME;
-using LorvaDex_BSEINX;
-using LorvaDex_INTL_FOREX;
+using TickerPlant_NSE;
+using TickerPlant_BSE;
+using TickerPlant_Global;
+using TickerPlant_NCX;
+using TickerPlant_CCIL;
+using TickerPlant_ICEX;
+using TickerPlant_MCX;
+using TickerPlant_MCX_SE;
+using TickerPlant_NCDEX;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_LME;
+using TickerPlant_BSEINX;
+using TickerPlant_INTL_FOREX;
 
-using LorvaDex_TPContributors;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_AgriWatch;
-using LorvaDex_Tullett;
-using LorvaDex_MoneyMarket;
-using LorvaDex_FBIL;
-using LorvaDex_FIMMDA;
-using LorvaDex_GlobalIndices;
+using TickerPlant_TPContributors;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_AgriWatch;
+using TickerPlant_Tullett;
+using TickerPlant_MoneyMarket;
+using TickerPlant_FBIL;
+using TickerPlant_FIMMDA;
+using TickerPlant_GlobalIndices;
 
-using LorvaDex_Insurance;
+using TickerPlant_Insurance;
 
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
 
-using LorvaDex_NMCE;
-using LorvaDex_ICE;
-using LorvaDex_CMOTSNews;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_LIFFE;
+using TickerPlant_NMCE;
+using TickerPlant_ICE;
+using TickerPlant_CMOTSNews;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_LIFFE;
 
-using LorvaDex_BURSAMALAYSIA;
+using TickerPlant_BURSAMALAYSIA;
 
-using LorvaDex_MutualFund;
+using TickerPlant_MutualFund;
 
 namespace BriroDor
 {
@@ -120,7 +120,7 @@ namespace BriroDor
 
                 // One portfolio query object is shared by all predefined market watch branches.
                 // Only one branch runs per call, so values set by one branch never reach another.
-                CLorvaDexPortFolioInfo l_objPortFolioInfo = new CLorvaDexPortFolioInfo();
+                CTickerPlantPortFolioInfo l_objPortFolioInfo = new CTickerPlantPortFolioInfo();
 
                 if (-1 == m_objBSEDataInfo.GetBSEEQIndexNames(l_objGarnoTec))
                 {
@@ -216,7 +216,7 @@ namespace BriroDor
                     string l_strIndexName = f_strProfileName;
 
                     ArrayList l_objArraylistPortFolioList = new ArrayList();
-                    CLorvaDexNSEEQIndexMasterInfo l_objNSEIndexInfo = new CLorvaDexNSEEQIndexMasterInfo();
+                    CTickerPlantNSEEQIndexMasterInfo l_objNSEIndexInfo = new CTickerPlantNSEEQIndexMasterInfo();
 
                     CfrmMarketWatch l_objPredefMarketWatch;
 
@@ -266,7 +266,7 @@ namespace BriroDor
                     ArrayList l_objArraySeries = new ArrayList();
                     ArrayList l_objArrayFtcode = new ArrayList();
 
-                    CLorvaDexNSEEQIndexMasterInfo l_objNSEIndexInfo = new CLorvaDexNSEEQIndexMasterInfo();
+                    CTickerPlantNSEEQIndexMasterInfo l_objNSEIndexInfo = new CTickerPlantNSEEQIndexMasterInfo();
 
 
                     CfrmMarketWatch l_objPredefMarketWatch;
@@ -424,7 +424,7 @@ namespace BriroDor
 
                     ArrayList l_objArraylistPortFolioList = new ArrayList();
 
-                    CLorvaDexNSEEQIndexMasterInfo l_objNSEIndexInfo = new CLorvaDexNSEEQIndexMasterInfo();
+                    CTickerPlantNSEEQIndexMasterInfo l_objNSEIndexInfo = new CTickerPlantNSEEQIndexMasterInfo();
 
                     l_objPortFolioInfo.m_btInstrument = Encoding.ASCII.GetBytes("FUTSTK");
 
@@ -774,7 +774,7 @@ namespace BriroDor
 
                     ArrayList l_objArraylistPortFolioList = new ArrayList();
 
-                    CLorvaDexPortFolioInfo l_objPortFolioInfo = new CLorvaDexPortFolioInfo();
+                    CTickerPlantPortFolioInfo l_objPortFolioInfo = new CTickerPlantPortFolioInfo();
 
                     CTerminalGarnoTecMasterInfo l_objGarnoTecInfo = new CTerminalGarnoTecMasterInfo();
 
@@ -824,9 +824,9 @@ namespace BriroDor
 
                     ArrayList l_objArraylistPortFolioList = new ArrayList();
 
-                    CLorvaDexPortFolioInfo l_objPortFolioInfo = new CLorvaDexPortFolioInfo();
+                    CTickerPlantPortFolioInfo l_objPortFolioInfo = new CTickerPlantPortFolioInfo();
 
-                    CLorvaDexNSEEQIndexMasterInfo l_objNSEIndexInfo = new CLorvaDexNSEEQIndexMasterInfo();
+                    CTickerPlantNSEEQIndexMasterInfo l_objNSEIndexInfo = new CTickerPlantNSEEQIndexMasterInfo();
 
                     CFrmOnlineBulkDeal l_objPredefOnlineBulkDeal;
                     if (-1 == OpenPredefinedBulkDeal(out l_objPredefOnlineBulkDeal, '#'.ToString() + l_strIndexName + ".N"))
@@ -872,7 +872,7 @@ namespace BriroDor
 
                     ArrayList l_objArraylistPortFolioList = new ArrayList();
 
-                    CLorvaDexPortFolioInfo l_objPortFolioInfo = new CLorvaDexPortFolioInfo();
+                    CTickerPlantPortFolioInfo l_objPortFolioInfo = new CTickerPlantPortFolioInfo();
 
                     CLorvaDexMCXSEEQIndexMasterInfo l_objMCXSEIndexInfo = new CLorvaDexMCXSEEQIndexMasterInfo();
 
@@ -969,7 +969,7 @@ namespace BriroDor
 
                     ArrayList l_objArraylistPortFolioList = new ArrayList();
 
-                    CLorvaDexPortFolioInfo l_objPortFolioInfo = new CLorvaDexPortFolioInfo();
+                    CTickerPlantPortFolioInfo l_objPortFolioInfo = new CTickerPlantPortFolioInfo();
 
                     CTerminalGarnoTecMasterInfo l_objGarnoTecInfo = new CTerminalGarnoTecMasterInfo();
 
@@ -1019,9 +1019,9 @@ namespace BriroDor
 
                     ArrayList l_objArraylistPortFolioList = new ArrayList();
 
-                    CLorvaDexPortFolioInfo l_objPortFolioInfo = new CLorvaDexPortFolioInfo();
+                    CTickerPlantPortFolioInfo l_objPortFolioInfo = new CTickerPlantPortFolioInfo();
 
-                    CLorvaDexNSEEQIndexMasterInfo l_objNSEIndexInfo = new CLorvaDexNSEEQIndexMasterInfo();
+                    CTickerPlantNSEEQIndexMasterInfo l_objNSEIndexInfo = new CTickerPlantNSEEQIndexMasterInfo();
 
                     CFrmProfileBasedMarketEye l_objPredefMarketEye;
                     if (-1 == OpenPredefinedMarketEye(out l_objPredefMarketEye, '#'.ToString() + l_strIndexName + ".N"))
@@ -1068,7 +1068,7 @@ namespace BriroDor
 
                     ArrayList l_objArraylistPortFolioList = new ArrayList();
 
-                    CLorvaDexPortFolioInfo l_objPortFolioInfo = new CLorvaDexPortFolioInfo();
+                    CTickerPlantPortFolioInfo l_objPortFolioInfo = new CTickerPlantPortFolioInfo();
 
                     CLorvaDexMCXSEEQIndexMasterInfo l_objMCXSEIndexInfo = new CLorvaDexMCXSEEQIndexMasterInfo();
 
@@ -1116,7 +1116,7 @@ namespace BriroDor
 
                     ArrayList l_objArraylistPortFolioList = new ArrayList();
 
-                    CLorvaDexPortFolioInfo l_objPortFolioInfo = new CLorvaDexPortFolioInfo();
+                    CTickerPlantPortFolioInfo l_objPortFolioInfo = new CTickerPlantPortFolioInfo();
 
                     // The market eye MCX futures view requests "FUTCOM" instruments, while the
                     // market watch ".M" branch with the same segment and type requests "FUTSTK".

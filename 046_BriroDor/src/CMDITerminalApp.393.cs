@@ -13,57 +13,57 @@ using Microsoft.Win32;
 using NDde.Server;
 using NDde;
 using NDde.Client;
-using LorvaDex_Common;
-using LorvaDex_NCX;
-using LorvaDex_MCX;
-using LorvaDex_CCIL;
-using LorvaDex_ICEX;
-using LorvaDex_NCDEX;
-using LorvaDex_NSE;
-using LorvaDex_BSE;
+using TickerPlant_Common;
+using TickerPlant_NCX;
+using TickerPlant_MCX;
+using TickerPlant_CCIL;
+using TickerPlant_ICEX;
+using TickerPlant_NCDEX;
+using TickerPlant_NSE;
+using TickerPlant_BSE;
 using LorvaDex_GLOBAL;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_PreciousMetal;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_PRECIOUSMETAL;
 using LorvaDex_INTERNATIONL_FOREX;
-using LorvaDex_TPContributors;
-using LorvaDex_UI;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_BSEINX;
-using LorvaDex_MCX_SX;
-using LorvaDex_TPContentsNews;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_LME;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_CMOTSNews;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using Lorvadex_SpreadSymbol;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using TickerPlant_TPContributors;
+using TickerPlant_UI;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_BSEINX;
+using TickerPlant_MCX_SE;
+using TickerPlant_TPContentsNews;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_LME;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_CMOTSNews;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 using TorveZo;
 using TordaVia;
 using DalvaRix;
@@ -168,7 +168,7 @@ namespace BriroDor
                     {
                         String l_strIndexName = new String(f_strProfileName.ToCharArray());
                         ArrayList l_objFTCodeList = new ArrayList();
-                        CLorvaDexPortFolioInfo l_ObjLorvaDexPortFolioInfo = new CLorvaDexPortFolioInfo();
+                        CTickerPlantPortFolioInfo l_ObjLorvaDexPortFolioInfo = new CTickerPlantPortFolioInfo();
                         CTerminalGarnoTecMasterInfo l_ObjTerminalGarnoTecMasterInfo = new CTerminalGarnoTecMasterInfo();
                         CfrmMarketWatch l_objFrmMarketWatch;
                         // The window is opened under the decorated "#<index>.B" name before the
@@ -216,8 +216,8 @@ namespace BriroDor
                     {
                         String l_strIndexName = f_strProfileName;
                         ArrayList l_objFTCodeList = new ArrayList();
-                        CLorvaDexPortFolioInfo l_ObjLorvaDexPortFolioInfo = new CLorvaDexPortFolioInfo();
-                        CLorvaDexNSEEQIndexMasterInfo l_ObjLorvaDexNSEEQIndexMasterInfo = new CLorvaDexNSEEQIndexMasterInfo();
+                        CTickerPlantPortFolioInfo l_ObjLorvaDexPortFolioInfo = new CTickerPlantPortFolioInfo();
+                        CTickerPlantNSEEQIndexMasterInfo l_ObjLorvaDexNSEEQIndexMasterInfo = new CTickerPlantNSEEQIndexMasterInfo();
                         CfrmMarketWatch l_objFrmMarketWatch;
                         if (-1 == OpenIndexWatchPreDefinedMarketWatch(out l_objFrmMarketWatch, "#" + l_strIndexName +".N"))
                         {
@@ -283,7 +283,7 @@ namespace BriroDor
                     {
                         String l_strIndexName = new String(f_strProfileName.ToCharArray());
                         ArrayList l_objFTCodeList = new ArrayList();
-                        CLorvaDexPortFolioInfo l_ObjLorvaDexPortFolioInfo = new CLorvaDexPortFolioInfo();
+                        CTickerPlantPortFolioInfo l_ObjLorvaDexPortFolioInfo = new CTickerPlantPortFolioInfo();
                         CTerminalGarnoTecMasterInfo l_ObjTerminalGarnoTecMasterInfo = new CTerminalGarnoTecMasterInfo();
                         CFrmOnlineBulkDeal l_objFrmOnlineBulkDeal;
                         if (-1 == OpenPredefinedBulkDeal(out l_objFrmOnlineBulkDeal, "#" + l_strIndexName + ".B"))
@@ -321,8 +321,8 @@ namespace BriroDor
                     {
                         String l_strIndexName = f_strProfileName;
                         ArrayList l_objFTCodeList = new ArrayList();
-                        CLorvaDexPortFolioInfo l_ObjLorvaDexPortFolioInfo = new CLorvaDexPortFolioInfo();
-                        CLorvaDexNSEEQIndexMasterInfo l_ObjLorvaDexNSEEQIndexMasterInfo = new CLorvaDexNSEEQIndexMasterInfo();
+                        CTickerPlantPortFolioInfo l_ObjLorvaDexPortFolioInfo = new CTickerPlantPortFolioInfo();
+                        CTickerPlantNSEEQIndexMasterInfo l_ObjLorvaDexNSEEQIndexMasterInfo = new CTickerPlantNSEEQIndexMasterInfo();
                         CFrmOnlineBulkDeal l_objFrmOnlineBulkDeal;
                         if (-1 == OpenPredefinedBulkDeal(out l_objFrmOnlineBulkDeal, "#" + l_strIndexName + ".N"))
                         {
@@ -388,7 +388,7 @@ namespace BriroDor
                     {
                         String l_strIndexName = new String(f_strProfileName.ToCharArray());
                         ArrayList l_objFTCodeList = new ArrayList();
-                        CLorvaDexPortFolioInfo l_ObjLorvaDexPortFolioInfo = new CLorvaDexPortFolioInfo();
+                        CTickerPlantPortFolioInfo l_ObjLorvaDexPortFolioInfo = new CTickerPlantPortFolioInfo();
                         CTerminalGarnoTecMasterInfo l_ObjTerminalGarnoTecMasterInfo = new CTerminalGarnoTecMasterInfo();
                         CFrmProfileBasedMarketEye l_objFrmProfileBasedMarketEye;
                         if (-1 == OpenPredefinedMarketEye(out l_objFrmProfileBasedMarketEye, "#" + l_strIndexName + ".B"))
@@ -426,8 +426,8 @@ namespace BriroDor
                     {
                         String l_strIndexName = f_strProfileName;
                         ArrayList l_objFTCodeList = new ArrayList();
-                        CLorvaDexPortFolioInfo l_ObjLorvaDexPortFolioInfo = new CLorvaDexPortFolioInfo();
-                        CLorvaDexNSEEQIndexMasterInfo l_ObjLorvaDexNSEEQIndexMasterInfo = new CLorvaDexNSEEQIndexMasterInfo();
+                        CTickerPlantPortFolioInfo l_ObjLorvaDexPortFolioInfo = new CTickerPlantPortFolioInfo();
+                        CTickerPlantNSEEQIndexMasterInfo l_ObjLorvaDexNSEEQIndexMasterInfo = new CTickerPlantNSEEQIndexMasterInfo();
                         CFrmProfileBasedMarketEye l_objFrmProfileBasedMarketEye;
                         if (-1 == OpenPredefinedMarketEye(out l_objFrmProfileBasedMarketEye, "#" + l_strIndexName + ".N"))
                         {
@@ -474,7 +474,7 @@ namespace BriroDor
         /// </summary>
         private void l_objOIAnalysis_m_eventOIAnalysisBcastEQIndex(CFrmOptionOIAnalysis form, string f_strSymbol, short f_nControlBCastType)
         {
-            CLorvaDexNSEEQIndexMasterInfo l_ObjLorvaDexNSEEQIndexMasterInfo = new CLorvaDexNSEEQIndexMasterInfo();
+            CTickerPlantNSEEQIndexMasterInfo l_ObjLorvaDexNSEEQIndexMasterInfo = new CTickerPlantNSEEQIndexMasterInfo();
             string l_sKey = "";
 
             m_objNSEDataInfo.GetNSEIndexMasterRecord(f_strSymbol, ref l_ObjLorvaDexNSEEQIndexMasterInfo);
@@ -520,7 +520,7 @@ namespace BriroDor
         /// </summary>
         private void l_objFrmOptionIVandGreek_m_eventOptionGreeksBcastEQIndex(CFrmOptionIVandGreek form, string f_strSymbol, short f_nControlBCastType)
         {
-            CLorvaDexNSEEQIndexMasterInfo l_ObjLorvaDexNSEEQIndexMasterInfo = new CLorvaDexNSEEQIndexMasterInfo();
+            CTickerPlantNSEEQIndexMasterInfo l_ObjLorvaDexNSEEQIndexMasterInfo = new CTickerPlantNSEEQIndexMasterInfo();
             string l_sKey = "";
 
             m_objNSEDataInfo.GetNSEIndexMasterRecord(f_strSymbol, ref l_ObjLorvaDexNSEEQIndexMasterInfo);
@@ -557,7 +557,7 @@ namespace BriroDor
         /// </summary>
         private void m_objOptionIVGreeksChartDetails_m_eventOptionGreeksChartBcastEQIndex(CFrmOptionIVandGreeksChart form, string f_strSymbol, short f_nControlBCastType)
         {
-            CLorvaDexNSEEQIndexMasterInfo l_ObjLorvaDexNSEEQIndexMasterInfo = new CLorvaDexNSEEQIndexMasterInfo();
+            CTickerPlantNSEEQIndexMasterInfo l_ObjLorvaDexNSEEQIndexMasterInfo = new CTickerPlantNSEEQIndexMasterInfo();
             string l_sKey = "";
 
             m_objNSEDataInfo.GetNSEIndexMasterRecord(f_strSymbol, ref l_ObjLorvaDexNSEEQIndexMasterInfo);

@@ -14,13 +14,13 @@ using System.Configuration.Install;
 using System.Text;
 
 //****Application Specific
-using LorvaDex_Common;
-using LorvaDex_NSE;
-using LorvaDex_Global;
-using LorvaDex_UI;
-using LorvaDex_UI.UserPreference;
-using LorvaDex_BSE;
-using LorvaDex_TPContributors;
+using TickerPlant_Common;
+using TickerPlant_NSE;
+using TickerPlant_Global;
+using TickerPlant_UI;
+using TickerPlant_UI.UserPreference;
+using TickerPlant_BSE;
+using TickerPlant_TPContributors;
 namespace BriroDor
 {
     public partial class CMDITerminalApp : Form
@@ -33,11 +33,11 @@ namespace BriroDor
         /// not used.
         /// </summary>
         private void l_objFrmOptionIVandGreek_m_eventOptionGreeksEQTouchlineData(
-                   ArrayList f_objNSEEQTouchlineProfileData, short f_nControlBCastType, LorvaDex_UI.CFrmOptionIVandGreek form, int f_nFTCode, byte[] l_btSeries, byte f_btMarketType)
+                   ArrayList f_objNSEEQTouchlineProfileData, short f_nControlBCastType, TickerPlant_UI.CFrmOptionIVandGreek form, int f_nFTCode, byte[] l_btSeries, byte f_btMarketType)
         {
             int l_nRetVal = -1;
 
-            ProcessNSEEQTouchlineScrip((frmUIBase)(LorvaDex_UI.frmUIBase)form, f_nFTCode, l_btSeries, f_btMarketType);
+            ProcessNSEEQTouchlineScrip((frmUIBase)(TickerPlant_UI.frmUIBase)form, f_nFTCode, l_btSeries, f_btMarketType);
             ProcessNSEEQCntrlBCast(f_objNSEEQTouchlineProfileData, 1);
 
         }
@@ -47,10 +47,10 @@ namespace BriroDor
         /// broadcast with type 1.
         /// </summary>
         private void l_objOIAnalysis_m_eventOIAnalysisEQTouchlineData(
-                   ArrayList f_objNSEEQTouchlineProfileData, short f_nControlBCastType, LorvaDex_UI.CFrmOptionOIAnalysis form, int f_nFTCode, byte[] l_btSeries, byte f_btMarketType)
+                   ArrayList f_objNSEEQTouchlineProfileData, short f_nControlBCastType, TickerPlant_UI.CFrmOptionOIAnalysis form, int f_nFTCode, byte[] l_btSeries, byte f_btMarketType)
         {
             int l_nRetVal = -1;
-            ProcessNSEEQTouchlineScrip((frmUIBase)(LorvaDex_UI.frmUIBase)form, f_nFTCode, l_btSeries, f_btMarketType);
+            ProcessNSEEQTouchlineScrip((frmUIBase)(TickerPlant_UI.frmUIBase)form, f_nFTCode, l_btSeries, f_btMarketType);
             ProcessNSEEQCntrlBCast(f_objNSEEQTouchlineProfileData, 1);
             
         }
@@ -59,7 +59,7 @@ namespace BriroDor
         /// The option chain needs touchline and open-interest data for the same contract, so both
         /// requests are sent with identical contract fields.
         /// </summary>
-        private void frm_m_eventOptinchainTouchlinedata(LorvaDex_UI.CFrmOptionChainReq form, int f_nFTCode, byte[] l_btInstrument, int f_nExpiryDate, int f_nStrikePrice, byte[] f_btOptionType, int f_nMessageType)
+        private void frm_m_eventOptinchainTouchlinedata(TickerPlant_UI.CFrmOptionChainReq form, int f_nFTCode, byte[] l_btInstrument, int f_nExpiryDate, int f_nStrikePrice, byte[] f_btOptionType, int f_nMessageType)
         { 
             // Message type 1 skips the equity index record. The F&O touchline and open-interest
             // requests below are sent for every message type.
@@ -75,24 +75,24 @@ namespace BriroDor
 
 
 
-        private void frm_m_eventOptinGreeksTouchlinedata(LorvaDex_UI.CFrmOptionIVandGreek form, int f_nFTCode, byte[] l_btInstrument, int f_nExpiryDate, int f_nStrikePrice, byte[] f_btOptionType, int f_nMessageType)
+        private void frm_m_eventOptinGreeksTouchlinedata(TickerPlant_UI.CFrmOptionIVandGreek form, int f_nFTCode, byte[] l_btInstrument, int f_nExpiryDate, int f_nStrikePrice, byte[] f_btOptionType, int f_nMessageType)
         {
             ProcessNSEFAOTouchlineScrip((frmUIBase)form, f_nFTCode, l_btInstrument, f_nExpiryDate, f_nStrikePrice, f_btOptionType, f_nMessageType);
         }
 
 
-        private void frm_m_eventOptinGreeksTouchlinedata(LorvaDex_UI.CFrmOptionOIAnalysis form, int f_nFTCode, byte[] l_btInstrument, int f_nExpiryDate, int f_nStrikePrice, byte[] f_btOptionType, int f_nMessageType)
+        private void frm_m_eventOptinGreeksTouchlinedata(TickerPlant_UI.CFrmOptionOIAnalysis form, int f_nFTCode, byte[] l_btInstrument, int f_nExpiryDate, int f_nStrikePrice, byte[] f_btOptionType, int f_nMessageType)
         {
             ProcessNSEFAOOpenInterestScrip((frmUIBase)form, f_nFTCode, l_btInstrument, f_nExpiryDate, f_nStrikePrice, f_btOptionType);
         }
 
 
-        private void l_objChgInOIAnalysis_m_eventOptionChgInOIAnalysistouchlineData(LorvaDex_UI.CFrmOptionChgInOIAnalysis form, int f_nFTCode, byte[] l_btInstrument, int f_nExpiryDate, int f_nStrikePrice, byte[] f_btOptionType, int f_nMessageType)
+        private void l_objChgInOIAnalysis_m_eventOptionChgInOIAnalysistouchlineData(TickerPlant_UI.CFrmOptionChgInOIAnalysis form, int f_nFTCode, byte[] l_btInstrument, int f_nExpiryDate, int f_nStrikePrice, byte[] f_btOptionType, int f_nMessageType)
         {
             ProcessNSEFAOTouchlineScrip((frmUIBase)form, f_nFTCode, l_btInstrument, f_nExpiryDate, f_nStrikePrice, f_btOptionType, f_nMessageType);
         }
 
-        private void frm_m_eventOptinGreeksChartTouchlinedata(LorvaDex_UI.CFrmOptionIVandGreeksChart form, int f_nFTCode, byte[] l_btInstrument, int f_nExpiryDate, int f_nStrikePrice, byte[] f_btOptionType, int f_nMessageType)
+        private void frm_m_eventOptinGreeksChartTouchlinedata(TickerPlant_UI.CFrmOptionIVandGreeksChart form, int f_nFTCode, byte[] l_btInstrument, int f_nExpiryDate, int f_nStrikePrice, byte[] f_btOptionType, int f_nMessageType)
         {
             ProcessNSEFAOTouchlineScrip((frmUIBase)form, f_nFTCode, l_btInstrument, f_nExpiryDate, f_nStrikePrice, f_btOptionType, f_nMessageType);
         }
@@ -164,14 +164,14 @@ namespace BriroDor
         /// The forex scrip is resolved from the contributor data, and the market-watch subscription
         /// limit is checked before any request is sent.
         /// </summary>
-        private void l_objFrmOptionIVandGreek_m_eventOptionGreeksTPForexSpot(LorvaDex_UI.CFrmOptionIVandGreek form,ref int f_nFTCode)
+        private void l_objFrmOptionIVandGreek_m_eventOptionGreeksTPForexSpot(TickerPlant_UI.CFrmOptionIVandGreek form,ref int f_nFTCode)
         {
             string  l_strCompositeSymbol= "";
             int l_nRetVal = -1;
             int l_nSegment = 1;
 
 
-            CLorvaDexTPContributorsFOREXScripInfo   l_objScripInfo = new CLorvaDexTPContributorsFOREXScripInfo    ();
+            CTickerPlantTPContributorsFOREXScripInfo   l_objScripInfo = new CTickerPlantTPContributorsFOREXScripInfo    ();
 
             tagInfoFeedTPContributorsFOREXSpotProfileReq l_stInfoFeedTPContributerSpotProfileReq ;
             ArrayList l_objTPContributerSpotProfileDataList = new ArrayList();
@@ -183,7 +183,7 @@ namespace BriroDor
             // whether anything is subscribed.
             if (-1 == m_objTPContributorsDataInfo.GetTPContributorSpotScripInfo(l_btCompositeSymbol, l_objScripInfo))
             {
-                CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "l_objfrmOptionCalculator_SendEventBCastRequestEvent()", " GetTPContributorSpotScripInfo() .", (short)LorvaDex_Common.TxnNotificationType.ERROR);
+                CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "l_objfrmOptionCalculator_SendEventBCastRequestEvent()", " GetTPContributorSpotScripInfo() .", (short)TickerPlant_Common.TxnNotificationType.ERROR);
             }
             // An FT code of zero means the spot scrip lookup found nothing. In that case no
             // request is built and the caller's f_nFTCode is left unchanged.
@@ -225,10 +225,10 @@ namespace BriroDor
                 // The touchline scrip is registered for the form before the control broadcast is
                 // sent. On failure the method returns, so no broadcast request goes out for a
                 // scrip the form does not track.
-                if (-1 == ProcessTPContributorFOREXSpotTouchlineScrip((frmUIBase)(LorvaDex_UI.frmUIBase)form, l_objScripInfo.m_objScripDetail.m_nFTCode,
+                if (-1 == ProcessTPContributorFOREXSpotTouchlineScrip((frmUIBase)(TickerPlant_UI.frmUIBase)form, l_objScripInfo.m_objScripDetail.m_nFTCode,
                                                                     l_objScripInfo.m_objScripDetail.m_btCompositeSymbol))
                 {
-                    CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "l_objfrmOptionCalculator_SendEventBCastRequestEvent()", "ProcessNCXFAOTouchlineScrip() Failed", (short)LorvaDex_Common.TxnNotificationType.ERROR);
+                    CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "l_objfrmOptionCalculator_SendEventBCastRequestEvent()", "ProcessNCXFAOTouchlineScrip() Failed", (short)TickerPlant_Common.TxnNotificationType.ERROR);
                     return;
                 }
                 // The list holds exactly one entry at this point, so the broadcast is always
@@ -237,7 +237,7 @@ namespace BriroDor
                 {
                     if (-1 == ProcessTPContributorFOREXSpotCntrlBCast(l_objTPContributerSpotProfileDataList, 1))
                     {
-                        CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "l_objfrmOptionCalculator_SendEventBCastRequestEvent()", "ProcessTPContributorFOREXSpotCntrlBCast() Failed", (short)LorvaDex_Common.TxnNotificationType.ERROR);
+                        CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "l_objfrmOptionCalculator_SendEventBCastRequestEvent()", "ProcessTPContributorFOREXSpotCntrlBCast() Failed", (short)TickerPlant_Common.TxnNotificationType.ERROR);
                     }
                 }
                 
@@ -256,7 +256,7 @@ namespace BriroDor
         /// The trailing 1 is passed to both the touchline and the open-interest requests, so the
         /// two stay on the same setting.
         /// </summary>
-        private void l_objFrmOptionIVandGreek_m_eventOptionChainNSECURTouchlineData(LorvaDex_UI.CFrmOptionIVandGreek form, int f_nFTCode, byte[] l_btInstrument, int f_nExpiryDate, int f_nStrikePrice, byte[] f_btOptionType, int f_nMessageType)
+        private void l_objFrmOptionIVandGreek_m_eventOptionChainNSECURTouchlineData(TickerPlant_UI.CFrmOptionIVandGreek form, int f_nFTCode, byte[] l_btInstrument, int f_nExpiryDate, int f_nStrikePrice, byte[] f_btOptionType, int f_nMessageType)
         {
             ProcessNCXFAOTouchlineScrip(form, f_nFTCode, l_btInstrument, f_nExpiryDate, f_nStrikePrice, f_btOptionType, f_nMessageType,1);
             ProcessNCXFAOOpenInterestScrip(form, f_nFTCode, l_btInstrument, f_nExpiryDate, f_nStrikePrice, f_btOptionType,1);
@@ -269,14 +269,14 @@ namespace BriroDor
         }
 
         
-        private void l_objFrmOptionChainReq_m_eventOptionChainNSECURTouchlineData(LorvaDex_UI.CFrmOptionChainReq form, int f_nFTCode, byte[] l_btInstrument, int f_nExpiryDate, int f_nStrikePrice, byte[] f_btOptionType, int f_nMessageType)
+        private void l_objFrmOptionChainReq_m_eventOptionChainNSECURTouchlineData(TickerPlant_UI.CFrmOptionChainReq form, int f_nFTCode, byte[] l_btInstrument, int f_nExpiryDate, int f_nStrikePrice, byte[] f_btOptionType, int f_nMessageType)
         {
             ProcessNCXFAOTouchlineScrip((CFrmOptionChainReq)form, f_nFTCode, l_btInstrument, f_nExpiryDate, f_nStrikePrice, f_btOptionType, f_nMessageType,1);
             ProcessNCXFAOOpenInterestScrip((CFrmOptionChainReq)form, f_nFTCode, l_btInstrument, f_nExpiryDate, f_nStrikePrice, f_btOptionType,1);
         }
 
        
-        private void l_objFrmOptionChainReq_m_eventOptionChainMCXTouchlineData(LorvaDex_UI.CFrmOptionChainReq form, int f_nFTCode, int f_nIdentifierOfTheUnderLying, int f_nExpiryDate, int f_nStrikePrice, byte[] f_btOptionType, int f_nMessageType, string f_strSymbol)
+        private void l_objFrmOptionChainReq_m_eventOptionChainMCXTouchlineData(TickerPlant_UI.CFrmOptionChainReq form, int f_nFTCode, int f_nIdentifierOfTheUnderLying, int f_nExpiryDate, int f_nStrikePrice, byte[] f_btOptionType, int f_nMessageType, string f_strSymbol)
         {
             ProcessMCXFAOTouchlineScrip((CFrmOptionChainReq)form, f_nFTCode, f_nIdentifierOfTheUnderLying, f_nExpiryDate, f_nStrikePrice, f_btOptionType, f_nMessageType, f_strSymbol);
         }
@@ -373,12 +373,12 @@ namespace BriroDor
                     l_DomPreferences.XmlResolver = null;
                     XmlDocument l_DomNodes = new System.Xml.XmlDocument();
                     string l_strMarketWatchName = "";
-                    string l_strDefPath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedUserLogOnResponse.UserId) + "\\Default.dat";
-                    l_Path = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedUserLogOnResponse.UserId) +
+                    string l_strDefPath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedUserLogOnResponse.UserId) + "\\Default.dat";
+                    l_Path = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedUserLogOnResponse.UserId) +
                         "\\Portfolio\\Bulk Deal\\" + f_strProfileName + ".pf";
-                    string l_Path1 = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedUserLogOnResponse.UserId) +
+                    string l_Path1 = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedUserLogOnResponse.UserId) +
                     "\\Preferences.dat";
-                    string l_strColumnProfilePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedUserLogOnResponse.UserId) +
+                    string l_strColumnProfilePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedUserLogOnResponse.UserId) +
                         "\\COLUMNPROFILE";
 
 
@@ -416,7 +416,7 @@ namespace BriroDor
                         }
                         catch (Exception ex)
                         {
-                            CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "OpenProfileBasedBulkDeal()", ex.Message, (short)LorvaDex_Common.TxnNotificationType.ERROR);
+                            CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "OpenProfileBasedBulkDeal()", ex.Message, (short)TickerPlant_Common.TxnNotificationType.ERROR);
                             File.Delete(l_Path1);
                         }
                     }
@@ -494,7 +494,7 @@ namespace BriroDor
                         // without showing the window, but its delegate and events stay attached.
                         if (-1 == ProcessBulkDealPortfolioInfo(l_objFrmOnlineBulkDeal, f_strProfileName))
                         {
-                            CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "OpenProfileBasedBulkDeal()", "ProcessPortfolioInfo() failed.", (short)LorvaDex_Common.TxnNotificationType.ERROR);
+                            CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "OpenProfileBasedBulkDeal()", "ProcessPortfolioInfo() failed.", (short)TickerPlant_Common.TxnNotificationType.ERROR);
                             return -1;
                         }
                         this.Refresh();
@@ -515,7 +515,7 @@ namespace BriroDor
                             m_objFrmOnlineBulkDeal.PortfolioName = f_strProfileName;
                             if (-1 == ProcessBulkDealPortfolioInfo(m_objFrmOnlineBulkDeal, f_strProfileName))
                             {
-                                CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "OpenProfileBasedBulkDeal()", "ProcessPortfolioInfo() failed.", (short)LorvaDex_Common.TxnNotificationType.ERROR);
+                                CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "OpenProfileBasedBulkDeal()", "ProcessPortfolioInfo() failed.", (short)TickerPlant_Common.TxnNotificationType.ERROR);
                                 return -1;
                             }
                             m_objFrmOnlineBulkDeal.m_stFilterCriteria.m_strDescr = f_strProfileName;
@@ -530,7 +530,7 @@ namespace BriroDor
             }
             catch (Exception ex)
             {
-                CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "OpenProfileBasedBulkDeal()", ex.Message, (short)LorvaDex_Common.TxnNotificationType.ERROR);
+                CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "OpenProfileBasedBulkDeal()", ex.Message, (short)TickerPlant_Common.TxnNotificationType.ERROR);
                 File.Delete(l_Path);
                 CTopMostMessageBox.Show("The Profile is corrupted and it is been Deleted !",
                     "PortFolio", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -580,12 +580,12 @@ namespace BriroDor
                     l_DomPreferences.XmlResolver = null;
                     XmlDocument l_DomNodes = new System.Xml.XmlDocument();
                     string l_strMarketWatchName = "";
-                    string l_strDefPath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedUserLogOnResponse.UserId) + "\\Default.dat";
-                    l_Path = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedUserLogOnResponse.UserId) +
+                    string l_strDefPath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedUserLogOnResponse.UserId) + "\\Default.dat";
+                    l_Path = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedUserLogOnResponse.UserId) +
                         "\\Portfolio\\Market Watch\\" + f_strProfileName + ".pf";
-                    string l_Path1 = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedUserLogOnResponse.UserId) +
+                    string l_Path1 = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedUserLogOnResponse.UserId) +
                     "\\Preferences.dat";
-                    string l_strColumnProfilePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedUserLogOnResponse.UserId) +
+                    string l_strColumnProfilePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedUserLogOnResponse.UserId) +
                         "\\COLUMNPROFILE";
 
                     if (System.IO.File.Exists(l_Path1) == true)
@@ -619,7 +619,7 @@ namespace BriroDor
                         }
                         catch (Exception ex)
                         {
-                            CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "OpenProfileBasedMutualFund()", ex.Message, (short)LorvaDex_Common.TxnNotificationType.ERROR);
+                            CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "OpenProfileBasedMutualFund()", ex.Message, (short)TickerPlant_Common.TxnNotificationType.ERROR);
                             File.Delete(l_Path1);
                         }
                     }
@@ -669,7 +669,7 @@ namespace BriroDor
                             // is not updated.
                             if (-1 == ProcessMutualFundPortfolioInfo(m_objFrmProfileBasedMutualFund, f_strProfileName))
                             {
-                                CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "OpenProfileBasedMutualFund()", "ProcessMutualFundPortfolioInfo() failed.", (short)LorvaDex_Common.TxnNotificationType.ERROR);
+                                CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "OpenProfileBasedMutualFund()", "ProcessMutualFundPortfolioInfo() failed.", (short)TickerPlant_Common.TxnNotificationType.ERROR);
                                 return -1;
                             }
                             m_objFrmProfileBasedMutualFund.AddInMutualFundComboBox();
@@ -683,7 +683,7 @@ namespace BriroDor
             }
             catch (Exception ex)
             {
-                CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "OpenProfileBasedMutualFund()", ex.Message, (short)LorvaDex_Common.TxnNotificationType.ERROR);
+                CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "OpenProfileBasedMutualFund()", ex.Message, (short)TickerPlant_Common.TxnNotificationType.ERROR);
                 File.Delete(l_Path);
                 CTopMostMessageBox.Show("The Profile is corrupted and it is been Deleted !",
                     "PortFolio", MessageBoxButtons.OK, MessageBoxIcon.Warning);

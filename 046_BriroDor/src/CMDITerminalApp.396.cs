@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 namespace BriroDor
 {
@@ -33,28 +33,28 @@ namespace BriroDor
 				{
 					// A fresh list each time keeps keys from an earlier cut out of this one.
 					m_objArrayListKeyCollection       = new System.Collections.ArrayList();
-					( ( LorvaDex_UI.CfrmMarketWatch ) l_objwnd ).GetKeyCollection( m_objArrayListKeyCollection );
-					( ( LorvaDex_UI.CfrmMarketWatch ) l_objwnd ).InsertMsgCode( ref m_objArrayListKeyCollection);
-					m_objColumnInfo                   = ( ( LorvaDex_UI.CfrmMarketWatch ) l_objwnd ).FillSelectFields();
+					( ( TickerPlant_UI.CfrmMarketWatch ) l_objwnd ).GetKeyCollection( m_objArrayListKeyCollection );
+					( ( TickerPlant_UI.CfrmMarketWatch ) l_objwnd ).InsertMsgCode( ref m_objArrayListKeyCollection);
+					m_objColumnInfo                   = ( ( TickerPlant_UI.CfrmMarketWatch ) l_objwnd ).FillSelectFields();
 				}
 				else if ( l_objwnd.Name == "CFrmParityCalculator" )
 				{
 					m_objArrayListKeyCollection       = new System.Collections.ArrayList();
-					( ( LorvaDex_UI.CFrmParityCalculator ) l_objwnd ).GetKeyCollection( ref m_objArrayListKeyCollection ) ;
+					( ( TickerPlant_UI.CFrmParityCalculator ) l_objwnd ).GetKeyCollection( ref m_objArrayListKeyCollection ) ;
 				}
 				else if ( l_objwnd.Name == "CFrmOnlineBulkDeal" )
 				{
 					m_objArrayListKeyCollection       = new System.Collections.ArrayList();
-					( ( LorvaDex_UI.CFrmOnlineBulkDeal) l_objwnd ).GetKeyCollection( ref m_objArrayListKeyCollection ) ;
+					( ( TickerPlant_UI.CFrmOnlineBulkDeal) l_objwnd ).GetKeyCollection( ref m_objArrayListKeyCollection ) ;
 				}
 				else if ( l_objwnd.Name == "CFrmProfileBasedMarketEye" )
 				{
 					m_objArrayListKeyCollection       = new System.Collections.ArrayList();
-					( ( LorvaDex_UI.CFrmProfileBasedMarketEye) l_objwnd ).GetKeyCollection( ref m_objArrayListKeyCollection ) ;
+					( ( TickerPlant_UI.CFrmProfileBasedMarketEye) l_objwnd ).GetKeyCollection( ref m_objArrayListKeyCollection ) ;
 				}
 				else if ( l_objwnd.Name == "CFrmWPIReport" )
 				{
-					LorvaDex_UI.CUIColumnInfo l_ColumnInfo = new LorvaDex_UI.CUIColumnInfo();
+					TickerPlant_UI.CUIColumnInfo l_ColumnInfo = new TickerPlant_UI.CUIColumnInfo();
 
 					string l_strReportType = "";
 
@@ -91,7 +91,7 @@ namespace BriroDor
 				}
 				else if ( l_objwnd.Name == "CFrmCorporateInfo" )
 				{
-					LorvaDex_UI.CUIColumnInfo l_ColumnInfo = new LorvaDex_UI.CUIColumnInfo();
+					TickerPlant_UI.CUIColumnInfo l_ColumnInfo = new TickerPlant_UI.CUIColumnInfo();
 					l_ColumnInfo                              = ((SelveLor.CFrmCorporateInfo)l_objwnd).m_objColumnInfo;
 					int l_nTabIndex  = ((SelveLor.CFrmCorporateInfo)l_objwnd).m_stFilterCriteria.m_nTabIndex;
 				}

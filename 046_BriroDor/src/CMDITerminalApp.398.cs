@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 namespace BriroDor
 {
@@ -74,7 +74,7 @@ namespace BriroDor
                         {
                             short l_sSessionIndicator = 0;
                             int l_nScripCode = Convert.ToInt32(l_strParams[2]);
-                            LorvaDex_BSE.CLorvaDexBSEEQScripInfo l_objTPBSEEQScripInfo = new LorvaDex_BSE.CLorvaDexBSEEQScripInfo();
+                            TickerPlant_BSE.CTickerPlantBSEEQScripInfo l_objTPBSEEQScripInfo = new TickerPlant_BSE.CTickerPlantBSEEQScripInfo();
                             // On a failed lookup only a log entry is written; the header is then
                             // built from the default-constructed scrip info, so its fields may be
                             // empty.
@@ -110,7 +110,7 @@ namespace BriroDor
                                 // The scrip key is passed as ASCII bytes; non-ASCII characters
                                 // become '?'.
                                 byte[] l_pbyScripKey = System.Text.Encoding.ASCII.GetBytes(l_strParams[6]);
-                                LorvaDex_MCX.CLorvaDexMCXScripInfo l_objTPMCXFAOScripInfo = new LorvaDex_MCX.CLorvaDexMCXScripInfo();
+                                TickerPlant_MCX.CLorvaDexMCXScripInfo l_objTPMCXFAOScripInfo = new TickerPlant_MCX.CLorvaDexMCXScripInfo();
                                 if (-1 == m_objMCXDataInfo.GetMCXFAOScripInfo(l_nFTCode, l_nCpFlag, l_pbyScripKey, l_nExpDt, l_nStrike, ref l_objTPMCXFAOScripInfo))
                                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " ApplyTimeAndSalesForWebPages()", " GetMCXFAOScripInfo() Failed.", 1);
 
@@ -122,7 +122,7 @@ namespace BriroDor
                             case 2:
                                 int l_nFTCodeSpot = Convert.ToInt32(l_strParams[2]);
                                 int l_nCommTradingCode = Convert.ToInt32(l_strParams[3]);
-                                LorvaDex_MCX.CLorvaDexMCXScripInfo l_objTPMCXFAOScripInfoSpot = new LorvaDex_MCX.CLorvaDexMCXScripInfo();
+                                TickerPlant_MCX.CLorvaDexMCXScripInfo l_objTPMCXFAOScripInfoSpot = new TickerPlant_MCX.CLorvaDexMCXScripInfo();
                                 // Spot layout: 2 = FT code, 3 = commodity trading code.
                                 if (-1 == m_objMCXDataInfo.GetMCXSpotScripInfo(l_nFTCodeSpot, l_nCommTradingCode, ref l_objTPMCXFAOScripInfoSpot))
                                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " ApplyTimeAndSalesForWebPages()", " GetMCXSpotScripInfo() Failed.", 1);
@@ -201,7 +201,7 @@ namespace BriroDor
                                 // CreateKey overwrites l_strKey with the key built from these
                                 // parts. On failure the method returns with no log entry and no
                                 // window.
-                                if (-1 == LorvaDex_NSE.CNSEEQTouchlineDetail.CreateKey(l_nExchange,
+                                if (-1 == TickerPlant_NSE.CNSEEQTouchlineDetail.CreateKey(l_nExchange,
                                                                  l_nSegment,
                                                                  l_nFTCode,
                                                                  p_szSymbol,
@@ -210,7 +210,7 @@ namespace BriroDor
                                 {
                                     return;
                                 }
-                                LorvaDex_NSE.CLorvaDexNSEEQScripInfo l_objLorvaDexNSEEQScripInfo = new LorvaDex_NSE.CLorvaDexNSEEQScripInfo();
+                                TickerPlant_NSE.CLorvaDexNSEEQScripInfo l_objLorvaDexNSEEQScripInfo = new TickerPlant_NSE.CLorvaDexNSEEQScripInfo();
                                 if (-1 == m_objNSEDataInfo.GetNSEEQScrip(l_nFTCode, p_szSymbol, Convert.ToByte('N'), ref l_objLorvaDexNSEEQScripInfo))
                                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " ApplyTimeAndSalesForWebPages()", " GetNSEEQScrip() Failed.", 1);
 
@@ -233,7 +233,7 @@ namespace BriroDor
 
                                 int l_nLExpiryDate = Convert.ToInt32(l_strParams[4]);
                                 int l_nLStrikePrice = Convert.ToInt32(l_strParams[5]);
-                                LorvaDex_NSE.CLorvaDexNSEFAOScripInfo l_objQScripInfo = new LorvaDex_NSE.CLorvaDexNSEFAOScripInfo();
+                                TickerPlant_NSE.CLorvaDexNSEFAOScripInfo l_objQScripInfo = new TickerPlant_NSE.CLorvaDexNSEFAOScripInfo();
                                 if (-1 == m_objNSEDataInfo.GetNSEFAOScrip(l_nFTCode, l_pL_szUnderlying, l_nLExpiryDate, l_nLStrikePrice, l_pL_szOptionType, ref l_objQScripInfo))
                                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " ApplyTimeAndSalesForWebPages()", " GetNSEFAOScrip() Failed.", 1);
 
@@ -265,7 +265,7 @@ namespace BriroDor
 
                                 int l_nExpiryDate = Convert.ToInt32(l_strParams[4]);
                                 int l_nStrikePrice = Convert.ToInt32(l_strParams[5]);
-                                LorvaDex_NCX.CLorvaDexNCXFAOScripInfo l_objQScripInfo = new LorvaDex_NCX.CLorvaDexNCXFAOScripInfo();
+                                TickerPlant_NCX.CLorvaDexNCXFAOScripInfo l_objQScripInfo = new TickerPlant_NCX.CLorvaDexNCXFAOScripInfo();
                                 if (-1 == m_objNCXDataInfo.GetNCXFAOScrip(l_nFTCodeEd, p_szUnderlying, l_nExpiryDate, l_nStrikePrice, l_pL_szOptionType, ref l_objQScripInfo))
                                 {
                                     // Logs under the broadcast-app file name, unlike the other
@@ -296,7 +296,7 @@ namespace BriroDor
                                 l_strMaturityMonth = l_strParams[4].ToString();
                                 int l_nStrike = Convert.ToInt32(l_strParams[6]);
                                 byte[] l_pbyScripKey = System.Text.Encoding.ASCII.GetBytes(l_strParams[4]);
-                                LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo l_objLorvaDexMCXSEScripInfo = new LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo();
+                                TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo l_objLorvaDexMCXSEScripInfo = new TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo();
                                 // The first argument is a fixed 1 rather than l_nSegment.
                                 if (-1 == m_objMCXSEDataInfo.GetMCXSEScripInfo(1, l_nFTCode, l_nCpFlag, l_pbyScripKey, l_nExpiry, l_nStrike, ref l_objLorvaDexMCXSEScripInfo))
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " ApplyTimeAndSalesForWebPages()", " GetMCXSEScripInfo() Failed.", 1);
@@ -308,7 +308,7 @@ namespace BriroDor
                                 l_strbldrKeyInfo.Append(l_nExchange.ToString() + '|' + l_nFTCode.ToString() + '|' + l_strUnderlyingCommodity + '|' + l_strSymbol + '|' + l_nCpFlag.ToString() + '|' + l_nExpiry.ToString() + '|' + l_nStrike.ToString() + '|' + l_strMaturityMonth);
                                 break;
                             case 3:
-                                LorvaDex_MCX_SE.CLorvaDexMCXSEEQScripInfo l_objTPMCXSEEQScripInfo = new LorvaDex_MCX_SE.CLorvaDexMCXSEEQScripInfo();
+                                TickerPlant_MCX_SE.CLorvaDexMCXSEEQScripInfo l_objTPMCXSEEQScripInfo = new TickerPlant_MCX_SE.CLorvaDexMCXSEEQScripInfo();
 
                                 l_nFTCode = Convert.ToInt32(l_strParams[2]);
                                 // Convert.ToInt16 throws OverflowException for values outside the
@@ -325,7 +325,7 @@ namespace BriroDor
 
                                 // Replaces l_strKey; a failure here or in the lookup below leaves
                                 // without a log entry or a window.
-                                if (-1 == LorvaDex_MCX_SE.CMCXSEEQTouchlineDetail.CreateKey(l_nExchange, l_nSegment,
+                                if (-1 == TickerPlant_MCX_SE.CMCXSEEQTouchlineDetail.CreateKey(l_nExchange, l_nSegment,
                                                             l_nFTCode, p_szSymbol, l_cCp, ref l_strKey))
                                 {
                                     return;
@@ -337,7 +337,7 @@ namespace BriroDor
                                 l_strbldrKeyInfo.Append(l_nExchange.ToString() + '|' + l_nSegment.ToString() + '|' + l_nFTCode.ToString() + '|' + System.Text.Encoding.ASCII.GetString(l_objTPMCXSEEQScripInfo.m_objScripDetail.m_btInstrumentCode).Trim('\0').Trim() + '|' + System.Text.Encoding.ASCII.GetString(l_objTPMCXSEEQScripInfo.m_objScripDetail.m_btInstrumentSeries).Trim('\0').Trim());
                                 break;
                             case 4:
-                                LorvaDex_MCX_SE.CLorvaDexMCXSEDERScripInfo l_objTPMCXSEDERScripInfo = new LorvaDex_MCX_SE.CLorvaDexMCXSEDERScripInfo();
+                                TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo l_objTPMCXSEDERScripInfo = new TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo();
 
                                 l_nFTCode = Convert.ToInt32(l_strParams[2]);
                                 int l_nExpirydateDER = Convert.ToInt32(l_strParams[5]);
@@ -464,7 +464,7 @@ namespace BriroDor
                                 int l_nExpDtDGCX = Convert.ToInt32(l_strParams[5]);
 
                                 byte[] l_pbyScripKeyDGCX = System.Text.Encoding.ASCII.GetBytes(l_strParams[6]);
-                                LorvaDex_DGCX.CLorvaDexDGCXScripInfo l_objTPDGCXFAOScripInfo = new LorvaDex_DGCX.CLorvaDexDGCXScripInfo();
+                                TickerPlant_DGCX.CTickerPlantDGCXScripInfo l_objTPDGCXFAOScripInfo = new TickerPlant_DGCX.CTickerPlantDGCXScripInfo();
                                 // The DGCX lookup fills an object passed without ref.
                                 if (-1 == m_objDGCXDataInfo.GetDGCXFAOScripInfo(l_nFTCodeDGCX, l_nInstrumentTypeDGCX, l_nStrikeDGCX, l_nExpDtDGCX, l_pbyScripKeyDGCX, l_objTPDGCXFAOScripInfo))
                                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " ApplyTimeAndSalesForWebPages()", " GetDGCXFAOScripInfo() Failed.", 1);
@@ -479,7 +479,7 @@ namespace BriroDor
 
                                 byte[] l_pbyBuildUPKeyDGCX = System.Text.Encoding.ASCII.GetBytes(l_strParams[3]);
                                 byte[] l_pbyScripKeyDGCXFNO = System.Text.Encoding.ASCII.GetBytes(l_strParams[4]);
-                                LorvaDex_DGCX.CLorvaDexDGCXFNOScripInfo l_objTPDGCXFNOScripInfo = new LorvaDex_DGCX.CLorvaDexDGCXFNOScripInfo();
+                                TickerPlant_DGCX.CLorvaDexDGCXFNOScripInfo l_objTPDGCXFNOScripInfo = new TickerPlant_DGCX.CLorvaDexDGCXFNOScripInfo();
                                 // The return value is ignored, so a failed lookup gives no log
                                 // entry and the header uses the object's default fields.
                                 m_objDGCXDataInfo.GetDGCXFNOScripInfo(l_nFTCodeDGCXFNO, l_pbyBuildUPKeyDGCX, l_pbyScripKeyDGCXFNO, l_objTPDGCXFNOScripInfo);
@@ -525,7 +525,7 @@ namespace BriroDor
                             case 1:
                                 int l_nFTCode = Convert.ToInt32(l_strParams[2]);
                                 byte[] l_pbyScripKey = System.Text.Encoding.ASCII.GetBytes(l_strParams[3]);
-                                LorvaDex_LIFFE.CLorvaDexLIFFEScripInfo l_objTPLIFFEScripInfo = new LorvaDex_LIFFE.CLorvaDexLIFFEScripInfo();
+                                TickerPlant_LIFFE.CLorvaDexLIFFEScripInfo l_objTPLIFFEScripInfo = new TickerPlant_LIFFE.CLorvaDexLIFFEScripInfo();
                                 if (-1 == m_objLIFFEDataInfo.GetLIFFEFAOScripInfo(l_nFTCode, l_pbyScripKey, ref l_objTPLIFFEScripInfo))
                                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " ApplyTimeAndSalesForWebPages()", " GetLIFFEFAOScripInfo() Failed.", 1);
 
@@ -548,7 +548,7 @@ namespace BriroDor
                                 int l_nStrike = Convert.ToInt32(l_strParams[4]);
                                 byte[] l_pbyScripKey = System.Text.Encoding.ASCII.GetBytes(l_strParams[6]);
                                 int l_nExpDt = Convert.ToInt32(l_strParams[5]);
-                                LorvaDex_GBOT.CLorvaDexGBOTScripInfo l_objTPGBOTScripInfo = new LorvaDex_GBOT.CLorvaDexGBOTScripInfo();
+                                TickerPlant_GBOT.CLorvaDexGBOTScripInfo l_objTPGBOTScripInfo = new TickerPlant_GBOT.CLorvaDexGBOTScripInfo();
                                 if (-1 == m_objGBOTDataInfo.GetGBOTFAOScripInfo(l_nFTCode, l_nInstrumentType, l_nStrike, l_nExpDt, l_pbyScripKey, l_objTPGBOTScripInfo))
                                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " ApplyTimeAndSalesForWebPages()", " GetGBOTFAOScripInfo() Failed.", 1);
 
@@ -575,7 +575,7 @@ namespace BriroDor
                                 string l_strScripCode = l_strParams[5].ToString();
                                 byte[] l_pbySymbol = System.Text.Encoding.ASCII.GetBytes(l_strParams[4]);
 
-                                LorvaDex_USE.CLorvaDexBCXFAOScripInfo l_objTPBCXFAOScripInfo = new LorvaDex_USE.CLorvaDexBCXFAOScripInfo();
+                                TickerPlant_USE.CLorvaDexBCXFAOScripInfo l_objTPBCXFAOScripInfo = new TickerPlant_USE.CLorvaDexBCXFAOScripInfo();
                                 if (-1 == m_objBCXFAODataInfo.GetBCXFAOScripInfo(l_nFTCode, l_nInstrumentType, l_pbyOptionType, l_pbySymbol, l_pbyScripCode, l_nExpiry, l_nStrike, l_objTPBCXFAOScripInfo))
                                 {
                                     // Unlike most branches, a failed BCX lookup stops here with no
@@ -616,7 +616,7 @@ namespace BriroDor
                                 int l_nStrike = Convert.ToInt32(l_strParams[4]);
                                 byte[] l_pbyScripKey = System.Text.Encoding.ASCII.GetBytes(l_strParams[6]);
                                 int l_nExpDt = Convert.ToInt32(l_strParams[5]);
-                                LorvaDex_BFX.CLorvaDexBFXScripInfo l_objTPBFXScripInfo = new LorvaDex_BFX.CLorvaDexBFXScripInfo();
+                                TickerPlant_BFX.CLorvaDexBFXScripInfo l_objTPBFXScripInfo = new TickerPlant_BFX.CLorvaDexBFXScripInfo();
                                 // The log message names the GBOT lookup though the BFX lookup is
                                 // called.
                                 if (-1 == m_objBFXDataInfo.GetBFXFAOScripInfo(l_nFTCode, l_nInstrumentType, l_nStrike, l_nExpDt, l_pbyScripKey, l_objTPBFXScripInfo))
@@ -633,7 +633,7 @@ namespace BriroDor
                         switch (l_nSegment)
                         {
                             case 1:
-                                LorvaDex_SMX.CLorvaDexSMXScripInfo l_objTPSMXScripInfo = new LorvaDex_SMX.CLorvaDexSMXScripInfo();
+                                TickerPlant_SMX.CLorvaDexSMXScripInfo l_objTPSMXScripInfo = new TickerPlant_SMX.CLorvaDexSMXScripInfo();
                                 int l_nFTCode = Convert.ToInt32(l_strParams[2]);
                                 int l_nInstrumentType = Convert.ToInt32(l_strParams[3]);
                                 int l_nStrike = Convert.ToInt32(l_strParams[4]);
@@ -660,7 +660,7 @@ namespace BriroDor
                             case 1:
                                 int l_nFTCode = Convert.ToInt32(l_strParams[2]);
                                 byte[] l_pbyScripKey = System.Text.Encoding.ASCII.GetBytes(l_strParams[3]);
-                                LorvaDex_DCE.CLorvaDexDCEScripInfo l_objTPDCEScripInfo = new LorvaDex_DCE.CLorvaDexDCEScripInfo();
+                                TickerPlant_DCE.CLorvaDexDCEScripInfo l_objTPDCEScripInfo = new TickerPlant_DCE.CLorvaDexDCEScripInfo();
                                 if (-1 == m_objDCEDataInfo.GetDCEFAOScripInfo(l_nFTCode, l_pbyScripKey, l_objTPDCEScripInfo))
                                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " ApplyTimeAndSalesForWebPages()", " GetDCEFAOScripInfo() Failed.", 1);
 
@@ -691,7 +691,7 @@ namespace BriroDor
 
                                 byte[] l_pbyScripKey = System.Text.Encoding.ASCII.GetBytes(l_strParams[3]);
 
-                                LorvaDex_COMEX.CLorvaDexCOMEXScripInfo l_objTPCOMEXFAOScripInfo = new LorvaDex_COMEX.CLorvaDexCOMEXScripInfo();
+                                TickerPlant_COMEX.CLorvaDexCOMEXScripInfo l_objTPCOMEXFAOScripInfo = new TickerPlant_COMEX.CLorvaDexCOMEXScripInfo();
                                 if (-1 == m_objCOMEXDataInfo.GetCOMEXFAOScripInfo(l_nFTCode, l_pbyScripKey, ref l_objTPCOMEXFAOScripInfo))
                                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " ApplyTimeAndSalesForWebPages()", " GetCOMEXFAOScripInfo() Failed.", 1);
 
@@ -734,7 +734,7 @@ namespace BriroDor
 
                                 byte[] l_pbyScripKey = System.Text.Encoding.ASCII.GetBytes(l_strParams[3]);
 
-                                LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo l_objTPNYMEXFAOScripInfo = new LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo();
+                                TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo l_objTPNYMEXFAOScripInfo = new TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo();
                                 if (-1 == m_objNYMEXDataInfo.GetNYMEXFAOScripInfo(l_nFTCode, l_pbyScripKey, ref l_objTPNYMEXFAOScripInfo))
                                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " ApplyTimeAndSalesForWebPages()", " GetCOMEXFAOScripInfo() Failed.", 1);
 
@@ -765,7 +765,7 @@ namespace BriroDor
                     case 7:
                         // LME has no segment switch; every segment goes to the same lookup, which
                         // receives the segment.
-                        LorvaDex_LME.CLorvaDexLMEScripInfo l_objTPLMEScripInfo = new LorvaDex_LME.CLorvaDexLMEScripInfo();
+                        TickerPlant_LME.CLorvaDexLMEScripInfo l_objTPLMEScripInfo = new TickerPlant_LME.CLorvaDexLMEScripInfo();
                         int l_nFTCodeLME = Convert.ToInt32(l_strParams[2]);
                         byte[] l_pbyScripKeyLME = System.Text.Encoding.ASCII.GetBytes(l_strParams[3]);
 
@@ -800,7 +800,7 @@ namespace BriroDor
                                 // only supplies the expiry.
                                 l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(l_pAceScripKey);
                                 string l_strUnderlying = CCommonFunctions.RemoveTrailingNullChar(l_pAceUnderlying);
-                                LorvaDex_ACE.CLorvaDexACEScripInfo l_objLorvaDexACEScripInfo = new LorvaDex_ACE.CLorvaDexACEScripInfo();
+                                TickerPlant_ACE.CLorvaDexACEScripInfo l_objLorvaDexACEScripInfo = new TickerPlant_ACE.CLorvaDexACEScripInfo();
                                 if (-1 == m_objACEDataInfo.GetACEFAOScripInfo(l_nFTCode, l_pAceScripKey, l_pAceUnderlying, l_objLorvaDexACEScripInfo))
                                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " ApplyTimeAndSalesForWebPages()", " GetACEFAOScripInfo() Failed.", 1);
 
@@ -820,7 +820,7 @@ namespace BriroDor
                                 // Despite the name, the scrip key is field 4 and the header shows
                                 // it as the underlying.
                                 string l_strUnderlying = CCommonFunctions.RemoveTrailingNullChar(l_pAceScripKey);
-                                LorvaDex_NSEL.CLorvaDexNSELScripInfo l_objLorvaDexNSELScripInfo = new LorvaDex_NSEL.CLorvaDexNSELScripInfo();
+                                TickerPlant_NSEL.CLorvaDexNSELScripInfo l_objLorvaDexNSELScripInfo = new TickerPlant_NSEL.CLorvaDexNSELScripInfo();
 
                                 if (-1 == m_objNSELDataInfo.GetNSELSPOTScripInfo(l_nFTCode, l_nCPFlag, l_pAceScripKey, l_objLorvaDexNSELScripInfo))
                                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " ApplyTimeAndSalesForWebPages()", " GetNSELSPOTScripInfo() Failed.", 1);
@@ -839,13 +839,13 @@ namespace BriroDor
                 // the stored copy. The header text is kept only from the first request.
                 if (m_objHashTimeNSalesKeyInfo.ContainsKey(l_strKey))
                 {
-                    LorvaDex_Global.tagInfoFeedTimeNSalesKeyDetailInfo l_objtpTimeNsalesKeyinfo = (LorvaDex_Global.tagInfoFeedTimeNSalesKeyDetailInfo)m_objHashTimeNSalesKeyInfo[l_strKey];
+                    TickerPlant_Global.tagInfoFeedTimeNSalesKeyDetailInfo l_objtpTimeNsalesKeyinfo = (TickerPlant_Global.tagInfoFeedTimeNSalesKeyDetailInfo)m_objHashTimeNSalesKeyInfo[l_strKey];
                     l_objtpTimeNsalesKeyinfo.m_nSameKeyCount += 1;
                     m_objHashTimeNSalesKeyInfo[l_strKey] = l_objtpTimeNsalesKeyinfo;
                 }
                 else
                 {
-                    LorvaDex_Global.tagInfoFeedTimeNSalesKeyDetailInfo l_objtpTimeNsalesKeyinfo = new LorvaDex_Global.tagInfoFeedTimeNSalesKeyDetailInfo();
+                    TickerPlant_Global.tagInfoFeedTimeNSalesKeyDetailInfo l_objtpTimeNsalesKeyinfo = new TickerPlant_Global.tagInfoFeedTimeNSalesKeyDetailInfo();
                     l_objtpTimeNsalesKeyinfo.m_nSameKeyCount = 1;
                     l_objtpTimeNsalesKeyinfo.m_strKeyDetail = l_strbldrKeyInfo.ToString();
                     m_objHashTimeNSalesKeyInfo.Add(l_strKey, l_objtpTimeNsalesKeyinfo);
@@ -853,7 +853,7 @@ namespace BriroDor
 
                 // Passes the final key, so the window and the counter refer to the same
                 // instrument.
-                LorvaDex_UI.CFrmTimeSales frmTimeSales = new LorvaDex_UI.CFrmTimeSales(l_strKey, f_nContractType, l_strbldrKeyInfo.ToString(), 0, 0);
+                TickerPlant_UI.CFrmTimeSales frmTimeSales = new TickerPlant_UI.CFrmTimeSales(l_strKey, f_nContractType, l_strbldrKeyInfo.ToString(), 0, 0);
 
 
                 // Runs before the delegate is attached, so this step happens before the window
@@ -871,15 +871,15 @@ namespace BriroDor
                     m_objMasterDelegateToPumpData += m_objDelegateTemp;
                 }
                 AttachUIFormEvents(frmTimeSales);
-                frmTimeSales.BcastDeleteRequestevent += new LorvaDex_UI.CFrmTimeSales.BcastDeleteRequest(l_objFrmTimeSales_BcastDeleteRequestevent);
-                frmTimeSales.m_EvntProcessTimeSalesOnDragDrop += new LorvaDex_UI.CFrmTimeSales.m_DelProcessTimeSalesOnDragDrop(l_objFrmTimeSales_m_EvntProcessTimeSalesOnDragDrop);
+                frmTimeSales.BcastDeleteRequestevent += new TickerPlant_UI.CFrmTimeSales.BcastDeleteRequest(l_objFrmTimeSales_BcastDeleteRequestevent);
+                frmTimeSales.m_EvntProcessTimeSalesOnDragDrop += new TickerPlant_UI.CFrmTimeSales.m_DelProcessTimeSalesOnDragDrop(l_objFrmTimeSales_m_EvntProcessTimeSalesOnDragDrop);
                 frmTimeSales.m_eventLinked +=
-                   new LorvaDex_UI.CFrmTimeSales.m_DelLinked(f_objfrm_m_eventBtnClickLinked);
+                   new TickerPlant_UI.CFrmTimeSales.m_DelLinked(f_objfrm_m_eventBtnClickLinked);
                 frmTimeSales.m_eventUnlinked +=
-                    new LorvaDex_UI.CFrmTimeSales.m_DelUnlinked(f_objfrm_m_eventBtnClickUnlinked);
+                    new TickerPlant_UI.CFrmTimeSales.m_DelUnlinked(f_objfrm_m_eventBtnClickUnlinked);
 
                 frmTimeSales.m_objEventGetCSVString +=
-                  new LorvaDex_UI.CFrmTimeSales.m_objGetCSVString(l_objFrmTimeAndSales_m_objEventGetCSVString);
+                  new TickerPlant_UI.CFrmTimeSales.m_objGetCSVString(l_objFrmTimeAndSales_m_objEventGetCSVString);
 
 
 

@@ -7,59 +7,59 @@ using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.IO;
 
-using LorvaDex_Global;
-using LorvaDex_Common;
+using TickerPlant_Global;
+using TickerPlant_Common;
 using LorvaDex_Configurator;
-using LorvaDex_UI;
-using LorvaDex_NSE;
-using LorvaDex_CCIL;
-using LorvaDex_NCX;
-using LorvaDex_ICEX;
+using TickerPlant_UI;
+using TickerPlant_NSE;
+using TickerPlant_CCIL;
+using TickerPlant_NCX;
+using TickerPlant_ICEX;
 using LorvaDex_Event_Application;
-using LorvaDex_MCX;
+using TickerPlant_MCX;
 using NorviNor;
-using LorvaDex_NCDEX;
-using LorvaDex_BSE;
-using LorvaDex_NYMEX;
-using LorvaDex_BSEINX;
-using LorvaDex_COMEX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_LME;
-using LorvaDex_TPContributors;
-using LorvaDex_MCX_SX;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_CMOTSNews;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
+using TickerPlant_NCDEX;
+using TickerPlant_BSE;
+using TickerPlant_NYMEX;
+using TickerPlant_BSEINX;
+using TickerPlant_COMEX;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_LME;
+using TickerPlant_TPContributors;
+using TickerPlant_MCX_SE;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_CMOTSNews;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
 using LorvaDex_Economic_Indicators;
-using LorvaDex_DCE;
-using LorvaDex_SpreadSymbol;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using TickerPlant_DCE;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 using TorveZo;
 using TordaVia;
 using VelviNor;
@@ -82,7 +82,7 @@ namespace BriroDor
             }
             catch (Exception f_objException)
             {
-                CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "GetForexReportDetail()", "GetForexReportDetail() failed.", (short)LorvaDex_Common.EnumErrorLevel.NORMAL);
+                CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "GetForexReportDetail()", "GetForexReportDetail() failed.", (short)TickerPlant_Common.EnumErrorLevel.NORMAL);
             }
         }
         #endregion f_objfrmDocument_GetForexReportDetail
@@ -100,11 +100,11 @@ namespace BriroDor
             string strMKTTimeformat = "";
             string strMktDateTimeFormat = "";
             string strPortfolioColumn = "";
-            String strAppStartUpPathPortFolio = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedUserLogOnResponse.UserId) + @"\Portfolio\Market Watch";
+            String strAppStartUpPathPortFolio = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedUserLogOnResponse.UserId) + @"\Portfolio\Market Watch";
             
-            String strAppStartUpPathPreferences = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedUserLogOnResponse.UserId) + @"\Preferences.dat";
+            String strAppStartUpPathPreferences = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedUserLogOnResponse.UserId) + @"\Preferences.dat";
 
-            String strAppStartUpPathColumnProfile = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedUserLogOnResponse.UserId) + @"\COLUMNPROFILE";
+            String strAppStartUpPathColumnProfile = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedUserLogOnResponse.UserId) + @"\COLUMNPROFILE";
 
             if (System.IO.File.Exists(strAppStartUpPathPreferences))
             {
@@ -177,7 +177,7 @@ namespace BriroDor
                 }
                 catch (System.Exception f_objException)
                 {
-                    CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " m_MenuItemMarketwatch_Click()", f_objException.Message, (short)LorvaDex_Common.EnumErrorLevel.NORMAL);
+                    CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " m_MenuItemMarketwatch_Click()", f_objException.Message, (short)TickerPlant_Common.EnumErrorLevel.NORMAL);
                     // Any failure while reading preferences deletes Preferences.dat, so the next
                     // open starts from defaults instead of failing on the same file again.
                     System.IO.File.Delete(strAppStartUpPathPreferences);
@@ -243,7 +243,7 @@ namespace BriroDor
                 f_objMarketWatchAttribute.ColumnProfileName = strColumnProfileName;
                 f_objMarketWatchAttribute.PortFolioName = f_strProfileName;
                 f_objMarketWatchAttribute.ShowGrid = CUIFunctions.ShowGrid;
-                m_objfrmMarketWatch = new CfrmMarketWatch(f_objColumnInfo, f_objMarketWatchAttribute, (short)LorvaDex_Global.EnumOpeningTypes.DEFAULT_OPENING, m_stMarketWatchProperties);
+                m_objfrmMarketWatch = new CfrmMarketWatch(f_objColumnInfo, f_objMarketWatchAttribute, (short)TickerPlant_Global.EnumOpeningTypes.DEFAULT_OPENING, m_stMarketWatchProperties);
                 m_objfrmMarketWatch.TickColorForBackGround = CUIFunctions.MktWatchTickColorForBackGround;
                 if (m_nMarketWatch == 0)
                 {
@@ -294,7 +294,7 @@ namespace BriroDor
                     // already attached to the shared delegates.
                     if (-1 == ProcessPortfolioInfo(m_objfrmMarketWatch, f_objArrayKeyCollection))
                     {
-                        CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "OpenMarketWatch()", "ProcessPortfolioInfo() failed.", (short)LorvaDex_Common.EnumErrorLevel.NORMAL);
+                        CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "OpenMarketWatch()", "ProcessPortfolioInfo() failed.", (short)TickerPlant_Common.EnumErrorLevel.NORMAL);
                         return -1;
                     }
 
@@ -316,7 +316,7 @@ namespace BriroDor
 
                         if (-1 == ProcessPortfolioInfo(m_objfrmMarketWatch, f_objArrayKeyCollection))
                         {
-                            CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "OpenMarketWatch()", "ProcessPortfolioInfo() failed.", (short)LorvaDex_Common.EnumErrorLevel.NORMAL);
+                            CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "OpenMarketWatch()", "ProcessPortfolioInfo() failed.", (short)TickerPlant_Common.EnumErrorLevel.NORMAL);
                             return -1;
                         }
                         m_objfrmMarketWatch.AddInMktWatchComboBox();
@@ -329,7 +329,7 @@ namespace BriroDor
             }
             catch (System.Exception exception)
             {
-                CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "ExportToMarketWatch()", exception.Message, (short)LorvaDex_Common.EnumErrorLevel.NORMAL);
+                CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "ExportToMarketWatch()", exception.Message, (short)TickerPlant_Common.EnumErrorLevel.NORMAL);
                 // An exception while building the window is treated as a corrupt portfolio: the
                 // portfolio file is deleted and the user is told so.
                 System.IO.File.Delete(strFilePath);
@@ -460,7 +460,7 @@ namespace BriroDor
             }
             catch (System.Exception exception)
             {
-                CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "ExportToBondView()", exception.Message, (short)LorvaDex_Common.EnumErrorLevel.NORMAL);
+                CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "ExportToBondView()", exception.Message, (short)TickerPlant_Common.EnumErrorLevel.NORMAL);
                 return -1;
             }
             return 0;
@@ -470,19 +470,19 @@ namespace BriroDor
         /// Segment and instrument type are always set to BSE equity here, whatever the portfolio
         /// holds; the method always returns 0.
         /// </summary>
-        private short FillPortfolioInfo(LorvaDex_Common.CLorvaDexPortFolioInfo f_objLorvaDexPortFolioInfo)
+        private short FillPortfolioInfo(TickerPlant_Common.CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo)
         {
             string f_strExchangeName = "BSE";
             string strInstrumentType = "EQUITY";
 
             if (f_strExchangeName == "BSE")
             {
-                f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (int)LorvaDex_Common.EnumSegmentId.BSEEQ;
+                f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (int)TickerPlant_Common.EnumSegmentId.BSEEQ;
                 switch (strInstrumentType)
                 {
                     case "EQUITY":
                         {
-                            f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (int)LorvaDex_Common.EnumInstrumentId.EQ;
+                            f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (int)TickerPlant_Common.EnumInstrumentId.EQ;
                         }
                         break;
                 }
@@ -536,7 +536,7 @@ namespace BriroDor
                     {
                         if (MdiChildren[i].Name == CfrmMarketWatch.GetMarketWatchString())
                         {
-                            CfrmMarketWatch f_objMarketWhat = (LorvaDex_UI.CfrmMarketWatch)MdiChildren[i];
+                            CfrmMarketWatch f_objMarketWhat = (TickerPlant_UI.CfrmMarketWatch)MdiChildren[i];
                             if (f_objMarketWhat.ColumnProfile == f_strProfileName)
                             {
                                 f_objMarketWatchAttribute.PortFolioName = f_objMarketWhat.PortfolioName;
@@ -564,7 +564,7 @@ namespace BriroDor
                         Form f_objFrm = (Form)f_objHashObject.Value;
                         if (f_objFrm.Name == CfrmMarketWatch.GetMarketWatchString())
                         {
-                            CfrmMarketWatch f_objMarketWhat = (LorvaDex_UI.CfrmMarketWatch)f_objFrm;
+                            CfrmMarketWatch f_objMarketWhat = (TickerPlant_UI.CfrmMarketWatch)f_objFrm;
                             if (f_objMarketWhat.ColumnProfile == f_strProfileName)
                             {
 
@@ -594,7 +594,7 @@ namespace BriroDor
                     m_objfrmMarketWatch.InitializeMarketWatch(f_objColumnInfo, f_objMarketWatchAttribute);
                     if (-1 == ProcessPortfolioWithoutBCast(m_objfrmMarketWatch, m_objfrmMarketWatch.PortfolioName))
                     {
-                        CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objFrmColumnProfile_m_eventColumnProfileProcess()", "ProcessPortfolioInfo() Failed.", (short)LorvaDex_Common.EnumErrorLevel.NORMAL);
+                        CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objFrmColumnProfile_m_eventColumnProfileProcess()", "ProcessPortfolioInfo() Failed.", (short)TickerPlant_Common.EnumErrorLevel.NORMAL);
                         return;
                     }
                 }
@@ -613,7 +613,7 @@ namespace BriroDor
                 CMarketWatchAttribute f_objMarketWatchAttribute = m_objfrmMarketWatch.m_objMarketWatchAttribute;
                 f_objMarketWatchAttribute.ColumnProfileName = f_strProfileName;
 
-                CfrmMarketWatch f_objFrmMarketWatch = (LorvaDex_UI.CfrmMarketWatch)f_objMarketWatch;
+                CfrmMarketWatch f_objFrmMarketWatch = (TickerPlant_UI.CfrmMarketWatch)f_objMarketWatch;
                 // Only the window that raised the event is rebuilt, and only when its profile
                 // matches the one given.
                 if (f_objFrmMarketWatch.ColumnProfile == f_strProfileName)
@@ -621,7 +621,7 @@ namespace BriroDor
                     f_objFrmMarketWatch.InitializeMarketWatch(f_objColumnInfo, f_objMarketWatchAttribute);
                     if (-1 == ProcessPortfolioWithoutBCast(f_objFrmMarketWatch, f_objFrmMarketWatch.PortfolioName))
                     {
-                        CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objFrmColumnProfile_m_eventColumnProfileProcess()", "ProcessPortfolioInfo() Failed.", (short)LorvaDex_Common.EnumErrorLevel.NORMAL);
+                        CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objFrmColumnProfile_m_eventColumnProfileProcess()", "ProcessPortfolioInfo() Failed.", (short)TickerPlant_Common.EnumErrorLevel.NORMAL);
                         return;
                     }
                 }
@@ -642,7 +642,7 @@ namespace BriroDor
                             /// Process Broadcast again as all keys are sent again
                             if (-1 == ProcessPortfolioWithoutBCast(f_objFrmMarketWatch, f_objFrmMarketWatch.PortfolioName))
                             {
-                                CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objFrmColumnProfile_m_eventColumnProfileProcess()", "ProcessPortfolioInfo() Failed.", (short)LorvaDex_Common.EnumErrorLevel.NORMAL);
+                                CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objFrmColumnProfile_m_eventColumnProfileProcess()", "ProcessPortfolioInfo() Failed.", (short)TickerPlant_Common.EnumErrorLevel.NORMAL);
                                 return;
                             }
                         }
@@ -664,7 +664,7 @@ namespace BriroDor
         {
             // Workspace files live under the user's WorkSpace folder as name.wsp; a missing file
             // is ignored.
-            String strPath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserId + "\\WorkSpace\\" + f_strProfileName + ".wsp";
+            String strPath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserId + "\\WorkSpace\\" + f_strProfileName + ".wsp";
             if (System.IO.File.Exists(strPath))
             {
                 System.IO.File.Delete(strPath);
@@ -687,7 +687,7 @@ namespace BriroDor
 
             if (-1 == ProcessPortfolioWithoutBCast(m_objfrmMarketWatch, m_objfrmMarketWatch.PortfolioName))
             {
-                CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objFrmSelectFields_m_eventSelectFieldsProcess()", "ProcessPortfolioWithoutBCast() Failed.", (short)LorvaDex_Common.EnumErrorLevel.NORMAL);
+                CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objFrmSelectFields_m_eventSelectFieldsProcess()", "ProcessPortfolioWithoutBCast() Failed.", (short)TickerPlant_Common.EnumErrorLevel.NORMAL);
                 return;
             }
             ((Form)f_objFrmSelFlds).Close();
@@ -762,7 +762,7 @@ namespace BriroDor
         /// </summary>
         private void m_objFrmIndexWatch_m_eventProcessBcast(object sender)
         {
-            LorvaDex_UI.CIndicesSegment f_objCIndicesSegment = new CIndicesSegment();
+            TickerPlant_UI.CIndicesSegment f_objCIndicesSegment = new CIndicesSegment();
             // The sender must be a CIndicesSegment or the cast throws; the newly created instance
             // is discarded.
             f_objCIndicesSegment = (CIndicesSegment)sender;
@@ -811,7 +811,7 @@ namespace BriroDor
 
             // The window that raised the event becomes the current market watch, so later handlers
             // act on it.
-            m_objfrmMarketWatch = (LorvaDex_UI.CfrmMarketWatch)f_objMarketWatch;
+            m_objfrmMarketWatch = (TickerPlant_UI.CfrmMarketWatch)f_objMarketWatch;
 
             // If BCast Key Does not Exists Then Only Create the Child Window
             string f_strKey1 = f_strKey;
@@ -822,7 +822,7 @@ namespace BriroDor
             }
 
             // Create form
-            m_objfrmMarketDepth = new LorvaDex_UI.CFrmMarketDepth(m_stInfoFeedUserLogOnResponse);
+            m_objfrmMarketDepth = new TickerPlant_UI.CFrmMarketDepth(m_stInfoFeedUserLogOnResponse);
 
             m_objfrmMarketDepth.MarketDepthLevels = CUIFunctions.MarketDepthLevels;
             m_objfrmMarketDepth.IsShowOrder = CUIFunctions.ShowOrder;
@@ -857,7 +857,7 @@ namespace BriroDor
                 // added to the key table.
                 if (-1 == ProcessMarketDepthInfo(m_objfrmMarketDepth, f_strKey1))
                 {
-                    CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "l_objfrmMarketWatch_m_eventCallMarketDepth()", "ProcessMarketDepthInfo() Failed.", (short)LorvaDex_Common.EnumErrorLevel.NORMAL);
+                    CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "l_objfrmMarketWatch_m_eventCallMarketDepth()", "ProcessMarketDepthInfo() Failed.", (short)TickerPlant_Common.EnumErrorLevel.NORMAL);
                     return;
                 }
                 // The contract type is set only for keyed windows, after their info has been

@@ -7,57 +7,57 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Security.Principal;
 using System.IO;
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_NSE;
-using LorvaDex_BSE;
-using LorvaDex_CCIL;
-using LorvaDex_NCDEX;
-using LorvaDex_NCX;
-using LorvaDex_MCX;
-using LorvaDex_UI;
-using LorvaDex_Tullett;
-using LorvaDex_Insurance;
-using LorvaDex_SGX;
-using LorvaDex_NMCE;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_MutualFund;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_NSE;
+using TickerPlant_BSE;
+using TickerPlant_CCIL;
+using TickerPlant_NCDEX;
+using TickerPlant_NCX;
+using TickerPlant_MCX;
+using TickerPlant_UI;
+using TickerPlant_Tullett;
+using TickerPlant_Insurance;
+using TickerPlant_SGX;
+using TickerPlant_NMCE;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_MutualFund;
 using LorvaDex_Money_Market;
 using LorvaDex_General_Feed;
-using LorvaDex_DowJonesNews;
+using TickerPlant_DowJonesNews;
 using LorvaDex_TullettNews;
-using LorvaDex_TPContentsNews;
+using TickerPlant_TPContentsNews;
 using LorvaDex_BondScheduleInfo;
-using LorvaDex_ICEX;
-using LorvaDex_NYMEX;
-using LorvaDex_COMEX;
-using LorvaDex_CME;
-using LorvaDex_ICE;
+using TickerPlant_ICEX;
+using TickerPlant_NYMEX;
+using TickerPlant_COMEX;
+using TickerPlant_CME;
+using TickerPlant_ICE;
 using LorvaDex_BM;
-using LorvaDex_GBOT;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_DGCX;
-using LorvaDex_BFX;
-using LorvaDex_USE;
+using TickerPlant_GBOT;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_DGCX;
+using TickerPlant_BFX;
+using TickerPlant_USE;
 using LorvaDex_ECOARMin;
-using LorvaDex_DCE;
-using LorvaDex_LME;
-using LorvaDex_CBOT;
-using LorvaDex_AgriWatch;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContributors;
-using LorvaDex_MCX_SX;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using TickerPlant_DCE;
+using TickerPlant_LME;
+using TickerPlant_CBOT;
+using TickerPlant_AgriWatch;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContributors;
+using TickerPlant_MCX_SE;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 using TorveZo;
 using TordaVia;
-using LorvaDex_BSECOM;
-using LorvaDex_NSECOM;
-using LorvaDexPrecMetals;
-using LorvaDex_INTL_FOREX;
+using TickerPlant_BSECOM;
+using TickerPlant_NSECOM;
+using TickerPlantPrecMetals;
+using TickerPlant_INTL_FOREX;
 using LorvaDex_eCOMINDIA;
 #endregion
 
@@ -1009,7 +1009,7 @@ namespace BriroDor
                     CUIFunctions.SetMutualFundAUMMonth(objHTMFAUMMonthWiseInfo);
                     // The scrip table is handed over while holding the lock on m_objMREMFScrip, so
                     // other code that locks the same object does not see the handoff half done.
-                    lock (LorvaDex_MutualFund.CMutualFundDataInfo.m_objMREMFScrip)
+                    lock (TickerPlant_MutualFund.CMutualFundDataInfo.m_objMREMFScrip)
                     {
                         CUIFunctions.SetMutualFundScripInfo(ref objHTMFScripMasterInfo);
                     }
@@ -1407,7 +1407,7 @@ namespace BriroDor
 
                             (short)1);
                 }
-                if (-1 == LorvaDex_UI.CUIFunctions.SetLMEWareHouseGradeCode(objHTLMEGradeInfo))
+                if (-1 == TickerPlant_UI.CUIFunctions.SetLMEWareHouseGradeCode(objHTLMEGradeInfo))
                 {
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_LORVADEX_INITIALIZE, "InitialiseLMEFileInfo()",
                             "Initialize LME  ScripMaster File Info Failed .",
@@ -1422,7 +1422,7 @@ namespace BriroDor
 
                             (short)1);
                 }
-                if (-1 == LorvaDex_UI.CUIFunctions.SetLMEWareHouseLocationMaster(ref objDSLMEWareHouseLocationInfo))
+                if (-1 == TickerPlant_UI.CUIFunctions.SetLMEWareHouseLocationMaster(ref objDSLMEWareHouseLocationInfo))
                 {
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_LORVADEX_INITIALIZE, "InitialiseLMEFileInfo()",
                             "Initialize LME  ScripMaster File Info Failed .",

@@ -3,11 +3,11 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Data;
 using System.Text;
-using LorvaDex_Common;
-using LorvaDex_UI;
-using LorvaDex_Global;
-using LorvaDex_NSE;
-using LorvaDex_BSE;
+using TickerPlant_Common;
+using TickerPlant_UI;
+using TickerPlant_Global;
+using TickerPlant_NSE;
+using TickerPlant_BSE;
 using SelveLor;
 
 namespace BriroDor
@@ -98,13 +98,13 @@ namespace BriroDor
 			m_objFrmBondCalcView.m_strSymbol = l_strSymbol;
 			m_objFrmBondCalcView.m_strISIN =l_strIsin;
 			m_objFrmBondCalcView.m_bIsBondFromOtherWindow = true;
-			m_objFrmBondCalcView.SendEventBCastRequestEvnt += new LorvaDex_UI.CFrmBondCalcView.SendEventBCastRequest(this.SendBondCalculatorViewRequestToInfoFeedServer);
-			m_objFrmBondCalcView.GetEventBondScheduleInfoEvnt += new LorvaDex_UI.CFrmBondCalcView.GetEventBondScheduleInfo(this.l_objFrmBondCalculator_GetEventBondScheduleInfoEvnt);
-			m_objFrmBondCalcView.SendEventDelBCastRequestEvnt +=new LorvaDex_UI.CFrmBondCalcView.SendEventDelBCastRequest (this.SendDelBondCalcViewRequest);
-			m_objFrmBondCalcView.EventScheduleDateInfoformShowEvnt +=new LorvaDex_UI.CFrmBondCalcView.EventScheduleDateInfoformShow(this.l_objFrmBondCalcview_EventScheduleDateInfoformShowEvnt);
-			m_objFrmBondCalcView.GetEventBCastRequestEvnt +=new LorvaDex_UI.CFrmBondCalcView.GetEventBCastRequest(this.l_objfrm_GetEventBCastRequestEvnt);
+			m_objFrmBondCalcView.SendEventBCastRequestEvnt += new TickerPlant_UI.CFrmBondCalcView.SendEventBCastRequest(this.SendBondCalculatorViewRequestToInfoFeedServer);
+			m_objFrmBondCalcView.GetEventBondScheduleInfoEvnt += new TickerPlant_UI.CFrmBondCalcView.GetEventBondScheduleInfo(this.l_objFrmBondCalculator_GetEventBondScheduleInfoEvnt);
+			m_objFrmBondCalcView.SendEventDelBCastRequestEvnt +=new TickerPlant_UI.CFrmBondCalcView.SendEventDelBCastRequest (this.SendDelBondCalcViewRequest);
+			m_objFrmBondCalcView.EventScheduleDateInfoformShowEvnt +=new TickerPlant_UI.CFrmBondCalcView.EventScheduleDateInfoformShow(this.l_objFrmBondCalcview_EventScheduleDateInfoformShowEvnt);
+			m_objFrmBondCalcView.GetEventBCastRequestEvnt +=new TickerPlant_UI.CFrmBondCalcView.GetEventBCastRequest(this.l_objfrm_GetEventBCastRequestEvnt);
 			m_objFrmBondCalcView.m_eventGetTimeStamp +=new CFrmBondCalcView.m_objGetTimeStamp(this.m_objform_m_eventGetTimeStamp);
-			m_objFrmBondCalcView.GetEventIsBondScheduleKeyExistEvnt +=new LorvaDex_UI.CFrmBondCalcView.GetEventIsBondScheduleKeyExist(this.IsBondSensitivityKeyExist);
+			m_objFrmBondCalcView.GetEventIsBondScheduleKeyExistEvnt +=new TickerPlant_UI.CFrmBondCalcView.GetEventIsBondScheduleKeyExist(this.IsBondSensitivityKeyExist);
 			m_objFrmBondCalcView.m_eventGetBondViewSearchWindow +=new CFrmBondCalcView.GetBondViewSearchWindow(this.l_objBondViewSearch_GetSearchWindow);
 			m_objFrmBondCalcView .m_eventLinked +=new CFrmBondCalcView.m_DelLinked(f_objfrm_m_eventBtnClickLinked);
 			m_objFrmBondCalcView .m_eventUnlinked +=new CFrmBondCalcView.m_DelUnlinked(f_objfrm_m_eventBtnClickUnlinked);
@@ -221,7 +221,7 @@ namespace BriroDor
 		#endregion
 
 		#region Method: l_objfrmMarketDepth_m_eventMarketDepthProfileSearch
-		private void l_objfrmMarketDepth_m_eventMarketDepthProfileSearch(CLorvaDexPortFolioInfo f_objLorvaDexPortFolioInfo,object sender)
+		private void l_objfrmMarketDepth_m_eventMarketDepthProfileSearch(CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo,object sender)
 		{
 			if(m_nAppInitialised ==0)
 			{
@@ -246,7 +246,7 @@ namespace BriroDor
 		}
 		#endregion
 		#region Method: m_objfrmSymbolLookup_m_objEventSymbolLookupProfileSearch
-		private void m_objfrmSymbolLookup_m_objEventSymbolLookupProfileSearch(CLorvaDexPortFolioInfo f_objLorvaDexMarketDepthInfo,int f_nEventType,string f_strParentForm)
+		private void m_objfrmSymbolLookup_m_objEventSymbolLookupProfileSearch(CTickerPlantPortFolioInfo f_objLorvaDexMarketDepthInfo,int f_nEventType,string f_strParentForm)
 		{
 			if(m_nAppInitialised ==0)
 			{
@@ -563,7 +563,7 @@ namespace BriroDor
 			l_objCorporateInfo.Show();
 			
 
-      LorvaDex_Common.CLINKLIST l_objLinkList=new LorvaDex_Common.CLINKLIST ();
+      TickerPlant_Common.CLINKLIST l_objLinkList=new TickerPlant_Common.CLINKLIST ();
       if(-1 == m_objGlobalDataInfo.GetFTDescription(f_nFTCode,l_objLinkList))
       {
         CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"f_objfrmMarketWatch_m_objEventCompanyProfileProcessFromMarketWatch()","m_objGlobalDataInfo.GetFTDescription() Failed.",1);
@@ -574,8 +574,8 @@ namespace BriroDor
       for(int i=0;i<l_objLinkList.GetNoOfNodes();i++)
       { 
         object l_objTemp = l_objLinkList.GetNode(i);
-        CLorvaDexFTMasterRecord l_objCLorvaDexFTMasterRecord= new CLorvaDexFTMasterRecord();
-        l_objCLorvaDexFTMasterRecord = (CLorvaDexFTMasterRecord)l_objTemp;
+        CTickerPlantFTMasterRecord l_objCLorvaDexFTMasterRecord= new CTickerPlantFTMasterRecord();
+        l_objCLorvaDexFTMasterRecord = (CTickerPlantFTMasterRecord)l_objTemp;
         if(l_objCLorvaDexFTMasterRecord.m_nFTCode!=0)
         {
           l_strCompanyName=CCommonFunctions.RemoveTrailingNullChar(l_objCLorvaDexFTMasterRecord.m_btFTDescription);
@@ -613,7 +613,7 @@ namespace BriroDor
       l_objCorporateBulkDeal .m_eventUnlinked +=new CFrmMarketWatchBulkDeal.m_DelUnlinked(f_objfrm_m_eventBtnClickUnlinked);
       l_objCorporateBulkDeal.SendEventBCastRequestEvntForEQ += new CFrmMarketWatchBulkDeal.SendEventBCastRequestForEQ(this.SendIntradDayBlockDRequestToInfoFeedServer);
       l_objCorporateBulkDeal.SendEventDelBCastRequestEvntForEQ +=new CFrmMarketWatchBulkDeal.SendEventDelBCastRequestForEQ (this.SendDelIntradDayBlockDRequest );
-      l_objCorporateBulkDeal.m_eventGetScripCode += new LorvaDex_UI.frmUIBase.m_DelGetScripCode(GetScripCode);
+      l_objCorporateBulkDeal.m_eventGetScripCode += new TickerPlant_UI.frmUIBase.m_DelGetScripCode(GetScripCode);
       if(m_objMasterDelegateToPumpDataToBulkDeal == null)
       {
         m_objMasterDelegateToPumpDataToBulkDeal = new m_objDelegateToPumpDataToBulkDeal(l_objCorporateBulkDeal.ProcessMessage);
@@ -628,7 +628,7 @@ namespace BriroDor
       l_objCorporateBulkDeal.Show();
 
 
-      LorvaDex_Common.CLINKLIST l_objLinkList=new LorvaDex_Common.CLINKLIST ();
+      TickerPlant_Common.CLINKLIST l_objLinkList=new TickerPlant_Common.CLINKLIST ();
       if(-1 == m_objGlobalDataInfo.GetFTDescription(f_nFTCode,l_objLinkList))
       {
         CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"f_objfrmMarketWatch_m_objEventCompanyProfileProcessFromMarketWatch()","m_objGlobalDataInfo.GetFTDescription() Failed.",1);
@@ -637,8 +637,8 @@ namespace BriroDor
       for(int i=0;i<l_objLinkList.GetNoOfNodes();i++)
       { 
         object l_objTemp = l_objLinkList.GetNode(i);
-        CLorvaDexFTMasterRecord l_objCLorvaDexFTMasterRecord= new CLorvaDexFTMasterRecord();
-        l_objCLorvaDexFTMasterRecord = (CLorvaDexFTMasterRecord)l_objTemp;
+        CTickerPlantFTMasterRecord l_objCLorvaDexFTMasterRecord= new CTickerPlantFTMasterRecord();
+        l_objCLorvaDexFTMasterRecord = (CTickerPlantFTMasterRecord)l_objTemp;
         if(l_objCLorvaDexFTMasterRecord.m_nFTCode!=0)
         {
 			
@@ -677,7 +677,7 @@ namespace BriroDor
         int l_nFTCode1 = Convert.ToInt32(l_objSplit[2]);
         CFrmMarketWatchBulkDeal l_objCorporateBulkDeal = f_objForm;
 
-        LorvaDex_Common.CLINKLIST l_objLinkList = new LorvaDex_Common.CLINKLIST();
+        TickerPlant_Common.CLINKLIST l_objLinkList = new TickerPlant_Common.CLINKLIST();
         if (-1 == m_objGlobalDataInfo.GetFTDescription(l_nFTCode1, l_objLinkList))
         {
           CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "f_objfrmMarketWatch_m_objEventCompanyProfileProcessFromMarketWatch()", "m_objGlobalDataInfo.GetFTDescription() Failed.", 1);
@@ -686,8 +686,8 @@ namespace BriroDor
         for (int i = 0; i < l_objLinkList.GetNoOfNodes(); i++)
         {
           object l_objTemp = l_objLinkList.GetNode(i);
-          CLorvaDexFTMasterRecord l_objCLorvaDexFTMasterRecord = new CLorvaDexFTMasterRecord();
-          l_objCLorvaDexFTMasterRecord = (CLorvaDexFTMasterRecord)l_objTemp;
+          CTickerPlantFTMasterRecord l_objCLorvaDexFTMasterRecord = new CTickerPlantFTMasterRecord();
+          l_objCLorvaDexFTMasterRecord = (CTickerPlantFTMasterRecord)l_objTemp;
           if (l_objCLorvaDexFTMasterRecord.m_nFTCode != 0)
           {
 

@@ -5,9 +5,9 @@ using System.Configuration.Install;
 using System.IO;
 using System.Windows.Forms;
 
-using LorvaDex_Global;
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Global;
+using TickerPlant_Common;
+using TickerPlant_UI;
 using System.Xml;
 using DalvaRix;
 using SelveLor;

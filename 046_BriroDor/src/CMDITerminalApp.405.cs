@@ -5,63 +5,63 @@ using System.Windows.Forms;
 using System.Net.Sockets;
 using System.Runtime;
 using Dde;
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_UI;
-using LorvaDex_CCIL;
-using LorvaDex_NSE;
-using LorvaDex_MCX;
-using LorvaDex_NCX;
-using LorvaDex_NSEL;
-using LorvaDex_NCDEX;
-using LorvaDex_ICEX;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_UI;
+using TickerPlant_CCIL;
+using TickerPlant_NSE;
+using TickerPlant_MCX;
+using TickerPlant_NCX;
+using TickerPlant_NSEL;
+using TickerPlant_NCDEX;
+using TickerPlant_ICEX;
 using TorveZo;
-using LorvaDex_BSE;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_BSEINX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_LME;
-using LorvaDex_TPContributors;
-using LorvaDex_MCX_SX;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_Tullett;
+using TickerPlant_BSE;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_BSEINX;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_LME;
+using TickerPlant_TPContributors;
+using TickerPlant_MCX_SE;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_Tullett;
 using DalvaRix;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
 using NorviNor;
 using SelveLor;
-using LorvaDex_Insurance;
-using LorvaDex_SGX;
+using TickerPlant_Insurance;
+using TickerPlant_SGX;
 using TordaVia;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
 using VelviNor;
-using LorvaDex_CMOTSNews;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_DCE;
-using Lorvadex_SpreadSymbol;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
-using LorvaDex_ECOIND;
+using TickerPlant_CMOTSNews;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_DCE;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+using TickerPlant_ECOIND;
 
 
 namespace BriroDor
@@ -171,7 +171,7 @@ namespace BriroDor
                 return;
             }
 
-            int m_nChartType = LorvaDex_UI.CUIFunctions.ChartType;
+            int m_nChartType = TickerPlant_UI.CUIFunctions.ChartType;
 
             // The key from the arbitrage watch is passed to the new chart window.
             CFrmCustomIndexChart lfrmCustomIndexChart = new CFrmCustomIndexChart(m_stInfoFeedUserLogOnResponse, null, f_strkey, 0, "", 0, "", "CompactChart", 0, 0, "", m_stProxyRegistryValuesStructure, false, true, "", m_nChartType);
@@ -240,14 +240,14 @@ namespace BriroDor
                 case 4: //NSE FAO
 
                     /* Gets Expiry Date For NSEFAO */
-                    LorvaDex_NSE.CLorvaDexNSEFAOScripInfo lobjScripNSEFAOSearch = new LorvaDex_NSE.CLorvaDexNSEFAOScripInfo();
+                    TickerPlant_NSE.CLorvaDexNSEFAOScripInfo lobjScripNSEFAOSearch = new TickerPlant_NSE.CLorvaDexNSEFAOScripInfo();
                     // NSE FAO expiry seconds count from 1 January 1980. For example, an explicit
                     // expiry of 1 January 1981 gives 366 days times 86400, which is 31622400
                     // seconds.
                     DateTime ldt1980 = new DateTime(1980, 1, 1);
                     CLINKLIST l_objFAOList = new CLINKLIST();
 
-                    CLorvaDexPortFolioInfo lstPortFolio = new CLorvaDexPortFolioInfo();
+                    CTickerPlantPortFolioInfo lstPortFolio = new CTickerPlantPortFolioInfo();
 
                     // Any value other than the NEAR, NEXT or FAR keywords is treated as a literal
                     // date. A null or empty string leaves l_nExpiryDate unchanged. An unparsable
@@ -276,7 +276,7 @@ namespace BriroDor
                     // The static flag is raised only around the scrip lookup and cleared right
                     // after it, so it is set during that call alone. If GetNSEFAOScrip throws, the
                     // flag stays at 1.
-                    LorvaDex_NSE.CNSEScrip.m_nFlag = 1;
+                    TickerPlant_NSE.CNSEScrip.m_nFlag = 1;
 
                     // A failed lookup is only logged. The method goes on with whatever the list
                     // holds, possibly nothing, and then leaves l_nExpiryDate unchanged.
@@ -285,7 +285,7 @@ namespace BriroDor
                         CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "ProcessChartFormForQuickWatch()", "NSE DERIVATIVE GetNSEFAOScrip() Failed .", 1);
                     }
 
-                    LorvaDex_NSE.CNSEScrip.m_nFlag = 0;
+                    TickerPlant_NSE.CNSEScrip.m_nFlag = 0;
 
                     // Each node is a sorted list keyed by expiry seconds, so after expired keys
                     // are removed, index 0 is the nearest contract still live, index 1 the next
@@ -296,14 +296,14 @@ namespace BriroDor
                         // qualifying node in the list decides the result.
                         for (int i = 0; i < l_objFAOList.GetNoOfNodes(); i++)
                         {
-                            SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo> l_objSortList = new SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo>();
+                            SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo> l_objSortList = new SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>();
                             // The empty list made on the line above is always replaced by the node
                             // fetched here. The first pass must call GetFirstNode before
                             // GetNextNode can walk the rest of the list.
                             if (i == 0)
-                                l_objSortList = (SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo>)l_objFAOList.GetFirstNode();
+                                l_objSortList = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)l_objFAOList.GetFirstNode();
                             else
-                                l_objSortList = (SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo>)l_objFAOList.GetNextNode();
+                                l_objSortList = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)l_objFAOList.GetNextNode();
                             // Keys are collected first and removed after the loop, because
                             // removing them inside the index loop would shift the positions and
                             // skip entries.
@@ -333,7 +333,7 @@ namespace BriroDor
                             if (l_objSortList.Count > 0)
                             {
                                 // lobjScripFAO is read here but not used later in this method.
-                                LorvaDex_NSE.CLorvaDexNSEFAOScripInfo lobjScripFAO = l_objSortList.Values[0];
+                                TickerPlant_NSE.CLorvaDexNSEFAOScripInfo lobjScripFAO = l_objSortList.Values[0];
                                 l_nExpiryDate = l_objSortList.Keys[0];
                             }
                         }
@@ -342,11 +342,11 @@ namespace BriroDor
                     {
                         for (int i = 0; i < l_objFAOList.GetNoOfNodes(); i++)
                         {
-                            SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo> l_objSortList = new SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo>();
+                            SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo> l_objSortList = new SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>();
                             if (i == 0)
-                                l_objSortList = (SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo>)l_objFAOList.GetFirstNode();
+                                l_objSortList = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)l_objFAOList.GetFirstNode();
                             else
-                                l_objSortList = (SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo>)l_objFAOList.GetNextNode();
+                                l_objSortList = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)l_objFAOList.GetNextNode();
                             ArrayList l_objKeyRemoveList = new ArrayList();
                             for (int j = 0; j < l_objSortList.Count; j++)
                             {
@@ -370,7 +370,7 @@ namespace BriroDor
                             // expiry.
                             if (l_objSortList.Count > 1)
                             {
-                                LorvaDex_NSE.CLorvaDexNSEFAOScripInfo lobjScripFAO = l_objSortList.Values[1];
+                                TickerPlant_NSE.CLorvaDexNSEFAOScripInfo lobjScripFAO = l_objSortList.Values[1];
 
                                 l_nExpiryDate = l_objSortList.Keys[1];
                             }
@@ -380,11 +380,11 @@ namespace BriroDor
                     {
                         for (int i = 0; i < l_objFAOList.GetNoOfNodes(); i++)
                         {
-                            SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo> l_objSortList = new SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo>();
+                            SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo> l_objSortList = new SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>();
                             if (i == 0)
-                                l_objSortList = (SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo>)l_objFAOList.GetFirstNode();
+                                l_objSortList = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)l_objFAOList.GetFirstNode();
                             else
-                                l_objSortList = (SortedList<int, LorvaDex_NSE.CLorvaDexNSEFAOScripInfo>)l_objFAOList.GetNextNode();
+                                l_objSortList = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)l_objFAOList.GetNextNode();
                             ArrayList l_objKeyRemoveList = new ArrayList();
                             for (int j = 0; j < l_objSortList.Count; j++)
                             {
@@ -407,7 +407,7 @@ namespace BriroDor
                             // unchanged.
                             if (l_objSortList.Count > 2)
                             {
-                                LorvaDex_NSE.CLorvaDexNSEFAOScripInfo lobjScripFAO = l_objSortList.Values[2];
+                                TickerPlant_NSE.CLorvaDexNSEFAOScripInfo lobjScripFAO = l_objSortList.Values[2];
 
                                 l_nExpiryDate = l_objSortList.Keys[2];
                             }
@@ -419,7 +419,7 @@ namespace BriroDor
                 case 2: //MCX FUT
                     // true asks GetContractTypeRecordsWithSymbol for futures records only.
                     bool lbFut = true;
-                    LorvaDex_MCX.CLorvaDexMCXScripInfo lobjScripMCXFutOptSearch = new LorvaDex_MCX.CLorvaDexMCXScripInfo();
+                    TickerPlant_MCX.CLorvaDexMCXScripInfo lobjScripMCXFutOptSearch = new TickerPlant_MCX.CLorvaDexMCXScripInfo();
                     CLINKLIST l_objMCXList = new CLINKLIST();
 
                     // Same rule as the NSE FAO branch, but the literal date is measured from 1970.
@@ -445,11 +445,11 @@ namespace BriroDor
                     {
                         for (int i = 0; i < l_objMCXList.GetNoOfNodes(); i++)
                         {
-                            SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo> l_objSortList = new SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo>();
+                            SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo> l_objSortList = new SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>();
                             if (i == 0)
-                                l_objSortList = (SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo>)l_objMCXList.GetFirstNode();
+                                l_objSortList = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)l_objMCXList.GetFirstNode();
                             else
-                                l_objSortList = (SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo>)l_objMCXList.GetNextNode();
+                                l_objSortList = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)l_objMCXList.GetNextNode();
                             ArrayList l_objKeyRemoveList = new ArrayList();
                             for (int j = 0; j < l_objSortList.Count; j++)
                             {
@@ -475,7 +475,7 @@ namespace BriroDor
                             // live contract, and the last qualifying node wins.
                             if (l_objSortList.Count > 0)
                             {
-                                LorvaDex_MCX.CLorvaDexMCXScripInfo lobjScripMCX = l_objSortList.Values[0];
+                                TickerPlant_MCX.CLorvaDexMCXScripInfo lobjScripMCX = l_objSortList.Values[0];
                                 l_nExpiryDate = l_objSortList.Keys[0];
                             }
                         }
@@ -484,11 +484,11 @@ namespace BriroDor
                     {
                         for (int i = 0; i < l_objMCXList.GetNoOfNodes(); i++)
                         {
-                            SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo> l_objSortList = new SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo>();
+                            SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo> l_objSortList = new SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>();
                             if (i == 0)
-                                l_objSortList = (SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo>)l_objMCXList.GetFirstNode();
+                                l_objSortList = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)l_objMCXList.GetFirstNode();
                             else
-                                l_objSortList = (SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo>)l_objMCXList.GetNextNode();
+                                l_objSortList = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)l_objMCXList.GetNextNode();
                             ArrayList l_objKeyRemoveList = new ArrayList();
                             for (int j = 0; j < l_objSortList.Count; j++)
                             {
@@ -510,7 +510,7 @@ namespace BriroDor
                             // l_nExpiryDate unchanged.
                             if (l_objSortList.Count > 1)
                             {
-                                LorvaDex_MCX.CLorvaDexMCXScripInfo lobjScripMCX = l_objSortList.Values[1];
+                                TickerPlant_MCX.CLorvaDexMCXScripInfo lobjScripMCX = l_objSortList.Values[1];
 
                                 l_nExpiryDate = l_objSortList.Keys[1];
                             }
@@ -520,11 +520,11 @@ namespace BriroDor
                     {
                         for (int i = 0; i < l_objMCXList.GetNoOfNodes(); i++)
                         {
-                            SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo> l_objSortList = new SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo>();
+                            SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo> l_objSortList = new SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>();
                             if (i == 0)
-                                l_objSortList = (SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo>)l_objMCXList.GetFirstNode();
+                                l_objSortList = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)l_objMCXList.GetFirstNode();
                             else
-                                l_objSortList = (SortedList<int, LorvaDex_MCX.CLorvaDexMCXScripInfo>)l_objMCXList.GetNextNode();
+                                l_objSortList = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)l_objMCXList.GetNextNode();
                             ArrayList l_objKeyRemoveList = new ArrayList();
                             for (int j = 0; j < l_objSortList.Count; j++)
                             {
@@ -547,7 +547,7 @@ namespace BriroDor
                             // l_nExpiryDate unchanged.
                             if (l_objSortList.Count > 2)
                             {
-                                LorvaDex_MCX.CLorvaDexMCXScripInfo lobjScripMCX = l_objSortList.Values[2];
+                                TickerPlant_MCX.CLorvaDexMCXScripInfo lobjScripMCX = l_objSortList.Values[2];
 
                                 l_nExpiryDate = l_objSortList.Keys[2];
                             }

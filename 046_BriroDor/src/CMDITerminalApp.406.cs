@@ -23,7 +23,7 @@ using TickerPlant_NYMEX;
 using TickerPlant_BSEINX;
 using TickerPlant_NSECOM;
 using TickerPlant_BSECOM;
-using TickerPlant_PreciousMetal;
+using TickerPlant_PRECIOUSMETAL;
 using TickerPlant_INTL_FOREX;
 using TickerPlant_LME;
 

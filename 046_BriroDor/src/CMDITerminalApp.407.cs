@@ -2,15 +2,15 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using LorvaDex_Global;
-using LorvaDex_Common;
-using LorvaDex_NSE;
+using TickerPlant_Global;
+using TickerPlant_Common;
+using TickerPlant_NSE;
 using VelviNor;
-using LorvaDex_UI;
-using LorvaDex_CCIL;
-using LorvaDex_NCX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
+using TickerPlant_UI;
+using TickerPlant_CCIL;
+using TickerPlant_NCX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
 namespace BriroDor
 {
     public partial class CMDITerminalApp : System.Windows.Forms.Form

@@ -4,64 +4,64 @@ using System.Windows.Forms;
 using System.Data;
 using System.Drawing.Printing;    
 
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 
-using LorvaDex_NSE;
-using LorvaDex_CCIL;
-using LorvaDex_NCX;
-using LorvaDex_Global;
-using LorvaDex_ICEX;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_BSE;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_CBOT;
-using LorvaDex_BSEINX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
+using TickerPlant_NSE;
+using TickerPlant_CCIL;
+using TickerPlant_NCX;
+using TickerPlant_Global;
+using TickerPlant_ICEX;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_BSE;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_CBOT;
+using TickerPlant_BSEINX;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
 using SelveLor;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_LME;
-using LorvaDex_TPContributors;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_LME;
+using TickerPlant_TPContributors;
 using VelviNor;
-using LorvaDex_MCX_SX;
+using TickerPlant_MCX_SE;
 using NorviNor;
-using LorvaDex_FIMMDA;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_Tullett;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using TickerPlant_FIMMDA;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_Tullett;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 using DalvaRix;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_CMOTSNews;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_CMOTSNews;
 using TordaVia;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
 using TorveZo;
-using Lorvadex_SpreadSymbol;
+using Tickerplant_SpreadSymbol;
 namespace BriroDor
 {
 	public partial class CMDITerminalApp : System.Windows.Forms.Form
@@ -441,7 +441,7 @@ namespace BriroDor
                     int nOptiontype;
                     string stroptiontype = arrKey[4].ToString();
 
-                    CLorvaDexDGCXScripInfo objICEFutureScripInfo = new CLorvaDexDGCXScripInfo();
+                    CTickerPlantDGCXScripInfo objICEFutureScripInfo = new CTickerPlantDGCXScripInfo();
                     nOptiontype = System.Convert.ToInt32(stroptiontype);
 
                     if (-1 == m_objDGCXDataInfo.GetDGCXFAOScripInfo(nSegmentId, nInsttype, nOptiontype, nStrikePrice, bySymName, objICEFutureScripInfo))
@@ -746,7 +746,7 @@ namespace BriroDor
             WritrVisualSettingIntoXML(f_objFrmVisualSettings);
         }
 
-        private void f_objFrmMarketDepth_m_eventMarketDepthVisualSettingsProcess(LorvaDex_UI.CFrmMarketDepth.tagMarketDepthVisualSetting f_stMarketDepthVisualSetting)
+        private void f_objFrmMarketDepth_m_eventMarketDepthVisualSettingsProcess(TickerPlant_UI.CFrmMarketDepth.tagMarketDepthVisualSetting f_stMarketDepthVisualSetting)
         {            
             WritrVisualSettingIntoXML(f_stMarketDepthVisualSetting);
         }
@@ -776,7 +776,7 @@ namespace BriroDor
                 m_bAlertSet = true;
                 if ((bool)m_objHashAlertRecords[strOldKey] == true)
                 {
-                    m_objFrmCreateAlerts = new LorvaDex_UI.CFrmCreateAlerts(strOldKey, true);
+                    m_objFrmCreateAlerts = new TickerPlant_UI.CFrmCreateAlerts(strOldKey, true);
                 }
                 else
                 {
@@ -785,12 +785,12 @@ namespace BriroDor
                     if (GetEnabledRecordsCount() < 100)
                     {
                         m_objHashAlertRecords[strOldKey] = true;
-                        m_objFrmCreateAlerts = new LorvaDex_UI.CFrmCreateAlerts(strOldKey, true);
+                        m_objFrmCreateAlerts = new TickerPlant_UI.CFrmCreateAlerts(strOldKey, true);
                     }
                     else
                     {
-                        LorvaDex_Common.CTopMostMessageBox.Show("Maximum Limit for Enabled Records Exceeded", "MarketWatch - Alerts", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        m_objFrmCreateAlerts = new LorvaDex_UI.CFrmCreateAlerts(strOldKey, false);
+                        TickerPlant_Common.CTopMostMessageBox.Show("Maximum Limit for Enabled Records Exceeded", "MarketWatch - Alerts", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        m_objFrmCreateAlerts = new TickerPlant_UI.CFrmCreateAlerts(strOldKey, false);
                     }
                 }
             }
@@ -800,7 +800,7 @@ namespace BriroDor
                 // Below that, it is added as enabled only if fewer than 100 are enabled.
                 if (m_objHashAlertRecords.Count >= 100)
                 {
-                    LorvaDex_Common.CTopMostMessageBox.Show("Maximum Limit for Records Exceeded", "MarketWatch - Alerts", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    TickerPlant_Common.CTopMostMessageBox.Show("Maximum Limit for Records Exceeded", "MarketWatch - Alerts", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
                 else
@@ -813,24 +813,24 @@ namespace BriroDor
                         // The record is added before the dialog opens so that the enabled count
                         // stays correct while the dialog runs.
                         m_objHashAlertRecords.Add(strOldKey, true);
-                        m_objFrmCreateAlerts = new LorvaDex_UI.CFrmCreateAlerts(strOldKey, true);
+                        m_objFrmCreateAlerts = new TickerPlant_UI.CFrmCreateAlerts(strOldKey, true);
                     }
                     else
                     {
-                        LorvaDex_Common.CTopMostMessageBox.Show("Maximum Limit for Enabled Records Exceeded", "MarketWatch - Alerts", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        TickerPlant_Common.CTopMostMessageBox.Show("Maximum Limit for Enabled Records Exceeded", "MarketWatch - Alerts", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         m_objHashAlertRecords.Add(strOldKey, false);
-                        m_objFrmCreateAlerts = new LorvaDex_UI.CFrmCreateAlerts(strOldKey, false);
+                        m_objFrmCreateAlerts = new TickerPlant_UI.CFrmCreateAlerts(strOldKey, false);
                     }
                 }
             }
             // Handlers are attached to the fresh dialog instance each time, because a new dialog
             // object is created on every call.
-            m_objFrmCreateAlerts.m_eventGetSymbolInfo += new LorvaDex_UI.CFrmCreateAlerts.m_objGetSymbolInfo(m_objFrmCreateAlerts_m_eventGetSymbolInfo);
-            m_objFrmCreateAlerts.m_eventAddAlertData += new LorvaDex_UI.CFrmCreateAlerts.m_objAddAlertData(m_objFrmCreateAlerts_m_eventAddAlertData);
-            m_objFrmCreateAlerts.m_eventRemoveAlertData += new LorvaDex_UI.CFrmCreateAlerts.m_objRemoveAlertData(m_objFrmCreateAlerts_m_eventRemoveAlertData);
-            m_objFrmCreateAlerts.m_eventProcessAlertsForm += new LorvaDex_UI.CFrmCreateAlerts.m_objProcessAlertsForm(m_objFrmCreateAlerts_m_eventProcessAlertsForm);
-            m_objFrmCreateAlerts.m_eventWriteAlertData += new LorvaDex_UI.CFrmCreateAlerts.m_objWriteAlertData(m_objFrmCreateAlerts_m_eventWriteAlertData);
-            m_objFrmCreateAlerts.m_eventGetAlertData += new LorvaDex_UI.CFrmCreateAlerts.m_objGetAlertData(m_objFrmCreateAlerts_m_eventGetAlertData);
+            m_objFrmCreateAlerts.m_eventGetSymbolInfo += new TickerPlant_UI.CFrmCreateAlerts.m_objGetSymbolInfo(m_objFrmCreateAlerts_m_eventGetSymbolInfo);
+            m_objFrmCreateAlerts.m_eventAddAlertData += new TickerPlant_UI.CFrmCreateAlerts.m_objAddAlertData(m_objFrmCreateAlerts_m_eventAddAlertData);
+            m_objFrmCreateAlerts.m_eventRemoveAlertData += new TickerPlant_UI.CFrmCreateAlerts.m_objRemoveAlertData(m_objFrmCreateAlerts_m_eventRemoveAlertData);
+            m_objFrmCreateAlerts.m_eventProcessAlertsForm += new TickerPlant_UI.CFrmCreateAlerts.m_objProcessAlertsForm(m_objFrmCreateAlerts_m_eventProcessAlertsForm);
+            m_objFrmCreateAlerts.m_eventWriteAlertData += new TickerPlant_UI.CFrmCreateAlerts.m_objWriteAlertData(m_objFrmCreateAlerts_m_eventWriteAlertData);
+            m_objFrmCreateAlerts.m_eventGetAlertData += new TickerPlant_UI.CFrmCreateAlerts.m_objGetAlertData(m_objFrmCreateAlerts_m_eventGetAlertData);
 
             if (m_bShowAlertsDetails == true)
             {
@@ -839,11 +839,11 @@ namespace BriroDor
                 if (m_objFrmAlerts == null || (m_objFrmAlerts.Visible == false))
                 {
                     m_objFrmAlerts = null;
-                    m_objFrmAlerts = new LorvaDex_UI.CFrmAlerts(m_objHashTableAlertData);
-                    m_objFrmAlerts.m_eventAddAlertData += new LorvaDex_UI.CFrmAlerts.m_objAddAlertData(m_objFrmAlerts_m_eventAddAlertData);
-                    m_objFrmAlerts.m_eventRemoveAlertData += new LorvaDex_UI.CFrmAlerts.m_objRemoveAlertData(m_objFrmAlerts_m_eventRemoveAlertData);
-                    m_objFrmAlerts.m_eventWriteAlertData += new LorvaDex_UI.CFrmAlerts.m_objWriteAlertData(m_objFrmAlerts_m_eventWriteAlertData);
-                    m_objFrmAlerts.m_eventProcessAlerts += new LorvaDex_UI.CFrmAlerts.m_objProcessAlerts(m_objFrmAlerts_m_eventProcessAlerts);
+                    m_objFrmAlerts = new TickerPlant_UI.CFrmAlerts(m_objHashTableAlertData);
+                    m_objFrmAlerts.m_eventAddAlertData += new TickerPlant_UI.CFrmAlerts.m_objAddAlertData(m_objFrmAlerts_m_eventAddAlertData);
+                    m_objFrmAlerts.m_eventRemoveAlertData += new TickerPlant_UI.CFrmAlerts.m_objRemoveAlertData(m_objFrmAlerts_m_eventRemoveAlertData);
+                    m_objFrmAlerts.m_eventWriteAlertData += new TickerPlant_UI.CFrmAlerts.m_objWriteAlertData(m_objFrmAlerts_m_eventWriteAlertData);
+                    m_objFrmAlerts.m_eventProcessAlerts += new TickerPlant_UI.CFrmAlerts.m_objProcessAlerts(m_objFrmAlerts_m_eventProcessAlerts);
                     m_objFrmAlerts.Owner = m_objfrmPortfolio;
                     m_objFrmAlerts.TopMost = true;
                     m_objFrmAlerts.ShowDialog();
@@ -889,30 +889,30 @@ namespace BriroDor
                 m_bAlertSet = true;
                 if ((bool)m_objHashAlertRecords[f_strKeyInfo] == true)
                 {
-                    m_objFrmCreateAlerts = new LorvaDex_UI.CFrmCreateAlerts(f_strKeyInfo, f_strSelectedKey, true);
+                    m_objFrmCreateAlerts = new TickerPlant_UI.CFrmCreateAlerts(f_strKeyInfo, f_strSelectedKey, true);
                 }
                 else
                 {
-                    m_objFrmCreateAlerts = new LorvaDex_UI.CFrmCreateAlerts(f_strKeyInfo, f_strSelectedKey, false);
+                    m_objFrmCreateAlerts = new TickerPlant_UI.CFrmCreateAlerts(f_strKeyInfo, f_strSelectedKey, false);
                 }
             }
-            m_objFrmCreateAlerts.m_eventGetSymbolInfo += new LorvaDex_UI.CFrmCreateAlerts.m_objGetSymbolInfo(m_objFrmCreateAlerts_m_eventGetSymbolInfo);
-            m_objFrmCreateAlerts.m_eventAddAlertData += new LorvaDex_UI.CFrmCreateAlerts.m_objAddAlertData(m_objFrmCreateAlerts_m_eventAddAlertData);
-            m_objFrmCreateAlerts.m_eventRemoveAlertData += new LorvaDex_UI.CFrmCreateAlerts.m_objRemoveAlertData(m_objFrmCreateAlerts_m_eventRemoveAlertData);
-            m_objFrmCreateAlerts.m_eventProcessAlertsForm += new LorvaDex_UI.CFrmCreateAlerts.m_objProcessAlertsForm(m_objFrmCreateAlerts_m_eventProcessAlertsForm);
-            m_objFrmCreateAlerts.m_eventWriteAlertData += new LorvaDex_UI.CFrmCreateAlerts.m_objWriteAlertData(m_objFrmCreateAlerts_m_eventWriteAlertData);
-            m_objFrmCreateAlerts.m_eventGetAlertData += new LorvaDex_UI.CFrmCreateAlerts.m_objGetAlertData(m_objFrmCreateAlerts_m_eventGetAlertData);
+            m_objFrmCreateAlerts.m_eventGetSymbolInfo += new TickerPlant_UI.CFrmCreateAlerts.m_objGetSymbolInfo(m_objFrmCreateAlerts_m_eventGetSymbolInfo);
+            m_objFrmCreateAlerts.m_eventAddAlertData += new TickerPlant_UI.CFrmCreateAlerts.m_objAddAlertData(m_objFrmCreateAlerts_m_eventAddAlertData);
+            m_objFrmCreateAlerts.m_eventRemoveAlertData += new TickerPlant_UI.CFrmCreateAlerts.m_objRemoveAlertData(m_objFrmCreateAlerts_m_eventRemoveAlertData);
+            m_objFrmCreateAlerts.m_eventProcessAlertsForm += new TickerPlant_UI.CFrmCreateAlerts.m_objProcessAlertsForm(m_objFrmCreateAlerts_m_eventProcessAlertsForm);
+            m_objFrmCreateAlerts.m_eventWriteAlertData += new TickerPlant_UI.CFrmCreateAlerts.m_objWriteAlertData(m_objFrmCreateAlerts_m_eventWriteAlertData);
+            m_objFrmCreateAlerts.m_eventGetAlertData += new TickerPlant_UI.CFrmCreateAlerts.m_objGetAlertData(m_objFrmCreateAlerts_m_eventGetAlertData);
 
             if (m_bShowAlertsDetails == true)
             {
                 if (m_objFrmAlerts == null || (m_objFrmAlerts.Visible == false))
                 {
                     m_objFrmAlerts = null;
-                    m_objFrmAlerts = new LorvaDex_UI.CFrmAlerts(m_objHashTableAlertData);
-                    m_objFrmAlerts.m_eventAddAlertData += new LorvaDex_UI.CFrmAlerts.m_objAddAlertData(m_objFrmAlerts_m_eventAddAlertData);
-                    m_objFrmAlerts.m_eventRemoveAlertData += new LorvaDex_UI.CFrmAlerts.m_objRemoveAlertData(m_objFrmAlerts_m_eventRemoveAlertData);
-                    m_objFrmAlerts.m_eventWriteAlertData += new LorvaDex_UI.CFrmAlerts.m_objWriteAlertData(m_objFrmAlerts_m_eventWriteAlertData);
-                    m_objFrmAlerts.m_eventProcessAlerts += new LorvaDex_UI.CFrmAlerts.m_objProcessAlerts(m_objFrmAlerts_m_eventProcessAlerts);
+                    m_objFrmAlerts = new TickerPlant_UI.CFrmAlerts(m_objHashTableAlertData);
+                    m_objFrmAlerts.m_eventAddAlertData += new TickerPlant_UI.CFrmAlerts.m_objAddAlertData(m_objFrmAlerts_m_eventAddAlertData);
+                    m_objFrmAlerts.m_eventRemoveAlertData += new TickerPlant_UI.CFrmAlerts.m_objRemoveAlertData(m_objFrmAlerts_m_eventRemoveAlertData);
+                    m_objFrmAlerts.m_eventWriteAlertData += new TickerPlant_UI.CFrmAlerts.m_objWriteAlertData(m_objFrmAlerts_m_eventWriteAlertData);
+                    m_objFrmAlerts.m_eventProcessAlerts += new TickerPlant_UI.CFrmAlerts.m_objProcessAlerts(m_objFrmAlerts_m_eventProcessAlerts);
                     m_objFrmAlerts.Owner = m_objfrmPortfolio;
                     m_objFrmAlerts.TopMost = true;
                     m_objFrmAlerts.ShowDialog();

@@ -2,9 +2,9 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 
-using LorvaDex_Common;
-using LorvaDex_UI;
-using LorvaDex_ICEX;
+using TickerPlant_Common;
+using TickerPlant_UI;
+using TickerPlant_ICEX;
 
 namespace BriroDor
 {
@@ -55,7 +55,7 @@ namespace BriroDor
                 {
                     this.m_objFrmAlerts = null;
                     this.m_objFrmAlerts = new CFrmAlerts(this.m_objHashTableAlertData);
-                    m_objFrmAlerts.m_eventAddAlertData += new LorvaDex_UI.CFrmAlerts.m_objAddAlertData(m_objFrmAlerts_m_eventAddAlertData);
+                    m_objFrmAlerts.m_eventAddAlertData += new TickerPlant_UI.CFrmAlerts.m_objAddAlertData(m_objFrmAlerts_m_eventAddAlertData);
                     m_objFrmAlerts.m_eventRemoveAlertData += new CFrmAlerts.m_objRemoveAlertData(m_objFrmAlerts_m_eventRemoveAlertData);
                     m_objFrmAlerts.m_eventWriteAlertData += new CFrmAlerts.m_objWriteAlertData(m_objFrmAlerts_m_eventWriteAlertData);
                     // Owning the alerts window by the portfolio form keeps it above that form and
@@ -97,7 +97,7 @@ namespace BriroDor
         {
         }
 	
-        private void m_objFrmCreateAlerts_m_eventAddAlertData(LorvaDex_UI.CAlertData f_AlertData, ref int  f_nExists)
+        private void m_objFrmCreateAlerts_m_eventAddAlertData(TickerPlant_UI.CAlertData f_AlertData, ref int  f_nExists)
         {
             if (m_objHashTableAlertData.ContainsKey(f_AlertData.m_strRefKey))
             {
@@ -155,7 +155,7 @@ namespace BriroDor
             }
         }
 
-        private void m_objFrmCreateAlerts_m_eventProcessAlertsForm(LorvaDex_UI.CAlertData f_objAlertData)
+        private void m_objFrmCreateAlerts_m_eventProcessAlertsForm(TickerPlant_UI.CAlertData f_objAlertData)
         {
             if (m_objFrmAlerts != null)
             {
@@ -169,7 +169,7 @@ namespace BriroDor
             // clears m_objHashAlertBCastKeys.
             m_objHashTableAlertData.Remove(f_strKey);
         }
-        private void m_objFrmAlerts_m_eventAddAlertData(LorvaDex_UI.CAlertData f_AlertData, ref bool f_bExists)
+        private void m_objFrmAlerts_m_eventAddAlertData(TickerPlant_UI.CAlertData f_AlertData, ref bool f_bExists)
         { 
         }
 
@@ -388,7 +388,7 @@ namespace BriroDor
                 return;
             }
 
-            if (-1 == PortFolioSearch((CLorvaDexPortFolioInfo)sender))
+            if (-1 == PortFolioSearch((CTickerPlantPortFolioInfo)sender))
             {
                 CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventProfileSearch()", "PortFolioSearch() Failed.", 1);
             }
@@ -407,7 +407,7 @@ namespace BriroDor
             }
 
             // sender must be a CLorvaDexPortFolioInfo, or the cast throws.
-            if (-1 == PortFolioCustomIndexSearch((CLorvaDexPortFolioInfo)sender))
+            if (-1 == PortFolioCustomIndexSearch((CTickerPlantPortFolioInfo)sender))
             {
                 CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventProfileSearch()", "PortFolioSearch() Failed.", 1);
             }

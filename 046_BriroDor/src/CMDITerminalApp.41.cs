@@ -3,62 +3,62 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using System.Net.Sockets;
 using System.IO;
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_NSE;
-using LorvaDex_CCIL;
-using LorvaDex_NCX;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_NSE;
+using TickerPlant_CCIL;
+using TickerPlant_NCX;
 using TorveZo;
-using LorvaDex_UI;
+using TickerPlant_UI;
 using VelviNor;
 using NorviNor;
-using LorvaDex_ICEX;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_BSE;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_BSEINX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_LME;
-using LorvaDex_TPContributors;
-using LorvaDex_MCX_SX;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
+using TickerPlant_ICEX;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_BSE;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_BSEINX;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_LME;
+using TickerPlant_TPContributors;
+using TickerPlant_MCX_SE;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
 using TordaVia;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
 using SelveLor;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_CMOTSNews;
-using LorvaDex_CBOT;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_CMOTSNews;
+using TickerPlant_CBOT;
 using DalvaRix;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 
 namespace BriroDor
 {
@@ -254,15 +254,15 @@ namespace BriroDor
               // File.Replace. Replace cannot overwrite a file that this process still holds open.
               this.m_objBFXDataInfo.CleanUpBFXFAO();
                
-              LorvaDex_BFX.CGetBFXFAOScripFromFile.GetObj_CGetBFXFAOScripFromFile().l_ReadFileBFXFAO.Dispose ();
+              TickerPlant_BFX.CGetBFXFAOScripFromFile.GetObj_CGetBFXFAOScripFromFile().l_ReadFileBFXFAO.Dispose ();
               
               // File.Replace swaps the FTP file in as BFXFAOScripMaster.dat in one step. A null
               // backup name means no copy of the old master is kept.
-              File.Replace(strMastersFilesPath + strFileName, LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\BFXFAOScripMaster.dat", null );
+              File.Replace(strMastersFilesPath + strFileName, TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\BFXFAOScripMaster.dat", null );
               
               // The shared reader is reopened on the new master so that later reads through
               // CGetBFXFAOScripFromFile see the replaced file.
-              LorvaDex_BFX.CGetBFXFAOScripFromFile.GetObj_CGetBFXFAOScripFromFile().l_ReadFileBFXFAO = new FileStream ("MarketViewTerminalMasters\\BFXFAOScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
+              TickerPlant_BFX.CGetBFXFAOScripFromFile.GetObj_CGetBFXFAOScripFromFile().l_ReadFileBFXFAO = new FileStream ("MarketViewTerminalMasters\\BFXFAOScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
               
               // The main info is rebuilt from the replaced master. This check runs after the
               // replace, so a failure here leaves the new file in place as the master.
@@ -605,7 +605,7 @@ namespace BriroDor
 
               // The replace happens only after all checks pass, and it moves the FTP file onto
               // BFXIndexMaster.dat without keeping a backup.
-              File.Replace(strMastersFilesPath + strFileName, LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\BFXIndexMaster.dat", null );
+              File.Replace(strMastersFilesPath + strFileName, TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\BFXIndexMaster.dat", null );
             }
           
           } 

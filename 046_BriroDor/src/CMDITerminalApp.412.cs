@@ -5,55 +5,55 @@ using System.Security.Principal;
 using System.Data.OleDb;
 using System.Runtime.InteropServices;
 
-using LorvaDex_Common;
-using LorvaDex_UI;
-using LorvaDex_CCIL;
-using LorvaDex_Global;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_BSE;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_BSEINX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_LME;
-using LorvaDex_TPContributors;
+using TickerPlant_Common;
+using TickerPlant_UI;
+using TickerPlant_CCIL;
+using TickerPlant_Global;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_BSE;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_BSEINX;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_LME;
+using TickerPlant_TPContributors;
 using NorviNor;
-using LorvaDex_MCX_SX;
-using LorvaDex_DowJonesNews;
-using LorvaDex_TPContentsNews;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
+using TickerPlant_MCX_SE;
+using TickerPlant_DowJonesNews;
+using TickerPlant_TPContentsNews;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
 using SelveLor;
-using LorvaDex_Insurance;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_CMOTSNews;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using Lorvadex_SpreadSymbol;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using TickerPlant_Insurance;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_CMOTSNews;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 using TorveZo;
 using TordaVia;
 using DalvaRix;
@@ -273,7 +273,7 @@ namespace BriroDor
         /// </summary>
         /// <param name="f_objLorvaDexPortFolioInfo">Has the Segment,instrument ID,Instrument Type,Product Type information.</param>
         /// <param name="f_strSymbolList">Return the Symbol for that particular Instrument.</param>
-        private void m_objfrmPortfolio_m_eventGetSymbol(CLorvaDexPortFolioInfo f_objLorvaDexPortFolioInfo, ref System.Collections.ArrayList f_strSymbolList)
+        private void m_objfrmPortfolio_m_eventGetSymbol(CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo, ref System.Collections.ArrayList f_strSymbolList)
         {
 
             // Each segment dispatches on its own instrument enumeration. An unlisted segment or
@@ -304,7 +304,7 @@ namespace BriroDor
                     switch (f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType)
                     {
 
-                        case (int)LorvaDex_TPContributors.CTPContributorsDataInfo.m_nForexMoneyProductType.MIOIS:
+                        case (int)TickerPlant_TPContributors.CTPContributorsDataInfo.m_nForexMoneyProductType.MIOIS:
                             if (m_objTPContributorsDataInfo.GetTPContributorFOREXMIOISSymbol(ref f_strSymbolList) == -1)
                                 return;
                             break;
@@ -412,7 +412,7 @@ namespace BriroDor
 
                     switch (f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType)
                     {
-                        case (short)LorvaDex_NSEL.CNSELDataInfo.m_enumInstrument.SPOT:
+                        case (short)TickerPlant_NSEL.CNSELDataInfo.m_enumInstrument.SPOT:
                             string l_strInstrumentName = m_objfrmPortfolio.m_ComboInstrumentType.Text;
 
 
@@ -429,7 +429,7 @@ namespace BriroDor
 
         }//End of function
 
-        private void m_objfrmPortfolio_m_eventGetInstrumentType(CLorvaDexPortFolioInfo f_objLorvaDexPortFolioInfo, ref int f_nInstrumentType)
+        private void m_objfrmPortfolio_m_eventGetInstrumentType(CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo, ref int f_nInstrumentType)
         {
             // The lookup result is not checked. If it fails, the caller keeps whatever instrument
             // type it passed in.

@@ -3,57 +3,57 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_UI;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_UI;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
 using PulseShareClient;
-using LorvaDex_NSE;
-using LorvaDex_CCIL;
-using LorvaDex_NCX;
-using LorvaDex_ICEX;
-using LorvaDex_MCX_SX;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContributors;
-using LorvaDex_TPContentsNews;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_CMOTSNews;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_QueryModule;
+using TickerPlant_NSE;
+using TickerPlant_CCIL;
+using TickerPlant_NCX;
+using TickerPlant_ICEX;
+using TickerPlant_MCX_SE;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContributors;
+using TickerPlant_TPContentsNews;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_CMOTSNews;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_QueryModule;
 
-using LorvaDex_ECOIND;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_LME;
-using LorvaDex_DCE;
-using LorvaDex_SpreadSymbol;
-using LorvaDex_BSEINX;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
-using LorvaDex_FBIL;
-using LorvaDex_NSEL;
+using TickerPlant_ECOIND;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_LME;
+using TickerPlant_DCE;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_BSEINX;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+using TickerPlant_FBIL;
+using TickerPlant_NSEL;
 using TorveZo;
 using TordaVia;
 using LorvaDex_Watchlist;
@@ -73,16 +73,16 @@ namespace BriroDor
 
         public const string TERMINAL_EVENTAPP_FILENAME = "EventApp.cs";
         public const string TERMINAL_FILE_NAME_WORK_SPACE_APP = "WorkSpaceApp.cs";
-        private LorvaDex_MCX.CMCXDataInfo m_objMCXDataInfo = null;
-        private LorvaDex_NCDEX.CNCDEXDataInfo m_objNCDEXDataInfo = null;
-        private LorvaDex_COMEX.CCOMEXDataInfo m_objCOMEXDataInfo = null;
-        private LorvaDex_NYMEX.CNYMEXDataInfo m_objNYMEXDataInfo = null;
-        private LorvaDex_SGX.CSGXDataInfo m_objSGXDataInfo = null;
-        private LorvaDex_DGCX.CDGCXDataInfo m_objDGCXDataInfo = null;
-        private LorvaDex_SMX.CSMXDataInfo m_objSMXDataInfo = null;
-        private LorvaDex_GBOT.CGBOTDataInfo m_objGBOTDataInfo = null;
-        private LorvaDex_BFX.CBFXDataInfo m_objBFXDataInfo = null;
-        private LorvaDex_UI.CFrmTimeSales m_objFrmTimeSales = null;
+        private TickerPlant_MCX.CMCXDataInfo m_objMCXDataInfo = null;
+        private TickerPlant_NCDEX.CNCDEXDataInfo m_objNCDEXDataInfo = null;
+        private TickerPlant_COMEX.CCOMEXDataInfo m_objCOMEXDataInfo = null;
+        private TickerPlant_NYMEX.CNYMEXDataInfo m_objNYMEXDataInfo = null;
+        private TickerPlant_SGX.CSGXDataInfo m_objSGXDataInfo = null;
+        private TickerPlant_DGCX.CDGCXDataInfo m_objDGCXDataInfo = null;
+        private TickerPlant_SMX.CSMXDataInfo m_objSMXDataInfo = null;
+        private TickerPlant_GBOT.CGBOTDataInfo m_objGBOTDataInfo = null;
+        private TickerPlant_BFX.CBFXDataInfo m_objBFXDataInfo = null;
+        private TickerPlant_UI.CFrmTimeSales m_objFrmTimeSales = null;
         private m_objDelegateToPumpData m_objMasterDelegateToPumpData;
         private Int16 m_nAppInitialised = 0;
         private Int32 m_nTimeStamp = 0;
@@ -106,7 +106,7 @@ namespace BriroDor
         {
             try
             {
-                LorvaDex_UI.CFrmTimeSales l_objFrmTimeSales = (LorvaDex_UI.CFrmTimeSales)f_objForm;
+                TickerPlant_UI.CFrmTimeSales l_objFrmTimeSales = (TickerPlant_UI.CFrmTimeSales)f_objForm;
                 string l_objInstrumentType = "";
                 //if the old key is equal to the key being passed simply return.
 
@@ -126,7 +126,7 @@ namespace BriroDor
 
                 // Tokens listed in m_objMBSymbolsHashTable are never routed to a tool window. The
                 // dashboard and optimizer drop handlers apply the same check.
-                if (LorvaDex_Common.CCommonFunctions.m_objMBSymbolsHashTable.Contains(l_nTokenNumber))
+                if (TickerPlant_Common.CCommonFunctions.m_objMBSymbolsHashTable.Contains(l_nTokenNumber))
                 {
                     return;
                 }
@@ -147,7 +147,7 @@ namespace BriroDor
                 // The current feed is torn down only when IsDelayExists returns 0 for this segment
                 // and exchange. Otherwise the window keeps its existing state while the new key is
                 // loaded.
-                if (LorvaDex_Common.CCommonFunctions.IsDelayExists(l_nSegmentID, l_nExchangeID) == 0)
+                if (TickerPlant_Common.CCommonFunctions.IsDelayExists(l_nSegmentID, l_nExchangeID) == 0)
                     l_objFrmTimeSales.DeinitializeTimesales();
                 // Fills l_objInstrumentType with the "|"-separated symbol detail for the key. That
                 // detail is stored on the window and in the count table.
@@ -166,7 +166,7 @@ namespace BriroDor
                 // drops on one key.
                 if (m_objHashTimeNSalesKeyInfo.ContainsKey(f_strKey))
                 {
-                    LorvaDex_Global.tagInfoFeedTimeNSalesKeyDetailInfo l_objFeedData = (LorvaDex_Global.tagInfoFeedTimeNSalesKeyDetailInfo)m_objHashTimeNSalesKeyInfo[f_strKey];
+                    TickerPlant_Global.tagInfoFeedTimeNSalesKeyDetailInfo l_objFeedData = (TickerPlant_Global.tagInfoFeedTimeNSalesKeyDetailInfo)m_objHashTimeNSalesKeyInfo[f_strKey];
                     // The struct is copied out of the Hashtable, so it must be written back or the
                     // increment is lost.
                     l_objFeedData.m_nSameKeyCount = (Int16)(l_objFeedData.m_nSameKeyCount + 1);
@@ -175,7 +175,7 @@ namespace BriroDor
                 }
                 else
                 {
-                    LorvaDex_Global.tagInfoFeedTimeNSalesKeyDetailInfo l_objUpdateFeedData = new LorvaDex_Global.tagInfoFeedTimeNSalesKeyDetailInfo();
+                    TickerPlant_Global.tagInfoFeedTimeNSalesKeyDetailInfo l_objUpdateFeedData = new TickerPlant_Global.tagInfoFeedTimeNSalesKeyDetailInfo();
                     l_objUpdateFeedData.m_nSameKeyCount = 1;
                     l_objUpdateFeedData.m_strKeyDetail = l_objInstrumentType.ToString();
                     m_objHashTimeNSalesKeyInfo.Add(f_strKey, l_objUpdateFeedData);
@@ -188,7 +188,7 @@ namespace BriroDor
             }
             catch (System.Exception p_objError)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " l_objFrmTimeSales_m_EvntProcessTimeSalesOnDragDrop()"
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " l_objFrmTimeSales_m_EvntProcessTimeSalesOnDragDrop()"
                         , p_objError.Message, (Int16)CErrorLog.enumErrorLevel.High);
 
             }
@@ -198,7 +198,7 @@ namespace BriroDor
         {
             try
             {
-                LorvaDex_UI.FrmDashBoard l_objFrmDashBoard = (LorvaDex_UI.FrmDashBoard)f_objForm;
+                TickerPlant_UI.FrmDashBoard l_objFrmDashBoard = (TickerPlant_UI.FrmDashBoard)f_objForm;
                 string l_objInstrumentType = "";
                 Int32 l_nSegmentID = 0;
                 Int32 l_nExchangeID = 0;
@@ -209,7 +209,7 @@ namespace BriroDor
                 l_nExchangeID = Convert.ToInt32(l_strArrTokenAndStreamInfo[1]);
                 l_nTokenNumber = Convert.ToInt32(l_strArrTokenAndStreamInfo[2].ToString());
 
-                if (LorvaDex_Common.CCommonFunctions.m_objMBSymbolsHashTable.Contains(l_nTokenNumber))
+                if (TickerPlant_Common.CCommonFunctions.m_objMBSymbolsHashTable.Contains(l_nTokenNumber))
                 {
                     return;
                 }
@@ -257,7 +257,7 @@ namespace BriroDor
             }
             catch (System.Exception p_objError)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " l_objFrmTimeSales_m_EvntProcessTimeSalesOnDragDrop()"
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " l_objFrmTimeSales_m_EvntProcessTimeSalesOnDragDrop()"
                         , p_objError.Message, (Int16)CErrorLog.enumErrorLevel.High);
 
             }
@@ -267,7 +267,7 @@ namespace BriroDor
         {
             try
             {
-                LorvaDex_QueryModule.FrmStrategyOptimizer l_objFrmStrategyOptimizer = (LorvaDex_QueryModule.FrmStrategyOptimizer)f_objForm;
+                TickerPlant_QueryModule.FrmStrategyOptimizer l_objFrmStrategyOptimizer = (TickerPlant_QueryModule.FrmStrategyOptimizer)f_objForm;
                 string l_objInstrumentType = "";
                 Int32 l_nSegmentID = 0;
                 Int32 l_nExchangeID = 0;
@@ -278,7 +278,7 @@ namespace BriroDor
                 l_nExchangeID = Convert.ToInt32(l_strArrTokenAndStreamInfo[1]);
                 l_nTokenNumber = Convert.ToInt32(l_strArrTokenAndStreamInfo[2].ToString());
 
-                if (LorvaDex_Common.CCommonFunctions.m_objMBSymbolsHashTable.Contains(l_nTokenNumber))
+                if (TickerPlant_Common.CCommonFunctions.m_objMBSymbolsHashTable.Contains(l_nTokenNumber))
                 {
                     return;
                 }
@@ -291,7 +291,7 @@ namespace BriroDor
             }
             catch (System.Exception p_objError)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " l_objFrmTimeSales_m_EvntProcessTimeSalesOnDragDrop()"
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " l_objFrmTimeSales_m_EvntProcessTimeSalesOnDragDrop()"
                         , p_objError.Message, (Int16)CErrorLog.enumErrorLevel.High);
 
             }
@@ -314,7 +314,7 @@ namespace BriroDor
                 int l_nInstrumentType = 0;
                 switch (l_nSegmentID)
                 {
-                    case (int)LorvaDex_Common.DAL_EXCHANGE_SEGMENT.COMMODITY_DGCX:
+                    case (int)TickerPlant_Common.DAL_EXCHANGE_SEGMENT.COMMODITY_DGCX:
                         {
                             // For DGCX, exchange 1 resolves through GetInstrumentID and exchange 2
                             // through GetFNOInstrumentID. Any other exchange falls through with
@@ -338,7 +338,7 @@ namespace BriroDor
                             }
                             break;
                         }
-                    case (int)LorvaDex_Common.DAL_EXCHANGE_SEGMENT.COMMODITY_SMX:
+                    case (int)TickerPlant_Common.DAL_EXCHANGE_SEGMENT.COMMODITY_SMX:
                         {
                             if (-1 == m_objSMXDataInfo.GetInstrumentID(f_strKey, ref l_nInstrumentType))
                             {
@@ -346,7 +346,7 @@ namespace BriroDor
                             }
                             break;
                         }
-                    case (int)LorvaDex_Common.DAL_EXCHANGE_SEGMENT.COMMODITY_BFX:
+                    case (int)TickerPlant_Common.DAL_EXCHANGE_SEGMENT.COMMODITY_BFX:
                         {
                             if (-1 == m_objBFXDataInfo.GetInstrumentID(f_strKey, ref l_nInstrumentType))
                             {
@@ -354,7 +354,7 @@ namespace BriroDor
                             }
                             break;
                         }
-                    case (int)LorvaDex_Common.DAL_EXCHANGE_SEGMENT.COMMODITY_GBOT:
+                    case (int)TickerPlant_Common.DAL_EXCHANGE_SEGMENT.COMMODITY_GBOT:
                         {
                             if (-1 == m_objGBOTDataInfo.GetInstrumentID(f_strKey, ref l_nInstrumentType))
                             {
@@ -374,7 +374,7 @@ namespace BriroDor
             }
             catch (System.Exception exp)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " DisableTimeSalesForSpot()"
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " DisableTimeSalesForSpot()"
                     , exp.Message, (Int16)CErrorLog.enumErrorLevel.High);
                 return false;
             }
@@ -399,7 +399,7 @@ namespace BriroDor
                 {
                     if (m_objHashTimeNSalesKeyInfo.ContainsKey(f_strArrayKeyCollection[0]))
                     {
-                        LorvaDex_Global.tagInfoFeedTimeNSalesKeyDetailInfo l_objExistingKeyInfo = (tagInfoFeedTimeNSalesKeyDetailInfo)m_objHashTimeNSalesKeyInfo[f_strArrayKeyCollection[0]];
+                        TickerPlant_Global.tagInfoFeedTimeNSalesKeyDetailInfo l_objExistingKeyInfo = (tagInfoFeedTimeNSalesKeyDetailInfo)m_objHashTimeNSalesKeyInfo[f_strArrayKeyCollection[0]];
                         // A count of 1 means this is the last window on the key, so its entry is
                         // removed. Otherwise the count goes down by one and the entry stays.
                         if (l_objExistingKeyInfo.m_nSameKeyCount == 1)
@@ -422,7 +422,7 @@ namespace BriroDor
             }
             catch (Exception p_objEx)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " l_objFrmTimeSales_BcastDeleteRequestevent()",
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " l_objFrmTimeSales_BcastDeleteRequestevent()",
                             p_objEx.Message, (Int16)CErrorLog.enumErrorLevel.High);
             }
         }
@@ -462,7 +462,7 @@ namespace BriroDor
         {
             try
             {
-                LorvaDex_UI.CFrmMarketProfile l_objFrmMarketProfile = (LorvaDex_UI.CFrmMarketProfile)f_objForm;
+                TickerPlant_UI.CFrmMarketProfile l_objFrmMarketProfile = (TickerPlant_UI.CFrmMarketProfile)f_objForm;
                 // A repeat drop of the key the market profile already shows is ignored.
                 if ((f_strKey == l_objFrmMarketProfile.KeyInfo))
                 {
@@ -545,7 +545,7 @@ namespace BriroDor
             }
             catch (System.Exception p_objError)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " l_objFrmTimeSales_m_EvntProcessTimeSalesOnDragDrop()"
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " l_objFrmTimeSales_m_EvntProcessTimeSalesOnDragDrop()"
                         , p_objError.Message, (Int16)CErrorLog.enumErrorLevel.High);
 
             }
@@ -562,7 +562,7 @@ namespace BriroDor
         {
             try
             {
-                LorvaDex_UI.CFrmBondCalcView l_objFrmBondCalculatorView = (LorvaDex_UI.CFrmBondCalcView)f_objForm;
+                TickerPlant_UI.CFrmBondCalcView l_objFrmBondCalculatorView = (TickerPlant_UI.CFrmBondCalcView)f_objForm;
                 int l_nIndexOrScrip = 1;
                 string l_objStrKey = f_strKey;
                 string[] l_objArrStrSplit = l_objStrKey.Split('|');
@@ -622,7 +622,7 @@ namespace BriroDor
             }
             catch (System.Exception p_objError)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " l_objFrmTimeSales_m_EvntProcessTimeSalesOnDragDrop()"
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " l_objFrmTimeSales_m_EvntProcessTimeSalesOnDragDrop()"
                         , p_objError.Message, (Int16)CErrorLog.enumErrorLevel.High);
 
             }
@@ -674,7 +674,7 @@ namespace BriroDor
                             // A date is kept only when CheckForExpiry leaves the flag at 1. Any
                             // other value marks it for removal.
                             Int16 l_butValidDateInfo = 1;
-                            LorvaDex_Common.CCommonFunctions.CheckForExpiry(2, m_nTimeStamp, l_nDate, ref l_butValidDateInfo);
+                            TickerPlant_Common.CCommonFunctions.CheckForExpiry(2, m_nTimeStamp, l_nDate, ref l_butValidDateInfo);
                             if (l_butValidDateInfo != 1)
                             {
                                 l_objTempArrayList.Add((Int32)l_nDate);
@@ -692,7 +692,7 @@ namespace BriroDor
                         foreach (int l_nDate in f_objArrayListDates)
                         {
                             Int16 l_butValidDateInfo = 1;
-                            LorvaDex_Common.CCommonFunctions.CheckForExpiry(9, m_nTimeStamp, l_nDate, ref l_butValidDateInfo);
+                            TickerPlant_Common.CCommonFunctions.CheckForExpiry(9, m_nTimeStamp, l_nDate, ref l_butValidDateInfo);
                             if (l_butValidDateInfo != 1)
                             {
                                 l_objTempArrayList.Add((Int32)l_nDate);
@@ -711,7 +711,7 @@ namespace BriroDor
                         foreach (int l_nDate in f_objArrayListDates)
                         {
                             Int16 l_butValidDateInfo = 1;
-                            LorvaDex_Common.CCommonFunctions.CheckForExpiry(5, m_nTimeStamp, l_nDate, ref l_butValidDateInfo);
+                            TickerPlant_Common.CCommonFunctions.CheckForExpiry(5, m_nTimeStamp, l_nDate, ref l_butValidDateInfo);
                             if (l_butValidDateInfo != 1)
                             {
                                 l_objTempArrayList.Add((Int32)l_nDate);
@@ -729,7 +729,7 @@ namespace BriroDor
                         foreach (int l_nDate in f_objArrayListDates)
                         {
                             Int16 l_butValidDateInfo = 1;
-                            LorvaDex_Common.CCommonFunctions.CheckForExpiry(8, m_nTimeStamp, l_nDate, ref l_butValidDateInfo);
+                            TickerPlant_Common.CCommonFunctions.CheckForExpiry(8, m_nTimeStamp, l_nDate, ref l_butValidDateInfo);
                             if (l_butValidDateInfo != 1)
                             {
                                 l_objTempArrayList.Add((Int32)l_nDate);
@@ -747,7 +747,7 @@ namespace BriroDor
                         foreach (int l_nDate in f_objArrayListDates)
                         {
                             Int16 l_butValidDateInfo = 1;
-                            LorvaDex_Common.CCommonFunctions.CheckForExpiry(45, m_nTimeStamp, l_nDate, ref l_butValidDateInfo);
+                            TickerPlant_Common.CCommonFunctions.CheckForExpiry(45, m_nTimeStamp, l_nDate, ref l_butValidDateInfo);
                             if (l_butValidDateInfo != 1)
                             {
                                 l_objTempArrayList.Add((Int32)l_nDate);
@@ -774,12 +774,12 @@ namespace BriroDor
         /// </summary>
         /// <param name="f_objLorvaDexPortFolioInfo">Lorvadex portfolio data</param>
         /// <param name="sender">getquote UI reference</param>
-        private void m_objFrmGetQuote_m_eventProcessGetQuoteInfo(CLorvaDexPortFolioInfo f_objLorvaDexPortFolioInfo, object sender)
+        private void m_objFrmGetQuote_m_eventProcessGetQuoteInfo(CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo, object sender)
         {
             // A -1 from the search is only logged. The window is left as it was.
             if (-1 == GetQuoteSymbolSearch(f_objLorvaDexPortFolioInfo, sender))
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objFrmGetQuote_m_eventProcessGetQuoteInfo()"
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objFrmGetQuote_m_eventProcessGetQuoteInfo()"
                     , "GetQuoteSymbolSearch() Failed.", (Int16)CErrorLog.enumErrorLevel.High);
             }
         }
@@ -807,7 +807,7 @@ namespace BriroDor
         #endregion BcastDeleteRequestevent
 
         private void l_objFrmGetQuote_m_eventProcessGetQuoteInfo(
-            LorvaDex_UI.CFrmGetQuotes f_objgetQuote, string f_strKey, object f_objDataInfo)
+            TickerPlant_UI.CFrmGetQuotes f_objgetQuote, string f_strKey, object f_objDataInfo)
         {
             ProcessGetQuoteInfo(f_objgetQuote, f_strKey, f_objDataInfo);
         }
@@ -826,9 +826,9 @@ namespace BriroDor
             {
                 return;
             }
-            LorvaDex_UI.CFrmGetQuotes l_objFrmGetQuotes = new LorvaDex_UI.CFrmGetQuotes();
+            TickerPlant_UI.CFrmGetQuotes l_objFrmGetQuotes = new TickerPlant_UI.CFrmGetQuotes();
             System.Drawing.Size l_objSize = l_objFrmGetQuotes.Size;
-            LorvaDex_UI.frmUIBase l_objFrmBase = l_objFrmGetQuotes;
+            TickerPlant_UI.frmUIBase l_objFrmBase = l_objFrmGetQuotes;
             // Each new quote window's ProcessMessage is added to one multicast delegate. Nothing
             // shown here removes it, so closed windows stay in the invocation list.
             if (m_objMasterDelegateToPumpData == null)
@@ -851,8 +851,8 @@ namespace BriroDor
             // MdiParent is set before Show, so the Parent checks below see the MDI client. If
             // Parent is null, the window is never shown.
             l_objFrmGetQuotes.MdiParent = this;
-            l_objFrmGetQuotes.m_eventFillQuoteInfo += new LorvaDex_UI.CFrmGetQuotes.m_objFillQuoteInfo(m_objFrmGetQuote_m_eventFillQuoteInfo);
-            l_objFrmGetQuotes.BcastDeleteRequestevent += new LorvaDex_UI.CFrmGetQuotes.BcastDeleteRequest(m_objFrmGetQuote_BcastDeleteRequestevent);
+            l_objFrmGetQuotes.m_eventFillQuoteInfo += new TickerPlant_UI.CFrmGetQuotes.m_objFillQuoteInfo(m_objFrmGetQuote_m_eventFillQuoteInfo);
+            l_objFrmGetQuotes.BcastDeleteRequestevent += new TickerPlant_UI.CFrmGetQuotes.BcastDeleteRequest(m_objFrmGetQuote_BcastDeleteRequestevent);
             l_objFrmGetQuotes.OnUIPictureChangeEvent += AddOrUpdateMdiChildrenZOrderHash;
             l_objFrmGetQuotes.MDIChildrenZOrderChangeEvent += GeneralWindow_MDIChildrenZOrderChangeEvent;
             l_objFrmGetQuotes.m_eventProcessGetQuoteInfo += l_objFrmGetQuote_m_eventProcessGetQuoteInfo;
@@ -861,7 +861,7 @@ namespace BriroDor
             l_objFrmBase.m_eventCutObject += CutObject;
             l_objFrmGetQuotes.m_eventLinked += f_objfrm_m_eventBtnClickLinked;
             l_objFrmGetQuotes.m_eventUnlinked += f_objfrm_m_eventBtnClickUnlinked;
-            l_objFrmGetQuotes.m_eventProcessGetQuoteOnSymbolSearch += new LorvaDex_UI.CFrmGetQuotes.m_ProcessGetQuoteOnSymbolSearch(l_objFrmGetQuote_m_eventProcessGetQuoteOnSymbolSearch);
+            l_objFrmGetQuotes.m_eventProcessGetQuoteOnSymbolSearch += new TickerPlant_UI.CFrmGetQuotes.m_ProcessGetQuoteOnSymbolSearch(l_objFrmGetQuote_m_eventProcessGetQuoteOnSymbolSearch);
             l_objFrmGetQuotes.KeyInfo = f_strKey;
             l_objFrmGetQuotes.ContractTypeInfo = f_nContractType;
 
@@ -872,7 +872,7 @@ namespace BriroDor
             {
                 if (-1 == ProcessGetQuoteInfo(l_objFrmGetQuotes, l_objFrmGetQuotes.KeyInfo, null))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_WORK_SPACE_APP, "ReadWorkSpaceXml:ProcessGetQuoteInfo()",
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_WORK_SPACE_APP, "ReadWorkSpaceXml:ProcessGetQuoteInfo()",
                         "ProcessGetQuoteInfo() failed", (Int16)CErrorLog.enumErrorLevel.High);
                     return;
                 }

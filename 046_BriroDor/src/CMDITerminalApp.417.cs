@@ -23,7 +23,7 @@ namespace BriroDor
 	using TickerPlant_LME;
 	using TickerPlant_NSECOM;
 	using TickerPlant_BSECOM;
-	using TickerPlant_PreciousMetal;
+	using TickerPlant_PRECIOUSMETAL;
 	using TickerPlant_TPContributors;
 	using TickerPlant_MCX_SE;
 	using TickerPlant_DowJonesNews;

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Collections;
 using System.Net.Sockets;
-using LorvaDex_Global;
-using LorvaDex_UI;
-using LorvaDex_Common;
+using TickerPlant_Global;
+using TickerPlant_UI;
+using TickerPlant_Common;
 using System.Xml;
 using VelviNor;
 using System.Data;
@@ -22,7 +22,7 @@ namespace BriroDor
         /// return as soon as their branch ends. The later segments fall through, but because each
         /// one checks a different segment id, at most one branch runs.
         /// </summary>
-        private void f_objFrmMarketDepth_m_eventGetSymbol(LorvaDex_Common.CLorvaDexPortFolioInfo f_objLorvaDexPortfolioInfo,
+        private void f_objFrmMarketDepth_m_eventGetSymbol(TickerPlant_Common.CTickerPlantPortFolioInfo f_objLorvaDexPortfolioInfo,
                                                           ref System.Collections.ArrayList f_objArrayListSymbol)
         {
             int nSegmentId = f_objLorvaDexPortfolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
@@ -30,74 +30,74 @@ namespace BriroDor
 
             // The CCIL getters return -1 on failure. When that happens the failure is logged and
             // the list may be partly filled.
-            if ((int)LorvaDex_Global.EXCHANGE.CCIL == nSegmentId)
+            if ((int)TickerPlant_Global.EXCHANGE.CCIL == nSegmentId)
             {
                 switch (nInstrumentType)
                 {
-                    case (int)LorvaDex_Global.e_CCILInstrumentType.e_INSTRUMENT_RBI_NDS_OM:
+                    case (int)TickerPlant_Global.e_CCILInstrumentType.e_INSTRUMENT_RBI_NDS_OM:
                         {
                             if (-1 == m_objCCILDataInfo.GetCCILRBINDSOMSymbolList(f_objLorvaDexPortfolioInfo, ref f_objArrayListSymbol))
                             {
-                                CErrorLog.WriteLog("EventApp.cs", "f_objFrmMarketDepth_m_eventGetSymbol()", "GetCCILRBINDSOMSymbolList() Failed .", (short)LorvaDex_Global.eERROR_LEVEL.eERROR_1);
+                                CErrorLog.WriteLog("EventApp.cs", "f_objFrmMarketDepth_m_eventGetSymbol()", "GetCCILRBINDSOMSymbolList() Failed .", (short)TickerPlant_Global.eERROR_LEVEL.eERROR_1);
                                 return;
                             }
                         }
                         break;
 
-                    case (int)LorvaDex_Global.e_CCILInstrumentType.e_INSTRUMENT_RBI_NDS_CALL_MONEY:
+                    case (int)TickerPlant_Global.e_CCILInstrumentType.e_INSTRUMENT_RBI_NDS_CALL_MONEY:
                         {
                             if (-1 == m_objCCILDataInfo.GetCCILRBINDSCallMoneySymbolList(f_objLorvaDexPortfolioInfo, ref f_objArrayListSymbol))
                             {
-                                CErrorLog.WriteLog("EventApp.cs", "f_objFrmMarketDepth_m_eventGetSymbol()", "GetCCILRBINDSCallMoneySymbolList() Failed .", (short)LorvaDex_Global.eERROR_LEVEL.eERROR_1);
+                                CErrorLog.WriteLog("EventApp.cs", "f_objFrmMarketDepth_m_eventGetSymbol()", "GetCCILRBINDSCallMoneySymbolList() Failed .", (short)TickerPlant_Global.eERROR_LEVEL.eERROR_1);
                                 return;
                             }
                         }
                         break;
 
-                    case (int)LorvaDex_Global.e_CCILInstrumentType.e_INSTRUMENT_CBLO:
+                    case (int)TickerPlant_Global.e_CCILInstrumentType.e_INSTRUMENT_CBLO:
                         {
                             if (-1 == m_objCCILDataInfo.GetCCILCBLOSymbolList(f_objLorvaDexPortfolioInfo, ref f_objArrayListSymbol))
                             {
-                                CErrorLog.WriteLog("EventApp.cs", "f_objFrmMarketDepth_m_eventGetSymbol()", "GetCCILCBLOSymbolList() Failed .", (short)LorvaDex_Global.eERROR_LEVEL.eERROR_1);
+                                CErrorLog.WriteLog("EventApp.cs", "f_objFrmMarketDepth_m_eventGetSymbol()", "GetCCILCBLOSymbolList() Failed .", (short)TickerPlant_Global.eERROR_LEVEL.eERROR_1);
                                 return;
                             }
                         }
                         break;
 
-                    case (int)LorvaDex_Global.e_CCILInstrumentType.e_INSTRUMENT_REPO:
+                    case (int)TickerPlant_Global.e_CCILInstrumentType.e_INSTRUMENT_REPO:
                         {
                             if (-1 == m_objCCILDataInfo.GetCCILREPOSymbolList(ref f_objArrayListSymbol))
                             {
-                                CErrorLog.WriteLog("EventApp.cs", "f_objFrmMarketDepth_m_eventGetSymbol()", "GetCCILREPOSymbolList() Failed .", (short)LorvaDex_Global.eERROR_LEVEL.eERROR_1);
+                                CErrorLog.WriteLog("EventApp.cs", "f_objFrmMarketDepth_m_eventGetSymbol()", "GetCCILREPOSymbolList() Failed .", (short)TickerPlant_Global.eERROR_LEVEL.eERROR_1);
                                 return;
                             }
                         }
                         break;
-                    case (int)LorvaDex_Global.e_CCILInstrumentType.e_INSTRUMENT_FOREX_SPOT:
+                    case (int)TickerPlant_Global.e_CCILInstrumentType.e_INSTRUMENT_FOREX_SPOT:
                         {
                             if (-1 == m_objCCILDataInfo.GetCCILFOREXSpotSymbolList(f_objLorvaDexPortfolioInfo, ref f_objArrayListSymbol))
                             {
-                                CErrorLog.WriteLog("EventApp.cs", "f_objFrmMarketDepth_m_eventGetSymbol()", "GetCCILFOREXSpotSymbolList() Failed .", (short)LorvaDex_Global.eERROR_LEVEL.eERROR_1);
+                                CErrorLog.WriteLog("EventApp.cs", "f_objFrmMarketDepth_m_eventGetSymbol()", "GetCCILFOREXSpotSymbolList() Failed .", (short)TickerPlant_Global.eERROR_LEVEL.eERROR_1);
                                 return;
                             }
                         }
                         break;
-                    case (int)LorvaDex_Global.e_CCILInstrumentType.e_INSTRUMENT_CALL_MONEY:
+                    case (int)TickerPlant_Global.e_CCILInstrumentType.e_INSTRUMENT_CALL_MONEY:
                         {
                             if (-1 == m_objCCILDataInfo.GetCCILCALLSymbolList(ref f_objArrayListSymbol))
                             {
-                                CErrorLog.WriteLog("EventApp.cs", "f_objFrmMarketDepth_m_eventGetSymbol()", "GetCCILCALLSymbolList() Failed .", (short)LorvaDex_Global.eERROR_LEVEL.eERROR_1);
+                                CErrorLog.WriteLog("EventApp.cs", "f_objFrmMarketDepth_m_eventGetSymbol()", "GetCCILCALLSymbolList() Failed .", (short)TickerPlant_Global.eERROR_LEVEL.eERROR_1);
                                 return;
                             }
                         }
                         break;
-                   case (int)LorvaDex_Global.e_CCILInstrumentType.e_INSTRUMENT_CROMS:
+                   case (int)TickerPlant_Global.e_CCILInstrumentType.e_INSTRUMENT_CROMS:
                         {
                             // The log text names the RBI NDS OM getter, so a CROMS failure is
                             // logged under that name.
                             if (-1 == m_objCCILDataInfo.GetCCILCROMSSymbolList(f_objLorvaDexPortfolioInfo,ref f_objArrayListSymbol))
                             {
-                                CErrorLog.WriteLog("EventApp.cs", "f_objFrmMarketDepth_m_eventGetSymbol()", "GetCCILRBINDSOMSymbolList() Failed .", (short)LorvaDex_Global.eERROR_LEVEL.eERROR_1);
+                                CErrorLog.WriteLog("EventApp.cs", "f_objFrmMarketDepth_m_eventGetSymbol()", "GetCCILRBINDSOMSymbolList() Failed .", (short)TickerPlant_Global.eERROR_LEVEL.eERROR_1);
                                 return;
                             }
                         }
@@ -106,49 +106,49 @@ namespace BriroDor
                 return;
             }
 
-            if ((int)LorvaDex_Global.EXCHANGE.MCX == nSegmentId)
+            if ((int)TickerPlant_Global.EXCHANGE.MCX == nSegmentId)
             {
-                if ((int)LorvaDex_Global.e_MCXInstrumentType.e_INSTRUMENT_FUTCOM == nInstrumentType)
+                if ((int)TickerPlant_Global.e_MCXInstrumentType.e_INSTRUMENT_FUTCOM == nInstrumentType)
                 {
                     if (-1 == m_objMCXDataInfo.GetMCXFAOScripInfo(ref f_objArrayListSymbol))
                     {
-                        CErrorLog.WriteLog("EventApp.cs", "f_objFrmMarketDepth_m_eventGetSymbol()", "GetMCXFAOScripInfo() Failed .", (short)LorvaDex_Global.eERROR_LEVEL.eERROR_1);
+                        CErrorLog.WriteLog("EventApp.cs", "f_objFrmMarketDepth_m_eventGetSymbol()", "GetMCXFAOScripInfo() Failed .", (short)TickerPlant_Global.eERROR_LEVEL.eERROR_1);
                         return;
                     }
                 }
                 return;
             }
 
-            if ((int)LorvaDex_Global.EXCHANGE.LME == nSegmentId)
+            if ((int)TickerPlant_Global.EXCHANGE.LME == nSegmentId)
             {
                 switch (nInstrumentType)
                 {
-                    case (int)LorvaDex_Global.e_LMEInstrumentType.e_INSTRUMENT_METALS:
+                    case (int)TickerPlant_Global.e_LMEInstrumentType.e_INSTRUMENT_METALS:
                         {
                             if (-1 == m_objLMEDataInfo.GetLMEMetalScripInfo(ref f_objArrayListSymbol))
                             {
                                 // The log text names the plastic getter, so metal failures are
                                 // logged under that name.
-                                CErrorLog.WriteLog("EventApp.cs", "f_objFrmMarketDepth_m_eventGetSymbol()", "GetLMEPlasticScripInfo() Failed .", (short)LorvaDex_Global.eERROR_LEVEL.eERROR_1);
+                                CErrorLog.WriteLog("EventApp.cs", "f_objFrmMarketDepth_m_eventGetSymbol()", "GetLMEPlasticScripInfo() Failed .", (short)TickerPlant_Global.eERROR_LEVEL.eERROR_1);
                                 return;
                             }
                         }
                         break;
 
-                    case (int)LorvaDex_Global.e_LMEInstrumentType.e_INSTRUMENT_PLATICS:
+                    case (int)TickerPlant_Global.e_LMEInstrumentType.e_INSTRUMENT_PLATICS:
                         {
                             if (-1 == m_objLMEDataInfo.GetLMEPlasticScripInfo(ref f_objArrayListSymbol))
                             {
-                                CErrorLog.WriteLog("EventApp.cs", "f_objFrmMarketDepth_m_eventGetSymbol()", "GetLMEPlasticScripInfo() Failed .", (short)LorvaDex_Global.eERROR_LEVEL.eERROR_1);
+                                CErrorLog.WriteLog("EventApp.cs", "f_objFrmMarketDepth_m_eventGetSymbol()", "GetLMEPlasticScripInfo() Failed .", (short)TickerPlant_Global.eERROR_LEVEL.eERROR_1);
                                 return;
                             }
                         }
                         break;
-                    case (int)LorvaDex_Global.e_LMEInstrumentType.e_INSTRUMENT_STEEL:
+                    case (int)TickerPlant_Global.e_LMEInstrumentType.e_INSTRUMENT_STEEL:
                         {
                             if (-1 == m_objLMEDataInfo.GetLMESteelScripInfo(ref f_objArrayListSymbol))
                             {
-                                CErrorLog.WriteLog("EventApp.cs", "f_objFrmMarketDepth_m_eventGetSymbol()", "GetLMESteelScripInfo() Failed .", (short)LorvaDex_Global.eERROR_LEVEL.eERROR_1);
+                                CErrorLog.WriteLog("EventApp.cs", "f_objFrmMarketDepth_m_eventGetSymbol()", "GetLMESteelScripInfo() Failed .", (short)TickerPlant_Global.eERROR_LEVEL.eERROR_1);
                                 return;
                             }
                         }
@@ -156,12 +156,12 @@ namespace BriroDor
                 }
                 return;
             }
-            if ((int)LorvaDex_Global.EXCHANGE.SMX == nSegmentId)
+            if ((int)TickerPlant_Global.EXCHANGE.SMX == nSegmentId)
             {
-                if ((int)LorvaDex_Global.eSMXInstrumentType.e_INSTRUMENT_FUT_COMM == nInstrumentType)
+                if ((int)TickerPlant_Global.eSMXInstrumentType.e_INSTRUMENT_FUT_COMM == nInstrumentType)
                 {
                    
-                        LorvaDex_Common.CLINKLIST objSMXFAOScripInfoInfoList = new LorvaDex_Common.CLINKLIST();
+                        TickerPlant_Common.CLINKLIST objSMXFAOScripInfoInfoList = new TickerPlant_Common.CLINKLIST();
                         // The contract type is set to -1 on the caller's portfolio object before
                         // the lookup. This change stays visible to the caller after this method
                         // returns.
@@ -174,15 +174,15 @@ namespace BriroDor
                         for (int nLoopCounter = 0; nLoopCounter < objSMXFAOScripInfoInfoList.GetNoOfNodes(); nLoopCounter++)
                         {
                             object objNode = objSMXFAOScripInfoInfoList.GetNode(nLoopCounter);
-                            LorvaDex_SMX.CLorvaDexSMXScripInfo objSMXScripInfo = new LorvaDex_SMX.CLorvaDexSMXScripInfo();
+                            TickerPlant_SMX.CLorvaDexSMXScripInfo objSMXScripInfo = new TickerPlant_SMX.CLorvaDexSMXScripInfo();
                             // Every node is cast to the SMX scrip type, so a node of any other
                             // type throws here.
-                            objSMXScripInfo = (LorvaDex_SMX.CLorvaDexSMXScripInfo)objNode;
+                            objSMXScripInfo = (TickerPlant_SMX.CLorvaDexSMXScripInfo)objNode;
 
                             // The display symbol is stored as a fixed-size byte field. Trailing
                             // null bytes are removed so that padded names compare equal in
                             // Contains.
-                            string strSymbolName = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(objSMXScripInfo.m_objSMXFAOScripDetail.m_btDisplaySymbol);
+                            string strSymbolName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objSMXScripInfo.m_objSMXFAOScripDetail.m_btDisplaySymbol);
 
                             // Contracts with different expiries share one display symbol, so each
                             // name is added only once.
@@ -194,12 +194,12 @@ namespace BriroDor
                    
                 }
             }
-            if ((int)LorvaDex_Global.EXCHANGE.DGCX == nSegmentId)
+            if ((int)TickerPlant_Global.EXCHANGE.DGCX == nSegmentId)
             {
-                if ((int)LorvaDex_Global.eDGCXInstrumentType.e_INSTRUMENT_FUT == nInstrumentType)
+                if ((int)TickerPlant_Global.eDGCXInstrumentType.e_INSTRUMENT_FUT == nInstrumentType)
                 {
 
-                    LorvaDex_Common.CLINKLIST objDGCXFAOScripInfoInfoList = new LorvaDex_Common.CLINKLIST();
+                    TickerPlant_Common.CLINKLIST objDGCXFAOScripInfoInfoList = new TickerPlant_Common.CLINKLIST();
                     f_objLorvaDexPortfolioInfo.m_nContractType = -1;
                     int nRetVal = -1;
                     nRetVal = m_objDGCXDataInfo.GetDGCXFAOScripInfoForQuickWatch(f_objLorvaDexPortfolioInfo,
@@ -207,10 +207,10 @@ namespace BriroDor
                     for (int nLoopCounter = 0; nLoopCounter < objDGCXFAOScripInfoInfoList.GetNoOfNodes(); nLoopCounter++)
                     {
                         object objNode = objDGCXFAOScripInfoInfoList.GetNode(nLoopCounter);
-                        LorvaDex_DGCX.CLorvaDexDGCXScripInfo objDGCXScripInfo = new LorvaDex_DGCX.CLorvaDexDGCXScripInfo();
-                        objDGCXScripInfo = (LorvaDex_DGCX.CLorvaDexDGCXScripInfo)objNode;
+                        TickerPlant_DGCX.CTickerPlantDGCXScripInfo objDGCXScripInfo = new TickerPlant_DGCX.CTickerPlantDGCXScripInfo();
+                        objDGCXScripInfo = (TickerPlant_DGCX.CTickerPlantDGCXScripInfo)objNode;
 
-                        string strSymbolName = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(objDGCXScripInfo.m_objLorvaDexDGCXScripDetail.m_btDisplaySymbol);
+                        string strSymbolName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objDGCXScripInfo.m_objLorvaDexDGCXScripDetail.m_btDisplaySymbol);
 
                         if (!f_objArrayListSymbol.Contains(strSymbolName))
                         {
@@ -220,12 +220,12 @@ namespace BriroDor
 
                 }
             }
-            if ((int)LorvaDex_Global.EXCHANGE.BFX == nSegmentId)
+            if ((int)TickerPlant_Global.EXCHANGE.BFX == nSegmentId)
             {
-                if ((int)LorvaDex_Global.eBFXInstrumentType.e_INSTRUMENT_AGRI == nInstrumentType)
+                if ((int)TickerPlant_Global.eBFXInstrumentType.e_INSTRUMENT_AGRI == nInstrumentType)
                 {
 
-                    LorvaDex_Common.CLINKLIST objBFXFAOScripInfoInfoList = new LorvaDex_Common.CLINKLIST();
+                    TickerPlant_Common.CLINKLIST objBFXFAOScripInfoInfoList = new TickerPlant_Common.CLINKLIST();
                     f_objLorvaDexPortfolioInfo.m_nContractType = -1;
                     int nRetVal = -1;
                     nRetVal = m_objBFXDataInfo.GetBFXFAOScripInfoForQuickWatch(f_objLorvaDexPortfolioInfo,
@@ -233,10 +233,10 @@ namespace BriroDor
                     for (int nLoopCounter = 0; nLoopCounter < objBFXFAOScripInfoInfoList.GetNoOfNodes(); nLoopCounter++)
                     {
                         object objNode = objBFXFAOScripInfoInfoList.GetNode(nLoopCounter);
-                        LorvaDex_BFX.CLorvaDexBFXScripInfo objBFXScripInfo = new LorvaDex_BFX.CLorvaDexBFXScripInfo();
-                        objBFXScripInfo = (LorvaDex_BFX.CLorvaDexBFXScripInfo)objNode;
+                        TickerPlant_BFX.CLorvaDexBFXScripInfo objBFXScripInfo = new TickerPlant_BFX.CLorvaDexBFXScripInfo();
+                        objBFXScripInfo = (TickerPlant_BFX.CLorvaDexBFXScripInfo)objNode;
 
-                        string strSymbolName = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(objBFXScripInfo.m_objBFXFAOScripDetail.m_btDisplaySymbol);
+                        string strSymbolName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objBFXScripInfo.m_objBFXFAOScripDetail.m_btDisplaySymbol);
 
                         if (!f_objArrayListSymbol.Contains(strSymbolName))
                         {
@@ -246,12 +246,12 @@ namespace BriroDor
 
                 }
             }
-            if ((int)LorvaDex_Global.EXCHANGE.GBOT == nSegmentId)
+            if ((int)TickerPlant_Global.EXCHANGE.GBOT == nSegmentId)
             {
-                if ((int)LorvaDex_Global.eGBOTInstrumentType.e_INSTRUMENT_AGRI == nInstrumentType)
+                if ((int)TickerPlant_Global.eGBOTInstrumentType.e_INSTRUMENT_AGRI == nInstrumentType)
                 {
 
-                    LorvaDex_Common.CLINKLIST objGBOTFAOScripInfoInfoList = new LorvaDex_Common.CLINKLIST();
+                    TickerPlant_Common.CLINKLIST objGBOTFAOScripInfoInfoList = new TickerPlant_Common.CLINKLIST();
                     f_objLorvaDexPortfolioInfo.m_nContractType = -1;
                     int nRetVal = -1;
                     nRetVal = m_objGBOTDataInfo.GetGBOTFAOScripInfoForQuickWatch(f_objLorvaDexPortfolioInfo,
@@ -259,10 +259,10 @@ namespace BriroDor
                     for (int nLoopCounter = 0; nLoopCounter < objGBOTFAOScripInfoInfoList.GetNoOfNodes(); nLoopCounter++)
                     {
                         object objNode = objGBOTFAOScripInfoInfoList.GetNode(nLoopCounter);
-                        LorvaDex_GBOT.CLorvaDexGBOTScripInfo objGBOTScripInfo = new LorvaDex_GBOT.CLorvaDexGBOTScripInfo();
-                        objGBOTScripInfo = (LorvaDex_GBOT.CLorvaDexGBOTScripInfo)objNode;
+                        TickerPlant_GBOT.CLorvaDexGBOTScripInfo objGBOTScripInfo = new TickerPlant_GBOT.CLorvaDexGBOTScripInfo();
+                        objGBOTScripInfo = (TickerPlant_GBOT.CLorvaDexGBOTScripInfo)objNode;
 
-                        string strSymbolName = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(objGBOTScripInfo.m_objGBOTFAOScripDetail.m_btDisplaySymbol);
+                        string strSymbolName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objGBOTScripInfo.m_objGBOTFAOScripDetail.m_btDisplaySymbol);
 
                         if (!f_objArrayListSymbol.Contains(strSymbolName))
                         {
@@ -272,12 +272,12 @@ namespace BriroDor
 
                 }
             }
-            if ((int)LorvaDex_Global.EXCHANGE.USE == nSegmentId)
+            if ((int)TickerPlant_Global.EXCHANGE.USE == nSegmentId)
             {
-                 if ((int)LorvaDex_Global.eUSEInstrumentType.e_INSTRUMENT_FUT == nInstrumentType)
+                 if ((int)TickerPlant_Global.eUSEInstrumentType.e_INSTRUMENT_FUT == nInstrumentType)
                 {
 
-                    LorvaDex_Common.CLINKLIST objBCXFAOScripInfoInfoList = new LorvaDex_Common.CLINKLIST();
+                    TickerPlant_Common.CLINKLIST objBCXFAOScripInfoInfoList = new TickerPlant_Common.CLINKLIST();
                     f_objLorvaDexPortfolioInfo.m_nContractType = -1;
                     int nRetVal = -1;
                     nRetVal = m_objBCXFAODataInfo.GetBCXFAOScripInfoForQuickWatch(f_objLorvaDexPortfolioInfo,
@@ -290,12 +290,12 @@ namespace BriroDor
                         for (int nLoopCounter = 0; nLoopCounter < objBCXFAOScripInfoInfoList.GetNoOfNodes(); nLoopCounter++)
                         {
                             object objNode = objBCXFAOScripInfoInfoList.GetNode(nLoopCounter);
-                            LorvaDex_USE.CLorvaDexBCXFAOScripInfo objBCXScripInfo = new LorvaDex_USE.CLorvaDexBCXFAOScripInfo();
-                            objBCXScripInfo = (LorvaDex_USE.CLorvaDexBCXFAOScripInfo)objNode;
+                            TickerPlant_USE.CLorvaDexBCXFAOScripInfo objBCXScripInfo = new TickerPlant_USE.CLorvaDexBCXFAOScripInfo();
+                            objBCXScripInfo = (TickerPlant_USE.CLorvaDexBCXFAOScripInfo)objNode;
 
                             // The USE branch reads m_btSymbol, whereas the other segments read the
                             // display symbol.
-                            string strSymbolName = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(objBCXScripInfo.m_objLorvaDexBCXFAOScripDetail.m_btSymbol);
+                            string strSymbolName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objBCXScripInfo.m_objLorvaDexBCXFAOScripDetail.m_btSymbol);
 
                             if (!f_objArrayListSymbol.Contains(strSymbolName))
                             {
@@ -308,10 +308,10 @@ namespace BriroDor
                         for (int nLoopCounter = 0; nLoopCounter < objBCXFAOScripInfoInfoList.GetNoOfNodes(); nLoopCounter++)
                         {
                             object objNode = objBCXFAOScripInfoInfoList.GetNode(nLoopCounter);
-                            LorvaDex_USE.CLorvaDexBCXFAOScripInfo objBCXScripInfo = new LorvaDex_USE.CLorvaDexBCXFAOScripInfo();
-                            objBCXScripInfo = (LorvaDex_USE.CLorvaDexBCXFAOScripInfo)objNode;
+                            TickerPlant_USE.CLorvaDexBCXFAOScripInfo objBCXScripInfo = new TickerPlant_USE.CLorvaDexBCXFAOScripInfo();
+                            objBCXScripInfo = (TickerPlant_USE.CLorvaDexBCXFAOScripInfo)objNode;
 
-                            string strSymbolName = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(objBCXScripInfo.m_objLorvaDexBCXFAOScripDetail.m_btSymbol);
+                            string strSymbolName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objBCXScripInfo.m_objLorvaDexBCXFAOScripDetail.m_btSymbol);
 
                             if (!f_objArrayListSymbol.Contains(strSymbolName))
                             {
@@ -328,41 +328,41 @@ namespace BriroDor
         /// The LME-only form of the symbol lookup. Segments other than LME and unknown instrument
         /// types leave the list unchanged.
         /// </summary>
-        private void m_objFrmMarketDepth_m_eventLMEGetSymbol(LorvaDex_Common.CLorvaDexPortFolioInfo f_objLorvaDexPortfolioInfo, ref System.Collections.ArrayList f_strArraySymbol)
+        private void m_objFrmMarketDepth_m_eventLMEGetSymbol(TickerPlant_Common.CTickerPlantPortFolioInfo f_objLorvaDexPortfolioInfo, ref System.Collections.ArrayList f_strArraySymbol)
         {
             int nSegmentId = f_objLorvaDexPortfolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
             int nInstrumentType = f_objLorvaDexPortfolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
 
             switch (nSegmentId)
             {
-                case (int)LorvaDex_Global.EXCHANGE.LME:
+                case (int)TickerPlant_Global.EXCHANGE.LME:
                     {
                         switch (nInstrumentType)
                         {
-                            case (int)LorvaDex_Global.e_LMEInstrumentType.e_INSTRUMENT_METALS:
+                            case (int)TickerPlant_Global.e_LMEInstrumentType.e_INSTRUMENT_METALS:
                                 {
                                     if (-1 == m_objLMEDataInfo.GetLMEMetalScripInfo(ref f_strArraySymbol))
                                     {
-                                        CErrorLog.WriteLog("EventApp.cs", "m_objFrmMarketDepth_m_eventLMEGetSymbol()", "GetLMEPlasticScripInfo() Failed .", (short)LorvaDex_Global.eERROR_LEVEL.eERROR_1);
+                                        CErrorLog.WriteLog("EventApp.cs", "m_objFrmMarketDepth_m_eventLMEGetSymbol()", "GetLMEPlasticScripInfo() Failed .", (short)TickerPlant_Global.eERROR_LEVEL.eERROR_1);
                                         return;
                                     }
                                 }
                                 break;
 
-                            case (int)LorvaDex_Global.e_LMEInstrumentType.e_INSTRUMENT_PLATICS:
+                            case (int)TickerPlant_Global.e_LMEInstrumentType.e_INSTRUMENT_PLATICS:
                                 {
                                     if (-1 == m_objLMEDataInfo.GetLMEPlasticScripInfo(ref f_strArraySymbol))
                                     {
-                                        CErrorLog.WriteLog("EventApp.cs", "m_objFrmMarketDepth_m_eventLMEGetSymbol()", "GetLMEPlasticScripInfo() Failed .", (short)LorvaDex_Global.eERROR_LEVEL.eERROR_1);
+                                        CErrorLog.WriteLog("EventApp.cs", "m_objFrmMarketDepth_m_eventLMEGetSymbol()", "GetLMEPlasticScripInfo() Failed .", (short)TickerPlant_Global.eERROR_LEVEL.eERROR_1);
                                         return;
                                     }
                                 }
                                 break;
-                            case (int)LorvaDex_Global.e_LMEInstrumentType.e_INSTRUMENT_STEEL:
+                            case (int)TickerPlant_Global.e_LMEInstrumentType.e_INSTRUMENT_STEEL:
                                 {
                                     if (-1 == m_objLMEDataInfo.GetLMESteelScripInfo(ref f_strArraySymbol))
                                     {
-                                        CErrorLog.WriteLog("EventApp.cs", "m_objFrmMarketDepth_m_eventLMEGetSymbol()", "GetLMESteelScripInfo() Failed .", (short)LorvaDex_Global.eERROR_LEVEL.eERROR_1);
+                                        CErrorLog.WriteLog("EventApp.cs", "m_objFrmMarketDepth_m_eventLMEGetSymbol()", "GetLMESteelScripInfo() Failed .", (short)TickerPlant_Global.eERROR_LEVEL.eERROR_1);
                                         return;
                                     }
                                 }
@@ -383,29 +383,29 @@ namespace BriroDor
             {
                 switch (f_nInstrumentType)
                 {
-                    case (int)LorvaDex_Global.e_LMEInstrumentType.e_INSTRUMENT_METALS:
+                    case (int)TickerPlant_Global.e_LMEInstrumentType.e_INSTRUMENT_METALS:
                         {
                             if (-1 == m_objLMEDataInfo.GetLMEMetalScripInfo(ref f_strArraySymbol))
                             {
-                                CErrorLog.WriteLog("EventApp.cs", "l_objLMEFutureAndOption_m_eventFillLMESymbolName()", "GetLMEPlasticScripInfo() Failed .", (short)LorvaDex_Global.eERROR_LEVEL.eERROR_1);
+                                CErrorLog.WriteLog("EventApp.cs", "l_objLMEFutureAndOption_m_eventFillLMESymbolName()", "GetLMEPlasticScripInfo() Failed .", (short)TickerPlant_Global.eERROR_LEVEL.eERROR_1);
                                 return;
                             }
                         }
                         break;
-                    case (int)LorvaDex_Global.e_LMEInstrumentType.e_INSTRUMENT_PLATICS:
+                    case (int)TickerPlant_Global.e_LMEInstrumentType.e_INSTRUMENT_PLATICS:
                         {
                             if (-1 == m_objLMEDataInfo.GetLMEPlasticScripInfo(ref f_strArraySymbol))
                             {
-                                CErrorLog.WriteLog("EventApp.cs", "l_objLMEFutureAndOption_m_eventFillLMESymbolName()", "GetLMEPlasticScripInfo() Failed .", (short)LorvaDex_Global.eERROR_LEVEL.eERROR_1);
+                                CErrorLog.WriteLog("EventApp.cs", "l_objLMEFutureAndOption_m_eventFillLMESymbolName()", "GetLMEPlasticScripInfo() Failed .", (short)TickerPlant_Global.eERROR_LEVEL.eERROR_1);
                                 return;
                             }
                         }
                         break;
-                    case (int)LorvaDex_Global.e_LMEInstrumentType.e_INSTRUMENT_STEEL:
+                    case (int)TickerPlant_Global.e_LMEInstrumentType.e_INSTRUMENT_STEEL:
                         {
                             if (-1 == m_objLMEDataInfo.GetLMESteelScripInfo(ref f_strArraySymbol))
                             {
-                                CErrorLog.WriteLog("EventApp.cs", "l_objLMEFutureAndOption_m_eventFillLMESymbolName()", "GetLMESteelScripInfo() Failed .", (short)LorvaDex_Global.eERROR_LEVEL.eERROR_1);
+                                CErrorLog.WriteLog("EventApp.cs", "l_objLMEFutureAndOption_m_eventFillLMESymbolName()", "GetLMESteelScripInfo() Failed .", (short)TickerPlant_Global.eERROR_LEVEL.eERROR_1);
                                 return;
                             }
                         }
@@ -421,7 +421,7 @@ namespace BriroDor
         /// Same as the LME market-depth lookup, but any exception is swallowed, including a null
         /// portfolio or a null header.
         /// </summary>
-        private void l_objLMEPromptDates_m_eventFillLMESymbolName(LorvaDex_Common.CLorvaDexPortFolioInfo f_objLorvaDexPortfolioInfo, ref System.Collections.ArrayList f_strArraySymbol)
+        private void l_objLMEPromptDates_m_eventFillLMESymbolName(TickerPlant_Common.CTickerPlantPortFolioInfo f_objLorvaDexPortfolioInfo, ref System.Collections.ArrayList f_strArraySymbol)
         {
             try
             {
@@ -430,33 +430,33 @@ namespace BriroDor
 
                 switch (nSegmentId)
                 {
-                    case (int)LorvaDex_Global.EXCHANGE.LME:
+                    case (int)TickerPlant_Global.EXCHANGE.LME:
                         {
                             switch (nInstrumentType)
                             {
-                                case (int)LorvaDex_Global.e_LMEInstrumentType.e_INSTRUMENT_METALS:
+                                case (int)TickerPlant_Global.e_LMEInstrumentType.e_INSTRUMENT_METALS:
                                     {
                                         if (-1 == m_objLMEDataInfo.GetLMEMetalScripInfo(ref f_strArraySymbol))
                                         {
-                                            CErrorLog.WriteLog("EventApp.cs", "l_objLMEPromptDates_m_eventFillLMESymbolName()", "GetLMEPlasticScripInfo() Failed .", (short)LorvaDex_Global.eERROR_LEVEL.eERROR_1);
+                                            CErrorLog.WriteLog("EventApp.cs", "l_objLMEPromptDates_m_eventFillLMESymbolName()", "GetLMEPlasticScripInfo() Failed .", (short)TickerPlant_Global.eERROR_LEVEL.eERROR_1);
                                             return;
                                         }
                                     }
                                     break;
-                                case (int)LorvaDex_Global.e_LMEInstrumentType.e_INSTRUMENT_PLATICS:
+                                case (int)TickerPlant_Global.e_LMEInstrumentType.e_INSTRUMENT_PLATICS:
                                     {
                                         if (-1 == m_objLMEDataInfo.GetLMEPlasticScripInfo(ref f_strArraySymbol))
                                         {
-                                            CErrorLog.WriteLog("EventApp.cs", "l_objLMEPromptDates_m_eventFillLMESymbolName()", "GetLMEPlasticScripInfo() Failed .", (short)LorvaDex_Global.eERROR_LEVEL.eERROR_1);
+                                            CErrorLog.WriteLog("EventApp.cs", "l_objLMEPromptDates_m_eventFillLMESymbolName()", "GetLMEPlasticScripInfo() Failed .", (short)TickerPlant_Global.eERROR_LEVEL.eERROR_1);
                                             return;
                                         }
                                     }
                                     break;
-                                case (int)LorvaDex_Global.e_LMEInstrumentType.e_INSTRUMENT_STEEL:
+                                case (int)TickerPlant_Global.e_LMEInstrumentType.e_INSTRUMENT_STEEL:
                                     {
                                         if (-1 == m_objLMEDataInfo.GetLMESteelScripInfo(ref f_strArraySymbol))
                                         {
-                                            CErrorLog.WriteLog("EventApp.cs", "l_objLMEPromptDates_m_eventFillLMESymbolName()", "GetLMESteelScripInfo() Failed .", (short)LorvaDex_Global.eERROR_LEVEL.eERROR_1);
+                                            CErrorLog.WriteLog("EventApp.cs", "l_objLMEPromptDates_m_eventFillLMESymbolName()", "GetLMESteelScripInfo() Failed .", (short)TickerPlant_Global.eERROR_LEVEL.eERROR_1);
                                             return;
                                         }
                                     }
@@ -474,7 +474,7 @@ namespace BriroDor
         /// <summary>
         /// The handler is empty, so the hashtable passed in is returned as it came.
         /// </summary>
-        private void f_objFrmMarketDepth_m_eventGetLMESymbolUniqueInfo(LorvaDex_Common.CLorvaDexPortFolioInfo f_objLorvaDexPortfolioInfo, Hashtable f_objSymbolHash)
+        private void f_objFrmMarketDepth_m_eventGetLMESymbolUniqueInfo(TickerPlant_Common.CTickerPlantPortFolioInfo f_objLorvaDexPortfolioInfo, Hashtable f_objSymbolHash)
         {
         }
 
@@ -482,12 +482,12 @@ namespace BriroDor
         /// A failure is only logged. The caller's list keeps whatever GetExpiryDates put in it
         /// before it failed.
         /// </summary>
-        private void f_objFrmMarketDepth_m_eventGetLMEExpiryDate(LorvaDex_Common.CLorvaDexPortFolioInfo f_objLorvaDexPortfolioInfo, ref ArrayList f_nArrayList)
+        private void f_objFrmMarketDepth_m_eventGetLMEExpiryDate(TickerPlant_Common.CTickerPlantPortFolioInfo f_objLorvaDexPortfolioInfo, ref ArrayList f_nArrayList)
         {
             // The false argument is passed through to GetExpiryDates unchanged.
             if (-1 == m_objLMEDataInfo.GetExpiryDates(f_objLorvaDexPortfolioInfo, ref f_nArrayList, false))
             {
-                CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "f_objFrmMarketDepth_m_eventGetLMEExpiryDate()", "LME GetExpiryDates() failed", (short)LorvaDex_Global.eERROR_LEVEL.eERROR_1);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "f_objFrmMarketDepth_m_eventGetLMEExpiryDate()", "LME GetExpiryDates() failed", (short)TickerPlant_Global.eERROR_LEVEL.eERROR_1);
             }
         }
 
@@ -495,13 +495,13 @@ namespace BriroDor
         /// Only the CCIL segment is served. Any other segment leaves the list unchanged. The return
         /// value of the maturity lookup is not checked.
         /// </summary>
-        private void m_objfrmMarketDepth_m_eventCCILGetMaturityDate(LorvaDex_Common.CLorvaDexPortFolioInfo f_objLorvaDexPortfolioInfo,
+        private void m_objfrmMarketDepth_m_eventCCILGetMaturityDate(TickerPlant_Common.CTickerPlantPortFolioInfo f_objLorvaDexPortfolioInfo,
                                                                     string f_strSymbol, ref System.Collections.ArrayList f_nArraySymbol)
         {
             int nSegmentId = f_objLorvaDexPortfolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
             switch (nSegmentId)
             {
-                case (int)LorvaDex_Global.EXCHANGE.CCIL:
+                case (int)TickerPlant_Global.EXCHANGE.CCIL:
                     {
                         m_objCCILDataInfo.GetCCILRBINDSCALLMONEYMaturityDate(f_strSymbol, ref f_nArraySymbol);
                     }
@@ -538,7 +538,7 @@ namespace BriroDor
         {
             if (0 == m_nAppInitialised)
             {
-                CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_objFrmNewsVisualSetting_FormClosed()", " Application not initialised.", (short)LorvaDex_Global.eERROR_LEVEL.eERROR_1);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_objFrmNewsVisualSetting_FormClosed()", " Application not initialised.", (short)TickerPlant_Global.eERROR_LEVEL.eERROR_1);
                 return;
             }
             if (null != m_objFrmNewsVisualSetting)
@@ -776,16 +776,16 @@ namespace BriroDor
         {
             if (-1 == m_objBSEDataInfo.GetBSEEQIndexNames(f_ArrayListBSEEQIndexNames))
             {
-                CErrorLog.WriteLog("EventApp.cs", "m_objfrmPortfolio_m_eventGetGarnoTecNames()", "GetBSEEQIndexNames() Failed .", (short)LorvaDex_Global.eERROR_LEVEL.eERROR_1);
+                CErrorLog.WriteLog("EventApp.cs", "m_objfrmPortfolio_m_eventGetGarnoTecNames()", "GetBSEEQIndexNames() Failed .", (short)TickerPlant_Global.eERROR_LEVEL.eERROR_1);
                 return;
             }
         }
 
-        private void m_objfrmPortfolio_m_eventGetGarnoTecMasterRecord(string f_strSymbol, ref LorvaDex_BSE.CTerminalGarnoTecMasterInfo f_objTerminalGarnoTecMasterInfo)
+        private void m_objfrmPortfolio_m_eventGetGarnoTecMasterRecord(string f_strSymbol, ref TickerPlant_BSE.CTerminalGarnoTecMasterInfo f_objTerminalGarnoTecMasterInfo)
         {
             if (-1 == m_objBSEDataInfo.GetBSEEQIndexMasterRecord(f_strSymbol, ref f_objTerminalGarnoTecMasterInfo))
             {
-                CErrorLog.WriteLog("EventApp.cs", "m_objfrmPortfolio_m_eventGetGarnoTecMasterRecord()", "GetBSEEQIndexMasterRecord() Failed .", (short)LorvaDex_Global.eERROR_LEVEL.eERROR_1);
+                CErrorLog.WriteLog("EventApp.cs", "m_objfrmPortfolio_m_eventGetGarnoTecMasterRecord()", "GetBSEEQIndexMasterRecord() Failed .", (short)TickerPlant_Global.eERROR_LEVEL.eERROR_1);
                 return;
             }
         }
@@ -797,7 +797,7 @@ namespace BriroDor
         {
             if (-1 == m_objNSEDataInfo.GetNSEEQIndexNames(f_ArrayListNSEEQIndexMaster))
             {
-                CErrorLog.WriteLog("EventApp.cs", "m_objfrmPortfolio_m_eventGetGarnoTecNames()", "GetNSEEQIndexNames() Failed .", (short)LorvaDex_Global.eERROR_LEVEL.eERROR_1);
+                CErrorLog.WriteLog("EventApp.cs", "m_objfrmPortfolio_m_eventGetGarnoTecNames()", "GetNSEEQIndexNames() Failed .", (short)TickerPlant_Global.eERROR_LEVEL.eERROR_1);
                 return;
             }
         }
@@ -806,7 +806,7 @@ namespace BriroDor
         {
             if (-1 == m_objMCXSEDataInfo.GetMCXSEEQIndexNames(f_ArrayListMCXSEEQIndexMaster))
             {
-                CErrorLog.WriteLog("EventApp.cs", "m_objfrmPortfolio_m_eventGetMCXSEIndexNames()", "GetMCXSEEQIndexNames() Failed .", (short)LorvaDex_Global.eERROR_LEVEL.eERROR_1);
+                CErrorLog.WriteLog("EventApp.cs", "m_objfrmPortfolio_m_eventGetMCXSEIndexNames()", "GetMCXSEEQIndexNames() Failed .", (short)TickerPlant_Global.eERROR_LEVEL.eERROR_1);
                 return;
             }
         }
@@ -815,7 +815,7 @@ namespace BriroDor
         {
             if (-1 == m_objFIMMDADataInfo.GetFIMMDABenchmarkIndexName(ref f_ArrayListFIMMDAIndexNames))
             {
-                CErrorLog.WriteLog("EventApp.cs", "m_objfrmPortfolio_m_eventGetFIMMDAIndexNames()", "GetFIMMDABenchmarkIndexName() Failed .", (short)LorvaDex_Global.eERROR_LEVEL.eERROR_1);
+                CErrorLog.WriteLog("EventApp.cs", "m_objfrmPortfolio_m_eventGetFIMMDAIndexNames()", "GetFIMMDABenchmarkIndexName() Failed .", (short)TickerPlant_Global.eERROR_LEVEL.eERROR_1);
                 return;
             }
         }
@@ -824,7 +824,7 @@ namespace BriroDor
         {
             if (-1 == m_objFBILDataInfo.GetFBILBenchmarkIndexName(ref f_ArrayListFBILIndexNames))
             {
-                CErrorLog.WriteLog("EventApp.cs", "m_objfrmPortfolio_m_eventGetFBILIndexNames()", "GetFBILBenchmarkIndexName() Failed .", (short)LorvaDex_Global.eERROR_LEVEL.eERROR_1);
+                CErrorLog.WriteLog("EventApp.cs", "m_objfrmPortfolio_m_eventGetFBILIndexNames()", "GetFBILBenchmarkIndexName() Failed .", (short)TickerPlant_Global.eERROR_LEVEL.eERROR_1);
                 return;
             }
         }
@@ -836,7 +836,7 @@ namespace BriroDor
         {
             if (-1 == m_objFIMMDADataInfo.GetFIMMDABenchMarkIndexNameFTCode(f_strIndexName, ref f_nFTCode))
             {
-                CErrorLog.WriteLog("EventApp.cs", "m_objfrmPortfolio_m_eventGetGarnoTecMasterRecord()", "GetBSEEQIndexMasterRecord() Failed .", (short)LorvaDex_Global.eERROR_LEVEL.eERROR_1);
+                CErrorLog.WriteLog("EventApp.cs", "m_objfrmPortfolio_m_eventGetGarnoTecMasterRecord()", "GetBSEEQIndexMasterRecord() Failed .", (short)TickerPlant_Global.eERROR_LEVEL.eERROR_1);
                 return;
             }
         }
@@ -848,16 +848,16 @@ namespace BriroDor
         {
             if (-1 == m_objFBILDataInfo.GetFBILBenchMarkIndexNameFTCode(f_strIndexName, ref f_nFTCode))
             {
-                CErrorLog.WriteLog("EventApp.cs", "m_objfrmPortfolio_m_eventGetGarnoTecMasterRecord()", "GetBSEEQIndexMasterRecord() Failed .", (short)LorvaDex_Global.eERROR_LEVEL.eERROR_1);
+                CErrorLog.WriteLog("EventApp.cs", "m_objfrmPortfolio_m_eventGetGarnoTecMasterRecord()", "GetBSEEQIndexMasterRecord() Failed .", (short)TickerPlant_Global.eERROR_LEVEL.eERROR_1);
                 return;
             }
         }
 
-        private void m_objfrmPortfolio_m_eventGetNSEEQIndexMasterRecord(string f_strSymbol, ref LorvaDex_NSE.CLorvaDexNSEEQIndexMasterInfo f_objTerminalNSEEQIndexMasterInfo)
+        private void m_objfrmPortfolio_m_eventGetNSEEQIndexMasterRecord(string f_strSymbol, ref TickerPlant_NSE.CTickerPlantNSEEQIndexMasterInfo f_objTerminalNSEEQIndexMasterInfo)
         {
             if (-1 == m_objNSEDataInfo.GetNSEIndexMasterRecord(f_strSymbol, ref f_objTerminalNSEEQIndexMasterInfo))
             {
-                CErrorLog.WriteLog("EventApp.cs", "m_objfrmPortfolio_m_eventGetNSEEQIndexMasterRecord()", "GetNSEIndexMasterRecord() Failed .", (short)LorvaDex_Global.eERROR_LEVEL.eERROR_1);
+                CErrorLog.WriteLog("EventApp.cs", "m_objfrmPortfolio_m_eventGetNSEEQIndexMasterRecord()", "GetNSEIndexMasterRecord() Failed .", (short)TickerPlant_Global.eERROR_LEVEL.eERROR_1);
                 return;
             }
         }

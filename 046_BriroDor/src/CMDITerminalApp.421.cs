@@ -5,12 +5,12 @@ using System.Windows.Forms;
 using System.Collections;
 using NDde.Server;
 using ArrayMembers = System.Collections.Generic;
-using LorvaDex_Common;
-using LorvaDex_UI.Global;
-using LorvaDex_UI.Chart;
-using LorvaDex_UI.News;
-using LorvaDex_UI.NewsApp.STOCK_CORPINFO.CorpInfo;
-using LorvaDex_UI.Layouts.FIMM;
+using TickerPlant_Common;
+using TickerPlant_UI.Global;
+using TickerPlant_UI.Chart;
+using TickerPlant_UI.News;
+using TickerPlant_UI.NewsApp.STOCK_CORPINFO.CorpInfo;
+using TickerPlant_UI.Layouts.FIMM;
 
 
 
@@ -49,7 +49,7 @@ namespace BriroDor
 
 						#region eMarket.MCX
 						// For any other message id on this market, the key is left unchanged.
-						if (nMessageIdfq == (int)LorvaDex_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_TOUCHLINE)
+						if (nMessageIdfq == (int)TickerPlant_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_TOUCHLINE)
 						{
 							// This layout needs at least seven fields, indexes 0 to 6.
 							int nContractIDfq = Convert.ToInt32(splitKey[2]);
@@ -70,7 +70,7 @@ namespace BriroDor
 								// FAR takes index 0, NEAR index 1 and NEXT index 2 of the sorted
 								// list. Each needs Count to be above that index. For example, with
 								// Count 2, FAR and NEAR resolve but NEXT empties the key.
-								if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+								if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
 								{
 									if (slSeries.Count > 0)
 									{
@@ -93,7 +93,7 @@ namespace BriroDor
 								}
 								else
 								{
-									if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR))
+									if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR))
 									{
 										if (slSeries.Count > 1)
 										{
@@ -108,7 +108,7 @@ namespace BriroDor
 									}
 									else
 									{
-										if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+										if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
 										{
 											if (slSeries.Count > 2)
 											{
@@ -135,7 +135,7 @@ namespace BriroDor
 
 							// A CreateKey result of -1 clears the key, but the method still
 							// returns 0.
-							if (-1 == LorvaDex_MCX.CMCXFAOTouchlineDetail.CreateKey(nMarketIdfq, nMessageIdfq, nContractIDfq, nInstrumentIdfq, nGenNumberfq, nContractTypefq, arrSymbolfq, ref f_strKey))
+							if (-1 == TickerPlant_MCX.CMCXFAOTouchlineDetail.CreateKey(nMarketIdfq, nMessageIdfq, nContractIDfq, nInstrumentIdfq, nGenNumberfq, nContractTypefq, arrSymbolfq, ref f_strKey))
 							{
 								f_strKey = "";
 							}
@@ -146,7 +146,7 @@ namespace BriroDor
 					case (int)eMarket.NCDEX:
 
 						#region eMarket.NCDEX
-						if (nMessageIdfq == (int)LorvaDex_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_TOUCHLINE)
+						if (nMessageIdfq == (int)TickerPlant_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_TOUCHLINE)
 						{
 							// The lookup may replace this value with the chosen list key.
 							int nContractTypePadFQ = 0;
@@ -170,7 +170,7 @@ namespace BriroDor
 								string strSymbolTemp = CCommonFunctions.RemoveTrailingNullChar(arrSymbolFQ);
 								SortedList slSeries = new SortedList();
 								m_objfrmPortfolio_m_eventGetExpiry(nMarketIdfq, nMessageIdfq, strSymbolTemp, ref slSeries);
-								if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+								if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
 								{
 									if (slSeries.Count > 0)
 									{
@@ -187,7 +187,7 @@ namespace BriroDor
 								}
 								else
 								{
-									if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR))
+									if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR))
 									{
 										if (slSeries.Count > 1)
 										{
@@ -202,7 +202,7 @@ namespace BriroDor
 									}
 									else
 									{
-										if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+										if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
 										{
 											if (slSeries.Count > 2)
 											{
@@ -222,7 +222,7 @@ namespace BriroDor
 
 							// The block flag passed to CreateKey is the fixed byte 'N'. The value
 							// read from the saved key is not used here.
-							if (-1 == LorvaDex_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(
+							if (-1 == TickerPlant_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(
 								nMarketIdfq, nMessageIdfq, nContractIDfq, arrSeriesfq, nContractTypePadFQ, nUniqueKeyCountfq,
 								arrBlockFlagfq, (byte)'N', arrSymbolFQ,
 								ref f_strKey))
@@ -238,7 +238,7 @@ namespace BriroDor
 						#region NSE
 						// Only spread messages are handled for this market. Touchline keys pass
 						// through unchanged.
-						if (nMessageIdfq == (int)LorvaDex_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_SPREAD)
+						if (nMessageIdfq == (int)TickerPlant_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_SPREAD)
 						{
 							// These fixed-size arrays are replaced on the next lines, so the
 							// encoded lengths follow the saved text rather than 7 and 3.
@@ -258,7 +258,7 @@ namespace BriroDor
 								// SortedList. Its order is whatever order the lookup supplies.
 								ArrayList alSeries = new ArrayList();
 								m_objfrmPortfolio_m_eventGetExpiry(nMarketIdfq, nMessageIdfq, strUniqueSymble, nContractIDfq, ref alSeries);
-								if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+								if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
 								{
 									if (alSeries.Count > 0)
 									{
@@ -274,7 +274,7 @@ namespace BriroDor
 								}
 								else
 								{
-									if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR))
+									if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR))
 									{
 										if (alSeries.Count > 1)
 										{
@@ -288,7 +288,7 @@ namespace BriroDor
 									}
 									else
 									{
-										if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+										if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
 										{
 											if (alSeries.Count > 2)
 											{
@@ -306,7 +306,7 @@ namespace BriroDor
 							#endregion
 							// Argument order here differs from the field order in the key. Field 4
 							// holds the expiry and field 5 holds the asset token.
-							if (-1 == LorvaDex_NSE.CNSEFAOTouchlineDetail.CreateKey(
+							if (-1 == TickerPlant_NSE.CNSEFAOTouchlineDetail.CreateKey(
 								nMarketIdfq, nMessageIdfq, nContractIDfq, arrSymbolfq, nExpiryDatefq,
 								nAssetTokenfq, arrInstrumentTypefq, ref f_strKey))
 							{
@@ -319,7 +319,7 @@ namespace BriroDor
 					case (int)eMarket.COMEX:
 
 						#region eMarket.COMEX
-						if (nMessageIdfq == (int)LorvaDex_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_TOUCHLINE)
+						if (nMessageIdfq == (int)TickerPlant_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_TOUCHLINE)
 						{
 							int nContractIDCOMEXfq = Convert.ToInt32(splitKey[2]);
 							// This stays 0 unless a contract type is chosen. CreateKey does not
@@ -335,7 +335,7 @@ namespace BriroDor
 								string strSymbolTemp = CCommonFunctions.RemoveTrailingNullChar(szSymbolCOMEXfq);
 								SortedList slSeries = new SortedList();
 								m_objfrmPortfolio_m_eventGetExpiry(nMarketIdfq, nMessageIdfq, strSymbolTemp, nContractIDCOMEXfq, ref slSeries);
-								if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+								if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
 								{
 									if (slSeries.Count > 0)
 									{
@@ -352,7 +352,7 @@ namespace BriroDor
 								}
 								else
 								{
-									if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR))
+									if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR))
 									{
 										if (slSeries.Count > 1)
 										{
@@ -367,7 +367,7 @@ namespace BriroDor
 									}
 									else
 									{
-										if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+										if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
 										{
 											if (slSeries.Count > 2)
 											{
@@ -385,7 +385,7 @@ namespace BriroDor
 							}
 							#endregion
 
-							if (-1 == LorvaDex_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(
+							if (-1 == TickerPlant_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(
 								nMarketIdfq, nMessageIdfq, nContractIDCOMEXfq,
 								szSymbolCOMEXfq, ref f_strKey))
 							{
@@ -398,7 +398,7 @@ namespace BriroDor
 					case (int)eMarket.NYMEX:
 
 						#region eMarket.NYMEX
-						if (nMessageIdfq == (int)LorvaDex_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_TOUCHLINE)
+						if (nMessageIdfq == (int)TickerPlant_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_TOUCHLINE)
 						{
 							int nContractIDNYMEXfq = Convert.ToInt32(splitKey[2]);
 							int nExpiryDateNYMEXfq = 0;
@@ -412,7 +412,7 @@ namespace BriroDor
 								string strSymbolTemp = CCommonFunctions.RemoveTrailingNullChar(szSymbolNYMEXfq);
 								SortedList slSeries = new SortedList();
 								m_objfrmPortfolio_m_eventGetExpiry(nMarketIdfq, nMessageIdfq, strSymbolTemp, nContractIDNYMEXfq, ref slSeries);
-								if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+								if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
 								{
 									if (slSeries.Count > 0)
 									{
@@ -427,7 +427,7 @@ namespace BriroDor
 								}
 								else
 								{
-									if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR))
+									if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR))
 									{
 										if (slSeries.Count > 1)
 										{
@@ -442,7 +442,7 @@ namespace BriroDor
 									}
 									else
 									{
-										if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+										if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
 										{
 											if (slSeries.Count > 2)
 											{
@@ -460,7 +460,7 @@ namespace BriroDor
 							}
 							#endregion
 
-							if (-1 == LorvaDex_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(
+							if (-1 == TickerPlant_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(
 								nMarketIdfq, nMessageIdfq, nContractIDNYMEXfq,
 								szSymbolNYMEXfq, ref f_strKey))
 							{
@@ -485,7 +485,7 @@ namespace BriroDor
 							{
 								ArrayList alSeries = new ArrayList();
 								m_objfrmPortfolio_m_eventGetExpiry(nMarketIdfq, nMessageIdfq, CCommonFunctions.RemoveTrailingNullChar(arrSymbolFQ), nContractIDfq, ref alSeries);
-								if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+								if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
 								{
 									if (alSeries.Count > 0)
 									{
@@ -501,7 +501,7 @@ namespace BriroDor
 								}
 								else
 								{
-									if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR))
+									if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR))
 									{
 										if (alSeries.Count > 1)
 										{
@@ -515,7 +515,7 @@ namespace BriroDor
 									}
 									else
 									{
-										if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+										if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
 										{
 											if (alSeries.Count > 2)
 											{
@@ -533,7 +533,7 @@ namespace BriroDor
 							}
 							#endregion
 
-							if (-1 == LorvaDex_NCX.CNCXFAOTouchlineDetail.CreateKey(
+							if (-1 == TickerPlant_NCX.CNCXFAOTouchlineDetail.CreateKey(
 								nMarketIdfq, nMessageIdfq, nContractIDfq, arrSymbolFQ,
 								nGenerationNofq, nExpiryDatefq, arrBlockFlagfq,
 								ref f_strKey))
@@ -549,7 +549,7 @@ namespace BriroDor
 						#region eMarket.MCXSX
 						// Derivative touchline keys use this layout. Every other message id on
 						// this market falls through to the else branch.
-						if (nMessageIdfq == (int)LorvaDex_Common.CCommonConstants.eMessageId.MID_EXCHANGE_DERIVATIVE_TOUCHLINE)
+						if (nMessageIdfq == (int)TickerPlant_Common.CCommonConstants.eMessageId.MID_EXCHANGE_DERIVATIVE_TOUCHLINE)
 						{
 							int nContractIDDERVfq = Convert.ToInt32(splitKey[2]);
 							int nExpiryDateDERVfq = Convert.ToInt32(splitKey[3]);
@@ -565,7 +565,7 @@ namespace BriroDor
 								// chosen list key replaces only the generation number, and the
 								// expiry is kept.
 								m_objfrmPortfolio_m_eventGetExpiry(nMarketIdfq, nMessageIdfq, nExpiryDateDERVfq.ToString(), ref slSeries);
-								if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+								if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
 								{
 									if (slSeries.Count > 0)
 									{
@@ -579,7 +579,7 @@ namespace BriroDor
 								}
 								else
 								{
-									if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR))
+									if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR))
 									{
 										if (slSeries.Count > 1)
 										{
@@ -593,7 +593,7 @@ namespace BriroDor
 									}
 									else
 									{
-										if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+										if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
 										{
 											if (slSeries.Count > 2)
 											{
@@ -610,7 +610,7 @@ namespace BriroDor
 							}
 							#endregion
 
-							if (-1 == LorvaDex_MCX_SE.CMCXSEDERVTouchlineDetail.CreateKey(
+							if (-1 == TickerPlant_MCX_SE.CMCXSEDERVTouchlineDetail.CreateKey(
 								nMarketIdfq, nMessageIdfq, nContractIDDERVfq, nExpiryDateDERVfq,
 								arrSymbolfq, nGenerationNofq, nProductIdfq,
 								ref f_strKey))
@@ -631,7 +631,7 @@ namespace BriroDor
 							{
 								SortedList slSeries = new SortedList();
 								m_objfrmPortfolio_m_eventGetExpiry(nMarketIdfq, nMessageIdfq, nExpiryDatefq.ToString(), ref slSeries);
-								if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+								if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
 								{
 									if (slSeries.Count > 0)
 									{
@@ -648,7 +648,7 @@ namespace BriroDor
 								}
 								else
 								{
-									if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR))
+									if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR))
 									{
 										if (slSeries.Count > 1)
 										{
@@ -663,7 +663,7 @@ namespace BriroDor
 									}
 									else
 									{
-										if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+										if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
 										{
 											if (slSeries.Count > 2)
 											{
@@ -684,7 +684,7 @@ namespace BriroDor
 							int nProductIdfq = Convert.ToInt32(splitKey[6]);
 							byte[] arrSymbolfq = System.Text.Encoding.ASCII.GetBytes(splitKey[4]);
 
-							if (-1 == LorvaDex_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(
+							if (-1 == TickerPlant_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(
 								nMarketIdfq, nMessageIdfq, nContractIDfq, nExpiryDatefq, arrSymbolfq,
 								nGenerationNofq, nProductIdfq,
 								ref f_strKey))
@@ -698,7 +698,7 @@ namespace BriroDor
 					case (int)eMarket.SGX:
 
 						#region eMarket.SGX
-						if (nMessageIdfq == (int)LorvaDex_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_TOUCHLINE)
+						if (nMessageIdfq == (int)TickerPlant_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_TOUCHLINE)
 						{
 							int nContractIDSGXfq = Convert.ToInt32(splitKey[2]);
 							int nExpiryDateSGXfq = 0;
@@ -710,7 +710,7 @@ namespace BriroDor
 								string strSymbolTemp = CCommonFunctions.RemoveTrailingNullChar(szSymbolSGXfq);
 								SortedList slSeries = new SortedList();
 								m_objfrmPortfolio_m_eventGetExpiry(nMarketIdfq, nMessageIdfq, strSymbolTemp, nContractIDSGXfq, ref slSeries);
-								if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+								if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
 								{
 									if (slSeries.Count > 0)
 									{
@@ -725,7 +725,7 @@ namespace BriroDor
 								}
 								else
 								{
-									if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR))
+									if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR))
 									{
 										if (slSeries.Count > 1)
 										{
@@ -740,7 +740,7 @@ namespace BriroDor
 									}
 									else
 									{
-										if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+										if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
 										{
 											if (slSeries.Count > 2)
 											{
@@ -758,7 +758,7 @@ namespace BriroDor
 							}
 							#endregion
 
-							if (-1 == LorvaDex_SGX.CSGXFAOTouchlineDetail.CreateKey(
+							if (-1 == TickerPlant_SGX.CSGXFAOTouchlineDetail.CreateKey(
 								nMarketIdfq, nMessageIdfq, nContractIDSGXfq,
 								szSymbolSGXfq, ref f_strKey))
 							{
@@ -771,7 +771,7 @@ namespace BriroDor
 					case (int)eMarket.NMCE:
 						#region eMarket.NMCE
 						// This layout needs at least ten fields, indexes 0 to 9.
-						if (nMessageIdfq == (int)LorvaDex_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_TOUCHLINE)
+						if (nMessageIdfq == (int)TickerPlant_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_TOUCHLINE)
 						{
 							int nContractIDfq = Convert.ToInt32(splitKey[2]);
 							int nExpiryDateNMCEfq = 0;
@@ -793,7 +793,7 @@ namespace BriroDor
 								string strSymbolTemp = CCommonFunctions.RemoveTrailingNullChar(strSeriesNMCEfq);
 								SortedList slSeries = new SortedList();
 								m_objfrmPortfolio_m_eventGetExpiry(nMarketIdfq, nMessageIdfq, strSymbolTemp, nContractIDfq, ref slSeries);
-								if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+								if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
 								{
 									if (slSeries.Count > 0)
 									{
@@ -812,7 +812,7 @@ namespace BriroDor
 								}
 								else
 								{
-									if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR))
+									if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR))
 									{
 										if (slSeries.Count > 1)
 										{
@@ -828,7 +828,7 @@ namespace BriroDor
 									}
 									else
 									{
-										if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+										if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
 										{
 											if (slSeries.Count > 2)
 											{
@@ -847,7 +847,7 @@ namespace BriroDor
 							}
 							#endregion
 
-							if (-1 == LorvaDex_NMCE.CNMCEFAOTouchlineDetail.CreateKey(
+							if (-1 == TickerPlant_NMCE.CNMCEFAOTouchlineDetail.CreateKey(
 								 nMarketIdfq, nMessageIdfq, nContractIDfq, ntAssetNMCEfq, nGenerationNumberNMCEfq,
 								 strSeriesNMCEfq, nExpiryDateNMCEfq, nProductIdNMCEfq, szSymbolNMCEfq, nNMCEContractTypeFQ,
 								 ref f_strKey))
@@ -860,7 +860,7 @@ namespace BriroDor
 					case (int)eMarket.CBOT:
 
 						#region eMarket.CBOT
-						if (nMessageIdfq == (int)LorvaDex_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_TOUCHLINE)
+						if (nMessageIdfq == (int)TickerPlant_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_TOUCHLINE)
 						{
 							int nContractIDfq = Convert.ToInt32(splitKey[2]);
 							int nExpiryDatefq = 0;
@@ -872,7 +872,7 @@ namespace BriroDor
 								string strSymbolTemp = CCommonFunctions.RemoveTrailingNullChar(szSymbolfq);
 								SortedList slSeries = new SortedList();
 								m_objfrmPortfolio_m_eventGetExpiry(nMarketIdfq, nMessageIdfq, strSymbolTemp, nContractIDfq, ref slSeries);
-								if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+								if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
 								{
 									if (slSeries.Count > 0)
 									{
@@ -887,7 +887,7 @@ namespace BriroDor
 								}
 								else
 								{
-									if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR))
+									if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR))
 									{
 										if (slSeries.Count > 1)
 										{
@@ -902,7 +902,7 @@ namespace BriroDor
 									}
 									else
 									{
-										if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+										if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
 										{
 											if (slSeries.Count > 2)
 											{
@@ -922,14 +922,14 @@ namespace BriroDor
 
 							// The touchline and spread branches for this market differ only in
 							// which detail class builds the key.
-							if (-1 == LorvaDex_CBOT.CCBOTFXIDXTouchlineDetail.CreateKey(
+							if (-1 == TickerPlant_CBOT.CCBOTFXIDXTouchlineDetail.CreateKey(
 								nMarketIdfq, nMessageIdfq, nContractIDfq, szSymbolfq,
 								ref f_strKey))
 							{
 								f_strKey = "";
 							}
 						}
-						else if (nMessageIdfq == (int)LorvaDex_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_SPREAD)
+						else if (nMessageIdfq == (int)TickerPlant_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_SPREAD)
 						{
 							int nContractIDfq = Convert.ToInt32(splitKey[2]);
 							int nExpiryDatefq = 0;
@@ -941,7 +941,7 @@ namespace BriroDor
 								string strSymbolTemp = CCommonFunctions.RemoveTrailingNullChar(szSymbolfq);
 								SortedList slSeries = new SortedList();
 								m_objfrmPortfolio_m_eventGetExpiry(nMarketIdfq, nMessageIdfq, strSymbolTemp, nContractIDfq, ref slSeries);
-								if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+								if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
 								{
 									if (slSeries.Count > 0)
 									{
@@ -956,7 +956,7 @@ namespace BriroDor
 								}
 								else
 								{
-									if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR))
+									if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR))
 									{
 										if (slSeries.Count > 1)
 										{
@@ -971,7 +971,7 @@ namespace BriroDor
 									}
 									else
 									{
-										if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+										if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
 										{
 											if (slSeries.Count > 2)
 											{
@@ -989,7 +989,7 @@ namespace BriroDor
 							}
 							#endregion
 
-							if (-1 == LorvaDex_CBOT.CCBOTCommodityTouchlineDetail.CreateKey(
+							if (-1 == TickerPlant_CBOT.CCBOTCommodityTouchlineDetail.CreateKey(
 								nMarketIdfq, nMessageIdfq, nContractIDfq, szSymbolfq,
 								ref f_strKey))
 							{
@@ -1002,7 +1002,7 @@ namespace BriroDor
 					case (int)eMarket.CME:
 
 						#region eMarketIdfqCME
-						if (nMessageIdfq == (int)LorvaDex_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_TOUCHLINE)
+						if (nMessageIdfq == (int)TickerPlant_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_TOUCHLINE)
 						{
 							int nContractIDfq = Convert.ToInt32(splitKey[2]);
 							int nExpiryDatefq = 0;
@@ -1014,7 +1014,7 @@ namespace BriroDor
 								string strSymbolTemp = CCommonFunctions.RemoveTrailingNullChar(szSymbolfq);
 								SortedList slSeries = new SortedList();
 								m_objfrmPortfolio_m_eventGetExpiry(nMarketIdfq, nMessageIdfq, strSymbolTemp, nContractIDfq, ref slSeries);
-								if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+								if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
 								{
 									if (slSeries.Count > 0)
 									{
@@ -1029,7 +1029,7 @@ namespace BriroDor
 								}
 								else
 								{
-									if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR))
+									if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR))
 									{
 										if (slSeries.Count > 1)
 										{
@@ -1044,7 +1044,7 @@ namespace BriroDor
 									}
 									else
 									{
-										if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+										if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
 										{
 											if (slSeries.Count > 2)
 											{
@@ -1062,14 +1062,14 @@ namespace BriroDor
 							}
 							#endregion
 
-							if (-1 == LorvaDex_CME.CCMECURFAOTouchlineDetail.CreateKey(
+							if (-1 == TickerPlant_CME.CCMECURFAOTouchlineDetail.CreateKey(
 								nMarketIdfq, nMessageIdfq, nContractIDfq, szSymbolfq,
 								ref f_strKey))
 							{
 								f_strKey = "";
 							}
 						}
-						else if (nMessageIdfq == (int)LorvaDex_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_SPREAD)
+						else if (nMessageIdfq == (int)TickerPlant_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_SPREAD)
 						{
 							int nContractIDfq = Convert.ToInt32(splitKey[2]);
 							int nExpiryDatefq = 0;
@@ -1081,7 +1081,7 @@ namespace BriroDor
 								string strSymbolTemp = CCommonFunctions.RemoveTrailingNullChar(szSymbolfq);
 								SortedList slSeries = new SortedList();
 								m_objfrmPortfolio_m_eventGetExpiry(nMarketIdfq, nMessageIdfq, strSymbolTemp, nContractIDfq, ref slSeries);
-								if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+								if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
 								{
 									if (slSeries.Count > 0)
 									{
@@ -1096,7 +1096,7 @@ namespace BriroDor
 								}
 								else
 								{
-									if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR))
+									if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR))
 									{
 										if (slSeries.Count > 1)
 										{
@@ -1111,7 +1111,7 @@ namespace BriroDor
 									}
 									else
 									{
-										if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+										if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
 										{
 											if (slSeries.Count > 2)
 											{
@@ -1129,7 +1129,7 @@ namespace BriroDor
 							}
 							#endregion
 
-							if (-1 == LorvaDex_CME.CCMECURIRDTouchlineDetail.CreateKey(
+							if (-1 == TickerPlant_CME.CCMECURIRDTouchlineDetail.CreateKey(
 								nMarketIdfq, nMessageIdfq, nContractIDfq, szSymbolfq,
 								ref f_strKey))
 							{
@@ -1142,7 +1142,7 @@ namespace BriroDor
 					case (int)eMarket.BURSAMALAYSIA:
 
 						#region eMarket.BURSAMALAYSIA
-						if (nMessageIdfq == (int)LorvaDex_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_TOUCHLINE)
+						if (nMessageIdfq == (int)TickerPlant_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_TOUCHLINE)
 						{
 							int nContractIDfq = Convert.ToInt32(splitKey[2]);
 							int nExpiryDatefq = 0;
@@ -1154,7 +1154,7 @@ namespace BriroDor
 								string strSymbolTemp = CCommonFunctions.RemoveTrailingNullChar(szSymbolfq);
 								SortedList slSeries = new SortedList();
 								m_objfrmPortfolio_m_eventGetExpiry(nMarketIdfq, nMessageIdfq, strSymbolTemp, nContractIDfq, ref slSeries);
-								if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+								if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
 								{
 									if (slSeries.Count > 0)
 									{
@@ -1169,7 +1169,7 @@ namespace BriroDor
 								}
 								else
 								{
-									if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR))
+									if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR))
 									{
 										if (slSeries.Count > 1)
 										{
@@ -1184,7 +1184,7 @@ namespace BriroDor
 									}
 									else
 									{
-										if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+										if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
 										{
 											if (slSeries.Count > 2)
 											{
@@ -1202,14 +1202,14 @@ namespace BriroDor
 							}
 							#endregion
 
-							if (-1 == LorvaDex_BURSAMALAYSIA.CBURSAMALAYSIACOMMODITYFAOTouchlineDetail.CreateKey(
+							if (-1 == TickerPlant_BURSAMALAYSIA.CBURSAMALAYSIACOMMODITYFAOTouchlineDetail.CreateKey(
 								nMarketIdfq, nMessageIdfq, nContractIDfq, szSymbolfq,
 								ref f_strKey))
 							{
 								f_strKey = "";
 							}
 						}
-						else if (nMessageIdfq == (int)LorvaDex_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_SPREAD)
+						else if (nMessageIdfq == (int)TickerPlant_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_SPREAD)
 						{
 							int nContractIDfq = Convert.ToInt32(splitKey[2]);
 							int nExpiryDatefq = 0;
@@ -1221,7 +1221,7 @@ namespace BriroDor
 								string strSymbolTemp = CCommonFunctions.RemoveTrailingNullChar(szSymbolfq);
 								SortedList slSeries = new SortedList();
 								m_objfrmPortfolio_m_eventGetExpiry(nMarketIdfq, nMessageIdfq, strSymbolTemp, nContractIDfq, ref slSeries);
-								if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+								if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
 								{
 									if (slSeries.Count > 0)
 									{
@@ -1236,7 +1236,7 @@ namespace BriroDor
 								}
 								else
 								{
-									if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR))
+									if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR))
 									{
 										if (slSeries.Count > 1)
 										{
@@ -1251,7 +1251,7 @@ namespace BriroDor
 									}
 									else
 									{
-										if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+										if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
 										{
 											if (slSeries.Count > 2)
 											{
@@ -1269,14 +1269,14 @@ namespace BriroDor
 							}
 							#endregion
 
-							if (-1 == LorvaDex_BURSAMALAYSIA.CBURSAMALAYSIACOMMODITYSPREADTouchlineDetail.CreateKey(
+							if (-1 == TickerPlant_BURSAMALAYSIA.CBURSAMALAYSIACOMMODITYSPREADTouchlineDetail.CreateKey(
 								nMarketIdfq, nMessageIdfq, nContractIDfq, szSymbolfq,
 								ref f_strKey))
 							{
 								f_strKey = "";
 							}
 						}
-						else if (nMessageIdfq == (int)LorvaDex_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FIM_FAO_TOUCHLINE)
+						else if (nMessageIdfq == (int)TickerPlant_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FIM_FAO_TOUCHLINE)
 						{
 							int nContractIDfq = Convert.ToInt32(splitKey[2]);
 							int nExpiryDatefq = 0;
@@ -1288,7 +1288,7 @@ namespace BriroDor
 								string strSymbolTemp = CCommonFunctions.RemoveTrailingNullChar(szSymbolfq);
 								SortedList slSeries = new SortedList();
 								m_objfrmPortfolio_m_eventGetExpiry(nMarketIdfq, nMessageIdfq, strSymbolTemp, nContractIDfq, ref slSeries);
-								if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+								if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
 								{
 									if (slSeries.Count > 0)
 									{
@@ -1303,7 +1303,7 @@ namespace BriroDor
 								}
 								else
 								{
-									if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR))
+									if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR))
 									{
 										if (slSeries.Count > 1)
 										{
@@ -1318,7 +1318,7 @@ namespace BriroDor
 									}
 									else
 									{
-										if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+										if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
 										{
 											if (slSeries.Count > 2)
 											{
@@ -1336,14 +1336,14 @@ namespace BriroDor
 							}
 							#endregion
 
-							if (-1 == LorvaDex_BURSAMALAYSIA.CBURSAMALYSIAFINANCIALFAOTouchlineDetail.CreateKey(
+							if (-1 == TickerPlant_BURSAMALAYSIA.CBURSAMALYSIAFINANCIALFAOTouchlineDetail.CreateKey(
 								nMarketIdfq, nMessageIdfq, nContractIDfq, szSymbolfq,
 								ref f_strKey))
 							{
 								f_strKey = "";
 							}
 						}
-						else if (nMessageIdfq == (int)LorvaDex_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FIM_FAO_SPREAD)
+						else if (nMessageIdfq == (int)TickerPlant_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FIM_FAO_SPREAD)
 						{
 							int nContractIDfq = Convert.ToInt32(splitKey[2]);
 							int nExpiryDatefq = 0;
@@ -1355,7 +1355,7 @@ namespace BriroDor
 								string strSymbolTemp = CCommonFunctions.RemoveTrailingNullChar(szSymbolfq);
 								SortedList slSeries = new SortedList();
 								m_objfrmPortfolio_m_eventGetExpiry(nMarketIdfq, nMessageIdfq, strSymbolTemp, nContractIDfq, ref slSeries);
-								if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+								if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
 								{
 									if (slSeries.Count > 0)
 									{
@@ -1370,7 +1370,7 @@ namespace BriroDor
 								}
 								else
 								{
-									if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR))
+									if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR))
 									{
 										if (slSeries.Count > 1)
 										{
@@ -1385,7 +1385,7 @@ namespace BriroDor
 									}
 									else
 									{
-										if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+										if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
 										{
 											if (slSeries.Count > 2)
 											{
@@ -1403,7 +1403,7 @@ namespace BriroDor
 							}
 							#endregion
 
-							if (-1 == LorvaDex_BURSAMALAYSIA.CBURSAMALYSIAFINANCIALSPREADTouchlineDetail.CreateKey(
+							if (-1 == TickerPlant_BURSAMALAYSIA.CBURSAMALYSIAFINANCIALSPREADTouchlineDetail.CreateKey(
 								nMarketIdfq, nMessageIdfq, nContractIDfq, szSymbolfq,
 								ref f_strKey))
 							{
@@ -1416,7 +1416,7 @@ namespace BriroDor
 					case (int)eMarket.ICE:
 						#region ICE
 
-						if (nMessageIdfq == (int)LorvaDex_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_TOUCHLINE)
+						if (nMessageIdfq == (int)TickerPlant_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_TOUCHLINE)
 						{
 							// The branches for this market differ only in the detail class used.
 							// Each one replaces just the symbol bytes, and the expiry serves only
@@ -1435,7 +1435,7 @@ namespace BriroDor
 
 								m_objfrmPortfolio_m_eventGetExpiry(nMarketIdfq, nMessageIdfq, strSymbolTemp, nSecurityIdfq, ref slSeries);
 
-								if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+								if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
 								{
 									if (slSeries.Count > 0)
 									{
@@ -1450,7 +1450,7 @@ namespace BriroDor
 								}
 								else
 								{
-									if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR))
+									if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR))
 									{
 										if (slSeries.Count > 1)
 										{
@@ -1465,7 +1465,7 @@ namespace BriroDor
 									}
 									else
 									{
-										if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+										if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
 										{
 											if (slSeries.Count > 2)
 											{
@@ -1484,14 +1484,14 @@ namespace BriroDor
 							}
 							#endregion
 
-							if (-1 == LorvaDex_ICE.CICEFAOTouchlineDetail.CreateKey(
+							if (-1 == TickerPlant_ICE.CICEFAOTouchlineDetail.CreateKey(
 								nMarketIdfq, nMessageIdfq, nSecurityIdfq, pSymbolfq,
 								ref f_strKey))
 							{
 								f_strKey = "";
 							}
 						}
-						else if (nMessageIdfq == (int)LorvaDex_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_SPREAD)
+						else if (nMessageIdfq == (int)TickerPlant_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_SPREAD)
 						{
 							int nSecurityIdfq = 0;
 							int nExpiryDatefq = 0;
@@ -1507,7 +1507,7 @@ namespace BriroDor
 
 								m_objfrmPortfolio_m_eventGetExpiry(nMarketIdfq, nMessageIdfq, strSymbolTemp, nSecurityIdfq, ref slSeries);
 
-								if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+								if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
 								{
 									if (slSeries.Count > 0)
 									{
@@ -1522,7 +1522,7 @@ namespace BriroDor
 								}
 								else
 								{
-									if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR))
+									if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR))
 									{
 										if (slSeries.Count > 1)
 										{
@@ -1537,7 +1537,7 @@ namespace BriroDor
 									}
 									else
 									{
-										if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+										if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
 										{
 											if (slSeries.Count > 2)
 											{
@@ -1556,14 +1556,14 @@ namespace BriroDor
 							}
 							#endregion
 
-							if (-1 == LorvaDex_ICE.CICECommodityTouchlineDetail.CreateKey(
+							if (-1 == TickerPlant_ICE.CICECommodityTouchlineDetail.CreateKey(
 								nMarketIdfq, nMessageIdfq, nSecurityIdfq, pSymbolfq,
 								ref f_strKey))
 							{
 								f_strKey = "";
 							}
 						}
-						else if (nMessageIdfq == (int)LorvaDex_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FIM_FAO_TOUCHLINE)
+						else if (nMessageIdfq == (int)TickerPlant_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FIM_FAO_TOUCHLINE)
 						{
 							int nSecurityIdfq = 0;
 							int nExpiryDatefq = 0;
@@ -1579,7 +1579,7 @@ namespace BriroDor
 
 								m_objfrmPortfolio_m_eventGetExpiry(nMarketIdfq, nMessageIdfq, strSymbolTemp, nSecurityIdfq, ref slSeries);
 
-								if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+								if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
 								{
 									if (slSeries.Count > 0)
 									{
@@ -1594,7 +1594,7 @@ namespace BriroDor
 								}
 								else
 								{
-									if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR))
+									if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR))
 									{
 										if (slSeries.Count > 1)
 										{
@@ -1609,7 +1609,7 @@ namespace BriroDor
 									}
 									else
 									{
-										if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+										if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
 										{
 											if (slSeries.Count > 2)
 											{
@@ -1628,14 +1628,14 @@ namespace BriroDor
 							}
 							#endregion
 
-							if (-1 == LorvaDex_ICE.CICEEUROPEFAOTouchlineDetail.CreateKey(
+							if (-1 == TickerPlant_ICE.CICEEUROPEFAOTouchlineDetail.CreateKey(
 								nMarketIdfq, nMessageIdfq, nSecurityIdfq, pSymbolfq,
 								ref f_strKey))
 							{
 								f_strKey = "";
 							}
 						}
-						else if (nMessageIdfq == (int)LorvaDex_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FIM_FAO_SPREAD)
+						else if (nMessageIdfq == (int)TickerPlant_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FIM_FAO_SPREAD)
 						{
 							int nSecurityIdfq = 0;
 							int nExpiryDatefq = 0;
@@ -1651,7 +1651,7 @@ namespace BriroDor
 
 								m_objfrmPortfolio_m_eventGetExpiry(nMarketIdfq, nMessageIdfq, strSymbolTemp, nSecurityIdfq, ref slSeries);
 
-								if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+								if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
 								{
 									if (slSeries.Count > 0)
 									{
@@ -1666,7 +1666,7 @@ namespace BriroDor
 								}
 								else
 								{
-									if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR))
+									if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR))
 									{
 										if (slSeries.Count > 1)
 										{
@@ -1681,7 +1681,7 @@ namespace BriroDor
 									}
 									else
 									{
-										if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+										if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
 										{
 											if (slSeries.Count > 2)
 											{
@@ -1700,7 +1700,7 @@ namespace BriroDor
 							}
 							#endregion
 
-							if (-1 == LorvaDex_ICE.CICEEUROPECommodityTouchlineDetail.CreateKey(
+							if (-1 == TickerPlant_ICE.CICEEUROPECommodityTouchlineDetail.CreateKey(
 								nMarketIdfq, nMessageIdfq, nSecurityIdfq, pSymbolfq,
 								ref f_strKey))
 							{
@@ -1713,7 +1713,7 @@ namespace BriroDor
 						break;
 					case (int)eMarket.SMX:
 						#region eMarket.SMX
-						if (nMessageIdfq == (int)LorvaDex_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_TOUCHLINE)
+						if (nMessageIdfq == (int)TickerPlant_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_TOUCHLINE)
 						{
 							int nContractIDfq = Convert.ToInt32(splitKey[2]);
 							int nExpiryDatefq = Convert.ToInt32(splitKey[3]);
@@ -1729,7 +1729,7 @@ namespace BriroDor
 								// key becomes the asset, and element 0 of its value becomes the
 								// new expiry.
 								m_objfrmPortfolio_m_eventGetExpiry(nMarketIdfq, nMessageIdfq, nExpiryDatefq.ToString(), ref slSeries);
-								if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+								if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
 								{
 									if (slSeries.Count > 0)
 									{
@@ -1744,7 +1744,7 @@ namespace BriroDor
 								}
 								else
 								{
-									if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR))
+									if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR))
 									{
 										if (slSeries.Count > 1)
 										{
@@ -1759,7 +1759,7 @@ namespace BriroDor
 									}
 									else
 									{
-										if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+										if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
 										{
 											if (slSeries.Count > 2)
 											{
@@ -1777,7 +1777,7 @@ namespace BriroDor
 							}
 							#endregion
 
-							if (-1 == LorvaDex_SMX.CSMXFAOTouchlineDetail.CreateKey(
+							if (-1 == TickerPlant_SMX.CSMXFAOTouchlineDetail.CreateKey(
 								nMarketIdfq, nMessageIdfq, nContractIDfq, nExpiryDatefq,
 								nAssetfq, nProductIdfq, arrSymbolfq,
 								ref f_strKey))
@@ -1789,7 +1789,7 @@ namespace BriroDor
 						break;
 					case (int)eMarket.DGCX:
 						#region eMarket.DGCX
-						if (nMessageIdfq == (int)LorvaDex_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_TOUCHLINE)
+						if (nMessageIdfq == (int)TickerPlant_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_TOUCHLINE)
 						{
 							int nContractIDfq = Convert.ToInt32(splitKey[2]);
 							int nInstrumentTypefq = Convert.ToInt32(splitKey[3]);
@@ -1805,7 +1805,7 @@ namespace BriroDor
 								// list key becomes the expiry, and element 0 of its value becomes
 								// the new instrument type.
 								m_objfrmPortfolio_m_eventGetExpiry(nMarketIdfq, nMessageIdfq, nInstrumentTypefq.ToString(), ref slSeries);
-								if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+								if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
 								{
 									if (slSeries.Count > 0)
 									{
@@ -1820,7 +1820,7 @@ namespace BriroDor
 								}
 								else
 								{
-									if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR))
+									if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR))
 									{
 										if (slSeries.Count > 1)
 										{
@@ -1835,7 +1835,7 @@ namespace BriroDor
 									}
 									else
 									{
-										if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+										if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
 										{
 											if (slSeries.Count > 2)
 											{
@@ -1853,7 +1853,7 @@ namespace BriroDor
 							}
 							#endregion
 
-							if (-1 == LorvaDex_DGCX.CDGCXFAOTouchlineDetail.CreateKey(
+							if (-1 == TickerPlant_DGCX.CDGCXFAOTouchlineDetail.CreateKey(
 								nMarketIdfq, nMessageIdfq, nContractIDfq, nInstrumentTypefq, nExpiryDatefq,
 								nProductIdfq, arrSymbolfq,
 								ref f_strKey))
@@ -1865,7 +1865,7 @@ namespace BriroDor
 						break;
 					case (int)eMarket.LIFFE:
 						#region eMarket.LIFFE
-						if (nMessageIdfq == (int)LorvaDex_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_TOUCHLINE)
+						if (nMessageIdfq == (int)TickerPlant_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_TOUCHLINE)
 						{
 							int nContractIDfq = Convert.ToInt32(splitKey[2]);
 							int nExpiryDatefq = 0;
@@ -1877,7 +1877,7 @@ namespace BriroDor
 								string strSymbolTemp = CCommonFunctions.RemoveTrailingNullChar(arrSymbolfq);
 								SortedList slSeries = new SortedList();
 								m_objfrmPortfolio_m_eventGetExpiry(nMarketIdfq, nMessageIdfq, strSymbolTemp, nContractIDfq, ref slSeries);
-								if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+								if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
 								{
 									if (slSeries.Count > 0)
 									{
@@ -1892,7 +1892,7 @@ namespace BriroDor
 								}
 								else
 								{
-									if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR))
+									if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR))
 									{
 										if (slSeries.Count > 1)
 										{
@@ -1907,7 +1907,7 @@ namespace BriroDor
 									}
 									else
 									{
-										if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+										if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
 										{
 											if (slSeries.Count > 2)
 											{
@@ -1925,7 +1925,7 @@ namespace BriroDor
 							}
 							#endregion
 
-							if (-1 == LorvaDex_LIFFE.CLIFFEFAOTouchlineDetail.CreateKey(
+							if (-1 == TickerPlant_LIFFE.CLIFFEFAOTouchlineDetail.CreateKey(
 								nMarketIdfq, nMessageIdfq, nContractIDfq,
 								arrSymbolfq,
 								ref f_strKey))
@@ -1937,7 +1937,7 @@ namespace BriroDor
 						break;
 					case (int)eMarket.GBOT:
 						#region eMarket.GBOT
-						if (nMessageIdfq == (int)LorvaDex_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_TOUCHLINE)
+						if (nMessageIdfq == (int)TickerPlant_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_TOUCHLINE)
 						{
 							int nContractIDfq = Convert.ToInt32(splitKey[2]);
 							int nInstrumentTypefq = Convert.ToInt32(splitKey[3]);
@@ -1950,7 +1950,7 @@ namespace BriroDor
 							{
 								SortedList slSeries = new SortedList();
 								m_objfrmPortfolio_m_eventGetExpiry(nMarketIdfq, nMessageIdfq, nInstrumentTypefq.ToString(), ref slSeries);
-								if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+								if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
 								{
 									if (slSeries.Count > 0)
 									{
@@ -1965,7 +1965,7 @@ namespace BriroDor
 								}
 								else
 								{
-									if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR))
+									if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR))
 									{
 										if (slSeries.Count > 1)
 										{
@@ -1980,7 +1980,7 @@ namespace BriroDor
 									}
 									else
 									{
-										if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+										if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
 										{
 											if (slSeries.Count > 2)
 											{
@@ -1998,7 +1998,7 @@ namespace BriroDor
 							}
 							#endregion
 
-							if (-1 == LorvaDex_GBOT.CGBOTFAOTouchlineDetail.CreateKey(
+							if (-1 == TickerPlant_GBOT.CGBOTFAOTouchlineDetail.CreateKey(
 								nMarketIdfq, nMessageIdfq, nContractIDfq,
 								nInstrumentTypefq, nExpiryDatefq, nProductIdfq, arrSymbolfq,
 								ref f_strKey))
@@ -2010,7 +2010,7 @@ namespace BriroDor
 						break;
 					case (int)eMarket.BFX:
 						#region eMarket.BFX
-						if (nMessageIdfq == (int)LorvaDex_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_TOUCHLINE)
+						if (nMessageIdfq == (int)TickerPlant_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_TOUCHLINE)
 						{
 							int nContractIDfq = Convert.ToInt32(splitKey[2]);
 							int nInstrumentTypefq = Convert.ToInt32(splitKey[3]);
@@ -2024,7 +2024,7 @@ namespace BriroDor
 							{
 								SortedList slSeries = new SortedList();
 								m_objfrmPortfolio_m_eventGetExpiry(nMarketIdfq, nMessageIdfq, nInstrumentTypefq.ToString(), ref slSeries);
-								if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+								if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
 								{
 									if (slSeries.Count > 0)
 									{
@@ -2039,7 +2039,7 @@ namespace BriroDor
 								}
 								else
 								{
-									if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR))
+									if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR))
 									{
 										if (slSeries.Count > 1)
 										{
@@ -2054,7 +2054,7 @@ namespace BriroDor
 									}
 									else
 									{
-										if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+										if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
 										{
 											if (slSeries.Count > 2)
 											{
@@ -2072,7 +2072,7 @@ namespace BriroDor
 							}
 							#endregion
 
-							if (-1 == LorvaDex_BFX.CBFXFAOTouchlineDetail.CreateKey(
+							if (-1 == TickerPlant_BFX.CBFXFAOTouchlineDetail.CreateKey(
 							nMarketIdfq, nMessageIdfq, nContractIDfq,
 							nInstrumentTypefq, nExpiryDatefq, nProductIdfq, arrSymbolfq,
 							ref f_strKey))
@@ -2096,7 +2096,7 @@ namespace BriroDor
 								// The raw product-type field is passed as the lookup text. Only
 								// the expiry is replaced, and the value arrays are not read.
 								m_objfrmPortfolio_m_eventGetExpiry(nMarketIdfq, nMessageIdfq, splitKey[5], ref slSeries);
-								if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+								if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
 								{
 									if (slSeries.Count > 0)
 									{
@@ -2110,7 +2110,7 @@ namespace BriroDor
 								}
 								else
 								{
-									if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR))
+									if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR))
 									{
 										if (slSeries.Count > 1)
 										{
@@ -2124,7 +2124,7 @@ namespace BriroDor
 									}
 									else
 									{
-										if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+										if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
 										{
 											if (slSeries.Count > 2)
 											{
@@ -2148,7 +2148,7 @@ namespace BriroDor
 							byte[] arrSeriesIdUSEfq = System.Text.Encoding.ASCII.GetBytes(splitKey[4]);
 							byte[] arrProductTypefq = System.Text.Encoding.ASCII.GetBytes(splitKey[5]);
 
-							if (-1 == LorvaDex_USE.CBCXFAOMarketPictureDetail.CreateKey(
+							if (-1 == TickerPlant_USE.CBCXFAOMarketPictureDetail.CreateKey(
 								nMarketIdfq, nMessageIdfq, nContractIDfq,
 								nContractIDUSEfq, arrDateUSEfq, arrSeriesIdUSEfq, arrProductTypefq,
 								nExpiryDatefq, nUnderlyingSymIdfq,
@@ -2161,7 +2161,7 @@ namespace BriroDor
 						break;
 					case (int)eMarket.DCE:
 						#region eMarket.DCE
-						if (nMessageIdfq == (int)LorvaDex_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_TOUCHLINE)
+						if (nMessageIdfq == (int)TickerPlant_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_TOUCHLINE)
 						{
 							int nContractIDfq = Convert.ToInt32(splitKey[2]);
 							int nExpiryDatefq = 0;
@@ -2173,7 +2173,7 @@ namespace BriroDor
 								string strSymbolTemp = CCommonFunctions.RemoveTrailingNullChar(arrSymbolfq);
 								SortedList slSeries = new SortedList();
 								m_objfrmPortfolio_m_eventGetExpiry(nMarketIdfq, nMessageIdfq, strSymbolTemp, nContractIDfq, ref slSeries);
-								if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+								if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
 								{
 									if (slSeries.Count > 0)
 									{
@@ -2188,7 +2188,7 @@ namespace BriroDor
 								}
 								else
 								{
-									if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR))
+									if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR))
 									{
 										if (slSeries.Count > 1)
 										{
@@ -2203,7 +2203,7 @@ namespace BriroDor
 									}
 									else
 									{
-										if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+										if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
 										{
 											if (slSeries.Count > 2)
 											{
@@ -2221,7 +2221,7 @@ namespace BriroDor
 							}
 							#endregion
 
-							if (-1 == LorvaDex_DCE.CDCEFAOTouchlineDetail.CreateKey(
+							if (-1 == TickerPlant_DCE.CDCEFAOTouchlineDetail.CreateKey(
 								nMarketIdfq, nMessageIdfq, nContractIDfq,
 								arrSymbolfq,
 								ref f_strKey))
@@ -2234,7 +2234,7 @@ namespace BriroDor
 					case (int)eMarket.ACE:
 						#region eMarket.ACE
 
-						if (nMessageIdfq == (int)LorvaDex_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_TOUCHLINE)
+						if (nMessageIdfq == (int)TickerPlant_Common.CCommonConstants.eMessageId.MID_EXCHANGE_FAO_TOUCHLINE)
 						{
 							int nContractIDfq = Convert.ToInt32(splitKey[2]);
 							string strSymbol = splitKey[3];
@@ -2252,7 +2252,7 @@ namespace BriroDor
 								// The lookup is keyed by product type. The chosen entry's element
 								// 0 replaces the symbol text.
 								m_objfrmPortfolio_m_eventGetExpiry(nMarketIdfq, nMessageIdfq, productType, ref slSeries);
-								if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+								if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
 								{
 									if (slSeries.Count > 0)
 									{
@@ -2267,7 +2267,7 @@ namespace BriroDor
 								}
 								else
 								{
-									if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR))
+									if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR))
 									{
 										if (slSeries.Count > 1)
 										{
@@ -2282,7 +2282,7 @@ namespace BriroDor
 									}
 									else
 									{
-										if (f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+										if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
 										{
 											if (slSeries.Count > 2)
 											{
@@ -2304,7 +2304,7 @@ namespace BriroDor
 							// strSymbol after the first encoding.
 							arrSymbolfq = System.Text.Encoding.ASCII.GetBytes(strSymbol);
 
-							if (-1 == LorvaDex_ACE.CACEFAOTouchlineDetail.CreateKey(
+							if (-1 == TickerPlant_ACE.CACEFAOTouchlineDetail.CreateKey(
 								  nMarketIdfq, nMessageIdfq, nContractIDfq, arrSymbolfq,
 								  arrProductType,
 								  ref f_strKey))

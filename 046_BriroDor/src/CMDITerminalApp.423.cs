@@ -4,56 +4,56 @@ using System.Timers;
 using System.Net.Sockets;
 using System.Text;
 
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 
-using LorvaDex_NSE;
-using LorvaDex_CCIL;
-using LorvaDex_NCX;
-using LorvaDex_Global;
-using LorvaDex_ICEX;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_BSE;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_BSEINX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_PRECIOUSMETAL;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_LME;
-using LorvaDex_TPContributors;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_CMOTSNews;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using TickerPlant_NSE;
+using TickerPlant_CCIL;
+using TickerPlant_NCX;
+using TickerPlant_Global;
+using TickerPlant_ICEX;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_BSE;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_BSEINX;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_LME;
+using TickerPlant_TPContributors;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_CMOTSNews;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 
 using NDde.Server;
 
@@ -119,13 +119,13 @@ namespace BriroDor
 							// stale value cannot pass.
 							int l_nEventFlag =  Convert.ToInt32(l_strScripDetails[2]);
 							nEventFlag = 0;
-							LorvaDex_BSE.CLorvaDexBSEEQScripInfo l_objEQScrip = new LorvaDex_BSE.CLorvaDexBSEEQScripInfo();
+							TickerPlant_BSE.CTickerPlantBSEEQScripInfo l_objEQScrip = new TickerPlant_BSE.CTickerPlantBSEEQScripInfo();
 							// If the equity scrip lookup fails, the key can still be a
 							// market-breadth record. Only when both lookups fail is it missing and
 							// logged.
 							if(m_objBSEDataInfo.GetBSEEQScrip(l_nEventFlag,ref nEventFlag,ref l_objEQScrip) == -1 )
 							{
-								LorvaDex_Common.CLorvaDexEquityMarketBreadthIndicatorInfo l_objMarketBreadthInfo = new LorvaDex_Common.CLorvaDexEquityMarketBreadthIndicatorInfo();
+								TickerPlant_Common.CLorvaDexEquityMarketBreadthIndicatorInfo l_objMarketBreadthInfo = new TickerPlant_Common.CLorvaDexEquityMarketBreadthIndicatorInfo();
 								if(m_objBSEDataInfo.GetBSEEQMarketBreadthMasterRecord(l_nEventFlag,ref nEventFlag,ref l_objMarketBreadthInfo) == -1)
 								{
 									f_nIsKeyExist = 0;
@@ -136,7 +136,7 @@ namespace BriroDor
 							// that case the market-breadth record is tried once more.
 							if(nEventFlag == 0)
 							{
-								LorvaDex_Common.CLorvaDexEquityMarketBreadthIndicatorInfo l_objMarketBreadthInfo = new LorvaDex_Common.CLorvaDexEquityMarketBreadthIndicatorInfo();
+								TickerPlant_Common.CLorvaDexEquityMarketBreadthIndicatorInfo l_objMarketBreadthInfo = new TickerPlant_Common.CLorvaDexEquityMarketBreadthIndicatorInfo();
 								if(m_objBSEDataInfo.GetBSEEQMarketBreadthMasterRecord(l_nEventFlag,ref nEventFlag,ref l_objMarketBreadthInfo) == -1)
 								{
 									f_nIsKeyExist = 0;
@@ -154,7 +154,7 @@ namespace BriroDor
 							// nEventFlag is reset so the index lookup alone decides the check
 							// below.
 							nEventFlag = 0;
-							LorvaDex_BSE.CTerminalGarnoTecMasterInfo l_objIndexRecord = new LorvaDex_BSE.CTerminalGarnoTecMasterInfo();
+							TickerPlant_BSE.CTerminalGarnoTecMasterInfo l_objIndexRecord = new TickerPlant_BSE.CTerminalGarnoTecMasterInfo();
 							if(m_objBSEDataInfo.GetBSEEQIndexMasterRecord(l_nBSEEvent,ref nEventFlag,ref l_objIndexRecord) == -1)
 							{
 								f_nIsKeyExist = 0;
@@ -189,13 +189,13 @@ namespace BriroDor
 									l_nScripCode = l_strScripDetails[3];
 								}
 								byte[] l_objScripCode = System.Text.Encoding.ASCII.GetBytes(l_nScripCode);
-								LorvaDex_NSE.CLorvaDexNSEEQScripInfo l_objEQScrip = new LorvaDex_NSE.CLorvaDexNSEEQScripInfo();
+								TickerPlant_NSE.CLorvaDexNSEEQScripInfo l_objEQScrip = new TickerPlant_NSE.CLorvaDexNSEEQScripInfo();
 								// The fixed byte 'N' is passed with every NSE equity lookup. If
 								// the scrip lookup fails, the market-breadth master is the
 								// fallback, as for BSE.
 								if(m_objNSEDataInfo.GetNSEEQScrip(l_nEventFlag,l_objScripCode,(byte)'N',ref l_objEQScrip) == -1 )
 								{
-									LorvaDex_Common.CLorvaDexEquityMarketBreadthIndicatorInfo l_objMarketBreadthInfo = new LorvaDex_Common.CLorvaDexEquityMarketBreadthIndicatorInfo();
+									TickerPlant_Common.CLorvaDexEquityMarketBreadthIndicatorInfo l_objMarketBreadthInfo = new TickerPlant_Common.CLorvaDexEquityMarketBreadthIndicatorInfo();
 									if(m_objNSEDataInfo.GetNSEEQMarketBreadthMasterRecord(l_nEventFlag,l_objScripCode,ref l_objMarketBreadthInfo) == -1)
 									{
 										f_nIsKeyExist = 0;
@@ -205,7 +205,7 @@ namespace BriroDor
 								break;
 								case (int)MESSAGETYPE.INDEX_MASTER:
 								int l_nNSEEvent = Convert.ToInt32(l_strScripDetails[2]);
-								LorvaDex_NSE.CLorvaDexNSEEQIndexMasterInfo l_objIndexRecord = new LorvaDex_NSE.CLorvaDexNSEEQIndexMasterInfo();
+								TickerPlant_NSE.CTickerPlantNSEEQIndexMasterInfo l_objIndexRecord = new TickerPlant_NSE.CTickerPlantNSEEQIndexMasterInfo();
 								if(m_objNSEDataInfo.GetNSEIndexMasterRecord(nDataSource,nExchangeCode,l_nNSEEvent,ref l_objIndexRecord) == -1)
 								{
 									f_nIsKeyExist = 0;
@@ -227,7 +227,7 @@ namespace BriroDor
 							l_nInstType						= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[6]);
 							int l_nExpDate					= Convert.ToInt32(l_strScripDetails[5]);
 							int l_nStrikePrice				= Convert.ToInt32(l_strScripDetails[4]);
-							LorvaDex_NSE.CLorvaDexNSEFAOScripInfo l_objFAOScrip = new LorvaDex_NSE.CLorvaDexNSEFAOScripInfo();
+							TickerPlant_NSE.CLorvaDexNSEFAOScripInfo l_objFAOScrip = new TickerPlant_NSE.CLorvaDexNSEFAOScripInfo();
 							if(m_objNSEDataInfo.GetNSEFAOScrip(l_nFAOEventFlag,l_strScripGroupID,l_nStrikePrice,l_nExpDate,l_nInstType,ref l_objFAOScrip) == -1)
 							{
 								f_nIsKeyExist = 0;
@@ -254,7 +254,7 @@ namespace BriroDor
 							int l_nExpDate2					= Convert.ToInt32(l_strScripDetails[10]);
 							int l_nStrikePrice2				= Convert.ToInt32(l_strScripDetails[9]);
 
-							LorvaDex_NSE.CLorvaDexNSEFAOASpreadScripInfo l_objFAOASpreadScrip = new LorvaDex_NSE.CLorvaDexNSEFAOASpreadScripInfo();
+							TickerPlant_NSE.CLorvaDexNSEFAOASpreadScripInfo l_objFAOASpreadScrip = new TickerPlant_NSE.CLorvaDexNSEFAOASpreadScripInfo();
 							if(m_objNSEDataInfo.GetNSEFAOSpreadScrip(l_nEventFlag1,l_strScripGroupID1,l_nStrikePrice1,l_nExpDate1,l_nInstType1,l_nslot1,l_strScripGroupID2,l_nStrikePrice2,l_nExpDate2,l_nInstType2,ref l_objFAOASpreadScrip) == -1)
 							{
 								f_nIsKeyExist = 0;
@@ -267,7 +267,7 @@ namespace BriroDor
 							// length of field 3.
 							byte [] l_strWDMScripID		= new byte[26];
 							l_strWDMScripID				= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[3]);
-							LorvaDex_NSE.CLorvaDexNSEWDMScripInfo l_objWDMScrip = new LorvaDex_NSE.CLorvaDexNSEWDMScripInfo();
+							TickerPlant_NSE.CLorvaDexNSEWDMScripInfo l_objWDMScrip = new TickerPlant_NSE.CLorvaDexNSEWDMScripInfo();
 							if(m_objNSEDataInfo.GetNSEWDMScrip(l_nEventFlag2,l_strWDMScripID,ref l_objWDMScrip) == -1)
 							{
 								f_nIsKeyExist = 0;
@@ -294,7 +294,7 @@ namespace BriroDor
 								int l_nStrikePrice	= Convert.ToInt32(l_strScripDetails[5]);
 								byte [] l_strInstType		= new byte[3];
 								l_strInstType		= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[6]);
-								LorvaDex_MCX.CLorvaDexMCXScripInfo l_objMCXScrip = new LorvaDex_MCX.CLorvaDexMCXScripInfo();
+								TickerPlant_MCX.CLorvaDexMCXScripInfo l_objMCXScrip = new TickerPlant_MCX.CLorvaDexMCXScripInfo();
 								if(m_objMCXDataInfo.GetMCXFAOScripInfo(l_nStreamID,l_nSeriesID,l_strInstType,l_nExpDate,l_nStrikePrice,ref l_objMCXScrip) == -1)
 								{
 									f_nIsKeyExist = 0;
@@ -302,9 +302,9 @@ namespace BriroDor
 								}
 								break;
 							case (int)MESSAGETYPE.INDEX_MASTER:
-								LorvaDex_MCX.CTerminalMCXIndexMasterInfo l_objMCXIndex = new LorvaDex_MCX.CTerminalMCXIndexMasterInfo();
+								TickerPlant_MCX.CTerminalMCXIndexMasterInfo l_objMCXIndex = new TickerPlant_MCX.CTerminalMCXIndexMasterInfo();
 								int l_nMCXEvent = Convert.ToInt32(l_strScripDetails[2]);
-								LorvaDex_MCX.CLorvaDexMCXIndex l_objMCXRootIndex = new LorvaDex_MCX.CLorvaDexMCXIndex();
+								TickerPlant_MCX.CTickerPlantMCXIndex l_objMCXRootIndex = new TickerPlant_MCX.CTickerPlantMCXIndex();
 								// Index master lookups take source and subtype as well as the
 								// event number from field 2.
 								if(m_objMCXDataInfo.GetMCXIndexMasterRecord(nDataSource,nExchangeCode,l_nMCXEvent,ref l_objMCXIndex) == -1)
@@ -325,7 +325,7 @@ namespace BriroDor
 								// not read.
 								int l_nStreamID1	= Convert.ToInt32(l_strScripDetails[2]);
 								int l_nSeriesID1	= Convert.ToInt32(l_strScripDetails[3]);
-								LorvaDex_MCX.CLorvaDexMCXScripInfo l_objMCXSpotScrip = new LorvaDex_MCX.CLorvaDexMCXScripInfo();
+								TickerPlant_MCX.CLorvaDexMCXScripInfo l_objMCXSpotScrip = new TickerPlant_MCX.CLorvaDexMCXScripInfo();
 								if(m_objMCXDataInfo.GetMCXSpotScripInfo(l_nStreamID1,l_nSeriesID1,ref l_objMCXSpotScrip) == -1)
 								{
 									f_nIsKeyExist = 0;
@@ -333,9 +333,9 @@ namespace BriroDor
 								}											
 								break;
 							case (int)MESSAGETYPE.INDEX_MASTER:
-								LorvaDex_MCX.CTerminalMCXIndexMasterInfo l_objMCXIndex1 = new LorvaDex_MCX.CTerminalMCXIndexMasterInfo();
+								TickerPlant_MCX.CTerminalMCXIndexMasterInfo l_objMCXIndex1 = new TickerPlant_MCX.CTerminalMCXIndexMasterInfo();
 								int l_nMCXEvent1 = Convert.ToInt32(l_strScripDetails[2]);
-								LorvaDex_MCX.CLorvaDexMCXIndex l_objMCXRootIndex1 = new LorvaDex_MCX.CLorvaDexMCXIndex();
+								TickerPlant_MCX.CTickerPlantMCXIndex l_objMCXRootIndex1 = new TickerPlant_MCX.CTickerPlantMCXIndex();
 								if(m_objMCXDataInfo.GetMCXIndexMasterRecord(nDataSource,nExchangeCode,l_nMCXEvent1,ref l_objMCXIndex1) == -1)
 								{
 									f_nIsKeyExist = 0;
@@ -367,7 +367,7 @@ namespace BriroDor
 								byte [] l_strInstType		= new byte[3];
 								l_strInstType		= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[6]);
 								byte [] l_strInstSubType	= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[8]);
-								LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo l_objNCDEXScrip = new LorvaDex_NCDEX.CLorvaDexNCDEXScripInfo();
+								TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo l_objNCDEXScrip = new TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo();
 								if(m_objNCDEXDataInfo.GetNCDEXFAOScripInfo(l_nStreamID,l_strSeriesID,l_nExpDate,l_nStrikePrice,l_strInstType,l_strInstSubType,ref l_objNCDEXScrip) == -1)
 								{
 									f_nIsKeyExist = 0;
@@ -375,7 +375,7 @@ namespace BriroDor
 								}
 								break;
 							case (int)MESSAGETYPE.INDEX_MASTER:
-								LorvaDex_NCDEX.CLorvaDexNCDEXIndexMasterInfo l_objNCDEXIndex = new LorvaDex_NCDEX.CLorvaDexNCDEXIndexMasterInfo();
+								TickerPlant_NCDEX.CLorvaDexNCDEXIndexMasterInfo l_objNCDEXIndex = new TickerPlant_NCDEX.CLorvaDexNCDEXIndexMasterInfo();
 								int l_nNCDEXEvent = Convert.ToInt32(l_strScripDetails[2]);
 								if(m_objNCDEXDataInfo.GetNCDEXIndexMasterRecord(nDataSource,nExchangeCode,l_nNCDEXEvent,ref l_objNCDEXIndex) == -1)
 								{
@@ -393,7 +393,7 @@ namespace BriroDor
 							// NCDEX spot is only checked for index masters. Other message types
 							// keep the key as existing.
 							case (int)MESSAGETYPE.INDEX_MASTER:
-								LorvaDex_NCDEX.CLorvaDexNCDEXIndexMasterInfo l_objNCDEXIndex1 = new LorvaDex_NCDEX.CLorvaDexNCDEXIndexMasterInfo();
+								TickerPlant_NCDEX.CLorvaDexNCDEXIndexMasterInfo l_objNCDEXIndex1 = new TickerPlant_NCDEX.CLorvaDexNCDEXIndexMasterInfo();
 								int l_nNCDEXEvent1 = Convert.ToInt32(l_strScripDetails[2]);
 								if(m_objNCDEXDataInfo.GetNCDEXIndexMasterRecord(nDataSource,nExchangeCode,l_nNCDEXEvent1,ref l_objNCDEXIndex1) == -1)
 								{
@@ -419,7 +419,7 @@ namespace BriroDor
 						int l_nCOMEXStreamID		= Convert.ToInt32(l_strScripDetails[2]);
 						byte [] l_strCOMEXIssueID		= new byte[21];
 						l_strCOMEXIssueID		= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[3]);
-						LorvaDex_COMEX.CLorvaDexCOMEXScripInfo l_objCOMEXScrip = new LorvaDex_COMEX.CLorvaDexCOMEXScripInfo();
+						TickerPlant_COMEX.CLorvaDexCOMEXScripInfo l_objCOMEXScrip = new TickerPlant_COMEX.CLorvaDexCOMEXScripInfo();
 						if(m_objCOMEXDataInfo.GetCOMEXFAOScripInfo(l_nCOMEXStreamID,l_strCOMEXIssueID,ref l_objCOMEXScrip) == -1)
 						{
 							f_nIsKeyExist = 0;
@@ -434,7 +434,7 @@ namespace BriroDor
 					int l_nNYMEXStreamID		= Convert.ToInt32(l_strScripDetails[2]);
 					byte [] l_strNYMEXIssueID		= new byte[21];
 					l_strNYMEXIssueID		= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[3]);
-					LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo l_objNYMEXScrip = new LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo();
+					TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo l_objNYMEXScrip = new TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo();
 					if(m_objNYMEXDataInfo.GetNYMEXFAOScripInfo(l_nNYMEXStreamID,l_strNYMEXIssueID,ref l_objNYMEXScrip) == -1)
 					{
 						f_nIsKeyExist = 0;
@@ -446,7 +446,7 @@ namespace BriroDor
 					int l_nLMEStreamID		= Convert.ToInt32(l_strScripDetails[2]);
 					byte [] l_strLMEIssueID		= new byte[15];
 					l_strLMEIssueID		= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[3]);
-					LorvaDex_LME.CLorvaDexLMEScripInfo l_objLMEScrip = new LorvaDex_LME.CLorvaDexLMEScripInfo();
+					TickerPlant_LME.CLorvaDexLMEScripInfo l_objLMEScrip = new TickerPlant_LME.CLorvaDexLMEScripInfo();
 					// LME passes the subtype into the lookup instead of testing it here.
 					if(m_objLMEDataInfo.GetLMEScripInfo(nExchangeCode,l_nLMEStreamID,l_strLMEIssueID,ref l_objLMEScrip) == -1)
 					{
@@ -458,7 +458,7 @@ namespace BriroDor
 					int l_nPMStreamID		= Convert.ToInt32(l_strScripDetails[2]);
 					byte [] l_strPMIssueID		= new byte[21];
 					l_strPMIssueID		= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[3]);
-					LorvaDex_PRECIOUSMETAL.CLorvaDexPreciousMetalScripInfo l_objPreciousMtlScrip = new LorvaDex_PRECIOUSMETAL.CLorvaDexPreciousMetalScripInfo();
+					TickerPlant_PRECIOUSMETAL.CLorvaDexPreciousMetalScripInfo l_objPreciousMtlScrip = new TickerPlant_PRECIOUSMETAL.CLorvaDexPreciousMetalScripInfo();
 					if(m_objPRECIOUSMETALDataInfo.GetPreciousMetalScripInfo(l_nPMStreamID,l_strPMIssueID,l_objPreciousMtlScrip) == -1)
 					{
 						f_nIsKeyExist = 0;
@@ -474,7 +474,7 @@ namespace BriroDor
 							// length of field 3.
 							byte [] l_strForwardSeriesID= new byte[4];
 							l_strForwardSeriesID		= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[3]);
-							LorvaDex_INTL_FOREX.CLorvaDexIntlFOREXScripInfo l_objFwdScrip = new LorvaDex_INTL_FOREX.CLorvaDexIntlFOREXScripInfo();
+							TickerPlant_INTL_FOREX.CTickerPlantIntlFOREXScripInfo l_objFwdScrip = new TickerPlant_INTL_FOREX.CTickerPlantIntlFOREXScripInfo();
 							if(m_objIntlFOREXDataInfo.GetIntlFOREXFwdScripInfo(l_nForwardStreamID,l_strForwardSeriesID,l_objFwdScrip) == -1)
 							{
 								f_nIsKeyExist = 0;
@@ -485,7 +485,7 @@ namespace BriroDor
 							int l_nSpotStreamID		= Convert.ToInt32(l_strScripDetails[2]);
 							byte [] l_strSpotSeriesID= new byte[4];
 							l_strSpotSeriesID		= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[3]);
-							LorvaDex_INTL_FOREX.CLorvaDexIntlFOREXScripInfo l_objSpotScrip = new LorvaDex_INTL_FOREX.CLorvaDexIntlFOREXScripInfo();
+							TickerPlant_INTL_FOREX.CTickerPlantIntlFOREXScripInfo l_objSpotScrip = new TickerPlant_INTL_FOREX.CTickerPlantIntlFOREXScripInfo();
 							if(m_objIntlFOREXDataInfo.GetIntlFOREXSpotScripInfo(l_nSpotStreamID,l_strSpotSeriesID,l_objSpotScrip) == -1)
 							{
 								f_nIsKeyExist = 0;
@@ -505,7 +505,7 @@ namespace BriroDor
 							// length of field 3.
 							byte [] l_strForwardSeriesID= new byte[3];
 							l_strForwardSeriesID		= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[3]);
-							LorvaDex_TPContributors.CLorvaDexTPContributorsFOREXScripInfo l_objFwdScrip = new LorvaDex_TPContributors.CLorvaDexTPContributorsFOREXScripInfo();
+							TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXScripInfo l_objFwdScrip = new TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXScripInfo();
 							if(m_objTPContributorsDataInfo.GetTPContributorsFWDScripInfo(l_nForwardStreamID,l_strForwardSeriesID,l_objFwdScrip) == -1)
 							{
 								f_nIsKeyExist = 0;
@@ -516,7 +516,7 @@ namespace BriroDor
 							int l_nSpotStreamID		= Convert.ToInt32(l_strScripDetails[2]);
 							byte [] l_strSpotSeriesID= new byte[3];
 							l_strSpotSeriesID		= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[3]);
-							LorvaDex_TPContributors.CLorvaDexTPContributorsFOREXScripInfo l_objSpotScrip = new LorvaDex_TPContributors.CLorvaDexTPContributorsFOREXScripInfo();
+							TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXScripInfo l_objSpotScrip = new TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXScripInfo();
 							if(m_objTPContributorsDataInfo.GetTPContributorsSpotScripInfo(l_nSpotStreamID,l_strSpotSeriesID,l_objSpotScrip) == -1)
 							{
 								f_nIsKeyExist = 0;
@@ -529,7 +529,7 @@ namespace BriroDor
 							int l_nCrossCurrencySymbolID		= Convert.ToInt32(l_strScripDetails[2]);										
 							byte [] l_strCrossCurrencySeriesID= new byte[7];
 							l_strCrossCurrencySeriesID		= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[3]);									
-							LorvaDex_TPContributors.CLorvaDexTPContributorsFOREXScripInfo l_objCrossCurrencyScrip = new LorvaDex_TPContributors.CLorvaDexTPContributorsFOREXScripInfo();
+							TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXScripInfo l_objCrossCurrencyScrip = new TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXScripInfo();
 							if(m_objTPContributorsDataInfo.GetTPContributorCrossCurrencyScripInfo(l_strCrossCurrencySeriesID,l_objCrossCurrencyScrip) == -1)
 							{
 								f_nIsKeyExist = 0;
@@ -552,7 +552,7 @@ namespace BriroDor
 							int l_nStrikePrice1	= Convert.ToInt32(l_strScripDetails[6]);
 							byte [] l_strInstType1		= new byte[3];
 							l_strInstType1		= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[4]);
-							LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo l_objMCXSEScrip = new LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo();
+							TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo l_objMCXSEScrip = new TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo();
 							// The stream constant MCX_STREAM_ID.USLTP is always the first argument
 							// here. The key's own stream goes second.
 							if(m_objMCXSEDataInfo.GetMCXSEScripInfo((int)MCX_STREAM_ID.USLTP,l_nStreamID1,l_nSeriesID,l_strInstType1,l_nExpDate1,l_nStrikePrice1,ref l_objMCXSEScrip) == -1)
@@ -570,12 +570,12 @@ namespace BriroDor
 									// Field 3 is read as a short. A value outside -32768..32767
 									// throws OverflowException.
 									short l_nExpDate	= Convert.ToInt16(l_strScripDetails[3]);
-									LorvaDex_MCX_SE.CLorvaDexMCXSEEQScripInfo l_objMCXSEEQScrip = new LorvaDex_MCX_SE.CLorvaDexMCXSEEQScripInfo();
+									TickerPlant_MCX_SE.CLorvaDexMCXSEEQScripInfo l_objMCXSEEQScrip = new TickerPlant_MCX_SE.CLorvaDexMCXSEEQScripInfo();
 									// As with NSE, a failed equity lookup falls back to the
 									// market-breadth master before the key counts as missing.
 									if(m_objMCXSEDataInfo.GetMCXSEEQScrip(l_nStreamID,l_strSeriesID,l_nExpDate,ref l_objMCXSEEQScrip) == -1)
 									{
-										LorvaDex_Common.CLorvaDexEquityMarketBreadthIndicatorInfo l_objMarketBreadthInfo = new LorvaDex_Common.CLorvaDexEquityMarketBreadthIndicatorInfo();
+										TickerPlant_Common.CLorvaDexEquityMarketBreadthIndicatorInfo l_objMarketBreadthInfo = new TickerPlant_Common.CLorvaDexEquityMarketBreadthIndicatorInfo();
 										if(m_objMCXSEDataInfo.GetMCXSEEQMarketBreadthMasterRecord(l_nStreamID,l_strSeriesID,ref l_objMarketBreadthInfo) == -1)
 										{
 											f_nIsKeyExist = 0;
@@ -585,7 +585,7 @@ namespace BriroDor
 									break;
 								case (int)MESSAGETYPE.INDEX_MASTER:
 									int l_nMCXSEEvent = Convert.ToInt32(l_strScripDetails[2]);
-									LorvaDex_MCX_SE.CLorvaDexMCXSEEQIndexMasterInfo l_objMCXSEEQIndex = new LorvaDex_MCX_SE.CLorvaDexMCXSEEQIndexMasterInfo();
+									TickerPlant_MCX_SE.CLorvaDexMCXSEEQIndexMasterInfo l_objMCXSEEQIndex = new TickerPlant_MCX_SE.CLorvaDexMCXSEEQIndexMasterInfo();
 									if(m_objMCXSEDataInfo.GetMCXSEIndexMasterRecord(nDataSource,nExchangeCode,l_nMCXSEEvent,ref l_objMCXSEEQIndex) == -1)
 									{
 										f_nIsKeyExist = 0;
@@ -606,7 +606,7 @@ namespace BriroDor
 							int l_nExpDate2	= Convert.ToInt32(l_strScripDetails[6]);
 							int l_nOptionType2 = Convert.ToInt32(l_strScripDetails[5]);
 
-						LorvaDex_MCX_SE.CLorvaDexMCXSEDERScripInfo	l_objMCXSEDERScrip = new LorvaDex_MCX_SE.CLorvaDexMCXSEDERScripInfo();
+						TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo	l_objMCXSEDERScrip = new TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo();
 							if(m_objMCXSEDataInfo.GetMCXSEDERScrip(l_nStreamID2,l_StrikePrice2,null,l_nOptionType2,l_nExpDate2,l_strInstType2,ref l_objMCXSEDERScrip) == -1 )
 							{
 								f_nIsKeyExist = 0;
@@ -630,7 +630,7 @@ namespace BriroDor
 						l_nInstType3					= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[6]);
 						int l_nExpDate3					= Convert.ToInt32(l_strScripDetails[5]);
 						int l_nStrikePrice3				= Convert.ToInt32(l_strScripDetails[4]);
-						LorvaDex_NCX.CLorvaDexNCXFAOScripInfo l_objNCXScrip = new LorvaDex_NCX.CLorvaDexNCXFAOScripInfo();
+						TickerPlant_NCX.CLorvaDexNCXFAOScripInfo l_objNCXScrip = new TickerPlant_NCX.CLorvaDexNCXFAOScripInfo();
 						if(m_objNCXDataInfo.GetNCXFAOScrip(l_nStreamID3,l_strScripGroupID3,l_nStrikePrice3,l_nExpDate3,l_nInstType3,ref l_objNCXScrip) == -1)
 						{
 							f_nIsKeyExist = 0;
@@ -653,7 +653,7 @@ namespace BriroDor
 						l_strBSECOMScripID					= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[5]);
 						int l_nBSECOMStrikePrice				= Convert.ToInt32(l_strScripDetails[7]);
 						int l_nBSECOMExpDate					= Convert.ToInt32(l_strScripDetails[6]);
-						LorvaDex_BSECOM.CLorvaDexBSECOMScripInfo l_objBSECOMScrip = new LorvaDex_BSECOM.CLorvaDexBSECOMScripInfo();
+						TickerPlant_BSECOM.CLorvaDexBSECOMScripInfo l_objBSECOMScrip = new TickerPlant_BSECOM.CLorvaDexBSECOMScripInfo();
 						if(m_objBSECOMDataInfo.GetBSECOMScrip(l_nBSECOMStreamID,l_nBSECOMOptionType,l_strBSECOMScripGroupID,l_strBSECOMScripID,l_nBSECOMExpDate,l_nBSECOMStrikePrice,l_nBSECOMInstType,ref l_objBSECOMScrip) == -1)
 						{
 							f_nIsKeyExist = 0;
@@ -678,7 +678,7 @@ namespace BriroDor
 						byte l_nNSECOMOptionType	= Convert.ToByte('N');
 						int l_nNSECOMExpDate					= Convert.ToInt32(l_strScripDetails[6]);
 						int l_nNSECOMStrikePrice				= Convert.ToInt32(l_strScripDetails[5]);
-						LorvaDex_NSECOM.CLorvaDexNSECOMFAOScripInfo l_objNSECOMScrip = new LorvaDex_NSECOM.CLorvaDexNSECOMFAOScripInfo();
+						TickerPlant_NSECOM.CLorvaDexNSECOMFAOScripInfo l_objNSECOMScrip = new TickerPlant_NSECOM.CLorvaDexNSECOMFAOScripInfo();
 
 						if(m_objNSECOMDataInfo.GetNSECOMFAOScrip(l_nNSECOMStreamID2,l_strNSECOMScripGroupID2,l_strNSECOMSymbol2,l_nNSECOMStrikePrice,l_nNSECOMExpDate,l_nNSECOMInstType2,l_nNSECOMOptionType,ref l_objNSECOMScrip) == -1)
 						{
@@ -704,7 +704,7 @@ namespace BriroDor
 							// Convert.ToChar(string) needs exactly one character. Empty or longer
 							// text throws FormatException.
 							byte l_nSOMFlag				= Convert.ToByte(Convert.ToChar(l_strScripDetails[9]));
-							LorvaDex_CCIL.CLorvaDexCCILRBINDSOMScripInfo l_objSOMScrip = new LorvaDex_CCIL.CLorvaDexCCILRBINDSOMScripInfo();
+							TickerPlant_CCIL.CLorvaDexCCILRBINDSOMScripInfo l_objSOMScrip = new TickerPlant_CCIL.CLorvaDexCCILRBINDSOMScripInfo();
 							// CCIL lookups report through the ref nEventFlag, which is still 0
 							// from its declaration. If a lookup leaves it 0, the key is missing
 							// even without a -1 return.
@@ -723,7 +723,7 @@ namespace BriroDor
 							byte [] l_strCallMoneyPart1	= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[3]);
 							byte [] l_strCallMoneyPart2	= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[4]);
 							byte [] l_strCallMoneyPart3	= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[5]);
-							LorvaDex_CCIL.CLorvaDexCCILRBINDSCALLMONEYScripInfo l_objCallMoneyScrip = new LorvaDex_CCIL.CLorvaDexCCILRBINDSCALLMONEYScripInfo();
+							TickerPlant_CCIL.CLorvaDexCCILRBINDSCALLMONEYScripInfo l_objCallMoneyScrip = new TickerPlant_CCIL.CLorvaDexCCILRBINDSCALLMONEYScripInfo();
 							if(m_objCCILDataInfo.GetCCILRBINDSCALLMONEYScrip(l_nCallMoneyStreamID,l_strCallMoneyPart1,l_strCallMoneyPart2,l_strCallMoneyPart3,ref nEventFlag,ref l_objCallMoneyScrip) == -1)
 							{
 								f_nIsKeyExist = 0;
@@ -738,7 +738,7 @@ namespace BriroDor
 							int l_nCBLOStreamID			= Convert.ToInt32(l_strScripDetails[2]);
 							byte [] l_strCBLOPart1		= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[3]);
 							byte [] l_strCBLOPart2		= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[4]);
-							LorvaDex_CCIL.CLorvaDexCCILCBLOScripInfo l_objCBLOScrip = new LorvaDex_CCIL.CLorvaDexCCILCBLOScripInfo();
+							TickerPlant_CCIL.CLorvaDexCCILCBLOScripInfo l_objCBLOScrip = new TickerPlant_CCIL.CLorvaDexCCILCBLOScripInfo();
 							if(m_objCCILDataInfo.GetCCILCBLOScrip(l_nCBLOStreamID,l_strCBLOPart1,l_strCBLOPart2,ref nEventFlag,ref l_objCBLOScrip) == -1)
 							{
 								f_nIsKeyExist = 0;
@@ -752,7 +752,7 @@ namespace BriroDor
 						case (int)SUBTYPEOFDATASOURCETYPE.CCIL_REPO:
 							int l_nREPOStreamID			= Convert.ToInt32(l_strScripDetails[2]);
 							byte [] l_strREPOPart1		= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[3]);
-							LorvaDex_CCIL.CLorvaDexCCILREPOScripInfo l_objREPOScrip = new LorvaDex_CCIL.CLorvaDexCCILREPOScripInfo();
+							TickerPlant_CCIL.CLorvaDexCCILREPOScripInfo l_objREPOScrip = new TickerPlant_CCIL.CLorvaDexCCILREPOScripInfo();
 							if(m_objCCILDataInfo.GetCCILREPOScrip(l_nREPOStreamID,l_strREPOPart1,ref nEventFlag,ref l_objREPOScrip) == -1)
 							{
 								f_nIsKeyExist = 0;
@@ -766,7 +766,7 @@ namespace BriroDor
 						case (int)SUBTYPEOFDATASOURCETYPE.CCIL_CALL:
 							int l_nCALLStreamID			= Convert.ToInt32(l_strScripDetails[2]);
 							byte [] l_strCALLPart1		= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[3]);
-							LorvaDex_CCIL.CLorvaDexCCILCALLScripInfo l_objCALLScrip = new LorvaDex_CCIL.CLorvaDexCCILCALLScripInfo();
+							TickerPlant_CCIL.CLorvaDexCCILCALLScripInfo l_objCALLScrip = new TickerPlant_CCIL.CLorvaDexCCILCALLScripInfo();
 							if(m_objCCILDataInfo.GetCCILCALLScrip(l_nCALLStreamID,l_strCALLPart1,ref nEventFlag,ref l_objCALLScrip) == -1)
 							{
 								f_nIsKeyExist = 0;
@@ -790,7 +790,7 @@ namespace BriroDor
 						// 3 for all three subtypes.
 						int l_nCommodityID = Convert.ToInt32(l_strScripDetails[2]);
 						byte[] l_strRBICode = System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[3]);
-						LorvaDex_GeneralFeed.CLorvaDexGeneralFeedScripInfo l_objCommodityInfo = new LorvaDex_GeneralFeed.CLorvaDexGeneralFeedScripInfo();
+						TickerPlant_GeneralFeed.CLorvaDexGeneralFeedScripInfo l_objCommodityInfo = new TickerPlant_GeneralFeed.CLorvaDexGeneralFeedScripInfo();
 						
 						if(m_objGeneralFeedDataInfo.GetGeneralFeedCommodityScripInfo(l_nCommodityID,l_strRBICode,ref l_objCommodityInfo)  == -1 )
 						{
@@ -801,7 +801,7 @@ namespace BriroDor
 						case (int)SUBTYPEOFDATASOURCETYPE.DOW_JONES_MONEYMARKET:
 						int l_nRate = Convert.ToInt32(l_strScripDetails[2]);
 						byte [] l_strScripCode = System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[3]);
-						LorvaDex_GeneralFeed.CLorvaDexGeneralFeedScripInfo l_objMoneyMarketInfo = new LorvaDex_GeneralFeed.CLorvaDexGeneralFeedScripInfo();					
+						TickerPlant_GeneralFeed.CLorvaDexGeneralFeedScripInfo l_objMoneyMarketInfo = new TickerPlant_GeneralFeed.CLorvaDexGeneralFeedScripInfo();					
 						if(m_objGeneralFeedDataInfo.GetGeneralFeedMoneyMarketsScripInfo(l_nRate,l_strScripCode,ref l_objMoneyMarketInfo)  == -1 )
 						{
 							f_nIsKeyExist = 0;
@@ -811,7 +811,7 @@ namespace BriroDor
 						case (int)SUBTYPEOFDATASOURCETYPE.DOW_JONES_RBIRATES:
 						int l_nRBIRateID = Convert.ToInt32(l_strScripDetails[2]);
 						byte [] l_strRBIRateCode = System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[3]);
-						LorvaDex_GeneralFeed.CLorvaDexGeneralFeedScripInfo l_objRbiRefRateInfo = new LorvaDex_GeneralFeed.CLorvaDexGeneralFeedScripInfo();
+						TickerPlant_GeneralFeed.CLorvaDexGeneralFeedScripInfo l_objRbiRefRateInfo = new TickerPlant_GeneralFeed.CLorvaDexGeneralFeedScripInfo();
 						
 						if(m_objGeneralFeedDataInfo.GetGeneralFeedRBIRefRateScripInfo(l_nRBIRateID,l_strRBIRateCode,ref l_objRbiRefRateInfo) == -1)
 						{
@@ -831,7 +831,7 @@ namespace BriroDor
 					{
 						int l_nCBOTStreamID			= Convert.ToInt32(l_strScripDetails[2]);
 						byte[] l_strCBOTScripGroupID	= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[3]);
-						LorvaDex_CBOT.CLorvaDexCBOTScripInfo l_objCBOTScrip = new LorvaDex_CBOT.CLorvaDexCBOTScripInfo();
+						TickerPlant_CBOT.CLorvaDexCBOTScripInfo l_objCBOTScrip = new TickerPlant_CBOT.CLorvaDexCBOTScripInfo();
 						if(m_objCBOTDataInfo.GetCBOTCommodityScripInfo(l_nCBOTStreamID,l_strCBOTScripGroupID,l_objCBOTScrip) == -1)
 						{
 							f_nIsKeyExist = 0;
@@ -848,7 +848,7 @@ namespace BriroDor
 						int l_nSMXContractExpiry		= Convert.ToInt32(l_strScripDetails[4]);
 						int	l_nSMXStrikePrice			= Convert.ToInt32(l_strScripDetails[5]);
 						byte[] l_strSMXInstType			= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[6]);
-						LorvaDex_SMX.CLorvaDexSMXScripInfo l_objSMXScrip = new LorvaDex_SMX.CLorvaDexSMXScripInfo();
+						TickerPlant_SMX.CLorvaDexSMXScripInfo l_objSMXScrip = new TickerPlant_SMX.CLorvaDexSMXScripInfo();
 						if(m_objSMXDataInfo.GetSMXFAOScripInfo(l_nSMXStreamID,l_nSMXSeriasID,l_nSMXContractExpiry,l_nSMXStrikePrice,l_strSMXInstType,l_objSMXScrip ) == -1)
 						{
 							f_nIsKeyExist = 0;
@@ -861,7 +861,7 @@ namespace BriroDor
 					{
 						int l_nLIFFEStreamID			= Convert.ToInt32(l_strScripDetails[2]);
 						byte[] l_strLIFFEScripGroupID	= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[3]);
-						LorvaDex_LIFFE.CLorvaDexLIFFEScripInfo l_objLIFFEScrip = new LorvaDex_LIFFE.CLorvaDexLIFFEScripInfo();
+						TickerPlant_LIFFE.CLorvaDexLIFFEScripInfo l_objLIFFEScrip = new TickerPlant_LIFFE.CLorvaDexLIFFEScripInfo();
 						if(m_objLIFFEDataInfo.GetLIFFEFAOScripInfo(l_nLIFFEStreamID,l_strLIFFEScripGroupID,ref l_objLIFFEScrip) == -1 )
 						{
 							f_nIsKeyExist = 0;
@@ -874,7 +874,7 @@ namespace BriroDor
 					{
 						// GBOT and BFX read the group in field 3 as an integer, unlike the text
 						// groups of other exchanges.
-						LorvaDex_GBOT.CLorvaDexGBOTScripInfo l_objGBOTScrip = new LorvaDex_GBOT.CLorvaDexGBOTScripInfo();
+						TickerPlant_GBOT.CLorvaDexGBOTScripInfo l_objGBOTScrip = new TickerPlant_GBOT.CLorvaDexGBOTScripInfo();
 						int l_nGBOTStreamID = Convert.ToInt32(l_strScripDetails[2]);
 						int l_nGBOTScripGroupID = Convert.ToInt32(l_strScripDetails[3]);
 						int l_nGBOTStrikePrice = Convert.ToInt32(l_strScripDetails[4]);
@@ -891,7 +891,7 @@ namespace BriroDor
 
 					if(nExchangeCode == 1)
 					{
-						LorvaDex_BFX.CLorvaDexBFXScripInfo l_objBFXScrip = new LorvaDex_BFX.CLorvaDexBFXScripInfo();
+						TickerPlant_BFX.CLorvaDexBFXScripInfo l_objBFXScrip = new TickerPlant_BFX.CLorvaDexBFXScripInfo();
 						int l_nBFXStreamID = Convert.ToInt32(l_strScripDetails[2]);
 						int l_nBFXScripGroupID = Convert.ToInt32(l_strScripDetails[3]);
 						int l_nBFXStrikePrice = Convert.ToInt32(l_strScripDetails[4]);
@@ -916,7 +916,7 @@ namespace BriroDor
 								int l_nACEStreamID			= Convert.ToInt32(l_strScripDetails[2]);
 								byte[] l_strACEScripGroupID		= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[3]);
 								byte[] l_strACEInstType			= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[4]);
-								LorvaDex_ACE.CLorvaDexACEScripInfo l_objACEScrip = new LorvaDex_ACE.CLorvaDexACEScripInfo();
+								TickerPlant_ACE.CLorvaDexACEScripInfo l_objACEScrip = new TickerPlant_ACE.CLorvaDexACEScripInfo();
 								if(m_objACEDataInfo.GetACEFAOScripInfo(l_nACEStreamID,l_strACEInstType,l_strACEScripGroupID,l_objACEScrip) == -1 )
 								{
 									f_nIsKeyExist = 0;
@@ -937,7 +937,7 @@ namespace BriroDor
 						byte[] l_strICEXInstType		= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[7]);
 						int l_nICEXStrikePrice		= Convert.ToInt32(l_strScripDetails[6]);
 						byte[] l_strICEXSymbol			= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[4]);
-						LorvaDex_ICEX.CLorvaDexICEXScripInfo l_objICEXScrip = new LorvaDex_ICEX.CLorvaDexICEXScripInfo();
+						TickerPlant_ICEX.CLorvaDexICEXScripInfo l_objICEXScrip = new TickerPlant_ICEX.CLorvaDexICEXScripInfo();
 						if(m_objICEXDataInfo.GetICEXFAOScripInfo(l_nICEXStreamID,l_strICEXScripGroupID,l_strICEXSymbol,l_nICEXExpDate,l_nICEXStrikePrice,l_strICEXInstType,ref l_objICEXScrip) == -1)
 						{
 							f_nIsKeyExist = 0;
@@ -959,7 +959,7 @@ namespace BriroDor
 								int l_nDGCXStrikePrice		= Convert.ToInt32(l_strScripDetails[5]);
 								byte [] l_strDGCXInstType			= new byte[3];
 								l_strDGCXInstType			= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[6]);
-								LorvaDex_DGCX.CLorvaDexDGCXScripInfo l_objDGCXScrip = new LorvaDex_DGCX.CLorvaDexDGCXScripInfo();
+								TickerPlant_DGCX.CTickerPlantDGCXScripInfo l_objDGCXScrip = new TickerPlant_DGCX.CTickerPlantDGCXScripInfo();
 								if(m_objDGCXDataInfo.GetDGCXFAOScripInfo(l_nDGCXStreamID,l_nDGCXSeriesID,l_nDGCXExpDate,l_nDGCXStrikePrice,l_strDGCXInstType,l_objDGCXScrip) == -1)
 								{
 									f_nIsKeyExist = 0;
@@ -980,7 +980,7 @@ namespace BriroDor
 								int l_nNSELStreamID			= Convert.ToInt32(l_strScripDetails[2]);
 								int l_nNSELSeriesID			= Convert.ToInt32(l_strScripDetails[3]);
 								byte [] l_strNSELICCode			=  System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[4]);
-								LorvaDex_NSEL.CLorvaDexNSELScripInfo l_objNSELScrip = new LorvaDex_NSEL.CLorvaDexNSELScripInfo();
+								TickerPlant_NSEL.CLorvaDexNSELScripInfo l_objNSELScrip = new TickerPlant_NSEL.CLorvaDexNSELScripInfo();
 								if(m_objNSELDataInfo.GetNSELSPOTScripInfo(l_nNSELStreamID,l_nNSELSeriesID,l_strNSELICCode,l_objNSELScrip) == -1)
 								{
 									f_nIsKeyExist = 0;

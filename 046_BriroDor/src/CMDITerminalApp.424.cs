@@ -3,19 +3,19 @@ using System.Data;
 using System.Windows.Forms;
 using System.Text;
 using System.Resources;
-using Global = LorvaDex_Global.CGlobalVariables;
-using LorvaDex_Common;
-using LorvaDex_BSE;
-using LorvaDex_NSE;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_CCIL;
-using LorvaDex_ICEX;
-using LorvaDex_NCX;
-using LorvaDex_MCX_SE;
-using LorvaDex_NMCE;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using Global = TickerPlant_Global.CGlobalVariables;
+using TickerPlant_Common;
+using TickerPlant_BSE;
+using TickerPlant_NSE;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_CCIL;
+using TickerPlant_ICEX;
+using TickerPlant_NCX;
+using TickerPlant_MCX_SE;
+using TickerPlant_NMCE;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 
 namespace BriroDor
 {
@@ -75,7 +75,7 @@ namespace BriroDor
 						switch(nSegmentId)
 						{
 							case (int)BSECOMFAO:
-								LorvaDex_BSECOM.CLorvaDexBSECOMScripInfo oLorvaDexBSECOMScripInfo = new LorvaDex_BSECOM.CLorvaDexBSECOMScripInfo();
+								TickerPlant_BSECOM.CLorvaDexBSECOMScripInfo oLorvaDexBSECOMScripInfo = new TickerPlant_BSECOM.CLorvaDexBSECOMScripInfo();
 								
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 								nExpiryDate = Convert.ToInt32(strArrKeyDetails[3]);				
@@ -120,7 +120,7 @@ namespace BriroDor
 						switch(nSegmentId)
 						{
 							case (int)ICEXFAO:
-								LorvaDex_ICEX.CLorvaDexICEXScripInfo oLorvaDexICEXScripInfo = new CLorvaDexICEXScripInfo();
+								TickerPlant_ICEX.CLorvaDexICEXScripInfo oLorvaDexICEXScripInfo = new CLorvaDexICEXScripInfo();
 
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 								strSymbol = strArrKeyDetails[3];
@@ -161,8 +161,8 @@ namespace BriroDor
 						switch(nSegmentId)
 						{
 							case (int)BSEEQ:
-								LorvaDex_BSE.CLorvaDexBSEEQScripInfo oLorvaDexBSEScripInfo = new CLorvaDexBSEEQScripInfo();
-								LorvaDex_BSE.CTerminalGarnoTecMasterInfo oTerminalGarnoTecMasterInfo = new CTerminalGarnoTecMasterInfo();
+								TickerPlant_BSE.CTickerPlantBSEEQScripInfo oLorvaDexBSEScripInfo = new CTickerPlantBSEEQScripInfo();
+								TickerPlant_BSE.CTerminalGarnoTecMasterInfo oTerminalGarnoTecMasterInfo = new CTerminalGarnoTecMasterInfo();
 
 								nScripCode = Convert.ToInt32(strArrKeyDetails[2]);
 
@@ -258,7 +258,7 @@ namespace BriroDor
 						switch(nSegmentId)
 						{
 							case (int)MCXFAO:
-								LorvaDex_MCX.CLorvaDexMCXScripInfo oLorvaDexMCXScripInfo = new CLorvaDexMCXScripInfo();				
+								TickerPlant_MCX.CLorvaDexMCXScripInfo oLorvaDexMCXScripInfo = new CLorvaDexMCXScripInfo();				
 
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 								nExpiryDate = Convert.ToInt32(strArrKeyDetails[4]);
@@ -306,7 +306,7 @@ namespace BriroDor
 						switch(nSegmentId)
 						{
 							case (int)ACEFAO:
-								LorvaDex_ACE.CLorvaDexACEScripInfo oLorvaDexACEScripInfo = new CLorvaDexACEScripInfo();				
+								TickerPlant_ACE.CLorvaDexACEScripInfo oLorvaDexACEScripInfo = new CLorvaDexACEScripInfo();				
 
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 								// Key order for ACE: field 3 is the option type and field 4 the
@@ -388,7 +388,7 @@ namespace BriroDor
 						switch(nSegmentId)
 						{
 							case (int)COMEXFAO:
-								LorvaDex_COMEX.CLorvaDexCOMEXScripInfo oLorvaDexCOMEXScripInfo = new LorvaDex_COMEX.CLorvaDexCOMEXScripInfo();
+								TickerPlant_COMEX.CLorvaDexCOMEXScripInfo oLorvaDexCOMEXScripInfo = new TickerPlant_COMEX.CLorvaDexCOMEXScripInfo();
 
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 								strExchangeSymbol = strArrKeyDetails[3].ToString();
@@ -432,7 +432,7 @@ namespace BriroDor
 						switch(nSegmentId)
 						{
 							case (int)NYMEXFAO:
-								LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo oLorvaDexNYMEXScripInfo = new LorvaDex_NYMEX.CLorvaDexNYMEXScripInfo();
+								TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo oLorvaDexNYMEXScripInfo = new TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo();
 
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 								strExchangeSymbol = strArrKeyDetails[3].ToString();
@@ -475,7 +475,7 @@ namespace BriroDor
 						switch(nSegmentId)
 						{
 							case (int)ICEFutures:
-								LorvaDex_ICE.CLorvaDexICEFutureScripInfo oLorvaDexICEScripInfo = new LorvaDex_ICE.CLorvaDexICEFutureScripInfo();				
+								TickerPlant_ICE.CLorvaDexICEFutureScripInfo oLorvaDexICEScripInfo = new TickerPlant_ICE.CLorvaDexICEFutureScripInfo();				
 
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 								strSymbol = strArrKeyDetails[3];
@@ -521,7 +521,7 @@ namespace BriroDor
 								}
 								break;
 							case (int)ICEFuturesEurope:
-								LorvaDex_ICE.CLorvaDexICEFutureScripInfo oLorvaDexICECONTRACTScripInfo = new LorvaDex_ICE.CLorvaDexICEFutureScripInfo();				
+								TickerPlant_ICE.CLorvaDexICEFutureScripInfo oLorvaDexICECONTRACTScripInfo = new TickerPlant_ICE.CLorvaDexICEFutureScripInfo();				
 
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 								strSymbol = strArrKeyDetails[3];
@@ -564,7 +564,7 @@ namespace BriroDor
 								}
 								break;
 							case (int)ICEFuturesCommodity:
-								LorvaDex_ICE.CLorvaDexICEFutureScripInfo oLorvaDexICECOMMODITYScripInfo = new LorvaDex_ICE.CLorvaDexICEFutureScripInfo();				
+								TickerPlant_ICE.CLorvaDexICEFutureScripInfo oLorvaDexICECOMMODITYScripInfo = new TickerPlant_ICE.CLorvaDexICEFutureScripInfo();				
 
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 								strSymbol = strArrKeyDetails[3];
@@ -614,7 +614,7 @@ namespace BriroDor
 						switch(nSegmentId)
 						{
 							case (int)CMECurFAO:
-								LorvaDex_CME.CLorvaDexCMEScripInfo oLorvaDexCMEScripInfo = new LorvaDex_CME.CLorvaDexCMEScripInfo();				
+								TickerPlant_CME.CLorvaDexCMEScripInfo oLorvaDexCMEScripInfo = new TickerPlant_CME.CLorvaDexCMEScripInfo();				
 
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 								strSymbol = strArrKeyDetails[3];
@@ -656,7 +656,7 @@ namespace BriroDor
 								}
 								break;
 							case (int)CMEIRD:
-								LorvaDex_CME.CLorvaDexCMEScripInfo oLorvaDexCMEScripInfo1 = new LorvaDex_CME.CLorvaDexCMEScripInfo();				
+								TickerPlant_CME.CLorvaDexCMEScripInfo oLorvaDexCMEScripInfo1 = new TickerPlant_CME.CLorvaDexCMEScripInfo();				
 
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 								byte[] btSymbol = new byte[21];
@@ -995,7 +995,7 @@ namespace BriroDor
 						switch(nSegmentId)
 						{
 							case (int)SGXFAO:
-								LorvaDex_SGX.CLorvaDexSGXScripInfo oLorvaDexSGXScripInfo = new LorvaDex_SGX.CLorvaDexSGXScripInfo();				
+								TickerPlant_SGX.CLorvaDexSGXScripInfo oLorvaDexSGXScripInfo = new TickerPlant_SGX.CLorvaDexSGXScripInfo();				
 
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 
@@ -1065,7 +1065,7 @@ namespace BriroDor
 								{
 									nScripCode = Convert.ToInt32(strArrKeyDetails[2]);
 
-									LorvaDex_NSE.CLorvaDexNSEEQIndexMasterInfo oIndInfo = new CLorvaDexNSEEQIndexMasterInfo();
+									TickerPlant_NSE.CTickerPlantNSEEQIndexMasterInfo oIndInfo = new CTickerPlantNSEEQIndexMasterInfo();
 									int nRetval = -1;
 									// The return value is not tested. The index name is written
 									// only when the record's FT code is non-zero, and otherwise
@@ -1089,7 +1089,7 @@ namespace BriroDor
 								else
 								{
 									nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
-									LorvaDex_NSE.CLorvaDexNSEEQScripInfo oLorvaDexNSEScripInfo = new CLorvaDexNSEEQScripInfo();				
+									TickerPlant_NSE.CLorvaDexNSEEQScripInfo oLorvaDexNSEScripInfo = new CLorvaDexNSEEQScripInfo();				
 									byte[] pbScripCode = System.Text.Encoding.ASCII.GetBytes(strArrKeyDetails[3]);
 		
 									// The literal 'N' is passed as the third lookup argument. A
@@ -1121,7 +1121,7 @@ namespace BriroDor
 								break;
 
 							case (int)NSEFAO:
-								LorvaDex_NSE.CLorvaDexNSEFAOScripInfo oLorvaDexNSEFAOScripInfo = new CLorvaDexNSEFAOScripInfo();				
+								TickerPlant_NSE.CLorvaDexNSEFAOScripInfo oLorvaDexNSEFAOScripInfo = new CLorvaDexNSEFAOScripInfo();				
 
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 		
@@ -1162,7 +1162,7 @@ namespace BriroDor
 								strSymbolDetails.Append(strInstCode);
 								break;
 							case (int)NSEWDM :
-								LorvaDex_NSE.CLorvaDexNSEWDMScripInfo oLorvaDexNSEWDMScripInfo = new CLorvaDexNSEWDMScripInfo();
+								TickerPlant_NSE.CLorvaDexNSEWDMScripInfo oLorvaDexNSEWDMScripInfo = new CLorvaDexNSEWDMScripInfo();
 
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 						
@@ -1199,7 +1199,7 @@ namespace BriroDor
 						switch(nSegmentId)
 						{
 							case (int)NCXFAO:
-								LorvaDex_NCX.CLorvaDexNCXFAOScripInfo oLorvaDexNCXFAOScripInfo = new CLorvaDexNCXFAOScripInfo();
+								TickerPlant_NCX.CLorvaDexNCXFAOScripInfo oLorvaDexNCXFAOScripInfo = new CLorvaDexNCXFAOScripInfo();
 
 								// Same fields as strArrKeyDetails, so mixing the two arrays below
 								// reads one key.
@@ -1252,7 +1252,7 @@ namespace BriroDor
 						switch(nSegmentId)
 						{
 							case (int)MCXSEEQ :
-								LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo oLorvaDexMCXSEScripInfo = new LorvaDex_MCX_SE.CLorvaDexMCXSEScripInfo();
+								TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo oLorvaDexMCXSEScripInfo = new TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo();
 
 								string[] strKey5 = f_strKey.Split('|');
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
@@ -1294,7 +1294,7 @@ namespace BriroDor
 								break;
 
 							case (int)MCXSEEQI :
-								LorvaDex_MCX_SE.CLorvaDexMCXSEEQScripInfo oLorvaDexMCXSEEQScripInfo = new LorvaDex_MCX_SE.CLorvaDexMCXSEEQScripInfo();
+								TickerPlant_MCX_SE.CLorvaDexMCXSEEQScripInfo oLorvaDexMCXSEEQScripInfo = new TickerPlant_MCX_SE.CLorvaDexMCXSEEQScripInfo();
 
 								string[] strKey1 = f_strKey.Split('|');
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
@@ -1322,7 +1322,7 @@ namespace BriroDor
 								break;
 
 							case (int)MCXSEDER :
-								LorvaDex_MCX_SE.CLorvaDexMCXSEDERScripInfo oLorvaDexMCXSEDERScripInfo = new LorvaDex_MCX_SE.CLorvaDexMCXSEDERScripInfo();
+								TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo oLorvaDexMCXSEDERScripInfo = new TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo();
 						
 								string[] strKey4 = f_strKey.Split('|');
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
@@ -1369,7 +1369,7 @@ namespace BriroDor
 					case (int)NMCE:
 						// NMCE does no master lookup. The object created here is discarded, and
 						// every output field comes straight from the key.
-						new LorvaDex_NMCE.CLorvaDexNMCEScripInfo();
+						new TickerPlant_NMCE.CLorvaDexNMCEScripInfo();
 
 						string[] strNMCEKey = f_strKey.Split('|');
 
@@ -1409,7 +1409,7 @@ namespace BriroDor
 						switch(nSegmentId)
 						{
 							case (int)DGCXFAO:
-								LorvaDex_DGCX.CLorvaDexDGCXScripInfo oLorvaDexDGCXFAOScripInfo = new LorvaDex_DGCX.CLorvaDexDGCXScripInfo();
+								TickerPlant_DGCX.CTickerPlantDGCXScripInfo oLorvaDexDGCXFAOScripInfo = new TickerPlant_DGCX.CTickerPlantDGCXScripInfo();
 
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 								nOptionType = Convert.ToInt32(strArrKeyDetails[3]);
@@ -1439,7 +1439,7 @@ namespace BriroDor
 								strSymbolDetails.Append(strSymbol);
 								break;
 							case (int)DGCXFNO  :
-								LorvaDex_DGCX.CLorvaDexDGCXFNOScripInfo oLorvaDexDGCXScripInfo = new LorvaDex_DGCX.CLorvaDexDGCXFNOScripInfo();
+								TickerPlant_DGCX.CLorvaDexDGCXFNOScripInfo oLorvaDexDGCXScripInfo = new TickerPlant_DGCX.CLorvaDexDGCXFNOScripInfo();
 
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 								
@@ -1499,7 +1499,7 @@ namespace BriroDor
 						switch(nSegmentId)
 						{
 							case (int)LIFFEFAO:
-								LorvaDex_LIFFE.CLorvaDexLIFFEScripInfo oLorvaDexLIFFEScripInfo = new LorvaDex_LIFFE.CLorvaDexLIFFEScripInfo();
+								TickerPlant_LIFFE.CLorvaDexLIFFEScripInfo oLorvaDexLIFFEScripInfo = new TickerPlant_LIFFE.CLorvaDexLIFFEScripInfo();
 
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 								strSymbol = strArrKeyDetails[3].ToString();
@@ -1531,7 +1531,7 @@ namespace BriroDor
 						switch(nSegmentId)
 						{
 							case (int)BFXFAO:
-								LorvaDex_BFX.CLorvaDexBFXScripInfo oLorvaDexBFXScripInfo = new LorvaDex_BFX.CLorvaDexBFXScripInfo();
+								TickerPlant_BFX.CLorvaDexBFXScripInfo oLorvaDexBFXScripInfo = new TickerPlant_BFX.CLorvaDexBFXScripInfo();
 
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 								nOptionType = Convert.ToInt32(strArrKeyDetails[3]);
@@ -1568,7 +1568,7 @@ namespace BriroDor
 						switch(nSegmentId)
 						{
 							case (int)GBOTFAO:
-								LorvaDex_GBOT.CLorvaDexGBOTScripInfo oLorvaDexGBOTScripInfo = new LorvaDex_GBOT.CLorvaDexGBOTScripInfo();
+								TickerPlant_GBOT.CLorvaDexGBOTScripInfo oLorvaDexGBOTScripInfo = new TickerPlant_GBOT.CLorvaDexGBOTScripInfo();
 
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 								nOptionType = Convert.ToInt32(strArrKeyDetails[3]);
@@ -1604,7 +1604,7 @@ namespace BriroDor
 						switch(nSegmentId)
 						{
 							case (int)BURSAMALAYSIAFAO:
-								LorvaDex_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo oLorvaDexBURSAMALAYSIAScripInfo = new LorvaDex_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo();
+								TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo oLorvaDexBURSAMALAYSIAScripInfo = new TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo();
 								// Same fields as strArrKeyDetails.
 								string[] strKeys = f_strKey.Split('|');
 								nInstrumentCode = Convert.ToInt32(strKeys[2]);
@@ -1646,7 +1646,7 @@ namespace BriroDor
 								}
 								break;
 							case (int)BURSAMALAYSIASPREAD:
-								LorvaDex_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo oLorvaDexBURSAMALAYSIASYScripInfo = new LorvaDex_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo();
+								TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo oLorvaDexBURSAMALAYSIASYScripInfo = new TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo();
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);				
 								strSymbol = strArrKeyDetails[3].ToString();
 								
@@ -1685,7 +1685,7 @@ namespace BriroDor
 								break;
 
 							case (int)BURSAMALAYSIAFINANCIALFAO:
-								LorvaDex_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo oLorvaDexBURSAMALAYSIAFINScripInfo = new LorvaDex_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo();
+								TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo oLorvaDexBURSAMALAYSIAFINScripInfo = new TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo();
 
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 								strSymbol = strArrKeyDetails[3].ToString();
@@ -1722,7 +1722,7 @@ namespace BriroDor
 								}
 								break;
 							case (int)BURSAMALAYSIAFINANCIALSPREAD:
-								LorvaDex_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo oLorvaDexBURSAMALAYSIASYFINScripInfo = new LorvaDex_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo();
+								TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo oLorvaDexBURSAMALAYSIASYFINScripInfo = new TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo();
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);				
 								strSymbol = strArrKeyDetails[3].ToString();
 								
@@ -1764,7 +1764,7 @@ namespace BriroDor
 						switch(nSegmentId)
 						{
 							case (int)SMXFAO:
-								LorvaDex_SMX.CLorvaDexSMXScripInfo oLorvaDexSMXScripInfo = new LorvaDex_SMX.CLorvaDexSMXScripInfo();
+								TickerPlant_SMX.CLorvaDexSMXScripInfo oLorvaDexSMXScripInfo = new TickerPlant_SMX.CLorvaDexSMXScripInfo();
 							
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 								 nOptionType = Convert.ToInt32(strArrKeyDetails[3]);
@@ -1800,7 +1800,7 @@ namespace BriroDor
 						switch(nSegmentId)
 						{
 							case (int)USEFAO:
-								LorvaDex_USE.CLorvaDexBCXFAOScripInfo oLorvaDexBCXFAOScripInfo = new LorvaDex_USE.CLorvaDexBCXFAOScripInfo();
+								TickerPlant_USE.CLorvaDexBCXFAOScripInfo oLorvaDexBCXFAOScripInfo = new TickerPlant_USE.CLorvaDexBCXFAOScripInfo();
 								string strBCXSymbol = "";
 								double dStrikePrice = 0;
 
@@ -1876,7 +1876,7 @@ namespace BriroDor
 						switch(nSegmentId)
 						{
 							case (int)DCEFAO:
-								LorvaDex_DCE.CLorvaDexDCEScripInfo oLorvaDexDCEScripInfo = new LorvaDex_DCE.CLorvaDexDCEScripInfo();
+								TickerPlant_DCE.CLorvaDexDCEScripInfo oLorvaDexDCEScripInfo = new TickerPlant_DCE.CLorvaDexDCEScripInfo();
 
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 								strSymbol = strArrKeyDetails[3].ToString();
@@ -1907,7 +1907,7 @@ namespace BriroDor
 						{
 							case (int)CSEEQ:
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
-								LorvaDex_CSE.CLorvaDexCSEEQScripInfo oLorvaDexCSEScripInfo = new LorvaDex_CSE.CLorvaDexCSEEQScripInfo();
+								TickerPlant_CSE.CLorvaDexCSEEQScripInfo oLorvaDexCSEScripInfo = new TickerPlant_CSE.CLorvaDexCSEEQScripInfo();
 								byte[] pbCSEScripCode = System.Text.Encoding.ASCII.GetBytes(strArrKeyDetails[3]);
 
 								// A failed lookup is logged and returns with the caller's string
@@ -1944,7 +1944,7 @@ namespace BriroDor
 					case (int)LME:
 						// LME has no segment switch. The segment id is passed to the lookup, so
 						// any segment is handled here.
-						LorvaDex_LME.CLorvaDexLMEScripInfo oLorvaDexLMEScripInfo = new LorvaDex_LME.CLorvaDexLMEScripInfo();
+						TickerPlant_LME.CLorvaDexLMEScripInfo oLorvaDexLMEScripInfo = new TickerPlant_LME.CLorvaDexLMEScripInfo();
 						nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 						byte[] pbLMESymbol = System.Text.Encoding.ASCII.GetBytes(strArrKeyDetails[3]);
 

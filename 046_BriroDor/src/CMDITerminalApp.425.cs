@@ -3,63 +3,63 @@ using System.Collections;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using System.Xml;
-using LorvaDex_Common;
-using LorvaDex_NSEL;
+using TickerPlant_Common;
+using TickerPlant_NSEL;
 using VelviNor;
 using NorviNor;
-using LorvaDex_UI;
+using TickerPlant_UI;
 using SelveLor;
 using TorveZo;
-using LorvaDex_Global;
+using TickerPlant_Global;
 using TordaVia;
-using LorvaDex_MCX_SX;
-using LorvaDex_NSE;
-using LorvaDex_CCIL;
-using LorvaDex_MCX;
-using LorvaDex_BSE;
-using LorvaDex_NCX;
-using LorvaDex_NCDEX;
-using LorvaDex_ICEX;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_BSEINX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_PRECIOUSMETAL;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_LME;
-using LorvaDex_TPContributors;
-using LorvaDex_DowJonesNews;
-using LorvaDex_CMOTSNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
+using TickerPlant_MCX_SE;
+using TickerPlant_NSE;
+using TickerPlant_CCIL;
+using TickerPlant_MCX;
+using TickerPlant_BSE;
+using TickerPlant_NCX;
+using TickerPlant_NCDEX;
+using TickerPlant_ICEX;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_BSEINX;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_LME;
+using TickerPlant_TPContributors;
+using TickerPlant_DowJonesNews;
+using TickerPlant_CMOTSNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
 using DalvaRix;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using Lorvadex_SpreadSymbol;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
-using LorvaDex_USE;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+using TickerPlant_USE;
 
 namespace BriroDor
 {
@@ -360,7 +360,7 @@ namespace BriroDor
                     switch (nScripType)
                     {
                         case CGlobalVariables.SCRIP:
-                            CLorvaDexTPContributorsFOREXScripInfo objTPContributorsFOREXScripInfo = new CLorvaDexTPContributorsFOREXScripInfo();
+                            CTickerPlantTPContributorsFOREXScripInfo objTPContributorsFOREXScripInfo = new CTickerPlantTPContributorsFOREXScripInfo();
                             strScripInfo = System.Text.Encoding.ASCII.GetBytes(astrKeyUnits[3]);
                             if (-1 == m_objTPContributorsDataInfo.GetTPContributorSpotScripInfo(strScripInfo, objTPContributorsFOREXScripInfo))
                             {
@@ -381,7 +381,7 @@ namespace BriroDor
                     switch (nScripType)
                     {
                         case CGlobalVariables.INTERBANKSPOT:
-                            CLorvaDexIntlFOREXScripInfo objIntlFOREXScripInfo = new CLorvaDexIntlFOREXScripInfo();
+                            CTickerPlantIntlFOREXScripInfo objIntlFOREXScripInfo = new CTickerPlantIntlFOREXScripInfo();
                             strScripInfo = System.Text.Encoding.ASCII.GetBytes(astrKeyUnits[3]);
                             if (-1 == m_objIntlFOREXDataInfo.GetIntlFOREXSpotScripInfo(nExchangeType, strScripInfo, objIntlFOREXScripInfo))
                             {
@@ -502,7 +502,7 @@ namespace BriroDor
                     {
                         case CGlobalVariables.OPTIONS:
                         case CGlobalVariables.FUTURES:
-                            CLorvaDexDGCXScripInfo objDGCXScripInfo = new CLorvaDexDGCXScripInfo();
+                            CTickerPlantDGCXScripInfo objDGCXScripInfo = new CTickerPlantDGCXScripInfo();
                             CLorvaDexDGCXFNOScripInfo objDGCXFNOScripInfo = new CLorvaDexDGCXFNOScripInfo();
                             byte[] btSeriesNumber = System.Text.Encoding.ASCII.GetBytes(astrKeyUnits[3]);
                             byte[] btSymbolName = System.Text.Encoding.ASCII.GetBytes(astrKeyUnits[4]);
@@ -671,11 +671,11 @@ namespace BriroDor
                 short shCount = 0;
                 switch (nSegmentType)
                 {
-                    case LorvaDex_Global.CGlobalVariables.BSE:
+                    case TickerPlant_Global.CGlobalVariables.BSE:
                         switch (nScripType)
                         {
-                            case LorvaDex_Global.CGlobalVariables.SCRIP:
-                                CLorvaDexBSEEQScripInfo objScripInfo = new CLorvaDexBSEEQScripInfo();
+                            case TickerPlant_Global.CGlobalVariables.SCRIP:
+                                CTickerPlantBSEEQScripInfo objScripInfo = new CTickerPlantBSEEQScripInfo();
                                 nScripCode = Convert.ToInt32(strKeys[2]);
                                 // The key is rebuilt from segment, type and code before the
                                 // lookup, but the rebuilt strKey is not used afterwards.
@@ -790,11 +790,11 @@ namespace BriroDor
                 short shCount = 0;
                 switch (nSegmentType)
                 {
-                    case LorvaDex_Global.CGlobalVariables.BSE:
+                    case TickerPlant_Global.CGlobalVariables.BSE:
                         switch (nScripType)
                         {
-                            case LorvaDex_Global.CGlobalVariables.SCRIP:
-                                CLorvaDexBSEEQScripInfo objScripInfo = new CLorvaDexBSEEQScripInfo();
+                            case TickerPlant_Global.CGlobalVariables.SCRIP:
+                                CTickerPlantBSEEQScripInfo objScripInfo = new CTickerPlantBSEEQScripInfo();
                                 nScripCode = Convert.ToInt32(strKeys[2]);
                                 if (-1 == CBSEEQScripInfo.CreateKey(nSegmentType, nScripType, nScripCode, ref strKey))
                                 {

@@ -4,8 +4,8 @@ using System.Data;
 using System.Windows.Forms;
 using System.Collections;
 
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 using DalvaRix;
 
 namespace BriroDor
@@ -13,9 +13,9 @@ namespace BriroDor
 	public partial class CMDITerminalApp : System.Windows.Forms.Form
 	{
         public const string TERMINAL_EVENTAPP_FILENAME = "EventApp.cs";
-        private LorvaDex_NSE.CNSEDataInfo m_objNSEDataInfo;
-        private LorvaDex_GeneralFeed.CGeneralFeedDataInfo m_objGeneralFeedDataInfo;
-        private LorvaDex_ECOIND.CECOINDDataInfo m_objECOINDDataInfo;
+        private TickerPlant_NSE.CNSEDataInfo m_objNSEDataInfo;
+        private TickerPlant_GeneralFeed.CGeneralFeedDataInfo m_objGeneralFeedDataInfo;
+        private TickerPlant_ECOIND.CECOINDDataInfo m_objECOINDDataInfo;
         private CFrmDebtAndMoneyCorporateBondsDetail m_objfrmDebtAndMoneyCorporateBondsDetail = null;
         private m_objDelegateToPumpDataToBondCalculator m_objMasterDelegateToPumpDataToBondCalculator;
         private m_objDelegateToPumpDataToBondCalcView m_objMasterDelegateToPumpDataToBondCalcView;

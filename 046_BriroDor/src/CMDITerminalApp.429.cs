@@ -6,13 +6,13 @@ using System.Resources;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
-using LorvaDex_NSE;
-using LorvaDex_NCDEX;
-using LorvaDex_MCX;
-using LorvaDex_UI;
-using LorvaDex_Common;
-using LorvaDex_MCX_SE;
-using LorvaDex_Global;
+using TickerPlant_NSE;
+using TickerPlant_NCDEX;
+using TickerPlant_MCX;
+using TickerPlant_UI;
+using TickerPlant_Common;
+using TickerPlant_MCX_SE;
+using TickerPlant_Global;
 namespace BriroDor
 {
     public partial class CMDITerminalApp : System.Windows.Forms.Form

@@ -10,52 +10,52 @@ using Microsoft.Win32;
 using System.Text;
 using Microsoft.CSharp;
 
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 
-using LorvaDex_NSE;
-using LorvaDex_NCX;
-using LorvaDex_CCIL;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_CBOT;
-using LorvaDex_BSE;
+using TickerPlant_NSE;
+using TickerPlant_NCX;
+using TickerPlant_CCIL;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_CBOT;
+using TickerPlant_BSE;
 using LorvaDex_BSE_USE;
-using LorvaDex_CME;
-using LorvaDex_COMEX;
-using LorvaDex_ICE;
-using LorvaDex_LIFFE;
-using LorvaDex_NYMEX;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_BSEINX;
-using LorvaDex_GBOT;
-using LorvaDex_MCX_SX;
-using LorvaDex_SMX;
-using LorvaDex_BFX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_PreciousMetal;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LME;
-using LorvaDex_NMCE;
-using LorvaDex_TPContributors;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_ECOIND;
-using LorvaDex_DowJonesNews;
-using LorvaDex_MCX_SE;
-using LorvaDex_DCE;
-using LorvaDex_Global;
+using TickerPlant_CME;
+using TickerPlant_COMEX;
+using TickerPlant_ICE;
+using TickerPlant_LIFFE;
+using TickerPlant_NYMEX;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_BSEINX;
+using TickerPlant_GBOT;
+using TickerPlant_MCX_SE;
+using TickerPlant_SMX;
+using TickerPlant_BFX;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LME;
+using TickerPlant_NMCE;
+using TickerPlant_TPContributors;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_ECOIND;
+using TickerPlant_DowJonesNews;
+using TickerPlant_MCX_SE;
+using TickerPlant_DCE;
+using TickerPlant_Global;
 using LorvaDex_Spread;
-using LorvaDex_CMOTSNews;
-using LorvaDex_ACE;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_Insurance;
+using TickerPlant_CMOTSNews;
+using TickerPlant_ACE;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_Insurance;
 
 namespace BriroDor
 {
@@ -679,7 +679,7 @@ namespace BriroDor
 
                         stMarketWatchAttribute.ColumnProfileName = strProfileOnPreferenceStartUp;
                         stMarketWatchAttribute.ShowGrid = CUIFunctions.ShowGrid;
-                        objFrmMW = new LorvaDex_UI.CfrmMarketWatch(stColumnInfo, stMarketWatchAttribute, (Int16)(e_StartUpFlag.FROM_MARKET_WATCH), m_stMarketWatchProperties);
+                        objFrmMW = new TickerPlant_UI.CfrmMarketWatch(stColumnInfo, stMarketWatchAttribute, (Int16)(e_StartUpFlag.FROM_MARKET_WATCH), m_stMarketWatchProperties);
 
                         objFrmMW.MdiParent = this;
                         objFrmMW.TickColorForBackGround = CUIFunctions.MktWatchTickColorForBackGround;
@@ -734,8 +734,8 @@ namespace BriroDor
 
                             if (4 == exch_code)
                             {
-                                CLorvaDexNSEEQTouchline objNSEEQTouchlineRecord = new CLorvaDexNSEEQTouchline();
-                                CLorvaDexNSEEQMultipleIndicesBcast objNSEIndexRecord = new CLorvaDexNSEEQMultipleIndicesBcast();
+                                CTickerPlantNSEEQTouchline objNSEEQTouchlineRecord = new CTickerPlantNSEEQTouchline();
+                                CTickerPlantNSEEQMultipleIndicesBcast objNSEIndexRecord = new CTickerPlantNSEEQMultipleIndicesBcast();
                                 if (1 == f_nMsgType)
                                 {
                                     if (-1 == m_objNSEDataInfo.GetNSEEQTouchlineRecord(ft_code, temp, MarketType, objNSEEQTouchlineRecord))
@@ -831,8 +831,8 @@ namespace BriroDor
 
                             if (4 == exch_code)
                             {
-                                CLorvaDexNSEFAOTouchline objNSEFAOTouchlineRecord = new CLorvaDexNSEFAOTouchline();
-                                CLorvaDexNSEEQMultipleIndicesBcast objNSEIndexRecord = new CLorvaDexNSEEQMultipleIndicesBcast();
+                                CTickerPlantNSEFAOTouchline objNSEFAOTouchlineRecord = new CTickerPlantNSEFAOTouchline();
+                                CTickerPlantNSEEQMultipleIndicesBcast objNSEIndexRecord = new CTickerPlantNSEEQMultipleIndicesBcast();
                                 if (1 == f_nMsgType)
                                 {
                                     // Field 4 of a full exchange 4 key is the futures expiry and
@@ -912,7 +912,7 @@ namespace BriroDor
                             }
                             if (2 == exch_code)
                             {
-                                CLorvaDexMCXTouchline objMCXTouchlineRecord = new CLorvaDexMCXTouchline();
+                                CTickerPlantMCXTouchline objMCXTouchlineRecord = new CTickerPlantMCXTouchline();
                                 int expiry_date = Convert.ToInt32(info[4]);
                                 // On exchange 2, field 3 is the token and field 4 the contract
                                 // expiry. When f_nMsgType is not 1 the touchline record is never
@@ -964,7 +964,7 @@ namespace BriroDor
                             }
                             if (9 == exch_code)
                             {
-                                CLorvaDexNCDEXFAOTouchline objNCDEXTouchlineRecord = new CLorvaDexNCDEXFAOTouchline();
+                                CTickerPlantNCDEXFAOTouchline objNCDEXTouchlineRecord = new CTickerPlantNCDEXFAOTouchline();
                                 int expiry_date = Convert.ToInt32(info[4]);
                                 strInstrument = info[3];
                                 // Field 8 of the key is the symbol for this exchange. The request
@@ -1025,7 +1025,7 @@ namespace BriroDor
                             }
                             if (35 == exch_code)
                             {
-                                CLorvaDexNCXFAOTouchline objNCXTouchlineRecord = new CLorvaDexNCXFAOTouchline();
+                                CTickerPlantNCXFAOTouchline objNCXTouchlineRecord = new CTickerPlantNCXFAOTouchline();
                                 byte[] btNCXInstrument = new byte[7];
                                 int nNCXExpiry = Convert.ToInt32(info[4]);
                                 // Only f_nMsgType 1 fills the instrument bytes. Otherwise a 7-byte
@@ -1124,7 +1124,7 @@ namespace BriroDor
                             // The underlying identifier depends only on the inputs fixed for the
                             // loop, so every strike receives the same token.
                             m_objMCXSEDataInfo.GetMCXSEDERUnderlyingUniqueIdentifier(ft_code, strInstrument, f_strOptionType, expiry, ref token);
-                            if (-1 == LorvaDex_MCX_SE.CMCXSEDERVTouchlineDetail.CreateKey(exch_code, 4, ft_code, token, btOptionType, expiry, iStrikePrice, ref strPortfolioIdentification))
+                            if (-1 == TickerPlant_MCX_SE.CMCXSEDERVTouchlineDetail.CreateKey(exch_code, 4, ft_code, token, btOptionType, expiry, iStrikePrice, ref strPortfolioIdentification))
                             {
                                 // A key failure on this exchange skips that strike and continues.
                                 // On exchanges 2 and 9 the same failure aborts the whole call with
@@ -1183,7 +1183,7 @@ namespace BriroDor
                         for (int r = StartIndex; r < EndIndex; r++)
                         {
                             iStrikePrice = Convert.ToInt32(lstStrikeprice[r]);
-                            if (-1 == LorvaDex_NCX.CNCXFAOTouchlineDetail.CreateKey(exch_code, 1, ft_code, btInstrument, expiry, iStrikePrice, btOptionType, ref strPortfolioIdentification))
+                            if (-1 == TickerPlant_NCX.CNCXFAOTouchlineDetail.CreateKey(exch_code, 1, ft_code, btInstrument, expiry, iStrikePrice, btOptionType, ref strPortfolioIdentification))
                             {
                                 CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CNSEFAOTouchlineDetail.CreateKey() Failed.", (short)EnumErrorLogType.CRITICAL);
                             }
@@ -1231,7 +1231,7 @@ namespace BriroDor
                         for (int r = StartIndex; r < EndIndex; r++)
                         {
                             iStrikePrice = Convert.ToInt32(lstStrikeprice[r]);
-                            if (-1 == LorvaDex_NSE.CNSEFAOTouchlineDetail.CreateKey(exch_code, 2,
+                            if (-1 == TickerPlant_NSE.CNSEFAOTouchlineDetail.CreateKey(exch_code, 2,
                                     ft_code, btInstrument, expiry, iStrikePrice, btOptionType, ref strPortfolioIdentification))
                             {
                                 CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CNSEFAOTouchlineDetail.CreateKey() Failed.", (short)EnumErrorLogType.CRITICAL);
@@ -1292,7 +1292,7 @@ namespace BriroDor
                             // underlying's symbol, so this loop relies on the underlying row
                             // having been set up on the first pass.
                             m_objMCXDataInfo.GetMCXFAOIdentifierOfTheUnderlyingAndOptType(ft_code, idx_symbol, f_strOptionType, iStrikePrice, expiry, ref nIdentifierOfTheUnderlying);
-                            if (-1 == LorvaDex_MCX.CMCXFAOTouchlineDetail.CreateKey(2, 1,
+                            if (-1 == TickerPlant_MCX.CMCXFAOTouchlineDetail.CreateKey(2, 1,
                                 ft_code, nIdentifierOfTheUnderlying, expiry, iStrikePrice, btOptionType, ref strPortfolioIdentification))
                             {
                                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessMarketWatchKey()", "CMCXFAOTouchlineDetail.CreateKey() Failed", (short)EnumErrorLogType.CRITICAL);
@@ -1353,7 +1353,7 @@ namespace BriroDor
                             // read from the key above.
                             strInstrument = "OPTFUT";
                             btInstrument = Encoding.ASCII.GetBytes(strInstrument);
-                            if (-1 == LorvaDex_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(9, 1, ft_code, btInstrument, expiry, iStrikePrice, btOptionType, MarketType, btNCDEXSymbol, ref strPortfolioIdentification))
+                            if (-1 == TickerPlant_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(9, 1, ft_code, btInstrument, expiry, iStrikePrice, btOptionType, MarketType, btNCDEXSymbol, ref strPortfolioIdentification))
                             {
                                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessMarketWatchKey()", "CNCDEXFAOTouchlineDetail.CreateKey() Failed", (short)EnumErrorLogType.CRITICAL);
                                 return (-1);

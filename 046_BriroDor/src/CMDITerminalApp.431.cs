@@ -3,10 +3,10 @@ using System.Collections;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml;
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_NSE;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_NSE;
+using TickerPlant_UI;
 
 namespace BriroDor
 {
@@ -187,7 +187,7 @@ namespace BriroDor
 					return;
 				}
 
-				new CLorvaDexNSEEQTouchline();
+				new CTickerPlantNSEEQTouchline();
 
 				tagInfoFeedNSEEQProfileReq 	NSEEQProfileReq = new tagInfoFeedNSEEQProfileReq();
 

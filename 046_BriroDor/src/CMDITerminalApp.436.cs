@@ -10,55 +10,55 @@ using System.Data.SqlClient;
 using System.Resources;
 
 
-using LorvaDex_Common ;
-using LorvaDex_UI ;
-using LorvaDex_NSE ;
-using LorvaDex_BSE ;
-using LorvaDex_MCX ;
-using LorvaDex_CCIL ;
-using LorvaDex_Global ;
-using LorvaDex_COMEX ;
-using LorvaDex_NYMEX ;
-using LorvaDex_NCDEX ;
-using LorvaDex_NCX ;
-using LorvaDex_MCX_SE;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_FIMMDA;
-using LorvaDex_BSEINX;
-using LorvaDex_PreciousMetal;
-using LorvaDex_LME;
-using LorvaDex_BSECOM;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_TPContributors;
-using LorvaDex_SGX;
-using LorvaDex_DowJonesNews; 
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Tullett;
-using LorvaDex_FBIL;
-using LorvaDex_Insurance;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_NSECOM;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_CMOTSNews;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_ICEX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_CSE;
-using LorvaDex_NSEL;
+using TickerPlant_Common ;
+using TickerPlant_UI ;
+using TickerPlant_NSE ;
+using TickerPlant_BSE ;
+using TickerPlant_MCX ;
+using TickerPlant_CCIL ;
+using TickerPlant_Global ;
+using TickerPlant_COMEX ;
+using TickerPlant_NYMEX ;
+using TickerPlant_NCDEX ;
+using TickerPlant_NCX ;
+using TickerPlant_MCX_SE;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_FIMMDA;
+using TickerPlant_BSEINX;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_LME;
+using TickerPlant_BSECOM;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_TPContributors;
+using TickerPlant_SGX;
+using TickerPlant_DowJonesNews; 
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Tullett;
+using TickerPlant_FBIL;
+using TickerPlant_Insurance;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_NSECOM;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_CMOTSNews;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_ICEX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_CSE;
+using TickerPlant_NSEL;
 using TorveZo;
 
 using VelviNor;
@@ -83,7 +83,7 @@ namespace BriroDor
 
                 string strcontractinfo = "";
                 int nContractType = 0;
-                LorvaDex_UI.CFrmGetQuotes objFrmGetQuote = (LorvaDex_UI.CFrmGetQuotes)f_objForm;
+                TickerPlant_UI.CFrmGetQuotes objFrmGetQuote = (TickerPlant_UI.CFrmGetQuotes)f_objForm;
                 if (f_strKey.Contains("@@"))
                 {
                     strcontractinfo = f_strKey.Split(new string[] { "@@" }, StringSplitOptions.None)[1];
@@ -163,7 +163,7 @@ namespace BriroDor
                 int nContractType = 0;
                 int nSegmentId = 0;
                 int nProductType = 0;
-                LorvaDex_UI.CFrmMarketDepth objFrmMarketDepth = (LorvaDex_UI.CFrmMarketDepth)f_objForm;
+                TickerPlant_UI.CFrmMarketDepth objFrmMarketDepth = (TickerPlant_UI.CFrmMarketDepth)f_objForm;
                 if (f_strKey.Contains("@@"))
                 {
                     strcontractinfo = f_strKey.Split(new string[] { "@@" }, StringSplitOptions.None)[1];
@@ -251,7 +251,7 @@ namespace BriroDor
                 string strcontractinfo = "";
                 int tempBookType = 1;
                 int nContractType = 0;
-                LorvaDex_UI.FrmForexQuote objForexQuote = (LorvaDex_UI.FrmForexQuote)f_objForm;
+                TickerPlant_UI.FrmForexQuote objForexQuote = (TickerPlant_UI.FrmForexQuote)f_objForm;
                 if (f_strKey.Contains("@@"))
                 {
                     strcontractinfo = f_strKey.Split(new string[] { "@@" }, StringSplitOptions.None)[1];
@@ -303,7 +303,7 @@ namespace BriroDor
             }
         }
 
-        void f_objFrmMarketDepth_m_eventGetExpiryForCOMEXNYMEX(CLorvaDexPortFolioInfo f_objLorvaDexPortfolioInfo, string f_strSymbol, ref ArrayList f_nArrayExpiryDates)
+        void f_objFrmMarketDepth_m_eventGetExpiryForCOMEXNYMEX(CTickerPlantPortFolioInfo f_objLorvaDexPortfolioInfo, string f_strSymbol, ref ArrayList f_nArrayExpiryDates)
         {
             ArrayList objarrexpiryexpiredate = new ArrayList();
             int nSegmentId = f_objLorvaDexPortfolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
@@ -437,7 +437,7 @@ namespace BriroDor
                 // securities.
                 if (securtylist.Count > 0)
                 {
-                    LorvaDex_UI.CUIFunctions.InsertMsgCode(ref securtylist);
+                    TickerPlant_UI.CUIFunctions.InsertMsgCode(ref securtylist);
                     ApplyToMarketWatch(securtylist);
                    
                 }
@@ -658,7 +658,7 @@ namespace BriroDor
 
                         // segid is always the MCX id, so the 1970 base is always chosen in this
                         // branch.
-                        int segid = (int) LorvaDex_Global.CGlobalConstants.MCX_SEGMENT_ID;
+                        int segid = (int) TickerPlant_Global.CGlobalConstants.MCX_SEGMENT_ID;
                         objExpiryArrayList.Sort();
                         DateTime expiryBaseTime;
                         if (segid == (int)CGlobalConstants.MCX_SEGMENT_ID)

@@ -26,11 +26,11 @@ using TickerPlant_NYMEX;
 using TickerPlant_BSEINX;
 using TickerPlant_NSECOM;
 using TickerPlant_BSECOM;
-using TickerPlant_PreciousMetal;
+using TickerPlant_PRECIOUSMETAL;
 using TickerPlant_INTL_FOREX;
 using TickerPlant_LME;
 using TickerPlant_TPContributors;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 
 using TickerPlant_DowJonesNews;
 using TickerPlant_NorviNor;

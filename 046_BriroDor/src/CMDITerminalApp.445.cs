@@ -11,10 +11,10 @@ namespace BriroDor
     using System.Collections;
     using Microsoft.Win32;
 
-    using LorvaDex_Global;
-    using LorvaDex_UI;
+    using TickerPlant_Global;
+    using TickerPlant_UI;
     using VelviNor;
-    using LorvaDex_Common;
+    using TickerPlant_Common;
     using NorviNor;
     using TorveZo;
     using TordaVia;

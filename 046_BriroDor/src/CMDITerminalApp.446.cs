@@ -2,67 +2,67 @@ using System;
 using System.Collections;
 using System.Text;
 using System.Windows.Forms;
-using LorvaDex_NSE;
-using LorvaDex_Global;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
+using TickerPlant_NSE;
+using TickerPlant_Global;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
 
-using LorvaDex_UI;
-using LorvaDex_Common;
+using TickerPlant_UI;
+using TickerPlant_Common;
 using TordaVia;
 using TorveZo;
-using LorvaDex_CCIL;
+using TickerPlant_CCIL;
 
-using LorvaDex_BSE;
-using LorvaDex_NCX;
+using TickerPlant_BSE;
+using TickerPlant_NCX;
 
-using LorvaDex_ICEX;
+using TickerPlant_ICEX;
 
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_BSEINX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_LME;
-using LorvaDex_Tullett;
-using LorvaDex_MCX_SX;
-using LorvaDex_TPContributors;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_BSEINX;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_LME;
+using TickerPlant_Tullett;
+using TickerPlant_MCX_SE;
+using TickerPlant_TPContributors;
 using NorviNor;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_MoneyMarket;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_AgriWatch;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_MoneyMarket;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_AgriWatch;
 using SelveLor;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
 using DalvaRix;
 
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_CMOTSNews;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_MutualFund;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using Lorvadex_SpreadSymbol;
-using LorvaDex_CSE;
-using LorvaDex_NSEL;
-using LorvaDex_ACE;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_CMOTSNews;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_MutualFund;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_CSE;
+using TickerPlant_NSEL;
+using TickerPlant_ACE;
 using System.Data;
 using System.Data.OleDb;
 
@@ -123,7 +123,7 @@ namespace BriroDor
 
                     //on deletion of the spread symbol add the symbol name in the market watch with zero details
 
-                    Lorvadex_SpreadSymbol.CLorvaDexTickerSpreadInfo objSpreadSymbolDataInfo = new CLorvaDexTickerSpreadInfo();
+                    Tickerplant_SpreadSymbol.CLorvaDexTickerSpreadInfo objSpreadSymbolDataInfo = new CLorvaDexTickerSpreadInfo();
 
                     // The segment id is set to the maximum number of scrip keys, the same value
                     // the price-update path uses. This makes the zeroed row land in the same
@@ -921,7 +921,7 @@ namespace BriroDor
                             dCol5 = Convert.ToDouble(res5);
                         }
 
-                        Lorvadex_SpreadSymbol.CLorvaDexTickerSpreadInfo objSpreadSymbolDataInfo = new CLorvaDexTickerSpreadInfo();
+                        Tickerplant_SpreadSymbol.CLorvaDexTickerSpreadInfo objSpreadSymbolDataInfo = new CLorvaDexTickerSpreadInfo();
                         // This check comes after the formulas have already been evaluated, so a
                         // spread removed meanwhile still costs one evaluation.
                         if (m_objSpreadSymbolHashtable.Contains(strSpreadSymbol))

@@ -1,27 +1,27 @@
 using System;
 using System.Collections;
-using LorvaDex_Common;
-using Lorvadex_SpreadSymbol;
-using LorvaDex_UI;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_BSE;
-using LorvaDex_COMEX;
-using LorvaDex_CCIL;
-using LorvaDex_NYMEX;
-using LorvaDex_NSE;
-using LorvaDex_NCX;
-using LorvaDex_PRECIOUSMETAL;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_LME;
-using LorvaDex_TPContributors;
-using LorvaDex_MCX_SE;
-using LorvaDex_DGCX;
-using LorvaDex_ICE;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
+using TickerPlant_Common;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_UI;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_BSE;
+using TickerPlant_COMEX;
+using TickerPlant_CCIL;
+using TickerPlant_NYMEX;
+using TickerPlant_NSE;
+using TickerPlant_NCX;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_LME;
+using TickerPlant_TPContributors;
+using TickerPlant_MCX_SE;
+using TickerPlant_DGCX;
+using TickerPlant_ICE;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
 
 namespace BriroDor
 {
@@ -36,7 +36,7 @@ namespace BriroDor
 		/// when the lookup reports the scrip missing or when anything throws, and 0 otherwise.
 		/// </summary>
 		private short ProcessTouchlineInfo(string f_strKey , 
-			ref LorvaDex_UI.CMarketWatchDataInfo f_MarketWatchDataInfo)
+			ref TickerPlant_UI.CMarketWatchDataInfo f_MarketWatchDataInfo)
 		{
 			try
 			{		
@@ -53,20 +53,20 @@ namespace BriroDor
 
 				// A fresh snapshot is built on every call. When no branch matches, the caller
 				// still receives an empty new object together with a return of 0.
-				LorvaDex_UI.CMarketWatchDataInfo l_MarketWatchInfo = 
+				TickerPlant_UI.CMarketWatchDataInfo l_MarketWatchInfo = 
 					new CMarketWatchDataInfo();
 
 				switch(l_nProductCode)
 				{
 						//FUTCOM
-					case (int)LorvaDex_UI.CGlobals.SPREADAPP_PRODUCT_CODE_
+					case (int)TickerPlant_UI.CGlobals.SPREADAPP_PRODUCT_CODE_
 						.LEC_TP_PRODUCT_CODE_AGRICULTURE :
 
 						byte[] l_chKey = new byte[21];					
 						l_chKey = System.Text.Encoding.ASCII.GetBytes(l_strArr[4]);
 					
-						LorvaDex_COMEX.CLorvaDexCOMEXTouchline  l_objCOMEXFAOTouchlineInfo 
-							= new LorvaDex_COMEX.CLorvaDexCOMEXTouchline();
+						TickerPlant_COMEX.CLorvaDexCOMEXTouchline  l_objCOMEXFAOTouchlineInfo 
+							= new TickerPlant_COMEX.CLorvaDexCOMEXTouchline();
 					
 						if((-1) == m_objCOMEXDataInfo.GetCOMEXFAOTouchlineInfo(
 							l_ExchangeCode ,  
@@ -81,13 +81,13 @@ namespace BriroDor
 						break;
 
 						//ENERGY
-					case (int)LorvaDex_UI.CGlobals.SPREADAPP_PRODUCT_CODE_
+					case (int)TickerPlant_UI.CGlobals.SPREADAPP_PRODUCT_CODE_
 						.LEC_TP_PRODUCT_CODE_ENERGY:
 						byte[] l_ENERGY_chKey = new byte[21];					
 						l_ENERGY_chKey = System.Text.Encoding.ASCII.GetBytes(l_strArr[4]);
 					
-						LorvaDex_NYMEX.CLorvaDexNYMEXTouchline  l_objNYMEXFAOTouchlineInfo 
-							= new LorvaDex_NYMEX.CLorvaDexNYMEXTouchline();
+						TickerPlant_NYMEX.CLorvaDexNYMEXTouchline  l_objNYMEXFAOTouchlineInfo 
+							= new TickerPlant_NYMEX.CLorvaDexNYMEXTouchline();
 					
 						if((-1) == m_objNYMEXDataInfo.GetNYMEXFAOTouchlineInfo(
 							l_ExchangeCode ,  
@@ -101,7 +101,7 @@ namespace BriroDor
 						l_MarketWatchInfo.CopyFrom(l_objNYMEXFAOTouchlineInfo);
 						break;
 		
-					case (int)LorvaDex_UI.CGlobals.SPREADAPP_PRODUCT_CODE_
+					case (int)TickerPlant_UI.CGlobals.SPREADAPP_PRODUCT_CODE_
 						.LEC_TP_PRODUCT_CODE_BULLION:
 						switch(l_nSegment)
 						{
@@ -126,9 +126,9 @@ namespace BriroDor
 										// value taken from the key.
 										byte l_chPC_inst_Raw4 = (byte)78;
 										
-										LorvaDex_NCDEX.CLorvaDexNCDEXFAOTouchline 
+										TickerPlant_NCDEX.CTickerPlantNCDEXFAOTouchline 
 											l_objNCDEX_BULLAGRI_FUTFAOTouchline  
-											= new LorvaDex_NCDEX.CLorvaDexNCDEXFAOTouchline();
+											= new TickerPlant_NCDEX.CTickerPlantNCDEXFAOTouchline();
 										if((-1) == m_objNCDEXDataInfo.GetNCDEXFAOTouchlineRecord(
 											l_ExchangeCode, 
 											l_E_BULLAGRI_FUT_chkey ,
@@ -146,8 +146,8 @@ namespace BriroDor
 										break;
 										//AGRI_INDEX
 									case 2 :
-										LorvaDex_NCDEX.CLorvaDexNCDEXIndex l_objNCDEXAgriIndex
-											= new LorvaDex_NCDEX.CLorvaDexNCDEXIndex();
+										TickerPlant_NCDEX.CTickerPlantNCDEXIndex l_objNCDEXAgriIndex
+											= new TickerPlant_NCDEX.CTickerPlantNCDEXIndex();
 
 										// Index lookups are keyed by the product, segment and
 										// exchange codes only. No field after 3 is used.
@@ -171,8 +171,8 @@ namespace BriroDor
 										//AGRI_FUTURE
 									case 1: 
 										byte[] l_E_BULLAGRI_SPOT_chkey = System.Text.Encoding.ASCII.GetBytes(l_strArr[4]);
-										LorvaDex_NCDEX.CLorvaDexNCDEXSpotTouchline l_objNCDEXSpotTouchline  
-											= new LorvaDex_NCDEX.CLorvaDexNCDEXSpotTouchline();
+										TickerPlant_NCDEX.CLorvaDexNCDEXSpotTouchline l_objNCDEXSpotTouchline  
+											= new TickerPlant_NCDEX.CLorvaDexNCDEXSpotTouchline();
 										if((-1) == m_objNCDEXDataInfo.GetNCDEXSpotTouchlineRecord(
 											l_ExchangeCode, 
 											l_E_BULLAGRI_SPOT_chkey ,
@@ -185,8 +185,8 @@ namespace BriroDor
 										break;
 										//AGRI_INDEX
 									case 2 :
-										LorvaDex_NCDEX.CLorvaDexNCDEXIndex l_objNCDEXBullionSpotIndex
-											= new LorvaDex_NCDEX.CLorvaDexNCDEXIndex();
+										TickerPlant_NCDEX.CTickerPlantNCDEXIndex l_objNCDEXBullionSpotIndex
+											= new TickerPlant_NCDEX.CTickerPlantNCDEXIndex();
 
 										if((-1) == m_objNCDEXDataInfo.GetNCDEXIndexInfoRecord(
 											l_nProductCode ,
@@ -205,15 +205,15 @@ namespace BriroDor
 						break;
 						
 						//METAL
-					case (int)LorvaDex_UI.CGlobals.SPREADAPP_PRODUCT_CODE_
+					case (int)TickerPlant_UI.CGlobals.SPREADAPP_PRODUCT_CODE_
 						.LEC_TP_PRODUCT_CODE_METAL:
-						LorvaDex_MCX.CLorvaDexMCXTouchline l_objMCXFAOTouchline  
-							= new LorvaDex_MCX.CLorvaDexMCXTouchline();
+						TickerPlant_MCX.CTickerPlantMCXTouchline l_objMCXFAOTouchline  
+							= new TickerPlant_MCX.CTickerPlantMCXTouchline();
 
 						// Both metal result objects are created before the segment switch. The
 						// spot branch reuses the futures touchline object as its output.
-						LorvaDex_MCX.CLorvaDexMCXIndex l_objMCXIndex
-							= new LorvaDex_MCX.CLorvaDexMCXIndex();
+						TickerPlant_MCX.CTickerPlantMCXIndex l_objMCXIndex
+							= new TickerPlant_MCX.CTickerPlantMCXIndex();
 						switch(l_nSegment)
 						{
 							//Futcom
@@ -294,11 +294,11 @@ namespace BriroDor
 						break;
 	
 						//CURRENCY
-					case (int)LorvaDex_UI.CGlobals.SPREADAPP_PRODUCT_CODE_
+					case (int)TickerPlant_UI.CGlobals.SPREADAPP_PRODUCT_CODE_
 						.LEC_TP_PRODUCT_CODE_CURRENCY:
-						LorvaDex_INTL_FOREX.CLorvaDexIntlFOREXTouchline  
+						TickerPlant_INTL_FOREX.CTickerPlantIntlFOREXTouchline  
 							l_objIntlFOREXTouchlineInfo 
-							= new LorvaDex_INTL_FOREX.CLorvaDexIntlFOREXTouchline();
+							= new TickerPlant_INTL_FOREX.CTickerPlantIntlFOREXTouchline();
 						
 						switch(l_nSegment)
 						{
@@ -339,11 +339,11 @@ namespace BriroDor
 						break;
 						
 						//FOREX
-					case (int)LorvaDex_UI.CGlobals.SPREADAPP_PRODUCT_CODE_
+					case (int)TickerPlant_UI.CGlobals.SPREADAPP_PRODUCT_CODE_
 						.LEC_TP_PRODUCT_CODE_FOREX:
-						LorvaDex_TPContributors.CLorvaDexTPContributorsFOREXTouchline
+						TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline
 							l_objTPContributorFOREXTouchlineInfo
-							= new LorvaDex_TPContributors.CLorvaDexTPContributorsFOREXTouchline();
+							= new TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline();
 
 						switch(l_nSegment)
 						{
@@ -399,11 +399,11 @@ namespace BriroDor
 						}
 						break;
 						//PRECIOUS METAL
-					case (int)LorvaDex_UI.CGlobals.SPREADAPP_PRODUCT_CODE_
+					case (int)TickerPlant_UI.CGlobals.SPREADAPP_PRODUCT_CODE_
 						.LEC_TP_PRODUCT_CODE_PRECIOUS_METAL:
-						LorvaDex_PRECIOUSMETAL.CLorvaDexPreciousMetalTouchline
+						TickerPlant_PRECIOUSMETAL.CLorvaDexPreciousMetalTouchline
 							l_objPreciousMetalTouchlineInfo
-							= new LorvaDex_PRECIOUSMETAL.CLorvaDexPreciousMetalTouchline();
+							= new TickerPlant_PRECIOUSMETAL.CLorvaDexPreciousMetalTouchline();
 						switch(l_nSegment)
 						{
 							case 1:
@@ -426,11 +426,11 @@ namespace BriroDor
 					
 
 						//ENUM_CROPS =46
-					case (int)LorvaDex_UI.CGlobals.SPREADAPP_PRODUCT_CODE_.LEC_TP_PRODUCT_CODE_CROPS:
+					case (int)TickerPlant_UI.CGlobals.SPREADAPP_PRODUCT_CODE_.LEC_TP_PRODUCT_CODE_CROPS:
 					{
 						
-						LorvaDex_ICE.CLorvaDexICEFuturesTouchline l_objLorvaDexICEFuturesTouchline
-							= new LorvaDex_ICE.CLorvaDexICEFuturesTouchline();
+						TickerPlant_ICE.CTickerPlantICEFuturesTouchline l_objLorvaDexICEFuturesTouchline
+							= new TickerPlant_ICE.CTickerPlantICEFuturesTouchline();
 
 						switch(l_nSegment)
 						{
@@ -535,8 +535,8 @@ namespace BriroDor
 							
 							case 1:
 							{
-								LorvaDex_MCX_SE.CLorvaDexMCXSETouchline l_objMCXSEFAOTouchlineInfo 
-									= new LorvaDex_MCX_SE.CLorvaDexMCXSETouchline();
+								TickerPlant_MCX_SE.CTickerPlantMCXSETouchline l_objMCXSEFAOTouchlineInfo 
+									= new TickerPlant_MCX_SE.CTickerPlantMCXSETouchline();
 								// Each segment of product 34 handles only scrip 1. Other scrips
 								// fall through to a 0 return with an empty snapshot.
 								if(l_nScrip == 1)
@@ -560,8 +560,8 @@ namespace BriroDor
 							}
 							case 2:
 							{
-								LorvaDex_MCX_SE.CLorvaDexMCXSEIRDTouchline l_objMCXSEIRDTouchlineInfo 
-									= new LorvaDex_MCX_SE.CLorvaDexMCXSEIRDTouchline();
+								TickerPlant_MCX_SE.CTickerPlantMCXSEIRDTouchline l_objMCXSEIRDTouchlineInfo 
+									= new TickerPlant_MCX_SE.CTickerPlantMCXSEIRDTouchline();
 								if(l_nScrip == 1)
 								{
 									int l_nInstType_mcxse_fut = System.Convert.ToInt32(l_strArr[4]);
@@ -583,8 +583,8 @@ namespace BriroDor
 							}
 							case 3:
 							{
-								LorvaDex_MCX_SE.CLorvaDexMCXSEEQTouchline l_objMCXSEEQTouchlineInfo 
-									= new LorvaDex_MCX_SE.CLorvaDexMCXSEEQTouchline();
+								TickerPlant_MCX_SE.CTickerPlantMCXSEEQTouchline l_objMCXSEEQTouchlineInfo 
+									= new TickerPlant_MCX_SE.CTickerPlantMCXSEEQTouchline();
 								if(l_nScrip == 1)
 								{
 									byte[] l_chEqSymbol_mcxse_spot = System.Text.Encoding.ASCII.GetBytes(l_strArr[5]);
@@ -606,8 +606,8 @@ namespace BriroDor
 							}
 							case 4:
 							{
-								LorvaDex_MCX_SE.CLorvaDexMCXSEDERVTouchline l_objMCXSEDERVTouchlineInfo 
-									= new LorvaDex_MCX_SE.CLorvaDexMCXSEDERVTouchline();
+								TickerPlant_MCX_SE.CLorvaDexMCXSEDERVTouchline l_objMCXSEDERVTouchlineInfo 
+									= new TickerPlant_MCX_SE.CLorvaDexMCXSEDERVTouchline();
 								if(l_nScrip == 1)
 								{
 									int l_nInstType_mcxse_fut = System.Convert.ToInt32(l_strArr[4]);
@@ -630,14 +630,14 @@ namespace BriroDor
 						}
 						break;
 
-					case (int)LorvaDex_UI.CGlobals.SPREADAPP_PRODUCT_CODE_.LEC_TP_PRODUCT_CODE_INTERESTRATE:
+					case (int)TickerPlant_UI.CGlobals.SPREADAPP_PRODUCT_CODE_.LEC_TP_PRODUCT_CODE_INTERESTRATE:
 					{
 						switch(l_nSegment)
 						{
 							case 1:
 							{
-								LorvaDex_LIFFE.CLorvaDexLIFFETouchline l_LIFFE_objTouchLineInfo =
-									new LorvaDex_LIFFE.CLorvaDexLIFFETouchline();
+								TickerPlant_LIFFE.CLorvaDexLIFFETouchline l_LIFFE_objTouchLineInfo =
+									new TickerPlant_LIFFE.CLorvaDexLIFFETouchline();
 								switch(l_nScrip)
 								{
 									case 1:
@@ -661,13 +661,13 @@ namespace BriroDor
 						break;
 					}
 						//DGCX
-					case (int)LorvaDex_UI.CGlobals.SPREADAPP_PRODUCT_CODE_
+					case (int)TickerPlant_UI.CGlobals.SPREADAPP_PRODUCT_CODE_
 						.LEC_TP_PRODUCT_CODE_CURRENCY_DGCX:
-						LorvaDex_DGCX.CLorvaDexDGCXTouchline  
+						TickerPlant_DGCX.CTickerPlantDGCXTouchline  
 						  l_objDGCXFAOTouchlineInfo 
-						    = new LorvaDex_DGCX.CLorvaDexDGCXTouchline();
-						LorvaDex_DGCX.CLorvaDexDGCXFNOTouchline l_objDGCXFNOTouchlineInfo
-						    = new LorvaDex_DGCX.CLorvaDexDGCXFNOTouchline();
+						    = new TickerPlant_DGCX.CTickerPlantDGCXTouchline();
+						TickerPlant_DGCX.CLorvaDexDGCXFNOTouchline l_objDGCXFNOTouchlineInfo
+						    = new TickerPlant_DGCX.CLorvaDexDGCXFNOTouchline();
 							switch(l_nSegment)
 							{
 							case 1:
@@ -719,14 +719,14 @@ namespace BriroDor
 						break;
 	
 						//ENUM_CURRENCY_CME
-					case (int)LorvaDex_UI.CGlobals.SPREADAPP_PRODUCT_CODE_.LEC_TP_PRODUCT_CODE_CURRENCY_CME:
+					case (int)TickerPlant_UI.CGlobals.SPREADAPP_PRODUCT_CODE_.LEC_TP_PRODUCT_CODE_CURRENCY_CME:
 					{
 						switch(l_nSegment)
 						{
 							case 1:
 							{
-								LorvaDex_CME.CLorvaDexCMETouchline l_CME_ob_FutCurTouchlineInfo =
-									new LorvaDex_CME.CLorvaDexCMETouchline();
+								TickerPlant_CME.CLorvaDexCMETouchline l_CME_ob_FutCurTouchlineInfo =
+									new TickerPlant_CME.CLorvaDexCMETouchline();
 								switch(l_nScrip)
 								{
 									case 1:
@@ -748,8 +748,8 @@ namespace BriroDor
 							}
 							case 2:
 							{
-								LorvaDex_CME.CLorvaDexCMETouchline l_CME_ob_FutIrdTouchlineInfo =
-									new LorvaDex_CME.CLorvaDexCMETouchline();
+								TickerPlant_CME.CLorvaDexCMETouchline l_CME_ob_FutIrdTouchlineInfo =
+									new TickerPlant_CME.CLorvaDexCMETouchline();
 								switch(l_nScrip)
 								{
 									case 1:
@@ -774,14 +774,14 @@ namespace BriroDor
 					}
 
 					//ENUM_BUSINESS_EQUITIES_CBOT
-					case (int)LorvaDex_UI.CGlobals.SPREADAPP_PRODUCT_CODE_.LEC_TP_PRODUCT_CODE_CBOT:
+					case (int)TickerPlant_UI.CGlobals.SPREADAPP_PRODUCT_CODE_.LEC_TP_PRODUCT_CODE_CBOT:
 					{
 						switch(l_nSegment)
 						{
 							case 2:
 							{
-								LorvaDex_CBOT.CLorvaDexCBOTTouchline l_CBOT_ob_CommTouchlineInfo =
-									new LorvaDex_CBOT.CLorvaDexCBOTTouchline();
+								TickerPlant_CBOT.CLorvaDexCBOTTouchline l_CBOT_ob_CommTouchlineInfo =
+									new TickerPlant_CBOT.CLorvaDexCBOTTouchline();
 								switch(l_nScrip)
 								{
 									case 1:
@@ -800,8 +800,8 @@ namespace BriroDor
 							}
 							case 1:
 							{
-								LorvaDex_CBOT.CLorvaDexCBOTTouchline l_CBOT_ob_ForexIDXTouchlineInfo =
-									new LorvaDex_CBOT.CLorvaDexCBOTTouchline();
+								TickerPlant_CBOT.CLorvaDexCBOTTouchline l_CBOT_ob_ForexIDXTouchlineInfo =
+									new TickerPlant_CBOT.CLorvaDexCBOTTouchline();
 								switch(l_nScrip)
 								{
 									case 1:
@@ -823,14 +823,14 @@ namespace BriroDor
 					}
 
 					//ENUMLME_METAL
-					case (int)LorvaDex_UI.CGlobals.SPREADAPP_PRODUCT_CODE_.LEC_TP_PRODUCT_CODE_LME:
+					case (int)TickerPlant_UI.CGlobals.SPREADAPP_PRODUCT_CODE_.LEC_TP_PRODUCT_CODE_LME:
 					{
 						switch(l_nSegment)
 						{
 							case 1:
 							{
-								LorvaDex_LME.CLorvaDexLMETouchline l_LME_ob_metalTouchlineInfo =
-									new LorvaDex_LME.CLorvaDexLMETouchline();
+								TickerPlant_LME.CTickerPlantLMETouchline l_LME_ob_metalTouchlineInfo =
+									new TickerPlant_LME.CTickerPlantLMETouchline();
 								switch(l_nScrip)
 								{
 									case 1:
@@ -849,8 +849,8 @@ namespace BriroDor
 							}
 							case 3:
 							{
-								LorvaDex_LME.CLorvaDexLMETouchline l_LME_ob_steelTouchlineInfo =
-									new LorvaDex_LME.CLorvaDexLMETouchline();
+								TickerPlant_LME.CTickerPlantLMETouchline l_LME_ob_steelTouchlineInfo =
+									new TickerPlant_LME.CTickerPlantLMETouchline();
 								switch(l_nScrip)
 								{
 									case 1:
@@ -869,8 +869,8 @@ namespace BriroDor
 							}
 							case 2:
 							{
-								LorvaDex_LME.CLorvaDexLMETouchline l_LME_ob_plasticTouchlineInfo =
-									new LorvaDex_LME.CLorvaDexLMETouchline();
+								TickerPlant_LME.CTickerPlantLMETouchline l_LME_ob_plasticTouchlineInfo =
+									new TickerPlant_LME.CTickerPlantLMETouchline();
 								switch(l_nScrip)
 								{
 									case 1:
@@ -893,20 +893,20 @@ namespace BriroDor
 
 
 						//EQUITY/NSE
-					case (int)LorvaDex_UI.CGlobals.SPREADAPP_PRODUCT_CODE_
+					case (int)TickerPlant_UI.CGlobals.SPREADAPP_PRODUCT_CODE_
 						.LEC_TP_PRODUCT_CODE_EQUITY:
 
-						LorvaDex_NSE.CLorvaDexNSEEQTouchline  
+						TickerPlant_NSE.CTickerPlantNSEEQTouchline  
 							l_objNSEEQTouchlineInfo 
-							= new LorvaDex_NSE.CLorvaDexNSEEQTouchline();
+							= new TickerPlant_NSE.CTickerPlantNSEEQTouchline();
 					
-						LorvaDex_NSE.CLorvaDexNSEEQMultipleIndicesBcast  
+						TickerPlant_NSE.CTickerPlantNSEEQMultipleIndicesBcast  
 							l_objNSEEQIndicesInfo 
-							= new LorvaDex_NSE.CLorvaDexNSEEQMultipleIndicesBcast();
+							= new TickerPlant_NSE.CTickerPlantNSEEQMultipleIndicesBcast();
 					
-						LorvaDex_NSE.CLorvaDexNSEFAOTouchline  
+						TickerPlant_NSE.CTickerPlantNSEFAOTouchline  
 							l_objNSEFAOTouchlineInfo 
-							= new LorvaDex_NSE.CLorvaDexNSEFAOTouchline();
+							= new TickerPlant_NSE.CTickerPlantNSEFAOTouchline();
 
 						switch(l_nSegment)
 						{
@@ -978,16 +978,16 @@ namespace BriroDor
 						break;
 
 						//EQUITY/BSE
-					case (int)LorvaDex_UI.CGlobals.SPREADAPP_PRODUCT_CODE_
+					case (int)TickerPlant_UI.CGlobals.SPREADAPP_PRODUCT_CODE_
 						.LEC_TP_PRODUCT_CODE_BSE:
 
-						LorvaDex_BSE.CLorvaDexBSEEQMarketPictureInfo  
+						TickerPlant_BSE.CTickerPlantBSEEQMarketPictureInfo  
 							l_objBSEMarketPictureInfo 
-							= new LorvaDex_BSE.CLorvaDexBSEEQMarketPictureInfo();
+							= new TickerPlant_BSE.CTickerPlantBSEEQMarketPictureInfo();
 
-						LorvaDex_BSE.CTerminalBSEEQIndicesInfo  
+						TickerPlant_BSE.CTerminalBSEEQIndicesInfo  
 							l_objBSEIndicesInfo 
-							= new LorvaDex_BSE.CTerminalBSEEQIndicesInfo();
+							= new TickerPlant_BSE.CTerminalBSEEQIndicesInfo();
 					
 						switch(l_nSegment)
 						{
@@ -1048,12 +1048,12 @@ namespace BriroDor
 						break;
 					
 					//NSEL/NCX
-					case (int)LorvaDex_UI.CGlobals.SPREADAPP_PRODUCT_CODE_
+					case (int)TickerPlant_UI.CGlobals.SPREADAPP_PRODUCT_CODE_
 						.LEC_TP_PRODUCT_CODE_NSEL:
 
-						LorvaDex_NCX.CLorvaDexNCXFAOTouchline  
+						TickerPlant_NCX.CTickerPlantNCXFAOTouchline  
 							l_objNCXFAOTouchlineInfo 
-							= new LorvaDex_NCX.CLorvaDexNCXFAOTouchline();
+							= new TickerPlant_NCX.CTickerPlantNCXFAOTouchline();
 				
 						switch(l_nSegment)
 						{
@@ -1100,7 +1100,7 @@ namespace BriroDor
 						break;
 						
 						//ENUM_SMESCRIP =51
-					case (int)LorvaDex_UI.CGlobals.SPREADAPP_PRODUCT_CODE_.LEC_TP_PRODUCT_CODE_SMEEXCHANGE:
+					case (int)TickerPlant_UI.CGlobals.SPREADAPP_PRODUCT_CODE_.LEC_TP_PRODUCT_CODE_SMEEXCHANGE:
 					{
 						switch(l_nSegment)
 						{
@@ -1112,23 +1112,23 @@ namespace BriroDor
 					}
 
 						//ENUM_INDICES =52
-					case (int)LorvaDex_UI.CGlobals.SPREADAPP_PRODUCT_CODE_.LEC_TP_PRODUCT_CODE_INDICES:
+					case (int)TickerPlant_UI.CGlobals.SPREADAPP_PRODUCT_CODE_.LEC_TP_PRODUCT_CODE_INDICES:
 						break;
 
 						//RATES
-					case (int)LorvaDex_UI.CGlobals.SPREADAPP_PRODUCT_CODE_
+					case (int)TickerPlant_UI.CGlobals.SPREADAPP_PRODUCT_CODE_
 						.LEC_ECO_PRODUCT_CODE_MONEY_MKT_RATES:
 						break;
 
 						//ENUM_EC_EQUITYINDICES =53
-					case (int)LorvaDex_UI.CGlobals.SPREADAPP_PRODUCT_CODE_.LEC_ECO_PRODUCT_CODE_EQUITYINDICES:
+					case (int)TickerPlant_UI.CGlobals.SPREADAPP_PRODUCT_CODE_.LEC_ECO_PRODUCT_CODE_EQUITYINDICES:
 						break;
 						
 						//BursaMalaysia_Commodity
-					case (int)LorvaDex_UI.CGlobals.SPREADAPP_PRODUCT_CODE_
+					case (int)TickerPlant_UI.CGlobals.SPREADAPP_PRODUCT_CODE_
 						.LEC_TP_PRODUCT_CODE_BURSAMALAYSIA_COMMODITY:
-						LorvaDex_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline l_objBURSAMALAYSIAFAOTouchlineInfo
-							= new LorvaDex_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline();
+						TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline l_objBURSAMALAYSIAFAOTouchlineInfo
+							= new TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline();
 
 						switch(l_nSegment)
 						{
@@ -1150,11 +1150,11 @@ namespace BriroDor
 						}
 						break;
 		
-					case (int)LorvaDex_UI.CGlobals.SPREADAPP_PRODUCT_CODE_.LEC_TP_PRODUCT_CODE_INDICES_BSE:
-					case (int)LorvaDex_UI.CGlobals.SPREADAPP_PRODUCT_CODE_.ENUM_BURSA_OPTIONS:
-					case (int)LorvaDex_UI.CGlobals.SPREADAPP_PRODUCT_CODE_.ENUM_CURRENCY_NSECOM:
-					case (int)LorvaDex_UI.CGlobals.SPREADAPP_PRODUCT_CODE_.ENUM_CURRENCY_BSECOM:
-					case (int)LorvaDex_UI.CGlobals.SPREADAPP_PRODUCT_CODE_.ENUM_CURRENCY_DCSX:
+					case (int)TickerPlant_UI.CGlobals.SPREADAPP_PRODUCT_CODE_.LEC_TP_PRODUCT_CODE_INDICES_BSE:
+					case (int)TickerPlant_UI.CGlobals.SPREADAPP_PRODUCT_CODE_.ENUM_BURSA_OPTIONS:
+					case (int)TickerPlant_UI.CGlobals.SPREADAPP_PRODUCT_CODE_.ENUM_CURRENCY_NSECOM:
+					case (int)TickerPlant_UI.CGlobals.SPREADAPP_PRODUCT_CODE_.ENUM_CURRENCY_BSECOM:
+					case (int)TickerPlant_UI.CGlobals.SPREADAPP_PRODUCT_CODE_.ENUM_CURRENCY_DCSX:
 						break;				
 				
 				}
@@ -1235,8 +1235,8 @@ namespace BriroDor
 									// in the keys table. A missing entry makes the cast give null,
 									// the next line throws, and the catch returns -1 with this
 									// symbol's state left in place.
-									Lorvadex_SpreadSymbol.SpreadSymbolDetails l_objSpreadSymbolDetails = 
-										(Lorvadex_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[l_strKey];
+									Tickerplant_SpreadSymbol.SpreadSymbolDetails l_objSpreadSymbolDetails = 
+										(Tickerplant_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[l_strKey];
 
 									System.Collections.Hashtable l_objKeyDetailsHashtable = 
 										l_objSpreadSymbolDetails.KeyDetailshashtable;
@@ -1247,8 +1247,8 @@ namespace BriroDor
 									//Clearing the Sent Entries
 									while(l_objKeyDetailsEnumerator.MoveNext())
 									{
-										Lorvadex_SpreadSymbol.CSpreadSymbolScripDetails l_objScripDetails = 
-											(Lorvadex_SpreadSymbol.CSpreadSymbolScripDetails)l_objKeyDetailsEnumerator.Value;
+										Tickerplant_SpreadSymbol.CSpreadSymbolScripDetails l_objScripDetails = 
+											(Tickerplant_SpreadSymbol.CSpreadSymbolScripDetails)l_objKeyDetailsEnumerator.Value;
 
 										// Only legs listed for this spread symbol are released.
 										// Other entries in the details table are ignored.

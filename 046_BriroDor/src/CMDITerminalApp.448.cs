@@ -24,7 +24,7 @@ namespace BriroDor
         /// after all five formulas are rewritten. If any rewrite returns -1, the method returns
         /// early and the symbol keeps its old keys while earlier formulas may already be changed.
         /// </summary>
-        void l_objFrmSpreadConfig_m_eventChangeKeys(ref Lorvadex_SpreadSymbol.SpreadSymbolDetails f_objSpreadSymbolDetails)
+        void l_objFrmSpreadConfig_m_eventChangeKeys(ref Tickerplant_SpreadSymbol.SpreadSymbolDetails f_objSpreadSymbolDetails)
         {
             try
             {
@@ -36,17 +36,17 @@ namespace BriroDor
                 IDictionaryEnumerator first = hstKeys.GetEnumerator();
                 while (first.MoveNext())
                 {
-                    int l_nDataTypeRetValue = ((Lorvadex_SpreadSymbol.CSpreadSymbolScripDetails)first.Value).m_nContractType;
-                    int l_nTypeOfData = ((Lorvadex_SpreadSymbol.CSpreadSymbolScripDetails)first.Value).m_nTypeOfData;
+                    int l_nDataTypeRetValue = ((Tickerplant_SpreadSymbol.CSpreadSymbolScripDetails)first.Value).m_nContractType;
+                    int l_nTypeOfData = ((Tickerplant_SpreadSymbol.CSpreadSymbolScripDetails)first.Value).m_nTypeOfData;
                     string l_strDataTypeName = "";
                     string l_strCompleteKey = "";
                     string l_strOldTitle = "";
                     string l_strKey;
-                    string l_strKeyWithMsgType = ((Lorvadex_SpreadSymbol.CSpreadSymbolScripDetails)first.Value).m_strKeyWithMsgType;
+                    string l_strKeyWithMsgType = ((Tickerplant_SpreadSymbol.CSpreadSymbolScripDetails)first.Value).m_strKeyWithMsgType;
                     // Double spaces are collapsed so the old title matches the spelling used as a
                     // key in the rename map and in the formulas.
-                    l_strOldTitle = ((Lorvadex_SpreadSymbol.CSpreadSymbolScripDetails)first.Value).m_strChartTitle.Replace("  ", " ");
-                    l_strKey = GetKeyFromKeyWithMsgType(((Lorvadex_SpreadSymbol.CSpreadSymbolScripDetails)first.Value).m_strKeyWithMsgType);
+                    l_strOldTitle = ((Tickerplant_SpreadSymbol.CSpreadSymbolScripDetails)first.Value).m_strChartTitle.Replace("  ", " ");
+                    l_strKey = GetKeyFromKeyWithMsgType(((Tickerplant_SpreadSymbol.CSpreadSymbolScripDetails)first.Value).m_strKeyWithMsgType);
 
                     // Only instruments with a positive contract type are renamed. Others keep
                     // their old title and key but are still copied into the new key table below.
@@ -159,8 +159,8 @@ namespace BriroDor
                         }
                     }
 
-                    Lorvadex_SpreadSymbol.CSpreadSymbolScripDetails l_objCSpreadSymbolScripDetails
-                                    = new Lorvadex_SpreadSymbol.CSpreadSymbolScripDetails();
+                    Tickerplant_SpreadSymbol.CSpreadSymbolScripDetails l_objCSpreadSymbolScripDetails
+                                    = new Tickerplant_SpreadSymbol.CSpreadSymbolScripDetails();
 
                     l_objCSpreadSymbolScripDetails.m_strChartTitle = l_strOldTitle.Replace("  ", " ");
                     l_objCSpreadSymbolScripDetails.m_strKeyWithMsgType = l_strKeyWithMsgType;
@@ -201,7 +201,7 @@ namespace BriroDor
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_SPREADAPP, " l_objFrmSpreadConfig_m_eventChangeKeys()", ex.Message, 45);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_SPREADAPP, " l_objFrmSpreadConfig_m_eventChangeKeys()", ex.Message, 45);
             }
         }
 
@@ -404,7 +404,7 @@ namespace BriroDor
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_SPREADAPP, " l_objFrmSpreadConfig_m_eventChangeKeys()", ex.Message, 45);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_SPREADAPP, " l_objFrmSpreadConfig_m_eventChangeKeys()", ex.Message, 45);
             }
         }
 
@@ -414,7 +414,7 @@ namespace BriroDor
         /// <param name="f_strSpreadSymbol"> Spread Symbol. </param>
         /// <param name="f_strColumnName"> Column name from Market Watch.  </param>  
         /// <param name="f_objCfrmMarketWatch"> Market watch object.</param> 
-        private void OpenCustomChart(string f_strSpreadSymbol, string f_strColumnName, LorvaDex_UI.CfrmMarketWatch f_objCfrmMarketWatch)
+        private void OpenCustomChart(string f_strSpreadSymbol, string f_strColumnName, TickerPlant_UI.CfrmMarketWatch f_objCfrmMarketWatch)
         {
             // Builds the instrument table and the formula for the chosen column. With no Market
             // Watch, a new custom chart is opened with the formula. With a linked Market Watch,
@@ -430,7 +430,7 @@ namespace BriroDor
 
                 if (m_nLoginStatus == 0)
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemCustomChart_Click()", " m_nLoginStatus Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemCustomChart_Click()", " m_nLoginStatus Failed.", 1);
                     return;
                 }
 
@@ -452,13 +452,13 @@ namespace BriroDor
                 if (m_objSpreadSymbolHashtable.Contains(f_strSpreadSymbol) == true)
                 {
                     Hashtable l_hstKeys =
-                            ((Lorvadex_SpreadSymbol.SpreadSymbolDetails)
+                            ((Tickerplant_SpreadSymbol.SpreadSymbolDetails)
                              m_objSpreadSymbolHashtable[f_strSpreadSymbol]).KeyDetailshashtable;
 
                     IDictionaryEnumerator first = l_hstKeys.GetEnumerator();
                     while (first.MoveNext())
                     {
-                        Lorvadex_SpreadSymbol.CSpreadSymbolScripDetails l_objSpreadSymbolScripDetails = (Lorvadex_SpreadSymbol.CSpreadSymbolScripDetails)first.Value;
+                        Tickerplant_SpreadSymbol.CSpreadSymbolScripDetails l_objSpreadSymbolScripDetails = (Tickerplant_SpreadSymbol.CSpreadSymbolScripDetails)first.Value;
                         VelviNor.CScripDetails l_objScripDetails = new VelviNor.CScripDetails();
                         l_objScripDetails.m_nContractType = l_objSpreadSymbolScripDetails.m_nContractType;
                         l_objScripDetails.m_nTypeOfData = l_objSpreadSymbolScripDetails.m_nTypeOfData;
@@ -503,23 +503,23 @@ namespace BriroDor
 
 
                     // Formula1 is the default for any column name other than Col1 to Col5.
-                    l_strFormula = ((Lorvadex_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula1;
+                    l_strFormula = ((Tickerplant_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula1;
                     switch (f_strColumnName)
                     {
                         case "Col1":
-                            l_strFormula = ((Lorvadex_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula1;
+                            l_strFormula = ((Tickerplant_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula1;
                             break;
                         case "Col2":
-                            l_strFormula = ((Lorvadex_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula2;
+                            l_strFormula = ((Tickerplant_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula2;
                             break;
                         case "Col3":
-                            l_strFormula = ((Lorvadex_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula3;
+                            l_strFormula = ((Tickerplant_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula3;
                             break;
                         case "Col4":
-                            l_strFormula = ((Lorvadex_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula4;
+                            l_strFormula = ((Tickerplant_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula4;
                             break;
                         case "Col5":
-                            l_strFormula = ((Lorvadex_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula5;
+                            l_strFormula = ((Tickerplant_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula5;
                             break;
                     }
                 }
@@ -550,7 +550,7 @@ namespace BriroDor
                 }
                 else
                 {
-                    int l_nChartType = LorvaDex_UI.CUIFunctions.ChartType;
+                    int l_nChartType = TickerPlant_UI.CUIFunctions.ChartType;
                     VelviNor.CFrmCustomIndexChart l_objfrmCustomIndexChart
                             = new VelviNor.CFrmCustomIndexChart(m_stInfoFeedUserLogOnResponse,
                                                                             null,
@@ -636,7 +636,7 @@ namespace BriroDor
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_SPREADAPP, " OpenCustomChart()", ex.Message, 45);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_SPREADAPP, " OpenCustomChart()", ex.Message, 45);
             }
         }
 
@@ -646,7 +646,7 @@ namespace BriroDor
         /// <param name="f_strSpreadSymbol"> Spread Symbol. </param>
         /// <param name="f_strColumnName"> Column Name from Market Watch. </param>
         /// <param name="f_objCfrmMarketWatch"> Market watch object.</param>
-        private void OpenCustomChart_Link(string f_strSpreadSymbol, string f_strColumnName, LorvaDex_UI.CfrmMarketWatch f_objCfrmMarketWatch)
+        private void OpenCustomChart_Link(string f_strSpreadSymbol, string f_strColumnName, TickerPlant_UI.CfrmMarketWatch f_objCfrmMarketWatch)
         {
             // Applies the column's formula to every linked custom chart. It differs from the
             // linked path of OpenCustomChart in that it always checks the window limit and does
@@ -660,7 +660,7 @@ namespace BriroDor
 
                 if (m_nLoginStatus == 0)
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemCustomChart_Click()", " m_nLoginStatus Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemCustomChart_Click()", " m_nLoginStatus Failed.", 1);
                     return;
                 }
 
@@ -693,14 +693,14 @@ namespace BriroDor
                         if (m_objSpreadSymbolHashtable.Contains(f_strSpreadSymbol) == true)
                         {
                             Hashtable l_hstKeys =
-                                    ((Lorvadex_SpreadSymbol.SpreadSymbolDetails)
+                                    ((Tickerplant_SpreadSymbol.SpreadSymbolDetails)
                                      m_objSpreadSymbolHashtable[f_strSpreadSymbol]).KeyDetailshashtable;
 
                             IDictionaryEnumerator second = l_hstKeys.GetEnumerator();
                             while (second.MoveNext())
                             {
-                                Lorvadex_SpreadSymbol.CSpreadSymbolScripDetails l_objSpreadSymbolScripDetails
-                                            = (Lorvadex_SpreadSymbol.CSpreadSymbolScripDetails)second.Value;
+                                Tickerplant_SpreadSymbol.CSpreadSymbolScripDetails l_objSpreadSymbolScripDetails
+                                            = (Tickerplant_SpreadSymbol.CSpreadSymbolScripDetails)second.Value;
 
                                 VelviNor.CScripDetails l_objScripDetails
                                             = new VelviNor.CScripDetails();
@@ -741,24 +741,24 @@ namespace BriroDor
                             }
 
                             string l_strFormula = "";
-                            l_strFormula = ((Lorvadex_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula1;
+                            l_strFormula = ((Tickerplant_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula1;
                             // Formula1 is the default for an unmatched column name.
                             switch (f_strColumnName)
                             {
                                 case "Col1":
-                                    l_strFormula = ((Lorvadex_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula1;
+                                    l_strFormula = ((Tickerplant_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula1;
                                     break;
                                 case "Col2":
-                                    l_strFormula = ((Lorvadex_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula2;
+                                    l_strFormula = ((Tickerplant_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula2;
                                     break;
                                 case "Col3":
-                                    l_strFormula = ((Lorvadex_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula3;
+                                    l_strFormula = ((Tickerplant_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula3;
                                     break;
                                 case "Col4":
-                                    l_strFormula = ((Lorvadex_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula4;
+                                    l_strFormula = ((Tickerplant_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula4;
                                     break;
                                 case "Col5":
-                                    l_strFormula = ((Lorvadex_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula5;
+                                    l_strFormula = ((Tickerplant_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula5;
                                     break;
                             }
                             l_objCustomIndexChart.ApplyFormulaLink(l_objCustomchartKeyWithTitle, l_strFormula.ToUpper());
@@ -768,7 +768,7 @@ namespace BriroDor
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_SPREADAPP, " OpenCustomChart()", ex.Message, 45);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_SPREADAPP, " OpenCustomChart()", ex.Message, 45);
             }
         }
         #endregion

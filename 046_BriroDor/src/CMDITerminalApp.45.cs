@@ -1,12 +1,12 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using LorvaDex_Common;
-using LorvaDex_NSE;
+using TickerPlant_Common;
+using TickerPlant_NSE;
 using NorviNor;
-using LorvaDex_UI.Resources;
-using LorvaDex_Global;
-using LorvaDex_TPContributors;
+using TickerPlant_UI.Resources;
+using TickerPlant_Global;
+using TickerPlant_TPContributors;
 using System.IO;
 
 namespace BriroDor

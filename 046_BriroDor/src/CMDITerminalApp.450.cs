@@ -3,45 +3,45 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using LorvaDex_UI;
-using LorvaDex_BSE;
-using LorvaDex_NSE;
-using LorvaDex_CCIL;
-using LorvaDex_NCX;
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_ICEX;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_NSECOM;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_BSEINX;
-using LorvaDex_PRECIOUSMETAL;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_LME;
-using LorvaDex_MoneyMarket;
-using LorvaDex_TPContributors;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_MCX_SE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_ACE;
-using pEx = LorvaDex_Common.ProjectErrorHandler;
+using TickerPlant_UI;
+using TickerPlant_BSE;
+using TickerPlant_NSE;
+using TickerPlant_CCIL;
+using TickerPlant_NCX;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_ICEX;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_NSECOM;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_BSEINX;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_LME;
+using TickerPlant_MoneyMarket;
+using TickerPlant_TPContributors;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_MCX_SE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_ACE;
+using pEx = TickerPlant_Common.ProjectErrorHandler;
 
 
 namespace BriroDor
@@ -54,7 +54,7 @@ namespace BriroDor
         /// the list fits and -1 when the limit would be exceeded or some key builders fail. The
         /// list is never changed here; only counts are computed.
         /// </summary>
-        public short CheckPortfolioIntegrity(LorvaDex_UI.CfrmMarketWatch f_objMarketWatch, ArrayList f_objKeyCollection)
+        public short CheckPortfolioIntegrity(TickerPlant_UI.CfrmMarketWatch f_objMarketWatch, ArrayList f_objKeyCollection)
         {
             // This is the list view of the watch being opened. A key already shown in it is
             // treated as one this view already holds when the monitor reports its last instance.
@@ -280,7 +280,7 @@ namespace BriroDor
                                         // check with -1, so the limit is not evaluated at all.
                                         if (-1 == CNSEFAOTouchlineDetail.CreateKey(l_nMarketWatchExchangeSegment, l_nExchange, l_nViewType, l_arrInstrumentId, l_nExpiryDate, l_nToken, l_arrCode, ref key))
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CNSEFAOTouchlineDetail.CreateKey() Failed.", 1);
+                                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CNSEFAOTouchlineDetail.CreateKey() Failed.", 1);
                                             return -1;
                                         }
                                         if (m_objControlBCastMonitor.IsKeyExistForFixedBCast(key.Trim()) == 0)
@@ -331,7 +331,7 @@ namespace BriroDor
                                                 int l_nTempExpiryDate = Convert.ToInt32(l_strSplit[0]);
                                                 if (-1 == CCommonFunctions.CheckForExpiry(4, m_nTimeStamp, l_nTempExpiryDate, ref l_nResponseStatus))
                                                 {
-                                                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for MCX Failed.", 1);
+                                                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for MCX Failed.", 1);
                                                 }
                                                 if (l_nResponseStatus != 1)
                                                 {
@@ -380,7 +380,7 @@ namespace BriroDor
 
                                         if (-1 == CNSEFAOSpreadTouchlineDetail.CreateKey(l_nMarketWatchExchangeSegment, l_nExchange, l_nFirstViewType, l_arrInstrumentId, l_nFirstExpiryDate, l_nFirstToken, l_arrCode, l_nSecViewType, l_arrInstType, l_nSecExpiryDate, l_nSecToken, l_arrSecCode, ref key))
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CNSEFAOTouchlineDetail.CreateKey() Failed.", 1);
+                                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CNSEFAOTouchlineDetail.CreateKey() Failed.", 1);
                                             return -1;
                                         }
                                         if (m_objControlBCastMonitor.IsKeyExistForFixedBCast(key.Trim()) == 0)
@@ -994,7 +994,7 @@ namespace BriroDor
                             // A key failure aborts the whole check with -1.
                             if (-1 == CNSECOMFAOTouchlineDetail.CreateKey(l_nMarketWatchExchangeSegment, l_nExchange, l_nViewType, l_arrInstrumentId, l_arrCompanyName, l_nExpiryDate, l_nToken, l_arrCode, ref key))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CNSECOMFAOTouchlineDetail.CreateKey() Failed.", 1);
+                                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CNSECOMFAOTouchlineDetail.CreateKey() Failed.", 1);
                                 return -1;
                             }
                             if (m_objControlBCastMonitor.IsKeyExistForFixedBCast(key.Trim()) == 0)
@@ -1027,7 +1027,7 @@ namespace BriroDor
                                                 continue;
                                         if (-1 == CNCXFAOTouchlineDetail.CreateKey(l_nMarketWatchExchangeSegment, l_nExchange, l_nViewType, l_arrInstrumentId, l_nExpiryDate, l_nToken, l_arrCode, ref key))
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CNCXFAOTouchlineDetail.CreateKey() Failed.", 1);
+                                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CNCXFAOTouchlineDetail.CreateKey() Failed.", 1);
                                             return -1;
                                         }
                                         if (m_objControlBCastMonitor.IsKeyExistForFixedBCast(key.Trim()) == 0)
@@ -1056,7 +1056,7 @@ namespace BriroDor
                                                 continue;
                                         if (-1 == CNCXIRDTouchlineDetail.CreateKey(l_nMarketWatchExchangeSegment, l_nExchange, l_nViewType, l_arrInstrumentId, l_nExpiryDate, l_nToken, l_arrCode, ref key))
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CNCXIRDTouchlineDetail.CreateKey() Failed.", 1);
+                                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CNCXIRDTouchlineDetail.CreateKey() Failed.", 1);
                                             return -1;
                                         }
                                         if (m_objControlBCastMonitor.IsKeyExistForFixedBCast(key.Trim()) == 0)
@@ -1399,7 +1399,7 @@ namespace BriroDor
                                                 continue;
                                         if (-1 == CMCXSEFAOTouchlineDetail.CreateKey(l_nMarketWatchExchangeSegment, l_nExchange, l_nViewType, l_nToken, l_arrInstrumentId, l_nExpiryDate, l_nMinQty, ref key))
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CMCXFAOScripDetail.CreateKey() Failed.", 1);
+                                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CMCXFAOScripDetail.CreateKey() Failed.", 1);
                                             return -1;
                                         }
                                         if (m_objControlBCastMonitor.IsKeyExistForFixedBCast(key.Trim()) == 0)
@@ -1428,7 +1428,7 @@ namespace BriroDor
                                                 continue;
                                         if (-1 == CMCXSEIRDTouchlineDetail.CreateKey(l_nMarketWatchExchangeSegment, l_nExchange, l_nViewType, l_nToken, l_arrInstrumentId, l_nExpiryDate, l_nMinQty, ref key))
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CMCXSEIRDTouchlineDetail.CreateKey() Failed.", 1);
+                                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CMCXSEIRDTouchlineDetail.CreateKey() Failed.", 1);
                                             return -1;
                                         }
                                         if (m_objControlBCastMonitor.IsKeyExistForFixedBCast(key.Trim()) == 0)
@@ -1526,7 +1526,7 @@ namespace BriroDor
 
                                         if (-1 == CMCXSEDERVTouchlineDetail.CreateKey(l_nMarketWatchExchangeSegment, l_nExchange, l_nToken, l_nViewType, l_arrSmBoardIndName, l_nExpiryDate, l_nMinQty, ref key))
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CMCXSEDERVTouchlineDetail.CreateKey() Failed.", 1);
+                                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CMCXSEDERVTouchlineDetail.CreateKey() Failed.", 1);
                                             return -1;
                                         }
                                         if (m_objControlBCastMonitor.IsKeyExistForFixedBCast(key.Trim()) == 0)
@@ -1593,7 +1593,7 @@ namespace BriroDor
 
                                         if (-1 == CCCILRBINDSOMTouchlineInfo.CreateKey(24, 1, l_nSectorId, l_arrShortName, l_arrInstrument, l_arrBidYield, l_arrBidPricePercent, l_arrOfferYield, l_arrOfferPricePercent, l_nSettlementType, ref key))
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckPortfolioIntegrity()", "CCCILRBINDSOMTouchlineInfo.CreateKey() Failed.", 1);
+                                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckPortfolioIntegrity()", "CCCILRBINDSOMTouchlineInfo.CreateKey() Failed.", 1);
                                             return -1;
                                         }
                                         if (m_objControlBCastMonitor.IsKeyExistForFixedBCast(key.Trim()) == 0)
@@ -1620,7 +1620,7 @@ namespace BriroDor
                                         byte[] l_arrInstrument = System.Text.Encoding.ASCII.GetBytes(l_CompleteKeyArray[5]);
                                         if (-1 == CCCILRBINDSCALLMONEYTouchlineInfo.CreateKey(24, 2, l_nSectorId, l_arrShortName, l_arrInstrument, l_arrOfferPricePercent, ref key))
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckPortfolioIntegrity()", "CCCILRBINDSOMTouchlineInfo.CreateKey() Failed.", 1);
+                                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckPortfolioIntegrity()", "CCCILRBINDSOMTouchlineInfo.CreateKey() Failed.", 1);
                                             return -1;
                                         }
                                         if (m_objControlBCastMonitor.IsKeyExistForFixedBCast(key.Trim()) == 0)
@@ -1644,7 +1644,7 @@ namespace BriroDor
                                         byte[] l_arrInstrument = System.Text.Encoding.ASCII.GetBytes(l_CompleteKeyArray[5]);
                                         if (-1 == CCILCBLOTouchlineInfo.CreateKey(24, 3, l_nSectorId, l_arrShortName, l_arrInstrument, ref key))
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckPortfolioIntegrity()", "CCCILREPOTouchlineInfo.CreateKey() Failed.", 1);
+                                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckPortfolioIntegrity()", "CCCILREPOTouchlineInfo.CreateKey() Failed.", 1);
                                             return -1;
                                         }
                                         if (m_objControlBCastMonitor.IsKeyExistForFixedBCast(key.Trim()) == 0)
@@ -1667,7 +1667,7 @@ namespace BriroDor
                                         byte[] l_arrShortName = System.Text.Encoding.ASCII.GetBytes(l_CompleteKeyArray[4]);
                                         if (-1 == CCCILREPOTouchlineInfo.CreateKey(24, 4, l_nSectorId, l_arrShortName, ref key))
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckPortfolioIntegrity()", "CCCILREPOTouchlineInfo.CreateKey() Failed.", 1);
+                                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckPortfolioIntegrity()", "CCCILREPOTouchlineInfo.CreateKey() Failed.", 1);
                                             return -1;
                                         }
                                         if (m_objControlBCastMonitor.IsKeyExistForFixedBCast(key.Trim()) == 0)
@@ -1690,7 +1690,7 @@ namespace BriroDor
                                         byte[] l_arrShortName = System.Text.Encoding.ASCII.GetBytes(l_CompleteKeyArray[4]);
                                         if (-1 == CCCILFOREXSpotTouchlineInfo.CreateKey(24, 7, l_nSectorId, l_arrShortName, ref key))
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckPortfolioIntegrity()", "CCCILFOREXSpotTouchlineInfo.CreateKey() Failed.", 1);
+                                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckPortfolioIntegrity()", "CCCILFOREXSpotTouchlineInfo.CreateKey() Failed.", 1);
                                             return -1;
                                         }
                                         if (m_objControlBCastMonitor.IsKeyExistForFixedBCast(key.Trim()) == 0)
@@ -1713,7 +1713,7 @@ namespace BriroDor
                                         byte[] l_arrShortName = System.Text.Encoding.ASCII.GetBytes(l_CompleteKeyArray[4]);
                                         if (-1 == CCCILCALLTouchlineInfo.CreateKey(24, 5, l_nSectorId, l_arrShortName, ref key))
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckPortfolioIntegrity()", "CCCILCALLTouchlineInfo.CreateKey() Failed.", 1);
+                                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckPortfolioIntegrity()", "CCCILCALLTouchlineInfo.CreateKey() Failed.", 1);
                                             return -1;
                                         }
                                         if (m_objControlBCastMonitor.IsKeyExistForFixedBCast(key.Trim()) == 0)
@@ -1739,7 +1739,7 @@ namespace BriroDor
                                         byte[] l_arrInstrument = System.Text.Encoding.ASCII.GetBytes(l_CompleteKeyArray[5]);
                                         if (-1 == CCCILCROMSTouchlineInfo.CreateKey(24, 8, l_nSectorId, l_arrShortName, l_arrInstrument, l_arrBidPrice, l_arrOfferPrice, ref key))
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckPortfolioIntegrity()", "CCCILCROMSTouchlineInfo.CreateKey() Failed.", 1);
+                                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckPortfolioIntegrity()", "CCCILCROMSTouchlineInfo.CreateKey() Failed.", 1);
                                             return -1;
                                         }
                                         if (m_objControlBCastMonitor.IsKeyExistForFixedBCast(key.Trim()) == 0)
@@ -2770,7 +2770,7 @@ namespace BriroDor
                             // A key failure aborts the check with -1.
                             if (-1 == CBCXFAOMarketPictureDetail.CreateKey(l_nMarketWatchExchangeSegment, l_nExchange, l_nViewType, l_nToken, l_arrLongBlockSymbol, l_arrInstrumentId, l_arrSymbol, l_nExpiryDate, l_nMinQty, ref key))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CBCXFAOMarketPictureDetail.CreateKey() Failed.", 1);
+                                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CBCXFAOMarketPictureDetail.CreateKey() Failed.", 1);
                                 return -1;
                             }
                             if (m_objControlBCastMonitor.IsKeyExistForFixedBCast(key.Trim()) == 0)
@@ -2821,7 +2821,7 @@ namespace BriroDor
                                     // the status comes back as something other than 1.
                                     if (-1 == CCommonFunctions.CheckForExpiry(64, m_nTimeStamp, l_nTempExpiryDate, l_nTempExpiryDate, ref l_nResponseStatus))
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for BFX Failed.", 1);
+                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for BFX Failed.", 1);
                                     }
                                     if (l_nResponseStatus != 1)
                                     {
@@ -2855,7 +2855,7 @@ namespace BriroDor
                                     continue;
                             if (-1 == CBSEINXMarketPictureDetail.CreateKey(l_nMarketWatchExchangeSegment, l_nExchange, l_nExchangeSegment, l_nToken, l_arrInstrumentId, l_nViewType, l_arrCode, l_nExpiryDate, l_nFlag, l_arrLongBlockSymbol, ref key))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CBSEINXMarketPictureDetail.CreateKey() Failed.", 1);
+                                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "CBSEINXMarketPictureDetail.CreateKey() Failed.", 1);
                                 // Unlike the other logged key failures, this one skips only the
                                 // row and the check goes on.
                                 continue;
@@ -2959,12 +2959,12 @@ namespace BriroDor
                             // A failure here aborts the whole check with -1.
                             if (-1 == m_objACEDataInfo.GetExpiryDates(l_strSymbolName, ref tempArrayList))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "GetSymbolInfoforChart()", "CCommonFunctions.CheckForExpiry() <ACE FAO> Failed . ", 1);
+                                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "GetSymbolInfoforChart()", "CCommonFunctions.CheckForExpiry() <ACE FAO> Failed . ", 1);
                                 return -1;
                             }
                             if (-1 == m_objACEDataInfo.GetExpiryDates(l_strSymbolName, l_arrCode, tempArrayList, ref l_nTempToken))
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "GetSymbolInfoforChart()", "CCommonFunctions.CheckForExpiry() <ACE FAO> Failed . ", 1);
+                                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "GetSymbolInfoforChart()", "CCommonFunctions.CheckForExpiry() <ACE FAO> Failed . ", 1);
                                 return -1;
                             }
 

@@ -5,8 +5,8 @@ using System.Windows.Forms;
 using System.Data;
 using System.Security.Principal;
 using Microsoft.Win32;
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 
 namespace BriroDor
 {
@@ -935,7 +935,7 @@ namespace BriroDor
 										// The trailing null characters are stripped from the asset
 										// name before the handler sees it. ACE and NSEL do the
 										// same below.
-										LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(lbyAssetName);
+										TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(lbyAssetName);
 										ProcessNMCEFAOTouchlineScrip(f_objMarketWatch, lintScripCode, lintExpDate, lintStrikePrice, lbyAssetName, lintInstName, lintOptionType, lbySymbol, lbytLegIndex, lintPriceArrowFlag);
 									break;
 									}
@@ -1470,7 +1470,7 @@ namespace BriroDor
 								byte[] lbyDisplayInstr  = System.Text.Encoding.ASCII.GetBytes(strKeyArray[4]);
 								byte[] lbyAssetName  = System.Text.Encoding.ASCII.GetBytes(strKeyArray[5]);
 
-								LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(lbyAssetName);
+								TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(lbyAssetName);
 								ProcessACEFAOTouchlineScrip(f_objMarketWatch, lintScripCode, lbyDisplayInstr, lbyAssetName, lintInstType,lintPriceArrowFlag,"");
 								break;
 								}
@@ -1488,7 +1488,7 @@ namespace BriroDor
 								byte[] lbyScripDisplayInstr = System.Text.Encoding.ASCII.GetBytes(strKeyArray[5]);
 								int lintScripExpDate = Convert.ToInt32(strKeyArray[4]);
 
-								LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(lbyScripDisplayInstr);
+								TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(lbyScripDisplayInstr);
 
 								ProcessNSELSPOTTouchlineScrip(f_objMarketWatch, lintScripCode, lintScripExpDate, lbyScripDisplayInstr);
 								}

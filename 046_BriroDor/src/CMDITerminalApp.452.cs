@@ -6,13 +6,13 @@ using System.Net.Sockets;
 using System.Configuration.Install;
 using System.IO;
 
-using LorvaDex_Global;
-using LorvaDex_NSE;
-using LorvaDex_MCX_SE;
-using LorvaDex_BSE;
-using LorvaDex_UI;
-using LorvaDex_Common;
-using LorvaDex_QueryModule;
+using TickerPlant_Global;
+using TickerPlant_NSE;
+using TickerPlant_MCX_SE;
+using TickerPlant_BSE;
+using TickerPlant_UI;
+using TickerPlant_Common;
+using TickerPlant_QueryModule;
 using System.Windows.Forms.VisualStyles;
 
 namespace BriroDor 
@@ -27,7 +27,7 @@ namespace BriroDor
         /// the new portfolio and column profile into it. Always returns 0. The out form is either
         /// the new window or the existing m_objfrmMarketWatch.
         /// </summary>
-        public short OpenPredefinedMarketWatch(out LorvaDex_UI.CfrmMarketWatch f_objfrmMarketWatch, string f_strProfileName)
+        public short OpenPredefinedMarketWatch(out TickerPlant_UI.CfrmMarketWatch f_objfrmMarketWatch, string f_strProfileName)
         {
             CMarketWatchAttribute l_objMarketWatchAttribute = new CMarketWatchAttribute();
             CColumnInfo l_objColInfo = new CColumnInfo();
@@ -129,7 +129,7 @@ namespace BriroDor
                 l_objMarketWatchAttribute.ShowGrid = CUIFunctions.ShowGrid;
                 f_objfrmMarketWatch = new CfrmMarketWatch(l_objColInfo, l_objMarketWatchAttribute,0, m_stMarketWatchProperties);
 				f_objfrmMarketWatch.MdiParent = this;
-                f_objfrmMarketWatch.TickColorForBackGround = LorvaDex_UI.CUIFunctions.MktWatchTickColorForBackGround;
+                f_objfrmMarketWatch.TickColorForBackGround = TickerPlant_UI.CUIFunctions.MktWatchTickColorForBackGround;
 
                 // Each new window adds its handlers to the shared multicast delegates, so one
                 // incoming message reaches every open window. A window that is closed has to
@@ -198,7 +198,7 @@ namespace BriroDor
         /// <param name="f_strProfileName">name of profile window to open</param>
         /// <returns>Returns 0</returns>
         
-        public short OpenIndexWatchPreDefinedMarketWatch(out LorvaDex_UI.CfrmMarketWatch f_objfrmMarketWatch, string f_strProfileName)
+        public short OpenIndexWatchPreDefinedMarketWatch(out TickerPlant_UI.CfrmMarketWatch f_objfrmMarketWatch, string f_strProfileName)
         {
             CMarketWatchAttribute l_objMarketWatchAttribute = new CMarketWatchAttribute();
             l_objMarketWatchAttribute.ColumnProfileName = "";
@@ -213,7 +213,7 @@ namespace BriroDor
             f_objfrmMarketWatch = new CfrmMarketWatch(l_objColInfo, l_objMarketWatchAttribute, 0, m_stMarketWatchProperties);
             f_objfrmMarketWatch.MdiParent = this;
 
-            f_objfrmMarketWatch.TickColorForBackGround = LorvaDex_UI.CUIFunctions.MktWatchTickColorForBackGround;
+            f_objfrmMarketWatch.TickColorForBackGround = TickerPlant_UI.CUIFunctions.MktWatchTickColorForBackGround;
 
             // Each call adds one more handler for the new window, so every index watch window
             // opened gets its own entry in the shared delegates.
@@ -259,7 +259,7 @@ namespace BriroDor
         /// <param name="f_objFrmOnlineBulkDeal">PredefinedBulkDeal form</param>
         /// <param name="f_strProfileName">name of profile window to open</param>
         /// <returns>Returns 0</returns>
-        public short OpenPredefinedBulkDeal(out LorvaDex_UI.CFrmOnlineBulkDeal f_objFrmOnlineBulkDeal, string f_strProfileName)
+        public short OpenPredefinedBulkDeal(out TickerPlant_UI.CFrmOnlineBulkDeal f_objFrmOnlineBulkDeal, string f_strProfileName)
         {
             // Only one bulk deal window exists at a time. Later calls repoint it at the new
             // portfolio instead of opening another window.
@@ -324,7 +324,7 @@ namespace BriroDor
         /// <param name="f_objFrmProfileBasedMarketEye">PredefinedMarketEye form</param>
         /// <param name="f_strProfileName">name of profile window to open</param>
         /// <returns>Returns 0</returns>
-        public short OpenPredefinedMarketEye(out LorvaDex_UI.CFrmProfileBasedMarketEye f_objFrmProfileBasedMarketEye, string f_strProfileName)
+        public short OpenPredefinedMarketEye(out TickerPlant_UI.CFrmProfileBasedMarketEye f_objFrmProfileBasedMarketEye, string f_strProfileName)
         {
             // Only one event tracker window exists at a time, following the same rule as the bulk
             // deal window.
@@ -446,7 +446,7 @@ namespace BriroDor
                 ArrayList l_arrGarnoTecFTCodeHolder = new ArrayList();
                 string l_strIndexName = f_strProfileName;
 
-                CLorvaDexPortFolioInfo l_objTPMPortFolioInfo = new CLorvaDexPortFolioInfo();
+                CTickerPlantPortFolioInfo l_objTPMPortFolioInfo = new CTickerPlantPortFolioInfo();
                 CTerminalGarnoTecMasterInfo l_objTerminalGarnoTecMasterInfo = new CTerminalGarnoTecMasterInfo();
                 if (-1 == this.m_objBSEDataInfo.GetBSEEQIndexMasterRecord(l_strIndexName, ref l_objTerminalGarnoTecMasterInfo))
                 {
@@ -477,8 +477,8 @@ namespace BriroDor
                 ArrayList l_arrGarnoTecFTCodeHolder = new ArrayList();
                 string l_strIndexName = f_strProfileName;
 
-                CLorvaDexPortFolioInfo l_objTPMPortFolioInfo = new CLorvaDexPortFolioInfo();
-                CLorvaDexNSEEQIndexMasterInfo l_objLorvaDexNSEEQIndexMasterInfo = new CLorvaDexNSEEQIndexMasterInfo();
+                CTickerPlantPortFolioInfo l_objTPMPortFolioInfo = new CTickerPlantPortFolioInfo();
+                CTickerPlantNSEEQIndexMasterInfo l_objLorvaDexNSEEQIndexMasterInfo = new CTickerPlantNSEEQIndexMasterInfo();
                 if (-1 == this.m_objNSEDataInfo.GetNSEIndexMasterRecord(l_strIndexName, ref l_objLorvaDexNSEEQIndexMasterInfo))
                 {
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessQueryModulePredefinedPortFolio()", "GetNSEIndexMasterRecord() Failed .", 1);
@@ -502,7 +502,7 @@ namespace BriroDor
                 ArrayList arrMCXSEIndexFTCodeHolder = new ArrayList();
                 string l_strIndexName = f_strProfileName;
 
-                CLorvaDexPortFolioInfo l_objTPMPortFolioInfo = new CLorvaDexPortFolioInfo();
+                CTickerPlantPortFolioInfo l_objTPMPortFolioInfo = new CTickerPlantPortFolioInfo();
                 CLorvaDexMCXSEEQIndexMasterInfo l_objLorvaDexMCXSEEQIndexMasterInfo = new CLorvaDexMCXSEEQIndexMasterInfo();
 
                 if (-1 == this.m_objMCXSEDataInfo.GetMCXSEIndexMasterRecord(l_strIndexName, ref l_objLorvaDexMCXSEEQIndexMasterInfo))

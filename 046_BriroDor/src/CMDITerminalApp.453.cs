@@ -19,7 +19,7 @@ using TickerPlant_CCIL;
 using TickerPlant_Global;
 using TickerPlant_COMEX;
 using TickerPlant_NYMEX;
-using TickerPlant_PreciousMetal;
+using TickerPlant_PRECIOUSMETAL;
 using TickerPlant_BSEINX;
 using TickerPlant_NSECOM;
 using TickerPlant_BSECOM;
@@ -31,7 +31,7 @@ using Dde;
 using TickerPlant_DowJonesNews;
 using TickerPlant_NorviNor;
 using TickerPlant_TPContentsNews;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 
 
 using TickerPlant_MoneyMarket;

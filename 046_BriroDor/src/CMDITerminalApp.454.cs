@@ -8,45 +8,45 @@ namespace BriroDor
     using System.Text;
     using System.Timers;
     using System.Windows.Forms;
-    using LorvaDex_AgriWatch;
-    using LorvaDex_BSE;
-    using LorvaDex_BSECOM;
-    using LorvaDex_BSEINX;
-    using LorvaDex_BURSAMALAYSIA;
-    using LorvaDex_CBOT;
-    using LorvaDex_CCIL;
-    using LorvaDex_CME;
-    using LorvaDex_CMOTSNews;
-    using LorvaDex_COMEX;
-    using LorvaDex_Common;
-    using LorvaDex_DGCX;
-    using LorvaDex_DowJonesNews;
-    using LorvaDex_ECOIND;
-    using LorvaDex_FBIL;
-    using LorvaDex_FIMMDA;
-    using LorvaDex_Global;
-    using LorvaDex_GlobalIndices;
-    using LorvaDex_ICE;
-    using LorvaDex_ICEX;
-    using LorvaDex_INTL_FOREX;
-    using LorvaDex_Insurance;
-    using LorvaDex_LIFFE;
-    using LorvaDex_LME;
-    using LorvaDex_MCX;
-    using LorvaDex_MCX_SX;
-    using LorvaDex_MoneyMarket;
-    using LorvaDex_MutualFund;
-    using LorvaDex_NCDEX;
-    using LorvaDex_NCX;
-    using LorvaDex_NSE;
-    using LorvaDex_NSECOM;
-    using LorvaDex_NYMEX;
-    using LorvaDex_PreciousMetal;
-    using LorvaDex_SGX;
-    using LorvaDex_NorviNor;
-    using LorvaDex_TPContentsNews;
-    using LorvaDex_TPContributors;
-    using LorvaDex_Tullett;
+    using TickerPlant_AgriWatch;
+    using TickerPlant_BSE;
+    using TickerPlant_BSECOM;
+    using TickerPlant_BSEINX;
+    using TickerPlant_BURSAMALAYSIA;
+    using TickerPlant_CBOT;
+    using TickerPlant_CCIL;
+    using TickerPlant_CME;
+    using TickerPlant_CMOTSNews;
+    using TickerPlant_COMEX;
+    using TickerPlant_Common;
+    using TickerPlant_DGCX;
+    using TickerPlant_DowJonesNews;
+    using TickerPlant_ECOIND;
+    using TickerPlant_FBIL;
+    using TickerPlant_FIMMDA;
+    using TickerPlant_Global;
+    using TickerPlant_GlobalIndices;
+    using TickerPlant_ICE;
+    using TickerPlant_ICEX;
+    using TickerPlant_INTL_FOREX;
+    using TickerPlant_Insurance;
+    using TickerPlant_LIFFE;
+    using TickerPlant_LME;
+    using TickerPlant_MCX;
+    using TickerPlant_MCX_SE;
+    using TickerPlant_MoneyMarket;
+    using TickerPlant_MutualFund;
+    using TickerPlant_NCDEX;
+    using TickerPlant_NCX;
+    using TickerPlant_NSE;
+    using TickerPlant_NSECOM;
+    using TickerPlant_NYMEX;
+    using TickerPlant_PRECIOUSMETAL;
+    using TickerPlant_SGX;
+    using TickerPlant_NorviNor;
+    using TickerPlant_TPContentsNews;
+    using TickerPlant_TPContributors;
+    using TickerPlant_Tullett;
     using TorveZo;
     using TordaVia;
 
@@ -86,7 +86,7 @@ namespace BriroDor
             if (l_objNSEContractArrList.Contains(f_strProfileName))
             {
                 ArrayList l_objTmpBseKeysArrList = new ArrayList();
-                LorvaDex_Common.CLorvaDexPortFolioInfo l_portFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                TickerPlant_Common.CTickerPlantPortFolioInfo l_portFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                 l_portFolioInfo.m_btInstrument = Encoding.ASCII.GetBytes("FUTSTK");
                 // Segment 4 is the same value the NSE equity branches below use. The NSE futures
                 // portfolio differs from them only in its instrument type and contract type.
@@ -97,15 +97,15 @@ namespace BriroDor
                 // contract type is set.
                 if (f_strProfileName.Contains("NEAR"))
                 {
-                    l_portFolioInfo.m_nContractType = (Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR_FUT_CONTRACT));
+                    l_portFolioInfo.m_nContractType = (Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR_FUT_CONTRACT));
                 }
                 if (f_strProfileName.Contains("NEXT"))
                 {
-                    l_portFolioInfo.m_nContractType = (Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT_FUT_CONTRACT));
+                    l_portFolioInfo.m_nContractType = (Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT_FUT_CONTRACT));
                 }
                 if (f_strProfileName.Contains("FAR"))
                 {
-                    l_portFolioInfo.m_nContractType = (Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR_FUT_CONTRACT));
+                    l_portFolioInfo.m_nContractType = (Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR_FUT_CONTRACT));
                 }
                 // Every derivative portfolio search sets this flag to true; the equity searches
                 // below never set it.
@@ -115,7 +115,7 @@ namespace BriroDor
                 // leave partial results in the caller's list.
                 if (-1 == this.PredefinedPortFolioSearch(f_objFrmDerivativeTrend, ref l_objTmpBseKeysArrList, l_portFolioInfo))
                 {
-                    CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "PredefinedPortFolioSearch() Failed.", (short)LorvaDex_Common.CErrorLog.LogLevel.HIGH);
+                    CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "PredefinedPortFolioSearch() Failed.", (short)TickerPlant_Common.CErrorLog.LogLevel.HIGH);
                     return -1;
                 }
                 // The clone replaces the caller's list reference rather than adding to it, so any
@@ -125,22 +125,22 @@ namespace BriroDor
             else if (l_objMCXSEContractArrList.Contains(f_strProfileName))
             {
                 ArrayList l_objTmpNSEKeysArrList = new ArrayList();
-                LorvaDex_Common.CLorvaDexPortFolioInfo l_portFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                TickerPlant_Common.CTickerPlantPortFolioInfo l_portFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                 l_portFolioInfo.m_btInstrument = Encoding.ASCII.GetBytes("FUTSTK");
                 // Segment 34 identifies the MCX-SX side here and in the MCX equity branches below.
                 l_portFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 34;
-                l_portFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (short)LorvaDex_MCX_SX.MCXSX_MsgCode_Constants.INS_TYPE.FUTSTK;
+                l_portFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (short)TickerPlant_MCX_SE.MCXSX_MsgCode_Constants.INS_TYPE.FUTSTK;
                 if (f_strProfileName.Contains("NEAR"))
                 {
-                    l_portFolioInfo.m_nContractType = (Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR_FUT_CONTRACT));
+                    l_portFolioInfo.m_nContractType = (Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR_FUT_CONTRACT));
                 }
                 if (f_strProfileName.Contains("NEXT"))
                 {
-                    l_portFolioInfo.m_nContractType = (Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT_FUT_CONTRACT));
+                    l_portFolioInfo.m_nContractType = (Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT_FUT_CONTRACT));
                 }
                 if (f_strProfileName.Contains("FAR"))
                 {
-                    l_portFolioInfo.m_nContractType = (Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR_FUT_CONTRACT));
+                    l_portFolioInfo.m_nContractType = (Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR_FUT_CONTRACT));
                 }
                 l_portFolioInfo.m_bStartWith = true;
 
@@ -149,7 +149,7 @@ namespace BriroDor
                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,
                                    "l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()",
                                    "PredefinedPortFolioSearch() Failed.",
-                                   (short)LorvaDex_Common.CErrorLog.LogLevel.HIGH
+                                   (short)TickerPlant_Common.CErrorLog.LogLevel.HIGH
                                    );
                     return -1;
                 }
@@ -168,7 +168,7 @@ namespace BriroDor
         /// replace-on-success behaviour and the return codes are identical, so a change to one
         /// method usually needs the same change in the other.
         /// </summary>
-        private short ProcessDervTrendBarRevPredefinedPortFolio(LorvaDex_UI.CFrmDerivativeBarReversal f_objFrmDervBarReversal,
+        private short ProcessDervTrendBarRevPredefinedPortFolio(TickerPlant_UI.CFrmDerivativeBarReversal f_objFrmDervBarReversal,
                                                                 string f_strProfileName, ref ArrayList f_objKeyArrayList)
         {
             ArrayList l_objNSEContractArrList = new ArrayList();
@@ -190,7 +190,7 @@ namespace BriroDor
             if (l_objNSEContractArrList.Contains(f_strProfileName))
             {
                 ArrayList l_objTmpBseKeysArrList = new ArrayList();
-                LorvaDex_Common.CLorvaDexPortFolioInfo l_portFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                TickerPlant_Common.CTickerPlantPortFolioInfo l_portFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                 l_portFolioInfo.m_btInstrument = Encoding.ASCII.GetBytes("FUTSTK");
                 l_portFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 4;
                 l_portFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (short)NSE_MsgCode_Constants.INS_TYPE.FUT_STK;
@@ -198,21 +198,21 @@ namespace BriroDor
                 // one matched, the last one would win.
                 if (f_strProfileName.Contains("NEAR"))
                 {
-                    l_portFolioInfo.m_nContractType = (Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR_FUT_CONTRACT));
+                    l_portFolioInfo.m_nContractType = (Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR_FUT_CONTRACT));
                 }
                 if (f_strProfileName.Contains("NEXT"))
                 {
-                    l_portFolioInfo.m_nContractType = (Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT_FUT_CONTRACT));
+                    l_portFolioInfo.m_nContractType = (Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT_FUT_CONTRACT));
                 }
                 if (f_strProfileName.Contains("FAR"))
                 {
-                    l_portFolioInfo.m_nContractType = (Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR_FUT_CONTRACT));
+                    l_portFolioInfo.m_nContractType = (Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR_FUT_CONTRACT));
                 }
                 l_portFolioInfo.m_bStartWith = true;
 
                 if (-1 == this.PredefinedPortFolioSearch(f_objFrmDervBarReversal, ref l_objTmpBseKeysArrList, l_portFolioInfo))
                 {
-                    CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "PredefinedPortFolioSearch() Failed.", (short)LorvaDex_Common.CErrorLog.LogLevel.HIGH);
+                    CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "PredefinedPortFolioSearch() Failed.", (short)TickerPlant_Common.CErrorLog.LogLevel.HIGH);
                     return -1;
                 }
                 // Replaces the caller's list only after a successful search.
@@ -221,21 +221,21 @@ namespace BriroDor
             else if (l_objMCXSEContractArrList.Contains(f_strProfileName))
             {
                 ArrayList l_objTmpNSEKeysArrList = new ArrayList();
-                LorvaDex_Common.CLorvaDexPortFolioInfo l_portFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                TickerPlant_Common.CTickerPlantPortFolioInfo l_portFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                 l_portFolioInfo.m_btInstrument = Encoding.ASCII.GetBytes("FUTSTK");
                 l_portFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 34;
-                l_portFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (short)LorvaDex_MCX_SX.MCXSX_MsgCode_Constants.INS_TYPE.FUTSTK;
+                l_portFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (short)TickerPlant_MCX_SE.MCXSX_MsgCode_Constants.INS_TYPE.FUTSTK;
                 if (f_strProfileName.Contains("NEAR"))
                 {
-                    l_portFolioInfo.m_nContractType = (Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR_FUT_CONTRACT));
+                    l_portFolioInfo.m_nContractType = (Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR_FUT_CONTRACT));
                 }
                 if (f_strProfileName.Contains("NEXT"))
                 {
-                    l_portFolioInfo.m_nContractType = (Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT_FUT_CONTRACT));
+                    l_portFolioInfo.m_nContractType = (Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT_FUT_CONTRACT));
                 }
                 if (f_strProfileName.Contains("FAR"))
                 {
-                    l_portFolioInfo.m_nContractType = (Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR_FUT_CONTRACT));
+                    l_portFolioInfo.m_nContractType = (Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR_FUT_CONTRACT));
                 }
                 l_portFolioInfo.m_bStartWith = true;
 
@@ -244,7 +244,7 @@ namespace BriroDor
                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,
                                    "l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()",
                                    "PredefinedPortFolioSearch() Failed.",
-                                   (short)LorvaDex_Common.CErrorLog.LogLevel.HIGH
+                                   (short)TickerPlant_Common.CErrorLog.LogLevel.HIGH
                                    );
                     return -1;
                 }
@@ -260,7 +260,7 @@ namespace BriroDor
         /// "segment|instrumentType" key to the caller's list, so the list passed in must not be
         /// null. Returns 0 when the name matches no index, and -1 on any lookup or search failure.
         /// </summary>
-        private short ProcessStockTrendPredefinedPortFolio(LorvaDex_UI.CFrmStockTrend f_objFrmStockTrend,
+        private short ProcessStockTrendPredefinedPortFolio(TickerPlant_UI.CFrmStockTrend f_objFrmStockTrend,
                                                                       string f_strProfileName, ref ArrayList f_objKeyArrayList)
         {
             ArrayList l_objBSECompanyArrList = new ArrayList();
@@ -272,17 +272,17 @@ namespace BriroDor
             // exchange.
             if (-1 == this.m_objBSEDataInfo.GetBSEEQIndexNames(l_objBSECompanyArrList))
             {
-                CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessStockTrendPredefinedPortFolio()", "GetBSEEQIndexNames() Failed .", (short)LorvaDex_Common.CErrorLog.LogLevel.HIGH);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessStockTrendPredefinedPortFolio()", "GetBSEEQIndexNames() Failed .", (short)TickerPlant_Common.CErrorLog.LogLevel.HIGH);
                 return -1;
             }
             if (-1 == this.m_objNSEDataInfo.GetNSEEQIndexNames(l_objNSECompanyArrList))
             {
-                CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessStockTrendPredefinedPortFolio()", "GetNSEEQIndexNames() Failed .", (short)LorvaDex_Common.CErrorLog.LogLevel.HIGH);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessStockTrendPredefinedPortFolio()", "GetNSEEQIndexNames() Failed .", (short)TickerPlant_Common.CErrorLog.LogLevel.HIGH);
                 return -1;
             }
             if (-1 == this.m_objMCXSEDataInfo.GetMCXSEEQIndexNames(l_objMCXSECompanyArrList))
             {
-                CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessStockTrendPredefinedPortFolio()", "GetNSEEQIndexNames() Failed .", (short)LorvaDex_Common.CErrorLog.LogLevel.HIGH);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessStockTrendPredefinedPortFolio()", "GetNSEEQIndexNames() Failed .", (short)TickerPlant_Common.CErrorLog.LogLevel.HIGH);
                 return -1;
             }
 
@@ -297,12 +297,12 @@ namespace BriroDor
             if (l_objBSECompanyArrList.Contains(f_strProfileName))
             {
                 string l_strProfileName = f_strProfileName;
-                LorvaDex_Common.CLorvaDexPortFolioInfo l_portFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
-                LorvaDex_BSE.CTerminalGarnoTecMasterInfo l_objGarnoTec = new LorvaDex_BSE.CTerminalGarnoTecMasterInfo();
+                TickerPlant_Common.CTickerPlantPortFolioInfo l_portFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
+                TickerPlant_BSE.CTerminalGarnoTecMasterInfo l_objGarnoTec = new TickerPlant_BSE.CTerminalGarnoTecMasterInfo();
 
                 if (-1 == this.m_objBSEDataInfo.GetBSEEQIndexMasterRecord(l_strProfileName, ref l_objGarnoTec))
                 {
-                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessStockTrendPredefinedPortFolio()", "GetBSEEQIndexMasterRecord() Failed .", (short)LorvaDex_Common.CErrorLog.LogLevel.HIGH);
+                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessStockTrendPredefinedPortFolio()", "GetBSEEQIndexMasterRecord() Failed .", (short)TickerPlant_Common.CErrorLog.LogLevel.HIGH);
                     return -1;
                 }
 
@@ -322,19 +322,19 @@ namespace BriroDor
                 // recorded is the one added just above.
                 if (-1 == PredefinedPortFolioSearch(f_objFrmStockTrend, l_portFolioInfo))
                 {
-                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessStockTrendPredefinedPortFolio()", "PredefinedPortFolioSearch() Failed.", (short)LorvaDex_Common.CErrorLog.LogLevel.HIGH);
+                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessStockTrendPredefinedPortFolio()", "PredefinedPortFolioSearch() Failed.", (short)TickerPlant_Common.CErrorLog.LogLevel.HIGH);
                     return -1;
                 }
             }
             else if (l_objNSECompanyArrList.Contains(f_strProfileName))
             {
                 string l_strProfileName = f_strProfileName;
-                LorvaDex_Common.CLorvaDexPortFolioInfo l_portFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
-                LorvaDex_NSE.CLorvaDexNSEEQIndexMasterInfo l_objNSEIndex = new LorvaDex_NSE.CLorvaDexNSEEQIndexMasterInfo();
+                TickerPlant_Common.CTickerPlantPortFolioInfo l_portFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
+                TickerPlant_NSE.CTickerPlantNSEEQIndexMasterInfo l_objNSEIndex = new TickerPlant_NSE.CTickerPlantNSEEQIndexMasterInfo();
 
                 if (-1 == this.m_objNSEDataInfo.GetNSEIndexMasterRecord(l_strProfileName, ref l_objNSEIndex))
                 {
-                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessStockTrendPredefinedPortFolio()", "GetNSEIndexMasterRecord() Failed .", (short)LorvaDex_Common.CErrorLog.LogLevel.HIGH);
+                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessStockTrendPredefinedPortFolio()", "GetNSEIndexMasterRecord() Failed .", (short)TickerPlant_Common.CErrorLog.LogLevel.HIGH);
                     return -1;
                 }
 
@@ -350,7 +350,7 @@ namespace BriroDor
 
                 if (-1 == PredefinedPortFolioSearch(f_objFrmStockTrend, l_portFolioInfo))
                 {
-                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessStockTrendPredefinedPortFolio()", "PredefinedPortFolioSearch() Failed.", (short)LorvaDex_Common.CErrorLog.LogLevel.HIGH);
+                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessStockTrendPredefinedPortFolio()", "PredefinedPortFolioSearch() Failed.", (short)TickerPlant_Common.CErrorLog.LogLevel.HIGH);
                     return -1;
                 }
 
@@ -359,19 +359,19 @@ namespace BriroDor
             {
 
                 string l_strProfileName = f_strProfileName;
-                LorvaDex_Common.CLorvaDexPortFolioInfo l_portFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
-                LorvaDex_MCX_SE.CLorvaDexMCXSEEQIndexMasterInfo l_objMCXSEIndex = new LorvaDex_MCX_SE.CLorvaDexMCXSEEQIndexMasterInfo();
+                TickerPlant_Common.CTickerPlantPortFolioInfo l_portFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
+                TickerPlant_MCX_SE.CLorvaDexMCXSEEQIndexMasterInfo l_objMCXSEIndex = new TickerPlant_MCX_SE.CLorvaDexMCXSEEQIndexMasterInfo();
 
                 if (-1 == this.m_objMCXSEDataInfo.GetMCXSEIndexMasterRecord(l_strProfileName, ref l_objMCXSEIndex))
                 {
-                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessStockTrendPredefinedPortFolio()", "GetNSEIndexMasterRecord() Failed .", (short)LorvaDex_Common.CErrorLog.LogLevel.HIGH);
+                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessStockTrendPredefinedPortFolio()", "GetNSEIndexMasterRecord() Failed .", (short)TickerPlant_Common.CErrorLog.LogLevel.HIGH);
                     return -1;
                 }
 
                 // Segment 34 matches the MCX-SX futures branches, here paired with the MCX-SX
                 // equity instrument type.
                 l_portFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 34;
-                l_portFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (short)LorvaDex_MCX_SX.MCXSX_MsgCode_Constants.INS_TYPE.EQUITY;
+                l_portFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (short)TickerPlant_MCX_SE.MCXSX_MsgCode_Constants.INS_TYPE.EQUITY;
                 l_portFolioInfo.m_nIndexFTCode = l_objMCXSEIndex.m_objIndexMasterRecord.m_nFTCode;
 
                 // As in the other branches, the key is recorded before the search and is kept even
@@ -381,7 +381,7 @@ namespace BriroDor
 
                 if (-1 == PredefinedPortFolioSearch(f_objFrmStockTrend, l_portFolioInfo))
                 {
-                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessStockTrendPredefinedPortFolio()", "PredefinedPortFolioSearch() Failed.", (short)LorvaDex_Common.CErrorLog.LogLevel.HIGH);
+                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessStockTrendPredefinedPortFolio()", "PredefinedPortFolioSearch() Failed.", (short)TickerPlant_Common.CErrorLog.LogLevel.HIGH);
                     return -1;
                 }
             }
@@ -402,7 +402,7 @@ namespace BriroDor
 
             if (-1 == this.m_objBSEDataInfo.GetBSEEQIndexNames(l_objBSECompanyArrList))
             {
-                CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessBSEAnnouncementOnlinePredefinedPortFolio()", "GetBSEEQIndexNames() Failed .", (short)LorvaDex_Common.CErrorLog.LogLevel.HIGH);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessBSEAnnouncementOnlinePredefinedPortFolio()", "GetBSEEQIndexNames() Failed .", (short)TickerPlant_Common.CErrorLog.LogLevel.HIGH);
                 return -1;
             }
 
@@ -415,12 +415,12 @@ namespace BriroDor
             if (l_objBSECompanyArrList.Contains(f_strProfileName))
             {
                 string l_strProfileName = f_strProfileName;
-                LorvaDex_Common.CLorvaDexPortFolioInfo l_portFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
-                LorvaDex_BSE.CTerminalGarnoTecMasterInfo l_objGarnoTec = new LorvaDex_BSE.CTerminalGarnoTecMasterInfo();
+                TickerPlant_Common.CTickerPlantPortFolioInfo l_portFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
+                TickerPlant_BSE.CTerminalGarnoTecMasterInfo l_objGarnoTec = new TickerPlant_BSE.CTerminalGarnoTecMasterInfo();
 
                 if (-1 == this.m_objBSEDataInfo.GetBSEEQIndexMasterRecord(l_strProfileName, ref l_objGarnoTec))
                 {
-                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessBSEAnnouncementOnlinePredefinedPortFolio()", "GetBSEEQIndexMasterRecord() Failed .", (short)LorvaDex_Common.CErrorLog.LogLevel.HIGH);
+                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessBSEAnnouncementOnlinePredefinedPortFolio()", "GetBSEEQIndexMasterRecord() Failed .", (short)TickerPlant_Common.CErrorLog.LogLevel.HIGH);
                     return -1;
                 }
 
@@ -436,7 +436,7 @@ namespace BriroDor
 
                 if (-1 == PredefinedPortFolioSearch(f_objFrmBSEAnnouncementOnline, l_portFolioInfo))
                 {
-                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessDailyPriceTrendPredefinedPortFolio()", "PredefinedPortFolioSearch() Failed.", (short)LorvaDex_Common.CErrorLog.LogLevel.HIGH);
+                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessDailyPriceTrendPredefinedPortFolio()", "PredefinedPortFolioSearch() Failed.", (short)TickerPlant_Common.CErrorLog.LogLevel.HIGH);
                     return -1;
                 }
             }
@@ -456,7 +456,7 @@ namespace BriroDor
 
             if (-1 == this.m_objBSEDataInfo.GetBSEEQIndexNames(l_objBSECompanyArrList))
             {
-                CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessBSEAnnouncementOnlinePredefinedPortFolio()", "GetBSEEQIndexNames() Failed .", (short)LorvaDex_Common.CErrorLog.LogLevel.HIGH);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessBSEAnnouncementOnlinePredefinedPortFolio()", "GetBSEEQIndexNames() Failed .", (short)TickerPlant_Common.CErrorLog.LogLevel.HIGH);
                 return -1;
             }
 
@@ -469,12 +469,12 @@ namespace BriroDor
             if (l_objBSECompanyArrList.Contains(f_strProfileName))
             {
                 string l_strProfileName = f_strProfileName;
-                LorvaDex_Common.CLorvaDexPortFolioInfo l_portFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
-                LorvaDex_BSE.CTerminalGarnoTecMasterInfo l_objGarnoTec = new LorvaDex_BSE.CTerminalGarnoTecMasterInfo();
+                TickerPlant_Common.CTickerPlantPortFolioInfo l_portFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
+                TickerPlant_BSE.CTerminalGarnoTecMasterInfo l_objGarnoTec = new TickerPlant_BSE.CTerminalGarnoTecMasterInfo();
 
                 if (-1 == this.m_objBSEDataInfo.GetBSEEQIndexMasterRecord(l_strProfileName, ref l_objGarnoTec))
                 {
-                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessBSEAnnouncementOnlinePredefinedPortFolio()", "GetBSEEQIndexMasterRecord() Failed .", (short)LorvaDex_Common.CErrorLog.LogLevel.HIGH);
+                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessBSEAnnouncementOnlinePredefinedPortFolio()", "GetBSEEQIndexMasterRecord() Failed .", (short)TickerPlant_Common.CErrorLog.LogLevel.HIGH);
                     return -1;
                 }
 
@@ -488,7 +488,7 @@ namespace BriroDor
 
                 if (-1 == PredefinedPortFolioSearch(f_objFrmBSEAnnouncement, l_portFolioInfo))
                 {
-                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessDailyPriceTrendPredefinedPortFolio()", "PredefinedPortFolioSearch() Failed.", (short)LorvaDex_Common.CErrorLog.LogLevel.HIGH);
+                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessDailyPriceTrendPredefinedPortFolio()", "PredefinedPortFolioSearch() Failed.", (short)TickerPlant_Common.CErrorLog.LogLevel.HIGH);
                     return -1;
                 }
             }
@@ -500,7 +500,7 @@ namespace BriroDor
         /// trend window. It has the same exchange priority, the same fail-on-any-name-load
         /// behaviour, and the same append-before-search key handling.
         /// </summary>
-        private short ProcessDailyPriceTrendPredefinedPortFolio(LorvaDex_UI.CFrmDailyPriceTrend f_objFrmDailyPriceTrend,
+        private short ProcessDailyPriceTrendPredefinedPortFolio(TickerPlant_UI.CFrmDailyPriceTrend f_objFrmDailyPriceTrend,
                                                                        string f_strProfileName, ref ArrayList f_objKeyArrayList)
         {
             ArrayList l_objBSECompanyArrList = new ArrayList();
@@ -511,17 +511,17 @@ namespace BriroDor
             // exchange returns -1 for every profile.
             if (-1 == this.m_objBSEDataInfo.GetBSEEQIndexNames(l_objBSECompanyArrList))
             {
-                CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessDailyPriceTrendPredefinedPortFolio()", "GetBSEEQIndexNames() Failed .", (short)LorvaDex_Common.CErrorLog.LogLevel.HIGH);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessDailyPriceTrendPredefinedPortFolio()", "GetBSEEQIndexNames() Failed .", (short)TickerPlant_Common.CErrorLog.LogLevel.HIGH);
                 return -1;
             }
             if (-1 == this.m_objNSEDataInfo.GetNSEEQIndexNames(l_objNSECompanyArrList))
             {
-                CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessDailyPriceTrendPredefinedPortFolio()", "GetNSEEQIndexNames() Failed .", (short)LorvaDex_Common.CErrorLog.LogLevel.HIGH);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessDailyPriceTrendPredefinedPortFolio()", "GetNSEEQIndexNames() Failed .", (short)TickerPlant_Common.CErrorLog.LogLevel.HIGH);
                 return -1;
             }
             if (-1 == this.m_objMCXSEDataInfo.GetMCXSEEQIndexNames(l_objMCXSECompanyArrList))
             {
-                CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessDailyPriceTrendPredefinedPortFolio()", "GetNSEEQIndexNames() Failed .", (short)LorvaDex_Common.CErrorLog.LogLevel.HIGH);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessDailyPriceTrendPredefinedPortFolio()", "GetNSEEQIndexNames() Failed .", (short)TickerPlant_Common.CErrorLog.LogLevel.HIGH);
                 return -1;
             }
 
@@ -535,12 +535,12 @@ namespace BriroDor
             if (l_objBSECompanyArrList.Contains(f_strProfileName))
             {
                 string l_strProfileName = f_strProfileName;
-                LorvaDex_Common.CLorvaDexPortFolioInfo l_portFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
-                LorvaDex_BSE.CTerminalGarnoTecMasterInfo l_objGarnoTec = new LorvaDex_BSE.CTerminalGarnoTecMasterInfo();
+                TickerPlant_Common.CTickerPlantPortFolioInfo l_portFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
+                TickerPlant_BSE.CTerminalGarnoTecMasterInfo l_objGarnoTec = new TickerPlant_BSE.CTerminalGarnoTecMasterInfo();
 
                 if (-1 == this.m_objBSEDataInfo.GetBSEEQIndexMasterRecord(l_strProfileName, ref l_objGarnoTec))
                 {
-                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessDailyPriceTrendPredefinedPortFolio()", "GetBSEEQIndexMasterRecord() Failed .", (short)LorvaDex_Common.CErrorLog.LogLevel.HIGH);
+                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessDailyPriceTrendPredefinedPortFolio()", "GetBSEEQIndexMasterRecord() Failed .", (short)TickerPlant_Common.CErrorLog.LogLevel.HIGH);
                     return -1;
                 }
 
@@ -555,19 +555,19 @@ namespace BriroDor
 
                 if (-1 == PredefinedPortFolioSearch(f_objFrmDailyPriceTrend, l_portFolioInfo))
                 {
-                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessDailyPriceTrendPredefinedPortFolio()", "PredefinedPortFolioSearch() Failed.", (short)LorvaDex_Common.CErrorLog.LogLevel.HIGH);
+                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessDailyPriceTrendPredefinedPortFolio()", "PredefinedPortFolioSearch() Failed.", (short)TickerPlant_Common.CErrorLog.LogLevel.HIGH);
                     return -1;
                 }
             }
             else if (l_objNSECompanyArrList.Contains(f_strProfileName))
             {
                 string l_strProfileName = f_strProfileName;
-                LorvaDex_Common.CLorvaDexPortFolioInfo l_portFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
-                LorvaDex_NSE.CLorvaDexNSEEQIndexMasterInfo l_objNSEIndex = new LorvaDex_NSE.CLorvaDexNSEEQIndexMasterInfo();
+                TickerPlant_Common.CTickerPlantPortFolioInfo l_portFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
+                TickerPlant_NSE.CTickerPlantNSEEQIndexMasterInfo l_objNSEIndex = new TickerPlant_NSE.CTickerPlantNSEEQIndexMasterInfo();
 
                 if (-1 == this.m_objNSEDataInfo.GetNSEIndexMasterRecord(l_strProfileName, ref l_objNSEIndex))
                 {
-                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessDailyPriceTrendPredefinedPortFolio()", "GetNSEIndexMasterRecord() Failed .", (short)LorvaDex_Common.CErrorLog.LogLevel.HIGH);
+                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessDailyPriceTrendPredefinedPortFolio()", "GetNSEIndexMasterRecord() Failed .", (short)TickerPlant_Common.CErrorLog.LogLevel.HIGH);
                     return -1;
                 }
 
@@ -581,7 +581,7 @@ namespace BriroDor
 
                 if (-1 == PredefinedPortFolioSearch(f_objFrmDailyPriceTrend, l_portFolioInfo))
                 {
-                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessDailyPriceTrendPredefinedPortFolio()", "PredefinedPortFolioSearch() Failed.", (short)LorvaDex_Common.CErrorLog.LogLevel.HIGH);
+                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessDailyPriceTrendPredefinedPortFolio()", "PredefinedPortFolioSearch() Failed.", (short)TickerPlant_Common.CErrorLog.LogLevel.HIGH);
                     return -1;
                 }
 
@@ -590,17 +590,17 @@ namespace BriroDor
             {
 
                 string l_strProfileName = f_strProfileName;
-                LorvaDex_Common.CLorvaDexPortFolioInfo l_portFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
-                LorvaDex_MCX_SE.CLorvaDexMCXSEEQIndexMasterInfo l_objMCXSEIndex = new LorvaDex_MCX_SE.CLorvaDexMCXSEEQIndexMasterInfo();
+                TickerPlant_Common.CTickerPlantPortFolioInfo l_portFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
+                TickerPlant_MCX_SE.CLorvaDexMCXSEEQIndexMasterInfo l_objMCXSEIndex = new TickerPlant_MCX_SE.CLorvaDexMCXSEEQIndexMasterInfo();
 
                 if (-1 == this.m_objMCXSEDataInfo.GetMCXSEIndexMasterRecord(l_strProfileName, ref l_objMCXSEIndex))
                 {
-                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessDailyPriceTrendPredefinedPortFolio()", "GetNSEIndexMasterRecord() Failed .", (short)LorvaDex_Common.CErrorLog.LogLevel.HIGH);
+                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessDailyPriceTrendPredefinedPortFolio()", "GetNSEIndexMasterRecord() Failed .", (short)TickerPlant_Common.CErrorLog.LogLevel.HIGH);
                     return -1;
                 }
 
                 l_portFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 34;
-                l_portFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (short)LorvaDex_MCX_SX.MCXSX_MsgCode_Constants.INS_TYPE.EQUITY;
+                l_portFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (short)TickerPlant_MCX_SE.MCXSX_MsgCode_Constants.INS_TYPE.EQUITY;
                 l_portFolioInfo.m_nIndexFTCode = l_objMCXSEIndex.m_objIndexMasterRecord.m_nFTCode;
 
                 // The key is appended before the search and remains if the search fails.
@@ -609,7 +609,7 @@ namespace BriroDor
 
                 if (-1 == PredefinedPortFolioSearch(f_objFrmDailyPriceTrend, l_portFolioInfo))
                 {
-                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessDailyPriceTrendPredefinedPortFolio()", "PredefinedPortFolioSearch() Failed.", (short)LorvaDex_Common.CErrorLog.LogLevel.HIGH);
+                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessDailyPriceTrendPredefinedPortFolio()", "PredefinedPortFolioSearch() Failed.", (short)TickerPlant_Common.CErrorLog.LogLevel.HIGH);
                     return -1;
                 }
             }

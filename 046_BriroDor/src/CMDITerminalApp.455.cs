@@ -13,15 +13,15 @@ namespace BriroDor
         // <summary>
         //  Object for LorvaDex_BSE.CBSEDataInfo class
         // </summary>
-        LorvaDex_BSE.CBSEDataInfo m_objBSEDataInfo;
+        TickerPlant_BSE.CBSEDataInfo m_objBSEDataInfo;
         // <summary>
         //  Object for LorvaDex_NSE.CNSEDataInfo class
         // </summary>
-        LorvaDex_NSE.CNSEDataInfo m_objNSEDataInfo;
+        TickerPlant_NSE.CNSEDataInfo m_objNSEDataInfo;
         // <summary>
         //  Object for LorvaDex_MCX_SE.CMCXSE_DataInfo class
         // </summary>
-        LorvaDex_MCX_SE.CMCXSE_DataInfo m_objMCXSEDataInfo;
+        TickerPlant_MCX_SE.CMCXSE_DataInfo m_objMCXSEDataInfo;
 
         //************************************************************
         // <summary>
@@ -39,8 +39,8 @@ namespace BriroDor
         //  0 on success, -1 on failure
         // </returns>
         //*********************************************************
-        private short PredefinedPortFolioSearch ( LorvaDex_QueryModule.CFrmStrategyReport f_objFrmStrategyReport,
-            LorvaDex_Common.CLorvaDexPortFolioInfo f_objLorvaDexPortFolioInfo )
+        private short PredefinedPortFolioSearch ( TickerPlant_QueryModule.CFrmStrategyReport f_objFrmStrategyReport,
+            TickerPlant_Common.CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo )
         {
 
             //reading segment and instrument for which profile is required
@@ -56,22 +56,22 @@ namespace BriroDor
             // keys. Every other segment or instrument type falls through to return 0.
             switch ( l_nSegmentId )
             {
-                case (byte)LorvaDex_Common.EN_COMMON_LORVADEX_SEGMENTS.EN_BSE:
+                case (byte)TickerPlant_Common.EN_COMMON_LORVADEX_SEGMENTS.EN_BSE:
                     {
                         switch ( l_nInstrumentType )
                         {
-                            case (byte)LorvaDex_Common.EN_COMMON_LORVADEX_INSTRUMENT_TYPES.EN_EQUITY:
+                            case (byte)TickerPlant_Common.EN_COMMON_LORVADEX_INSTRUMENT_TYPES.EN_EQUITY:
                                 {
                                     // index window added - subset of the index will be added in the profile
                                     if ( f_objLorvaDexPortFolioInfo.m_nIndexFTCode != 0 )
                                     {
                                         // A fresh list is passed by ref, and the callee may
                                         // replace it, so it is checked for null after the call.
-                                        LorvaDex_Common.CLINKLIST l_objGarnoTecFTCodeLinkMasterList = new LorvaDex_Common.CLINKLIST();
+                                        TickerPlant_Common.CLINKLIST l_objGarnoTecFTCodeLinkMasterList = new TickerPlant_Common.CLINKLIST();
                                         //get the list of equity scrips info.
                                         if ( m_objBSEDataInfo.GetGarnoTecFTCodeLinkMasterList ( f_objLorvaDexPortFolioInfo.m_nIndexFTCode, ref l_objGarnoTecFTCodeLinkMasterList ) == -1 )
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog ( TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP,
+                                            TickerPlant_Common.CErrorLog.WriteLog ( TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP,
                                                 "PredefinedPortFolioSearch()", "GetGarnoTecFTCodeLinkMasterList() Failed .", (short)1 );
                                             return -1;
                                         }
@@ -79,7 +79,7 @@ namespace BriroDor
                                         //if no records found then log execption and indicate failure
                                         if ( l_objGarnoTecFTCodeLinkMasterList == null )
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog ( TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP,
+                                            TickerPlant_Common.CErrorLog.WriteLog ( TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP,
                                                 "PredefinedPortFolioSearch()", "l_objGarnoTecFTCodeLinkMasterList null found .", (short)1 );
                                             return -1;
                                         }
@@ -88,25 +88,25 @@ namespace BriroDor
                                         for ( int l_nIndexCounter = 0; l_nIndexCounter < l_objGarnoTecFTCodeLinkMasterList.GetNoOfNodes(); l_nIndexCounter++ )
                                         {
                                             //to keep reference not to the whole structure but to detail
-                                            int l_nFTCode = ( l_objGarnoTecFTCodeLinkMasterList.GetNode ( l_nIndexCounter ) as LorvaDex_BSE.CTerminalGarnoTecFTCodeMasterInfo )
+                                            int l_nFTCode = ( l_objGarnoTecFTCodeLinkMasterList.GetNode ( l_nIndexCounter ) as TickerPlant_BSE.CTerminalGarnoTecFTCodeMasterInfo )
                                                 .m_objTerminalGarnoTecFTCodeMasterDetail.m_nFTCode;
 
                                             //for the particular scrip ft code get the scrip details
                                             short l_nReturnValue = 0;
-                                            LorvaDex_BSE.CLorvaDexBSEEQScripInfo l_objLorvaDexBSEEQScripInfo = new LorvaDex_BSE.CLorvaDexBSEEQScripInfo();
+                                            TickerPlant_BSE.CTickerPlantBSEEQScripInfo l_objLorvaDexBSEEQScripInfo = new TickerPlant_BSE.CTickerPlantBSEEQScripInfo();
                                             // Any single scrip lookup failure aborts the whole
                                             // search with -1. Keys already added for earlier
                                             // scrips stay in the profile.
                                             if ( m_objBSEDataInfo.GetBSEEQScrip ( l_nFTCode, ref l_nReturnValue, ref l_objLorvaDexBSEEQScripInfo ) == -1 )
                                             {
-                                                LorvaDex_Common.CErrorLog.WriteLog ( TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, 
+                                                TickerPlant_Common.CErrorLog.WriteLog ( TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, 
                                                     "PredefinedPortFolioSearch()",
                                                     "GetBSEEQScrip() Failed .", (short)1 );
                                                 return -1;
                                             }
 
                                             //create key for dictionary
-                                            if ( LorvaDex_BSE.CBSEEQMarketPictureInfo.CreateKey ( l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId,
+                                            if ( TickerPlant_BSE.CBSEEQMarketPictureInfo.CreateKey ( l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId,
                                                 l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,
                                                 l_objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_nFTCode, ref l_szKey ) == -1 )
                                                 return -1;
@@ -126,28 +126,28 @@ namespace BriroDor
                         }//end of switch
                         break;
                     }
-                case (byte)LorvaDex_Common.EN_COMMON_LORVADEX_SEGMENTS.EN_NSE:
+                case (byte)TickerPlant_Common.EN_COMMON_LORVADEX_SEGMENTS.EN_NSE:
                     {
                         switch ( l_nInstrumentType )
                         {
-                            case (byte)LorvaDex_Common.EN_COMMON_LORVADEX_INSTRUMENT_TYPES.EN_EQUITY:
+                            case (byte)TickerPlant_Common.EN_COMMON_LORVADEX_INSTRUMENT_TYPES.EN_EQUITY:
                                 {
                                     // index window added - subset of the index will be added in the profile
                                     if ( f_objLorvaDexPortFolioInfo.m_nIndexFTCode != 0 )
                                     {
 
-                                        LorvaDex_Common.CLINKLIST l_objNSEIndexFTCodeLinkMasterList = new LorvaDex_Common.CLINKLIST();
+                                        TickerPlant_Common.CLINKLIST l_objNSEIndexFTCodeLinkMasterList = new TickerPlant_Common.CLINKLIST();
                                         //get the list of equity scrips info.
                                         if ( m_objNSEDataInfo.GetNSEIndexFTCodeLinkMasterList ( f_objLorvaDexPortFolioInfo.m_nIndexFTCode, ref l_objNSEIndexFTCodeLinkMasterList ) == -1 )
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog ( TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "PortFolioSearch()", "GetNSEIndexFTCodeLinkMasterList() Failed .", (short)1 );
+                                            TickerPlant_Common.CErrorLog.WriteLog ( TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "PortFolioSearch()", "GetNSEIndexFTCodeLinkMasterList() Failed .", (short)1 );
                                             return -1;
                                         }
 
                                         //if no records found then log execption and indicate failure
                                         if ( l_objNSEIndexFTCodeLinkMasterList == null )
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog ( TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "PortFolioSearch()", "l_objNSEIndexFTCodeLinkMasterList null found .", (short)1 );
+                                            TickerPlant_Common.CErrorLog.WriteLog ( TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "PortFolioSearch()", "l_objNSEIndexFTCodeLinkMasterList null found .", (short)1 );
                                             return -1;
                                         }
 
@@ -155,10 +155,10 @@ namespace BriroDor
                                         for ( int l_nIndexCounter = 0; l_nIndexCounter < l_objNSEIndexFTCodeLinkMasterList.GetNoOfNodes(); l_nIndexCounter++ )
                                         {
                                             //to keep reference not to the whole structure but to detail
-                                            int l_nFTCode = ( l_objNSEIndexFTCodeLinkMasterList.GetNode ( l_nIndexCounter ) as LorvaDex_NSE.CTerminalNSEIndexFTCodeMasterInfo )
+                                            int l_nFTCode = ( l_objNSEIndexFTCodeLinkMasterList.GetNode ( l_nIndexCounter ) as TickerPlant_NSE.CTerminalNSEIndexFTCodeMasterInfo )
                                                 .m_objTerminalNSEIndexFTCodeMasterDetail.m_nFTCode;
 
-                                            string l_szSeries = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar ( f_objLorvaDexPortFolioInfo.m_btSeries );
+                                            string l_szSeries = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar ( f_objLorvaDexPortFolioInfo.m_btSeries );
                                             Byte[] l_btSeries = new byte[ 3 ];
 
                                             // An empty series on the portfolio means no series was
@@ -177,7 +177,7 @@ namespace BriroDor
                                                 l_btSeries = System.Text.Encoding.ASCII.GetBytes ( l_szSeries );
 
                                             //for the particular scrip ft code get the scrip details
-                                            LorvaDex_NSE.CLorvaDexNSEEQScripInfo l_objLorvaDexNSEEQScripInfo = new LorvaDex_NSE.CLorvaDexNSEEQScripInfo();
+                                            TickerPlant_NSE.CLorvaDexNSEEQScripInfo l_objLorvaDexNSEEQScripInfo = new TickerPlant_NSE.CLorvaDexNSEEQScripInfo();
 
                                             // The return value is not checked. A scrip that was
                                             // not found shows up as a zero FT code in the result,
@@ -191,7 +191,7 @@ namespace BriroDor
                                             {
 
                                                 //create key for dictionary
-                                                if ( LorvaDex_NSE.CNSEEQTouchlineDetail.CreateKey ( l_objLorvaDexNSEEQScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId,
+                                                if ( TickerPlant_NSE.CNSEEQTouchlineDetail.CreateKey ( l_objLorvaDexNSEEQScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId,
                                                     l_objLorvaDexNSEEQScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,
                                                     l_objLorvaDexNSEEQScripInfo.m_objScripDetail.m_nFTCode,
                                                     l_objLorvaDexNSEEQScripInfo.m_objScripDetail.m_btSeries, Convert.ToByte ( 'N' ), ref l_szKey ) == -1 )
@@ -210,17 +210,17 @@ namespace BriroDor
                                     break;
                                 }
 
-                            case (byte)LorvaDex_Common.EN_COMMON_LORVADEX_INSTRUMENT_TYPES.EN_DERIVATIVE:
+                            case (byte)TickerPlant_Common.EN_COMMON_LORVADEX_INSTRUMENT_TYPES.EN_DERIVATIVE:
                                 {
                                     //declare object & initialize it
-                                    LorvaDex_Common.CLINKLIST l_objNSEFAOScrip = new LorvaDex_Common.CLINKLIST();
+                                    TickerPlant_Common.CLINKLIST l_objNSEFAOScrip = new TickerPlant_Common.CLINKLIST();
 
                                     // The portfolio itself carries the derivative filter criteria.
                                     // The callee returns the matching contracts in the ref list.
                                     if ( m_objNSEDataInfo.GetNSEFAOScrip ( f_objLorvaDexPortFolioInfo,
                                     ref l_objNSEFAOScrip ) == -1 )
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog ( TERMINAL_FILE_NAME_PORTFOLIO_APP, "l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", " GetNSEFAOScrip() Failed .", (short)1 );
+                                        TickerPlant_Common.CErrorLog.WriteLog ( TERMINAL_FILE_NAME_PORTFOLIO_APP, "l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", " GetNSEFAOScrip() Failed .", (short)1 );
                                         return -1;
 
                                     }
@@ -230,7 +230,7 @@ namespace BriroDor
                                     // the filtered contracts.
                                     if ( -1 == GetContractTypeRecords ( f_objLorvaDexPortFolioInfo, ref l_objNSEFAOScrip ) )
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog ( TERMINAL_FILE_NAME_PORTFOLIO_APP, "l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "GetContractTypeRecords() Failed .", (short)1 );
+                                        TickerPlant_Common.CErrorLog.WriteLog ( TERMINAL_FILE_NAME_PORTFOLIO_APP, "l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "GetContractTypeRecords() Failed .", (short)1 );
                                         return -1;
                                     }
 
@@ -240,13 +240,13 @@ namespace BriroDor
                                         // This cast throws if the list holds any node of another
                                         // type. The list is filled only by the NSE fetch and the
                                         // filter above.
-                                        LorvaDex_NSE.CLorvaDexNSEFAOScripInfo l_objFAOScripInfo = ( (LorvaDex_NSE.CLorvaDexNSEFAOScripInfo)l_objNSEFAOScrip.GetNode ( l_nScripCounter ) );
+                                        TickerPlant_NSE.CLorvaDexNSEFAOScripInfo l_objFAOScripInfo = ( (TickerPlant_NSE.CLorvaDexNSEFAOScripInfo)l_objNSEFAOScrip.GetNode ( l_nScripCounter ) );
 
                                         if ( l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode != 0 )
                                         {
                                             //create key for insertion
                                             l_szKey = l_objFAOScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString () + '|' + l_objFAOScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString () +
-                                            '|' + l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode.ToString () + '|' + LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar ( l_objFAOScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName ) + '|' + l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate + '|' + l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice + '|' + LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar ( l_objFAOScripInfo.m_objLorvaDexScripDetail.m_btOptionType );
+                                            '|' + l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode.ToString () + '|' + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar ( l_objFAOScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName ) + '|' + l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate + '|' + l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice + '|' + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar ( l_objFAOScripInfo.m_objLorvaDexScripDetail.m_btOptionType );
                                         }
 
                                         //store the recodrs in the hash table
@@ -263,28 +263,28 @@ namespace BriroDor
                         break;
                     }
 
-                case (byte)LorvaDex_Common.EN_COMMON_LORVADEX_SEGMENTS.EN_MCX_SX:
+                case (byte)TickerPlant_Common.EN_COMMON_LORVADEX_SEGMENTS.EN_MCX_SX:
                     {
                         switch ( l_nInstrumentType )
                         {
-                            case ( byte )LorvaDex_Common.EN_COMMON_LORVADEX_INSTRUMENT_TYPES.EN_EQUITY:
+                            case ( byte )TickerPlant_Common.EN_COMMON_LORVADEX_INSTRUMENT_TYPES.EN_EQUITY:
                                 {
                                     // index window added - subset of the index will be added in the profile
                                     if ( f_objLorvaDexPortFolioInfo.m_nIndexFTCode != 0 )
                                     {
 
-                                        LorvaDex_Common.CLINKLIST l_objMCXSEIndexFTCodeLinkMasterList = new LorvaDex_Common.CLINKLIST();
+                                        TickerPlant_Common.CLINKLIST l_objMCXSEIndexFTCodeLinkMasterList = new TickerPlant_Common.CLINKLIST();
                                         //get the list of equity scrips info.
                                         if ( m_objMCXSEDataInfo.GetMCXSEIndexFTCodeLinkMasterList ( f_objLorvaDexPortFolioInfo.m_nIndexFTCode, ref l_objMCXSEIndexFTCodeLinkMasterList ) == -1 )
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog ( TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "PortFolioSearch()", "GetMCXSEIndexFTCodeLinkMasterList() Failed .", (short)1 );
+                                            TickerPlant_Common.CErrorLog.WriteLog ( TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "PortFolioSearch()", "GetMCXSEIndexFTCodeLinkMasterList() Failed .", (short)1 );
                                             return -1;
                                         }
 
                                         //if no records found then log execption and indicate failure
                                         if ( l_objMCXSEIndexFTCodeLinkMasterList == null )
                                         {
-                                            LorvaDex_Common.CErrorLog.WriteLog ( TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "PortFolioSearch()", "l_objNSEIndexFTCodeLinkMasterList null found .", (short)1 );
+                                            TickerPlant_Common.CErrorLog.WriteLog ( TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "PortFolioSearch()", "l_objNSEIndexFTCodeLinkMasterList null found .", (short)1 );
                                             return -1;
                                         }
 
@@ -292,11 +292,11 @@ namespace BriroDor
                                         for ( int l_nIndexCounter = 0; l_nIndexCounter < l_objMCXSEIndexFTCodeLinkMasterList.GetNoOfNodes(); l_nIndexCounter++ )
                                         {
                                             //to keep reference not to the whole structure but to detail
-                                            int l_nFTCode = ( l_objMCXSEIndexFTCodeLinkMasterList.GetNode ( l_nIndexCounter ) as LorvaDex_MCX_SE.CTerminalMCXSEIndexFTCodeMasterInfo ).m_nFTCode;
+                                            int l_nFTCode = ( l_objMCXSEIndexFTCodeLinkMasterList.GetNode ( l_nIndexCounter ) as TickerPlant_MCX_SE.CTerminalMCXSEIndexFTCodeMasterInfo ).m_nFTCode;
 
                                             // Same series rule as NSE. An empty portfolio series
                                             // means each FT code's own equity series is looked up.
-                                            string l_szSeries = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar ( f_objLorvaDexPortFolioInfo.m_btSeries );
+                                            string l_szSeries = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar ( f_objLorvaDexPortFolioInfo.m_btSeries );
                                             Byte[] l_btSeries = new byte[ 3 ];
 
                                             if ( l_szSeries == "" )
@@ -311,7 +311,7 @@ namespace BriroDor
                                                 l_btSeries = System.Text.Encoding.ASCII.GetBytes ( l_szSeries );
 
                                             //for the particular scrip ft code get the scrip details
-                                            LorvaDex_MCX_SE.CLorvaDexMCXSEEQScripInfo l_objLorvaDexMCXSEEQScripInfo = new LorvaDex_MCX_SE.CLorvaDexMCXSEEQScripInfo();
+                                            TickerPlant_MCX_SE.CLorvaDexMCXSEEQScripInfo l_objLorvaDexMCXSEEQScripInfo = new TickerPlant_MCX_SE.CLorvaDexMCXSEEQScripInfo();
 
                                             // A failed lookup is not reported here. It surfaces
                                             // only as a zero FT code, which is checked below.
@@ -321,7 +321,7 @@ namespace BriroDor
                                             {
 
                                                 //create key for dictionary
-                                                if ( LorvaDex_MCX_SE.CMCXSEEQTouchlineDetail.CreateKey ( l_objLorvaDexMCXSEEQScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId,
+                                                if ( TickerPlant_MCX_SE.CMCXSEEQTouchlineDetail.CreateKey ( l_objLorvaDexMCXSEEQScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId,
                                                     l_objLorvaDexMCXSEEQScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,
                                                     l_objLorvaDexMCXSEEQScripInfo.m_objScripDetail.m_nFTCode,
                                                     l_objLorvaDexMCXSEEQScripInfo.m_objScripDetail.m_btInstrumentSeries, 0, ref l_szKey ) == -1 )
@@ -340,37 +340,37 @@ namespace BriroDor
                                     break;
                                 }
 
-                            case ( byte )LorvaDex_Common.EN_COMMON_LORVADEX_INSTRUMENT_TYPES.EN_DERIVATIVE:
+                            case ( byte )TickerPlant_Common.EN_COMMON_LORVADEX_INSTRUMENT_TYPES.EN_DERIVATIVE:
                                 {
                                     //declare object & initialize it
-                                    LorvaDex_Common.CLINKLIST l_objMCXSEFAOScrip = new LorvaDex_Common.CLINKLIST();
+                                    TickerPlant_Common.CLINKLIST l_objMCXSEFAOScrip = new TickerPlant_Common.CLINKLIST();
 
                                     // The fetch reads its filter from the portfolio. Contract-type
                                     // filtering is applied afterwards on the returned list.
                                     if ( m_objMCXSEDataInfo.GetMCXSEDERScrip ( f_objLorvaDexPortFolioInfo,
                                     ref l_objMCXSEFAOScrip ) == -1 )
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog ( TERMINAL_FILE_NAME_PORTFOLIO_APP, "l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", " GetNSEFAOScrip() Failed .", (short)1 );
+                                        TickerPlant_Common.CErrorLog.WriteLog ( TERMINAL_FILE_NAME_PORTFOLIO_APP, "l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", " GetNSEFAOScrip() Failed .", (short)1 );
                                         return -1;
 
                                     }
 
                                     if ( -1 == GetContractTypeRecords ( f_objLorvaDexPortFolioInfo, ref l_objMCXSEFAOScrip ) )
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog ( TERMINAL_FILE_NAME_PORTFOLIO_APP, "l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "GetContractTypeRecords() Failed .", (short)1 );
+                                        TickerPlant_Common.CErrorLog.WriteLog ( TERMINAL_FILE_NAME_PORTFOLIO_APP, "l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "GetContractTypeRecords() Failed .", (short)1 );
                                         return -1;
                                     }
 
 
                                     for ( int l_nScripCounter = 0; l_nScripCounter < l_objMCXSEFAOScrip.GetNoOfNodes(); l_nScripCounter++ )
                                     {
-                                        LorvaDex_MCX_SE.CLorvaDexMCXSEDERScripInfo l_objFAOScripInfo = ( ( LorvaDex_MCX_SE.CLorvaDexMCXSEDERScripInfo )l_objMCXSEFAOScrip.GetNode ( l_nScripCounter ) );
+                                        TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo l_objFAOScripInfo = ( ( TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo )l_objMCXSEFAOScrip.GetNode ( l_nScripCounter ) );
                                         if ( l_objFAOScripInfo.m_objScripDetail.m_nFTCode != 0 )
                                         {
 
                                             //create key for insertion
                                             l_szKey = l_objFAOScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString () + '|' + l_objFAOScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString () +
-                                            '|' + l_objFAOScripInfo.m_objScripDetail.m_nFTCode.ToString () + '|' + l_objFAOScripInfo.m_objScripDetail.m_nUnderlyingUniqueIdentifier + '|' + LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar ( l_objFAOScripInfo.m_objScripDetail.m_btOptionType ) + '|' + l_objFAOScripInfo.m_objScripDetail.m_nExpiryDate + '|' + l_objFAOScripInfo.m_objScripDetail.m_nStrikePrice;
+                                            '|' + l_objFAOScripInfo.m_objScripDetail.m_nFTCode.ToString () + '|' + l_objFAOScripInfo.m_objScripDetail.m_nUnderlyingUniqueIdentifier + '|' + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar ( l_objFAOScripInfo.m_objScripDetail.m_btOptionType ) + '|' + l_objFAOScripInfo.m_objScripDetail.m_nExpiryDate + '|' + l_objFAOScripInfo.m_objScripDetail.m_nStrikePrice;
 
                                         }
 
@@ -406,7 +406,7 @@ namespace BriroDor
         /// this: the profile keys go into the form's collection, and a second list with a different
         /// format is handed back through the ref parameter.
         /// </summary>
-        private short PredefinedPortFolioSearch ( BelbeNor.CFrmDerivativesTrends f_objFrmDerivativeTrend, ref System.Collections.ArrayList f_objKeyCollection, LorvaDex_Common.CLorvaDexPortFolioInfo f_objLorvaDexPortFolioInfo )
+        private short PredefinedPortFolioSearch ( BelbeNor.CFrmDerivativesTrends f_objFrmDerivativeTrend, ref System.Collections.ArrayList f_objKeyCollection, TickerPlant_Common.CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo )
         {
             //reading segment and instrument for which profile is required
             int l_nSegmentId = f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
@@ -421,34 +421,34 @@ namespace BriroDor
             switch ( l_nSegmentId )
             {
 
-                case (byte)LorvaDex_Common.EN_COMMON_LORVADEX_SEGMENTS.EN_NSE:
+                case (byte)TickerPlant_Common.EN_COMMON_LORVADEX_SEGMENTS.EN_NSE:
                     {
                         switch ( l_nInstrumentType )
                         {
                                 
-                            case (byte)LorvaDex_Common.EN_COMMON_LORVADEX_INSTRUMENT_TYPES.EN_DERIVATIVE:
+                            case (byte)TickerPlant_Common.EN_COMMON_LORVADEX_INSTRUMENT_TYPES.EN_DERIVATIVE:
                                 {
                                     //declare object & initialize it
-                                    LorvaDex_Common.CLINKLIST l_objNSEFAOScrip = new LorvaDex_Common.CLINKLIST();
+                                    TickerPlant_Common.CLINKLIST l_objNSEFAOScrip = new TickerPlant_Common.CLINKLIST();
 
                                     if ( m_objNSEDataInfo.GetNSEFAOScrip ( f_objLorvaDexPortFolioInfo,
                                     ref l_objNSEFAOScrip ) == -1 )
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog ( TERMINAL_FILE_NAME_PORTFOLIO_APP, "l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", " GetNSEFAOScrip() Failed .", (short)1 );
+                                        TickerPlant_Common.CErrorLog.WriteLog ( TERMINAL_FILE_NAME_PORTFOLIO_APP, "l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", " GetNSEFAOScrip() Failed .", (short)1 );
                                         return -1;
 
                                     }
 
                                     if ( -1 == GetContractTypeRecords ( f_objLorvaDexPortFolioInfo, ref l_objNSEFAOScrip ) )
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog ( TERMINAL_FILE_NAME_PORTFOLIO_APP, "l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "GetContractTypeRecords() Failed .", (short)1 );
+                                        TickerPlant_Common.CErrorLog.WriteLog ( TERMINAL_FILE_NAME_PORTFOLIO_APP, "l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "GetContractTypeRecords() Failed .", (short)1 );
                                         return -1;
                                     }
 
 
                                     for ( int l_nScripCounter = 0; l_nScripCounter < l_objNSEFAOScrip.GetNoOfNodes(); l_nScripCounter++ )
                                     {
-                                        LorvaDex_NSE.CLorvaDexNSEFAOScripInfo l_objFAOScripInfo = ( (LorvaDex_NSE.CLorvaDexNSEFAOScripInfo)l_objNSEFAOScrip.GetNode ( l_nScripCounter ) );
+                                        TickerPlant_NSE.CLorvaDexNSEFAOScripInfo l_objFAOScripInfo = ( (TickerPlant_NSE.CLorvaDexNSEFAOScripInfo)l_objNSEFAOScrip.GetNode ( l_nScripCounter ) );
 
                                         if ( l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode != 0 )
                                         {
@@ -458,11 +458,11 @@ namespace BriroDor
                                                 l_objFAOScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString () + '|' +
                                                 1.ToString () + '|' +
                                                 l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode.ToString () + '|' +
-                                                LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar (
+                                                TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar (
                                                 l_objFAOScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName ) + '|' +
                                                 l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate + '|' +
                                                 l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice + '|' +
-                                                LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar (
+                                                TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar (
                                                 l_objFAOScripInfo.m_objLorvaDexScripDetail.m_btOptionType ) );
 
                                             // NSE derivative profile key order: segment|instrument
@@ -473,11 +473,11 @@ namespace BriroDor
                                             l_szKey = l_objFAOScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString () + '|' +
                                             l_objFAOScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString () + '|' +
                                             l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode.ToString () + '|' +
-                                            LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar (
+                                            TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar (
                                             l_objFAOScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName ) + '|' +
                                             l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate + '|' +
                                             l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice + '|' +
-                                            LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar (
+                                            TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar (
                                             l_objFAOScripInfo.m_objLorvaDexScripDetail.m_btOptionType );
                                         }
 
@@ -496,33 +496,33 @@ namespace BriroDor
                         break;
                     }
 
-                case (byte)LorvaDex_Common.EN_COMMON_LORVADEX_SEGMENTS.EN_MCX_SX:
+                case (byte)TickerPlant_Common.EN_COMMON_LORVADEX_SEGMENTS.EN_MCX_SX:
                     {
                         switch ( l_nInstrumentType )
                         {
-                            case ( byte )LorvaDex_Common.EN_COMMON_LORVADEX_INSTRUMENT_TYPES.EN_DERIVATIVE:
+                            case ( byte )TickerPlant_Common.EN_COMMON_LORVADEX_INSTRUMENT_TYPES.EN_DERIVATIVE:
                                 {
                                     //declare object & initialize it
-                                    LorvaDex_Common.CLINKLIST l_objMCXSEFAOScrip = new LorvaDex_Common.CLINKLIST();
+                                    TickerPlant_Common.CLINKLIST l_objMCXSEFAOScrip = new TickerPlant_Common.CLINKLIST();
 
                                     if ( m_objMCXSEDataInfo.GetMCXSEDERScrip ( f_objLorvaDexPortFolioInfo,
                                     ref l_objMCXSEFAOScrip ) == -1 )
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog ( TERMINAL_FILE_NAME_PORTFOLIO_APP, "l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", " GetNSEFAOScrip() Failed .", (short)1 );
+                                        TickerPlant_Common.CErrorLog.WriteLog ( TERMINAL_FILE_NAME_PORTFOLIO_APP, "l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", " GetNSEFAOScrip() Failed .", (short)1 );
                                         return -1;
 
                                     }
 
                                     if ( -1 == GetContractTypeRecords ( f_objLorvaDexPortFolioInfo, ref l_objMCXSEFAOScrip ) )
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog ( TERMINAL_FILE_NAME_PORTFOLIO_APP, "l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "GetContractTypeRecords() Failed .", (short)1 );
+                                        TickerPlant_Common.CErrorLog.WriteLog ( TERMINAL_FILE_NAME_PORTFOLIO_APP, "l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "GetContractTypeRecords() Failed .", (short)1 );
                                         return -1;
                                     }
 
 
                                     for ( int l_nScripCounter = 0; l_nScripCounter < l_objMCXSEFAOScrip.GetNoOfNodes(); l_nScripCounter++ )
                                     {
-                                        LorvaDex_MCX_SE.CLorvaDexMCXSEDERScripInfo l_objFAOScripInfo = ( ( LorvaDex_MCX_SE.CLorvaDexMCXSEDERScripInfo )l_objMCXSEFAOScrip.GetNode ( l_nScripCounter ) );
+                                        TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo l_objFAOScripInfo = ( ( TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo )l_objMCXSEFAOScrip.GetNode ( l_nScripCounter ) );
                                         if ( l_objFAOScripInfo.m_objScripDetail.m_nFTCode != 0 )
                                         {
                                             //create key for insertion
@@ -532,10 +532,10 @@ namespace BriroDor
                                             l_objFAOScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString () + '|' +
                                             1.ToString () + '|' +
                                             l_objFAOScripInfo.m_objScripDetail.m_nFTCode.ToString () + '|' + 
-                                            LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_objFAOScripInfo.m_objScripDetail.m_btInstrumentName) + '|' + 
+                                            TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_objFAOScripInfo.m_objScripDetail.m_btInstrumentName) + '|' + 
                                             l_objFAOScripInfo.m_objScripDetail.m_nExpiryDate + '|' + 
                                             l_objFAOScripInfo.m_objScripDetail.m_nStrikePrice + '|' + 
-                                            LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_objFAOScripInfo.m_objScripDetail.m_btOptionType));
+                                            TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_objFAOScripInfo.m_objScripDetail.m_btOptionType));
                                             
                                             // The MCX-SX profile key uses a different field order
                                             // from NSE: segment|instrument type|FT code|underlying
@@ -548,7 +548,7 @@ namespace BriroDor
                                             l_objFAOScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString () + '|' +
                                             l_objFAOScripInfo.m_objScripDetail.m_nFTCode.ToString () + '|' +
                                             l_objFAOScripInfo.m_objScripDetail.m_nUnderlyingUniqueIdentifier + '|' +
-                                            LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(
+                                            TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(
                                             l_objFAOScripInfo.m_objScripDetail.m_btOptionType ) + '|' +
                                             l_objFAOScripInfo.m_objScripDetail.m_nExpiryDate + '|' + 
                                             l_objFAOScripInfo.m_objScripDetail.m_nStrikePrice;
@@ -580,7 +580,7 @@ namespace BriroDor
         /// profile. The two key formats, the fresh ref list and the return rules are identical, so
         /// a change to one overload's keys must be made in both.
         /// </summary>
-        private short PredefinedPortFolioSearch ( LorvaDex_UI.CFrmDerivativeBarReversal f_objFrmDervBarReversal, ref System.Collections.ArrayList f_objKeyCollection, LorvaDex_Common.CLorvaDexPortFolioInfo f_objLorvaDexPortFolioInfo )
+        private short PredefinedPortFolioSearch ( TickerPlant_UI.CFrmDerivativeBarReversal f_objFrmDervBarReversal, ref System.Collections.ArrayList f_objKeyCollection, TickerPlant_Common.CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo )
         {
             //reading segment and instrument for which profile is required
             int l_nSegmentId = f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
@@ -594,34 +594,34 @@ namespace BriroDor
             switch ( l_nSegmentId )
             {
 
-                case (byte)LorvaDex_Common.EN_COMMON_LORVADEX_SEGMENTS.EN_NSE:
+                case (byte)TickerPlant_Common.EN_COMMON_LORVADEX_SEGMENTS.EN_NSE:
                     {
                         switch ( l_nInstrumentType )
                         {
                                 
-                            case (byte)LorvaDex_Common.EN_COMMON_LORVADEX_INSTRUMENT_TYPES.EN_DERIVATIVE:
+                            case (byte)TickerPlant_Common.EN_COMMON_LORVADEX_INSTRUMENT_TYPES.EN_DERIVATIVE:
                                 {
                                     //declare object & initialize it
-                                    LorvaDex_Common.CLINKLIST l_objNSEFAOScrip = new LorvaDex_Common.CLINKLIST();
+                                    TickerPlant_Common.CLINKLIST l_objNSEFAOScrip = new TickerPlant_Common.CLINKLIST();
 
                                     if ( m_objNSEDataInfo.GetNSEFAOScrip ( f_objLorvaDexPortFolioInfo,
                                     ref l_objNSEFAOScrip ) == -1 )
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog ( TERMINAL_FILE_NAME_PORTFOLIO_APP, "l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", " GetNSEFAOScrip() Failed .", (short)1 );
+                                        TickerPlant_Common.CErrorLog.WriteLog ( TERMINAL_FILE_NAME_PORTFOLIO_APP, "l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", " GetNSEFAOScrip() Failed .", (short)1 );
                                         return -1;
 
                                     }
 
                                     if ( -1 == GetContractTypeRecords ( f_objLorvaDexPortFolioInfo, ref l_objNSEFAOScrip ) )
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog ( TERMINAL_FILE_NAME_PORTFOLIO_APP, "l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "GetContractTypeRecords() Failed .", (short)1 );
+                                        TickerPlant_Common.CErrorLog.WriteLog ( TERMINAL_FILE_NAME_PORTFOLIO_APP, "l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "GetContractTypeRecords() Failed .", (short)1 );
                                         return -1;
                                     }
 
 
                                     for ( int l_nScripCounter = 0; l_nScripCounter < l_objNSEFAOScrip.GetNoOfNodes(); l_nScripCounter++ )
                                     {
-                                        LorvaDex_NSE.CLorvaDexNSEFAOScripInfo l_objFAOScripInfo = ( (LorvaDex_NSE.CLorvaDexNSEFAOScripInfo)l_objNSEFAOScrip.GetNode ( l_nScripCounter ) );
+                                        TickerPlant_NSE.CLorvaDexNSEFAOScripInfo l_objFAOScripInfo = ( (TickerPlant_NSE.CLorvaDexNSEFAOScripInfo)l_objNSEFAOScrip.GetNode ( l_nScripCounter ) );
 
                                         if ( l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode != 0 )
                                         {
@@ -631,11 +631,11 @@ namespace BriroDor
                                                 l_objFAOScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString () + '|' +
                                                 1.ToString () + '|' +
                                                 l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode.ToString () + '|' +
-                                                LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar (
+                                                TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar (
                                                 l_objFAOScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName ) + '|' +
                                                 l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate + '|' +
                                                 l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice + '|' +
-                                                LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar (
+                                                TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar (
                                                 l_objFAOScripInfo.m_objLorvaDexScripDetail.m_btOptionType ) );
 
                                             // NSE profile key order: segment|instrument type|FT
@@ -643,11 +643,11 @@ namespace BriroDor
                                             l_szKey = l_objFAOScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString () + '|' +
                                             l_objFAOScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString () + '|' +
                                             l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode.ToString () + '|' +
-                                            LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar (
+                                            TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar (
                                             l_objFAOScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName ) + '|' +
                                             l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate + '|' +
                                             l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice + '|' +
-                                            LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar (
+                                            TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar (
                                             l_objFAOScripInfo.m_objLorvaDexScripDetail.m_btOptionType );
                                         }
 
@@ -666,33 +666,33 @@ namespace BriroDor
                         break;
                     }
 
-                case (byte)LorvaDex_Common.EN_COMMON_LORVADEX_SEGMENTS.EN_MCX_SX:
+                case (byte)TickerPlant_Common.EN_COMMON_LORVADEX_SEGMENTS.EN_MCX_SX:
                     {
                         switch ( l_nInstrumentType )
                         {
-                            case ( byte )LorvaDex_Common.EN_COMMON_LORVADEX_INSTRUMENT_TYPES.EN_DERIVATIVE:
+                            case ( byte )TickerPlant_Common.EN_COMMON_LORVADEX_INSTRUMENT_TYPES.EN_DERIVATIVE:
                                 {
                                     //declare object & initialize it
-                                    LorvaDex_Common.CLINKLIST l_objMCXSEFAOScrip = new LorvaDex_Common.CLINKLIST();
+                                    TickerPlant_Common.CLINKLIST l_objMCXSEFAOScrip = new TickerPlant_Common.CLINKLIST();
 
                                     if ( m_objMCXSEDataInfo.GetMCXSEDERScrip ( f_objLorvaDexPortFolioInfo,
                                     ref l_objMCXSEFAOScrip ) == -1 )
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog ( TERMINAL_FILE_NAME_PORTFOLIO_APP, "l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", " GetNSEFAOScrip() Failed .", (short)1 );
+                                        TickerPlant_Common.CErrorLog.WriteLog ( TERMINAL_FILE_NAME_PORTFOLIO_APP, "l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", " GetNSEFAOScrip() Failed .", (short)1 );
                                         return -1;
 
                                     }
 
                                     if ( -1 == GetContractTypeRecords ( f_objLorvaDexPortFolioInfo, ref l_objMCXSEFAOScrip ) )
                                     {
-                                        LorvaDex_Common.CErrorLog.WriteLog ( TERMINAL_FILE_NAME_PORTFOLIO_APP, "l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "GetContractTypeRecords() Failed .", (short)1 );
+                                        TickerPlant_Common.CErrorLog.WriteLog ( TERMINAL_FILE_NAME_PORTFOLIO_APP, "l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "GetContractTypeRecords() Failed .", (short)1 );
                                         return -1;
                                     }
 
 
                                     for ( int l_nScripCounter = 0; l_nScripCounter < l_objMCXSEFAOScrip.GetNoOfNodes(); l_nScripCounter++ )
                                     {
-                                        LorvaDex_MCX_SE.CLorvaDexMCXSEDERScripInfo l_objFAOScripInfo = ( ( LorvaDex_MCX_SE.CLorvaDexMCXSEDERScripInfo )l_objMCXSEFAOScrip.GetNode ( l_nScripCounter ) );
+                                        TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo l_objFAOScripInfo = ( ( TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo )l_objMCXSEFAOScrip.GetNode ( l_nScripCounter ) );
                                         if ( l_objFAOScripInfo.m_objScripDetail.m_nFTCode != 0 )
                                         {
                                             //create key for insertion
@@ -702,10 +702,10 @@ namespace BriroDor
                                             l_objFAOScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString () + '|' +
                                             1.ToString () + '|' +
                                             l_objFAOScripInfo.m_objScripDetail.m_nFTCode.ToString () + '|' + 
-                                            LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_objFAOScripInfo.m_objScripDetail.m_btInstrumentName) + '|' + 
+                                            TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_objFAOScripInfo.m_objScripDetail.m_btInstrumentName) + '|' + 
                                             l_objFAOScripInfo.m_objScripDetail.m_nExpiryDate + '|' + 
                                             l_objFAOScripInfo.m_objScripDetail.m_nStrikePrice + '|' + 
-                                            LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_objFAOScripInfo.m_objScripDetail.m_btOptionType));
+                                            TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_objFAOScripInfo.m_objScripDetail.m_btOptionType));
                                             
                                             // MCX-SX profile key order: segment|instrument type|FT
                                             // code|underlying identifier|option
@@ -715,7 +715,7 @@ namespace BriroDor
                                             l_objFAOScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString () + '|' +
                                             l_objFAOScripInfo.m_objScripDetail.m_nFTCode.ToString () + '|' +
                                             l_objFAOScripInfo.m_objScripDetail.m_nUnderlyingUniqueIdentifier + '|' +
-                                            LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(
+                                            TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(
                                             l_objFAOScripInfo.m_objScripDetail.m_btOptionType ) + '|' +
                                             l_objFAOScripInfo.m_objScripDetail.m_nExpiryDate + '|' + 
                                             l_objFAOScripInfo.m_objScripDetail.m_nStrikePrice;

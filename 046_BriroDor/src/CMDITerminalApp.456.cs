@@ -1,20 +1,20 @@
 using System;
 using System.Windows.Forms;
-using LorvaDex_Global;
-using LorvaDex_UI;
+using TickerPlant_Global;
+using TickerPlant_UI;
 using SelveLor;
-using LorvaDex_BSE;
-using LorvaDex_NSE;
-using LorvaDex_Common;
+using TickerPlant_BSE;
+using TickerPlant_NSE;
+using TickerPlant_Common;
 using LorvaDex_INTL_Indices;
-using LorvaDex_COMEX;
-using LorvaDex_MCX;
-using LorvaDex_MCX_SE;
-using LorvaDex_NCDEX;
-using LorvaDex_NCX;
-using LorvaDex_NSEL;
-using LorvaDex_ICEX;
-using LorvaDex_ICE;
+using TickerPlant_COMEX;
+using TickerPlant_MCX;
+using TickerPlant_MCX_SE;
+using TickerPlant_NCDEX;
+using TickerPlant_NCX;
+using TickerPlant_NSEL;
+using TickerPlant_ICEX;
+using TickerPlant_ICE;
 
 namespace BriroDor
 {
@@ -28,7 +28,7 @@ namespace BriroDor
         /// or instrument type has no branch here or the index code is 0; in those cases nothing is
         /// added. Returns -1 on the first failure, and any keys already added stay in the list.
         /// </summary>
-        private short PredefinedPortFolioSearch(CFrmBarReversal f_objBarReversalReport, CLorvaDexPortFolioInfo f_objLorvaDexPortFolioInfo)
+        private short PredefinedPortFolioSearch(CFrmBarReversal f_objBarReversalReport, CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo)
         {
             // Both the segment and the instrument type come from the portfolio's message header.
             // The segment picks the exchange, and the instrument type picks the branch within that
@@ -74,7 +74,7 @@ namespace BriroDor
                                             // -1.
                                             int m_iFTCode = ((CTerminalGarnoTecFTCodeMasterInfo)l_objGarnoTecFTCodeLinkMasterList.GetNode(J)).m_objTerminalGarnoTecFTCodeMasterDetail.m_nFTCode;
 
-                                            LorvaDex_BSE.CLorvaDexBSEEQScripInfo l_objLorvaDexBSEEQScripInfo = new LorvaDex_BSE.CLorvaDexBSEEQScripInfo();
+                                            TickerPlant_BSE.CTickerPlantBSEEQScripInfo l_objLorvaDexBSEEQScripInfo = new TickerPlant_BSE.CTickerPlantBSEEQScripInfo();
                                             short ScClassId = 0;
 
                                             // On the BSE branch, a stock whose record can't be
@@ -164,7 +164,7 @@ namespace BriroDor
                                                 inst = System.Text.Encoding.ASCII.GetBytes(m_strSeries);
                                             }
 
-                                            LorvaDex_NSE.CLorvaDexNSEEQScripInfo l_objLorvaDexNSEEQScripInfo = new LorvaDex_NSE.CLorvaDexNSEEQScripInfo();
+                                            TickerPlant_NSE.CLorvaDexNSEEQScripInfo l_objLorvaDexNSEEQScripInfo = new TickerPlant_NSE.CLorvaDexNSEEQScripInfo();
                                             int ret1;
                                             // Success is judged by the returned record, not by the
                                             // return code. A code of 0 left in the record means no
@@ -242,7 +242,7 @@ namespace BriroDor
                                                 inst = System.Text.Encoding.ASCII.GetBytes(m_strSeries);
                                             }
 
-                                            LorvaDex_MCX_SE.CLorvaDexMCXSEEQScripInfo l_objLorvaDexMCXSEEQScripInfo = new LorvaDex_MCX_SE.CLorvaDexMCXSEEQScripInfo();
+                                            TickerPlant_MCX_SE.CLorvaDexMCXSEEQScripInfo l_objLorvaDexMCXSEEQScripInfo = new TickerPlant_MCX_SE.CLorvaDexMCXSEEQScripInfo();
                                             int ret1;
                                             // As with NSE, a record code of 0 after this call
                                             // means the stock is skipped rather than the search
@@ -286,7 +286,7 @@ namespace BriroDor
         /// The same expansion as the bar reversal version, with the same branches, return values
         /// and partial-fill behaviour. The keys go into the stock trend form's profile key list.
         /// </summary>
-        private short PredefinedPortFolioSearch(CFrmStockTrend f_objFrmStockTrend, CLorvaDexPortFolioInfo f_objLorvaDexPortFolioInfo)
+        private short PredefinedPortFolioSearch(CFrmStockTrend f_objFrmStockTrend, CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo)
         {
             int l_nSegmentID = (int)f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
             int l_nMsgInstrumentType = (int)f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
@@ -323,7 +323,7 @@ namespace BriroDor
                                         {
                                             int m_iFTCode = ((CTerminalGarnoTecFTCodeMasterInfo)l_objGarnoTecFTCodeLinkMasterList.GetNode(J)).m_objTerminalGarnoTecFTCodeMasterDetail.m_nFTCode;
 
-                                            LorvaDex_BSE.CLorvaDexBSEEQScripInfo l_objLorvaDexBSEEQScripInfo = new LorvaDex_BSE.CLorvaDexBSEEQScripInfo();
+                                            TickerPlant_BSE.CTickerPlantBSEEQScripInfo l_objLorvaDexBSEEQScripInfo = new TickerPlant_BSE.CTickerPlantBSEEQScripInfo();
                                             short ScClassId = 0;
 
                                             // A missing BSE scrip stops the whole search. Stocks
@@ -396,7 +396,7 @@ namespace BriroDor
                                                 inst = System.Text.Encoding.ASCII.GetBytes(m_strSeries);
                                             }
 
-                                            LorvaDex_NSE.CLorvaDexNSEEQScripInfo l_objLorvaDexNSEEQScripInfo = new LorvaDex_NSE.CLorvaDexNSEEQScripInfo();
+                                            TickerPlant_NSE.CLorvaDexNSEEQScripInfo l_objLorvaDexNSEEQScripInfo = new TickerPlant_NSE.CLorvaDexNSEEQScripInfo();
                                             int ret1;
                                             // The return code is not used. A record code of 0
                                             // after this call means the stock has no key and is
@@ -464,7 +464,7 @@ namespace BriroDor
                                                 inst = System.Text.Encoding.ASCII.GetBytes(m_strSeries);
                                             }
 
-                                            LorvaDex_MCX_SE.CLorvaDexMCXSEEQScripInfo l_objLorvaDexMCXSEEQScripInfo = new LorvaDex_MCX_SE.CLorvaDexMCXSEEQScripInfo();
+                                            TickerPlant_MCX_SE.CLorvaDexMCXSEEQScripInfo l_objLorvaDexMCXSEEQScripInfo = new TickerPlant_MCX_SE.CLorvaDexMCXSEEQScripInfo();
                                             int ret1;
                                             // A record code of 0 after this call means this member
                                             // is skipped without stopping the search.
@@ -505,7 +505,7 @@ namespace BriroDor
         /// BSE-only form of the search for the online announcement form. Any segment other than the
         /// BSE predefined index adds nothing and returns 0.
         /// </summary>
-        private short PredefinedPortFolioSearch(CFrmBSEAnnouncementOnline f_objFrmBSEAnnouncementOnline, CLorvaDexPortFolioInfo f_objLorvaDexPortFolioInfo)
+        private short PredefinedPortFolioSearch(CFrmBSEAnnouncementOnline f_objFrmBSEAnnouncementOnline, CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo)
         {
             int l_nSegmentID = (int)f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
             int l_nMsgInstrumentType = (int)f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
@@ -537,7 +537,7 @@ namespace BriroDor
                                         {
                                             int m_iFTCode = ((CTerminalGarnoTecFTCodeMasterInfo)l_objGarnoTecFTCodeLinkMasterList.GetNode(J)).m_objTerminalGarnoTecFTCodeMasterDetail.m_nFTCode;
 
-                                            LorvaDex_BSE.CLorvaDexBSEEQScripInfo l_objLorvaDexBSEEQScripInfo = new LorvaDex_BSE.CLorvaDexBSEEQScripInfo();
+                                            TickerPlant_BSE.CTickerPlantBSEEQScripInfo l_objLorvaDexBSEEQScripInfo = new TickerPlant_BSE.CTickerPlantBSEEQScripInfo();
                                             short ScClassId = 0;
 
                                             // A missing scrip returns -1. Keys added for earlier
@@ -578,7 +578,7 @@ namespace BriroDor
         /// online announcement version. Segments other than the BSE predefined index return 0 and
         /// add nothing.
         /// </summary>
-        private short PredefinedPortFolioSearch(CFrmBSEAnnouncements f_objFrmBSEAnnouncement, CLorvaDexPortFolioInfo f_objLorvaDexPortFolioInfo)
+        private short PredefinedPortFolioSearch(CFrmBSEAnnouncements f_objFrmBSEAnnouncement, CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo)
         {
             int l_nSegmentID = (int)f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
             int l_nMsgInstrumentType = (int)f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
@@ -610,7 +610,7 @@ namespace BriroDor
                                         {
                                             int m_iFTCode = ((CTerminalGarnoTecFTCodeMasterInfo)l_objGarnoTecFTCodeLinkMasterList.GetNode(J)).m_objTerminalGarnoTecFTCodeMasterDetail.m_nFTCode;
 
-                                            LorvaDex_BSE.CLorvaDexBSEEQScripInfo l_objLorvaDexBSEEQScripInfo = new LorvaDex_BSE.CLorvaDexBSEEQScripInfo();
+                                            TickerPlant_BSE.CTickerPlantBSEEQScripInfo l_objLorvaDexBSEEQScripInfo = new TickerPlant_BSE.CTickerPlantBSEEQScripInfo();
                                             short ScClassId = 0;
 
                                             // The first scrip that fails to load ends the search

@@ -2,62 +2,62 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 
-using LorvaDex_Common;
-using LorvaDex_UI;
-using LorvaDex_AgriWatch;
-using LorvaDex_BSE;
-using LorvaDex_COMEX;
-using LorvaDex_DowJonesNews;
-using LorvaDex_FIMMDA;
-using LorvaDex_Global;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_MCX;
-using LorvaDex_MCX_SX;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_NCDEX;
-using LorvaDex_NSE;
-using LorvaDex_NYMEX;
-using LorvaDex_NorviNor;
-using LorvaDex_Tullett;
-using LorvaDex_TPContentsNews;
-using LorvaDex_NSECOM;
-using LorvaDex_ICEX;
-using LorvaDex_NCX;
-using LorvaDex_FBIL;
-using LorvaDex_CCIL;
-using LorvaDex_MCX_SE;
-using LorvaDex_PreciousMetal;
-using LorvaDex_BSECOM;
-using LorvaDex_LME;
-using LorvaDex_BSEINX;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
-using LorvaDex_TPContributors;
-using LorvaDex_SGX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_DGCX;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
+using TickerPlant_Common;
+using TickerPlant_UI;
+using TickerPlant_AgriWatch;
+using TickerPlant_BSE;
+using TickerPlant_COMEX;
+using TickerPlant_DowJonesNews;
+using TickerPlant_FIMMDA;
+using TickerPlant_Global;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_MCX;
+using TickerPlant_MCX_SE;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_NCDEX;
+using TickerPlant_NSE;
+using TickerPlant_NYMEX;
+using TickerPlant_NorviNor;
+using TickerPlant_Tullett;
+using TickerPlant_TPContentsNews;
+using TickerPlant_NSECOM;
+using TickerPlant_ICEX;
+using TickerPlant_NCX;
+using TickerPlant_FBIL;
+using TickerPlant_CCIL;
+using TickerPlant_MCX_SE;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_BSECOM;
+using TickerPlant_LME;
+using TickerPlant_BSEINX;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
+using TickerPlant_TPContributors;
+using TickerPlant_SGX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_DGCX;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
 using NorviNor;
-using LorvaDex_CMOTSNews;
-using LorvaDex_CBOT;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_CME;
+using TickerPlant_CMOTSNews;
+using TickerPlant_CBOT;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_CME;
 using SelveLor;
 using DalvaRix;
 using TorveZo;
 using TordaVia;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 using VelviNor;
 using Microsoft.Win32;
 
@@ -74,7 +74,7 @@ namespace BriroDor
         /// and still returns 0. Returns -1 on the first lookup or key failure, and keys added
         /// before that failure stay in the list.
         /// </summary>
-        private Int16 PredefinedPortFolioSearch(CFrmDailyPriceTrend f_objFrmDailyPriceTrend, CLorvaDexPortFolioInfo f_objLorvaDexPortFolioInfo)
+        private Int16 PredefinedPortFolioSearch(CFrmDailyPriceTrend f_objFrmDailyPriceTrend, CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo)
         {
             // The portfolio's own header picks the branch, while each key below is built from the
             // scrip's header as returned by the lookup.
@@ -89,7 +89,7 @@ namespace BriroDor
                 case 3:
                     switch (l_nInstrumentType)
                     {
-                        case (Int32)LorvaDex_Common.CInstrumentTypeInfo.BSE.EQ:
+                        case (Int32)TickerPlant_Common.CInstrumentTypeInfo.BSE.EQ:
                             {
                                 // An index code of zero means the portfolio is not index based, so
                                 // nothing is added and the call counts as success.
@@ -120,7 +120,7 @@ namespace BriroDor
                                         // instrument type used for the key comes from the scrip's
                                         // header.
                                         Int16 l_nInstrumentType_cpy = 0;
-                                        CLorvaDexBSEEQScripInfo l_objLorvaDexBSEEQScripInfo = new CLorvaDexBSEEQScripInfo();
+                                        CTickerPlantBSEEQScripInfo l_objLorvaDexBSEEQScripInfo = new CTickerPlantBSEEQScripInfo();
                                         // For BSE, a single member that cannot be resolved fails
                                         // the whole portfolio. The NSE and MCXSE branches instead
                                         // skip unresolved members.
@@ -294,7 +294,7 @@ namespace BriroDor
         /// zero index code adds nothing, keys added before a -1 return stay, and each key is stored
         /// once.
         /// </summary>
-        private Int16 PredefinedPortFolioSearch(CFrmEQDeliveryReport f_objFrmEQDeliveryReport, CLorvaDexPortFolioInfo f_objLorvaDexPortFolioInfo)
+        private Int16 PredefinedPortFolioSearch(CFrmEQDeliveryReport f_objFrmEQDeliveryReport, CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo)
         {
             int l_nSegementId = f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
             int l_nInstrumentType = f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
@@ -305,7 +305,7 @@ namespace BriroDor
                 case 3:
                     switch (l_nInstrumentType)
                     {
-                        case (Int32)LorvaDex_Common.CInstrumentTypeInfo.BSE.EQ:
+                        case (Int32)TickerPlant_Common.CInstrumentTypeInfo.BSE.EQ:
                             {
                                 if (f_objLorvaDexPortFolioInfo.m_nIndexFTCode != 0)
                                 {
@@ -326,7 +326,7 @@ namespace BriroDor
                                     {
                                         int l_nFtCode = ((CTerminalGarnoTecFTCodeMasterInfo)l_objGarnoTecFTCodeLinkMasterList.GetNode(l_nIndex)).m_objTerminalGarnoTecFTCodeMasterDetail.m_nFTCode;
                                         Int16 l_nInstrumentType_cpy = 0;
-                                        CLorvaDexBSEEQScripInfo l_objLorvaDexBSEEQScripInfo = new CLorvaDexBSEEQScripInfo();
+                                        CTickerPlantBSEEQScripInfo l_objLorvaDexBSEEQScripInfo = new CTickerPlantBSEEQScripInfo();
                                         // An unresolved BSE member aborts the whole search, unlike
                                         // NSE and MCXSE, which skip such members.
                                         if (-1 == m_objBSEDataInfo.GetBSEEQScrip(l_nFtCode, ref l_nInstrumentType_cpy, ref l_objLorvaDexBSEEQScripInfo))

@@ -8,64 +8,64 @@ using System.Drawing.Drawing2D;
 using NDde.Client;
 
 //Reference to Common Library
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 //Database Library
 using BriroDor;
-using LorvaDex_NSE;
-using LorvaDex_BSE;
-using LorvaDex_MCX_SE;
-using LorvaDex_NMCE;
-using LorvaDex_NCDEX;
-using LorvaDex_ICEX;
-using LorvaDex_NCX;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_DGCX;
-using LorvaDex_MCX;
-using LorvaDex_CCIL;
-using LorvaDex_DowJonesNews;
-using LorvaDex_GlobalIndices;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_ECOIND;
-using LorvaDex_LME;
-using LorvaDex_LIFFE;
-using LorvaDex_SGX;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_CMOTSNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_BSEINX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_SMX;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_TPContributors;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_CSE;
-using LorvaDex_PreciousMetal;
-using LorvaDex_MCX_SX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_DCE;
-using LorvaDex_ICE;
+using TickerPlant_NSE;
+using TickerPlant_BSE;
+using TickerPlant_MCX_SE;
+using TickerPlant_NMCE;
+using TickerPlant_NCDEX;
+using TickerPlant_ICEX;
+using TickerPlant_NCX;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_DGCX;
+using TickerPlant_MCX;
+using TickerPlant_CCIL;
+using TickerPlant_DowJonesNews;
+using TickerPlant_GlobalIndices;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_ECOIND;
+using TickerPlant_LME;
+using TickerPlant_LIFFE;
+using TickerPlant_SGX;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_CMOTSNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_BSEINX;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_SMX;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_TPContributors;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_CSE;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_MCX_SE;
+using TickerPlant_GeneralFeed;
+using TickerPlant_DCE;
+using TickerPlant_ICE;
 
 //UI Library
-using LorvaDex_UI;
-using LorvaDex_MoneyMarket;
+using TickerPlant_UI;
+using TickerPlant_MoneyMarket;
 using NorviNor;
 using SelveLor;
-using LorvaDex_MutualFund;
+using TickerPlant_MutualFund;
 using VelviNor;
-using LorvaDex_AgriWatch;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using TickerPlant_AgriWatch;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 using TorveZo;
-using LorvaDex_Tullett;
+using TickerPlant_Tullett;
 using TordaVia;
 using DalvaRix;
 
@@ -86,7 +86,7 @@ namespace BriroDor
         /// which case nothing is added. Returns -1 after logging a failed lookup. Keys added before
         /// a failure stay in both collections, because neither is cleared here.
         /// </summary>
-        private Int16 PredefinedPortFolioSearch(CFrmFAOPivotPointReport f_objFrmPivotPointReport, ref ArrayList f_objKeyCollection, CLorvaDexPortFolioInfo f_objLorvaDexPortFolioInfo)
+        private Int16 PredefinedPortFolioSearch(CFrmFAOPivotPointReport f_objFrmPivotPointReport, ref ArrayList f_objKeyCollection, CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo)
         {
             // The segment and instrument type in the portfolio header alone decide which branch
             // runs. Only NSE F&O and MCXSE derivatives produce keys here.
@@ -335,7 +335,7 @@ namespace BriroDor
         /// filters: a zero m_nIndexFTCode adds nothing and still returns 0. Returns -1 on a failed
         /// mapping lookup or a failed CreateKey. Keys already added stay in place.
         /// </summary>
-        private Int16 PredefinedPortFolioSearch(CFrmTechnical f_objFrmTechnical, CLorvaDexPortFolioInfo f_objLorvaDexPortFolioInfo)
+        private Int16 PredefinedPortFolioSearch(CFrmTechnical f_objFrmTechnical, CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo)
         {
             int l_nSegmentId = f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
             int l_nInstrumentType = f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
@@ -379,7 +379,7 @@ namespace BriroDor
                                         Filter Criteria */
                                         //Finding the series for the FTCode <l_nIndexFTCode>
                                         Int16 l_btSeries = 0;
-                                        CLorvaDexBSEEQScripInfo l_objLorvaDexBSEEQScripInfo = new CLorvaDexBSEEQScripInfo();
+                                        CTickerPlantBSEEQScripInfo l_objLorvaDexBSEEQScripInfo = new CTickerPlantBSEEQScripInfo();
                                         // For BSE a failed member lookup aborts the whole search.
                                         // The NSE and MCXSE equity paths skip the member instead.
                                         if (-1 == m_objBSEDataInfo.GetBSEEQScrip(l_nIndexFTCode, ref l_btSeries, ref l_objLorvaDexBSEEQScripInfo))

@@ -1,11 +1,11 @@
 using System;
 using System.Windows.Forms;
 using System.Text;
-using LorvaDex_Common;
-using LorvaDex_UI;
-using LorvaDex_BSE;
-using LorvaDex_NSE;
-using LorvaDex_MCX_SE;
+using TickerPlant_Common;
+using TickerPlant_UI;
+using TickerPlant_BSE;
+using TickerPlant_NSE;
+using TickerPlant_MCX_SE;
 using System.Data;
 using System.Configuration.Install;
 namespace BriroDor
@@ -18,7 +18,7 @@ namespace BriroDor
         /// otherwise, including when the segment or instrument type matches no case. Keys added
         /// before a failure stay in the collection.
         /// </summary>
-        private short PredefinedPortFolioSearch(CFrmEQPivotPointReport f_objFrmPivotPointReport, CLorvaDexPortFolioInfo f_objLorvaDexPortFolioInfo)
+        private short PredefinedPortFolioSearch(CFrmEQPivotPointReport f_objFrmPivotPointReport, CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo)
         {
             int l_nSegmentId = f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
             int l_nInstrumentType = f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
@@ -52,7 +52,7 @@ namespace BriroDor
                             Int32 l_nFTCode = ((CTerminalGarnoTecFTCodeMasterInfo)(l_objGarnoTecFTCodeLinkMasterList.GetNode(i))).m_objTerminalGarnoTecFTCodeMasterDetail.m_nFTCode;
                             // Filled by GetBSEEQScrip but not used further here.
                             Int16 l_nMarketType = 0;                            
-                            CLorvaDexBSEEQScripInfo l_objLorvaDexBSEEQScripInfo = new CLorvaDexBSEEQScripInfo();
+                            CTickerPlantBSEEQScripInfo l_objLorvaDexBSEEQScripInfo = new CTickerPlantBSEEQScripInfo();
                             // For segment 3 any member that cannot be found stops the whole search
                             // with -1, unlike segments 4 and 34, which skip it.
                             if (-1 == m_objBSEDataInfo.GetBSEEQScrip(l_nFTCode, ref l_nMarketType, ref l_objLorvaDexBSEEQScripInfo))

@@ -14,14 +14,14 @@ namespace BriroDor
             // A -1 from the category step does not stop the sub-category step; the two lists are
             // refreshed independently.
             if (-1 == ProcessAgriWatchCategoryCodeMaster())
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessAgriWatchNewsMasters()", "ProcessAgriWatchCategoryCodeMaster Failed", 15);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessAgriWatchNewsMasters()", "ProcessAgriWatchCategoryCodeMaster Failed", 15);
 
 
             if (-1 == ProcessAgriWatchSubCategoryCodeMaster())
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessAgriWatchNewsMasters()", "ProcessAgriWatchSubCategoryCodeMaster Failed", 15);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessAgriWatchNewsMasters()", "ProcessAgriWatchSubCategoryCodeMaster Failed", 15);
 
             // This success entry is written even when one or both steps above logged a failure.
-            LorvaDex_Common.CErrorLog.WriteSuccessLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessAgriWatchNewsMasters()", "Agri Watch News Masters Successfully Downloaded", 15);
+            TickerPlant_Common.CErrorLog.WriteSuccessLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessAgriWatchNewsMasters()", "Agri Watch News Masters Successfully Downloaded", 15);
 
             return 0;
         }
@@ -34,7 +34,7 @@ namespace BriroDor
         {
             try
             {
-                string strPath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\";
+                string strPath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\";
 
                 string strFileName = strPath + "AgriwatchNewsCategory.xml";
                 // This DataSet is never read in this method.
@@ -52,13 +52,13 @@ namespace BriroDor
                 {
                     // An error while probing the file is logged and treated as "no local copy", so
                     // control falls through to the download.
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessAgriWatchCategoryCodeMaster(): Inner Exception ", Ex.Message.ToString(), 15);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessAgriWatchCategoryCodeMaster(): Inner Exception ", Ex.Message.ToString(), 15);
                 }
 
 
                 if (-1 == DownloadMastersFile("AgriwatchNewsCategory.xml"))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessAgriWatchCategoryCodeMaster()", "DownloadMastersFile() Failed, File : " + strFileName, 15);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessAgriWatchCategoryCodeMaster()", "DownloadMastersFile() Failed, File : " + strFileName, 15);
                     return -1;
                 }
                 // The record count logged comes from the server time info, not from the downloaded
@@ -70,7 +70,7 @@ namespace BriroDor
             }
             catch (System.Exception Ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessAgriWatchCategoryCodeMaster()", Ex.Message.ToString(), 15);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessAgriWatchCategoryCodeMaster()", Ex.Message.ToString(), 15);
                 return -1;
             }
         }
@@ -82,7 +82,7 @@ namespace BriroDor
         {
             try
             {
-                string strPath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\";
+                string strPath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\";
 
                 string strFileName = strPath + "AgriwatchNewsSubCategory.xml";
                 System.Data.DataSet objDataSetTemp = new DataSet();
@@ -98,11 +98,11 @@ namespace BriroDor
                 catch (System.Exception Ex)
                 {
                     // A probe error falls through to a fresh download.
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessAgriWatchSubCategoryCodeMaster(): Inner Exception ", Ex.Message.ToString(), 15);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessAgriWatchSubCategoryCodeMaster(): Inner Exception ", Ex.Message.ToString(), 15);
                 }
                 if (-1 == DownloadMastersFile("AgriwatchNewsSubCategory.xml"))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessAgriWatchSubCategoryCodeMaster()", "DownloadMastersFile() Failed, File : " + strFileName, 15);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessAgriWatchSubCategoryCodeMaster()", "DownloadMastersFile() Failed, File : " + strFileName, 15);
                     return -1;
                 }
                 WriteSuccessLog("AgriwatchNewsSubCategory.xml", "ProcessAgriWatchSubCategoryCodeMaster()", m_stTerminalMastersTimeInfo.TerminalAgriWatchSubCategoryCodeMasterTimeInfo.TerminalTimeInfo.TotalNoOfRecords);
@@ -112,7 +112,7 @@ namespace BriroDor
             }
             catch (System.Exception Ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessAgriWatchSubCategoryCodeMaster()", Ex.Message.ToString(), 15);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessAgriWatchSubCategoryCodeMaster()", Ex.Message.ToString(), 15);
                 return -1;
             }
         }
@@ -123,9 +123,9 @@ namespace BriroDor
         private short ProcessPTINewsMasters()
         {
             if (-1 == ProcessPTICategoryCodeMaster())
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessPTINewsMasters()", "ProcessPTICategoryCodeMaster Failed", 15);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessPTINewsMasters()", "ProcessPTICategoryCodeMaster Failed", 15);
 
-            LorvaDex_Common.CErrorLog.WriteSuccessLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessPTINewsMasters()", "PTI News Masters Successfully Downloaded", 15);
+            TickerPlant_Common.CErrorLog.WriteSuccessLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessPTINewsMasters()", "PTI News Masters Successfully Downloaded", 15);
 
             return 0;
         }
@@ -138,7 +138,7 @@ namespace BriroDor
         {
             try
             {
-                string strPath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\";
+                string strPath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\";
 
                 string strFileName = strPath + "PTINewsCategory.xml";
                 System.Data.DataSet objDataSetTemp = new DataSet();
@@ -176,12 +176,12 @@ namespace BriroDor
                 {
                     // An unreadable or malformed local file lands here and is replaced by the
                     // download below.
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessPTICategoryCodeMaster(): Inner Exception ", Ex.Message.ToString(), 15);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessPTICategoryCodeMaster(): Inner Exception ", Ex.Message.ToString(), 15);
                 }
 
                 if (-1 == DownloadMastersFile("PTINewsCategory.xml"))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessPTICategoryCodeMaster()", "DownloadMastersFile() Failed, File : " + strFileName, 15);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessPTICategoryCodeMaster()", "DownloadMastersFile() Failed, File : " + strFileName, 15);
                     return -1;
                 }
 
@@ -191,7 +191,7 @@ namespace BriroDor
             }
             catch (System.Exception Ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessPTICategoryCodeMaster()", Ex.Message.ToString(), 15);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessPTICategoryCodeMaster()", Ex.Message.ToString(), 15);
                 return -1;
             }
         }
@@ -202,9 +202,9 @@ namespace BriroDor
         private short ProcessBSENewsMasters()
         {
             if (-1 == ProcessBSECategoryCodeMaster())
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessBSENewsMasters()", "ProcessBSECategoryCodeMaster Failed", 15);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessBSENewsMasters()", "ProcessBSECategoryCodeMaster Failed", 15);
 
-            LorvaDex_Common.CErrorLog.WriteSuccessLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessBSENewsMasters()", "BSE News Masters Successfully Downloaded", 15);
+            TickerPlant_Common.CErrorLog.WriteSuccessLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessBSENewsMasters()", "BSE News Masters Successfully Downloaded", 15);
 
             return 0;
         }
@@ -216,7 +216,7 @@ namespace BriroDor
         {
             try
             {
-                string strPath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\";
+                string strPath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\";
 
                 string strFileName = strPath + "BSENewsCategory.xml";
                 System.Data.DataSet objDataSetTemp = new DataSet();
@@ -249,12 +249,12 @@ namespace BriroDor
                 catch (System.Exception Ex)
                 {
                     // A parse or read error here means the file is fetched again.
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessBSECategoryCodeMaster(): Inner Exception ", Ex.Message.ToString(), 15);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessBSECategoryCodeMaster(): Inner Exception ", Ex.Message.ToString(), 15);
                 }
 
                 if (-1 == DownloadMastersFile("BSENewsCategory.xml"))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessBSECategoryCodeMaster()", "DownloadMastersFile() Failed, File : " + strFileName, 15);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessBSECategoryCodeMaster()", "DownloadMastersFile() Failed, File : " + strFileName, 15);
                     return -1;
                 }
 
@@ -264,7 +264,7 @@ namespace BriroDor
             }
             catch (System.Exception Ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessBSECategoryCodeMaster()", Ex.Message.ToString(), 15);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessBSECategoryCodeMaster()", Ex.Message.ToString(), 15);
                 return -1;
             }
         }
@@ -276,12 +276,12 @@ namespace BriroDor
         private short ProcessTPContentNewsMasters()
         {
             if (-1 == ProcessTPContentCategoryCodeMaster())
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessTPContentNewsMasters()", "ProcessTPContentCategoryCodeMaster Failed", 15);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessTPContentNewsMasters()", "ProcessTPContentCategoryCodeMaster Failed", 15);
 
             if (-1 == ProcessTPContentSubCategoryCodeMaster())
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessTPContentNewsMasters()", "ProcessTPContentSubCategoryCodeMaster Failed", 15);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessTPContentNewsMasters()", "ProcessTPContentSubCategoryCodeMaster Failed", 15);
 
-            LorvaDex_Common.CErrorLog.WriteSuccessLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessTPContentNewsMasters()", "ProcessTPContentNewsMasters Successfully Downloaded", 15);
+            TickerPlant_Common.CErrorLog.WriteSuccessLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessTPContentNewsMasters()", "ProcessTPContentNewsMasters Successfully Downloaded", 15);
 
             return 0;
         }
@@ -292,7 +292,7 @@ namespace BriroDor
         {
             try
             {
-                string strPath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\";
+                string strPath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\";
 
                 string strFileName = strPath + "TPContentsCategory.xml";
                 System.Data.DataSet objDataSetTemp = new DataSet();
@@ -323,12 +323,12 @@ namespace BriroDor
                 }
                 catch (System.Exception Ex)
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessTPContentCategoryCodeMaster(): Inner Exception ", Ex.Message.ToString(), 15);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessTPContentCategoryCodeMaster(): Inner Exception ", Ex.Message.ToString(), 15);
                 }
 
                 if (-1 == DownloadMastersFile("TPContentsCategory.xml"))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContentCategoryCodeMaster()", "DownloadMastersFile() Failed, File : " + strFileName, 15);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContentCategoryCodeMaster()", "DownloadMastersFile() Failed, File : " + strFileName, 15);
                     return -1;
                 }
 
@@ -338,7 +338,7 @@ namespace BriroDor
             }
             catch (System.Exception Ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessTPContentCategoryCodeMaster()", Ex.Message.ToString(), 15);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessTPContentCategoryCodeMaster()", Ex.Message.ToString(), 15);
                 return -1;
             }
         }
@@ -349,7 +349,7 @@ namespace BriroDor
         {
             try
             {
-                string strPath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\";
+                string strPath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\";
 
                 string strFileName = strPath + "TPContentsSubCategory.xml";
                 System.Data.DataSet objDataSetTemp = new DataSet();
@@ -379,11 +379,11 @@ namespace BriroDor
                 }
                 catch (System.Exception Ex)
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessTPContentSubCategoryCodeMaster(): Inner Exception ", Ex.Message.ToString(), 15);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessTPContentSubCategoryCodeMaster(): Inner Exception ", Ex.Message.ToString(), 15);
                 }
                 if (-1 == DownloadMastersFile("TPContentsSubCategory.xml"))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContentSubCategoryCodeMaster()", "DownloadMastersFile() Failed, File : " + strFileName, 15);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContentSubCategoryCodeMaster()", "DownloadMastersFile() Failed, File : " + strFileName, 15);
                     return -1;
                 }
                 WriteSuccessLog("TPContentsSubCategory.xml", "ProcessTPContentSubCategoryCodeMaster()", m_stTerminalMastersTimeInfo.TerminalTPContentSubCategoryCodeMasterTimeInfo.TerminalTimeInfo.TotalNoOfRecords);
@@ -393,7 +393,7 @@ namespace BriroDor
             }
             catch (System.Exception Ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessTPContentSubCategoryCodeMaster()", Ex.Message.ToString(), 15);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessTPContentSubCategoryCodeMaster()", Ex.Message.ToString(), 15);
                 return -1;
             }
         }
@@ -407,22 +407,22 @@ namespace BriroDor
         {
             if (-1 == ProcessSGXFAOScripMasters())
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessSGXFAOMasters()", "ProcessSGXFAOScripMasters() Failed", 15);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessSGXFAOMasters()", "ProcessSGXFAOScripMasters() Failed", 15);
                 return -1;
             }
             if (-1 == m_objSGXDataInfo.AddOrUpdateTempToMainSGXFAOScripFileInfo())
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessSGXFAOMasters()", "AddOrUpdateTempToMainSGXFAOScripFileInfo() Failed", 15);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessSGXFAOMasters()", "AddOrUpdateTempToMainSGXFAOScripFileInfo() Failed", 15);
                 return -1;
             }
 
             if (-1 == m_objSGXDataInfo.WriteSGXFAOScrip())
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessSGXFAOMasters()", "WriteSGXFAOScrip() Failed", 15);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessSGXFAOMasters()", "WriteSGXFAOScrip() Failed", 15);
                 return -1;
             }
 
-            LorvaDex_Common.CErrorLog.WriteSuccessLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessSGXFAOMasters()", "SGX FAO Masters Successfully Downloaded.", 15);
+            TickerPlant_Common.CErrorLog.WriteSuccessLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessSGXFAOMasters()", "SGX FAO Masters Successfully Downloaded.", 15);
 
             return 0;
         }
@@ -434,7 +434,7 @@ namespace BriroDor
         private short ProcessSGXFAOScripMasters()
         {
             string strFileName = "";
-            string strPath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\";
+            string strPath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\";
             int nNoOfRecordsDownLoaded = 0;
             // The local max time is captured before anything is loaded. Every later check compares
             // new data against this pre-download value.
@@ -443,14 +443,14 @@ namespace BriroDor
             // passed by ref, and the type is a field, so it outlives this call.
             if (-1 == FindIncrementalOrFull(nOriginalMaxTime, m_stTerminalMastersTimeInfo.TerminalSGXFAOScripMasterTimeInfo.TerminalTimeInfo, m_stPrevTerminalMastersTimeInfo.TerminalSGXFAOScripMasterTimeInfo.TerminalTimeInfo, ref m_enumDownloadType, ref nNoOfRecordsDownLoaded))
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "FindIncrementalOrFull() Failed.", 15);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "FindIncrementalOrFull() Failed.", 15);
                 return -1;
             }
             // The incremental record check may change the download type before the branches below.
             if (m_enumDownloadType == DownloadType.INCREMENTAL)
                 if (-1 == CheckIncrementalRecords(m_stTerminalMastersTimeInfo.TerminalSGXFAOScripMasterTimeInfo.TerminalTimeInfo, nNoOfRecordsDownLoaded, ref m_enumDownloadType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "CheckIncrementalRecords() Failed.", 15);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "CheckIncrementalRecords() Failed.", 15);
                     return -1;
                 }
             // For FULLMAX this returns success immediately, and nothing is downloaded or loaded.
@@ -470,7 +470,7 @@ namespace BriroDor
                 long nFileSize = 0;
                 if (-1 == DownloadMastersFile(strFileName))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "Download of SGX FAO Scrip Master Failed, File : " + strFileName, 15);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "Download of SGX FAO Scrip Master Failed, File : " + strFileName, 15);
                     return -1;
                 }
                 WriteSuccessLog(strFileName, "ProcessSGXFAOScripMasters()", m_stTerminalMastersTimeInfo.TerminalSGXFAOScripMasterTimeInfo.TerminalTimeInfo.TotalNoOfRecords);
@@ -478,17 +478,17 @@ namespace BriroDor
                 // The size is taken and validated before the existence test below.
                 if (-1 == GetFileSize(strFileName, out nFileSize))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "GetFileSize() failed.", 15);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "GetFileSize() failed.", 15);
                     return -1;
                 }
                 if (-1 == m_objSGXDataInfo.CheckFileSizeIntegrity(nFileSize))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "CheckFileSizeIntegrity() failed.", 15);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "CheckFileSizeIntegrity() failed.", 15);
                     return -1;
                 }
                 if (!System.IO.File.Exists(strPath + strFileName))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "File not exists.", 15);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "File not exists.", 15);
                     return -1;
                 }
 
@@ -498,13 +498,13 @@ namespace BriroDor
                 {
                     if (-1 == m_objSGXDataInfo.InitialiseSGXScripMasterFTPFileInfo(strFileName))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "InitialiseSGXScripMasterFTPFileInfo() Failed, File : " + strFileName, 15);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "InitialiseSGXScripMasterFTPFileInfo() Failed, File : " + strFileName, 15);
                         return -1;
                     }
                     // Data older than what is already held is rejected.
                     if (m_objSGXDataInfo.GetTempMaxLastUpdateTime() < nOriginalMaxTime)
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "MaxLastUpdateTime is less than OriginalMaxTime.File :" + strFileName, 15);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "MaxLastUpdateTime is less than OriginalMaxTime.File :" + strFileName, 15);
                         return -1;
                     }
                     System.IO.File.Delete(strPath + strFileName);
@@ -516,25 +516,25 @@ namespace BriroDor
                         // File.Replace, because an open handle on the destination makes the
                         // replace fail. It is then reopened so other readers keep a live stream.
                         m_objSGXDataInfo.CleanUpScripInfo();
-                        LorvaDex_SGX.CGetSGXScripFromFile.GetObj_CGetSGXScripFromFile().l_ReadFileSGX.Dispose();
+                        TickerPlant_SGX.CGetSGXScripFromFile.GetObj_CGetSGXScripFromFile().l_ReadFileSGX.Dispose();
                         // Passing null as the backup name means the previous master is overwritten
                         // without a backup copy.
-                        System.IO.File.Replace(strPath + strFileName, LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\SGXFAOScripMaster.dat", null);
+                        System.IO.File.Replace(strPath + strFileName, TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\SGXFAOScripMaster.dat", null);
                         // This path is relative, so it resolves against the process current
                         // directory, not TERMINAL_APP_STARTUP_PATH.
-                        LorvaDex_SGX.CGetSGXScripFromFile.GetObj_CGetSGXScripFromFile().l_ReadFileSGX = new System.IO.FileStream("MarketViewTerminalMasters\\SGXFAOScripMaster.dat", System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite);
+                        TickerPlant_SGX.CGetSGXScripFromFile.GetObj_CGetSGXScripFromFile().l_ReadFileSGX = new System.IO.FileStream("MarketViewTerminalMasters\\SGXFAOScripMaster.dat", System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite);
 
                         // The main info is rebuilt from the swapped-in file. If this or the time
                         // check fails, the new file is already in place.
                         if (-1 == m_objSGXDataInfo.InitialiseSGXScripMasterFileInfo("SGXFAOScripMaster.dat"))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "InitialiseSGXScripMasterFileInfo() Failed, File : " + strFileName, 15);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "InitialiseSGXScripMasterFileInfo() Failed, File : " + strFileName, 15);
                             return -1;
                         }
                         // A full file older than the pre-download state counts as failure.
                         if (m_objSGXDataInfo.GetMaxLastUpdateTime() < nOriginalMaxTime)
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "MaxLastUpdateTime is less than OriginalMaxTime.File : " + strFileName, 15);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "MaxLastUpdateTime is less than OriginalMaxTime.File : " + strFileName, 15);
                             return -1;
                         }
                     }
@@ -555,22 +555,22 @@ namespace BriroDor
                     long nFileSize = 0;
                     if (-1 == DownloadMastersFile(strFileName))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "DownloadMastersFile() Failed, File : " + strFileName, 15);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "DownloadMastersFile() Failed, File : " + strFileName, 15);
                         return -1;
                     }
                     if (-1 == GetFileSize(strFileName, out nFileSize))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "GetFileSize() Failed", 15);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "GetFileSize() Failed", 15);
                         return -1;
                     }
                     if (-1 == m_objSGXDataInfo.CheckFileSizeIntegrity(nFileSize))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "CheckFileSizeIntegrity() Failed", 15);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "CheckFileSizeIntegrity() Failed", 15);
                         return -1;
                     }
                     if (!System.IO.File.Exists(strPath + strFileName))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "File not exists, File :" + strFileName, 15);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "File not exists, File :" + strFileName, 15);
                         return -1;
                     }
 
@@ -578,12 +578,12 @@ namespace BriroDor
                     // and max times are verified against the server's per-day values.
                     if (-1 == m_objSGXDataInfo.InitialiseSGXScripMasterFTPFileInfo(strFileName))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "InitialiseSGXScripMasterFTPFileInfo() Failed, File : " + strFileName, 15);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "InitialiseSGXScripMasterFTPFileInfo() Failed, File : " + strFileName, 15);
                         return -1;
                     }
                     if (m_objSGXDataInfo.GetTempMaxLastUpdateTime() < nOriginalMaxTime)
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "MaxLastUpdateTime is less than OriginalMaxTime, File :" + strFileName, 15);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "MaxLastUpdateTime is less than OriginalMaxTime, File :" + strFileName, 15);
                         return -1;
                     }
                     // The local file is removed before the per-day check, so a file that fails the
@@ -601,7 +601,7 @@ namespace BriroDor
                         if (nMaxTime != m_stTerminalMastersTimeInfo.TerminalSGXFAOScripMasterTimeInfo.TerminalTimeInfo.CurrentDayMaxTime ||
                             nMinTime != m_stTerminalMastersTimeInfo.TerminalSGXFAOScripMasterTimeInfo.TerminalTimeInfo.CurrentDayMinTime)
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "File Integrity of Max and Min Time Failed, File : " + strFileName, 15);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "File Integrity of Max and Min Time Failed, File : " + strFileName, 15);
                             return -1;
                         }
                         WriteSuccessLog(strFileName, "ProcessSGXFAOScripMasters()", m_stTerminalMastersTimeInfo.TerminalSGXFAOScripMasterTimeInfo.TerminalTimeInfo.CurrentDayNoOfRecords);
@@ -611,7 +611,7 @@ namespace BriroDor
                         if (nMaxTime != m_stTerminalMastersTimeInfo.TerminalSGXFAOScripMasterTimeInfo.TerminalTimeInfo.FirstDayMaxTime ||
                             nMinTime != m_stTerminalMastersTimeInfo.TerminalSGXFAOScripMasterTimeInfo.TerminalTimeInfo.FirstDayMinTime)
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "File Integrity of Max and Min Time Failed, File : " + strFileName, 15);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "File Integrity of Max and Min Time Failed, File : " + strFileName, 15);
                             return -1;
                         }
                         WriteSuccessLog(strFileName, "ProcessSGXFAOScripMasters()", m_stTerminalMastersTimeInfo.TerminalSGXFAOScripMasterTimeInfo.TerminalTimeInfo.FirstDayNoOfRecords);
@@ -621,7 +621,7 @@ namespace BriroDor
                         if (nMaxTime != m_stTerminalMastersTimeInfo.TerminalSGXFAOScripMasterTimeInfo.TerminalTimeInfo.SecondDayMaxTime ||
                             nMinTime != m_stTerminalMastersTimeInfo.TerminalSGXFAOScripMasterTimeInfo.TerminalTimeInfo.SecondDayMinTime)
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "File Integrity of Max and Min Time Failed, File : " + strFileName, 15);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "File Integrity of Max and Min Time Failed, File : " + strFileName, 15);
                             return -1;
                         }
                         WriteSuccessLog(strFileName, "ProcessSGXFAOScripMasters()", m_stTerminalMastersTimeInfo.TerminalSGXFAOScripMasterTimeInfo.TerminalTimeInfo.SecondDayNoOfRecords);
@@ -631,7 +631,7 @@ namespace BriroDor
                         if (nMaxTime != m_stTerminalMastersTimeInfo.TerminalSGXFAOScripMasterTimeInfo.TerminalTimeInfo.ThirdDayMaxTime ||
                             nMinTime != m_stTerminalMastersTimeInfo.TerminalSGXFAOScripMasterTimeInfo.TerminalTimeInfo.ThirdDayMinTime)
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "File Integrity of Max and Min Time Failed, File : " + strFileName, 15);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "File Integrity of Max and Min Time Failed, File : " + strFileName, 15);
                             return -1;
                         }
                         WriteSuccessLog(strFileName, "ProcessSGXFAOScripMasters()", m_stTerminalMastersTimeInfo.TerminalSGXFAOScripMasterTimeInfo.TerminalTimeInfo.ThirdDayNoOfRecords);
@@ -641,7 +641,7 @@ namespace BriroDor
                         if (nMaxTime != m_stTerminalMastersTimeInfo.TerminalSGXFAOScripMasterTimeInfo.TerminalTimeInfo.FourthDayMaxTime ||
                             nMinTime != m_stTerminalMastersTimeInfo.TerminalSGXFAOScripMasterTimeInfo.TerminalTimeInfo.FourthDayMinTime)
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "File Integrity of Max and Min Time Failed, File : " + strFileName, 15);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "File Integrity of Max and Min Time Failed, File : " + strFileName, 15);
                             return -1;
                         }
                         WriteSuccessLog(strFileName, "ProcessSGXFAOScripMasters()", m_stTerminalMastersTimeInfo.TerminalSGXFAOScripMasterTimeInfo.TerminalTimeInfo.FourthDayNoOfRecords);
@@ -651,7 +651,7 @@ namespace BriroDor
                         if (nMaxTime != m_stTerminalMastersTimeInfo.TerminalSGXFAOScripMasterTimeInfo.TerminalTimeInfo.FifthDayMaxTime ||
                             nMinTime != m_stTerminalMastersTimeInfo.TerminalSGXFAOScripMasterTimeInfo.TerminalTimeInfo.FifthDayMinTime)
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "File Integrity of Max and Min Time Failed, File : " + strFileName, 15);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "File Integrity of Max and Min Time Failed, File : " + strFileName, 15);
                             return -1;
                         }
                         WriteSuccessLog(strFileName, "ProcessSGXFAOScripMasters()", m_stTerminalMastersTimeInfo.TerminalSGXFAOScripMasterTimeInfo.TerminalTimeInfo.FifthDayNoOfRecords);
@@ -661,7 +661,7 @@ namespace BriroDor
                         if (nMaxTime != m_stTerminalMastersTimeInfo.TerminalSGXFAOScripMasterTimeInfo.TerminalTimeInfo.SixthDayMaxTime ||
                             nMinTime != m_stTerminalMastersTimeInfo.TerminalSGXFAOScripMasterTimeInfo.TerminalTimeInfo.SixthDayMinTime)
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "File Integrity of Max and Min Time Failed, File : " + strFileName, 15);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessSGXFAOScripMasters()", "File Integrity of Max and Min Time Failed, File : " + strFileName, 15);
                             return -1;
                         }
                         WriteSuccessLog(strFileName, "ProcessSGXFAOScripMasters()", m_stTerminalMastersTimeInfo.TerminalSGXFAOScripMasterTimeInfo.TerminalTimeInfo.SixthDayNoOfRecords);

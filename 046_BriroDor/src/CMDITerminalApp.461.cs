@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 namespace BriroDor
 {
@@ -101,7 +101,7 @@ namespace BriroDor
 
                 while (true)
                 {
-                    if (LorvaDex_UI.CUIFunctions.DownloadVersionLocal)
+                    if (TickerPlant_UI.CUIFunctions.DownloadVersionLocal)
                     {
                         try
                         {
@@ -544,7 +544,7 @@ namespace BriroDor
                     }
                     string l_strLocalFile = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\TempUpdater\\" + l_strZipFileName;
 
-                    if (LorvaDex_UI.CUIFunctions.DownloadVersionLocal)
+                    if (TickerPlant_UI.CUIFunctions.DownloadVersionLocal)
                     {
                         string l_strSharedFile = "\\\\" + m_strFTPServer + "\\\\" + m_strFTPFolder + "\\\\" + l_strZipFileName;
                         if (File.Exists(l_strSharedFile))

@@ -6,7 +6,7 @@ namespace BriroDor
 		{
 			try
 			{
-				LorvaDex_UI.frmUIBase  l_objWindow=(LorvaDex_UI.frmUIBase ) f_objWindow;
+				TickerPlant_UI.frmUIBase  l_objWindow=(TickerPlant_UI.frmUIBase ) f_objWindow;
 				#region Bond Calc
 				System.Xml.XmlNode l_objPortFolioNode=null;
 				string l_strChangedPortFolio="";
@@ -49,8 +49,8 @@ namespace BriroDor
 				// Scroll bars are stored as the enum's integer. Empty or non-numeric text throws
 				// and ends the restore through the outer catch.
 				l_objWindow.ScrollBars=(System.Windows.Forms.ScrollBars)System.Convert.ToInt32(f_strScrollBars);
-				LorvaDex_UI.CVisualSettingStructure	l_objVisualSettings=new LorvaDex_UI.CVisualSettingStructure();
-				LorvaDex_UI.CUIColumnInfo				l_objColumnInfo=new LorvaDex_UI.CUIColumnInfo();
+				TickerPlant_UI.CVisualSettingStructure	l_objVisualSettings=new TickerPlant_UI.CVisualSettingStructure();
+				TickerPlant_UI.CUIColumnInfo				l_objColumnInfo=new TickerPlant_UI.CUIColumnInfo();
 				#region BOND_CALC
 				System.Collections.ArrayList l_objBondCalcArrayList=new System.Collections.ArrayList();
 				#endregion
@@ -61,45 +61,45 @@ namespace BriroDor
 
 				#region FEDAI
 				//Fedai Report 
-				LorvaDex_UI.CUIColumnInfo	l_objGridViewAvgATMVolColumnInfo		= new LorvaDex_UI.CUIColumnInfo();
-				LorvaDex_UI.CUIColumnInfo	l_objGridViewMidATMVolColumnInfo		= new LorvaDex_UI.CUIColumnInfo();
-				LorvaDex_UI.CUIColumnInfo	l_objGridViewFEDAIFixingColumnInfo		= new LorvaDex_UI.CUIColumnInfo();
-				LorvaDex_UI.CUIColumnInfo	l_objGridViewVarRateColumnInfo			= new LorvaDex_UI.CUIColumnInfo();
-				LorvaDex_UI.CUIColumnInfo	l_objGridViewIndicativeRateColumnInfo	= new LorvaDex_UI.CUIColumnInfo();
-				LorvaDex_UI.CUIColumnInfo	l_objGridViewCalculateUSDColumnInfo		= new LorvaDex_UI.CUIColumnInfo();
+				TickerPlant_UI.CUIColumnInfo	l_objGridViewAvgATMVolColumnInfo		= new TickerPlant_UI.CUIColumnInfo();
+				TickerPlant_UI.CUIColumnInfo	l_objGridViewMidATMVolColumnInfo		= new TickerPlant_UI.CUIColumnInfo();
+				TickerPlant_UI.CUIColumnInfo	l_objGridViewFEDAIFixingColumnInfo		= new TickerPlant_UI.CUIColumnInfo();
+				TickerPlant_UI.CUIColumnInfo	l_objGridViewVarRateColumnInfo			= new TickerPlant_UI.CUIColumnInfo();
+				TickerPlant_UI.CUIColumnInfo	l_objGridViewIndicativeRateColumnInfo	= new TickerPlant_UI.CUIColumnInfo();
+				TickerPlant_UI.CUIColumnInfo	l_objGridViewCalculateUSDColumnInfo		= new TickerPlant_UI.CUIColumnInfo();
 				#endregion
 
 				
 				//Eco Ind Reports 
-				LorvaDex_UI.CUIColumnInfo	l_objColumnInfoDefault				= new LorvaDex_UI.CUIColumnInfo();
-				LorvaDex_UI.CUIColumnInfo	l_objColumnInfoMulti				= new LorvaDex_UI.CUIColumnInfo();
+				TickerPlant_UI.CUIColumnInfo	l_objColumnInfoDefault				= new TickerPlant_UI.CUIColumnInfo();
+				TickerPlant_UI.CUIColumnInfo	l_objColumnInfoMulti				= new TickerPlant_UI.CUIColumnInfo();
 
 				//Forex Quote Report
 
-				LorvaDex_UI.CColumnInfo						l_objColumnInfoForexQuote			= new LorvaDex_UI.CColumnInfo();
+				TickerPlant_UI.CColumnInfo						l_objColumnInfoForexQuote			= new TickerPlant_UI.CColumnInfo();
 
-				LorvaDex_UI.CStrategyTrackerConfig				l_objStrategyTrackerConfig				=	 new LorvaDex_UI.CStrategyTrackerConfig();
+				TickerPlant_UI.CStrategyTrackerConfig				l_objStrategyTrackerConfig				=	 new TickerPlant_UI.CStrategyTrackerConfig();
 				
 				//Event Tracker
-				LorvaDex_UI.CEventTrackerConfig					l_objEventTrackerConfig					=	new LorvaDex_UI.CEventTrackerConfig();
-				LorvaDex_UI.CEventTrackerConfig					l_objEventTrackerConfigEQ				=	new LorvaDex_UI.CEventTrackerConfig();
-				LorvaDex_UI.CEventTrackerConfig					l_objEventTrackerConfigFAO				=	new LorvaDex_UI.CEventTrackerConfig();
-				LorvaDex_UI.CEventTrackerConfig					l_objEventTrackerConfigEQIDX			=	new LorvaDex_UI.CEventTrackerConfig();
-				LorvaDex_UI.CBulkDealConfig						l_objBulkDealConfig						=	new LorvaDex_UI.CBulkDealConfig();
+				TickerPlant_UI.CEventTrackerConfig					l_objEventTrackerConfig					=	new TickerPlant_UI.CEventTrackerConfig();
+				TickerPlant_UI.CEventTrackerConfig					l_objEventTrackerConfigEQ				=	new TickerPlant_UI.CEventTrackerConfig();
+				TickerPlant_UI.CEventTrackerConfig					l_objEventTrackerConfigFAO				=	new TickerPlant_UI.CEventTrackerConfig();
+				TickerPlant_UI.CEventTrackerConfig					l_objEventTrackerConfigEQIDX			=	new TickerPlant_UI.CEventTrackerConfig();
+				TickerPlant_UI.CBulkDealConfig						l_objBulkDealConfig						=	new TickerPlant_UI.CBulkDealConfig();
 				
-				LorvaDex_UI.CFrmFEDAIReport						l_objFrmFEDAIReport						=	null;
+				TickerPlant_UI.CFrmFEDAIReport						l_objFrmFEDAIReport						=	null;
 				MeldaNor.CFrmWPIReport					l_objFrmWPIReport						=	null;
 				MeldaNor.CFrmCPIReport					l_objFrmCPIReport						=	null;
-				LorvaDex_UI.FrmForexQuote l_objFrmForex =	null;
-				LorvaDex_UI.CFrmAdvanceDeclines l_objFrmAdvanceDeclines = null;
-				LorvaDex_UI.CEventTrackerConfiguration l_objEventTrackerConfigChecked =	new LorvaDex_UI.CEventTrackerConfiguration();
-				LorvaDex_UI.CFrmLMEFuturesAndOptionReport l_objLMEFuturesAndOption = null;
-				LorvaDex_UI.CFrmRolloverReport l_objRollover = null ;
+				TickerPlant_UI.FrmForexQuote l_objFrmForex =	null;
+				TickerPlant_UI.CFrmAdvanceDeclines l_objFrmAdvanceDeclines = null;
+				TickerPlant_UI.CEventTrackerConfiguration l_objEventTrackerConfigChecked =	new TickerPlant_UI.CEventTrackerConfiguration();
+				TickerPlant_UI.CFrmLMEFuturesAndOptionReport l_objLMEFuturesAndOption = null;
+				TickerPlant_UI.CFrmRolloverReport l_objRollover = null ;
 				// Typed references are taken only for the matching form name. Each name-specific
 				// branch below depends on its own reference being non-null.
 				if(l_objWindow.Name == "CFrmFEDAIReport")
 				{
-					l_objFrmFEDAIReport= (LorvaDex_UI.CFrmFEDAIReport) l_objWindow;
+					l_objFrmFEDAIReport= (TickerPlant_UI.CFrmFEDAIReport) l_objWindow;
 				}
 				if(l_objWindow.Name == "CFrmWPIReport")
 				{
@@ -111,19 +111,19 @@ namespace BriroDor
 				}
 				if(l_objWindow.Name == "FrmForexQuote")
 				{
-					l_objFrmForex = (LorvaDex_UI.FrmForexQuote) l_objWindow;
+					l_objFrmForex = (TickerPlant_UI.FrmForexQuote) l_objWindow;
 				}
 				if(l_objWindow.Name == "CFrmAdvanceDeclines")
 				{
-					l_objFrmAdvanceDeclines = (LorvaDex_UI.CFrmAdvanceDeclines) l_objWindow;
+					l_objFrmAdvanceDeclines = (TickerPlant_UI.CFrmAdvanceDeclines) l_objWindow;
 				}
 				if(l_objWindow.Name == "CFrmLMEFuturesAndOptionReport")
 				{
-					l_objLMEFuturesAndOption = (LorvaDex_UI.CFrmLMEFuturesAndOptionReport ) l_objWindow;
+					l_objLMEFuturesAndOption = (TickerPlant_UI.CFrmLMEFuturesAndOptionReport ) l_objWindow;
 				}
 				if(l_objWindow.Name == "CFrmRolloverReport")
 				{
-					l_objRollover = (LorvaDex_UI.CFrmRolloverReport) l_objWindow;
+					l_objRollover = (TickerPlant_UI.CFrmRolloverReport) l_objWindow;
 				}
 
 				
@@ -144,7 +144,7 @@ namespace BriroDor
 									// the six grids must hold only its own columns, and the count
 									// is its m_nNoOfSelectedColumns.
 									l_nColoumCount = 0;
-									l_objColumnInfo = new LorvaDex_UI.CUIColumnInfo();
+									l_objColumnInfo = new TickerPlant_UI.CUIColumnInfo();
 									foreach(System.Xml.XmlNode l_objNode in l_objChildNode)  
 									{
 										if(l_objNode.Name == WORKSPACE_XMLNODE_COLUMNINFO)
@@ -227,7 +227,7 @@ namespace BriroDor
 							}
 							catch (System.Exception ex)
 							{
-								LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_WORK_SPACE_APP,"SetUIFormAttributes() - FEDAI REPORT",ex.Message,1);
+								TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_WORK_SPACE_APP,"SetUIFormAttributes() - FEDAI REPORT",ex.Message,1);
 							}
 							//Eco Ind Domestic Reports
 						}
@@ -238,7 +238,7 @@ namespace BriroDor
 								if(l_objChildNode.Name == "Default"|| l_objChildNode.Name == "Multi")
 								{
 									l_nColoumCount = 0;
-									l_objColumnInfo = new LorvaDex_UI.CUIColumnInfo();
+									l_objColumnInfo = new TickerPlant_UI.CUIColumnInfo();
 									foreach(System.Xml.XmlNode l_objNode in l_objChildNode)  
 									{
 										if(l_objNode.Name == WORKSPACE_XMLNODE_COLUMNINFO)
@@ -298,7 +298,7 @@ namespace BriroDor
 									||  l_objChildNode.Name == "PTAD")
 								{
 									l_nColoumCount = 0;
-									l_objColumnInfo = new LorvaDex_UI.CUIColumnInfo();
+									l_objColumnInfo = new TickerPlant_UI.CUIColumnInfo();
 									foreach(System.Xml.XmlNode l_objNode in l_objChildNode)  
 									{
 										if(l_objNode.Name == WORKSPACE_XMLNODE_COLUMNINFO)
@@ -401,7 +401,7 @@ namespace BriroDor
 											if(l_objNodes.Name == "CalculatedGridView" ||l_objNodes.Name == "MainGridView")
 											{
 												l_nColoumCount = 0;
-												l_objColumnInfo = new LorvaDex_UI.CUIColumnInfo();
+												l_objColumnInfo = new TickerPlant_UI.CUIColumnInfo();
 												foreach(System.Xml.XmlNode l_objNode in l_objNodes)  
 												{
 													if(l_objNode.Name == WORKSPACE_XMLNODE_COLUMNINFO)
@@ -465,7 +465,7 @@ namespace BriroDor
 										foreach(System.Xml.XmlNode l_objNodes in l_objChildNode)  
 										{
 											l_nColoumCount = 0;
-											l_objColumnInfo = new LorvaDex_UI.CUIColumnInfo();
+											l_objColumnInfo = new TickerPlant_UI.CUIColumnInfo();
 											foreach(System.Xml.XmlNode l_objNode in l_objNodes)  
 											{
 												if(l_objNode.Name == WORKSPACE_XMLNODE_COLUMNINFO)
@@ -624,7 +624,7 @@ namespace BriroDor
 							}
 							catch (System.Exception ex)
 							{
-								LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_WORK_SPACE_APP,"SetUIFormAttributes() - ECOINDDomestic Report",ex.Message,1);
+								TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_WORK_SPACE_APP,"SetUIFormAttributes() - ECOINDDomestic Report",ex.Message,1);
 							}
 						}
 						//Eco Ind CPI Reports
@@ -638,7 +638,7 @@ namespace BriroDor
 								if(l_objChildNode.Name == "CPI" || l_objChildNode.Name == "PPI"  || l_objChildNode.Name == "FedRate" )
 								{
 									l_nColoumCount = 0;
-									l_objColumnInfo = new LorvaDex_UI.CUIColumnInfo();
+									l_objColumnInfo = new TickerPlant_UI.CUIColumnInfo();
 									foreach(System.Xml.XmlNode l_objNode in l_objChildNode)  
 									{
 										if(l_objNode.Name == WORKSPACE_XMLNODE_COLUMNINFO)
@@ -723,7 +723,7 @@ namespace BriroDor
 							}
 							catch (System.Exception ex)
 							{
-								LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_WORK_SPACE_APP,"SetUIFormAttributes() - ECOINDDomestic Report",ex.Message,1);
+								TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_WORK_SPACE_APP,"SetUIFormAttributes() - ECOINDDomestic Report",ex.Message,1);
 							}
 						}
 						#region FOREXQUOTE
@@ -813,7 +813,7 @@ namespace BriroDor
 								// The layout is replaced on every ColumnInfo child. After the last
 								// one, the form holds the shared object with the full count.
 								if(l_objFrmAdvanceDeclines.m_objColumnInfo != null)
-									l_objFrmAdvanceDeclines.m_objColumnInfo = new LorvaDex_UI.CUIColumnInfo();
+									l_objFrmAdvanceDeclines.m_objColumnInfo = new TickerPlant_UI.CUIColumnInfo();
 								l_objFrmAdvanceDeclines.m_objColumnInfo = l_objColumnInfo;
 							}
 
@@ -1969,7 +1969,7 @@ namespace BriroDor
 						}
 						catch(System.Exception ex)
 						{
-							LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_WORK_SPACE_APP,"SetUIFormAttributes() - FEDAI Report",ex.Message,1);
+							TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_WORK_SPACE_APP,"SetUIFormAttributes() - FEDAI Report",ex.Message,1);
 						}
 						#endregion
 					}
@@ -2121,23 +2121,23 @@ namespace BriroDor
 
 				if(l_objWindow.Name == "CFrmBondCalculator")
 				{
-					LorvaDex_UI.CFrmBondCalculator l_objBondCalculator = (LorvaDex_UI.CFrmBondCalculator)l_objWindow;
+					TickerPlant_UI.CFrmBondCalculator l_objBondCalculator = (TickerPlant_UI.CFrmBondCalculator)l_objWindow;
 					l_objBondCalculator.BondCalcArrayList = l_objBondCalcArrayList;
 				}
 				if(l_objWindow.Name == "CFrmBondCalcView")
 				{
-					LorvaDex_UI.CFrmBondCalcView l_objBondCalcView = (LorvaDex_UI.CFrmBondCalcView)l_objWindow;
+					TickerPlant_UI.CFrmBondCalcView l_objBondCalcView = (TickerPlant_UI.CFrmBondCalcView)l_objWindow;
 					l_objBondCalcView.BondCalcArrayList = l_objBondCalcArrayList;
 				}
 				if(l_objWindow.Name == "CFrmFWDRateCalculator")
 				{
-					LorvaDex_UI.CFrmFWDRateCalculator l_objFrmFWDCalci = (LorvaDex_UI.CFrmFWDRateCalculator)l_objWindow;
+					TickerPlant_UI.CFrmFWDRateCalculator l_objFrmFWDCalci = (TickerPlant_UI.CFrmFWDRateCalculator)l_objWindow;
 					l_objFrmFWDCalci.FwdFwdsCalcMonthEndDateArrayList = l_objFwdFwdsCalcMonthEndDateArrayList;
 					l_objFrmFWDCalci.FwdFwdsCalcMonthWiseDateArrayList = l_objFwdFwdsCalcMonthWiseDateArrayList;
 				}
 				if(l_objWindow.Name == "CFrmFWDRateCalculatorHistorical")
 				{
-					LorvaDex_UI.CFrmFWDRateCalculatorHistorical l_objFrmFWDCalci = (LorvaDex_UI.CFrmFWDRateCalculatorHistorical)l_objWindow;
+					TickerPlant_UI.CFrmFWDRateCalculatorHistorical l_objFrmFWDCalci = (TickerPlant_UI.CFrmFWDRateCalculatorHistorical)l_objWindow;
 					l_objFrmFWDCalci.FwdFwdsCalcMonthEndDateArrayList = l_objFwdFwdsCalcMonthEndDateArrayList;
 					l_objFrmFWDCalci.FwdFwdsCalcMonthWiseDateArrayList = l_objFwdFwdsCalcMonthWiseDateArrayList;
 				}
@@ -2157,11 +2157,11 @@ namespace BriroDor
 						string l_strIndexCode = "";
 						if(-1 == m_objBSEDataInfo.GetBSEEQIndexNames(l_objGarnoTecNames))
 						{
-							LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()","GetBSEEQIndexNames() Failed .",1);
+							TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()","GetBSEEQIndexNames() Failed .",1);
 						}
 						if(-1 == m_objNSEDataInfo.GetNSEEQIndexNames(l_objNSEIndexNames))
 						{
-							LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()","GetNSEEQIndexNames() Failed .",1);
+							TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()","GetNSEEQIndexNames() Failed .",1);
 						}
 						if(l_strChangedPortFolio.StartsWith("#"))
 						{
@@ -2174,7 +2174,7 @@ namespace BriroDor
 							// restore.
 							l_strIndexCode = l_strIndexCode.Remove(l_strIndexCode.LastIndexOf('.'),2);
 						}
-						LorvaDex_UI.CFrmOnlineBulkDeal l_objFrmOnlineBulkDeal = (LorvaDex_UI.CFrmOnlineBulkDeal)f_objWindow;
+						TickerPlant_UI.CFrmOnlineBulkDeal l_objFrmOnlineBulkDeal = (TickerPlant_UI.CFrmOnlineBulkDeal)f_objWindow;
 						// The BSE list is checked first, so a code found in both the BSE and NSE
 						// lists always reopens as ".B" with segment 3. The NSE branch runs only
 						// for codes missing from the BSE list. A code in neither list opens
@@ -2183,8 +2183,8 @@ namespace BriroDor
 						{
 							string l_strPortfolioIndexCode = l_strIndexCode;
 							
-							LorvaDex_Common.CLorvaDexPortFolioInfo l_objLorvaDexPortFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
-							LorvaDex_BSE.CTerminalGarnoTecMasterInfo l_objGarnoTecMaster = new LorvaDex_BSE.CTerminalGarnoTecMasterInfo();
+							TickerPlant_Common.CTickerPlantPortFolioInfo l_objLorvaDexPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
+							TickerPlant_BSE.CTerminalGarnoTecMasterInfo l_objGarnoTecMaster = new TickerPlant_BSE.CTerminalGarnoTecMasterInfo();
 							m_objFrmOnlineBulkDeal = l_objFrmOnlineBulkDeal;
 							// The out parameter replaces the local form reference, so the
 							// portfolio processing below goes back to f_objWindow rather than this
@@ -2192,7 +2192,7 @@ namespace BriroDor
 							// can reach the window that is being restored.
 							if(-1 == OpenPredefinedBulkDeal(out l_objFrmOnlineBulkDeal,"#"  + l_strPortfolioIndexCode +".B"))
 							{
-								LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()","OpenPredefinedBulkDeal() Failed.",1);
+								TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()","OpenPredefinedBulkDeal() Failed.",1);
 							}
 
 							if(l_strPortfolioIndexCode.StartsWith("#"))
@@ -2201,7 +2201,7 @@ namespace BriroDor
 							}
 							if(-1 == m_objBSEDataInfo.GetBSEEQIndexMasterRecord(l_strPortfolioIndexCode,ref l_objGarnoTecMaster))
 							{
-								LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "GetBSEEQIndexMasterRecord() Failed .",1);
+								TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "GetBSEEQIndexMasterRecord() Failed .",1);
 							}
 							// Segment 3 with instrument type 1 is used for the BSE index lookup;
 							// the NSE branch uses segment 4.
@@ -2214,23 +2214,23 @@ namespace BriroDor
 							// value.
 							if(-1 == PredefinedPortFolioSearch(l_objLorvaDexPortFolioInfo,ref l_objPortFolioInfo))
 							{
-								LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "PredefinedPortFolioSearch() Failed.",1);
+								TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "PredefinedPortFolioSearch() Failed.",1);
 							}
-							if(-1 == ProcessBulkDealPortfolioInfo((LorvaDex_UI.CFrmOnlineBulkDeal)f_objWindow,l_objPortFolioInfo))
+							if(-1 == ProcessBulkDealPortfolioInfo((TickerPlant_UI.CFrmOnlineBulkDeal)f_objWindow,l_objPortFolioInfo))
 							{
-								LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "ProcessBulkDealPortfolioInfo() Failed.",1);
+								TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "ProcessBulkDealPortfolioInfo() Failed.",1);
 							}
 						}
 						else
 							if(l_objNSEIndexNames.Contains(l_strIndexCode))
 						{
 							string l_strPortfolioIndexCode = l_strIndexCode;
-							LorvaDex_Common.CLorvaDexPortFolioInfo l_objLorvaDexPortFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
-							LorvaDex_NSE.CLorvaDexNSEEQIndexMasterInfo l_objNSEIndexMaster = new LorvaDex_NSE.CLorvaDexNSEEQIndexMasterInfo();
+							TickerPlant_Common.CTickerPlantPortFolioInfo l_objLorvaDexPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
+							TickerPlant_NSE.CTickerPlantNSEEQIndexMasterInfo l_objNSEIndexMaster = new TickerPlant_NSE.CTickerPlantNSEEQIndexMasterInfo();
 							
 							if(-1 == OpenPredefinedBulkDeal(out l_objFrmOnlineBulkDeal,"#"  + l_strPortfolioIndexCode +".N"))
 							{
-								LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "OpenPredefinedBulkDeal() Failed.",1);
+								TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "OpenPredefinedBulkDeal() Failed.",1);
 							}
 
 							if(l_strPortfolioIndexCode.StartsWith("#"))
@@ -2239,7 +2239,7 @@ namespace BriroDor
 							}
 							if(-1 == m_objNSEDataInfo.GetNSEIndexMasterRecord(l_strPortfolioIndexCode,ref l_objNSEIndexMaster))
 							{
-								LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "GetNSEIndexMasterRecord() Failed .",1);
+								TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "GetNSEIndexMasterRecord() Failed .",1);
 							}
 							// The NSE branch sends segment 4 with the FT code from the NSE index
 							// master record.
@@ -2248,11 +2248,11 @@ namespace BriroDor
 							l_objLorvaDexPortFolioInfo.m_nIndexFTCode								= l_objNSEIndexMaster.m_objIndexMasterRecord.m_nFTCode;
 							if(-1 == PredefinedPortFolioSearch(l_objLorvaDexPortFolioInfo,ref l_objPortFolioInfo))
 							{
-								LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "PredefinedPortFolioSearch() Failed.",1);
+								TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "PredefinedPortFolioSearch() Failed.",1);
 							}
-							if(-1 == ProcessBulkDealPortfolioInfo((LorvaDex_UI.CFrmOnlineBulkDeal)f_objWindow,l_objPortFolioInfo))
+							if(-1 == ProcessBulkDealPortfolioInfo((TickerPlant_UI.CFrmOnlineBulkDeal)f_objWindow,l_objPortFolioInfo))
 							{
-								LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "ProcessBulkDealPortfolioInfo() Failed.",1);
+								TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "ProcessBulkDealPortfolioInfo() Failed.",1);
 							}
 						}
 					}
@@ -2268,11 +2268,11 @@ namespace BriroDor
 						string l_strIndexCode = "";
 						if(-1 == m_objBSEDataInfo.GetBSEEQIndexNames(l_objGarnoTecNames))
 						{
-							LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()","GetBSEEQIndexNames() Failed .",1);
+							TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()","GetBSEEQIndexNames() Failed .",1);
 						}
 						if(-1 == m_objNSEDataInfo.GetNSEEQIndexNames(l_objNSEIndexNames))
 						{
-							LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()","GetNSEEQIndexNames() Failed .",1);
+							TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()","GetNSEEQIndexNames() Failed .",1);
 						}
 						if(l_strChangedPortFolio.StartsWith("#"))
 						{
@@ -2282,22 +2282,22 @@ namespace BriroDor
 							// decided again below by which index-name list holds the code.
 							l_strIndexCode = l_strIndexCode.Remove(l_strIndexCode.LastIndexOf('.'),2);
 						}
-						LorvaDex_UI.CFrmProfileBasedMarketEye l_objFrmProfileBasedMarketEye = (LorvaDex_UI.CFrmProfileBasedMarketEye)f_objWindow;
+						TickerPlant_UI.CFrmProfileBasedMarketEye l_objFrmProfileBasedMarketEye = (TickerPlant_UI.CFrmProfileBasedMarketEye)f_objWindow;
 						// As for bulk deals, BSE wins when a code is in both lists, and a code in
 						// neither list is ignored without a log entry.
 						if(l_objGarnoTecNames.Contains(l_strIndexCode))
 						{
 							string l_strPortfolioIndexCode = l_strIndexCode;
 							
-							LorvaDex_Common.CLorvaDexPortFolioInfo l_objLorvaDexPortFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
-							LorvaDex_BSE.CTerminalGarnoTecMasterInfo l_objGarnoTecMaster = new LorvaDex_BSE.CTerminalGarnoTecMasterInfo();
+							TickerPlant_Common.CTickerPlantPortFolioInfo l_objLorvaDexPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
+							TickerPlant_BSE.CTerminalGarnoTecMasterInfo l_objGarnoTecMaster = new TickerPlant_BSE.CTerminalGarnoTecMasterInfo();
 							m_objFrmProfileBasedMarketEye = l_objFrmProfileBasedMarketEye;
 							// The field is set first so that OpenPredefinedMarketEye can reach the
 							// restored window. The out argument overwrites the local, which is why
 							// processing below casts f_objWindow again.
 							if(-1 == OpenPredefinedMarketEye(out l_objFrmProfileBasedMarketEye,"#"  + l_strPortfolioIndexCode +".B"))
 							{
-								LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()","OpenProfileBasedMarketEye() Failed.",1);
+								TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()","OpenProfileBasedMarketEye() Failed.",1);
 							}
 
 							if(l_strPortfolioIndexCode.StartsWith("#"))
@@ -2306,30 +2306,30 @@ namespace BriroDor
 							}
 							if(-1 == m_objBSEDataInfo.GetBSEEQIndexMasterRecord(l_strPortfolioIndexCode,ref  l_objGarnoTecMaster))
 							{
-								LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "GetBSEEQIndexMasterRecord() Failed .",1);
+								TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "GetBSEEQIndexMasterRecord() Failed .",1);
 							}
 							l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId		= 3;
 							l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType	= 1;
 							l_objLorvaDexPortFolioInfo.m_nIndexFTCode								= l_objGarnoTecMaster.m_objTerminalGarnoTecMaster.m_nFTCode;
 							if(-1 == PredefinedPortFolioSearch(l_objLorvaDexPortFolioInfo,ref l_objPortFolioInfo))
 							{
-								LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "PredefinedPortFolioSearch() Failed.",1);
+								TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "PredefinedPortFolioSearch() Failed.",1);
 							}
-							if(-1 == ProcessMarketEyePortfolioInfo((LorvaDex_UI.CFrmProfileBasedMarketEye)f_objWindow,l_objPortFolioInfo))
+							if(-1 == ProcessMarketEyePortfolioInfo((TickerPlant_UI.CFrmProfileBasedMarketEye)f_objWindow,l_objPortFolioInfo))
 							{
-								LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "ProcessMarketEyePortfolioInfo() Failed.",1);
+								TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "ProcessMarketEyePortfolioInfo() Failed.",1);
 							}
 						}
 						else
 							if(l_objNSEIndexNames.Contains(l_strIndexCode))
 						{
 							string l_strPortfolioIndexCode = l_strIndexCode;
-							LorvaDex_Common.CLorvaDexPortFolioInfo l_objLorvaDexPortFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
-							LorvaDex_NSE.CLorvaDexNSEEQIndexMasterInfo l_objNSEIndexMaster = new LorvaDex_NSE.CLorvaDexNSEEQIndexMasterInfo();
+							TickerPlant_Common.CTickerPlantPortFolioInfo l_objLorvaDexPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
+							TickerPlant_NSE.CTickerPlantNSEEQIndexMasterInfo l_objNSEIndexMaster = new TickerPlant_NSE.CTickerPlantNSEEQIndexMasterInfo();
 							
 							if(-1 == OpenPredefinedMarketEye(out l_objFrmProfileBasedMarketEye,"#"  + l_strPortfolioIndexCode +".N"))
 							{
-								LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "OpenPredefinedMarketEye() Failed.",1);
+								TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "OpenPredefinedMarketEye() Failed.",1);
 							}
 
 							if(l_strPortfolioIndexCode.StartsWith("#"))
@@ -2338,27 +2338,27 @@ namespace BriroDor
 							}
 							if(-1 == m_objNSEDataInfo.GetNSEIndexMasterRecord(l_strPortfolioIndexCode,ref l_objNSEIndexMaster))
 							{
-								LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "GetNSEIndexMasterRecord() Failed .",1);
+								TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "GetNSEIndexMasterRecord() Failed .",1);
 							}
 							l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId		= 4;
 							l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType	= 1;
 							l_objLorvaDexPortFolioInfo.m_nIndexFTCode								= l_objNSEIndexMaster.m_objIndexMasterRecord.m_nFTCode;
 							if(-1 == PredefinedPortFolioSearch(l_objLorvaDexPortFolioInfo,ref l_objPortFolioInfo))
 							{
-								LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "PredefinedPortFolioSearch() Failed.",1);
+								TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "PredefinedPortFolioSearch() Failed.",1);
 							}
-							if(-1 == ProcessMarketEyePortfolioInfo((LorvaDex_UI.CFrmProfileBasedMarketEye)f_objWindow,l_objPortFolioInfo))
+							if(-1 == ProcessMarketEyePortfolioInfo((TickerPlant_UI.CFrmProfileBasedMarketEye)f_objWindow,l_objPortFolioInfo))
 							{
-								LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "ProcessMarketEyePortfolioInfo() Failed.",1);
+								TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "ProcessMarketEyePortfolioInfo() Failed.",1);
 							}
 								
 						}
 					}
 					else if(l_objPortFolioNode != null)
 					{
-						if(-1 == ProcessMarketEyePortfolioInfo((LorvaDex_UI.CFrmProfileBasedMarketEye)f_objWindow,l_objPortFolioNode)) 
+						if(-1 == ProcessMarketEyePortfolioInfo((TickerPlant_UI.CFrmProfileBasedMarketEye)f_objWindow,l_objPortFolioNode)) 
 						{ 
-							LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_WORK_SPACE_APP,"ReadworkSpaceXml()","ProcessMarketEyePortfolioInfo() Failed .",1); 
+							TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_WORK_SPACE_APP,"ReadworkSpaceXml()","ProcessMarketEyePortfolioInfo() Failed .",1); 
 						}
 					}
 					
@@ -2373,7 +2373,7 @@ namespace BriroDor
 			{
 				// Any uncaught parse error aborts the rest of this window's restore. Only its
 				// message is logged.
-				LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_WORK_SPACE_APP,"SetUIFormAttributes()",ex.Message,1);
+				TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_WORK_SPACE_APP,"SetUIFormAttributes()",ex.Message,1);
 			}
 		}
 	}

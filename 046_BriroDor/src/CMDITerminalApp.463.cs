@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Text;
 using System.Xml;
-using LorvaDex_UI;
+using TickerPlant_UI;
 using FennoRel;
 
 namespace BriroDor

@@ -4,26 +4,26 @@ using System.Windows.Forms;
 using System.IO;
 using System.Xml;
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 
-using LorvaDex_TPContentsNews;
-using LorvaDex_DowJonesNews;
-using LorvaDex_CMOTSNews;
-using LorvaDex_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_DowJonesNews;
+using TickerPlant_CMOTSNews;
+using TickerPlant_NorviNor;
 
-using LorvaDex_BSECOM;
-using LorvaDex_BSE;
-using LorvaDex_NSECOM;
-using LorvaDex_NSE;
-using LorvaDex_Global;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_TPContributors;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ECOIND;
+using TickerPlant_BSECOM;
+using TickerPlant_BSE;
+using TickerPlant_NSECOM;
+using TickerPlant_NSE;
+using TickerPlant_Global;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_TPContributors;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ECOIND;
 
 using VelviNor;
 
-using LorvaDex_UI;
+using TickerPlant_UI;
 using SelveLor;
 using DalvaRix;
 using TordaVia;
@@ -141,7 +141,7 @@ namespace BriroDor
                 // The order info is written after all tab files, and the success box appears only
                 // when nothing above threw.
                 WriteWorkSheetOrderInfo(f_strWorkSpaceFileName);
-                LorvaDex_Common.CTopMostMessageBox.Show("WorkSpace {" + f_strWorkSpaceFileName + "} Saved Successfully !", "WorkSpace", MessageBoxButtons.OK);
+                TickerPlant_Common.CTopMostMessageBox.Show("WorkSpace {" + f_strWorkSpaceFileName + "} Saved Successfully !", "WorkSpace", MessageBoxButtons.OK);
             }
             catch (Exception exc)
             {

@@ -3,12 +3,12 @@ using System.Data;
 using System.Windows.Forms;
 using System.Collections;
 using System.Configuration.Install;
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 using VelviNor;
 using SelveLor;
 using MeldaNor;
-using LorvaDex_QueryModule;
+using TickerPlant_QueryModule;
 using BelbeNor;
 using DalvaRix;
 using NorviNor;
@@ -1886,7 +1886,7 @@ namespace BriroDor
                                 // The case string and the class name are the same identifier.
                                 case "LorvaDex_CorpPlus_DIITrading":
                                     {
-                                        LorvaDex_CorpPlus_DIITrading objfrmFIITrading = (LorvaDex_CorpPlus_DIITrading)objForm;
+                                        TickerPlant_CorpPlus_DIITrading objfrmFIITrading = (TickerPlant_CorpPlus_DIITrading)objForm;
 
                                         if (null != objfrmFIITrading)
                                         {

@@ -24,7 +24,7 @@ using TickerPlant_TPContentsNews;
 
 using TickerPlant_NSECOM;
 using TickerPlant_BSECOM;
-using TickerPlant_PreciousMetal;
+using TickerPlant_PRECIOUSMETAL;
 using TickerPlant_INTL_FOREX;
 using TickerPlant_LME;
 
@@ -36,7 +36,7 @@ using TickerPlant_COMEX;
 using TickerPlant_NYMEX;
 using TickerPlant_BSEINX;
 using Tickerplant_SpreadSymbol;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 using TickerPlant_Tullett;
 using TickerPlant_FIMMDA;
 using TickerPlant_FBIL;

@@ -8,64 +8,64 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 using VelviNor;
 
-using LorvaDex_LME;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_PreciousMetal;
-using LorvaDex_BSECOM;
-using LorvaDex_NSECOM;
-using LorvaDex_BSEINX;
-using LorvaDex_NYMEX;
-using LorvaDex_COMEX;
-using LorvaDex_NCDEX;
-using LorvaDex_MCX;
-using LorvaDex_ICEX;
-using LorvaDex_Global;
-using LorvaDex_NSE;
-using LorvaDex_BSE;
-using LorvaDex_NCX;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_CCIL;
+using TickerPlant_LME;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_BSECOM;
+using TickerPlant_NSECOM;
+using TickerPlant_BSEINX;
+using TickerPlant_NYMEX;
+using TickerPlant_COMEX;
+using TickerPlant_NCDEX;
+using TickerPlant_MCX;
+using TickerPlant_ICEX;
+using TickerPlant_Global;
+using TickerPlant_NSE;
+using TickerPlant_BSE;
+using TickerPlant_NCX;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_CCIL;
 
-using LorvaDex_NorviNor;
-using LorvaDex_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_DowJonesNews;
 using NorviNor;
-using LorvaDex_TPContentsNews;
+using TickerPlant_TPContentsNews;
 
 # region Newly added regions
-using LorvaDex_TPContributors;
-using LorvaDex_AgriWatch;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_Insurance;
-using LorvaDex_MCX_SX;
-using LorvaDex_Tullett;
-using LorvaDex_GlobalIndices;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_CMOTSNews;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using Lorvadex_SpreadSymbol;
-using LorvaDex_CSE;
+using TickerPlant_TPContributors;
+using TickerPlant_AgriWatch;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_Insurance;
+using TickerPlant_MCX_SE;
+using TickerPlant_Tullett;
+using TickerPlant_GlobalIndices;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_CMOTSNews;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_CSE;
 using SelveLor;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 using TorveZo;
 using TordaVia;
 using DalvaRix;
@@ -254,7 +254,7 @@ namespace BriroDor
                                 // Only one headlines filter list is tracked across all worksheets.
                                 // ParentWorksheet ties it to the worksheet being left so that it
                                 // reappears only on that tab.
-                                m_objFrmNewsHeadlinesFilterList = (LorvaDex_UI.CFrmNewsHeadlinesFilterList)childform;
+                                m_objFrmNewsHeadlinesFilterList = (TickerPlant_UI.CFrmNewsHeadlinesFilterList)childform;
                                 m_objFrmNewsHeadlinesFilterList.ParentWorksheet = m_strPreviousWorkSheet;
                                 m_objFrmNewsHeadlinesFilterList.Visible = false;
                             }
@@ -482,7 +482,7 @@ namespace BriroDor
                             }
                             else if (childform.GetType().Name == "CFrmNewsHeadlinesFilterList")
                             {
-                                m_objFrmNewsHeadlinesFilterList = (LorvaDex_UI.CFrmNewsHeadlinesFilterList)childform;
+                                m_objFrmNewsHeadlinesFilterList = (TickerPlant_UI.CFrmNewsHeadlinesFilterList)childform;
                                 m_objFrmNewsHeadlinesFilterList.ParentWorksheet = m_strPreviousWorkSheet;
                                 m_objFrmNewsHeadlinesFilterList.Visible = false;
                             }
@@ -741,7 +741,7 @@ namespace BriroDor
                             // that exact value.
                             if (childform.Name == "CFrmFWDRateCalculator")
                             {
-                                LorvaDex_UI.CFrmFWDRateCalculator objFWDRateCalc = (LorvaDex_UI.CFrmFWDRateCalculator)childform;
+                                TickerPlant_UI.CFrmFWDRateCalculator objFWDRateCalc = (TickerPlant_UI.CFrmFWDRateCalculator)childform;
                                 objFWDRateCalc.CheckWorkSpaceLoad = false;
                             }
 
@@ -749,7 +749,7 @@ namespace BriroDor
                             // form also goes on to be tested by the chain that follows.
                             if (childform.Name == "CFrmFWDRateCalculatorHistorical")
                             {
-                                LorvaDex_UI.CFrmFWDRateCalculatorHistorical objFWDRateCalcHist = (LorvaDex_UI.CFrmFWDRateCalculatorHistorical)childform;
+                                TickerPlant_UI.CFrmFWDRateCalculatorHistorical objFWDRateCalcHist = (TickerPlant_UI.CFrmFWDRateCalculatorHistorical)childform;
                                 objFWDRateCalcHist.CheckWorkSpaceLoad = false;
                             }
                             else if (childform.Name == "FrmFilteredNewsBuzz.cs")
@@ -759,7 +759,7 @@ namespace BriroDor
                             }
                             else if (childform.Name == "CfrmMarketWatch")
                             {
-                                LorvaDex_UI.CfrmMarketWatch objWatch = (LorvaDex_UI.CfrmMarketWatch)childform;
+                                TickerPlant_UI.CfrmMarketWatch objWatch = (TickerPlant_UI.CfrmMarketWatch)childform;
                                 // Market watch and arbitrage watch windows have SetFloatCheck
                                 // called each time they are shown again.
                                 objWatch.SetFloatCheck();
@@ -802,7 +802,7 @@ namespace BriroDor
                             }
                             else if (childform.Name == "CfrmArbitrageWatch")
                             {
-                                LorvaDex_UI.CfrmArbitrageWatch objArbWatch = (LorvaDex_UI.CfrmArbitrageWatch)childform;
+                                TickerPlant_UI.CfrmArbitrageWatch objArbWatch = (TickerPlant_UI.CfrmArbitrageWatch)childform;
                                 objArbWatch.SetFloatCheck();
                             }
                         }

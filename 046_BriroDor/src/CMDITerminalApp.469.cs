@@ -11,13 +11,13 @@ using System.Security.Principal;
 using System.IO;
 using NDde.Client;
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 using FennoRel;
 
 using VelviNor;
 using NorviNor;
-using LorvaDex_UI;
+using TickerPlant_UI;
 using SelveLor;
 using DalvaRix;
 

@@ -1,10 +1,10 @@
 using System;
 using System.Windows.Forms;
 using Graphs;
-using LorvaDex_BSECOM;
-using LorvaDex_BSEINX;
-using NSECOM = LorvaDex_NSECOM.LorvaDex_NSECOM;
-using LorvaDex_SGX;
+using TickerPlant_BSECOM;
+using TickerPlant_BSEINX;
+using NSECOM = TickerPlant_NSECOM.TickerPlant_NSECOM;
+using TickerPlant_SGX;
 
 using LorvaDex_ReaderWriterDB;
 using LorvaDex_ReaderWriterNpUDP;
@@ -15,54 +15,54 @@ using LorvaDex_Connector.CommonDeclaration;
 
 
 using LorvaDex_BuildScreens;
-using LorvaDex_Common;
-using LorvaDex_BSE;
-using LorvaDex_MCX;
-using LorvaDex_UI;
-using LorvaDex_DGCX;
-using LorvaDex_NMCE;
-using LorvaDex_NSE;
+using TickerPlant_Common;
+using TickerPlant_BSE;
+using TickerPlant_MCX;
+using TickerPlant_UI;
+using TickerPlant_DGCX;
+using TickerPlant_NMCE;
+using TickerPlant_NSE;
 using DalvaRix;
-using LorvaDex_CCIL;
+using TickerPlant_CCIL;
 using SelveLor;
 
 
-using LorvaDex_COMEX;
-using LorvaDex_ICEX;
-using LorvaDex_NCDEX;
-using LorvaDex_NYMEX;
-using LorvaDex_PreciousMetal;
-using LorvaDex_NorviNor;
-using LorvaDex_Tullett;
-using LorvaDex_Insurance;
+using TickerPlant_COMEX;
+using TickerPlant_ICEX;
+using TickerPlant_NCDEX;
+using TickerPlant_NYMEX;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_NorviNor;
+using TickerPlant_Tullett;
+using TickerPlant_Insurance;
 using TordaVia;
-using LorvaDex_GlobalIndices;
-using LorvaDex_LME;
-using LorvaDex_DowJonesNews;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
+using TickerPlant_GlobalIndices;
+using TickerPlant_LME;
+using TickerPlant_DowJonesNews;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
 using TorveZo;
 using NorviNor;
 using BelbeNor;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_AgriWatch;
-using LorvaDex_GeneralFeed;
-using LorvaDex_TPContributors;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_AgriWatch;
+using TickerPlant_GeneralFeed;
+using TickerPlant_TPContributors;
 using VelviNor;
-using LorvaDex_NCX;
-using LorvaDex_MCX_SX;
-using LorvaDex_ICE;
-using LorvaDex_CMOTSNews;
-using LorvaDex_NSEL;
-using LorvaDex_TPContentsNews;
+using TickerPlant_NCX;
+using TickerPlant_MCX_SE;
+using TickerPlant_ICE;
+using TickerPlant_CMOTSNews;
+using TickerPlant_NSEL;
+using TickerPlant_TPContentsNews;
 using CommonNetwork;
 using MeldaNor;
-using LorvaDex_INTL_FOREX;
+using TickerPlant_INTL_FOREX;
 
 
 using TickerInterface;
-using LorvaDex_QueryModule;
+using TickerPlant_QueryModule;
 
 using System.Collections.Concurrent;
 using System.Diagnostics.CodeAnalysis;
@@ -430,7 +430,7 @@ namespace BriroDor
                     // Unlike the other forms, this class name has no Frm prefix. The case string
                     // must stay equal to the exact runtime type name.
                     case "LorvaDex_CorpPlus_DIITrading":
-                        ((LorvaDex_CorpPlus_DIITrading)f_objForm).LorvaDex_CorpPlus_DIITrading_FormClosed(null, null);
+                        ((TickerPlant_CorpPlus_DIITrading)f_objForm).LorvaDex_CorpPlus_DIITrading_FormClosed(null, null);
                         break;
                     case "CFrmDerivativesTrends":
                         ((CFrmDerivativesTrends)f_objForm).CFrmDerivativesTrends_FormClosed(null, null);
@@ -542,7 +542,7 @@ namespace BriroDor
                 // Only the exception message is logged, so the stack trace and the type of the
                 // failing form are lost. To tell which window failed, look at the message text.
                 // The method name string is fixed, and it is the same for every form handled here.
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_WORK_SPACE_APP, "CallFormClosingEventArtificially()", ex.Message, 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_WORK_SPACE_APP, "CallFormClosingEventArtificially()", ex.Message, 1);
             }
 
         }

@@ -5,11 +5,11 @@ using System.Windows.Forms;
 using System.Xml;
 using System.IO;
 using System.Text;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using System.Xml.XPath;
 using System.Configuration.Install;
 using FennoRel;
-using LorvaDex_UI;
+using TickerPlant_UI;
 
 namespace BriroDor
 {

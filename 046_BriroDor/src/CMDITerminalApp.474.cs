@@ -5,7 +5,7 @@ using System.Collections;
 using System.Xml;
 using System.ComponentModel;
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 namespace BriroDor
 {
@@ -21,32 +21,32 @@ namespace BriroDor
         {
             string l_strUserPrivileges = "";
             f_strUserPrivileges = Convert.ToString((Int32)CCommonConstants.NEWS_SORCE_INDEX_DOW_JONES) + ":";
-            if ((int)LorvaDex_UI.CUIFunctions.IsUserPrivilegesAllowed((Int32)LorvaDex_Global.SEGMENT_INFO.DOW_JONES_MARKETWIRE_NEWS, 1) == 1)
+            if ((int)TickerPlant_UI.CUIFunctions.IsUserPrivilegesAllowed((Int32)TickerPlant_Global.SEGMENT_INFO.DOW_JONES_MARKETWIRE_NEWS, 1) == 1)
             {
-                l_strUserPrivileges = Convert.ToString((Int32)LorvaDex_Global.NEWS_SOURCE_INFO.DJ_EQUITY_MARKET);
+                l_strUserPrivileges = Convert.ToString((Int32)TickerPlant_Global.NEWS_SOURCE_INFO.DJ_EQUITY_MARKET);
             }
-            if ((int)LorvaDex_UI.CUIFunctions.IsUserPrivilegesAllowed((Int32)LorvaDex_Global.SEGMENT_INFO.DOW_JONES_MARKETWIRE_NEWS, 2) == 1)
+            if ((int)TickerPlant_UI.CUIFunctions.IsUserPrivilegesAllowed((Int32)TickerPlant_Global.SEGMENT_INFO.DOW_JONES_MARKETWIRE_NEWS, 2) == 1)
             {
                 // The '#' separator goes only between codes, so the string has no leading or
                 // trailing '#'.
                 if (l_strUserPrivileges != "")
                 {
-                    l_strUserPrivileges = l_strUserPrivileges + '#' + Convert.ToString((Int32)LorvaDex_Global.NEWS_SOURCE_INFO.DJ_COMMODITIES);
+                    l_strUserPrivileges = l_strUserPrivileges + '#' + Convert.ToString((Int32)TickerPlant_Global.NEWS_SOURCE_INFO.DJ_COMMODITIES);
                 }
                 else
                 {
-                    l_strUserPrivileges = Convert.ToString((Int32)LorvaDex_Global.NEWS_SOURCE_INFO.DJ_COMMODITIES);
+                    l_strUserPrivileges = Convert.ToString((Int32)TickerPlant_Global.NEWS_SOURCE_INFO.DJ_COMMODITIES);
                 }
             }
-            if ((int)LorvaDex_UI.CUIFunctions.IsUserPrivilegesAllowed((Int32)LorvaDex_Global.SEGMENT_INFO.DOW_JONES_MARKETWIRE_NEWS, 3) == 1)
+            if ((int)TickerPlant_UI.CUIFunctions.IsUserPrivilegesAllowed((Int32)TickerPlant_Global.SEGMENT_INFO.DOW_JONES_MARKETWIRE_NEWS, 3) == 1)
             {
                 if (l_strUserPrivileges != "")
                 {
-                    l_strUserPrivileges = l_strUserPrivileges + '#' + Convert.ToString((Int32)LorvaDex_Global.NEWS_SOURCE_INFO.DJ_BANKERS);
+                    l_strUserPrivileges = l_strUserPrivileges + '#' + Convert.ToString((Int32)TickerPlant_Global.NEWS_SOURCE_INFO.DJ_BANKERS);
                 }
                 else
                 {
-                    l_strUserPrivileges = Convert.ToString((Int32)LorvaDex_Global.NEWS_SOURCE_INFO.DJ_BANKERS);
+                    l_strUserPrivileges = Convert.ToString((Int32)TickerPlant_Global.NEWS_SOURCE_INFO.DJ_BANKERS);
                 }
             }
             // Dropping the "n:" prefix when nothing was granted means an unentitled source
@@ -69,11 +69,11 @@ namespace BriroDor
         {
             string l_strUserPrivileges = "";
             f_strUserPrivileges = Convert.ToString((Int32)CCommonConstants.NEWS_SORCE_INDEX_PTI) + ":";
-            if ((int)LorvaDex_UI.CUIFunctions.IsUserPrivilegesAllowed((Int32)LorvaDex_Global.SEGMENT_INFO.PTI_NEWS, 1) == 1)
+            if ((int)TickerPlant_UI.CUIFunctions.IsUserPrivilegesAllowed((Int32)TickerPlant_Global.SEGMENT_INFO.PTI_NEWS, 1) == 1)
             {
                 l_strUserPrivileges = "1";
             }
-            if ((int)LorvaDex_UI.CUIFunctions.IsUserPrivilegesAllowed((Int32)LorvaDex_Global.SEGMENT_INFO.PTI_NEWS, 2) == 1)
+            if ((int)TickerPlant_UI.CUIFunctions.IsUserPrivilegesAllowed((Int32)TickerPlant_Global.SEGMENT_INFO.PTI_NEWS, 2) == 1)
             {
                 if (l_strUserPrivileges != "")
                 {
@@ -101,7 +101,7 @@ namespace BriroDor
         {
             string l_strUserPrivileges = "";
             f_strUserPrivileges = Convert.ToString((Int32)CCommonConstants.NEWS_SORCE_INDEX_BSE) + ":";
-            if ((int)LorvaDex_UI.CUIFunctions.IsUserPrivilegesAllowed((Int32)LorvaDex_Global.SEGMENT_INFO.BSE_CP_NEWS, 1) == 1)
+            if ((int)TickerPlant_UI.CUIFunctions.IsUserPrivilegesAllowed((Int32)TickerPlant_Global.SEGMENT_INFO.BSE_CP_NEWS, 1) == 1)
             {
                 l_strUserPrivileges = "1";
             }
@@ -123,7 +123,7 @@ namespace BriroDor
         {
             string l_strUserPrivileges = "";
             f_strUserPrivileges = Convert.ToString((Int32)CCommonConstants.NEWS_SORCE_INDEX_AGRIWATCH) + ":";
-            if ((int)LorvaDex_UI.CUIFunctions.IsUserPrivilegesAllowed((Int32)LorvaDex_Global.SEGMENT_INFO.AGRINEWS_SEGMENT_ID, 2) == 1)
+            if ((int)TickerPlant_UI.CUIFunctions.IsUserPrivilegesAllowed((Int32)TickerPlant_Global.SEGMENT_INFO.AGRINEWS_SEGMENT_ID, 2) == 1)
             {
                 if (l_strUserPrivileges != "")
                 {
@@ -157,7 +157,7 @@ namespace BriroDor
             // nNoOfRecord bounds the scan, so SegmentAllowed must hold at least that many entries.
             for (nCnt = 0; nCnt < m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.nNoOfRecord; nCnt++)
             {
-                if ((Int32)LorvaDex_Global.SEGMENT_INFO.NORVINOR == m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed[nCnt].SegmentId)
+                if ((Int32)TickerPlant_Global.SEGMENT_INFO.NORVINOR == m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed[nCnt].SegmentId)
                 {
                     InstrumentList.Add(m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed[nCnt].InstrumentType);
                 }
@@ -167,7 +167,7 @@ namespace BriroDor
             {
                 for (nCnt = 0; nCnt < InstrumentList.Count; nCnt++)
                 {
-                    if ((int)LorvaDex_UI.CUIFunctions.IsUserPrivilegesAllowed((Int32)LorvaDex_Global.SEGMENT_INFO.NORVINOR, Convert.ToInt32(InstrumentList[nCnt])) == 1)
+                    if ((int)TickerPlant_UI.CUIFunctions.IsUserPrivilegesAllowed((Int32)TickerPlant_Global.SEGMENT_INFO.NORVINOR, Convert.ToInt32(InstrumentList[nCnt])) == 1)
                     {
                         l_strUserPrivileges = l_strUserPrivileges + Convert.ToInt32(InstrumentList[nCnt]) + '#';
                     }
@@ -195,7 +195,7 @@ namespace BriroDor
             int nCntr = 0;
             for (nCntr = 0; nCntr < m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.nNoOfRecord; nCntr++)
             {
-                if ((Int32)LorvaDex_Global.SEGMENT_INFO.TPCONTENTS_NEWS == m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed[nCntr].SegmentId)
+                if ((Int32)TickerPlant_Global.SEGMENT_INFO.TPCONTENTS_NEWS == m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed[nCntr].SegmentId)
                 {
                     InstrumentList.Add(m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed[nCntr].InstrumentType);
                 }
@@ -205,7 +205,7 @@ namespace BriroDor
             {
                 for (nCntr = 0; nCntr < InstrumentList.Count; nCntr++)
                 {
-                    if ((int)LorvaDex_UI.CUIFunctions.IsUserPrivilegesAllowed((Int32)LorvaDex_Global.SEGMENT_INFO.TPCONTENTS_NEWS, Convert.ToInt32(InstrumentList[nCntr])) == 1)
+                    if ((int)TickerPlant_UI.CUIFunctions.IsUserPrivilegesAllowed((Int32)TickerPlant_Global.SEGMENT_INFO.TPCONTENTS_NEWS, Convert.ToInt32(InstrumentList[nCntr])) == 1)
                     {
                         l_strUserPrivileges = l_strUserPrivileges + Convert.ToInt32(InstrumentList[nCntr]) + '#';
                     }
@@ -225,7 +225,7 @@ namespace BriroDor
         /// m_bShowNewsPopup is set, and any exception is logged and swallowed, so one bad message
         /// cannot stop the feed.
         /// </summary>
-        public void ProcessNorviNorMessage(LorvaDex_UI.CCommonNorviNorData f_objCommonNorviNorData)
+        public void ProcessNorviNorMessage(TickerPlant_UI.CCommonNorviNorData f_objCommonNorviNorData)
         {
             try
             {
@@ -234,23 +234,23 @@ namespace BriroDor
                 if (m_objDataSetNorviNor == null) { return; }
                 string l_strSchemeCode = "";
                 string l_strMTime = "", l_strMDate = "";
-                string l_strInstrumentCode = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNorviNorData.m_btInstrumentList);
-                string l_strCaption = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNorviNorData.m_btCaption);
-                string l_strFTCode = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNorviNorData.m_btFTCode);
-                string l_strHouseCode = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNorviNorData.m_btHouseCode);
-                string l_strSectorCode = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNorviNorData.m_btSectorCode);
-                string l_strStoryData = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNorviNorData.m_btStoryData);
-                string l_strStoryText = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNorviNorData.m_btStoryText);
-                string l_strSubCaption = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNorviNorData.m_btSubCaption);
-                string l_strCategory = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNorviNorData.m_btCategory);
+                string l_strInstrumentCode = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNorviNorData.m_btInstrumentList);
+                string l_strCaption = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNorviNorData.m_btCaption);
+                string l_strFTCode = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNorviNorData.m_btFTCode);
+                string l_strHouseCode = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNorviNorData.m_btHouseCode);
+                string l_strSectorCode = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNorviNorData.m_btSectorCode);
+                string l_strStoryData = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNorviNorData.m_btStoryData);
+                string l_strStoryText = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNorviNorData.m_btStoryText);
+                string l_strSubCaption = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNorviNorData.m_btSubCaption);
+                string l_strCategory = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNorviNorData.m_btCategory);
                  
                  int l_nStoryId = f_objCommonNorviNorData.m_nSerialNo;
                 
                 
                 int l_nPublishTime = f_objCommonNorviNorData.m_nNewsTime;
 
-                string l_strActiveFlag = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNorviNorData.m_btActiveFlag);
-                string l_strUpdateFlag = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNorviNorData.m_btUpdateFlag);
+                string l_strActiveFlag = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNorviNorData.m_btActiveFlag);
+                string l_strUpdateFlag = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNorviNorData.m_btUpdateFlag);
                 string l_strCompanyName = "";
                 // The company name lookup runs only when there is an FT code. Without one,
                 // sCompanyName is stored as "".
@@ -267,7 +267,7 @@ namespace BriroDor
 
                 l_strMDate = ldtOracleDate.ToString("dd-MMM-yyyy");
                 l_strMTime = ldtOracleDate.ToString("HH:mm");
-                l_strSchemeCode = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNorviNorData.m_btSchemeCode);
+                l_strSchemeCode = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNorviNorData.m_btSchemeCode);
 
                 DataRow objRow;
 
@@ -322,25 +322,25 @@ namespace BriroDor
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("News app .cs", "ProcessNorviNorMessage()", "Exception : " + ex.Message, (Int16)CCommonConstants.enmErrorType.SINGLE_LOG);
+                TickerPlant_Common.CErrorLog.WriteLog("News app .cs", "ProcessNorviNorMessage()", "Exception : " + ex.Message, (Int16)CCommonConstants.enmErrorType.SINGLE_LOG);
             }
 
         }
-        public void ProcessTPContentsNewsMessage(LorvaDex_UI.CCommonNorviNorData f_objCommonNorviNorData)
+        public void ProcessTPContentsNewsMessage(TickerPlant_UI.CCommonNorviNorData f_objCommonNorviNorData)
         {
             try
             {
                 if (m_objDataSetTPContentsNews == null) { return; }
                 string l_strIstTime = "";
                 string l_strIstDate = "";
-                string l_strInstrumentCode = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNorviNorData.m_btInstrumentList);
-                string l_strCaption = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNorviNorData.m_btNewsCaption);
-                string l_strStoryText = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNorviNorData.m_btStoryText);
-                string l_strCategory = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNorviNorData.m_btCategory);
+                string l_strInstrumentCode = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNorviNorData.m_btInstrumentList);
+                string l_strCaption = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNorviNorData.m_btNewsCaption);
+                string l_strStoryText = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNorviNorData.m_btStoryText);
+                string l_strCategory = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNorviNorData.m_btCategory);
                 int l_nStoryId = f_objCommonNorviNorData.m_nStoryId;
                 int l_nPublishTime = f_objCommonNorviNorData.m_nPublishTime;
-                string l_strActiveFlag = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNorviNorData.m_btActiveFlag);
-                string l_strUpdateFlag = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNorviNorData.m_btUpdateFlag);
+                string l_strActiveFlag = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNorviNorData.m_btActiveFlag);
+                string l_strUpdateFlag = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNorviNorData.m_btUpdateFlag);
                 // Same 1980 epoch as the ticker feed: 90061 seconds gives 02-Jan-1980 01:01.
                 DateTime ldtOracleDate = Convert.ToDateTime("01/01/1980");
                 ldtOracleDate = ldtOracleDate.AddSeconds(l_nPublishTime);
@@ -389,7 +389,7 @@ namespace BriroDor
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("News app .cs", "ProcessTPContentsNewsMessage()", "Exception : " + ex.Message, (Int16)CCommonConstants.enmErrorType.SINGLE_LOG);
+                TickerPlant_Common.CErrorLog.WriteLog("News app .cs", "ProcessTPContentsNewsMessage()", "Exception : " + ex.Message, (Int16)CCommonConstants.enmErrorType.SINGLE_LOG);
             }
         }
         /// <summary>
@@ -397,23 +397,23 @@ namespace BriroDor
         /// pop-up check matches the raw category string against the DJ filters, or against the
         /// AllNews filters when no DJ filter exists.
         /// </summary>
-        public void ProcessNewsMessage(LorvaDex_UI.CCommonNewsData f_objCommonNewsData)
+        public void ProcessNewsMessage(TickerPlant_UI.CCommonNewsData f_objCommonNewsData)
         {
             try
             {
                 if (m_objDataSetDowJoneNews == null) { return; }
                 string l_strIstTime = "";
                 string l_strIstDate = "";
-                string l_strCategory = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNewsData.m_btCategories);
-                string l_strDate = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNewsData.m_btMsgDate);
-                string l_strProductID = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNewsData.m_btProductID);
-                string l_strServiceCode = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNewsData.m_btServiceID);
-                string l_strHeadLine = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNewsData.m_btHeadline);
-                string l_strMsgSerialNo = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNewsData.m_btMsgSequenceNo);
-                string l_strGmtTime = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNewsData.m_btGmtTime);
-                string l_strGmtDate = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNewsData.m_btGmtDate);
-                string l_strFTCode = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNewsData.m_btFTCode);
-                string l_strISINCode = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNewsData.m_btISINCode);
+                string l_strCategory = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNewsData.m_btCategories);
+                string l_strDate = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNewsData.m_btMsgDate);
+                string l_strProductID = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNewsData.m_btProductID);
+                string l_strServiceCode = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNewsData.m_btServiceID);
+                string l_strHeadLine = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNewsData.m_btHeadline);
+                string l_strMsgSerialNo = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNewsData.m_btMsgSequenceNo);
+                string l_strGmtTime = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNewsData.m_btGmtTime);
+                string l_strGmtDate = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNewsData.m_btGmtDate);
+                string l_strFTCode = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNewsData.m_btFTCode);
+                string l_strISINCode = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNewsData.m_btISINCode);
 
                 // The IST values are used only for the pop-up. The stored row below keeps the raw
                 // GMT date and time.
@@ -473,7 +473,7 @@ namespace BriroDor
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("News app .cs", "ProcessNewsMessage()", "Exception : " + ex.Message, (Int16)CCommonConstants.enmErrorType.SINGLE_LOG);
+                TickerPlant_Common.CErrorLog.WriteLog("News app .cs", "ProcessNewsMessage()", "Exception : " + ex.Message, (Int16)CCommonConstants.enmErrorType.SINGLE_LOG);
             }
         }
 
@@ -502,7 +502,7 @@ namespace BriroDor
             // The date makes a round trip through its "dd-MMM-yyyy HH:mm" text, so this parse
             // depends on the current culture reading back the month names it has just written.
             DateTime ldtOracleDate = Convert.ToDateTime(f_strIstDate + " " + f_strIstTime);
-            ldtOracleDate = ldtOracleDate.AddSeconds(LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET);
+            ldtOracleDate = ldtOracleDate.AddSeconds(TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET);
             f_strIstDate = ldtOracleDate.ToString("dd-MMM-yyyy");
             f_strIstTime = ldtOracleDate.ToString("HH:mm");
             return (Int16)CCommonConstants.enmReturnValues.SUCCESS;
@@ -515,22 +515,22 @@ namespace BriroDor
         {
             switch (f_nNewsSourceId)
             {
-                case LorvaDex_Common.CCommonConstants.NEWS_SORCE_INDEX_ALL:
+                case TickerPlant_Common.CCommonConstants.NEWS_SORCE_INDEX_ALL:
                     f_strNewsSource = "ALL";
                     break;
-                case LorvaDex_Common.CCommonConstants.NEWS_SORCE_INDEX_DOW_JONES:
+                case TickerPlant_Common.CCommonConstants.NEWS_SORCE_INDEX_DOW_JONES:
                     f_strNewsSource = "DJNews";
                     break;
-                case LorvaDex_Common.CCommonConstants.NEWS_SORCE_INDEX_AGRIWATCH:
+                case TickerPlant_Common.CCommonConstants.NEWS_SORCE_INDEX_AGRIWATCH:
                     f_strNewsSource = "AgriWatchNews";
                     break;
-                case LorvaDex_Common.CCommonConstants.NEWS_SORCE_INDEX_PTI:
+                case TickerPlant_Common.CCommonConstants.NEWS_SORCE_INDEX_PTI:
                     f_strNewsSource = "PTINews";
                     break;
-                case LorvaDex_Common.CCommonConstants.NEWS_SORCE_INDEX_LORVADEX:
+                case TickerPlant_Common.CCommonConstants.NEWS_SORCE_INDEX_LORVADEX:
                     f_strNewsSource = "NorviNor";
                     break;
-                case LorvaDex_Common.CCommonConstants.NEWS_SORCE_INDEX_TPCONTENTS:
+                case TickerPlant_Common.CCommonConstants.NEWS_SORCE_INDEX_TPCONTENTS:
                     f_strNewsSource = "TPContentsNews";
                     break;
                 case CCommonConstants.NEWS_SORCE_INDEX_BSE:
@@ -742,7 +742,7 @@ namespace BriroDor
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "CheckPopUpTimer()", ex.Message, (Int16)CCommonConstants.enmErrorType.SINGLE_LOG);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "CheckPopUpTimer()", ex.Message, (Int16)CCommonConstants.enmErrorType.SINGLE_LOG);
                 return (Int16)CCommonConstants.enmReturnValues.FAILURE;
             }
         }
@@ -755,22 +755,22 @@ namespace BriroDor
         {
             switch (f_nNewsSourceId)
             {
-                case LorvaDex_Common.CCommonConstants.NEWS_SORCE_INDEX_ALL:
+                case TickerPlant_Common.CCommonConstants.NEWS_SORCE_INDEX_ALL:
                     f_strNewsSource = "ALL";
                     break;
-                case LorvaDex_Common.CCommonConstants.NEWS_SORCE_INDEX_DOW_JONES:
+                case TickerPlant_Common.CCommonConstants.NEWS_SORCE_INDEX_DOW_JONES:
                     f_strNewsSource = "DowJones";
                     break;
-                case LorvaDex_Common.CCommonConstants.NEWS_SORCE_INDEX_AGRIWATCH:
+                case TickerPlant_Common.CCommonConstants.NEWS_SORCE_INDEX_AGRIWATCH:
                     f_strNewsSource = "AgriWatch";
                     break;
-                case LorvaDex_Common.CCommonConstants.NEWS_SORCE_INDEX_PTI:
+                case TickerPlant_Common.CCommonConstants.NEWS_SORCE_INDEX_PTI:
                     f_strNewsSource = "PTI";
                     break;
-                case LorvaDex_Common.CCommonConstants.NEWS_SORCE_INDEX_LORVADEX:
+                case TickerPlant_Common.CCommonConstants.NEWS_SORCE_INDEX_LORVADEX:
                     f_strNewsSource = "TickerNews";
                     break;
-                case LorvaDex_Common.CCommonConstants.NEWS_SORCE_INDEX_TPCONTENTS:
+                case TickerPlant_Common.CCommonConstants.NEWS_SORCE_INDEX_TPCONTENTS:
                     f_strNewsSource = "Moneylife";
                     break;
                 case CCommonConstants.NEWS_SORCE_INDEX_BSE:
@@ -970,7 +970,7 @@ namespace BriroDor
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "CheckPopUp()", ex.Message, (Int16)CCommonConstants.enmErrorType.SINGLE_LOG);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "CheckPopUp()", ex.Message, (Int16)CCommonConstants.enmErrorType.SINGLE_LOG);
                 return (Int16)CCommonConstants.enmReturnValues.FAILURE;
             }
         }

@@ -8,64 +8,64 @@ using Dde.Server;
 using System.Drawing.Printing;
 using System.Resources;
 using System.Configuration.Install;
-using LorvaDex_Common;
-using LorvaDex_NSE;
-using LorvaDex_CCIL;
-using LorvaDex_NCX;
-using LorvaDex_UI;
-using LorvaDex_BSE;
-using LorvaDex_Global;
-using LorvaDex_ICEX;
-using LorvaDex_MCX_SE;
-using LorvaDex_NCDEX;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
+using TickerPlant_Common;
+using TickerPlant_NSE;
+using TickerPlant_CCIL;
+using TickerPlant_NCX;
+using TickerPlant_UI;
+using TickerPlant_BSE;
+using TickerPlant_Global;
+using TickerPlant_ICEX;
+using TickerPlant_MCX_SE;
+using TickerPlant_NCDEX;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
 using LorvaDex_BSEINX_SE;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_LME;
-using LorvaDex_TPContributors;
-using LorvaDex_MCX_SX;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_CMOTSNews;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using Lorvadex_SpreadSymbol;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_LME;
+using TickerPlant_TPContributors;
+using TickerPlant_MCX_SE;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_CMOTSNews;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 using TorveZo;
 using TordaVia;
 using VelviNor;
 using NorviNor;
 using SelveLor;
 using DalvaRix;
-using Lorvadex_CustomIndex;
+using Tickerplant_CustomIndex;
 
 namespace BriroDor
 {
@@ -425,7 +425,7 @@ namespace BriroDor
                                                     // A message whose runtime type does not match this
                                                     // segment makes the cast throw, and the method then
                                                     // returns -1.
-                                                    CLorvaDexBSEEQMarketPictureInfo objTptickerEqInfo = (CLorvaDexBSEEQMarketPictureInfo)f_objGeneralMessage;
+                                                    CTickerPlantBSEEQMarketPictureInfo objTptickerEqInfo = (CTickerPlantBSEEQMarketPictureInfo)f_objGeneralMessage;
                                                     if (-1 == CBSEEQMarketPictureInfo.CreateKey(objTptickerEqInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objTptickerEqInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objTptickerEqInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nFTCode, ref l_strKey))
                                                     {
                                                         return -1;
@@ -455,7 +455,7 @@ namespace BriroDor
                                     {
                                         string l_strKey;
                                         l_objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                        CLorvaDexNSEEQTouchline objLorvaDexNSEEQMPInfo = (CLorvaDexNSEEQTouchline)f_objGeneralMessage;
+                                        CTickerPlantNSEEQTouchline objLorvaDexNSEEQMPInfo = (CTickerPlantNSEEQTouchline)f_objGeneralMessage;
                                         l_strKey = "";
                                         if (-1 == CNSEEQTouchlineDetail.CreateKey(objLorvaDexNSEEQMPInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objLorvaDexNSEEQMPInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objLorvaDexNSEEQMPInfo.m_nFTCode, objLorvaDexNSEEQMPInfo.m_btSeries, objLorvaDexNSEEQMPInfo.m_btMarketType, ref l_strKey))
                                         {
@@ -480,7 +480,7 @@ namespace BriroDor
                                             case CUSTOM_INDEX_MARKET_PICTURE_MSG_CODE:
                                                 {
                                                     l_objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                                    CLorvaDexMCXSEEQTouchline objLorvaDexMcxSxEqTouchline = (CLorvaDexMCXSEEQTouchline)f_objGeneralMessage;
+                                                    CTickerPlantMCXSEEQTouchline objLorvaDexMcxSxEqTouchline = (CTickerPlantMCXSEEQTouchline)f_objGeneralMessage;
                                                     string l_strKey = "";
                                                     if (-1 == CMCXSEEQTouchlineDetail.CreateKey(objLorvaDexMcxSxEqTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objLorvaDexMcxSxEqTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objLorvaDexMcxSxEqTouchline.m_nFTCode, objLorvaDexMcxSxEqTouchline.m_btSeries, objLorvaDexMcxSxEqTouchline.m_nMarketType, ref l_strKey))
                                                     {

@@ -15,7 +15,7 @@ namespace BriroDor
         private short ProcessGeneralFeedCommodityScripMasters(int f_nDownLoadType)
         {
             string strFileName = "";
-            string strMastersPath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\";
+            string strMastersPath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\";
             int nTotalFilesToProcess = 0;
             int nGenFeedCmdtyMaxLTU = 0;
 
@@ -32,7 +32,7 @@ namespace BriroDor
                 // incremental refresh needs.
                 if (-1 == FindIncrementalOrFull(nGenFeedCmdtyMaxLTU, m_stTerminalMastersTimeInfo.TerminalGeneralFeedCommodityScripMasterTimeInfo.TerminalTimeInfo, m_stPrevTerminalMastersTimeInfo.TerminalGeneralFeedCommodityScripMasterTimeInfo.TerminalTimeInfo, ref m_enumDownloadType, ref nTotalFilesToProcess))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessGeneralFeedCommodityScripMasters()", "FindIncrementalOrFull() Failed", 15);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessGeneralFeedCommodityScripMasters()", "FindIncrementalOrFull() Failed", 15);
                     return -1;
                 }
 
@@ -43,7 +43,7 @@ namespace BriroDor
                     // argument.
                     if (-1 == CheckIncrementalRecords(m_stTerminalMastersTimeInfo.TerminalGeneralFeedCommodityScripMasterTimeInfo.TerminalTimeInfo, nTotalFilesToProcess, ref m_enumDownloadType))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessGeneralFeedCommodityScripMasters()", "CheckIncrementalRecords() Failed", 15);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessGeneralFeedCommodityScripMasters()", "CheckIncrementalRecords() Failed", 15);
                         return -1;
                     }
                     m_enumDownloadType = DownloadType.FULL;
@@ -60,7 +60,7 @@ namespace BriroDor
 
                 if (-1 == DownloadMastersFile(strFileName))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessGeneralFeedCommodityScripMasters()", "Download of General Feed Commodity Scrip Master Failed, File :" + strFileName, 15);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessGeneralFeedCommodityScripMasters()", "Download of General Feed Commodity Scrip Master Failed, File :" + strFileName, 15);
                     return -1;
                 }
 
@@ -70,9 +70,9 @@ namespace BriroDor
 
                 // Holds the general-feed commodity lock while the master file is swapped, so code
                 // that reads the commodity master under the same lock never sees it half-replaced.
-                lock (LorvaDex_GeneralFeed.CGeneralFeedDataInfo.m_objMREGeneralFeedCommodity)
+                lock (TickerPlant_GeneralFeed.CGeneralFeedDataInfo.m_objMREGeneralFeedCommodity)
                 {
-                    LorvaDex_Common.CCommonFunctions.ReplaceFile(strMastersPath + strFileName);
+                    TickerPlant_Common.CCommonFunctions.ReplaceFile(strMastersPath + strFileName);
                 }
             }
             else
@@ -99,7 +99,7 @@ namespace BriroDor
 
                     if (-1 == DownloadMastersFile(strFileName))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessGeneralFeedCommodityScripMasters()", "DownloadMastersFile() failed.", 15);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessGeneralFeedCommodityScripMasters()", "DownloadMastersFile() failed.", 15);
                         return -1;
                     }
 
@@ -107,7 +107,7 @@ namespace BriroDor
                     // partially written file before it is parsed.
                     if (-1 == GetFileSize(strFileName, out nSizeOfDownloadedFile))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessGeneralFeedCommodityScripMasters()", "GetFileSize() failed.", 15);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessGeneralFeedCommodityScripMasters()", "GetFileSize() failed.", 15);
                         return -1;
                     }
 
@@ -115,7 +115,7 @@ namespace BriroDor
                     // download.
                     if (-1 == m_objGeneralFeedDataInfo.CheckFileSizeIntegrity(nSizeOfDownloadedFile))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessGeneralFeedCommodityScripMasters()", "CheckFileSizeIntegrity() failed.", 15);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessGeneralFeedCommodityScripMasters()", "CheckFileSizeIntegrity() failed.", 15);
                         return -1;
                     }
 
@@ -123,7 +123,7 @@ namespace BriroDor
                     // the parse opens it from there by name.
                     if (!(System.IO.File.Exists(strMastersPath + strFileName)))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessGeneralFeedCommodityScripMasters()", "File not exists.", 15);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessGeneralFeedCommodityScripMasters()", "File not exists.", 15);
                         return -1;
                     }
 
@@ -131,7 +131,7 @@ namespace BriroDor
                     // update times used below come from there.
                     if (-1 == m_objGeneralFeedDataInfo.UpdateCMDTYScripMasterIncrementalFileInfo(strFileName))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessGeneralFeedCommodityScripMasters()", "InitializeGeneralFeedCommodityScripMasterFTPFileInfo() failed.", 15);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessGeneralFeedCommodityScripMasters()", "InitializeGeneralFeedCommodityScripMasterFTPFileInfo() failed.", 15);
                         return -1;
                     }
 
@@ -140,7 +140,7 @@ namespace BriroDor
                     // master, so the whole refresh stops.
                     if (m_objGeneralFeedDataInfo.GetTempGeneralFeedCommodityMaxLastUpdateTime() < nGenFeedCmdtyMaxLTU)
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessGeneralFeedCommodityScripMasters()", "MaxLastUpdateTime is less than OriginalMaxTime .", 15);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessGeneralFeedCommodityScripMasters()", "MaxLastUpdateTime is less than OriginalMaxTime .", 15);
                         return -1;
                     }
 
@@ -161,7 +161,7 @@ namespace BriroDor
                     {
                         if (nTempFileMaxTime != m_stTerminalMastersTimeInfo.TerminalGeneralFeedCommodityScripMasterTimeInfo.TerminalTimeInfo.CurrentDayMaxTime || nTempFileMinTime != m_stTerminalMastersTimeInfo.TerminalGeneralFeedCommodityScripMasterTimeInfo.TerminalTimeInfo.CurrentDayMinTime)
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessGeneralFeedCommodityScripMasters()", "File Integrity of Max and Min Time Failed, File :" + strFileName, 15);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessGeneralFeedCommodityScripMasters()", "File Integrity of Max and Min Time Failed, File :" + strFileName, 15);
                             return -1;
                         }
                         WriteSuccessLog(strFileName, "ProcessGeneralFeedCommodityScripMasters()", m_stTerminalMastersTimeInfo.TerminalGeneralFeedCommodityScripMasterTimeInfo.TerminalTimeInfo.CurrentDayNoOfRecords);
@@ -170,7 +170,7 @@ namespace BriroDor
                     {
                         if (nTempFileMaxTime != m_stTerminalMastersTimeInfo.TerminalGeneralFeedCommodityScripMasterTimeInfo.TerminalTimeInfo.FirstDayMaxTime || nTempFileMinTime != m_stTerminalMastersTimeInfo.TerminalGeneralFeedCommodityScripMasterTimeInfo.TerminalTimeInfo.FirstDayMinTime)
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessGeneralFeedCommodityScripMasters()", "File Integrity of Max and Min Time Failed, File :" + strFileName, 15);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessGeneralFeedCommodityScripMasters()", "File Integrity of Max and Min Time Failed, File :" + strFileName, 15);
                             return -1;
                         }
                         WriteSuccessLog(strFileName, "ProcessGeneralFeedCommodityScripMasters()", m_stTerminalMastersTimeInfo.TerminalGeneralFeedCommodityScripMasterTimeInfo.TerminalTimeInfo.FirstDayNoOfRecords);
@@ -179,7 +179,7 @@ namespace BriroDor
                     {
                         if (nTempFileMaxTime != m_stTerminalMastersTimeInfo.TerminalGeneralFeedCommodityScripMasterTimeInfo.TerminalTimeInfo.SecondDayMaxTime || nTempFileMinTime != m_stTerminalMastersTimeInfo.TerminalGeneralFeedCommodityScripMasterTimeInfo.TerminalTimeInfo.SecondDayMinTime)
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessGeneralFeedCommodityScripMasters()", "File Integrity of Max and Min Time Failed, File :" + strFileName, 15);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessGeneralFeedCommodityScripMasters()", "File Integrity of Max and Min Time Failed, File :" + strFileName, 15);
                             return -1;
                         }
                         WriteSuccessLog(strFileName, "ProcessGeneralFeedCommodityScripMasters()", m_stTerminalMastersTimeInfo.TerminalGeneralFeedCommodityScripMasterTimeInfo.TerminalTimeInfo.SecondDayNoOfRecords);
@@ -188,7 +188,7 @@ namespace BriroDor
                     {
                         if (nTempFileMaxTime != m_stTerminalMastersTimeInfo.TerminalGeneralFeedCommodityScripMasterTimeInfo.TerminalTimeInfo.ThirdDayMaxTime || nTempFileMinTime != m_stTerminalMastersTimeInfo.TerminalGeneralFeedCommodityScripMasterTimeInfo.TerminalTimeInfo.ThirdDayMinTime)
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessGeneralFeedCommodityScripMasters()", "File Integrity of Max and Min Time Failed, File :" + strFileName, 15);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessGeneralFeedCommodityScripMasters()", "File Integrity of Max and Min Time Failed, File :" + strFileName, 15);
                             return -1;
                         }
                         WriteSuccessLog(strFileName, "ProcessGeneralFeedCommodityScripMasters()", m_stTerminalMastersTimeInfo.TerminalGeneralFeedCommodityScripMasterTimeInfo.TerminalTimeInfo.ThirdDayNoOfRecords);
@@ -197,7 +197,7 @@ namespace BriroDor
                     {
                         if (nTempFileMaxTime != m_stTerminalMastersTimeInfo.TerminalGeneralFeedCommodityScripMasterTimeInfo.TerminalTimeInfo.FourthDayMaxTime || nTempFileMinTime != m_stTerminalMastersTimeInfo.TerminalGeneralFeedCommodityScripMasterTimeInfo.TerminalTimeInfo.FourthDayMinTime)
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessGeneralFeedCommodityScripMasters()", "File Integrity of Max and Min Time Failed, File :" + strFileName, 15);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessGeneralFeedCommodityScripMasters()", "File Integrity of Max and Min Time Failed, File :" + strFileName, 15);
                             return -1;
                         }
                         WriteSuccessLog(strFileName, "ProcessGeneralFeedCommodityScripMasters()", m_stTerminalMastersTimeInfo.TerminalGeneralFeedCommodityScripMasterTimeInfo.TerminalTimeInfo.FourthDayNoOfRecords);
@@ -206,7 +206,7 @@ namespace BriroDor
                     {
                         if (nTempFileMaxTime != m_stTerminalMastersTimeInfo.TerminalGeneralFeedCommodityScripMasterTimeInfo.TerminalTimeInfo.FifthDayMaxTime || nTempFileMinTime != m_stTerminalMastersTimeInfo.TerminalGeneralFeedCommodityScripMasterTimeInfo.TerminalTimeInfo.FifthDayMinTime)
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessGeneralFeedCommodityScripMasters()", "File Integrity of Max and Min Time Failed, File :" + strFileName, 15);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessGeneralFeedCommodityScripMasters()", "File Integrity of Max and Min Time Failed, File :" + strFileName, 15);
                             return -1;
                         }
                         WriteSuccessLog(strFileName, "ProcessGeneralFeedCommodityScripMasters()", m_stTerminalMastersTimeInfo.TerminalGeneralFeedCommodityScripMasterTimeInfo.TerminalTimeInfo.FifthDayNoOfRecords);
@@ -215,7 +215,7 @@ namespace BriroDor
                     {
                         if (nTempFileMaxTime != m_stTerminalMastersTimeInfo.TerminalGeneralFeedCommodityScripMasterTimeInfo.TerminalTimeInfo.SixthDayMaxTime || nTempFileMinTime != m_stTerminalMastersTimeInfo.TerminalGeneralFeedCommodityScripMasterTimeInfo.TerminalTimeInfo.SixthDayMinTime)
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessGeneralFeedCommodityScripMasters()", "File Integrity of Max and Min Time Failed, File :" + strFileName, 15);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessGeneralFeedCommodityScripMasters()", "File Integrity of Max and Min Time Failed, File :" + strFileName, 15);
                             return -1;
                         }
                         WriteSuccessLog(strFileName, "ProcessGeneralFeedCommodityScripMasters()", m_stTerminalMastersTimeInfo.TerminalGeneralFeedCommodityScripMasterTimeInfo.TerminalTimeInfo.SixthDayNoOfRecords);
@@ -236,23 +236,23 @@ namespace BriroDor
         {
             if (-1 == ProcessCBOTFXIDXScripMasters())
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessCBOTFXIDXMasters()", "ProcessCBOTFXIDXScripMasters() Failed", 15);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessCBOTFXIDXMasters()", "ProcessCBOTFXIDXScripMasters() Failed", 15);
                 return -1;
             }                
             // Merges the temporary records built from the downloaded files into the main FXIDX
             // scrip info.
             if (-1 == m_objCBOTDataInfo.AddOrUpdateTempToMainCBOTFXIDXScripFileInfo())
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessCBOTFXIDXMasters()", "AddOrUpdateTempToMainCBOTFXIDXScripFileInfo() Failed", 15);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessCBOTFXIDXMasters()", "AddOrUpdateTempToMainCBOTFXIDXScripFileInfo() Failed", 15);
                 return -1;
             }
             // Persists the merged list. This runs only after the merge has succeeded.
             if (-1 == m_objCBOTDataInfo.WriteCBOTFXIDXScrip())
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessCBOTFXIDXMasters()", "WriteCBOTFXIDXScrip() Failed", 15);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessCBOTFXIDXMasters()", "WriteCBOTFXIDXScrip() Failed", 15);
                 return -1;
             }
-            LorvaDex_Common.CErrorLog.WriteSuccessLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessCBOTFXIDXMasters()", "CBOT FXIDX Masters Successfully Downloaded.", 15);
+            TickerPlant_Common.CErrorLog.WriteSuccessLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessCBOTFXIDXMasters()", "CBOT FXIDX Masters Successfully Downloaded.", 15);
             return 0;
         }
 
@@ -264,7 +264,7 @@ namespace BriroDor
         private short ProcessCBOTFXIDXScripMasters()
         {
 			string strFileName = "";
-            string strMastersPath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\";
+            string strMastersPath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\";
             int nTotalFilesToProcess = 0;
             // Baseline update time taken before downloading. Both the full and incremental paths
             // require the new data to be at least this recent.
@@ -273,7 +273,7 @@ namespace BriroDor
             // time info for the FXIDX master.
             if (-1 == FindIncrementalOrFull(nCBOTFXIDXMaxLTU, m_stTerminalMastersTimeInfo.TerminalCBOTFXIDXScripMasterTimeInfo.TerminalTimeInfo, m_stPrevTerminalMastersTimeInfo.TerminalCBOTFXIDXScripMasterTimeInfo.TerminalTimeInfo, ref m_enumDownloadType, ref nTotalFilesToProcess))
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "FindIncrementalOrFull() Failed.", 15);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "FindIncrementalOrFull() Failed.", 15);
                 return -1;
             }
             if (DownloadType.INCREMENTAL == m_enumDownloadType)
@@ -282,7 +282,7 @@ namespace BriroDor
                 // change the download type through the ref argument.
                 if (-1 == CheckIncrementalRecords(m_stTerminalMastersTimeInfo.TerminalCBOTFXIDXScripMasterTimeInfo.TerminalTimeInfo, nTotalFilesToProcess, ref m_enumDownloadType))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "CheckIncrementalRecords() Failed.", 15);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "CheckIncrementalRecords() Failed.", 15);
                     return -1;
                 }
             }
@@ -300,26 +300,26 @@ namespace BriroDor
                 long nSizeOfDownloadedFile = 0;
                 if (-1 == DownloadMastersFile(strFileName))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "Download of CBOT FXIDX Scrip Master Failed, File : " + strFileName, 15);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "Download of CBOT FXIDX Scrip Master Failed, File : " + strFileName, 15);
                     return -1;
                 }
                 WriteSuccessLog(strFileName, "ProcessCBOTFXIDXScripMasters()", m_stTerminalMastersTimeInfo.TerminalCBOTFXIDXScripMasterTimeInfo.TerminalTimeInfo.TotalNoOfRecords);
                 // A full file must also pass the size check before it replaces the live master.
                 if (-1 == GetFileSize(strFileName, out nSizeOfDownloadedFile))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "GetFileSize() failed.", 15);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "GetFileSize() failed.", 15);
                     return -1;
                 }
                 if (-1 == m_objCBOTDataInfo.CheckFileSizeIntegrityFXIDX(nSizeOfDownloadedFile))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "CheckFileSizeIntegrityFXIDX() failed.", 15);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "CheckFileSizeIntegrityFXIDX() failed.", 15);
                     return -1;
                 }
                 // The file must exist under the masters folder, where the replace and initialise
                 // calls below look for it.
                 if (!(System.IO.File.Exists(strMastersPath + strFileName)))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "File not exists.", 15);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "File not exists.", 15);
                     return -1;
                 }
                 if (DownloadType.FULLMAX == m_enumDownloadType)
@@ -328,12 +328,12 @@ namespace BriroDor
                     // and is merged into the main list later by the caller.
                     if (-1 == m_objCBOTDataInfo.InitialiseCBOTFXIDXScripMasterFTPFileInfo(strFileName))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "InitialiseCBOTFXIDXScripMasterFTPFileInfo() Failed, File : " + strFileName, 15);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "InitialiseCBOTFXIDXScripMasterFTPFileInfo() Failed, File : " + strFileName, 15);
                         return -1;
                     }
                     if (m_objCBOTDataInfo.GetFXIDXTempMaxLastUpdateTime() < nCBOTFXIDXMaxLTU)
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "MaxLastUpdateTime is less than OriginalMaxTime.File :" + strFileName, 15);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "MaxLastUpdateTime is less than OriginalMaxTime.File :" + strFileName, 15);
                         return -1;
                     }
                     System.IO.File.Delete(strMastersPath + strFileName);
@@ -343,19 +343,19 @@ namespace BriroDor
                     // Clears the in-memory index and currency records before the file beneath them
                     // is replaced, so the lists rebuilt below come only from the new file.
                     m_objCBOTDataInfo.CleanUpFXIDX();
-                    LorvaDex_CBOT.CGetCBOTFXIDXScripFromFile.GetObj_CGetCBOTFXIDXScripFromFile().l_ReadFileCBOTFXIDX.Dispose();
+                    TickerPlant_CBOT.CGetCBOTFXIDXScripFromFile.GetObj_CGetCBOTFXIDXScripFromFile().l_ReadFileCBOTFXIDX.Dispose();
                     // File.Replace cannot swap in the new master while the shared reader still
                     // holds the live file open, so that stream is disposed first and reopened on
                     // the next line once the swap is done.
-                    System.IO.File.Replace(strMastersPath + strFileName, LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\CBOTFXIDXScripMaster.dat", null);
+                    System.IO.File.Replace(strMastersPath + strFileName, TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\CBOTFXIDXScripMaster.dat", null);
                     // Reopens the shared reader on the freshly replaced master. Every later read
                     // of the index and currency list goes through this handle, so it must exist
                     // again before the file info is re-initialised below.
-                    LorvaDex_CBOT.CGetCBOTFXIDXScripFromFile.GetObj_CGetCBOTFXIDXScripFromFile().l_ReadFileCBOTFXIDX = new System.IO.FileStream(@"MarketViewTerminalMasters\CBOTFXIDXScripMaster.dat", System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite);
+                    TickerPlant_CBOT.CGetCBOTFXIDXScripFromFile.GetObj_CGetCBOTFXIDXScripFromFile().l_ReadFileCBOTFXIDX = new System.IO.FileStream(@"MarketViewTerminalMasters\CBOTFXIDXScripMaster.dat", System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite);
                     // Rebuilds the main FXIDX file info from the replaced master file.
                     if (-1 == m_objCBOTDataInfo.InitialiseCBOTFXIDXScripMasterFileInfo("CBOTFXIDXScripMaster.dat"))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "InitialiseCBOTFXIDXScripMasterFileInfo() Failed, File : " + strFileName, 15);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "InitialiseCBOTFXIDXScripMasterFileInfo() Failed, File : " + strFileName, 15);
                         return -1;
                     }
                     // After a full reload the new main data must reach at least the update time
@@ -363,7 +363,7 @@ namespace BriroDor
                     // backwards, so the refresh fails instead.
                     if (m_objCBOTDataInfo.GetFXIDXMaxLastUpdateTime() < nCBOTFXIDXMaxLTU)
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "MaxLastUpdateTime is less than OriginalMaxTime.File : " + strFileName, 15);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "MaxLastUpdateTime is less than OriginalMaxTime.File : " + strFileName, 15);
                         return -1;
                     }
                 }
@@ -385,36 +385,36 @@ namespace BriroDor
                     long nSizeOfDownloadedFile = 0;
                     if (-1 == DownloadMastersFile(strFileName))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "DownloadMastersFile() Failed, File : " + strFileName, 15);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "DownloadMastersFile() Failed, File : " + strFileName, 15);
                         return -1;
                     }
                     if (-1 == GetFileSize(strFileName, out nSizeOfDownloadedFile))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "GetFileSize() Failed", 15);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "GetFileSize() Failed", 15);
                         return -1;
                     }
                     if (-1 == m_objCBOTDataInfo.CheckFileSizeIntegrityFXIDX(nSizeOfDownloadedFile))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "CheckFileSizeIntegrityFXIDX() Failed", 15);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "CheckFileSizeIntegrityFXIDX() Failed", 15);
                         return -1;
                     }
                     if (!(System.IO.File.Exists(strMastersPath + strFileName)))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "File not exists, File :" + strFileName, 15);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "File not exists, File :" + strFileName, 15);
                         return -1;
                     }
                     // Each incremental file is parsed into the temporary FXIDX info. The caller
                     // later merges that temporary info into the main list.
                     if (-1 == m_objCBOTDataInfo.InitialiseCBOTFXIDXScripMasterFTPFileInfo(strFileName))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "InitialiseCBOTFXIDXScripMasterFTPFileInfo() Failed, File : " + strFileName, 15);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "InitialiseCBOTFXIDXScripMasterFTPFileInfo() Failed, File : " + strFileName, 15);
                         return -1;
                     }
                     // Same rule as for the general feed: every incremental file must reach at
                     // least the update time held before the download began.
                     if (m_objCBOTDataInfo.GetFXIDXTempMaxLastUpdateTime() < nCBOTFXIDXMaxLTU)
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "MaxLastUpdateTime is less than OriginalMaxTime, File :" + strFileName, 15);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "MaxLastUpdateTime is less than OriginalMaxTime, File :" + strFileName, 15);
                         return -1;
                     }
                     // The downloaded file is deleted once its contents sit in the temporary FXIDX
@@ -431,7 +431,7 @@ namespace BriroDor
                     {
                         if (nTempFileMaxTime != m_stTerminalMastersTimeInfo.TerminalCBOTFXIDXScripMasterTimeInfo.TerminalTimeInfo.CurrentDayMaxTime || nTempFileMinTime != m_stTerminalMastersTimeInfo.TerminalCBOTFXIDXScripMasterTimeInfo.TerminalTimeInfo.CurrentDayMinTime)
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "File Integrity of Max and Min Time Failed, File : " + strFileName, 15);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "File Integrity of Max and Min Time Failed, File : " + strFileName, 15);
                             return -1;
                         }
                         WriteSuccessLog(strFileName, "ProcessCBOTFXIDXScripMasters()", m_stTerminalMastersTimeInfo.TerminalCBOTFXIDXScripMasterTimeInfo.TerminalTimeInfo.CurrentDayNoOfRecords);
@@ -440,7 +440,7 @@ namespace BriroDor
                     {
                         if (nTempFileMaxTime != m_stTerminalMastersTimeInfo.TerminalCBOTFXIDXScripMasterTimeInfo.TerminalTimeInfo.FirstDayMaxTime || nTempFileMinTime != m_stTerminalMastersTimeInfo.TerminalCBOTFXIDXScripMasterTimeInfo.TerminalTimeInfo.FirstDayMinTime)
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "File Integrity of Max and Min Time Failed, File : " + strFileName, 15);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "File Integrity of Max and Min Time Failed, File : " + strFileName, 15);
                             return -1;
                         }
                         WriteSuccessLog(strFileName, "ProcessCBOTFXIDXScripMasters()", m_stTerminalMastersTimeInfo.TerminalCBOTFXIDXScripMasterTimeInfo.TerminalTimeInfo.FirstDayNoOfRecords);
@@ -449,7 +449,7 @@ namespace BriroDor
                     {
                         if (nTempFileMaxTime != m_stTerminalMastersTimeInfo.TerminalCBOTFXIDXScripMasterTimeInfo.TerminalTimeInfo.SecondDayMaxTime || nTempFileMinTime != m_stTerminalMastersTimeInfo.TerminalCBOTFXIDXScripMasterTimeInfo.TerminalTimeInfo.SecondDayMinTime)
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "File Integrity of Max and Min Time Failed, File : " + strFileName, 15);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "File Integrity of Max and Min Time Failed, File : " + strFileName, 15);
                             return -1;
                         }
                         WriteSuccessLog(strFileName, "ProcessCBOTFXIDXScripMasters()", m_stTerminalMastersTimeInfo.TerminalCBOTFXIDXScripMasterTimeInfo.TerminalTimeInfo.SecondDayNoOfRecords);
@@ -458,7 +458,7 @@ namespace BriroDor
                     {
                         if (nTempFileMaxTime != m_stTerminalMastersTimeInfo.TerminalCBOTFXIDXScripMasterTimeInfo.TerminalTimeInfo.ThirdDayMaxTime || nTempFileMinTime != m_stTerminalMastersTimeInfo.TerminalCBOTFXIDXScripMasterTimeInfo.TerminalTimeInfo.ThirdDayMinTime)
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "File Integrity of Max and Min Time Failed, File : " + strFileName, 15);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "File Integrity of Max and Min Time Failed, File : " + strFileName, 15);
                             return -1;
                         }
                         WriteSuccessLog(strFileName, "ProcessCBOTFXIDXScripMasters()", m_stTerminalMastersTimeInfo.TerminalCBOTFXIDXScripMasterTimeInfo.TerminalTimeInfo.ThirdDayNoOfRecords);
@@ -467,7 +467,7 @@ namespace BriroDor
                     {
                         if (nTempFileMaxTime != m_stTerminalMastersTimeInfo.TerminalCBOTFXIDXScripMasterTimeInfo.TerminalTimeInfo.FourthDayMaxTime || nTempFileMinTime != m_stTerminalMastersTimeInfo.TerminalCBOTFXIDXScripMasterTimeInfo.TerminalTimeInfo.FourthDayMinTime)
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "File Integrity of Max and Min Time Failed, File : " + strFileName, 15);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "File Integrity of Max and Min Time Failed, File : " + strFileName, 15);
                             return -1;
                         }
                         WriteSuccessLog(strFileName, "ProcessCBOTFXIDXScripMasters()", m_stTerminalMastersTimeInfo.TerminalCBOTFXIDXScripMasterTimeInfo.TerminalTimeInfo.FourthDayNoOfRecords);
@@ -476,7 +476,7 @@ namespace BriroDor
                     {
                         if (nTempFileMaxTime != m_stTerminalMastersTimeInfo.TerminalCBOTFXIDXScripMasterTimeInfo.TerminalTimeInfo.FifthDayMaxTime || nTempFileMinTime != m_stTerminalMastersTimeInfo.TerminalCBOTFXIDXScripMasterTimeInfo.TerminalTimeInfo.FifthDayMinTime)
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "File Integrity of Max and Min Time Failed, File : " + strFileName, 15);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "File Integrity of Max and Min Time Failed, File : " + strFileName, 15);
                             return -1;
                         }
                         WriteSuccessLog(strFileName, "ProcessCBOTFXIDXScripMasters()", m_stTerminalMastersTimeInfo.TerminalCBOTFXIDXScripMasterTimeInfo.TerminalTimeInfo.FifthDayNoOfRecords);
@@ -485,7 +485,7 @@ namespace BriroDor
                     {
                         if (nTempFileMaxTime != m_stTerminalMastersTimeInfo.TerminalCBOTFXIDXScripMasterTimeInfo.TerminalTimeInfo.SixthDayMaxTime || nTempFileMinTime != m_stTerminalMastersTimeInfo.TerminalCBOTFXIDXScripMasterTimeInfo.TerminalTimeInfo.SixthDayMinTime)
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "File Integrity of Max and Min Time Failed, File : " + strFileName, 15);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCBOTFXIDXScripMasters()", "File Integrity of Max and Min Time Failed, File : " + strFileName, 15);
                             return -1;
                         }
                         WriteSuccessLog(strFileName, "ProcessCBOTFXIDXScripMasters()", m_stTerminalMastersTimeInfo.TerminalCBOTFXIDXScripMasterTimeInfo.TerminalTimeInfo.SixthDayNoOfRecords);
@@ -504,21 +504,21 @@ namespace BriroDor
         {
             if (-1 == ProcessCBOTCommodityScripMasters())
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessCBOTCommodityMasters()", "ProcessCBOTCommodityScripMasters() Failed", 15);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessCBOTCommodityMasters()", "ProcessCBOTCommodityScripMasters() Failed", 15);
                 return -1;
             }
             // The merge runs only if every download and check in the processing step returned 0.
             if (-1 == m_objCBOTDataInfo.AddOrUpdateTempToMainCBOTCommodityScripFileInfo())
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessCBOTCommodityMasters()", "AddOrUpdateTempToMainCBOTCommodityScripFileInfo() Failed", 15);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessCBOTCommodityMasters()", "AddOrUpdateTempToMainCBOTCommodityScripFileInfo() Failed", 15);
                 return -1;
             }
             if (-1 == m_objCBOTDataInfo.WriteCBOTCommodityScrip())
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessCBOTCommodityMasters()", "WriteCBOTCommodityScrip() Failed", 15);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessCBOTCommodityMasters()", "WriteCBOTCommodityScrip() Failed", 15);
                 return -1;
             }
-            LorvaDex_Common.CErrorLog.WriteSuccessLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessCBOTCommodityMasters()", "CBOT Commodity Masters Successfully Downloaded.", 15);
+            TickerPlant_Common.CErrorLog.WriteSuccessLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessCBOTCommodityMasters()", "CBOT Commodity Masters Successfully Downloaded.", 15);
             return 0;
         }
 

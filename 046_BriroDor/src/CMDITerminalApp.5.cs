@@ -14,10 +14,10 @@ using System.Security.Cryptography;
 using System.Drawing.Drawing2D;
 using System.Timers;
 using System.Media;
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_UI;
-using LorvaDex_CSE;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_UI;
+using TickerPlant_CSE;
 namespace BriroDor
 {
     public partial class CMDITerminalApp : Form

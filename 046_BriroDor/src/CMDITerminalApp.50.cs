@@ -7,26 +7,26 @@ using System.Windows.Forms;
 using System.Net.Sockets;
 using System.Configuration.Install;
 
-using LorvaDex_Global;
-using LorvaDex_NSE;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_Common;
-using LorvaDex_TPContributors;
-using LorvaDex_NorviNor;
-using LorvaDex_MoneyMarket;
-using LorvaDex_TPContentsNews;
-using LorvaDex_DowJonesNews;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_Insurance;
-using LorvaDex_FBIL;
+using TickerPlant_Global;
+using TickerPlant_NSE;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_Common;
+using TickerPlant_TPContributors;
+using TickerPlant_NorviNor;
+using TickerPlant_MoneyMarket;
+using TickerPlant_TPContentsNews;
+using TickerPlant_DowJonesNews;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_Insurance;
+using TickerPlant_FBIL;
 using PreciousMetal.UI;
 using Chart.UI;
 using News.UI;
 using CompanyInformation.UI;
 using DalvaRix;
-using LorvaDex_SGX;
+using TickerPlant_SGX;
 using NorviNor;
 #endregion
 
@@ -50,7 +50,7 @@ namespace BriroDor
 		private Int16 ProcessCBOTCommodityScripMasters()
         {
             string strFileName = "";
-            string strSourcePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\" + "MarketViewTerminalMasters" + @"\";
+            string strSourcePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\" + "MarketViewTerminalMasters" + @"\";
             int iIncrementalCount = 0;
             // This is the newest update time of the local commodity data before any change is
             // made. Every file applied later is compared against this value.
@@ -150,7 +150,7 @@ namespace BriroDor
                     // The reader keeps this master file open, so its stream must be disposed
                     // before File.Replace. Windows will not replace a file that another handle
                     // holds open, and the replace would throw.
-                    LorvaDex_CBOT.CGetCBOTCommodityScripFromFile.GetObj_CGetCBOTCommodityScripFromFile().l_ReadFileCBOTCommodity.Dispose();
+                    TickerPlant_CBOT.CGetCBOTCommodityScripFromFile.GetObj_CGetCBOTCommodityScripFromFile().l_ReadFileCBOTCommodity.Dispose();
 
                     // The downloaded full file takes the place of the live master in one step.
                     // Passing null as the backup name means no copy of the previous master is
@@ -160,7 +160,7 @@ namespace BriroDor
                     // The reader's stream is reopened on the new master, since the old handle was
                     // disposed above. OpenOrCreate with ReadWrite gives the reader the same access
                     // to the new file as it had before the swap.
-                    LorvaDex_CBOT.CGetCBOTCommodityScripFromFile.GetObj_CGetCBOTCommodityScripFromFile().l_ReadFileCBOTCommodity = new FileStream(@"MarketViewTerminalMasters" + @"\" + "CBOTCommodityScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                    TickerPlant_CBOT.CGetCBOTCommodityScripFromFile.GetObj_CGetCBOTCommodityScripFromFile().l_ReadFileCBOTCommodity = new FileStream(@"MarketViewTerminalMasters" + @"\" + "CBOTCommodityScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
 
                     // The main file info is rebuilt from the replaced master, so the update-time
                     // checks below read the new data and not the cleared state.
@@ -401,7 +401,7 @@ namespace BriroDor
 		private Int16 ProcessICEFAOScripMasters()
         {
             string strFileName = "";
-            string strSourcePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\" + "MarketViewTerminalMasters" + @"\";
+            string strSourcePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\" + "MarketViewTerminalMasters" + @"\";
             int iIncrementalCount = 0;
             // This is the newest update time of the local ICE data before any change. It is the
             // baseline for every later check in this method.
@@ -488,7 +488,7 @@ namespace BriroDor
                     m_objICEDataInfo.CleanUpScripInfo();
                     // The ICE reader's stream is disposed so File.Replace can take over the live
                     // master file.
-                    LorvaDex_ICE.CGetICEFAOScripFromFile.GetObj_CGetICEFAOScripFromFile().l_ReadFileICEFAO.Dispose();
+                    TickerPlant_ICE.CGetICEFAOScripFromFile.GetObj_CGetICEFAOScripFromFile().l_ReadFileICEFAO.Dispose();
 
                     // The downloaded file replaces ICEFuturesScripMaster.dat. No backup copy is
                     // requested.
@@ -496,7 +496,7 @@ namespace BriroDor
 
                     // The reader gets a fresh stream on the replaced master, because its previous
                     // handle was disposed.
-                    LorvaDex_ICE.CGetICEFAOScripFromFile.GetObj_CGetICEFAOScripFromFile().l_ReadFileICEFAO = new FileStream(@"MarketViewTerminalMasters" + @"\" + "ICEFuturesScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                    TickerPlant_ICE.CGetICEFAOScripFromFile.GetObj_CGetICEFAOScripFromFile().l_ReadFileICEFAO = new FileStream(@"MarketViewTerminalMasters" + @"\" + "ICEFuturesScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
 
                     if (-1 == m_objICEDataInfo.InitialiseICEFAOScripMasterFileInfo("ICEFuturesScripMaster.dat"))
                     {

@@ -8,7 +8,7 @@ using TickerPlant_NCDEX;
 using TickerPlant_INTL_FOREX;
 using TickerPlant_NYMEX;
 using TickerPlant_LME;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 using TickerPlant_MCX;
 using TickerPlant_COMEX;
 using TickerPlant_LIFFE;
@@ -16,7 +16,7 @@ using TickerPlant_CCIL;
 using TickerPlant_MutualFund;
 using TickerPlant_Insurance;
 using TickerPlant_TPContributors;
-using TickerPlant_PreciousMetal;
+using TickerPlant_PRECIOUSMETAL;
 using TickerPlant_AgriWatch;
 using TickerPlant_ICE;
 

@@ -8,14 +8,14 @@ using System.IO;
 using System.Net.Sockets;
 using System.Net.NetworkInformation;
 
-using LorvaDex_Global;
-using LorvaDex_Common;
-using LorvaDex_Tullett;
-using LorvaDex_CMOTSNews;
-using LorvaDex_ICE;
-using LorvaDex_MCX;
-using LorvaDex_MCX_SX;
-using LorvaDex_ECOIND;
+using TickerPlant_Global;
+using TickerPlant_Common;
+using TickerPlant_Tullett;
+using TickerPlant_CMOTSNews;
+using TickerPlant_ICE;
+using TickerPlant_MCX;
+using TickerPlant_MCX_SE;
+using TickerPlant_ECOIND;
 using System.Security;
 
 namespace BriroDor

@@ -26,7 +26,7 @@ namespace BriroDor
             string szFileWithPath = string.Empty;
             // Ends with a backslash because bare file names are appended to it for the existence
             // checks, deletes and the replace below.
-            szFileWithPath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\";
+            szFileWithPath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\";
 
             int f_nIncremetalEUROPECommodityFileCount = 0;
             // Latest update time of the data already loaded, read before anything is downloaded.
@@ -38,7 +38,7 @@ namespace BriroDor
             // files into the count through ref.
             if (-1 == FindIncrementalOrFull(f_nOriginalEUROPECommodityMaxTime, m_stTerminalMastersTimeInfo.TerminalICEFuturesEuropeCommodityScripMasterTimeInfo.TerminalTimeInfo, m_stPrevTerminalMastersTimeInfo.TerminalICEFuturesEuropeCommodityScripMasterTimeInfo.TerminalTimeInfo, ref m_enumDownloadType, ref f_nIncremetalEUROPECommodityFileCount))
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "FindIncrementalOrFull() Failed.", DOWNLOAD_MASTERS_LOG_CATEGORY);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "FindIncrementalOrFull() Failed.", DOWNLOAD_MASTERS_LOG_CATEGORY);
                 return -1;
             }
 
@@ -46,7 +46,7 @@ namespace BriroDor
             // so the FULL and FULLMAX tests below must come after it.
             if ((m_enumDownloadType == DownloadType.INCREMENTAL) && (-1 == CheckIncrementalRecords(m_stTerminalMastersTimeInfo.TerminalICEFuturesEuropeCommodityScripMasterTimeInfo.TerminalTimeInfo, f_nIncremetalEUROPECommodityFileCount, ref m_enumDownloadType)))
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "CheckIncrementalRecords() Failed.", DOWNLOAD_MASTERS_LOG_CATEGORY);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "CheckIncrementalRecords() Failed.", DOWNLOAD_MASTERS_LOG_CATEGORY);
                 return -1;
             }
 
@@ -67,7 +67,7 @@ namespace BriroDor
 
                 if (-1 == DownloadMastersFile(f_strFileName))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "Download of ICE EUROPe Commodity Scrip Master Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "Download of ICE EUROPe Commodity Scrip Master Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
                     return -1;
                 }
                 // The success entry is written straight after the download, before the size,
@@ -78,19 +78,19 @@ namespace BriroDor
                 // is rejected before it reaches the scrip info.
                 if (-1 == GetFileSize(f_strFileName, out f_llFileLength))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "GetFileSize() failed.", DOWNLOAD_MASTERS_LOG_CATEGORY);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "GetFileSize() failed.", DOWNLOAD_MASTERS_LOG_CATEGORY);
                     return -1;
                 }
 
                 if (-1 == m_objICEDataInfo.CheckFileSizeIntegrity(f_llFileLength))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "CheckFileSizeIntegrity() failed.", DOWNLOAD_MASTERS_LOG_CATEGORY);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "CheckFileSizeIntegrity() failed.", DOWNLOAD_MASTERS_LOG_CATEGORY);
                     return -1;
                 }
 
                 if (!File.Exists(szFileWithPath + f_strFileName))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "File not exists.", DOWNLOAD_MASTERS_LOG_CATEGORY);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "File not exists.", DOWNLOAD_MASTERS_LOG_CATEGORY);
                     return -1;
                 }
 
@@ -98,12 +98,12 @@ namespace BriroDor
                 {
                     if (-1 == m_objICEDataInfo.InitialiseICEEUROPECommodityScripMasterFTPFileInfo(f_strFileName))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "InitialiseICEEUROPECommodityScripMasterFTPFileInfo() Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "InitialiseICEEUROPECommodityScripMasterFTPFileInfo() Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
                         return -1;
                     }
                     if (m_objICEDataInfo.GetICEEUROPECommodityTempMaxLastUpdateTime() < f_nOriginalEUROPECommodityMaxTime)
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "MaxLastUpdateTime is less than OriginalMaxTime.File :" + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "MaxLastUpdateTime is less than OriginalMaxTime.File :" + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
                         return -1;
                     }
                     // The downloaded file is removed only after its contents are loaded and its
@@ -116,26 +116,26 @@ namespace BriroDor
                     m_objICEDataInfo.CleanUpEUROPECommodityScripInfo();
                     // The reader's stream on the main file is disposed first, because File.Replace
                     // cannot swap a file that is still held open.
-                    LorvaDex_ICE.CGetICEEUROPECommodityScripFromFile.GetObj_CGetICEEUROPECommodityScripFromFile().l_ReadFileICEEUROPECommodity.Dispose();
+                    TickerPlant_ICE.CGetICEEUROPECommodityScripFromFile.GetObj_CGetICEEUROPECommodityScripFromFile().l_ReadFileICEEUROPECommodity.Dispose();
                     // The main file must already exist for File.Replace. No backup is kept, so the
                     // old main file is gone once this succeeds.
-                    System.IO.File.Replace(szFileWithPath + f_strFileName, LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\ICECommodityEURScripMaster.dat", null);
+                    System.IO.File.Replace(szFileWithPath + f_strFileName, TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\ICECommodityEURScripMaster.dat", null);
                     // The reader's stream is reopened on the new main file. OpenOrCreate creates
                     // an empty file if none is there, and the path is relative to the working
                     // directory.
-                    LorvaDex_ICE.CGetICEEUROPECommodityScripFromFile.GetObj_CGetICEEUROPECommodityScripFromFile().l_ReadFileICEEUROPECommodity = new FileStream("MarketViewTerminalMasters\\ICECommodityEURScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                    TickerPlant_ICE.CGetICEEUROPECommodityScripFromFile.GetObj_CGetICEEUROPECommodityScripFromFile().l_ReadFileICEEUROPECommodity = new FileStream("MarketViewTerminalMasters\\ICECommodityEURScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
                     // The main scrip info is rebuilt from the replaced main file. It was cleaned
                     // up above, so a failure here leaves it without the old data.
                     if (-1 == m_objICEDataInfo.InitialiseICEEUROPECommodityScripMasterFileInfo("ICECommodityEURScripMaster.dat"))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "InitialiseICEEUROPECommodityScripMasterFileInfo() Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "InitialiseICEEUROPECommodityScripMasterFileInfo() Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
                         return -1;
                     }
                     // After a full reload, the newest update time must not be below what was
                     // loaded before. A full file older than the current data is rejected.
                     if (m_objICEDataInfo.GetICEEUROPECommodityMaxLastUpdateTime() < f_nOriginalEUROPECommodityMaxTime)
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "MaxLastUpdateTime is less than OriginalMaxTime.File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "MaxLastUpdateTime is less than OriginalMaxTime.File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
                         return -1;
                     }
                 }
@@ -158,24 +158,24 @@ namespace BriroDor
 
                     if (-1 == DownloadMastersFile(f_strFileName))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "DownloadMastersFile() Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "DownloadMastersFile() Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
                         return -1;
                     }
 
                     if (-1 == GetFileSize(f_strFileName, out f_llFileLength))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "GetFileSize() Failed", DOWNLOAD_MASTERS_LOG_CATEGORY);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "GetFileSize() Failed", DOWNLOAD_MASTERS_LOG_CATEGORY);
                         return -1;
                     }
 
                     if (-1 == m_objICEDataInfo.CheckFileSizeIntegrity(f_llFileLength))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "CheckFileSizeIntegrity() Failed", DOWNLOAD_MASTERS_LOG_CATEGORY);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "CheckFileSizeIntegrity() Failed", DOWNLOAD_MASTERS_LOG_CATEGORY);
                         return -1;
                     }
                     if (!File.Exists(szFileWithPath + f_strFileName))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "File not exists, File :" + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "File not exists, File :" + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
                         return -1;
                     }
 
@@ -183,7 +183,7 @@ namespace BriroDor
                     // and min times read below come from this load.
                     if (-1 == m_objICEDataInfo.InitialiseICEEUROPECommodityScripMasterFTPFileInfo(f_strFileName))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "InitialiseICEEUROPECommodityScripMasterFTPFileInfo() Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "InitialiseICEEUROPECommodityScripMasterFTPFileInfo() Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
                         return -1;
                     }
 
@@ -191,7 +191,7 @@ namespace BriroDor
                     // rejected, and the whole run stops at this file.
                     if (m_objICEDataInfo.GetICEEUROPECommodityTempMaxLastUpdateTime() < f_nOriginalEUROPECommodityMaxTime)
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "MaxLastUpdateTime is less than OriginalMaxTime, File :" + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "MaxLastUpdateTime is less than OriginalMaxTime, File :" + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
                         return -1;
                     }
 
@@ -211,7 +211,7 @@ namespace BriroDor
                     {
                         if ((f_strEUROPECommodityFileMaxTime != m_stTerminalMastersTimeInfo.TerminalICEFuturesEuropeCommodityScripMasterTimeInfo.TerminalTimeInfo.CurrentDayMaxTime) || (f_strEUROPECommodityFileMinTime != m_stTerminalMastersTimeInfo.TerminalICEFuturesEuropeCommodityScripMasterTimeInfo.TerminalTimeInfo.CurrentDayMinTime))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "File Integrity of Max and Min Time Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "File Integrity of Max and Min Time Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
                             return -1;
                         }
                         WriteSuccessLog(f_strFileName, "ProcessICEEUROPECommodityScripMasters()", m_stTerminalMastersTimeInfo.TerminalICEFuturesEuropeCommodityScripMasterTimeInfo.TerminalTimeInfo.CurrentDayNoOfRecords);
@@ -220,7 +220,7 @@ namespace BriroDor
                     {
                         if ((f_strEUROPECommodityFileMaxTime != m_stTerminalMastersTimeInfo.TerminalICEFuturesEuropeCommodityScripMasterTimeInfo.TerminalTimeInfo.FirstDayMaxTime) || (f_strEUROPECommodityFileMinTime != m_stTerminalMastersTimeInfo.TerminalICEFuturesEuropeCommodityScripMasterTimeInfo.TerminalTimeInfo.FirstDayMinTime))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "File Integrity of Max and Min Time Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "File Integrity of Max and Min Time Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
                             return -1;
                         }
                         WriteSuccessLog(f_strFileName, "ProcessICEEUROPECommodityScripMasters()", m_stTerminalMastersTimeInfo.TerminalICEFuturesEuropeCommodityScripMasterTimeInfo.TerminalTimeInfo.FirstDayNoOfRecords);
@@ -229,7 +229,7 @@ namespace BriroDor
                     {
                         if ((f_strEUROPECommodityFileMaxTime != m_stTerminalMastersTimeInfo.TerminalICEFuturesEuropeCommodityScripMasterTimeInfo.TerminalTimeInfo.SecondDayMaxTime) || (f_strEUROPECommodityFileMinTime != m_stTerminalMastersTimeInfo.TerminalICEFuturesEuropeCommodityScripMasterTimeInfo.TerminalTimeInfo.SecondDayMinTime))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "File Integrity of Max and Min Time Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "File Integrity of Max and Min Time Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
                             return -1;
                         }
                         WriteSuccessLog(f_strFileName, "ProcessICEEUROPECommodityScripMasters()", m_stTerminalMastersTimeInfo.TerminalICEFuturesEuropeCommodityScripMasterTimeInfo.TerminalTimeInfo.SecondDayNoOfRecords);
@@ -238,7 +238,7 @@ namespace BriroDor
                     {
                         if ((f_strEUROPECommodityFileMaxTime != m_stTerminalMastersTimeInfo.TerminalICEFuturesEuropeCommodityScripMasterTimeInfo.TerminalTimeInfo.ThirdDayMaxTime) || (f_strEUROPECommodityFileMinTime != m_stTerminalMastersTimeInfo.TerminalICEFuturesEuropeCommodityScripMasterTimeInfo.TerminalTimeInfo.ThirdDayMinTime))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "File Integrity of Max and Min Time Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "File Integrity of Max and Min Time Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
                             return -1;
                         }
                         WriteSuccessLog(f_strFileName, "ProcessICEEUROPECommodityScripMasters()", m_stTerminalMastersTimeInfo.TerminalICEFuturesEuropeCommodityScripMasterTimeInfo.TerminalTimeInfo.ThirdDayNoOfRecords);
@@ -247,7 +247,7 @@ namespace BriroDor
                     {
                         if ((f_strEUROPECommodityFileMaxTime != m_stTerminalMastersTimeInfo.TerminalICEFuturesEuropeCommodityScripMasterTimeInfo.TerminalTimeInfo.FourthDayMaxTime) || (f_strEUROPECommodityFileMinTime != m_stTerminalMastersTimeInfo.TerminalICEFuturesEuropeCommodityScripMasterTimeInfo.TerminalTimeInfo.FourthDayMinTime))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "File Integrity of Max and Min Time Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "File Integrity of Max and Min Time Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
                             return -1;
                         }
                         WriteSuccessLog(f_strFileName, "ProcessICEEUROPECommodityScripMasters()", m_stTerminalMastersTimeInfo.TerminalICEFuturesEuropeCommodityScripMasterTimeInfo.TerminalTimeInfo.FourthDayNoOfRecords);
@@ -256,7 +256,7 @@ namespace BriroDor
                     {
                         if ((f_strEUROPECommodityFileMaxTime != m_stTerminalMastersTimeInfo.TerminalICEFuturesEuropeCommodityScripMasterTimeInfo.TerminalTimeInfo.FifthDayMaxTime) || (f_strEUROPECommodityFileMinTime != m_stTerminalMastersTimeInfo.TerminalICEFuturesEuropeCommodityScripMasterTimeInfo.TerminalTimeInfo.FifthDayMinTime))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "File Integrity of Max and Min Time Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "File Integrity of Max and Min Time Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
                             return -1;
                         }
                         WriteSuccessLog(f_strFileName, "ProcessICEEUROPECommodityScripMasters()", m_stTerminalMastersTimeInfo.TerminalICEFuturesEuropeCommodityScripMasterTimeInfo.TerminalTimeInfo.FifthDayNoOfRecords);
@@ -265,7 +265,7 @@ namespace BriroDor
                     {
                         if ((f_strEUROPECommodityFileMaxTime != m_stTerminalMastersTimeInfo.TerminalICEFuturesEuropeCommodityScripMasterTimeInfo.TerminalTimeInfo.SixthDayMaxTime) || (f_strEUROPECommodityFileMinTime != m_stTerminalMastersTimeInfo.TerminalICEFuturesEuropeCommodityScripMasterTimeInfo.TerminalTimeInfo.SixthDayMinTime))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "File Integrity of Max and Min Time Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICEEUROPECommodityScripMasters()", "File Integrity of Max and Min Time Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
                             return -1;
                         }
                         WriteSuccessLog(f_strFileName, "ProcessICEEUROPECommodityScripMasters()", m_stTerminalMastersTimeInfo.TerminalICEFuturesEuropeCommodityScripMasterTimeInfo.TerminalTimeInfo.SixthDayNoOfRecords);
@@ -293,13 +293,13 @@ namespace BriroDor
                 f_nOriginalFAOMaxTime = m_objNMCEDataInfo.GetNMCEFAOMaxLastUpdateTime();
                 if (-1 == FindIncrementalOrFull(f_nOriginalFAOMaxTime, m_stTerminalMastersTimeInfo.TerminalNMCEScripMasterTimeInfo.TerminalTimeInfo, m_stPrevTerminalMastersTimeInfo.TerminalNMCEScripMasterTimeInfo.TerminalTimeInfo, ref m_enumDownloadType, ref f_nIncremetalFAOFileCount))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessNMCEFAOScripMasters()", "FindIncrementalOrFull() Failed.", DOWNLOAD_MASTERS_LOG_CATEGORY);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessNMCEFAOScripMasters()", "FindIncrementalOrFull() Failed.", DOWNLOAD_MASTERS_LOG_CATEGORY);
                     return -1;
                 }
 
                 if ((m_enumDownloadType == DownloadType.INCREMENTAL) && (-1 == CheckIncrementalRecords(m_stTerminalMastersTimeInfo.TerminalNMCEScripMasterTimeInfo.TerminalTimeInfo, f_nIncremetalFAOFileCount, ref m_enumDownloadType)))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessNMCEFAOScripMasters()", "CheckIncrementalRecords() Failed.", DOWNLOAD_MASTERS_LOG_CATEGORY);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessNMCEFAOScripMasters()", "CheckIncrementalRecords() Failed.", DOWNLOAD_MASTERS_LOG_CATEGORY);
                     return -1;
                 }
             }
@@ -311,7 +311,7 @@ namespace BriroDor
             }
 
             string szFileWithPath = string.Empty;
-            szFileWithPath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\";
+            szFileWithPath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\";
 
             int f_nFAOFileMaxTime;
             int f_nFAOFileMinTime;
@@ -321,7 +321,7 @@ namespace BriroDor
                 f_strFileName = "NMCEScripMaster";
                 if (-1 == DownloadMastersFile(f_strFileName))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessNMCEFAOScripMasters()", "Download of NMCE FAO Scrip Master Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessNMCEFAOScripMasters()", "Download of NMCE FAO Scrip Master Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
                     return -1;
                 }
                 
@@ -330,13 +330,13 @@ namespace BriroDor
                 WriteSuccessLog(f_strFileName, "ProcessICEFAOScripMasters()", m_stTerminalMastersTimeInfo.TerminalNMCEScripMasterTimeInfo.TerminalTimeInfo.TotalNoOfRecords);
 
                 //Full master for the day. Add entire file to main file info and write the file in .dat format
-                lock (LorvaDex_NMCE.CNMCEDataInfo.m_objMRENMCEFAOScrip)
+                lock (TickerPlant_NMCE.CNMCEDataInfo.m_objMRENMCEFAOScrip)
                 {
                     // If replacing the main file reports failure, the downloaded file is copied
                     // over the main file instead. The result of that copy is not checked.
-                    if (-1 == LorvaDex_Common.CCommonFunctions.ReplaceFile(szFileWithPath + f_strFileName))
+                    if (-1 == TickerPlant_Common.CCommonFunctions.ReplaceFile(szFileWithPath + f_strFileName))
                     {
-                        LorvaDex_Common.CCommonFunctions.CopyFullDownloadedFileToMain(szFileWithPath + f_strFileName, f_strFileName);
+                        TickerPlant_Common.CCommonFunctions.CopyFullDownloadedFileToMain(szFileWithPath + f_strFileName, f_strFileName);
                     }
                 }
             }
@@ -355,13 +355,13 @@ namespace BriroDor
 
                     if (-1 == DownloadMastersFile(f_strFileName))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessNMCEFAOScripMasters()", "DownloadMastersFile() Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessNMCEFAOScripMasters()", "DownloadMastersFile() Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
                         return -1;
                     }
 
                     if (-1 == GetFileSize(f_strFileName, out f_llFileLength))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessNMCEFAOScripMasters()", "GetFileSize() Failed", DOWNLOAD_MASTERS_LOG_CATEGORY);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessNMCEFAOScripMasters()", "GetFileSize() Failed", DOWNLOAD_MASTERS_LOG_CATEGORY);
                         return -1;
                     }
 
@@ -369,12 +369,12 @@ namespace BriroDor
                     // the other masters.
                     if (-1 == m_objNMCEDataInfo.CheckFileSizeIntegrityNMCEScrip(f_llFileLength))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessNMCEFAOScripMasters()", "CheckFileSizeIntegrityNMCEScrip() Failed", DOWNLOAD_MASTERS_LOG_CATEGORY);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessNMCEFAOScripMasters()", "CheckFileSizeIntegrityNMCEScrip() Failed", DOWNLOAD_MASTERS_LOG_CATEGORY);
                         return -1;
                     }
                     if (!File.Exists(szFileWithPath + f_strFileName))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessNMCEFAOScripMasters()", "File not exists, File :" + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessNMCEFAOScripMasters()", "File not exists, File :" + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
                         return -1;
                     }
 
@@ -382,14 +382,14 @@ namespace BriroDor
                     // stops the loop, so files already applied stay applied.
                     if (-1 == m_objNMCEDataInfo.UpdateScripMasterIncrementalFileInfo(f_strFileName))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessNMCEFAOScripMasters()", "InitialiseNMCEFAOScripMasterFTPFileInfo() Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessNMCEFAOScripMasters()", "InitialiseNMCEFAOScripMasterFTPFileInfo() Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
                         return -1;
                     }
 
                     // A day file whose newest time is below the pre-download maximum is rejected.
                     if (m_objNMCEDataInfo.GetNMCEFAOTempMaxLastUpdateTime() < f_nOriginalFAOMaxTime)
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessNMCEFAOScripMasters()", "MaxLastUpdateTime is less than OriginalMaxTime, File :" + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessNMCEFAOScripMasters()", "MaxLastUpdateTime is less than OriginalMaxTime, File :" + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
                         return -1;
                     }
 
@@ -406,7 +406,7 @@ namespace BriroDor
                     {
                         if ((f_nFAOFileMaxTime != m_stTerminalMastersTimeInfo.TerminalNMCEScripMasterTimeInfo.TerminalTimeInfo.CurrentDayMaxTime) || (f_nFAOFileMinTime != m_stTerminalMastersTimeInfo.TerminalNMCEScripMasterTimeInfo.TerminalTimeInfo.CurrentDayMinTime))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessNMCEFAOScripMasters()", "File Integrity of Max and Min Time Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessNMCEFAOScripMasters()", "File Integrity of Max and Min Time Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
                             return -1;
                         }
                         WriteSuccessLog(f_strFileName, "ProcessNMCEFAOScripMasters()", m_stTerminalMastersTimeInfo.TerminalNMCEScripMasterTimeInfo.TerminalTimeInfo.CurrentDayNoOfRecords);
@@ -415,7 +415,7 @@ namespace BriroDor
                     {
                         if ((f_nFAOFileMaxTime != m_stTerminalMastersTimeInfo.TerminalNMCEScripMasterTimeInfo.TerminalTimeInfo.FirstDayMaxTime) || (f_nFAOFileMinTime != m_stTerminalMastersTimeInfo.TerminalNMCEScripMasterTimeInfo.TerminalTimeInfo.FirstDayMinTime))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessNMCEFAOScripMasters()", "File Integrity of Max and Min Time Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessNMCEFAOScripMasters()", "File Integrity of Max and Min Time Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
                             return -1;
                         }
                         WriteSuccessLog(f_strFileName, "ProcessNMCEFAOScripMasters()", m_stTerminalMastersTimeInfo.TerminalNMCEScripMasterTimeInfo.TerminalTimeInfo.FirstDayNoOfRecords);
@@ -424,7 +424,7 @@ namespace BriroDor
                     {
                         if ((f_nFAOFileMaxTime != m_stTerminalMastersTimeInfo.TerminalNMCEScripMasterTimeInfo.TerminalTimeInfo.SecondDayMaxTime) || (f_nFAOFileMinTime != m_stTerminalMastersTimeInfo.TerminalNMCEScripMasterTimeInfo.TerminalTimeInfo.SecondDayMinTime))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessNMCEFAOScripMasters()", "File Integrity of Max and Min Time Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessNMCEFAOScripMasters()", "File Integrity of Max and Min Time Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
                             return -1;
                         }
                         WriteSuccessLog(f_strFileName, "ProcessNMCEFAOScripMasters()", m_stTerminalMastersTimeInfo.TerminalNMCEScripMasterTimeInfo.TerminalTimeInfo.SecondDayNoOfRecords);
@@ -433,7 +433,7 @@ namespace BriroDor
                     {
                         if ((f_nFAOFileMaxTime != m_stTerminalMastersTimeInfo.TerminalNMCEScripMasterTimeInfo.TerminalTimeInfo.ThirdDayMaxTime) || (f_nFAOFileMinTime != m_stTerminalMastersTimeInfo.TerminalNMCEScripMasterTimeInfo.TerminalTimeInfo.ThirdDayMinTime))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessNMCEFAOScripMasters()", "File Integrity of Max and Min Time Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessNMCEFAOScripMasters()", "File Integrity of Max and Min Time Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
                             return -1;
                         }
                         WriteSuccessLog(f_strFileName, "ProcessNMCEFAOScripMasters()", m_stTerminalMastersTimeInfo.TerminalNMCEScripMasterTimeInfo.TerminalTimeInfo.ThirdDayNoOfRecords);
@@ -442,7 +442,7 @@ namespace BriroDor
                     {
                         if ((f_nFAOFileMaxTime != m_stTerminalMastersTimeInfo.TerminalNMCEScripMasterTimeInfo.TerminalTimeInfo.FourthDayMaxTime) || (f_nFAOFileMinTime != m_stTerminalMastersTimeInfo.TerminalNMCEScripMasterTimeInfo.TerminalTimeInfo.FourthDayMinTime))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessNMCEFAOScripMasters()", "File Integrity of Max and Min Time Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessNMCEFAOScripMasters()", "File Integrity of Max and Min Time Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
                             return -1;
                         }
                         WriteSuccessLog(f_strFileName, "ProcessNMCEFAOScripMasters()", m_stTerminalMastersTimeInfo.TerminalNMCEScripMasterTimeInfo.TerminalTimeInfo.FourthDayNoOfRecords);
@@ -451,7 +451,7 @@ namespace BriroDor
                     {
                         if ((f_nFAOFileMaxTime != m_stTerminalMastersTimeInfo.TerminalNMCEScripMasterTimeInfo.TerminalTimeInfo.FifthDayMaxTime) || (f_nFAOFileMinTime != m_stTerminalMastersTimeInfo.TerminalNMCEScripMasterTimeInfo.TerminalTimeInfo.FifthDayMinTime))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessNMCEFAOScripMasters()", "File Integrity of Max and Min Time Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessNMCEFAOScripMasters()", "File Integrity of Max and Min Time Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
                             return -1;
                         }
                         WriteSuccessLog(f_strFileName, "ProcessNMCEFAOScripMasters()", m_stTerminalMastersTimeInfo.TerminalNMCEScripMasterTimeInfo.TerminalTimeInfo.FifthDayNoOfRecords);
@@ -460,7 +460,7 @@ namespace BriroDor
                     {
                         if ((f_nFAOFileMaxTime != m_stTerminalMastersTimeInfo.TerminalNMCEScripMasterTimeInfo.TerminalTimeInfo.SixthDayMaxTime) || (f_nFAOFileMinTime != m_stTerminalMastersTimeInfo.TerminalNMCEScripMasterTimeInfo.TerminalTimeInfo.SixthDayMinTime))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessNMCEFAOScripMasters()", "File Integrity of Max and Min Time Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessNMCEFAOScripMasters()", "File Integrity of Max and Min Time Failed, File : " + f_strFileName, DOWNLOAD_MASTERS_LOG_CATEGORY);
                             return -1;
                         }
                         WriteSuccessLog(f_strFileName, "ProcessNMCEFAOScripMasters()", m_stTerminalMastersTimeInfo.TerminalNMCEScripMasterTimeInfo.TerminalTimeInfo.SixthDayNoOfRecords);
@@ -479,25 +479,25 @@ namespace BriroDor
         {
             if (-1 == ProcessCMECURFAOScripMasters())
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessCMECURFAOMasters()", "ProcessCMECURFAOMasters() Failed", DOWNLOAD_MASTERS_LOG_CATEGORY);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessCMECURFAOMasters()", "ProcessCMECURFAOMasters() Failed", DOWNLOAD_MASTERS_LOG_CATEGORY);
                 return -1;
             }
             // This merge depends on temp info filled by the processing step above, and must come
             // after it.
             if (-1 == m_objCMEDataInfo.AddOrUpdateTempToMainCMECURFAOScripFileInfo())
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessCMECURFAOMasters()", "AddOrUpdateTempToMainCMECURFAOScripFileInfo() Failed", DOWNLOAD_MASTERS_LOG_CATEGORY);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessCMECURFAOMasters()", "AddOrUpdateTempToMainCMECURFAOScripFileInfo() Failed", DOWNLOAD_MASTERS_LOG_CATEGORY);
                 return -1;
             }
             // The main scrip is written only after the merge has succeeded.
             if (-1 == m_objCMEDataInfo.WriteCMECURFAOScrip())
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessCMECURFAOMasters()", "WriteCMECURFAOScrip() Failed", DOWNLOAD_MASTERS_LOG_CATEGORY);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessCMECURFAOMasters()", "WriteCMECURFAOScrip() Failed", DOWNLOAD_MASTERS_LOG_CATEGORY);
                 return -1;
             }
 
             // Logged only when all three steps succeeded.
-            LorvaDex_Common.CErrorLog.WriteSuccessLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessCMECURFAOMasters()", "CME CURFAO Masters Successfully Downloaded.", DOWNLOAD_MASTERS_LOG_CATEGORY);
+            TickerPlant_Common.CErrorLog.WriteSuccessLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessCMECURFAOMasters()", "CME CURFAO Masters Successfully Downloaded.", DOWNLOAD_MASTERS_LOG_CATEGORY);
             return 0;
         }
     }

@@ -1,9 +1,9 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
-using LorvaDex_Global;
-using LorvaDex_Common;
-using LorvaDex_BURSAMALAYSIA;
+using TickerPlant_Global;
+using TickerPlant_Common;
+using TickerPlant_BURSAMALAYSIA;
 
 namespace BriroDor
 {

@@ -4,10 +4,10 @@ using System.IO;
 using System.Windows.Forms;
 using System.Configuration.Install;
 using Microsoft.Win32;
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 #endregion
 namespace BriroDor
 {

@@ -9,73 +9,73 @@ using NDde;
 using NDde.Client;
 using NDde.Server;
 
-using LorvaDex_UI;
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_UI;
+using TickerPlant_Common;
+using TickerPlant_Global;
 using VelviNor;
 using NorviNor;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_NSE;          //NSE Equity
-using LorvaDex_BSE;          //BSE
-using LorvaDex_MCX;          //MCX  FAO
-using LorvaDex_NCX;          //NCX 
-using LorvaDex_BSECOM;      //BSE COMMODITY
-using LorvaDex_NSECOM;      //NSE COMMODITY
-using LorvaDex_MoneyMarket;  //MONEYMARKETS
-using LorvaDex_MutualFund;   //MUTUALFUND
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_NSE;          //NSE Equity
+using TickerPlant_BSE;          //BSE
+using TickerPlant_MCX;          //MCX  FAO
+using TickerPlant_NCX;          //NCX 
+using TickerPlant_BSECOM;      //BSE COMMODITY
+using TickerPlant_NSECOM;      //NSE COMMODITY
+using TickerPlant_MoneyMarket;  //MONEYMARKETS
+using TickerPlant_MutualFund;   //MUTUALFUND
 using SelveLor;
-using LorvaDex_NSEL;         //NSEL
+using TickerPlant_NSEL;         //NSEL
 using TorveZo;         
-using LorvaDex_ICEX;         //ICEX
+using TickerPlant_ICEX;         //ICEX
 
-using LorvaDex_INTL_FOREX;  //INTL FOREX
+using TickerPlant_INTL_FOREX;  //INTL FOREX
 
-using LorvaDex_CCIL;        //CCIL
+using TickerPlant_CCIL;        //CCIL
 
-using LorvaDex_AgriWatch;    //Agri Watch 
+using TickerPlant_AgriWatch;    //Agri Watch 
 
-using LorvaDex_NCDEX;       //NCDEX
+using TickerPlant_NCDEX;       //NCDEX
 
-using LorvaDex_Tullett;     //Tullett 
+using TickerPlant_Tullett;     //Tullett 
 
-using LorvaDex_PRECIOUSMETAL;//PRECIOUS METAL 
+using TickerPlant_PRECIOUSMETAL;//PRECIOUS METAL 
 
-using LorvaDex_FIMMDA;     //FIMMDA
+using TickerPlant_FIMMDA;     //FIMMDA
 
-using LorvaDex_FBIL;        //FBIL
+using TickerPlant_FBIL;        //FBIL
 
-using LorvaDex_GlobalIndices;//BSECX
+using TickerPlant_GlobalIndices;//BSECX
 
-using LorvaDex_Insurance;
+using TickerPlant_Insurance;
 using TordaVia;
 
-using LorvaDex_LME;
-using LorvaDex_TPContributors;
+using TickerPlant_LME;
+using TickerPlant_TPContributors;
 
-using LorvaDex_MCX_SE;         //MCX SE
-using LorvaDex_COMEX;          //COMEX
-using LorvaDex_NYMEX;          //NYMEX
-using LorvaDex_LIFFE;          //LIFFE
-using LorvaDex_SMX;            //SMX
-using LorvaDex_GBOT;           //GBOT
-using LorvaDex_BFX;            //BFX
-using LorvaDex_USE;            //USE/USX
-using LorvaDex_BSEINX;       //BSEINX
-using LorvaDex_ECOIND;         //  ECOIND
-using LorvaDex_GeneralFeed;    //GENERALFEED
-using LorvaDex_SGX;           //SGX
-using LorvaDex_DGCX;          //DGCX
-using LorvaDex_ICE;           //ICE
-using LorvaDex_NMCE;          //NMCE
-using LorvaDex_CMOTSNews;     //CMOTSNews
-using LorvaDex_CBOT;          //CBOT
-using LorvaDex_CME;           //CME
-using LorvaDex_BURSAMALAYSIA; //BURSAMALAYSIA
-using LorvaDex_DCE;           //DALIAN COMMODITY EXCHANGE
-using LorvaDex_CSE;        
-using LorvaDex_ACE;
+using TickerPlant_MCX_SE;         //MCX SE
+using TickerPlant_COMEX;          //COMEX
+using TickerPlant_NYMEX;          //NYMEX
+using TickerPlant_LIFFE;          //LIFFE
+using TickerPlant_SMX;            //SMX
+using TickerPlant_GBOT;           //GBOT
+using TickerPlant_BFX;            //BFX
+using TickerPlant_USE;            //USE/USX
+using TickerPlant_BSEINX;       //BSEINX
+using TickerPlant_ECOIND;         //  ECOIND
+using TickerPlant_GeneralFeed;    //GENERALFEED
+using TickerPlant_SGX;           //SGX
+using TickerPlant_DGCX;          //DGCX
+using TickerPlant_ICE;           //ICE
+using TickerPlant_NMCE;          //NMCE
+using TickerPlant_CMOTSNews;     //CMOTSNews
+using TickerPlant_CBOT;          //CBOT
+using TickerPlant_CME;           //CME
+using TickerPlant_BURSAMALAYSIA; //BURSAMALAYSIA
+using TickerPlant_DCE;           //DALIAN COMMODITY EXCHANGE
+using TickerPlant_CSE;        
+using TickerPlant_ACE;
 
 namespace BriroDor
 {

@@ -26,7 +26,7 @@ namespace BriroDor
         
         /* Member Variable Declaration Part - Start*/
 
-		private CTickerPlantSegmentAllowed m_objTickerPlantSegmentAllowed;
+		private CLorvaDexSegmentAllowed m_objTickerPlantSegmentAllowed;
 		private CUserPrivilegesInfo m_objUserPrivilegesInfo;
 		private CFrmIntialize m_objFrmIntilailize;
 		private CFrmLogin m_objFrmLogin;
@@ -113,7 +113,7 @@ namespace BriroDor
 
             // Segment permissions have to be built before the EnableDisable calls below, because
             // those calls decide menu state from the current login response.
-            m_objTickerPlantSegmentAllowed = new CTickerPlantSegmentAllowed(m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed,
+            m_objTickerPlantSegmentAllowed = new CLorvaDexSegmentAllowed(m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed,
                                                                             m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.nNoOfRecord);
 
 			// Each market menu is disabled before its EnableDisable call, so the menu stays off

@@ -9,23 +9,23 @@ using System.Drawing.Drawing2D;
 using System.Collections;
 using System.Collections.Generic;
 using System.Resources;
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_UI;
-using LorvaDex_NSE;
-using LorvaDex_NCX;
-using LorvaDex_CCIL;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_NYMEX;
-using LorvaDex_COMEX;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_UI;
+using TickerPlant_NSE;
+using TickerPlant_NCX;
+using TickerPlant_CCIL;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_NYMEX;
+using TickerPlant_COMEX;
 using FennoRel;
 using System.ComponentModel;
 using BriroDor.Properties;
-using LorvaDex_TPContributors;
+using TickerPlant_TPContributors;
 using System.Drawing.Imaging;
-using LorvaDex_SGX;
-using LorvaDex_GeneralFeed;
+using TickerPlant_SGX;
+using TickerPlant_GeneralFeed;
 using TordaVia;
 using VelviNor;
 
@@ -100,7 +100,7 @@ namespace BriroDor
         private ToolStripStatusLabel m_StatBarPanelLogin;
         private ToolStripMenuItem m_MenuItemIndexWatch;
         private ToolStripProgressBar m_ProgressBarStatus;
-        private CLorvaDexTextBoxWorkSpace m_MenuItemTextBoxWrkSpaceName;
+        private CTickerPlantTextBoxWorkSpace m_MenuItemTextBoxWrkSpaceName;
         private ToolStripStatusLabel m_statWorkSpaceName;
         private ToolStripStatusLabel m_StatusLabelBroadcast;
         private System.Windows.Forms.Timer m_objBroadcastTimer;
@@ -629,7 +629,7 @@ namespace BriroDor
             }
             return (0);
         }
-        private short SendBulkDealDataToAllActiveWindows(CLorvaDexBlockDealInfo f_objLorvaDexBlockDealInfo)
+        private short SendBulkDealDataToAllActiveWindows(CTickerPlantBlockDealInfo f_objLorvaDexBlockDealInfo)
         {
             if (0 == m_nAppInitialised)
             {
@@ -652,7 +652,7 @@ namespace BriroDor
             }
             return (0);
         }
-        private short SendEQPriceAnalysisTopGainersDataToAllActiveWindows(CLorvaDexEQMultiPriceAnalysisInfo f_objLorvaDexEQMultiPriceAnalysisInfo)
+        private short SendEQPriceAnalysisTopGainersDataToAllActiveWindows(CTickerPlantEQMultiPriceAnalysisInfo f_objLorvaDexEQMultiPriceAnalysisInfo)
         {
             if (0 == m_nAppInitialised)
             {
@@ -675,7 +675,7 @@ namespace BriroDor
             return (0);
         }
 
-        private short SendEQPriceAnalysisTopLosersDataToAllActiveWindows(CLorvaDexEQMultiPriceAnalysisInfo f_objLorvaDexEQMultiPriceAnalysisInfo)
+        private short SendEQPriceAnalysisTopLosersDataToAllActiveWindows(CTickerPlantEQMultiPriceAnalysisInfo f_objLorvaDexEQMultiPriceAnalysisInfo)
         {
             if (0 == m_nAppInitialised)
             {
@@ -696,7 +696,7 @@ namespace BriroDor
             return (0);
         }
 
-        private short SendEQPriceAnalysisVolumeToppersDataToAllActiveWindows(CLorvaDexEQMultiPriceAnalysisInfo f_objLorvaDexEQMultiPriceAnalysisInfo)
+        private short SendEQPriceAnalysisVolumeToppersDataToAllActiveWindows(CTickerPlantEQMultiPriceAnalysisInfo f_objLorvaDexEQMultiPriceAnalysisInfo)
         {
             if (0 == m_nAppInitialised)
             {
@@ -738,7 +738,7 @@ namespace BriroDor
             }
             return (0);
         }
-        private short SendBulkDealDataToAllActiveWindows(CLorvaDexFAOBlockDealInfo f_objLorvaDexFAOBlockDealInfo)
+        private short SendBulkDealDataToAllActiveWindows(CTickerPlantFAOBlockDealInfo f_objLorvaDexFAOBlockDealInfo)
         {
             if (0 == m_nAppInitialised)
             {

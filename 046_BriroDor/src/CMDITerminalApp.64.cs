@@ -1,9 +1,9 @@
 using System.Windows.Forms;
 using System.Xml.Xsl;
 using System.Xml.XPath;
-using LorvaDex_Global;
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Global;
+using TickerPlant_Common;
+using TickerPlant_UI;
 using System.IO.Compression;
 using VelviNor;
 using NorviNor;
@@ -27,7 +27,7 @@ namespace BriroDor
                 return -1;
             }
             bool bIsFeedEnable_Insurance = false;
-            LorvaDex_Global.tagInfoFeedSegmentAllowed[] stSegments = m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed;
+            TickerPlant_Global.tagInfoFeedSegmentAllowed[] stSegments = m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed;
 
             // Only the first nNoOfRecord entries of SegmentAllowed are read. If nNoOfRecord is
             // zero or negative the loop body never runs and every flag keeps its false default. A
@@ -80,7 +80,7 @@ namespace BriroDor
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " EnableDisableEventTracker()   :", " Application is not initialised. ", 1);
                     return -1;
                 }
-                LorvaDex_Global.tagInfoFeedSegmentAllowed[] stSegments = m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed;
+                TickerPlant_Global.tagInfoFeedSegmentAllowed[] stSegments = m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed;
 
                 for (int nIndex = 0; nIndex <= m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.nNoOfRecord - 1; nIndex++)
                 {
@@ -162,7 +162,7 @@ namespace BriroDor
             bool bIsFeedEnable_MCX = false;
             bool bIsFeedEnable_NCDEX = false;
             bool bIsFeedEnable_ICE = false;
-            LorvaDex_Global.tagInfoFeedSegmentAllowed[] stSegments = m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed;
+            TickerPlant_Global.tagInfoFeedSegmentAllowed[] stSegments = m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed;
             for (int nIndex = 0; nIndex <= m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.nNoOfRecord - 1; nIndex++)
             {
                 int nSegmentId = stSegments[nIndex].SegmentId;
@@ -666,7 +666,7 @@ namespace BriroDor
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " EnableDisableDerivatives()   :", " Application is not initialised. ", 1);
                 return -1;
             }
-            LorvaDex_Global.tagInfoFeedSegmentAllowed[] stSegments = m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed;
+            TickerPlant_Global.tagInfoFeedSegmentAllowed[] stSegments = m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed;
 
             for (int nIndex = 0; nIndex <= m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.nNoOfRecord - 1; nIndex++)
             {
@@ -948,7 +948,7 @@ namespace BriroDor
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " EnableDisableForex()", " Application is not initialised. ", 1);
                 return -1;
             }
-            LorvaDex_Global.tagInfoFeedSegmentAllowed[] stSegments = m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed;
+            TickerPlant_Global.tagInfoFeedSegmentAllowed[] stSegments = m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed;
 
             for (int nIndex = 0; nIndex <= m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.nNoOfRecord - 1; nIndex++)
             {

@@ -1,9 +1,9 @@
 using System.Windows.Forms;
 
 
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_UI;
 using VelviNor;
 using NorviNor;
 using TordaVia;

@@ -18,8 +18,8 @@ using System.Security.Cryptography;
 using System.Net.Sockets;
 
 
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 using NorviNor;
 
 #endregion
@@ -1203,7 +1203,7 @@ namespace BriroDor
                 p = Process.GetProcessesByName("EXCEL");
                 foreach (Process proc in p)
                 {
-                    if ((m_nExcelProcessId == proc.Id || LorvaDex_UI.frmUIBase.m_nProcessID == proc.Id))
+                    if ((m_nExcelProcessId == proc.Id || TickerPlant_UI.frmUIBase.m_nProcessID == proc.Id))
                     {
                         proc.Kill();
                     }

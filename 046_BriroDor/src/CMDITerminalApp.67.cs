@@ -20,7 +20,7 @@ namespace BriroDor
 
             try
             {
-                strDirectoryPath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserId + "\\BSEAnnouncementsAttachments";
+                strDirectoryPath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserId + "\\BSEAnnouncementsAttachments";
 
                 objDirInfo = new DirectoryInfo(strDirectoryPath);
                 if (!objDirInfo.Exists)
@@ -44,7 +44,7 @@ namespace BriroDor
                         }
                         catch (Exception ex)
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "CleanUpBSEAnnouncementsAttachments()", ex.Message, 1);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "CleanUpBSEAnnouncementsAttachments()", ex.Message, 1);
                         }
                     }
                 }
@@ -54,7 +54,7 @@ namespace BriroDor
             {
                 // Only failures outside the per-file deletes reach here, such as building the path
                 // or listing the folder; nothing is rethrown to the caller.
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "CleanUpBSEAnnouncementsAttachments()", ex.Message, 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "CleanUpBSEAnnouncementsAttachments()", ex.Message, 1);
             }
         }
 
@@ -74,7 +74,7 @@ namespace BriroDor
             {
                 // The trailing separator does not change the result; DirectoryInfo resolves the
                 // same folder with or without it.
-                strDirectoryPath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserId + "\\" + "Attachments\\";
+                strDirectoryPath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserId + "\\" + "Attachments\\";
 
                 objDirInfo = new DirectoryInfo(strDirectoryPath);
                 if (!objDirInfo.Exists)
@@ -99,7 +99,7 @@ namespace BriroDor
                         }
                         catch (Exception ex)
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "CleanUpNewsAttachments()", ex.Message, 1);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "CleanUpNewsAttachments()", ex.Message, 1);
                         }
                     }
                 }
@@ -107,7 +107,7 @@ namespace BriroDor
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "CleanUpNewsAttachments()", ex.Message, 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "CleanUpNewsAttachments()", ex.Message, 1);
             }
         }
 
@@ -124,7 +124,7 @@ namespace BriroDor
 
             try
             {
-                strDirectoryPath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserId + "\\" + "ResearchAttachments\\";
+                strDirectoryPath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserId + "\\" + "ResearchAttachments\\";
 
                 objDirInfo = new DirectoryInfo(strDirectoryPath);
                 if (!objDirInfo.Exists)
@@ -145,7 +145,7 @@ namespace BriroDor
                         }
                         catch (Exception ex)
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "CleanUpResearchReportsAttachments()", ex.Message, 1);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "CleanUpResearchReportsAttachments()", ex.Message, 1);
                         }
                     }
                 }
@@ -153,7 +153,7 @@ namespace BriroDor
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "CleanUpResearchReportsAttachments()", ex.Message, 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "CleanUpResearchReportsAttachments()", ex.Message, 1);
             }
         }
         #endregion

@@ -1,10 +1,10 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using LorvaDex_Common;
-using LorvaDex_UI;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_TPContributors;
+using TickerPlant_Common;
+using TickerPlant_UI;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_TPContributors;
 namespace BriroDor
 {	
 		public partial class CMDITerminalApp : System.Windows.Forms.Form
@@ -51,7 +51,7 @@ namespace BriroDor
                                     string strKeyValue = "";
                                     short s16FTCode;
                                     byte[] u8ExchangeSymbol;
-                                    CLorvaDexIntlFOREXScripInfo objInfoIntlFOREXFwdScripInfo;
+                                    CTickerPlantIntlFOREXScripInfo objInfoIntlFOREXFwdScripInfo;
 
                                     string[] strIndices = strKey.Split('|');
                                     s16FTCode = Convert.ToInt16(strIndices[2]);
@@ -64,7 +64,7 @@ namespace BriroDor
                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " ProcessDragAndDropData()", " CreateKey() Failed.", (short)1);
                                         return -1;
                                     }
-                                     objInfoIntlFOREXFwdScripInfo = new CLorvaDexIntlFOREXScripInfo();
+                                     objInfoIntlFOREXFwdScripInfo = new CTickerPlantIntlFOREXScripInfo();
 
                                     // A -1 from the lookup is treated as "quote not found". The
                                     // key is then skipped with no log entry and no broadcast
@@ -114,7 +114,7 @@ namespace BriroDor
                                     string strKeyValue = "";
                                     short s16FTCode;
                                     byte[] u8ExchangeSymbol;
-                                    CLorvaDexIntlFOREXScripInfo objInfoIntlFOREXSpotScripInfo;
+                                    CTickerPlantIntlFOREXScripInfo objInfoIntlFOREXSpotScripInfo;
                                     // This splits the key a second time. The fields match the
                                     // split at the top of the loop.
                                     string[] strIndices = strKey.Split('|');
@@ -126,7 +126,7 @@ namespace BriroDor
                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " ProcessDragAndDropData()", " CreateKey() Failed.", (short)1);
                                         return -1;
                                     }
-                                    objInfoIntlFOREXSpotScripInfo = new CLorvaDexIntlFOREXScripInfo();
+                                    objInfoIntlFOREXSpotScripInfo = new CTickerPlantIntlFOREXScripInfo();
 
                                     int nRetVal = m_objIntlFOREXDataInfo.GetIntlFOREXSpotScripInfo(s16FTCode,
                                                                                                     u8ExchangeSymbol,
@@ -179,7 +179,7 @@ namespace BriroDor
                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " ProcessDragAndDropData()", " CreateKey() Failed.", (short)1);
                                         return -1;
                                     }
-                                    CLorvaDexTPContributorsFOREXScripInfo objTPContributorsFWDScripInfo = new CLorvaDexTPContributorsFOREXScripInfo();
+                                    CTickerPlantTPContributorsFOREXScripInfo objTPContributorsFWDScripInfo = new CTickerPlantTPContributorsFOREXScripInfo();
 
                                     int nRetVal = m_objTPContributorsDataInfo.GetTPContributorsFWDScripInfo(s16FTCode,
                                                                                                     bCompositesymbol,
@@ -228,7 +228,7 @@ namespace BriroDor
                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " ProcessDragAndDropData()", " CreateKey() Failed.", (short)1);
                                         return -1;
                                     }
-                                    CLorvaDexTPContributorsFOREXScripInfo objTPContributorsSpotScripInfo = new CLorvaDexTPContributorsFOREXScripInfo();
+                                    CTickerPlantTPContributorsFOREXScripInfo objTPContributorsSpotScripInfo = new CTickerPlantTPContributorsFOREXScripInfo();
 
                                     int nRetVal = m_objTPContributorsDataInfo.GetTPContributorsSpotScripInfo(s16FTCode,
                                                                                                                     bCompositesymbol,
@@ -270,7 +270,7 @@ namespace BriroDor
                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " ProcessDragAndDropData()", " CreateKey() Failed.", (short)1);
                                         return -1;
                                     }
-                                    CLorvaDexTPContributorsFOREXScripInfo TPContributorsCrossCurrencyScripInfo = new CLorvaDexTPContributorsFOREXScripInfo();
+                                    CTickerPlantTPContributorsFOREXScripInfo TPContributorsCrossCurrencyScripInfo = new CTickerPlantTPContributorsFOREXScripInfo();
 
                                     // The cross-currency lookup takes only the composite symbol.
                                     // The FT code is still parsed and passed to CreateKey and to
@@ -316,7 +316,7 @@ namespace BriroDor
                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " ProcessDragAndDropData()", " CreateKey() Failed.", (short)1);
                                         return -1;
                                     }
-                                    CLorvaDexTPContributorsFOREXScripInfo TPContributorsMIOISScripInfo = new CLorvaDexTPContributorsFOREXScripInfo();
+                                    CTickerPlantTPContributorsFOREXScripInfo TPContributorsMIOISScripInfo = new CTickerPlantTPContributorsFOREXScripInfo();
 
                                     // The MIOIS lookup is keyed by composite symbol alone. A
                                     // failed touchline add below is logged and does not stop the
@@ -360,7 +360,7 @@ namespace BriroDor
                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " ProcessDragAndDropData()", " CTPContributorFOREXMIFORTouchlineDetail.CreateKey() Failed.", (short)1);
                                         return -1;
                                     }
-                                    CLorvaDexTPContributorsFOREXScripInfo TPContributorsMIFORScripInfo = new CLorvaDexTPContributorsFOREXScripInfo();
+                                    CTickerPlantTPContributorsFOREXScripInfo TPContributorsMIFORScripInfo = new CTickerPlantTPContributorsFOREXScripInfo();
 
                                     // The MIFOR lookup is also keyed by composite symbol alone,
                                     // and it handles a failed touchline add in the same

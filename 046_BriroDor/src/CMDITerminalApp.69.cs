@@ -3,72 +3,72 @@ using System.Windows.Forms;
 using System.Configuration.Install;
 
 
-using LorvaDex_Common;
-using LorvaDex_TPContributors;
-using LorvaDex_NSE;
-using LorvaDex_GlobalIndices;
-using LorvaDex_BSE;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_TPContributors;
+using TickerPlant_NSE;
+using TickerPlant_GlobalIndices;
+using TickerPlant_BSE;
+using TickerPlant_Global;
 
-using LorvaDex_AgriWatch;
+using TickerPlant_AgriWatch;
 
-using LorvaDex_DowJonesNews;
-using LorvaDex_TPContentsNews;
-using LorvaDex_NorviNor;
+using TickerPlant_DowJonesNews;
+using TickerPlant_TPContentsNews;
+using TickerPlant_NorviNor;
 
-using LorvaDex_CMOTSNews;
-using LorvaDex_ICE;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_CBOT;
-using LorvaDex_BFX;
-using LorvaDex_NCDEX;
+using TickerPlant_CMOTSNews;
+using TickerPlant_ICE;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_CBOT;
+using TickerPlant_BFX;
+using TickerPlant_NCDEX;
 
-using LorvaDex_MCX;
-using LorvaDex_MCX_SX;
+using TickerPlant_MCX;
+using TickerPlant_MCX_SE;
 
-using LorvaDex_Tullett;
-using LorvaDex_MoneyMarket;
-using LorvaDex_CCIL;
-
-
-using LorvaDex_FBIL;
-using LorvaDex_FIMMDA;
-using LorvaDex_NCX;
-
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-
-using LorvaDex_BSEINX;
-
-using LorvaDex_LME;
-using LorvaDex_Insurance;
-using LorvaDex_MutualFund;
-using LorvaDex_PreciousMetal;
-using LorvaDex_BSECOM;
-using LorvaDex_NSECOM;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
+using TickerPlant_Tullett;
+using TickerPlant_MoneyMarket;
+using TickerPlant_CCIL;
 
 
-using LorvaDex_INTL_FOREX;
+using TickerPlant_FBIL;
+using TickerPlant_FIMMDA;
+using TickerPlant_NCX;
 
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+
+using TickerPlant_BSEINX;
+
+using TickerPlant_LME;
+using TickerPlant_Insurance;
+using TickerPlant_MutualFund;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_BSECOM;
+using TickerPlant_NSECOM;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
 
 
-using Lorvadex_SpreadSymbol;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
+using TickerPlant_INTL_FOREX;
 
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_NSEL;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+
+
+using Tickerplant_SpreadSymbol;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_NSEL;
 using TorveZo;
-using LorvaDex_UI;
+using TickerPlant_UI;
 using TordaVia;
 using NorviNor;
 

@@ -8,60 +8,60 @@ using System.Security.Cryptography;
 using System.Threading;
 using System.Windows.Forms;
 
-using LorvaDex_Global;
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Global;
+using TickerPlant_Common;
+using TickerPlant_UI;
 
-using LorvaDex_NSE;
-using LorvaDex_CCIL;
-using LorvaDex_NCX;
-using LorvaDex_ICEX;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_BSE;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_BSEINX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_LME;
-using LorvaDex_TPContributors;
-using LorvaDex_MCX_SX;
+using TickerPlant_NSE;
+using TickerPlant_CCIL;
+using TickerPlant_NCX;
+using TickerPlant_ICEX;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_BSE;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_BSEINX;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_LME;
+using TickerPlant_TPContributors;
+using TickerPlant_MCX_SE;
 
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
 
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_CMOTSNews;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using LorvaDex_SpreadSymbol;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_CMOTSNews;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 using TorveZo;
 using TordaVia;
 using VelviNor;
@@ -90,15 +90,15 @@ namespace BriroDor
 				
 				// FAOSCRIP...
 				if ( 1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(
-										(short)LorvaDex_Common.TP_MARKET_CODES.NSE_SEGIND, 
-										(short)LorvaDex_Common.NSECM_SECTORCODES.FUTOPTSTKPLUS))
+										(short)TickerPlant_Common.TP_MARKET_CODES.NSE_SEGIND, 
+										(short)TickerPlant_Common.NSECM_SECTORCODES.FUTOPTSTKPLUS))
 				{
 					bIsUpdateOption = true;
 					// Sleep(1) gives up the rest of the thread's time slice before the first
 					// download begins.
 					Thread.Sleep(1);
 
-					LorvaDex_Common.CErrorLog.WriteSuccessLog(
+					TickerPlant_Common.CErrorLog.WriteSuccessLog(
 										TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP,
 										" ",
 										"NSE Futures Scrip MAster Master  Downloading Start",
@@ -139,13 +139,13 @@ namespace BriroDor
 							CErrorLog.WriteLog(TERMINAL_FILE_NAME_LORVADEX_INITIALIZE, "InitialiseNSEFileInfo()", "Initialize NSE  ScripMaster File Info Failed .", (short)1);
 						}
 					}
-					LorvaDex_Common.CErrorLog.WriteSuccessLog(
+					TickerPlant_Common.CErrorLog.WriteSuccessLog(
 										TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP,
 										" ",
 										"NSE Futures Scrip MAster Master  Downloading End",
 										(short)(TERMINAL_LOG_TYPE.L_MARKETVIEW_TERMINAL_LOG));
 
-					LorvaDex_Common.CErrorLog.WriteSuccessLog(
+					TickerPlant_Common.CErrorLog.WriteSuccessLog(
 										TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP,
 										" ",
 										"NSE Options Scrip MAster Master  Downloading Start",
@@ -168,7 +168,7 @@ namespace BriroDor
 					}
 
 					
-					if ( ( true == LorvaDex_Common.CCommonFunctions.DownloadByUser    )
+					if ( ( true == TickerPlant_Common.CCommonFunctions.DownloadByUser    )
 						 && ( false == bIsAnyRecordDownload ) )
 					{
 					}
@@ -179,13 +179,13 @@ namespace BriroDor
 							CErrorLog.WriteLog(TERMINAL_FILE_NAME_LORVADEX_INITIALIZE, "InitialiseNSEFileInfo()", "Initialize NSE  Options ScripMaster File Info Failed .", (short)1);
 						}
 					}
-					LorvaDex_Common.CErrorLog.WriteSuccessLog(
+					TickerPlant_Common.CErrorLog.WriteSuccessLog(
 										TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP,
 										" ",
 										"NSE Options Scrip MAster Master  Downloading End",
 										(short)(TERMINAL_LOG_TYPE.L_MARKETVIEW_TERMINAL_LOG));
 
-					LorvaDex_Common.CErrorLog.WriteSuccessLog(
+					TickerPlant_Common.CErrorLog.WriteSuccessLog(
 										TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP,
 										" ",
 										"NSE Spread Scrip MAster Master  Downloading Start",
@@ -205,7 +205,7 @@ namespace BriroDor
 						}
 					}
 
-					LorvaDex_Common.CErrorLog.WriteSuccessLog(
+					TickerPlant_Common.CErrorLog.WriteSuccessLog(
 										TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP,
 										" ",
 										"NSE Spread Scrip MAster Master  Downloading End",
@@ -215,15 +215,15 @@ namespace BriroDor
 
 				// EQSCRIP...
 				if ( 1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(
-											(short)LorvaDex_Common.TP_MARKET_CODES.NSE_SEGIND,
-											(short)LorvaDex_Common.NSECM_SECTORCODES.EQALL))
+											(short)TickerPlant_Common.TP_MARKET_CODES.NSE_SEGIND,
+											(short)TickerPlant_Common.NSECM_SECTORCODES.EQALL))
 				{
 					{
 						// This flag is set only in the EQ block. Together with bIsUpdateOption it
 						// makes the index master follow when equities are allowed.
 						bIsUpdateSpread = true;
 
-						LorvaDex_Common.CErrorLog.WriteSuccessLog(
+						TickerPlant_Common.CErrorLog.WriteSuccessLog(
 											TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP,
 											" ",
 											"NSE EQ Scrip MAster Master  Downloading Start",
@@ -244,7 +244,7 @@ namespace BriroDor
 						}
 
 						
-						if ( ( true == LorvaDex_Common.CCommonFunctions.DownloadByUser    )
+						if ( ( true == TickerPlant_Common.CCommonFunctions.DownloadByUser    )
 							 && ( false == bIsAnyRecordDownload ) )
 						{
 						}
@@ -255,7 +255,7 @@ namespace BriroDor
 								CErrorLog.WriteLog(TERMINAL_FILE_NAME_LORVADEX_INITIALIZE, "InitialiseNSEFileInfo()", "Initialize NSE  ScripMaster File Info Failed .", (short)1);
 							}
 						}
-						LorvaDex_Common.CErrorLog.WriteSuccessLog(
+						TickerPlant_Common.CErrorLog.WriteSuccessLog(
 											TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP,
 											" ",
 											"NSE EQ Scrip MAster Master  Downloading End",
@@ -270,7 +270,7 @@ namespace BriroDor
 				{
 					// The index master is needed by both F&O and equity users, so it is downloaded
 					// once here for either privilege.
-					LorvaDex_Common.CErrorLog.WriteSuccessLog(
+					TickerPlant_Common.CErrorLog.WriteSuccessLog(
 										TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP,
 										" ",
 										"NSE Index MAster Master  Downloading Start",
@@ -293,7 +293,7 @@ namespace BriroDor
 					}
 
 					
-					if ( ( true == LorvaDex_Common.CCommonFunctions.DownloadByUser    )
+					if ( ( true == TickerPlant_Common.CCommonFunctions.DownloadByUser    )
 						 && ( false == bIsAnyRecordDownload ) )
 					{
 					}
@@ -306,8 +306,8 @@ namespace BriroDor
 
 						//***************INDICES FUTURES***********Start****
 						if ( 1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(
-										(short)LorvaDex_Common.TP_MARKET_CODES.NSE_SEGIND, 
-										(short)LorvaDex_Common.NSECM_SECTORCODES.FUTOPTSTKPLUS))
+										(short)TickerPlant_Common.TP_MARKET_CODES.NSE_SEGIND, 
+										(short)TickerPlant_Common.NSECM_SECTORCODES.FUTOPTSTKPLUS))
 						{
 							// The three index-futures symbols are registered only when the index
 							// file info was reloaded and only for F&O users. AddOrUpdateNode
@@ -328,13 +328,13 @@ namespace BriroDor
 						//***************INDICES FUTURES***********End****
 
 					}
-					LorvaDex_Common.CErrorLog.WriteSuccessLog(
+					TickerPlant_Common.CErrorLog.WriteSuccessLog(
 										TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP,
 										" ",
 										"NSE Index MAster Master  Downloading Ends",
 										(short)(TERMINAL_LOG_TYPE.L_MARKETVIEW_TERMINAL_LOG));
 
-					LorvaDex_Common.CErrorLog.WriteSuccessLog(
+					TickerPlant_Common.CErrorLog.WriteSuccessLog(
 										TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP,
 										" ",
 										"NSE Index FT Code Link MAster Master  Downloading Start",
@@ -349,14 +349,14 @@ namespace BriroDor
 							ProcessNSEIndexFTCodeLinkMaster((int)UPDATION_TYPE.ISM_ROLLBACK);
 						}
 					}
-					LorvaDex_Common.CErrorLog.WriteSuccessLog(
+					TickerPlant_Common.CErrorLog.WriteSuccessLog(
 									TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP,
 									" ",
 									"NSE Index FT Code Link MAster Master  Downloading End",
 									(short)(TERMINAL_LOG_TYPE.L_MARKETVIEW_TERMINAL_LOG));
 
 					//...MB MASTER
-					LorvaDex_Common.CErrorLog.WriteSuccessLog(
+					TickerPlant_Common.CErrorLog.WriteSuccessLog(
 												TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP,
 												" ",
 												"NSE MB Master  Downloading Start",
@@ -367,8 +367,8 @@ namespace BriroDor
 					// Market breadth is fetched only with the EQ privilege, even when this block
 					// was entered through F&O alone.
 					if (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(
-											(short)LorvaDex_Common.TP_MARKET_CODES.NSE_SEGIND,
-											(short)LorvaDex_Common.NSECM_SECTORCODES.EQALL))
+											(short)TickerPlant_Common.TP_MARKET_CODES.NSE_SEGIND,
+											(short)TickerPlant_Common.NSECM_SECTORCODES.EQALL))
 					{
 						if ( true == m_bIsDownloadCanBePossible )
 						{
@@ -379,7 +379,7 @@ namespace BriroDor
 							}
 						}
 
-						if ( ( true == LorvaDex_Common.CCommonFunctions.DownloadByUser    )
+						if ( ( true == TickerPlant_Common.CCommonFunctions.DownloadByUser    )
 							 && ( false == bIsAnyRecordDownload1 ) )
 						{
 						}
@@ -391,7 +391,7 @@ namespace BriroDor
 							}
 						}
 					}
-					LorvaDex_Common.CErrorLog.WriteSuccessLog(
+					TickerPlant_Common.CErrorLog.WriteSuccessLog(
 										TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP,
 										" ",
 										"NSE MB Master  Downloading End",
@@ -399,12 +399,12 @@ namespace BriroDor
 					//...MB MASTER
 				}
 				else if (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(
-											(short)LorvaDex_Common.TP_MARKET_CODES.NSE_SEGIND,
-											(short)LorvaDex_Common.NSECM_SECTORCODES.COMMODITY))
+											(short)TickerPlant_Common.TP_MARKET_CODES.NSE_SEGIND,
+											(short)TickerPlant_Common.NSECM_SECTORCODES.COMMODITY))
 				{
 					// Commodity-only users reach this branch. They get the index master and the
 					// index-futures symbols, but no FT code link and no market breadth.
-					LorvaDex_Common.CErrorLog.WriteSuccessLog(
+					TickerPlant_Common.CErrorLog.WriteSuccessLog(
 										TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP,
 										" ",
 										"NSE Index MAster Master  Downloading Start",
@@ -425,7 +425,7 @@ namespace BriroDor
 					}
 
 					
-					if ( ( true == LorvaDex_Common.CCommonFunctions.DownloadByUser    )
+					if ( ( true == TickerPlant_Common.CCommonFunctions.DownloadByUser    )
 						 && ( false == bIsAnyRecordDownload ) )
 					{
 					}
@@ -438,8 +438,8 @@ namespace BriroDor
 
 						//***************INDICES FUTURES***********Start****
 						if ( 1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(
-										(short)LorvaDex_Common.TP_MARKET_CODES.NSE_SEGIND, 
-										(short)LorvaDex_Common.NSECM_SECTORCODES.FUTOPTSTKPLUS))
+										(short)TickerPlant_Common.TP_MARKET_CODES.NSE_SEGIND, 
+										(short)TickerPlant_Common.NSECM_SECTORCODES.FUTOPTSTKPLUS))
 						{
 							// These registrations match the F&O block above, so both branches
 							// leave the same symbols behind.
@@ -458,7 +458,7 @@ namespace BriroDor
 						//***************INDICES FUTURES***********End****
 				
 					}
-					LorvaDex_Common.CErrorLog.WriteSuccessLog(
+					TickerPlant_Common.CErrorLog.WriteSuccessLog(
 											TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP,
 											" ",
 											"NSE Index MAster Master  Downloading Ends",
@@ -468,10 +468,10 @@ namespace BriroDor
 		
 				// WDMSCRIP ...
 				if ( 1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(
-											(short)LorvaDex_Common.TP_MARKET_CODES.NSE_SEGIND,
-											(short)LorvaDex_Common.NSECM_SECTORCODES.WDM))
+											(short)TickerPlant_Common.TP_MARKET_CODES.NSE_SEGIND,
+											(short)TickerPlant_Common.NSECM_SECTORCODES.WDM))
 				{
-					LorvaDex_Common.CErrorLog.WriteSuccessLog(
+					TickerPlant_Common.CErrorLog.WriteSuccessLog(
 										TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP,
 										" ",
 										"NSE WDM Master  Downloading Start",
@@ -492,7 +492,7 @@ namespace BriroDor
 							ProcessNSEWDMScripMasters((int)UPDATION_TYPE.ISM_ROLLBACK, ref bIsAnyRecordDownload);
 						}
 					}
-					LorvaDex_Common.CErrorLog.WriteSuccessLog(
+					TickerPlant_Common.CErrorLog.WriteSuccessLog(
 										TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP,
 										" ",
 										"NSE WDM Master  Downloading End",
@@ -501,10 +501,10 @@ namespace BriroDor
 				// ...WDMSCRIP
 				// CORPBOND SCRIP ...
 				if ( 1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(
-											(short)LorvaDex_Common.TP_MARKET_CODES.NSE_SEGIND,
-											(short)LorvaDex_Common.NSECM_SECTORCODES.CORPBOND))
+											(short)TickerPlant_Common.TP_MARKET_CODES.NSE_SEGIND,
+											(short)TickerPlant_Common.NSECM_SECTORCODES.CORPBOND))
 				{
-					LorvaDex_Common.CErrorLog.WriteSuccessLog(
+					TickerPlant_Common.CErrorLog.WriteSuccessLog(
 										TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP,
 										" ",
 										"NSE CORPBOND Master  Downloading Start",
@@ -523,7 +523,7 @@ namespace BriroDor
 							ProcessNSECORPBONDScripMasters((int)UPDATION_TYPE.ISM_ROLLBACK, ref bIsAnyRecordDownload);
 						}
 					}
-					LorvaDex_Common.CErrorLog.WriteSuccessLog(
+					TickerPlant_Common.CErrorLog.WriteSuccessLog(
 										TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP,
 										" ",
 										"NSE CORPBOND Master  Downloading End",
@@ -532,10 +532,10 @@ namespace BriroDor
 				// ...CORPBOND SCRIP
 				// DEBT SCRIP ...
 				if ( 1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(
-											(short)LorvaDex_Common.TP_MARKET_CODES.NSE_SEGIND,
-											(short)LorvaDex_Common.NSECM_SECTORCODES.DEBT))
+											(short)TickerPlant_Common.TP_MARKET_CODES.NSE_SEGIND,
+											(short)TickerPlant_Common.NSECM_SECTORCODES.DEBT))
 				{
-					LorvaDex_Common.CErrorLog.WriteSuccessLog(
+					TickerPlant_Common.CErrorLog.WriteSuccessLog(
 										TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP,
 										" ",
 										"NSE DEBT Master  Downloading Start",
@@ -554,7 +554,7 @@ namespace BriroDor
 							ProcessNSEDEBTScripMasters((int)UPDATION_TYPE.ISM_ROLLBACK, ref bIsAnyRecordDownload);
 						}
 					}
-					LorvaDex_Common.CErrorLog.WriteSuccessLog(
+					TickerPlant_Common.CErrorLog.WriteSuccessLog(
 										TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP,
 										" ",
 										"NSE DEBT Master  Downloading End",
@@ -573,7 +573,7 @@ namespace BriroDor
 
 			// This success line is written whenever no exception occurred, whether or not
 			// individual masters failed and were rolled back.
-			LorvaDex_Common.CErrorLog.WriteSuccessLog(
+			TickerPlant_Common.CErrorLog.WriteSuccessLog(
 								TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, 
 								" ProcessNSEEQMasters()", 
 								"NSE EQ Masters Successfully Downloaded", 
@@ -639,11 +639,11 @@ namespace BriroDor
 					// Holding the index master lock keeps other users of that object out while the
 					// file is swapped. When ReplaceFile returns -1, the full downloaded file is
 					// copied over the main file instead.
-					lock ( LorvaDex_NSE.CNSEDataInfo.m_objMRENSEEQIndexMaster )
+					lock ( TickerPlant_NSE.CNSEDataInfo.m_objMRENSEEQIndexMaster )
 					{
-						if ( -1 == LorvaDex_Common.CCommonFunctions.ReplaceFile(sBasePath+sDownLoadFileName) )
+						if ( -1 == TickerPlant_Common.CCommonFunctions.ReplaceFile(sBasePath+sDownLoadFileName) )
 						{
-							LorvaDex_Common.CCommonFunctions.CopyFullDownloadedFileToMain(sBasePath+sDownLoadFileName, sDownLoadFileName);
+							TickerPlant_Common.CCommonFunctions.CopyFullDownloadedFileToMain(sBasePath+sDownLoadFileName, sDownLoadFileName);
 						}
 					}
 				}
@@ -705,14 +705,14 @@ namespace BriroDor
 
 			// The swap is serialised on the equity scrip object. Only code locking that same
 			// object is kept out while the breadth file is replaced.
-			lock ( LorvaDex_NSE.CNSEDataInfo.m_objMRENSEEQScrip )
+			lock ( TickerPlant_NSE.CNSEDataInfo.m_objMRENSEEQScrip )
 			{
 				String sMasterFilePath = sMastersFolder + sMasterFileName;
 				// When ReplaceFile returns -1, the full downloaded copy is used to overwrite the
 				// main file.
-				if ( -1 == LorvaDex_Common.CCommonFunctions.ReplaceFile(sMasterFilePath) )
+				if ( -1 == TickerPlant_Common.CCommonFunctions.ReplaceFile(sMasterFilePath) )
 				{
-					LorvaDex_Common.CCommonFunctions.CopyFullDownloadedFileToMain(sMasterFilePath, sMasterFileName);
+					TickerPlant_Common.CCommonFunctions.CopyFullDownloadedFileToMain(sMasterFilePath, sMasterFileName);
 				}
 			}
 			return 0;

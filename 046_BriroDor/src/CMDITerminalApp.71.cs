@@ -7,8 +7,8 @@ using System.Net.Sockets;
 
 
 
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 using BelbeNor;
 using DalvaRix;
 

@@ -18,12 +18,12 @@ namespace BriroDor
             // the user is logged in; each failure is written to the error log and nothing opens.
             if (m_nAppInitialised == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemDebtMoneyVolumeToppers_Click()", " Application not initialised.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemDebtMoneyVolumeToppers_Click()", " Application not initialised.", 1);
                 return;
             }
             if (m_nLoginStatus == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemDebtMoneyVolumeToppers_Click()", " m_nLoginStatus Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemDebtMoneyVolumeToppers_Click()", " m_nLoginStatus Failed.", 1);
                 return;
             }
             // The parent menu must be visible and enabled, and the item itself enabled, before the
@@ -62,12 +62,12 @@ namespace BriroDor
         {
             if (m_nAppInitialised == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemDebtMoneyRBIReport_Click()", " Application not initialised.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemDebtMoneyRBIReport_Click()", " Application not initialised.", 1);
                 return;
             }
             if (m_nLoginStatus == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemDebtMoneyRBIReport_Click()", " m_nLoginStatus Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemDebtMoneyRBIReport_Click()", " m_nLoginStatus Failed.", 1);
                 return;
             }
 
@@ -94,7 +94,7 @@ namespace BriroDor
 
         private void m_objIndexProfile_m_eventIndexInfo(string f_strExchangeName)
         {            
-            LorvaDex_Common.CLINKLIST l_objNameList = new LorvaDex_Common.CLINKLIST();
+            TickerPlant_Common.CLINKLIST l_objNameList = new TickerPlant_Common.CLINKLIST();
             
             // Only BSE, MCX and NCDEX fill the list; any other exchange name leaves it empty.
             switch (f_strExchangeName)
@@ -122,12 +122,12 @@ namespace BriroDor
 
             if (m_nAppInitialised == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemDowJonesNews_Click()", " Application not initialised.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemDowJonesNews_Click()", " Application not initialised.", 1);
                 return;
             }
             if (m_nLoginStatus == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemDowJonesNews_Click()", " m_nLoginStatus Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemDowJonesNews_Click()", " m_nLoginStatus Failed.", 1);
                 return;
             }
 
@@ -187,12 +187,12 @@ namespace BriroDor
 
             if (m_nAppInitialised == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemPTINews_Click()", " Application not initialised.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemPTINews_Click()", " Application not initialised.", 1);
                 return;
             }
             if (m_nLoginStatus == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemPTINews_Click()", " m_nLoginStatus Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemPTINews_Click()", " m_nLoginStatus Failed.", 1);
                 return;
             }
 
@@ -248,12 +248,12 @@ namespace BriroDor
 
             if (m_nAppInitialised == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemAgriWatchNews_Click()", " Application not initialised.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemAgriWatchNews_Click()", " Application not initialised.", 1);
                 return;
             }
             if (m_nLoginStatus == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemAgriWatchNews_Click()", " m_nLoginStatus Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemAgriWatchNews_Click()", " m_nLoginStatus Failed.", 1);
                 return;
             }
 
@@ -383,7 +383,7 @@ namespace BriroDor
                 // but the tooltip setting below is skipped.
                 if ((-1) == FillExchangeComboBox())
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemQuickWatch_Click()", " FillExchangeComboBox() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemQuickWatch_Click()", " FillExchangeComboBox() Failed.", 1);
                     return;
                 }               
             }
@@ -426,12 +426,12 @@ namespace BriroDor
 
             if (m_nAppInitialised == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_BtnProfileTicker_Click()", " Application not initialised.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_BtnProfileTicker_Click()", " Application not initialised.", 1);
                 return;
             }
             if (m_nLoginStatus == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_BtnProfileTicker_Click()", " m_nLoginStatus Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_BtnProfileTicker_Click()", " m_nLoginStatus Failed.", 1);
                 return;
             }
 
@@ -439,19 +439,19 @@ namespace BriroDor
             // open instance to the front instead of creating another.
             if (null == m_objFrmFilteredMarketWatch)
             {
-                m_objFrmFilteredMarketWatch = new LorvaDex_UI.CFrmFilteredMarketWatch(m_stInfoFeedUserLogOnResponse, l_strProfileType);
+                m_objFrmFilteredMarketWatch = new TickerPlant_UI.CFrmFilteredMarketWatch(m_stInfoFeedUserLogOnResponse, l_strProfileType);
                 if (null == m_objFrmFilteredMarketWatch)
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_BtnProfileTicker_Click()", " m_objFrmFilteredMarketWatch is Null.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_BtnProfileTicker_Click()", " m_objFrmFilteredMarketWatch is Null.", 1);
                     return;
                 }
                 // All dialog events are wired before ShowDialog, because ShowDialog blocks until
                 // the dialog closes and any later wiring would come too late.
-                m_objFrmFilteredMarketWatch.m_eventFilteredProfileProcess += new LorvaDex_UI.CFrmFilteredMarketWatch.m_objFilteredProfileProcess(l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess);
-                m_objFrmFilteredMarketWatch.m_eventModifyProfile += new LorvaDex_UI.CFrmFilteredMarketWatch.m_objModifyProfile(m_objFrmFilteredMarketWatch_m_eventModifyProfile);
-                m_objFrmFilteredMarketWatch.m_eventProcessMenutItemWindow += new LorvaDex_UI.CFrmFilteredMarketWatch.m_objProcessMenuItemWindow(m_objFrmFilteredMarketWatch_m_eventProcessMenutItemWindow);
-                m_objFrmFilteredMarketWatch.m_eventGetGarnoTecNames += new LorvaDex_UI.CFrmFilteredMarketWatch.m_objGetGarnoTecNames(m_objFrmFilteredMarketWatch_m_eventGetGarnoTecNames);
-                m_objFrmFilteredMarketWatch.m_eventGetNSEIndexNames += new LorvaDex_UI.CFrmFilteredMarketWatch.m_objGetNSEIndexNames(m_objFrmFilteredMarketWatch_m_eventGetNSEIndexNames);
+                m_objFrmFilteredMarketWatch.m_eventFilteredProfileProcess += new TickerPlant_UI.CFrmFilteredMarketWatch.m_objFilteredProfileProcess(l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess);
+                m_objFrmFilteredMarketWatch.m_eventModifyProfile += new TickerPlant_UI.CFrmFilteredMarketWatch.m_objModifyProfile(m_objFrmFilteredMarketWatch_m_eventModifyProfile);
+                m_objFrmFilteredMarketWatch.m_eventProcessMenutItemWindow += new TickerPlant_UI.CFrmFilteredMarketWatch.m_objProcessMenuItemWindow(m_objFrmFilteredMarketWatch_m_eventProcessMenutItemWindow);
+                m_objFrmFilteredMarketWatch.m_eventGetGarnoTecNames += new TickerPlant_UI.CFrmFilteredMarketWatch.m_objGetGarnoTecNames(m_objFrmFilteredMarketWatch_m_eventGetGarnoTecNames);
+                m_objFrmFilteredMarketWatch.m_eventGetNSEIndexNames += new TickerPlant_UI.CFrmFilteredMarketWatch.m_objGetNSEIndexNames(m_objFrmFilteredMarketWatch_m_eventGetNSEIndexNames);
                 
                 // The FormClosed handler is where the stored instance is expected to be released,
                 // so that the next click can build a fresh dialog.
@@ -480,7 +480,7 @@ namespace BriroDor
 
             if (m_nLoginStatus == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_BtnCreateTickerProfile_Click()", " m_nLoginStatus Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_BtnCreateTickerProfile_Click()", " m_nLoginStatus Failed.", 1);
                 return;
             }
 
@@ -492,7 +492,7 @@ namespace BriroDor
             // existing one; a return of -1 means the load failed and is only logged.
             if ((-1) == LoadPortfolio("", 0, l_strProfileType))
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_BtnCreateTickerProfile_Click()", " LoadPortfolio() Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_BtnCreateTickerProfile_Click()", " LoadPortfolio() Failed.", 1);
                 return;
             }
         }
@@ -506,12 +506,12 @@ namespace BriroDor
 
             if (m_nAppInitialised == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemCorporateFundamental_Click()", " Application not initialised.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemCorporateFundamental_Click()", " Application not initialised.", 1);
                 return;
             }
             if (m_nLoginStatus == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemCorporateFundamental_Click()", " m_nLoginStatus Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemCorporateFundamental_Click()", " m_nLoginStatus Failed.", 1);
                 return;
             }
 
@@ -550,12 +550,12 @@ namespace BriroDor
         {
             if (m_nAppInitialised == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemInitialPublicOfferings_Click()", " Application not initialised.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemInitialPublicOfferings_Click()", " Application not initialised.", 1);
                 return;
             }
             if (m_nLoginStatus == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemInitialPublicOfferings_Click()", " m_nLoginStatus Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemInitialPublicOfferings_Click()", " m_nLoginStatus Failed.", 1);
                 return;
             }
 
@@ -593,12 +593,12 @@ namespace BriroDor
 
             if (m_nAppInitialised == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemWorldIndices_Click()", " Application not initialised.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemWorldIndices_Click()", " Application not initialised.", 1);
                 return;
             }
             if (m_nLoginStatus == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemWorldIndices_Click()", " m_nLoginStatus Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemWorldIndices_Click()", " m_nLoginStatus Failed.", 1);
                 return;
             }
 
@@ -622,7 +622,7 @@ namespace BriroDor
 
             // World indices, domestic index watch and index beta differ only in the form class
             // they create.
-            LorvaDex_UI.CFrmWorldIndices l_objFrmWorldIndices = new LorvaDex_UI.CFrmWorldIndices();
+            TickerPlant_UI.CFrmWorldIndices l_objFrmWorldIndices = new TickerPlant_UI.CFrmWorldIndices();
             l_objFrmWorldIndices.StartPosition = FormStartPosition.CenterScreen;
             AttachUIFormEvents(l_objFrmWorldIndices);
             l_objFrmWorldIndices.MdiParent = this;
@@ -635,12 +635,12 @@ namespace BriroDor
 
             if (m_nAppInitialised == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemDomesticIndicesIndexWatch_Click()", " Application not initialised.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemDomesticIndicesIndexWatch_Click()", " Application not initialised.", 1);
                 return;
             }
             if (m_nLoginStatus == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemDomesticIndicesIndexWatch_Click()", " m_nLoginStatus Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemDomesticIndicesIndexWatch_Click()", " m_nLoginStatus Failed.", 1);
                 return;
             }
 
@@ -660,7 +660,7 @@ namespace BriroDor
 
             EnableColumnProfile(false);
 
-            LorvaDex_UI.CFrmDomesticIndicesIndexWatch l_objFrmDomesticIndices = new LorvaDex_UI.CFrmDomesticIndicesIndexWatch();
+            TickerPlant_UI.CFrmDomesticIndicesIndexWatch l_objFrmDomesticIndices = new TickerPlant_UI.CFrmDomesticIndicesIndexWatch();
             l_objFrmDomesticIndices.StartPosition = FormStartPosition.CenterScreen;
             AttachUIFormEvents(l_objFrmDomesticIndices);
             l_objFrmDomesticIndices.MdiParent = this;
@@ -673,12 +673,12 @@ namespace BriroDor
 
             if (m_nAppInitialised == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemIndexBeta_Click()", " Application not initialised.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemIndexBeta_Click()", " Application not initialised.", 1);
                 return;
             }
             if (m_nLoginStatus == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemIndexBeta_Click()", " m_nLoginStatus Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemIndexBeta_Click()", " m_nLoginStatus Failed.", 1);
                 return;
             }
 
@@ -700,7 +700,7 @@ namespace BriroDor
 
             EnableColumnProfile(false);
 
-            LorvaDex_UI.CFrmIndexBetaValues l_objFrmIndexBetaValues = new LorvaDex_UI.CFrmIndexBetaValues();
+            TickerPlant_UI.CFrmIndexBetaValues l_objFrmIndexBetaValues = new TickerPlant_UI.CFrmIndexBetaValues();
             l_objFrmIndexBetaValues.StartPosition = FormStartPosition.CenterScreen;
             AttachUIFormEvents(l_objFrmIndexBetaValues);
             l_objFrmIndexBetaValues.MdiParent = this;
@@ -714,7 +714,7 @@ namespace BriroDor
         {
             if (m_nAppInitialised == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_objFrmDomesticIndicesIndexChart_FormClosed()", " Application not initialised.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_objFrmDomesticIndicesIndexChart_FormClosed()", " Application not initialised.", 1);
                 return;
             }
 
@@ -736,12 +736,12 @@ namespace BriroDor
 
             if (m_nAppInitialised == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemNAVReport_Click()", " Application not initialised.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemNAVReport_Click()", " Application not initialised.", 1);
                 return;
             }
             if (m_nLoginStatus == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemNAVReport_Click()", " m_nLoginStatus Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemNAVReport_Click()", " m_nLoginStatus Failed.", 1);
                 return;
             }
 
@@ -771,12 +771,12 @@ namespace BriroDor
 
             if (m_nAppInitialised == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemNewFundOffer_Click()", " Application not initialised.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemNewFundOffer_Click()", " Application not initialised.", 1);
                 return;
             }
             if (m_nLoginStatus == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemNewFundOffer_Click()", " m_nLoginStatus Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemNewFundOffer_Click()", " m_nLoginStatus Failed.", 1);
                 return;
             }
 
@@ -807,12 +807,12 @@ namespace BriroDor
 
             if (m_nAppInitialised == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "m_MenuItemAUMReport_Click()", " Application not initialised.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "m_MenuItemAUMReport_Click()", " Application not initialised.", 1);
                 return;
             }
             if (m_nLoginStatus == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "m_MenuItemAUMReport_Click()", " m_nLoginStatus Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "m_MenuItemAUMReport_Click()", " m_nLoginStatus Failed.", 1);
                 return;
             }
 

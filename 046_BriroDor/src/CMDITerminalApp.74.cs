@@ -7,69 +7,69 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 using LorvaDex_WebRef;
 using LorvaDex_WSRef;
 using LorvaDex_WSRefUIDC;
 
 using LorvaDex_Login;
 using LorvaDex_Trade;
-using LorvaDex_NSE;
-using LorvaDex_NSECOM;
-using LorvaDex_ICEX;
-using LorvaDex_CCIL;
-using LorvaDex_NCX;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_TPContributors;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_CMOTSNews;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_BSEINX;
+using TickerPlant_NSE;
+using TickerPlant_NSECOM;
+using TickerPlant_ICEX;
+using TickerPlant_CCIL;
+using TickerPlant_NCX;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_TPContributors;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_CMOTSNews;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_BSEINX;
 using LorvaDex_BSEINDICES;
-using LorvaDex_BSECOM;
-using LorvaDex_DCE;
-using LorvaDex_CME;
-using LorvaDex_CBOT;
-using LorvaDex_BSE;
-using LorvaDex_LME;
-using LorvaDex_MoneyMarket;
-using LorvaDex_Tullett;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_Insurance;
-using LorvaDex_FIMMDA;
-using LorvaDex_Global;
-using LorvaDex_GlobalIndices;
-using LorvaDex_SGX;
-using LorvaDex_MCX_SX;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_TPContentsNews;
+using TickerPlant_BSECOM;
+using TickerPlant_DCE;
+using TickerPlant_CME;
+using TickerPlant_CBOT;
+using TickerPlant_BSE;
+using TickerPlant_LME;
+using TickerPlant_MoneyMarket;
+using TickerPlant_Tullett;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_Insurance;
+using TickerPlant_FIMMDA;
+using TickerPlant_Global;
+using TickerPlant_GlobalIndices;
+using TickerPlant_SGX;
+using TickerPlant_MCX_SE;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_TPContentsNews;
 using LorvaDex_TDI;
-using LorvaDex_FBIL;
-using LorvaDex_NMCE;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_ECOIND;
+using TickerPlant_FBIL;
+using TickerPlant_NMCE;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_ECOIND;
 using LorvaDex_DCX;
-using LorvaDex_USE;
-using LorvaDex_SpreadSymbol;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using TickerPlant_USE;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 
 using LorvaDex_TBI;
 using VelviNoringCOM; 
 
-using LorvaDex_UI;
+using TickerPlant_UI;
 using LorvaDex_UIForms;
 using LorvaDex_TickerControl;
 using LorvaDex_SearchControl;
@@ -157,7 +157,7 @@ namespace BriroDor
             // The file lives in a folder named after the user id under the startup path, so each
             // user gets a separate preferences file. Nothing here creates that folder, so it must
             // already exist before the file can be created.
-            string strWBPath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserId + "\\Preferences.dat";
+            string strWBPath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserId + "\\Preferences.dat";
 
             XmlDocument xmlNew = new XmlDocument();
             // Setting XmlResolver to null stops the load from resolving external entities or DTDs
@@ -198,8 +198,8 @@ namespace BriroDor
             // The default rotation interval is 30. It is overwritten only when RotatationInterval
             // is present in the WorkSpace section, and the attribute name is read exactly as
             // spelled.
-            LorvaDex_UI.CUIFunctions.WorkSheetRotationInterval = 30;
-            LorvaDex_UI.CUIFunctions.AllowTrailingZeros = true;
+            TickerPlant_UI.CUIFunctions.WorkSheetRotationInterval = 30;
+            TickerPlant_UI.CUIFunctions.AllowTrailingZeros = true;
             // The chart session hashtables are cleared because SessionTimeSetting uses Add, which
             // throws on a duplicate key. Clearing them lets the method run again without that
             // failure.
@@ -335,7 +335,7 @@ namespace BriroDor
 
                                         if (node.ChildNodes[0].Attributes["RotatationInterval"] != null)
                                         {
-                                            LorvaDex_UI.CUIFunctions.WorkSheetRotationInterval =
+                                            TickerPlant_UI.CUIFunctions.WorkSheetRotationInterval =
                                                 Convert.ToInt32(node.ChildNodes[0].Attributes["RotatationInterval"].Value);
                                         }
 
@@ -1012,7 +1012,7 @@ namespace BriroDor
                                                     // The quick-watch maximum height must match the
                                                     // strip height, or the strip keeps the other icon
                                                     // size's height limit.
-                                                    m_ToolStripQuickWatch.MaximumSize = new System.Drawing.Size(LorvaDex_UI.CUIConstants.LORVADEX_QUICK_WATCH_PANEL_WIDTH, 29);
+                                                    m_ToolStripQuickWatch.MaximumSize = new System.Drawing.Size(TickerPlant_UI.CUIConstants.LORVADEX_QUICK_WATCH_PANEL_WIDTH, 29);
 
                                                 }
                                                 else
@@ -1050,7 +1050,7 @@ namespace BriroDor
                                                     m_ToolStripIndexWatch.Padding = new Padding(0);
                                                     m_ToolStripChartTools.Padding = new Padding(2);
 
-                                                    m_ToolStripQuickWatch.MaximumSize = new System.Drawing.Size(LorvaDex_UI.CUIConstants.LORVADEX_QUICK_WATCH_PANEL_WIDTH, 25);
+                                                    m_ToolStripQuickWatch.MaximumSize = new System.Drawing.Size(TickerPlant_UI.CUIConstants.LORVADEX_QUICK_WATCH_PANEL_WIDTH, 25);
                                                 }
                                             }
                                             else if (attr.Name == "ShowToolTips")

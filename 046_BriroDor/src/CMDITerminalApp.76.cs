@@ -11,44 +11,44 @@ using System.ComponentModel;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using LorvaDex_UI;
+using TickerPlant_UI;
 using FennoRel;
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_LME;
-using LorvaDex_TPContributors;
-using LorvaDex_MCX_SX;
-using LorvaDex_CMOTSNews;
-using LorvaDex_DowJonesNews;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_LIFFE;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_DCE;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_LME;
+using TickerPlant_TPContributors;
+using TickerPlant_MCX_SE;
+using TickerPlant_CMOTSNews;
+using TickerPlant_DowJonesNews;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_LIFFE;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_DCE;
 using LorvaDex_ICEXSpreads;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_ECOIND;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_ECOIND;
 
 namespace BriroDor
 {
@@ -135,7 +135,7 @@ namespace BriroDor
 
             if (m_nLoginStatus == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemWindow_DropDownOpening()", " m_nLoginStatus Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemWindow_DropDownOpening()", " m_nLoginStatus Failed.", 1);
                 return;
             }
 
@@ -375,7 +375,7 @@ namespace BriroDor
         {
             if (m_nAppInitialised == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemAboutUs_Click()", " Application notinitialised.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemAboutUs_Click()", " Application notinitialised.", 1);
                 return;
             }
 
@@ -384,7 +384,7 @@ namespace BriroDor
                 m_objFrmAboutUs = new CFrmAboutUs();
                 if (m_objFrmAboutUs == null)
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemAboutUs_Click()", " About Us Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemAboutUs_Click()", " About Us Failed.", 1);
                     return;
                 }
                 m_objFrmAboutUs.FormClosed += new FormClosedEventHandler(m_objFrmAboutUs_FormClosed);
@@ -402,7 +402,7 @@ namespace BriroDor
         {
             if (m_nAppInitialised == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_objFrmAboutUs_FormClosed()", " Application not initialised.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_objFrmAboutUs_FormClosed()", " Application not initialised.", 1);
                 return;
             }
             if (m_objFrmAboutUs != null)
@@ -461,7 +461,7 @@ namespace BriroDor
             {
                 File.Delete(strAppSettingsFileName);
                 WriteAppSettings();
-                LorvaDex_Common.CErrorLog.WriteSuccessLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "WriteAppSettings()", ex.Message, 1);
+                TickerPlant_Common.CErrorLog.WriteSuccessLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "WriteAppSettings()", ex.Message, 1);
             }
 
             return 0;
@@ -532,7 +532,7 @@ namespace BriroDor
             {
                 File.Delete(strAppSettingsFileName);
                 WriteAppSettings();
-                LorvaDex_Common.CErrorLog.WriteSuccessLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "WriteAppSettings()", ex.Message, 1);
+                TickerPlant_Common.CErrorLog.WriteSuccessLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "WriteAppSettings()", ex.Message, 1);
             }
             return 0;
 
@@ -705,7 +705,7 @@ namespace BriroDor
 
             if (m_nAppInitialised == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemTickerPortFolio_Click()", " Application not initialised.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemTickerPortFolio_Click()", " Application not initialised.", 1);
                 return;
             }
 
@@ -734,7 +734,7 @@ namespace BriroDor
         {
             if (m_nAppInitialised == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemMarketWatchProfile_Click()", " Application not initialised.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemMarketWatchProfile_Click()", " Application not initialised.", 1);
                 return;
             }
 

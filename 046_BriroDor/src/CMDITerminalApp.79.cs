@@ -2,7 +2,7 @@ using System;
 using System.Timers;
 using System.Windows.Forms;
 using System.Resources;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 namespace BriroDor
 {
@@ -23,14 +23,14 @@ namespace BriroDor
             // half-wired window behind. A value of 0 means start-up has not finished.
             if (0 == m_nAppInitialised)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripMenuItemCommodityMarketStatistics_Click()", " Application not initialised.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripMenuItemCommodityMarketStatistics_Click()", " Application not initialised.", 1);
                 return;
             }
             // A login status of 0 means the user is not logged in. The click is logged at level 1
             // and dropped.
             if (0 == m_nLoginStatus)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripMenuItemCommodityMarketStatistics_Click()", " m_nLoginStatus Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripMenuItemCommodityMarketStatistics_Click()", " m_nLoginStatus Failed.", 1);
                 return;
             }
             // The handler can be reached by routes other than the menu itself, so the menu state
@@ -48,7 +48,7 @@ namespace BriroDor
 
             // Column profiles are switched off before the new report window exists.
             EnableColumnProfile(false);
-            LorvaDex_UI.CFrmCommodityMarketStatistics CommodityMarketStatisticsWindow = new LorvaDex_UI.CFrmCommodityMarketStatistics();
+            TickerPlant_UI.CFrmCommodityMarketStatistics CommodityMarketStatisticsWindow = new TickerPlant_UI.CFrmCommodityMarketStatistics();
             // This is set before Show, because the start position is only read when the form is
             // first displayed.
             CommodityMarketStatisticsWindow.StartPosition = FormStartPosition.CenterScreen;
@@ -73,12 +73,12 @@ namespace BriroDor
             this.Refresh();
             if (0 == m_nAppInitialised)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripMenuItemCommodityMarketStatistics_Click()", " Application not initialised.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripMenuItemCommodityMarketStatistics_Click()", " Application not initialised.", 1);
                 return;
             }
             if (0 == m_nLoginStatus)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripMenuItemCommodityMarketStatistics_Click()", " m_nLoginStatus Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripMenuItemCommodityMarketStatistics_Click()", " m_nLoginStatus Failed.", 1);
                 return;
             }
 
@@ -94,7 +94,7 @@ namespace BriroDor
                 return;
 
             EnableColumnProfile(false);
-            LorvaDex_UI.CFrmFOREXFAOMarketStatistic FOREXFAOMarketStatisticWindow = new LorvaDex_UI.CFrmFOREXFAOMarketStatistic();
+            TickerPlant_UI.CFrmFOREXFAOMarketStatistic FOREXFAOMarketStatisticWindow = new TickerPlant_UI.CFrmFOREXFAOMarketStatistic();
             FOREXFAOMarketStatisticWindow.StartPosition = FormStartPosition.CenterScreen;
             // Attach Events from Frm and Form1 level
             AttachUIFormEvents(FOREXFAOMarketStatisticWindow);
@@ -114,12 +114,12 @@ namespace BriroDor
             this.Refresh();
             if (0 == m_nAppInitialised)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripBoardMeetingsMenuItem_Click()", " Application not initialised.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripBoardMeetingsMenuItem_Click()", " Application not initialised.", 1);
                 return;
             }
             if (0 == m_nLoginStatus)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripBoardMeetingsMenuItem_Click()", " m_nLoginStatus Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripBoardMeetingsMenuItem_Click()", " m_nLoginStatus Failed.", 1);
                 return;
             }
 
@@ -158,12 +158,12 @@ namespace BriroDor
             this.Refresh();
             if (0 == m_nAppInitialised)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItem24HrsInterofficeComposite_Click()", " Application not initialised.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItem24HrsInterofficeComposite_Click()", " Application not initialised.", 1);
                 return;
             }
             if (0 == m_nLoginStatus)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItem24HrsInterofficeComposite_Click()", " m_nLoginStatus Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItem24HrsInterofficeComposite_Click()", " m_nLoginStatus Failed.", 1);
                 return;
             }
 
@@ -180,7 +180,7 @@ namespace BriroDor
                 return;
 
             EnableColumnProfile(false);
-            LorvaDex_UI.CFrmLMEReport24HrsInterofficeComposite LMEReport = new LorvaDex_UI.CFrmLMEReport24HrsInterofficeComposite();
+            TickerPlant_UI.CFrmLMEReport24HrsInterofficeComposite LMEReport = new TickerPlant_UI.CFrmLMEReport24HrsInterofficeComposite();
             // Every open LME report is added to one shared delegate. The first window becomes its
             // only target, and each later window is appended. One broadcast message is then passed
             // to every open LME report's ProcessMessage, in the order the windows were opened.
@@ -199,14 +199,14 @@ namespace BriroDor
             AttachUIFormEvents(LMEReport);
             // The report sends its broadcast subscription requests through this main window, which
             // holds the connection to the infofeed server.
-            LMEReport.SendEventBCastRequestEvnt += new LorvaDex_UI.CFrmLMEReport24HrsInterofficeComposite.SendEventBCastRequest(
+            LMEReport.SendEventBCastRequestEvnt += new TickerPlant_UI.CFrmLMEReport24HrsInterofficeComposite.SendEventBCastRequest(
                                                         SendLMEReportBCastToInfofeedServer);
             // Delete requests share the warehouse-report handler, so all LME report types remove
             // their broadcasts the same way.
-            LMEReport.SendEventDelBCastRequestEvnt += new LorvaDex_UI.CFrmLMEReport24HrsInterofficeComposite.SendEventDelBCastRequest(
+            LMEReport.SendEventDelBCastRequestEvnt += new TickerPlant_UI.CFrmLMEReport24HrsInterofficeComposite.SendEventDelBCastRequest(
                                                             SendWareHouseReportDelBCastToInfofeedServer);
             // The report can ask this window for a warehouse broadcast record it already holds.
-            LMEReport.GetWareHouseBCastRequestEvnt += new LorvaDex_UI.CFrmLMEReport24HrsInterofficeComposite.GetWareHouseBCastRequest(
+            LMEReport.GetWareHouseBCastRequestEvnt += new TickerPlant_UI.CFrmLMEReport24HrsInterofficeComposite.GetWareHouseBCastRequest(
                                                             GetWareHouseBCastRecord);
 
             // All events are attached before MdiParent and Show, so none are missing when the form
@@ -226,12 +226,12 @@ namespace BriroDor
             this.Refresh();
             if (0 == m_nAppInitialised)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItem24HrsBrokersQuote_Click()", " Application not initialised.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItem24HrsBrokersQuote_Click()", " Application not initialised.", 1);
                 return;
             }
             if (0 == m_nLoginStatus)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItem24HrsBrokersQuote_Click()", " m_nLoginStatus Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItem24HrsBrokersQuote_Click()", " m_nLoginStatus Failed.", 1);
                 return;
             }
 
@@ -245,7 +245,7 @@ namespace BriroDor
                 return;
 
             EnableColumnProfile(false);
-            LorvaDex_UI.CFrmLMEReport24HrsBrokersQuote LMEReport = new LorvaDex_UI.CFrmLMEReport24HrsBrokersQuote();
+            TickerPlant_UI.CFrmLMEReport24HrsBrokersQuote LMEReport = new TickerPlant_UI.CFrmLMEReport24HrsBrokersQuote();
             // This is the same shared broadcast delegate as for the other LME reports. Opening
             // this window adds one more receiver.
             if (null == this.m_objMasterDelegateToPumpDataToWareHouseReportEvnt)
@@ -259,15 +259,15 @@ namespace BriroDor
             LMEReport.StartPosition = FormStartPosition.CenterScreen;
             // Attach Events from Frm and Form1 level
             AttachUIFormEvents(LMEReport);
-            LMEReport.SendEventBCastRequestEvnt += new LorvaDex_UI.CFrmLMEReport24HrsBrokersQuote.SendEventBCastRequest(
+            LMEReport.SendEventBCastRequestEvnt += new TickerPlant_UI.CFrmLMEReport24HrsBrokersQuote.SendEventBCastRequest(
                                                         SendLMEReportBCastToInfofeedServer);
-            LMEReport.SendEventDelBCastRequestEvnt += new LorvaDex_UI.CFrmLMEReport24HrsBrokersQuote.SendEventDelBCastRequest(
+            LMEReport.SendEventDelBCastRequestEvnt += new TickerPlant_UI.CFrmLMEReport24HrsBrokersQuote.SendEventDelBCastRequest(
                                                             SendWareHouseReportDelBCastToInfofeedServer);
-            LMEReport.GetWareHouseBCastRequestEvnt += new LorvaDex_UI.CFrmLMEReport24HrsBrokersQuote.GetWareHouseBCastRequest(
+            LMEReport.GetWareHouseBCastRequestEvnt += new TickerPlant_UI.CFrmLMEReport24HrsBrokersQuote.GetWareHouseBCastRequest(
                                                             GetWareHouseBCastRecord);
             // Broker quotes also let the user pull an LME symbol into market depth through this
             // main window.
-            LMEReport.m_eventGetLMESymbol += new LorvaDex_UI.CFrmLMEReport24HrsBrokersQuote.m_objGetLMESymbolForMarketDepth(
+            LMEReport.m_eventGetLMESymbol += new TickerPlant_UI.CFrmLMEReport24HrsBrokersQuote.m_objGetLMESymbolForMarketDepth(
                                                     m_objFrmMarketDepth_m_eventLMEGetSymbol);
             LMEReport.MdiParent = this;
             LMEReport.Show();
@@ -284,12 +284,12 @@ namespace BriroDor
             this.Refresh();
             if (0 == m_nAppInitialised)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemLMEReportRing_Click()", " Application not initialised.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemLMEReportRing_Click()", " Application not initialised.", 1);
                 return;
             }
             if (0 == m_nLoginStatus)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemLMEReportRing_Click()", " m_nLoginStatus Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemLMEReportRing_Click()", " m_nLoginStatus Failed.", 1);
                 return;
             }
 
@@ -303,7 +303,7 @@ namespace BriroDor
                 return;
 
             EnableColumnProfile(false);
-            LorvaDex_UI.CFrmLMEReportRing LMEReport = new LorvaDex_UI.CFrmLMEReportRing();
+            TickerPlant_UI.CFrmLMEReportRing LMEReport = new TickerPlant_UI.CFrmLMEReportRing();
             // The ring report joins the same shared broadcast delegate as the other LME windows.
             if (null == this.m_objMasterDelegateToPumpDataToWareHouseReportEvnt)
                 this.m_objMasterDelegateToPumpDataToWareHouseReportEvnt = new m_objDelegateToPumpDataToWareHouseReport(LMEReport.ProcessMessage);
@@ -316,15 +316,15 @@ namespace BriroDor
             LMEReport.StartPosition = FormStartPosition.CenterScreen;
             // Attach Event from Frm and Form1 level
             AttachUIFormEvents(LMEReport);
-            LMEReport.SendEventBCastRequestEvnt += new LorvaDex_UI.CFrmLMEReportRing.SendEventBCastRequest(
+            LMEReport.SendEventBCastRequestEvnt += new TickerPlant_UI.CFrmLMEReportRing.SendEventBCastRequest(
                                                         SendLMEReportBCastToInfofeedServer);
-            LMEReport.SendEventDelBCastRequestEvnt += new LorvaDex_UI.CFrmLMEReportRing.SendEventDelBCastRequest(
+            LMEReport.SendEventDelBCastRequestEvnt += new TickerPlant_UI.CFrmLMEReportRing.SendEventDelBCastRequest(
                                                             SendWareHouseReportDelBCastToInfofeedServer);
-            LMEReport.GetWareHouseBCastRequestEvnt += new LorvaDex_UI.CFrmLMEReportRing.GetWareHouseBCastRequest(
+            LMEReport.GetWareHouseBCastRequestEvnt += new TickerPlant_UI.CFrmLMEReportRing.GetWareHouseBCastRequest(
                                                             GetWareHouseBCastRecord);
             // The ring report uses the same market-depth symbol hand-off as the broker quote
             // report.
-            LMEReport.m_eventGetLMESymbol += new LorvaDex_UI.CFrmLMEReportRing.m_objGetLMESymbolForMarketDepth(
+            LMEReport.m_eventGetLMESymbol += new TickerPlant_UI.CFrmLMEReportRing.m_objGetLMESymbolForMarketDepth(
                                                     m_objFrmMarketDepth_m_eventLMEGetSymbol);
             LMEReport.MdiParent = this;
             LMEReport.Show();
@@ -341,12 +341,12 @@ namespace BriroDor
             this.Refresh();
             if (0 == m_nAppInitialised)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemLMEReportMorningEvaluation_Click()", " Application not initialised.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemLMEReportMorningEvaluation_Click()", " Application not initialised.", 1);
                 return;
             }
             if (0 == m_nLoginStatus)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemLMEReportMorningEvaluation_Click()", " m_nLoginStatus Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemLMEReportMorningEvaluation_Click()", " m_nLoginStatus Failed.", 1);
                 return;
             }
 
@@ -360,7 +360,7 @@ namespace BriroDor
                 return;
 
             EnableColumnProfile(false);
-            LorvaDex_UI.CFrmLMEReportMorningEvaluation LMEReport = new LorvaDex_UI.CFrmLMEReportMorningEvaluation();
+            TickerPlant_UI.CFrmLMEReportMorningEvaluation LMEReport = new TickerPlant_UI.CFrmLMEReportMorningEvaluation();
             // The morning evaluation report is added to the shared LME broadcast delegate.
             if (null == this.m_objMasterDelegateToPumpDataToWareHouseReportEvnt)
                 this.m_objMasterDelegateToPumpDataToWareHouseReportEvnt = new m_objDelegateToPumpDataToWareHouseReport(LMEReport.ProcessMessage);
@@ -373,14 +373,14 @@ namespace BriroDor
             LMEReport.StartPosition = FormStartPosition.CenterScreen;
             // Attach Event from Frm and Form1 level
             AttachUIFormEvents(LMEReport);
-            LMEReport.SendEventBCastRequestEvnt += new LorvaDex_UI.CFrmLMEReportMorningEvaluation.SendEventBCastRequest(
+            LMEReport.SendEventBCastRequestEvnt += new TickerPlant_UI.CFrmLMEReportMorningEvaluation.SendEventBCastRequest(
                                                         SendLMEReportBCastToInfofeedServer);
-            LMEReport.SendEventDelBCastRequestEvnt += new LorvaDex_UI.CFrmLMEReportMorningEvaluation.SendEventDelBCastRequest(
+            LMEReport.SendEventDelBCastRequestEvnt += new TickerPlant_UI.CFrmLMEReportMorningEvaluation.SendEventDelBCastRequest(
                                                             SendWareHouseReportDelBCastToInfofeedServer);
-            LMEReport.GetWareHouseBCastRequestEvnt += new LorvaDex_UI.CFrmLMEReportMorningEvaluation.GetWareHouseBCastRequest(
+            LMEReport.GetWareHouseBCastRequestEvnt += new TickerPlant_UI.CFrmLMEReportMorningEvaluation.GetWareHouseBCastRequest(
                                                             GetWareHouseBCastRecord);
             // It uses the same market-depth symbol hand-off as the other LME windows.
-            LMEReport.m_eventGetLMESymbol += new LorvaDex_UI.CFrmLMEReportMorningEvaluation.m_objGetLMESymbolForMarketDepth(
+            LMEReport.m_eventGetLMESymbol += new TickerPlant_UI.CFrmLMEReportMorningEvaluation.m_objGetLMESymbolForMarketDepth(
                                                     m_objFrmMarketDepth_m_eventLMEGetSymbol);
             LMEReport.MdiParent = this;
             LMEReport.Show();
@@ -397,12 +397,12 @@ namespace BriroDor
             this.Refresh();
             if (0 == m_nAppInitialised)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemLMEReportEveningEvaluation_Click()", " Application not initialised.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemLMEReportEveningEvaluation_Click()", " Application not initialised.", 1);
                 return;
             }
             if (0 == m_nLoginStatus)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemLMEReportEveningEvaluation_Click()", " m_nLoginStatus Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemLMEReportEveningEvaluation_Click()", " m_nLoginStatus Failed.", 1);
                 return;
             }
 
@@ -416,7 +416,7 @@ namespace BriroDor
                 return;
 
             EnableColumnProfile(false);
-            LorvaDex_UI.CFrmLMEReportEveningEvaluation LMEReport = new LorvaDex_UI.CFrmLMEReportEveningEvaluation();
+            TickerPlant_UI.CFrmLMEReportEveningEvaluation LMEReport = new TickerPlant_UI.CFrmLMEReportEveningEvaluation();
             // The evening evaluation report is added to the shared LME broadcast delegate.
             if (null == this.m_objMasterDelegateToPumpDataToWareHouseReportEvnt)
                 this.m_objMasterDelegateToPumpDataToWareHouseReportEvnt = new m_objDelegateToPumpDataToWareHouseReport(LMEReport.ProcessMessage);
@@ -429,14 +429,14 @@ namespace BriroDor
             LMEReport.StartPosition = FormStartPosition.CenterScreen;
             // Attach Event from Frm and Form1 level
             AttachUIFormEvents(LMEReport);
-            LMEReport.SendEventBCastRequestEvnt += new LorvaDex_UI.CFrmLMEReportEveningEvaluation.SendEventBCastRequest(
+            LMEReport.SendEventBCastRequestEvnt += new TickerPlant_UI.CFrmLMEReportEveningEvaluation.SendEventBCastRequest(
                                                         SendLMEReportBCastToInfofeedServer);
-            LMEReport.SendEventDelBCastRequestEvnt += new LorvaDex_UI.CFrmLMEReportEveningEvaluation.SendEventDelBCastRequest(
+            LMEReport.SendEventDelBCastRequestEvnt += new TickerPlant_UI.CFrmLMEReportEveningEvaluation.SendEventDelBCastRequest(
                                                             SendWareHouseReportDelBCastToInfofeedServer);
-            LMEReport.GetWareHouseBCastRequestEvnt += new LorvaDex_UI.CFrmLMEReportEveningEvaluation.GetWareHouseBCastRequest(
+            LMEReport.GetWareHouseBCastRequestEvnt += new TickerPlant_UI.CFrmLMEReportEveningEvaluation.GetWareHouseBCastRequest(
                                                             GetWareHouseBCastRecord);
             // It uses the same market-depth symbol hand-off as the other LME windows.
-            LMEReport.m_eventGetLMESymbol += new LorvaDex_UI.CFrmLMEReportEveningEvaluation.m_objGetLMESymbolForMarketDepth(
+            LMEReport.m_eventGetLMESymbol += new TickerPlant_UI.CFrmLMEReportEveningEvaluation.m_objGetLMESymbolForMarketDepth(
                                                     m_objFrmMarketDepth_m_eventLMEGetSymbol);
             LMEReport.MdiParent = this;
             LMEReport.Show();
@@ -453,12 +453,12 @@ namespace BriroDor
             this.Refresh();
             if (0 == m_nAppInitialised)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemKeyIndices_Click()", " Application not initialised.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemKeyIndices_Click()", " Application not initialised.", 1);
                 return;
             }
             if (0 == m_nLoginStatus)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemKeyIndices_Click()", " m_nLoginStatus Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemKeyIndices_Click()", " m_nLoginStatus Failed.", 1);
                 return;
             }
             // Key indices sit one level deeper than the other reports. The Market menu must be
@@ -476,7 +476,7 @@ namespace BriroDor
 
             // Column profiles are switched off before the key indices window is created.
             EnableColumnProfile(false);
-            LorvaDex_UI.CFrmKeyIndices KeyIndicesWindow = new LorvaDex_UI.CFrmKeyIndices();
+            TickerPlant_UI.CFrmKeyIndices KeyIndicesWindow = new TickerPlant_UI.CFrmKeyIndices();
             KeyIndicesWindow.StartPosition = FormStartPosition.CenterScreen;
             // Attach Events from Frm and Form1 level
             AttachUIFormEvents(KeyIndicesWindow);
@@ -522,12 +522,12 @@ namespace BriroDor
             this.Refresh();
             if (0 == m_nAppInitialised)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripBookClosureMenuItem_Click()", " Application not initialised.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripBookClosureMenuItem_Click()", " Application not initialised.", 1);
                 return;
             }
             if (0 == m_nLoginStatus)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripBookClosureMenuItem_Click()", " m_nLoginStatus Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripBookClosureMenuItem_Click()", " m_nLoginStatus Failed.", 1);
                 return;
             }
             // Book closure checks only that the parent corporate-info menu and the item are
@@ -560,12 +560,12 @@ namespace BriroDor
             this.Refresh();
             if (0 == m_nAppInitialised)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripMenuItemBSEBulkDeals_Click()", " Application not initialised.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripMenuItemBSEBulkDeals_Click()", " Application not initialised.", 1);
                 return;
             }
             if (0 == m_nLoginStatus)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripMenuItemBSEBulkDeals_Click()", " m_nLoginStatus Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripMenuItemBSEBulkDeals_Click()", " m_nLoginStatus Failed.", 1);
                 return;
             }
             // Bulk deals use the same corporate-info guards as book closure.
@@ -597,12 +597,12 @@ namespace BriroDor
             this.Refresh();
             if (0 == m_nAppInitialised)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripMenuItemStockTrend_Click()", " Application not initialised.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripMenuItemStockTrend_Click()", " Application not initialised.", 1);
                 return;
             }
             if (0 == m_nLoginStatus)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripMenuItemStockTrend_Click()", " m_nLoginStatus Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripMenuItemStockTrend_Click()", " m_nLoginStatus Failed.", 1);
                 return;
             }
             // Stock trend is gated by the Equities menu: the parent must be visible and enabled,
@@ -617,21 +617,21 @@ namespace BriroDor
                 return;
 
             EnableColumnProfile(false);
-            LorvaDex_UI.CFrmStockTrend SymbolTrend = new LorvaDex_UI.CFrmStockTrend();
+            TickerPlant_UI.CFrmStockTrend SymbolTrend = new TickerPlant_UI.CFrmStockTrend();
             SymbolTrend.StartPosition = FormStartPosition.CenterScreen;
             // Attach Events from Frm and Form1 level
             AttachUIFormEvents(SymbolTrend);
             // The stock trend window fetches the BSE, NSE and MCX-SX index name lists from this
             // main window. It keeps no copy of its own.
-            SymbolTrend.m_eventGetGarnoTecNames += new LorvaDex_UI.CFrmStockTrend.m_objGetGarnoTecNames(
+            SymbolTrend.m_eventGetGarnoTecNames += new TickerPlant_UI.CFrmStockTrend.m_objGetGarnoTecNames(
                                                this.m_objFrmFilteredMarketWatch_m_eventGetGarnoTecNames);
-            SymbolTrend.m_eventGetNSEIndexNames += new LorvaDex_UI.CFrmStockTrend.m_objGetNSEIndexNames(
+            SymbolTrend.m_eventGetNSEIndexNames += new TickerPlant_UI.CFrmStockTrend.m_objGetNSEIndexNames(
                                                 this.m_objFrmFilteredMarketWatch_m_eventGetNSEIndexNames);
-            SymbolTrend.m_eventGetMCXSEIndexNames += new LorvaDex_UI.CFrmStockTrend.m_objGetMCXSEIndexNames(
+            SymbolTrend.m_eventGetMCXSEIndexNames += new TickerPlant_UI.CFrmStockTrend.m_objGetMCXSEIndexNames(
                                                 this.m_objFrmFilteredMarketWatch_m_eventGetMCXSEIndexNames);
             // Applying a portfolio profile in the stock trend window is passed back to this main
             // window to handle.
-            SymbolTrend.m_eventApplyPorfolioProfile += new LorvaDex_UI.CFrmStockTrend.ApplyPortfolioProfile(
+            SymbolTrend.m_eventApplyPorfolioProfile += new TickerPlant_UI.CFrmStockTrend.ApplyPortfolioProfile(
                                                 l_objFrmStockTrend_m_eventApplyPorfolioProfile);
             // The window is parented and shown only after all four lookup events are attached.
             SymbolTrend.MdiParent = this;
@@ -648,12 +648,12 @@ namespace BriroDor
             this.Refresh();
             if (0 == m_nAppInitialised)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripMenuItemMFInvestments_Click()", " Application not initialised.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripMenuItemMFInvestments_Click()", " Application not initialised.", 1);
                 return;
             }
             if (0 == m_nLoginStatus)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripMenuItemMFInvestments_Click()", " m_nLoginStatus Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripMenuItemMFInvestments_Click()", " m_nLoginStatus Failed.", 1);
                 return;
             }
             // MF investments use the corporate-info guards, but unlike book closure they switch
@@ -684,12 +684,12 @@ namespace BriroDor
             this.Refresh();
             if (0 == m_nAppInitialised)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripMenuItemDIITrading_Click()", " Application not initialised.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripMenuItemDIITrading_Click()", " Application not initialised.", 1);
                 return;
             }
             if (0 == m_nLoginStatus)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripMenuItemDIITrading_Click()", " m_nLoginStatus Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripMenuItemDIITrading_Click()", " m_nLoginStatus Failed.", 1);
                 return;
             }
             // DII trading uses the same corporate-info guards.
@@ -700,13 +700,13 @@ namespace BriroDor
             if (-1 == CheckMaxWindowsLimitInWorkSheet())
                 return;
 
-            SelveLor.LorvaDex_CorpPlus_DIITrading DIITradingWindow = new SelveLor.LorvaDex_CorpPlus_DIITrading();
+            SelveLor.TickerPlant_CorpPlus_DIITrading DIITradingWindow = new SelveLor.TickerPlant_CorpPlus_DIITrading();
             DIITradingWindow.StartPosition = FormStartPosition.CenterScreen;
             // Attach Events from Frm and Form1 level
             AttachUIFormEvents(DIITradingWindow);
             // The DII trading window takes its time stamp through its own corporate time-stamp
             // event, a different delegate type from the one the other corporate-info windows use.
-            DIITradingWindow.m_eventCorpGetTimeStamp +=new SelveLor.LorvaDex_CorpPlus_DIITrading.m_objCorpGetTimeStamp(m_objFrmDIITrading_m_eventCorpGetTimeStamp);
+            DIITradingWindow.m_eventCorpGetTimeStamp +=new SelveLor.TickerPlant_CorpPlus_DIITrading.m_objCorpGetTimeStamp(m_objFrmDIITrading_m_eventCorpGetTimeStamp);
 
             DIITradingWindow.MdiParent = this;
             DIITradingWindow.Show();
@@ -721,12 +721,12 @@ namespace BriroDor
             this.Refresh();
             if (0 == m_nAppInitialised)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripMenuItemFIIInvestments_Click()", " Application not initialised.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripMenuItemFIIInvestments_Click()", " Application not initialised.", 1);
                 return;
             }
             if (0 == m_nLoginStatus)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripMenuItemFIIInvestments_Click()", " m_nLoginStatus Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripMenuItemFIIInvestments_Click()", " m_nLoginStatus Failed.", 1);
                 return;
             }
             // FII investments use the corporate-info guards and switch column profiles off before

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using LorvaDex_UI;
+using TickerPlant_UI;
 
 namespace BriroDor
 {
@@ -23,13 +23,13 @@ namespace BriroDor
             this.Refresh();
             if (m_nAppInitialised == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripMenuItemIntradayBulkDeals_Click()", " Application not initialised.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripMenuItemIntradayBulkDeals_Click()", " Application not initialised.", 1);
                 return;
             }
 
             if (m_nLoginStatus == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripMenuItemIntradayBulkDeals_Click()", " m_nLoginStatus Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripMenuItemIntradayBulkDeals_Click()", " m_nLoginStatus Failed.", 1);
 
                 return;
             }

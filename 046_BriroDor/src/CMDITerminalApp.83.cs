@@ -2,54 +2,54 @@ using System;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.Data;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using System.Configuration.Install;
 using System.Net.Mail;
-using LorvaDex_NSE;
-using LorvaDex_BSE;
-using LorvaDex_CCIL;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_NCX;
-using LorvaDex_ICEX;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_Global;
-using LorvaDex_UI;
+using TickerPlant_NSE;
+using TickerPlant_BSE;
+using TickerPlant_CCIL;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_NCX;
+using TickerPlant_ICEX;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_Global;
+using TickerPlant_UI;
 using BelbeNor;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_CMOTSNews;
-using LorvaDex_NorviNor;
-using LorvaDex_DowJonesNews;
-using LorvaDex_TPContentsNews;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_LME;
-using LorvaDex_BSEINX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_PreciousMetal;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_Insurance;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_CMOTSNews;
+using TickerPlant_NorviNor;
+using TickerPlant_DowJonesNews;
+using TickerPlant_TPContentsNews;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_LME;
+using TickerPlant_BSEINX;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_Insurance;
 using TordaVia;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_MCX_SX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_DCE;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_MCX_SE;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_DCE;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 using TorveZo;
 using VelviNor;
 using NorviNor;
@@ -69,7 +69,7 @@ namespace BriroDor
 
         private short m_nLoginStatus;
 
-        private LorvaDex_Global.tagInfoFeedUserLogOnResponse
+        private TickerPlant_Global.tagInfoFeedUserLogOnResponse
             m_stInfoFeedUserLogOnResponse;
 
         private short m_nAppInitialised;
@@ -551,7 +551,7 @@ namespace BriroDor
                 (GeneralWindow_MDIChildrenFloatedEvent);
             f_objFrmFilteredNewsBuzz.m_eventUnFloatWindow += new CFrmFilteredNewsBuzz.m_objUnFloatWindow
                 (GeneralWindow_MDIChildrenUnFloatedEvent);
-            f_objFrmFilteredNewsBuzz.MaximizeWindowEvent += new LorvaDex_UI.frmUIBase.MaximizeWindow
+            f_objFrmFilteredNewsBuzz.MaximizeWindowEvent += new TickerPlant_UI.frmUIBase.MaximizeWindow
                 (ControlWindowSize);
             f_objFrmFilteredNewsBuzz.m_eventProcessMenuItemSaveWorkSpace += new CFrmFilteredNewsBuzz.
                 m_objProcessMenuItemSaveWorkSpace(ProcessMenuItemSaveWorkSpace);

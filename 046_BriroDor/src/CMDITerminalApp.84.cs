@@ -6,9 +6,9 @@ using NDde.Client;
 using System.Data.SqlTypes;
 
 using BriroDorApp;
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_UI;
 using SelveLor;
 using MeldaNor;
 using LorvaDex_UIFBIL;

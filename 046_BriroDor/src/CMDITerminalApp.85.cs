@@ -7,8 +7,8 @@ using System.Xml;
 using System.IO;
 
 
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 
 
 using TordaVia;

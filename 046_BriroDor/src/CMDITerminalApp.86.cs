@@ -4,11 +4,11 @@ using System.Drawing;
 using System.Windows.Forms;
 
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 using VelviNor;
 using NorviNor;
-using LorvaDex_UI;
+using TickerPlant_UI;
 using DalvaRix;
 
 using LorvaDex_UINSE;
@@ -26,14 +26,14 @@ using LorvaDex_UIComex;
 using LorvaDex_UIforex;
 
 using LorvaDex_Comex;
-using LorvaDex_NYMEX;
+using TickerPlant_NYMEX;
 using LorvaDex_UIMCX;
 
 using LorvaDex_GeneralIndicesShareMarket;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
 
-using LorvaDex_ICEX;
+using TickerPlant_ICEX;
 using LorvaDex_UIBSEINX;
 using SelveLor;
 
@@ -412,7 +412,7 @@ namespace BriroDor
                     m_objFrmAudio = new FrmSelectAudio();
                     // The audio form gets its data through this terminal's web service interface,
                     // so this event must be wired before Show.
-                    m_objFrmAudio.GetWebServiceDataEvent += new LorvaDex_UI.frmUIBase.GetWebServiceData(GetMessageFromWebServiceInterface);
+                    m_objFrmAudio.GetWebServiceDataEvent += new TickerPlant_UI.frmUIBase.GetWebServiceData(GetMessageFromWebServiceInterface);
                     m_objFrmAudio.FormClosed += new FormClosedEventHandler(m_objFrmAudio_FormClosed);
                     AttachUIFormEvents(m_objFrmAudio);
                     m_objFrmAudio.MdiParent = this;

@@ -2,67 +2,67 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 
-using LorvaDex_UI;
+using TickerPlant_UI;
 using BelbeNor;
 
-using LorvaDex_NSE;
-using LorvaDex_CCIL;
-using LorvaDex_NCX;
-using LorvaDex_Global;
-using LorvaDex_ICEX;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_BSE;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_BSEINX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_LME;
-using LorvaDex_TPContributors;
-using LorvaDex_MCX_SX;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_Tullett;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
+using TickerPlant_NSE;
+using TickerPlant_CCIL;
+using TickerPlant_NCX;
+using TickerPlant_Global;
+using TickerPlant_ICEX;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_BSE;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_BSEINX;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_LME;
+using TickerPlant_TPContributors;
+using TickerPlant_MCX_SE;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_Tullett;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
 using DalvaRix;
 using SelveLor;
-using LorvaDex_NMCE;
+using TickerPlant_NMCE;
 
-using LorvaDex_CMOTSNews;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
+using TickerPlant_CMOTSNews;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
 
-using LorvaDex_ECOIND;
+using TickerPlant_ECOIND;
 using NorviNor;
-using Lorvadex_SpreadSymbol;
+using Tickerplant_SpreadSymbol;
 
-using LorvaDex_DCE;
-using LorvaDex_NSEL;
+using TickerPlant_DCE;
+using TickerPlant_NSEL;
 using TordaVia;
 using TorveZo;
-using LorvaDex_QueryModule;
+using TickerPlant_QueryModule;
 
 namespace BriroDor
 {
@@ -128,8 +128,8 @@ namespace BriroDor
             // Each indicator has a paired send and delete broadcast request handler; both must be
             // wired, or subscriptions requested by the window are never cancelled when it stops
             // using them.
-            l_objFrmQueryModuleOutput.m_eventSendBCastRequestMovAvg += new LorvaDex_QueryModule.CFrmQueryModuleOutput.SendControlBCastRequestMovAvg(m_objFrmQueryModule_m_eventSendBCastRequestMovAvg);
-            l_objFrmQueryModuleOutput.m_eventDeleteBCastRequestMovAvg += new LorvaDex_QueryModule.CFrmQueryModuleOutput.SendDeleteBCastRequestMovAvg(m_objFrmQueryModule_m_eventDeleteBCastRequestMovAvg);
+            l_objFrmQueryModuleOutput.m_eventSendBCastRequestMovAvg += new TickerPlant_QueryModule.CFrmQueryModuleOutput.SendControlBCastRequestMovAvg(m_objFrmQueryModule_m_eventSendBCastRequestMovAvg);
+            l_objFrmQueryModuleOutput.m_eventDeleteBCastRequestMovAvg += new TickerPlant_QueryModule.CFrmQueryModuleOutput.SendDeleteBCastRequestMovAvg(m_objFrmQueryModule_m_eventDeleteBCastRequestMovAvg);
             //for DoubleEMA
             l_objFrmQueryModuleOutput.m_eventSendBCastRequestDEMA += new CFrmQueryModuleOutput.SendControlBCastRequestDEMA(m_objFrmQueryModule_m_eventSendBCastRequestDEMA);
             l_objFrmQueryModuleOutput.m_eventDeleteBCastRequestDEMA += new CFrmQueryModuleOutput.SendDeleteBCastRequestDEMA(m_objFrmQueryModule_m_eventDeleteBCastRequestDEMA); 
@@ -328,7 +328,7 @@ namespace BriroDor
             // handler, so a null field here means none is open and a fresh one is built.
             if (null == m_objFrmStrategyBuilder)
             {
-                m_objFrmStrategyBuilder = new LorvaDex_QueryModule.CFrmStrategyBuilder
+                m_objFrmStrategyBuilder = new TickerPlant_QueryModule.CFrmStrategyBuilder
                                                      (m_strUserId, "", l_bAutoRefreshDisable, bStrategyReportMenuStatus, false);
                 m_objFrmStrategyBuilder.StartPosition = FormStartPosition.CenterScreen;
                 m_objFrmStrategyBuilder.FormClosing += new FormClosingEventHandler(m_objFrmStrategyBuilder_FormClosing);
@@ -486,7 +486,7 @@ namespace BriroDor
             // creating another.
             if (null == m_objFrmOnlineHelp)
             {
-                m_objFrmOnlineHelp = new LorvaDex_UI.CFrmHelp((Int32)EnumWebPageType.ENUM_WEB_PAGE_HOME
+                m_objFrmOnlineHelp = new TickerPlant_UI.CFrmHelp((Int32)EnumWebPageType.ENUM_WEB_PAGE_HOME
                                                                               );
 
                 if (null == m_objFrmOnlineHelp)

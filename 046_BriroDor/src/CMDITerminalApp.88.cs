@@ -7,64 +7,64 @@ using System.Windows.Forms;
 using Dde;
 
 
-using LorvaDex_Global;
-using LorvaDex_UI;
-using LorvaDex_Common;
+using TickerPlant_Global;
+using TickerPlant_UI;
+using TickerPlant_Common;
 using NorviNor;
 using VelviNor;
 using SelveLor;
 using FennoRel;
-using LorvaDex_NSE;
-using LorvaDex_CCIL;
-using LorvaDex_BSE;
-using LorvaDex_NCX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_ICEX;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_LIFFE;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_ICE;
-using LorvaDex_FBIL;
-using LorvaDex_NCDEX;
+using TickerPlant_NSE;
+using TickerPlant_CCIL;
+using TickerPlant_BSE;
+using TickerPlant_NCX;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_ICEX;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_LIFFE;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_ICE;
+using TickerPlant_FBIL;
+using TickerPlant_NCDEX;
 using LorvaDex_FIMMDA_ND;
-using LorvaDex_MCX;
-using LorvaDex_LME;
-using LorvaDex_Insurance;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_MCX_SX;
-using LorvaDex_NYMEX;
-using LorvaDex_Tullett;
-using LorvaDex_BSEINX;
-using LorvaDex_PreciousMetal;
-using LorvaDex_MoneyMarket;
+using TickerPlant_MCX;
+using TickerPlant_LME;
+using TickerPlant_Insurance;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_MCX_SE;
+using TickerPlant_NYMEX;
+using TickerPlant_Tullett;
+using TickerPlant_BSEINX;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_MoneyMarket;
 using LorvaDex_BSX;
-using LorvaDex_CBOT;
-using LorvaDex_COMEX;
-using LorvaDex_CME;
-using LorvaDex_GBOT;
-using LorvaDex_NMCE;
-using LorvaDex_SMX;
+using TickerPlant_CBOT;
+using TickerPlant_COMEX;
+using TickerPlant_CME;
+using TickerPlant_GBOT;
+using TickerPlant_NMCE;
+using TickerPlant_SMX;
 using TordaVia;
-using LorvaDex_USE;
+using TickerPlant_USE;
 
 using LorvaDex_CMOTSNews_Library;
-using LorvaDex_TPContributors;
-using Lorvadex_SpreadSymbol;
+using TickerPlant_TPContributors;
+using Tickerplant_SpreadSymbol;
 
 
-using LorvaDex_BFX;
+using TickerPlant_BFX;
 
 
-using LorvaDex_NSEL;
-using LorvaDex_MutualFund;
-using LorvaDex_DowJonesNews;
-using LorvaDex_ACE;
+using TickerPlant_NSEL;
+using TickerPlant_MutualFund;
+using TickerPlant_DowJonesNews;
+using TickerPlant_ACE;
 using DalvaRix;
 using TorveZo;
-using LorvaDex_GlobalIndices;
-using LorvaDex_NorviNor;
+using TickerPlant_GlobalIndices;
+using TickerPlant_NorviNor;
 using DalvaRix.CC;
 using DalvaRix.FIMMDA_CP;
 using DalvaRix.FIMMDA_MIBOR;
@@ -74,10 +74,10 @@ using DalvaRix.OIS;
 using DalvaRix.Tullett_FX;
 using DalvaRix.DollarLIBOR;
 using DalvaRix.FIMMDA_GOI;
-using LorvaDex_DCE;
+using TickerPlant_DCE;
 using FennoRel.ResearchReport;
-using LorvaDex_ECOIND;
-using LorvaDex_AgriWatch;
+using TickerPlant_ECOIND;
+using TickerPlant_AgriWatch;
 using VelviNor.Interactive_Graphing___Charting;
 
 using System.Collections.Concurrent;
@@ -100,13 +100,13 @@ namespace BriroDor
             this.Refresh();
             if (m_nAppInitialised == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemAdvanceDeclines_Click()", " Application not initialised.");
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemAdvanceDeclines_Click()", " Application not initialised.");
                 return;
             }
 
             if (m_nLoginStatus == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemAdvanceDeclines_Click()", " m_nLoginStatus Failed.");
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemAdvanceDeclines_Click()", " m_nLoginStatus Failed.");
                 return;
             }
 
@@ -174,13 +174,13 @@ namespace BriroDor
             this.Refresh();
             if (m_nAppInitialised == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemAdvanceDeclines_Click()", " Application not initialised.");
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemAdvanceDeclines_Click()", " Application not initialised.");
                 return;
             }
 
             if (m_nLoginStatus == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemAdvanceDeclines_Click()", " m_nLoginStatus Failed.");
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemAdvanceDeclines_Click()", " m_nLoginStatus Failed.");
                 return;
             }
 
@@ -351,13 +351,13 @@ namespace BriroDor
 
             if (m_nAppInitialised == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemEquityResearchReportToolStrip_Click()", " Application not initialised.");
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemEquityResearchReportToolStrip_Click()", " Application not initialised.");
                 return;
             }
 
             if (m_nLoginStatus == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemEquityResearchReportToolStrip_Click()", " m_nLoginStatus Failed.");
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemEquityResearchReportToolStrip_Click()", " m_nLoginStatus Failed.");
                 return;
             }
 
@@ -400,13 +400,13 @@ namespace BriroDor
 
             if (m_nAppInitialised == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemCommodityResearchReportToolStrip_Click()", " Application not initialised.");
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemCommodityResearchReportToolStrip_Click()", " Application not initialised.");
                 return;
             }
 
             if (m_nLoginStatus == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemCommodityResearchReportToolStrip_Click()", " m_nLoginStatus Failed.");
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemCommodityResearchReportToolStrip_Click()", " m_nLoginStatus Failed.");
                 return;
             }
 
@@ -447,13 +447,13 @@ namespace BriroDor
 
             if (m_nAppInitialised == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemForexResearchReportToolStrip_Click()", " Application not initialised.");
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemForexResearchReportToolStrip_Click()", " Application not initialised.");
                 return;
             }
 
             if (m_nLoginStatus == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemForexResearchReportToolStrip_Click()", " m_nLoginStatus Failed.");
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemForexResearchReportToolStrip_Click()", " m_nLoginStatus Failed.");
                 return;
             }
 
@@ -492,13 +492,13 @@ namespace BriroDor
         {
             if (m_nAppInitialised == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemVALROTRAResearchReportToolStrip_Click()", " Application not initialised.");
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemVALROTRAResearchReportToolStrip_Click()", " Application not initialised.");
                 return;
             }
 
             if (m_nLoginStatus == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemVALROTRAResearchReportToolStrip_Click()", " m_nLoginStatus Failed.");
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemVALROTRAResearchReportToolStrip_Click()", " m_nLoginStatus Failed.");
                 return;
             }
 
@@ -547,13 +547,13 @@ namespace BriroDor
             this.Refresh();
             if (m_nAppInitialised == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripMenuItemUnusualsCrashers_Click()", " Application not initialised.");
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripMenuItemUnusualsCrashers_Click()", " Application not initialised.");
                 return;
             }
 
             if (m_nLoginStatus == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripMenuItemUnusualsCrashers_Click()", " m_nLoginStatus Failed.");
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripMenuItemUnusualsCrashers_Click()", " m_nLoginStatus Failed.");
                 return;
             }
 

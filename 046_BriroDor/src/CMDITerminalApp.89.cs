@@ -2,8 +2,8 @@ using System;
 using System.Xml;
 using System.Data;
 using System.Windows.Forms;
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 using System.IO;
 
 namespace BriroDor

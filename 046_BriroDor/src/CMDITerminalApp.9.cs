@@ -3,8 +3,8 @@ using System.Windows.Forms;
 using System.IO;
 using System.Data.SqlClient;
 using System.Net.Sockets;
-using LorvaDex_Common;
-using LorvaDex_GlobalIndices;
+using TickerPlant_Common;
+using TickerPlant_GlobalIndices;
 
 namespace BriroDor
 {
@@ -90,7 +90,7 @@ namespace BriroDor
                 // This is the same lock object as the pack step below. Replacing the file and
                 // packing it never overlap for this segment, and any other holder of this object
                 // waits.
-                lock (LorvaDex_NSE.CNSEDataInfo.m_objMRENSECORPBONDScrip)
+                lock (TickerPlant_NSE.CNSEDataInfo.m_objMRENSECORPBONDScrip)
                 {
                     //Replace file in the datalayer directory first. If it is not avialbe just copy the whole file downloaded.
 
@@ -286,7 +286,7 @@ namespace BriroDor
 
                 // Packing runs once, after every daily file has passed. It is under the same lock
                 // as the full-file replace.
-                lock (LorvaDex_NSE.CNSEDataInfo.m_objMRENSECORPBONDScrip)
+                lock (TickerPlant_NSE.CNSEDataInfo.m_objMRENSECORPBONDScrip)
                 {
                     strFileName = "NSECORPBONDBCASTScripMaster";
                     CDataLayer.DataLayer.PackFile(strFileName);                    
@@ -369,7 +369,7 @@ namespace BriroDor
 
                 // This is the same lock object as the DEBT pack step, so replacing the file and
                 // packing it do not overlap.
-                lock (LorvaDex_NSE.CNSEDataInfo.m_objMRENSEDEBTScrip)
+                lock (TickerPlant_NSE.CNSEDataInfo.m_objMRENSEDEBTScrip)
                 {
                     //Replace file in the datalayer directory first. If it is not avialbe just copy the whole file downloaded.
 
@@ -559,7 +559,7 @@ namespace BriroDor
                 }
 
                 // The pack runs once, after all daily files pass, under the DEBT scrip lock.
-                lock (LorvaDex_NSE.CNSEDataInfo.m_objMRENSEDEBTScrip)
+                lock (TickerPlant_NSE.CNSEDataInfo.m_objMRENSEDEBTScrip)
                 {
                     strFileName = "NSEDEBTScripMaster";
                     CDataLayer.DataLayer.PackFile(strFileName);                    
@@ -624,7 +624,7 @@ namespace BriroDor
                 }
                 // This lock object is specific to FAO scrips, so only holders of the same object
                 // are kept out during the swap.
-                lock (LorvaDex_NSE.CNSEDataInfo.m_objMRENSEFAOScrip)
+                lock (TickerPlant_NSE.CNSEDataInfo.m_objMRENSEFAOScrip)
                 {
 
                     //Replace file in the datalayer directory first. If it is not avialbe just copy the whole file downloaded.
@@ -716,7 +716,7 @@ namespace BriroDor
                     return -1;
                 }
                 // The lock is held only for the replace or copy, not for the download.
-                lock (LorvaDex_NSE.CNSEDataInfo.m_objMRENSEFAOSpreadScrip)
+                lock (TickerPlant_NSE.CNSEDataInfo.m_objMRENSEFAOSpreadScrip)
                 {
                     //Replace file in the datalayer directory first. If it is not avialbe just copy the whole file downloaded.
 

@@ -1,22 +1,22 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using System.Net.Sockets;
-using LorvaDex_UI;
-using LorvaDex_Global;
+using TickerPlant_UI;
+using TickerPlant_Global;
 using DalvaRix;
 using SelveLor;
 using VelviNor;
 using NorviNor;
-using LorvaDex_Insurance;
+using TickerPlant_Insurance;
 using TordaVia;
 using System.Configuration.Install;
 using System.Data.Sql;
 using System.Data.SqlClient;
 using System.Security.Cryptography;
-using LorvaDex_QueryModule;
-using LorvaDex_NCDEX;
+using TickerPlant_QueryModule;
+using TickerPlant_NCDEX;
 
 
 namespace BriroDor
@@ -107,8 +107,8 @@ namespace BriroDor
             l_objFrmBSEAnnouncements.StartPosition = FormStartPosition.CenterScreen;
             AttachUIFormEvents(l_objFrmBSEAnnouncements);
             l_objFrmBSEAnnouncements.m_eventGetGarnoTecNames += new CFrmBSEAnnouncements.m_objGetGarnoTecNames(m_objFrmFilteredMarketWatch_m_eventGetGarnoTecNames);
-            l_objFrmBSEAnnouncements.m_eventFloatWindow += new LorvaDex_UI.frmUIBase.m_objFloatWindow(GeneralWindow_MDIChildrenFloatedEvent);
-            l_objFrmBSEAnnouncements.m_eventUnFloatWindow += new LorvaDex_UI.frmUIBase.m_objUnFloatWindow(GeneralWindow_MDIChildrenUnFloatedEvent);
+            l_objFrmBSEAnnouncements.m_eventFloatWindow += new TickerPlant_UI.frmUIBase.m_objFloatWindow(GeneralWindow_MDIChildrenFloatedEvent);
+            l_objFrmBSEAnnouncements.m_eventUnFloatWindow += new TickerPlant_UI.frmUIBase.m_objUnFloatWindow(GeneralWindow_MDIChildrenUnFloatedEvent);
             l_objFrmBSEAnnouncements.m_eventGetProxyRegistryValues += new CFrmBSEAnnouncements.m_objGetProxyRegistryValues(GetProxyRegistryValues);
             l_objFrmBSEAnnouncements.m_eventApplyPorfolioProfile += new CFrmBSEAnnouncements.ApplyPortfolioProfile(l_objFrmBSEAnnouncement_m_eventApplyPorfolioProfile);
             l_objFrmBSEAnnouncements.MdiParent = this;
@@ -348,7 +348,7 @@ namespace BriroDor
                 // Column profiles are turned off only after all gates pass, unlike the insurance
                 // handler, which turns them off first.
                 this.EnableColumnProfile(false);
-                CFrmStockScreener l_objFrmStockScreener = new LorvaDex_UI.CFrmStockScreener();
+                CFrmStockScreener l_objFrmStockScreener = new TickerPlant_UI.CFrmStockScreener();
                 l_objFrmStockScreener.StartPosition = FormStartPosition.CenterScreen;
                 AttachUIFormEvents(l_objFrmStockScreener);
                 l_objFrmStockScreener.MdiParent = this;
@@ -424,13 +424,13 @@ namespace BriroDor
                 // Column profiles are switched off only once the window is certain to open. An
                 // early return above leaves them as they were.
                 this.EnableColumnProfile(false);
-                CFrmStrategyReport l_objFrmStratagyReport = new LorvaDex_QueryModule.CFrmStrategyReport(siteId, isStrategyReport, f_nValue, f_nScreenerType);
+                CFrmStrategyReport l_objFrmStratagyReport = new TickerPlant_QueryModule.CFrmStrategyReport(siteId, isStrategyReport, f_nValue, f_nScreenerType);
                 l_objFrmStratagyReport.m_eventGetGarnoTecNames += new CFrmStrategyReport.m_objGetGarnoTecNames(m_objFrmFilteredMarketWatch_m_eventGetGarnoTecNames);
                 l_objFrmStratagyReport.m_eventGetNSEIndexNames += new CFrmStrategyReport.m_objGetNSEIndexNames(m_objFrmFilteredMarketWatch_m_eventGetNSEIndexNames);
                 l_objFrmStratagyReport.m_eventGetMCXSEIndexNames += new CFrmStrategyReport.m_objGetMCXSEIndexNames(m_objFrmFilteredMarketWatch_m_eventGetMCXSEIndexNames);
                 l_objFrmStratagyReport.m_eventApplyPorfolioProfile += new CFrmStrategyReport.ApplyPortfolioProfile(l_objFrmStrategyReport_m_eventApplyPorfolioProfile);
                 l_objFrmStratagyReport.m_eventQRGetNSESeriesFromFTCode += new CFrmStrategyReport.m_objQRGetNSESeriesFromFTCode(l_objFrmStrategyReport_m_eventQRGetNSESeriesFromFTCode);
-                l_objFrmStratagyReport.m_eventRowDoubleClick += new LorvaDex_UI.frmUIBase.m_DelRowDoubleClick(f_objfrmMarketWatch_m_eventRowDoubleClick);
+                l_objFrmStratagyReport.m_eventRowDoubleClick += new TickerPlant_UI.frmUIBase.m_DelRowDoubleClick(f_objfrmMarketWatch_m_eventRowDoubleClick);
                 l_objFrmStratagyReport.m_eventLinked += new CFrmStrategyReport.m_DelLinked(f_objfrm_m_eventBtnClickLinked);
                 l_objFrmStratagyReport.m_eventUnlinked += new CFrmStrategyReport.m_DelUnlinked(f_objfrm_m_eventBtnClickUnlinked);
                 // The report pushes chart backtest parameters back through this handler, which
@@ -462,13 +462,13 @@ namespace BriroDor
         /// </summary>
         private void getChartBacktestInputTracker(System.Windows.Forms.Form l_objFrm, Dictionary<String, Dictionary<String, string>> f_objArrChartParameter)
         {
-            if (l_objFrm.Name == LorvaDex_QueryModule.CFrmQueryModuleOutput.GetStrategyOutputString())
+            if (l_objFrm.Name == TickerPlant_QueryModule.CFrmQueryModuleOutput.GetStrategyOutputString())
             {
-                VelviNor.CFrmSelectChart.ChartDataFreq = LorvaDex_QueryModule.CFrmQueryModuleOutput.ChartDataFreq;
+                VelviNor.CFrmSelectChart.ChartDataFreq = TickerPlant_QueryModule.CFrmQueryModuleOutput.ChartDataFreq;
             }
-            else if (l_objFrm.Name == LorvaDex_QueryModule.CFrmStrategyReport.GetStrategyReportString())
+            else if (l_objFrm.Name == TickerPlant_QueryModule.CFrmStrategyReport.GetStrategyReportString())
             {
-                VelviNor.CFrmSelectChart.ChartDataFreq = LorvaDex_QueryModule.CFrmStrategyReport.ChartDataFreq;
+                VelviNor.CFrmSelectChart.ChartDataFreq = TickerPlant_QueryModule.CFrmStrategyReport.ChartDataFreq;
             }
             // The caller's dictionary is kept by reference, not copied, and replaces any earlier
             // one. Later chart windows read this stored object.
@@ -482,10 +482,10 @@ namespace BriroDor
         private void isStrategy(System.Windows.Forms.Form l_objFrm)
         {
 
-            if (l_objFrm.Name == LorvaDex_QueryModule.CFrmQueryModuleOutput.GetStrategyOutputString())
+            if (l_objFrm.Name == TickerPlant_QueryModule.CFrmQueryModuleOutput.GetStrategyOutputString())
             {
-                VelviNor.CFrmSelectChart.IsStrategy = LorvaDex_QueryModule.CFrmQueryModuleOutput.IsStrategy;
-                if (!LorvaDex_QueryModule.CFrmQueryModuleOutput.IsStrategy)
+                VelviNor.CFrmSelectChart.IsStrategy = TickerPlant_QueryModule.CFrmQueryModuleOutput.IsStrategy;
+                if (!TickerPlant_QueryModule.CFrmQueryModuleOutput.IsStrategy)
                 {
                     // Clear is called on the stored dictionary without a null check. It relies on
                     // getChartBacktestInputTracker having stored one earlier, or on the field
@@ -494,10 +494,10 @@ namespace BriroDor
                 }
 
             }
-            else if (l_objFrm.Name == LorvaDex_QueryModule.CFrmStrategyReport.GetStrategyReportString())
+            else if (l_objFrm.Name == TickerPlant_QueryModule.CFrmStrategyReport.GetStrategyReportString())
             {
-                VelviNor.CFrmSelectChart.IsStrategy = LorvaDex_QueryModule.CFrmStrategyReport.IsStrategy;
-                if (!LorvaDex_QueryModule.CFrmStrategyReport.IsStrategy)
+                VelviNor.CFrmSelectChart.IsStrategy = TickerPlant_QueryModule.CFrmStrategyReport.IsStrategy;
+                if (!TickerPlant_QueryModule.CFrmStrategyReport.IsStrategy)
                 {
                     m_objArrChartBacktestStrategy.Clear();
                 }
@@ -543,7 +543,7 @@ namespace BriroDor
             if (!m_MenuItemEquityStockScreenerCandleStickPatterns.Enabled) return;
             if (-1 == CheckMaxWindowsLimitInWorkSheet())
                 return;
-            CFrmCandleStickPatterns l_objFrmStockScreener = new LorvaDex_QueryModule.CFrmCandleStickPatterns();
+            CFrmCandleStickPatterns l_objFrmStockScreener = new TickerPlant_QueryModule.CFrmCandleStickPatterns();
             l_objFrmStockScreener.StartPosition = FormStartPosition.CenterScreen;
             AttachUIFormEvents(l_objFrmStockScreener);
             l_objFrmStockScreener.MdiParent = this;
@@ -594,7 +594,7 @@ namespace BriroDor
                     return;
 
 
-                CFrmDailyPriceTrend l_objFrmDailyPriceTrend = new LorvaDex_UI.CFrmDailyPriceTrend();
+                CFrmDailyPriceTrend l_objFrmDailyPriceTrend = new TickerPlant_UI.CFrmDailyPriceTrend();
                 l_objFrmDailyPriceTrend.StartPosition = FormStartPosition.CenterScreen;
                 AttachUIFormEvents(l_objFrmDailyPriceTrend);
                 l_objFrmDailyPriceTrend.m_eventGetGarnoTecNames += new CFrmDailyPriceTrend.m_objGetGarnoTecNames(m_objFrmFilteredMarketWatch_m_eventGetGarnoTecNames);
@@ -646,7 +646,7 @@ namespace BriroDor
 
                 // The sender's ToString result, the clicked item's text for a menu item, tells the
                 // report which futures or options view to build.
-                CFrmLMEFuturesAndOptionReport l_objFrmLMEFutureAndOption = new LorvaDex_UI.CFrmLMEFuturesAndOptionReport(sender.ToString());
+                CFrmLMEFuturesAndOptionReport l_objFrmLMEFutureAndOption = new TickerPlant_UI.CFrmLMEFuturesAndOptionReport(sender.ToString());
 
                 l_objFrmLMEFutureAndOption.StartPosition = FormStartPosition.CenterScreen;
                 AttachUIFormEvents(l_objFrmLMEFutureAndOption);

@@ -2,7 +2,7 @@
 using System;
 using System.Windows.Forms;
 using System.Net.Sockets;
-using LorvaDex_Common;
+using TickerPlant_Common;
 #endregion
 
 
@@ -23,7 +23,7 @@ namespace BriroDor
             }
             // The pop-up is shown modeless while the worker runs, and RunWorkerCompleted closes it
             // through this field.
-            m_objFrmDownloadPopUp = new LorvaDex_UI.CFrmDownloadPopUp();
+            m_objFrmDownloadPopUp = new TickerPlant_UI.CFrmDownloadPopUp();
             m_objFrmDownloadPopUp.StartPosition = FormStartPosition.CenterParent;
             System.ComponentModel.BackgroundWorker l_objDownloadBackgroundWorker = new System.ComponentModel.BackgroundWorker();
             l_objDownloadBackgroundWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(l_objDownloadBackgroundWorker_RunWorkerCompleted);

@@ -13,10 +13,10 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
 using VelviNor;
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_QueryModule;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_QueryModule;
+using TickerPlant_UI;
 using Encoding = System.Text.Encoding;
 
 #endregion

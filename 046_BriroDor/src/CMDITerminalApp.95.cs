@@ -3,61 +3,61 @@ using System.Windows.Forms;
 using System.Drawing.Imaging;
 using System.Configuration.Install;
 using System.Xml.Serialization;
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 using DalvaRix;
 using SelveLor; 
-using LorvaDex_Global;
-using LorvaDex_NSE;
-using LorvaDex_NCX;
-using LorvaDex_ICEX;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_BSE;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_BSEINX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_PreciousMetal;//! India Forex
-using LorvaDex_INTL_FOREX;//! INTL Forex
-using LorvaDex_LME;
-using LorvaDex_TPContributors;
-using LorvaDex_MCX_SX;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
+using TickerPlant_Global;
+using TickerPlant_NSE;
+using TickerPlant_NCX;
+using TickerPlant_ICEX;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_BSE;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_BSEINX;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_PRECIOUSMETAL;//! India Forex
+using TickerPlant_INTL_FOREX;//! INTL Forex
+using TickerPlant_LME;
+using TickerPlant_TPContributors;
+using TickerPlant_MCX_SE;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
 using NorviNor;			//* for world news
 using VelviNor;			// VelviNorSoftware
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
 using TordaVia;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
 using System.Security.Principal;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_CMOTSNews;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_CMOTSNews;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 using TorveZo;
 
 namespace BriroDor
@@ -126,7 +126,7 @@ namespace BriroDor
 		
 			l_objFrmCommodityLMECashPriceReport.StartPosition = FormStartPosition.CenterScreen;
 
-            l_objFrmCommodityLMECashPriceReport.m_eventGetTimeStamp += new LorvaDex_UI.CFrmLMECashPriceReport.m_objGetTimeStamp(l_objFrmCommodityLMECashPriceReport_m_eventGetTimeStamp);            
+            l_objFrmCommodityLMECashPriceReport.m_eventGetTimeStamp += new TickerPlant_UI.CFrmLMECashPriceReport.m_objGetTimeStamp(l_objFrmCommodityLMECashPriceReport_m_eventGetTimeStamp);            
 
 			AttachUIFormEvents(l_objFrmCommodityLMECashPriceReport);
 			// IndexName is the key used to save and restore this window's position, so changing
@@ -136,9 +136,9 @@ namespace BriroDor
 			
 			// The broadcast request and delete handlers connect this window to the feed server, so
 			// the window can add and remove its own subscriptions while it is open.
-			l_objFrmCommodityLMECashPriceReport.SendEventBCastRequestEvnt += new LorvaDex_UI.CFrmLMECashPriceReport.SendEventBCastRequest(SendLMECashPriceReportBCastToInfofeedServer);
-			l_objFrmCommodityLMECashPriceReport.SendEventDelBCastRequestEvnt += new LorvaDex_UI.CFrmLMECashPriceReport.SendEventDelBCastRequest(SendLMECashPriceReportDelBCastToInfofeedServer);
-			l_objFrmCommodityLMECashPriceReport.GetLMECashPriceBCastRequestEvnt += new LorvaDex_UI.CFrmLMECashPriceReport.GetLMECashPriceBCastRequest(GetLMECashPriceBCastRecord);
+			l_objFrmCommodityLMECashPriceReport.SendEventBCastRequestEvnt += new TickerPlant_UI.CFrmLMECashPriceReport.SendEventBCastRequest(SendLMECashPriceReportBCastToInfofeedServer);
+			l_objFrmCommodityLMECashPriceReport.SendEventDelBCastRequestEvnt += new TickerPlant_UI.CFrmLMECashPriceReport.SendEventDelBCastRequest(SendLMECashPriceReportDelBCastToInfofeedServer);
+			l_objFrmCommodityLMECashPriceReport.GetLMECashPriceBCastRequestEvnt += new TickerPlant_UI.CFrmLMECashPriceReport.GetLMECashPriceBCastRequest(GetLMECashPriceBCastRecord);
 
 			// MdiParent must be set before Show so the report opens inside this terminal rather
 			// than as a top-level window.
@@ -241,7 +241,7 @@ namespace BriroDor
 			l_objFrmCommodityLMECashPriceReport.StartPosition = FormStartPosition.CenterScreen;
 
 
-            l_objFrmCommodityLMECashPriceReport.m_eventGetTimeStamp += new LorvaDex_UI.CFrmLMESummaryReport.m_objGetTimeStamp(l_objFrmCommodityLMECashPriceReport_m_eventGetTimeStamp);            
+            l_objFrmCommodityLMECashPriceReport.m_eventGetTimeStamp += new TickerPlant_UI.CFrmLMESummaryReport.m_objGetTimeStamp(l_objFrmCommodityLMECashPriceReport_m_eventGetTimeStamp);            
 
 			AttachUIFormEvents(l_objFrmCommodityLMECashPriceReport);
 			l_objFrmCommodityLMECashPriceReport.IndexName				= "LME Report - Summary"; //! For Saving Window Position
@@ -250,9 +250,9 @@ namespace BriroDor
 			// The summary window sends its broadcast request through the cash price sender but
 			// removes it through the summary delete sender; a change to either sender affects this
 			// window as well.
-			l_objFrmCommodityLMECashPriceReport.SendEventBCastRequestEvnt += new LorvaDex_UI.CFrmLMESummaryReport.SendEventBCastRequest(SendLMECashPriceReportBCastToInfofeedServer);
-			l_objFrmCommodityLMECashPriceReport.SendEventDelBCastRequestEvnt += new LorvaDex_UI.CFrmLMESummaryReport.SendEventDelBCastRequest(SendLMESummaryReportDelBCastToInfofeedServer);
-			l_objFrmCommodityLMECashPriceReport.GetLMECashPriceBCastRequestEvnt += new LorvaDex_UI.CFrmLMESummaryReport.GetLMECashPriceBCastRequest(GetLMECashPriceBCastRecord);
+			l_objFrmCommodityLMECashPriceReport.SendEventBCastRequestEvnt += new TickerPlant_UI.CFrmLMESummaryReport.SendEventBCastRequest(SendLMECashPriceReportBCastToInfofeedServer);
+			l_objFrmCommodityLMECashPriceReport.SendEventDelBCastRequestEvnt += new TickerPlant_UI.CFrmLMESummaryReport.SendEventDelBCastRequest(SendLMESummaryReportDelBCastToInfofeedServer);
+			l_objFrmCommodityLMECashPriceReport.GetLMECashPriceBCastRequestEvnt += new TickerPlant_UI.CFrmLMESummaryReport.GetLMECashPriceBCastRequest(GetLMECashPriceBCastRecord);
 
 			l_objFrmCommodityLMECashPriceReport.MdiParent = this;
 			l_objFrmCommodityLMECashPriceReport.Show();

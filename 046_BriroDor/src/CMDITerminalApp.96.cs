@@ -43,7 +43,7 @@ using TickerPlant_CMDS;
 using TickerPlant_NSEQV;
 using TickerPlant_LME;
 using TickerPlant_MCX;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 using TickerPlant_NCX;
 using TickerPlant_BSINE;
 using TickerPlant_TPDel;

@@ -6,7 +6,7 @@ namespace BriroDor
     using System.Text;
     using System.Windows;
     using System.Windows.Forms;
-    using LorvaDex_Common;
+    using TickerPlant_Common;
 
     public partial class CMDITerminalApp : Form
     {

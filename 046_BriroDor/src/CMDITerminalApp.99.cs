@@ -10,9 +10,9 @@ using System.Data.SqlClient;
 using System.Runtime.Remoting.Messaging;
 using System.Collections.Generic;
 
-using LorvaDex_Common;
-using LorvaDex_UI;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_UI;
+using TickerPlant_Global;
 
 
 namespace BriroDor
@@ -186,7 +186,7 @@ namespace BriroDor
             // PROBLEM_SERVER so that even an early exit reports something.
             CErrorLog.WriteLog(TERMINAL_FILE_NAME_FEEDPLUGININTERFACE_TERMINAL_APP, "GetPipeData()", "Process started...", (short)EnErrorIndication.LEVEL_INFORMATIONAL);
             f_strErrorMessage = "";
-            f_nResponseCode = (int)LorvaDex_UI.EnPlugInResponseCode.PROBLEM_SERVER;
+            f_nResponseCode = (int)TickerPlant_UI.EnPlugInResponseCode.PROBLEM_SERVER;
             try
             {
                 lock (m_objForSynch)
@@ -204,7 +204,7 @@ namespace BriroDor
                                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_FEEDPLUGININTERFACE_TERMINAL_APP,
                                     "GetPipeData()", "ProcessISINCodeMaster() Failed, Scrip Masters may be absent", (short)EnErrorIndication.LEVEL_INFORMATIONAL);
                                 f_strErrorMessage = TERMINAL_PLUGIN_RESPONSEMESSAGE_MASTERS_ABSENT;
-                                f_nResponseCode = (int)LorvaDex_UI.EnPlugInResponseCode.PROBLEM_SERVER;
+                                f_nResponseCode = (int)TickerPlant_UI.EnPlugInResponseCode.PROBLEM_SERVER;
                                 return -1;
                             }
                         }
@@ -608,7 +608,7 @@ namespace BriroDor
                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_FEEDPLUGININTERFACE_TERMINAL_APP, "GetPipeData()",
                                 "ProcessPortfolioInfo() Failed; Problem in Sending Broadcast Request", (short)EnErrorIndication.LEVEL_INFORMATIONAL);
                             f_strErrorMessage = TERMINAL_PLUGIN_RESPONSEMESSAGE_METHOD_FAILED;
-                            f_nResponseCode = (int)LorvaDex_UI.EnPlugInResponseCode.PROBLEM_SERVER;
+                            f_nResponseCode = (int)TickerPlant_UI.EnPlugInResponseCode.PROBLEM_SERVER;
                             return -1;
                         }
                     }
@@ -616,7 +616,7 @@ namespace BriroDor
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_FEEDPLUGININTERFACE_TERMINAL_APP, "GetPipeData()", "ISIN List is blank", (short)EnErrorIndication.LEVEL_INFORMATIONAL);
                         f_strErrorMessage = TERMINAL_PLUGIN_RESPONSEMESSAGE_INVALID_INPUT;
-                        f_nResponseCode = (int)LorvaDex_UI.EnPlugInResponseCode.PARAM_POF;
+                        f_nResponseCode = (int)TickerPlant_UI.EnPlugInResponseCode.PARAM_POF;
                         return -1;
                     }
                 }
@@ -628,7 +628,7 @@ namespace BriroDor
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_FEEDPLUGININTERFACE_TERMINAL_APP,
                     "GetPipeData()", excep.Message, (short)EnErrorIndication.LEVEL_INFORMATIONAL);
                 f_strErrorMessage = TERMINAL_PLUGIN_RESPONSEMESSAGE_METHOD_FAILED;
-                f_nResponseCode = (int)LorvaDex_UI.EnPlugInResponseCode.PROBLEM_SERVER;
+                f_nResponseCode = (int)TickerPlant_UI.EnPlugInResponseCode.PROBLEM_SERVER;
                 return -1;
             }
             CErrorLog.WriteLog(TERMINAL_FILE_NAME_FEEDPLUGININTERFACE_TERMINAL_APP, "GetPipeData()", "Process ended.", (short)EnErrorIndication.LEVEL_INFORMATIONAL);

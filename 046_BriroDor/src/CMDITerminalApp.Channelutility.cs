@@ -19,7 +19,7 @@ namespace BriroDor
             // an existing dialog only gets focus.
             if (m_nAppInitialised == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " LoadPortfolio()", " Application is not initialised.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " LoadPortfolio()", " Application is not initialised.", 1);
                 return -1;
             }
 
@@ -28,41 +28,41 @@ namespace BriroDor
             // time are ignored.
             if (m_objfrmCustomIndexPortfolio == null)
             {
-                m_objfrmCustomIndexPortfolio = new LorvaDex_UI.FrmCompSharePortfolio(m_stInfoFeedUserLogOnResponse,f_strProfileName,  f_nCheck, f_strViewType);
+                m_objfrmCustomIndexPortfolio = new TickerPlant_UI.FrmCompSharePortfolio(m_stInfoFeedUserLogOnResponse,f_strProfileName,  f_nCheck, f_strViewType);
 
                 if (m_objfrmCustomIndexPortfolio == null)
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " LoadPortfolio()", " m_objfrmCustomIndexPortfolio is Null.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " LoadPortfolio()", " m_objfrmCustomIndexPortfolio is Null.", 1);
                     return -1;
                 }
                 m_objfrmCustomIndexPortfolio.PortfolioName = f_strProfileName;
                 // Every data lookup the dialog needs, such as index names, master records, sector
                 // and group series, goes through these events back to this window. Any handler
                 // left out here means the dialog raises an event that nobody answers.
-                m_objfrmCustomIndexPortfolio.m_eventGetCustomIndexWebService += new LorvaDex_UI.FrmCompSharePortfolio.m_objGetCustomIndexWebService(GetMessageFromWebServiceInterface);
+                m_objfrmCustomIndexPortfolio.m_eventGetCustomIndexWebService += new TickerPlant_UI.FrmCompSharePortfolio.m_objGetCustomIndexWebService(GetMessageFromWebServiceInterface);
                 // The FormClosed handler is registered before ShowDialog. It must be in place
                 // before the dialog can close.
                 m_objfrmCustomIndexPortfolio.FormClosed += new FormClosedEventHandler(m_objfrmCustomIndexPortfolio_FormClosed);
-                m_objfrmCustomIndexPortfolio.m_eventProfileSearch += new LorvaDex_UI.FrmCompSharePortfolio.m_objProfileSearch(m_objfrmCustomIndexPortfolio_m_eventProfileSearch);
-                m_objfrmCustomIndexPortfolio.m_objEventGetProfileData += new LorvaDex_UI.FrmCompSharePortfolio.m_objGetProfileData(m_objfrmCustomIndexPortfolio_m_objEventGetProfileData);
-                m_objfrmCustomIndexPortfolio.m_eventProcessMenutItemWindow += new LorvaDex_UI.FrmCompSharePortfolio.m_objProcessMenuItemWindow(m_objfrmPortfolio_m_eventProcessMenutItemWindow);
-                m_objfrmCustomIndexPortfolio.m_eventGetTimeStamp += new LorvaDex_UI.FrmCompSharePortfolio.m_objGetTimeStamp(m_objfrmPortfolio_m_eventGetTimeStamp);
-                m_objfrmCustomIndexPortfolio.OnUIPictureChangeEvent += new LorvaDex_UI.FrmCompSharePortfolio.UIPictureChange(AddOrUpdateMdiChildrenZOrderHash);
-                m_objfrmCustomIndexPortfolio.MDIChildrenZOrderChangeEvent += new LorvaDex_UI.FrmCompSharePortfolio.MDIChildrenZOrderChange(GeneralWindow_MDIChildrenZOrderChangeEvent);
-                m_objfrmCustomIndexPortfolio.m_eventGetGarnoTecNames += new LorvaDex_UI.FrmCompSharePortfolio.m_objGetGarnoTecNames(m_objfrmPortfolio_m_eventGetGarnoTecNames);
-                m_objfrmCustomIndexPortfolio.m_eventGetGarnoTecMasterRecord += new LorvaDex_UI.FrmCompSharePortfolio.m_objGetGarnoTecMasterRecord(m_objfrmPortfolio_m_eventGetGarnoTecMasterRecord);
-                m_objfrmCustomIndexPortfolio.m_eventGetNSEEQIndexMasterRecord += new LorvaDex_UI.FrmCompSharePortfolio.m_objGetNSEEQIndexMasterRecord(m_objfrmPortfolio_m_eventGetNSEEQIndexMasterRecord);
-                m_objfrmCustomIndexPortfolio.m_eventGetMCXSEEQIndexMasterRecord += new LorvaDex_UI.FrmCompSharePortfolio.m_objGetMCXSEEQIndexMasterRecord(m_objfrmPortfolio_m_eventGetMCXSEEQIndexMasterRecord);
-                m_objfrmCustomIndexPortfolio.m_eventGetSectorName += new LorvaDex_UI.FrmCompSharePortfolio.m_objGetSectorName(m_objfrmPortfolio_m_eventGetSectorName);
-                m_objfrmCustomIndexPortfolio.m_eventGetSectorCode += new LorvaDex_UI.FrmCompSharePortfolio.m_objGetSectorCode(m_objfrmPortfolio_m_eventGetSectorCode);
-                m_objfrmCustomIndexPortfolio.m_eventGetBSEGroupSeries += new LorvaDex_UI.FrmCompSharePortfolio.m_objGetBSEGroupSeries(m_objfrmPortfolio_m_eventGetBSEGroupSeries);
-                m_objfrmCustomIndexPortfolio.m_eventGetNSEIndexNames += new LorvaDex_UI.FrmCompSharePortfolio.m_objGetNSEIndexNames(m_objfrmPortfolio_m_eventGetNSEIndexNames);
-                m_objfrmCustomIndexPortfolio.m_eventGetNSEEQGroupSeries += new LorvaDex_UI.FrmCompSharePortfolio.m_objGetNSEEQGroupSeries(m_objfrmPortfolio_m_eventGetNSEEQGroupSeries);
-                m_objfrmCustomIndexPortfolio.m_eventGetMCXSEEQGroupSeries += new LorvaDex_UI.FrmCompSharePortfolio.m_objGetMCXSEEQGroupSeries(m_objfrmPortfolio_m_eventGetMCXSEEQGroupSeries);
-                m_objfrmCustomIndexPortfolio.m_eventFillCustomIndex  += new LorvaDex_UI.FrmCompSharePortfolio.m_objFillCustomIndex(m_objfrmCustomIndexPortfolio_m_eventFillCustomIndex );
-                m_objfrmCustomIndexPortfolio.m_eventUpdateCustomIndex += new LorvaDex_UI.FrmCompSharePortfolio.m_objUpdateCustomIndex(m_objfrmCustomIndexPortfolio_m_eventUpdateCustomIndex);
-                m_objfrmCustomIndexPortfolio.m_eventCustomIndexApplied += new LorvaDex_UI.FrmCompSharePortfolio.m_objCustomIndexApplied(m_objfrmCustomIndexPortfolio_m_eventCustomIndexApplied);
-                m_objfrmCustomIndexPortfolio.m_eventGetMCXSEIndexNames += new LorvaDex_UI.FrmCompSharePortfolio.m_objGetMCXSEIndexNames(m_objfrmPortfolio_m_eventGetMCXSEIndexNames);
+                m_objfrmCustomIndexPortfolio.m_eventProfileSearch += new TickerPlant_UI.FrmCompSharePortfolio.m_objProfileSearch(m_objfrmCustomIndexPortfolio_m_eventProfileSearch);
+                m_objfrmCustomIndexPortfolio.m_objEventGetProfileData += new TickerPlant_UI.FrmCompSharePortfolio.m_objGetProfileData(m_objfrmCustomIndexPortfolio_m_objEventGetProfileData);
+                m_objfrmCustomIndexPortfolio.m_eventProcessMenutItemWindow += new TickerPlant_UI.FrmCompSharePortfolio.m_objProcessMenuItemWindow(m_objfrmPortfolio_m_eventProcessMenutItemWindow);
+                m_objfrmCustomIndexPortfolio.m_eventGetTimeStamp += new TickerPlant_UI.FrmCompSharePortfolio.m_objGetTimeStamp(m_objfrmPortfolio_m_eventGetTimeStamp);
+                m_objfrmCustomIndexPortfolio.OnUIPictureChangeEvent += new TickerPlant_UI.FrmCompSharePortfolio.UIPictureChange(AddOrUpdateMdiChildrenZOrderHash);
+                m_objfrmCustomIndexPortfolio.MDIChildrenZOrderChangeEvent += new TickerPlant_UI.FrmCompSharePortfolio.MDIChildrenZOrderChange(GeneralWindow_MDIChildrenZOrderChangeEvent);
+                m_objfrmCustomIndexPortfolio.m_eventGetGarnoTecNames += new TickerPlant_UI.FrmCompSharePortfolio.m_objGetGarnoTecNames(m_objfrmPortfolio_m_eventGetGarnoTecNames);
+                m_objfrmCustomIndexPortfolio.m_eventGetGarnoTecMasterRecord += new TickerPlant_UI.FrmCompSharePortfolio.m_objGetGarnoTecMasterRecord(m_objfrmPortfolio_m_eventGetGarnoTecMasterRecord);
+                m_objfrmCustomIndexPortfolio.m_eventGetNSEEQIndexMasterRecord += new TickerPlant_UI.FrmCompSharePortfolio.m_objGetNSEEQIndexMasterRecord(m_objfrmPortfolio_m_eventGetNSEEQIndexMasterRecord);
+                m_objfrmCustomIndexPortfolio.m_eventGetMCXSEEQIndexMasterRecord += new TickerPlant_UI.FrmCompSharePortfolio.m_objGetMCXSEEQIndexMasterRecord(m_objfrmPortfolio_m_eventGetMCXSEEQIndexMasterRecord);
+                m_objfrmCustomIndexPortfolio.m_eventGetSectorName += new TickerPlant_UI.FrmCompSharePortfolio.m_objGetSectorName(m_objfrmPortfolio_m_eventGetSectorName);
+                m_objfrmCustomIndexPortfolio.m_eventGetSectorCode += new TickerPlant_UI.FrmCompSharePortfolio.m_objGetSectorCode(m_objfrmPortfolio_m_eventGetSectorCode);
+                m_objfrmCustomIndexPortfolio.m_eventGetBSEGroupSeries += new TickerPlant_UI.FrmCompSharePortfolio.m_objGetBSEGroupSeries(m_objfrmPortfolio_m_eventGetBSEGroupSeries);
+                m_objfrmCustomIndexPortfolio.m_eventGetNSEIndexNames += new TickerPlant_UI.FrmCompSharePortfolio.m_objGetNSEIndexNames(m_objfrmPortfolio_m_eventGetNSEIndexNames);
+                m_objfrmCustomIndexPortfolio.m_eventGetNSEEQGroupSeries += new TickerPlant_UI.FrmCompSharePortfolio.m_objGetNSEEQGroupSeries(m_objfrmPortfolio_m_eventGetNSEEQGroupSeries);
+                m_objfrmCustomIndexPortfolio.m_eventGetMCXSEEQGroupSeries += new TickerPlant_UI.FrmCompSharePortfolio.m_objGetMCXSEEQGroupSeries(m_objfrmPortfolio_m_eventGetMCXSEEQGroupSeries);
+                m_objfrmCustomIndexPortfolio.m_eventFillCustomIndex  += new TickerPlant_UI.FrmCompSharePortfolio.m_objFillCustomIndex(m_objfrmCustomIndexPortfolio_m_eventFillCustomIndex );
+                m_objfrmCustomIndexPortfolio.m_eventUpdateCustomIndex += new TickerPlant_UI.FrmCompSharePortfolio.m_objUpdateCustomIndex(m_objfrmCustomIndexPortfolio_m_eventUpdateCustomIndex);
+                m_objfrmCustomIndexPortfolio.m_eventCustomIndexApplied += new TickerPlant_UI.FrmCompSharePortfolio.m_objCustomIndexApplied(m_objfrmCustomIndexPortfolio_m_eventCustomIndexApplied);
+                m_objfrmCustomIndexPortfolio.m_eventGetMCXSEIndexNames += new TickerPlant_UI.FrmCompSharePortfolio.m_objGetMCXSEIndexNames(m_objfrmPortfolio_m_eventGetMCXSEIndexNames);
                 // ShowDialog blocks until the dialog closes, so the return below runs only after
                 // the user has finished with it.
                 m_objfrmCustomIndexPortfolio.ShowDialog();
@@ -128,7 +128,7 @@ namespace BriroDor
 
             if (m_nLoginStatus == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemCascade_Click()", " m_nLoginStatus Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemCascade_Click()", " m_nLoginStatus Failed.", 1);
                 return;
             }
 
@@ -147,13 +147,13 @@ namespace BriroDor
                 switch (objFormTobeSet.Name)
                 {
                     case "CFrmMarketDepth":
-                        ((LorvaDex_UI.CFrmMarketDepth)objFormTobeSet).m_bMaximize = false;
+                        ((TickerPlant_UI.CFrmMarketDepth)objFormTobeSet).m_bMaximize = false;
                         break;
                     case "CfrmMarketWatch":
-                        ((LorvaDex_UI.CfrmMarketWatch)objFormTobeSet).m_bMaximize = false;
+                        ((TickerPlant_UI.CfrmMarketWatch)objFormTobeSet).m_bMaximize = false;
                         break;
                     case "CfrmArbitrageWatch":
-                        ((LorvaDex_UI.CfrmArbitrageWatch)objFormTobeSet).m_bMaximize = false;
+                        ((TickerPlant_UI.CfrmArbitrageWatch)objFormTobeSet).m_bMaximize = false;
                         break;
                     case "CFrmSelectChart":
                         ((VelviNor.CFrmSelectChart)objFormTobeSet).m_bMaximize = false;
@@ -174,7 +174,7 @@ namespace BriroDor
                         ((VelviNor.CFrmSpreadConfig)objFormTobeSet).Close();
                         break;
                     case "CFrmNewsHeadlinesFilterList":
-                        ((LorvaDex_UI.CFrmNewsHeadlinesFilterList)objFormTobeSet).Close();
+                        ((TickerPlant_UI.CFrmNewsHeadlinesFilterList)objFormTobeSet).Close();
                         break;
                     case "CFrmCompareCurve":
                         ((VelviNor.CFrmCompareCurve)objFormTobeSet).m_bMaximize = false;
@@ -187,7 +187,7 @@ namespace BriroDor
                     case "CFrmCorpSearchWindow":
                         break;
                     default:
-                        ((LorvaDex_UI.frmUIBase)objFormTobeSet).m_bMaximize = false;
+                        ((TickerPlant_UI.frmUIBase)objFormTobeSet).m_bMaximize = false;
                         break;
                 }
 
@@ -240,7 +240,7 @@ namespace BriroDor
 
             if (m_nLoginStatus == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemTileHorizontal_Click()", " m_nLoginStatus Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemTileHorizontal_Click()", " m_nLoginStatus Failed.", 1);
                 return;
             }
 
@@ -253,13 +253,13 @@ namespace BriroDor
                 switch (objFormTobeSet.Name)
                 {
                     case "CFrmMarketDepth":
-                        ((LorvaDex_UI.CFrmMarketDepth)objFormTobeSet).m_bMaximize = false;
+                        ((TickerPlant_UI.CFrmMarketDepth)objFormTobeSet).m_bMaximize = false;
                         break;
                     case "CfrmMarketWatch":
-                        ((LorvaDex_UI.CfrmMarketWatch)objFormTobeSet).m_bMaximize = false;
+                        ((TickerPlant_UI.CfrmMarketWatch)objFormTobeSet).m_bMaximize = false;
                         break;
                     case "CfrmArbitrageWatch":
-                        ((LorvaDex_UI.CfrmArbitrageWatch)objFormTobeSet).m_bMaximize = false;
+                        ((TickerPlant_UI.CfrmArbitrageWatch)objFormTobeSet).m_bMaximize = false;
                         break;
                     case "CFrmSelectChart":
                         ((VelviNor.CFrmSelectChart)objFormTobeSet).m_bMaximize = false;
@@ -280,7 +280,7 @@ namespace BriroDor
                         ((VelviNor.CFrmSpreadConfig)objFormTobeSet).Close();
                         break;
                     case "CFrmNewsHeadlinesFilterList":
-                        ((LorvaDex_UI.CFrmNewsHeadlinesFilterList)objFormTobeSet).Close();
+                        ((TickerPlant_UI.CFrmNewsHeadlinesFilterList)objFormTobeSet).Close();
                         break;
                     case "CFrmCompareCurve":
                         ((VelviNor.CFrmCompareCurve)objFormTobeSet).m_bMaximize = false;
@@ -293,7 +293,7 @@ namespace BriroDor
                     case "CFrmCorpSearchWindow":
                         break;
                     default:
-                        ((LorvaDex_UI.frmUIBase)objFormTobeSet).m_bMaximize = false;
+                        ((TickerPlant_UI.frmUIBase)objFormTobeSet).m_bMaximize = false;
                         break;
                 }
 
@@ -337,7 +337,7 @@ namespace BriroDor
 
             if (m_nLoginStatus == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemTileVertical_Click()", " m_nLoginStatus Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemTileVertical_Click()", " m_nLoginStatus Failed.", 1);
                 return;
             }
 
@@ -350,13 +350,13 @@ namespace BriroDor
                 switch (objFormTobeSet.Name)
                 {
                     case "CFrmMarketDepth":
-                        ((LorvaDex_UI.CFrmMarketDepth)objFormTobeSet).m_bMaximize = false;
+                        ((TickerPlant_UI.CFrmMarketDepth)objFormTobeSet).m_bMaximize = false;
                         break;
                     case "CfrmMarketWatch":
-                        ((LorvaDex_UI.CfrmMarketWatch)objFormTobeSet).m_bMaximize = false;
+                        ((TickerPlant_UI.CfrmMarketWatch)objFormTobeSet).m_bMaximize = false;
                         break;
                     case "CfrmArbitrageWatch":
-                        ((LorvaDex_UI.CfrmArbitrageWatch)objFormTobeSet).m_bMaximize = false;
+                        ((TickerPlant_UI.CfrmArbitrageWatch)objFormTobeSet).m_bMaximize = false;
                         break;
                     case "CFrmSelectChart":
                         ((VelviNor.CFrmSelectChart)objFormTobeSet).m_bMaximize = false;
@@ -377,7 +377,7 @@ namespace BriroDor
                         ((VelviNor.CFrmSpreadConfig)objFormTobeSet).Close();
                         break;
                     case "CFrmNewsHeadlinesFilterList":
-                        ((LorvaDex_UI.CFrmNewsHeadlinesFilterList)objFormTobeSet).Close();
+                        ((TickerPlant_UI.CFrmNewsHeadlinesFilterList)objFormTobeSet).Close();
                         break;
                     case "CFrmCompareCurve":
                         ((VelviNor.CFrmCompareCurve)objFormTobeSet).m_bMaximize = false;
@@ -390,7 +390,7 @@ namespace BriroDor
                     case "CFrmCorpSearchWindow":
                         break;
                     default:
-                        ((LorvaDex_UI.frmUIBase)objFormTobeSet).m_bMaximize = false;
+                        ((TickerPlant_UI.frmUIBase)objFormTobeSet).m_bMaximize = false;
                         break;
                 }
 
@@ -431,7 +431,7 @@ namespace BriroDor
 
             if (m_nLoginStatus == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemCloseAll_Click()", " m_nLoginStatus Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemCloseAll_Click()", " m_nLoginStatus Failed.", 1);
                 return;
             }
 
@@ -483,13 +483,13 @@ namespace BriroDor
 
             if (m_nLoginStatus == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemClose_Click()", " m_nLoginStatus Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemClose_Click()", " m_nLoginStatus Failed.", 1);
                 return;
             }
 
             if (this.ActiveMdiChild != null)
             {
-                if (this.ActiveMdiChild.Name == LorvaDex_UI.CFrmMarketDepth.GetMarketDepthString())
+                if (this.ActiveMdiChild.Name == TickerPlant_UI.CFrmMarketDepth.GetMarketDepthString())
                 {
                     if (m_objfrmMarketDepth != null)
                         m_objMarketDepthKeyInfoHashTable.Remove(m_objfrmMarketDepth.KeyInfo);
@@ -522,30 +522,30 @@ namespace BriroDor
 
             if (m_nAppInitialised == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemLogin_Click()", " Application is not initialised.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemLogin_Click()", " Application is not initialised.", 1);
                 return;
             }
 
             if (m_objFrmLogin == null)
             {
-                m_objFrmLogin = new LorvaDex_UI.CFrmLogin();
+                m_objFrmLogin = new TickerPlant_UI.CFrmLogin();
                 if (m_objFrmLogin == null)
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemLogin_Click()", " m_objFrmLogin is Null.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemLogin_Click()", " m_objFrmLogin is Null.", 1);
                     return;
                 }
                 try
                 {
 
-                    m_objFrmLogin.m_eventLoginProcess += new LorvaDex_UI.CFrmLogin.m_LoginProcess(m_objFrmLogin_m_eventLoginProcess);
+                    m_objFrmLogin.m_eventLoginProcess += new TickerPlant_UI.CFrmLogin.m_LoginProcess(m_objFrmLogin_m_eventLoginProcess);
                     m_objFrmLogin.FormClosed += new FormClosedEventHandler(m_objLorvaDexLogin_FormClosed);
-                    m_objFrmLogin.m_eventUnCompressData += new LorvaDex_UI.CFrmLogin.m_objUnCompressData(m_objFrmLogin_m_eventUnCompressData);
+                    m_objFrmLogin.m_eventUnCompressData += new TickerPlant_UI.CFrmLogin.m_objUnCompressData(m_objFrmLogin_m_eventUnCompressData);
                     try
                     {
                         // When the saved login file exists, the form opens non-modally and its
                         // login is triggered at once. Otherwise the form is shown modally and
                         // waits for the user.
-                        if (File.Exists(LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\TempLoginInfo.dat"))
+                        if (File.Exists(TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\TempLoginInfo.dat"))
                         {
 
                             m_objFrmLogin.Show();
@@ -558,7 +558,7 @@ namespace BriroDor
                     catch (Exception ex)
                     {
 
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "m_MenuItemLogin_Click()", " m_MenuItemLogin_Click " + ex.Message, 1);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "m_MenuItemLogin_Click()", " m_MenuItemLogin_Click " + ex.Message, 1);
 
                     }
                     
@@ -567,7 +567,7 @@ namespace BriroDor
                 catch (Exception ex)
                 {
 
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "m_MenuItemLogin_Click()", " m_MenuItemLogin_Click " + ex.Message, 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "m_MenuItemLogin_Click()", " m_MenuItemLogin_Click " + ex.Message, 1);
 
                 }
                
@@ -591,7 +591,7 @@ namespace BriroDor
                 return;
             if (m_nLoginStatus == 0)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemMarketwatch_Click()", " m_nLoginStatus Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemMarketwatch_Click()", " m_nLoginStatus Failed.", 1);
                 return;
             }
 
@@ -631,9 +631,9 @@ namespace BriroDor
             string sDefColProfileFromPort = "";
             // Every per-user path is built from the user ID with trailing null characters removed.
             // Without that, the path would contain embedded nulls.
-            sPortfolioPath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedUserLogOnResponse.UserId) + "\\Portfolio" + "\\Market Watch";
-            string sPrefFile = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedUserLogOnResponse.UserId) + "\\Preferences.dat";
-            string sCpPath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedUserLogOnResponse.UserId) + "\\COLUMNPROFILE";
+            sPortfolioPath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedUserLogOnResponse.UserId) + "\\Portfolio" + "\\Market Watch";
+            string sPrefFile = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedUserLogOnResponse.UserId) + "\\Preferences.dat";
+            string sCpPath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedUserLogOnResponse.UserId) + "\\COLUMNPROFILE";
             if (File.Exists(sPrefFile))
             {
                 //Read XML Configuration file
@@ -666,10 +666,10 @@ namespace BriroDor
                                         // Time format and grid settings apply globally, not only
                                         // to this window, and only when they are non-empty.
                                         if (sTimeFormatFromPref != "")
-                                            LorvaDex_UI.CUIFunctions.SetTimeFormat(sTimeFormatFromPref);
+                                            TickerPlant_UI.CUIFunctions.SetTimeFormat(sTimeFormatFromPref);
 
                                         if (sShowGridFromPref != "")
-                                            LorvaDex_UI.CUIFunctions.SetShowGrid(sShowGridFromPref);
+                                            TickerPlant_UI.CUIFunctions.SetShowGrid(sShowGridFromPref);
                                     }
                                     break;
                             }
@@ -679,7 +679,7 @@ namespace BriroDor
                 catch (Exception planException1)
                 {
 
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemMarketwatch_Click()", planException1.Message, 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemMarketwatch_Click()", planException1.Message, 1);
                     // A preferences file that fails to load or parse is deleted. The next open
                     // then starts from defaults. Values read before the failure are still used for
                     // this window.
@@ -720,16 +720,16 @@ namespace BriroDor
             if ((sDefColProfileFromPref != "") && (sDefColProfileFromPref != "NONE") && (sColumnProfileName == ""))
                 sColumnProfileName = sDefColProfileFromPref;
 
-            LorvaDex_UI.CColumnInfo stColumnInfoData = new LorvaDex_UI.CColumnInfo();
-            LorvaDex_UI.CColumnProfileReader clsColProfile = new LorvaDex_UI.CColumnProfileReader(m_stInfoFeedUserLogOnResponse, sColumnProfileName);
-            LorvaDex_UI.CMarketWatchAttribute stAttrib = new LorvaDex_UI.CMarketWatchAttribute();
+            TickerPlant_UI.CColumnInfo stColumnInfoData = new TickerPlant_UI.CColumnInfo();
+            TickerPlant_UI.CColumnProfileReader clsColProfile = new TickerPlant_UI.CColumnProfileReader(m_stInfoFeedUserLogOnResponse, sColumnProfileName);
+            TickerPlant_UI.CMarketWatchAttribute stAttrib = new TickerPlant_UI.CMarketWatchAttribute();
 
             // An empty profile name is passed through unchanged when neither source gives a usable
             // profile.
             clsColProfile.GetColumnInfo(sColumnProfileName, ref stColumnInfoData);
 
             stAttrib.ColumnProfileName = sColumnProfileName;
-            stAttrib.ShowGrid = LorvaDex_UI.CUIFunctions.ShowGrid;
+            stAttrib.ShowGrid = TickerPlant_UI.CUIFunctions.ShowGrid;
             if (nPflag == 1)
                 stAttrib.PortFolioName = sPortfolioNameInPref;
             else
@@ -746,13 +746,13 @@ namespace BriroDor
                     stAttrib.PortFolioName = "";
                     // A portfolio named in the preferences whose file is missing is reported. The
                     // window then opens with no portfolio.
-                    LorvaDex_Common.CTopMostMessageBox.Show("Portfolio Not Exist . " + sPortfolioNameInPref, "Ticker MVT™", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    TickerPlant_Common.CTopMostMessageBox.Show("Portfolio Not Exist . " + sPortfolioNameInPref, "Ticker MVT™", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     sPortfolioNameInPref = "";
                 }
             }
-            LorvaDex_UI.CfrmMarketWatch theNewMarketWatch = new LorvaDex_UI.CfrmMarketWatch(stColumnInfoData, stAttrib, 0, m_stMarketWatchProperties);
+            TickerPlant_UI.CfrmMarketWatch theNewMarketWatch = new TickerPlant_UI.CfrmMarketWatch(stColumnInfoData, stAttrib, 0, m_stMarketWatchProperties);
             theNewMarketWatch.MdiParent = this;
-            theNewMarketWatch.TickColorForBackGround = LorvaDex_UI.CUIFunctions.MktWatchTickColorForBackGround;
+            theNewMarketWatch.TickColorForBackGround = TickerPlant_UI.CUIFunctions.MktWatchTickColorForBackGround;
 
             // The delegates are multicast. Each new market watch is appended, so every open watch
             // receives window state, market data and news broadcasts.
@@ -787,7 +787,7 @@ namespace BriroDor
             // market watch.
             if (-1 == ProcessPortfolioInfo(theNewMarketWatch, sPortfolioNameInPref))
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemMarketwatch_Click()", " ProcessPortfolioInfo() Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemMarketwatch_Click()", " ProcessPortfolioInfo() Failed.", 1);
                 return;
             }
 
@@ -795,9 +795,9 @@ namespace BriroDor
 
             // The Excel button changes only for users holding privileges 19 and 21. For others it
             // keeps its previous state.
-            if (1 == LorvaDex_UI.CUIFunctions.IsUserPrivilegesAllowed(19, 21))
+            if (1 == TickerPlant_UI.CUIFunctions.IsUserPrivilegesAllowed(19, 21))
             {
-                if (true == LorvaDex_UI.CUIFunctions.ExportToExcel)
+                if (true == TickerPlant_UI.CUIFunctions.ExportToExcel)
                     m_ToolStripButtonExcel.Enabled = true;
                 else
                     m_ToolStripButtonExcel.Enabled = false;

@@ -20,7 +20,7 @@ using TickerPlant_BSEINX;
 using TickerPlant_NSECOM;
 using TickerPlant_BSECOM;
 using TickerPlant_ICEX;
-using TickerPlant_PreciousMetal;
+using TickerPlant_PRECIOUSMETAL;
 using TickerPlant_NCX;
 using TickerPlant_LME;
 using TickerPlant_DowJonesNews;
@@ -58,7 +58,7 @@ using TorveZo;
 using TordaVia;
 using SelveLor;
 using DalvaRix;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 using VelviNor;
 using NorviNor;
 
@@ -256,10 +256,10 @@ namespace BriroDor
             }
 
             CTickerPlantTPContributorsFOREXScripInfo l_objTPContributorsFOREXScripInfo;
-            CTickerPlantTPContributorsFOREXTouchline l_objTPContributorsFOREXTouchlineData;
+            CLorvaDexTPContributorsFOREXTouchline l_objTPContributorsFOREXTouchlineData;
 
             l_objTPContributorsFOREXScripInfo = new CTickerPlantTPContributorsFOREXScripInfo();
-            l_objTPContributorsFOREXTouchlineData = new CTickerPlantTPContributorsFOREXTouchline();
+            l_objTPContributorsFOREXTouchlineData = new CLorvaDexTPContributorsFOREXTouchline();
 
             // Without scrip info there is nothing to display, so this returns failure.
             if (-1 == m_objTPContributorsDataInfo.GetTPContributorFOREXMIFORScripInfo(f_btCompositeSymbol, l_objTPContributorsFOREXScripInfo))
@@ -682,10 +682,10 @@ namespace BriroDor
             }
 
             CTickerPlantTPContributorsFOREXScripInfo l_objTPContributorsFOREXScripInfo;
-            CTickerPlantTPContributorsFOREXTouchline l_objTPContributorsFOREXTouchlineData;
+            CLorvaDexTPContributorsFOREXTouchline l_objTPContributorsFOREXTouchlineData;
 
             l_objTPContributorsFOREXScripInfo = new CTickerPlantTPContributorsFOREXScripInfo();
-            l_objTPContributorsFOREXTouchlineData = new CTickerPlantTPContributorsFOREXTouchline();
+            l_objTPContributorsFOREXTouchlineData = new CLorvaDexTPContributorsFOREXTouchline();
 
             // Without scrip info there is nothing to display, so this returns failure.
             if (-1 == m_objTPContributorsDataInfo.GetTPContributorFOREXTDRScripInfo(f_btCompositeSymbol, l_objTPContributorsFOREXScripInfo))

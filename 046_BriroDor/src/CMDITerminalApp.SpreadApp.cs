@@ -2,10 +2,10 @@ using System;
 using System.Windows.Forms;
 using System.Collections;
 
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 
-using Lorvadex_SpreadSymbol;
+using Tickerplant_SpreadSymbol;
 using FennoRel;
 
 namespace BriroDor

@@ -15,64 +15,64 @@ using Microsoft.Win32;
 
 using System.Configuration.Install;
 
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_UI;
-using LorvaDex_NSE;
-using LorvaDex_CCIL;
-using LorvaDex_NCX;
-using LorvaDex_ICEX;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_BSE;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_UI;
+using TickerPlant_NSE;
+using TickerPlant_CCIL;
+using TickerPlant_NCX;
+using TickerPlant_ICEX;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_BSE;
 
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
 
-using LorvaDex_BSEINX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_LME;
-using LorvaDex_TPContributors;
-using LorvaDex_MCX_SX;
+using TickerPlant_BSEINX;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_LME;
+using TickerPlant_TPContributors;
+using TickerPlant_MCX_SE;
 
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_Tullett;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_Tullett;
 
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
 
-using LorvaDex_CMOTSNews;
+using TickerPlant_CMOTSNews;
 
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
 
-using LorvaDex_DCE;
-using Lorvadex_SpreadSymbol;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
+using TickerPlant_DCE;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
 using TorveZo;
 using TordaVia;
 using VelviNor;
@@ -106,17 +106,17 @@ namespace BriroDor
 
             ArrayList l_list_strScripInfo = new ArrayList();
 
-            LorvaDex_INTL_FOREX.CLorvaDexIntlFOREXScripInfo l_objLorvaDexINTLFOREXScripInfo;
-            LorvaDex_TPContributors.CLorvaDexTPContributorsFOREXScripInfo l_objLorvaDexTPContributorsFOREXScripInfo;
+            TickerPlant_INTL_FOREX.CTickerPlantIntlFOREXScripInfo l_objLorvaDexINTLFOREXScripInfo;
+            TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXScripInfo l_objLorvaDexTPContributorsFOREXScripInfo;
 
             switch (f_strExchange)
             {
                 case ("FOREX"):
-                    l_nInstrumentType = LorvaDex_Common.enumInstrumentTypeIndex.INTL_FOREX;
+                    l_nInstrumentType = TickerPlant_Common.enumInstrumentTypeIndex.INTL_FOREX;
                     // The same info objects are passed to every lookup in the loops below. Each
                     // zero check therefore reads whatever the most recent call left in them.
-                    l_objLorvaDexINTLFOREXScripInfo = new LorvaDex_INTL_FOREX.CLorvaDexIntlFOREXScripInfo();
-                    l_objLorvaDexTPContributorsFOREXScripInfo = new LorvaDex_TPContributors.CLorvaDexTPContributorsFOREXScripInfo();
+                    l_objLorvaDexINTLFOREXScripInfo = new TickerPlant_INTL_FOREX.CTickerPlantIntlFOREXScripInfo();
+                    l_objLorvaDexTPContributorsFOREXScripInfo = new TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXScripInfo();
 
                     string l_strDisplayScripName = "";
 
@@ -124,7 +124,7 @@ namespace BriroDor
                     {
                         case ("FWD"):
                             {
-                                l_nInstrumentSubType = LorvaDex_INTL_FOREX.enumInstrumentSubTypeIndex.FORWARD;
+                                l_nInstrumentSubType = TickerPlant_INTL_FOREX.enumInstrumentSubTypeIndex.FORWARD;
 
                                 m_objIntlFOREXDataInfo.GetIntlFOREXFwdSymbol(ref l_list_strScripInfo);
 
@@ -148,7 +148,7 @@ namespace BriroDor
                                             l_strDisplayScripName = l_list_strScripInfo[l_nCounter].ToString();
                                         }
 
-                                        l_nInstrumentSubType = LorvaDex_INTL_FOREX.enumInstrumentSubTypeIndex.FORWARD;
+                                        l_nInstrumentSubType = TickerPlant_INTL_FOREX.enumInstrumentSubTypeIndex.FORWARD;
 
                                         // This undoes the display form: trailing spaces are
                                         // trimmed, spaces become backslashes and a single 'F' is
@@ -174,8 +174,8 @@ namespace BriroDor
                                         {
                                             l_nFTCode = l_objLorvaDexINTLFOREXScripInfo.m_objLorvaDexIntlFOREXScripDetail.m_nFTCode;
 
-                                            LorvaDex_INTL_FOREX.CINTL_FOREXFwdTouchlineDetail.CreateKey(l_nInstrumentType, l_nInstrumentSubType, l_nFTCode, l_btFTCode, ref l_strKey);
-                                            LorvaDex_INTL_FOREX.CINTL_FOREXFwdTouchlineDetail.CreateBroadcastKey(l_nInstrumentType, l_nInstrumentSubType, l_nFTCode, l_btFTCode, ref l_strBroadCastKey);
+                                            TickerPlant_INTL_FOREX.CINTL_FOREXFwdTouchlineDetail.CreateKey(l_nInstrumentType, l_nInstrumentSubType, l_nFTCode, l_btFTCode, ref l_strKey);
+                                            TickerPlant_INTL_FOREX.CINTL_FOREXFwdTouchlineDetail.CreateBroadcastKey(l_nInstrumentType, l_nInstrumentSubType, l_nFTCode, l_btFTCode, ref l_strBroadCastKey);
 
                                             // Each entry is the broadcast key and the key joined
                                             // by '~'. An identical pair is added only once, and
@@ -198,7 +198,7 @@ namespace BriroDor
                                 for (int l_nCounter = 0; l_nCounter < l_list_strScripInfo.Count; l_nCounter++)
                                 {
                                     l_strDisplayScripName = l_list_strScripInfo[l_nCounter].ToString();
-                                    l_nInstrumentSubType = LorvaDex_INTL_FOREX.enumInstrumentSubTypeIndex.SPOT;
+                                    l_nInstrumentSubType = TickerPlant_INTL_FOREX.enumInstrumentSubTypeIndex.SPOT;
 
                                     string l_strFTCode = l_strDisplayScripName.TrimEnd(' ');
                                     l_nFTCode = 0;
@@ -231,8 +231,8 @@ namespace BriroDor
                                         {
                                             l_nFTCode = l_objLorvaDexINTLFOREXScripInfo.m_objLorvaDexIntlFOREXScripDetail.m_nFTCode;
 
-                                            LorvaDex_INTL_FOREX.CINTL_FOREXSpotTouchlineDetail.CreateKey(l_nInstrumentType, l_nInstrumentSubType, l_nFTCode, l_btFTCode, ref l_strKey);
-                                            LorvaDex_INTL_FOREX.CINTL_FOREXSpotTouchlineDetail.CreateBroadcastKey(l_nInstrumentType, l_nInstrumentSubType, l_nFTCode, l_btFTCode, ref l_strBroadCastKey);
+                                            TickerPlant_INTL_FOREX.CINTL_FOREXSpotTouchlineDetail.CreateKey(l_nInstrumentType, l_nInstrumentSubType, l_nFTCode, l_btFTCode, ref l_strKey);
+                                            TickerPlant_INTL_FOREX.CINTL_FOREXSpotTouchlineDetail.CreateBroadcastKey(l_nInstrumentType, l_nInstrumentSubType, l_nFTCode, l_btFTCode, ref l_strBroadCastKey);
 
                                             if (!l_strKeyList.Contains(l_strBroadCastKey + "~" + l_strKey))
                                             {
@@ -249,12 +249,12 @@ namespace BriroDor
                                             // The subtype is switched to cross-currency for this
                                             // symbol only. The next iteration sets it back to SPOT
                                             // before any key is built.
-                                            l_nInstrumentSubType = LorvaDex_TPContributors.enumInstrumentSubTypeIndex.CROSS_CURRENCY_SPOT;
+                                            l_nInstrumentSubType = TickerPlant_TPContributors.enumInstrumentSubTypeIndex.CROSS_CURRENCY_SPOT;
 
                                             // Cross-currency keys are built from the plain symbol
                                             // bytes, not from the 'S'-prefixed FT code.
-                                            LorvaDex_TPContributors.CTPContributorCrossCurrencyTouchlineDetail.CreateKey(l_nInstrumentType, l_nInstrumentSubType, l_nFTCode, l_btScripCode, ref l_strKey);
-                                            LorvaDex_TPContributors.CTPContributorCrossCurrencyTouchlineDetail.CreateBroadcastKey(l_nInstrumentType, l_nInstrumentSubType, l_nFTCode, l_btScripCode, ref l_strBroadCastKey);
+                                            TickerPlant_TPContributors.CTPContributorCrossCurrencyTouchlineDetail.CreateKey(l_nInstrumentType, l_nInstrumentSubType, l_nFTCode, l_btScripCode, ref l_strKey);
+                                            TickerPlant_TPContributors.CTPContributorCrossCurrencyTouchlineDetail.CreateBroadcastKey(l_nInstrumentType, l_nInstrumentSubType, l_nFTCode, l_btScripCode, ref l_strBroadCastKey);
 
                                             if (!l_strKeyList.Contains(l_strBroadCastKey + "~" + l_strKey))
                                             {
@@ -268,10 +268,10 @@ namespace BriroDor
                     }
                     break;
                 case ("DOMESTIC FOREX"):
-                    l_nInstrumentType = LorvaDex_Common.enumInstrumentTypeIndex.DOMESTIC_FOREX;
+                    l_nInstrumentType = TickerPlant_Common.enumInstrumentTypeIndex.DOMESTIC_FOREX;
                     // One contributor info object is shared by the forward, spot, cross-currency
                     // and TDR loops in this branch.
-                    LorvaDex_TPContributors.CLorvaDexTPContributorsFOREXScripInfo l_objLorvaDexTPConributorsFOREXScripInfo = new LorvaDex_TPContributors.CLorvaDexTPContributorsFOREXScripInfo();
+                    TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXScripInfo l_objLorvaDexTPConributorsFOREXScripInfo = new TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXScripInfo();
 
                     switch (f_strInstrumentType)
                     {
@@ -280,7 +280,7 @@ namespace BriroDor
                                 l_list_strScripInfo = new ArrayList();
 
                                 // This is New Instrument Subtype for TP Contributors i.e BFX Contributors
-                                l_nInstrumentSubType = LorvaDex_TPContributors.enumInstrumentSubTypeIndex.FWD_HEDGING;
+                                l_nInstrumentSubType = TickerPlant_TPContributors.enumInstrumentSubTypeIndex.FWD_HEDGING;
                                 m_objTPContributorsDataInfo.GetTPContributorFWDSymbol(ref l_list_strScripInfo);
 
                                 for (int l_nCounter = 0; l_nCounter < l_list_strScripInfo.Count; l_nCounter++)
@@ -300,8 +300,8 @@ namespace BriroDor
                                     {
                                         l_nFTCode = l_objLorvaDexTPConributorsFOREXScripInfo.m_objScripDetail.m_nFTCode;
 
-                                        LorvaDex_TPContributors.CTPContributorFWDTouchlineDetail.CreateKey(l_nInstrumentType, l_nInstrumentSubType, l_nFTCode, l_btFTCode, ref l_strKey);
-                                        LorvaDex_TPContributors.CTPContributorFWDTouchlineDetail.CreateBroadcastKey(l_nInstrumentType, l_nInstrumentSubType, l_nFTCode, l_btFTCode, ref l_strBroadCastKey);
+                                        TickerPlant_TPContributors.CTPContributorFWDTouchlineDetail.CreateKey(l_nInstrumentType, l_nInstrumentSubType, l_nFTCode, l_btFTCode, ref l_strKey);
+                                        TickerPlant_TPContributors.CTPContributorFWDTouchlineDetail.CreateBroadcastKey(l_nInstrumentType, l_nInstrumentSubType, l_nFTCode, l_btFTCode, ref l_strBroadCastKey);
 
                                         if (!l_strKeyList.Contains(l_strBroadCastKey + "~" + l_strKey))
                                         {
@@ -314,8 +314,8 @@ namespace BriroDor
                                 l_list_strScripInfo = new ArrayList();
                                 // A fresh info object is used here so FTCode values left by the
                                 // forward lookups cannot be read as MIFOR hits.
-                                l_objLorvaDexTPConributorsFOREXScripInfo = new LorvaDex_TPContributors.CLorvaDexTPContributorsFOREXScripInfo(); 
-                                l_nInstrumentSubType = LorvaDex_TPContributors.enumInstrumentSubTypeIndex.FOREX_MIFOR;
+                                l_objLorvaDexTPConributorsFOREXScripInfo = new TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXScripInfo(); 
+                                l_nInstrumentSubType = TickerPlant_TPContributors.enumInstrumentSubTypeIndex.FOREX_MIFOR;
                                 m_objTPContributorsDataInfo.GetTPContributorFOREXMIFORSymbol(ref l_list_strScripInfo);
 
                                 for (int l_nCounter = 0; l_nCounter < l_list_strScripInfo.Count; l_nCounter++)
@@ -330,14 +330,14 @@ namespace BriroDor
 
                                     if (l_objLorvaDexTPConributorsFOREXScripInfo.m_objScripDetail.m_nFTCode != 0)
                                     {
-                                        l_nInstrumentSubType = LorvaDex_TPContributors.enumInstrumentSubTypeIndex.FOREX_MIFOR;
+                                        l_nInstrumentSubType = TickerPlant_TPContributors.enumInstrumentSubTypeIndex.FOREX_MIFOR;
                                         l_nFTCode = l_objLorvaDexTPConributorsFOREXScripInfo.m_objScripDetail.m_nFTCode;
 
                                         // MIFOR keys take their second field from the message
                                         // header's instrument type in the lookup result, not from
                                         // l_nInstrumentSubType.
-                                        LorvaDex_TPContributors.CTPContributorFOREXMIFORTouchlineDetail.CreateKey(l_nInstrumentType, l_objLorvaDexTPConributorsFOREXScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, l_nFTCode, l_btFTCode, ref l_strKey);
-                                        LorvaDex_TPContributors.CTPContributorFOREXMIFORTouchlineDetail.CreateBroadcastKey(l_nInstrumentType, l_objLorvaDexTPConributorsFOREXScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, l_nFTCode, l_btFTCode, ref l_strBroadCastKey);
+                                        TickerPlant_TPContributors.CTPContributorFOREXMIFORTouchlineDetail.CreateKey(l_nInstrumentType, l_objLorvaDexTPConributorsFOREXScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, l_nFTCode, l_btFTCode, ref l_strKey);
+                                        TickerPlant_TPContributors.CTPContributorFOREXMIFORTouchlineDetail.CreateBroadcastKey(l_nInstrumentType, l_objLorvaDexTPConributorsFOREXScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, l_nFTCode, l_btFTCode, ref l_strBroadCastKey);
 
                                         if (!l_strKeyList.Contains(l_strBroadCastKey + "~" + l_strKey))
                                         {
@@ -349,7 +349,7 @@ namespace BriroDor
                             break;
                         case ("SPOT"):
                             {
-                                l_nInstrumentSubType = LorvaDex_TPContributors.enumInstrumentSubTypeIndex.SPOT;
+                                l_nInstrumentSubType = TickerPlant_TPContributors.enumInstrumentSubTypeIndex.SPOT;
 
                                 l_list_strScripInfo = new ArrayList();
                                 m_objTPContributorsDataInfo.GetTPContributorSpotSymbol(ref l_list_strScripInfo);
@@ -370,8 +370,8 @@ namespace BriroDor
                                         {
                                             l_nFTCode = l_objLorvaDexTPConributorsFOREXScripInfo.m_objScripDetail.m_nFTCode;
 
-                                            LorvaDex_TPContributors.CTPContributorSpotTouchlineDetail.CreateKey(l_nInstrumentType, l_nInstrumentSubType, l_nFTCode, l_btFTCode, ref l_strKey);
-                                            LorvaDex_TPContributors.CTPContributorSpotTouchlineDetail.CreateBroadcastKey(l_nInstrumentType, l_nInstrumentSubType, l_nFTCode, l_btFTCode, ref l_strBroadCastKey);
+                                            TickerPlant_TPContributors.CTPContributorSpotTouchlineDetail.CreateKey(l_nInstrumentType, l_nInstrumentSubType, l_nFTCode, l_btFTCode, ref l_strKey);
+                                            TickerPlant_TPContributors.CTPContributorSpotTouchlineDetail.CreateBroadcastKey(l_nInstrumentType, l_nInstrumentSubType, l_nFTCode, l_btFTCode, ref l_strBroadCastKey);
 
                                             if (!l_strKeyList.Contains(l_strBroadCastKey + "~" + l_strKey))
                                             {
@@ -383,7 +383,7 @@ namespace BriroDor
 
                                 // Cross-currency symbols are collected after plain spot symbols
                                 // into the same list, so "SPOT" returns both sets.
-                                l_nInstrumentSubType = LorvaDex_TPContributors.enumInstrumentSubTypeIndex.CROSS_CURRENCY_SPOT;
+                                l_nInstrumentSubType = TickerPlant_TPContributors.enumInstrumentSubTypeIndex.CROSS_CURRENCY_SPOT;
 
                                 l_list_strScripInfo = new ArrayList();
                                 m_objTPContributorsDataInfo.GetTPContributorCrossCurrencySymbol(ref l_list_strScripInfo);
@@ -402,8 +402,8 @@ namespace BriroDor
                                     {
                                         l_nFTCode = l_objLorvaDexTPConributorsFOREXScripInfo.m_objScripDetail.m_nFTCode;
 
-                                        LorvaDex_TPContributors.CTPContributorCrossCurrencyTouchlineDetail.CreateKey(l_nInstrumentType, l_nInstrumentSubType, l_nFTCode, l_btFTCode, ref l_strKey);
-                                        LorvaDex_TPContributors.CTPContributorCrossCurrencyTouchlineDetail.CreateBroadcastKey(l_nInstrumentType, l_nInstrumentSubType, l_nFTCode, l_btFTCode, ref l_strBroadCastKey);
+                                        TickerPlant_TPContributors.CTPContributorCrossCurrencyTouchlineDetail.CreateKey(l_nInstrumentType, l_nInstrumentSubType, l_nFTCode, l_btFTCode, ref l_strKey);
+                                        TickerPlant_TPContributors.CTPContributorCrossCurrencyTouchlineDetail.CreateBroadcastKey(l_nInstrumentType, l_nInstrumentSubType, l_nFTCode, l_btFTCode, ref l_strBroadCastKey);
 
                                         if (!l_strKeyList.Contains(l_strBroadCastKey + "~" + l_strKey))
                                         {
@@ -416,7 +416,7 @@ namespace BriroDor
                         // TDR is a domestic-only instrument type here. The "FOREX" branch has no
                         // TDR case, so asking it for TDR returns an empty list.
                         case ("TDR"):
-                            l_nInstrumentSubType = LorvaDex_TPContributors.enumInstrumentSubTypeIndex.TDR;
+                            l_nInstrumentSubType = TickerPlant_TPContributors.enumInstrumentSubTypeIndex.TDR;
 
                             l_list_strScripInfo = new ArrayList();
                             m_objTPContributorsDataInfo.GetTPContributorFOREXTDRSymbol(ref l_list_strScripInfo);
@@ -435,8 +435,8 @@ namespace BriroDor
                                 {
                                     l_nFTCode = l_objLorvaDexTPConributorsFOREXScripInfo.m_objScripDetail.m_nFTCode;
 
-                                    LorvaDex_TPContributors.CTPContributorFOREXTDRTouchlineDetail.CreateKey(l_nInstrumentType, l_nInstrumentSubType, l_nFTCode, l_btFTCode, ref l_strKey);
-                                    LorvaDex_TPContributors.CTPContributorFOREXTDRTouchlineDetail.CreateBroadcastKey(l_nInstrumentType, l_nInstrumentSubType, l_nFTCode, l_btFTCode, ref l_strBroadCastKey);
+                                    TickerPlant_TPContributors.CTPContributorFOREXTDRTouchlineDetail.CreateKey(l_nInstrumentType, l_nInstrumentSubType, l_nFTCode, l_btFTCode, ref l_strKey);
+                                    TickerPlant_TPContributors.CTPContributorFOREXTDRTouchlineDetail.CreateBroadcastKey(l_nInstrumentType, l_nInstrumentSubType, l_nFTCode, l_btFTCode, ref l_strBroadCastKey);
 
                                     if (!l_strKeyList.Contains(l_strBroadCastKey + "~" + l_strKey))
                                     {
@@ -471,7 +471,7 @@ namespace BriroDor
                 case ("BURSAMALAYSIA"):
                     {
                         // Declare the variables that are required
-                        LorvaDex_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo l_objLorvaDexBURSAMALAYSIAScripInfo = new LorvaDex_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo();
+                        TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo l_objLorvaDexBURSAMALAYSIAScripInfo = new TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo();
                         string l_strDisplayScripName = "";
 
                         /// Based on the Instrument Type of the BURSAMALAYSIAKeyList call the respective DLL methods
@@ -479,7 +479,7 @@ namespace BriroDor
                         {
                             // Only the commodity instrument type is handled. Any other value
                             // returns an empty list.
-                            case (LorvaDex_Common.enumInstrumentTypeIndex.BURSAMALAYSIA_COMMODITY):
+                            case (TickerPlant_Common.enumInstrumentTypeIndex.BURSAMALAYSIA_COMMODITY):
                                  m_objBURSAMALAYSIADataInfo.GetBURSAMALYSIACommodityFAOSymbolFTCode(ref l_list_strScripInfo);
                      
                                 for (int l_nCounter = 0; l_nCounter < l_list_strScripInfo.Count; l_nCounter++)
@@ -520,8 +520,8 @@ namespace BriroDor
                                     // key is the same string without the "1". For example, FTCode
                                     // 123 and symbol FAB\X give "...|1|123|FAB\X" and
                                     // "...|123|FAB\X".
-                                    string strBroadCastKey = LorvaDex_Common.enumMessageCodeIndex.TP50 + "|" + LorvaDex_Common.enumInstrumentTypeIndex.BURSAMALAYSIA_COMMODITY + "|" + 1 + "|" + l_nFTCode + "|" + l_strSymbol;
-                                    l_strKey = LorvaDex_Common.enumMessageCodeIndex.TP50 + "|" + LorvaDex_Common.enumInstrumentTypeIndex.BURSAMALAYSIA_COMMODITY + "|" + l_nFTCode + "|" + l_strSymbol; 
+                                    string strBroadCastKey = TickerPlant_Common.enumMessageCodeIndex.TP50 + "|" + TickerPlant_Common.enumInstrumentTypeIndex.BURSAMALAYSIA_COMMODITY + "|" + 1 + "|" + l_nFTCode + "|" + l_strSymbol;
+                                    l_strKey = TickerPlant_Common.enumMessageCodeIndex.TP50 + "|" + TickerPlant_Common.enumInstrumentTypeIndex.BURSAMALAYSIA_COMMODITY + "|" + l_nFTCode + "|" + l_strSymbol; 
 
                                     if (!l_strKeyList.Contains(strBroadCastKey + "~" + l_strKey))
                                     {
@@ -553,13 +553,13 @@ namespace BriroDor
                 case ("CBOT"):
                     {
                         // Declare the variables that are required
-                        LorvaDex_CBOT.CCBOTCommodityScripInfo l_objCBOTCommodityScripInfo = new LorvaDex_CBOT.CCBOTCommodityScripInfo();
+                        TickerPlant_CBOT.CCBOTCommodityScripInfo l_objCBOTCommodityScripInfo = new TickerPlant_CBOT.CCBOTCommodityScripInfo();
                         string l_strDisplayScripName = "";
 
                         /// Based on the Instrument Type of the CBOTKeyList call the respective DLL methods
                         switch (f_nInstrumentType)
                         {
-                            case (LorvaDex_Common.enumInstrumentTypeIndex.CBOT_COMMODITY):
+                            case (TickerPlant_Common.enumInstrumentTypeIndex.CBOT_COMMODITY):
                                  m_objCBOTDataInfo.GetCBOTCommoditySymbolAndFTCode(ref l_list_strScripInfo);
 
                                 for (int l_nCounter = 0; l_nCounter < l_list_strScripInfo.Count; l_nCounter++)
@@ -591,8 +591,8 @@ namespace BriroDor
 
                                     // The broadcast key carries a literal 1 between the instrument
                                     // type and the FT code. The plain key leaves it out.
-                                    string strBroadCastKey = LorvaDex_Common.enumMessageCodeIndex.TP48 + "|" + LorvaDex_Common.enumInstrumentTypeIndex.CBOT_COMMODITY + "|" + 1 + "|" + l_nFTCode + "|" + l_strSymbol;
-                                    l_strKey = LorvaDex_Common.enumMessageCodeIndex.TP48 + "|" + LorvaDex_Common.enumInstrumentTypeIndex.CBOT_COMMODITY + "|" + l_nFTCode + "|" + l_strSymbol;
+                                    string strBroadCastKey = TickerPlant_Common.enumMessageCodeIndex.TP48 + "|" + TickerPlant_Common.enumInstrumentTypeIndex.CBOT_COMMODITY + "|" + 1 + "|" + l_nFTCode + "|" + l_strSymbol;
+                                    l_strKey = TickerPlant_Common.enumMessageCodeIndex.TP48 + "|" + TickerPlant_Common.enumInstrumentTypeIndex.CBOT_COMMODITY + "|" + l_nFTCode + "|" + l_strSymbol;
 
                                     if (!l_strKeyList.Contains(strBroadCastKey + "~" + l_strKey))
                                     {
@@ -659,13 +659,13 @@ namespace BriroDor
 
             DataSet dsTemp = new DataSet();
             DataSet dsTemp1 = new DataSet();
-            LorvaDex_UI.tagInfoFeedRequestStructure l_objInfoFeedRequest = new LorvaDex_UI.tagInfoFeedRequestStructure();
+            TickerPlant_UI.tagInfoFeedRequestStructure l_objInfoFeedRequest = new TickerPlant_UI.tagInfoFeedRequestStructure();
 
             l_objInfoFeedRequest.l_btUserId = null;
             l_objInfoFeedRequest.l_btUserKey = null;
-            l_objInfoFeedRequest.l_nSegmentId = (int)LorvaDex_UI.WebServiceConstant.TPSegments.NSE_DERIVATIVES_SEGMENT;
-            l_objInfoFeedRequest.l_nInstrumentType = (int)LorvaDex_UI.WebServiceConstant.InstrumentTypes.NSE_FUTURE_INSTRUMENT;
-            l_objInfoFeedRequest.l_nMsgCode = (short)LorvaDex_UI.WebServiceConstant.MsgCode.DATED_COLUMN_REQUEST;
+            l_objInfoFeedRequest.l_nSegmentId = (int)TickerPlant_UI.WebServiceConstant.TPSegments.NSE_DERIVATIVES_SEGMENT;
+            l_objInfoFeedRequest.l_nInstrumentType = (int)TickerPlant_UI.WebServiceConstant.InstrumentTypes.NSE_FUTURE_INSTRUMENT;
+            l_objInfoFeedRequest.l_nMsgCode = (short)TickerPlant_UI.WebServiceConstant.MsgCode.DATED_COLUMN_REQUEST;
 
             XmlDocument l_xmlDocument = new XmlDocument();
             // With no resolver set, external entities and DTDs referenced by the preferences file
@@ -706,7 +706,7 @@ namespace BriroDor
                                         // d1~c1|d2~c2|d3~c3|d4~c4|d5~c5|", with a trailing '|'. A
                                         // missing attribute throws, is logged below, and leaves
                                         // the filter empty.
-                                        l_strFilter = ((int)LorvaDex_UI.WebServiceConstant.enumInstrumentFilterCategory.INSTRUMENT_SYMBOL_FILTER).ToString() + " = " + l_xmlNode.ChildNodes[0].Attributes["Column1Date"].Value.ToString() + "~" + l_xmlNode.ChildNodes[0].Attributes["DatedColumn1"].Value.ToString() + "|" + l_xmlNode.ChildNodes[0].Attributes["Column2Date"].Value.ToString() + "~" + l_xmlNode.ChildNodes[0].Attributes["DatedColumn2"].Value.ToString() + "|" + l_xmlNode.ChildNodes[0].Attributes["Column3Date"].Value.ToString() + "~" + l_xmlNode.ChildNodes[0].Attributes["DatedColumn3"].Value.ToString() + "|" + l_xmlNode.ChildNodes[0].Attributes["Column4Date"].Value.ToString() + "~" + l_xmlNode.ChildNodes[0].Attributes["DatedColumn4"].Value.ToString() + "|" + l_xmlNode.ChildNodes[0].Attributes["Column5Date"].Value.ToString() + "~" + l_xmlNode.ChildNodes[0].Attributes["DatedColumn5"].Value.ToString() + "|";
+                                        l_strFilter = ((int)TickerPlant_UI.WebServiceConstant.enumInstrumentFilterCategory.INSTRUMENT_SYMBOL_FILTER).ToString() + " = " + l_xmlNode.ChildNodes[0].Attributes["Column1Date"].Value.ToString() + "~" + l_xmlNode.ChildNodes[0].Attributes["DatedColumn1"].Value.ToString() + "|" + l_xmlNode.ChildNodes[0].Attributes["Column2Date"].Value.ToString() + "~" + l_xmlNode.ChildNodes[0].Attributes["DatedColumn2"].Value.ToString() + "|" + l_xmlNode.ChildNodes[0].Attributes["Column3Date"].Value.ToString() + "~" + l_xmlNode.ChildNodes[0].Attributes["DatedColumn3"].Value.ToString() + "|" + l_xmlNode.ChildNodes[0].Attributes["Column4Date"].Value.ToString() + "~" + l_xmlNode.ChildNodes[0].Attributes["DatedColumn4"].Value.ToString() + "|" + l_xmlNode.ChildNodes[0].Attributes["Column5Date"].Value.ToString() + "~" + l_xmlNode.ChildNodes[0].Attributes["DatedColumn5"].Value.ToString() + "|";
                                         // Only the exact text "True" counts as a default save.
                                         // "true" or "TRUE" do not.
                                         l_bIsDefault = l_xmlNode.ChildNodes[0].Attributes["IsDefaultSave"].Value.Equals("True") ? true : false;
@@ -743,18 +743,18 @@ namespace BriroDor
                 l_objInfoFeedRequest.l_btFilterCriteria = Encoding.ASCII.GetBytes(l_strFilter);
                 // A zero result means no privilege. The null dataset is still passed on to
                 // fillDataInHashTableForDatedColumn.
-                if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)LorvaDex_UI.WebServiceConstant.TPSegments.NSE_DERIVATIVES_SEGMENT, (int)LorvaDex_UI.WebServiceConstant.InstrumentTypes.NSE_FUTURE_INSTRUMENT) == 0)
+                if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_UI.WebServiceConstant.TPSegments.NSE_DERIVATIVES_SEGMENT, (int)TickerPlant_UI.WebServiceConstant.InstrumentTypes.NSE_FUTURE_INSTRUMENT) == 0)
                     dsTemp = null;
                 else
                     GetMessageFromWebServiceInterface(this, l_objInfoFeedRequest, ref dsTemp);
 
                 // The same request object is reused for the second segment. Its filter bytes and
                 // null user fields carry over unchanged.
-                l_objInfoFeedRequest.l_nSegmentId = (int)LorvaDex_UI.WebServiceConstant.TPSegments.MCX_SX_FUTURES_SEGMENT;
-                l_objInfoFeedRequest.l_nInstrumentType = (int)LorvaDex_UI.WebServiceConstant.InstrumentTypes.MCX_SX_FUTURE_INSTRUMENT;
-                l_objInfoFeedRequest.l_nMsgCode = (short)LorvaDex_UI.WebServiceConstant.MsgCode.DATED_COLUMN_REQUEST;
+                l_objInfoFeedRequest.l_nSegmentId = (int)TickerPlant_UI.WebServiceConstant.TPSegments.MCX_SX_FUTURES_SEGMENT;
+                l_objInfoFeedRequest.l_nInstrumentType = (int)TickerPlant_UI.WebServiceConstant.InstrumentTypes.MCX_SX_FUTURE_INSTRUMENT;
+                l_objInfoFeedRequest.l_nMsgCode = (short)TickerPlant_UI.WebServiceConstant.MsgCode.DATED_COLUMN_REQUEST;
 
-                if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)LorvaDex_UI.WebServiceConstant.TPSegments.MCX_SX_FUTURES_SEGMENT, (int)LorvaDex_UI.WebServiceConstant.InstrumentTypes.MCX_SX_FUTURE_INSTRUMENT) == 0)
+                if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_UI.WebServiceConstant.TPSegments.MCX_SX_FUTURES_SEGMENT, (int)TickerPlant_UI.WebServiceConstant.InstrumentTypes.MCX_SX_FUTURE_INSTRUMENT) == 0)
                     dsTemp1 = null;
                 else
                     GetMessageFromWebServiceInterface(this, l_objInfoFeedRequest, ref dsTemp1);
@@ -775,7 +775,7 @@ namespace BriroDor
             l_xmlDocument.XmlResolver = null;
             m_strPreferencesFile = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserId + "\\Preferences.dat";
 
-            LorvaDex_UI.tagInfoFeedRequestStructure l_objInfoFeedRequest = new tagInfoFeedRequestStructure();
+            TickerPlant_UI.tagInfoFeedRequestStructure l_objInfoFeedRequest = new tagInfoFeedRequestStructure();
 
             DataSet dsTemp = new DataSet();
             DataSet dsTemp1 = new DataSet();
@@ -833,19 +833,19 @@ namespace BriroDor
                                             // The NSE derivatives entry uses a literal 2 as its
                                             // instrument type. The request switch below matches
                                             // that same literal, so the two must change together.
-                                            l_arrayListDataComb.Add(((int)LorvaDex_UI.WebServiceConstant.TPSegments.NSE_DERIVATIVES_SEGMENT).ToString() + '|' + 2.ToString());
+                                            l_arrayListDataComb.Add(((int)TickerPlant_UI.WebServiceConstant.TPSegments.NSE_DERIVATIVES_SEGMENT).ToString() + '|' + 2.ToString());
                                         }
 
                                         l_boolIsNSECUR = l_xmlNode.ChildNodes[0].Attributes["IsNSECUR"].Value.Equals("True") ? true : false;
                                         if (l_boolIsNSECUR)
                                         {
-                                            l_arrayListDataComb.Add(((int)LorvaDex_UI.WebServiceConstant.TPSegments.NSE_CURRENCY_SEGMENT).ToString() + '|' + ((int)LorvaDex_UI.WebServiceConstant.InstrumentTypes.NSE_CUR_INSTRUMENT).ToString());
+                                            l_arrayListDataComb.Add(((int)TickerPlant_UI.WebServiceConstant.TPSegments.NSE_CURRENCY_SEGMENT).ToString() + '|' + ((int)TickerPlant_UI.WebServiceConstant.InstrumentTypes.NSE_CUR_INSTRUMENT).ToString());
                                         }
 
                                         l_bIsMCX = l_xmlNode.ChildNodes[0].Attributes["IsMCX"].Value.Equals("True") ? true : false;
                                         if (l_bIsMCX)
                                         {
-                                            l_arrayListDataComb.Add(((int)LorvaDex_UI.WebServiceConstant.TPSegments.MCX_BULLION).ToString() + '|' + ((int)LorvaDex_UI.WebServiceConstant.InstrumentTypes.MCX_BULLION_INSTRUMENT).ToString());
+                                            l_arrayListDataComb.Add(((int)TickerPlant_UI.WebServiceConstant.TPSegments.MCX_BULLION).ToString() + '|' + ((int)TickerPlant_UI.WebServiceConstant.InstrumentTypes.MCX_BULLION_INSTRUMENT).ToString());
                                         }
 
                                         // The dates are read even when their segment flag is
@@ -894,25 +894,25 @@ namespace BriroDor
                 // previous entry.
                 switch (l_segmentcode)
                 {
-                    case ((int)LorvaDex_UI.WebServiceConstant.TPSegments.NSE_DERIVATIVES_SEGMENT):
+                    case ((int)TickerPlant_UI.WebServiceConstant.TPSegments.NSE_DERIVATIVES_SEGMENT):
                         if (l_instrument_TYPE == 2)
                         {
-                            l_objInfoFeedRequest.l_nMsgCode = (short)LorvaDex_UI.WebServiceConstant.MsgCode.NSE_FAO_HISTORICAL_DATA_REQUEST;
-                            l_strFilter = ((int)LorvaDex_UI.WebServiceConstant.enumInstrumentFilterCategory.INSTRUMENT_SYMBOL_FILTER).ToString() + " = " + l_strSelNSE;
+                            l_objInfoFeedRequest.l_nMsgCode = (short)TickerPlant_UI.WebServiceConstant.MsgCode.NSE_FAO_HISTORICAL_DATA_REQUEST;
+                            l_strFilter = ((int)TickerPlant_UI.WebServiceConstant.enumInstrumentFilterCategory.INSTRUMENT_SYMBOL_FILTER).ToString() + " = " + l_strSelNSE;
                         }
                         break;
-                    case ((int)LorvaDex_UI.WebServiceConstant.TPSegments.NSE_CURRENCY_SEGMENT):
-                        if (l_instrument_TYPE == (int)LorvaDex_UI.WebServiceConstant.InstrumentTypes.NSE_CUR_INSTRUMENT)
+                    case ((int)TickerPlant_UI.WebServiceConstant.TPSegments.NSE_CURRENCY_SEGMENT):
+                        if (l_instrument_TYPE == (int)TickerPlant_UI.WebServiceConstant.InstrumentTypes.NSE_CUR_INSTRUMENT)
                         {
-                            l_objInfoFeedRequest.l_nMsgCode = (short)LorvaDex_UI.WebServiceConstant.MsgCode.NCX_FAO_HISTORICAL_DATA_REQUEST;
-                            l_strFilter = ((int)LorvaDex_UI.WebServiceConstant.enumInstrumentFilterCategory.INSTRUMENT_SYMBOL_FILTER).ToString() + " = " + l_strSelNCX;
+                            l_objInfoFeedRequest.l_nMsgCode = (short)TickerPlant_UI.WebServiceConstant.MsgCode.NCX_FAO_HISTORICAL_DATA_REQUEST;
+                            l_strFilter = ((int)TickerPlant_UI.WebServiceConstant.enumInstrumentFilterCategory.INSTRUMENT_SYMBOL_FILTER).ToString() + " = " + l_strSelNCX;
                         }
                         break;
-                    case ((int)LorvaDex_UI.WebServiceConstant.TPSegments.MCX_BULLION):
-                        if (l_instrument_TYPE == (int)LorvaDex_UI.WebServiceConstant.InstrumentTypes.MCX_BULLION_INSTRUMENT)
+                    case ((int)TickerPlant_UI.WebServiceConstant.TPSegments.MCX_BULLION):
+                        if (l_instrument_TYPE == (int)TickerPlant_UI.WebServiceConstant.InstrumentTypes.MCX_BULLION_INSTRUMENT)
                         {
-                            l_objInfoFeedRequest.l_nMsgCode = (short)LorvaDex_UI.WebServiceConstant.MsgCode.MCX_HISTORICAL_DATA_REQUEST;
-                            l_strFilter = ((int)LorvaDex_UI.WebServiceConstant.enumInstrumentFilterCategory.INSTRUMENT_SYMBOL_FILTER).ToString() + " = " + l_strSelMCXDate;
+                            l_objInfoFeedRequest.l_nMsgCode = (short)TickerPlant_UI.WebServiceConstant.MsgCode.MCX_HISTORICAL_DATA_REQUEST;
+                            l_strFilter = ((int)TickerPlant_UI.WebServiceConstant.enumInstrumentFilterCategory.INSTRUMENT_SYMBOL_FILTER).ToString() + " = " + l_strSelMCXDate;
                         }
                         break;
 
@@ -929,7 +929,7 @@ namespace BriroDor
 
                 switch (l_segmentcode)
                 {
-                    case ((int)LorvaDex_UI.WebServiceConstant.TPSegments.NSE_DERIVATIVES_SEGMENT):
+                    case ((int)TickerPlant_UI.WebServiceConstant.TPSegments.NSE_DERIVATIVES_SEGMENT):
                         // A segment counts as loaded only if its first table has at least one row.
                         // MCX sets no status flag.
                         if (dsTemp != null && dsTemp.Tables.Count > 0 && dsTemp.Tables[0].Rows.Count > 0)
@@ -938,7 +938,7 @@ namespace BriroDor
                         }
                         break;
 
-                    case ((int)LorvaDex_UI.WebServiceConstant.TPSegments.NSE_CURRENCY_SEGMENT):
+                    case ((int)TickerPlant_UI.WebServiceConstant.TPSegments.NSE_CURRENCY_SEGMENT):
                         if (dsTemp != null && dsTemp.Tables.Count > 0 && dsTemp.Tables[0].Rows.Count > 0)
                         {
                             m_bNCXFAODataStatus = true;

@@ -4,58 +4,58 @@ using System.Collections.Generic;
 using System.ComponentModel.Design;
 using System.Configuration.Install;
 using System.Windows.Forms;
-using LorvaDex_Common;
-using LorvaDex_UI;
-using LorvaDex_Global;
-using LorvaDex_NSE;
-using LorvaDex_MCX;
-using LorvaDex_ICEX;
-using LorvaDex_NCDEX;
-using LorvaDex_CCIL;
-using LorvaDex_Tullett;
+using TickerPlant_Common;
+using TickerPlant_UI;
+using TickerPlant_Global;
+using TickerPlant_NSE;
+using TickerPlant_MCX;
+using TickerPlant_ICEX;
+using TickerPlant_NCDEX;
+using TickerPlant_CCIL;
+using TickerPlant_Tullett;
 using LorvaDex_Global_Indices;
-using LorvaDex_MutualFund;
-using LorvaDex_NCX;
-using LorvaDex_BSE;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_TPContributors;
-using LorvaDex_LME;
-using LorvaDex_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_NCX;
+using TickerPlant_BSE;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_TPContributors;
+using TickerPlant_LME;
+using TickerPlant_MoneyMarket;
 using LorvaDex_TPContents;
-using LorvaDex_Insurance;
-using LorvaDex_MCX_SX;
+using TickerPlant_Insurance;
+using TickerPlant_MCX_SE;
 using LorvaDex_DowJones;
-using LorvaDex_NorviNor;
-using LorvaDex_SGX;
-using LorvaDex_AgriWatch;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_CMOTSNews;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_FIMMDA;
-using LorvaDex_GlobalIndices;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using LorvaDex_FBIL;
-using Lorvadex_SpreadSymbol;
-using LorvaDex_BSEINX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
-using LorvaDex_NSEL;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
+using TickerPlant_NorviNor;
+using TickerPlant_SGX;
+using TickerPlant_AgriWatch;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_CMOTSNews;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_FIMMDA;
+using TickerPlant_GlobalIndices;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using TickerPlant_FBIL;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_BSEINX;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+using TickerPlant_NSEL;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
 using TorveZo;
 using TordaVia;
 using VelviNor;
@@ -88,7 +88,7 @@ namespace BriroDor
         /// <param name="f_nArrayExpiryDates">
         /// ArrayList containing all Expiry Dates for specified segment and instrument.
         /// </param>
-        private void m_objfrmPortfolio_m_eventGetExpiry(CLorvaDexPortFolioInfo f_objLorvaDexPortfolioInfo,
+        private void m_objfrmPortfolio_m_eventGetExpiry(CTickerPlantPortFolioInfo f_objLorvaDexPortfolioInfo,
                                                             string f_strSymbol,                                                           
                                                             ref ArrayList f_nArrayExpiryDates )
         {
@@ -150,7 +150,7 @@ namespace BriroDor
                             short nIsExpired = 1;
                             // A failed check is only logged. The date is then judged by whatever
                             // nIsExpired holds afterwards.
-                            if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(2, m_nTimeStamp, s, ref nIsExpired))
+                            if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(2, m_nTimeStamp, s, ref nIsExpired))
                             {
                                 CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for MCX Failed.",
                                                         1);
@@ -179,7 +179,7 @@ namespace BriroDor
                         foreach (int s in f_nArrayExpiryDates)
                         {
                             short nIsExpired = 1;
-                            if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(66, m_nTimeStamp, s, ref nIsExpired))
+                            if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(66, m_nTimeStamp, s, ref nIsExpired))
                             {
                                 CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for ICEX Failed.",
                                                         1);
@@ -227,7 +227,7 @@ namespace BriroDor
                         foreach (int s in f_nArrayExpiryDates)
                         {
                             short nIsExpired = 1;
-                            if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(9, m_nTimeStamp, s, ref nIsExpired))
+                            if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(9, m_nTimeStamp, s, ref nIsExpired))
                             {
                                 CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for NCDEX Failed.",
                                                         1);
@@ -255,7 +255,7 @@ namespace BriroDor
                         foreach (int s in f_nArrayExpiryDates)
                         {
                             short nIsExpired = 1;
-                            if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(5, m_nTimeStamp, s, ref nIsExpired))
+                            if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(5, m_nTimeStamp, s, ref nIsExpired))
                             {
                                 CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for NCDEX Failed.",
                                                         1);
@@ -282,7 +282,7 @@ namespace BriroDor
                         foreach (int s in f_nArrayExpiryDates)
                         {
                             short nIsExpired = 1;
-                            if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(8, m_nTimeStamp, s, ref nIsExpired))
+                            if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(8, m_nTimeStamp, s, ref nIsExpired))
                             {
                                 CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for NCDEX Failed.",
                                                         1);
@@ -314,7 +314,7 @@ namespace BriroDor
                                     foreach (int s in f_nArrayExpiryDates)
                                     {
                                         short nIsExpired = 1;
-                                        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(4, m_nTimeStamp, s, ref nIsExpired))
+                                        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(4, m_nTimeStamp, s, ref nIsExpired))
                                         {
                                             CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for NSE Failed.",
                                                         1);
@@ -346,7 +346,7 @@ namespace BriroDor
                                         // field is not numeric. That exception is not caught here.
                                         int nExptDt = Convert.ToInt32(i.Split('|')[0]);
                                         short nIsExpired = 1;
-                                        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(4, m_nTimeStamp, nExptDt, ref nIsExpired))
+                                        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(4, m_nTimeStamp, nExptDt, ref nIsExpired))
                                         {
                                             CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for NSE Failed.",
                                                         1);
@@ -375,7 +375,7 @@ namespace BriroDor
                         foreach (int s in f_nArrayExpiryDates)
                         {
                             short nIsExpired = 1;
-                            if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(7, m_nTimeStamp, s, ref nIsExpired))
+                            if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(7, m_nTimeStamp, s, ref nIsExpired))
                             {
                                 CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for LME Failed.",
                                                         1);
@@ -407,7 +407,7 @@ namespace BriroDor
                                     foreach (int s in f_nArrayExpiryDates)
                                     {
                                         short nIsExpired = 1;
-                                        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(34, m_nTimeStamp, s, ref nIsExpired))
+                                        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(34, m_nTimeStamp, s, ref nIsExpired))
                                         {
                                             CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for MCXSE FAO Failed.",
                                                         1);
@@ -431,7 +431,7 @@ namespace BriroDor
                                     foreach (int s in f_nArrayExpiryDates)
                                     {
                                         short nIsExpired = 1;
-                                        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(34, m_nTimeStamp, s, ref nIsExpired))
+                                        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(34, m_nTimeStamp, s, ref nIsExpired))
                                         {
                                             CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for MCXSE IRD Failed.",
                                                       1);
@@ -455,7 +455,7 @@ namespace BriroDor
                                     foreach (int s in f_nArrayExpiryDates)
                                     {
                                         short nIsExpired = 1;
-                                        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(34, m_nTimeStamp, s, ref nIsExpired))
+                                        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(34, m_nTimeStamp, s, ref nIsExpired))
                                         {
                                             CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for MCXSE DER Failed.",
                                                       1);
@@ -491,7 +491,7 @@ namespace BriroDor
                                     foreach (int s in f_nArrayExpiryDates)
                                     {
                                         short nIsExpired = 1;
-                                        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(35, m_nTimeStamp, s, ref nIsExpired))
+                                        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(35, m_nTimeStamp, s, ref nIsExpired))
                                         {
                                             CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for NCX Failed.",
                                                         1);
@@ -514,7 +514,7 @@ namespace BriroDor
                                     foreach (int s in f_nArrayExpiryDates)
                                     {
                                         short nIsExpired = 1;
-                                        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(35, m_nTimeStamp, s, ref nIsExpired))
+                                        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(35, m_nTimeStamp, s, ref nIsExpired))
                                         {
                                             CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for NCX Failed.",
                                                         1);
@@ -549,7 +549,7 @@ namespace BriroDor
                                         // non-numeric entry throws FormatException.
                                         int nExptDt = Convert.ToInt32(i);
                                         short nIsExpired = 1;
-                                        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(24, m_nTimeStamp, nExptDt, ref nIsExpired))
+                                        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(24, m_nTimeStamp, nExptDt, ref nIsExpired))
                                         {
                                             CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for CCIL Failed.",
                                                         1);
@@ -580,7 +580,7 @@ namespace BriroDor
                         foreach (int s in f_nArrayExpiryDates)
                         {
                             short nIsExpired = 1;
-                            if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(45, m_nTimeStamp, s, ref nIsExpired))
+                            if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(45, m_nTimeStamp, s, ref nIsExpired))
                             {
                                 CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for SGX Failed.",
                                                         1);
@@ -664,7 +664,7 @@ namespace BriroDor
                         {
 
                             short nIsExpired = 1;
-                            if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(46, m_nTimeStamp, s, ref nIsExpired))
+                            if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(46, m_nTimeStamp, s, ref nIsExpired))
                             {
                                 CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for ICE Futures Failed.",
                                                         1);
@@ -702,7 +702,7 @@ namespace BriroDor
                         {
 
                             short nIsExpired = 1;
-                            if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(15, m_nTimeStamp, s, ref nIsExpired))
+                            if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(15, m_nTimeStamp, s, ref nIsExpired))
                             {
                                 CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for ICE Futures Failed.",
                                                         1);
@@ -754,7 +754,7 @@ namespace BriroDor
                         {
 
                             short nIsExpired = 1;
-                            if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(46, m_nTimeStamp, s, ref nIsExpired))
+                            if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(46, m_nTimeStamp, s, ref nIsExpired))
                             {
                                 CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for ICE Futures Failed.",
                                                         1);
@@ -808,7 +808,7 @@ namespace BriroDor
                         {
 
                             short nIsExpired = 1;
-                            if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(49, m_nTimeStamp, s, ref nIsExpired))
+                            if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(49, m_nTimeStamp, s, ref nIsExpired))
                             {
                                 CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for ICE Futures Failed.",
                                                         1);
@@ -882,7 +882,7 @@ namespace BriroDor
                         {
 
                             short nIsExpired = 1;
-                            if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(50, m_nTimeStamp, s, ref nIsExpired))
+                            if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(50, m_nTimeStamp, s, ref nIsExpired))
                             {
                                 CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for BURSA MALAYSIA Failed.",
                                                         1);
@@ -924,7 +924,7 @@ namespace BriroDor
 
                                         // A zero date skips CheckForExpiry. nIsExpired then stays
                                         // 1, so a zero entry is never collected.
-                                        if ((0 != s) && (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(10, m_nTimeStamp, s, ref nIsExpired)))
+                                        if ((0 != s) && (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(10, m_nTimeStamp, s, ref nIsExpired)))
                                         {
                                             CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for DGCX Failed.",
                                                         1);
@@ -952,7 +952,7 @@ namespace BriroDor
                                     foreach (int s in f_nArrayExpiryDates)
                                     {
                                         short nIsExpired = 1;
-                                        if ((0 != s) && (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(10, m_nTimeStamp, s, ref nIsExpired)))
+                                        if ((0 != s) && (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(10, m_nTimeStamp, s, ref nIsExpired)))
                                         {
                                             CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for DGCX Failed.",
                                                         1);
@@ -983,7 +983,7 @@ namespace BriroDor
                         {                           
                             short nIsExpired = 1;
                             // LIFFE dates are checked with segment code 5.
-                            if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(5, m_nTimeStamp, s, ref nIsExpired))
+                            if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(5, m_nTimeStamp, s, ref nIsExpired))
                             {
                                 CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for NCDEX Failed.",
                                                         1);
@@ -1012,7 +1012,7 @@ namespace BriroDor
                         foreach (int s in f_nArrayExpiryDates)
                         {
                             short nIsExpired = 1;
-                            if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(52, m_nTimeStamp, s, ref nIsExpired))
+                            if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(52, m_nTimeStamp, s, ref nIsExpired))
                             {
                                 CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for SMX Failed.",
                                             1);
@@ -1040,7 +1040,7 @@ namespace BriroDor
                         foreach (int s in f_nArrayExpiryDates)
                         {
                             short nIsExpired = 1;
-                            if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(55, m_nTimeStamp, s, ref nIsExpired))
+                            if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(55, m_nTimeStamp, s, ref nIsExpired))
                             {
                                 CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for GBOT Failed.",
                                             1);
@@ -1068,7 +1068,7 @@ namespace BriroDor
                         foreach (int s in f_nArrayExpiryDates)
                         {
                             short nIsExpired = 1;
-                            if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(56, m_nTimeStamp, s, ref nIsExpired))
+                            if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(56, m_nTimeStamp, s, ref nIsExpired))
                             {
                                 CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for BFX Failed.",
                                             1);
@@ -1103,7 +1103,7 @@ namespace BriroDor
                                     foreach (int s in f_nArrayExpiryDates)
                                     {
                                         short nIsExpired = 1;
-                                        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(36, m_nTimeStamp, s, ref nIsExpired))
+                                        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(36, m_nTimeStamp, s, ref nIsExpired))
                                         {
                                             CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for USE FAO Failed.",
                                                             1);
@@ -1140,7 +1140,7 @@ namespace BriroDor
                                     foreach (int s in f_nArrayExpiryDates)
                                     {
                                         short nIsExpired = 1;
-                                        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(64, m_nTimeStamp, s, ref nIsExpired))
+                                        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(64, m_nTimeStamp, s, ref nIsExpired))
                                         {
                                             CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for BSEINX Failed.",
                                                             1);
@@ -1169,7 +1169,7 @@ namespace BriroDor
                         foreach (int s in f_nArrayExpiryDates)
                         {
                             short nIsExpired = 1;
-                            if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(57, m_nTimeStamp, s, ref nIsExpired))
+                            if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(57, m_nTimeStamp, s, ref nIsExpired))
                             {
                                 CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for DCE Failed.",
                                                         1);
@@ -1195,7 +1195,7 @@ namespace BriroDor
                         foreach (int s in f_nArrayExpiryDates)
                         {
                             short nIsExpired = 1;
-                            if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(60, m_nTimeStamp, s, ref nIsExpired))
+                            if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(60, m_nTimeStamp, s, ref nIsExpired))
                             {
                                 CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for ACE Failed.",
                                             1);
@@ -1230,7 +1230,7 @@ namespace BriroDor
                                     foreach (int s in f_nArrayExpiryDates)
                                     {
                                         short nIsExpired = 1;
-                                        if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(68, m_nTimeStamp, s, ref nIsExpired))
+                                        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(68, m_nTimeStamp, s, ref nIsExpired))
                                         {
                                             CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for NSECOM Failed.",
                                                             1);
@@ -1265,7 +1265,7 @@ namespace BriroDor
                         foreach (int s in f_nArrayExpiryDates)
                         {
                             short nIsExpired = 1;
-                            if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(69, m_nTimeStamp, s, ref nIsExpired))
+                            if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(69, m_nTimeStamp, s, ref nIsExpired))
                             {
                                 CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for BSECOM Failed.",
                                                         1);

@@ -1,10 +1,10 @@
 using System;
 using System.Windows.Forms;
-using LorvaDex_UI;
+using TickerPlant_UI;
 using System.IO;
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_BURSAMALAYSIA;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_BURSAMALAYSIA;
 
 namespace BriroDor
 {

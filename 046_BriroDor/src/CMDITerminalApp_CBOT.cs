@@ -15,7 +15,7 @@ namespace BriroDor
         /// <summary>
         /// Process the CBOT Scrip Touchline for the given Scrip
         /// </summary>
-        public Int16 ProcessCBOTCommodityTouchlineScrip(LorvaDex_UI.IGeneralUIWindow f_objGeneralUIWindow, int f_nFTCode, byte[] f_btExchangeSymbol, int f_nContractType)
+        public Int16 ProcessCBOTCommodityTouchlineScrip(TickerPlant_UI.IGeneralUIWindow f_objGeneralUIWindow, int f_nFTCode, byte[] f_btExchangeSymbol, int f_nContractType)
         {
             // Without the exchange privilege the method returns 0, the same value as success, so
             // callers cannot tell a skipped snapshot from a delivered one.
@@ -24,30 +24,30 @@ namespace BriroDor
 
             int nExpiryDate = 0;
             Int16 nReturn = 1;
-            LorvaDex_CBOT.CLorvaDexCBOTScripInfo objLorvaDexCBOTScripInfo = new LorvaDex_CBOT.CLorvaDexCBOTScripInfo();
-            LorvaDex_CBOT.CLorvaDexCBOTTouchline objInfoFeedCBOTTouchline = new LorvaDex_CBOT.CLorvaDexCBOTTouchline();
+            TickerPlant_CBOT.CLorvaDexCBOTScripInfo objLorvaDexCBOTScripInfo = new TickerPlant_CBOT.CLorvaDexCBOTScripInfo();
+            TickerPlant_CBOT.CLorvaDexCBOTTouchline objInfoFeedCBOTTouchline = new TickerPlant_CBOT.CLorvaDexCBOTTouchline();
 
             // Scrip master data is required, because the snapshot's symbol, strike and header
             // fields are all filled from it.
             if (-1 == m_objCBOTDataInfo.GetCBOTCommodityScripInfo(f_nFTCode, f_btExchangeSymbol, objLorvaDexCBOTScripInfo))
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCBOTCommodityTouchlineScrip()", " GetCBOTCommodityScripInfo() Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCBOTCommodityTouchlineScrip()", " GetCBOTCommodityScripInfo() Failed.", 1);
                 return -1;
             }
             nExpiryDate = objLorvaDexCBOTScripInfo.m_objLorvaDexCBOTScripDetail.m_nExpiryDate;
             // An expiry date of 0 skips the expiry check, so such scrips are always routed.
             if (0 != nExpiryDate)
             {
-                if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(48, m_nTimeStamp, nExpiryDate, ref nReturn))
+                if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(48, m_nTimeStamp, nExpiryDate, ref nReturn))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCBOTCommodityTouchlineScrip()", "CCommonFunctions.CheckForExpiry() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCBOTCommodityTouchlineScrip()", "CCommonFunctions.CheckForExpiry() Failed.", 1);
                     return -1;
                 }
                 // CheckForExpiry can succeed and still report a status other than 1. That case
                 // also aborts with -1 before any window is touched.
                 if (1 != nReturn)
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCBOTCommodityTouchlineScrip()", "CCommonFunctions.CheckForExpiry() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCBOTCommodityTouchlineScrip()", "CCommonFunctions.CheckForExpiry() Failed.", 1);
                     return -1;
                 }
             }
@@ -78,7 +78,7 @@ namespace BriroDor
             // The contract type comes from the caller, not the feed. The same scrip can therefore
             // reach different windows with different contract types.
             objInfoFeedCBOTTouchline.m_nContractType = f_nContractType;
-            LorvaDex_Common.CGeneralMessage objGeneralMessage = objInfoFeedCBOTTouchline;
+            TickerPlant_Common.CGeneralMessage objGeneralMessage = objInfoFeedCBOTTouchline;
 
             // A window is matched by comparing its name with each form's static name string, and
             // then cast. Every check runs in turn, so a window whose name matched more than one
@@ -86,30 +86,30 @@ namespace BriroDor
             // returns -1 and skips the later checks.
             if (null != f_objGeneralUIWindow)
             {
-                if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmMarketDepth.GetMarketDepthString())
+                if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmMarketDepth.GetMarketDepthString())
                 {
-                    LorvaDex_UI.CFrmMarketDepth objFrmMarketDepth = (LorvaDex_UI.CFrmMarketDepth)f_objGeneralUIWindow;
+                    TickerPlant_UI.CFrmMarketDepth objFrmMarketDepth = (TickerPlant_UI.CFrmMarketDepth)f_objGeneralUIWindow;
                     if (-1 == objFrmMarketDepth.ProcessMessage(objGeneralMessage, 0))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCBOTCommodityTouchlineScrip()", " ProcessMessage() for Market Depth Failed.", 1);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCBOTCommodityTouchlineScrip()", " ProcessMessage() for Market Depth Failed.", 1);
                         return -1;
                     }
                 }
-                if(f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CfrmMarketWatch.GetMarketWatchString())
+                if(f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CfrmMarketWatch.GetMarketWatchString())
                 {
-                    LorvaDex_UI.CfrmMarketWatch objCfrmMarketWatch = (LorvaDex_UI.CfrmMarketWatch)f_objGeneralUIWindow;
+                    TickerPlant_UI.CfrmMarketWatch objCfrmMarketWatch = (TickerPlant_UI.CfrmMarketWatch)f_objGeneralUIWindow;
                         if (-1 == objCfrmMarketWatch.ProcessMessage(objGeneralMessage, 0))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCBOTCommodityTouchlineScrip()", " ProcessMessage() for Market Watch Failed.", 1);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCBOTCommodityTouchlineScrip()", " ProcessMessage() for Market Watch Failed.", 1);
                             return -1;
                         }
                 }
-                if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmGetQuotes.GetGetQuoteString())
+                if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmGetQuotes.GetGetQuoteString())
                 {
-                    LorvaDex_UI.CFrmGetQuotes objFrmGetQuotes = (LorvaDex_UI.CFrmGetQuotes)f_objGeneralUIWindow;
+                    TickerPlant_UI.CFrmGetQuotes objFrmGetQuotes = (TickerPlant_UI.CFrmGetQuotes)f_objGeneralUIWindow;
                     if (-1 == objFrmGetQuotes.ProcessMessage(objGeneralMessage, 0))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCBOTCommodityTouchlineScrip", " ProcessMessage() for Get Quote Failed.", 1);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCBOTCommodityTouchlineScrip", " ProcessMessage() for Get Quote Failed.", 1);
                         return -1;
                     }
                 }
@@ -118,7 +118,7 @@ namespace BriroDor
                     VelviNor.CFrmSelectChart objCFrmSelectChart = (VelviNor.CFrmSelectChart)f_objGeneralUIWindow;
                     if (-1 == objCFrmSelectChart.ProcessMessage(objGeneralMessage, 0))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCBOTCommodityTouchlineScrip()", " ProcessMessage() for Normal Chart Failed.", 1);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCBOTCommodityTouchlineScrip()", " ProcessMessage() for Normal Chart Failed.", 1);
                         return -1;
                     }
                 }
@@ -127,7 +127,7 @@ namespace BriroDor
                     VelviNor.CFrmPerformanceChart objFrmPerformanceChart = (VelviNor.CFrmPerformanceChart)f_objGeneralUIWindow;
                     if (-1 == objFrmPerformanceChart.ProcessMessage(objGeneralMessage, 0))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCBOTCommodityTouchlineScrip()", " ProcessMessage() for Performance Chart Failed.", 1);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCBOTCommodityTouchlineScrip()", " ProcessMessage() for Performance Chart Failed.", 1);
                         return -1;
                     }
                 }
@@ -136,36 +136,36 @@ namespace BriroDor
                     VelviNor.CFrmCustomIndexChart objFrmCustomIndexChart = (VelviNor.CFrmCustomIndexChart)f_objGeneralUIWindow;
                     if (-1 == objFrmCustomIndexChart.ProcessMessage(objGeneralMessage, 0))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCBOTCommodityTouchlineScrip", " ProcessMessage() for Custom Index Chart Failed.", 1);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCBOTCommodityTouchlineScrip", " ProcessMessage() for Custom Index Chart Failed.", 1);
                         return -1;
                     }
                 }
-                if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmTimeSales.GetTimeSalesString())
+                if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmTimeSales.GetTimeSalesString())
                 {
-                    LorvaDex_UI.CFrmTimeSales objCFrmTimeSales = (LorvaDex_UI.CFrmTimeSales)f_objGeneralUIWindow;
+                    TickerPlant_UI.CFrmTimeSales objCFrmTimeSales = (TickerPlant_UI.CFrmTimeSales)f_objGeneralUIWindow;
                         if (-1 == objCFrmTimeSales.ProcessMessage(objGeneralMessage, 0))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCBOTCommodityTouchlineScrip()", " ProcessMessage() for TimeNSales Failed.", 1);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCBOTCommodityTouchlineScrip()", " ProcessMessage() for TimeNSales Failed.", 1);
                             return -1;
                         }
                 }
                 // nReturn is still 1 here on every path that reaches this line, because an expiry
                 // status other than 1 has already returned.
-                if (nReturn == 1 && f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmScripWatch.GetTickWatchString())
+                if (nReturn == 1 && f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmScripWatch.GetTickWatchString())
                 {
-                    LorvaDex_UI.CFrmScripWatch objCFrmTickWatch = (LorvaDex_UI.CFrmScripWatch)f_objGeneralUIWindow;
+                    TickerPlant_UI.CFrmScripWatch objCFrmTickWatch = (TickerPlant_UI.CFrmScripWatch)f_objGeneralUIWindow;
                     if (-1 == objCFrmTickWatch.ProcessMessage(objGeneralMessage, 0))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCBOTCommodityTouchlineScrip", " ProcessMessage() for Tick Watch Failed.", 1);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCBOTCommodityTouchlineScrip", " ProcessMessage() for Tick Watch Failed.", 1);
                         return -1;
                     }
                 }
-                if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmPivotPointCalculator.GetPivotPointCalculatorString())
+                if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmPivotPointCalculator.GetPivotPointCalculatorString())
                 {
-                    LorvaDex_UI.CFrmPivotPointCalculator objCFrmPivotPointCalculator = (LorvaDex_UI.CFrmPivotPointCalculator)f_objGeneralUIWindow;
+                    TickerPlant_UI.CFrmPivotPointCalculator objCFrmPivotPointCalculator = (TickerPlant_UI.CFrmPivotPointCalculator)f_objGeneralUIWindow;
                     if (-1 == objCFrmPivotPointCalculator.ProcessMessage(objGeneralMessage, 0))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCBOTCommodityTouchlineScrip", " ProcessMessage() for Pivot Point Calculator Failed.", 1);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCBOTCommodityTouchlineScrip", " ProcessMessage() for Pivot Point Calculator Failed.", 1);
                         return -1;
                     }
                 }
@@ -177,7 +177,7 @@ namespace BriroDor
                 // whichever open windows it serves.
                 if (-1 == ProcessOtherWindowMessages(objGeneralMessage, 0))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCBOTCommodityTouchlineScrip()", "ProcessOtherWindowMessages() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCBOTCommodityTouchlineScrip()", "ProcessOtherWindowMessages() Failed.", 1);
                     return -1;
                 }
             }
@@ -201,27 +201,27 @@ namespace BriroDor
             // is flushed.
             int nCMESendCount = f_objCMECURFAOTouchlineProfileData.Count;
             Int16 nReturn = 0;
-            LorvaDex_CME.tagInfoFeedCMECntrlBCastReqMsg objInfoFeedCMECntrlBCastReqMsg = new LorvaDex_CME.tagInfoFeedCMECntrlBCastReqMsg();
+            TickerPlant_CME.tagInfoFeedCMECntrlBCastReqMsg objInfoFeedCMECntrlBCastReqMsg = new TickerPlant_CME.tagInfoFeedCMECntrlBCastReqMsg();
             foreach (object objEntry in f_objCMECURFAOTouchlineProfileData)
             {
                 // The processed-item counter is shared across calls and is compared with
                 // m_nBCastTotalItemsToBeProcess to decide whether throttling is still needed.
                 m_nBCastProcessedItems++;
-                LorvaDex_CME.tagInfoFeedCMEProfileReq objInfoFeedCMEProfileReq = (LorvaDex_CME.tagInfoFeedCMEProfileReq)objEntry;
+                TickerPlant_CME.tagInfoFeedCMEProfileReq objInfoFeedCMEProfileReq = (TickerPlant_CME.tagInfoFeedCMEProfileReq)objEntry;
                 // A new header and a 50-slot record array are set up at the start of each batch.
                 // Only the first 20 slots are ever filled, because a batch is flushed at 20.
                 if (0 == nMsgRecordCount)
                 {
-                    objInfoFeedCMECntrlBCastReqMsg.InfoFeedMsgHeader = new LorvaDex_Common.tagInfoFeedMsgHeader();
+                    objInfoFeedCMECntrlBCastReqMsg.InfoFeedMsgHeader = new TickerPlant_Common.tagInfoFeedMsgHeader();
                     objInfoFeedCMECntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = 1;
                     objInfoFeedCMECntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = 49;
                     objInfoFeedCMECntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = 10152;
-                    objInfoFeedCMECntrlBCastReqMsg.CMEProfileReq = new LorvaDex_CME.tagInfoFeedCMEProfileReq[50];
+                    objInfoFeedCMECntrlBCastReqMsg.CMEProfileReq = new TickerPlant_CME.tagInfoFeedCMEProfileReq[50];
                 }
                 string strKey="";
-                if (-1 == LorvaDex_CME.CCMECURFAOTouchlineDetail.CreateKey(49, 1, objInfoFeedCMEProfileReq.FTCode, objInfoFeedCMEProfileReq.ExchangeSymbol, ref strKey))
+                if (-1 == TickerPlant_CME.CCMECURFAOTouchlineDetail.CreateKey(49, 1, objInfoFeedCMEProfileReq.FTCode, objInfoFeedCMEProfileReq.ExchangeSymbol, ref strKey))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURFAOCntrlBCast()", "CCMECURFAOTouchlineDetail.CreateKey() Failed", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURFAOCntrlBCast()", "CCMECURFAOTouchlineDetail.CreateKey() Failed", 1);
                     return -1;
                 }
                 // Checked before CheckAndAddScripInstances, so the market-watch count only rises
@@ -238,7 +238,7 @@ namespace BriroDor
                 // already subscribed, so only bookkeeping changes and nothing is sent.
                 if (-1 == m_objControlBCastMonitor.CheckAndAddScripInstances(strKey.Trim(), f_nControlBCastType, 1, ref nReturn))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURFAOCntrlBCast()", " CheckAndAddScripInstances() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURFAOCntrlBCast()", " CheckAndAddScripInstances() Failed.", 1);
                     return -1;
                 }
                 else
@@ -267,11 +267,11 @@ namespace BriroDor
                         // slots, plus only the records used. With a record size of R bytes and 7
                         // records, the result is (full size − 50R) + 7R, so the unused 43 slots
                         // are never sent.
-                        objInfoFeedCMECntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = Marshal.SizeOf(new LorvaDex_CME.tagInfoFeedCMECntrlBCastReqMsg()) - (50 * Marshal.SizeOf(new LorvaDex_CME.tagInfoFeedCMEProfileReq())) + (objInfoFeedCMECntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(new LorvaDex_CME.tagInfoFeedCMEProfileReq()));
+                        objInfoFeedCMECntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = Marshal.SizeOf(new TickerPlant_CME.tagInfoFeedCMECntrlBCastReqMsg()) - (50 * Marshal.SizeOf(new TickerPlant_CME.tagInfoFeedCMEProfileReq())) + (objInfoFeedCMECntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(new TickerPlant_CME.tagInfoFeedCMEProfileReq()));
                         byte[] btBuffer = new byte[objInfoFeedCMECntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength];
                         if (-1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objInfoFeedCMECntrlBCastReqMsg, ref btBuffer))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURFAOCntrlBCast()", "ConvertHostMsgToNetworkMsg() Failed.", 1);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURFAOCntrlBCast()", "ConvertHostMsgToNetworkMsg() Failed.", 1);
                             return -1;
                         }
                         int nBcastId = 100;
@@ -281,7 +281,7 @@ namespace BriroDor
                         if ((1 == m_objCommCliInterfaceInfo.GetConnectionOpenStatus()) &&
                             (-1 == SendMessageToCommCliInterface(nBcastId, btBuffer, btBuffer.Length)))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURFAOCntrlBCast()", "SendMessageToCommCliInterface() Failed.", 1);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURFAOCntrlBCast()", "SendMessageToCommCliInterface() Failed.", 1);
                             return -1;
                         }
                     }
@@ -312,7 +312,7 @@ namespace BriroDor
             // failure.
             if (null == f_objCMECURFAOArrayList)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURFAODelBCastRequest()", "ProcessCMECURFAODelBCastRequest() Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURFAODelBCastRequest()", "ProcessCMECURFAODelBCastRequest() Failed.", 1);
                 return -1;
             }
 
@@ -325,7 +325,7 @@ namespace BriroDor
             int nMsgRecordCount = 0;
             int nSendCount = f_objCMECURFAOArrayList.Count;
 
-            LorvaDex_CME.tagInfoFeedCMECntrlBCastReqMsg objInfoFeedCMECntrlBCastReqMsg = new LorvaDex_CME.tagInfoFeedCMECntrlBCastReqMsg();
+            TickerPlant_CME.tagInfoFeedCMECntrlBCastReqMsg objInfoFeedCMECntrlBCastReqMsg = new TickerPlant_CME.tagInfoFeedCMECntrlBCastReqMsg();
             for (nCount = 0; nCount < nSendCount; nCount++)
             {
                 // Each entry's ToString() must be a '|'-separated monitor key with at least four
@@ -339,12 +339,12 @@ namespace BriroDor
                 {
                     // A fresh message struct is created for each batch, so no records from the
                     // previous batch carry over.
-                    objInfoFeedCMECntrlBCastReqMsg = new LorvaDex_CME.tagInfoFeedCMECntrlBCastReqMsg();
-                    objInfoFeedCMECntrlBCastReqMsg.InfoFeedMsgHeader = new LorvaDex_Common.tagInfoFeedMsgHeader();
+                    objInfoFeedCMECntrlBCastReqMsg = new TickerPlant_CME.tagInfoFeedCMECntrlBCastReqMsg();
+                    objInfoFeedCMECntrlBCastReqMsg.InfoFeedMsgHeader = new TickerPlant_Common.tagInfoFeedMsgHeader();
                     objInfoFeedCMECntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = 1;
                     objInfoFeedCMECntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = 49;
                     objInfoFeedCMECntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = 10153;
-                    objInfoFeedCMECntrlBCastReqMsg.CMEProfileReq = new LorvaDex_CME.tagInfoFeedCMEProfileReq[50];
+                    objInfoFeedCMECntrlBCastReqMsg.CMEProfileReq = new TickerPlant_CME.tagInfoFeedCMEProfileReq[50];
                 }
 
                 if (1 == f_nControlBCastType)
@@ -359,7 +359,7 @@ namespace BriroDor
                 Int16 nReturn = 0;
                 if (-1 == m_objControlBCastMonitor.CheckAndDeleteScripInstances(strMonitorKey, f_nControlBCastType, ref nReturn))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURFAODelBCastRequest()", " CheckAndDeleteScripInstances() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURFAODelBCastRequest()", " CheckAndDeleteScripInstances() Failed.", 1);
                     return -1;
                 }
                 // Only when the monitor returns 1 is a cancel queued and the local touchline and
@@ -398,12 +398,12 @@ namespace BriroDor
                         // Same length rule as the subscribe message: fixed part plus only the
                         // records used. With 20 records of R bytes the result is (full size − 50R)
                         // + 20R.
-                        objInfoFeedCMECntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = Marshal.SizeOf(new LorvaDex_CME.tagInfoFeedCMECntrlBCastReqMsg()) - (50 * Marshal.SizeOf(new LorvaDex_CME.tagInfoFeedCMEProfileReq())) + (objInfoFeedCMECntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(new LorvaDex_CME.tagInfoFeedCMEProfileReq()));
+                        objInfoFeedCMECntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = Marshal.SizeOf(new TickerPlant_CME.tagInfoFeedCMECntrlBCastReqMsg()) - (50 * Marshal.SizeOf(new TickerPlant_CME.tagInfoFeedCMEProfileReq())) + (objInfoFeedCMECntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(new TickerPlant_CME.tagInfoFeedCMEProfileReq()));
 
                         byte[] btBuffer = new byte[objInfoFeedCMECntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength];
                         if (-1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objInfoFeedCMECntrlBCastReqMsg, ref btBuffer))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURFAODelBCastRequest()", "ConvertHostMsgToNetworkMsg() Failed.", 1);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURFAODelBCastRequest()", "ConvertHostMsgToNetworkMsg() Failed.", 1);
                             return -1;
                         }
 
@@ -411,7 +411,7 @@ namespace BriroDor
                         if ((1 == m_objCommCliInterfaceInfo.GetConnectionOpenStatus()) &&
                             (-1 == SendMessageToCommCliInterface(nBcastId, btBuffer, btBuffer.Length)))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURFAODelBCastRequest()", "SendMessageToCommCliInterface() Failed.", 1);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURFAODelBCastRequest()", "SendMessageToCommCliInterface() Failed.", 1);
                             return -1;
                         }
                     }
@@ -437,33 +437,33 @@ namespace BriroDor
         /// (49, 1). It routes to the same windows except the pivot point calculator and fills the
         /// description from the scrip.
         /// </summary>
-        public Int16 ProcessCMECURFAOTouchlineScrip(LorvaDex_UI.IGeneralUIWindow f_objGeneralUIWindow, int f_nFTCode, byte[] f_btExchangeSymbol, int f_nContractType)
+        public Int16 ProcessCMECURFAOTouchlineScrip(TickerPlant_UI.IGeneralUIWindow f_objGeneralUIWindow, int f_nFTCode, byte[] f_btExchangeSymbol, int f_nContractType)
         {
             if (0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(49, 1))
                 return 0;
 
             int nExpiryDate = 0;
             Int16 nReturn = 1;
-            LorvaDex_CME.CLorvaDexCMEScripInfo objLorvaDexCMEScripInfo = new LorvaDex_CME.CLorvaDexCMEScripInfo();
-            LorvaDex_CME.CLorvaDexCMETouchline objInfoFeedCMETouchline = new LorvaDex_CME.CLorvaDexCMETouchline();
+            TickerPlant_CME.CLorvaDexCMEScripInfo objLorvaDexCMEScripInfo = new TickerPlant_CME.CLorvaDexCMEScripInfo();
+            TickerPlant_CME.CLorvaDexCMETouchline objInfoFeedCMETouchline = new TickerPlant_CME.CLorvaDexCMETouchline();
 
             if (-1 == m_objCMEDataInfo.GetCMECURFAOScripInfo(f_nFTCode, f_btExchangeSymbol, objLorvaDexCMEScripInfo))
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURFAOTouchlineScrip()", " GetCMECURFAOScripInfo() Failed.", 1);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURFAOTouchlineScrip()", " GetCMECURFAOScripInfo() Failed.", 1);
                 return -1;
             }
             nExpiryDate = objLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_nExpiryDate;
             // An expiry date of 0 bypasses the expiry check, as on the CBOT path.
             if (0 != nExpiryDate)
             {
-                if (-1 == LorvaDex_Common.CCommonFunctions.CheckForExpiry(49, m_nTimeStamp, nExpiryDate, ref nReturn))
+                if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(49, m_nTimeStamp, nExpiryDate, ref nReturn))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURFAOTouchlineScrip()", "CCommonFunctions.CheckForExpiry() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURFAOTouchlineScrip()", "CCommonFunctions.CheckForExpiry() Failed.", 1);
                     return -1;
                 }
                 if (1 != nReturn)
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURFAOTouchlineScrip()", "CCommonFunctions.CheckForExpiry() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURFAOTouchlineScrip()", "CCommonFunctions.CheckForExpiry() Failed.", 1);
                     return -1;
                 }
             }
@@ -491,36 +491,36 @@ namespace BriroDor
             objInfoFeedCMETouchline.m_nStrikePrice = objLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_nStrikePrice;
             objInfoFeedCMETouchline.m_nStrikePriceMultiplier = objLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_nStrikePriceMultiplier;
             objInfoFeedCMETouchline.m_nContractType = f_nContractType;
-            LorvaDex_Common.CGeneralMessage objGeneralMessage = objInfoFeedCMETouchline;
+            TickerPlant_Common.CGeneralMessage objGeneralMessage = objInfoFeedCMETouchline;
 
             // Window matching works as on the CBOT path: name comparison, then cast, and the first
             // ProcessMessage failure returns -1.
             if (null != f_objGeneralUIWindow)
             {
-                if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmMarketDepth.GetMarketDepthString())
+                if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmMarketDepth.GetMarketDepthString())
                 {
-                    LorvaDex_UI.CFrmMarketDepth objFrmMarketDepth = (LorvaDex_UI.CFrmMarketDepth)f_objGeneralUIWindow;
+                    TickerPlant_UI.CFrmMarketDepth objFrmMarketDepth = (TickerPlant_UI.CFrmMarketDepth)f_objGeneralUIWindow;
                     if (-1 == objFrmMarketDepth.ProcessMessage(objGeneralMessage, 0))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURFAOTouchlineScrip()", " ProcessMessage() for Market Depth Failed.", 1);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURFAOTouchlineScrip()", " ProcessMessage() for Market Depth Failed.", 1);
                         return -1;
                     }
                 }
-                if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CfrmMarketWatch.GetMarketWatchString())
+                if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CfrmMarketWatch.GetMarketWatchString())
                 {
-                    LorvaDex_UI.CfrmMarketWatch objCfrmMarketWatch = (LorvaDex_UI.CfrmMarketWatch)f_objGeneralUIWindow;
+                    TickerPlant_UI.CfrmMarketWatch objCfrmMarketWatch = (TickerPlant_UI.CfrmMarketWatch)f_objGeneralUIWindow;
                         if (-1 == objCfrmMarketWatch.ProcessMessage(objGeneralMessage, 0))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURFAOTouchlineScrip()", " ProcessMessage() for Market Watch Failed.", 1);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURFAOTouchlineScrip()", " ProcessMessage() for Market Watch Failed.", 1);
                             return -1;
                         }
                 }
-                if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmGetQuotes.GetGetQuoteString())
+                if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmGetQuotes.GetGetQuoteString())
                 {
-                    LorvaDex_UI.CFrmGetQuotes objFrmGetQuotes = (LorvaDex_UI.CFrmGetQuotes)f_objGeneralUIWindow;
+                    TickerPlant_UI.CFrmGetQuotes objFrmGetQuotes = (TickerPlant_UI.CFrmGetQuotes)f_objGeneralUIWindow;
                     if (-1 == objFrmGetQuotes.ProcessMessage(objGeneralMessage, 0))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURFAOTouchlineScrip", " ProcessMessage() for Get Quote Failed.", 1);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURFAOTouchlineScrip", " ProcessMessage() for Get Quote Failed.", 1);
                         return -1;
                     }
                 }
@@ -529,7 +529,7 @@ namespace BriroDor
                     VelviNor.CFrmSelectChart objCFrmSelectChart = (VelviNor.CFrmSelectChart)f_objGeneralUIWindow;
                     if (-1 == objCFrmSelectChart.ProcessMessage(objGeneralMessage, 0))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURFAOTouchlineScrip()", " ProcessMessage() for Normal Chart Failed.", 1);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURFAOTouchlineScrip()", " ProcessMessage() for Normal Chart Failed.", 1);
                         return -1;
                     }
                 }
@@ -538,7 +538,7 @@ namespace BriroDor
                     VelviNor.CFrmPerformanceChart objFrmPerformanceChart = (VelviNor.CFrmPerformanceChart)f_objGeneralUIWindow;
                     if (-1 == objFrmPerformanceChart.ProcessMessage(objGeneralMessage, 0))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURFAOTouchlineScrip()", " ProcessMessage() for Performance Chart Failed.", 1);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURFAOTouchlineScrip()", " ProcessMessage() for Performance Chart Failed.", 1);
                         return -1;
                     }
                 }
@@ -547,25 +547,25 @@ namespace BriroDor
                     VelviNor.CFrmCustomIndexChart objFrmCustomIndexChart = (VelviNor.CFrmCustomIndexChart)f_objGeneralUIWindow;
                     if (-1 == objFrmCustomIndexChart.ProcessMessage(objGeneralMessage, 0))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURFAOTouchlineScrip", " ProcessMessage() for Custom Index Chart Failed.", 1);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURFAOTouchlineScrip", " ProcessMessage() for Custom Index Chart Failed.", 1);
                         return -1;
                     }
                 }
-                if (f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmTimeSales.GetTimeSalesString())
+                if (f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmTimeSales.GetTimeSalesString())
                 {
-                    LorvaDex_UI.CFrmTimeSales objCFrmTimeSales = (LorvaDex_UI.CFrmTimeSales)f_objGeneralUIWindow;
+                    TickerPlant_UI.CFrmTimeSales objCFrmTimeSales = (TickerPlant_UI.CFrmTimeSales)f_objGeneralUIWindow;
                         if (-1 == objCFrmTimeSales.ProcessMessage(objGeneralMessage, 0))
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURFAOTouchlineScrip()", " ProcessMessage() for TimeNSales Failed.", 1);
+                            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURFAOTouchlineScrip()", " ProcessMessage() for TimeNSales Failed.", 1);
                             return -1;
                         }
                 }
-                if (nReturn == 1 && f_objGeneralUIWindow.GetWindowName() == LorvaDex_UI.CFrmScripWatch.GetTickWatchString())
+                if (nReturn == 1 && f_objGeneralUIWindow.GetWindowName() == TickerPlant_UI.CFrmScripWatch.GetTickWatchString())
                 {
-                    LorvaDex_UI.CFrmScripWatch objCFrmTickWatch = (LorvaDex_UI.CFrmScripWatch)f_objGeneralUIWindow;
+                    TickerPlant_UI.CFrmScripWatch objCFrmTickWatch = (TickerPlant_UI.CFrmScripWatch)f_objGeneralUIWindow;
                     if (-1 == objCFrmTickWatch.ProcessMessage(objGeneralMessage, 0))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURFAOTouchlineScrip()", " ProcessMessage() for Tick Watch Failed.", 1);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURFAOTouchlineScrip()", " ProcessMessage() for Tick Watch Failed.", 1);
                         return -1;
                     }
                 }
@@ -575,7 +575,7 @@ namespace BriroDor
                 // With no target window, the snapshot is spread to the other open windows.
                 if (-1 == ProcessOtherWindowMessages(objGeneralMessage, 0))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURFAOTouchlineScrip()", "ProcessOtherWindowMessages() Failed.", 1);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURFAOTouchlineScrip()", "ProcessOtherWindowMessages() Failed.", 1);
                     return -1;
                 }
             }

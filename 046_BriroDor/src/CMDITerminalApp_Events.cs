@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 using System.Net.Sockets;
 using System.Diagnostics;
 using System.Configuration.Install;
@@ -84,7 +84,7 @@ namespace BriroDor
             m_nMarketWatch = 0;
             if (null == m_objFrmColumnProfile)
             {
-                m_objFrmColumnProfile = new LorvaDex_UI.CFrmColumnProfile(m_stInfoFeedUserLogOnResponse);
+                m_objFrmColumnProfile = new TickerPlant_UI.CFrmColumnProfile(m_stInfoFeedUserLogOnResponse);
                 if (null == m_objFrmColumnProfile)
                 {
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemColumnProfile_Click()", " m_MenuItemColumnProfile_Click() Failed.", MSG_LOG | CONSOLE_LOG);

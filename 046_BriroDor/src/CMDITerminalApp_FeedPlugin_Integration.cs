@@ -2,10 +2,10 @@
 using System;
 using System.Collections;
 using System.IO;
-using LorvaDex_UI;
+using TickerPlant_UI;
 using System.Web.Services.Protocols;
-using LorvaDex_UI.TPDataWebService;
-using LorvaDex_Common;
+using TickerPlant_UI.TPDataWebService;
+using TickerPlant_Common;
 #endregion Using directives
 
 namespace BriroDor
@@ -19,7 +19,7 @@ namespace BriroDor
         private const string TERMINAL_PLUGIN_RESPONSEMESSAGE_USER_NOT_LOGGED_IN = "User Not logged in";
         private const string TERMINAL_PLUGIN_RESPONSEMESSAGE_METHOD_FAILED = "Method failed";
 
-        LorvaDex_Common.tagProxyRegistryValuesStructure m_stProxyRegistryValuesStructure;
+        TickerPlant_Common.tagProxyRegistryValuesStructure m_stProxyRegistryValuesStructure;
         private short m_nLoginStatus;
 
         private SingleTonPlugInInterfaceThread m_objSingleTonPlugInInterfaceThread;
@@ -38,7 +38,7 @@ namespace BriroDor
         /// (3 when not logged in, 9 on any failure); the reply arrives later through the completed
         /// handler.
         /// </summary>
-        private short GetMessageFromDataWebServicePlugInInterface(LorvaDex_UI.tagInfoFeedRequestStructure f_stWebRequestStructure, out string f_strErrorMessage, out int f_nResponseCode)
+        private short GetMessageFromDataWebServicePlugInInterface(TickerPlant_UI.tagInfoFeedRequestStructure f_stWebRequestStructure, out string f_strErrorMessage, out int f_nResponseCode)
         {
             f_strErrorMessage = "";
             f_nResponseCode = 0;
@@ -86,10 +86,10 @@ namespace BriroDor
                     }
                 }
                 //call the data web service
-                LorvaDex_UI.TPDataWebService.tagInfoFeedRequestStructure objWebServiceStruc = new LorvaDex_UI.TPDataWebService.tagInfoFeedRequestStructure();
+                TickerPlant_UI.TPDataWebService.tagInfoFeedRequestStructure objWebServiceStruc = new TickerPlant_UI.TPDataWebService.tagInfoFeedRequestStructure();
                 // The service URL is read from configuration on every call, so a change takes
                 // effect on the next request.
-                m_objDataWebServiceForPlugInInterface.Url = LorvaDex_Common.CCommonFunctions.ConfigurationSettings("DataWebService");
+                m_objDataWebServiceForPlugInInterface.Url = TickerPlant_Common.CCommonFunctions.ConfigurationSettings("DataWebService");
                 objWebServiceStruc.l_btUserId = f_stWebRequestStructure.l_btUserId;
                 objWebServiceStruc.l_btUserKey = f_stWebRequestStructure.l_btUserKey;
                 objWebServiceStruc.l_nInstrumentType = f_stWebRequestStructure.l_nInstrumentType;
@@ -97,13 +97,13 @@ namespace BriroDor
                 objWebServiceStruc.l_nSegmentId = f_stWebRequestStructure.l_nSegmentId;
                 objWebServiceStruc.l_btFilterCriteria = f_stWebRequestStructure.l_btFilterCriteria;
 
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FEEDPLUGININTERFACE_TERMINAL_APP, "GetMessageFromDataWebServicePlugInInterface()", " Before DataWebService called", 36);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FEEDPLUGININTERFACE_TERMINAL_APP, "GetMessageFromDataWebServicePlugInInterface()", " Before DataWebService called", 36);
                 m_objDataWebServiceForPlugInInterface.GetTPILDataAsync(objWebServiceStruc, null);
 
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FEEDPLUGININTERFACE_TERMINAL_APP, "GetMessageFromDataWebServicePlugInInterface()", ex.Message, 36);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FEEDPLUGININTERFACE_TERMINAL_APP, "GetMessageFromDataWebServicePlugInInterface()", ex.Message, 36);
                 f_strErrorMessage = TERMINAL_PLUGIN_RESPONSEMESSAGE_METHOD_FAILED; // "Method failed";
                 f_nResponseCode = 9;
                 return -1;
@@ -132,7 +132,7 @@ namespace BriroDor
                     df.Close();
                     // The raw reply is decompressed a second time here only to log the row count
                     // of its first table; an exception here skips delivery for this reply.
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FEEDPLUGININTERFACE_TERMINAL_APP, "m_objDataWebServiceForPlugInInterface_GetTPILDataCompleted", "DataWebService Result = " + DecompressDataSet(e.f_btDataSetTPILData, out n).Tables[0].Rows.Count.ToString(), 36);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FEEDPLUGININTERFACE_TERMINAL_APP, "m_objDataWebServiceForPlugInInterface_GetTPILDataCompleted", "DataWebService Result = " + DecompressDataSet(e.f_btDataSetTPILData, out n).Tables[0].Rows.Count.ToString(), 36);
                     // Only the decompressed bytes are forwarded, and only when the reply carried
                     // data; a null payload produces no delivery and no log entry.
                     ProcessDataForPlugInInterfaceMutualFund(r);
@@ -142,7 +142,7 @@ namespace BriroDor
             {
                 // The inner exception message is preferred because asynchronous web service
                 // failures usually arrive wrapped.
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FEEDPLUGININTERFACE_TERMINAL_APP, "m_objDataWebServiceForPlugInInterface_GetTPILDataCompleted()", "m_objDataWebServiceForPlugInInterface_GetTPILDataCompleted() Failed " + (ex.InnerException != null ? ex.InnerException.Message : ex.Message), 36);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FEEDPLUGININTERFACE_TERMINAL_APP, "m_objDataWebServiceForPlugInInterface_GetTPILDataCompleted()", "m_objDataWebServiceForPlugInInterface_GetTPILDataCompleted() Failed " + (ex.InnerException != null ? ex.InnerException.Message : ex.Message), 36);
 
             }
         }
@@ -186,7 +186,7 @@ namespace BriroDor
                 // fails the reply is not delivered, so the same data is not forwarded twice.
                 if (-1 == UpdateResponseStatusOfRequest(strKey, DateTime.MinValue, DateTime.Now, 1)) //Response get updated
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FEEDPLUGININTERFACE_TERMINAL_APP, "ProcessDataForPlugInInterfaceMutualFund()", "UpdateResponseStatusOfRequest() Failed", 36);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FEEDPLUGININTERFACE_TERMINAL_APP, "ProcessDataForPlugInInterfaceMutualFund()", "UpdateResponseStatusOfRequest() Failed", 36);
                     return -1; //to avoid repeated data to frw we have to return -1 here.
                 }
                 
@@ -202,7 +202,7 @@ namespace BriroDor
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FEEDPLUGININTERFACE_TERMINAL_APP, "ProcessDataForPlugInInterfaceMutualFund()", ex.Message, 36);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FEEDPLUGININTERFACE_TERMINAL_APP, "ProcessDataForPlugInInterfaceMutualFund()", ex.Message, 36);
                 return -1;
             }
             return 0;

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Net.Mail;
 using Security;
-using LorvaDexUI;
+using TickerPlantUI;
 using MainAssembly;
 using DataBuffer;
 using UTILITIES;
@@ -52,7 +52,7 @@ namespace BriroDor
             // two charts per click.
             this.m_eventCallSelectChartIndex += new m_objCallSelectChart(f_objfrmMarketWatch_m_eventCallSelectChart);
                 //Initilize the ToolBarStrip
-                m_ToolStripIndexWatch = new LorvaDex_UI.CLorvaDexToolStrip();
+                m_ToolStripIndexWatch = new TickerPlant_UI.CLorvaDexToolStrip();
                 //Initilize the context menu property
                 m_ContextMenuIndexToolBar = new ContextMenu();
                 //Set the context menu for toolbar1

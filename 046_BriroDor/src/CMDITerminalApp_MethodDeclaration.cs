@@ -2,11 +2,11 @@ using System;
 using System.Collections;
 using System.Text;
 using System.Windows.Forms;
-using LorvaDex_Common;
-using LorvaDex_UI;
-using LorvaDex_BSE;
-using LorvaDex_NSE;
-using LorvaDex_MCX_SE;
+using TickerPlant_Common;
+using TickerPlant_UI;
+using TickerPlant_BSE;
+using TickerPlant_NSE;
+using TickerPlant_MCX_SE;
 using VelviNor;
 
 namespace BriroDor
@@ -62,8 +62,8 @@ namespace BriroDor
                 // fixed futures names.
                 if (alNSE.Contains(strIndexName))
                 {
-                    CLorvaDexNSEEQIndexMasterInfo objNSEEQIndexMasterRecord = new CLorvaDexNSEEQIndexMasterInfo();
-                    CLorvaDexPortFolioInfo objPortFolioValues = new CLorvaDexPortFolioInfo();
+                    CTickerPlantNSEEQIndexMasterInfo objNSEEQIndexMasterRecord = new CTickerPlantNSEEQIndexMasterInfo();
+                    CTickerPlantPortFolioInfo objPortFolioValues = new CTickerPlantPortFolioInfo();
                     ArrayList alPredefinedPortfolios = new ArrayList();
                     if (-1 == m_objNSEDataInfo.GetNSEIndexMasterRecord(strIndexName, ref objNSEEQIndexMasterRecord))
                     {
@@ -106,7 +106,7 @@ namespace BriroDor
                 else if (alBSE.Contains(strIndexName))
                 {
                     ArrayList alPredefinedPortfolios = new ArrayList();
-                    CLorvaDexPortFolioInfo objPortFolioValues = new CLorvaDexPortFolioInfo();
+                    CTickerPlantPortFolioInfo objPortFolioValues = new CTickerPlantPortFolioInfo();
                     CTerminalGarnoTecMasterInfo objBSEEQIndexMasterRecord = new CTerminalGarnoTecMasterInfo();
                     if (-1 == m_objBSEDataInfo.GetBSEEQIndexMasterRecord(strIndexName, ref objBSEEQIndexMasterRecord))
                     {
@@ -142,7 +142,7 @@ namespace BriroDor
                 else if (alMCXSE.Contains(strIndexName))
                 {
                     CLorvaDexMCXSEEQIndexMasterInfo objMCXSEEQIndexMasterRecord = new CLorvaDexMCXSEEQIndexMasterInfo();
-                    CLorvaDexPortFolioInfo objPortFolioValues = new CLorvaDexPortFolioInfo();
+                    CTickerPlantPortFolioInfo objPortFolioValues = new CTickerPlantPortFolioInfo();
                     ArrayList alPredefinedPortfolios = new ArrayList();
                     if (-1 == m_objMCXSEDataInfo.GetMCXSEIndexMasterRecord(strIndexName, ref objMCXSEEQIndexMasterRecord))
                     {
@@ -180,7 +180,7 @@ namespace BriroDor
                 else if (strIndexName == "NSE FUT NEAR" || strIndexName == "NSE FUT NEXT" || strIndexName == "NSE FUT FAR")
                 {
                     ArrayList alPredefinedPortfolios = new ArrayList();
-                    CLorvaDexPortFolioInfo objPortFolioValues = new CLorvaDexPortFolioInfo();
+                    CTickerPlantPortFolioInfo objPortFolioValues = new CTickerPlantPortFolioInfo();
                     // The instrument text "FUTSTK" is sent for both the NSE and MCX futures
                     // searches. Only the segment and instrument type differ between the two.
                     objPortFolioValues.m_btInstrument = Encoding.ASCII.GetBytes("FUTSTK");
@@ -222,7 +222,7 @@ namespace BriroDor
                 else if (strIndexName == "MCX FUT NEAR" || strIndexName == "MCX FUT NEXT" || strIndexName == "MCX FUT FAR")
                 {
                     ArrayList alPredefinedPortfolios = new ArrayList();
-                    CLorvaDexPortFolioInfo objPortFolioValues = new CLorvaDexPortFolioInfo();
+                    CTickerPlantPortFolioInfo objPortFolioValues = new CTickerPlantPortFolioInfo();
                     objPortFolioValues.m_btInstrument = Encoding.ASCII.GetBytes("FUTSTK");
                     objPortFolioValues.m_objLorvaDexMsgHeader.m_nSegmentId = (int)CCommonConstants.SegmentIdentifier.MCXSECUR;
                     objPortFolioValues.m_objLorvaDexMsgHeader.m_nInstrumentType = (int)CCommonConstants.InstrumentType.FUTURES_SPECIAL;
@@ -376,7 +376,7 @@ namespace BriroDor
             {
                 nStrikePrice = Convert.ToInt32(alOptionSymbols[nIndex]);
 
-                if (-1 == LorvaDex_NSE.CNSEFAOTouchlineDetail.CreateKey(nSegmentID, 2, nFTCode, btInstrument, nExpiryDate, nStrikePrice, btOptionType, ref strKey))
+                if (-1 == TickerPlant_NSE.CNSEFAOTouchlineDetail.CreateKey(nSegmentID, 2, nFTCode, btInstrument, nExpiryDate, nStrikePrice, btOptionType, ref strKey))
                 {
                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "f_objfrmMarketWatch_m_eventAddOptionScripInUniqueSymbol()", "CNSEFAOTouchlineDetail.CreateKey() Failed.", CErrorLog.enumERROR_TYPE.MISC_ERROR);
                 }
@@ -401,7 +401,7 @@ namespace BriroDor
                         return;
                     }
 
-                    LorvaDex_NSE.tagInfoFeedNSEFAOProfileReq tagNSENFOProf = new LorvaDex_NSE.tagInfoFeedNSEFAOProfileReq();
+                    TickerPlant_NSE.tagInfoFeedNSEFAOProfileReq tagNSENFOProf = new TickerPlant_NSE.tagInfoFeedNSEFAOProfileReq();
                     tagNSENFOProf.Instrument = new byte[7];
                     tagNSENFOProf.MarketType = cMarket;
                     tagNSENFOProf.OptionType = new byte[3];

@@ -7,78 +7,78 @@ using System.Runtime.InteropServices;
 using System.Configuration;
 
 //To Use LorvaDex_Common
-using LorvaDex_Common;
+using TickerPlant_Common;
 //To Use LorvaDex_NSE
-using LorvaDex_NSE;
+using TickerPlant_NSE;
 //To Use LorvaDex_CCIL
-using LorvaDex_CCIL;
+using TickerPlant_CCIL;
 //To Use LorvaDex_NCX
-using LorvaDex_NCX;
+using TickerPlant_NCX;
 //To Use LorvaDex_UI
-using LorvaDex_UI;
+using TickerPlant_UI;
 //To Use LorvaDex_Global
-using LorvaDex_Global;
+using TickerPlant_Global;
 //To Use LorvaDex_ICEX
-using LorvaDex_ICEX;
+using TickerPlant_ICEX;
 //To Use LorvaDex_MCX
-using LorvaDex_MCX;
+using TickerPlant_MCX;
 //To Use LorvaDex_NCDEX
-using LorvaDex_NCDEX;
+using TickerPlant_NCDEX;
 //To Use LorvaDex_BSE
-using LorvaDex_BSE;
+using TickerPlant_BSE;
 //To Use LorvaDex_COMEX
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_BSEINX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_LME;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_BSEINX;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_LME;
 //To use TP Contributors
-using LorvaDex_TPContributors;
+using TickerPlant_TPContributors;
 
 //To Use MCX-StockExchange
-using LorvaDex_MCX_SX;
+using TickerPlant_MCX_SE;
 
 //To Use DowJonesNews
-using LorvaDex_DowJonesNews;
+using TickerPlant_DowJonesNews;
 
 //To Use BCast Helper
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
 //To Use MoneyMarket
-using LorvaDex_MoneyMarket;
+using TickerPlant_MoneyMarket;
 
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_NMCE;
-using LorvaDex_CMOTSNews;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_CMOTSNews;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
  
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
 using LorvaDex_SpreadSym;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
 
-using LorvaDex_NSEL;
+using TickerPlant_NSEL;
 using TorveZo;
 using TordaVia;
 

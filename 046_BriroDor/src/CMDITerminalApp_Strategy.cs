@@ -10,72 +10,72 @@ using System.Collections;
 using System.Delegates_InfoFeedTerminal;
 using System.Runtime.InteropServices;
 
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 
-using LorvaDex_Global;
+using TickerPlant_Global;
 
-using LorvaDex_MCX;
-using LorvaDex_MCX_SX;
-using LorvaDex_NCDEX;
-using LorvaDex_NCX;
-using LorvaDex_ICEX;
+using TickerPlant_MCX;
+using TickerPlant_MCX_SE;
+using TickerPlant_NCDEX;
+using TickerPlant_NCX;
+using TickerPlant_ICEX;
 using LorvaDex_IDEX;
-using LorvaDex_NSE;
-using LorvaDex_BSE;
-using LorvaDex_USE;
+using TickerPlant_NSE;
+using TickerPlant_BSE;
+using TickerPlant_USE;
 
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_Insurance;
-using LorvaDex_TPContributors;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_Insurance;
+using TickerPlant_TPContributors;
 
 using LorvaDex_GCX;
-using LorvaDex_ACE;
+using TickerPlant_ACE;
 
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
 
-using LorvaDex_INTL_FOREX;
-using LorvaDex_INTL_FOREX.Utility;
-using LorvaDex_LME;
-using LorvaDex_PreciousMetal;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_INTL_FOREX.Utility;
+using TickerPlant_LME;
+using TickerPlant_PRECIOUSMETAL;
 
-using LorvaDex_Tullett;
-using LorvaDex_FBIL;
-using LorvaDex_FIMMDA;
-using LorvaDex_CCIL;
-using LorvaDex_SGX;
+using TickerPlant_Tullett;
+using TickerPlant_FBIL;
+using TickerPlant_FIMMDA;
+using TickerPlant_CCIL;
+using TickerPlant_SGX;
 
-using LorvaDex_SMX;
+using TickerPlant_SMX;
 
-using LorvaDex_NSEL;
+using TickerPlant_NSEL;
 
-using LorvaDex_GBOT;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BFX;
-using LorvaDex_ECOIND;
-using LorvaDex_LIFFE;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_NMCE;
-using LorvaDex_DCE;
-using LorvaDex_ICE;
-using LorvaDex_DGCX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
+using TickerPlant_GBOT;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BFX;
+using TickerPlant_ECOIND;
+using TickerPlant_LIFFE;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_NMCE;
+using TickerPlant_DCE;
+using TickerPlant_ICE;
+using TickerPlant_DGCX;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
 
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_CMOTSNews;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_CMOTSNews;
 
-using LorvaDex_GeneralFeed;
-using LorvaDex_AgriWatch;
-using LorvaDex_BSEINX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_AgriWatch;
+using TickerPlant_BSEINX;
 
-using Lorvadex_SpreadSymbol;
-using LorvaDex_CSE;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_CSE;
 
 namespace BriroDor
 {
@@ -129,7 +129,7 @@ namespace BriroDor
                 int nInstrumentIdentifierParam;
                 short objLastInstanceIndexParam;
                 int nFixedInstances;
-                LorvaDex_NSEL.tagInfoFeedNSELSpotProfileReq objNSELSPOTProfileReq;
+                TickerPlant_NSEL.tagInfoFeedNSELSpotProfileReq objNSELSPOTProfileReq;
                 int nIndex;
                 int nInstrumentIdentifier;
                 byte[] arrExchSymbol;
@@ -165,7 +165,7 @@ namespace BriroDor
                         objInfoFeedNSELSpotCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = 10107;
                     }
 
-                    objInfoFeedNSELSpotCntrlBCastReqMsg.NSELSPOTProfileReq = new LorvaDex_NSEL.tagInfoFeedNSELSpotProfileReq[50];
+                    objInfoFeedNSELSpotCntrlBCastReqMsg.NSELSPOTProfileReq = new TickerPlant_NSEL.tagInfoFeedNSELSpotProfileReq[50];
                 }
 
                 // get control band background broadcast instances for the strategy key.
@@ -266,7 +266,7 @@ namespace BriroDor
                                 objBcastDetail.GetFixedInstancesCount(ref nFixedInstances);
                                 if (nFixedInstances > 0)
                                 {
-                                    objNSELSPOTProfileReq = new LorvaDex_NSEL.tagInfoFeedNSELSpotProfileReq();
+                                    objNSELSPOTProfileReq = new TickerPlant_NSEL.tagInfoFeedNSELSpotProfileReq();
 
 
                                     // extract expiry date, instrument identifier and exchange symbol.
@@ -301,7 +301,7 @@ namespace BriroDor
                                     objBcastDetail.GetNonFixedInstancesCount(ref nFixedInstances);
                                     if (nFixedInstances > 0)
                                     {
-                                        objNSELSPOTProfileReq = new LorvaDex_NSEL.tagInfoFeedNSELSpotProfileReq();
+                                        objNSELSPOTProfileReq = new TickerPlant_NSEL.tagInfoFeedNSELSpotProfileReq();
 
 
                                         // extract expiry date, instrument identifier and exchange symbol.
@@ -367,8 +367,8 @@ namespace BriroDor
                         // are sent. With 7 records the length is the full struct size minus 50
                         // slot sizes plus 7 slot sizes.
                         objInfoFeedNSELSpotCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = Marshal.SizeOf(objInfoFeedNSELSpotCntrlBCastReqMsg) -
-                            ((50) * Marshal.SizeOf((new LorvaDex_NSEL.tagInfoFeedNSELSpotProfileReq()))) +
-                            (objInfoFeedNSELSpotCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(new LorvaDex_NSEL.tagInfoFeedNSELSpotProfileReq()));
+                            ((50) * Marshal.SizeOf((new TickerPlant_NSEL.tagInfoFeedNSELSpotProfileReq()))) +
+                            (objInfoFeedNSELSpotCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(new TickerPlant_NSEL.tagInfoFeedNSELSpotProfileReq()));
 
                         // Convert Host Message To Network Message.
                         byte[] btMsgBuffer = new byte[objInfoFeedNSELSpotCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength];
@@ -518,11 +518,11 @@ namespace BriroDor
                         nUniqueRequestNo = m_objStrategyBCastMonitor.GetUniqueRequestNumber(strKey);
                     }
 
-                    LorvaDex_QueryModule.tagInfoFeedCMFCntrlBCastReqMsg objInfoFeedCMFCntrlBCast = new LorvaDex_QueryModule.tagInfoFeedCMFCntrlBCastReqMsg();
-                    LorvaDex_QueryModule.tagInfoFeedCMFProfileReq objInfoFeedCMFProfileReq = new LorvaDex_QueryModule.tagInfoFeedCMFProfileReq();
+                    TickerPlant_QueryModule.tagInfoFeedCMFCntrlBCastReqMsg objInfoFeedCMFCntrlBCast = new TickerPlant_QueryModule.tagInfoFeedCMFCntrlBCastReqMsg();
+                    TickerPlant_QueryModule.tagInfoFeedCMFProfileReq objInfoFeedCMFProfileReq = new TickerPlant_QueryModule.tagInfoFeedCMFProfileReq();
                     objInfoFeedCMFCntrlBCast.CMFProfileReq = new
-                        LorvaDex_QueryModule.tagInfoFeedCMFProfileReq[50];
-                    objInfoFeedCMFCntrlBCast.InfoFeedMsgHeader = new LorvaDex_Common.tagInfoFeedMsgHeader();
+                        TickerPlant_QueryModule.tagInfoFeedCMFProfileReq[50];
+                    objInfoFeedCMFCntrlBCast.InfoFeedMsgHeader = new TickerPlant_Common.tagInfoFeedMsgHeader();
 
                     // assign parameters to the broadcast request message.
                     objInfoFeedCMFCntrlBCast.InfoFeedMsgHeader.SegmentId = nSegmentId;
@@ -658,11 +658,11 @@ namespace BriroDor
                     short nQueryIndicator = Convert.ToInt16(strArrSpiltUp[11]);
                     nNumberOfBars = Convert.ToInt16(strArrSpiltUp[12]);
 
-                    LorvaDex_QueryModule.tagInfoFeedCMFCntrlBCastReqMsg objInfoFeedCMFCntrlBCast = new LorvaDex_QueryModule.tagInfoFeedCMFCntrlBCastReqMsg();
-                    LorvaDex_QueryModule.tagInfoFeedCMFProfileReq objInfoFeedCMFProfileReq = new LorvaDex_QueryModule.tagInfoFeedCMFProfileReq();
+                    TickerPlant_QueryModule.tagInfoFeedCMFCntrlBCastReqMsg objInfoFeedCMFCntrlBCast = new TickerPlant_QueryModule.tagInfoFeedCMFCntrlBCastReqMsg();
+                    TickerPlant_QueryModule.tagInfoFeedCMFProfileReq objInfoFeedCMFProfileReq = new TickerPlant_QueryModule.tagInfoFeedCMFProfileReq();
                     objInfoFeedCMFCntrlBCast.CMFProfileReq = new
-                        LorvaDex_QueryModule.tagInfoFeedCMFProfileReq[50];
-                    objInfoFeedCMFCntrlBCast.InfoFeedMsgHeader = new LorvaDex_Common.tagInfoFeedMsgHeader();
+                        TickerPlant_QueryModule.tagInfoFeedCMFProfileReq[50];
+                    objInfoFeedCMFCntrlBCast.InfoFeedMsgHeader = new TickerPlant_Common.tagInfoFeedMsgHeader();
 
                     // assign parameters to the delete broadcast request message.
                     objInfoFeedCMFCntrlBCast.InfoFeedMsgHeader.SegmentId = nSegmentId;
@@ -798,11 +798,11 @@ namespace BriroDor
                         nUniqueRequestNo = m_objStrategyBCastMonitor.GetUniqueRequestNumber(strKey);
                     }
 
-                    LorvaDex_QueryModule.tagInfoFeedHVCntrlBCastReqMsg objInfoFeedHVCntrlBCast = new LorvaDex_QueryModule.tagInfoFeedHVCntrlBCastReqMsg();
-                    LorvaDex_QueryModule.tagInfoFeedHVProfileReq objInfoFeedHVProfileReq = new LorvaDex_QueryModule.tagInfoFeedHVProfileReq();
+                    TickerPlant_QueryModule.tagInfoFeedHVCntrlBCastReqMsg objInfoFeedHVCntrlBCast = new TickerPlant_QueryModule.tagInfoFeedHVCntrlBCastReqMsg();
+                    TickerPlant_QueryModule.tagInfoFeedHVProfileReq objInfoFeedHVProfileReq = new TickerPlant_QueryModule.tagInfoFeedHVProfileReq();
                     objInfoFeedHVCntrlBCast.HVProfileReq = new
-                        LorvaDex_QueryModule.tagInfoFeedHVProfileReq[50];
-                    objInfoFeedHVCntrlBCast.InfoFeedMsgHeader = new LorvaDex_Common.tagInfoFeedMsgHeader();
+                        TickerPlant_QueryModule.tagInfoFeedHVProfileReq[50];
+                    objInfoFeedHVCntrlBCast.InfoFeedMsgHeader = new TickerPlant_Common.tagInfoFeedMsgHeader();
 
                     // assign parameters to the broadcast request message.
                     objInfoFeedHVCntrlBCast.InfoFeedMsgHeader.SegmentId = nSegmentId;

@@ -2,8 +2,8 @@ using System;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using System.Net.NetworkInformation;
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 using SelveLor;
 using BriroDor;
 

@@ -6,9 +6,9 @@ using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml;
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_UI;
 using NorviNor;
 using System.Data.SqlClient;
 
@@ -823,31 +823,31 @@ namespace BriroDor
                     {
                         // Formula1 is passed by ref, so the rewritten formula replaces the stored
                         // one in the details object. Any failure removes the half-loaded spread.
-                        if (-1 == ChangeFormulaAsPerNear(m_objNearhashtable, ref ((Lorvadex_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula1))
+                        if (-1 == ChangeFormulaAsPerNear(m_objNearhashtable, ref ((Tickerplant_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula1))
                         {
                             m_objNearhashtable.Clear();
                             DeleteSpreadSymbol(f_strSpreadSymbol);
                             return -1;
                         }
-                        if (-1 == ChangeFormulaAsPerNear(m_objNearhashtable, ref ((Lorvadex_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula2))
+                        if (-1 == ChangeFormulaAsPerNear(m_objNearhashtable, ref ((Tickerplant_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula2))
                         {
                             m_objNearhashtable.Clear();
                             DeleteSpreadSymbol(f_strSpreadSymbol);
                             return -1;
                         }
-                        if (-1 == ChangeFormulaAsPerNear(m_objNearhashtable, ref ((Lorvadex_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula3))
+                        if (-1 == ChangeFormulaAsPerNear(m_objNearhashtable, ref ((Tickerplant_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula3))
                         {
                             m_objNearhashtable.Clear();
                             DeleteSpreadSymbol(f_strSpreadSymbol);
                             return -1;
                         }
-                        if (-1 == ChangeFormulaAsPerNear(m_objNearhashtable, ref ((Lorvadex_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula4))
+                        if (-1 == ChangeFormulaAsPerNear(m_objNearhashtable, ref ((Tickerplant_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula4))
                         {
                             m_objNearhashtable.Clear();
                             DeleteSpreadSymbol(f_strSpreadSymbol);
                             return -1;
                         }
-                        if (-1 == ChangeFormulaAsPerNear(m_objNearhashtable, ref ((Lorvadex_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula5))
+                        if (-1 == ChangeFormulaAsPerNear(m_objNearhashtable, ref ((Tickerplant_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula5))
                         {
                             m_objNearhashtable.Clear();
                             DeleteSpreadSymbol(f_strSpreadSymbol);
@@ -864,28 +864,28 @@ namespace BriroDor
                     {
                         // Each of the five formulas must register its required entries. The first
                         // failure deletes the spread, so no partly filled state remains.
-                        if (-1 == FillReqdHashTables(((Lorvadex_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula1, f_strSpreadSymbol))
+                        if (-1 == FillReqdHashTables(((Tickerplant_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula1, f_strSpreadSymbol))
                         {
                             DeleteSpreadSymbol(f_strSpreadSymbol);
                             return -1;
                         }
-                        if (-1 == FillReqdHashTables(((Lorvadex_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula2, f_strSpreadSymbol))
+                        if (-1 == FillReqdHashTables(((Tickerplant_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula2, f_strSpreadSymbol))
                         {
                             DeleteSpreadSymbol(f_strSpreadSymbol);
                             return -1;
                         }
-                        if (-1 == FillReqdHashTables(((Lorvadex_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula3, f_strSpreadSymbol))
+                        if (-1 == FillReqdHashTables(((Tickerplant_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula3, f_strSpreadSymbol))
                         {
                             DeleteSpreadSymbol(f_strSpreadSymbol);
                             return -1;
                         }
-                        if (-1 == FillReqdHashTables(((Lorvadex_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula4, f_strSpreadSymbol))
+                        if (-1 == FillReqdHashTables(((Tickerplant_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula4, f_strSpreadSymbol))
                         {
                             DeleteSpreadSymbol(f_strSpreadSymbol);
                             return -1;
                         }
 
-                        if (-1 == FillReqdHashTables(((Lorvadex_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula5, f_strSpreadSymbol))
+                        if (-1 == FillReqdHashTables(((Tickerplant_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula5, f_strSpreadSymbol))
                         {
                             DeleteSpreadSymbol(f_strSpreadSymbol);
                             return -1;
@@ -1037,7 +1037,7 @@ namespace BriroDor
                                                 // before the C1 to C5 tags.
                                                 if (m_objSpreadSymbolHashtable.Contains(f_strSpreadSymbol))
                                                 {
-                                                    ((Lorvadex_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula1 = xmlNode2.InnerText.Replace("  " ," ");
+                                                    ((Tickerplant_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula1 = xmlNode2.InnerText.Replace("  " ," ");
                                                 }
                                             }
                                             break;
@@ -1045,7 +1045,7 @@ namespace BriroDor
                                             {
                                                 if (m_objSpreadSymbolHashtable.Contains(f_strSpreadSymbol))
                                                 {
-                                                    ((Lorvadex_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula2 = xmlNode2.InnerText.Replace("  ", " ");
+                                                    ((Tickerplant_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula2 = xmlNode2.InnerText.Replace("  ", " ");
                                                 }
                                             }
                                             break;
@@ -1053,7 +1053,7 @@ namespace BriroDor
                                             {
                                                 if (m_objSpreadSymbolHashtable.Contains(f_strSpreadSymbol))
                                                 {
-                                                    ((Lorvadex_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula3 = xmlNode2.InnerText.Replace("  ", " ");
+                                                    ((Tickerplant_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula3 = xmlNode2.InnerText.Replace("  ", " ");
                                                 }
                                             }
                                             break;
@@ -1061,7 +1061,7 @@ namespace BriroDor
                                             {
                                                 if (m_objSpreadSymbolHashtable.Contains(f_strSpreadSymbol))
                                                 {
-                                                    ((Lorvadex_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula4 = xmlNode2.InnerText.Replace("  ", " ");
+                                                    ((Tickerplant_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula4 = xmlNode2.InnerText.Replace("  ", " ");
                                                 }
                                             }
                                             break;
@@ -1069,7 +1069,7 @@ namespace BriroDor
                                             {
                                                 if (m_objSpreadSymbolHashtable.Contains(f_strSpreadSymbol))
                                                 {
-                                                    ((Lorvadex_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula5 = xmlNode2.InnerText.Replace("  ", " ");
+                                                    ((Tickerplant_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[f_strSpreadSymbol]).Formula5 = xmlNode2.InnerText.Replace("  ", " ");
                                                 }
                                             }
                                             break;

@@ -6,11 +6,11 @@ using System.Data;
 using System.Windows.Forms;
 using System.Text;
 
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_Global;
 using VelviNor;
-using LorvaDex_QueryModule;
-using LorvaDex_UI;
+using TickerPlant_QueryModule;
+using TickerPlant_UI;
 #endregion
 
 namespace BriroDor
@@ -578,7 +578,7 @@ namespace BriroDor
                 int l_nSegmentID = Convert.ToInt32(l_arrSplitKey[1]);
                 
                 int l_nFTCode = Convert.ToInt32(l_arrSplitKey[2].ToString());
-                if (LorvaDex_Common.CCommonFunctions.m_objMBSymbolsHashTable.Contains(l_nFTCode))
+                if (TickerPlant_Common.CCommonFunctions.m_objMBSymbolsHashTable.Contains(l_nFTCode))
                     return;
                 if (l_nExchangeType == 34 && l_nSegmentID == 3)
                 {
@@ -649,7 +649,7 @@ namespace BriroDor
                 l_nSegmentID = Convert.ToInt32(l_arrFieldsInKey[1]);
                 l_bValidateToProcess = true;
                 // Field 2 is the FT code. MB symbols are never quoted.
-                if (LorvaDex_Common.CCommonFunctions.m_objMBSymbolsHashTable.Contains(Convert.ToInt32(l_arrFieldsInKey[2])))
+                if (TickerPlant_Common.CCommonFunctions.m_objMBSymbolsHashTable.Contains(Convert.ToInt32(l_arrFieldsInKey[2])))
                     return false;
                 if (l_nExchangeType == 34 && l_nSegmentID == 3)
                 {
@@ -840,7 +840,7 @@ namespace BriroDor
                     && l_nExchangeType != 66 && l_nExchangeType != 9
                     && l_nExchangeType != 46 && l_nExchangeType != 64
                     && l_nExchangeType != 68 && l_nExchangeType != 69
-                    || LorvaDex_Common.CCommonFunctions.m_objMBSymbolsHashTable.Contains(Convert.ToInt32(l_arrFieldsInKey[2])))
+                    || TickerPlant_Common.CCommonFunctions.m_objMBSymbolsHashTable.Contains(Convert.ToInt32(l_arrFieldsInKey[2])))
                 {
                     return false;
                 }

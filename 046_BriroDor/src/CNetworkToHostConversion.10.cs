@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using LorvaDex_NSE;
+using TickerPlant_NSE;
 
 namespace BriroDor
 {
@@ -9,46 +9,46 @@ namespace BriroDor
         //To convert Information feed additional Information
         public short ConvertNetworkToHostMsg(Byte[] f_btMessage, int f_nMessageLen,ref tagInfoFeedNSEEQAdditionalInfo f_stInfoFeedNSEEQAdditionalInfo)
         {
-            LorvaDex_NSE.tagInfoFeedNSEEQAdditionalInfo_old f_stInfoFeedNSEEQAdditionalInfo_old = new LorvaDex_NSE.tagInfoFeedNSEEQAdditionalInfo_old();
+            TickerPlant_NSE.tagInfoFeedNSEEQAdditionalInfo_old f_stInfoFeedNSEEQAdditionalInfo_old = new TickerPlant_NSE.tagInfoFeedNSEEQAdditionalInfo_old();
             // The layout is chosen only by the exact message length. A length that matches neither
             // marshalled size skips every branch, leaves the ref argument exactly as it was passed
             // in, and still returns 0. If both layouts ever marshalled to the same size, both
             // branches would run and the older-layout copy would overwrite the current-layout
             // result.
-            if (f_nMessageLen == Marshal.SizeOf(new LorvaDex_NSE.tagInfoFeedNSEEQAdditionalInfo()))
+            if (f_nMessageLen == Marshal.SizeOf(new TickerPlant_NSE.tagInfoFeedNSEEQAdditionalInfo()))
             {
                 // The unmanaged buffer is sized from the struct, and Marshal.Copy writes
                 // f_nMessageLen bytes into it. The two match only because the branch runs when
                 // they are equal; f_btMessage must hold at least that many bytes or Marshal.Copy
                 // throws.
-                IntPtr intPtr = Marshal.AllocCoTaskMem(Marshal.SizeOf(new LorvaDex_NSE.tagInfoFeedNSEEQAdditionalInfo()));
+                IntPtr intPtr = Marshal.AllocCoTaskMem(Marshal.SizeOf(new TickerPlant_NSE.tagInfoFeedNSEEQAdditionalInfo()));
                 Marshal.Copy(f_btMessage, 0, intPtr, f_nMessageLen);
                 // The instance created here is replaced on the next line by the result of
                 // PtrToStructure, so only the marshalled value reaches the caller.
                 object structure = Activator.CreateInstance(f_stInfoFeedNSEEQAdditionalInfo.GetType());
 
                 structure = Marshal.PtrToStructure(intPtr, f_stInfoFeedNSEEQAdditionalInfo.GetType());
-                f_stInfoFeedNSEEQAdditionalInfo = (LorvaDex_NSE.tagInfoFeedNSEEQAdditionalInfo)structure;
+                f_stInfoFeedNSEEQAdditionalInfo = (TickerPlant_NSE.tagInfoFeedNSEEQAdditionalInfo)structure;
                 // The buffer is freed only on the normal path. An exception from Copy or
                 // PtrToStructure leaves it allocated.
                 Marshal.FreeCoTaskMem(intPtr);
             }
-            if (f_nMessageLen == Marshal.SizeOf(new LorvaDex_NSE.tagInfoFeedNSEEQAdditionalInfo_old()))
+            if (f_nMessageLen == Marshal.SizeOf(new TickerPlant_NSE.tagInfoFeedNSEEQAdditionalInfo_old()))
             {
                 // This mirrors the current-layout branch, but fills a local older-layout struct
                 // that is converted and copied into the ref argument further down.
-                IntPtr intPtr1 = Marshal.AllocCoTaskMem(Marshal.SizeOf(new LorvaDex_NSE.tagInfoFeedNSEEQAdditionalInfo_old()));
+                IntPtr intPtr1 = Marshal.AllocCoTaskMem(Marshal.SizeOf(new TickerPlant_NSE.tagInfoFeedNSEEQAdditionalInfo_old()));
                 Marshal.Copy(f_btMessage, 0, intPtr1, f_nMessageLen);
                 object structure1 = Activator.CreateInstance(f_stInfoFeedNSEEQAdditionalInfo_old.GetType());
                 structure1 = Marshal.PtrToStructure(intPtr1, f_stInfoFeedNSEEQAdditionalInfo_old.GetType());
-                f_stInfoFeedNSEEQAdditionalInfo_old = (LorvaDex_NSE.tagInfoFeedNSEEQAdditionalInfo_old)structure1;
+                f_stInfoFeedNSEEQAdditionalInfo_old = (TickerPlant_NSE.tagInfoFeedNSEEQAdditionalInfo_old)structure1;
                 Marshal.FreeCoTaskMem(intPtr1);
             }
 
             // Byte swapping runs as a separate pass after marshalling, because PtrToStructure
             // copies bytes without reordering them. Each field must be swapped exactly once, since
             // a second swap restores network order.
-            if (f_nMessageLen == Marshal.SizeOf(new LorvaDex_NSE.tagInfoFeedNSEEQAdditionalInfo()))
+            if (f_nMessageLen == Marshal.SizeOf(new TickerPlant_NSE.tagInfoFeedNSEEQAdditionalInfo()))
             {
                 // The header has its own conversion overload and is swapped in place through ref.
                 ConvertNetworkToHostMsg(ref f_stInfoFeedNSEEQAdditionalInfo.InfoFeedMsgHeader);
@@ -152,7 +152,7 @@ namespace BriroDor
             // The older-layout struct is converted to host order first, then copied into the
             // caller's struct below. Keeping this order lets the copy assign values that are
             // already converted.
-            if (f_nMessageLen == Marshal.SizeOf(new LorvaDex_NSE.tagInfoFeedNSEEQAdditionalInfo_old()))
+            if (f_nMessageLen == Marshal.SizeOf(new TickerPlant_NSE.tagInfoFeedNSEEQAdditionalInfo_old()))
             {
                 ConvertNetworkToHostMsg(ref f_stInfoFeedNSEEQAdditionalInfo_old.InfoFeedMsgHeader);
                 f_stInfoFeedNSEEQAdditionalInfo_old.FTCode = System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNSEEQAdditionalInfo_old.FTCode);

@@ -30,9 +30,9 @@ using Dde;
 
 using Microsoft.Win32;
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 
-using LorvaDex_NSE;
+using TickerPlant_NSE;
 
 namespace BriroDor
 {
@@ -47,12 +47,12 @@ namespace BriroDor
         /// <param name="f_nMessageLen"></param>
         /// <param name="f_stInfoFeedMCXSEEQAdditionalInfo"></param>
         /// <returns></returns>
-        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref LorvaDex_MCX_SE.tagInfoFeedMCXSEEQAdditionalInfo f_stInfoFeedMCXSEEQAdditionalInfo)
+        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref TickerPlant_MCX_SE.tagInfoFeedMCXSEEQAdditionalInfo f_stInfoFeedMCXSEEQAdditionalInfo)
         {
             // The unmanaged buffer is sized from the marshalled layout of the structure, not from
             // the incoming message, so the later copy and PtrToStructure always work on exactly
             // one structure's worth of memory.
-            int l_nStructSize = System.Runtime.InteropServices.Marshal.SizeOf(new LorvaDex_MCX_SE.tagInfoFeedMCXSEEQAdditionalInfo());
+            int l_nStructSize = System.Runtime.InteropServices.Marshal.SizeOf(new TickerPlant_MCX_SE.tagInfoFeedMCXSEEQAdditionalInfo());
             // This buffer is owned by this method alone and is released with FreeCoTaskMem once
             // the structure has been read out of it; nothing holds the pointer after the method
             // returns.
@@ -67,7 +67,7 @@ namespace BriroDor
             // assigned back through the ref parameter, so the caller's variable is fully replaced
             // rather than merged with what it held before.
             l_ObjectQuote = System.Runtime.InteropServices.Marshal.PtrToStructure(l_IntPtr, f_stInfoFeedMCXSEEQAdditionalInfo.GetType());
-            f_stInfoFeedMCXSEEQAdditionalInfo = (LorvaDex_MCX_SE.tagInfoFeedMCXSEEQAdditionalInfo)(l_ObjectQuote);
+            f_stInfoFeedMCXSEEQAdditionalInfo = (TickerPlant_MCX_SE.tagInfoFeedMCXSEEQAdditionalInfo)(l_ObjectQuote);
             // The structure has already been copied into managed memory at this point, so freeing
             // the buffer here does not affect the values converted below.
             System.Runtime.InteropServices.Marshal.FreeCoTaskMem(l_IntPtr);
@@ -128,19 +128,19 @@ namespace BriroDor
         /// <param name="f_nMessageLen"></param>
         /// <param name="f_stInfoFeedMCXSEDEBTAdditionalInfo"></param>
         /// <returns></returns>
-        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref LorvaDex_MCX_SE.tagInfoFeedMCXSEDEBTAdditionalInfo f_stInfoFeedMCXSEDEBTAdditionalInfo)
+        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref TickerPlant_MCX_SE.tagInfoFeedMCXSEDEBTAdditionalInfo f_stInfoFeedMCXSEDEBTAdditionalInfo)
         {
             // Same steps as the equity additional-info overload: size from the marshalled layout,
             // copy capped at that size, read back into the ref parameter, then swap each numeric
             // field once.
-            int l_nStructSize = System.Runtime.InteropServices.Marshal.SizeOf(new LorvaDex_MCX_SE.tagInfoFeedMCXSEDEBTAdditionalInfo());
+            int l_nStructSize = System.Runtime.InteropServices.Marshal.SizeOf(new TickerPlant_MCX_SE.tagInfoFeedMCXSEDEBTAdditionalInfo());
             IntPtr l_IntPtr = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(l_nStructSize);
             // A message shorter than the structure fills only its leading fields, and
             // f_nMessageLen must stay within f_btMessage.Length for the copy to succeed.
             System.Runtime.InteropServices.Marshal.Copy(f_btMessage, 0, l_IntPtr, Math.Min(f_nMessageLen, l_nStructSize));
             object l_ObjectQuote = Activator.CreateInstance(f_stInfoFeedMCXSEDEBTAdditionalInfo.GetType());
             l_ObjectQuote = System.Runtime.InteropServices.Marshal.PtrToStructure(l_IntPtr, f_stInfoFeedMCXSEDEBTAdditionalInfo.GetType());
-            f_stInfoFeedMCXSEDEBTAdditionalInfo = (LorvaDex_MCX_SE.tagInfoFeedMCXSEDEBTAdditionalInfo)(l_ObjectQuote);
+            f_stInfoFeedMCXSEDEBTAdditionalInfo = (TickerPlant_MCX_SE.tagInfoFeedMCXSEDEBTAdditionalInfo)(l_ObjectQuote);
             System.Runtime.InteropServices.Marshal.FreeCoTaskMem(l_IntPtr);
 
             // The header is converted first through its own overload, in the same way as for every
@@ -201,17 +201,17 @@ namespace BriroDor
         /// <param name="f_nMessageLen"></param>
         /// <param name="f_stInfoFeedNSEEQIndexInformation"></param>
         /// <returns></returns>
-        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref LorvaDex_NSE.tagInfoFeedNSEEQIndexInformation f_stInfoFeedNSEEQIndexInformation)
+        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref TickerPlant_NSE.tagInfoFeedNSEEQIndexInformation f_stInfoFeedNSEEQIndexInformation)
         {
             // The same copy-then-swap steps are used for the index information snapshot. The copy
             // is capped at the structure size, and the length passed must not exceed the array
             // length.
-            int l_nStructSize = System.Runtime.InteropServices.Marshal.SizeOf(new LorvaDex_NSE.tagInfoFeedNSEEQIndexInformation());
+            int l_nStructSize = System.Runtime.InteropServices.Marshal.SizeOf(new TickerPlant_NSE.tagInfoFeedNSEEQIndexInformation());
             IntPtr l_IntPtr = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(l_nStructSize);
             System.Runtime.InteropServices.Marshal.Copy(f_btMessage, 0, l_IntPtr, Math.Min(f_nMessageLen, l_nStructSize));
             object l_ObjectQuote = Activator.CreateInstance(f_stInfoFeedNSEEQIndexInformation.GetType());
             l_ObjectQuote = System.Runtime.InteropServices.Marshal.PtrToStructure(l_IntPtr, f_stInfoFeedNSEEQIndexInformation.GetType());
-            f_stInfoFeedNSEEQIndexInformation = (LorvaDex_NSE.tagInfoFeedNSEEQIndexInformation)(l_ObjectQuote);
+            f_stInfoFeedNSEEQIndexInformation = (TickerPlant_NSE.tagInfoFeedNSEEQIndexInformation)(l_ObjectQuote);
             System.Runtime.InteropServices.Marshal.FreeCoTaskMem(l_IntPtr);
 
             // Only the header and the numeric fields below are swapped. Any field not listed here
@@ -235,16 +235,16 @@ namespace BriroDor
         /// <param name="f_nMessageLen"></param>
         /// <param name="f_stInfoFeedNSEEQMultipleIndicesBcast"></param>
         /// <returns></returns>
-        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref LorvaDex_NSE.tagInfoFeedNSEEQMultipleIndicesBcast f_stInfoFeedNSEEQMultipleIndicesBcast)
+        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref TickerPlant_NSE.tagInfoFeedNSEEQMultipleIndicesBcast f_stInfoFeedNSEEQMultipleIndicesBcast)
         {
             // The same copy-then-swap steps are used for the multiple-indices broadcast. Only one
             // structure's worth of bytes is read from the start of the message.
-            int l_nStructSize = System.Runtime.InteropServices.Marshal.SizeOf(new LorvaDex_NSE.tagInfoFeedNSEEQMultipleIndicesBcast());
+            int l_nStructSize = System.Runtime.InteropServices.Marshal.SizeOf(new TickerPlant_NSE.tagInfoFeedNSEEQMultipleIndicesBcast());
             IntPtr l_IntPtr = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(l_nStructSize);
             System.Runtime.InteropServices.Marshal.Copy(f_btMessage, 0, l_IntPtr, Math.Min(f_nMessageLen, l_nStructSize));
             object l_ObjectQuote = Activator.CreateInstance(f_stInfoFeedNSEEQMultipleIndicesBcast.GetType());
             l_ObjectQuote = System.Runtime.InteropServices.Marshal.PtrToStructure(l_IntPtr, f_stInfoFeedNSEEQMultipleIndicesBcast.GetType());
-            f_stInfoFeedNSEEQMultipleIndicesBcast = (LorvaDex_NSE.tagInfoFeedNSEEQMultipleIndicesBcast)(l_ObjectQuote);
+            f_stInfoFeedNSEEQMultipleIndicesBcast = (TickerPlant_NSE.tagInfoFeedNSEEQMultipleIndicesBcast)(l_ObjectQuote);
             System.Runtime.InteropServices.Marshal.FreeCoTaskMem(l_IntPtr);
 
             // The header is converted before the index values, through its shared overload.
@@ -271,16 +271,16 @@ namespace BriroDor
         /// overloads: size from the marshalled layout, copy capped at that size, read back into the
         /// ref parameter, then swap each numeric field once.
         /// </summary>
-        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref LorvaDex_NSE.tagInfoFeedNSEEQIndexAdditionalInfo f_stInfoFeedNSEEQIndexAdditionalInfo)
+        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref TickerPlant_NSE.tagInfoFeedNSEEQIndexAdditionalInfo f_stInfoFeedNSEEQIndexAdditionalInfo)
         {
-            int l_nStructSize = System.Runtime.InteropServices.Marshal.SizeOf(new LorvaDex_NSE.tagInfoFeedNSEEQIndexAdditionalInfo());
+            int l_nStructSize = System.Runtime.InteropServices.Marshal.SizeOf(new TickerPlant_NSE.tagInfoFeedNSEEQIndexAdditionalInfo());
             IntPtr l_IntPtr = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(l_nStructSize);
             // f_nMessageLen must lie between zero and f_btMessage.Length. A shorter message fills
             // only the leading part of the structure.
             System.Runtime.InteropServices.Marshal.Copy(f_btMessage, 0, l_IntPtr, Math.Min(f_nMessageLen, l_nStructSize));
             object l_ObjectQuote = Activator.CreateInstance(f_stInfoFeedNSEEQIndexAdditionalInfo.GetType());
             l_ObjectQuote = System.Runtime.InteropServices.Marshal.PtrToStructure(l_IntPtr, f_stInfoFeedNSEEQIndexAdditionalInfo.GetType());
-            f_stInfoFeedNSEEQIndexAdditionalInfo = (LorvaDex_NSE.tagInfoFeedNSEEQIndexAdditionalInfo)(l_ObjectQuote);
+            f_stInfoFeedNSEEQIndexAdditionalInfo = (TickerPlant_NSE.tagInfoFeedNSEEQIndexAdditionalInfo)(l_ObjectQuote);
             System.Runtime.InteropServices.Marshal.FreeCoTaskMem(l_IntPtr);
 
             // The header conversion comes first, as in every overload here.

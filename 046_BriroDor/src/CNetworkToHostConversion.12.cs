@@ -11,7 +11,7 @@ using TickerPlant_NCX;
 using TickerPlant_Global;
 using TickerPlant_ICEX;
 using TickerPlant_MCX;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 using TickerPlant_NCDEX;
 using TickerPlant_BSE;
 using TickerPlant_COMEX;

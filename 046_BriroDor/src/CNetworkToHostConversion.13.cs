@@ -15,9 +15,9 @@ namespace BriroDor
         /// unmanaged memory, marshals them into the struct, then byte-swaps every numeric field. It
         /// always returns 0.
         /// </summary>
-        public Int16 ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref LorvaDex_NSE.tagInfoFeedNSEFAOMD20Touchline f_stInfoFeedNSEFAOMD20Touchline)
+        public Int16 ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref TickerPlant_NSE.tagInfoFeedNSEFAOMD20Touchline f_stInfoFeedNSEFAOMD20Touchline)
         {
-            int nStructSize = Marshal.SizeOf(new LorvaDex_NSE.tagInfoFeedNSEFAOMD20Touchline());
+            int nStructSize = Marshal.SizeOf(new TickerPlant_NSE.tagInfoFeedNSEFAOMD20Touchline());
             IntPtr ptrStruct = Marshal.AllocCoTaskMem(nStructSize);
             // The copy is capped at the struct size, so a longer buffer never writes past the
             // allocated block. Marshal.Copy throws if f_nMessageLen is larger than
@@ -29,7 +29,7 @@ namespace BriroDor
             // unmanaged memory afterwards.
             objStruct = Marshal.PtrToStructure(ptrStruct, f_stInfoFeedNSEFAOMD20Touchline.GetType());
 
-            f_stInfoFeedNSEFAOMD20Touchline = (LorvaDex_NSE.tagInfoFeedNSEFAOMD20Touchline)objStruct;
+            f_stInfoFeedNSEFAOMD20Touchline = (TickerPlant_NSE.tagInfoFeedNSEFAOMD20Touchline)objStruct;
 
             // The block is freed only after PtrToStructure has finished reading it. Freeing it
             // earlier would make the marshal read released memory.
@@ -99,9 +99,9 @@ namespace BriroDor
         /// Turns one raw additional-info message into a host-order structure, using the same copy,
         /// marshal and swap steps as the touchline overload. It always returns 0.
         /// </summary>
-        public Int16 ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref LorvaDex_NSE.tagInfoFeedNSEFAOAdditionalInfo f_stInfoFeedNSEFAOAdditionalInfo)
+        public Int16 ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref TickerPlant_NSE.tagInfoFeedNSEFAOAdditionalInfo f_stInfoFeedNSEFAOAdditionalInfo)
         {
-            int nStructSize = Marshal.SizeOf(new LorvaDex_NSE.tagInfoFeedNSEFAOAdditionalInfo());
+            int nStructSize = Marshal.SizeOf(new TickerPlant_NSE.tagInfoFeedNSEFAOAdditionalInfo());
             IntPtr ptrStruct = Marshal.AllocCoTaskMem(nStructSize);
             // The copy is capped at the size of this message's struct, and Marshal.Copy throws if
             // f_nMessageLen exceeds the array length.
@@ -110,7 +110,7 @@ namespace BriroDor
             Object objStruct = Activator.CreateInstance(f_stInfoFeedNSEFAOAdditionalInfo.GetType());
             objStruct = Marshal.PtrToStructure(ptrStruct, f_stInfoFeedNSEFAOAdditionalInfo.GetType());
 
-            f_stInfoFeedNSEFAOAdditionalInfo = (LorvaDex_NSE.tagInfoFeedNSEFAOAdditionalInfo)objStruct;
+            f_stInfoFeedNSEFAOAdditionalInfo = (TickerPlant_NSE.tagInfoFeedNSEFAOAdditionalInfo)objStruct;
 
             // The block is freed only after the struct has been marshalled out of it.
             Marshal.FreeCoTaskMem(ptrStruct);
@@ -164,9 +164,9 @@ namespace BriroDor
         /// belong to the two legs of the spread, and each must be swapped individually. It always
         /// returns 0.
         /// </summary>
-        public Int16 ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref LorvaDex_NSE.tagInfoFeedNSEFAOSpreadAdditionalInfo f_stInfoFeedNSEFAOAdditionalInfo)
+        public Int16 ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref TickerPlant_NSE.tagInfoFeedNSEFAOSpreadAdditionalInfo f_stInfoFeedNSEFAOAdditionalInfo)
         {
-            int nStructSize = Marshal.SizeOf(new LorvaDex_NSE.tagInfoFeedNSEFAOSpreadAdditionalInfo());
+            int nStructSize = Marshal.SizeOf(new TickerPlant_NSE.tagInfoFeedNSEFAOSpreadAdditionalInfo());
             IntPtr ptrStruct = Marshal.AllocCoTaskMem(nStructSize);
             // The copy is capped at the size of the spread struct, so a longer message is
             // truncated rather than written past the block.
@@ -175,7 +175,7 @@ namespace BriroDor
             Object objStruct = Activator.CreateInstance(f_stInfoFeedNSEFAOAdditionalInfo.GetType());
             objStruct = Marshal.PtrToStructure(ptrStruct, f_stInfoFeedNSEFAOAdditionalInfo.GetType());
 
-            f_stInfoFeedNSEFAOAdditionalInfo = (LorvaDex_NSE.tagInfoFeedNSEFAOSpreadAdditionalInfo)objStruct;
+            f_stInfoFeedNSEFAOAdditionalInfo = (TickerPlant_NSE.tagInfoFeedNSEFAOSpreadAdditionalInfo)objStruct;
 
             // The block is freed only after the struct has been marshalled out of it.
             Marshal.FreeCoTaskMem(ptrStruct);

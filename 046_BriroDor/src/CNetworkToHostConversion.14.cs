@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Net;
-using LorvaDex_NSE;
+using TickerPlant_NSE;
 
 namespace BriroDor
 {

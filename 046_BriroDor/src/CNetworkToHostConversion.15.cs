@@ -11,12 +11,12 @@ namespace BriroDor
         /// <param name="f_nMessageLen">Length of the message</param>
         /// <param name="f_stInfoFeedPRECIOUSMETALTouchline">PreciousMetal Touchline message</param>
         /// <returns>0 on Success</returns>
-        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref LorvaDex_PRECIOUSMETAL.tagInfoFeedPreciousMetalTouchline f_stInfoFeedPRECIOUSMETALTouchline)
+        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref TickerPlant_PRECIOUSMETAL.tagInfoFeedPreciousMetalTouchline f_stInfoFeedPRECIOUSMETALTouchline)
         {
             // The unmanaged buffer is sized from the managed record layout, not from the message.
             // The record's field order and packing must match the wire layout byte for byte, or
             // every field after the first mismatch is read from the wrong offset.
-            int nRecordSize = System.Runtime.InteropServices.Marshal.SizeOf(typeof(LorvaDex_PRECIOUSMETAL.tagInfoFeedPreciousMetalTouchline));
+            int nRecordSize = System.Runtime.InteropServices.Marshal.SizeOf(typeof(TickerPlant_PRECIOUSMETAL.tagInfoFeedPreciousMetalTouchline));
             IntPtr ptrFeedRecord = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(nRecordSize);
             // Only the smaller of the message length and the record size is copied, so a message
             // longer than the record never writes past the buffer. A null message array or a
@@ -31,7 +31,7 @@ namespace BriroDor
             FeedRecord = System.Runtime.InteropServices.Marshal.PtrToStructure(ptrFeedRecord, f_stInfoFeedPRECIOUSMETALTouchline.GetType());
             // The caller's record is replaced as a whole, so nothing the caller stored in it
             // before the call survives.
-            f_stInfoFeedPRECIOUSMETALTouchline = (LorvaDex_PRECIOUSMETAL.tagInfoFeedPreciousMetalTouchline)FeedRecord;
+            f_stInfoFeedPRECIOUSMETALTouchline = (TickerPlant_PRECIOUSMETAL.tagInfoFeedPreciousMetalTouchline)FeedRecord;
             // The buffer is released as soon as the record has been unmarshalled. The conversions
             // below work only on the managed copy.
             System.Runtime.InteropServices.Marshal.FreeCoTaskMem(ptrFeedRecord);
@@ -52,7 +52,7 @@ namespace BriroDor
             f_stInfoFeedPRECIOUSMETALTouchline.LastTradedTime = System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedPRECIOUSMETALTouchline.LastTradedTime);
             // The offset is added exactly once per conversion, so the same record must not be
             // passed through this method again.
-            f_stInfoFeedPRECIOUSMETALTouchline.LastTradedTime += LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET;
+            f_stInfoFeedPRECIOUSMETALTouchline.LastTradedTime += TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET;
             f_stInfoFeedPRECIOUSMETALTouchline.NetChange = System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedPRECIOUSMETALTouchline.NetChange);
             f_stInfoFeedPRECIOUSMETALTouchline.PercentNetChange = System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedPRECIOUSMETALTouchline.PercentNetChange);
             f_stInfoFeedPRECIOUSMETALTouchline.PreviousCloseRate = System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedPRECIOUSMETALTouchline.PreviousCloseRate);
@@ -79,11 +79,11 @@ namespace BriroDor
         /// <param name="f_nMessageLen">Length of the message</param>
         /// <param name="f_stInfoFeedIntlFOREXTouchline">IntlFOREX Touchline message</param>
         /// <returns>0 on Success</returns>
-        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref LorvaDex_INTL_FOREX.tagInfoFeedIntlFOREXTouchline f_stInfoFeedIntlFOREXTouchline)
+        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref TickerPlant_INTL_FOREX.tagInfoFeedIntlFOREXTouchline f_stInfoFeedIntlFOREXTouchline)
         {
             // Same layout rule as the precious-metal record: the managed struct must mirror the
             // wire layout of the foreign-exchange touchline exactly.
-            int nRecordSize = System.Runtime.InteropServices.Marshal.SizeOf(typeof(LorvaDex_INTL_FOREX.tagInfoFeedIntlFOREXTouchline));
+            int nRecordSize = System.Runtime.InteropServices.Marshal.SizeOf(typeof(TickerPlant_INTL_FOREX.tagInfoFeedIntlFOREXTouchline));
             IntPtr ptrFeedRecord = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(nRecordSize);
             // The copy is capped at the record size, so a longer message never overruns the
             // buffer.
@@ -92,7 +92,7 @@ namespace BriroDor
             object FeedRecord;
             FeedRecord = Activator.CreateInstance(f_stInfoFeedIntlFOREXTouchline.GetType());
             FeedRecord = System.Runtime.InteropServices.Marshal.PtrToStructure(ptrFeedRecord, f_stInfoFeedIntlFOREXTouchline.GetType());
-            f_stInfoFeedIntlFOREXTouchline = (LorvaDex_INTL_FOREX.tagInfoFeedIntlFOREXTouchline)FeedRecord;
+            f_stInfoFeedIntlFOREXTouchline = (TickerPlant_INTL_FOREX.tagInfoFeedIntlFOREXTouchline)FeedRecord;
             System.Runtime.InteropServices.Marshal.FreeCoTaskMem(ptrFeedRecord);
             // The header is converted before the body fields. The body swaps do not depend on it,
             // but each field must still be swapped only once.
@@ -106,7 +106,7 @@ namespace BriroDor
             // The trade time is first put into host order and then shifted by the common time-zone
             // offset, in that order.
             f_stInfoFeedIntlFOREXTouchline.LastTradedTime = System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedIntlFOREXTouchline.LastTradedTime);
-            f_stInfoFeedIntlFOREXTouchline.LastTradedTime += LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET;
+            f_stInfoFeedIntlFOREXTouchline.LastTradedTime += TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET;
             f_stInfoFeedIntlFOREXTouchline.NetChange = System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedIntlFOREXTouchline.NetChange);
             f_stInfoFeedIntlFOREXTouchline.PercentNetChange = System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedIntlFOREXTouchline.PercentNetChange);
             f_stInfoFeedIntlFOREXTouchline.PreviousCloseRate = System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedIntlFOREXTouchline.PreviousCloseRate);
@@ -130,9 +130,9 @@ namespace BriroDor
         /// <param name="f_nMessageLen">Length of the message</param>
         /// <param name="f_stInfoFeedLMETouchline">LME Touchline message</param>
         /// <returns>0 on Success</returns>
-        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref LorvaDex_LME.tagInfoFeedLMETouchline f_stInfoFeedLMETouchline)
+        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref TickerPlant_LME.tagInfoFeedLMETouchline f_stInfoFeedLMETouchline)
         {
-            int nRecordSize = System.Runtime.InteropServices.Marshal.SizeOf(typeof(LorvaDex_LME.tagInfoFeedLMETouchline));
+            int nRecordSize = System.Runtime.InteropServices.Marshal.SizeOf(typeof(TickerPlant_LME.tagInfoFeedLMETouchline));
             IntPtr ptrFeedRecord = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(nRecordSize);
             // The copy is capped at the record size, so a longer message never overruns the
             // buffer.
@@ -141,7 +141,7 @@ namespace BriroDor
             object stFeedRecord;
             stFeedRecord = Activator.CreateInstance(f_stInfoFeedLMETouchline.GetType());
             stFeedRecord = System.Runtime.InteropServices.Marshal.PtrToStructure(ptrFeedRecord, f_stInfoFeedLMETouchline.GetType());
-            f_stInfoFeedLMETouchline = (LorvaDex_LME.tagInfoFeedLMETouchline)stFeedRecord;
+            f_stInfoFeedLMETouchline = (TickerPlant_LME.tagInfoFeedLMETouchline)stFeedRecord;
             System.Runtime.InteropServices.Marshal.FreeCoTaskMem(ptrFeedRecord);
             // The header is swapped in place through the ref, once per message.
             this.ConvertNetworkToHostMsg(ref f_stInfoFeedLMETouchline.InfoFeedMsgHeader);
@@ -163,7 +163,7 @@ namespace BriroDor
             f_stInfoFeedLMETouchline.LastTradedRate = System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedLMETouchline.LastTradedRate);
             // The time is swapped to host order first, and only then shifted by the offset.
             f_stInfoFeedLMETouchline.LastTradedTime = System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedLMETouchline.LastTradedTime);
-            f_stInfoFeedLMETouchline.LastTradedTime += LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET;
+            f_stInfoFeedLMETouchline.LastTradedTime += TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET;
             f_stInfoFeedLMETouchline.LastTradedVolume = System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedLMETouchline.LastTradedVolume);
             f_stInfoFeedLMETouchline.NetChange = System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedLMETouchline.NetChange);
             f_stInfoFeedLMETouchline.OpenInterest = System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedLMETouchline.OpenInterest);
@@ -192,9 +192,9 @@ namespace BriroDor
         /// <param name="f_nMessageLen">Length of the message</param>
         /// <param name="f_stInfoFeedLMEAdditionalInfo">LMEAdditionalInfo message</param>
         /// <returns>0 on Success</returns>
-        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref LorvaDex_LME.tagInfoFeedLMEAdditionalInfo f_stInfoFeedLMEAdditionalInfo)
+        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref TickerPlant_LME.tagInfoFeedLMEAdditionalInfo f_stInfoFeedLMEAdditionalInfo)
         {
-            int nRecordSize = System.Runtime.InteropServices.Marshal.SizeOf(typeof(LorvaDex_LME.tagInfoFeedLMEAdditionalInfo));
+            int nRecordSize = System.Runtime.InteropServices.Marshal.SizeOf(typeof(TickerPlant_LME.tagInfoFeedLMEAdditionalInfo));
             IntPtr ptrFeedRecord = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(nRecordSize);
             // The copy is capped at the record size, so a longer message never overruns the
             // buffer.
@@ -203,7 +203,7 @@ namespace BriroDor
             object stFeedRecord;
             stFeedRecord = Activator.CreateInstance(f_stInfoFeedLMEAdditionalInfo.GetType());
             stFeedRecord = System.Runtime.InteropServices.Marshal.PtrToStructure(ptrFeedRecord, f_stInfoFeedLMEAdditionalInfo.GetType());
-            f_stInfoFeedLMEAdditionalInfo = (LorvaDex_LME.tagInfoFeedLMEAdditionalInfo)stFeedRecord;
+            f_stInfoFeedLMEAdditionalInfo = (TickerPlant_LME.tagInfoFeedLMEAdditionalInfo)stFeedRecord;
             System.Runtime.InteropServices.Marshal.FreeCoTaskMem(ptrFeedRecord);
             // The header is swapped in place, once per message.
             this.ConvertNetworkToHostMsg(ref f_stInfoFeedLMEAdditionalInfo.InfoFeedMsgHeader);
@@ -251,11 +251,11 @@ namespace BriroDor
         /// <param name="f_stInfoFeedLMENOMDTouchline">LME NOMD Touchline message</param>
         /// <param name="f_stInfoFeedLMETouchline">LME Touchline message</param>
         /// <returns>0 on Success</returns>
-        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, LorvaDex_LME.tagInfoFeedLMENOMDTouchline f_stInfoFeedLMENOMDTouchline, ref LorvaDex_LME.tagInfoFeedLMETouchline f_stInfoFeedLMETouchline)
+        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, TickerPlant_LME.tagInfoFeedLMENOMDTouchline f_stInfoFeedLMENOMDTouchline, ref TickerPlant_LME.tagInfoFeedLMETouchline f_stInfoFeedLMETouchline)
         {
             // The buffer is sized for the short-form record, and the bytes are laid out as that
             // record, not as the full touchline.
-            int nRecordSize = System.Runtime.InteropServices.Marshal.SizeOf(typeof(LorvaDex_LME.tagInfoFeedLMENOMDTouchline));
+            int nRecordSize = System.Runtime.InteropServices.Marshal.SizeOf(typeof(TickerPlant_LME.tagInfoFeedLMENOMDTouchline));
             IntPtr ptrFeedRecord = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(nRecordSize);
             System.Runtime.InteropServices.Marshal.Copy(f_btMessage, 0, ptrFeedRecord, Math.Min(f_nMessageLen, nRecordSize));
 
@@ -264,7 +264,7 @@ namespace BriroDor
             stFeedRecord = System.Runtime.InteropServices.Marshal.PtrToStructure(ptrFeedRecord, f_stInfoFeedLMENOMDTouchline.GetType());
             // The short-form parameter is taken by value, so filling it here changes only the
             // local copy. The caller sees results only through the full touchline passed by ref.
-            f_stInfoFeedLMENOMDTouchline = (LorvaDex_LME.tagInfoFeedLMENOMDTouchline)stFeedRecord;
+            f_stInfoFeedLMENOMDTouchline = (TickerPlant_LME.tagInfoFeedLMENOMDTouchline)stFeedRecord;
             System.Runtime.InteropServices.Marshal.FreeCoTaskMem(ptrFeedRecord);
             // The header is swapped before its fields are copied. The assignments below therefore
             // carry values that are already in host order and must not be swapped again.
@@ -295,7 +295,7 @@ namespace BriroDor
             // The time is swapped from the short-form source into the target, and then the offset
             // is added to the target, in that order.
             f_stInfoFeedLMETouchline.LastTradedTime = System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedLMENOMDTouchline.LastTradedTime);
-            f_stInfoFeedLMETouchline.LastTradedTime += LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET;
+            f_stInfoFeedLMETouchline.LastTradedTime += TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET;
             f_stInfoFeedLMETouchline.LastTradedVolume = System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedLMENOMDTouchline.LastTradedVolume);
             f_stInfoFeedLMETouchline.NetChange = System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedLMENOMDTouchline.NetChange);
             f_stInfoFeedLMETouchline.OpenInterest = System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedLMENOMDTouchline.OpenInterest);

@@ -1,11 +1,11 @@
-using LorvaDex_NCX;
-using LorvaDex_MCX_SE;
+using TickerPlant_NCX;
+using TickerPlant_MCX_SE;
 
 namespace BriroDor
 {
     using System;
     using System.Net;
-    using LorvaDex_Global;
+    using TickerPlant_Global;
     using System.Runtime.InteropServices;
 
     partial class CNetworkToHostConversion 
@@ -275,7 +275,7 @@ namespace BriroDor
         /// The type is written out in full with LorvaDex_MCX_SE, while line 220 and the cast use the
         /// short name. Both must resolve to the same type, or the size and the cast disagree.
         /// </summary>
-        public Int16 ConvertNetworkToHostMsg(Byte[] f_btMessage, Int32 f_nMessageLen, ref LorvaDex_MCX_SE.tagInfoFeedMCXSEFAOAdditionalInfo f_stInfoFeedMCXSEAdditional)
+        public Int16 ConvertNetworkToHostMsg(Byte[] f_btMessage, Int32 f_nMessageLen, ref TickerPlant_MCX_SE.tagInfoFeedMCXSEFAOAdditionalInfo f_stInfoFeedMCXSEAdditional)
         {
 
             // The size is taken from the record type, not from the message. Only that many bytes

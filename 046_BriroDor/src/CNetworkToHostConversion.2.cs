@@ -1,8 +1,8 @@
 using System;
 using System.Runtime.InteropServices;
-using LorvaDex_BSE;
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_BSE;
+using TickerPlant_Common;
+using TickerPlant_Global;
 
 namespace BriroDor
 {

@@ -1,9 +1,9 @@
-using LorvaDex_Common;
-using LorvaDex_MCX_SE;
+using TickerPlant_Common;
+using TickerPlant_MCX_SE;
 using System.Net;
 using System.Runtime.InteropServices;
 using System;
-using LorvaDex_CCIL;
+using TickerPlant_CCIL;
 
 namespace BriroDor
 {

@@ -1,10 +1,10 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Net;
-using LorvaDex_NSE;
-using LorvaDex_CCIL;
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_NSE;
+using TickerPlant_CCIL;
+using TickerPlant_Common;
+using TickerPlant_Global;
 namespace BriroDor
 {
     internal partial class CNetworkToHostConversion

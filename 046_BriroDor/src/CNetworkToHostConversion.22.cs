@@ -1,45 +1,45 @@
 using System;
-using LorvaDex_NMCE;
-using LorvaDex_CSE;
-using LorvaDex_ICE;
+using TickerPlant_NMCE;
+using TickerPlant_CSE;
+using TickerPlant_ICE;
 using DalvaRix;
-using LorvaDex_SGX;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_CBOT;
-using LorvaDex_ECOIND;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_CME;
-using LorvaDex_SMX;
-using LorvaDex_LIFFE;
-using LorvaDex_GBOT;
-using LorvaDex_USE;
-using LorvaDex_DCE;
-using LorvaDex_PreciousMetal;
-using LorvaDex_MCX;
-using LorvaDex_TPContributors;
-using LorvaDex_BSE;
-using LorvaDex_BSECOM;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_NSECOM;
-using LorvaDex_MCX_SX;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_MoneyMarket;
+using TickerPlant_SGX;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_CBOT;
+using TickerPlant_ECOIND;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_CME;
+using TickerPlant_SMX;
+using TickerPlant_LIFFE;
+using TickerPlant_GBOT;
+using TickerPlant_USE;
+using TickerPlant_DCE;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_MCX;
+using TickerPlant_TPContributors;
+using TickerPlant_BSE;
+using TickerPlant_BSECOM;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_NSECOM;
+using TickerPlant_MCX_SE;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_MoneyMarket;
 using SelveLor;
-using LorvaDex_MutualFund;
-using LorvaDex_AgriWatch;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
-using LorvaDex_CMOTSNews;
+using TickerPlant_MutualFund;
+using TickerPlant_AgriWatch;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
+using TickerPlant_CMOTSNews;
 using System.Net;
 using System.Runtime.InteropServices;
-using LorvaDex_CCIL;
+using TickerPlant_CCIL;
 
 namespace BriroDor
 {
@@ -90,7 +90,7 @@ namespace BriroDor
             // The offset is added only after the swap. Adding it to the network-order value would
             // produce a meaningless timestamp. The offset must be in the same unit as the feed
             // timestamp.
-            f_stInfoFeedCCILCROMSTouchline.LastTradedTimeStamp = f_stInfoFeedCCILCROMSTouchline.LastTradedTimeStamp + LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET;
+            f_stInfoFeedCCILCROMSTouchline.LastTradedTimeStamp = f_stInfoFeedCCILCROMSTouchline.LastTradedTimeStamp + TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET;
             f_stInfoFeedCCILCROMSTouchline.TotalBuyCount = IPAddress.NetworkToHostOrder(f_stInfoFeedCCILCROMSTouchline.TotalBuyCount);
             f_stInfoFeedCCILCROMSTouchline.TotalSellCount = IPAddress.NetworkToHostOrder(f_stInfoFeedCCILCROMSTouchline.TotalSellCount);
             f_stInfoFeedCCILCROMSTouchline.TradeSeqNumber = IPAddress.NetworkToHostOrder(f_stInfoFeedCCILCROMSTouchline.TradeSeqNumber);
@@ -140,7 +140,7 @@ namespace BriroDor
             f_stInfoFeedMoneyMarketsTouchline.LastTradedRate = IPAddress.NetworkToHostOrder(f_stInfoFeedMoneyMarketsTouchline.LastTradedRate);
             f_stInfoFeedMoneyMarketsTouchline.LastTradedTime = IPAddress.NetworkToHostOrder(f_stInfoFeedMoneyMarketsTouchline.LastTradedTime);
             // Same order as the bond touchline: swap first, then shift to the local zone.
-            f_stInfoFeedMoneyMarketsTouchline.LastTradedTime = f_stInfoFeedMoneyMarketsTouchline.LastTradedTime + LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET;
+            f_stInfoFeedMoneyMarketsTouchline.LastTradedTime = f_stInfoFeedMoneyMarketsTouchline.LastTradedTime + TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET;
             f_stInfoFeedMoneyMarketsTouchline.NetChange = IPAddress.NetworkToHostOrder(f_stInfoFeedMoneyMarketsTouchline.NetChange);
             f_stInfoFeedMoneyMarketsTouchline.PercentNetChange = IPAddress.NetworkToHostOrder(f_stInfoFeedMoneyMarketsTouchline.PercentNetChange);
             f_stInfoFeedMoneyMarketsTouchline.PreviousCloseRate = IPAddress.NetworkToHostOrder(f_stInfoFeedMoneyMarketsTouchline.PreviousCloseRate);
@@ -162,7 +162,7 @@ namespace BriroDor
         /// source struct is passed by value and only the destination is returned through ref, so
         /// the caller never sees the unpacked source.
         /// </summary>
-        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, LorvaDex_MCX_SE.tagInfoFeedMCXSETouchlineNormal f_stInfoFeedMCXSETouchlineNormal, ref LorvaDex_MCX_SE.tagInfoFeedMCXSETouchline f_stInfoFeedMCXSETouchline)
+        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, TickerPlant_MCX_SE.tagInfoFeedMCXSETouchlineNormal f_stInfoFeedMCXSETouchlineNormal, ref TickerPlant_MCX_SE.tagInfoFeedMCXSETouchline f_stInfoFeedMCXSETouchline)
         {           
             // The size and layout come from the wire record, not the destination, because the
             // bytes received follow the flat layout.
@@ -171,7 +171,7 @@ namespace BriroDor
             Marshal.Copy(f_btMessage, 0, f_stPtr, Math.Min(f_nMessageLen, f_nStructSize));
             object f_objTemp = Activator.CreateInstance(f_stInfoFeedMCXSETouchlineNormal.GetType());
             f_objTemp = Marshal.PtrToStructure(f_stPtr, f_stInfoFeedMCXSETouchlineNormal.GetType());
-            f_stInfoFeedMCXSETouchlineNormal = (LorvaDex_MCX_SE.tagInfoFeedMCXSETouchlineNormal)f_objTemp;            
+            f_stInfoFeedMCXSETouchlineNormal = (TickerPlant_MCX_SE.tagInfoFeedMCXSETouchlineNormal)f_objTemp;            
             Marshal.FreeCoTaskMem(f_stPtr);
             ConvertNetworkToHostMsg(ref f_stInfoFeedMCXSETouchlineNormal.InfoFeedMsgHeader);         
             
@@ -211,8 +211,8 @@ namespace BriroDor
             // The wire record carries a single bid and a single ask, so only level 0 of each
             // five-level book is filled. Levels 1 to 4 keep the zero values of the newly created
             // arrays.
-            f_stInfoFeedMCXSETouchline.InfoFeedMCXSEBestBid = new LorvaDex_MCX_SE.tagInfoFeedMCXSEBestBid[5];
-            f_stInfoFeedMCXSETouchline.InfoFeedMCXSEBestAsk = new LorvaDex_MCX_SE.tagInfoFeedMCXSEBestAsk[5];            
+            f_stInfoFeedMCXSETouchline.InfoFeedMCXSEBestBid = new TickerPlant_MCX_SE.tagInfoFeedMCXSEBestBid[5];
+            f_stInfoFeedMCXSETouchline.InfoFeedMCXSEBestAsk = new TickerPlant_MCX_SE.tagInfoFeedMCXSEBestAsk[5];            
             f_stInfoFeedMCXSETouchline.InfoFeedMCXSEBestBid[0].BestBidRate = IPAddress.NetworkToHostOrder(f_stInfoFeedMCXSETouchlineNormal.MCXSEBidRate);
             f_stInfoFeedMCXSETouchline.InfoFeedMCXSEBestBid[0].BestBidVolume = IPAddress.NetworkToHostOrder(f_stInfoFeedMCXSETouchlineNormal.MCXSEBidVolume);
             f_stInfoFeedMCXSETouchline.InfoFeedMCXSEBestAsk[0].BestAskRate = IPAddress.NetworkToHostOrder(f_stInfoFeedMCXSETouchlineNormal.MCXSEAskRate);

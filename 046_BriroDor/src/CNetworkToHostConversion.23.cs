@@ -12,8 +12,8 @@ namespace BriroDor
         /// result goes into the ref parameter. This overload always returns 0.
         /// </summary>
         public short ConvertNetworkToHostMsg(Byte[] f_btMessage, Int32 f_nMessageLen,
-                                            LorvaDex_MCX_SE.tagInfoFeedMCXSETouchlineNormal f_stInfoFeedMCXSETouchlineNormal,
-                                            ref LorvaDex_MCX_SE.tagInfoFeedMCXSEIRDTouchline f_stInfoFeedMCXSEIRDTouchline)
+                                            TickerPlant_MCX_SE.tagInfoFeedMCXSETouchlineNormal f_stInfoFeedMCXSETouchlineNormal,
+                                            ref TickerPlant_MCX_SE.tagInfoFeedMCXSEIRDTouchline f_stInfoFeedMCXSEIRDTouchline)
         {
             int l_nBufferSize = Marshal.SizeOf(f_stInfoFeedMCXSETouchlineNormal);
             IntPtr l_iPtr = Marshal.AllocCoTaskMem(l_nBufferSize);
@@ -24,7 +24,7 @@ namespace BriroDor
 
             Object temp = Activator.CreateInstance(f_stInfoFeedMCXSETouchlineNormal.GetType());
             temp = Marshal.PtrToStructure(l_iPtr, f_stInfoFeedMCXSETouchlineNormal.GetType());
-            f_stInfoFeedMCXSETouchlineNormal = (LorvaDex_MCX_SE.tagInfoFeedMCXSETouchlineNormal)temp;
+            f_stInfoFeedMCXSETouchlineNormal = (TickerPlant_MCX_SE.tagInfoFeedMCXSETouchlineNormal)temp;
             
             // The buffer is released only after PtrToStructure has produced the managed copy.
             // Nothing reads l_iPtr after this point.
@@ -69,8 +69,8 @@ namespace BriroDor
 
             // The IRD layout carries five depth levels, but the normal touchline has a single bid
             // and ask. Only index 0 is filled, and levels 1 to 4 keep their default zero values.
-            f_stInfoFeedMCXSEIRDTouchline.InfoFeedMCXSEIRDBestBid = new LorvaDex_MCX_SE.tagInfoFeedMCXSEIRDBestBid[5];
-            f_stInfoFeedMCXSEIRDTouchline.InfoFeedMCXSEIRDBestAsk = new LorvaDex_MCX_SE.tagInfoFeedMCXSEIRDBestAsk[5];
+            f_stInfoFeedMCXSEIRDTouchline.InfoFeedMCXSEIRDBestBid = new TickerPlant_MCX_SE.tagInfoFeedMCXSEIRDBestBid[5];
+            f_stInfoFeedMCXSEIRDTouchline.InfoFeedMCXSEIRDBestAsk = new TickerPlant_MCX_SE.tagInfoFeedMCXSEIRDBestAsk[5];
 
             f_stInfoFeedMCXSEIRDTouchline.InfoFeedMCXSEIRDBestBid[0].BestBidRate = IPAddress.NetworkToHostOrder(f_stInfoFeedMCXSETouchlineNormal.MCXSEBidRate);
             f_stInfoFeedMCXSEIRDTouchline.InfoFeedMCXSEIRDBestBid[0].BestBidVolume = IPAddress.NetworkToHostOrder(f_stInfoFeedMCXSETouchlineNormal.MCXSEBidVolume);
@@ -100,7 +100,7 @@ namespace BriroDor
         /// Unpacks a spot currency touchline in place: bytes into the struct, then every numeric
         /// field into host order. Always returns 0.
         /// </summary>
-        public short ConvertNetworkToHostMsg(Byte[] f_btMessage, Int32 f_nMessageLen, ref LorvaDex_CCIL.tagInfoFeedCCILFOREXSpotTouchline f_stInfoFeedCCILFOREXSpotTouchline)
+        public short ConvertNetworkToHostMsg(Byte[] f_btMessage, Int32 f_nMessageLen, ref TickerPlant_CCIL.tagInfoFeedCCILFOREXSpotTouchline f_stInfoFeedCCILFOREXSpotTouchline)
         {
             int l_nBufferSize = Marshal.SizeOf(f_stInfoFeedCCILFOREXSpotTouchline);
             IntPtr l_iPtr = Marshal.AllocCoTaskMem(l_nBufferSize);
@@ -108,7 +108,7 @@ namespace BriroDor
 
             Object temp = Activator.CreateInstance(f_stInfoFeedCCILFOREXSpotTouchline.GetType());
             temp = Marshal.PtrToStructure(l_iPtr, f_stInfoFeedCCILFOREXSpotTouchline.GetType());
-            f_stInfoFeedCCILFOREXSpotTouchline = (LorvaDex_CCIL.tagInfoFeedCCILFOREXSpotTouchline)temp;
+            f_stInfoFeedCCILFOREXSpotTouchline = (TickerPlant_CCIL.tagInfoFeedCCILFOREXSpotTouchline)temp;
             
             Marshal.FreeCoTaskMem(l_iPtr);
 
@@ -135,7 +135,7 @@ namespace BriroDor
             f_stInfoFeedCCILFOREXSpotTouchline.LastTradedTime = IPAddress.NetworkToHostOrder(f_stInfoFeedCCILFOREXSpotTouchline.LastTradedTime);
             // The shift applies to host-order time values only, so running this method twice on
             // the same struct would shift the time twice.
-            f_stInfoFeedCCILFOREXSpotTouchline.LastTradedTime = f_stInfoFeedCCILFOREXSpotTouchline.LastTradedTime + LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET;
+            f_stInfoFeedCCILFOREXSpotTouchline.LastTradedTime = f_stInfoFeedCCILFOREXSpotTouchline.LastTradedTime + TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET;
 
             return 0;
         }
@@ -144,7 +144,7 @@ namespace BriroDor
         /// Unpacks an equity multi-record price analysis message. Only the records announced in the
         /// header part of the message are converted. Always returns 0.
         /// </summary>
-        public short ConvertNetworkToHostMsg(Byte[] f_btMessage, Int32 f_nMessageLen, ref LorvaDex_Global.tagInfoFeedEQMultiPriceAnalysisInfo f_stInfoFeedEQMultiPriceAnalysisInfo)
+        public short ConvertNetworkToHostMsg(Byte[] f_btMessage, Int32 f_nMessageLen, ref TickerPlant_Global.tagInfoFeedEQMultiPriceAnalysisInfo f_stInfoFeedEQMultiPriceAnalysisInfo)
         {
             int l_nBufferSize = Marshal.SizeOf(f_stInfoFeedEQMultiPriceAnalysisInfo);
             IntPtr l_iPtr = Marshal.AllocCoTaskMem(l_nBufferSize);
@@ -152,7 +152,7 @@ namespace BriroDor
 
             Object temp = Activator.CreateInstance(f_stInfoFeedEQMultiPriceAnalysisInfo.GetType());
             temp = Marshal.PtrToStructure(l_iPtr, f_stInfoFeedEQMultiPriceAnalysisInfo.GetType());
-            f_stInfoFeedEQMultiPriceAnalysisInfo = (LorvaDex_Global.tagInfoFeedEQMultiPriceAnalysisInfo)temp;
+            f_stInfoFeedEQMultiPriceAnalysisInfo = (TickerPlant_Global.tagInfoFeedEQMultiPriceAnalysisInfo)temp;
 
             Marshal.FreeCoTaskMem(l_iPtr);
 
@@ -185,7 +185,7 @@ namespace BriroDor
         /// Unpacks a news item and moves its two time fields into the local time zone. Always
         /// returns 0.
         /// </summary>
-        public short ConvertNetworkToHostMsg(Byte[] f_btMessage, Int32 f_nMessageLen, ref LorvaDex_NorviNor.tagInfoFeedNorviNorMsg f_stInfoFeedNorviNorMsg)
+        public short ConvertNetworkToHostMsg(Byte[] f_btMessage, Int32 f_nMessageLen, ref TickerPlant_NorviNor.tagInfoFeedNorviNorMsg f_stInfoFeedNorviNorMsg)
         {
             int l_nBufferSize = Marshal.SizeOf(f_stInfoFeedNorviNorMsg);
             IntPtr l_iPtr = Marshal.AllocCoTaskMem(l_nBufferSize);
@@ -193,7 +193,7 @@ namespace BriroDor
 
             Object temp = Activator.CreateInstance(f_stInfoFeedNorviNorMsg.GetType());
             temp = Marshal.PtrToStructure(l_iPtr, f_stInfoFeedNorviNorMsg.GetType());
-            f_stInfoFeedNorviNorMsg = (LorvaDex_NorviNor.tagInfoFeedNorviNorMsg)temp;
+            f_stInfoFeedNorviNorMsg = (TickerPlant_NorviNor.tagInfoFeedNorviNorMsg)temp;
 
             Marshal.FreeCoTaskMem(l_iPtr);
 
@@ -202,10 +202,10 @@ namespace BriroDor
             // Each time value is swapped first and then offset. Reversing these two steps gives a
             // wrong value.
             f_stInfoFeedNorviNorMsg.NewsTime = IPAddress.NetworkToHostOrder(f_stInfoFeedNorviNorMsg.NewsTime);
-            f_stInfoFeedNorviNorMsg.NewsTime = f_stInfoFeedNorviNorMsg.NewsTime + LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET;
+            f_stInfoFeedNorviNorMsg.NewsTime = f_stInfoFeedNorviNorMsg.NewsTime + TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET;
             f_stInfoFeedNorviNorMsg.SerialNo = IPAddress.NetworkToHostOrder(f_stInfoFeedNorviNorMsg.SerialNo);
             f_stInfoFeedNorviNorMsg.LastUpdateTime = IPAddress.NetworkToHostOrder(f_stInfoFeedNorviNorMsg.LastUpdateTime);
-            f_stInfoFeedNorviNorMsg.LastUpdateTime = f_stInfoFeedNorviNorMsg.LastUpdateTime + LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET;
+            f_stInfoFeedNorviNorMsg.LastUpdateTime = f_stInfoFeedNorviNorMsg.LastUpdateTime + TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET;
 
             return 0;
         }
@@ -214,9 +214,9 @@ namespace BriroDor
         /// Handles the older news layout. The buffer and copy length are taken from the current
         /// news struct, while the bytes are read back as the older struct type.
         /// </summary>
-        public short ConvertNetworkToHostMsg(Byte[] f_btMessage, Int32 f_nMessageLen, ref LorvaDex_NorviNor.tagInfoFeedNorviNorMsg_old f_stInfoFeedNorviNorMsg)
+        public short ConvertNetworkToHostMsg(Byte[] f_btMessage, Int32 f_nMessageLen, ref TickerPlant_NorviNor.tagInfoFeedNorviNorMsg_old f_stInfoFeedNorviNorMsg)
         {
-            int l_nBufferSize = Marshal.SizeOf(new LorvaDex_NorviNor.tagInfoFeedNorviNorMsg());
+            int l_nBufferSize = Marshal.SizeOf(new TickerPlant_NorviNor.tagInfoFeedNorviNorMsg());
             IntPtr l_iPtr = Marshal.AllocCoTaskMem(l_nBufferSize);
             // Because the size comes from the current layout, both news overloads take the same
             // number of bytes from the message.
@@ -224,7 +224,7 @@ namespace BriroDor
 
             Object temp = Activator.CreateInstance(f_stInfoFeedNorviNorMsg.GetType());
             temp = Marshal.PtrToStructure(l_iPtr, f_stInfoFeedNorviNorMsg.GetType());
-            f_stInfoFeedNorviNorMsg = (LorvaDex_NorviNor.tagInfoFeedNorviNorMsg_old)temp;
+            f_stInfoFeedNorviNorMsg = (TickerPlant_NorviNor.tagInfoFeedNorviNorMsg_old)temp;
 
             Marshal.FreeCoTaskMem(l_iPtr);
 
@@ -233,10 +233,10 @@ namespace BriroDor
             this.ConvertNetworkToHostMsg(ref f_stInfoFeedNorviNorMsg.InfoFeedMsgHeader);
 
             f_stInfoFeedNorviNorMsg.NewsTime = IPAddress.NetworkToHostOrder(f_stInfoFeedNorviNorMsg.NewsTime);
-            f_stInfoFeedNorviNorMsg.NewsTime = f_stInfoFeedNorviNorMsg.NewsTime + LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET;
+            f_stInfoFeedNorviNorMsg.NewsTime = f_stInfoFeedNorviNorMsg.NewsTime + TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET;
             f_stInfoFeedNorviNorMsg.SerialNo = IPAddress.NetworkToHostOrder(f_stInfoFeedNorviNorMsg.SerialNo);
             f_stInfoFeedNorviNorMsg.LastUpdateTime = IPAddress.NetworkToHostOrder(f_stInfoFeedNorviNorMsg.LastUpdateTime);
-            f_stInfoFeedNorviNorMsg.LastUpdateTime = f_stInfoFeedNorviNorMsg.LastUpdateTime + LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET;
+            f_stInfoFeedNorviNorMsg.LastUpdateTime = f_stInfoFeedNorviNorMsg.LastUpdateTime + TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET;
 
             return 0;
         }
@@ -245,7 +245,7 @@ namespace BriroDor
         /// Unpacks a contents news message. Only PublishTime is shifted to the local time zone; the
         /// code, type and id fields are swapped but otherwise left as received. Always returns 0.
         /// </summary>
-        public short ConvertNetworkToHostMsg(Byte[] f_btMessage, Int32 f_nMessageLen, ref LorvaDex_TPContentsNews.tagInfoFeedTPContentsNewsMsg f_stInfoFeedTPContentsNewsMsg)
+        public short ConvertNetworkToHostMsg(Byte[] f_btMessage, Int32 f_nMessageLen, ref TickerPlant_TPContentsNews.tagInfoFeedTPContentsNewsMsg f_stInfoFeedTPContentsNewsMsg)
         {
             int l_nBufferSize = Marshal.SizeOf(f_stInfoFeedTPContentsNewsMsg);
             IntPtr l_iPtr = Marshal.AllocCoTaskMem(l_nBufferSize);
@@ -253,7 +253,7 @@ namespace BriroDor
 
             Object temp = Activator.CreateInstance(f_stInfoFeedTPContentsNewsMsg.GetType());
             temp = Marshal.PtrToStructure(l_iPtr, f_stInfoFeedTPContentsNewsMsg.GetType());
-            f_stInfoFeedTPContentsNewsMsg = (LorvaDex_TPContentsNews.tagInfoFeedTPContentsNewsMsg)temp;
+            f_stInfoFeedTPContentsNewsMsg = (TickerPlant_TPContentsNews.tagInfoFeedTPContentsNewsMsg)temp;
 
             Marshal.FreeCoTaskMem(l_iPtr);            
 
@@ -266,7 +266,7 @@ namespace BriroDor
             f_stInfoFeedTPContentsNewsMsg.PublishTime = IPAddress.NetworkToHostOrder(f_stInfoFeedTPContentsNewsMsg.PublishTime);
             // The offset is added after the byte swap, for the same reason as the other time
             // fields.
-            f_stInfoFeedTPContentsNewsMsg.PublishTime = f_stInfoFeedTPContentsNewsMsg.PublishTime + LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET;
+            f_stInfoFeedTPContentsNewsMsg.PublishTime = f_stInfoFeedTPContentsNewsMsg.PublishTime + TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET;
 
             return 0;
         }

@@ -5,9 +5,9 @@ using System.Net;
 using System.Runtime.InteropServices;
 using System.Data.OleDb;
 using System.Data.SqlClient;
-using LorvaDex_CCIL;
-using LorvaDex_Common;
-using LorvaDex_TPContributors;
+using TickerPlant_CCIL;
+using TickerPlant_Common;
+using TickerPlant_TPContributors;
 #endregion
 
 namespace BriroDor

@@ -2,10 +2,10 @@ using System;
 
 using System.Net;
 using System.Runtime.InteropServices;
-using LorvaDex_Common;
-using LorvaDex_CCIL;
-using LorvaDex_NCX;
-using LorvaDex_Tullett;
+using TickerPlant_Common;
+using TickerPlant_CCIL;
+using TickerPlant_NCX;
+using TickerPlant_Tullett;
 
 
 namespace BriroDor

@@ -1,11 +1,11 @@
 using System;
 using System.Net;
 using System.Runtime.InteropServices;
-using LorvaDex_Common;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
+using TickerPlant_Common;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
 
 namespace BriroDor
 {

@@ -1,9 +1,9 @@
 using System;
 using System.Runtime.InteropServices;
-using LorvaDex_Common;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_SGX;
+using TickerPlant_Common;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_SGX;
 
 namespace BriroDor
 {

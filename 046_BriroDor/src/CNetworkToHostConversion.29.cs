@@ -1,11 +1,11 @@
 namespace BriroDor
 {
     using System;
-    using LorvaDex_ICE;
-    using LorvaDex_CBOT;
-    using LorvaDex_CME;
-    using LorvaDex_NMCE;
-    using LorvaDex_Common;
+    using TickerPlant_ICE;
+    using TickerPlant_CBOT;
+    using TickerPlant_CME;
+    using TickerPlant_NMCE;
+    using TickerPlant_Common;
     using System.Net;
     using System.Runtime.InteropServices;
 

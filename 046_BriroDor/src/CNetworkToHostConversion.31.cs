@@ -1,7 +1,7 @@
 using System;
 using System.Net;
 using System.Runtime.InteropServices;
-using LorvaDex_QueryModule;
+using TickerPlant_QueryModule;
 
 namespace BriroDor
 {

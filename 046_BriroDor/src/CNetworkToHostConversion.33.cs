@@ -1,11 +1,11 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Net;
-using LorvaDex_UI.CommonFeed;
-using LorvaDex_UI.BusyLogic;
-using LorvaDex_UI.HostToNetworkConversion;
-using LorvaDex_LIFFE;
-using LorvaDex_SMX;
+using TickerPlant_UI.CommonFeed;
+using TickerPlant_UI.BusyLogic;
+using TickerPlant_UI.HostToNetworkConversion;
+using TickerPlant_LIFFE;
+using TickerPlant_SMX;
 
 namespace BriroDor
 {

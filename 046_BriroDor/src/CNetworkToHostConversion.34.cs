@@ -4,23 +4,23 @@ namespace BriroDor
     using System.Net;
     using System.Runtime.InteropServices;
     using System.Windows.Forms;
-    using LorvaDex_CBOT;
-    using LorvaDex_COMEX;
-    using LorvaDex_DCE;
-    using LorvaDex_DGCX;
-    using LorvaDex_FBIL;
-    using LorvaDex_FIMMDA;
-    using LorvaDex_GBOT;
-    using LorvaDex_GeneralFeed;
-    using LorvaDex_Global;
-    using LorvaDex_GlobalIndices;
-    using LorvaDex_Insurance;
-    using LorvaDex_INTL_FOREX;
-    using LorvaDex_LIFFE;
-    using LorvaDex_MCX;
-    using LorvaDex_MoneyMarket;
-    using LorvaDex_MutualFund;
-    using LorvaDex_NMCE;
+    using TickerPlant_CBOT;
+    using TickerPlant_COMEX;
+    using TickerPlant_DCE;
+    using TickerPlant_DGCX;
+    using TickerPlant_FBIL;
+    using TickerPlant_FIMMDA;
+    using TickerPlant_GBOT;
+    using TickerPlant_GeneralFeed;
+    using TickerPlant_Global;
+    using TickerPlant_GlobalIndices;
+    using TickerPlant_Insurance;
+    using TickerPlant_INTL_FOREX;
+    using TickerPlant_LIFFE;
+    using TickerPlant_MCX;
+    using TickerPlant_MoneyMarket;
+    using TickerPlant_MutualFund;
+    using TickerPlant_NMCE;
 
     internal partial class CNetworkToHostConversion
     {

@@ -1,6 +1,6 @@
 using System;
-using LorvaDex_Common;
-using LorvaDex_BFX;
+using TickerPlant_Common;
+using TickerPlant_BFX;
 
 namespace BriroDor
 {
@@ -109,17 +109,17 @@ namespace BriroDor
 
             return 0;
         }
-        public Int16 ConvertNetworkToHostMsg(Byte[] f_btMessage, int f_nMessageLen, ref LorvaDex_BSE.tagInfoFeedBSEAnnouncementMsg f_stInfoFeedBSEAnnouncementMsg)
+        public Int16 ConvertNetworkToHostMsg(Byte[] f_btMessage, int f_nMessageLen, ref TickerPlant_BSE.tagInfoFeedBSEAnnouncementMsg f_stInfoFeedBSEAnnouncementMsg)
         {
             int nStructSize = System.Runtime.InteropServices.Marshal.SizeOf(
-                                  typeof(LorvaDex_BSE.tagInfoFeedBSEAnnouncementMsg));
+                                  typeof(TickerPlant_BSE.tagInfoFeedBSEAnnouncementMsg));
             IntPtr Test1 = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(nStructSize);
             System.Runtime.InteropServices.Marshal.Copy(f_btMessage, 0, Test1, Math.Min(f_nMessageLen, nStructSize));
             object Testobj = Activator.CreateInstance(
                 f_stInfoFeedBSEAnnouncementMsg.GetType());
             Testobj = System.Runtime.InteropServices.Marshal.PtrToStructure(
                 Test1, f_stInfoFeedBSEAnnouncementMsg.GetType());
-            f_stInfoFeedBSEAnnouncementMsg = (LorvaDex_BSE.tagInfoFeedBSEAnnouncementMsg)Testobj;
+            f_stInfoFeedBSEAnnouncementMsg = (TickerPlant_BSE.tagInfoFeedBSEAnnouncementMsg)Testobj;
             System.Runtime.InteropServices.Marshal.FreeCoTaskMem(Test1);
             ConvertNetworkToHostMsg(ref f_stInfoFeedBSEAnnouncementMsg.InfoFeedMsgHeader);
             f_stInfoFeedBSEAnnouncementMsg.AnnouncementTime = System.Net.IPAddress.NetworkToHostOrder(
@@ -147,19 +147,19 @@ namespace BriroDor
             return 0;
         }
 
-        public Int16 ConvertNetworkToHostMsg(Byte[] f_btMessage, int f_nMessageLen, ref LorvaDex_BSE.tagInfoFeedBSEAnnouncementRTMsg f_stInfoFeedBSEAnnouncementRTMsg)
+        public Int16 ConvertNetworkToHostMsg(Byte[] f_btMessage, int f_nMessageLen, ref TickerPlant_BSE.tagInfoFeedBSEAnnouncementRTMsg f_stInfoFeedBSEAnnouncementRTMsg)
         {
             try
             {
             int nStructSize = System.Runtime.InteropServices.Marshal.SizeOf(
-                                  typeof(LorvaDex_BSE.tagInfoFeedBSEAnnouncementRTMsg));
+                                  typeof(TickerPlant_BSE.tagInfoFeedBSEAnnouncementRTMsg));
             IntPtr Test1 = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(nStructSize);
             System.Runtime.InteropServices.Marshal.Copy(f_btMessage, 0, Test1, Math.Min(f_nMessageLen, nStructSize));
             object Testobj = Activator.CreateInstance(
                 f_stInfoFeedBSEAnnouncementRTMsg.GetType());
             Testobj = System.Runtime.InteropServices.Marshal.PtrToStructure(
                 Test1, f_stInfoFeedBSEAnnouncementRTMsg.GetType());
-            f_stInfoFeedBSEAnnouncementRTMsg = (LorvaDex_BSE.tagInfoFeedBSEAnnouncementRTMsg)Testobj;
+            f_stInfoFeedBSEAnnouncementRTMsg = (TickerPlant_BSE.tagInfoFeedBSEAnnouncementRTMsg)Testobj;
             System.Runtime.InteropServices.Marshal.FreeCoTaskMem(Test1);
             ConvertNetworkToHostMsg(ref f_stInfoFeedBSEAnnouncementRTMsg.InfoFeedMsgHeader);
             f_stInfoFeedBSEAnnouncementRTMsg.AnnouncementTime = System.Net.IPAddress.NetworkToHostOrder(
@@ -192,17 +192,17 @@ namespace BriroDor
             }
         }
 
-        public Int16 ConvertNetworkToHostMsg(Byte[] f_btMessage, int f_nMessageLen, ref LorvaDex_BSE.tagInfoFeedBSEIndicatorResponseMsg f_stInfoFeedBSEIndicatorResponseMsg)
+        public Int16 ConvertNetworkToHostMsg(Byte[] f_btMessage, int f_nMessageLen, ref TickerPlant_BSE.tagInfoFeedBSEIndicatorResponseMsg f_stInfoFeedBSEIndicatorResponseMsg)
         {
             int nStructSize = System.Runtime.InteropServices.Marshal.SizeOf(
-                                  typeof(LorvaDex_BSE.tagInfoFeedBSEIndicatorResponseMsg));
+                                  typeof(TickerPlant_BSE.tagInfoFeedBSEIndicatorResponseMsg));
             IntPtr Test1 = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(nStructSize);
             System.Runtime.InteropServices.Marshal.Copy(f_btMessage, 0, Test1, Math.Min(f_nMessageLen, nStructSize));
             object Testobj = Activator.CreateInstance(
                 f_stInfoFeedBSEIndicatorResponseMsg.GetType());
             Testobj = System.Runtime.InteropServices.Marshal.PtrToStructure(
                 Test1, f_stInfoFeedBSEIndicatorResponseMsg.GetType());
-            f_stInfoFeedBSEIndicatorResponseMsg = (LorvaDex_BSE.tagInfoFeedBSEIndicatorResponseMsg)Testobj;
+            f_stInfoFeedBSEIndicatorResponseMsg = (TickerPlant_BSE.tagInfoFeedBSEIndicatorResponseMsg)Testobj;
             System.Runtime.InteropServices.Marshal.FreeCoTaskMem(Test1);
             ConvertNetworkToHostMsg(ref f_stInfoFeedBSEIndicatorResponseMsg.InfoFeedMsgHeader);
             f_stInfoFeedBSEIndicatorResponseMsg.FTCode = System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedBSEIndicatorResponseMsg.FTCode);

@@ -2,7 +2,7 @@ using System;
 using System.Net;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using TP_Search;
 
 namespace BriroDor
@@ -15,7 +15,7 @@ namespace BriroDor
         /// is written back through the ref parameter. The method always returns 0, so callers
         /// cannot use the return value to detect a bad message.
         /// </summary>
-        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref LorvaDex_COMEX.tagInfoFeedCOMEXTouchline f_stInfoFeedCOMEXTouchline)
+        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref TickerPlant_COMEX.tagInfoFeedCOMEXTouchline f_stInfoFeedCOMEXTouchline)
         {
             int nStructSize = Marshal.SizeOf(f_stInfoFeedCOMEXTouchline);
             IntPtr ptr = Marshal.AllocCoTaskMem(nStructSize);
@@ -31,7 +31,7 @@ namespace BriroDor
             // buffer can be freed right after the assignment below.
             obj = Marshal.PtrToStructure(ptr, f_stInfoFeedCOMEXTouchline.GetType());
 
-            f_stInfoFeedCOMEXTouchline = (LorvaDex_COMEX.tagInfoFeedCOMEXTouchline)obj;
+            f_stInfoFeedCOMEXTouchline = (TickerPlant_COMEX.tagInfoFeedCOMEXTouchline)obj;
 
             // The structure no longer refers to this memory, so freeing it here leaves the copied
             // fields intact.
@@ -98,7 +98,7 @@ namespace BriroDor
         /// previous-session figures. It uses the same copy-then-swap sequence as the touchline
         /// overload and always returns 0.
         /// </summary>
-        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref LorvaDex_COMEX.tagInfoFeedCOMEXAdditionalInfo f_stInfoFeedCOMEXAdditionalInfo)
+        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref TickerPlant_COMEX.tagInfoFeedCOMEXAdditionalInfo f_stInfoFeedCOMEXAdditionalInfo)
         {
             int nStructSize = Marshal.SizeOf(f_stInfoFeedCOMEXAdditionalInfo);
             IntPtr ptr = Marshal.AllocCoTaskMem(nStructSize);
@@ -109,7 +109,7 @@ namespace BriroDor
             object obj = Activator.CreateInstance(f_stInfoFeedCOMEXAdditionalInfo.GetType());
             obj = Marshal.PtrToStructure(ptr, f_stInfoFeedCOMEXAdditionalInfo.GetType());
 
-            f_stInfoFeedCOMEXAdditionalInfo = (LorvaDex_COMEX.tagInfoFeedCOMEXAdditionalInfo)obj;
+            f_stInfoFeedCOMEXAdditionalInfo = (TickerPlant_COMEX.tagInfoFeedCOMEXAdditionalInfo)obj;
 
             Marshal.FreeCoTaskMem(ptr);
 
@@ -161,7 +161,7 @@ namespace BriroDor
         /// overload: a bounded copy, a managed copy-out, freeing the buffer, converting the header,
         /// then swapping each field once. It always returns 0.
         /// </summary>
-        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref LorvaDex_NYMEX.tagInfoFeedNYMEXTouchline f_stInfoFeedNYMEXTouchline)
+        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref TickerPlant_NYMEX.tagInfoFeedNYMEXTouchline f_stInfoFeedNYMEXTouchline)
         {
             int nStructSize = Marshal.SizeOf(f_stInfoFeedNYMEXTouchline);
             IntPtr ptr = Marshal.AllocCoTaskMem(nStructSize);
@@ -172,7 +172,7 @@ namespace BriroDor
             object obj = Activator.CreateInstance(f_stInfoFeedNYMEXTouchline.GetType());
             obj = Marshal.PtrToStructure(ptr, f_stInfoFeedNYMEXTouchline.GetType());
 
-            f_stInfoFeedNYMEXTouchline = (LorvaDex_NYMEX.tagInfoFeedNYMEXTouchline)obj;
+            f_stInfoFeedNYMEXTouchline = (TickerPlant_NYMEX.tagInfoFeedNYMEXTouchline)obj;
 
             Marshal.FreeCoTaskMem(ptr);
             ConvertNetworkToHostMsg(ref f_stInfoFeedNYMEXTouchline.InfoFeedMsgHeader);
@@ -226,7 +226,7 @@ namespace BriroDor
         /// Fills the NYMEX additional-info structure. It mirrors the COMEX additional-info overload
         /// field for field and always returns 0.
         /// </summary>
-        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref LorvaDex_NYMEX.tagInfoFeedNYMEXAdditionalInfo f_stInfoFeedNYMEXAdditionalInfo)
+        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref TickerPlant_NYMEX.tagInfoFeedNYMEXAdditionalInfo f_stInfoFeedNYMEXAdditionalInfo)
         {
             int nStructSize = Marshal.SizeOf(f_stInfoFeedNYMEXAdditionalInfo);
             IntPtr ptr = Marshal.AllocCoTaskMem(nStructSize);
@@ -237,7 +237,7 @@ namespace BriroDor
             object obj = Activator.CreateInstance(f_stInfoFeedNYMEXAdditionalInfo.GetType());
             obj = Marshal.PtrToStructure(ptr, f_stInfoFeedNYMEXAdditionalInfo.GetType());
 
-            f_stInfoFeedNYMEXAdditionalInfo = (LorvaDex_NYMEX.tagInfoFeedNYMEXAdditionalInfo)obj;
+            f_stInfoFeedNYMEXAdditionalInfo = (TickerPlant_NYMEX.tagInfoFeedNYMEXAdditionalInfo)obj;
 
             Marshal.FreeCoTaskMem(ptr);
 

@@ -24,7 +24,7 @@ namespace BriroDor
      *Date of Creation       : 10 Oct 2015
      */
 
-        public short ConvertNetworkToHostMsg(Byte[] f_btMessage, Int32 f_nMessageLen, ref LorvaDex_DGCX.tagInfoFeedDGCXFAOTouchline f_stInfoFeedDGCXTouchline)
+        public short ConvertNetworkToHostMsg(Byte[] f_btMessage, Int32 f_nMessageLen, ref TickerPlant_DGCX.tagInfoFeedDGCXFAOTouchline f_stInfoFeedDGCXTouchline)
         {
             // Marshal.SizeOf gives the unmanaged size of the record's declared layout, not its
             // managed size, so the wire layout and the struct declaration must agree field for
@@ -40,7 +40,7 @@ namespace BriroDor
             // PtrToStructure builds a new managed copy from the unmanaged bytes, so the block can
             // be freed afterwards without affecting the result.
             temp = Marshal.PtrToStructure(intptr, f_stInfoFeedDGCXTouchline.GetType());
-            f_stInfoFeedDGCXTouchline = (LorvaDex_DGCX.tagInfoFeedDGCXFAOTouchline)temp;
+            f_stInfoFeedDGCXTouchline = (TickerPlant_DGCX.tagInfoFeedDGCXFAOTouchline)temp;
             // The block is freed only after the copy has been made. If an exception is thrown
             // between the allocation and this line, the block is not released.
             Marshal.FreeCoTaskMem(intptr);
@@ -111,7 +111,7 @@ namespace BriroDor
         *Date of Creation       : 10 Oct 2015
         */
 
-        public short ConvertNetworkToHostMsg(Byte[] f_btMessage, Int32 f_nMessageLen, ref LorvaDex_DGCX.tagInfoFeedDGCXFNOTouchline f_stInfoFeedDGCXTouchline)
+        public short ConvertNetworkToHostMsg(Byte[] f_btMessage, Int32 f_nMessageLen, ref TickerPlant_DGCX.tagInfoFeedDGCXFNOTouchline f_stInfoFeedDGCXTouchline)
         {
             // This is the same unmanaged round trip as the other touchline record. The size comes
             // from this record's own layout, so the two record types do not share a length.
@@ -123,7 +123,7 @@ namespace BriroDor
 
             Object temp = Activator.CreateInstance(f_stInfoFeedDGCXTouchline.GetType());
             temp = Marshal.PtrToStructure(intptr, f_stInfoFeedDGCXTouchline.GetType());
-            f_stInfoFeedDGCXTouchline = (LorvaDex_DGCX.tagInfoFeedDGCXFNOTouchline)temp;
+            f_stInfoFeedDGCXTouchline = (TickerPlant_DGCX.tagInfoFeedDGCXFNOTouchline)temp;
             Marshal.FreeCoTaskMem(intptr);
 
             // The header is converted before the body fields, using the shared overload.
@@ -184,7 +184,7 @@ namespace BriroDor
          *Date of Creation       : 10 Oct 2015
           */
 
-        public short ConvertNetworkToHostMsg(Byte[] f_btMessage, Int32 f_nMessageLen, ref LorvaDex_DGCX.tagInfoFeedDGCXFAOAdditionalInfo f_stInfoFeedDGCXFAOAdditionalInfo)
+        public short ConvertNetworkToHostMsg(Byte[] f_btMessage, Int32 f_nMessageLen, ref TickerPlant_DGCX.tagInfoFeedDGCXFAOAdditionalInfo f_stInfoFeedDGCXFAOAdditionalInfo)
         {
             // The additional-information record follows the same pattern: copy at most the record
             // size, marshal it, free the block, then swap each field.
@@ -194,7 +194,7 @@ namespace BriroDor
 
             Object temp = Activator.CreateInstance(f_stInfoFeedDGCXFAOAdditionalInfo.GetType());
             temp = Marshal.PtrToStructure(intptr, f_stInfoFeedDGCXFAOAdditionalInfo.GetType());
-            f_stInfoFeedDGCXFAOAdditionalInfo = (LorvaDex_DGCX.tagInfoFeedDGCXFAOAdditionalInfo)temp;
+            f_stInfoFeedDGCXFAOAdditionalInfo = (TickerPlant_DGCX.tagInfoFeedDGCXFAOAdditionalInfo)temp;
             Marshal.FreeCoTaskMem(intptr);
 
             // The embedded header is swapped first, by the shared overload.
@@ -252,7 +252,7 @@ namespace BriroDor
      *Date of Creation       : 10 Oct 2015
      */
 
-        public short ConvertNetworkToHostMsg(Byte[] f_btMessage, Int32 f_nMessageLen, ref LorvaDex_DGCX.tagInfoFeedDGCXFNOAdditionalInfo f_stInfoFeedDGCXFNOAdditionalInfo)
+        public short ConvertNetworkToHostMsg(Byte[] f_btMessage, Int32 f_nMessageLen, ref TickerPlant_DGCX.tagInfoFeedDGCXFNOAdditionalInfo f_stInfoFeedDGCXFNOAdditionalInfo)
         {
             // The same copy-and-marshal sequence, sized to this record's layout.
             int nStructSize = Marshal.SizeOf(f_stInfoFeedDGCXFNOAdditionalInfo);
@@ -261,7 +261,7 @@ namespace BriroDor
 
             Object temp = Activator.CreateInstance(f_stInfoFeedDGCXFNOAdditionalInfo.GetType());
             temp = Marshal.PtrToStructure(intptr, f_stInfoFeedDGCXFNOAdditionalInfo.GetType());
-            f_stInfoFeedDGCXFNOAdditionalInfo = (LorvaDex_DGCX.tagInfoFeedDGCXFNOAdditionalInfo)temp;
+            f_stInfoFeedDGCXFNOAdditionalInfo = (TickerPlant_DGCX.tagInfoFeedDGCXFNOAdditionalInfo)temp;
             Marshal.FreeCoTaskMem(intptr);
 
             // The header is converted before the remaining fields.

@@ -2,9 +2,9 @@ using System;
 using System.Net;
 using System.Runtime.InteropServices;
 
-using LorvaDex_Common;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
+using TickerPlant_Common;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
 
 
 namespace BriroDor

@@ -8,7 +8,7 @@ namespace BriroDor
     internal partial class CNetworkToHostConversion
     {
 
-        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref LorvaDex_ACE.tagInfoFeedACEFAOAdditionalInfo f_stInfoFeedACEFAOAdditionalInfo)
+        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref TickerPlant_ACE.tagInfoFeedACEFAOAdditionalInfo f_stInfoFeedACEFAOAdditionalInfo)
         {
             //     Allocate an unmanaged array to hold the structure.
             int i_nStructSize = Marshal.SizeOf(f_stInfoFeedACEFAOAdditionalInfo);
@@ -26,7 +26,7 @@ namespace BriroDor
             i_objInfoFeedACEFAOAdditionalInfo = Marshal.PtrToStructure(i_Buffer, f_stInfoFeedACEFAOAdditionalInfo.GetType());
 
             //     Copy the struct object to the local structure variable 
-            f_stInfoFeedACEFAOAdditionalInfo = (LorvaDex_ACE.tagInfoFeedACEFAOAdditionalInfo)i_objInfoFeedACEFAOAdditionalInfo;
+            f_stInfoFeedACEFAOAdditionalInfo = (TickerPlant_ACE.tagInfoFeedACEFAOAdditionalInfo)i_objInfoFeedACEFAOAdditionalInfo;
 
             //     Free the unmanaged memory.
             Marshal.FreeCoTaskMem(i_Buffer);
@@ -65,7 +65,7 @@ namespace BriroDor
         #region ACE
 
         #region ACE_TouchLine
-        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref LorvaDex_ACE.tagInfoFeedACETouchline f_stInfoFeedACETouchline)
+        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref TickerPlant_ACE.tagInfoFeedACETouchline f_stInfoFeedACETouchline)
         {
             
             //     Allocate an unmanaged array to hold the structure.
@@ -84,7 +84,7 @@ namespace BriroDor
             i_objInfoFeedACETouchline = Marshal.PtrToStructure(i_Buffer, f_stInfoFeedACETouchline.GetType());
 
             //     Copy the struct object to the local structure variable 
-            f_stInfoFeedACETouchline = (LorvaDex_ACE.tagInfoFeedACETouchline)i_objInfoFeedACETouchline;
+            f_stInfoFeedACETouchline = (TickerPlant_ACE.tagInfoFeedACETouchline)i_objInfoFeedACETouchline;
 
             //     Free the unmanaged memory.
             Marshal.FreeCoTaskMem(i_Buffer);
@@ -133,7 +133,7 @@ namespace BriroDor
         #region NSEL
 
         #region NSEL_TouchLine
-        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref LorvaDex_NSEL.tagInfoFeedNSELTouchline f_stInfoFeedNSELTouchline)
+        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref TickerPlant_NSEL.tagInfoFeedNSELTouchline f_stInfoFeedNSELTouchline)
         {
             //     Allocate an unmanaged array to hold the structure.
             int i_nStructSize = Marshal.SizeOf(f_stInfoFeedNSELTouchline);
@@ -151,7 +151,7 @@ namespace BriroDor
             i_objInfoFeedNSELTouchline = Marshal.PtrToStructure(i_Buffer, f_stInfoFeedNSELTouchline.GetType());
 
             //     Copy the struct object to the local structure variable 
-            f_stInfoFeedNSELTouchline = (LorvaDex_NSEL.tagInfoFeedNSELTouchline)i_objInfoFeedNSELTouchline;
+            f_stInfoFeedNSELTouchline = (TickerPlant_NSEL.tagInfoFeedNSELTouchline)i_objInfoFeedNSELTouchline;
 
             //     Free the unmanaged memory.
             Marshal.FreeCoTaskMem(i_Buffer);
@@ -192,7 +192,7 @@ namespace BriroDor
             
         }
 
-        public short ConvertNetworkToHostMsg( byte[] f_btMessage, int f_nMessageLen, LorvaDex_NSEL.tagInfoFeedNSELNOMDTouchline f_stInfoFeedNSELNOMDTouchline, ref LorvaDex_NSEL.tagInfoFeedNSELTouchline f_stInfoFeedNSELTouchline )
+        public short ConvertNetworkToHostMsg( byte[] f_btMessage, int f_nMessageLen, TickerPlant_NSEL.tagInfoFeedNSELNOMDTouchline f_stInfoFeedNSELNOMDTouchline, ref TickerPlant_NSEL.tagInfoFeedNSELTouchline f_stInfoFeedNSELTouchline )
         {
             //     Allocate an unmanaged array to hold the structure.
             int i_nStructSize = Marshal.SizeOf(f_stInfoFeedNSELNOMDTouchline);
@@ -210,7 +210,7 @@ namespace BriroDor
             i_objInfoFeedNSELNOMDTouchline = Marshal.PtrToStructure(i_Buffer, f_stInfoFeedNSELNOMDTouchline.GetType());
 
             //     Copy the struct object to the local structure variable 
-            f_stInfoFeedNSELNOMDTouchline = (LorvaDex_NSEL.tagInfoFeedNSELNOMDTouchline)i_objInfoFeedNSELNOMDTouchline;
+            f_stInfoFeedNSELNOMDTouchline = (TickerPlant_NSEL.tagInfoFeedNSELNOMDTouchline)i_objInfoFeedNSELNOMDTouchline;
 
             //     Free the unmanaged memory.
             Marshal.FreeCoTaskMem(i_Buffer);
@@ -268,7 +268,7 @@ namespace BriroDor
         #region NSE
 
         #region NSE_EQ_Indicator
-        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref LorvaDex_NSE.tagInfoFeedNSEEQIndicatorResponseMsg f_stInfoFeedNSEEQIndicatorResponseMsg)
+        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref TickerPlant_NSE.tagInfoFeedNSEEQIndicatorResponseMsg f_stInfoFeedNSEEQIndicatorResponseMsg)
         {
             //     Allocate an unmanaged array to hold the structure.
             int i_nStructSize = Marshal.SizeOf(f_stInfoFeedNSEEQIndicatorResponseMsg);
@@ -286,7 +286,7 @@ namespace BriroDor
             i_objInfoFeedNSEEQIndicatorResponseMsg = Marshal.PtrToStructure(i_Buffer, f_stInfoFeedNSEEQIndicatorResponseMsg.GetType());
 
             //     Copy the struct object to the local structure variable 
-            f_stInfoFeedNSEEQIndicatorResponseMsg = (LorvaDex_NSE.tagInfoFeedNSEEQIndicatorResponseMsg)i_objInfoFeedNSEEQIndicatorResponseMsg;
+            f_stInfoFeedNSEEQIndicatorResponseMsg = (TickerPlant_NSE.tagInfoFeedNSEEQIndicatorResponseMsg)i_objInfoFeedNSEEQIndicatorResponseMsg;
 
             //     Free the unmanaged memory.
             Marshal.FreeCoTaskMem(i_Buffer);

@@ -8,13 +8,13 @@ namespace BriroDor
 
         #region Indicator Network To Host
 
-        public Int16 ConvertNetworkToHostMsg(Byte[] f_btMessage, int f_nMessageLen, ref LorvaDex_MCX_SE.tagInfoFeedMCXSEEQIndicatorResponseMsg f_stInfoFeedMCXSEEQIndicatorResponseMsg)
+        public Int16 ConvertNetworkToHostMsg(Byte[] f_btMessage, int f_nMessageLen, ref TickerPlant_MCX_SE.tagInfoFeedMCXSEEQIndicatorResponseMsg f_stInfoFeedMCXSEEQIndicatorResponseMsg)
         {
             // Each overload reads the raw feed bytes into the structure's marshalled layout first,
             // then swaps its multi-byte fields into host order. The size comes from the marshalled
             // layout, not the managed one, so it is the byte count the feed structure takes on the
             // wire.
-            int nStructSize = Marshal.SizeOf(new LorvaDex_MCX_SE.tagInfoFeedMCXSEEQIndicatorResponseMsg());
+            int nStructSize = Marshal.SizeOf(new TickerPlant_MCX_SE.tagInfoFeedMCXSEEQIndicatorResponseMsg());
             IntPtr p_ptrMsg = Marshal.AllocCoTaskMem(nStructSize);
             // At most nStructSize bytes are copied, so a message longer than the structure never
             // writes past the allocated block. When f_nMessageLen is smaller, the bytes after it
@@ -25,7 +25,7 @@ namespace BriroDor
             // argument. Because the argument is a struct, GetType returns its declared type, so
             // the cast below matches.
             tmpOb = Marshal.PtrToStructure(p_ptrMsg, f_stInfoFeedMCXSEEQIndicatorResponseMsg.GetType());
-            f_stInfoFeedMCXSEEQIndicatorResponseMsg = (LorvaDex_MCX_SE.tagInfoFeedMCXSEEQIndicatorResponseMsg)tmpOb;
+            f_stInfoFeedMCXSEEQIndicatorResponseMsg = (TickerPlant_MCX_SE.tagInfoFeedMCXSEEQIndicatorResponseMsg)tmpOb;
             // Freeing is only valid here because PtrToStructure has already copied the data into
             // the managed value. Moving this above the unmarshal would read freed memory.
             Marshal.FreeCoTaskMem(p_ptrMsg);
@@ -61,19 +61,19 @@ namespace BriroDor
             return 0;
         }
 
-        public Int16 ConvertNetworkToHostMsg(Byte[] f_btMessage, int f_nMessageLen, ref LorvaDex_MCX_SE.tagInfoFeedMCXSEDERVIndicatorResponseMsg f_stInfoFeedMCXSEDERVIndicatorResponseMsg)
+        public Int16 ConvertNetworkToHostMsg(Byte[] f_btMessage, int f_nMessageLen, ref TickerPlant_MCX_SE.tagInfoFeedMCXSEDERVIndicatorResponseMsg f_stInfoFeedMCXSEDERVIndicatorResponseMsg)
         {
             // This overload follows the same unmarshal-then-swap order as the one above. It adds
             // the underlying identifier, expiry and strike fields, each of which is swapped once
             // as a 32-bit value.
-            int nStructSize = Marshal.SizeOf(new LorvaDex_MCX_SE.tagInfoFeedMCXSEDERVIndicatorResponseMsg());
+            int nStructSize = Marshal.SizeOf(new TickerPlant_MCX_SE.tagInfoFeedMCXSEDERVIndicatorResponseMsg());
             IntPtr p_ptrMsg = Marshal.AllocCoTaskMem(nStructSize);
             // The copy length is capped at the structure size, the same rule as the first
             // overload.
             Marshal.Copy(f_btMessage, 0, p_ptrMsg, Math.Min(f_nMessageLen, nStructSize));
             System.Object tmpOb = System.Activator.CreateInstance(f_stInfoFeedMCXSEDERVIndicatorResponseMsg.GetType());
             tmpOb = Marshal.PtrToStructure(p_ptrMsg, f_stInfoFeedMCXSEDERVIndicatorResponseMsg.GetType());
-            f_stInfoFeedMCXSEDERVIndicatorResponseMsg = (LorvaDex_MCX_SE.tagInfoFeedMCXSEDERVIndicatorResponseMsg)tmpOb;
+            f_stInfoFeedMCXSEDERVIndicatorResponseMsg = (TickerPlant_MCX_SE.tagInfoFeedMCXSEDERVIndicatorResponseMsg)tmpOb;
             // Freeing comes after the unmarshal because the struct already holds its own copy of
             // the data.
             Marshal.FreeCoTaskMem(p_ptrMsg);
@@ -97,16 +97,16 @@ namespace BriroDor
             return 0;
         }
 
-        public Int16 ConvertNetworkToHostMsg(Byte[] f_btMessage, int f_nMessageLen, ref LorvaDex_MCX.tagInfoFeedMCXFAOIndicatorResponseMsg f_stInfoFeedMCXFAOIndicatorResponseMsg)
+        public Int16 ConvertNetworkToHostMsg(Byte[] f_btMessage, int f_nMessageLen, ref TickerPlant_MCX.tagInfoFeedMCXFAOIndicatorResponseMsg f_stInfoFeedMCXFAOIndicatorResponseMsg)
         {
             // This overload uses the same layout-size copy, unmarshal, free and swap order,
             // applied to the LorvaDex_MCX structure.
-            int nStructSize = Marshal.SizeOf(new LorvaDex_MCX.tagInfoFeedMCXFAOIndicatorResponseMsg());
+            int nStructSize = Marshal.SizeOf(new TickerPlant_MCX.tagInfoFeedMCXFAOIndicatorResponseMsg());
             IntPtr p_ptrMsg = Marshal.AllocCoTaskMem(nStructSize);
             Marshal.Copy(f_btMessage, 0, p_ptrMsg, Math.Min(f_nMessageLen, nStructSize));
             System.Object tmpOb = System.Activator.CreateInstance(f_stInfoFeedMCXFAOIndicatorResponseMsg.GetType());
             tmpOb = Marshal.PtrToStructure(p_ptrMsg, f_stInfoFeedMCXFAOIndicatorResponseMsg.GetType());
-            f_stInfoFeedMCXFAOIndicatorResponseMsg = (LorvaDex_MCX.tagInfoFeedMCXFAOIndicatorResponseMsg)tmpOb;
+            f_stInfoFeedMCXFAOIndicatorResponseMsg = (TickerPlant_MCX.tagInfoFeedMCXFAOIndicatorResponseMsg)tmpOb;
             Marshal.FreeCoTaskMem(p_ptrMsg);
 
             ConvertNetworkToHostMsg(ref f_stInfoFeedMCXFAOIndicatorResponseMsg.InfoFeedMsgHeader);
@@ -129,16 +129,16 @@ namespace BriroDor
             return 0;
         }
 
-        public Int16 ConvertNetworkToHostMsg(Byte[] f_btMessage, int f_nMessageLen, ref LorvaDex_NSE.tagInfoFeedNSEFAOIndicatorResponseMsg f_stInfoFeedNSEFAOIndicatorResponseMsg)
+        public Int16 ConvertNetworkToHostMsg(Byte[] f_btMessage, int f_nMessageLen, ref TickerPlant_NSE.tagInfoFeedNSEFAOIndicatorResponseMsg f_stInfoFeedNSEFAOIndicatorResponseMsg)
         {
             // This structure has no underlying identifier field, so only FTCode, expiry and strike
             // are swapped before the indicator fields.
-            int nStructSize = Marshal.SizeOf(new LorvaDex_NSE.tagInfoFeedNSEFAOIndicatorResponseMsg());
+            int nStructSize = Marshal.SizeOf(new TickerPlant_NSE.tagInfoFeedNSEFAOIndicatorResponseMsg());
             IntPtr p_ptrMsg = Marshal.AllocCoTaskMem(nStructSize);
             Marshal.Copy(f_btMessage, 0, p_ptrMsg, Math.Min(f_nMessageLen, nStructSize));
             System.Object tmpOb = System.Activator.CreateInstance(f_stInfoFeedNSEFAOIndicatorResponseMsg.GetType());
             tmpOb = Marshal.PtrToStructure(p_ptrMsg, f_stInfoFeedNSEFAOIndicatorResponseMsg.GetType());
-            f_stInfoFeedNSEFAOIndicatorResponseMsg = (LorvaDex_NSE.tagInfoFeedNSEFAOIndicatorResponseMsg)tmpOb;
+            f_stInfoFeedNSEFAOIndicatorResponseMsg = (TickerPlant_NSE.tagInfoFeedNSEFAOIndicatorResponseMsg)tmpOb;
             // The block is released only after PtrToStructure has copied it into the managed
             // value.
             Marshal.FreeCoTaskMem(p_ptrMsg);
@@ -164,14 +164,14 @@ namespace BriroDor
         /// The parameter name says MCXSEIndicator, but the structure type is
         /// tagInfoFeedMCXSEFAOIndicatorResponseMsg, and that type decides the layout.
         /// </summary>
-        public Int16 ConvertNetworkToHostMsg(Byte[] f_btMessage, int f_nMessageLen, ref LorvaDex_MCX_SE.tagInfoFeedMCXSEFAOIndicatorResponseMsg f_stInfoFeedMCXSEIndicatorResponseMsg)
+        public Int16 ConvertNetworkToHostMsg(Byte[] f_btMessage, int f_nMessageLen, ref TickerPlant_MCX_SE.tagInfoFeedMCXSEFAOIndicatorResponseMsg f_stInfoFeedMCXSEIndicatorResponseMsg)
         {
-            int nStructSize = Marshal.SizeOf(new LorvaDex_MCX_SE.tagInfoFeedMCXSEFAOIndicatorResponseMsg());
+            int nStructSize = Marshal.SizeOf(new TickerPlant_MCX_SE.tagInfoFeedMCXSEFAOIndicatorResponseMsg());
             IntPtr p_ptrMsg = Marshal.AllocCoTaskMem(nStructSize);
             Marshal.Copy(f_btMessage, 0, p_ptrMsg, Math.Min(f_nMessageLen, nStructSize));
             System.Object tmpOb = System.Activator.CreateInstance(f_stInfoFeedMCXSEIndicatorResponseMsg.GetType());
             tmpOb = Marshal.PtrToStructure(p_ptrMsg, f_stInfoFeedMCXSEIndicatorResponseMsg.GetType());
-            f_stInfoFeedMCXSEIndicatorResponseMsg = (LorvaDex_MCX_SE.tagInfoFeedMCXSEFAOIndicatorResponseMsg)tmpOb;
+            f_stInfoFeedMCXSEIndicatorResponseMsg = (TickerPlant_MCX_SE.tagInfoFeedMCXSEFAOIndicatorResponseMsg)tmpOb;
             Marshal.FreeCoTaskMem(p_ptrMsg);
 
             ConvertNetworkToHostMsg(ref f_stInfoFeedMCXSEIndicatorResponseMsg.InfoFeedMsgHeader);
@@ -193,16 +193,16 @@ namespace BriroDor
             return 0;
         }
 
-        public Int16 ConvertNetworkToHostMsg(Byte[] f_btMessage, int f_nMessageLen, ref LorvaDex_NCX.tagInfoFeedNCXFAOIndicatorResponseMsg f_stInfoFeedNCXIndicatorResponseMsg)
+        public Int16 ConvertNetworkToHostMsg(Byte[] f_btMessage, int f_nMessageLen, ref TickerPlant_NCX.tagInfoFeedNCXFAOIndicatorResponseMsg f_stInfoFeedNCXIndicatorResponseMsg)
         {
             // This follows the same pattern, and, like the NSE variant, there is no underlying
             // identifier field to swap.
-            int nStructSize = Marshal.SizeOf(new LorvaDex_NCX.tagInfoFeedNCXFAOIndicatorResponseMsg());
+            int nStructSize = Marshal.SizeOf(new TickerPlant_NCX.tagInfoFeedNCXFAOIndicatorResponseMsg());
             IntPtr p_ptrMsg = Marshal.AllocCoTaskMem(nStructSize);
             Marshal.Copy(f_btMessage, 0, p_ptrMsg, Math.Min(f_nMessageLen, nStructSize));
             System.Object tmpOb = System.Activator.CreateInstance(f_stInfoFeedNCXIndicatorResponseMsg.GetType());
             tmpOb = Marshal.PtrToStructure(p_ptrMsg, f_stInfoFeedNCXIndicatorResponseMsg.GetType());
-            f_stInfoFeedNCXIndicatorResponseMsg = (LorvaDex_NCX.tagInfoFeedNCXFAOIndicatorResponseMsg)tmpOb;
+            f_stInfoFeedNCXIndicatorResponseMsg = (TickerPlant_NCX.tagInfoFeedNCXFAOIndicatorResponseMsg)tmpOb;
             Marshal.FreeCoTaskMem(p_ptrMsg);
 
             ConvertNetworkToHostMsg(ref f_stInfoFeedNCXIndicatorResponseMsg.InfoFeedMsgHeader);
@@ -227,14 +227,14 @@ namespace BriroDor
         /// This additional-information message has no repeating records. Every field is a fixed
         /// scalar, so each one is swapped individually and none may be swapped twice.
         /// </summary>
-        public Int16 ConvertNetworkToHostMsg(Byte[] f_btMessage, int f_nMessageLen, ref LorvaDex_BSEINX.tagInfoFeedBSEINXAdditionalInfo f_stInfoFeedBSEINXAdditionalInfo)
+        public Int16 ConvertNetworkToHostMsg(Byte[] f_btMessage, int f_nMessageLen, ref TickerPlant_BSEINX.tagInfoFeedBSEINXAdditionalInfo f_stInfoFeedBSEINXAdditionalInfo)
         {
-            int nStructSize = Marshal.SizeOf(new LorvaDex_BSEINX.tagInfoFeedBSEINXAdditionalInfo());
+            int nStructSize = Marshal.SizeOf(new TickerPlant_BSEINX.tagInfoFeedBSEINXAdditionalInfo());
             IntPtr p_ptrMsg = Marshal.AllocCoTaskMem(nStructSize);
             Marshal.Copy(f_btMessage, 0, p_ptrMsg, Math.Min(f_nMessageLen, nStructSize));
             System.Object tmpOb = System.Activator.CreateInstance(f_stInfoFeedBSEINXAdditionalInfo.GetType());
             tmpOb = Marshal.PtrToStructure(p_ptrMsg, f_stInfoFeedBSEINXAdditionalInfo.GetType());
-            f_stInfoFeedBSEINXAdditionalInfo = (LorvaDex_BSEINX.tagInfoFeedBSEINXAdditionalInfo)tmpOb;
+            f_stInfoFeedBSEINXAdditionalInfo = (TickerPlant_BSEINX.tagInfoFeedBSEINXAdditionalInfo)tmpOb;
             Marshal.FreeCoTaskMem(p_ptrMsg);
             // The header is converted first, the same as for the indicator messages.
             ConvertNetworkToHostMsg(ref f_stInfoFeedBSEINXAdditionalInfo.InfoFeedMsgHeader);

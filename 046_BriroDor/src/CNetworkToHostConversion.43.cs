@@ -1,10 +1,10 @@
 using System;
 using System.Net;
-using LorvaDex_Global;
-using LorvaDex_BSEINX;
-using LorvaDex_NSECOM;
+using TickerPlant_Global;
+using TickerPlant_BSEINX;
+using TickerPlant_NSECOM;
 using System.Runtime.InteropServices;
-using LorvaDex_CCIL;
+using TickerPlant_CCIL;
 
 namespace BriroDor
 {

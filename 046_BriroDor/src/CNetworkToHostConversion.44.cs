@@ -1,5 +1,5 @@
 using System;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using System.Runtime.InteropServices;
 using System.Net;
 
@@ -8,12 +8,12 @@ namespace BriroDor
     internal partial class CNetworkToHostConversion
     {
         /* Touchline */
-        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref LorvaDex_NSECOM.tagInfoFeedNSECOMFAOTouchline f_stInfoFeedNSECOMFAOTouchline)
+        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref TickerPlant_NSECOM.tagInfoFeedNSECOMFAOTouchline f_stInfoFeedNSECOMFAOTouchline)
         {
             // Only the bytes that fit the structure are read. A longer message is truncated to
             // nStructSize, and a shorter one copies only f_nMessageLen bytes. f_btMessage must
             // hold at least that many bytes, or Marshal.Copy throws.
-            int nStructSize = (int)Marshal.SizeOf(typeof(LorvaDex_NSECOM.tagInfoFeedNSECOMFAOTouchline));
+            int nStructSize = (int)Marshal.SizeOf(typeof(TickerPlant_NSECOM.tagInfoFeedNSECOMFAOTouchline));
             IntPtr ptr = Marshal.AllocCoTaskMem(nStructSize);
             Marshal.Copy(f_btMessage, 0, ptr, Math.Min(f_nMessageLen, nStructSize));
 
@@ -21,7 +21,7 @@ namespace BriroDor
             // PtrToStructure returns a new boxed copy built from the unmanaged block, so it
             // replaces the instance created on the line above.
             o = Marshal.PtrToStructure(ptr, f_stInfoFeedNSECOMFAOTouchline.GetType());
-            f_stInfoFeedNSECOMFAOTouchline = (LorvaDex_NSECOM.tagInfoFeedNSECOMFAOTouchline)o;
+            f_stInfoFeedNSECOMFAOTouchline = (TickerPlant_NSECOM.tagInfoFeedNSECOMFAOTouchline)o;
             // The structure is now a managed copy, so the unmanaged block can be released here,
             // before any field is touched.
             Marshal.FreeCoTaskMem(ptr);
@@ -68,17 +68,17 @@ namespace BriroDor
             return 0;
         }
         /* Additional Info */
-        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref LorvaDex_NSECOM.tagInfoFeedNSECOMFAOAdditionalInfo f_stInfoFeedNSECOMFAOAdditional)
+        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref TickerPlant_NSECOM.tagInfoFeedNSECOMFAOAdditionalInfo f_stInfoFeedNSECOMFAOAdditional)
         {
             // The additional-info overload follows the same copy, unmarshal, free, then swap order
             // as the touchline.
-            int nStructSize = (int)Marshal.SizeOf(typeof(LorvaDex_NSECOM.tagInfoFeedNSECOMFAOAdditionalInfo));
+            int nStructSize = (int)Marshal.SizeOf(typeof(TickerPlant_NSECOM.tagInfoFeedNSECOMFAOAdditionalInfo));
             IntPtr ptr = Marshal.AllocCoTaskMem(nStructSize);
             Marshal.Copy(f_btMessage, 0, ptr, Math.Min(f_nMessageLen, nStructSize));
 
             object o = Activator.CreateInstance(f_stInfoFeedNSECOMFAOAdditional.GetType());
             o = Marshal.PtrToStructure(ptr, f_stInfoFeedNSECOMFAOAdditional.GetType());
-            f_stInfoFeedNSECOMFAOAdditional = (LorvaDex_NSECOM.tagInfoFeedNSECOMFAOAdditionalInfo)o;
+            f_stInfoFeedNSECOMFAOAdditional = (TickerPlant_NSECOM.tagInfoFeedNSECOMFAOAdditionalInfo)o;
             Marshal.FreeCoTaskMem(ptr);
             ConvertNetworkToHostMsg(ref f_stInfoFeedNSECOMFAOAdditional.InfoFeedMsgHeader);
 
@@ -114,13 +114,13 @@ namespace BriroDor
         }
 
         /* NOMD Touchline */
-        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, LorvaDex_NSECOM.tagInfoFeedNSECOMFAONOMDTouchline f_stInfoFeedNSECOMFAONOMDTouchline, ref LorvaDex_NSECOM.tagInfoFeedNSECOMFAOTouchline f_stInfoFeedNSECOMFAOTouchline)
+        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, TickerPlant_NSECOM.tagInfoFeedNSECOMFAONOMDTouchline f_stInfoFeedNSECOMFAONOMDTouchline, ref TickerPlant_NSECOM.tagInfoFeedNSECOMFAOTouchline f_stInfoFeedNSECOMFAOTouchline)
         {
             // Any exception below is caught and discarded, and 0 is returned either way. The
             // target touchline may be left partly filled if a step throws.
             try
             {
-                int nStructSize = (int)Marshal.SizeOf(typeof(LorvaDex_NSECOM.tagInfoFeedNSECOMFAONOMDTouchline));
+                int nStructSize = (int)Marshal.SizeOf(typeof(TickerPlant_NSECOM.tagInfoFeedNSECOMFAONOMDTouchline));
                 IntPtr ptr = Marshal.AllocCoTaskMem(nStructSize);
                 Marshal.Copy(f_btMessage, 0, ptr, Math.Min(f_nMessageLen, nStructSize));
 
@@ -128,7 +128,7 @@ namespace BriroDor
                 // in this method's copy and the caller's argument is unchanged.
                 object o = Activator.CreateInstance(f_stInfoFeedNSECOMFAONOMDTouchline.GetType());
                 o = Marshal.PtrToStructure(ptr, f_stInfoFeedNSECOMFAONOMDTouchline.GetType());
-                f_stInfoFeedNSECOMFAONOMDTouchline = (LorvaDex_NSECOM.tagInfoFeedNSECOMFAONOMDTouchline)o;
+                f_stInfoFeedNSECOMFAONOMDTouchline = (TickerPlant_NSECOM.tagInfoFeedNSECOMFAONOMDTouchline)o;
                 Marshal.FreeCoTaskMem(ptr);
 
                 // The header is converted before it is copied below, so the target touchline
@@ -198,17 +198,17 @@ namespace BriroDor
 
 
         /* Open Interest Information */
-        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref LorvaDex_BSECOM.tagInfoFeedBSECOMOpenInterestDetail f_stInfoFeedBSECOMOpenInterestInfo)
+        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref TickerPlant_BSECOM.tagInfoFeedBSECOMOpenInterestDetail f_stInfoFeedBSECOMOpenInterestInfo)
         {
             // The open-interest overload follows the same copy, unmarshal, free, then swap order,
             // but for the LorvaDex_BSECOM detail structure.
-            int nStructSize = (int)Marshal.SizeOf(typeof(LorvaDex_BSECOM.tagInfoFeedBSECOMOpenInterestDetail));
+            int nStructSize = (int)Marshal.SizeOf(typeof(TickerPlant_BSECOM.tagInfoFeedBSECOMOpenInterestDetail));
             IntPtr ptr = Marshal.AllocCoTaskMem(nStructSize);
             Marshal.Copy(f_btMessage, 0, ptr, Math.Min(f_nMessageLen, nStructSize));
 
             object o = Activator.CreateInstance(f_stInfoFeedBSECOMOpenInterestInfo.GetType());
             o = Marshal.PtrToStructure(ptr, f_stInfoFeedBSECOMOpenInterestInfo.GetType());
-            f_stInfoFeedBSECOMOpenInterestInfo = (LorvaDex_BSECOM.tagInfoFeedBSECOMOpenInterestDetail)o;
+            f_stInfoFeedBSECOMOpenInterestInfo = (TickerPlant_BSECOM.tagInfoFeedBSECOMOpenInterestDetail)o;
             Marshal.FreeCoTaskMem(ptr);
             // The header is converted in place before the body fields, as in the other overloads.
             ConvertNetworkToHostMsg(ref f_stInfoFeedBSECOMOpenInterestInfo.InfoFeedMsgHeader);

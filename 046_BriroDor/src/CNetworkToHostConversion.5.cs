@@ -13,9 +13,9 @@ namespace BriroDor
         /// fields to host byte order in place. It always returns 0, even when the buffer is shorter
         /// than the structure.
         /// </summary>
-        public Int16 ConvertNetworkToHostMsg(Byte[] f_btMessage, Int32 f_nMessageLen, ref LorvaDex_MCX.tagInfoFeedMCXFAOAdditionalInfo f_stInfoFeedMCXFAOAdditionalInfo)
+        public Int16 ConvertNetworkToHostMsg(Byte[] f_btMessage, Int32 f_nMessageLen, ref TickerPlant_MCX.tagInfoFeedMCXFAOAdditionalInfo f_stInfoFeedMCXFAOAdditionalInfo)
         {
-            Int32 nStructSize = System.Runtime.InteropServices.Marshal.SizeOf(typeof(LorvaDex_MCX.tagInfoFeedMCXFAOAdditionalInfo));
+            Int32 nStructSize = System.Runtime.InteropServices.Marshal.SizeOf(typeof(TickerPlant_MCX.tagInfoFeedMCXFAOAdditionalInfo));
             IntPtr ipMem = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(nStructSize);
             // At most the structure's size is copied, so a longer buffer cannot write past the
             // unmanaged block. Any bytes beyond the structure are ignored.
@@ -25,7 +25,7 @@ namespace BriroDor
             // PtrToStructure copies the bytes into a managed value, so this call must come before
             // FreeCoTaskMem releases the block.
             obj = Marshal.PtrToStructure(ipMem, f_stInfoFeedMCXFAOAdditionalInfo.GetType());
-            f_stInfoFeedMCXFAOAdditionalInfo = (LorvaDex_MCX.tagInfoFeedMCXFAOAdditionalInfo)obj;
+            f_stInfoFeedMCXFAOAdditionalInfo = (TickerPlant_MCX.tagInfoFeedMCXFAOAdditionalInfo)obj;
             System.Runtime.InteropServices.Marshal.FreeCoTaskMem(ipMem);
 
             // The header has its own conversion overload and is converted before the body fields.
@@ -87,17 +87,17 @@ namespace BriroDor
         /// structure passed by ref. The input is taken by value, so its parsed contents are lost to
         /// the caller; only the ref argument carries the result. It always returns 0.
         /// </summary>
-        public Int16 ConvertNetworkToHostMsg(Byte[] f_btMessage, Int32 f_nMessageLen, LorvaDex_MCX.tagInfoFeedMCXNOMDTouchline f_stInfoFeedMCXNOMDTouchline, ref LorvaDex_MCX.tagInfoFeedMCXTouchline f_stInfoFeedMCXTouchline)
+        public Int16 ConvertNetworkToHostMsg(Byte[] f_btMessage, Int32 f_nMessageLen, TickerPlant_MCX.tagInfoFeedMCXNOMDTouchline f_stInfoFeedMCXNOMDTouchline, ref TickerPlant_MCX.tagInfoFeedMCXTouchline f_stInfoFeedMCXTouchline)
         {
             // The size comes from the wire layout, not the display layout. The two structures
             // differ, and the buffer holds the wire form.
-            Int32 nStructSize = Marshal.SizeOf(typeof(LorvaDex_MCX.tagInfoFeedMCXNOMDTouchline));
+            Int32 nStructSize = Marshal.SizeOf(typeof(TickerPlant_MCX.tagInfoFeedMCXNOMDTouchline));
             IntPtr ipMem = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(nStructSize);
             Marshal.Copy(f_btMessage, 0, ipMem, Math.Min(f_nMessageLen, nStructSize));
             Object obj = Activator.CreateInstance(f_stInfoFeedMCXNOMDTouchline.GetType());
 
             obj = Marshal.PtrToStructure(ipMem, f_stInfoFeedMCXNOMDTouchline.GetType());
-            f_stInfoFeedMCXNOMDTouchline = (LorvaDex_MCX.tagInfoFeedMCXNOMDTouchline)obj;
+            f_stInfoFeedMCXNOMDTouchline = (TickerPlant_MCX.tagInfoFeedMCXNOMDTouchline)obj;
             System.Runtime.InteropServices.Marshal.FreeCoTaskMem(ipMem);
 
             // The header is converted in place on the wire copy first, so the header fields below
@@ -166,17 +166,17 @@ namespace BriroDor
         /// Does the same job as the commodity touchline overload for the equity segment's wire and
         /// display layouts. It always returns 0.
         /// </summary>
-        public Int16 ConvertNetworkToHostMsg(Byte[] f_btMessage, Int32 f_nMessageLen, LorvaDex_MCX_SE.tagInfoFeedMCXSEEQNOMDTouchline f_stInfoFeedMCXSEEQNOMDTouchline, ref LorvaDex_MCX_SE.tagInfoFeedMCXSEEQTouchline f_stInfoFeedMCXSEEQTouchline)
+        public Int16 ConvertNetworkToHostMsg(Byte[] f_btMessage, Int32 f_nMessageLen, TickerPlant_MCX_SE.tagInfoFeedMCXSEEQNOMDTouchline f_stInfoFeedMCXSEEQNOMDTouchline, ref TickerPlant_MCX_SE.tagInfoFeedMCXSEEQTouchline f_stInfoFeedMCXSEEQTouchline)
         {
             // The size is taken from the wire layout so that the buffer is read in the form it was
             // sent.
-            Int32 nStructSize = Marshal.SizeOf(typeof(LorvaDex_MCX_SE.tagInfoFeedMCXSEEQNOMDTouchline));
+            Int32 nStructSize = Marshal.SizeOf(typeof(TickerPlant_MCX_SE.tagInfoFeedMCXSEEQNOMDTouchline));
             IntPtr ipMem = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(nStructSize);
             Marshal.Copy(f_btMessage, 0, ipMem, Math.Min(f_nMessageLen, nStructSize));
             Object obj = Activator.CreateInstance(f_stInfoFeedMCXSEEQNOMDTouchline.GetType());
 
             obj = Marshal.PtrToStructure(ipMem, f_stInfoFeedMCXSEEQNOMDTouchline.GetType());
-            f_stInfoFeedMCXSEEQNOMDTouchline = (LorvaDex_MCX_SE.tagInfoFeedMCXSEEQNOMDTouchline)obj;
+            f_stInfoFeedMCXSEEQNOMDTouchline = (TickerPlant_MCX_SE.tagInfoFeedMCXSEEQNOMDTouchline)obj;
             System.Runtime.InteropServices.Marshal.FreeCoTaskMem(ipMem);
 
             this.ConvertNetworkToHostMsg(ref f_stInfoFeedMCXSEEQNOMDTouchline.InfoFeedMsgHeader);
@@ -239,15 +239,15 @@ namespace BriroDor
         /// Converts an index-value message in place. The wire and host layouts are the same
         /// structure, so no second structure is filled. It always returns 0.
         /// </summary>
-        public Int16 ConvertNetworkToHostMsg(Byte[] f_btMessage, Int32 f_nMessageLen, ref LorvaDex_MCX.tagInfoFeedMCXIndex f_stInfoFeedMCXIndex)
+        public Int16 ConvertNetworkToHostMsg(Byte[] f_btMessage, Int32 f_nMessageLen, ref TickerPlant_MCX.tagInfoFeedMCXIndex f_stInfoFeedMCXIndex)
         {
-            Int32 nStructSize = System.Runtime.InteropServices.Marshal.SizeOf(typeof(LorvaDex_MCX.tagInfoFeedMCXIndex));
+            Int32 nStructSize = System.Runtime.InteropServices.Marshal.SizeOf(typeof(TickerPlant_MCX.tagInfoFeedMCXIndex));
             IntPtr ipMem = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(nStructSize);
             Marshal.Copy(f_btMessage, 0, ipMem, Math.Min(f_nMessageLen, nStructSize));
             Object obj = Activator.CreateInstance(f_stInfoFeedMCXIndex.GetType());
 
             obj = Marshal.PtrToStructure(ipMem, f_stInfoFeedMCXIndex.GetType());
-            f_stInfoFeedMCXIndex = (LorvaDex_MCX.tagInfoFeedMCXIndex)obj;
+            f_stInfoFeedMCXIndex = (TickerPlant_MCX.tagInfoFeedMCXIndex)obj;
             System.Runtime.InteropServices.Marshal.FreeCoTaskMem(ipMem);
 
             // The header is converted through its own overload before the index and OHLC fields

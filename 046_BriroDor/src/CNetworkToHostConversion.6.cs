@@ -11,9 +11,9 @@ namespace BriroDor
         /// Decodes a commodity index message into the caller's struct and returns 0 on every path;
         /// the result never signals failure.
         /// </summary>
-        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref LorvaDex_MCX_SE.tagInfoFeedMCXSEIndex f_stInfoFeedMCXSEEQIndex)
+        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref TickerPlant_MCX_SE.tagInfoFeedMCXSEIndex f_stInfoFeedMCXSEEQIndex)
         {
-            int nStructSize = Marshal.SizeOf(typeof(LorvaDex_MCX_SE.tagInfoFeedMCXSEIndex));
+            int nStructSize = Marshal.SizeOf(typeof(TickerPlant_MCX_SE.tagInfoFeedMCXSEIndex));
             IntPtr buffer = Marshal.AllocCoTaskMem(nStructSize);
             // Copies at most one struct's worth of bytes, so a longer message never overruns the
             // unmanaged buffer. The struct layout and pack size decide nSructSize, so any change
@@ -23,7 +23,7 @@ namespace BriroDor
             // The struct comes from the unmanaged copy, so its fields still hold network
             // (big-endian) order until swapped below.
             obj = Marshal.PtrToStructure(buffer, f_stInfoFeedMCXSEEQIndex.GetType());
-            f_stInfoFeedMCXSEEQIndex = (LorvaDex_MCX_SE.tagInfoFeedMCXSEIndex)obj;
+            f_stInfoFeedMCXSEEQIndex = (TickerPlant_MCX_SE.tagInfoFeedMCXSEIndex)obj;
             // The buffer is freed only after PtrToStructure has copied everything into managed
             // memory. Freeing it earlier would leave the read pointing at released memory.
             Marshal.FreeCoTaskMem(buffer);
@@ -56,14 +56,14 @@ namespace BriroDor
         /// Decodes extra index statistics such as lifetime and 52-week ranges, moving-average sums
         /// and RSI inputs. It returns 0 on every path.
         /// </summary>
-        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref LorvaDex_MCX.tagInfoFeedMCXIndexAdditionalInfo f_stInfoFeedMCXIndexAdditional)
+        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref TickerPlant_MCX.tagInfoFeedMCXIndexAdditionalInfo f_stInfoFeedMCXIndexAdditional)
         {
-            int nStructSize = Marshal.SizeOf(typeof(LorvaDex_MCX.tagInfoFeedMCXIndexAdditionalInfo));
+            int nStructSize = Marshal.SizeOf(typeof(TickerPlant_MCX.tagInfoFeedMCXIndexAdditionalInfo));
             IntPtr buffer = Marshal.AllocCoTaskMem(nStructSize);
             Marshal.Copy(f_btMessage, 0, buffer, Math.Min(f_nMessageLen, nStructSize));
             object obj = Activator.CreateInstance(f_stInfoFeedMCXIndexAdditional.GetType());
             obj = Marshal.PtrToStructure(buffer, f_stInfoFeedMCXIndexAdditional.GetType());
-            f_stInfoFeedMCXIndexAdditional = (LorvaDex_MCX.tagInfoFeedMCXIndexAdditionalInfo)obj;
+            f_stInfoFeedMCXIndexAdditional = (TickerPlant_MCX.tagInfoFeedMCXIndexAdditionalInfo)obj;
             Marshal.FreeCoTaskMem(buffer);
 
             ConvertNetworkToHostMsg(ref f_stInfoFeedMCXIndexAdditional.InfoFeedMsgHeader);
@@ -91,14 +91,14 @@ namespace BriroDor
         /// Decodes extra futures and options statistics. Integer prices and quantities are swapped
         /// with NetworkToHostOrder, and the trade-value totals go through the double conversion.
         /// </summary>
-        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref LorvaDex_ICEX.tagInfoFeedICEXAdditionalInfo f_stInfoFeedICEXFAOAdditionalInfo)
+        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref TickerPlant_ICEX.tagInfoFeedICEXAdditionalInfo f_stInfoFeedICEXFAOAdditionalInfo)
         {
-            int nStructSize = Marshal.SizeOf(typeof(LorvaDex_ICEX.tagInfoFeedICEXAdditionalInfo));
+            int nStructSize = Marshal.SizeOf(typeof(TickerPlant_ICEX.tagInfoFeedICEXAdditionalInfo));
             IntPtr buffer = Marshal.AllocCoTaskMem(nStructSize);
             Marshal.Copy(f_btMessage, 0, buffer, Math.Min(f_nMessageLen, nStructSize));
             object obj = Activator.CreateInstance(f_stInfoFeedICEXFAOAdditionalInfo.GetType());
             obj = Marshal.PtrToStructure(buffer, f_stInfoFeedICEXFAOAdditionalInfo.GetType());
-            f_stInfoFeedICEXFAOAdditionalInfo = (LorvaDex_ICEX.tagInfoFeedICEXAdditionalInfo)obj;
+            f_stInfoFeedICEXFAOAdditionalInfo = (TickerPlant_ICEX.tagInfoFeedICEXAdditionalInfo)obj;
             Marshal.FreeCoTaskMem(buffer);
 
             ConvertNetworkToHostMsg(ref f_stInfoFeedICEXFAOAdditionalInfo.InfoFeedMsgHeader);
@@ -139,14 +139,14 @@ namespace BriroDor
         /// <summary>
         /// Decodes a full touchline with five levels of market depth. It returns 0 on every path.
         /// </summary>
-        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref LorvaDex_ICEX.tagInfoFeedICEXTouchline f_stInfoFeedICEXTouchline)
+        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref TickerPlant_ICEX.tagInfoFeedICEXTouchline f_stInfoFeedICEXTouchline)
         {
-            int nStructSize = Marshal.SizeOf(typeof(LorvaDex_ICEX.tagInfoFeedICEXTouchline));
+            int nStructSize = Marshal.SizeOf(typeof(TickerPlant_ICEX.tagInfoFeedICEXTouchline));
             IntPtr buffer = Marshal.AllocCoTaskMem(nStructSize);
             Marshal.Copy(f_btMessage, 0, buffer, Math.Min(f_nMessageLen, nStructSize));
             object obj = Activator.CreateInstance(f_stInfoFeedICEXTouchline.GetType());
             obj = Marshal.PtrToStructure(buffer, f_stInfoFeedICEXTouchline.GetType());
-            f_stInfoFeedICEXTouchline = (LorvaDex_ICEX.tagInfoFeedICEXTouchline)obj;
+            f_stInfoFeedICEXTouchline = (TickerPlant_ICEX.tagInfoFeedICEXTouchline)obj;
             Marshal.FreeCoTaskMem(buffer);
 
             ConvertNetworkToHostMsg(ref f_stInfoFeedICEXTouchline.InfoFeedMsgHeader);
@@ -200,15 +200,15 @@ namespace BriroDor
         /// by value and serves only as scratch for decoding. Only fields assigned below change in
         /// the caller's record; anything else it holds is kept.
         /// </summary>
-        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, LorvaDex_ICEX.tagInfoFeedICEXNOMDTouchline f_stInfoFeedICEXNOMDTouchline, ref LorvaDex_ICEX.tagInfoFeedICEXTouchline f_stInfoFeedICEXTouchline)
+        public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, TickerPlant_ICEX.tagInfoFeedICEXNOMDTouchline f_stInfoFeedICEXNOMDTouchline, ref TickerPlant_ICEX.tagInfoFeedICEXTouchline f_stInfoFeedICEXTouchline)
         {
 
-            int nStructSize = Marshal.SizeOf(typeof(LorvaDex_ICEX.tagInfoFeedICEXNOMDTouchline));
+            int nStructSize = Marshal.SizeOf(typeof(TickerPlant_ICEX.tagInfoFeedICEXNOMDTouchline));
             IntPtr buffer = Marshal.AllocCoTaskMem(nStructSize);
             Marshal.Copy(f_btMessage, 0, buffer, Math.Min(f_nMessageLen, nStructSize));
             object obj = Activator.CreateInstance(f_stInfoFeedICEXNOMDTouchline.GetType());
             obj = Marshal.PtrToStructure(buffer, f_stInfoFeedICEXNOMDTouchline.GetType());
-            f_stInfoFeedICEXNOMDTouchline = (LorvaDex_ICEX.tagInfoFeedICEXNOMDTouchline)obj;
+            f_stInfoFeedICEXNOMDTouchline = (TickerPlant_ICEX.tagInfoFeedICEXNOMDTouchline)obj;
             Marshal.FreeCoTaskMem(buffer);
 
             // The compact header is converted in place first, so the header fields copied below

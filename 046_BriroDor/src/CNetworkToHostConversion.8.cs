@@ -1,9 +1,9 @@
 using System;
 using System.Net;
 using System.Runtime.InteropServices;
-using LorvaDex_Common;
-using LorvaDex_NSE;
-using LorvaDex_NYMEX;
+using TickerPlant_Common;
+using TickerPlant_NSE;
+using TickerPlant_NYMEX;
 
 namespace BriroDor
 {
@@ -53,7 +53,7 @@ namespace BriroDor
             // adding it to the still network-ordered value would shift the wrong bytes.
             // LastTradedTime therefore leaves this method already in local time, and callers must
             // not apply the offset again.
-            f_stInfoFeedNYMEXTouchline.LastTradedTime = f_stInfoFeedNYMEXTouchline.LastTradedTime + LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET;
+            f_stInfoFeedNYMEXTouchline.LastTradedTime = f_stInfoFeedNYMEXTouchline.LastTradedTime + TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET;
             f_stInfoFeedNYMEXTouchline.LastTradedVolume = IPAddress.NetworkToHostOrder(f_stInfoFeedNYMEXNOMDTouchline.LastTradedVolume);
             f_stInfoFeedNYMEXTouchline.LimitHighPrice = IPAddress.NetworkToHostOrder(f_stInfoFeedNYMEXNOMDTouchline.LimitHighPrice);
             f_stInfoFeedNYMEXTouchline.LimitLowPrice = IPAddress.NetworkToHostOrder(f_stInfoFeedNYMEXNOMDTouchline.LimitLowPrice);

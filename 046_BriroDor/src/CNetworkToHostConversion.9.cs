@@ -2,7 +2,7 @@
 
 using System.Net;
 using System.Runtime.InteropServices;
-using LorvaDex_MCX_SE;
+using TickerPlant_MCX_SE;
 
 #endregion
 

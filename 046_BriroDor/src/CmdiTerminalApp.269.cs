@@ -2,8 +2,8 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 
-using LorvaDex_UI;
-using LorvaDex_Common;
+using TickerPlant_UI;
+using TickerPlant_Common;
 using System.Media;
 using System.Data.OleDb;
 
@@ -149,7 +149,7 @@ namespace BriroDor
             int l_nTime = f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
             // The message type comes from the shared constant instead of the fixed number used by
             // the other handlers.
-            int l_nMsgType = ((int)LorvaDex_Common.Constants.UPD_SNAP_INDEX_MSG_TYPE);
+            int l_nMsgType = ((int)TickerPlant_Common.Constants.UPD_SNAP_INDEX_MSG_TYPE);
             l_dtDate.AddSeconds(l_nTime);
             string l_strDate = ConvertDate(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp).ToString("ddMMMyyyy hh:mm:ss");
             System.DateTime l_dtDateNTime = Convert.ToDateTime(l_strDate);

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Threading;
 using System.Diagnostics;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using System.Configuration.Install;
 
 namespace BriroDor
@@ -43,7 +43,7 @@ namespace BriroDor
                 {
                     nParentProcessID = Convert.ToInt32(args[0]);
                 }
-                objCMDITerminalApp.m_objStartScreen = new LorvaDex_UI.CFrmStatScreen();
+                objCMDITerminalApp.m_objStartScreen = new TickerPlant_UI.CFrmStatScreen();
                 // The splash screen runs on its own thread so it can show while the blocking
                 // initialisation below proceeds.
                 Thread t1 = new Thread(new ThreadStart(objCMDITerminalApp.InitScreen));

@@ -4,64 +4,64 @@ using System.Text;
 using System.Data;
 using System.Diagnostics;
 
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 
 #region ALL CONNECTIONS
-using LorvaDex_NSE;
-using LorvaDex_BSE;
-using LorvaDex_NCDEX;
-using LorvaDex_MCX;
-using LorvaDex_MCX_SX;
-using LorvaDex_ICEX;
-using LorvaDex_ACE;
+using TickerPlant_NSE;
+using TickerPlant_BSE;
+using TickerPlant_NCDEX;
+using TickerPlant_MCX;
+using TickerPlant_MCX_SE;
+using TickerPlant_ICEX;
+using TickerPlant_ACE;
 
-using LorvaDex_BSEINX;
-using LorvaDex_CCIL;
-using LorvaDex_ECOIND;
-using LorvaDex_FBIL;
-using LorvaDex_FIMMDA;
-using LorvaDex_Insurance;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_NCX;
-using LorvaDex_NYMEX;
-using LorvaDex_NSECOM;
-using LorvaDex_NSEL;
-using LorvaDex_SGX;
-using LorvaDex_Tullett;
-using LorvaDex_AgriWatch;
+using TickerPlant_BSEINX;
+using TickerPlant_CCIL;
+using TickerPlant_ECOIND;
+using TickerPlant_FBIL;
+using TickerPlant_FIMMDA;
+using TickerPlant_Insurance;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_NCX;
+using TickerPlant_NYMEX;
+using TickerPlant_NSECOM;
+using TickerPlant_NSEL;
+using TickerPlant_SGX;
+using TickerPlant_Tullett;
+using TickerPlant_AgriWatch;
 using TorveZo;
 using TordaVia;
-using LorvaDex_USE;
-using LorvaDex_TPContributors;
+using TickerPlant_USE;
+using TickerPlant_TPContributors;
 
-using LorvaDex_DGCX;
-using LorvaDex_CBOT;
+using TickerPlant_DGCX;
+using TickerPlant_CBOT;
 using DalvaRix;
-using LorvaDex_CME;
-using LorvaDex_GBOT;
-using LorvaDex_COMEX;
-using LorvaDex_BFX;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_DCE;
-using LorvaDex_DowJonesNews;
-using LorvaDex_GeneralFeed;
-using LorvaDex_GlobalIndices;
-using LorvaDex_ICE;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_LIFFE;
-using LorvaDex_LME;
-using LorvaDex_NMCE;
-using LorvaDex_PreciousMetal;
-using LorvaDex_SMX;
-using LorvaDex_CSE;
-using LorvaDex_NorviNor;
+using TickerPlant_CME;
+using TickerPlant_GBOT;
+using TickerPlant_COMEX;
+using TickerPlant_BFX;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_DCE;
+using TickerPlant_DowJonesNews;
+using TickerPlant_GeneralFeed;
+using TickerPlant_GlobalIndices;
+using TickerPlant_ICE;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_LIFFE;
+using TickerPlant_LME;
+using TickerPlant_NMCE;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_SMX;
+using TickerPlant_CSE;
+using TickerPlant_NorviNor;
 
 using VelviNor;
 using NorviNor;
 
-using LorvaDex_CMOTSNews;
+using TickerPlant_CMOTSNews;
 #endregion ALL CONNECTIONS
 
 namespace BriroDor {
@@ -85,7 +85,7 @@ namespace BriroDor {
 			out int f_nResponseCode) {
 			
 			f_strErrorMessage	= "";
-			f_nResponseCode		= (int)LorvaDex_UI.PLUGIN_REQUEST_RESPONSE_CODES.FAIL_EXCEPTION;
+			f_nResponseCode		= (int)TickerPlant_UI.PLUGIN_REQUEST_RESPONSE_CODES.FAIL_EXCEPTION;
 
 			int l_nISINLen;
 			tagInfoFeedISINKey	l_objISINKeys;
@@ -138,8 +138,8 @@ namespace BriroDor {
 					// For FROM_TIME_TO_TIME with a segment other than NSE_EQUITY or NSE_FNO,
 					// neither branch runs. The list is then sent exactly as built, with its
 					// trailing '~' and without the "|tag=value|" wrapping.
-					if (nRequestType == (int)LorvaDex_UI.PLUGIN_REQUEST_TYPE.FROM_TIME_TO_TIME) {
-						if (nSegmentId == (int)LorvaDex_UI.PLUGIN_SEGMENT_ID.NSE_EQUITY) {
+					if (nRequestType == (int)TickerPlant_UI.PLUGIN_REQUEST_TYPE.FROM_TIME_TO_TIME) {
+						if (nSegmentId == (int)TickerPlant_UI.PLUGIN_SEGMENT_ID.NSE_EQUITY) {
 							// The filter is a run of "|tag=value|" pairs. With keys A, B, C and
 							// request type 5 it reads "|1250=5|1184=C~B~A|", where "1250" is the
 							// tag for NSE equity.
@@ -152,7 +152,7 @@ namespace BriroDor {
 									"=" +
 									l_objStrISIN.Trim(new char[] {'~'}) +
 									"|";
-						} else if (nSegmentId == (int)LorvaDex_UI.PLUGIN_SEGMENT_ID.NSE_FNO) {
+						} else if (nSegmentId == (int)TickerPlant_UI.PLUGIN_SEGMENT_ID.NSE_FNO) {
 							l_objStrISIN = "|" +
 									1249 +
 									"=" +
@@ -190,7 +190,7 @@ namespace BriroDor {
 								l_objStrISIN,
 								out f_strErrorMessage, 
 								out f_nResponseCode)) {
-						f_nResponseCode		= (int)LorvaDex_UI.PLUGIN_REQUEST_RESPONSE_CODES.FAIL_EXCEPTION;
+						f_nResponseCode		= (int)TickerPlant_UI.PLUGIN_REQUEST_RESPONSE_CODES.FAIL_EXCEPTION;
 						f_strErrorMessage	= TERMINAL_PLUGIN_RESPONSEMESSAGE_METHOD_FAILED;
 						l_nResult = -1;
 						return l_nResult;
@@ -214,7 +214,7 @@ namespace BriroDor {
 								new DateTime(),
 								0)) {
 						f_strErrorMessage	= TERMINAL_PLUGIN_RESPONSEMESSAGE_METHOD_FAILED;
-						f_nResponseCode		= (int)LorvaDex_UI.PLUGIN_REQUEST_RESPONSE_CODES.FAIL_EXCEPTION;
+						f_nResponseCode		= (int)TickerPlant_UI.PLUGIN_REQUEST_RESPONSE_CODES.FAIL_EXCEPTION;
 						l_nResult = -1;
 						return l_nResult;
 					}
@@ -228,7 +228,7 @@ namespace BriroDor {
 					CErrorLog.WriteLog(TERMINAL_FILE_NAME_FEEDPLUGININTERFACE_TERMINAL_APP,
 						"GetLorvaDexDataForBetaValues()",l_objException.Message,(short)tagErrorCode.CLR_GENERAL_EXCEPTION);
 					f_strErrorMessage	= TERMINAL_PLUGIN_RESPONSEMESSAGE_METHOD_FAILED;
-					f_nResponseCode		= (int)LorvaDex_UI.PLUGIN_REQUEST_RESPONSE_CODES.FAIL_EXCEPTION;
+					f_nResponseCode		= (int)TickerPlant_UI.PLUGIN_REQUEST_RESPONSE_CODES.FAIL_EXCEPTION;
 					l_nResult = -1;
 					return l_nResult;
 				}
@@ -254,7 +254,7 @@ namespace BriroDor {
 								out int f_nResponseCode) {
 			
 			f_strErrorMessage	= "";
-			f_nResponseCode		= (int)LorvaDex_UI.PLUGIN_REQUEST_RESPONSE_CODES.FAIL_EXCEPTION;
+			f_nResponseCode		= (int)TickerPlant_UI.PLUGIN_REQUEST_RESPONSE_CODES.FAIL_EXCEPTION;
 
 			int l_nISINLen;
 			tagInfoFeedISINKey	l_objISINKeys;
@@ -335,7 +335,7 @@ namespace BriroDor {
 									l_objStrISIN,
 									out f_strErrorMessage, 
 									out f_nResponseCode)) {
-						f_nResponseCode		= (int)LorvaDex_UI.PLUGIN_REQUEST_RESPONSE_CODES.FAIL_EXCEPTION;
+						f_nResponseCode		= (int)TickerPlant_UI.PLUGIN_REQUEST_RESPONSE_CODES.FAIL_EXCEPTION;
 						f_strErrorMessage	= TERMINAL_PLUGIN_RESPONSEMESSAGE_METHOD_FAILED;
 						l_nResult = -1;
 						return l_nResult;
@@ -355,7 +355,7 @@ namespace BriroDor {
 									new DateTime(),
 									0)) {
 						f_strErrorMessage	= TERMINAL_PLUGIN_RESPONSEMESSAGE_METHOD_FAILED;
-						f_nResponseCode		= (int)LorvaDex_UI.PLUGIN_REQUEST_RESPONSE_CODES.FAIL_EXCEPTION;
+						f_nResponseCode		= (int)TickerPlant_UI.PLUGIN_REQUEST_RESPONSE_CODES.FAIL_EXCEPTION;
 						l_nResult = -1;
 						return l_nResult;
 					}
@@ -366,7 +366,7 @@ namespace BriroDor {
 					CErrorLog.WriteLog(TERMINAL_FILE_NAME_FEEDPLUGININTERFACE_TERMINAL_APP,
 						"GetLorvaDexDataForEquityHistorical()",l_objException.Message,(short)tagErrorCode.CLR_GENERAL_EXCEPTION);
 					f_strErrorMessage	= TERMINAL_PLUGIN_RESPONSEMESSAGE_METHOD_FAILED;
-					f_nResponseCode		= (int)LorvaDex_UI.PLUGIN_REQUEST_RESPONSE_CODES.FAIL_EXCEPTION;
+					f_nResponseCode		= (int)TickerPlant_UI.PLUGIN_REQUEST_RESPONSE_CODES.FAIL_EXCEPTION;
 					l_nResult = -1;
 					return l_nResult;
 				}
@@ -389,7 +389,7 @@ namespace BriroDor {
 			out int f_nResponseCode) {
 			
 			f_strErrorMessage	= "";
-			f_nResponseCode		= (int)LorvaDex_UI.PLUGIN_REQUEST_RESPONSE_CODES.FAIL_EXCEPTION;
+			f_nResponseCode		= (int)TickerPlant_UI.PLUGIN_REQUEST_RESPONSE_CODES.FAIL_EXCEPTION;
 
 			// This start entry and the matching end entry are written with the general exception
 			// code, so they appear in the error log alongside real failures.
@@ -451,7 +451,7 @@ namespace BriroDor {
 								l_objStrISIN,
 								out f_strErrorMessage, 
 								out f_nResponseCode)) {
-						f_nResponseCode		= (int)LorvaDex_UI.PLUGIN_REQUEST_RESPONSE_CODES.FAIL_EXCEPTION;
+						f_nResponseCode		= (int)TickerPlant_UI.PLUGIN_REQUEST_RESPONSE_CODES.FAIL_EXCEPTION;
 						f_strErrorMessage	= TERMINAL_PLUGIN_RESPONSEMESSAGE_METHOD_FAILED;
 						l_nResult = -1;
 						return l_nResult;
@@ -469,7 +469,7 @@ namespace BriroDor {
 								new DateTime(),
 								0)) {
 						f_strErrorMessage	= TERMINAL_PLUGIN_RESPONSEMESSAGE_METHOD_FAILED;
-						f_nResponseCode		= (int)LorvaDex_UI.PLUGIN_REQUEST_RESPONSE_CODES.FAIL_EXCEPTION;
+						f_nResponseCode		= (int)TickerPlant_UI.PLUGIN_REQUEST_RESPONSE_CODES.FAIL_EXCEPTION;
 						l_nResult = -1;
 						return l_nResult;
 					}
@@ -481,7 +481,7 @@ namespace BriroDor {
 					CErrorLog.WriteLog(TERMINAL_FILE_NAME_FEEDPLUGININTERFACE_TERMINAL_APP,
 						"GetNSEBSEDataFromWebService()",l_objException.Message,(short)tagErrorCode.CLR_GENERAL_EXCEPTION);
 					f_strErrorMessage	= TERMINAL_PLUGIN_RESPONSEMESSAGE_METHOD_FAILED;
-					f_nResponseCode		= (int)LorvaDex_UI.PLUGIN_REQUEST_RESPONSE_CODES.FAIL_EXCEPTION;
+					f_nResponseCode		= (int)TickerPlant_UI.PLUGIN_REQUEST_RESPONSE_CODES.FAIL_EXCEPTION;
 					l_nResult = -1;
 					return l_nResult;
 				}
@@ -510,7 +510,7 @@ namespace BriroDor {
 			out int f_nResponseCode) {
 			
 			f_strErrorMessage	= "";
-			f_nResponseCode		= (int)LorvaDex_UI.PLUGIN_REQUEST_RESPONSE_CODES.FAIL_EXCEPTION;
+			f_nResponseCode		= (int)TickerPlant_UI.PLUGIN_REQUEST_RESPONSE_CODES.FAIL_EXCEPTION;
 
 			CErrorLog.WriteLog(TERMINAL_FILE_NAME_FEEDPLUGININTERFACE_TERMINAL_APP, 
 				"GetFIMMDADataFromWebService()", "Process started...",(short)tagErrorCode.CLR_GENERAL_EXCEPTION);
@@ -549,7 +549,7 @@ namespace BriroDor {
 								l_objStrISIN,
 								out f_strErrorMessage, 
 								out f_nResponseCode)) {
-						f_nResponseCode		= (int)LorvaDex_UI.PLUGIN_REQUEST_RESPONSE_CODES.FAIL_EXCEPTION;
+						f_nResponseCode		= (int)TickerPlant_UI.PLUGIN_REQUEST_RESPONSE_CODES.FAIL_EXCEPTION;
 						f_strErrorMessage	= TERMINAL_PLUGIN_RESPONSEMESSAGE_METHOD_FAILED;
 						l_nResult = -1;
 						return l_nResult;
@@ -567,7 +567,7 @@ namespace BriroDor {
 								new DateTime(),
 								0)) {
 						f_strErrorMessage	= TERMINAL_PLUGIN_RESPONSEMESSAGE_METHOD_FAILED;
-						f_nResponseCode		= (int)LorvaDex_UI.PLUGIN_REQUEST_RESPONSE_CODES.FAIL_EXCEPTION;
+						f_nResponseCode		= (int)TickerPlant_UI.PLUGIN_REQUEST_RESPONSE_CODES.FAIL_EXCEPTION;
 						l_nResult = -1;
 						return l_nResult;
 					}
@@ -579,7 +579,7 @@ namespace BriroDor {
 					CErrorLog.WriteLog(TERMINAL_FILE_NAME_FEEDPLUGININTERFACE_TERMINAL_APP,
 						"GetNSEBSEDataFromWebService()",l_objException.Message,(short)tagErrorCode.CLR_GENERAL_EXCEPTION);
 					f_strErrorMessage	= TERMINAL_PLUGIN_RESPONSEMESSAGE_METHOD_FAILED;
-					f_nResponseCode		= (int)LorvaDex_UI.PLUGIN_REQUEST_RESPONSE_CODES.FAIL_EXCEPTION;
+					f_nResponseCode		= (int)TickerPlant_UI.PLUGIN_REQUEST_RESPONSE_CODES.FAIL_EXCEPTION;
 					l_nResult = -1;
 					return l_nResult;
 				}
@@ -606,7 +606,7 @@ namespace BriroDor {
 			out int f_nResponseCode) {
 			
 			f_strErrorMessage	= "";
-			f_nResponseCode		= (int)LorvaDex_UI.PLUGIN_REQUEST_RESPONSE_CODES.FAIL_EXCEPTION;
+			f_nResponseCode		= (int)TickerPlant_UI.PLUGIN_REQUEST_RESPONSE_CODES.FAIL_EXCEPTION;
 
 			int l_nISINLen;
 			tagInfoFeedISINKey	l_objISINKeys;
@@ -658,7 +658,7 @@ namespace BriroDor {
 								l_objStrISIN,
 								out f_strErrorMessage, 
 								out f_nResponseCode)) {
-						f_nResponseCode		= (int)LorvaDex_UI.PLUGIN_REQUEST_RESPONSE_CODES.FAIL_EXCEPTION;
+						f_nResponseCode		= (int)TickerPlant_UI.PLUGIN_REQUEST_RESPONSE_CODES.FAIL_EXCEPTION;
 						f_strErrorMessage	= TERMINAL_PLUGIN_RESPONSEMESSAGE_METHOD_FAILED;
 						l_nResult = -1;
 						return l_nResult;
@@ -676,7 +676,7 @@ namespace BriroDor {
 								new DateTime(),
 								0)) {
 						f_strErrorMessage	= TERMINAL_PLUGIN_RESPONSEMESSAGE_METHOD_FAILED;
-						f_nResponseCode		= (int)LorvaDex_UI.PLUGIN_REQUEST_RESPONSE_CODES.FAIL_EXCEPTION;
+						f_nResponseCode		= (int)TickerPlant_UI.PLUGIN_REQUEST_RESPONSE_CODES.FAIL_EXCEPTION;
 						l_nResult = -1;
 						return l_nResult;
 					}
@@ -687,7 +687,7 @@ namespace BriroDor {
 					CErrorLog.WriteLog(TERMINAL_FILE_NAME_FEEDPLUGININTERFACE_TERMINAL_APP,
 						"GetLorvaDexDataForMutualFund()",l_objException.Message,(short)tagErrorCode.CLR_GENERAL_EXCEPTION);
 					f_strErrorMessage	= TERMINAL_PLUGIN_RESPONSEMESSAGE_METHOD_FAILED;
-					f_nResponseCode		= (int)LorvaDex_UI.PLUGIN_REQUEST_RESPONSE_CODES.FAIL_EXCEPTION;
+					f_nResponseCode		= (int)TickerPlant_UI.PLUGIN_REQUEST_RESPONSE_CODES.FAIL_EXCEPTION;
 					l_nResult = -1;
 					return l_nResult;
 				}
@@ -723,150 +723,150 @@ namespace BriroDor {
 				// A segment that matches none of these branches leaves the structure with its
 				// default values. The filter is then not set, and the request is still logged and
 				// sent.
-				if (f_nSegmentId == (int)LorvaDex_UI.PLUGIN_SEGMENT_ID.NSE_INDICES) {
+				if (f_nSegmentId == (int)TickerPlant_UI.PLUGIN_SEGMENT_ID.NSE_INDICES) {
 					// Index requests that are neither REALTIME nor GET_HISTORICAL, for example
 					// FROM_TIME_TO_TIME, use the today's open/close code.
-					if(f_nRequestType == (int)LorvaDex_UI.PLUGIN_REQUEST_TYPE.REALTIME) {	
+					if(f_nRequestType == (int)TickerPlant_UI.PLUGIN_REQUEST_TYPE.REALTIME) {	
 						// Convert.ToInt16 throws OverflowException if a code does not fit in a
 						// short. The catch below reports that as a general failure.
-						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.GET_SNAPSHOT);
-					} else if (f_nRequestType == (int)LorvaDex_UI.PLUGIN_REQUEST_TYPE.GET_HISTORICAL) {
-						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.GET_HISTORICAL_INDICES);
+						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.GET_SNAPSHOT);
+					} else if (f_nRequestType == (int)TickerPlant_UI.PLUGIN_REQUEST_TYPE.GET_HISTORICAL) {
+						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.GET_HISTORICAL_INDICES);
 					} else	{
-						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.GET_INDICES_TODAYS_OPEN_CLOSE);
+						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.GET_INDICES_TODAYS_OPEN_CLOSE);
 					}
-					l_objInfoFeedRequestStructure.l_nSegmentId = (int)LorvaDex_UI.PLUGIN_SEGMENT_ID.NSE_INDICES;
-					l_objInfoFeedRequestStructure.l_nInstrumentType = (int)LorvaDex_UI.PLUGIN_INSTRUMENT_TYPE.EQUITY;
+					l_objInfoFeedRequestStructure.l_nSegmentId = (int)TickerPlant_UI.PLUGIN_SEGMENT_ID.NSE_INDICES;
+					l_objInfoFeedRequestStructure.l_nInstrumentType = (int)TickerPlant_UI.PLUGIN_INSTRUMENT_TYPE.EQUITY;
 					// Encoding.ASCII turns any non-ASCII character in a key into '?', so the
 					// service only ever sees 7-bit text.
 					l_objInfoFeedRequestStructure.l_btFilterCriteria  = Encoding.ASCII.GetBytes(f_strISINList);
 
-				} else if (f_nSegmentId == (int)LorvaDex_UI.PLUGIN_SEGMENT_ID.NSE_EQUITY) {
+				} else if (f_nSegmentId == (int)TickerPlant_UI.PLUGIN_SEGMENT_ID.NSE_EQUITY) {
 					// If the request type matches none of these branches, the message code keeps
 					// its default value and the request is still sent.
-					if (f_nRequestType == (int)LorvaDex_UI.PLUGIN_REQUEST_TYPE.GET_QUOTE) {
-						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.GET_QUOTE);
-					} else if (f_nRequestType == (int)LorvaDex_UI.PLUGIN_REQUEST_TYPE.GET_COMPANY_PROFILE) {
-						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.GET_COMPANY_PROFILE);
-					} else if (f_nRequestType == (int)LorvaDex_UI.PLUGIN_REQUEST_TYPE.FROM_TIME_TO_TIME) {
-						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.GET_EQ_HISTORICAL);
-					} else if (f_nRequestType == (int)LorvaDex_UI.PLUGIN_REQUEST_TYPE.GET_SNAPSHOT) {
-						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.GET_SNAPSHOT);
-					} else if (f_nRequestType == (int)LorvaDex_UI.PLUGIN_REQUEST_TYPE.GET_CORP_ACTION) {
-						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.GET_CORP_ACTION);
-					} else if (f_nRequestType == (int)LorvaDex_UI.PLUGIN_REQUEST_TYPE.GET_SHP) {
-						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.GET_SHP);
-					} else if (f_nRequestType == (int)LorvaDex_UI.PLUGIN_REQUEST_TYPE.VOLATILITY) {
-						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.GET_EQ_VOLATILITY);
-					} else if (f_nRequestType == (int)LorvaDex_UI.PLUGIN_REQUEST_TYPE.GET_SUMMARY_RECO) {
-						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.GET_SUMMARY_RECO);
+					if (f_nRequestType == (int)TickerPlant_UI.PLUGIN_REQUEST_TYPE.GET_QUOTE) {
+						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.GET_QUOTE);
+					} else if (f_nRequestType == (int)TickerPlant_UI.PLUGIN_REQUEST_TYPE.GET_COMPANY_PROFILE) {
+						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.GET_COMPANY_PROFILE);
+					} else if (f_nRequestType == (int)TickerPlant_UI.PLUGIN_REQUEST_TYPE.FROM_TIME_TO_TIME) {
+						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.GET_EQ_HISTORICAL);
+					} else if (f_nRequestType == (int)TickerPlant_UI.PLUGIN_REQUEST_TYPE.GET_SNAPSHOT) {
+						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.GET_SNAPSHOT);
+					} else if (f_nRequestType == (int)TickerPlant_UI.PLUGIN_REQUEST_TYPE.GET_CORP_ACTION) {
+						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.GET_CORP_ACTION);
+					} else if (f_nRequestType == (int)TickerPlant_UI.PLUGIN_REQUEST_TYPE.GET_SHP) {
+						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.GET_SHP);
+					} else if (f_nRequestType == (int)TickerPlant_UI.PLUGIN_REQUEST_TYPE.VOLATILITY) {
+						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.GET_EQ_VOLATILITY);
+					} else if (f_nRequestType == (int)TickerPlant_UI.PLUGIN_REQUEST_TYPE.GET_SUMMARY_RECO) {
+						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.GET_SUMMARY_RECO);
 					}
-					l_objInfoFeedRequestStructure.l_nSegmentId = (int)LorvaDex_UI.PLUGIN_SEGMENT_ID.NSE_EQUITY;
-					l_objInfoFeedRequestStructure.l_nInstrumentType = (int)LorvaDex_UI.PLUGIN_INSTRUMENT_TYPE.EQUITY;
+					l_objInfoFeedRequestStructure.l_nSegmentId = (int)TickerPlant_UI.PLUGIN_SEGMENT_ID.NSE_EQUITY;
+					l_objInfoFeedRequestStructure.l_nInstrumentType = (int)TickerPlant_UI.PLUGIN_INSTRUMENT_TYPE.EQUITY;
 					l_objInfoFeedRequestStructure.l_btFilterCriteria  = Encoding.ASCII.GetBytes(f_strISINList);
-				} else if (f_nSegmentId == (int)LorvaDex_UI.PLUGIN_SEGMENT_ID.NSE_FNO) {
-					if (f_nRequestType == (int)LorvaDex_UI.PLUGIN_REQUEST_TYPE.GET_QUOTE) {
-						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.GET_FNO_QUOTE);
-					} else if (f_nRequestType == (int)LorvaDex_UI.PLUGIN_REQUEST_TYPE.GET_COMPANY_PROFILE) {
-						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.GET_COMPANY_PROFILE);
-					} else if (f_nRequestType == (int)LorvaDex_UI.PLUGIN_REQUEST_TYPE.FROM_TIME_TO_TIME) {
-						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.GET_FNO_HISTORICAL);
-					} else if (f_nRequestType == (int)LorvaDex_UI.PLUGIN_REQUEST_TYPE.GET_SNAPSHOT) {
-						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.GET_SNAPSHOT);
-					} else if (f_nRequestType == (int)LorvaDex_UI.PLUGIN_REQUEST_TYPE.GET_CORP_ACTION) {
-						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.GET_CORP_ACTION);
-					} else if (f_nRequestType == (int)LorvaDex_UI.PLUGIN_REQUEST_TYPE.GET_SHP) {
-						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.GET_FNO_SHP);
-					} else if (f_nRequestType == (int)LorvaDex_UI.PLUGIN_REQUEST_TYPE.VOLATILITY) {
-						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.VOLATILITY);
-					} else if (f_nRequestType == (int)LorvaDex_UI.PLUGIN_REQUEST_TYPE.GET_SUMMARY_RECO) {
-						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.GET_FNO_SUMMARY_RECO);
-					} else if (f_nRequestType == (int)LorvaDex_UI.PLUGIN_REQUEST_TYPE.GET_SHP_PLEDGE) {
-						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.GET_FNO_SHP_PLEDGE);
+				} else if (f_nSegmentId == (int)TickerPlant_UI.PLUGIN_SEGMENT_ID.NSE_FNO) {
+					if (f_nRequestType == (int)TickerPlant_UI.PLUGIN_REQUEST_TYPE.GET_QUOTE) {
+						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.GET_FNO_QUOTE);
+					} else if (f_nRequestType == (int)TickerPlant_UI.PLUGIN_REQUEST_TYPE.GET_COMPANY_PROFILE) {
+						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.GET_COMPANY_PROFILE);
+					} else if (f_nRequestType == (int)TickerPlant_UI.PLUGIN_REQUEST_TYPE.FROM_TIME_TO_TIME) {
+						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.GET_FNO_HISTORICAL);
+					} else if (f_nRequestType == (int)TickerPlant_UI.PLUGIN_REQUEST_TYPE.GET_SNAPSHOT) {
+						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.GET_SNAPSHOT);
+					} else if (f_nRequestType == (int)TickerPlant_UI.PLUGIN_REQUEST_TYPE.GET_CORP_ACTION) {
+						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.GET_CORP_ACTION);
+					} else if (f_nRequestType == (int)TickerPlant_UI.PLUGIN_REQUEST_TYPE.GET_SHP) {
+						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.GET_FNO_SHP);
+					} else if (f_nRequestType == (int)TickerPlant_UI.PLUGIN_REQUEST_TYPE.VOLATILITY) {
+						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.VOLATILITY);
+					} else if (f_nRequestType == (int)TickerPlant_UI.PLUGIN_REQUEST_TYPE.GET_SUMMARY_RECO) {
+						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.GET_FNO_SUMMARY_RECO);
+					} else if (f_nRequestType == (int)TickerPlant_UI.PLUGIN_REQUEST_TYPE.GET_SHP_PLEDGE) {
+						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.GET_FNO_SHP_PLEDGE);
 					}
 
 					// Only VOLATILITY requests go out with the volatility-index instrument type.
 					// Every other NSE F&O request is sent as EQUITY.
-					if (f_nRequestType == (int)LorvaDex_UI.PLUGIN_REQUEST_TYPE.VOLATILITY) {
-						l_objInfoFeedRequestStructure.l_nSegmentId = (int)LorvaDex_UI.PLUGIN_SEGMENT_ID.NSE_FNO;
-						l_objInfoFeedRequestStructure.l_nInstrumentType = (int)LorvaDex_UI.PLUGIN_INSTRUMENT_TYPE.VOLATILITY_INDEX;
+					if (f_nRequestType == (int)TickerPlant_UI.PLUGIN_REQUEST_TYPE.VOLATILITY) {
+						l_objInfoFeedRequestStructure.l_nSegmentId = (int)TickerPlant_UI.PLUGIN_SEGMENT_ID.NSE_FNO;
+						l_objInfoFeedRequestStructure.l_nInstrumentType = (int)TickerPlant_UI.PLUGIN_INSTRUMENT_TYPE.VOLATILITY_INDEX;
 						l_objInfoFeedRequestStructure.l_btFilterCriteria  = Encoding.ASCII.GetBytes(f_strISINList);
 					} else {
-						l_objInfoFeedRequestStructure.l_nSegmentId = (int)LorvaDex_UI.PLUGIN_SEGMENT_ID.NSE_FNO;
-						l_objInfoFeedRequestStructure.l_nInstrumentType = (int)LorvaDex_UI.PLUGIN_INSTRUMENT_TYPE.EQUITY;
+						l_objInfoFeedRequestStructure.l_nSegmentId = (int)TickerPlant_UI.PLUGIN_SEGMENT_ID.NSE_FNO;
+						l_objInfoFeedRequestStructure.l_nInstrumentType = (int)TickerPlant_UI.PLUGIN_INSTRUMENT_TYPE.EQUITY;
 						l_objInfoFeedRequestStructure.l_btFilterCriteria  = Encoding.ASCII.GetBytes(f_strISINList);
 					}
-				} else if (f_nSegmentId == (int)LorvaDex_UI.PLUGIN_SEGMENT_ID.BSE_EQUITY) {
+				} else if (f_nSegmentId == (int)TickerPlant_UI.PLUGIN_SEGMENT_ID.BSE_EQUITY) {
 					// BSE equity has a fallback: any request type not listed here, GET_QUOTE
 					// included, is sent as a BSE quote request.
-					if (f_nRequestType == (int)LorvaDex_UI.PLUGIN_REQUEST_TYPE.GET_COMPANY_PROFILE) {
-						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.GET_BSE_COMPANY_PROFILE);
-					} else if (f_nRequestType == (int)LorvaDex_UI.PLUGIN_REQUEST_TYPE.FROM_TIME_TO_TIME) {
-						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.GET_BSE_HISTORICAL);
-					} else if (f_nRequestType == (int)LorvaDex_UI.PLUGIN_REQUEST_TYPE.GET_SNAPSHOT) {
-						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.GET_BSE_SNAPSHOT);
-					} else if (f_nRequestType == (int)LorvaDex_UI.PLUGIN_REQUEST_TYPE.GET_CORP_ACTION) {
-						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.GET_BSE_CORP_ACTION);
-					} else if (f_nRequestType == (int)LorvaDex_UI.PLUGIN_REQUEST_TYPE.GET_SHP) {
-						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.GET_BSE_SHP);
-					} else if (f_nRequestType == (int)LorvaDex_UI.PLUGIN_REQUEST_TYPE.VOLATILITY) {
-						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.GET_BSE_VOLATILITY);
-					} else if (f_nRequestType == (int)LorvaDex_UI.PLUGIN_REQUEST_TYPE.GET_SUMMARY_RECO) {
-						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.GET_BSE_SUMMARY_RECO);
-					} else if (f_nRequestType == (int)LorvaDex_UI.PLUGIN_REQUEST_TYPE.GET_SHP_PLEDGE) {
-						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.GET_BSE_SHP_PLEDGE);
-					} else if (f_nRequestType == (int)LorvaDex_UI.PLUGIN_REQUEST_TYPE.GET_INTERIM_RESULTS) {
-						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.GET_BSE_INTERIM_RESULTS);
-					} else if (f_nRequestType == (int)LorvaDex_UI.PLUGIN_REQUEST_TYPE.GET_ANNUAL_RESULTS) {
-						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.GET_BSE_ANNUAL_RESULTS);
-					} else if (f_nRequestType == (int)LorvaDex_UI.PLUGIN_REQUEST_TYPE.GET_RATIOS) {
-						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.GET_BSE_RATIOS);
-					} else if (f_nRequestType == (int)LorvaDex_UI.PLUGIN_REQUEST_TYPE.GET_FINANCIAL_SUMMARY) {
-						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.GET_BSE_FINANCIAL_SUMMARY);
+					if (f_nRequestType == (int)TickerPlant_UI.PLUGIN_REQUEST_TYPE.GET_COMPANY_PROFILE) {
+						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.GET_BSE_COMPANY_PROFILE);
+					} else if (f_nRequestType == (int)TickerPlant_UI.PLUGIN_REQUEST_TYPE.FROM_TIME_TO_TIME) {
+						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.GET_BSE_HISTORICAL);
+					} else if (f_nRequestType == (int)TickerPlant_UI.PLUGIN_REQUEST_TYPE.GET_SNAPSHOT) {
+						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.GET_BSE_SNAPSHOT);
+					} else if (f_nRequestType == (int)TickerPlant_UI.PLUGIN_REQUEST_TYPE.GET_CORP_ACTION) {
+						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.GET_BSE_CORP_ACTION);
+					} else if (f_nRequestType == (int)TickerPlant_UI.PLUGIN_REQUEST_TYPE.GET_SHP) {
+						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.GET_BSE_SHP);
+					} else if (f_nRequestType == (int)TickerPlant_UI.PLUGIN_REQUEST_TYPE.VOLATILITY) {
+						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.GET_BSE_VOLATILITY);
+					} else if (f_nRequestType == (int)TickerPlant_UI.PLUGIN_REQUEST_TYPE.GET_SUMMARY_RECO) {
+						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.GET_BSE_SUMMARY_RECO);
+					} else if (f_nRequestType == (int)TickerPlant_UI.PLUGIN_REQUEST_TYPE.GET_SHP_PLEDGE) {
+						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.GET_BSE_SHP_PLEDGE);
+					} else if (f_nRequestType == (int)TickerPlant_UI.PLUGIN_REQUEST_TYPE.GET_INTERIM_RESULTS) {
+						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.GET_BSE_INTERIM_RESULTS);
+					} else if (f_nRequestType == (int)TickerPlant_UI.PLUGIN_REQUEST_TYPE.GET_ANNUAL_RESULTS) {
+						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.GET_BSE_ANNUAL_RESULTS);
+					} else if (f_nRequestType == (int)TickerPlant_UI.PLUGIN_REQUEST_TYPE.GET_RATIOS) {
+						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.GET_BSE_RATIOS);
+					} else if (f_nRequestType == (int)TickerPlant_UI.PLUGIN_REQUEST_TYPE.GET_FINANCIAL_SUMMARY) {
+						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.GET_BSE_FINANCIAL_SUMMARY);
 					} else {
-						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.GET_BSE_QUOTE);
+						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.GET_BSE_QUOTE);
 					}
-					l_objInfoFeedRequestStructure.l_nSegmentId = (int)LorvaDex_UI.PLUGIN_SEGMENT_ID.BSE_EQUITY;
+					l_objInfoFeedRequestStructure.l_nSegmentId = (int)TickerPlant_UI.PLUGIN_SEGMENT_ID.BSE_EQUITY;
 					// BSE equity requests are sent with instrument type G_SEC, not EQUITY.
-					l_objInfoFeedRequestStructure.l_nInstrumentType = (int)LorvaDex_UI.PLUGIN_INSTRUMENT_TYPE.G_SEC;
+					l_objInfoFeedRequestStructure.l_nInstrumentType = (int)TickerPlant_UI.PLUGIN_INSTRUMENT_TYPE.G_SEC;
 					l_objInfoFeedRequestStructure.l_btFilterCriteria  = Encoding.ASCII.GetBytes(f_strISINList);
-				} else if (f_nSegmentId == (int)LorvaDex_UI.PLUGIN_SEGMENT_ID.BSE_INDICES) {
+				} else if (f_nSegmentId == (int)TickerPlant_UI.PLUGIN_SEGMENT_ID.BSE_INDICES) {
 					// BSE indices and BSE F&O each use one fixed message code, whatever the
 					// request type.
-					l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.GET_BSE_CLOSE_HIGH_LOW);
-					l_objInfoFeedRequestStructure.l_nSegmentId = (int)LorvaDex_UI.PLUGIN_SEGMENT_ID.BSE_INDICES;
-					l_objInfoFeedRequestStructure.l_nInstrumentType = (int)LorvaDex_UI.PLUGIN_INSTRUMENT_TYPE.EQUITY;
+					l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.GET_BSE_CLOSE_HIGH_LOW);
+					l_objInfoFeedRequestStructure.l_nSegmentId = (int)TickerPlant_UI.PLUGIN_SEGMENT_ID.BSE_INDICES;
+					l_objInfoFeedRequestStructure.l_nInstrumentType = (int)TickerPlant_UI.PLUGIN_INSTRUMENT_TYPE.EQUITY;
 					l_objInfoFeedRequestStructure.l_btFilterCriteria  = Encoding.ASCII.GetBytes(f_strISINList);
-				} else if (f_nSegmentId == (int)LorvaDex_UI.PLUGIN_SEGMENT_ID.BSE_FNO) {
-					l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.GET_SENSEX_FNO_QUOTE);
-					l_objInfoFeedRequestStructure.l_nSegmentId = (int)LorvaDex_UI.PLUGIN_SEGMENT_ID.BSE_FNO;
-					l_objInfoFeedRequestStructure.l_nInstrumentType = (int)LorvaDex_UI.PLUGIN_INSTRUMENT_TYPE.EQUITY;
+				} else if (f_nSegmentId == (int)TickerPlant_UI.PLUGIN_SEGMENT_ID.BSE_FNO) {
+					l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.GET_SENSEX_FNO_QUOTE);
+					l_objInfoFeedRequestStructure.l_nSegmentId = (int)TickerPlant_UI.PLUGIN_SEGMENT_ID.BSE_FNO;
+					l_objInfoFeedRequestStructure.l_nInstrumentType = (int)TickerPlant_UI.PLUGIN_INSTRUMENT_TYPE.EQUITY;
 					l_objInfoFeedRequestStructure.l_btFilterCriteria  = Encoding.ASCII.GetBytes(f_strISINList);
-				} else if (f_nSegmentId == (int)LorvaDex_UI.PLUGIN_SEGMENT_ID.WS_MFUND) {
+				} else if (f_nSegmentId == (int)TickerPlant_UI.PLUGIN_SEGMENT_ID.WS_MFUND) {
 					// A mutual fund request type other than these three leaves the message code at
 					// its default value.
-					if (f_nRequestType == (int)LorvaDex_UI.PLUGIN_REQUEST_TYPE.GET_CURRENT) {
-						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.GET_MF_CURRENT);
-					} else if (f_nRequestType == (int)LorvaDex_UI.PLUGIN_REQUEST_TYPE.REALTIME) {
-						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.GET_MF_QUOTE);
-					} else if (f_nRequestType == (int)LorvaDex_UI.PLUGIN_REQUEST_TYPE.GET_HISTORICAL) {
-						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.GET_MF_HISTORICAL);
+					if (f_nRequestType == (int)TickerPlant_UI.PLUGIN_REQUEST_TYPE.GET_CURRENT) {
+						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.GET_MF_CURRENT);
+					} else if (f_nRequestType == (int)TickerPlant_UI.PLUGIN_REQUEST_TYPE.REALTIME) {
+						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.GET_MF_QUOTE);
+					} else if (f_nRequestType == (int)TickerPlant_UI.PLUGIN_REQUEST_TYPE.GET_HISTORICAL) {
+						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.GET_MF_HISTORICAL);
 					}
-					l_objInfoFeedRequestStructure.l_nSegmentId = (int)LorvaDex_UI.PLUGIN_SEGMENT_ID.WS_MFUND;
-					l_objInfoFeedRequestStructure.l_nInstrumentType = (int)LorvaDex_UI.PLUGIN_INSTRUMENT_TYPE.EQUITY;
+					l_objInfoFeedRequestStructure.l_nSegmentId = (int)TickerPlant_UI.PLUGIN_SEGMENT_ID.WS_MFUND;
+					l_objInfoFeedRequestStructure.l_nInstrumentType = (int)TickerPlant_UI.PLUGIN_INSTRUMENT_TYPE.EQUITY;
 					l_objInfoFeedRequestStructure.l_btFilterCriteria  = Encoding.ASCII.GetBytes(f_strISINList);
-				} else if (f_nSegmentId == (int)LorvaDex_UI.PLUGIN_SEGMENT_ID.WS_FIMMDA) {
-					l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.GET_FIMMDA_RATES);
-					l_objInfoFeedRequestStructure.l_nSegmentId = (int)LorvaDex_UI.PLUGIN_SEGMENT_ID.WS_FIMMDA;
-					l_objInfoFeedRequestStructure.l_nInstrumentType = (int)LorvaDex_UI.PLUGIN_INSTRUMENT_TYPE.G_SEC;
+				} else if (f_nSegmentId == (int)TickerPlant_UI.PLUGIN_SEGMENT_ID.WS_FIMMDA) {
+					l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.GET_FIMMDA_RATES);
+					l_objInfoFeedRequestStructure.l_nSegmentId = (int)TickerPlant_UI.PLUGIN_SEGMENT_ID.WS_FIMMDA;
+					l_objInfoFeedRequestStructure.l_nInstrumentType = (int)TickerPlant_UI.PLUGIN_INSTRUMENT_TYPE.G_SEC;
 					l_objInfoFeedRequestStructure.l_btFilterCriteria  = Encoding.ASCII.GetBytes(f_strISINList);
-				} else if (f_nSegmentId == (int)LorvaDex_UI.PLUGIN_SEGMENT_ID.WS_GRAPH) {
+				} else if (f_nSegmentId == (int)TickerPlant_UI.PLUGIN_SEGMENT_ID.WS_GRAPH) {
 					// Graph requests get a message code only for GET_CURRENT.
-					if (f_nRequestType == (int)LorvaDex_UI.PLUGIN_REQUEST_TYPE.GET_CURRENT) {
-						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.GET_GRAPH_DATA);
+					if (f_nRequestType == (int)TickerPlant_UI.PLUGIN_REQUEST_TYPE.GET_CURRENT) {
+						l_objInfoFeedRequestStructure.l_nMsgCode = System.Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.GET_GRAPH_DATA);
 					}
-					l_objInfoFeedRequestStructure.l_nSegmentId = (int)LorvaDex_UI.PLUGIN_SEGMENT_ID.WS_GRAPH;
-					l_objInfoFeedRequestStructure.l_nInstrumentType = (int)LorvaDex_UI.PLUGIN_INSTRUMENT_TYPE.WS_GRAPH;
+					l_objInfoFeedRequestStructure.l_nSegmentId = (int)TickerPlant_UI.PLUGIN_SEGMENT_ID.WS_GRAPH;
+					l_objInfoFeedRequestStructure.l_nInstrumentType = (int)TickerPlant_UI.PLUGIN_INSTRUMENT_TYPE.WS_GRAPH;
 					l_objInfoFeedRequestStructure.l_btFilterCriteria  = Encoding.ASCII.GetBytes(f_strISINList);
 				}
 
@@ -891,7 +891,7 @@ namespace BriroDor {
 				// call is never reached, C# requires these assignments before the method can
 				// return.
 				f_strErrorMessage	= TERMINAL_PLUGIN_RESPONSEMESSAGE_METHOD_FAILED;
-				f_nResponseCode		= (int)LorvaDex_UI.PLUGIN_REQUEST_RESPONSE_CODES.FAIL_EXCEPTION;
+				f_nResponseCode		= (int)TickerPlant_UI.PLUGIN_REQUEST_RESPONSE_CODES.FAIL_EXCEPTION;
 				l_nResult = -1;
 				return l_nResult;
 			}

@@ -103,13 +103,13 @@ namespace MeldaNor
         /// <summary>
         /// MaxLength 3 limits page numbers that can be typed to 999.
         /// </summary>
-        private CTickerPlantTextBoxNumeric m_TPTextBoxCurrentPage;//CTRA20100906-CPI Report
+        private CLorvaDexTextBoxNumeric m_TPTextBoxCurrentPage;//CTRA20100906-CPI Report
         /// <summary>
         /// Read-only, so the date comes from the calendar button next to it rather than from
         /// typing.
         /// </summary>
-        private CTickerPlantTextBoxCaps m_TPTextBoxToDate;
-        private CTickerPlantTextBoxCaps m_TPTextBoxFromDate;
+        private CLorvaDexTextBoxCaps m_TPTextBoxToDate;
+        private CLorvaDexTextBoxCaps m_TPTextBoxFromDate;
 
         #endregion                
 
@@ -235,11 +235,11 @@ namespace MeldaNor
             this.m_btnPreviousPage = new System.Windows.Forms.Button();
             this.m_btnGo = new System.Windows.Forms.Button();
             this.m_LabelCurrentPage = new System.Windows.Forms.Label();
-            this.m_TPTextBoxCurrentPage = new FennoRel.CTickerPlantTextBoxNumeric();
+            this.m_TPTextBoxCurrentPage = new FennoRel.CLorvaDexTextBoxNumeric();
             this.m_TPBtnToDate = new FennoRel.CTickerPlantButton();
-            this.m_TPTextBoxToDate = new FennoRel.CTickerPlantTextBoxCaps();
+            this.m_TPTextBoxToDate = new FennoRel.CLorvaDexTextBoxCaps();
             this.m_TPBtnFromDate = new FennoRel.CTickerPlantButton();
-            this.m_TPTextBoxFromDate = new FennoRel.CTickerPlantTextBoxCaps();
+            this.m_TPTextBoxFromDate = new FennoRel.CLorvaDexTextBoxCaps();
             this.m_LabelFrom = new System.Windows.Forms.Label();
             this.m_LabelTo = new System.Windows.Forms.Label();
             this.m_btnApplyForSingleGrid = new System.Windows.Forms.Button();

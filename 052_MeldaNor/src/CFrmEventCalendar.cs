@@ -4,8 +4,8 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 using FennoRel;
 
 namespace MeldaNor
@@ -21,7 +21,7 @@ namespace MeldaNor
 
         float m_nFontSizePainting = 0;
 
-        LorvaDex_UI.tagInfoFeedRequestStructure m_stRequestStructure;
+        TickerPlant_UI.tagInfoFeedRequestStructure m_stRequestStructure;
 
         public string m_strFormName = "CFrmEventCalendar";
 
@@ -57,9 +57,9 @@ namespace MeldaNor
 
         string m_strToDate = "-1";
 
-        LorvaDex_UI.CFrmCalender m_objFrmCalenderFrom;
+        TickerPlant_UI.CFrmCalender m_objFrmCalenderFrom;
 
-        LorvaDex_UI.CFrmCalender m_objFrmCalenderTo;
+        TickerPlant_UI.CFrmCalender m_objFrmCalenderTo;
 
         public delegate void m_objGetTimeStamp(ref int f_nTimeStamp);
 
@@ -769,7 +769,7 @@ namespace MeldaNor
         {
             try
             {
-                LorvaDex_UI.frmUIBase.m_strExportToExcelTitle = "CFrmEventCalendar";
+                TickerPlant_UI.frmUIBase.m_strExportToExcelTitle = "CFrmEventCalendar";
                 string l_strHeaderLabel = "";
                 string l_strFooterLabel = "";
 
@@ -891,7 +891,7 @@ namespace MeldaNor
 
                 // Printing takes the title from Tag and the disclaimer from the shared static that
                 // the last economic calendar reply filled.
-                SetPrinterParameters(m_dgvGridView.m_dgvGridView, (string)Tag, HeaderLabel, LorvaDex_UI.frmUIBase.m_strECONCalendarDisclaimer);
+                SetPrinterParameters(m_dgvGridView.m_dgvGridView, (string)Tag, HeaderLabel, TickerPlant_UI.frmUIBase.m_strECONCalendarDisclaimer);
                 PrintPreview();
 
 
@@ -948,7 +948,7 @@ namespace MeldaNor
                 else
                     HeaderLabel = HeaderLabel;
 
-                SetPrinterParameters(m_dgvGridView.m_dgvGridView, (string)Tag, HeaderLabel, LorvaDex_UI.frmUIBase.m_strECONCalendarDisclaimer);
+                SetPrinterParameters(m_dgvGridView.m_dgvGridView, (string)Tag, HeaderLabel, TickerPlant_UI.frmUIBase.m_strECONCalendarDisclaimer);
                 base.Print();
             }
             catch (Exception ex)
@@ -1011,7 +1011,7 @@ namespace MeldaNor
                 //Form Structure For Web Request
 
                 //structure to send to Web Service
-                m_stRequestStructure = new LorvaDex_UI.tagInfoFeedRequestStructure();
+                m_stRequestStructure = new TickerPlant_UI.tagInfoFeedRequestStructure();
                 // Segment 1 and instrument type 1 match the masters and details requests, which
                 // build their structures the same way.
                 m_stRequestStructure.l_nSegmentId = 1;
@@ -1020,7 +1020,7 @@ namespace MeldaNor
 
                 //Build The RequestStructure
 
-                m_stRequestStructure.l_nMsgCode = Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.REQUEST_EVENT_CALANDER);
+                m_stRequestStructure.l_nMsgCode = Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.REQUEST_EVENT_CALANDER);
                               
                 m_stRequestStructure.l_nInstrumentType = 1;
 
@@ -1052,7 +1052,7 @@ namespace MeldaNor
         /// <summary>
         /// for making web request
         /// </summary>
-        private void ProcessWebRequest(object f_objWindow, LorvaDex_UI.tagInfoFeedRequestStructure f_stInfoFeedRequestStructure)
+        private void ProcessWebRequest(object f_objWindow, TickerPlant_UI.tagInfoFeedRequestStructure f_stInfoFeedRequestStructure)
         {
             try
             {
@@ -2212,13 +2212,13 @@ namespace MeldaNor
                 string l_strRequestStructure = "";
                 string l_strReportTypeFilter = "";
 
-                LorvaDex_UI.tagInfoFeedRequestStructure l_stRequestStructure;
-                l_stRequestStructure = new LorvaDex_UI.tagInfoFeedRequestStructure();
+                TickerPlant_UI.tagInfoFeedRequestStructure l_stRequestStructure;
+                l_stRequestStructure = new TickerPlant_UI.tagInfoFeedRequestStructure();
                 l_stRequestStructure.l_nSegmentId = 1;
                 l_stRequestStructure.l_btUserId = null;
                 l_stRequestStructure.l_btUserKey = null;
 
-                l_stRequestStructure.l_nMsgCode = Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.REQUEST_FOR_MASTER_EVENT_CALANDER);
+                l_stRequestStructure.l_nMsgCode = Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.REQUEST_FOR_MASTER_EVENT_CALANDER);
                                     	
 
                 l_stRequestStructure.l_nInstrumentType = 1;
@@ -2538,15 +2538,15 @@ namespace MeldaNor
                 DataSet l_objEventCalendarDetails = new DataSet();
 
                 //structure to send to Web Service
-                LorvaDex_UI.tagInfoFeedRequestStructure l_stRequestStructure;
-                l_stRequestStructure = new LorvaDex_UI.tagInfoFeedRequestStructure();
+                TickerPlant_UI.tagInfoFeedRequestStructure l_stRequestStructure;
+                l_stRequestStructure = new TickerPlant_UI.tagInfoFeedRequestStructure();
                 l_stRequestStructure.l_nSegmentId = 1;
                 l_stRequestStructure.l_btUserId = null;
                 l_stRequestStructure.l_btUserKey = null;
 
                 //Build The RequestStructure
 
-                l_stRequestStructure.l_nMsgCode = Convert.ToInt16(LorvaDex_UI.WebServiceConstant.MsgCode.REQUEST_EVENT_CALANDER_DETAILS);
+                l_stRequestStructure.l_nMsgCode = Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.REQUEST_EVENT_CALANDER_DETAILS);
 
                 l_stRequestStructure.l_nInstrumentType = 1;
 
@@ -2923,7 +2923,7 @@ namespace MeldaNor
                                                     // This is a static on the base form, so the last
                                                     // calendar to receive a disclaimer sets the text
                                                     // that every window prints.
-                                                    LorvaDex_UI.frmUIBase.m_strECONCalendarDisclaimer = m_RichTextBoxFootNotes.Text;
+                                                    TickerPlant_UI.frmUIBase.m_strECONCalendarDisclaimer = m_RichTextBoxFootNotes.Text;
                                                 }
 
                                             }
@@ -2962,7 +2962,7 @@ namespace MeldaNor
             try
             {
                 m_strSelectedFromDate = "";
-                m_objFrmCalenderFrom = new LorvaDex_UI.CFrmCalender();
+                m_objFrmCalenderFrom = new TickerPlant_UI.CFrmCalender();
                 // The calendar popup opens modal at the mouse. A non-null shared date from it
                 // replaces the box text; null leaves the box as it was.
                 m_objFrmCalenderFrom.Focus();
@@ -2991,7 +2991,7 @@ namespace MeldaNor
             try
             {
                 m_strSelectedToDate = "";
-                m_objFrmCalenderTo = new LorvaDex_UI.CFrmCalender();
+                m_objFrmCalenderTo = new TickerPlant_UI.CFrmCalender();
                 m_objFrmCalenderTo.Focus();
                 m_objFrmCalenderTo.StartPosition = FormStartPosition.Manual;
                 m_objFrmCalenderTo.Location = new Point(Control.MousePosition.X, Control.MousePosition.Y);

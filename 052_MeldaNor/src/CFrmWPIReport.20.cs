@@ -3,8 +3,8 @@ using System.Windows.Forms;
 using System.Data;
 using System.Xml.Xsl;
 
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 using FennoRel;
 
 
@@ -14,7 +14,7 @@ namespace MeldaNor
     /// Report form for economic indicators shown in the NSA and TDLI grids. m_objDataSet supplies
     /// the rows and the chart keys for some report types.
     /// </summary>
-    public class CFrmWPIReport : LorvaDex_UI.frmUIBase
+    public class CFrmWPIReport : TickerPlant_UI.frmUIBase
     {
         #region Protected Variables
         /// <summary>
@@ -47,7 +47,7 @@ namespace MeldaNor
         private const string TERMINAL_COLUMN_SIAM_SYMBOL_YEAR_PERCENT_CHANGE_FOR_CHART_EXPORTS = "SSymbolForChartPercentChangeYearExports";
         DataGridView m_dgvGridViewNSA;
         DataGridView m_dgvGridViewTDLI;
-        CLorvaDexComboBox m_TPComboBoxTypeForIIP;
+        CTickerPlantComboBox m_TPComboBoxTypeForIIP;
         DataSet m_objDataSet;
         public string m_strFormName;
         private int m_nMsgType;

@@ -1,8 +1,8 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 using FennoRel;
 
 

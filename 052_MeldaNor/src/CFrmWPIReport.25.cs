@@ -3,8 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 
-using LorvaDex_UI;
-using LorvaDex_Common;
+using TickerPlant_UI;
+using TickerPlant_Common;
 using FennoRel;
 
 namespace MeldaNor

@@ -3,8 +3,8 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using LorvaDex_UI;
-using LorvaDex_Common;
+using TickerPlant_UI;
+using TickerPlant_Common;
 using FennoRel;
 using System.Xml.XPath;
 namespace MeldaNor

@@ -4,9 +4,9 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using MeldaNor;
-using LorvaDex_UI;
+using TickerPlant_UI;
 using FennoRel;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 namespace MeldaNor
 {

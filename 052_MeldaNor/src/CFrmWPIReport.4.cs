@@ -98,7 +98,7 @@ namespace MeldaNor
 
         private System.Windows.Forms.Label m_LabelCurrentPage;
 
-        private FennoRel.CTickerPlantTextBoxNumeric m_TPTextBoxCurrentPage;
+        private FennoRel.CLorvaDexTextBoxNumeric m_TPTextBoxCurrentPage;
 
         private System.Windows.Forms.Panel m_panelHeaderGSMSubscribers;
 

@@ -3,8 +3,8 @@ namespace MeldaNor
     using System;
     using System.Windows.Forms;
     using FennoRel;
-    using LorvaDex_Common;
-    using LorvaDex_UI;
+    using TickerPlant_Common;
+    using TickerPlant_UI;
 
     public partial class CFrmWPIReport : frmUIBase
     {

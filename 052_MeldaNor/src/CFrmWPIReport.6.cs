@@ -2,9 +2,9 @@ using System;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using LorvaDex_UI;
+using TickerPlant_UI;
 using FennoRel;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 
 namespace MeldaNor

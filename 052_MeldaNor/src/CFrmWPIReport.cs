@@ -407,11 +407,11 @@ namespace MeldaNor
         private Button m_btnPreviousPage;
         private Button m_btnGo;
         private Label m_LabelCurrentPage;
-        private CTickerPlantTextBoxNumeric m_TPTextBoxCurrentPage;
+        private CLorvaDexTextBoxNumeric m_TPTextBoxCurrentPage;
         private CTickerPlantButton m_TPBtnToDate;
-        private CTickerPlantTextBoxCaps m_TPTextBoxToDate;
+        private CLorvaDexTextBoxCaps m_TPTextBoxToDate;
         private CTickerPlantButton m_TPBtnFromDate;
-        private CTickerPlantTextBoxCaps m_TPTextBoxFromDate;
+        private CLorvaDexTextBoxCaps m_TPTextBoxFromDate;
         private Label m_LabelFrom;
         private Label m_LabelTo;
         private Button m_btnApplyForRBI;
@@ -442,7 +442,7 @@ namespace MeldaNor
         private Label m_LabelMonthForWPI;
         private Panel m_PanelApplyForWPI;
         private CTickerPlantButton m_TPBtnSelectDateForWPI;
-        private CTickerPlantTextBoxCaps m_TPTextBoxSelectDateForWPI;
+        private CLorvaDexTextBoxCaps m_TPTextBoxSelectDateForWPI;
         private Label m_LabelSelectDateForWPI;
         private Button m_BtnApply;
         private Panel m_PanelRBIMonthYearHeader;

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace SelveLor
 {
-    public partial class BoardMeetingDetails : LorvaDex_UI.frmUIBase
+    public partial class BoardMeetingDetails : TickerPlant_UI.frmUIBase
     {
         public string m_strFormName = "CFrmNSEAnnouncements";
         public DataView m_objNSEAnnouncementsDataView = new DataView();

@@ -2837,7 +2837,7 @@ namespace SelveLor
         private Button m_btnZoomOut;
         private Button m_btnZoomIn;
         private CTickerPlantLabel m_LabelSymbol;
-        private CTickerPlantTextBoxCaps m_TextBoxSrchSymbol;
+        private CLorvaDexTextBoxCaps m_TextBoxSrchSymbol;
         private TextBox m_TxtBoxHeading;
         private ContextMenuStrip m_ContextMenuStrip;
         private ToolStripMenuItem m_ToolStripMenuItemPrint;
@@ -2898,7 +2898,7 @@ namespace SelveLor
             this.m_BtnApply = new Button();
             this.m_btnZoomIn = new Button();
             this.m_LabelSymbol = new CTickerPlantLabel();
-            this.m_TextBoxSrchSymbol = new CTickerPlantTextBoxCaps();
+            this.m_TextBoxSrchSymbol = new CLorvaDexTextBoxCaps();
             this.m_TxtBoxHeading = new TextBox();
             this.m_ContextMenuStrip = new ContextMenuStrip(this.components);
             this.m_ToolStripMenuItemPrint = new ToolStripMenuItem();

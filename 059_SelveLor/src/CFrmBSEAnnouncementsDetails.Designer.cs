@@ -45,7 +45,7 @@ namespace SelveLor
             this.m_PrintDialog = new System.Windows.Forms.PrintDialog();
             this.m_PanelAnnouncements = new System.Windows.Forms.Panel();
             this.m_WebBrowserDetail = new System.Windows.Forms.WebBrowser();
-            this.m_RichTextBoxHeader = new FennoRel.CLorvaDexRichTextBox();
+            this.m_RichTextBoxHeader = new FennoRel.CTickerPlantRichTextBox();
             this.m_ContextMenuStrip.SuspendLayout();
             this.m_PanelAnnouncements.SuspendLayout();
             this.SuspendLayout();
@@ -152,7 +152,7 @@ namespace SelveLor
         private PrintDialog m_PrintDialog;
         private Panel m_PanelAnnouncements;
         private WebBrowser m_WebBrowserDetail;
-        private CLorvaDexRichTextBox m_RichTextBoxHeader;
+        private CTickerPlantRichTextBox m_RichTextBoxHeader;
         #endregion
     }
 }

@@ -9,7 +9,7 @@ using System.Drawing.Printing;
 
 namespace SelveLor
 {
-    public partial class CFrmBSEAnnouncementsDetails : LorvaDex_UI.frmUIBase
+    public partial class CFrmBSEAnnouncementsDetails : TickerPlant_UI.frmUIBase
     {
         public string m_strFormName = "CFrmBSEAnnouncements";
         public DataView m_objBSEAnnouncementsDataView = new DataView();

@@ -41,7 +41,7 @@ namespace SelveLor
             this.m_WebBrowserDetail = new System.Windows.Forms.WebBrowser();
             this.m_PanelHeader = new System.Windows.Forms.Panel();
             this.m_PanelRichTextBoxAndPictureBox = new System.Windows.Forms.Panel();
-            this.m_RichTextBoxHeader = new FennoRel.CLorvaDexRichTextBox();
+            this.m_RichTextBoxHeader = new FennoRel.CTickerPlantRichTextBox();
             this.m_PanelPictureBox = new System.Windows.Forms.Panel();
             this.m_PictureBoxLoading = new System.Windows.Forms.PictureBox();
             this.m_PanelAttachment = new System.Windows.Forms.Panel();
@@ -255,7 +255,7 @@ namespace SelveLor
         private System.Windows.Forms.Button m_BtnAttachment;
         private System.Windows.Forms.Panel m_PanelPictureBox;
         private System.Windows.Forms.PictureBox m_PictureBoxLoading;
-        private FennoRel.CLorvaDexRichTextBox m_RichTextBoxHeader;
+        private FennoRel.CTickerPlantRichTextBox m_RichTextBoxHeader;
         
 
 

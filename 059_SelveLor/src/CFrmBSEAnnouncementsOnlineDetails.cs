@@ -3,20 +3,20 @@ using System.Collections.Generic;
 using System.Text;
 using System.Drawing;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using System.Collections.Specialized;
 using System.Configuration;
 using System.IO;
 using System.Net;
-using LorvaDex_UI.WebServiceConstant;
+using TickerPlant_UI.WebServiceConstant;
 using System.Data;
-using LorvaDex_Global;
+using TickerPlant_Global;
 using System.Reflection;
 using System.Diagnostics;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using FennoRel;
-using LorvaDex_UI;
+using TickerPlant_UI;
 
 namespace SelveLor
 {

@@ -39,7 +39,7 @@ namespace SelveLor
 
         private FennoRel.CTickerPlantLabel m_LabelStartsWith;
         private System.Windows.Forms.Button m_BtnGO;
-        private FennoRel.CTickerPlantTextBoxCaps m_TextBoxSrchSymbol;
+        private FennoRel.CLorvaDexTextBoxCaps m_TextBoxSrchSymbol;
         private System.Windows.Forms.CheckBox m_ChkBoxFilteration;
         private System.Windows.Forms.DataGridView m_dgvGridView;
       
@@ -69,7 +69,7 @@ namespace SelveLor
             this.m_GrpBoxSearchCtrl = new System.Windows.Forms.GroupBox();
             this.m_LabelStartsWith = new FennoRel.CTickerPlantLabel();
             this.m_BtnGO = new System.Windows.Forms.Button();
-            this.m_TextBoxSrchSymbol = new FennoRel.CTickerPlantTextBoxCaps();
+            this.m_TextBoxSrchSymbol = new FennoRel.CLorvaDexTextBoxCaps();
             this.m_ChkBoxFilteration = new System.Windows.Forms.CheckBox();
             this.m_dgvGridView = new System.Windows.Forms.DataGridView();
             this.m_panelHeader.SuspendLayout();

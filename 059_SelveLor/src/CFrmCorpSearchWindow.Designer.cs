@@ -3,13 +3,13 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
 using System.Data;
-using LorvaDex_Global;
+using TickerPlant_Global;
 using SelveLor;
-using LorvaDex_UI;
+using TickerPlant_UI;
 
 using FennoRel;
-using LorvaDex_BSE;
-using LorvaDex_Common;
+using TickerPlant_BSE;
+using TickerPlant_Common;
 using System.Text;
 
 namespace SelveLor
@@ -23,7 +23,7 @@ namespace SelveLor
 		private System.ComponentModel.IContainer components = null;
 
 		private CListViewControl m_objListViewSearch;
-		private CLorvaDexLabel m_LabelCompanyCount;
+		private CTickerPlantLabel m_LabelCompanyCount;
 		#endregion
 
 		#region Instance
@@ -67,8 +67,8 @@ namespace SelveLor
 			this.components = new System.ComponentModel.Container();
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CFrmCorpSearchWindow));
 			this.m_objBindingSource = new System.Windows.Forms.BindingSource(this.components);
-			this.m_LabelCompanyCount = new FennoRel.CLorvaDexLabel();
-			this.m_objListViewSearch = new LorvaDex_UI.CListViewControl();
+			this.m_LabelCompanyCount = new FennoRel.CTickerPlantLabel();
+			this.m_objListViewSearch = new TickerPlant_UI.CListViewControl();
 			((System.ComponentModel.ISupportInitialize)(this.m_objBindingSource)).BeginInit();
 			this.SuspendLayout();
 			// 
@@ -114,7 +114,7 @@ namespace SelveLor
 			this.Controls.Add(this.m_LabelCompanyCount);
 			this.Controls.Add(this.m_objListViewSearch);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-			this.Icon = LorvaDex_Common.CCommonFunctions.GetIcon();
+			this.Icon = TickerPlant_Common.CCommonFunctions.GetIcon();
 			this.KeyPreview = true;
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
@@ -166,9 +166,9 @@ namespace SelveLor
 			for(nIndex=0;nIndex<f_objLinkList.GetNoOfNodes();nIndex++)
 			{
 				object f_objCompanySearchFTMaster=f_objLinkList.GetNode(nIndex);
-				CLorvaDexFTMasterRecord objCompanySearchFTMaster=new CLorvaDexFTMasterRecord();
+				CTickerPlantFTMasterRecord objCompanySearchFTMaster=new CTickerPlantFTMasterRecord();
 				
-				objCompanySearchFTMaster=(CLorvaDexFTMasterRecord)f_objCompanySearchFTMaster;
+				objCompanySearchFTMaster=(CTickerPlantFTMasterRecord)f_objCompanySearchFTMaster;
 				if(objCompanySearchFTMaster.m_nFTCode!=0)
 				{
 					ListViewItem objItem = m_objListViewSearch.Items.Add(CCommonFunctions.RemoveTrailingNullChar(objCompanySearchFTMaster.m_btFTSymbol));

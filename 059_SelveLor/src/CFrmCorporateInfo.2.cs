@@ -26,7 +26,7 @@ namespace SelveLor
         /// The box starts with the text "SEARCH COMPANY" and turns all typed input to upper case,
         /// so the search handlers receive only capitals.
         /// </summary>
-        internal FennoRel.CTickerPlantTextBoxCaps m_TextBoxSrchSymbol;
+        internal FennoRel.CLorvaDexTextBoxCaps m_TextBoxSrchSymbol;
         /// <summary>
         /// This box starts checked.
         /// </summary>
@@ -37,7 +37,7 @@ namespace SelveLor
         /// This box is never visible and is 6 pixels wide. Its TextChanged handler is the only
         /// place its value is acted on.
         /// </summary>
-        internal FennoRel.CTickerPlantTextBoxNumeric m_TxtBoxHiddenFTCode;
+        internal FennoRel.CLorvaDexTextBoxNumeric m_TxtBoxHiddenFTCode;
         internal System.Windows.Forms.ContextMenuStrip contextMenuStrip2;
         internal FennoRel.CTickerPlantLabel m_LabelMessage;
         internal System.Windows.Forms.Panel m_PanelGridView;
@@ -159,11 +159,11 @@ namespace SelveLor
             this.m_GrpBoxSearchCtrl = new System.Windows.Forms.GroupBox();
             this.m_LabelStartsWith = new FennoRel.CTickerPlantLabel();
             this.m_BtnGO = new System.Windows.Forms.Button();
-            this.m_TextBoxSrchSymbol = new FennoRel.CTickerPlantTextBoxCaps();
+            this.m_TextBoxSrchSymbol = new FennoRel.CLorvaDexTextBoxCaps();
             this.m_ChkBoxFilteration = new System.Windows.Forms.CheckBox();
             this.m_PanelSearch = new System.Windows.Forms.Panel();
             this.m_LabelCompanyName = new FennoRel.CTickerPlantLabel();
-            this.m_TxtBoxHiddenFTCode = new FennoRel.CTickerPlantTextBoxNumeric();
+            this.m_TxtBoxHiddenFTCode = new FennoRel.CLorvaDexTextBoxNumeric();
             this.contextMenuStrip2 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();

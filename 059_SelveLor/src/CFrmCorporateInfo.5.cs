@@ -5,8 +5,8 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 using FennoRel;
 
 namespace SelveLor
@@ -348,7 +348,7 @@ namespace SelveLor
                 m_objVisualSettings = new CFrmUIVisualSettings();
                 m_objVisualSettings.Owner = this;
                 m_objVisualSettings.SetVisualSettings(this.FillSettingStructure());
-                m_objVisualSettings.IntializeNewVisualSettings += new LorvaDex_UI.CFrmUIVisualSettings.ApplyNewVisualSettings(m_objVisualSettings_SetNewVisualSettings);
+                m_objVisualSettings.IntializeNewVisualSettings += new TickerPlant_UI.CFrmUIVisualSettings.ApplyNewVisualSettings(m_objVisualSettings_SetNewVisualSettings);
                 m_objVisualSettings.TopMost = true;
                 // Modal, so the grid cannot change while settings are being edited.
                 m_objVisualSettings.ShowDialog();

@@ -16,9 +16,9 @@ namespace SelveLor
     {
         private System.Windows.Forms.GroupBox m_GrpBoxSearchCtrl;
         private System.Windows.Forms.CheckBox m_ChkBoxFilteration;
-        private CTickerPlantTextBoxCaps m_TextBoxSrchSymbol;
+        private CLorvaDexTextBoxCaps m_TextBoxSrchSymbol;
         private Button m_BtnGO;
-         private CTickerPlantTextBoxNumeric m_TxtBoxHiddenFTCode;
+         private CLorvaDexTextBoxNumeric m_TxtBoxHiddenFTCode;
         private Panel m_PanelSearch;
         private CTickerPlantLabel m_LabelCompanyName;
         private ContextMenuStrip contextMenuStrip2;

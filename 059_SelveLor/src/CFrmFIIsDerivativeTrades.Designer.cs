@@ -1406,7 +1406,7 @@ namespace SelveLor
             this.m_PanelFIIHeader = new System.Windows.Forms.Panel();
             this.m_DTPSelectDate = new FennoRel.CTickerPlantDateTimePicker();
             this.m_BtnApply = new FennoRel.CTickerPlantButton();
-            this.m_TxtBoxSelectedDate = new FennoRel.CTickerPlantTextBoxCaps();
+            this.m_TxtBoxSelectedDate = new FennoRel.CLorvaDexTextBoxCaps();
             this.m_BtnSelectDate = new FennoRel.CTickerPlantButton();
             this.m_LblSelectDate = new FennoRel.CTickerPlantLabel();
             this.m_PanelHeader = new System.Windows.Forms.Panel();
@@ -1905,7 +1905,7 @@ namespace SelveLor
         private System.Windows.Forms.Button m_BtnZoomIn;
         private CTickerPlantLabel m_LblSelectDate;
         private CTickerPlantButton m_BtnSelectDate;
-        private CTickerPlantTextBoxCaps m_TxtBoxSelectedDate;
+        private CLorvaDexTextBoxCaps m_TxtBoxSelectedDate;
         private CTickerPlantLabel m_objLabelFormDetails;
         private System.Windows.Forms.ContextMenuStrip m_ContextMenuStrip;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripPrintPreviewMenuItem;

@@ -1,17 +1,17 @@
 using System;
 using System.Windows.Forms;
-using LorvaDex_Common;
-using LorvaDex_BSE;
+using TickerPlant_Common;
+using TickerPlant_BSE;
 using System.Threading;
 using System.Drawing;
-using LorvaDex_Global;
+using TickerPlant_Global;
 using Excel = Microsoft.Office.Interop.Excel;
 
 
 
 namespace SelveLor
 {
-     public partial class CFrmIPOCompanyIssueDetails: LorvaDex_UI.frmUIBase
+     public partial class CFrmIPOCompanyIssueDetails: TickerPlant_UI.frmUIBase
      {
          /// <summary>
          /// Get Excel Sheet
@@ -26,7 +26,7 @@ namespace SelveLor
                  // "sheet3" is reused. A sheet that has already been renamed by an earlier export
                  // never matches, so each export takes a fresh default-named sheet instead of
                  // writing over the last one.
-                 foreach (Excel.Worksheet m_objWorkSheetLocal in LorvaDex_UI.frmUIBase.m_objWorkbook.Worksheets)
+                 foreach (Excel.Worksheet m_objWorkSheetLocal in TickerPlant_UI.frmUIBase.m_objWorkbook.Worksheets)
                  {
 
                      if (m_objWorkSheetLocal.Name.ToLower() == "sheet1" || m_objWorkSheetLocal.Name.ToLower() == "sheet2" || m_objWorkSheetLocal.Name.ToLower() == "sheet3")
@@ -42,8 +42,8 @@ namespace SelveLor
                  // its incoming value, so the export writes to whatever sheet it already held.
                  if (!blnFlag)
                  {
-                     LorvaDex_UI.frmUIBase.m_objWorkbook.Worksheets.Add(m_objMissing, m_objMissing, m_objMissing, m_objMissing);
-                     foreach (Excel.Worksheet m_objWorkSheetLocal in LorvaDex_UI.frmUIBase.m_objWorkbook.Worksheets)
+                     TickerPlant_UI.frmUIBase.m_objWorkbook.Worksheets.Add(m_objMissing, m_objMissing, m_objMissing, m_objMissing);
+                     foreach (Excel.Worksheet m_objWorkSheetLocal in TickerPlant_UI.frmUIBase.m_objWorkbook.Worksheets)
                      {
                          if (m_objWorkSheetLocal.Name.ToLower().Contains("sheet"))
                          {
@@ -73,24 +73,24 @@ namespace SelveLor
                  // Excel is made visible before anything is written, so the user watches the sheet
                  // fill in. A workbook is created only when none is open; otherwise the shared
                  // workbook field is used as it stands.
-                 if (LorvaDex_UI.frmUIBase.m_objExcelApplication.Visible == false)
+                 if (TickerPlant_UI.frmUIBase.m_objExcelApplication.Visible == false)
                  {
-                     LorvaDex_UI.frmUIBase.m_objExcelApplication.Visible = true;
+                     TickerPlant_UI.frmUIBase.m_objExcelApplication.Visible = true;
                  }
-                 if (LorvaDex_UI.frmUIBase.m_objExcelApplication.Workbooks.Count == 0)
+                 if (TickerPlant_UI.frmUIBase.m_objExcelApplication.Workbooks.Count == 0)
                  {
-                     LorvaDex_UI.frmUIBase.m_objWorkbook = LorvaDex_UI.frmUIBase.m_objExcelApplication.Workbooks.Add(m_objMissing);
+                     TickerPlant_UI.frmUIBase.m_objWorkbook = TickerPlant_UI.frmUIBase.m_objExcelApplication.Workbooks.Add(m_objMissing);
                  }
                  // The sheet is passed by ref into the shared field on the base form. Every later
                  // helper writes to that field, so it has to be set before any formatting call.
-                 if (GetExcelSheet(ref LorvaDex_UI.frmUIBase.m_objWorkSheet))
+                 if (GetExcelSheet(ref TickerPlant_UI.frmUIBase.m_objWorkSheet))
                  {
-                     LorvaDex_UI.frmUIBase.m_objWorkSheet.Activate();
+                     TickerPlant_UI.frmUIBase.m_objWorkSheet.Activate();
                      // The sheet is renamed from the current time of day, with the parts joined
                      // unpadded, so 9:05:03.070 gives "95370". This rename also stops the sheet
                      // from matching a default name on the next export. Two exports with the same
                      // digits would collide on the name and throw.
-                     LorvaDex_UI.frmUIBase.m_objWorkSheet.Name = System.DateTime.Now.TimeOfDay.Hours.ToString() + System.DateTime.Now.TimeOfDay.Minutes + System.DateTime.Now.TimeOfDay.Seconds + System.DateTime.Now.TimeOfDay.Milliseconds;
+                     TickerPlant_UI.frmUIBase.m_objWorkSheet.Name = System.DateTime.Now.TimeOfDay.Hours.ToString() + System.DateTime.Now.TimeOfDay.Minutes + System.DateTime.Now.TimeOfDay.Seconds + System.DateTime.Now.TimeOfDay.Milliseconds;
 
                      //Heading
                      string strMainHead = "Corporate Info>>InitialPublicOffer>>" + m_strIssueType +" >>"+ this.Text;
@@ -110,7 +110,7 @@ namespace SelveLor
                      FillLabelTextInExcel(m_strTerminalVersionRange.Substring(0, m_strTerminalVersionRange.IndexOf("-")), strTxtTermVersion, false, false);
                      FillLabelTextInExcel(m_strTerminalCompanyNameRange.Substring(0, m_strTerminalCompanyNameRange.IndexOf("-")), strTermCompanyName, false, false);
                      //Adjust The Column 
-                     LorvaDex_UI.frmUIBase.m_objWorkSheet.Columns.AutoFit();
+                     TickerPlant_UI.frmUIBase.m_objWorkSheet.Columns.AutoFit();
                  }
              }
              catch (Exception ex)
@@ -141,16 +141,16 @@ namespace SelveLor
                      string strStartRange = strArray[nCount].Substring(0, strArray[nCount].IndexOf('-'));
                      string strEndRange = strArray[nCount].Substring(strArray[nCount].IndexOf('-') + 1);
 
-                     LorvaDex_UI.frmUIBase.m_objWorkSheet.get_Range(strStartRange, strEndRange).WrapText = m_objTrue;
-                     LorvaDex_UI.frmUIBase.m_objWorkSheet.get_Range(strStartRange, strEndRange).MergeCells = m_objTrue;
-                     LorvaDex_UI.frmUIBase.m_objWorkSheet.get_Range(strStartRange, strEndRange).HorizontalAlignment = m_objHAlign;
-                     LorvaDex_UI.frmUIBase.m_objWorkSheet.get_Range(strStartRange, strEndRange).VerticalAlignment =  m_objVAlign;
+                     TickerPlant_UI.frmUIBase.m_objWorkSheet.get_Range(strStartRange, strEndRange).WrapText = m_objTrue;
+                     TickerPlant_UI.frmUIBase.m_objWorkSheet.get_Range(strStartRange, strEndRange).MergeCells = m_objTrue;
+                     TickerPlant_UI.frmUIBase.m_objWorkSheet.get_Range(strStartRange, strEndRange).HorizontalAlignment = m_objHAlign;
+                     TickerPlant_UI.frmUIBase.m_objWorkSheet.get_Range(strStartRange, strEndRange).VerticalAlignment =  m_objVAlign;
                      // The text is written after the merge, so it lands in the merged block.
                      // Passing "" clears whatever the range held before.
-                     LorvaDex_UI.frmUIBase.m_objWorkSheet.get_Range(strStartRange, strEndRange).Value2 = f_strTxt;
+                     TickerPlant_UI.frmUIBase.m_objWorkSheet.get_Range(strStartRange, strEndRange).Value2 = f_strTxt;
                      if (f_bBorder)
                      {
-                         LorvaDex_UI.frmUIBase.m_objWorkSheet.get_Range(strStartRange, strEndRange).Borders.Value = m_objCellIndex;
+                         TickerPlant_UI.frmUIBase.m_objWorkSheet.get_Range(strStartRange, strEndRange).Borders.Value = m_objCellIndex;
                      }
                  }
              }
@@ -176,16 +176,16 @@ namespace SelveLor
                      // Right-aligned cells are also set to text format "@", so a date or number
                      // label keeps its on-screen text instead of being converted by Excel.
                      object m_objHAlignRight = Excel.XlHAlign.xlHAlignRight;
-                     LorvaDex_UI.frmUIBase.m_objWorkSheet.get_Range(f_strRange, f_strRange).HorizontalAlignment = m_objHAlignRight;
-                     LorvaDex_UI.frmUIBase.m_objWorkSheet.get_Range(f_strRange, f_strRange).NumberFormat = "@";
+                     TickerPlant_UI.frmUIBase.m_objWorkSheet.get_Range(f_strRange, f_strRange).HorizontalAlignment = m_objHAlignRight;
+                     TickerPlant_UI.frmUIBase.m_objWorkSheet.get_Range(f_strRange, f_strRange).NumberFormat = "@";
                  }
                  // An empty cell just takes the text. If the cell already holds text, the new text
                  // goes on a new line below it, and the old text is styled as a heading further
                  // down.
-                 if (Convert.ToString(LorvaDex_UI.frmUIBase.m_objWorkSheet.get_Range(f_strRange, f_strRange).Value2).Trim() == "")
+                 if (Convert.ToString(TickerPlant_UI.frmUIBase.m_objWorkSheet.get_Range(f_strRange, f_strRange).Value2).Trim() == "")
                  {
                     
-                     LorvaDex_UI.frmUIBase.m_objWorkSheet.get_Range(f_strRange, f_strRange).Value2 = f_strTxt;
+                     TickerPlant_UI.frmUIBase.m_objWorkSheet.get_Range(f_strRange, f_strRange).Value2 = f_strTxt;
                  }
                  else
                  {
@@ -193,21 +193,21 @@ namespace SelveLor
                      // leading characters to style. The text written back is the untrimmed value
                      // plus "\n" plus the new text. If the stored value had leading spaces, the
                      // styled span is shifted by that many characters.
-                     strPre = Convert.ToString(LorvaDex_UI.frmUIBase.m_objWorkSheet.get_Range(f_strRange, f_strRange).Value2).Trim();
-                     Excel.Range objXlRange = LorvaDex_UI.frmUIBase.m_objWorkSheet.get_Range(f_strRange, f_strRange);
+                     strPre = Convert.ToString(TickerPlant_UI.frmUIBase.m_objWorkSheet.get_Range(f_strRange, f_strRange).Value2).Trim();
+                     Excel.Range objXlRange = TickerPlant_UI.frmUIBase.m_objWorkSheet.get_Range(f_strRange, f_strRange);
                      objXlRange.Value2 = Convert.ToString((object)objXlRange.Value2) + "\n" + f_strTxt;
                  }
                  if (f_bBold)
                  {
-                     LorvaDex_UI.frmUIBase.m_objWorkSheet.get_Range(f_strRange, f_strRange).Font.Name = m_strFontNameHeading;
-                     LorvaDex_UI.frmUIBase.m_objWorkSheet.get_Range(f_strRange, f_strRange).Font.Size = m_nFontSizeHeading;
-                     LorvaDex_UI.frmUIBase.m_objWorkSheet.get_Range(f_strRange, f_strRange).Font.Bold = m_objTrue;
-                     LorvaDex_UI.frmUIBase.m_objWorkSheet.get_Range(f_strRange, f_strRange).Font.Color = ColorTranslator.ToOle(m_ColorHeading);
+                     TickerPlant_UI.frmUIBase.m_objWorkSheet.get_Range(f_strRange, f_strRange).Font.Name = m_strFontNameHeading;
+                     TickerPlant_UI.frmUIBase.m_objWorkSheet.get_Range(f_strRange, f_strRange).Font.Size = m_nFontSizeHeading;
+                     TickerPlant_UI.frmUIBase.m_objWorkSheet.get_Range(f_strRange, f_strRange).Font.Bold = m_objTrue;
+                     TickerPlant_UI.frmUIBase.m_objWorkSheet.get_Range(f_strRange, f_strRange).Font.Color = ColorTranslator.ToOle(m_ColorHeading);
                  }
                  else
                  {
-                     LorvaDex_UI.frmUIBase.m_objWorkSheet.get_Range(f_strRange, f_strRange).Font.Name = m_strFontNameHeading;
-                     LorvaDex_UI.frmUIBase.m_objWorkSheet.get_Range(f_strRange, f_strRange).Font.Size = m_nFontSizeHeading;
+                     TickerPlant_UI.frmUIBase.m_objWorkSheet.get_Range(f_strRange, f_strRange).Font.Name = m_strFontNameHeading;
+                     TickerPlant_UI.frmUIBase.m_objWorkSheet.get_Range(f_strRange, f_strRange).Font.Size = m_nFontSizeHeading;
                  }
                  // Each character of the earlier text is styled one at a time through
                  // get_Characters, which counts from 1. This makes the first entry in a cell read
@@ -217,7 +217,7 @@ namespace SelveLor
                  {
                      for (int nCount = 1; nCount <= strPre.Length; nCount++)
                      {
-                         Excel.Characters objXlCharacters = LorvaDex_UI.frmUIBase.m_objWorkSheet.get_Range(f_strRange, f_strRange).get_Characters(nCount, 1);
+                         Excel.Characters objXlCharacters = TickerPlant_UI.frmUIBase.m_objWorkSheet.get_Range(f_strRange, f_strRange).get_Characters(nCount, 1);
                          objXlCharacters.Font.Name = m_strFontNameHeading;
                          objXlCharacters.Font.Size = m_nFontSizeHeading;
                          objXlCharacters.Font.Bold = m_objTrue;
@@ -263,10 +263,10 @@ namespace SelveLor
                                  {
                                      object m_obStratMergingColumn = "C" + nCount;
                                      object m_objEndMergingColumn = "D" + nCount;
-                                     LorvaDex_UI.frmUIBase.m_objWorkSheet.get_Range(m_obStratMergingColumn, m_objEndMergingColumn).WrapText = m_objTrue;
-                                     LorvaDex_UI.frmUIBase.m_objWorkSheet.get_Range(m_obStratMergingColumn, m_objEndMergingColumn).MergeCells = m_objTrue;
-                                     LorvaDex_UI.frmUIBase.m_objWorkSheet.get_Range(m_obStratMergingColumn, m_objEndMergingColumn).HorizontalAlignment = m_objHAlign;
-                                     LorvaDex_UI.frmUIBase.m_objWorkSheet.get_Range(m_obStratMergingColumn, m_objEndMergingColumn).VerticalAlignment = m_objVAlign;
+                                     TickerPlant_UI.frmUIBase.m_objWorkSheet.get_Range(m_obStratMergingColumn, m_objEndMergingColumn).WrapText = m_objTrue;
+                                     TickerPlant_UI.frmUIBase.m_objWorkSheet.get_Range(m_obStratMergingColumn, m_objEndMergingColumn).MergeCells = m_objTrue;
+                                     TickerPlant_UI.frmUIBase.m_objWorkSheet.get_Range(m_obStratMergingColumn, m_objEndMergingColumn).HorizontalAlignment = m_objHAlign;
+                                     TickerPlant_UI.frmUIBase.m_objWorkSheet.get_Range(m_obStratMergingColumn, m_objEndMergingColumn).VerticalAlignment = m_objVAlign;
                                  }
                              }
 
@@ -403,24 +403,24 @@ namespace SelveLor
                                  {
                                      if (m_TblLayPanel == m_TableLayoutPanelCompanyInfo)
                                      {
-                                         LorvaDex_UI.frmUIBase.m_objWorkSheet.get_Range(strStartRange, strEndRange).Borders.Value = Excel.XlLineStyle.xlContinuous;
+                                         TickerPlant_UI.frmUIBase.m_objWorkSheet.get_Range(strStartRange, strEndRange).Borders.Value = Excel.XlLineStyle.xlContinuous;
                                      }
                                      else
                                      {
-                                         LorvaDex_UI.frmUIBase.m_objWorkSheet.get_Range(strStartRange, strEndRange).Borders[Excel.XlBordersIndex.xlEdgeLeft].LineStyle = 
+                                         TickerPlant_UI.frmUIBase.m_objWorkSheet.get_Range(strStartRange, strEndRange).Borders[Excel.XlBordersIndex.xlEdgeLeft].LineStyle = 
                                              Excel.XlLineStyle.xlContinuous;
-                                         LorvaDex_UI.frmUIBase.m_objWorkSheet.get_Range(strStartRange, strEndRange).Borders[Excel.XlBordersIndex.xlEdgeRight].LineStyle = 
+                                         TickerPlant_UI.frmUIBase.m_objWorkSheet.get_Range(strStartRange, strEndRange).Borders[Excel.XlBordersIndex.xlEdgeRight].LineStyle = 
                                              Excel.XlLineStyle.xlContinuous;
-                                         LorvaDex_UI.frmUIBase.m_objWorkSheet.get_Range(strStartRange, strEndRange).Borders[Excel.XlBordersIndex.xlEdgeTop].LineStyle =
+                                         TickerPlant_UI.frmUIBase.m_objWorkSheet.get_Range(strStartRange, strEndRange).Borders[Excel.XlBordersIndex.xlEdgeTop].LineStyle =
                                              Excel.XlLineStyle.xlContinuous;
-                                         LorvaDex_UI.frmUIBase.m_objWorkSheet.get_Range(strStartRange, strEndRange).Borders[Excel.XlBordersIndex.xlEdgeBottom].LineStyle = 
+                                         TickerPlant_UI.frmUIBase.m_objWorkSheet.get_Range(strStartRange, strEndRange).Borders[Excel.XlBordersIndex.xlEdgeBottom].LineStyle = 
                                              Excel.XlLineStyle.xlContinuous;
 
                                          //To Set Heading
-                                         LorvaDex_UI.frmUIBase.m_objWorkSheet.get_Range(strStartRange, strStartRange).Font.Name = m_strFontNameHeading;
-                                         LorvaDex_UI.frmUIBase.m_objWorkSheet.get_Range(strStartRange, strStartRange).Font.Size = m_nFontSizeHeading;
-                                         LorvaDex_UI.frmUIBase.m_objWorkSheet.get_Range(strStartRange, strStartRange).Font.Bold = m_objTrue;
-                                         LorvaDex_UI.frmUIBase.m_objWorkSheet.get_Range(strStartRange, strStartRange).Font.Color = ColorTranslator.ToOle(m_ColorHeading);
+                                         TickerPlant_UI.frmUIBase.m_objWorkSheet.get_Range(strStartRange, strStartRange).Font.Name = m_strFontNameHeading;
+                                         TickerPlant_UI.frmUIBase.m_objWorkSheet.get_Range(strStartRange, strStartRange).Font.Size = m_nFontSizeHeading;
+                                         TickerPlant_UI.frmUIBase.m_objWorkSheet.get_Range(strStartRange, strStartRange).Font.Bold = m_objTrue;
+                                         TickerPlant_UI.frmUIBase.m_objWorkSheet.get_Range(strStartRange, strStartRange).Font.Color = ColorTranslator.ToOle(m_ColorHeading);
                                          // End
                                      }
                                  }
@@ -524,8 +524,8 @@ namespace SelveLor
                              // cell, the part before '-', is given the heading font. The text
                              // itself is not bold.
                              strRange = strRange.Substring(0, strRange.IndexOf("-"));
-                             LorvaDex_UI.frmUIBase.m_objWorkSheet.get_Range(strRange, strRange).Font.Name = m_strFontNameHeading;
-                             LorvaDex_UI.frmUIBase.m_objWorkSheet.get_Range(strRange, strRange).Font.Size = m_nFontSizeHeading;
+                             TickerPlant_UI.frmUIBase.m_objWorkSheet.get_Range(strRange, strRange).Font.Name = m_strFontNameHeading;
+                             TickerPlant_UI.frmUIBase.m_objWorkSheet.get_Range(strRange, strRange).Font.Size = m_nFontSizeHeading;
                          }
                          else if (f_objControl.Controls[i] == m_RichTextBoxObjectiveOfIssue)
                          {
@@ -647,7 +647,7 @@ namespace SelveLor
              // The export item is enabled only when the privilege check for 19, 21 returns
              // non-zero. It is re-checked each time the menu opens, so a change to the user's
              // rights applies without reopening the form.
-             if (LorvaDex_UI.CUIFunctions.IsUserPrivilegesAllowed(19, 21) == 0)
+             if (TickerPlant_UI.CUIFunctions.IsUserPrivilegesAllowed(19, 21) == 0)
              {
                  m_ToolStripMenuItemExportExcel.Enabled = false;
              }

@@ -6,8 +6,8 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Collections.Generic;
 
-using LorvaDex_UI;
-using LorvaDex_Common;
+using TickerPlant_UI;
+using TickerPlant_Common;
 using FennoRel;
 using System.ComponentModel;
 
@@ -58,16 +58,16 @@ namespace SelveLor
         private Panel m_PanelLabelHeader;
         private Button m_BtnZoomOut;
         private Button m_BtnZoomIn;
-        private CLorvaDexLabel m_LblSelectDate;
-        private CLorvaDexButton m_BtnSelectDate;
+        private CTickerPlantLabel m_LblSelectDate;
+        private CTickerPlantButton m_BtnSelectDate;
         private CLorvaDexTextBoxCaps m_TxtBoxSelectedDate;
-        private CLorvaDexLabel m_objLabelFormDetails;
+        private CTickerPlantLabel m_objLabelFormDetails;
         private ContextMenuStrip m_ContextMenuStrip;
         private ToolStripMenuItem m_ToolStripPrintPreviewMenuItem;
         private Panel m_PanelHeader;
-        private CLorvaDexLabel m_LabelReportedDate;
-        private CLorvaDexLabel m_LabelRupeesBillion;
-        private CLorvaDexLabel m_LableReportedDateValue;
+        private CTickerPlantLabel m_LabelReportedDate;
+        private CTickerPlantLabel m_LabelRupeesBillion;
+        private CTickerPlantLabel m_LableReportedDateValue;
         private ToolStripMenuItem m_ToolStripPrintMenuItem;
         private ToolStripMenuItem m_ToolStripVisualSettingsMenuItem;
         private ToolStripMenuItem m_ToolStripExportToExcelMenuItem;
@@ -76,7 +76,7 @@ namespace SelveLor
         private ToolStripMenuItem m_ToolStripHorizontalMenuItem;
         private ToolStripMenuItem m_ToolStripVerticalMenuItem;
         private ToolStripMenuItem m_ToolStripBothMenuItem;
-        private CLorvaDexButton m_BtnApply;
+        private CTickerPlantButton m_BtnApply;
         string m_strViewType = "CompactChart";
         int m_nMsgType = 1;
         string m_strFontNamePainting = "Verdana";
@@ -84,7 +84,7 @@ namespace SelveLor
         private RichTextBox m_RichTextBoxFootNotes;
         public string m_strLastUpdateDateTime="";
         bool m_bDateValue = false;
-        private CLorvaDexLabel cLorvaDexLabel1;
+        private CTickerPlantLabel cLorvaDexLabel1;
         private DataGridViewControl m_dgvGridView;
         private ToolStripMenuItem selectFieldsToolStripMenuItem;
         private ToolStripMenuItem m_ToolStripMenuItemSaveColumnProfile;
@@ -103,7 +103,7 @@ namespace SelveLor
         private ToolStripMenuItem m_ToolStripMenuItemCutObject;
         bool m_bFirstTime = false;
         string m_strLatestDate="";
-        private CLorvaDexDateTimePicker m_DTPSelectDate;
+        private CTickerPlantDateTimePicker m_DTPSelectDate;
         private ToolStripMenuItem m_ToolStripMenuItemChart;
 
         private float m_nFontSizePainting = 0;
@@ -641,7 +641,7 @@ namespace SelveLor
                 m_RichTextBoxFootNotes.Text = "Source : Securities Exchange Board of India";
                 // The footnote is also kept in a static on frmUIBase, which print and preview read
                 // instead of the text box.
-                LorvaDex_UI.frmUIBase.m_strMFInvestmentsFootNotes = "Source : Securities Exchange Board of India";
+                TickerPlant_UI.frmUIBase.m_strMFInvestmentsFootNotes = "Source : Securities Exchange Board of India";
 
                 if (m_objDataSet.Tables.Count != 0)
                 {
@@ -741,7 +741,7 @@ namespace SelveLor
                         m_RichTextBoxFootNotes.Text = Convert.ToString(m_objDataSet.Tables[0].Rows[0]["sFootNotes"]) +
                             " \nSource : Securities Exchange Board of India";
 
-                        LorvaDex_UI.frmUIBase.m_strMFInvestmentsFootNotes = Convert.ToString(m_objDataSet.Tables[0].Rows[0]["sFootNotes"]) + " \nSource : Securities Exchange Board of India";
+                        TickerPlant_UI.frmUIBase.m_strMFInvestmentsFootNotes = Convert.ToString(m_objDataSet.Tables[0].Rows[0]["sFootNotes"]) + " \nSource : Securities Exchange Board of India";
                     }
                 }
 
@@ -1042,7 +1042,7 @@ namespace SelveLor
             try
             {
                 l_strHeader = m_strTitle;
-                LorvaDex_UI.frmUIBase.m_strExportToExcelTitle = "CFrmMFInvestments";
+                TickerPlant_UI.frmUIBase.m_strExportToExcelTitle = "CFrmMFInvestments";
                 // The export heading repeats the picker text as the reported date, whatever date
                 // the grid actually shows.
                 OpenExcelForCsvvString(m_dgvGridView, this, l_strHeader, "Corp Info . >> MF Investments - daily updates (in rupees billion)  Reported Date ::" + l_strSelectedDate,
@@ -1257,7 +1257,7 @@ namespace SelveLor
                 {
                     l_strTitle = "Corp Info . >> " + Convert.ToString(Tag);
                 }
-                base.SetPrinterParameters(m_dgvGridView, Tag.ToString(), l_strTitle, LorvaDex_UI.frmUIBase.m_strMFInvestmentsFootNotes);
+                base.SetPrinterParameters(m_dgvGridView, Tag.ToString(), l_strTitle, TickerPlant_UI.frmUIBase.m_strMFInvestmentsFootNotes);
                 base.PrintPreview();
             }
             catch (Exception ex)
@@ -1281,7 +1281,7 @@ namespace SelveLor
                 {
                     l_strTitle = "Corp Info . >> " + Convert.ToString(Tag) + " >>Report Date :" + l_strSelectedDate;
                 }
-                base.SetPrinterParameters(m_dgvGridView, Tag.ToString(), l_strTitle, LorvaDex_UI.frmUIBase.m_strMFInvestmentsFootNotes);
+                base.SetPrinterParameters(m_dgvGridView, Tag.ToString(), l_strTitle, TickerPlant_UI.frmUIBase.m_strMFInvestmentsFootNotes);
                 base.Print();
             }
             catch (Exception ex)
@@ -2461,16 +2461,16 @@ namespace SelveLor
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CFrmMFInvestments));
             this.m_TxtBoxLabel = new System.Windows.Forms.TextBox();
             this.m_PanelLabelHeader = new System.Windows.Forms.Panel();
-            this.m_DTPSelectDate = new FennoRel.CLorvaDexDateTimePicker();
-            this.m_BtnApply = new FennoRel.CLorvaDexButton();
+            this.m_DTPSelectDate = new FennoRel.CTickerPlantDateTimePicker();
+            this.m_BtnApply = new FennoRel.CTickerPlantButton();
             this.m_TxtBoxSelectedDate = new FennoRel.CLorvaDexTextBoxCaps();
-            this.m_BtnSelectDate = new FennoRel.CLorvaDexButton();
-            this.m_LblSelectDate = new FennoRel.CLorvaDexLabel();
+            this.m_BtnSelectDate = new FennoRel.CTickerPlantButton();
+            this.m_LblSelectDate = new FennoRel.CTickerPlantLabel();
             this.m_PanelHeader = new System.Windows.Forms.Panel();
-            this.m_LableReportedDateValue = new FennoRel.CLorvaDexLabel();
-            this.m_LabelReportedDate = new FennoRel.CLorvaDexLabel();
-            this.m_LabelRupeesBillion = new FennoRel.CLorvaDexLabel();
-            this.m_objLabelFormDetails = new FennoRel.CLorvaDexLabel();
+            this.m_LableReportedDateValue = new FennoRel.CTickerPlantLabel();
+            this.m_LabelReportedDate = new FennoRel.CTickerPlantLabel();
+            this.m_LabelRupeesBillion = new FennoRel.CTickerPlantLabel();
+            this.m_objLabelFormDetails = new FennoRel.CTickerPlantLabel();
             this.m_BtnZoomOut = new System.Windows.Forms.Button();
             this.m_BtnZoomIn = new System.Windows.Forms.Button();
             this.m_ContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -2500,7 +2500,7 @@ namespace SelveLor
             this.m_ToolStripMenuItemCopyObject = new System.Windows.Forms.ToolStripMenuItem();
             this.m_ToolStripMenuItemCutObject = new System.Windows.Forms.ToolStripMenuItem();
             this.m_objPanelFooter = new System.Windows.Forms.Panel();
-            this.cLorvaDexLabel1 = new FennoRel.CLorvaDexLabel();
+            this.cLorvaDexLabel1 = new FennoRel.CTickerPlantLabel();
             this.m_RichTextBoxFootNotes = new System.Windows.Forms.RichTextBox();
             this.m_dgvGridView = new FennoRel.DataGridViewControl();
             this.m_PanelLabelHeader.SuspendLayout();

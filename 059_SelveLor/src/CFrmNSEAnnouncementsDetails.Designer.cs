@@ -25,7 +25,7 @@ namespace SelveLor
             this.m_PrintPreviewDialog = new System.Windows.Forms.PrintPreviewDialog();
             this.m_WebBrowserDetail = new System.Windows.Forms.WebBrowser();
             this.m_PanelAnnouncements = new System.Windows.Forms.Panel();
-            this.m_RichTextBoxHeader = new FennoRel.CLorvaDexRichTextBox();
+            this.m_RichTextBoxHeader = new FennoRel.CTickerPlantRichTextBox();
             this.m_ContextMenuStrip.SuspendLayout();
             this.m_PanelAnnouncements.SuspendLayout();
             this.SuspendLayout();

@@ -6,9 +6,9 @@ using System.Text;
 using System.Windows.Forms;
 using System.Reflection;
 using FennoRel;
-using LorvaDex_UI;
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_UI;
+using TickerPlant_Common;
+using TickerPlant_Global;
 
 namespace SelveLor
 {
@@ -29,7 +29,7 @@ namespace SelveLor
         private WebBrowser m_WebBrowserDetail;
         private Panel m_PanelAnnouncements;
 
-        private CLorvaDexRichTextBox m_RichTextBoxHeader;
+        private CTickerPlantRichTextBox m_RichTextBoxHeader;
 
         // Variable Declarations
         public string m_strFormName = "CFrmNSEAnnouncements";

@@ -2,9 +2,9 @@ using System;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using System.Drawing;
-using LorvaDex_UI;
+using TickerPlant_UI;
 using Microsoft.Win32;
 using System.Linq;
 

@@ -1,4 +1,4 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     partial class FrmRSSNews
     {
@@ -44,30 +44,30 @@ namespace SolveLia
             this.m_ProgressbarDownloading = new System.Windows.Forms.ProgressBar();
             this.m_PanelHeader = new System.Windows.Forms.Panel();
             this.m_GroupHeader = new System.Windows.Forms.GroupBox();
-            this.m_ComboCategory = new FennoRel.CLorvaDexComboBox();
+            this.m_ComboCategory = new FennoRel.CTickerPlantComboBox();
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.txtSearch = new System.Windows.Forms.TextBox();
             this.label3 = new System.Windows.Forms.Label();
-            this.m_ComboBoxSource = new FennoRel.CLorvaDexComboBox();
+            this.m_ComboBoxSource = new FennoRel.CTickerPlantComboBox();
             this.m_BtnGO = new System.Windows.Forms.Button();
             this.m_PanelDateRange = new System.Windows.Forms.Panel();
-            this.m_BtnFromDate = new FennoRel.CLorvaDexButton();
+            this.m_BtnFromDate = new FennoRel.CTickerPlantButton();
             this.m_LblFromDate = new System.Windows.Forms.Label();
             this.m_LblToDate = new System.Windows.Forms.Label();
-            this.m_BtnToDate = new FennoRel.CLorvaDexButton();
+            this.m_BtnToDate = new FennoRel.CTickerPlantButton();
             this.m_TextboxFromDate = new FennoRel.CLorvaDexTextBoxAlphaNum();
             this.m_TextboxToDate = new FennoRel.CLorvaDexTextBoxAlphaNum();
-            this.m_BtnPrevious = new FennoRel.CLorvaDexButton();
-            this.m_BtnNext = new FennoRel.CLorvaDexButton();
+            this.m_BtnPrevious = new FennoRel.CTickerPlantButton();
+            this.m_BtnNext = new FennoRel.CTickerPlantButton();
             this.m_TxtBoxNewsCounter = new System.Windows.Forms.TextBox();
-            this.m_BtnFirstPosition = new FennoRel.CLorvaDexButton();
-            this.m_BtnLastPosition = new FennoRel.CLorvaDexButton();
-            this.m_BtnHideHeader = new FennoRel.CLorvaDexButton();
-            this.m_CheckAllowWrap = new FennoRel.CLorvaDexCheckBox();
+            this.m_BtnFirstPosition = new FennoRel.CTickerPlantButton();
+            this.m_BtnLastPosition = new FennoRel.CTickerPlantButton();
+            this.m_BtnHideHeader = new FennoRel.CTickerPlantButton();
+            this.m_CheckAllowWrap = new FennoRel.CTickerPlantCheckBox();
             this.m_panelProfileBased = new System.Windows.Forms.Panel();
-            this.m_BtnApplyProfile = new FennoRel.CLorvaDexButton();
-            this.m_ComboProfile = new FennoRel.CLorvaDexComboBox();
+            this.m_BtnApplyProfile = new FennoRel.CTickerPlantButton();
+            this.m_ComboProfile = new FennoRel.CTickerPlantComboBox();
             this.m_PanelNews.SuspendLayout();
             this.m_PanelGridView.SuspendLayout();
             this.m_SplitContainerNews.Panel1.SuspendLayout();
@@ -592,32 +592,32 @@ namespace SolveLia
         private System.Windows.Forms.Label m_LabelStatus;
         private System.Windows.Forms.Button m_btnCancel;
         private System.Windows.Forms.ProgressBar m_ProgressbarDownloading;
-        private FennoRel.CLorvaDexButton m_BtnHideHeader;
-        private FennoRel.CLorvaDexCheckBox m_CheckAllowWrap;
+        private FennoRel.CTickerPlantButton m_BtnHideHeader;
+        private FennoRel.CTickerPlantCheckBox m_CheckAllowWrap;
         private System.Windows.Forms.Panel m_panelProfileBased;
-        private FennoRel.CLorvaDexButton m_BtnApplyProfile;
-        private FennoRel.CLorvaDexComboBox m_ComboProfile;
+        private FennoRel.CTickerPlantButton m_BtnApplyProfile;
+        private FennoRel.CTickerPlantComboBox m_ComboProfile;
         private System.Windows.Forms.Panel m_PanelHeader;
         private System.Windows.Forms.GroupBox m_GroupHeader;
-        private FennoRel.CLorvaDexComboBox m_ComboCategory;
+        private FennoRel.CTickerPlantComboBox m_ComboCategory;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.TextBox txtSearch;
         private System.Windows.Forms.Label label3;
-        private FennoRel.CLorvaDexComboBox m_ComboBoxSource;
+        private FennoRel.CTickerPlantComboBox m_ComboBoxSource;
         private System.Windows.Forms.Button m_BtnGO;
         private System.Windows.Forms.Panel m_PanelDateRange;
-        private FennoRel.CLorvaDexButton m_BtnFromDate;
+        private FennoRel.CTickerPlantButton m_BtnFromDate;
         private System.Windows.Forms.Label m_LblFromDate;
         private System.Windows.Forms.Label m_LblToDate;
-        private FennoRel.CLorvaDexButton m_BtnToDate;
+        private FennoRel.CTickerPlantButton m_BtnToDate;
         private FennoRel.CLorvaDexTextBoxAlphaNum m_TextboxFromDate;
         private FennoRel.CLorvaDexTextBoxAlphaNum m_TextboxToDate;
-        private FennoRel.CLorvaDexButton m_BtnPrevious;
-        private FennoRel.CLorvaDexButton m_BtnNext;
+        private FennoRel.CTickerPlantButton m_BtnPrevious;
+        private FennoRel.CTickerPlantButton m_BtnNext;
         private System.Windows.Forms.TextBox m_TxtBoxNewsCounter;
-        private FennoRel.CLorvaDexButton m_BtnFirstPosition;
-        private FennoRel.CLorvaDexButton m_BtnLastPosition;
+        private FennoRel.CTickerPlantButton m_BtnFirstPosition;
+        private FennoRel.CTickerPlantButton m_BtnLastPosition;
 
 
     }

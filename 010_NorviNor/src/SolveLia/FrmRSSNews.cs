@@ -7,9 +7,9 @@ using System.IO;
 using System.Data;
 using System.Drawing;
 using ZALVORIX;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class FrmRSSNews : frmUIBaseAsync, IGeneralUIWindow
     {
@@ -120,7 +120,7 @@ namespace SolveLia
             return "FrmRSSNews";
         }
 
-        public FrmRSSNews(LorvaDex_Global.tagInfoFeedUserLogOnResponse f_stInfoFeedUserLogOnResponse)
+        public FrmRSSNews(TickerPlant_Global.tagInfoFeedUserLogOnResponse f_stInfoFeedUserLogOnResponse)
         {
             try
             {
@@ -243,7 +243,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_RSS_NEWS,
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_RSS_NEWS,
                                                                     "m_ComboCategory_SelectedIndexChanged()",
                                                                     ex.Message,
                                                                     3);
@@ -293,7 +293,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_RSS_NEWS,
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_RSS_NEWS,
                                                                  "FillNewsSourceCombo()",
                                                                  ex.Message,
                                                                  3);
@@ -317,7 +317,7 @@ namespace SolveLia
            }
            catch (Exception ex)
            {
-               LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_RSS_NEWS,
+               TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_RSS_NEWS,
                                                                 "FillCategoryCombo()",
                                                                 ex.Message,
                                                                 3);
@@ -411,7 +411,7 @@ namespace SolveLia
         }
         catch (Exception ex)
         {
-            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_RSS_NEWS,
+            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_RSS_NEWS,
                                                                 "EnableDisableButton()",
                                                                 ex.Message,
                                                                 3);
@@ -446,7 +446,7 @@ namespace SolveLia
         }
         catch (Exception ex)
         {
-            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_RSS_NEWS,
+            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_RSS_NEWS,
                                                "ProcessWebRequest()",
                                                 ex.Message,
                                                 1);
@@ -562,7 +562,7 @@ namespace SolveLia
         }
         catch (Exception ex)
         {
-            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_RSS_NEWS,
+            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_RSS_NEWS,
                                                                 " AddNewsInGridView()",
                                                                 ex.Message,
                                                                 3);
@@ -589,7 +589,7 @@ namespace SolveLia
                     l_strDate = f_DataViewFilteredNews.Tables[0].Rows[0]["sDate"].ToString();
                     l_strLink = f_DataViewFilteredNews.Tables[0].Rows[0]["sLink"].ToString();
 
-                    if (LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
+                    if (TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
                     {
                         string l_strt = l_strDate + " " + l_strTime + " " + "IST";
                     }
@@ -650,7 +650,7 @@ namespace SolveLia
         }
         catch (Exception ex)
         {
-            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_RSS_NEWS,
+            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_RSS_NEWS,
                                                                 "DisplayNorviNor()",
                                                                 ex.Message,
                                                                 3);
@@ -899,7 +899,7 @@ namespace SolveLia
         }
         catch (Exception l_err)
         {
-            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_RSS_NEWS, 
+            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_RSS_NEWS, 
                                                                 "FillFilterCriteria()", 
                                                                 l_err.Message, 
                                                                 1);
@@ -923,7 +923,7 @@ namespace SolveLia
         }
         catch (Exception ex)
         {
-            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_RSS_NEWS,
+            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_RSS_NEWS,
                                                                 " LoadPrefernces()",
                                                                 ex.Message,
                                                                 3);
@@ -950,7 +950,7 @@ namespace SolveLia
         }
         catch (Exception l_err)
         {
-            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_RSS_NEWS,
+            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_RSS_NEWS,
                                                                 "SetDefaultFontColors()",
                                                                 l_err.Message,
                                                                 3);
@@ -977,7 +977,7 @@ namespace SolveLia
         }
         catch (Exception l_err)
         {
-            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_RSS_NEWS,
+            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_RSS_NEWS,
                                                                 "SetGridViewVisualSettingsForStaticGridView()",
                                                                 l_err.Message,
                                                                 3);
@@ -1052,7 +1052,7 @@ namespace SolveLia
         }
         catch (Exception l_err)
         {
-            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_RSS_NEWS,
+            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_RSS_NEWS,
                                                                 "InitializeListViewControlColumns()",
                                                                 l_err.Message,
                                                                 3);
@@ -1097,7 +1097,7 @@ namespace SolveLia
         }
         catch (Exception l_err)
         {
-            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_RSS_NEWS,
+            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_RSS_NEWS,
                                                                 "UpdateColumnProfileInGridView()",
                                                                 l_err.Message,
                                                                 1);
@@ -1119,11 +1119,11 @@ namespace SolveLia
 
             DateTime l_dtDateTime = new DateTime(l_nYear, l_nMonth, l_nDate, l_nHours, l_nMinutes, 0);
 
-            if (LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET != 0)
+            if (TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET != 0)
             {
                 TimeSpan l_jdtTimeSpan = new TimeSpan(5, 30, 0);
                 l_dtDateTime = l_dtDateTime.Add(l_jdtTimeSpan);
-                l_dtDateTime = l_dtDateTime.AddSeconds(LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET);
+                l_dtDateTime = l_dtDateTime.AddSeconds(TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET);
             }
             else
             {
@@ -1138,7 +1138,7 @@ namespace SolveLia
         }
         catch (Exception l_err)
         {
-            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_RSS_NEWS,
+            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_RSS_NEWS,
                                                                 "GetIstTime()",
                                                                 l_err.Message,
                                                                 3);
@@ -1306,7 +1306,7 @@ namespace SolveLia
         }
         catch (Exception ex)
         {
-            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_RSS_NEWS,
+            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_RSS_NEWS,
                                                                 "m_DataGridViewStaticNews_MouseDown()",
                                                                 ex.Message,
                                                                 1);
@@ -1365,7 +1365,7 @@ namespace SolveLia
         }
         catch(Exception ex)
         {
-            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_RSS_NEWS,
+            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_RSS_NEWS,
                                                                 " m_DataGridViewStaticNews_Click()",
                                                                 ex.Message,
                                                                 3);
@@ -1402,7 +1402,7 @@ namespace SolveLia
         }
         catch (Exception l_err)
         {
-            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_RSS_NEWS,
+            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_RSS_NEWS,
                                                                 "ClearReadingPane()",
                                                                 l_err.Message,
                                                                 3);
@@ -1427,7 +1427,7 @@ namespace SolveLia
         }
         catch (Exception l_err)
         {
-            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_RSS_NEWS,
+            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_RSS_NEWS,
                                                                 "AttachNavigation()",
                                                                 l_err.Message,
                                                                 1);
@@ -1437,7 +1437,7 @@ namespace SolveLia
 
     #region IGeneralWindow Members
 
-    public short ProcessMessage(LorvaDex_Common.CGeneralMessage f_objGeneralMessage, short f_nOnlineFlag)
+    public short ProcessMessage(TickerPlant_Common.CGeneralMessage f_objGeneralMessage, short f_nOnlineFlag)
     {
         try
         {
@@ -1445,7 +1445,7 @@ namespace SolveLia
         }
         catch (Exception ex)
         {
-            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_RSS_NEWS,
+            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_RSS_NEWS,
                                                                 " ProcessMessage()",
                                                                 ex.Message,
                                                                 3);
@@ -1455,7 +1455,7 @@ namespace SolveLia
 
     public string GetWindowName()
     {
-        return SolveLia.FrmRSSNews.GetRSSNewsString();
+        return TickerPlant_UI.FrmRSSNews.GetRSSNewsString();
     }
 
     public Rectangle GetWindowRectangle()
@@ -1557,7 +1557,7 @@ namespace SolveLia
         }
         catch (Exception ex)
         {
-            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_RSS_NEWS,
+            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_RSS_NEWS,
                                                                 "m_ComboCategory_SelectedIndexChanged()",
                                                                 ex.Message,
                                                                 3);
@@ -1656,7 +1656,7 @@ namespace SolveLia
         }
         catch (Exception l_err)
         {
-            LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_RSS_NEWS,
+            TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_RSS_NEWS,
                                                                 "ConvertDateTimeToMsgTimeStamp()",
                                                                 l_err.Message,
                                                                 3);
@@ -1683,7 +1683,7 @@ namespace SolveLia
         }
         catch (Exception errmsg)
         {
-            LorvaDex_Common.CErrorLog.WriteLog("CFrmBSEAnnouncements", "m_BtnFromDate_Click()", errmsg.Message, 1);
+            TickerPlant_Common.CErrorLog.WriteLog("CFrmBSEAnnouncements", "m_BtnFromDate_Click()", errmsg.Message, 1);
         }
     }
 
@@ -1705,7 +1705,7 @@ namespace SolveLia
         }
         catch (Exception errmsg)
         {
-            LorvaDex_Common.CErrorLog.WriteLog("CFrmBSEAnnouncements", "m_BtnToDate_Click()", errmsg.Message, 1);
+            TickerPlant_Common.CErrorLog.WriteLog("CFrmBSEAnnouncements", "m_BtnToDate_Click()", errmsg.Message, 1);
         }
     }
 
@@ -1873,7 +1873,7 @@ namespace SolveLia
         }
         catch (Exception ex)
         {
-            LorvaDex_Common.CErrorLog.WriteLog("CFrmBSEAnnouncements",
+            TickerPlant_Common.CErrorLog.WriteLog("CFrmBSEAnnouncements",
                                                                "SetCounterInfo()",
                                                                ex.Message,
                                                                3);

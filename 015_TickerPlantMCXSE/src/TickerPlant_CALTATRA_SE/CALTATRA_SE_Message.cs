@@ -1,6 +1,6 @@
 using System;
 
-namespace TickerPlant_CALTATRA_SE
+namespace TickerPlant_MCX_SE
 {
     /// <summary>
     /// Instrument master record for a debt security: a message header plus one scrip detail, both

@@ -4,10 +4,10 @@ using System.Text;
 using System.IO;
 using System.Data;
 using System.Runtime.InteropServices;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using System.Collections;
 
-namespace JaldaNor
+namespace TickerPlant_LME
 {
     public class CLMEScripInfo
     {
@@ -1413,7 +1413,7 @@ namespace JaldaNor
             return (0);
         }
 
-        public short GetExpiryDates(CLorvaDexPortFolioInfo f_objLorvaDexPortfolioInfo, ref ArrayList f_nArrayExpiryDates, bool f_bStartsWith)
+        public short GetExpiryDates(CTickerPlantPortFolioInfo f_objLorvaDexPortfolioInfo, ref ArrayList f_nArrayExpiryDates, bool f_bStartsWith)
         {
             string strQuery = "";
             string f_strTableName = "";
@@ -1476,7 +1476,7 @@ namespace JaldaNor
             return (0);
         }
 
-        public short GetLMEScripInfo(CLorvaDexPortFolioInfo f_objLorvaDexPortFolioInfo, ref CLINKLIST f_objLinkListLMEMetalScripMaster)
+        public short GetLMEScripInfo(CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo, ref CLINKLIST f_objLinkListLMEMetalScripMaster)
         {
             string strQuery = "";
             CLINKLIST objLinkListLMEScripInfo = new CLINKLIST();
@@ -1595,7 +1595,7 @@ namespace JaldaNor
             return (0);
         }
 
-        public short GetLMEScripInfoForMarketDepth(CLorvaDexPortFolioInfo f_objLorvaDexPortFolioInfo, ref CLINKLIST f_objLinkListLMEMetalScripMaster)
+        public short GetLMEScripInfoForMarketDepth(CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo, ref CLINKLIST f_objLinkListLMEMetalScripMaster)
         {
             string strQuery = "";
             CLINKLIST objLinkListLMEScripInfo = new CLINKLIST();
@@ -2042,7 +2042,7 @@ namespace JaldaNor
             }
         }
 
-        public short GetLMEStrikePriceFromExpiry(CLorvaDexPortFolioInfo f_objLorvaDexPortfolioInfo, ref ArrayList f_objArrayListExpiryDate)
+        public short GetLMEStrikePriceFromExpiry(CTickerPlantPortFolioInfo f_objLorvaDexPortfolioInfo, ref ArrayList f_objArrayListExpiryDate)
         {
             string strQuery = "";
             string strTableName = "";
@@ -2118,7 +2118,7 @@ namespace JaldaNor
         /// <returns>
         /// Returns 0 for Success 
         /// </returns>
-        public short GetLMEUniqueInfo(CLorvaDexPortFolioInfo f_objLorvaDexPortFolioInfo, ArrayList f_objSortedListSymbolDetailInfo)
+        public short GetLMEUniqueInfo(CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo, ArrayList f_objSortedListSymbolDetailInfo)
         {
             string strQuery = "";
             try
@@ -2160,7 +2160,7 @@ namespace JaldaNor
                 string sInstrumentName = CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexPortFolioInfo.m_btInstrument);
                 string sCurrencyName = CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexPortFolioInfo.m_btCurrencyName);
                 int nCurrencyCode = GetCurrencyCode(sCurrencyName);
-                char chInstrumentShortName = JaldaNor.CLMEScripInfo.GetInstrumentShortName(sInstrumentName);
+                char chInstrumentShortName = TickerPlant_LME.CLMEScripInfo.GetInstrumentShortName(sInstrumentName);
 
                 DateTime Currentdate = Convert.ToDateTime("01/01/1980");
                 Currentdate = DateTime.Now.Date;

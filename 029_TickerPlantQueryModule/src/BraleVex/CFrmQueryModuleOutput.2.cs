@@ -6,10 +6,10 @@ using System.Collections.Generic;
 using System.Net.Sockets;
 using System.Timers;
 
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 
-namespace BraleVex
+namespace TickerPlant_QueryModule
 {
     public partial class CFrmQueryModuleOutput : frmUIBase
     {

@@ -1,19 +1,19 @@
 using System;
 using System.Data;
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 
-using LorvaDex_BSE;
-using LorvaDex_NSE;
-using LorvaDex_MCX_SE;
-using LorvaDex_MCX;
-using LorvaDex_NCX;
-using LorvaDex_TPContributors;
-using LorvaDex_NCDEX;
+using TickerPlant_BSE;
+using TickerPlant_NSE;
+using TickerPlant_MCX_SE;
+using TickerPlant_MCX;
+using TickerPlant_NCX;
+using TickerPlant_TPContributors;
+using TickerPlant_NCDEX;
 
-namespace BraleVex
+namespace TickerPlant_QueryModule
 {
-    public partial class CFrmQueryModuleOutput : LorvaDex_UI.frmUIBase
+    public partial class CFrmQueryModuleOutput : TickerPlant_UI.frmUIBase
     {
         #region "METHODS"
 
@@ -37,21 +37,21 @@ namespace BraleVex
 
                 Boolean l_bFilterBy = true;
 
-                String l_strStrategy = LorvaDex_Common.CCommonConstants.LORVADEX_STRING_EMPTY;
-                String l_strExchangeName = LorvaDex_Common.CCommonConstants.LORVADEX_STRING_EMPTY;
+                String l_strStrategy = TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY;
+                String l_strExchangeName = TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY;
                 Int32 l_nTimeStamp = 0;
                 Int32 l_nMessageTimeStamp = 0;
                 Int32 l_nStrikePrice = 0;
-                String l_strDescription = LorvaDex_Common.CCommonConstants.LORVADEX_STRING_EMPTY;
+                String l_strDescription = TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY;
                 Double l_nLTP = 0.0;
-                String l_strMessage = LorvaDex_Common.CCommonConstants.LORVADEX_STRING_EMPTY;
+                String l_strMessage = TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY;
                 Int32 l_nVolume = 0;
                 Double l_nChangeValue = 0.0;
                 Double l_nPercentageChange = 0.0;
                 Int32 l_nOpenInterest = 0;
-                String l_strReferenceNo = LorvaDex_Common.CCommonConstants.LORVADEX_STRING_EMPTY;
-                String l_strColor = LorvaDex_Common.CCommonConstants.LORVADEX_STRING_EMPTY;
-                String l_strKey = LorvaDex_Common.CCommonConstants.LORVADEX_STRING_EMPTY;
+                String l_strReferenceNo = TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY;
+                String l_strColor = TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY;
+                String l_strKey = TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY;
 
                 Int32 l_nMessageFTCode = 0;
                 Int32 l_nScripCode = 0;
@@ -208,9 +208,9 @@ namespace BraleVex
                                 // below is read from that object, not from the message.
                                 l_objMCXFAOScrip.GetMCXFAOScripInfoForStrategyTracker(l_nMessageFTCode, l_nIdentifierOfTheUnderlying, l_btOptionType, l_nExpiryDate, l_nStrikePrice, ref l_objLorvaDexMCXScripInfo);
 
-                                l_strInstrument = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexMCXScripInfo.m_objScripDetail.m_btInstrumentName);
-                                l_strOptionType = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_btOptionType);
-                                l_strSymbol = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_btSymbol);
+                                l_strInstrument = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexMCXScripInfo.m_objScripDetail.m_btInstrumentName);
+                                l_strOptionType = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btOptionType);
+                                l_strSymbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btSymbol);
 
                                 if (l_nStrikePrice != 0)
                                 {
@@ -222,9 +222,9 @@ namespace BraleVex
                                 }
 
                                 if (l_nStrikePrice == 0)
-                                    l_strDescription = l_strSymbol + " " + Convert.ToDateTime(ConvertToDate(l_nExpiryDate)).ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper() + " " + LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_btOptionType).Replace(TERMINAL_QUERY_MODULE_DEFAULT_OPTION_TYPE, LorvaDex_Common.CCommonConstants.LORVADEX_STRING_EMPTY);
+                                    l_strDescription = l_strSymbol + " " + Convert.ToDateTime(ConvertToDate(l_nExpiryDate)).ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper() + " " + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btOptionType).Replace(TERMINAL_QUERY_MODULE_DEFAULT_OPTION_TYPE, TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY);
                                 else
-                                    l_strDescription = l_strSymbol + " " + Convert.ToDateTime(ConvertToDate(l_nExpiryDate)).ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper() + " " + LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_btOptionType).Replace(TERMINAL_QUERY_MODULE_DEFAULT_OPTION_TYPE, LorvaDex_Common.CCommonConstants.LORVADEX_STRING_EMPTY) + " " + Convert.ToDouble(l_nStrikePrice / 100);
+                                    l_strDescription = l_strSymbol + " " + Convert.ToDateTime(ConvertToDate(l_nExpiryDate)).ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper() + " " + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btOptionType).Replace(TERMINAL_QUERY_MODULE_DEFAULT_OPTION_TYPE, TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY) + " " + Convert.ToDouble(l_nStrikePrice / 100);
 
                                 // The reference number built here becomes the row's "Key". It is
                                 // also split on '|' further down to read the expiry date back.
@@ -274,8 +274,8 @@ namespace BraleVex
                                 l_nRecordCnt = l_objLorvaDexQMBSEEQInfo.m_nNoOfRecords;
                                 l_nConditionMeetArray = l_objLorvaDexQMBSEEQInfo.m_nConditionMeetArray;
 
-                                l_strSymbol = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_btSymbol);
-                                l_strGroupName = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_btGroupName);
+                                l_strSymbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btSymbol);
+                                l_strGroupName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btGroupName);
                                 l_strDescription = l_strSymbol + " " + l_nScripCode + " " + l_strGroupName;
 
                                 CBSEEQMarketPictureInfo.CreateKey(m_nSegmentID, l_nInstrumentType, l_nMessageFTCode, ref l_strReferenceNo);
@@ -317,8 +317,8 @@ namespace BraleVex
                                 l_nVolume = l_objLorvaDexQMNSEEQInfo.InfoFeedQMNSEEQRecordInfo.m_nVolume;
                                 l_nOpenInterest = l_objLorvaDexQMNSEEQInfo.InfoFeedQMNSEEQRecordInfo.m_nOpenInterest;
 
-                                l_strSymbol = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_btSymbol);
-                                l_strSeries = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_btSeries);
+                                l_strSymbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btSymbol);
+                                l_strSeries = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btSeries);
                                 l_btMarketType = l_objLorvaDexQMNSEEQInfo.InfoFeedQMNSEEQRecordInfo.m_btMarketType;
                                 l_strDescription = l_strSymbol + " " + l_strSeries;
 
@@ -359,10 +359,10 @@ namespace BraleVex
                                 l_nRecordCnt = l_objLorvaDexQMNSEFAOInfo.m_nNoOfRecords;
                                 l_nConditionMeetArray = l_objLorvaDexQMNSEFAOInfo.m_nConditionMeetArray;
 
-                                l_strSymbol = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_btSymbol);
-                                l_strSeries = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_btSeries);
-                                l_strInstrument = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_btInstrument);
-                                l_strOptionType = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_btOptionType);
+                                l_strSymbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btSymbol);
+                                l_strSeries = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btSeries);
+                                l_strInstrument = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btInstrument);
+                                l_strOptionType = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btOptionType);
 
                                 if (l_nStrikePrice != 0)
                                 {
@@ -374,7 +374,7 @@ namespace BraleVex
 
                                 // For NSE F&O the strike text comes before the option type. It is
                                 // empty when the strike is 0.
-                                l_strDescription = l_strSymbol + " " + Convert.ToDateTime(ConvertToDate(l_nExpiryDate)).ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper() + " " + strStrikePrice + " " + l_strOptionType.Replace(TERMINAL_QUERY_MODULE_DEFAULT_OPTION_TYPE, LorvaDex_Common.CCommonConstants.LORVADEX_STRING_EMPTY);
+                                l_strDescription = l_strSymbol + " " + Convert.ToDateTime(ConvertToDate(l_nExpiryDate)).ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper() + " " + strStrikePrice + " " + l_strOptionType.Replace(TERMINAL_QUERY_MODULE_DEFAULT_OPTION_TYPE, TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY);
 
                                 CNSEFAOTouchlineDetail.CreateKey(m_nSegmentID, l_nInstrumentType, l_nMessageFTCode, l_btInstrument, l_nExpiryDate, l_nStrikePrice, l_btOptionType, ref l_strReferenceNo);
 
@@ -448,14 +448,14 @@ namespace BraleVex
                                 l_nContractType = l_objLorvaDexQMMCXSEFAOInfo.InfoFeedQMMCXSEFAORecordInfo.m_nContractType;
 
 
-                                l_strSymbol = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_btSymbol);
+                                l_strSymbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btSymbol);
 
                                 if (l_nStrikePrice == 0)
-                                    l_strDescription = l_strSymbol + " " + Convert.ToDateTime(ConvertToDate(l_nExpiryDate)).ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper() + " " + LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_btOptionType).Replace(TERMINAL_QUERY_MODULE_DEFAULT_OPTION_TYPE, LorvaDex_Common.CCommonConstants.LORVADEX_STRING_EMPTY);
+                                    l_strDescription = l_strSymbol + " " + Convert.ToDateTime(ConvertToDate(l_nExpiryDate)).ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper() + " " + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btOptionType).Replace(TERMINAL_QUERY_MODULE_DEFAULT_OPTION_TYPE, TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY);
                                 else
-                                    l_strDescription = l_strSymbol + " " + Convert.ToDateTime(ConvertToDate(l_nExpiryDate)).ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper() + " " + LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_btOptionType).Replace(TERMINAL_QUERY_MODULE_DEFAULT_OPTION_TYPE, LorvaDex_Common.CCommonConstants.LORVADEX_STRING_EMPTY) + " " + Convert.ToDouble(l_nStrikePrice / TERMINAL_QUERY_MODULE_NUMBER_TEN_THOUSAND);
+                                    l_strDescription = l_strSymbol + " " + Convert.ToDateTime(ConvertToDate(l_nExpiryDate)).ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper() + " " + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btOptionType).Replace(TERMINAL_QUERY_MODULE_DEFAULT_OPTION_TYPE, TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY) + " " + Convert.ToDouble(l_nStrikePrice / TERMINAL_QUERY_MODULE_NUMBER_TEN_THOUSAND);
 
-                                LorvaDex_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(m_nSegmentID, l_nInstrumentType, l_nMessageFTCode, l_nIdentifierOfTheUnderlying, l_btOptionType, l_nExpiryDate, l_nStrikePrice, ref l_strReferenceNo);
+                                TickerPlant_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(m_nSegmentID, l_nInstrumentType, l_nMessageFTCode, l_nIdentifierOfTheUnderlying, l_btOptionType, l_nExpiryDate, l_nStrikePrice, ref l_strReferenceNo);
 
                                 if (l_nContractType == 1)
                                 {
@@ -505,14 +505,14 @@ namespace BraleVex
                                 l_nContractType = l_objLorvaDexQMMCXSEDERInfo.InfoFeedQMMCXSEDERRecordInfo.m_nContractType;
 
 
-                                l_strSymbol = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexQMMCXSEDERInfo.InfoFeedQMMCXSEDERRecordInfo.m_btSymbol);
+                                l_strSymbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexQMMCXSEDERInfo.InfoFeedQMMCXSEDERRecordInfo.m_btSymbol);
 
                                 if (l_nStrikePrice == 0)
-                                    l_strDescription = l_strSymbol + " " + Convert.ToDateTime(ConvertToDate(l_nExpiryDate)).ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper() + " " + LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_btOptionType).Replace(TERMINAL_QUERY_MODULE_DEFAULT_OPTION_TYPE, LorvaDex_Common.CCommonConstants.LORVADEX_STRING_EMPTY);
+                                    l_strDescription = l_strSymbol + " " + Convert.ToDateTime(ConvertToDate(l_nExpiryDate)).ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper() + " " + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btOptionType).Replace(TERMINAL_QUERY_MODULE_DEFAULT_OPTION_TYPE, TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY);
                                 else
-                                    l_strDescription = l_strSymbol + " " + Convert.ToDateTime(ConvertToDate(l_nExpiryDate)).ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper() + " " + LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_btOptionType).Replace(TERMINAL_QUERY_MODULE_DEFAULT_OPTION_TYPE, LorvaDex_Common.CCommonConstants.LORVADEX_STRING_EMPTY) + " " + Convert.ToDouble(l_nStrikePrice / TERMINAL_QUERY_MODULE_NUMBER_TEN_THOUSAND);
+                                    l_strDescription = l_strSymbol + " " + Convert.ToDateTime(ConvertToDate(l_nExpiryDate)).ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper() + " " + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btOptionType).Replace(TERMINAL_QUERY_MODULE_DEFAULT_OPTION_TYPE, TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY) + " " + Convert.ToDouble(l_nStrikePrice / TERMINAL_QUERY_MODULE_NUMBER_TEN_THOUSAND);
 
-                                LorvaDex_MCX_SE.CMCXSEDERVTouchlineDetail.CreateKey(m_nSegmentID, l_nInstrumentType, l_nMessageFTCode, l_nUnderlyingUniqueIdentifier, l_btOptionType, l_nExpiryDate, l_nStrikePrice, ref l_strReferenceNo);
+                                TickerPlant_MCX_SE.CMCXSEDERVTouchlineDetail.CreateKey(m_nSegmentID, l_nInstrumentType, l_nMessageFTCode, l_nUnderlyingUniqueIdentifier, l_btOptionType, l_nExpiryDate, l_nStrikePrice, ref l_strReferenceNo);
 
                                 // The MCX-SX derivative contract types are checked against the
                                 // same MCX-SX F&O condition list, using derivative-specific
@@ -552,8 +552,8 @@ namespace BraleVex
                                 l_nVolume = l_objLorvaDexQMMCXSEEQInfo.InfoFeedQMMCXSEEQRecordInfo.m_nVolume;
                                 l_nOpenInterest = l_objLorvaDexQMMCXSEEQInfo.InfoFeedQMMCXSEEQRecordInfo.m_nOpenInterest;
 
-                                l_strSymbol = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_btSymbol);
-                                l_strSeries = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_btSeries);
+                                l_strSymbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btSymbol);
+                                l_strSeries = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btSeries);
                                 l_strDescription = l_strSymbol + " " + l_strSeries;
 
                                 l_nRecordCnt = l_objLorvaDexQMMCXSEEQInfo.m_nNoOfRecords;
@@ -561,7 +561,7 @@ namespace BraleVex
 
                                 // MCX-SX equity always passes market type 2 into the reference
                                 // key.
-                                LorvaDex_MCX_SE.CMCXSEEQTouchlineDetail.CreateKey(m_nSegmentID, l_nInstrumentType, l_nMessageFTCode, l_btSeries, (Int16)2, ref l_strReferenceNo);
+                                TickerPlant_MCX_SE.CMCXSEEQTouchlineDetail.CreateKey(m_nSegmentID, l_nInstrumentType, l_nMessageFTCode, l_btSeries, (Int16)2, ref l_strReferenceNo);
                                 l_nContractType = 0;
                                 break;
 
@@ -595,13 +595,13 @@ namespace BraleVex
                                 l_nRecordCnt = l_objLorvaDexQMNCXFAOInfo.m_nNoOfRecords;
                                 l_nConditionMeetArray = l_objLorvaDexQMNCXFAOInfo.m_nConditionMeetArray;
                                 l_nContractType = l_objLorvaDexQMNCXFAOInfo.InfoFeedQMNCXFAORecordInfo.m_nContractType;
-                                l_strSymbol = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_btSymbol);
-                                l_strInstrument = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_btInstrument);
+                                l_strSymbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btSymbol);
+                                l_strInstrument = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btInstrument);
 
                                 if (l_nStrikePrice == 0)
-                                    l_strDescription = l_strSymbol + " " + Convert.ToDateTime(ConvertToDate(l_nExpiryDate)).ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper() + " " + LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_btOptionType).Replace(TERMINAL_QUERY_MODULE_DEFAULT_OPTION_TYPE, LorvaDex_Common.CCommonConstants.LORVADEX_STRING_EMPTY);
+                                    l_strDescription = l_strSymbol + " " + Convert.ToDateTime(ConvertToDate(l_nExpiryDate)).ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper() + " " + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btOptionType).Replace(TERMINAL_QUERY_MODULE_DEFAULT_OPTION_TYPE, TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY);
                                 else
-                                    l_strDescription = l_strSymbol + " " + Convert.ToDateTime(ConvertToDate(l_nExpiryDate)).ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper() + " " + LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_btOptionType).Replace(TERMINAL_QUERY_MODULE_DEFAULT_OPTION_TYPE, LorvaDex_Common.CCommonConstants.LORVADEX_STRING_EMPTY) + " " + Convert.ToDouble(l_nStrikePrice / 100);
+                                    l_strDescription = l_strSymbol + " " + Convert.ToDateTime(ConvertToDate(l_nExpiryDate)).ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper() + " " + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btOptionType).Replace(TERMINAL_QUERY_MODULE_DEFAULT_OPTION_TYPE, TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY) + " " + Convert.ToDouble(l_nStrikePrice / 100);
 
                                 CNCXFAOTouchlineDetail.CreateKey(m_nSegmentID, l_nInstrumentType, l_nMessageFTCode, l_btInstrument, l_nExpiryDate, l_nStrikePrice, l_btOptionType, ref l_strReferenceNo);
                                 if (l_nContractType == 1)
@@ -665,16 +665,16 @@ namespace BraleVex
                                 l_nRecordCnt = l_objLorvaDexQMFOREXSpotInfo.m_nNoOfRecords;
                                 l_nConditionMeetArray = l_objLorvaDexQMFOREXSpotInfo.m_nConditionMeetArray;
 
-                                l_strSource = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_btSource);
-                                l_strExchangeSymbol = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_btExchangeSymbol);
-                                l_strCompositeSymbol = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_btCompositeSymbol);
+                                l_strSource = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btSource);
+                                l_strExchangeSymbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btExchangeSymbol);
+                                l_strCompositeSymbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btCompositeSymbol);
 
                                 // FOREX has no separate symbol, so the composite symbol serves as
                                 // both the symbol and the description.
                                 l_strSymbol = l_strCompositeSymbol;
                                 l_strDescription = l_strCompositeSymbol;
 
-                                LorvaDex_TPContributors.CTPContributorsSpotScripDetail.CreateKey(m_nSegmentID, l_nInstrumentType, l_nMessageFTCode, l_btCompositeSymbol, ref l_strReferenceNo);
+                                TickerPlant_TPContributors.CTPContributorsSpotScripDetail.CreateKey(m_nSegmentID, l_nInstrumentType, l_nMessageFTCode, l_btCompositeSymbol, ref l_strReferenceNo);
                                 l_nContractType = 0;
                                 break;
 
@@ -714,13 +714,13 @@ namespace BraleVex
                                 l_nConditionMeetArray = l_objLorvaDexQMNCDEXFAOInfo.m_nConditionMeetArray;
                                 l_nContractType = l_objLorvaDexQMNCDEXFAOInfo.InfoFeedQMNCDEXFAORecordInfo.m_nContractType;
 
-                                l_strSymbol = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_btSymbol);
-                                l_strInstrument = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_btInstrument);
+                                l_strSymbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btSymbol);
+                                l_strInstrument = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btInstrument);
 
                                 if (l_nStrikePrice == 0)
-                                    l_strDescription = l_strSymbol + " " + Convert.ToDateTime(ConvertToDate(l_nExpiryDate)).ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper() + " " + LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_btOptionType).Replace(TERMINAL_QUERY_MODULE_DEFAULT_OPTION_TYPE, LorvaDex_Common.CCommonConstants.LORVADEX_STRING_EMPTY);
+                                    l_strDescription = l_strSymbol + " " + Convert.ToDateTime(ConvertToDate(l_nExpiryDate)).ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper() + " " + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btOptionType).Replace(TERMINAL_QUERY_MODULE_DEFAULT_OPTION_TYPE, TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY);
                                 else
-                                    l_strDescription = l_strSymbol + " " + Convert.ToDateTime(ConvertToDate(l_nExpiryDate)).ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper() + " " + LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_btOptionType).Replace(TERMINAL_QUERY_MODULE_DEFAULT_OPTION_TYPE, LorvaDex_Common.CCommonConstants.LORVADEX_STRING_EMPTY) + " " + Convert.ToDouble(l_nStrikePrice / 100);
+                                    l_strDescription = l_strSymbol + " " + Convert.ToDateTime(ConvertToDate(l_nExpiryDate)).ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper() + " " + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btOptionType).Replace(TERMINAL_QUERY_MODULE_DEFAULT_OPTION_TYPE, TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY) + " " + Convert.ToDouble(l_nStrikePrice / 100);
 
 
                                 CNCDEXFAOTouchlineDetail.CreateKey(m_nSegmentID, l_nInstrumentType, l_nMessageFTCode, l_btInstrument, l_nExpiryDate, l_nStrikePrice, l_btOptionType, l_btMarketType, l_btSymbol, ref l_strReferenceNo);
@@ -792,7 +792,7 @@ namespace BraleVex
                 ResetHashValues();
 
                 Int32 l_nID = 0;
-                String l_strIndicatorDetail = LorvaDex_Common.CCommonConstants.LORVADEX_STRING_EMPTY;
+                String l_strIndicatorDetail = TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY;
 
                 // A new paint hash for each message. UpdateHashValues fills it with one entry per
                 // strategy expression and its status.
@@ -808,7 +808,7 @@ namespace BraleVex
 
                     // An ID that is not in m_objReferenceHash gives an empty string and is
                     // skipped, so conditions from other trackers are ignored.
-                    if (l_strIndicatorDetail == LorvaDex_Common.CCommonConstants.LORVADEX_STRING_EMPTY)
+                    if (l_strIndicatorDetail == TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY)
                     {
                         continue;
                     }
@@ -851,7 +851,7 @@ namespace BraleVex
                             // is not in use.
                             l_bFilterBy = true;
 
-                            if (m_nFilterExchangeID != LorvaDex_Common.CCommonConstants.LORVADEX_INT_ZERO)
+                            if (m_nFilterExchangeID != TickerPlant_Common.CCommonConstants.LORVADEX_INT_ZERO)
                             {
                                 if (m_nFilterExchangeID != m_nSegmentID)
                                 {
@@ -859,7 +859,7 @@ namespace BraleVex
                                 }
                             }
 
-                            if (m_nFilterInstType != LorvaDex_Common.CCommonConstants.LORVADEX_INT_ZERO)
+                            if (m_nFilterInstType != TickerPlant_Common.CCommonConstants.LORVADEX_INT_ZERO)
                             {
                                 if (m_nFilterInstType != l_nInstrumentType)
                                 {
@@ -870,7 +870,7 @@ namespace BraleVex
                             // When an NSE F&O contract filter is set, every row from another
                             // exchange has an empty contract label and is filtered out. The same
                             // holds for the three contract filters that follow.
-                            if (m_strNSEFAOFilterCondition != LorvaDex_Common.CCommonConstants.LORVADEX_STRING_EMPTY)
+                            if (m_strNSEFAOFilterCondition != TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY)
                             {
                                 if (m_strNSEFAOFilterCondition != l_strNSEFAOContractType)
                                 {
@@ -878,7 +878,7 @@ namespace BraleVex
                                 }
                             }
 
-                            if (m_strMCXSEFAOFilterCondition != LorvaDex_Common.CCommonConstants.LORVADEX_STRING_EMPTY)
+                            if (m_strMCXSEFAOFilterCondition != TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY)
                             {
                                 if (m_strMCXSEFAOFilterCondition != l_strMCXSEFAOContractType)
                                 {
@@ -886,7 +886,7 @@ namespace BraleVex
                                 }
                             }
 
-                            if (m_strNCXFAOFilterCondition != LorvaDex_Common.CCommonConstants.LORVADEX_STRING_EMPTY)
+                            if (m_strNCXFAOFilterCondition != TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY)
                             {
                                 if (m_strNCXFAOFilterCondition != l_strNCXFAOContractType)
                                 {
@@ -894,7 +894,7 @@ namespace BraleVex
                                 }
                             }
 
-                            if (m_strNCDEXFAOFilterCondition != LorvaDex_Common.CCommonConstants.LORVADEX_STRING_EMPTY)
+                            if (m_strNCDEXFAOFilterCondition != TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY)
                             {
                                 if (m_strNCDEXFAOFilterCondition != l_strNCDEXFAOContractType)
                                 {
@@ -913,10 +913,10 @@ namespace BraleVex
                             l_objTerminalDataRow[TERMINAL_COLUMN_EXPRESSION_CHANGE_NAME] = l_objDicEntry.Key;
                             // A zero close price leaves the display column blank, while the sort
                             // column gets 0.
-                            if (l_nClosePrice == LorvaDex_Common.CCommonConstants.LORVADEX_INT_ZERO)
+                            if (l_nClosePrice == TickerPlant_Common.CCommonConstants.LORVADEX_INT_ZERO)
                             {
                                 l_objTerminalDataRow["nLTP"] = System.DBNull.Value;
-                                l_objTerminalDataRow[TERMINAL_COLUMN_LTP_NAME] = LorvaDex_Common.CCommonConstants.LORVADEX_INT_ZERO;
+                                l_objTerminalDataRow[TERMINAL_COLUMN_LTP_NAME] = TickerPlant_Common.CCommonConstants.LORVADEX_INT_ZERO;
                             }
                             else
                             {
@@ -965,7 +965,7 @@ namespace BraleVex
 
                             #region "APPLY FILTER"
 
-                            if (m_strFilterSymbol != LorvaDex_Common.CCommonConstants.LORVADEX_STRING_EMPTY)
+                            if (m_strFilterSymbol != TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY)
                             {
                                 if (m_strFilterSymbol != l_strSymbol)
                                 {
@@ -973,7 +973,7 @@ namespace BraleVex
                                 }
                             }
 
-                            if (m_strFilterStrategy != LorvaDex_Common.CCommonConstants.LORVADEX_STRING_EMPTY)
+                            if (m_strFilterStrategy != TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY)
                             {
                                 if (m_strFilterStrategy != l_strStrategy)
                                 {
@@ -981,7 +981,7 @@ namespace BraleVex
                                 }
                             }
 
-                            if (m_strFilterMessage != LorvaDex_Common.CCommonConstants.LORVADEX_STRING_EMPTY)
+                            if (m_strFilterMessage != TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY)
                             {
                                 if (m_strFilterMessage != l_strMessage)
                                 {
@@ -989,7 +989,7 @@ namespace BraleVex
                                 }
                             }
 
-                            if (m_strFilterInstrument != LorvaDex_Common.CCommonConstants.LORVADEX_STRING_EMPTY)
+                            if (m_strFilterInstrument != TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY)
                             {
                                 if (m_strFilterInstrument != l_strInstrument)
                                 {
@@ -997,7 +997,7 @@ namespace BraleVex
                                 }
                             }
 
-                            if (m_strFilterOptionType != LorvaDex_Common.CCommonConstants.LORVADEX_STRING_EMPTY)
+                            if (m_strFilterOptionType != TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY)
                             {
                                 if (m_strFilterOptionType != l_strOptionType)
                                 {
@@ -1007,7 +1007,7 @@ namespace BraleVex
 
                             // The volume filter is a minimum. For example, a filter of 500 hides
                             // rows with a volume of 499.
-                            if (m_nFilterVolume != LorvaDex_Common.CCommonConstants.LORVADEX_INT_ZERO)
+                            if (m_nFilterVolume != TickerPlant_Common.CCommonConstants.LORVADEX_INT_ZERO)
                             {
                                 if (m_nFilterVolume > l_nVolume)
                                 {
@@ -1034,7 +1034,7 @@ namespace BraleVex
                             }
 
                             // A zero volume is shown as blank rather than 0.
-                            if (l_nVolume == LorvaDex_Common.CCommonConstants.LORVADEX_INT_ZERO)
+                            if (l_nVolume == TickerPlant_Common.CCommonConstants.LORVADEX_INT_ZERO)
                             {
                                 l_objTerminalDataRow["Volume"] = System.DBNull.Value;
                             }
@@ -1167,7 +1167,7 @@ namespace BraleVex
                             DateTime l_strDayTime = Convert.ToDateTime("01/01/1980");
                             l_strDayTime = l_strDayTime.AddSeconds(l_nExpiryDate);
                             String TradeDate = l_strDayTime.Date.ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper();
-                            String strSeriesForExplorer = LorvaDex_Common.CCommonConstants.LORVADEX_STRING_EMPTY;
+                            String strSeriesForExplorer = TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY;
                             switch (m_nSegmentID)
                             {
                                 case 3:
@@ -1191,7 +1191,7 @@ namespace BraleVex
                                             }
                                             else if (l_nContractType == 3)
                                             {
-                                                strSeriesForExplorer = TradeDate + " " + strStrikePrice + " " + l_strOptionType.Replace(TERMINAL_QUERY_MODULE_DEFAULT_OPTION_TYPE, LorvaDex_Common.CCommonConstants.LORVADEX_STRING_EMPTY);
+                                                strSeriesForExplorer = TradeDate + " " + strStrikePrice + " " + l_strOptionType.Replace(TERMINAL_QUERY_MODULE_DEFAULT_OPTION_TYPE, TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY);
                                             }
                                             else
                                             {
@@ -1278,7 +1278,7 @@ namespace BraleVex
                                 m_objDataSetBkp.Tables[0].Rows.RemoveAt(TERMINAL_QUERY_MODULE_REMOVE_RECORD_IN_DATASET);
                             }
 
-                            m_objDataSetBkp.Tables[0].Rows.InsertAt(l_objDataRowBkp, LorvaDex_Common.CCommonConstants.LORVADEX_INT_ZERO);
+                            m_objDataSetBkp.Tables[0].Rows.InsertAt(l_objDataRowBkp, TickerPlant_Common.CCommonConstants.LORVADEX_INT_ZERO);
 
                             if (m_bIsFilterApply)
                             {
@@ -1291,7 +1291,7 @@ namespace BraleVex
                                         m_objDataSet.Tables[0].Rows.RemoveAt(TERMINAL_QUERY_MODULE_REMOVE_RECORD_INDEX);
                                     }
 
-                                    m_objDataSet.Tables[0].Rows.InsertAt(l_objTerminalDataRow, LorvaDex_Common.CCommonConstants.LORVADEX_INT_ZERO);
+                                    m_objDataSet.Tables[0].Rows.InsertAt(l_objTerminalDataRow, TickerPlant_Common.CCommonConstants.LORVADEX_INT_ZERO);
                                 }
                             }
                             else
@@ -1301,7 +1301,7 @@ namespace BraleVex
                                     m_objDataSet.Tables[0].Rows.RemoveAt(TERMINAL_QUERY_MODULE_REMOVE_RECORD_INDEX);
                                 }
 
-                                m_objDataSet.Tables[0].Rows.InsertAt(l_objTerminalDataRow, LorvaDex_Common.CCommonConstants.LORVADEX_INT_ZERO);
+                                m_objDataSet.Tables[0].Rows.InsertAt(l_objTerminalDataRow, TickerPlant_Common.CCommonConstants.LORVADEX_INT_ZERO);
                             }
 
                             Int32 l_nRecordCount = 0;
@@ -1317,7 +1317,7 @@ namespace BraleVex
                                         m_objFilterDataSet.Tables[0].Rows.RemoveAt(TERMINAL_QUERY_MODULE_REMOVE_RECORD_IN_DATASET);
                                     }
 
-                                    m_objFilterDataSet.Tables[0].Rows.InsertAt(l_objFilterDataRow, LorvaDex_Common.CCommonConstants.LORVADEX_INT_ZERO);
+                                    m_objFilterDataSet.Tables[0].Rows.InsertAt(l_objFilterDataRow, TickerPlant_Common.CCommonConstants.LORVADEX_INT_ZERO);
                                 }
 
                                 l_nRecordCount = m_objFilterDataSet.Tables[0].Rows.Count;
@@ -1352,7 +1352,7 @@ namespace BraleVex
 
                             // The message colour is only set on the top grid row, and only while
                             // the first page is shown.
-                            if (base.CurrentPage == (int)LorvaDex_Common.CCommonConstants.TERMINAL_PAGING.FIRST)
+                            if (base.CurrentPage == (int)TickerPlant_Common.CCommonConstants.TERMINAL_PAGING.FIRST)
                             {
                                 if (m_dgvGridView.Columns.Contains("sMessage") == true)
                                 {
@@ -1360,7 +1360,7 @@ namespace BraleVex
                                     {
                                         if (m_dgvGridView.CurrentRow.Index > -1)
                                         {
-                                            if (l_strColor != LorvaDex_Common.CCommonConstants.LORVADEX_STRING_EMPTY)
+                                            if (l_strColor != TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY)
                                             {
                                                 m_dgvGridView["sMessage", 0].Style.ForeColor = GetColor(l_strColor);
                                             }
@@ -1380,7 +1380,7 @@ namespace BraleVex
                             if (m_bIsFilterApply)
                             {
                                 // No filtered row yet, so the title has no time part.
-                                if (m_strFilterLUT == LorvaDex_Common.CCommonConstants.LORVADEX_STRING_EMPTY)
+                                if (m_strFilterLUT == TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY)
                                 {
                                     if (this.IsTitleVisible)
                                     {
@@ -1396,7 +1396,7 @@ namespace BraleVex
                                         // An offset of zero means local exchange time, so the IST
                                         // suffix is appended. Tag always gets the same text, even
                                         // when the title is hidden.
-                                        if (LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == CCommonConstants.LORVADEX_INT_ZERO)
+                                        if (TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == CCommonConstants.LORVADEX_INT_ZERO)
                                         {
                                             this.Text = TERMINAL_QUERY_MODULE_TITLE_TAG_WITH_LUT + m_strLastUpdateTimeTitle + TERMINAL_QUERY_MODULE_IST;
                                         }
@@ -1405,7 +1405,7 @@ namespace BraleVex
                                             this.Text = TERMINAL_QUERY_MODULE_TITLE_TAG_WITH_LUT + m_strLastUpdateTimeTitle;
                                         }
                                     }
-                                    if (LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == CCommonConstants.LORVADEX_INT_ZERO)
+                                    if (TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == CCommonConstants.LORVADEX_INT_ZERO)
                                     {
                                         this.Tag = TERMINAL_QUERY_MODULE_TITLE_TAG_WITH_LUT + m_strLastUpdateTimeTitle + TERMINAL_QUERY_MODULE_IST;
                                     }
@@ -1419,7 +1419,7 @@ namespace BraleVex
                             {
                                 if (this.IsTitleVisible)
                                 {
-                                    if (LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == CCommonConstants.LORVADEX_INT_ZERO)
+                                    if (TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == CCommonConstants.LORVADEX_INT_ZERO)
                                     {
                                         this.Text = TERMINAL_QUERY_MODULE_TITLE_TAG_WITH_LUT + m_strLastUpdateTimeTitle + TERMINAL_QUERY_MODULE_IST;
                                     }
@@ -1428,7 +1428,7 @@ namespace BraleVex
                                         this.Text = TERMINAL_QUERY_MODULE_TITLE_TAG_WITH_LUT + m_strLastUpdateTimeTitle;
                                     }
                                 }
-                                if (LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == CCommonConstants.LORVADEX_INT_ZERO)
+                                if (TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == CCommonConstants.LORVADEX_INT_ZERO)
                                 {
                                     this.Tag = TERMINAL_QUERY_MODULE_TITLE_TAG_WITH_LUT + m_strLastUpdateTimeTitle + TERMINAL_QUERY_MODULE_IST;
                                 }
@@ -1449,18 +1449,18 @@ namespace BraleVex
                                 {
                                     if (m_bAlwaysOnTopFlag)
                                     {
-                                        if (base.CurrentPage == (int)LorvaDex_Common.CCommonConstants.TERMINAL_PAGING.FIRST)
+                                        if (base.CurrentPage == (int)TickerPlant_Common.CCommonConstants.TERMINAL_PAGING.FIRST)
                                         {
                                             if (-1 != m_nColumnCount)
                                             {
-                                                if (m_dgvGridView.Rows.Count > LorvaDex_Common.CCommonConstants.LORVADEX_INT_ZERO)
+                                                if (m_dgvGridView.Rows.Count > TickerPlant_Common.CCommonConstants.LORVADEX_INT_ZERO)
                                                 {
                                                     if (m_dgvGridView.CurrentCell != null)
                                                     {
                                                         if (m_dgvGridView.ColumnCount > m_nColumnCount)
                                                         {
-                                                            m_dgvGridView.CurrentCell = m_dgvGridView[m_nColumnCount, LorvaDex_Common.CCommonConstants.LORVADEX_INT_ZERO];
-                                                            m_dgvGridView.Rows[LorvaDex_Common.CCommonConstants.LORVADEX_INT_ZERO].Cells[m_nColumnCount].Selected = false;
+                                                            m_dgvGridView.CurrentCell = m_dgvGridView[m_nColumnCount, TickerPlant_Common.CCommonConstants.LORVADEX_INT_ZERO];
+                                                            m_dgvGridView.Rows[TickerPlant_Common.CCommonConstants.LORVADEX_INT_ZERO].Cells[m_nColumnCount].Selected = false;
                                                         }
                                                     }
                                                 }
@@ -1473,18 +1473,18 @@ namespace BraleVex
                             {
                                 if (m_bAlwaysOnTopFlag)
                                 {
-                                    if (base.CurrentPage == (int)LorvaDex_Common.CCommonConstants.TERMINAL_PAGING.FIRST)
+                                    if (base.CurrentPage == (int)TickerPlant_Common.CCommonConstants.TERMINAL_PAGING.FIRST)
                                     {
                                         if (-1 != m_nColumnCount)
                                         {
-                                            if (m_dgvGridView.Rows.Count > LorvaDex_Common.CCommonConstants.LORVADEX_INT_ZERO)
+                                            if (m_dgvGridView.Rows.Count > TickerPlant_Common.CCommonConstants.LORVADEX_INT_ZERO)
                                             {
                                                 if (m_dgvGridView.CurrentCell != null)
                                                 {
                                                     if (m_dgvGridView.ColumnCount > m_nColumnCount)
                                                     {
-                                                        m_dgvGridView.CurrentCell = m_dgvGridView[m_nColumnCount, LorvaDex_Common.CCommonConstants.LORVADEX_INT_ZERO];
-                                                        m_dgvGridView.Rows[LorvaDex_Common.CCommonConstants.LORVADEX_INT_ZERO].Cells[m_nColumnCount].Selected = false;
+                                                        m_dgvGridView.CurrentCell = m_dgvGridView[m_nColumnCount, TickerPlant_Common.CCommonConstants.LORVADEX_INT_ZERO];
+                                                        m_dgvGridView.Rows[TickerPlant_Common.CCommonConstants.LORVADEX_INT_ZERO].Cells[m_nColumnCount].Selected = false;
                                                     }
                                                 }
                                             }
@@ -1501,7 +1501,7 @@ namespace BraleVex
             catch (Exception ex)
             {
                 // Logged and swallowed, so the caller always receives 0.
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmQueryModuleOutput", "ProcessMessage()", ex.Message, (short)LorvaDex_Common.CErrorLog.ErrorCode.EXCEPTION_OCCURED);
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmQueryModuleOutput", "ProcessMessage()", ex.Message, (short)TickerPlant_Common.CErrorLog.ErrorCode.EXCEPTION_OCCURED);
             }
 
             return 0;

@@ -3,10 +3,10 @@ using System.Collections;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 
-namespace BraleVex
+namespace TickerPlant_QueryModule
 {
     public partial class CFrmStrategyBuilder : frmUIBase
     {

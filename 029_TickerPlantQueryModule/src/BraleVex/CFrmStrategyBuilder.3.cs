@@ -3,23 +3,23 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
-using LorvaDex_UI;
+using TickerPlant_UI;
 using System.Xml;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
 #if (MCX || NCDEX)
-using LorvaDex_MCX;
+using TickerPlant_MCX;
 #elif (BSE)
-using LorvaDex_BSE;
+using TickerPlant_BSE;
 #elif (NSE)
-using LorvaDex_NSE;
-using LorvaDex_MCX_SX;
+using TickerPlant_NSE;
+using TickerPlant_MCX_SE;
 #elif (NCX)
-using LorvaDex_NCX;
-using LorvaDex_TPContributors;
+using TickerPlant_NCX;
+using TickerPlant_TPContributors;
 #endif
 
-namespace BraleVex
+namespace TickerPlant_QueryModule
 {
     public partial class CFrmStrategyBuilder : frmUIBase
     {

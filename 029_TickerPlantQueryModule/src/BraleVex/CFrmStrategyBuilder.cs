@@ -1,21 +1,21 @@
 using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
-using LorvaDex_UI;
+using TickerPlant_UI;
 using FennoRel;
-using LorvaDex_Common;
-using LorvaDex_TPContributors;
-using LorvaDex_MCX;
-using LorvaDex_NSE;
-using LorvaDex_BSE;
-using LorvaDex_MCX_SX;
-using LorvaDex_NCDEX;
-using LorvaDex_NCX;
+using TickerPlant_Common;
+using TickerPlant_TPContributors;
+using TickerPlant_MCX;
+using TickerPlant_NSE;
+using TickerPlant_BSE;
+using TickerPlant_MCX_SE;
+using TickerPlant_NCDEX;
+using TickerPlant_NCX;
 
 
-namespace BraleVex
+namespace TickerPlant_QueryModule
 {
-    public partial class CFrmStrategyBuilder : LorvaDex_UI.frmUIBase
+    public partial class CFrmStrategyBuilder : TickerPlant_UI.frmUIBase
     {
         /// <summary>
         /// The global:: prefix resolves the name from the root namespace, so a nested namespace or
@@ -181,7 +181,7 @@ namespace BraleVex
         /// box, even for fields with similar names. Keep each declared type the same as the
         /// instance created for it, or the assignment will not compile.
         /// </summary>
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxVolumePercentZ;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxVolumePercentZ;
 
         private global::FennoRel.CLorvaDexTextBoxNumeric m_TextBoxVolumePeriodX;
 
@@ -289,15 +289,15 @@ namespace BraleVex
 
         private System.Windows.Forms.Label m_LabelVolumeDisplay;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxReportMovAvgPercentageZ;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxReportMovAvgPercentageZ;
 
         private System.Windows.Forms.Label m_LabelReportMovAvgPercentage;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxReportPriceQueryPercentZ;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxReportPriceQueryPercentZ;
 
         private System.Windows.Forms.Label m_LabelReportPriceQueryPercent;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxReportVolumePercentZ;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxReportVolumePercentZ;
 
         private System.Windows.Forms.Label m_LabelReportVolumePercent;
 
@@ -345,7 +345,7 @@ namespace BraleVex
 
         private System.Windows.Forms.Label m_LabelADXNoOfBars;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxCCIValue;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxCCIValue;
 
         private global::FennoRel.CLorvaDexTextBoxNumeric m_TextBoxWilliamsNoOfBars;
 
@@ -363,7 +363,7 @@ namespace BraleVex
 
         private System.Windows.Forms.Label m_LabelReportSuperTrendPeriod;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxReportSuperTrendPercentZ;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxReportSuperTrendPercentZ;
 
         private System.Windows.Forms.Label m_LabelReportSuperTrendPercentage;
 
@@ -375,7 +375,7 @@ namespace BraleVex
 
         private System.Windows.Forms.ComboBox m_ComboBoxReportSuperTrendMultiplier;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxWilliamsValue;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxWilliamsValue;
 
         private global::FennoRel.CLorvaDexTextBoxNumeric m_TextBoxParaSARNoOfBars;
 
@@ -397,7 +397,7 @@ namespace BraleVex
 
         private System.Windows.Forms.Label m_LabelReportPivotPointFormulaType;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxReportPivotPointPercentageZ;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxReportPivotPointPercentageZ;
 
         private System.Windows.Forms.Label m_LabelReportPivotPointPercentage;
 
@@ -421,7 +421,7 @@ namespace BraleVex
 
         private System.Windows.Forms.Label m_LabelReportRSIMovAvg;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxReportRSIPercentageZ;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxReportRSIPercentageZ;
 
         private global::FennoRel.CLorvaDexTextBoxNumeric m_TextBoxReportRSIMovAvgPeriod;
 
@@ -463,7 +463,7 @@ namespace BraleVex
 
         private System.Windows.Forms.Label m_LabelReportMACDLongTerm;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxReportMACDPercentageZ;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxReportMACDPercentageZ;
 
         private System.Windows.Forms.Label m_LabelReportMACDPercentage;
 
@@ -483,7 +483,7 @@ namespace BraleVex
 
         private System.Windows.Forms.Label m_LabelPVTNoOfBars;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxPVTPercentageZ;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxPVTPercentageZ;
 
         private System.Windows.Forms.Label m_LabelPVTPercentage;
 
@@ -536,13 +536,13 @@ namespace BraleVex
 
         private System.Windows.Forms.Panel m_PanelReportADX;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxReportADXValue;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxReportADXValue;
 
         private System.Windows.Forms.Label m_LabelReportADXValue;
 
         private System.Windows.Forms.ComboBox m_ComboBoxReportADXConditions;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxReportADXPercentageZ;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxReportADXPercentageZ;
 
         private global::FennoRel.CLorvaDexTextBoxNumeric m_TextBoxReportADXPeriod;
 
@@ -558,7 +558,7 @@ namespace BraleVex
 
         private System.Windows.Forms.Label m_LabelReportParaSARMaxAcc;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxReportParaSARAccStep;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxReportParaSARAccStep;
 
         private System.Windows.Forms.Label m_LabelReportParaSARAccStep;
 
@@ -582,13 +582,13 @@ namespace BraleVex
 
         private System.Windows.Forms.Panel m_PanelReportStockScreener;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxReportStockScreenerMin;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxReportStockScreenerMin;
 
         private System.Windows.Forms.Label m_LabelReportStockScreenerMin;
 
         private System.Windows.Forms.ComboBox m_ComboBoxReportStockScreenerConditions;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxReportStockScreenerMax;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxReportStockScreenerMax;
 
         private System.Windows.Forms.Label m_LabelReportStockScreenerMax;
 
@@ -792,7 +792,7 @@ namespace BraleVex
 
         private System.Windows.Forms.Label m_labelReportDataFreq;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxReportDEMAPercentZ;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxReportDEMAPercentZ;
 
         private System.Windows.Forms.Label m_labelReportDEMAPercentZ;
 
@@ -834,7 +834,7 @@ namespace BraleVex
 
         private System.Windows.Forms.Label m_labelReportTEMADataFreq;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxReportTEMAPercentZ;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxReportTEMAPercentZ;
 
         private System.Windows.Forms.Label m_labelReportTEMAPercentZ;
 
@@ -998,7 +998,7 @@ namespace BraleVex
 
         private System.Windows.Forms.Panel m_PanelAROON;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxAROONStrongZone;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxAROONStrongZone;
 
         private System.Windows.Forms.Label m_LabelAROONOBOSZone;
 
@@ -1060,7 +1060,7 @@ namespace BraleVex
 
         private System.Windows.Forms.ComboBox m_ComboBoxReportAROONConditions;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxReportAROONValue;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxReportAROONValue;
 
         private System.Windows.Forms.Label m_LabelAROONNoOfBars;
 
@@ -1114,11 +1114,11 @@ namespace BraleVex
 
         private System.Windows.Forms.Panel m_PanelReportCCI;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxReportCCIOBZone;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxReportCCIOBZone;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxReportCCIOverSoldZone;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxReportCCIOverSoldZone;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxReportCCIValue;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxReportCCIValue;
 
         private System.Windows.Forms.Label m_LabelReportCCIOBOSZone;
 
@@ -1126,7 +1126,7 @@ namespace BraleVex
 
         private System.Windows.Forms.Label m_LabelReportCCIMovAvg;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxReportCCIZIndex;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxReportCCIZIndex;
 
         private global::FennoRel.CLorvaDexTextBoxNumeric m_TextBoxReportCCIMovingAvg;
 
@@ -1182,7 +1182,7 @@ namespace BraleVex
 
         private System.Windows.Forms.Panel m_PanelReportROC;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxReportROCValue;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxReportROCValue;
 
         private System.Windows.Forms.Label m_LabelReportROCValue;
 
@@ -1214,15 +1214,15 @@ namespace BraleVex
 
         private System.Windows.Forms.Panel m_PanelReportWPC;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxReportWPCOBZone;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxReportWPCOBZone;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxReportWPCOverSoldZone;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxReportWPCOverSoldZone;
 
         /// <summary>
         /// This strike-price box is declared next to the report WPC zone fields and is grouped with
         /// them.
         /// </summary>
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice cLorvaDexTextBoxStrikePrice3;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice cLorvaDexTextBoxStrikePrice3;
 
         private System.Windows.Forms.Label m_LabelReportWPCOBOSZone;
 
@@ -1230,7 +1230,7 @@ namespace BraleVex
 
         private System.Windows.Forms.Label m_LabelReportWPCMovAvg;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxReportWPCZIndex;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxReportWPCZIndex;
 
         private global::FennoRel.CLorvaDexTextBoxNumeric m_TextBoxReportWPCMovingAvg;
 
@@ -1252,7 +1252,7 @@ namespace BraleVex
 
         private System.Windows.Forms.ComboBox m_ComboBoxReportWPCFieldType;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxReportWPCValue;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxReportWPCValue;
 
         private System.Windows.Forms.Panel m_PanelReportBollinger;
 
@@ -1292,7 +1292,7 @@ namespace BraleVex
 
         private global::FennoRel.CLorvaDexTextBoxNumeric m_TextBoxCMOOBZone;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxCMOOSZone;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxCMOOSZone;
 
         private System.Windows.Forms.Label m_LabelCMOOBZone;
 
@@ -1370,7 +1370,7 @@ namespace BraleVex
 
         private System.Windows.Forms.Label m_LabelReportCMFMovAvg;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxReportCMFPercentageZ;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxReportCMFPercentageZ;
 
         private global::FennoRel.CLorvaDexTextBoxNumeric m_TextBoxReportCMFMovAvgPeriod;
 
@@ -1456,7 +1456,7 @@ namespace BraleVex
 
         private global::FennoRel.CLorvaDexTextBoxNumeric m_Period2Textbox;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxN2Value;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxN2Value;
 
         /// <summary>
         /// This check box belongs to the Bollinger controls and is the only check box in that
@@ -1550,15 +1550,15 @@ namespace BraleVex
 
         private System.Windows.Forms.Panel m_PanelParabolicSAR;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxParaSARMaxAcc;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxParaSARMaxAcc;
 
         private System.Windows.Forms.Label m_LabelParaSARMaxAcc;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxParaSARAccStep;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxParaSARAccStep;
 
         private System.Windows.Forms.Label m_LabelParaSARAccStep;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxParaSARMinAcc;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxParaSARMinAcc;
 
         private System.Windows.Forms.Label m_LabelParaSARMinAcc;
 
@@ -1578,7 +1578,7 @@ namespace BraleVex
 
         private System.Windows.Forms.Panel m_PanelSuperTrend;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxSuperTrendMultiplier;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxSuperTrendMultiplier;
 
         private System.Windows.Forms.Label m_LabelSuperTrendMultiplier;
 
@@ -1664,7 +1664,7 @@ namespace BraleVex
 
         private System.Windows.Forms.Label m_LabelROCFieldType;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxROCValue;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxROCValue;
 
         private System.Windows.Forms.Label m_LabelROCValue;
 
@@ -1686,7 +1686,7 @@ namespace BraleVex
 
         private System.Windows.Forms.Label m_LabelStochasticMovAvg;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxStochasticPercentageZ;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxStochasticPercentageZ;
 
         private global::FennoRel.CLorvaDexTextBoxNumeric m_TextBoxStochasticMovAvgPeriod;
 
@@ -1710,9 +1710,9 @@ namespace BraleVex
 
         private System.Windows.Forms.Panel m_PanelCCI;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxCCIOverSoldZone;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxCCIOverSoldZone;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxCCIOverBoughtZone;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxCCIOverBoughtZone;
 
         private System.Windows.Forms.Label m_LabelCCIOBOSZone;
 
@@ -1740,7 +1740,7 @@ namespace BraleVex
 
         private System.Windows.Forms.Panel m_PanelTRIX;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxTRIXValue;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxTRIXValue;
 
         private System.Windows.Forms.Label m_LabelTRIXValue;
 
@@ -1838,7 +1838,7 @@ namespace BraleVex
 
         private System.Windows.Forms.Panel m_PanelKeltner;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxKeltnerFactor;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxKeltnerFactor;
 
         private System.Windows.Forms.Label m_LabelKeltnerFactor;
 
@@ -1846,7 +1846,7 @@ namespace BraleVex
 
         private System.Windows.Forms.Label m_LabelKeltnerPeriod;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxKeltnerPercentageZ;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxKeltnerPercentageZ;
 
         private System.Windows.Forms.Label m_LabelKeltnerPercentage;
 
@@ -1868,7 +1868,7 @@ namespace BraleVex
 
         private System.Windows.Forms.Label m_LabelPriceQueryPeriod;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxPriceQueryPercentageZ;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxPriceQueryPercentageZ;
 
         private System.Windows.Forms.Label m_LabelPriceQueryPercentage;
 
@@ -1890,7 +1890,7 @@ namespace BraleVex
 
         private System.Windows.Forms.Panel m_PanelOI;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxOIPercentZ;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxOIPercentZ;
 
         private global::FennoRel.CLorvaDexTextBoxNumeric m_TextBoxOIPeriodX;
 
@@ -1944,7 +1944,7 @@ namespace BraleVex
 
         private System.Windows.Forms.Label m_LabelADXMovAvg;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxADXPercentageZ;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxADXPercentageZ;
 
         private global::FennoRel.CLorvaDexTextBoxNumeric m_TextBoxADXMovAvgPeriod;
 
@@ -1970,9 +1970,9 @@ namespace BraleVex
 
         private System.Windows.Forms.Panel m_PanelWilliams;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxWilliamsOverSoldZone;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxWilliamsOverSoldZone;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxWilliamsOverBoughtZone;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxWilliamsOverBoughtZone;
 
         private System.Windows.Forms.Label m_LabelWilliamsOBOSZone;
 
@@ -1980,7 +1980,7 @@ namespace BraleVex
 
         private System.Windows.Forms.Label m_LabelWilliamsMovAvg;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxWilliamsPercentageZ;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxWilliamsPercentageZ;
 
         private global::FennoRel.CLorvaDexTextBoxNumeric m_TextBoxWilliamsMovAvgPeriod;
 
@@ -2004,7 +2004,7 @@ namespace BraleVex
 
         private System.Windows.Forms.RadioButton m_RBWilliamsRealTime;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxADXValue;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxADXValue;
 
         private System.Windows.Forms.Label m_LabelADXValue;
 
@@ -2018,7 +2018,7 @@ namespace BraleVex
 
         private System.Windows.Forms.Label m_LabelPivotPointFormulaType;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxPivotPointPercentageZ;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxPivotPointPercentageZ;
 
         private System.Windows.Forms.Label m_LabelPivotPointPercentage;
 
@@ -2042,7 +2042,7 @@ namespace BraleVex
 
         private System.Windows.Forms.Label m_LabelSwingPercent;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxSwingPercentageZ;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxSwingPercentageZ;
 
         private System.Windows.Forms.Label m_LabelSwingPercentage;
 
@@ -2080,7 +2080,7 @@ namespace BraleVex
 
         private global::FennoRel.CLorvaDexTextBoxNumeric m_TextBoxZPercentPowerTrade;
 
-        private global::FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxSwingPercent;
+        private global::FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxSwingPercent;
 
         /// <summary>
         /// The offset label and two offset boxes are declared without the global:: prefix, unlike

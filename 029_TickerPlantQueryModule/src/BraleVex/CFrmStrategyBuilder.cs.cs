@@ -1,11 +1,11 @@
 using System.Drawing;
 using System.Windows.Forms;
-using LorvaDex_UI;
+using TickerPlant_UI;
 using FennoRel;
 using FennoRel.Querying;
 using CommonUtilites;
 
-namespace BraleVex
+namespace TickerPlant_QueryModule
 {
     public partial class CFrmStrategyBuilder : frmUIBase
     {

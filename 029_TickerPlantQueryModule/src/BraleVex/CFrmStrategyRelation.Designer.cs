@@ -1,4 +1,4 @@
-namespace BraleVex
+namespace TickerPlant_QueryModule
 {
     partial class CFrmStrategyRelation
     {
@@ -28,7 +28,7 @@ namespace BraleVex
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(BraleVex.CFrmStrategyRelation));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TickerPlant_QueryModule.CFrmStrategyRelation));
             this.m_PanelBody = new System.Windows.Forms.Panel();
             this.m_LabelStrategyName = new System.Windows.Forms.Label();
             this.m_TextBoxRelations = new System.Windows.Forms.TextBox();
@@ -232,7 +232,7 @@ namespace BraleVex
             this.Controls.Add(this.m_PanelFooter);
             this.ForeColor = System.Drawing.Color.White;
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-            this.Icon = LorvaDex_Common.CCommonFunctions.GetIcon();
+            this.Icon = TickerPlant_Common.CCommonFunctions.GetIcon();
             this.KeyPreview = true;
             this.MaximizeBox = false;
             this.MinimizeBox = false;

@@ -5,9 +5,9 @@ using System.Data;
 using System.Windows.Forms;
 using System.IO;
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 
-namespace BraleVex
+namespace TickerPlant_QueryModule
 {
     public partial class CFrmStrategyRelation : Form
     {

@@ -5,13 +5,13 @@ using System.Data;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 
-using LorvaDex_UI;
+using TickerPlant_UI;
 using System.Text;
 using FennoRel;
 #endregion
-namespace BraleVex
+namespace TickerPlant_QueryModule
 {
     /// <summary>
     /// This class is used to display screener report.

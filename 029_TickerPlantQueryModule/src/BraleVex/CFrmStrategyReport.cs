@@ -8,11 +8,11 @@ using System.Drawing.Text;
 using System.IO;
 using System.Threading;
 using System.Drawing.Drawing2D;
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 using FennoRel;
 
-namespace BraleVex
+namespace TickerPlant_QueryModule
 {
     public partial class CFrmStrategyReport : frmUIBaseAsync
     {

@@ -2,13 +2,13 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Drawing;
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 
 #region class FrmStrategyOptimizer
-namespace BraleVex
+namespace TickerPlant_QueryModule
 {
-    public partial class FrmStrategyOptimizer : LorvaDex_UI.frmUIBaseAsync
+    public partial class FrmStrategyOptimizer : TickerPlant_UI.frmUIBaseAsync
     {
         private void m_chkSlipPer_CheckedChanged(object sender, EventArgs e)
         {
@@ -642,7 +642,7 @@ namespace BraleVex
             {
                 IsLink = true;
                 AttachLinkEvent(this);
-                m_ButtonLinkUnlink.BackgroundImage = BraleVex.Properties.Resources.Unlink;
+                m_ButtonLinkUnlink.BackgroundImage = TickerPlant_QueryModule.Properties.Resources.Unlink;
                 m_ButtonLinkUnlink.BackgroundImageLayout = ImageLayout.Stretch;
                 m_objToolTip.SetToolTip(this.m_ButtonLinkUnlink, "Unlink");
             }
@@ -650,7 +650,7 @@ namespace BraleVex
             {
                 IsLink = false;
                 AttachUnLinkEvent(this);
-                m_ButtonLinkUnlink.BackgroundImage = BraleVex.Properties.Resources.Link;
+                m_ButtonLinkUnlink.BackgroundImage = TickerPlant_QueryModule.Properties.Resources.Link;
                 m_ButtonLinkUnlink.BackgroundImageLayout = ImageLayout.Stretch;
                 m_objToolTip.SetToolTip(this.m_ButtonLinkUnlink, "Link");
             }

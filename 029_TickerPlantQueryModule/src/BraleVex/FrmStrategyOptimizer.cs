@@ -7,14 +7,14 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using LorvaDex_Common ;
-using LorvaDex_UI;
+using TickerPlant_Common ;
+using TickerPlant_UI;
 using FennoRel;
-using BraleVex.Indicators;
+using TickerPlant_QueryModule.Indicators;
 using System.Collections;
-using BraleVex;
+using TickerPlant_QueryModule;
 
-namespace BraleVex
+namespace TickerPlant_QueryModule
 {
     /// <summary>
     /// StrategyOptimizer class inherit from Form
@@ -47,7 +47,7 @@ namespace BraleVex
         public event GetSymbolDetailFromKey GetEventSymbolDetailFromKey;
 
         //Event for gettting symbol details from BLL
-        public delegate void GetEventBCastRequest(string f_strKeyID, int nRecordCount, LorvaDex_Common.CUpdateInfo f_objUpdateInfo, int nEndDate, int nFromTime, int nToTime, int nDayType, FormType f_enumFormType, int nDataPrecision);
+        public delegate void GetEventBCastRequest(string f_strKeyID, int nRecordCount, TickerPlant_Common.CUpdateInfo f_objUpdateInfo, int nEndDate, int nFromTime, int nToTime, int nDayType, FormType f_enumFormType, int nDataPrecision);
         public event GetEventBCastRequest GetEventBCastRequestEvnt;
 
         public delegate Dictionary<string, DateTime> m_objGetExpiryDates(string f_strSymbolAndInstrumentType);
@@ -309,7 +309,7 @@ namespace BraleVex
         private int l_nMinute = 1;
 
 
-        private BraleVex.Indicators.Factory m_objIndicatorFactory = new BraleVex.Indicators.Factory();
+        private TickerPlant_QueryModule.Indicators.Factory m_objIndicatorFactory = new TickerPlant_QueryModule.Indicators.Factory();
 
 
         /// <summary>
@@ -456,7 +456,7 @@ namespace BraleVex
         {
             try
             {
-                CLorvaDexComboBox objComboBox = (CLorvaDexComboBox)sender;
+                CTickerPlantComboBox objComboBox = (CTickerPlantComboBox)sender;
                 // The Graphics object comes from the combo box so measurements use its device
                 // context and font.
                 Graphics objGUI = objComboBox.CreateGraphics();
@@ -516,7 +516,7 @@ namespace BraleVex
                 // unlinked one offers Link.
                 if (IsLink == true)
                 {
-                    m_ButtonLinkUnlink.BackgroundImage = BraleVex.Properties.Resources.Unlink;
+                    m_ButtonLinkUnlink.BackgroundImage = TickerPlant_QueryModule.Properties.Resources.Unlink;
                     m_ButtonLinkUnlink.BackgroundImageLayout = ImageLayout.Stretch;
                     m_objToolTip.SetToolTip(m_ButtonLinkUnlink, "Unlink");
                     // Only a linked window subscribes to link events.
@@ -524,7 +524,7 @@ namespace BraleVex
                 }
                 else
                 {
-                    m_ButtonLinkUnlink.BackgroundImage =BraleVex.Properties.Resources.Link;
+                    m_ButtonLinkUnlink.BackgroundImage =TickerPlant_QueryModule.Properties.Resources.Link;
                     m_ButtonLinkUnlink.BackgroundImageLayout = ImageLayout.Stretch;
                     m_objToolTip.SetToolTip(m_ButtonLinkUnlink, "Link");
                 }

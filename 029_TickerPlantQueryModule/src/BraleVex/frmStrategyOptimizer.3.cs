@@ -7,11 +7,11 @@ using System.Collections.Generic;
 using System.Threading;
 
 
-using LorvaDex_Common;
-using LorvaDex_UI;
+using TickerPlant_Common;
+using TickerPlant_UI;
 using FennoRel;
-using BraleVex.Indicators;
-namespace BraleVex
+using TickerPlant_QueryModule.Indicators;
+namespace TickerPlant_QueryModule
 {
     public partial class FrmStrategyOptimizer : frmUIBaseAsync
     {

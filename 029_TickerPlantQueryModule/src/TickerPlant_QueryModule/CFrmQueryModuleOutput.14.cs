@@ -12,7 +12,7 @@ using TickerPlant_BSE;
 using TickerPlant_UI;
 using FennoRel;
 
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 
 using System.Linq;
 

@@ -14,7 +14,7 @@ using TickerPlant_NSE;
 using TickerPlant_UI;
 using FennoRel;
 using TickerPlant_MCX;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 using TickerPlant_TPContributors;
 
 namespace TickerPlant_QueryModule

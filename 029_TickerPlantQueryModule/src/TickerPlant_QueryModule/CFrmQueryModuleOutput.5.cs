@@ -8,7 +8,7 @@ using TickerPlant_Common;
 using TickerPlant_NSE;
 using TickerPlant_MCX;
 using TickerPlant_BSE;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 using TickerPlant_NCDEX;
 using FennoRel;
 using TickerPlant_TPContributors;

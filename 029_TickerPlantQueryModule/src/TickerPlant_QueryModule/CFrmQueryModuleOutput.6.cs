@@ -6,7 +6,7 @@ using System.IO;
 using System.Drawing;
 using TickerPlant_NSE;
 using TickerPlant_BSE;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 using TickerPlant_MCX;
 using TickerPlant_NCDEX;
 using TickerPlant_NCX;

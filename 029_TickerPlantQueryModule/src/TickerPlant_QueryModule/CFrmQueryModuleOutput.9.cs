@@ -13,7 +13,7 @@ using TickerPlant_TPContributors;
 using TickerPlant_UI;
 
 using TickerPlant_Common;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 using FennoRel;
 
 namespace TickerPlant_QueryModule

@@ -14,7 +14,7 @@ namespace TickerPlant_QueryModule
     using TickerPlant_MCX;
     using TickerPlant_QueryModule;
     using System.Drawing.Imaging;
-    using TickerPlant_MCX_SX;
+    using TickerPlant_MCX_SE;
 
     /*! \class CFrmQueryModuleOutput
      *  \brief A Form Class of Query Module 

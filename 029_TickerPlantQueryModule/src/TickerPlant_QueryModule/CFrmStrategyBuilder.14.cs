@@ -10,7 +10,7 @@ using TickerPlant_BSE;
 using TickerPlant_MCX;
 using TickerPlant_NCDEX;
 using TickerPlant_NCX;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 
 namespace TickerPlant_QueryModule
 {

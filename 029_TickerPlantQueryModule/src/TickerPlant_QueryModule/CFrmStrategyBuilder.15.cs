@@ -455,15 +455,15 @@ namespace TickerPlant_QueryModule
         #region Ichimoku
         //Ichimoku Condition Controls
         private Label m_LabelIchimokuPeriodX2;
-        private CTickerPlantTextBoxNumeric m_TextBoxIchimokuPeriodX2;
+        private CLorvaDexTextBoxNumeric m_TextBoxIchimokuPeriodX2;
         private Label m_LabelIchimokuPeriodY1;
-        private CTickerPlantTextBoxNumeric m_TextBoxIchimokuPeriodY1;
-        private CTickerPlantTextBoxNumeric m_TextBoxIchimokuNoOfBars;
+        private CLorvaDexTextBoxNumeric m_TextBoxIchimokuPeriodY1;
+        private CLorvaDexTextBoxNumeric m_TextBoxIchimokuNoOfBars;
         private Label m_LabelIchimokuNoOfBars;
         private ComboBox m_ComboBoxIchimokuY;
-        private CTickerPlantTextBoxNumeric m_TextBoxIchimokuZPercent;
-        private CTickerPlantTextBoxNumeric m_TextBoxIchimokuPeriodY;
-        private CTickerPlantTextBoxNumeric m_TextBoxIchimokuPeriodX;
+        private CLorvaDexTextBoxNumeric m_TextBoxIchimokuZPercent;
+        private CLorvaDexTextBoxNumeric m_TextBoxIchimokuPeriodY;
+        private CLorvaDexTextBoxNumeric m_TextBoxIchimokuPeriodX;
         private Label m_LabelIchimokuZPercent;
         private ComboBox m_ComboBoxIchimokuX;
         private Label m_LabelIchimokuPeriodY;
@@ -471,12 +471,12 @@ namespace TickerPlant_QueryModule
         private ComboBox m_ComboBoxIchimokuConditions;
 
         private Label m_LabelReportIchimokuPeriodX2;
-        private CTickerPlantTextBoxNumeric m_TextBoxReportIchimokuPeriodX2;
-        private CTickerPlantTextBoxNumeric m_TextBoxReportIchimokuPeriodY1;
+        private CLorvaDexTextBoxNumeric m_TextBoxReportIchimokuPeriodX2;
+        private CLorvaDexTextBoxNumeric m_TextBoxReportIchimokuPeriodY1;
         private ComboBox m_ComboBoxReportIchimokuY;
-        private CTickerPlantTextBoxNumeric m_TextBoxReportIchimokuZPercent;
-        private CTickerPlantTextBoxNumeric m_TextBoxReportIchimokuPeriodY;
-        private CTickerPlantTextBoxNumeric m_TextBoxReportIchimokuPeriodX;
+        private CLorvaDexTextBoxNumeric m_TextBoxReportIchimokuZPercent;
+        private CLorvaDexTextBoxNumeric m_TextBoxReportIchimokuPeriodY;
+        private CLorvaDexTextBoxNumeric m_TextBoxReportIchimokuPeriodX;
         private Label m_LabelReportIchimokuZPercent;
         private ComboBox m_ComboBoxReportIchimokuX;
         private Label m_LabelReportIchimokuPeriodX;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 
 using TickerPlant_Common;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 using TickerPlant_MCX;
 using FennoRel;
 using TickerPlant_BSE;

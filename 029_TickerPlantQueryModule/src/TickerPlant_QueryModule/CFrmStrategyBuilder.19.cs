@@ -10,29 +10,29 @@ namespace TickerPlant_QueryModule
     public partial class CFrmStrategyBuilder : frmUIBase
     {
 
-        private CTickerPlantTextBoxNumeric m_TextBoxStochasticOverSoldZone;
-        private CTickerPlantTextBoxNumeric m_TextBoxStochasticOverBoughtZone;
+        private CLorvaDexTextBoxNumeric m_TextBoxStochasticOverSoldZone;
+        private CLorvaDexTextBoxNumeric m_TextBoxStochasticOverBoughtZone;
         private Label m_LabelStochasticOBOSZone;
         private CTickerPlantTextBoxStrikePrice m_TextBoxStochasticPercentageZ;
-        private CTickerPlantTextBoxNumeric m_TextBoxStochasticMovAvgPeriod;
-        private CTickerPlantTextBoxNumeric m_TextBoxStochasticPeriod;
+        private CLorvaDexTextBoxNumeric m_TextBoxStochasticMovAvgPeriod;
+        private CLorvaDexTextBoxNumeric m_TextBoxStochasticPeriod;
         private Label m_LabelStochasticPercentage;
         private ComboBox m_ComboBoxStochasticConditions;
-        private CTickerPlantTextBoxNumeric m_TextBoxStochasticSmoothPeriod;
+        private CLorvaDexTextBoxNumeric m_TextBoxStochasticSmoothPeriod;
         private CTickerPlantTextBoxStrikePrice m_TextBoxTRIXValue;
-        private CTickerPlantTextBoxNumeric m_TextBoxTRIXPercentageZ;
-        private CTickerPlantTextBoxNumeric m_TextBoxTRIXMovAvgPeriod;
-        private CTickerPlantTextBoxNumeric m_TextBoxTRIXPeriod;
+        private CLorvaDexTextBoxNumeric m_TextBoxTRIXPercentageZ;
+        private CLorvaDexTextBoxNumeric m_TextBoxTRIXMovAvgPeriod;
+        private CLorvaDexTextBoxNumeric m_TextBoxTRIXPeriod;
         private ComboBox m_ComboBoxTRIXConditions;
         private RadioButton m_RBTRIXOpenInBar;
         private CTickerPlantTextBoxStrikePrice m_TextBoxKeltnerFactor;
-        private CTickerPlantTextBoxNumeric m_TextBoxKeltnerPeriod;
+        private CLorvaDexTextBoxNumeric m_TextBoxKeltnerPeriod;
         private CTickerPlantTextBoxStrikePrice m_TextBoxKeltnerPercentageZ;
         private ComboBox m_ComboBoxKeltnerConditions;
         private RadioButton m_RBKeltnerOpenInBar;
         private RadioButton m_RBKeltnerRealTime;
-        private CTickerPlantTextBoxNumeric m_TextBoxTRIXNoOfBars;
-        private CTickerPlantTextBoxNumeric m_TextBoxKeltnerNoOfBars;
+        private CLorvaDexTextBoxNumeric m_TextBoxTRIXNoOfBars;
+        private CLorvaDexTextBoxNumeric m_TextBoxKeltnerNoOfBars;
         private Label m_LabelKeltnerNoOfBars;
 
         private void m_ComboBoxTRIXConditions_SelectedValueChanged(object sender, EventArgs e)

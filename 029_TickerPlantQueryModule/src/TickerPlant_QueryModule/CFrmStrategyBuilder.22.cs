@@ -9,7 +9,7 @@ using System.Drawing;
 using TickerPlant_MCX;
 using TickerPlant_BSE;
 using TickerPlant_NSE;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 using TickerPlant_TPContributors;
 using TickerPlant_NCDEX;
 

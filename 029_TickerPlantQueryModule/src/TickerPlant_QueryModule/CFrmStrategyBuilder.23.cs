@@ -7,7 +7,7 @@ using TickerPlant_UI;
 using FennoRel;
 using TickerPlant_TPContributors;
 
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 using TickerPlant_NCX;
 using TickerPlant_MCX;
 using TickerPlant_NCDEX;

@@ -8,7 +8,7 @@ using TickerPlant_NSE;
 using TickerPlant_MCX;
 using TickerPlant_BSE;
 using FennoRel;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 using TickerPlant_UI;
 using TickerPlant_NCX;
 using TickerPlant_TPContributors;

@@ -5,7 +5,7 @@ using System.Xml.Schema;
 using TickerPlant_BSE;
 using TickerPlant_Common;
 using TickerPlant_MCX;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 using TickerPlant_NCDEX;
 using TickerPlant_NCX;
 using TickerPlant_NSE;

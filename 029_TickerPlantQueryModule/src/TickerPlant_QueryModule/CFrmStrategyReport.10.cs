@@ -10,7 +10,7 @@ using TickerPlant_NSE;
 using TickerPlant_NCDEX;
 using TickerPlant_BSE;
 using TickerPlant_NCX;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 using TickerPlant_TPContributors;
 using TickerPlant_UI;
 using FennoRel;

@@ -28,9 +28,9 @@ namespace TickerPlant_QueryModule
         private FennoRel.CTickerPlantComboBox m_TPComboBoxExchange;
         private FennoRel.CTickerPlantComboBox m_TPComboBoxCondition;
         private FennoRel.CTickerPlantRichTextBox m_RichTextBoxConfig;
-        private FennoRel.CTickerPlantTextBoxNumeric m_TextBoxVolumeFilter;
+        private FennoRel.CLorvaDexTextBoxNumeric m_TextBoxVolumeFilter;
         private CTickerPlantLabel m_LabelVolumeFilter;
-        private FennoRel.CTickerPlantTextBoxNumeric m_TextBoxNoOfDays;
+        private FennoRel.CLorvaDexTextBoxNumeric m_TextBoxNoOfDays;
         private FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxPriceFilter;
         private CTickerPlantLabel m_LabelPriceFilter;
         private CTickerPlantLabel m_LabelPercentMovAvg;

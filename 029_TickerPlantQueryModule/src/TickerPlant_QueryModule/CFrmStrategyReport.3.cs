@@ -6,7 +6,7 @@ using TickerPlant_UI;
 using TickerPlant_BSE;
 using TickerPlant_NCDEX;
 using TickerPlant_NCX;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 using TickerPlant_MCX;
 using TickerPlant_Common;
 using TickerPlant_NSE;

@@ -15,7 +15,7 @@ using FennoRel;
 using TickerPlant_BSE;
 using TickerPlant_NSE;
 using TickerPlant_MCX;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 using TickerPlant_MCX_SE;
 using TickerPlant_NCDEX;
 using TickerPlant_NCX;

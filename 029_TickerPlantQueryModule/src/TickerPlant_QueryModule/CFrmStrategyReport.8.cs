@@ -11,7 +11,7 @@ using TickerPlant_UI;
 using TickerPlant_NCDEX;
 using TickerPlant_NCX;
 using TickerPlant_BSE;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 using TickerPlant_NSE;
 using TickerPlant_TPContributors;
 using FennoRel;

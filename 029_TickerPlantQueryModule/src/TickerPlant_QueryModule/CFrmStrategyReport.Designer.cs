@@ -35,9 +35,9 @@ namespace TickerPlant_QueryModule
             this.m_LabelPercentChange = new FennoRel.CTickerPlantLabel();
             this.m_BtnMultipleSource = new System.Windows.Forms.Button();
             this.m_LabelPriceFilter = new FennoRel.CTickerPlantLabel();
-            this.m_TextBoxVolumeFilter = new FennoRel.CTickerPlantTextBoxNumeric();
+            this.m_TextBoxVolumeFilter = new FennoRel.CLorvaDexTextBoxNumeric();
             this.m_LabelVolumeFilter = new FennoRel.CTickerPlantLabel();
-            this.m_TextBoxNoOfDays = new FennoRel.CTickerPlantTextBoxNumeric();
+            this.m_TextBoxNoOfDays = new FennoRel.CLorvaDexTextBoxNumeric();
             this.m_LabelNoOfDays = new FennoRel.CTickerPlantLabel();
             this.m_BtnBuilder = new System.Windows.Forms.Button();
             this.m_TPComboBoxExchange = new FennoRel.CTickerPlantComboBox();

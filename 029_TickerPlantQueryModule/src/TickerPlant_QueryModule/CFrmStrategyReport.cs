@@ -10,7 +10,7 @@ namespace TickerPlant_QueryModule
     using TickerPlant_BSE;
     using TickerPlant_NSE;
     using TickerPlant_NCDEX;
-    using TickerPlant_MCX_SX;
+    using TickerPlant_MCX_SE;
     using TickerPlant_MCX;
     using TickerPlant_NCX;
     using TickerPlant_TPContributors;
@@ -339,9 +339,9 @@ namespace TickerPlant_QueryModule
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemLinkUnlink;
         private CTickerPlantComboBox m_TPComboBoxInstrument;
         private CTickerPlantLabel m_LabelNoOfDays;
-        private CTickerPlantTextBoxNumeric m_TextBoxVolumeFilter;
+        private CLorvaDexTextBoxNumeric m_TextBoxVolumeFilter;
         private CTickerPlantLabel m_LabelVolumeFilter;
-        private CTickerPlantTextBoxNumeric m_TextBoxNoOfDays;
+        private CLorvaDexTextBoxNumeric m_TextBoxNoOfDays;
         private CTickerPlantTextBoxStrikePrice m_TextBoxPriceFilter;
         private CTickerPlantLabel m_LabelPriceFilter;
         private System.Windows.Forms.Label m_labelInstType;

@@ -39,7 +39,7 @@ namespace TickerPlant_QueryModule
         #endregion // CONSTANTS
 
         #region GUI COMPONENTS
-        private CTickerPlantTextBoxNumeric m_TextBoxVolume;
+        private CLorvaDexTextBoxNumeric m_TextBoxVolume;
         private CTickerPlantTextBoxStrikePrice m_TextBoxLTPLessThan;
         private CTickerPlantTextBoxStrikePrice m_TextBoxLTPMoreThan;
         private System.Windows.Forms.Button m_BtnApply;
@@ -303,7 +303,7 @@ namespace TickerPlant_QueryModule
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CFrmStrategyTrackerConfiguration));
-            this.m_TextBoxVolume = new CTickerPlantTextBoxNumeric();
+            this.m_TextBoxVolume = new CLorvaDexTextBoxNumeric();
             this.m_TextBoxLTPLessThan = new CTickerPlantTextBoxStrikePrice();
             this.m_TextBoxLTPMoreThan = new CTickerPlantTextBoxStrikePrice();
             this.m_BtnApply = new System.Windows.Forms.Button();

@@ -15,7 +15,7 @@ using TickerPlant_NSE;
 using TickerPlant_BSE;
 using TickerPlant_NCX;
 using TickerPlant_MCX;
-using TickerPlant_MCX_SX; 
+using TickerPlant_MCX_SE; 
 using TickerPlant_NCDEX;
 #endregion
 

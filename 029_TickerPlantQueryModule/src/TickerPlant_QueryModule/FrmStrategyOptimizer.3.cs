@@ -9,7 +9,7 @@ using TickerPlant_NCDEX;
 using TickerPlant_NCX;
 using TickerPlant_UI;
 using FennoRel;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 
 namespace TickerPlant_QueryModule
 {

@@ -1,17 +1,17 @@
 using System;
 using System.Collections;
 using System.Text;
-using LorvaDex_BSE;
-using LorvaDex_NSE;
-using LorvaDex_MCX;
-using LorvaDex_MCX_SE;
-using LorvaDex_TPContributors;
-using LorvaDex_NCDEX;
-using LorvaDex_NCX;
-using LorvaDex_Common;
+using TickerPlant_BSE;
+using TickerPlant_NSE;
+using TickerPlant_MCX;
+using TickerPlant_MCX_SE;
+using TickerPlant_TPContributors;
+using TickerPlant_NCDEX;
+using TickerPlant_NCX;
+using TickerPlant_Common;
 using FennoRel;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
   /// <summary>
   /// One row of the arbitrage watch. Slots 1 to 4 hold bid, ask, last price and volume for up to
@@ -22,7 +22,7 @@ namespace SolveLia
   /// </summary>
   class CArbitrageWatchDataInfo
   {
-    public CLorvaDexMsgHeader m_objLorvaDexMsgHeader;
+    public CTickerPlantMsgHeader m_objLorvaDexMsgHeader;
     public int m_nFTCode;
     public int m_nContractType;
     public int m_nIdentifierOfTheUnderlying;
@@ -241,7 +241,7 @@ namespace SolveLia
     /// </summary>
     public CArbitrageWatchDataInfo()
     {
-      m_objLorvaDexMsgHeader = new CLorvaDexMsgHeader();
+      m_objLorvaDexMsgHeader = new CTickerPlantMsgHeader();
       m_btFTDescription = new byte[101];
       m_btFTSymbolDesc = new byte[101];
     }
@@ -251,7 +251,7 @@ namespace SolveLia
     /// otherwise. The spreads always compare slot 1 against slot 2, so swapping sides flips the
     /// sign of every result.
     /// </summary>
-    public void CopyFrom(CLorvaDexBSEEQMarketPictureInfo f_objLorvaDexBSEEQMarketPictureInfo, CLorvaDexNSEEQTouchline f_objLorvaDexNSEEQTouchline, int f_nFirstSegment, int f_nFirstInstrument)
+    public void CopyFrom(CTickerPlantBSEEQMarketPictureInfo f_objLorvaDexBSEEQMarketPictureInfo, CTickerPlantNSEEQTouchline f_objLorvaDexNSEEQTouchline, int f_nFirstSegment, int f_nFirstInstrument)
     {
       // Both conditions must hold for BSE to take slot 1. Any other segment or instrument puts NSE
       // first.
@@ -365,7 +365,7 @@ namespace SolveLia
     /// equity with the next month. Suffixes 3 and 4 compare near with next month, and this overload
     /// fills them only when equity is not first.
     /// </summary>
-    public void CopyFrom(CLorvaDexNSEEQTouchline f_objLorvaDexNSEEQTouchline, CLorvaDexNSEFAOTouchline f_objLorvaDexNSEFAOTouchline1M, CLorvaDexNSEFAOTouchline f_objLorvaDexNSEFAOTouchline2M, int f_nFirstSegment, int f_nFirstInstrument)
+    public void CopyFrom(CTickerPlantNSEEQTouchline f_objLorvaDexNSEEQTouchline, CTickerPlantNSEFAOTouchline f_objLorvaDexNSEFAOTouchline1M, CTickerPlantNSEFAOTouchline f_objLorvaDexNSEFAOTouchline2M, int f_nFirstSegment, int f_nFirstInstrument)
     {
       // The flags choose the direction of the differences. When NSE equity is first, each spread
       // is equity minus future. Otherwise each spread is future minus equity, divided by the
@@ -670,7 +670,7 @@ namespace SolveLia
     /// Same layout as the NSE equity overload, but the equity leg in slot 1 comes from the BSE
     /// market picture. Scaling, guards and suffix meanings match that overload.
     /// </summary>
-    public void CopyFrom(CLorvaDexBSEEQMarketPictureInfo f_objLorvaDexBSEEQMarketPictureInfo, CLorvaDexNSEFAOTouchline f_objLorvaDexNSEFAOTouchline1M, CLorvaDexNSEFAOTouchline f_objLorvaDexNSEFAOTouchline2M, int f_nFirstSegment, int f_nFirstInstrument)
+    public void CopyFrom(CTickerPlantBSEEQMarketPictureInfo f_objLorvaDexBSEEQMarketPictureInfo, CTickerPlantNSEFAOTouchline f_objLorvaDexNSEFAOTouchline1M, CTickerPlantNSEFAOTouchline f_objLorvaDexNSEFAOTouchline2M, int f_nFirstSegment, int f_nFirstInstrument)
     {
       if (f_nFirstSegment == (int)ENLorvaDexSegments.ACRONYMBSEEQ && f_nFirstInstrument == (int)ENInstrumentType.INSTRUMENTTYPEEQ)
       {
@@ -965,7 +965,7 @@ namespace SolveLia
     /// only the calendar spreads (suffixes 3 and 4) are filled. Nothing is written unless MCX
     /// F&amp;O index futures is the first segment and instrument.
     /// </summary>
-    public void CopyFrom(CLorvaDexMCXTouchline f_objLorvaDexMCXFAOTouchline1M, CLorvaDexMCXTouchline f_objLorvaDexMCXFAOTouchline2M, int f_nFirstSegment, int f_nFirstInstrument)
+    public void CopyFrom(CTickerPlantMCXTouchline f_objLorvaDexMCXFAOTouchline1M, CTickerPlantMCXTouchline f_objLorvaDexMCXFAOTouchline2M, int f_nFirstSegment, int f_nFirstInstrument)
     {
       // Any exception stops the update at that point and is discarded. The row can then hold some
       // new and some old values, and the caller gets no signal.
@@ -1068,7 +1068,7 @@ namespace SolveLia
     /// two-month overload. Open interest is not set. No try block wraps this overload, so
     /// exceptions reach the caller.
     /// </summary>
-    public void CopyFrom(CLorvaDexNCDEXFAOTouchline f_objLorvaDexNCDEXFAOTouchline1M, CLorvaDexNCDEXFAOTouchline f_objLorvaDexNCDEXFAOTouchline2M, int f_nFirstSegment, int f_nFirstInstrument)
+    public void CopyFrom(CTickerPlantNCDEXFAOTouchline f_objLorvaDexNCDEXFAOTouchline1M, CTickerPlantNCDEXFAOTouchline f_objLorvaDexNCDEXFAOTouchline2M, int f_nFirstSegment, int f_nFirstInstrument)
     {
       if (f_nFirstSegment == (int)ENLorvaDexSegments.ACRONYMNCDEXFAO && f_nFirstInstrument == (int)ENInstrumentType.INSTRUMENTTYPEFUTIDX)
       {
@@ -1156,8 +1156,8 @@ namespace SolveLia
     /// hold NCDEX minus MCX. The suffix sets do not overlap, so the set not chosen keeps its
     /// earlier values.
     /// </summary>
-    public void CopyFrom(CLorvaDexMCXTouchline f_objLorvaDexMCXFAOTouchline1M, CLorvaDexMCXTouchline f_objLorvaDexMCXFAOTouchline2M,
-                         CLorvaDexNCDEXFAOTouchline f_objLorvaDexNCDEXFAOTouchline1M, CLorvaDexNCDEXFAOTouchline f_objLorvaDexNCDEXFAOTouchline2M, 
+    public void CopyFrom(CTickerPlantMCXTouchline f_objLorvaDexMCXFAOTouchline1M, CTickerPlantMCXTouchline f_objLorvaDexMCXFAOTouchline2M,
+                         CTickerPlantNCDEXFAOTouchline f_objLorvaDexNCDEXFAOTouchline1M, CTickerPlantNCDEXFAOTouchline f_objLorvaDexNCDEXFAOTouchline2M, 
                          int f_nFirstSegment, int f_nFirstInstrument)
     {
       // A thrown exception is swallowed here, leaving the row partly updated.
@@ -1556,7 +1556,7 @@ namespace SolveLia
     /// takes slot 1. This overload also fills the BID_BID and ASK_ASK spreads.
     /// </summary>
     public void CopyFrom( CLorvaDexTPContributorsFOREXTouchline f_objLorvaDexTPContributorsFOREXTouchline,
-                          CLorvaDexMCXSETouchline f_objLorvaDexMCXSETouchline, Hashtable m_objTPContributeForexSpotHash, string l_strFOREXFAOKeyInfo, 
+                          CTickerPlantMCXSETouchline f_objLorvaDexMCXSETouchline, Hashtable m_objTPContributeForexSpotHash, string l_strFOREXFAOKeyInfo, 
                           int f_nFirstSegment, int f_nFirstInstrument)
     {
       // The check uses OR, so matching the segment alone or the instrument alone is enough to put
@@ -1710,7 +1710,7 @@ namespace SolveLia
     /// instrument.
     /// </summary>
     public void CopyFrom(CLorvaDexTPContributorsFOREXTouchline f_objLorvaDexTPContributorsFOREXTouchline,
-                          CLorvaDexNCXFAOTouchline f_objLorvaDexNCXTouchline, Hashtable m_objTPContributeForexSpotHash, string l_strFOREXFAOKeyInfo, 
+                          CTickerPlantNCXFAOTouchline f_objLorvaDexNCXTouchline, Hashtable m_objTPContributeForexSpotHash, string l_strFOREXFAOKeyInfo, 
                           int f_nFirstSegment, int f_nFirstInstrument)
     {
       if (f_nFirstSegment == (int)ENLorvaDexSegments.ACRONYMCSTI || f_nFirstInstrument == (int)ENInstrumentType.INSTRUMENTTYPEOPTCUR)
@@ -1839,7 +1839,7 @@ namespace SolveLia
     /// with the currency-futures instrument, and NCX takes slot 1 otherwise. m_nExpiryDate is not
     /// set by this overload.
     /// </summary>
-    public void CopyFrom( CLorvaDexMCXSETouchline f_objLorvaDexMCXSETouchline,CLorvaDexNCXFAOTouchline f_objLorvaDexNCXTouchline, int f_nFirstSegment, int f_nFirstInstrument)
+    public void CopyFrom( CTickerPlantMCXSETouchline f_objLorvaDexMCXSETouchline,CTickerPlantNCXFAOTouchline f_objLorvaDexNCXTouchline, int f_nFirstSegment, int f_nFirstInstrument)
     {
       if (f_nFirstSegment == (int)ENLorvaDexSegments.ACRONYMMCXSE && f_nFirstInstrument == (int)ENInstrumentType.INSTRUMENTTYPEFUTCUR)
       {

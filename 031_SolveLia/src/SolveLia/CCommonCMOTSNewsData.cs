@@ -1,8 +1,8 @@
 using System;
-using LorvaDex_Common;
-using LorvaDex_CMOTSNews;
+using TickerPlant_Common;
+using TickerPlant_CMOTSNews;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
 
     /// <summary>
@@ -11,7 +11,7 @@ namespace SolveLia
     /// </summary>
     public class CCommonCMOTSNewsData
     {
-        public CLorvaDexMsgHeader m_objLorvaDexMsgHeader;
+        public CTickerPlantMsgHeader m_objLorvaDexMsgHeader;
 
         public int m_nRowId;
 
@@ -43,7 +43,7 @@ namespace SolveLia
         /// </summary>
         public CCommonCMOTSNewsData()
         {
-            m_objLorvaDexMsgHeader = new CLorvaDexMsgHeader();
+            m_objLorvaDexMsgHeader = new CTickerPlantMsgHeader();
             m_btSectionName = new byte[501]; //Modified the size as 32 to 500
             m_btHeading = new byte[1025];
             m_btSubCaption = new byte[1025];
@@ -63,7 +63,7 @@ namespace SolveLia
         /// Copies fixed byte counts. A null or shorter source array throws before the later fields
         /// are assigned, leaving this object partly updated.
         /// </summary>
-        public void CopyFrom(CLorvaDexCMOTSNewsMsg f_objLorvaDexCMOTSNewsMsg)
+        public void CopyFrom(CTickerPlantCMOTSNewsMsg f_objLorvaDexCMOTSNewsMsg)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexCMOTSNewsMsg.m_objLorvaDexMsgHeader);
 

@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CCommonFeedDataInfo
     {
@@ -10,7 +10,7 @@ namespace SolveLia
         /// copied, so the source must carry at least one level and m_objBestBuySell must already
         /// hold an element at index 0.
         /// </summary>
-        public void CopyFrom(LorvaDex_COMEX.CLorvaDexCOMEXTouchline f_objLorvaDexCOMEXTouchline)
+        public void CopyFrom(TickerPlant_COMEX.CLorvaDexCOMEXTouchline f_objLorvaDexCOMEXTouchline)
         {
             //Header
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexCOMEXTouchline.m_objLorvaDexMsgHeader);
@@ -85,18 +85,18 @@ namespace SolveLia
             string sTradeTypeDesc = "";
             string sExchangeSym = "";
 
-            sExchangeSym = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCOMEXTouchline.m_btExchangeSymbol);
+            sExchangeSym = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCOMEXTouchline.m_btExchangeSymbol);
             // The exchange symbol is stored with its trailing nulls removed, so its length varies
             // from record to record instead of keeping the source buffer size.
             m_btExchangeSymbol = System.Text.Encoding.ASCII.GetBytes(sExchangeSym);
             m_nSessionIndicator = f_objLorvaDexCOMEXTouchline.m_nSessionIndicator;
             
             //m_btInstrument 
-            if (LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCOMEXTouchline.m_btExchangeSymbol).StartsWith("F"))
+            if (TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCOMEXTouchline.m_btExchangeSymbol).StartsWith("F"))
             {
                 m_btInstrument = System.Text.Encoding.ASCII.GetBytes("FUTURE");
             }
-            else if (LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCOMEXTouchline.m_btExchangeSymbol).StartsWith("O"))
+            else if (TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCOMEXTouchline.m_btExchangeSymbol).StartsWith("O"))
             {
                 m_btInstrument = System.Text.Encoding.ASCII.GetBytes("OPTION");
             }
@@ -120,7 +120,7 @@ namespace SolveLia
             // Shown symbol text is symbol, exchange symbol and session label joined by spaces.
             // Example: "GC" with "FGC" in session 1 gives "GC FGC RTH". An unknown session leaves
             // a trailing space.
-            sAppendedSymbolInfo = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCOMEXTouchline.m_btSymbol) + " " + sExchangeSym + " " + sTradeTypeDesc;
+            sAppendedSymbolInfo = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCOMEXTouchline.m_btSymbol) + " " + sExchangeSym + " " + sTradeTypeDesc;
             
             m_btSymbolInfo = System.Text.Encoding.ASCII.GetBytes(sAppendedSymbolInfo);
 
@@ -163,7 +163,7 @@ namespace SolveLia
         /// <summary>
         /// Maps a NYMEX touchline in the same way as COMEX, filling level 0 of best buy/sell only.
         /// </summary>
-        public void CopyFrom(LorvaDex_NYMEX.CLorvaDexNYMEXTouchline f_objLorvaDexNYMEXTouchline)
+        public void CopyFrom(TickerPlant_NYMEX.CLorvaDexNYMEXTouchline f_objLorvaDexNYMEXTouchline)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNYMEXTouchline.m_objLorvaDexMsgHeader);//Header
             m_nFTCode = f_objLorvaDexNYMEXTouchline.m_nFTCode;//Feed Code
@@ -208,7 +208,7 @@ namespace SolveLia
             string sTradeTypeDesc = "";
             string sExchangeSym = "";
 
-            sExchangeSym = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNYMEXTouchline.m_btExchangeSymbol);
+            sExchangeSym = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNYMEXTouchline.m_btExchangeSymbol);
             m_btExchangeSymbol = System.Text.Encoding.ASCII.GetBytes(sExchangeSym);
             m_nSessionIndicator = f_objLorvaDexNYMEXTouchline.m_nSessionIndicator;
 
@@ -223,16 +223,16 @@ namespace SolveLia
 
             // Same layout as the COMEX display text: symbol, exchange symbol, then the RTH or ETH
             // label, joined by single spaces.
-            sAppendedSymbolInfo = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNYMEXTouchline.m_btSymbol) + " " + sExchangeSym + " " + sTradeTypeDesc;
+            sAppendedSymbolInfo = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNYMEXTouchline.m_btSymbol) + " " + sExchangeSym + " " + sTradeTypeDesc;
 
             m_btSymbolInfo = System.Text.Encoding.ASCII.GetBytes(sAppendedSymbolInfo);
 
             //m_btInstrument 
-            if (LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNYMEXTouchline.m_btExchangeSymbol).StartsWith("F"))
+            if (TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNYMEXTouchline.m_btExchangeSymbol).StartsWith("F"))
             {
                 m_btInstrument = System.Text.Encoding.ASCII.GetBytes("FUTURE");
             }
-            else if (LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNYMEXTouchline.m_btExchangeSymbol).StartsWith("O"))
+            else if (TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNYMEXTouchline.m_btExchangeSymbol).StartsWith("O"))
             {
                 m_btInstrument = System.Text.Encoding.ASCII.GetBytes("OPTION");
             }
@@ -269,7 +269,7 @@ namespace SolveLia
         /// Maps an NSE equity touchline. It adds series, the security description and fundamentals,
         /// and the fundamentals are subject to the user's privileges.
         /// </summary>
-        public void CopyFrom(LorvaDex_NSE.CLorvaDexNSEEQTouchline f_objLorvaDexNSEEQTouchline)
+        public void CopyFrom(TickerPlant_NSE.CTickerPlantNSEEQTouchline f_objLorvaDexNSEEQTouchline)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEEQTouchline.m_objLorvaDexMsgHeader);//Header
             m_nFTCode = f_objLorvaDexNSEEQTouchline.m_nFTCode;//Feed Code
@@ -298,21 +298,21 @@ namespace SolveLia
             string sAppendedSymbolInfo = "";
             // Series and description are read from this object's own buffers after the block
             // copies above. They must stay after those copies, or they would read stale bytes.
-            string sSeries = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(m_btSeries).Trim();
-            string sSecurityDescr = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(m_btSecurityDescr).Trim();
+            string sSeries = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(m_btSeries).Trim();
+            string sSecurityDescr = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(m_btSecurityDescr).Trim();
             // An empty symbol leaves the display text empty, and the ASCII bytes written below are
             // then zero-length.
-            if (LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNSEEQTouchline.m_btSymbol) != "")
+            if (TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNSEEQTouchline.m_btSymbol) != "")
             {
                 // These series show only symbol and series. Any other series also gets the trimmed
                 // security description, so instruments that share a symbol can be told apart.
                 if (sSeries == "EQ" || sSeries == "BE" || sSeries=="DR" || sSeries =="MB" || sSeries == "BZ")
                 {
-                    sAppendedSymbolInfo = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNSEEQTouchline.m_btSymbol) + " " + LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(m_btSeries);
+                    sAppendedSymbolInfo = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNSEEQTouchline.m_btSymbol) + " " + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(m_btSeries);
                 }
                 else
                 {
-                    sAppendedSymbolInfo = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNSEEQTouchline.m_btSymbol) + " " + LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(m_btSeries) + " " + sSecurityDescr;
+                    sAppendedSymbolInfo = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNSEEQTouchline.m_btSymbol) + " " + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(m_btSeries) + " " + sSecurityDescr;
                 }
             }
             m_btSymbolInfo = System.Text.Encoding.ASCII.GetBytes(sAppendedSymbolInfo);//Symbol Info

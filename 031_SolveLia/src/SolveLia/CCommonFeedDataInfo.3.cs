@@ -3,7 +3,7 @@ using System.Text;
 using System.Data;
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CCommonFeedDataInfo
     {
@@ -12,7 +12,7 @@ namespace SolveLia
     /// 1). The fixed byte counts below assume the source and destination arrays are at least that
     /// long. Buffer.BlockCopy throws ArgumentException otherwise.
     /// </summary>
-    public void CopyFrom(LorvaDex_NSE.CLorvaDexNSEFAOTouchline f_objLorvaDexNSEFAOTouchline)
+    public void CopyFrom(TickerPlant_NSE.CTickerPlantNSEFAOTouchline f_objLorvaDexNSEFAOTouchline)
         {
                        
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEFAOTouchline.m_objLorvaDexMsgHeader);
@@ -62,9 +62,9 @@ namespace SolveLia
 
             // An option type of "XX" marks a non-option contract, so it is left out of the display
             // text. Any other value is appended as given.
-            if (LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNSEFAOTouchline.m_btOptionType) != "XX")
+            if (TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNSEFAOTouchline.m_btOptionType) != "XX")
             {
-                l_strOptionType = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNSEFAOTouchline.m_btOptionType);
+                l_strOptionType = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNSEFAOTouchline.m_btOptionType);
             }
             // A zero strike, as for futures, leaves the strike text empty. The display text then
             // still carries the separating spaces around it.
@@ -72,12 +72,12 @@ namespace SolveLia
             {
                 l_strStrikePrice = Math.Round(f_objLorvaDexNSEFAOTouchline.m_nStrikePrice/100.00,2).ToString("0.00");
             }
-            if (LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNSEFAOTouchline.m_btSymbol) != "")
+            if (TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNSEFAOTouchline.m_btSymbol) != "")
             {
                 // The display text is built as "SYMBOL ddMMMyyyy strike type", with the month name
                 // upper-cased, for example "ABC <date> 18500.00 CE". With an empty symbol the
                 // whole text stays empty, even if strike and type are set.
-                l_strSymbolInfo = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNSEFAOTouchline.m_btSymbol) + " " + l_dtDateTime.AddSeconds(f_objLorvaDexNSEFAOTouchline.m_nExpiryDate).ToString("ddMMMyyyy").ToUpper() + " " + l_strStrikePrice + " " + l_strOptionType;
+                l_strSymbolInfo = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNSEFAOTouchline.m_btSymbol) + " " + l_dtDateTime.AddSeconds(f_objLorvaDexNSEFAOTouchline.m_nExpiryDate).ToString("ddMMMyyyy").ToUpper() + " " + l_strStrikePrice + " " + l_strOptionType;
             }
 
             m_btSymbolInfo = System.Text.Encoding.ASCII.GetBytes(l_strSymbolInfo);  
@@ -137,7 +137,7 @@ namespace SolveLia
         /// leg two goes to the "2" fields. This keeps code that reads only the single-contract
         /// fields working on spreads.
         /// </summary>
-        public void CopyFrom(LorvaDex_NSE.CLorvaDexNSEFAOSpreadTouchline f_objLorvaDexNSEFAOTouchline)
+        public void CopyFrom(TickerPlant_NSE.CTickerPlantNSEFAOSpreadTouchline f_objLorvaDexNSEFAOTouchline)
         {                                                       
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEFAOTouchline.m_objLorvaDexMsgHeader);
             m_nFTCode = f_objLorvaDexNSEFAOTouchline.m_nFTCode1;
@@ -182,19 +182,19 @@ namespace SolveLia
 
             DateTime l_dtDateTime = new DateTime(1980, 1, 1); 
 
-            if (LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNSEFAOTouchline.m_btOptionType1) != "XX")
+            if (TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNSEFAOTouchline.m_btOptionType1) != "XX")
             {
-                l_strOptionType = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNSEFAOTouchline.m_btOptionType1);
+                l_strOptionType = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNSEFAOTouchline.m_btOptionType1);
             }
             if (m_nStrikePrice != 0)
             {
                 l_strStrikePrice = Math.Round(f_objLorvaDexNSEFAOTouchline.m_nStrikePrice1 / 100.00, 2).ToString("0.00");
             }
-            if (LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNSEFAOTouchline.m_btSymbol1) != "")
+            if (TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNSEFAOTouchline.m_btSymbol1) != "")
             {
                 // The display text describes leg one only. Leg two's symbol, expiry and strike are
                 // not shown in it.
-                l_strSymbolInfo = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNSEFAOTouchline.m_btSymbol1) + " " + l_dtDateTime.AddSeconds(f_objLorvaDexNSEFAOTouchline.m_nExpiryDate1).ToString("ddMMMyyyy").ToUpper() + " " + l_strStrikePrice + " " + l_strOptionType;
+                l_strSymbolInfo = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNSEFAOTouchline.m_btSymbol1) + " " + l_dtDateTime.AddSeconds(f_objLorvaDexNSEFAOTouchline.m_nExpiryDate1).ToString("ddMMMyyyy").ToUpper() + " " + l_strStrikePrice + " " + l_strOptionType;
             }
 
             m_btSymbolInfo = System.Text.Encoding.ASCII.GetBytes(l_strSymbolInfo);
@@ -210,7 +210,7 @@ namespace SolveLia
         /// Maps a BSE index broadcast, tagged as an index (message type 2). The index name can be
         /// up to 25 bytes, so m_btSymbol must be at least that long.
         /// </summary>
-        public void CopyFrom(LorvaDex_BSE.CTerminalBSEEQIndicesInfo f_objTerminalBSEEQIndicesInfo)
+        public void CopyFrom(TickerPlant_BSE.CTerminalBSEEQIndicesInfo f_objTerminalBSEEQIndicesInfo)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objTerminalBSEEQIndicesInfo.m_objLorvaDexMsgHeader);
             m_nFTCode = f_objTerminalBSEEQIndicesInfo.m_objTerminalBSEEQIndicesInfoReply.m_nFTCode;
@@ -241,7 +241,7 @@ namespace SolveLia
         /// Maps a precious metal touchline. Message type and display text are not set here, so they
         /// keep any earlier values on this object.
         /// </summary>
-        public void CopyFrom(LorvaDex_PRECIOUSMETAL.CLorvaDexPreciousMetalTouchline f_objLorvaDexPreciousMetalTouchline)
+        public void CopyFrom(TickerPlant_PRECIOUSMETAL.CLorvaDexPreciousMetalTouchline f_objLorvaDexPreciousMetalTouchline)
         {            
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexPreciousMetalTouchline.m_objLorvaDexMsgHeader);
             m_nFTCode = f_objLorvaDexPreciousMetalTouchline.m_nFTCode;
@@ -277,7 +277,7 @@ namespace SolveLia
         /// <summary>
         /// Maps an MCX index. Its close serves as both close and last traded rate.
         /// </summary>
-        public void CopyFrom(LorvaDex_MCX.CLorvaDexMCXIndex f_objLorvaDexMCXIndex)
+        public void CopyFrom(TickerPlant_MCX.CTickerPlantMCXIndex f_objLorvaDexMCXIndex)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXIndex.m_objLorvaDexMsgHeader);
             m_nFTCode = f_objLorvaDexMCXIndex.m_nFTCode;
@@ -302,7 +302,7 @@ namespace SolveLia
         /// <summary>
         /// Maps an NCDEX index. The int casts truncate any fractional part of the index prices.
         /// </summary>
-        public void CopyFrom(LorvaDex_NCDEX.CLorvaDexNCDEXIndex f_objLorvaDexNCDEXIndex)
+        public void CopyFrom(TickerPlant_NCDEX.CTickerPlantNCDEXIndex f_objLorvaDexNCDEXIndex)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNCDEXIndex.m_objLorvaDexMsgHeader);
             m_nFTCode = f_objLorvaDexNCDEXIndex.m_nFTCode;
@@ -323,7 +323,7 @@ namespace SolveLia
         /// Maps one entry of an NSE multiple-indices broadcast. The percent change is taken as sent
         /// rather than derived here.
         /// </summary>
-        public void CopyFrom(LorvaDex_NSE.CLorvaDexNSEEQMultipleIndicesBcast f_objLorvaDexNSEEQMultipleIndicesBcast)
+        public void CopyFrom(TickerPlant_NSE.CTickerPlantNSEEQMultipleIndicesBcast f_objLorvaDexNSEEQMultipleIndicesBcast)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEEQMultipleIndicesBcast.m_objLorvaDexMsgHeader);
             m_nFTCode = f_objLorvaDexNSEEQMultipleIndicesBcast.m_nFTCode;
@@ -350,7 +350,7 @@ namespace SolveLia
         /// Maps an MCX-SE index. Unlike the other index mappings, the name is copied into a
         /// separate symbol-info buffer instead of aliased.
         /// </summary>
-        public void CopyFrom(LorvaDex_MCX_SE.CLorvaDexMCXSEIndex f_objLorvaDexMCXSEIndex)
+        public void CopyFrom(TickerPlant_MCX_SE.CLorvaDexMCXSEIndex f_objLorvaDexMCXSEIndex)
         {            
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXSEIndex.m_objLorvaDexMsgHeader);
 
@@ -378,7 +378,7 @@ namespace SolveLia
         /// Maps an international forex touchline, tagged as a quote. The exchange symbol is copied
         /// at its full length, so the destination must be at least as long as the source array.
         /// </summary>
-        public void CopyFrom(LorvaDex_INTL_FOREX.CLorvaDexIntlFOREXTouchline f_objLorvaDexIntlFOREXTouchline)
+        public void CopyFrom(TickerPlant_INTL_FOREX.CTickerPlantIntlFOREXTouchline f_objLorvaDexIntlFOREXTouchline)
         {            
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexIntlFOREXTouchline.m_objLorvaDexMsgHeader);
             m_nFTCode = f_objLorvaDexIntlFOREXTouchline.m_nFTCode;
@@ -418,7 +418,7 @@ namespace SolveLia
             string l_strMonth = "";
             char[] delimiterChar = { '\\' };
             // The exchange symbol is split on backslash to build the display text.
-            string[] symbol = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexIntlFOREXTouchline.m_btExchangeSymbol).ToString().Split(delimiterChar);
+            string[] symbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexIntlFOREXTouchline.m_btExchangeSymbol).ToString().Split(delimiterChar);
             if (symbol.Length > 1)
             {
                 // With two or more parts, all leading 'F' characters of the first part are removed

@@ -3,9 +3,9 @@ using System.Collections.Concurrent;
 using System.Text;
 using System.Windows.Forms;
 using FennoRel;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CCommonFeedDataInfo
     {
@@ -13,7 +13,7 @@ namespace SolveLia
         /// Fills the common quote from a forex contributor touchline. Prices stay in raw feed units
         /// and are scaled by the price multiplier.
         /// </summary>
-        public void CopyFrom(LorvaDex_TPContributors.CLorvaDexTPContributorsFOREXTouchline f_objLorvaDexTPContributorsFOREXTouchline)
+        public void CopyFrom(TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline f_objLorvaDexTPContributorsFOREXTouchline)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader);
             m_nFTCode = f_objLorvaDexTPContributorsFOREXTouchline.m_nFTCode;
@@ -71,7 +71,7 @@ namespace SolveLia
         /// Fills the common quote from a metals exchange touchline. Only the first best bid/ask
         /// level is copied.
         /// </summary>
-        public void CopyFrom(LorvaDex_LME.CLorvaDexLMETouchline f_objLorvaDexLMETouchline)
+        public void CopyFrom(TickerPlant_LME.CTickerPlantLMETouchline f_objLorvaDexLMETouchline)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexLMETouchline.m_objLorvaDexMsgHeader);
             m_nFTCode = f_objLorvaDexLMETouchline.m_nFTCode;
@@ -162,7 +162,7 @@ namespace SolveLia
         /// Fills the common quote from an equity/derivatives touchline. It builds a display
         /// description from the symbol, expiry, strike and option type.
         /// </summary>
-        public void CopyFrom(LorvaDex_MCX_SE.CLorvaDexMCXSETouchline f_objLorvaDexMCXSETouchline)
+        public void CopyFrom(TickerPlant_MCX_SE.CTickerPlantMCXSETouchline f_objLorvaDexMCXSETouchline)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXSETouchline.m_objLorvaDexMsgHeader);
             m_nFTCode = f_objLorvaDexMCXSETouchline.m_nFTCode;
@@ -292,7 +292,7 @@ namespace SolveLia
         /// Fills the common quote from a derivatives touchline. The price multiplier comes from the
         /// decimal locator, and the strike uses that multiplier.
         /// </summary>
-        public void CopyFrom(LorvaDex_MCX_SE.CLorvaDexMCXSEDERVTouchline f_objLorvaDexMCXSETouchline)
+        public void CopyFrom(TickerPlant_MCX_SE.CLorvaDexMCXSEDERVTouchline f_objLorvaDexMCXSETouchline)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXSETouchline.m_objLorvaDexMsgHeader);
             m_nIdentifierOfTheUnderlying = f_objLorvaDexMCXSETouchline.m_nUnderlyingUniqueIdentifier;

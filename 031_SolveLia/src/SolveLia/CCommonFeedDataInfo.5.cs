@@ -1,16 +1,16 @@
 using System;
-using LorvaDex_Common;
-using SolveLia;
+using TickerPlant_Common;
+using TickerPlant_UI;
 using System.Text;
 using System.Data;
-using LorvaDex_GeneralFeed;
-using LorvaDex_MCX_SE;
-using LorvaDex_NCX;
-using LorvaDex_NSECOM;
-using LorvaDex_MoneyMarket;
-using LorvaDex_CCIL;
+using TickerPlant_GeneralFeed;
+using TickerPlant_MCX_SE;
+using TickerPlant_NCX;
+using TickerPlant_NSECOM;
+using TickerPlant_MoneyMarket;
+using TickerPlant_CCIL;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// Common quote record that each CopyFrom overload fills from one feed's touchline. Each
@@ -21,7 +21,7 @@ namespace SolveLia
     /// </summary>
     public class CCommonFeedDataInfo
     {
-        public CLorvaDexMsgHeader m_objLorvaDexMsgHeader;
+        public CTickerPlantMsgHeader m_objLorvaDexMsgHeader;
         public int m_nFTCode;
         public byte[] m_btSymbolInfo;
         public byte[] m_btSymbol;
@@ -86,7 +86,7 @@ namespace SolveLia
         public int m_nAverageTradedPrice;
         public double m_nTotalTurnover;
 
-        public CLorvaDexBestBuySell[] m_objBestBuySell;
+        public CTickerPlantBestBuySell[] m_objBestBuySell;
         public byte[] m_btPriceQuotationUnit;
         public int m_nPrevOI;
         public byte[] m_btMCXSEDisplaySymbol;
@@ -97,7 +97,7 @@ namespace SolveLia
         public long m_nCumOIForAllExp;
         public long m_nCumVolForAllExp;
 
-        public void CopyFrom(CLorvaDexMCXSEIRDTouchline f_objLorvaDexMCXSEIRDTouchline)
+        public void CopyFrom(CTickerPlantMCXSEIRDTouchline f_objLorvaDexMCXSEIRDTouchline)
         {
             this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXSEIRDTouchline.m_objLorvaDexMsgHeader);
 
@@ -195,7 +195,7 @@ namespace SolveLia
             this.m_nPrevLow = f_objLorvaDexMCXSEIRDTouchline.m_nPrevLow;
         }
 
-        public void CopyFrom(CLorvaDexNCXFAOTouchline f_objLorvaDexNCXFAOTouchline)
+        public void CopyFrom(CTickerPlantNCXFAOTouchline f_objLorvaDexNCXFAOTouchline)
         {
             this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNCXFAOTouchline.m_objLorvaDexMsgHeader);
 
@@ -281,7 +281,7 @@ namespace SolveLia
             this.m_nCumVolForAllExp = f_objLorvaDexNCXFAOTouchline.m_nCumVolForAllExp;
         }
 
-        public void CopyFrom(CLorvaDexNSECOMFAOTouchline f_objLorvaDexNSECOMFAOTouchline)
+        public void CopyFrom(CTickerPlantNSECOMFAOTouchline f_objLorvaDexNSECOMFAOTouchline)
         {
             this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSECOMFAOTouchline.m_objLorvaDexMsgHeader);
 
@@ -343,7 +343,7 @@ namespace SolveLia
             this.m_nPrevLow = f_objLorvaDexNSECOMFAOTouchline.m_nPrevLow;
         }
 
-        public void CopyFrom(CLorvaDexMoneyMarketTouchline f_objLorvaDexMoneyMarketTouchline)
+        public void CopyFrom(CTickerPlantMoneyMarketTouchline f_objLorvaDexMoneyMarketTouchline)
         {
             this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMoneyMarketTouchline.m_objLorvaDexMsgHeader);
             this.m_nCityCode = f_objLorvaDexMoneyMarketTouchline.m_nCityCode;
@@ -385,7 +385,7 @@ namespace SolveLia
             this.m_btSymbolInfo = Encoding.ASCII.GetBytes(strSymboInfo);
         }
 
-        public void CopyFrom(CLorvaDexCCILRBINDSCALLMONEYTouchline f_objLorvaDexCCILRBINDSCALLMONEYTouchline)
+        public void CopyFrom(CTickerPlantCCILRBINDSCALLMONEYTouchline f_objLorvaDexCCILRBINDSCALLMONEYTouchline)
         {
             this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objLorvaDexMsgHeader);
 

@@ -1,8 +1,8 @@
 using System;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
-	using LorvaDex_Common;
+	using TickerPlant_Common;
 
 	#region Class CCommonFeedDataInfo
 	/// <summary>
@@ -14,7 +14,7 @@ namespace SolveLia
 		/// This member merge the Tullett FX Option Touchline msg.
 		/// </summary>
 		/// <param name="f_objLorvaDexTullettFXOptionTouchline">CLorvaDexTullettFXOptionTouchline object.</param>
-		public void CopyFrom( LorvaDex_Tullett.CLorvaDexTullettFXOptionTouchline f_objLorvaDexTullettFXOptionTouchline )
+		public void CopyFrom( TickerPlant_Tullett.CLorvaDexTullettFXOptionTouchline f_objLorvaDexTullettFXOptionTouchline )
 		{
 			// Each overload writes only the fields its feed supplies. Every other field keeps
 			// whatever the previous message left in it, so a reused instance can mix values from
@@ -66,7 +66,7 @@ namespace SolveLia
 		/// This member merge the Tullett BOND Touchline msg.
 		/// </summary>
 		/// <param name="f_objLorvaDexTullettBondTouchline">CLorvaDexTullettBondTouchline object.</param>
-		public void CopyFrom( LorvaDex_Tullett.CLorvaDexTullettBondTouchline f_objLorvaDexTullettBondTouchline )
+		public void CopyFrom( TickerPlant_Tullett.CLorvaDexTullettBondTouchline f_objLorvaDexTullettBondTouchline )
 		{
 			m_objLorvaDexMsgHeader.CopyFrom( f_objLorvaDexTullettBondTouchline.m_objLorvaDexMsgHeader );
 			m_nCityCode = f_objLorvaDexTullettBondTouchline.m_nCityCode;
@@ -143,7 +143,7 @@ namespace SolveLia
 		/// This member merge the FIMMDA Touchline msg.
 		/// </summary>
 		/// <param name="f_objLorvaDexFIMMDATouchline">CLorvaDexFIMMDATouchline object.</param>
-		public void CopyFrom( LorvaDex_FIMMDA.CLorvaDexFIMMDATouchline f_objLorvaDexFIMMDATouchline )
+		public void CopyFrom( TickerPlant_FIMMDA.CTickerPlantFIMMDATouchline f_objLorvaDexFIMMDATouchline )
 		{
 			m_objLorvaDexMsgHeader.CopyFrom( f_objLorvaDexFIMMDATouchline.m_objLorvaDexMsgHeader );
 			m_nFTCode = f_objLorvaDexFIMMDATouchline.m_nFTCode;
@@ -195,7 +195,7 @@ namespace SolveLia
 		/// This member merge the FBIL Touchline msg.
 		/// </summary>
 		/// <param name="f_objLorvaDexFBILTouchline">CLorvaDexFBILTouchline object.</param>
-		public void CopyFrom( LorvaDex_FBIL.CLorvaDexFBILTouchline f_objLorvaDexFBILTouchline )
+		public void CopyFrom( TickerPlant_FBIL.CTickerPlantFBILTouchline f_objLorvaDexFBILTouchline )
 		{
 			m_objLorvaDexMsgHeader.CopyFrom( f_objLorvaDexFBILTouchline.m_objLorvaDexMsgHeader );
 			m_nFTCode = f_objLorvaDexFBILTouchline.m_nFTCode;
@@ -240,7 +240,7 @@ namespace SolveLia
 		/// This member merge the Global Indices Touchline msg.
 		/// </summary>
 		/// <param name="f_objLorvaDexGlobalIndicesTouchline">CLorvaDexGlobalIndicesTouchline object.</param>
-		public void CopyFrom( LorvaDex_GlobalIndices.CLorvaDexGlobalIndicesTouchline f_objLorvaDexGlobalIndicesTouchline )
+		public void CopyFrom( TickerPlant_GlobalIndices.CTickerPlantGlobalIndicesTouchline f_objLorvaDexGlobalIndicesTouchline )
 		{
 			m_objLorvaDexMsgHeader.CopyFrom( f_objLorvaDexGlobalIndicesTouchline.m_objLorvaDexMsgHeader );
 			// The last trade rate is set to the closing index value, so both fields show the same
@@ -269,7 +269,7 @@ namespace SolveLia
 		/// This member merge the NSE WDM Touchline msg.
 		/// </summary>
 		/// <param name="f_objLorvaDexNSEWDMTouchline">CLorvaDexNSEWDMTouchline object.</param>
-		public void CopyFrom( LorvaDex_NSE.CLorvaDexNSEWDMTouchline f_objLorvaDexNSEWDMTouchline )
+		public void CopyFrom( TickerPlant_NSE.CTickerPlantNSEWDMTouchline f_objLorvaDexNSEWDMTouchline )
 		{
 			m_objLorvaDexMsgHeader.CopyFrom( f_objLorvaDexNSEWDMTouchline.m_objLorvaDexMsgHeader );
 			m_nFTCode = f_objLorvaDexNSEWDMTouchline.m_nFTCode;
@@ -320,7 +320,7 @@ namespace SolveLia
 		/// This member merge the NSECORPBOND Touchline msg.
 		/// </summary>
 		/// <param name="f_objLorvaDexNSECORPBONDTouchline">CLorvaDexNSECORPBONDTouchline object.</param>
-		public void CopyFrom( LorvaDex_NSE.CLorvaDexNSECORPBONDTouchline f_objLorvaDexNSECORPBONDTouchline )
+		public void CopyFrom( TickerPlant_NSE.CLorvaDexNSECORPBONDTouchline f_objLorvaDexNSECORPBONDTouchline )
 		{
 			m_objLorvaDexMsgHeader.CopyFrom( f_objLorvaDexNSECORPBONDTouchline.m_objLorvaDexMsgHeader );
 			m_nFTCode = f_objLorvaDexNSECORPBONDTouchline.m_nFTCode;

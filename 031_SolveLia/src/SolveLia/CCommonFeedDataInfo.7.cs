@@ -1,53 +1,53 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using LorvaDex_GlobalIndices;
-using LorvaDex_SGX;
-using LorvaDex_ICE;
-using LorvaDex_CBOT;
-using LorvaDex_NMCE;
-using LorvaDex_Common;
-using LorvaDex_DGCX;
-using LorvaDex_GBOT;
-using LorvaDex_COMEX;
-using LorvaDex_ACE;
-using LorvaDex_NYMEX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSEINX;
-using LorvaDex_ICEX;
-using LorvaDex_BSE;
-using LorvaDex_NSE;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_CCIL;
-using LorvaDex_NCX;
-using LorvaDex_FIMMDA;
-using LorvaDex_MCX_SX;
-using LorvaDex_NSEL;
-using LorvaDex_LME;
-using LorvaDex_FBIL;
-using LorvaDex_LIFFE;
-using LorvaDex_Insurance;
-using LorvaDex_CSE;
+using TickerPlant_GlobalIndices;
+using TickerPlant_SGX;
+using TickerPlant_ICE;
+using TickerPlant_CBOT;
+using TickerPlant_NMCE;
+using TickerPlant_Common;
+using TickerPlant_DGCX;
+using TickerPlant_GBOT;
+using TickerPlant_COMEX;
+using TickerPlant_ACE;
+using TickerPlant_NYMEX;
+using TickerPlant_NSECOM;
+using TickerPlant_BSEINX;
+using TickerPlant_ICEX;
+using TickerPlant_BSE;
+using TickerPlant_NSE;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_CCIL;
+using TickerPlant_NCX;
+using TickerPlant_FIMMDA;
+using TickerPlant_MCX_SE;
+using TickerPlant_NSEL;
+using TickerPlant_LME;
+using TickerPlant_FBIL;
+using TickerPlant_LIFFE;
+using TickerPlant_Insurance;
+using TickerPlant_CSE;
 using LorvaDex_Forex;
-using LorvaDex_MutualFund;
-using LorvaDex_BSECOM;
-using LorvaDex_DCE;
-using LorvaDex_Tullett;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_GeneralFeed;
+using TickerPlant_MutualFund;
+using TickerPlant_BSECOM;
+using TickerPlant_DCE;
+using TickerPlant_Tullett;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_GeneralFeed;
 using Spread_Symbol;
-using LorvaDex_TPContributors;
+using TickerPlant_TPContributors;
 using FennoRel;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_MoneyMarket;
-using LorvaDex_PreciousMetal;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_MoneyMarket;
+using TickerPlant_PRECIOUSMETAL;
 using Generic_List;
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CCommonFeedDataInfo
     {
@@ -56,7 +56,7 @@ namespace SolveLia
         /// fixed byte count, so both the source and target arrays must be at least that long, or
         /// BlockCopy throws ArgumentException.
         /// </summary>
-        public void CopyFrom(CLorvaDexNSEDEBTTouchline f_objLorvaDexNSEDEBTTouchline)
+        public void CopyFrom(CTickerPlantNSEDEBTTouchline f_objLorvaDexNSEDEBTTouchline)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEDEBTTouchline.m_objLorvaDexMsgHeader);
             m_nFTCode = f_objLorvaDexNSEDEBTTouchline.m_nFTCode;
@@ -135,7 +135,7 @@ namespace SolveLia
         /// Copies a general price feed touchline. It also builds the description from the long
         /// description and sets m_nMsgType to 1.
         /// </summary>
-        public void CopyFrom(CLorvaDexGeneralFeedTouchline f_objLorvaDexGeneralFeedTouchline)
+        public void CopyFrom(CTickerPlantGeneralFeedTouchline f_objLorvaDexGeneralFeedTouchline)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexGeneralFeedTouchline.m_objLorvaDexMsgHeader);
             m_nFTCode = f_objLorvaDexGeneralFeedTouchline.m_nFTCode;
@@ -203,7 +203,7 @@ namespace SolveLia
         /// Copies an Asian futures touchline. It fills the top bid and offer, derives net and
         /// percentage change, and builds a description from symbol, exchange symbol and session.
         /// </summary>
-        public void CopyFrom(CLorvaDexSGXTouchline f_objLorvaDexSGXTouchline)
+        public void CopyFrom(CTickerPlantSGXTouchline f_objLorvaDexSGXTouchline)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexSGXTouchline.m_objLorvaDexMsgHeader);
 
@@ -300,7 +300,7 @@ namespace SolveLia
         /// Copies an international futures touchline. It fills five depth levels, previous, week,
         /// month, 52-week and lifetime figures, and builds the description from symbol and expiry.
         /// </summary>
-        public void CopyFrom(CLorvaDexICEFuturesTouchline f_objLorvaDexICEFuturesTouchline)
+        public void CopyFrom(CTickerPlantICEFuturesTouchline f_objLorvaDexICEFuturesTouchline)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexICEFuturesTouchline.m_objLorvaDexMsgHeader);
 

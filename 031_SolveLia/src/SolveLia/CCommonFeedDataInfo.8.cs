@@ -3,16 +3,16 @@
 ///</Summary>
 using System;
 using System.Text;
-using LorvaDex_Common;
-using LorvaDex_BSECOM;
-using LorvaDex_MCX_SE;
+using TickerPlant_Common;
+using TickerPlant_BSECOM;
+using TickerPlant_MCX_SE;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
 	public partial class CCommonFeedDataInfo
 	{
         // This method will copy TPMCXSETouchline message to Feed message.
-        public void CopyFrom(CLorvaDexMCXSEEQTouchline f_objLorvaDexMCXSEEQTouchline)
+        public void CopyFrom(CTickerPlantMCXSEEQTouchline f_objLorvaDexMCXSEEQTouchline)
         {
             //  Message Header.
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXSEEQTouchline.m_objLorvaDexMsgHeader);
@@ -164,7 +164,7 @@ namespace SolveLia
         /// Copies a debt touchline into this common record. Debt-only fields come along with it:
         /// yields per level, maturity, minimum lot, and lifetime and previous yield figures.
         /// </summary>
-        public void CopyFrom(CLorvaDexMCXSEDEBTTouchline f_objLorvaDexMCXSEDEBTTouchline)
+        public void CopyFrom(CTickerPlantMCXSEDEBTTouchline f_objLorvaDexMCXSEDEBTTouchline)
         {
             //  Message Header.
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXSEDEBTTouchline.m_objLorvaDexMsgHeader);
@@ -297,7 +297,7 @@ namespace SolveLia
         /// Copies a commodity market picture, meaning depth, OHLC and volumes, into this common
         /// record and builds an expiry-based label.
         /// </summary>
-        public void CopyFrom(CLorvaDexBSECOMMarketPictureDetail f_objLorvaDexBSECOMMarketPictureInfo)
+        public void CopyFrom(CTickerPlantBSECOMMarketPictureDetail f_objLorvaDexBSECOMMarketPictureInfo)
         {
             //  Copy market Picture Info.
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexBSECOMMarketPictureInfo.m_objLorvaDexMsgHeader);
@@ -396,7 +396,7 @@ namespace SolveLia
         }
 
         // Copy Open Interest info to CCommonFeedDataInfo.
-        public void CopyFrom(CLorvaDexBSECOMOpenInterestDetail f_objLorvaDexBSECOMOpenInterestInfo)
+        public void CopyFrom(CTickerPlantBSECOMOpenInterestDetail f_objLorvaDexBSECOMOpenInterestInfo)
         {
             // Message Header.
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexBSECOMOpenInterestInfo.m_objLorvaDexMsgHeader);

@@ -1,10 +1,10 @@
 using System;
 using System.Text;
 
-using LorvaDex_Common;
-using LorvaDex_BSE;
+using TickerPlant_Common;
+using TickerPlant_BSE;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// Common holder for one instrument's quote from any exchange feed. Fields are grouped by the
@@ -14,7 +14,7 @@ namespace SolveLia
     public class CCommonFeedDataInfo
     {
         // For all TP
-        public CLorvaDexMsgHeader    m_objLorvaDexMsgHeader;
+        public CTickerPlantMsgHeader    m_objLorvaDexMsgHeader;
         public int              m_nFTCode;
         public int              m_nFTCode2;
         public byte[]           m_btSymbolInfo;
@@ -203,7 +203,7 @@ namespace SolveLia
         public int m_nMidYield;
         public int m_nMsgSequenceNo;
 
-        public CLorvaDexBestBuySell[] m_objBestBuySell;
+        public CTickerPlantBestBuySell[] m_objBestBuySell;
 
         // Only for comtrack
         public CInfoFeedMCXBestBid[] m_objInfoFeedMCXBestBid;
@@ -457,17 +457,17 @@ namespace SolveLia
         /// </summary>
         public CCommonFeedDataInfo()
         {
-            m_objLorvaDexMsgHeader = new CLorvaDexMsgHeader();
+            m_objLorvaDexMsgHeader = new CTickerPlantMsgHeader();
             this.m_bIsSnapShot = false;
             m_btSymbolInfo = new byte[151];
             m_btSymbol = new byte[150 + 1];
             m_btGroupName = new byte[25 + 1];
 
             // Five best buy and sell levels, matching the five levels copied in CopyFrom.
-            m_objBestBuySell = new CLorvaDexBestBuySell[5];
+            m_objBestBuySell = new CTickerPlantBestBuySell[5];
             for (int i = 0; i < 5; i++)
             {
-                m_objBestBuySell[i] = new CLorvaDexBestBuySell();
+                m_objBestBuySell[i] = new CTickerPlantBestBuySell();
             }
 
             // This array has six slots, but the loop fills only indices 0 to 4, so index 5 stays
@@ -596,7 +596,7 @@ namespace SolveLia
         /// CopyFrom. Only the fields listed here are overwritten; every other field keeps its prior
         /// value, so a reused instance can carry data from another feed.
         /// </summary>
-        public void CopyFrom(CLorvaDexBSEEQMarketPictureInfo f_objLorvaDexBSEEQMarketPictureInfo)
+        public void CopyFrom(CTickerPlantBSEEQMarketPictureInfo f_objLorvaDexBSEEQMarketPictureInfo)
         {
             this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexMsgHeader);
 
@@ -612,7 +612,7 @@ namespace SolveLia
             // Symbol info is "ScripId ScripCode GroupName", for example "ABC 500001 A", built only
             // when the trimmed scrip id is non-empty.
             if (CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_btScripId) != "")
-                strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_btScripId) + " " + f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nScripCode.ToString() + " " + LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_btGroupName);
+                strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_btScripId) + " " + f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nScripCode.ToString() + " " + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_btGroupName);
             // m_btSymbolInfo is replaced with a new array sized to the text, so the 151-byte
             // buffer from the constructor is not kept. When the scrip id is empty after trimming
             // trailing nulls, the array is empty rather than holding code and group.

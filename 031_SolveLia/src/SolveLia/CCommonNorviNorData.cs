@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_CMOTSNews;
-using LorvaDex_Common;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_CMOTSNews;
+using TickerPlant_Common;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// Holds one news item copied from either the general news feed or the contents news feed. Each
@@ -20,7 +20,7 @@ namespace SolveLia
         /// Created in the constructor and filled by CopyFrom on its own header, so this reference
         /// stays the same across copies.
         /// </summary>
-        public CLorvaDexMsgHeader m_objLorvaDexMsgHeader; // Frame Work Header
+        public CTickerPlantMsgHeader m_objLorvaDexMsgHeader; // Frame Work Header
 
         /// <summary>
         /// Raw bytes from the feed, not a string. Callers have to decode them and find where the
@@ -94,7 +94,7 @@ namespace SolveLia
         {
             // Every byte array is allocated once, here, and CopyFrom writes into it. It never
             // replaces the arrays, so references held elsewhere keep seeing new data.
-            m_objLorvaDexMsgHeader = new CLorvaDexMsgHeader();
+            m_objLorvaDexMsgHeader = new CTickerPlantMsgHeader();
             // Each size is one byte more than the length named in the field comment, for example
             // Author 50 becomes 51 and Story Intro 255 becomes 256. The CopyFrom counts must match
             // these sizes, or Buffer.BlockCopy throws ArgumentException.

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using FennoRel;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// description : Display all information about the application.
@@ -13,12 +13,12 @@ namespace SolveLia
         #region Data Members
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.PictureBox m_PictureBoxLogo;
-        private CLorvaDexLabel m_LabelVersion;
-        private CLorvaDexLabel m_LabelAddressDetails;
-        private CLorvaDexLabel m_LabelSeprator;
+        private CTickerPlantLabel m_LabelVersion;
+        private CTickerPlantLabel m_LabelAddressDetails;
+        private CTickerPlantLabel m_LabelSeprator;
         private System.Windows.Forms.LinkLabel m_LinkLabelURL;
-        private CLorvaDexLabel m_LabelSupportDetails;
-        private CLorvaDexLabel m_LabelCustomerSupport;
+        private CTickerPlantLabel m_LabelSupportDetails;
+        private CTickerPlantLabel m_LabelCustomerSupport;
         #endregion
 
         #region Constructor
@@ -33,7 +33,7 @@ namespace SolveLia
             this.m_LabelSeprator.BackColor = Color.FromArgb(204, 204, 204);
             // Replaces the icon loaded from resources in InitializeComponent, so this must stay
             // after that call.
-            this.Icon = LorvaDex_Common.CCommonFunctions.GetIcon();
+            this.Icon = TickerPlant_Common.CCommonFunctions.GetIcon();
         }
         #endregion
 
@@ -84,11 +84,11 @@ namespace SolveLia
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CFrmAboutUs));
             this.m_LinkLabelURL = new System.Windows.Forms.LinkLabel();
-            this.m_LabelCustomerSupport = new FennoRel.CLorvaDexLabel();
-            this.m_LabelSupportDetails = new FennoRel.CLorvaDexLabel();
-            this.m_LabelSeprator = new FennoRel.CLorvaDexLabel();
-            this.m_LabelAddressDetails = new FennoRel.CLorvaDexLabel();
-            this.m_LabelVersion = new FennoRel.CLorvaDexLabel();
+            this.m_LabelCustomerSupport = new FennoRel.CTickerPlantLabel();
+            this.m_LabelSupportDetails = new FennoRel.CTickerPlantLabel();
+            this.m_LabelSeprator = new FennoRel.CTickerPlantLabel();
+            this.m_LabelAddressDetails = new FennoRel.CTickerPlantLabel();
+            this.m_LabelVersion = new FennoRel.CTickerPlantLabel();
             this.m_PictureBoxLogo = new System.Windows.Forms.PictureBox();
             ((System.ComponentModel.ISupportInitialize)(this.m_PictureBoxLogo)).BeginInit();
             this.SuspendLayout();
@@ -165,7 +165,7 @@ namespace SolveLia
             // m_PictureBoxLogo
             // 
             this.m_PictureBoxLogo.BackColor = System.Drawing.Color.White;
-            this.m_PictureBoxLogo.Image = global::SolveLia.Properties.Resources.Ticker_logo_2inch2;
+            this.m_PictureBoxLogo.Image = global::TickerPlant_UI.Properties.Resources.Ticker_logo_2inch2;
             this.m_PictureBoxLogo.InitialImage = ((System.Drawing.Image)(resources.GetObject("m_PictureBoxLogo.InitialImage")));
             this.m_PictureBoxLogo.Location = new System.Drawing.Point(0, 3);
             this.m_PictureBoxLogo.Name = "m_PictureBoxLogo";

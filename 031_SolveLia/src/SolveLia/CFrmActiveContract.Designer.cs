@@ -1,4 +1,4 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     partial class CFrmActiveContract
     {
@@ -34,17 +34,17 @@ namespace SolveLia
             this.m_btnZoomOut = new System.Windows.Forms.Button();
             this.m_btnZoomIn = new System.Windows.Forms.Button();
             this.m_PanelHeaderComexNymex = new System.Windows.Forms.Panel();
-            this.m_TPTradingTypeComboBox = new FennoRel.CLorvaDexComboBox();
+            this.m_TPTradingTypeComboBox = new FennoRel.CTickerPlantComboBox();
             this.m_LabelComexTradingType = new System.Windows.Forms.Label();
             this.m_PanelHeaderMCX = new System.Windows.Forms.Panel();
             this.m_PanelHeaderLME = new System.Windows.Forms.Panel();
-            this.m_TPInstrumentNameComboBox = new FennoRel.CLorvaDexComboBox();
+            this.m_TPInstrumentNameComboBox = new FennoRel.CTickerPlantComboBox();
             this.m_LabelInstrumentName = new System.Windows.Forms.Label();
-            this.m_TPInstrumentTypeComboBox = new FennoRel.CLorvaDexComboBox();
+            this.m_TPInstrumentTypeComboBox = new FennoRel.CTickerPlantComboBox();
             this.m_LabelTradingTypeLME = new System.Windows.Forms.Label();
-            this.m_TPTradingTypeLMEComboBox = new FennoRel.CLorvaDexComboBox();
+            this.m_TPTradingTypeLMEComboBox = new FennoRel.CTickerPlantComboBox();
             this.m_LabelInstrumentType = new System.Windows.Forms.Label();
-            this.m_TPExchangeComboBox = new FennoRel.CLorvaDexComboBox();
+            this.m_TPExchangeComboBox = new FennoRel.CTickerPlantComboBox();
             this.m_LabelExchange = new System.Windows.Forms.Label();
             this.m_PanelGrodView = new System.Windows.Forms.Panel();
             this.m_dgvGridView = new System.Windows.Forms.DataGridView();
@@ -619,10 +619,10 @@ namespace SolveLia
         private System.Windows.Forms.Panel m_PanelGrodView;
         private System.Windows.Forms.DataGridView m_dgvGridView;
         private System.Windows.Forms.Label m_LabelExchange;
-        private FennoRel.CLorvaDexComboBox m_TPExchangeComboBox;
-        private FennoRel.CLorvaDexComboBox m_TPInstrumentNameComboBox;
-        private FennoRel.CLorvaDexComboBox m_TPInstrumentTypeComboBox;
-        private FennoRel.CLorvaDexComboBox m_TPTradingTypeLMEComboBox;
+        private FennoRel.CTickerPlantComboBox m_TPExchangeComboBox;
+        private FennoRel.CTickerPlantComboBox m_TPInstrumentNameComboBox;
+        private FennoRel.CTickerPlantComboBox m_TPInstrumentTypeComboBox;
+        private FennoRel.CTickerPlantComboBox m_TPTradingTypeLMEComboBox;
         private System.Windows.Forms.Label m_LabelInstrumentName;
         private System.Windows.Forms.Label m_LabelInstrumentType;
         private System.Windows.Forms.Label m_LabelTradingTypeLME;
@@ -639,7 +639,7 @@ namespace SolveLia
         private System.Windows.Forms.Panel m_PanelHeaderLME;
         private System.Windows.Forms.Panel m_PanelHeaderMCX;
         private System.Windows.Forms.Panel m_PanelHeaderComexNymex;
-        private FennoRel.CLorvaDexComboBox m_TPTradingTypeComboBox;
+        private FennoRel.CTickerPlantComboBox m_TPTradingTypeComboBox;
         private System.Windows.Forms.Label m_LabelComexTradingType;
         private System.Windows.Forms.Button m_btnZoomOut;
         private System.Windows.Forms.Button m_btnZoomIn;

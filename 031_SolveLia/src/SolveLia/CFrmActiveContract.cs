@@ -6,12 +6,12 @@ using System.Text;
 using System.Windows.Forms;
 using System.Collections;
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
 using System.Web.Services.Protocols;
 using System.Xml.Serialization;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmActiveContract : frmUIBaseAsync
     {
@@ -2574,7 +2574,7 @@ namespace SolveLia
                                 // If any key builder returns -1, the whole pass stops. Rows after
                                 // that one keep whatever Key and SeriesForChart values they held
                                 // before.
-                                if (-1 == LorvaDex_MCX.CMCXFAOTouchlineDetail.CreateKey(nSegmentID, nInstrumentType, nMarketType, nIdentifierOfUnderlying, nExpDate, nStrikePrice, Encoding.ASCII.GetBytes(strOptionType), ref strKey))
+                                if (-1 == TickerPlant_MCX.CMCXFAOTouchlineDetail.CreateKey(nSegmentID, nInstrumentType, nMarketType, nIdentifierOfUnderlying, nExpDate, nStrikePrice, Encoding.ASCII.GetBytes(strOptionType), ref strKey))
                                 {
                                     return;
                                 }
@@ -2589,7 +2589,7 @@ namespace SolveLia
                             else if ((nSegmentID == (int)EnumLorvaDexSegments.NCDEX))
                             {
                                 nInstrumentType = CConstants.ENUM_LORVADEX_FEED_INSTRTYPE_NCDEX_FUT;
-                                if (-1 == LorvaDex_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(nSegmentID, nInstrumentType, nMarketType, Encoding.ASCII.GetBytes(strScripName), nExpDate, nStrikePrice, Encoding.ASCII.GetBytes(strOptionType), Convert.ToByte(cPutCallInd), Encoding.ASCII.GetBytes(strLTP), ref strKey))
+                                if (-1 == TickerPlant_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(nSegmentID, nInstrumentType, nMarketType, Encoding.ASCII.GetBytes(strScripName), nExpDate, nStrikePrice, Encoding.ASCII.GetBytes(strOptionType), Convert.ToByte(cPutCallInd), Encoding.ASCII.GetBytes(strLTP), ref strKey))
                                 {
                                     return;
                                 }
@@ -2601,7 +2601,7 @@ namespace SolveLia
                             else if ((nSegmentID == (int)EnumLorvaDexSegments.BSECOM))
                             {
                                 nInstrumentType = CConstants.ENUM_LORVADEX_FEED_INSTRTYPE_NCDEX_FUT;
-                                if (-1 == LorvaDex_BSECOM.CBSECOMMarketPictureDetail.CreateKey(nSegmentID, nInstrumentType, nMarketType, nScripCode, Encoding.ASCII.GetBytes(strScripName), Encoding.ASCII.GetBytes(strLTP),nExpDate, nStrikePrice, Encoding.ASCII.GetBytes(strOptionType), ref strKey))
+                                if (-1 == TickerPlant_BSECOM.CBSECOMMarketPictureDetail.CreateKey(nSegmentID, nInstrumentType, nMarketType, nScripCode, Encoding.ASCII.GetBytes(strScripName), Encoding.ASCII.GetBytes(strLTP),nExpDate, nStrikePrice, Encoding.ASCII.GetBytes(strOptionType), ref strKey))
                                 {
                                     return;
                                 }
@@ -2630,7 +2630,7 @@ namespace SolveLia
                                     // row's key when it is written below.
                                     if ((nSessionIndicator == (int)EnumLorvaDexSessionIndicator.TERMINAL_MCX_SESSION_INDICATOR_RTH) || (nSessionIndicator == (int)EnumLorvaDexSessionIndicator.TERMINAL_MCX_SESSION_INDICATOR_ETH))
                                     {
-                                        if (-1 == LorvaDex_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(nSegmentID, nInstrumentType, nMarketType, Encoding.ASCII.GetBytes(strSemExchangeSymbol), ref strKey))
+                                        if (-1 == TickerPlant_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(nSegmentID, nInstrumentType, nMarketType, Encoding.ASCII.GetBytes(strSemExchangeSymbol), ref strKey))
                                         {
                                             return;
                                         }
@@ -2669,7 +2669,7 @@ namespace SolveLia
                                     }
                                     if ((nSessionIndicator == (int)EnumLorvaDexSessionIndicator.TERMINAL_MCX_SESSION_INDICATOR_RTH) || (nSessionIndicator == (int)EnumLorvaDexSessionIndicator.TERMINAL_MCX_SESSION_INDICATOR_ETH))
                                     {
-                                        if (-1 == LorvaDex_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(nSegmentID, nInstrumentType, nMarketType, Encoding.ASCII.GetBytes(strSemExchangeSymbol), ref strKey))
+                                        if (-1 == TickerPlant_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(nSegmentID, nInstrumentType, nMarketType, Encoding.ASCII.GetBytes(strSemExchangeSymbol), ref strKey))
                                         {
                                             return;
                                         }
@@ -2718,7 +2718,7 @@ namespace SolveLia
                                 {
                                     case CConstants.ENUM_LORVADEX_FEED_INSTRTYPE_LME_METAL:
                                         {
-                                            if (-1 == LorvaDex_LME.CLMEMetalTouchlineDetail.CreateKey(nSegmentID, nInstrumentType, nMarketType, Encoding.ASCII.GetBytes(strSemExchangeSymbol), ref strKey))
+                                            if (-1 == TickerPlant_LME.CLMEMetalTouchlineDetail.CreateKey(nSegmentID, nInstrumentType, nMarketType, Encoding.ASCII.GetBytes(strSemExchangeSymbol), ref strKey))
                                             {
                                                 return;
                                             }
@@ -2729,7 +2729,7 @@ namespace SolveLia
                                         }
                                     case CConstants.ENUM_LORVADEX_FEED_INSTRTYPE_LME_PLASTIC:
                                         {
-                                            if (-1 == LorvaDex_LME.CLMEPlasticTouchlineDetail.CreateKey(nSegmentID, nInstrumentType, nMarketType, Encoding.ASCII.GetBytes(strSemExchangeSymbol), ref strKey))
+                                            if (-1 == TickerPlant_LME.CLMEPlasticTouchlineDetail.CreateKey(nSegmentID, nInstrumentType, nMarketType, Encoding.ASCII.GetBytes(strSemExchangeSymbol), ref strKey))
                                             {
                                                 return;
                                             }
@@ -2740,7 +2740,7 @@ namespace SolveLia
                                         }
                                     case CConstants.ENUM_LORVADEX_FEED_INSTRTYPE_LME_STEEL:
                                         {
-                                            if (-1 == LorvaDex_LME.CLMESteelTouchlineDetail.CreateKey(nSegmentID, nInstrumentType, nMarketType, Encoding.ASCII.GetBytes(strSemExchangeSymbol), ref strKey))
+                                            if (-1 == TickerPlant_LME.CLMESteelTouchlineDetail.CreateKey(nSegmentID, nInstrumentType, nMarketType, Encoding.ASCII.GetBytes(strSemExchangeSymbol), ref strKey))
                                             {
                                                 return;
                                             }
@@ -2771,7 +2771,7 @@ namespace SolveLia
                                 {
                                     nExpDate = 0;
                                 }
-                                if (-1 == LorvaDex_NMCE.CNMCEFAOTouchlineDetail.CreateKey(nSegmentID, nInstrumentType, nMarketType, nInstruemntIdentifier, nIdentifierOfUnderlying, Encoding.ASCII.GetBytes(strLTP), nExpDate, nStrikePrice, Encoding.ASCII.GetBytes(strOptionType), Convert.ToByte(cPutCallInd), ref strKey))
+                                if (-1 == TickerPlant_NMCE.CNMCEFAOTouchlineDetail.CreateKey(nSegmentID, nInstrumentType, nMarketType, nInstruemntIdentifier, nIdentifierOfUnderlying, Encoding.ASCII.GetBytes(strLTP), nExpDate, nStrikePrice, Encoding.ASCII.GetBytes(strOptionType), Convert.ToByte(cPutCallInd), ref strKey))
                                 {
                                     return;
                                 }
@@ -2818,7 +2818,7 @@ namespace SolveLia
                                 {
                                     strTradingType = "COMP";
                                 }
-                                if (-1 == LorvaDex_CBOT.CCBOTFXIDXTouchlineDetail.CreateKey(nSegmentID, nInstrumentType, nMarketType, Encoding.ASCII.GetBytes(strSemExchangeSymbol), ref strKey))
+                                if (-1 == TickerPlant_CBOT.CCBOTFXIDXTouchlineDetail.CreateKey(nSegmentID, nInstrumentType, nMarketType, Encoding.ASCII.GetBytes(strSemExchangeSymbol), ref strKey))
                                 {
                                     return;
                                 }
@@ -2852,7 +2852,7 @@ namespace SolveLia
                                     }
                                     if ((nSessionIndicator == (int)EnumLorvaDexSessionIndicator.TERMINAL_MCX_SESSION_INDICATOR_RTH) || (nSessionIndicator == (int)EnumLorvaDexSessionIndicator.TERMINAL_MCX_SESSION_INDICATOR_ETH))
                                     {
-                                        if (-1 == LorvaDex_DCE.CDCEFAOTouchlineDetail.CreateKey(nSegmentID, nInstrumentType, nMarketType, Encoding.ASCII.GetBytes(strSemExchangeSymbol), ref strKey))
+                                        if (-1 == TickerPlant_DCE.CDCEFAOTouchlineDetail.CreateKey(nSegmentID, nInstrumentType, nMarketType, Encoding.ASCII.GetBytes(strSemExchangeSymbol), ref strKey))
                                         {
                                             return;
                                         }
@@ -2891,7 +2891,7 @@ namespace SolveLia
                                 }
                                 // The ACE key is built from the unique identifier plus the symbol.
                                 // Expiry and strike price are not part of it.
-                                if (-1 == LorvaDex_ACE.CACEFAOTouchlineDetail.CreateKey(nSegmentID, nInstrumentType, nMarketType, Encoding.ASCII.GetBytes(strDGCXGenInstrmentName), Encoding.ASCII.GetBytes(strLTP), ref strKey))
+                                if (-1 == TickerPlant_ACE.CACEFAOTouchlineDetail.CreateKey(nSegmentID, nInstrumentType, nMarketType, Encoding.ASCII.GetBytes(strDGCXGenInstrmentName), Encoding.ASCII.GetBytes(strLTP), ref strKey))
                                 {
                                     return;
                                 }

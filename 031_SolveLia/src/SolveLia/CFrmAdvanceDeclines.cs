@@ -7,19 +7,19 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Text;
-using LorvaDex_Common;
-using LorvaDex_NSE;
-using LorvaDex_MCX_SE;
-using LorvaDex_BSE;
+using TickerPlant_Common;
+using TickerPlant_NSE;
+using TickerPlant_MCX_SE;
+using TickerPlant_BSE;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// Window that shows advance, decline and unchanged counts for one exchange segment. Offline it
     /// reloads snapshots on a form refresh timer; online it loads one snapshot, then registers for
     /// broadcasts and rebuilds the grid from each message.
     /// </summary>
-    public class CFrmAdvanceDeclines : global::SolveLia.frmUIBaseAsync
+    public class CFrmAdvanceDeclines : global::TickerPlant_UI.frmUIBaseAsync
     {
         #region Variable Declaration
         #region Constant
@@ -232,7 +232,7 @@ namespace SolveLia
             }
             catch (Exception e)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "CFrmAdvanceDeclines()", e.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "CFrmAdvanceDeclines()", e.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
         }
         #endregion
@@ -267,7 +267,7 @@ namespace SolveLia
             }
             catch (Exception e)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "FormAndProcessRequest()", e.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "FormAndProcessRequest()", e.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
         }
 
@@ -326,7 +326,7 @@ namespace SolveLia
             }
             catch (Exception e)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "FillInstrumentComboBox()", e.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "FillInstrumentComboBox()", e.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
                 return -1;
             }
             return 0;
@@ -481,7 +481,7 @@ namespace SolveLia
             }
             catch (Exception e)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "FillExchangeComboBox()", e.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "FillExchangeComboBox()", e.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
                 return -1;
             }
             return 0;
@@ -499,7 +499,7 @@ namespace SolveLia
             }
             catch (Exception e)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "ProcessWebRequest()", e.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "ProcessWebRequest()", e.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
         }
 
@@ -688,7 +688,7 @@ namespace SolveLia
             }
             catch (Exception e)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "BindNSETable()", e.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "BindNSETable()", e.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
                 return -1;
 
             }
@@ -928,7 +928,7 @@ namespace SolveLia
 
             catch (Exception e)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "BindBSETable()", e.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "BindBSETable()", e.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
                 return -1;
             }
 
@@ -1117,7 +1117,7 @@ namespace SolveLia
 
             catch (Exception e)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "BindMCXSETable()", e.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "BindMCXSETable()", e.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
                 return -1;
             }
             return 0;
@@ -1138,7 +1138,7 @@ namespace SolveLia
             }
             catch (Exception e)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "StartRefreshTimer()", e.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "StartRefreshTimer()", e.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
         }
 
@@ -1151,7 +1151,7 @@ namespace SolveLia
             }
             catch (Exception e)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "StopRefreshTimer()", e.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "StopRefreshTimer()", e.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
 
             }
         }
@@ -1169,7 +1169,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_objRefreshTimer_Tick()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_objRefreshTimer_Tick()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
         }
 
@@ -1208,7 +1208,7 @@ namespace SolveLia
             }
             catch (Exception e)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "UpdateColumnProfileInGridView()", e.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "UpdateColumnProfileInGridView()", e.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
         }
 
@@ -1234,7 +1234,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_ToolStripMenuItemFloat_CheckedChanged()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_ToolStripMenuItemFloat_CheckedChanged()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
         }
 
@@ -1262,7 +1262,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_ToolStripMenuItemTitle_CheckedChanged()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_ToolStripMenuItemTitle_CheckedChanged()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
         }
 
@@ -1283,7 +1283,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_ToolStripMenuItemHeader_CheckedChanged()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_ToolStripMenuItemHeader_CheckedChanged()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
         }
 
@@ -1304,7 +1304,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_MenuItemSelectFields_Click()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_MenuItemSelectFields_Click()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
         }
 
@@ -1318,7 +1318,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_ToolStripMenuItemExportExcel_Click()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_ToolStripMenuItemExportExcel_Click()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
         }
 
@@ -1331,14 +1331,14 @@ namespace SolveLia
                     m_objVisualSettings = new CFrmUIVisualSettings();
                     m_objVisualSettings.Owner = (Form)this;
                     m_objVisualSettings.SetVisualSettings(FillSettingStructure());
-                    m_objVisualSettings.IntializeNewVisualSettings += new SolveLia.CFrmUIVisualSettings.ApplyNewVisualSettings(m_objVisualSettings_SetNewVisualSettings);
+                    m_objVisualSettings.IntializeNewVisualSettings += new TickerPlant_UI.CFrmUIVisualSettings.ApplyNewVisualSettings(m_objVisualSettings_SetNewVisualSettings);
                     m_objVisualSettings.TopMost = true;
                     m_objVisualSettings.ShowDialog();
                 }
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_ToolStripMenuItemVisualSettings_Click()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_ToolStripMenuItemVisualSettings_Click()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
         }
 
@@ -1404,7 +1404,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "SetVisualSetting()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "SetVisualSetting()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
         }
 
@@ -1435,7 +1435,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "FillSettingStructure()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "FillSettingStructure()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
             return f_objVisualSetting;
         }
@@ -1476,7 +1476,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_objVisualSettings_SetNewVisualSettings()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_objVisualSettings_SetNewVisualSettings()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
         }
 
@@ -1493,7 +1493,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_ToolStripMenuItemPrintPreview_Click()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_ToolStripMenuItemPrintPreview_Click()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
         }
 
@@ -1507,7 +1507,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_ToolStripMenuItemPint_Click()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_ToolStripMenuItemPint_Click()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
         }
 
@@ -1537,7 +1537,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "FrmAdvanceDeclines_Load()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "FrmAdvanceDeclines_Load()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
         }
 
@@ -1552,7 +1552,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "CFrmAdvanceDeclines_KeyDown()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "CFrmAdvanceDeclines_KeyDown()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
         }
 
@@ -1567,7 +1567,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "CFrmAdvanceDeclines_FormClosed()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "CFrmAdvanceDeclines_FormClosed()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
         }
 
@@ -1621,7 +1621,7 @@ namespace SolveLia
                 }
                 catch (Exception ex)
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_TPComboBoxExchange_SelectedIndexChanged()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                    TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_TPComboBoxExchange_SelectedIndexChanged()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
                 }
 
                 m_stRequestStructure = new tagInfoFeedRequestStructure();
@@ -1639,7 +1639,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_TPComboBoxExchange_SelectedIndexChanged()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_TPComboBoxExchange_SelectedIndexChanged()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
         }
         #endregion
@@ -1676,7 +1676,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_ContextMenuStrip_Opening()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_ContextMenuStrip_Opening()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
         }
         #endregion
@@ -1689,7 +1689,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_dgvGridView_MouseUp()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_dgvGridView_MouseUp()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
         }
 
@@ -1701,7 +1701,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_PanelHeader_MouseUp()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_PanelHeader_MouseUp()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
         }
 
@@ -1740,7 +1740,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "SetScrollBars()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "SetScrollBars()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
         }
 
@@ -1756,7 +1756,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_ToolStripMenuItemScrollBarNone_Click()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_ToolStripMenuItemScrollBarNone_Click()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
         }
 
@@ -1768,7 +1768,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_ToolStripMenuItemScrollBarHorizontal_Click()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_ToolStripMenuItemScrollBarHorizontal_Click()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
         }
 
@@ -1780,7 +1780,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_ToolStripMenuItemScrollBarVertical_Click()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_ToolStripMenuItemScrollBarVertical_Click()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
         }
 
@@ -1792,7 +1792,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_ToolStripMenuItemScrollBarBoth_Click()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_ToolStripMenuItemScrollBarBoth_Click()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
         }
 
@@ -1813,7 +1813,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_dgvGridView_ColumnDisplayIndexChanged()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_dgvGridView_ColumnDisplayIndexChanged()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
         }
         #endregion
@@ -1902,7 +1902,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "SetAttributes()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "SetAttributes()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
         }
 
@@ -1920,7 +1920,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_dgvGridView_ColumnWidthChanged()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_dgvGridView_ColumnWidthChanged()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
         }
 
@@ -1943,7 +1943,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_ToolStripMenuItemLabel_CheckedChanged()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_ToolStripMenuItemLabel_CheckedChanged()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
         }
 
@@ -1955,7 +1955,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_TxtBoxLabel_TextChanged()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_TxtBoxLabel_TextChanged()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
         }
 
@@ -1976,7 +1976,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_TxtBoxLabel_MouseDown()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_TxtBoxLabel_MouseDown()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
         }
 
@@ -1998,7 +1998,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_TxtBoxLabel_KeyDown()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_TxtBoxLabel_KeyDown()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
         }
 
@@ -2012,7 +2012,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_TxtBoxLabel_LostFocus()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_TxtBoxLabel_LostFocus()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
         }
         #endregion
@@ -2102,7 +2102,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_ToolStripMenuItemCopyObject_Click()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_ToolStripMenuItemCopyObject_Click()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
 
             }
         }
@@ -2115,7 +2115,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_ToolStripMenuItemCutObject_Click()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "m_ToolStripMenuItemCutObject_Click()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
         }
         /// <summary>
@@ -2393,7 +2393,7 @@ namespace SolveLia
             }
             catch (Exception e)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "CheckIntegrity()", e.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "CheckIntegrity()", e.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
                 return -1;
             }
             return 0;
@@ -2411,7 +2411,7 @@ namespace SolveLia
                 string l_strmessage = "";
                 // The cast assumes every message sent here is an event tracker. Any other type
                 // throws and is logged.
-                LorvaDex_Global.CLorvaDexEventTracker l_objCLorvaDexEventTracker = (LorvaDex_Global.CLorvaDexEventTracker)f_objGeneralMessage;
+                TickerPlant_Global.CLorvaDexEventTracker l_objCLorvaDexEventTracker = (TickerPlant_Global.CLorvaDexEventTracker)f_objGeneralMessage;
                 l_strmessage = System.Text.Encoding.ASCII.GetString(l_objCLorvaDexEventTracker.m_btMessage);
                 l_nSegmentId = l_objCLorvaDexEventTracker.m_objLorvaDexMsgHeader.m_nSegmentId;
                 if (l_nSegmentId != m_nSegmentID)
@@ -2431,7 +2431,7 @@ namespace SolveLia
                         l_btSeries = l_objCLorvaDexEventTracker.m_btSeries;
                         String l_strSymbol1 = "BSE" + " " + CCommonFunctions.RemoveTrailingNullChar(l_objCLorvaDexEventTracker.m_btSymbol);
 
-                        if (-1 == LorvaDex_BSE.CBSEEQMarketPictureInfo.CreateKey(l_nSegmentId, l_nInstrumentType, l_nFToken, ref l_strKeyValues))
+                        if (-1 == TickerPlant_BSE.CBSEEQMarketPictureInfo.CreateKey(l_nSegmentId, l_nInstrumentType, l_nFToken, ref l_strKeyValues))
                         {
                             return 0;
                         }
@@ -2468,7 +2468,7 @@ namespace SolveLia
                         String l_strSeries = CCommonFunctions.RemoveTrailingNullChar(l_btSeries);
                         // 'N' is the market type passed to the NSE key builder.
                         Byte m_btMarketType = Convert.ToByte('N');
-                        if (-1 == LorvaDex_NSE.CNSEEQTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentType, l_nFToken, l_btSeries, m_btMarketType, ref l_strKeyValues))
+                        if (-1 == TickerPlant_NSE.CNSEEQTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentType, l_nFToken, l_btSeries, m_btMarketType, ref l_strKeyValues))
                         {
                             return 0;
                         }
@@ -2502,7 +2502,7 @@ namespace SolveLia
                         String l_strSeries2 = CCommonFunctions.RemoveTrailingNullChar(l_btSeries);
                         // 2 is the market type passed to the MCX-SX key builder.
                         Int16 l_nMarketType = 2;
-                        if (-1 == LorvaDex_MCX_SE.CMCXSEEQTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentType, l_nFToken, l_btSeries, l_nMarketType, ref l_strKeyValues))
+                        if (-1 == TickerPlant_MCX_SE.CMCXSEEQTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentType, l_nFToken, l_btSeries, l_nMarketType, ref l_strKeyValues))
                         {
                             return 0;
                         }
@@ -2546,7 +2546,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "ProcessMessage()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "ProcessMessage()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
                 return 0;
             }
             return 0;
@@ -2557,7 +2557,7 @@ namespace SolveLia
         /// of the last snapshot. The message is pipe-separated; the first and last pieces are
         /// skipped. Pieces such as "EQ:A=5\tD=3\tU=2" fill the three rows of that column.
         /// </summary>
-        private void InitilizeTableMCXSXEQ(ref DataSet f_objAdvanceDeclinesDataSet, LorvaDex_Global.CLorvaDexEventTracker f_ObjCLorvaDexEventTracker)
+        private void InitilizeTableMCXSXEQ(ref DataSet f_objAdvanceDeclinesDataSet, TickerPlant_Global.CLorvaDexEventTracker f_ObjCLorvaDexEventTracker)
         {
             try
             {
@@ -2703,7 +2703,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "InitilizeTableMCXSXEQ()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "InitilizeTableMCXSXEQ()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
         }
 
@@ -2726,7 +2726,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "CFrmAdvanceDeclines_FormClosing()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "CFrmAdvanceDeclines_FormClosing()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
         }
 
@@ -2755,7 +2755,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "SetValues()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "SetValues()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
         }
 
@@ -2765,7 +2765,7 @@ namespace SolveLia
         /// the last snapshot, followed by TOTAL. Pieces such as "B A12D4U3" fill group B. A group
         /// not in the snapshot throws on the column lookup and ends the parse.
         /// </summary>
-        public void InitilizeTableBSE(ref DataSet f_objAdvanceDeclinesDataSet, LorvaDex_Global.CLorvaDexEventTracker f_ObjCLorvaDexEventTracker)
+        public void InitilizeTableBSE(ref DataSet f_objAdvanceDeclinesDataSet, TickerPlant_Global.CLorvaDexEventTracker f_ObjCLorvaDexEventTracker)
         {
             try
             {
@@ -2977,7 +2977,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "InitilizeTableBSE()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "InitilizeTableBSE()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
         }
 
@@ -2986,7 +2986,7 @@ namespace SolveLia
         /// parser, but with NIFTY 50 in place of SX40. The columns come from table 0 of the last
         /// snapshot.
         /// </summary>
-        private void InitilizeTableNSE(ref DataSet f_objAdvanceDeclinesDataSet, LorvaDex_Global.CLorvaDexEventTracker f_ObjCLorvaDexEventTracker)
+        private void InitilizeTableNSE(ref DataSet f_objAdvanceDeclinesDataSet, TickerPlant_Global.CLorvaDexEventTracker f_ObjCLorvaDexEventTracker)
         {
             try
             {
@@ -3125,7 +3125,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "InitilizeTableNSE()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmAdvanceDeclines", "InitilizeTableNSE()", ex.Message, Convert.ToInt16(ErrorLevel.NORMAL_ERROR));
             }
         }
 
@@ -3244,7 +3244,7 @@ namespace SolveLia
                     for (int j = 0; j < this.m_objColumnInfo.ColumnProperites.m_nNoOfSelectedColumns; j++)
                     {
                         string strColumnName =
-                            LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(this.m_objColumnInfo.m_objColumnAttr[j].m_btName);
+                            TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(this.m_objColumnInfo.m_objColumnAttr[j].m_btName);
                         if (strColumnName == LORVADEX_AD_COLUMN_BLANK ||
                             strColumnName == LORVADEX_ADVANCE_DECLINE_FIELD_EQ ||
                             strColumnName == LORVADEX_ADVANCE_DECLINE_FIELD_BE ||
@@ -3261,7 +3261,7 @@ namespace SolveLia
 
                     for (int j = 0; j < this.m_objColumnInfo.ColumnProperites.m_nNoOfSelectedColumns; j++)
                     {
-                        string strColumnName = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(this.m_objColumnInfo.m_objColumnAttr[j].m_btName);
+                        string strColumnName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(this.m_objColumnInfo.m_objColumnAttr[j].m_btName);
                         if (strColumnName == LORVADEX_AD_COLUMN_BLANK ||
                             strColumnName == LORVADEX_ADVANCE_DECLINE_BSE_FIELD_A ||
                             strColumnName == LORVADEX_ADVANCE_DECLINE_BSE_FIELD_B ||
@@ -3290,7 +3290,7 @@ namespace SolveLia
                     for (int j = 0; j < this.m_objColumnInfo.ColumnProperites.m_nNoOfSelectedColumns; j++)
                     {
                         string strColumnName =
-                            LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(this.m_objColumnInfo.m_objColumnAttr[j].m_btName);
+                            TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(this.m_objColumnInfo.m_objColumnAttr[j].m_btName);
                         if (strColumnName == LORVADEX_AD_COLUMN_BLANK ||
                             strColumnName == LORVADEX_ADVANCE_DECLINE_FIELD_EQ ||
                             strColumnName == LORVADEX_ADVANCE_DECLINE_FIELD_BE ||
@@ -3338,7 +3338,7 @@ namespace SolveLia
 
         private System.Windows.Forms.Panel m_PanelHeader;
         private System.Windows.Forms.Label m_LabelExchange;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxExchange;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxExchange;
         private FennoRel.DataGridViewControl m_dgvGridView;
         private System.Windows.Forms.ContextMenuStrip m_ContextMenuStrip;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemPrintPreview;
@@ -3377,7 +3377,7 @@ namespace SolveLia
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CFrmAdvanceDeclines));
             this.m_PanelHeader = new System.Windows.Forms.Panel();
             this.m_LabelExchange = new System.Windows.Forms.Label();
-            this.m_TPComboBoxExchange = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxExchange = new FennoRel.CTickerPlantComboBox();
             this.m_dgvGridView = new FennoRel.DataGridViewControl();
             this.m_ContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.m_ToolStripMenuItemPint = new System.Windows.Forms.ToolStripMenuItem();
@@ -3433,7 +3433,7 @@ namespace SolveLia
             this.m_LabelExchange.Name = "m_LabelExchange";
             this.m_LabelExchange.Size = new System.Drawing.Size(55, 13);
             this.m_LabelExchange.TabIndex = 3;
-            this.m_LabelExchange.Text = global::SolveLia.CFrmAdvanceDeclines.TERMINAL_COLUMN_TOOL_TIP_EXCHANGE;
+            this.m_LabelExchange.Text = global::TickerPlant_UI.CFrmAdvanceDeclines.TERMINAL_COLUMN_TOOL_TIP_EXCHANGE;
             // 
             // m_TPComboBoxExchange
             // 
@@ -3571,7 +3571,7 @@ namespace SolveLia
             this.m_ToolStripMenuItemTitle.CheckState = System.Windows.Forms.CheckState.Checked;
             this.m_ToolStripMenuItemTitle.Name = "m_ToolStripMenuItemTitle";
             this.m_ToolStripMenuItemTitle.Size = new System.Drawing.Size(120, 22);
-            this.m_ToolStripMenuItemTitle.Text = global::SolveLia.CFrmAdvanceDeclines.TERMINAL_COLUMN_DISPLAY_NAME_TITLE;
+            this.m_ToolStripMenuItemTitle.Text = global::TickerPlant_UI.CFrmAdvanceDeclines.TERMINAL_COLUMN_DISPLAY_NAME_TITLE;
             this.m_ToolStripMenuItemTitle.CheckedChanged += new System.EventHandler(this.m_ToolStripMenuItemTitle_CheckedChanged);
             // 
             // m_ToolStripMenuItemFloat

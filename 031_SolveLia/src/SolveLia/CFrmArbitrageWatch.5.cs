@@ -2,13 +2,13 @@ using System;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_Global;
 using FennoRel;
 using LorvaDex_Arbitrage;
 using System.Collections.Generic;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CfrmArbitrageWatch : Form, IGeneralUIWindow
     {
@@ -526,7 +526,7 @@ namespace SolveLia
             }
             else
             {
-                LorvaDex_Common.CTopMostMessageBox.Show("Please select configuration first.", "PortFolio", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                TickerPlant_Common.CTopMostMessageBox.Show("Please select configuration first.", "PortFolio", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
            
         }

@@ -4,13 +4,13 @@ using System.Text;
 using System.Windows.Forms;
 using System.Data.OleDb;
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
-using LorvaDex_Global;
+using TickerPlant_Global;
 
 #endregion
 
-namespace SolveLia
+namespace TickerPlant_UI
 {			
 	public partial class CFrmArbitrageWatchConfiguration : System.Windows.Forms.Form
 	{

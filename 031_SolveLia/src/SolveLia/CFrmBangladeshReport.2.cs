@@ -2,11 +2,11 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
 using WebServiceConstant;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// Summary description for Bangladesh Report

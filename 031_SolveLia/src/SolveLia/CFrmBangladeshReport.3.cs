@@ -3,20 +3,20 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using SolveLia.LorvaDex_WinForms;
+using TickerPlant_UI.LorvaDex_WinForms;
 using System.IO;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
 using TPContributors;
 using System.Web.Services.Protocols;
-using LorvaDex_Global.UIProcessLayer;
+using TickerPlant_Global.UIProcessLayer;
 using LorvaDex_WebPageReader;
 using TorveZo;
 using System.Windows.Forms.DataVisualization.Charting;
 using ZALVORIX;
 using ZedGraph;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmBangladeshReport : frmUIBase
     {     
@@ -548,7 +548,7 @@ namespace SolveLia
         /// One entry is added per row, using the "nyear" column in the table's own order. The
         /// caller must clear the list first, because entries are appended.
         /// </summary>
-        private void FillYear(CLorvaDexComboBox f_cmbYear, DataTable f_dtYear)
+        private void FillYear(CTickerPlantComboBox f_cmbYear, DataTable f_dtYear)
         {
             for (int i = 0; i < f_dtYear.Rows.Count; i++)
             {

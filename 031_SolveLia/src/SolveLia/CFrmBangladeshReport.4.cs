@@ -2,16 +2,16 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Data;
-using LorvaDex_Global;
-using LorvaDex_Common;
+using TickerPlant_Global;
+using TickerPlant_Common;
 using InfoFeedApplicationCommon;
 using Excel = Microsoft.Office.Interop.Excel;
-using LorvaDex_BSE;
+using TickerPlant_BSE;
 using FennoRel;
-using LorvaDex_GlobalIndices;
+using TickerPlant_GlobalIndices;
 using TorveZo;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmBangladeshReport : frmUIBase
     {

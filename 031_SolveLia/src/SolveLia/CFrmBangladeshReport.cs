@@ -9,11 +9,11 @@ using System.ComponentModel;
 using System.Web;
 
 
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_Global;
 using FennoRel;
 #endregion
-namespace SolveLia
+namespace TickerPlant_UI
 {
     #region Class Details
     ///<summary>
@@ -62,7 +62,7 @@ namespace SolveLia
         private System.Windows.Forms.Panel m_PanelHeader;
         private System.Windows.Forms.Button m_btnZoomOut;
         private System.Windows.Forms.Button m_btnZoomIn;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxBangladeshReport;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxBangladeshReport;
         private System.Windows.Forms.Panel m_PanelLabel;
         private System.Windows.Forms.TextBox m_TxtBoxLabel;
         private FennoRel.DataGridViewControl m_dgvGridView;
@@ -72,47 +72,47 @@ namespace SolveLia
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label1;
-        private FennoRel.CLorvaDexComboBox m_ComboboxBDSEYear;
-        private FennoRel.CLorvaDexComboBox m_TPComboboxBDSEMonth;
+        private FennoRel.CTickerPlantComboBox m_ComboboxBDSEYear;
+        private FennoRel.CTickerPlantComboBox m_TPComboboxBDSEMonth;
         private System.Windows.Forms.Panel m_PanelDateRange;
-        private FennoRel.CLorvaDexButton m_BtnFromDate;
+        private FennoRel.CTickerPlantButton m_BtnFromDate;
         private System.Windows.Forms.Label m_LblFromDate;
         private System.Windows.Forms.Label m_LblToDate;
-        private FennoRel.CLorvaDexButton m_BtnToDate;
+        private FennoRel.CTickerPlantButton m_BtnToDate;
         private FennoRel.CLorvaDexTextBoxAlphaNum m_TextboxFromDate;
         private FennoRel.CLorvaDexTextBoxAlphaNum m_TextboxToDate;
         private System.Windows.Forms.Label lblForexRates;
-        private FennoRel.CLorvaDexLabel cLorvaDexLabel1;
-        private FennoRel.CLorvaDexButton m_TPButtonBDSEApply;
+        private FennoRel.CTickerPlantLabel cLorvaDexLabel1;
+        private FennoRel.CTickerPlantButton m_TPButtonBDSEApply;
         private System.Windows.Forms.Panel m_TPPanelReport;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxReport;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxReport;
         private System.Windows.Forms.Panel m_pnlFXReserves;
         private System.Windows.Forms.Label label3;
-        private FennoRel.CLorvaDexComboBox m_cmbFXReseves;
+        private FennoRel.CTickerPlantComboBox m_cmbFXReseves;
         private System.Windows.Forms.Panel m_pnlFooter;
         private System.Windows.Forms.RichTextBox m_rtxtFooter;
         private System.Windows.Forms.Panel m_pnlIIP;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Label label5;
-        private FennoRel.CLorvaDexComboBox m_cmbIIPYear;
-        private FennoRel.CLorvaDexComboBox m_cmbIIPQuarter;
+        private FennoRel.CTickerPlantComboBox m_cmbIIPYear;
+        private FennoRel.CTickerPlantComboBox m_cmbIIPQuarter;
         private System.Windows.Forms.Panel m_pnlHousing;
         private FennoRel.CLorvaDexTextBoxNumeric m_txtMaxValue;
         private System.Windows.Forms.Label label9;
         private FennoRel.CLorvaDexTextBoxNumeric m_txtMinValue;
         private System.Windows.Forms.Label label8;
-        private FennoRel.CLorvaDexComboBox m_cmbCompany;
+        private FennoRel.CTickerPlantComboBox m_cmbCompany;
         private System.Windows.Forms.Label label7;
-        private FennoRel.CLorvaDexComboBox m_cmbSector;
+        private FennoRel.CTickerPlantComboBox m_cmbSector;
         private System.Windows.Forms.Label label6;
-        private FennoRel.CLorvaDexButton m_TPBDHousingButton;
+        private FennoRel.CTickerPlantButton m_TPBDHousingButton;
         private System.Windows.Forms.Panel m_pnlSpecial;
-        private FennoRel.CLorvaDexComboBox m_cmbSpecSlab;
+        private FennoRel.CTickerPlantComboBox m_cmbSpecSlab;
         private System.Windows.Forms.Label label10;
-        private FennoRel.CLorvaDexButton m_TPBDSpecialButton;
-        private FennoRel.CLorvaDexComboBox m_cmbSpecBanks;
+        private FennoRel.CTickerPlantButton m_TPBDSpecialButton;
+        private FennoRel.CTickerPlantComboBox m_cmbSpecBanks;
         private System.Windows.Forms.Label label12;
-        private FennoRel.CLorvaDexComboBox m_cmbSpecSector;
+        private FennoRel.CTickerPlantComboBox m_cmbSpecSector;
         private System.Windows.Forms.Label label13;
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.Label label11;

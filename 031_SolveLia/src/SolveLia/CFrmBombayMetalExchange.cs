@@ -8,9 +8,9 @@ using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Web.Services;
 using FennoRel;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// This is a gridview-container used to show bombay metal exchange data
@@ -24,15 +24,15 @@ namespace SolveLia
         private System.Windows.Forms.Panel m_PanelFIIHeader;
         private System.Windows.Forms.Button m_BtnZoomOut;
         private System.Windows.Forms.Button m_BtnZoomIn;
-        private FennoRel.CLorvaDexLabel m_LblSelectDate;
-        private FennoRel.CLorvaDexButton m_BtnSelectDate;
+        private FennoRel.CTickerPlantLabel m_LblSelectDate;
+        private FennoRel.CTickerPlantButton m_BtnSelectDate;
         private FennoRel.CLorvaDexTextBoxCaps m_TxtBoxSelectedDate;
-        private FennoRel.CLorvaDexLabel m_objLabelFormDetails;
+        private FennoRel.CTickerPlantLabel m_objLabelFormDetails;
         private System.Windows.Forms.ContextMenuStrip m_ContextMenuStrip;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripPrintPreviewMenuItem;
         private System.Windows.Forms.Panel m_PanelHeader;
-        private FennoRel.CLorvaDexLabel m_LabelReportedDate;
-        private FennoRel.CLorvaDexLabel m_LableReportedDateValue;
+        private FennoRel.CTickerPlantLabel m_LabelReportedDate;
+        private FennoRel.CTickerPlantLabel m_LableReportedDateValue;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripPrintMenuItem;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripVisualSettingsMenuItem;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripExportToExcelMenuItem;
@@ -41,10 +41,10 @@ namespace SolveLia
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripHorizontalMenuItem;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripVerticalMenuItem;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripBothMenuItem;
-        private FennoRel.CLorvaDexButton m_BtnApply;
+        private FennoRel.CTickerPlantButton m_BtnApply;
         private System.Windows.Forms.Panel m_objPanelFooter;
         private System.Windows.Forms.RichTextBox m_RichTextBoxFootNotes;
-        private FennoRel.CLorvaDexLabel cLorvaDexLabel1;
+        private FennoRel.CTickerPlantLabel cLorvaDexLabel1;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemShowHide;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripHeaderMenuItem;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripTitleMenuItem;
@@ -55,7 +55,7 @@ namespace SolveLia
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemMinimize;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemMaximize;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemRestore;
-        private FennoRel.CLorvaDexDateTimePicker m_DTPSelectDate;
+        private FennoRel.CTickerPlantDateTimePicker m_DTPSelectDate;
         private System.Windows.Forms.SplitContainer m_SplitContainerMain;
         private FennoRel.DataGridViewControl m_dgvGridViewVirginMetals;
         private System.Windows.Forms.Panel m_PanelBody;
@@ -156,15 +156,15 @@ namespace SolveLia
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CFrmBombayMetalExchange));
             this.m_TxtBoxLabel = new System.Windows.Forms.TextBox();
             this.m_PanelFIIHeader = new System.Windows.Forms.Panel();
-            this.m_DTPSelectDate = new FennoRel.CLorvaDexDateTimePicker();
-            this.m_BtnApply = new FennoRel.CLorvaDexButton();
+            this.m_DTPSelectDate = new FennoRel.CTickerPlantDateTimePicker();
+            this.m_BtnApply = new FennoRel.CTickerPlantButton();
             this.m_TxtBoxSelectedDate = new FennoRel.CLorvaDexTextBoxCaps();
-            this.m_BtnSelectDate = new FennoRel.CLorvaDexButton();
-            this.m_LblSelectDate = new FennoRel.CLorvaDexLabel();
+            this.m_BtnSelectDate = new FennoRel.CTickerPlantButton();
+            this.m_LblSelectDate = new FennoRel.CTickerPlantLabel();
             this.m_PanelHeader = new System.Windows.Forms.Panel();
-            this.m_LableReportedDateValue = new FennoRel.CLorvaDexLabel();
-            this.m_LabelReportedDate = new FennoRel.CLorvaDexLabel();
-            this.m_objLabelFormDetails = new FennoRel.CLorvaDexLabel();
+            this.m_LableReportedDateValue = new FennoRel.CTickerPlantLabel();
+            this.m_LabelReportedDate = new FennoRel.CTickerPlantLabel();
+            this.m_objLabelFormDetails = new FennoRel.CTickerPlantLabel();
             this.m_BtnZoomOut = new System.Windows.Forms.Button();
             this.m_BtnZoomIn = new System.Windows.Forms.Button();
             this.m_ContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -189,7 +189,7 @@ namespace SolveLia
             this.m_ToolStripMenuItemMinimize = new System.Windows.Forms.ToolStripMenuItem();
             this.m_ToolStripMenuItemClose = new System.Windows.Forms.ToolStripMenuItem();
             this.m_objPanelFooter = new System.Windows.Forms.Panel();
-            this.cLorvaDexLabel1 = new FennoRel.CLorvaDexLabel();
+            this.cLorvaDexLabel1 = new FennoRel.CTickerPlantLabel();
             this.m_RichTextBoxFootNotes = new System.Windows.Forms.RichTextBox();
             this.m_SplitContainerMain = new System.Windows.Forms.SplitContainer();
             this.m_dgvGridViewVirginMetals = new FennoRel.DataGridViewControl();
@@ -259,7 +259,7 @@ namespace SolveLia
             this.m_TxtBoxSelectedDate.Visible = false;
             this.m_BtnSelectDate.BackColor = System.Drawing.SystemColors.ButtonFace;
             this.m_BtnSelectDate.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_BtnSelectDate.Image = global::SolveLia.Properties.Resources.calbtn;
+            this.m_BtnSelectDate.Image = global::TickerPlant_UI.Properties.Resources.calbtn;
             this.m_BtnSelectDate.Location = new System.Drawing.Point(426, 6);
             this.m_BtnSelectDate.Name = "m_BtnSelectDate";
             this.m_BtnSelectDate.Size = new System.Drawing.Size(17, 17);
@@ -2169,7 +2169,7 @@ namespace SolveLia
 
             catch (Exception f_objEx)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_dgvGridViewVirginMetals_CellDoubleClick()", f_objEx.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_dgvGridViewVirginMetals_CellDoubleClick()", f_objEx.Message, 3);
             }
         }
         #endregion
@@ -2208,7 +2208,7 @@ namespace SolveLia
             }
             catch (Exception f_objEx)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_ContextMenuStrip_Opening()", f_objEx.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_ContextMenuStrip_Opening()", f_objEx.Message, 3);
             }
         }
         #endregion
@@ -2249,7 +2249,7 @@ namespace SolveLia
             }
             catch (Exception f_objEx)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_btnZoomIn_Click()", f_objEx.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_btnZoomIn_Click()", f_objEx.Message, 3);
             }
         }
         /// <summary>
@@ -2282,7 +2282,7 @@ namespace SolveLia
             }
             catch (Exception f_objEx)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_btnZoomOut_Click()", f_objEx.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_btnZoomOut_Click()", f_objEx.Message, 3);
             }
         }
         #endregion
@@ -2457,7 +2457,7 @@ namespace SolveLia
             }
             catch (Exception f_objEx)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_dgvGridViewScrapMetals_CellDoubleClick()", f_objEx.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_dgvGridViewScrapMetals_CellDoubleClick()", f_objEx.Message, 3);
             }
         }
         /// <summary>
@@ -2563,7 +2563,7 @@ namespace SolveLia
 
             catch (Exception f_objEx)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_dgvGridViewScrapMetals_MouseUp()", f_objEx.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_dgvGridViewScrapMetals_MouseUp()", f_objEx.Message, 3);
             }
 
         }
@@ -2711,7 +2711,7 @@ namespace SolveLia
             }
             catch (Exception f_objEx)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_dgvGridViewVirginMetals_KeyDown()", f_objEx.Message, (short)CUIConstants.Message_Type.INFORMATIONAL);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_dgvGridViewVirginMetals_KeyDown()", f_objEx.Message, (short)CUIConstants.Message_Type.INFORMATIONAL);
             }
         }
         /// <summary>
@@ -2734,7 +2734,7 @@ namespace SolveLia
             }
             catch (Exception f_objEx)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_dgvGridViewScrapMetals_KeyDown()", f_objEx.Message, (short)CUIConstants.Message_Type.INFORMATIONAL);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_dgvGridViewScrapMetals_KeyDown()", f_objEx.Message, (short)CUIConstants.Message_Type.INFORMATIONAL);
             }
         }
         #endregion
@@ -2758,7 +2758,7 @@ namespace SolveLia
             }
             catch (Exception f_objEx)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_dgvGridViewVirginMetals_CellClick()", f_objEx.Message, (short)CUIConstants.Message_Type.INFORMATIONAL);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_dgvGridViewVirginMetals_CellClick()", f_objEx.Message, (short)CUIConstants.Message_Type.INFORMATIONAL);
             }
         }
         /// <summary>
@@ -2778,7 +2778,7 @@ namespace SolveLia
             }
             catch (Exception f_objEx)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_dgvGridViewScrapMetals_CellClick()", f_objEx.Message, (short)CUIConstants.Message_Type.INFORMATIONAL);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_dgvGridViewScrapMetals_CellClick()", f_objEx.Message, (short)CUIConstants.Message_Type.INFORMATIONAL);
             }
         }
         #endregion

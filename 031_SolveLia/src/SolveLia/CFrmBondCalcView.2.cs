@@ -4,12 +4,12 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 
-using FrmSegRateDataController = SolveLia.SegmentWiseFinalDataController;
-using GnFunc = LorvaDex_Global.GlobalFunctions;
-using CErrLog = LorvaDex_Common.CErrorLog;
-using CTopMsgBox = LorvaDex_Common.CTopMostMessageBox;
+using FrmSegRateDataController = TickerPlant_UI.SegmentWiseFinalDataController;
+using GnFunc = TickerPlant_Global.GlobalFunctions;
+using CErrLog = TickerPlant_Common.CErrorLog;
+using CTopMsgBox = TickerPlant_Common.CTopMostMessageBox;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmBondCalcView : frmUIBaseAsync, IGeneralUIWindow
     {

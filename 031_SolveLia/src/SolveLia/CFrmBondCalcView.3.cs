@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using LorvaDex.UICommon;
 using LorvaDex.AppTPBondCalculator;
 #endregion
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmBondCalcView : frmUIBaseAsync, IGeneralUIWindow
     {
@@ -775,7 +775,7 @@ namespace SolveLia
             {
                 // Any failure, including bad conversions in the key fields or division by zero, is
                 // logged and leaves the outputs partly filled.
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "CalculationForSinkableStepRateBond()", exc.Message, (short)LorvaDex_Common.EErrorCategory.INNER);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "CalculationForSinkableStepRateBond()", exc.Message, (short)TickerPlant_Common.EErrorCategory.INNER);
             }
             finally { f_objForm.Invoke(m_objDelProcessStatus, new object[] { nIndex, strMainKey, strKeyForIndex, fromSym }); }//invoke delegate on main thread else error
         }

@@ -3,14 +3,14 @@ using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using System.Collections;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
-using LorvaDex_Global;
+using TickerPlant_Global;
 using Microsoft.Office.Interop.Excel;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
-    public partial class CFrmBondCalcView : SolveLia.frmUIBaseAsync , IGeneralUIWindow 
+    public partial class CFrmBondCalcView : TickerPlant_UI.frmUIBaseAsync , IGeneralUIWindow 
     {
         /// <summary>
         /// Returns the present-value-weighted average time, in years, of the remaining coupons,

@@ -3,10 +3,10 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 #endregion
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
 	/// <summary>
 	/// Handles Calculation of bonds

@@ -11,17 +11,17 @@ using ApplicationPaths;
 using FennoRel;
 using XMLInterface;
 using InfoFeedInterfaceStructures;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using TUtils;
 using TelerikInterface;
 using UIInfoFeedInterface;
 using UIMoverPackageFileSupport;
 using FormSpread;
 using TWExceptionHandler;
-using SolveLia.Properties;
+using TickerPlant_UI.Properties;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Web.Services;
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmBondCalcView : frmUIBaseAsync, IGeneralUIWindow
     {
@@ -460,17 +460,17 @@ namespace SolveLia
         private Type officeType;
         private Bitmap m_objMemoryImage;// Holds print screen of Bond SA window 
         private IContainer components;
-        private CLorvaDexButton m_btnSearch;
+        private CTickerPlantButton m_btnSearch;
         private CheckBox m_CheckBoxAutoUpdate;
-        private CLorvaDexComboBox m_TPComboBoxDayConvention;
+        private CTickerPlantComboBox m_TPComboBoxDayConvention;
         private Label m_labelISIN;
-        private CLorvaDexDateTimePicker m_TPDateTimePickerSettDate;
+        private CTickerPlantDateTimePicker m_TPDateTimePickerSettDate;
         private GroupBox m_GroupBoxFixed;
         private Button button1;
         private Label m_labelRedeemDate;
         private TextBox m_TPTextBoxLTP;
         private Label m_labelLTP;
-        private CLorvaDexDateTimePicker m_TPDateTimePickerMatDate;
+        private CTickerPlantDateTimePicker m_TPDateTimePickerMatDate;
         private Label m_labelSettlementDate;
         private Label label2;
         private Label label1;
@@ -501,8 +501,8 @@ namespace SolveLia
         private Label label19;
         private Label label18;
         private Label label17;
-        private CLorvaDexButton m_btnCalculate;
-        private CLorvaDexButton m_btnRefresh;
+        private CTickerPlantButton m_btnCalculate;
+        private CTickerPlantButton m_btnRefresh;
         private Label m_LabelDuration;
         private Label m_LabelFaceValue;
         private Label m_LabelNextCouponDate;
@@ -514,10 +514,10 @@ namespace SolveLia
         private Label m_LabelPVBPUp;
         private Label m_LabelPVBP;
         private Label label4;
-        private CLorvaDexButton m_ButtonLinkUnlink;
+        private CTickerPlantButton m_ButtonLinkUnlink;
         private ToolTip m_ToolTip;
         private System.Drawing.Printing.PrintDocument printDocument1;
-        private CLorvaDexButton m_TPButtonPrint;
+        private CTickerPlantButton m_TPButtonPrint;
 
         #region Contructor and respective methods
 

@@ -4,9 +4,9 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using FennoRel;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmBondCalculator : frmUIBaseAsync, IGeneralUIWindow
     {
@@ -604,8 +604,8 @@ namespace SolveLia
                 // under NSE_CURRENCY.
                 if (m_strFilter.Contains("@NSE"))
                 {
-                    m_stRequestStructure.l_nSegmentId = (int)SolveLia.eSegmentId.NSE_CURRENCY;
-                    m_stRequestStructure.l_nInstrumentType = (int)SolveLia.eInstrumentTypeNumberCDNSE.FUTCUR;
+                    m_stRequestStructure.l_nSegmentId = (int)TickerPlant_UI.eSegmentId.NSE_CURRENCY;
+                    m_stRequestStructure.l_nInstrumentType = (int)TickerPlant_UI.eInstrumentTypeNumberCDNSE.FUTCUR;
                 }
 
                 // Filter bytes are ASCII, so any non-ASCII character in a symbol or ISIN is sent

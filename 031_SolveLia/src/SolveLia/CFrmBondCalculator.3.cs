@@ -3,11 +3,11 @@ using System.Data;
 using System.Windows.Forms;
 using System.Collections;
 using Microsoft.Win32;
-using LorvaDex_Global;
+using TickerPlant_Global;
 using FennoRel;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmBondCalculator : FennoRel.frmUIBaseAsync, IGeneralUIWindow
     {

@@ -2,11 +2,11 @@ using System;
 using System.Windows.Forms;
 using System.Collections;
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
-using LorvaDex_Global;
+using TickerPlant_Global;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmBondCalculator : frmUIBaseAsync, IGeneralUIWindow
     {

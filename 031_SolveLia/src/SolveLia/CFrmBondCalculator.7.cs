@@ -2,25 +2,25 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using LorvaDexConfig;
+using TickerPlantConfig;
 using TPQueue;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using System.Collections;
 using TorveZo;
-using LorvaDex_GlobalIndices;
+using TickerPlant_GlobalIndices;
 using System.Web;
 using System.Data.SqlClient;
 using System.Web.Services.Configuration;
-using LorvaDex_NSE;
+using TickerPlant_NSE;
 using System.Data.SqlTypes;
-using LorvaDex_NCX;
+using TickerPlant_NCX;
 using Privotix.OMS;
 using System.Net.NetworkInformation;
 using RT_FTOHTML;
 
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmBondCalculator : frmUIBaseAsync, IGeneralUIWindow
     {

@@ -3,27 +3,27 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using FennoRel;
-using LorvaDex_Global;
+using TickerPlant_Global;
 using System.Threading;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using System.Xml;
 using System.IO;
-using LorvaDex_MutualFund;
-using LorvaDex_Insurance;
+using TickerPlant_MutualFund;
+using TickerPlant_Insurance;
 using System.Collections;
 using System.Drawing;
 using System.Data;
 using System.Web;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_CMOTSNews;
-using LorvaDex_DowJonesNews;
-using LorvaDex_TPContributors;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_CMOTSNews;
+using TickerPlant_DowJonesNews;
+using TickerPlant_TPContributors;
 using System.Globalization;
 
 #endregion USING
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmBondCalculator : frmUIBaseAsync, IGeneralUIWindow
     {
@@ -216,7 +216,7 @@ namespace SolveLia
 
                     switch (nSegmentId)
                     {
-                        case (int)LorvaDex_Global.SegmentTypes.BSE:
+                        case (int)TickerPlant_Global.SegmentTypes.BSE:
                             switch (nInstType)
                             {
                                 case (int)EBseInstrumentType.EQ:
@@ -231,13 +231,13 @@ namespace SolveLia
                                     break;
                             }
                             break;
-                        case (int)LorvaDex_Global.SegmentTypes.NSE:
+                        case (int)TickerPlant_Global.SegmentTypes.NSE:
                             if (nInstType == (int)ENSEInstrumentTypes.EQ)
                             {
                                 m_strSymbol = Convert.ToString(l_arrActualKey[3]);
                             }
                             break;
-                        case (int)LorvaDex_Global.SegmentTypes.DEBT_DOM:
+                        case (int)TickerPlant_Global.SegmentTypes.DEBT_DOM:
                             if (nInstType == (int)ENSEInstrumentTypes.DEBT)
                             {
                                 m_strSymbol = Convert.ToString(l_arrActualKey[6]);
@@ -418,14 +418,14 @@ namespace SolveLia
                                                         switch (nInstType)
                                                         {
                                                             case (int)EBseInstrumentType.EQ:
-                                                                if (CUIFunctions.IsUserPrivilegesAllowed((int)LorvaDex_Global.SegmentTypes.BSE, (int)LorvaDex_Global.EBseInstrumentType.EQ) == 0)
+                                                                if (CUIFunctions.IsUserPrivilegesAllowed((int)TickerPlant_Global.SegmentTypes.BSE, (int)TickerPlant_Global.EBseInstrumentType.EQ) == 0)
                                                                 {
                                                                     continue;
                                                                 }
                                                                 break;
 
                                                             case (int)EBseInstrumentType.ETF:
-                                                                if (CUIFunctions.IsUserPrivilegesAllowed((int)LorvaDex_Global.SegmentTypes.BSE, (int)LorvaDex_Global.EBseInstrumentType.ETF) == 0)
+                                                                if (CUIFunctions.IsUserPrivilegesAllowed((int)TickerPlant_Global.SegmentTypes.BSE, (int)TickerPlant_Global.EBseInstrumentType.ETF) == 0)
                                                                 {
                                                                     continue;
                                                                 }
@@ -439,7 +439,7 @@ namespace SolveLia
                                                         switch (nInstType)
                                                         {
                                                             case (int)ENSEInstrumentTypes.DEBT:
-                                                                if (CUIFunctions.IsUserPrivilegesAllowed((int)LorvaDex_Global.SegmentTypes.DEBT_DOM, (int)LorvaDex_Global.ENSEInstrumentTypes.DEBT) == 0)
+                                                                if (CUIFunctions.IsUserPrivilegesAllowed((int)TickerPlant_Global.SegmentTypes.DEBT_DOM, (int)TickerPlant_Global.ENSEInstrumentTypes.DEBT) == 0)
                                                                 {
                                                                     continue;
                                                                 }
@@ -452,7 +452,7 @@ namespace SolveLia
                                                         switch (nInstType)
                                                         {
                                                             case (int)ENSEInstrumentTypes.EQ:
-                                                                if (CUIFunctions.IsUserPrivilegesAllowed((int)LorvaDex_Global.SegmentTypes.NSE, (int)LorvaDex_Global.ENSEInstrumentTypes.EQ) == 0)
+                                                                if (CUIFunctions.IsUserPrivilegesAllowed((int)TickerPlant_Global.SegmentTypes.NSE, (int)TickerPlant_Global.ENSEInstrumentTypes.EQ) == 0)
                                                                 {
                                                                     continue;
                                                                 }
@@ -501,7 +501,7 @@ namespace SolveLia
                                                         switch (m_nSegmentId)
                                                         {
 
-                                                            case (int)LorvaDex_Global.SegmentTypes.BSE:
+                                                            case (int)TickerPlant_Global.SegmentTypes.BSE:
                                                                 switch (m_nInstrumentType)
                                                                 {
                                                                     case (int)EBseInstrumentType.EQ:
@@ -517,14 +517,14 @@ namespace SolveLia
                                                                 }
                                                                 break;
 
-                                                            case (int)LorvaDex_Global.SegmentTypes.DEBT_DOM:
+                                                            case (int)TickerPlant_Global.SegmentTypes.DEBT_DOM:
                                                                 if (m_nInstrumentType == (int)ENSEInstrumentTypes.DEBT)
                                                                 {
                                                                     m_strSymbol = Convert.ToString(l_arrSymbol[6]);
                                                                     m_strISIN = Convert.ToString(l_arrSymbol[3]);
                                                                 }
                                                                 break;
-                                                            case (int)LorvaDex_Global.SegmentTypes.NSE:
+                                                            case (int)TickerPlant_Global.SegmentTypes.NSE:
                                                                 if (m_nInstrumentType == (int)ENSEInstrumentTypes.EQ)
                                                                 {
                                                                     m_strSymbol = Convert.ToString(l_arrSymbol[3]);
@@ -955,13 +955,13 @@ namespace SolveLia
                 // A height of 180 shows the profile panel and 144 hides it. The filter criteria
                 // record which one is in effect.
                 m_PanelHeader.Size = new Size(692, 180);
-                m_ButtonDisplaySymbolBox.BackgroundImage = SolveLia.Properties.Resources.toggle;
+                m_ButtonDisplaySymbolBox.BackgroundImage = TickerPlant_UI.Properties.Resources.toggle;
                 m_bIsProfilePanelVisible = true;
             }
             else
             {
                 m_PanelHeader.Size = new Size(692, 144);
-                m_ButtonDisplaySymbolBox.BackgroundImage = SolveLia.Properties.Resources.toggle_expand;
+                m_ButtonDisplaySymbolBox.BackgroundImage = TickerPlant_UI.Properties.Resources.toggle_expand;
                 m_bIsProfilePanelVisible = false;
             }
             m_stFilterCriteria.m_bDownSideGap = m_bIsProfilePanelVisible;

@@ -8,13 +8,13 @@ using Excel = Microsoft.Office.Interop.Excel;
 
 
 
-using LorvaDex_Global;
+using TickerPlant_Global;
 using FennoRel;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// Class CFrmBondCalculator
@@ -170,13 +170,13 @@ namespace SolveLia
         private System.Windows.Forms.Label m_labelRedemptionValue;
         private TextBox m_TPTextBoxLTP;
         private Label m_labelLTP;
-        private CLorvaDexComboBox m_TPComboBoxDayConvention;
+        private CTickerPlantComboBox m_TPComboBoxDayConvention;
         private Label m_labelDayConvention;
         private TextBox m_TPTextBoxFaceValue;
         private Label m_labelFaceValue;
-        private CLorvaDexDateTimePicker m_TPDateTimePickerSettDate;
+        private CTickerPlantDateTimePicker m_TPDateTimePickerSettDate;
         private CheckBox m_CheckBoxYTM;
-        private CLorvaDexDateTimePicker m_TPDateTimePickerRedeemDate;
+        private CTickerPlantDateTimePicker m_TPDateTimePickerRedeemDate;
         private Label m_labelRedeemDate;
         private Label m_labelReqYld;
         private TextBox m_TPTextBoxReqYld;
@@ -187,12 +187,12 @@ namespace SolveLia
         private Button m_btnScheduleDateInfo;
         private Button m_btnRefresh;
         private Button m_btnProfileApply;
-        private CLorvaDexComboBox m_TPComboBoxSelectProfile;
+        private CTickerPlantComboBox m_TPComboBoxSelectProfile;
         private Label m_LadelSelectProfile;
         private Button m_BtnSaveAsProfile;
         private Button m_BtnDeleteProfile;
         private System.Windows.Forms.Button m_ButtonDisplaySymbolBox;
-        private FennoRel.CLorvaDexButton m_btnSearch;
+        private FennoRel.CTickerPlantButton m_btnSearch;
         #endregion
 
         #region "Delegate Object"

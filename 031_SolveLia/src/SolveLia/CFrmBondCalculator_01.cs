@@ -1,12 +1,12 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_Global;
 using FennoRel;
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// Class containing calculations for bonds in LorvaDex defintion

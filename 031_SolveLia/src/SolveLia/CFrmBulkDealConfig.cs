@@ -2,10 +2,10 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
 
-namespace SolveLia {
+namespace TickerPlant_UI {
 	public class CFrmBulkDealConfig : System.Windows.Forms.Form {
 
 		/// <summary>
@@ -30,35 +30,35 @@ namespace SolveLia {
 		private CBulkDealConfig m_objBulkDealConfig;
 
 		private System.ComponentModel.IContainer components;
-		private FennoRel.CLorvaDexButton m_BtnOk;
-		private FennoRel.CLorvaDexButton m_BtnCancel;
+		private FennoRel.CTickerPlantButton m_BtnOk;
+		private FennoRel.CTickerPlantButton m_BtnCancel;
 		private System.Windows.Forms.GroupBox m_TPGroupBoxEQ;
 		private System.Windows.Forms.GroupBox m_TPMainGroupBox;
 		private System.Windows.Forms.GroupBox groupBox3;
 		private System.Windows.Forms.Label m_TPlblNSEEQ;
 		private System.Windows.Forms.Label m_TPlblBSEEQ;
-		private FennoRel.CLorvaDexTextBoxStrikePrice m_TPTextBoxValBSEEQ;
+		private FennoRel.CTickerPlantTextBoxStrikePrice m_TPTextBoxValBSEEQ;
 		private FennoRel.CLorvaDexTextBoxNumeric m_TPTextBoxVolBSEEQ;
 		private System.Windows.Forms.Label m_TPlblValueEQ;
 		private System.Windows.Forms.Label m_TPlblVolumeEQ;
-		private FennoRel.CLorvaDexTextBoxStrikePrice m_TPTextBoxValNSEEQ;
+		private FennoRel.CTickerPlantTextBoxStrikePrice m_TPTextBoxValNSEEQ;
 		private FennoRel.CLorvaDexTextBoxNumeric m_TPTextBoxVolNSEEQ;
 		private System.Windows.Forms.GroupBox m_TPGroupBoxFAO;
 		private System.Windows.Forms.Label m_TPlblValueFAO;
 		private System.Windows.Forms.Label m_TPlblVolumeFAO;
 		private System.Windows.Forms.Label m_TPlblMCXFAO;
 		private System.Windows.Forms.Label m_TPlblNSEFAO;
-		private FennoRel.CLorvaDexTextBoxStrikePrice m_TPTextBoxValMCXFAO;
+		private FennoRel.CTickerPlantTextBoxStrikePrice m_TPTextBoxValMCXFAO;
 		private FennoRel.CLorvaDexTextBoxNumeric m_TPTextBoxVolMCXFAO;
-		private FennoRel.CLorvaDexTextBoxStrikePrice m_TPTextBoxValNSEFAO;
+		private FennoRel.CTickerPlantTextBoxStrikePrice m_TPTextBoxValNSEFAO;
 		private FennoRel.CLorvaDexTextBoxNumeric m_TPTextBoxVolNSEFAO;
-		private FennoRel.CLorvaDexTextBoxStrikePrice m_TPTextBoxValMCXSXFAO;
+		private FennoRel.CTickerPlantTextBoxStrikePrice m_TPTextBoxValMCXSXFAO;
 		private FennoRel.CLorvaDexTextBoxNumeric m_TPTextBoxVolMCXSXFAO;
 		private System.Windows.Forms.Label m_TPlblMCXSXFAO;
-		private FennoRel.CLorvaDexTextBoxStrikePrice m_TPTextBoxValNCDEXFAO;
+		private FennoRel.CTickerPlantTextBoxStrikePrice m_TPTextBoxValNCDEXFAO;
 		private FennoRel.CLorvaDexTextBoxNumeric m_TPTextBoxVolNCDEXFAO;
 		private System.Windows.Forms.Label m_TPlblNCDEXFAO;
-		private FennoRel.CLorvaDexTextBoxStrikePrice m_TPTextBoxValNSECURFAO;
+		private FennoRel.CTickerPlantTextBoxStrikePrice m_TPTextBoxValNSECURFAO;
 		private FennoRel.CLorvaDexTextBoxNumeric m_TPTextBoxVolNSECURFAO;
 		private System.Windows.Forms.Label m_TPlblNSECURFAO;
 		private FennoRel.CLorvaDexTextBoxNumeric m_TPTextBoxValMCXSXEQ;
@@ -67,7 +67,7 @@ namespace SolveLia {
 		private System.Windows.Forms.GroupBox m_TPGroupBoxCurrency;
 		private FennoRel.CLorvaDexTextBoxNumeric m_TPTextBoxVolMCXSXDER;
 		private System.Windows.Forms.Label m_TPlblMCXSXDer;
-		private FennoRel.CLorvaDexTextBoxStrikePrice m_TPTextBoxValMCXSXDER;
+		private FennoRel.CTickerPlantTextBoxStrikePrice m_TPTextBoxValMCXSXDER;
 
 		/// <summary>
 		/// The form keeps the settings object it is given and writes into it on OK. Cancel leaves
@@ -425,40 +425,40 @@ namespace SolveLia {
 			this.m_TPTextBoxValMCXSXEQ = new FennoRel.CLorvaDexTextBoxNumeric();
 			this.m_TPTextBoxVolMCXSXEQ = new FennoRel.CLorvaDexTextBoxNumeric();
 			this.m_TPlblMCXSXEQ = new System.Windows.Forms.Label();
-			this.m_TPTextBoxValNSEEQ = new FennoRel.CLorvaDexTextBoxStrikePrice();
+			this.m_TPTextBoxValNSEEQ = new FennoRel.CTickerPlantTextBoxStrikePrice();
 			this.m_TPTextBoxVolNSEEQ = new FennoRel.CLorvaDexTextBoxNumeric();
 			this.m_TPlblValueEQ = new System.Windows.Forms.Label();
 			this.m_TPlblVolumeEQ = new System.Windows.Forms.Label();
-			this.m_TPTextBoxValBSEEQ = new FennoRel.CLorvaDexTextBoxStrikePrice();
+			this.m_TPTextBoxValBSEEQ = new FennoRel.CTickerPlantTextBoxStrikePrice();
 			this.m_TPTextBoxVolBSEEQ = new FennoRel.CLorvaDexTextBoxNumeric();
 			this.m_TPlblNSEEQ = new System.Windows.Forms.Label();
 			this.m_TPlblBSEEQ = new System.Windows.Forms.Label();
 			this.m_TPMainGroupBox = new System.Windows.Forms.GroupBox();
 			this.m_TPGroupBoxCurrency = new System.Windows.Forms.GroupBox();
-			this.m_TPTextBoxValNSECURFAO = new FennoRel.CLorvaDexTextBoxStrikePrice();
+			this.m_TPTextBoxValNSECURFAO = new FennoRel.CTickerPlantTextBoxStrikePrice();
 			this.m_TPlblMCXSXFAO = new System.Windows.Forms.Label();
-			this.m_TPTextBoxValMCXSXFAO = new FennoRel.CLorvaDexTextBoxStrikePrice();
+			this.m_TPTextBoxValMCXSXFAO = new FennoRel.CTickerPlantTextBoxStrikePrice();
 			this.m_TPTextBoxVolNSECURFAO = new FennoRel.CLorvaDexTextBoxNumeric();
 			this.m_TPlblNSECURFAO = new System.Windows.Forms.Label();
 			this.m_TPTextBoxVolMCXSXFAO = new FennoRel.CLorvaDexTextBoxNumeric();
 			this.m_TPGroupBoxFAO = new System.Windows.Forms.GroupBox();
 			this.m_TPTextBoxVolMCXSXDER = new FennoRel.CLorvaDexTextBoxNumeric();
 			this.m_TPlblMCXSXDer = new System.Windows.Forms.Label();
-			this.m_TPTextBoxValNCDEXFAO = new FennoRel.CLorvaDexTextBoxStrikePrice();
+			this.m_TPTextBoxValNCDEXFAO = new FennoRel.CTickerPlantTextBoxStrikePrice();
 			this.m_TPTextBoxVolNCDEXFAO = new FennoRel.CLorvaDexTextBoxNumeric();
 			this.m_TPlblNCDEXFAO = new System.Windows.Forms.Label();
-			this.m_TPTextBoxValMCXFAO = new FennoRel.CLorvaDexTextBoxStrikePrice();
+			this.m_TPTextBoxValMCXFAO = new FennoRel.CTickerPlantTextBoxStrikePrice();
 			this.m_TPTextBoxVolMCXFAO = new FennoRel.CLorvaDexTextBoxNumeric();
-			this.m_TPTextBoxValNSEFAO = new FennoRel.CLorvaDexTextBoxStrikePrice();
+			this.m_TPTextBoxValNSEFAO = new FennoRel.CTickerPlantTextBoxStrikePrice();
 			this.m_TPTextBoxVolNSEFAO = new FennoRel.CLorvaDexTextBoxNumeric();
 			this.m_TPlblValueFAO = new System.Windows.Forms.Label();
 			this.m_TPlblVolumeFAO = new System.Windows.Forms.Label();
 			this.m_TPlblMCXFAO = new System.Windows.Forms.Label();
 			this.m_TPlblNSEFAO = new System.Windows.Forms.Label();
 			this.groupBox3 = new System.Windows.Forms.GroupBox();
-			this.m_BtnCancel = new FennoRel.CLorvaDexButton();
-			this.m_BtnOk = new FennoRel.CLorvaDexButton();
-			this.m_TPTextBoxValMCXSXDER = new FennoRel.CLorvaDexTextBoxStrikePrice();
+			this.m_BtnCancel = new FennoRel.CTickerPlantButton();
+			this.m_BtnOk = new FennoRel.CTickerPlantButton();
+			this.m_TPTextBoxValMCXSXDER = new FennoRel.CTickerPlantTextBoxStrikePrice();
 			this.m_TPGroupBoxEQ.SuspendLayout();
 			this.m_TPMainGroupBox.SuspendLayout();
 			this.m_TPGroupBoxCurrency.SuspendLayout();
@@ -917,7 +917,7 @@ namespace SolveLia {
 			this.ClientSize = new System.Drawing.Size(210, 356);
 			this.Controls.Add(this.m_TPMainGroupBox);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-			this.Icon = LorvaDex_Common.CCommonFunctions.GetIcon();
+			this.Icon = TickerPlant_Common.CCommonFunctions.GetIcon();
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
 			this.Name = "CFrmBulkDealConfig";

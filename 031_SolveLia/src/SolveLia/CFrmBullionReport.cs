@@ -5,12 +5,12 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using LorvaDex_Common;
-using LorvaDex_GeneralFeed;
+using TickerPlant_Common;
+using TickerPlant_GeneralFeed;
 using FennoRel;
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public class CFrmBullionReport: frmUIBaseAsync
     {
@@ -44,7 +44,7 @@ namespace SolveLia
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Panel m_PanelHeader;
         private System.Windows.Forms.Label m_LabelUnderlying;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxUnderlying;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxUnderlying;
         private System.Windows.Forms.DataGridView m_dgvGridView;
         private System.Windows.Forms.ContextMenuStrip m_ContextMenuStrip;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemPrintPreview;
@@ -80,7 +80,7 @@ namespace SolveLia
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCopyObject;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCutObject;
         private System.Windows.Forms.Label m_LabelSource;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxSource;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxSource;
         // default construstor
 
         #region CONSTRUCTOR
@@ -119,11 +119,11 @@ namespace SolveLia
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CFrmBullionReport));
             this.m_PanelHeader = new System.Windows.Forms.Panel();
             this.m_LabelSource = new System.Windows.Forms.Label();
-            this.m_TPComboBoxSource = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxSource = new FennoRel.CTickerPlantComboBox();
             this.m_btnZoomOut = new System.Windows.Forms.Button();
             this.m_btnZoomIn = new System.Windows.Forms.Button();
             this.m_LabelUnderlying = new System.Windows.Forms.Label();
-            this.m_TPComboBoxUnderlying = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxUnderlying = new FennoRel.CTickerPlantComboBox();
             this.m_dgvGridView = new System.Windows.Forms.DataGridView();
             this.m_ContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.m_ToolStripMenuItemPint = new System.Windows.Forms.ToolStripMenuItem();
@@ -852,7 +852,7 @@ namespace SolveLia
                 // Writing xml
                 WriteXmlUISettings(this.Name, m_objColumnInfo);
 
-                LorvaDex_Common.CTopMostMessageBox.Show(SOLVELIA_COLUMN_PROFILE_SAVE, "Ticker MVT™", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                TickerPlant_Common.CTopMostMessageBox.Show(SOLVELIA_COLUMN_PROFILE_SAVE, "Ticker MVT™", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ex)
             {
@@ -1496,7 +1496,7 @@ namespace SolveLia
         {
             try
             {
-                LorvaDex_Common.CCommonFunctions.SearchSymbolInGrid(m_dgvGridView, e, TERMINAL_COLUMN_COMMODITY_NAME);
+                TickerPlant_Common.CCommonFunctions.SearchSymbolInGrid(m_dgvGridView, e, TERMINAL_COLUMN_COMMODITY_NAME);
             }
             catch (Exception)
             {
@@ -1668,7 +1668,7 @@ namespace SolveLia
                 l_strFilter = l_strFilter + '|';
 
                 // Sending time zone offset
-                l_strFilter = l_strFilter + 1221 + "=" + LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET;
+                l_strFilter = l_strFilter + 1221 + "=" + TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET;
 
                 // The branch order matters: m_bIsFirstTime is tested before m_bIsDetailForm, so a
                 // double-click made before the combo lists arrive still sends a combo-fill
@@ -2074,12 +2074,12 @@ namespace SolveLia
                                                         // The server time is shifted by the configured
                                                         // offset in seconds, e.g. 09:00 with offset 3600
                                                         // shows as "10:00".
-                                                        m_strLastUpdateTime = (Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["MaxDateTime"].ToString())).AddSeconds(LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
+                                                        m_strLastUpdateTime = (Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["MaxDateTime"].ToString())).AddSeconds(TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
                                                         m_strLastUpdateTime = " LUT : " + m_strLastUpdateTime;
 
                                                         // The IST suffix is added only when no offset is
                                                         // applied.
-                                                        if (LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
+                                                        if (TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
                                                         {
                                                             m_strLastUpdateTime += " IST";
                                                         }

@@ -2,17 +2,17 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 
-using LorvaDex_Common;
-using SolveLia.WebReferenceOption;
+using TickerPlant_Common;
+using TickerPlant_UI.WebReferenceOption;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
-using SolveLia.Forms.TicketEntry;
+using TickerPlant_UI.Forms.TicketEntry;
 using System.Data;
 using DataParser;
 using System.Drawing.Text;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmBullionReportDetail : frmUIBase
     {
@@ -608,7 +608,7 @@ namespace SolveLia
                     }
 
                     //for permission
-                    if (SolveLia.CUIFunctions.IsUserPrivilegesAllowed((int)CUIFunctions.EFormModuleType.UFMReportExcel,
+                    if (TickerPlant_UI.CUIFunctions.IsUserPrivilegesAllowed((int)CUIFunctions.EFormModuleType.UFMReportExcel,
                                                                             (int)CUIFunctions.EUserPrivileges.OpenForm)
                                                                             == (int)CUIFunctions.EPrivilegeStatus.NotAllowed)
                         m_ToolStripMenuItemExportExcel.Enabled = false;

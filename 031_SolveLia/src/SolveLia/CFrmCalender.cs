@@ -3,7 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// Modal picker that writes the chosen date to CUIFunctions.CalenderDate as an upper-cased
@@ -71,7 +71,7 @@ namespace SolveLia
 				this.ClientSize = new System.Drawing.Size(226, 161);
 				this.Controls.Add(this.m_MonthCalender);
 				this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-				this.Icon = LorvaDex_Common.CCommonFunctions.GetIcon();
+				this.Icon = TickerPlant_Common.CCommonFunctions.GetIcon();
 				this.MaximizeBox = false;
 				this.MinimizeBox = false;
 				this.Name = "CFrmCalender";

@@ -2,8 +2,8 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using FennoRel;
-using LorvaDex_Common;
-namespace SolveLia
+using TickerPlant_Common;
+namespace TickerPlant_UI
 {
  public partial class CFrmColumnProfile : System.Windows.Forms.Form, IGeneralUIWindow
 	{

@@ -4,11 +4,11 @@ using System.IO;
 using System.Xml;
 using System.Collections;
 using System.Windows.Forms;
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_Global;
 using FennoRel;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmColumnProfile : System.Windows.Forms.Form, IGeneralUIWindow
     {

@@ -5,20 +5,20 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 
-using LorvaDex_Global;
-using LorvaDex_Common;
+using TickerPlant_Global;
+using TickerPlant_Common;
 using FennoRel;
 
-using LorvaDex_NSE;
-using LorvaDex_NCDEX;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_BSECOM;
-using LorvaDex_MCX;
-using LorvaDex_NMCE;
-using LorvaDex_DGCX;
+using TickerPlant_NSE;
+using TickerPlant_NCDEX;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_BSECOM;
+using TickerPlant_MCX;
+using TickerPlant_NMCE;
+using TickerPlant_DGCX;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// ----------------------------------------------------------------------------
@@ -28,8 +28,8 @@ namespace SolveLia
 
     public partial class CFrmCommodityMarketStatistics : frmUIBaseAsync
     {
-        private CLorvaDexComboBox    m_TPComboBoxExchange;
-        private LorvaDexPagingDataGridView m_dgvGridView;
+        private CTickerPlantComboBox    m_TPComboBoxExchange;
+        private TickerPlantPagingDataGridView m_dgvGridView;
         private bool                    m_bIsFirstTime = true;
         private CFrmUISelectFields      m_objFrmUISelectFields; 
         private bool                    m_bCheckFormLoad = false;

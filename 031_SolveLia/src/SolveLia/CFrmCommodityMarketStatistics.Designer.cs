@@ -1,10 +1,10 @@
-namespace SolveLia {
+namespace TickerPlant_UI {
     public partial class CFrmCommodityMarketStatistics : frmUIBaseAsync {
         private const string SOLVELIA_LUT = " - LUT : ";
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Panel m_PanelHeader;
         private System.Windows.Forms.Label m_LabelExchange;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxExchange;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxExchange;
         private System.Windows.Forms.ContextMenuStrip m_ContextMenuStrip;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemPrintPreview;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemPint;
@@ -28,9 +28,9 @@ namespace SolveLia {
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemGetQuote;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemTimeSales;
         private System.Windows.Forms.Label m_LabelExpiry;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxExpiry;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxExpiry;
         private System.Windows.Forms.Label m_LabelSymbol;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxSymbol;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxSymbol;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemShowHide;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemHeader;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemTitle;
@@ -45,8 +45,8 @@ namespace SolveLia {
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCopyObject;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCutObject;
         private System.Windows.Forms.Label m_labelInstrumentName;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxInstrument;
-        private FennoRel.LorvaDexPagingDataGridView m_dgvGridView;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxInstrument;
+        private FennoRel.TickerPlantPagingDataGridView m_dgvGridView;
         private bool m_bIsFirstTime;
         private tagInfoFeedRequestStructure m_stRequestStructure;
         private int m_nCurrentFont;

@@ -5,10 +5,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections;
 using System.Web.Services;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
-using LorvaDex_Global;
-namespace SolveLia
+using TickerPlant_Global;
+namespace TickerPlant_UI
 {
     public partial class CFrmCommodityMarketStatistics : frmUIBaseAsync
     {
@@ -300,7 +300,7 @@ namespace SolveLia
                 // ones, so list order matters only if two names collide.
                 if (1 == CUIFunctions.IsUserPrivilegesAllowed((int)CTPEquityIndices.en_TPEquityIndices.enInstrumentTypeNSE, (int)CTPEquityIndices.en_TPEquityIndices.enPrivilageTypeMCX))
                 {
-                    l_strExchangeName = LorvaDex_Common.CCommonFunctions.GetStringForSegment((int)CTPEquityIndices.en_TPEquityIndices.enInstrumentTypeNSE);
+                    l_strExchangeName = TickerPlant_Common.CCommonFunctions.GetStringForSegment((int)CTPEquityIndices.en_TPEquityIndices.enInstrumentTypeNSE);
                     this.m_TPComboBoxExchange.Items.Add(l_strExchangeName);
                     if (l_strExchangeName.CompareTo(m_strPreferredExchange) == 0)
                     {
@@ -309,7 +309,7 @@ namespace SolveLia
                 }
                 if (1 == CUIFunctions.IsUserPrivilegesAllowed((int)CMCX.en_MCX.enInstrumentTypeMCX, (int)CTPEquityIndices.en_TPEquityIndices.enPrivilageTypeMCX))
                 {
-                    l_strExchangeName = LorvaDex_Common.CCommonFunctions.GetStringForSegment((int)CMCX.en_MCX.enInstrumentTypeMCX);
+                    l_strExchangeName = TickerPlant_Common.CCommonFunctions.GetStringForSegment((int)CMCX.en_MCX.enInstrumentTypeMCX);
                     this.m_TPComboBoxExchange.Items.Add(l_strExchangeName);
                     if (l_strExchangeName.CompareTo(m_strPreferredExchange) == 0)
                     {
@@ -318,7 +318,7 @@ namespace SolveLia
                 }
                 if (1 == CUIFunctions.IsUserPrivilegesAllowed((int)CTPEquityIndices.en_TPEquityIndices.enExchangeTypeMCXSX, (int)CTPEquityIndices.en_TPEquityIndices.enPrivilageTypeMCX))
                 {
-                    l_strExchangeName = LorvaDex_Common.CCommonFunctions.GetStringForSegment((int)CTPEquityIndices.en_TPEquityIndices.enExchangeTypeMCXSX);
+                    l_strExchangeName = TickerPlant_Common.CCommonFunctions.GetStringForSegment((int)CTPEquityIndices.en_TPEquityIndices.enExchangeTypeMCXSX);
                     this.m_TPComboBoxExchange.Items.Add(l_strExchangeName);
                     if (l_strExchangeName.CompareTo(m_strPreferredExchange) == 0)
                     {
@@ -327,7 +327,7 @@ namespace SolveLia
                 }
                 if (1 == CUIFunctions.IsUserPrivilegesAllowed((int)CNCX.en_NCX.enExchange_Type_NCX, (int)CTPEquityIndices.en_TPEquityIndices.enPrivilageTypeMCX))
                 {
-                    l_strExchangeName = LorvaDex_Common.CCommonFunctions.GetStringForSegment((int)CNCX.en_NCX.enExchange_Type_NCX);
+                    l_strExchangeName = TickerPlant_Common.CCommonFunctions.GetStringForSegment((int)CNCX.en_NCX.enExchange_Type_NCX);
                     this.m_TPComboBoxExchange.Items.Add(l_strExchangeName);
                     if (l_strExchangeName.CompareTo(m_strPreferredExchange) == 0)
                     {
@@ -338,7 +338,7 @@ namespace SolveLia
                 // is granted, unlike the other exchanges, which need one privilege each.
                 if (1 == CUIFunctions.IsUserPrivilegesAllowed((int)CTPEquityIndices.en_TPEquityIndices.enInstrumentTypeNCDEX, (int)CTPEquityIndices.en_TPEquityIndices.enPrivilageTypeNCDEX) || 1 == CUIFunctions.IsUserPrivilegesAllowed((int)CTPEquityIndices.en_TPEquityIndices.enInstrumentTypeNCDEX, (int)CTPEquityIndices.en_TPEquityIndices.enPrivilageTypeNCDEXSpot))
                 {
-                    l_strExchangeName = LorvaDex_Common.CCommonFunctions.GetStringForSegment((int)CTPEquityIndices.en_TPEquityIndices.enInstrumentTypeNCDEX);
+                    l_strExchangeName = TickerPlant_Common.CCommonFunctions.GetStringForSegment((int)CTPEquityIndices.en_TPEquityIndices.enInstrumentTypeNCDEX);
                     this.m_TPComboBoxExchange.Items.Add(l_strExchangeName);
                     if (l_strExchangeName.CompareTo(m_strPreferredExchange) == 0)
                     {
@@ -350,7 +350,7 @@ namespace SolveLia
                 // appear in all three places in its block.
                 if (1 == CUIFunctions.IsUserPrivilegesAllowed(52, 1))
                 {
-                    l_strExchangeName = LorvaDex_Common.CCommonFunctions.GetStringForSegment(52);
+                    l_strExchangeName = TickerPlant_Common.CCommonFunctions.GetStringForSegment(52);
                     this.m_TPComboBoxExchange.Items.Add(l_strExchangeName);
                     if (l_strExchangeName.CompareTo(m_strPreferredExchange) == 0)
                     {
@@ -359,7 +359,7 @@ namespace SolveLia
                 }
                 if (1 == CUIFunctions.IsUserPrivilegesAllowed(54, 1))
                 {
-                    l_strExchangeName = LorvaDex_Common.CCommonFunctions.GetStringForSegment(54);
+                    l_strExchangeName = TickerPlant_Common.CCommonFunctions.GetStringForSegment(54);
                     this.m_TPComboBoxExchange.Items.Add(l_strExchangeName);
                     if (l_strExchangeName.CompareTo(m_strPreferredExchange) == 0)
                     {
@@ -368,7 +368,7 @@ namespace SolveLia
                 }
                 if (1 == CUIFunctions.IsUserPrivilegesAllowed(55, 1))
                 {
-                    l_strExchangeName = LorvaDex_Common.CCommonFunctions.GetStringForSegment(55);
+                    l_strExchangeName = TickerPlant_Common.CCommonFunctions.GetStringForSegment(55);
                     this.m_TPComboBoxExchange.Items.Add(l_strExchangeName);
                     if (l_strExchangeName.CompareTo(m_strPreferredExchange) == 0)
                     {
@@ -377,7 +377,7 @@ namespace SolveLia
                 }
                 if (1 == CUIFunctions.IsUserPrivilegesAllowed(56, 1))
                 {
-                    l_strExchangeName = LorvaDex_Common.CCommonFunctions.GetStringForSegment(56);
+                    l_strExchangeName = TickerPlant_Common.CCommonFunctions.GetStringForSegment(56);
                     this.m_TPComboBoxExchange.Items.Add(l_strExchangeName);
                     // The visibility check and the name lookup use segment 56, but a
                     // preferred-exchange match records 55 as the segment id. Only whether the
@@ -390,7 +390,7 @@ namespace SolveLia
                 }
                 if (1 == CUIFunctions.IsUserPrivilegesAllowed(60, 1))
                 {
-                    l_strExchangeName = LorvaDex_Common.CCommonFunctions.GetStringForSegment(60);
+                    l_strExchangeName = TickerPlant_Common.CCommonFunctions.GetStringForSegment(60);
                     this.m_TPComboBoxExchange.Items.Add(l_strExchangeName);
                     if (l_strExchangeName.CompareTo(m_strPreferredExchange) == 0)
                     {
@@ -399,7 +399,7 @@ namespace SolveLia
                 }
                 if (1 == CUIFunctions.IsUserPrivilegesAllowed(5, 1))
                 {
-                    l_strExchangeName = LorvaDex_Common.CCommonFunctions.GetStringForSegment(5);
+                    l_strExchangeName = TickerPlant_Common.CCommonFunctions.GetStringForSegment(5);
                     this.m_TPComboBoxExchange.Items.Add(l_strExchangeName);
                     if (l_strExchangeName.CompareTo(m_strPreferredExchange) == 0)
                     {
@@ -408,7 +408,7 @@ namespace SolveLia
                 }
                 if (1 == CUIFunctions.IsUserPrivilegesAllowed(8, 1))
                 {
-                    l_strExchangeName = LorvaDex_Common.CCommonFunctions.GetStringForSegment(8);
+                    l_strExchangeName = TickerPlant_Common.CCommonFunctions.GetStringForSegment(8);
                     this.m_TPComboBoxExchange.Items.Add(l_strExchangeName);
                     if (l_strExchangeName.CompareTo(m_strPreferredExchange) == 0)
                     {

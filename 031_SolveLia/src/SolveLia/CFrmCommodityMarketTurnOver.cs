@@ -7,11 +7,11 @@ using System.Text;
 using System.Windows.Forms;
 using System.Collections;
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
-using LorvaDex_Global;
+using TickerPlant_Global;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// This class displays data of Commodity - Market TurnOver.
@@ -874,7 +874,7 @@ namespace SolveLia
 
                     // If CreateKey returns -1, the method returns at once. The row then keeps no
                     // key, but the SymbolForChart and SeriesForChart values written above stay.
-                    if (LorvaDex_MCX.CMCXFAOTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentType, l_nTokenNumber, l_nUnderlyingTokenNumber, l_nExpiryDate, l_nStrikePrice, System.Text.Encoding.ASCII.GetBytes(l_strOptionType), ref l_strKeyHash) == -1)
+                    if (TickerPlant_MCX.CMCXFAOTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentType, l_nTokenNumber, l_nUnderlyingTokenNumber, l_nExpiryDate, l_nStrikePrice, System.Text.Encoding.ASCII.GetBytes(l_strOptionType), ref l_strKeyHash) == -1)
                     {
                         return;
                     }
@@ -2175,11 +2175,11 @@ namespace SolveLia
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CFrmCommodityMarketTurnOver));
             this.m_PanelHeader = new System.Windows.Forms.Panel();
             this.m_LabelReportBy = new System.Windows.Forms.Label();
-            this.m_TPComboBoxReportBy = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxReportBy = new FennoRel.CTickerPlantComboBox();
             this.m_btnZoomOut = new System.Windows.Forms.Button();
             this.m_btnZoomIn = new System.Windows.Forms.Button();
             this.m_LabelExchange = new System.Windows.Forms.Label();
-            this.m_TPComboBoxExchange = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxExchange = new FennoRel.CTickerPlantComboBox();
             this.m_ContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.m_ToolStripMenuItemPrint = new System.Windows.Forms.ToolStripMenuItem();
             this.m_ToolStripMenuItemPrintPreview = new System.Windows.Forms.ToolStripMenuItem();
@@ -2574,7 +2574,7 @@ namespace SolveLia
         private System.ComponentModel.IContainer components;
         private Panel m_PanelHeader;
         private Label m_LabelExchange;
-        private CLorvaDexComboBox m_TPComboBoxExchange;
+        private CTickerPlantComboBox m_TPComboBoxExchange;
         private ContextMenuStrip m_ContextMenuStrip;
         private ToolStripMenuItem m_ToolStripMenuItemPrintPreview;
         private ToolStripMenuItem m_ToolStripMenuItemPrint;
@@ -2594,7 +2594,7 @@ namespace SolveLia
         private System.Windows.Forms.TextBox m_TxtBoxLabel;
         private DataGridView m_dgvGridView;
         private Label m_LabelReportBy;
-        private CLorvaDexComboBox m_TPComboBoxReportBy;
+        private CTickerPlantComboBox m_TPComboBoxReportBy;
         private ToolStripMenuItem m_ToolStripMenuItemShowHide;
         private ToolStripMenuItem m_ToolStripMenuItemHeader;
         private ToolStripMenuItem m_ToolStripMenuItemTitle;

@@ -4,13 +4,13 @@ using System.Data;
 
 using FennoRel;
 
-using LorvaDex_Common;
-using LorvaDex_Common.Attributes;
-using LorvaDex_Common.Enums;
-using LorvaDex_Common.Exports;
-using LorvaDex_Global.Structure;
+using TickerPlant_Common;
+using TickerPlant_Common.Attributes;
+using TickerPlant_Common.Enums;
+using TickerPlant_Common.Exports;
+using TickerPlant_Global.Structure;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmCommodityOverViewReport : frmUIBaseAsync
     {

@@ -11,56 +11,56 @@ using System.Text;
 using System.IO;
 
 using FennoRel;
-using LorvaDex_Common;
-using LorvaDex_BSE;
-using LorvaDex_NSE;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_MCX_SX;
-using LorvaDex_NCX;
-using LorvaDex_TPContributors;
-using LorvaDex_ECOIND;
-using LorvaDex_GeneralFeed;
-using LorvaDex_CCIL;
-using LorvaDex_LME;
-using LorvaDex_DerivativePricer;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_ICE;
-using LorvaDex_ACE;
-using LorvaDex_ICEX;
-using LorvaDex_SMX;
-using LorvaDex_DGCX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_BSEINX;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_CSE;
-using LorvaDex_NSEL;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_MoneyMarket;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_SGX;
-using LorvaDex_NMCE;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_Insurance;
-using LorvaDex_MutualFund;
-using LorvaDex_DowJonesNews;
-using Lorvadex_SpreadSymbol;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_CMOTSNews;
+using TickerPlant_Common;
+using TickerPlant_BSE;
+using TickerPlant_NSE;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_MCX_SE;
+using TickerPlant_NCX;
+using TickerPlant_TPContributors;
+using TickerPlant_ECOIND;
+using TickerPlant_GeneralFeed;
+using TickerPlant_CCIL;
+using TickerPlant_LME;
+using TickerPlant_DerivativePricer;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_ICE;
+using TickerPlant_ACE;
+using TickerPlant_ICEX;
+using TickerPlant_SMX;
+using TickerPlant_DGCX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_BSEINX;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_CSE;
+using TickerPlant_NSEL;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_MoneyMarket;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_SGX;
+using TickerPlant_NMCE;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_Insurance;
+using TickerPlant_MutualFund;
+using TickerPlant_DowJonesNews;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_CMOTSNews;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public class CFrmCommodityPivotPoint : frmUIBaseAsync
     {
@@ -138,9 +138,9 @@ namespace SolveLia
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Panel m_PanelHeader;
         private System.Windows.Forms.Label m_LabelExchange;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxExchange;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxExchange;
         private System.Windows.Forms.Label m_LabelExpiry;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxExpiry;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxExpiry;
         private FennoRel.DataGridViewControl m_dgvGridView;
         private System.Windows.Forms.ContextMenuStrip m_ContextMenuStrip;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemPrintPreview;
@@ -176,31 +176,31 @@ namespace SolveLia
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCopyObject;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCutObject;
         private System.Windows.Forms.Label m_LabelSymbol;
-        private FennoRel.CLorvaDexComboBox m_ComboBoxSymbol;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxPortfolio;
-        private FennoRel.CLorvaDexLabel m_LabelPortfolio;
+        private FennoRel.CTickerPlantComboBox m_ComboBoxSymbol;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxPortfolio;
+        private FennoRel.CTickerPlantLabel m_LabelPortfolio;
         private System.Windows.Forms.Button m_BtnApply;
         private System.Windows.Forms.Panel m_PanelFooter;
         private System.Windows.Forms.GroupBox m_GBPages;
-        private FennoRel.CLorvaDexButton m_BtnFirstPosition;
-        private FennoRel.CLorvaDexButton m_BtnLastPosition;
+        private FennoRel.CTickerPlantButton m_BtnFirstPosition;
+        private FennoRel.CTickerPlantButton m_BtnLastPosition;
         private System.Windows.Forms.TextBox m_TextBoxCounter;
-        private FennoRel.CLorvaDexButton m_BtnPrevious;
-        private FennoRel.CLorvaDexButton m_BtnNext;
+        private FennoRel.CTickerPlantButton m_BtnPrevious;
+        private FennoRel.CTickerPlantButton m_BtnNext;
         private System.Windows.Forms.ContextMenuStrip m_ContextMenuStripPortfolio;
         private System.Windows.Forms.ToolStripMenuItem m_MenuItemUserDefined;
         private System.Windows.Forms.ToolStripMenuItem m_MenuItemPreDefined;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxFormula;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxFormula;
         private System.Windows.Forms.Label m_LabelFormula;
         private System.Windows.Forms.CheckBox m_PortFolioCheckBox;
         private System.Windows.Forms.Button m_BtnMultipleSource;
-        private FennoRel.CLorvaDexLabel m_LabelPriceFilter;
-        private FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxPriceFilter;
-        private FennoRel.CLorvaDexLabel m_LabelVolumeFilter;
+        private FennoRel.CTickerPlantLabel m_LabelPriceFilter;
+        private FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxPriceFilter;
+        private FennoRel.CTickerPlantLabel m_LabelVolumeFilter;
         private FennoRel.CLorvaDexTextBoxNumeric m_TextBoxVolumeFilter;
         private System.Windows.Forms.CheckBox m_SelectDateCheckBox;
         private System.Windows.Forms.Label m_LabelDate;
-        private FennoRel.CLorvaDexDateTimePicker m_DateTimePickerHistoricalDate;
+        private FennoRel.CTickerPlantDateTimePicker m_DateTimePickerHistoricalDate;
 
         #endregion
 
@@ -313,24 +313,24 @@ namespace SolveLia
         {
             this.components = new System.ComponentModel.Container();
             this.m_PanelHeader = new System.Windows.Forms.Panel();
-            this.m_DateTimePickerHistoricalDate = new FennoRel.CLorvaDexDateTimePicker();
+            this.m_DateTimePickerHistoricalDate = new FennoRel.CTickerPlantDateTimePicker();
             this.m_LabelDate = new System.Windows.Forms.Label();
             this.m_SelectDateCheckBox = new System.Windows.Forms.CheckBox();
             this.m_TextBoxVolumeFilter = new FennoRel.CLorvaDexTextBoxNumeric();
-            this.m_LabelVolumeFilter = new FennoRel.CLorvaDexLabel();
-            this.m_TextBoxPriceFilter = new FennoRel.CLorvaDexTextBoxStrikePrice();
-            this.m_LabelPriceFilter = new FennoRel.CLorvaDexLabel();
+            this.m_LabelVolumeFilter = new FennoRel.CTickerPlantLabel();
+            this.m_TextBoxPriceFilter = new FennoRel.CTickerPlantTextBoxStrikePrice();
+            this.m_LabelPriceFilter = new FennoRel.CTickerPlantLabel();
             this.m_BtnMultipleSource = new System.Windows.Forms.Button();
             this.m_PortFolioCheckBox = new System.Windows.Forms.CheckBox();
             this.m_LabelFormula = new System.Windows.Forms.Label();
-            this.m_TPComboBoxExchange = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxExchange = new FennoRel.CTickerPlantComboBox();
             this.m_LabelExpiry = new System.Windows.Forms.Label();
-            this.m_TPComboBoxExpiry = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxExpiry = new FennoRel.CTickerPlantComboBox();
             this.m_LabelSymbol = new System.Windows.Forms.Label();
-            this.m_ComboBoxSymbol = new FennoRel.CLorvaDexComboBox();
-            this.m_TPComboBoxPortfolio = new FennoRel.CLorvaDexComboBox();
-            this.m_TPComboBoxFormula = new FennoRel.CLorvaDexComboBox();
-            this.m_LabelPortfolio = new FennoRel.CLorvaDexLabel();
+            this.m_ComboBoxSymbol = new FennoRel.CTickerPlantComboBox();
+            this.m_TPComboBoxPortfolio = new FennoRel.CTickerPlantComboBox();
+            this.m_TPComboBoxFormula = new FennoRel.CTickerPlantComboBox();
+            this.m_LabelPortfolio = new FennoRel.CTickerPlantLabel();
             this.m_BtnApply = new System.Windows.Forms.Button();
             this.m_btnZoomOut = new System.Windows.Forms.Button();
             this.m_btnZoomIn = new System.Windows.Forms.Button();
@@ -369,11 +369,11 @@ namespace SolveLia
             this.m_PanelGridView = new System.Windows.Forms.Panel();
             this.m_PanelFooter = new System.Windows.Forms.Panel();
             this.m_GBPages = new System.Windows.Forms.GroupBox();
-            this.m_BtnFirstPosition = new FennoRel.CLorvaDexButton();
-            this.m_BtnLastPosition = new FennoRel.CLorvaDexButton();
+            this.m_BtnFirstPosition = new FennoRel.CTickerPlantButton();
+            this.m_BtnLastPosition = new FennoRel.CTickerPlantButton();
             this.m_TextBoxCounter = new System.Windows.Forms.TextBox();
-            this.m_BtnPrevious = new FennoRel.CLorvaDexButton();
-            this.m_BtnNext = new FennoRel.CLorvaDexButton();
+            this.m_BtnPrevious = new FennoRel.CTickerPlantButton();
+            this.m_BtnNext = new FennoRel.CTickerPlantButton();
             this.m_ContextMenuStripPortfolio = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.m_MenuItemUserDefined = new System.Windows.Forms.ToolStripMenuItem();
             this.m_MenuItemPreDefined = new System.Windows.Forms.ToolStripMenuItem();
@@ -981,7 +981,7 @@ namespace SolveLia
             this.m_BtnFirstPosition.Cursor = System.Windows.Forms.Cursors.Hand;
             this.m_BtnFirstPosition.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.m_BtnFirstPosition.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_BtnFirstPosition.Image = SolveLia.Properties.Resources.buttonFirst;
+            this.m_BtnFirstPosition.Image = TickerPlant_UI.Properties.Resources.buttonFirst;
             this.m_BtnFirstPosition.Location = new System.Drawing.Point(3, 2);
             this.m_BtnFirstPosition.Name = "m_BtnFirstPosition";
             this.m_BtnFirstPosition.Size = new System.Drawing.Size(20, 21);
@@ -996,7 +996,7 @@ namespace SolveLia
             this.m_BtnLastPosition.Cursor = System.Windows.Forms.Cursors.Hand;
             this.m_BtnLastPosition.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.m_BtnLastPosition.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_BtnLastPosition.Image = SolveLia.Properties.Resources.buttonLast;
+            this.m_BtnLastPosition.Image = TickerPlant_UI.Properties.Resources.buttonLast;
             this.m_BtnLastPosition.Location = new System.Drawing.Point(192, 2);
             this.m_BtnLastPosition.Name = "m_BtnLastPosition";
             this.m_BtnLastPosition.Size = new System.Drawing.Size(20, 21);
@@ -1026,7 +1026,7 @@ namespace SolveLia
             this.m_BtnPrevious.FlatAppearance.BorderSize = 2;
             this.m_BtnPrevious.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.m_BtnPrevious.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_BtnPrevious.Image = SolveLia.Properties.Resources.buttonPrevious;
+            this.m_BtnPrevious.Image = TickerPlant_UI.Properties.Resources.buttonPrevious;
             this.m_BtnPrevious.Location = new System.Drawing.Point(23, 2);
             this.m_BtnPrevious.Name = "m_BtnPrevious";
             this.m_BtnPrevious.Size = new System.Drawing.Size(20, 21);
@@ -1043,7 +1043,7 @@ namespace SolveLia
             this.m_BtnNext.FlatAppearance.BorderSize = 2;
             this.m_BtnNext.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.m_BtnNext.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_BtnNext.Image = SolveLia.Properties.Resources.buttonNext;
+            this.m_BtnNext.Image = TickerPlant_UI.Properties.Resources.buttonNext;
             this.m_BtnNext.Location = new System.Drawing.Point(172, 2);
             this.m_BtnNext.Name = "m_BtnNext";
             this.m_BtnNext.Size = new System.Drawing.Size(20, 21);
@@ -2819,7 +2819,7 @@ namespace SolveLia
                                                 // building a key.
                                                 if (SymbolName.Trim() == "") { continue; }
 
-                                                int nmcx_key = LorvaDex_MCX.CMCXFAOTouchlineDetail.CreateKey(
+                                                int nmcx_key = TickerPlant_MCX.CMCXFAOTouchlineDetail.CreateKey(
                                                                                                       nSegmentType,
                                                                                                       nInstrumentType,
                                                                                                       nDate,
@@ -2864,7 +2864,7 @@ namespace SolveLia
 
                                                 if (SymbolName.Trim() == "") { continue; }
 
-                                                int nncdex_key = LorvaDex_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(nSegmentType,
+                                                int nncdex_key = TickerPlant_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(nSegmentType,
                                                                                                 nInstrumentType,
                                                                                                 nDate,
                                                                                                 Encoding.ASCII.GetBytes(strInstrumentType),
@@ -3629,14 +3629,14 @@ namespace SolveLia
                 if (m_bIsFilterCollapsed)
                 {
 
-                    m_BtnMultipleSource.BackgroundImage = SolveLia.Properties.Resources.toggle;
+                    m_BtnMultipleSource.BackgroundImage = TickerPlant_UI.Properties.Resources.toggle;
 
                     m_PanelHeader.Height = 55;
                     m_bIsFilterCollapsed = false;
                 }
                 else
                 {
-                    m_BtnMultipleSource.BackgroundImage = SolveLia.Properties.Resources.toggle_expand;
+                    m_BtnMultipleSource.BackgroundImage = TickerPlant_UI.Properties.Resources.toggle_expand;
 
                     m_PanelHeader.Height = 30;
                     m_bIsFilterCollapsed = true;

@@ -1,8 +1,8 @@
 using System;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmCommoditySpotPricesReport
     {
@@ -35,18 +35,18 @@ namespace SolveLia
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CFrmCommoditySpotPricesReport));
             this.m_PanelHeader = new System.Windows.Forms.Panel();
-            this.m_TPComboBoxLocation = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxLocation = new FennoRel.CTickerPlantComboBox();
             this.m_LabelLocation = new System.Windows.Forms.Label();
-            this.m_TPComboBoxGrade = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxGrade = new FennoRel.CTickerPlantComboBox();
             this.m_LabelGrade = new System.Windows.Forms.Label();
-            this.m_TPComboBoxGroup = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxGroup = new FennoRel.CTickerPlantComboBox();
             this.m_LabelGroup = new System.Windows.Forms.Label();
             this.m_btnZoomOut = new System.Windows.Forms.Button();
             this.m_btnZoomIn = new System.Windows.Forms.Button();
-            this.m_TPComboBoxSymbol = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxSymbol = new FennoRel.CTickerPlantComboBox();
             this.m_LabelSymbol = new System.Windows.Forms.Label();
             this.m_PanelDataGrid = new System.Windows.Forms.Panel();
-            this.m_dgvGridView = new FennoRel.LorvaDexPagingDataGridView();
+            this.m_dgvGridView = new FennoRel.TickerPlantPagingDataGridView();
             this.m_ContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.m_ToolStripMenuItemPint = new System.Windows.Forms.ToolStripMenuItem();
             this.m_ToolStripMenuItemPrintPreview = new System.Windows.Forms.ToolStripMenuItem();
@@ -536,17 +536,17 @@ namespace SolveLia
 
         private System.Windows.Forms.Button m_btnZoomOut;
         private System.Windows.Forms.Button m_btnZoomIn;
-        private CLorvaDexComboBox m_TPComboBoxSymbol;
+        private CTickerPlantComboBox m_TPComboBoxSymbol;
         private System.Windows.Forms.Label m_LabelSymbol;
         private System.Windows.Forms.Panel m_PanelDataGrid;
-        private CLorvaDexComboBox m_TPComboBoxGroup;
+        private CTickerPlantComboBox m_TPComboBoxGroup;
         private System.Windows.Forms.Label m_LabelGroup;
-        private CLorvaDexComboBox m_TPComboBoxGrade;
+        private CTickerPlantComboBox m_TPComboBoxGrade;
         private System.Windows.Forms.Label m_LabelGrade;
-        private CLorvaDexComboBox m_TPComboBoxLocation;
+        private CTickerPlantComboBox m_TPComboBoxLocation;
         private System.Windows.Forms.Label m_LabelLocation;
 
-        private LorvaDexPagingDataGridView m_dgvGridView;
+        private TickerPlantPagingDataGridView m_dgvGridView;
 
         #endregion
     }

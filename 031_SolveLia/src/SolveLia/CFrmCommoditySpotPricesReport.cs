@@ -6,11 +6,11 @@ using System.Text;
 using System.Windows.Forms;
 using System.Collections;
 using FennoRel;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using System.Threading;
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmCommoditySpotPricesReport : frmUIBaseAsync
     {

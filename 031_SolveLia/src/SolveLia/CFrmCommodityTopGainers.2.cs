@@ -1,10 +1,10 @@
 using System;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
 using System.Drawing;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public class CFrmCommodityTopGainers : frmUIBaseAsync
     {
@@ -14,7 +14,7 @@ namespace SolveLia
         private CLorvaDexTextBoxNumeric m_TPtextBoxNoOfRecordsPanelTrading;
         private Panel m_panelINstrumentName;
         private CLorvaDexTextBoxNumeric m_TPtextBoxNoOfRecordsPanelInst;
-        private CLorvaDexComboBox m_TPComboBoxExchange;
+        private CTickerPlantComboBox m_TPComboBoxExchange;
         private DataGridView m_dgvGridView;
         private ContextMenuStrip m_ContextMenuStrip;
         private TextBox m_TxtBoxLabel;

@@ -4,18 +4,18 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using FennoRel;
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_BSECOM;
-using LorvaDex_NMCE;
-using LorvaDex_NYMEX;
-using LorvaDex_COMEX;
-using LorvaDex_CBOT;
-using LorvaDex_LME;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_BSECOM;
+using TickerPlant_NMCE;
+using TickerPlant_NYMEX;
+using TickerPlant_COMEX;
+using TickerPlant_CBOT;
+using TickerPlant_LME;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// The Commodity Top Gainers active form class.

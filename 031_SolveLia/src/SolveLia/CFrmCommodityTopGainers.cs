@@ -1,20 +1,20 @@
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using LorvaDex_Global;
+using TickerPlant_Global;
 using UIGlobalLib;
 using FennoRel;
 using ExtGrid;
 using ZedGraph;
 using Chart;
-using Lorvadex_SpreadSymbol;
+using Tickerplant_SpreadSymbol;
 using ZALVORIX;
 using Microsoft.Office.Interop.Excel;
 
 
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmCommodityTopGainers : frmUIBaseAsync
     {
@@ -34,19 +34,19 @@ namespace SolveLia
         private System.Windows.Forms.Panel m_panelTradingType;
         private System.Windows.Forms.Label m_LabelNoOfRecordsPanelTrading;
         private FennoRel.CLorvaDexTextBoxNumeric m_TPtextBoxNoOfRecordsPanelTrading;
-        private FennoRel.CLorvaDexComboBox m_TPcomboBoxTradingTypePanelTrading;
+        private FennoRel.CTickerPlantComboBox m_TPcomboBoxTradingTypePanelTrading;
         private System.Windows.Forms.Label m_LabelTradingTypePanelTrading;
         private System.Windows.Forms.Panel m_panelINstrumentName;
         private System.Windows.Forms.Label m_LabelNoOfRecordsPanelInst;
         private FennoRel.CLorvaDexTextBoxNumeric m_TPtextBoxNoOfRecordsPanelInst;
-        private FennoRel.CLorvaDexComboBox m_TPcomboBoxTradingTypePanelInst;
+        private FennoRel.CTickerPlantComboBox m_TPcomboBoxTradingTypePanelInst;
         private System.Windows.Forms.Label m_LabelTradingTypePanelInst;
-        private FennoRel.CLorvaDexComboBox m_TPcomboBoxInstrumentpanel;
+        private FennoRel.CTickerPlantComboBox m_TPcomboBoxInstrumentpanel;
         private System.Windows.Forms.Label m_LabelInstrumentNamePanel;
         private System.Windows.Forms.Label m_LabelExchange;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxExchange;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxExchange;
         private System.Windows.Forms.Label m_LabelInstrument;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxInstrument;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxInstrument;
         private System.Windows.Forms.DataGridView m_dgvGridView;
         private System.Windows.Forms.ContextMenuStrip m_ContextMenuStrip;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemPrintPreview;
@@ -84,7 +84,7 @@ namespace SolveLia
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCopyObject;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCutObject;
         // Added for Spread Symbol
-        private CLorvaDexComboBox m_ComboBoxCommodity;
+        private CTickerPlantComboBox m_ComboBoxCommodity;
         /// <summary>
         /// Set while the window has not finished its first load, so one-time setup can be told
         /// apart from later refreshes.

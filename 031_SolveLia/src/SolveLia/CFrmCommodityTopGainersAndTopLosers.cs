@@ -4,11 +4,11 @@ using System.Data;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
-using LorvaDex_Global;
+using TickerPlant_Global;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// Class Declaration

@@ -1,23 +1,23 @@
 using System;
 using System.Windows.Forms;
-using LorvaDex_Global;
+using TickerPlant_Global;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
-    public partial class CFrmCommodityTrends : SolveLia.frmUIBaseAsync
+    public partial class CFrmCommodityTrends : TickerPlant_UI.frmUIBaseAsync
     {
         #region GENERIC_VARIABLES
         private DataGridView m_dgvGridView;
         private FennoRel.CLorvaDexTextBoxNumeric m_TPtextBoxNoOfRecordsPanelTrading;
-        private FennoRel.CLorvaDexComboBox m_TPcomboBoxTradingTypePanelTrading;
+        private FennoRel.CTickerPlantComboBox m_TPcomboBoxTradingTypePanelTrading;
         private FennoRel.CLorvaDexTextBoxNumeric m_TPtextBoxNoOfRecordsPanelInst;
-        private FennoRel.CLorvaDexComboBox m_TPcomboBoxTradingTypePanelInst;
-        private FennoRel.CLorvaDexComboBox m_TPcomboBoxInstrumentpanel;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxExchange;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxInstrument;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxTrendsPnlTrading;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxTrendsPnlInst;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxTrends;
+        private FennoRel.CTickerPlantComboBox m_TPcomboBoxTradingTypePanelInst;
+        private FennoRel.CTickerPlantComboBox m_TPcomboBoxInstrumentpanel;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxExchange;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxInstrument;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxTrendsPnlTrading;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxTrendsPnlInst;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxTrends;
         private FennoRel.CLorvaDexTextBoxNumeric m_TPTextBoxNoOfRecordsUpdatePanel;
            
 
@@ -223,7 +223,7 @@ namespace SolveLia
             {
                 // Logs under the name FILLTRADINGTYPECOMBO, not this method's own name. Search the
                 // log for that string.
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "FILLTRADINGTYPECOMBO()", e.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "FILLTRADINGTYPECOMBO()", e.Message, 3);
                 return -1;
             }
             return 0;
@@ -277,7 +277,7 @@ namespace SolveLia
             }
             catch (Exception f)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_TPComboBoxInstrument_SelectedIndexChanged()", f.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_TPComboBoxInstrument_SelectedIndexChanged()", f.Message, 3);
             }
         }
         #endregion
@@ -338,7 +338,7 @@ namespace SolveLia
             }
             catch (Exception f)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_TPcomboBoxInstrumentpanel_SelectedIndexChanged()", f.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_TPcomboBoxInstrumentpanel_SelectedIndexChanged()", f.Message, 3);
             }
         }
         private void m_TPcomboBoxTradingTypePanelInst_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -358,7 +358,7 @@ namespace SolveLia
             }
             catch (Exception f)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_TPcomboBoxTradingTypePanelInst_SelectedIndexChanged()", f.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_TPcomboBoxTradingTypePanelInst_SelectedIndexChanged()", f.Message, 3);
             }
         }
         private void m_TPcomboBoxTradingTypePanelTrading_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -377,7 +377,7 @@ namespace SolveLia
             }
             catch (Exception f)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_TPcomboBoxTradingTypePanelTrading_SelectedIndexChanged()", f.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_TPcomboBoxTradingTypePanelTrading_SelectedIndexChanged()", f.Message, 3);
             }
         }
         /// <summary>
@@ -506,7 +506,7 @@ namespace SolveLia
             }
             catch (Exception f)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_TPComboBoxTrends_SelectedIndexChanged()", f.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_TPComboBoxTrends_SelectedIndexChanged()", f.Message, 3);
             }
         }
         /// <summary>
@@ -630,7 +630,7 @@ namespace SolveLia
             }
             catch (Exception f)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_TPComboBoxTrendsPnlInst_SelectedIndexChanged()", f.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_TPComboBoxTrendsPnlInst_SelectedIndexChanged()", f.Message, 3);
             }
         }
         /// <summary>
@@ -755,7 +755,7 @@ namespace SolveLia
             }
             catch (Exception f)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_TPComboBoxTrendsPnlTrading_SelectedIndexChanged()", f.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_TPComboBoxTrendsPnlTrading_SelectedIndexChanged()", f.Message, 3);
             }
         }
         #endregion
@@ -777,7 +777,7 @@ namespace SolveLia
             }
             catch (Exception e)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "StartRefreshTimer()", e.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "StartRefreshTimer()", e.Message, 3);
             }
         }
         #endregion

@@ -3,9 +3,9 @@ using System.Windows.Forms;
 using System.Data;
 using System.Text;
 using FennoRel;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmCommodityTrends : frmUIBaseAsync
     {

@@ -4,18 +4,18 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using LorvaDex_GlobalApp;
-using LorvaDex_Global;
+using TickerPlant_Global;
 using FennoRel;
 using LorvaDex_Services;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using LorvaDex;
 using System.Web.Services.Protocols;
 using LorvaDex_GlobalUI;
-using SolveLia;
-using LorvaDexPortfolio.BSEINX;
+using TickerPlant_UI;
+using TickerPlantPortfolio.BSEINX;
 using TorveZo;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmCommodityTrends : frmUIBaseAsync
     {
@@ -335,7 +335,7 @@ namespace SolveLia
                                 // already handled keep their new Key, later rows keep their
                                 // previous values, and the zero-blanking below is skipped for this
                                 // row and all later ones.
-                                if (-1 == LorvaDex_MCX.CMCXFAOTouchlineDetail.CreateKey(nsegment, nInstrumentType, nFTCode,
+                                if (-1 == TickerPlant_MCX.CMCXFAOTouchlineDetail.CreateKey(nsegment, nInstrumentType, nFTCode,
                                                                                 nIndexCode, nsExpiryDate, nStrikePrice, Encoding.ASCII.GetBytes(strOptionType), ref strKey))
                                 {
                                     return;
@@ -352,7 +352,7 @@ namespace SolveLia
                                 // whatever the row holds.
                                 nInstrumentType = 1;
 
-                                if (-1 == LorvaDex_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(nsegment, nInstrumentType, nFTCode,
+                                if (-1 == TickerPlant_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(nsegment, nInstrumentType, nFTCode,
                                                                                  Encoding.ASCII.GetBytes(strScripName), nsExpiryDate, nStrikePrice, Encoding.ASCII.GetBytes(strOptionType), Convert.ToByte(cInstrumentType), Encoding.ASCII.GetBytes(strSymbol), ref strKey))
                                 {
                                     return;
@@ -367,7 +367,7 @@ namespace SolveLia
                             {
                                 nInstrumentType = 1;
 
-                                if (-1 == LorvaDex_BSECOM.CBSECOMMarketPictureDetail.CreateKey(nsegment, nInstrumentType, nFTCode, nsScripCode,
+                                if (-1 == TickerPlant_BSECOM.CBSECOMMarketPictureDetail.CreateKey(nsegment, nInstrumentType, nFTCode, nsScripCode,
                                                                                  Encoding.ASCII.GetBytes(strScripName), Encoding.ASCII.GetBytes(strSymbol), nsExpiryDate, nStrikePrice, Encoding.ASCII.GetBytes(strOptionType), ref strKey))
                                 {
                                     return;
@@ -395,7 +395,7 @@ namespace SolveLia
                                     if ((nSessionIndicator == 2) || (nSessionIndicator == 1))
                                     {
 
-                                        if (-1 == LorvaDex_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(nsegment, nInstrumentType, nFTCode, Encoding.ASCII.GetBytes(strExchangeSymbol),
+                                        if (-1 == TickerPlant_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(nsegment, nInstrumentType, nFTCode, Encoding.ASCII.GetBytes(strExchangeSymbol),
                                                                                        ref strKey))
                                         {
                                             return;
@@ -435,7 +435,7 @@ namespace SolveLia
 
                                     if ((nSessionIndicator == 2) || (nSessionIndicator == 1))
                                     {
-                                        if (-1 == LorvaDex_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(nsegment, nInstrumentType, nFTCode, Encoding.ASCII.GetBytes(strExchangeSymbol),
+                                        if (-1 == TickerPlant_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(nsegment, nInstrumentType, nFTCode, Encoding.ASCII.GetBytes(strExchangeSymbol),
                                                                                        ref strKey))
                                         {
                                             return;
@@ -481,7 +481,7 @@ namespace SolveLia
                                         {
                                             //Metal Futures
 
-                                            if (-1 == LorvaDex_LME.CLMEMetalTouchlineDetail.CreateKey(nsegment, nInstrumentType, nFTCode,
+                                            if (-1 == TickerPlant_LME.CLMEMetalTouchlineDetail.CreateKey(nsegment, nInstrumentType, nFTCode,
                                                                                  Encoding.ASCII.GetBytes(strExchangeSymbol), ref strKey))
                                             {
                                                 return;
@@ -498,7 +498,7 @@ namespace SolveLia
                                         {
                                             //Plastic Futures
 
-                                            if (-1 == LorvaDex_LME.CLMEPlasticTouchlineDetail.CreateKey(nsegment, nInstrumentType, nFTCode,
+                                            if (-1 == TickerPlant_LME.CLMEPlasticTouchlineDetail.CreateKey(nsegment, nInstrumentType, nFTCode,
                                                                                           Encoding.ASCII.GetBytes(strExchangeSymbol), ref strKey))
                                             {
                                                 return;
@@ -513,7 +513,7 @@ namespace SolveLia
                                         {
                                             //Steel Futures
 
-                                            if (-1 == LorvaDex_LME.CLMESteelTouchlineDetail.CreateKey(nsegment, nInstrumentType, nFTCode,
+                                            if (-1 == TickerPlant_LME.CLMESteelTouchlineDetail.CreateKey(nsegment, nInstrumentType, nFTCode,
                                                                                  Encoding.ASCII.GetBytes(strExchangeSymbol), ref strKey))
                                             {
                                                 return;

@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     partial class CFrmCommodityTrends
     {
@@ -52,31 +52,31 @@ namespace SolveLia
             this.m_btnZoomOut = new System.Windows.Forms.Button();
             this.m_btnZoomIn = new System.Windows.Forms.Button();
             this.m_panelUpdateTime = new System.Windows.Forms.Panel();
-            this.m_TPComboBoxTrends = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxTrends = new FennoRel.CTickerPlantComboBox();
             this.m_labelTrends = new System.Windows.Forms.Label();
             this.m_LabelNoofRecordsUpdatePanel = new System.Windows.Forms.Label();
             this.m_TPTextBoxNoOfRecordsUpdatePanel = new FennoRel.CLorvaDexTextBoxNumeric();
             this.m_panelINstrumentName = new System.Windows.Forms.Panel();
-            this.m_TPComboBoxTrendsPnlInst = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxTrendsPnlInst = new FennoRel.CTickerPlantComboBox();
             this.m_labelTrendsPnlInst = new System.Windows.Forms.Label();
             this.m_LabelNoOfRecordsPanelInst = new System.Windows.Forms.Label();
             this.m_TPtextBoxNoOfRecordsPanelInst = new FennoRel.CLorvaDexTextBoxNumeric();
-            this.m_TPcomboBoxTradingTypePanelInst = new FennoRel.CLorvaDexComboBox();
+            this.m_TPcomboBoxTradingTypePanelInst = new FennoRel.CTickerPlantComboBox();
             this.m_LabelTradingTypePanelInst = new System.Windows.Forms.Label();
-            this.m_TPcomboBoxInstrumentpanel = new FennoRel.CLorvaDexComboBox();
+            this.m_TPcomboBoxInstrumentpanel = new FennoRel.CTickerPlantComboBox();
             this.m_LabelInstrumentNamePanel = new System.Windows.Forms.Label();
             this.m_panelTradingType = new System.Windows.Forms.Panel();
-            this.m_TPComboBoxTrendsPnlTrading = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxTrendsPnlTrading = new FennoRel.CTickerPlantComboBox();
             this.m_labelTrendsPnlTrading = new System.Windows.Forms.Label();
             this.m_LabelNoOfRecordsPanelTrading = new System.Windows.Forms.Label();
             this.m_TPtextBoxNoOfRecordsPanelTrading = new FennoRel.CLorvaDexTextBoxNumeric();
-            this.m_TPcomboBoxTradingTypePanelTrading = new FennoRel.CLorvaDexComboBox();
+            this.m_TPcomboBoxTradingTypePanelTrading = new FennoRel.CTickerPlantComboBox();
             this.m_LabelTradingTypePanelTrading = new System.Windows.Forms.Label();
             this.m_LabelExchange = new System.Windows.Forms.Label();
-            this.m_TPComboBoxExchange = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxExchange = new FennoRel.CTickerPlantComboBox();
             this.m_LabelInstrument = new System.Windows.Forms.Label();
-            this.m_TPComboBoxInstrument = new FennoRel.CLorvaDexComboBox();
-            this.m_ButtonLinkUnlink = new FennoRel.CLorvaDexButton();
+            this.m_TPComboBoxInstrument = new FennoRel.CTickerPlantComboBox();
+            this.m_ButtonLinkUnlink = new FennoRel.CTickerPlantButton();
             this.m_ContextMenuStrip.SuspendLayout();
             this.m_PanelLabel.SuspendLayout();
             this.m_PanelBody.SuspendLayout();
@@ -213,7 +213,7 @@ namespace SolveLia
             this.m_ToolStripMenuItemTitle.CheckState = System.Windows.Forms.CheckState.Checked;
             this.m_ToolStripMenuItemTitle.Name = "m_ToolStripMenuItemTitle";
             this.m_ToolStripMenuItemTitle.Size = new System.Drawing.Size(112, 22);
-            this.m_ToolStripMenuItemTitle.Text = global::SolveLia.Properties.Resources.TERMINAL_COLUMN_DISPLAY_NAME_TITLE;
+            this.m_ToolStripMenuItemTitle.Text = global::TickerPlant_UI.Properties.Resources.TERMINAL_COLUMN_DISPLAY_NAME_TITLE;
             this.m_ToolStripMenuItemTitle.CheckedChanged += new System.EventHandler(this.m_ToolStripMenuItemTitle_CheckedChanged);
             // 
             // m_ToolStripMenuItemFloat
@@ -678,7 +678,7 @@ namespace SolveLia
             this.m_LabelExchange.Name = "m_LabelExchange";
             this.m_LabelExchange.Size = new System.Drawing.Size(55, 13);
             this.m_LabelExchange.TabIndex = 1;
-            this.m_LabelExchange.Text = global::SolveLia.Properties.Resources.TERMINAL_COLUMN_TOOL_TIP_EXCHANGE;
+            this.m_LabelExchange.Text = global::TickerPlant_UI.Properties.Resources.TERMINAL_COLUMN_TOOL_TIP_EXCHANGE;
             // 
             // m_TPComboBoxExchange
             // 
@@ -716,7 +716,7 @@ namespace SolveLia
             // m_ButtonLinkUnlink
             // 
             this.m_ButtonLinkUnlink.BackColor = System.Drawing.SystemColors.ButtonFace;
-            this.m_ButtonLinkUnlink.BackgroundImage = global::SolveLia.Properties.Resources.Link;
+            this.m_ButtonLinkUnlink.BackgroundImage = global::TickerPlant_UI.Properties.Resources.Link;
             this.m_ButtonLinkUnlink.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.m_ButtonLinkUnlink.Cursor = System.Windows.Forms.Cursors.Default;
             this.m_ButtonLinkUnlink.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);

@@ -5,11 +5,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
 using FennoRel;
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_Global;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Configuration;
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmCommodityTrends : frmUIBaseAsync
     {
@@ -80,7 +80,7 @@ namespace SolveLia
         private Panel m_panelTradingType;
         private Label m_LabelNoOfRecordsPanelTrading;
         private CLorvaDexTextBoxNumeric m_TPtextBoxNoOfRecordsPanelTrading;
-        private CLorvaDexComboBox m_TPcomboBoxTradingTypePanelTrading;
+        private CTickerPlantComboBox m_TPcomboBoxTradingTypePanelTrading;
         private Label m_LabelTradingTypePanelTrading;
         private Panel m_PanelHeader;
         private Button m_btnZoomOut;
@@ -88,20 +88,20 @@ namespace SolveLia
         private Panel m_panelINstrumentName;
         private Label m_LabelNoOfRecordsPanelInst;
         private CLorvaDexTextBoxNumeric m_TPtextBoxNoOfRecordsPanelInst;
-        private CLorvaDexComboBox m_TPcomboBoxTradingTypePanelInst;
+        private CTickerPlantComboBox m_TPcomboBoxTradingTypePanelInst;
         private Label m_LabelTradingTypePanelInst;
-        private CLorvaDexComboBox m_TPcomboBoxInstrumentpanel;
+        private CTickerPlantComboBox m_TPcomboBoxInstrumentpanel;
         private Label m_LabelInstrumentNamePanel;
         private Label m_LabelExchange;
-        private CLorvaDexComboBox m_TPComboBoxExchange;
+        private CTickerPlantComboBox m_TPComboBoxExchange;
         private Label m_LabelInstrument;
-        private CLorvaDexComboBox m_TPComboBoxInstrument;
-        private CLorvaDexComboBox m_TPComboBoxTrendsPnlTrading;
+        private CTickerPlantComboBox m_TPComboBoxInstrument;
+        private CTickerPlantComboBox m_TPComboBoxTrendsPnlTrading;
         private Label m_labelTrendsPnlTrading;
-        private CLorvaDexComboBox m_TPComboBoxTrendsPnlInst;
+        private CTickerPlantComboBox m_TPComboBoxTrendsPnlInst;
         private Label m_labelTrendsPnlInst;
         private Panel m_panelUpdateTime;
-        private CLorvaDexComboBox m_TPComboBoxTrends;
+        private CTickerPlantComboBox m_TPComboBoxTrends;
         private Label m_labelTrends;
         private Label m_LabelNoofRecordsUpdatePanel;
         private CLorvaDexTextBoxNumeric m_TPTextBoxNoOfRecordsUpdatePanel;
@@ -118,7 +118,7 @@ namespace SolveLia
         private ToolStripMenuItem manageObjectToolStripMenuItem;
         private ToolStripMenuItem m_ToolStripMenuItemCopyObject;
         private ToolStripMenuItem m_ToolStripMenuItemCutObject;
-        private CLorvaDexButton m_ButtonLinkUnlink;
+        private CTickerPlantButton m_ButtonLinkUnlink;
         public bool IsLinkCommodityTrends
         {
             get { return m_bIsLinkCommodityTrends; }
@@ -188,14 +188,14 @@ namespace SolveLia
                     // "Unlink". Only linked windows subscribe to link events here.
                     if (IsLinkCommodityTrends)
                     {
-                        m_ButtonLinkUnlink.BackgroundImage = SolveLia.Properties.Resources.Unlink;
+                        m_ButtonLinkUnlink.BackgroundImage = TickerPlant_UI.Properties.Resources.Unlink;
                         m_ButtonLinkUnlink.BackgroundImageLayout = ImageLayout.Stretch;
                         m_objToolTip.SetToolTip(m_ButtonLinkUnlink, "Unlink");
                         AttachLinkEvent(this);
                     }
                     else
                     {
-                        m_ButtonLinkUnlink.BackgroundImage = SolveLia.Properties.Resources.Link;
+                        m_ButtonLinkUnlink.BackgroundImage = TickerPlant_UI.Properties.Resources.Link;
                         m_ButtonLinkUnlink.BackgroundImageLayout = ImageLayout.Stretch;
                         m_objToolTip.SetToolTip(m_ButtonLinkUnlink, "Link");
                     }

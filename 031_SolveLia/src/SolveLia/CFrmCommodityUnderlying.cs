@@ -8,12 +8,12 @@ using System.Text;
 using System.Windows.Forms;
 using System.Threading;
 using FennoRel;
-using LorvaDex_Common;
-using LorvaDex_MCX;
-using LorvaDex_NSE;
-using LorvaDex_NCDEX;
+using TickerPlant_Common;
+using TickerPlant_MCX;
+using TickerPlant_NSE;
+using TickerPlant_NCDEX;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public class CFrmCommodityUnderlying : frmUIBaseAsync
     {
@@ -1801,7 +1801,7 @@ namespace SolveLia
             this.m_btnZoomOut = new System.Windows.Forms.Button();
             this.m_btnZoomIn = new System.Windows.Forms.Button();
             this.m_LabelExchange = new System.Windows.Forms.Label();
-            this.m_TPComboBoxExchange = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxExchange = new FennoRel.CTickerPlantComboBox();
             this.m_dgvGridView = new System.Windows.Forms.DataGridView();
             this.m_ContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.m_ToolStripMenuItemPint = new System.Windows.Forms.ToolStripMenuItem();
@@ -2219,7 +2219,7 @@ namespace SolveLia
 
         private System.Windows.Forms.Panel m_PanelHeader;
         private System.Windows.Forms.Label m_LabelExchange;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxExchange;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxExchange;
         private System.Windows.Forms.DataGridView m_dgvGridView;
         private System.Windows.Forms.ContextMenuStrip m_ContextMenuStrip;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemPrintPreview;

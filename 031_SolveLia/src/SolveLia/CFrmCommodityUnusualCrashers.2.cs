@@ -5,20 +5,20 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Security.Cryptography;
 
-using LorvaDex_MCX_SX;
-using LorvaDex_NCDEX;
-using LorvaDex_BSECOM;
-using LorvaDex_LME;
-using LorvaDex_NYMEX;
-using LorvaDex_COMEX;
-using LorvaDex_NMCE;
-using LorvaDex_Common;
-using LorvaDex_DerivativePricer;
-using LorvaDex_Global;
+using TickerPlant_MCX_SE;
+using TickerPlant_NCDEX;
+using TickerPlant_BSECOM;
+using TickerPlant_LME;
+using TickerPlant_NYMEX;
+using TickerPlant_COMEX;
+using TickerPlant_NMCE;
+using TickerPlant_Common;
+using TickerPlant_DerivativePricer;
+using TickerPlant_Global;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
-	public partial class CFrmCommodityUnusualCrashers : SolveLia.frmUIBaseAsync
+	public partial class CFrmCommodityUnusualCrashers : TickerPlant_UI.frmUIBaseAsync
 	{
 		#region Event-Handler
 		/// <summary>
@@ -775,7 +775,7 @@ namespace SolveLia
 			}
 			catch(Exception eGeneric)
 			{
-				LorvaDex_Common.CErrorLog.WriteLog(m_strFormName,"FormAndProcessRequest()",eGeneric.Message,(short)CErrorLog.ERRLOG_FILE_ONLY);
+				TickerPlant_Common.CErrorLog.WriteLog(m_strFormName,"FormAndProcessRequest()",eGeneric.Message,(short)CErrorLog.ERRLOG_FILE_ONLY);
 			}
 		}
 
@@ -799,7 +799,7 @@ namespace SolveLia
             }
 			catch(Exception e)
 			{
-				LorvaDex_Common.CErrorLog.WriteLog(m_strFormName,"ProcessWebRequest()",e.Message,(short)CErrorLog.ERRLOG_FILE_ONLY);
+				TickerPlant_Common.CErrorLog.WriteLog(m_strFormName,"ProcessWebRequest()",e.Message,(short)CErrorLog.ERRLOG_FILE_ONLY);
 			}
 		}
 		#endregion
@@ -830,7 +830,7 @@ namespace SolveLia
 			{
 				// Errors in key handling are logged to the screen as well as the file, unlike the
 				// other handlers.
-				LorvaDex_Common.CErrorLog.WriteLog("CFrmCommodityUnusualCrashers","CFrmActiveContract_KeyDown()",eGeneral.Message,(short)CErrorLog.ERRLOG_FILE_AND_SCREEN);
+				TickerPlant_Common.CErrorLog.WriteLog("CFrmCommodityUnusualCrashers","CFrmActiveContract_KeyDown()",eGeneral.Message,(short)CErrorLog.ERRLOG_FILE_AND_SCREEN);
 			}
 		}
 		#endregion
@@ -844,7 +844,7 @@ namespace SolveLia
 			// Attaches the tick handler and sets the interval but does not start the timer. Each
 			// call adds one more handler.
 			this.m_objRefreshTimer.Tick += new EventHandler(this.m_objRefreshTimer_Tick);
-			this.m_objRefreshTimer.Interval = System.Convert.ToInt32(SolveLia.CUIConstant.LORVADEX_REFRESH_TIMER_FREQUENCY);
+			this.m_objRefreshTimer.Interval = System.Convert.ToInt32(TickerPlant_UI.CUIConstant.LORVADEX_REFRESH_TIMER_FREQUENCY);
 		}
 
 		/// <summary>
@@ -866,7 +866,7 @@ namespace SolveLia
 			}
 			catch( Exception ex )
 			{
-				LorvaDex_Common.CErrorLog.WriteLog(this.m_strFormName,"m_objRefreshTimer_Tick()",
+				TickerPlant_Common.CErrorLog.WriteLog(this.m_strFormName,"m_objRefreshTimer_Tick()",
 					ex.Message,(short)CErrorLog.ERRLOG_FILE_ONLY);
 			}
 		}

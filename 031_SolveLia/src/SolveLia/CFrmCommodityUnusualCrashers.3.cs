@@ -5,11 +5,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 using ZALVORIX;
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
 public partial class CFrmCommodityUnusualCrashers : frmUIBaseAsync
 {

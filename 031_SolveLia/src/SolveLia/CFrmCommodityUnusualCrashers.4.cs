@@ -1,4 +1,4 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     #region Using directives
 
@@ -8,50 +8,50 @@ namespace SolveLia
     using System.Text;
     using System.Windows.Forms;
 
-    using LorvaDex_Common;
-    using LorvaDex_Global;
+    using TickerPlant_Common;
+    using TickerPlant_Global;
     using FennoRel;
 
-    using LorvaDex_ICE;
-    using LorvaDex_ACE;
-    using LorvaDex_BSE;
-    using LorvaDex_NSE;
-    using LorvaDex_NSEL;
-    using LorvaDex_NMCE;
-    using LorvaDex_CSE;
-    using LorvaDex_ICEX;
-    using LorvaDex_SMX;
-    using LorvaDex_DGCX;
-    using LorvaDex_GBOT;
-    using LorvaDex_BFX;
-    using LorvaDex_USE;
-    using LorvaDex_BSECOM;
-    using LorvaDex_BSEINX;
-    using LorvaDex_NSECOM;
+    using TickerPlant_ICE;
+    using TickerPlant_ACE;
+    using TickerPlant_BSE;
+    using TickerPlant_NSE;
+    using TickerPlant_NSEL;
+    using TickerPlant_NMCE;
+    using TickerPlant_CSE;
+    using TickerPlant_ICEX;
+    using TickerPlant_SMX;
+    using TickerPlant_DGCX;
+    using TickerPlant_GBOT;
+    using TickerPlant_BFX;
+    using TickerPlant_USE;
+    using TickerPlant_BSECOM;
+    using TickerPlant_BSEINX;
+    using TickerPlant_NSECOM;
     
-    using LorvaDex_COMEX;
-    using LorvaDex_NYMEX;
-    using LorvaDex_CBOT;
-    using LorvaDex_CME;
-    using LorvaDex_MCX;
-    using LorvaDex_NCDEX;
-    using LorvaDex_NCX;
-    using LorvaDex_FIMMDA;
-    using LorvaDex_SGX;
-    using LorvaDex_GlobalIndices;
-    using LorvaDex_PreciousMetal;
-    using LorvaDex_LME;
-    using LorvaDex_FBIL;
-    using LorvaDex_BURSAMALAYSIA;
-    using LorvaDex_MutualFund;
-    using LorvaDex_Insurance;
-    using LorvaDex_NorviNor;
-    using LorvaDex_CMOTSNews;
-    using LorvaDex_DowJonesNews;
-    using LorvaDex_LIFFE;
+    using TickerPlant_COMEX;
+    using TickerPlant_NYMEX;
+    using TickerPlant_CBOT;
+    using TickerPlant_CME;
+    using TickerPlant_MCX;
+    using TickerPlant_NCDEX;
+    using TickerPlant_NCX;
+    using TickerPlant_FIMMDA;
+    using TickerPlant_SGX;
+    using TickerPlant_GlobalIndices;
+    using TickerPlant_PRECIOUSMETAL;
+    using TickerPlant_LME;
+    using TickerPlant_FBIL;
+    using TickerPlant_BURSAMALAYSIA;
+    using TickerPlant_MutualFund;
+    using TickerPlant_Insurance;
+    using TickerPlant_NorviNor;
+    using TickerPlant_CMOTSNews;
+    using TickerPlant_DowJonesNews;
+    using TickerPlant_LIFFE;
 
-    using LorvaDex_TPContributors;
-    using LorvaDex_GeneralFeed;
+    using TickerPlant_TPContributors;
+    using TickerPlant_GeneralFeed;
     #endregion
 
     public partial class CFrmCommodityUnusualCrashers : FennoRel.frmUIBaseAsync

@@ -5,9 +5,9 @@ using System.Text;
 using System.Windows.Forms;
 using System.Collections;
 using FennoRel;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmCommodityUnusualCrashers : frmUIBaseAsync
     {

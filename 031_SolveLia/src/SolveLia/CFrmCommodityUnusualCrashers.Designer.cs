@@ -1,5 +1,5 @@
 using FennoRel;
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmCommodityUnusualCrashers : frmUIBaseAsync
     {
@@ -18,7 +18,7 @@ namespace SolveLia
             this.m_LabelCOMEXNYMEXReportType = new System.Windows.Forms.Label();
             this.m_TPComboBoxCOMEXNYMEXInstrumentType = new System.Windows.Forms.ComboBox();
             this.m_LabelCOMEXNYMEXInstrument = new System.Windows.Forms.Label();
-            this.m_TPTradingTypeComboBox = new FennoRel.CLorvaDexComboBox();
+            this.m_TPTradingTypeComboBox = new FennoRel.CTickerPlantComboBox();
             this.m_LabelComexTradingType = new System.Windows.Forms.Label();
             this.m_PanelHeaderMCX = new System.Windows.Forms.Panel();
             this.m_TPComboBoxReportType = new System.Windows.Forms.ComboBox();
@@ -28,13 +28,13 @@ namespace SolveLia
             this.m_PanelHeaderLME = new System.Windows.Forms.Panel();
             this.m_TPComboBoxLMEReportType = new System.Windows.Forms.ComboBox();
             this.m_LabelLMEReportType = new System.Windows.Forms.Label();
-            this.m_TPInstrumentNameComboBox = new FennoRel.CLorvaDexComboBox();
+            this.m_TPInstrumentNameComboBox = new FennoRel.CTickerPlantComboBox();
             this.m_LabelInstrumentName = new System.Windows.Forms.Label();
-            this.m_TPInstrumentTypeComboBox = new FennoRel.CLorvaDexComboBox();
+            this.m_TPInstrumentTypeComboBox = new FennoRel.CTickerPlantComboBox();
             this.m_LabelTradingTypeLME = new System.Windows.Forms.Label();
-            this.m_TPTradingTypeLMEComboBox = new FennoRel.CLorvaDexComboBox();
+            this.m_TPTradingTypeLMEComboBox = new FennoRel.CTickerPlantComboBox();
             this.m_LabelInstrumentType = new System.Windows.Forms.Label();
-            this.m_TPExchangeComboBox = new FennoRel.CLorvaDexComboBox();
+            this.m_TPExchangeComboBox = new FennoRel.CTickerPlantComboBox();
             this.m_PanelGrodView = new System.Windows.Forms.Panel();
             this.m_dgvGridView = new System.Windows.Forms.DataGridView();
             this.m_ContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);

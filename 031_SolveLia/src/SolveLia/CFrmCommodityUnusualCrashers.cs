@@ -6,19 +6,19 @@ using System.Collections;
 using System.Drawing;
 using System.Data;
 using System.Data.SqlClient;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
-using SolveLia.Properties;
-using  LorvaDex_Global;
+using TickerPlant_UI.Properties;
+using  TickerPlant_Global;
 
 #endregion
-namespace SolveLia
+namespace TickerPlant_UI
 {
-    using TWOSIDEDOBJECT = LorvaDex_Global.Stru__NSEByBestFiveMsgHeader;
+    using TWOSIDEDOBJECT = TickerPlant_Global.Stru__NSEByBestFiveMsgHeader;
     using TWOSIDEDOBJECTSIZE = Stru__SizeOfStructures;
-    using SINGLEENDEDOBJECT = LorvaDex_Global.Stru__BestFiveRecord;
+    using SINGLEENDEDOBJECT = TickerPlant_Global.Stru__BestFiveRecord;
     using SINGLEENDEDOBJECTSIZE = Stru__SizeOfStructures;
-    using FECTHTYPE = LorvaDex_Global.VdataSetFetch;
+    using FECTHTYPE = TickerPlant_Global.VdataSetFetch;
     using UIFUNCTIONS = FennoRel.CUIFunctions;
 
 
@@ -340,7 +340,7 @@ namespace SolveLia
                         {
                             // The instrument string returned in szInstrumentName is not used. The
                             // list always shows the literal "FUTURE".
-                            LorvaDex_Common.CCommonFunctions.GetStringForInstrument((int)CExchange.NCDEX,
+                            TickerPlant_Common.CCommonFunctions.GetStringForInstrument((int)CExchange.NCDEX,
                                                           (int)CExchangeInstrument.NCDEX_FUTURE,
                                                           out szInstrumentName);
                             m_TPComboBoxMCXInstrumentType.Items.Add("FUTURE");
@@ -372,7 +372,7 @@ namespace SolveLia
                                                    (int)CExchangeInstrument.BSECOM_FUTURE)
                         == CTPUIConstants.Allowed)
                         {
-                            LorvaDex_Common.CCommonFunctions.GetStringForInstrument((int)CExchange.BSECOM,
+                            TickerPlant_Common.CCommonFunctions.GetStringForInstrument((int)CExchange.BSECOM,
                                                           (int)CExchangeInstrument.BSECOM_FUTURE,
                                                           out szInstrumentName);
                             m_TPComboBoxMCXInstrumentType.Items.Add("FUTURE");
@@ -405,7 +405,7 @@ namespace SolveLia
                             // This call passes the NCDEX_FUTURE instrument id together with the
                             // NMCE exchange. Its output is not used, because only "FUTURE" is
                             // added.
-                            LorvaDex_Common.CCommonFunctions.GetStringForInstrument((int)CExchange.NMCE,
+                            TickerPlant_Common.CCommonFunctions.GetStringForInstrument((int)CExchange.NMCE,
                                                           (int)CExchangeInstrument.NCDEX_FUTURE,
                                                           out szInstrumentName);
                             m_TPComboBoxMCXInstrumentType.Items.Add("FUTURE");

@@ -8,12 +8,12 @@ using System.Drawing.Imaging;
 using System.Xml;
 using System.Xml.XPath;
 using System.Text;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
-using LorvaDex_LME;
+using TickerPlant_LME;
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// This window is used for displaying the warehouse report details.
@@ -51,7 +51,7 @@ namespace SolveLia
         private ArrayList m_objKeyArrayList = new ArrayList();
         private ArrayList m_objArrayKeyCollection = new ArrayList();
         private System.Collections.Hashtable m_objHashTable = new System.Collections.Hashtable();
-        private int m_nMsgType = (int)LorvaDex_Common.CCommonConstants.eMSG_TYPES.CSH_TYPE;
+        private int m_nMsgType = (int)TickerPlant_Common.CCommonConstants.eMSG_TYPES.CSH_TYPE;
         private string m_strViewType = "CompactChart";
         private CFrmCalender m_objFrmCalenderFrom;
         private CFrmCalender m_objFrmCalenderTo;
@@ -87,7 +87,7 @@ namespace SolveLia
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemExportExcel;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemSelectField;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemSaveColumnProfile;
-        private FennoRel.CLorvaDexComboBox m_TPInstrumentComboBox;
+        private FennoRel.CTickerPlantComboBox m_TPInstrumentComboBox;
         private System.Windows.Forms.Label m_LabelExchange;
         private System.Windows.Forms.Panel m_PanelHeader;
         private FennoRel.DataGridViewControl m_dgvGridView;
@@ -118,14 +118,14 @@ namespace SolveLia
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCopyObject;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCutObject;
         private System.Windows.Forms.Panel m_TPPanelFilter;
-        private FennoRel.CLorvaDexButton m_TPBtnToDate;
+        private FennoRel.CTickerPlantButton m_TPBtnToDate;
         private FennoRel.CLorvaDexTextBoxCaps m_TPTextBoxToDate;
-        private FennoRel.CLorvaDexButton m_TPBtnFromDate;
+        private FennoRel.CTickerPlantButton m_TPBtnFromDate;
         private FennoRel.CLorvaDexTextBoxCaps m_TPTextBoxFromDate;
         private System.Windows.Forms.Label m_LabelFrom;
         private System.Windows.Forms.Label m_LabelTo;
         private System.Windows.Forms.Button m_TPBtnApply;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxSymbol;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxSymbol;
         private System.Windows.Forms.Label m_TPLabelSymbol;
         #endregion
 
@@ -133,7 +133,7 @@ namespace SolveLia
         public delegate void GetWareHouseBCastRequest(ref int f_nBCastSent, ref int f_nMaxBCastLimit, ArrayList f_ArrayListKeys);
         public delegate void SendEventBCastRequest(IGeneralUIWindow f_objWindow, ArrayList f_objKey, short f_nControlBCastType);
         public delegate void SendEventDelBCastRequest(ArrayList f_objKey, short f_nControlBCastType);
-        public delegate void m_objGetLMESymbolForMarketDepth(LorvaDex_Common.CLorvaDexPortFolioInfo f_objLorvaDexPortfolioInfo, ref System.Collections.ArrayList f_nArraySymbol);
+        public delegate void m_objGetLMESymbolForMarketDepth(TickerPlant_Common.CTickerPlantPortFolioInfo f_objLorvaDexPortfolioInfo, ref System.Collections.ArrayList f_nArraySymbol);
 
         // This delegate is used to get the time stamp 
         public delegate void m_objGetTimeStamp(ref int f_nTimeStamp);
@@ -223,19 +223,19 @@ namespace SolveLia
             this.m_ToolStripMenuItemManageObject = new System.Windows.Forms.ToolStripMenuItem();
             this.m_ToolStripMenuItemCopyObject = new System.Windows.Forms.ToolStripMenuItem();
             this.m_ToolStripMenuItemCutObject = new System.Windows.Forms.ToolStripMenuItem();
-            this.m_TPInstrumentComboBox = new FennoRel.CLorvaDexComboBox();
+            this.m_TPInstrumentComboBox = new FennoRel.CTickerPlantComboBox();
             this.m_LabelExchange = new System.Windows.Forms.Label();
             this.m_PanelHeader = new System.Windows.Forms.Panel();
             this.m_TPPanelFilter = new System.Windows.Forms.Panel();
             this.m_TPLabelSymbol = new System.Windows.Forms.Label();
-            this.m_TPBtnToDate = new FennoRel.CLorvaDexButton();
+            this.m_TPBtnToDate = new FennoRel.CTickerPlantButton();
             this.m_TPTextBoxToDate = new FennoRel.CLorvaDexTextBoxCaps();
-            this.m_TPBtnFromDate = new FennoRel.CLorvaDexButton();
+            this.m_TPBtnFromDate = new FennoRel.CTickerPlantButton();
             this.m_TPTextBoxFromDate = new FennoRel.CLorvaDexTextBoxCaps();
             this.m_LabelFrom = new System.Windows.Forms.Label();
             this.m_LabelTo = new System.Windows.Forms.Label();
             this.m_TPBtnApply = new System.Windows.Forms.Button();
-            this.m_TPComboBoxSymbol = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxSymbol = new FennoRel.CTickerPlantComboBox();
             this.m_btnZoomOut = new System.Windows.Forms.Button();
             this.m_btnZoomIn = new System.Windows.Forms.Button();
             this.m_PanelLabel = new System.Windows.Forms.Panel();
@@ -586,7 +586,7 @@ namespace SolveLia
             // 
             this.m_TPBtnToDate.BackColor = System.Drawing.SystemColors.ButtonFace;
             this.m_TPBtnToDate.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_TPBtnToDate.Image = global::SolveLia.Properties.Resources.calbtn;
+            this.m_TPBtnToDate.Image = global::TickerPlant_UI.Properties.Resources.calbtn;
             this.m_TPBtnToDate.Location = new System.Drawing.Point(386, 7);
             this.m_TPBtnToDate.Name = "m_TPBtnToDate";
             this.m_TPBtnToDate.Size = new System.Drawing.Size(17, 17);
@@ -612,7 +612,7 @@ namespace SolveLia
             // 
             this.m_TPBtnFromDate.BackColor = System.Drawing.SystemColors.ButtonFace;
             this.m_TPBtnFromDate.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_TPBtnFromDate.Image = global::SolveLia.Properties.Resources.calbtn;
+            this.m_TPBtnFromDate.Image = global::TickerPlant_UI.Properties.Resources.calbtn;
             this.m_TPBtnFromDate.Location = new System.Drawing.Point(275, 7);
             this.m_TPBtnFromDate.Name = "m_TPBtnFromDate";
             this.m_TPBtnFromDate.Size = new System.Drawing.Size(17, 17);
@@ -2263,7 +2263,7 @@ namespace SolveLia
                             switch (nInstType)
                             {
                                 case (int)COMMODITY_INSTRUMENT_TYPE.METALS:
-                                    if (-1 == LorvaDex_LME.CLMEMetalTouchlineDetail.CreateKey(l_nSegmentId, nInstType, l_nFTCode, Encoding.ASCII.GetBytes(l_strExchangeSymbol), ref l_strKey))
+                                    if (-1 == TickerPlant_LME.CLMEMetalTouchlineDetail.CreateKey(l_nSegmentId, nInstType, l_nFTCode, Encoding.ASCII.GetBytes(l_strExchangeSymbol), ref l_strKey))
                                     {
                                         // If key creation fails, the method returns at once. Later
                                         // rows get no key and no lookup entry, so broadcasts for
@@ -2272,13 +2272,13 @@ namespace SolveLia
                                     }
                                     break;
                                 case (int)COMMODITY_INSTRUMENT_TYPE.PLASTICS:
-                                    if (-1 == LorvaDex_LME.CLMEPlasticTouchlineDetail.CreateKey(l_nSegmentId, nInstType, l_nFTCode, Encoding.ASCII.GetBytes(l_strExchangeSymbol), ref l_strKey))
+                                    if (-1 == TickerPlant_LME.CLMEPlasticTouchlineDetail.CreateKey(l_nSegmentId, nInstType, l_nFTCode, Encoding.ASCII.GetBytes(l_strExchangeSymbol), ref l_strKey))
                                     {
                                         return;
                                     }
                                     break;
                                 case (int)COMMODITY_INSTRUMENT_TYPE.STEEL:
-                                    if (-1 == LorvaDex_LME.CLMEPlasticTouchlineDetail.CreateKey(l_nSegmentId, nInstType, l_nFTCode, Encoding.ASCII.GetBytes(l_strExchangeSymbol), ref l_strKey))
+                                    if (-1 == TickerPlant_LME.CLMEPlasticTouchlineDetail.CreateKey(l_nSegmentId, nInstType, l_nFTCode, Encoding.ASCII.GetBytes(l_strExchangeSymbol), ref l_strKey))
                                     {
                                         return;
                                     }
@@ -2392,7 +2392,7 @@ namespace SolveLia
         }//end of CheckIntegrity
 
 
-        public short ProcessMessage(LorvaDex_Common.CGeneralMessage f_objGeneralMessage)
+        public short ProcessMessage(TickerPlant_Common.CGeneralMessage f_objGeneralMessage)
         {
             try
             {
@@ -2400,8 +2400,8 @@ namespace SolveLia
                 {
                     CCommodityWareHouseReport l_objCommodityWareHouse = new CCommodityWareHouseReport();
                     string l_strTotalKey = "";//LME has Total key
-                    CLorvaDexLMETouchline l_objTPLMEBhavCopy = new CLorvaDexLMETouchline();
-                    l_objTPLMEBhavCopy = (CLorvaDexLMETouchline)f_objGeneralMessage;
+                    CTickerPlantLMETouchline l_objTPLMEBhavCopy = new CTickerPlantLMETouchline();
+                    l_objTPLMEBhavCopy = (CTickerPlantLMETouchline)f_objGeneralMessage;
                     // This key must have the same "segment|instrument|FTCode|symbol" form as the
                     // keys from CreateKey, or every broadcast misses the lookup and is dropped.
                     l_strTotalKey = l_objTPLMEBhavCopy.m_objLorvaDexMsgHeader.m_nSegmentId + "|" + l_objTPLMEBhavCopy.m_objLorvaDexMsgHeader.m_nInstrumentType + "|" + l_objTPLMEBhavCopy.m_nFTCode + "|" + (CCommonFunctions.RemoveTrailingNullChar(l_objTPLMEBhavCopy.m_btExchangeSymbol));
@@ -3448,7 +3448,7 @@ namespace SolveLia
         {
             try
             {
-                LorvaDex_Common.CLorvaDexPortFolioInfo l_objLorvaDexPortFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                TickerPlant_Common.CTickerPlantPortFolioInfo l_objLorvaDexPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                 System.Collections.ArrayList l_objSymbolArray = new System.Collections.ArrayList();
                 l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (short)SEGMENT.LME;
                 l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (short)LME_INSTRUMENT_TYPE.METAL;

@@ -3,10 +3,10 @@ using System.Windows.Forms;
 using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
-using LorvaDex_Common ;
+using TickerPlant_Common ;
 using FennoRel;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public class CFrmConfigureColumn : Form
     {
@@ -31,23 +31,23 @@ namespace SolveLia
 
         #region "Designer Controls"
         private System.ComponentModel.IContainer components;
-        private CLorvaDexLabel m_LabelName;
+        private CTickerPlantLabel m_LabelName;
         private CLorvaDexTextBoxAlphaNum m_TxtBoxName;
-        private CLorvaDexLabel m_LabelFormula;
-        private CLorvaDexRichTextBox m_RichTxtBoxFormula;
-        private CLorvaDexButton m_BtnSave;
-        private CLorvaDexLabel m_LabelSelectCols;
+        private CTickerPlantLabel m_LabelFormula;
+        private CTickerPlantRichTextBox m_RichTxtBoxFormula;
+        private CTickerPlantButton m_BtnSave;
+        private CTickerPlantLabel m_LabelSelectCols;
         private CLorvaDexListBox m_ListBoxFormulaCols;
-        private CLorvaDexButton m_BtnAdd;
-        private CLorvaDexButton m_BtnClose;
+        private CTickerPlantButton m_BtnAdd;
+        private CTickerPlantButton m_BtnClose;
         private System.Windows.Forms.ToolTip m_ToolTipConfigureColumn;
-        private CLorvaDexButton m_BtnSetDefault;
+        private CTickerPlantButton m_BtnSetDefault;
         private System.Windows.Forms.GroupBox m_GrpBoxColumnNameConfig;
         private System.Windows.Forms.GroupBox m_GrpBoxFormulaConfig;
-        private CLorvaDexLabel m_LabelFormulaNotApplicable;
-        private CLorvaDexLabel m_LabelMessage;
-        private CLorvaDexLabel m_LabelNoOfDecimals;
-        private CLorvaDexDomainUpDown m_DomainUpDown;
+        private CTickerPlantLabel m_LabelFormulaNotApplicable;
+        private CTickerPlantLabel m_LabelMessage;
+        private CTickerPlantLabel m_LabelNoOfDecimals;
+        private CTickerPlantDomainUpDown m_DomainUpDown;
         #endregion
 
         #region "CFrmConfigureColumn"
@@ -1237,21 +1237,21 @@ namespace SolveLia
             this.components = new System.ComponentModel.Container();
             this.m_ToolTipConfigureColumn = new System.Windows.Forms.ToolTip(this.components);
             this.m_ListBoxFormulaCols = new CLorvaDexListBox();
-            this.m_BtnAdd = new CLorvaDexButton();
-            this.m_RichTxtBoxFormula = new CLorvaDexRichTextBox();
-            this.m_BtnSetDefault = new CLorvaDexButton();
+            this.m_BtnAdd = new CTickerPlantButton();
+            this.m_RichTxtBoxFormula = new CTickerPlantRichTextBox();
+            this.m_BtnSetDefault = new CTickerPlantButton();
             this.m_TxtBoxName = new CLorvaDexTextBoxAlphaNum();
-            this.m_BtnClose = new CLorvaDexButton();
-            this.m_BtnSave = new CLorvaDexButton();
+            this.m_BtnClose = new CTickerPlantButton();
+            this.m_BtnSave = new CTickerPlantButton();
             this.m_GrpBoxColumnNameConfig = new System.Windows.Forms.GroupBox();
-            this.m_LabelName = new CLorvaDexLabel();
+            this.m_LabelName = new CTickerPlantLabel();
             this.m_GrpBoxFormulaConfig = new System.Windows.Forms.GroupBox();
-            this.m_DomainUpDown = new CLorvaDexDomainUpDown();
-            this.m_LabelNoOfDecimals = new CLorvaDexLabel();
-            this.m_LabelSelectCols = new CLorvaDexLabel();
-            this.m_LabelFormula = new CLorvaDexLabel();
-            this.m_LabelMessage = new CLorvaDexLabel();
-            this.m_LabelFormulaNotApplicable = new CLorvaDexLabel();
+            this.m_DomainUpDown = new CTickerPlantDomainUpDown();
+            this.m_LabelNoOfDecimals = new CTickerPlantLabel();
+            this.m_LabelSelectCols = new CTickerPlantLabel();
+            this.m_LabelFormula = new CTickerPlantLabel();
+            this.m_LabelMessage = new CTickerPlantLabel();
+            this.m_LabelFormulaNotApplicable = new CTickerPlantLabel();
             this.m_GrpBoxColumnNameConfig.SuspendLayout();
             this.m_GrpBoxFormulaConfig.SuspendLayout();
             this.SuspendLayout();

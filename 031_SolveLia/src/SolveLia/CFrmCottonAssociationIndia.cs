@@ -8,11 +8,11 @@ using System.ComponentModel;
 using System.Data;
 using System.Text;
 using FennoRel;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 #endregion
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public class CFrmCottonAssociationIndia : frmUIBaseAsync
     {
@@ -24,15 +24,15 @@ namespace SolveLia
         private System.Windows.Forms.Panel m_PanelFIIHeader;
         private System.Windows.Forms.Button m_BtnZoomOut;
         private System.Windows.Forms.Button m_BtnZoomIn;
-        private CLorvaDexLabel m_LblSelectDate;
-        private CLorvaDexButton m_BtnSelectDate;
+        private CTickerPlantLabel m_LblSelectDate;
+        private CTickerPlantButton m_BtnSelectDate;
         private CLorvaDexTextBoxCaps m_TxtBoxSelectedDate;
-        private CLorvaDexLabel m_objLabelFormDetails;
+        private CTickerPlantLabel m_objLabelFormDetails;
         private System.Windows.Forms.ContextMenuStrip m_ContextMenuStrip;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripPrintPreviewMenuItem;
         private System.Windows.Forms.Panel m_PanelHeader;
-        private CLorvaDexLabel m_LabelReportedDate;
-        private CLorvaDexLabel m_LableReportedDateValue;
+        private CTickerPlantLabel m_LabelReportedDate;
+        private CTickerPlantLabel m_LableReportedDateValue;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripPrintMenuItem;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripVisualSettingsMenuItem;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripExportToExcelMenuItem;
@@ -41,10 +41,10 @@ namespace SolveLia
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripHorizontalMenuItem;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripVerticalMenuItem;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripBothMenuItem;
-        private CLorvaDexButton m_BtnApply;
+        private CTickerPlantButton m_BtnApply;
         private System.Windows.Forms.Panel m_objPanelFooter;
         private System.Windows.Forms.RichTextBox m_RichTextBoxFootNotes;
-        private CLorvaDexLabel cLorvaDexLabel1;
+        private CTickerPlantLabel cLorvaDexLabel1;
         private DataGridViewControl m_dgvGridView;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemShowHide;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripHeaderMenuItem;
@@ -56,7 +56,7 @@ namespace SolveLia
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemMinimize;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemMaximize;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemRestore;
-        private CLorvaDexDateTimePicker m_DTPSelectDate;
+        private CTickerPlantDateTimePicker m_DTPSelectDate;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemChart;
         #endregion Designer Variables
 
@@ -86,15 +86,15 @@ namespace SolveLia
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CFrmCottonAssociationIndia));
             this.m_TxtBoxLabel = new System.Windows.Forms.TextBox();
             this.m_PanelFIIHeader = new System.Windows.Forms.Panel();
-            this.m_DTPSelectDate = new CLorvaDexDateTimePicker();
-            this.m_BtnApply = new CLorvaDexButton();
+            this.m_DTPSelectDate = new CTickerPlantDateTimePicker();
+            this.m_BtnApply = new CTickerPlantButton();
             this.m_TxtBoxSelectedDate = new CLorvaDexTextBoxCaps();
-            this.m_BtnSelectDate = new CLorvaDexButton();
-            this.m_LblSelectDate = new CLorvaDexLabel();
+            this.m_BtnSelectDate = new CTickerPlantButton();
+            this.m_LblSelectDate = new CTickerPlantLabel();
             this.m_PanelHeader = new System.Windows.Forms.Panel();
-            this.m_LableReportedDateValue = new CLorvaDexLabel();
-            this.m_LabelReportedDate = new CLorvaDexLabel();
-            this.m_objLabelFormDetails = new CLorvaDexLabel();
+            this.m_LableReportedDateValue = new CTickerPlantLabel();
+            this.m_LabelReportedDate = new CTickerPlantLabel();
+            this.m_objLabelFormDetails = new CTickerPlantLabel();
             this.m_BtnZoomOut = new System.Windows.Forms.Button();
             this.m_BtnZoomIn = new System.Windows.Forms.Button();
             this.m_ContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -119,7 +119,7 @@ namespace SolveLia
             this.m_ToolStripMenuItemMinimize = new System.Windows.Forms.ToolStripMenuItem();
             this.m_ToolStripMenuItemClose = new System.Windows.Forms.ToolStripMenuItem();
             this.m_objPanelFooter = new System.Windows.Forms.Panel();
-            this.cLorvaDexLabel1 = new CLorvaDexLabel();
+            this.cLorvaDexLabel1 = new CTickerPlantLabel();
             this.m_RichTextBoxFootNotes = new System.Windows.Forms.RichTextBox();
             this.m_dgvGridView = new DataGridViewControl();
             this.m_PanelFIIHeader.SuspendLayout();

@@ -1,6 +1,6 @@
 using FennoRel;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     partial class CFrmCreateAlerts
     {
@@ -32,27 +32,27 @@ namespace SolveLia
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CFrmCreateAlerts));
             this.m_GrpBoxAlerts = new System.Windows.Forms.GroupBox();
-            this.m_ComboBoxPredefinedMsgs = new FennoRel.CLorvaDexComboBox();
-            this.m_ChkBoxPredefinedMsg = new FennoRel.CLorvaDexCheckBox();
-            this.m_BtnDelete = new FennoRel.CLorvaDexButton();
+            this.m_ComboBoxPredefinedMsgs = new FennoRel.CTickerPlantComboBox();
+            this.m_ChkBoxPredefinedMsg = new FennoRel.CTickerPlantCheckBox();
+            this.m_BtnDelete = new FennoRel.CTickerPlantButton();
             this.m_ListViewAlerts = new CListViewControl();
-            this.m_BtnClose = new FennoRel.CLorvaDexButton();
-            this.m_BtnClear = new FennoRel.CLorvaDexButton();
-            this.m_BtnModify = new FennoRel.CLorvaDexButton();
-            this.m_BtnAdd = new FennoRel.CLorvaDexButton();
+            this.m_BtnClose = new FennoRel.CTickerPlantButton();
+            this.m_BtnClear = new FennoRel.CTickerPlantButton();
+            this.m_BtnModify = new FennoRel.CTickerPlantButton();
+            this.m_BtnAdd = new FennoRel.CTickerPlantButton();
             this.m_TxtBoxMessage = new FennoRel.CLorvaDexTextBoxAlphaNum();
-            this.m_labelMessage = new FennoRel.CLorvaDexLabel();
-            this.m_TxtBoxValue = new FennoRel.CLorvaDexTextBoxStrikePrice();
-            this.m_ComboBoxOperator = new FennoRel.CLorvaDexComboBox();
-            this.m_ComboBoxEntity = new FennoRel.CLorvaDexComboBox();
-            this.m_LabelValue = new FennoRel.CLorvaDexLabel();
-            this.m_LabelOperator = new FennoRel.CLorvaDexLabel();
-            this.m_LabelEntity = new FennoRel.CLorvaDexLabel();
-            this.m_ChkContinous = new FennoRel.CLorvaDexCheckBox();
+            this.m_labelMessage = new FennoRel.CTickerPlantLabel();
+            this.m_TxtBoxValue = new FennoRel.CTickerPlantTextBoxStrikePrice();
+            this.m_ComboBoxOperator = new FennoRel.CTickerPlantComboBox();
+            this.m_ComboBoxEntity = new FennoRel.CTickerPlantComboBox();
+            this.m_LabelValue = new FennoRel.CTickerPlantLabel();
+            this.m_LabelOperator = new FennoRel.CTickerPlantLabel();
+            this.m_LabelEntity = new FennoRel.CTickerPlantLabel();
+            this.m_ChkContinous = new FennoRel.CTickerPlantCheckBox();
             this.m_TxtBoxSymbolInfo = new FennoRel.CLorvaDexTextBoxAlphaNum();
-            this.m_ChkActive = new FennoRel.CLorvaDexCheckBox();
+            this.m_ChkActive = new FennoRel.CTickerPlantCheckBox();
             this.m_ToolTipAlerts = new System.Windows.Forms.ToolTip(this.components);
-            this.m_ComboTimePeriod = new FennoRel.CLorvaDexComboBox();
+            this.m_ComboTimePeriod = new FennoRel.CTickerPlantComboBox();
             this.m_GrpBoxAlerts.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -364,7 +364,7 @@ namespace SolveLia
             this.BackColor = System.Drawing.SystemColors.Control;
             this.ClientSize = new System.Drawing.Size(351, 425);
             this.Controls.Add(this.m_GrpBoxAlerts);
-            this.Icon = LorvaDex_Common.CCommonFunctions.GetIcon();
+            this.Icon = TickerPlant_Common.CCommonFunctions.GetIcon();
             this.KeyPreview = true;
             this.MaximizeBox = false;
             this.MaximumSize = new System.Drawing.Size(359, 452);
@@ -385,26 +385,26 @@ namespace SolveLia
         #endregion
 
         private FennoRel.CLorvaDexTextBoxAlphaNum m_TxtBoxSymbolInfo;
-        private FennoRel.CLorvaDexLabel m_LabelValue;
-        private FennoRel.CLorvaDexLabel m_LabelOperator;
-        private FennoRel.CLorvaDexLabel m_LabelEntity;
-        private FennoRel.CLorvaDexCheckBox m_ChkContinous;
-        private FennoRel.CLorvaDexCheckBox m_ChkActive;
-        private FennoRel.CLorvaDexTextBoxStrikePrice m_TxtBoxValue;
-        private FennoRel.CLorvaDexComboBox m_ComboBoxOperator;
-        private FennoRel.CLorvaDexComboBox m_ComboBoxEntity;
-        private FennoRel.CLorvaDexLabel m_labelMessage;
+        private FennoRel.CTickerPlantLabel m_LabelValue;
+        private FennoRel.CTickerPlantLabel m_LabelOperator;
+        private FennoRel.CTickerPlantLabel m_LabelEntity;
+        private FennoRel.CTickerPlantCheckBox m_ChkContinous;
+        private FennoRel.CTickerPlantCheckBox m_ChkActive;
+        private FennoRel.CTickerPlantTextBoxStrikePrice m_TxtBoxValue;
+        private FennoRel.CTickerPlantComboBox m_ComboBoxOperator;
+        private FennoRel.CTickerPlantComboBox m_ComboBoxEntity;
+        private FennoRel.CTickerPlantLabel m_labelMessage;
         private FennoRel.CLorvaDexTextBoxAlphaNum m_TxtBoxMessage;
-        private FennoRel.CLorvaDexButton m_BtnAdd;
-        private FennoRel.CLorvaDexButton m_BtnClear;
+        private FennoRel.CTickerPlantButton m_BtnAdd;
+        private FennoRel.CTickerPlantButton m_BtnClear;
         private System.Windows.Forms.GroupBox m_GrpBoxAlerts;
-        private FennoRel.CLorvaDexButton m_BtnClose;
-        private FennoRel.CLorvaDexButton m_BtnModify;
+        private FennoRel.CTickerPlantButton m_BtnClose;
+        private FennoRel.CTickerPlantButton m_BtnModify;
         private CListViewControl m_ListViewAlerts;
-        private FennoRel.CLorvaDexButton m_BtnDelete;
+        private FennoRel.CTickerPlantButton m_BtnDelete;
         private System.Windows.Forms.ToolTip m_ToolTipAlerts;
-        private FennoRel.CLorvaDexComboBox m_ComboBoxPredefinedMsgs;
-        private FennoRel.CLorvaDexCheckBox m_ChkBoxPredefinedMsg;
-        private FennoRel.CLorvaDexComboBox m_ComboTimePeriod;
+        private FennoRel.CTickerPlantComboBox m_ComboBoxPredefinedMsgs;
+        private FennoRel.CTickerPlantCheckBox m_ChkBoxPredefinedMsg;
+        private FennoRel.CTickerPlantComboBox m_ComboTimePeriod;
     }
 }

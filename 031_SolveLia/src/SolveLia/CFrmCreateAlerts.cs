@@ -3,9 +3,9 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using FennoRel;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// This class defines the behaviour and methods of the CFrmCreateAlerts form.

@@ -4,17 +4,17 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Drawing;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using System.IO;
 using System.Data;
 using System.Text;
 using System.Web.Services.Protocols;
 using System.Xml;
-using LorvaDex_GeneralFeed;
+using TickerPlant_GeneralFeed;
 using FennoRel;
-using SolveLia.Properties;
+using TickerPlant_UI.Properties;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public class CFrmDailyPriceTrend : frmUIBaseAsync
     {
@@ -167,7 +167,7 @@ namespace SolveLia
         private FennoRel.DataGridViewControl m_dgvGridView;
         private System.Windows.Forms.Button m_BtnZoomOut;
         private System.Windows.Forms.Button m_BtnZoomIn;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxExchange;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxExchange;
         private System.Windows.Forms.Label m_LabelExchange;
         private System.Windows.Forms.Button m_BtnApply;
         private System.Windows.Forms.TextBox m_TextBoxLabel;
@@ -192,24 +192,24 @@ namespace SolveLia
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemGetQuote;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemTimeAndSales;
         private System.Windows.Forms.Panel m_PanelFooter;
-        private FennoRel.CLorvaDexRichTextBox m_RichTextBoxConfig;
+        private FennoRel.CTickerPlantRichTextBox m_RichTextBoxConfig;
         private System.Windows.Forms.GroupBox m_GBPages;
-        private FennoRel.CLorvaDexButton m_BtnFirstPosition;
-        private FennoRel.CLorvaDexButton m_BtnLastPosition;
+        private FennoRel.CTickerPlantButton m_BtnFirstPosition;
+        private FennoRel.CTickerPlantButton m_BtnLastPosition;
         private System.Windows.Forms.TextBox m_TextBoxCounter;
-        private FennoRel.CLorvaDexButton m_BtnPrevious;
-        private FennoRel.CLorvaDexButton m_BtnNext;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxPortfolio;
-        private FennoRel.CLorvaDexLabel m_LabelPortfolio;
+        private FennoRel.CTickerPlantButton m_BtnPrevious;
+        private FennoRel.CTickerPlantButton m_BtnNext;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxPortfolio;
+        private FennoRel.CTickerPlantLabel m_LabelPortfolio;
         private System.Windows.Forms.Button m_BtnPortfolio;
         private System.Windows.Forms.ContextMenuStrip m_ContextMenuStripPortfolio;
         private System.Windows.Forms.ToolStripMenuItem m_MenuItemUserDefined;
         private System.Windows.Forms.ToolStripMenuItem m_MenuItemPreDefined;
-        private FennoRel.CLorvaDexButton m_ButtonLinkUnlink;
+        private FennoRel.CTickerPlantButton m_ButtonLinkUnlink;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemLinkUnlink;
         private System.Windows.Forms.ToolStripMenuItem m_RefreshToolStripMenuItem;
-        private FennoRel.CLorvaDexRadioButton m_RadioBtnBasedOnCalendarDates;
-        private FennoRel.CLorvaDexRadioButton m_RadioBtnBasedOnExactDates;
+        private FennoRel.CTickerPlantRadioButton m_RadioBtnBasedOnCalendarDates;
+        private FennoRel.CTickerPlantRadioButton m_RadioBtnBasedOnExactDates;
 
         #endregion
 
@@ -356,7 +356,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "CFrmDailyPriceTrend_Load()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "CFrmDailyPriceTrend_Load()", e1.Message, 3);
             }
         }
 
@@ -395,7 +395,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "CFrmDailyPriceTrend_KeyDown()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "CFrmDailyPriceTrend_KeyDown()", e1.Message, 3);
             }
         }
 
@@ -428,7 +428,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemVisualSettings_Click()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemVisualSettings_Click()", e1.Message, 3);
             }
         }
 
@@ -456,7 +456,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "FillSettingStructure()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "FillSettingStructure()", e1.Message, 3);
             }
             return l_objVisualSetting;
         }
@@ -486,7 +486,7 @@ namespace SolveLia
             }
             catch (Exception e1) 
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_BtnZoomIn_Click()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_BtnZoomIn_Click()", e1.Message, 3);
             }
         }
 
@@ -511,7 +511,7 @@ namespace SolveLia
             }
             catch (Exception e1) 
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_BtnZoomOut_Click()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_BtnZoomOut_Click()", e1.Message, 3);
             }
         }
 
@@ -523,7 +523,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_PanelHeader_MouseUp()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_PanelHeader_MouseUp()", e1.Message, 3);
             }
         }
 
@@ -542,7 +542,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_TxtBoxLabel_KeyDown()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_TxtBoxLabel_KeyDown()", e1.Message, 3);
             }
         }
 
@@ -560,7 +560,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_TxtBoxLabel_MouseDown()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_TxtBoxLabel_MouseDown()", e1.Message, 3);
             }
         }
 
@@ -572,7 +572,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_TxtBoxLabel_TextChanged()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_TxtBoxLabel_TextChanged()", e1.Message, 3);
             }
         }
 
@@ -586,7 +586,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_TxtBoxLabel_LostFocus()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_TxtBoxLabel_LostFocus()", e1.Message, 3);
             }
         }
 
@@ -598,7 +598,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_dgvGridView_MouseUp()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_dgvGridView_MouseUp()", e1.Message, 3);
             }
         }
 
@@ -624,7 +624,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_dgvGridView_MouseDown()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_dgvGridView_MouseDown()", e1.Message, 3);
             }
         }
 
@@ -640,7 +640,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_dgvGridView_MouseMove()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_dgvGridView_MouseMove()", e1.Message, 3);
             }
         }
 
@@ -657,7 +657,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_dgvGridView_ColumnDisplayIndexChanged()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_dgvGridView_ColumnDisplayIndexChanged()", e1.Message, 3);
             }
 
         }
@@ -672,7 +672,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_dgvGridView_ColumnWidthChanged()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_dgvGridView_ColumnWidthChanged()", e1.Message, 3);
             }
         }
 
@@ -718,7 +718,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_ContextMenuStrip_Opening()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_ContextMenuStrip_Opening()", e1.Message, 3);
             }
         }
 
@@ -731,7 +731,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemScrollBarNone_Click()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemScrollBarNone_Click()", e1.Message, 3);
             }
         }
 
@@ -743,7 +743,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemScrollBarNone_Click()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemScrollBarNone_Click()", e1.Message, 3);
             }
         }
 
@@ -755,7 +755,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemScrollBarNone_Click()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemScrollBarNone_Click()", e1.Message, 3);
             }
         }
 
@@ -767,7 +767,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemScrollBarNone_Click()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemScrollBarNone_Click()", e1.Message, 3);
             }
         }
 
@@ -793,7 +793,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemFloat_CheckedChanged()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemFloat_CheckedChanged()", e1.Message, 3);
             }
         }
 
@@ -819,7 +819,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemTitle_CheckedChanged()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemTitle_CheckedChanged()", e1.Message, 3);
             }
         }
 
@@ -840,7 +840,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemHeader_CheckedChanged()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemHeader_CheckedChanged()", e1.Message, 3);
             }
         }
 
@@ -861,7 +861,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemLabel_CheckedChanged()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemLabel_CheckedChanged()", e1.Message, 3);
             }
         }
 
@@ -900,7 +900,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemExportExcel_Click()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemExportExcel_Click()", e1.Message, 3);
             }
         }
 
@@ -963,7 +963,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "FillExchangeComboBox()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "FillExchangeComboBox()", e1.Message, 3);
                 return -1;
             }
             return 0;
@@ -1119,7 +1119,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "UpdateColumnProfileInGridView()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "UpdateColumnProfileInGridView()", e1.Message, 3);
             }
         }
 
@@ -1186,7 +1186,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "SetVisualSetting()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "SetVisualSetting()", e1.Message, 3);
             }
         }
 
@@ -1225,7 +1225,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "SetScrollBars()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "SetScrollBars()", e1.Message, 3);
             }
         }
 
@@ -1272,7 +1272,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_objVisualSettings_SetNewVisualSettings()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_objVisualSettings_SetNewVisualSettings()", e1.Message, 3);
             }
         }
 
@@ -1379,7 +1379,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "SetAttributes()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "SetAttributes()", e1.Message, 3);
             }
             // Apply is called after the catch, so a request is still sent even if part of the
             // setup above threw.
@@ -1431,7 +1431,7 @@ namespace SolveLia
                         }
                         catch (Exception e1)
                         {
-                            LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "AddInProfileCombo()", e1.Message, 3);
+                            TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "AddInProfileCombo()", e1.Message, 3);
                         }
                     }
                 }
@@ -1572,7 +1572,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, " FillGridViewFromDataSet()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, " FillGridViewFromDataSet()", e1.Message, 3);
                 return -1;
             }
         }
@@ -1591,7 +1591,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_BtnFirstPosition_Click()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_BtnFirstPosition_Click()", e1.Message, 3);
             }
         }
 
@@ -1621,7 +1621,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_BtnPrevious_Click()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_BtnPrevious_Click()", e1.Message, 3);
             }
         }
 
@@ -1639,7 +1639,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_BtnNext_Click()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_BtnNext_Click()", e1.Message, 3);
             }
         }
 
@@ -1657,7 +1657,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_BtnLastPosition_Click()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_BtnLastPosition_Click()", e1.Message, 3);
             }
         }
 
@@ -1679,7 +1679,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "ChangeCounterInfo()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "ChangeCounterInfo()", e1.Message, 3);
                 return -1;
             }
         }
@@ -1727,7 +1727,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, " EnableDisableButton()", e1.Message, 47);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, " EnableDisableButton()", e1.Message, 47);
             }
         }
 
@@ -1754,7 +1754,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemExportToMarketWatch_Click()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemExportToMarketWatch_Click()", e1.Message, 3);
             }
         }
 
@@ -1810,7 +1810,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmTopGainers", "m_ToolStripMenuItemChart_Click()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmTopGainers", "m_ToolStripMenuItemChart_Click()", e1.Message, 3);
             }
         }
 
@@ -1843,7 +1843,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemGetQuote_Click()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemGetQuote_Click()", e1.Message, 3);
             }
         }
 
@@ -1876,7 +1876,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemTimeAndSales_Click()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemTimeAndSales_Click()", e1.Message, 3);
             }
         }
 
@@ -1918,7 +1918,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemPrint_Click()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemPrint_Click()", e1.Message, 3);
             }
         }
 
@@ -1941,7 +1941,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemPrintPreview_Click()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemPrintPreview_Click()", e1.Message, 3);
             }
         }
 
@@ -2145,7 +2145,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_dgvGridView_CellClick()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_dgvGridView_CellClick()", e1.Message, 3);
             }
         }
 
@@ -2168,7 +2168,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "SetDataGridViewColumnsVisibility()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "SetDataGridViewColumnsVisibility()", e1.Message, 3);
             }
         }
 
@@ -2240,7 +2240,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_ButtonLinkUnlink_Click()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_ButtonLinkUnlink_Click()", e1.Message, 3);
             }
         }
 
@@ -2261,7 +2261,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_dgvGridView_DoubleClick()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_dgvGridView_DoubleClick()", e1.Message, 3);
             }
         }
 
@@ -2411,7 +2411,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmTechnical", "StartRefreshTimer()", e1.Message, 1);
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmTechnical", "StartRefreshTimer()", e1.Message, 1);
             }
         }
 
@@ -2426,7 +2426,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmTechnical", "m_objRefreshTimer_Tick()", e1.Message, 1);
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmTechnical", "m_objRefreshTimer_Tick()", e1.Message, 1);
             }
         }
        
@@ -2500,7 +2500,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_BtnApply_Click()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_BtnApply_Click()", e1.Message, 3);
             }
         }
 
@@ -2541,7 +2541,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "FormAndProcessRequest()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "FormAndProcessRequest()", e1.Message, 3);
             }
         }
         /// <summary>
@@ -2559,7 +2559,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "ProcessWebRequest()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "ProcessWebRequest()", e1.Message, 3);
             }
         }
 
@@ -2691,7 +2691,7 @@ namespace SolveLia
 
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "CallBackOnMainThread()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "CallBackOnMainThread()", e1.Message, 3);
             }
         }
         #endregion
@@ -2722,7 +2722,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemSelectField()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemSelectField()", e1.Message, 3);
             }
         }
 
@@ -2734,12 +2734,12 @@ namespace SolveLia
                 FillColumnProfile(m_dgvGridView, ref l_objNewColumInfo);
                 m_objColumnInfo = l_objNewColumInfo;
                 WriteXmlUISettings(this.Name, m_objColumnInfo);
-                LorvaDex_Common.CTopMostMessageBox.Show(SOLVELIA_COLUMN_PROFILE_SAVE, "Strategy Tracker",
+                TickerPlant_Common.CTopMostMessageBox.Show(SOLVELIA_COLUMN_PROFILE_SAVE, "Strategy Tracker",
                             MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "saveColumnProfileToolStripMenuItem_Click()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "saveColumnProfileToolStripMenuItem_Click()", e1.Message, 3);
             }
         }
 
@@ -2759,7 +2759,7 @@ namespace SolveLia
             }
             catch (Exception e1)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_objFrmUISelectFields_m_eventApplySelectFields()", e1.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_objFrmUISelectFields_m_eventApplySelectFields()", e1.Message, 3);
             }
         }
 
@@ -2789,11 +2789,11 @@ namespace SolveLia
             this.m_PanelGridView = new System.Windows.Forms.Panel();
             this.m_dgvGridView = new FennoRel.DataGridViewControl();
             this.m_PanelHeader = new System.Windows.Forms.Panel();
-            this.m_ButtonLinkUnlink = new FennoRel.CLorvaDexButton();
-            this.m_TPComboBoxPortfolio = new FennoRel.CLorvaDexComboBox();
+            this.m_ButtonLinkUnlink = new FennoRel.CTickerPlantButton();
+            this.m_TPComboBoxPortfolio = new FennoRel.CTickerPlantComboBox();
             this.m_BtnPortfolio = new System.Windows.Forms.Button();
-            this.m_LabelPortfolio = new FennoRel.CLorvaDexLabel();
-            this.m_TPComboBoxExchange = new FennoRel.CLorvaDexComboBox();
+            this.m_LabelPortfolio = new FennoRel.CTickerPlantLabel();
+            this.m_TPComboBoxExchange = new FennoRel.CTickerPlantComboBox();
             this.m_BtnApply = new System.Windows.Forms.Button();
             this.m_LabelExchange = new System.Windows.Forms.Label();
             this.m_BtnZoomOut = new System.Windows.Forms.Button();
@@ -2821,18 +2821,18 @@ namespace SolveLia
             this.m_ToolStripMenuItemLinkUnlink = new System.Windows.Forms.ToolStripMenuItem();
             this.m_RefreshToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.m_PanelFooter = new System.Windows.Forms.Panel();
-            this.m_RichTextBoxConfig = new FennoRel.CLorvaDexRichTextBox();
+            this.m_RichTextBoxConfig = new FennoRel.CTickerPlantRichTextBox();
             this.m_GBPages = new System.Windows.Forms.GroupBox();
-            this.m_BtnFirstPosition = new FennoRel.CLorvaDexButton();
-            this.m_BtnLastPosition = new FennoRel.CLorvaDexButton();
+            this.m_BtnFirstPosition = new FennoRel.CTickerPlantButton();
+            this.m_BtnLastPosition = new FennoRel.CTickerPlantButton();
             this.m_TextBoxCounter = new System.Windows.Forms.TextBox();
-            this.m_BtnPrevious = new FennoRel.CLorvaDexButton();
-            this.m_BtnNext = new FennoRel.CLorvaDexButton();
+            this.m_BtnPrevious = new FennoRel.CTickerPlantButton();
+            this.m_BtnNext = new FennoRel.CTickerPlantButton();
             this.m_ContextMenuStripPortfolio = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.m_MenuItemUserDefined = new System.Windows.Forms.ToolStripMenuItem();
             this.m_MenuItemPreDefined = new System.Windows.Forms.ToolStripMenuItem();
-            this.m_RadioBtnBasedOnCalendarDates = new FennoRel.CLorvaDexRadioButton();
-            this.m_RadioBtnBasedOnExactDates = new FennoRel.CLorvaDexRadioButton();
+            this.m_RadioBtnBasedOnCalendarDates = new FennoRel.CTickerPlantRadioButton();
+            this.m_RadioBtnBasedOnExactDates = new FennoRel.CTickerPlantRadioButton();
             this.m_PanelLabel.SuspendLayout();
             this.m_PanelBody.SuspendLayout();
             this.m_PanelGridView.SuspendLayout();
@@ -2956,7 +2956,7 @@ namespace SolveLia
             // m_ButtonLinkUnlink
             // 
             this.m_ButtonLinkUnlink.BackColor = System.Drawing.SystemColors.ButtonFace;
-            this.m_ButtonLinkUnlink.BackgroundImage = SolveLia.Properties.Resources.Link;
+            this.m_ButtonLinkUnlink.BackgroundImage = TickerPlant_UI.Properties.Resources.Link;
             this.m_ButtonLinkUnlink.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.m_ButtonLinkUnlink.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
             this.m_ButtonLinkUnlink.Location = new System.Drawing.Point(783, 3);

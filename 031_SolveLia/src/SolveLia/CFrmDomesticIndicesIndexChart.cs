@@ -2,11 +2,11 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using System.Collections.Specialized;
 using System.Configuration;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// Chart child window that loads the index chart page for a session into an embedded browser
@@ -15,7 +15,7 @@ namespace SolveLia
     public class CFrmDomesticIndicesIndexChart : System.Windows.Forms.Form, IGeneralUIWindow
     {
         private System.ComponentModel.IContainer components;
-        private FennoRel.CLorvaDexLabel m_LabelMessage;
+        private FennoRel.CTickerPlantLabel m_LabelMessage;
         private System.Windows.Forms.Panel m_PanelLabel;
         private System.Windows.Forms.TextBox m_TxtBoxLabel;
         private WebBrowser m_objwebIndexChart;
@@ -75,7 +75,7 @@ namespace SolveLia
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CFrmDomesticIndicesIndexChart));
-            this.m_LabelMessage = new FennoRel.CLorvaDexLabel();
+            this.m_LabelMessage = new FennoRel.CTickerPlantLabel();
             this.m_PanelLabel = new System.Windows.Forms.Panel();
             this.m_TxtBoxLabel = new System.Windows.Forms.TextBox();
             this.m_PanelLabel.SuspendLayout();
@@ -148,8 +148,8 @@ namespace SolveLia
                 InitializeComponent();
                 // Any exception here is only logged, so the form can still be built without a
                 // session id or a size.
-                int intWidth = SolveLia.CUIFunctions.MDISize.Width;
-                int intHeight = SolveLia.CUIFunctions.MDISize.Height;
+                int intWidth = TickerPlant_UI.CUIFunctions.MDISize.Width;
+                int intHeight = TickerPlant_UI.CUIFunctions.MDISize.Height;
                 int intLeft = System.Convert.ToInt32(intWidth * 0.45);
                 int intTop = System.Convert.ToInt32(intHeight * 0.20);
                 Size = new System.Drawing.Size(intLeft, intTop);

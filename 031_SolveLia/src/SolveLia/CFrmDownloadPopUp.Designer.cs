@@ -1,4 +1,4 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     partial class CFrmDownloadPopUp
     {
@@ -16,9 +16,9 @@ namespace SolveLia
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CFrmDownloadPopUp));
-            this.m_LabelDownloadStatus = new FennoRel.CLorvaDexLabel();
+            this.m_LabelDownloadStatus = new FennoRel.CTickerPlantLabel();
             this.m_ProgressBarDownloadStatus = new System.Windows.Forms.ProgressBar();
-            this.m_BtnCancel = new FennoRel.CLorvaDexButton();
+            this.m_BtnCancel = new FennoRel.CTickerPlantButton();
             this.SuspendLayout();
             // 
             // m_LabelDownloadStatus
@@ -59,7 +59,7 @@ namespace SolveLia
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.BackgroundImage = global::SolveLia.Properties.Resources.ini5;
+            this.BackgroundImage = global::TickerPlant_UI.Properties.Resources.ini5;
             this.ClientSize = new System.Drawing.Size(397, 100);
             this.ControlBox = false;
             this.Controls.Add(this.m_BtnCancel);
@@ -76,8 +76,8 @@ namespace SolveLia
             this.PerformLayout();
         }
 
-        private FennoRel.CLorvaDexLabel m_LabelDownloadStatus;
+        private FennoRel.CTickerPlantLabel m_LabelDownloadStatus;
         private System.Windows.Forms.ProgressBar m_ProgressBarDownloadStatus;
-        private FennoRel.CLorvaDexButton m_BtnCancel;
+        private FennoRel.CTickerPlantButton m_BtnCancel;
     }
 }

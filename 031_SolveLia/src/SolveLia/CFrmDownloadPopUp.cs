@@ -2,9 +2,9 @@ using System;
 
 using System.Windows.Forms;
 using FennoRel;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmDownloadPopUp : Form
     {

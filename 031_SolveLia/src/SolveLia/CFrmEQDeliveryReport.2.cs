@@ -2,12 +2,12 @@ using System;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
 using System.Text;
-using LorvaDex_GlobalIndices;
+using TickerPlant_GlobalIndices;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {    
     /// <summary>
     /// Form for Terminal Equity Delivery Report

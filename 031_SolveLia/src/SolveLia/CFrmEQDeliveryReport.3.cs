@@ -2,16 +2,16 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
-using LorvaDex_BSE;
-using LorvaDex_NSE;
-using LorvaDex_MCX_SE;
+using TickerPlant_BSE;
+using TickerPlant_NSE;
+using TickerPlant_MCX_SE;
 using WebServiceConstant;
 using ZedGraph;
 using System.Data;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {    
     public partial class CFrmEQDeliveryReport : frmUIBaseAsync
     {
@@ -411,17 +411,17 @@ namespace SolveLia
                 if (((ComboBox)m_TPComboBoxExchange).Text == "BSE")
                 {
                     m_stRequestStructure.l_nSegmentId = Convert.ToInt32(CCommonConstants.InfoFeedSegmentId.BSE);
-                    m_stRequestStructure.l_nInstrumentType = Convert.ToInt32(LorvaDex_BSE.CBSEEQConstants.BSEInstrumentType.BSE_NORMAL);
+                    m_stRequestStructure.l_nInstrumentType = Convert.ToInt32(TickerPlant_BSE.CBSEEQConstants.BSEInstrumentType.BSE_NORMAL);
                 }
                 else if (((ComboBox)m_TPComboBoxExchange).Text == "NSE")
                 {
                     m_stRequestStructure.l_nSegmentId = Convert.ToInt32(CCommonConstants.InfoFeedSegmentId.NSE);
-                    m_stRequestStructure.l_nInstrumentType = Convert.ToInt32(LorvaDex_NSE.CNSEConstants.InfoFeedNSEInstrumentTypes.CASH);
+                    m_stRequestStructure.l_nInstrumentType = Convert.ToInt32(TickerPlant_NSE.CNSEConstants.InfoFeedNSEInstrumentTypes.CASH);
                 }
                 else if (((ComboBox)m_TPComboBoxExchange).Text == "MCX-SX")
                 {
                     m_stRequestStructure.l_nSegmentId = Convert.ToInt32(CCommonConstants.InfoFeedSegmentId.EXCHANGE_ID_MCX_SX);
-                    m_stRequestStructure.l_nInstrumentType = Convert.ToInt32(LorvaDex_MCX_SE.CMCX_SE_Constants.InfoFeedMCXSEInstrumentTypes.INST_REPO);
+                    m_stRequestStructure.l_nInstrumentType = Convert.ToInt32(TickerPlant_MCX_SE.CMCX_SE_Constants.InfoFeedMCXSEInstrumentTypes.INST_REPO);
                 }
 
 

@@ -4,14 +4,14 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_BSE;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_BSE;
 using FennoRel;
-using SolveLia.Files;
+using TickerPlant_UI.Files;
 using TorveZo;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmEQDeliveryReport : frmUIBaseAsync
     {
@@ -36,25 +36,25 @@ namespace SolveLia
             this.m_PanelFooter = new System.Windows.Forms.Panel();
             this.m_RichTextBoxFootNotes = new System.Windows.Forms.RichTextBox();
             this.m_PanelHeader = new System.Windows.Forms.Panel();
-            this.m_DateTimePickerToDate = new FennoRel.CLorvaDexDateTimePicker();
-            this.m_TxtBoxDeliveryQtyMaxPercentage = new FennoRel.CLorvaDexTextBoxStrikePrice();
+            this.m_DateTimePickerToDate = new FennoRel.CTickerPlantDateTimePicker();
+            this.m_TxtBoxDeliveryQtyMaxPercentage = new FennoRel.CTickerPlantTextBoxStrikePrice();
             this.m_LableTo = new System.Windows.Forms.Label();
-            this.m_TxtBoxDeliveryQtyMinPercentage = new FennoRel.CLorvaDexTextBoxStrikePrice();
+            this.m_TxtBoxDeliveryQtyMinPercentage = new FennoRel.CTickerPlantTextBoxStrikePrice();
             this.m_LabelToDate = new System.Windows.Forms.Label();
             this.m_LabelDate = new System.Windows.Forms.Label();
-            this.m_DateTimePickerFromDate = new FennoRel.CLorvaDexDateTimePicker();
+            this.m_DateTimePickerFromDate = new FennoRel.CTickerPlantDateTimePicker();
             this.m_LableRange = new System.Windows.Forms.Label();
-            this.m_TPComboboxSymbol = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboboxSymbol = new FennoRel.CTickerPlantComboBox();
             this.m_LabelSymbol = new System.Windows.Forms.Label();
             this.m_TxtBoxTickVolumeValue = new FennoRel.CLorvaDexTextBoxNumeric();
             this.m_LableVolume = new System.Windows.Forms.Label();
-            this.m_TPComboBoxPortfolio = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxPortfolio = new FennoRel.CTickerPlantComboBox();
             this.m_BtnPortfolio = new System.Windows.Forms.Button();
-            this.m_LabelPortfolio = new FennoRel.CLorvaDexLabel();
-            this.m_TPComboBoxExchange = new FennoRel.CLorvaDexComboBox();
-            this.m_TPComboBoxFilter = new FennoRel.CLorvaDexComboBox();
-            this.m_TPComboBoxGroup = new FennoRel.CLorvaDexComboBox();
-            this.m_TPComboBoxFrequency = new FennoRel.CLorvaDexComboBox();
+            this.m_LabelPortfolio = new FennoRel.CTickerPlantLabel();
+            this.m_TPComboBoxExchange = new FennoRel.CTickerPlantComboBox();
+            this.m_TPComboBoxFilter = new FennoRel.CTickerPlantComboBox();
+            this.m_TPComboBoxGroup = new FennoRel.CTickerPlantComboBox();
+            this.m_TPComboBoxFrequency = new FennoRel.CTickerPlantComboBox();
             this.m_BtnApply = new System.Windows.Forms.Button();
             this.m_LableFilter = new System.Windows.Forms.Label();
             this.m_LableFrequency = new System.Windows.Forms.Label();

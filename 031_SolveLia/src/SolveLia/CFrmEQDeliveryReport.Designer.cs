@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Drawing;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     partial class CFrmEQDeliveryReport
     {
@@ -38,7 +38,7 @@ namespace SolveLia
             }
             if (m_MenuItemUserDefined.Checked == true)
             {
-                string strUserDefinedPortFolioPath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strAssetClass + "\\Portfolio\\Market Watch";
+                string strUserDefinedPortFolioPath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strAssetClass + "\\Portfolio\\Market Watch";
                 string[] strArrFilePath = null;
                 string strFileName = "";
                 System.Xml.XmlDocument objXmlDoc = new System.Xml.XmlDocument();
@@ -59,7 +59,7 @@ namespace SolveLia
                             }
                             catch (System.Exception objEx)
                             {
-                                LorvaDex_Common.CErrorLog.WriteLog(this.m_strFormName, "AddInProfileCombo()", objEx.Message, LorvaDex_Common.CCommonConstants.TP_ERROR_ENUM_TYPE.TP_ERROR_CLIENT_SEVERITY);
+                                TickerPlant_Common.CErrorLog.WriteLog(this.m_strFormName, "AddInProfileCombo()", objEx.Message, TickerPlant_Common.CCommonConstants.TP_ERROR_ENUM_TYPE.TP_ERROR_CLIENT_SEVERITY);
                             }
                         }
             }
@@ -173,8 +173,8 @@ namespace SolveLia
             }
             catch (System.Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "ConvertDateTimeToMsgTimeStamp()",
-                    ex.Message, LorvaDex_Common.CCommonConstants.TP_ERROR_ENUM_TYPE.TP_ERROR_CLIENT_SEVERITY);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "ConvertDateTimeToMsgTimeStamp()",
+                    ex.Message, TickerPlant_Common.CCommonConstants.TP_ERROR_ENUM_TYPE.TP_ERROR_CLIENT_SEVERITY);
                 return -1;
             }
         }
@@ -309,8 +309,8 @@ namespace SolveLia
             }
             catch (System.Exception objEx)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(this.m_strFormName, "getFTCodesFromUserDefinedPortHash()", objEx.Message,
-                    LorvaDex_Common.CCommonConstants.TP_ERROR_ENUM_TYPE.TP_ERROR_CLIENT_SEVERITY);
+                TickerPlant_Common.CErrorLog.WriteLog(this.m_strFormName, "getFTCodesFromUserDefinedPortHash()", objEx.Message,
+                    TickerPlant_Common.CCommonConstants.TP_ERROR_ENUM_TYPE.TP_ERROR_CLIENT_SEVERITY);
                 return strFTCodes = "";
             }
         }

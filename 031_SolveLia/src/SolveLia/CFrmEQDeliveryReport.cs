@@ -1,4 +1,4 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     #region Organiztion Using directive
 
@@ -7,12 +7,12 @@ namespace SolveLia
     using System.Drawing;
     using System.Windows.Forms;
     using System.Collections;
-    using LorvaDex_Common;
-    using LorvaDex_Global;
+    using TickerPlant_Common;
+    using TickerPlant_Global;
     using FennoRel;
     using System.Threading;
     using System.Web;
-    using LorvaDex_GlobalIndices;
+    using TickerPlant_GlobalIndices;
 
     #endregion Organiztion Using directive 
 
@@ -172,10 +172,10 @@ namespace SolveLia
         private FennoRel.DataGridViewControl m_dgvGridView;
         private System.Windows.Forms.Button m_BtnZoomOut;
         private System.Windows.Forms.Button m_BtnZoomIn;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxExchange;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxFilter;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxFrequency;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxGroup;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxExchange;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxFilter;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxFrequency;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxGroup;
         private System.Windows.Forms.Label m_LableFilter;
         private System.Windows.Forms.Label m_LableFrequency;
         private System.Windows.Forms.Label m_LabelGroup;
@@ -199,24 +199,24 @@ namespace SolveLia
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemLabel;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemExportExcel;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemExportToMarketWatch;
-        private FennoRel.CLorvaDexLabel m_LabelPortfolio;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxPortfolio;
+        private FennoRel.CTickerPlantLabel m_LabelPortfolio;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxPortfolio;
         private System.Windows.Forms.Button m_BtnPortfolio;
-        private FennoRel.CLorvaDexComboBox m_TPComboboxSymbol;
+        private FennoRel.CTickerPlantComboBox m_TPComboboxSymbol;
         private System.Windows.Forms.Label m_LabelSymbol;
         private FennoRel.CLorvaDexTextBoxNumeric m_TxtBoxTickVolumeValue;
         private System.Windows.Forms.Label m_LableVolume;
-        private FennoRel.CLorvaDexTextBoxStrikePrice m_TxtBoxDeliveryQtyMaxPercentage;
+        private FennoRel.CTickerPlantTextBoxStrikePrice m_TxtBoxDeliveryQtyMaxPercentage;
         private System.Windows.Forms.Label m_LableTo;
-        private FennoRel.CLorvaDexTextBoxStrikePrice m_TxtBoxDeliveryQtyMinPercentage;
+        private FennoRel.CTickerPlantTextBoxStrikePrice m_TxtBoxDeliveryQtyMinPercentage;
         private System.Windows.Forms.Label m_LabelToDate;
         private System.Windows.Forms.Label m_LabelDate;
-        private FennoRel.CLorvaDexDateTimePicker m_DateTimePickerFromDate;
+        private FennoRel.CTickerPlantDateTimePicker m_DateTimePickerFromDate;
         private System.Windows.Forms.Label m_LableRange;
         private System.Windows.Forms.ContextMenuStrip m_ContextMenuStripPortfolio;
         private System.Windows.Forms.ToolStripMenuItem m_MenuItemUserDefined;
         private System.Windows.Forms.ToolStripMenuItem m_MenuItemPreDefined;
-        private FennoRel.CLorvaDexDateTimePicker m_DateTimePickerToDate;
+        private FennoRel.CTickerPlantDateTimePicker m_DateTimePickerToDate;
 
         #endregion Control Declaration
 

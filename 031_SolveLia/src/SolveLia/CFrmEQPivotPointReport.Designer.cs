@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmEQPivotPointReport : frmUIBaseAsync
     {
@@ -41,23 +41,23 @@ namespace SolveLia
             this.m_PanelGridView = new System.Windows.Forms.Panel();
             this.m_PanelHeader = new System.Windows.Forms.Panel();
             this.m_TextBoxScripNameFilter = new System.Windows.Forms.TextBox();
-            this.cLorvaDexLabel1 = new FennoRel.CLorvaDexLabel();
-            this.m_TPComboBoxPeriod = new FennoRel.CLorvaDexComboBox();
+            this.cLorvaDexLabel1 = new FennoRel.CTickerPlantLabel();
+            this.m_TPComboBoxPeriod = new FennoRel.CTickerPlantComboBox();
             this.m_LabelPeriod = new System.Windows.Forms.Label();
             this.m_SelectDateCheckBox = new System.Windows.Forms.CheckBox();
             this.m_LabelDate = new System.Windows.Forms.Label();
-            this.m_DateTimePickerHistoricalDate = new FennoRel.CLorvaDexDateTimePicker();
-            this.m_LabelPriceFilter = new FennoRel.CLorvaDexLabel();
-            this.m_TextBoxPriceFilter = new FennoRel.CLorvaDexTextBoxStrikePrice();
+            this.m_DateTimePickerHistoricalDate = new FennoRel.CTickerPlantDateTimePicker();
+            this.m_LabelPriceFilter = new FennoRel.CTickerPlantLabel();
+            this.m_TextBoxPriceFilter = new FennoRel.CTickerPlantTextBoxStrikePrice();
             this.m_TextBoxVolumeFilter = new FennoRel.CLorvaDexTextBoxNumeric();
-            this.m_LabelVolumeFilter = new FennoRel.CLorvaDexLabel();
+            this.m_LabelVolumeFilter = new FennoRel.CTickerPlantLabel();
             this.m_BtnMultipleSource = new System.Windows.Forms.Button();
-            this.m_ButtonLinkUnlink = new FennoRel.CLorvaDexButton();
-            this.m_TPComboBoxExchange = new FennoRel.CLorvaDexComboBox();
-            this.m_TPComboBoxPortfolio = new FennoRel.CLorvaDexComboBox();
-            this.m_TPComboBoxFormula = new FennoRel.CLorvaDexComboBox();
+            this.m_ButtonLinkUnlink = new FennoRel.CTickerPlantButton();
+            this.m_TPComboBoxExchange = new FennoRel.CTickerPlantComboBox();
+            this.m_TPComboBoxPortfolio = new FennoRel.CTickerPlantComboBox();
+            this.m_TPComboBoxFormula = new FennoRel.CTickerPlantComboBox();
             this.m_BtnPortfolio = new System.Windows.Forms.Button();
-            this.m_LabelPortfolio = new FennoRel.CLorvaDexLabel();
+            this.m_LabelPortfolio = new FennoRel.CTickerPlantLabel();
             this.m_BtnApply = new System.Windows.Forms.Button();
             this.m_btnZoomOut = new System.Windows.Forms.Button();
             this.m_btnZoomIn = new System.Windows.Forms.Button();
@@ -65,16 +65,16 @@ namespace SolveLia
             this.m_LabelFormula = new System.Windows.Forms.Label();
             this.m_PanelFooter = new System.Windows.Forms.Panel();
             this.m_GBPages = new System.Windows.Forms.GroupBox();
-            this.m_BtnFirstPosition = new FennoRel.CLorvaDexButton();
-            this.m_BtnLastPosition = new FennoRel.CLorvaDexButton();
+            this.m_BtnFirstPosition = new FennoRel.CTickerPlantButton();
+            this.m_BtnLastPosition = new FennoRel.CTickerPlantButton();
             this.m_TextBoxCounter = new System.Windows.Forms.TextBox();
-            this.m_BtnPrevious = new FennoRel.CLorvaDexButton();
-            this.m_BtnNext = new FennoRel.CLorvaDexButton();
+            this.m_BtnPrevious = new FennoRel.CTickerPlantButton();
+            this.m_BtnNext = new FennoRel.CTickerPlantButton();
             this.m_ContextMenuStripPortfolio = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.m_MenuItemUserDefined = new System.Windows.Forms.ToolStripMenuItem();
             this.m_MenuItemPreDefined = new System.Windows.Forms.ToolStripMenuItem();
             this.m_ResetColorCheckBox = new System.Windows.Forms.CheckBox();
-            this.cLorvaDexLabel2 = new FennoRel.CLorvaDexLabel();
+            this.cLorvaDexLabel2 = new FennoRel.CTickerPlantLabel();
             ((System.ComponentModel.ISupportInitialize)(this.m_dgvGridView)).BeginInit();
             this.m_ContextMenuStrip.SuspendLayout();
             this.m_PanelLabel.SuspendLayout();
@@ -546,7 +546,7 @@ namespace SolveLia
             // m_ButtonLinkUnlink
             // 
             this.m_ButtonLinkUnlink.BackColor = System.Drawing.SystemColors.ButtonFace;
-            this.m_ButtonLinkUnlink.BackgroundImage = global::SolveLia.Properties.Resources.Link;
+            this.m_ButtonLinkUnlink.BackgroundImage = global::TickerPlant_UI.Properties.Resources.Link;
             this.m_ButtonLinkUnlink.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.m_ButtonLinkUnlink.Cursor = System.Windows.Forms.Cursors.Default;
             this.m_ButtonLinkUnlink.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
@@ -597,7 +597,7 @@ namespace SolveLia
             // 
             this.m_BtnPortfolio.BackColor = System.Drawing.SystemColors.Info;
             this.m_BtnPortfolio.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
-            this.m_BtnPortfolio.Image = global::SolveLia.Properties.Resources.buttonDown;
+            this.m_BtnPortfolio.Image = global::TickerPlant_UI.Properties.Resources.buttonDown;
             this.m_BtnPortfolio.Location = new System.Drawing.Point(661, 7);
             this.m_BtnPortfolio.Name = "m_BtnPortfolio";
             this.m_BtnPortfolio.Size = new System.Drawing.Size(18, 18);
@@ -703,7 +703,7 @@ namespace SolveLia
             this.m_BtnFirstPosition.Cursor = System.Windows.Forms.Cursors.Hand;
             this.m_BtnFirstPosition.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.m_BtnFirstPosition.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_BtnFirstPosition.Image = global::SolveLia.Properties.Resources.buttonFirst;
+            this.m_BtnFirstPosition.Image = global::TickerPlant_UI.Properties.Resources.buttonFirst;
             this.m_BtnFirstPosition.Location = new System.Drawing.Point(3, 2);
             this.m_BtnFirstPosition.Name = "m_BtnFirstPosition";
             this.m_BtnFirstPosition.Size = new System.Drawing.Size(20, 21);
@@ -718,7 +718,7 @@ namespace SolveLia
             this.m_BtnLastPosition.Cursor = System.Windows.Forms.Cursors.Hand;
             this.m_BtnLastPosition.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.m_BtnLastPosition.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_BtnLastPosition.Image = global::SolveLia.Properties.Resources.buttonLast;
+            this.m_BtnLastPosition.Image = global::TickerPlant_UI.Properties.Resources.buttonLast;
             this.m_BtnLastPosition.Location = new System.Drawing.Point(192, 2);
             this.m_BtnLastPosition.Name = "m_BtnLastPosition";
             this.m_BtnLastPosition.Size = new System.Drawing.Size(20, 21);
@@ -748,7 +748,7 @@ namespace SolveLia
             this.m_BtnPrevious.FlatAppearance.BorderSize = 2;
             this.m_BtnPrevious.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.m_BtnPrevious.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_BtnPrevious.Image = global::SolveLia.Properties.Resources.buttonPrevious;
+            this.m_BtnPrevious.Image = global::TickerPlant_UI.Properties.Resources.buttonPrevious;
             this.m_BtnPrevious.Location = new System.Drawing.Point(23, 2);
             this.m_BtnPrevious.Name = "m_BtnPrevious";
             this.m_BtnPrevious.Size = new System.Drawing.Size(20, 21);
@@ -765,7 +765,7 @@ namespace SolveLia
             this.m_BtnNext.FlatAppearance.BorderSize = 2;
             this.m_BtnNext.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.m_BtnNext.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_BtnNext.Image = global::SolveLia.Properties.Resources.buttonNext;
+            this.m_BtnNext.Image = global::TickerPlant_UI.Properties.Resources.buttonNext;
             this.m_BtnNext.Location = new System.Drawing.Point(172, 2);
             this.m_BtnNext.Name = "m_BtnNext";
             this.m_BtnNext.Size = new System.Drawing.Size(20, 21);

@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Text;
 using FennoRel;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmEQPivotPointReport : frmUIBaseAsync
     {
@@ -93,7 +93,7 @@ namespace SolveLia
             }
             catch(Exception objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmEQPivotPointReport", "m_ToolStripMenuItemExportToMarketWatch_Click()", objException.Message, 1);
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmEQPivotPointReport", "m_ToolStripMenuItemExportToMarketWatch_Click()", objException.Message, 1);
             }
         }
 
@@ -197,7 +197,7 @@ namespace SolveLia
             }
             catch(Exception objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmEQPivotPointReport", "m_ToolStripMenuItemChart_Click()", objException.Message, 1);
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmEQPivotPointReport", "m_ToolStripMenuItemChart_Click()", objException.Message, 1);
             }
         }
         #endregion
@@ -222,7 +222,7 @@ namespace SolveLia
             }
             catch(Exception objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmEQPivotPointReport", "m_TxtBoxLabel_KeyDown()", objException.Message, 1);
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmEQPivotPointReport", "m_TxtBoxLabel_KeyDown()", objException.Message, 1);
             }
         }
 
@@ -240,7 +240,7 @@ namespace SolveLia
             }
             catch(Exception objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmEQPivotPointReport", "m_TxtBoxLabel_MouseDown()", objException.Message, 1);
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmEQPivotPointReport", "m_TxtBoxLabel_MouseDown()", objException.Message, 1);
             }
         }
 
@@ -253,7 +253,7 @@ namespace SolveLia
             }
             catch(Exception objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmEQPivotPointReport", "m_TxtBoxLabel_TextChanged()", objException.Message, 1);
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmEQPivotPointReport", "m_TxtBoxLabel_TextChanged()", objException.Message, 1);
             }
         }
 
@@ -266,7 +266,7 @@ namespace SolveLia
             }
             catch(Exception objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmEQPivotPointReport", "m_TxtBoxLabel_LostFocus()", objException.Message, 1);
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmEQPivotPointReport", "m_TxtBoxLabel_LostFocus()", objException.Message, 1);
             }
         }
 
@@ -299,7 +299,7 @@ namespace SolveLia
             }
             catch(Exception objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmEQPivotPointReport", "m_btnZoomIn_Click()", objException.Message, 1);
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmEQPivotPointReport", "m_btnZoomIn_Click()", objException.Message, 1);
             }
         }
 
@@ -329,7 +329,7 @@ namespace SolveLia
             }
             catch(Exception objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmEQPivotPointReport", "m_btnZoomOut_Click()", objException.Message, 1);
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmEQPivotPointReport", "m_btnZoomOut_Click()", objException.Message, 1);
             }
         }
 
@@ -341,7 +341,7 @@ namespace SolveLia
             }
             catch(Exception objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmEQPivotPointReport", "m_PanelHeader_MouseUp()", objException.Message, 1);
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmEQPivotPointReport", "m_PanelHeader_MouseUp()", objException.Message, 1);
             }
         }
         #endregion
@@ -364,18 +364,18 @@ namespace SolveLia
 
                 if(m_strExchangeType == "BSE")
                 {
-                    m_stRequestStructure.l_nSegmentId = Convert.ToInt32(LorvaDex_Common.CCommonConstants.InfoFeedSegmentId.BSE_CASH);
-                    m_stRequestStructure.l_nInstrumentType = Convert.ToInt32(LorvaDex_BSE.CBSEEQConstants.BSEInstrumentType.EQUITY);
+                    m_stRequestStructure.l_nSegmentId = Convert.ToInt32(TickerPlant_Common.CCommonConstants.InfoFeedSegmentId.BSE_CASH);
+                    m_stRequestStructure.l_nInstrumentType = Convert.ToInt32(TickerPlant_BSE.CBSEEQConstants.BSEInstrumentType.EQUITY);
                 }
                 else if(m_strExchangeType == "NSE")
                 {
-                    m_stRequestStructure.l_nSegmentId = Convert.ToInt32(LorvaDex_Common.CCommonConstants.InfoFeedSegmentId.NSE_CASH);
-                    m_stRequestStructure.l_nInstrumentType = Convert.ToInt32(LorvaDex_NSE.CNSEConstants.InfoFeedNSEInstrumentTypes.OTHER_EQ_RELATED); //1
+                    m_stRequestStructure.l_nSegmentId = Convert.ToInt32(TickerPlant_Common.CCommonConstants.InfoFeedSegmentId.NSE_CASH);
+                    m_stRequestStructure.l_nInstrumentType = Convert.ToInt32(TickerPlant_NSE.CNSEConstants.InfoFeedNSEInstrumentTypes.OTHER_EQ_RELATED); //1
                 }
                 else if(m_TPComboBoxExchange.Text == "MCX-SX")
                 {
-                    m_stRequestStructure.l_nSegmentId = Convert.ToInt32(LorvaDex_Common.CCommonConstants.InfoFeedSegmentId.MCX_SX_CDS);
-                    m_stRequestStructure.l_nInstrumentType = Convert.ToInt32(LorvaDex_MCX_SE.CMCX_SE_Constants.InfoFeedMCXSEInstrumentTypes.CURRENCY_FUTURES); //3
+                    m_stRequestStructure.l_nSegmentId = Convert.ToInt32(TickerPlant_Common.CCommonConstants.InfoFeedSegmentId.MCX_SX_CDS);
+                    m_stRequestStructure.l_nInstrumentType = Convert.ToInt32(TickerPlant_MCX_SE.CMCX_SE_Constants.InfoFeedMCXSEInstrumentTypes.CURRENCY_FUTURES); //3
                 }
 
                 FillFilterCriteria(ref strFilterCriteria);
@@ -389,7 +389,7 @@ namespace SolveLia
             }
             catch(Exception objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmEQPivotPointReport", "FormAndProcessRequest()", objException.Message, 1);
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmEQPivotPointReport", "FormAndProcessRequest()", objException.Message, 1);
             }
         }
 
@@ -453,7 +453,7 @@ namespace SolveLia
             }
             catch(Exception objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmEQPivotPointReport", "FillFilterCriteria()", objException.Message, 1);
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmEQPivotPointReport", "FillFilterCriteria()", objException.Message, 1);
                 // On failure -1 is returned and f_strFilter keeps whatever it held before, which
                 // the caller still sends because it ignores the result.
                 return -1;
@@ -483,7 +483,7 @@ namespace SolveLia
             }
             catch(Exception objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmEQPivotPointReport", "ProcessWebRequest()", objException.Message, 1);
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmEQPivotPointReport", "ProcessWebRequest()", objException.Message, 1);
             }
         }
 

@@ -1,4 +1,4 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     using System;
     using System.Collections;
@@ -6,7 +6,7 @@ namespace SolveLia
     using System.Drawing;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
-    using LorvaDex_Common;
+    using TickerPlant_Common;
     using FennoRel;
 
     public class CFrmEventTrackerConfig : Form
@@ -14,9 +14,9 @@ namespace SolveLia
         private m_objApplyEventTrackerConfig m_objApplyEventTrackerConfigHandler;
         private CEventTrackerConfig m_objEventTrackerConfig;
         private IContainer components;
-        private CLorvaDexButton m_BtnOk;
-        private CLorvaDexButton m_BtnCancel;
-        private CLorvaDexCheckBox m_ChkBoxSelectAll;
+        private CTickerPlantButton m_BtnOk;
+        private CTickerPlantButton m_BtnCancel;
+        private CTickerPlantCheckBox m_ChkBoxSelectAll;
         private GroupBox groupBox1;
         private CheckBox m_Chk52WeekLow;
         private CheckBox m_Chk52WeekHigh;
@@ -163,9 +163,9 @@ namespace SolveLia
             this.m_ChkUpSideGap = new CheckBox();
             this.groupBox2 = new GroupBox();
             this.groupBox3 = new GroupBox();
-            this.m_BtnCancel = new CLorvaDexButton();
-            this.m_BtnOk = new CLorvaDexButton();
-            this.m_ChkBoxSelectAll = new CLorvaDexCheckBox();
+            this.m_BtnCancel = new CTickerPlantButton();
+            this.m_BtnOk = new CTickerPlantButton();
+            this.m_ChkBoxSelectAll = new CTickerPlantCheckBox();
             this.groupBox1.SuspendLayout();
             this.groupBox2.SuspendLayout();
             this.groupBox3.SuspendLayout();

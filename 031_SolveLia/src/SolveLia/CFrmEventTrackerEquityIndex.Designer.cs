@@ -1,4 +1,4 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     partial class CFrmEventTrackerEquityIndex
     {
@@ -32,15 +32,15 @@ namespace SolveLia
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CFrmEventTrackerEquityIndex));
             this.m_PanelHeader = new System.Windows.Forms.Panel();
             this.m_chkSetForeColor = new System.Windows.Forms.CheckBox();
-            this.m_BtnConfig = new FennoRel.CLorvaDexButton();
-            this.m_ButtonLinkUnlink = new FennoRel.CLorvaDexButton();
+            this.m_BtnConfig = new FennoRel.CTickerPlantButton();
+            this.m_ButtonLinkUnlink = new FennoRel.CTickerPlantButton();
             this.m_checkBoxAlwaysOnTop = new System.Windows.Forms.CheckBox();
             this.m_BtnConfiguration = new System.Windows.Forms.Button();
             this.m_BtnClear = new System.Windows.Forms.Button();
             this.m_btnZoomOut = new System.Windows.Forms.Button();
             this.m_btnZoomIn = new System.Windows.Forms.Button();
-            this.m_TPComboBoxExchange = new FennoRel.CLorvaDexComboBox();
-            this.m_LabelExchange = new FennoRel.CLorvaDexLabel();
+            this.m_TPComboBoxExchange = new FennoRel.CTickerPlantComboBox();
+            this.m_LabelExchange = new FennoRel.CTickerPlantLabel();
             this.m_PanelGridView = new System.Windows.Forms.Panel();
             this.m_dgvGridView = new System.Windows.Forms.DataGridView();
             this.m_ContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -77,8 +77,8 @@ namespace SolveLia
             this.m_TxtBoxLabel = new System.Windows.Forms.TextBox();
             this.m_PanelBody = new System.Windows.Forms.Panel();
             this.m_ToolTip = new System.Windows.Forms.ToolTip(this.components);
-            this.m_BtnStart = new FennoRel.CLorvaDexButton();
-            this.m_BtnStop = new FennoRel.CLorvaDexButton();
+            this.m_BtnStart = new FennoRel.CTickerPlantButton();
+            this.m_BtnStop = new FennoRel.CTickerPlantButton();
             this.m_PanelHeader.SuspendLayout();
             this.m_PanelGridView.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.m_dgvGridView)).BeginInit();
@@ -138,7 +138,7 @@ namespace SolveLia
             this.m_BtnStart.BackColor = System.Drawing.Color.White;
             this.m_BtnStart.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.m_BtnStart.ForeColor = System.Drawing.Color.Black;
-            this.m_BtnStart.Image = global::SolveLia.Properties.Resources.Start;
+            this.m_BtnStart.Image = global::TickerPlant_UI.Properties.Resources.Start;
             this.m_BtnStart.Location = new System.Drawing.Point(422, 5);
             this.m_BtnStart.Name = "m_BtnStart";
             this.m_BtnStart.Size = new System.Drawing.Size(25, 23);
@@ -153,7 +153,7 @@ namespace SolveLia
             this.m_BtnStop.BackColor = System.Drawing.Color.White;
             this.m_BtnStop.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.m_BtnStop.ForeColor = System.Drawing.Color.Black;
-            this.m_BtnStop.Image = global::SolveLia.Properties.Resources.stop;
+            this.m_BtnStop.Image = global::TickerPlant_UI.Properties.Resources.stop;
             this.m_BtnStop.Location = new System.Drawing.Point(421, 5);
             this.m_BtnStop.Name = "m_BtnStop";
             this.m_BtnStop.Size = new System.Drawing.Size(25, 23);
@@ -165,7 +165,7 @@ namespace SolveLia
             // m_ButtonLinkUnlink
             // 
             this.m_ButtonLinkUnlink.BackColor = System.Drawing.SystemColors.ButtonFace;
-            this.m_ButtonLinkUnlink.BackgroundImage = global::SolveLia.Properties.Resources.Link;
+            this.m_ButtonLinkUnlink.BackgroundImage = global::TickerPlant_UI.Properties.Resources.Link;
             this.m_ButtonLinkUnlink.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.m_ButtonLinkUnlink.Cursor = System.Windows.Forms.Cursors.Default;
             this.m_ButtonLinkUnlink.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
@@ -607,8 +607,8 @@ namespace SolveLia
         #endregion
 
         private System.Windows.Forms.Panel m_PanelHeader;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxExchange;
-        private FennoRel.CLorvaDexLabel m_LabelExchange;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxExchange;
+        private FennoRel.CTickerPlantLabel m_LabelExchange;
         private System.Windows.Forms.Panel m_PanelGridView;
         private System.Windows.Forms.ContextMenuStrip m_ContextMenuStrip;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemPrintPreview;
@@ -648,12 +648,12 @@ namespace SolveLia
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemManageObject;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCopyObject;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCutObject;
-        private FennoRel.CLorvaDexButton m_ButtonLinkUnlink;
+        private FennoRel.CTickerPlantButton m_ButtonLinkUnlink;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemLinkUnlink;
         private System.Windows.Forms.ToolTip m_ToolTip;
-        private FennoRel.CLorvaDexButton m_BtnStart;
-        private FennoRel.CLorvaDexButton m_BtnStop;
-        private FennoRel.CLorvaDexButton m_BtnConfig;
+        private FennoRel.CTickerPlantButton m_BtnStart;
+        private FennoRel.CTickerPlantButton m_BtnStop;
+        private FennoRel.CTickerPlantButton m_BtnConfig;
         private System.Windows.Forms.CheckBox m_chkSetForeColor;
     }
 }

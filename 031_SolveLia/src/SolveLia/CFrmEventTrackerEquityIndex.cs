@@ -8,17 +8,17 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Text;
 
-using LorvaDex_BSE;
-using LorvaDex_NSE;
-using LorvaDex_Global;
-using LorvaDex_Common;
+using TickerPlant_BSE;
+using TickerPlant_NSE;
+using TickerPlant_Global;
+using TickerPlant_Common;
 using FennoRel;
 using System.Xml.Serialization;
-using LorvaDex_MCX_SE;
+using TickerPlant_MCX_SE;
 
 #endregion
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// This form is used to display Event Tracker for Market Eye Equity Index.
@@ -573,7 +573,7 @@ namespace SolveLia
                 // NSE equity.
                 if (1 == CUIFunctions.IsUserPrivilegesAllowed(4, 1))
                 {
-                    l_strExchangeName = LorvaDex_Common.CCommonFunctions.GetStringForSegment(4);
+                    l_strExchangeName = TickerPlant_Common.CCommonFunctions.GetStringForSegment(4);
 
                     if (CCommonFunctions.IsDelayExists(4, 1) == 0)
                         m_TPComboBoxExchange.Items.Add(l_strExchangeName);
@@ -586,7 +586,7 @@ namespace SolveLia
                 // BSE equity.
                 if (1 == CUIFunctions.IsUserPrivilegesAllowed(3, 1))
                 {
-                    l_strExchangeName = LorvaDex_Common.CCommonFunctions.GetStringForSegment(3);
+                    l_strExchangeName = TickerPlant_Common.CCommonFunctions.GetStringForSegment(3);
 
                     if (CCommonFunctions.IsDelayExists(3, 1) == 0)
                         m_TPComboBoxExchange.Items.Add(l_strExchangeName);
@@ -1194,9 +1194,9 @@ namespace SolveLia
                 // RequestData are handled. Everything else returns 0 untouched.
                 if (m_objHashTable.ContainsKey(l_strHashKeyCode))
                 {
-                        CLorvaDexEventTrackerEquityIndex l_objLorvaDexEventTrackerEquityIndex =
-                            new CLorvaDexEventTrackerEquityIndex();
-                        l_objLorvaDexEventTrackerEquityIndex = (CLorvaDexEventTrackerEquityIndex)f_objGeneralMessage;
+                        CTickerPlantEventTrackerEquityIndex l_objLorvaDexEventTrackerEquityIndex =
+                            new CTickerPlantEventTrackerEquityIndex();
+                        l_objLorvaDexEventTrackerEquityIndex = (CTickerPlantEventTrackerEquityIndex)f_objGeneralMessage;
                         l_nSegmentID = Convert.ToInt32(l_objLorvaDexEventTrackerEquityIndex.m_objLorvaDexMsgHeader.m_nSegmentId);
 
                         switch (l_nSegmentID)
@@ -1217,7 +1217,7 @@ namespace SolveLia
                                     // The key is built from the currently selected segment,
                                     // m_nSegmentID, not from the message header. The switch has
                                     // already matched the two for the grid rows that follow.
-                                    if (LorvaDex_BSE.CBSEEQIndicesInfo.CreateKey(m_nSegmentID, l_nInstrumentType, l_nFTCode, ref l_strKeyCode) == -1)
+                                    if (TickerPlant_BSE.CBSEEQIndicesInfo.CreateKey(m_nSegmentID, l_nInstrumentType, l_nFTCode, ref l_strKeyCode) == -1)
                                     {
                                         return -1;
                                     }
@@ -1257,7 +1257,7 @@ namespace SolveLia
                                     l_nInstrumentType = l_objLorvaDexEventTrackerEquityIndex.m_objLorvaDexMsgHeader.m_nInstrumentType;
                                     l_nFTCode = l_objLorvaDexEventTrackerEquityIndex.m_nFTCode;
 
-                                    if (LorvaDex_NSE.CNSEEQIndexInfo.CreateKey(m_nSegmentID, l_nInstrumentType, l_nFTCode, ref l_strKeyCode) == -1)
+                                    if (TickerPlant_NSE.CNSEEQIndexInfo.CreateKey(m_nSegmentID, l_nInstrumentType, l_nFTCode, ref l_strKeyCode) == -1)
                                     {
                                         return -1;
                                     }
@@ -1293,7 +1293,7 @@ namespace SolveLia
                                     l_nInstrumentType = l_objLorvaDexEventTrackerEquityIndex.m_objLorvaDexMsgHeader.m_nInstrumentType;
                                     l_nFTCode = l_objLorvaDexEventTrackerEquityIndex.m_nFTCode;
 
-                                    if (LorvaDex_MCX_SE.CMCXSXIndexInfo.CreateKey(m_nSegmentID, l_nInstrumentType, l_nFTCode, ref l_strKeyCode)== -1)
+                                    if (TickerPlant_MCX_SE.CMCXSXIndexInfo.CreateKey(m_nSegmentID, l_nInstrumentType, l_nFTCode, ref l_strKeyCode)== -1)
                                     {
                                         return -1;
                                     }
@@ -3341,7 +3341,7 @@ namespace SolveLia
         /// This method is to do the custom tick coloring.
         /// </summary>
         /// <param name="f_objLorvaDexEventTrackerEquityIndex">CLorvaDexEventTrackerEquityIndex.</param>
-        private void ColorText(CLorvaDexEventTrackerEquityIndex f_objLorvaDexEventTrackerEquityIndex)
+        private void ColorText(CTickerPlantEventTrackerEquityIndex f_objLorvaDexEventTrackerEquityIndex)
         {
             // Only row 0 is coloured, which assumes the row just inserted by ProcessMessage is
             // still at the top. Codes 19, 21, 23, 44 and 48 use the up colour. Codes 20, 22, 24,

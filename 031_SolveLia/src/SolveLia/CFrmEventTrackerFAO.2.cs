@@ -2,11 +2,11 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Text;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
 using System.Collections;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmEventTrackerFAO : frmUIBase
     {

@@ -5,13 +5,13 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
-using LorvaDex_Global;
+using TickerPlant_Global;
 using System.Collections;
 using Excel = Microsoft.Office.Interop.Excel;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmEventTrackerFAO : frmUIBase
     {
@@ -116,7 +116,7 @@ namespace SolveLia
 
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Panel m_PanelHeader;
-        private FennoRel.CLorvaDexLabel m_LabelExchange;
+        private FennoRel.CTickerPlantLabel m_LabelExchange;
         private System.Windows.Forms.Panel m_PanelGridView;
         private System.Windows.Forms.ContextMenuStrip m_ContextMenuStrip;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemPrintPreview;
@@ -158,15 +158,15 @@ namespace SolveLia
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemManageObject;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCopyObject;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCutObject;
-        private FennoRel.CLorvaDexButton m_ButtonLinkUnlink;
+        private FennoRel.CTickerPlantButton m_ButtonLinkUnlink;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemLinkUnlink;
-        private FennoRel.CLorvaDexCheckComboBoxMVT m_TPComboBoxExchange;
+        private FennoRel.CTickerPlantCheckComboBoxMVT m_TPComboBoxExchange;
         private System.Windows.Forms.Button m_BtnApply;
-        private FennoRel.CLorvaDexCheckComboBoxMVT m_TPComboBoxFilter;
+        private FennoRel.CTickerPlantCheckComboBoxMVT m_TPComboBoxFilter;
         private System.Windows.Forms.ToolTip m_ToolTip;
-        private FennoRel.CLorvaDexButton m_BtnStop;
-        private FennoRel.CLorvaDexButton m_BtnStart;
-        private FennoRel.CLorvaDexButton m_BtnConfig;
+        private FennoRel.CTickerPlantButton m_BtnStop;
+        private FennoRel.CTickerPlantButton m_BtnStart;
+        private FennoRel.CTickerPlantButton m_BtnConfig;
         private System.Windows.Forms.CheckBox m_chkSetForeColor;
 
         public static string GetEventTrackerFAOString()
@@ -197,7 +197,7 @@ namespace SolveLia
             {
                 // Failures are logged and not rethrown, so the form can still open with partial
                 // setup.
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmEventTrackerFAO", "CFrmEventTrackerFAO()", ex.Message, (short)(LOG_TYPE.ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmEventTrackerFAO", "CFrmEventTrackerFAO()", ex.Message, (short)(LOG_TYPE.ERROR));
             }
         }
 
@@ -232,14 +232,14 @@ namespace SolveLia
                 // Unlink image.
                 if (IsLinkEventTrackerFAO == true)
                 {
-                    this.m_ButtonLinkUnlink.BackgroundImage = SolveLia.Properties.Resources.Unlink;
+                    this.m_ButtonLinkUnlink.BackgroundImage = TickerPlant_UI.Properties.Resources.Unlink;
                     this.m_ButtonLinkUnlink.BackgroundImageLayout = ImageLayout.Stretch;
                     m_objToolTip.SetToolTip(m_ButtonLinkUnlink, "Unlink");
                     AttachLinkEvent(this);
                 }
                 else
                 {
-                    this.m_ButtonLinkUnlink.BackgroundImage = SolveLia.Properties.Resources.Link;
+                    this.m_ButtonLinkUnlink.BackgroundImage = TickerPlant_UI.Properties.Resources.Link;
                     this.m_ButtonLinkUnlink.BackgroundImageLayout = ImageLayout.Stretch;
                     m_objToolTip.SetToolTip(m_ButtonLinkUnlink, "Link");
                 }
@@ -338,7 +338,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmEventTrackerFAO", "CFrmEventTrackerFAO_Load()", ex.Message, (short)(LOG_TYPE.ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmEventTrackerFAO", "CFrmEventTrackerFAO_Load()", ex.Message, (short)(LOG_TYPE.ERROR));
             }
         }
 
@@ -460,7 +460,7 @@ namespace SolveLia
                 // which case the tick loop below finds nothing to tick.
                 if (1 == CUIFunctions.IsUserPrivilegesAllowed((byte)EXCHANGE_SEGMENT_ID.FAO, 2))
                 {
-                    l_strExchangeName = LorvaDex_Common.CCommonFunctions.GetStringForSegment((byte)EXCHANGE_SEGMENT_ID.FAO);
+                    l_strExchangeName = TickerPlant_Common.CCommonFunctions.GetStringForSegment((byte)EXCHANGE_SEGMENT_ID.FAO);
 
                     if (0 == CCommonFunctions.IsDelayExists((byte)EXCHANGE_SEGMENT_ID.FAO, 2))
                     {
@@ -476,7 +476,7 @@ namespace SolveLia
                 }
                 if (1 == CUIFunctions.IsUserPrivilegesAllowed((byte)EXCHANGE_SEGMENT_ID.NSEFO, 1))
                 {
-                    l_strExchangeName = LorvaDex_Common.CCommonFunctions.GetStringForSegment((byte)EXCHANGE_SEGMENT_ID.NSEFO);
+                    l_strExchangeName = TickerPlant_Common.CCommonFunctions.GetStringForSegment((byte)EXCHANGE_SEGMENT_ID.NSEFO);
 
                     if (0 == CCommonFunctions.IsDelayExists((byte)EXCHANGE_SEGMENT_ID.NSEFO, 1))
                     {
@@ -492,7 +492,7 @@ namespace SolveLia
                 }
                 if (1 == CUIFunctions.IsUserPrivilegesAllowed((byte)EXCHANGE_SEGMENT_ID.MCX_FO, 1))
                 {
-                    l_strExchangeName = LorvaDex_Common.CCommonFunctions.GetStringForSegment((byte)EXCHANGE_SEGMENT_ID.MCX_FO);
+                    l_strExchangeName = TickerPlant_Common.CCommonFunctions.GetStringForSegment((byte)EXCHANGE_SEGMENT_ID.MCX_FO);
 
                     if (0 == CCommonFunctions.IsDelayExists((byte)EXCHANGE_SEGMENT_ID.MCX_FO, 1))
                     {
@@ -508,7 +508,7 @@ namespace SolveLia
                 }
                 if (1 == CUIFunctions.IsUserPrivilegesAllowed((byte)EXCHANGE_SEGMENT_ID.MCXSX, 1))
                 {
-                    l_strExchangeName = LorvaDex_Common.CCommonFunctions.GetStringForSegment((byte)EXCHANGE_SEGMENT_ID.MCXSX);
+                    l_strExchangeName = TickerPlant_Common.CCommonFunctions.GetStringForSegment((byte)EXCHANGE_SEGMENT_ID.MCXSX);
 
                     if (0 == CCommonFunctions.IsDelayExists((byte)EXCHANGE_SEGMENT_ID.MCXSX, 1))
                     {
@@ -527,7 +527,7 @@ namespace SolveLia
                 // entries. Both entries set the same preferred id.
                 if (1 == CUIFunctions.IsUserPrivilegesAllowed((byte)EXCHANGE_SEGMENT_ID.MCXSX, 4))
                 {
-                    l_strExchangeName = LorvaDex_Common.CCommonFunctions.GetStringForSegment((byte)EXCHANGE_SEGMENT_ID.MCXSX);
+                    l_strExchangeName = TickerPlant_Common.CCommonFunctions.GetStringForSegment((byte)EXCHANGE_SEGMENT_ID.MCXSX);
                     if (0 == CCommonFunctions.IsDelayExists((byte)EXCHANGE_SEGMENT_ID.MCXSX, 4))
                     {
                         CTPCheckComboBoxItemMVT l_objCTPCheckComboBoxItem = new CTPCheckComboBoxItemMVT(l_strExchangeName, m_TPComboBoxExchange.Items.Count);
@@ -544,7 +544,7 @@ namespace SolveLia
                 
                 if (1 == CUIFunctions.IsUserPrivilegesAllowed((byte)EXCHANGE_SEGMENT_ID.NCDEX, 1))
                 {
-                    l_strExchangeName = LorvaDex_Common.CCommonFunctions.GetStringForSegment((byte)EXCHANGE_SEGMENT_ID.NCDEX);
+                    l_strExchangeName = TickerPlant_Common.CCommonFunctions.GetStringForSegment((byte)EXCHANGE_SEGMENT_ID.NCDEX);
 
                     if (0 == CCommonFunctions.IsDelayExists((byte)EXCHANGE_SEGMENT_ID.NCDEX, 1))
                     {
@@ -655,7 +655,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmEventTrackerFAO", "FillExchangeComboBox()", ex.Message, (short)(LOG_TYPE.ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmEventTrackerFAO", "FillExchangeComboBox()", ex.Message, (short)(LOG_TYPE.ERROR));
                 // -1 signals that filling failed part way. Items already added stay in the combo
                 // box.
                 return -1;

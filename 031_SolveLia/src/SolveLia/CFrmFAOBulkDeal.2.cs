@@ -1,4 +1,4 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
 	using System;
 	using System.Collections;
@@ -6,7 +6,7 @@ namespace SolveLia
 	using System.Drawing;
 	using System.Drawing.Printing;
 	using System.Windows.Forms;
-	using LorvaDex_Common;
+	using TickerPlant_Common;
 	using FennoRel;
 
 

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 using Microsoft.Office.Interop.Excel;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmFAOBulkDeal : frmUIBaseAsync
     { 
@@ -709,7 +709,7 @@ namespace SolveLia
             {
                 // Failures are written to the error log, not shown to the user, so showing the
                 // form never raises a dialog from this handler.
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmFAOBulkDeal", " CFrmFAOBulkDeal_VisibleChanged()", err.Message, 1);
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmFAOBulkDeal", " CFrmFAOBulkDeal_VisibleChanged()", err.Message, 1);
             }
         }
 

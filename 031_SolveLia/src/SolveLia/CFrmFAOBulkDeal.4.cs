@@ -1,12 +1,12 @@
 using System.Windows.Forms;
 using LorvaDex_UtilityClass;
 using FennoRel;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
 using NamedPipes;
-using LorvaDex_BSE;
+using TickerPlant_BSE;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
 public partial class CFrmFAOBulkDeal : frmUIBaseAsync
 {

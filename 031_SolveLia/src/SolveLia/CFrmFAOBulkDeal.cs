@@ -9,14 +9,14 @@ using System.Text;
 using TPStreamingPlugInUIMF.ServiceReference;
 using TPStreamingPlugInUIMF.ActiveReportsUI;
 
-using SolveLia.UICommon;
-using LorvaDex_Common;
+using TickerPlant_UI.UICommon;
+using TickerPlant_Common;
 using EventHandlerService;
 using FennoRel;
 using TorveZo;
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmFAOBulkDeal : frmUIBaseAsync
     {
@@ -40,7 +40,7 @@ namespace SolveLia
                 // combo entries distinguished by the " CDS" and " F&O" suffixes.
                 if (CUIFunctions.IsUserPrivilegesAllowed(4, 2) == 1)
                 {
-                    strExchange = LorvaDex_Common.CCommonFunctions.GetStringForSegment(4);
+                    strExchange = TickerPlant_Common.CCommonFunctions.GetStringForSegment(4);
                     // The item's Value is its index in the combo at creation time. SetItemChecked
                     // later uses that Value as the index, so items must be added in the same order
                     // they are created.
@@ -53,67 +53,67 @@ namespace SolveLia
                     if (strExchange.CompareTo(m_strPreferredExchange) == 0)
                         nPreferredExcg = 4;
 
-                    if (LorvaDex_Common.CCommonFunctions.IsDelayExists(4, 2) == 0)
+                    if (TickerPlant_Common.CCommonFunctions.IsDelayExists(4, 2) == 0)
                         m_TPComboBoxExchange.Items.Add(item);
                 }
                 if (CUIFunctions.IsUserPrivilegesAllowed(2, 1) == 1)
                 {
-                    strExchange = LorvaDex_Common.CCommonFunctions.GetStringForSegment(2);
+                    strExchange = TickerPlant_Common.CCommonFunctions.GetStringForSegment(2);
                     item = new CTPCheckComboBoxItemMVT(strExchange, m_TPComboBoxExchange.Items.Count);
                     item.Tag = strExchange;
 
                     if (strExchange.CompareTo(m_strPreferredExchange) == 0)
                         nPreferredExcg = 2;
 
-                    if (LorvaDex_Common.CCommonFunctions.IsDelayExists(2, 1) == 0)
+                    if (TickerPlant_Common.CCommonFunctions.IsDelayExists(2, 1) == 0)
                         m_TPComboBoxExchange.Items.Add(item);
                 }
                 if (CUIFunctions.IsUserPrivilegesAllowed(9, 1) == 1)
                 {
-                    strExchange = LorvaDex_Common.CCommonFunctions.GetStringForSegment(9);
+                    strExchange = TickerPlant_Common.CCommonFunctions.GetStringForSegment(9);
                     item = new CTPCheckComboBoxItemMVT(strExchange, m_TPComboBoxExchange.Items.Count);
                     item.Tag = strExchange;
 
                     if (strExchange.CompareTo(m_strPreferredExchange) == 0)
                         nPreferredExcg = 9;
 
-                    if (LorvaDex_Common.CCommonFunctions.IsDelayExists(9, 1) == 0)
+                    if (TickerPlant_Common.CCommonFunctions.IsDelayExists(9, 1) == 0)
                         m_TPComboBoxExchange.Items.Add(item);
                 }
                 if (CUIFunctions.IsUserPrivilegesAllowed(34, 1) == 1)
                 {
-                    strExchange = LorvaDex_Common.CCommonFunctions.GetStringForSegment(34);
+                    strExchange = TickerPlant_Common.CCommonFunctions.GetStringForSegment(34);
                     item = new CTPCheckComboBoxItemMVT(strExchange + " CDS", m_TPComboBoxExchange.Items.Count);
                     item.Tag = strExchange + " CDS";
 
                     if (strExchange.CompareTo(m_strPreferredExchange) == 0)
                         nPreferredExcg = 34;
 
-                    if (LorvaDex_Common.CCommonFunctions.IsDelayExists(34, 1) == 0)
+                    if (TickerPlant_Common.CCommonFunctions.IsDelayExists(34, 1) == 0)
                         m_TPComboBoxExchange.Items.Add(item);
                 }
                 if (CUIFunctions.IsUserPrivilegesAllowed(34, 4) == 1)
                 {
-                    strExchange = LorvaDex_Common.CCommonFunctions.GetStringForSegment(34);
+                    strExchange = TickerPlant_Common.CCommonFunctions.GetStringForSegment(34);
                     item = new CTPCheckComboBoxItemMVT(strExchange + " F&O", m_TPComboBoxExchange.Items.Count);
                     item.Tag = strExchange + " F&O";
 
                     if (strExchange.CompareTo(m_strPreferredExchange) == 0)
                         nPreferredExcg = 34;
 
-                    if (LorvaDex_Common.CCommonFunctions.IsDelayExists(34, 4) == 0)
+                    if (TickerPlant_Common.CCommonFunctions.IsDelayExists(34, 4) == 0)
                         m_TPComboBoxExchange.Items.Add(item);
                 }
                 if (CUIFunctions.IsUserPrivilegesAllowed(35, 1) == 1)
                 {
-                    strExchange = LorvaDex_Common.CCommonFunctions.GetStringForSegment(35);
+                    strExchange = TickerPlant_Common.CCommonFunctions.GetStringForSegment(35);
                     item = new CTPCheckComboBoxItemMVT(strExchange, m_TPComboBoxExchange.Items.Count);
                     item.Tag = strExchange;
 
                     if (strExchange.CompareTo(m_strPreferredExchange) == 0)
                         nPreferredExcg = 35;
 
-                    if (LorvaDex_Common.CCommonFunctions.IsDelayExists(35, 1) == 0)
+                    if (TickerPlant_Common.CCommonFunctions.IsDelayExists(35, 1) == 0)
                         m_TPComboBoxExchange.Items.Add(item);
                 }
 
@@ -427,7 +427,7 @@ namespace SolveLia
                                      "|1003=" + 25 +
                                      "|1040=" + 2 +
                                      "|1194=" + Convert.ToString(m_nTabIndex) +
-                                     "|1221=" + LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET +
+                                     "|1221=" + TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET +
                                      "|1124=" + m_nFlag +
                                      "|";
 
@@ -647,7 +647,7 @@ namespace SolveLia
                                     // When CreateKey returns -1, the method returns at once. The
                                     // remaining rows get no key, and the current row keeps its
                                     // non-zero values.
-                                    if (-1 == LorvaDex_NSE.CNSEFAOTouchlineDetail.CreateKey(nSegmentType, nInstrumentType, nNFTCode, Encoding.ASCII.GetBytes(strTPILName), nExpiryDate, nStrikePrice, Encoding.ASCII.GetBytes(strOptionType), ref strKey))
+                                    if (-1 == TickerPlant_NSE.CNSEFAOTouchlineDetail.CreateKey(nSegmentType, nInstrumentType, nNFTCode, Encoding.ASCII.GetBytes(strTPILName), nExpiryDate, nStrikePrice, Encoding.ASCII.GetBytes(strOptionType), ref strKey))
                                     {
                                         return;
                                     }
@@ -667,7 +667,7 @@ namespace SolveLia
                                         nInstrumentType = 1;
                                     }
 
-                                    if (-1 == LorvaDex_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(nSegmentType, nInstrumentType, nNFTCode, Encoding.ASCII.GetBytes(strTPILName), nExpiryDate, nStrikePrice, Encoding.ASCII.GetBytes(strOptionType), Convert.ToByte(cOptionType), Encoding.ASCII.GetBytes(strSymbolForChart), ref strKey))
+                                    if (-1 == TickerPlant_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(nSegmentType, nInstrumentType, nNFTCode, Encoding.ASCII.GetBytes(strTPILName), nExpiryDate, nStrikePrice, Encoding.ASCII.GetBytes(strOptionType), Convert.ToByte(cOptionType), Encoding.ASCII.GetBytes(strSymbolForChart), ref strKey))
                                     {
                                         return;
                                     }
@@ -687,7 +687,7 @@ namespace SolveLia
                                         nInstrumentType = 1;
                                     }
 
-                                    if (-1 == LorvaDex_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(nSegmentType, nInstrumentType, nNFTCode, nUnderlyingCode, Encoding.ASCII.GetBytes(strOptionType), nExpiryDate, nStrikePrice, ref strKey))
+                                    if (-1 == TickerPlant_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(nSegmentType, nInstrumentType, nNFTCode, nUnderlyingCode, Encoding.ASCII.GetBytes(strOptionType), nExpiryDate, nStrikePrice, ref strKey))
                                     {
                                         return;
                                     }
@@ -710,7 +710,7 @@ namespace SolveLia
                                         nInstrumentType = 1;
                                     }
 
-                                    if (-1 == LorvaDex_NCX.CNCXFAOTouchlineDetail.CreateKey(nSegmentType, nInstrumentType, nNFTCode, Encoding.ASCII.GetBytes(strTPILName), nExpiryDate, nStrikePrice, Encoding.ASCII.GetBytes(strOptionType), ref strKey))
+                                    if (-1 == TickerPlant_NCX.CNCXFAOTouchlineDetail.CreateKey(nSegmentType, nInstrumentType, nNFTCode, Encoding.ASCII.GetBytes(strTPILName), nExpiryDate, nStrikePrice, Encoding.ASCII.GetBytes(strOptionType), ref strKey))
                                     {
                                         return;
                                     }
@@ -733,7 +733,7 @@ namespace SolveLia
                                         nInstrumentType = 1;
                                     }
 
-                                    if (-1 == LorvaDex_MCX.CMCXFAOTouchlineDetail.CreateKey(nSegmentType, nInstrumentType, nNFTCode, nUnderlyingCode, nExpiryDate, nStrikePrice, Encoding.ASCII.GetBytes(strOptionType), ref strKey))
+                                    if (-1 == TickerPlant_MCX.CMCXFAOTouchlineDetail.CreateKey(nSegmentType, nInstrumentType, nNFTCode, nUnderlyingCode, nExpiryDate, nStrikePrice, Encoding.ASCII.GetBytes(strOptionType), ref strKey))
                                     {
                                         return;
                                     }
@@ -841,14 +841,14 @@ namespace SolveLia
 
                 if (IsLinkFAOBulkDeal)
                 {
-                    m_ButtonLinkUnlink.BackgroundImage = global::SolveLia.Properties.Resources.Unlink;
+                    m_ButtonLinkUnlink.BackgroundImage = global::TickerPlant_UI.Properties.Resources.Unlink;
                     m_ButtonLinkUnlink.BackgroundImageLayout = ImageLayout.Stretch;
                     m_objToolTip.SetToolTip(m_ButtonLinkUnlink, "Unlink");
                     AttachLinkEvent(this);
                 }
                 else
                 {
-                    m_ButtonLinkUnlink.BackgroundImage = global::SolveLia.Properties.Resources.Link;
+                    m_ButtonLinkUnlink.BackgroundImage = global::TickerPlant_UI.Properties.Resources.Link;
                     m_ButtonLinkUnlink.BackgroundImageLayout = ImageLayout.Stretch;
                     m_objToolTip.SetToolTip(m_ButtonLinkUnlink, "Link");
                 }

@@ -5,14 +5,14 @@ using System.Windows.Forms;
 using System.Data;
 using System.Text;
 
-using LorvaDex_Global;
+using TickerPlant_Global;
 using FennoRel;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 using System.Collections;
 using System.Drawing;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// This is class to show the CFrmFEDAIReport

@@ -2,16 +2,16 @@ using System;
 using System.Text;
 using FennoRel;
 using LorvaDex_DataTypes;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using System.Data;
 using Excel = Microsoft.Office.Interop.Excel;
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
-    public partial class CFrmFEDAIReport : SolveLia.frmUIBaseAsync
+    public partial class CFrmFEDAIReport : TickerPlant_UI.frmUIBaseAsync
     {
         /// <summary>
         /// Fills a default column layout for one report grid, chosen by f_strGridName. The column

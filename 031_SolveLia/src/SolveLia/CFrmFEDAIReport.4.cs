@@ -4,8 +4,8 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 
 using FennoRel;
-using LorvaDex_Common;
-namespace SolveLia
+using TickerPlant_Common;
+namespace TickerPlant_UI
 {
     public partial class CFrmFEDAIReport : frmUIBaseAsync
     {

@@ -1,4 +1,4 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmFEDAIReport : frmUIBaseAsync
     {
@@ -14,7 +14,7 @@ namespace SolveLia
         private System.Windows.Forms.Panel m_PanelHeader;
         private System.Windows.Forms.Button m_btnZoomOut;
         private System.Windows.Forms.Button m_btnZoomIn;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxExchange;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxExchange;
         private System.Windows.Forms.Label m_LabelExchange;
         private System.Windows.Forms.ContextMenuStrip m_ContextMenuStrip;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemPrintPreview;
@@ -28,7 +28,7 @@ namespace SolveLia
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemScrollBarHorizontal;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemScrollBarVertical;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemScrollBarBoth;
-        private FennoRel.CLorvaDexButton m_TPBtnSelectDate;
+        private FennoRel.CTickerPlantButton m_TPBtnSelectDate;
         private FennoRel.CLorvaDexTextBoxCaps m_TPTextBoxSelectedDate;
         private System.Windows.Forms.Label m_LabelSelectDate;
         private System.Windows.Forms.Panel m_PanelGridViews;
@@ -78,8 +78,8 @@ namespace SolveLia
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemManageObject;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCopyObject;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCutObject;
-        private FennoRel.CLorvaDexDateTimePicker m_DTPSelectDate;
-        private FennoRel.CLorvaDexButton m_BtnApply;
+        private FennoRel.CTickerPlantDateTimePicker m_DTPSelectDate;
+        private FennoRel.CTickerPlantButton m_BtnApply;
 
         private bool m_bIsAfterProcess;
         private tagInfoFeedRequestStructure m_stRequestStructure;

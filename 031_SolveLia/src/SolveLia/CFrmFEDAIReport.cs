@@ -6,12 +6,12 @@ using System.Drawing;
 using System.Threading;
 
 
-using LorvaDex_Global.UI;
-using LorvaDex_Common;
+using TickerPlant_Global.UI;
+using TickerPlant_Common;
 using FennoRel;
 
 
-namespace SolveLia 
+namespace TickerPlant_UI 
 {
     public partial class CFrmFEDAIReport : frmUIBaseAsync
     {

@@ -5,9 +5,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections;
 using System.Text;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmFOREXFAOMarketStatistic : frmUIBaseAsync
     {
@@ -751,7 +751,7 @@ namespace SolveLia
                 }
 
                 // If CreateKey returns -1, the method returns and leaves the Key cell unchanged.
-                if (-1 == LorvaDex_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(l_nExchange, l_ninstNameCode, l_nFTCode, l_nIdentifierOfUnderline, Encoding.ASCII.GetBytes(l_strOptionType), l_nExpiryDate, l_nStrikePrice, out l_strBroadcatString))
+                if (-1 == TickerPlant_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(l_nExchange, l_ninstNameCode, l_nFTCode, l_nIdentifierOfUnderline, Encoding.ASCII.GetBytes(l_strOptionType), l_nExpiryDate, l_nStrikePrice, out l_strBroadcatString))
                 {
                     return;
                 }
@@ -780,7 +780,7 @@ namespace SolveLia
                     l_nExpiryDate = (int)l_Span.TotalSeconds;
                 }
 
-                if (-1 == LorvaDex_NCX.CNCXFAOTouchlineDetail.CreateKey(l_nExchange, l_ninstNameCode, l_nFTCode, Encoding.ASCII.GetBytes(l_strInstrumentName), l_nExpiryDate, l_nStrikePrice, Encoding.ASCII.GetBytes(l_strOptionType), out l_strBroadcatString))
+                if (-1 == TickerPlant_NCX.CNCXFAOTouchlineDetail.CreateKey(l_nExchange, l_ninstNameCode, l_nFTCode, Encoding.ASCII.GetBytes(l_strInstrumentName), l_nExpiryDate, l_nStrikePrice, Encoding.ASCII.GetBytes(l_strOptionType), out l_strBroadcatString))
                 {
                     return;
                 }
@@ -1494,7 +1494,7 @@ namespace SolveLia
                                 l_nExpiryDate = 0;
                             }
 
-                            if (-1 == LorvaDex_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(l_nExchange, l_ninstNameCode, l_nFTCode, l_nIdentifierOfUnderline, Encoding.ASCII.GetBytes(l_strOptionType), l_nExpiryDate, l_nStrikePrice, out l_strBroadcatString))
+                            if (-1 == TickerPlant_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(l_nExchange, l_ninstNameCode, l_nFTCode, l_nIdentifierOfUnderline, Encoding.ASCII.GetBytes(l_strOptionType), l_nExpiryDate, l_nStrikePrice, out l_strBroadcatString))
                             {
                                 // If any row fails CreateKey, the whole method ends there. Later
                                 // rows keep empty keys, and the symbol and expiry lists stay
@@ -1534,7 +1534,7 @@ namespace SolveLia
                                 l_nExpiryDate = (int)l_Span.TotalSeconds;
                             }
 
-                            if (-1 == LorvaDex_NCX.CNCXFAOTouchlineDetail.CreateKey(l_nExchange, l_ninstNameCode, l_nFTCode, Encoding.ASCII.GetBytes(l_strInstrumentName), l_nExpiryDate, l_nStrikePrice, Encoding.ASCII.GetBytes(l_strOptionType), out l_strBroadcatString))
+                            if (-1 == TickerPlant_NCX.CNCXFAOTouchlineDetail.CreateKey(l_nExchange, l_ninstNameCode, l_nFTCode, Encoding.ASCII.GetBytes(l_strInstrumentName), l_nExpiryDate, l_nStrikePrice, Encoding.ASCII.GetBytes(l_strOptionType), out l_strBroadcatString))
                             {
                                 return;
                             }

@@ -1,4 +1,4 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     partial class CFrmFOREXFAOMarketStatistic
     {
@@ -36,17 +36,17 @@ namespace SolveLia
             this.m_PanelHeader = new System.Windows.Forms.Panel();
             this.m_btnApply = new System.Windows.Forms.Button();
             this.m_LableInstrumentName = new System.Windows.Forms.Label();
-            this.m_TPInstrumentNameComboBox = new FennoRel.CLorvaDexComboBox();
+            this.m_TPInstrumentNameComboBox = new FennoRel.CTickerPlantComboBox();
             this.m_LabelOptionType = new System.Windows.Forms.Label();
-            this.m_TPOptionComboBox = new FennoRel.CLorvaDexComboBox();
+            this.m_TPOptionComboBox = new FennoRel.CTickerPlantComboBox();
             this.m_LabelExpiry = new System.Windows.Forms.Label();
-            this.m_TPComboBoxExpiry = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxExpiry = new FennoRel.CTickerPlantComboBox();
             this.m_LabelSymbol = new System.Windows.Forms.Label();
-            this.m_TPComboBoxSymbol = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxSymbol = new FennoRel.CTickerPlantComboBox();
             this.m_btnZoomOut = new System.Windows.Forms.Button();
             this.m_btnZoomIn = new System.Windows.Forms.Button();
             this.m_LabelExchange = new System.Windows.Forms.Label();
-            this.m_TPComboBoxExchange = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxExchange = new FennoRel.CTickerPlantComboBox();
             this.m_ContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.m_ToolStripMenuItemPrint = new System.Windows.Forms.ToolStripMenuItem();
             this.m_ToolStripMenuItemPrintPreview = new System.Windows.Forms.ToolStripMenuItem();
@@ -611,7 +611,7 @@ namespace SolveLia
         #endregion
         private System.Windows.Forms.Panel m_PanelHeader;
         private System.Windows.Forms.Label m_LabelExchange;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxExchange;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxExchange;
         private System.Windows.Forms.ContextMenuStrip m_ContextMenuStrip;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemPrintPreview;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemPrint;
@@ -637,9 +637,9 @@ namespace SolveLia
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemTimeSales;
 
         private System.Windows.Forms.Label m_LabelExpiry;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxExpiry;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxExpiry;
         private System.Windows.Forms.Label m_LabelSymbol;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxSymbol;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxSymbol;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemShowHide;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemHeader;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemTitle;
@@ -654,9 +654,9 @@ namespace SolveLia
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCopyObject;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCutObject;
         private System.Windows.Forms.Label m_LableInstrumentName;
-        private FennoRel.CLorvaDexComboBox m_TPInstrumentNameComboBox;
+        private FennoRel.CTickerPlantComboBox m_TPInstrumentNameComboBox;
         private System.Windows.Forms.Label m_LabelOptionType;
-        private FennoRel.CLorvaDexComboBox m_TPOptionComboBox;
+        private FennoRel.CTickerPlantComboBox m_TPOptionComboBox;
         private System.Windows.Forms.Button m_btnApply;
     }
 }

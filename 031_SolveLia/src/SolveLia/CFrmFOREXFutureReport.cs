@@ -8,34 +8,34 @@ using System.Text;
 using System.Threading;
 using System.Resources;
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
-using LorvaDex_BSE;
-using LorvaDex_NSE;
-using LorvaDex_MCX_SE;
-using LorvaDex_NCX;
-using LorvaDex_BSECOM;
-using LorvaDex_NSECOM;
-using LorvaDex_GlobalIndices;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_LME;
-using LorvaDex_PreciousMetal;
-using LorvaDex_CBOT;
-using LorvaDex_COMEX;
-using LorvaDex_CME;
-using LorvaDex_NYMEX;
-using LorvaDex_Insurance;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_NMCE;
-using LorvaDex_ACE;
-using LorvaDex_ICE;
-using LorvaDex_SGX;
-using LorvaDex_ICEX;
-using LorvaDex_USE;
-using LorvaDex_CSE;
+using TickerPlant_BSE;
+using TickerPlant_NSE;
+using TickerPlant_MCX_SE;
+using TickerPlant_NCX;
+using TickerPlant_BSECOM;
+using TickerPlant_NSECOM;
+using TickerPlant_GlobalIndices;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_LME;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_CBOT;
+using TickerPlant_COMEX;
+using TickerPlant_CME;
+using TickerPlant_NYMEX;
+using TickerPlant_Insurance;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_NMCE;
+using TickerPlant_ACE;
+using TickerPlant_ICE;
+using TickerPlant_SGX;
+using TickerPlant_ICEX;
+using TickerPlant_USE;
+using TickerPlant_CSE;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
 	/// <summary>
 	/// Summary description for CFrmForexFutureReport.
@@ -62,7 +62,7 @@ namespace SolveLia
         private DataSet m_objDataSet = new DataSet();
         private short					m_nRequestId;
         private tagInfoFeedRequestStructure		m_stRequestStructure;
-        private CLorvaDexComboBox m_TPComboBoxExchange;
+        private CTickerPlantComboBox m_TPComboBoxExchange;
         private Label                   m_LabelExchange;
         private CUIVisualSettings						m_objUIVisualSettings;
         private ContextMenuStrip m_ContextMenuStrip;
@@ -111,13 +111,13 @@ namespace SolveLia
         private int					m_nMsgType = 1;
         private string				m_strViewType = "CompactChart";
         private Button m_BtnMCXSEApply;
-        private CLorvaDexComboBox m_TPComboBoxCurrencyPair;
+        private CTickerPlantComboBox m_TPComboBoxCurrencyPair;
         private Label                   m_LabelSymbol;
         private Panel m_PanelMCXSE;
         private Label m_LableInstrumentName;
-        private CLorvaDexComboBox m_TPInstrumentNameComboBox;
+        private CTickerPlantComboBox m_TPInstrumentNameComboBox;
         private Label m_LabelOptionType;
-        private CLorvaDexComboBox m_TPOptionComboBox;
+        private CTickerPlantComboBox m_TPOptionComboBox;
 		private int						m_nSegmentID;
 		private ToolStripMenuItem m_ToolStripMenuItemChart;
 		private ToolStripMenuItem		m_ToolStripMenuItemExportToMarketWatch;
@@ -165,16 +165,16 @@ namespace SolveLia
 			this.components = new System.ComponentModel.Container();
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CFrmFOREXFutureReport));
 			this.m_PanelHeader = new System.Windows.Forms.Panel();
-			this.m_TPComboBoxCurrencyPair = new FennoRel.CLorvaDexComboBox();
+			this.m_TPComboBoxCurrencyPair = new FennoRel.CTickerPlantComboBox();
 			this.m_BtnMCXSEApply = new System.Windows.Forms.Button();
 			this.m_LableInstrumentName = new System.Windows.Forms.Label();
-			this.m_TPInstrumentNameComboBox = new FennoRel.CLorvaDexComboBox();
+			this.m_TPInstrumentNameComboBox = new FennoRel.CTickerPlantComboBox();
 			this.m_LabelOptionType = new System.Windows.Forms.Label();
-			this.m_TPOptionComboBox = new FennoRel.CLorvaDexComboBox();
+			this.m_TPOptionComboBox = new FennoRel.CTickerPlantComboBox();
 			this.m_PanelMCXSE = new System.Windows.Forms.Panel();
 			this.m_btnZoomOut = new System.Windows.Forms.Button();
 			this.m_btnZoomIn = new System.Windows.Forms.Button();
-			this.m_TPComboBoxExchange = new FennoRel.CLorvaDexComboBox();
+			this.m_TPComboBoxExchange = new FennoRel.CTickerPlantComboBox();
 			this.m_LabelSymbol = new System.Windows.Forms.Label();
 			this.m_LabelExchange = new System.Windows.Forms.Label();
 			this.m_ContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -1283,7 +1283,7 @@ namespace SolveLia
 
                 if (1 == CUIFunctions.IsUserPrivilegesAllowed((int)ENUM_EXCHANGE.ENUM_MCXE_FAO, (int)ENUM_INSTRUMENT_CATEGORY.ENUM_INSTRUMENT_USER_INTERFACE))
                 {
-                    l_strSegmentName = LorvaDex_Common.CCommonFunctions.GetStringForSegment((int)ENUM_EXCHANGE.ENUM_MCXE_FAO);
+                    l_strSegmentName = TickerPlant_Common.CCommonFunctions.GetStringForSegment((int)ENUM_EXCHANGE.ENUM_MCXE_FAO);
                     m_TPComboBoxExchange.Items.Add(l_strSegmentName);
                     // l_nMCXIndexPosition only marks that the preferred exchange is among the
                     // listed ones. -1 means it is not, and the first entry is used.
@@ -1294,7 +1294,7 @@ namespace SolveLia
                 }
                 if (1 == CUIFunctions.IsUserPrivilegesAllowed((int)ENUM_EXCHANGE.ENUM_NCDEX_FAO, (int)ENUM_INSTRUMENT_CATEGORY.ENUM_INSTRUMENT_USER_INTERFACE))
                 {
-                    l_strSegmentName = LorvaDex_Common.CCommonFunctions.GetStringForSegment((int)ENUM_EXCHANGE.ENUM_NCDEX_FAO);
+                    l_strSegmentName = TickerPlant_Common.CCommonFunctions.GetStringForSegment((int)ENUM_EXCHANGE.ENUM_NCDEX_FAO);
                     m_TPComboBoxExchange.Items.Add(l_strSegmentName);
                     if (l_strSegmentName.CompareTo(m_strPreferredExchange) == 0)
                     {
@@ -1931,7 +1931,7 @@ namespace SolveLia
                 {
                     for (int i = 0; i < m_dgvGridView.Columns.Count; i++)
                     {
-                        l_strSegmentMCXSX = LorvaDex_Common.CCommonFunctions.GetStringForSegment((int)ENUM_EXCHANGE.ENUM_MCXE_FAO);
+                        l_strSegmentMCXSX = TickerPlant_Common.CCommonFunctions.GetStringForSegment((int)ENUM_EXCHANGE.ENUM_MCXE_FAO);
 
                         if (m_TPComboBoxExchange.Items.Count != 0 && m_strExchange == l_strSegmentMCXSX  && m_strInstName != "OPTCUR" && m_nSPContractsCount != 0)
                         {
@@ -2158,7 +2158,7 @@ namespace SolveLia
 											}
 											m_objDataSet.Tables[3].Rows[l_nRowPosition]["Key"] = l_sKeyValue;
 
-                                            l_strSegmentMCXSX = LorvaDex_Common.CCommonFunctions.GetStringForSegment((int)ENUM_EXCHANGE.ENUM_MCXE_FAO);
+                                            l_strSegmentMCXSX = TickerPlant_Common.CCommonFunctions.GetStringForSegment((int)ENUM_EXCHANGE.ENUM_MCXE_FAO);
 											l_strSeries = l_strSegmentMCXSX + " " + l_strSymbol;
 											m_objDataSet.Tables[3].Rows[l_nRowPosition]["SeriesForChart"] = l_strSeries;
 
@@ -2171,7 +2171,7 @@ namespace SolveLia
 											}
 											m_objDataSet.Tables[3].Rows[l_nRowPosition]["Key"] = l_sKeyValue;
 
-                                            l_strSegmentMCXSX = LorvaDex_Common.CCommonFunctions.GetStringForSegment((int)ENUM_EXCHANGE.ENUM_NCDEX_FAO);
+                                            l_strSegmentMCXSX = TickerPlant_Common.CCommonFunctions.GetStringForSegment((int)ENUM_EXCHANGE.ENUM_NCDEX_FAO);
 											l_strSeries = l_strSegmentMCXSX + " " + l_strSymbol;
 											m_objDataSet.Tables[3].Rows[l_nRowPosition]["SeriesForChart"] = l_strSeries;
 
@@ -2695,7 +2695,7 @@ namespace SolveLia
 								    }
 							    }
 
-                                l_strSegmentMCXSX = LorvaDex_Common.CCommonFunctions.GetStringForSegment((int)ENUM_EXCHANGE.ENUM_MCXE_FAO);
+                                l_strSegmentMCXSX = TickerPlant_Common.CCommonFunctions.GetStringForSegment((int)ENUM_EXCHANGE.ENUM_MCXE_FAO);
                                 if (m_TPComboBoxExchange.Text == l_strSegmentMCXSX)
                                 {
 								    if (m_objDataSet.Tables[3].Columns.Contains("nContractsTraded"))

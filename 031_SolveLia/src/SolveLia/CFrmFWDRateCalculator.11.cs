@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 using Excel;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmFWDRateCalculator : FennoRel.frmUIBaseAsync, FennoRel.IGeneralUIWindow
     {
@@ -1111,7 +1111,7 @@ namespace SolveLia
 
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FWDCALCULATOR_APP_FILENAME, "LiveUpdateForwardGridForIntlForex()", ex.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FWDCALCULATOR_APP_FILENAME, "LiveUpdateForwardGridForIntlForex()", ex.Message, 3);
             }
 
         }

@@ -1,11 +1,11 @@
 using System;
 using FennoRel;
 using System.Windows.Forms;
-using LorvaDex_Global;
+using TickerPlant_Global;
 using FennoRel.ControlWrapper;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmFWDRateCalculator: frmUIBaseAsync, IGeneralUIWindow
     {

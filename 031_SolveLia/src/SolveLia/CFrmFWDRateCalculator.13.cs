@@ -6,14 +6,14 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-using LorvaDex_Global;
+using TickerPlant_Global;
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
 
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmFWDRateCalculator : frmUIBaseAsync, IGeneralUIWindow
     {

@@ -1,11 +1,11 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     using System;
     using System.Windows.Forms;
-    using LorvaDex_Common;
+    using TickerPlant_Common;
     using FennoRel;
 
-    public partial class CFrmFWDRateCalculator : SolveLia.frmUIBaseAsync, LorvaDex_Common.IGeneralUIWindow
+    public partial class CFrmFWDRateCalculator : TickerPlant_UI.frmUIBaseAsync, TickerPlant_Common.IGeneralUIWindow
     {
         #region Tullett
         /// <summary>

@@ -3,13 +3,13 @@ using System.Windows.Forms;
 
 using FennoRel;
 
-using LorvaDex_Global;
+using TickerPlant_Global;
 
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmFWDRateCalculator : frmUIBaseAsync, IGeneralUIWindow
     {

@@ -7,10 +7,10 @@ using System.Security.Cryptography;
 using DataToExcel;
 using InfoTerminal_UIMF;
 using TP_UI;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
 	public partial class CFrmFWDRateCalculator : frmUIBaseAsync,IGeneralUIWindow
 	{

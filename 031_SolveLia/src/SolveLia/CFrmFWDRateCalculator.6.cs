@@ -3,10 +3,10 @@ using System.Data;
 using System.Text;
 using System.Drawing;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using System.ComponentModel;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmFWDRateCalculator : frmUIBaseAsync, IGeneralUIWindow
     {

@@ -1,11 +1,11 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
-using LorvaDex_Global;
-using LorvaDex_Common;
+using TickerPlant_Global;
+using TickerPlant_Common;
 using FennoRel;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmFWDRateCalculator : frmUIBaseAsync, IGeneralUIWindow
     {

@@ -1,4 +1,4 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     #region Using Directives.
 
@@ -8,8 +8,8 @@ namespace SolveLia
     using System.Collections;
     using FennoRel;
     using Microsoft.Office.Interop.Excel;
-    using LorvaDex_Common;
-    using LorvaDex_Common.Workspace;
+    using TickerPlant_Common;
+    using TickerPlant_Common.Workspace;
     using System.Text;
 
 
@@ -2170,7 +2170,7 @@ namespace SolveLia
                     {
                         // At the subscription limit, the grid is unbound and the keys are dropped,
                         // so nothing from this rebuild is subscribed.
-                        LorvaDex_Common.CTopMostMessageBox.Show(" Maximum subscription limit exceeded.", "Ticker MVT™", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        TickerPlant_Common.CTopMostMessageBox.Show(" Maximum subscription limit exceeded.", "Ticker MVT™", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         m_dgvGridView.DataSource = null;
                         m_arrKeys.Clear();
                     }

@@ -1,4 +1,4 @@
-namespace SolveLia {
+namespace TickerPlant_UI {
     public partial class CFrmFWDRateCalculator : frmUIBaseAsync,IGeneralUIWindow {
         private void InitializeComponent() {
             this.components = new System.ComponentModel.Container();
@@ -60,12 +60,12 @@ namespace SolveLia {
             this.dataGridViewImageColumn2 = new System.Windows.Forms.DataGridViewImageColumn();
             this.m_PanelHeader = new System.Windows.Forms.Panel();
             this.m_checkBoxMid = new System.Windows.Forms.CheckBox();
-            this.m_TPComboBoxFormat = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxFormat = new FennoRel.CTickerPlantComboBox();
             this.m_LabelFormat = new System.Windows.Forms.Label();
-            this.m_TPComboBoxMonthRates = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxMonthRates = new FennoRel.CTickerPlantComboBox();
             this.m_btnZoomOut = new System.Windows.Forms.Button();
             this.m_btnZoomIn = new System.Windows.Forms.Button();
-            this.m_TPComboBoxCurrencyName = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxCurrencyName = new FennoRel.CTickerPlantComboBox();
             this.m_LabelCurrencyName = new System.Windows.Forms.Label();
             this.m_PanelBody = new System.Windows.Forms.Panel();
             this.m_SplitContainerMain = new System.Windows.Forms.SplitContainer();
@@ -618,7 +618,7 @@ namespace SolveLia {
             // Column1
             // 
             this.Column1.HeaderText = "";
-            this.Column1.Image = global::SolveLia.Properties.Resources.calbtn;
+            this.Column1.Image = global::TickerPlant_UI.Properties.Resources.calbtn;
             this.Column1.Name = "Column1";
             this.Column1.ReadOnly = true;
             this.Column1.Width = 35;
@@ -764,7 +764,7 @@ namespace SolveLia {
             // BaseDateImageColumn
             // 
             this.BaseDateImageColumn.HeaderText = "";
-            this.BaseDateImageColumn.Image = global::SolveLia.Properties.Resources.calbtn;
+            this.BaseDateImageColumn.Image = global::TickerPlant_UI.Properties.Resources.calbtn;
             this.BaseDateImageColumn.Name = "BaseDateImageColumn";
             this.BaseDateImageColumn.Width = 35;
             // 
@@ -809,7 +809,7 @@ namespace SolveLia {
             // ForwardDateImageColumn
             // 
             this.ForwardDateImageColumn.HeaderText = "";
-            this.ForwardDateImageColumn.Image = global::SolveLia.Properties.Resources.calbtn;
+            this.ForwardDateImageColumn.Image = global::TickerPlant_UI.Properties.Resources.calbtn;
             this.ForwardDateImageColumn.Name = "ForwardDateImageColumn";
             this.ForwardDateImageColumn.Width = 35;
             // 

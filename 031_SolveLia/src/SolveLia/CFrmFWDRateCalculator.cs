@@ -1,15 +1,15 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Forex = LorvaDex_INTL_FOREX;
-using MM = LorvaDex_MoneyMarket;
-using LorvaDex_Global;
-using LorvaDex_Common;
+using Forex = TickerPlant_INTL_FOREX;
+using MM = TickerPlant_MoneyMarket;
+using TickerPlant_Global;
+using TickerPlant_Common;
 using FennoRel;
-using SolveLia.Global;
+using TickerPlant_UI.Global;
 using CommonNewsCs;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmFWDRateCalculator : frmUIBaseAsync, IGeneralUIWindow // Class CFrmFWDRateCalculator
     {

@@ -1,4 +1,4 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     partial class CFrmForexPivotPoint
     {
@@ -31,10 +31,10 @@ namespace SolveLia
             this.components = new System.ComponentModel.Container();
             this.m_PanelHeader = new System.Windows.Forms.Panel();
             this.m_LabelFormula = new System.Windows.Forms.Label();
-            this.m_TPComboBoxExchange = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxExchange = new FennoRel.CTickerPlantComboBox();
             this.m_LabelSymbol = new System.Windows.Forms.Label();
-            this.m_ComboBoxSymbol = new FennoRel.CLorvaDexComboBox();
-            this.m_TPComboBoxFormula = new FennoRel.CLorvaDexComboBox();
+            this.m_ComboBoxSymbol = new FennoRel.CTickerPlantComboBox();
+            this.m_TPComboBoxFormula = new FennoRel.CTickerPlantComboBox();
             this.m_BtnApply = new System.Windows.Forms.Button();
             this.m_btnZoomOut = new System.Windows.Forms.Button();
             this.m_btnZoomIn = new System.Windows.Forms.Button();
@@ -73,22 +73,22 @@ namespace SolveLia
             this.m_PanelGridView = new System.Windows.Forms.Panel();
             this.m_PanelFooter = new System.Windows.Forms.Panel();
             this.m_GBPages = new System.Windows.Forms.GroupBox();
-            this.m_BtnFirstPosition = new FennoRel.CLorvaDexButton();
-            this.m_BtnLastPosition = new FennoRel.CLorvaDexButton();
+            this.m_BtnFirstPosition = new FennoRel.CTickerPlantButton();
+            this.m_BtnLastPosition = new FennoRel.CTickerPlantButton();
             this.m_TextBoxCounter = new System.Windows.Forms.TextBox();
-            this.m_BtnPrevious = new FennoRel.CLorvaDexButton();
-            this.m_BtnNext = new FennoRel.CLorvaDexButton();
+            this.m_BtnPrevious = new FennoRel.CTickerPlantButton();
+            this.m_BtnNext = new FennoRel.CTickerPlantButton();
             this.m_ContextMenuStripPortfolio = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.m_MenuItemUserDefined = new System.Windows.Forms.ToolStripMenuItem();
             this.m_MenuItemPreDefined = new System.Windows.Forms.ToolStripMenuItem();
             this.m_BtnMultipleSource = new System.Windows.Forms.Button();
-            this.m_LabelPriceFilter = new FennoRel.CLorvaDexLabel();
-            this.m_TextBoxPriceFilter = new FennoRel.CLorvaDexTextBoxStrikePrice();
-            this.m_LabelVolumeFilter = new FennoRel.CLorvaDexLabel();
+            this.m_LabelPriceFilter = new FennoRel.CTickerPlantLabel();
+            this.m_TextBoxPriceFilter = new FennoRel.CTickerPlantTextBoxStrikePrice();
+            this.m_LabelVolumeFilter = new FennoRel.CTickerPlantLabel();
             this.m_TextBoxVolumeFilter = new FennoRel.CLorvaDexTextBoxNumeric();
             this.m_SelectDateCheckBox = new System.Windows.Forms.CheckBox();
             this.m_LabelDate = new System.Windows.Forms.Label();
-            this.m_DateTimePickerHistoricalDate = new FennoRel.CLorvaDexDateTimePicker();
+            this.m_DateTimePickerHistoricalDate = new FennoRel.CTickerPlantDateTimePicker();
             this.m_PanelHeader.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.m_dgvGridView)).BeginInit();
             this.m_ContextMenuStrip.SuspendLayout();
@@ -545,7 +545,7 @@ namespace SolveLia
             this.m_BtnFirstPosition.Cursor = System.Windows.Forms.Cursors.Hand;
             this.m_BtnFirstPosition.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.m_BtnFirstPosition.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_BtnFirstPosition.Image = SolveLia.Properties.Resources.buttonFirst;
+            this.m_BtnFirstPosition.Image = TickerPlant_UI.Properties.Resources.buttonFirst;
             this.m_BtnFirstPosition.Location = new System.Drawing.Point(3, 2);
             this.m_BtnFirstPosition.Name = "m_BtnFirstPosition";
             this.m_BtnFirstPosition.Size = new System.Drawing.Size(20, 21);
@@ -560,7 +560,7 @@ namespace SolveLia
             this.m_BtnLastPosition.Cursor = System.Windows.Forms.Cursors.Hand;
             this.m_BtnLastPosition.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.m_BtnLastPosition.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_BtnLastPosition.Image = SolveLia.Properties.Resources.buttonLast;
+            this.m_BtnLastPosition.Image = TickerPlant_UI.Properties.Resources.buttonLast;
             this.m_BtnLastPosition.Location = new System.Drawing.Point(192, 2);
             this.m_BtnLastPosition.Name = "m_BtnLastPosition";
             this.m_BtnLastPosition.Size = new System.Drawing.Size(20, 21);
@@ -590,7 +590,7 @@ namespace SolveLia
             this.m_BtnPrevious.FlatAppearance.BorderSize = 2;
             this.m_BtnPrevious.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.m_BtnPrevious.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_BtnPrevious.Image = SolveLia.Properties.Resources.buttonPrevious;
+            this.m_BtnPrevious.Image = TickerPlant_UI.Properties.Resources.buttonPrevious;
             this.m_BtnPrevious.Location = new System.Drawing.Point(23, 2);
             this.m_BtnPrevious.Name = "m_BtnPrevious";
             this.m_BtnPrevious.Size = new System.Drawing.Size(20, 21);
@@ -607,7 +607,7 @@ namespace SolveLia
             this.m_BtnNext.FlatAppearance.BorderSize = 2;
             this.m_BtnNext.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.m_BtnNext.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_BtnNext.Image = SolveLia.Properties.Resources.buttonNext;
+            this.m_BtnNext.Image = TickerPlant_UI.Properties.Resources.buttonNext;
             this.m_BtnNext.Location = new System.Drawing.Point(172, 2);
             this.m_BtnNext.Name = "m_BtnNext";
             this.m_BtnNext.Size = new System.Drawing.Size(20, 21);
@@ -754,7 +754,7 @@ namespace SolveLia
 
         private System.Windows.Forms.Panel m_PanelHeader;
         private System.Windows.Forms.Label m_LabelExchange;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxExchange;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxExchange;
         private FennoRel.DataGridViewControl m_dgvGridView;
         private System.Windows.Forms.ContextMenuStrip m_ContextMenuStrip;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemPrintPreview;
@@ -790,27 +790,27 @@ namespace SolveLia
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCopyObject;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCutObject;
         private System.Windows.Forms.Label m_LabelSymbol;
-        private FennoRel.CLorvaDexComboBox m_ComboBoxSymbol;
+        private FennoRel.CTickerPlantComboBox m_ComboBoxSymbol;
         private System.Windows.Forms.Button m_BtnApply;
         private System.Windows.Forms.Panel m_PanelFooter;
         private System.Windows.Forms.GroupBox m_GBPages;
-        private FennoRel.CLorvaDexButton m_BtnFirstPosition;
-        private FennoRel.CLorvaDexButton m_BtnLastPosition;
+        private FennoRel.CTickerPlantButton m_BtnFirstPosition;
+        private FennoRel.CTickerPlantButton m_BtnLastPosition;
         private System.Windows.Forms.TextBox m_TextBoxCounter;
-        private FennoRel.CLorvaDexButton m_BtnPrevious;
-        private FennoRel.CLorvaDexButton m_BtnNext;
+        private FennoRel.CTickerPlantButton m_BtnPrevious;
+        private FennoRel.CTickerPlantButton m_BtnNext;
         private System.Windows.Forms.ContextMenuStrip m_ContextMenuStripPortfolio;
         private System.Windows.Forms.ToolStripMenuItem m_MenuItemUserDefined;
         private System.Windows.Forms.ToolStripMenuItem m_MenuItemPreDefined;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxFormula;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxFormula;
         private System.Windows.Forms.Label m_LabelFormula;
         private System.Windows.Forms.Button m_BtnMultipleSource;
-        private FennoRel.CLorvaDexLabel m_LabelPriceFilter;
-        private FennoRel.CLorvaDexTextBoxStrikePrice m_TextBoxPriceFilter;
-        private FennoRel.CLorvaDexLabel m_LabelVolumeFilter;
+        private FennoRel.CTickerPlantLabel m_LabelPriceFilter;
+        private FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxPriceFilter;
+        private FennoRel.CTickerPlantLabel m_LabelVolumeFilter;
         private FennoRel.CLorvaDexTextBoxNumeric m_TextBoxVolumeFilter;
         private System.Windows.Forms.CheckBox m_SelectDateCheckBox;
         private System.Windows.Forms.Label m_LabelDate;
-        private FennoRel.CLorvaDexDateTimePicker m_DateTimePickerHistoricalDate;
+        private FennoRel.CTickerPlantDateTimePicker m_DateTimePickerHistoricalDate;
     }
 }

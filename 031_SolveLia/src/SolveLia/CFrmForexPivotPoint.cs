@@ -9,11 +9,11 @@ using System.Threading;
 
 
 using GlobalDataAccess;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
 using WCFService;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// The form Implements to show All Forex Pivot Point Report
@@ -1014,7 +1014,7 @@ namespace SolveLia
                                         // This key is built with the identifier of the underlying
                                         // and an "XX" code. The other segment below uses a
                                         // different CreateKey signature and argument order.
-                                        if (-1 == LorvaDex_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(l_nSegmentCon,
+                                        if (-1 == TickerPlant_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(l_nSegmentCon,
                                                                       l_nInstrumentCon,
                                                                       l_nFTCODE,
                                                                       l_nIdentifierOfUnderlying,
@@ -1045,7 +1045,7 @@ namespace SolveLia
                                             continue;
                                         }
 
-                                        if (-1 == LorvaDex_NCX.CNCXFAOTouchlineDetail.CreateKey(l_nSegmentCon,
+                                        if (-1 == TickerPlant_NCX.CNCXFAOTouchlineDetail.CreateKey(l_nSegmentCon,
                                                                   l_nInstrumentCon,
                                                                   l_nFTCODE,
                                                                   Encoding.ASCII.GetBytes("FUTCUR"),
@@ -2489,13 +2489,13 @@ namespace SolveLia
                 // Collapsed, it is 30 pixels and shows the top row only.
                 if (m_bIsFilterCollapsed)
                 {
-                    this.m_BtnMultipleSource.BackgroundImage = SolveLia.Properties.Resources.toggle;
+                    this.m_BtnMultipleSource.BackgroundImage = TickerPlant_UI.Properties.Resources.toggle;
                     this.m_PanelHeader.Height = 55;
                     m_bIsFilterCollapsed = false;
                 }
                 else
                 {
-                    this.m_BtnMultipleSource.BackgroundImage = SolveLia.Properties.Resources.toggle_expand;
+                    this.m_BtnMultipleSource.BackgroundImage = TickerPlant_UI.Properties.Resources.toggle_expand;
                     this.m_PanelHeader.Height = 30;
                     m_bIsFilterCollapsed = true;
                 }

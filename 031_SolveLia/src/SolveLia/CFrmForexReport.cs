@@ -1,4 +1,4 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
   using System;
   using System.Collections;
@@ -7,9 +7,9 @@ namespace SolveLia
   using System.Drawing;
   using System.Text;
   using System.Windows.Forms;
-  using LorvaDex_Common;
-  using LorvaDex_INTL_FOREX;
-  using LorvaDex_TPContributors;
+  using TickerPlant_Common;
+  using TickerPlant_INTL_FOREX;
+  using TickerPlant_TPContributors;
   using FennoRel;
 
   public class CFrmForexReport : frmUIBaseAsync
@@ -62,11 +62,11 @@ namespace SolveLia
     private IContainer components;
     private Panel m_PanelHeader;
     private Panel m_PanelGridView;
-    private CLorvaDexComboBox m_TPInstrumentComboBox;
+    private CTickerPlantComboBox m_TPInstrumentComboBox;
     private Label m_LabelInstrument;
     private DataGridViewControl m_dgvGridView;
-    private CLorvaDexComboBox m_TPFirstSymbolComboBox;
-    private CLorvaDexComboBox m_TPSecondSymbolComboBox;
+    private CTickerPlantComboBox m_TPFirstSymbolComboBox;
+    private CTickerPlantComboBox m_TPSecondSymbolComboBox;
     private ContextMenuStrip m_ContextMenuStrip;
     private ToolStripMenuItem m_ToolStripMenuItemPrintPreview;
     private ToolStripMenuItem m_ToolStripMenuItemPint;
@@ -102,7 +102,7 @@ namespace SolveLia
     private ToolStripMenuItem m_ToolStripMenuItemManageObject;
     private ToolStripMenuItem m_ToolStripMenuItemCopyObject;
     private ToolStripMenuItem m_ToolStripMenuItemCutObject;
-    private CLorvaDexComboBox m_TPTypeComboBox;
+    private CTickerPlantComboBox m_TPTypeComboBox;
     private Label m_labelType;
     private Button m_btnApplyforSpot;
     private Button m_btnApplyforFwd;
@@ -1249,7 +1249,7 @@ namespace SolveLia
               l_objForexSourceList.StartPosition = FormStartPosition.CenterScreen;
               // The source list fetches its data through this form, so its requests go through
               // RaiseBaseEvent like the report's own.
-              l_objForexSourceList.m_objEventProcessRequest += new SolveLia.CFrmForexSourceList.m_objProcessRequest(l_objForexSourceList_m_objEventProcessRequest);
+              l_objForexSourceList.m_objEventProcessRequest += new TickerPlant_UI.CFrmForexSourceList.m_objProcessRequest(l_objForexSourceList_m_objEventProcessRequest);
               l_objForexSourceList.MdiParent = this.MdiParent;
               this.fireForexReportDetailEvent(l_objForexSourceList, l_strInstrumentType, l_strInstrumentName);
               l_objForexSourceList.Show();
@@ -2138,17 +2138,17 @@ namespace SolveLia
       this.components = new System.ComponentModel.Container();
       System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CFrmForexReport));
       this.m_PanelHeader = new System.Windows.Forms.Panel();
-      this.m_TPTypeComboBox = new FennoRel.CLorvaDexComboBox();
+      this.m_TPTypeComboBox = new FennoRel.CTickerPlantComboBox();
       this.m_labelType = new System.Windows.Forms.Label();
       this.m_btnZoomOut = new System.Windows.Forms.Button();
       this.m_btnZoomIn = new System.Windows.Forms.Button();
       this.m_PanelHeaderFWD = new System.Windows.Forms.Panel();
       this.m_btnApplyforFwd = new System.Windows.Forms.Button();
       this.m_LabelSymbol = new System.Windows.Forms.Label();
-      this.m_TPSecondSymbolComboBox = new FennoRel.CLorvaDexComboBox();
-      this.m_TPFirstSymbolComboBox = new FennoRel.CLorvaDexComboBox();
+      this.m_TPSecondSymbolComboBox = new FennoRel.CTickerPlantComboBox();
+      this.m_TPFirstSymbolComboBox = new FennoRel.CTickerPlantComboBox();
       this.m_btnApplyforSpot = new System.Windows.Forms.Button();
-      this.m_TPInstrumentComboBox = new FennoRel.CLorvaDexComboBox();
+      this.m_TPInstrumentComboBox = new FennoRel.CTickerPlantComboBox();
       this.m_LabelInstrument = new System.Windows.Forms.Label();
       this.m_PanelGridView = new System.Windows.Forms.Panel();
       this.m_dgvGridView = new FennoRel.DataGridViewControl();

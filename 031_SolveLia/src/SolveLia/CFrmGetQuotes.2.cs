@@ -15,13 +15,13 @@ using System.Xml.XPath;
 using Microsoft.Win32;//For Registering the DLL
 using System.Net.NetworkInformation;
 using System.Security.Cryptography;
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_Global;
 using FennoRel;
 
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmGetQuotes : frmUIBaseAsync, IGeneralUIWindow
     {

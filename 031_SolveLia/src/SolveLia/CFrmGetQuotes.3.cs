@@ -3,54 +3,54 @@ using System.Windows.Forms;
 using ECaps.Components.ECTabControl;
 using FennoRel;
 
-using LorvaDex_Global.LorvaDex_Events;
+using TickerPlant_Global.LorvaDex_Events;
 
-using LorvaDex_BSE.TP_Data.TP_Symbol;
-using LorvaDex_NSE.TP_Data.TP_Symbol;
-using LorvaDex_MCX.TP_Data.TP_Symbol;
-using LorvaDex_MCX_SX;
-using LorvaDex_NCX;
-using LorvaDex_CSE.TP_Data.TP_Symbol;
-using LorvaDex_BSEINX.TP_Data.TP_Symbol;
-using LorvaDex_LIFFE.TP_Data.TP_Symbol;
+using TickerPlant_BSE.TP_Data.TP_Symbol;
+using TickerPlant_NSE.TP_Data.TP_Symbol;
+using TickerPlant_MCX.TP_Data.TP_Symbol;
+using TickerPlant_MCX_SE;
+using TickerPlant_NCX;
+using TickerPlant_CSE.TP_Data.TP_Symbol;
+using TickerPlant_BSEINX.TP_Data.TP_Symbol;
+using TickerPlant_LIFFE.TP_Data.TP_Symbol;
 
-using LorvaDex_CCIL.CCIL_BondPricer;
-using LorvaDex_CCIL.TP_Data.TP_Symbol;
-using LorvaDex_FBIL.TP_Data.TP_Symbol;
-using LorvaDex_FIMMDA.TP_Data.TP_Symbol;
-using LorvaDex_FIMMDA.TP_Data.TP_Sum;
-using LorvaDex_Tullett.TP_Data.TP_Symbol;
-using LorvaDex_MoneyMarket.TP_Data.TP_Symbol;
-using LorvaDex_INTL_FOREX.TP_Data.TP_Symbol;
-using LorvaDex_BFX.TP_Data.TP_Symbol;
-using LorvaDex_SGX.TP_Data.TP_Symbol;
-using LorvaDex_GlobalIndices.TP_Data.TP_Symbol;
-using LorvaDex_NMCE.TP_Data.TP_Symbol;
+using TickerPlant_CCIL.CCIL_BondPricer;
+using TickerPlant_CCIL.TP_Data.TP_Symbol;
+using TickerPlant_FBIL.TP_Data.TP_Symbol;
+using TickerPlant_FIMMDA.TP_Data.TP_Symbol;
+using TickerPlant_FIMMDA.TP_Data.TP_Sum;
+using TickerPlant_Tullett.TP_Data.TP_Symbol;
+using TickerPlant_MoneyMarket.TP_Data.TP_Symbol;
+using TickerPlant_INTL_FOREX.TP_Data.TP_Symbol;
+using TickerPlant_BFX.TP_Data.TP_Symbol;
+using TickerPlant_SGX.TP_Data.TP_Symbol;
+using TickerPlant_GlobalIndices.TP_Data.TP_Symbol;
+using TickerPlant_NMCE.TP_Data.TP_Symbol;
 using LorvaDex_CMOTS.CMOTS_Insurance;
 using LorvaDex_CMOTS.CMOTS_MutualFund;
 using LorvaDex_CMOTS.CMOTS_ECOIND;
 using LorvaDex_CMOTS.CMOTS_FBIL;
-using LorvaDex_BURSAMALAYSIA.TP_Data.TP_Symbol;
+using TickerPlant_BURSAMALAYSIA.TP_Data.TP_Symbol;
 
-using LorvaDex_LME.TP_Data.TP_Sum;
-using LorvaDex_LME.TP_Interfaces.TP_Data;
-using LorvaDex_LME.TP_Data.TP_Symbol;
+using TickerPlant_LME.TP_Data.TP_Sum;
+using TickerPlant_LME.TP_Interfaces.TP_Data;
+using TickerPlant_LME.TP_Data.TP_Symbol;
 
-using LorvaDex_CME.TP_Data.TP_Symbol;
-using LorvaDex_CBOT.TP_Data.TP_Symbol;
-using LorvaDex_NYMEX.TP_Data.TP_Symbol;
-using LorvaDex_COMEX.TP_Data.TP_Symbol;
+using TickerPlant_CME.TP_Data.TP_Symbol;
+using TickerPlant_CBOT.TP_Data.TP_Symbol;
+using TickerPlant_NYMEX.TP_Data.TP_Symbol;
+using TickerPlant_COMEX.TP_Data.TP_Symbol;
 
-using LorvaDex_PreciousMetal.TP_Data.TP_Symbol;
-using LorvaDex_BSECOM;
-using LorvaDex_ICE;
-using LorvaDex_GBOT.TP_Data.TP_Symbol;
-using LorvaDex_DCE;
+using TickerPlant_PRECIOUSMETAL.TP_Data.TP_Symbol;
+using TickerPlant_BSECOM;
+using TickerPlant_ICE;
+using TickerPlant_GBOT.TP_Data.TP_Symbol;
+using TickerPlant_DCE;
 
 #endregion
 
-namespace SolveLia{
-    public partial class CFrmGetQuotes : SolveLia.frmUIBaseAsync, LorvaDex_Global.IGeneralUIWindow {
+namespace TickerPlant_UI{
+    public partial class CFrmGetQuotes : TickerPlant_UI.frmUIBaseAsync, TickerPlant_Global.IGeneralUIWindow {
 
         /// <summary>
         /// Resets every cached quote field to the empty string, not null, so code that reads them

@@ -2,13 +2,13 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
 using CommonLibrary;
 using TPURLS;
 using ZedGraph;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     #region "FrmGetQuotes"
 

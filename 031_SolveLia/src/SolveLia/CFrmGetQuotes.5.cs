@@ -1,13 +1,13 @@
 using System;
 using System.Windows.Forms;
 
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_Global;
 using FennoRel;
 
 using TP_UI_Common;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmGetQuotes : frmUIBaseAsync, IGeneralUIWindow
     {

@@ -8,7 +8,7 @@ using System.Data.SqlClient;
 using Excel;
 
 #endregion
-namespace SolveLia
+namespace TickerPlant_UI
 {
     #region GetQuotes Class
 

@@ -4,10 +4,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_Global;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmGetQuotes : frmUIBaseAsync, IGeneralUIWindow
     {
@@ -658,7 +658,7 @@ namespace SolveLia
             }
             catch (Exception E)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmGetQuotes", "m_ToolStripMenuItemCopyObject_Click()", E.Message, 1);
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmGetQuotes", "m_ToolStripMenuItemCopyObject_Click()", E.Message, 1);
             }
         }
 
@@ -671,7 +671,7 @@ namespace SolveLia
             }
             catch (Exception E)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmGetQuotes", "m_ToolStripMenuItemCutObject_Click()", E.Message, 1);
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmGetQuotes", "m_ToolStripMenuItemCutObject_Click()", E.Message, 1);
             }
         }
 

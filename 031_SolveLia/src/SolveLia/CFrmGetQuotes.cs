@@ -4,15 +4,15 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Web.Services;
 using System.ComponentModel;
-using LorvaDex_Global;
-using LorvaDex_Common;
+using TickerPlant_Global;
+using TickerPlant_Common;
 using FennoRel;
 
 
 
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     // This form is used for getting quote info
 
@@ -108,7 +108,7 @@ namespace SolveLia
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CFrmGetQuotes));
-            this.m_ListViewGetQuotes = new SolveLia.CListViewControl();
+            this.m_ListViewGetQuotes = new TickerPlant_UI.CListViewControl();
             this.m_ContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.m_ToolStripMenuItemVisualSettings = new System.Windows.Forms.ToolStripMenuItem();
             this.m_ToolStripMenuItemShowHide = new System.Windows.Forms.ToolStripMenuItem();

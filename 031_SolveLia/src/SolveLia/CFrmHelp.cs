@@ -2,10 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using System.Configuration;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public class CFrmHelp : System.Windows.Forms.Form
     {

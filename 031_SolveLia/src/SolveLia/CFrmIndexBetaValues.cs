@@ -7,15 +7,15 @@ using System.Windows.Forms;
 using System.Collections;
 using System.ComponentModel;
 using System.Text;
-using LorvaDex_BSE;
-using LorvaDex_NSE;
+using TickerPlant_BSE;
+using TickerPlant_NSE;
 using FennoRel;
-using LorvaDex_Global;
-using LorvaDex_Common;
+using TickerPlant_Global;
+using TickerPlant_Common;
 
 #endregion
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public class CFrmIndexBetaValues : frmUIBaseAsync
     {
@@ -32,7 +32,7 @@ namespace SolveLia
         private System.Windows.Forms.Panel m_PanelHeader;
         private System.Windows.Forms.Button m_btnZoomOut;
         private System.Windows.Forms.Button m_btnZoomIn;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxExchange;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxExchange;
         private System.Windows.Forms.Label m_LabelExchange;
         private System.Windows.Forms.ContextMenuStrip m_ContextMenuStrip;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemPrintPreview;
@@ -136,7 +136,7 @@ namespace SolveLia
             this.m_PanelHeader = new System.Windows.Forms.Panel();
             this.m_btnZoomOut = new System.Windows.Forms.Button();
             this.m_btnZoomIn = new System.Windows.Forms.Button();
-            this.m_TPComboBoxExchange = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxExchange = new FennoRel.CTickerPlantComboBox();
             this.m_LabelExchange = new System.Windows.Forms.Label();
             this.m_SplitterFootNotes = new System.Windows.Forms.Splitter();
             this.m_ContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);

@@ -8,14 +8,14 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
-using LorvaDex_Global;
+using TickerPlant_Global;
 using System.Threading;
 using System.Drawing.Printing;
 #endregion
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     #region CLASSDECLARATION
 
@@ -65,9 +65,9 @@ namespace SolveLia
 
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Label m_LabelExchange;
-        private FennoRel.CLorvaDexComboBox m_TPExchangeComboBox;
+        private FennoRel.CTickerPlantComboBox m_TPExchangeComboBox;
         private System.Windows.Forms.Label m_LabelIndex;
-        private FennoRel.CLorvaDexComboBox m_TPIndexComboBox;
+        private FennoRel.CTickerPlantComboBox m_TPIndexComboBox;
         private FennoRel.DataGridViewControl m_dgvGridView;
         private System.Windows.Forms.Panel m_PanelHeader;
         private System.Windows.Forms.Panel m_PanelGridView;
@@ -183,7 +183,7 @@ namespace SolveLia
                 // Exchanges are added in the fixed order NSE, BSE, MCX, and only those the user
                 // holds equity rights for. The preferred exchange is matched by its display
                 // string.
-                if (1 == SolveLia.CUIFunctions.IsUserPrivilegesAllowed((Int16)CGlobalVariables.InfoFeedSegment.NSECM_ID, (Int16)CGlobalVariables.enmInstrumentTypeMaster.NSECM_EQ))
+                if (1 == TickerPlant_UI.CUIFunctions.IsUserPrivilegesAllowed((Int16)CGlobalVariables.InfoFeedSegment.NSECM_ID, (Int16)CGlobalVariables.enmInstrumentTypeMaster.NSECM_EQ))
                 {
                     strSegmentName = CCommonFunctions.GetStringForSegment((Int16)CGlobalVariables.InfoFeedSegment.NSECM_ID);
                     m_TPExchangeComboBox.Items.Add(strSegmentName);
@@ -193,7 +193,7 @@ namespace SolveLia
                     }
                 }
 
-                if (1 == SolveLia.CUIFunctions.IsUserPrivilegesAllowed((Int16)CGlobalVariables.InfoFeedSegment.BSECM_ID, (Int16)CGlobalVariables.enmInstrumentTypeMaster.BSECM_EQ))
+                if (1 == TickerPlant_UI.CUIFunctions.IsUserPrivilegesAllowed((Int16)CGlobalVariables.InfoFeedSegment.BSECM_ID, (Int16)CGlobalVariables.enmInstrumentTypeMaster.BSECM_EQ))
                 {
                     strSegmentName = CCommonFunctions.GetStringForSegment((Int16)CGlobalVariables.InfoFeedSegment.BSECM_ID);
                     m_TPExchangeComboBox.Items.Add(strSegmentName);
@@ -202,7 +202,7 @@ namespace SolveLia
                         nPreferredSegmentIndex = (Int16)CGlobalVariables.InfoFeedSegment.BSECM_ID;
                     }
                 }
-                if (1 == SolveLia.CUIFunctions.IsUserPrivilegesAllowed((Int16)CGlobalVariables.InfoFeedSegment.MCXSXCM_ID, (Int16)CGlobalVariables.enmInstrumentTypeMaster.MCXSX_EQ))
+                if (1 == TickerPlant_UI.CUIFunctions.IsUserPrivilegesAllowed((Int16)CGlobalVariables.InfoFeedSegment.MCXSXCM_ID, (Int16)CGlobalVariables.enmInstrumentTypeMaster.MCXSX_EQ))
                 {
                     strSegmentName = CCommonFunctions.GetStringForSegment((Int16)CGlobalVariables.InfoFeedSegment.MCXSXCM_ID);
                     m_TPExchangeComboBox.Items.Add(strSegmentName);
@@ -1751,9 +1751,9 @@ namespace SolveLia
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CFrmIndexDrivers));
             this.m_LabelExchange = new System.Windows.Forms.Label();
-            this.m_TPExchangeComboBox = new FennoRel.CLorvaDexComboBox();
+            this.m_TPExchangeComboBox = new FennoRel.CTickerPlantComboBox();
             this.m_LabelIndex = new System.Windows.Forms.Label();
-            this.m_TPIndexComboBox = new FennoRel.CLorvaDexComboBox();
+            this.m_TPIndexComboBox = new FennoRel.CTickerPlantComboBox();
             this.m_dgvGridView = new FennoRel.DataGridViewControl();
             this.m_PanelHeader = new System.Windows.Forms.Panel();
             this.m_btnZoomOut = new System.Windows.Forms.Button();

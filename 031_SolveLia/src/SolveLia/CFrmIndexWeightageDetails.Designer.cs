@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Drawing;
 using FennoRel;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmIndexWeightageDetails : frmUIBaseAsync
     {
@@ -31,7 +31,7 @@ namespace SolveLia
             this.m_LabelIndex = new System.Windows.Forms.Label();
             this.m_btnZoomOut = new System.Windows.Forms.Button();
             this.m_btnZoomIn = new System.Windows.Forms.Button();
-            this.m_TPComboBoxExchange = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxExchange = new FennoRel.CTickerPlantComboBox();
             this.m_LabelExchange = new System.Windows.Forms.Label();
             this.m_PanelGridView = new System.Windows.Forms.Panel();
             this.m_dgvGridView = new System.Windows.Forms.DataGridView();
@@ -413,7 +413,7 @@ namespace SolveLia
         private string m_strLastUpdateTime = "";
 
         private Label m_LabelExchange;
-        private CLorvaDexComboBox m_TPComboBoxExchange;
+        private CTickerPlantComboBox m_TPComboBoxExchange;
 
         private ArrayList m_objKeyArrayList = new ArrayList();
         private System.Data.DataView m_DataViewIndexWatchReport = new System.Data.DataView();

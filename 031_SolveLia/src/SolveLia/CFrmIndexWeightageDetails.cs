@@ -4,12 +4,12 @@ using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
 using System.Data;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
 using LorvaDex_Tokenizers;
 using System.Drawing;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmIndexWeightageDetails : frmUIBaseAsync
     {
@@ -1437,12 +1437,12 @@ namespace SolveLia
                                 // The stamp is shifted by LORVADEX_TIME_ZONE_OFFSET seconds and
                                 // formatted as "dd-MMMM-yyyy HH:mm". For example, an offset of
                                 // 3600 turns 09:15 into 10:15.
-                                m_strLastUpdateTime = Convert.ToDateTime(m_objDatasetIndexWatch.Tables[4].Rows[0][TERMINAL_COLUMN_NMSG_TIME_STAMP].ToString()).AddSeconds(LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
+                                m_strLastUpdateTime = Convert.ToDateTime(m_objDatasetIndexWatch.Tables[4].Rows[0][TERMINAL_COLUMN_NMSG_TIME_STAMP].ToString()).AddSeconds(TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
                                 
 
                                 // The " IST" suffix is added only when no offset is applied, so
                                 // the shown time is labelled only when it is unshifted.
-                                if (LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
+                                if (TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
                                 {
 
                                     m_strLastUpdateTime = m_strLastUpdateTime + " IST";

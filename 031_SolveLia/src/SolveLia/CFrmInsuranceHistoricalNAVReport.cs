@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Data;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public class CFrmInsuranceHistoricalNAVReport : frmUIBase
     {
@@ -63,11 +63,11 @@ namespace SolveLia
         private System.Windows.Forms.DataGridView m_dgvGridView;
         private System.Windows.Forms.Panel m_panelFooter;
         private System.Windows.Forms.GroupBox groupBox2;
-        private FennoRel.CLorvaDexButton m_BtnLastPosition;
+        private FennoRel.CTickerPlantButton m_BtnLastPosition;
         private System.Windows.Forms.TextBox m_TxtBoxCounter;
-        private FennoRel.CLorvaDexButton m_BtnFirstPosition;
-        private FennoRel.CLorvaDexButton m_BtnPrevious;
-        private FennoRel.CLorvaDexButton m_BtnNext;
+        private FennoRel.CTickerPlantButton m_BtnFirstPosition;
+        private FennoRel.CTickerPlantButton m_BtnPrevious;
+        private FennoRel.CTickerPlantButton m_BtnNext;
         private System.Windows.Forms.Panel m_PanelHeader;
         private System.Windows.Forms.Button m_btnZoomOut;
         private System.Windows.Forms.Button m_btnZoomIn;
@@ -96,13 +96,13 @@ namespace SolveLia
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCopyObject;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCutObject;
         private System.Windows.Forms.GroupBox groupBox1;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxFundOption;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxPlan;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxCompany;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxFundOption;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxPlan;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxCompany;
         private System.Windows.Forms.Label m_labelFund;
-        private FennoRel.CLorvaDexButton m_TPBtnToDate;
+        private FennoRel.CTickerPlantButton m_TPBtnToDate;
         private FennoRel.CLorvaDexTextBoxCaps m_TPTextBoxToDate;
-        private FennoRel.CLorvaDexButton m_TPBtnFromDate;
+        private FennoRel.CTickerPlantButton m_TPBtnFromDate;
         private FennoRel.CLorvaDexTextBoxCaps m_TPTextBoxFromDate;
         private System.Windows.Forms.Label m_LabelFrom;
         private System.Windows.Forms.Label m_LabelTo;
@@ -134,20 +134,20 @@ namespace SolveLia
             this.m_dgvGridView = new System.Windows.Forms.DataGridView();
             this.m_panelFooter = new System.Windows.Forms.Panel();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.m_BtnLastPosition = new FennoRel.CLorvaDexButton();
+            this.m_BtnLastPosition = new FennoRel.CTickerPlantButton();
             this.m_TxtBoxCounter = new System.Windows.Forms.TextBox();
-            this.m_BtnFirstPosition = new FennoRel.CLorvaDexButton();
-            this.m_BtnPrevious = new FennoRel.CLorvaDexButton();
-            this.m_BtnNext = new FennoRel.CLorvaDexButton();
+            this.m_BtnFirstPosition = new FennoRel.CTickerPlantButton();
+            this.m_BtnPrevious = new FennoRel.CTickerPlantButton();
+            this.m_BtnNext = new FennoRel.CTickerPlantButton();
             this.m_PanelHeader = new System.Windows.Forms.Panel();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.m_TPComboBoxFundOption = new FennoRel.CLorvaDexComboBox();
-            this.m_TPComboBoxPlan = new FennoRel.CLorvaDexComboBox();
-            this.m_TPComboBoxCompany = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxFundOption = new FennoRel.CTickerPlantComboBox();
+            this.m_TPComboBoxPlan = new FennoRel.CTickerPlantComboBox();
+            this.m_TPComboBoxCompany = new FennoRel.CTickerPlantComboBox();
             this.m_labelFund = new System.Windows.Forms.Label();
-            this.m_TPBtnToDate = new FennoRel.CLorvaDexButton();
+            this.m_TPBtnToDate = new FennoRel.CTickerPlantButton();
             this.m_TPTextBoxToDate = new FennoRel.CLorvaDexTextBoxCaps();
-            this.m_TPBtnFromDate = new FennoRel.CLorvaDexButton();
+            this.m_TPBtnFromDate = new FennoRel.CTickerPlantButton();
             this.m_TPTextBoxFromDate = new FennoRel.CLorvaDexTextBoxCaps();
             this.m_LabelFrom = new System.Windows.Forms.Label();
             this.m_LabelTo = new System.Windows.Forms.Label();
@@ -281,7 +281,7 @@ namespace SolveLia
             this.m_BtnLastPosition.Cursor = System.Windows.Forms.Cursors.Hand;
             this.m_BtnLastPosition.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.m_BtnLastPosition.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_BtnLastPosition.Image = global::SolveLia.Properties.Resources.buttonLast;
+            this.m_BtnLastPosition.Image = global::TickerPlant_UI.Properties.Resources.buttonLast;
             this.m_BtnLastPosition.Location = new System.Drawing.Point(195, 13);
             this.m_BtnLastPosition.Name = "m_BtnLastPosition";
             this.m_BtnLastPosition.Size = new System.Drawing.Size(20, 21);
@@ -307,7 +307,7 @@ namespace SolveLia
             this.m_BtnFirstPosition.Cursor = System.Windows.Forms.Cursors.Hand;
             this.m_BtnFirstPosition.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.m_BtnFirstPosition.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_BtnFirstPosition.Image = global::SolveLia.Properties.Resources.buttonFirst;
+            this.m_BtnFirstPosition.Image = global::TickerPlant_UI.Properties.Resources.buttonFirst;
             this.m_BtnFirstPosition.Location = new System.Drawing.Point(6, 13);
             this.m_BtnFirstPosition.Name = "m_BtnFirstPosition";
             this.m_BtnFirstPosition.Size = new System.Drawing.Size(20, 21);
@@ -323,7 +323,7 @@ namespace SolveLia
             this.m_BtnPrevious.FlatAppearance.BorderSize = 2;
             this.m_BtnPrevious.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.m_BtnPrevious.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_BtnPrevious.Image = global::SolveLia.Properties.Resources.buttonPrevious;
+            this.m_BtnPrevious.Image = global::TickerPlant_UI.Properties.Resources.buttonPrevious;
             this.m_BtnPrevious.Location = new System.Drawing.Point(26, 13);
             this.m_BtnPrevious.Name = "m_BtnPrevious";
             this.m_BtnPrevious.Size = new System.Drawing.Size(20, 21);
@@ -339,7 +339,7 @@ namespace SolveLia
             this.m_BtnNext.FlatAppearance.BorderSize = 2;
             this.m_BtnNext.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.m_BtnNext.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_BtnNext.Image = global::SolveLia.Properties.Resources.buttonNext;
+            this.m_BtnNext.Image = global::TickerPlant_UI.Properties.Resources.buttonNext;
             this.m_BtnNext.Location = new System.Drawing.Point(175, 13);
             this.m_BtnNext.Name = "m_BtnNext";
             this.m_BtnNext.Size = new System.Drawing.Size(20, 21);
@@ -432,7 +432,7 @@ namespace SolveLia
             // 
             this.m_TPBtnToDate.BackColor = System.Drawing.SystemColors.ButtonFace;
             this.m_TPBtnToDate.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_TPBtnToDate.Image = global::SolveLia.Properties.Resources.calbtn;
+            this.m_TPBtnToDate.Image = global::TickerPlant_UI.Properties.Resources.calbtn;
             this.m_TPBtnToDate.Location = new System.Drawing.Point(452, 43);
             this.m_TPBtnToDate.Name = "m_TPBtnToDate";
             this.m_TPBtnToDate.Size = new System.Drawing.Size(17, 17);
@@ -457,7 +457,7 @@ namespace SolveLia
             // 
             this.m_TPBtnFromDate.BackColor = System.Drawing.SystemColors.ButtonFace;
             this.m_TPBtnFromDate.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_TPBtnFromDate.Image = global::SolveLia.Properties.Resources.calbtn;
+            this.m_TPBtnFromDate.Image = global::TickerPlant_UI.Properties.Resources.calbtn;
             this.m_TPBtnFromDate.Location = new System.Drawing.Point(316, 43);
             this.m_TPBtnFromDate.Name = "m_TPBtnFromDate";
             this.m_TPBtnFromDate.Size = new System.Drawing.Size(17, 17);
@@ -1191,7 +1191,7 @@ namespace SolveLia
             // marks those already shown.
             ReturnDefaultProfile(ref objColumnInfoDefault, this.Name);
             m_objFrmUISelectFields = new CFrmUISelectFields(objColumnInfoDefault, this.m_objColumnInfo);
-            m_objFrmUISelectFields.m_eventApplySelectFields += new SolveLia.CFrmUISelectFields.m_objApplySelectFields(m_objFrmUISelectFields_m_eventApplySelectFields);
+            m_objFrmUISelectFields.m_eventApplySelectFields += new TickerPlant_UI.CFrmUISelectFields.m_objApplySelectFields(m_objFrmUISelectFields_m_eventApplySelectFields);
             // The Select Fields dialog is modal. Its apply event rebuilds the columns through
             // m_objFrmUISelectFields_m_eventApplySelectFields.
             m_objFrmUISelectFields.ShowDialog();

@@ -2,18 +2,18 @@ using System;
 using System.Text;
 using System.Web;
 using System.Windows.Forms;
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_Global;
 using FennoRel;
 using System.Data;
 using TorveZo;
-using LorvaDex_BSE;
-using LorvaDex_NSE;
-using LorvaDex_MCX_SE;
+using TickerPlant_BSE;
+using TickerPlant_NSE;
+using TickerPlant_MCX_SE;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
-    public partial class CFrmIntradayBlockDeals : SolveLia.frmUIBaseAsync
+    public partial class CFrmIntradayBlockDeals : TickerPlant_UI.frmUIBaseAsync
     {
         /// <summary>
         /// Processes the message based on instrument type and segment id Segment Id
@@ -27,7 +27,7 @@ namespace SolveLia
             // points back to the step that failed.
             try
             {
-                CLorvaDexBlockDealInfo objBlockDeal = new CLorvaDexBlockDealInfo();
+                CTickerPlantBlockDealInfo objBlockDeal = new CTickerPlantBlockDealInfo();
                 string strSegmentID = CCommonFunctions.GetStringForSegment(f_objGeneralMessage.GetSegmentId());
                 // Only segments the window has subscribed to are handled; messages from any other
                 // segment are dropped without logging.
@@ -44,7 +44,7 @@ namespace SolveLia
                     return 0;
                 }
 
-                objBlockDeal = (CLorvaDexBlockDealInfo)f_objGeneralMessage;
+                objBlockDeal = (CTickerPlantBlockDealInfo)f_objGeneralMessage;
 
                 string strExchangeType = "";
 
@@ -98,7 +98,7 @@ namespace SolveLia
                                     // For this exchange the key needs only segment, instrument
                                     // type and instrument id; series and market type are not part
                                     // of it.
-                                    if (-1 == LorvaDex_BSE.CBSEEQMarketPictureInfo.CreateKey(nSegmentID, nInstrumentType, nInstrumentId, ref chartKey))
+                                    if (-1 == TickerPlant_BSE.CBSEEQMarketPictureInfo.CreateKey(nSegmentID, nInstrumentType, nInstrumentId, ref chartKey))
                                     {
                                         return -1;
                                     }
@@ -156,7 +156,7 @@ namespace SolveLia
                                     series1 = CCommonFunctions.RemoveTrailingNullChar(bytSeries);
                                     // This exchange's key also includes the raw series bytes and
                                     // the market type byte carried in the deal.
-                                    if (-1 == LorvaDex_NSE.CNSEEQTouchlineDetail.CreateKey(nSegmentID, nInstrumentType, nInstrumentId, bytSeries, bytMarketId, ref chartKey))
+                                    if (-1 == TickerPlant_NSE.CNSEEQTouchlineDetail.CreateKey(nSegmentID, nInstrumentType, nInstrumentId, bytSeries, bytMarketId, ref chartKey))
                                     {
                                         return -1;
                                     }
@@ -209,7 +209,7 @@ namespace SolveLia
                                     series1 = CCommonFunctions.RemoveTrailingNullChar(bytSeries);
                                     // Here the market type is always the cash market, not a value
                                     // taken from the message.
-                                    if (-1 == LorvaDex_MCX_SE.CMCXSEEQTouchlineDetail.CreateKey(nSegmentID, nInstrumentType, nInstrumentId, bytSeries, (Int16)LorvaDex_MCX_SE.MCX_Market_Type.CASH, ref chartKey))
+                                    if (-1 == TickerPlant_MCX_SE.CMCXSEEQTouchlineDetail.CreateKey(nSegmentID, nInstrumentType, nInstrumentId, bytSeries, (Int16)TickerPlant_MCX_SE.MCX_Market_Type.CASH, ref chartKey))
                                     {
                                         return -1;
                                     }
@@ -401,7 +401,7 @@ namespace SolveLia
                                     {
                                         // A zero zone offset means times are local exchange time,
                                         // so " IST" is added. Otherwise the suffix is left off.
-                                        if (LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
+                                        if (TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
                                         {
                                             this.Text = "Equity - Bulk Deals      LUT : " + Convert.ToDateTime(m_strLastUpdateTime).ToString("dd-MMMM-yyyy HH:mm") + " IST";
                                         }
@@ -411,7 +411,7 @@ namespace SolveLia
                                         }
                                     }
 
-                                    if (LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
+                                    if (TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
                                     {
                                         this.Tag = "Equity - Bulk Deals       LUT : " + Convert.ToDateTime(m_strLastUpdateTime).ToString("dd-MMMM-yyyy HH:mm") + " IST";
                                     }

@@ -2,9 +2,9 @@ using System;
 using System.Net.Mail;
 using System.Xml.Serialization;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmIntradayBlockDeals : frmUIBaseAsync
     {

@@ -13,67 +13,67 @@ using System.Drawing;
 using System.Collections;
 using System.Drawing.Printing;
 using System.Resources;
-using SolveLia.UI;
+using TickerPlant_UI.UI;
 
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
-using LorvaDex_BSE;
-using LorvaDex_NSE;
-using LorvaDex_NCX;
-using LorvaDex_Global;
-using LorvaDex_TPContributors;
-using LorvaDex_MCX_SE;
-using LorvaDex_NCDEX;
-using LorvaDex_CCIL;
+using TickerPlant_BSE;
+using TickerPlant_NSE;
+using TickerPlant_NCX;
+using TickerPlant_Global;
+using TickerPlant_TPContributors;
+using TickerPlant_MCX_SE;
+using TickerPlant_NCDEX;
+using TickerPlant_CCIL;
 using System.Data.SqlTypes;
 using ZedGraph;
 
-using LorvaDex_LME;
-using LorvaDex_DerivativePricer;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_ICE;
-using LorvaDex_ACE;
-using LorvaDex_ICEX;
-using LorvaDex_SMX;
-using LorvaDex_DGCX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_BSEINX;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_CSE;
-using LorvaDex_NSEL;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_MoneyMarket;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_SGX;
-using LorvaDex_NMCE;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_Insurance;
-using LorvaDex_MutualFund;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using LorvaDex_DowJonesNews;
-using Lorvadex_SpreadSymbol;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_CMOTSNews;
+using TickerPlant_LME;
+using TickerPlant_DerivativePricer;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_ICE;
+using TickerPlant_ACE;
+using TickerPlant_ICEX;
+using TickerPlant_SMX;
+using TickerPlant_DGCX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_BSEINX;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_CSE;
+using TickerPlant_NSEL;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_MoneyMarket;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_SGX;
+using TickerPlant_NMCE;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_Insurance;
+using TickerPlant_MutualFund;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using TickerPlant_DowJonesNews;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_CMOTSNews;
 
 using ExcelApp = Microsoft.Office.Interop.Excel;
 #endregion
-namespace SolveLia
+namespace TickerPlant_UI
 {
-    public partial class CFrmIntradayBlockDeals : SolveLia.frmUIBaseAsync
+    public partial class CFrmIntradayBlockDeals : TickerPlant_UI.frmUIBaseAsync
     {
 
         #region Public Methods
@@ -339,7 +339,7 @@ namespace SolveLia
                             if (nSegmentId == 3)
                             {
                                 nJavaTime = 1;
-                                if ((-1 == LorvaDex_BSE.CBSEEQMarketPictureInfo.CreateKey(nSegmentId
+                                if ((-1 == TickerPlant_BSE.CBSEEQMarketPictureInfo.CreateKey(nSegmentId
                                                          , nJavaTime, nInstrumentId,
                                                          ref strKey)))
                                 {
@@ -361,7 +361,7 @@ namespace SolveLia
                             else if (nSegmentId == 4)
                             {
                                 nJavaTime = 1;
-                                if ((-1 == LorvaDex_NSE.CNSEEQTouchlineDetail.CreateKey(nSegmentId
+                                if ((-1 == TickerPlant_NSE.CNSEEQTouchlineDetail.CreateKey(nSegmentId
                                     , nJavaTime, nInstrumentId,
                                    System.Text.Encoding.ASCII.GetBytes(strSeries),
                                     Convert.ToByte(chIsIndex), ref strKey)))
@@ -380,7 +380,7 @@ namespace SolveLia
                                 // MCX-SX uses 3 here where BSE and NSE use 1, matching
                                 // m_nInstrumentType = 3 for this segment in FormAndProcessRequest.
                                 nJavaTime = 3;
-                                if ((-1 == LorvaDex_MCX_SE.CMCXSEEQTouchlineDetail.CreateKey(nSegmentId
+                                if ((-1 == TickerPlant_MCX_SE.CMCXSEEQTouchlineDetail.CreateKey(nSegmentId
                                     , nJavaTime, nInstrumentId,
                                    System.Text.Encoding.ASCII.GetBytes(strSeries),
                                     2, ref strKey)))
@@ -504,7 +504,7 @@ namespace SolveLia
                 }
                 if (IsLinkIntradayBlockDeals)
                 {
-                    m_ButtonLinkUnlink.BackgroundImage = SolveLia.Properties.Resources.Unlink;
+                    m_ButtonLinkUnlink.BackgroundImage = TickerPlant_UI.Properties.Resources.Unlink;
                     m_ButtonLinkUnlink.BackgroundImageLayout = ImageLayout.Stretch;
                     m_objToolTip.SetToolTip(m_ButtonLinkUnlink, "Unlink");
                     // Only a linked window attaches the link event; an unlinked one just shows the
@@ -513,7 +513,7 @@ namespace SolveLia
                 }
                 else
                 {
-                    m_ButtonLinkUnlink.BackgroundImage = SolveLia.Properties.Resources.Link;
+                    m_ButtonLinkUnlink.BackgroundImage = TickerPlant_UI.Properties.Resources.Link;
                     m_ButtonLinkUnlink.BackgroundImageLayout = ImageLayout.Stretch;
                     m_objToolTip.SetToolTip(m_ButtonLinkUnlink, "Link");
 

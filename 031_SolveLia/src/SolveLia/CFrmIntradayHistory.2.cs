@@ -5,8 +5,8 @@ using System.Web;
 using System.Web.Services;
 using System.Web.Services.Protocols;
 using FennoRel;
-using LorvaDex_Global;
-namespace SolveLia
+using TickerPlant_Global;
+namespace TickerPlant_UI
 {
 	/// <summary>
 	/// Summary description for frmIntradayHistory.

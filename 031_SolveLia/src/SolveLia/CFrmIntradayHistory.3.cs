@@ -1,11 +1,11 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     using System;
-    using LorvaDex_Common;
-    using LorvaDex_GeneralFeed;
-    using LorvaDex_INTL_FOREX;
-    using LorvaDex_LME;
-    using LorvaDex_TPContributors;
+    using TickerPlant_Common;
+    using TickerPlant_GeneralFeed;
+    using TickerPlant_INTL_FOREX;
+    using TickerPlant_LME;
+    using TickerPlant_TPContributors;
     using FennoRel;
 
     public partial class CFrmIntradayHistory : frmUIBase
@@ -22,11 +22,11 @@ namespace SolveLia
             for (int i = 0; i < f_objIntl_FOREXFwdScripInfo.GetNoOfNodes(); i++)
             {
                 object node = f_objIntl_FOREXFwdScripInfo.GetNode(i);
-                CLorvaDexIntlFOREXScripInfo info = new CLorvaDexIntlFOREXScripInfo();
-                CLorvaDexTPContributorsFOREXScripInfo info2 = new CLorvaDexTPContributorsFOREXScripInfo();
+                CTickerPlantIntlFOREXScripInfo info = new CTickerPlantIntlFOREXScripInfo();
+                CTickerPlantTPContributorsFOREXScripInfo info2 = new CTickerPlantTPContributorsFOREXScripInfo();
                 if (node.GetType() == info.GetType())
                 {
-                    info = (CLorvaDexIntlFOREXScripInfo) node;
+                    info = (CTickerPlantIntlFOREXScripInfo) node;
                     if (info.m_objLorvaDexIntlFOREXScripDetail.m_nFTCode != 0)
                     {
                         string[] strArray = CCommonFunctions.RemoveTrailingNullChar(info.m_objLorvaDexIntlFOREXScripDetail.m_btExchangeSymbol).ToString().Split(new char[] { '\\' });
@@ -43,7 +43,7 @@ namespace SolveLia
                 }
                 else if (node.GetType() == info2.GetType())
                 {
-                    info2 = (CLorvaDexTPContributorsFOREXScripInfo) node;
+                    info2 = (CTickerPlantTPContributorsFOREXScripInfo) node;
                     if (info2.m_objScripDetail.m_nFTCode != 0)
                     {
                         str2 = CCommonFunctions.RemoveTrailingNullChar(info2.m_objScripDetail.m_btCompositeSymbol);
@@ -73,12 +73,12 @@ namespace SolveLia
             for (int i = 0; i < f_objIntl_FOREXSpotScripInfo.GetNoOfNodes(); i++)
             {
                 object node = f_objIntl_FOREXSpotScripInfo.GetNode(i);
-                CLorvaDexIntlFOREXScripInfo info = new CLorvaDexIntlFOREXScripInfo();
-                CLorvaDexTPContributorsFOREXScripInfo info2 = new CLorvaDexTPContributorsFOREXScripInfo();
+                CTickerPlantIntlFOREXScripInfo info = new CTickerPlantIntlFOREXScripInfo();
+                CTickerPlantTPContributorsFOREXScripInfo info2 = new CTickerPlantTPContributorsFOREXScripInfo();
                 CLorvaDexGeneralFeedScripInfo info3 = new CLorvaDexGeneralFeedScripInfo();
                 if (node.GetType() == info.GetType())
                 {
-                    info = (CLorvaDexIntlFOREXScripInfo) node;
+                    info = (CTickerPlantIntlFOREXScripInfo) node;
                     str2 = CCommonFunctions.RemoveTrailingNullChar(info.m_objLorvaDexIntlFOREXScripDetail.m_btSymbol);
                     if (info.m_objLorvaDexIntlFOREXScripDetail.m_nFTCode != 0)
                     {
@@ -94,7 +94,7 @@ namespace SolveLia
                 }
                 else if (node.GetType() == info2.GetType())
                 {
-                    info2 = (CLorvaDexTPContributorsFOREXScripInfo) node;
+                    info2 = (CTickerPlantTPContributorsFOREXScripInfo) node;
                     if (info2.m_objScripDetail.m_nFTCode != 0)
                     {
                         str2 = CCommonFunctions.RemoveTrailingNullChar(info2.m_objScripDetail.m_btCompositeSymbol);
@@ -140,11 +140,11 @@ namespace SolveLia
             for (int i = 0; i < f_objTPContributorsCrossCurrencycripInfo.GetNoOfNodes(); i++)
             {
                 object node = f_objTPContributorsCrossCurrencycripInfo.GetNode(i);
-                CLorvaDexIntlFOREXScripInfo info = new CLorvaDexIntlFOREXScripInfo();
-                CLorvaDexTPContributorsFOREXScripInfo info2 = new CLorvaDexTPContributorsFOREXScripInfo();
+                CTickerPlantIntlFOREXScripInfo info = new CTickerPlantIntlFOREXScripInfo();
+                CTickerPlantTPContributorsFOREXScripInfo info2 = new CTickerPlantTPContributorsFOREXScripInfo();
                 if (node.GetType() == info.GetType())
                 {
-                    info = (CLorvaDexIntlFOREXScripInfo) node;
+                    info = (CTickerPlantIntlFOREXScripInfo) node;
                     if (info.m_objLorvaDexIntlFOREXScripDetail.m_nFTCode != 0)
                     {
                         string[] strArray = CCommonFunctions.RemoveTrailingNullChar(info.m_objLorvaDexIntlFOREXScripDetail.m_btExchangeSymbol).ToString().Split(new char[] { '\\' });
@@ -161,7 +161,7 @@ namespace SolveLia
                 }
                 else if (node.GetType() == info2.GetType())
                 {
-                    info2 = (CLorvaDexTPContributorsFOREXScripInfo) node;
+                    info2 = (CTickerPlantTPContributorsFOREXScripInfo) node;
                     if (info2.m_objScripDetail.m_nFTCode != 0)
                     {
                         str2 = CCommonFunctions.RemoveTrailingNullChar(info2.m_objScripDetail.m_btCompositeSymbol);
@@ -191,11 +191,11 @@ namespace SolveLia
             for (int i = 0; i < f_objTPContributorsFOREXMIFORScripInfo.GetNoOfNodes(); i++)
             {
                 object node = f_objTPContributorsFOREXMIFORScripInfo.GetNode(i);
-                CLorvaDexIntlFOREXScripInfo info = new CLorvaDexIntlFOREXScripInfo();
-                CLorvaDexTPContributorsFOREXScripInfo info2 = new CLorvaDexTPContributorsFOREXScripInfo();
+                CTickerPlantIntlFOREXScripInfo info = new CTickerPlantIntlFOREXScripInfo();
+                CTickerPlantTPContributorsFOREXScripInfo info2 = new CTickerPlantTPContributorsFOREXScripInfo();
                 if (node.GetType() == info.GetType())
                 {
-                    info = (CLorvaDexIntlFOREXScripInfo) node;
+                    info = (CTickerPlantIntlFOREXScripInfo) node;
                     str2 = CCommonFunctions.RemoveTrailingNullChar(info.m_objLorvaDexIntlFOREXScripDetail.m_btSymbol);
                     if (info.m_objLorvaDexIntlFOREXScripDetail.m_nFTCode != 0)
                     {
@@ -211,7 +211,7 @@ namespace SolveLia
                 }
                 else if (node.GetType() == info2.GetType())
                 {
-                    info2 = (CLorvaDexTPContributorsFOREXScripInfo) node;
+                    info2 = (CTickerPlantTPContributorsFOREXScripInfo) node;
                     if (info2.m_objScripDetail.m_nFTCode != 0)
                     {
                         str2 = CCommonFunctions.RemoveTrailingNullChar(info2.m_objScripDetail.m_btCompositeSymbol);
@@ -241,11 +241,11 @@ namespace SolveLia
             for (int i = 0; i < f_objTPContributorsFOREXMIOISScripInfo.GetNoOfNodes(); i++)
             {
                 object node = f_objTPContributorsFOREXMIOISScripInfo.GetNode(i);
-                CLorvaDexIntlFOREXScripInfo info = new CLorvaDexIntlFOREXScripInfo();
-                CLorvaDexTPContributorsFOREXScripInfo info2 = new CLorvaDexTPContributorsFOREXScripInfo();
+                CTickerPlantIntlFOREXScripInfo info = new CTickerPlantIntlFOREXScripInfo();
+                CTickerPlantTPContributorsFOREXScripInfo info2 = new CTickerPlantTPContributorsFOREXScripInfo();
                 if (node.GetType() == info.GetType())
                 {
-                    info = (CLorvaDexIntlFOREXScripInfo) node;
+                    info = (CTickerPlantIntlFOREXScripInfo) node;
                     str2 = CCommonFunctions.RemoveTrailingNullChar(info.m_objLorvaDexIntlFOREXScripDetail.m_btSymbol);
                     if (info.m_objLorvaDexIntlFOREXScripDetail.m_nFTCode != 0)
                     {
@@ -261,7 +261,7 @@ namespace SolveLia
                 }
                 else if (node.GetType() == info2.GetType())
                 {
-                    info2 = (CLorvaDexTPContributorsFOREXScripInfo) node;
+                    info2 = (CTickerPlantTPContributorsFOREXScripInfo) node;
                     if (info2.m_objScripDetail.m_nFTCode != 0)
                     {
                         str2 = CCommonFunctions.RemoveTrailingNullChar(info2.m_objScripDetail.m_btDescription);

@@ -1,9 +1,9 @@
 using System;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_Common;
-using LorvaDex_ICE;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_Common;
+using TickerPlant_ICE;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
 	public partial class CFrmIntradayHistory : frmUIBase
 	{

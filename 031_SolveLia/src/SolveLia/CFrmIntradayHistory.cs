@@ -8,13 +8,13 @@ using System.Windows.Forms;
 using System.IO;
 using System.Xml;
 using System.Security.Cryptography;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
 using System.Web.Services.Ticker_MVT.WebServiceProxy;
 using System.Web.Services;
 using System.Web.Services.Protocols;
 #endregion
-namespace SolveLia
+namespace TickerPlant_UI
 {               
     public partial class CFrmIntradayHistory : frmUIBase
     {

@@ -1,4 +1,4 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     partial class CFrmLASReport
     {
@@ -24,19 +24,19 @@ namespace SolveLia
             this.m_dgvGridView = new FennoRel.DataGridViewControl();
             this.m_panelFooter = new System.Windows.Forms.Panel();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.m_BtnLastPosition = new FennoRel.CLorvaDexButton();
+            this.m_BtnLastPosition = new FennoRel.CTickerPlantButton();
             this.m_TxtBoxCounter = new System.Windows.Forms.TextBox();
-            this.m_BtnFirstPosition = new FennoRel.CLorvaDexButton();
-            this.m_BtnPrevious = new FennoRel.CLorvaDexButton();
-            this.m_BtnNext = new FennoRel.CLorvaDexButton();
+            this.m_BtnFirstPosition = new FennoRel.CTickerPlantButton();
+            this.m_BtnPrevious = new FennoRel.CTickerPlantButton();
+            this.m_BtnNext = new FennoRel.CTickerPlantButton();
             this.m_PanelHeader = new System.Windows.Forms.Panel();
             this.m_labelCriteria = new System.Windows.Forms.Label();
-            this.m_TPCriteriaComboBox = new FennoRel.CLorvaDexComboBox();
+            this.m_TPCriteriaComboBox = new FennoRel.CTickerPlantComboBox();
             this.m_btnApply = new System.Windows.Forms.Button();
             this.m_btnZoomOut = new System.Windows.Forms.Button();
             this.m_btnZoomIn = new System.Windows.Forms.Button();
             this.m_LabelPortfolio = new System.Windows.Forms.Label();
-            this.m_TPPortfolioComboBox = new FennoRel.CLorvaDexComboBox();
+            this.m_TPPortfolioComboBox = new FennoRel.CTickerPlantComboBox();
             this.m_ContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.m_ToolStripMenuItemPint = new System.Windows.Forms.ToolStripMenuItem();
             this.m_ToolStripMenuItemPrintPreview = new System.Windows.Forms.ToolStripMenuItem();
@@ -167,7 +167,7 @@ namespace SolveLia
             this.m_BtnLastPosition.Cursor = System.Windows.Forms.Cursors.Hand;
             this.m_BtnLastPosition.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.m_BtnLastPosition.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_BtnLastPosition.Image = global::SolveLia.Properties.Resources.buttonLast;
+            this.m_BtnLastPosition.Image = global::TickerPlant_UI.Properties.Resources.buttonLast;
             this.m_BtnLastPosition.Location = new System.Drawing.Point(195, 13);
             this.m_BtnLastPosition.Name = "m_BtnLastPosition";
             this.m_BtnLastPosition.Size = new System.Drawing.Size(20, 21);
@@ -193,7 +193,7 @@ namespace SolveLia
             this.m_BtnFirstPosition.Cursor = System.Windows.Forms.Cursors.Hand;
             this.m_BtnFirstPosition.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.m_BtnFirstPosition.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_BtnFirstPosition.Image = global::SolveLia.Properties.Resources.buttonFirst;
+            this.m_BtnFirstPosition.Image = global::TickerPlant_UI.Properties.Resources.buttonFirst;
             this.m_BtnFirstPosition.Location = new System.Drawing.Point(6, 13);
             this.m_BtnFirstPosition.Name = "m_BtnFirstPosition";
             this.m_BtnFirstPosition.Size = new System.Drawing.Size(20, 21);
@@ -209,7 +209,7 @@ namespace SolveLia
             this.m_BtnPrevious.FlatAppearance.BorderSize = 2;
             this.m_BtnPrevious.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.m_BtnPrevious.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_BtnPrevious.Image = global::SolveLia.Properties.Resources.buttonPrevious;
+            this.m_BtnPrevious.Image = global::TickerPlant_UI.Properties.Resources.buttonPrevious;
             this.m_BtnPrevious.Location = new System.Drawing.Point(26, 13);
             this.m_BtnPrevious.Name = "m_BtnPrevious";
             this.m_BtnPrevious.Size = new System.Drawing.Size(20, 21);
@@ -225,7 +225,7 @@ namespace SolveLia
             this.m_BtnNext.FlatAppearance.BorderSize = 2;
             this.m_BtnNext.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.m_BtnNext.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_BtnNext.Image = global::SolveLia.Properties.Resources.buttonNext;
+            this.m_BtnNext.Image = global::TickerPlant_UI.Properties.Resources.buttonNext;
             this.m_BtnNext.Location = new System.Drawing.Point(175, 13);
             this.m_BtnNext.Name = "m_BtnNext";
             this.m_BtnNext.Size = new System.Drawing.Size(20, 21);
@@ -604,7 +604,7 @@ namespace SolveLia
         private System.Windows.Forms.Button m_btnZoomOut;
         private System.Windows.Forms.Button m_btnZoomIn;
         private System.Windows.Forms.Label m_LabelPortfolio;
-        private FennoRel.CLorvaDexComboBox m_TPPortfolioComboBox;
+        private FennoRel.CTickerPlantComboBox m_TPPortfolioComboBox;
         private System.Windows.Forms.Button m_btnApply;
         private System.Windows.Forms.ContextMenuStrip m_ContextMenuStrip;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemPint;
@@ -635,13 +635,13 @@ namespace SolveLia
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCopyObject;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCutObject;
         private System.Windows.Forms.Label m_labelCriteria;
-        private FennoRel.CLorvaDexComboBox m_TPCriteriaComboBox;
+        private FennoRel.CTickerPlantComboBox m_TPCriteriaComboBox;
         private System.Windows.Forms.Panel m_panelFooter;
         private System.Windows.Forms.GroupBox groupBox2;
-        private FennoRel.CLorvaDexButton m_BtnLastPosition;
+        private FennoRel.CTickerPlantButton m_BtnLastPosition;
         private System.Windows.Forms.TextBox m_TxtBoxCounter;
-        private FennoRel.CLorvaDexButton m_BtnFirstPosition;
-        private FennoRel.CLorvaDexButton m_BtnPrevious;
-        private FennoRel.CLorvaDexButton m_BtnNext;
+        private FennoRel.CTickerPlantButton m_BtnFirstPosition;
+        private FennoRel.CTickerPlantButton m_BtnPrevious;
+        private FennoRel.CTickerPlantButton m_BtnNext;
     }
 }

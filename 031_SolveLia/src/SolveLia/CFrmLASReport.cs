@@ -11,10 +11,10 @@ using System.Xml;
 using System.Web.Services;
 using Microsoft.Win32;
 using System.Runtime.Remoting.Messaging;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmLASReport : frmUIBaseAsync
     {

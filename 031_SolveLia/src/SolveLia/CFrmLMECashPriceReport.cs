@@ -5,9 +5,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections;
 using FennoRel;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public class CFrmLMECashPriceReport : frmUIBaseAsync, IGeneralUIWindow
     {
@@ -443,7 +443,7 @@ namespace SolveLia
                 {
                     m_dgvGridView.Columns[TERMINAL_COLUMN_SDATE].Visible = false;
                 }
-                LorvaDex_Common.CTopMostMessageBox.Show(SOLVELIA_COLUMN_PROFILE_SAVE, "Ticker MVT\u2122", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                TickerPlant_Common.CTopMostMessageBox.Show(SOLVELIA_COLUMN_PROFILE_SAVE, "Ticker MVT\u2122", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ex)
             {
@@ -777,7 +777,7 @@ namespace SolveLia
 
         #region Broadcast Request Process
 
-        private void l_objCommodityWareHouseDetails_m_objEventProcessRequest(object f_objWindow, LorvaDex_Common.tagInfoFeedRequestStructure f_stInfoFeedRequestStructure, ref DataSet m_objDataSet)
+        private void l_objCommodityWareHouseDetails_m_objEventProcessRequest(object f_objWindow, TickerPlant_Common.tagInfoFeedRequestStructure f_stInfoFeedRequestStructure, ref DataSet m_objDataSet)
         {
             try
             {
@@ -1315,7 +1315,7 @@ namespace SolveLia
 
                         // A -1 from CreateKey stops the whole pass. Rows after the failing one get
                         // no keys, so they never receive live updates.
-                        if (LorvaDex_LME.CLMEMetalTouchlineDetail.CreateKey(7, 1, (int)l_nFTCode, Encoding.ASCII.GetBytes(l_arrOfStr[0]), ref l_strKey) == -1)
+                        if (TickerPlant_LME.CLMEMetalTouchlineDetail.CreateKey(7, 1, (int)l_nFTCode, Encoding.ASCII.GetBytes(l_arrOfStr[0]), ref l_strKey) == -1)
                             return;
 
                         // Duplicate keys are skipped, so a symbol shared by two rows stays bound
@@ -1353,7 +1353,7 @@ namespace SolveLia
                             }
                         }
 
-                        if (LorvaDex_LME.CLMEMetalTouchlineDetail.CreateKey(7, 1, (int)l_nFTCode, Encoding.ASCII.GetBytes(l_arrOfStr[1]), ref l_strKey) == -1)
+                        if (TickerPlant_LME.CLMEMetalTouchlineDetail.CreateKey(7, 1, (int)l_nFTCode, Encoding.ASCII.GetBytes(l_arrOfStr[1]), ref l_strKey) == -1)
                             return;
 
                         if (!m_objKey.Contains(l_strKey))
@@ -1454,14 +1454,14 @@ namespace SolveLia
         /// "segment|instrumentType|FTCode|exchangeSymbol". Messages whose key is not in
         /// m_objHashTable are ignored, so only keys registered by CreateKey can change the grid.
         /// </summary>
-        public short ProcessMessage(LorvaDex_Common.CGeneralMessage f_objGeneralMessage)
+        public short ProcessMessage(TickerPlant_Common.CGeneralMessage f_objGeneralMessage)
         {
             try
             {
                 CLMECashPriceReport l_objCLMECashPriceReport = new CLMECashPriceReport();
                 string l_strKey = "";
-                LorvaDex_LME.CLorvaDexLMETouchline l_objLorvaDexMessage = new LorvaDex_LME.CLorvaDexLMETouchline();
-                l_objLorvaDexMessage = (LorvaDex_LME.CLorvaDexLMETouchline)f_objGeneralMessage;
+                TickerPlant_LME.CTickerPlantLMETouchline l_objLorvaDexMessage = new TickerPlant_LME.CTickerPlantLMETouchline();
+                l_objLorvaDexMessage = (TickerPlant_LME.CTickerPlantLMETouchline)f_objGeneralMessage;
                 // This key must match, character for character, the keys built by
                 // CLMEMetalTouchlineDetail.CreateKey in CreateKey. Trailing null characters are
                 // removed from the fixed-width symbol bytes so the lookup matches.
@@ -1472,7 +1472,7 @@ namespace SolveLia
                 if (m_objHashTable.ContainsKey(l_strKey))
                 {
                     string l_strInstrument = "";
-                    LorvaDex_Common.CCommonFunctions.GetStringForInstrument(l_objLorvaDexMessage.m_objLorvaDexMsgHeader.m_nSegmentId,l_objLorvaDexMessage.m_objLorvaDexMsgHeader.m_nInstrumentType, ref l_strInstrument);
+                    TickerPlant_Common.CCommonFunctions.GetStringForInstrument(l_objLorvaDexMessage.m_objLorvaDexMsgHeader.m_nSegmentId,l_objLorvaDexMessage.m_objLorvaDexMsgHeader.m_nInstrumentType, ref l_strInstrument);
                     string l_strKey1 = "";
                     string nSegmentId = "";
                     string nIsntrumentType = "";
@@ -2043,7 +2043,7 @@ namespace SolveLia
             }
         }
 
-        public delegate void m_objGetLMESymbolForMarketDepth(CLorvaDexPortFolioInfo f_objLorvaDexPortfolioInfo, ref ArrayList f_nArraySymbol);
+        public delegate void m_objGetLMESymbolForMarketDepth(CTickerPlantPortFolioInfo f_objLorvaDexPortfolioInfo, ref ArrayList f_nArraySymbol);
         public delegate void m_objGetTimeStamp(ref int f_nTimeStamp);
         /// <summary>
         /// Runs after new visual settings are applied. It re-colours the nNetChange cells from the
@@ -2314,7 +2314,7 @@ namespace SolveLia
         {
             try
             {
-                CLorvaDexPortFolioInfo l_objPortfolioInfo = new CLorvaDexPortFolioInfo();
+                CTickerPlantPortFolioInfo l_objPortfolioInfo = new CTickerPlantPortFolioInfo();
                 ArrayList l_objArraySymbol = new ArrayList();
                 l_objPortfolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 7;
                 l_objPortfolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
@@ -2431,7 +2431,7 @@ namespace SolveLia
                         {
                             m_objKey.Clear();
                             m_dgvGridView.DataSource = null;
-                            LorvaDex_Common.CTopMostMessageBox.Show(" Maximum subscription limit exceeded.", "Ticker MVT\u2122", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            TickerPlant_Common.CTopMostMessageBox.Show(" Maximum subscription limit exceeded.", "Ticker MVT\u2122", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             return;
                         }
 
@@ -2459,7 +2459,7 @@ namespace SolveLia
         {
             try
             {
-                LorvaDex_Common.CCommonFunctions.SearchSymbolInGrid(m_dgvGridView, e, TERMINAL_COLUMN_SSCRIP_NAME);
+                TickerPlant_Common.CCommonFunctions.SearchSymbolInGrid(m_dgvGridView, e, TERMINAL_COLUMN_SSCRIP_NAME);
             }
             catch (Exception)
             {}

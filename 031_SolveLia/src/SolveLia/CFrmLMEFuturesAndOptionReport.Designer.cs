@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     partial class CFrmLMEFuturesAndOptionReport
     {

@@ -5,9 +5,9 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Text; 
 using System.Drawing;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmLMEFuturesAndOptionReport : frmUIBaseAsync
     {
@@ -703,25 +703,25 @@ namespace SolveLia
             {
                 if (Convert.ToInt32(m_ComboCommodity.SelectedValue.ToString()) == -1)
                 {
-                    LorvaDex_Common.CTopMostMessageBox.Show("Please Select Commodity " , m_strMenuItemName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    TickerPlant_Common.CTopMostMessageBox.Show("Please Select Commodity " , m_strMenuItemName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     m_ComboCommodity.Focus();
                     return false;
                 }
                 if (m_ComboSymbol.Text == "--SELECT--")
                 {
-                    LorvaDex_Common.CTopMostMessageBox.Show("Please Select Symbol ", m_strMenuItemName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    TickerPlant_Common.CTopMostMessageBox.Show("Please Select Symbol ", m_strMenuItemName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     m_ComboSymbol.Focus();
                     return false;
                 }
                 if (Convert.ToInt32(m_ComboOption.SelectedValue.ToString()) == -1 && m_ComboOption.Visible)
                 {
-                    LorvaDex_Common.CTopMostMessageBox.Show("Please Select Option ", m_strMenuItemName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    TickerPlant_Common.CTopMostMessageBox.Show("Please Select Option ", m_strMenuItemName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     m_ComboOption.Focus();
                     return false;
                 }
                 if (Convert.ToInt32(m_ComboOptionType.SelectedValue.ToString()) == -1 && m_ComboOptionType.Visible)
                 {
-                    LorvaDex_Common.CTopMostMessageBox.Show("Please Select OptionType ", m_strMenuItemName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    TickerPlant_Common.CTopMostMessageBox.Show("Please Select OptionType ", m_strMenuItemName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     m_ComboOptionType.Focus();
                     return false;
                 }
@@ -988,16 +988,16 @@ namespace SolveLia
                                     // The stored time is shifted by the offset in seconds and
                                     // shown as day-month-year hour:minute. " IST" is appended only
                                     // when the offset is 0.
-                                    this.Text = m_strMenuItemName + "  LUT : " + Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["LastUpdateTime"].ToString()).AddSeconds(LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
-                                    if (LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
+                                    this.Text = m_strMenuItemName + "  LUT : " + Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["LastUpdateTime"].ToString()).AddSeconds(TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
+                                    if (TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
                                     {
                                         this.Text = this.Text + " IST";
                                     }
                                 }
                                 // Tag gets the same title even while the title is hidden, so
                                 // showing it again displays the latest update time.
-                                this.Tag = m_strMenuItemName + "  LUT : " + Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["LastUpdateTime"].ToString()).AddSeconds(LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
-                                if (LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
+                                this.Tag = m_strMenuItemName + "  LUT : " + Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["LastUpdateTime"].ToString()).AddSeconds(TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
+                                if (TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
                                 {
                                     this.Tag = this.Tag + " IST";
                                 }
@@ -1102,8 +1102,8 @@ namespace SolveLia
                         {
                             if (m_objDataSet.Tables[1].Rows[0][0].ToString() != "")
                             {
-                                l_strHeader = l_strHeader + " >> LUT : " + Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["LastUpdateTime"].ToString()).AddSeconds(LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
-                                if (LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
+                                l_strHeader = l_strHeader + " >> LUT : " + Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["LastUpdateTime"].ToString()).AddSeconds(TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
+                                if (TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
                                 {
                                     l_strHeader = l_strHeader + " IST";
                                 }
@@ -1159,8 +1159,8 @@ namespace SolveLia
                         {
                             if (m_objDataSet.Tables[1].Rows[0][0].ToString() != "")
                             {
-                                l_strHeader = l_strHeader + " >> LUT : " + Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["LastUpdateTime"].ToString()).AddSeconds(LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
-                                if (LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
+                                l_strHeader = l_strHeader + " >> LUT : " + Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["LastUpdateTime"].ToString()).AddSeconds(TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
+                                if (TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
                                 {
                                     l_strHeader = l_strHeader + " IST";
                                 }
@@ -1215,8 +1215,8 @@ namespace SolveLia
                 {
                     if (m_objDataSet.Tables[1].Rows[0][0].ToString() != "")
                     {
-                        l_strHeader = l_strHeader + " >> LUT : " + Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["LastUpdateTime"].ToString()).AddSeconds(LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
-                        if (LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
+                        l_strHeader = l_strHeader + " >> LUT : " + Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["LastUpdateTime"].ToString()).AddSeconds(TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
+                        if (TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
                         {
                             l_strHeader = l_strHeader + " IST";
                         }
@@ -1635,7 +1635,7 @@ namespace SolveLia
                 FillColumnProfile(m_dgvGridView, ref l_objColumnInfo);
                 m_objColumnInfo = l_objColumnInfo;
                 WriteXmlUISettings(this.Name, m_objColumnInfo);
-                LorvaDex_Common.CTopMostMessageBox.Show(SOLVELIA_COLUMN_PROFILE_SAVE, "Ticker MVT™", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                TickerPlant_Common.CTopMostMessageBox.Show(SOLVELIA_COLUMN_PROFILE_SAVE, "Ticker MVT™", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             catch (Exception)
             { }

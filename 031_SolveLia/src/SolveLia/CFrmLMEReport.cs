@@ -11,14 +11,14 @@ using System.Data.OleDb;
 using System.Runtime.InteropServices;
 using System.Runtime.Remoting.Contexts;
 using Excel = Microsoft.Office.Interop.Excel;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
-using LorvaDex_Global;
-using LorvaDex_LME;
-using LorvaDex_TPContributors;
-using LorvaDex_COMEX;
+using TickerPlant_Global;
+using TickerPlant_LME;
+using TickerPlant_TPContributors;
+using TickerPlant_COMEX;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// Report window for LME metal quotes. It loads the report asynchronously, subscribes to
@@ -1170,7 +1170,7 @@ namespace SolveLia
                     // ProcessMessage then updates only that row.
                     if (!m_objHashTable.ContainsKey(m_strKey))
                     {
-                        LorvaDex_Common.CLorvaDexLMEReport l_objLorvaDexLMEReport = new LorvaDex_Common.CLorvaDexLMEReport();
+                        TickerPlant_Common.CLorvaDexLMEReport l_objLorvaDexLMEReport = new TickerPlant_Common.CLorvaDexLMEReport();
                         l_objLorvaDexLMEReport.m_nRowID = i;
                         // These conversions run before the zero blanking below, so the cache holds
                         // the raw loaded values. It relies on the five price and quantity columns
@@ -1239,12 +1239,12 @@ namespace SolveLia
         {
             try
             {
-                LorvaDex_Common.CLorvaDexLMEReport l_objLorvaDexLMEReport = new LorvaDex_Common.CLorvaDexLMEReport();
+                TickerPlant_Common.CLorvaDexLMEReport l_objLorvaDexLMEReport = new TickerPlant_Common.CLorvaDexLMEReport();
                  string l_strKey = "";
-                CLorvaDexLMETouchline l_objLorvaDexLMETouchline = new CLorvaDexLMETouchline();
+                CTickerPlantLMETouchline l_objLorvaDexLMETouchline = new CTickerPlantLMETouchline();
                 // The cast throws for any other message type. The catch below then turns that into
                 // a logged -1.
-                l_objLorvaDexLMETouchline = (CLorvaDexLMETouchline)f_objGeneralMessage;
+                l_objLorvaDexLMETouchline = (CTickerPlantLMETouchline)f_objGeneralMessage;
 
                 // The lookup key is segment id, instrument type, FT code and exchange symbol
                 // joined by '|', with trailing null characters stripped from the symbol. For
@@ -1320,7 +1320,7 @@ namespace SolveLia
                             // with TrimByteArray. It is this copy that indexes the hashtable and
                             // is compared against the row's Key cell.
                             l_strKeyOuter = l_strSegmentID + Convert.ToString('|') + l_strInstrumentType + Convert.ToString('|') + l_strFTCode + Convert.ToString('|') + l_strExchangeSymbol;
-                            l_objLorvaDexLMEReport = (LorvaDex_Common.CLorvaDexLMEReport)m_objHashTable[l_strKeyOuter];
+                            l_objLorvaDexLMEReport = (TickerPlant_Common.CLorvaDexLMEReport)m_objHashTable[l_strKeyOuter];
                             // m_nRowID is the table row index recorded when the report was loaded.
                             // It is only valid while the grid row order matches the table order.
                             Int16 l_nRowNumber = l_objLorvaDexLMEReport.m_nRowID;
@@ -1861,7 +1861,7 @@ namespace SolveLia
                 {
                     if (m_bIsCellPaintingAllowed)
                     {
-                        LorvaDex_Common.CLorvaDexLMEReport l_objLorvaDexLMEReport = new LorvaDex_Common.CLorvaDexLMEReport();
+                        TickerPlant_Common.CLorvaDexLMEReport l_objLorvaDexLMEReport = new TickerPlant_Common.CLorvaDexLMEReport();
                         Int16 l_nRowNumber = 0;
                         double l_dLTP = 0;
                         int l_nBidQty = 0;
@@ -1870,11 +1870,11 @@ namespace SolveLia
                         double l_dpresentAsk = 0;
                         for (int TotalNumberOfRows = 0; TotalNumberOfRows < this.m_dgvGridView.Rows.Count; TotalNumberOfRows++)
                         {
-                            l_objLorvaDexLMEReport = new LorvaDex_Common.CLorvaDexLMEReport();
+                            l_objLorvaDexLMEReport = new TickerPlant_Common.CLorvaDexLMEReport();
                             // The cache entry is found through the row's Key cell. The value cells
                             // are then read at the cached row index, while the last traded price
                             // colour is written to the row being looped.
-                            l_objLorvaDexLMEReport = (LorvaDex_Common.CLorvaDexLMEReport)m_objHashTable[Convert.ToString(this.m_dgvGridView["Key", TotalNumberOfRows].Value)];
+                            l_objLorvaDexLMEReport = (TickerPlant_Common.CLorvaDexLMEReport)m_objHashTable[Convert.ToString(this.m_dgvGridView["Key", TotalNumberOfRows].Value)];
                             l_nRowNumber = l_objLorvaDexLMEReport.m_nRowID;
                             l_dLTP = l_objLorvaDexLMEReport.m_dLTP;
                             l_nBidQty = l_objLorvaDexLMEReport.m_nBidQty;
@@ -1973,7 +1973,7 @@ namespace SolveLia
             }
             catch (Exception f_objexception)
             {
-                CErrorLog.WriteLog(m_strFormName, "m_dgvGridView_CellPainting()", f_objexception.Message,(short)(LorvaDex_Common.enumErrorSeverity.ERRORSEVERITYHIGH));
+                CErrorLog.WriteLog(m_strFormName, "m_dgvGridView_CellPainting()", f_objexception.Message,(short)(TickerPlant_Common.enumErrorSeverity.ERRORSEVERITYHIGH));
             }
         }
         /// <summary>
@@ -2078,7 +2078,7 @@ namespace SolveLia
             }
             catch (Exception f_objexception)
             {
-                CErrorLog.WriteLog(m_strFormName, "GridColorChange()", f_objexception.Message,(short)(LorvaDex_Common.enumErrorSeverity.ERRORSEVERITYHIGH));
+                CErrorLog.WriteLog(m_strFormName, "GridColorChange()", f_objexception.Message,(short)(TickerPlant_Common.enumErrorSeverity.ERRORSEVERITYHIGH));
             }
 
         }
@@ -2340,7 +2340,7 @@ namespace SolveLia
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SolveLia.CFrmLMEReport));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TickerPlant_UI.CFrmLMEReport));
             this.m_PanelGridView = new System.Windows.Forms.Panel();
             this.m_dgvGridView = new FennoRel.DataGridViewControl();
             this.m_ContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);

@@ -1,4 +1,4 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     partial class CFrmLMEReportCompositeEvaluation
     {
@@ -47,17 +47,17 @@ namespace SolveLia
             this.m_ToolStripMenuItemManageObject = new System.Windows.Forms.ToolStripMenuItem();
             this.m_ToolStripMenuItemCopyObject = new System.Windows.Forms.ToolStripMenuItem();
             this.m_ToolStripMenuItemCutObject = new System.Windows.Forms.ToolStripMenuItem();
-            this.m_TPInstrumentComboBox = new FennoRel.CLorvaDexComboBox();
+            this.m_TPInstrumentComboBox = new FennoRel.CTickerPlantComboBox();
             this.m_LabelExchange = new System.Windows.Forms.Label();
             this.m_PanelHeader = new System.Windows.Forms.Panel();
             this.m_TPPanelFilter = new System.Windows.Forms.Panel();
             this.m_lblFilter = new System.Windows.Forms.Label();
-            this.m_TPComboBoxFilter = new FennoRel.CLorvaDexComboBox();
-            this.m_TPBtnFromDate = new FennoRel.CLorvaDexButton();
+            this.m_TPComboBoxFilter = new FennoRel.CTickerPlantComboBox();
+            this.m_TPBtnFromDate = new FennoRel.CTickerPlantButton();
             this.m_TPTextBoxFromDate = new FennoRel.CLorvaDexTextBoxCaps();
             this.m_TPLabelSymbol = new System.Windows.Forms.Label();
             this.m_TPBtnApply = new System.Windows.Forms.Button();
-            this.m_TPComboBoxSymbol = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxSymbol = new FennoRel.CTickerPlantComboBox();
             this.m_btnZoomOut = new System.Windows.Forms.Button();
             this.m_btnZoomIn = new System.Windows.Forms.Button();
             this.m_PanelLabel = new System.Windows.Forms.Panel();
@@ -423,7 +423,7 @@ namespace SolveLia
             // 
             this.m_TPBtnFromDate.BackColor = System.Drawing.SystemColors.ButtonFace;
             this.m_TPBtnFromDate.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_TPBtnFromDate.Image = global::SolveLia.Properties.Resources.calbtn;
+            this.m_TPBtnFromDate.Image = global::TickerPlant_UI.Properties.Resources.calbtn;
             this.m_TPBtnFromDate.Location = new System.Drawing.Point(399, 6);
             this.m_TPBtnFromDate.Name = "m_TPBtnFromDate";
             this.m_TPBtnFromDate.Size = new System.Drawing.Size(17, 17);
@@ -574,7 +574,7 @@ namespace SolveLia
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemExportExcel;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemSelectField;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemSaveColumnProfile;
-        private FennoRel.CLorvaDexComboBox m_TPInstrumentComboBox;
+        private FennoRel.CTickerPlantComboBox m_TPInstrumentComboBox;
         private System.Windows.Forms.Label m_LabelExchange;
         private System.Windows.Forms.Panel m_PanelHeader;
         private FennoRel.DataGridViewControl m_dgvGridView;
@@ -606,11 +606,11 @@ namespace SolveLia
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCutObject;
         private System.Windows.Forms.Panel m_TPPanelFilter;
         private System.Windows.Forms.Button m_TPBtnApply;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxSymbol;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxSymbol;
         private System.Windows.Forms.Label m_TPLabelSymbol;
-        private FennoRel.CLorvaDexButton m_TPBtnFromDate;
+        private FennoRel.CTickerPlantButton m_TPBtnFromDate;
         private FennoRel.CLorvaDexTextBoxCaps m_TPTextBoxFromDate;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxFilter;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxFilter;
         private System.Windows.Forms.Label m_lblFilter;
     }
 }

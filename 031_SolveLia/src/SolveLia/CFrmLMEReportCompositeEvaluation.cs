@@ -6,11 +6,11 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Text;
 using System.Windows.Forms;
-using LorvaDex_Common;
-using LorvaDex_LME;
+using TickerPlant_Common;
+using TickerPlant_LME;
 using FennoRel;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmLMEReportCompositeEvaluation : frmUIBaseAsync, IGeneralUIWindow
     {
@@ -27,7 +27,7 @@ namespace SolveLia
         /// Asks the host to stop live broadcasts for the given keys.
         /// </summary>
         public delegate void SendEventDelBCastRequest(ArrayList f_objKey, short f_nControlBCastType);
-        public delegate void m_objGetLMESymbolForMarketDepth(LorvaDex_Common.CLorvaDexPortFolioInfo f_objLorvaDexPortfolioInfo, ref ArrayList f_nArraySymbol);
+        public delegate void m_objGetLMESymbolForMarketDepth(TickerPlant_Common.CTickerPlantPortFolioInfo f_objLorvaDexPortfolioInfo, ref ArrayList f_nArraySymbol);
         public delegate void m_objGetTimeStamp(ref int f_nTimeStamp);
 
         public event m_objGetTimeStamp m_eventGetTimeStamp;
@@ -718,7 +718,7 @@ namespace SolveLia
                 m_stRequestStructure.l_btUserId = null;
                 m_stRequestStructure.l_btUserKey = null;
                 m_stRequestStructure.l_nMsgCode = Convert.ToInt16(WebServiceConstant.MsgCode.TERMINAL_LME_COMPOSITE_EVALUATION_REPORT);
-                m_stRequestStructure.l_nSegmentId = (byte)LorvaDex_Common.enSegmentName.LME;
+                m_stRequestStructure.l_nSegmentId = (byte)TickerPlant_Common.enSegmentName.LME;
                 m_stRequestStructure.l_nInstrumentType = (byte)enInstrumentType.ALLINSTRUMENT;
                 // Maps the combo text to the trading type sent in the filter: FWD is 0 and SPREAD
                 // is 1. Any other text sends an empty value.
@@ -1139,17 +1139,17 @@ namespace SolveLia
                         // by visual settings, select fields and SetAttributes.
                         if (this.m_bIsCellPaintingAllowed == true)
                         {
-                            LorvaDex_Common.CCommodityWareHouseReport l_objCommodityWareHouseReport = new LorvaDex_Common.CCommodityWareHouseReport();
+                            TickerPlant_Common.CCommodityWareHouseReport l_objCommodityWareHouseReport = new TickerPlant_Common.CCommodityWareHouseReport();
                             Int16 l_nIndex = 0;
                             Double l_dNetChng = 0;
                             for (Int16 l_nIDX = 0; l_nIDX < this.m_dgvGridView.Rows.Count; l_nIDX++)
                             {
-                                l_objCommodityWareHouseReport = new LorvaDex_Common.CCommodityWareHouseReport();
+                                l_objCommodityWareHouseReport = new TickerPlant_Common.CCommodityWareHouseReport();
                                 // Without a Key column there is nothing to look up, so the whole
                                 // pass stops and the flag stays set.
                                 if (this.m_dgvGridView.Columns.Contains("Key"))
                                 {
-                                    l_objCommodityWareHouseReport = (LorvaDex_Common.CCommodityWareHouseReport)this.m_objHashTable[Convert.ToString(this.m_dgvGridView["Key", l_nIDX].Value)];
+                                    l_objCommodityWareHouseReport = (TickerPlant_Common.CCommodityWareHouseReport)this.m_objHashTable[Convert.ToString(this.m_dgvGridView["Key", l_nIDX].Value)];
                                 }
                                 else
                                 {
@@ -1486,22 +1486,22 @@ namespace SolveLia
                         // builder as PLASTIC. An unknown type keeps the previous row's key value.
                         switch (l_nInstrumentType)
                         {
-                            case (int)LorvaDex_LME.enLMEInstrumentType.METAL:
-                                if (-1 == LorvaDex_LME.CLMEMetalTouchlineDetail.CreateKey(l_nSegmentID, l_nInstrumentType, l_nFTCode, Encoding.ASCII.GetBytes(l_strExchangeSymbol), ref l_strValue))
+                            case (int)TickerPlant_LME.enLMEInstrumentType.METAL:
+                                if (-1 == TickerPlant_LME.CLMEMetalTouchlineDetail.CreateKey(l_nSegmentID, l_nInstrumentType, l_nFTCode, Encoding.ASCII.GetBytes(l_strExchangeSymbol), ref l_strValue))
                                 {
                                     // A key-building failure returns at once, so this row and all
                                     // later rows get no key and no hashtable entry.
                                     return;
                                 }
                                 break;
-                            case (int)LorvaDex_LME.enLMEInstrumentType.PLASTIC:
-                                if (-1 == LorvaDex_LME.CLMEPlasticTouchlineDetail.CreateKey(l_nSegmentID, l_nInstrumentType, l_nFTCode, Encoding.ASCII.GetBytes(l_strExchangeSymbol), ref l_strValue))
+                            case (int)TickerPlant_LME.enLMEInstrumentType.PLASTIC:
+                                if (-1 == TickerPlant_LME.CLMEPlasticTouchlineDetail.CreateKey(l_nSegmentID, l_nInstrumentType, l_nFTCode, Encoding.ASCII.GetBytes(l_strExchangeSymbol), ref l_strValue))
                                 {
                                     return;
                                 }
                                 break;
-                            case (int)LorvaDex_LME.enLMEInstrumentType.STEEL:
-                                if (-1 == LorvaDex_LME.CLMEPlasticTouchlineDetail.CreateKey(l_nSegmentID, l_nInstrumentType, l_nFTCode, Encoding.ASCII.GetBytes(l_strExchangeSymbol), ref l_strValue))
+                            case (int)TickerPlant_LME.enLMEInstrumentType.STEEL:
+                                if (-1 == TickerPlant_LME.CLMEPlasticTouchlineDetail.CreateKey(l_nSegmentID, l_nInstrumentType, l_nFTCode, Encoding.ASCII.GetBytes(l_strExchangeSymbol), ref l_strValue))
                                 {
                                     return;
                                 }
@@ -1521,7 +1521,7 @@ namespace SolveLia
                         }
                         if (!m_objHashTable.ContainsKey(l_strValue))
                         {
-                            LorvaDex_Common.CCommodityWareHouseReport l_objCommodityWareHouseReport = new LorvaDex_Common.CCommodityWareHouseReport();
+                            TickerPlant_Common.CCommodityWareHouseReport l_objCommodityWareHouseReport = new TickerPlant_Common.CCommodityWareHouseReport();
                             l_objCommodityWareHouseReport.m_nRowID = l_nIDX;
                             // Reads nNetChange without checking for the column. If the column is
                             // missing or not numeric, the outer catch ends key building for the
@@ -1613,9 +1613,9 @@ namespace SolveLia
         /// report and the message key is already known. It returns -1 on an exception and 0
         /// otherwise, including when the message is ignored.
         /// </summary>
-        public short ProcessMessage(LorvaDex_Common.CGeneralMessage f_objGeneralMessage)
+        public short ProcessMessage(TickerPlant_Common.CGeneralMessage f_objGeneralMessage)
         {
-            LorvaDex_Common.CCommodityWareHouseReport l_objCommodityWareHouseReport = new LorvaDex_Common.CCommodityWareHouseReport();
+            TickerPlant_Common.CCommodityWareHouseReport l_objCommodityWareHouseReport = new TickerPlant_Common.CCommodityWareHouseReport();
             String l_strKey = "";
             try
             {
@@ -1623,8 +1623,8 @@ namespace SolveLia
                 // below then returns -1.
                 if (this.IndexName == "Commodity Warehouse Report Daily")
                 {
-                    LorvaDex_LME.CLorvaDexLMETouchline l_CommodityWareHouseReportMessagePtr = new LorvaDex_LME.CLorvaDexLMETouchline();
-                    l_CommodityWareHouseReportMessagePtr = (LorvaDex_LME.CLorvaDexLMETouchline)f_objGeneralMessage;
+                    TickerPlant_LME.CTickerPlantLMETouchline l_CommodityWareHouseReportMessagePtr = new TickerPlant_LME.CTickerPlantLMETouchline();
+                    l_CommodityWareHouseReportMessagePtr = (TickerPlant_LME.CTickerPlantLMETouchline)f_objGeneralMessage;
                     // Live-update key, built as segment|instrumentType|FTCode|exchangeSymbol. It
                     // must match the keys stored in m_objHashTable by CreateKey, or the update is
                     // ignored.
@@ -1669,7 +1669,7 @@ namespace SolveLia
                                 l_strFTCode = Convert.ToString(l_CommodityWareHouseReportMessagePtr.m_nFTCode);
                                 l_strExchangeSymbol = Encoding.ASCII.GetString(CCommonFunctions.TrimByteArray(l_CommodityWareHouseReportMessagePtr.m_btExchangeSymbol));
                                 l_strKey = l_strSegmentId + Convert.ToString((char)(124)) + l_strInsType + Convert.ToString((char)(124)) + l_strFTCode + Convert.ToString((char)(124)) + l_strExchangeSymbol;
-                                l_objCommodityWareHouseReport = (LorvaDex_Common.CCommodityWareHouseReport)m_objHashTable[l_strKey];
+                                l_objCommodityWareHouseReport = (TickerPlant_Common.CCommodityWareHouseReport)m_objHashTable[l_strKey];
                                 Int16 l_nRowIndex = l_objCommodityWareHouseReport.m_nRowID;
                                 double l_dPrevNetChng = l_objCommodityWareHouseReport.m_dNetChng;
                                 // The row index comes from the hashtable. The update is written
@@ -1838,7 +1838,7 @@ namespace SolveLia
                             m_strLastUpdateTime = "   LUT : " + m_strLastUpdateTime;
                             // The IST suffix is added only when the configured time-zone offset is
                             // 0.
-                            if (LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
+                            if (TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
                             {
                                 m_strLastUpdateTime = m_strLastUpdateTime + " IST";
                             }
@@ -2486,7 +2486,7 @@ namespace SolveLia
         {
             try
             {
-                LorvaDex_Common.CLorvaDexPortFolioInfo l_objLorvaDexportfolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                TickerPlant_Common.CTickerPlantPortFolioInfo l_objLorvaDexportfolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                 ArrayList l_objSymbol = new ArrayList();
 
                 l_objLorvaDexportfolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (byte)enSegmentName.LME;
@@ -2625,7 +2625,7 @@ namespace SolveLia
                                                 m_strLastUpdateTime = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["MaxDateTime"].ToString()).AddSeconds(CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
                                             }
                                             m_strLastUpdateTime = "     LUT : " + m_strLastUpdateTime;
-                                            if (LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
+                                            if (TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
                                             {
                                                 m_strLastUpdateTime = m_strLastUpdateTime + " IST";
                                             }
@@ -2641,7 +2641,7 @@ namespace SolveLia
                                         // GetFilteredReportTypeInfo then requires a date.
                                         if (m_bIsFirstTime == true)
                                         {
-                                            if (0 == LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET)
+                                            if (0 == TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET)
                                             {
                                                 m_TPTextBoxFromDate.Text = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["MaxDateTime"].ToString()).AddSeconds(CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString("ddMMMyyyy").ToUpper();
                                             }
@@ -2670,7 +2670,7 @@ namespace SolveLia
                                     }
 
                                     m_strLastUpdateTime = "     LUT : " + m_strLastUpdateTime;
-                                    if (LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
+                                    if (TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
                                     {
                                         m_strLastUpdateTime = m_strLastUpdateTime + " IST";
                                     }

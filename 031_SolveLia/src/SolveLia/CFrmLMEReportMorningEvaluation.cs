@@ -6,12 +6,12 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
-using LorvaDex_LME;
-using LorvaDex_Global;
+using TickerPlant_LME;
+using TickerPlant_Global;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// This Snapshot class is a constructor to and Snapshot window named “CFrmLMEReportMorningEvaluation”. This class has following responsibility:
@@ -1257,7 +1257,7 @@ namespace SolveLia
 
                 if (!m_objHashTable.ContainsKey(l_strKey))
                 {
-                    LorvaDex_Common.CLorvaDexLMEReport l_objTPLMEReport = new LorvaDex_Common.CLorvaDexLMEReport();
+                    TickerPlant_Common.CLorvaDexLMEReport l_objTPLMEReport = new TickerPlant_Common.CLorvaDexLMEReport();
                     // The row index is stored as a short because l_nTableRows is a short. Tables
                     // with more than 32767 rows would overflow the counter.
                     l_objTPLMEReport.m_nRowID = l_nTableRows;
@@ -1341,13 +1341,13 @@ namespace SolveLia
                 {
                     return 0;
                 }
-                LorvaDex_Common.CLorvaDexLMEReport l_objTPLMEReport = new LorvaDex_Common.CLorvaDexLMEReport();
+                TickerPlant_Common.CLorvaDexLMEReport l_objTPLMEReport = new TickerPlant_Common.CLorvaDexLMEReport();
                 String l_strKey = "";
 
-                CLorvaDexLMETouchline l_objLorvaDexTouchine = new CLorvaDexLMETouchline();
+                CTickerPlantLMETouchline l_objLorvaDexTouchine = new CTickerPlantLMETouchline();
                 // The cast assumes every message routed to this window is an LME touchline. Any
                 // other message type throws here, is logged and returns -1.
-                l_objLorvaDexTouchine = (LorvaDex_LME.CLorvaDexLMETouchline)f_objGeneralMessage;
+                l_objLorvaDexTouchine = (TickerPlant_LME.CTickerPlantLMETouchline)f_objGeneralMessage;
                 // Builds the same "segment|instrumentType|FTCode|exchangeSymbol" key that
                 // CreateKey stores per row, for example "7|1|123|CU". The message is matched to a
                 // row only when this key is in m_objHashTable, so both key builders must use the
@@ -1407,7 +1407,7 @@ namespace SolveLia
                             // The cached entry holds the row index and the previous bid, ask and
                             // close. Those values are the baseline for the tick colours below and
                             // are replaced at the end of this block.
-                            l_objTPLMEReport = (LorvaDex_Common.CLorvaDexLMEReport)(m_objHashTable[l_strKeyValue]);
+                            l_objTPLMEReport = (TickerPlant_Common.CLorvaDexLMEReport)(m_objHashTable[l_strKeyValue]);
                             short l_nRowIndex = l_objTPLMEReport.m_nRowID;
                             double l_dLTP = l_objTPLMEReport.m_dLTP;
                             double l_dBid = l_objTPLMEReport.m_dBid;
@@ -1809,7 +1809,7 @@ namespace SolveLia
         {
             try
             {
-                LorvaDex_Common.CLorvaDexPortFolioInfo l_objLorvaDexPortFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                TickerPlant_Common.CTickerPlantPortFolioInfo l_objLorvaDexPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                 ArrayList l_nArraySymbol = new ArrayList();
 
                 l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 7;
@@ -1876,7 +1876,7 @@ namespace SolveLia
                 {
                     if (m_bIsCellPaintingAllowed)
                     {
-                        LorvaDex_Common.CLorvaDexLMEReport l_objTPLMEReport = new LorvaDex_Common.CLorvaDexLMEReport();
+                        TickerPlant_Common.CLorvaDexLMEReport l_objTPLMEReport = new TickerPlant_Common.CLorvaDexLMEReport();
                         short l_nRowIndex = 0;
 
                         double l_dLTP = 0;
@@ -1885,11 +1885,11 @@ namespace SolveLia
 
                         for (int l_intLoopCounter = 0; l_intLoopCounter < m_dgvGridView.Rows.Count; l_intLoopCounter++)
                         {
-                            l_objTPLMEReport = new LorvaDex_Common.CLorvaDexLMEReport();
+                            l_objTPLMEReport = new TickerPlant_Common.CLorvaDexLMEReport();
                             // Each grid row must have a Key that is present in m_objHashTable. A
                             // missing key gives null, which throws and is logged, ending the pass
                             // without clearing the flag.
-                            l_objTPLMEReport = (LorvaDex_Common.CLorvaDexLMEReport)(m_objHashTable[System.Convert.ToString(m_dgvGridView["Key", l_intLoopCounter].Value)]);
+                            l_objTPLMEReport = (TickerPlant_Common.CLorvaDexLMEReport)(m_objHashTable[System.Convert.ToString(m_dgvGridView["Key", l_intLoopCounter].Value)]);
                             l_nRowIndex = l_objTPLMEReport.m_nRowID;
                             l_dLTP = l_objTPLMEReport.m_dLTP;
                             l_dBid = l_objTPLMEReport.m_dBid;
@@ -2417,7 +2417,7 @@ namespace SolveLia
         private ToolStripMenuItem m_ToolStripMenuItemChart;
         private ToolStripMenuItem m_ToolStripMenuItemGetQuote;
         private Label m_LabelSymbol;
-        private FennoRel.CLorvaDexComboBox m_TPSymbolComboBox;
+        private FennoRel.CTickerPlantComboBox m_TPSymbolComboBox;
         private ToolStripMenuItem m_ToolStripMenuItemShowHide;
         private ToolStripMenuItem m_ToolStripMenuItemHeader;
         private ToolStripMenuItem m_ToolStripMenuItemTitle;
@@ -2429,8 +2429,8 @@ namespace SolveLia
         private ToolStripMenuItem m_ToolStripMenuItemMaximize;
         private ToolStripMenuItem m_ToolStripMenuItemRestore;
         private Label m_LabelSelectDate;
-        private FennoRel.CLorvaDexDateTimePicker m_DTPSelectDate;
-        private FennoRel.CLorvaDexButton m_BtnApply;
+        private FennoRel.CTickerPlantDateTimePicker m_DTPSelectDate;
+        private FennoRel.CTickerPlantButton m_BtnApply;
         #endregion Member variables
 
         /// <summary>
@@ -2470,10 +2470,10 @@ namespace SolveLia
             this.m_ToolStripMenuItemClose = new System.Windows.Forms.ToolStripMenuItem();
             this.m_PanelHeader = new System.Windows.Forms.Panel();
             this.m_LabelSelectDate = new System.Windows.Forms.Label();
-            this.m_DTPSelectDate = new FennoRel.CLorvaDexDateTimePicker();
-            this.m_BtnApply = new FennoRel.CLorvaDexButton();
+            this.m_DTPSelectDate = new FennoRel.CTickerPlantDateTimePicker();
+            this.m_BtnApply = new FennoRel.CTickerPlantButton();
             this.m_LabelSymbol = new System.Windows.Forms.Label();
-            this.m_TPSymbolComboBox = new FennoRel.CLorvaDexComboBox();
+            this.m_TPSymbolComboBox = new FennoRel.CTickerPlantComboBox();
             this.m_btnZoomOut = new System.Windows.Forms.Button();
             this.m_btnZoomIn = new System.Windows.Forms.Button();
             this.m_PanelLabel = new System.Windows.Forms.Panel();
@@ -2900,7 +2900,7 @@ namespace SolveLia
         /// arguments.
         /// </summary>
         public delegate void GetWareHouseBCastRequest(ref int f_nBCastSent, ref int f_nMaxBCastLimit, ArrayList f_ArrayListKeys);
-        public delegate void m_objGetLMESymbolForMarketDepth(LorvaDex_Common.CLorvaDexPortFolioInfo f_objLorvaDexPortfolioInfo, ref ArrayList f_nArraySymbol);
+        public delegate void m_objGetLMESymbolForMarketDepth(TickerPlant_Common.CTickerPlantPortFolioInfo f_objLorvaDexPortfolioInfo, ref ArrayList f_nArraySymbol);
         #endregion
 
     }

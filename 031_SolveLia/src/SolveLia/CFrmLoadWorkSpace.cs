@@ -2,11 +2,11 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
-using LorvaDex_Global;
+using TickerPlant_Global;
 using System.IO;
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// One dialog serves both loading and saving workspaces; the view type text chosen at
@@ -38,7 +38,7 @@ namespace SolveLia
 
         public const string TERMINAL_FILE_NAME_LOAD_WORK_SPACE = "FrmLoadWorkSpace.cs";
 
-        private LorvaDex_Global.tagInfoFeedUserLogOnResponse m_stInfoFeedLogOnResponse;
+        private TickerPlant_Global.tagInfoFeedUserLogOnResponse m_stInfoFeedLogOnResponse;
         private string m_strUserId;
         /// <summary>
         /// Both paths start at the application startup folder; the workspace path has the user id
@@ -59,7 +59,7 @@ namespace SolveLia
 
         #endregion AttachedData
 
-        public CFrmLoadWorkSpace(LorvaDex_Global.tagInfoFeedUserLogOnResponse f_stInfoFeedUserLogOnResponse,string f_strViewType)
+        public CFrmLoadWorkSpace(TickerPlant_Global.tagInfoFeedUserLogOnResponse f_stInfoFeedUserLogOnResponse,string f_strViewType)
         {
             InitializeComponent();
 
@@ -354,27 +354,27 @@ namespace SolveLia
 
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.GroupBox m_GroupBoxLoadWorkspace;
-        private FennoRel.CLorvaDexButton m_BtnClose;
-        private FennoRel.CLorvaDexButton m_BtnOpen;
+        private FennoRel.CTickerPlantButton m_BtnClose;
+        private FennoRel.CTickerPlantButton m_BtnOpen;
         private FennoRel.CLorvaDexListBox m_ListBoxWorkSpaceName;
         private System.Windows.Forms.GroupBox m_GroupBoxSaveWorkSpace;
-        private FennoRel.CLorvaDexButton m_BtnSave;
+        private FennoRel.CTickerPlantButton m_BtnSave;
         private FennoRel.CLorvaDexTextBoxAlphaNum m_TextBoxFileName;
-        private FennoRel.CLorvaDexLabel m_LabelFileName;
-        private FennoRel.CLorvaDexButton m_BtnDelete;
+        private FennoRel.CTickerPlantLabel m_LabelFileName;
+        private FennoRel.CTickerPlantButton m_BtnDelete;
 
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CFrmLoadWorkSpace));
             this.m_GroupBoxLoadWorkspace = new System.Windows.Forms.GroupBox();
-            this.m_BtnDelete = new FennoRel.CLorvaDexButton();
-            this.m_BtnClose = new FennoRel.CLorvaDexButton();
-            this.m_BtnOpen = new FennoRel.CLorvaDexButton();
+            this.m_BtnDelete = new FennoRel.CTickerPlantButton();
+            this.m_BtnClose = new FennoRel.CTickerPlantButton();
+            this.m_BtnOpen = new FennoRel.CTickerPlantButton();
             this.m_ListBoxWorkSpaceName = new FennoRel.CLorvaDexListBox();
             this.m_GroupBoxSaveWorkSpace = new System.Windows.Forms.GroupBox();
-            this.m_BtnSave = new FennoRel.CLorvaDexButton();
+            this.m_BtnSave = new FennoRel.CTickerPlantButton();
             this.m_TextBoxFileName = new FennoRel.CLorvaDexTextBoxAlphaNum();
-            this.m_LabelFileName = new FennoRel.CLorvaDexLabel();
+            this.m_LabelFileName = new FennoRel.CTickerPlantLabel();
             this.m_GroupBoxLoadWorkspace.SuspendLayout();
             this.m_GroupBoxSaveWorkSpace.SuspendLayout();
             this.SuspendLayout();

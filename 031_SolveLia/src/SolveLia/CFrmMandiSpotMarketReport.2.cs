@@ -4,11 +4,11 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using LorvaDex_Common;
-using LorvaDex_MCX;
+using TickerPlant_Common;
+using TickerPlant_MCX;
 using FennoRel;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmMandiSpotMarketReport : frmUIBaseAsync
     {
@@ -221,7 +221,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmMandiSpotMarketReport", "m_ToolStripMenuItemSelectField_Click()", ex.Message, CUICommonConstants.ERROR);
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmMandiSpotMarketReport", "m_ToolStripMenuItemSelectField_Click()", ex.Message, CUICommonConstants.ERROR);
             }
         }
 
@@ -324,7 +324,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmMandiSpotMarketReport", "m_objFrmUISelectFields_m_eventApplySelectFields()", ex.Message, LorvaDex_Common.CCommonConstants.ERROR);
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmMandiSpotMarketReport", "m_objFrmUISelectFields_m_eventApplySelectFields()", ex.Message, TickerPlant_Common.CCommonConstants.ERROR);
 
             }
         }
@@ -491,7 +491,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmMandiSpotMarketReport", "CFrmMandiSpotMarketReport_KeyDown()", ex.Message, LorvaDex_Common.CCommonConstants.ERROR);
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmMandiSpotMarketReport", "CFrmMandiSpotMarketReport_KeyDown()", ex.Message, TickerPlant_Common.CCommonConstants.ERROR);
             }
         }
 
@@ -523,7 +523,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_btnZoomIn_Click()", ex.Message, LorvaDex_Common.CCommonConstants.CALLSTACK);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_btnZoomIn_Click()", ex.Message, TickerPlant_Common.CCommonConstants.CALLSTACK);
             }
         }
 
@@ -550,7 +550,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_btnZoomOut_Click()", ex.Message, LorvaDex_Common.CCommonConstants.CALLSTACK);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_btnZoomOut_Click()", ex.Message, TickerPlant_Common.CCommonConstants.CALLSTACK);
             }
         }
         private void m_ContextMenuStrip_Opening(object sender, CancelEventArgs e)

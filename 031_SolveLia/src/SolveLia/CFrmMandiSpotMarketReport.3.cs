@@ -3,13 +3,13 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using FennoRel;
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_GeneralFeed;
-using LorvaDex_BSE;
-using LorvaDex_NSE;
-using LorvaDex_MCX_SE;
-namespace SolveLia
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_GeneralFeed;
+using TickerPlant_BSE;
+using TickerPlant_NSE;
+using TickerPlant_MCX_SE;
+namespace TickerPlant_UI
 {
     /// <summary>
     /// Summary description for CFrmMandiSpotMarketReport.

@@ -1,4 +1,4 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     partial class CFrmMandiSpotMarketReport
     {
@@ -24,7 +24,7 @@ namespace SolveLia
             this.m_LabelVariety = new System.Windows.Forms.Label();
             this.m_LabelCommodity = new System.Windows.Forms.Label();
             this.m_BtnApply = new System.Windows.Forms.Button();
-            this.m_ButtonLinkUnlink = new FennoRel.CLorvaDexButton();
+            this.m_ButtonLinkUnlink = new FennoRel.CTickerPlantButton();
             this.m_LabelCategory = new System.Windows.Forms.Label();
             this.m_ContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.m_ToolStripMenuItemPint = new System.Windows.Forms.ToolStripMenuItem();
@@ -233,7 +233,7 @@ namespace SolveLia
             this.m_BtnApply.Click += new System.EventHandler(this.m_BtnApply_Click);
             // m_ButtonLinkUnlink
             this.m_ButtonLinkUnlink.BackColor = System.Drawing.SystemColors.ButtonFace;
-            this.m_ButtonLinkUnlink.BackgroundImage = global::SolveLia.Properties.Resources.Link;
+            this.m_ButtonLinkUnlink.BackgroundImage = global::TickerPlant_UI.Properties.Resources.Link;
             this.m_ButtonLinkUnlink.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.m_ButtonLinkUnlink.Cursor = System.Windows.Forms.Cursors.Default;
             this.m_ButtonLinkUnlink.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);

@@ -4,11 +4,11 @@ using System.Collections;
 using System.Configuration;
 using System.Drawing;
 using System.Data;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
-using LorvaDex_GeneralFeed;
+using TickerPlant_GeneralFeed;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmMandiSpotMarketReport : frmUIBaseAsync
     {

@@ -1,11 +1,11 @@
 using System;
 using System.Windows.Forms;
 using FennoRel;
-using LorvaDex_Common;
-using LorvaDex_Global;
-using SolveLia.Data_Structure;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_UI.Data_Structure;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// Window to display Market Depth Information

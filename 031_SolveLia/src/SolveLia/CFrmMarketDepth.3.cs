@@ -3,15 +3,15 @@ using System.Configuration;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using SolveLia.Properties;
-using LorvaDex_Common;
+using TickerPlant_UI.Properties;
+using TickerPlant_Common;
 using FennoRel;
-using LorvaDex_Global;
+using TickerPlant_Global;
 using DBGrid;
-using LorvaDex_DerivativePricer;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ICE;
-using LorvaDex_MCX;
+using TickerPlant_DerivativePricer;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ICE;
+using TickerPlant_MCX;
 using System.Linq;
 using System.Collections.Concurrent;
 using Common;
@@ -19,7 +19,7 @@ using LorvaDex_PriorityQueue;
 using LorvaDex_Adapters;
 using System.Runtime.Remoting.Messaging;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// This class is to handle the visual settings

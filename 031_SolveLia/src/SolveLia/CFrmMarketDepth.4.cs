@@ -2,12 +2,12 @@ using System;
 using System.Drawing;
 using System.Collections;
 using System.Windows.Forms;
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_Global;
 using FennoRel;
 
 
-namespace SolveLia 
+namespace TickerPlant_UI 
 { 
     public partial class CFrmMarketDepth : System.Windows.Forms.Form, IGeneralUIWindow
     {
@@ -97,7 +97,7 @@ namespace SolveLia
         
         #region// SymbolSearch
         
-        public delegate void m_objMarketDepthProfileSearch(CLorvaDexPortFolioInfo f_objLorvaDexMarketDepthInfo, Object sender);
+        public delegate void m_objMarketDepthProfileSearch(CTickerPlantPortFolioInfo f_objLorvaDexMarketDepthInfo, Object sender);
         
         #endregion    
 
@@ -151,8 +151,8 @@ namespace SolveLia
         /// Settlement types for a CCIL symbol are returned by filling the ref ArrayList rather than
         /// through a return value.
         /// </summary>
-        public delegate void m_objCCILGetSettlementTypeForMarketDepth(CLorvaDexPortFolioInfo f_objLorvaDexPortfolioInfo, string f_strSymbol, ref System.Collections.ArrayList f_nArraySymbol);
-        public delegate void m_objCCILGetMaturityDateForMarketDepth(CLorvaDexPortFolioInfo f_objLorvaDexPortfolioInfo, string f_strSymbol, ref System.Collections.ArrayList f_nArraySymbol);
+        public delegate void m_objCCILGetSettlementTypeForMarketDepth(CTickerPlantPortFolioInfo f_objLorvaDexPortfolioInfo, string f_strSymbol, ref System.Collections.ArrayList f_nArraySymbol);
+        public delegate void m_objCCILGetMaturityDateForMarketDepth(CTickerPlantPortFolioInfo f_objLorvaDexPortfolioInfo, string f_strSymbol, ref System.Collections.ArrayList f_nArraySymbol);
 
         #endregion
 
@@ -162,7 +162,7 @@ namespace SolveLia
         /// Takes no symbol string, only the portfolio info, and returns the LME symbols with their
         /// expiry dates in the ref ArrayList.
         /// </summary>
-        public delegate void m_objGetLMEExpiryDate(CLorvaDexPortFolioInfo f_objLorvaDexPortfolioInfo, ref ArrayList f_nArrayList);
+        public delegate void m_objGetLMEExpiryDate(CTickerPlantPortFolioInfo f_objLorvaDexPortfolioInfo, ref ArrayList f_nArrayList);
         
         #endregion
 
@@ -172,7 +172,7 @@ namespace SolveLia
         /// The Hashtable is passed by value, so the handler can only fill or change the caller's
         /// table, not replace it.
         /// </summary>
-        public delegate void m_objGetLMESymbolUniqueInfo(CLorvaDexPortFolioInfo f_objLorvaDexPortfolioInfo, Hashtable f_objSymbolHash);
+        public delegate void m_objGetLMESymbolUniqueInfo(CTickerPlantPortFolioInfo f_objLorvaDexPortfolioInfo, Hashtable f_objSymbolHash);
         
         #endregion
 

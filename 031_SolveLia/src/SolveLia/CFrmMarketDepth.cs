@@ -2,11 +2,11 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using FennoRel;
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_Global;
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmMarketDepth : System.Windows.Forms.Form, IGeneralUIWindow
     {
@@ -137,7 +137,7 @@ namespace SolveLia
         public bool m_bSymbolTypeFlag;
         public bool m_bMaturityDateFlag;
         private ToolTip m_objToolTip = new ToolTip();
-        private CLorvaDexPortFolioInfo m_objLorvaDexPortFolioInfo = new CLorvaDexPortFolioInfo();
+        private CTickerPlantPortFolioInfo m_objLorvaDexPortFolioInfo = new CTickerPlantPortFolioInfo();
         public bool m_bIsLinkMktDepth;
         /// <summary>
         /// Placeholder shown in the heading box until the user types their own heading.
@@ -207,7 +207,7 @@ namespace SolveLia
 
         public delegate void BcastDeleteRequest(CBcastDeleteRequest objBcastDeleteRequest);
         public event BcastDeleteRequest BcastDeleteRequestevent;
-        private LorvaDex_Global.tagInfoFeedUserLogOnResponse m_stInfoFeedLogOnResponse;
+        private TickerPlant_Global.tagInfoFeedUserLogOnResponse m_stInfoFeedLogOnResponse;
 
         public delegate void m_objCCILGetSettlementTypeForMarketDepth(int m_nSegmentId, int m_nSettlementTypeCode);
         public event m_objCCILGetSettlementTypeForMarketDepth m_eventCCILGetSettlementType;
@@ -309,17 +309,17 @@ namespace SolveLia
         private System.Windows.Forms.ToolStripMenuItem m_MenuItemZoomRowBoth;
         private System.Windows.Forms.ToolStripMenuItem m_MenuItemVisualSettings;
         private System.Windows.Forms.Panel m_PanelMain;
-        private FennoRel.CLorvaDexLabel m_LabelVolume;
-        private FennoRel.CLorvaDexLabel m_LabelLTP;
-        private FennoRel.CLorvaDexLabel m_LabelVolumeValue;
-        private FennoRel.CLorvaDexLabel m_LabelLTPPrice;
+        private FennoRel.CTickerPlantLabel m_LabelVolume;
+        private FennoRel.CTickerPlantLabel m_LabelLTP;
+        private FennoRel.CTickerPlantLabel m_LabelVolumeValue;
+        private FennoRel.CTickerPlantLabel m_LabelLTPPrice;
         private System.Windows.Forms.Panel m_PanelBidAsk;
         private CListViewControl m_ListViewAsk;
         private CListViewControl m_ListViewBid;
-        private FennoRel.CLorvaDexLabel m_LabelTBQText;
-        private FennoRel.CLorvaDexLabel m_LabelTAQ;
-        private FennoRel.CLorvaDexLabel m_LabelTBQ;
-        private FennoRel.CLorvaDexLabel m_LabelTAQText;
+        private FennoRel.CTickerPlantLabel m_LabelTBQText;
+        private FennoRel.CTickerPlantLabel m_LabelTAQ;
+        private FennoRel.CTickerPlantLabel m_LabelTBQ;
+        private FennoRel.CTickerPlantLabel m_LabelTAQText;
         private System.Windows.Forms.Panel m_PanelHeading;
         private System.Windows.Forms.TextBox m_TxtBoxHeading;
         private System.Windows.Forms.Panel m_PanelTBQTAQ;
@@ -346,74 +346,74 @@ namespace SolveLia
         private System.Windows.Forms.ToolStripMenuItem m_MenuItemFloat;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemLinkUnlink;
         private System.Windows.Forms.Panel m_PanelFilter;
-        private FennoRel.CLorvaDexButton m_ButtonLinkUnlink;
+        private FennoRel.CTickerPlantButton m_ButtonLinkUnlink;
         public FennoRel.CLorvaDexPanelSymblSearch m_objLorvaDexPanelSymblSearch;
         private System.Windows.Forms.ToolStripMenuItem m_MenuItemBidAskLabel;
         private CListViewControl m_SingleListViewBid;
         private CListViewControl m_SingleListViewAsk;
         private System.Windows.Forms.Panel m_PanelPrices;
-        private FennoRel.CLorvaDexLabel m_LabelLifeTimeLowValue;
-        private FennoRel.CLorvaDexLabel m_LabelLifeTimeHighValue;
-        private FennoRel.CLorvaDexLabel m_LabelLifeTimeLow;
-        private FennoRel.CLorvaDexLabel m_LabelLifeTimeHigh;
-        private FennoRel.CLorvaDexLabel m_LabelWAYText;
-        private FennoRel.CLorvaDexLabel m_LabelATPOrWARText;
-        private FennoRel.CLorvaDexLabel m_LabelWAYValue;
-        private FennoRel.CLorvaDexLabel m_LabelPercentageChange;
-        private FennoRel.CLorvaDexLabel m_LabelOpen;
-        private FennoRel.CLorvaDexLabel m_LabelDPROrNetChgOIVal;
-        private FennoRel.CLorvaDexLabel m_Label52WeekLowValue;
-        private FennoRel.CLorvaDexLabel m_LabelDPROrNetChgOIText;
-        private FennoRel.CLorvaDexLabel m_LabelTrendOrOIText;
-        private FennoRel.CLorvaDexLabel m_LabelATPOrWARVal;
-        private FennoRel.CLorvaDexLabel m_LabelTradedValueOrLTYText;
-        private FennoRel.CLorvaDexLabel m_LabelClose;
-        private FennoRel.CLorvaDexLabel m_LabelNoOfTrades;
-        private FennoRel.CLorvaDexLabel m_LabelTrendOrOIVal;
-        private FennoRel.CLorvaDexLabel m_LabelNetChangeImage;
-        private FennoRel.CLorvaDexLabel m_LabelClosePrice;
-        private FennoRel.CLorvaDexLabel m_LabelHigh;
-        private FennoRel.CLorvaDexLabel m_Label52WHValue;
-        private FennoRel.CLorvaDexLabel m_LabelTradedValueOrLTY;
-        private FennoRel.CLorvaDexLabel m_LabelOpenPrice;
-        private FennoRel.CLorvaDexLabel m_LabelNetChangeText;
-        private FennoRel.CLorvaDexLabel m_LabelPercentageChangeText;
-        private FennoRel.CLorvaDexLabel m_LabelWAPOrPerChgInOIVal;
-        private FennoRel.CLorvaDexLabel m_LabelLow;
-        private FennoRel.CLorvaDexLabel m_Label52WeekLow;
-        private FennoRel.CLorvaDexLabel m_LabelWAPOrPerChgInOI;
-        private FennoRel.CLorvaDexLabel m_LabelNoOfTradesText;
-        private FennoRel.CLorvaDexLabel m_LabelLTAValue;
-        private FennoRel.CLorvaDexLabel m_LabelLTA;
-        private FennoRel.CLorvaDexLabel m_LabelPercentageChangeImage;
-        private FennoRel.CLorvaDexLabel m_LabelLowPrice;
-        private FennoRel.CLorvaDexLabel m_Label52WeekHigh;
-        private FennoRel.CLorvaDexLabel m_LabelHighPrice;
-        private FennoRel.CLorvaDexLabel m_LabelNetChange;
+        private FennoRel.CTickerPlantLabel m_LabelLifeTimeLowValue;
+        private FennoRel.CTickerPlantLabel m_LabelLifeTimeHighValue;
+        private FennoRel.CTickerPlantLabel m_LabelLifeTimeLow;
+        private FennoRel.CTickerPlantLabel m_LabelLifeTimeHigh;
+        private FennoRel.CTickerPlantLabel m_LabelWAYText;
+        private FennoRel.CTickerPlantLabel m_LabelATPOrWARText;
+        private FennoRel.CTickerPlantLabel m_LabelWAYValue;
+        private FennoRel.CTickerPlantLabel m_LabelPercentageChange;
+        private FennoRel.CTickerPlantLabel m_LabelOpen;
+        private FennoRel.CTickerPlantLabel m_LabelDPROrNetChgOIVal;
+        private FennoRel.CTickerPlantLabel m_Label52WeekLowValue;
+        private FennoRel.CTickerPlantLabel m_LabelDPROrNetChgOIText;
+        private FennoRel.CTickerPlantLabel m_LabelTrendOrOIText;
+        private FennoRel.CTickerPlantLabel m_LabelATPOrWARVal;
+        private FennoRel.CTickerPlantLabel m_LabelTradedValueOrLTYText;
+        private FennoRel.CTickerPlantLabel m_LabelClose;
+        private FennoRel.CTickerPlantLabel m_LabelNoOfTrades;
+        private FennoRel.CTickerPlantLabel m_LabelTrendOrOIVal;
+        private FennoRel.CTickerPlantLabel m_LabelNetChangeImage;
+        private FennoRel.CTickerPlantLabel m_LabelClosePrice;
+        private FennoRel.CTickerPlantLabel m_LabelHigh;
+        private FennoRel.CTickerPlantLabel m_Label52WHValue;
+        private FennoRel.CTickerPlantLabel m_LabelTradedValueOrLTY;
+        private FennoRel.CTickerPlantLabel m_LabelOpenPrice;
+        private FennoRel.CTickerPlantLabel m_LabelNetChangeText;
+        private FennoRel.CTickerPlantLabel m_LabelPercentageChangeText;
+        private FennoRel.CTickerPlantLabel m_LabelWAPOrPerChgInOIVal;
+        private FennoRel.CTickerPlantLabel m_LabelLow;
+        private FennoRel.CTickerPlantLabel m_Label52WeekLow;
+        private FennoRel.CTickerPlantLabel m_LabelWAPOrPerChgInOI;
+        private FennoRel.CTickerPlantLabel m_LabelNoOfTradesText;
+        private FennoRel.CTickerPlantLabel m_LabelLTAValue;
+        private FennoRel.CTickerPlantLabel m_LabelLTA;
+        private FennoRel.CTickerPlantLabel m_LabelPercentageChangeImage;
+        private FennoRel.CTickerPlantLabel m_LabelLowPrice;
+        private FennoRel.CTickerPlantLabel m_Label52WeekHigh;
+        private FennoRel.CTickerPlantLabel m_LabelHighPrice;
+        private FennoRel.CTickerPlantLabel m_LabelNetChange;
         private System.Windows.Forms.Panel m_PanelWABPWASP;
         private System.Windows.Forms.Panel m_PanelWASP;
         private System.Windows.Forms.Panel m_PanelWASPVal;
-        private FennoRel.CLorvaDexLabel m_LabelWASPValue;
+        private FennoRel.CTickerPlantLabel m_LabelWASPValue;
         private System.Windows.Forms.Panel m_PanelWASPText;
-        private FennoRel.CLorvaDexLabel m_LabelWASP;
+        private FennoRel.CTickerPlantLabel m_LabelWASP;
         private System.Windows.Forms.Panel m_PanelWABP;
         private System.Windows.Forms.Panel m_PanelWABPText;
-        private FennoRel.CLorvaDexLabel m_LabelWABP;
+        private FennoRel.CTickerPlantLabel m_LabelWABP;
         private System.Windows.Forms.Panel m_PanelWABPVal;
-        private FennoRel.CLorvaDexLabel m_LabelWABPValue;
+        private FennoRel.CTickerPlantLabel m_LabelWABPValue;
         private System.Windows.Forms.Panel m_PanelTBQ20TAQ20;
         private System.Windows.Forms.Panel m_PanelTAQ20;
         private System.Windows.Forms.Panel m_PanelTAQ20Val;
-        private FennoRel.CLorvaDexLabel m_LabelTAQ20;
+        private FennoRel.CTickerPlantLabel m_LabelTAQ20;
         private System.Windows.Forms.Panel m_PanelTAQ20Text;
-        private FennoRel.CLorvaDexLabel m_LabelTAQ20Text;
+        private FennoRel.CTickerPlantLabel m_LabelTAQ20Text;
         private System.Windows.Forms.Panel m_PanelTBQ20;
         private System.Windows.Forms.Panel m_PanelTBQ20Text;
-        private FennoRel.CLorvaDexLabel m_LabelTBQ20Text;
+        private FennoRel.CTickerPlantLabel m_LabelTBQ20Text;
         private System.Windows.Forms.Panel m_PanelTBQ20Val;
-        private FennoRel.CLorvaDexLabel m_LabelTBQ20;
+        private FennoRel.CTickerPlantLabel m_LabelTBQ20;
 
-        public CFrmMarketDepth(LorvaDex_Global.tagInfoFeedUserLogOnResponse f_stInfoFeedLogOnResponse)
+        public CFrmMarketDepth(TickerPlant_Global.tagInfoFeedUserLogOnResponse f_stInfoFeedLogOnResponse)
         {
             // Counts every window created through this constructor. The counter is static and
             // shared, so it goes up once per window; nothing shown here lowers it again when a
@@ -425,7 +425,7 @@ namespace SolveLia
             m_nTimeStamp = m_stInfoFeedLogOnResponse.InfoFeedMsgHeader.MsgTimeStamp;
             // Removes the trailing null characters left in the fixed-length user id field of the
             // logon response. The id can then be used as a normal string.
-            m_strUserId = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(this.m_stInfoFeedLogOnResponse.UserId);
+            m_strUserId = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(this.m_stInfoFeedLogOnResponse.UserId);
             // Builds the allowed-segment list from the privileges in the logon response. It is
             // given the array and its record count together, so only the first nNoOfRecord entries
             // describe real segments.
@@ -484,7 +484,7 @@ namespace SolveLia
                 this.m_objHashTableUserDefinedPreferences = (System.Collections.Hashtable)CUIFunctions.m_objHashTableUserDefinedPreferences.Clone();
             }
             // Gives every market depth window the common application icon.
-            Icon = LorvaDex_Common.CCommonFunctions.GetIcon();
+            Icon = TickerPlant_Common.CCommonFunctions.GetIcon();
         }
 
         /// <summary>

@@ -12,7 +12,7 @@ using System.Drawing.Imaging;
 
 using System.Drawing;
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
 using ZedGraph;
 using Excel = Microsoft.Office.Interop.Excel;
@@ -22,7 +22,7 @@ using UserSettings;
 using LorvaDex_Conversion;
 using ReadRTF;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmMarketDepth : Form, IGeneralUIWindow
     {

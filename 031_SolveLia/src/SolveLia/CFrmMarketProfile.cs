@@ -9,18 +9,18 @@ using System.Text;
 using System.Windows.Forms;
 
 using FennoRel;
-using LorvaDex_Common;
-using LorvaDex_NSE;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_NCX;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_CBOT;
-using LorvaDex_MCX_SE;
-using LorvaDex_CME;
+using TickerPlant_Common;
+using TickerPlant_NSE;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_NCX;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_CBOT;
+using TickerPlant_MCX_SE;
+using TickerPlant_CME;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public class CFrmMarketProfile : frmUIBaseAsync, IGeneralUIWindow
     {
@@ -184,7 +184,7 @@ namespace SolveLia
             }
         }
 
-        public CLorvaDexCheckBox CheckBoxPreviousDayData
+        public CTickerPlantCheckBox CheckBoxPreviousDayData
         {
             get
             {
@@ -192,7 +192,7 @@ namespace SolveLia
             }
         }
 
-        public CLorvaDexCheckBox CheckBoxIntraDayData
+        public CTickerPlantCheckBox CheckBoxIntraDayData
         {
             get
             {
@@ -200,7 +200,7 @@ namespace SolveLia
             }
         }
 
-        public CLorvaDexCheckBox CheckBoxInterval
+        public CTickerPlantCheckBox CheckBoxInterval
         {
             get
             {
@@ -1970,7 +1970,7 @@ namespace SolveLia
                             switch (nMsgCode)
                             {
                                 case (int)CCommonConstants.ProjectProtocolMsgCode.PR_PPC_TOUCHLINE:
-                                    CLorvaDexNSEEQTouchline l_objLorvaDexNSEEQTouchline = (CLorvaDexNSEEQTouchline)f_objGeneralMessage;
+                                    CTickerPlantNSEEQTouchline l_objLorvaDexNSEEQTouchline = (CTickerPlantNSEEQTouchline)f_objGeneralMessage;
                                     // Here the name is returned straight away only when CreateKey
                                     // returns -1. Otherwise the method falls through and returns
                                     // the same buffer at the end, so both paths give whatever
@@ -1991,7 +1991,7 @@ namespace SolveLia
                             switch (nMsgCode)
                             {
                                 case (int)CCommonConstants.ProjectProtocolMsgCode.PR_PPC_TOUCHLINE:
-                                    CLorvaDexNSEFAOTouchline l_objLorvaDexNSEFAOTouchline = (CLorvaDexNSEFAOTouchline)f_objGeneralMessage;
+                                    CTickerPlantNSEFAOTouchline l_objLorvaDexNSEFAOTouchline = (CTickerPlantNSEFAOTouchline)f_objGeneralMessage;
                                     if (-1 == CNSEFAOTouchlineDetail.CreateKey(l_objLorvaDexNSEFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId,
                                                                                l_objLorvaDexNSEFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType,
                                                                                l_objLorvaDexNSEFAOTouchline.m_nFTCode,
@@ -2006,7 +2006,7 @@ namespace SolveLia
                                     break;
 
                                 case (int)CCommonConstants.ProjectProtocolMsgCode.PR_PPC_OPENINTEREST:
-                                    CLorvaDexNSEFAOOpenInterestInfo l_objLorvaDexNSEFAOOpenInterestInfo = (CLorvaDexNSEFAOOpenInterestInfo)f_objGeneralMessage;
+                                    CTickerPlantNSEFAOOpenInterestInfo l_objLorvaDexNSEFAOOpenInterestInfo = (CTickerPlantNSEFAOOpenInterestInfo)f_objGeneralMessage;
                                     if (-1 == CNSEFAOTouchlineDetail.CreateKey(l_objLorvaDexNSEFAOOpenInterestInfo.m_objLorvaDexMsgHeader.m_nSegmentId,
                                                                                l_objLorvaDexNSEFAOOpenInterestInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,
                                                                                l_objLorvaDexNSEFAOOpenInterestInfo.m_nFTCode,
@@ -2030,7 +2030,7 @@ namespace SolveLia
                             switch (nMsgCode)
                             {
                                 case (int)CCommonConstants.ProjectProtocolMsgCode.PR_PPC_TOUCHLINE:
-                                    CLorvaDexMCXTouchline l_objLorvaDexMCXTouchline = (CLorvaDexMCXTouchline)f_objGeneralMessage;
+                                    CTickerPlantMCXTouchline l_objLorvaDexMCXTouchline = (CTickerPlantMCXTouchline)f_objGeneralMessage;
                                     if (-1 == CMCXFAOTouchlineDetail.CreateKey(l_objLorvaDexMCXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId,
                                                                                l_objLorvaDexMCXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType,
                                                                                l_objLorvaDexMCXTouchline.m_nFTCode,
@@ -2049,7 +2049,7 @@ namespace SolveLia
                             switch (nMsgCode)
                             {
                                 case (int)CCommonConstants.ProjectProtocolMsgCode.PR_PPC_TOUCHLINE:
-                                    CLorvaDexMCXTouchline l_objLorvaDexMCXTouchline = (CLorvaDexMCXTouchline)f_objGeneralMessage;
+                                    CTickerPlantMCXTouchline l_objLorvaDexMCXTouchline = (CTickerPlantMCXTouchline)f_objGeneralMessage;
                                     if (-1 == CMCXSpotTouchlineDetail.CreateKey(l_objLorvaDexMCXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId,
                                                                                 l_objLorvaDexMCXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType,
                                                                                 l_objLorvaDexMCXTouchline.m_nFTCode,
@@ -3011,7 +3011,7 @@ namespace SolveLia
                         }
 
 
-                         if (-1 != LorvaDex_DGCX.CDGCXFAOTouchlineDetail.CreateKey(l_nSegId,
+                         if (-1 != TickerPlant_DGCX.CDGCXFAOTouchlineDetail.CreateKey(l_nSegId,
                                                                                 l_nInstruType,
                                                                                 l_nExpiryDate,
                                                                                 l_btProduct,
@@ -3351,11 +3351,11 @@ namespace SolveLia
             this.m_PanelDataGrid = new System.Windows.Forms.Panel();
             this.m_panelFooter = new System.Windows.Forms.Panel();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.m_BtnLastPosition = new FennoRel.CLorvaDexButton();
+            this.m_BtnLastPosition = new FennoRel.CTickerPlantButton();
             this.m_TxtBoxCounter = new System.Windows.Forms.TextBox();
-            this.m_BtnFirstPosition = new FennoRel.CLorvaDexButton();
-            this.m_BtnPrevious = new FennoRel.CLorvaDexButton();
-            this.m_BtnNext = new FennoRel.CLorvaDexButton();
+            this.m_BtnFirstPosition = new FennoRel.CTickerPlantButton();
+            this.m_BtnPrevious = new FennoRel.CTickerPlantButton();
+            this.m_BtnNext = new FennoRel.CTickerPlantButton();
             this.m_ContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.m_ToolStripMenuItemPint = new System.Windows.Forms.ToolStripMenuItem();
             this.m_ToolStripMenuItemPrintPreview = new System.Windows.Forms.ToolStripMenuItem();
@@ -3392,11 +3392,11 @@ namespace SolveLia
             this.m_PanelHeader = new System.Windows.Forms.Panel();
             this.panel1 = new System.Windows.Forms.Panel();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.m_ButtonLinkUnlink = new FennoRel.CLorvaDexButton();
-            this.m_CheckBoxInterval = new FennoRel.CLorvaDexCheckBox();
+            this.m_ButtonLinkUnlink = new FennoRel.CTickerPlantButton();
+            this.m_CheckBoxInterval = new FennoRel.CTickerPlantCheckBox();
             this.m_TPTextBoxDuration = new FennoRel.CLorvaDexTextBoxDecimal();
-            this.m_CheckBoxPreviousDayData = new FennoRel.CLorvaDexCheckBox();
-            this.m_CheckBoxIntraDayData = new FennoRel.CLorvaDexCheckBox();
+            this.m_CheckBoxPreviousDayData = new FennoRel.CTickerPlantCheckBox();
+            this.m_CheckBoxIntraDayData = new FennoRel.CTickerPlantCheckBox();
             this.m_BtnApply = new System.Windows.Forms.Button();
             this.m_groupBoxForHeader = new System.Windows.Forms.GroupBox();
             this.m_labelTotalTradedVolume = new System.Windows.Forms.Label();
@@ -3491,7 +3491,7 @@ namespace SolveLia
             this.m_BtnLastPosition.Cursor = System.Windows.Forms.Cursors.Hand;
             this.m_BtnLastPosition.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.m_BtnLastPosition.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_BtnLastPosition.Image = global::SolveLia.Properties.Resources.buttonLast;
+            this.m_BtnLastPosition.Image = global::TickerPlant_UI.Properties.Resources.buttonLast;
             this.m_BtnLastPosition.Location = new System.Drawing.Point(195, 13);
             this.m_BtnLastPosition.Name = "m_BtnLastPosition";
             this.m_BtnLastPosition.Size = new System.Drawing.Size(20, 21);
@@ -3517,7 +3517,7 @@ namespace SolveLia
             this.m_BtnFirstPosition.Cursor = System.Windows.Forms.Cursors.Hand;
             this.m_BtnFirstPosition.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.m_BtnFirstPosition.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_BtnFirstPosition.Image = global::SolveLia.Properties.Resources.buttonFirst;
+            this.m_BtnFirstPosition.Image = global::TickerPlant_UI.Properties.Resources.buttonFirst;
             this.m_BtnFirstPosition.Location = new System.Drawing.Point(6, 13);
             this.m_BtnFirstPosition.Name = "m_BtnFirstPosition";
             this.m_BtnFirstPosition.Size = new System.Drawing.Size(20, 21);
@@ -3533,7 +3533,7 @@ namespace SolveLia
             this.m_BtnPrevious.FlatAppearance.BorderSize = 2;
             this.m_BtnPrevious.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.m_BtnPrevious.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_BtnPrevious.Image = global::SolveLia.Properties.Resources.buttonPrevious;
+            this.m_BtnPrevious.Image = global::TickerPlant_UI.Properties.Resources.buttonPrevious;
             this.m_BtnPrevious.Location = new System.Drawing.Point(26, 13);
             this.m_BtnPrevious.Name = "m_BtnPrevious";
             this.m_BtnPrevious.Size = new System.Drawing.Size(20, 21);
@@ -3549,7 +3549,7 @@ namespace SolveLia
             this.m_BtnNext.FlatAppearance.BorderSize = 2;
             this.m_BtnNext.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.m_BtnNext.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_BtnNext.Image = global::SolveLia.Properties.Resources.buttonNext;
+            this.m_BtnNext.Image = global::TickerPlant_UI.Properties.Resources.buttonNext;
             this.m_BtnNext.Location = new System.Drawing.Point(175, 13);
             this.m_BtnNext.Name = "m_BtnNext";
             this.m_BtnNext.Size = new System.Drawing.Size(20, 21);
@@ -3894,7 +3894,7 @@ namespace SolveLia
             // m_ButtonLinkUnlink
             // 
             this.m_ButtonLinkUnlink.BackColor = System.Drawing.SystemColors.ButtonFace;
-            this.m_ButtonLinkUnlink.BackgroundImage = global::SolveLia.Properties.Resources.Link;
+            this.m_ButtonLinkUnlink.BackgroundImage = global::TickerPlant_UI.Properties.Resources.Link;
             this.m_ButtonLinkUnlink.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.m_ButtonLinkUnlink.Cursor = System.Windows.Forms.Cursors.Hand;
             this.m_ButtonLinkUnlink.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
@@ -4233,20 +4233,20 @@ namespace SolveLia
         private ToolStripMenuItem m_ToolStripMenuItemCutObject;
         private Panel m_panelFooter;
         private GroupBox groupBox2;
-        private CLorvaDexButton m_BtnLastPosition;
+        private CTickerPlantButton m_BtnLastPosition;
         private TextBox m_TxtBoxCounter;
-        private CLorvaDexButton m_BtnFirstPosition;
-        private CLorvaDexButton m_BtnPrevious;
-        private CLorvaDexButton m_BtnNext;
+        private CTickerPlantButton m_BtnFirstPosition;
+        private CTickerPlantButton m_BtnPrevious;
+        private CTickerPlantButton m_BtnNext;
         private ToolStripMenuItem m_toolstrimMenuItemAlwaysOnTop;
         private Panel m_PanelHeader;
         private Panel panel1;
         private GroupBox groupBox1;
-        private CLorvaDexButton m_ButtonLinkUnlink;
-        private CLorvaDexCheckBox m_CheckBoxInterval;
+        private CTickerPlantButton m_ButtonLinkUnlink;
+        private CTickerPlantCheckBox m_CheckBoxInterval;
         private CLorvaDexTextBoxDecimal m_TPTextBoxDuration;
-        private CLorvaDexCheckBox m_CheckBoxPreviousDayData;
-        private CLorvaDexCheckBox m_CheckBoxIntraDayData;
+        private CTickerPlantCheckBox m_CheckBoxPreviousDayData;
+        private CTickerPlantCheckBox m_CheckBoxIntraDayData;
         private Button m_BtnApply;
         private GroupBox m_groupBoxForHeader;
         private Label m_labelTotalTradedVolume;

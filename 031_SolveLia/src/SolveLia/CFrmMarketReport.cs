@@ -6,11 +6,11 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using LorvaDex_PRECIOUSMETAL;
-using LorvaDex_Common;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_Common;
 using FennoRel;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// Grid window for the international spot market report. The base class drives the data cycle:
@@ -24,8 +24,8 @@ namespace SolveLia
         #region "Designer variable declaration"
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Panel m_PanelHeader;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxSymbol;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxSource;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxSymbol;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxSource;
         private System.Windows.Forms.Label m_LabelSymbol;
         private System.Windows.Forms.Label m_LabelSource;
         private System.Windows.Forms.DataGridView m_dgvGridView;
@@ -127,8 +127,8 @@ namespace SolveLia
             this.m_PanelHeader = new System.Windows.Forms.Panel();
             this.m_btnZoomOut = new System.Windows.Forms.Button();
             this.m_btnZoomIn = new System.Windows.Forms.Button();
-            this.m_TPComboBoxSymbol = new FennoRel.CLorvaDexComboBox();
-            this.m_TPComboBoxSource = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxSymbol = new FennoRel.CTickerPlantComboBox();
+            this.m_TPComboBoxSource = new FennoRel.CTickerPlantComboBox();
             this.m_LabelSymbol = new System.Windows.Forms.Label();
             this.m_LabelSource = new System.Windows.Forms.Label();
             this.m_dgvGridView = new System.Windows.Forms.DataGridView();
@@ -610,7 +610,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "CFrmMarketReport()", ex.Message, (short)LorvaDex_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "CFrmMarketReport()", ex.Message, (short)TickerPlant_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
             }
         }
         #endregion
@@ -635,12 +635,12 @@ namespace SolveLia
                 m_stRequestStructure.l_nSegmentId = l_nSegmentId;
                 m_stRequestStructure.l_nInstrumentType = l_nInstrumentType;
 
-                m_stRequestStructure.l_btFilterCriteria = System.Text.Encoding.ASCII.GetBytes((int)LorvaDex_Common.CCommonConstants.InfoFeedGlobalFilterParameters.IN_NCDEXSB_QUOTES_inLastUpdateTime + "=" + m_nLastUpdateTime);
+                m_stRequestStructure.l_btFilterCriteria = System.Text.Encoding.ASCII.GetBytes((int)TickerPlant_Common.CCommonConstants.InfoFeedGlobalFilterParameters.IN_NCDEXSB_QUOTES_inLastUpdateTime + "=" + m_nLastUpdateTime);
                 ProcessWebRequest(this, m_stRequestStructure);
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "FormAndProcessRequest()", ex.Message, (short)LorvaDex_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "FormAndProcessRequest()", ex.Message, (short)TickerPlant_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
             }
         }
 
@@ -687,7 +687,7 @@ namespace SolveLia
             }
             catch (Exception f_objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "ProcessWebRequest()", f_objException.Message, (short)LorvaDex_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "ProcessWebRequest()", f_objException.Message, (short)TickerPlant_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
             }
         }
 
@@ -706,7 +706,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "FillComboSymbol()", ex.Message, (short)LorvaDex_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "FillComboSymbol()", ex.Message, (short)TickerPlant_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
             }
 
         }
@@ -728,11 +728,11 @@ namespace SolveLia
                 // Only the handler and interval are set here; the timer itself is started after
                 // the first response or when the window becomes visible.
                 m_objRefreshTimer.Tick += new EventHandler(m_objRefreshTimer_Tick);
-                m_objRefreshTimer.Interval = Convert.ToInt32(LorvaDex_Common.LorvaDex_Constants.LORVADEX_REFRESH_TIMER_FREQUENCY);
+                m_objRefreshTimer.Interval = Convert.ToInt32(TickerPlant_Common.LorvaDex_Constants.LORVADEX_REFRESH_TIMER_FREQUENCY);
             }
             catch (Exception f_objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "StartRefreshTimer()", f_objException.Message, (short)LorvaDex_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "StartRefreshTimer()", f_objException.Message, (short)TickerPlant_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
             }
         }
 
@@ -754,7 +754,7 @@ namespace SolveLia
             }
             catch (Exception f_objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "CFrmCommoditySpotPricesReport()", f_objException.Message, (short)LorvaDex_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "CFrmCommoditySpotPricesReport()", f_objException.Message, (short)TickerPlant_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
             }
         }
 
@@ -789,7 +789,7 @@ namespace SolveLia
             }
             catch (Exception f_objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "UpdateColumnProfileInGridView()", f_objException.Message, (short)LorvaDex_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "UpdateColumnProfileInGridView()", f_objException.Message, (short)TickerPlant_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
             }
         }
 
@@ -880,7 +880,7 @@ namespace SolveLia
             }
             catch (Exception f_objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_MenuItemSelectFields_Click()", f_objException.Message, (short)LorvaDex_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_MenuItemSelectFields_Click()", f_objException.Message, (short)TickerPlant_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
             }
         }
 
@@ -897,11 +897,11 @@ namespace SolveLia
                 FillColumnProfile(m_dgvGridView, ref objCCUIColumnInfo);
                 m_objColumnInfo = objCCUIColumnInfo;
                 WriteXmlUISettings(this.Name, m_objColumnInfo);
-                LorvaDex_Common.CTopMostMessageBox.Show(LorvaDex_Common.CFONumberValidationMessage.SOLVELIA_COLUMN_PROFILE_SAVE, "Ticker MVT™", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                TickerPlant_Common.CTopMostMessageBox.Show(TickerPlant_Common.CFONumberValidationMessage.SOLVELIA_COLUMN_PROFILE_SAVE, "Ticker MVT™", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception f_objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_MenuItemSaveColumnProfile_Click()", f_objException.Message, (short)LorvaDex_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_MenuItemSaveColumnProfile_Click()", f_objException.Message, (short)TickerPlant_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
             }
 
         }
@@ -941,7 +941,7 @@ namespace SolveLia
             }
             catch (Exception f_objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_objFrmUISelectFields_m_eventApplySelectFields()", f_objException.Message, (short)LorvaDex_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_objFrmUISelectFields_m_eventApplySelectFields()", f_objException.Message, (short)TickerPlant_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
             }
         }
 
@@ -959,7 +959,7 @@ namespace SolveLia
             }
             catch (Exception f_objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "exportToExcelToolStripMenuItem_Click()", f_objException.Message, (short)LorvaDex_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "exportToExcelToolStripMenuItem_Click()", f_objException.Message, (short)TickerPlant_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
             }
         }
 
@@ -984,7 +984,7 @@ namespace SolveLia
             }
             catch (Exception f_objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemVisualSettings_Click()", f_objException.Message, (short)LorvaDex_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemVisualSettings_Click()", f_objException.Message, (short)TickerPlant_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
             }
         }
 
@@ -1054,7 +1054,7 @@ namespace SolveLia
             }
             catch (Exception f_objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "SetVisualSetting()", f_objException.Message, (short)LorvaDex_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "SetVisualSetting()", f_objException.Message, (short)TickerPlant_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
             }
         }
 
@@ -1085,7 +1085,7 @@ namespace SolveLia
             }
             catch (Exception f_objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "FillSettingStructure()", f_objException.Message, (short)LorvaDex_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "FillSettingStructure()", f_objException.Message, (short)TickerPlant_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
             }
             return objVist;
         }
@@ -1131,7 +1131,7 @@ namespace SolveLia
             }
             catch (Exception f_objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_objVisualSettings_SetNewVisualSettings()", f_objException.Message, (short)LorvaDex_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_objVisualSettings_SetNewVisualSettings()", f_objException.Message, (short)TickerPlant_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
             }
         }
 
@@ -1153,7 +1153,7 @@ namespace SolveLia
             }
             catch (Exception f_objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemPrintPreview_Click()", f_objException.Message, (short)LorvaDex_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemPrintPreview_Click()", f_objException.Message, (short)TickerPlant_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
             }
 
         }
@@ -1173,7 +1173,7 @@ namespace SolveLia
             }
             catch (Exception f_objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemPint_Click()", f_objException.Message, (short)LorvaDex_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemPint_Click()", f_objException.Message, (short)TickerPlant_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
             }
         }
 
@@ -1199,8 +1199,8 @@ namespace SolveLia
 
                 // The segment and instrument type are stored in fields so that timer refreshes
                 // through FormAndProcessRequest reuse them.
-                l_nSegmentId = (int)LorvaDex_Common.CCommonConstants.infotech_SEGMENT_INTLSPOT;
-                l_nInstrumentType = (int)LorvaDex_Common.CCommonConstants.InfoFeedGlobalInstrumentTypes.infotech_GLOBALINTERNET_INSTRUMENT_INTLSPOT_INTLMARKETREPORT;
+                l_nSegmentId = (int)TickerPlant_Common.CCommonConstants.infotech_SEGMENT_INTLSPOT;
+                l_nInstrumentType = (int)TickerPlant_Common.CCommonConstants.InfoFeedGlobalInstrumentTypes.infotech_GLOBALINTERNET_INSTRUMENT_INTLSPOT_INTLMARKETREPORT;
 
                 m_stRequestStructure = new tagInfoFeedRequestStructure();
                 m_stRequestStructure.l_btUserId = null;
@@ -1211,14 +1211,14 @@ namespace SolveLia
                 m_stRequestStructure.l_nSegmentId = l_nSegmentId;
                 m_stRequestStructure.l_nInstrumentType = l_nInstrumentType;
 
-                m_stRequestStructure.l_btFilterCriteria = System.Text.Encoding.ASCII.GetBytes((int)LorvaDex_Common.CCommonConstants.InfoFeedGlobalFilterParameters.IN_NCDEXSB_QUOTES_inLastUpdateTime + "=" + m_nLastUpdateTime);
+                m_stRequestStructure.l_btFilterCriteria = System.Text.Encoding.ASCII.GetBytes((int)TickerPlant_Common.CCommonConstants.InfoFeedGlobalFilterParameters.IN_NCDEXSB_QUOTES_inLastUpdateTime + "=" + m_nLastUpdateTime);
                 ProcessWebRequest(this, m_stRequestStructure);
 
 
             }
             catch (Exception f_objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_TPComboBoxSymbol_SelectedIndexChanged()", f_objException.Message, (short)LorvaDex_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_TPComboBoxSymbol_SelectedIndexChanged()", f_objException.Message, (short)TickerPlant_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
             }
         }
         private void m_TPComboBoxSource_SelectedIndexChanged(object sender, EventArgs e)
@@ -1256,7 +1256,7 @@ namespace SolveLia
             }
             catch (Exception f_objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_TPComboBoxSource_SelectedIndexChanged()", f_objException.Message, (short)LorvaDex_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_TPComboBoxSource_SelectedIndexChanged()", f_objException.Message, (short)TickerPlant_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
             }
         }
 
@@ -1295,7 +1295,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmMarketReport", "CFrmMarketReport_KeyDown()", ex.Message, (int)LorvaDex_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_NONFATAL);
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmMarketReport", "CFrmMarketReport_KeyDown()", ex.Message, (int)TickerPlant_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_NONFATAL);
             }
         }
 
@@ -1354,7 +1354,7 @@ namespace SolveLia
             }
             catch (Exception f_objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "CFrmMarketReport_Load()", f_objException.Message, (short)LorvaDex_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "CFrmMarketReport_Load()", f_objException.Message, (short)TickerPlant_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
             }
         }
 
@@ -1386,7 +1386,7 @@ namespace SolveLia
             }
             catch (Exception f_objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_btnZoomIn_Click()", f_objException.Message, (short)LorvaDex_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_btnZoomIn_Click()", f_objException.Message, (short)TickerPlant_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
             }
         }
 
@@ -1413,7 +1413,7 @@ namespace SolveLia
             }
             catch (Exception f_objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_btnZoomOut_Click()", f_objException.Message, (short)LorvaDex_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_btnZoomOut_Click()", f_objException.Message, (short)TickerPlant_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
             }
         }
 
@@ -1426,7 +1426,7 @@ namespace SolveLia
         {
             // Export Excel needs all of the following: the user privilege, at least one row, more
             // than three columns and the global export flag.
-            if (CUIFunctions.IsUserPrivilegesAllowed((int)LorvaDex_Common.CENUM_GROUPNUMBER.GROUPNUMBER_CONTEXTMENU, (int)LorvaDex_Common.CENUM_CONTEXTMENUGROUPITEM.CONTEXTMENUGROUPITEM_EXPORTEXCEL) == (int)LorvaDex_Common.CENUM_ERRORCODE.ERRORCODE_FAILIURE)
+            if (CUIFunctions.IsUserPrivilegesAllowed((int)TickerPlant_Common.CENUM_GROUPNUMBER.GROUPNUMBER_CONTEXTMENU, (int)TickerPlant_Common.CENUM_CONTEXTMENUGROUPITEM.CONTEXTMENUGROUPITEM_EXPORTEXCEL) == (int)TickerPlant_Common.CENUM_ERRORCODE.ERRORCODE_FAILIURE)
             {
                 m_ToolStripMenuItemExportExcel.Enabled = false;
 
@@ -1520,7 +1520,7 @@ namespace SolveLia
             }
             catch (Exception f_objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "SetScrollBars()", f_objException.Message, (short)LorvaDex_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "SetScrollBars()", f_objException.Message, (short)TickerPlant_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
             }
         }
 
@@ -1585,7 +1585,7 @@ namespace SolveLia
             }
             catch (Exception f_objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_dgvGridView_ColumnDisplayIndexChanged()", f_objException.Message, (short)LorvaDex_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_dgvGridView_ColumnDisplayIndexChanged()", f_objException.Message, (short)TickerPlant_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
             }
         }
 
@@ -1667,7 +1667,7 @@ namespace SolveLia
             }
             catch (Exception f_objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "SetAttributes()", f_objException.Message, (short)LorvaDex_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "SetAttributes()", f_objException.Message, (short)TickerPlant_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
             }
         }
 
@@ -1738,7 +1738,7 @@ namespace SolveLia
                         {
                             l_strSegmentName = m_objDataSet.Tables[0].Rows[i][CUIConstants.TERMINAL_COLUMN_SEGMENT].ToString();
                             if (l_strSegmentName == CUIConstants.strSEGMENT_INTL_SPOTNAME)
-                                l_nSegmentId = (int)LorvaDex_Common.CCommonConstants.infotech_SEGMENT_INTLSPOT;
+                                l_nSegmentId = (int)TickerPlant_Common.CCommonConstants.infotech_SEGMENT_INTLSPOT;
                         }
 
                         // The FT code column is preferred, and the WELNORIX code is used only when
@@ -1760,10 +1760,10 @@ namespace SolveLia
 
                         // Only intl spot rows receive a key. Other rows keep an empty Key cell,
                         // and Get Quote ignores empty keys.
-                        if (l_nSegmentId == (int)LorvaDex_Common.CCommonConstants.infotech_SEGMENT_INTLSPOT)
+                        if (l_nSegmentId == (int)TickerPlant_Common.CCommonConstants.infotech_SEGMENT_INTLSPOT)
                         {
                             if (l_strInstrumentType == CUIConstants.TERMINAL_SPOT)
-                                l_nInstrumentType = (int)LorvaDex_PRECIOUSMETAL.CPPRECIOUSMETALGlobalInstrumentTypes.infotech_INTL_SPOT_PRICES_INSTRUMENT_INTLSPTOT;
+                                l_nInstrumentType = (int)TickerPlant_PRECIOUSMETAL.CPPRECIOUSMETALGlobalInstrumentTypes.infotech_INTL_SPOT_PRICES_INSTRUMENT_INTLSPTOT;
 
                             // A failed CreateKey stops the whole pass, so later rows get no key
                             // and keep their zero values.
@@ -1793,7 +1793,7 @@ namespace SolveLia
             }
             catch (Exception f_objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "CreateChartKey()", f_objException.Message, (short)LorvaDex_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "CreateChartKey()", f_objException.Message, (short)TickerPlant_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
             }
         }
         
@@ -1869,7 +1869,7 @@ namespace SolveLia
             }
             catch (Exception f_objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_TxtBoxLabel_LostFocus()", f_objException.Message, (short)LorvaDex_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_TxtBoxLabel_LostFocus()", f_objException.Message, (short)TickerPlant_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
             }
         }
 
@@ -1925,13 +1925,13 @@ namespace SolveLia
                     }
                     catch (Exception ex)
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemChart_Click()", ex.Message, (int)LorvaDex_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
+                        TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemChart_Click()", ex.Message, (int)TickerPlant_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
                     }
                 }
 
                 // A contract name is built only for intl spot keys; otherwise the chart event gets
                 // an empty name.
-                if (l_nSegmentId == (int)LorvaDex_Common.CCommonConstants.infotech_SEGMENT_INTLSPOT)
+                if (l_nSegmentId == (int)TickerPlant_Common.CCommonConstants.infotech_SEGMENT_INTLSPOT)
                 {
                     l_strContractName = FennoRel.CUIConstants.strSEGMENT_INTL_SPOTNAME + "  " + l_strSymbolForChart.Trim();
                 }
@@ -1941,7 +1941,7 @@ namespace SolveLia
             }
             catch (Exception f_objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemChart_Click()", f_objException.Message, (int)LorvaDex_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemChart_Click()", f_objException.Message, (int)TickerPlant_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
             }
         }
 
@@ -1973,7 +1973,7 @@ namespace SolveLia
             }
             catch (Exception f_objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemExportToMarketWatch_Click()", f_objException.Message, (int)LorvaDex_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemExportToMarketWatch_Click()", f_objException.Message, (int)TickerPlant_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
             }
         }
 
@@ -2002,7 +2002,7 @@ namespace SolveLia
             }
             catch (Exception f_objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_dgvGridView_MouseDown()", f_objException.Message, (int)LorvaDex_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_dgvGridView_MouseDown()", f_objException.Message, (int)TickerPlant_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
             }
         }
 
@@ -2157,7 +2157,7 @@ namespace SolveLia
             }
             catch (Exception f_objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmMarketReport", "m_ToolStripMenuItemCopyObject_Click()", f_objException.Message, (int)LorvaDex_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_NONFATAL);
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmMarketReport", "m_ToolStripMenuItemCopyObject_Click()", f_objException.Message, (int)TickerPlant_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_NONFATAL);
             }
         }
 
@@ -2174,7 +2174,7 @@ namespace SolveLia
             }
             catch (Exception f_objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmMarketReport", "m_ToolStripMenuItemCutObject_Click()", f_objException.Message, (int)LorvaDex_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_NONFATAL);
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmMarketReport", "m_ToolStripMenuItemCutObject_Click()", f_objException.Message, (int)TickerPlant_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_NONFATAL);
             }
         }
         #endregion
@@ -2467,7 +2467,7 @@ namespace SolveLia
             }
             catch (Exception f_objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_dgvGridView_CellContentDoubleClick()", f_objException.Message, (int)LorvaDex_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_dgvGridView_CellContentDoubleClick()", f_objException.Message, (int)TickerPlant_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
             }
         }
 
@@ -2495,7 +2495,7 @@ namespace SolveLia
             }
             catch (Exception f_objException)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_dgvGridView_CellMouseMove()", f_objException.Message, (int)LorvaDex_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_NONFATAL);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_dgvGridView_CellMouseMove()", f_objException.Message, (int)TickerPlant_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_NONFATAL);
             }
         }
         #endregion

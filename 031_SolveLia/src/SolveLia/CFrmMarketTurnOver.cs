@@ -4,12 +4,12 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Text;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
 using System.Windows.Forms;
 using System.Threading;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public class CFrmMarketTurnOver : frmUIBaseAsync
     {
@@ -22,7 +22,7 @@ namespace SolveLia
         private System.Threading.Timer m_TimerGrid;
         private TimerCallback m_TimerCallBackGrid;
         private System.ComponentModel.IContainer components;
-        private CLorvaDexComboBox m_TPComboBoxExchange;
+        private CTickerPlantComboBox m_TPComboBoxExchange;
         private Label m_LabelExchange;
         private FennoRel.DataGridViewControl m_dgvGridView;
         private ContextMenuStrip m_ContextMenuStrip;
@@ -1494,7 +1494,7 @@ namespace SolveLia
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CFrmMarketTurnOver));
-            this.m_TPComboBoxExchange = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxExchange = new FennoRel.CTickerPlantComboBox();
             this.m_LabelExchange = new System.Windows.Forms.Label();
             this.m_dgvGridView = new FennoRel.DataGridViewControl();
             this.m_ContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);

@@ -1,10 +1,10 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     #region USING DIRECTIVES
 
     using System;
-    using LorvaDex_Common;
-    using LorvaDex_Global;
+    using TickerPlant_Common;
+    using TickerPlant_Global;
     using System.Data;
     using System.Collections;
     using System.Drawing;
@@ -14,7 +14,7 @@ namespace SolveLia
 
     #endregion
 
-    public partial class CFrmMarketWatchBulkDeal : SolveLia.frmUIBaseAsync
+    public partial class CFrmMarketWatchBulkDeal : TickerPlant_UI.frmUIBaseAsync
     {
         /// <summary>
         /// Each accessor is synchronised on the instance, so adds and removes from other threads

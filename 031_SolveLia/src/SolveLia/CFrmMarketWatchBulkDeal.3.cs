@@ -3,13 +3,13 @@ using System.Linq;
 using System.Text;
 using System.Data;
 using System.Windows.Forms;
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_Global;
 using FennoRel;
-using SolveLia;
+using TickerPlant_UI;
 using System.Drawing;
 
-namespace SolveLia
+namespace TickerPlant_UI
 { 
     public partial class CFrmMarketWatchBulkDeal : frmUIBaseAsync
     {

@@ -1,4 +1,4 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     using System.Drawing;
     using System.Windows.Forms;
@@ -6,9 +6,9 @@ namespace SolveLia
     #region USING DIRECTIVES
     using System;
     using System.Text;
-    using LorvaDex_Common;
+    using TickerPlant_Common;
     using FennoRel;
-    using LorvaDex_Global;
+    using TickerPlant_Global;
     #endregion
 
     public partial class CFrmMarketWatchBulkDeal : frmUIBaseAsync
@@ -288,7 +288,7 @@ namespace SolveLia
 
                     if (qs != null)
                         qs(this);
-                    m_ButtonLinkUnlink.BackgroundImage = SolveLia.Properties.Resources.Unlink;
+                    m_ButtonLinkUnlink.BackgroundImage = TickerPlant_UI.Properties.Resources.Unlink;
                     m_ButtonLinkUnlink.BackgroundImageLayout = ImageLayout.Stretch;
                     m_objToolTip.SetToolTip(m_ButtonLinkUnlink, "Unlink");
                 }
@@ -297,7 +297,7 @@ namespace SolveLia
                     IsLinkMktWatchBulkDeal = false;
                     if (qt != null)
                         qt(this);
-                    m_ButtonLinkUnlink.BackgroundImage = SolveLia.Properties.Resources.Link;
+                    m_ButtonLinkUnlink.BackgroundImage = TickerPlant_UI.Properties.Resources.Link;
                     m_ButtonLinkUnlink.BackgroundImageLayout = ImageLayout.Stretch;
                     m_objToolTip.SetToolTip(m_ButtonLinkUnlink, "Link");
                 }
@@ -423,8 +423,8 @@ namespace SolveLia
                     // the close handler uses to release the subscription.
                     if (m_nOprationCode == 2)
                     {
-                        CLorvaDexBlockDealInfo f_objBlockDealInfoStructure = new CLorvaDexBlockDealInfo();
-                        f_objBlockDealInfoStructure = (CLorvaDexBlockDealInfo)f_objGeneralMessage;
+                        CTickerPlantBlockDealInfo f_objBlockDealInfoStructure = new CTickerPlantBlockDealInfo();
+                        f_objBlockDealInfoStructure = (CTickerPlantBlockDealInfo)f_objGeneralMessage;
                         ProcessEquityData(f_objBlockDealInfoStructure);
                     }
                 }
@@ -436,8 +436,8 @@ namespace SolveLia
                 {
                     if (m_nOprationCode == 2)
                     {
-                        CLorvaDexFAOBlockDealInfo f_objFAOBlockDealInfoStructure = new CLorvaDexFAOBlockDealInfo();
-                        f_objFAOBlockDealInfoStructure = (CLorvaDexFAOBlockDealInfo)f_objGeneralMessage;
+                        CTickerPlantFAOBlockDealInfo f_objFAOBlockDealInfoStructure = new CTickerPlantFAOBlockDealInfo();
+                        f_objFAOBlockDealInfoStructure = (CTickerPlantFAOBlockDealInfo)f_objGeneralMessage;
                         ProcessFAOData(f_objFAOBlockDealInfoStructure);
                     }
                 }

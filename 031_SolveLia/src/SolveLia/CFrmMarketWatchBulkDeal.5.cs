@@ -2,58 +2,58 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using RTF_To_HTML;
-using LorvaDex_BFX;
-using LorvaDex_BSE;
-using LorvaDex_BSECOM;
-using LorvaDex_CBOT;
-using LorvaDex_CCIL;
-using LorvaDex_CME;
-using LorvaDex_COMEX;
-using LorvaDex_CSE;
-using LorvaDex_DGCX;
-using LorvaDex_ECOIND;
-using LorvaDex_GBOT;
-using LorvaDex_GeneralFeed;
-using LorvaDex_Global;
-using LorvaDex_ICE;
-using LorvaDex_ICEX;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_LIFFE;
-using LorvaDex_LME;
-using LorvaDex_MCX;
-using LorvaDex_MCX_SX;
-using LorvaDex_MoneyMarket;
-using LorvaDex_MutualFund;
-using LorvaDex_NCDEX;
-using LorvaDex_NMCE;
-using LorvaDex_NSE;
-using LorvaDex_NSECOM;
-using LorvaDex_NYMEX;
-using LorvaDex_PreciousMetal;
-using LorvaDex_SGX;
-using LorvaDex_SMX;
-using LorvaDex_TPContributors;
+using TickerPlant_BFX;
+using TickerPlant_BSE;
+using TickerPlant_BSECOM;
+using TickerPlant_CBOT;
+using TickerPlant_CCIL;
+using TickerPlant_CME;
+using TickerPlant_COMEX;
+using TickerPlant_CSE;
+using TickerPlant_DGCX;
+using TickerPlant_ECOIND;
+using TickerPlant_GBOT;
+using TickerPlant_GeneralFeed;
+using TickerPlant_Global;
+using TickerPlant_ICE;
+using TickerPlant_ICEX;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_LIFFE;
+using TickerPlant_LME;
+using TickerPlant_MCX;
+using TickerPlant_MCX_SE;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_NCDEX;
+using TickerPlant_NMCE;
+using TickerPlant_NSE;
+using TickerPlant_NSECOM;
+using TickerPlant_NYMEX;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_SGX;
+using TickerPlant_SMX;
+using TickerPlant_TPContributors;
 using FennoRel;
-using LorvaDex_Common;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_CMOTSNews;
+using TickerPlant_Common;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_CMOTSNews;
 using LorvaDex_CSV;
-using LorvaDex_DCE;
-using LorvaDex_DerivativePricer;
-using LorvaDex_DowJonesNews;
-using LorvaDex_FBIL;
-using LorvaDex_FIMMDA;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
+using TickerPlant_DCE;
+using TickerPlant_DerivativePricer;
+using TickerPlant_DowJonesNews;
+using TickerPlant_FBIL;
+using TickerPlant_FIMMDA;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
 using LorvaDex_LogOut;
-using LorvaDex_NCX;
-using LorvaDex_NSEL;
-using LorvaDex_TPContentsNews;
-using LorvaDex_NorviNor;
-using LorvaDex_Tullett;
-using LorvaDex_USE;
+using TickerPlant_NCX;
+using TickerPlant_NSEL;
+using TickerPlant_TPContentsNews;
+using TickerPlant_NorviNor;
+using TickerPlant_Tullett;
+using TickerPlant_USE;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmMarketWatchBulkDeal : frmUIBaseAsync
     {
@@ -62,7 +62,7 @@ namespace SolveLia
         /// configured quantity and value minimums. Returns 0 when the deal was handled or skipped,
         /// and -1 when key creation fails or an exception is caught and logged.
         /// </summary>
-        private short ProcessEquityData(CLorvaDexBlockDealInfo f_objLorvaDexBlockDealInfo)
+        private short ProcessEquityData(CTickerPlantBlockDealInfo f_objLorvaDexBlockDealInfo)
         {
            try
            {

@@ -3,17 +3,17 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 
-using LorvaDex_Global;
-using LorvaDex_Common;
-using SolveLia.Common;
-using SolveLia.WebReference;
-using LorvaDex_NSE;
-using LorvaDex_NCDEX;
-using LorvaDex_MCX;
-using LorvaDex_MCX_SE;
-using LorvaDex_NCX;
+using TickerPlant_Global;
+using TickerPlant_Common;
+using TickerPlant_UI.Common;
+using TickerPlant_UI.WebReference;
+using TickerPlant_NSE;
+using TickerPlant_NCDEX;
+using TickerPlant_MCX;
+using TickerPlant_MCX_SE;
+using TickerPlant_NCX;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// Summary description for Bulk deal WatchWindow.
@@ -26,7 +26,7 @@ namespace SolveLia
         /// returns -1 only when the segment's CreateKey returns -1. Every other path returns 0,
         /// including those that match nothing or throw, since exceptions are caught and logged.
         /// </summary>
-        private System.Int16 ProcessFAOData(LorvaDex_Global.CLorvaDexFAOBlockDealInfo f_objLorvaDexFAOBlockDealInfo)
+        private System.Int16 ProcessFAOData(TickerPlant_Global.CTickerPlantFAOBlockDealInfo f_objLorvaDexFAOBlockDealInfo)
         {
             Int32 nSegmentID = 0;               //  4
             Int32 nInstrumentType = 0;          //  FUTIDX

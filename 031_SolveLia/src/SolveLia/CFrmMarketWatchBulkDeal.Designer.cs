@@ -1,4 +1,4 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     partial class CFrmMarketWatchBulkDeal
     {
@@ -38,16 +38,16 @@ namespace SolveLia
             this.m_ToolStripMenuItemMaximize = new System.Windows.Forms.ToolStripMenuItem();
             this.m_ToolStripMenuItemRestore = new System.Windows.Forms.ToolStripMenuItem();
             this.m_PanelHeader = new System.Windows.Forms.Panel();
-            this.m_BtnStop = new FennoRel.CLorvaDexButton();
-            this.m_BtnStart = new FennoRel.CLorvaDexButton();
+            this.m_BtnStop = new FennoRel.CTickerPlantButton();
+            this.m_BtnStart = new FennoRel.CTickerPlantButton();
             this.m_PanelConfig = new System.Windows.Forms.Panel();
             this.m_BtnClear = new System.Windows.Forms.Button();
             this.m_BtnApply = new System.Windows.Forms.Button();
             this.m_BtnConfiguration = new System.Windows.Forms.Button();
             this.m_PenelSegment = new System.Windows.Forms.Panel();
-            this.m_BtnBSE = new FennoRel.CLorvaDexRadioButton();
-            this.m_BtnNSE = new FennoRel.CLorvaDexRadioButton();
-            this.m_ButtonLinkUnlink = new FennoRel.CLorvaDexButton();
+            this.m_BtnBSE = new FennoRel.CTickerPlantRadioButton();
+            this.m_BtnNSE = new FennoRel.CTickerPlantRadioButton();
+            this.m_ButtonLinkUnlink = new FennoRel.CTickerPlantButton();
             this.m_btnZoomOut = new System.Windows.Forms.Button();
             this.m_btnZoomIn = new System.Windows.Forms.Button();
             this.m_TxtBoxHeading = new System.Windows.Forms.TextBox();
@@ -440,7 +440,7 @@ namespace SolveLia
             // m_ButtonLinkUnlink
             // 
             this.m_ButtonLinkUnlink.BackColor = System.Drawing.SystemColors.ButtonFace;
-            this.m_ButtonLinkUnlink.BackgroundImage = global::SolveLia.Properties.Resources.Link;
+            this.m_ButtonLinkUnlink.BackgroundImage = global::TickerPlant_UI.Properties.Resources.Link;
             this.m_ButtonLinkUnlink.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.m_ButtonLinkUnlink.Cursor = System.Windows.Forms.Cursors.Default;
             this.m_ButtonLinkUnlink.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);

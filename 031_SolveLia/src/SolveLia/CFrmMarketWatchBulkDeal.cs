@@ -3,65 +3,65 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using System.ComponentModel;
-using SolveLia.Properties;
-using LorvaDex_Common;
+using TickerPlant_UI.Properties;
+using TickerPlant_Common;
 
-using LorvaDex_Global;
+using TickerPlant_Global;
 using FennoRel;
 using FennoRel.Properties;
 
-using LorvaDex_BSE;
-using LorvaDex_NSE;
-using LorvaDex_MCX_SX;
-using LorvaDex_NCX;
-using LorvaDex_TPContributors;
-using LorvaDex_GeneralFeed;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_CCIL;
-using LorvaDex_NSEL;
-using LorvaDex_BSECOM;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_ICE;
-using LorvaDex_ACE;
-using LorvaDex_ICEX;
-using LorvaDex_SMX;
-using LorvaDex_DGCX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_BSEINX;
-using LorvaDex_CSE;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_LME;
-using LorvaDex_MoneyMarket;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_SGX;
-using LorvaDex_NMCE;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_Insurance;
-using LorvaDex_Insurance.ReportFormat;
-using LorvaDex_MutualFund;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using LorvaDex_DowJonesNews;
-using LorvaDex_SpreadSymbol;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_DerivativePricer;
-using LorvaDex_CMOTSNews;
+using TickerPlant_BSE;
+using TickerPlant_NSE;
+using TickerPlant_MCX_SE;
+using TickerPlant_NCX;
+using TickerPlant_TPContributors;
+using TickerPlant_GeneralFeed;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_CCIL;
+using TickerPlant_NSEL;
+using TickerPlant_BSECOM;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_ICE;
+using TickerPlant_ACE;
+using TickerPlant_ICEX;
+using TickerPlant_SMX;
+using TickerPlant_DGCX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_BSEINX;
+using TickerPlant_CSE;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_LME;
+using TickerPlant_MoneyMarket;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_SGX;
+using TickerPlant_NMCE;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_Insurance;
+using TickerPlant_Insurance.ReportFormat;
+using TickerPlant_MutualFund;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using TickerPlant_DowJonesNews;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_DerivativePricer;
+using TickerPlant_CMOTSNews;
 using ZALVORIX;
 using TorveZo;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// Class representing CFrmMarketWatchBulkDeal control.
@@ -140,7 +140,7 @@ namespace SolveLia
         /// Button that toggles the link between this window and the quick-watch window, alongside
         /// the matching menu item.
         /// </summary>
-        private FennoRel.CLorvaDexButton m_ButtonLinkUnlink;
+        private FennoRel.CTickerPlantButton m_ButtonLinkUnlink;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemLinkUnlink;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemChart;
         private System.Windows.Forms.Panel m_PanelParentContainer;
@@ -152,8 +152,8 @@ namespace SolveLia
         /// <summary>
         /// BSE and NSE are offered as radio buttons, so only one exchange is selected at a time.
         /// </summary>
-        private FennoRel.CLorvaDexRadioButton m_BtnBSE;
-        private FennoRel.CLorvaDexRadioButton m_BtnNSE;
+        private FennoRel.CTickerPlantRadioButton m_BtnBSE;
+        private FennoRel.CTickerPlantRadioButton m_BtnNSE;
         private System.Windows.Forms.Panel m_PanelConfig;
         private System.Windows.Forms.Button m_BtnConfiguration;
         /// <summary>
@@ -174,11 +174,11 @@ namespace SolveLia
         /// Stops the live feed. While m_bIsLinkMktWatchBulkDeal is true the start button is meant
         /// to be driven from the quick-watch window instead.
         /// </summary>
-        private FennoRel.CLorvaDexButton m_BtnStop;
+        private FennoRel.CTickerPlantButton m_BtnStop;
         /// <summary>
         /// Starts the live feed; see the stop button above for how linking affects it.
         /// </summary>
-        private FennoRel.CLorvaDexButton m_BtnStart;
+        private FennoRel.CTickerPlantButton m_BtnStart;
 
         /// <summary>
         /// Variable to store if the window is linked with the Qucikwatch

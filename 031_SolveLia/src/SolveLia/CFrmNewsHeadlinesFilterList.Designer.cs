@@ -1,4 +1,4 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     partial class CFrmNewsHeadlinesFilterList
     {
@@ -33,10 +33,10 @@ namespace SolveLia
             this.Symbol = new System.Windows.Forms.ColumnHeader();
             this.Headline = new System.Windows.Forms.ColumnHeader();
             this.Active = new System.Windows.Forms.ColumnHeader();
-            this.m_BtnClose = new FennoRel.CLorvaDexButton();
-            this.m_BtnDelete = new FennoRel.CLorvaDexButton();
-            this.m_BtnModify = new FennoRel.CLorvaDexButton();
-            this.m_ListViewHeadlines = new SolveLia.CListViewControl();
+            this.m_BtnClose = new FennoRel.CTickerPlantButton();
+            this.m_BtnDelete = new FennoRel.CTickerPlantButton();
+            this.m_BtnModify = new FennoRel.CTickerPlantButton();
+            this.m_ListViewHeadlines = new TickerPlant_UI.CListViewControl();
             this.m_GrpBoxHeadlines.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -152,9 +152,9 @@ namespace SolveLia
 
         private CListViewControl m_ListViewHeadlines;
         private System.Windows.Forms.GroupBox m_GrpBoxHeadlines;
-        private FennoRel.CLorvaDexButton m_BtnClose;
-        private FennoRel.CLorvaDexButton m_BtnDelete;
-        private FennoRel.CLorvaDexButton m_BtnModify;
+        private FennoRel.CTickerPlantButton m_BtnClose;
+        private FennoRel.CTickerPlantButton m_BtnDelete;
+        private FennoRel.CTickerPlantButton m_BtnModify;
         private System.Windows.Forms.ColumnHeader Symbol;
         private System.Windows.Forms.ColumnHeader Headline;
         private System.Windows.Forms.ColumnHeader Active;

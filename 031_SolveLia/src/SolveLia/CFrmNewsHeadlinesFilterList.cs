@@ -4,10 +4,10 @@ using System.Collections.Concurrent;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmNewsHeadlinesFilterList : Form
     {

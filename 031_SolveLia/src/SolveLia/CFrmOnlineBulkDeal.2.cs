@@ -3,14 +3,14 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Text;
 using FennoRel;
-using LorvaDex_Global;
-using LorvaDex_Common;
+using TickerPlant_Global;
+using TickerPlant_Common;
 using System.IO;
 using System.Xml;
 using System.Xml.XPath;
 using TorveZo;
 using System.Security.Permissions;
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmOnlineBulkDeal : frmUIBase
     {
@@ -763,7 +763,7 @@ namespace SolveLia
                 if (vs != null)
                     vs(this);
 
-                ((System.Windows.Forms.Control)this.m_ButtonLinkUnlink).BackgroundImage = global::SolveLia.Properties.Resources.Unlink;
+                ((System.Windows.Forms.Control)this.m_ButtonLinkUnlink).BackgroundImage = global::TickerPlant_UI.Properties.Resources.Unlink;
                 ((System.Windows.Forms.Control)this.m_ButtonLinkUnlink).BackgroundImageLayout = ImageLayout.Stretch;
                 this.m_objToolTip.SetToolTip((System.Windows.Forms.Control)this.m_ButtonLinkUnlink, "Unlink");
             }
@@ -773,7 +773,7 @@ namespace SolveLia
                 if (vt != null)
                     vt(this);
 
-                ((System.Windows.Forms.Control)this.m_ButtonLinkUnlink).BackgroundImage = global::SolveLia.Properties.Resources.Link;
+                ((System.Windows.Forms.Control)this.m_ButtonLinkUnlink).BackgroundImage = global::TickerPlant_UI.Properties.Resources.Link;
                 ((System.Windows.Forms.Control)this.m_ButtonLinkUnlink).BackgroundImageLayout = ImageLayout.Stretch;
                 this.m_objToolTip.SetToolTip((System.Windows.Forms.Control)this.m_ButtonLinkUnlink, "Link");
             }

@@ -1,4 +1,4 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     partial class CFrmOnlineBulkDeal
     {
@@ -13,16 +13,16 @@ namespace SolveLia
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CFrmOnlineBulkDeal));
             this.m_PanelHeader = new System.Windows.Forms.Panel();
-            this.m_chkSetForeColor = new FennoRel.CLorvaDexCheckBox();
-            this.m_BtnStart = new FennoRel.CLorvaDexButton();
-            this.m_BtnStop = new FennoRel.CLorvaDexButton();
-            this.m_TPComboBoxFilter = new FennoRel.CLorvaDexCheckComboBoxMVT();
-            this.m_TPComboBoxLTP = new FennoRel.CLorvaDexComboBox();
-            this.m_LabelLTP = new FennoRel.CLorvaDexLabel();
-            this.m_ButtonLinkUnlink = new FennoRel.CLorvaDexButton();
+            this.m_chkSetForeColor = new FennoRel.CTickerPlantCheckBox();
+            this.m_BtnStart = new FennoRel.CTickerPlantButton();
+            this.m_BtnStop = new FennoRel.CTickerPlantButton();
+            this.m_TPComboBoxFilter = new FennoRel.CTickerPlantCheckComboBoxMVT();
+            this.m_TPComboBoxLTP = new FennoRel.CTickerPlantComboBox();
+            this.m_LabelLTP = new FennoRel.CTickerPlantLabel();
+            this.m_ButtonLinkUnlink = new FennoRel.CTickerPlantButton();
             this.m_checkBoxAlwaysOnTop = new System.Windows.Forms.CheckBox();
             this.m_BtnConfiguration = new System.Windows.Forms.Button();
-            this.m_ComboBoxProfiles = new FennoRel.CLorvaDexComboBox();
+            this.m_ComboBoxProfiles = new FennoRel.CTickerPlantComboBox();
             this.m_BtnApply = new System.Windows.Forms.Button();
             this.m_btnZoomOut = new System.Windows.Forms.Button();
             this.m_btnZoomIn = new System.Windows.Forms.Button();
@@ -62,7 +62,7 @@ namespace SolveLia
             this.m_TxtBoxLabel = new System.Windows.Forms.TextBox();
             this.m_PanelBody = new System.Windows.Forms.Panel();
             this.m_ToolTip = new System.Windows.Forms.ToolTip(this.components);
-            this.m_BtnConfig = new FennoRel.CLorvaDexButton();
+            this.m_BtnConfig = new FennoRel.CTickerPlantButton();
             this.m_PanelHeader.SuspendLayout();
             this.m_PanelGridView.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.m_dgvGridView)).BeginInit();
@@ -112,7 +112,7 @@ namespace SolveLia
             this.m_BtnStart.BackColor = System.Drawing.Color.White;
             this.m_BtnStart.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.m_BtnStart.ForeColor = System.Drawing.Color.Black;
-            this.m_BtnStart.Image = global::SolveLia.Properties.Resources.Start;
+            this.m_BtnStart.Image = global::TickerPlant_UI.Properties.Resources.Start;
             this.m_BtnStart.Location = new System.Drawing.Point(703, 6);
             this.m_BtnStart.Name = "m_BtnStart";
             this.m_BtnStart.Size = new System.Drawing.Size(25, 23);
@@ -127,7 +127,7 @@ namespace SolveLia
             this.m_BtnStop.BackColor = System.Drawing.Color.White;
             this.m_BtnStop.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.m_BtnStop.ForeColor = System.Drawing.Color.Black;
-            this.m_BtnStop.Image = global::SolveLia.Properties.Resources.stop;
+            this.m_BtnStop.Image = global::TickerPlant_UI.Properties.Resources.stop;
             this.m_BtnStop.Location = new System.Drawing.Point(703, 5);
             this.m_BtnStop.Name = "m_BtnStop";
             this.m_BtnStop.Size = new System.Drawing.Size(25, 23);
@@ -181,7 +181,7 @@ namespace SolveLia
             // m_ButtonLinkUnlink
             // 
             this.m_ButtonLinkUnlink.BackColor = System.Drawing.SystemColors.ButtonFace;
-            this.m_ButtonLinkUnlink.BackgroundImage = global::SolveLia.Properties.Resources.Link;
+            this.m_ButtonLinkUnlink.BackgroundImage = global::TickerPlant_UI.Properties.Resources.Link;
             this.m_ButtonLinkUnlink.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.m_ButtonLinkUnlink.Cursor = System.Windows.Forms.Cursors.Default;
             this.m_ButtonLinkUnlink.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);

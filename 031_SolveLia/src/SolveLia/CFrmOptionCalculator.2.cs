@@ -1,58 +1,58 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     using System;
     using System.Drawing;
     using System.Drawing.Drawing2D;
     using System.Windows.Forms;
-    using LorvaDex_BFX;
-    using LorvaDex_BSE;
-    using LorvaDex_BSECOM;
-    using LorvaDex_BSEINX;
-    using LorvaDex_BURSAMALAYSIA;
-    using LorvaDex_CBOT;
-    using LorvaDex_CCIL;
-    using LorvaDex_CME;
-    using LorvaDex_CMOTSNews;
-    using LorvaDex_Common;
-    using LorvaDex_COMEX;
-    using LorvaDex_CSE;
-    using LorvaDex_DCE;
-    using LorvaDex_DerivativePricer;
-    using LorvaDex_DGCX;
-    using LorvaDex_DowJonesNews;
-    using LorvaDex_ECOIND;
-    using LorvaDex_FBIL;
-    using LorvaDex_FIMMDA;
-    using LorvaDex_GBOT;
-    using LorvaDex_Global;
-    using LorvaDex_GlobalIndices;
-    using LorvaDex_ICE;
-    using LorvaDex_ICEX;
-    using LorvaDex_Insurance;
-    using LorvaDex_INTL_FOREX;
-    using LorvaDex_LIFFE;
-    using LorvaDex_LME;
-    using LorvaDex_MCX;
-    using LorvaDex_MCX_SE;
-    using LorvaDex_MoneyMarket;
-    using LorvaDex_MutualFund;
-    using LorvaDex_NCDEX;
-    using LorvaDex_NCX;
-    using LorvaDex_NMCE;
-    using LorvaDex_NSE;
-    using LorvaDex_NSECOM;
-    using LorvaDex_NSEL;
-    using LorvaDex_NYMEX;
-    using LorvaDex_PreciousMetal;
-    using LorvaDex_SGX;
-    using LorvaDex_SMX;
-    using LorvaDex_Tullett;
-    using LorvaDex_TPContentsNews;
-    using LorvaDex_TPContributors;
-    using LorvaDex_NorviNor;
+    using TickerPlant_BFX;
+    using TickerPlant_BSE;
+    using TickerPlant_BSECOM;
+    using TickerPlant_BSEINX;
+    using TickerPlant_BURSAMALAYSIA;
+    using TickerPlant_CBOT;
+    using TickerPlant_CCIL;
+    using TickerPlant_CME;
+    using TickerPlant_CMOTSNews;
+    using TickerPlant_Common;
+    using TickerPlant_COMEX;
+    using TickerPlant_CSE;
+    using TickerPlant_DCE;
+    using TickerPlant_DerivativePricer;
+    using TickerPlant_DGCX;
+    using TickerPlant_DowJonesNews;
+    using TickerPlant_ECOIND;
+    using TickerPlant_FBIL;
+    using TickerPlant_FIMMDA;
+    using TickerPlant_GBOT;
+    using TickerPlant_Global;
+    using TickerPlant_GlobalIndices;
+    using TickerPlant_ICE;
+    using TickerPlant_ICEX;
+    using TickerPlant_Insurance;
+    using TickerPlant_INTL_FOREX;
+    using TickerPlant_LIFFE;
+    using TickerPlant_LME;
+    using TickerPlant_MCX;
+    using TickerPlant_MCX_SE;
+    using TickerPlant_MoneyMarket;
+    using TickerPlant_MutualFund;
+    using TickerPlant_NCDEX;
+    using TickerPlant_NCX;
+    using TickerPlant_NMCE;
+    using TickerPlant_NSE;
+    using TickerPlant_NSECOM;
+    using TickerPlant_NSEL;
+    using TickerPlant_NYMEX;
+    using TickerPlant_PRECIOUSMETAL;
+    using TickerPlant_SGX;
+    using TickerPlant_SMX;
+    using TickerPlant_Tullett;
+    using TickerPlant_TPContentsNews;
+    using TickerPlant_TPContributors;
+    using TickerPlant_NorviNor;
     using FennoRel;
     using TorveZo;
-    using LorvaDex_USE;
+    using TickerPlant_USE;
     using ZALVORIX;
     using ZedGraph;
 
@@ -103,11 +103,11 @@ namespace SolveLia
 
                         if ((int)EInstrumentType.INSTRUMENT_TYPE_FUTURE == l_nInstrumentType)
                         {
-                            CLorvaDexNSEFAOTouchline l_objLorvaDexNSEFAOTouchline;
+                            CTickerPlantNSEFAOTouchline l_objLorvaDexNSEFAOTouchline;
                             // This is a direct cast, so the message must really be this touchline
                             // type. Any other type throws InvalidCastException, which the outer
                             // catch logs before returning 0.
-                            l_objLorvaDexNSEFAOTouchline = (CLorvaDexNSEFAOTouchline)f_objGeneralMessage;
+                            l_objLorvaDexNSEFAOTouchline = (CTickerPlantNSEFAOTouchline)f_objGeneralMessage;
 
                             string l_strFAOUniqueKey = "";
 
@@ -165,8 +165,8 @@ namespace SolveLia
                                 {
                                     case (int)EMsgCode.CODE_TOUCHLINE:
                                         {
-                                            CLorvaDexNSEEQTouchline l_objLorvaDexNSEEQTouchline;
-                                            l_objLorvaDexNSEEQTouchline = (CLorvaDexNSEEQTouchline)(f_objGeneralMessage);
+                                            CTickerPlantNSEEQTouchline l_objLorvaDexNSEEQTouchline;
+                                            l_objLorvaDexNSEEQTouchline = (CTickerPlantNSEEQTouchline)(f_objGeneralMessage);
 
                                             string l_strEqUniqueKey = "";
                                             if (-1 == CNSEEQTouchlineDetail.CreateKey(l_objLorvaDexNSEEQTouchline.m_objLorvaDexMsgHeader.m_nSegmentId,
@@ -189,8 +189,8 @@ namespace SolveLia
                                         }
                                     case (int)EMsgCode.CODE_MULTIPLE_INDICES:
                                         {
-                                            CLorvaDexNSEEQMultipleIndicesBcast l_objLorvaDexNSEEQMultiIndicesBcast;
-                                            l_objLorvaDexNSEEQMultiIndicesBcast = (CLorvaDexNSEEQMultipleIndicesBcast)f_objGeneralMessage;
+                                            CTickerPlantNSEEQMultipleIndicesBcast l_objLorvaDexNSEEQMultiIndicesBcast;
+                                            l_objLorvaDexNSEEQMultiIndicesBcast = (CTickerPlantNSEEQMultipleIndicesBcast)f_objGeneralMessage;
 
                                             string l_strIndexUniqueKey = "";
                                             // Index broadcasts are keyed by segment, instrument
@@ -231,8 +231,8 @@ namespace SolveLia
                         {
                             case ((int)EInstrumentType.INSTRUMENT_TYPE_FUTURE):
 
-                                CLorvaDexNCXFAOTouchline l_objLorvaDexNCXFAOTouchline;
-                                l_objLorvaDexNCXFAOTouchline = (CLorvaDexNCXFAOTouchline)(f_objGeneralMessage);
+                                CTickerPlantNCXFAOTouchline l_objLorvaDexNCXFAOTouchline;
+                                l_objLorvaDexNCXFAOTouchline = (CTickerPlantNCXFAOTouchline)(f_objGeneralMessage);
 
                                 string l_strFAOUniqueKey = "";
 
@@ -325,9 +325,9 @@ namespace SolveLia
                         {
                             case ((int)EInstrumentType.INSTRUMENT_TYPE_FUTURE):
                                 {
-                                    CLorvaDexMCXSETouchline l_objLorvaDexMCXSETouchline = null;
+                                    CTickerPlantMCXSETouchline l_objLorvaDexMCXSETouchline = null;
 
-                                    l_objLorvaDexMCXSETouchline = (CLorvaDexMCXSETouchline)f_objGeneralMessage;
+                                    l_objLorvaDexMCXSETouchline = (CTickerPlantMCXSETouchline)f_objGeneralMessage;
 
                                     string l_strFAOUniqueKey = "";
 
@@ -368,8 +368,8 @@ namespace SolveLia
                                 {
                                     case (int)EMsgCode.CODE_TOUCHLINE:
                                         {
-                                            CLorvaDexMCXSEEQTouchline l_objLorvaDexMCXSEEQTouchline = null;
-                                            l_objLorvaDexMCXSEEQTouchline = (CLorvaDexMCXSEEQTouchline)f_objGeneralMessage;
+                                            CTickerPlantMCXSEEQTouchline l_objLorvaDexMCXSEEQTouchline = null;
+                                            l_objLorvaDexMCXSEEQTouchline = (CTickerPlantMCXSEEQTouchline)f_objGeneralMessage;
 
                                             string l_strEqUniqueKey = "";
 
@@ -459,9 +459,9 @@ namespace SolveLia
                             //Option
                             case ((int)EInstrumentType.INSTRUMENT_TYPE_OPT):
                                 {
-                                    CLorvaDexMCXTouchline l_objLorvaDexMCXTouchline = null;
+                                    CTickerPlantMCXTouchline l_objLorvaDexMCXTouchline = null;
 
-                                    l_objLorvaDexMCXTouchline = (CLorvaDexMCXTouchline)f_objGeneralMessage;
+                                    l_objLorvaDexMCXTouchline = (CTickerPlantMCXTouchline)f_objGeneralMessage;
 
                                     string l_strFAOUniqueKey = "";
 
@@ -506,8 +506,8 @@ namespace SolveLia
                             //Option
                             case ((int)EInstrumentType.INSTRUMENT_TYPE_OPT):
                                 {
-                                    CLorvaDexNCDEXFAOTouchline l_objLorvaDexNCDEXFAOTouchline;
-                                    l_objLorvaDexNCDEXFAOTouchline = (CLorvaDexNCDEXFAOTouchline)f_objGeneralMessage;
+                                    CTickerPlantNCDEXFAOTouchline l_objLorvaDexNCDEXFAOTouchline;
+                                    l_objLorvaDexNCDEXFAOTouchline = (CTickerPlantNCDEXFAOTouchline)f_objGeneralMessage;
 
                                     string l_strFAOUniqueKey = "";
 

@@ -2,16 +2,16 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_Global;
 using FennoRel;
 using FennoRel.Properties;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
 using Microsoft.Office.Interop;
 #endregion
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmOptionCalculator : frmUIBase, IGeneralUIWindow
     {

@@ -6,18 +6,18 @@ using System.Windows.Forms;
 
 using Microsoft.Win32;
 
-using LorvaDex_GeneralFeed;
+using TickerPlant_GeneralFeed;
 using FennoRel;
 
-using LorvaDex_Common;
-using LorvaDex_Common.Common;
-using LorvaDex_Common.Data;
-using LorvaDex_Common.Communication.Shared;
+using TickerPlant_Common;
+using TickerPlant_Common.Common;
+using TickerPlant_Common.Data;
+using TickerPlant_Common.Communication.Shared;
 
-using SolveLia.Shared;
-using SolveLia.Classes;
+using TickerPlant_UI.Shared;
+using TickerPlant_UI.Classes;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmOptionCalculator : frmUIBase, IGeneralUIWindow 
     {

@@ -4,10 +4,10 @@ using System.Windows.Forms;
 
 using FennoRel;
 
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_Global;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmOptionCalculator : frmUIBase, IGeneralUIWindow
     {
@@ -42,8 +42,8 @@ namespace SolveLia
         CLorvaDexTextBoxCaps m_TxtBoxCalDate;
 
        
-        CLorvaDexButton m_TPBtnExpDate;
-        CLorvaDexButton m_TPBtnCalDate;
+        CTickerPlantButton m_TPBtnExpDate;
+        CTickerPlantButton m_TPBtnCalDate;
         #endregion
 
         #endregion

@@ -1,4 +1,4 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmOptionCalculator : frmUIBase, IGeneralUIWindow
     {
@@ -8,39 +8,39 @@ namespace SolveLia
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CFrmOptionCalculator));
             this.m_PanelHeader = new System.Windows.Forms.Panel();
-            this.m_chkBoxUnderlying = new FennoRel.CLorvaDexCheckBox();
-            this.m_LabelTimeInfo = new FennoRel.CLorvaDexLabel();
+            this.m_chkBoxUnderlying = new FennoRel.CTickerPlantCheckBox();
+            this.m_LabelTimeInfo = new FennoRel.CTickerPlantLabel();
             this.m_TextBoxSettlementDate = new FennoRel.CLorvaDexTextBoxCaps();
-            this.m_TPBtnSettlementDate = new FennoRel.CLorvaDexButton();
-            this.m_LableSettlementDate = new FennoRel.CLorvaDexLabel();
-            this.m_ChkBoxImpliedVolatility = new FennoRel.CLorvaDexCheckBox();
-            this.m_BtnClear = new FennoRel.CLorvaDexButton();
-            this.m_BtnDelete = new FennoRel.CLorvaDexButton();
-            this.m_ComboCalculationMethod = new FennoRel.CLorvaDexComboBox();
-            this.m_ComboOptionType = new FennoRel.CLorvaDexComboBox();
-            this.m_LabelCalculationMethod = new FennoRel.CLorvaDexLabel();
-            this.m_TPBtnExpDate = new FennoRel.CLorvaDexButton();
+            this.m_TPBtnSettlementDate = new FennoRel.CTickerPlantButton();
+            this.m_LableSettlementDate = new FennoRel.CTickerPlantLabel();
+            this.m_ChkBoxImpliedVolatility = new FennoRel.CTickerPlantCheckBox();
+            this.m_BtnClear = new FennoRel.CTickerPlantButton();
+            this.m_BtnDelete = new FennoRel.CTickerPlantButton();
+            this.m_ComboCalculationMethod = new FennoRel.CTickerPlantComboBox();
+            this.m_ComboOptionType = new FennoRel.CTickerPlantComboBox();
+            this.m_LabelCalculationMethod = new FennoRel.CTickerPlantLabel();
+            this.m_TPBtnExpDate = new FennoRel.CTickerPlantButton();
             this.m_TxtBoxExpDate = new FennoRel.CLorvaDexTextBoxCaps();
-            this.m_BtnAdd = new FennoRel.CLorvaDexButton();
+            this.m_BtnAdd = new FennoRel.CTickerPlantButton();
             this.m_TxtboxMarketPrice = new FennoRel.CLorvaDexTextBoxNumeric();
             this.m_TxtboxDividendYieldPercent = new FennoRel.CLorvaDexTextBoxNumeric();
             this.m_TxtBoxInterestRatePercent = new FennoRel.CLorvaDexTextBoxNumeric();
             this.m_TxtBoxVolatilityPercent = new FennoRel.CLorvaDexTextBoxNumeric();
-            this.m_LblMarketPrice = new FennoRel.CLorvaDexLabel();
-            this.m_LblOptionType = new FennoRel.CLorvaDexLabel();
-            this.m_LblDividendYield = new FennoRel.CLorvaDexLabel();
-            this.m_LblInterestRatePercent = new FennoRel.CLorvaDexLabel();
-            this.m_LblVolatilityPercent = new FennoRel.CLorvaDexLabel();
+            this.m_LblMarketPrice = new FennoRel.CTickerPlantLabel();
+            this.m_LblOptionType = new FennoRel.CTickerPlantLabel();
+            this.m_LblDividendYield = new FennoRel.CTickerPlantLabel();
+            this.m_LblInterestRatePercent = new FennoRel.CTickerPlantLabel();
+            this.m_LblVolatilityPercent = new FennoRel.CTickerPlantLabel();
             this.m_TxtBoxStrikePrice = new FennoRel.CLorvaDexTextBoxNumeric();
             this.m_TxtBoxSpotPrice = new FennoRel.CLorvaDexTextBoxNumeric();
-            this.m_LblExpirationDate = new FennoRel.CLorvaDexLabel();
-            this.m_LblStrikePrice = new FennoRel.CLorvaDexLabel();
-            this.m_LblSpotPrice = new FennoRel.CLorvaDexLabel();
-            this.m_TPBtnCalDate = new FennoRel.CLorvaDexButton();
+            this.m_LblExpirationDate = new FennoRel.CTickerPlantLabel();
+            this.m_LblStrikePrice = new FennoRel.CTickerPlantLabel();
+            this.m_LblSpotPrice = new FennoRel.CTickerPlantLabel();
+            this.m_TPBtnCalDate = new FennoRel.CTickerPlantButton();
             this.m_TxtBoxCalDate = new FennoRel.CLorvaDexTextBoxCaps();
             this.m_TxtBoxDaysUntilExpiration = new FennoRel.CLorvaDexTextBoxNumeric();
-            this.m_LblDaysUntilExp = new FennoRel.CLorvaDexLabel();
-            this.m_LblCalculationDate = new FennoRel.CLorvaDexLabel();
+            this.m_LblDaysUntilExp = new FennoRel.CTickerPlantLabel();
+            this.m_LblCalculationDate = new FennoRel.CTickerPlantLabel();
             this.m_PanelLabel = new System.Windows.Forms.Panel();
             this.m_TxtBoxLabel = new System.Windows.Forms.TextBox();
             this.m_PanelBody = new System.Windows.Forms.Panel();
@@ -70,7 +70,7 @@ namespace SolveLia
             this.m_ToolStripMenuItemManageObject = new System.Windows.Forms.ToolStripMenuItem();
             this.m_ToolStripMenuItemCopyObject = new System.Windows.Forms.ToolStripMenuItem();
             this.m_ToolStripMenuItemCutObject = new System.Windows.Forms.ToolStripMenuItem();
-            this.m_chkBoxFutures = new FennoRel.CLorvaDexCheckBox();
+            this.m_chkBoxFutures = new FennoRel.CTickerPlantCheckBox();
             this.m_PanelHeader.SuspendLayout();
             this.m_PanelLabel.SuspendLayout();
             this.m_PanelBody.SuspendLayout();
@@ -158,7 +158,7 @@ namespace SolveLia
             // 
             this.m_TPBtnSettlementDate.BackColor = System.Drawing.SystemColors.ButtonFace;
             this.m_TPBtnSettlementDate.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_TPBtnSettlementDate.Image = global::SolveLia.Properties.Resources.calbtn;
+            this.m_TPBtnSettlementDate.Image = global::TickerPlant_UI.Properties.Resources.calbtn;
             this.m_TPBtnSettlementDate.Location = new System.Drawing.Point(202, 76);
             this.m_TPBtnSettlementDate.Name = "m_TPBtnSettlementDate";
             this.m_TPBtnSettlementDate.Size = new System.Drawing.Size(17, 17);
@@ -254,7 +254,7 @@ namespace SolveLia
             // 
             this.m_TPBtnExpDate.BackColor = System.Drawing.SystemColors.ButtonFace;
             this.m_TPBtnExpDate.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_TPBtnExpDate.Image = global::SolveLia.Properties.Resources.calbtn;
+            this.m_TPBtnExpDate.Image = global::TickerPlant_UI.Properties.Resources.calbtn;
             this.m_TPBtnExpDate.Location = new System.Drawing.Point(202, 98);
             this.m_TPBtnExpDate.Name = "m_TPBtnExpDate";
             this.m_TPBtnExpDate.Size = new System.Drawing.Size(17, 17);
@@ -469,7 +469,7 @@ namespace SolveLia
             // 
             this.m_TPBtnCalDate.BackColor = System.Drawing.SystemColors.ButtonFace;
             this.m_TPBtnCalDate.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_TPBtnCalDate.Image = global::SolveLia.Properties.Resources.calbtn;
+            this.m_TPBtnCalDate.Image = global::TickerPlant_UI.Properties.Resources.calbtn;
             this.m_TPBtnCalDate.Location = new System.Drawing.Point(721, 108);
             this.m_TPBtnCalDate.Name = "m_TPBtnCalDate";
             this.m_TPBtnCalDate.Size = new System.Drawing.Size(17, 17);

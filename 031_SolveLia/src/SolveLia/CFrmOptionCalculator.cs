@@ -1,4 +1,4 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     using System;
     using System.Collections;
@@ -8,55 +8,55 @@ namespace SolveLia
     using System.Drawing;
     using System.Drawing.Printing;
     using System.Windows.Forms;
-    using LorvaDex_BSE;
-    using LorvaDex_BSECOM;
-    using LorvaDex_CCIL;
-    using LorvaDex_CME;
-    using LorvaDex_COMEX;
-    using LorvaDex_Common;
-    using LorvaDex_CSE;
-    using LorvaDex_CBOT;
-    using LorvaDex_DerivativePricer;
-    using LorvaDex_DGCX;
-    using LorvaDex_ECOIND;
-    using LorvaDex_FIMMDA;
-    using LorvaDex_Global;
-    using LorvaDex_GlobalIndices;
-    using LorvaDex_INTL_FOREX;
-    using LorvaDex_LIFFE;
-    using LorvaDex_LME;
-    using LorvaDex_MCX;
-    using LorvaDex_MCX_SX;
-    using LorvaDex_NCDEX;
-    using LorvaDex_NCX;
-    using LorvaDex_NMCE;
-    using LorvaDex_BURSAMALAYSIA;
-    using LorvaDex_NSE;
-    using LorvaDex_NSECOM;
-    using LorvaDex_NYMEX;
-    using LorvaDex_PreciousMetal;
-    using LorvaDex_SGX;
-    using LorvaDex_SMX;
-    using LorvaDex_TPContributors;
-    using LorvaDex_Tullett;
+    using TickerPlant_BSE;
+    using TickerPlant_BSECOM;
+    using TickerPlant_CCIL;
+    using TickerPlant_CME;
+    using TickerPlant_COMEX;
+    using TickerPlant_Common;
+    using TickerPlant_CSE;
+    using TickerPlant_CBOT;
+    using TickerPlant_DerivativePricer;
+    using TickerPlant_DGCX;
+    using TickerPlant_ECOIND;
+    using TickerPlant_FIMMDA;
+    using TickerPlant_Global;
+    using TickerPlant_GlobalIndices;
+    using TickerPlant_INTL_FOREX;
+    using TickerPlant_LIFFE;
+    using TickerPlant_LME;
+    using TickerPlant_MCX;
+    using TickerPlant_MCX_SE;
+    using TickerPlant_NCDEX;
+    using TickerPlant_NCX;
+    using TickerPlant_NMCE;
+    using TickerPlant_BURSAMALAYSIA;
+    using TickerPlant_NSE;
+    using TickerPlant_NSECOM;
+    using TickerPlant_NYMEX;
+    using TickerPlant_PRECIOUSMETAL;
+    using TickerPlant_SGX;
+    using TickerPlant_SMX;
+    using TickerPlant_TPContributors;
+    using TickerPlant_Tullett;
     using FennoRel;
-    using LorvaDex_ICE;
-    using LorvaDex_ACE;
-    using LorvaDex_MutualFund;
-    using LorvaDex_ICEX;
-    using LorvaDex_BFX;
-    using LorvaDex_MoneyMarket;
-    using LorvaDex_DCE;
-    using LorvaDex_USE;
-    using Lorvadex_SpreadSymbol;
-    using LorvaDex_BSEINX;
-    using LorvaDex_Insurance;
+    using TickerPlant_ICE;
+    using TickerPlant_ACE;
+    using TickerPlant_MutualFund;
+    using TickerPlant_ICEX;
+    using TickerPlant_BFX;
+    using TickerPlant_MoneyMarket;
+    using TickerPlant_DCE;
+    using TickerPlant_USE;
+    using Tickerplant_SpreadSymbol;
+    using TickerPlant_BSEINX;
+    using TickerPlant_Insurance;
 
     
     /// <summary>
     /// Option Calculator Window Class
     /// </summary>
-    public partial class CFrmOptionCalculator : frmUIBase, SolveLia.IGeneralUIWindow
+    public partial class CFrmOptionCalculator : frmUIBase, TickerPlant_UI.IGeneralUIWindow
     {
         #region " Private Const "
 
@@ -376,35 +376,35 @@ namespace SolveLia
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Panel m_PanelLabel;
         private System.Windows.Forms.Panel m_PanelHeader;
-        private CLorvaDexLabel m_LblSpotPrice;
-        private CLorvaDexLabel m_LblStrikePrice;
-        private CLorvaDexLabel m_LblExpirationDate;
-        private CLorvaDexLabel m_LblDaysUntilExp;
-        private CLorvaDexLabel m_LblCalculationDate;
+        private CTickerPlantLabel m_LblSpotPrice;
+        private CTickerPlantLabel m_LblStrikePrice;
+        private CTickerPlantLabel m_LblExpirationDate;
+        private CTickerPlantLabel m_LblDaysUntilExp;
+        private CTickerPlantLabel m_LblCalculationDate;
         private CLorvaDexTextBoxNumeric m_TxtBoxSpotPrice;
         private CLorvaDexTextBoxNumeric m_TxtBoxStrikePrice;
         private CLorvaDexTextBoxNumeric m_TxtBoxDaysUntilExpiration;
-        private CLorvaDexLabel m_LblMarketPrice;
-        private CLorvaDexLabel m_LblOptionType;
-        private CLorvaDexLabel m_LblDividendYield;
-        private CLorvaDexLabel m_LblInterestRatePercent;
-        private CLorvaDexLabel m_LblVolatilityPercent;
+        private CTickerPlantLabel m_LblMarketPrice;
+        private CTickerPlantLabel m_LblOptionType;
+        private CTickerPlantLabel m_LblDividendYield;
+        private CTickerPlantLabel m_LblInterestRatePercent;
+        private CTickerPlantLabel m_LblVolatilityPercent;
         private CLorvaDexTextBoxNumeric m_TxtBoxVolatilityPercent;
         private CLorvaDexTextBoxNumeric m_TxtBoxInterestRatePercent;
         private CLorvaDexTextBoxNumeric m_TxtboxMarketPrice;
         private CLorvaDexTextBoxNumeric m_TxtboxDividendYieldPercent;
         private FennoRel.DataGridViewControl m_dgvGridView;
-        private CLorvaDexButton m_BtnAdd;
+        private CTickerPlantButton m_BtnAdd;
         private System.Windows.Forms.TextBox m_TxtBoxLabel;
         private System.Windows.Forms.Panel m_PanelBody;
         private CLorvaDexTextBoxCaps m_TxtBoxExpDate;
         private CLorvaDexTextBoxCaps m_TxtBoxCalDate;
-        private CLorvaDexButton m_TPBtnExpDate;
-        private CLorvaDexButton m_TPBtnCalDate;
-        private CLorvaDexLabel m_LabelCalculationMethod;
-        private FennoRel.CLorvaDexComboBox m_ComboCalculationMethod;
-        private CLorvaDexComboBox m_ComboOptionType;
-        private CLorvaDexButton m_BtnDelete;
+        private CTickerPlantButton m_TPBtnExpDate;
+        private CTickerPlantButton m_TPBtnCalDate;
+        private CTickerPlantLabel m_LabelCalculationMethod;
+        private FennoRel.CTickerPlantComboBox m_ComboCalculationMethod;
+        private CTickerPlantComboBox m_ComboOptionType;
+        private CTickerPlantButton m_BtnDelete;
         private ContextMenuStrip m_ContextMenuStrip;
         private ToolStripMenuItem m_ToolStripMenuItemPint;
         private ToolStripMenuItem m_ToolStripMenuItemPrintPreview;
@@ -430,14 +430,14 @@ namespace SolveLia
         private ToolStripMenuItem m_ToolStripMenuItemManageObject;
         private ToolStripMenuItem m_ToolStripMenuItemCopyObject;
         private ToolStripMenuItem m_ToolStripMenuItemCutObject;
-        private CLorvaDexButton m_BtnClear;
-        private CLorvaDexCheckBox m_ChkBoxImpliedVolatility;
-        private CLorvaDexLabel m_LableSettlementDate;
-        private CLorvaDexButton m_TPBtnSettlementDate;
+        private CTickerPlantButton m_BtnClear;
+        private CTickerPlantCheckBox m_ChkBoxImpliedVolatility;
+        private CTickerPlantLabel m_LableSettlementDate;
+        private CTickerPlantButton m_TPBtnSettlementDate;
         private CLorvaDexTextBoxCaps m_TextBoxSettlementDate;
-        private CLorvaDexLabel m_LabelTimeInfo;
-        private CLorvaDexCheckBox m_chkBoxUnderlying;
-        private CLorvaDexCheckBox m_chkBoxFutures;
+        private CTickerPlantLabel m_LabelTimeInfo;
+        private CTickerPlantCheckBox m_chkBoxUnderlying;
+        private CTickerPlantCheckBox m_chkBoxFutures;
 
         #endregion
 

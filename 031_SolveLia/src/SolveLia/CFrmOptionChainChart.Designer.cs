@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using ZedGraph;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     partial class CFrmOptionChainChart
     {

@@ -3,11 +3,11 @@ using System.Collections;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using LorvaDex_Global;
+using TickerPlant_Global;
 using FennoRel;
 using ZedGraph;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// 

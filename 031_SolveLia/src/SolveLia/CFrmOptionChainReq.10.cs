@@ -3,11 +3,11 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using FennoRel;
-using LorvaDex_Common.WorkSpace;
+using TickerPlant_Common.WorkSpace;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Data.Odbc;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmOptionChainReq : frmUIBaseAsync, IGeneralUIWindow
     {
@@ -19,7 +19,7 @@ namespace SolveLia
         /// </summary>
         private void m_TPComboBoxSymbol_TextChanged(object sender, EventArgs e)
         {
-            CLorvaDexComboBox TPCmbBoxSymbol = sender as CLorvaDexComboBox;
+            CTickerPlantComboBox TPCmbBoxSymbol = sender as CTickerPlantComboBox;
             if (TPCmbBoxSymbol == null)
                 return;
 
@@ -67,7 +67,7 @@ namespace SolveLia
 
         private void m_TPComboBoxSymbol_KeyDown(object sender, KeyEventArgs e)
         {
-            CLorvaDexComboBox TPCmbBoxSymbol = sender as CLorvaDexComboBox;
+            CTickerPlantComboBox TPCmbBoxSymbol = sender as CTickerPlantComboBox;
             if (TPCmbBoxSymbol == null)
                 return;
 
@@ -128,7 +128,7 @@ namespace SolveLia
             }
             catch (System.Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormTitle, "m_btnZoomIn_Click()", ex.Message, (short)LorvaDex_Common.EN_ERROR_LOG.EN_NOTIFICATION);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormTitle, "m_btnZoomIn_Click()", ex.Message, (short)TickerPlant_Common.EN_ERROR_LOG.EN_NOTIFICATION);
             }
         }
 
@@ -158,7 +158,7 @@ namespace SolveLia
             }
             catch (System.Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormTitle, "m_btnZoomOut_Click()", ex.Message, (short)LorvaDex_Common.EN_ERROR_LOG.EN_NOTIFICATION);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormTitle, "m_btnZoomOut_Click()", ex.Message, (short)TickerPlant_Common.EN_ERROR_LOG.EN_NOTIFICATION);
             }
         }
 
@@ -179,7 +179,7 @@ namespace SolveLia
             }
             catch (System.Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormTitle, "CFrmOptionChainReq_KeyDown()", ex.Message, (short)LorvaDex_Common.EN_ERROR_LOG.EN_NOTIFICATION);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormTitle, "CFrmOptionChainReq_KeyDown()", ex.Message, (short)TickerPlant_Common.EN_ERROR_LOG.EN_NOTIFICATION);
             }
         }
 

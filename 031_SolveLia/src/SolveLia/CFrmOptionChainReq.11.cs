@@ -1,12 +1,12 @@
 using System.Windows.Forms;
 using FennoRel;
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_Global;
 using TorveZo;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Drawing.Printing;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmOptionChainReq : frmUIBaseAsync, IGeneralUIWindow
     {

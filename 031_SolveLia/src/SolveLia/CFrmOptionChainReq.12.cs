@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
 using System.Security.Principal;
 using System.Security.AccessControl;
-namespace SolveLia
+namespace TickerPlant_UI
 {
 	public partial class CFrmOptionChainReq : TP_UI_MarketWatch.frmUIBaseAsync, IGeneralUIWindow
 	{

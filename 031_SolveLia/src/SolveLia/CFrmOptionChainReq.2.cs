@@ -7,16 +7,16 @@ using System.ComponentModel;
 using System.Linq;
 using Microsoft.Win32;
 using FennoRel.TPUserControls;
-using LorvaDex_NSE;
-using LorvaDex_MCX;
-using LorvaDex_TPContributors;
+using TickerPlant_NSE;
+using TickerPlant_MCX;
+using TickerPlant_TPContributors;
 using FennoRel.TPComboBoxControls;
-using LorvaDex_DerivativePricer;
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_DerivativePricer;
+using TickerPlant_Common;
+using TickerPlant_Global;
 using ZedGraph;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmOptionChainReq : frmUIBaseAsync, IGeneralUIWindow
     {

@@ -4,10 +4,10 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using ZedGraph;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmOptionChainReq : frmUIBaseAsync, IGeneralUIWindow
     {
@@ -45,7 +45,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmOptionChainReq", "SetAttributes()", ex.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmOptionChainReq", "SetAttributes()", ex.Message, 3);
 
 
             }
@@ -90,19 +90,19 @@ namespace SolveLia
                 }
                 if (m_TPComboBoxSymbol.Text == m_strSelect || m_TPComboBoxSymbol.Text == "-SELECT-" || m_TPComboBoxSymbol.Text == "")
                 {
-                    LorvaDex_Common.CTopMostMessageBox.Show("Please Select Symbol", m_strFormTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    TickerPlant_Common.CTopMostMessageBox.Show("Please Select Symbol", m_strFormTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
                 if (m_TPComboBoxExpiry.Text == m_strSelect)
                 {
-                    LorvaDex_Common.CTopMostMessageBox.Show("Please Select Expiry", m_strFormTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    TickerPlant_Common.CTopMostMessageBox.Show("Please Select Expiry", m_strFormTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
                 // Only a literal "0" is rejected. Inputs like "0.0" pass through, and an empty gap
                 // is defaulted further down.
                 if (m_txtGap.Text == "0")
                 {
-                    LorvaDex_Common.CTopMostMessageBox.Show("Gap cannot be zero", m_strFormTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    TickerPlant_Common.CTopMostMessageBox.Show("Gap cannot be zero", m_strFormTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     m_dgvGridView_Call.DataSource = null;
                     m_dgvGridView_Put.DataSource = null;
                     return;
@@ -195,7 +195,7 @@ namespace SolveLia
                     if(m_bUnderLyingPriceTextBoxValue && m_txtUnderlying.Text == "")
                     {
 
-                        LorvaDex_Common.CTopMostMessageBox.Show("Please Enter Underlying Price", m_strFormTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        TickerPlant_Common.CTopMostMessageBox.Show("Please Enter Underlying Price", m_strFormTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         m_PanelFront.Visible = false;
                         return;
                     }
@@ -649,7 +649,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmOptionChainReq", "SetAttributes()", ex.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmOptionChainReq", "SetAttributes()", ex.Message, 3);
 
             }
 

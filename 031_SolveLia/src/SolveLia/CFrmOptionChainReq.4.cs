@@ -3,73 +3,73 @@ using System.Text;
 using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using LorvaDex_Global;
+using TickerPlant_Global;
 using LorvaDex_DataCache;
 using LorvaDex_DataDAL;
-using LorvaDex_Common;
-using LorvaDex_BSE;
-using LorvaDex_NSE;
-using LorvaDex_MCX_SX;
-using LorvaDex_NCX;
-using LorvaDex_TPContributors;
-using LorvaDex_GeneralFeed;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_CCIL;
+using TickerPlant_Common;
+using TickerPlant_BSE;
+using TickerPlant_NSE;
+using TickerPlant_MCX_SE;
+using TickerPlant_NCX;
+using TickerPlant_TPContributors;
+using TickerPlant_GeneralFeed;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_CCIL;
 using ZedGraph;
-using LorvaDex_PreciousMetal;
+using TickerPlant_PRECIOUSMETAL;
 using LorvaDex_NSECurrency;
-using LorvaDex_LME;
+using TickerPlant_LME;
 
-using LorvaDex_DerivativePricer;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
+using TickerPlant_DerivativePricer;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
 
-using LorvaDex_ICE;
-using LorvaDex_ACE;
-using LorvaDex_ICEX;
+using TickerPlant_ICE;
+using TickerPlant_ACE;
+using TickerPlant_ICEX;
 
-using LorvaDex_SMX;
-using LorvaDex_DGCX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
+using TickerPlant_SMX;
+using TickerPlant_DGCX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
 
-using LorvaDex_USE;
-using LorvaDex_BSEINX;
+using TickerPlant_USE;
+using TickerPlant_BSEINX;
 
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
 
-using LorvaDex_CSE;
+using TickerPlant_CSE;
 
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
 using LORVADEX_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_Insurance;
-using LorvaDex_MutualFund;
+using TickerPlant_GlobalIndices;
+using TickerPlant_Insurance;
+using TickerPlant_MutualFund;
 
-using LorvaDex_SGX;
+using TickerPlant_SGX;
 
-using LorvaDex_NMCE;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
+using TickerPlant_NMCE;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
 
 using LorvaDex_BURSA;
 
-using LorvaDex_LIFFE;
+using TickerPlant_LIFFE;
 using DowJonesContributors;
-using Lorvadex_SpreadSymbol;
+using Tickerplant_SpreadSymbol;
 using LorvaDex_NorviNorContributor;
-using LorvaDex_TPContentsNews;
+using TickerPlant_TPContentsNews;
 using LorvaDex_CMOTSNewsContributor;
 using ZALVORIX;
 
 using TorveZo;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmOptionChainReq : frmUIBaseAsync, IGeneralUIWindow
     {
@@ -101,15 +101,15 @@ namespace SolveLia
                         // Reset here so no field from the previous chain leaks into this one. The
                         // per-row loops below overwrite FTCode, expiry, strike and the byte fields
                         // on every row.
-                        m_stInfoFeedNSEFAOProfileReq = new LorvaDex_NSE.tagInfoFeedNSEFAOProfileReq();
+                        m_stInfoFeedNSEFAOProfileReq = new TickerPlant_NSE.tagInfoFeedNSEFAOProfileReq();
                         // Set Broadcast for underlaying -----------------------
 
                         if (m_TPComboBoxInstrument.Text == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_SECOND_ITEM_INSTRUMENT)
                         {
                             // The underlying is the equity itself. One EQ profile request goes
                             // into l_objNSEEQTouchlineArrayList.
-                            l_stInfoFeedNSEEQProfileReq = new LorvaDex_NSE.tagInfoFeedNSEEQProfileReq();
-                            LorvaDex_NSE.CLorvaDexNSEEQScripInfo unused = new LorvaDex_NSE.CLorvaDexNSEEQScripInfo();
+                            l_stInfoFeedNSEEQProfileReq = new TickerPlant_NSE.tagInfoFeedNSEEQProfileReq();
+                            TickerPlant_NSE.CLorvaDexNSEEQScripInfo unused = new TickerPlant_NSE.CLorvaDexNSEEQScripInfo();
                             // FTCode comes from TERMINAL_COLUMN_NFTCODE when present. Otherwise it
                             // comes from WELNORIXCode. The same pair of fallbacks is repeated in
                             // every branch below. If neither column exists, FTCode keeps its
@@ -439,10 +439,10 @@ namespace SolveLia
                     }
                     else if (((System.Windows.Forms.Control)m_TPComboBoxExchange).Text == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_THIRD_ITEM_EXCHANGE)
                     {
-                        m_stInfoFeedNCXFAOProfileReq = new LorvaDex_NCX.tagInfoFeedNCXFAOProfileReq();
+                        m_stInfoFeedNCXFAOProfileReq = new TickerPlant_NCX.tagInfoFeedNCXFAOProfileReq();
                         if (((System.Windows.Forms.Control)m_TPComboBoxInstrument).Text == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_NCX_INSTRUMENT)
                         {
-                            LorvaDex_NCX.CLorvaDexNCXFAOTouchline l_cLorvaDexNCXFAOTouchline = new LorvaDex_NCX.CLorvaDexNCXFAOTouchline();
+                            TickerPlant_NCX.CTickerPlantNCXFAOTouchline l_cLorvaDexNCXFAOTouchline = new TickerPlant_NCX.CTickerPlantNCXFAOTouchline();
                             //For setting the broadcast we need to take FTCode of Exchange Underlying info
                             if (m_objDataSetCopy.Tables[0].Columns.Contains(TERMINAL_COLUMN_NFTCODE))
                             {
@@ -530,10 +530,10 @@ namespace SolveLia
                             // The key is built from the same fields that were sent, with segment
                             // 35 and mode 1. Failure is only logged. The method carries on and
                             // stores the empty key.
-                            if (-1 == LorvaDex_NCX.CNCXFAOTouchlineDetail.CreateKey(35, 1, m_stInfoFeedNCXFAOProfile.FTCode, m_stInfoFeedNCXFAOProfile.Instrument, m_stInfoFeedNCXFAOProfile.ExpiryDate, m_stInfoFeedNCXFAOProfile.StrikePrice, m_stInfoFeedNCXFAOProfile.OptionType, ref strKey))
+                            if (-1 == TickerPlant_NCX.CNCXFAOTouchlineDetail.CreateKey(35, 1, m_stInfoFeedNCXFAOProfile.FTCode, m_stInfoFeedNCXFAOProfile.Instrument, m_stInfoFeedNCXFAOProfile.ExpiryDate, m_stInfoFeedNCXFAOProfile.StrikePrice, m_stInfoFeedNCXFAOProfile.OptionType, ref strKey))
                             {
 
-                                LorvaDex_Common.CErrorLog.WriteLog("CFrmOptionChainReq", "CreateBroadCastKey()", "CreateBroadCastKey.CreateKey() Failed", 1);
+                                TickerPlant_Common.CErrorLog.WriteLog("CFrmOptionChainReq", "CreateBroadCastKey()", "CreateBroadCastKey.CreateKey() Failed", 1);
                             }
 
                             l_str_FUTKey = strKey;
@@ -698,8 +698,8 @@ namespace SolveLia
                     {
                         int nFtCode = 0;
                         int nIdentifierOfTheUnderlying = 0;
-                        m_stInfoFeedMCXFAOProfileReq = new LorvaDex_MCX.tagInfoFeedMCXFAOProfileReq();
-                        new LorvaDex_MCX.CLorvaDexMCXTouchline();
+                        m_stInfoFeedMCXFAOProfileReq = new TickerPlant_MCX.tagInfoFeedMCXFAOProfileReq();
+                        new TickerPlant_MCX.CTickerPlantMCXTouchline();
                         // Without an FTCode column or rows, nFtCode stays 0 and is passed to the
                         // identifier lookup as 0.
                         if (m_objDataSetCopy.Tables[0].Columns.Contains(TERMINAL_COLUMN_NFTCODE) && m_objDataSetCopy.Tables[0].Rows.Count > 0)
@@ -771,10 +771,10 @@ namespace SolveLia
                         string strKey = "";
                         // Segment 2, mode 1, built from the fields just sent. A failure is logged
                         // and an empty key is still stored.
-                        if (-1 == LorvaDex_MCX.CMCXFAOTouchlineDetail.CreateKey(2, 1, m_stInfoFeedMCXFAOProfile.FTCode, m_stInfoFeedMCXFAOProfile.IdentifierOfTheUnderlying, m_stInfoFeedMCXFAOProfile.MCXContractExpiry, m_stInfoFeedMCXFAOProfile.MCXStrikePrice, m_stInfoFeedMCXFAOProfile.MCXOptionType, ref strKey))
+                        if (-1 == TickerPlant_MCX.CMCXFAOTouchlineDetail.CreateKey(2, 1, m_stInfoFeedMCXFAOProfile.FTCode, m_stInfoFeedMCXFAOProfile.IdentifierOfTheUnderlying, m_stInfoFeedMCXFAOProfile.MCXContractExpiry, m_stInfoFeedMCXFAOProfile.MCXStrikePrice, m_stInfoFeedMCXFAOProfile.MCXOptionType, ref strKey))
                         {
 
-                            LorvaDex_Common.CErrorLog.WriteLog("CFrmOptionChainReq", "CreateBroadCastKey()", "CreateBroadCastKey.CreateKey() Failed", 1);
+                            TickerPlant_Common.CErrorLog.WriteLog("CFrmOptionChainReq", "CreateBroadCastKey()", "CreateBroadCastKey.CreateKey() Failed", 1);
                         }
 
                         l_str_FUTKey = strKey;
@@ -914,7 +914,7 @@ namespace SolveLia
                 // Any failure after the first requests leaves those subscriptions and stored keys
                 // in place. Only the message is logged, at level 3, and the method returns
                 // normally.
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmOptionChainReq", "CreateBroadCastKey()", e.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmOptionChainReq", "CreateBroadCastKey()", e.Message, 3);
             }
         }
     }

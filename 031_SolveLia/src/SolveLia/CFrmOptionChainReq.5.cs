@@ -5,7 +5,7 @@ using FennoRel;
 
 using Microsoft.Win32;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmOptionChainReq : frmUIBaseAsync, IGeneralUIWindow
     {
@@ -263,12 +263,12 @@ namespace SolveLia
                                     // Convert.ToInt32 on a double rounds to the nearest integer,
                                     // with halves going to the even neighbour. A strike of 24550.5
                                     // therefore goes into the key as 24550, and 24551.5 as 24552.
-                                    if (-1 == LorvaDex_NSE.CNSEFAOTouchlineDetail.CreateKey(nExch, nTouchLineCode, nFTCode, System.Text.Encoding.ASCII.GetBytes(strScripName), nExpDate, Convert.ToInt32(nStrikePrice), System.Text.Encoding.ASCII.GetBytes(strOptionType), ref strKey))
+                                    if (-1 == TickerPlant_NSE.CNSEFAOTouchlineDetail.CreateKey(nExch, nTouchLineCode, nFTCode, System.Text.Encoding.ASCII.GetBytes(strScripName), nExpDate, Convert.ToInt32(nStrikePrice), System.Text.Encoding.ASCII.GetBytes(strOptionType), ref strKey))
                                     {
                                         return;
                                     }
                                     m_objDataSetPutCallValues.Tables[0].Rows[nTerLoop]["Key"] = strKey;
-                                    if ((-1 == LorvaDex_NSE.CNSEFAOTouchlineDetail.CreateKey(nExch, nTouchLineCode, nFTCode, System.Text.Encoding.ASCII.GetBytes(strScripName), nExpDate, Convert.ToInt32(nDelStriekPrice), System.Text.Encoding.ASCII.GetBytes(strOptionType), ref strDelKey)))
+                                    if ((-1 == TickerPlant_NSE.CNSEFAOTouchlineDetail.CreateKey(nExch, nTouchLineCode, nFTCode, System.Text.Encoding.ASCII.GetBytes(strScripName), nExpDate, Convert.ToInt32(nDelStriekPrice), System.Text.Encoding.ASCII.GetBytes(strOptionType), ref strDelKey)))
                                     {
                                         return;
                                     }
@@ -308,12 +308,12 @@ namespace SolveLia
                                 else if (nExch == 35)//NCX
                                 {
                                     nTouchLineCode = 1;
-                                    if (-1 == LorvaDex_NCX.CNCXFAOTouchlineDetail.CreateKey(nExch, nTouchLineCode, nFTCode, System.Text.Encoding.ASCII.GetBytes(strScripName), nExpDate, Convert.ToInt32(nStrikePrice), System.Text.Encoding.ASCII.GetBytes(strOptionType), ref strKey))
+                                    if (-1 == TickerPlant_NCX.CNCXFAOTouchlineDetail.CreateKey(nExch, nTouchLineCode, nFTCode, System.Text.Encoding.ASCII.GetBytes(strScripName), nExpDate, Convert.ToInt32(nStrikePrice), System.Text.Encoding.ASCII.GetBytes(strOptionType), ref strKey))
                                     {
                                         return;
                                     }
                                     m_objDataSetPutCallValues.Tables[0].Rows[nTerLoop]["Key"] = strKey;
-                                    if ((-1 == LorvaDex_NCX.CNCXFAOTouchlineDetail.CreateKey(nExch, nTouchLineCode, nFTCode, System.Text.Encoding.ASCII.GetBytes(strScripName), nExpDate, Convert.ToInt32(nDelStriekPrice), System.Text.Encoding.ASCII.GetBytes(strOptionType), ref strDelKey)))
+                                    if ((-1 == TickerPlant_NCX.CNCXFAOTouchlineDetail.CreateKey(nExch, nTouchLineCode, nFTCode, System.Text.Encoding.ASCII.GetBytes(strScripName), nExpDate, Convert.ToInt32(nDelStriekPrice), System.Text.Encoding.ASCII.GetBytes(strOptionType), ref strDelKey)))
                                     {
                                         return;
                                     }
@@ -343,12 +343,12 @@ namespace SolveLia
                                     nTouchLineCode = 1;
                                     // The MCX key is built from the underlying code instead of the
                                     // instrument name bytes that the other segments use.
-                                    if (-1 == LorvaDex_MCX.CMCXFAOTouchlineDetail.CreateKey(nExch, nTouchLineCode, nFTCode,nUnderlyingCode, nExpDate, Convert.ToInt32(nStrikePrice), System.Text.Encoding.ASCII.GetBytes(strOptionType), ref strKey))
+                                    if (-1 == TickerPlant_MCX.CMCXFAOTouchlineDetail.CreateKey(nExch, nTouchLineCode, nFTCode,nUnderlyingCode, nExpDate, Convert.ToInt32(nStrikePrice), System.Text.Encoding.ASCII.GetBytes(strOptionType), ref strKey))
                                     {
                                         return;
                                     }
                                     m_objDataSetPutCallValues.Tables[0].Rows[nTerLoop]["Key"] = strKey;
-                                    if ((-1 == LorvaDex_MCX.CMCXFAOTouchlineDetail.CreateKey(nExch, nTouchLineCode, nFTCode, nUnderlyingCode, nExpDate, Convert.ToInt32(nDelStriekPrice), System.Text.Encoding.ASCII.GetBytes(strOptionType), ref strDelKey)))
+                                    if ((-1 == TickerPlant_MCX.CMCXFAOTouchlineDetail.CreateKey(nExch, nTouchLineCode, nFTCode, nUnderlyingCode, nExpDate, Convert.ToInt32(nDelStriekPrice), System.Text.Encoding.ASCII.GetBytes(strOptionType), ref strDelKey)))
                                     {
                                         return;
                                     }

@@ -3,71 +3,71 @@ using System.Collections;
 using System.Data;
 using System.Windows.Forms;
 
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_NSE;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_NSE;
 using FennoRel;
-using LorvaDex_MCX;
-using LorvaDex_MCX_SX;
-using LorvaDex_BSE;
-using LorvaDex_NCX;
-using LorvaDex_NCDEX;
-using LorvaDex_CCIL;
-using LorvaDex_NMCE;
-using LorvaDex_LME;
-using LorvaDex_DGCX;
+using TickerPlant_MCX;
+using TickerPlant_MCX_SE;
+using TickerPlant_BSE;
+using TickerPlant_NCX;
+using TickerPlant_NCDEX;
+using TickerPlant_CCIL;
+using TickerPlant_NMCE;
+using TickerPlant_LME;
+using TickerPlant_DGCX;
 
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_GlobalIndices;
-using LorvaDex_MoneyMarket;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_PreciousMetal;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_GlobalIndices;
+using TickerPlant_MoneyMarket;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_PRECIOUSMETAL;
 
-using LorvaDex_LIFFE;
-using LorvaDex_USE;
-using LorvaDex_BFX;
-using LorvaDex_SMX;
-using LorvaDex_ICEX;
-using LorvaDex_BSEINX;
-using LorvaDex_ACE;
+using TickerPlant_LIFFE;
+using TickerPlant_USE;
+using TickerPlant_BFX;
+using TickerPlant_SMX;
+using TickerPlant_ICEX;
+using TickerPlant_BSEINX;
+using TickerPlant_ACE;
 using LorvaDex_NSELCX;
-using LorvaDex_ICE;
-using LorvaDex_GBOT;
-using LorvaDex_NYMEX;
-using LorvaDex_SGX;
-using LorvaDex_COMEX;
-using LorvaDex_CSE;
-using LorvaDex_NSEL;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_DCE;
-using LorvaDex_Insurance;
-using LorvaDex_MutualFund;
-using LorvaDex_ECOIND;
+using TickerPlant_ICE;
+using TickerPlant_GBOT;
+using TickerPlant_NYMEX;
+using TickerPlant_SGX;
+using TickerPlant_COMEX;
+using TickerPlant_CSE;
+using TickerPlant_NSEL;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_DCE;
+using TickerPlant_Insurance;
+using TickerPlant_MutualFund;
+using TickerPlant_ECOIND;
 
 using SolveLiaRepository;
-using LorvaDex_SpreadSymbol;
+using Tickerplant_SpreadSymbol;
 using DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_CMOTSNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_CMOTSNews;
 
 using ZedGraph;
 
 
 
 using Message = SolveLiaRepository.Message;
-using LorvaDex_TPContributors;
-using LorvaDex_GeneralFeed;
+using TickerPlant_TPContributors;
+using TickerPlant_GeneralFeed;
 using LorvaDex_BSECOM_Eq;
-using LorvaDex_DerivativePricer;
+using TickerPlant_DerivativePricer;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmOptionChainReq : frmUIBaseAsync, IGeneralUIWindow
     {
@@ -113,7 +113,7 @@ namespace SolveLia
         /// <param name="LorvaDex_Common.CGeneralMessage f_objGeneralMessage"></param>
         /// <param name="Int16 f_nOnlineFlag"></param>
         /// <returns>Int16</returns>
-        private Int16 AddValuesInGrid(LorvaDex_Common.CGeneralMessage f_objGeneralMessage, Int16 f_nOnlineFlag)
+        private Int16 AddValuesInGrid(TickerPlant_Common.CGeneralMessage f_objGeneralMessage, Int16 f_nOnlineFlag)
         {
             // Returns 0 when a row is filed or when neither branch applies, and -1 when anything
             // throws. Callers cannot tell a skipped quote from a filed one.
@@ -128,7 +128,7 @@ namespace SolveLia
                         CMarketWatchDataInfo objMarketWatchDataInfo = new CMarketWatchDataInfo();
                         // The cast throws if the message is not an NSE FAO touchline. The inner
                         // catch then returns -1 and no row is added.
-                        CLorvaDexNSEFAOTouchline objLorvaDexBSEFAOTouchline = (CLorvaDexNSEFAOTouchline)f_objGeneralMessage;
+                        CTickerPlantNSEFAOTouchline objLorvaDexBSEFAOTouchline = (CTickerPlantNSEFAOTouchline)f_objGeneralMessage;
 
                         String sOptionType = "";
 
@@ -162,11 +162,11 @@ namespace SolveLia
                         // holds the scaled one.
                         i_DataRow[TERMINAL_COLUMN_NSTRIKE_PRICE] = objLorvaDexBSEFAOTouchline.m_nStrikePrice.ToString();
 
-                        sOptionType = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSEFAOTouchline.m_btOptionType);
+                        sOptionType = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSEFAOTouchline.m_btOptionType);
 
-                        i_DataRow["sOptionType"] = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSEFAOTouchline.m_btOptionType);
+                        i_DataRow["sOptionType"] = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSEFAOTouchline.m_btOptionType);
 
-                        i_DataRow["sDescription"] = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSEFAOTouchline.m_btFTDescription);
+                        i_DataRow["sDescription"] = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSEFAOTouchline.m_btFTDescription);
                         nPreviousClose = objLorvaDexBSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nClosingPrice;
                         // The feed sends prices in hundredths, so 1250000 becomes a strike of
                         // 12500. This scaled strike is the one passed to the pricing calls.
@@ -364,7 +364,7 @@ namespace SolveLia
                     try
                     {
                         CMarketWatchDataInfo objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                        CLorvaDexNSEFAOTouchline objLorvaDexBSEFAOTouchline = (CLorvaDexNSEFAOTouchline)f_objGeneralMessage;
+                        CTickerPlantNSEFAOTouchline objLorvaDexBSEFAOTouchline = (CTickerPlantNSEFAOTouchline)f_objGeneralMessage;
 
                         String sOptionType = "";
 
@@ -395,11 +395,11 @@ namespace SolveLia
 
                         i_DataRow[TERMINAL_COLUMN_NSTRIKE_PRICE] = objLorvaDexBSEFAOTouchline.m_nStrikePrice.ToString();
 
-                        sOptionType = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSEFAOTouchline.m_btOptionType);
+                        sOptionType = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSEFAOTouchline.m_btOptionType);
 
-                        i_DataRow["sOptionType"] = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSEFAOTouchline.m_btOptionType);
+                        i_DataRow["sOptionType"] = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSEFAOTouchline.m_btOptionType);
 
-                        i_DataRow["sDescription"] = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSEFAOTouchline.m_btFTDescription);
+                        i_DataRow["sDescription"] = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSEFAOTouchline.m_btFTDescription);
                         nPreviousClose = objLorvaDexBSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nClosingPrice;
                         // The feed's hundredths scaling applies here too, so 1250000 becomes
                         // 12500.

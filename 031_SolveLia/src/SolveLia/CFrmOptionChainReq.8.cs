@@ -2,61 +2,61 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using ExcelXL = Microsoft.Office.Interop.Excel;
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_Global;
 
 
-using LorvaDex_BSE;
-using LorvaDex_NSE;
-using LorvaDex_MCX_SX;
-using LorvaDex_NCX;
-using LorvaDex_TPContributors;
-using LorvaDex_GeneralFeed;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_CCIL;
-using LorvaDex_LME;
-using LorvaDex_DerivativePricer;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_ICE;
-using LorvaDex_ACE;
-using LorvaDex_ICEX;
-using LorvaDex_SMX;
-using LorvaDex_DGCX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_BSEINX;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_CSE;
-using LorvaDex_NSEL;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_MoneyMarket;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_SGX;
-using LorvaDex_NMCE;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_Insurance;
-using LorvaDex_MutualFund;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using LorvaDex_DowJonesNews;
-using Lorvadex_SpreadSymbol;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_CMOTSNews;
+using TickerPlant_BSE;
+using TickerPlant_NSE;
+using TickerPlant_MCX_SE;
+using TickerPlant_NCX;
+using TickerPlant_TPContributors;
+using TickerPlant_GeneralFeed;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_CCIL;
+using TickerPlant_LME;
+using TickerPlant_DerivativePricer;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_ICE;
+using TickerPlant_ACE;
+using TickerPlant_ICEX;
+using TickerPlant_SMX;
+using TickerPlant_DGCX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_BSEINX;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_CSE;
+using TickerPlant_NSEL;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_MoneyMarket;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_SGX;
+using TickerPlant_NMCE;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_Insurance;
+using TickerPlant_MutualFund;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using TickerPlant_DowJonesNews;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_CMOTSNews;
 using TorveZo;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
 	public partial class CFrmOptionChainReq
 	{		
@@ -98,7 +98,7 @@ namespace SolveLia
 
 					// The cast assumes every message routed here is an MCX touchline. Any other
 					// message type throws, and the catch below logs it.
-					LorvaDex_MCX.CLorvaDexMCXTouchline objtplMCX = (LorvaDex_MCX.CLorvaDexMCXTouchline)f_objGeneralMessage;
+					TickerPlant_MCX.CTickerPlantMCXTouchline objtplMCX = (TickerPlant_MCX.CTickerPlantMCXTouchline)f_objGeneralMessage;
 
 					dblCallIV = 0;
 					dblStrikePrice = Convert.ToDouble(objtplMCX.m_nMCXStrikePrice);
@@ -122,7 +122,7 @@ namespace SolveLia
 					// computed below.
 					string strStrikePrice = objtplMCX.m_nMCXStrikePrice.ToString();
 
-					strOptionType = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(objtplMCX.m_btMCXOptionType);
+					strOptionType = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objtplMCX.m_btMCXOptionType);
 
 					// Stores the feed spot on the form, even for quotes whose strike is not in the
 					// chain.
@@ -149,7 +149,7 @@ namespace SolveLia
 						dblPutIVDenominator = 0;
 						dblPutIVNumerator = 0;
 						dblPutOpenInterestValue = 0;
-						strOptionType = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(objtplMCX.m_btMCXOptionType);
+						strOptionType = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objtplMCX.m_btMCXOptionType);
 
 						// The strike used for pricing is the raw value times 0.01. For example, a
 						// raw strike of 520000 gives 5200.00.
@@ -1038,7 +1038,7 @@ namespace SolveLia
 
 					CMarketWatchDataInfo objMWDataInfo = new CMarketWatchDataInfo();
 
-					LorvaDex_MCX.CLorvaDexMCXTouchline objtplMCX = (LorvaDex_MCX.CLorvaDexMCXTouchline)f_objGeneralMessage;
+					TickerPlant_MCX.CTickerPlantMCXTouchline objtplMCX = (TickerPlant_MCX.CTickerPlantMCXTouchline)f_objGeneralMessage;
 
 					dblStrikePrice = Convert.ToDouble(objtplMCX.m_nMCXStrikePrice);
 
@@ -1058,7 +1058,7 @@ namespace SolveLia
 					// The lookup key is again the raw strike text. The scaled strike is used only
 					// for pricing.
 					string strStrikePrice = objtplMCX.m_nMCXStrikePrice.ToString();
-					strOptionType = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(objtplMCX.m_btMCXOptionType);
+					strOptionType = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objtplMCX.m_btMCXOptionType);
 					// A quote whose strike or broadcast key is not registered changes nothing in
 					// either grid.
 					if (m_objStrikepriceKeyValue.Contains(strStrikePrice) && (m_objHashTableEqFAOBroadCastKeyMCX.Contains(f_strKeyInfo)))
@@ -1070,7 +1070,7 @@ namespace SolveLia
 						dblPutIVDenominator = 0;
 						dblPutIVNumerator = 0;
 						dblPutOpenInterestValue = 0;
-						strOptionType = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(objtplMCX.m_btMCXOptionType);
+						strOptionType = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objtplMCX.m_btMCXOptionType);
 						// A raw strike of 520000 again gives 5200.00 for pricing.
 						dblStrikePrice = objtplMCX.m_nMCXStrikePrice * 0.01;
 						DateTime m_dtDateTime = new DateTime(1980, 1, 1, 0, 0, 0);

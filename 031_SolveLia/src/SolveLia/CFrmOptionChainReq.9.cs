@@ -3,10 +3,10 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using FennoRel;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using System.Data;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmOptionChainReq : frmUIBaseAsync, IGeneralUIWindow
     {
@@ -444,7 +444,7 @@ namespace SolveLia
             {
                 // Errors are logged with level 3, and the grid keeps whatever columns were added
                 // before the failure.
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmOptionChainReq", "UpdateColumnProfileInGridView()", ex.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmOptionChainReq", "UpdateColumnProfileInGridView()", ex.Message, 3);
             }
         }
     }

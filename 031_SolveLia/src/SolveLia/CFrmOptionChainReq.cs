@@ -3,17 +3,17 @@ using System.Collections;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using LorvaDex_BSE; 
-using LorvaDex_Common; 
-using LorvaDex_Global; 
-using LorvaDex_NSE;
+using TickerPlant_BSE; 
+using TickerPlant_Common; 
+using TickerPlant_Global; 
+using TickerPlant_NSE;
 using FennoRel;
 using TorveZo;
-using LorvaDex_MCX;
-using LorvaDex_NCX; 
+using TickerPlant_MCX;
+using TickerPlant_NCX; 
  
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmOptionChainReq : frmUIBaseAsync, IGeneralUIWindow
     {
@@ -70,19 +70,19 @@ namespace SolveLia
         /// one does not change the other.
         /// </summary>
         private tagInfoFeedRequestStructure m_stRequestStructure;
-        private LorvaDex_NSE.tagInfoFeedNSEFAOProfileReq m_stInfoFeedNSEFAOProfileReq;
-        private LorvaDex_NSE.tagInfoFeedNSEFAOProfileReq m_stInfoFeedNSEFAOProfileReqDeleteBroadcast;
-        private LorvaDex_NCX.tagInfoFeedNCXFAOProfileReq m_stInfoFeedNCXFAOProfileReq;
-        private LorvaDex_NCX.tagInfoFeedNCXFAOProfileReq m_stInfoFeedNCXFAOProfileReqDeleteBroadcast;
-        private LorvaDex_NCX.tagInfoFeedNCXFAOProfileReq m_stInfoFeedNCXFAOProfile;
+        private TickerPlant_NSE.tagInfoFeedNSEFAOProfileReq m_stInfoFeedNSEFAOProfileReq;
+        private TickerPlant_NSE.tagInfoFeedNSEFAOProfileReq m_stInfoFeedNSEFAOProfileReqDeleteBroadcast;
+        private TickerPlant_NCX.tagInfoFeedNCXFAOProfileReq m_stInfoFeedNCXFAOProfileReq;
+        private TickerPlant_NCX.tagInfoFeedNCXFAOProfileReq m_stInfoFeedNCXFAOProfileReqDeleteBroadcast;
+        private TickerPlant_NCX.tagInfoFeedNCXFAOProfileReq m_stInfoFeedNCXFAOProfile;
         /// <summary>
         /// Named with the l_ prefix used for locals, but it is an instance field. Its value lasts
         /// from one call to the next.
         /// </summary>
-        private LorvaDex_NSE.tagInfoFeedNSEEQProfileReq l_stInfoFeedNSEEQProfileReq;
-        private LorvaDex_MCX.tagInfoFeedMCXFAOProfileReq m_stInfoFeedMCXFAOProfileReq;
-        private LorvaDex_MCX.tagInfoFeedMCXFAOProfileReq m_stInfoFeedMCXFAOProfileReqDeleteBroadcast;
-        private LorvaDex_MCX.tagInfoFeedMCXFAOProfileReq m_stInfoFeedMCXFAOProfile;
+        private TickerPlant_NSE.tagInfoFeedNSEEQProfileReq l_stInfoFeedNSEEQProfileReq;
+        private TickerPlant_MCX.tagInfoFeedMCXFAOProfileReq m_stInfoFeedMCXFAOProfileReq;
+        private TickerPlant_MCX.tagInfoFeedMCXFAOProfileReq m_stInfoFeedMCXFAOProfileReqDeleteBroadcast;
+        private TickerPlant_MCX.tagInfoFeedMCXFAOProfileReq m_stInfoFeedMCXFAOProfile;
         /// <summary>
         /// The <see cref="TimeStamp"/> of the object.
         /// </summary>
@@ -299,7 +299,7 @@ namespace SolveLia
         /// </summary>
         private static int m_nExpiryDateForFutureExcel;
         #region <Table Variables>
-        private LorvaDex_Global.tagInfoFeedUserLogOnResponse m_stInfoFeedUserLogOnResponse;
+        private TickerPlant_Global.tagInfoFeedUserLogOnResponse m_stInfoFeedUserLogOnResponse;
         /// <summary>
         /// Holds a font index as an int, not a Font object.
         /// </summary>
@@ -382,18 +382,18 @@ namespace SolveLia
         private Panel m_PanelBody;
         private Panel m_PanelHeader;
         private Label m_LabelInstrument;
-        private CLorvaDexComboBox m_TPComboBoxInstrument;
+        private CTickerPlantComboBox m_TPComboBoxInstrument;
         private Button m_BtnApply;
         private Label m_LabelExchangeName;
-        private CLorvaDexComboBox m_TPComboBoxExchange;
+        private CTickerPlantComboBox m_TPComboBoxExchange;
         private Label m_LabelSymbol;
-        private CLorvaDexComboBox m_TPComboBoxSymbol;
+        private CTickerPlantComboBox m_TPComboBoxSymbol;
         private Label m_LabelExpiry;
-        private CLorvaDexComboBox m_TPComboBoxExpiry;
-        private CLorvaDexComboBox m_TPComboBoxMini;
+        private CTickerPlantComboBox m_TPComboBoxExpiry;
+        private CTickerPlantComboBox m_TPComboBoxMini;
         private Label m_LabelStrikePrice;
         private Label m_LabelMin;
-        private CLorvaDexComboBox m_TPComboBoxMax;
+        private CTickerPlantComboBox m_TPComboBoxMax;
         private Label m_LabelMax;
         private Label m_LabelGap;
         private CLorvaDexTextBoxDecimal m_txtGap;
@@ -406,7 +406,7 @@ namespace SolveLia
         private DataGridView m_dgvGridView_Call;
         private DataGridView m_dgvGridView_Put;
         private DataGridView m_dgvGridView_StrikePrice;
-        private CLorvaDexLabel m_tpLableTitle;
+        private CTickerPlantLabel m_tpLableTitle;
         private ToolStripMenuItem m_ToolStripMenuItemShowHide;
         private ToolStripMenuItem m_ToolStripMenuItemHeader;
         private ToolStripMenuItem m_ToolStripMenuItemTitle;
@@ -418,22 +418,22 @@ namespace SolveLia
         private Panel m_PanelCallPutLabel;
         private TableLayoutPanel tableLayoutPanel2;
         private Panel m_PanelPutLabel;
-        private CLorvaDexLabel m_TPLabelCE;
+        private CTickerPlantLabel m_TPLabelCE;
         private Panel m_PanelCallLabel;
-        private CLorvaDexLabel m_TPLabelPE;
+        private CTickerPlantLabel m_TPLabelPE;
         private Panel panel1;
         private Label label1;
-        private CLorvaDexLabel m_LabelCondition;
+        private CTickerPlantLabel m_LabelCondition;
         private Panel m_panelCurrentPriceandConditionLabel;
         private Panel m_panelCurrentPrice;
         private Panel m_panelConditionLabel;
         private CLorvaDexTextBoxDecimal m_txtUnderlying;
         private CheckBox m_chkBoxUnderlying;
-        private CLorvaDexLabel m_TPLabelCurrentValue;
-        private CLorvaDexLabel m_TPLabelCurrentValueNCX;
-        private CLorvaDexLabel m_TPLabelCurrentValueNCXFirstTime;
+        private CTickerPlantLabel m_TPLabelCurrentValue;
+        private CTickerPlantLabel m_TPLabelCurrentValueNCX;
+        private CTickerPlantLabel m_TPLabelCurrentValueNCXFirstTime;
         private Label m_LabelCount;
-        private CLorvaDexComboBox cLorvaDexComboBoxNoRecords;
+        private CTickerPlantComboBox cLorvaDexComboBoxNoRecords;
         private Button m_btnZoomOut;
         private Button m_btnZoomIn;
         #endregion<Controls>

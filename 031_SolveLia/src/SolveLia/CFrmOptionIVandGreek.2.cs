@@ -3,15 +3,15 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using SolveLia.CmePUCServiceNameSpace;
-using LorvaDex_Common;
-using LorvaDex_NSE;
-using LorvaDex_NCX;
+using TickerPlant_UI.CmePUCServiceNameSpace;
+using TickerPlant_Common;
+using TickerPlant_NSE;
+using TickerPlant_NCX;
 using FennoRel;
-using LorvaDex_Global;
-using LorvaDex_TPContributors;
+using TickerPlant_Global;
+using TickerPlant_TPContributors;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmOptionIVandGreek : frmUIBaseAsync, IGeneralUIWindow
     {
@@ -400,8 +400,8 @@ namespace SolveLia
                                 {
                                     case CLorvaDexTouchlineConstants.TOUCHLINE_OPENINTERAST_MSGCODE:
                                         String l_StrVarOIKey = "";
-                                        CLorvaDexNSEFAOOpenInterestInfo l_objLorvaDexNSEOpenInterestInfo;
-                                        l_objLorvaDexNSEOpenInterestInfo = (CLorvaDexNSEFAOOpenInterestInfo)(f_objGeneralMessage);
+                                        CTickerPlantNSEFAOOpenInterestInfo l_objLorvaDexNSEOpenInterestInfo;
+                                        l_objLorvaDexNSEOpenInterestInfo = (CTickerPlantNSEFAOOpenInterestInfo)(f_objGeneralMessage);
 
                                         // Open interest rows are matched to grid rows by the same
                                         // key shape that CreateChartKey writes.
@@ -416,8 +416,8 @@ namespace SolveLia
 
                                     case CLorvaDexTouchlineConstants.TOUCHLINE_FAO_MSGCODE:
                                         String l_StrVarKey;
-                                        CLorvaDexNSEFAOTouchline l_objLorvaDexNSEFAOTouchline;
-                                        l_objLorvaDexNSEFAOTouchline = (CLorvaDexNSEFAOTouchline)(f_objGeneralMessage);
+                                        CTickerPlantNSEFAOTouchline l_objLorvaDexNSEFAOTouchline;
+                                        l_objLorvaDexNSEFAOTouchline = (CTickerPlantNSEFAOTouchline)(f_objGeneralMessage);
                                         double lTempQty;
                                         l_StrVarKey = "";
                                         if (-1 == CNSEFAOTouchlineDetail.CreateKey(l_objLorvaDexNSEFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, l_objLorvaDexNSEFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType,
@@ -487,8 +487,8 @@ namespace SolveLia
                                 switch (l_nMessageCode)
                                 {
                                     case CLorvaDexTouchlineConstants.TOUCHLINE_MSGCODE:
-                                        CLorvaDexNSEEQTouchline l_objLorvaDexNSETouchline;
-                                        l_objLorvaDexNSETouchline = (CLorvaDexNSEEQTouchline)(f_objGeneralMessage);
+                                        CTickerPlantNSEEQTouchline l_objLorvaDexNSETouchline;
+                                        l_objLorvaDexNSETouchline = (CTickerPlantNSEEQTouchline)(f_objGeneralMessage);
 
 
                                         if (l_objLorvaDexNSETouchline.m_nFTCode == l_nChartFtCode)
@@ -551,8 +551,8 @@ namespace SolveLia
                                     // Index values follow the same path as equity quotes, using
                                     // the close index value as the spot price.
                                     case CNSEConstants.NSE_EQ_MULTIPLEINDICES_MSGCODE:
-                                        CLorvaDexNSEEQMultipleIndicesBcast l_objLorvaDexNSEMultipleIndicesBcast;
-                                        l_objLorvaDexNSEMultipleIndicesBcast = (CLorvaDexNSEEQMultipleIndicesBcast)(f_objGeneralMessage);
+                                        CTickerPlantNSEEQMultipleIndicesBcast l_objLorvaDexNSEMultipleIndicesBcast;
+                                        l_objLorvaDexNSEMultipleIndicesBcast = (CTickerPlantNSEEQMultipleIndicesBcast)(f_objGeneralMessage);
 
                                         //For Multiple Indices
 
@@ -610,8 +610,8 @@ namespace SolveLia
 
                                     case CLorvaDexTouchlineConstants.TOUCHLINE_FAO_MSGCODE:
                                         String l_StrVarKey;
-                                        CLorvaDexNCXFAOTouchline l_objLorvaDexNSEFAOTouchline;
-                                        l_objLorvaDexNSEFAOTouchline = (CLorvaDexNCXFAOTouchline)(f_objGeneralMessage);
+                                        CTickerPlantNCXFAOTouchline l_objLorvaDexNSEFAOTouchline;
+                                        l_objLorvaDexNSEFAOTouchline = (CTickerPlantNCXFAOTouchline)(f_objGeneralMessage);
                                         double lTempQty;
                                         l_StrVarKey = "";
 
@@ -756,8 +756,8 @@ namespace SolveLia
                                     // This code routes NCX open interest messages into the grid.
                                     case 2:
                                         String l_StrVarOIKey = "";
-                                        CLorvaDexNCXFAOOpenInterestInfo l_objLorvaDexNSEOpenInterestInfo;
-                                        l_objLorvaDexNSEOpenInterestInfo = (CLorvaDexNCXFAOOpenInterestInfo)(f_objGeneralMessage);
+                                        CTickerPlantNCXFAOOpenInterestInfo l_objLorvaDexNSEOpenInterestInfo;
+                                        l_objLorvaDexNSEOpenInterestInfo = (CTickerPlantNCXFAOOpenInterestInfo)(f_objGeneralMessage);
 
                                         if (-1 == CNCXFAOTouchlineDetail.CreateKey(l_objLorvaDexNSEOpenInterestInfo.m_objLorvaDexMsgHeader.m_nSegmentId, l_objLorvaDexNSEOpenInterestInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,
                                                                               l_objLorvaDexNSEOpenInterestInfo.m_nFTCode, l_objLorvaDexNSEOpenInterestInfo.m_btInstrument, l_objLorvaDexNSEOpenInterestInfo.m_nExpiryDate,

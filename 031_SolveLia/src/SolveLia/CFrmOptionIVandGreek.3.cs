@@ -3,10 +3,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using Excel = Microsoft.Office.Interop.Excel;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmOptionIVandGreek : frmUIBaseAsync, IGeneralUIWindow
     {
@@ -41,7 +41,7 @@ namespace SolveLia
 
                     // The cast throws InvalidCastException for any other message type. The catch
                     // block then logs it and nothing in the grid changes.
-                    LorvaDex_NSE.CLorvaDexNSEFAOTouchline l_objNSEFAOTouchline = (LorvaDex_NSE.CLorvaDexNSEFAOTouchline)f_objGeneralMessage;
+                    TickerPlant_NSE.CTickerPlantNSEFAOTouchline l_objNSEFAOTouchline = (TickerPlant_NSE.CTickerPlantNSEFAOTouchline)f_objGeneralMessage;
                     l_nStrikePrice = Convert.ToDouble(l_objNSEFAOTouchline.m_nStrikePrice);
                     l_dLastTradePreFixed = Convert.ToDouble(l_objNSEFAOTouchline.m_nPreviousOI);
                     // The feed carries prices as whole numbers scaled by 100. For example, 12345
@@ -511,7 +511,7 @@ namespace SolveLia
 
                     String l_dCalculationMethod = INFOFEED_CALCULATION_METHOD_BLACK_SCHOLES;
 
-                    LorvaDex_NSE.CLorvaDexNSEFAOTouchline l_objNSEFAOTouchline = (LorvaDex_NSE.CLorvaDexNSEFAOTouchline)f_objGeneralMessage;
+                    TickerPlant_NSE.CTickerPlantNSEFAOTouchline l_objNSEFAOTouchline = (TickerPlant_NSE.CTickerPlantNSEFAOTouchline)f_objGeneralMessage;
                     l_nStrikePrice = Convert.ToDouble(l_objNSEFAOTouchline.m_nStrikePrice);
                     l_dLastTradePreFixed = Convert.ToDouble(l_objNSEFAOTouchline.m_nPreviousOI);
                     l_dClsPrice = Convert.ToDouble(l_objNSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nClosingPrice) / 100;

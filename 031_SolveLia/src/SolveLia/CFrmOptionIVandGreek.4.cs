@@ -3,11 +3,11 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using FennoRel;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using System.Drawing;
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmOptionIVandGreek : frmUIBaseAsync, IGeneralUIWindow
     {

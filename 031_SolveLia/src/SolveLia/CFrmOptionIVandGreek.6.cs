@@ -4,33 +4,33 @@ using System.Drawing;
 using System.Windows.Forms;
 using FennoRel;
 
-using TP_ClassCommon = LorvaDex_Common;
-using TPNSXRouteManager = LorvaDex_NSE;
+using TP_ClassCommon = TickerPlant_Common;
+using TPNSXRouteManager = TickerPlant_NSE;
 using LorvaDex_Const;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using LorvaDex_Structure;
-using TPBSEXRouteManager = LorvaDex_BSE;
+using TPBSEXRouteManager = TickerPlant_BSE;
 using TPGlobalFuture = LorvaDex_GlobalFuture;
-using NSECMtouchline = LorvaDex_NSE;
-using TPMCMXRouteManager = LorvaDex_MCX;
-using TPSCXXRouteManager = LorvaDex_MCX_SX;
-using TPNCDEXRouteManager = LorvaDex_NCDEX;
-using TPBSEFastFeed = LorvaDex_BSE;
-using TPNCXRouteManager = LorvaDex_NCX;
-using TPCCILXRouteManager = LorvaDex_CCIL;
-using TPLMEXRouteManager = LorvaDex_LME;
-using LorvaDex_DerivativePricer;
-using TPSymDetail = LorvaDex_BSE;
-using TPBSEFOXRouteManager = LorvaDex_BSE;
-using TPMCDXXRouteManager = LorvaDex_MCX;
-using TPBSECOMXRouteManager = LorvaDex_BSECOM;
-using TPICEXRouteManager = LorvaDex_ICEX;
-using TPSMXXRouteManager = LorvaDex_SMX;
-using TPBSEINXXRouteManager = LorvaDex_BSEINX;
-using TPNSELXRouteManager = LorvaDex_NSEL;
-using TPBFXXRouteManager = LorvaDex_BFX;
+using NSECMtouchline = TickerPlant_NSE;
+using TPMCMXRouteManager = TickerPlant_MCX;
+using TPSCXXRouteManager = TickerPlant_MCX_SE;
+using TPNCDEXRouteManager = TickerPlant_NCDEX;
+using TPBSEFastFeed = TickerPlant_BSE;
+using TPNCXRouteManager = TickerPlant_NCX;
+using TPCCILXRouteManager = TickerPlant_CCIL;
+using TPLMEXRouteManager = TickerPlant_LME;
+using TickerPlant_DerivativePricer;
+using TPSymDetail = TickerPlant_BSE;
+using TPBSEFOXRouteManager = TickerPlant_BSE;
+using TPMCDXXRouteManager = TickerPlant_MCX;
+using TPBSECOMXRouteManager = TickerPlant_BSECOM;
+using TPICEXRouteManager = TickerPlant_ICEX;
+using TPSMXXRouteManager = TickerPlant_SMX;
+using TPBSEINXXRouteManager = TickerPlant_BSEINX;
+using TPNSELXRouteManager = TickerPlant_NSEL;
+using TPBFXXRouteManager = TickerPlant_BFX;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// Contains all the functions that can be performed on the dialog used for
@@ -318,7 +318,7 @@ namespace SolveLia
 
                     if (DateTime.Compare(dtTimeExpiry, dtTime) < 0)
                     {
-                        LorvaDex_Common.CTopMostMessageBox.Show(ERRORMSG_FOR_EXPIRY, m_strFormTitle, MessageBoxButtons.OK);
+                        TickerPlant_Common.CTopMostMessageBox.Show(ERRORMSG_FOR_EXPIRY, m_strFormTitle, MessageBoxButtons.OK);
 
                         //restoring previsous value of textbox.
                         m_TextBoxSettlementDate.Text = strTemp;
@@ -367,7 +367,7 @@ namespace SolveLia
             }
             catch (Exception expt)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmOptionIVandGreek", "FillCalculationMethodCombo()", expt.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmOptionIVandGreek", "FillCalculationMethodCombo()", expt.Message, 3);
             }
         }
 
@@ -616,7 +616,7 @@ namespace SolveLia
                     {
                         if ((m_bUnderLyingPriceTextBoxValue == true) && (m_txtUnderlying.Text == ""))
                         {
-                            LorvaDex_Common.CTopMostMessageBox.Show("Please Enter Underlying Price", m_strFormTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            TickerPlant_Common.CTopMostMessageBox.Show("Please Enter Underlying Price", m_strFormTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             m_PanelFront.Visible = false;
                             return;
                         }

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmOptionIVandGreek : frmUIBaseAsync, IGeneralUIWindow
     {
@@ -12,11 +12,11 @@ namespace SolveLia
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
             this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
             this.m_PanelCallLabel = new System.Windows.Forms.Panel();
-            this.m_TPLabelPE = new FennoRel.CLorvaDexLabel();
+            this.m_TPLabelPE = new FennoRel.CTickerPlantLabel();
             this.panel1 = new System.Windows.Forms.Panel();
             this.label1 = new System.Windows.Forms.Label();
             this.m_PanelPutLabel = new System.Windows.Forms.Panel();
-            this.m_TPLabelCE = new FennoRel.CLorvaDexLabel();
+            this.m_TPLabelCE = new FennoRel.CTickerPlantLabel();
             this.m_PanelLabel = new System.Windows.Forms.Panel();
             this.m_TxtBoxLabel = new System.Windows.Forms.TextBox();
             this.m_ToolStripMenuItemExportExcel = new System.Windows.Forms.ToolStripMenuItem();
@@ -32,7 +32,7 @@ namespace SolveLia
             this.m_dgvGridView_Put = new System.Windows.Forms.DataGridView();
             this.m_PanelHeader = new System.Windows.Forms.Panel();
             this.panel2 = new System.Windows.Forms.Panel();
-            this.m_TPLabelCurrentValue = new FennoRel.CLorvaDexLabel();
+            this.m_TPLabelCurrentValue = new FennoRel.CTickerPlantLabel();
             this.m_panelCurrentPriceandConditionLabel = new System.Windows.Forms.Panel();
             this.m_panelCurrentPrice = new System.Windows.Forms.Panel();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
@@ -40,30 +40,30 @@ namespace SolveLia
             this.m_chkBoxUnderlying = new System.Windows.Forms.CheckBox();
             this.lblDaysToExpiry = new System.Windows.Forms.Label();
             this.m_TxtBoxInterestRatePercent = new FennoRel.CLorvaDexTextBoxNumeric();
-            this.m_TPBtnSettlementDate = new FennoRel.CLorvaDexButton();
+            this.m_TPBtnSettlementDate = new FennoRel.CTickerPlantButton();
             this.m_TextBoxSettlementDate = new FennoRel.CLorvaDexTextBoxCaps();
-            this.m_LableSettlementDate = new FennoRel.CLorvaDexLabel();
-            this.m_ComboCalculationMethod = new FennoRel.CLorvaDexComboBox();
-            this.m_LabelCalculationMethod = new FennoRel.CLorvaDexLabel();
+            this.m_LableSettlementDate = new FennoRel.CTickerPlantLabel();
+            this.m_ComboCalculationMethod = new FennoRel.CTickerPlantComboBox();
+            this.m_LabelCalculationMethod = new FennoRel.CTickerPlantLabel();
             this.m_TxtboxDividendYieldPercentA = new FennoRel.CLorvaDexTextBoxNumeric();
-            this.m_LblDividendYield = new FennoRel.CLorvaDexLabel();
-            this.cLorvaDexComboBoxNoRecords = new FennoRel.CLorvaDexComboBox();
-            this.m_LblInterestRatePercent = new FennoRel.CLorvaDexLabel();
+            this.m_LblDividendYield = new FennoRel.CTickerPlantLabel();
+            this.cLorvaDexComboBoxNoRecords = new FennoRel.CTickerPlantComboBox();
+            this.m_LblInterestRatePercent = new FennoRel.CTickerPlantLabel();
             this.m_LabelCount = new System.Windows.Forms.Label();
             this.m_PanelCallPutLabel = new System.Windows.Forms.Panel();
-            this.m_TPComboBoxExchange = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxExchange = new FennoRel.CTickerPlantComboBox();
             this.m_LabelExchangeName = new System.Windows.Forms.Label();
             this.m_LabelInstrument = new System.Windows.Forms.Label();
-            this.m_TPComboBoxInstrument = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxInstrument = new FennoRel.CTickerPlantComboBox();
             this.m_LabelSymbol = new System.Windows.Forms.Label();
             this.m_chkBoxChart = new System.Windows.Forms.CheckBox();
-            this.m_TPComboBoxSymbol = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxSymbol = new FennoRel.CTickerPlantComboBox();
             this.m_LabelExpiry = new System.Windows.Forms.Label();
-            this.m_TPComboBoxExpiry = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxExpiry = new FennoRel.CTickerPlantComboBox();
             this.m_BtnApply = new System.Windows.Forms.Button();
-            this.m_tpLableTitle = new FennoRel.CLorvaDexLabel();
-            this.m_TPComboBoxMax = new FennoRel.CLorvaDexComboBox();
-            this.m_TPComboBoxMini = new FennoRel.CLorvaDexComboBox();
+            this.m_tpLableTitle = new FennoRel.CTickerPlantLabel();
+            this.m_TPComboBoxMax = new FennoRel.CTickerPlantComboBox();
+            this.m_TPComboBoxMini = new FennoRel.CTickerPlantComboBox();
             this.panel_Call = new System.Windows.Forms.Panel();
             this.m_dgvGridView_Call = new System.Windows.Forms.DataGridView();
             this.m_ContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -451,7 +451,7 @@ namespace SolveLia
             // 
             this.m_TPBtnSettlementDate.BackColor = System.Drawing.SystemColors.ButtonFace;
             this.m_TPBtnSettlementDate.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_TPBtnSettlementDate.Image = global::SolveLia.Properties.Resources.calbtn;
+            this.m_TPBtnSettlementDate.Image = global::TickerPlant_UI.Properties.Resources.calbtn;
             this.m_TPBtnSettlementDate.Location = new System.Drawing.Point(552, 47);
             this.m_TPBtnSettlementDate.Name = "m_TPBtnSettlementDate";
             this.m_TPBtnSettlementDate.Size = new System.Drawing.Size(17, 17);

@@ -6,13 +6,13 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Threading;
-using LorvaDex_Global;
-using LorvaDex_Common;
-using LorvaDex_NSE;
-using LorvaDex_BSE;
+using TickerPlant_Global;
+using TickerPlant_Common;
+using TickerPlant_NSE;
+using TickerPlant_BSE;
 using FennoRel;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmOptionIVandGreek : frmUIBaseAsync, IGeneralUIWindow
     {
@@ -57,8 +57,8 @@ namespace SolveLia
 
         #region Private Variables
         private tagInfoFeedRequestStructure m_stRequestStructure;
-        private LorvaDex_NSE.tagInfoFeedNSEFAOProfileReq m_stInfoFeedNSEFAOProfileReq;
-        private LorvaDex_NSE.tagInfoFeedNSEEQProfileReq l_stInfoFeedNSEEQProfileReq;
+        private TickerPlant_NSE.tagInfoFeedNSEFAOProfileReq m_stInfoFeedNSEFAOProfileReq;
+        private TickerPlant_NSE.tagInfoFeedNSEEQProfileReq l_stInfoFeedNSEEQProfileReq;
         private int m_nTimeStamp = 0;
         private int m_nFTCode = 0;
         private int m_nSegmentID = 0;
@@ -131,9 +131,9 @@ namespace SolveLia
         private double m_nUnderLyingPriceTextBoxValue = 0;
         private bool m_bUnderLyingPriceTextBoxValue = false;
 
-        private LorvaDex_NSE.CNSEDataInfo m_objNSEDataInfo = new LorvaDex_NSE.CNSEDataInfo();
+        private TickerPlant_NSE.CNSEDataInfo m_objNSEDataInfo = new TickerPlant_NSE.CNSEDataInfo();
 
-        private LorvaDex_NCX.CNCXDataInfo m_objNCXDataInfo = new LorvaDex_NCX.CNCXDataInfo();
+        private TickerPlant_NCX.CNCXDataInfo m_objNCXDataInfo = new TickerPlant_NCX.CNCXDataInfo();
 
         #endregion
 
@@ -254,9 +254,9 @@ namespace SolveLia
         private System.Collections.ArrayList m_ObjExpiryDateNCXFuture = new System.Collections.ArrayList();
 
         #region FAO STRUCTURE
-        private LorvaDex_NCX.tagInfoFeedNCXFAOProfileReq m_stInfoFeedNCXFAOProfile;
-        private LorvaDex_NCX.tagInfoFeedNCXFAOProfileReq m_stInfoFeedNCXFAOProfileReq;
-        private LorvaDex_NCX.tagInfoFeedNCXFAOProfileReq m_stInfoFeedNCXFAOProfileReqDeleteBroadcast;
+        private TickerPlant_NCX.tagInfoFeedNCXFAOProfileReq m_stInfoFeedNCXFAOProfile;
+        private TickerPlant_NCX.tagInfoFeedNCXFAOProfileReq m_stInfoFeedNCXFAOProfileReq;
+        private TickerPlant_NCX.tagInfoFeedNCXFAOProfileReq m_stInfoFeedNCXFAOProfileReqDeleteBroadcast;
         #endregion
 
         private string m_strCalenderDate = "";
@@ -283,7 +283,7 @@ namespace SolveLia
         public System.Collections.Hashtable m_objPUTPreOIKeyValue = new System.Collections.Hashtable();
         private System.Collections.ArrayList m_objArrLstKeyCollForWorkSpace = new ArrayList();
 
-        private LorvaDex_TPContributors.CTPContributorsDataInfo m_objTPContributorsDataInfo = new LorvaDex_TPContributors.CTPContributorsDataInfo();
+        private TickerPlant_TPContributors.CTPContributorsDataInfo m_objTPContributorsDataInfo = new TickerPlant_TPContributors.CTPContributorsDataInfo();
 
         System.Data.DataTable m_dtOptionChain;
         private System.Data.DataTable m_dtOptionChainmergCall;
@@ -347,11 +347,11 @@ namespace SolveLia
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel2;
         private System.Windows.Forms.Panel m_PanelCallLabel;
-        private FennoRel.CLorvaDexLabel m_TPLabelPE;
+        private FennoRel.CTickerPlantLabel m_TPLabelPE;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Panel m_PanelPutLabel;
-        private FennoRel.CLorvaDexLabel m_TPLabelCE;
+        private FennoRel.CTickerPlantLabel m_TPLabelCE;
         private System.Windows.Forms.Panel m_PanelLabel;
         private System.Windows.Forms.TextBox m_TxtBoxLabel;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemExportExcel;
@@ -360,10 +360,10 @@ namespace SolveLia
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemHeader;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemTitle;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemFloat;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxMax;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxMax;
         private System.Windows.Forms.Label m_LabelMax;
         private System.Windows.Forms.Label m_LabelMin;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxMini;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxMini;
         private System.Windows.Forms.Label m_LabelStrikePrice;
         private System.Windows.Forms.Panel panel_Put;
         private System.Windows.Forms.DataGridView m_dgvGridView_Put;
@@ -372,26 +372,26 @@ namespace SolveLia
         private System.Windows.Forms.Panel m_panelCurrentPrice;
         private System.Windows.Forms.GroupBox groupBox1;
         private FennoRel.CLorvaDexTextBoxCaps m_TextBoxSettlementDate;
-        private FennoRel.CLorvaDexLabel m_LableSettlementDate;
-        private FennoRel.CLorvaDexComboBox m_ComboCalculationMethod;
-        private FennoRel.CLorvaDexLabel m_LabelCalculationMethod;
+        private FennoRel.CTickerPlantLabel m_LableSettlementDate;
+        private FennoRel.CTickerPlantComboBox m_ComboCalculationMethod;
+        private FennoRel.CTickerPlantLabel m_LabelCalculationMethod;
         private FennoRel.CLorvaDexTextBoxNumeric m_TxtboxDividendYieldPercentA;
-        private FennoRel.CLorvaDexLabel m_LblDividendYield;
-        private FennoRel.CLorvaDexComboBox cLorvaDexComboBoxNoRecords;
-        private FennoRel.CLorvaDexLabel m_LblInterestRatePercent;
+        private FennoRel.CTickerPlantLabel m_LblDividendYield;
+        private FennoRel.CTickerPlantComboBox cLorvaDexComboBoxNoRecords;
+        private FennoRel.CTickerPlantLabel m_LblInterestRatePercent;
         private System.Windows.Forms.Label m_LabelCount;
         private System.Windows.Forms.Panel m_PanelCallPutLabel;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxExchange;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxExchange;
         private System.Windows.Forms.Label m_LabelExchangeName;
         private System.Windows.Forms.Label m_LabelInstrument;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxInstrument;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxInstrument;
         private System.Windows.Forms.Label m_LabelSymbol;
         private System.Windows.Forms.CheckBox m_chkBoxChart;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxSymbol;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxSymbol;
         private System.Windows.Forms.Label m_LabelExpiry;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxExpiry;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxExpiry;
         private System.Windows.Forms.Button m_BtnApply;
-        private FennoRel.CLorvaDexLabel m_tpLableTitle;
+        private FennoRel.CTickerPlantLabel m_tpLableTitle;
         private System.Windows.Forms.Panel panel_Call;
         private System.Windows.Forms.DataGridView m_dgvGridView_Call;
         private System.Windows.Forms.ContextMenuStrip m_ContextMenuStrip;
@@ -400,10 +400,10 @@ namespace SolveLia
         private System.Windows.Forms.Panel m_PanelBody;
         private System.Windows.Forms.Panel panel_Base;
         private System.Windows.Forms.Panel panel_Strike_Put;
-        private FennoRel.CLorvaDexButton m_TPBtnSettlementDate;
+        private FennoRel.CTickerPlantButton m_TPBtnSettlementDate;
         private FennoRel.CLorvaDexTextBoxNumeric m_TxtBoxInterestRatePercent;
         private System.Windows.Forms.Panel panel2;
-        private FennoRel.CLorvaDexLabel m_TPLabelCurrentValue;
+        private FennoRel.CTickerPlantLabel m_TPLabelCurrentValue;
         private System.Windows.Forms.Label lblDaysToExpiry;
         private FennoRel.CLorvaDexTextBoxDecimal m_txtUnderlying;
         private System.Windows.Forms.CheckBox m_chkBoxUnderlying;

@@ -7,20 +7,20 @@ using System.Timers;
 using System.Data;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using LorvaDex_NSE;
-using LorvaDex_MCX_SX;
-using LorvaDex_NCX;
-using LorvaDex_TPContributors;
-using LorvaDex_Global;
-using LorvaDex_Common;
+using TickerPlant_NSE;
+using TickerPlant_MCX_SE;
+using TickerPlant_NCX;
+using TickerPlant_TPContributors;
+using TickerPlant_Global;
+using TickerPlant_Common;
 using FennoRel;
-using LorvaDex_NCDEX;
-using LorvaDex_NCDEX.LorvaDex.NCDEX.Processor;
-using LorvaDex_DGCX;
-using LorvaDex_GeneralFeed.Enum;
+using TickerPlant_NCDEX;
+using TickerPlant_NCDEX.LorvaDex.NCDEX.Processor;
+using TickerPlant_DGCX;
+using TickerPlant_GeneralFeed.Enum;
 using ZedGraph;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
 	/// <summary>
 	/// Summary description for CFrmOptionIVandGreek.
@@ -319,7 +319,7 @@ namespace SolveLia
 					{
 						int nFTCodeSpot = 0;
 						m_stInfoFeedNCXFAOProfileReq = new tagInfoFeedNCXFAOProfileReq();
-						CLorvaDexNCXFAOTouchline l_objNCXFAOTouchLine = new CLorvaDexNCXFAOTouchline();
+						CTickerPlantNCXFAOTouchline l_objNCXFAOTouchLine = new CTickerPlantNCXFAOTouchline();
 
 
 						if (m_TPComboBoxInstrument.Text == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_NCX_INSTRUMENT)

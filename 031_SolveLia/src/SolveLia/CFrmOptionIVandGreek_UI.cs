@@ -4,12 +4,12 @@ using System.Data;
 using System.Drawing.Drawing2D;
 using System.Text;
 using System.Windows.Forms;
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_Global;
 using FennoRel;
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmOptionIVandGreek :  frmUIBaseAsync , IGeneralUIWindow
     {
@@ -20,7 +20,7 @@ namespace SolveLia
         /// Formatting of the Columns to the Grid View.
         /// </summary>
         /// <param name="f_objColumnInfo">Column profile to apply to the put grid.</param>
-        private void UpdateColumnProfileInGridViewPut(LorvaDex_Global.CUIColumnInfo f_objColumnInfo)
+        private void UpdateColumnProfileInGridViewPut(TickerPlant_Global.CUIColumnInfo f_objColumnInfo)
         {
             try
             {
@@ -228,7 +228,7 @@ namespace SolveLia
             {
                 // Any failure is only logged. The grid may then be left with some of the columns
                 // added, or with none after the Clear.
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmOptionIVandGreek", "UpdateColumnProfileInGridView()", ex.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmOptionIVandGreek", "UpdateColumnProfileInGridView()", ex.Message, 3);
 
             }
 

@@ -5,13 +5,13 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
-using LorvaDex_NSE;
-using LorvaDex_TPContributors;
-using LorvaDex_NCX;
+using TickerPlant_NSE;
+using TickerPlant_TPContributors;
+using TickerPlant_NCX;
 using ZedGraph;
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// This form collects data from the .dll and displays on the UI(Option chain,option greeks)
@@ -614,7 +614,7 @@ namespace SolveLia
                                             string l_strUniqueID = "";
                                             
                                             //variable to hold OpenInterest
-                                            CLorvaDexNSEFAOOpenInterestInfo l_objOpenInterest = (CLorvaDexNSEFAOOpenInterestInfo)f_objGeneralMessage;
+                                            CTickerPlantNSEFAOOpenInterestInfo l_objOpenInterest = (CTickerPlantNSEFAOOpenInterestInfo)f_objGeneralMessage;
                                             
                                             // A key that cannot be built rejects the message with
                                             // -1 before any state changes.
@@ -643,7 +643,7 @@ namespace SolveLia
                                         {
                                             #region Touchline
                                             CMarketWatchDataInfo l_data = new CMarketWatchDataInfo();
-                                            CLorvaDexNSEFAOTouchline l_objOptionChain = (CLorvaDexNSEFAOTouchline)f_objGeneralMessage;
+                                            CTickerPlantNSEFAOTouchline l_objOptionChain = (CTickerPlantNSEFAOTouchline)f_objGeneralMessage;
                                             string l_strUniqueID = "";                                            
                                             
                                             {
@@ -693,7 +693,7 @@ namespace SolveLia
                                         {
                                             #region EQ Touchline
                                             CMarketWatchDataInfo l_data = new CMarketWatchDataInfo();
-                                            CLorvaDexNSEEQTouchline l_objOptionChain = (CLorvaDexNSEEQTouchline)f_objGeneralMessage;
+                                            CTickerPlantNSEEQTouchline l_objOptionChain = (CTickerPlantNSEEQTouchline)f_objGeneralMessage;
                                             if (l_objOptionChain.m_nFTCode == l_nFTCode && l_objOptionChain.m_nLastTradedPrice != 0)
                                             {
                                                 // Prices on the wire are in hundredths. For example,
@@ -714,7 +714,7 @@ namespace SolveLia
                                         {
                                             # region InvidualIndex
                                             CMarketWatchDataInfo l_data = new CMarketWatchDataInfo();
-                                            CLorvaDexNSEEQMultipleIndicesBcast l_objOptionChain = (CLorvaDexNSEEQMultipleIndicesBcast)f_objGeneralMessage;
+                                            CTickerPlantNSEEQMultipleIndicesBcast l_objOptionChain = (CTickerPlantNSEEQMultipleIndicesBcast)f_objGeneralMessage;
                                             if (l_objOptionChain.m_nFTCode == l_nFTCode && l_objOptionChain.m_nCloseIndexValue != 0)
                                             {
                                                 // The index close value is also in hundredths, and
@@ -748,7 +748,7 @@ namespace SolveLia
                                             string l_strUniqueID = "";
                                             
                                             //variable to hold OpenInterest
-                                            CLorvaDexNCXFAOOpenInterestInfo l_objOpenInterest = (CLorvaDexNCXFAOOpenInterestInfo)f_objGeneralMessage;
+                                            CTickerPlantNCXFAOOpenInterestInfo l_objOpenInterest = (CTickerPlantNCXFAOOpenInterestInfo)f_objGeneralMessage;
                                             
                                             if (-1 == CNCXFAOTouchlineDetail.CreateKey(l_objOpenInterest.m_objLorvaDexMsgHeader.m_nSegmentId, l_objOpenInterest.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objOpenInterest.m_nFTCode, l_objOpenInterest.m_btInstrument, l_objOpenInterest.m_nExpiryDate, l_objOpenInterest.m_nStrikePrice, l_objOpenInterest.m_btOptionType, ref l_strUniqueID))
                                             {
@@ -772,7 +772,7 @@ namespace SolveLia
                                     case (int)INFOFEED_MESSAGES.INFOFEED_MESSAGE_CODE_TOUCHLINE:
                                         {
                                             #region Touchline
-                                            CLorvaDexNCXFAOTouchline l_objOptionChain = (CLorvaDexNCXFAOTouchline)f_objGeneralMessage;
+                                            CTickerPlantNCXFAOTouchline l_objOptionChain = (CTickerPlantNCXFAOTouchline)f_objGeneralMessage;
                                             string l_strUniqueID = "";                                                
                                                 //Form Key
                                                 if (-1 == CNCXFAOTouchlineDetail.CreateKey(l_objOptionChain.m_objLorvaDexMsgHeader.m_nSegmentId, l_objOptionChain.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objOptionChain.m_nFTCode, l_objOptionChain.m_btInstrument, l_objOptionChain.m_nExpiryDate, l_objOptionChain.m_nStrikePrice, l_objOptionChain.m_btOptionType, ref l_strUniqueID))
@@ -888,7 +888,7 @@ namespace SolveLia
                 string l_strOptionType;
                 int l_nMsgTimeStamp;
 
-                CLorvaDexNCXFAOTouchline l_objTouchline = (CLorvaDexNCXFAOTouchline)f_objGeneralMessage;
+                CTickerPlantNCXFAOTouchline l_objTouchline = (CTickerPlantNCXFAOTouchline)f_objGeneralMessage;
                 // Currency strikes and prices are in ten-thousandths. For example, 835000 becomes
                 // 83.5.
                 l_nStrikePrice = Convert.ToDouble(l_objTouchline.m_nStrikePrice) / 10000;
@@ -932,7 +932,7 @@ namespace SolveLia
                 string l_strOptionType;
                 int l_nMsgTimeStamp;
 
-                CLorvaDexNSEFAOTouchline l_objTouchline = (CLorvaDexNSEFAOTouchline)f_objGeneralMessage;
+                CTickerPlantNSEFAOTouchline l_objTouchline = (CTickerPlantNSEFAOTouchline)f_objGeneralMessage;
                 // Index and stock strikes and prices are in hundredths. For example, 1800000
                 // becomes 18000.
                 l_nStrikePrice = Convert.ToDouble(l_objTouchline.m_nStrikePrice) / 100;
@@ -965,7 +965,7 @@ namespace SolveLia
         {
             double l_nOI = 0;
             double l_nPrevOI = 0;            
-            CLorvaDexNSEFAOOpenInterestInfo l_objOI = (CLorvaDexNSEFAOOpenInterestInfo)f_objGeneralMessage;
+            CTickerPlantNSEFAOOpenInterestInfo l_objOI = (CTickerPlantNSEFAOOpenInterestInfo)f_objGeneralMessage;
             DataRow l_drOpenInterest = m_dtGreeksSnapShot.Rows.Find(f_strKeyInfo);
 
             // Rows.Find returns null for a key that was never snapshotted. This method is reached
@@ -1164,7 +1164,7 @@ namespace SolveLia
         {
             double l_nOI = 0;
             double l_nPrevOI = 0;            
-            CLorvaDexNCXFAOOpenInterestInfo l_objOI = (CLorvaDexNCXFAOOpenInterestInfo)f_objGeneralMessage;
+            CTickerPlantNCXFAOOpenInterestInfo l_objOI = (CTickerPlantNCXFAOOpenInterestInfo)f_objGeneralMessage;
             DataRow l_drOpenInterest = m_dtGreeksSnapShot.Rows.Find(f_strKeyInfo);
 
             if (l_drOpenInterest.ItemArray.Length > 1)
@@ -1189,7 +1189,7 @@ namespace SolveLia
             double l_nStrikePrice;            
             double l_nOI;            
             string l_strOptionType;
-            CLorvaDexNCXFAOOpenInterestInfo l_objOI = (CLorvaDexNCXFAOOpenInterestInfo)f_objGeneralMessage;
+            CTickerPlantNCXFAOOpenInterestInfo l_objOI = (CTickerPlantNCXFAOOpenInterestInfo)f_objGeneralMessage;
             // Strikes on currency open-interest messages are in ten-thousandths, the same as their
             // touchlines.
             l_nStrikePrice = Convert.ToDouble(l_objOI.m_nStrikePrice) / 10000;
@@ -1264,7 +1264,7 @@ namespace SolveLia
             string l_strOptionType;
             string l_strMethodName = INFOFEED_CALCULATION_METHOD_GERMAN_KOHLHAGEN;
             int l_nMsgTimeStamp;
-            CLorvaDexNCXFAOTouchline l_objTouchline = (CLorvaDexNCXFAOTouchline)f_objGeneralMessage;
+            CTickerPlantNCXFAOTouchline l_objTouchline = (CTickerPlantNCXFAOTouchline)f_objGeneralMessage;
             l_nStrikePrice = Convert.ToDouble(l_objTouchline.m_nStrikePrice) * 1.0 / 10000;
             l_nClosingPrice = Convert.ToDouble(l_objTouchline.m_objLorvaDexNCXFAOOHLC.m_nClosingPrice) / 10000;
             l_strOptionType = CCommonFunctions.RemoveTrailingNullChar(l_objTouchline.m_btOptionType);
@@ -1442,7 +1442,7 @@ namespace SolveLia
             double l_nStrikePrice;
             double l_nOI;            
             string l_strOptionType;
-            CLorvaDexNSEFAOOpenInterestInfo l_objOI = (CLorvaDexNSEFAOOpenInterestInfo)f_objGeneralMessage;
+            CTickerPlantNSEFAOOpenInterestInfo l_objOI = (CTickerPlantNSEFAOOpenInterestInfo)f_objGeneralMessage;
             // Strikes on index and stock open-interest messages are in hundredths, the same as
             // their touchlines.
             l_nStrikePrice = Convert.ToDouble(l_objOI.m_nStrikePrice) / 100;
@@ -1506,7 +1506,7 @@ namespace SolveLia
             string l_strOptionType;
             string l_strMethodName = INFOFEED_CALCULATION_METHOD_BLACK_SCHOLES;
             int l_nMsgTimeStamp;
-            CLorvaDexNSEFAOTouchline l_objTouchline = (CLorvaDexNSEFAOTouchline)f_objGeneralMessage;
+            CTickerPlantNSEFAOTouchline l_objTouchline = (CTickerPlantNSEFAOTouchline)f_objGeneralMessage;
             l_nStrikePrice = Convert.ToDouble(l_objTouchline.m_nStrikePrice) / 100;
             l_nClosingPrice = Convert.ToDouble(l_objTouchline.m_objLorvaDexNSEFAOOHLC.m_nClosingPrice) / 100;
             l_strOptionType = CCommonFunctions.RemoveTrailingNullChar(l_objTouchline.m_btOptionType);

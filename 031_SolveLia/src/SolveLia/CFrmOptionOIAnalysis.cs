@@ -6,29 +6,29 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
-using LorvaDex_Common;
-using LorvaDex_NSE;
+using TickerPlant_Common;
+using TickerPlant_NSE;
 using FennoRel;
-using LorvaDex_BSE;
-using LorvaDex_NCDEX;
-using LorvaDex_NCX;
-using LorvaDex_MCX;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_ICEX;
-using LorvaDex_MCX_SX;
-using LorvaDex_CBOT;
-using LorvaDex_NYMEX;
-using LorvaDex_SGX;
-using LorvaDex_CSE;
-using LorvaDex_DGCX;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_ICE;
-using LorvaDex_Global;
+using TickerPlant_BSE;
+using TickerPlant_NCDEX;
+using TickerPlant_NCX;
+using TickerPlant_MCX;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_ICEX;
+using TickerPlant_MCX_SE;
+using TickerPlant_CBOT;
+using TickerPlant_NYMEX;
+using TickerPlant_SGX;
+using TickerPlant_CSE;
+using TickerPlant_DGCX;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_ICE;
+using TickerPlant_Global;
 using System.Data;
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public class CFrmOptionOIAnalysis : frmUIBase, IGeneralUIWindow
     {
@@ -64,25 +64,25 @@ namespace SolveLia
         private System.Windows.Forms.Panel m_panelCurrentPriceandConditionLabel;
         private System.Windows.Forms.Panel m_panelCurrentPrice;
         private System.Windows.Forms.GroupBox groupBox1;
-        private CLorvaDexComboBox m_TPComboBoxExchange;
+        private CTickerPlantComboBox m_TPComboBoxExchange;
         private System.Windows.Forms.Label m_LabelExchangeName;
         private System.Windows.Forms.Label m_LabelInstrument;
-        private CLorvaDexComboBox m_TPComboBoxInstrument;
+        private CTickerPlantComboBox m_TPComboBoxInstrument;
         private System.Windows.Forms.Label m_LabelSymbol;
         private System.Windows.Forms.Label m_LabelExpiry;
-        private CLorvaDexComboBox m_TPComboBoxExpiry;
+        private CTickerPlantComboBox m_TPComboBoxExpiry;
         private System.Windows.Forms.Button m_BtnApply;
-        private CLorvaDexLabel m_tpLableTitle;
+        private CTickerPlantLabel m_tpLableTitle;
         private System.Windows.Forms.Panel panel_Call;
         private System.Windows.Forms.DataGridView m_dgvGridView;
         private System.Windows.Forms.ContextMenuStrip m_ContextMenuStrip;
         private System.Windows.Forms.Panel m_PanelBody;
         private System.Windows.Forms.Panel panel_Base;
         private System.Windows.Forms.Label label3;
-        private CLorvaDexComboBox m_TPComboBoxOutput;
+        private CTickerPlantComboBox m_TPComboBoxOutput;
         private System.Windows.Forms.Label label2;
-        private CLorvaDexComboBox m_TPComboBoxOptionType;
-        private CLorvaDexComboBox m_TPComboBoxSymbol;
+        private CTickerPlantComboBox m_TPComboBoxOptionType;
+        private CTickerPlantComboBox m_TPComboBoxSymbol;
         private System.Windows.Forms.Button btnRefresh;
         private System.Windows.Forms.Button m_btnZoomOut;
         private System.Windows.Forms.Button m_btnZoomIn;
@@ -207,22 +207,22 @@ namespace SolveLia
             this.m_btnZoomOut = new System.Windows.Forms.Button();
             this.m_btnZoomIn = new System.Windows.Forms.Button();
             this.btnRefresh = new System.Windows.Forms.Button();
-            this.m_TPComboBoxSymbol = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxSymbol = new FennoRel.CTickerPlantComboBox();
             this.label3 = new System.Windows.Forms.Label();
-            this.m_TPComboBoxOutput = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxOutput = new FennoRel.CTickerPlantComboBox();
             this.label2 = new System.Windows.Forms.Label();
-            this.m_TPComboBoxOptionType = new FennoRel.CLorvaDexComboBox();
-            this.m_TPComboBoxExchange = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxOptionType = new FennoRel.CTickerPlantComboBox();
+            this.m_TPComboBoxExchange = new FennoRel.CTickerPlantComboBox();
             this.m_LabelExchangeName = new System.Windows.Forms.Label();
             this.m_LabelInstrument = new System.Windows.Forms.Label();
-            this.m_TPComboBoxInstrument = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxInstrument = new FennoRel.CTickerPlantComboBox();
             this.m_LabelSymbol = new System.Windows.Forms.Label();
             this.m_LabelExpiry = new System.Windows.Forms.Label();
-            this.m_TPComboBoxExpiry = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxExpiry = new FennoRel.CTickerPlantComboBox();
             this.m_BtnApply = new System.Windows.Forms.Button();
             this.m_panelCurrentPriceandConditionLabel = new System.Windows.Forms.Panel();
             this.m_panelCurrentPrice = new System.Windows.Forms.Panel();
-            this.m_tpLableTitle = new FennoRel.CLorvaDexLabel();
+            this.m_tpLableTitle = new FennoRel.CTickerPlantLabel();
             this.panel_Call = new System.Windows.Forms.Panel();
             this.m_dgvGridView = new System.Windows.Forms.DataGridView();
             this.m_ContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -377,7 +377,7 @@ namespace SolveLia
             // 
             // btnRefresh
             // 
-            this.btnRefresh.Image = global::SolveLia.Properties.Resources.reload;
+            this.btnRefresh.Image = global::TickerPlant_UI.Properties.Resources.reload;
             this.btnRefresh.Location = new System.Drawing.Point(1126, 12);
             this.btnRefresh.Name = "btnRefresh";
             this.btnRefresh.Size = new System.Drawing.Size(22, 23);
@@ -817,7 +817,7 @@ namespace SolveLia
                                     {
                                         case 1:
                                             {
-                                                CLorvaDexNSEEQTouchline l_objNSEEQTouchline = (CLorvaDexNSEEQTouchline)f_objGeneralMessage;
+                                                CTickerPlantNSEEQTouchline l_objNSEEQTouchline = (CTickerPlantNSEEQTouchline)f_objGeneralMessage;
                                                 if (l_objNSEEQTouchline.m_nFTCode == l_nExpiryDate && l_objNSEEQTouchline.m_nLastTradedPrice != 0)
                                                 {
                                                     for (int i = 0; i < m_dgvGridView.Rows.Count; i++)
@@ -838,7 +838,7 @@ namespace SolveLia
 
                                         case 2: //NSE_EQ_MULTIPLE_INDICES_BCAST
                                             {
-                                                CLorvaDexNSEEQMultipleIndicesBcast l_objNSEEQMultipleIndicesBcast = (CLorvaDexNSEEQMultipleIndicesBcast)f_objGeneralMessage;
+                                                CTickerPlantNSEEQMultipleIndicesBcast l_objNSEEQMultipleIndicesBcast = (CTickerPlantNSEEQMultipleIndicesBcast)f_objGeneralMessage;
                                                 if (l_objNSEEQMultipleIndicesBcast.m_nCloseIndexValue != 0)
                                                 {
                                                     for (int j = 0; j < m_dgvGridView.Rows.Count; j++)
@@ -870,7 +870,7 @@ namespace SolveLia
                                     {
                                         case 3: // NSE_FAO_OPEN_INTEREST_INFO_RESPONSE
                                             {
-                                                CLorvaDexNSEFAOOpenInterestInfo l_objNSEFAOOpenInterestInfo = (CLorvaDexNSEFAOOpenInterestInfo)f_objGeneralMessage;
+                                                CTickerPlantNSEFAOOpenInterestInfo l_objNSEFAOOpenInterestInfo = (CTickerPlantNSEFAOOpenInterestInfo)f_objGeneralMessage;
 
                                                 for (int i = 0; i < m_dgvGridView.Rows.Count; i++)
                                                 {

@@ -1,4 +1,4 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     partial class CFrmOptionPricer
     {
@@ -35,18 +35,18 @@ namespace SolveLia
             this.m_PanelHeader = new System.Windows.Forms.Panel();
             this.m_TxtBoxStrikePrice = new FennoRel.CLorvaDexTextBoxDecimal();
             this.m_TxtBoxMarketPrice = new FennoRel.CLorvaDexTextBoxDecimal();
-            this.cLorvaDexLabel3 = new FennoRel.CLorvaDexLabel();
+            this.cLorvaDexLabel3 = new FennoRel.CTickerPlantLabel();
             this.m_TextBoxNotional = new FennoRel.CLorvaDexTextBoxNumeric();
-            this.cLorvaDexLabel1 = new FennoRel.CLorvaDexLabel();
-            this.cLorvaDexLabel2 = new FennoRel.CLorvaDexLabel();
-            this.m_LblInterestRatePercent = new FennoRel.CLorvaDexLabel();
-            this.m_BtnFromDate = new FennoRel.CLorvaDexButton();
+            this.cLorvaDexLabel1 = new FennoRel.CTickerPlantLabel();
+            this.cLorvaDexLabel2 = new FennoRel.CTickerPlantLabel();
+            this.m_LblInterestRatePercent = new FennoRel.CTickerPlantLabel();
+            this.m_BtnFromDate = new FennoRel.CTickerPlantButton();
             this.m_LblFromDate = new System.Windows.Forms.Label();
             this.m_TextboxFromDate = new FennoRel.CLorvaDexTextBoxAlphaNum();
-            this.m_TPButtonBDSEApply = new FennoRel.CLorvaDexButton();
+            this.m_TPButtonBDSEApply = new FennoRel.CTickerPlantButton();
             this.m_btnZoomOut = new System.Windows.Forms.Button();
             this.m_btnZoomIn = new System.Windows.Forms.Button();
-            this.m_TPComboBoxOptionType = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxOptionType = new FennoRel.CTickerPlantComboBox();
             this.m_TxtBoxLabel = new System.Windows.Forms.TextBox();
             this.m_dgvGridView = new FennoRel.DataGridViewControl();
             this.m_pnlGrid = new System.Windows.Forms.Panel();
@@ -166,7 +166,7 @@ namespace SolveLia
             // 
             this.m_BtnFromDate.BackColor = System.Drawing.SystemColors.ButtonFace;
             this.m_BtnFromDate.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_BtnFromDate.Image = global::SolveLia.Properties.Resources.calbtn;
+            this.m_BtnFromDate.Image = global::TickerPlant_UI.Properties.Resources.calbtn;
             this.m_BtnFromDate.Location = new System.Drawing.Point(521, 11);
             this.m_BtnFromDate.Name = "m_BtnFromDate";
             this.m_BtnFromDate.Size = new System.Drawing.Size(17, 17);
@@ -361,20 +361,20 @@ namespace SolveLia
         private System.Windows.Forms.TextBox m_TxtBoxLabel;
         private FennoRel.DataGridViewControl m_dgvGridView;
         private System.Windows.Forms.Panel m_pnlGrid;
-        private FennoRel.CLorvaDexButton m_BtnFromDate;
+        private FennoRel.CTickerPlantButton m_BtnFromDate;
         private System.Windows.Forms.Label m_LblFromDate;
         private FennoRel.CLorvaDexTextBoxAlphaNum m_TextboxFromDate;
-        private FennoRel.CLorvaDexButton m_TPButtonBDSEApply;
+        private FennoRel.CTickerPlantButton m_TPButtonBDSEApply;
         private System.Windows.Forms.ContextMenuStrip m_ContextMenuStrip;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemExportExcel;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemPrintPreview;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemPrint;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxOptionType;
-        private FennoRel.CLorvaDexLabel m_LblInterestRatePercent;
-        private FennoRel.CLorvaDexLabel cLorvaDexLabel2;
-        private FennoRel.CLorvaDexLabel cLorvaDexLabel3;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxOptionType;
+        private FennoRel.CTickerPlantLabel m_LblInterestRatePercent;
+        private FennoRel.CTickerPlantLabel cLorvaDexLabel2;
+        private FennoRel.CTickerPlantLabel cLorvaDexLabel3;
         private FennoRel.CLorvaDexTextBoxNumeric m_TextBoxNotional;
-        private FennoRel.CLorvaDexLabel cLorvaDexLabel1;
+        private FennoRel.CTickerPlantLabel cLorvaDexLabel1;
         private FennoRel.CLorvaDexTextBoxDecimal m_TxtBoxStrikePrice;
         private FennoRel.CLorvaDexTextBoxDecimal m_TxtBoxMarketPrice;
     }

@@ -7,7 +7,7 @@ using System.Drawing;
 using System.Text;
 using System.IO;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using System.Collections;
 using FennoRel;
 using System.Text.RegularExpressions;
@@ -15,7 +15,7 @@ using System.Web;
 using System.Net;
 using ZedGraph;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmOptionPricer : FennoRel.frmUIBaseAsync
     {

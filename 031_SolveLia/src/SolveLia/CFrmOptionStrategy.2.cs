@@ -4,11 +4,11 @@ using System.Data;
 using System.Windows.Forms;
 using System.Collections;
 using System.Drawing;
-using LorvaDex_Common;
-using SolveLia;
+using TickerPlant_Common;
+using TickerPlant_UI;
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmOptionStrategy : frmUIBaseAsync , IGeneralUIWindow 
     {

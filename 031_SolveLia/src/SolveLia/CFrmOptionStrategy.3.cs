@@ -5,10 +5,10 @@ using System.Collections;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using LorvaDex_Common;
-using SolveLia.UserControls;
+using TickerPlant_Common;
+using TickerPlant_UI.UserControls;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmOptionStrategy : frmUIBaseAsync, IGeneralUIWindow
     {

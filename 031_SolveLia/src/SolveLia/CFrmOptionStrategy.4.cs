@@ -3,10 +3,10 @@ using System.Data;
 using System.Windows.Forms;
 using System.Collections;
 using FennoRel;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using System.Drawing;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmOptionStrategy : frmUIBaseAsync, IGeneralUIWindow
     {

@@ -5,11 +5,11 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using LorvaDex.Common;
 using LorvaDex.UICommon;
-using SolveLia.Memory;
+using TickerPlant_UI.Memory;
 using LorvaDex.Global;
 using LorvaDex.Spreader;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmOptionStrategy : frmUIBaseAsync, IGeneralUIWindow
     {
@@ -134,13 +134,13 @@ namespace SolveLia
             if (!m_bIsProfilePanelVisible)
             {
                 m_PanelHeader.Size = new Size(729, 198);
-                m_ButtonDisplaySymbolBox.BackgroundImage = global::SolveLia.Properties.Resources.toggle;
+                m_ButtonDisplaySymbolBox.BackgroundImage = global::TickerPlant_UI.Properties.Resources.toggle;
                 m_bIsProfilePanelVisible = true;
             }
             else
             {
                 m_PanelHeader.Size = new Size(729, 123);
-                m_ButtonDisplaySymbolBox.BackgroundImage = global::SolveLia.Properties.Resources.toggle_expand;
+                m_ButtonDisplaySymbolBox.BackgroundImage = global::TickerPlant_UI.Properties.Resources.toggle_expand;
                 m_bIsProfilePanelVisible = false;
             }
             // The filter criteria flag mirrors the panel state: true when expanded to height 198,

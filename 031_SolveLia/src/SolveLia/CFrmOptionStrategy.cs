@@ -9,14 +9,14 @@ using ZALVORIX;
 using System.Diagnostics;
 using System.Collections;
 using System.Data.SqlClient;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
-using LorvaDex_Global;
-using LorvaDex_GeneralFeed;
+using TickerPlant_Global;
+using TickerPlant_GeneralFeed;
 
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// CFrmOptionStrategy

@@ -2,10 +2,10 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmOptionStrategyDetails : frmUIBaseAsync, IGeneralUIWindow
     {

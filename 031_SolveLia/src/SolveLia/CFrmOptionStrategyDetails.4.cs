@@ -3,14 +3,14 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_Global;
 using FennoRel;
 using System.Xml.Serialization;
 using ZALVORIX;
 
 #endregion
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmOptionStrategyDetails : frmUIBaseAsync, IGeneralUIWindow
     {

@@ -4,9 +4,9 @@ using System.Collections;
 using System.Windows.Forms;
 
 using FennoRel;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmOptionStrategyDetails : frmUIBaseAsync, FennoRel.IGeneralUIWindow
     {
@@ -116,10 +116,10 @@ namespace SolveLia
                 if (double.IsNaN(Vega))
                     Vega = 0;
 
-                newBullCSBuy[LorvaDex_Common.CFncMapping.TERMINAL_COLUMN_NAME_NDELTA] = DeltaBuy.ToString("0.0000");
-                newBullCSBuy[LorvaDex_Common.CFncMapping.TERMINAL_COLUMN_NAME_NGAMMA] = Gamma.ToString("0.0000");
-                newBullCSBuy[LorvaDex_Common.CFncMapping.TERMINAL_COLUMN_NAME_NTHETA] = Theta.ToString("0.0000");
-                newBullCSBuy[LorvaDex_Common.CFncMapping.TERMINAL_COLUMN_NAME_NVEGA] = Vega.ToString("0.0000");
+                newBullCSBuy[TickerPlant_Common.CFncMapping.TERMINAL_COLUMN_NAME_NDELTA] = DeltaBuy.ToString("0.0000");
+                newBullCSBuy[TickerPlant_Common.CFncMapping.TERMINAL_COLUMN_NAME_NGAMMA] = Gamma.ToString("0.0000");
+                newBullCSBuy[TickerPlant_Common.CFncMapping.TERMINAL_COLUMN_NAME_NTHETA] = Theta.ToString("0.0000");
+                newBullCSBuy[TickerPlant_Common.CFncMapping.TERMINAL_COLUMN_NAME_NVEGA] = Vega.ToString("0.0000");
                 m_objDataTable.Rows.Add(newBullCSBuy);
 
                 DataRow newBullCSSell = m_objDataTable.NewRow();
@@ -143,14 +143,14 @@ namespace SolveLia
                 if (double.IsNaN(Vega2))
                     Vega2 = 0;
 
-                newBullCSSell[LorvaDex_Common.CFncMapping.TERMINAL_COLUMN_NAME_NDELTA] = DeltaSell.ToString("0.0000");
-                newBullCSSell[LorvaDex_Common.CFncMapping.TERMINAL_COLUMN_NAME_NGAMMA] = Gamma2.ToString("0.0000");
-                newBullCSSell[LorvaDex_Common.CFncMapping.TERMINAL_COLUMN_NAME_NTHETA] = Theta2.ToString("0.0000");
-                newBullCSSell[LorvaDex_Common.CFncMapping.TERMINAL_COLUMN_NAME_NVEGA] = Vega2.ToString("0.0000");
+                newBullCSSell[TickerPlant_Common.CFncMapping.TERMINAL_COLUMN_NAME_NDELTA] = DeltaSell.ToString("0.0000");
+                newBullCSSell[TickerPlant_Common.CFncMapping.TERMINAL_COLUMN_NAME_NGAMMA] = Gamma2.ToString("0.0000");
+                newBullCSSell[TickerPlant_Common.CFncMapping.TERMINAL_COLUMN_NAME_NTHETA] = Theta2.ToString("0.0000");
+                newBullCSSell[TickerPlant_Common.CFncMapping.TERMINAL_COLUMN_NAME_NVEGA] = Vega2.ToString("0.0000");
                 m_objDataTable.Rows.Add(newBullCSSell);
 
                 DataRow newBullCSTotal = m_objDataTable.NewRow();
-                newBullCSTotal[LorvaDex_Common.CFncMapping.TERMINAL_COLUMN_SACTIONNAME] = "TOTAL";
+                newBullCSTotal[TickerPlant_Common.CFncMapping.TERMINAL_COLUMN_SACTIONNAME] = "TOTAL";
 
                 // Currency options show four decimals of premium and everything else shows two.
                 // The premium total is per unit and counts the bought premium only once, while
@@ -268,10 +268,10 @@ namespace SolveLia
                 if (double.IsNaN(Vega))
                     Vega = 0;
 
-                newBullCSBuy[LorvaDex_Common.CFncMapping.TERMINAL_COLUMN_NAME_NDELTA] = DeltaBuy.ToString("0.0000");
-                newBullCSBuy[LorvaDex_Common.CFncMapping.TERMINAL_COLUMN_NAME_NGAMMA] = Gamma.ToString("0.0000");
-                newBullCSBuy[LorvaDex_Common.CFncMapping.TERMINAL_COLUMN_NAME_NTHETA] = Theta.ToString("0.0000");
-                newBullCSBuy[LorvaDex_Common.CFncMapping.TERMINAL_COLUMN_NAME_NVEGA] = Vega.ToString("0.0000");
+                newBullCSBuy[TickerPlant_Common.CFncMapping.TERMINAL_COLUMN_NAME_NDELTA] = DeltaBuy.ToString("0.0000");
+                newBullCSBuy[TickerPlant_Common.CFncMapping.TERMINAL_COLUMN_NAME_NGAMMA] = Gamma.ToString("0.0000");
+                newBullCSBuy[TickerPlant_Common.CFncMapping.TERMINAL_COLUMN_NAME_NTHETA] = Theta.ToString("0.0000");
+                newBullCSBuy[TickerPlant_Common.CFncMapping.TERMINAL_COLUMN_NAME_NVEGA] = Vega.ToString("0.0000");
                 m_objDataTable.Rows.Add(newBullCSBuy);
 
                 DataRow newBullCSSell = m_objDataTable.NewRow();
@@ -295,14 +295,14 @@ namespace SolveLia
                 if (double.IsNaN(Vega2))
                     Vega2 = 0;
 
-                newBullCSSell[LorvaDex_Common.CFncMapping.TERMINAL_COLUMN_NAME_NDELTA] = DeltaSell.ToString("0.0000");
-                newBullCSSell[LorvaDex_Common.CFncMapping.TERMINAL_COLUMN_NAME_NGAMMA] = Gamma2.ToString("0.0000");
-                newBullCSSell[LorvaDex_Common.CFncMapping.TERMINAL_COLUMN_NAME_NTHETA] = Theta2.ToString("0.0000");
-                newBullCSSell[LorvaDex_Common.CFncMapping.TERMINAL_COLUMN_NAME_NVEGA] = Vega2.ToString("0.0000");
+                newBullCSSell[TickerPlant_Common.CFncMapping.TERMINAL_COLUMN_NAME_NDELTA] = DeltaSell.ToString("0.0000");
+                newBullCSSell[TickerPlant_Common.CFncMapping.TERMINAL_COLUMN_NAME_NGAMMA] = Gamma2.ToString("0.0000");
+                newBullCSSell[TickerPlant_Common.CFncMapping.TERMINAL_COLUMN_NAME_NTHETA] = Theta2.ToString("0.0000");
+                newBullCSSell[TickerPlant_Common.CFncMapping.TERMINAL_COLUMN_NAME_NVEGA] = Vega2.ToString("0.0000");
                 m_objDataTable.Rows.Add(newBullCSSell);
 
                 DataRow newBullCSTotal = m_objDataTable.NewRow();
-                newBullCSTotal[LorvaDex_Common.CFncMapping.TERMINAL_COLUMN_SACTIONNAME] = "TOTAL";
+                newBullCSTotal[TickerPlant_Common.CFncMapping.TERMINAL_COLUMN_SACTIONNAME] = "TOTAL";
 
                 if (m_strOption == "OPTCUR")
                     newBullCSTotal[CFncMapping.TERMINAL_COLUMN_PREMIUM] = (-1 * CEBid + PEBid).ToString("0.0000");
@@ -441,10 +441,10 @@ namespace SolveLia
                 if (double.IsNaN(bVega))
                     bVega = 0;
 
-                newButterBuy[LorvaDex_Common.CFncMapping.TERMINAL_COLUMN_NAME_NDELTA] = bDelta.ToString("0.0000");
-                newButterBuy[LorvaDex_Common.CFncMapping.TERMINAL_COLUMN_NAME_NGAMMA] = bGamma.ToString("0.0000");
-                newButterBuy[LorvaDex_Common.CFncMapping.TERMINAL_COLUMN_NAME_NTHETA] = bTheta.ToString("0.0000");
-                newButterBuy[LorvaDex_Common.CFncMapping.TERMINAL_COLUMN_NAME_NVEGA] = bVega.ToString("0.0000");
+                newButterBuy[TickerPlant_Common.CFncMapping.TERMINAL_COLUMN_NAME_NDELTA] = bDelta.ToString("0.0000");
+                newButterBuy[TickerPlant_Common.CFncMapping.TERMINAL_COLUMN_NAME_NGAMMA] = bGamma.ToString("0.0000");
+                newButterBuy[TickerPlant_Common.CFncMapping.TERMINAL_COLUMN_NAME_NTHETA] = bTheta.ToString("0.0000");
+                newButterBuy[TickerPlant_Common.CFncMapping.TERMINAL_COLUMN_NAME_NVEGA] = bVega.ToString("0.0000");
 
                 m_objDataTable.Rows.Add(newButterBuy);
 
@@ -469,10 +469,10 @@ namespace SolveLia
                 if (double.IsNaN(bSVega))
                     bSVega = 0;
 
-                newButterSell[LorvaDex_Common.CFncMapping.TERMINAL_COLUMN_NAME_NDELTA] = bSDelta.ToString("0.0000");
-                newButterSell[LorvaDex_Common.CFncMapping.TERMINAL_COLUMN_NAME_NGAMMA] = bSGamma.ToString("0.0000");
-                newButterSell[LorvaDex_Common.CFncMapping.TERMINAL_COLUMN_NAME_NTHETA] = bSTheta.ToString("0.0000");
-                newButterSell[LorvaDex_Common.CFncMapping.TERMINAL_COLUMN_NAME_NVEGA] = bSVega.ToString("0.0000");
+                newButterSell[TickerPlant_Common.CFncMapping.TERMINAL_COLUMN_NAME_NDELTA] = bSDelta.ToString("0.0000");
+                newButterSell[TickerPlant_Common.CFncMapping.TERMINAL_COLUMN_NAME_NGAMMA] = bSGamma.ToString("0.0000");
+                newButterSell[TickerPlant_Common.CFncMapping.TERMINAL_COLUMN_NAME_NTHETA] = bSTheta.ToString("0.0000");
+                newButterSell[TickerPlant_Common.CFncMapping.TERMINAL_COLUMN_NAME_NVEGA] = bSVega.ToString("0.0000");
 
                 m_objDataTable.Rows.Add(newButterSell);
 
@@ -498,15 +498,15 @@ namespace SolveLia
                 if (double.IsNaN(bVega1))
                     bVega1 = 0;
 
-                newButterBuy1[LorvaDex_Common.CFncMapping.TERMINAL_COLUMN_NAME_NDELTA] = bDelta1.ToString("0.0000");
-                newButterBuy1[LorvaDex_Common.CFncMapping.TERMINAL_COLUMN_NAME_NGAMMA] = bGamma1.ToString("0.0000");
-                newButterBuy1[LorvaDex_Common.CFncMapping.TERMINAL_COLUMN_NAME_NTHETA] = bTheta1.ToString("0.0000");
-                newButterBuy1[LorvaDex_Common.CFncMapping.TERMINAL_COLUMN_NAME_NVEGA] = bVega1.ToString("0.0000");
+                newButterBuy1[TickerPlant_Common.CFncMapping.TERMINAL_COLUMN_NAME_NDELTA] = bDelta1.ToString("0.0000");
+                newButterBuy1[TickerPlant_Common.CFncMapping.TERMINAL_COLUMN_NAME_NGAMMA] = bGamma1.ToString("0.0000");
+                newButterBuy1[TickerPlant_Common.CFncMapping.TERMINAL_COLUMN_NAME_NTHETA] = bTheta1.ToString("0.0000");
+                newButterBuy1[TickerPlant_Common.CFncMapping.TERMINAL_COLUMN_NAME_NVEGA] = bVega1.ToString("0.0000");
 
                 m_objDataTable.Rows.Add(newButterBuy1);
 
                 DataRow newButterTotal = m_objDataTable.NewRow();
-                newButterTotal[LorvaDex_Common.CFncMapping.TERMINAL_COLUMN_SACTIONNAME] = "TOTAL";
+                newButterTotal[TickerPlant_Common.CFncMapping.TERMINAL_COLUMN_SACTIONNAME] = "TOTAL";
 
                 if (m_strOption == "OPTCUR")
                     newButterTotal[CFncMapping.TERMINAL_COLUMN_PREMIUM] = (-1 * (CEBid1 + CEBid2) + PEBid3).ToString("0.0000");

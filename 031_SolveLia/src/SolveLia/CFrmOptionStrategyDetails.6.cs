@@ -3,11 +3,11 @@ using System.Windows.Forms;
 using System.Data;
 using System.Web.Services.Protocols;
 using FennoRel;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using ZedGraph;
-using LorvaDex_Global;
+using TickerPlant_Global;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmOptionStrategyDetails : frmUIBaseAsync, IGeneralUIWindow
     {

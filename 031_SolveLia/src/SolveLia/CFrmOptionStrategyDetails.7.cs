@@ -2,11 +2,11 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Collections;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
 using TorveZo;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmOptionStrategyDetails : frmUIBaseAsync, IGeneralUIWindow
     {

@@ -9,9 +9,9 @@ using System.Data;
 using ZedGraph;
 using LorvaDex_GlobalStructure;
 using FennoRel;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// GUI to display different option strategies with what if parameter
@@ -60,7 +60,7 @@ namespace SolveLia
         private Button m_btnZoomOut;
         private Button m_btnZoomIn;
         private GroupBox m_StrategyNameGroupBox;
-        private CLorvaDexLabel m_lblSpotRate;
+        private CTickerPlantLabel m_lblSpotRate;
         private Panel m_pnlMain;
         private Panel m_pnlPayOff;
         private GroupBox m_groupBoxPayOff;
@@ -72,12 +72,12 @@ namespace SolveLia
         private NumericUpDown m_TPUpDownDays;
         private NumericUpDown m_TPUpDownIV;
         private DataGridViewControl m_dgvWhatIf;
-        private CLorvaDexButton m_btnApply;
-        private CLorvaDexLabel m_lblDays;
-        private CLorvaDexLabel m_lblIV;
+        private CTickerPlantButton m_btnApply;
+        private CTickerPlantLabel m_lblDays;
+        private CTickerPlantLabel m_lblIV;
         private NumericUpDown m_TPUpDownSpot;
-        private CLorvaDexLabel m_lblWIfSpot;
-        private CLorvaDexButton m_btnRefresh;
+        private CTickerPlantLabel m_lblWIfSpot;
+        private CTickerPlantButton m_btnRefresh;
 
         public int m_nSegmentId = 4;
         public int m_nInstrumentType = 2;
@@ -101,8 +101,8 @@ namespace SolveLia
         public double m_nWSWhatIfSpot;
         public double m_nWSWhatIfDays;
         public double m_nWSWhatIfIV;
-        private CLorvaDexLabel m_lblLabel;
-        private CLorvaDexLabel m_lblTest;
+        private CTickerPlantLabel m_lblLabel;
+        private CTickerPlantLabel m_lblTest;
 
         /// <summary>
         /// Builds the strategy view from the chosen strategy name, a '|'-separated detail string

@@ -2,14 +2,14 @@ using System;
 using System.Collections;
 using System.Text;
 using System.Windows.Forms;
-using LorvaDex_Common;
-using LorvaDex_COMEX;
-using LorvaDex_MCX;
-using LorvaDex_NYMEX;
-using LorvaDex_SMX;
+using TickerPlant_Common;
+using TickerPlant_COMEX;
+using TickerPlant_MCX;
+using TickerPlant_NYMEX;
+using TickerPlant_SMX;
 using FennoRel;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
 	public partial class CFrmParityCalculator : frmUIBase, IGeneralUIWindow
 	{
@@ -194,7 +194,7 @@ namespace SolveLia
 						string strKey = "";
 						// The MCX key is built from the expiry seconds and the identifiers, not
 						// from a text symbol.
-						LorvaDex_MCX.CMCXFAOTouchlineDetail.CreateKey(2, 1, num2, value, num4, num3, Encoding.ASCII.GetBytes("XX"), ref strKey);
+						TickerPlant_MCX.CMCXFAOTouchlineDetail.CreateKey(2, 1, num2, value, num4, num3, Encoding.ASCII.GetBytes("XX"), ref strKey);
 						// Each dated entry is stored under the venue text, a space and the date,
 						// in the form day, three-letter month, four-digit year, all in capitals.
 						// The combo shows only the date, so a lookup from the combo has to add the
@@ -289,7 +289,7 @@ namespace SolveLia
 						string strKey2 = "";
 						// The NCDEX key is built from the contract type text, the expiry seconds
 						// and the product text chosen above.
-						LorvaDex_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(9, 1, num2, Encoding.ASCII.GetBytes("FUTCOM"), num4, num3, Encoding.ASCII.GetBytes("XX"), Convert.ToByte('N'), Encoding.ASCII.GetBytes(text), ref strKey2);
+						TickerPlant_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(9, 1, num2, Encoding.ASCII.GetBytes("FUTCOM"), num4, num3, Encoding.ASCII.GetBytes("XX"), Convert.ToByte('N'), Encoding.ASCII.GetBytes(text), ref strKey2);
 						text2 = m_TPComboBoxFuture.Text + " " + dateTime2.ToString("ddMMMyyyy").ToUpper();
 						switch (num)
 						{
@@ -373,7 +373,7 @@ namespace SolveLia
 							string text3 = Convert.ToString(((object[])enumerator.Value)[0]);
 							num4 = (int)enumerator.Key;
 							string chkey = "";
-							LorvaDex_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(5, 1, num2, Encoding.ASCII.GetBytes(text3), ref chkey);
+							TickerPlant_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(5, 1, num2, Encoding.ASCII.GetBytes(text3), ref chkey);
 							dateTime2 = dateTime.AddSeconds(num4);
 							switch (num)
 							{
@@ -447,7 +447,7 @@ namespace SolveLia
 							string strKey3 = "";
 							// SMX keys have the same shape as MCX keys, with a different first
 							// argument.
-							LorvaDex_SMX.CSMXFAOTouchlineDetail.CreateKey(52, 1, num2, value, num4, num3, Encoding.ASCII.GetBytes("XX"), ref strKey3);
+							TickerPlant_SMX.CSMXFAOTouchlineDetail.CreateKey(52, 1, num2, value, num4, num3, Encoding.ASCII.GetBytes("XX"), ref strKey3);
 							dateTime2 = dateTime.AddSeconds(num4);
 							switch (num)
 							{
@@ -522,7 +522,7 @@ namespace SolveLia
 							string text4 = Convert.ToString(((object[])enumerator.Value)[0]);
 							num4 = (int)enumerator.Key;
 							string chkey2 = "";
-							LorvaDex_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(5, 1, num2, Encoding.ASCII.GetBytes(text4), ref chkey2);
+							TickerPlant_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(5, 1, num2, Encoding.ASCII.GetBytes(text4), ref chkey2);
 							dateTime2 = dateTime.AddSeconds(num4);
 							switch (num)
 							{
@@ -593,7 +593,7 @@ namespace SolveLia
 							string text5 = Convert.ToString(((object[])enumerator.Value)[0]);
 							num4 = (int)enumerator.Key;
 							string chkey3 = "";
-							LorvaDex_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(5, 1, num2, Encoding.ASCII.GetBytes(text5), ref chkey3);
+							TickerPlant_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(5, 1, num2, Encoding.ASCII.GetBytes(text5), ref chkey3);
 							dateTime2 = dateTime.AddSeconds(num4);
 							switch (num)
 							{
@@ -686,7 +686,7 @@ namespace SolveLia
 							num4 = (int)enumerator.Key;
 							string text6 = Convert.ToString(((object[])enumerator.Value)[0]);
 							string chkey4 = "";
-							LorvaDex_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(8, 1, num2, Encoding.ASCII.GetBytes(text6), ref chkey4);
+							TickerPlant_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(8, 1, num2, Encoding.ASCII.GetBytes(text6), ref chkey4);
 							dateTime2 = dateTime.AddSeconds(num4);
 							switch (num)
 							{
@@ -758,7 +758,7 @@ namespace SolveLia
 						{
 							num4 = (int)enumerator.Key;
 							string strKey4 = "";
-							LorvaDex_SMX.CSMXFAOTouchlineDetail.CreateKey(52, 1, num2, value, num4, num3, Encoding.ASCII.GetBytes("XX"), ref strKey4);
+							TickerPlant_SMX.CSMXFAOTouchlineDetail.CreateKey(52, 1, num2, value, num4, num3, Encoding.ASCII.GetBytes("XX"), ref strKey4);
 							dateTime2 = dateTime.AddSeconds(num4);
 							switch (num)
 							{
@@ -849,7 +849,7 @@ namespace SolveLia
 							num4 = (int)enumerator.Key;
 							string text7 = Convert.ToString(((object[])enumerator.Value)[0]);
 							string chkey5 = "";
-							LorvaDex_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(8, 1, num5, Encoding.ASCII.GetBytes(text7), ref chkey5);
+							TickerPlant_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(8, 1, num5, Encoding.ASCII.GetBytes(text7), ref chkey5);
 							dateTime2 = dateTime.AddSeconds(num4);
 							switch (num)
 							{

@@ -1,53 +1,53 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using System.Text;
 
-using LorvaDex_BSE;
-using LorvaDex_NSE;
-using LorvaDex_MCX_SX;
-using LorvaDex_MCX_SE;
-using LorvaDex_NCX;
-using LorvaDex_TPContributors;
-using LorvaDex_GeneralFeed;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_CCIL;
-using LorvaDex_LME;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_ICE;
-using LorvaDex_ACE;
-using LorvaDex_ICEX;
-using LorvaDex_SMX;
-using LorvaDex_DGCX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_BSEINX;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_CSE;
-using LorvaDex_NSEL;
-using LorvaDex_PRECIOUSMETAL;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_MoneyMarket;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_SGX;
-using LorvaDex_NMCE;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_Insurance;
-using LorvaDex_MutualFund;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-namespace SolveLia
+using TickerPlant_BSE;
+using TickerPlant_NSE;
+using TickerPlant_MCX_SE;
+using TickerPlant_MCX_SE;
+using TickerPlant_NCX;
+using TickerPlant_TPContributors;
+using TickerPlant_GeneralFeed;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_CCIL;
+using TickerPlant_LME;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_ICE;
+using TickerPlant_ACE;
+using TickerPlant_ICEX;
+using TickerPlant_SMX;
+using TickerPlant_DGCX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_BSEINX;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_CSE;
+using TickerPlant_NSEL;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_MoneyMarket;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_SGX;
+using TickerPlant_NMCE;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_Insurance;
+using TickerPlant_MutualFund;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+namespace TickerPlant_UI
 {
 	/// <summary>
 	/// FormParityCalculator
@@ -133,7 +133,7 @@ namespace SolveLia
 				{
 					case (int)EN_EXCHANGESEGMENTS.INTL_FOREX:	//::::::: [For INTL_FOREX Spot: OHLC] ::::::
 					{
-						CLorvaDexIntlFOREXTouchline objTouchline = (CLorvaDexIntlFOREXTouchline)f_objGeneralMessage;
+						CTickerPlantIntlFOREXTouchline objTouchline = (CTickerPlantIntlFOREXTouchline)f_objGeneralMessage;
 						strSymbol =  CCommonFunctions.RemoveTrailingNullChar(objTouchline.m_btExchangeSymbol);
 						nFinancialInstrumentCode =  objTouchline.m_nFTCode;
 						Convert.ToString(nFinancialInstrumentCode);
@@ -181,7 +181,7 @@ namespace SolveLia
 					}
 					case (int)EN_EXCHANGESEGMENTS.MCX_SE:	//::::::: [For MCXSE Futures: Touchline] ::::::
 					{
-						CLorvaDexMCXSETouchline objTouchline = (CLorvaDexMCXSETouchline)f_objGeneralMessage;
+						CTickerPlantMCXSETouchline objTouchline = (CTickerPlantMCXSETouchline)f_objGeneralMessage;
 						nFinancialInstrumentCode =  objTouchline.m_nFTCode;
 						Convert.ToString(nFinancialInstrumentCode);
 						nIdentifierOfTheUnderlying = objTouchline.m_nIdentifierOfTheUnderlying;
@@ -358,7 +358,7 @@ namespace SolveLia
 						break;
 					}
 					case (int)EN_EXCHANGESEGMENTS.MCX:	//::::::: [For MCX Future/Option Touchline] ::::::
-						CLorvaDexMCXTouchline objTouchlineMCX = (CLorvaDexMCXTouchline)f_objGeneralMessage;
+						CTickerPlantMCXTouchline objTouchlineMCX = (CTickerPlantMCXTouchline)f_objGeneralMessage;
 						strSymbol =  CCommonFunctions.RemoveTrailingNullChar(objTouchlineMCX.m_btMCXSymbol);
 						nFinancialInstrumentCode =  objTouchlineMCX.m_nFTCode;
 						Convert.ToString(nFinancialInstrumentCode);
@@ -406,7 +406,7 @@ namespace SolveLia
 						// label unchanged.
 						if(nInstrumentType == (int)EN_INSTRUMENT_TYPES.FUTURE)
 						{
-							CLorvaDexNCDEXFAOTouchline objTouchlineNCDEXFAO = (CLorvaDexNCDEXFAOTouchline)f_objGeneralMessage;
+							CTickerPlantNCDEXFAOTouchline objTouchlineNCDEXFAO = (CTickerPlantNCDEXFAOTouchline)f_objGeneralMessage;
 							nFinancialInstrumentCode =  objTouchlineNCDEXFAO.m_nFTCode;
 							strOptionType =  CCommonFunctions.RemoveTrailingNullChar(objTouchlineNCDEXFAO.m_btOptionType);
 							nStrikePrice = objTouchlineNCDEXFAO.m_nStrikePrice;
@@ -447,7 +447,7 @@ namespace SolveLia
 						break;
 					case (int)EN_EXCHANGESEGMENTS.SMX:	//::::::: [For SMX Future/Option: Touchline] ::::::
 					{
-						CLorvaDexSMXFAOTouchline objTouchline = (CLorvaDexSMXFAOTouchline)f_objGeneralMessage;
+						CTickerPlantSMXFAOTouchline objTouchline = (CTickerPlantSMXFAOTouchline)f_objGeneralMessage;
 						strSymbol =  CCommonFunctions.RemoveTrailingNullChar(objTouchline.m_btDisplaySymbol);
 						nFinancialInstrumentCode =  objTouchline.m_nFTCode;
 						Convert.ToString(nFinancialInstrumentCode);
@@ -492,7 +492,7 @@ namespace SolveLia
 					{
 						string strInstrumentName;
 						int nSessionindicator;
-						CLorvaDexLMETouchline objTouchline = (CLorvaDexLMETouchline)f_objGeneralMessage;
+						CTickerPlantLMETouchline objTouchline = (CTickerPlantLMETouchline)f_objGeneralMessage;
 						strSymbol =  CCommonFunctions.RemoveTrailingNullChar(objTouchline.m_btExchangeSymbol);
 						nFinancialInstrumentCode =  objTouchline.m_nFTCode;
 						Convert.ToString(nFinancialInstrumentCode);

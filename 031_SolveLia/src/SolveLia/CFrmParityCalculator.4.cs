@@ -1,13 +1,13 @@
 using System;
 using System.Collections;
 using System.Text;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using System.Windows.Forms;
 using FennoRel;
-using LorvaDex_PRECIOUSMETAL;
-using LorvaDex_LME;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_LME;
 using System.Data;
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmParityCalculator : frmUIBase, IGeneralUIWindow
     {

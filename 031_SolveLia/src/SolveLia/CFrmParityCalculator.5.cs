@@ -5,13 +5,13 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Text;
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
-using LorvaDex_Global;
-using SolveLia;
+using TickerPlant_Global;
+using TickerPlant_UI;
 using TorveZo;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmParityCalculator : frmUIBase, IGeneralUIWindow
     {
@@ -30,21 +30,21 @@ namespace SolveLia
         private System.Windows.Forms.Panel m_PanelLabel;
         private System.Windows.Forms.TextBox m_TxtBoxLabel;
         private System.Windows.Forms.Panel m_PanelHeader;
-        private CLorvaDexTextBoxStrikePrice m_TPTextBoxUSDINRValue;
-        private CLorvaDexTextBoxStrikePrice m_TPTextBoxCustomDuty;
-        private CLorvaDexTextBoxStrikePrice m_TPTextBoxBankCost;
-        private CLorvaDexTextBoxStrikePrice m_TPTextBoxCIF;
+        private CTickerPlantTextBoxStrikePrice m_TPTextBoxUSDINRValue;
+        private CTickerPlantTextBoxStrikePrice m_TPTextBoxCustomDuty;
+        private CTickerPlantTextBoxStrikePrice m_TPTextBoxBankCost;
+        private CTickerPlantTextBoxStrikePrice m_TPTextBoxCIF;
         private System.Windows.Forms.Label m_LabelFinenessValue;
         private CLorvaDexComboBoxNumeric m_TPComboBoxFineness;
         private System.Windows.Forms.Label m_LabelCIFValue;
         private System.Windows.Forms.Label m_LabelCustomDutyValue;
         private System.Windows.Forms.Label m_LabelBankCostValue;
-        private CLorvaDexComboBox m_TPComboBoxSymbol;
+        private CTickerPlantComboBox m_TPComboBoxSymbol;
         private DataGridViewControl m_dgvGridView;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemHeader;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemTitle;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemFloat;
-        private CLorvaDexTextBoxStrikePrice m_TPTextBoxCustomValuePercent;
+        private CTickerPlantTextBoxStrikePrice m_TPTextBoxCustomValuePercent;
         private System.Windows.Forms.Label m_LabelCustomDutyPercentValue;
         public string m_strFormName = "CFrmParityCalculator";
         private bool m_bIsNewRowAddition = false;

@@ -4,13 +4,13 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
 using FennoRel.Workspace;
 using MenuItem = System.Windows.Forms.ToolStripMenuItem;
 using Excel = Microsoft.Office.Interop.Excel;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmParityCalculator : frmUIBase, IGeneralUIWindow 
     {

@@ -1,11 +1,11 @@
 using System;
 using System.Windows.Forms;
 using System.Collections;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
 using System.Data;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmParityCalculator : frmUIBase, IGeneralUIWindow
     {

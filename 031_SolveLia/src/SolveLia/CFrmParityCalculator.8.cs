@@ -4,11 +4,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
 using FennoRel;
-using LorvaDex_Global;
-using LorvaDex_Common;
+using TickerPlant_Global;
+using TickerPlant_Common;
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
 
     public partial class CFrmParityCalculator: frmUIBase, IGeneralUIWindow

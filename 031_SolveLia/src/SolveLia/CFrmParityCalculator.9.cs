@@ -7,65 +7,65 @@ using ZedGraph;
 
 // INDIAN FILES
 using LorvaDex_COMMON;
-using LorvaDex_BSE;
-using LorvaDex_NSE;
-using LorvaDex_MCX_SX;
-using LorvaDex_NCX;
+using TickerPlant_BSE;
+using TickerPlant_NSE;
+using TickerPlant_MCX_SE;
+using TickerPlant_NCX;
 using LorvaDex_TPCONTRIBUTORS;
-using LorvaDex_GeneralFeed;
+using TickerPlant_GeneralFeed;
 using LorvaDex_MCXBULLIONCONTRIBUTOR;
-using LorvaDex_NCDEX;
-using LorvaDex_CCIL;
+using TickerPlant_NCDEX;
+using TickerPlant_CCIL;
 using LorvaDex_GLOBAL;
  
 // MIDDLE EAST
 using LorvaDex_GlobalIndianIndices;
-using LorvaDex_PreciousMetal;
-using LorvaDex_FBIL;
-using LorvaDex_MoneyMarket;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_FBIL;
+using TickerPlant_MoneyMarket;
 
 // GLOBAL FILES
-using LorvaDex_LME;
-using LorvaDex_SGX;
-using LorvaDex_DerivativePricer;               // Implied Volatility
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_ICE;
-using LorvaDex_ACE;
-using LorvaDex_ICEX;
+using TickerPlant_LME;
+using TickerPlant_SGX;
+using TickerPlant_DerivativePricer;               // Implied Volatility
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_ICE;
+using TickerPlant_ACE;
+using TickerPlant_ICEX;
 using LorvaDex_SMXBULLIONCURRENCY;
-using LorvaDex_SMX;
-using LorvaDex_DGCX;
-using LorvaDex_GBOT;
+using TickerPlant_SMX;
+using TickerPlant_DGCX;
+using TickerPlant_GBOT;
 using LorvaDex_BSEFX;
-using LorvaDex_USE;
-using LorvaDex_BSEINX;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_GlobalIndices;
-using LorvaDex_CSE;
-using LorvaDex_Tullett;
-using LorvaDex_NSEL;
-using LorvaDex_FIMMDA;
+using TickerPlant_USE;
+using TickerPlant_BSEINX;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_GlobalIndices;
+using TickerPlant_CSE;
+using TickerPlant_Tullett;
+using TickerPlant_NSEL;
+using TickerPlant_FIMMDA;
 using LorvaDex_GlobalCommodities;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_Insurance;
-using LorvaDex_MutualFund;
-using LorvaDex_NMCE;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_Insurance;
+using TickerPlant_MutualFund;
+using TickerPlant_NMCE;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
 
 // NEWS FILES
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_CMOTSNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_CMOTSNews;
 using ZALVORIX;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmParityCalculator : frmUIBase, IGeneralUIWindow
     {

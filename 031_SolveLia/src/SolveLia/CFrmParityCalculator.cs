@@ -8,13 +8,13 @@ using System.Linq;
 using System.Windows.Forms;
 
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
-using LorvaDex_Global;
+using TickerPlant_Global;
 
-using SolveLia.CmpForm;
+using TickerPlant_UI.CmpForm;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// Parity Price Calculation
@@ -322,7 +322,7 @@ namespace SolveLia
         private System.Windows.Forms.TextBox m_TxtBoxLabel;
         private System.Windows.Forms.Panel m_PanelHeader;
         private System.Windows.Forms.GroupBox groupBox4;
-        private CLorvaDexTextBoxStrikePrice m_TPTextBoxUSDINRValue;
+        private CTickerPlantTextBoxStrikePrice m_TPTextBoxUSDINRValue;
         private System.Windows.Forms.RadioButton m_rdoBtnManualUSDINRValue;
         private System.Windows.Forms.RadioButton m_rdoBtnValuefromBCast;
         private System.Windows.Forms.GroupBox m_GroupBoxEditable;
@@ -330,9 +330,9 @@ namespace SolveLia
         private System.Windows.Forms.Button m_BtnRestore;
         private System.Windows.Forms.Button m_BtnApply;
         private System.Windows.Forms.Button m_BtnEdit;
-        private CLorvaDexTextBoxStrikePrice m_TPTextBoxCustomDuty;
-        private CLorvaDexTextBoxStrikePrice m_TPTextBoxBankCost;
-        private CLorvaDexTextBoxStrikePrice m_TPTextBoxCIF;
+        private CTickerPlantTextBoxStrikePrice m_TPTextBoxCustomDuty;
+        private CTickerPlantTextBoxStrikePrice m_TPTextBoxBankCost;
+        private CTickerPlantTextBoxStrikePrice m_TPTextBoxCIF;
         private System.Windows.Forms.Label m_LabelFinenessValue;
         private CLorvaDexComboBoxNumeric m_TPComboBoxFineness;
         private System.Windows.Forms.Label m_LabelCIFValue;
@@ -343,13 +343,13 @@ namespace SolveLia
         private System.Windows.Forms.Label m_LabelCIF;
         private System.Windows.Forms.GroupBox m_GroupBoxFixed;
         private System.Windows.Forms.GroupBox groupBox3;
-        private CLorvaDexComboBox m_TPComboBoxFutureSymbol;
-        private CLorvaDexComboBox m_TPComboBoxFuture;
+        private CTickerPlantComboBox m_TPComboBoxFutureSymbol;
+        private CTickerPlantComboBox m_TPComboBoxFuture;
         private System.Windows.Forms.GroupBox groupBox2;
-        private CLorvaDexComboBox m_TPComboBoxBaseSymbol;
-        private CLorvaDexComboBox m_TPComboBoxBase;
+        private CTickerPlantComboBox m_TPComboBoxBaseSymbol;
+        private CTickerPlantComboBox m_TPComboBoxBase;
         private System.Windows.Forms.GroupBox groupBox1;
-        private CLorvaDexComboBox m_TPComboBoxSymbol;
+        private CTickerPlantComboBox m_TPComboBoxSymbol;
         private System.Windows.Forms.Panel m_PanelGridView;
         private DataGridViewControl m_dgvGridView;
         private System.Windows.Forms.Button m_btnZoomOut;
@@ -371,15 +371,15 @@ namespace SolveLia
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCopyObject;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCutObject;
         private System.Windows.Forms.RadioButton m_rdobtnMCXSX;
-        private CLorvaDexComboBox m_TPComboBoxMCXSXExpiry;
+        private CTickerPlantComboBox m_TPComboBoxMCXSXExpiry;
         private System.Windows.Forms.CheckBox m_CheckBoxMultiCurrency;
         private System.Windows.Forms.RadioButton m_rdobtnCustomDutyRs;
         private System.Windows.Forms.RadioButton m_rdobtnCustomDutyPercent;
-        private CLorvaDexTextBoxStrikePrice m_TPTextBoxCustomValuePercent;
+        private CTickerPlantTextBoxStrikePrice m_TPTextBoxCustomValuePercent;
         private System.Windows.Forms.Label m_LabelCustomDutyPercentValue;
         private System.Windows.Forms.GroupBox m_GroupBoxCustomDuty;
         private System.Windows.Forms.RadioButton m_rdobtnDGCX;
-        private CLorvaDexComboBox m_TPComboBoxDGCXExpiry;
+        private CTickerPlantComboBox m_TPComboBoxDGCXExpiry;
         #endregion
 
         /// <summary>

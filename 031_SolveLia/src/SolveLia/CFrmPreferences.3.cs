@@ -9,13 +9,13 @@ using System.Media;
 using ZedGraph;
 
 using FennoRel;
-using SolveLia;
-using LorvaDex_Global;
+using TickerPlant_UI;
+using TickerPlant_Global;
 
-using LorvaDex_Common;
-using LorvaDex_GeneralFeed;
+using TickerPlant_Common;
+using TickerPlant_GeneralFeed;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmPreferences : System.Windows.Forms.Form
     {

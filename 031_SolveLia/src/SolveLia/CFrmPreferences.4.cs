@@ -6,11 +6,11 @@ using System.IO;
 using System.Security.Cryptography;
 using System.Xml;
 using System.Net.Mail;
-using LorvaDexTypes;
-using LorvaDex_Common;
+using TickerPlantTypes;
+using TickerPlant_Common;
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmPreferences : System.Windows.Forms.Form
     {

@@ -1,12 +1,12 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using LorvaDex_Global;
-using LorvaDex_Common;
+using TickerPlant_Global;
+using TickerPlant_Common;
 using FennoRel;
 using System.Collections;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmPreferences : Form
     {

@@ -6,10 +6,10 @@ using System.Threading;
 using Microsoft.Win32;
 using System.Management;
 using System.Runtime.InteropServices;
-using LorvaDex_Global;
+using TickerPlant_Global;
 using FennoRel;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmPreferences : Form
     {

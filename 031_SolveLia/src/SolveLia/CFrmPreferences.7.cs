@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// This Class Shows Preferences Dialog, Displays Current Options and Gives Option To change Those Options.

@@ -2,17 +2,17 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
 using System.Data.SqlClient;
-using LorvaDex_NSE;
-using LorvaDex_BSE;
-using LorvaDex_NCX;
-using LorvaDex_MCX_SX;
-using LorvaDex_Common;
-using LorvaDex_GeneralFeed;
-using LorvaDex_TPContributors;
+using TickerPlant_NSE;
+using TickerPlant_BSE;
+using TickerPlant_NCX;
+using TickerPlant_MCX_SE;
+using TickerPlant_Common;
+using TickerPlant_GeneralFeed;
+using TickerPlant_TPContributors;
 using FennoRel;
-using LorvaDex_CSE;
+using TickerPlant_CSE;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     partial class CFrmPreferences
     {

@@ -4,10 +4,10 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using FennoRel;
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_Global;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmPrimaryIssuances : frmUIBaseAsync
     {
@@ -23,8 +23,8 @@ namespace SolveLia
 
         //Form Header
         private System.Windows.Forms.Panel m_PanelHeader;
-        private CLorvaDexComboBox m_TPComboBoxExchange;
-        private CLorvaDexComboBox m_TPComboBoxInstrumentType;
+        private CTickerPlantComboBox m_TPComboBoxExchange;
+        private CTickerPlantComboBox m_TPComboBoxInstrumentType;
 
         // Grid View
         private DataGridViewControl m_dgvGridView;
@@ -47,8 +47,8 @@ namespace SolveLia
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemBondSensitivity;
 
         //Date
-        private CLorvaDexDateTimePicker m_DateTimeDealtDate;
-        private CLorvaDexDateTimePicker m_DateTimeDealtToDate;
+        private CTickerPlantDateTimePicker m_DateTimeDealtDate;
+        private CTickerPlantDateTimePicker m_DateTimeDealtToDate;
 
         private PictureBox m_picBoxLoading1;
         public string m_strFormName = "";

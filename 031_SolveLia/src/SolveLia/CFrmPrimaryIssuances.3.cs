@@ -5,13 +5,13 @@ using System.Drawing;
 using System.Text;
 
 using System.Data;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
 #endregion
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
-    public partial class CFrmPrimaryIssuances : SolveLia.frmUIBaseAsync
+    public partial class CFrmPrimaryIssuances : TickerPlant_UI.frmUIBaseAsync
     {
         #region Private Functions
         private void UpdateColumnProfileInGridView(CUIColumnInfo f_objColumnInfo)

@@ -1,21 +1,21 @@
 using System;
 using System.Text;
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_Global;
 using System.Windows.Forms;
-using LorvaDex_BSE;
+using TickerPlant_BSE;
 using System.Collections;
-using LorvaDex_NSE;
+using TickerPlant_NSE;
 using System.Data;
 using FennoRel;
-using LorvaDex_GlobalIndices;
-using LorvaDex_FIMMDA;
-using LorvaDex_TPContributors;
+using TickerPlant_GlobalIndices;
+using TickerPlant_FIMMDA;
+using TickerPlant_TPContributors;
 using System.Drawing;
-using LorvaDex_FBIL;
-using LorvaDex_CCIL;
+using TickerPlant_FBIL;
+using TickerPlant_CCIL;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
 	public partial class CFrmPrimaryIssuances : frmUIBaseAsync
 	{

@@ -8,61 +8,61 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using FennoRel;
-using LorvaDex_Common;
-using LorvaDex_NSE;
-using LorvaDex_BSE;
-using LorvaDex_MCX_SX;
-using LorvaDex_NCX;
-using LorvaDex_TPContributors;
-using LorvaDex_GeneralFeed;
-using LorvaDex_Global;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_ACE;
-using LorvaDex_CCIL;
+using TickerPlant_Common;
+using TickerPlant_NSE;
+using TickerPlant_BSE;
+using TickerPlant_MCX_SE;
+using TickerPlant_NCX;
+using TickerPlant_TPContributors;
+using TickerPlant_GeneralFeed;
+using TickerPlant_Global;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_ACE;
+using TickerPlant_CCIL;
 using ZedGraph;
-using LorvaDex_LME;
-using LorvaDex_DerivativePricer;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_ICE;
-using LorvaDex_ICEX;
-using LorvaDex_SMX;
-using LorvaDex_DGCX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_BSEINX;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_CSE;
-using LorvaDex_NSEL;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_MoneyMarket;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_SGX;
-using LorvaDex_NMCE;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_Insurance;
-using LorvaDex_MutualFund;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using LorvaDex_DowJonesNews;
-using Lorvadex_SpreadSymbol;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_CMOTSNews;
+using TickerPlant_LME;
+using TickerPlant_DerivativePricer;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_ICE;
+using TickerPlant_ICEX;
+using TickerPlant_SMX;
+using TickerPlant_DGCX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_BSEINX;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_CSE;
+using TickerPlant_NSEL;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_MoneyMarket;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_SGX;
+using TickerPlant_NMCE;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_Insurance;
+using TickerPlant_MutualFund;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using TickerPlant_DowJonesNews;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_CMOTSNews;
 using ZALVORIX;
 using TorveZo;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmPrimaryIssuances : frmUIBaseAsync
     {
@@ -688,7 +688,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("CFrmOptionChainReq", "ConvertDateTimeToMsgTimeStamp()", ex.Message, (int)enumErrorLevel.HIGH);
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmOptionChainReq", "ConvertDateTimeToMsgTimeStamp()", ex.Message, (int)enumErrorLevel.HIGH);
                 return (int)CUIFunctions.enumNSEFOMessages.INFO_FEED_ERROR_IN_CONVERSION;
             }
         }
@@ -791,7 +791,7 @@ namespace SolveLia
                                         m_objDataSet.Tables[0].Rows[nIndex]["SymbolForChart"] = strInstrumentDescription;//Added for charts
                                     }
 
-                                    if (-1 == LorvaDex_NSE.CNSEWDMTouchlineDetail.CreateKey(nSegmentId, nInstrumentType, nWDMCode,System.Text.Encoding.ASCII.GetBytes(strSymbol), ref strKey))
+                                    if (-1 == TickerPlant_NSE.CNSEWDMTouchlineDetail.CreateKey(nSegmentId, nInstrumentType, nWDMCode,System.Text.Encoding.ASCII.GetBytes(strSymbol), ref strKey))
                                     {
                                         // A failed key for one row stops the whole loop. Earlier
                                         // rows keep their keys and later rows get none.
@@ -808,7 +808,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "CreateChartKeyForNSEWDM()", ex.Message, (int)enumErrorLevel.HIGH);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "CreateChartKeyForNSEWDM()", ex.Message, (int)enumErrorLevel.HIGH);
             }
         }
 

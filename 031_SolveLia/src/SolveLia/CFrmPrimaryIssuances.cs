@@ -10,12 +10,12 @@ using Excel = Microsoft.Office.Interop.Excel;
 using System.Data.OleDb;
 
 
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_Global;
 using FennoRel; 
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmPrimaryIssuances : frmUIBaseAsync
     {
@@ -137,11 +137,11 @@ namespace SolveLia
 
         #region Controls
         private System.ComponentModel.IContainer components;
-        private CLorvaDexLabel m_LabelMessage;
+        private CTickerPlantLabel m_LabelMessage;
         private System.Windows.Forms.Panel m_PanelHeader;
         private System.Windows.Forms.Label m_LabelExchange;
-        private CLorvaDexComboBox m_TPComboBoxExchange;
-        private CLorvaDexComboBox m_TPComboBoxInstrumentType;
+        private CTickerPlantComboBox m_TPComboBoxExchange;
+        private CTickerPlantComboBox m_TPComboBoxInstrumentType;
         private System.Windows.Forms.Label m_LabelInstrumentType;
         private DataGridViewControl m_dgvGridView;
         private System.Windows.Forms.ContextMenuStrip m_ContextMenuStrip;
@@ -180,11 +180,11 @@ namespace SolveLia
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCopyObject;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCutObject;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemBondSensitivity;
-        private CLorvaDexDateTimePicker m_DateTimeDealtDate;
-        private CLorvaDexButton m_ButtonApplyNSEWDM;
+        private CTickerPlantDateTimePicker m_DateTimeDealtDate;
+        private CTickerPlantButton m_ButtonApplyNSEWDM;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label lbl_DealtToDate;
-        private CLorvaDexDateTimePicker m_DateTimeDealtToDate;
+        private CTickerPlantDateTimePicker m_DateTimeDealtToDate;
         private System.Windows.Forms.PictureBox m_picBoxLoading1;
         #endregion
 

@@ -4,15 +4,15 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Printing;
-using LorvaDex_Global;
+using TickerPlant_Global;
 using FennoRel;
 using System.IO;
 using System.Text.RegularExpressions;
 using System.Configuration;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using System.Collections.Specialized;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// Shows a market page or news item as HTML in a browser control with a company footer, and

@@ -3,10 +3,10 @@ using System.Data;
 using System.Drawing;
 using System.Collections;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
 	public partial class CFrmProfileBasedMarketEye : frmUIBase
 	{

@@ -75,9 +75,9 @@ using Excel = Microsoft.Office.Interop.Excel;
 using System.Drawing.Drawing2D;
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
-    public partial class CFrmProfileBasedMarketEye : SolveLia.frmUIBase
+    public partial class CFrmProfileBasedMarketEye : TickerPlant_UI.frmUIBase
     {
         /// <summary>
         /// Builds one alert-code list per segment (equity, derivative, index) from the three
@@ -103,10 +103,10 @@ namespace SolveLia
                     // literal 2 (and 3 below). The duplicate check only works while the enum value
                     // converts to the same number that is added.
                     if (m_objEventTrackerConfigEQ.m_bUpSideGap && !objEQEventArrLst.Contains(Convert.ToInt32
-                        (LorvaDex_Global.CGlobalConstants.TerminalVASMessageTypes.UpsideGap)))
+                        (TickerPlant_Global.CGlobalConstants.TerminalVASMessageTypes.UpsideGap)))
                         objEQEventArrLst.Add(2);
                     if (m_objEventTrackerConfigEQ.m_bDownSideGap && !objEQEventArrLst.Contains(Convert.ToInt32
-                        (LorvaDex_Global.CGlobalConstants.TerminalVASMessageTypes.DownsideGap)))
+                        (TickerPlant_Global.CGlobalConstants.TerminalVASMessageTypes.DownsideGap)))
                         objEQEventArrLst.Add(3);
                     // One day-high choice also requests 6, 37 and 39, the same codes that the
                     // 52-week, week and month high choices add below. Clearing the day-high flag
@@ -508,7 +508,7 @@ namespace SolveLia
                 }
             }
             catch (Exception Ex)
-            { LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "SendEventBCastRequestToServer()", Ex.Message, 1); }
+            { TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "SendEventBCastRequestToServer()", Ex.Message, 1); }
         }
     }
 }

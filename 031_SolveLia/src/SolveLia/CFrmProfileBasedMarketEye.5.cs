@@ -3,9 +3,9 @@ using System.Windows.Forms;
 using System.Linq;
 
 using FennoRel;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
 	partial class CFrmProfileBasedMarketEye
 	{

@@ -16,7 +16,7 @@ using System.Windows.Forms;
 using FennoRel;
 
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 using Excel = Microsoft.Office.Interop.Excel;
 
@@ -24,7 +24,7 @@ using System.Runtime.InteropServices.ComTypes;
 
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmProfileBasedMarketEye : frmUIBase
     {

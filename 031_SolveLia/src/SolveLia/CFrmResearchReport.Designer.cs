@@ -1,4 +1,4 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     partial class CFrmResearchReport
     {
@@ -28,16 +28,16 @@ namespace SolveLia
             this.m_PanelHeader = new System.Windows.Forms.Panel();
             this.m_PictureBoxLoading = new System.Windows.Forms.PictureBox();
             this.m_btnApply = new System.Windows.Forms.Button();
-            this.m_TPBtnToDate = new FennoRel.CLorvaDexButton();
+            this.m_TPBtnToDate = new FennoRel.CTickerPlantButton();
             this.m_TPTextBoxToDate = new FennoRel.CLorvaDexTextBoxCaps();
-            this.m_TPBtnFromDate = new FennoRel.CLorvaDexButton();
+            this.m_TPBtnFromDate = new FennoRel.CTickerPlantButton();
             this.m_TPTextBoxFromDate = new FennoRel.CLorvaDexTextBoxCaps();
             this.m_LabelFrom = new System.Windows.Forms.Label();
             this.m_LabelTo = new System.Windows.Forms.Label();
             this.m_btnZoomOut = new System.Windows.Forms.Button();
             this.m_btnZoomIn = new System.Windows.Forms.Button();
             this.m_LabelSource = new System.Windows.Forms.Label();
-            this.m_TPSourceComboBox = new FennoRel.CLorvaDexComboBox();
+            this.m_TPSourceComboBox = new FennoRel.CTickerPlantComboBox();
             this.m_ContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.m_ToolStripMenuItemPint = new System.Windows.Forms.ToolStripMenuItem();
             this.m_ToolStripMenuItemPrintPreview = new System.Windows.Forms.ToolStripMenuItem();
@@ -69,7 +69,7 @@ namespace SolveLia
             this.m_ToolStripMenuItemCutObject = new System.Windows.Forms.ToolStripMenuItem();
             this.m_ContextMenuAttachments = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.m_objPanelFooter = new System.Windows.Forms.Panel();
-            this.cLorvaDexLabel1 = new FennoRel.CLorvaDexLabel();
+            this.cLorvaDexLabel1 = new FennoRel.CTickerPlantLabel();
             this.m_RichTextBoxFootNotes = new System.Windows.Forms.RichTextBox();
             this.m_PanelLabel.SuspendLayout();
             this.m_PanelBody.SuspendLayout();
@@ -181,7 +181,7 @@ namespace SolveLia
             // m_PictureBoxLoading
             // 
             this.m_PictureBoxLoading.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.m_PictureBoxLoading.Image = global::SolveLia.Properties.Resources.loading;
+            this.m_PictureBoxLoading.Image = global::TickerPlant_UI.Properties.Resources.loading;
             this.m_PictureBoxLoading.ImageLocation = "";
             this.m_PictureBoxLoading.Location = new System.Drawing.Point(777, 6);
             this.m_PictureBoxLoading.Name = "m_PictureBoxLoading";
@@ -204,7 +204,7 @@ namespace SolveLia
             // 
             this.m_TPBtnToDate.BackColor = System.Drawing.SystemColors.ButtonFace;
             this.m_TPBtnToDate.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_TPBtnToDate.Image = global::SolveLia.Properties.Resources.calbtn;
+            this.m_TPBtnToDate.Image = global::TickerPlant_UI.Properties.Resources.calbtn;
             this.m_TPBtnToDate.Location = new System.Drawing.Point(473, 7);
             this.m_TPBtnToDate.Name = "m_TPBtnToDate";
             this.m_TPBtnToDate.Size = new System.Drawing.Size(17, 17);
@@ -228,7 +228,7 @@ namespace SolveLia
             // 
             this.m_TPBtnFromDate.BackColor = System.Drawing.SystemColors.ButtonFace;
             this.m_TPBtnFromDate.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_TPBtnFromDate.Image = global::SolveLia.Properties.Resources.calbtn;
+            this.m_TPBtnFromDate.Image = global::TickerPlant_UI.Properties.Resources.calbtn;
             this.m_TPBtnFromDate.Location = new System.Drawing.Point(335, 7);
             this.m_TPBtnFromDate.Name = "m_TPBtnFromDate";
             this.m_TPBtnFromDate.Size = new System.Drawing.Size(17, 17);
@@ -633,7 +633,7 @@ namespace SolveLia
         private System.Windows.Forms.Button m_btnZoomOut;
         private System.Windows.Forms.Button m_btnZoomIn;
         private System.Windows.Forms.Label m_LabelSource;
-        private FennoRel.CLorvaDexComboBox m_TPSourceComboBox;
+        private FennoRel.CTickerPlantComboBox m_TPSourceComboBox;
         private System.Windows.Forms.ContextMenuStrip m_ContextMenuStrip;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemPint;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemPrintPreview;
@@ -663,9 +663,9 @@ namespace SolveLia
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemManageObject;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCopyObject;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCutObject;
-        private FennoRel.CLorvaDexButton m_TPBtnToDate;
+        private FennoRel.CTickerPlantButton m_TPBtnToDate;
         private FennoRel.CLorvaDexTextBoxCaps m_TPTextBoxToDate;
-        private FennoRel.CLorvaDexButton m_TPBtnFromDate;
+        private FennoRel.CTickerPlantButton m_TPBtnFromDate;
         private FennoRel.CLorvaDexTextBoxCaps m_TPTextBoxFromDate;
         private System.Windows.Forms.Label m_LabelFrom;
         private System.Windows.Forms.Label m_LabelTo;
@@ -673,7 +673,7 @@ namespace SolveLia
         private System.Windows.Forms.ContextMenuStrip m_ContextMenuAttachments;
         private FennoRel.DataGridViewControl m_dgvTempGridView;
         private System.Windows.Forms.Panel m_objPanelFooter;
-        private FennoRel.CLorvaDexLabel cLorvaDexLabel1;
+        private FennoRel.CTickerPlantLabel cLorvaDexLabel1;
         private System.Windows.Forms.RichTextBox m_RichTextBoxFootNotes;
         private System.Windows.Forms.PictureBox m_PictureBoxLoading;
     }

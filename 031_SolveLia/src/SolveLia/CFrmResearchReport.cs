@@ -10,11 +10,11 @@ using System.IO;
 using System.Data;
 using System.Collections;
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 using FennoRel;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmResearchReport : frmUIBaseAsync
     {
@@ -1641,34 +1641,34 @@ namespace SolveLia
                 switch (f_strAttachmentExt)
                 {
                     case ".TXT":
-                        f_objAttachmentImg = global::SolveLia.Properties.Resources.text;
+                        f_objAttachmentImg = global::TickerPlant_UI.Properties.Resources.text;
                         break;
                     case ".XLS":
                     case ".XLSX":
                     case ".CSV":
-                        f_objAttachmentImg = global::SolveLia.Properties.Resources.excel;
+                        f_objAttachmentImg = global::TickerPlant_UI.Properties.Resources.excel;
                         break;
                     case ".DOC":
                     case ".DOCX":
-                        f_objAttachmentImg = global::SolveLia.Properties.Resources.word;
+                        f_objAttachmentImg = global::TickerPlant_UI.Properties.Resources.word;
                         break;
                     case ".PDF":
-                        f_objAttachmentImg = global::SolveLia.Properties.Resources.pdf;
+                        f_objAttachmentImg = global::TickerPlant_UI.Properties.Resources.pdf;
                         break;
                     case ".JPEG":
                     case ".JPG":
                     case ".GIF":
                     case ".BMP":
-                        f_objAttachmentImg = global::SolveLia.Properties.Resources.image;
+                        f_objAttachmentImg = global::TickerPlant_UI.Properties.Resources.image;
                         break;
                     case ".HTML":
                     case ".HTM":
                     case ".XHTML":
-                        f_objAttachmentImg = global::SolveLia.Properties.Resources.html;
+                        f_objAttachmentImg = global::TickerPlant_UI.Properties.Resources.html;
                         break;
                     case ".PPS":
                     case ".PPT":
-                        f_objAttachmentImg = global::SolveLia.Properties.Resources.powerpoint;
+                        f_objAttachmentImg = global::TickerPlant_UI.Properties.Resources.powerpoint;
                         break;
                     case ".MP3":
                     case ".MP4":
@@ -1677,10 +1677,10 @@ namespace SolveLia
                     case ".AVI":
                     case ".WMV":
                     case ".RM":
-                        f_objAttachmentImg = global::SolveLia.Properties.Resources.MediaFile;
+                        f_objAttachmentImg = global::TickerPlant_UI.Properties.Resources.MediaFile;
                         break;
                     default:
-                        f_objAttachmentImg = global::SolveLia.Properties.Resources.attach_Y;
+                        f_objAttachmentImg = global::TickerPlant_UI.Properties.Resources.attach_Y;
                         break;
                 }
             }
@@ -1803,7 +1803,7 @@ namespace SolveLia
                         {
                             // A null cell gets the generic attachment icon the first time it is
                             // painted. Later paints take the non-null branch above.
-                            m_dgvGridView[TERMINAL_COLUMN_ATTACHMENT, e.RowIndex].Value = global::SolveLia.Properties.Resources.attach_Y;
+                            m_dgvGridView[TERMINAL_COLUMN_ATTACHMENT, e.RowIndex].Value = global::TickerPlant_UI.Properties.Resources.attach_Y;
                             e.Graphics.DrawImageUnscaled((Image)e.FormattedValue, e.CellBounds);
                             return;
                         }

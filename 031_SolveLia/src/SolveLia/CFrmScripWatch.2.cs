@@ -6,15 +6,15 @@ using System.Data;
 using System.Windows.Forms;
 using System.Timers;
 
-using LorvaDex_Common;
-using LorvaDex_NSE;
+using TickerPlant_Common;
+using TickerPlant_NSE;
 using FennoRel;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_NMCE;
-using LorvaDex_BURSAMALAYSIA;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_NMCE;
+using TickerPlant_BURSAMALAYSIA;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmScripWatch : frmUIBaseAsync, IGeneralUIWindow
     {
@@ -50,7 +50,7 @@ namespace SolveLia
         System.Random m_objRand = new System.Random();
         List<int> m_objExcelIdList = new List<int>();
 
-        LorvaDex_NSE.CNSEDataInfo m_objNSEDataInfo = new LorvaDex_NSE.CNSEDataInfo();
+        TickerPlant_NSE.CNSEDataInfo m_objNSEDataInfo = new TickerPlant_NSE.CNSEDataInfo();
         CMCXDataInfo m_objMCXDataInfo = new CMCXDataInfo();
         CNCDEXDataInfo m_objNCDEXDataInfo = new CNCDEXDataInfo();
         #endregion
@@ -129,7 +129,7 @@ namespace SolveLia
                     if (m_nFormType == 0)
                     {
                         //Default Tick Watch profile
-                        SolveLia.Function.CFunctions.ReturnTickWatchDefaultProfile(ref m_objColumnInfo);
+                        TickerPlant_UI.Function.CFunctions.ReturnTickWatchDefaultProfile(ref m_objColumnInfo);
                         m_TPDateTimePickerFromDate.Value = DateTime.Now.Date;
                         m_TPDateTimePickerToDate.Value = DateTime.Now;
                         m_TPDateTimePickerFilterToDate.Value = DateTime.Now;
@@ -139,7 +139,7 @@ namespace SolveLia
                     else if (m_nFormType == 1)
                     {
                         //Defalt Market Movement profile
-                        SolveLia.Function.CFunctions.ReturnMarketMovementDefaultProfile(ref m_objColumnInfo);
+                        TickerPlant_UI.Function.CFunctions.ReturnMarketMovementDefaultProfile(ref m_objColumnInfo);
                     }
                 }
 
@@ -404,13 +404,13 @@ namespace SolveLia
                 m_bIsFilterCollapsed = false;
                 if (m_bIsFilterCollapsed)
                 {
-                    m_BtnMultipleSource.BackgroundImage = global::SolveLia.Properties.Resources.toggle;
+                    m_BtnMultipleSource.BackgroundImage = global::TickerPlant_UI.Properties.Resources.toggle;
                     m_PanelHeader.Height = 70; 
                     m_bIsFilterCollapsed = false;
                 }
                 else
                 {
-                    m_BtnMultipleSource.BackgroundImage = global::SolveLia.Properties.Resources.toggle_expand;
+                    m_BtnMultipleSource.BackgroundImage = global::TickerPlant_UI.Properties.Resources.toggle_expand;
                     m_PanelHeader.Height = 40;
                     m_bIsFilterCollapsed = true;
                 }
@@ -436,13 +436,13 @@ namespace SolveLia
                 // As in the Tick Watch branch, this test always takes the else branch.
                 if (m_bIsFilterCollapsed)
                 {
-                    m_BtnMultipleSource.BackgroundImage = global::SolveLia.Properties.Resources.toggle;
+                    m_BtnMultipleSource.BackgroundImage = global::TickerPlant_UI.Properties.Resources.toggle;
                     m_PanelHeader.Height = 70;
                     m_bIsFilterCollapsed = false;
                 }
                 else
                 {
-                    m_BtnMultipleSource.BackgroundImage = global::SolveLia.Properties.Resources.toggle_expand;
+                    m_BtnMultipleSource.BackgroundImage = global::TickerPlant_UI.Properties.Resources.toggle_expand;
                     m_PanelHeader.Height = 40;
                     m_bIsFilterCollapsed = true;
                 }

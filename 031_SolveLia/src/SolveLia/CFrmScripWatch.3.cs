@@ -4,7 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmScripWatch : frmUIBaseAsync, IGeneralUIWindow
     {

@@ -1,74 +1,74 @@
 using System;
 using System.Web.Services.Protocols;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using ZedGraph;
 using System.Diagnostics;
 using TorveZo;
 
-using LorvaDex_BSE;
-using LorvaDex_BSECOM;
-using LorvaDex_NSE;
-using LorvaDex_NSECOM;
-using LorvaDex_MCX_SX;
-using LorvaDex_MCX_SE;
-using LorvaDex_NCX;
-using LorvaDex_DGCX;
-using LorvaDex_TPContributors;
-using LorvaDex_GeneralFeed;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_CCIL;
-using LorvaDex_DerivativePricer;
-using LorvaDex_LME;
-using LorvaDex_ICE;
-using LorvaDex_ACE;
-using LorvaDex_ICEX;
-using LorvaDex_SMX;
-using LorvaDex_BFX;
-using LorvaDex_GBOT;
-using LorvaDex_BSEINX;
-using LorvaDex_NYMEX;
-using LorvaDex_COMEX;
-using LorvaDex_USE;
-using LorvaDex_CSE;
-using LorvaDex_NSEL;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_MoneyMarket;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_SGX;
-using LorvaDex_NMCE;
-using SolveLia.Properties;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_Insurance;
-using LorvaDex_MutualFund;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
+using TickerPlant_BSE;
+using TickerPlant_BSECOM;
+using TickerPlant_NSE;
+using TickerPlant_NSECOM;
+using TickerPlant_MCX_SE;
+using TickerPlant_MCX_SE;
+using TickerPlant_NCX;
+using TickerPlant_DGCX;
+using TickerPlant_TPContributors;
+using TickerPlant_GeneralFeed;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_CCIL;
+using TickerPlant_DerivativePricer;
+using TickerPlant_LME;
+using TickerPlant_ICE;
+using TickerPlant_ACE;
+using TickerPlant_ICEX;
+using TickerPlant_SMX;
+using TickerPlant_BFX;
+using TickerPlant_GBOT;
+using TickerPlant_BSEINX;
+using TickerPlant_NYMEX;
+using TickerPlant_COMEX;
+using TickerPlant_USE;
+using TickerPlant_CSE;
+using TickerPlant_NSEL;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_MoneyMarket;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_SGX;
+using TickerPlant_NMCE;
+using TickerPlant_UI.Properties;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_Insurance;
+using TickerPlant_MutualFund;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
 
 using System.Windows.Forms;
 
-using LorvaDex_DowJonesNews;
+using TickerPlant_DowJonesNews;
 
-using Lorvadex_SpreadSymbol;
-using TPTicker = LorvaDex_Common.CLorvaDexCommon;
+using Tickerplant_SpreadSymbol;
+using TPTicker = TickerPlant_Common.CLorvaDexCommon;
 using System.Net.Mail;
 using System.Net.Sockets;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_CMOTSNews;
-using LorvaDex_Global;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_CMOTSNews;
+using TickerPlant_Global;
 
 using ZALVORIX;
-namespace SolveLia
+namespace TickerPlant_UI
 
 {
     public partial class CFrmScripWatch : frmUIBaseAsync , IGeneralUIWindow
@@ -148,9 +148,9 @@ namespace SolveLia
                                         if (strCompareKey == m_strActualKeyInfoForCompare)
                                         {
                                             CCommonFeedDataInfo objCommonFeedDataInfo;
-                                            CLorvaDexBSEEQMarketPictureInfo objLorvaDexBSEEQMarketPictureInfo;
+                                            CTickerPlantBSEEQMarketPictureInfo objLorvaDexBSEEQMarketPictureInfo;
                                             objCommonFeedDataInfo = new CCommonFeedDataInfo();
-                                            objLorvaDexBSEEQMarketPictureInfo = (CLorvaDexBSEEQMarketPictureInfo)f_objGeneralMessage;
+                                            objLorvaDexBSEEQMarketPictureInfo = (CTickerPlantBSEEQMarketPictureInfo)f_objGeneralMessage;
 
                                             objCommonFeedDataInfo.CopyFrom (objLorvaDexBSEEQMarketPictureInfo);
                                             // A zero header timestamp is treated as an unstamped
@@ -191,9 +191,9 @@ namespace SolveLia
                                         if (strCompareKey == m_strActualKeyInfoForCompare)
                                         {
                                             CCommonFeedDataInfo objCommonFeedDataInfo;
-                                            CLorvaDexNSEEQTouchline objLorvaDexNSEEQMarketPictureInfo;
+                                            CTickerPlantNSEEQTouchline objLorvaDexNSEEQMarketPictureInfo;
                                             objCommonFeedDataInfo = new CCommonFeedDataInfo();
-                                            objLorvaDexNSEEQMarketPictureInfo  = (CLorvaDexNSEEQTouchline)f_objGeneralMessage;
+                                            objLorvaDexNSEEQMarketPictureInfo  = (CTickerPlantNSEEQTouchline)f_objGeneralMessage;
 
                                             objCommonFeedDataInfo.CopyFrom(objLorvaDexNSEEQMarketPictureInfo);
                                             if (objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp != 0)
@@ -205,9 +205,9 @@ namespace SolveLia
                                         if (strCompareKey == m_strActualKeyInfoForCompare)
                                         {
                                             CCommonFeedDataInfo objCommonFeedDataInfo;
-                                            CLorvaDexNSEEQMultipleIndicesBcast objLorvaDexNSEEQMultipleIndices;
+                                            CTickerPlantNSEEQMultipleIndicesBcast objLorvaDexNSEEQMultipleIndices;
                                             objCommonFeedDataInfo = new CCommonFeedDataInfo();
-                                            objLorvaDexNSEEQMultipleIndices = (CLorvaDexNSEEQMultipleIndicesBcast)f_objGeneralMessage;
+                                            objLorvaDexNSEEQMultipleIndices = (CTickerPlantNSEEQMultipleIndicesBcast)f_objGeneralMessage;
 
                                             objCommonFeedDataInfo.CopyFrom(objLorvaDexNSEEQMultipleIndices );
                                             if (objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp != 0)
@@ -240,9 +240,9 @@ namespace SolveLia
                                         if (strCompareKey == strActualKey)
                                         {
                                             CCommonFeedDataInfo objCommonFeedDataInfo;
-                                            CLorvaDexNSEFAOTouchline objLorvaDexNSEFAOTouchline;
+                                            CTickerPlantNSEFAOTouchline objLorvaDexNSEFAOTouchline;
                                             objCommonFeedDataInfo = new CCommonFeedDataInfo();
-                                            objLorvaDexNSEFAOTouchline = (CLorvaDexNSEFAOTouchline)f_objGeneralMessage;
+                                            objLorvaDexNSEFAOTouchline = (CTickerPlantNSEFAOTouchline)f_objGeneralMessage;
 
                                             objCommonFeedDataInfo.CopyFrom(objLorvaDexNSEFAOTouchline);
                                             // The open interest comes from the last OI broadcast
@@ -265,8 +265,8 @@ namespace SolveLia
                                         }
                                         if (strCompareKey == strActualKey)
                                         {
-                                            CLorvaDexNSEFAOOpenInterestInfo objCommonFeedDataInfo;
-                                            objCommonFeedDataInfo = (CLorvaDexNSEFAOOpenInterestInfo)f_objGeneralMessage;
+                                            CTickerPlantNSEFAOOpenInterestInfo objCommonFeedDataInfo;
+                                            objCommonFeedDataInfo = (CTickerPlantNSEFAOOpenInterestInfo)f_objGeneralMessage;
                                             // This updates the shared open interest that later NSE
                                             // FAO touchlines copy into their ticks. No tick is
                                             // produced here. m_nCurrentOI is one field shared by
@@ -293,9 +293,9 @@ namespace SolveLia
                                         if (strCompareKey == m_strActualKeyInfoForCompare)
                                         {
                                             CCommonFeedDataInfo objCommonFeedDataInfo;
-                                            CLorvaDexMCXSEEQTouchline objLorvaDexMCXSELine;
+                                            CTickerPlantMCXSEEQTouchline objLorvaDexMCXSELine;
                                             objCommonFeedDataInfo = new CCommonFeedDataInfo();
-                                            objLorvaDexMCXSELine = (CLorvaDexMCXSEEQTouchline)f_objGeneralMessage;
+                                            objLorvaDexMCXSELine = (CTickerPlantMCXSEEQTouchline)f_objGeneralMessage;
 
                                             objCommonFeedDataInfo.CopyFrom (objLorvaDexMCXSELine);
                                             if (objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp != 0)
@@ -322,9 +322,9 @@ namespace SolveLia
                                         if (strCompareKey == strActualKey)
                                         {
                                             CCommonFeedDataInfo objCommonFeedDataInfo;
-                                            CLorvaDexMCXSETouchline objCLorvaDexMCXSETouchline;
+                                            CTickerPlantMCXSETouchline objCLorvaDexMCXSETouchline;
                                             objCommonFeedDataInfo = new CCommonFeedDataInfo();
-                                            objCLorvaDexMCXSETouchline = (CLorvaDexMCXSETouchline)f_objGeneralMessage;
+                                            objCLorvaDexMCXSETouchline = (CTickerPlantMCXSETouchline)f_objGeneralMessage;
 
                                             objCommonFeedDataInfo.CopyFrom(objCLorvaDexMCXSETouchline);
                                             if (objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp != 0)
@@ -385,9 +385,9 @@ namespace SolveLia
                                         if (strCompareKey == strActualKey)
                                         {
                                             CCommonFeedDataInfo objCommonFeedDataInfo;
-                                            CLorvaDexMCXTouchline objLorvaDexMCXTouchline;
+                                            CTickerPlantMCXTouchline objLorvaDexMCXTouchline;
                                             objCommonFeedDataInfo = new CCommonFeedDataInfo();
-                                            objLorvaDexMCXTouchline = (CLorvaDexMCXTouchline)f_objGeneralMessage;
+                                            objLorvaDexMCXTouchline = (CTickerPlantMCXTouchline)f_objGeneralMessage;
 
                                             objCommonFeedDataInfo.CopyFrom(objLorvaDexMCXTouchline);
                                             if (objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp != 0)
@@ -410,9 +410,9 @@ namespace SolveLia
                                         if (strCompareKey == m_strActualKeyInfoForCompare)
                                         {
                                             CCommonFeedDataInfo objCommonFeedDataInfo;
-                                            CLorvaDexMCXTouchline objLorvaDexMCXTouchline;
+                                            CTickerPlantMCXTouchline objLorvaDexMCXTouchline;
                                             objCommonFeedDataInfo = new CCommonFeedDataInfo();
-                                            objLorvaDexMCXTouchline = (CLorvaDexMCXTouchline)f_objGeneralMessage;
+                                            objLorvaDexMCXTouchline = (CTickerPlantMCXTouchline)f_objGeneralMessage;
 
                                             objCommonFeedDataInfo.CopyFrom(objLorvaDexMCXTouchline);
                                             if (objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp != 0)
@@ -478,9 +478,9 @@ namespace SolveLia
                                         if (strCompareKey == strActualKey)
                                         {
                                             CCommonFeedDataInfo objCommonFeedDataInfo;
-                                            CLorvaDexNCXFAOTouchline objNcxTouchline;
+                                            CTickerPlantNCXFAOTouchline objNcxTouchline;
                                             objCommonFeedDataInfo = new CCommonFeedDataInfo();
-                                            objNcxTouchline = (CLorvaDexNCXFAOTouchline)f_objGeneralMessage;
+                                            objNcxTouchline = (CTickerPlantNCXFAOTouchline)f_objGeneralMessage;
 
                                             objCommonFeedDataInfo.CopyFrom(objNcxTouchline);
                                             // As with NSE FAO, the tick takes the last OI stored
@@ -500,8 +500,8 @@ namespace SolveLia
                                         }
                                         if (strCompareKey == strActualKey)
                                         {
-                                            CLorvaDexNCXFAOOpenInterestInfo objCommonFeedDataInfo;
-                                            objCommonFeedDataInfo = (CLorvaDexNCXFAOOpenInterestInfo)f_objGeneralMessage;
+                                            CTickerPlantNCXFAOOpenInterestInfo objCommonFeedDataInfo;
+                                            objCommonFeedDataInfo = (CTickerPlantNCXFAOOpenInterestInfo)f_objGeneralMessage;
                                             // Stores the OI for later NCX touchlines. m_nCurrentOI
                                             // is the same field the NSE FAO and NCDEX branches
                                             // write.
@@ -533,9 +533,9 @@ namespace SolveLia
                                         if (strCompareKey == strActualKey)
                                         {
                                             CCommonFeedDataInfo objCommonFeedDataInfo;
-                                            CLorvaDexNCDEXFAOTouchline objNcdextouchline;
+                                            CTickerPlantNCDEXFAOTouchline objNcdextouchline;
                                             objCommonFeedDataInfo = new CCommonFeedDataInfo();
-                                            objNcdextouchline = (CLorvaDexNCDEXFAOTouchline)f_objGeneralMessage;
+                                            objNcdextouchline = (CTickerPlantNCDEXFAOTouchline)f_objGeneralMessage;
 
                                             objCommonFeedDataInfo.CopyFrom(objNcdextouchline);
                                             // The tick takes the OI last stored by the NCDEX OI
@@ -627,9 +627,9 @@ namespace SolveLia
                                             if (strCompareKey == strActualKey)
                                             {
                                                 CCommonFeedDataInfo objCommonFeedDataInfo;
-                                                CLorvaDexIntlFOREXTouchline objIntlFOREXTouchline;
+                                                CTickerPlantIntlFOREXTouchline objIntlFOREXTouchline;
                                                 objCommonFeedDataInfo = new CCommonFeedDataInfo();
-                                                objIntlFOREXTouchline = (CLorvaDexIntlFOREXTouchline)f_objGeneralMessage;
+                                                objIntlFOREXTouchline = (CTickerPlantIntlFOREXTouchline)f_objGeneralMessage;
 
                                                 objCommonFeedDataInfo.CopyFrom(objIntlFOREXTouchline);
                                                 if (objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp != 0)
@@ -658,9 +658,9 @@ namespace SolveLia
                                             if (strCompareKey == strActualKey)
                                             {
                                                 CCommonFeedDataInfo objCommonFeedDataInfo;
-                                                CLorvaDexIntlFOREXTouchline objIntlFOREXTouchline;
+                                                CTickerPlantIntlFOREXTouchline objIntlFOREXTouchline;
                                                 objCommonFeedDataInfo = new CCommonFeedDataInfo();
-                                                objIntlFOREXTouchline = (CLorvaDexIntlFOREXTouchline)f_objGeneralMessage;
+                                                objIntlFOREXTouchline = (CTickerPlantIntlFOREXTouchline)f_objGeneralMessage;
 
                                                 objCommonFeedDataInfo.CopyFrom(objIntlFOREXTouchline);
                                                 if (objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp != 0)
@@ -818,9 +818,9 @@ namespace SolveLia
                                         if (strCompareKey == m_strActualKeyInfoForCompare)
                                         {
                                             CCommonFeedDataInfo objCommonFeedDataInfo;
-                                            CLorvaDexLMETouchline objCLorvaDexLMETouchline;
+                                            CTickerPlantLMETouchline objCLorvaDexLMETouchline;
                                             objCommonFeedDataInfo = new CCommonFeedDataInfo();
-                                            objCLorvaDexLMETouchline = (CLorvaDexLMETouchline)f_objGeneralMessage;
+                                            objCLorvaDexLMETouchline = (CTickerPlantLMETouchline)f_objGeneralMessage;
 
                                             objCommonFeedDataInfo.CopyFrom(objCLorvaDexLMETouchline);
                                             if (objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp != 0)

@@ -3,32 +3,32 @@ using System.Collections;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using LorvaDex_BSE;
-using LorvaDex_NSE;
-using LorvaDex_Common;
+using TickerPlant_BSE;
+using TickerPlant_NSE;
+using TickerPlant_Common;
 using FennoRel;
-using LorvaDex_MCX_SX;
-using LorvaDex_NCX;
-using LorvaDex_TPContributors;
-using LorvaDex_GeneralFeed;
+using TickerPlant_MCX_SE;
+using TickerPlant_NCX;
+using TickerPlant_TPContributors;
+using TickerPlant_GeneralFeed;
 using ZedGraph;
-using LorvaDex_Global;
-using LorvaDex_ICEX;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_DGCX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_BSEINX;
-using LorvaDex_NYMEX;
-using LorvaDex_COMEX;
-using LorvaDex_CME;
-using LorvaDex_CSE;
-using LorvaDex_NSEL;
-using LorvaDex_MCX_SE;
+using TickerPlant_Global;
+using TickerPlant_ICEX;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_DGCX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_BSEINX;
+using TickerPlant_NYMEX;
+using TickerPlant_COMEX;
+using TickerPlant_CME;
+using TickerPlant_CSE;
+using TickerPlant_NSEL;
+using TickerPlant_MCX_SE;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmScripWatch : frmUIBaseAsync, IGeneralUIWindow
     {
@@ -58,10 +58,10 @@ namespace SolveLia
                 // inside a known segment falls out of the inner switch with the key still "".
                 switch (l_nSegmentId)
                 {
-                    case (int)LorvaDex_Common.CCommonConstants.Segment.NSECM:
+                    case (int)TickerPlant_Common.CCommonConstants.Segment.NSECM:
                         switch (l_nInstrumentId)
                         {
-                            case (int)LorvaDex_Common.CCommonConstants.EquityInstrumentType.DEFAULT:
+                            case (int)TickerPlant_Common.CCommonConstants.EquityInstrumentType.DEFAULT:
                                 //Get list of Expirys
                                 {
                                     ArrayList l_ExpiryList = new ArrayList();
@@ -80,14 +80,14 @@ namespace SolveLia
                                     l_Strike = System.Convert.ToInt32(l_strArrKeyInfo[5]);
                                     l_UnderlyingName = System.Text.Encoding.ASCII.GetBytes(l_strArrKeyInfo[6]);
 
-                                    ws(l_nSegmentId, l_nInstrumentId, LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_Name), l_nActFlag, ref  l_ExpiryList);
+                                    ws(l_nSegmentId, l_nInstrumentId, TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_Name), l_nActFlag, ref  l_ExpiryList);
                                     // A contract type of 0 or less means "use the expiry exactly
                                     // as given in the key". Otherwise CURRENT, NEXT and FAR pick
                                     // the 1st, 2nd and 3rd entry of the expiry list. For example,
                                     // with three listed expiries, FAR takes entry [2].
                                     if (f_nContractType > 0)
                                     {
-                                        if (f_nContractType == System.Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.CURRENT))
+                                        if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.CURRENT))
                                         {
                                             // Each month is picked only if the list is long
                                             // enough. NEXT with a single listed expiry, for
@@ -101,14 +101,14 @@ namespace SolveLia
                                                 l_ExpiryDate = System.Convert.ToInt32(l_ExpiryList[0]);
                                             }
                                         }
-                                        else if (f_nContractType == System.Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+                                        else if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
                                         {
                                             if (l_ExpiryList.Count > 1)
                                             {
                                                 l_ExpiryDate = System.Convert.ToInt32(l_ExpiryList[1]);
                                             }
                                         }
-                                        else if (f_nContractType == System.Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+                                        else if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
                                         {
                                             if (l_ExpiryList.Count > 2)
                                             {
@@ -120,7 +120,7 @@ namespace SolveLia
                                     // The name and underlying are passed as the raw ASCII bytes
                                     // from the key. Only the copy given to the expiry lookup has
                                     // trailing nulls stripped.
-                                    if (LorvaDex_NSE.CNSEFAOTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentId, l_nActFlag, l_Name, l_ExpiryDate, l_Strike
+                                    if (TickerPlant_NSE.CNSEFAOTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentId, l_nActFlag, l_Name, l_ExpiryDate, l_Strike
                                             , l_UnderlyingName, ref l_strBcastKey) == -1)
                                     {
                                         l_strBcastKey = "";
@@ -132,10 +132,10 @@ namespace SolveLia
 
                         break;
 
-                    case (int)LorvaDex_Common.CCommonConstants.Segment.MCX:
+                    case (int)TickerPlant_Common.CCommonConstants.Segment.MCX:
                         switch (l_nInstrumentId)
                         {
-                            case (int)LorvaDex_Common.CCommonConstants.MCXInstrumentType.DEFAULT:
+                            case (int)TickerPlant_Common.CCommonConstants.MCXInstrumentType.DEFAULT:
                                 //Get list of Expirys
                                 {
                                     SortedList l_ExpiryList = new SortedList();
@@ -158,7 +158,7 @@ namespace SolveLia
                                     wr(l_nSegmentId, l_nInstrumentId, l_nSymbol_serial_no.ToString(), ref l_ExpiryList);
                                     if (f_nContractType > 0)
                                     {
-                                        if (f_nContractType == System.Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.CURRENT))
+                                        if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.CURRENT))
                                         {
                                             if (l_ExpiryList.Count > 0)
                                             {
@@ -169,14 +169,14 @@ namespace SolveLia
                                                 l_ExpiryDate = System.Convert.ToInt32(l_ExpiryList.GetKey(0));
                                             }
                                         }
-                                        else if (f_nContractType == System.Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+                                        else if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
                                         {
                                             if (l_ExpiryList.Count > 1)
                                             {
                                                 l_ExpiryDate = System.Convert.ToInt32(l_ExpiryList.GetKey(1));
                                             }
                                         }
-                                        else if (f_nContractType == System.Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+                                        else if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
                                         {
                                             if (l_ExpiryList.Count > 2)
                                             {
@@ -185,7 +185,7 @@ namespace SolveLia
                                         }
                                     }
 
-                                    if (LorvaDex_MCX.CMCXFAOTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentId, l_nActFlag, l_nSymbol_serial_no, l_ExpiryDate
+                                    if (TickerPlant_MCX.CMCXFAOTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentId, l_nActFlag, l_nSymbol_serial_no, l_ExpiryDate
                                                         , l_Strike, l_UnderlyingName, ref l_strBcastKey) == -1)
                                     {
                                         l_strBcastKey = "";
@@ -196,10 +196,10 @@ namespace SolveLia
                         }
                         break;
 
-                    case (int)LorvaDex_Common.CCommonConstants.Segment.NCDEX:
+                    case (int)TickerPlant_Common.CCommonConstants.Segment.NCDEX:
                         switch (l_nInstrumentId)
                         {
-                            case (int)LorvaDex_Common.CCommonConstants.NCDEXInstrumentType.DEFAULT:
+                            case (int)TickerPlant_Common.CCommonConstants.NCDEXInstrumentType.DEFAULT:
                                 //Get list of Expirys
                                 {
                                     SortedList l_ExpiryList = new SortedList();
@@ -228,27 +228,27 @@ namespace SolveLia
                                     // For NCDEX the expiry list is looked up by the underlying
                                     // symbol, with trailing nulls removed, not by the contract
                                     // name.
-                                    l_strSymbol = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_UnderlyingName);
+                                    l_strSymbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_UnderlyingName);
 
                                     wr(l_nSegmentId, l_nInstrumentId, l_strSymbol, ref l_ExpiryList);
 
                                     if (f_nContractType > 0)
                                     {
-                                        if (f_nContractType == System.Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.CURRENT))
+                                        if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.CURRENT))
                                         {
                                             if (l_ExpiryList.Count > 0)
                                             {
                                                 l_ExpiryDate = System.Convert.ToInt32(l_ExpiryList.GetKey(0));
                                             }
                                         }
-                                        else if (f_nContractType == System.Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+                                        else if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
                                         {
                                             if (l_ExpiryList.Count > 1)
                                             {
                                                 l_ExpiryDate = System.Convert.ToInt32(l_ExpiryList.GetKey(1));
                                             }
                                         }
-                                        else if (f_nContractType == System.Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+                                        else if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
                                         {
                                             if (l_ExpiryList.Count > 2)
                                             {
@@ -258,7 +258,7 @@ namespace SolveLia
 
                                     }
 
-                                    if (LorvaDex_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentId, l_nActFlag, l_Name, l_ExpiryDate
+                                    if (TickerPlant_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentId, l_nActFlag, l_Name, l_ExpiryDate
                                                         , l_Strike, l_OptionType, l_MarketType, l_UnderlyingName, ref l_strBcastKey) == -1)
                                     {
                                         l_strBcastKey = "";
@@ -268,10 +268,10 @@ namespace SolveLia
                                 break;
                         }
                         break;
-                    case (int)LorvaDex_Common.CCommonConstants.Segment.COMEX:
+                    case (int)TickerPlant_Common.CCommonConstants.Segment.COMEX:
                         switch (l_nInstrumentId)
                         {
-                            case (int)LorvaDex_Common.CCommonConstants.CommodityInstrumentType.DEFAULT:
+                            case (int)TickerPlant_Common.CCommonConstants.CommodityInstrumentType.DEFAULT:
                                 {
                                     int l_nStrikePrice = 0;
                                     SortedList l_ExpiryList = new SortedList();
@@ -284,12 +284,12 @@ namespace SolveLia
                                     // itself.
                                     l_nActFlag = System.Convert.ToInt32(l_strArrKeyInfo[2]);
                                     l_Name = System.Text.Encoding.ASCII.GetBytes(l_strArrKeyInfo[3]);
-                                    l_strName = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_Name);
+                                    l_strName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_Name);
 
                                     wq(l_nSegmentId, l_nInstrumentId, l_strName, l_nActFlag, ref l_ExpiryList);
                                     if (f_nContractType > 0)
                                     {
-                                        if (f_nContractType == System.Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.CURRENT))
+                                        if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.CURRENT))
                                         {
                                             if (l_ExpiryList.Count > 0)
                                             {
@@ -306,7 +306,7 @@ namespace SolveLia
                                                 l_Name = System.Text.Encoding.ASCII.GetBytes(((object[])l_ExpiryList[l_nStrikePrice])[0].ToString());
                                             }
                                         }
-                                        else if (f_nContractType == System.Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+                                        else if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
                                         {
                                             if (l_ExpiryList.Count > 1)
                                             {
@@ -314,7 +314,7 @@ namespace SolveLia
                                                 l_Name = System.Text.Encoding.ASCII.GetBytes(((object[])l_ExpiryList[l_nStrikePrice])[0].ToString());
                                             }
                                         }
-                                        else if (f_nContractType == System.Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+                                        else if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
                                         {
                                             if (l_ExpiryList.Count > 2)
                                             {
@@ -325,7 +325,7 @@ namespace SolveLia
                                     }
                                     // With no contract type, or too few entries, l_Name is still
                                     // the name from the key.
-                                    if (LorvaDex_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentId, l_nActFlag, l_Name, ref l_strBcastKey) == -1)
+                                    if (TickerPlant_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentId, l_nActFlag, l_Name, ref l_strBcastKey) == -1)
                                     {
                                         l_strBcastKey = "";
                                     }
@@ -334,10 +334,10 @@ namespace SolveLia
                         }
                         break;
 
-                    case (int)LorvaDex_Common.CCommonConstants.Segment.NYMEX:
+                    case (int)TickerPlant_Common.CCommonConstants.Segment.NYMEX:
                         switch (l_nInstrumentId)
                         {
-                            case (int)LorvaDex_Common.CCommonConstants.CommodityInstrumentType.DEFAULT:
+                            case (int)TickerPlant_Common.CCommonConstants.CommodityInstrumentType.DEFAULT:
                                 {
                                     int l_nStrikePrice = 0;
                                     SortedList l_ExpiryList = new SortedList();
@@ -350,12 +350,12 @@ namespace SolveLia
                                     // the name stored under the sorted key.
                                     l_nActFlag = System.Convert.ToInt32(l_strArrKeyInfo[2]);
                                     l_Name = System.Text.Encoding.ASCII.GetBytes(l_strArrKeyInfo[3]);
-                                    l_strName = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_Name);
+                                    l_strName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_Name);
 
                                     wq(l_nSegmentId, l_nInstrumentId, l_strName, l_nActFlag, ref l_ExpiryList);
                                     if (f_nContractType > 0)
                                     {
-                                        if (f_nContractType == System.Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.CURRENT))
+                                        if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.CURRENT))
                                         {
                                             if (l_ExpiryList.Count > 0)
                                             {
@@ -363,7 +363,7 @@ namespace SolveLia
                                                 l_Name = System.Text.Encoding.ASCII.GetBytes(((object[])l_ExpiryList[l_nStrikePrice])[0].ToString());
                                             }
                                         }
-                                        else if (f_nContractType == System.Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+                                        else if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
                                         {
                                             if (l_ExpiryList.Count > 1)
                                             {
@@ -371,7 +371,7 @@ namespace SolveLia
                                                 l_Name = System.Text.Encoding.ASCII.GetBytes(((object[])l_ExpiryList[l_nStrikePrice])[0].ToString());
                                             }
                                         }
-                                        else if (f_nContractType == System.Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+                                        else if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
                                         {
                                             if (l_ExpiryList.Count > 2)
                                             {
@@ -380,7 +380,7 @@ namespace SolveLia
                                             }
                                         }
                                     }
-                                    if (LorvaDex_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentId, l_nActFlag, l_Name, ref l_strBcastKey) == -1)
+                                    if (TickerPlant_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentId, l_nActFlag, l_Name, ref l_strBcastKey) == -1)
                                     {
                                         l_strBcastKey = "";
                                     }
@@ -388,10 +388,10 @@ namespace SolveLia
                                 break;
                         }
                         break;
-                    case (int)LorvaDex_Common.CCommonConstants.Segment.NCX:
+                    case (int)TickerPlant_Common.CCommonConstants.Segment.NCX:
                         switch (l_nInstrumentId)
                         {
-                            case (int)LorvaDex_Common.CCommonConstants.NCXInstrumentType.DEFAULT:
+                            case (int)TickerPlant_Common.CCommonConstants.NCXInstrumentType.DEFAULT:
                                 //Get list of Expirys
                                 {
                                     ArrayList l_ExpiryList = new ArrayList();
@@ -409,24 +409,24 @@ namespace SolveLia
                                     l_Strike = System.Convert.ToInt32(l_strArrKeyInfo[5]);
                                     l_UnderlyingName = System.Text.Encoding.ASCII.GetBytes(l_strArrKeyInfo[6]);
 
-                                    ws(l_nSegmentId, l_nInstrumentId, LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_Name), l_nActFlag, ref  l_ExpiryList);
+                                    ws(l_nSegmentId, l_nInstrumentId, TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_Name), l_nActFlag, ref  l_ExpiryList);
                                     if (f_nContractType > 0)
                                     {
-                                        if (f_nContractType == System.Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.CURRENT))
+                                        if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.CURRENT))
                                         {
                                             if (l_ExpiryList.Count > 0)
                                             {
                                                 l_ExpiryDate = System.Convert.ToInt32(l_ExpiryList[0]);
                                             }
                                         }
-                                        else if (f_nContractType == System.Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+                                        else if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
                                         {
                                             if (l_ExpiryList.Count > 1)
                                             {
                                                 l_ExpiryDate = System.Convert.ToInt32(l_ExpiryList[1]);
                                             }
                                         }
-                                        else if (f_nContractType == System.Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+                                        else if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
                                         {
                                             if (l_ExpiryList.Count > 2)
                                             {
@@ -435,7 +435,7 @@ namespace SolveLia
                                         }
                                     }
 
-                                    if (LorvaDex_NCX.CNCXFAOTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentId, l_nActFlag, l_Name, l_ExpiryDate
+                                    if (TickerPlant_NCX.CNCXFAOTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentId, l_nActFlag, l_Name, l_ExpiryDate
                                             , l_Strike, l_UnderlyingName, ref l_strBcastKey) == -1)
                                     {
                                         l_strBcastKey = "";
@@ -446,10 +446,10 @@ namespace SolveLia
                         }
 
                         break;
-                    case (int)LorvaDex_Common.CCommonConstants.Segment.DGCX:
+                    case (int)TickerPlant_Common.CCommonConstants.Segment.DGCX:
                         switch (l_nInstrumentId)
                         {
-                            case (int)LorvaDex_Common.CCommonConstants.DGCXInstrumentType.FUTURE:
+                            case (int)TickerPlant_Common.CCommonConstants.DGCXInstrumentType.FUTURE:
                                 {
                                     int l_ExpiryDate = 0;
                                     int l_nActFlag;
@@ -464,10 +464,10 @@ namespace SolveLia
                                     l_Name = System.Text.Encoding.ASCII.GetBytes(l_strArrKeyInfo[3]);
                                     l_UnderlyingName = System.Text.Encoding.ASCII.GetBytes(l_strArrKeyInfo[4]);
 
-                                    wr(l_nSegmentId, l_nInstrumentId, LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_UnderlyingName), ref l_ExpiryList);
+                                    wr(l_nSegmentId, l_nInstrumentId, TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_UnderlyingName), ref l_ExpiryList);
                                     if (f_nContractType > 0)
                                     {
-                                        if (f_nContractType == System.Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.CURRENT))
+                                        if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.CURRENT))
                                         {
                                             if (l_ExpiryList.Count > 0)
                                             {
@@ -479,7 +479,7 @@ namespace SolveLia
                                                 l_Name = (byte[])((object[])l_ExpiryList[l_ExpiryDate])[0];
                                             }
                                         }
-                                        else if (f_nContractType == System.Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+                                        else if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
                                         {
                                             if (l_ExpiryList.Count > 1)
                                             {
@@ -487,7 +487,7 @@ namespace SolveLia
                                                 l_Name = (byte[])((object[])l_ExpiryList[l_ExpiryDate])[0];
                                             }
                                         }
-                                        else if (f_nContractType == System.Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+                                        else if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
                                         {
                                             if (l_ExpiryList.Count > 2)
                                             {
@@ -500,7 +500,7 @@ namespace SolveLia
                                     // l_ExpiryDate is only used to find the entry. CreateKey
                                     // receives just the name and underlying, so the month is
                                     // carried by the name.
-                                    if (LorvaDex_DGCX.CDGCXFNOTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentId, l_nActFlag, l_Name, l_UnderlyingName, ref l_strBcastKey) == -1)
+                                    if (TickerPlant_DGCX.CDGCXFNOTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentId, l_nActFlag, l_Name, l_UnderlyingName, ref l_strBcastKey) == -1)
                                     {
                                         l_strBcastKey = "";
                                     }
@@ -510,10 +510,10 @@ namespace SolveLia
                         }
                         break;
 
-                    case (int)LorvaDex_Common.CCommonConstants.Segment.CME:
+                    case (int)TickerPlant_Common.CCommonConstants.Segment.CME:
                         switch (l_nInstrumentId)
                         {
-                            case (int)LorvaDex_Common.CCommonConstants.CMEInstrumentType.FAO:
+                            case (int)TickerPlant_Common.CCommonConstants.CMEInstrumentType.FAO:
                                 {
                                     int l_ExpiryDate = 0;
                                     SortedList l_ExpiryList = new SortedList();
@@ -525,12 +525,12 @@ namespace SolveLia
                                     // by the name taken from the expiry list entry.
                                     l_nActFlag = System.Convert.ToInt32(l_strArrKeyInfo[2]);
                                     l_Name = System.Text.Encoding.ASCII.GetBytes(l_strArrKeyInfo[3]);
-                                    l_strName = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_Name);
+                                    l_strName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_Name);
 
                                     wq(l_nSegmentId, l_nInstrumentId, l_strName, l_nActFlag, ref l_ExpiryList);
                                     if (f_nContractType > 0)
                                     {
-                                        if (f_nContractType == System.Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.CURRENT))
+                                        if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.CURRENT))
                                         {
                                             if (l_ExpiryList.Count > 0)
                                             {
@@ -542,7 +542,7 @@ namespace SolveLia
                                             // up the entry under key 0.
                                             l_Name = System.Text.Encoding.ASCII.GetBytes(((object[])l_ExpiryList[l_ExpiryDate])[0].ToString());
                                         }
-                                        else if (f_nContractType == System.Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+                                        else if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
                                         {
                                             if (l_ExpiryList.Count > 1)
                                             {
@@ -550,7 +550,7 @@ namespace SolveLia
                                             }
                                             l_Name = System.Text.Encoding.ASCII.GetBytes(((object[])l_ExpiryList[l_ExpiryDate])[0].ToString());
                                         }
-                                        else if (f_nContractType == System.Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+                                        else if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
                                         {
                                             if (l_ExpiryList.Count > 2)
                                             {
@@ -559,7 +559,7 @@ namespace SolveLia
                                             l_Name = System.Text.Encoding.ASCII.GetBytes(((object[])l_ExpiryList[l_ExpiryDate])[0].ToString());
                                         }
                                     }
-                                    if (LorvaDex_CME.CCMECURFAOTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentId, l_nActFlag, l_Name, ref l_strBcastKey) == -1)
+                                    if (TickerPlant_CME.CCMECURFAOTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentId, l_nActFlag, l_Name, ref l_strBcastKey) == -1)
                                     {
                                         l_strBcastKey = "";
                                     }
@@ -567,7 +567,7 @@ namespace SolveLia
                                 break;
                             // CME IRD uses the same layout and selection as CME FAO, but builds
                             // the key through the IRD touchline type.
-                            case (int)LorvaDex_Common.CCommonConstants.CMEInstrumentType.IRD:
+                            case (int)TickerPlant_Common.CCommonConstants.CMEInstrumentType.IRD:
                                 {
                                     int l_ExpiryDate = 0;
                                     SortedList l_ExpiryList = new SortedList();
@@ -577,13 +577,13 @@ namespace SolveLia
 
                                     l_nActFlag = System.Convert.ToInt32(l_strArrKeyInfo[2]);
                                     l_Name = System.Text.Encoding.ASCII.GetBytes(l_strArrKeyInfo[3]);
-                                    l_strName = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_Name);
+                                    l_strName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_Name);
 
                                     wq(l_nSegmentId, l_nInstrumentId, l_strName, l_nActFlag, ref l_ExpiryList);
 
                                     if (f_nContractType > 0)
                                     {
-                                        if (f_nContractType == System.Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.CURRENT))
+                                        if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.CURRENT))
                                         {
                                             if (l_ExpiryList.Count > 0)
                                             {
@@ -591,7 +591,7 @@ namespace SolveLia
                                             }
                                             l_Name = System.Text.Encoding.ASCII.GetBytes(((object[])l_ExpiryList[l_ExpiryDate])[0].ToString());
                                         }
-                                        else if (f_nContractType == System.Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+                                        else if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
                                         {
                                             if (l_ExpiryList.Count > 1)
                                             {
@@ -599,7 +599,7 @@ namespace SolveLia
                                             }
                                             l_Name = System.Text.Encoding.ASCII.GetBytes(((object[])l_ExpiryList[l_ExpiryDate])[0].ToString());
                                         }
-                                        else if (f_nContractType == System.Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+                                        else if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
                                         {
                                             if (l_ExpiryList.Count > 2)
                                             {
@@ -608,7 +608,7 @@ namespace SolveLia
                                             l_Name = System.Text.Encoding.ASCII.GetBytes(((object[])l_ExpiryList[l_ExpiryDate])[0].ToString());
                                         }
                                     }
-                                    if (LorvaDex_CME.CCMECURIRDTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentId, l_nActFlag, l_Name, ref l_strBcastKey) == -1)
+                                    if (TickerPlant_CME.CCMECURIRDTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentId, l_nActFlag, l_Name, ref l_strBcastKey) == -1)
                                     {
                                         l_strBcastKey = "";
                                     }
@@ -618,10 +618,10 @@ namespace SolveLia
                         break;
                     // The CME_IRD segment repeats the two CME cases exactly. Which CreateKey is
                     // used depends only on the instrument id.
-                    case (int)LorvaDex_Common.CCommonConstants.Segment.CME_IRD:
+                    case (int)TickerPlant_Common.CCommonConstants.Segment.CME_IRD:
                         switch (l_nInstrumentId)
                         {
-                            case (int)LorvaDex_Common.CCommonConstants.CMEInstrumentType.FAO:
+                            case (int)TickerPlant_Common.CCommonConstants.CMEInstrumentType.FAO:
                                 {
                                     int l_ExpiryDate = 0;
                                     SortedList l_ExpiryList = new SortedList();
@@ -631,12 +631,12 @@ namespace SolveLia
 
                                     l_nActFlag = System.Convert.ToInt32(l_strArrKeyInfo[2]);
                                     l_Name = System.Text.Encoding.ASCII.GetBytes(l_strArrKeyInfo[3]);
-                                    l_strName = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_Name);
+                                    l_strName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_Name);
 
                                     wq(l_nSegmentId, l_nInstrumentId, l_strName, l_nActFlag, ref l_ExpiryList);
                                     if (f_nContractType > 0)
                                     {
-                                        if (f_nContractType == System.Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.CURRENT))
+                                        if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.CURRENT))
                                         {
                                             if (l_ExpiryList.Count > 0)
                                             {
@@ -644,7 +644,7 @@ namespace SolveLia
                                             }
                                             l_Name = System.Text.Encoding.ASCII.GetBytes(((object[])l_ExpiryList[l_ExpiryDate])[0].ToString());
                                         }
-                                        else if (f_nContractType == System.Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+                                        else if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
                                         {
                                             if (l_ExpiryList.Count > 1)
                                             {
@@ -652,7 +652,7 @@ namespace SolveLia
                                             }
                                             l_Name = System.Text.Encoding.ASCII.GetBytes(((object[])l_ExpiryList[l_ExpiryDate])[0].ToString());
                                         }
-                                        else if (f_nContractType == System.Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+                                        else if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
                                         {
                                             if (l_ExpiryList.Count > 2)
                                             {
@@ -661,13 +661,13 @@ namespace SolveLia
                                             l_Name = System.Text.Encoding.ASCII.GetBytes(((object[])l_ExpiryList[l_ExpiryDate])[0].ToString());
                                         }
                                     }
-                                    if (LorvaDex_CME.CCMECURFAOTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentId, l_nActFlag, l_Name, ref l_strBcastKey) == -1)
+                                    if (TickerPlant_CME.CCMECURFAOTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentId, l_nActFlag, l_Name, ref l_strBcastKey) == -1)
                                     {
                                         l_strBcastKey = "";
                                     }
                                 }
                                 break;
-                            case (int)LorvaDex_Common.CCommonConstants.CMEInstrumentType.IRD:
+                            case (int)TickerPlant_Common.CCommonConstants.CMEInstrumentType.IRD:
                                 {
                                     int l_ExpiryDate = 0;
                                     SortedList l_ExpiryList = new SortedList();
@@ -677,13 +677,13 @@ namespace SolveLia
 
                                     l_nActFlag = System.Convert.ToInt32(l_strArrKeyInfo[2]);
                                     l_Name = System.Text.Encoding.ASCII.GetBytes(l_strArrKeyInfo[3]);
-                                    l_strName = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_Name);
+                                    l_strName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_Name);
 
                                     wq(l_nSegmentId, l_nInstrumentId, l_strName, l_nActFlag, ref l_ExpiryList);
 
                                     if (f_nContractType > 0)
                                     {
-                                        if (f_nContractType == System.Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.CURRENT))
+                                        if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.CURRENT))
                                         {
                                             if (l_ExpiryList.Count > 0)
                                             {
@@ -691,7 +691,7 @@ namespace SolveLia
                                             }
                                             l_Name = System.Text.Encoding.ASCII.GetBytes(((object[])l_ExpiryList[l_ExpiryDate])[0].ToString());
                                         }
-                                        else if (f_nContractType == System.Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+                                        else if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
                                         {
                                             if (l_ExpiryList.Count > 1)
                                             {
@@ -699,7 +699,7 @@ namespace SolveLia
                                             }
                                             l_Name = System.Text.Encoding.ASCII.GetBytes(((object[])l_ExpiryList[l_ExpiryDate])[0].ToString());
                                         }
-                                        else if (f_nContractType == System.Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+                                        else if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
                                         {
                                             if (l_ExpiryList.Count > 2)
                                             {
@@ -708,7 +708,7 @@ namespace SolveLia
                                             l_Name = System.Text.Encoding.ASCII.GetBytes(((object[])l_ExpiryList[l_ExpiryDate])[0].ToString());
                                         }
                                     }
-                                    if (LorvaDex_CME.CCMECURIRDTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentId, l_nActFlag, l_Name, ref l_strBcastKey) == -1)
+                                    if (TickerPlant_CME.CCMECURIRDTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentId, l_nActFlag, l_Name, ref l_strBcastKey) == -1)
                                     {
                                         l_strBcastKey = "";
                                     }
@@ -716,10 +716,10 @@ namespace SolveLia
                                 break;
                         }
                         break;
-                    case (int)LorvaDex_Common.CCommonConstants.Segment.MCX_SX:
+                    case (int)TickerPlant_Common.CCommonConstants.Segment.MCX_SX:
                         switch (l_nInstrumentId)
                         {
-                            case (int)LorvaDex_Common.CCommonConstants.MCXInstrumentType.DEFAULT:
+                            case (int)TickerPlant_Common.CCommonConstants.MCXInstrumentType.DEFAULT:
                                 //Get list of Expirys
                                 {
                                     SortedList l_ExpiryList = new SortedList();
@@ -741,7 +741,7 @@ namespace SolveLia
                                     wr(l_nSegmentId, l_nInstrumentId, l_nSymbol_serial_no.ToString(), ref l_ExpiryList);
                                     if (f_nContractType > 0)
                                     {
-                                        if (f_nContractType == System.Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.CURRENT))
+                                        if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.CURRENT))
                                         {
                                             if (l_ExpiryList.Count > 0)
                                             {
@@ -753,7 +753,7 @@ namespace SolveLia
                                                 l_nSymbol_serial_no = System.Convert.ToInt32(((object[])l_ExpiryList[l_ExpiryDate])[0].ToString());
                                             }
                                         }
-                                        else if (f_nContractType == System.Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+                                        else if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
                                         {
                                             if (l_ExpiryList.Count > 1)
                                             {
@@ -761,7 +761,7 @@ namespace SolveLia
                                                 l_nSymbol_serial_no = System.Convert.ToInt32(((object[])l_ExpiryList[l_ExpiryDate])[0].ToString());
                                             }
                                         }
-                                        else if (f_nContractType == System.Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+                                        else if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
                                         {
                                             if (l_ExpiryList.Count > 2)
                                             {
@@ -772,7 +772,7 @@ namespace SolveLia
 
                                     }
 
-                                    if (LorvaDex_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentId, l_nActFlag, l_nSymbol_serial_no, l_Name
+                                    if (TickerPlant_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentId, l_nActFlag, l_nSymbol_serial_no, l_Name
                                                         , l_ExpiryDate, l_Strike, ref l_strBcastKey) == -1)
                                     {
                                         l_strBcastKey = "";
@@ -781,7 +781,7 @@ namespace SolveLia
                                 break;
                             // For IRD only the expiry is replaced. The serial number and name from
                             // the key go to CreateKey unchanged.
-                            case (int)LorvaDex_Common.CCommonConstants.MCXInstrumentType.IRD:
+                            case (int)TickerPlant_Common.CCommonConstants.MCXInstrumentType.IRD:
                                 //Get list of Expirys
                                 {
                                     SortedList l_ExpiryList = new SortedList();
@@ -800,21 +800,21 @@ namespace SolveLia
                                     wr(l_nSegmentId, l_nInstrumentId, l_nSymbol_serial_no.ToString(), ref l_ExpiryList);
                                     if (f_nContractType > 0)
                                     {
-                                        if (f_nContractType == System.Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.CURRENT))
+                                        if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.CURRENT))
                                         {
                                             if (l_ExpiryList.Count > 0)
                                             {
                                                 l_ExpiryDate = System.Convert.ToInt32(l_ExpiryList.GetKey(0));
                                             }
                                         }
-                                        else if (f_nContractType == System.Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEXT))
+                                        else if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
                                         {
                                             if (l_ExpiryList.Count > 1)
                                             {
                                                 l_ExpiryDate = System.Convert.ToInt32(l_ExpiryList.GetKey(1));
                                             }
                                         }
-                                        else if (f_nContractType == System.Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR))
+                                        else if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
                                         {
                                             if (l_ExpiryList.Count > 2)
                                             {
@@ -824,7 +824,7 @@ namespace SolveLia
 
                                     }
 
-                                    if (LorvaDex_MCX_SE.CMCXSEDERVTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentId, l_nActFlag, l_nSymbol_serial_no, l_Name
+                                    if (TickerPlant_MCX_SE.CMCXSEDERVTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentId, l_nActFlag, l_nSymbol_serial_no, l_Name
                                                         , l_ExpiryDate, l_Strike, ref l_strBcastKey) == -1)
                                     {
                                         l_strBcastKey = "";
@@ -952,13 +952,13 @@ namespace SolveLia
             {
                 if (m_bIsFilterCollapsed)
                 {
-                    m_BtnMultipleSource.BackgroundImage = global::SolveLia.Properties.Resources.toggle;
+                    m_BtnMultipleSource.BackgroundImage = global::TickerPlant_UI.Properties.Resources.toggle;
                     m_PanelHeader.Height = 70;
                     m_bIsFilterCollapsed = false;
                 }
                 else
                 {
-                    m_BtnMultipleSource.BackgroundImage = global::SolveLia.Properties.Resources.toggle_expand;
+                    m_BtnMultipleSource.BackgroundImage = global::TickerPlant_UI.Properties.Resources.toggle_expand;
                     m_PanelHeader.Height = 40;
                     m_bIsFilterCollapsed = true;
                 }

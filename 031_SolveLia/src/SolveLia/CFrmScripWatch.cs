@@ -5,14 +5,14 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using LorvaDex_Common;
-using LorvaDex_TPContributors;
-using LorvaDex_DGCX;
-using LorvaDex_GBOT;
+using TickerPlant_Common;
+using TickerPlant_TPContributors;
+using TickerPlant_DGCX;
+using TickerPlant_GBOT;
 
 #endregion
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmScripWatch : frmUIBaseAsync, IGeneralUIWindow
     {
@@ -27,24 +27,24 @@ namespace SolveLia
             this.m_dgvGridView = new FennoRel.DataGridViewControl();
             this.m_PanelHeader = new System.Windows.Forms.Panel();
             this.m_TPCheckBoxGridFilter = new System.Windows.Forms.CheckBox();
-            this.m_TPDateTimePickerFilterToDate = new FennoRel.CLorvaDexDateTimePicker();
+            this.m_TPDateTimePickerFilterToDate = new FennoRel.CTickerPlantDateTimePicker();
             this.m_LabelFilterTo = new System.Windows.Forms.Label();
-            this.m_TPDateTimePickerFilterFromDate = new FennoRel.CLorvaDexDateTimePicker();
+            this.m_TPDateTimePickerFilterFromDate = new FennoRel.CTickerPlantDateTimePicker();
             this.m_labelFilterStartDate = new System.Windows.Forms.Label();
             this.m_CheckBoxFilter = new System.Windows.Forms.CheckBox();
             this.m_BtnApply = new System.Windows.Forms.Button();
-            this.m_RadioBtnContinuousData = new FennoRel.CLorvaDexRadioButton();
-            this.m_RadioBtnContractData = new FennoRel.CLorvaDexRadioButton();
+            this.m_RadioBtnContinuousData = new FennoRel.CTickerPlantRadioButton();
+            this.m_RadioBtnContractData = new FennoRel.CTickerPlantRadioButton();
             this.m_BtnMultipleSource = new System.Windows.Forms.Button();
             this.m_TPTextBoxDuration = new FennoRel.CLorvaDexTextBoxNumeric();
-            this.m_TPComboBoxDuration = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxDuration = new FennoRel.CTickerPlantComboBox();
             this.m_labelDuration = new System.Windows.Forms.Label();
             this.m_GroupBoxExcel = new System.Windows.Forms.GroupBox();
-            this.m_TPDateTimePickerToDate = new FennoRel.CLorvaDexDateTimePicker();
+            this.m_TPDateTimePickerToDate = new FennoRel.CTickerPlantDateTimePicker();
             this.m_LabelTo = new System.Windows.Forms.Label();
-            this.m_TPDateTimePickerFromDate = new FennoRel.CLorvaDexDateTimePicker();
+            this.m_TPDateTimePickerFromDate = new FennoRel.CTickerPlantDateTimePicker();
             this.m_labelStartDate = new System.Windows.Forms.Label();
-            this.m_ComboBoxDays = new FennoRel.CLorvaDexComboBox();
+            this.m_ComboBoxDays = new FennoRel.CTickerPlantComboBox();
             this.m_LabelDays = new System.Windows.Forms.Label();
             this.m_TPTextBoxNoOfRecords = new FennoRel.CLorvaDexTextBoxNumeric();
             this.m_LabelNoOfRecords = new System.Windows.Forms.Label();
@@ -54,11 +54,11 @@ namespace SolveLia
             this.m_PanelDataGrid = new System.Windows.Forms.Panel();
             this.m_panelFooter = new System.Windows.Forms.Panel();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.m_BtnLastPosition = new FennoRel.CLorvaDexButton();
+            this.m_BtnLastPosition = new FennoRel.CTickerPlantButton();
             this.m_TxtBoxCounter = new System.Windows.Forms.TextBox();
-            this.m_BtnFirstPosition = new FennoRel.CLorvaDexButton();
-            this.m_BtnPrevious = new FennoRel.CLorvaDexButton();
-            this.m_BtnNext = new FennoRel.CLorvaDexButton();
+            this.m_BtnFirstPosition = new FennoRel.CTickerPlantButton();
+            this.m_BtnPrevious = new FennoRel.CTickerPlantButton();
+            this.m_BtnNext = new FennoRel.CTickerPlantButton();
             this.m_ContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.m_ToolStripMenuItemPint = new System.Windows.Forms.ToolStripMenuItem();
             this.m_ToolStripMenuItemPrintPreview = new System.Windows.Forms.ToolStripMenuItem();
@@ -266,7 +266,7 @@ namespace SolveLia
             // m_BtnMultipleSource
             // 
             this.m_BtnMultipleSource.BackColor = System.Drawing.SystemColors.Info;
-            this.m_BtnMultipleSource.BackgroundImage = global::SolveLia.Properties.Resources.toggle_expand;
+            this.m_BtnMultipleSource.BackgroundImage = global::TickerPlant_UI.Properties.Resources.toggle_expand;
             this.m_BtnMultipleSource.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.m_BtnMultipleSource.Location = new System.Drawing.Point(3, 14);
             this.m_BtnMultipleSource.Name = "m_BtnMultipleSource";
@@ -495,7 +495,7 @@ namespace SolveLia
             this.m_BtnLastPosition.Cursor = System.Windows.Forms.Cursors.Hand;
             this.m_BtnLastPosition.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.m_BtnLastPosition.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_BtnLastPosition.Image = global::SolveLia.Properties.Resources.buttonLast;
+            this.m_BtnLastPosition.Image = global::TickerPlant_UI.Properties.Resources.buttonLast;
             this.m_BtnLastPosition.Location = new System.Drawing.Point(195, 13);
             this.m_BtnLastPosition.Name = "m_BtnLastPosition";
             this.m_BtnLastPosition.Size = new System.Drawing.Size(20, 21);
@@ -521,7 +521,7 @@ namespace SolveLia
             this.m_BtnFirstPosition.Cursor = System.Windows.Forms.Cursors.Hand;
             this.m_BtnFirstPosition.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.m_BtnFirstPosition.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_BtnFirstPosition.Image = global::SolveLia.Properties.Resources.buttonFirst;
+            this.m_BtnFirstPosition.Image = global::TickerPlant_UI.Properties.Resources.buttonFirst;
             this.m_BtnFirstPosition.Location = new System.Drawing.Point(6, 13);
             this.m_BtnFirstPosition.Name = "m_BtnFirstPosition";
             this.m_BtnFirstPosition.Size = new System.Drawing.Size(20, 21);
@@ -537,7 +537,7 @@ namespace SolveLia
             this.m_BtnPrevious.FlatAppearance.BorderSize = 2;
             this.m_BtnPrevious.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.m_BtnPrevious.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_BtnPrevious.Image = global::SolveLia.Properties.Resources.buttonPrevious;
+            this.m_BtnPrevious.Image = global::TickerPlant_UI.Properties.Resources.buttonPrevious;
             this.m_BtnPrevious.Location = new System.Drawing.Point(26, 13);
             this.m_BtnPrevious.Name = "m_BtnPrevious";
             this.m_BtnPrevious.Size = new System.Drawing.Size(20, 21);
@@ -553,7 +553,7 @@ namespace SolveLia
             this.m_BtnNext.FlatAppearance.BorderSize = 2;
             this.m_BtnNext.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.m_BtnNext.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_BtnNext.Image = global::SolveLia.Properties.Resources.buttonNext;
+            this.m_BtnNext.Image = global::TickerPlant_UI.Properties.Resources.buttonNext;
             this.m_BtnNext.Location = new System.Drawing.Point(175, 13);
             this.m_BtnNext.Name = "m_BtnNext";
             this.m_BtnNext.Size = new System.Drawing.Size(20, 21);

@@ -1,12 +1,12 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     using System;
     using System.Windows.Forms;
     using System.Data;
     using FennoRel;
-    using LorvaDex_Common;
+    using TickerPlant_Common;
     using System.Drawing;
-    using LorvaDex_Global;
+    using TickerPlant_Global;
     using ZedGraph;
     using System.Threading;
 
@@ -852,7 +852,7 @@ namespace SolveLia
         {
             try
             {
-                if (CUIFunctions.IsUserPrivilegesAllowed((int)LorvaDex_Global.SEGMENT_ID.INT_TERMINAL_TOOLS, (int)INSTRUMENT_TYPE.INT_TERMINAL_TOOLS_WINDOW_EXPORT_TO_EXCEL) == 0)
+                if (CUIFunctions.IsUserPrivilegesAllowed((int)TickerPlant_Global.SEGMENT_ID.INT_TERMINAL_TOOLS, (int)INSTRUMENT_TYPE.INT_TERMINAL_TOOLS_WINDOW_EXPORT_TO_EXCEL) == 0)
                 {
                     m_ToolStripMenuItemExportExcel.Enabled = false;
                 }
@@ -1509,7 +1509,7 @@ namespace SolveLia
         /// </summary>
         private System.ComponentModel.IContainer components;
 
-        private CLorvaDexComboBox m_TPComboBoxExchange;
+        private CTickerPlantComboBox m_TPComboBoxExchange;
         private System.Windows.Forms.Label m_LabelExchange;
         private DataGridViewControl m_dgvGridView;
         private System.Windows.Forms.ContextMenuStrip m_ContextMenuStrip;
@@ -1594,7 +1594,7 @@ namespace SolveLia
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CFrmSectorGainers));
             this.m_LabelExchange = new System.Windows.Forms.Label();
             this.m_dgvGridView = new DataGridViewControl();
-            this.m_TPComboBoxExchange = new CLorvaDexComboBox();
+            this.m_TPComboBoxExchange = new CTickerPlantComboBox();
             this.m_ContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.m_ToolStripMenuItemPint = new System.Windows.Forms.ToolStripMenuItem();
             this.m_ToolStripMenuItemPrintPreview = new System.Windows.Forms.ToolStripMenuItem();

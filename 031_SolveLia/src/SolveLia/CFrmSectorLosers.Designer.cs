@@ -1,4 +1,4 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     partial class CFrmSectorLosers
     {
@@ -13,7 +13,7 @@ namespace SolveLia
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemExportExcel;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemSelectField;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemSaveColumnProfile;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxExchange;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxExchange;
         private System.Windows.Forms.Label m_LabelExchange;
         private FennoRel.DataGridViewControl m_dgvGridView;
         private System.Windows.Forms.Panel m_PanelHeader;
@@ -93,7 +93,7 @@ namespace SolveLia
             this.m_ToolStripMenuItemManageObject = new System.Windows.Forms.ToolStripMenuItem();
             this.m_ToolStripMenuItemCopyObject = new System.Windows.Forms.ToolStripMenuItem();
             this.m_ToolStripMenuItemCutObject = new System.Windows.Forms.ToolStripMenuItem();
-            this.m_TPComboBoxExchange = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxExchange = new FennoRel.CTickerPlantComboBox();
             this.m_LabelExchange = new System.Windows.Forms.Label();
             this.m_dgvGridView = new FennoRel.DataGridViewControl();
             this.m_PanelHeader = new System.Windows.Forms.Panel();

@@ -6,10 +6,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Text;
 using System.Threading;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmSectorLosers : frmUIBaseAsync
     {
@@ -107,25 +107,25 @@ namespace SolveLia
             {
                 switch ((int)f_nSegmentId)
                 {
-                    case (int)LorvaDex_Global.EnumMasterExchange.KEY_SEGMENT_BSE_CASH:
+                    case (int)TickerPlant_Global.EnumMasterExchange.KEY_SEGMENT_BSE_CASH:
                         {
-                            if (CUIFunctions.IsUserPrivilegesAllowed((int)LorvaDex_Global.EnumMasterExchange.KEY_SEGMENT_BSE_CASH, (int)LorvaDex_Global.EnumUIPrivileges._INSTRUMENT_NAME) == (int)LorvaDex_Global.EnumPrivileges.ALLOW)
+                            if (CUIFunctions.IsUserPrivilegesAllowed((int)TickerPlant_Global.EnumMasterExchange.KEY_SEGMENT_BSE_CASH, (int)TickerPlant_Global.EnumUIPrivileges._INSTRUMENT_NAME) == (int)TickerPlant_Global.EnumPrivileges.ALLOW)
                             {
-                                CCommonFunctions.GetStringForInstrument((int)LorvaDex_Global.EnumMasterExchange.KEY_SEGMENT_BSE_CASH, (int)LorvaDex_Global.EnumInstrument.INSTRUMENT_EQUITY, ref l_strInstrumentType);
+                                CCommonFunctions.GetStringForInstrument((int)TickerPlant_Global.EnumMasterExchange.KEY_SEGMENT_BSE_CASH, (int)TickerPlant_Global.EnumInstrument.INSTRUMENT_EQUITY, ref l_strInstrumentType);
                                 l_strInstrumentType = "EQUITY";
                             }
-                            else if (CUIFunctions.IsUserPrivilegesAllowed((int)LorvaDex_Global.EnumMasterExchange.KEY_SEGMENT_BSE_CASH, (int)LorvaDex_Global.EnumUIPrivileges._INSTRUMENT_NAME) == (int)LorvaDex_Global.EnumPrivileges.ALLOW)
+                            else if (CUIFunctions.IsUserPrivilegesAllowed((int)TickerPlant_Global.EnumMasterExchange.KEY_SEGMENT_BSE_CASH, (int)TickerPlant_Global.EnumUIPrivileges._INSTRUMENT_NAME) == (int)TickerPlant_Global.EnumPrivileges.ALLOW)
                             {
-                                CCommonFunctions.GetStringForInstrument((int)LorvaDex_Global.EnumMasterExchange.KEY_SEGMENT_BSE_CASH, (int)LorvaDex_Global.EnumInstrument.INSTRUMENT_DERIVATIVES, ref l_strInstrumentType);
+                                CCommonFunctions.GetStringForInstrument((int)TickerPlant_Global.EnumMasterExchange.KEY_SEGMENT_BSE_CASH, (int)TickerPlant_Global.EnumInstrument.INSTRUMENT_DERIVATIVES, ref l_strInstrumentType);
                                 l_strInstrumentType = "F&O";
                             }
                             break;
                         }
-                    case (int)LorvaDex_Global.EnumMasterExchange.KEY_SEGMENT_NSE_CM:
+                    case (int)TickerPlant_Global.EnumMasterExchange.KEY_SEGMENT_NSE_CM:
                         {
-                            if (CUIFunctions.IsUserPrivilegesAllowed((int)LorvaDex_Global.EnumMasterExchange.KEY_SEGMENT_NSE_CM, (int)LorvaDex_Global.EnumUIPrivileges._INSTRUMENT_NAME) == (int)LorvaDex_Global.EnumPrivileges.ALLOW)
+                            if (CUIFunctions.IsUserPrivilegesAllowed((int)TickerPlant_Global.EnumMasterExchange.KEY_SEGMENT_NSE_CM, (int)TickerPlant_Global.EnumUIPrivileges._INSTRUMENT_NAME) == (int)TickerPlant_Global.EnumPrivileges.ALLOW)
                             {
-                                CCommonFunctions.GetStringForInstrument((int)LorvaDex_Global.EnumMasterExchange.KEY_SEGMENT_NSE_CM, (int)LorvaDex_Global.EnumInstrument.INSTRUMENT_EQUITY, ref l_strInstrumentType);
+                                CCommonFunctions.GetStringForInstrument((int)TickerPlant_Global.EnumMasterExchange.KEY_SEGMENT_NSE_CM, (int)TickerPlant_Global.EnumInstrument.INSTRUMENT_EQUITY, ref l_strInstrumentType);
                             }
                             break;
                         }
@@ -155,13 +155,13 @@ namespace SolveLia
             {
                 short m_nPreferredExchangePosition = -1;
                 string l_strSegmentName = "";              
-                if (CUIFunctions.IsUserPrivilegesAllowed((int)LorvaDex_Global.EnumMasterExchange.KEY_SEGMENT_BSE_CASH, (int)LorvaDex_Global.EnumPrivileges.ALLOW) == (int)LorvaDex_Global.EnumPrivileges.ALLOW)
+                if (CUIFunctions.IsUserPrivilegesAllowed((int)TickerPlant_Global.EnumMasterExchange.KEY_SEGMENT_BSE_CASH, (int)TickerPlant_Global.EnumPrivileges.ALLOW) == (int)TickerPlant_Global.EnumPrivileges.ALLOW)
                 {
-                    l_strSegmentName = CCommonFunctions.GetStringForSegment((int)LorvaDex_Global.EnumMasterExchange.KEY_SEGMENT_BSE_CASH);
+                    l_strSegmentName = CCommonFunctions.GetStringForSegment((int)TickerPlant_Global.EnumMasterExchange.KEY_SEGMENT_BSE_CASH);
                     this.m_TPComboBoxExchange.Items.Add(l_strSegmentName);
                     if (l_strSegmentName.CompareTo(m_strPreferredExchange) == 0)
                     {
-                        m_nPreferredExchangePosition = (short)LorvaDex_Global.EnumMasterExchange.KEY_SEGMENT_BSE_CASH;                       
+                        m_nPreferredExchangePosition = (short)TickerPlant_Global.EnumMasterExchange.KEY_SEGMENT_BSE_CASH;                       
                     }
                 }
                 if (this.m_TPComboBoxExchange.Items.Count <= 0)
@@ -479,7 +479,7 @@ namespace SolveLia
                     m_objVisualSettings = new CFrmUIVisualSettings();
                     m_objVisualSettings.Owner = this;
                     m_objVisualSettings.SetVisualSettings(FillSettingStructure());
-                    m_objVisualSettings.IntializeNewVisualSettings += new SolveLia.CFrmUIVisualSettings.ApplyNewVisualSettings(m_objVisualSettings_SetNewVisualSettings);
+                    m_objVisualSettings.IntializeNewVisualSettings += new TickerPlant_UI.CFrmUIVisualSettings.ApplyNewVisualSettings(m_objVisualSettings_SetNewVisualSettings);
                     m_objVisualSettings.TopMost = true;
                     m_objVisualSettings.ShowDialog();
 
@@ -783,7 +783,7 @@ namespace SolveLia
             {
                 // Export is enabled only when the privilege is not denied, the grid has rows, and
                 // the global export flag is set.
-                if (CUIFunctions.IsUserPrivilegesAllowed((int)LorvaDex_Global.EnumMasterExchange.KEY_SEGMENT_UI_PRIVILEGES, (int)LorvaDex_Global.EnumUIPrivileges._ALLOW_EXPORT_EXCEL) == (int)LorvaDex_Global.EnumPrivileges.DENY)
+                if (CUIFunctions.IsUserPrivilegesAllowed((int)TickerPlant_Global.EnumMasterExchange.KEY_SEGMENT_UI_PRIVILEGES, (int)TickerPlant_Global.EnumUIPrivileges._ALLOW_EXPORT_EXCEL) == (int)TickerPlant_Global.EnumPrivileges.DENY)
                 {
                     m_ToolStripMenuItemExportExcel.Enabled = false;
                 }
@@ -1281,9 +1281,9 @@ namespace SolveLia
                                                     // formatted, for example "05-March-2020 15:30". The
                                                     // " IST" suffix is added only when that offset is
                                                     // zero.
-                                                    m_strLastUpdateTime = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0][TERMINAL_COLUMN_NMSG_TIME_STAMP].ToString()).AddSeconds(LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
+                                                    m_strLastUpdateTime = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0][TERMINAL_COLUMN_NMSG_TIME_STAMP].ToString()).AddSeconds(TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
                                                     m_strLastUpdateTime = "   LUT : " + m_strLastUpdateTime;
-                                                    if (LorvaDex_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
+                                                    if (TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
                                                 {
                                                     m_strLastUpdateTime += " IST";
                                                 }

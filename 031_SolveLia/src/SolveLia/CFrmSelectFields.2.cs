@@ -4,7 +4,7 @@ using System.Text;
 using System.Windows.Forms;
 using FennoRel;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmSelectFields : System.Windows.Forms.Form, IGeneralUIWindow
     {

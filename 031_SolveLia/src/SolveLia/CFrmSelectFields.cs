@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmSelectFields : Form, IGeneralUIWindow
     {
@@ -40,7 +40,7 @@ namespace SolveLia
                 {
                     // Display names arrive as a fixed-size byte buffer. Trailing null characters
                     // are stripped first so the caption does not carry padding.
-                    l_strDisplayName = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_objColumnInfo.m_objColumnAttr[i].m_btDisplayName);
+                    l_strDisplayName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_objColumnInfo.m_objColumnAttr[i].m_btDisplayName);
                     l_nColumnId = l_objColumnInfo.m_objColumnAttr[i].m_nColoumnId;
                     // A sort flag of exactly 1 marks the sort column, and any other value leaves
                     // m_nSortOnColumn alone. If several entries carry the flag, the last one read

@@ -1,4 +1,4 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     partial class CFrmSpotRateCalculator
     {
@@ -34,7 +34,7 @@ namespace SolveLia
             this.m_TxtBoxLabel = new System.Windows.Forms.TextBox();
             this.m_PanelHeader = new System.Windows.Forms.Panel();
             this.m_btnApply = new System.Windows.Forms.Button();
-            this.m_TPComboBoxCurrencyName = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxCurrencyName = new FennoRel.CTickerPlantComboBox();
             this.m_LebelCurrencyName = new System.Windows.Forms.Label();
             this.m_btnZoomOut = new System.Windows.Forms.Button();
             this.m_btnZoomIn = new System.Windows.Forms.Button();
@@ -364,7 +364,7 @@ namespace SolveLia
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemScrollBarVertical;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemScrollBarBoth;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemLabel;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxCurrencyName;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxCurrencyName;
         private System.Windows.Forms.Label m_LebelCurrencyName;
         private System.Windows.Forms.Button m_btnApply;
     }

@@ -7,15 +7,15 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.Collections;
 using System.Runtime.CompilerServices;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using TorveZo;
 using FennoRel;
-using LorvaDex_TPContributors;
-using LorvaDex_INTL_FOREX;
-using Common = LorvaDex_Common;
+using TickerPlant_TPContributors;
+using TickerPlant_INTL_FOREX;
+using Common = TickerPlant_Common;
 #endregion
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmSpotRateCalculator : frmUIBase, IGeneralUIWindow
     {
@@ -258,7 +258,7 @@ namespace SolveLia
         {
             try
             {
-                if ((CUIFunctions.IsUserPrivilegesAllowed((int)LorvaDex_Common.eTP_MARKETSEGMENTID.MARKET_SEGMENT_INTERNATIONAL_FOREX, (int)LorvaDex_Common.eTP_TP_INSTRUMENT_TYPE.INSTRUMENT_TYPE_SPOT) == -1) && (CUIFunctions.IsUserPrivilegesAllowed((int)LorvaDex_Common.eTP_MARKETSEGMENTID.MARKET_SEGMENT_TP_CONTRIBUTORS, (int)LorvaDex_Common.eTP_TP_INSTRUMENT_TYPE.INSTRUMENT_TYPE_FOREX) == -1))
+                if ((CUIFunctions.IsUserPrivilegesAllowed((int)TickerPlant_Common.eTP_MARKETSEGMENTID.MARKET_SEGMENT_INTERNATIONAL_FOREX, (int)TickerPlant_Common.eTP_TP_INSTRUMENT_TYPE.INSTRUMENT_TYPE_SPOT) == -1) && (CUIFunctions.IsUserPrivilegesAllowed((int)TickerPlant_Common.eTP_MARKETSEGMENTID.MARKET_SEGMENT_TP_CONTRIBUTORS, (int)TickerPlant_Common.eTP_TP_INSTRUMENT_TYPE.INSTRUMENT_TYPE_FOREX) == -1))
                 {
                     return;
                 }
@@ -303,7 +303,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "FillCurrencyNameComboBox()", ex.Message, (short)LorvaDex_Common.eLOGPRIORITY.Error);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "FillCurrencyNameComboBox()", ex.Message, (short)TickerPlant_Common.eLOGPRIORITY.Error);
             }
         }
 
@@ -891,7 +891,7 @@ namespace SolveLia
             // The USDINRCOMP composite is always subscribed first, because every rupee row is
             // derived from it. If it cannot be subscribed within the limit, the method returns
             // before any cross rate is added.
-            CTPContributorSpotTouchlineDetail.CreateKey((int)LorvaDex_Common.eTP_MARKETSEGMENTID.MARKET_SEGMENT_TP_CONTRIBUTORS, (int)LorvaDex_Common.eTP_TP_INSTRUMENT_TYPE.INSTRUMENT_TYPE_FOREX, 7536, Encoding.ASCII.GetBytes("USDINRCOMP"), ref m_strUSDINRCOMPKey);
+            CTPContributorSpotTouchlineDetail.CreateKey((int)TickerPlant_Common.eTP_MARKETSEGMENTID.MARKET_SEGMENT_TP_CONTRIBUTORS, (int)TickerPlant_Common.eTP_TP_INSTRUMENT_TYPE.INSTRUMENT_TYPE_FOREX, 7536, Encoding.ASCII.GetBytes("USDINRCOMP"), ref m_strUSDINRCOMPKey);
             // m_arrKeys is the list of keys this window has subscribed. The Contains checks keep
             // Apply from sending the same subscription twice or adding a duplicate row.
             if (!m_arrKeys.Contains(m_strUSDINRCOMPKey))
@@ -1037,8 +1037,8 @@ namespace SolveLia
                 nInstrumentType = f_objGeneralMessage.GetInstrumentType();
                 switch (nSegmentID)
                 {
-                    case (int)LorvaDex_Common.eTP_MARKETSEGMENTID.MARKET_SEGMENT_INTERNATIONAL_FOREX:
-                        CLorvaDexIntlFOREXTouchline objLorvaDexIntlFOREXTouchline = (CLorvaDexIntlFOREXTouchline)f_objGeneralMessage;
+                    case (int)TickerPlant_Common.eTP_MARKETSEGMENTID.MARKET_SEGMENT_INTERNATIONAL_FOREX:
+                        CTickerPlantIntlFOREXTouchline objLorvaDexIntlFOREXTouchline = (CTickerPlantIntlFOREXTouchline)f_objGeneralMessage;
 
                         strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexIntlFOREXTouchline.m_btExchangeSymbol);
 
@@ -1095,7 +1095,7 @@ namespace SolveLia
                         break;
                         ////////////////Get USD/INR FOREX Rates//////////////////
 
-                    case (int)LorvaDex_Common.eTP_MARKETSEGMENTID.MARKET_SEGMENT_TP_CONTRIBUTORS:
+                    case (int)TickerPlant_Common.eTP_MARKETSEGMENTID.MARKET_SEGMENT_TP_CONTRIBUTORS:
                         CLorvaDexTPContributorsFOREXTouchline objLorvaDexTPContributorsFOREXTouchline = (CLorvaDexTPContributorsFOREXTouchline)f_objGeneralMessage;
 
                         strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexTPContributorsFOREXTouchline.m_btCompositeSymbol);

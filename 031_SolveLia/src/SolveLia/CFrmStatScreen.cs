@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// Startup splash form with no control box, kept on top and out of the taskbar.
@@ -30,7 +30,7 @@ namespace SolveLia
             this.SuspendLayout();
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.BackgroundImage = global::SolveLia.Properties.Resources.splash17_;
+            this.BackgroundImage = global::TickerPlant_UI.Properties.Resources.splash17_;
             this.ClientSize = new System.Drawing.Size(517, 233);
             this.ControlBox = false;
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;

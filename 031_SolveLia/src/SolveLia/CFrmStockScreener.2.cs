@@ -6,9 +6,9 @@ using System.Windows.Forms;
 
 using FennoRel.Base;
 using FennoRel.Conetrols;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// Added Control For StockScreener Form.
@@ -147,16 +147,16 @@ namespace SolveLia
         /// <summary>
         /// Exchange selector. Its text becomes the third part of the export title.
         /// </summary>
-        private FennoRel.CLorvaDexComboBox m_TPComboExchange;
+        private FennoRel.CTickerPlantComboBox m_TPComboExchange;
         private System.Windows.Forms.Label m_LabelCompanyInitials;
         /// <summary>
         /// Company-initials selector. Its text goes into the title only when it is non-empty.
         /// </summary>
-        private FennoRel.CLorvaDexComboBox m_TPComboCompanyInitials;
+        private FennoRel.CTickerPlantComboBox m_TPComboCompanyInitials;
         /// <summary>
         /// Paging grid. Its inner grid view is the one handed to the export.
         /// </summary>
-        private FennoRel.LorvaDexPagingDataGridView m_dgvGridView;
+        private FennoRel.TickerPlantPagingDataGridView m_dgvGridView;
         /// <summary>
         /// Last update time shown in the title. It is appended as the final part whatever its
         /// value.

@@ -4,11 +4,11 @@ using System.Windows.Forms;
 using System.Text;
 using System.Drawing;
 using System.Drawing.Text;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
 using System.Collections.Concurrent;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmStockScreener : frmUIBaseAsync
     {
@@ -420,14 +420,14 @@ namespace SolveLia
                 // image and tooltip and attaches its link event. An unlinked window shows Link.
                 if (this.IsLinkStockScreener == true)
                 {
-                    this.m_ButtonLinkUnlink.BackgroundImage = global::SolveLia.Properties.Resources.Unlink;
+                    this.m_ButtonLinkUnlink.BackgroundImage = global::TickerPlant_UI.Properties.Resources.Unlink;
                     this.m_ButtonLinkUnlink.BackgroundImageLayout = ImageLayout.Stretch;                    
                     m_objToolTip.SetToolTip(m_ButtonLinkUnlink, "Unlink");
                     AttachLinkEvent(this);
                 }
                 else
                 {
-                    this.m_ButtonLinkUnlink.BackgroundImage = global::SolveLia.Properties.Resources.Link;
+                    this.m_ButtonLinkUnlink.BackgroundImage = global::TickerPlant_UI.Properties.Resources.Link;
                     this.m_ButtonLinkUnlink.BackgroundImageLayout = ImageLayout.Stretch;                    
                     m_objToolTip.SetToolTip(m_ButtonLinkUnlink, "Link");
                 }

@@ -1,11 +1,11 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using FennoRel;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using Microsoft.Win32;
-using LorvaDex_Global;
+using TickerPlant_Global;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
 	/// <summary>
 	/// Summary description for CFrmStockScreenerConfig.
@@ -18,67 +18,67 @@ namespace SolveLia
 		/// Dispose(bool).
 		/// </summary>
 		private System.ComponentModel.IContainer components;
-		private FennoRel.CLorvaDexLabel m_LblLTP;
-		private FennoRel.CLorvaDexLabel m_LblPERatio;
-		private FennoRel.CLorvaDexLabel m_LblESP;
-		private FennoRel.CLorvaDexLabel m_LblNetSalesTTM;
-		private FennoRel.CLorvaDexLabel m_LblMarketCap;
-		private FennoRel.CLorvaDexLabel m_LblPSRatio;
-		private FennoRel.CLorvaDexLabel m_LblPBRatio;
+		private FennoRel.CTickerPlantLabel m_LblLTP;
+		private FennoRel.CTickerPlantLabel m_LblPERatio;
+		private FennoRel.CTickerPlantLabel m_LblESP;
+		private FennoRel.CTickerPlantLabel m_LblNetSalesTTM;
+		private FennoRel.CTickerPlantLabel m_LblMarketCap;
+		private FennoRel.CTickerPlantLabel m_LblPSRatio;
+		private FennoRel.CTickerPlantLabel m_LblPBRatio;
 		/// <summary>
 		/// Original criteria group: price, valuation ratios, sales, growth, margins, debt and
 		/// percent change, each with a Min and a Max box.
 		/// </summary>
 		private System.Windows.Forms.GroupBox m_GroupBoxStockScreener;
-		private FennoRel.CLorvaDexTextBoxStrikePrice	m_txtboxNetSalesTTMMin;
-		private FennoRel.CLorvaDexTextBoxStrikePrice	m_txtboxESPMax;
-		private FennoRel.CLorvaDexTextBoxStrikePrice	m_txtboxESPMin;
-		private FennoRel.CLorvaDexTextBoxStrikePrice	m_txtboxLTPMin;
-		private FennoRel.CLorvaDexLabel m_LblMax;
-		private FennoRel.CLorvaDexLabel m_LblMin;
-		private FennoRel.CLorvaDexTextBoxStrikePrice m_txtboxPERatioMax;
-		private FennoRel.CLorvaDexTextBoxStrikePrice m_txtboxPERatioMin;
-		private FennoRel.CLorvaDexTextBoxStrikePrice m_txtboxPSRatioMax;
-		private FennoRel.CLorvaDexTextBoxStrikePrice m_txtboxPBRatioMax;
-		private FennoRel.CLorvaDexTextBoxStrikePrice m_txtboxPSRatioMin;
-		private FennoRel.CLorvaDexTextBoxStrikePrice m_txtboxPBRatioMin;
-		private FennoRel.CLorvaDexTextBoxStrikePrice m_txtboxLTPMax;
-		private FennoRel.CLorvaDexTextBoxStrikePrice m_txtboxMarketCapMax;
-		private FennoRel.CLorvaDexTextBoxStrikePrice m_txtboxMarketCapMin;
-		private FennoRel.CLorvaDexTextBoxStrikePrice m_txtboxNetSalesTTMMax;
-		private FennoRel.CLorvaDexButton m_btnCancel;
-		private FennoRel.CLorvaDexButton cLorvaDexButton1;
-		private FennoRel.CLorvaDexButton m_btnOK;
-		private FennoRel.CLorvaDexTextBoxStrikePrice m_txtboxNetProfitAfterTaxYOYMax;
-		private FennoRel.CLorvaDexTextBoxStrikePrice m_txtboxNetProfitAfterTaxYOYMin;
-		private FennoRel.CLorvaDexLabel m_lblNetProfitAfterTaxYOY;
-		private FennoRel.CLorvaDexTextBoxStrikePrice m_txtboxNetSalesYOYMax;
-		private FennoRel.CLorvaDexTextBoxStrikePrice m_txtboxNetSalesYOYMin;
-		private FennoRel.CLorvaDexLabel m_lblNetSalesYOY;
-		private FennoRel.CLorvaDexTextBoxStrikePrice m_txtboxRONWMax;
-		private FennoRel.CLorvaDexTextBoxStrikePrice m_txtboxRONWMin;
-		private FennoRel.CLorvaDexLabel m_lblRONW;
-		private FennoRel.CLorvaDexTextBoxStrikePrice m_txtboxNPMMax;
-		private FennoRel.CLorvaDexTextBoxStrikePrice m_txtboxNPMMin;
-		private FennoRel.CLorvaDexLabel m_lblNPM;
-		private FennoRel.CLorvaDexTextBoxStrikePrice m_txtboxOPMARGINMax;
-		private FennoRel.CLorvaDexTextBoxStrikePrice m_txtboxOPMARGINMin;
-		private FennoRel.CLorvaDexLabel m_lblOPMargin;
-		private FennoRel.CLorvaDexTextBoxStrikePrice m_txtboxDebtEquityRatioMax;
-		private FennoRel.CLorvaDexTextBoxStrikePrice m_txtboxDebtEquityRatioMin;
-		private FennoRel.CLorvaDexLabel m_lblDebtEquityRatio;
-		private FennoRel.CLorvaDexTextBoxStrikePrice m_txtboxPercentChangeMax;
-		private FennoRel.CLorvaDexTextBoxStrikePrice m_txtboxPercentChangeMin;
-		private FennoRel.CLorvaDexLabel m_lblPercentChange;
+		private FennoRel.CTickerPlantTextBoxStrikePrice	m_txtboxNetSalesTTMMin;
+		private FennoRel.CTickerPlantTextBoxStrikePrice	m_txtboxESPMax;
+		private FennoRel.CTickerPlantTextBoxStrikePrice	m_txtboxESPMin;
+		private FennoRel.CTickerPlantTextBoxStrikePrice	m_txtboxLTPMin;
+		private FennoRel.CTickerPlantLabel m_LblMax;
+		private FennoRel.CTickerPlantLabel m_LblMin;
+		private FennoRel.CTickerPlantTextBoxStrikePrice m_txtboxPERatioMax;
+		private FennoRel.CTickerPlantTextBoxStrikePrice m_txtboxPERatioMin;
+		private FennoRel.CTickerPlantTextBoxStrikePrice m_txtboxPSRatioMax;
+		private FennoRel.CTickerPlantTextBoxStrikePrice m_txtboxPBRatioMax;
+		private FennoRel.CTickerPlantTextBoxStrikePrice m_txtboxPSRatioMin;
+		private FennoRel.CTickerPlantTextBoxStrikePrice m_txtboxPBRatioMin;
+		private FennoRel.CTickerPlantTextBoxStrikePrice m_txtboxLTPMax;
+		private FennoRel.CTickerPlantTextBoxStrikePrice m_txtboxMarketCapMax;
+		private FennoRel.CTickerPlantTextBoxStrikePrice m_txtboxMarketCapMin;
+		private FennoRel.CTickerPlantTextBoxStrikePrice m_txtboxNetSalesTTMMax;
+		private FennoRel.CTickerPlantButton m_btnCancel;
+		private FennoRel.CTickerPlantButton cLorvaDexButton1;
+		private FennoRel.CTickerPlantButton m_btnOK;
+		private FennoRel.CTickerPlantTextBoxStrikePrice m_txtboxNetProfitAfterTaxYOYMax;
+		private FennoRel.CTickerPlantTextBoxStrikePrice m_txtboxNetProfitAfterTaxYOYMin;
+		private FennoRel.CTickerPlantLabel m_lblNetProfitAfterTaxYOY;
+		private FennoRel.CTickerPlantTextBoxStrikePrice m_txtboxNetSalesYOYMax;
+		private FennoRel.CTickerPlantTextBoxStrikePrice m_txtboxNetSalesYOYMin;
+		private FennoRel.CTickerPlantLabel m_lblNetSalesYOY;
+		private FennoRel.CTickerPlantTextBoxStrikePrice m_txtboxRONWMax;
+		private FennoRel.CTickerPlantTextBoxStrikePrice m_txtboxRONWMin;
+		private FennoRel.CTickerPlantLabel m_lblRONW;
+		private FennoRel.CTickerPlantTextBoxStrikePrice m_txtboxNPMMax;
+		private FennoRel.CTickerPlantTextBoxStrikePrice m_txtboxNPMMin;
+		private FennoRel.CTickerPlantLabel m_lblNPM;
+		private FennoRel.CTickerPlantTextBoxStrikePrice m_txtboxOPMARGINMax;
+		private FennoRel.CTickerPlantTextBoxStrikePrice m_txtboxOPMARGINMin;
+		private FennoRel.CTickerPlantLabel m_lblOPMargin;
+		private FennoRel.CTickerPlantTextBoxStrikePrice m_txtboxDebtEquityRatioMax;
+		private FennoRel.CTickerPlantTextBoxStrikePrice m_txtboxDebtEquityRatioMin;
+		private FennoRel.CTickerPlantLabel m_lblDebtEquityRatio;
+		private FennoRel.CTickerPlantTextBoxStrikePrice m_txtboxPercentChangeMax;
+		private FennoRel.CTickerPlantTextBoxStrikePrice m_txtboxPercentChangeMin;
+		private FennoRel.CTickerPlantLabel m_lblPercentChange;
 		/// <summary>
 		/// Second criteria group with its own Min and Max header labels. It holds the face value,
 		/// book value and quarter-on-quarter fields.
 		/// </summary>
 		private System.Windows.Forms.GroupBox m_GroupBoxStockScreenerNew;
-		private FennoRel.CLorvaDexLabel m_LblMaxNew;
-		private FennoRel.CLorvaDexLabel m_LblMinNew;
-		private CLorvaDexLabel m_LabelHoldings;
-		private CLorvaDexLabel m_lblHoldCollapse;
+		private FennoRel.CTickerPlantLabel m_LblMaxNew;
+		private FennoRel.CTickerPlantLabel m_LblMinNew;
+		private CTickerPlantLabel m_LabelHoldings;
+		private CTickerPlantLabel m_lblHoldCollapse;
 		/// <summary>
 		/// Holdings panel. Each shareholding category has a check box paired with its own Min and
 		/// Max boxes, and the m_LabelHoldings / m_lblHoldCollapse labels head the panel.
@@ -90,34 +90,34 @@ namespace SolveLia
 		private CheckBox m_ChkCorp;
 		private CheckBox m_ChkInst;
 		private CheckBox m_ChkIndFrgn;
-		private CLorvaDexTextBoxStrikePrice m_TxtPublicMax;
-		private CLorvaDexTextBoxStrikePrice m_TxtPublicMin;
-		private CLorvaDexTextBoxStrikePrice m_TxtCorpMax;
-		private CLorvaDexTextBoxStrikePrice m_TxtCorpMin;
-		private CLorvaDexTextBoxStrikePrice m_TxtGovMax;
-		private CLorvaDexTextBoxStrikePrice m_TxtGovMin;
-		private CLorvaDexTextBoxStrikePrice m_TxtInstMax;
-		private CLorvaDexTextBoxStrikePrice m_TxtInstMin;
-		private CLorvaDexLabel cLorvaDexLabel4;
-		private CLorvaDexLabel cLorvaDexLabel5;
-		private CLorvaDexTextBoxStrikePrice m_TxtFrgnMax;
-		private CLorvaDexTextBoxStrikePrice m_TxtFrgnMin;
-		private CLorvaDexLabel cLorvaDexLabel1;
-		private CLorvaDexLabel cLorvaDexLabel2;
-		private CLorvaDexTextBoxStrikePrice m_TxtIndFrgnMax;
-		private CLorvaDexTextBoxStrikePrice m_TxtIndFrgnMin;
-		private CLorvaDexLabel m_LblFaceValue;
-		private CLorvaDexTextBoxStrikePrice m_txtboxFaceValueMin;
-		private CLorvaDexTextBoxStrikePrice m_txtboxFaceValueMax;
-		private CLorvaDexTextBoxStrikePrice m_txtboxBookValueMax;
-		private CLorvaDexLabel m_lblBookValue;
-		private CLorvaDexTextBoxStrikePrice m_txtboxBookValueMin;
-		private CLorvaDexTextBoxStrikePrice m_txtboxNetProfitAfterTaxQOQMax;
-		private CLorvaDexTextBoxStrikePrice m_txtboxNetProfitAfterTaxQOQMin;
-		private CLorvaDexLabel m_lblNetProfitAfterTaxQOQ;
-		private CLorvaDexTextBoxStrikePrice m_txtboxNetSalesQOQMax;
-		private CLorvaDexTextBoxStrikePrice m_txtboxNetSalesQOQMin;
-		private CLorvaDexLabel m_lblNetSalesQOQ;
+		private CTickerPlantTextBoxStrikePrice m_TxtPublicMax;
+		private CTickerPlantTextBoxStrikePrice m_TxtPublicMin;
+		private CTickerPlantTextBoxStrikePrice m_TxtCorpMax;
+		private CTickerPlantTextBoxStrikePrice m_TxtCorpMin;
+		private CTickerPlantTextBoxStrikePrice m_TxtGovMax;
+		private CTickerPlantTextBoxStrikePrice m_TxtGovMin;
+		private CTickerPlantTextBoxStrikePrice m_TxtInstMax;
+		private CTickerPlantTextBoxStrikePrice m_TxtInstMin;
+		private CTickerPlantLabel cLorvaDexLabel4;
+		private CTickerPlantLabel cLorvaDexLabel5;
+		private CTickerPlantTextBoxStrikePrice m_TxtFrgnMax;
+		private CTickerPlantTextBoxStrikePrice m_TxtFrgnMin;
+		private CTickerPlantLabel cLorvaDexLabel1;
+		private CTickerPlantLabel cLorvaDexLabel2;
+		private CTickerPlantTextBoxStrikePrice m_TxtIndFrgnMax;
+		private CTickerPlantTextBoxStrikePrice m_TxtIndFrgnMin;
+		private CTickerPlantLabel m_LblFaceValue;
+		private CTickerPlantTextBoxStrikePrice m_txtboxFaceValueMin;
+		private CTickerPlantTextBoxStrikePrice m_txtboxFaceValueMax;
+		private CTickerPlantTextBoxStrikePrice m_txtboxBookValueMax;
+		private CTickerPlantLabel m_lblBookValue;
+		private CTickerPlantTextBoxStrikePrice m_txtboxBookValueMin;
+		private CTickerPlantTextBoxStrikePrice m_txtboxNetProfitAfterTaxQOQMax;
+		private CTickerPlantTextBoxStrikePrice m_txtboxNetProfitAfterTaxQOQMin;
+		private CTickerPlantLabel m_lblNetProfitAfterTaxQOQ;
+		private CTickerPlantTextBoxStrikePrice m_txtboxNetSalesQOQMax;
+		private CTickerPlantTextBoxStrikePrice m_txtboxNetSalesQOQMin;
+		private CTickerPlantLabel m_lblNetSalesQOQ;
 		/// <summary>
 		/// Dividend yield panel, with current, 52-week high and 52-week low variants. Each is gated
 		/// by a check box with its own Min and Max boxes, under the m_LabelDY / m_LabellDYCollapse
@@ -126,19 +126,19 @@ namespace SolveLia
 		private GroupBox m_PanelDY;
 		private CheckBox m_Chk52WHigh;
 		private CheckBox m_ChkCurrent;
-		private CLorvaDexTextBoxStrikePrice m_Txt52WHighMax;
-		private CLorvaDexTextBoxStrikePrice m_Txt52WHighMin;
-		private CLorvaDexLabel cLorvaDexLabel7;
-		private CLorvaDexLabel cLorvaDexLabel8;
-		private CLorvaDexTextBoxStrikePrice m_TxtCurrentMax;
-		private CLorvaDexTextBoxStrikePrice m_TxtCurrentMin;
-		private CLorvaDexLabel m_LabellDYCollapse;
-		private CLorvaDexLabel m_LabelDY;
+		private CTickerPlantTextBoxStrikePrice m_Txt52WHighMax;
+		private CTickerPlantTextBoxStrikePrice m_Txt52WHighMin;
+		private CTickerPlantLabel cLorvaDexLabel7;
+		private CTickerPlantLabel cLorvaDexLabel8;
+		private CTickerPlantTextBoxStrikePrice m_TxtCurrentMax;
+		private CTickerPlantTextBoxStrikePrice m_TxtCurrentMin;
+		private CTickerPlantLabel m_LabellDYCollapse;
+		private CTickerPlantLabel m_LabelDY;
 		private CheckBox m_Chk52WLow;
-		private CLorvaDexTextBoxStrikePrice m_Txt52WLowMax;
-		private CLorvaDexTextBoxStrikePrice m_Txt52WLowMin;
-		private CLorvaDexLabel cLorvaDexLabel3;
-		private CLorvaDexLabel cLorvaDexLabel6;
+		private CTickerPlantTextBoxStrikePrice m_Txt52WLowMax;
+		private CTickerPlantTextBoxStrikePrice m_Txt52WLowMin;
+		private CTickerPlantLabel cLorvaDexLabel3;
+		private CTickerPlantLabel cLorvaDexLabel6;
 		#endregion Controls
 
 		#region Variables

@@ -4,12 +4,12 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
 
-using LorvaDex_Global;
-using LorvaDex_Common;
+using TickerPlant_Global;
+using TickerPlant_Common;
 using FennoRel;
-using LorvaDex_TPContributors;
+using TickerPlant_TPContributors;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
 	public partial class CFrmStockTrend : frmUIBaseAsync
 	{
@@ -81,28 +81,28 @@ namespace SolveLia
 				m_TPExchangeComboBox.Items.Clear();
 				short sPreferredExchCode = -1;
 				string strExchName = "";
-				if(CUIFunctions.IsUserPrivilegesAllowed((int)LorvaDex_Global.CExchangeAndIndicesDetails.Segment.SEGMENT_NSE,(sbyte)CUIFunctions.UserPrivilegeMask.QUERY_ACCESS) == 1)
+				if(CUIFunctions.IsUserPrivilegesAllowed((int)TickerPlant_Global.CExchangeAndIndicesDetails.Segment.SEGMENT_NSE,(sbyte)CUIFunctions.UserPrivilegeMask.QUERY_ACCESS) == 1)
 				{
-					strExchName = LorvaDex_Common.CCommonFunctions.GetStringForSegment((int)LorvaDex_Global.CExchangeAndIndicesDetails.Segment.SEGMENT_NSE);
+					strExchName = TickerPlant_Common.CCommonFunctions.GetStringForSegment((int)TickerPlant_Global.CExchangeAndIndicesDetails.Segment.SEGMENT_NSE);
 					m_TPExchangeComboBox.Items.Add(strExchName);
 					// When several exchanges match, the last matching one wins. In practice only
 					// one name can equal the preferred string.
 					if(strExchName.CompareTo(m_strPreferredExchange) == 0)
-						sPreferredExchCode = (short)LorvaDex_Global.CExchangeAndIndicesDetails.Segment.SEGMENT_NSE;
+						sPreferredExchCode = (short)TickerPlant_Global.CExchangeAndIndicesDetails.Segment.SEGMENT_NSE;
 				}
-				if(CUIFunctions.IsUserPrivilegesAllowed((int)LorvaDex_Global.CExchangeAndIndicesDetails.Segment.SEGMENT_BSE,(sbyte)CUIFunctions.UserPrivilegeMask.QUERY_ACCESS) == 1)
+				if(CUIFunctions.IsUserPrivilegesAllowed((int)TickerPlant_Global.CExchangeAndIndicesDetails.Segment.SEGMENT_BSE,(sbyte)CUIFunctions.UserPrivilegeMask.QUERY_ACCESS) == 1)
 				{
-					strExchName = LorvaDex_Common.CCommonFunctions.GetStringForSegment((int)LorvaDex_Global.CExchangeAndIndicesDetails.Segment.SEGMENT_BSE);
+					strExchName = TickerPlant_Common.CCommonFunctions.GetStringForSegment((int)TickerPlant_Global.CExchangeAndIndicesDetails.Segment.SEGMENT_BSE);
 					m_TPExchangeComboBox.Items.Add(strExchName);
 					if(strExchName.CompareTo(m_strPreferredExchange) == 0)
-						sPreferredExchCode = (short)LorvaDex_Global.CExchangeAndIndicesDetails.Segment.SEGMENT_BSE;
+						sPreferredExchCode = (short)TickerPlant_Global.CExchangeAndIndicesDetails.Segment.SEGMENT_BSE;
 				}
-				if(CUIFunctions.IsUserPrivilegesAllowed((int)LorvaDex_Global.CExchangeAndIndicesDetails.Segment.SEGMENT_MCXSX,(sbyte)CUIFunctions.UserPrivilegeMask.Q3_ACCESS_MASK ) == 1)
+				if(CUIFunctions.IsUserPrivilegesAllowed((int)TickerPlant_Global.CExchangeAndIndicesDetails.Segment.SEGMENT_MCXSX,(sbyte)CUIFunctions.UserPrivilegeMask.Q3_ACCESS_MASK ) == 1)
 				{
-					strExchName = LorvaDex_Common.CCommonFunctions.GetStringForSegment((int)LorvaDex_Global.CExchangeAndIndicesDetails.Segment.SEGMENT_MCXSX);
+					strExchName = TickerPlant_Common.CCommonFunctions.GetStringForSegment((int)TickerPlant_Global.CExchangeAndIndicesDetails.Segment.SEGMENT_MCXSX);
 					m_TPExchangeComboBox.Items.Add(strExchName);
 					if(strExchName.CompareTo(m_strPreferredExchange) == 0)
-						sPreferredExchCode = (short)LorvaDex_Global.CExchangeAndIndicesDetails.Segment.SEGMENT_MCXSX;
+						sPreferredExchCode = (short)TickerPlant_Global.CExchangeAndIndicesDetails.Segment.SEGMENT_MCXSX;
 				}
 				if(m_TPExchangeComboBox.Items.Count <= 0)
 					return (-1);

@@ -1,16 +1,16 @@
 using System;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using System.Data;
 using FennoRel;
-using LorvaDex_Global;
+using TickerPlant_Global;
 using TorveZo;
 using TPxl = Microsoft.Office.Interop.Excel;
 using ZedGraph;
 using System.Drawing;
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmStockTrend : frmUIBaseAsync
     {

@@ -2,11 +2,11 @@ using System;
 using System.Linq;
 using FennoRel;
 using System.Windows.Forms;
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_Global;
 using System.Drawing;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmStockTrend : frmUIBaseAsync
     {

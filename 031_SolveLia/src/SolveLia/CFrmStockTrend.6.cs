@@ -1,55 +1,55 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using LorvaDex_BSE;
-using LorvaDex_COMEX;
-using LorvaDex_CSE;
-using LorvaDex_Global;
-using LorvaDex_MCX_SX;
-using LorvaDex_NCDEX;
-using LorvaDex_NCX;
-using LorvaDex_NMCE;
-using LorvaDex_NSE;
-using LorvaDex_GeneralFeed;
+using TickerPlant_BSE;
+using TickerPlant_COMEX;
+using TickerPlant_CSE;
+using TickerPlant_Global;
+using TickerPlant_MCX_SE;
+using TickerPlant_NCDEX;
+using TickerPlant_NCX;
+using TickerPlant_NMCE;
+using TickerPlant_NSE;
+using TickerPlant_GeneralFeed;
 using FennoRel;
-using LorvaDex_CBOT;
-using LorvaDex_NYMEX;
-using LorvaDex_LIFFE;
-using LorvaDex_NSEL;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_MoneyMarket;
-using LorvaDex_CCIL;
-using LorvaDex_DowJonesNews;
-using LorvaDex_Common;
-using LorvaDex_MCX;
-using LorvaDex_CME;
-using LorvaDex_LME;
-using LorvaDex_BSECOM;
-using LorvaDex_NSECOM;
-using LorvaDex_TPContributors;
-using LorvaDex_ECOIND;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_GlobalIndices;
-using LorvaDex_SGX;
+using TickerPlant_CBOT;
+using TickerPlant_NYMEX;
+using TickerPlant_LIFFE;
+using TickerPlant_NSEL;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_MoneyMarket;
+using TickerPlant_CCIL;
+using TickerPlant_DowJonesNews;
+using TickerPlant_Common;
+using TickerPlant_MCX;
+using TickerPlant_CME;
+using TickerPlant_LME;
+using TickerPlant_BSECOM;
+using TickerPlant_NSECOM;
+using TickerPlant_TPContributors;
+using TickerPlant_ECOIND;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_GlobalIndices;
+using TickerPlant_SGX;
 using System.Collections.Generic;
-using LorvaDex_Insurance;
-using LorvaDex_Tullett;
-using LorvaDex_GBOT;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_MutualFund;
-using LorvaDex_DCE;
-using LorvaDex_DGCX;
-using LorvaDex_ACE;
-using LorvaDex_USE;
-using LorvaDex_SMX;
-using LorvaDex_ICE;
-using LorvaDex_BFX;
-using LorvaDex_ICEX;
-using LorvaDex_BSEINX;
+using TickerPlant_Insurance;
+using TickerPlant_Tullett;
+using TickerPlant_GBOT;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_MutualFund;
+using TickerPlant_DCE;
+using TickerPlant_DGCX;
+using TickerPlant_ACE;
+using TickerPlant_USE;
+using TickerPlant_SMX;
+using TickerPlant_ICE;
+using TickerPlant_BFX;
+using TickerPlant_ICEX;
+using TickerPlant_BSEINX;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmStockTrend : frmUIBaseAsync
     {
@@ -59,13 +59,13 @@ namespace SolveLia
         /// </summary>
         private System.Windows.Forms.Panel m_PanelBody;
         private System.Windows.Forms.Panel m_PanelHeader;
-        private FennoRel.CLorvaDexComboBox m_TPStockTrendCombo;
+        private FennoRel.CTickerPlantComboBox m_TPStockTrendCombo;
         private System.Windows.Forms.Label m_LabelStockTrend;
         private System.Windows.Forms.Button m_btnZoomOut;
         private System.Windows.Forms.Button m_btnZoomIn;
         private System.Windows.Forms.Label m_LabelExchange;
-        private FennoRel.CLorvaDexComboBox m_TPExchangeComboBox;
-        private FennoRel.CLorvaDexComboBox m_TPGroupComboBox;
+        private FennoRel.CTickerPlantComboBox m_TPExchangeComboBox;
+        private FennoRel.CTickerPlantComboBox m_TPGroupComboBox;
         /// <summary>
         /// MaxLength is 3, so at most 999 can be typed here.
         /// </summary>
@@ -77,13 +77,13 @@ namespace SolveLia
         private Panel m_PanelDataGrid;
         private Label m_LabelGroup;
         private Label m_LabelSector;
-        private FennoRel.CLorvaDexComboBox m_TPIndexComboBox;
-        private FennoRel.CLorvaDexComboBox m_TPSectorComboBox;
+        private FennoRel.CTickerPlantComboBox m_TPIndexComboBox;
+        private FennoRel.CTickerPlantComboBox m_TPSectorComboBox;
         private Label m_LabelIndex;
         private Label m_LabelNoOfRecords;
         private Panel m_PanelLabel;
         private FennoRel.DataGridViewControl m_dgvGridView;
-        private CLorvaDexLabel m_LabelLow;
+        private CTickerPlantLabel m_LabelLow;
         private ContextMenuStrip m_ContextMenuStrip;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemPrint;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemPrintPreview;
@@ -119,14 +119,14 @@ namespace SolveLia
         /// </summary>
         internal TextBox m_TxtBoxLabel;
         private Panel m_TPGroupPortfolio;
-        private CLorvaDexLabel m_LabelPortfolio;
+        private CTickerPlantLabel m_LabelPortfolio;
         private Button m_BtnApply;
-        private CLorvaDexButton m_ButtonLinkUnlink;
+        private CTickerPlantButton m_ButtonLinkUnlink;
         private Label m_LabelX;
         private TextBox m_TPTextBoxX;
         private Button m_BtnPortfolio;
-        private CLorvaDexComboBox m_TPComboBoxPortfolio;
-        private CLorvaDexComboBox m_ComboBoxRange;
+        private CTickerPlantComboBox m_TPComboBoxPortfolio;
+        private CTickerPlantComboBox m_ComboBoxRange;
         private Label m_LabelRange;
         private Panel m_PanelDefault;
         private TextBox m_TxtBoxDefault;
@@ -147,9 +147,9 @@ namespace SolveLia
         /// others.
         /// </summary>
         private Panel m_panelOpenGapRange;
-        private CLorvaDexComboBox m_ComboCircuitRangeValue;
+        private CTickerPlantComboBox m_ComboCircuitRangeValue;
         private Panel m_panelCircuitLimit;
-        private CLorvaDexLabel m_lblCircuitRange;
+        private CTickerPlantLabel m_lblCircuitRange;
         /// <summary>
         /// Holds the "Low &lt;= X% and reversal by Y%" inputs, shown with the formula Reversal =
         /// Open - Low.
@@ -161,15 +161,15 @@ namespace SolveLia
         private ContextMenuStrip m_ContextMenuStripPortfolio;
         private ToolStripMenuItem m_MenuItemUserDefined;
         private Panel m_panelreversalLow;
-        private FennoRel.CLorvaDexLabel m_labelReversalOpenLowFormula;
+        private FennoRel.CTickerPlantLabel m_labelReversalOpenLowFormula;
         private TextBox m_txtboxReversal;
-        private CLorvaDexLabel m_LabelOpenAndReversal;
+        private CTickerPlantLabel m_LabelOpenAndReversal;
         /// <summary>
         /// Overlaps m_panelreversalLow and m_TPTextBoxX in the header. It is added to m_PanelHeader
         /// first, so it is the frontmost of the header controls.
         /// </summary>
         private Panel m_reversalPanelHigh;
-        private FennoRel.CLorvaDexLabel m_labelReversalOpenHighFormula;
+        private FennoRel.CTickerPlantLabel m_labelReversalOpenHighFormula;
         /// <summary>
         /// Holds the "High &gt;= X% and reversal by Y%" inputs, shown with the formula Reversal =
         /// High - Open.
@@ -178,9 +178,9 @@ namespace SolveLia
         private Label label2;
         private Label label1;
         private TextBox m_txtboxReversalhigh;
-        private CLorvaDexLabel m_LabelOpenAndReversalHigh;
+        private CTickerPlantLabel m_LabelOpenAndReversalHigh;
         private TextBox m_txtboxValueX;
-        private CLorvaDexLabel m_LabelHigh;
+        private CTickerPlantLabel m_LabelHigh;
         private TextBox m_txtBoxX;
         private Label label3;
         private Label label4;
@@ -233,58 +233,58 @@ namespace SolveLia
             this.label2 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
             this.m_txtboxReversalhigh = new System.Windows.Forms.TextBox();
-            this.m_LabelOpenAndReversalHigh = new FennoRel.CLorvaDexLabel();
+            this.m_LabelOpenAndReversalHigh = new FennoRel.CTickerPlantLabel();
             this.m_txtboxValueX = new System.Windows.Forms.TextBox();
-            this.m_LabelHigh = new FennoRel.CLorvaDexLabel();
+            this.m_LabelHigh = new FennoRel.CTickerPlantLabel();
             this.m_panelreversalLow = new System.Windows.Forms.Panel();
-            this.m_labelReversalOpenLowFormula = new FennoRel.CLorvaDexLabel();
+            this.m_labelReversalOpenLowFormula = new FennoRel.CTickerPlantLabel();
             this.m_panelOpenLowRev = new System.Windows.Forms.Panel();
             this.label4 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
             this.m_txtBoxX = new System.Windows.Forms.TextBox();
             this.m_txtboxReversal = new System.Windows.Forms.TextBox();
-            this.m_LabelOpenAndReversal = new FennoRel.CLorvaDexLabel();
-            this.m_LabelLow = new FennoRel.CLorvaDexLabel();
+            this.m_LabelOpenAndReversal = new FennoRel.CTickerPlantLabel();
+            this.m_LabelLow = new FennoRel.CTickerPlantLabel();
             this.m_TPTextBoxX = new System.Windows.Forms.TextBox();
             this.m_LabelX = new System.Windows.Forms.Label();
             this.m_BtnApply = new System.Windows.Forms.Button();
-            this.m_TPComboBoxPortfolio = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxPortfolio = new FennoRel.CTickerPlantComboBox();
             this.m_BtnPortfolio = new System.Windows.Forms.Button();
-            this.m_LabelPortfolio = new FennoRel.CLorvaDexLabel();
-            this.m_ButtonLinkUnlink = new FennoRel.CLorvaDexButton();
+            this.m_LabelPortfolio = new FennoRel.CTickerPlantLabel();
+            this.m_ButtonLinkUnlink = new FennoRel.CTickerPlantButton();
             this.m_panelCircuitLimit = new System.Windows.Forms.Panel();
-            this.m_lblCircuitRange = new FennoRel.CLorvaDexLabel();
-            this.m_ComboCircuitRangeValue = new FennoRel.CLorvaDexComboBox();
+            this.m_lblCircuitRange = new FennoRel.CTickerPlantLabel();
+            this.m_ComboCircuitRangeValue = new FennoRel.CTickerPlantComboBox();
             this.m_panelOpenGapRange = new System.Windows.Forms.Panel();
             this.m_LabelRange = new System.Windows.Forms.Label();
             this.m_PanelDefault = new System.Windows.Forms.Panel();
             this.m_TxtBoxDefault = new System.Windows.Forms.TextBox();
             this.m_LabelDefaultPercent = new System.Windows.Forms.Label();
-            this.m_ComboBoxRange = new FennoRel.CLorvaDexComboBox();
+            this.m_ComboBoxRange = new FennoRel.CTickerPlantComboBox();
             this.m_PanelBetween = new System.Windows.Forms.Panel();
             this.m_TxtBoxTo = new System.Windows.Forms.TextBox();
             this.m_TxtBoxFrom = new System.Windows.Forms.TextBox();
             this.m_LabelToPercent = new System.Windows.Forms.Label();
             this.m_LabelFromPercent = new System.Windows.Forms.Label();
             this.m_LabelAnd = new System.Windows.Forms.Label();
-            this.m_TPStockTrendCombo = new FennoRel.CLorvaDexComboBox();
+            this.m_TPStockTrendCombo = new FennoRel.CTickerPlantComboBox();
             this.m_LabelStockTrend = new System.Windows.Forms.Label();
             this.m_btnZoomOut = new System.Windows.Forms.Button();
             this.m_btnZoomIn = new System.Windows.Forms.Button();
             this.m_LabelExchange = new System.Windows.Forms.Label();
-            this.m_TPExchangeComboBox = new FennoRel.CLorvaDexComboBox();
-            this.m_TPGroupComboBox = new FennoRel.CLorvaDexComboBox();
+            this.m_TPExchangeComboBox = new FennoRel.CTickerPlantComboBox();
+            this.m_TPGroupComboBox = new FennoRel.CTickerPlantComboBox();
             this.m_TPTextBoxNoOfRecords = new FennoRel.CLorvaDexTextBoxNumeric();
             this.m_LabelGroup = new System.Windows.Forms.Label();
             this.m_LabelSector = new System.Windows.Forms.Label();
-            this.m_TPIndexComboBox = new FennoRel.CLorvaDexComboBox();
-            this.m_TPSectorComboBox = new FennoRel.CLorvaDexComboBox();
+            this.m_TPIndexComboBox = new FennoRel.CTickerPlantComboBox();
+            this.m_TPSectorComboBox = new FennoRel.CTickerPlantComboBox();
             this.m_LabelIndex = new System.Windows.Forms.Label();
             this.m_LabelNoOfRecords = new System.Windows.Forms.Label();
             this.m_ContextMenuStripPortfolio = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.m_MenuItemUserDefined = new System.Windows.Forms.ToolStripMenuItem();
             this.m_reversalPanelHigh = new System.Windows.Forms.Panel();
-            this.m_labelReversalOpenHighFormula = new FennoRel.CLorvaDexLabel();
+            this.m_labelReversalOpenHighFormula = new FennoRel.CTickerPlantLabel();
             ((System.ComponentModel.ISupportInitialize)(this.m_dgvGridView)).BeginInit();
             this.m_PanelDataGrid.SuspendLayout();
             this.m_ContextMenuStrip.SuspendLayout();
@@ -876,7 +876,7 @@ namespace SolveLia
             // 
             this.m_BtnPortfolio.BackColor = System.Drawing.SystemColors.Info;
             this.m_BtnPortfolio.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
-            this.m_BtnPortfolio.Image = global::SolveLia.Properties.Resources.buttonDown;
+            this.m_BtnPortfolio.Image = global::TickerPlant_UI.Properties.Resources.buttonDown;
             this.m_BtnPortfolio.Location = new System.Drawing.Point(585, 34);
             this.m_BtnPortfolio.Name = "m_BtnPortfolio";
             this.m_BtnPortfolio.Size = new System.Drawing.Size(25, 21);
@@ -899,7 +899,7 @@ namespace SolveLia
             // m_ButtonLinkUnlink
             // 
             this.m_ButtonLinkUnlink.BackColor = System.Drawing.SystemColors.ButtonFace;
-            this.m_ButtonLinkUnlink.BackgroundImage = global::SolveLia.Properties.Resources.Link;
+            this.m_ButtonLinkUnlink.BackgroundImage = global::TickerPlant_UI.Properties.Resources.Link;
             this.m_ButtonLinkUnlink.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.m_ButtonLinkUnlink.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
             this.m_ButtonLinkUnlink.Location = new System.Drawing.Point(926, 31);

@@ -1,4 +1,4 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     partial class CFrmTechnical
     {
@@ -39,11 +39,11 @@ namespace SolveLia
             this.m_PanelGridView = new System.Windows.Forms.Panel();
             this.m_dgvGridView = new FennoRel.DataGridViewControl();
             this.m_PanelHeader = new System.Windows.Forms.Panel();
-            this.m_ButtonLinkUnlink = new FennoRel.CLorvaDexButton();
-            this.m_TPComboBoxPortfolio = new FennoRel.CLorvaDexComboBox();
+            this.m_ButtonLinkUnlink = new FennoRel.CTickerPlantButton();
+            this.m_TPComboBoxPortfolio = new FennoRel.CTickerPlantComboBox();
             this.m_BtnPortfolio = new System.Windows.Forms.Button();
-            this.m_LabelPortfolio = new FennoRel.CLorvaDexLabel();
-            this.m_TPComboBoxExchange = new FennoRel.CLorvaDexComboBox();
+            this.m_LabelPortfolio = new FennoRel.CTickerPlantLabel();
+            this.m_TPComboBoxExchange = new FennoRel.CTickerPlantComboBox();
             this.m_BtnApply = new System.Windows.Forms.Button();
             this.m_LabelExchange = new System.Windows.Forms.Label();
             this.m_BtnZoomOut = new System.Windows.Forms.Button();
@@ -71,13 +71,13 @@ namespace SolveLia
             this.m_ToolStripMenuItemLinkUnlink = new System.Windows.Forms.ToolStripMenuItem();
             this.m_RefreshToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.m_PanelFooter = new System.Windows.Forms.Panel();
-            this.m_RichTextBoxConfig = new FennoRel.CLorvaDexRichTextBox();
+            this.m_RichTextBoxConfig = new FennoRel.CTickerPlantRichTextBox();
             this.m_GBPages = new System.Windows.Forms.GroupBox();
-            this.m_BtnFirstPosition = new FennoRel.CLorvaDexButton();
-            this.m_BtnLastPosition = new FennoRel.CLorvaDexButton();
+            this.m_BtnFirstPosition = new FennoRel.CTickerPlantButton();
+            this.m_BtnLastPosition = new FennoRel.CTickerPlantButton();
             this.m_TextBoxCounter = new System.Windows.Forms.TextBox();
-            this.m_BtnPrevious = new FennoRel.CLorvaDexButton();
-            this.m_BtnNext = new FennoRel.CLorvaDexButton();
+            this.m_BtnPrevious = new FennoRel.CTickerPlantButton();
+            this.m_BtnNext = new FennoRel.CTickerPlantButton();
             this.m_ContextMenuStripPortfolio = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.m_MenuItemUserDefined = new System.Windows.Forms.ToolStripMenuItem();
             this.m_MenuItemPreDefined = new System.Windows.Forms.ToolStripMenuItem();
@@ -200,7 +200,7 @@ namespace SolveLia
             // m_ButtonLinkUnlink
             // 
             this.m_ButtonLinkUnlink.BackColor = System.Drawing.SystemColors.ButtonFace;
-            this.m_ButtonLinkUnlink.BackgroundImage = global::SolveLia.Properties.Resources.Link;
+            this.m_ButtonLinkUnlink.BackgroundImage = global::TickerPlant_UI.Properties.Resources.Link;
             this.m_ButtonLinkUnlink.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.m_ButtonLinkUnlink.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
             this.m_ButtonLinkUnlink.Location = new System.Drawing.Point(454, 6);
@@ -674,7 +674,7 @@ namespace SolveLia
         private FennoRel.DataGridViewControl m_dgvGridView;
         private System.Windows.Forms.Button m_BtnZoomOut;
         private System.Windows.Forms.Button m_BtnZoomIn;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxExchange;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxExchange;
         private System.Windows.Forms.Label m_LabelExchange;
         private System.Windows.Forms.Button m_BtnApply;
         private System.Windows.Forms.TextBox m_TextBoxLabel;
@@ -699,20 +699,20 @@ namespace SolveLia
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemGetQuote;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemTimeAndSales;
         private System.Windows.Forms.Panel m_PanelFooter;
-        private FennoRel.CLorvaDexRichTextBox m_RichTextBoxConfig;
+        private FennoRel.CTickerPlantRichTextBox m_RichTextBoxConfig;
         private System.Windows.Forms.GroupBox m_GBPages;
-        private FennoRel.CLorvaDexButton m_BtnFirstPosition;
-        private FennoRel.CLorvaDexButton m_BtnLastPosition;
+        private FennoRel.CTickerPlantButton m_BtnFirstPosition;
+        private FennoRel.CTickerPlantButton m_BtnLastPosition;
         private System.Windows.Forms.TextBox m_TextBoxCounter;
-        private FennoRel.CLorvaDexButton m_BtnPrevious;
-        private FennoRel.CLorvaDexButton m_BtnNext;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxPortfolio;
-        private FennoRel.CLorvaDexLabel m_LabelPortfolio;
+        private FennoRel.CTickerPlantButton m_BtnPrevious;
+        private FennoRel.CTickerPlantButton m_BtnNext;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxPortfolio;
+        private FennoRel.CTickerPlantLabel m_LabelPortfolio;
         private System.Windows.Forms.Button m_BtnPortfolio;
         private System.Windows.Forms.ContextMenuStrip m_ContextMenuStripPortfolio;
         private System.Windows.Forms.ToolStripMenuItem m_MenuItemUserDefined;
         private System.Windows.Forms.ToolStripMenuItem m_MenuItemPreDefined;
-        private FennoRel.CLorvaDexButton m_ButtonLinkUnlink;
+        private FennoRel.CTickerPlantButton m_ButtonLinkUnlink;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemLinkUnlink;
         private System.Windows.Forms.ToolStripMenuItem m_RefreshToolStripMenuItem;
 

@@ -8,15 +8,15 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
-using LorvaDex_Common;
-using SolveLia;
+using TickerPlant_Common;
+using TickerPlant_UI;
 
 using Excel = Microsoft.Office.Interop.Excel;
 
 using FennoRel;
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmTechnical : frmUIBaseAsync
     {
@@ -1394,7 +1394,7 @@ namespace SolveLia
                 // would.
                 if (IsLinkTechnical == true)
                 {
-                    this.m_ButtonLinkUnlink.BackgroundImage = global::SolveLia.Properties.Resources.Unlink;
+                    this.m_ButtonLinkUnlink.BackgroundImage = global::TickerPlant_UI.Properties.Resources.Unlink;
                     this.m_ButtonLinkUnlink.BackgroundImageLayout = ImageLayout.Stretch;
                     this.m_objToolTip.SetToolTip(m_ButtonLinkUnlink, "Unlink");
 
@@ -1405,7 +1405,7 @@ namespace SolveLia
                 }
                 else
                 {
-                    this.m_ButtonLinkUnlink.BackgroundImage = global::SolveLia.Properties.Resources.Link;
+                    this.m_ButtonLinkUnlink.BackgroundImage = global::TickerPlant_UI.Properties.Resources.Link;
                     this.m_ButtonLinkUnlink.BackgroundImageLayout = ImageLayout.Stretch;
                     this.m_objToolTip.SetToolTip(m_ButtonLinkUnlink, "Link");
                 }
@@ -1803,7 +1803,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, " EnableDisableButton()", ex.Message, 47);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, " EnableDisableButton()", ex.Message, 47);
             }
         }
 
@@ -2219,7 +2219,7 @@ namespace SolveLia
                         m_eventLinked(this);
                     }
                     
-                    this.m_ButtonLinkUnlink.BackgroundImage = global::SolveLia.Properties.Resources.Unlink;
+                    this.m_ButtonLinkUnlink.BackgroundImage = global::TickerPlant_UI.Properties.Resources.Unlink;
                     this.m_ButtonLinkUnlink.BackgroundImageLayout = ImageLayout.Stretch;
                     this.m_objToolTip.SetToolTip(m_ButtonLinkUnlink, "Unlink");
                 }
@@ -2232,7 +2232,7 @@ namespace SolveLia
                         m_eventUnlinked(this);
                     }
                     
-                    this.m_ButtonLinkUnlink.BackgroundImage = global::SolveLia.Properties.Resources.Link;
+                    this.m_ButtonLinkUnlink.BackgroundImage = global::TickerPlant_UI.Properties.Resources.Link;
                     this.m_ButtonLinkUnlink.BackgroundImageLayout = ImageLayout.Stretch;
                     this.m_objToolTip.SetToolTip(m_ButtonLinkUnlink, "Link");
                 }

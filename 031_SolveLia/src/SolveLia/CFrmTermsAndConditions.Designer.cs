@@ -1,4 +1,4 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     partial class CFrmTermsAndConditions
     {
@@ -98,7 +98,7 @@ namespace SolveLia
             this.Load += new System.EventHandler(this.CFrmTermsAndConditions_Load);
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Fixed3D;
-            this.Icon = LorvaDex_Common.CCommonFunctions.GetIcon();
+            this.Icon = TickerPlant_Common.CCommonFunctions.GetIcon();
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.CFrmTermsAndConditions_FormClosed);

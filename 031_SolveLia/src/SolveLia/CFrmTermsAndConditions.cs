@@ -3,11 +3,11 @@ using System.Data;
 using System.Runtime.CompilerServices;
 using System.Text;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using System.Diagnostics;
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmTermsAndConditions : Form
     {

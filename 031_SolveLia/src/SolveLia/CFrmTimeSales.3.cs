@@ -1,13 +1,13 @@
 using System;
 using System.Windows.Forms;
-using LorvaDex_Common;
-using SolveLia;
+using TickerPlant_Common;
+using TickerPlant_UI;
 using EnumTouchLineGeneration = FennoRel.CCommonFunction.EnumTouchLineGeneration;
 using SolveLiaLib;
 using FennoRel;
-using LorvaDex_Global;
+using TickerPlant_Global;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
 	public partial class CFrmTimeSales : frmUIBaseAsync, IGeneralUIWindow
 	{
@@ -23,7 +23,7 @@ namespace SolveLia
 			}
 			catch (System.Exception ex)
 			{
-				LorvaDex_Common.CErrorLog.WriteLog("CFrmTimeSales", "m_dgvGridView_MouseMove()", ex.Message, 1);
+				TickerPlant_Common.CErrorLog.WriteLog("CFrmTimeSales", "m_dgvGridView_MouseMove()", ex.Message, 1);
 			}
 		}
 

@@ -1,4 +1,4 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmTimeSales 
     {
@@ -9,9 +9,9 @@ namespace SolveLia
             this.m_panelForHeader = new System.Windows.Forms.Panel();
             this.m_BtnMultipleSource = new System.Windows.Forms.Button();
             this.m_GroupBoxExcel = new System.Windows.Forms.GroupBox();
-            this.m_TPDateTimePickerToDate = new FennoRel.CLorvaDexDateTimePicker();
+            this.m_TPDateTimePickerToDate = new FennoRel.CTickerPlantDateTimePicker();
             this.m_LabelTo = new System.Windows.Forms.Label();
-            this.m_TPDateTimePickerFromDate = new FennoRel.CLorvaDexDateTimePicker();
+            this.m_TPDateTimePickerFromDate = new FennoRel.CTickerPlantDateTimePicker();
             this.m_labelStartDate = new System.Windows.Forms.Label();
             this.m_CheckBoxIsHistorical = new System.Windows.Forms.CheckBox();
             this.m_groupBoxForHeader1 = new System.Windows.Forms.GroupBox();
@@ -19,11 +19,11 @@ namespace SolveLia
             this.m_labelTotalBuyVolumeValue = new System.Windows.Forms.Label();
             this.m_labelTotalSellVolume = new System.Windows.Forms.Label();
             this.m_labelTotalBuyVolume = new System.Windows.Forms.Label();
-            this.m_ButtonLinkUnlink = new FennoRel.CLorvaDexButton();
-            this.m_BtnApply = new FennoRel.CLorvaDexButton();
-            this.m_LabelTickVolume = new FennoRel.CLorvaDexLabel();
+            this.m_ButtonLinkUnlink = new FennoRel.CTickerPlantButton();
+            this.m_BtnApply = new FennoRel.CTickerPlantButton();
+            this.m_LabelTickVolume = new FennoRel.CTickerPlantLabel();
             this.m_TxtBoxTickVolumeValue = new FennoRel.CLorvaDexTextBoxNumeric();
-            this.m_ChkBoxOnTickVolume = new FennoRel.CLorvaDexCheckBox();
+            this.m_ChkBoxOnTickVolume = new FennoRel.CTickerPlantCheckBox();
             this.m_labelPreviousClosePriceValue = new System.Windows.Forms.Label();
             this.m_labelPrevClose = new System.Windows.Forms.Label();
             this.m_labelTotalSellCountValue = new System.Windows.Forms.Label();
@@ -100,7 +100,7 @@ namespace SolveLia
             // m_BtnMultipleSource
             // 
             this.m_BtnMultipleSource.BackColor = System.Drawing.SystemColors.Info;
-            this.m_BtnMultipleSource.BackgroundImage = global::SolveLia.Properties.Resources.toggle_expand;
+            this.m_BtnMultipleSource.BackgroundImage = global::TickerPlant_UI.Properties.Resources.toggle_expand;
             this.m_BtnMultipleSource.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.m_BtnMultipleSource.Location = new System.Drawing.Point(3, 50);
             this.m_BtnMultipleSource.Name = "m_BtnMultipleSource";
@@ -256,7 +256,7 @@ namespace SolveLia
             // m_ButtonLinkUnlink
             // 
             this.m_ButtonLinkUnlink.BackColor = System.Drawing.SystemColors.ButtonFace;
-            this.m_ButtonLinkUnlink.BackgroundImage = global::SolveLia.Properties.Resources.Link;
+            this.m_ButtonLinkUnlink.BackgroundImage = global::TickerPlant_UI.Properties.Resources.Link;
             this.m_ButtonLinkUnlink.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.m_ButtonLinkUnlink.Cursor = System.Windows.Forms.Cursors.Hand;
             this.m_ButtonLinkUnlink.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);

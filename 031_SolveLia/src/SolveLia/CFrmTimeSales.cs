@@ -2,17 +2,17 @@
 
 using System;
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
 
-using LorvaDex_ACE;
-using LorvaDex_ICEX;
-using LorvaDex_BSECOM;
-using LorvaDex_MCX;
+using TickerPlant_ACE;
+using TickerPlant_ICEX;
+using TickerPlant_BSECOM;
+using TickerPlant_MCX;
 
 #endregion
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmTimeSales : frmUIBaseAsync, IGeneralUIWindow
     {
@@ -55,7 +55,7 @@ namespace SolveLia
                                 // of ProcessMessage because nothing in this method catches it. The
                                 // same rule holds for every cast below: each type and code pair
                                 // must always map to exactly one message class.
-                                CLorvaDexACETouchline l_objTPStructInfo = (CLorvaDexACETouchline)(f_objGeneralMessage);
+                                CTickerPlantACETouchline l_objTPStructInfo = (CTickerPlantACETouchline)(f_objGeneralMessage);
 
                                 Comn_objFeedDataInfo.CopyFrom(l_objTPStructInfo);
 
@@ -103,7 +103,7 @@ namespace SolveLia
                                 // The BSE_COM branch casts to a market-picture detail class, not
                                 // to a touchline class. It is still reached through the DEX
                                 // touchline code, so CopyFrom must accept that class.
-                                CLorvaDexBSECOMMarketPictureDetail l_objTPStructInfo = (CLorvaDexBSECOMMarketPictureDetail)(f_objGeneralMessage);
+                                CTickerPlantBSECOMMarketPictureDetail l_objTPStructInfo = (CTickerPlantBSECOMMarketPictureDetail)(f_objGeneralMessage);
 
                                 Comn_objFeedDataInfo.CopyFrom(l_objTPStructInfo);
 
@@ -122,7 +122,7 @@ namespace SolveLia
                             if (l_strCompareKeyInfo == KeyInfo)
                             {
                                 CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                CLorvaDexMCXTouchline l_objStructInfo = (CLorvaDexMCXTouchline)(f_objGeneralMessage);
+                                CTickerPlantMCXTouchline l_objStructInfo = (CTickerPlantMCXTouchline)(f_objGeneralMessage);
 
                                 Comn_objFeedDataInfo.CopyFrom(l_objStructInfo);
 
@@ -147,7 +147,7 @@ namespace SolveLia
                         if (l_strCompareKeyInfo == KeyInfo)
                         {
                             CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                            LorvaDex_BSE.CLorvaDexBSEEQMarketPictureInfo l_objEQ_Touchline = (LorvaDex_BSE.CLorvaDexBSEEQMarketPictureInfo)(f_objGeneralMessage);
+                            TickerPlant_BSE.CTickerPlantBSEEQMarketPictureInfo l_objEQ_Touchline = (TickerPlant_BSE.CTickerPlantBSEEQMarketPictureInfo)(f_objGeneralMessage);
 
                             Comn_objFeedDataInfo.CopyFrom(l_objEQ_Touchline);
 
@@ -164,7 +164,7 @@ namespace SolveLia
                         if (l_strCompareKeyInfo == KeyInfo)
                         {
                             CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                            LorvaDex_NCDEX.CLorvaDexNCDEXFAOTouchline l_objEQ_Touchline = (LorvaDex_NCDEX.CLorvaDexNCDEXFAOTouchline)(f_objGeneralMessage);
+                            TickerPlant_NCDEX.CTickerPlantNCDEXFAOTouchline l_objEQ_Touchline = (TickerPlant_NCDEX.CTickerPlantNCDEXFAOTouchline)(f_objGeneralMessage);
 
                             Comn_objFeedDataInfo.CopyFrom(l_objEQ_Touchline);
 
@@ -186,7 +186,7 @@ namespace SolveLia
                             if (l_strCompareKeyInfo == KeyInfo)
                             {
                                 CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                LorvaDex_COMEX.CLorvaDexCOMEXTouchline l_objEQ_Touchline = (LorvaDex_COMEX.CLorvaDexCOMEXTouchline)(f_objGeneralMessage);
+                                TickerPlant_COMEX.CLorvaDexCOMEXTouchline l_objEQ_Touchline = (TickerPlant_COMEX.CLorvaDexCOMEXTouchline)(f_objGeneralMessage);
 
                                 Comn_objFeedDataInfo.CopyFrom(l_objEQ_Touchline);
 
@@ -205,7 +205,7 @@ namespace SolveLia
                             if (l_strCompareKeyInfo == KeyInfo)
                             {
                                 CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                LorvaDex_NYMEX.CLorvaDexNYMEXTouchline l_objEQ_Touchline = (LorvaDex_NYMEX.CLorvaDexNYMEXTouchline)(f_objGeneralMessage);
+                                TickerPlant_NYMEX.CLorvaDexNYMEXTouchline l_objEQ_Touchline = (TickerPlant_NYMEX.CLorvaDexNYMEXTouchline)(f_objGeneralMessage);
 
                                 Comn_objFeedDataInfo.CopyFrom(l_objEQ_Touchline);
 
@@ -236,7 +236,7 @@ namespace SolveLia
                                             if (l_strCompareKeyInfo == KeyInfo)
                                             {
                                                 CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                                LorvaDex_NSE.CLorvaDexNSEEQTouchline l_objEQ_Touchline = (LorvaDex_NSE.CLorvaDexNSEEQTouchline)(f_objGeneralMessage);
+                                                TickerPlant_NSE.CTickerPlantNSEEQTouchline l_objEQ_Touchline = (TickerPlant_NSE.CTickerPlantNSEEQTouchline)(f_objGeneralMessage);
 
                                                 Comn_objFeedDataInfo.CopyFrom(l_objEQ_Touchline);
 
@@ -257,7 +257,7 @@ namespace SolveLia
                                         if (l_strCompareKeyInfo == KeyInfo)
                                         {
                                             CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                            LorvaDex_NSE.CLorvaDexNSEFAOTouchline l_objFAO_Touchline = (LorvaDex_NSE.CLorvaDexNSEFAOTouchline)(f_objGeneralMessage);
+                                            TickerPlant_NSE.CTickerPlantNSEFAOTouchline l_objFAO_Touchline = (TickerPlant_NSE.CTickerPlantNSEFAOTouchline)(f_objGeneralMessage);
 
                                             Comn_objFeedDataInfo.CopyFrom(l_objFAO_Touchline);
 
@@ -276,7 +276,7 @@ namespace SolveLia
                                         if (l_strCompareKeyInfo == KeyInfo)
                                         {
                                             CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                            LorvaDex_NSE.CLorvaDexNSEWDMTouchline l_objWDM_Touchline = (LorvaDex_NSE.CLorvaDexNSEWDMTouchline)(f_objGeneralMessage);
+                                            TickerPlant_NSE.CTickerPlantNSEWDMTouchline l_objWDM_Touchline = (TickerPlant_NSE.CTickerPlantNSEWDMTouchline)(f_objGeneralMessage);
 
                                             Comn_objFeedDataInfo.CopyFrom(l_objWDM_Touchline);
 
@@ -307,7 +307,7 @@ namespace SolveLia
                                             if (l_strCompareKeyInfo == KeyInfo)
                                             {
                                                 CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                                LorvaDex_MCX_SE.CLorvaDexMCXSETouchline l_objEQ_Touchline = (LorvaDex_MCX_SE.CLorvaDexMCXSETouchline)(f_objGeneralMessage);
+                                                TickerPlant_MCX_SE.CTickerPlantMCXSETouchline l_objEQ_Touchline = (TickerPlant_MCX_SE.CTickerPlantMCXSETouchline)(f_objGeneralMessage);
 
                                                 Comn_objFeedDataInfo.CopyFrom(l_objEQ_Touchline);
 
@@ -332,7 +332,7 @@ namespace SolveLia
                                             // CLorvaDexMCXSEEQTouchline, not to the general MCXSE
                                             // touchline class. The FUTCUR case above uses the
                                             // general class.
-                                            LorvaDex_MCX_SE.CLorvaDexMCXSEEQTouchline l_objIRD_Touchline = (LorvaDex_MCX_SE.CLorvaDexMCXSEEQTouchline)(f_objGeneralMessage);
+                                            TickerPlant_MCX_SE.CTickerPlantMCXSEEQTouchline l_objIRD_Touchline = (TickerPlant_MCX_SE.CTickerPlantMCXSEEQTouchline)(f_objGeneralMessage);
 
                                             Comn_objFeedDataInfo.CopyFrom(l_objIRD_Touchline);
 
@@ -351,7 +351,7 @@ namespace SolveLia
                                         if (l_strCompareKeyInfo == KeyInfo)
                                         {
                                             CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                            LorvaDex_MCX_SE.CLorvaDexMCXSEDERVTouchline l_objIRD_Touchline = (LorvaDex_MCX_SE.CLorvaDexMCXSEDERVTouchline)(f_objGeneralMessage);
+                                            TickerPlant_MCX_SE.CLorvaDexMCXSEDERVTouchline l_objIRD_Touchline = (TickerPlant_MCX_SE.CLorvaDexMCXSEDERVTouchline)(f_objGeneralMessage);
 
                                             Comn_objFeedDataInfo.CopyFrom(l_objIRD_Touchline);
 
@@ -374,7 +374,7 @@ namespace SolveLia
                             if (l_strCompareKeyInfo == KeyInfo)
                             {
                                 CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                LorvaDex_NCX.CLorvaDexNCXFAOTouchline l_objFAO_Touchline = (LorvaDex_NCX.CLorvaDexNCXFAOTouchline)(f_objGeneralMessage);
+                                TickerPlant_NCX.CTickerPlantNCXFAOTouchline l_objFAO_Touchline = (TickerPlant_NCX.CTickerPlantNCXFAOTouchline)(f_objGeneralMessage);
 
                                 Comn_objFeedDataInfo.CopyFrom(l_objFAO_Touchline);
 
@@ -398,7 +398,7 @@ namespace SolveLia
                                 if (l_strCompareKeyInfo == KeyInfo)
                                 {
                                     CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                    LorvaDex_CCIL.CLorvaDexCCILRBINDSOMTouchline l_objCCILINDSOMTouchlineInfo = (LorvaDex_CCIL.CLorvaDexCCILRBINDSOMTouchline)(f_objGeneralMessage);
+                                    TickerPlant_CCIL.CTickerPlantCCILRBINDSOMTouchline l_objCCILINDSOMTouchlineInfo = (TickerPlant_CCIL.CTickerPlantCCILRBINDSOMTouchline)(f_objGeneralMessage);
 
                                     Comn_objFeedDataInfo.CopyFrom(l_objCCILINDSOMTouchlineInfo);
 
@@ -416,7 +416,7 @@ namespace SolveLia
                                 if (l_strCompareKeyInfo == KeyInfo)
                                 {
                                     CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                    LorvaDex_CCIL.CLorvaDexCCILRBINDSCALLMONEYTouchline l_objCCILCALLMONEYInfo = (LorvaDex_CCIL.CLorvaDexCCILRBINDSCALLMONEYTouchline)(f_objGeneralMessage);
+                                    TickerPlant_CCIL.CTickerPlantCCILRBINDSCALLMONEYTouchline l_objCCILCALLMONEYInfo = (TickerPlant_CCIL.CTickerPlantCCILRBINDSCALLMONEYTouchline)(f_objGeneralMessage);
 
                                     Comn_objFeedDataInfo.CopyFrom(l_objCCILCALLMONEYInfo);
 
@@ -433,7 +433,7 @@ namespace SolveLia
                                 if (l_strCompareKeyInfo == KeyInfo)
                                 {
                                     CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                    LorvaDex_CCIL.CLorvaDexCCILCBLOTouchline l_objCCILDirectMarketInfo = (LorvaDex_CCIL.CLorvaDexCCILCBLOTouchline)(f_objGeneralMessage);
+                                    TickerPlant_CCIL.CLorvaDexCCILCBLOTouchline l_objCCILDirectMarketInfo = (TickerPlant_CCIL.CLorvaDexCCILCBLOTouchline)(f_objGeneralMessage);
 
                                     Comn_objFeedDataInfo.CopyFrom(l_objCCILDirectMarketInfo);
 
@@ -455,7 +455,7 @@ namespace SolveLia
                                 if (l_strCompareKeyInfo == KeyInfo)
                                 {
                                     CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                    LorvaDex_CCIL.CLorvaDexCCILCROMSTouchline l_objCCILCROMSInfo = (LorvaDex_CCIL.CLorvaDexCCILCROMSTouchline)(f_objGeneralMessage);
+                                    TickerPlant_CCIL.CTickerPlantCCILCROMSTouchline l_objCCILCROMSInfo = (TickerPlant_CCIL.CTickerPlantCCILCROMSTouchline)(f_objGeneralMessage);
 
                                     Comn_objFeedDataInfo.CopyFrom(l_objCCILCROMSInfo);
 
@@ -481,7 +481,7 @@ namespace SolveLia
                                     if (l_strCompareKeyInfo == KeyInfo)
                                     {
                                         CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                        LorvaDex_ICE.CLorvaDexICEFuturesTouchline l_objTPStructInfo = (LorvaDex_ICE.CLorvaDexICEFuturesTouchline)(f_objGeneralMessage);
+                                        TickerPlant_ICE.CTickerPlantICEFuturesTouchline l_objTPStructInfo = (TickerPlant_ICE.CTickerPlantICEFuturesTouchline)(f_objGeneralMessage);
 
                                         Comn_objFeedDataInfo.CopyFrom(l_objTPStructInfo);
 
@@ -500,7 +500,7 @@ namespace SolveLia
                                     if (l_strCompareKeyInfo == KeyInfo)
                                     {
                                         CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                        LorvaDex_ICE.CLorvaDexICEFuturesTouchline l_objTPStructInfo = (LorvaDex_ICE.CLorvaDexICEFuturesTouchline)(f_objGeneralMessage);
+                                        TickerPlant_ICE.CTickerPlantICEFuturesTouchline l_objTPStructInfo = (TickerPlant_ICE.CTickerPlantICEFuturesTouchline)(f_objGeneralMessage);
 
                                         Comn_objFeedDataInfo.CopyFrom(l_objTPStructInfo);
 
@@ -520,7 +520,7 @@ namespace SolveLia
                                     if (l_strCompareKeyInfo == KeyInfo)
                                     {
                                         CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                        LorvaDex_ICE.CLorvaDexICEFuturesTouchline l_objTPStructInfo = (LorvaDex_ICE.CLorvaDexICEFuturesTouchline)(f_objGeneralMessage);
+                                        TickerPlant_ICE.CTickerPlantICEFuturesTouchline l_objTPStructInfo = (TickerPlant_ICE.CTickerPlantICEFuturesTouchline)(f_objGeneralMessage);
 
                                         Comn_objFeedDataInfo.CopyFrom(l_objTPStructInfo);
 
@@ -543,7 +543,7 @@ namespace SolveLia
                             if (l_strCompareKeyInfo == KeyInfo)
                             {
                                 CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                LorvaDex_SGX.CLorvaDexSGXTouchline l_objSGX_Touchline = (LorvaDex_SGX.CLorvaDexSGXTouchline)(f_objGeneralMessage);
+                                TickerPlant_SGX.CTickerPlantSGXTouchline l_objSGX_Touchline = (TickerPlant_SGX.CTickerPlantSGXTouchline)(f_objGeneralMessage);
 
                                 Comn_objFeedDataInfo.CopyFrom(l_objSGX_Touchline);
 
@@ -565,7 +565,7 @@ namespace SolveLia
                             if (l_strCompareKeyInfo == KeyInfo)
                             {
                                 CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                LorvaDex_NMCE.CLorvaDexNMCETouchline l_objTouchline = (LorvaDex_NMCE.CLorvaDexNMCETouchline)(f_objGeneralMessage);
+                                TickerPlant_NMCE.CLorvaDexNMCETouchline l_objTouchline = (TickerPlant_NMCE.CLorvaDexNMCETouchline)(f_objGeneralMessage);
 
                                 Comn_objFeedDataInfo.CopyFrom(l_objTouchline);
 
@@ -591,7 +591,7 @@ namespace SolveLia
                                     if (l_strCompareKeyInfo == KeyInfo)
                                     {
                                         CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                        LorvaDex_CME.CLorvaDexCMETouchline l_objTouchline = (LorvaDex_CME.CLorvaDexCMETouchline)(f_objGeneralMessage);
+                                        TickerPlant_CME.CLorvaDexCMETouchline l_objTouchline = (TickerPlant_CME.CLorvaDexCMETouchline)(f_objGeneralMessage);
 
                                         Comn_objFeedDataInfo.CopyFrom(l_objTouchline);
 
@@ -606,7 +606,7 @@ namespace SolveLia
                                     if (l_strCompareKeyInfo == KeyInfo)
                                     {
                                         CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                        LorvaDex_CME.CLorvaDexCMETouchline l_objTouchline = (LorvaDex_CME.CLorvaDexCMETouchline)(f_objGeneralMessage);
+                                        TickerPlant_CME.CLorvaDexCMETouchline l_objTouchline = (TickerPlant_CME.CLorvaDexCMETouchline)(f_objGeneralMessage);
 
                                         Comn_objFeedDataInfo.CopyFrom(l_objTouchline);
 
@@ -633,7 +633,7 @@ namespace SolveLia
                                     if (l_strCompareKeyInfo == KeyInfo)
                                     {
                                         CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                        LorvaDex_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline l_objTouchline = (LorvaDex_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline)(f_objGeneralMessage);
+                                        TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline l_objTouchline = (TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline)(f_objGeneralMessage);
 
                                         Comn_objFeedDataInfo.CopyFrom(l_objTouchline);
 
@@ -652,7 +652,7 @@ namespace SolveLia
                                     if (l_strCompareKeyInfo == KeyInfo)
                                     {
                                         CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                        LorvaDex_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline l_objTouchline = (LorvaDex_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline)(f_objGeneralMessage);
+                                        TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline l_objTouchline = (TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline)(f_objGeneralMessage);
 
                                         Comn_objFeedDataInfo.CopyFrom(l_objTouchline);
 
@@ -671,7 +671,7 @@ namespace SolveLia
                                     if (l_strCompareKeyInfo == KeyInfo)
                                     {
                                         CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                        LorvaDex_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline l_objTouchline = (LorvaDex_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline)(f_objGeneralMessage);
+                                        TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline l_objTouchline = (TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline)(f_objGeneralMessage);
 
                                         Comn_objFeedDataInfo.CopyFrom(l_objTouchline);
 
@@ -690,7 +690,7 @@ namespace SolveLia
                                     if (l_strCompareKeyInfo == KeyInfo)
                                     {
                                         CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                        LorvaDex_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline l_objTouchline = (LorvaDex_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline)(f_objGeneralMessage);
+                                        TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline l_objTouchline = (TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline)(f_objGeneralMessage);
 
                                         Comn_objFeedDataInfo.CopyFrom(l_objTouchline);
 
@@ -713,7 +713,7 @@ namespace SolveLia
                             if (l_strCompareKeyInfo == KeyInfo)
                             {
                                 CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                LorvaDex_SMX.CLorvaDexSMXFAOTouchline l_objFAO_Touchline = (LorvaDex_SMX.CLorvaDexSMXFAOTouchline)(f_objGeneralMessage);
+                                TickerPlant_SMX.CTickerPlantSMXFAOTouchline l_objFAO_Touchline = (TickerPlant_SMX.CTickerPlantSMXFAOTouchline)(f_objGeneralMessage);
 
                                 Comn_objFeedDataInfo.CopyFrom(l_objFAO_Touchline);
 
@@ -737,7 +737,7 @@ namespace SolveLia
                                     if (l_strCompareKeyInfo == KeyInfo)
                                     {
                                         CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                        LorvaDex_DGCX.CLorvaDexDGCXTouchline l_objTPStructInfo = (LorvaDex_DGCX.CLorvaDexDGCXTouchline)(f_objGeneralMessage);
+                                        TickerPlant_DGCX.CTickerPlantDGCXTouchline l_objTPStructInfo = (TickerPlant_DGCX.CTickerPlantDGCXTouchline)(f_objGeneralMessage);
 
                                         Comn_objFeedDataInfo.CopyFrom(l_objTPStructInfo);
 
@@ -756,7 +756,7 @@ namespace SolveLia
                                     if (l_strCompareKeyInfo == KeyInfo)
                                     {
                                         CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                        LorvaDex_DGCX.CLorvaDexDGCXFNOTouchline l_objFNOTouchlineInfo = (LorvaDex_DGCX.CLorvaDexDGCXFNOTouchline)(f_objGeneralMessage);
+                                        TickerPlant_DGCX.CLorvaDexDGCXFNOTouchline l_objFNOTouchlineInfo = (TickerPlant_DGCX.CLorvaDexDGCXFNOTouchline)(f_objGeneralMessage);
 
                                         Comn_objFeedDataInfo.CopyFrom(l_objFNOTouchlineInfo);
 
@@ -778,7 +778,7 @@ namespace SolveLia
                             if (l_strCompareKeyInfo == KeyInfo)
                             {
                                 CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                LorvaDex_LIFFE.CLorvaDexLIFFETouchline l_objLiffeTouchline = (LorvaDex_LIFFE.CLorvaDexLIFFETouchline)(f_objGeneralMessage);
+                                TickerPlant_LIFFE.CLorvaDexLIFFETouchline l_objLiffeTouchline = (TickerPlant_LIFFE.CLorvaDexLIFFETouchline)(f_objGeneralMessage);
 
                                 Comn_objFeedDataInfo.CopyFrom(l_objLiffeTouchline);
 
@@ -799,7 +799,7 @@ namespace SolveLia
                             if (l_strCompareKeyInfo == KeyInfo)
                             {
                                 CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                LorvaDex_BFX.CLorvaDexBFXFAOTouchline l_objFAO_Touchline = (LorvaDex_BFX.CLorvaDexBFXFAOTouchline)(f_objGeneralMessage);
+                                TickerPlant_BFX.CLorvaDexBFXFAOTouchline l_objFAO_Touchline = (TickerPlant_BFX.CLorvaDexBFXFAOTouchline)(f_objGeneralMessage);
 
                                 Comn_objFeedDataInfo.CopyFrom(l_objFAO_Touchline);
 
@@ -820,7 +820,7 @@ namespace SolveLia
                             if (l_strCompareKeyInfo == KeyInfo)
                             {
                                 CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                LorvaDex_GBOT.CLorvaDexGBOTFAOTouchline l_objFAO_Touchline = (LorvaDex_GBOT.CLorvaDexGBOTFAOTouchline)(f_objGeneralMessage);
+                                TickerPlant_GBOT.CLorvaDexGBOTFAOTouchline l_objFAO_Touchline = (TickerPlant_GBOT.CLorvaDexGBOTFAOTouchline)(f_objGeneralMessage);
 
                                 Comn_objFeedDataInfo.CopyFrom(l_objFAO_Touchline);
 
@@ -845,7 +845,7 @@ namespace SolveLia
                                     if (l_strCompareKeyInfo == KeyInfo)
                                     {
                                         CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                        LorvaDex_USE.CLorvaDexBCXFAOMarketPictureInfo l_objFAO_MarketPictureInfo = (LorvaDex_USE.CLorvaDexBCXFAOMarketPictureInfo)(f_objGeneralMessage);
+                                        TickerPlant_USE.CLorvaDexBCXFAOMarketPictureInfo l_objFAO_MarketPictureInfo = (TickerPlant_USE.CLorvaDexBCXFAOMarketPictureInfo)(f_objGeneralMessage);
 
                                         Comn_objFeedDataInfo.CopyFrom(l_objFAO_MarketPictureInfo);
 
@@ -869,7 +869,7 @@ namespace SolveLia
                             if (l_strCompareKeyInfo == KeyInfo)
                             {
                                 CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                LorvaDex_DCE.CLorvaDexDCETouchline l_objTPStructInfo = (LorvaDex_DCE.CLorvaDexDCETouchline)(f_objGeneralMessage);
+                                TickerPlant_DCE.CLorvaDexDCETouchline l_objTPStructInfo = (TickerPlant_DCE.CLorvaDexDCETouchline)(f_objGeneralMessage);
 
                                 Comn_objFeedDataInfo.CopyFrom(l_objTPStructInfo);
 
@@ -901,7 +901,7 @@ namespace SolveLia
                             if (l_strCompareKeyInfo == KeyInfo)
                             {
                                 CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                LorvaDex_CSE.CLorvaDexCSETouchlineInfo l_objTP_TouchlineInfo = (LorvaDex_CSE.CLorvaDexCSETouchlineInfo)(f_objGeneralMessage);
+                                TickerPlant_CSE.CLorvaDexCSETouchlineInfo l_objTP_TouchlineInfo = (TickerPlant_CSE.CLorvaDexCSETouchlineInfo)(f_objGeneralMessage);
 
                                 Comn_objFeedDataInfo.CopyFrom(l_objTP_TouchlineInfo);
 
@@ -921,7 +921,7 @@ namespace SolveLia
                             if (l_strCompareKeyInfo == KeyInfo)
                             {
                                 CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                LorvaDex_LME.CLorvaDexLMETouchline l_objTouchline = (LorvaDex_LME.CLorvaDexLMETouchline)(f_objGeneralMessage);
+                                TickerPlant_LME.CTickerPlantLMETouchline l_objTouchline = (TickerPlant_LME.CTickerPlantLMETouchline)(f_objGeneralMessage);
 
                                 Comn_objFeedDataInfo.CopyFrom(l_objTouchline);
 

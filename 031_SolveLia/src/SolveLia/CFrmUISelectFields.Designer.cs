@@ -1,4 +1,4 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     partial class CFrmUISelectFields
     {
@@ -29,12 +29,12 @@ namespace SolveLia
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CFrmUISelectFields));
-            this.m_ChkBoxSelectAll = new FennoRel.CLorvaDexCheckBox();
-            this.m_BtnCancel = new FennoRel.CLorvaDexButton();
-            this.m_BtnOk = new FennoRel.CLorvaDexButton();
-            this.m_LabelDescription = new FennoRel.CLorvaDexLabel();
-            this.m_TPCheckBoxSetAsDefault = new FennoRel.CLorvaDexCheckBox();
-            this.m_ListViewColumns = new SolveLia.CListViewControl();
+            this.m_ChkBoxSelectAll = new FennoRel.CTickerPlantCheckBox();
+            this.m_BtnCancel = new FennoRel.CTickerPlantButton();
+            this.m_BtnOk = new FennoRel.CTickerPlantButton();
+            this.m_LabelDescription = new FennoRel.CTickerPlantLabel();
+            this.m_TPCheckBoxSetAsDefault = new FennoRel.CTickerPlantCheckBox();
+            this.m_ListViewColumns = new TickerPlant_UI.CListViewControl();
             this.SuspendLayout();
             // 
             // m_ChkBoxSelectAll
@@ -142,7 +142,7 @@ namespace SolveLia
             this.Controls.Add(this.m_ListViewColumns);
             this.Controls.Add(this.m_LabelDescription);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-            this.Icon = LorvaDex_Common.CCommonFunctions.GetIcon();
+            this.Icon = TickerPlant_Common.CCommonFunctions.GetIcon();
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "CFrmUISelectFields";
@@ -155,11 +155,11 @@ namespace SolveLia
 
         #endregion
 
-        private FennoRel.CLorvaDexLabel m_LabelDescription;
-        private SolveLia.CListViewControl m_ListViewColumns;
-        private FennoRel.CLorvaDexButton m_BtnOk;
-        private FennoRel.CLorvaDexButton m_BtnCancel;
-        private FennoRel.CLorvaDexCheckBox m_ChkBoxSelectAll;
-        private FennoRel.CLorvaDexCheckBox m_TPCheckBoxSetAsDefault;
+        private FennoRel.CTickerPlantLabel m_LabelDescription;
+        private TickerPlant_UI.CListViewControl m_ListViewColumns;
+        private FennoRel.CTickerPlantButton m_BtnOk;
+        private FennoRel.CTickerPlantButton m_BtnCancel;
+        private FennoRel.CTickerPlantCheckBox m_ChkBoxSelectAll;
+        private FennoRel.CTickerPlantCheckBox m_TPCheckBoxSetAsDefault;
     }
 }

@@ -1,13 +1,13 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using System.Collections;
 using TorveZo;
-using LorvaDex_GBOT;
+using TickerPlant_GBOT;
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// Window to select fields for specified window

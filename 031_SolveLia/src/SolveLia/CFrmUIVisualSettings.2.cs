@@ -2,9 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmUIVisualSettings : Form
     {
@@ -34,19 +34,19 @@ namespace SolveLia
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CFrmUIVisualSettings));
             this.m_GroupBoxFont = new System.Windows.Forms.GroupBox();
             this.m_groupboxFontSetting = new System.Windows.Forms.GroupBox();
-            this.m_DomainUpDownFontSize = new FennoRel.CLorvaDexDomainUpDown();
-            this.m_ComboFontName = new FennoRel.CLorvaDexComboBox();
-            this.m_CheckBoxBold = new FennoRel.CLorvaDexCheckBox();
-            this.m_LabelFontSetting = new FennoRel.CLorvaDexLabel();
-            this.m_BtnFont = new FennoRel.CLorvaDexButton();
+            this.m_DomainUpDownFontSize = new FennoRel.CTickerPlantDomainUpDown();
+            this.m_ComboFontName = new FennoRel.CTickerPlantComboBox();
+            this.m_CheckBoxBold = new FennoRel.CTickerPlantCheckBox();
+            this.m_LabelFontSetting = new FennoRel.CTickerPlantLabel();
+            this.m_BtnFont = new FennoRel.CTickerPlantButton();
             this.m_LabelFont = new System.Windows.Forms.Label();
             this.m_GroupBoxColors = new System.Windows.Forms.GroupBox();
-            this.m_BtnOddRow = new FennoRel.CLorvaDexButton();
-            this.m_BtnDownTick = new FennoRel.CLorvaDexButton();
-            this.m_BtnForeColor = new FennoRel.CLorvaDexButton();
-            this.m_BtnEvenRow = new FennoRel.CLorvaDexButton();
-            this.m_BtnUptick = new FennoRel.CLorvaDexButton();
-            this.m_BtnGridColor = new FennoRel.CLorvaDexButton();
+            this.m_BtnOddRow = new FennoRel.CTickerPlantButton();
+            this.m_BtnDownTick = new FennoRel.CTickerPlantButton();
+            this.m_BtnForeColor = new FennoRel.CTickerPlantButton();
+            this.m_BtnEvenRow = new FennoRel.CTickerPlantButton();
+            this.m_BtnUptick = new FennoRel.CTickerPlantButton();
+            this.m_BtnGridColor = new FennoRel.CTickerPlantButton();
             this.m_LabelOddRow = new System.Windows.Forms.Label();
             this.m_LabelDownTick = new System.Windows.Forms.Label();
             this.m_LabelForeColor = new System.Windows.Forms.Label();
@@ -54,12 +54,12 @@ namespace SolveLia
             this.m_LabelUptick = new System.Windows.Forms.Label();
             this.m_LabelGridColor = new System.Windows.Forms.Label();
             this.m_GroupBoxMisc = new System.Windows.Forms.GroupBox();
-            this.m_ChkBoxAllowSort = new FennoRel.CLorvaDexCheckBox();
-            this.m_ChkBoxShowGrid = new FennoRel.CLorvaDexCheckBox();
-            this.m_ChkBoxSave = new FennoRel.CLorvaDexCheckBox();
+            this.m_ChkBoxAllowSort = new FennoRel.CTickerPlantCheckBox();
+            this.m_ChkBoxShowGrid = new FennoRel.CTickerPlantCheckBox();
+            this.m_ChkBoxSave = new FennoRel.CTickerPlantCheckBox();
             this.m_ToolTipVisualSettings = new System.Windows.Forms.ToolTip(this.components);
-            this.m_BtnCancel = new FennoRel.CLorvaDexButton();
-            this.m_BtnOK = new FennoRel.CLorvaDexButton();
+            this.m_BtnCancel = new FennoRel.CTickerPlantButton();
+            this.m_BtnOK = new FennoRel.CTickerPlantButton();
             this.m_LabelGroupBox = new System.Windows.Forms.GroupBox();
             this.m_BtnLblForeColor = new System.Windows.Forms.Button();
             this.m_LblForeColor = new System.Windows.Forms.Label();
@@ -544,7 +544,7 @@ namespace SolveLia
             this.Controls.Add(this.m_GroupBoxColors);
             this.Controls.Add(this.m_GroupBoxFont);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-            this.Icon = LorvaDex_Common.CCommonFunctions.GetIcon();
+            this.Icon = TickerPlant_Common.CCommonFunctions.GetIcon();
             this.KeyPreview = true;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -580,18 +580,18 @@ namespace SolveLia
         private Label m_LabelDownTick;
         private Label m_LabelForeColor;
         private GroupBox m_GroupBoxMisc;
-        private FennoRel.CLorvaDexButton m_BtnFont;
-        private FennoRel.CLorvaDexButton m_BtnEvenRow;
-        private FennoRel.CLorvaDexButton m_BtnUptick;
-        private FennoRel.CLorvaDexButton m_BtnGridColor;
-        private FennoRel.CLorvaDexButton m_BtnOddRow;
-        private FennoRel.CLorvaDexButton m_BtnDownTick;
-        private FennoRel.CLorvaDexButton m_BtnForeColor;
-        private FennoRel.CLorvaDexCheckBox m_ChkBoxAllowSort;
-        private FennoRel.CLorvaDexCheckBox m_ChkBoxShowGrid;
-        private FennoRel.CLorvaDexCheckBox m_ChkBoxSave;
-        private FennoRel.CLorvaDexButton m_BtnOK;
-        private FennoRel.CLorvaDexButton m_BtnCancel;
+        private FennoRel.CTickerPlantButton m_BtnFont;
+        private FennoRel.CTickerPlantButton m_BtnEvenRow;
+        private FennoRel.CTickerPlantButton m_BtnUptick;
+        private FennoRel.CTickerPlantButton m_BtnGridColor;
+        private FennoRel.CTickerPlantButton m_BtnOddRow;
+        private FennoRel.CTickerPlantButton m_BtnDownTick;
+        private FennoRel.CTickerPlantButton m_BtnForeColor;
+        private FennoRel.CTickerPlantCheckBox m_ChkBoxAllowSort;
+        private FennoRel.CTickerPlantCheckBox m_ChkBoxShowGrid;
+        private FennoRel.CTickerPlantCheckBox m_ChkBoxSave;
+        private FennoRel.CTickerPlantButton m_BtnOK;
+        private FennoRel.CTickerPlantButton m_BtnCancel;
         private ToolTip m_ToolTipVisualSettings;
         private GroupBox m_LabelGroupBox;
         private Label m_LabelFontLbl;
@@ -605,10 +605,10 @@ namespace SolveLia
         /// windows.
         /// </summary>
         private GroupBox m_groupboxFontSetting;
-        private FennoRel.CLorvaDexDomainUpDown m_DomainUpDownFontSize;
-        private FennoRel.CLorvaDexComboBox m_ComboFontName;
-        private FennoRel.CLorvaDexCheckBox m_CheckBoxBold;
-        private FennoRel.CLorvaDexLabel m_LabelFontSetting;
+        private FennoRel.CTickerPlantDomainUpDown m_DomainUpDownFontSize;
+        private FennoRel.CTickerPlantComboBox m_ComboFontName;
+        private FennoRel.CTickerPlantCheckBox m_CheckBoxBold;
+        private FennoRel.CTickerPlantLabel m_LabelFontSetting;
         private GroupBox m_GrpBoxColumnHeader;
         private Label m_LblColumnHeaderBackColor;
         private Button m_BtnColBackColor;

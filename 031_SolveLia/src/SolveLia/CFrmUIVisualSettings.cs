@@ -1,10 +1,10 @@
-using LorvaDex_Common;
+using TickerPlant_Common;
 using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmUIVisualSettings : Form
     {

@@ -1,4 +1,4 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     partial class CFrmVisualSettingsArbitrageWatch
     {
@@ -19,19 +19,19 @@ namespace SolveLia
         {
             this.components = new System.ComponentModel.Container();
             this.m_GroupBoxFont = new System.Windows.Forms.GroupBox();
-            this.m_BtnFont = new FennoRel.CLorvaDexButton();
+            this.m_BtnFont = new FennoRel.CTickerPlantButton();
             this.m_LabelFont = new System.Windows.Forms.Label();
             this.m_GroupBoxColors = new System.Windows.Forms.GroupBox();
             this.m_LabelGridColor = new System.Windows.Forms.Label();
-            this.m_btnGridColor = new FennoRel.CLorvaDexButton();
-            this.m_BtnOddRow = new FennoRel.CLorvaDexButton();
-            this.m_BtnDownTick = new FennoRel.CLorvaDexButton();
-            this.m_BtnForeColor = new FennoRel.CLorvaDexButton();
-            this.m_BtnHighlightBar = new FennoRel.CLorvaDexButton();
-            this.m_BtnBounceBar = new FennoRel.CLorvaDexButton();
-            this.m_BtnEvenRow = new FennoRel.CLorvaDexButton();
-            this.m_BtnUptick = new FennoRel.CLorvaDexButton();
-            this.m_BtnBackColor = new FennoRel.CLorvaDexButton();
+            this.m_btnGridColor = new FennoRel.CTickerPlantButton();
+            this.m_BtnOddRow = new FennoRel.CTickerPlantButton();
+            this.m_BtnDownTick = new FennoRel.CTickerPlantButton();
+            this.m_BtnForeColor = new FennoRel.CTickerPlantButton();
+            this.m_BtnHighlightBar = new FennoRel.CTickerPlantButton();
+            this.m_BtnBounceBar = new FennoRel.CTickerPlantButton();
+            this.m_BtnEvenRow = new FennoRel.CTickerPlantButton();
+            this.m_BtnUptick = new FennoRel.CTickerPlantButton();
+            this.m_BtnBackColor = new FennoRel.CTickerPlantButton();
             this.m_LabelOddRow = new System.Windows.Forms.Label();
             this.m_LabelDownTick = new System.Windows.Forms.Label();
             this.m_LabelForeColor = new System.Windows.Forms.Label();
@@ -41,19 +41,19 @@ namespace SolveLia
             this.m_LabelUptick = new System.Windows.Forms.Label();
             this.m_LabelBackColor = new System.Windows.Forms.Label();
             this.m_GroupBoxMisc = new System.Windows.Forms.GroupBox();
-            this.m_ChkBoxAllowSort = new FennoRel.CLorvaDexCheckBox();
-            this.m_ChkBoxShowGrid = new FennoRel.CLorvaDexCheckBox();
+            this.m_ChkBoxAllowSort = new FennoRel.CTickerPlantCheckBox();
+            this.m_ChkBoxShowGrid = new FennoRel.CTickerPlantCheckBox();
             this.m_ToolTipVisualSettings = new System.Windows.Forms.ToolTip(this.components);
-            this.m_BtnCancel = new FennoRel.CLorvaDexButton();
-            this.m_BtnOK = new FennoRel.CLorvaDexButton();
-            this.m_BtnColForeColor = new FennoRel.CLorvaDexButton();
-            this.m_BtnColBackColor = new FennoRel.CLorvaDexButton();
+            this.m_BtnCancel = new FennoRel.CTickerPlantButton();
+            this.m_BtnOK = new FennoRel.CTickerPlantButton();
+            this.m_BtnColForeColor = new FennoRel.CTickerPlantButton();
+            this.m_BtnColBackColor = new FennoRel.CTickerPlantButton();
             this.m_GrpBoxLabelSettings = new System.Windows.Forms.GroupBox();
-            this.m_BtnLblForeColor = new FennoRel.CLorvaDexButton();
-            this.m_BtnLblBackColor = new FennoRel.CLorvaDexButton();
+            this.m_BtnLblForeColor = new FennoRel.CTickerPlantButton();
+            this.m_BtnLblBackColor = new FennoRel.CTickerPlantButton();
             this.m_LabelForeColorLblSettings = new System.Windows.Forms.Label();
             this.m_LabelBackColorLblSettings = new System.Windows.Forms.Label();
-            this.m_BtnLblFont = new FennoRel.CLorvaDexButton();
+            this.m_BtnLblFont = new FennoRel.CTickerPlantButton();
             this.m_LabelFontLabelSettings = new System.Windows.Forms.Label();
             this.m_GrpBoxColumnHeader = new System.Windows.Forms.GroupBox();
             this.m_LabelColForeColor = new System.Windows.Forms.Label();
@@ -544,7 +544,7 @@ namespace SolveLia
             this.Text = "Visual Settings";
             this.Load += new System.EventHandler(this.FrmVisualSettings_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CFrmVisualSettings_KeyDown);
-            this.Icon = LorvaDex_Common.CCommonFunctions.GetIcon();
+            this.Icon = TickerPlant_Common.CCommonFunctions.GetIcon();
             this.m_GroupBoxFont.ResumeLayout(false);
             this.m_GroupBoxFont.PerformLayout();
             this.m_GroupBoxColors.ResumeLayout(false);
@@ -573,32 +573,32 @@ namespace SolveLia
         private System.Windows.Forms.Label m_LabelDownTick;
         private System.Windows.Forms.Label m_LabelForeColor;
         private System.Windows.Forms.GroupBox m_GroupBoxMisc;
-        private FennoRel.CLorvaDexButton m_BtnFont;
-        private FennoRel.CLorvaDexButton m_BtnBounceBar;
-        private FennoRel.CLorvaDexButton m_BtnEvenRow;
-        private FennoRel.CLorvaDexButton m_BtnUptick;
-        private FennoRel.CLorvaDexButton m_BtnBackColor;
-        private FennoRel.CLorvaDexButton m_BtnOddRow;
-        private FennoRel.CLorvaDexButton m_BtnDownTick;
-        private FennoRel.CLorvaDexButton m_BtnForeColor;
-        private FennoRel.CLorvaDexButton m_BtnHighlightBar;
-        private FennoRel.CLorvaDexCheckBox m_ChkBoxAllowSort;
-        private FennoRel.CLorvaDexCheckBox m_ChkBoxShowGrid;
-        private FennoRel.CLorvaDexButton m_BtnOK;
-        private FennoRel.CLorvaDexButton m_BtnCancel;
+        private FennoRel.CTickerPlantButton m_BtnFont;
+        private FennoRel.CTickerPlantButton m_BtnBounceBar;
+        private FennoRel.CTickerPlantButton m_BtnEvenRow;
+        private FennoRel.CTickerPlantButton m_BtnUptick;
+        private FennoRel.CTickerPlantButton m_BtnBackColor;
+        private FennoRel.CTickerPlantButton m_BtnOddRow;
+        private FennoRel.CTickerPlantButton m_BtnDownTick;
+        private FennoRel.CTickerPlantButton m_BtnForeColor;
+        private FennoRel.CTickerPlantButton m_BtnHighlightBar;
+        private FennoRel.CTickerPlantCheckBox m_ChkBoxAllowSort;
+        private FennoRel.CTickerPlantCheckBox m_ChkBoxShowGrid;
+        private FennoRel.CTickerPlantButton m_BtnOK;
+        private FennoRel.CTickerPlantButton m_BtnCancel;
         private System.Windows.Forms.ToolTip m_ToolTipVisualSettings;
         private System.Windows.Forms.GroupBox m_GrpBoxLabelSettings;
-        private FennoRel.CLorvaDexButton m_BtnLblFont;
+        private FennoRel.CTickerPlantButton m_BtnLblFont;
         private System.Windows.Forms.Label m_LabelFontLabelSettings;
-        private FennoRel.CLorvaDexButton m_BtnLblForeColor;
-        private FennoRel.CLorvaDexButton m_BtnLblBackColor;
+        private FennoRel.CTickerPlantButton m_BtnLblForeColor;
+        private FennoRel.CTickerPlantButton m_BtnLblBackColor;
         private System.Windows.Forms.Label m_LabelForeColorLblSettings;
         private System.Windows.Forms.Label m_LabelBackColorLblSettings;
-        private FennoRel.CLorvaDexButton m_btnGridColor;
+        private FennoRel.CTickerPlantButton m_btnGridColor;
         private System.Windows.Forms.Label m_LabelGridColor;
         private System.Windows.Forms.GroupBox m_GrpBoxColumnHeader;
-        private FennoRel.CLorvaDexButton m_BtnColForeColor;
-        private FennoRel.CLorvaDexButton m_BtnColBackColor;
+        private FennoRel.CTickerPlantButton m_BtnColForeColor;
+        private FennoRel.CTickerPlantButton m_BtnColBackColor;
         private System.Windows.Forms.Label m_LabelColForeColor;
         private System.Windows.Forms.Label m_LabelColBackColor;
     }

@@ -3,15 +3,15 @@ using System.Collections;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_TPContributors;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_TPContributors;
 using FennoRel;
 using System.Text;
 using System.ComponentModel;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmWorldCurrenciesInINR : frmUIBaseAsync
     {

@@ -5,13 +5,13 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 //UIs
-using SolveLia;
+using TickerPlant_UI;
 using SolveLiaPreference;
 //LorvaDex Lib's
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_INTL_FOREX;
-namespace SolveLia
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_INTL_FOREX;
+namespace TickerPlant_UI
 {
     #region World Currency Forwards
 
@@ -70,7 +70,7 @@ namespace SolveLia
             }
             catch (Exception err)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "CFrmWorldCurrencyForwards()", err.Message, (Int16)Lorvadex_CommonExceptionLevel.ERROR);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "CFrmWorldCurrencyForwards()", err.Message, (Int16)Lorvadex_CommonExceptionLevel.ERROR);
                 return;
             }
         }
@@ -107,7 +107,7 @@ namespace SolveLia
             }
             catch (Exception err)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "CFrmWorldCurrencyForwards_Load()", err.Message,
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "CFrmWorldCurrencyForwards_Load()", err.Message,
                                                       (System.Int16)Lorvadex_CommonExceptionLevel.ERROR);
                 return;
             }
@@ -189,7 +189,7 @@ namespace SolveLia
             }
             catch (Exception err)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "CFrmWorldCurrencyForwards_KeyDown()", err.Message,
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "CFrmWorldCurrencyForwards_KeyDown()", err.Message,
                                                       (System.Int16)Lorvadex_CommonExceptionLevel.ERROR);
                 return;
             }
@@ -211,7 +211,7 @@ namespace SolveLia
             }
             catch (System.Exception err)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "StartRefreshTimer()", err.Message, (System.Int16)Lorvadex_CommonExceptionLevel.ERROR);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "StartRefreshTimer()", err.Message, (System.Int16)Lorvadex_CommonExceptionLevel.ERROR);
                 return;
             }
         }
@@ -228,7 +228,7 @@ namespace SolveLia
             }
             catch (System.Exception err)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_objRefreshTimer_Tick()", err.Message, (System.Int16)Lorvadex_CommonExceptionLevel.ERROR); ;
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_objRefreshTimer_Tick()", err.Message, (System.Int16)Lorvadex_CommonExceptionLevel.ERROR); ;
                 return;
             }
         }
@@ -281,7 +281,7 @@ namespace SolveLia
             }
             catch (Exception err)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "UpdateColumnProfileInGridView()", err.Message, 
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "UpdateColumnProfileInGridView()", err.Message, 
                                                       (System.Int16)Lorvadex_CommonExceptionLevel.ERROR);
                 return;
             }
@@ -330,7 +330,7 @@ namespace SolveLia
             }
             catch (Exception err)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_MenuItemSaveColumnProfile_Click()", err.Message, (Int16)Lorvadex_CommonExceptionLevel.ERROR);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_MenuItemSaveColumnProfile_Click()", err.Message, (Int16)Lorvadex_CommonExceptionLevel.ERROR);
                 return;
             }
         }
@@ -361,7 +361,7 @@ namespace SolveLia
             }
             catch (Exception err)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_objFrmUISelectFields_m_eventApplySelectFields()", err.Message, 
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_objFrmUISelectFields_m_eventApplySelectFields()", err.Message, 
                                     (System.Int16)Lorvadex_CommonExceptionLevel.ERROR);
                 return;
             }
@@ -459,7 +459,7 @@ namespace SolveLia
             }
             catch (System.Exception err)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "SetVisualSetting()", err.Message, (Int16)Lorvadex_CommonExceptionLevel.ERROR);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "SetVisualSetting()", err.Message, (Int16)Lorvadex_CommonExceptionLevel.ERROR);
                 return;
 
             }
@@ -526,7 +526,7 @@ namespace SolveLia
             }
             catch (System.Exception err)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "ConvertDateTimeToMsgTimeStamp()", err.Message, 
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "ConvertDateTimeToMsgTimeStamp()", err.Message, 
                                                     (System.Int16)Lorvadex_CommonExceptionLevel.ERROR);
                 return;
             }
@@ -565,7 +565,7 @@ namespace SolveLia
             }
             catch (System.Exception err)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemPrint_Click()", err.Message, 
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemPrint_Click()", err.Message, 
                                                     (System.Int16)Lorvadex_CommonExceptionLevel.ERROR);
                 return;
             }
@@ -605,7 +605,7 @@ namespace SolveLia
             }
             catch (System.Exception err)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemFloat_CheckedChanged()", err.Message, 
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemFloat_CheckedChanged()", err.Message, 
                                                       (System.Int16)Lorvadex_CommonExceptionLevel.ERROR);
                 return;
             }
@@ -634,7 +634,7 @@ namespace SolveLia
             }
             catch (System.Exception err)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemTitle_CheckedChanged()", err.Message, 
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemTitle_CheckedChanged()", err.Message, 
                                                     (System.Int16)Lorvadex_CommonExceptionLevel.ERROR);
                 return;
             }
@@ -656,7 +656,7 @@ namespace SolveLia
             }
             catch (System.Exception err)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemHeader_CheckedChanged()", err.Message, 
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemHeader_CheckedChanged()", err.Message, 
                                                       (System.Int16)Lorvadex_CommonExceptionLevel.ERROR);
                 return;
             }
@@ -714,7 +714,7 @@ namespace SolveLia
             }
             catch (Exception err)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_btnZoomOut_Click()", err.Message, 
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_btnZoomOut_Click()", err.Message, 
                                                     (System.Int16)Lorvadex_CommonExceptionLevel.ERROR);
                 return;
             }
@@ -728,7 +728,7 @@ namespace SolveLia
         {
 
             // The privilege is checked against the BSE_CM segment id, not the forex segment.
-            if (CUIFunctions.IsUserPrivilegesAllowed((int)LorvaDex_Global.enumWCFSegmentTypes.BSE_CM,
+            if (CUIFunctions.IsUserPrivilegesAllowed((int)TickerPlant_Global.enumWCFSegmentTypes.BSE_CM,
                                          (int)enumUserPrivileges.EXPORT_EXCEL) == 0)
             {
                 this.m_ToolStripMenuItemExportExcel.Enabled = false;
@@ -814,7 +814,7 @@ namespace SolveLia
             }
             catch (Exception err)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "SetScrollBars()", err.Message, 
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "SetScrollBars()", err.Message, 
                                                     (System.Int16)Lorvadex_CommonExceptionLevel.ERROR);
                 return;
             }
@@ -859,7 +859,7 @@ namespace SolveLia
             }
             catch (Exception err)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_dgvGridView_ColumnDisplayIndexChanged()", err.Message, 
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_dgvGridView_ColumnDisplayIndexChanged()", err.Message, 
                                                       (System.Int16)Lorvadex_CommonExceptionLevel.ERROR);
                 return;
             }
@@ -912,7 +912,7 @@ namespace SolveLia
             }
             catch (Exception err)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "SetAttributes()", err.Message, 
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "SetAttributes()", err.Message, 
                                                       (System.Int16)Lorvadex_CommonExceptionLevel.ERROR);
                 return;
             }
@@ -1029,8 +1029,8 @@ namespace SolveLia
                                     // treated as the INTL_FOREX segment even when the segment id
                                     // column is absent.
                                     if (strSegment == TERMINAL_COLUMN_FOREX_INTL_FOREX)
-                                        nSegmentID = (int)(LorvaDex_Global.enumWCFSegmentTypes.INTL_FOREX);
-                                    if (nSegmentID == (int)LorvaDex_Global.enumWCFSegmentTypes.INTL_FOREX)
+                                        nSegmentID = (int)(TickerPlant_Global.enumWCFSegmentTypes.INTL_FOREX);
+                                    if (nSegmentID == (int)TickerPlant_Global.enumWCFSegmentTypes.INTL_FOREX)
                                     {
                                         // The instrument text "FWD" maps to instrument type 1 for
                                         // key creation.
@@ -1059,7 +1059,7 @@ namespace SolveLia
             }
             catch (Exception err)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "CreateChartKey()", err.Message, 
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "CreateChartKey()", err.Message, 
                                                       (System.Int16)Lorvadex_CommonExceptionLevel.ERROR);
                 return;
             }
@@ -1088,7 +1088,7 @@ namespace SolveLia
             }
             catch (System.Exception err)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemLabel_CheckedChanged()", err.Message, 
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemLabel_CheckedChanged()", err.Message, 
                                                       (System.Int16)Lorvadex_CommonExceptionLevel.ERROR);
                 return;
             }
@@ -1109,7 +1109,7 @@ namespace SolveLia
             }
             catch (Exception err)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_TxtBoxLabel_MouseDown()", err.Message, (Int16)Lorvadex_CommonExceptionLevel.ERROR);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_TxtBoxLabel_MouseDown()", err.Message, (Int16)Lorvadex_CommonExceptionLevel.ERROR);
                 return;
             }
         }
@@ -1135,7 +1135,7 @@ namespace SolveLia
             }
             catch (Exception err)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_TxtBoxLabel_KeyDown()", err.Message, (Int16)Lorvadex_CommonExceptionLevel.ERROR);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_TxtBoxLabel_KeyDown()", err.Message, (Int16)Lorvadex_CommonExceptionLevel.ERROR);
                 return;
             }
 
@@ -1250,7 +1250,7 @@ namespace SolveLia
             }
             catch (System.Exception err)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemExportToMarketWatch_Click()", err.Message, 
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemExportToMarketWatch_Click()", err.Message, 
                                                       (System.Int16)Lorvadex_CommonExceptionLevel.ERROR);
                 return;
             }
@@ -1278,7 +1278,7 @@ namespace SolveLia
             }
             catch (System.Exception err)
             {
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "m_dgvGridView_MouseDown()", err.Message, 
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "m_dgvGridView_MouseDown()", err.Message, 
                                                     (System.Int16)Lorvadex_CommonExceptionLevel.ERROR);
                 return;
             }

@@ -1,4 +1,4 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     partial class CFrmWorldIndices
     {
@@ -20,7 +20,7 @@ namespace SolveLia
             this.m_PanelHeader = new System.Windows.Forms.Panel();
             this.m_btnZoomOut = new System.Windows.Forms.Button();
             this.m_btnZoomIn = new System.Windows.Forms.Button();
-            this.m_TPComboBoxWorldIndices = new FennoRel.CLorvaDexComboBox();
+            this.m_TPComboBoxWorldIndices = new FennoRel.CTickerPlantComboBox();
             this.m_PanelGridView = new System.Windows.Forms.Panel();
             this.m_dgvGridView = new FennoRel.DataGridViewControl();
             this.m_ContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -426,7 +426,7 @@ namespace SolveLia
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemExportExcel;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemSelectField;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemSaveColumnProfile;
-        private FennoRel.CLorvaDexComboBox m_TPComboBoxWorldIndices;
+        private FennoRel.CTickerPlantComboBox m_TPComboBoxWorldIndices;
         private System.Windows.Forms.Button m_btnZoomOut;
         private System.Windows.Forms.Button m_btnZoomIn;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemScrollBars;

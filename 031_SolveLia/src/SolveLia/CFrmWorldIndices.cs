@@ -7,11 +7,11 @@ using System.Linq;
 using System.Text;
 using System.Data;
 using System.Threading;
-using LorvaDex_Global;
-using LorvaDex_Common;
+using TickerPlant_Global;
+using TickerPlant_Common;
 using TorveZo;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmWorldIndices : frmUIBaseAsync
     {

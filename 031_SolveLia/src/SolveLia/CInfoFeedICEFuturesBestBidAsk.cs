@@ -1,4 +1,4 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// Structure used for storing ICE Futures Best Bid Ask for all contracts

@@ -3,10 +3,10 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CListViewControl : ListView
     {

@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-namespace SolveLia
+namespace TickerPlant_UI
 {
     
 	public partial class CListViewControl : ListView

@@ -6,14 +6,14 @@ using FennoRel;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using FennoRel.Enums;
-using LorvaDex_Global;
+using TickerPlant_Global;
 using System.Collections;
 using System.Data;
-using LorvaDex_Global.Arbitrage;
-using LorvaDex_CBOT;
-using LorvaDex_CMOTSNews;
+using TickerPlant_Global.Arbitrage;
+using TickerPlant_CBOT;
+using TickerPlant_CMOTSNews;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CListViewControl : System.Windows.Forms.ListView
     {
@@ -779,9 +779,9 @@ namespace SolveLia
                 f_objDatatable.Columns.Add();
                 switch (f_objColumnInfo.m_objColumnAttr[i].m_nType)
                 {
-                    case (int)LorvaDex_Global.CDataType.BYTE:
+                    case (int)TickerPlant_Global.CDataType.BYTE:
                         break;
-                    case (int)LorvaDex_Global.CDataType.STRING:
+                    case (int)TickerPlant_Global.CDataType.STRING:
                         break;
                 }
 
@@ -848,9 +848,9 @@ namespace SolveLia
 
                 switch (f_objColumnInfo.m_objColumnAttr[i].m_nType)
                 {
-                    case (int)LorvaDex_Global.CDataType.BYTE:
+                    case (int)TickerPlant_Global.CDataType.BYTE:
                         break;
-                    case (int)LorvaDex_Global.CDataType.STRING:
+                    case (int)TickerPlant_Global.CDataType.STRING:
                         break;
                 }
                 if (f_strParentName == CfrmMarketWatch.GetMarketWatchString())

@@ -1,8 +1,8 @@
 using System;
-using LorvaDex_Global;
-using LorvaDex_Common;
+using TickerPlant_Global;
+using TickerPlant_Common;
 using System.Windows.Forms;
-namespace SolveLia
+namespace TickerPlant_UI
 {
 	public class CLorvaDexSegmentAllowed
 	{

@@ -1,7 +1,7 @@
 using System.Text;
-using LorvaDex_DerivativePricer;
+using TickerPlant_DerivativePricer;
 using ZALVORIX;
-using LorvaDex_Global;
+using TickerPlant_Global;
 using System.Windows.Forms;
 using System.Web;
 using System;
@@ -9,61 +9,61 @@ using System.Data;
 using Excel = Microsoft.Office.Interop.Excel;
 using Microsoft.Office.Interop.Excel;
 using FennoRel;
-using LorvaDex_Common;
-using LorvaDex_BSE;
-using LorvaDex_NSE;
-using LorvaDex_NCX;
-using LorvaDex_MCX_SX;
-using LorvaDex_TPContributors;
-using LorvaDex_GeneralFeed;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_CCIL;
+using TickerPlant_Common;
+using TickerPlant_BSE;
+using TickerPlant_NSE;
+using TickerPlant_NCX;
+using TickerPlant_MCX_SE;
+using TickerPlant_TPContributors;
+using TickerPlant_GeneralFeed;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_CCIL;
 using ZedGraph;
-using LorvaDex_LME;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_ICE;
-using LorvaDex_ACE;
-using LorvaDex_ICEX;
-using LorvaDex_DGCX;
-using LorvaDex_BFX;
-using LorvaDex_GBOT;
-using LorvaDex_SMX;
-using LorvaDex_USE;
-using LorvaDex_BSEINX;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_CSE;
-using LorvaDex_NSEL;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_MoneyMarket;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_SGX;
-using LorvaDex_NMCE;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_Insurance;
-using LorvaDex_MutualFund;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using LorvaDex_DowJonesNews;
-using Lorvadex_SpreadSymbol;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_CMOTSNews;
+using TickerPlant_LME;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_ICE;
+using TickerPlant_ACE;
+using TickerPlant_ICEX;
+using TickerPlant_DGCX;
+using TickerPlant_BFX;
+using TickerPlant_GBOT;
+using TickerPlant_SMX;
+using TickerPlant_USE;
+using TickerPlant_BSEINX;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_CSE;
+using TickerPlant_NSEL;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_MoneyMarket;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_SGX;
+using TickerPlant_NMCE;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_Insurance;
+using TickerPlant_MutualFund;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using TickerPlant_DowJonesNews;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_CMOTSNews;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     partial class CMarketDepthDataInfo
     {
-        public void CopyFrom(CLorvaDexACETouchline f_objLorvaDexACETouchline)
+        public void CopyFrom(CTickerPlantACETouchline f_objLorvaDexACETouchline)
         {
             // A fresh buffer is allocated on every call, so a record copied earlier does not share
             // this array.
@@ -148,7 +148,7 @@ namespace SolveLia
             // to the string, not to the fixed 31-byte fields.
             m_btSymbolInfo = Encoding.ASCII.GetBytes(strSymboleInfo);
         }
-        public void CopyFrom(CLorvaDexCCILRBINDSOMTouchline f_objLorvaDexCCILRBINDSOMTouchline)
+        public void CopyFrom(CTickerPlantCCILRBINDSOMTouchline f_objLorvaDexCCILRBINDSOMTouchline)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexMsgHeader);
             // Convert.ToInt32 throws OverflowException when the source value is outside the Int32
@@ -219,11 +219,11 @@ namespace SolveLia
             m_nPriceQNo = f_objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexCCILRBINDOMMarketByPrice.m_nPriceSeqNumber;
             // The short description is the base of both the symbol and the display label, with
             // trailing null characters removed.
-            string strInstrumentShortDescription = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILRBINDSOMTouchline.m_btInstrumentShortDescription);
+            string strInstrumentShortDescription = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILRBINDSOMTouchline.m_btInstrumentShortDescription);
             m_nLastTradeRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_nLastTradePrice);
             // Fixed segment name that is placed inside every label built for this feed.
             string strSymbol = "NDSOM";
-            string strWhenIssued = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILRBINDSOMTouchline.m_btSymbolType);
+            string strWhenIssued = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILRBINDSOMTouchline.m_btSymbolType);
             string strInstruments = "";
             string strSymbolInfo = "";
             // The label is built only when a maturity date is present. With a maturity of 0,
@@ -238,10 +238,10 @@ namespace SolveLia
                 // Substring(0, 2) needs the trimmed instrument to have at least two characters, or
                 // it throws ArgumentOutOfRangeException. The same applies to the settlement
                 // indicator below.
-                strInstruments = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILRBINDSOMTouchline.m_btInstrument).Substring(0, 2);
-                string strMarketType = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILRBINDSOMTouchline.m_btMarketType);
-                string strBookIndicator = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILRBINDSOMTouchline.m_btBookIndicator);
-                string strSettlementIndicator = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILRBINDSOMTouchline.m_btSettlementIndicator).Substring(0, 2);
+                strInstruments = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILRBINDSOMTouchline.m_btInstrument).Substring(0, 2);
+                string strMarketType = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILRBINDSOMTouchline.m_btMarketType);
+                string strBookIndicator = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILRBINDSOMTouchline.m_btBookIndicator);
+                string strSettlementIndicator = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILRBINDSOMTouchline.m_btSettlementIndicator).Substring(0, 2);
                 // Only T1 and T2 are shown, as T+1 and T+2. Any other code becomes an empty
                 // segment, which leaves a trailing space in the label.
                 if (strSettlementIndicator == "T1")
@@ -303,7 +303,7 @@ namespace SolveLia
         /// Call money has no separate price and yield. Rate fields fill both the price-style and
         /// yield-style members so that shared display code finds values in either.
         /// </summary>
-        public void CopyFrom(CLorvaDexCCILRBINDSCALLMONEYTouchline f_objLorvaDexCCILRBINDSCALLMONEYTouchline)
+        public void CopyFrom(CTickerPlantCCILRBINDSCALLMONEYTouchline f_objLorvaDexCCILRBINDSCALLMONEYTouchline)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objLorvaDexMsgHeader);
             m_nHighRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objLorvaDexCCILRBINDSCALLMONEYTradeOHLC.m_nHighTradeRate);
@@ -341,10 +341,10 @@ namespace SolveLia
             string strSymbol = "NDS CALL MONEY";
             // Requires at least two characters after trimming, or Substring throws
             // ArgumentOutOfRangeException.
-            string strSettleIndicator = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_btSettlementIndicator).Substring(0, 2);
+            string strSettleIndicator = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_btSettlementIndicator).Substring(0, 2);
             string strSymbolInfo;
-            string strInstrumentIndicator = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_btInstrumentIndicator);
-            string strInstrumentIdentity = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_btInstrumentIdentity);
+            string strInstrumentIndicator = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_btInstrumentIndicator);
+            string strInstrumentIdentity = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_btInstrumentIdentity);
             // Only T0 and T1 are expanded. Any other two-character code is kept as it is, unlike
             // the bond handler, which blanks unknown codes.
             if (strSettleIndicator == "T0")

@@ -1,14 +1,14 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     using System;
     using System.Data;
     using System.Text;
-    using LorvaDex_CCIL;
-    using LorvaDex_Common;
-    using LorvaDex_DGCX;
-    using LorvaDex_Global;
-    using LorvaDex_LME;
-    using LorvaDex_SMX;
+    using TickerPlant_CCIL;
+    using TickerPlant_Common;
+    using TickerPlant_DGCX;
+    using TickerPlant_Global;
+    using TickerPlant_LME;
+    using TickerPlant_SMX;
 
     internal partial class CMarketDepthDataInfo
     {
@@ -16,7 +16,7 @@ namespace SolveLia
         /// Maps a CCIL call money touchline into this depth record. Rates arrive as raw integers or
         /// doubles and are scaled for display by m_nPriceMultiplier. m_nMsgType is always set to 1.
         /// </summary>
-        public void CopyFrom(CLorvaDexCCILCALLTouchline f_objLorvaDexCCILCALLTouchline)
+        public void CopyFrom(CTickerPlantCCILCALLTouchline f_objLorvaDexCCILCALLTouchline)
         {
             this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexCCILCALLTouchline.m_objLorvaDexMsgHeader);
             this.m_nFTCode = f_objLorvaDexCCILCALLTouchline.m_nFTCode;
@@ -81,7 +81,7 @@ namespace SolveLia
         /// Maps a CCIL CROMS (repo) touchline, including the five best bid and offer levels and a
         /// caption built from the instrument indicators.
         /// </summary>
-        public void CopyFrom(CLorvaDexCCILCROMSTouchline f_objLorvaDexCCILCROMSTouchline)
+        public void CopyFrom(CTickerPlantCCILCROMSTouchline f_objLorvaDexCCILCROMSTouchline)
         {
             this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexCCILCROMSTouchline.m_objLorvaDexMsgHeader);
             this.m_nHighRate = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_objLorvaDexCCILCROMSTradeOHLC.m_nHighTradePrice);
@@ -213,7 +213,7 @@ namespace SolveLia
         /// <summary>
         /// Maps an LME touchline. The message multiplier is a power-of-ten exponent, not a factor.
         /// </summary>
-        public void CopyFrom(CLorvaDexLMETouchline f_objLorvaDexLMETouchline)
+        public void CopyFrom(CTickerPlantLMETouchline f_objLorvaDexLMETouchline)
         {
             this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexLMETouchline.m_objLorvaDexMsgHeader);
             this.m_nFTCode = f_objLorvaDexLMETouchline.m_nFTCode;
@@ -285,7 +285,7 @@ namespace SolveLia
         /// Maps an SMX futures and options touchline. The last trade rate is taken from the OHLC
         /// close.
         /// </summary>
-        public void CopyFrom(CLorvaDexSMXFAOTouchline f_objLorvaDexSMXFAOTouchline)
+        public void CopyFrom(CTickerPlantSMXFAOTouchline f_objLorvaDexSMXFAOTouchline)
         {
             this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexSMXFAOTouchline.m_objLorvaDexMsgHeader);
             this.m_nFTCode = f_objLorvaDexSMXFAOTouchline.m_nFTCode;
@@ -351,7 +351,7 @@ namespace SolveLia
         /// Maps a DGCX touchline. The mapping is the same as for SMX, except that the full 31-byte
         /// display symbol also fills m_btSymbol and ATP fills both average-price fields.
         /// </summary>
-        public void CopyFrom(CLorvaDexDGCXTouchline f_objLorvaDexDGCXFAOTouchline)
+        public void CopyFrom(CTickerPlantDGCXTouchline f_objLorvaDexDGCXFAOTouchline)
         {
             this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexDGCXFAOTouchline.m_objLorvaDexMsgHeader);
             this.m_nFTCode = f_objLorvaDexDGCXFAOTouchline.m_nFTCode;

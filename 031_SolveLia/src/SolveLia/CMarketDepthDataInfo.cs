@@ -1,9 +1,9 @@
 using System;
 using System.Text;
-using LorvaDex_Common;
-using LorvaDex_NSE;
-using LorvaDex_ICE;
-namespace SolveLia
+using TickerPlant_Common;
+using TickerPlant_NSE;
+using TickerPlant_ICE;
+namespace TickerPlant_UI
 {
     partial class CMarketDepthDataInfo
     {
@@ -12,7 +12,7 @@ namespace SolveLia
         /// Fills the record from an NSE equity touchline: 20 depth levels, OHLC, totals, range
         /// highs and lows, and the DPR rating.
         /// </summary>
-        public void CopyFrom(CLorvaDexNSEEQTouchline f_objLorvaDexNSEEQTouchline)
+        public void CopyFrom(CTickerPlantNSEEQTouchline f_objLorvaDexNSEEQTouchline)
         {
             this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEEQTouchline.m_objLorvaDexMsgHeader);
             // Every overload sets message type 1, so consumers cannot tell the sources apart by
@@ -87,7 +87,7 @@ namespace SolveLia
         /// Fills the record from an NSE derivatives touchline. This adds option type, strike,
         /// expiry and previous open interest to the equity fields.
         /// </summary>
-        public void CopyFrom(CLorvaDexNSEFAOTouchline f_objLorvaDexNSEFAOTouchline)
+        public void CopyFrom(CTickerPlantNSEFAOTouchline f_objLorvaDexNSEFAOTouchline)
         {
             this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEFAOTouchline.m_objLorvaDexMsgHeader);
             this.m_nMsgType = 1;
@@ -149,7 +149,7 @@ namespace SolveLia
         /// This copies only identity fields and open interest. Prices, depth and captions from an
         /// earlier touchline stay as they were.
         /// </summary>
-        public void CopyFrom(CLorvaDexNSEFAOOpenInterestInfo f_objLorvaDexNSEFAOOpenIntrestInfo)
+        public void CopyFrom(CTickerPlantNSEFAOOpenInterestInfo f_objLorvaDexNSEFAOOpenIntrestInfo)
         {
             this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEFAOOpenIntrestInfo.m_objLorvaDexMsgHeader);
             this.m_nMsgType = 1;
@@ -171,7 +171,7 @@ namespace SolveLia
         /// counts, the scaling factors, net change, the caption, the last trade time and the
         /// instrument kind.
         /// </summary>
-        public void CopyFrom(CLorvaDexICEFuturesTouchline f_objLorvaDexICEFuturesTouchline)
+        public void CopyFrom(CTickerPlantICEFuturesTouchline f_objLorvaDexICEFuturesTouchline)
         {
             this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexICEFuturesTouchline.m_objLorvaDexMsgHeader);
             this.m_nFTCode = f_objLorvaDexICEFuturesTouchline.m_nFTCode;

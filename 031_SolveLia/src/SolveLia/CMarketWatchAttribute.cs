@@ -1,4 +1,4 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// Display settings for one market watch: the column profile and portfolio in use, flags saying

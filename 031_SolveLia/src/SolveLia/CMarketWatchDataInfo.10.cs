@@ -1,52 +1,52 @@
 using System;
 using System.Text;
-using LorvaDex_Common;
-using LorvaDex_TPContributors;
-using LorvaDex_GeneralFeed;
-using LorvaDex_MCX;
-using LorvaDex_MCX_SX;
-using LorvaDex_NCDEX;
-using LorvaDex_CCIL;
-using LorvaDex_LME;
-using LorvaDex_BSE;
-using LorvaDex_NSE;
-using LorvaDex_NCX;
-using LorvaDex_DerivativePricer;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_ICE;
-using LorvaDex_ACE;
-using LorvaDex_ICEX;
-using LorvaDex_SMX;
-using LorvaDex_DGCX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_BSEINX;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_CSE;
-using LorvaDex_NSEL;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_MoneyMarket;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_SGX;
-using LorvaDex_NMCE;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_Insurance;
-using LorvaDex_MutualFund;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using LorvaDex_DowJonesNews;
+using TickerPlant_Common;
+using TickerPlant_TPContributors;
+using TickerPlant_GeneralFeed;
+using TickerPlant_MCX;
+using TickerPlant_MCX_SE;
+using TickerPlant_NCDEX;
+using TickerPlant_CCIL;
+using TickerPlant_LME;
+using TickerPlant_BSE;
+using TickerPlant_NSE;
+using TickerPlant_NCX;
+using TickerPlant_DerivativePricer;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_ICE;
+using TickerPlant_ACE;
+using TickerPlant_ICEX;
+using TickerPlant_SMX;
+using TickerPlant_DGCX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_BSEINX;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_CSE;
+using TickerPlant_NSEL;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_MoneyMarket;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_SGX;
+using TickerPlant_NMCE;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_Insurance;
+using TickerPlant_MutualFund;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using TickerPlant_DowJonesNews;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CMarketWatchDataInfo
     {
@@ -54,7 +54,7 @@ namespace SolveLia
         /// IndexName (CPDEALT and CDDEALT),maturity Date,Bid Price,Ask Price,Last Traded Price,Last Traded Yield,Previous Closed,Close Price
         /// Open Price,High Price,Low Price ,Net Change,Percentage Net Change
         /// </summary>
-        public void CopyFrom(CLorvaDexFIMMDATouchline f_objLorvaDexFIMMDATouchline)
+        public void CopyFrom(CTickerPlantFIMMDATouchline f_objLorvaDexFIMMDATouchline)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexFIMMDATouchline.m_objLorvaDexMsgHeader);
             m_nFTCode = f_objLorvaDexFIMMDATouchline.m_nFTCode;
@@ -144,7 +144,7 @@ namespace SolveLia
         /// IndexName (CPDEALT and CDDEALT),maturity Date,Bid Price,Ask Price,Last Traded Price,Last Traded Yield,Previous Closed,Close Price
         /// Open Price,High Price,Low Price ,Net Change,Percentage Net Change
         /// </summary>
-        public void CopyFrom(CLorvaDexFBILTouchline f_objLorvaDexFBILTouchline)
+        public void CopyFrom(CTickerPlantFBILTouchline f_objLorvaDexFBILTouchline)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexFBILTouchline.m_objLorvaDexMsgHeader);
             m_nFTCode = f_objLorvaDexFBILTouchline.m_nFTCode;
@@ -220,7 +220,7 @@ namespace SolveLia
         /// 4.	Low Value
         /// 5.	Close Value
         /// </summary>
-        public void CopyFrom(CLorvaDexGlobalIndicesTouchline f_objLorvaDexGlobalIndicesTouchline)
+        public void CopyFrom(CTickerPlantGlobalIndicesTouchline f_objLorvaDexGlobalIndicesTouchline)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexGlobalIndicesTouchline.m_objLorvaDexMsgHeader);
             // Global index values always use a fixed scale of 0.0001, whatever the header carries.
@@ -256,7 +256,7 @@ namespace SolveLia
         /// 9.	Low Price
         /// 10.	Close Price
         /// </summary>
-        public void CopyFrom(CLorvaDexGeneralFeedTouchline f_objLorvaDexGeneralFeedTouchline)
+        public void CopyFrom(CTickerPlantGeneralFeedTouchline f_objLorvaDexGeneralFeedTouchline)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexGeneralFeedTouchline.m_objLorvaDexMsgHeader);
             m_nFTCode = f_objLorvaDexGeneralFeedTouchline.m_nFTCode;
@@ -352,7 +352,7 @@ namespace SolveLia
         /// 20.	Net Change
         /// 
         /// </summary>
-        public void CopyFrom(CLorvaDexSGXTouchline f_objLorvaDexSGXTouchline)
+        public void CopyFrom(CTickerPlantSGXTouchline f_objLorvaDexSGXTouchline)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexSGXTouchline.m_objLorvaDexMsgHeader);
             m_nFTCode = f_objLorvaDexSGXTouchline.m_nFTCode;

@@ -1,8 +1,8 @@
 using System;
 using System.Text;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CMarketWatchDataInfo
     {
@@ -12,7 +12,7 @@ namespace SolveLia
         /// it assigns, so any field it leaves alone keeps the value from the previous snapshot
         /// copied into this object.
         /// </summary>
-        public void CopyFrom(LorvaDex_ICE.CLorvaDexICEFuturesTouchline f_objLorvaDexICEFuturesTouchline)
+        public void CopyFrom(TickerPlant_ICE.CTickerPlantICEFuturesTouchline f_objLorvaDexICEFuturesTouchline)
         {
             // The header is copied first because the instrument-type test further down reads that
             // header.
@@ -67,13 +67,13 @@ namespace SolveLia
             String lstrSessionType = "";
             String lstrSymbol = "";
 
-            lstrExchSymbol = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexICEFuturesTouchline.m_btExchangeSymbol);
+            lstrExchSymbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexICEFuturesTouchline.m_btExchangeSymbol);
             // IndexOf returns -1 when there is no colon, so Substring(0) keeps the whole string.
             // Otherwise everything up to and including the first colon is dropped. Backslashes
             // then become spaces, so "X:AB\CD" reads "AB CD".
             lstrExchSymbol = lstrExchSymbol.Substring(lstrExchSymbol.IndexOf(':') + 1);
             lstrExchSymbol = lstrExchSymbol.Replace("\\", " ");
-            lstrSymbol = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexICEFuturesTouchline.m_btSymbol);
+            lstrSymbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexICEFuturesTouchline.m_btSymbol);
 
             // Session indicators other than 1 and 2 leave the session text empty.
             if (f_objLorvaDexICEFuturesTouchline.m_nSessionIndicator == 1)
@@ -111,11 +111,11 @@ namespace SolveLia
             // Any other combination leaves m_btInstrument as it was.
             if (f_objLorvaDexICEFuturesTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType == 1 || f_objLorvaDexICEFuturesTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType == 2)
             {
-                if (LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexICEFuturesTouchline.m_btExchangeSymbol).StartsWith("F"))
+                if (TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexICEFuturesTouchline.m_btExchangeSymbol).StartsWith("F"))
                 {
                     m_btInstrument = System.Text.Encoding.ASCII.GetBytes("FUTURE");
                 }
-                else if (LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexICEFuturesTouchline.m_btExchangeSymbol).StartsWith("O"))
+                else if (TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexICEFuturesTouchline.m_btExchangeSymbol).StartsWith("O"))
                 {
                     m_btInstrument = System.Text.Encoding.ASCII.GetBytes("OPTION");
                 }
@@ -188,7 +188,7 @@ namespace SolveLia
         /// Fills this record from an NMCE touchline. The instrument is always labelled FUTCOM, and
         /// the label always includes an expiry date.
         /// </summary>
-        public void CopyFrom(LorvaDex_NMCE.CLorvaDexNMCETouchline f_objLorvaDexNMCETouchline)
+        public void CopyFrom(TickerPlant_NMCE.CLorvaDexNMCETouchline f_objLorvaDexNMCETouchline)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNMCETouchline.m_objLorvaDexMsgHeader);
 
@@ -236,7 +236,7 @@ namespace SolveLia
             // to the source array show through here.
             m_btMarketType = f_objLorvaDexNMCETouchline.m_btMarketType;
 
-            String SymbolName = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNMCETouchline.m_btSymbol);
+            String SymbolName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNMCETouchline.m_btSymbol);
 
             String lstrSymbolInfo = "";
             String lstrDate = "";
@@ -258,7 +258,7 @@ namespace SolveLia
         /// Fills this record from a CBOT touchline. The label is always symbol, exchange symbol and
         /// session joined by single spaces.
         /// </summary>
-        public void CopyFrom(LorvaDex_CBOT.CLorvaDexCBOTTouchline f_objLorvaDexCBOTTouchline)
+        public void CopyFrom(TickerPlant_CBOT.CLorvaDexCBOTTouchline f_objLorvaDexCBOTTouchline)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexCBOTTouchline.m_objLorvaDexMsgHeader);
 
@@ -296,10 +296,10 @@ namespace SolveLia
             String lstrSessionType ="";
             String lstrSymbol = "";
 
-            lstrExchSymbol = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCBOTTouchline.m_btExchangeSymbol);
+            lstrExchSymbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCBOTTouchline.m_btExchangeSymbol);
             lstrExchSymbol = lstrExchSymbol.Substring(lstrExchSymbol.IndexOf(':') + 1);
             lstrExchSymbol = lstrExchSymbol.Replace("\\", " ");
-            lstrSymbol = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCBOTTouchline.m_btSymbol);
+            lstrSymbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCBOTTouchline.m_btSymbol);
 
             // CBOT also maps indicator 0, to COMP. Other values leave the session empty, so the
             // label ends in a trailing space.
@@ -324,11 +324,11 @@ namespace SolveLia
 
             // The instrument type is decided only by the first letter of the exchange symbol.
             // Symbols not starting with F or O keep the previous instrument text.
-            if (LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCBOTTouchline.m_btExchangeSymbol).StartsWith("F"))
+            if (TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCBOTTouchline.m_btExchangeSymbol).StartsWith("F"))
             {
                 m_btInstrument = System.Text.Encoding.ASCII.GetBytes("FUTURE");
             }
-            else if (LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCBOTTouchline.m_btExchangeSymbol).StartsWith("O"))
+            else if (TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCBOTTouchline.m_btExchangeSymbol).StartsWith("O"))
             {
                 m_btInstrument = System.Text.Encoding.ASCII.GetBytes("OPTION");
             }
@@ -382,7 +382,7 @@ namespace SolveLia
         /// Fills this record from a CME touchline. The label comes straight from the feed's symbol
         /// description, not from the symbol or session.
         /// </summary>
-        public void CopyFrom(LorvaDex_CME.CLorvaDexCMETouchline f_objLorvaDexCMETouchline)
+        public void CopyFrom(TickerPlant_CME.CLorvaDexCMETouchline f_objLorvaDexCMETouchline)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexCMETouchline.m_objLorvaDexMsgHeader);
 
@@ -420,10 +420,10 @@ namespace SolveLia
             string lstrSessionType = "";
             string lstrSymbol = "";
 
-            lstrExchSymbol = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCMETouchline.m_btExchangeSymbol);
+            lstrExchSymbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCMETouchline.m_btExchangeSymbol);
             lstrExchSymbol = lstrExchSymbol.Substring(lstrExchSymbol.IndexOf(':') + 1);
             lstrExchSymbol = lstrExchSymbol.Replace("\\", " ");
-            lstrSymbol = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCMETouchline.m_btSymbol);
+            lstrSymbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCMETouchline.m_btSymbol);
 
             if (f_objLorvaDexCMETouchline.m_nSessionIndicator == 2)
                 lstrSessionType = "ETH";
@@ -431,7 +431,7 @@ namespace SolveLia
                 lstrSessionType = "RTH";
 
             // An empty description produces an empty label.
-            lstrSymbolInfo = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCMETouchline.m_btSymbolDescription);
+            lstrSymbolInfo = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCMETouchline.m_btSymbolDescription);
 
             m_btSymbolInfo = System.Text.Encoding.ASCII.GetBytes(lstrSymbolInfo);
 
@@ -444,11 +444,11 @@ namespace SolveLia
 
             // The instrument is classified only by the first letter of the exchange symbol, as for
             // CBOT.
-            if (LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCMETouchline.m_btExchangeSymbol).StartsWith("F"))
+            if (TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCMETouchline.m_btExchangeSymbol).StartsWith("F"))
             {
                 m_btInstrument = System.Text.Encoding.ASCII.GetBytes("FUTURE");
             }
-            else if (LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCMETouchline.m_btExchangeSymbol).StartsWith("O"))
+            else if (TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCMETouchline.m_btExchangeSymbol).StartsWith("O"))
             {
                 m_btInstrument = System.Text.Encoding.ASCII.GetBytes("OPTION");
             }

@@ -3,15 +3,15 @@
 using System;
 using System.Data;
 using System.Text;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 #endregion
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CMarketWatchDataInfo
     {
-        public void CopyFrom(LorvaDex_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline f_objLorvaDexBURSAMALAYSIATouchline)
+        public void CopyFrom(TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline f_objLorvaDexBURSAMALAYSIATouchline)
         {
             // The header is copied first so the record carries the source message's header before
             // the market fields are filled in.
@@ -107,7 +107,7 @@ namespace SolveLia
             this.m_nSettlementPrice = f_objLorvaDexBURSAMALAYSIATouchline.m_nSettlementPrice;
         }
 
-        public void CopyFrom(LorvaDex_LIFFE.CLorvaDexLIFFETouchline f_objLorvaDexLIFFETouchline)
+        public void CopyFrom(TickerPlant_LIFFE.CLorvaDexLIFFETouchline f_objLorvaDexLIFFETouchline)
         {
             this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexLIFFETouchline.m_objLorvaDexMsgHeader);
             this.m_nFTCode = f_objLorvaDexLIFFETouchline.m_nFTCode;
@@ -192,7 +192,7 @@ namespace SolveLia
             }
         }
 
-        public void CopyFrom(LorvaDex_SMX.CLorvaDexSMXFAOTouchline f_objLorvaDexSMXFAOTouchline)
+        public void CopyFrom(TickerPlant_SMX.CTickerPlantSMXFAOTouchline f_objLorvaDexSMXFAOTouchline)
         {
             this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexSMXFAOTouchline.m_objLorvaDexMsgHeader);
             this.m_nFTCode = f_objLorvaDexSMXFAOTouchline.m_nFTCode;
@@ -280,7 +280,7 @@ namespace SolveLia
             this.m_nMarketLot = f_objLorvaDexSMXFAOTouchline.m_nMarketLot;
         }
 
-        public void CopyFrom(LorvaDex_DGCX.CLorvaDexDGCXTouchline f_objLorvaDexDGCXFAOTouchline)
+        public void CopyFrom(TickerPlant_DGCX.CTickerPlantDGCXTouchline f_objLorvaDexDGCXFAOTouchline)
         {
             this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexDGCXFAOTouchline.m_objLorvaDexMsgHeader);
             this.m_nFTCode = f_objLorvaDexDGCXFAOTouchline.m_nFTCode;

@@ -4,9 +4,9 @@ using System.Text;
 using System.Web;
 
 using System.Data;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
 	/// <summary>
 	   /// This class will called when there will be new record.
@@ -14,7 +14,7 @@ namespace SolveLia
 	   /// </summary>
 	public partial class CMarketWatchDataInfo
 	{
-		public void CopyFrom(LorvaDex_USE.CLorvaDexBCXFAOMarketPictureInfo f_objLorvaDexBCXFAOMarketPictureInfo)
+		public void CopyFrom(TickerPlant_USE.CLorvaDexBCXFAOMarketPictureInfo f_objLorvaDexBCXFAOMarketPictureInfo)
 		{
 			// The header is copied first, so the row reflects this message's header even if a
 			// later step throws.
@@ -159,7 +159,7 @@ namespace SolveLia
 		}
 
 
-		public void CopyFrom(LorvaDex_USE.CLorvaDexBCXFAOOpenInterestInfo f_objLorvaDexBCXFAOOpenInterestInfo)
+		public void CopyFrom(TickerPlant_USE.CLorvaDexBCXFAOOpenInterestInfo f_objLorvaDexBCXFAOOpenInterestInfo)
 		{
 			this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexBCXFAOOpenInterestInfo.m_objLorvaDexMsgHeader);
 
@@ -209,7 +209,7 @@ namespace SolveLia
 
 		}
 
-		public void CopyFrom(LorvaDex_ECOIND.CLorvaDexECONDayTouchline f_objLorvaDexECONDayTouchline)
+		public void CopyFrom(TickerPlant_ECOIND.CLorvaDexECONDayTouchline f_objLorvaDexECONDayTouchline)
 		{
 			this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexECONDayTouchline.m_objLorvaDexMsgHeader);
 			this.m_nFTCode = f_objLorvaDexECONDayTouchline.m_nFTCode;
@@ -242,7 +242,7 @@ namespace SolveLia
 		}
 
 
-		public void CopyFrom(LorvaDex_ECOIND.CLorvaDexECONDayIndianTouchline f_objLorvaDexECONDayTouchline)
+		public void CopyFrom(TickerPlant_ECOIND.CLorvaDexECONDayIndianTouchline f_objLorvaDexECONDayTouchline)
 		{
 			this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexECONDayTouchline.m_objLorvaDexMsgHeader);
 			this.m_nFTCode = f_objLorvaDexECONDayTouchline.m_nFTCode;
@@ -278,7 +278,7 @@ namespace SolveLia
 			this.m_nMsgType = 1;
 		}
 
-		public void CopyFrom(LorvaDex_DCE.CLorvaDexDCETouchline f_objLorvaDexDCETouchline)
+		public void CopyFrom(TickerPlant_DCE.CLorvaDexDCETouchline f_objLorvaDexDCETouchline)
 		{
 			this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexDCETouchline.m_objLorvaDexMsgHeader);
 
@@ -388,7 +388,7 @@ namespace SolveLia
 
 		}
 
-		public void CopyFrom(Lorvadex_SpreadSymbol.CLorvaDexTickerSpreadInfo f_objLorvaDexTickerSpreadInfo)
+		public void CopyFrom(Tickerplant_SpreadSymbol.CLorvaDexTickerSpreadInfo f_objLorvaDexTickerSpreadInfo)
 		{
 			this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexTickerSpreadInfo.m_objLorvaDexMsgHeader);
 

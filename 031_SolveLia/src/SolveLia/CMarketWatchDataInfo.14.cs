@@ -1,8 +1,8 @@
 using System;
 using System.Text;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
 	/// <summary>
 	/// Structure to store the message of Market data
@@ -13,7 +13,7 @@ namespace SolveLia
 		/// Copy BSE INX market picture message to CMarketWatchDataInfo
 		/// </summary>
 		/// <param name="f_objLorvaDexBSEINXMarketPictureInfo">Market picture message to copy from</param>
-		public void CopyFrom(LorvaDex_BSEINX.CLorvaDexBSEINXMarketPictureInfo  f_objLorvaDexBSEINXMarketPictureInfo)
+		public void CopyFrom(TickerPlant_BSEINX.CLorvaDexBSEINXMarketPictureInfo  f_objLorvaDexBSEINXMarketPictureInfo)
 		{
 			this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexMsgHeader);
 			this.m_nFTCode = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nFTCode;
@@ -140,7 +140,7 @@ namespace SolveLia
 		/// Copy BSE INX open interest message to CMarketWatchDataInfo
 		/// </summary>
 		/// <param name="f_objLorvaDexBSEINXOpenInterestInfo">Open interest message to copy from</param>
-		public void CopyFrom(LorvaDex_BSEINX.CLorvaDexBSEINXOpenInterestInfo  f_objLorvaDexBSEINXOpenInterestInfo)
+		public void CopyFrom(TickerPlant_BSEINX.CLorvaDexBSEINXOpenInterestInfo  f_objLorvaDexBSEINXOpenInterestInfo)
 		{	
 			this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexBSEINXOpenInterestInfo.m_objLorvaDexMsgHeader);
 			this.m_nFTCode = f_objLorvaDexBSEINXOpenInterestInfo.m_nFTCode;

@@ -1,8 +1,8 @@
-using LorvaDex_Common;
-using LorvaDex_Common.Market_Watch;
-using LorvaDex_Common.Structures;
+using TickerPlant_Common;
+using TickerPlant_Common.Market_Watch;
+using TickerPlant_Common.Structures;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CMarketWatchDataInfo
     {

@@ -1,10 +1,10 @@
 using System;
 using System.Text;
-using LorvaDex_Common;
-using LorvaDex_MCX_SE;
-using LorvaDex_NSE;
+using TickerPlant_Common;
+using TickerPlant_MCX_SE;
+using TickerPlant_NSE;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
 	public partial class CMarketWatchDataInfo
 	{
@@ -12,7 +12,7 @@ namespace SolveLia
 		/// Copies the equity touchline details into the market watch data.
 		/// </summary>
 		/// <param name="f_objLorvaDexMCXSEEQTouchline">Equity touchline</param>
-		public void CopyFrom(CLorvaDexMCXSEEQTouchline f_objLorvaDexMCXSEEQTouchline)
+		public void CopyFrom(CTickerPlantMCXSEEQTouchline f_objLorvaDexMCXSEEQTouchline)
 		{
 			m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXSEEQTouchline.m_objLorvaDexMsgHeader);
 			m_nFTCode = f_objLorvaDexMCXSEEQTouchline.m_nFTCode;
@@ -223,7 +223,7 @@ namespace SolveLia
 		/// Copies the debt touchline details into the market watch data.
 		/// </summary>
 		/// <param name="f_objLorvaDexMCXSEDEBTTouchline">Debt touchline</param>
-		public void CopyFrom(CLorvaDexMCXSEDEBTTouchline f_objLorvaDexMCXSEDEBTTouchline)
+		public void CopyFrom(CTickerPlantMCXSEDEBTTouchline f_objLorvaDexMCXSEDEBTTouchline)
 		{
 			// Any exception during the copy is swallowed, so the row can end up partly updated.
 			try
@@ -315,7 +315,7 @@ namespace SolveLia
 		/// Copies the wholesale debt market touchline details into the market watch data.
 		/// </summary>
 		/// <param name="f_objLorvaDexNSEWDMTouchline">Wholesale debt market touchline</param>
-		public void CopyFrom(CLorvaDexNSEWDMTouchline f_objLorvaDexNSEWDMTouchline)
+		public void CopyFrom(CTickerPlantNSEWDMTouchline f_objLorvaDexNSEWDMTouchline)
 		{
 			m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEWDMTouchline.m_objLorvaDexMsgHeader);
 			m_nFTCode = f_objLorvaDexNSEWDMTouchline.m_nFTCode;

@@ -4,10 +4,10 @@ using System.Net.Sockets;
 using System.Text;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
-using LorvaDex_Global;
+using TickerPlant_Global;
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CMarketWatchDataInfo
     {
@@ -17,7 +17,7 @@ namespace SolveLia
         /// with fixed counts into existing buffers, so each source and target array must be at
         /// least that long or Buffer.BlockCopy throws.
         /// </summary>
-        public void CopyFrom(LorvaDex_NSE.CLorvaDexNSECORPBONDTouchline f_objLorvaDexNSECORPBONDTouchline)
+        public void CopyFrom(TickerPlant_NSE.CLorvaDexNSECORPBONDTouchline f_objLorvaDexNSECORPBONDTouchline)
         {
 
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSECORPBONDTouchline.m_objLorvaDexMsgHeader);
@@ -26,13 +26,13 @@ namespace SolveLia
             Buffer.BlockCopy(f_objLorvaDexNSECORPBONDTouchline.m_btFIMSymbol, 0, m_btSymbol, 0, 31);
             // An empty description, meaning all trailing nulls, does not blank the display. The
             // last non-empty description seen is kept and reused.
-            if (LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNSECORPBONDTouchline.m_btFIMSymbolDescription) != "")
+            if (TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNSECORPBONDTouchline.m_btFIMSymbolDescription) != "")
             {
                 m_btFIMSymbolDescriptionTemp = new byte[150];
                 // The reference to the incoming array is kept, not a copy of it. The buffer
                 // allocated on the line above is dropped at once.
                 m_btFIMSymbolDescriptionTemp = f_objLorvaDexNSECORPBONDTouchline.m_btFIMSymbolDescription;
-                m_strFIMSymbolDescriptionTemp = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNSECORPBONDTouchline.m_btFIMSymbolDescription);
+                m_strFIMSymbolDescriptionTemp = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNSECORPBONDTouchline.m_btFIMSymbolDescription);
                 Buffer.BlockCopy(f_objLorvaDexNSECORPBONDTouchline.m_btFIMSymbolDescription, 0, m_btSymbolInfo, 0, 101);
             }
             else
@@ -66,7 +66,7 @@ namespace SolveLia
         /// Maps a debt touchline into this record. It covers best buy and sell at level 0 only,
         /// OHLC, issue details and previous, weekly, monthly, 52-week and lifetime ranges.
         /// </summary>
-        public void CopyFrom(LorvaDex_NSE.CLorvaDexNSEDEBTTouchline f_objLorvaDexNSEDEBTTouchline)
+        public void CopyFrom(TickerPlant_NSE.CTickerPlantNSEDEBTTouchline f_objLorvaDexNSEDEBTTouchline)
         {
 
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEDEBTTouchline.m_objLorvaDexMsgHeader);
@@ -139,7 +139,7 @@ namespace SolveLia
             // length of the trimmed symbol. It no longer has the fixed length the BlockCopy calls
             // in the other mappings write into.
             string l_strSymbolInfo = "";
-            l_strSymbolInfo = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNSEDEBTTouchline.m_btUniqueSymbol);
+            l_strSymbolInfo = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNSEDEBTTouchline.m_btUniqueSymbol);
             m_btSymbolInfo = Encoding.ASCII.GetBytes(l_strSymbolInfo);
         }
         
@@ -147,7 +147,7 @@ namespace SolveLia
         /// Maps an exchange index message. It copies today's values, then derives weekly and
         /// monthly open, high and low, and 20, 50, 100 and 200 day averages.
         /// </summary>
-        public void CopyFrom(LorvaDex_BSE.CTerminalBSEEQIndicesInfo f_objTerminalBSEEQIndicesInfo)
+        public void CopyFrom(TickerPlant_BSE.CTerminalBSEEQIndicesInfo f_objTerminalBSEEQIndicesInfo)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objTerminalBSEEQIndicesInfo.m_objLorvaDexMsgHeader);
             m_nOpenRate = f_objTerminalBSEEQIndicesInfo.m_objTerminalBSEEQIndicesInfoReply.m_nOpenIndexValue;
@@ -350,7 +350,7 @@ namespace SolveLia
         /// Maps an index message of this segment. The fields are copied as they come, with no
         /// weekly, monthly or average derivation.
         /// </summary>
-        public void CopyFrom(LorvaDex_MCX_SE.CLorvaDexMCXSEIndex f_objLorvaDexMCXSEIndex)
+        public void CopyFrom(TickerPlant_MCX_SE.CLorvaDexMCXSEIndex f_objLorvaDexMCXSEIndex)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXSEIndex.m_objLorvaDexMsgHeader);
             m_nOpenRate = f_objLorvaDexMCXSEIndex.m_objLorvaDexMCXSEOHLC.m_nMCXSEOpenRate;

@@ -1,12 +1,12 @@
 #region Namespace Inclusions
 using System;
 using System.Text;
-using LorvaDex_Common;
-using LorvaDex_NSE;
-using LorvaDex_BSECOM;
+using TickerPlant_Common;
+using TickerPlant_NSE;
+using TickerPlant_BSECOM;
 #endregion
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CMarketWatchDataInfo
     {
@@ -15,7 +15,7 @@ namespace SolveLia
         /// CopyFrom Function for NSEFAO Structure
         /// </summary>
         /// <param name="f_objLorvaDexNSEFAOTouchline"></param>
-        public void CopyFrom(CLorvaDexNSEFAOTouchline f_objLorvaDexNSEFAOTouchline)
+        public void CopyFrom(CTickerPlantNSEFAOTouchline f_objLorvaDexNSEFAOTouchline)
         {
             // Fills this row from a futures and options touchline: copies header, contract fields,
             // OHLC and best bid/ask, builds the display name, then derives week and month
@@ -352,7 +352,7 @@ namespace SolveLia
         /// CopyFrom Function for NSEFAOSpreadTouchline Structure
         /// </summary>
         /// <param name="f_objLorvaDexNSEFAOTouchline"></param>
-        public void CopyFrom(CLorvaDexNSEFAOSpreadTouchline f_objLorvaDexNSEFAOTouchline)
+        public void CopyFrom(CTickerPlantNSEFAOSpreadTouchline f_objLorvaDexNSEFAOTouchline)
         {
             // Fills this row from a calendar-spread touchline: contract fields come from the first
             // leg and the price fields are the spread differences.
@@ -419,7 +419,7 @@ namespace SolveLia
         /// CopyFrom Function for BSECOM Structure
         /// </summary>
         /// <param name="l_objLorvaDexBSECOMMarketPictureDetail"></param>
-        public void CopyFrom(CLorvaDexBSECOMMarketPictureDetail l_objLorvaDexBSECOMMarketPictureDetail)
+        public void CopyFrom(CTickerPlantBSECOMMarketPictureDetail l_objLorvaDexBSECOMMarketPictureDetail)
         {
             // Fills this row from a commodity market picture; any exception inside is swallowed
             // and leaves the row partly filled.

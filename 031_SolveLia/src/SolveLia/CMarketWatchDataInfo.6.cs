@@ -1,29 +1,29 @@
 using System;
 using System.Text;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using TPInlineStructures;
 using TPInterfaceStructures;
 using System.Xml.Serialization;
 using System.Data;
-using LorvaDex_BSE;
-using LorvaDex_NSE;
-using LorvaDex_BSECOM;
-using LorvaDex_NSECOM;
-using LorvaDex_MCX_SX;
-using LorvaDex_NCX;
-using LorvaDex_MCX;
-using LorvaDex_CCIL;
-using LorvaDex_TPContributors;
-using LorvaDex_GeneralFeed;
-using LorvaDex_ECOIND;
-using LorvaDex_SGX;
-using LorvaDex_GlobalIndices;
-using LorvaDex_COMEX;
-using LorvaDex_NorviNor;
-using LorvaDex_ICE;
+using TickerPlant_BSE;
+using TickerPlant_NSE;
+using TickerPlant_BSECOM;
+using TickerPlant_NSECOM;
+using TickerPlant_MCX_SE;
+using TickerPlant_NCX;
+using TickerPlant_MCX;
+using TickerPlant_CCIL;
+using TickerPlant_TPContributors;
+using TickerPlant_GeneralFeed;
+using TickerPlant_ECOIND;
+using TickerPlant_SGX;
+using TickerPlant_GlobalIndices;
+using TickerPlant_COMEX;
+using TickerPlant_NorviNor;
+using TickerPlant_ICE;
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CMarketWatchDataInfo
     {
@@ -32,7 +32,7 @@ namespace SolveLia
         /// Fills the row from one commodity touchline message. Fields are copied before the
         /// contract name and the indicators are built, because both read values set here.
         /// </summary>
-        public void CopyFrom(CLorvaDexNSECOMFAOTouchline f_objLorvaDexNSECOMFAOTouchline)
+        public void CopyFrom(CTickerPlantNSECOMFAOTouchline f_objLorvaDexNSECOMFAOTouchline)
         {
             try
             {
@@ -224,7 +224,7 @@ namespace SolveLia
         /// Updates only the open-interest fields and the contract identity. Prices, volumes and
         /// depth keep their current values.
         /// </summary>
-        public void CopyFrom(CLorvaDexNSECOMFAOOpenInterestInfo f_objLorvaDexNSECOMFAOOpenInterestInfo)
+        public void CopyFrom(CTickerPlantNSECOMFAOOpenInterestInfo f_objLorvaDexNSECOMFAOOpenInterestInfo)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSECOMFAOOpenInterestInfo.m_objLorvaDexMsgHeader);
             m_nFTCode = f_objLorvaDexNSECOMFAOOpenInterestInfo.m_nFTCode;
@@ -250,7 +250,7 @@ namespace SolveLia
         /// to both m_nOpenInterest and m_nOpenInterestQty, so display code reading either field
         /// sees the same number.
         /// </summary>
-        public void CopyFrom(CLorvaDexBSECOMOpenInterestDetail f_objLorvaDexBSECOMOpenInterestInfo)
+        public void CopyFrom(CTickerPlantBSECOMOpenInterestDetail f_objLorvaDexBSECOMOpenInterestInfo)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexBSECOMOpenInterestInfo.m_objLorvaDexMsgHeader);
             m_nFTCode = f_objLorvaDexBSECOMOpenInterestInfo.m_nFTCode;
@@ -276,7 +276,7 @@ namespace SolveLia
         /// and the full indicator set. This handler has no try block, so any exception is passed on
         /// to the caller.
         /// </summary>
-        public void CopyFrom(CLorvaDexNCXFAOTouchline f_objLorvaDexNCXFAOTouchline)
+        public void CopyFrom(CTickerPlantNCXFAOTouchline f_objLorvaDexNCXFAOTouchline)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNCXFAOTouchline.m_objLorvaDexMsgHeader);
             m_nFTCode = f_objLorvaDexNCXFAOTouchline.m_nFTCode;
@@ -479,7 +479,7 @@ namespace SolveLia
         /// Updates open interest and the contract identity only. The strike is scaled from
         /// hundredths, as in the other open-interest handler.
         /// </summary>
-        public void CopyFrom(CLorvaDexNCXFAOOpenInterestInfo f_objLorvaDexNCXFAOOpenInterestInfo)
+        public void CopyFrom(CTickerPlantNCXFAOOpenInterestInfo f_objLorvaDexNCXFAOOpenInterestInfo)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNCXFAOOpenInterestInfo.m_objLorvaDexMsgHeader);
             m_nFTCode = f_objLorvaDexNCXFAOOpenInterestInfo.m_nFTCode;
@@ -501,7 +501,7 @@ namespace SolveLia
         /// Fills an index row. It has no depth, volume or contract name, so the index name serves
         /// as both the symbol and the displayed name.
         /// </summary>
-        public void CopyFrom(CLorvaDexMCXIndex f_objLorvaDexMCXIndex)
+        public void CopyFrom(CTickerPlantMCXIndex f_objLorvaDexMCXIndex)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXIndex.m_objLorvaDexMsgHeader);
             m_nOpenRate = f_objLorvaDexMCXIndex.m_objLorvaDexMCXOHLC.m_nMCXOpenRate;

@@ -2,20 +2,20 @@ using System;
 using System.Data;
 using System.Text;
 
-using LorvaDex_Common;
-using LorvaDex_NCDEX;
-using LorvaDex_NSE;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_LME;
-using LorvaDex_TPContributors;
+using TickerPlant_Common;
+using TickerPlant_NCDEX;
+using TickerPlant_NSE;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_LME;
+using TickerPlant_TPContributors;
 
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CMarketWatchDataInfo
     {               
-        public void CopyFrom(CLorvaDexNCDEXIndex f_objLorvaDexNCDEXIndex)
+        public void CopyFrom(CTickerPlantNCDEXIndex f_objLorvaDexNCDEXIndex)
         {
             ///*MSGHeader*/
             this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNCDEXIndex.m_objLorvaDexMsgHeader);
@@ -32,7 +32,7 @@ namespace SolveLia
             this.m_nMsgType = 2;
         }
 
-        public void CopyFrom(CLorvaDexNSEEQMultipleIndicesBcast f_objLorvaDexNSEEQMultipleIndicesBcast)
+        public void CopyFrom(CTickerPlantNSEEQMultipleIndicesBcast f_objLorvaDexNSEEQMultipleIndicesBcast)
         {
             ///*MSGHeader*/
             this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEEQMultipleIndicesBcast.m_objLorvaDexMsgHeader);
@@ -234,7 +234,7 @@ namespace SolveLia
         }
 
 
-        public void CopyFrom(CLorvaDexIntlFOREXTouchline f_objLorvaDexIntlFOREXTouchline)
+        public void CopyFrom(CTickerPlantIntlFOREXTouchline f_objLorvaDexIntlFOREXTouchline)
         {
             /*MSGHeader*/
             this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexIntlFOREXTouchline.m_objLorvaDexMsgHeader);
@@ -293,7 +293,7 @@ namespace SolveLia
             this.m_nWeek52LowMsgTimeStamp = f_objLorvaDexIntlFOREXTouchline.m_nWeek52LowMsgTimeStamp;
         }
 
-        public void CopyFrom(CLorvaDexLMETouchline f_objLorvaDexLMETouchline)
+        public void CopyFrom(CTickerPlantLMETouchline f_objLorvaDexLMETouchline)
         {
             ///*MSGHeader*/
             this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexLMETouchline.m_objLorvaDexMsgHeader);

@@ -1,9 +1,9 @@
 using System;
-using LorvaDex_Common;
-using LorvaDex_MCX_SE;
-using LorvaDex_MoneyMarket;
-using LorvaDex_CCIL;
-namespace SolveLia
+using TickerPlant_Common;
+using TickerPlant_MCX_SE;
+using TickerPlant_MoneyMarket;
+using TickerPlant_CCIL;
+namespace TickerPlant_UI
 {
     /// <summary>
     /// One market-watch row shared by three feeds. Each CopyFrom overload overwrites only the
@@ -12,7 +12,7 @@ namespace SolveLia
     /// </summary>
     public class CMarketWatchDataInfo
     {
-        public CLorvaDexMsgHeader m_objLorvaDexMsgHeader;
+        public CTickerPlantMsgHeader m_objLorvaDexMsgHeader;
         public int m_nFTCode;
         public byte[] m_btSymbolInfo;
         public byte[] m_btSymbol;
@@ -108,7 +108,7 @@ namespace SolveLia
         /// Fills the row from an interest-rate futures touchline. It builds a display symbol from
         /// name plus expiry date and the quotation unit text.
         /// </summary>
-        public void CopyFrom(CLorvaDexMCXSEIRDTouchline f_objLorvaDexMCXSEIRDTouchline)
+        public void CopyFrom(CTickerPlantMCXSEIRDTouchline f_objLorvaDexMCXSEIRDTouchline)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXSEIRDTouchline.m_objLorvaDexMsgHeader);
             m_nFTCode = f_objLorvaDexMCXSEIRDTouchline.m_nFTCode;
@@ -162,12 +162,12 @@ namespace SolveLia
             // appends " 02JAN1970" to the display symbol.
             if (f_objLorvaDexMCXSEIRDTouchline.m_nMCXSEContractExpiry != 0)
             {
-                l_strSymbol = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexMCXSEIRDTouchline.m_btMCXSEDisplaySymbol)
+                l_strSymbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexMCXSEIRDTouchline.m_btMCXSEDisplaySymbol)
                     + " " + l_Date.AddSeconds(f_objLorvaDexMCXSEIRDTouchline.m_nMCXSEContractExpiry).ToString("ddMMMyyyy").ToUpper();
             }
             else
             {
-                l_strSymbol = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexMCXSEIRDTouchline.m_btMCXSEDisplaySymbol);
+                l_strSymbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexMCXSEIRDTouchline.m_btMCXSEDisplaySymbol);
             }
             // The display symbol is rebuilt as a new array of exactly the string's length, not
             // copied into a fixed buffer.
@@ -181,7 +181,7 @@ namespace SolveLia
             }
             // Every copy marks the row as an add message, whatever the incoming message says.
             m_nMsgType = (int)CDSConstants.EN_ADD_MOD_DEL.AD;
-            string l_TempstrPriceUnit = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexMCXSEIRDTouchline.m_btMCXSERateUnit);
+            string l_TempstrPriceUnit = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexMCXSEIRDTouchline.m_btMCXSERateUnit);
             // An empty unit leaves m_btPriceQuotationUnit unchanged. Otherwise the raw six bytes
             // are copied first and then overlaid with "1 " plus the unit. For example, a unit of
             // "KG" starts the field with "1 KG".
@@ -208,7 +208,7 @@ namespace SolveLia
         /// Fills the row from a money-market contributor quote: rates, OHLC, source names and one
         /// level of bid/ask.
         /// </summary>
-        public void CopyFrom(CLorvaDexMoneyMarketTouchline f_objLorvaDexMoneyMarketTouchline)
+        public void CopyFrom(CTickerPlantMoneyMarketTouchline f_objLorvaDexMoneyMarketTouchline)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMoneyMarketTouchline.m_objLorvaDexMsgHeader);
             m_nFTCode = f_objLorvaDexMoneyMarketTouchline.m_nFTCode;
@@ -237,7 +237,7 @@ namespace SolveLia
             m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexMoneyMarketTouchline.m_nBidRate;
             m_objBestBuySell[0].m_nSellRate = f_objLorvaDexMoneyMarketTouchline.m_nAskRate;
             string l_strSymbol = "";
-            l_strSymbol = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexMoneyMarketTouchline.m_btSymbolInfo);
+            l_strSymbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexMoneyMarketTouchline.m_btSymbolInfo);
             m_btSymbolInfo = System.Text.Encoding.ASCII.GetBytes(l_strSymbol);
             System.Buffer.BlockCopy(f_objLorvaDexMoneyMarketTouchline.m_btExchangeSymbol, 0, m_btExchangeSymbol, 0, 21);
             m_nMsgType = (int)CDSConstants.EN_ADD_MOD_DEL.AD;
@@ -251,7 +251,7 @@ namespace SolveLia
         /// description, type, maturity, market, book and settlement, and reads the coupon rate from
         /// that symbol.
         /// </summary>
-        public void CopyFrom(CLorvaDexCCILRBINDSOMTouchline f_objLorvaDexCCILRBINDSOMTouchline)
+        public void CopyFrom(CTickerPlantCCILRBINDSOMTouchline f_objLorvaDexCCILRBINDSOMTouchline)
         {
             //Header Part
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexMsgHeader);
@@ -259,7 +259,7 @@ namespace SolveLia
             m_nHighRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexCCILRBINDSOMTradeOHLC.m_nHighTradePrice);
             // Symbol type is "Y" for yield-quoted or "P" for price-quoted. The comparisons below
             // are made against this null-trimmed text.
-            string l_SymbolType = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILRBINDSOMTouchline.m_btSymbolType); 
+            string l_SymbolType = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILRBINDSOMTouchline.m_btSymbolType); 
            
             m_nOpenRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexCCILRBINDSOMTradeOHLC.m_nOpenTradePrice);
             m_nLowRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexCCILRBINDSOMTradeOHLC.m_nLowTradePrice);
@@ -339,7 +339,7 @@ namespace SolveLia
             m_nNoOfTrades = f_objLorvaDexCCILRBINDSOMTouchline.m_nTotalTradedCount;
             m_nMsgType = (int)CDSConstants.EN_ADD_MOD_DEL.AD;
             string l_strInstrument = "NDSOM";
-            string l_strSymbol = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILRBINDSOMTouchline.m_btInstrumentShortDescription);
+            string l_strSymbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILRBINDSOMTouchline.m_btInstrumentShortDescription);
             string l_strSymbolInfo = "";
             string l_strInstType = "";
             string l_strSettFlag = "";
@@ -358,12 +358,12 @@ namespace SolveLia
                 string l_strDate = l_NewDate.Date.ToString("ddMMMyyyy").ToUpper();
                 // Only the first two characters are kept. Substring throws if fewer than two
                 // remain after trailing nulls are removed.
-                l_strInstType = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILRBINDSOMTouchline.m_btInstrument).Substring(0, 2);
-                l_strMarketType = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILRBINDSOMTouchline.m_btMarketType);
-                l_strBookInd = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILRBINDSOMTouchline.m_btBookIndicator);
+                l_strInstType = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILRBINDSOMTouchline.m_btInstrument).Substring(0, 2);
+                l_strMarketType = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILRBINDSOMTouchline.m_btMarketType);
+                l_strBookInd = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILRBINDSOMTouchline.m_btBookIndicator);
                 // Also needs at least two characters. The two-letter code is turned into the
                 // displayed settlement text below.
-                l_strSettFlag = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILRBINDSOMTouchline.m_btSettlementIndicator).Substring(0, 2);
+                l_strSettFlag = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILRBINDSOMTouchline.m_btSettlementIndicator).Substring(0, 2);
                 // "T1" becomes "T+1" and "T2" becomes "T+2". Any other code shows as blank, which
                 // leaves a trailing space in the symbol text.
                 if (l_strSettFlag == "T1")

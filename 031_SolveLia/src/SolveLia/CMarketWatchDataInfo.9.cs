@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CMarketWatchDataInfo
     {
@@ -11,14 +11,14 @@ namespace SolveLia
         /// five book levels, and builds the label "symbol CROMS repo settlement [indicator]" with
         /// an uppercase maturity date.
         /// </summary>
-        public void CopyFrom(LorvaDex_CCIL.CLorvaDexCCILCROMSTouchline f_objLorvaDexCCILCROMSTouchline)
+        public void CopyFrom(TickerPlant_CCIL.CTickerPlantCCILCROMSTouchline f_objLorvaDexCCILCROMSTouchline)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexCCILCROMSTouchline.m_objLorvaDexMsgHeader);
             // Convert.ToInt32 and Convert.ToInt64 throw OverflowException when a feed value is
             // outside the target range. Fractional doubles are rounded to the nearest value, with
             // ties going to even.
             m_nHighRate = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_objLorvaDexCCILCROMSTradeOHLC.m_nHighTradePrice);
-            LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILCROMSTouchline.m_btSymbolType);
+            TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILCROMSTouchline.m_btSymbolType);
             m_nOpenRate = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_objLorvaDexCCILCROMSTradeOHLC.m_nOpenTradePrice);
             m_nLowRate = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_objLorvaDexCCILCROMSTradeOHLC.m_nLowTradePrice);
             m_nCloseRate = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_objLorvaDexCCILCROMSTradeOHLC.m_nCloseTradePrice);
@@ -98,7 +98,7 @@ namespace SolveLia
             m_nMsgType = 1;
 
             string l_strMKTType = "CROMS";
-            string l_strExchangeSymbol = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILCROMSTouchline.m_btInstrumentIdentifier);
+            string l_strExchangeSymbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILCROMSTouchline.m_btInstrumentIdentifier);
             string l_strSymbolInfo = "";
             // The trade count is written here as well as into m_nTotalTradedCount above, so both
             // fields carry the same value.
@@ -118,10 +118,10 @@ namespace SolveLia
             }
             // Substring(0, 2) needs at least two characters after the trailing nulls are removed.
             // A shorter indicator throws ArgumentOutOfRangeException.
-            string l_strInstIndicator = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILCROMSTouchline.m_btInstrumentIndicator).Substring(0, 2);
-            string l_strREPOIndicator = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILCROMSTouchline.m_btREPOIndicator);
+            string l_strInstIndicator = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILCROMSTouchline.m_btInstrumentIndicator).Substring(0, 2);
+            string l_strREPOIndicator = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILCROMSTouchline.m_btREPOIndicator);
             // This has the same two-character precondition as the instrument indicator above.
-            string l_strSettlementIndicator = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILCROMSTouchline.m_btSettlementIndicator).Substring(0, 2);
+            string l_strSettlementIndicator = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILCROMSTouchline.m_btSettlementIndicator).Substring(0, 2);
 
             // Only "T1" is shown as T+1. Every other settlement code, including an unknown one, is
             // shown as T+0.
@@ -195,7 +195,7 @@ namespace SolveLia
         /// buy/sell table, and the other levels are left untouched. Bid and ask yields, last yield
         /// and previous close yield are taken only on this path.
         /// </summary>
-        public void CopyFrom(LorvaDex_Tullett.CLorvaDexTullettBondTouchline f_objLorvaDexTullettBondTouchline)
+        public void CopyFrom(TickerPlant_Tullett.CLorvaDexTullettBondTouchline f_objLorvaDexTullettBondTouchline)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexTullettBondTouchline.m_objLorvaDexMsgHeader);
             m_nFTCode = f_objLorvaDexTullettBondTouchline.m_nFTCode;
@@ -245,7 +245,7 @@ namespace SolveLia
         /// This fills the record from a spot forex quote. It does the same field mapping as the
         /// bond path but carries no yield fields, so those keep earlier values.
         /// </summary>
-        public void CopyFrom(LorvaDex_Tullett.CLorvaDexTullettFOREXTouchline f_objLorvaDexTullettFOREXTouchline)
+        public void CopyFrom(TickerPlant_Tullett.CLorvaDexTullettFOREXTouchline f_objLorvaDexTullettFOREXTouchline)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexTullettFOREXTouchline.m_objLorvaDexMsgHeader);
             m_nFTCode = f_objLorvaDexTullettFOREXTouchline.m_nFTCode;
@@ -286,7 +286,7 @@ namespace SolveLia
         /// This fills the record from a money market quote with the forex field mapping. The yields
         /// are likewise left unchanged.
         /// </summary>
-        public void CopyFrom(LorvaDex_Tullett.CLorvaDexTullettMMTouchline f_objLorvaDexTullettMMTouchline)
+        public void CopyFrom(TickerPlant_Tullett.CLorvaDexTullettMMTouchline f_objLorvaDexTullettMMTouchline)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexTullettMMTouchline.m_objLorvaDexMsgHeader);
             m_nFTCode = f_objLorvaDexTullettMMTouchline.m_nFTCode;
@@ -325,7 +325,7 @@ namespace SolveLia
         /// This fills the record from a currency option quote with the same mapping as the forex
         /// and money market paths.
         /// </summary>
-        public void CopyFrom(LorvaDex_Tullett.CLorvaDexTullettFXOptionTouchline f_objLorvaDexTullettFXOptionTouchline)
+        public void CopyFrom(TickerPlant_Tullett.CLorvaDexTullettFXOptionTouchline f_objLorvaDexTullettFXOptionTouchline)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexTullettFXOptionTouchline.m_objLorvaDexMsgHeader);
             m_nFTCode = f_objLorvaDexTullettFXOptionTouchline.m_nFTCode;

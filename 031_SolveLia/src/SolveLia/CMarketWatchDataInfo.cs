@@ -1,59 +1,59 @@
 using System;
 using System.Text;
-using LorvaDex_Common;
-using LorvaDex_GeneralFeed;
-using LorvaDex_Global;
-using LorvaDex_BSE;
-using LorvaDex_NSE;
-using LorvaDex_DerivativePricer;
+using TickerPlant_Common;
+using TickerPlant_GeneralFeed;
+using TickerPlant_Global;
+using TickerPlant_BSE;
+using TickerPlant_NSE;
+using TickerPlant_DerivativePricer;
 using FennoRel;
-using LorvaDex_MCX;
-using LorvaDex_MCX_SX;
-using LorvaDex_NCDEX;
-using LorvaDex_TPContributors;
-using LorvaDex_LME;
-using LorvaDex_SMX;
-using LorvaDex_DGCX;
-using LorvaDex_NCX;
-using LorvaDex_ICEX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_BSECOM;
-using LorvaDex_ICE;
-using LorvaDex_NSECOM;
-using LorvaDex_USE;
-using LorvaDex_BSEINX;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_CSE;
-using LorvaDex_NSEL;
-using LorvaDex_CCIL;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_MoneyMarket;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_SGX;
-using LorvaDex_NMCE;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_Insurance;
-using LorvaDex_MutualFund;
-using LorvaDex_ECOIND;
-using LorvaDex_ACE;
-using LorvaDex_DCE;
-using LorvaDex_DowJonesNews;
+using TickerPlant_MCX;
+using TickerPlant_MCX_SE;
+using TickerPlant_NCDEX;
+using TickerPlant_TPContributors;
+using TickerPlant_LME;
+using TickerPlant_SMX;
+using TickerPlant_DGCX;
+using TickerPlant_NCX;
+using TickerPlant_ICEX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_BSECOM;
+using TickerPlant_ICE;
+using TickerPlant_NSECOM;
+using TickerPlant_USE;
+using TickerPlant_BSEINX;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_CSE;
+using TickerPlant_NSEL;
+using TickerPlant_CCIL;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_MoneyMarket;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_SGX;
+using TickerPlant_NMCE;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_Insurance;
+using TickerPlant_MutualFund;
+using TickerPlant_ECOIND;
+using TickerPlant_ACE;
+using TickerPlant_DCE;
+using TickerPlant_DowJonesNews;
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CMarketWatchDataInfo
     {
-        public CLorvaDexMsgHeader m_objLorvaDexMsgHeader;
+        public CTickerPlantMsgHeader m_objLorvaDexMsgHeader;
         public Int32 m_nFTCode;
         public byte[] m_btSymbolInfo;
         public byte[] m_btSymbol;
@@ -520,7 +520,7 @@ namespace SolveLia
         {
             // The header object is created first, so a record is never left with a null header
             // even when no message has been parsed into it.
-            m_objLorvaDexMsgHeader = new CLorvaDexMsgHeader();
+            m_objLorvaDexMsgHeader = new CTickerPlantMsgHeader();
             this.m_btSymbolInfo = new byte[151];
             this.m_btSymbol = new byte[151];
             this.m_btGroupName = new byte[26];

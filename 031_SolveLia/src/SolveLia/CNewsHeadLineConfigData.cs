@@ -1,4 +1,4 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// A value type, so assigning or passing it copies every field, and changes to the copy do not

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CUIConstants
     {

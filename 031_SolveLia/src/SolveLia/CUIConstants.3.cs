@@ -2,10 +2,10 @@ using System;
 using System.Runtime.InteropServices ;
 using System.Windows.Forms;
 using FennoRel;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using System.Drawing;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CUIConstants
     {

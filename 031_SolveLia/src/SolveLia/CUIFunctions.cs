@@ -8,54 +8,54 @@ using System.Drawing;
 using System.Text;
 using System.Web.Services;
 using System.Text.RegularExpressions;
-using LorvaDex_Global;
-using LorvaDex_Common;
-using LorvaDex_BSE;
-using LorvaDex_NSE;
-using LorvaDex_MCX;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_NMCE;
+using TickerPlant_Global;
+using TickerPlant_Common;
+using TickerPlant_BSE;
+using TickerPlant_NSE;
+using TickerPlant_MCX;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_NMCE;
 
-using LorvaDex_NCDEX;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_MCX_SE;
-using LorvaDex_NCX;
-using LorvaDex_CCIL;
-using LorvaDex_PRECIOUSMETAL;
-using LorvaDex_NYMEX;
-using LorvaDex_COMEX;
-using LorvaDex_LME;
-using LorvaDex_DGCX;
-using LorvaDex_USE;
-using LorvaDex_BSEINX;
-using LorvaDex_FIMMDA;
-using LorvaDex_CSE;
-using LorvaDex_ACE;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_LIFFE;
-using LorvaDex_NSEL;
-using LorvaDex_SMX;
-using LorvaDex_DCE;
+using TickerPlant_NCDEX;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_MCX_SE;
+using TickerPlant_NCX;
+using TickerPlant_CCIL;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_NYMEX;
+using TickerPlant_COMEX;
+using TickerPlant_LME;
+using TickerPlant_DGCX;
+using TickerPlant_USE;
+using TickerPlant_BSEINX;
+using TickerPlant_FIMMDA;
+using TickerPlant_CSE;
+using TickerPlant_ACE;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_LIFFE;
+using TickerPlant_NSEL;
+using TickerPlant_SMX;
+using TickerPlant_DCE;
 
-using LorvaDex_ECOIND;
-using LorvaDex_SGX;
-using LorvaDex_ICEX;
-using LorvaDex_DowJonesNews;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_BSECOM;
-using LorvaDex_NSECOM;
-using LorvaDex_ICE;
-using LorvaDex_Insurance;
-using LorvaDex_MutualFund;
+using TickerPlant_ECOIND;
+using TickerPlant_SGX;
+using TickerPlant_ICEX;
+using TickerPlant_DowJonesNews;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_BSECOM;
+using TickerPlant_NSECOM;
+using TickerPlant_ICE;
+using TickerPlant_Insurance;
+using TickerPlant_MutualFund;
 using LorvaDex_Money_Market;
-using LorvaDex_TPContributors;
-using LorvaDex_GeneralFeed;
-using NorviNor = LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
+using TickerPlant_TPContributors;
+using TickerPlant_GeneralFeed;
+using NorviNor = TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
 using TorveZo;
 
 using FennoRel;
@@ -65,7 +65,7 @@ using System.Xml;
 using Excel = Microsoft.Office.Interop.Excel;
 using COMExcel = Microsoft.Office.Interop.Excel;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public class CUIFunctions
     {
@@ -278,7 +278,7 @@ namespace SolveLia
         private static bool m_bShowGrid = false;
         public static bool m_bAllowSizeColumn = false;
 
-        public static short m_nNetchgPerchgColorOn = (short)LorvaDex_Common.CCommonConstants.NetChgColorEnableFlag.NET_COL;
+        public static short m_nNetchgPerchgColorOn = (short)TickerPlant_Common.CCommonConstants.NetChgColorEnableFlag.NET_COL;
         public static string m_strSearchInMktWatch = "";
         private static bool m_bTPExcelRTDUtil = false;
         private static bool m_bTPExcelDDEUtil = false;
@@ -1203,7 +1203,7 @@ namespace SolveLia
         public static string GetChartParamString()
         {
             string strMsg;
-            strMsg = ((short)LorvaDex_Common.CCommonConstants.TerminalChartRelatedSettings.BACKTEST_YES).ToString() + '~' + ((LorvaDex_Common.CCommonConstants.BackTestAttributes)LorvaDex_Common.CCommonConstants.BackTestAttributes.COLOR_BUY_STOCKVIEW).ToString() + '|' + ChartBuyColor.ToArgb() + '~' + ((LorvaDex_Common.CCommonConstants.BackTestAttributes)LorvaDex_Common.CCommonConstants.BackTestAttributes.COLOR_SELL_STOCKVIEW).ToString() + '|' + ChartSellColor.ToArgb() + '~' + ((LorvaDex_Common.CCommonConstants.BackTestAttributes)LorvaDex_Common.CCommonConstants.BackTestAttributes.COLOR_SHORT).ToString() + '|' + ChartShortColor.ToArgb() + '~' + ((LorvaDex_Common.CCommonConstants.BackTestAttributes)LorvaDex_Common.CCommonConstants.BackTestAttributes.COLOR_EXITSHORT).ToString() + '|' + ChartExitShortColor.ToArgb() + '~' + ((LorvaDex_Common.CCommonConstants.BackTestAttributes)LorvaDex_Common.CCommonConstants.BackTestAttributes.COLOR_PROFIT_STOPS).ToString() + '|' + ChartProfitStopColor.ToArgb() + '~' + ((LorvaDex_Common.CCommonConstants.BackTestAttributes)LorvaDex_Common.CCommonConstants.BackTestAttributes.COLOR_STOPLOSSBKTEST).ToString() + '|' + ChartStopLossColor.ToArgb() + '~' + ((LorvaDex_Common.CCommonConstants.BackTestAttributes)LorvaDex_Common.CCommonConstants.BackTestAttributes.COLOR_TRAILING_STOPS).ToString() + '|' + ChartTrailingStopColor.ToArgb() + '~' + ((LorvaDex_Common.CCommonConstants.BackTestAttributes)LorvaDex_Common.CCommonConstants.BackTestAttributes.COLOR_INACTIVITY_STOPS).ToString() + '|' + ChartInActivityStopColor.ToArgb() + '~' + ((LorvaDex_Common.CCommonConstants.BackTestAttributes)LorvaDex_Common.CCommonConstants.BackTestAttributes.COLOR_COMMENTS).ToString() + '|' + ChartColorAllowed + '~' + ((LorvaDex_Common.CCommonConstants.BackTestAttributes)LorvaDex_Common.CCommonConstants.BackTestAttributes.TRADING_SIGNALS).ToString() + '|' + ChartSignalAllowed;
+            strMsg = ((short)TickerPlant_Common.CCommonConstants.TerminalChartRelatedSettings.BACKTEST_YES).ToString() + '~' + ((TickerPlant_Common.CCommonConstants.BackTestAttributes)TickerPlant_Common.CCommonConstants.BackTestAttributes.COLOR_BUY_STOCKVIEW).ToString() + '|' + ChartBuyColor.ToArgb() + '~' + ((TickerPlant_Common.CCommonConstants.BackTestAttributes)TickerPlant_Common.CCommonConstants.BackTestAttributes.COLOR_SELL_STOCKVIEW).ToString() + '|' + ChartSellColor.ToArgb() + '~' + ((TickerPlant_Common.CCommonConstants.BackTestAttributes)TickerPlant_Common.CCommonConstants.BackTestAttributes.COLOR_SHORT).ToString() + '|' + ChartShortColor.ToArgb() + '~' + ((TickerPlant_Common.CCommonConstants.BackTestAttributes)TickerPlant_Common.CCommonConstants.BackTestAttributes.COLOR_EXITSHORT).ToString() + '|' + ChartExitShortColor.ToArgb() + '~' + ((TickerPlant_Common.CCommonConstants.BackTestAttributes)TickerPlant_Common.CCommonConstants.BackTestAttributes.COLOR_PROFIT_STOPS).ToString() + '|' + ChartProfitStopColor.ToArgb() + '~' + ((TickerPlant_Common.CCommonConstants.BackTestAttributes)TickerPlant_Common.CCommonConstants.BackTestAttributes.COLOR_STOPLOSSBKTEST).ToString() + '|' + ChartStopLossColor.ToArgb() + '~' + ((TickerPlant_Common.CCommonConstants.BackTestAttributes)TickerPlant_Common.CCommonConstants.BackTestAttributes.COLOR_TRAILING_STOPS).ToString() + '|' + ChartTrailingStopColor.ToArgb() + '~' + ((TickerPlant_Common.CCommonConstants.BackTestAttributes)TickerPlant_Common.CCommonConstants.BackTestAttributes.COLOR_INACTIVITY_STOPS).ToString() + '|' + ChartInActivityStopColor.ToArgb() + '~' + ((TickerPlant_Common.CCommonConstants.BackTestAttributes)TickerPlant_Common.CCommonConstants.BackTestAttributes.COLOR_COMMENTS).ToString() + '|' + ChartColorAllowed + '~' + ((TickerPlant_Common.CCommonConstants.BackTestAttributes)TickerPlant_Common.CCommonConstants.BackTestAttributes.TRADING_SIGNALS).ToString() + '|' + ChartSignalAllowed;
 
             return strMsg;
         }
@@ -1212,7 +1212,7 @@ namespace SolveLia
         public static string GetExcelString(bool value)
         {
             string strMsg;
-            strMsg = ((short)LorvaDex_Common.CCommonConstants.TerminalChartRelatedSettings.EXPORTTOEXCELFORMATCONTINOUSDATA).ToString() + '~' + value;
+            strMsg = ((short)TickerPlant_Common.CCommonConstants.TerminalChartRelatedSettings.EXPORTTOEXCELFORMATCONTINOUSDATA).ToString() + '~' + value;
             return strMsg;
         }
 
@@ -1400,7 +1400,7 @@ namespace SolveLia
             }
             catch (Exception objExcep)
             {
-                CErrorLog.WriteLog(TERMINAL_FILE_NAME_UI_FUNCTIONS, "SetTPContributorSpotSourceList()", objExcep.Message, (short)LorvaDex_Common.CCommonConstants.ErrorCodes.ERROR);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_UI_FUNCTIONS, "SetTPContributorSpotSourceList()", objExcep.Message, (short)TickerPlant_Common.CCommonConstants.ErrorCodes.ERROR);
                 return CGlobalVariables.FAILURE;
             }
 
@@ -1427,7 +1427,7 @@ namespace SolveLia
             }
             catch (Exception objExcep)
             {
-                CErrorLog.WriteLog(TERMINAL_FILE_NAME_UI_FUNCTIONS, "GetTPContributorSpotSourceList()", objExcep.Message, (short)LorvaDex_Common.CCommonConstants.ErrorCodes.ERROR);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_UI_FUNCTIONS, "GetTPContributorSpotSourceList()", objExcep.Message, (short)TickerPlant_Common.CCommonConstants.ErrorCodes.ERROR);
                 return CGlobalVariables.FAILURE;
             }
 
@@ -1453,7 +1453,7 @@ namespace SolveLia
             }
             catch (Exception objExcep)
             {
-                CErrorLog.WriteLog(TERMINAL_FILE_NAME_UI_FUNCTIONS, "SetTPContributorFWDSourceList()", objExcep.Message, (short)LorvaDex_Common.CCommonConstants.ErrorCodes.ERROR);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_UI_FUNCTIONS, "SetTPContributorFWDSourceList()", objExcep.Message, (short)TickerPlant_Common.CCommonConstants.ErrorCodes.ERROR);
                 return CGlobalVariables.FAILURE;
             }
 
@@ -1480,7 +1480,7 @@ namespace SolveLia
             }
             catch (Exception objExcep)
             {
-                CErrorLog.WriteLog(TERMINAL_FILE_NAME_UI_FUNCTIONS, "GetTPContributorFWDSourceList()", objExcep.Message, (short)LorvaDex_Common.CCommonConstants.ErrorCodes.ERROR);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_UI_FUNCTIONS, "GetTPContributorFWDSourceList()", objExcep.Message, (short)TickerPlant_Common.CCommonConstants.ErrorCodes.ERROR);
                 return CGlobalVariables.FAILURE;
             }
 
@@ -2414,7 +2414,7 @@ namespace SolveLia
             }
             catch (Exception objExcep)
             {
-                CErrorLog.WriteLog(TERMINAL_FILE_NAME_UI_FUNCTIONS, "GetPrefferedExchange()", objExcep.Message, (short)LorvaDex_Common.CCommonConstants.ErrorCodes.ERROR);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_UI_FUNCTIONS, "GetPrefferedExchange()", objExcep.Message, (short)TickerPlant_Common.CCommonConstants.ErrorCodes.ERROR);
                 return "";
             }
         }
@@ -2459,7 +2459,7 @@ namespace SolveLia
             }
             catch (Exception objExcep)
             {
-                CErrorLog.WriteLog(TERMINAL_FILE_NAME_UI_FUNCTIONS, "GetPrefferedExchange()", objExcep.Message, (short)LorvaDex_Common.CCommonConstants.ErrorCodes.ERROR);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_UI_FUNCTIONS, "GetPrefferedExchange()", objExcep.Message, (short)TickerPlant_Common.CCommonConstants.ErrorCodes.ERROR);
             }
 
         }
@@ -2527,7 +2527,7 @@ namespace SolveLia
             }
             catch (Exception objExcep)
             {
-                CErrorLog.WriteLog(TERMINAL_FILE_NAME_UI_FUNCTIONS, "SaveProfileData()", objExcep.Message, (short)LorvaDex_Common.CCommonConstants.ErrorCodes.ERROR);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_UI_FUNCTIONS, "SaveProfileData()", objExcep.Message, (short)TickerPlant_Common.CCommonConstants.ErrorCodes.ERROR);
                 return CGlobalVariables.FAILURE;
             }
 
@@ -3068,11 +3068,11 @@ namespace SolveLia
                     return (int)CCommonConstants.InstrumentType.CURRENCYFUTURES;
                 case (int)CCommonConstants.TerminalMessageSegment.TER_MSGSEGMENT_BSEINX:
                     return (int)CCommonConstants.InstrumentType.CURRENCYFUTURES;
-                case (int)LorvaDex_Common.CCommonConstants.TerminalMessageSegment.TER_MSGSEGMENT_NSEL:
+                case (int)TickerPlant_Common.CCommonConstants.TerminalMessageSegment.TER_MSGSEGMENT_NSEL:
                     switch (f_strInstrumentType)
                     {
                         case "Spot":
-                            return (int)LorvaDex_Common.CCommonConstants.InstrumentType.INSTRUMENT_SPOT;
+                            return (int)TickerPlant_Common.CCommonConstants.InstrumentType.INSTRUMENT_SPOT;
                     }
                     break;
 
@@ -4265,7 +4265,7 @@ namespace SolveLia
             }
             catch (Exception objExcep)
             {
-                CErrorLog.WriteLog(TERMINAL_FILE_NAME_UI_FUNCTIONS, "GetFwdRateCalcQuoteFormat()", objExcep.Message, (short)LorvaDex_Common.CCommonConstants.ErrorCodes.ERROR);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_UI_FUNCTIONS, "GetFwdRateCalcQuoteFormat()", objExcep.Message, (short)TickerPlant_Common.CCommonConstants.ErrorCodes.ERROR);
                 return "";
             }
         }
@@ -4301,7 +4301,7 @@ namespace SolveLia
             }
             catch (Exception objExcep)
             {
-                CErrorLog.WriteLog(TERMINAL_FILE_NAME_UI_FUNCTIONS, "GetInstrumentIdFromString()", objExcep.Message, (short)LorvaDex_Common.CCommonConstants.ErrorCodes.ERROR);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_UI_FUNCTIONS, "GetInstrumentIdFromString()", objExcep.Message, (short)TickerPlant_Common.CCommonConstants.ErrorCodes.ERROR);
                 return 0;
             }
         }
@@ -4635,7 +4635,7 @@ namespace SolveLia
                 }
                 catch (Exception objExcep)
                 {
-                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_UI_FUNCTIONS, "GenerateExcelRowId()", objExcep.Message, (short)LorvaDex_Common.CCommonConstants.ErrorCodes.ERROR);
+                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_UI_FUNCTIONS, "GenerateExcelRowId()", objExcep.Message, (short)TickerPlant_Common.CCommonConstants.ErrorCodes.ERROR);
                 }
             }
             else
@@ -4870,7 +4870,7 @@ namespace SolveLia
                 }
                 catch (Exception objExcep)
                 {
-                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_UI_FUNCTIONS, "GenerateExcelRowId()", objExcep.Message, (short)LorvaDex_Common.CCommonConstants.ErrorCodes.ERROR);
+                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_UI_FUNCTIONS, "GenerateExcelRowId()", objExcep.Message, (short)TickerPlant_Common.CCommonConstants.ErrorCodes.ERROR);
                 }
             }
         }

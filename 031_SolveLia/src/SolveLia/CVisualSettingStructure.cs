@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// Plain data holder with public fields and no constructor; a new instance has Color.Empty

@@ -3,14 +3,14 @@ using System;
 using System.Drawing;
 using System.Timers;
 using System.Windows.Forms;
-using LorvaDex_Global;
-using LorvaDex_Common;
+using TickerPlant_Global;
+using TickerPlant_Common;
 using System.Xml.XPath;
 using FennoRel;
 using System.Drawing.Printing;
 #endregion
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// Class to show Arbitrage Watch Window.
@@ -118,7 +118,7 @@ namespace SolveLia
             m_ListViewControl.Focus();
             if (IsLinkArbitrageWatch)
             {
-                m_ButtonLinkUnlink.BackgroundImage = (Image)SolveLia.Properties.Resources.Unlink;
+                m_ButtonLinkUnlink.BackgroundImage = (Image)TickerPlant_UI.Properties.Resources.Unlink;
                 m_ButtonLinkUnlink.BackgroundImageLayout = ImageLayout.Stretch;
                 m_objToolTip.SetToolTip(m_ButtonLinkUnlink, "Unlink");
                 // The callback runs only for a linked window, and only if one is attached.
@@ -129,7 +129,7 @@ namespace SolveLia
             }
             else
             {
-                m_ButtonLinkUnlink.BackgroundImage = (Image)SolveLia.Properties.Resources.Link;
+                m_ButtonLinkUnlink.BackgroundImage = (Image)TickerPlant_UI.Properties.Resources.Link;
                 m_ButtonLinkUnlink.BackgroundImageLayout = ImageLayout.Stretch;
                 m_objToolTip.SetToolTip(m_ButtonLinkUnlink, "Link");
             }

@@ -1,13 +1,13 @@
 using System;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
-using LorvaDex_GeneralFeed;
-using ComConstant = LorvaDex_Common.MessageStructures;
+using TickerPlant_GeneralFeed;
+using ComConstant = TickerPlant_Common.MessageStructures;
 using UICommonAPI = FennoRel.CUICommonAPI;
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// Summary description for CfrmArbitrageWatch.
@@ -63,7 +63,7 @@ namespace SolveLia
                     {
                         case 4:
                         {
-                            if (nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.CurrentMonthContractClosePrice))
+                            if (nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.CurrentMonthContractClosePrice))
                             {
                                 // A position of -1 means the current-month open-interest column is
                                 // hidden, and then nothing is written.
@@ -89,7 +89,7 @@ namespace SolveLia
                                     m_ListViewControl.Invalidate(objListViewSubItem.Bounds);
                                 }
                             }
-                            else if (nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NextMonthContractClosePrice))
+                            else if (nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NextMonthContractClosePrice))
                             {
                                 // A position of -1 means the next-month open-interest column is
                                 // hidden, and then nothing is written.
@@ -115,7 +115,7 @@ namespace SolveLia
                         case 9:
                         {
 
-                            if (nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.CurrentMonthContractClosePrice))
+                            if (nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.CurrentMonthContractClosePrice))
                             {
                                 // The update goes ahead if either the NCDEX column or the generic
                                 // current-month column is visible. A column position of -1 means
@@ -145,7 +145,7 @@ namespace SolveLia
                                     m_ListViewControl.Invalidate(objListViewSubItem.Bounds);
                                 }
                             }
-                            else if (nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NextMonthContractClosePrice))
+                            else if (nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NextMonthContractClosePrice))
                             {
                                 // This follows the same rule as the current-month branch, choosing
                                 // the NCDEX next-month column first and falling back to the

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using System.Collections;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
 	public partial class CfrmArbitrageWatch:System.Windows.Forms.Form,IGeneralUIWindow
 	{

@@ -5,20 +5,20 @@ using System.Drawing;
 using System.Collections;
 using System.Windows.Forms;
 
-using LorvaDex_BSE;
-using LorvaDex_NSE;
-using LorvaDex_NCX;
-using LorvaDex_MCX;
-using LorvaDex_MCX_SE;
-using LorvaDex_NCDEX;
-using LorvaDex_TPContributors;
+using TickerPlant_BSE;
+using TickerPlant_NSE;
+using TickerPlant_NCX;
+using TickerPlant_MCX;
+using TickerPlant_MCX_SE;
+using TickerPlant_NCDEX;
+using TickerPlant_TPContributors;
 
 using FennoRel;
-using LorvaDex_Common;
+using TickerPlant_Common;
 #endregion
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CfrmArbitrageWatch : Form, IGeneralUIWindow
     {
@@ -460,7 +460,7 @@ namespace SolveLia
                     // The enumerator's Value is read after the loop. This works only when the loop
                     // stopped on a match with break; once MoveNext has returned false, Value
                     // throws.
-                    LorvaDex_BSE.CLorvaDexBSEEQMarketPictureInfo eBSEEQ = (LorvaDex_BSE.CLorvaDexBSEEQMarketPictureInfo)objBSEEQ.Value;
+                    TickerPlant_BSE.CTickerPlantBSEEQMarketPictureInfo eBSEEQ = (TickerPlant_BSE.CTickerPlantBSEEQMarketPictureInfo)objBSEEQ.Value;
                     strName = System.Text.Encoding.ASCII.GetString(eBSEEQ.m_objLorvaDexBSEEQMarketPictureDetail.m_btScripId).Trim('\0').Trim();
                     strScripCode = eBSEEQ.m_objLorvaDexBSEEQMarketPictureDetail.m_nScripCode.ToString().Trim('\0').Trim();
                     strGroupName = System.Text.Encoding.ASCII.GetString(eBSEEQ.m_objLorvaDexBSEEQMarketPictureDetail.m_btGroupName).Trim('\0').Trim();
@@ -510,7 +510,7 @@ namespace SolveLia
                             }
                         }
                     }
-                    LorvaDex_MCX_SE.CLorvaDexMCXSETouchline ePreciousMetal = (LorvaDex_MCX_SE.CLorvaDexMCXSETouchline)objMCXSX.Value;
+                    TickerPlant_MCX_SE.CTickerPlantMCXSETouchline ePreciousMetal = (TickerPlant_MCX_SE.CTickerPlantMCXSETouchline)objMCXSX.Value;
 
                     f_strChartTitle = "MCXSX" + ' ' + f_strSymbol + ' ' + strExpiryDate + ' ' + f_strTypeOfColumnData;
                     f_strChartTitle = RemoveSplChar(f_strChartTitle);
@@ -554,7 +554,7 @@ namespace SolveLia
                         }
 
                     }
-                    LorvaDex_NCX.CLorvaDexNCXFAOTouchline eNCX = (LorvaDex_NCX.CLorvaDexNCXFAOTouchline)objNSECUR.Value;
+                    TickerPlant_NCX.CTickerPlantNCXFAOTouchline eNCX = (TickerPlant_NCX.CTickerPlantNCXFAOTouchline)objNSECUR.Value;
 
                     f_strChartTitle = "NSECUR" + ' ' + f_strSymbol + ' ' + strExpiryDate + ' ' + f_strTypeOfColumnData;
                     f_strChartTitle = RemoveSplChar(f_strChartTitle);
@@ -602,7 +602,7 @@ namespace SolveLia
                                 }
 
                             }
-                            LorvaDex_NSE.CLorvaDexNSEEQTouchline e = (LorvaDex_NSE.CLorvaDexNSEEQTouchline)objNSE.Value;
+                            TickerPlant_NSE.CTickerPlantNSEEQTouchline e = (TickerPlant_NSE.CTickerPlantNSEEQTouchline)objNSE.Value;
                             strSymbol = System.Text.Encoding.ASCII.GetString(e.m_btSymbol).Trim('\0').Trim();
                             strDataType = System.Text.Encoding.ASCII.GetString(e.m_btSeries).Trim('\0').Trim();
                             f_strChartTitle = "NSE" + ' ' + strSymbol+ ' ' + strDataType + ' ' + f_strTypeOfColumnData;
@@ -643,7 +643,7 @@ namespace SolveLia
                                     }
                                 }
                             }
-                            LorvaDex_NSE.CLorvaDexNSEFAOTouchline eFUTSTK = (LorvaDex_NSE.CLorvaDexNSEFAOTouchline)objNSE.Value;
+                            TickerPlant_NSE.CTickerPlantNSEFAOTouchline eFUTSTK = (TickerPlant_NSE.CTickerPlantNSEFAOTouchline)objNSE.Value;
                             strSymbol = System.Text.Encoding.ASCII.GetString(eFUTSTK.m_btSymbol).Trim('\0').Trim();
                             f_strChartTitle = "NSE" + ' ' + strSymbol + ' ' + strExpiryDate + ' ' + f_strTypeOfColumnData;
                             f_strChartTitle = RemoveSplChar(f_strChartTitle);
@@ -687,7 +687,7 @@ namespace SolveLia
                             }
 
                         }
-                        LorvaDex_NCDEX.CLorvaDexNCDEXFAOTouchline eNCDEX = (LorvaDex_NCDEX.CLorvaDexNCDEXFAOTouchline)objNCDEX.Value;
+                        TickerPlant_NCDEX.CTickerPlantNCDEXFAOTouchline eNCDEX = (TickerPlant_NCDEX.CTickerPlantNCDEXFAOTouchline)objNCDEX.Value;
 
                         f_strChartTitle = "NCDEX" + ' ' + f_strSymbol + ' ' + strExpiryDate + ' ' + f_strTypeOfColumnData;
                         f_strChartTitle = RemoveSplChar(f_strChartTitle);
@@ -723,7 +723,7 @@ namespace SolveLia
                         }
                     }
 
-                    LorvaDex_TPContributors.CLorvaDexTPContributorsFOREXTouchline eForex = (LorvaDex_TPContributors.CLorvaDexTPContributorsFOREXTouchline)objFOREX.Value;
+                    TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline eForex = (TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline)objFOREX.Value;
 
                     f_strChartTitle = "FOREX" + ' ' + f_strSymbol + ' ' + f_strTypeOfColumnData;
                     f_strChartTitle = RemoveSplChar(f_strChartTitle);
@@ -765,7 +765,7 @@ namespace SolveLia
                         }
 
                     }
-                    LorvaDex_MCX.CLorvaDexMCXTouchline eMCX = (LorvaDex_MCX.CLorvaDexMCXTouchline)objMCX.Value;
+                    TickerPlant_MCX.CTickerPlantMCXTouchline eMCX = (TickerPlant_MCX.CTickerPlantMCXTouchline)objMCX.Value;
 
                     f_strChartTitle = "MCX" + ' ' + f_strSymbol + ' ' +strExpiryDate+ ' ' + f_strTypeOfColumnData;
                     f_strChartTitle = RemoveSplChar(f_strChartTitle);

@@ -5,11 +5,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_Global;
 using FennoRel;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CfrmArbitrageWatch : System.Windows.Forms.Form, IGeneralUIWindow
     {

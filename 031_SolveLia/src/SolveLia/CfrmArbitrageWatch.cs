@@ -4,10 +4,10 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Text;
 using System.Collections;
-using LorvaDex_CCIL;
-using LorvaDex_Common;
+using TickerPlant_CCIL;
+using TickerPlant_Common;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CfrmArbitrageWatch :System.Windows.Forms.Form, IGeneralUIWindow
     {

@@ -6,10 +6,10 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using System.Diagnostics;
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_Global;
 using FennoRel;
-namespace SolveLia
+namespace TickerPlant_UI
 {
   
     /// <summary>
@@ -109,14 +109,14 @@ namespace SolveLia
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemRestore;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemMinimize;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemClose;
-        private FennoRel.CLorvaDexCheckComboBoxMVT m_ComboCode;
+        private FennoRel.CTickerPlantCheckComboBoxMVT m_ComboCode;
         private System.Windows.Forms.Panel m_PanelHeader;
         private System.Windows.Forms.ComboBox m_ComboBoxYear;
         private System.Windows.Forms.ComboBox m_ComboBoxMonth;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Button m_BtnApply;
-        private FennoRel.CLorvaDexCheckComboBoxMVT m_ComboBoxCode;
+        private FennoRel.CTickerPlantCheckComboBoxMVT m_ComboBoxCode;
         private System.Windows.Forms.Label m_LabelCode;
         private System.Windows.Forms.Button m_btnZoomOut;
         private System.Windows.Forms.Button m_btnZoomIn;
@@ -854,7 +854,7 @@ namespace SolveLia
             CUIColumnInfo l_objColumnInfo = new CUIColumnInfo();
             ReturnFedaiReportDefaultProfile(ref m_objColumnInfo);
             m_objFrmUISelectFields = new CFrmUISelectFields(l_objColumnInfo, m_objColumnInfo);
-            m_objFrmUISelectFields.m_eventApplySelectFields += new SolveLia.CFrmUISelectFields.m_objApplySelectFields(m_objFrmUISelectFields_m_eventApplySelectFields);
+            m_objFrmUISelectFields.m_eventApplySelectFields += new TickerPlant_UI.CFrmUISelectFields.m_objApplySelectFields(m_objFrmUISelectFields_m_eventApplySelectFields);
             m_objFrmUISelectFields.TopMost = true;
             m_objFrmUISelectFields.ShowDialog();
 
@@ -2036,7 +2036,7 @@ namespace SolveLia
             this.label2 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
             this.m_BtnApply = new System.Windows.Forms.Button();
-            this.m_ComboBoxCode = new FennoRel.CLorvaDexCheckComboBoxMVT();
+            this.m_ComboBoxCode = new FennoRel.CTickerPlantCheckComboBoxMVT();
             this.m_LabelCode = new System.Windows.Forms.Label();
             this.m_btnZoomOut = new System.Windows.Forms.Button();
             this.m_btnZoomIn = new System.Windows.Forms.Button();

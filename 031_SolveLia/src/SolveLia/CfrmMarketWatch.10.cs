@@ -8,12 +8,12 @@ using System.Security.Principal;
 using UTOFrameWork.FrameWorkActiveXControls;
 using UTOFrameWork.FrameworkWindowingControls;
 using UtoFrameWork.FrameworkMessageDialog;
-using LorvaDex_Global;
+using TickerPlant_Global;
 using UTOFrameWork.FrameworkCircularMessageQueueV2;
 using UTOFrameWork;
 
-using SolveLia.MarketWatch;
-using SolveLia.AddRatios;
+using TickerPlant_UI.MarketWatch;
+using TickerPlant_UI.AddRatios;
 using System.Xml.Serialization;
 
 using LorvaDex_Interop.LorvaDexInterop;
@@ -22,67 +22,67 @@ using LorvaDex_Interop.LorvaDexInterop;
 
 
 using ZedGraph;
-using SolveLia.Common;
+using TickerPlant_UI.Common;
 
 
 using LorvaDex_SAGE;
-using LorvaDex_BSE;
-using LorvaDex_NSE;
-using LorvaDex_NCX;
-using LorvaDex_MCX_SX;
+using TickerPlant_BSE;
+using TickerPlant_NSE;
+using TickerPlant_NCX;
+using TickerPlant_MCX_SE;
 
 
-using LorvaDex_NCDEX;
-using LorvaDex_MCX;
-using LorvaDex_CCIL;
+using TickerPlant_NCDEX;
+using TickerPlant_MCX;
+using TickerPlant_CCIL;
 
 
 using LorvaDex_3PSeriousRelbByTech;
 using LorvaDex_3PArcFlyer;
 using LorvaDex_3PRelbByTech;
 using LorvaDex_SPQ;
-using LorvaDex_BSEINX;
+using TickerPlant_BSEINX;
 
-using LorvaDex_LME;
-using LorvaDex_DerivativePricer;
-using LorvaDex_DGCX;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_ICE;
-using LorvaDex_ACE;
-using LorvaDex_ECOIND;
-using LorvaDex_ICEX;
-using LorvaDex_SGX;
-using Lorvadex_SpreadSymbol;
+using TickerPlant_LME;
+using TickerPlant_DerivativePricer;
+using TickerPlant_DGCX;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_ICE;
+using TickerPlant_ACE;
+using TickerPlant_ECOIND;
+using TickerPlant_ICEX;
+using TickerPlant_SGX;
+using Tickerplant_SpreadSymbol;
 
-using LorvaDex_SMX;
-using LorvaDex_USE;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
+using TickerPlant_SMX;
+using TickerPlant_USE;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
 
 using NorviNor;
-using LorvaDex_PreciousMetal;
-using LorvaDex_Tullett;
-using LorvaDex_MoneyMarket;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_FIMMDA;
-using LorvaDex_GlobalIndices;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_Tullett;
+using TickerPlant_MoneyMarket;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_FIMMDA;
+using TickerPlant_GlobalIndices;
 
 
 
 using AtiCatalog_UI;
 
-using SolveLia.Common.CommonOptionChain;
-using SolveLia.Common.RSSFeeds;
-using SolveLia.FBILPopUp;
-using SolveLia.Common.FinanceCalculations.MaturityCalculator;
+using TickerPlant_UI.Common.CommonOptionChain;
+using TickerPlant_UI.Common.RSSFeeds;
+using TickerPlant_UI.FBILPopUp;
+using TickerPlant_UI.Common.FinanceCalculations.MaturityCalculator;
 
 using BinaryTree;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 using SOEControl;
 
-using SolveLia.Broadcast;
+using TickerPlant_UI.Broadcast;
 
 using LogsAndExceptionCatalogWinUi;
 using TPInterface;
@@ -100,38 +100,38 @@ using WeifenLuo.WinFormsUI.Docking;
 
 using DGCXDataContract.DGCXMessages;
 
-using SolveLia.Service;
-using SolveLia.IdeasManagement;
-using SolveLia.TTAlertManagement;
+using TickerPlant_UI.Service;
+using TickerPlant_UI.IdeasManagement;
+using TickerPlant_UI.TTAlertManagement;
 
 
 
-using LorvaDex_TPContributors;
+using TickerPlant_TPContributors;
 
 
 using THOMSON_REUTERS_STATUS=TPLDLL_THOMSONREUTERS.TP_THOMSONREUTERS_STATUS;
 
 
-using SolveLia.Application;
-using LorvaDex_CMOTSNews;
-using LorvaDex_BFX;
-using LorvaDex_CBOT;
-using LorvaDex_GBOT;
-using LorvaDex_CME;
+using TickerPlant_UI.Application;
+using TickerPlant_CMOTSNews;
+using TickerPlant_BFX;
+using TickerPlant_CBOT;
+using TickerPlant_GBOT;
+using TickerPlant_CME;
 using TorveZo;
-using LorvaDex_BURSAMALAYSIA;
+using TickerPlant_BURSAMALAYSIA;
 using System.Linq;
-using LorvaDex_LIFFE;
-using LorvaDex_DowJonesNews;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_GeneralFeed;
+using TickerPlant_LIFFE;
+using TickerPlant_DowJonesNews;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_GeneralFeed;
 using GridColumnContants = FennoRel.CGridColumnContants;
 using DataFormat = System.Windows.Forms.DataFormats;
 
 using CCil_SessionStatus = Lorvadex.EncodeDecode.TPLDLL_CCIL.CcilSessionStatus;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CfrmMarketWatch : Form, IGeneralUIWindow
     {

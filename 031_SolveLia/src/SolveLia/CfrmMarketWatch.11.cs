@@ -2,26 +2,26 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using System.Text;
-using LorvaDex_Global;
+using TickerPlant_Global;
 using LorvaDex_MarketMessage;
 using FennoRel;
 using TWSharedMemoryFramework;
 using LorvaDex_MeraPortfolio;
-using LorvaDex_BSE;
-using LorvaDex_NSE;
-using LorvaDex_MCX_SX;
-using LorvaDex_NCX;
-using LorvaDex_TPContributors;
+using TickerPlant_BSE;
+using TickerPlant_NSE;
+using TickerPlant_MCX_SE;
+using TickerPlant_NCX;
+using TickerPlant_TPContributors;
 using System.Runtime.InteropServices;
 using LORVADEX_COMMON;
 using LorvaDex_MERA_PORTFOLIO;
-using LorvaDex_GeneralFeed;
+using TickerPlant_GeneralFeed;
 using LorvaDex_SocketIDFunction;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_CCIL;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_CCIL;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CfrmMarketWatch : Form, IGeneralUIWindow
     {

@@ -7,10 +7,10 @@ using System.Runtime.InteropServices;
 using System.Timers;
 using System.Windows.Forms;
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// Window for Market Watch

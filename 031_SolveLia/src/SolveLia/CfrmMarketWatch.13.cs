@@ -1,16 +1,16 @@
 using System;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using System.Collections;
 using System.Windows.Forms;
-using LorvaDex_BSE;
-using LorvaDex_NSE;
-using LorvaDex_NCX;
+using TickerPlant_BSE;
+using TickerPlant_NSE;
+using TickerPlant_NCX;
 using System.Text;
 using LorvaDex_Spread;
-using SolveLia;
-using LorvaDex_GeneralFeed;
+using TickerPlant_UI;
+using TickerPlant_GeneralFeed;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CfrmMarketWatch : Form, IGeneralUIWindow
     {

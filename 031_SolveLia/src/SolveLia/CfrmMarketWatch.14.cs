@@ -2,14 +2,14 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using LorvaDex_GeneralFeed;
-using SolveLia;
-using SolveLia.DataSet;
+using TickerPlant_GeneralFeed;
+using TickerPlant_UI;
+using TickerPlant_UI.DataSet;
 using FennoRel;
 using RTFTOHTML;
 using Model;
 using Common;
-namespace SolveLia
+namespace TickerPlant_UI
 {
 	/// <summary>
 	/// Summary description for MarketWatch.
@@ -127,7 +127,7 @@ namespace SolveLia
             this.m_ImageList = new System.Windows.Forms.ImageList(this.components);
             this.m_ToolTip = new System.Windows.Forms.ToolTip(this.components);
             this.m_TxtBoxHeading = new System.Windows.Forms.TextBox();
-            this.m_ComboBoxProfiles = new FennoRel.CLorvaDexComboBox();
+            this.m_ComboBoxProfiles = new FennoRel.CTickerPlantComboBox();
             this.m_objTimer = new System.Windows.Forms.Timer(this.components);
             this.m_PanelBody = new System.Windows.Forms.Panel();
             this.m_PanelListView = new System.Windows.Forms.Panel();
@@ -136,10 +136,10 @@ namespace SolveLia
             this.m_objLorvaDexPanelSymblSearch = new FennoRel.CLorvaDexPanelSymblSearch();
             this.m_PanelItems = new System.Windows.Forms.Panel();
             this.m_ButtonDisplaySymbolBox = new System.Windows.Forms.Button();
-            this.m_ButtonLinkUnlink = new FennoRel.CLorvaDexButton();
+            this.m_ButtonLinkUnlink = new FennoRel.CTickerPlantButton();
             this.m_buttonFontPositive = new System.Windows.Forms.Button();
             this.m_buttonFontNegative = new System.Windows.Forms.Button();
-            this.m_buttonApply = new FennoRel.CLorvaDexButton();
+            this.m_buttonApply = new FennoRel.CTickerPlantButton();
             this.m_PanelHeading = new System.Windows.Forms.Panel();
             this.m_ProfileToolTip = new System.Windows.Forms.ToolTip(this.components);
             this.m_ContextMenuColHeader = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -470,7 +470,7 @@ namespace SolveLia
             // 
             // m_MenuItemExcel
             // 
-            this.m_MenuItemExcel.Image = global::SolveLia.Properties.Resources.excel;
+            this.m_MenuItemExcel.Image = global::TickerPlant_UI.Properties.Resources.excel;
             this.m_MenuItemExcel.Name = "m_MenuItemExcel";
             this.m_MenuItemExcel.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.F2 | System.Windows.Forms.Keys.Alt)));
             this.m_MenuItemExcel.Size = new System.Drawing.Size(199, 22);
@@ -524,7 +524,7 @@ namespace SolveLia
             // m_MenuItemGetQuote
             // 
             this.m_MenuItemGetQuote.Enabled = false;
-            this.m_MenuItemGetQuote.Image = global::SolveLia.Properties.Resources.get_quote1;
+            this.m_MenuItemGetQuote.Image = global::TickerPlant_UI.Properties.Resources.get_quote1;
             this.m_MenuItemGetQuote.Name = "m_MenuItemGetQuote";
             this.m_MenuItemGetQuote.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.H | System.Windows.Forms.Keys.Shift) 
             | System.Windows.Forms.Keys.Alt)));
@@ -552,7 +552,7 @@ namespace SolveLia
             // 
             // m_ToolStripMenuItemCorpInfo
             // 
-            this.m_ToolStripMenuItemCorpInfo.Image = global::SolveLia.Properties.Resources.ci1;
+            this.m_ToolStripMenuItemCorpInfo.Image = global::TickerPlant_UI.Properties.Resources.ci1;
             this.m_ToolStripMenuItemCorpInfo.Name = "m_ToolStripMenuItemCorpInfo";
             this.m_ToolStripMenuItemCorpInfo.Size = new System.Drawing.Size(199, 22);
             this.m_ToolStripMenuItemCorpInfo.Text = "Corporate Info";
@@ -802,7 +802,7 @@ namespace SolveLia
             this.m_toolStripMenuItemNews.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.m_toolStripMenuItemTopTPNews,
             this.m_toolStripMenuItemTopDJNews});
-            this.m_toolStripMenuItemNews.Image = global::SolveLia.Properties.Resources.news;
+            this.m_toolStripMenuItemNews.Image = global::TickerPlant_UI.Properties.Resources.news;
             this.m_toolStripMenuItemNews.Name = "m_toolStripMenuItemNews";
             this.m_toolStripMenuItemNews.Size = new System.Drawing.Size(199, 22);
             this.m_toolStripMenuItemNews.Text = "News";
@@ -1141,7 +1141,7 @@ namespace SolveLia
             // m_ButtonDisplaySymbolBox
             // 
             this.m_ButtonDisplaySymbolBox.BackColor = System.Drawing.SystemColors.Control;
-            this.m_ButtonDisplaySymbolBox.BackgroundImage = global::SolveLia.Properties.Resources.toggle_expand;
+            this.m_ButtonDisplaySymbolBox.BackgroundImage = global::TickerPlant_UI.Properties.Resources.toggle_expand;
             this.m_ButtonDisplaySymbolBox.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.m_ButtonDisplaySymbolBox.Location = new System.Drawing.Point(2, 9);
             this.m_ButtonDisplaySymbolBox.Name = "m_ButtonDisplaySymbolBox";
@@ -1154,7 +1154,7 @@ namespace SolveLia
             // m_ButtonLinkUnlink
             // 
             this.m_ButtonLinkUnlink.BackColor = System.Drawing.SystemColors.ButtonFace;
-            this.m_ButtonLinkUnlink.BackgroundImage = global::SolveLia.Properties.Resources.Link;
+            this.m_ButtonLinkUnlink.BackgroundImage = global::TickerPlant_UI.Properties.Resources.Link;
             this.m_ButtonLinkUnlink.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.m_ButtonLinkUnlink.Cursor = System.Windows.Forms.Cursors.Default;
             this.m_ButtonLinkUnlink.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
@@ -1167,7 +1167,7 @@ namespace SolveLia
             // 
             // m_buttonFontPositive
             // 
-            this.m_buttonFontPositive.Image = global::SolveLia.Properties.Resources.A_plus;
+            this.m_buttonFontPositive.Image = global::TickerPlant_UI.Properties.Resources.A_plus;
             this.m_buttonFontPositive.Location = new System.Drawing.Point(20, 6);
             this.m_buttonFontPositive.Name = "m_buttonFontPositive";
             this.m_buttonFontPositive.Size = new System.Drawing.Size(34, 22);
@@ -1177,7 +1177,7 @@ namespace SolveLia
             // 
             // m_buttonFontNegative
             // 
-            this.m_buttonFontNegative.Image = global::SolveLia.Properties.Resources.Anegetive;
+            this.m_buttonFontNegative.Image = global::TickerPlant_UI.Properties.Resources.Anegetive;
             this.m_buttonFontNegative.Location = new System.Drawing.Point(56, 6);
             this.m_buttonFontNegative.Name = "m_buttonFontNegative";
             this.m_buttonFontNegative.Size = new System.Drawing.Size(34, 22);

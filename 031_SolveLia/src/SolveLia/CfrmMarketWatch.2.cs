@@ -8,12 +8,12 @@ using System.Collections.Specialized;
 using System.Configuration;
 using System.Text;
 using FennoRel;
-using LorvaDex_Common;
-using SolveLia.Properties;
+using TickerPlant_Common;
+using TickerPlant_UI.Properties;
 #endregion
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     #region Class Decleration
     public partial class CfrmMarketWatch : Form, IGeneralUIWindow
@@ -526,7 +526,7 @@ namespace SolveLia
             //Link
             if (IsLinkMktWatch)
             {
-                m_ButtonLinkUnlink.BackgroundImage = global::SolveLia.Properties.Resources.Unlink;
+                m_ButtonLinkUnlink.BackgroundImage = global::TickerPlant_UI.Properties.Resources.Unlink;
                 m_ButtonLinkUnlink.BackgroundImageLayout = ImageLayout.Stretch;
                 m_objToolTip.SetToolTip(m_ButtonLinkUnlink, "Unlink");
 
@@ -539,7 +539,7 @@ namespace SolveLia
             }
             else
             {
-                m_ButtonLinkUnlink.BackgroundImage = global::SolveLia.Properties.Resources.Link;
+                m_ButtonLinkUnlink.BackgroundImage = global::TickerPlant_UI.Properties.Resources.Link;
                 m_ButtonLinkUnlink.BackgroundImageLayout = ImageLayout.Stretch;
                 m_objToolTip.SetToolTip(m_ButtonLinkUnlink, "Link");
             }

@@ -5,11 +5,11 @@ using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
 using Excel = Microsoft.Office.Interop.Excel;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CfrmMarketWatch : Form , IGeneralUIWindow
     {

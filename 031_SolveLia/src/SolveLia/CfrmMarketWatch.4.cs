@@ -3,11 +3,11 @@ using System;
 using System.Windows.Forms;
 
 using FennoRel;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 #endregion
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CfrmMarketWatch : Form, IGeneralUIWindow
     {

@@ -3,7 +3,7 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using System.Web;
-using LorvaDex_Global;
+using TickerPlant_Global;
 using ZALVORIX;
 using System.Timers;
 using Excel = Microsoft.Office.Interop.Excel;
@@ -20,7 +20,7 @@ using Excel = Microsoft.Office.Interop.Excel;
   + Delegates - EventNameEvent
  */
 #endregion
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CfrmMarketWatch : Form,IGeneralUIWindow
     {
@@ -38,7 +38,7 @@ namespace SolveLia
                     ArrayInfo.Add(((ListViewItem)m_objMarketPictureHashforVirtualMode[i]).Name.ToString().Trim());
 
                     String strArrayInfo0 = Convert.ToString(ArrayInfo[0]);
-                    int iCommonConstantInfoFeedSegmentId_CDS = Convert.ToInt16(LorvaDex_Common.CCommonConstants.InfoFeedSegmentId.CDS);
+                    int iCommonConstantInfoFeedSegmentId_CDS = Convert.ToInt16(TickerPlant_Common.CCommonConstants.InfoFeedSegmentId.CDS);
                     ArrayInfo.Clear();
                     // Names that start with the CDS segment id and contain "OPTFUT" keep the bare
                     // Name even when the Tag has a colon.
@@ -253,13 +253,13 @@ namespace SolveLia
             {
                 // Both save prompts run before DeInitializeMarketWatch so they still see the
                 // form's current rows and column settings.
-                DialogResult objResult = LorvaDex_Common.CTopMostMessageBox.Show("Portfolio Profile Changed. Do You Want To Save Changes?", "PortFolio", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                DialogResult objResult = TickerPlant_Common.CTopMostMessageBox.Show("Portfolio Profile Changed. Do You Want To Save Changes?", "PortFolio", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (objResult == DialogResult.Yes)
                 {
                     // A failed save is only logged; closing still goes ahead.
                     if (-1 == SavePortfolio())
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MARKET_WATCH, "CfrmMarketWatch_FormClosing()", "SavePortFolio() Failed .", (short)LorvaDex_Common.ESeverity.m_ERROR);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MARKET_WATCH, "CfrmMarketWatch_FormClosing()", "SavePortFolio() Failed .", (short)TickerPlant_Common.ESeverity.m_ERROR);
                     }
                 }
                 else 
@@ -272,12 +272,12 @@ namespace SolveLia
             //Save Coumn settings on called.
             if (m_objMarketWatchAttribute.ColumnSettingsChanged)
             {
-                DialogResult objResult = LorvaDex_Common.CTopMostMessageBox.Show("Column Settings Changed. Do You Want To Save Changes?", "Column Profile", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                DialogResult objResult = TickerPlant_Common.CTopMostMessageBox.Show("Column Settings Changed. Do You Want To Save Changes?", "Column Profile", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (objResult == DialogResult.Yes)
                 {
                     if (-1 == SaveColumnProfile())
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MARKET_WATCH, "CfrmMarketWatch_FormClosing()", "SaveColumnProfile() Failed .", (short)LorvaDex_Common.ESeverity.m_ERROR);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MARKET_WATCH, "CfrmMarketWatch_FormClosing()", "SaveColumnProfile() Failed .", (short)TickerPlant_Common.ESeverity.m_ERROR);
                     }
                 }
                 else

@@ -7,14 +7,14 @@ using System.IO;
 using System.Web.Services.Protocols;
 using Microsoft.Win32;
 
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_Global;
 using FennoRel;
-using LorvaDexGraph;
+using TickerPlantGraph;
 
 using LorvaDex_UMF;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// CfrmMarketWatch

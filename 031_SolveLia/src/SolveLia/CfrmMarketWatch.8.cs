@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using TorveZo;
-namespace SolveLia
+namespace TickerPlant_UI
 {
 	/// <summary>
 	/// Summary description for MarketWatch.
@@ -131,7 +131,7 @@ namespace SolveLia
 				if(l_strReceivedKey.StartsWith("Blank"))
 					break;
 
-				l_strColumnName   = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(l_objColumnInfo.m_objColumnAttr[l_nMWColumnCounter].m_btDisplayName);
+				l_strColumnName   = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_objColumnInfo.m_objColumnAttr[l_nMWColumnCounter].m_btDisplayName);
 				int l_nMWColumnID = l_objColumnInfo.m_objColumnAttr[l_nMWColumnCounter].m_nColoumnId;
 				string l_strToken = l_objColumnInfo.m_objColumnAttr[l_nMWColumnCounter].m_objToken.RuleSyntax;
 
@@ -149,7 +149,7 @@ namespace SolveLia
 						}
 						catch(Exception e)
 						{
-							LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MARKET_WATCH,"m_MenuItemExcel_Click()","Error in Excel Key Writing. :"+e.Message,(short)LorvaDex_Common.CCommonConstants.LOGLEVEL.ERROR);
+							TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MARKET_WATCH,"m_MenuItemExcel_Click()","Error in Excel Key Writing. :"+e.Message,(short)TickerPlant_Common.CCommonConstants.LOGLEVEL.ERROR);
 						}
 					}
 				}
@@ -188,7 +188,7 @@ namespace SolveLia
 					}
 					catch(Exception e)
 					{
-						LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MARKET_WATCH,"m_MenuItemExcel_Click()","Error in Excel Key Writing. :"+e.Message,(short)LorvaDex_Common.CCommonConstants.LOGLEVEL.ERROR);
+						TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MARKET_WATCH,"m_MenuItemExcel_Click()","Error in Excel Key Writing. :"+e.Message,(short)TickerPlant_Common.CCommonConstants.LOGLEVEL.ERROR);
 					}
 				}
 			}
@@ -291,19 +291,19 @@ namespace SolveLia
 		private void GenerateExcelRowId_New(int f_nContractType,ref string f_strExcelRowId)
 		{
 			string strtemp2 = "";
-			if(f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR_MONTH))
+			if(f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR_MONTH))
 			{
-				int ln1 = Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR_MONTH);
+				int ln1 = Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR_MONTH);
 				strtemp2 = ln1.ToString() + "@@";
 			}
-			else if(f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR_MONTH))
+			else if(f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR_MONTH))
 			{
-				int ln2 = Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR_MONTH);
+				int ln2 = Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR_MONTH);
 				strtemp2 = ln2.ToString() + "@@";
 			}
-			else if(f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.OPTIONS_SINGLE))
+			else if(f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.OPTIONS_SINGLE))
 			{
-				strtemp2 = Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.OPTIONS_SINGLE).ToString() + "@@";
+				strtemp2 = Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.OPTIONS_SINGLE).ToString() + "@@";
 			}
 			f_strExcelRowId  = strtemp2 + f_strExcelRowId;
 		}
@@ -326,15 +326,15 @@ namespace SolveLia
 				try
 				{
 					string strSuffs = "";
-					if(f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR_MONTH))
+					if(f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR_MONTH))
 					{
 						strSuffs = "N1";
 					}
-					else if(f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR_MONTH))
+					else if(f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR_MONTH))
 					{
 						strSuffs = "N2";
 					}
-					else if(f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.OPTIONS_SINGLE))
+					else if(f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.OPTIONS_SINGLE))
 					{
 						strSuffs = "N3";
 					}
@@ -586,7 +586,7 @@ namespace SolveLia
 				}
 				catch(Exception e)
 				{
-					LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MARKET_WATCH,"GenerateExcelRowId()",e.Message,(short)LorvaDex_Common.CCommonConstants.LOGLEVEL.INFO);
+					TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MARKET_WATCH,"GenerateExcelRowId()",e.Message,(short)TickerPlant_Common.CCommonConstants.LOGLEVEL.INFO);
 				}
 			}
 			else
@@ -594,15 +594,15 @@ namespace SolveLia
 				try
 				{
 					string l_strExcelSuffix = "";
-					if(f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.FAR_MONTH))
+					if(f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR_MONTH))
 					{
 						l_strExcelSuffix = "N1";
 					}
-					else if(f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.NEAR_MONTH))
+					else if(f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR_MONTH))
 					{
 						l_strExcelSuffix = "N2";
 					}
-					else if(f_nContractType == Convert.ToInt32(LorvaDex_Common.CCommonConstants.ContractType.OPTIONS_SINGLE))
+					else if(f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.OPTIONS_SINGLE))
 					{
 						l_strExcelSuffix = "N3";
 					}
@@ -852,7 +852,7 @@ namespace SolveLia
 				}
 				catch(Exception e)
 				{
-					LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MARKET_WATCH,"GenerateExcelRowId()",e.Message,(short)LorvaDex_Common.CCommonConstants.LOGLEVEL.INFO);
+					TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MARKET_WATCH,"GenerateExcelRowId()",e.Message,(short)TickerPlant_Common.CCommonConstants.LOGLEVEL.INFO);
 				}
 			}
 		}

@@ -4,10 +4,10 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using excel = Microsoft.Office.Interop.Excel;
 
-namespace SolveLia
+namespace TickerPlant_UI
 
 {
     public partial class CfrmMarketWatch : Form
@@ -44,11 +44,11 @@ namespace SolveLia
                 e.Graphics.FillRectangle(m_objColumnBackColorBrush, _objSortingColumnTextRect);
                 if (m_ListViewControl.ColumnSortOrder == SortOrder.Ascending)
                 {
-                    e.Graphics.DrawImage(global::SolveLia.Properties.Resources.buttonUp, e.Bounds.Right - 13, e.Bounds.Y + _nInc);
+                    e.Graphics.DrawImage(global::TickerPlant_UI.Properties.Resources.buttonUp, e.Bounds.Right - 13, e.Bounds.Y + _nInc);
                 }
                 else
                 {
-                    e.Graphics.DrawImage(global::SolveLia.Properties.Resources.buttonDown, e.Bounds.Right - 13, e.Bounds.Y + _nInc);
+                    e.Graphics.DrawImage(global::TickerPlant_UI.Properties.Resources.buttonDown, e.Bounds.Right - 13, e.Bounds.Y + _nInc);
                 }
                 Rectangle _objNormalColumntextRect = new Rectangle(e.Bounds.Left, e.Bounds.Y, e.Bounds.Width - 13, e.Bounds.Height);
                 e.Graphics.DrawString(_strColumnText, e.Header.ListView.Font, m_objColumnForeColorBrush, _objNormalColumntextRect, _objStringFormat);

@@ -3,14 +3,14 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections;
 using FennoRel;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using TPILDMS_UIMF;
 using CommonFunctions;
-using LorvaDex_Global;
+using TickerPlant_Global;
 using TPILDMS_BCaster;
 using TPILDMS_Do;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CfrmMarketWatch : System.Windows.Forms.Form, IGeneralUIWindow
     {

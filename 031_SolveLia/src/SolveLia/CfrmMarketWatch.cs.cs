@@ -1,11 +1,11 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using LorvaDex_Global;
-using LorvaDex_Common;
+using TickerPlant_Global;
+using TickerPlant_Common;
 using FennoRel;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CfrmMarketWatch : System.Windows.Forms.Form, IGeneralUIWindow
     {
@@ -154,7 +154,7 @@ namespace SolveLia
         /// One tool tip instance, created when the type is first used, is shared by all market
         /// watch windows.
         /// </summary>
-        private static LorvaDex_Common.ExToolTip m_tip = new ExToolTip();
+        private static TickerPlant_Common.ExToolTip m_tip = new ExToolTip();
         #endregion
     }
 }

@@ -1,66 +1,66 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_BSE;
-using LorvaDex_NSE;//Nse
-using LorvaDex_NCX;//ncx
-using LorvaDex_MCX_SX;//mcx_sx
-using LorvaDex_TPContributors;
-using LorvaDex_GeneralFeed;
-using LorvaDex_MCX;//MCX
-using LorvaDex_NCDEX;//NCDEX
-using LorvaDex_CCIL;//CCIL
-using LorvaDex_LME;//LME
-using LorvaDex_DerivativePricer;
-using LorvaDex_NSECOM;//NSE COM
-using LorvaDex_BSECOM;//BSE COM
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_BSE;
+using TickerPlant_NSE;//Nse
+using TickerPlant_NCX;//ncx
+using TickerPlant_MCX_SE;//mcx_sx
+using TickerPlant_TPContributors;
+using TickerPlant_GeneralFeed;
+using TickerPlant_MCX;//MCX
+using TickerPlant_NCDEX;//NCDEX
+using TickerPlant_CCIL;//CCIL
+using TickerPlant_LME;//LME
+using TickerPlant_DerivativePricer;
+using TickerPlant_NSECOM;//NSE COM
+using TickerPlant_BSECOM;//BSE COM
 using FennoRel;
-using LorvaDex_ICE;
-using LorvaDex_ACE;
-using LorvaDex_ICEX;
-using LorvaDex_SMX;//SMX
-using LorvaDex_DGCX;//DGCX
-using LorvaDex_GBOT;
-using LorvaDex_BFX;//BFX
-using LorvaDex_USE;//USE
-using LorvaDex_BSEINX;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_CSE;
-using LorvaDex_NSEL;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_MoneyMarket;
-using LorvaDex_Tullett;//Tullett
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;//FBIL
-using LorvaDex_GlobalIndices;//Global Indices
+using TickerPlant_ICE;
+using TickerPlant_ACE;
+using TickerPlant_ICEX;
+using TickerPlant_SMX;//SMX
+using TickerPlant_DGCX;//DGCX
+using TickerPlant_GBOT;
+using TickerPlant_BFX;//BFX
+using TickerPlant_USE;//USE
+using TickerPlant_BSEINX;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_CSE;
+using TickerPlant_NSEL;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_MoneyMarket;
+using TickerPlant_Tullett;//Tullett
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;//FBIL
+using TickerPlant_GlobalIndices;//Global Indices
 
-using LorvaDex_SGX;//SGX
-using LorvaDex_NMCE;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_Insurance;
-using LorvaDex_MutualFund;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;//DCE
-using LorvaDex_DowJonesNews;//News
-using Lorvadex_SpreadSymbol;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_CMOTSNews;
+using TickerPlant_SGX;//SGX
+using TickerPlant_NMCE;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_Insurance;
+using TickerPlant_MutualFund;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;//DCE
+using TickerPlant_DowJonesNews;//News
+using Tickerplant_SpreadSymbol;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_CMOTSNews;
 
 using ZALVORIX;
 using TorveZo;
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {	
-	public partial class CfrmPortfolioSearch : System.Windows.Forms.Form,SolveLia.IGeneralUIWindow
+	public partial class CfrmPortfolioSearch : System.Windows.Forms.Form,TickerPlant_UI.IGeneralUIWindow
 	{
         /// <summary>
         /// Rebuilds the instrument pick-list for one segment and instrument type. An empty segment
@@ -527,7 +527,7 @@ namespace SolveLia
                         }
                     case "BURSAMALAYSIA":
                         {
-                            LorvaDex_Common.CLINKLIST nInstrument = new LorvaDex_Common.CLINKLIST();
+                            TickerPlant_Common.CLINKLIST nInstrument = new TickerPlant_Common.CLINKLIST();
                             // A -1 from the segment lookup ends the fill early and returns 0, not
                             // -1. The caller cannot tell this apart from success, and the combo
                             // stays empty.
@@ -616,8 +616,8 @@ namespace SolveLia
                                         m_ComboInstrument.Visible = true;
                                         m_ComboInstrument.Enabled = true;
                                         ArrayList nInstrument = new ArrayList();
-                                        int nNSECOMFAOSegmentID = System.Convert.ToInt32(LorvaDex_Common.CCommonConstants.InfoFeedSegmentId.InfoFeedNSECOMFAOSegmentID);
-                                        int nNSECOMFAOInstrumentTypes = System.Convert.ToInt32(LorvaDex_NSECOM.NSECOMConstants.InfoFeedNSECOMFAOInstrumentTypes.InfoFeedNSECOMFAOInstrumentTypes_FUT);
+                                        int nNSECOMFAOSegmentID = System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.InfoFeedSegmentId.InfoFeedNSECOMFAOSegmentID);
+                                        int nNSECOMFAOInstrumentTypes = System.Convert.ToInt32(TickerPlant_NSECOM.NSECOMConstants.InfoFeedNSECOMFAOInstrumentTypes.InfoFeedNSECOMFAOInstrumentTypes_FUT);
                                         // When the lookup fails, an error is logged and the method
                                         // returns -1 before the combo is refilled. This is the
                                         // only failure result FillInstrument returns; every other
@@ -651,8 +651,8 @@ namespace SolveLia
                                         m_ComboInstrument.Visible = true;
                                         m_ComboInstrument.Enabled = true;
                                         ArrayList nInstrument = new ArrayList();
-                                        int nBSECOMFAOSegmentId = System.Convert.ToInt32(LorvaDex_Common.CCommonConstants.InfoFeedSegmentId.InfoFeedBSECOMFAOSegmentId);
-                                        int nBSECOMFAOInstrumentTypes = System.Convert.ToInt32(LorvaDex_BSECOM.BSECOMConstants.InfoFeedBSECOMInstrumentTypes.InfoFeedBSECOMInstrumentTypes_FUT);
+                                        int nBSECOMFAOSegmentId = System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.InfoFeedSegmentId.InfoFeedBSECOMFAOSegmentId);
+                                        int nBSECOMFAOInstrumentTypes = System.Convert.ToInt32(TickerPlant_BSECOM.BSECOMConstants.InfoFeedBSECOMInstrumentTypes.InfoFeedBSECOMInstrumentTypes_FUT);
                                         // Same pattern as the NSECOM branch: the failure is
                                         // logged, -1 is returned, and the combo is left cleared.
                                         if (-1 == m_objBSECOMDataInfo.GetBSECOMInstrumentforQuickWatch(nBSECOMFAOSegmentId, nBSECOMFAOInstrumentTypes, ref nInstrument))
@@ -694,7 +694,7 @@ namespace SolveLia
         /// first. Segments other than 24, 30 and 41, and instrument types outside the listed cases,
         /// leave the combo empty. It always returns 0.
         /// </summary>
-        private short FillSymbolCombo(CLorvaDexPortFolioInfo f_objLorvaDexPortFolioInfo,ref ArrayList f_nArraySymbol)
+        private short FillSymbolCombo(CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo,ref ArrayList f_nArraySymbol)
 		{    
 			m_objSymbolAndInfoHashTable = new Hashtable();
             m_ComboSymbol.Items.Clear();

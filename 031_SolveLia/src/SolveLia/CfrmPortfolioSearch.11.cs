@@ -3,15 +3,15 @@ using System.Collections.Generic;
 using System.Collections;
 using System.Windows.Forms;
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
-using LorvaDex_Global;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_PreciousMetal;
+using TickerPlant_Global;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_PRECIOUSMETAL;
 
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CfrmPortfolioSearch : Form, IGeneralUIWindow
     {
@@ -408,7 +408,7 @@ namespace SolveLia
         /// Function used to Fill the Settlement Type combo.
         /// </summary>
         /// <returns>0</returns>
-        private short FillSettlementDealType(CLorvaDexPortFolioInfo f_objLorvaDexPortFolioInfo, string f_strInstrumentType)
+        private short FillSettlementDealType(CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo, string f_strInstrumentType)
         {
             // The symbol is read from the combo's text, so callers must set the symbol before
             // calling this. The segment and instrument ids read below are not used further in this

@@ -3,15 +3,15 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using FennoRel;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 using INXPortfolioManager;
-using global::LorvaDex_Global;
-using LorvaDex_GeneralFeed;
+using global::TickerPlant_Global;
+using TickerPlant_GeneralFeed;
 using LorvaDex_ZEDGraph;
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CfrmPortfolioSearch : System.Windows.Forms.Form,IGeneralUIWindow
     {

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Collections;
 using System.Windows.Forms;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
 	/// <summary>
 	/// Summary description for CfrmPortfolioSearch.
@@ -18,7 +18,7 @@ namespace SolveLia
 			if(m_ComboExchange.SelectedItem.ToString() != "" && m_ComboInstrumentType.SelectedItem.ToString() != "")
 				if ( -1 == FillInstrument(m_ComboExchange.SelectedItem.ToString(), m_ComboInstrumentType.SelectedItem.ToString()))
 			{
-				LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "m_ComboInstrumentType_SelectedIndexChanged()", "FillInstrument() Failed.", LorvaDex_Common.ErrorLogLevel.ERROR);
+				TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "m_ComboInstrumentType_SelectedIndexChanged()", "FillInstrument() Failed.", TickerPlant_Common.ErrorLogLevel.ERROR);
 				return;
 			}
 
@@ -40,7 +40,7 @@ namespace SolveLia
                 {
                     m_ListViewPortfolio.Items.Clear();
 
-                    LorvaDex_Common.CTopMostMessageBox.Show("Symbol Length Can Not be Less Than 2 Characters", "PortFolio", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                    TickerPlant_Common.CTopMostMessageBox.Show("Symbol Length Can Not be Less Than 2 Characters", "PortFolio", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                     this.m_TxtBoxSymbol.Focus();
                     return;
                 }
@@ -55,7 +55,7 @@ namespace SolveLia
                     if (-1 == FillPortfolioInfo(this.m_objLorvaDexPortFolioInfo))
                     {
                         m_ListViewPortfolio.Items.Clear();
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "m_ComboInstrumentType_SelectedIndexChanged()", "FillPortfolioInfo() Failed.", LorvaDex_Common.ErrorLogLevel.ERROR);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "m_ComboInstrumentType_SelectedIndexChanged()", "FillPortfolioInfo() Failed.", TickerPlant_Common.ErrorLogLevel.ERROR);
                         return;
                     }
 
@@ -77,7 +77,7 @@ namespace SolveLia
                 if (-1 == FillPortfolioInfo(this.m_objLorvaDexPortFolioInfo))
                 {
                     m_ListViewPortfolio.Items.Clear();
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "m_ComboInstrumentType_SelectedIndexChanged()", "FillPortfolioInfo() Failed.", LorvaDex_Common.ErrorLogLevel.ERROR);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "m_ComboInstrumentType_SelectedIndexChanged()", "FillPortfolioInfo() Failed.", TickerPlant_Common.ErrorLogLevel.ERROR);
                     return;
                 }
             }
@@ -85,21 +85,21 @@ namespace SolveLia
             {
                 // A new object replaces the previous one, so the segment and type from an earlier
                 // exchange never leak into the money-market request.
-                m_objLorvaDexPortFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+                m_objLorvaDexPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                 if ( m_ComboInstrumentType.Text == "OIS" )
                 {                    
-                    m_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = LorvaDex_Common.CSegment.MONEY_MKT_OIS;
-                    m_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = LorvaDex_Common.CInstrumentType.MONEY_MKT_OIS; 
+                    m_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = TickerPlant_Common.CSegment.MONEY_MKT_OIS;
+                    m_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = TickerPlant_Common.CInstrumentType.MONEY_MKT_OIS; 
                 }
                 else if ( m_ComboInstrumentType.Text == "MONEY" )
                 {                    
-                    m_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = LorvaDex_Common.CSegment.MONEY_MKT_BENCHMARK;
-                    m_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = LorvaDex_Common.CInstrumentType.MONEY_MKT_BENCHMARK; 
+                    m_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = TickerPlant_Common.CSegment.MONEY_MKT_BENCHMARK;
+                    m_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = TickerPlant_Common.CInstrumentType.MONEY_MKT_BENCHMARK; 
                 }
                 else
                 {                    
-                    m_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = LorvaDex_Common.CSegment.MONEY_MKT_NDS;
-                    m_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = LorvaDex_Common.CInstrumentType.MONEY_MKT_NDS; 
+                    m_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = TickerPlant_Common.CSegment.MONEY_MKT_NDS;
+                    m_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = TickerPlant_Common.CInstrumentType.MONEY_MKT_NDS; 
                 }
 
                 if ( -1 == this.FillComboSymbol( m_objLorvaDexPortFolioInfo ) )
@@ -110,14 +110,14 @@ namespace SolveLia
             else if( "FIMMDA" == m_ComboExchange.Text )
             {
                 #region "FIMMDA"
-                this.m_objLorvaDexPortFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
-                this.m_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = LorvaDex_Common.CSegment.FIMMDA;
+                this.m_objLorvaDexPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
+                this.m_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = TickerPlant_Common.CSegment.FIMMDA;
                 // Only "Benchmark Index" sets an instrument type here. Any other text leaves the
                 // default value of a newly created object.
                 switch( m_ComboInstrumentType.Text )
                 {
                     case "Benchmark Index":
-                        this.m_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = LorvaDex_Common.CInstrumentType.FIMMDA_BENCHMARK;
+                        this.m_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = TickerPlant_Common.CInstrumentType.FIMMDA_BENCHMARK;
                         break;
                 }
                 
@@ -130,14 +130,14 @@ namespace SolveLia
             else if("FBIL" == m_ComboExchange.Text)
             {
                 #region "FBIL (Financial Bench Mark)"
-                this.m_objLorvaDexPortFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
-                this.m_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = LorvaDex_Common.CSegment.FBIL;
+                this.m_objLorvaDexPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
+                this.m_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = TickerPlant_Common.CSegment.FBIL;
                 // As with FIMMDA, only "Benchmark Index" assigns a type. Other values keep the
                 // default.
                 switch( m_ComboInstrumentType.Text )
                 {
                     case "Benchmark Index":
-                        this.m_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = LorvaDex_Common.CInstrumentType.FBIL_BENCHMARK;
+                        this.m_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = TickerPlant_Common.CInstrumentType.FBIL_BENCHMARK;
                         break;
                 }
 
@@ -151,8 +151,8 @@ namespace SolveLia
             else if ("Global IDX" == this.m_ComboExchange.Text)
             {
                 #region "Global IDX 2008-09-22"
-                this.m_objLorvaDexPortFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
-                this.m_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = LorvaDex_Common.CSegment.GLOBAL_INDEX;
+                this.m_objLorvaDexPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
+                this.m_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = TickerPlant_Common.CSegment.GLOBAL_INDEX;
 
                 if ( -1 == this.FillComboSymbol( m_objLorvaDexPortFolioInfo ) )
                 {
@@ -190,13 +190,13 @@ namespace SolveLia
                 if (-1 == FillPortfolioInfo(m_objLorvaDexPortFolioInfo))
                 {
                     m_ListViewPortfolio.Items.Clear();
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "m_ComboInstrumentType_SelectedIndexChanged()", "FillPortfolioInfo() Failed.", LorvaDex_Common.ErrorLogLevel.ERROR);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "m_ComboInstrumentType_SelectedIndexChanged()", "FillPortfolioInfo() Failed.", TickerPlant_Common.ErrorLogLevel.ERROR);
                     return;
                 }
             }
         }
 
-        short FillComboSymbol(LorvaDex_Common.CLorvaDexPortFolioInfo f_objLorvaDexPortFolioInfo)
+        short FillComboSymbol(TickerPlant_Common.CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo)
         {
             // With no subscriber the symbol combo keeps whatever it held before. The clear below
             // only runs when a new list is about to be loaded.
@@ -228,14 +228,14 @@ namespace SolveLia
 				m_ComboExpiryDates.Items.Clear();
 				if(m_TxtBoxSymbol.Text != "" && m_TxtBoxSymbol.Text.Trim().Length >= 2)
 				{
-					LorvaDex_Common.CLorvaDexPortFolioInfo f_objTempLorvaDexPortFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+					TickerPlant_Common.CTickerPlantPortFolioInfo f_objTempLorvaDexPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
 					ArrayList f_alstTemp = new ArrayList();
 					// A fresh temporary object is used here so that leaving the symbol box does
 					// not overwrite the form's own portfolio info.
 					if (-1 == FillPortfolioInfo(f_objTempLorvaDexPortFolioInfo))
 					{
 						m_ListViewPortfolio.Items.Clear();
-						LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "m_ComboInstrumentType_SelectedIndexChanged()", "FillPortfolioInfo() Failed.", LorvaDex_Common.ErrorLogLevel.ERROR);
+						TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "m_ComboInstrumentType_SelectedIndexChanged()", "FillPortfolioInfo() Failed.", TickerPlant_Common.ErrorLogLevel.ERROR);
 						return;
 					}
 
@@ -252,15 +252,15 @@ namespace SolveLia
 		{
 			// A new object is created on every change, so no field from an earlier search carries
 			// into this one.
-			LorvaDex_Common.CLorvaDexPortFolioInfo f_objLorvaDexPortFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+			TickerPlant_Common.CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
 			m_ListViewPortfolio.Items.Clear();
 			if(m_ComboExchange.Text == "CCIL" && m_ComboInstrumentType.Text == "CROMS" && m_ComboSymbol.Text != "")
 			{
-				LorvaDex_Common.CLorvaDexPortFolioInfo f_objTempLorvaDexPortFolioInfo = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+				TickerPlant_Common.CTickerPlantPortFolioInfo f_objTempLorvaDexPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
 				ArrayList f_arlDescription = new ArrayList();
 
-				f_objTempLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId    = LorvaDex_Common.CSegment.CCIL;
-				f_objTempLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = LorvaDex_Common.CInstrumentType.CCIL_CROMS_GCSEC;
+				f_objTempLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId    = TickerPlant_Common.CSegment.CCIL;
+				f_objTempLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = TickerPlant_Common.CInstrumentType.CCIL_CROMS_GCSEC;
 				
 				// The byte fields are filled only when an instrument is selected. Otherwise the
 				// query carries just the CCIL segment and the CROMS instrument type.
@@ -311,7 +311,7 @@ namespace SolveLia
 				{
 					m_ListViewPortfolio.Items.Clear();
 
-					LorvaDex_Common.CTopMostMessageBox.Show("Symbol Length Can Not be Less Than 2 Characters", "PortFolio", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+					TickerPlant_Common.CTopMostMessageBox.Show("Symbol Length Can Not be Less Than 2 Characters", "PortFolio", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
 					this.m_TxtBoxSymbol.Focus();
 					return;
 				}
@@ -324,7 +324,7 @@ namespace SolveLia
 					if (-1 == FillPortfolioInfo(f_objLorvaDexPortFolioInfo))
 					{
 						m_ListViewPortfolio.Items.Clear();
-						LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "m_ComboInstrumentType_SelectedIndexChanged()", "FillPortfolioInfo() Failed.", LorvaDex_Common.ErrorLogLevel.ERROR);
+						TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "m_ComboInstrumentType_SelectedIndexChanged()", "FillPortfolioInfo() Failed.", TickerPlant_Common.ErrorLogLevel.ERROR);
 						return;
 					}
 
@@ -337,7 +337,7 @@ namespace SolveLia
 				else if( -1 == FillPortfolioInfo(f_objLorvaDexPortFolioInfo))
 				{
 					m_ListViewPortfolio.Items.Clear();
-					LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "m_ComboOptionType_SelectedIndexChanged()", "FillPortfolioInfo() Failed.", LorvaDex_Common.ErrorLogLevel.ERROR);
+					TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "m_ComboOptionType_SelectedIndexChanged()", "FillPortfolioInfo() Failed.", TickerPlant_Common.ErrorLogLevel.ERROR);
 					return;
 				}
 
@@ -613,14 +613,14 @@ namespace SolveLia
 
 			// This single object is shared by the symbol lookup and by the NSE and CCIL steps
 			// below.
-			LorvaDex_Common.CLorvaDexPortFolioInfo objTemp = new LorvaDex_Common.CLorvaDexPortFolioInfo();
+			TickerPlant_Common.CTickerPlantPortFolioInfo objTemp = new TickerPlant_Common.CTickerPlantPortFolioInfo();
 			if(m_TxtBoxSymbol.Text != "")
 			{
 				if(m_TxtBoxSymbol.Text.Trim().Length < 2)
 				{
 					m_ListViewPortfolio.Items.Clear();
 
-					LorvaDex_Common.CTopMostMessageBox.Show("Symbol Length Can Not be Less Than 2 Characters", "PortFolio", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+					TickerPlant_Common.CTopMostMessageBox.Show("Symbol Length Can Not be Less Than 2 Characters", "PortFolio", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
 					this.m_TxtBoxSymbol.Focus();
 					return;
 				}
@@ -635,7 +635,7 @@ namespace SolveLia
 					if (-1 == FillPortfolioInfo(objTemp))
 					{
 						m_ListViewPortfolio.Items.Clear();
-						LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "m_ComboInstrumentType_SelectedIndexChanged()", "FillPortfolioInfo() Failed.", LorvaDex_Common.ErrorLogLevel.ERROR);
+						TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "m_ComboInstrumentType_SelectedIndexChanged()", "FillPortfolioInfo() Failed.", TickerPlant_Common.ErrorLogLevel.ERROR);
 						return;
 					}
 
@@ -651,7 +651,7 @@ namespace SolveLia
 				if(-1 == FillPortfolioInfo(objTemp))
 				{
 					m_ListViewPortfolio.Items.Clear();
-					LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "m_ComboInstrumentType_SelectedIndexChanged()", "FillPortfolioInfo() Failed.", LorvaDex_Common.ErrorLogLevel.ERROR);
+					TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "m_ComboInstrumentType_SelectedIndexChanged()", "FillPortfolioInfo() Failed.", TickerPlant_Common.ErrorLogLevel.ERROR);
 					return;
 				}
 			}
@@ -681,7 +681,7 @@ namespace SolveLia
                 if (-1 == FillPortfolioInfo(objTemp))
                 {
                     m_ListViewPortfolio.Items.Clear();
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "m_ComboInstrumentType_SelectedIndexChanged()", "FillPortfolioInfo() Failed.", LorvaDex_Common.ErrorLogLevel.ERROR);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "m_ComboInstrumentType_SelectedIndexChanged()", "FillPortfolioInfo() Failed.", TickerPlant_Common.ErrorLogLevel.ERROR);
                     return;
                 }
                 ArrayList arrDescription = new ArrayList();
@@ -689,7 +689,7 @@ namespace SolveLia
                 // text.
                 if (-1 == FillSymbolCombo(objTemp, ref arrDescription))
                 {
-                    LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "m_ComboInstrumentType_SelectedIndexChanged()", "FillSymbolCombo() Failed.", LorvaDex_Common.ErrorLogLevel.ERROR);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "m_ComboInstrumentType_SelectedIndexChanged()", "FillSymbolCombo() Failed.", TickerPlant_Common.ErrorLogLevel.ERROR);
                     return;
                 }
                 // Deal type, instrument type, issuer and expiry are fetched only when a real
@@ -777,7 +777,7 @@ namespace SolveLia
 			{
 				if ( -1 == AddSelectedRow(nAll))
 				{
-					LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "m_BtnAddAll_Click()", "AddSelectedRow() Failed.", LorvaDex_Common.ErrorLogLevel.ERROR);
+					TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "m_BtnAddAll_Click()", "AddSelectedRow() Failed.", TickerPlant_Common.ErrorLogLevel.ERROR);
 					return;
 				}
 

@@ -4,11 +4,11 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Xml;
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 using System.Collections.Generic;
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CfrmPortfolioSearch : System.Windows.Forms.Form, IGeneralUIWindow
     {
@@ -264,7 +264,7 @@ namespace SolveLia
 
         private void m_ComboTradingType_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            CLorvaDexPortFolioInfo l_objLorvaDexPortFolioInfo = new CLorvaDexPortFolioInfo();
+            CTickerPlantPortFolioInfo l_objLorvaDexPortFolioInfo = new CTickerPlantPortFolioInfo();
             m_ListViewPortfolio.Items.Clear();
             if (m_TxtBoxSymbol.Text != "")
             {
@@ -323,7 +323,7 @@ namespace SolveLia
 
         private void m_ComboCurrencyCode_SelectedIndexChanged(object sender, EventArgs e)
         {
-            CLorvaDexPortFolioInfo l_objLorvaDexPortFolioInfo = new CLorvaDexPortFolioInfo();
+            CTickerPlantPortFolioInfo l_objLorvaDexPortFolioInfo = new CTickerPlantPortFolioInfo();
             m_ListViewPortfolio.Items.Clear();
             if (m_TxtBoxSymbol.Text != "")
             {
@@ -701,7 +701,7 @@ namespace SolveLia
 
 		private void m_ComboBookIndicator_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-            CLorvaDexPortFolioInfo l_objLorvaDexPortFolioInfo = new CLorvaDexPortFolioInfo();
+            CTickerPlantPortFolioInfo l_objLorvaDexPortFolioInfo = new CTickerPlantPortFolioInfo();
             FillPortfolioInfo(l_objLorvaDexPortFolioInfo);
             m_ComboSymbol.Items.Clear();
             ArrayList l_ArrayList = new ArrayList();
@@ -823,7 +823,7 @@ namespace SolveLia
                 if (m_ComboExpiryDates.Items.Count == 0  && m_TxtBoxSymbol.Text != "" && m_TxtBoxSymbol.Text.Trim().Length >= 2)
                 {
                     ArrayList l_ArrExpDates = new ArrayList();
-                    CLorvaDexPortFolioInfo l_objLorvaDexPortFolioInfo = new CLorvaDexPortFolioInfo();
+                    CTickerPlantPortFolioInfo l_objLorvaDexPortFolioInfo = new CTickerPlantPortFolioInfo();
                     if (-1 == FillPortfolioInfo(l_objLorvaDexPortFolioInfo))
                     {
                         m_ListViewPortfolio.Items.Clear();

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Drawing.Drawing2D;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CfrmPortfolioSearch : System.Windows.Forms.Form, IGeneralUIWindow
     {

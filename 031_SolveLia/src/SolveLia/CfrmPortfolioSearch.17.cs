@@ -3,63 +3,63 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using LorvaDex_Common;
-using LorvaDex_Global;
-using LorvaDex_CCIL;
-using LorvaDex_BSE;
-using LorvaDex_NSE;
-using LorvaDex_MCX_SE;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_CCIL;
+using TickerPlant_BSE;
+using TickerPlant_NSE;
+using TickerPlant_MCX_SE;
 using LorvaDex_NCDEX_SPOT;
-using LorvaDex_NCX;
-using LorvaDex_GeneralFeed;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
+using TickerPlant_NCX;
+using TickerPlant_GeneralFeed;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
 using LorvaDex_Derivative_Pricer;
-using LorvaDex_LME;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_USE;
-using LorvaDex_ICE;
+using TickerPlant_LME;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_USE;
+using TickerPlant_ICE;
 using LorvaDex_FOREX;
-using LorvaDex_ACE;
-using LorvaDex_ICEX;
-using LorvaDex_SMX;
-using LorvaDex_DGCX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_BSEINX;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_CSE;
-using LorvaDex_NSEL;
-using LorvaDex_PreciousMetal;
+using TickerPlant_ACE;
+using TickerPlant_ICEX;
+using TickerPlant_SMX;
+using TickerPlant_DGCX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_BSEINX;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_CSE;
+using TickerPlant_NSEL;
+using TickerPlant_PRECIOUSMETAL;
 using LorvaDex_TPNews;
-using LorvaDex_INTL_FOREX;
+using TickerPlant_INTL_FOREX;
 using LorvaDex_MM;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
 using LorvaDex_BondsIndices;
-using LorvaDex_SGX;
-using LorvaDex_NMCE;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_Insurance;
-using LorvaDex_MutualFund;
+using TickerPlant_SGX;
+using TickerPlant_NMCE;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_Insurance;
+using TickerPlant_MutualFund;
 using LorvaDex_ECONOMIC_INDICATOR;
-using LorvaDex_DCE;
-using LorvaDex_DowJonesNews;
-using LorvaDex_SpreadSymbol;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_CMOTSNews;
+using TickerPlant_DCE;
+using TickerPlant_DowJonesNews;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_CMOTSNews;
 using TorveZo;
 #endregion
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
 	/// <summary>
 	/// This class is used to do Profile search. 
@@ -84,13 +84,13 @@ namespace SolveLia
 		/// The master record comes back through the ref parameter. If no handler assigns it, the
 		/// caller keeps whatever instance it passed in.
 		/// </summary>
-		public delegate void m_objGetMCXSEEQIndexMasterRecord(string f_strSymbol , ref LorvaDex_MCX_SE.CLorvaDexMCXSEEQIndexMasterInfo f_objTerminalMCXSEEQIndexMasterInfo);
+		public delegate void m_objGetMCXSEEQIndexMasterRecord(string f_strSymbol , ref TickerPlant_MCX_SE.CLorvaDexMCXSEEQIndexMasterInfo f_objTerminalMCXSEEQIndexMasterInfo);
 		public delegate void m_objGetNSEIndexNames(System.Collections.ArrayList f_ArrayListNSEEQIndexMaster);
 		public delegate void m_objGetNSEEQGroupSeries(ref System.Collections.ArrayList f_objNSEEQGroupSeriesArrayList);
-		public delegate void m_objGetNSEEQIndexMasterRecord(string f_strSymbol , ref LorvaDex_NSE.CLorvaDexNSEEQIndexMasterInfo f_objTerminalNSEEQIndexMasterInfo);
+		public delegate void m_objGetNSEEQIndexMasterRecord(string f_strSymbol , ref TickerPlant_NSE.CTickerPlantNSEEQIndexMasterInfo f_objTerminalNSEEQIndexMasterInfo);
 		public delegate void m_objGetGarnoTecNames(System.Collections.ArrayList f_ArrayListBSEEQIndexMaster);
 		public delegate void m_objGetBSEGroupSeries(ref System.Collections.ArrayList f_objBSEGroupSeriesArrayList );
-		public delegate void m_objGetGarnoTecMasterRecord(string f_strSymbol , ref LorvaDex_BSE.CTerminalGarnoTecMasterInfo f_objTerminalGarnoTecMasterInfo);
+		public delegate void m_objGetGarnoTecMasterRecord(string f_strSymbol , ref TickerPlant_BSE.CTerminalGarnoTecMasterInfo f_objTerminalGarnoTecMasterInfo);
 		/// <summary>
 		/// Policy names are looked up per company name, so the company list from
 		/// m_objGetInsuranceCompanyNames is fetched first.
@@ -129,7 +129,7 @@ namespace SolveLia
 		/// integrity status.
 		/// </summary>
 		public delegate void m_objGetTimeStamp(ref int f_nTimeStamp); 
-		public delegate void m_objGetSymbol(CLorvaDexPortFolioInfo f_objLorvaDexPortFolioInfo , ref System.Collections.ArrayList f_strSymbolList);
+		public delegate void m_objGetSymbol(CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo , ref System.Collections.ArrayList f_strSymbolList);
 		public delegate void m_objGetSectorName(ref Hashtable f_objSectorMasterHashTable);
 		/// <summary>
 		/// Maps a sector name to its numeric code. The names come from the Hashtable filled by
@@ -144,15 +144,15 @@ namespace SolveLia
 		/// Expiries are looked up per profile and symbol, so a symbol from m_objGetSymbol is needed
 		/// first.
 		/// </summary>
-		public delegate void m_objGetExpiry( CLorvaDexPortFolioInfo f_objLorvaDexPortfolioInfo , string f_strSymbol , ref System.Collections.ArrayList f_nArrayExpiryDates);
+		public delegate void m_objGetExpiry( CTickerPlantPortFolioInfo f_objLorvaDexPortfolioInfo , string f_strSymbol , ref System.Collections.ArrayList f_nArrayExpiryDates);
 		public delegate void m_objGeneralFeedInstrumentName(ref System.Collections.ArrayList f_nInstrumentNameArrayList);
 		public delegate void m_objGeneralFeedCommodityInstrumentName(ref System.Collections.ArrayList f_nInstrumentNameArrayList);
-		public delegate void m_objCCILGetSymbol(CLorvaDexPortFolioInfo f_objLorvaDexPortfolioInfo , ref System.Collections.ArrayList f_nArraySymbol);
+		public delegate void m_objCCILGetSymbol(CTickerPlantPortFolioInfo f_objLorvaDexPortfolioInfo , ref System.Collections.ArrayList f_nArraySymbol);
 		/// <summary>
 		/// The CCIL settlement types depend on a symbol from m_objCCILGetSymbol for the same
 		/// profile.
 		/// </summary>
-		public delegate void m_objCCILGetSettlementType(CLorvaDexPortFolioInfo f_objLorvaDexPortfolioInfo , string f_strSymbol , ref System.Collections.ArrayList f_nArraySymbol);
+		public delegate void m_objCCILGetSettlementType(CTickerPlantPortFolioInfo f_objLorvaDexPortfolioInfo , string f_strSymbol , ref System.Collections.ArrayList f_nArraySymbol);
 		public delegate void m_objGetProfileData(System.Collections.ArrayList f_objArraySearhKey);
 		public delegate void m_objApplyProcess(string f_strProfileName , System.EventArgs e , string f_strProfileType);
 		public delegate void m_objWriteAlertData();
@@ -161,9 +161,9 @@ namespace SolveLia
 		/// Carries the same profile name, args and type as m_objApplyProcess, plus the sender.
 		/// </summary>
 		public delegate void m_objEventPortfolioProcess( object sender , string f_strProfileName , System.EventArgs e , string f_strProfileType );
-		public delegate void m_objProfileSearch(CLorvaDexPortFolioInfo f_objLorvaDexPortFolioInfo , System.EventArgs e);
+		public delegate void m_objProfileSearch(CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo , System.EventArgs e);
 		public delegate void m_objFOREXInstrumentName(ref System.Collections.ArrayList f_nInstrumentNameArrayList);
-		public delegate void m_objGlobalIndicesGetInstrumentType(CLorvaDexPortFolioInfo f_objLorvaDexPortFolioInfo , ref int f_nInstrumentType);
+		public delegate void m_objGlobalIndicesGetInstrumentType(CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo , ref int f_nInstrumentType);
 		/// <summary>
 		/// The four Tullett lookups form a chain. Each one adds the selection made in the step
 		/// before it: instrument type, then country, then product code, then instrument code.

@@ -6,10 +6,10 @@ Description    : This file is used as Header file for Portfolio functionality.
 
 using System.ComponentModel;
 using System.Windows.Forms;
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_Global;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CfrmPortfolioSearch : System.Windows.Forms.Form,IGeneralUIWindow
     {

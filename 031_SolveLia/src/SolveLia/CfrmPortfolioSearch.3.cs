@@ -2,60 +2,60 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using FennoRel;
-using LorvaDex_Common;
-using LorvaDex_NSE;
-using LorvaDex_BSE;
-using LorvaDex_MCX_SX;
-using LorvaDex_NCX;
-using LorvaDex_TPContributors;
-using LorvaDex_GeneralFeed;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_CCIL;
-using LorvaDex_LME;
-using LorvaDex_DerivativePricer;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_ICE;
-using LorvaDex_ACE;
-using LorvaDex_ICEX;
-using LorvaDex_SMX;
-using LorvaDex_DGCX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_BSEINX;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_CSE;
-using LorvaDex_NSEL;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_MoneyMarket;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_SGX;
-using LorvaDex_NMCE;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_Insurance;
-using LorvaDex_MutualFund;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using LorvaDex_DowJonesNews;
-using Lorvadex_SpreadSymbol;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_CMOTSNews;
+using TickerPlant_Common;
+using TickerPlant_NSE;
+using TickerPlant_BSE;
+using TickerPlant_MCX_SE;
+using TickerPlant_NCX;
+using TickerPlant_TPContributors;
+using TickerPlant_GeneralFeed;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_CCIL;
+using TickerPlant_LME;
+using TickerPlant_DerivativePricer;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_ICE;
+using TickerPlant_ACE;
+using TickerPlant_ICEX;
+using TickerPlant_SMX;
+using TickerPlant_DGCX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_BSEINX;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_CSE;
+using TickerPlant_NSEL;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_MoneyMarket;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_SGX;
+using TickerPlant_NMCE;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_Insurance;
+using TickerPlant_MutualFund;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using TickerPlant_DowJonesNews;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_CMOTSNews;
 using ZALVORIX;
 using TorveZo;
 using System.Data.OleDb;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CfrmPortfolioSearch : Form, IGeneralUIWindow
     {
@@ -172,7 +172,7 @@ namespace SolveLia
                                 appearance.MouseDownBackColor = m_ListViewCreatePortfolio.BackColor;
                                 appearance.MouseOverBackColor = m_ListViewCreatePortfolio.BackColor;
                                 BtnSet.BackColor = m_ListViewCreatePortfolio.BackColor;
-                                BtnSet.Image = SolveLia.Properties.Resources.Alert2;
+                                BtnSet.Image = TickerPlant_UI.Properties.Resources.Alert2;
                                 // The button carries the row key in AccessibleName, so the click
                                 // handler can tell which instrument it belongs to.
                                 BtnSet.AccessibleName = f_objListView.Items[nItemIndex].Name;
@@ -321,7 +321,7 @@ namespace SolveLia
                                     appearance.MouseDownBackColor = m_ListViewCreatePortfolio.BackColor;
                                     appearance.MouseOverBackColor = m_ListViewCreatePortfolio.BackColor;
                                     BtnSet.BackColor = m_ListViewCreatePortfolio.BackColor;
-                                    BtnSet.Image = SolveLia.Properties.Resources.Alert2;
+                                    BtnSet.Image = TickerPlant_UI.Properties.Resources.Alert2;
                                     // The row key is copied into the button so the shared click
                                     // handler can find the instrument.
                                     BtnSet.AccessibleName = f_objListView.Items[nItemIndex].Name;
@@ -398,7 +398,7 @@ namespace SolveLia
                                 appearance.MouseDownBackColor = m_ListViewCreatePortfolio.BackColor;
                                 appearance.MouseOverBackColor = m_ListViewCreatePortfolio.BackColor;
                                 BtnSet.BackColor = m_ListViewCreatePortfolio.BackColor;
-                                BtnSet.Image = SolveLia.Properties.Resources.Alert2;
+                                BtnSet.Image = TickerPlant_UI.Properties.Resources.Alert2;
                                 BtnSet.AccessibleName = f_objListView.Items[nItemIndex].Name;
                                 BtnSet.Click += new EventHandler(this.l_BtnSet_Click);
                                 m_ListViewCreatePortfolio.AddEmbeddedControl(BtnSet, m_objColumnInfo.m_objColumnPos.MARKETWATCH_CLOSE_POS, nItemIndex, DockStyle.None);
@@ -439,7 +439,7 @@ namespace SolveLia
                                 appearance.MouseDownBackColor = m_ListViewCreatePortfolio.BackColor;
                                 appearance.MouseOverBackColor = m_ListViewCreatePortfolio.BackColor;
                                 BtnSet.BackColor = m_ListViewCreatePortfolio.BackColor;
-                                BtnSet.Image = SolveLia.Properties.Resources.Alert2;
+                                BtnSet.Image = TickerPlant_UI.Properties.Resources.Alert2;
                                 BtnSet.AccessibleName = f_objListView.Items[nItemIndex].Name;
                                 BtnSet.Click += new EventHandler(this.l_BtnSet_Click);
                                 m_ListViewCreatePortfolio.AddEmbeddedControl(BtnSet, m_objColumnInfo.m_objColumnPos.MARKETWATCH_CLOSE_POS, nItemIndex, DockStyle.None);
@@ -600,7 +600,7 @@ namespace SolveLia
                                     appearance.MouseDownBackColor = m_ListViewCreatePortfolio.BackColor;
                                     appearance.MouseOverBackColor = m_ListViewCreatePortfolio.BackColor;
                                     BtnSet.BackColor = m_ListViewCreatePortfolio.BackColor;
-                                    BtnSet.Image = SolveLia.Properties.Resources.Alert2;
+                                    BtnSet.Image = TickerPlant_UI.Properties.Resources.Alert2;
                                     // The button stores the row key so the shared alert handler
                                     // can identify the contract.
                                     BtnSet.AccessibleName = f_objListView.Items[nItemIndex].Name;
@@ -644,7 +644,7 @@ namespace SolveLia
                                 appearance.MouseDownBackColor = m_ListViewCreatePortfolio.BackColor;
                                 appearance.MouseOverBackColor = m_ListViewCreatePortfolio.BackColor;
                                 BtnSet.BackColor = m_ListViewCreatePortfolio.BackColor;
-                                BtnSet.Image = SolveLia.Properties.Resources.Alert2;
+                                BtnSet.Image = TickerPlant_UI.Properties.Resources.Alert2;
                                 BtnSet.AccessibleName = f_objListView.Items[nItemIndex].Name;
                                 BtnSet.Click += new EventHandler(this.l_BtnSet_Click);
                                 m_ListViewCreatePortfolio.AddEmbeddedControl(BtnSet, m_objColumnInfo.m_objColumnPos.MARKETWATCH_CLOSE_POS, nItemIndex, DockStyle.None);

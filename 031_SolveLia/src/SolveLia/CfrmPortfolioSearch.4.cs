@@ -4,72 +4,72 @@ using System.Windows.Forms;
 using System.Web.Services;
 using System.Net.Sockets;
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
-using SolveLia;
+using TickerPlant_UI;
 
-using LorvaDex_MCX_SE;
-using LorvaDex_BSE;
-using LorvaDex_NSE;
-using LorvaDex_NCX;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_CCIL;
+using TickerPlant_MCX_SE;
+using TickerPlant_BSE;
+using TickerPlant_NSE;
+using TickerPlant_NCX;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_CCIL;
 using LorvaDex_MCXCOM;
-using LorvaDex_DerivativePricer;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_ICE;
-using LorvaDex_ACE;
-using LorvaDex_ICEX;
-using LorvaDex_SMX;
-using LorvaDex_DGCX;
+using TickerPlant_DerivativePricer;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_ICE;
+using TickerPlant_ACE;
+using TickerPlant_ICEX;
+using TickerPlant_SMX;
+using TickerPlant_DGCX;
 
-using LorvaDex_BFX;
-using LorvaDex_USE;
+using TickerPlant_BFX;
+using TickerPlant_USE;
 using LorvaDex_DJNEWS;
 using LorvaDex_TPNEWS;
-using LorvaDex_TPContentsNews;
+using TickerPlant_TPContentsNews;
 
-using LorvaDex_GBOT;
-using LorvaDex_BSEINX;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_CSE;
-using LorvaDex_NSEL;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_MoneyMarket;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
+using TickerPlant_GBOT;
+using TickerPlant_BSEINX;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_CSE;
+using TickerPlant_NSEL;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_MoneyMarket;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
 
-using LorvaDex_GlobalIndices;
-using LorvaDex_SGX;
-using LorvaDex_NMCE;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
+using TickerPlant_GlobalIndices;
+using TickerPlant_SGX;
+using TickerPlant_NMCE;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
 
-using LorvaDex_LIFFE;
+using TickerPlant_LIFFE;
 
 using LorvaDex_PAKDGE;
-using LorvaDex_Insurance;
-using LorvaDex_CMOTSNews;
+using TickerPlant_Insurance;
+using TickerPlant_CMOTSNews;
 
-using LorvaDex_MutualFund;	
+using TickerPlant_MutualFund;	
 
-using LorvaDex_ECOIND;
+using TickerPlant_ECOIND;
 
-using LorvaDex_DCE;
+using TickerPlant_DCE;
 using LorvaDex_CMDS;
 using ZALVORIX;
-using Lorvadex_SpreadSymbol;
-using LorvaDex_GeneralFeed;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_GeneralFeed;
 using LorvaDex_MCDEX;
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CfrmPortfolioSearch : System.Windows.Forms.Form, IGeneralUIWindow
     {
@@ -78,7 +78,7 @@ namespace SolveLia
         ///Description: 		        This function Adds Derivative subscrip data 
         ///                           to the list view.
         ///</summary>
-        private short DisplayMCXSEDERScripInfo(LorvaDex_Common.CLINKLIST f_objLinkListMCXSEDERScripInfo, CListViewControl f_objListView)
+        private short DisplayMCXSEDERScripInfo(TickerPlant_Common.CLINKLIST f_objLinkListMCXSEDERScripInfo, CListViewControl f_objListView)
         {
 
             //==========================
@@ -265,7 +265,7 @@ namespace SolveLia
                                 lbtn_Set.FlatAppearance.MouseDownBackColor = m_ListViewCreatePortfolio.BackColor;
                                 lbtn_Set.FlatAppearance.MouseOverBackColor = m_ListViewCreatePortfolio.BackColor;
                                 lbtn_Set.BackColor = m_ListViewCreatePortfolio.BackColor;
-                                lbtn_Set.Image = SolveLia.Properties.Resources.Alert2;
+                                lbtn_Set.Image = TickerPlant_UI.Properties.Resources.Alert2;
                                 lbtn_Set.AccessibleName = f_objListView.Items[lnItem].Name;
                                 lbtn_Set.Click += new EventHandler(l_BtnSet_Click);
                                 m_ListViewCreatePortfolio.AddEmbeddedControl(lbtn_Set, m_objColumnInfo.m_objColumnPos.MARKETWATCH_CLOSE_POS, lnItem, DockStyle.None);
@@ -303,7 +303,7 @@ namespace SolveLia
         //Purpose:                  Display NDSOM scrips in the list view
         //
         //</summary>
-        private short DisplayCCILRBINDSOMScripInfo(LorvaDex_Common.CLINKLIST f_objLinkListCCILRBINDSOMScripInfo, CListViewControl f_objListView)//37
+        private short DisplayCCILRBINDSOMScripInfo(TickerPlant_Common.CLINKLIST f_objLinkListCCILRBINDSOMScripInfo, CListViewControl f_objListView)//37
         {
 
             //==========================
@@ -476,7 +476,7 @@ namespace SolveLia
                         lbtn_Set.FlatAppearance.MouseDownBackColor = m_ListViewCreatePortfolio.BackColor;
                         lbtn_Set.FlatAppearance.MouseOverBackColor = m_ListViewCreatePortfolio.BackColor;
                         lbtn_Set.BackColor = m_ListViewCreatePortfolio.BackColor;
-                        lbtn_Set.Image = SolveLia.Properties.Resources.Alert2;
+                        lbtn_Set.Image = TickerPlant_UI.Properties.Resources.Alert2;
                         lbtn_Set.AccessibleName = f_objListView.Items[lnItem].Name;
                         lbtn_Set.Click += new EventHandler(l_BtnSet_Click);
                         m_ListViewCreatePortfolio.AddEmbeddedControl(lbtn_Set, m_objColumnInfo.m_objColumnPos.MARKETWATCH_CLOSE_POS, lnItem, DockStyle.None);
@@ -494,7 +494,7 @@ namespace SolveLia
         /// characters makes Substring throw, and a code other than T0 or T1 is shown as its raw two
         /// characters.
         /// </summary>
-        private short DisplayCCILRBINDSCALLMONEYScripInfo(LorvaDex_Common.CLINKLIST f_objLinkListCCILRBINDSCALLMONEYScripInfo, CListViewControl f_objListView)//38
+        private short DisplayCCILRBINDSCALLMONEYScripInfo(TickerPlant_Common.CLINKLIST f_objLinkListCCILRBINDSCALLMONEYScripInfo, CListViewControl f_objListView)//38
         {
             //==========================
             //Variable Declaration
@@ -580,7 +580,7 @@ namespace SolveLia
                         lbtn_Set.FlatAppearance.MouseDownBackColor = m_ListViewCreatePortfolio.BackColor;
                         lbtn_Set.FlatAppearance.MouseOverBackColor = m_ListViewCreatePortfolio.BackColor;
                         lbtn_Set.BackColor = m_ListViewCreatePortfolio.BackColor;
-                        lbtn_Set.Image = SolveLia.Properties.Resources.Alert2;
+                        lbtn_Set.Image = TickerPlant_UI.Properties.Resources.Alert2;
                         lbtn_Set.AccessibleName = f_objListView.Items[lnItem].Name;
                         lbtn_Set.Click += new EventHandler(l_BtnSet_Click);
                         m_ListViewCreatePortfolio.AddEmbeddedControl(lbtn_Set, m_objColumnInfo.m_objColumnPos.MARKETWATCH_CLOSE_POS, lnItem, DockStyle.None);
@@ -597,7 +597,7 @@ namespace SolveLia
         /// This method adds CCIL TREPS rows and reads the settlement indicator the same way as the
         /// call-money method.
         /// </summary>
-        private short DisplayCCILCBLOScripInfo(LorvaDex_Common.CLINKLIST f_objLinkListCCILCBLOScripInfo, CListViewControl f_objListView)//39
+        private short DisplayCCILCBLOScripInfo(TickerPlant_Common.CLINKLIST f_objLinkListCCILCBLOScripInfo, CListViewControl f_objListView)//39
         {
             //==========================
             //Variable Declaration
@@ -684,7 +684,7 @@ namespace SolveLia
                         lbtn_Set.FlatAppearance.MouseDownBackColor = m_ListViewCreatePortfolio.BackColor;
                         lbtn_Set.FlatAppearance.MouseOverBackColor = m_ListViewCreatePortfolio.BackColor;
                         lbtn_Set.BackColor = m_ListViewCreatePortfolio.BackColor;
-                        lbtn_Set.Image = SolveLia.Properties.Resources.Alert2;
+                        lbtn_Set.Image = TickerPlant_UI.Properties.Resources.Alert2;
                         lbtn_Set.AccessibleName = f_objListView.Items[lnItem].Name;
                         lbtn_Set.Click += new EventHandler(l_BtnSet_Click);
                         m_ListViewCreatePortfolio.AddEmbeddedControl(lbtn_Set, m_objColumnInfo.m_objColumnPos.MARKETWATCH_CLOSE_POS, lnItem, DockStyle.None);
@@ -700,7 +700,7 @@ namespace SolveLia
         /// <summary>
         /// This method adds CCIL repo rows, showing the CCIL symbol as the description.
         /// </summary>
-        private short DisplayCCILREPOScripInfo(LorvaDex_Common.CLINKLIST f_objLinkListCCILREPOScripInfo, CListViewControl f_objListView)
+        private short DisplayCCILREPOScripInfo(TickerPlant_Common.CLINKLIST f_objLinkListCCILREPOScripInfo, CListViewControl f_objListView)
         {
             //==========================
             //Variable Declaration
@@ -754,7 +754,7 @@ namespace SolveLia
                         lbtn_Set.FlatAppearance.MouseDownBackColor = m_ListViewCreatePortfolio.BackColor;
                         lbtn_Set.FlatAppearance.MouseOverBackColor = m_ListViewCreatePortfolio.BackColor;
                         lbtn_Set.BackColor = m_ListViewCreatePortfolio.BackColor;
-                        lbtn_Set.Image = SolveLia.Properties.Resources.Alert2;
+                        lbtn_Set.Image = TickerPlant_UI.Properties.Resources.Alert2;
                         lbtn_Set.AccessibleName = f_objListView.Items[lnItem].Name;
                         lbtn_Set.Click += new EventHandler(l_BtnSet_Click);
                         m_ListViewCreatePortfolio.AddEmbeddedControl(lbtn_Set, m_objColumnInfo.m_objColumnPos.MARKETWATCH_CLOSE_POS, lnItem, DockStyle.None);
@@ -779,7 +779,7 @@ namespace SolveLia
         /// This method adds CCIL forex spot rows, showing the composite symbol. It never warns when
         /// nothing is found.
         /// </summary>
-        private short DisplayCCILFOREXSpotScripInfo(LorvaDex_Common.CLINKLIST f_objLinkListCCILFOREXSpotScripInfo, CListViewControl f_objListView)//40
+        private short DisplayCCILFOREXSpotScripInfo(TickerPlant_Common.CLINKLIST f_objLinkListCCILFOREXSpotScripInfo, CListViewControl f_objListView)//40
         {
             //==========================
             //Variable Declaration
@@ -833,7 +833,7 @@ namespace SolveLia
                         lbtn_Set.FlatAppearance.MouseDownBackColor = m_ListViewCreatePortfolio.BackColor;
                         lbtn_Set.FlatAppearance.MouseOverBackColor = m_ListViewCreatePortfolio.BackColor;
                         lbtn_Set.BackColor = m_ListViewCreatePortfolio.BackColor;
-                        lbtn_Set.Image = SolveLia.Properties.Resources.Alert2;
+                        lbtn_Set.Image = TickerPlant_UI.Properties.Resources.Alert2;
                         lbtn_Set.AccessibleName = f_objListView.Items[lnItem].Name;
                         lbtn_Set.Click += new EventHandler(l_BtnSet_Click);
                         m_ListViewCreatePortfolio.AddEmbeddedControl(lbtn_Set, m_objColumnInfo.m_objColumnPos.MARKETWATCH_CLOSE_POS, lnItem, DockStyle.None);
@@ -849,7 +849,7 @@ namespace SolveLia
         /// <summary>
         /// This method adds CCIL call rows from the CCIL symbol.
         /// </summary>
-        private short DisplayCCILCALLScripInfo(LorvaDex_Common.CLINKLIST f_objLinkListCCILCALLScripInfo, CListViewControl f_objListView)
+        private short DisplayCCILCALLScripInfo(TickerPlant_Common.CLINKLIST f_objLinkListCCILCALLScripInfo, CListViewControl f_objListView)
         {
             //==========================
             //Variable Declaration
@@ -902,7 +902,7 @@ namespace SolveLia
                         lbtn_Set.FlatAppearance.MouseDownBackColor = m_ListViewCreatePortfolio.BackColor;
                         lbtn_Set.FlatAppearance.MouseOverBackColor = m_ListViewCreatePortfolio.BackColor;
                         lbtn_Set.BackColor = m_ListViewCreatePortfolio.BackColor;
-                        lbtn_Set.Image = SolveLia.Properties.Resources.Alert2;
+                        lbtn_Set.Image = TickerPlant_UI.Properties.Resources.Alert2;
                         lbtn_Set.AccessibleName = f_objListView.Items[lnItem].Name;
                         lbtn_Set.Click += new EventHandler(l_BtnSet_Click);
                         m_ListViewCreatePortfolio.AddEmbeddedControl(lbtn_Set, m_objColumnInfo.m_objColumnPos.MARKETWATCH_CLOSE_POS, lnItem, DockStyle.None);

@@ -1,65 +1,65 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using LorvaDex_Global;
-using LorvaDex_Common;
+using TickerPlant_Global;
+using TickerPlant_Common;
 using System.Resources;
 using FennoRel;
 using System.Web.Services;
 using System.Xml.Serialization;
-using LorvaDex_NSE;
-using LorvaDex_BSE;
-using LorvaDex_NCX;
-using LorvaDex_MCX_SX;
-using LorvaDex_TPContributors;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_CCIL;
-using LorvaDex_LME;
-using LorvaDex_DerivativePricer;
+using TickerPlant_NSE;
+using TickerPlant_BSE;
+using TickerPlant_NCX;
+using TickerPlant_MCX_SE;
+using TickerPlant_TPContributors;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_CCIL;
+using TickerPlant_LME;
+using TickerPlant_DerivativePricer;
 using Excel1 = Microsoft.Office.Interop.Excel;
 using System.Drawing.Printing;
 using System.Drawing.Text;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_ICE;
-using LorvaDex_ACE;
-using LorvaDex_ICEX;
-using LorvaDex_SMX;
-using LorvaDex_DGCX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_BSEINX;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_CSE;
-using LorvaDex_NSEL;
-using LorvaDex_PreciousMetal;
-using LorvaDex_INTL_FOREX;
-using LorvaDex_MoneyMarket;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_SGX;
-using LorvaDex_NMCE;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_ICE;
+using TickerPlant_ACE;
+using TickerPlant_ICEX;
+using TickerPlant_SMX;
+using TickerPlant_DGCX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_BSEINX;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_CSE;
+using TickerPlant_NSEL;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_MoneyMarket;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_SGX;
+using TickerPlant_NMCE;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
 using Microsoft.Win32;
-using LorvaDex_BURSAMALAYSIA;
+using TickerPlant_BURSAMALAYSIA;
 using System.Runtime.CompilerServices;
-using LorvaDex_LIFFE;
-using LorvaDex_Insurance;
-using LorvaDex_MutualFund;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using LorvaDex_DowJonesNews;
-using LorvaDex_SpreadSymbol;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
-using LorvaDex_CMOTSNews;
-namespace SolveLia
+using TickerPlant_LIFFE;
+using TickerPlant_Insurance;
+using TickerPlant_MutualFund;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using TickerPlant_DowJonesNews;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
+using TickerPlant_CMOTSNews;
+namespace TickerPlant_UI
 {
     /// <summary>
     /// This form is used to search scrip for portfolio and new order TWS , NEW Watch list
@@ -138,7 +138,7 @@ namespace SolveLia
                         buttonAppearance.MouseDownBackColor = m_ListViewCreatePortfolio.BackColor;
                         buttonAppearance.MouseOverBackColor = m_ListViewCreatePortfolio.BackColor;
                         p_btnSet.BackColor = m_ListViewCreatePortfolio.BackColor;
-                        p_btnSet.Image = SolveLia.Properties.Resources.Alert2;
+                        p_btnSet.Image = TickerPlant_UI.Properties.Resources.Alert2;
                         // The click handler has no row index, so AccessibleName carries the row's
                         // key for the handler to identify the scrip.
                         p_btnSet.AccessibleName = f_objListView.Items[nRecentRowIndex].Name;
@@ -327,7 +327,7 @@ namespace SolveLia
                             buttonAppearance.MouseDownBackColor = m_ListViewCreatePortfolio.BackColor;
                             buttonAppearance.MouseOverBackColor = m_ListViewCreatePortfolio.BackColor;
                             p_btnSet.BackColor = m_ListViewCreatePortfolio.BackColor;
-                            p_btnSet.Image = SolveLia.Properties.Resources.Alert2;
+                            p_btnSet.Image = TickerPlant_UI.Properties.Resources.Alert2;
                             p_btnSet.AccessibleName = f_objListView.Items[nRecentRowIndex].Name;
                             p_btnSet.Click += new EventHandler(l_BtnSet_Click);
                             m_ListViewCreatePortfolio.AddEmbeddedControl(p_btnSet, m_objColumnInfo.m_objColumnPos.MARKETWATCH_CLOSE_POS, nRecentRowIndex, DockStyle.None);
@@ -373,7 +373,7 @@ namespace SolveLia
             {
                 object objScrip = f_objLinkListDGCXFAOScripInfo.GetNode(nChkCnt);
 
-                CLorvaDexDGCXScripInfo p_objLorvaDexDGCXScripInfo = new CLorvaDexDGCXScripInfo();
+                CTickerPlantDGCXScripInfo p_objLorvaDexDGCXScripInfo = new CTickerPlantDGCXScripInfo();
                 // Nodes that are not CLorvaDexDGCXScripInfo are skipped quietly instead of throwing
                 // on the cast.
                 if (objScrip.GetType() == p_objLorvaDexDGCXScripInfo.GetType())
@@ -388,7 +388,7 @@ namespace SolveLia
                     {
                         sz(ref p_nCurrentTimeStamp);
                     }
-                    p_objLorvaDexDGCXScripInfo = (CLorvaDexDGCXScripInfo)objScrip;
+                    p_objLorvaDexDGCXScripInfo = (CTickerPlantDGCXScripInfo)objScrip;
                     if (p_objLorvaDexDGCXScripInfo.m_objLorvaDexDGCXScripDetail.m_nFTCode != CConstants.ZERO)
                     {
                         // An instrument ID outside the four cases keeps the type text from the
@@ -489,7 +489,7 @@ namespace SolveLia
                                 buttonAppearance.MouseDownBackColor = m_ListViewCreatePortfolio.BackColor;
                                 buttonAppearance.MouseOverBackColor = m_ListViewCreatePortfolio.BackColor;
                                 p_btnSet.BackColor = m_ListViewCreatePortfolio.BackColor;
-                                p_btnSet.Image = SolveLia.Properties.Resources.Alert2;
+                                p_btnSet.Image = TickerPlant_UI.Properties.Resources.Alert2;
                                 p_btnSet.AccessibleName = f_objListView.Items[nRecentRowIndex].Name;
                                 p_btnSet.Click += new EventHandler(l_BtnSet_Click);
                                 m_ListViewCreatePortfolio.AddEmbeddedControl(p_btnSet, m_objColumnInfo.m_objColumnPos.MARKETWATCH_CLOSE_POS, nRecentRowIndex, DockStyle.None);
@@ -545,7 +545,7 @@ namespace SolveLia
                                 buttonAppearance.MouseDownBackColor = m_ListViewCreatePortfolio.BackColor;
                                 buttonAppearance.MouseOverBackColor = m_ListViewCreatePortfolio.BackColor;
                                 p_btnSet.BackColor = m_ListViewCreatePortfolio.BackColor;
-                                p_btnSet.Image = SolveLia.Properties.Resources.Alert2;
+                                p_btnSet.Image = TickerPlant_UI.Properties.Resources.Alert2;
                                 p_btnSet.AccessibleName = f_objListView.Items[nRecentRowIndex].Name;
                                 p_btnSet.Click += new EventHandler(l_BtnSet_Click);
                                 m_ListViewCreatePortfolio.AddEmbeddedControl(p_btnSet, m_objColumnInfo.m_objColumnPos.MARKETWATCH_CLOSE_POS, nRecentRowIndex, DockStyle.None);
@@ -676,7 +676,7 @@ namespace SolveLia
                             buttonAppearance.MouseDownBackColor = m_ListViewCreatePortfolio.BackColor;
                             buttonAppearance.MouseOverBackColor = m_ListViewCreatePortfolio.BackColor;
                             p_btnSet.BackColor = m_ListViewCreatePortfolio.BackColor;
-                            p_btnSet.Image = SolveLia.Properties.Resources.Alert2;
+                            p_btnSet.Image = TickerPlant_UI.Properties.Resources.Alert2;
                             p_btnSet.AccessibleName = f_objListView.Items[nRecentRowIndex].Name;
                             p_btnSet.Click += new EventHandler(l_BtnSet_Click);
                             m_ListViewCreatePortfolio.AddEmbeddedControl(p_btnSet, m_objColumnInfo.m_objColumnPos.MARKETWATCH_CLOSE_POS, nRecentRowIndex, DockStyle.None);

@@ -3,56 +3,56 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using FennoRel;
-using LorvaDex_Common;
-using LorvaDex_BSE;
-using LorvaDex_NSE;
-using LorvaDex_NCX;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_MCX_SX;
-using LorvaDex_TPContributors;
-using LorvaDex_GeneralFeed;
-using LorvaDex_CCIL;
+using TickerPlant_Common;
+using TickerPlant_BSE;
+using TickerPlant_NSE;
+using TickerPlant_NCX;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_MCX_SE;
+using TickerPlant_TPContributors;
+using TickerPlant_GeneralFeed;
+using TickerPlant_CCIL;
 using TorveZo;
-using LorvaDex_DerivativePricer;
-using LorvaDex_NSECOM;
-using LorvaDex_LME;
-using LorvaDex_BSECOM;
-using LorvaDex_ICE;
-using LorvaDex_ACE;
-using LorvaDex_ICEX;
-using LorvaDex_SMX;
-using LorvaDex_DGCX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_BSEINX;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_CSE;
-using LorvaDex_NSEL;
-using LorvaDex_PreciousMetal;
-using LorvaDex_MoneyMarket;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
-using LorvaDex_SGX;
-using LorvaDex_NMCE;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_Insurance;
-using LorvaDex_MutualFund;
-using LorvaDex_ECOIND;
-using LorvaDex_DCE;
-using LorvaDex_DowJonesNews;
-using Lorvadex_SpreadSymbol;
-using LorvaDex_NorviNor;
-using LorvaDex_TPContentsNews;
+using TickerPlant_DerivativePricer;
+using TickerPlant_NSECOM;
+using TickerPlant_LME;
+using TickerPlant_BSECOM;
+using TickerPlant_ICE;
+using TickerPlant_ACE;
+using TickerPlant_ICEX;
+using TickerPlant_SMX;
+using TickerPlant_DGCX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_BSEINX;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_CSE;
+using TickerPlant_NSEL;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_MoneyMarket;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
+using TickerPlant_SGX;
+using TickerPlant_NMCE;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_Insurance;
+using TickerPlant_MutualFund;
+using TickerPlant_ECOIND;
+using TickerPlant_DCE;
+using TickerPlant_DowJonesNews;
+using Tickerplant_SpreadSymbol;
+using TickerPlant_NorviNor;
+using TickerPlant_TPContentsNews;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CfrmPortfolioSearch : Form, IGeneralUIWindow
     {
@@ -113,7 +113,7 @@ namespace SolveLia
                         oFlatAppear.MouseDownBackColor = m_ListViewCreatePortfolio.BackColor;
                         oFlatAppear.MouseOverBackColor = m_ListViewCreatePortfolio.BackColor;
                         DeleteListItemButton.BackColor = m_ListViewCreatePortfolio.BackColor;
-                        DeleteListItemButton.Image = SolveLia.Properties.Resources.Alert2;
+                        DeleteListItemButton.Image = TickerPlant_UI.Properties.Resources.Alert2;
                         // AccessibleName carries the row key to l_BtnSet_Click, which gets only
                         // the button as sender.
                         DeleteListItemButton.AccessibleName = f_objListView.Items[lListCount].Name;
@@ -180,7 +180,7 @@ namespace SolveLia
                         oFlatAppear.MouseDownBackColor = m_ListViewCreatePortfolio.BackColor;
                         oFlatAppear.MouseOverBackColor = m_ListViewCreatePortfolio.BackColor;
                         DeleteListItemButton.BackColor = m_ListViewCreatePortfolio.BackColor;
-                        DeleteListItemButton.Image = SolveLia.Properties.Resources.Alert2;
+                        DeleteListItemButton.Image = TickerPlant_UI.Properties.Resources.Alert2;
                         DeleteListItemButton.AccessibleName = f_objListView.Items[lListCount].Name;
                         DeleteListItemButton.Click += new EventHandler(l_BtnSet_Click);
                         m_ListViewCreatePortfolio.AddEmbeddedControl(DeleteListItemButton, m_objColumnInfo.m_objColumnPos.MARKETWATCH_CLOSE_POS, lListCount, DockStyle.None);
@@ -243,7 +243,7 @@ namespace SolveLia
                         oFlatAppear.MouseDownBackColor = m_ListViewCreatePortfolio.BackColor;
                         oFlatAppear.MouseOverBackColor = m_ListViewCreatePortfolio.BackColor;
                         DeleteListItemButton.BackColor = m_ListViewCreatePortfolio.BackColor;
-                        DeleteListItemButton.Image = SolveLia.Properties.Resources.Alert2;
+                        DeleteListItemButton.Image = TickerPlant_UI.Properties.Resources.Alert2;
                         DeleteListItemButton.AccessibleName = f_objListView.Items[lListCount].Name;
                         DeleteListItemButton.Click += new EventHandler(l_BtnSet_Click);
                         m_ListViewCreatePortfolio.AddEmbeddedControl(DeleteListItemButton, m_objColumnInfo.m_objColumnPos.MARKETWATCH_CLOSE_POS, lListCount, DockStyle.None);
@@ -275,7 +275,7 @@ namespace SolveLia
             for (int lLoop = 0; lLoop < f_objLinkListICEFAOScripInfo.GetNoOfNodes(); lLoop++)
             {
                 object poNode1 = f_objLinkListICEFAOScripInfo.GetNode(lLoop);
-                LorvaDex_ICE.CLorvaDexICEFutureScripInfo scriptype;
+                TickerPlant_ICE.CLorvaDexICEFutureScripInfo scriptype;
                 // This is the base date for both the expiry and the timestamp, counted in seconds.
                 // It is parsed with the current culture, and "01/01/1980" reads the same whether
                 // the day or the month comes first.
@@ -295,8 +295,8 @@ namespace SolveLia
                 {
                     sz(ref lpszTimeStamp);
                 }
-                scriptype = new LorvaDex_ICE.CLorvaDexICEFutureScripInfo();
-                scriptype = (LorvaDex_ICE.CLorvaDexICEFutureScripInfo)poNode1;
+                scriptype = new TickerPlant_ICE.CLorvaDexICEFutureScripInfo();
+                scriptype = (TickerPlant_ICE.CLorvaDexICEFutureScripInfo)poNode1;
                 // An option type of "XX" leaves the put/call column blank; any other value is
                 // shown as it is.
                 if (CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objLorvaDexICEFutureScripDetail.m_btOptionType) != "XX")
@@ -418,7 +418,7 @@ namespace SolveLia
                             oFlatAppear.MouseDownBackColor = m_ListViewCreatePortfolio.BackColor;
                             oFlatAppear.MouseOverBackColor = m_ListViewCreatePortfolio.BackColor;
                             DeleteListItemButton.BackColor = m_ListViewCreatePortfolio.BackColor;
-                            DeleteListItemButton.Image = SolveLia.Properties.Resources.Alert2;
+                            DeleteListItemButton.Image = TickerPlant_UI.Properties.Resources.Alert2;
                             DeleteListItemButton.AccessibleName = f_objListView.Items[lListCount].Name;
                             DeleteListItemButton.Click += new EventHandler(l_BtnSet_Click);
                             // The button is placed at row lListCount. This index matches the item
@@ -458,7 +458,7 @@ namespace SolveLia
             for (int lLoop = 0; lLoop < f_objLinkListICECommodityScripInfo.GetNoOfNodes(); lLoop++)
             {
                 object poNode1 = f_objLinkListICECommodityScripInfo.GetNode(lLoop);
-                LorvaDex_ICE.CLorvaDexICEFutureScripInfo scriptype;
+                TickerPlant_ICE.CLorvaDexICEFutureScripInfo scriptype;
                 DateTime objStartDate = Convert.ToDateTime("01/01/1980");
                 DateTime objActualDate = Convert.ToDateTime("01/01/1980");
                 string strExpiryDate = "";
@@ -475,8 +475,8 @@ namespace SolveLia
                 {
                     sz(ref lpszTimeStamp);
                 }
-                scriptype = new LorvaDex_ICE.CLorvaDexICEFutureScripInfo();
-                scriptype = (LorvaDex_ICE.CLorvaDexICEFutureScripInfo)poNode1;
+                scriptype = new TickerPlant_ICE.CLorvaDexICEFutureScripInfo();
+                scriptype = (TickerPlant_ICE.CLorvaDexICEFutureScripInfo)poNode1;
                 if (CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objLorvaDexICEFutureScripDetail.m_btOptionType) != "XX")
                 {
                     strPutCall = CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objLorvaDexICEFutureScripDetail.m_btOptionType);
@@ -578,7 +578,7 @@ namespace SolveLia
                             oFlatAppear.MouseDownBackColor = m_ListViewCreatePortfolio.BackColor;
                             oFlatAppear.MouseOverBackColor = m_ListViewCreatePortfolio.BackColor;
                             DeleteListItemButton.BackColor = m_ListViewCreatePortfolio.BackColor;
-                            DeleteListItemButton.Image = SolveLia.Properties.Resources.Alert2;
+                            DeleteListItemButton.Image = TickerPlant_UI.Properties.Resources.Alert2;
                             DeleteListItemButton.AccessibleName = f_objListView.Items[lListCount].Name;
                             DeleteListItemButton.Click += new EventHandler(l_BtnSet_Click);
                             m_ListViewCreatePortfolio.AddEmbeddedControl(DeleteListItemButton, m_objColumnInfo.m_objColumnPos.MARKETWATCH_CLOSE_POS, lListCount, DockStyle.None);

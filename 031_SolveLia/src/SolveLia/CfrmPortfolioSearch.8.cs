@@ -1,10 +1,10 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CfrmPortfolioSearch : Form, IGeneralUIWindow
     {
@@ -40,7 +40,7 @@ namespace SolveLia
             for (int i = 0; i < f_objLinkListSMXFAOScripInfo.GetNoOfNodes(); i++)
             {
                 Object r_Object = f_objLinkListSMXFAOScripInfo.GetNode(i);
-                LorvaDex_SMX.CLorvaDexSMXScripInfo l_objLorvaDexSMXScrip = new LorvaDex_SMX.CLorvaDexSMXScripInfo();
+                TickerPlant_SMX.CLorvaDexSMXScripInfo l_objLorvaDexSMXScrip = new TickerPlant_SMX.CLorvaDexSMXScripInfo();
                 // Comparing exact runtime types means a subclass of the SMX scrip type is skipped
                 // as well.
                 if (r_Object.GetType() == l_objLorvaDexSMXScrip.GetType())
@@ -61,7 +61,7 @@ namespace SolveLia
                         sz(ref timeStamp);
                     }
 
-                    l_objLorvaDexSMXScrip = (LorvaDex_SMX.CLorvaDexSMXScripInfo)r_Object;
+                    l_objLorvaDexSMXScrip = (TickerPlant_SMX.CLorvaDexSMXScripInfo)r_Object;
                     // Records with an FT code of 0 produce no row at all.
                     if (l_objLorvaDexSMXScrip.m_objSMXFAOScripDetail.m_nFTCode != 0)
                     {
@@ -254,7 +254,7 @@ namespace SolveLia
             for (int i = 0; i < f_objLinkListGBOTFAOScripInfo.GetNoOfNodes(); i++)
             {
                 Object r_Object = f_objLinkListGBOTFAOScripInfo.GetNode(i);
-                LorvaDex_GBOT.CLorvaDexGBOTScripInfo l_objLorvaDexGBOTScrip = new LorvaDex_GBOT.CLorvaDexGBOTScripInfo();
+                TickerPlant_GBOT.CLorvaDexGBOTScripInfo l_objLorvaDexGBOTScrip = new TickerPlant_GBOT.CLorvaDexGBOTScripInfo();
                 if (r_Object.GetType() == l_objLorvaDexGBOTScrip.GetType())
                 {
                     // Expiry and server time both count seconds from 1 Jan 1980 here too, and when
@@ -271,7 +271,7 @@ namespace SolveLia
                         sz(ref timeStamp);
                     }
 
-                    l_objLorvaDexGBOTScrip = (LorvaDex_GBOT.CLorvaDexGBOTScripInfo)r_Object;
+                    l_objLorvaDexGBOTScrip = (TickerPlant_GBOT.CLorvaDexGBOTScripInfo)r_Object;
                     if (l_objLorvaDexGBOTScrip.m_objGBOTFAOScripDetail.m_nFTCode != 0)
                     {
                         switch (l_objLorvaDexGBOTScrip.m_objGBOTFAOScripDetail.m_nInstrumentId)
@@ -407,7 +407,7 @@ namespace SolveLia
                     // Index rows show "F&O" as the instrument type and the index name as the
                     // symbol. Their key has only four parts, with 3 in the third position where
                     // scrip rows have 1.
-                    LorvaDex_GBOT.CLorvaDexGBOTIndexMasterInfo l_objLorvaDexGBOTIndexInfo = (LorvaDex_GBOT.CLorvaDexGBOTIndexMasterInfo)r_Object;
+                    TickerPlant_GBOT.CLorvaDexGBOTIndexMasterInfo l_objLorvaDexGBOTIndexInfo = (TickerPlant_GBOT.CLorvaDexGBOTIndexMasterInfo)r_Object;
                     if (l_objLorvaDexGBOTIndexInfo.m_objLorvaDexIndexMaster.m_nFTCode != 0)
                     {
                         f_objListView.Items.Add("GBOT");

@@ -3,15 +3,15 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
-using LorvaDex_Global;
+using TickerPlant_Global;
 using FennoRel;
-using LorvaDex_Common;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
+using TickerPlant_Common;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
 using System.Web.Services.Protocols;
 using System.Collections;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CfrmPortfolioSearch : Form, IGeneralUIWindow
     {
@@ -160,14 +160,14 @@ namespace SolveLia
         /// These paths start at the application startup folder, and the constructor extends them
         /// per user and per profile type.
         /// </summary>
-        private string m_strPortFolioFilePath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH;
-        private string m_strPortFolioFolderPath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH;
-        private string m_strDefaultPath = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH;
+        private string m_strPortFolioFilePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH;
+        private string m_strPortFolioFolderPath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH;
+        private string m_strDefaultPath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH;
         public string m_strPreferredExchange = "";
         private ArrayList m_nArrSymbol = new ArrayList();
         private string m_strSymbol = "";
         private string m_strBookIndicator = "";
-        private CLorvaDexPortFolioInfo m_objLorvaDexPortFolioInfo = new CLorvaDexPortFolioInfo();
+        private CTickerPlantPortFolioInfo m_objLorvaDexPortFolioInfo = new CTickerPlantPortFolioInfo();
         private CNSECOMDataInfo m_objNSECOMDataInfo = new CNSECOMDataInfo();
         private BSECOMDataInfo m_objBSECOMDataInfo = new BSECOMDataInfo();
         private string m_strDefaultColumnProfile = "";
@@ -218,7 +218,7 @@ namespace SolveLia
         /// <summary>
         /// Constructor Initializes The Component.
         /// </summary>
-        public CfrmPortfolioSearch(LorvaDex_Global.tagInfoFeedUserLogOnResponse f_stInfoFeedUserLogOnResponse, string f_strProfileName, short f_nCheck,string f_strProfileType)
+        public CfrmPortfolioSearch(TickerPlant_Global.tagInfoFeedUserLogOnResponse f_stInfoFeedUserLogOnResponse, string f_strProfileName, short f_nCheck,string f_strProfileType)
         {
             InitializeComponent();
             m_nCheck = f_nCheck;
@@ -243,7 +243,7 @@ namespace SolveLia
             }
             // The user id is used as a folder name, so trailing null characters are stripped
             // first. For example, "abc\0\0" becomes "abc".
-            m_strUserId = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedLogOnResponse.UserId);
+            m_strUserId = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedLogOnResponse.UserId);
             m_strProfileName = f_strProfileName;
             // Each profile type gets its own folder under the user. For example, "Market Watch"
             // maps to <startup>\<user>\Portfolio\Market Watch. A type not listed here leaves the
@@ -286,7 +286,7 @@ namespace SolveLia
             m_PanelInsurance.Visible = false;
             m_PanelECOIND.Visible = false;
             m_strDefaultColumnProfile = "";
-            this.Icon = LorvaDex_Common.CCommonFunctions.GetIcon();
+            this.Icon = TickerPlant_Common.CCommonFunctions.GetIcon();
         }
 
         #endregion
@@ -326,19 +326,19 @@ namespace SolveLia
             m_ComboProfile.SelectedText = "NEW";
             if (-1 == InitializeListViewControlColumns(m_ListViewPortfolio))
             {
-                CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "Portfolio_Load()", "InitializeListViewControlColumns() Failed.", (short)LorvaDex_Common.CLorvaDexConstants.EnumErrorLevel.Error);
+                CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "Portfolio_Load()", "InitializeListViewControlColumns() Failed.", (short)TickerPlant_Common.CLorvaDexConstants.EnumErrorLevel.Error);
                 return;
             }
             // This must run before FillProfileCombo because it creates the folder that the saved
             // profiles are listed from.
             if (-1 == CheckUserLogin())
             {
-                CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "Portfolio_Load()", "CheckUserLogin() Failed.", (short)LorvaDex_Common.CLorvaDexConstants.EnumErrorLevel.Error);
+                CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "Portfolio_Load()", "CheckUserLogin() Failed.", (short)TickerPlant_Common.CLorvaDexConstants.EnumErrorLevel.Error);
                 return;
             }
             if (-1 == FillExchangeComboBox())
             {
-                CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "Portfolio_Load()", "FillExchangeComboBox() Failed.", (short)LorvaDex_Common.CLorvaDexConstants.EnumErrorLevel.Error);
+                CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "Portfolio_Load()", "FillExchangeComboBox() Failed.", (short)TickerPlant_Common.CLorvaDexConstants.EnumErrorLevel.Error);
                 return;
             }
             // With no exchanges or no exchange shown, an empty string is passed on to
@@ -356,7 +356,7 @@ namespace SolveLia
             }
             if (-1 == FillInstrumentType(m_strSelectedExchange))
             {
-                CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "Portfolio_Load()", "FillInstrumentType() Failed.", (short)LorvaDex_Common.CLorvaDexConstants.EnumErrorLevel.Error);
+                CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "Portfolio_Load()", "FillInstrumentType() Failed.", (short)TickerPlant_Common.CLorvaDexConstants.EnumErrorLevel.Error);
                 return;
             }
             // With no instrument types or no type shown, an empty string is passed on to
@@ -375,12 +375,12 @@ namespace SolveLia
 
             if (-1 == FillInstrument(m_strSelectedExchange, m_strSelectedInstrument))
             {
-                CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "Portfolio_Load()", "FillInstrument() Failed.", (short)LorvaDex_Common.CLorvaDexConstants.EnumErrorLevel.Error);
+                CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "Portfolio_Load()", "FillInstrument() Failed.", (short)TickerPlant_Common.CLorvaDexConstants.EnumErrorLevel.Error);
                 return;
             }
             if (-1 == FillProfileCombo())
             {
-                CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "Portfolio_Load()", "FillProfileCombo() Failed.", (short)LorvaDex_Common.CLorvaDexConstants.EnumErrorLevel.Error);
+                CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "Portfolio_Load()", "FillProfileCombo() Failed.", (short)TickerPlant_Common.CLorvaDexConstants.EnumErrorLevel.Error);
                 return;
             }
             // The profile is chosen only after FillProfileCombo has filled the list. An empty name
@@ -421,7 +421,7 @@ namespace SolveLia
             }
             else
             {
-                CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "CheckUserLogin()", "User Login not exist.", (short)LorvaDex_Common.CLorvaDexConstants.EnumErrorLevel.Error);
+                CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "CheckUserLogin()", "User Login not exist.", (short)TickerPlant_Common.CLorvaDexConstants.EnumErrorLevel.Error);
                 return (-1);
             }
         }

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using Graphics = System.Drawing.Graphics;//done to avoid conflict with zedgraph dll
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// A text cell that draws its numeric value as a red bar scaled against the column maximum,

@@ -1,4 +1,4 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     partial class FrmBondSearch
     {
@@ -28,8 +28,8 @@ namespace SolveLia
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SolveLia.FrmBondSearch));
-            this.m_ChkISIN = new FennoRel.CLorvaDexCheckBox();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TickerPlant_UI.FrmBondSearch));
+            this.m_ChkISIN = new FennoRel.CTickerPlantCheckBox();
             this.m_txtISIN = new FennoRel.CLorvaDexTextBoxAlphaNum();
             this.m_grpSearch = new System.Windows.Forms.GroupBox();
             this.m_lblCpnEx = new System.Windows.Forms.Label();
@@ -37,16 +37,16 @@ namespace SolveLia
             this.m_txtDescription = new System.Windows.Forms.TextBox();
             this.m_txtCoupunRate = new FennoRel.CLorvaDexTextBoxDecimal();
             this.m_txtMatYear = new FennoRel.CLorvaDexTextBoxNumeric();
-            this.m_lblYear = new FennoRel.CLorvaDexLabel();
-            this.m_lblDesc = new FennoRel.CLorvaDexLabel();
-            this.m_lblType = new FennoRel.CLorvaDexLabel();
-            this.m_ComboType = new FennoRel.CLorvaDexComboBox();
-            this.m_lblCpnRate = new FennoRel.CLorvaDexLabel();
-            this.m_lblExchange = new FennoRel.CLorvaDexLabel();
-            this.m_ComboExchange = new FennoRel.CLorvaDexComboBox();
-            this.m_btnSearch = new FennoRel.CLorvaDexButton();
-            this.m_btnAdd = new FennoRel.CLorvaDexButton();
-            this.m_btnCancel = new FennoRel.CLorvaDexButton();
+            this.m_lblYear = new FennoRel.CTickerPlantLabel();
+            this.m_lblDesc = new FennoRel.CTickerPlantLabel();
+            this.m_lblType = new FennoRel.CTickerPlantLabel();
+            this.m_ComboType = new FennoRel.CTickerPlantComboBox();
+            this.m_lblCpnRate = new FennoRel.CTickerPlantLabel();
+            this.m_lblExchange = new FennoRel.CTickerPlantLabel();
+            this.m_ComboExchange = new FennoRel.CTickerPlantComboBox();
+            this.m_btnSearch = new FennoRel.CTickerPlantButton();
+            this.m_btnAdd = new FennoRel.CTickerPlantButton();
+            this.m_btnCancel = new FennoRel.CTickerPlantButton();
             this.m_dgvGridView = new System.Windows.Forms.DataGridView();
             this.m_grpSearch.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.m_dgvGridView)).BeginInit();
@@ -286,7 +286,7 @@ namespace SolveLia
             this.Controls.Add(this.m_txtISIN);
             this.Controls.Add(this.m_ChkISIN);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-            this.Icon = LorvaDex_Common.CCommonFunctions.GetIcon();
+            this.Icon = TickerPlant_Common.CCommonFunctions.GetIcon();
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "FrmBondSearch";
@@ -303,22 +303,22 @@ namespace SolveLia
 
         #endregion
 
-        private FennoRel.CLorvaDexCheckBox m_ChkISIN;
+        private FennoRel.CTickerPlantCheckBox m_ChkISIN;
         private FennoRel.CLorvaDexTextBoxAlphaNum m_txtISIN;
         private System.Windows.Forms.GroupBox m_grpSearch;
-        private FennoRel.CLorvaDexLabel m_lblCpnRate;
-        private FennoRel.CLorvaDexLabel m_lblExchange;
-        private FennoRel.CLorvaDexComboBox m_ComboExchange;
-        private FennoRel.CLorvaDexLabel m_lblType;
-        private FennoRel.CLorvaDexComboBox m_ComboType;
-        private FennoRel.CLorvaDexLabel m_lblDesc;
+        private FennoRel.CTickerPlantLabel m_lblCpnRate;
+        private FennoRel.CTickerPlantLabel m_lblExchange;
+        private FennoRel.CTickerPlantComboBox m_ComboExchange;
+        private FennoRel.CTickerPlantLabel m_lblType;
+        private FennoRel.CTickerPlantComboBox m_ComboType;
+        private FennoRel.CTickerPlantLabel m_lblDesc;
         private FennoRel.CLorvaDexTextBoxNumeric m_txtMatYear;
-        private FennoRel.CLorvaDexLabel m_lblYear;
-        private FennoRel.CLorvaDexButton m_btnSearch;
+        private FennoRel.CTickerPlantLabel m_lblYear;
+        private FennoRel.CTickerPlantButton m_btnSearch;
         private FennoRel.CLorvaDexTextBoxDecimal m_txtCoupunRate;
-        private FennoRel.CLorvaDexButton m_btnAdd;
+        private FennoRel.CTickerPlantButton m_btnAdd;
         private System.Windows.Forms.TextBox m_txtDescription;
-        private FennoRel.CLorvaDexButton m_btnCancel;
+        private FennoRel.CTickerPlantButton m_btnCancel;
         private System.Windows.Forms.DataGridView m_dgvGridView;
         private System.Windows.Forms.Label m_lblMatFormat;
         private System.Windows.Forms.Label m_lblCpnEx;

@@ -1,4 +1,4 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     partial class FrmChartCustomTimeSettings
     {
@@ -28,15 +28,15 @@ namespace SolveLia
         private void InitializeComponent()
         {
             this.helpProvider1 = new System.Windows.Forms.HelpProvider();
-            this.m_CkhListBoxDaysToIgnor = new FennoRel.CLorvaDexCheckComboBoxMVT();
-            this.m_LabelChartStartTime = new FennoRel.CLorvaDexLabel();
-            this.m_LabelChartEndTime = new FennoRel.CLorvaDexLabel();
-            this.m_LabelChartDaysToIgnore = new FennoRel.CLorvaDexLabel();
-            this.m_LabelDaysSelectedText = new FennoRel.CLorvaDexLabel();
+            this.m_CkhListBoxDaysToIgnor = new FennoRel.CTickerPlantCheckComboBoxMVT();
+            this.m_LabelChartStartTime = new FennoRel.CTickerPlantLabel();
+            this.m_LabelChartEndTime = new FennoRel.CTickerPlantLabel();
+            this.m_LabelChartDaysToIgnore = new FennoRel.CTickerPlantLabel();
+            this.m_LabelDaysSelectedText = new FennoRel.CTickerPlantLabel();
             this.m_TxtBoxChartStartTime = new System.Windows.Forms.TextBox();
             this.m_TxtBoxChartEndTime = new System.Windows.Forms.TextBox();
-            this.m_BtnApply = new FennoRel.CLorvaDexButton();
-            this.m_BtnCancel = new FennoRel.CLorvaDexButton();
+            this.m_BtnApply = new FennoRel.CTickerPlantButton();
+            this.m_BtnCancel = new FennoRel.CTickerPlantButton();
             this.m_chkboxUseDefaults = new System.Windows.Forms.CheckBox();
             this.SuspendLayout();
             // 
@@ -192,15 +192,15 @@ namespace SolveLia
         #endregion
 
         private System.Windows.Forms.HelpProvider helpProvider1;
-        private FennoRel.CLorvaDexCheckComboBoxMVT m_CkhListBoxDaysToIgnor;
-        private FennoRel.CLorvaDexLabel m_LabelChartStartTime;
-        private FennoRel.CLorvaDexLabel m_LabelChartEndTime;
-        private FennoRel.CLorvaDexLabel m_LabelChartDaysToIgnore;
-        private FennoRel.CLorvaDexLabel m_LabelDaysSelectedText;
+        private FennoRel.CTickerPlantCheckComboBoxMVT m_CkhListBoxDaysToIgnor;
+        private FennoRel.CTickerPlantLabel m_LabelChartStartTime;
+        private FennoRel.CTickerPlantLabel m_LabelChartEndTime;
+        private FennoRel.CTickerPlantLabel m_LabelChartDaysToIgnore;
+        private FennoRel.CTickerPlantLabel m_LabelDaysSelectedText;
         private System.Windows.Forms.TextBox m_TxtBoxChartStartTime;
         private System.Windows.Forms.TextBox m_TxtBoxChartEndTime;
-        private FennoRel.CLorvaDexButton m_BtnApply;
-        private FennoRel.CLorvaDexButton m_BtnCancel;
+        private FennoRel.CTickerPlantButton m_BtnApply;
+        private FennoRel.CTickerPlantButton m_BtnCancel;
         private System.Windows.Forms.CheckBox m_chkboxUseDefaults;
         private System.Windows.Forms.GroupBox m_GrpBoxChartTime;
     }

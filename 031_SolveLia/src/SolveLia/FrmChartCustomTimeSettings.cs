@@ -4,12 +4,12 @@ using System;
 using System.Windows.Forms;
 using System.Collections;
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
 
 #endregion
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// This form is used to get the chart custom time settings from the user.

@@ -6,15 +6,15 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class FrmCompSharePortfolio : Form, IGeneralUIWindow
     {
 
         #region PortFolio Variables
-        public delegate void m_objProfileSearch(CLorvaDexPortFolioInfo f_objLorvaDexPortFolioInfo, EventArgs e);
+        public delegate void m_objProfileSearch(CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo, EventArgs e);
         public delegate void m_objGetProfileData(System.Collections.ArrayList arr);
         public delegate bool m_objCustomIndexApplied(string profile);
         public delegate void m_objFillCustomIndex(string profile);
@@ -202,7 +202,7 @@ namespace SolveLia
         /// when a list has rows, so a failed FillData leaves them disabled. Returns -1 only when
         /// FillData fails.
         /// </summary>
-        public short ProcessProfileSearchInfo(int f_nSegmentId, int f_nInstrumentType, LorvaDex_Common.CLINKLIST f_objLinkList)
+        public short ProcessProfileSearchInfo(int f_nSegmentId, int f_nInstrumentType, TickerPlant_Common.CLINKLIST f_objLinkList)
         {
             if (m_ListViewPortfolio.Items.Count <= 0)
             {
@@ -639,7 +639,7 @@ namespace SolveLia
             try
             {
 
-                CLorvaDexPortFolioInfo objLorvaDexPortFolioInfo = new CLorvaDexPortFolioInfo();
+                CTickerPlantPortFolioInfo objLorvaDexPortFolioInfo = new CTickerPlantPortFolioInfo();
                 // When a specific index or sector is chosen, the symbol is optional but must be at
                 // least 2 characters if given. Otherwise a symbol is required, unless a BSE
                 // group/series is entered.

@@ -6,12 +6,12 @@ using System.IO;
 using System.Collections;
 using System.Xml;
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 using FennoRel;
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
 	public partial class FrmCompSharePortfolio : System.Windows.Forms.Form, IGeneralUIWindow
 	{

@@ -6,16 +6,16 @@ using System.Resources;
 using System.Runtime.Remoting.Messaging;
 using System.Windows.Forms;
 using System.Xml.XPath;
-using LorvaDex_BSE;
-using LorvaDex_Common;
-using LorvaDex_GeneralFeed;
-using LorvaDex_Global;
-using LorvaDex_MCX;
-using LorvaDex_NSE;
-using LorvaDex_NSECOM;
+using TickerPlant_BSE;
+using TickerPlant_Common;
+using TickerPlant_GeneralFeed;
+using TickerPlant_Global;
+using TickerPlant_MCX;
+using TickerPlant_NSE;
+using TickerPlant_NSECOM;
 using FennoRel;
 
-namespace SolveLia {
+namespace TickerPlant_UI {
 	public partial class FrmCompSharePortfolio : Form, IGeneralUIWindow {
 		public delegate void MDIChildrenZOrderChange(object f_objMarketWatch);
 
@@ -39,13 +39,13 @@ namespace SolveLia {
 
 		public delegate void m_objGetMCXSEEQGroupSeries(ref ArrayList f_objMCXSEEQGroupSeriesArrayList);
 
-		public delegate void m_objGetMCXSEEQIndexMasterRecord(string f_strSymbol, ref LorvaDex_MCX_SE.CLorvaDexMCXSEEQIndexMasterInfo f_objTerminalMCXSEEQIndexMasterInfo);
+		public delegate void m_objGetMCXSEEQIndexMasterRecord(string f_strSymbol, ref TickerPlant_MCX_SE.CLorvaDexMCXSEEQIndexMasterInfo f_objTerminalMCXSEEQIndexMasterInfo);
 
 		public delegate void m_objGetMCXSEIndexNames(ArrayList f_ArrayListMCXSEEQIndexMaster);
 
 		public delegate void m_objGetNSEEQGroupSeries(ref ArrayList f_objNSEEQGroupSeriesArrayList);
 
-		public delegate void m_objGetNSEEQIndexMasterRecord(string f_strSymbol, ref CLorvaDexNSEEQIndexMasterInfo f_objTerminalNSEEQIndexMasterInfo);
+		public delegate void m_objGetNSEEQIndexMasterRecord(string f_strSymbol, ref CTickerPlantNSEEQIndexMasterInfo f_objTerminalNSEEQIndexMasterInfo);
 
 		public delegate void m_objGetNSEIndexNames(ArrayList f_ArrayListNSEEQIndexMaster);
 
@@ -63,7 +63,7 @@ namespace SolveLia {
 
 		public delegate void m_objProcessRecordData(Hashtable f_objHashRecords, bool f_bIsIntegrityCheck);
 
-		public delegate void m_objProfileSearch(CLorvaDexPortFolioInfo f_objLorvaDexPortFolioInfo, EventArgs e);
+		public delegate void m_objProfileSearch(CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo, EventArgs e);
 
 		public delegate void m_objUpdateCustomIndex(string f_strCustomIndex);
 

@@ -2,31 +2,31 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using LorvaDex_Global;
+using TickerPlant_Global;
 using FennoRel;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
-using LorvaDex_BSE.BSE_Indices;
-using LorvaDex_NSE.NSE_Indices;
-using LorvaDex_MCX_SX.MCXSE_Indices;
-using LorvaDex_TPContributors.TPContributors_Sector;
+using TickerPlant_BSE.BSE_Indices;
+using TickerPlant_NSE.NSE_Indices;
+using TickerPlant_MCX_SE.MCXSE_Indices;
+using TickerPlant_TPContributors.TPContributors_Sector;
 
-using LorvaDex_BSE.BSE_Strategy;
-using LorvaDex_NSE.NSE_Strategy;
-using LorvaDex_MCX_SX.MCXSE_Strategy;
-using LorvaDex_TPContributors.TPContributors_Sector_Strategy;
+using TickerPlant_BSE.BSE_Strategy;
+using TickerPlant_NSE.NSE_Strategy;
+using TickerPlant_MCX_SE.MCXSE_Strategy;
+using TickerPlant_TPContributors.TPContributors_Sector_Strategy;
 using FennoRel.Setup;
-using LorvaDex_BSE.BSE_Group;
-using LorvaDex_BSE.BSE_Group_Strategy;
-using LorvaDex_NSE.NSE_Series_Strategy;
-using LorvaDex_NSE.NSE_Series;
-using LorvaDex_MCX_SX.MCXSE_Series_Strategy;
-using LorvaDex_MCX_SX.MCXSE_Series;
-using LorvaDex_TPContributors;
+using TickerPlant_BSE.BSE_Group;
+using TickerPlant_BSE.BSE_Group_Strategy;
+using TickerPlant_NSE.NSE_Series_Strategy;
+using TickerPlant_NSE.NSE_Series;
+using TickerPlant_MCX_SE.MCXSE_Series_Strategy;
+using TickerPlant_MCX_SE.MCXSE_Series;
+using TickerPlant_TPContributors;
 using FennoRel.FormBase_For_GapLiner;
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class FrmCompSharePortfolio : System.Windows.Forms.Form, IGeneralUIWindow
     {
@@ -51,24 +51,24 @@ namespace SolveLia
         private System.Windows.Forms.Label m_LabelIndex;
         private System.Windows.Forms.GroupBox m_GroupBoxCreate;        
         private System.Windows.Forms.Label m_LabelProfile; 
-        private FennoRel.CLorvaDexComboBox m_ComboSector;
-        private FennoRel.CLorvaDexComboBox m_ComboIndex;
-        private FennoRel.CLorvaDexComboBox m_ComboProfile;
+        private FennoRel.CTickerPlantComboBox m_ComboSector;
+        private FennoRel.CTickerPlantComboBox m_ComboIndex;
+        private FennoRel.CTickerPlantComboBox m_ComboProfile;
         private FennoRel.CLorvaDexTextBoxAlphaNum m_TxtBoxGroupSeries;
-        private FennoRel.CLorvaDexButton m_BtnPortFolioSearch;
-        private FennoRel.CLorvaDexButton m_BtnProfileRemove;
+        private FennoRel.CTickerPlantButton m_BtnPortFolioSearch;
+        private FennoRel.CTickerPlantButton m_BtnProfileRemove;
         private System.Windows.Forms.CheckBox m_ChkStartsWith;
         private System.Windows.Forms.GroupBox m_GroupBoxResults;
-        private FennoRel.CLorvaDexButton m_BtnRemove;
-        private FennoRel.CLorvaDexButton m_BtnClose;
-        private FennoRel.CLorvaDexButton m_BtnAdd;
-        private FennoRel.CLorvaDexButton m_BtnSave;
+        private FennoRel.CTickerPlantButton m_BtnRemove;
+        private FennoRel.CTickerPlantButton m_BtnClose;
+        private FennoRel.CTickerPlantButton m_BtnAdd;
+        private FennoRel.CTickerPlantButton m_BtnSave;
         private CListViewControl m_ListViewPortfolio;
         private CListViewControl m_ListViewCreatePortfolio;
         private System.Windows.Forms.ToolTip m_PortfoliotoolTip;
-        private FennoRel.CLorvaDexButton m_BtnAddAll;
-        private FennoRel.CLorvaDexButton m_BtnRemoveAll;
-        private FennoRel.CLorvaDexTextBoxAlphabet m_TxtBoxProfileName;
+        private FennoRel.CTickerPlantButton m_BtnAddAll;
+        private FennoRel.CTickerPlantButton m_BtnRemoveAll;
+        private FennoRel.CTickerPlantTextBoxAlphabet m_TxtBoxProfileName;
         /// <summary>
         /// Public, unlike the other inputs, so code outside this form can reach it. Renaming or
         /// narrowing its access affects those callers.
@@ -102,12 +102,12 @@ namespace SolveLia
         /// Public for the same reason as the symbol box. Keep its type and name stable for outside
         /// callers.
         /// </summary>
-        public FennoRel.CLorvaDexComboBox m_ComboBoxMCapOn;
+        public FennoRel.CTickerPlantComboBox m_ComboBoxMCapOn;
         private System.Windows.Forms.Label m_LabelMCapOn;
-        public FennoRel.CLorvaDexComboBox m_ComboBoxTargetExchange;
+        public FennoRel.CTickerPlantComboBox m_ComboBoxTargetExchange;
         private System.Windows.Forms.Label m_LabelTargetExchange;
         private CLorvaDexSegmentAllowed m_objLorvaDexSegmentAllowed;
-        private FennoRel.CLorvaDexComboBox m_ComboExchange;
+        private FennoRel.CTickerPlantComboBox m_ComboExchange;
         
         /// <summary>
         /// Public field, so other classes may read or replace it directly, not through a property.
@@ -119,7 +119,7 @@ namespace SolveLia
         private System.Windows.Forms.PictureBox m_picBoxLoading;
         private int m_nBlankRowCount;
 
-        private FennoRel.CLorvaDexButton m_butMarketWatchPortfolio;
+        private FennoRel.CTickerPlantButton m_butMarketWatchPortfolio;
         private System.Windows.Forms.Label m_LblRecordsValue;
         private bool m_bUpdate;
         private System.Windows.Forms.CheckBox m_ChkBoxAllowUserInpuMCap;

@@ -2,12 +2,12 @@
 using System;
 using System.Windows.Forms;
 using System.Linq;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using Excel = Microsoft.Office.Interop.Excel;
 using ZedGraph;
-using LorvaDex_Global;
+using TickerPlant_Global;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class FrmDashBoard : frmUIBaseAsync
     {      

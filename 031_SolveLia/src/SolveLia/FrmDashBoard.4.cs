@@ -6,9 +6,9 @@ using System.Collections;
 using System.Runtime.CompilerServices;
 
 using FennoRel;
-using LorvaDex_DerivativePricer;
+using TickerPlant_DerivativePricer;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class FrmDashBoard : frmUIBaseAsync
     {
@@ -620,7 +620,7 @@ namespace SolveLia
             }
             catch (Exception)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("Exception" + f_nDuration, "CalculateEMAResults", f_objDataRow.Index.ToString(), 1);
+                TickerPlant_Common.CErrorLog.WriteLog("Exception" + f_nDuration, "CalculateEMAResults", f_objDataRow.Index.ToString(), 1);
             }
             m_nUpArrowCount = m_nUpArrowCount + nUpArrowCount;
             m_nDownArrowCount = m_nDownArrowCount + nDownArrowCount;

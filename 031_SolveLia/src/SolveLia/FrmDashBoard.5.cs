@@ -5,11 +5,11 @@ using System.Data.OleDb;
 using System.Web.Services;
 using System.Net.Mail;
 using System.Collections;
-using LorvaDex_Common;
-using SolveLia;
+using TickerPlant_Common;
+using TickerPlant_UI;
 using FennoRel;
 using Excel = Microsoft.Office.Interop.Excel;
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class FrmDashBoard : frmUIBaseAsync
     {

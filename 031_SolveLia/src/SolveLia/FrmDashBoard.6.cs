@@ -3,11 +3,11 @@ using System.Data;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
 
-using LorvaDex_Global;
-using LorvaDex_Common;
+using TickerPlant_Global;
+using TickerPlant_Common;
 using FennoRel;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class FrmDashBoard : frmUIBaseAsync
     {
@@ -271,7 +271,7 @@ namespace SolveLia
             {
                 IsLink = true;
                 AttachLinkEvent(this);
-                m_ButtonLinkUnlink.BackgroundImage = SolveLia.Properties.Resources.Unlink;
+                m_ButtonLinkUnlink.BackgroundImage = TickerPlant_UI.Properties.Resources.Unlink;
                 m_ButtonLinkUnlink.BackgroundImageLayout = ImageLayout.Stretch;
                 m_objToolTip.SetToolTip(m_ButtonLinkUnlink, ("Unlink"));
 
@@ -280,7 +280,7 @@ namespace SolveLia
             {
                 IsLink = false;
                 AttachUnLinkEvent(this);
-                m_ButtonLinkUnlink.BackgroundImage = SolveLia.Properties.Resources.Link;
+                m_ButtonLinkUnlink.BackgroundImage = TickerPlant_UI.Properties.Resources.Link;
                 m_ButtonLinkUnlink.BackgroundImageLayout = ImageLayout.Stretch;
                 m_objToolTip.SetToolTip(m_ButtonLinkUnlink, ("Link"));
             }

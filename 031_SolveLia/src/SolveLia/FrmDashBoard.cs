@@ -6,7 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 
 using FennoRel;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
 /// <SUMMARY>
 ///*********************************************************************************************
@@ -14,7 +14,7 @@ using LorvaDex_Common;
 ///DESCRIPTION  : This Screen displays Dash board of periods with its Up/Down count.
 ///*********************************************************************************************
 /// </SUMMARY>
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class FrmDashBoard : frmUIBaseAsync
     {

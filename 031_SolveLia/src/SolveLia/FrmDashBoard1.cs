@@ -4,11 +4,11 @@ using System.Data;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using LorvaDex_Common;
-using SolveLia.Properties;
+using TickerPlant_Common;
+using TickerPlant_UI.Properties;
 using FennoRel;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class FrmDashBoard : frmUIBaseAsync
     {

@@ -1,4 +1,4 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     partial class FrmDashBoardConfig
     {
@@ -28,13 +28,13 @@ namespace SolveLia
         /// </summary>
         private void InitializeComponent()
         {
-            this.m_lblParameter1 = new FennoRel.CLorvaDexLabel();
-            this.m_lblParameter2 = new FennoRel.CLorvaDexLabel();
-            this.m_lblParameter3 = new FennoRel.CLorvaDexLabel();
-            this.m_lblParameter4 = new FennoRel.CLorvaDexLabel();
+            this.m_lblParameter1 = new FennoRel.CTickerPlantLabel();
+            this.m_lblParameter2 = new FennoRel.CTickerPlantLabel();
+            this.m_lblParameter3 = new FennoRel.CTickerPlantLabel();
+            this.m_lblParameter4 = new FennoRel.CTickerPlantLabel();
             this.m_TPTextBoxMovAvg3 = new FennoRel.CLorvaDexTextBoxNumeric();
             this.m_TPTextBoxMovAvg4 = new FennoRel.CLorvaDexTextBoxNumeric();
-            this.m_TPBtnApply = new FennoRel.CLorvaDexButton();
+            this.m_TPBtnApply = new FennoRel.CTickerPlantButton();
             this.m_TPTextBoxMovAvg1 = new System.Windows.Forms.TextBox();
             this.m_TPTextBoxMovAvg2 = new FennoRel.CLorvaDexTextBoxNumeric();
             this.SuspendLayout();
@@ -190,13 +190,13 @@ namespace SolveLia
 
         #endregion
 
-        private FennoRel.CLorvaDexLabel m_lblParameter1;
-        private FennoRel.CLorvaDexLabel m_lblParameter2;
-        private FennoRel.CLorvaDexLabel m_lblParameter3;
-        private FennoRel.CLorvaDexLabel m_lblParameter4;
+        private FennoRel.CTickerPlantLabel m_lblParameter1;
+        private FennoRel.CTickerPlantLabel m_lblParameter2;
+        private FennoRel.CTickerPlantLabel m_lblParameter3;
+        private FennoRel.CTickerPlantLabel m_lblParameter4;
         private FennoRel.CLorvaDexTextBoxNumeric m_TPTextBoxMovAvg3;
         private FennoRel.CLorvaDexTextBoxNumeric m_TPTextBoxMovAvg4;
-        private FennoRel.CLorvaDexButton m_TPBtnApply;
+        private FennoRel.CTickerPlantButton m_TPBtnApply;
         private System.Windows.Forms.TextBox m_TPTextBoxMovAvg1;
         private FennoRel.CLorvaDexTextBoxNumeric m_TPTextBoxMovAvg2;
     }

@@ -1,11 +1,11 @@
 using System;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_Global;
 using FennoRel;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class FrmDashBoardConfig : Form
     {

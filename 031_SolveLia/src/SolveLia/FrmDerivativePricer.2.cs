@@ -4,12 +4,12 @@ using System.Windows.Forms;
 using System.Data;
 using System.Timers;
 using System.IO;
-using LorvaDex_Common;
-using LorvaDex_DerivativePricer;
+using TickerPlant_Common;
+using TickerPlant_DerivativePricer;
 using FennoRel;
-using LorvaDex_Global;
+using TickerPlant_Global;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
 	public partial class FrmDerivativePricer : frmUIBaseAsync 
 	{

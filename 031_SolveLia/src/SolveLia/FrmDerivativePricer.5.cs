@@ -3,18 +3,18 @@ using System.Web;
 using System.Windows.Forms;
 using LorvaDex_Window;
 using System.Timers;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using System.Drawing;
-using LorvaDex_Global;
-using Windows_LorvaDex;
-using LorvaDex_DerivativePricer;
+using TickerPlant_Global;
+using Windows_TickerPlant;
+using TickerPlant_DerivativePricer;
 using ZedGraph;
 using FennoRel;
 using System.Data.SqlClient;
 
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class FrmDerivativePricer :frmUIBaseAsync
     {

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 using FennoRel;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class FrmDerivativePricer : frmUIBaseAsync
     {        
@@ -21,7 +21,7 @@ namespace SolveLia
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle5 = new System.Windows.Forms.DataGridViewCellStyle();
-            this.m_TPBtnFromDate = new FennoRel.CLorvaDexButton();
+            this.m_TPBtnFromDate = new FennoRel.CTickerPlantButton();
             this.m_lbDealID = new System.Windows.Forms.Label();
             this.m_btnCompute = new System.Windows.Forms.Button();
             this.m_btnSave = new System.Windows.Forms.Button();
@@ -46,34 +46,34 @@ namespace SolveLia
             this.m_lbPayingCPNFreq = new System.Windows.Forms.Label();
             this.m_btnClear = new System.Windows.Forms.Button();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.m_TickerbtnMaturityDate = new FennoRel.CLorvaDexButton();
+            this.m_TickerbtnMaturityDate = new FennoRel.CTickerPlantButton();
             this.m_txtDealID = new FennoRel.CLorvaDexTextBoxAlphaNum();
-            this.m_TickerbtnIssueDate = new FennoRel.CLorvaDexButton();
-            this.m_comboDealType = new FennoRel.CLorvaDexComboBox();
+            this.m_TickerbtnIssueDate = new FennoRel.CTickerPlantButton();
+            this.m_comboDealType = new FennoRel.CTickerPlantComboBox();
             this.panel1 = new System.Windows.Forms.Panel();
             this.panel2 = new System.Windows.Forms.Panel();
             this.m_btnAmotization = new System.Windows.Forms.Button();
-            this.m_TickerbtnDealDate = new FennoRel.CLorvaDexButton();
+            this.m_TickerbtnDealDate = new FennoRel.CTickerPlantButton();
             this.groupBox4 = new System.Windows.Forms.GroupBox();
-            this.m_ComboReceivingRateCode = new FennoRel.CLorvaDexComboBox();
+            this.m_ComboReceivingRateCode = new FennoRel.CTickerPlantComboBox();
             this.m_txtReceivingCurrExchRate = new FennoRel.CLorvaDexTextBoxDecimal();
             this.m_lblReceivingTenor = new System.Windows.Forms.Label();
-            this.m_comboReceivingTenor = new FennoRel.CLorvaDexComboBox();
+            this.m_comboReceivingTenor = new FennoRel.CTickerPlantComboBox();
             this.m_txtReceivingSpread = new FennoRel.CLorvaDexTextBoxNumeric();
-            this.m_ComboReceivingCurrencyCode = new FennoRel.CLorvaDexComboBox();
+            this.m_ComboReceivingCurrencyCode = new FennoRel.CTickerPlantComboBox();
             this.m_txtReceivingNotionalAmt = new FennoRel.CLorvaDexTextBoxDecimal();
             this.m_txtReceivingLegIntRate = new FennoRel.CLorvaDexTextBoxDecimal();
-            this.m_ComboReceivingCPNFreq = new FennoRel.CLorvaDexComboBox();
+            this.m_ComboReceivingCPNFreq = new FennoRel.CTickerPlantComboBox();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
-            this.m_ComboPayingRateCode = new FennoRel.CLorvaDexComboBox();
+            this.m_ComboPayingRateCode = new FennoRel.CTickerPlantComboBox();
             this.m_txtPayingCurrExchRate = new FennoRel.CLorvaDexTextBoxDecimal();
             this.m_lblPayingTenor = new System.Windows.Forms.Label();
-            this.m_comboPayingTenor = new FennoRel.CLorvaDexComboBox();
+            this.m_comboPayingTenor = new FennoRel.CTickerPlantComboBox();
             this.m_txtPayingLegSpread = new FennoRel.CLorvaDexTextBoxNumeric();
-            this.m_ComboPayingCurrencyCode = new FennoRel.CLorvaDexComboBox();
+            this.m_ComboPayingCurrencyCode = new FennoRel.CTickerPlantComboBox();
             this.m_txtPayingNotionalAmt = new FennoRel.CLorvaDexTextBoxDecimal();
             this.m_txtPayingLegIntRate = new FennoRel.CLorvaDexTextBoxDecimal();
-            this.m_ComboPayingCPNFreq = new FennoRel.CLorvaDexComboBox();
+            this.m_ComboPayingCPNFreq = new FennoRel.CTickerPlantComboBox();
             this.m_tbcMarkrt_Value = new System.Windows.Forms.TabControl();
             this.m_tbcMarketValue = new System.Windows.Forms.TabPage();
             this.m_dgvGridView = new FennoRel.DataGridViewControl();
@@ -402,7 +402,7 @@ namespace SolveLia
             // 
             this.m_TickerbtnMaturityDate.BackColor = System.Drawing.SystemColors.ButtonFace;
             this.m_TickerbtnMaturityDate.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_TickerbtnMaturityDate.Image = global::SolveLia.Properties.Resources.calbtn;
+            this.m_TickerbtnMaturityDate.Image = global::TickerPlant_UI.Properties.Resources.calbtn;
             this.m_TickerbtnMaturityDate.Location = new System.Drawing.Point(188, 125);
             this.m_TickerbtnMaturityDate.Name = "m_TickerbtnMaturityDate";
             this.m_TickerbtnMaturityDate.Size = new System.Drawing.Size(20, 20);
@@ -423,7 +423,7 @@ namespace SolveLia
             // 
             this.m_TickerbtnIssueDate.BackColor = System.Drawing.SystemColors.ButtonFace;
             this.m_TickerbtnIssueDate.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_TickerbtnIssueDate.Image = global::SolveLia.Properties.Resources.calbtn;
+            this.m_TickerbtnIssueDate.Image = global::TickerPlant_UI.Properties.Resources.calbtn;
             this.m_TickerbtnIssueDate.Location = new System.Drawing.Point(188, 87);
             this.m_TickerbtnIssueDate.Name = "m_TickerbtnIssueDate";
             this.m_TickerbtnIssueDate.Size = new System.Drawing.Size(20, 20);
@@ -486,7 +486,7 @@ namespace SolveLia
             // 
             this.m_TickerbtnDealDate.BackColor = System.Drawing.SystemColors.ButtonFace;
             this.m_TickerbtnDealDate.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_TickerbtnDealDate.Image = global::SolveLia.Properties.Resources.calbtn;
+            this.m_TickerbtnDealDate.Image = global::TickerPlant_UI.Properties.Resources.calbtn;
             this.m_TickerbtnDealDate.Location = new System.Drawing.Point(187, 10);
             this.m_TickerbtnDealDate.Name = "m_TickerbtnDealDate";
             this.m_TickerbtnDealDate.Size = new System.Drawing.Size(20, 20);

@@ -3,13 +3,13 @@
 using System;
 using System.Collections.Concurrent;
 using System.Windows.Forms;
-using LorvaDex_Global;
-using LorvaDex_Common.SortOrder;
-using LorvaDex_PreciousMetal;
-using LorvaDex_DerivativePricer;
+using TickerPlant_Global;
+using TickerPlant_Common.SortOrder;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_DerivativePricer;
 using Excel = Microsoft.Office.Interop.Excel;
 #endregion
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class FrmDerivativePricer : frmUIBaseAsync
     {

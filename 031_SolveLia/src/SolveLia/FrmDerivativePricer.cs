@@ -2,11 +2,11 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
 
 #endregion
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class FrmDerivativePricer : frmUIBaseAsync
     {

@@ -5,11 +5,11 @@ using System.Data;
 using System.ComponentModel;
 using System.Drawing;
 using System.Text; 
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
 using WebServiceConstant;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class FrmDhakaStockExchange : frmUIBaseAsync   
     {

@@ -1,9 +1,9 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// FrmFAQ
@@ -38,7 +38,7 @@ namespace SolveLia
             catch (Exception objException)
             {
                 // Load failures are logged, and the form stays open with an empty page.
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FAQ, "FrmFAQ_Load()", objException.Message, 3);
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FAQ, "FrmFAQ_Load()", objException.Message, 3);
             }
         }
         

@@ -1,4 +1,4 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     partial class FrmHedgeRatioCalculator
     {
@@ -39,7 +39,7 @@ namespace SolveLia
             this.m_txtQuntityToHedge = new System.Windows.Forms.TextBox();
             this.m_lblCorrelation = new System.Windows.Forms.Label();
             this.m_txtBaseInstrument = new System.Windows.Forms.TextBox();
-            this.m_TPBtnFromDate = new FennoRel.CLorvaDexButton();
+            this.m_TPBtnFromDate = new FennoRel.CTickerPlantButton();
             this.m_btnApply = new System.Windows.Forms.Button();
             this.m_lblBaseDate = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
@@ -248,7 +248,7 @@ namespace SolveLia
             // 
             this.m_TPBtnFromDate.BackColor = System.Drawing.SystemColors.ButtonFace;
             this.m_TPBtnFromDate.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_TPBtnFromDate.Image = global::SolveLia.Properties.Resources.calbtn;
+            this.m_TPBtnFromDate.Image = global::TickerPlant_UI.Properties.Resources.calbtn;
             this.m_TPBtnFromDate.Location = new System.Drawing.Point(250, 133);
             this.m_TPBtnFromDate.Name = "m_TPBtnFromDate";
             this.m_TPBtnFromDate.Size = new System.Drawing.Size(17, 17);
@@ -618,7 +618,7 @@ namespace SolveLia
         private System.Windows.Forms.TextBox m_txtQuntityToHedge;
         private System.Windows.Forms.Label m_lblCorrelation;
         private System.Windows.Forms.TextBox m_txtBaseInstrument;
-        private FennoRel.CLorvaDexButton m_TPBtnFromDate;
+        private FennoRel.CTickerPlantButton m_TPBtnFromDate;
         private System.Windows.Forms.Button m_btnApply;
         private System.Windows.Forms.Label m_lblBaseDate;
         private System.Windows.Forms.Label label1;

@@ -5,25 +5,25 @@ using System.Drawing.Printing;
 using System.Drawing;
 using System.Text;
 using System.Data;
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_Global;
 using FennoRel;
 using TorveZo;
 
 //MCX
-using LorvaDex_MCX;
+using TickerPlant_MCX;
 
 //NCDEX
-using LorvaDex_NCDEX;
+using TickerPlant_NCDEX;
 
-using SolveLia.CloseButton;
+using TickerPlant_UI.CloseButton;
 
 using System.Diagnostics;
 
-using SolveLia.FundamentalGraph;
+using TickerPlant_UI.FundamentalGraph;
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// This class is used to create the Hedge Ratio Calculator window.

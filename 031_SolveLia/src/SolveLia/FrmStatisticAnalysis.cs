@@ -9,20 +9,20 @@ using System.Text;
 using System.Windows.Forms;
 using System.Globalization;
 
-using LorvaDex_Common;
-using LorvaDex_TPContributors;
-using LorvaDex_NSE;
+using TickerPlant_Common;
+using TickerPlant_TPContributors;
+using TickerPlant_NSE;
 using FennoRel;
-using LorvaDex_NorviNor;
-using LorvaDex_CMOTSNews;
+using TickerPlant_NorviNor;
+using TickerPlant_CMOTSNews;
 using TorveZo;
-using LorvaDex_TPContentsNews;
-using LorvaDex_MCX;
+using TickerPlant_TPContentsNews;
+using TickerPlant_MCX;
 using System.Collections;
 using ZedGraph;
 using System.Drawing.Drawing2D;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public class FrmStatisticAnalysis : frmUIBaseAsync
     {

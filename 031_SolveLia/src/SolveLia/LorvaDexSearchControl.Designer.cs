@@ -1,4 +1,4 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     partial class LorvaDexSearchControl
     {
@@ -25,8 +25,8 @@ namespace SolveLia
         private void InitializeComponent()
         {
             this.m_TextBoxSrchSymbol = new FennoRel.CLorvaDexTextBoxCaps();
-            this.m_ChkBoxFilteration = new FennoRel.CLorvaDexCheckBox();
-            this.m_BtnGO = new FennoRel.CLorvaDexButton();
+            this.m_ChkBoxFilteration = new FennoRel.CTickerPlantCheckBox();
+            this.m_BtnGO = new FennoRel.CTickerPlantButton();
             this.SuspendLayout();
             // 
             // m_TextBoxSrchSymbol
@@ -84,7 +84,7 @@ namespace SolveLia
         #endregion
 
         private FennoRel.CLorvaDexTextBoxCaps m_TextBoxSrchSymbol;
-        private FennoRel.CLorvaDexCheckBox m_ChkBoxFilteration;
-        private FennoRel.CLorvaDexButton m_BtnGO;
+        private FennoRel.CTickerPlantCheckBox m_ChkBoxFilteration;
+        private FennoRel.CTickerPlantButton m_BtnGO;
     }
 }

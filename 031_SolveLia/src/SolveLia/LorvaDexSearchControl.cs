@@ -1,14 +1,14 @@
 using System;
 using System.Windows.Forms;
 using System.Text;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class LorvaDexSearchControl : UserControl
     {
         #region Delegate
-        public delegate void m_objDelegateSearchCorpInfo(CLorvaDexPortFolioInfo f_objLorvaDexPortFolioInfo);
+        public delegate void m_objDelegateSearchCorpInfo(CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo);
         public static event m_objDelegateSearchCorpInfo m_objEventSearchCorpInfo;
         #endregion
 
@@ -25,7 +25,7 @@ namespace SolveLia
         #region Events
         private void m_BtnGO_Click(object sender, EventArgs e)
         {
-            CLorvaDexPortFolioInfo objCLorvaDexPortFolioInfo = new CLorvaDexPortFolioInfo();
+            CTickerPlantPortFolioInfo objCLorvaDexPortFolioInfo = new CTickerPlantPortFolioInfo();
             String strSymbol = "";
 
             // "SEARCH COMPANY" is the designer's placeholder text, so it counts as empty input.

@@ -1,8 +1,8 @@
 using System;
 using System.Collections;
 using System.Threading;
-using LorvaDex_Common;
-namespace SolveLia
+using TickerPlant_Common;
+namespace TickerPlant_UI
 {
     public delegate void ThreadCallbackMarketWatch(System.Windows.Forms.Form f_objWndTo, object[] f_objValArr);
 

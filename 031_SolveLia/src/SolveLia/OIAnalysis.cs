@@ -1,4 +1,4 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// Holds the highest and second highest strike prices for CE and PE options.

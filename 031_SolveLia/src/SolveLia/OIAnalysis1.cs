@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// Holds four strike prices, which are all 0 until set, since the constructor assigns nothing.

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Runtime.Remoting.Messaging;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {    
     /// <summary>
     /// Delegate declarations
@@ -72,7 +72,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("UIBASEAsync", "frmUIBaseAsync()", "Exception : " + 
+                TickerPlant_Common.CErrorLog.WriteLog("UIBASEAsync", "frmUIBaseAsync()", "Exception : " + 
                     ex.Message + "  Thrd Id " + Thread.CurrentThread.GetHashCode(), 1);
             }
         }
@@ -117,7 +117,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("UIBASEAsync", "StartAsyncProcess()", "Exception : " + 
+                TickerPlant_Common.CErrorLog.WriteLog("UIBASEAsync", "StartAsyncProcess()", "Exception : " + 
                     ex.Message + "  Thrd Id " + Thread.CurrentThread.GetHashCode(), 1);
             }
 
@@ -189,7 +189,7 @@ namespace SolveLia
             }
             catch (Exception ex)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("UIBASEAsync", "CallbackWhenAsyncCallDone()", "Exception : " + 
+                TickerPlant_Common.CErrorLog.WriteLog("UIBASEAsync", "CallbackWhenAsyncCallDone()", "Exception : " + 
                     ex.Message + "  Thrd Id " + Thread.CurrentThread.GetHashCode(), 1);
             }
         }
@@ -215,7 +215,7 @@ namespace SolveLia
                 // Any failure in the derived work marks this attempt for retry by the completion
                 // callback.
                 m_bIsTimeOut = true;
-                LorvaDex_Common.CErrorLog.WriteLog("UIBASEAsync", "BeforeProcessFunctionAsync()", "Exception : " + 
+                TickerPlant_Common.CErrorLog.WriteLog("UIBASEAsync", "BeforeProcessFunctionAsync()", "Exception : " + 
                     ex.Message + "  Thrd Id " + Thread.CurrentThread.GetHashCode(), 1);
             }
         }
@@ -237,7 +237,7 @@ namespace SolveLia
             }
             catch (Exception e)
             {
-                LorvaDex_Common.CErrorLog.WriteLog("UIBASEAsync","BeforeCallBackOnMainThread()", "Exception : " + 
+                TickerPlant_Common.CErrorLog.WriteLog("UIBASEAsync","BeforeCallBackOnMainThread()", "Exception : " + 
                     e.Message + "  Thrd Id " + Thread.CurrentThread.GetHashCode(), 1);
             }
 

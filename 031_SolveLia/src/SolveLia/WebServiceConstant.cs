@@ -1,4 +1,4 @@
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// Container for the numeric codes exchanged with the data service. The constructor is empty

@@ -4,13 +4,13 @@ using System.Collections;
 using System.Data;
 using System.Windows.Forms;
 
-using LorvaDex_Common;
+using TickerPlant_Common;
 using FennoRel;
-using LorvaDex_Global;
+using TickerPlant_Global;
 
 #endregion
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class CFrmBondCalcView : frmUIBaseAsync, IGeneralUIWindow
     {
@@ -271,7 +271,7 @@ the f_nLTP.
             catch (Exception e1)
             {
                 // On an exception, m_nYTM keeps whatever guess was last assigned.
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "CalcSinkableStepRateBondYield()", e1.Message, enmTTLog.Exception);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "CalcSinkableStepRateBondYield()", e1.Message, enmTTLog.Exception);
             }
         }
 
@@ -814,7 +814,7 @@ Where,
             {
                 // On an exception, f_nProduct holds whatever sum had been built so far, and the
                 // search compares that value.
-                LorvaDex_Common.CErrorLog.WriteLog(m_strFormName, "CalcSinkableStepRateYTMProductValue()", e1.Message, enmTTLog.Exception);
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "CalcSinkableStepRateYTMProductValue()", e1.Message, enmTTLog.Exception);
             }
         }
         /******************************** CalcSinkableStepRateYTMProductValue ********************************/

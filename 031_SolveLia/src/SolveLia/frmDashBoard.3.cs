@@ -6,13 +6,13 @@ using System.Windows.Forms;
 using System.Data;
 
 
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_Global;
 using FennoRel;
 using TorveZo;
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// Summary description for frmDashBoard.

@@ -3,7 +3,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class frmUIBase : System.Windows.Forms.Form
     {

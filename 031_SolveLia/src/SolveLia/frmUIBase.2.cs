@@ -12,7 +12,7 @@ using LorvaDex.Global;
 using FileMonitor;
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class frmUIBase : Form
     {

@@ -1,36 +1,36 @@
 using System;
 using System.Windows.Forms;
 using FennoRel;
-using LorvaDex_Global;
+using TickerPlant_Global;
 
-using LorvaDex_BSE;
-using LorvaDex_NSE;
-using LorvaDex_MCX_SX;
-using LorvaDex_NCX;
-using LorvaDex_TPContributors;
-using LorvaDex_GeneralFeed;
-using LorvaDex_MCX;
-using LorvaDex_NCDEX;
-using LorvaDex_CCIL;
+using TickerPlant_BSE;
+using TickerPlant_NSE;
+using TickerPlant_MCX_SE;
+using TickerPlant_NCX;
+using TickerPlant_TPContributors;
+using TickerPlant_GeneralFeed;
+using TickerPlant_MCX;
+using TickerPlant_NCDEX;
+using TickerPlant_CCIL;
 using ZedGraph;
-using LorvaDex_LME;
-using LorvaDex_DerivativePricer;
-using LorvaDex_NSECOM;
-using LorvaDex_BSECOM;
-using LorvaDex_ICE;
-using LorvaDex_ACE;
-using LorvaDex_ICEX;
-using LorvaDex_SMX;
-using LorvaDex_DGCX;
-using LorvaDex_GBOT;
-using LorvaDex_BFX;
-using LorvaDex_USE;
-using LorvaDex_BSEINX;
-using LorvaDex_COMEX;
-using LorvaDex_NYMEX;
-using LorvaDex_CSE;
-using LorvaDex_NSEL;
-using LorvaDex_INTL_FOREX;
+using TickerPlant_LME;
+using TickerPlant_DerivativePricer;
+using TickerPlant_NSECOM;
+using TickerPlant_BSECOM;
+using TickerPlant_ICE;
+using TickerPlant_ACE;
+using TickerPlant_ICEX;
+using TickerPlant_SMX;
+using TickerPlant_DGCX;
+using TickerPlant_GBOT;
+using TickerPlant_BFX;
+using TickerPlant_USE;
+using TickerPlant_BSEINX;
+using TickerPlant_COMEX;
+using TickerPlant_NYMEX;
+using TickerPlant_CSE;
+using TickerPlant_NSEL;
+using TickerPlant_INTL_FOREX;
 
 
 
@@ -38,29 +38,29 @@ using LorvaDex_INTL_FOREX;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Runtime.InteropServices;
 using System.Windows.Forms.DataVisualization.Charting;
-using LorvaDex_PreciousMetal;
-using LorvaDex_MoneyMarket;
-using LorvaDex_Tullett;
-using LorvaDex_FIMMDA;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_MoneyMarket;
+using TickerPlant_Tullett;
+using TickerPlant_FIMMDA;
 
 
 using System.Data.SqlClient;
-using LorvaDex_Common;
-using LorvaDex_FBIL;
-using LorvaDex_GlobalIndices;
+using TickerPlant_Common;
+using TickerPlant_FBIL;
+using TickerPlant_GlobalIndices;
 using LorvaDex_WealthPro;
-using LorvaDex_SGX;
-using LorvaDex_NMCE;
-using LorvaDex_CBOT;
-using LorvaDex_CME;
-using LorvaDex_BURSAMALAYSIA;
-using LorvaDex_LIFFE;
-using LorvaDex_Insurance;
-using LorvaDex_MutualFund;
-using LorvaDex_DowJonesNews;
-using LorvaDex_ECOIND;
+using TickerPlant_SGX;
+using TickerPlant_NMCE;
+using TickerPlant_CBOT;
+using TickerPlant_CME;
+using TickerPlant_BURSAMALAYSIA;
+using TickerPlant_LIFFE;
+using TickerPlant_Insurance;
+using TickerPlant_MutualFund;
+using TickerPlant_DowJonesNews;
+using TickerPlant_ECOIND;
 using DAO;
-using LorvaDex_DCE;
+using TickerPlant_DCE;
 
 
 using System.Web;
@@ -75,7 +75,7 @@ using System.Runtime.Remoting.Contexts;
 using System.Runtime.CompilerServices;
 using System.Runtime.ConstrainedExecution;
 using System.Security.Permissions;
-using LorvaDex_NorviNor;
+using TickerPlant_NorviNor;
 using TPContentsNews;
 using Newtonsoft.Json.Linq;
 using CMOTSNews;
@@ -83,7 +83,7 @@ using TorveZo;
 using Microsoft.Office;
 
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class frmUIBase : Form
     {

@@ -6,9 +6,9 @@ using System.Collections;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using LorvaDex_Common;
+using TickerPlant_Common;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// frmUIBase

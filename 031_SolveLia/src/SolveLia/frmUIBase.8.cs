@@ -1,12 +1,12 @@
 using System;
 using System.Globalization;
 using FennoRel;
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_Global;
 using System.Windows.Forms;
 using System.Drawing;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     /// <summary>
     /// Summary It serves as a base class for all windows

@@ -2,10 +2,10 @@ using System;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using System.Drawing;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using System.ComponentModel;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     //Base Class For all Forms inside UI
     /// <summary>

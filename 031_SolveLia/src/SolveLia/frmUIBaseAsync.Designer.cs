@@ -2,7 +2,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public abstract partial class frmUIBaseAsync
     {
@@ -48,7 +48,7 @@ namespace SolveLia
             this.m_PanelFront.Visible = false;
 
             this.m_TPPictureBox.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.m_TPPictureBox.Image = global::SolveLia.Properties.Resources.animated_progress;
+            this.m_TPPictureBox.Image = global::TickerPlant_UI.Properties.Resources.animated_progress;
             this.m_TPPictureBox.ImageLocation = "";
             this.m_TPPictureBox.Location = new System.Drawing.Point(0, 0);
             this.m_TPPictureBox.Name = "m_TPPictureBox";

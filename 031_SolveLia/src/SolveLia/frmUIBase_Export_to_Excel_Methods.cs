@@ -9,14 +9,14 @@ using System.Text;
 using System.Drawing;
 using System.Runtime.InteropServices;
 
-using LorvaDex_Common;
-using LorvaDex_Global;
+using TickerPlant_Common;
+using TickerPlant_Global;
 
 using Excel = Microsoft.Office.Interop.Excel;
 
 #endregion
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     public partial class frmUIBase : Form
     {

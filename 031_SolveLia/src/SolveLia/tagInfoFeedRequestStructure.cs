@@ -1,6 +1,6 @@
 using System.Runtime.InteropServices;
 
-namespace SolveLia
+namespace TickerPlant_UI
 {
     #region Beans
 

@@ -19,7 +19,7 @@ namespace TickerPlant_UI
         private Hashtable m_objHashAlertHistory;
         private CUIColumnInfo m_objColumnInfo = new CUIColumnInfo();
         private tagInfoFeedUserLogOnResponse m_stInfoFeedUserLogOnResponse;
-        private static CTickerPlantSegmentAllowed m_objTickerPlantSegmentAllowed;
+        private static CLorvaDexSegmentAllowed m_objTickerPlantSegmentAllowed;
 
         #endregion
 
@@ -38,7 +38,7 @@ namespace TickerPlant_UI
             m_stInfoFeedUserLogOnResponse = f_stInfoFeedUserLogOnResponse;
             // The field is static, so each new window replaces the segment list held for every
             // open instance. It must be built before FillExchangeComboBox, which reads it.
-            m_objTickerPlantSegmentAllowed = new CTickerPlantSegmentAllowed(m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed, m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.nNoOfRecord);
+            m_objTickerPlantSegmentAllowed = new CLorvaDexSegmentAllowed(m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed, m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.nNoOfRecord);
             // The table must be assigned before FillExchangeComboBox runs, because setting its
             // SelectedIndex to 0 raises SelectedIndexChanged, which loads the grid from this field
             // with the "All" filter.

@@ -1428,8 +1428,8 @@ namespace TickerPlant_UI
         private FennoRel.CTickerPlantTextBoxProxyUserName m_TxtBoxUserName;
         private System.Windows.Forms.Label m_LabelPassword;
         private System.Windows.Forms.Label m_LabelUsername;
-        private FennoRel.CTickerPlantTextBoxNumeric m_TxtBoxPort;
-        private FennoRel.CTickerPlantTextBoxNumeric m_TxtBoxProxyPort;
+        private FennoRel.CLorvaDexTextBoxNumeric m_TxtBoxPort;
+        private FennoRel.CLorvaDexTextBoxNumeric m_TxtBoxProxyPort;
         private FennoRel.CTickerPlantButton m_BtnProxyCancel;
         private FennoRel.CTickerPlantButton m_BtnProxyOk;
         private System.Windows.Forms.Label label1;
@@ -1522,13 +1522,13 @@ namespace TickerPlant_UI
             this.m_GroupBoxServer = new System.Windows.Forms.GroupBox();
             this.m_TxtBoxServerIP = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.m_TxtBoxPort = new FennoRel.CTickerPlantTextBoxNumeric();
+            this.m_TxtBoxPort = new FennoRel.CLorvaDexTextBoxNumeric();
             this.m_LabelPort = new System.Windows.Forms.Label();
             this.m_LabelIPAddress = new System.Windows.Forms.Label();
             this.m_TabCtrlProxy = new System.Windows.Forms.TabPage();
             this.m_GroupBoxProxy = new System.Windows.Forms.GroupBox();
             this.m_TxtBoxProxyIP = new System.Windows.Forms.TextBox();
-            this.m_TxtBoxProxyPort = new FennoRel.CTickerPlantTextBoxNumeric();
+            this.m_TxtBoxProxyPort = new FennoRel.CLorvaDexTextBoxNumeric();
             this.m_BtnProxyCancel = new FennoRel.CTickerPlantButton();
             this.m_BtnProxyOk = new FennoRel.CTickerPlantButton();
             this.m_GroupBoxAuthentication = new System.Windows.Forms.GroupBox();

@@ -9,7 +9,7 @@ using TickerPlant_Global;
 using Excel = Microsoft.Office.Interop.Excel;
 using TickerPlant_BSE;
 using TickerPlant_NSE;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 using TickerPlant_MCX;
 using TickerPlant_NCDEX;
 using TickerPlant_NCX;

@@ -198,7 +198,7 @@ namespace TickerPlant_UI
         private CTickerPlantDateTimePicker m_DateTimePickerHistoricalDate;
         private CTickerPlantLabel m_LabelPriceFilter;
         private CTickerPlantTextBoxStrikePrice m_TextBoxPriceFilter;
-        private CTickerPlantTextBoxNumeric m_TextBoxVolumeFilter;
+        private CLorvaDexTextBoxNumeric m_TextBoxVolumeFilter;
         private CTickerPlantLabel m_LabelVolumeFilter;
         private Button m_BtnMultipleSource;
         private CTickerPlantButton m_ButtonLinkUnlink;

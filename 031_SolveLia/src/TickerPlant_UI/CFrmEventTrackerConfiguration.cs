@@ -17,7 +17,7 @@ namespace TickerPlant_UI
     private System.Windows.Forms.Button m_BtnApply;
     private System.Windows.Forms.Label m_LabelLTPLessThan;
     private System.Windows.Forms.Label m_LabelVolume;
-    private CTickerPlantTextBoxNumeric m_TextBoxVolume;
+    private CLorvaDexTextBoxNumeric m_TextBoxVolume;
     private CTickerPlantTextBoxStrikePrice m_TextBoxLTPMoreThan;
     private CTickerPlantTextBoxStrikePrice m_TextBoxLTPLessThan;
     private System.Windows.Forms.Label m_LabelLTPGreaterThan;
@@ -90,7 +90,7 @@ namespace TickerPlant_UI
             this.m_LabelLTPLessThan = new System.Windows.Forms.Label();
             this.m_LabelVolume = new System.Windows.Forms.Label();
             this.m_LabelLTPGreaterThan = new System.Windows.Forms.Label();
-            this.m_TextBoxVolume = new FennoRel.CTickerPlantTextBoxNumeric();
+            this.m_TextBoxVolume = new FennoRel.CLorvaDexTextBoxNumeric();
             this.m_TextBoxLTPMoreThan = new FennoRel.CTickerPlantTextBoxStrikePrice();
             this.m_TextBoxLTPLessThan = new FennoRel.CTickerPlantTextBoxStrikePrice();
             this.m_GBFilter.SuspendLayout();

@@ -41,7 +41,7 @@ using TickerPlant_CME;
 using TickerPlant_BURSAMALAYSIA;
 using TickerPlant_LIFFE;
 using TickerPlant_Insurance;
-using TickerPlant_PreciousMetal;
+using TickerPlant_PRECIOUSMETAL;
 using TickerPlant_Tullett;
 namespace TickerPlant_UI
 {

@@ -36,7 +36,7 @@ namespace TickerPlant_UI
             this.m_btnZoomIn = new System.Windows.Forms.Button();
             this.m_TPTextBoxValue = new FennoRel.CTickerPlantTextBoxStrikePrice();
             this.m_LabelValue = new FennoRel.CTickerPlantLabel();
-            this.m_TPTextBoxVolume = new FennoRel.CTickerPlantTextBoxNumeric();
+            this.m_TPTextBoxVolume = new FennoRel.CLorvaDexTextBoxNumeric();
             this.m_LabelVolume = new FennoRel.CTickerPlantLabel();
             this.m_LabelExchange = new FennoRel.CTickerPlantLabel();
             this.m_PanelGridView = new System.Windows.Forms.Panel();

@@ -761,7 +761,7 @@ namespace TickerPlant_UI
         private System.Windows.Forms.Panel m_PanelHeader;
         private FennoRel.CTickerPlantTextBoxStrikePrice m_TPTextBoxValue;
         private FennoRel.CTickerPlantLabel m_LabelValue;
-        private FennoRel.CTickerPlantTextBoxNumeric m_TPTextBoxVolume;
+        private FennoRel.CLorvaDexTextBoxNumeric m_TPTextBoxVolume;
         private FennoRel.CTickerPlantLabel m_LabelVolume;
         private FennoRel.CTickerPlantLabel m_LabelExchange;
         private System.Windows.Forms.Panel m_PanelGridView;

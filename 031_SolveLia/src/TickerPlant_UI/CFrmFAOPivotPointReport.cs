@@ -199,7 +199,7 @@ namespace TickerPlant_UI
         private FennoRel.CTickerPlantLabel m_LabelPriceFilter;
         private FennoRel.CTickerPlantTextBoxStrikePrice m_TextBoxPriceFilter;
         private FennoRel.CTickerPlantLabel m_LabelVolumeFilter;
-        private FennoRel.CTickerPlantTextBoxNumeric m_TextBoxVolumeFilter;
+        private FennoRel.CLorvaDexTextBoxNumeric m_TextBoxVolumeFilter;
         private System.Windows.Forms.CheckBox m_SelectDateCheckBox;
         private System.Windows.Forms.Label m_LabelDate;
         private FennoRel.CTickerPlantDateTimePicker m_DateTimePickerHistoricalDate;
@@ -2876,7 +2876,7 @@ namespace TickerPlant_UI
             this.m_LabelPriceFilter = new FennoRel.CTickerPlantLabel();
             this.m_TextBoxPriceFilter = new FennoRel.CTickerPlantTextBoxStrikePrice();
             this.m_LabelVolumeFilter = new FennoRel.CTickerPlantLabel();
-            this.m_TextBoxVolumeFilter = new FennoRel.CTickerPlantTextBoxNumeric();
+            this.m_TextBoxVolumeFilter = new FennoRel.CLorvaDexTextBoxNumeric();
             this.m_SelectDateCheckBox = new System.Windows.Forms.CheckBox();
             this.m_LabelDate = new System.Windows.Forms.Label();
             this.m_DateTimePickerHistoricalDate = new FennoRel.CTickerPlantDateTimePicker();

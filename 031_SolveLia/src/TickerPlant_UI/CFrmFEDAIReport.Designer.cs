@@ -59,7 +59,7 @@ namespace TickerPlant_UI
             this.m_BtnApply = new FennoRel.CTickerPlantButton();
             this.m_DTPSelectDate = new FennoRel.CTickerPlantDateTimePicker();
             this.m_TPBtnSelectDate = new FennoRel.CTickerPlantButton();
-            this.m_TPTextBoxSelectedDate = new FennoRel.CTickerPlantTextBoxCaps();
+            this.m_TPTextBoxSelectedDate = new FennoRel.CLorvaDexTextBoxCaps();
             this.m_LabelSelectDate = new System.Windows.Forms.Label();
             this.m_TPComboBoxExchange = new FennoRel.CTickerPlantComboBox();
             this.m_LabelExchange = new System.Windows.Forms.Label();

@@ -71,8 +71,8 @@ namespace TickerPlant_UI
                 switch (_nSegmentId)
                 {
                     case 17:
-                        CTickerPlantTPContributorsFOREXTouchline objTickerTPContributorsFOREXTouchLine =
-                        (CTickerPlantTPContributorsFOREXTouchline)f_objGeneralMessage;
+                        CLorvaDexTPContributorsFOREXTouchline objTickerTPContributorsFOREXTouchLine =
+                        (CLorvaDexTPContributorsFOREXTouchline)f_objGeneralMessage;
 
                         // The header time stamp is a count of seconds from the fixed epoch in
                         // ConvertToDate. It is first turned into a parseable date string and then

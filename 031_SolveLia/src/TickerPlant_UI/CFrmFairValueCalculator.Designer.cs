@@ -29,20 +29,20 @@ namespace TickerPlant_UI
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CFrmFairValueCalculator));
             this.m_PanelHeader = new System.Windows.Forms.Panel();
-            this.m_TxtBoxFairValueValue = new FennoRel.CTickerPlantTextBoxNumeric();
+            this.m_TxtBoxFairValueValue = new FennoRel.CLorvaDexTextBoxNumeric();
             this.m_BtnClear = new FennoRel.CTickerPlantButton();
             this.m_TPBtnTradeDate = new FennoRel.CTickerPlantButton();
             this.m_LblFairValue = new FennoRel.CTickerPlantLabel();
             this.m_TPBtnSettlementDate = new FennoRel.CTickerPlantButton();
-            this.m_TxtBoxSettlementDate = new FennoRel.CTickerPlantTextBoxCaps();
-            this.m_TxtBoxTradeDate = new FennoRel.CTickerPlantTextBoxCaps();
+            this.m_TxtBoxSettlementDate = new FennoRel.CLorvaDexTextBoxCaps();
+            this.m_TxtBoxTradeDate = new FennoRel.CLorvaDexTextBoxCaps();
             this.m_BtnCalculate = new FennoRel.CTickerPlantButton();
-            this.m_TxtboxDividendYieldPercent = new FennoRel.CTickerPlantTextBoxNumeric();
-            this.m_TxtBoxInterestRatePercent = new FennoRel.CTickerPlantTextBoxNumeric();
+            this.m_TxtboxDividendYieldPercent = new FennoRel.CLorvaDexTextBoxNumeric();
+            this.m_TxtBoxInterestRatePercent = new FennoRel.CLorvaDexTextBoxNumeric();
             this.m_LblDividendYield = new FennoRel.CTickerPlantLabel();
             this.m_LblInterestRatePercent = new FennoRel.CTickerPlantLabel();
-            this.m_TxtBoxDays = new FennoRel.CTickerPlantTextBoxNumeric();
-            this.m_TxtBoxPresentValue = new FennoRel.CTickerPlantTextBoxNumeric();
+            this.m_TxtBoxDays = new FennoRel.CLorvaDexTextBoxNumeric();
+            this.m_TxtBoxPresentValue = new FennoRel.CLorvaDexTextBoxNumeric();
             this.m_LblSettlementDate = new FennoRel.CTickerPlantLabel();
             this.m_LblDays = new FennoRel.CTickerPlantLabel();
             this.m_LblCalculationDate = new FennoRel.CTickerPlantLabel();
@@ -612,12 +612,12 @@ namespace TickerPlant_UI
         /// <summary>
         /// Holds TxtBoxPresentValue.
         /// </summary>
-        private FennoRel.CTickerPlantTextBoxNumeric m_TxtBoxPresentValue;
+        private FennoRel.CLorvaDexTextBoxNumeric m_TxtBoxPresentValue;
 
         /// <summary>
         /// Holds TxtBoxDays.
         /// </summary>
-        private FennoRel.CTickerPlantTextBoxNumeric m_TxtBoxDays;
+        private FennoRel.CLorvaDexTextBoxNumeric m_TxtBoxDays;
 
         /// <summary>
         /// Holds LblDividendYield.
@@ -632,12 +632,12 @@ namespace TickerPlant_UI
         /// <summary>
         /// Holds TxtBoxInterestRatePercent.
         /// </summary>
-        private FennoRel.CTickerPlantTextBoxNumeric m_TxtBoxInterestRatePercent;
+        private FennoRel.CLorvaDexTextBoxNumeric m_TxtBoxInterestRatePercent;
 
         /// <summary>
         /// Holds TxtboxDividendYieldPercent.
         /// </summary>
-        private FennoRel.CTickerPlantTextBoxNumeric m_TxtboxDividendYieldPercent;
+        private FennoRel.CLorvaDexTextBoxNumeric m_TxtboxDividendYieldPercent;
 
         /// <summary>
         /// Holds BtnCalculate.
@@ -650,12 +650,12 @@ namespace TickerPlant_UI
         /// <summary>
         /// Holds TxtBoxSettlementDate.
         /// </summary>
-        private FennoRel.CTickerPlantTextBoxCaps m_TxtBoxSettlementDate;
+        private FennoRel.CLorvaDexTextBoxCaps m_TxtBoxSettlementDate;
 
         /// <summary>
         /// Holds TxtBoxTradeDate.
         /// </summary>
-        private FennoRel.CTickerPlantTextBoxCaps m_TxtBoxTradeDate;
+        private FennoRel.CLorvaDexTextBoxCaps m_TxtBoxTradeDate;
 
         /// <summary>
         /// Holds TPBtnSettlementDate.
@@ -694,6 +694,6 @@ namespace TickerPlant_UI
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCutObject;
         private FennoRel.CTickerPlantButton m_TPBtnTradeDate;
         private FennoRel.CTickerPlantButton m_BtnClear;
-        private FennoRel.CTickerPlantTextBoxNumeric m_TxtBoxFairValueValue;
+        private FennoRel.CLorvaDexTextBoxNumeric m_TxtBoxFairValueValue;
     }
 }

@@ -22,7 +22,7 @@ namespace TickerPlant_UI
             this.m_FilteredMarketWatchtoolTip = new System.Windows.Forms.ToolTip(this.components);
             this.m_BtnModify = new FennoRel.CTickerPlantButton();
             this.m_BtnCancel = new FennoRel.CTickerPlantButton();
-            this.m_ListBoxProfileName = new FennoRel.CTickerPlantListBox();
+            this.m_ListBoxProfileName = new FennoRel.CLorvaDexListBox();
             this.m_BtnApply = new FennoRel.CTickerPlantButton();
             this.SuspendLayout();
             // 
@@ -108,7 +108,7 @@ namespace TickerPlant_UI
 
         #endregion
 
-        private FennoRel.CTickerPlantListBox m_ListBoxProfileName;
+        private FennoRel.CLorvaDexListBox m_ListBoxProfileName;
         private FennoRel.CTickerPlantButton m_BtnApply;
         private FennoRel.CTickerPlantButton m_BtnCancel;
         private FennoRel.CTickerPlantButton m_BtnModify;

@@ -35,7 +35,7 @@ namespace TickerPlant_UI
     using TickerPlant_INTL_FOREX;
     using TickerPlant_LIFFE;
     using TickerPlant_LME;
-    using TickerPlant_PreciousMetal;
+    using TickerPlant_PRECIOUSMETAL;
     using TickerPlant_MCX;
     using TickerPlant_MoneyMarket;
     using TickerPlant_MutualFund;

@@ -8,7 +8,7 @@ using System.ComponentModel;
 using TickerPlant_Common;
 using TickerPlant_LME;
 using FennoRel;
-using TickerPlant_PreciousMetal;
+using TickerPlant_PRECIOUSMETAL;
 using TickerPlant_TPContributors;
 
 namespace TickerPlant_UI

@@ -44,7 +44,7 @@ namespace TickerPlant_UI
         private CTickerPlantButton m_BtnLogIn;
         private CTickerPlantButton m_BtnChangePassword;
         private CTickerPlantTextBoxPassword m_TxtBoxPassword;
-        private CTickerPlantTextBoxCaps m_TxtBoxUserId;
+        private CLorvaDexTextBoxCaps m_TxtBoxUserId;
         private CTickerPlantLabel m_LabelUserId;
         private CTickerPlantLabel m_LabelPassword;
         private CTickerPlantButton m_BtnSetTimeZone;
@@ -77,7 +77,7 @@ namespace TickerPlant_UI
             this.m_BtnLogIn = new CTickerPlantButton();
             this.m_BtnChangePassword = new CTickerPlantButton();
             this.m_TxtBoxPassword = new CTickerPlantTextBoxPassword();
-            this.m_TxtBoxUserId = new CTickerPlantTextBoxCaps();
+            this.m_TxtBoxUserId = new CLorvaDexTextBoxCaps();
             this.m_BtnSetTimeZone = new CTickerPlantButton();
             this.m_TxtBoxOldPwd = new CTickerPlantTextBoxPassword();
             this.m_GrpBoxConfirmPwd = new System.Windows.Forms.GroupBox();

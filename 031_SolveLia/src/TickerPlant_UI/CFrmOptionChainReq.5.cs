@@ -9,7 +9,7 @@ using TickerPlant_Common;
 using FennoRel;
 using TickerPlant_BSE;
 using TickerPlant_NSE;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 using TickerPlant_NCX;
 using TickerPlant_TPContributors;
 using TickerPlant_GeneralFeed;

@@ -19,7 +19,7 @@ using TickerPlant_LME;
 using TickerPlant_MCX;
 using TickerPlant_ICE;
 using TickerPlant_ACE;
-using TickerPlant_PreciousMetal;
+using TickerPlant_PRECIOUSMETAL;
 using TickerPlant_DerivativePricer;
 using TickerPlant_NSECOM;
 using TickerPlant_BSECOM;

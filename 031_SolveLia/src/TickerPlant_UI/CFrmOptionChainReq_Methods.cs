@@ -5,7 +5,7 @@ using TickerPlant_Common;
 using TickerPlant_NCX;
 using TickerPlant_MCX;
 using FennoRel;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 using System.Xml.Serialization;
 
 

@@ -15,7 +15,7 @@ using TickerPlant_NSE;
 // NSE End
 
 // MCX_SX Start
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 // MCX_SX End
 
 // NCX Start
@@ -91,7 +91,7 @@ using TickerPlant_NSEL;
 // NSEL End
 
 // PRECIOUS_METAL Start
-using TickerPlant_PreciousMetal;
+using TickerPlant_PRECIOUSMETAL;
 // PRECIOUS_METAL End
 
 // INTL_FOREX Start

@@ -12,7 +12,7 @@ using TorveZo;
 
 namespace TickerPlant_UI
 {
-	public partial class CFrmParityCalculator : TickerPlant_UI.frmUIBase, TickerPlant_SpreadSymbol.IGeneralUIWindow
+	public partial class CFrmParityCalculator : TickerPlant_UI.frmUIBase, Tickerplant_SpreadSymbol.IGeneralUIWindow
 	{
         #region " Private Methods "
 

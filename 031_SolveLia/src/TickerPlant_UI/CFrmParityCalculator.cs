@@ -31,7 +31,7 @@ using TickerPlant_NMCE;
 using TickerPlant_NSE;
 using TickerPlant_NSECOM;
 using TickerPlant_NYMEX;
-using TickerPlant_PreciousMetal;
+using TickerPlant_PRECIOUSMETAL;
 using TickerPlant_SGX;
 using TickerPlant_Insurance;
 using TickerPlant_MutualFund;

@@ -43,7 +43,7 @@ namespace TickerPlant_UI
         public CFrmPreferences( tagInfoFeedUserLogOnResponse f_stInfoFeedUserLogOnResponse)
         {
             m_stInfoFeedLogOnResponse = f_stInfoFeedUserLogOnResponse;
-            m_objTickerPlantSegmentAllowed = new CTickerPlantSegmentAllowed(m_stInfoFeedLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed, 
+            m_objTickerPlantSegmentAllowed = new CLorvaDexSegmentAllowed(m_stInfoFeedLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed, 
                                                m_stInfoFeedLogOnResponse.UserPrivilegesResponseInfo.nNoOfRecord);
 
             // With no user id the constructor stops here. The folder paths stay at the startup

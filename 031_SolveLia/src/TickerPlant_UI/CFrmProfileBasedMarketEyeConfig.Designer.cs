@@ -26,8 +26,8 @@ namespace TickerPlant_UI
             this.m_chkVolumeCrossOverEQ = new System.Windows.Forms.CheckBox();
             this.m_TPLabelPercent2EQ = new System.Windows.Forms.Label();
             this.m_TPLabelPercentEQ = new System.Windows.Forms.Label();
-            this.m_TPTextBoxDownSideGapValueEQ = new FennoRel.CTickerPlantTextBoxNumeric();
-            this.m_TPTextBoxUpSideGapValueEQ = new FennoRel.CTickerPlantTextBoxNumeric();
+            this.m_TPTextBoxDownSideGapValueEQ = new FennoRel.CLorvaDexTextBoxNumeric();
+            this.m_TPTextBoxUpSideGapValueEQ = new FennoRel.CLorvaDexTextBoxNumeric();
             this.m_Chk52WeekLowEQ = new System.Windows.Forms.CheckBox();
             this.m_Chk52WeekHighEQ = new System.Windows.Forms.CheckBox();
             this.m_ChkDayLowEQ = new System.Windows.Forms.CheckBox();
@@ -42,8 +42,8 @@ namespace TickerPlant_UI
             this.groupBox4 = new System.Windows.Forms.GroupBox();
             this.m_TPLabelPercent2EQIDX = new System.Windows.Forms.Label();
             this.m_TPLabelPercentEQIDX = new System.Windows.Forms.Label();
-            this.m_TPTextBoxDownSideGapValueEQIDX = new FennoRel.CTickerPlantTextBoxNumeric();
-            this.m_TPTextBoxUpSideGapValueEQIDX = new FennoRel.CTickerPlantTextBoxNumeric();
+            this.m_TPTextBoxDownSideGapValueEQIDX = new FennoRel.CLorvaDexTextBoxNumeric();
+            this.m_TPTextBoxUpSideGapValueEQIDX = new FennoRel.CLorvaDexTextBoxNumeric();
             this.m_Chk52WeekLowEQIDX = new System.Windows.Forms.CheckBox();
             this.m_Chk52WeekHighEQIDX = new System.Windows.Forms.CheckBox();
             this.m_ChkDayLowEQIDX = new System.Windows.Forms.CheckBox();
@@ -55,8 +55,8 @@ namespace TickerPlant_UI
             this.m_chkVolumeCrossOverFAO = new System.Windows.Forms.CheckBox();
             this.m_TPLabelPercent2FAO = new System.Windows.Forms.Label();
             this.m_TPLabelPercentFAO = new System.Windows.Forms.Label();
-            this.m_TPTextBoxDownSideGapValueFAO = new FennoRel.CTickerPlantTextBoxNumeric();
-            this.m_TPTextBoxUpSideGapValueFAO = new FennoRel.CTickerPlantTextBoxNumeric();
+            this.m_TPTextBoxDownSideGapValueFAO = new FennoRel.CLorvaDexTextBoxNumeric();
+            this.m_TPTextBoxUpSideGapValueFAO = new FennoRel.CLorvaDexTextBoxNumeric();
             this.m_ChkDayLowFAO = new System.Windows.Forms.CheckBox();
             this.m_ChkDayHighFAO = new System.Windows.Forms.CheckBox();
             this.m_ChkDownSideGapFAO = new System.Windows.Forms.CheckBox();
@@ -857,8 +857,8 @@ namespace TickerPlant_UI
         private System.Windows.Forms.CheckBox m_ChkDownSideGapEQ;
         private System.Windows.Forms.CheckBox m_ChkUpSideGapEQ;
         private System.Windows.Forms.GroupBox m_TPGroupBoxMain;
-        private FennoRel.CTickerPlantTextBoxNumeric m_TPTextBoxDownSideGapValueEQ;
-        private FennoRel.CTickerPlantTextBoxNumeric m_TPTextBoxUpSideGapValueEQ;
+        private FennoRel.CLorvaDexTextBoxNumeric m_TPTextBoxDownSideGapValueEQ;
+        private FennoRel.CLorvaDexTextBoxNumeric m_TPTextBoxUpSideGapValueEQ;
         private System.Windows.Forms.Label m_TPLabelPercent2EQ;
         private System.Windows.Forms.Label m_TPLabelPercentEQ;
         private System.Windows.Forms.CheckBox m_chkVolumeCrossOverEQ;
@@ -869,8 +869,8 @@ namespace TickerPlant_UI
         private System.Windows.Forms.GroupBox groupBox4;
         private System.Windows.Forms.Label m_TPLabelPercent2EQIDX;
         private System.Windows.Forms.Label m_TPLabelPercentEQIDX;
-        private FennoRel.CTickerPlantTextBoxNumeric m_TPTextBoxDownSideGapValueEQIDX;
-        private FennoRel.CTickerPlantTextBoxNumeric m_TPTextBoxUpSideGapValueEQIDX;
+        private FennoRel.CLorvaDexTextBoxNumeric m_TPTextBoxDownSideGapValueEQIDX;
+        private FennoRel.CLorvaDexTextBoxNumeric m_TPTextBoxUpSideGapValueEQIDX;
         private System.Windows.Forms.CheckBox m_Chk52WeekLowEQIDX;
         private System.Windows.Forms.CheckBox m_Chk52WeekHighEQIDX;
         private System.Windows.Forms.CheckBox m_ChkDayLowEQIDX;
@@ -882,8 +882,8 @@ namespace TickerPlant_UI
         private System.Windows.Forms.CheckBox m_chkVolumeCrossOverFAO;
         private System.Windows.Forms.Label m_TPLabelPercent2FAO;
         private System.Windows.Forms.Label m_TPLabelPercentFAO;
-        private FennoRel.CTickerPlantTextBoxNumeric m_TPTextBoxDownSideGapValueFAO;
-        private FennoRel.CTickerPlantTextBoxNumeric m_TPTextBoxUpSideGapValueFAO;
+        private FennoRel.CLorvaDexTextBoxNumeric m_TPTextBoxDownSideGapValueFAO;
+        private FennoRel.CLorvaDexTextBoxNumeric m_TPTextBoxUpSideGapValueFAO;
         private System.Windows.Forms.CheckBox m_ChkDayLowFAO;
         private System.Windows.Forms.CheckBox m_ChkDayHighFAO;
         private System.Windows.Forms.CheckBox m_ChkDownSideGapFAO;

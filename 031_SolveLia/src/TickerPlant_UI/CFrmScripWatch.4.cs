@@ -10,7 +10,7 @@ using TickerPlant_Common;
 
 using TickerPlant_BSE;
 using TickerPlant_NSE;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 using TickerPlant_NCX;
 using TickerPlant_TPContributors;
 using TickerPlant_GeneralFeed;
@@ -37,7 +37,7 @@ using TickerPlant_NYMEX;
 using TickerPlant_CSE;
 using TickerPlant_NSEL;
 
-using TickerPlant_PreciousMetal;
+using TickerPlant_PRECIOUSMETAL;
 using TickerPlant_INTL_FOREX;
 using TickerPlant_MoneyMarket;
 using TickerPlant_Tullett;

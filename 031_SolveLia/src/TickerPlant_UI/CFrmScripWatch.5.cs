@@ -29,7 +29,7 @@ using TickerPlant_LME;
 using TickerPlant_FBIL;
 using TickerPlant_Tullett;
 using TickerPlant_DowJonesNews;
-using TickerPlant_SpreadSymbol;
+using Tickerplant_SpreadSymbol;
 using ExcelWrapper;
 using TickerPlant_ACE;
 using TickerPlant_TPContributors;
@@ -47,7 +47,7 @@ using ZALVORIX ;
 
 using TickerPlant_NSEL;
 using TickerPlant_NMCE;
-using TickerPlant_PreciousMetal ;
+using TickerPlant_PRECIOUSMETAL ;
 using TickerPlant_BURSAMALAYSIA;
 using TickerPlant_Insurance ;
 using Excel = Microsoft.Office.Interop.Excel;
@@ -674,8 +674,8 @@ namespace TickerPlant_UI
 							switch( nMsgCode )
 							{
 								case MSG_CODE_TOUCHLINE :
-									CTickerPlantTPContributorsFOREXTouchline objTickerPlantTPContributorsFOREXTouchline ;
-									objTickerPlantTPContributorsFOREXTouchline = (CTickerPlantTPContributorsFOREXTouchline)f_objGeneralMessage ;
+									CLorvaDexTPContributorsFOREXTouchline objTickerPlantTPContributorsFOREXTouchline ;
+									objTickerPlantTPContributorsFOREXTouchline = (CLorvaDexTPContributorsFOREXTouchline)f_objGeneralMessage ;
 
 									if( -1 != CTPContributorFWDTouchlineDetail.CreateKey( 
 										objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nSegmentId ,
@@ -693,8 +693,8 @@ namespace TickerPlant_UI
 							switch( nMsgCode )
 							{
 								case MSG_CODE_TOUCHLINE :
-									CTickerPlantTPContributorsFOREXTouchline objTickerPlantTPContributorsFOREXTouchline ;
-									objTickerPlantTPContributorsFOREXTouchline = (CTickerPlantTPContributorsFOREXTouchline)f_objGeneralMessage ;
+									CLorvaDexTPContributorsFOREXTouchline objTickerPlantTPContributorsFOREXTouchline ;
+									objTickerPlantTPContributorsFOREXTouchline = (CLorvaDexTPContributorsFOREXTouchline)f_objGeneralMessage ;
 
 									if( -1 != CTPContributorSpotTouchlineDetail.CreateKey( 
 										objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nSegmentId ,
@@ -712,8 +712,8 @@ namespace TickerPlant_UI
 							switch( nMsgCode )
 							{
 								case MSG_CODE_TOUCHLINE :
-									CTickerPlantTPContributorsFOREXTouchline objTickerPlantTPContributorsFOREXTouchline ;
-									objTickerPlantTPContributorsFOREXTouchline = (CTickerPlantTPContributorsFOREXTouchline)f_objGeneralMessage ;
+									CLorvaDexTPContributorsFOREXTouchline objTickerPlantTPContributorsFOREXTouchline ;
+									objTickerPlantTPContributorsFOREXTouchline = (CLorvaDexTPContributorsFOREXTouchline)f_objGeneralMessage ;
 
 									if( -1 != CTPContributorCrossCurrencyTouchlineDetail.CreateKey( 
 										objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nSegmentId ,
@@ -731,8 +731,8 @@ namespace TickerPlant_UI
 							switch( nMsgCode )
 							{
 								case MSG_CODE_TOUCHLINE :
-									CTickerPlantTPContributorsFOREXTouchline objTickerPlantTPContributorsFOREXTouchline ;
-									objTickerPlantTPContributorsFOREXTouchline = (CTickerPlantTPContributorsFOREXTouchline)f_objGeneralMessage ;
+									CLorvaDexTPContributorsFOREXTouchline objTickerPlantTPContributorsFOREXTouchline ;
+									objTickerPlantTPContributorsFOREXTouchline = (CLorvaDexTPContributorsFOREXTouchline)f_objGeneralMessage ;
 
 									if( -1 != CTPContributorFOREXTDRTouchlineDetail.CreateKey( 
 										objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nSegmentId ,

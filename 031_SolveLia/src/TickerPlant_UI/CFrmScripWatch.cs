@@ -7,7 +7,7 @@ using TickerPlant_Common;
 using TickerPlant_TPContributors;
 using System.ComponentModel;
 using System.Data.SqlClient;
-using TickerPlant_PreciousMetal;
+using TickerPlant_PRECIOUSMETAL;
 using TickerPlant_MoneyMarket;
 using TickerPlant_TPContents;
 using TickerPlant_Forex;
@@ -142,7 +142,7 @@ namespace TickerPlant_UI
         private CTickerPlantButton m_BtnNext;
         private GroupBox m_GroupBoxExcel;
         private Label m_LabelDays;
-        private CTickerPlantTextBoxNumeric m_TPTextBoxNoOfRecords;
+        private CLorvaDexTextBoxNumeric m_TPTextBoxNoOfRecords;
         private Label m_LabelNoOfRecords;
         private CheckBox m_CheckBoxIsOnline;
         private CTickerPlantComboBox m_ComboBoxDays;
@@ -163,7 +163,7 @@ namespace TickerPlant_UI
         private Label m_LabelTo;
         private CTickerPlantDateTimePicker m_TPDateTimePickerFromDate;
         private Label m_labelStartDate;
-        private CTickerPlantTextBoxNumeric m_TPTextBoxDuration;
+        private CLorvaDexTextBoxNumeric m_TPTextBoxDuration;
         private CTickerPlantComboBox m_TPComboBoxDuration;
         private Label m_labelDuration;
         private Button m_BtnMultipleSource;

@@ -15,7 +15,7 @@ using TickerPlant_TPContributors;
 using TickerPlant_MCX;
 using TickerPlant_NCDEX;
 using FennoRel;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 using TickerPlant_CCIL;
 using TickerPlant_LME;
 using TickerPlant_BSECOM;
@@ -33,7 +33,7 @@ using TickerPlant_COMEX;
 using TickerPlant_NYMEX;
 using TickerPlant_CSE;
 using TickerPlant_NSEL;
-using TickerPlant_PreciousMetal;
+using TickerPlant_PRECIOUSMETAL;
 using TickerPlant_INTL_FOREX;
 
 using TickerPlant_MoneyMarket;

@@ -22,7 +22,7 @@ using TickerPlant_FixedIncomeHistoricalDataRetreival;
 using TickerPlant_Global;
 using TickerPlant_LIFFE;
 using TickerPlant_MCX;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 using TickerPlant_NCDEX;
 using TickerPlant_NCX;
 using TickerPlant_NSE;

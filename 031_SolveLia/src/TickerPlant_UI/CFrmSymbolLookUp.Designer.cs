@@ -33,7 +33,7 @@ namespace TickerPlant_UI
             this.m_objBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.m_GrpBoxSearch = new System.Windows.Forms.GroupBox();
             this.m_BtnApply = new FennoRel.CTickerPlantButton();
-            this.m_TxtBoxSymbol = new FennoRel.CTickerPlantTextBoxAlphaNum();
+            this.m_TxtBoxSymbol = new FennoRel.CLorvaDexTextBoxAlphaNum();
             this.m_ChkBoxStartsWith = new FennoRel.CTickerPlantCheckBox();
             this.m_ComboExchange = new FennoRel.CTickerPlantComboBox();
             this.m_LabelExchange = new FennoRel.CTickerPlantLabel();
@@ -187,7 +187,7 @@ namespace TickerPlant_UI
         private FennoRel.CTickerPlantLabel m_LabelExchange;
         private FennoRel.CTickerPlantComboBox m_ComboExchange;
         private FennoRel.CTickerPlantCheckBox m_ChkBoxStartsWith;
-        private FennoRel.CTickerPlantTextBoxAlphaNum m_TxtBoxSymbol;
+        private FennoRel.CLorvaDexTextBoxAlphaNum m_TxtBoxSymbol;
         private FennoRel.CTickerPlantButton m_BtnApply;
         private System.Windows.Forms.ToolTip m_ToolTipSymbollookup;
     }

@@ -8,7 +8,7 @@ using TickerPlant_BSE;
 using TickerPlant_NCDEX;
 using TickerPlant_NCX;
 using TickerPlant_NSE;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 using TickerPlant_BSEINX;
 
 namespace TickerPlant_UI

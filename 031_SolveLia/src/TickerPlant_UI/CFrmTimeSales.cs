@@ -76,7 +76,7 @@ namespace TickerPlant_UI
         private System.Windows.Forms.Label m_labelTotalSellVolume;
         private System.Windows.Forms.Label m_labelTotalBuyVolume;
         private FennoRel.CTickerPlantLabel m_LabelTickVolume;
-        private FennoRel.CTickerPlantTextBoxNumeric m_TxtBoxTickVolumeValue;
+        private FennoRel.CLorvaDexTextBoxNumeric m_TxtBoxTickVolumeValue;
         private System.Windows.Forms.Label m_labelPreviousClosePriceValue;
         private System.Windows.Forms.Label m_labelPrevClose;
         private System.Windows.Forms.GroupBox m_GroupBoxExcel;

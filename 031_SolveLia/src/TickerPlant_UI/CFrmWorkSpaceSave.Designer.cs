@@ -28,7 +28,7 @@ namespace TickerPlant_UI
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CFrmWorkSpaceSave));
-            this.m_TxtWorkSpaceName = new FennoRel.CTickerPlantTextBoxAlphaNum();
+            this.m_TxtWorkSpaceName = new FennoRel.CLorvaDexTextBoxAlphaNum();
             this.m_BtnCancelWorkSpace = new FennoRel.CTickerPlantButton();
             this.m_BtnSaveWorkSpace = new FennoRel.CTickerPlantButton();
             this.m_LblWorkSpaceName = new FennoRel.CTickerPlantLabel();
@@ -119,7 +119,7 @@ namespace TickerPlant_UI
         private FennoRel.CTickerPlantLabel m_LblWorkSpaceName;
         private FennoRel.CTickerPlantButton m_BtnSaveWorkSpace;
         private FennoRel.CTickerPlantButton m_BtnCancelWorkSpace;
-        private FennoRel.CTickerPlantTextBoxAlphaNum m_TxtWorkSpaceName;
+        private FennoRel.CLorvaDexTextBoxAlphaNum m_TxtWorkSpaceName;
         private System.Windows.Forms.GroupBox m_GrpBoxWorkSpace;
     }
 }

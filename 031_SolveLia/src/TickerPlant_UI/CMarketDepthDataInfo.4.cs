@@ -18,7 +18,7 @@ using TickerPlant_BSEINX;
 using TickerPlant_Insurance;
 using TickerPlant_SMX;
 using TickerPlant_MutualFund;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 using TickerPlant_Global;
 using TickerPlant_NCX;
 

@@ -5,7 +5,7 @@ using TickerPlant_BSE;
 using TickerPlant_NSE;
 using TickerPlant_NSECOM;
 using TickerPlant_BSECOM;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 
 
 namespace TickerPlant_UI

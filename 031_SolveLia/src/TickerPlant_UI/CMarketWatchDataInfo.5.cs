@@ -32,7 +32,7 @@ using TickerPlant_SMX;
 using TickerPlant_ACE;
 using TickerPlant_ICE;
 using TickerPlant_ICEX;
-using TickerPlant_PreciousMetal;
+using TickerPlant_PRECIOUSMETAL;
 using TickerPlant_INTL_FOREX;
 using TickerPlant_MoneyMarket;
 using TickerPlant_Tullett;

@@ -1272,7 +1272,7 @@ namespace TickerPlant_UI
 										// a key, e.g. "1@@K".
 										var stringArr = new string[] { "@@" };
 										TickerPlant_NCX.CTickerPlantNCXFAOTouchline objTickerPlantNCXTouchline = null;
-										TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXTouchline objTickerPlantTPContributorsFOREXTouchline = null;
+										TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline objTickerPlantTPContributorsFOREXTouchline = null;
 										byte[] btFWDTOuchline = new byte[7];
 										btFWDTOuchline = System.Text.Encoding.ASCII.GetBytes("USDINRCOMP");
 										byte[] btOptionType = new byte[7];
@@ -1558,7 +1558,7 @@ namespace TickerPlant_UI
 											nInstrumentType = (int)TickerPlant_Common.CCommonConstants.InstrumentTypes.FUTCUR;
 											if (m_objMarketDifferentPictureHash[strMessageKeyFTCodeFwd] != null)
 											{
-												objTickerPlantTPContributorsFOREXTouchline = (TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXTouchline)(m_objMarketDifferentPictureHash[strMessageKeyFTCodeFwd]);
+												objTickerPlantTPContributorsFOREXTouchline = (TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline)(m_objMarketDifferentPictureHash[strMessageKeyFTCodeFwd]);
 											}
 											else
 												objTickerPlantTPContributorsFOREXTouchline = null;
@@ -1570,7 +1570,7 @@ namespace TickerPlant_UI
 											nInstrumentType = (int)TickerPlant_Common.CCommonConstants.InstrumentTypes.FWD_ME;
 											if (m_objMarketDifferentPictureHash[strMessageKeyFTCodeFwd] != null)
 											{
-												objTickerPlantTPContributorsFOREXTouchline = (TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXTouchline)(m_objMarketDifferentPictureHash[strMessageKeyFTCodeFwd]);
+												objTickerPlantTPContributorsFOREXTouchline = (TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline)(m_objMarketDifferentPictureHash[strMessageKeyFTCodeFwd]);
 											}
 											else
 												objTickerPlantTPContributorsFOREXTouchline = null;
@@ -1705,7 +1705,7 @@ namespace TickerPlant_UI
 									int nCTType = 0;
 									var stringArr = new string[] { "@@" };
 									TickerPlant_MCX_SE.CTickerPlantMCXSETouchline objTickerPlantMCXSETouchline = null;
-									TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXTouchline objTickerPlantTPContributorsFOREXTouchline = null;
+									TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline objTickerPlantTPContributorsFOREXTouchline = null;
 									int nTimeStamp = objTickerPlantNCXTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
 									#endregion
 
@@ -1958,7 +1958,7 @@ namespace TickerPlant_UI
 										nInstrumentType = (int)TickerPlant_Common.CCommonConstants.InstrumentTypes.FUTCUR;
 										if (m_objMarketDifferentPictureHash[strMessageKeyFTCodeFwd] != null)
 										{
-											objTickerPlantTPContributorsFOREXTouchline = (TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXTouchline)(m_objMarketDifferentPictureHash[strMessageKeyFTCodeFwd]);
+											objTickerPlantTPContributorsFOREXTouchline = (TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline)(m_objMarketDifferentPictureHash[strMessageKeyFTCodeFwd]);
 										}
 										else
 											objTickerPlantTPContributorsFOREXTouchline = null;
@@ -1970,7 +1970,7 @@ namespace TickerPlant_UI
 										nInstrumentType = (int)TickerPlant_Common.CCommonConstants.InstrumentTypes.FWD_ME;
 										if (m_objMarketDifferentPictureHash[strMessageKeyFTCodeFwd] != null)
 										{
-											objTickerPlantTPContributorsFOREXTouchline = (TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXTouchline)(m_objMarketDifferentPictureHash[strMessageKeyFTCodeFwd]);
+											objTickerPlantTPContributorsFOREXTouchline = (TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline)(m_objMarketDifferentPictureHash[strMessageKeyFTCodeFwd]);
 										}
 										else
 											objTickerPlantTPContributorsFOREXTouchline = null;
@@ -2077,7 +2077,7 @@ namespace TickerPlant_UI
 												#region Definitions
 											case ((int)TickerPlant_Common.CCommonConstants.MESSAGE_CODE.TT_TOUCHLINE_REC):
 												{
-													TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXTouchline objTickerPlantTPContributorsFOREXTouchline = (TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXTouchline)(f_objGeneralMessage);
+													TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline objTickerPlantTPContributorsFOREXTouchline = (TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline)(f_objGeneralMessage);
 													string strMessageKeyFTCodeFwd = "";
 
 													// The spot key is built from the message's composite
@@ -2111,7 +2111,7 @@ namespace TickerPlant_UI
 											case ((int)TickerPlant_Common.CCommonConstants.MESSAGE_CODE.TT_TOUCHLINE_REC):
 												{
 													CArbitrageWatchDataInfo objArbitrageWatchDataInfo = new CArbitrageWatchDataInfo();
-													TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXTouchline objTickerPlantTPContributorsFOREXTouchline = (TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXTouchline)(f_objGeneralMessage);
+													TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline objTickerPlantTPContributorsFOREXTouchline = (TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline)(f_objGeneralMessage);
 													string strMessageKeyFTCode = "";
 													string strMessageKeyFTCodeMCXSE = "";
 													string strMessageKeyFTCodeNCX = "";

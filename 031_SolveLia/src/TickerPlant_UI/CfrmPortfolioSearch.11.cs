@@ -8,7 +8,7 @@ using FennoRel;
 
 using TickerPlant_NSE;
 using TickerPlant_BSE;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 using TickerPlant_NCX;
 using TickerPlant_MCX;
 using TickerPlant_NCDEX;
@@ -31,7 +31,7 @@ using TickerPlant_COMEX;
 using TickerPlant_NYMEX;
 using TickerPlant_CSE;
 using TickerPlant_NSEL;
-using TickerPlant_PreciousMetal;
+using TickerPlant_PRECIOUSMETAL;
 using TickerPlant_INTL_FOREX;
 using TickerPlant_MoneyMarket;
 using TickerPlant_Tullett;

@@ -10,7 +10,7 @@ using TickerPlant_BSE;
 using TickerPlant_NSE;
 using TickerPlant_NCX;
 using TickerPlant_TPContributors;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 using TickerPlant_GeneralFeed;
 using TickerPlant_MCX;
 using TickerPlant_NCDEX;
@@ -39,7 +39,7 @@ using TickerPlant_NYMEX;
 using TickerPlant_CSE;
 
 using TickerPlant_NSEL;
-using TickerPlant_PreciousMetal;
+using TickerPlant_PRECIOUSMETAL;
 using TickerPlant_INTL_FOREX;
 using TickerPlant_MoneyMarket;
 
@@ -58,7 +58,7 @@ using TickerPlant_MutualFund;
 using TickerPlant_ECOIND;
 using TickerPlant_DCE;
 using TickerPlant_DowJonesNews;
-using TickerPlant_SpreadSymbol;
+using Tickerplant_SpreadSymbol;
 using TickerPlant_NorviNor;
 using TickerPlant_TPContentsNews;
 using TickerPlant_CMOTSNews;

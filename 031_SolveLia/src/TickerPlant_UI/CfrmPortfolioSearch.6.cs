@@ -11,7 +11,7 @@ using TorveZo;
 
 using TickerPlant_BSE;
 using TickerPlant_NSE;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 using TickerPlant_NCX;
 using TickerPlant_TPContributors;
 using TickerPlant_MCX;
@@ -34,7 +34,7 @@ using TickerPlant_COMEX;
 using TickerPlant_NYMEX;
 using TickerPlant_CSE;
 using TickerPlant_NSEL;
-using TickerPlant_PreciousMetal;
+using TickerPlant_PRECIOUSMETAL;
 using TickerPlant_INTL_FOREX;
 using TickerPlant_MoneyMarket;
 using TickerPlant_Tullett;

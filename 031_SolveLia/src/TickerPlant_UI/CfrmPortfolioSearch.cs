@@ -8,7 +8,7 @@ namespace TickerPlant_UI
     using TickerPlant_Global;
     using TickerPlant_NSE;
     using TickerPlant_BSE;
-    using TickerPlant_MCX_SX;
+    using TickerPlant_MCX_SE;
     using TickerPlant_Insurance;
     using TickerPlant_CCIL;
     using TickerPlant_GlobalIndices;
@@ -138,7 +138,7 @@ namespace TickerPlant_UI
         /// This holds which segments the logged-on user may see, which governs what the exchange
         /// and instrument choices can offer.
         /// </summary>
-        private CTickerPlantSegmentAllowed m_objTickerPlantSegmentAllowed;
+        private CLorvaDexSegmentAllowed m_objTickerPlantSegmentAllowed;
         /// <summary>
         /// This is public, so other classes can read it or replace it. Renaming it or making it
         /// private would break that outside code.
@@ -181,7 +181,7 @@ namespace TickerPlant_UI
         /// </summary>
         public FennoRel.CTickerPlantComboBox m_ComboInstrumentType;
         private FennoRel.CTickerPlantComboBox m_ComboProfile;
-        private FennoRel.CTickerPlantTextBoxAlphaNum m_TxtBoxGroupSeries;
+        private FennoRel.CLorvaDexTextBoxAlphaNum m_TxtBoxGroupSeries;
         private FennoRel.CTickerPlantButton m_BtnPortFolioSearch;
         private FennoRel.CTickerPlantButton m_BtnProfileRemove;
         private System.Windows.Forms.CheckBox m_ChkStartsWith;

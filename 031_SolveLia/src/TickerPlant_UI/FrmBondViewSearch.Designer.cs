@@ -19,13 +19,13 @@ namespace TickerPlant_UI
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmBondViewSearch));
             this.m_ChkISIN = new FennoRel.CTickerPlantCheckBox();
-            this.m_txtISIN = new FennoRel.CTickerPlantTextBoxAlphaNum();
+            this.m_txtISIN = new FennoRel.CLorvaDexTextBoxAlphaNum();
             this.m_grpSearch = new System.Windows.Forms.GroupBox();
             this.m_lblCpnEx = new System.Windows.Forms.Label();
             this.m_lblMatFormat = new System.Windows.Forms.Label();
             this.m_txtDescription = new System.Windows.Forms.TextBox();
-            this.m_txtCoupunRate = new FennoRel.CTickerPlantTextBoxDecimal();
-            this.m_txtMatYear = new FennoRel.CTickerPlantTextBoxNumeric();
+            this.m_txtCoupunRate = new FennoRel.CLorvaDexTextBoxDecimal();
+            this.m_txtMatYear = new FennoRel.CLorvaDexTextBoxNumeric();
             this.m_lblYear = new FennoRel.CTickerPlantLabel();
             this.m_lblDesc = new FennoRel.CTickerPlantLabel();
             this.m_lblType = new FennoRel.CTickerPlantLabel();
@@ -295,7 +295,7 @@ namespace TickerPlant_UI
         #endregion
 
         private FennoRel.CTickerPlantCheckBox m_ChkISIN;
-        private FennoRel.CTickerPlantTextBoxAlphaNum m_txtISIN;
+        private FennoRel.CLorvaDexTextBoxAlphaNum m_txtISIN;
         private System.Windows.Forms.GroupBox m_grpSearch;
         private FennoRel.CTickerPlantLabel m_lblCpnRate;
         private FennoRel.CTickerPlantLabel m_lblExchange;
@@ -303,10 +303,10 @@ namespace TickerPlant_UI
         private FennoRel.CTickerPlantLabel m_lblType;
         private FennoRel.CTickerPlantComboBox m_ComboType;
         private FennoRel.CTickerPlantLabel m_lblDesc;
-        private FennoRel.CTickerPlantTextBoxNumeric m_txtMatYear;
+        private FennoRel.CLorvaDexTextBoxNumeric m_txtMatYear;
         private FennoRel.CTickerPlantLabel m_lblYear;
         private FennoRel.CTickerPlantButton m_btnSearch;
-        private FennoRel.CTickerPlantTextBoxDecimal m_txtCoupunRate;
+        private FennoRel.CLorvaDexTextBoxDecimal m_txtCoupunRate;
         private FennoRel.CTickerPlantButton m_btnAdd;
         private System.Windows.Forms.TextBox m_txtDescription;
         private FennoRel.CTickerPlantButton m_btnCancel;

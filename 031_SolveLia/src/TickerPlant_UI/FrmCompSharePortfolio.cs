@@ -9,7 +9,7 @@ using TickerPlant_Global;
 
 using TickerPlant_Common;
 using TickerPlant_BSE;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 using TickerPlant_NCX;
 using TickerPlant_NSE;
 using TickerPlant_ECOIND;
@@ -50,7 +50,7 @@ namespace TickerPlant_UI
             this.m_ListViewPortfolio = new CListViewControl();
             this.m_PanelCustomIndex = new System.Windows.Forms.Panel();
             this.m_LabelExchange = new System.Windows.Forms.Label();
-            this.m_TxtBoxGroupSeries = new FennoRel.CTickerPlantTextBoxAlphaNum();
+            this.m_TxtBoxGroupSeries = new FennoRel.CLorvaDexTextBoxAlphaNum();
             this.m_BtnPortFolioSearch = new FennoRel.CTickerPlantButton();
             this.m_ComboExchange = new FennoRel.CTickerPlantComboBox();
             this.m_TxtBoxSymbol = new System.Windows.Forms.TextBox();

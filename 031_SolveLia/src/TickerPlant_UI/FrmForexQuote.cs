@@ -741,19 +741,19 @@ namespace TickerPlant_UI
             TickerPlant_INTL_FOREX.CTickerPlantIntlFOREXTouchline objTouchlineIntlSpot;
             string strKeyIntlSpot                           = "";
             CMarketWatchDataInfo objTickerPlantMarketWatchDataCompFwd;
-            TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXTouchline objTouchlineCompFwd;
+            TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline objTouchlineCompFwd;
             string strKeyCompFwd                            = "";
             CMarketWatchDataInfo objTickerPlantMarketWatchDataCompSpot;
-            TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXTouchline objTouchlineCompSpot;
+            TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline objTouchlineCompSpot;
             string strKeyCompSpot                           = "";
             CMarketWatchDataInfo objTickerPlantMarketWatchDataCCCompSpot;
-            TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXTouchline objTouchlineCCCompSpot;
+            TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline objTouchlineCCCompSpot;
             string strKeyCCCompSpot                         = "";
             CMarketWatchDataInfo objTickerPlantMarketWatchDataMocompFrn;
-            TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXTouchline objTouchlineMocompFrn;
+            TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline objTouchlineMocompFrn;
             string strKeyMocompFrn                          = "";
             CMarketWatchDataInfo objTickerPlantMarketWatchDataMocompFor;
-            TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXTouchline objTouchlineMocompFor;
+            TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline objTouchlineMocompFor;
             string strKeyMocompFor                          = "";
 
             switch (nSegmentId)
@@ -850,7 +850,7 @@ namespace TickerPlant_UI
                                     case TickerPlant_Common.CMessageCodes.MSG_CODE_TOUCHLINE_DETAIL:
                                     {
                                             objTickerPlantMarketWatchDataCompFwd = new CMarketWatchDataInfo();
-                                            objTouchlineCompFwd = (TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXTouchline)f_objGeneralMessage;
+                                            objTouchlineCompFwd = (TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline)f_objGeneralMessage;
                                             strKeyCompFwd = "";
                                             
                                             if (-1 == TickerPlant_TPContributors.CTPContributorFWDTouchlineDetail.CreateKey(objTouchlineCompFwd.m_objTickerPlantMsgHeader.m_nSegmentId, objTouchlineCompFwd.m_objTickerPlantMsgHeader.m_nInstrumentType, objTouchlineCompFwd.m_nFTCode, objTouchlineCompFwd.m_btCompositeSymbol, ref strKeyCompFwd))
@@ -885,7 +885,7 @@ namespace TickerPlant_UI
                                     case TickerPlant_Common.CMessageCodes.MSG_CODE_TOUCHLINE_DETAIL:
                                     {
                                             objTickerPlantMarketWatchDataCompSpot = new CMarketWatchDataInfo();
-                                            objTouchlineCompSpot = (TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXTouchline)f_objGeneralMessage;
+                                            objTouchlineCompSpot = (TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline)f_objGeneralMessage;
                                             strKeyCompSpot = "";
                                     
                                              if (-1 == TickerPlant_TPContributors.CTPContributorSpotTouchlineDetail.CreateKey(objTouchlineCompSpot.m_objTickerPlantMsgHeader.m_nSegmentId, objTouchlineCompSpot.m_objTickerPlantMsgHeader.m_nInstrumentType, objTouchlineCompSpot.m_nFTCode, objTouchlineCompSpot.m_btCompositeSymbol, ref strKeyCompSpot))
@@ -920,7 +920,7 @@ namespace TickerPlant_UI
                                     case TickerPlant_Common.CMessageCodes.MSG_CODE_TOUCHLINE_DETAIL:
                                     {
                                             objTickerPlantMarketWatchDataCCCompSpot = new CMarketWatchDataInfo();
-                                            objTouchlineCCCompSpot = (TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXTouchline)f_objGeneralMessage;
+                                            objTouchlineCCCompSpot = (TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline)f_objGeneralMessage;
                                             strKeyCCCompSpot = "";
                                     
                                               if (-1 == TickerPlant_TPContributors.CTPContributorSpotTouchlineDetail.CreateKey(objTouchlineCCCompSpot.m_objTickerPlantMsgHeader.m_nSegmentId, objTouchlineCCCompSpot.m_objTickerPlantMsgHeader.m_nInstrumentType, objTouchlineCCCompSpot.m_nFTCode, objTouchlineCCCompSpot.m_btCompositeSymbol, ref strKeyCCCompSpot))
@@ -955,7 +955,7 @@ namespace TickerPlant_UI
                                     case TickerPlant_Common.CMessageCodes.MSG_CODE_TOUCHLINE_DETAIL:
                                         {
                                             objTickerPlantMarketWatchDataMocompFrn = new CMarketWatchDataInfo();
-                                            objTouchlineMocompFrn = (TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXTouchline)f_objGeneralMessage;
+                                            objTouchlineMocompFrn = (TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline)f_objGeneralMessage;
                                             strKeyMocompFrn = "";
 
                                             if (-1 == TickerPlant_TPContributors.CTPContributorFOREXMIOISTouchlineDetail.CreateKey(objTouchlineMocompFrn.m_objTickerPlantMsgHeader.m_nSegmentId, objTouchlineMocompFrn.m_objTickerPlantMsgHeader.m_nInstrumentType, objTouchlineMocompFrn.m_nFTCode, objTouchlineMocompFrn.m_btCompositeSymbol, ref strKeyMocompFrn))
@@ -996,7 +996,7 @@ namespace TickerPlant_UI
                                     case TickerPlant_Common.CMessageCodes.MSG_CODE_TOUCHLINE_DETAIL:
                                         {
                                             objTickerPlantMarketWatchDataMocompFor = new CMarketWatchDataInfo();
-                                            objTouchlineMocompFor = (TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXTouchline)f_objGeneralMessage;
+                                            objTouchlineMocompFor = (TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline)f_objGeneralMessage;
                                             strKeyMocompFor = "";
                                             if (-1 == TickerPlant_TPContributors.CTPContributorFOREXMIFORTouchlineDetail.CreateKey(objTouchlineMocompFor.m_objTickerPlantMsgHeader.m_nSegmentId, objTouchlineMocompFor.m_objTickerPlantMsgHeader.m_nInstrumentType, objTouchlineMocompFor.m_nFTCode, objTouchlineMocompFor.m_btCompositeSymbol, ref strKeyMocompFor))
                                             {

@@ -45,7 +45,7 @@ using TickerPlant_ECOIND;
 using TickerPlant_BSE;
 using TickerPlant_NSE;
 using TickerPlant_GeneralFeed;
-using TickerPlant_MCX_SX;
+using TickerPlant_MCX_SE;
 using TickerPlant_CCIL;
  
 using TickerPlant_NCX;
@@ -67,7 +67,7 @@ using TickerPlant_OpenMKT;
 using TickerPlant_ICE_FINANCIALS;
 using TickerPlant_REUTER_EQUITY;
 using TickerPlant_TPBond;
-using TickerPlant_PreciousMetal;
+using TickerPlant_PRECIOUSMETAL;
 using TickerPlant_CurrencyBySource;
 using Excel = Microsoft.Office.Interop.Excel;
 using TPRTFtoHTML;

@@ -3,7 +3,7 @@ using System.IO;
 using System.Collections;
 using System.Runtime.InteropServices;
 
-namespace NorneRen
+namespace TickerPlant_Global
 {
     /// <summary>
     /// Cache entry that owns its own copy of a master record, so later changes to the caller's
@@ -11,14 +11,14 @@ namespace NorneRen
     /// </summary>
     class CCommodityCatalogMasterDetail
     {
-        private CLorvaDexFTMasterRecord m_objLorvaDexFTMasterRecord;
+        private CTickerPlantFTMasterRecord m_objLorvaDexFTMasterRecord;
 
         public CCommodityCatalogMasterDetail()
         {
-            m_objLorvaDexFTMasterRecord = new CLorvaDexFTMasterRecord();
+            m_objLorvaDexFTMasterRecord = new CTickerPlantFTMasterRecord();
         }
 
-        public void UpdateCommodityCatalogMaster(CLorvaDexFTMasterRecord f_objLorvaDexFTMasterRecord)
+        public void UpdateCommodityCatalogMaster(CTickerPlantFTMasterRecord f_objLorvaDexFTMasterRecord)
         {
             m_objLorvaDexFTMasterRecord.CopyFrom(f_objLorvaDexFTMasterRecord);
         }
@@ -27,7 +27,7 @@ namespace NorneRen
         /// Copies into the caller's object instead of handing out the stored one, so callers cannot
         /// change the cache. Always returns 0.
         /// </summary>
-        public short GetCommodityCatalogMaster(CLorvaDexFTMasterRecord f_objLorvaDexFTMasterRecord)
+        public short GetCommodityCatalogMaster(CTickerPlantFTMasterRecord f_objLorvaDexFTMasterRecord)
         {
             f_objLorvaDexFTMasterRecord.CopyFrom(m_objLorvaDexFTMasterRecord);
             return 0;
@@ -56,9 +56,9 @@ namespace NorneRen
         /// 0.
         /// </summary>
         public short GetCommodityCatalogMasterFileInfo(
-            LorvaDex_Common.CLINKLIST f_objCommodityCatalogMasterList)
+            TickerPlant_Common.CLINKLIST f_objCommodityCatalogMasterList)
         {
-            string strFileName = LorvaDex_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH +
+            string strFileName = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH +
                     "\\MarketViewTerminalMasters";
 
             if ((null != strFileName) && (false == Directory.Exists(strFileName)))
@@ -90,7 +90,7 @@ namespace NorneRen
             while (objFileStreamEurolc.Read(m_btTemp, 0, m_btTemp.Length) > 0)
             {
                 tagInfoFeedFTMasterRecord stTemp = new tagInfoFeedFTMasterRecord();
-                CLorvaDexFTMasterRecord infoTemp = new CLorvaDexFTMasterRecord();
+                CTickerPlantFTMasterRecord infoTemp = new CTickerPlantFTMasterRecord();
                 IntPtr m_IntPtr = Marshal.AllocCoTaskMem(Marshal.SizeOf(stTemp));
                 Marshal.Copy(m_btTemp, 0, m_IntPtr, Marshal.SizeOf(stTemp));
                 object objTemp = Marshal.PtrToStructure(m_IntPtr, stTemp.GetType());
@@ -115,20 +115,20 @@ namespace NorneRen
         /// first failed insert; records added before that stay in the cache.
         /// </summary>
         public short LoadCommodityCatalogMasterFileInfo(
-            LorvaDex_Common.CLINKLIST f_objCommodityCatalogMasterList)
+            TickerPlant_Common.CLINKLIST f_objCommodityCatalogMasterList)
         {
-            CLorvaDexFTMasterRecord objTemp = null;
+            CTickerPlantFTMasterRecord objTemp = null;
 
             for (int i = 0; i < f_objCommodityCatalogMasterList.GetNoOfNodes(); i++)
             {
                 if (0 == i)
                 {
-                    objTemp = ((CLorvaDexFTMasterRecord)
+                    objTemp = ((CTickerPlantFTMasterRecord)
                                 f_objCommodityCatalogMasterList.GetFirstNode());
                 }
                 else
                 {
-                    objTemp = ((CLorvaDexFTMasterRecord)
+                    objTemp = ((CTickerPlantFTMasterRecord)
                                 f_objCommodityCatalogMasterList.GetNextNode());
                 }
 
@@ -136,7 +136,7 @@ namespace NorneRen
                 {
                     if (-1 == AddorUpdateFTMasterRecordDetail(objTemp))
                     {
-                        LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_COMMODITY_CATALOG_MASTER_INFO,
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_COMMODITY_CATALOG_MASTER_INFO,
                             " LoadCommodityCatalogMasterFileInfo()",
                              "AddorUpdateFTMasterRecordDetail() Failed.",
                              4);
@@ -155,7 +155,7 @@ namespace NorneRen
         /// </summary>
         private short ConvertStructToClassInfo(
             tagInfoFeedFTMasterRecord f_stInfoFeedFTMasterRecord,
-            CLorvaDexFTMasterRecord f_objLorvaDexFTMasterRecord)
+            CTickerPlantFTMasterRecord f_objLorvaDexFTMasterRecord)
         {
             f_objLorvaDexFTMasterRecord.m_objLorvaDexMsgHeader.m_nSegmentId =
                 f_stInfoFeedFTMasterRecord.InfoFeedMsgHeader.SegmentId;
@@ -178,16 +178,16 @@ namespace NorneRen
                 f_stInfoFeedFTMasterRecord.FTCode;
             Buffer.BlockCopy(f_stInfoFeedFTMasterRecord.FTSymbol, 0,
                 f_objLorvaDexFTMasterRecord.m_btFTSymbol,
-                    0, NorneRen.CGlobalConstants.INFOFEED_FT_SYMBOL_LEN + 1);
+                    0, TickerPlant_Global.CGlobalConstants.INFOFEED_FT_SYMBOL_LEN + 1);
             Buffer.BlockCopy(f_stInfoFeedFTMasterRecord.FTDescription, 0,
                 f_objLorvaDexFTMasterRecord.m_btFTDescription,
-                    0, NorneRen.CGlobalConstants.INFOFEED_FT_DESCRIPTION_LEN + 1);
+                    0, TickerPlant_Global.CGlobalConstants.INFOFEED_FT_DESCRIPTION_LEN + 1);
             Buffer.BlockCopy(f_stInfoFeedFTMasterRecord.Aliases, 0,
                 f_objLorvaDexFTMasterRecord.m_btAliases,
-                    0, NorneRen.CGlobalConstants.INFOFEED_FT_ALIASES_LEN + 1);
+                    0, TickerPlant_Global.CGlobalConstants.INFOFEED_FT_ALIASES_LEN + 1);
             Buffer.BlockCopy(f_stInfoFeedFTMasterRecord.ISINCode, 0,
                 f_objLorvaDexFTMasterRecord.m_btISINCode,
-                    0, NorneRen.CGlobalConstants.INFOFEED_FT_ISINCODE_LEN + 1);
+                    0, TickerPlant_Global.CGlobalConstants.INFOFEED_FT_ISINCODE_LEN + 1);
             f_objLorvaDexFTMasterRecord.m_nFTCatalogCode =
                 f_stInfoFeedFTMasterRecord.FTCatalogCode;
             f_objLorvaDexFTMasterRecord.m_nUpdateFlag =
@@ -206,7 +206,7 @@ namespace NorneRen
         /// record. Returns -1 only if building the key fails.
         /// </summary>
         private short AddorUpdateFTMasterRecordDetail(
-            CLorvaDexFTMasterRecord f_objLorvaDexFTMasterRecord)
+            CTickerPlantFTMasterRecord f_objLorvaDexFTMasterRecord)
         {
             string strCommodityCatalogMasterKey = "";
 
@@ -216,7 +216,7 @@ namespace NorneRen
                         f_objLorvaDexFTMasterRecord.m_nFTCode,
                         ref strCommodityCatalogMasterKey))
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_COMMODITY_CATALOG_MASTER_INFO,
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_COMMODITY_CATALOG_MASTER_INFO,
                             " AddorUpdateFTMasterRecordDetail()",
                             "CreateKey() Failed.",
                             4);
@@ -285,21 +285,21 @@ namespace NorneRen
         /// order is not defined, so the output order varies.
         /// </summary>
         public short GetCommodityCatalogMaster(
-            LorvaDex_Common.CLorvaDexPortFolioInfo f_objLorvaDexPortFolioInfo,
-            LorvaDex_Common.CLINKLIST f_objLinkListCommodityCatalogMaster)
+            TickerPlant_Common.CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo,
+            TickerPlant_Common.CLINKLIST f_objLinkListCommodityCatalogMaster)
         {
             string strAliases = "";
             string strPortFolioLine = "";
        
             IDictionaryEnumerator objCommodityCatalogMasterIter = m_objCommodityCatalogMasterHashtable.GetEnumerator();
             CCommodityCatalogMasterDetail objCommodityCatalogMasterRecord;
-            CLorvaDexFTMasterRecord objLorvaDexFTMasterRecord = 
-                new CLorvaDexFTMasterRecord();
+            CTickerPlantFTMasterRecord objLorvaDexFTMasterRecord = 
+                new CTickerPlantFTMasterRecord();
             
             while (objCommodityCatalogMasterIter.MoveNext())
             {
                 objCommodityCatalogMasterRecord = (CCommodityCatalogMasterDetail)objCommodityCatalogMasterIter.Value;
-                objLorvaDexFTMasterRecord = new CLorvaDexFTMasterRecord();
+                objLorvaDexFTMasterRecord = new CTickerPlantFTMasterRecord();
                 objCommodityCatalogMasterRecord.GetCommodityCatalogMaster(objLorvaDexFTMasterRecord);
                 strAliases = System.Text.Encoding.ASCII.GetString(objLorvaDexFTMasterRecord.m_btAliases, 0,
                                 objLorvaDexFTMasterRecord.m_btAliases.Length);
@@ -325,7 +325,7 @@ namespace NorneRen
                                         1,
                                         f_nFTCode, ref strCommodityCatalogMasterKey))
             {
-                LorvaDex_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_COMMODITY_CATALOG_MASTER_INFO,
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_COMMODITY_CATALOG_MASTER_INFO,
                             " AddorUpdateFTMasterRecordDetail()",
                             "CreateKey() Failed.",
                             4);
@@ -338,10 +338,10 @@ namespace NorneRen
                     
                 objCatalogDetail = (CCommodityCatalogMasterDetail)m_objCommodityCatalogMasterHashtable[
                                                     strCommodityCatalogMasterKey];
-                CLorvaDexFTMasterRecord objLorvaDexFTMasterRecord = new CLorvaDexFTMasterRecord();
+                CTickerPlantFTMasterRecord objLorvaDexFTMasterRecord = new CTickerPlantFTMasterRecord();
                 objCatalogDetail.GetCommodityCatalogMaster(objLorvaDexFTMasterRecord);
                 // The symbol, with trailing nulls removed, is what is returned as the name.
-                f_strCommmodityName = LorvaDex_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexFTMasterRecord.m_btFTSymbol);
+                f_strCommmodityName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexFTMasterRecord.m_btFTSymbol);
             }
             return 0;
         }

@@ -4,7 +4,7 @@ using System.Data;
 using System.Data.OleDb;
 using System.Runtime.InteropServices;
 
-namespace NorneRen
+namespace TickerPlant_Global
 {
     /// <summary>
     /// Keeps company share records (code, issued capital, free float, last update time) in the
@@ -16,7 +16,7 @@ namespace NorneRen
         #region Private Variables
 
         private string m_strQueryString = "";
-        private LorvaDex_Common.CDataLayer m_objDataLayer = LorvaDex_Common.CDataLayer.DataLayer;
+        private TickerPlant_Common.CDataLayer m_objDataLayer = TickerPlant_Common.CDataLayer.DataLayer;
         private OleDbDataReader m_objDataReader;
         /// <summary>
         /// Both bounds are reset at the start of each incremental load, so they describe only the
@@ -37,7 +37,7 @@ namespace NorneRen
         /// returns 0.
         /// </summary>
         public short GetCompanyShareDetailsScripMasterList(int f_nFTCode, 
-            ref LorvaDex_Common.CLINKLIST f_objCompanyShareDetailsMasterList)
+            ref TickerPlant_Common.CLINKLIST f_objCompanyShareDetailsMasterList)
         {
             // The code is joined straight into the SQL text, so it must be a plain integer value.
             m_strQueryString = "select top 1 * from WELNORIXCompanyShareDetails where nFTCode = "

@@ -1,6 +1,6 @@
 using System;
 
-namespace NorneRen
+namespace TickerPlant_Global
  {		
 	/// <summary>
     /// Summary description for CGlobalConstants.

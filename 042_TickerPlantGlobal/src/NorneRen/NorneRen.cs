@@ -1,9 +1,9 @@
 using System;
 using System.Runtime.InteropServices;
-using LorvaDex_Common;
+using TickerPlant_Common;
 using System.Net.Sockets;
 
-namespace NorneRen
+namespace TickerPlant_Global
 {
     #region TimeInfo
     /// <summary>

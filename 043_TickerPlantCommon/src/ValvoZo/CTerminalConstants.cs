@@ -6,7 +6,7 @@ using System.IO;
 using System.Windows.Forms;
 
 
-namespace ValvoZo
+namespace TickerPlant_Common
 {
 	/// <summary>
 	/// This class contains the constants that are used in the Terminal Indpendent Interface

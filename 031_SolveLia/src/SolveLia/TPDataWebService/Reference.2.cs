@@ -1,4 +1,4 @@
-namespace SolveLia.TPDataWebService {
+namespace TickerPlant_UI.TPDataWebService {
     using System.Web.Services;
     using System.Web.Services.Protocols;
     using System.Xml.Serialization;

@@ -1,4 +1,4 @@
-namespace SolveLia.TPDataWebService {
+namespace TickerPlant_UI.TPDataWebService {
     using System.Diagnostics;
     using System.Xml.Serialization;
     using System;

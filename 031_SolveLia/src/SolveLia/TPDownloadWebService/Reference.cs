@@ -1,4 +1,4 @@
-namespace SolveLia.TPDownloadWebService {
+namespace TickerPlant_UI.TPDownloadWebService {
     using System.Web.Services;
     using System.Web.Services.Protocols;
     using System.Xml.Serialization;

@@ -1,4 +1,4 @@
-namespace SolveLia.TPNTTerminalNews {
+namespace TickerPlant_UI.TPNTTerminalNews {
     using System.Web.Services;
     using System.Web.Services.Protocols;
     using System.Xml.Serialization;
