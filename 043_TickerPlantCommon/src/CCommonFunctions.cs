@@ -5,7 +5,7 @@ using System.Data;
 using System.Globalization;
 using System.IO;
 
-namespace NorbeRa
+namespace TickerPlant_Common
 {
     /// <summary>
     /// Static settings and helpers shared by the add-in. Most methods return SUCCESS1 (0) or
@@ -34,7 +34,7 @@ namespace NorbeRa
         private static string m_strUniqueSymbolPrefrdAsstCls = "";
         public static Hashtable m_objMBSymbolsHashTable = new Hashtable();
 
-        private static CDataRecieved m_objCDataRecieved = new CDataRecieved();
+        public static Hashtable m_objPrivilege = new Hashtable();
 
         public static bool ExcelAllowed
         {
@@ -177,7 +177,7 @@ namespace NorbeRa
 
         public static object GetObjectOFCommonSortedList()
         {
-            return CTerminalConstants.m_objSymbolDescrAllEquity;
+            return m_objSymbolDescrAllEquity;
         }
 
         /// <summary>
@@ -298,6 +298,30 @@ namespace NorbeRa
 
             }
             return m_strBaseLineDate;
+        }
+
+        /// <summary>
+        /// The reverse of ConvertToDateTime: seconds from the segment's baseline to f_dtDateTime.
+        /// </summary>
+        public static double ConvertDateTimeToSeconds(DateTime f_dtDateTime, string f_strMktSegId)
+        {
+            DateTime objbaseLineDate = DateTime.Parse(GetBaseLineDate(f_strMktSegId));
+            return (f_dtDateTime - objbaseLineDate).TotalSeconds;
+        }
+
+        /// <summary>
+        /// The icon of the running terminal, which its windows show; null where it has none.
+        /// </summary>
+        public static System.Drawing.Icon GetIcon()
+        {
+            try
+            {
+                return System.Drawing.Icon.ExtractAssociatedIcon(System.Windows.Forms.Application.ExecutablePath);
+            }
+            catch (Exception)
+            {
+                return null;
+            }
         }
 
         /// <summary>
@@ -562,7 +586,7 @@ namespace NorbeRa
             {
                 return FAILURE1;
             }
-            if (m_objCDataRecieved.Privilege.ContainsKey(l_strKey))
+            if (m_objPrivilege.ContainsKey(l_strKey))
             {
                 return 1;
             }
@@ -575,7 +599,11 @@ namespace NorbeRa
             return 0;
         }
 
-        public static CCommonTwoDSortedList m_objSymbolDescrAllForex = new CCommonTwoDSortedList();
+        public static CCommonTwoDSortedList m_objSymbolDescrAllForex = new CCommonTwoDSortedList(20000);
+        public static CCommonTwoDSortedList m_objSymbolDescrAllEquity = new CCommonTwoDSortedList(200000);
+        public static CCommonTwoDSortedList m_objSymbolDescrAllCommodity = new CCommonTwoDSortedList(50000);
+        public static CCommonTwoDSortedList m_objSymbolDescrAllInsurance = new CCommonTwoDSortedList(20000);
+        public static CCommonTwoDSortedList m_objSymbolDescrAllMutualFund = new CCommonTwoDSortedList(20000);
 
         private static string EscapeSqlText(string f_strValue)
         {

@@ -1,6 +1,6 @@
 using System;
 
-namespace NorbeRa
+namespace TickerPlant_Common
 {
 	/// <summary>
 	/// Description of CErrorLog.

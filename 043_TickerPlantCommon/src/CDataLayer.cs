@@ -3,7 +3,7 @@ using System.Data.OleDb;
 using System.Data.Odbc;
 using System.Data;
 
-namespace NorbeRa
+namespace TickerPlant_Common
 {
     #region " class member declaration"
     /// <summary>
@@ -14,7 +14,7 @@ namespace NorbeRa
     /// </summary>
     /// <remarks></remarks>
 
-    internal class CDataLayer : IDisposable
+    public class CDataLayer : IDisposable
     {
         private static CDataLayer m_objDataLayer;
         private string m_strConnectionString;
