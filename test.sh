@@ -5,4 +5,4 @@ cd "$(dirname "$0")"
 dotnet build Program.sln -c Debug -nologo -v q
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 cd tests/bin/Debug
-MONO_IOMAP=all xvfb-run -a mono "$runner" tests.dll -parallel none -noshadow "$@"
+xvfb-run -a mono "$runner" tests.dll -parallel none -noshadow "$@"

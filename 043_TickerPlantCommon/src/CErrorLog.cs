@@ -77,11 +77,11 @@ namespace TickerPlant_Common
                 {
                 }
 
-                // Ensures the path ends with a backslash so file names can be added to it by plain
-                // concatenation.
-                if (!ErrorLogPath.EndsWith(@"\"))
+                // Ensures the path ends with the system's separator (a backslash on Windows) so file
+                // names can be added to it by plain concatenation.
+                if (!ErrorLogPath.EndsWith(System.IO.Path.DirectorySeparatorChar.ToString()))
                 {
-                    ErrorLogPath += @"\";
+                    ErrorLogPath += System.IO.Path.DirectorySeparatorChar;
                 }
             }
             catch (Exception oEx)

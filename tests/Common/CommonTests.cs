@@ -40,21 +40,21 @@ namespace Tests.Common
             Assert.Equal("C", objList.GetNextNode());
             Assert.Null(objList.GetNextNode());
             Assert.Equal(2, objList.GetNoOfNodes());
-            Assert.Equal("C", objList.GetNode(2));
+            Assert.Equal("C", objList.GetNode(1));
         }
 
         [Fact]
         public void HashLinkListFindsByKeyAndRefusesADuplicateKey()
         {
             HashLinkList objList = new HashLinkList();
-            objList.AddNode("touchline 500180", 500180);
-            objList.AddNode("touchline 500325", 500325);
-            objList.DeleteNode(500180);
+            objList.AddNode("touchline 500180", "4|1|500180");
+            objList.AddNode("touchline 500325", "4|1|500325");
+            objList.DeleteNode("4|1|500180");
 
-            Assert.Equal("touchline 500325", objList.GetNode(500325));
-            Assert.Null(objList.GetNode(500180));
+            Assert.Equal("touchline 500325", objList.GetNode("4|1|500325"));
+            Assert.Null(objList.GetNode("4|1|500180"));
             Assert.Equal(1, objList.GetNoOfNodes());
-            Assert.Throws<ArgumentException>(() => objList.AddNode("again", 500325));
+            Assert.Throws<ArgumentException>(() => objList.AddNode("again", "4|1|500325"));
         }
 
         [Fact]
@@ -92,7 +92,7 @@ namespace Tests.Common
         {
             byte[] btSymbol = { (byte)'T', (byte)'C', (byte)'S', 0, 0, (byte)'X' };
             Assert.Equal("TCS", CCommonFunctions.RemoveTrailingNullChar(btSymbol));
-            Assert.Equal("O''NEIL", CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute("O'NEIL\0\0"));
+            Assert.Equal("O''NEIL", CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(System.Text.Encoding.ASCII.GetBytes("O'NEIL\0\0")));
         }
 
         [Fact]

@@ -1,6 +1,6 @@
 using System;
 
-namespace NorbeRa
+namespace TickerPlant_Common
 	{
 	/// <summary>
 	/// Base for feed messages; subclasses report the segment, instrument type and message code used
