@@ -191,7 +191,7 @@ namespace TickerPlant_INTL_FOREX
             f_objTickerPlantIntlFOREXAddditional.m_objTickerPlantMsgHeader.m_nSegmentId = f_stInfoFeedIntlFOREXAdditionalInfo.InfoFeedMsgHeader.SegmentId;
             f_objTickerPlantIntlFOREXAddditional.m_objTickerPlantMsgHeader.m_nInstrumentType = f_stInfoFeedIntlFOREXAdditionalInfo.InfoFeedMsgHeader.InstrumentType;
             f_objTickerPlantIntlFOREXAddditional.m_objTickerPlantMsgHeader.m_nMsgCategory = f_stInfoFeedIntlFOREXAdditionalInfo.InfoFeedMsgHeader.MsgCategory;
-            f_objTickerPlantIntlFOREXAddditional.m_objTickerPlantMsgHeader.m_nMsgCode = (short)MsgCode.AdditionalDetailData;
+            f_objTickerPlantIntlFOREXAddditional.m_objTickerPlantMsgHeader.m_nMsgCode = (int)MsgCode.AdditionalDetailData;
             f_objTickerPlantIntlFOREXAddditional.m_objTickerPlantMsgHeader.m_nMsgTimeStamp = f_stInfoFeedIntlFOREXAdditionalInfo.InfoFeedMsgHeader.MsgTimeStamp;
             Buffer.BlockCopy(f_stInfoFeedIntlFOREXAdditionalInfo.InfoFeedMsgHeader.MsgVersion, 0, f_objTickerPlantIntlFOREXAddditional.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 12);
             f_objTickerPlantIntlFOREXAddditional.m_nFTCode = f_stInfoFeedIntlFOREXAdditionalInfo.FTCode;

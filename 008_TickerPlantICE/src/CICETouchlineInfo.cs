@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using TickerPlant_Common;
+using StructInfoFeed = TickerPlant_ICE;
 
 namespace TickerPlant_ICE
 {

@@ -12,7 +12,7 @@ namespace TickerPlant_ICE
 
 [ StructLayout( LayoutKind.Sequential, Pack = 1 ) ]
     
-    public struct tagRalraVelICEFuturesTouchline
+    public struct tagInfoFeedICEFuturesTouchline
     {    
         ///<summary>
         /// Header of the message
@@ -21,7 +21,7 @@ namespace TickerPlant_ICE
 
 
         
-        public tagRalraVelMsgHeader RalraVelMsgHeader;
+        public tagInfoFeedMsgHeader InfoFeedMsgHeader;
         
         
         
@@ -216,7 +216,7 @@ namespace TickerPlant_ICE
          ///</summary>
 
         [MarshalAs( UnmanagedType.Struct, SizeConst = 16 )]
-        public tagRalraVelICEFuturesOHLC RalraVelICEFuturesOHLC;
+        public tagInfoFeedICEFuturesOHLC InfoFeedICEFuturesOHLC;
     
          ///<summary>
          /// Current Status of contract- Normal/ HalTed/ Suspender from Trading Or Closing Rate Is Set
@@ -252,7 +252,7 @@ namespace TickerPlant_ICE
      
         [ MarshalAs( UnmanagedType.ByValArray, ArraySubType = UnmanagedType.U1, SizeConst = 6 )]
                 
-        public tagRalraVelICEFuturesBestBidAsk[] RalraVelICEFuturesBestBidAskExtended; 
+        public tagInfoFeedICEFuturesBestBidAsk[] InfoFeedICEFuturesBestBidAskExtended; 
                 
     }
     
@@ -265,7 +265,7 @@ namespace TickerPlant_ICE
 
 [ StructLayout( LayoutKind.Sequential, Pack = 1 ) ]
     
-    public struct tagRalraVelICEFuturesOHLC
+    public struct tagInfoFeedICEFuturesOHLC
     {
     
     
@@ -312,7 +312,7 @@ namespace TickerPlant_ICE
     
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
         
-    public struct tagRalraVelICEFuturesBestBidAsk
+    public struct tagInfoFeedICEFuturesBestBidAsk
     {
 
        /// <summary>
@@ -379,14 +379,14 @@ namespace TickerPlant_ICE
 
 [ StructLayout( LayoutKind.Sequential, Pack = 1 ) ]
     
-    public struct tagRalraVelICEFuturesNOMDTouchline
+    public struct tagInfoFeedICEFuturesNOMDTouchline
     {    
         ///<summary>
         /// Header of the message
         ///      
         ///</summary>
         
-        public tagRalraVelMsgHeader RalraVelMsgHeader;
+        public tagInfoFeedMsgHeader InfoFeedMsgHeader;
         
         
 
@@ -578,7 +578,7 @@ namespace TickerPlant_ICE
          ///</summary>
         
         [MarshalAs( UnmanagedType.Struct, SizeConst = 16 )]
-        public tagRalraVelICEFuturesOHLC RalraVelICEFuturesOHLC;
+        public tagInfoFeedICEFuturesOHLC InfoFeedICEFuturesOHLC;
           
         
          ///<summary>
@@ -613,7 +613,7 @@ namespace TickerPlant_ICE
         /// Bid/Ask Information
         /// </summary>
                 
-        public tagRalraVelICEFuturesBestBidAsk RalraVelICEFuturesBestBidAsk; 
+        public tagInfoFeedICEFuturesBestBidAsk InfoFeedICEFuturesBestBidAsk; 
 
     }
     
@@ -626,7 +626,7 @@ namespace TickerPlant_ICE
 
 [StructLayout( LayoutKind.Sequential, Pack = 1 )]
 	
-	public struct tagRalraVelICEFuturesScripInfo
+	public struct tagInfoFeedICEFuturesScripInfo
 	{
 	
 	
@@ -635,7 +635,7 @@ namespace TickerPlant_ICE
         ///      
         ///</summary>
 		
-		public tagRalraVelMsgHeader	RalraVelMsgHeader;
+		public tagInfoFeedMsgHeader	InfoFeedMsgHeader;
 				
 
         ///<summary>
@@ -643,7 +643,7 @@ namespace TickerPlant_ICE
         ///      
         ///</summary>
 
-		public tagRalraVelICEFuturesScripDetail ScripDetail;
+		public tagInfoFeedICEFuturesScripDetail ScripDetail;
 
 		
 	}
@@ -662,7 +662,7 @@ namespace TickerPlant_ICE
 
 [StructLayout( LayoutKind.Sequential, Pack = 1 )]
 	
-	public struct tagRalraVelICEFuturesScripDetail
+	public struct tagInfoFeedICEFuturesScripDetail
 	{
 	
 	/// <summary>
@@ -850,7 +850,7 @@ namespace TickerPlant_ICE
  ///</summary>
 
 [StructLayout( LayoutKind.Sequential, Pack=1 )]
-	public struct tagRalraVelICEFuturesProfileReq
+	public struct tagInfoFeedICEFuturesProfileReq
 	{
 		/// <summary>
 		/// FT Code
@@ -873,14 +873,14 @@ namespace TickerPlant_ICE
 	/// total length of this message as well.
 	/// </summary>
 	[StructLayout( LayoutKind.Sequential, Pack = 1 )]
-	public struct tagRalraVelIceFuturesCntrlBCastReqMsg
+	public struct tagInfoFeedIceFuturesCntrlBCastReqMsg
 	{
 		/// <summary>
 		/// The header comes first with no leading padding, so any code that reads the header to
 		/// classify an incoming buffer sees it at offset zero. This struct shares that leading
 		/// layout with the touchline and scrip-info messages.
 		/// </summary>
-		public tagRalraVelMsgHeader	RalraVelMsgHeader;
+		public tagInfoFeedMsgHeader	InfoFeedMsgHeader;
 		
 		/// <summary>
         /// Message Tag Used To Create Separate File For This Exchange
@@ -899,7 +899,7 @@ namespace TickerPlant_ICE
         /// </summary>
         [ MarshalAs( UnmanagedType.ByValArray, ArraySubType = UnmanagedType.U1, SizeConst = 50  )   ]        
         
-        public tagRalraVelICEFuturesProfileReq[]  
+        public tagInfoFeedICEFuturesProfileReq[]  
                   ICEFAOProfileReq;
 	}
 }

@@ -4,7 +4,6 @@ using System.Text;
 using System.Runtime.InteropServices;
 using System.IO;
 using TickerPlant_Common;
-using TickerPlant_Common.ProcessFiles;
 
  namespace TickerPlant_PRECIOUSMETAL
 {

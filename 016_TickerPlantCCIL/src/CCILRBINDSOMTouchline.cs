@@ -1,4 +1,3 @@
-using Rebound.GlobalTradingSystem;
 using TickerPlant_Common;
 
 namespace TickerPlant_CCIL 

@@ -17,7 +17,7 @@ namespace TickerPlant_DGCX
         }
         public void UpdateDGCXFAOScrip(CTickerPlantDGCXScripInfo f_objTickerPlantDGCXScripInfo)
         {
-            m_longPositionInFile = f_objTickerPlantDGCXScripInfo.m_objTickerPlantDGCXScripDetail.m_nRecordNo;
+            m_longPositionInFile = f_objTickerPlantDGCXScripInfo.m_objLorvaDexDGCXScripDetail.m_nRecordNo;
         }
         /// <summary>
         /// Fills the caller's object from the file, then restores the record number in it. Always
@@ -28,7 +28,7 @@ namespace TickerPlant_DGCX
             CGetDGCXFAOScripFromFile.GetObj_CGetDGCXFAOScripFromFile().GetStructureFromFileStream(m_longPositionInFile, ref f_objTickerPlantDGCXScripInfo);
             // Set after the read so the stored position overrides whatever record number the read
             // left there.
-            f_objTickerPlantDGCXScripInfo.m_objTickerPlantDGCXScripDetail.m_nRecordNo = m_longPositionInFile;
+            f_objTickerPlantDGCXScripInfo.m_objLorvaDexDGCXScripDetail.m_nRecordNo = m_longPositionInFile;
             return 0;
         }
     }

@@ -103,7 +103,7 @@ namespace TickerPlant_DGCX
 		{
 			string	l_strKey = "" ; 
 	
-			if(-1 == CDGCXFAOScripDetail.CreateKey(10,1,f_objTickerPlantDGCXScripInfo.m_objTickerPlantDGCXScripDetail.m_nFTCode,f_objTickerPlantDGCXScripInfo.m_objTickerPlantDGCXScripDetail.m_nUnderlyingUniqueIdentifier,f_objTickerPlantDGCXScripInfo.m_objTickerPlantDGCXScripDetail.m_nExpiryDate,f_objTickerPlantDGCXScripInfo.m_objTickerPlantDGCXScripDetail.m_nStrikePrice,f_objTickerPlantDGCXScripInfo.m_objTickerPlantDGCXScripDetail.m_btOptionType ,ref l_strKey))
+			if(-1 == CDGCXFAOScripDetail.CreateKey(10,1,f_objTickerPlantDGCXScripInfo.m_objLorvaDexDGCXScripDetail.m_nFTCode,f_objTickerPlantDGCXScripInfo.m_objLorvaDexDGCXScripDetail.m_nUnderlyingUniqueIdentifier,f_objTickerPlantDGCXScripInfo.m_objLorvaDexDGCXScripDetail.m_nExpiryDate,f_objTickerPlantDGCXScripInfo.m_objLorvaDexDGCXScripDetail.m_nStrikePrice,f_objTickerPlantDGCXScripInfo.m_objLorvaDexDGCXScripDetail.m_btOptionType ,ref l_strKey))
 			{
 				CErrorLog.WriteLog("DGCXScripInfo.cs"," AddOrUpdateDGCXFAOScrip()","CreateKey() Failed.",39);
 				return -1;
@@ -122,7 +122,7 @@ namespace TickerPlant_DGCX
 					// The stored record number is copied onto the incoming info before the
 					// overwrite. Without it an update would replace the number given when the
 					// record was first added.
-					f_objTickerPlantDGCXScripInfo.m_objTickerPlantDGCXScripDetail.m_nRecordNo = l_objTickerPlantDGCXScripInfo.m_objTickerPlantDGCXScripDetail.m_nRecordNo;
+					f_objTickerPlantDGCXScripInfo.m_objLorvaDexDGCXScripDetail.m_nRecordNo = l_objTickerPlantDGCXScripInfo.m_objLorvaDexDGCXScripDetail.m_nRecordNo;
 					l_objDGCXFAOScrip.UpdateDGCXFAOScrip(f_objTickerPlantDGCXScripInfo);
 				}
 			}
@@ -132,9 +132,9 @@ namespace TickerPlant_DGCX
 				if(null != l_objDGCXFAOScrip)
 				{
 					// Increment record number by 1 and update the RecordNo field in the record.
-					if(f_objTickerPlantDGCXScripInfo.m_objTickerPlantDGCXScripDetail.m_nRecordNo == 0 && -1 != f_nRecordNo)
+					if(f_objTickerPlantDGCXScripInfo.m_objLorvaDexDGCXScripDetail.m_nRecordNo == 0 && -1 != f_nRecordNo)
 					{
-						f_objTickerPlantDGCXScripInfo.m_objTickerPlantDGCXScripDetail.m_nRecordNo = ++f_nRecordNo;
+						f_objTickerPlantDGCXScripInfo.m_objLorvaDexDGCXScripDetail.m_nRecordNo = ++f_nRecordNo;
 					}
 					l_objDGCXFAOScrip.UpdateDGCXFAOScrip(f_objTickerPlantDGCXScripInfo);
 					this.m_objDGCXFAOScripDetailHashtable.Add(l_strKey,l_objDGCXFAOScrip);
@@ -206,7 +206,7 @@ namespace TickerPlant_DGCX
 
 				// The whole byte arrays are decoded, trailing nulls included. A description
 				// matches only if it begins with every byte of the code symbol, padding included.
-				l_strScripSymbol = Encoding.ASCII.GetString(l_objTickerPlantDGCXScripInfo.m_objTickerPlantDGCXScripDetail.m_btDescription,0,l_objTickerPlantDGCXScripInfo.m_objTickerPlantDGCXScripDetail.m_btDescription.Length);
+				l_strScripSymbol = Encoding.ASCII.GetString(l_objTickerPlantDGCXScripInfo.m_objLorvaDexDGCXScripDetail.m_btDescription,0,l_objTickerPlantDGCXScripInfo.m_objLorvaDexDGCXScripDetail.m_btDescription.Length);
 				l_strTickerPlantScripSymbol   = Encoding.ASCII.GetString(f_objTickerPlantPortFolioInfo.m_btCodeSymbol,0,f_objTickerPlantPortFolioInfo.m_btCodeSymbol.Length);
 			
 				if(l_strScripSymbol.StartsWith(l_strTickerPlantScripSymbol))
@@ -219,7 +219,7 @@ namespace TickerPlant_DGCX
 						// table entries.
 						f_objLinkListDGCXFAOScripMaster.AddNode(l_objTickerPlantDGCXScripInfo);
 					}
-					else if(f_objTickerPlantPortFolioInfo.m_nExpiryDate == l_objTickerPlantDGCXScripInfo.m_objTickerPlantDGCXScripDetail.m_nExpiryDate)
+					else if(f_objTickerPlantPortFolioInfo.m_nExpiryDate == l_objTickerPlantDGCXScripInfo.m_objLorvaDexDGCXScripDetail.m_nExpiryDate)
 					{
 						f_objLinkListDGCXFAOScripMaster.AddNode(l_objTickerPlantDGCXScripInfo);
 					}

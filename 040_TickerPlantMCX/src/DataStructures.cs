@@ -12,15 +12,15 @@ namespace TickerPlant_MCX
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
     public struct tagInfoFeedMCXBestBid
     {
-        public int BidPrice;
-        public int BidQuantity;
+        public int BestBidRate;
+        public int BestBidVolume;
         public short OrderCount;
     }
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
     public struct tagInfoFeedMCXBestAsk
     {
-        public int AskPrice;
-        public int AskQuantity;
+        public int BestAskRate;
+        public int BestAskVolume;
         public short OrderCount;
     }
     [StructLayout(LayoutKind.Sequential, Pack = 1)]

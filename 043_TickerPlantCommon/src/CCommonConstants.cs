@@ -11,5 +11,45 @@ namespace TickerPlant_Common
         /// The server's time, in seconds from the segment's baseline, as the feed last sent it.
         /// </summary>
         public static int TICKERPLANT_ACTUAL_SERVER_TIME_STAMP = 0;
+
+        /// <summary>
+        /// Folder of the running program (Application.StartupPath), read once when the class is
+        /// first used; scrip master files are kept under it.
+        /// </summary>
+        public static readonly string TERMINAL_APP_STARTUP_PATH = System.Windows.Forms.Application.StartupPath;
+
+        /// <summary>
+        /// Segment ids of the feed (the same numbers as the segment id in the message header).
+        /// </summary>
+        public enum SEGMENT_ID
+        {
+            NMCE = 15
+        }
+
+        /// <summary>
+        /// Instrument types of the commodity (agri) feeds: 1 futures, 2 spot.
+        /// </summary>
+        public enum INSTRUMENT_TYPE_AGRI
+        {
+            FUTURES = 1,
+            SPOT = 2
+        }
+
+        /// <summary>
+        /// Result of a key look-up in a store: 1 the key is there, 0 it is not.
+        /// </summary>
+        public enum RESULT
+        {
+            NOT_EXIST = 0,
+            EXIST = 1
+        }
+
+        /// <summary>
+        /// Source a commodity symbol-list entry comes from, written after "@@" in its key.
+        /// </summary>
+        public enum SYMBOLLIST_LIST_COMMODITY
+        {
+            SYM_SRC_NCDEX = 2
+        }
     }
 }

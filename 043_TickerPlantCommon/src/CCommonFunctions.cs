@@ -16,6 +16,23 @@ namespace TickerPlant_Common
         public const Int16 SUCCESS1 = 0;
         public const Int16 FAILURE1 = -1;
 
+        /// <summary>
+        /// Return codes of the scrip stores: NOERROR 0, GENERALERROR -1.
+        /// </summary>
+        public enum COMMONERROR
+        {
+            NOERROR = 0,
+            GENERALERROR = -1
+        }
+
+        /// <summary>
+        /// Log flag handed to CErrorLog.WriteLog; MINOR goes to the application log (flag 1).
+        /// </summary>
+        public enum LOGLEVEL
+        {
+            MINOR = 1
+        }
+
         //setting if excel should be allowed to load
         private static bool m_bIsExcelAllowed = true;
         private static bool m_bIsFirstTime = false;
@@ -201,6 +218,22 @@ namespace TickerPlant_Common
             }
 
             return (l_strTemp.Trim());
+        }
+
+        /// <summary>
+        /// One byte as text: a NUL byte gives "".
+        /// </summary>
+        public static string RemoveTrailingNullChar(byte f_btByte)
+        {
+            return RemoveTrailingNullChar(new byte[] { f_btByte });
+        }
+
+        /// <summary>
+        /// One byte as text for a quoted SQL literal: a NUL byte gives "", a quote is doubled.
+        /// </summary>
+        public static string RemoveTrailingNullCharAndHandleSingleQoute(byte f_btByte)
+        {
+            return RemoveTrailingNullCharAndHandleSingleQoute(new byte[] { f_btByte });
         }
 
         /// <summary>

@@ -263,6 +263,32 @@ namespace TickerPlant_Common
                 return null;
             }
         }
+        /// <summary>
+        /// As ExecuteQuery, with the values bound as positional (?) parameters. Returns an open
+        /// OleDbDataReader that the caller must close, or null on failure.
+        /// </summary>
+        public object ExecuteQuery(string f_strQueryString, params object[] f_objValues)
+        {
+            try
+            {
+                if ((m_objOleDbConnection == null) || (m_objOleDbConnection.State != ConnectionState.Open))
+                {
+                    this.OpenConnection();
+                }
+                lock (m_objMREDataLayer)
+                {
+                    OleDbCommand objDbCommand = new OleDbCommand(f_strQueryString, m_objOleDbConnection);
+                    foreach (object objValue in f_objValues)
+                        objDbCommand.Parameters.AddWithValue("?", objValue);
+                    return objDbCommand.ExecuteReader();
+                }
+            }
+            catch (Exception E)
+            {
+                CErrorLog.WriteLog("CDataLayer", " ExecuteQuery()", " ExecuteQuery() Failed." + E.Message + "    Query is  :  " + f_strQueryString, 2);
+                return null;
+            }
+        }
          public void PackFile(string f_strFileName)
         {
             // The connection is reopened before PACK, then opened again afterwards whether or not

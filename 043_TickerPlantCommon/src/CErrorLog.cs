@@ -14,6 +14,36 @@ namespace TickerPlant_Common
 		/// </summary>
 		private static object m_objThreadFlag = 0;
 
+		/// <summary>
+		/// Log flags by kind: NORMAL writes to the application log (flag 1), ERROR_LOG to the
+		/// common error log (flag 2).
+		/// </summary>
+		public enum LOG_TYPE
+		{
+			NORMAL = 1,
+			ERROR_LOG = 2
+		}
+
+		/// <summary>
+		/// Severity passed as the log flag: eERROR goes to the common error log (flag 2),
+		/// E_IMPORTANT to the application log (flag 1).
+		/// </summary>
+		public enum eSeverity
+		{
+			E_IMPORTANT = 1,
+			eERROR = 2
+		}
+
+		/// <summary>
+		/// Log flags by log: TERMINAL_LOG the application log (flag 1), TRADE_LOG the
+		/// international forex log (flag 12) that the forex scrip files write to.
+		/// </summary>
+		public enum ERRORLOGTYPE
+		{
+			TERMINAL_LOG = 1,
+			TRADE_LOG = 12
+		}
+
         private string m_strErrorLogPath;
 
 		private string ErrorLogPath
@@ -94,6 +124,14 @@ namespace TickerPlant_Common
 		}
 
 
+
+		/// <summary>
+		/// Callers that give no log flag write to the common error log (flag 2).
+		/// </summary>
+		public static void WriteLog(string f_strFileName, string f_strMethodName, string f_strError)
+		{
+			WriteLog(f_strFileName, f_strMethodName, f_strError, 2);
+		}
 
 		///************** WriteLog *********************
 		/// Logs a given data with datetime 

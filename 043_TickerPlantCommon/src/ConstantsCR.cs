@@ -50,6 +50,78 @@ namespace TickerPlant_Common
         Main,
         Temp,
         TempToMain,
+        // DGCX: the first load from file fills the main store, a download fills the temporary
+        // one, and a server request merges temporary records into the main store.
+        Perm = Main,
+        FTP_FILE_TRANSFER = Main,
+        DOWNLOAD_FILE_TRANSFER = Temp,
+        SERVER_REQUEST = TempToMain,
+        // NSEL: a load from file rebuilds the record numbers (REBUILD), a download zeroes them
+        // (CALCULATE), an update into the temporary store keeps them (TRANSFER_TYPE_UPDATE).
+        REBUILD = 3,
+        CALCULATE = 4,
+        TRANSFER_TYPE_UPDATE = 5,
+        // AgriWatch: the same two cases under its names.
+        READFROMFILE = REBUILD,
+        DOWNLOADOVERWRITE = CALCULATE,
+        // PRECIOUSMETAL: the first load from file (INITIALISE_TRANSFER_TYPE) renumbers all records,
+        // a merge of downloaded records (ADD_NEW_RECORDS) numbers them after the last one, and a
+        // download into the temporary store (INITIALISE_DOWNLOAD_TRANSFER_TYPE) keeps them.
+        TRANSFER_ALL_RECORDS = REBUILD,
+        TRANSFER_CHANGE_RECORDS = CALCULATE,
+        INITIALISE_TRANSFER_TYPE = TRANSFER_ALL_RECORDS,
+        ADD_NEW_RECORDS = TRANSFER_CHANGE_RECORDS,
+        INITIALISE_DOWNLOAD_TRANSFER_TYPE = TRANSFER_TYPE_UPDATE,
+        // CBOT: the first load from file (Initial, HTTP) renumbers the records, a later update
+        // (Period, MULTICAST) keeps them.
+        Initial = REBUILD,
+        HTTP = REBUILD,
+        Period = TRANSFER_TYPE_UPDATE,
+        MULTICAST = TRANSFER_TYPE_UPDATE,
+        // SGX, ICE, BURSA MALAYSIA: a load from file renumbers the records, a merge of downloaded
+        // records zeroes them; the data-info classes pass LOCALFILE/PARSING, RTM/ADDORUPDATE and,
+        // for a download into the temporary store, FTP/FTPTRANSFER; each store reads the first two
+        // cases under its own pair of names.
+        REALTIME_TRANSFER = REBUILD,
+        DELAYED_TRANSFER = CALCULATE,
+        LOCALFILE = REBUILD,
+        RTM = CALCULATE,
+        FTP = Temp,
+        TRANSFER_TYPE_NORMAL = REBUILD,
+        TRANSFER_TYPE_ONLINE = CALCULATE,
+        TYPE_MERGE = REBUILD,
+        TYPE_LOAD = CALCULATE,
+        BINARY = REBUILD,
+        COMPRESSED = CALCULATE,
+        FULLTRANSFER = REBUILD,
+        INCREMENTALTRANSFER = CALCULATE,
+        PARSING = REBUILD,
+        ADDORUPDATE = CALCULATE,
+        FTPTRANSFER = Temp,
+        COMPLETE_DOWNLOAD = REBUILD,
+        INCREMENTAL_DOWNLOAD = CALCULATE,
+        FULLSYNCHREQUESTBURSAMALAYSIAFINANCIALSPREAD = REBUILD,
+        PARTIALSYNCHREQUESTBURSAMALAYSIAFINANCIALSPREAD = CALCULATE,
+        LOAD_FROM_FILE = REBUILD,
+        TRANSFER_TO_SD = CALCULATE,
+        COMPLETE_TRANSFER = REBUILD,
+        COMPLETEJRNL_TRANSFER = CALCULATE,
+        // INTL FOREX: a complete load numbers the records (EXTRACT_ALL_RECORDS, COMPLETE), an
+        // incremental one zeroes them (ONLY_CHANGE_RECORDS, INCR).
+        EXTRACT_ALL_RECORDS = Main,
+        COMPLETE = Main,
+        ONLY_CHANGE_RECORDS = Temp,
+        INCR = Temp,
+        // BFX: the data-info class loads the file as ACTUAL_INFO, a download as TEMPORARY_INFO and
+        // the merge as UPDATION_INFO; the FAO store reads the first two as FullFile/Update, the
+        // index store as SNAP_TRANSFER/INIT_TRANSFER.
+        ACTUAL_INFO = Main,
+        TEMPORARY_INFO = Temp,
+        UPDATION_INFO = TempToMain,
+        FullFile = Main,
+        Update = Temp,
+        SNAP_TRANSFER = Main,
+        INIT_TRANSFER = Temp,
     }
 
     /// <summary>

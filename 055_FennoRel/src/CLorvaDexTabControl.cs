@@ -6,6 +6,10 @@ using FennoRel.Properties;
 namespace FennoRel
 {
     /// <summary>
+    /// Veto hook of CLorvaDexTabControl.CloseTab: given the index of the tab to close, false keeps it.
+    /// </summary>
+    public delegate bool PreRemoveTab(int f_nTabPageIndex);
+    /// <summary>
     /// LorvaDex TAB CONTROL 
     /// </summary>
     public class CLorvaDexTabControl : System.Windows.Forms.TabControl

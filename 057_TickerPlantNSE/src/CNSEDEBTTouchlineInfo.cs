@@ -470,7 +470,7 @@ namespace TickerPlant_NSE
 #region code to implement if null while accessing m_objNSEDEBTTouchlineDetail
                 if(null != objNSEDEBTTouchlineDetail)
                 {
-                    if(-1 == objNSEDEBTTouchlineDetail.DeleteNSEDEBouchlineDetail(f_nFTCode,f_btInstrument,f_btSymbol,f_nMaturityDate))
+                    if(-1 == objNSEDEBTTouchlineDetail.DeleteNSEDEBTouchlineDetail(f_nFTCode,f_btInstrument,f_btSymbol,f_nMaturityDate))
                     {
                         return -1;
                     }

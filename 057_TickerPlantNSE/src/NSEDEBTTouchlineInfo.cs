@@ -1,6 +1,6 @@
 using System;
 using System.Collections;
-using TickerPlant_Common.Global.CommonStructDef;
+
 
 namespace TickerPlant_NSE
 {

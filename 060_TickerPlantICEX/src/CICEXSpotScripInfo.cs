@@ -82,7 +82,7 @@ namespace TickerPlant_ICEX
 
             // If ExecuteQuery returns null, the list is left unchanged and the method still
             // returns 0.
-            m_objDataReader = m_objDataLayer.ExecuteQuery(m_strQueryString);
+            m_objDataReader = (System.Data.OleDb.OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
             if (m_objDataReader != null)
             {
                 while (m_objDataReader.Read())
@@ -189,7 +189,7 @@ namespace TickerPlant_ICEX
 
                 // The reader is kept in a shared field, so overlapping calls on one instance would
                 // overwrite each other's reader.
-                m_objDataReader = m_objDataLayer.ExecuteQuery(m_strQueryString);
+                m_objDataReader = (System.Data.OleDb.OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
                 if (m_objDataReader != null)
                 {
                     // If several rows match, each one overwrites the same fields. The record
@@ -467,7 +467,7 @@ namespace TickerPlant_ICEX
 
             // Results of this lookup are never added to the spot cache, so every call queries the
             // database.
-            m_objDataReader = m_objDataLayer.ExecuteQuery(m_strQueryString);
+            m_objDataReader = (System.Data.OleDb.OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
             if (m_objDataReader != null)
             {
                 // When a symbol has several spot rows, the record ends up holding the last row

@@ -227,7 +227,7 @@ namespace TickerPlant_CBOT
         {
             f_objTickerPlantCBOTAdditional.m_objTickerPlantMsgHeader.m_nSegmentId = (Int32)f_stInfoFeedCBOTAdditionlInfo.InfoFeedMsgHeader.SegmentId;
             f_objTickerPlantCBOTAdditional.m_objTickerPlantMsgHeader.m_nInstrumentType = (Int32)f_stInfoFeedCBOTAdditionlInfo.InfoFeedMsgHeader.InstrumentType;
-            f_objTickerPlantCBOTAdditional.m_objTickerPlantMsgHeader.m_nMsgCategory = (Int32)f_stInfoFeedCBOTAdditionlInfo.InfoFeedMsgHeader.MsgCategory;
+            f_objTickerPlantCBOTAdditional.m_objTickerPlantMsgHeader.m_nMsgCategory = (Int16)f_stInfoFeedCBOTAdditionlInfo.InfoFeedMsgHeader.MsgCategory;
             // The message code is set to 90026 whatever code the incoming header carries.
             f_objTickerPlantCBOTAdditional.m_objTickerPlantMsgHeader.m_nMsgCode = 90026;
             f_objTickerPlantCBOTAdditional.m_objTickerPlantMsgHeader.m_nMsgTimeStamp = (Int32)f_stInfoFeedCBOTAdditionlInfo.InfoFeedMsgHeader.MsgTimeStamp;
@@ -252,9 +252,9 @@ namespace TickerPlant_CBOT
             f_objTickerPlantCBOTAdditional.m_nPrevTotalVolumeTraded = (Int32)f_stInfoFeedCBOTAdditionlInfo.PrevTotalVolumeTraded;
 
             f_objTickerPlantCBOTAdditional.m_nPrevWAP = (Int32)f_stInfoFeedCBOTAdditionlInfo.PrevWAP;
-            f_objTickerPlantCBOTAdditional.m_nPriceMultiplier = (Int32)f_stInfoFeedCBOTAdditionlInfo.PriceMultiplier;
+            f_objTickerPlantCBOTAdditional.m_nPriceMultiplier = (Int16)f_stInfoFeedCBOTAdditionlInfo.PriceMultiplier;
             f_objTickerPlantCBOTAdditional.m_nStrikePrice = (Int32)f_stInfoFeedCBOTAdditionlInfo.StrikePrice;
-            f_objTickerPlantCBOTAdditional.m_nStrikePriceMultiplier = (Int32)f_stInfoFeedCBOTAdditionlInfo.StrikePriceMultiplier;
+            f_objTickerPlantCBOTAdditional.m_nStrikePriceMultiplier = (Int16)f_stInfoFeedCBOTAdditionlInfo.StrikePriceMultiplier;
             f_objTickerPlantCBOTAdditional.m_nWeekClosePrice = (Int32)f_stInfoFeedCBOTAdditionlInfo.WeekClosePrice;
             f_objTickerPlantCBOTAdditional.m_nWeekHighPrice = (Int32)f_stInfoFeedCBOTAdditionlInfo.WeekHighPrice;
             f_objTickerPlantCBOTAdditional.m_nWeekLowPrice = (Int32)f_stInfoFeedCBOTAdditionlInfo.WeekHighPrice;

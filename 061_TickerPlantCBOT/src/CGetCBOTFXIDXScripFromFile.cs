@@ -139,7 +139,7 @@ namespace TickerPlant_CBOT
         private short ConvertClassToStructInfo(CTickerPlantCBOTScripInfo f_objTickerPlantCBOTFXIDXScripInfo, ref tagInfoFeedCBOTScripInfo f_stInfoFeedCBOTFXIDXScripinfo)
         {
             f_stInfoFeedCBOTFXIDXScripinfo.InfoFeedMsgHeader.InstrumentType = (Int32)f_objTickerPlantCBOTFXIDXScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
-            f_stInfoFeedCBOTFXIDXScripinfo.InfoFeedMsgHeader.MsgCategory = (Int32)f_objTickerPlantCBOTFXIDXScripInfo.m_objTickerPlantMsgHeader.m_nMsgCategory;
+            f_stInfoFeedCBOTFXIDXScripinfo.InfoFeedMsgHeader.MsgCategory = (Int16)f_objTickerPlantCBOTFXIDXScripInfo.m_objTickerPlantMsgHeader.m_nMsgCategory;
             f_stInfoFeedCBOTFXIDXScripinfo.InfoFeedMsgHeader.MsgCode = (Int32)f_objTickerPlantCBOTFXIDXScripInfo.m_objTickerPlantMsgHeader.m_nMsgCode;
             f_stInfoFeedCBOTFXIDXScripinfo.InfoFeedMsgHeader.MsgLength = (Int32)f_objTickerPlantCBOTFXIDXScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
             f_stInfoFeedCBOTFXIDXScripinfo.InfoFeedMsgHeader.MsgTimeStamp = (Int32)f_objTickerPlantCBOTFXIDXScripInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;

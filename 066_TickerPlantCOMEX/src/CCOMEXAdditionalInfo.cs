@@ -42,7 +42,7 @@ namespace TickerPlant_COMEX
         /// Widens the stored 52-week and lifetime extremes with the day's high and low from a
         /// touchline. It returns -1 and adds nothing when no record exists for the contract yet.
         /// </summary>
-        public Int16 AddOrUpdateCOMEXAdditionalDetail(TickerPlant_Common.tagInfoFeedCOMEXTouchline f_stInfoFeedCOMEXTouchline)
+        public Int16 AddOrUpdateCOMEXAdditionalDetail(TickerPlant_COMEX.tagInfoFeedCOMEXTouchline f_stInfoFeedCOMEXTouchline)
         {
 
             String l_strCOMEXAdditionalKey = "";
@@ -199,7 +199,7 @@ namespace TickerPlant_COMEX
         /// Fills an existing record from the feed struct. The record's byte arrays and header must
         /// already be allocated and at least as long as the copy lengths, or BlockCopy throws.
         /// </summary>
-        public Int16 ConvertStructToClassInfo(TickerPlant_Common.tagInfoFeedCOMEXAdditionalInfo f_stInfoFeedCOMEXAdditionalInfo, CTickerPlantCOMEXAdditional f_objTickerPlantCOMEXAdditional)
+        public Int16 ConvertStructToClassInfo(TickerPlant_COMEX.tagInfoFeedCOMEXAdditionalInfo f_stInfoFeedCOMEXAdditionalInfo, CTickerPlantCOMEXAdditional f_objTickerPlantCOMEXAdditional)
         {
             f_objTickerPlantCOMEXAdditional.m_objTickerPlantMsgHeader.m_nSegmentId = f_stInfoFeedCOMEXAdditionalInfo.InfoFeedMsgHeader.SegmentId;
             f_objTickerPlantCOMEXAdditional.m_objTickerPlantMsgHeader.m_nInstrumentType = f_stInfoFeedCOMEXAdditionalInfo.InfoFeedMsgHeader.InstrumentType;

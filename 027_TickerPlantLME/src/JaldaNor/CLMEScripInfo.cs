@@ -74,7 +74,7 @@ namespace TickerPlant_LME
 
         public string GetTableName(string f_strInstrumentCode, int f_nSessionIndicator)
         {
-            if (f_strInstrumentCode == CJaldaNorSocketMessage.SPREADS)
+            if (f_strInstrumentCode == CTickerPlantLMESocketMessage.SPREADS)
             {
                 switch (f_nSessionIndicator)
                 {
@@ -273,7 +273,7 @@ namespace TickerPlant_LME
         /// <returns>Last update time of temporary LME metal scrip details.</returns>
         public Int32 GetLMEMetalTempMaxLastUpdateTime(string f_strInstrumentCode, int f_nSessionIndicator)
         {
-            if (f_strInstrumentCode == CJaldaNorSocketMessage.SPREADS)
+            if (f_strInstrumentCode == CTickerPlantLMESocketMessage.SPREADS)
             {
                 switch (f_nSessionIndicator)
                 {
@@ -321,7 +321,7 @@ namespace TickerPlant_LME
         /// <returns>Last update time of temporary LME metal scrip details.</returns>
         public Int32 GetLMEMetalTempMinLastUpdateTime(string f_strInstrumentCode, int f_nSessionIndicator)
         {
-            if (f_strInstrumentCode == CJaldaNorSocketMessage.SPREADS)
+            if (f_strInstrumentCode == CTickerPlantLMESocketMessage.SPREADS)
             {
                 switch (f_nSessionIndicator)
                 {
@@ -549,7 +549,7 @@ namespace TickerPlant_LME
                 switch (stInfoFeedLMEScripinfo.InfoFeedMsgHeader.InstrumentType)
                 {
                     case 1: //Metal
-                        if (f_strInstrumentCode == CJaldaNorSocketMessage.SPREADS)
+                        if (f_strInstrumentCode == CTickerPlantLMESocketMessage.SPREADS)
                         {
                             switch (f_nSessionIndicator)
                             {
@@ -795,7 +795,7 @@ namespace TickerPlant_LME
             FileStream inStream;
             object objObject;
             tagInfofeedLMECurrencyCodeScripInfo stInfoFeedLMECurrencyCodeScripinfo;
-            CJaldaNorCurrencyCodeScripInfo objJaldaNorCurrencyCodeScripInfo;
+            CTickerPlantLMECurrencyCodeScripInfo objJaldaNorCurrencyCodeScripInfo;
 
             string strFileName = m_strWELNORIXMastersLogPath + CCommonConstants.LMECURRENCYCODEMASTERDAT_FILE_NAME;
 
@@ -812,7 +812,7 @@ namespace TickerPlant_LME
             while (inStream.Read(inBuf, 0, inBuf.Length) > 0)
             {
                 stInfoFeedLMECurrencyCodeScripinfo = new tagInfofeedLMECurrencyCodeScripInfo();
-                objJaldaNorCurrencyCodeScripInfo = new CJaldaNorCurrencyCodeScripInfo();
+                objJaldaNorCurrencyCodeScripInfo = new CTickerPlantLMECurrencyCodeScripInfo();
 
                 IntPtr buff = Marshal.AllocCoTaskMem(Marshal.SizeOf(stInfoFeedLMECurrencyCodeScripinfo));
 
@@ -843,7 +843,7 @@ namespace TickerPlant_LME
             FileStream inStream;
             object objObject;
             tagInfofeedLMEPromptDateCodeScripInfo stInfoFeedLMEPromptDateCodeScripinfo;
-            CJaldaNorPromptDateCodeScripInfo objJaldaNorPromptDateCodeScripInfo;
+            CTickerPlantLMEPromptDateCodeScripInfo objJaldaNorPromptDateCodeScripInfo;
 
             string strFileName = m_strWELNORIXMastersLogPath + CCommonConstants.LMEPROMPTDATEMASTERDAT_FILE_NAME;
 
@@ -859,7 +859,7 @@ namespace TickerPlant_LME
             while (inStream.Read(inBuf, 0, inBuf.Length) > 0)
             {
                 stInfoFeedLMEPromptDateCodeScripinfo = new tagInfofeedLMEPromptDateCodeScripInfo();
-                objJaldaNorPromptDateCodeScripInfo = new CJaldaNorPromptDateCodeScripInfo();
+                objJaldaNorPromptDateCodeScripInfo = new CTickerPlantLMEPromptDateCodeScripInfo();
 
                 IntPtr buff = Marshal.AllocCoTaskMem(Marshal.SizeOf(stInfoFeedLMEPromptDateCodeScripinfo));
                 Marshal.Copy(inBuf, 0, buff, Marshal.SizeOf(stInfoFeedLMEPromptDateCodeScripinfo));
@@ -905,7 +905,7 @@ namespace TickerPlant_LME
             FileStream inStream;
             object objObject;
             tagInfofeedLMEMonthCodeScripInfo stInfoFeedLMEMonthCodeScripinfo;
-            CJaldaNorMonthCodeScripInfo objJaldaNorMonthCodeScripInfo;
+            CTickerPlantLMEMonthCodeScripInfo objJaldaNorMonthCodeScripInfo;
 
             string strFileName = m_strWELNORIXMastersLogPath + CCommonConstants.LMEMONTHCODEMASTERDAT_FILE_NAME;
 
@@ -921,7 +921,7 @@ namespace TickerPlant_LME
             while (inStream.Read(inBuf, 0, inBuf.Length) > 0)
             {
                 stInfoFeedLMEMonthCodeScripinfo = new tagInfofeedLMEMonthCodeScripInfo();
-                objJaldaNorMonthCodeScripInfo = new CJaldaNorMonthCodeScripInfo();
+                objJaldaNorMonthCodeScripInfo = new CTickerPlantLMEMonthCodeScripInfo();
 
                 IntPtr buff = Marshal.AllocCoTaskMem(Marshal.SizeOf(stInfoFeedLMEMonthCodeScripinfo));
                 Marshal.Copy(inBuf, 0, buff, Marshal.SizeOf(stInfoFeedLMEMonthCodeScripinfo));
@@ -952,7 +952,7 @@ namespace TickerPlant_LME
             FileStream inStream;
             object objObject;
             tagInfofeedLMEWarehouseGradeCodeScripInfo stInfoFeedLMEWarehouseGradeCodeScripinfo;
-            CJaldaNorWarehouseGradeCodeScripInfo objJaldaNorWarehouseGradeCodeScripInfo;
+            CTickerPlantLMEWarehouseGradeCodeScripInfo objJaldaNorWarehouseGradeCodeScripInfo;
 
             string strFileName = m_strWELNORIXMastersLogPath + CCommonConstants.LMEWAREHOUSEGRADECODEMASTERDAT_FILE_NAME;
 
@@ -968,7 +968,7 @@ namespace TickerPlant_LME
             while (inStream.Read(inBuf, 0, inBuf.Length) > 0)
             {
                 stInfoFeedLMEWarehouseGradeCodeScripinfo = new tagInfofeedLMEWarehouseGradeCodeScripInfo();
-                objJaldaNorWarehouseGradeCodeScripInfo = new CJaldaNorWarehouseGradeCodeScripInfo();
+                objJaldaNorWarehouseGradeCodeScripInfo = new CTickerPlantLMEWarehouseGradeCodeScripInfo();
                 IntPtr buff = Marshal.AllocCoTaskMem(Marshal.SizeOf(stInfoFeedLMEWarehouseGradeCodeScripinfo));
                 Marshal.Copy(inBuf, 0, buff, Marshal.SizeOf(stInfoFeedLMEWarehouseGradeCodeScripinfo));
                 objObject = Marshal.PtrToStructure(buff, stInfoFeedLMEWarehouseGradeCodeScripinfo.GetType());
@@ -997,7 +997,7 @@ namespace TickerPlant_LME
             FileStream inStream;
             object objObject;
             tagInfofeedLMEWarehouseLocationScripInfo stInfoFeedLMEWarehouseLocationScripInfo;
-            CJaldaNorWarehouseLocationScripInfo objJaldaNorWarehouseLocationScripInfo;
+            CTickerPlantLMEWarehouseLocationScripInfo objJaldaNorWarehouseLocationScripInfo;
 
             string strFileName = m_strWELNORIXMastersLogPath + "LMEWarehouseLocationMaster.dat";
 
@@ -1013,7 +1013,7 @@ namespace TickerPlant_LME
             while (inStream.Read(inBuf, 0, inBuf.Length) > 0)
             {
                 stInfoFeedLMEWarehouseLocationScripInfo = new tagInfofeedLMEWarehouseLocationScripInfo();
-                objJaldaNorWarehouseLocationScripInfo = new CJaldaNorWarehouseLocationScripInfo();
+                objJaldaNorWarehouseLocationScripInfo = new CTickerPlantLMEWarehouseLocationScripInfo();
                 IntPtr buff = Marshal.AllocCoTaskMem(Marshal.SizeOf(stInfoFeedLMEWarehouseLocationScripInfo));
                 Marshal.Copy(inBuf, 0, buff, Marshal.SizeOf(stInfoFeedLMEWarehouseLocationScripInfo));
                 objObject = Marshal.PtrToStructure(buff, stInfoFeedLMEWarehouseLocationScripInfo.GetType());
@@ -1071,7 +1071,7 @@ namespace TickerPlant_LME
 
         public Int16 LoadLMEMonthCodeMasterFileInfo(CLINKLIST f_objLMEMonthCodeMasterList)
         {
-            CJaldaNorMonthCodeScripInfo objTempJaldaNorMonthCodeScripInfo = null;
+            CTickerPlantLMEMonthCodeScripInfo objTempJaldaNorMonthCodeScripInfo = null;
             m_dtMonthCodeMaster.Clear();
             int nNoofNode = f_objLMEMonthCodeMasterList.GetNoOfNodes();
 
@@ -1079,11 +1079,11 @@ namespace TickerPlant_LME
             {
                 if (nCnt == 0)
                 {
-                    objTempJaldaNorMonthCodeScripInfo = (CJaldaNorMonthCodeScripInfo)f_objLMEMonthCodeMasterList.GetFirstNode();
+                    objTempJaldaNorMonthCodeScripInfo = (CTickerPlantLMEMonthCodeScripInfo)f_objLMEMonthCodeMasterList.GetFirstNode();
                 }
                 else
                 {
-                    objTempJaldaNorMonthCodeScripInfo = (CJaldaNorMonthCodeScripInfo)f_objLMEMonthCodeMasterList.GetNextNode();
+                    objTempJaldaNorMonthCodeScripInfo = (CTickerPlantLMEMonthCodeScripInfo)f_objLMEMonthCodeMasterList.GetNextNode();
                 }
 
                 if (null != objTempJaldaNorMonthCodeScripInfo)
@@ -1104,7 +1104,7 @@ namespace TickerPlant_LME
 
         public Int16 LoadLMEWarehouseGradeCodeMasterFileInfo(CLINKLIST f_objLMEWarehouseGradeCodeMasterList)
         {
-            CJaldaNorWarehouseGradeCodeScripInfo objTempJaldaNorWarehouseGradeCodeScripInfo = null;
+            CTickerPlantLMEWarehouseGradeCodeScripInfo objTempJaldaNorWarehouseGradeCodeScripInfo = null;
 
             int nNoofNode = f_objLMEWarehouseGradeCodeMasterList.GetNoOfNodes();
             m_objLMEWareHouseGradeCodeHashTable.Clear();
@@ -1113,11 +1113,11 @@ namespace TickerPlant_LME
             {
                 if (nCntLMEWarehouseGradeCode == 0)
                 {
-                    objTempJaldaNorWarehouseGradeCodeScripInfo = (CJaldaNorWarehouseGradeCodeScripInfo)f_objLMEWarehouseGradeCodeMasterList.GetFirstNode();
+                    objTempJaldaNorWarehouseGradeCodeScripInfo = (CTickerPlantLMEWarehouseGradeCodeScripInfo)f_objLMEWarehouseGradeCodeMasterList.GetFirstNode();
                 }
                 else
                 {
-                    objTempJaldaNorWarehouseGradeCodeScripInfo = (CJaldaNorWarehouseGradeCodeScripInfo)f_objLMEWarehouseGradeCodeMasterList.GetNextNode();
+                    objTempJaldaNorWarehouseGradeCodeScripInfo = (CTickerPlantLMEWarehouseGradeCodeScripInfo)f_objLMEWarehouseGradeCodeMasterList.GetNextNode();
                 }
 
                 AddorUpdateInLMEWareHouseGradeCodeTable(objTempJaldaNorWarehouseGradeCodeScripInfo);
@@ -1127,7 +1127,7 @@ namespace TickerPlant_LME
 
         public Int16 LoadLMEWarehouseLocationMasterFileInfo(CLINKLIST f_objLMEWarehouseLocationMasterList)
         {
-            CJaldaNorWarehouseLocationScripInfo objTempJaldaNorWarehouseLocationScripInfo = null;
+            CTickerPlantLMEWarehouseLocationScripInfo objTempJaldaNorWarehouseLocationScripInfo = null;
 
             int nNoofNode = f_objLMEWarehouseLocationMasterList.GetNoOfNodes();
             m_objDataTableLMEWareHouseLocationMasterName.Clear();
@@ -1136,11 +1136,11 @@ namespace TickerPlant_LME
             {
                 if (nCntLMEWarehouseLocation == 0)
                 {
-                    objTempJaldaNorWarehouseLocationScripInfo = (CJaldaNorWarehouseLocationScripInfo)f_objLMEWarehouseLocationMasterList.GetFirstNode();
+                    objTempJaldaNorWarehouseLocationScripInfo = (CTickerPlantLMEWarehouseLocationScripInfo)f_objLMEWarehouseLocationMasterList.GetFirstNode();
                 }
                 else
                 {
-                    objTempJaldaNorWarehouseLocationScripInfo = (CJaldaNorWarehouseLocationScripInfo)f_objLMEWarehouseLocationMasterList.GetNextNode();
+                    objTempJaldaNorWarehouseLocationScripInfo = (CTickerPlantLMEWarehouseLocationScripInfo)f_objLMEWarehouseLocationMasterList.GetNextNode();
                 }
                 AddorUpdateInLMEWareHouseLocationCodeTable(objTempJaldaNorWarehouseLocationScripInfo);
             }
@@ -1148,7 +1148,7 @@ namespace TickerPlant_LME
             return 0;
         }
 
-        private Int16 ConvertStructToClassInfo(tagInfofeedLMECurrencyCodeScripInfo f_stInfoFeedLMECurrencyCodeScripinfo, CJaldaNorCurrencyCodeScripInfo f_objJaldaNorCurrencyCodeScripInfo)
+        private Int16 ConvertStructToClassInfo(tagInfofeedLMECurrencyCodeScripInfo f_stInfoFeedLMECurrencyCodeScripinfo, CTickerPlantLMECurrencyCodeScripInfo f_objJaldaNorCurrencyCodeScripInfo)
         {
             f_objJaldaNorCurrencyCodeScripInfo.m_objCurrencyCodeScripDetail.m_nCreationTime = f_stInfoFeedLMECurrencyCodeScripinfo.ScripDetail.CreationTime;
             f_objJaldaNorCurrencyCodeScripInfo.m_objCurrencyCodeScripDetail.m_nLastUpdateTime = f_stInfoFeedLMECurrencyCodeScripinfo.ScripDetail.LastUpdateTime;
@@ -1158,7 +1158,7 @@ namespace TickerPlant_LME
             return 0;
         }
 
-        private Int16 ConvertStructToClassInfo(tagInfofeedLMEPromptDateCodeScripInfo f_stInfoFeedLMEPromptDateCodeScripinfo, CJaldaNorPromptDateCodeScripInfo f_objJaldaNorPromptDateCodeScripInfo)
+        private Int16 ConvertStructToClassInfo(tagInfofeedLMEPromptDateCodeScripInfo f_stInfoFeedLMEPromptDateCodeScripinfo, CTickerPlantLMEPromptDateCodeScripInfo f_objJaldaNorPromptDateCodeScripInfo)
         {
             f_objJaldaNorPromptDateCodeScripInfo.m_objPromptDateCodeScripDetail.m_nCreationTime = f_stInfoFeedLMEPromptDateCodeScripinfo.ScripDetail.CreationTime;
             f_objJaldaNorPromptDateCodeScripInfo.m_objPromptDateCodeScripDetail.m_nLastUpdateTime = f_stInfoFeedLMEPromptDateCodeScripinfo.ScripDetail.LastUpdateTime;
@@ -1169,7 +1169,7 @@ namespace TickerPlant_LME
             return 0;
         }
 
-        private Int16 ConvertStructToClassInfo(tagInfofeedLMEMonthCodeScripInfo f_stInfofeedLMEMonthCodeScripInfo, CJaldaNorMonthCodeScripInfo f_objJaldaNorMonthCodeScripInfo)
+        private Int16 ConvertStructToClassInfo(tagInfofeedLMEMonthCodeScripInfo f_stInfofeedLMEMonthCodeScripInfo, CTickerPlantLMEMonthCodeScripInfo f_objJaldaNorMonthCodeScripInfo)
         {
             f_objJaldaNorMonthCodeScripInfo.m_objMonthCodeScripDetail.m_nCreationTime = f_stInfofeedLMEMonthCodeScripInfo.ScripDetail.CreationTime;
             f_objJaldaNorMonthCodeScripInfo.m_objMonthCodeScripDetail.m_btOptionType = f_stInfofeedLMEMonthCodeScripInfo.ScripDetail.OptionType;
@@ -1179,7 +1179,7 @@ namespace TickerPlant_LME
             return 0;
         }
 
-        private Int16 ConvertStructToClassInfo(tagInfofeedLMEWarehouseGradeCodeScripInfo f_stInfofeedLMEWarehouseGradeCodeScripInfo, CJaldaNorWarehouseGradeCodeScripInfo f_objJaldaNorWarehouseGradeCodeScripInfo)
+        private Int16 ConvertStructToClassInfo(tagInfofeedLMEWarehouseGradeCodeScripInfo f_stInfofeedLMEWarehouseGradeCodeScripInfo, CTickerPlantLMEWarehouseGradeCodeScripInfo f_objJaldaNorWarehouseGradeCodeScripInfo)
         {
             f_objJaldaNorWarehouseGradeCodeScripInfo.m_objWarehouseGradeCodeScripDetail.m_nCreationTime = f_stInfofeedLMEWarehouseGradeCodeScripInfo.ScripDetail.CreationTime;
             f_objJaldaNorWarehouseGradeCodeScripInfo.m_objWarehouseGradeCodeScripDetail.m_nLastUpdateTime = f_stInfofeedLMEWarehouseGradeCodeScripInfo.ScripDetail.LastUpdateTime;
@@ -1191,7 +1191,7 @@ namespace TickerPlant_LME
             return 0;
         }
 
-        private Int16 ConvertStructToClassInfo(tagInfofeedLMEWarehouseLocationScripInfo f_stInfofeedLMEWarehouseLocationScripInfo, CJaldaNorWarehouseLocationScripInfo f_objJaldaNorWarehouseLocationScripInfo)
+        private Int16 ConvertStructToClassInfo(tagInfofeedLMEWarehouseLocationScripInfo f_stInfofeedLMEWarehouseLocationScripInfo, CTickerPlantLMEWarehouseLocationScripInfo f_objJaldaNorWarehouseLocationScripInfo)
         {
             f_objJaldaNorWarehouseLocationScripInfo.m_objWarehouseLocationScripDetail.m_nCreationTime = f_stInfofeedLMEWarehouseLocationScripInfo.ScripDetail.CreationTime;
             f_objJaldaNorWarehouseLocationScripInfo.m_objWarehouseLocationScripDetail.m_nLastUpdateTime = f_stInfofeedLMEWarehouseLocationScripInfo.ScripDetail.LastUpdateTime;
@@ -1201,7 +1201,7 @@ namespace TickerPlant_LME
             return 0;
         }
 
-        private Int16 AddorUpdateInLMEWareHouseGradeCodeTable(CJaldaNorWarehouseGradeCodeScripInfo f_objJaldaNorWarehouseGradeCodeScripInfo)
+        private Int16 AddorUpdateInLMEWareHouseGradeCodeTable(CTickerPlantLMEWarehouseGradeCodeScripInfo f_objJaldaNorWarehouseGradeCodeScripInfo)
         {
             string strGradeCodeKey = "";
             if (-1 == CreateGradeCodeKey(f_objJaldaNorWarehouseGradeCodeScripInfo.m_objWarehouseGradeCodeScripDetail.m_btMetalName, ref strGradeCodeKey))
@@ -1276,7 +1276,7 @@ namespace TickerPlant_LME
             return 0;
         }
 
-        private Int16 AddorUpdateInLMEWareHouseLocationCodeTable(CJaldaNorWarehouseLocationScripInfo f_objLMEWarehouseLocationScripInfo)
+        private Int16 AddorUpdateInLMEWareHouseLocationCodeTable(CTickerPlantLMEWarehouseLocationScripInfo f_objLMEWarehouseLocationScripInfo)
         {
             if (false == m_StatusFlag)
             {
@@ -1515,7 +1515,7 @@ namespace TickerPlant_LME
                 sOptionType = "%%";
             }
 
-            CJaldaNorScripInfo objJaldaNorScripInfo;
+            CTickerPlantLMEScripInfo objJaldaNorScripInfo;
 
             string sInstrumentName = CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexPortFolioInfo.m_btInstrument);
             string sCurrencyName = CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexPortFolioInfo.m_btCurrencyName);
@@ -1547,7 +1547,7 @@ namespace TickerPlant_LME
                 {
                     while (m_objDataReader.Read())
                     {
-                        objJaldaNorScripInfo = new CJaldaNorScripInfo();
+                        objJaldaNorScripInfo = new CTickerPlantLMEScripInfo();
 
                         objJaldaNorScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (int)SEGMENT.LME;
                         objJaldaNorScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
@@ -1581,7 +1581,7 @@ namespace TickerPlant_LME
             CLINKLIST LstTmp = new CLINKLIST();
             for (int i = 0; i < objLinkListLMEScripInfo.GetNoOfNodes(); i++)
             {
-                objJaldaNorScripInfo = (CJaldaNorScripInfo)objLinkListLMEScripInfo.GetNode(i);
+                objJaldaNorScripInfo = (CTickerPlantLMEScripInfo)objLinkListLMEScripInfo.GetNode(i);
                 bool bActive = true;
                 ModifyScripInfo(ref objJaldaNorScripInfo, ref bActive);
                 if (bActive == true)
@@ -1626,7 +1626,7 @@ namespace TickerPlant_LME
                 "from " + f_strTableName + "" +
                 "  where sExSymbol like '" + f_strExchangeSymbol + "' ";
 
-            CJaldaNorScripInfo objJaldaNorScripInfo;
+            CTickerPlantLMEScripInfo objJaldaNorScripInfo;
 
             m_objDataReader = (System.Data.OleDb.OleDbDataReader)m_objDataLayer.ExecuteQuery(strQuery);
 
@@ -1634,7 +1634,7 @@ namespace TickerPlant_LME
             {
                 while (m_objDataReader.Read())
                 {
-                    objJaldaNorScripInfo = new CJaldaNorScripInfo();
+                    objJaldaNorScripInfo = new CTickerPlantLMEScripInfo();
 
                     objJaldaNorScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (int)SEGMENT.LME;
                     objJaldaNorScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
@@ -1663,7 +1663,7 @@ namespace TickerPlant_LME
             CLINKLIST LstTmp = new CLINKLIST();
             for (int i = 0; i < objLinkListLMEScripInfo.GetNoOfNodes(); i++)
             {
-                objJaldaNorScripInfo = (CJaldaNorScripInfo)objLinkListLMEScripInfo.GetNode(i);
+                objJaldaNorScripInfo = (CTickerPlantLMEScripInfo)objLinkListLMEScripInfo.GetNode(i);
                 bool bActive = true;
                 ModifyScripInfo(ref objJaldaNorScripInfo, ref bActive);
                 if (bActive == true)
@@ -1677,7 +1677,7 @@ namespace TickerPlant_LME
             return (0);
         }
 
-        public short GetLMEScripInfo(Int32 f_nInstrumentType, Int32 f_nFTCode, byte[] f_btExchangeSymbol, ref CJaldaNorScripInfo f_objJaldaNorScripInfo)
+        public short GetLMEScripInfo(Int32 f_nInstrumentType, Int32 f_nFTCode, byte[] f_btExchangeSymbol, ref CTickerPlantLMEScripInfo f_objJaldaNorScripInfo)
         {
             short nRetVal = 0;
             string strScripKey = "";
@@ -1745,7 +1745,7 @@ namespace TickerPlant_LME
             if (m_objScripInfoHashtable.Contains(strScripKey))
             {
                 nRetVal = 1;
-                f_objJaldaNorScripInfo = (CJaldaNorScripInfo)m_objScripInfoHashtable[strScripKey];
+                f_objJaldaNorScripInfo = (CTickerPlantLMEScripInfo)m_objScripInfoHashtable[strScripKey];
             }
             else
             {
@@ -1810,7 +1810,7 @@ namespace TickerPlant_LME
 
         public short GetLMEQuickWatch(Int32 f_nInstrumentType, string f_strInstrument, string f_strSymbol,
                         string f_strOptionType, string f_strStrikePrice, Int32 f_nExpiryDate, Int32 f_nSessionIndicator, string f_strCurrencyName,
-                        ref CJaldaNorScripInfo f_objJaldaNorScripInfo)
+                        ref CTickerPlantLMEScripInfo f_objJaldaNorScripInfo)
         {
             string strQuery = "";
             string strTableName = "";
@@ -1918,7 +1918,7 @@ namespace TickerPlant_LME
         }
 
         public short GetLMEQuickWatch(Int32 f_nInstrumentType, string f_strInstrument, string f_strSymbol, byte[] f_btExchangeSymbol,
-                                    Int32 f_nSessionIndicator, string f_strCurrencyName, ref CJaldaNorScripInfo f_objJaldaNorScripInfo)
+                                    Int32 f_nSessionIndicator, string f_strCurrencyName, ref CTickerPlantLMEScripInfo f_objJaldaNorScripInfo)
         {
             try
             {
@@ -2016,7 +2016,7 @@ namespace TickerPlant_LME
             }
         }
 
-        private void GetCurrencyName(ref CJaldaNorScripInfo f_objJaldaNorScripInfo)
+        private void GetCurrencyName(ref CTickerPlantLMEScripInfo f_objJaldaNorScripInfo)
         {
             switch (f_objJaldaNorScripInfo.m_objScripDetail.m_nCurrencyCode)
             {
@@ -2177,11 +2177,11 @@ namespace TickerPlant_LME
 
                 if (m_objDataReader != null)
                 {
-                    CJaldaNorScripInfo f_objJaldaNorScripInfo;
+                    CTickerPlantLMEScripInfo f_objJaldaNorScripInfo;
 
                     while (m_objDataReader.Read())
                     {
-                        f_objJaldaNorScripInfo = new CJaldaNorScripInfo();
+                        f_objJaldaNorScripInfo = new CTickerPlantLMEScripInfo();
 
                         f_objJaldaNorScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (int)SEGMENT.LME;
                         f_objJaldaNorScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
@@ -2401,7 +2401,7 @@ namespace TickerPlant_LME
             m_objDataSetLocationMaster.Tables.Clear();
         }
 
-        public short ModifyScripInfo(ref CJaldaNorScripInfo f_objJaldaNorScripInfo, ref bool f_bActive)
+        public short ModifyScripInfo(ref CTickerPlantLMEScripInfo f_objJaldaNorScripInfo, ref bool f_bActive)
         {
             string strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objJaldaNorScripInfo.m_objScripDetail.m_btExchangeSymbol);
             if (strExchangeSymbol.StartsWith("N")  || strExchangeSymbol.EndsWith("\\C") || strExchangeSymbol.Contains("\\C\\") || strExchangeSymbol.Contains("\\TOM"))
@@ -2486,7 +2486,7 @@ namespace TickerPlant_LME
 
         }
 
-        public void FillInstrumentNameAndCurrencyName(CJaldaNorScripInfo f_objJaldaNorScripInfo)
+        public void FillInstrumentNameAndCurrencyName(CTickerPlantLMEScripInfo f_objJaldaNorScripInfo)
         {
             byte[] btInstrumentName = new byte[26];
             byte[] btCurrencyName = new byte[26];

@@ -1,0 +1,28 @@
+using System;
+
+namespace TickerPlant_Common
+{
+    /// <summary>
+    /// Segment and instrument numbers the touchline stores put into their keys.
+    /// </summary>
+    public class CCommonEnumeration
+    {
+        /// <summary>
+        /// Money markets are feed segment 30.
+        /// </summary>
+        public enum ESegmentIdentifier
+        {
+            SEG_MONEY_MARKETS = 30
+        }
+
+        /// <summary>
+        /// Numbered as the Tullett feed numbers its instrument types (spot 2, bond 4, FX option 5).
+        /// </summary>
+        public enum EInstrumentType
+        {
+            INST_TYPE_SPOT = 2,
+            INST_TYPE_BOND = 4,
+            INST_TYPE_FX_OPTION = 5
+        }
+    }
+}

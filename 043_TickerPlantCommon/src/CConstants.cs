@@ -1,0 +1,51 @@
+using System;
+
+namespace TickerPlant_Common
+{
+    /// <summary>
+    /// Log flags the parts hand to CErrorLog.WriteLog as CConstants.X; WriteLog takes the flag
+    /// to pick the log file, so these go to the application log (flag 1).
+    /// </summary>
+    public class CConstants
+    {
+        public const Int16 LARGE_RECSIZE_ERRORLOG = 1;
+        public const Int16 VERY_LARGE_RECSIZE_ERRORLOG = 1;
+
+        public enum LogLevel
+        {
+            CRITICAL = 1
+        }
+
+        /// <summary>
+        /// Log flag of the Tullett files: 24, the Tullett error log.
+        /// </summary>
+        public enum TickerFeedLogLevel
+        {
+            LOG_SEVERITY_LEVEL7 = 24
+        }
+
+        /// <summary>
+        /// Tullett instrument types, as CTullettConstants.InfoFeedTullettInstrumentTypes numbers them.
+        /// </summary>
+        public enum TulletInstrumentType
+        {
+            TULLET_FOREX_FWD_FEED = 1,
+            TULLET_FOREX_SPOT_FEED = 2,
+            TULLET_MM_FEED = 3,
+            TULLET_BOND_FEED = 4,
+            TULLET_FX_OPTION_FEED = 5
+        }
+
+        /// <summary>
+        /// Tullett touchline message codes, as CTullettConstants.TerminalTullettMsgCode numbers them
+        /// (forward and spot share the forex code).
+        /// </summary>
+        public enum TickerFeedTulletMsgTypes
+        {
+            TICKER_TULLET_FOREX_FWD_TOUCHLINE_FEED = 1,
+            TICKER_TULLET_MM_TOUCHLINE_FEED = 2,
+            TICKER_TULLET_BOND_TOUCHLINE_FEED = 3,
+            TICKER_TULLET_FX_OPTION_TOUCHLINE_FEED = 6
+        }
+    }
+}

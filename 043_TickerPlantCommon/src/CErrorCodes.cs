@@ -1,0 +1,27 @@
+using System;
+
+namespace TickerPlant_Common
+{
+    /// <summary>
+    /// Return codes of the stores (C_OK/C_ERROR, SUCCESS/UNSUCCESSFUL), the answers of their
+    /// IsKeyExist (C_TRUE/C_FALSE, IS_DATA_EXIST/IS_DATA_NOT_EXIST) and the log flag they hand
+    /// to CErrorLog.WriteLog (APPLICATION_ERROR, the application log). Callers test failures
+    /// against -1.
+    /// </summary>
+    public class CErrorCodes
+    {
+        public const Int16 C_OK = 0;
+        public const Int16 C_ERROR = -1;
+        public const Int16 C_TRUE = 1;
+        public const Int16 C_FALSE = 0;
+        public const Int16 SUCCESS = 0;
+        public const Int16 UNSUCCESSFUL = -1;
+        public const Int16 IS_DATA_EXIST = 1;
+        public const Int16 IS_DATA_NOT_EXIST = 0;
+        public const Int16 APPLICATION_ERROR = 1;
+        /// <summary>
+        /// Log flag of the NCDEX index stores' failures (the NCDEX log, flag 7).
+        /// </summary>
+        public const Int16 SEED_ERROR_INFO = 7;
+    }
+}

@@ -1,0 +1,76 @@
+using System;
+
+namespace TickerPlant_Common
+{
+    /// <summary>
+    /// Return codes of the methods that return (int)ErrorCodes.X; callers test them against -1.
+    /// </summary>
+    public enum ErrorCodes
+    {
+        ERROR_SUCCESS = 0,
+        ERROR_APPLICATION = -1
+    }
+
+    /// <summary>
+    /// Exchange segment ids as the feed carries them in the message header (MCX is 2, the id its
+    /// messages return from GetSegmentId).
+    /// </summary>
+    public enum ExchangeSegment
+    {
+        MCXFO = 2
+    }
+
+    public enum ENUM_SEGMENT_ID
+    {
+        SEGMENT_ID_MCXFAO = 2
+    }
+
+    /// <summary>
+    /// Instrument types of a segment as the header carries them: futures and options 1, spot 2.
+    /// </summary>
+    public enum eInstrumentType
+    {
+        FAO = 1,
+        SPOT = 2
+    }
+
+    public enum InstrumentType
+    {
+        MCXFUTINST = 1,
+        MCXSPOTINST = 2,
+        EQUITIES = 1,                       // NSE/BSE equities
+        FUTIDX_FUTSTK_OPTIDX_OPTSTK = 2,    // NSE futures and options
+        FUTCUR = 1,
+        SPOT = 2                            // ICEX spot
+    }
+
+    /// <summary>
+    /// Instrument type in the header of a futures and options record (the switch cases of the
+    /// additional info stores: 1 and 2).
+    /// </summary>
+    public enum ENUM_INSTRUMENT_TYPE
+    {
+        INST_TYPE_FUTURES = 1,
+        INST_TYPE_OPTIONS = 2
+    }
+
+    /// <summary>
+    /// Place of a contract among the expiries of its symbol: nearest, next, farthest.
+    /// </summary>
+    public enum eExpiryType
+    {
+        NEAR = 1,
+        NEXT = 2,
+        FAR = 3
+    }
+
+    /// <summary>
+    /// Log flag handed to CErrorLog.WriteLog as (short)ENUM_ERROR_LOG_SEVERITY.X; WriteLog takes it
+    /// to pick the log file, so both go to the application log (flag 1).
+    /// </summary>
+    public enum ENUM_ERROR_LOG_SEVERITY
+    {
+        ERRORLOG = 1,
+        E_ERROR_LOG_SEVERITY_PARSER = 1
+    }
+}

@@ -1,0 +1,44 @@
+using System;
+
+namespace TickerPlant_Common
+{
+    /// <summary>
+    /// Segment id as the message header carries it; NSE is segment 4 (the segment the NSE
+    /// stores put first in their keys).
+    /// </summary>
+    public enum enumSegmentID
+    {
+        NSE_FO = 4
+    }
+
+    /// <summary>
+    /// Segment and instrument type of the NSE wholesale debt market: segment 4, instrument
+    /// type 4 (what CTickerPlantNSEWDMTouchline reports).
+    /// </summary>
+    public enum E_SEGMENTID
+    {
+        E_WHOLESALE_DEBT_MARKET = 4
+    }
+
+    public enum E_INSTRUMENTTYPE
+    {
+        E_WHOLESALE_DEBT_MARKET = 4
+    }
+
+    /// <summary>
+    /// Instrument type of the NSE corporate bonds: 5, the type CNSECORPBONDTouchlineInfo keys
+    /// them under.
+    /// </summary>
+    public enum enumTickerPlantInstrumentType
+    {
+        NSECORPBOND = 5
+    }
+
+    /// <summary>
+    /// Log flag handed (as short) to CErrorLog.WriteLog; it goes to the application log (flag 1).
+    /// </summary>
+    public enum enmErrorCodes
+    {
+        ISL_C255_FAILURE = 1
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+
+namespace TickerPlant_Common
+{
+    /// <summary>
+    /// Exchange segment ids as the feed carries them in the message header: NSEICEX is the ICEX
+    /// segment (66).
+    /// </summary>
+    public enum EnumExchange
+    {
+        NSEICEX = 66
+    }
+
+    /// <summary>
+    /// Log flag by kind of fault: System writes to the application log (flag 1).
+    /// </summary>
+    public enum ErrorType
+    {
+        System = 1
+    }
+}
