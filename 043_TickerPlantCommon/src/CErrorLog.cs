@@ -25,6 +25,14 @@ namespace TickerPlant_Common
 		}
 
 		/// <summary>
+		/// Log flag handed (as short) to WriteLog; ERROR goes to the application log (flag 1).
+		/// </summary>
+		public enum LOG_LEVEL
+		{
+			ERROR = 1
+		}
+
+		/// <summary>
 		/// Severity passed as the log flag: eERROR goes to the common error log (flag 2),
 		/// E_IMPORTANT to the application log (flag 1).
 		/// </summary>

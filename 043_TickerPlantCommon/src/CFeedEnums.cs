@@ -31,7 +31,9 @@ namespace TickerPlant_Common
     public enum eInstrumentType
     {
         FAO = 1,
-        SPOT = 2
+        SPOT = 2,
+        INSTRTYP_BSE_EQ = 1,                // BSE equities
+        INSTRTYP_BSE_ANNOUNCEMENT = 4       // BSE announcements (what CTerminalBSEAnnouncementMsg reports)
     }
 
     public enum InstrumentType
@@ -40,6 +42,8 @@ namespace TickerPlant_Common
         MCXSPOTINST = 2,
         EQUITIES = 1,                       // NSE/BSE equities
         FUTIDX_FUTSTK_OPTIDX_OPTSTK = 2,    // NSE futures and options
+        INDEX = 1,                          // BSE indices (the type the BSE index messages report)
+        INTERBANK = 5,                      // BSE inter-bank rates (a privilege of its own)
         FUTCUR = 1,
         SPOT = 2                            // ICEX spot
     }

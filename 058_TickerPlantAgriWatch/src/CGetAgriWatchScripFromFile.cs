@@ -127,6 +127,9 @@ namespace TickerPlant_AgriWatch
             f_stInfoFeedAgriWatchScripInfo.ScripDetail.Symbol = new byte[31];
             Buffer.BlockCopy(f_objTickerPlantAgriWatchScripInfo.m_objAgriWatchScripDetail.m_btSymbol, 0, f_stInfoFeedAgriWatchScripInfo.ScripDetail.Symbol, 0, 31);
 
+            f_stInfoFeedAgriWatchScripInfo.ScripDetail.Grade = new byte[41];
+            Buffer.BlockCopy(f_objTickerPlantAgriWatchScripInfo.m_objAgriWatchScripDetail.m_btGrade, 0, f_stInfoFeedAgriWatchScripInfo.ScripDetail.Grade, 0, 41);
+
             f_stInfoFeedAgriWatchScripInfo.ScripDetail.Location = new byte[51];
             Buffer.BlockCopy(f_objTickerPlantAgriWatchScripInfo.m_objAgriWatchScripDetail.m_btLocation, 0, f_stInfoFeedAgriWatchScripInfo.ScripDetail.Location, 0, 51);
 
