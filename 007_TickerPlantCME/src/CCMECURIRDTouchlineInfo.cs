@@ -287,7 +287,7 @@ namespace TickerPlant_CME
         {
             //Copy MsgHeader Structure
             f_objTickerPlantCMECURIRDTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = (int)f_stInfoFeedCMECURIRDTouchline.InfoFeedMsgHeader.InstrumentType;
-            f_objTickerPlantCMECURIRDTouchline.m_objTickerPlantMsgHeader.m_nMsgCategory = (int)f_stInfoFeedCMECURIRDTouchline.InfoFeedMsgHeader.MsgCategory;
+            f_objTickerPlantCMECURIRDTouchline.m_objTickerPlantMsgHeader.m_nMsgCategory = (short)f_stInfoFeedCMECURIRDTouchline.InfoFeedMsgHeader.MsgCategory;
             // The message code is set to the RD type for every record, whatever the feed header
             // carried, so converted quotes always read as this message type.
             f_objTickerPlantCMECURIRDTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = (int)ECMEMsgTypeCode.MSG_TYPE_CODE_RD;

@@ -283,6 +283,12 @@ namespace TickerPlant_CME
             f_objTickerPlantCMEAdditional.m_nWeekLowPrice                               = f_stInfoFeedCMEAdditionlInfo.WeekLowPrice;
             f_objTickerPlantCMEAdditional.m_nWeekTotalTradedQty                         = f_stInfoFeedCMEAdditionlInfo.WeekTotalTradedQty;
             f_objTickerPlantCMEAdditional.m_nWeekTotalTradeValue                        = f_stInfoFeedCMEAdditionlInfo.WeekTotalTradeValue;
+            f_objTickerPlantCMEAdditional.m_nMonthHighPrice                             = f_stInfoFeedCMEAdditionlInfo.MonthHighPrice;
+            f_objTickerPlantCMEAdditional.m_nMonthLowPrice                              = f_stInfoFeedCMEAdditionlInfo.MonthLowPrice;
+            f_objTickerPlantCMEAdditional.m_nWeek52HighPrice                            = f_stInfoFeedCMEAdditionlInfo.Week52HighPrice;
+            f_objTickerPlantCMEAdditional.m_nWeek52LowPrice                             = f_stInfoFeedCMEAdditionlInfo.Week52LowPrice;
+            f_objTickerPlantCMEAdditional.m_nLifeTimeHighPrice                          = f_stInfoFeedCMEAdditionlInfo.LifeTimeHighPrice;
+            f_objTickerPlantCMEAdditional.m_nLifeTimeLowPrice                           = f_stInfoFeedCMEAdditionlInfo.LifeTimeLowPrice;
 
             // A negative 52-week, lifetime or month value is clamped to zero, and zero is the
             // value the touchline update treats as unknown and will not widen from.

@@ -97,6 +97,7 @@ namespace TickerPlant_ICE
             Byte[] l_btWriteBuffer = new Byte[(Marshal.SizeOf(new tagInfoFeedICEFuturesScripInfo()))];
             // Extracting Structure to WrietBuffer
             IntPtr l_ptPtrStructToFile = Marshal.AllocCoTaskMem(Marshal.SizeOf(l_stInfoFeedICEFuturesScripInfo));
+            Marshal.StructureToPtr(l_stInfoFeedICEFuturesScripInfo, l_ptPtrStructToFile, false);
             // Copying Byte Buffer to Managed Memory
             Marshal.Copy(l_ptPtrStructToFile, l_btWriteBuffer, 0, l_btWriteBuffer.Length);
             // Goto the Record No where Data Has To Be Reqd

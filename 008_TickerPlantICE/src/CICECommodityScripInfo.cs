@@ -110,7 +110,7 @@ namespace TickerPlant_ICE
 
                 if (null != objICECommodityScripListDetail)
                 {
-                    objICECommodityScripListDetail.UpdateICECommodityScripDetail(f_objTickerPlantICEFutureScripInfo, out m_nRecordNo);
+                    objICECommodityScripListDetail.UpdateICECommodityScripDetail(f_objTickerPlantICEFutureScripInfo, ref m_nRecordNo);
                 }
             }
             else
@@ -119,7 +119,7 @@ namespace TickerPlant_ICE
 
                 if (null != objICECommodityScripListDetail)
                 {
-                    objICECommodityScripListDetail.UpdateICECommodityScripDetail(f_objTickerPlantICEFutureScripInfo, out m_nRecordNo);
+                    objICECommodityScripListDetail.UpdateICECommodityScripDetail(f_objTickerPlantICEFutureScripInfo, ref m_nRecordNo);
 
                     m_objICECommodityScripInfoHashtable.Add(strICECommodityScripKey, objICECommodityScripListDetail);
                 }
@@ -2419,7 +2419,7 @@ namespace TickerPlant_ICE
                     // This key comes from CICEFAOScripDetail.CreateKey and includes the exchange
                     // symbol bytes. The write pass later hands this same key to the detail object
                     // to find the record number, so both places must build it the same way.
-                    if ((short)ErrorCodes.ERROR_CODE.ERROR == CICEFAOScripDetail.CreateKey((int)Segment.ICE_COMMODITY, (int)Enumerators.ICE_SEGMENT_COMMODITY.FUTURE, objTickerPlantICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nFTCode, objTickerPlantICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_btExchangeSymbol, out strICECommodityScripKey))
+                    if ((short)ErrorCodes.ERROR_CODE.ERROR == CICEFAOScripDetail.CreateKey((int)Segment.ICE_COMMODITY, (int)Enumerators.ICE_SEGMENT_COMMODITY.FUTURE, objTickerPlantICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nFTCode, objTickerPlantICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_btExchangeSymbol, ref strICECommodityScripKey))
                     {
                         CErrorLog.WriteLog("ICEScripInfo.cs", " AddInChangeRecordsHash()", " CreateKey() Failed.", (short)Enumerators.ERROR_LEVEL.ERROR);
 
@@ -2609,7 +2609,7 @@ namespace TickerPlant_ICE
                     // 0, every record is copied unchanged, including expired ones.
                     if (CCommonFunctions.CurrentTimeStamp != 0)
                     {
-                        if ((short)ErrorCodes.ERROR_CODE.ERROR == CCommonFunctions.CheckForExpiry(objICECommodityScrip.m_objTickerPlantMsgHeader.m_nSegmentId, objICECommodityScrip.m_objTickerPlantICEFutureScripDetail.m_nExpiryDate, out nExpiryFlag))
+                        if ((short)ErrorCodes.ERROR_CODE.ERROR == CCommonFunctions.CheckForExpiry(objICECommodityScrip.m_objTickerPlantMsgHeader.m_nSegmentId, objICECommodityScrip.m_objTickerPlantICEFutureScripDetail.m_nExpiryDate, ref nExpiryFlag))
                         {
                             CErrorLog.WriteLog("ICEScripInfo.cs", "  WriteOptimumICECommodityScrip()", "CheckForExpiry() Failed.", (short)Enumerators.ERROR_LEVEL.ERROR);
 
@@ -2618,9 +2618,10 @@ namespace TickerPlant_ICE
                             return (short)ErrorCodes.ERROR_CODE.ERROR;
                         }
 
-                        // A flag of 1 from CheckForExpiry means the contract is dropped from the
-                        // rewritten file, so the new file is smaller and the record numbers shift.
-                        if (nExpiryFlag == 1)
+                        // A flag of 0 from CheckForExpiry (expired) means the contract is dropped
+                        // from the rewritten file, so the new file is smaller and the record
+                        // numbers shift.
+                        if (nExpiryFlag == 0)
                         {
                             continue;
                         }

@@ -604,7 +604,7 @@ namespace TickerPlant_ICE
                                                         // to four places first. A strike of 250 with
                                                         // multiplier 2 gives "500.0000". A multiplier of 0
                                                         // leaves the raw strike.
-                                                        nTempDivide = Math.Round((objTickerPlantScripInfo.
+                                                        nTempDivide = Math.Round(((double)objTickerPlantScripInfo.
                                                             m_objTickerPlantICEFutureScripDetail.m_nStrikePrice/1),4)*
                                                                           objTickerPlantScripInfo.
                                                                           m_objTickerPlantICEFutureScripDetail.
@@ -1118,13 +1118,13 @@ namespace TickerPlant_ICE
                                                     // multiplier 2 gives 123.4500, and 12345 without one
                                                     // gives 123.4500 as well. Both forms are rounded to
                                                     // four places before formatting.
-                                                    nTempDivide = Math.Round((objTickerPlantScripInfo.
+                                                    nTempDivide = Math.Round(((double)objTickerPlantScripInfo.
                                                                                   m_objTickerPlantICEFutureScripDetail.
                                                                                   m_nStrikePrice/100), 4);
                                                     if (objTickerPlantScripInfo.m_objTickerPlantICEFutureScripDetail.
                                                             m_nStrikePriceMultiplier != 0)
                                                     {
-                                                        nTempDivide = Math.Round(((objTickerPlantScripInfo.
+                                                        nTempDivide = Math.Round((((double)objTickerPlantScripInfo.
                                                                                        m_objTickerPlantICEFutureScripDetail
                                                                                        .m_nStrikePrice/1)), 4)*
                                                                       (1/
@@ -2831,7 +2831,7 @@ namespace TickerPlant_ICE
                                             tempStrikePrice = objTickerPlantScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice;
                                             if (objTickerPlantScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier != 0)
                                             {
-                                                tempStrikePrice = Math.Round((objTickerPlantScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice / 1), 4) * objTickerPlantScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier;
+                                                tempStrikePrice = Math.Round(((double)objTickerPlantScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice / 1), 4) * objTickerPlantScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier;
                                             }
                                             strTempStrikePrice = tempStrikePrice.ToString("0.0000");
                                         }

@@ -1807,8 +1807,7 @@ namespace TickerPlant_CCIL
 
         /// <summary>
         /// This clears the touchline stores in the order listed. It takes no segment lock, so it
-        /// must not run while feed threads are still writing. The CROMS touchline store is not
-        /// among those cleared.
+        /// must not run while feed threads are still writing.
         /// </summary>
         public void CleanUp()
         {
@@ -1818,6 +1817,7 @@ namespace TickerPlant_CCIL
             m_objCCILRBINDSCALLMONEYTouchlineInfo.CleanUp();
             m_objCCILRBINDSOMTouchlineInfo.CleanUp();
             m_objCCILREPOTouchlineInfo.CleanUp();
+            m_objCCILCROMSTouchlineInfo.CleanUp();
         }
 
         /// <summary>

@@ -41,6 +41,21 @@ namespace TickerPlant_CCIL
         public int FileGeneratedDateAndTime;
     }
 
+    /// <summary>
+    /// One level of the lend/borrow book, in the order of CTickerPlantCCILCBLOBestFive: count,
+    /// yield rate and order quantity for the lend side, then the same for the borrow side.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public struct tagInfoFeedCCILCBLOBestFive
+    {
+        public int BestLendCount;
+        public double BestLendYieldRate;
+        public double BestLendOrderQuantity;
+        public int BestBorrowCount;
+        public double BestBorrowYieldRate;
+        public double BestBorrowOrderQuantity;
+    }
+
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
     public struct tagInfoFeedCCILCBLOMarketByYield
     {

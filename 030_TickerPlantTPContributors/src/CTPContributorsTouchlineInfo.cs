@@ -41,21 +41,21 @@ namespace TickerPlant_TPContributors
                                               CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
 
-            f_objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nSegmentId = f_stInfoFeedTPContributorsFOREXTouchline.InfoFeedMsgHeader.SegmentId;
-            f_objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = f_stInfoFeedTPContributorsFOREXTouchline.InfoFeedMsgHeader.InstrumentType;
-            f_objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nMsgCategory = f_stInfoFeedTPContributorsFOREXTouchline.InfoFeedMsgHeader.MsgCategory;
-            f_objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = f_stInfoFeedTPContributorsFOREXTouchline.InfoFeedMsgHeader.MsgCode;
-            f_objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = f_stInfoFeedTPContributorsFOREXTouchline.InfoFeedMsgHeader.MsgLength;
-            f_objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp = f_stInfoFeedTPContributorsFOREXTouchline.InfoFeedMsgHeader.MsgTimeStamp;
+            f_objTickerPlantTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId = f_stInfoFeedTPContributorsFOREXTouchline.InfoFeedMsgHeader.SegmentId;
+            f_objTickerPlantTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = f_stInfoFeedTPContributorsFOREXTouchline.InfoFeedMsgHeader.InstrumentType;
+            f_objTickerPlantTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nMsgCategory = f_stInfoFeedTPContributorsFOREXTouchline.InfoFeedMsgHeader.MsgCategory;
+            f_objTickerPlantTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nMsgCode = f_stInfoFeedTPContributorsFOREXTouchline.InfoFeedMsgHeader.MsgCode;
+            f_objTickerPlantTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nMsgLength = f_stInfoFeedTPContributorsFOREXTouchline.InfoFeedMsgHeader.MsgLength;
+            f_objTickerPlantTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nMsgTimeStamp = f_stInfoFeedTPContributorsFOREXTouchline.InfoFeedMsgHeader.MsgTimeStamp;
             // Buffer.BlockCopy throws ArgumentException when the source or destination array is
             // shorter than the fixed count. Both version arrays must therefore hold at least 12
             // bytes.
-            Buffer.BlockCopy(f_stInfoFeedTPContributorsFOREXTouchline.InfoFeedMsgHeader.MsgVersion, 0, f_objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 12);
+            Buffer.BlockCopy(f_stInfoFeedTPContributorsFOREXTouchline.InfoFeedMsgHeader.MsgVersion, 0, f_objTickerPlantTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_btMsgVersion, 0, 12);
 
-            f_objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantTPContributorsFOREXOHLC.m_nClosePrice = f_stInfoFeedTPContributorsFOREXTouchline.InfoFeedTPContributorsFOREXOHLC.ClosePrice;
-            f_objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantTPContributorsFOREXOHLC.m_nHighPrice = f_stInfoFeedTPContributorsFOREXTouchline.InfoFeedTPContributorsFOREXOHLC.HighPrice;
-            f_objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantTPContributorsFOREXOHLC.m_nLowPrice = f_stInfoFeedTPContributorsFOREXTouchline.InfoFeedTPContributorsFOREXOHLC.LowPrice;
-            f_objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantTPContributorsFOREXOHLC.m_nOpenPrice = f_stInfoFeedTPContributorsFOREXTouchline.InfoFeedTPContributorsFOREXOHLC.OpenPrice;
+            f_objTickerPlantTPContributorsFOREXTouchline.m_objLorvaDexTPContributorsFOREXOHLC.m_nClosePrice = f_stInfoFeedTPContributorsFOREXTouchline.InfoFeedTPContributorsFOREXOHLC.ClosePrice;
+            f_objTickerPlantTPContributorsFOREXTouchline.m_objLorvaDexTPContributorsFOREXOHLC.m_nHighPrice = f_stInfoFeedTPContributorsFOREXTouchline.InfoFeedTPContributorsFOREXOHLC.HighPrice;
+            f_objTickerPlantTPContributorsFOREXTouchline.m_objLorvaDexTPContributorsFOREXOHLC.m_nLowPrice = f_stInfoFeedTPContributorsFOREXTouchline.InfoFeedTPContributorsFOREXOHLC.LowPrice;
+            f_objTickerPlantTPContributorsFOREXTouchline.m_objLorvaDexTPContributorsFOREXOHLC.m_nOpenPrice = f_stInfoFeedTPContributorsFOREXTouchline.InfoFeedTPContributorsFOREXOHLC.OpenPrice;
 
             // The fixed lengths 41, 21 and 21 bind the feed struct and the record to the same
             // field widths. Changing one side without the other makes these copies throw or
@@ -85,14 +85,14 @@ namespace TickerPlant_TPContributors
             // day's high is positive, the stored high is non-zero and the day's high is strictly
             // greater. For example, stored 105 and day high 110 gives 110 with the current
             // timestamp, while stored 105 and day high 100 keeps 105 with its original timestamp.
-            if (f_objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantTPContributorsFOREXOHLC.m_nHighPrice > 0)
+            if (f_objTickerPlantTPContributorsFOREXTouchline.m_objLorvaDexTPContributorsFOREXOHLC.m_nHighPrice > 0)
             {
                 // A stored high of zero is never replaced here, so the record carries zero forward
                 // until the additional record supplies a non-zero value. An equal day high also
                 // keeps the old timestamp.
-                if (f_objTickerPlantTPContributorsFOREXAdditional.m_nWeek52HighPrice != 0 && f_objTickerPlantTPContributorsFOREXAdditional.m_nWeek52HighPrice < f_objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantTPContributorsFOREXOHLC.m_nHighPrice)
+                if (f_objTickerPlantTPContributorsFOREXAdditional.m_nWeek52HighPrice != 0 && f_objTickerPlantTPContributorsFOREXAdditional.m_nWeek52HighPrice < f_objTickerPlantTPContributorsFOREXTouchline.m_objLorvaDexTPContributorsFOREXOHLC.m_nHighPrice)
                 {
-                    f_objTickerPlantTPContributorsFOREXTouchline.m_nWeek52Highprice = f_objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantTPContributorsFOREXOHLC.m_nHighPrice;
+                    f_objTickerPlantTPContributorsFOREXTouchline.m_nWeek52Highprice = f_objTickerPlantTPContributorsFOREXTouchline.m_objLorvaDexTPContributorsFOREXOHLC.m_nHighPrice;
                     f_objTickerPlantTPContributorsFOREXTouchline.m_nWeek52HighMsgTimeStamp = CCommonFunctions.CurrentTimeStamp;
                 }
                 else
@@ -110,15 +110,15 @@ namespace TickerPlant_TPContributors
             // Week-52 low mirrors the high rule: a positive day low replaces a non-zero stored low
             // only when it is strictly smaller. For example, stored 80 and day low 75 gives 75
             // stamped now, while stored 80 and day low 82 keeps 80.
-            if (f_objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantTPContributorsFOREXOHLC.m_nLowPrice > 0)
+            if (f_objTickerPlantTPContributorsFOREXTouchline.m_objLorvaDexTPContributorsFOREXOHLC.m_nLowPrice > 0)
             {
                 // The zero check matters more here than for the high, because without it a zero
                 // stored low would compare greater than nothing and any positive low would be
                 // ignored anyway. Zero is treated as "no stored low" and is carried forward
                 // unchanged.
-                if (f_objTickerPlantTPContributorsFOREXAdditional.m_nWeek52LowPrice != 0 && f_objTickerPlantTPContributorsFOREXAdditional.m_nWeek52LowPrice > f_objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantTPContributorsFOREXOHLC.m_nLowPrice)
+                if (f_objTickerPlantTPContributorsFOREXAdditional.m_nWeek52LowPrice != 0 && f_objTickerPlantTPContributorsFOREXAdditional.m_nWeek52LowPrice > f_objTickerPlantTPContributorsFOREXTouchline.m_objLorvaDexTPContributorsFOREXOHLC.m_nLowPrice)
                 {
-                    f_objTickerPlantTPContributorsFOREXTouchline.m_nWeek52Lowprice = f_objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantTPContributorsFOREXOHLC.m_nLowPrice;
+                    f_objTickerPlantTPContributorsFOREXTouchline.m_nWeek52Lowprice = f_objTickerPlantTPContributorsFOREXTouchline.m_objLorvaDexTPContributorsFOREXOHLC.m_nLowPrice;
                     f_objTickerPlantTPContributorsFOREXTouchline.m_nWeek52LowMsgTimeStamp = CCommonFunctions.CurrentTimeStamp;
                 }
                 else
@@ -253,7 +253,7 @@ namespace TickerPlant_TPContributors
         /// </summary>
         public short AddOrUpdateTPContributorTouchlineInfo(CLorvaDexTPContributorsFOREXTouchline f_objTickerPlantTPContributorsFOREXTouchline)
         {
-            if (f_objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType == (short)ENUM_TP_INSTRUMENT_TYPE.TP_FOREX_FWD)
+            if (f_objTickerPlantTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType == (short)ENUM_TP_INSTRUMENT_TYPE.TP_FOREX_FWD)
             {
 
                 // Each store signals failure with -1 only. Any other return value is treated as
@@ -265,7 +265,7 @@ namespace TickerPlant_TPContributors
                 }
                 return 0;
             }
-            else if (f_objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType == (short)ENUM_TP_INSTRUMENT_TYPE.TP_FOREX_SPOT)
+            else if (f_objTickerPlantTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType == (short)ENUM_TP_INSTRUMENT_TYPE.TP_FOREX_SPOT)
             {
                 if (-1 == m_objTPContributorSpotTouchlineInfo.UpdateTPContributorSpotTouchlineInfo(f_objTickerPlantTPContributorsFOREXTouchline))
                 {
@@ -274,7 +274,7 @@ namespace TickerPlant_TPContributors
                 }
                 return 0;
             }
-            else if (f_objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType == (short)ENUM_TP_INSTRUMENT_TYPE.TP_FOREX_CROSS_CURRENCY)
+            else if (f_objTickerPlantTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType == (short)ENUM_TP_INSTRUMENT_TYPE.TP_FOREX_CROSS_CURRENCY)
             {
                 if (-1 == m_objTPContributorCrossCurrencyTouchlineInfo.UpdateTPContributorCrossCurrencyTouchlineInfo(f_objTickerPlantTPContributorsFOREXTouchline))
                 {
@@ -283,7 +283,7 @@ namespace TickerPlant_TPContributors
                 }
                 return 0;
             }
-            else if (f_objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType == (short)ENUM_TP_INSTRUMENT_TYPE.TP_FOREX_MIFOR)
+            else if (f_objTickerPlantTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType == (short)ENUM_TP_INSTRUMENT_TYPE.TP_FOREX_MIFOR)
             {
                 if (-1 == m_objTPContributorFOREXMIFORTouchlineInfo.UpdateTPContributorFOREXMIFORTouchlineInfo(f_objTickerPlantTPContributorsFOREXTouchline))
                 {
@@ -292,7 +292,7 @@ namespace TickerPlant_TPContributors
                 }
                 return 0;
             }
-            else if (f_objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType == (short)ENUM_TP_INSTRUMENT_TYPE.TP_FOREX_MIOIS)
+            else if (f_objTickerPlantTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType == (short)ENUM_TP_INSTRUMENT_TYPE.TP_FOREX_MIOIS)
             {
                 if (-1 == m_objTPContributorFOREXMIOISTouchlineInfo.UpdateTPContributorFOREXMIOISTouchlineInfo(f_objTickerPlantTPContributorsFOREXTouchline))
                 {
@@ -301,7 +301,7 @@ namespace TickerPlant_TPContributors
                 }
                 return 0;
             }
-            else if (f_objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType == (short)ENUM_TP_INSTRUMENT_TYPE.TP_FOREX_TDR)
+            else if (f_objTickerPlantTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType == (short)ENUM_TP_INSTRUMENT_TYPE.TP_FOREX_TDR)
             {
                 if (-1 == m_objTPContributorFOREXTDRTouchlineInfo.UpdateTPContributorFOREXTDRTouchlineInfo(f_objTickerPlantTPContributorsFOREXTouchline))
                 {

@@ -27,6 +27,44 @@ namespace TickerPlant_Common
         }
 
         /// <summary>
+        /// Instrument types of the TP Contributors segment (17): spot 1 (kept as EQUITY),
+        /// forwards 2, cross currency 3, MIFOR 4, MIOIS 5, TDR 6.
+        /// </summary>
+        public const int INSTRUMENT_TYPE_EQUITY = 1;
+        public const int INSTRUMENT_TYPE_FORWARDS = 2;
+        public const int INSTRUMENT_TYPE_CROSS_CURRENCY = 3;
+        public const int INSTRUMENT_TYPE_FOREX_MIFOR = 4;
+        public const int INSTRUMENT_TYPE_FOREX_MIOIS = 5;
+        public const int INSTRUMENT_TYPE_FOREX_TDR = 6;
+
+        /// <summary>
+        /// Return codes of the CME IRD scrip store.
+        /// </summary>
+        public enum enumErrorCodes
+        {
+            SUCCESS = 0,
+            FAILURE = -1
+        }
+
+        /// <summary>
+        /// Segment of the CME IRD scrip store keys: the CME segment, 49.
+        /// </summary>
+        public enum enumSegment_Index
+        {
+            CME_SEGMENT_ID = 49
+        }
+
+        /// <summary>
+        /// Instrument type of the CME IRD scrip store keys: its records are kept and looked up
+        /// under the IRD instrument type 2 (tagInstrumentType.CM_INSTRUMENT_CURR_IRD).
+        /// </summary>
+        public enum enumScrip_Instrument_Type
+        {
+            CHARACTERISTIC_RECORD = 2,
+            CURFUT_RECORD = 2
+        }
+
+        /// <summary>
         /// Instrument types of the commodity (agri) feeds: 1 futures, 2 spot.
         /// </summary>
         public enum INSTRUMENT_TYPE_AGRI

@@ -33,6 +33,20 @@ namespace TickerPlant_Common
             MINOR = 1
         }
 
+        /// <summary>
+        /// Log flag of the TP Contributors cross currency store: major goes to the TP Contributors
+        /// log (flag 14).
+        /// </summary>
+        public enum SeverityLevel
+        {
+            major = 14
+        }
+
+        /// <summary>
+        /// Length of the message version field of the header (12 bytes).
+        /// </summary>
+        public const int VERSIONLEN = 12;
+
         //setting if excel should be allowed to load
         private static bool m_bIsExcelAllowed = true;
         private static bool m_bIsFirstTime = false;

@@ -11,6 +11,35 @@ namespace TickerPlant_Common
         public const Int16 LARGE_RECSIZE_ERRORLOG = 1;
         public const Int16 VERY_LARGE_RECSIZE_ERRORLOG = 1;
 
+        /// <summary>
+        /// Return codes of the stores (SUCCESS/FAILURE) and the answers of their IsKeyExist
+        /// (TRUE/FALSE), with the values of CErrorCodes.
+        /// </summary>
+        public const Int16 SUCCESS = 0;
+        public const Int16 FAILURE = -1;
+        public const Int16 TRUE = 1;
+        public const Int16 FALSE = 0;
+
+        /// <summary>
+        /// Log flag of the Bursa Malaysia files: 35, the Bursa Malaysia error log.
+        /// </summary>
+        public const Int16 LOG_LEVEL_7 = 35;
+
+        /// <summary>
+        /// Values of the ICE Europe FAO store: the segment (46) and instrument type (3) it keys its
+        /// scrips under, the first list index (0), the instrument ids of futures, options and
+        /// spreads (1, 2, 3), the regular session it lists (1), and 0 for a server time not yet
+        /// known.
+        /// </summary>
+        public const Int32 NSECM = 46;
+        public const Int32 INSTRUMENTTYPE_FUTIDX = 3;
+        public const Int32 FIRST = 0;
+        public const Int32 FUTURE = 1;
+        public const Int32 OPTION = 2;
+        public const Int32 SPREAD = 3;
+        public const Int16 NORMAL_MARKET = 1;
+        public const Int32 NO_INPUT = 0;
+
         public enum LogLevel
         {
             CRITICAL = 1

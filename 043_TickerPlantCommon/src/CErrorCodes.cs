@@ -23,5 +23,16 @@ namespace TickerPlant_Common
         /// Log flag of the NCDEX index stores' failures (the NCDEX log, flag 7).
         /// </summary>
         public const Int16 SEED_ERROR_INFO = 7;
+        /// <summary>
+        /// Log flag of the CCIL call and forex spot touchline stores' failures (the CCIL log, flag 18).
+        /// </summary>
+        public const Int16 EC_CALLTOUCHLINE_FAILURE = 18;
+        /// <summary>
+        /// Return codes of the TP Contributors scrip store (TP_SUCCESS 0, TP_FAILURE -1) and the
+        /// log flag of its failures (the TP Contributors log, flag 14).
+        /// </summary>
+        public const Int16 TP_SUCCESS = 0;
+        public const Int16 TP_FAILURE = -1;
+        public const Int16 ERROR_LEVEL_DEBUGLOG = 14;
     }
 }

@@ -33,6 +33,11 @@ namespace TickerPlant_Common
 		}
 
 		/// <summary>
+		/// Log flag of the ICE Europe FAO store's failures: 31, the ICE error log.
+		/// </summary>
+		public const short SEVERITY_LOGICAL_ERROR = 31;
+
+		/// <summary>
 		/// Severity passed as the log flag: eERROR goes to the common error log (flag 2),
 		/// E_IMPORTANT to the application log (flag 1).
 		/// </summary>
@@ -50,6 +55,15 @@ namespace TickerPlant_Common
 		{
 			TERMINAL_LOG = 1,
 			TRADE_LOG = 12
+		}
+
+		/// <summary>
+		/// Log flag of the TP Contributors spot scrip store: SEVERE goes to the TP Contributors
+		/// log (flag 14).
+		/// </summary>
+		public enum LOGLEVEL
+		{
+			SEVERE = 14
 		}
 
         private string m_strErrorLogPath;

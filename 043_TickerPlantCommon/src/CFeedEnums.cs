@@ -55,7 +55,8 @@ namespace TickerPlant_Common
     public enum ENUM_INSTRUMENT_TYPE
     {
         INST_TYPE_FUTURES = 1,
-        INST_TYPE_OPTIONS = 2
+        INST_TYPE_OPTIONS = 2,
+        ENUM_INSTRUMENT_TYPE_FUTURE = 1     // ICE futures and options (the ICE FAO store's keys)
     }
 
     /// <summary>

@@ -15,7 +15,8 @@ namespace TickerPlant_Common
     /// </summary>
     public enum Segment
     {
-        INTL_FOREX = 12
+        INTL_FOREX = 12,
+        ICE_COMMODITY = 46                  // the ICE segment (the ICE commodity store's keys)
     }
 
     /// <summary>
@@ -23,7 +24,12 @@ namespace TickerPlant_Common
     /// </summary>
     public enum INSTRUMENT_TYPE
     {
-        SPOT = 2
+        SPOT = 2,
+        // CME: the touchline store routes FUTIDX (1) to its FAO store and IRD (2) to its IRD store.
+        FUTIDX = 1,
+        IRD = 2,
+        // TP Contributors: its TDR store keys its records under instrument type 6.
+        FOREX = 6
     }
 
     /// <summary>

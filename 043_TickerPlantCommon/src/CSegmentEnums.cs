@@ -31,7 +31,9 @@ namespace TickerPlant_Common
     /// </summary>
     public enum enumTickerPlantInstrumentType
     {
-        NSECORPBOND = 5
+        NSECORPBOND = 5,
+        // TP Contributors: the forward scrip store keys its records under instrument type 2.
+        INSTRUMENT_TYPE_FX_ALL = 2
     }
 
     /// <summary>

@@ -122,6 +122,33 @@ namespace TickerPlant_Common
         Update = Temp,
         SNAP_TRANSFER = Main,
         INIT_TRANSFER = Temp,
+        // CME: the data-info class loads the file as CLEAN_DATA, a download into the temporary
+        // store as REPEAT_DATA and the merge as ADD_UPDATE_DELETE; the FAO store reads the first
+        // and the last as FULL/INCREMENTAL, the IRD store as COMPLETE/SELECTIVE_FILE_TRANSFER.
+        CLEAN_DATA = REBUILD,
+        REPEAT_DATA = Temp,
+        ADD_UPDATE_DELETE = CALCULATE,
+        FULL = REBUILD,
+        INCREMENTAL = CALCULATE,
+        COMPLETE_FILE_TRANSFER = REBUILD,
+        SELECTIVE_FILE_TRANSFER = CALCULATE,
+        // TP Contributors: the scrip store loads a file as TRANSFER_TYPE_INIT (records numbered
+        // from 1), a download into the temporary store as TRANSFER_TYPE_FTP (numbers zeroed) and
+        // the merge as TRANSFER_TYPE_UPDATE; each of its six stores reads the first two under its
+        // own pair of names (MIFOR's FULL is the name above, so the zeroing case is REBUILD).
+        TRANSFER_TYPE_INIT = Main,
+        DOWNLOAD = Main,
+        NORMAL = Main,
+        INCREMENTALTRASNFER = Main,
+        TR_TYPE_ONDEMAND = Main,
+        DownloadAll = Main,
+        TransferType_DownLoad = Main,
+        TRANSFER_TYPE_FTP = FULL,
+        DOWNLOADALL = FULL,
+        FULLTRASNFER = FULL,
+        TR_TYPE_ONDEMAND_NREC = FULL,
+        InitDownLoadRequest = FULL,
+        TransferType_UpLoad = FULL,
     }
 
     /// <summary>

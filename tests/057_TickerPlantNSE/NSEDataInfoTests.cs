@@ -105,5 +105,16 @@ namespace Tests.NSE
             Assert.Equal("NIFTY", CCommonFunctions.RemoveTrailingNullChar(objRead.m_btSymbol));
             Assert.Equal(-1, objDataInfo.GetNSEFAOOpenInterestInfo(35001, Bytes("OPTIDX", 7), 1400000000, 2200000, Bytes("PE", 3), 0, new CTickerPlantNSEFAOOpenInterestInfo()));
         }
+        [Fact]
+        public void ScripMasterFileOfWholeRecordsPassesTheSizeCheckAndAShortOneFails()
+        {
+            CNSEDataInfo objDataInfo = new CNSEDataInfo();
+            long nRecord = System.Runtime.InteropServices.Marshal.SizeOf(typeof(tagInfoFeedNSEEQScripInfo));
+            Assert.Equal(0, objDataInfo.CheckNSEEQFileSizeIntegrity(3 * nRecord));
+            Assert.Equal(-1, objDataInfo.CheckNSEEQFileSizeIntegrity(3 * nRecord - 7));
+            long nFAORecord = System.Runtime.InteropServices.Marshal.SizeOf(typeof(tagInfoFeedNSEFAOScripInfo));
+            Assert.Equal(0, objDataInfo.CheckNSEFAOFileSizeIntegrity(2 * nFAORecord));
+            Assert.Equal(-1, objDataInfo.CheckNSEFAOFileSizeIntegrity(nFAORecord + 1));
+        }
     }
 }

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 
 
-namespace NorbeRa
+namespace TickerPlant_TPContributors
 {
     /// <summary>
     /// Reads and writes fixed-size instrument records in TPContributorsCrossCurrencyScripMaster.dat

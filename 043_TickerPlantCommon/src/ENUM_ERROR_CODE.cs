@@ -1,0 +1,14 @@
+using System;
+
+namespace TickerPlant_Common
+{
+    /// <summary>
+    /// Return codes of the stores that return (short)ENUM_ERROR_CODE.X; callers test them
+    /// against -1.
+    /// </summary>
+    public enum ENUM_ERROR_CODE
+    {
+        ENUM_SUCCESS = 0,
+        ENUM_FAILED = -1
+    }
+}

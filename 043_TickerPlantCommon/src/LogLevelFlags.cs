@@ -1,0 +1,17 @@
+using System;
+
+namespace TickerPlant_Common
+{
+    /// <summary>
+    /// Log flag handed (as short) to CErrorLog.WriteLog as LOGLEVEL.X; it goes to the
+    /// application log (flag 1).
+    /// </summary>
+    public enum LOGLEVEL
+    {
+        LOGLEVEL_ERROR = 1,
+        // TP Contributors: its spot touchline and additional-info stores log to the TP
+        // Contributors log (flag 14).
+        MAX = 14,
+        DEBUG = 14
+    }
+}

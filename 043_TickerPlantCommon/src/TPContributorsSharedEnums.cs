@@ -1,0 +1,56 @@
+using System;
+
+namespace TickerPlant_Common
+{
+    /// <summary>
+    /// Return codes the stores give as (short)enumRetCode.X: E_RET_OK 0, E_RET_NOK -1.
+    /// </summary>
+    public enum enumRetCode
+    {
+        E_RET_OK = 0,
+        E_RET_NOK = -1
+    }
+
+    /// <summary>
+    /// Log flag handed (as Int16) to CErrorLog.WriteLog as ERRORLEVEL.X; the TP Contributors spot
+    /// scrip store's levels go to the TP Contributors log (flag 14).
+    /// </summary>
+    public enum ERRORLEVEL
+    {
+        ERROR = 14,
+        FATAL = 14,
+        MINOR = 14
+    }
+
+    /// <summary>
+    /// Log flag handed (as short) to CErrorLog.WriteLog as enumErrorLogType.X; EXCEPTION_FILE is
+    /// the TP Contributors forward scrip store's, the TP Contributors log (flag 14).
+    /// </summary>
+    public enum enumErrorLogType
+    {
+        EXCEPTION_FILE = 14
+    }
+
+    /// <summary>
+    /// Segment ids as the message header carries them: SEGMENT_FOREX is the TP Contributors
+    /// segment (17).
+    /// </summary>
+    public enum SEGMENT
+    {
+        SEGMENT_FOREX = 17
+    }
+
+    public enum enumSegmentId
+    {
+        SEGMENT_ID_FOREX = 17
+    }
+
+    /// <summary>
+    /// Instrument types as the message header carries them: FOREX_SPOT is the TP Contributors spot
+    /// instrument (1).
+    /// </summary>
+    public enum INSTRUMENTTYPE
+    {
+        FOREX_SPOT = 1
+    }
+}

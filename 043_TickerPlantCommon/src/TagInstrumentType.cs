@@ -1,0 +1,13 @@
+using System;
+
+namespace TickerPlant_Common
+{
+    /// <summary>
+    /// Instrument types of the scrip stores' keys: 2 is the CME currency IRD instrument
+    /// (TERMINAL_INSTRUMENT_CME_CUR_IRD).
+    /// </summary>
+    public enum tagInstrumentType
+    {
+        CM_INSTRUMENT_CURR_IRD = 2
+    }
+}

@@ -1,0 +1,16 @@
+using System.Drawing;
+using System.Windows.Forms;
+namespace FennoRel
+{
+    /// <summary>
+    /// Standard-styled up-down list (font sizes, spacings): regular Tahoma, as the other terminal controls.
+    /// </summary>
+    public class CTickerPlantDomainUpDown : DomainUpDown
+    {
+        public CTickerPlantDomainUpDown()
+            : base()
+        {
+            this.Font = new System.Drawing.Font(CUICommonConstants.TERMINAL_DEFAULT_FONT_FAMILY, 8.25F, System.Drawing.FontStyle.Regular);
+        }
+    }
+}
