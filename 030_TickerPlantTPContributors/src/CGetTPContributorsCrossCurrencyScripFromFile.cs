@@ -2,13 +2,14 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
+using TickerPlant_Common;
 
 
 namespace TickerPlant_TPContributors
 {
     /// <summary>
     /// Reads and writes fixed-size instrument records in TPContributorsCrossCurrencyScripMaster.dat
-    /// under CGlobal.m_strMastersPath. A single shared instance holds the stream.
+    /// under MarketViewTerminalMasters. A single shared instance holds the stream.
     /// </summary>
     public class CGetTPContributorsCrossCurrencyScripFromFile
     {
@@ -20,8 +21,8 @@ namespace TickerPlant_TPContributors
 
         private CGetTPContributorsCrossCurrencyScripFromFile()
         {
-            // Opens the file for reading only. It throws if the file does not exist.
-            l_ReadFileTPContributorsCrossCurrency = new FileStream(CGlobal.m_strMastersPath + "TPContributorsCrossCurrencyScripMaster.dat", System.IO.FileMode.Open, System.IO.FileAccess.Read);
+            // Opens the file for reading and writing. It throws if the file does not exist.
+            l_ReadFileTPContributorsCrossCurrency = new FileStream("MarketViewTerminalMasters\\TPContributorsCrossCurrencyScripMaster.dat", System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite);
         }
 
         /// <summary>
@@ -39,10 +40,10 @@ namespace TickerPlant_TPContributors
             if (m_objCGetTPContributorsCrossCurrencyScripFromFile.l_ReadFileTPContributorsCrossCurrency == null || !m_objCGetTPContributorsCrossCurrencyScripFromFile.l_ReadFileTPContributorsCrossCurrency.CanRead)
             {
                 m_objCGetTPContributorsCrossCurrencyScripFromFile.l_ReadFileTPContributorsCrossCurrency.Close();
-                FileInfo TempFile = new FileInfo(CGlobal.m_strMastersPath + "TPContributorsCrossCurrencyScripMaster.dat");
+                FileInfo TempFile = new FileInfo("MarketViewTerminalMasters\\TPContributorsCrossCurrencyScripMaster.dat");
                 if (!CCommonFunctions.isFileLocked(TempFile))
                 {
-                    m_objCGetTPContributorsCrossCurrencyScripFromFile.l_ReadFileTPContributorsCrossCurrency = new FileStream(CGlobal.m_strMastersPath + "TPContributorsCrossCurrencyScripMaster.dat", System.IO.FileMode.Open, System.IO.FileAccess.Read);
+                    m_objCGetTPContributorsCrossCurrencyScripFromFile.l_ReadFileTPContributorsCrossCurrency = new FileStream("MarketViewTerminalMasters\\TPContributorsCrossCurrencyScripMaster.dat", System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite);
                 }
                     else 
                 {
@@ -165,7 +166,7 @@ namespace TickerPlant_TPContributors
 
         /// <summary>
         /// Writes the object as record number f_longPositionInFile (1-based) and then closes the
-        /// stream. The constructor and the reopen path both open the file with FileAccess.Read.
+        /// stream.
         /// </summary>
         public short WriteStructureFromFileStream(long f_longPositionInFile, CTickerPlantTPContributorsFOREXScripInfo f_objCTickerPlantTPContributorsFOREXScripInfo)
         {

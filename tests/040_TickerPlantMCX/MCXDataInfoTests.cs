@@ -69,7 +69,7 @@ namespace Tests.MCX
             tagInfoFeedMCXTouchline st = new tagInfoFeedMCXTouchline
             {
                 InfoFeedMsgHeader = Header(2, 1), FTCode = 11, InstrumentIdentifier = 77,
-                MCXSymbol = new byte[14], MCXOptionType = new byte[3], MCXLastTradedTime = new byte[30], MCXRateUnit = new byte[30],
+                MCXSymbol = new byte[21], MCXOptionType = new byte[3], MCXLastTradedTime = new byte[26], MCXRateUnit = new byte[21],
                 InfoFeedMCXBestBid = new tagInfoFeedMCXBestBid[5], InfoFeedMCXBestAsk = new tagInfoFeedMCXBestAsk[5],
                 MCXLastTradedRate = 5100
             };
