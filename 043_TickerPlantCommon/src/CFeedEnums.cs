@@ -22,7 +22,8 @@ namespace TickerPlant_Common
 
     public enum ENUM_SEGMENT_ID
     {
-        SEGMENT_ID_MCXFAO = 2
+        SEGMENT_ID_MCXFAO = 2,
+        E_SEGMENT_LIFFE_FUTCUR = 54         // LIFFE futures (the segment its scrip master and stores key on)
     }
 
     /// <summary>
@@ -56,7 +57,8 @@ namespace TickerPlant_Common
     {
         INST_TYPE_FUTURES = 1,
         INST_TYPE_OPTIONS = 2,
-        ENUM_INSTRUMENT_TYPE_FUTURE = 1     // ICE futures and options (the ICE FAO store's keys)
+        ENUM_INSTRUMENT_TYPE_FUTURE = 1,    // ICE futures and options (the ICE FAO store's keys)
+        E_INSTRUMENT_TYPE_FUT = 1           // LIFFE futures (the LIFFE additional info store's keys)
     }
 
     /// <summary>
@@ -77,5 +79,16 @@ namespace TickerPlant_Common
     {
         ERRORLOG = 1,
         E_ERROR_LOG_SEVERITY_PARSER = 1
+    }
+
+    /// <summary>
+    /// Message codes a converted feed record reports: the LIFFE touchline (its terminal touchline
+    /// code, CLIFFEConstants.TerminalLIFFEMsgTypes) and the LIFFE additional detail
+    /// (CLIFFEConstants.TerminalLIFFEAdditionalMsgTypes).
+    /// </summary>
+    public enum ENUM_MSG_CODE
+    {
+        E_MSG_FD_TOUCHLINE = 1,
+        E_MSG_LIFFE_INFOFEED_ADDITIONAL_DETAIL = 90033
     }
 }
