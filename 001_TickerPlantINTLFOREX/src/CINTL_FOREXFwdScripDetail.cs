@@ -184,7 +184,9 @@ namespace TickerPlant_INTL_FOREX
         }
 
         /// <summary>
-        /// Returns -1 for an unknown key and leaves f_nRecordPosition unchanged.
+        /// Returns -1 for an unknown key and leaves f_nRecordPosition unchanged. The position comes
+        /// from the in-memory entry; the writer holds the file open while it asks, so nothing is
+        /// read here.
         /// </summary>
         public short GetIntlFOREXFwdDetail(String f_strKey, ref int f_nRecordPosition)
         {
@@ -198,7 +200,6 @@ namespace TickerPlant_INTL_FOREX
 
                 if (l_objIntlFOREXFwdScrip != null)
                 {
-                    l_objIntlFOREXFwdScrip.GetIntlFOREXFwdScrip(l_objTickerPlantIntlFOREXScripInfo);
                     f_nRecordPosition = l_objIntlFOREXFwdScrip.m_longPositionInFile;
                 }
             }

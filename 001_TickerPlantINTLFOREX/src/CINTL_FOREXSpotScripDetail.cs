@@ -176,7 +176,8 @@ namespace TickerPlant_INTL_FOREX
 
         /// <summary>
         /// Returns the entry's file position in the ref argument and leaves it unchanged when the
-        /// key is missing, in which case the method returns -1.
+        /// key is missing, in which case the method returns -1. The position comes from the
+        /// in-memory entry; the writer holds the file open while it asks, so nothing is read here.
         /// </summary>
         public short GetIntlFOREXSpotDetail(string f_strKey, ref int f_nRecordPosition)
         {
@@ -190,7 +191,6 @@ namespace TickerPlant_INTL_FOREX
 
                 if (null != l_CINTL_FOREXSpotScrip)
                 {
-                    l_CINTL_FOREXSpotScrip.GetIntlFOREXSpotScrip(l_objTickerPlantIntlFOREXScripInfo);
                     f_nRecordPosition = l_CINTL_FOREXSpotScrip.m_longPositionInFile;
                 }
             }

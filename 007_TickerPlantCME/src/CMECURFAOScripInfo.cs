@@ -150,6 +150,8 @@ namespace TickerPlant_CME
             Buffer.BlockCopy(f_stInfoFeedCMEScripinfo.ScripDetail.UniqueSymbol, 0, f_objTickerPlantCMEScripInfo.m_objTickerPlantCMEScripDetail.m_btUniqueSymbol, 0, 26);
             Buffer.BlockCopy(f_stInfoFeedCMEScripinfo.ScripDetail.ExchangeDescription, 0, f_objTickerPlantCMEScripInfo.m_objTickerPlantCMEScripDetail.m_btExchangeDescription, 0, 101);
             Buffer.BlockCopy(f_stInfoFeedCMEScripinfo.ScripDetail.DisplaySymbol, 0, f_objTickerPlantCMEScripInfo.m_objTickerPlantCMEScripDetail.m_btDisplaySymbol, 0, 51);
+            f_objTickerPlantCMEScripInfo.m_objTickerPlantCMEScripDetail.m_nFirstDeliveryDate = f_stInfoFeedCMEScripinfo.ScripDetail.FirstDeliveryDate;
+            f_objTickerPlantCMEScripInfo.m_objTickerPlantCMEScripDetail.m_nLastDeliveryDate = f_stInfoFeedCMEScripinfo.ScripDetail.LastDeliveryDate;
             return 0;
         }
 

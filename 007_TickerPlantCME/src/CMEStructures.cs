@@ -106,4 +106,28 @@ namespace TickerPlant_CME
         public tagInfoFeedMsgHeader InfoFeedMsgHeader;
         public tagInfoFeedCMEScripDetail ScripDetail;
     }
+
+    /// <summary>
+    /// One contract of a broadcast request: its code and exchange symbol.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public struct tagInfoFeedCMEProfileReq
+    {
+        public Int32 FTCode;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = CCMEConstants.TERMINAL_CME_EXCHANGE_SYMBOL_LEN + 1, ArraySubType = UnmanagedType.U1)]
+        public byte[] ExchangeSymbol;
+    }
+
+    /// <summary>
+    /// Request to the feed to start or stop the broadcast of up to 50 contracts.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public struct tagInfoFeedCMECntrlBCastReqMsg
+    {
+        public tagInfoFeedMsgHeader InfoFeedMsgHeader;
+        public Int16 MessageTag;
+        public Int32 NoOfRecords;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50)]
+        public tagInfoFeedCMEProfileReq[] CMEProfileReq;
+    }
 }

@@ -455,9 +455,8 @@ namespace TickerPlant_TPContributors
 
                 if (l_objownTPContributorsCrossCurrencyScrip != null)
                 {
-                    // This file read does not affect the result, since the position comes from the
-                    // in-memory entry.
-                    l_objownTPContributorsCrossCurrencyScrip.GetTPContributorsCrossCurrencyScrip(l_objTickerPlantTPContributorFOREXScripInfo);
+                    // The position comes from the in-memory entry; the writer holds the file open
+                    // while it asks, so nothing is read here.
                     f_nRecordPosition = (int)l_objownTPContributorsCrossCurrencyScrip.m_longPositionInFile;
                 }
             }

@@ -316,8 +316,8 @@ namespace TickerPlant_TPContributors
         }
         
         /// <summary>
-        /// This returns the record position for a symbol and source key. It also reads the record
-        /// from the file, which closes the forward file as a side effect.
+        /// This returns the record position for a symbol and source key, from the in-memory entry
+        /// alone: the writer holds the forward file open while it asks, so nothing is read here.
         /// </summary>
         public short GetTPContributorsFWDScripDetail(string f_strTPContributorsFWDWithSourceKey, ref int f_nRecordPosition)
         {
@@ -329,7 +329,6 @@ namespace TickerPlant_TPContributors
                 l_objTPContributorsFWDScrip = (CTPContributorsFWDScrip)m_objTPContributorsFWDScripDetailWithSourceHashTable[l_strTPContributorsFWDScripWithSourceKey];
                 if (null != l_objTPContributorsFWDScrip)
                 {
-                    l_objTPContributorsFWDScrip.GetTPContributorsFWDScrip(l_objScripInfo);
                     f_nRecordPosition = (int)l_objTPContributorsFWDScrip.m_longPositionInFile; 
                 }
             }

@@ -322,7 +322,6 @@ namespace TickerPlant_TPContributors
                 lobjTPContributorsSpotScrip = (CTPContributorsSpotScrip) m_objTPContributorsSpotScripDetailWithSourceHashTable[ lstrTPContributorsSpotScripKey ] ;                
                 if(lobjTPContributorsSpotScrip != null)
                 {
-                    lobjTPContributorsSpotScrip.GetTPContributorsSpotScrip(lobjTickerPlantTPContributorsFOREXScripInfo);                    
                     f_nRecordPosition = (int) lobjTPContributorsSpotScrip.m_longPositionInFile;
                 }                
             }

@@ -56,7 +56,7 @@ namespace TickerPlant_NCX
         /// Fills the caller's additional record from an FAO indicator message. Returns 0 on success
         /// and -1 on failure, the same convention every wrapper in this class uses.
         /// </summary>
-        public short ConvertStructToClassInfo(TickerPlant_Common.tagInfoFeedNCXFAOIndicatorResponseMsg f_stInfoFeedNCXFAOIndicatorResponseMsg, ref TickerPlant_Common.CTickerPlantNCXFAOAdditional f_objTickerPlantNCXAdditional)
+        public short ConvertStructToClassInfo(tagInfoFeedNCXFAOIndicatorResponseMsg f_stInfoFeedNCXFAOIndicatorResponseMsg, ref CTickerPlantNCXFAOAdditional f_objTickerPlantNCXAdditional)
         {
             if (-1 == m_objNCXFAOAdditionalInfo.ConvertStructToClassInfo(f_stInfoFeedNCXFAOIndicatorResponseMsg, ref f_objTickerPlantNCXAdditional))
             {
@@ -72,11 +72,11 @@ namespace TickerPlant_NCX
         /// already cached for the same contract key. The additional cache is not updated here; the
         /// NOMD overload below does that.
         /// </summary>
-        public short ConvertStructToClassInfo(TickerPlant_Common.tagInfoFeedNCXFAOTouchline f_stInfoFeedNCXFAOTouchline, TickerPlant_Common.CTickerPlantNCXFAOTouchline f_objTickerPlantNCXFAOTouchline)
+        public short ConvertStructToClassInfo(tagInfoFeedNCXFAOTouchline f_stInfoFeedNCXFAOTouchline, CTickerPlantNCXFAOTouchline f_objTickerPlantNCXFAOTouchline)
         {
             // A fresh record is created so the touchline conversion always gets a non-null
             // additional object.
-            TickerPlant_Common.CTickerPlantNCXFAOAdditional l_objTickerPlantNCXFAOAdditional = new TickerPlant_Common.CTickerPlantNCXFAOAdditional();
+            CTickerPlantNCXFAOAdditional l_objTickerPlantNCXFAOAdditional = new CTickerPlantNCXFAOAdditional();
             // The return value is ignored. When no additional detail is cached for this key, the
             // touchline is converted with the default-constructed record from the line above.
             m_objNCXFAOAdditionalInfo.GetNCXFAOAdditionalDetail(f_stInfoFeedNCXFAOTouchline.InfoFeedMsgHeader.SegmentId, f_stInfoFeedNCXFAOTouchline.InfoFeedMsgHeader.InstrumentType, f_stInfoFeedNCXFAOTouchline.FTCode, f_stInfoFeedNCXFAOTouchline.Instrument, f_stInfoFeedNCXFAOTouchline.ExpiryDate, f_stInfoFeedNCXFAOTouchline.StrikePrice, f_stInfoFeedNCXFAOTouchline.OptionType, ref l_objTickerPlantNCXFAOAdditional);
@@ -98,7 +98,7 @@ namespace TickerPlant_NCX
         /// </summary>
         public int GetPreviousOpenInterest(int f_nSegmentId, int f_nInstrumentType, int f_nFTCode, byte[] f_btInstrument, int f_nExpiryDate, int f_nStrikePrice, byte[] f_btoptionType)
         {
-            TickerPlant_Common.CTickerPlantNCXFAOAdditional l_objTickerPlantNCXFAOAdditional = new TickerPlant_Common.CTickerPlantNCXFAOAdditional();
+            CTickerPlantNCXFAOAdditional l_objTickerPlantNCXFAOAdditional = new CTickerPlantNCXFAOAdditional();
             // The key is segment, instrument type, FT code, instrument bytes, expiry date, strike
             // price and option type. All seven must match the values used when the detail was
             // stored.
@@ -114,7 +114,7 @@ namespace TickerPlant_NCX
         /// </summary>
         public double GetLast30MinOpenInterest(int f_nSegmentId, int f_nInstrumentType, int f_nFTCode, byte[] f_btInstrument, int f_nExpiryDate, int f_nStrikePrice, byte[] f_btoptionType)
         {
-            TickerPlant_Common.CTickerPlantNCXFAOAdditional l_objTickerPlantNCXFAOAdditional = new TickerPlant_Common.CTickerPlantNCXFAOAdditional();
+            CTickerPlantNCXFAOAdditional l_objTickerPlantNCXFAOAdditional = new CTickerPlantNCXFAOAdditional();
             if (m_objNCXFAOAdditionalInfo.GetNCXFAOAdditionalDetail(f_nSegmentId, f_nInstrumentType, f_nFTCode, f_btInstrument, f_nExpiryDate, f_nStrikePrice, f_btoptionType, ref l_objTickerPlantNCXFAOAdditional) == -1)
                 return 0;
             
@@ -141,7 +141,7 @@ namespace TickerPlant_NCX
         /// </summary>
         public double GetLast1HrOpenInterest(int f_nSegmentId, int f_nInstrumentType, int f_nFTCode, byte[] f_btInstrument, int f_nExpiryDate, int f_nStrikePrice, byte[] f_btoptionType)
         {
-            TickerPlant_Common.CTickerPlantNCXFAOAdditional l_objTickerPlantNCXFAOAdditional = new TickerPlant_Common.CTickerPlantNCXFAOAdditional();
+            CTickerPlantNCXFAOAdditional l_objTickerPlantNCXFAOAdditional = new CTickerPlantNCXFAOAdditional();
             if (m_objNCXFAOAdditionalInfo.GetNCXFAOAdditionalDetail(f_nSegmentId, f_nInstrumentType, f_nFTCode, f_btInstrument, f_nExpiryDate, f_nStrikePrice, f_btoptionType, ref l_objTickerPlantNCXFAOAdditional) == -1)
                 return 0;
 
@@ -165,7 +165,7 @@ namespace TickerPlant_NCX
         /// </summary>
         public int GetNCXIRDPreviousOpenInterest(int f_nSegmentId, int f_nInstrumentType, int f_nFTCode, byte[] f_btInstrument, int f_nExpiryDate, int f_nStrikePrice, byte[] f_btoptionType)
         {
-            TickerPlant_Common.CTickerPlantNCXFAOAdditional l_objTickerPlantNCXFAOAdditional = new TickerPlant_Common.CTickerPlantNCXFAOAdditional();
+            CTickerPlantNCXFAOAdditional l_objTickerPlantNCXFAOAdditional = new CTickerPlantNCXFAOAdditional();
             if (m_objNCXIRDAdditionalInfo.GetNCXIRDAdditionalDetail(f_nSegmentId, f_nInstrumentType, f_nFTCode, f_btInstrument, f_nExpiryDate, f_nStrikePrice, f_btoptionType, ref l_objTickerPlantNCXFAOAdditional) == -1)
                 return 0;
 
@@ -176,9 +176,9 @@ namespace TickerPlant_NCX
         /// IRD touchline conversion. IRD data reuses the FAO touchline and additional record types;
         /// only the cache managers differ.
         /// </summary>
-        public short ConvertStructToClassInfo(TickerPlant_Common.tagInfoFeedNCXIRDTouchline f_stInfoFeedNCXIRDTouchline, TickerPlant_Common.CTickerPlantNCXFAOTouchline f_objTickerPlantNCXIRDTouchline)
+        public short ConvertStructToClassInfo(tagInfoFeedNCXIRDTouchline f_stInfoFeedNCXIRDTouchline, CTickerPlantNCXFAOTouchline f_objTickerPlantNCXIRDTouchline)
         {
-            TickerPlant_Common.CTickerPlantNCXFAOAdditional l_objTickerPlantNCXIRDAdditional = new TickerPlant_Common.CTickerPlantNCXFAOAdditional();
+            CTickerPlantNCXFAOAdditional l_objTickerPlantNCXIRDAdditional = new CTickerPlantNCXFAOAdditional();
             // As in the FAO overload, a lookup miss is ignored and a default additional record is
             // passed on.
             m_objNCXIRDAdditionalInfo.GetNCXIRDAdditionalDetail(f_stInfoFeedNCXIRDTouchline.InfoFeedMsgHeader.SegmentId, f_stInfoFeedNCXIRDTouchline.InfoFeedMsgHeader.InstrumentType, f_stInfoFeedNCXIRDTouchline.FTCode, f_stInfoFeedNCXIRDTouchline.Instrument, f_stInfoFeedNCXIRDTouchline.ExpiryDate, f_stInfoFeedNCXIRDTouchline.StrikePrice, f_stInfoFeedNCXIRDTouchline.OptionType, ref l_objTickerPlantNCXIRDAdditional);
@@ -196,7 +196,7 @@ namespace TickerPlant_NCX
         /// Converts an FAO additional-info struct into the caller's record. No lookup is done, only
         /// the conversion.
         /// </summary>
-        public short ConvertStructToClassInfo(TickerPlant_Common.tagInfoFeedNCXFAOAdditionalInfo f_stInfoFeedNCXFAOAdditional, TickerPlant_Common.CTickerPlantNCXFAOAdditional f_objTickerPlantNCXFAOAdditional)
+        public short ConvertStructToClassInfo(tagInfoFeedNCXFAOAdditionalInfo f_stInfoFeedNCXFAOAdditional, CTickerPlantNCXFAOAdditional f_objTickerPlantNCXFAOAdditional)
         {
             if (-1 == m_objNCXFAOAdditionalInfo.ConvertStructToClassInfo(f_stInfoFeedNCXFAOAdditional, f_objTickerPlantNCXFAOAdditional))
             {
@@ -210,7 +210,7 @@ namespace TickerPlant_NCX
         /// <summary>
         /// Converts an IRD additional-info struct into the shared FAO additional record type.
         /// </summary>
-        public short ConvertStructToClassInfo(TickerPlant_Common.tagInfoFeedNCXIRDAdditionalInfo f_stInfoFeedNCXIRDAdditional, TickerPlant_Common.CTickerPlantNCXFAOAdditional f_objTickerPlantNCXFAOAdditional)
+        public short ConvertStructToClassInfo(tagInfoFeedNCXIRDAdditionalInfo f_stInfoFeedNCXIRDAdditional, CTickerPlantNCXFAOAdditional f_objTickerPlantNCXFAOAdditional)
         {
             if (-1 == m_objNCXIRDAdditionalInfo.ConvertStructToClassInfo(f_stInfoFeedNCXIRDAdditional, f_objTickerPlantNCXFAOAdditional))
             {
@@ -226,9 +226,9 @@ namespace TickerPlant_NCX
         /// that follows sees the values just received. Swapping these two calls would join the
         /// touchline with stale or missing detail.
         /// </summary>
-        public short ConvertStructToClassInfo(TickerPlant_Common.tagInfoFeedNCXFAOTouchline f_stInfoFeedNCXFAOTouchline, TickerPlant_Common.CTickerPlantNCXFAOTouchline f_objTickerPlantNCXFAOTouchline, bool f_bNOMDFlag)
+        public short ConvertStructToClassInfo(tagInfoFeedNCXFAOTouchline f_stInfoFeedNCXFAOTouchline, CTickerPlantNCXFAOTouchline f_objTickerPlantNCXFAOTouchline, bool f_bNOMDFlag)
         {
-            TickerPlant_Common.CTickerPlantNCXFAOAdditional l_objTickerPlantNCXFAOAdditional = new TickerPlant_Common.CTickerPlantNCXFAOAdditional();
+            CTickerPlantNCXFAOAdditional l_objTickerPlantNCXFAOAdditional = new CTickerPlantNCXFAOAdditional();
             int l_nReturn = -1;
             //Get the Previous open interest for this scrip from FAO Additional info manager
             m_objNCXFAOAdditionalInfo.AddOrUpdateNCXFAOAdditionalDetail(f_stInfoFeedNCXFAOTouchline);
@@ -250,9 +250,9 @@ namespace TickerPlant_NCX
         /// IRD NOMD variant with the same store-then-read order as the FAO one. It writes to the
         /// IRD additional cache, not the FAO one.
         /// </summary>
-        public short ConvertStructToClassInfo(TickerPlant_Common.tagInfoFeedNCXIRDTouchline f_stInfoFeedNCXIRDTouchline, TickerPlant_Common.CTickerPlantNCXFAOTouchline f_objTickerPlantNCXIRDTouchline, bool f_bNOMDFlag)
+        public short ConvertStructToClassInfo(tagInfoFeedNCXIRDTouchline f_stInfoFeedNCXIRDTouchline, CTickerPlantNCXFAOTouchline f_objTickerPlantNCXIRDTouchline, bool f_bNOMDFlag)
         {
-            TickerPlant_Common.CTickerPlantNCXFAOAdditional l_objTickerPlantNCXIRDAdditional = new TickerPlant_Common.CTickerPlantNCXFAOAdditional();
+            CTickerPlantNCXFAOAdditional l_objTickerPlantNCXIRDAdditional = new CTickerPlantNCXFAOAdditional();
             int l_nReturn = -1;
             //Get the Previous open interest for this scrip from IRD Additional info manager
             m_objNCXIRDAdditionalInfo.AddOrUpdateNCXIRDAdditionalDetail(f_stInfoFeedNCXIRDTouchline);
@@ -272,7 +272,7 @@ namespace TickerPlant_NCX
         /// Copies the cached FAO touchline for the key into the caller's object. Returns -1 when it
         /// is not found, without logging, since a miss is an expected outcome.
         /// </summary>
-        public short GetNCXFAOTouchlineRecord(int f_nFTCode, byte[] f_btInstrument, int f_nExpiryDate, int f_nStrikePrice, byte[] f_btoptionType, TickerPlant_Common.CTickerPlantNCXFAOTouchline f_objTickerPlantNCXFAOTouchline)
+        public short GetNCXFAOTouchlineRecord(int f_nFTCode, byte[] f_btInstrument, int f_nExpiryDate, int f_nStrikePrice, byte[] f_btoptionType, CTickerPlantNCXFAOTouchline f_objTickerPlantNCXFAOTouchline)
         {
             if (-1 == m_objNCXFAOTouchlineInfo.GetNCXFAOTouchlineInfo(f_nFTCode, f_btInstrument, f_nExpiryDate, f_nStrikePrice, f_btoptionType, f_objTickerPlantNCXFAOTouchline))
             {
@@ -319,7 +319,7 @@ namespace TickerPlant_NCX
         /// <summary>
         /// Returns -1 and logs at MINOR level when the touchline manager rejects the record.
         /// </summary>
-        public short AddOrUpdateNCXFAOTouchlineInfo(TickerPlant_Common.CTickerPlantNCXFAOTouchline f_objTickerPlantNCXFAOTouchline)
+        public short AddOrUpdateNCXFAOTouchlineInfo(CTickerPlantNCXFAOTouchline f_objTickerPlantNCXFAOTouchline)
         {
             if (-1 == m_objNCXFAOTouchlineInfo.AddOrUpdateNCXFAOTouchlineInfo(f_objTickerPlantNCXFAOTouchline))
             {
@@ -333,7 +333,7 @@ namespace TickerPlant_NCX
         /// <summary>
         /// Writes a ready-built FAO additional record into the FAO additional cache.
         /// </summary>
-        public short AddOrUpdateNCXAdditional(TickerPlant_Common.CTickerPlantNCXFAOAdditional f_objTickerPlantNCXFAOAdditional)
+        public short AddOrUpdateNCXAdditional(CTickerPlantNCXFAOAdditional f_objTickerPlantNCXFAOAdditional)
         {
             if (-1 == m_objNCXFAOAdditionalInfo.AddOrUpdateNCXFAOAdditionalDetail(f_objTickerPlantNCXFAOAdditional))
             {
@@ -348,7 +348,7 @@ namespace TickerPlant_NCX
         /// Writes into the IRD additional cache. The log text names the FAO method, so search logs
         /// by either name.
         /// </summary>
-        public short AddOrUpdateNCXIRDAdditional(TickerPlant_Common.CTickerPlantNCXFAOAdditional f_objTickerPlantNCXIRDAdditional)
+        public short AddOrUpdateNCXIRDAdditional(CTickerPlantNCXFAOAdditional f_objTickerPlantNCXIRDAdditional)
         {
             if (-1 == m_objNCXIRDAdditionalInfo.AddOrUpdateNCXIRDAdditionalDetail(f_objTickerPlantNCXIRDAdditional))
             {
@@ -359,7 +359,7 @@ namespace TickerPlant_NCX
             return 0;
         }
 
-        public short AddOrUpdateNCXFAOOpenInterestInfo(TickerPlant_Common.CTickerPlantNCXFAOOpenInterestInfo f_objTickerPlantNCXFAOOpenInterestInfo)
+        public short AddOrUpdateNCXFAOOpenInterestInfo(CTickerPlantNCXFAOOpenInterestInfo f_objTickerPlantNCXFAOOpenInterestInfo)
         {
             if (-1 == m_objNCXFAOOpenInterestInfo.AddOrUpdateNCXFAOOpenInterestInfo(f_objTickerPlantNCXFAOOpenInterestInfo))
             {
@@ -374,7 +374,7 @@ namespace TickerPlant_NCX
         /// Converts a raw FAO open-interest struct into the caller's record. Nothing is cached
         /// here; use AddOrUpdateNCXFAOOpenInterestInfo for that.
         /// </summary>
-        public short ConvertStructToClass(TickerPlant_Common.tagInfoFeedNCXFAOOpenInterestInfo f_stTickerPlantNCXFAOOpenInterestInfo, TickerPlant_Common.CTickerPlantNCXFAOOpenInterestInfo f_objTickerPlantNCXFAOOpenInterestInfo)
+        public short ConvertStructToClass(tagInfoFeedNCXFAOOpenInterestInfo f_stTickerPlantNCXFAOOpenInterestInfo, CTickerPlantNCXFAOOpenInterestInfo f_objTickerPlantNCXFAOOpenInterestInfo)
         {
             if (-1 == m_objNCXFAOOpenInterestInfo.ConvertStructToClass(f_stTickerPlantNCXFAOOpenInterestInfo, f_objTickerPlantNCXFAOOpenInterestInfo))
             {
@@ -389,7 +389,7 @@ namespace TickerPlant_NCX
         /// The IRD struct is converted into the shared FAO open-interest record type by the IRD
         /// manager.
         /// </summary>
-        public short ConvertStructToClass(TickerPlant_Common.tagInfoFeedNCXIRDOpenInterestInfo f_stTickerPlantNCXIRDOpenInterestInfo, TickerPlant_Common.CTickerPlantNCXFAOOpenInterestInfo f_objTickerPlantNCXIRDOpenInterestInfo)
+        public short ConvertStructToClass(tagInfoFeedNCXIRDOpenInterestInfo f_stTickerPlantNCXIRDOpenInterestInfo, CTickerPlantNCXFAOOpenInterestInfo f_objTickerPlantNCXIRDOpenInterestInfo)
         {
             if (-1 == m_objNCXIRDOpenInterestInfo.ConvertStructToClass(f_stTickerPlantNCXIRDOpenInterestInfo, f_objTickerPlantNCXIRDOpenInterestInfo))
             {
@@ -400,7 +400,7 @@ namespace TickerPlant_NCX
             return 0;
         }
 
-        public short GetNCXFAOOpenInterestInfo(int f_nFTCode, byte[] f_btInstrument, int f_nExpiryDate, int f_nStrikePrice, byte[] f_btOptiontype, byte f_btMarketType, TickerPlant_Common.CTickerPlantNCXFAOOpenInterestInfo f_objTickerPlantNCXFAOOpenInterestInfo)
+        public short GetNCXFAOOpenInterestInfo(int f_nFTCode, byte[] f_btInstrument, int f_nExpiryDate, int f_nStrikePrice, byte[] f_btOptiontype, byte f_btMarketType, CTickerPlantNCXFAOOpenInterestInfo f_objTickerPlantNCXFAOOpenInterestInfo)
         {
             if (-1 == m_objNCXFAOOpenInterestInfo.GetNCXFAOOpenInterestInfo(f_nFTCode, f_btInstrument, f_nExpiryDate, f_nStrikePrice, f_btOptiontype, f_btMarketType, f_objTickerPlantNCXFAOOpenInterestInfo))
             {
@@ -503,7 +503,7 @@ namespace TickerPlant_NCX
         /// IRD touchline read. The caller passes an FAO-typed touchline object, which the IRD
         /// manager fills in.
         /// </summary>
-        public short GetNCXIRDTouchlineRecord(int f_nFTCode, byte[] f_btInstrument, int f_nExpiryDate, int f_nStrikePrice, byte[] f_btoptionType, TickerPlant_Common.CTickerPlantNCXFAOTouchline f_objTickerPlantNCXIRDTouchline)
+        public short GetNCXIRDTouchlineRecord(int f_nFTCode, byte[] f_btInstrument, int f_nExpiryDate, int f_nStrikePrice, byte[] f_btoptionType, CTickerPlantNCXFAOTouchline f_objTickerPlantNCXIRDTouchline)
         {
             if (-1 == m_objNCXIRDTouchlineInfo.GetNCXIRDTouchlineInfo(f_nFTCode, f_btInstrument, f_nExpiryDate, f_nStrikePrice, f_btoptionType, f_objTickerPlantNCXIRDTouchline))
             {
@@ -546,7 +546,7 @@ namespace TickerPlant_NCX
             return 0;
         }
 
-        public short AddOrUpdateNCXIRDTouchlineInfo(TickerPlant_Common.CTickerPlantNCXFAOTouchline f_objTickerPlantNCXIRDTouchline)
+        public short AddOrUpdateNCXIRDTouchlineInfo(CTickerPlantNCXFAOTouchline f_objTickerPlantNCXIRDTouchline)
         {
             if (-1 == m_objNCXIRDTouchlineInfo.AddOrUpdateNCXIRDTouchlineInfo(f_objTickerPlantNCXIRDTouchline))
             {
@@ -557,7 +557,7 @@ namespace TickerPlant_NCX
             return 0;
         }
 
-        public short AddOrUpdateNCXIRDOpenInterestInfo(TickerPlant_Common.CTickerPlantNCXFAOOpenInterestInfo f_objTickerPlantNCXIRDOpenInterestInfo)
+        public short AddOrUpdateNCXIRDOpenInterestInfo(CTickerPlantNCXFAOOpenInterestInfo f_objTickerPlantNCXIRDOpenInterestInfo)
         {
             if (-1 == m_objNCXIRDOpenInterestInfo.AddOrUpdateNCXIRDOpenInterestInfo(f_objTickerPlantNCXIRDOpenInterestInfo))
             {
@@ -568,7 +568,7 @@ namespace TickerPlant_NCX
             return 0;
         }
 
-        public short GetNCXIRDOpenInterestInfo(int f_nFTCode, byte[] f_btInstrument, int f_nExpiryDate, int f_nStrikePrice, byte[] f_btOptiontype, byte f_btMarketType, TickerPlant_Common.CTickerPlantNCXFAOOpenInterestInfo f_objTickerPlantNCXIRDOpenInterestInfo)
+        public short GetNCXIRDOpenInterestInfo(int f_nFTCode, byte[] f_btInstrument, int f_nExpiryDate, int f_nStrikePrice, byte[] f_btOptiontype, byte f_btMarketType, CTickerPlantNCXFAOOpenInterestInfo f_objTickerPlantNCXIRDOpenInterestInfo)
         {
             if (-1 == m_objNCXIRDOpenInterestInfo.GetNCXIRDOpenInterestInfo(f_nFTCode, f_btInstrument, f_nExpiryDate, f_nStrikePrice, f_btOptiontype, f_btMarketType, f_objTickerPlantNCXIRDOpenInterestInfo))
             {
@@ -633,7 +633,7 @@ namespace TickerPlant_NCX
             return 0;
         }
 
-        public short GetNCXFAOScrip(int f_nFTCode, byte[] f_btInstrument, int f_nExpiryDate, int f_nStrikePrice, byte[] f_btOptionType, ref TickerPlant_Common.CTickerPlantNCXFAOScripInfo f_objTickerPlantNCXFAOScripInfo)
+        public short GetNCXFAOScrip(int f_nFTCode, byte[] f_btInstrument, int f_nExpiryDate, int f_nStrikePrice, byte[] f_btOptionType, ref CTickerPlantNCXFAOScripInfo f_objTickerPlantNCXFAOScripInfo)
         {
             lock (m_objMRENCXFAOScrip)
             {
@@ -696,7 +696,7 @@ namespace TickerPlant_NCX
             return 0;
         }
 
-        public short GetNCXFAOScrip(string f_strSymbol, int f_nExpiryDate, string f_strInstrument, string f_strOptionType, string f_strStrikePrice, ref TickerPlant_Common.CTickerPlantNCXFAOScripInfo l_objTickerPlantNCXFAOScripInfo)
+        public short GetNCXFAOScrip(string f_strSymbol, int f_nExpiryDate, string f_strInstrument, string f_strOptionType, string f_strStrikePrice, ref CTickerPlantNCXFAOScripInfo l_objTickerPlantNCXFAOScripInfo)
         {
             lock (m_objMRENCXFAOScrip)
             {
@@ -712,7 +712,7 @@ namespace TickerPlant_NCX
         /// The scrip info object is passed by value (without ref), so the callee can fill its
         /// fields but cannot replace the instance.
         /// </summary>
-        public short GetNCXFAOScripforQuickWatch(string f_strSymbol, string f_strInstrument, string f_strOptionType, string f_strStrikePrice, int f_nExpiryDate, TickerPlant_Common.CTickerPlantNCXFAOScripInfo l_objTickerPlantNCXFAOScripInfo)
+        public short GetNCXFAOScripforQuickWatch(string f_strSymbol, string f_strInstrument, string f_strOptionType, string f_strStrikePrice, int f_nExpiryDate, CTickerPlantNCXFAOScripInfo l_objTickerPlantNCXFAOScripInfo)
         {
             lock (m_objMRENCXFAOScrip)
             {
@@ -926,7 +926,7 @@ namespace TickerPlant_NCX
         /// <summary>
         /// IRD scrip reads from here on take the IRD lock object, not the FAO one.
         /// </summary>
-        public short GetNCXIRDScrip(int f_nFTCode, byte[] f_btInstrument, int f_nExpiryDate, int f_nStrikePrice, byte[] f_btOptionType, ref TickerPlant_Common.CTickerPlantNCXFAOScripInfo f_objTickerPlantNCXIRDScripInfo)
+        public short GetNCXIRDScrip(int f_nFTCode, byte[] f_btInstrument, int f_nExpiryDate, int f_nStrikePrice, byte[] f_btOptionType, ref CTickerPlantNCXFAOScripInfo f_objTickerPlantNCXIRDScripInfo)
         {
             lock (m_objMRENCXIRDScrip)
             {
@@ -1051,7 +1051,7 @@ namespace TickerPlant_NCX
             return 0;
         }
 
-        public short GetNCXIRDScrip(string f_strSymbol, string f_strInstrument, int f_nExpiryDate, ref TickerPlant_Common.CTickerPlantNCXFAOScripInfo l_objTickerPlantNCXIRDScripInfo)
+        public short GetNCXIRDScrip(string f_strSymbol, string f_strInstrument, int f_nExpiryDate, ref CTickerPlantNCXFAOScripInfo l_objTickerPlantNCXIRDScripInfo)
         {
             lock (m_objMRENCXIRDScrip)
             {

@@ -51,7 +51,7 @@ namespace TickerPlant_BSECOM
         /// Widens the stored 52-week and lifetime ranges with the high and low of a live quote. The
         /// quote never creates an entry: an unknown contract returns -1 and nothing is stored.
         /// </summary>
-        public short AddOrUpdateBSECOMAdditionalDetail(WrapperDataCsharp.InfoFeedBSECOMMarketPictureInfo.tagInfoFeedBSECOMMarketPictureDetail f_stInfoFeedBSECOMMarketPictureInfo)
+        public short AddOrUpdateBSECOMAdditionalDetail(tagInfoFeedBSECOMMarketPictureDetail f_stInfoFeedBSECOMMarketPictureInfo)
         {
             string l_strBSECOMAdditionalDetailInfoKey = "";
             CTickerPlantBSECOMAdditionalInfo l_objTickerPlantBSECOMAdditionalInfo;
@@ -219,7 +219,7 @@ namespace TickerPlant_BSECOM
         /// as long as each copy: 12 bytes for the version, 7 for the instrument, 3 for the option
         /// type and 13 for the symbol. Otherwise Buffer.BlockCopy throws.
         /// </summary>
-        public void CopyFrom(WrapperDataCsharp.InfoFeedBSECOMAdditionalInfo.tagInfoFeedBSECOMAdditionalInfo f_objTickerPlantBSECOMAdditionalInfo, CTickerPlantBSECOMAdditionalInfo f_objTickerPlantBSECOMAdditional)
+        public void CopyFrom(tagInfoFeedBSECOMAdditionalInfo f_objTickerPlantBSECOMAdditionalInfo, CTickerPlantBSECOMAdditionalInfo f_objTickerPlantBSECOMAdditional)
         {
             f_objTickerPlantBSECOMAdditional.m_objTickerPlantMsgHeader.m_nInstrumentType = f_objTickerPlantBSECOMAdditionalInfo.InfoFeedMsgHeader.InstrumentType;
             f_objTickerPlantBSECOMAdditional.m_objTickerPlantMsgHeader.m_nMsgCategory = f_objTickerPlantBSECOMAdditionalInfo.InfoFeedMsgHeader.MsgCategory;
@@ -269,7 +269,7 @@ namespace TickerPlant_BSECOM
         /// token. It also sets a fixed message code instead of the feed's, and does not copy the
         /// message length. It always returns 0.
         /// </summary>
-        public short ConvertStructToClassInfo(WrapperDataCsharp.InfoFeedBSECOMAdditionalInfo.tagInfoFeedBSECOMAdditionalInfo f_stInfoFeedBSEFAOFAOAdditionalInfo, CTickerPlantBSECOMAdditionalInfo f_objTickerPlantBSECOMFAOAdditional)
+        public short ConvertStructToClassInfo(tagInfoFeedBSECOMAdditionalInfo f_stInfoFeedBSEFAOFAOAdditionalInfo, CTickerPlantBSECOMAdditionalInfo f_objTickerPlantBSECOMFAOAdditional)
         {
             f_objTickerPlantBSECOMFAOAdditional.m_objTickerPlantMsgHeader.m_nSegmentId = f_stInfoFeedBSEFAOFAOAdditionalInfo.InfoFeedMsgHeader.SegmentId;
             f_objTickerPlantBSECOMFAOAdditional.m_objTickerPlantMsgHeader.m_nInstrumentType = f_stInfoFeedBSEFAOFAOAdditionalInfo.InfoFeedMsgHeader.InstrumentType;

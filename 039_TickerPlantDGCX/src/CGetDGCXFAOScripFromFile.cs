@@ -25,11 +25,12 @@ namespace TickerPlant_DGCX
         /// The constructor is private, so the only way to get an instance is the static accessor.
         /// The path is joined by plain concatenation, so CGlobal.m_strMastersPath must already end
         /// with a directory separator. OpenOrCreate creates an empty file if none exists, so reads
-        /// against a new file find no records.
+        /// against a new file find no records. The stream is opened for writing too: the FAO store
+        /// writes changed records back through it.
         /// </summary>
         private CGetDGCXFAOScripFromFile()
         {
-            l_ReadFileDGCXFAO = new FileStream(CGlobal.m_strMastersPath + "DGCXFAOScripMaster.dat", FileMode.OpenOrCreate, FileAccess.Read);
+            l_ReadFileDGCXFAO = new FileStream(CGlobal.m_strMastersPath + "DGCXFAOScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
         }
         /// <summary>
         /// Returns the shared instance, opening the master file the first time it is called.

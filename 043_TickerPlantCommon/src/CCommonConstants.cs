@@ -89,5 +89,36 @@ namespace TickerPlant_Common
         {
             SYM_SRC_NCDEX = 2
         }
+
+        /// <summary>
+        /// LME: instrument types of the header (metal 1, plastic 2, steel 3), currency codes of a
+        /// scrip (CLMEConstants.InfoFeedLMECurrencyCode), the plastic and steel scrip master tables
+        /// and the master files of the other LME lists (as the download writes them).
+        /// </summary>
+        public const int METAL = 1;
+        public const int PLASTIC = 2;
+        public const int STEEL = 3;
+        public const int USD = 1;
+        public const int EURO = 2;
+        public const int STERLING = 3;
+        public const int AGGREGATETOTAL = 4;
+        public const int YEN = 5;
+        public const string LMEPLASTICSCRIPMASTER_TABLE_NAME = "LMEPlasticScripMaster";
+        public const string LMESTEELSCRIPMASTER_TABLE_NAME = "LMESteelScripMaster";
+        public const string LMECURRENCYCODEMASTERDAT_FILE_NAME = "LMECurrencyCodeMaster.dat";
+        public const string LMEPROMPTDATEMASTERDAT_FILE_NAME = "LMEPromptDateMaster.dat";
+        public const string LMEMONTHCODEMASTERDAT_FILE_NAME = "LMEMonthCodeMaster.dat";
+        public const string LMEWAREHOUSEGRADECODEMASTERDAT_FILE_NAME = "LMEWarehouseGradeCodeMaster.dat";
+
+        /// <summary>
+        /// Option type a portfolio shows for a contract without one (read back as "XX").
+        /// </summary>
+        public const string NA = "N/A";
+
+        /// <summary>
+        /// Log texts of a failed store key.
+        /// </summary>
+        public const string CREATE_KEY_FAIL = " CreateKey() Failed.";
+        public const string CREATE_GROUP_CODE_KEY_FAIL = " CreateGradeCodeKey() Failed.";
     }
 }

@@ -19,6 +19,20 @@ namespace TickerPlant_Common
         public const Int16 FAILURE = -1;
         public const Int16 TRUE = 1;
         public const Int16 FALSE = 0;
+        public const Int16 ERROR = -1;
+
+        /// <summary>
+        /// Segment (35) and instrument type (1) the NCX FAO touchline store keys its contracts under.
+        /// </summary>
+        public enum Segments
+        {
+            NCXFAOINDEX = 35
+        }
+
+        public enum InstTypes
+        {
+            NCXFAO = 1
+        }
 
         /// <summary>
         /// Log flag of the Bursa Malaysia files: 35, the Bursa Malaysia error log.

@@ -66,6 +66,15 @@ namespace TickerPlant_Common
 			SEVERE = 14
 		}
 
+		/// <summary>
+		/// Kind of error handed (as short) to WriteLog: ERROR_ERROR goes to the common error log
+		/// (flag 2).
+		/// </summary>
+		public enum enumERROR_TYPE
+		{
+			ERROR_ERROR = 2
+		}
+
         private string m_strErrorLogPath;
 
 		private string ErrorLogPath

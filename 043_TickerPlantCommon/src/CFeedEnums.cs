@@ -46,7 +46,10 @@ namespace TickerPlant_Common
         INDEX = 1,                          // BSE indices (the type the BSE index messages report)
         INTERBANK = 5,                      // BSE inter-bank rates (a privilege of its own)
         FUTCUR = 1,
-        SPOT = 2                            // ICEX spot
+        SPOT = 2,                           // ICEX spot
+        INSTRUMENT_TYPE_METAL = 1,          // LME metal, plastic and steel
+        INSTRUMENT_TYPE_PLASTIC = 2,
+        INSTRUMENT_TYPE_STEEL = 3
     }
 
     /// <summary>

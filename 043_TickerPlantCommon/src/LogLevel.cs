@@ -9,6 +9,10 @@ namespace TickerPlant_Common
     public enum LogLevel
     {
         ERROR = 1,
-        INFO = 1
+        INFO = 1,
+        LOG_INFORMATIONAL = 1,
+        LOG_ERROR = 1,
+        LOG_DEBUG = 1,
+        LOG_WARNING = 1
     }
 }

@@ -37,7 +37,8 @@ namespace TickerPlant_Common
     /// </summary>
     public enum SEGMENT
     {
-        SEGMENT_FOREX = 17
+        SEGMENT_FOREX = 17,
+        LME = 7                             // LME (the segment its scrip master stamps on its records)
     }
 
     public enum enumSegmentId

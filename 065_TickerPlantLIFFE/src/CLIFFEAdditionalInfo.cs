@@ -170,7 +170,7 @@ namespace TickerPlant_LIFFE
         /// Copies a feed record field by field into a caller-supplied object whose byte arrays must
         /// already be at least the copied lengths, or Buffer.BlockCopy throws.
         /// </summary>
-        public short ConvertStructToClassInfo(CommonVariables_FO.tagInfoFeedLIFFEAdditionalInfo f_stInfoFeedLIFFEAdditionalInfo, CTickerPlantLIFFEAdditional f_objTickerPlantLIFFEAdditional)
+        public short ConvertStructToClassInfo(TickerPlant_LIFFE.tagInfoFeedLIFFEAdditionalInfo f_stInfoFeedLIFFEAdditionalInfo, CTickerPlantLIFFEAdditional f_objTickerPlantLIFFEAdditional)
         {
             f_objTickerPlantLIFFEAdditional.m_objTickerPlantMsgHeader.m_nSegmentId = f_stInfoFeedLIFFEAdditionalInfo.InfoFeedMsgHeader.SegmentId;
             f_objTickerPlantLIFFEAdditional.m_objTickerPlantMsgHeader.m_nInstrumentType =  f_stInfoFeedLIFFEAdditionalInfo.InfoFeedMsgHeader.InstrumentType;

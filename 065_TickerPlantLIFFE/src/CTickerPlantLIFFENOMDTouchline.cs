@@ -1,6 +1,6 @@
 using System;
 using TickerPlant_Common;
-using CommonVariables_FO;
+using TickerPlant_LIFFE;
 using GlobalDefs;
 
 namespace TickerPlant_LIFFE

@@ -80,31 +80,31 @@ namespace TickerPlant_LME
                 {
                     case 1:
                         {
-                            return CCommonConstants.LMEMETALSPREADSRINGKERBSCRIPMASTER_TABLE_NAME;
+                            return CLMEConstants.TERMINAL_LME_METAL_SPREADSRINGKERB_SCRIP_FILENAME;
                         }
                     case 6:
                         {
-                            return CCommonConstants.LMEMETALSPREADSRINGSCRIPMASTER_TABLE_NAME;
+                            return CLMEConstants.TERMINAL_LME_METAL_SPREADSRING_SCRIP_FILENAME;
                         }
                     case 7:
                         {
-                            return CCommonConstants.LMEMETALSPREADSKERBSCRIPMASTER_TABLE_NAME;
+                            return CLMEConstants.TERMINAL_LME_METAL_SPREADSKERB_SCRIP_FILENAME;
                         }  
                     case 2:
                         {
-                            return CCommonConstants.LMEMETALSPREADSSELECTSCRIPMASTER_TABLE_NAME;
+                            return CLMEConstants.TERMINAL_LME_METAL_SPREADSSELECT_SCRIP_FILENAME;
                         }
                     case 4:
                         {
-                            return CCommonConstants.LMEMETALSPREADSREPORTSCRIPMASTER_TABLE_NAME;
+                            return CLMEConstants.TERMINAL_LME_METAL_SPREADSREPORT_SCRIP_FILENAME;
                         }
                     case 5:
                         {
-                            return CCommonConstants.LMEMETALSPREADSADMINISTRATIONSCRIPMASTER_TABLE_NAME;
+                            return CLMEConstants.TERMINAL_LME_METAL_SPREADSADMINISTRATION_SCRIP_FILENAME;
                         }  
                      case 3:
                         {
-                            return CCommonConstants.LMEMETALSPREADSINTEROFFICESCRIPMASTER_TABLE_NAME;
+                            return CLMEConstants.TERMINAL_LME_METAL_SPREADSINTEROFFICE_SCRIP_FILENAME;
                         }  
                     default:
                         {
@@ -112,7 +112,7 @@ namespace TickerPlant_LME
                         }
                 }
             }            
-            return CCommonConstants.LMEMETALSCRIPMASTER_TABLE_NAME;
+            return CLMEConstants.TERMINAL_LME_METAL_SCRIP_FILENAME;
         }
 
         /// <summary>
@@ -1312,7 +1312,7 @@ namespace TickerPlant_LME
             string strQuery = "";
             string strScripInfo = "";
 
-            strQuery = "select distinct(sSymbol) as Symbol from " + CCommonConstants.LMEMETALSCRIPMASTER_TABLE_NAME + "  ";
+            strQuery = "select distinct(sSymbol) as Symbol from " + CLMEConstants.TERMINAL_LME_METAL_SCRIP_FILENAME + "  ";
 
             m_objDataReader = (System.Data.OleDb.OleDbDataReader)m_objDataLayer.ExecuteQuery(strQuery);
 
@@ -1335,7 +1335,7 @@ namespace TickerPlant_LME
             string strQuery = "";
             string strScripInfo = "";
 
-            strQuery = "select distinct(sSymbol) as Symbol from " + CCommonConstants.LMEMETALSCRIPMASTER_TABLE_NAME + " where sinstcode = 'INDEX'";
+            strQuery = "select distinct(sSymbol) as Symbol from " + CLMEConstants.TERMINAL_LME_METAL_SCRIP_FILENAME + " where sinstcode = 'INDEX'";
 
             m_objDataReader = (System.Data.OleDb.OleDbDataReader)m_objDataLayer.ExecuteQuery(strQuery);
 
@@ -1423,7 +1423,7 @@ namespace TickerPlant_LME
             int nCurrencyCode;
             int nExpDate;
 
-            switch (f_objLorvaDexPortfolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType)
+            switch (f_objLorvaDexPortfolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType)
             {
                 case CCommonConstants.METAL:
                     string strInstrumentname = "";
@@ -1482,7 +1482,7 @@ namespace TickerPlant_LME
             CLINKLIST objLinkListLMEScripInfo = new CLINKLIST();
             string sOptionType;
             string f_strTableName = "";
-            switch (f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType)
+            switch (f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType)
             {
                 case 1:
                     string strInstrumentname = "";
@@ -1549,8 +1549,8 @@ namespace TickerPlant_LME
                     {
                         objJaldaNorScripInfo = new CTickerPlantLMEScripInfo();
 
-                        objJaldaNorScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (int)SEGMENT.LME;
-                        objJaldaNorScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+                        objJaldaNorScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId = (int)SEGMENT.LME;
+                        objJaldaNorScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
                         objJaldaNorScripInfo.m_objScripDetail.m_nFTCode = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nFTCode"));
                         System.Buffer.BlockCopy(System.Text.Encoding.ASCII.GetBytes(sInstrumentName.Trim()), 0, objJaldaNorScripInfo.m_objScripDetail.m_btInstrumentName, 0, sInstrumentName.Trim().Length);
                         System.Buffer.BlockCopy(System.Text.Encoding.ASCII.GetBytes(sCurrencyName.Trim()), 0, objJaldaNorScripInfo.m_objScripDetail.m_btCurrencyName, 0, sCurrencyName.Trim().Length);
@@ -1600,7 +1600,7 @@ namespace TickerPlant_LME
             string strQuery = "";
             CLINKLIST objLinkListLMEScripInfo = new CLINKLIST();
             string f_strTableName = "";
-            switch (f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType)
+            switch (f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType)
             {
                 case 1:
                     string strInstrumentname = "";
@@ -1636,8 +1636,8 @@ namespace TickerPlant_LME
                 {
                     objJaldaNorScripInfo = new CTickerPlantLMEScripInfo();
 
-                    objJaldaNorScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (int)SEGMENT.LME;
-                    objJaldaNorScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+                    objJaldaNorScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId = (int)SEGMENT.LME;
+                    objJaldaNorScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
                     objJaldaNorScripInfo.m_objScripDetail.m_nFTCode = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nFTCode"));
                     System.Buffer.BlockCopy(System.Text.Encoding.ASCII.GetBytes(m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sSymbol")).ToString().Trim()), 0, objJaldaNorScripInfo.m_objScripDetail.m_btSymbol, 0, m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sSymbol")).ToString().Trim().Length);
                     System.Buffer.BlockCopy(System.Text.Encoding.ASCII.GetBytes(m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sExSymbol")).ToString().Trim()), 0, objJaldaNorScripInfo.m_objScripDetail.m_btExchangeSymbol, 0, m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sExSymbol")).ToString().Trim().Length);
@@ -1699,36 +1699,36 @@ namespace TickerPlant_LME
                     {
                         if (strExchangeSYmbol.StartsWith("S:"))
                         {
-                            f_strTableName = CCommonConstants.LMEMETALSPREADSREPORTSCRIPMASTER_TABLE_NAME;
+                            f_strTableName = CLMEConstants.TERMINAL_LME_METAL_SPREADSREPORT_SCRIP_FILENAME;
                         }
                         if (strExchangeSYmbol.StartsWith("S1:"))
                         {
-                            f_strTableName = CCommonConstants.LMEMETALSPREADSRINGKERBSCRIPMASTER_TABLE_NAME;
+                            f_strTableName = CLMEConstants.TERMINAL_LME_METAL_SPREADSRINGKERB_SCRIP_FILENAME;
                         }
                         if (strExchangeSYmbol.StartsWith("S2:"))
                         {
-                            f_strTableName = CCommonConstants.LMEMETALSPREADSSELECTSCRIPMASTER_TABLE_NAME;
+                            f_strTableName = CLMEConstants.TERMINAL_LME_METAL_SPREADSSELECT_SCRIP_FILENAME;
                         }
                         if (strExchangeSYmbol.StartsWith("S3:"))
                         {
-                            f_strTableName = CCommonConstants.LMEMETALSPREADSINTEROFFICESCRIPMASTER_TABLE_NAME;
+                            f_strTableName = CLMEConstants.TERMINAL_LME_METAL_SPREADSINTEROFFICE_SCRIP_FILENAME;
                         }
                         if (strExchangeSYmbol.StartsWith("S4:"))
                         {
-                            f_strTableName = CCommonConstants.LMEMETALSPREADSRINGSCRIPMASTER_TABLE_NAME;
+                            f_strTableName = CLMEConstants.TERMINAL_LME_METAL_SPREADSRING_SCRIP_FILENAME;
                         }
                         if (strExchangeSYmbol.StartsWith("S5:"))
                         {
-                            f_strTableName = CCommonConstants.LMEMETALSPREADSKERBSCRIPMASTER_TABLE_NAME;
+                            f_strTableName = CLMEConstants.TERMINAL_LME_METAL_SPREADSKERB_SCRIP_FILENAME;
                         }
                         if (strExchangeSYmbol.StartsWith("S6:"))
                         {
-                            f_strTableName = CCommonConstants.LMEMETALSPREADSADMINISTRATIONSCRIPMASTER_TABLE_NAME;
+                            f_strTableName = CLMEConstants.TERMINAL_LME_METAL_SPREADSADMINISTRATION_SCRIP_FILENAME;
                         }
                     }
                     else
                     {
-                        f_strTableName = CCommonConstants.LMEMETALSCRIPMASTER_TABLE_NAME;
+                        f_strTableName = CLMEConstants.TERMINAL_LME_METAL_SCRIP_FILENAME;
                     }
                     break;
 
@@ -1762,8 +1762,8 @@ namespace TickerPlant_LME
                     {
                         while (m_objDataReader.Read())
                         {
-                            f_objJaldaNorScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (int)SEGMENT.LME;
-                            f_objJaldaNorScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = f_nInstrumentType;
+                            f_objJaldaNorScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId = (int)SEGMENT.LME;
+                            f_objJaldaNorScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = f_nInstrumentType;
                             f_objJaldaNorScripInfo.m_objScripDetail.m_nFTCode = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nFTCode"));
                             System.Buffer.BlockCopy(System.Text.Encoding.ASCII.GetBytes(m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sSymbol")).ToString().Trim()), 0, f_objJaldaNorScripInfo.m_objScripDetail.m_btSymbol, 0, m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sSymbol")).ToString().Trim().Length);
                             System.Buffer.BlockCopy(System.Text.Encoding.ASCII.GetBytes(m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sExSymbol")).ToString().Trim()), 0, f_objJaldaNorScripInfo.m_objScripDetail.m_btExchangeSymbol, 0, m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sExSymbol")).ToString().Trim().Length);
@@ -1827,7 +1827,7 @@ namespace TickerPlant_LME
             switch (f_nInstrumentType)
             {
                 case CCommonConstants.METAL:
-                    strTableName = CCommonConstants.LMEMETALSCRIPMASTER_TABLE_NAME;
+                    strTableName = CLMEConstants.TERMINAL_LME_METAL_SCRIP_FILENAME;
                     break;
 
                 case CCommonConstants.PLASTIC:
@@ -1890,8 +1890,8 @@ namespace TickerPlant_LME
             {
                 while (m_objDataReader.Read())
                 {
-                    f_objJaldaNorScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (int)SEGMENT.LME;
-                    f_objJaldaNorScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = f_nInstrumentType;
+                    f_objJaldaNorScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId = (int)SEGMENT.LME;
+                    f_objJaldaNorScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = f_nInstrumentType;
                     f_objJaldaNorScripInfo.m_objScripDetail.m_nFTCode = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nFTCode"));
                     System.Buffer.BlockCopy(System.Text.Encoding.ASCII.GetBytes(strInstrument.Trim()), 0, f_objJaldaNorScripInfo.m_objScripDetail.m_btInstrumentName, 0, strInstrument.Trim().Length);
                     System.Buffer.BlockCopy(System.Text.Encoding.ASCII.GetBytes(strCurrencyName.Trim()), 0, f_objJaldaNorScripInfo.m_objScripDetail.m_btCurrencyName, 0, strCurrencyName.Trim().Length);
@@ -1935,36 +1935,36 @@ namespace TickerPlant_LME
                         {
                             if (strExchangeSYmbol.StartsWith("S:"))
                             {
-                                strTableName = CCommonConstants.LMEMETALSPREADSREPORTSCRIPMASTER_TABLE_NAME;
+                                strTableName = CLMEConstants.TERMINAL_LME_METAL_SPREADSREPORT_SCRIP_FILENAME;
                             }
                             if (strExchangeSYmbol.StartsWith("S1:"))
                             {
-                                strTableName = CCommonConstants.LMEMETALSPREADSRINGKERBSCRIPMASTER_TABLE_NAME;
+                                strTableName = CLMEConstants.TERMINAL_LME_METAL_SPREADSRINGKERB_SCRIP_FILENAME;
                             }
                             if (strExchangeSYmbol.StartsWith("S2:"))
                             {
-                                strTableName = CCommonConstants.LMEMETALSPREADSSELECTSCRIPMASTER_TABLE_NAME;
+                                strTableName = CLMEConstants.TERMINAL_LME_METAL_SPREADSSELECT_SCRIP_FILENAME;
                             }
                             if (strExchangeSYmbol.StartsWith("S3:"))
                             {
-                                strTableName = CCommonConstants.LMEMETALSPREADSINTEROFFICESCRIPMASTER_TABLE_NAME;
+                                strTableName = CLMEConstants.TERMINAL_LME_METAL_SPREADSINTEROFFICE_SCRIP_FILENAME;
                             }
                             if (strExchangeSYmbol.StartsWith("S4:"))
                             {
-                                strTableName = CCommonConstants.LMEMETALSPREADSRINGSCRIPMASTER_TABLE_NAME;
+                                strTableName = CLMEConstants.TERMINAL_LME_METAL_SPREADSRING_SCRIP_FILENAME;
                             }
                             if (strExchangeSYmbol.StartsWith("S5:"))
                             {
-                                strTableName = CCommonConstants.LMEMETALSPREADSKERBSCRIPMASTER_TABLE_NAME;
+                                strTableName = CLMEConstants.TERMINAL_LME_METAL_SPREADSKERB_SCRIP_FILENAME;
                             }
                             if (strExchangeSYmbol.StartsWith("S6:"))
                             {
-                                strTableName = CCommonConstants.LMEMETALSPREADSADMINISTRATIONSCRIPMASTER_TABLE_NAME;
+                                strTableName = CLMEConstants.TERMINAL_LME_METAL_SPREADSADMINISTRATION_SCRIP_FILENAME;
                             }
                         }
                         else
                         {
-                            strTableName = CCommonConstants.LMEMETALSCRIPMASTER_TABLE_NAME;
+                            strTableName = CLMEConstants.TERMINAL_LME_METAL_SCRIP_FILENAME;
                         }
                         break;
 
@@ -1987,7 +1987,7 @@ namespace TickerPlant_LME
                 {
                     while (m_objDataReader.Read())
                     {
-                        f_objJaldaNorScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (int)SEGMENT.LME;
+                        f_objJaldaNorScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId = (int)SEGMENT.LME;
                         f_objJaldaNorScripInfo.m_objScripDetail.m_nFTCode = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nFTCode"));
                         System.Buffer.BlockCopy(System.Text.Encoding.ASCII.GetBytes(m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sSymbol")).ToString().Trim()), 0, f_objJaldaNorScripInfo.m_objScripDetail.m_btSymbol, 0, m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sSymbol")).ToString().Trim().Length);
                         System.Buffer.BlockCopy(System.Text.Encoding.ASCII.GetBytes(m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sExSymbol")).ToString().Trim()), 0, f_objJaldaNorScripInfo.m_objScripDetail.m_btExchangeSymbol, 0, m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sExSymbol")).ToString().Trim().Length);
@@ -2021,23 +2021,23 @@ namespace TickerPlant_LME
             switch (f_objJaldaNorScripInfo.m_objScripDetail.m_nCurrencyCode)
             {
                 case CCommonConstants.USD:
-                    System.Text.Encoding.ASCII.GetBytes(CCommonConstants.USD_STRING);
+                    System.Text.Encoding.ASCII.GetBytes(CLMEConstants.INFOFEED_CURRENCY_NAME_US_DOLLAR);
                     break;
 
                 case CCommonConstants.STERLING:
-                    System.Text.Encoding.ASCII.GetBytes(CCommonConstants.STERLING_STRING);
+                    System.Text.Encoding.ASCII.GetBytes(CLMEConstants.INFOFEED_CURRENCY_NAME_STERLING);
                     break;
 
                 case CCommonConstants.YEN:
-                    System.Text.Encoding.ASCII.GetBytes(CCommonConstants.YEN_STRING);
+                    System.Text.Encoding.ASCII.GetBytes(CLMEConstants.INFOFEED_CURRENCY_NAME_JAPANESE_YEN);
                     break;
 
                 case CCommonConstants.EURO:
-                    System.Text.Encoding.ASCII.GetBytes(CCommonConstants.EURO_STRING);
+                    System.Text.Encoding.ASCII.GetBytes(CLMEConstants.INFOFEED_CURRENCY_NAME_EURO);
                     break;
 
                 case CCommonConstants.AGGREGATETOTAL:
-                    System.Text.Encoding.ASCII.GetBytes(CCommonConstants.AGGREGATE_TOTAL_STRING);
+                    System.Text.Encoding.ASCII.GetBytes(CLMEConstants.INFOFEED_CURRENCY_NAME_AGGREGATED_TOTAL);
                     break;
             }
         }
@@ -2047,7 +2047,7 @@ namespace TickerPlant_LME
             string strQuery = "";
             string strTableName = "";
 
-            switch (f_objLorvaDexPortfolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType)
+            switch (f_objLorvaDexPortfolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType)
             {
                 case CCommonConstants.METAL:
                     string strInstrumentname = "";
@@ -2125,7 +2125,7 @@ namespace TickerPlant_LME
             {
                 Hashtable hashscrip = new Hashtable();
                 string f_strTableName = "";
-                switch (f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType)
+                switch (f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType)
                 {
                     case CCommonConstants.METAL:
                         string strInstrumentname = "";
@@ -2183,8 +2183,8 @@ namespace TickerPlant_LME
                     {
                         f_objJaldaNorScripInfo = new CTickerPlantLMEScripInfo();
 
-                        f_objJaldaNorScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (int)SEGMENT.LME;
-                        f_objJaldaNorScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+                        f_objJaldaNorScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId = (int)SEGMENT.LME;
+                        f_objJaldaNorScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
                         f_objJaldaNorScripInfo.m_objScripDetail.m_nFTCode = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nFTCode"));
                         System.Buffer.BlockCopy(System.Text.Encoding.ASCII.GetBytes(sInstrumentName.Trim()), 0, f_objJaldaNorScripInfo.m_objScripDetail.m_btInstrumentName, 0, sInstrumentName.Trim().Length);
                         System.Buffer.BlockCopy(System.Text.Encoding.ASCII.GetBytes(sCurrencyName.Trim()), 0, f_objJaldaNorScripInfo.m_objScripDetail.m_btCurrencyName, 0, sCurrencyName.Trim().Length);
@@ -2251,23 +2251,23 @@ namespace TickerPlant_LME
 
             switch (f_strCurrencyName)
             {
-                case CCommonConstants.STERLING_STRING:
+                case CLMEConstants.INFOFEED_CURRENCY_NAME_STERLING:
                     nReturn = CCommonConstants.STERLING;
                     break;
 
-                case CCommonConstants.USD_STRING:
+                case CLMEConstants.INFOFEED_CURRENCY_NAME_US_DOLLAR:
                     nReturn = CCommonConstants.USD;
                     break;
 
-                case CCommonConstants.YEN_STRING:
+                case CLMEConstants.INFOFEED_CURRENCY_NAME_JAPANESE_YEN:
                     nReturn = CCommonConstants.YEN;
                     break;
 
-                case CCommonConstants.EURO_STRING:
+                case CLMEConstants.INFOFEED_CURRENCY_NAME_EURO:
                     nReturn = CCommonConstants.EURO;
                     break;
 
-                case CCommonConstants.AGGREGATE_TOTAL_STRING:
+                case CLMEConstants.INFOFEED_CURRENCY_NAME_AGGREGATED_TOTAL:
                     nReturn = CCommonConstants.AGGREGATETOTAL;
                     break;
 
@@ -2433,28 +2433,28 @@ namespace TickerPlant_LME
             char chInstrumentShortName = ' ';
             switch (f_strInstrumentName)
             {
-                case CCommonConstants.FORWARD_OUTRIGHT_INSTRUMENT:
+                case CLMEConstants.INFOFEED_INSTRUMENT_FWD_OUTRIGHT:
                     chInstrumentShortName = 'F';
                     break;
-                case CCommonConstants.FORWARD_OFFICIAL_INSTRUMENT:
+                case CLMEConstants.INFOFEED_INSTRUMENT_FWD_OFFICIAL:
                     chInstrumentShortName = 'O';
                     break;
-                case CCommonConstants.FORWARD_UNOFFICIAL_INSTRUMENT:
+                case CLMEConstants.INFOFEED_INSTRUMENT_FWD_UNOFFICIAL:
                     chInstrumentShortName = 'U';
                     break;
-                case CCommonConstants.OPTION_INSTRUMENT:
+                case CLMEConstants.INFOFEED_INSTRUMENT_OPTION:
                     chInstrumentShortName = 'P';
                     break;
-                case CCommonConstants.TAPO_INSTRUMENT:
+                case CLMEConstants.INFOFEED_INSTRUMENT_TAPO:
                     chInstrumentShortName = 'T';
                     break;
-                case CCommonConstants.WAREHOUSE_INSTRUMENT:
+                case CLMEConstants.INFOFEED_INSTRUMENT_WAREHOUSE:
                     chInstrumentShortName = 'W';
                     break;
-                case CCommonConstants.SPREAD_3M_INSTRUMENT:
+                case CLMEConstants.INFOFEED_INSTRUMENT_SPREAD3M:
                     chInstrumentShortName = 'S';
                     break;
-                case CCommonConstants.SPREAD_INSTRUMENT:
+                case CLMEConstants.INFOFEED_INSTRUMENT_SPREADS:
                     chInstrumentShortName = 'E';
                     break;
             }
@@ -2466,19 +2466,19 @@ namespace TickerPlant_LME
             char chCurrencyShortName = ' ';
             switch (f_strCurrencyName)
             {
-                case CCommonConstants.STERLING_STRING:
+                case CLMEConstants.INFOFEED_CURRENCY_NAME_STERLING:
                     chCurrencyShortName = 'S';
                     break;
-                case CCommonConstants.USD_STRING:
+                case CLMEConstants.INFOFEED_CURRENCY_NAME_US_DOLLAR:
                     chCurrencyShortName = 'D';
                     break;
-                case CCommonConstants.YEN_STRING:
+                case CLMEConstants.INFOFEED_CURRENCY_NAME_JAPANESE_YEN:
                     chCurrencyShortName = 'Y';
                     break;
-                case CCommonConstants.EURO_STRING:
+                case CLMEConstants.INFOFEED_CURRENCY_NAME_EURO:
                     chCurrencyShortName = 'E';
                     break;
-                case CCommonConstants.AGGREGATE_TOTAL_STRING:
+                case CLMEConstants.INFOFEED_CURRENCY_NAME_AGGREGATED_TOTAL:
                     chCurrencyShortName = 'T';
                     break;
             }
@@ -2510,19 +2510,19 @@ namespace TickerPlant_LME
                     switch (chCurrencyShortName)
                     {
                         case 'S':
-                            btCurrencyName = System.Text.Encoding.ASCII.GetBytes(CCommonConstants.STERLING_STRING);
+                            btCurrencyName = System.Text.Encoding.ASCII.GetBytes(CLMEConstants.INFOFEED_CURRENCY_NAME_STERLING);
                             break;
                         case 'D':
-                            btCurrencyName = System.Text.Encoding.ASCII.GetBytes(CCommonConstants.USD_STRING);
+                            btCurrencyName = System.Text.Encoding.ASCII.GetBytes(CLMEConstants.INFOFEED_CURRENCY_NAME_US_DOLLAR);
                             break;
                         case 'Y':
-                            btCurrencyName = System.Text.Encoding.ASCII.GetBytes(CCommonConstants.YEN_STRING);
+                            btCurrencyName = System.Text.Encoding.ASCII.GetBytes(CLMEConstants.INFOFEED_CURRENCY_NAME_JAPANESE_YEN);
                             break;
                         case 'E':
-                            btCurrencyName = System.Text.Encoding.ASCII.GetBytes(CCommonConstants.EURO_STRING);
+                            btCurrencyName = System.Text.Encoding.ASCII.GetBytes(CLMEConstants.INFOFEED_CURRENCY_NAME_EURO);
                             break;
                         case 'T':
-                            btCurrencyName = System.Text.Encoding.ASCII.GetBytes(CCommonConstants.AGGREGATE_TOTAL_STRING);
+                            btCurrencyName = System.Text.Encoding.ASCII.GetBytes(CLMEConstants.INFOFEED_CURRENCY_NAME_AGGREGATED_TOTAL);
                             break;
                     }
                     break;
@@ -2536,28 +2536,28 @@ namespace TickerPlant_LME
                 case 'V':
                     break;
                 case 'F':
-                    btInstrumentName = System.Text.Encoding.ASCII.GetBytes(CCommonConstants.FORWARD_OUTRIGHT_INSTRUMENT);
+                    btInstrumentName = System.Text.Encoding.ASCII.GetBytes(CLMEConstants.INFOFEED_INSTRUMENT_FWD_OUTRIGHT);
                     break;
                 case 'O':
-                    btInstrumentName = System.Text.Encoding.ASCII.GetBytes(CCommonConstants.FORWARD_OFFICIAL_INSTRUMENT);
+                    btInstrumentName = System.Text.Encoding.ASCII.GetBytes(CLMEConstants.INFOFEED_INSTRUMENT_FWD_OFFICIAL);
                     break;
                 case 'U':
-                    btInstrumentName = System.Text.Encoding.ASCII.GetBytes(CCommonConstants.FORWARD_UNOFFICIAL_INSTRUMENT);
+                    btInstrumentName = System.Text.Encoding.ASCII.GetBytes(CLMEConstants.INFOFEED_INSTRUMENT_FWD_UNOFFICIAL);
                     break;
                 case 'P':
-                    btInstrumentName = System.Text.Encoding.ASCII.GetBytes(CCommonConstants.OPTION_INSTRUMENT);
+                    btInstrumentName = System.Text.Encoding.ASCII.GetBytes(CLMEConstants.INFOFEED_INSTRUMENT_OPTION);
                     break;
                 case 'T':
-                    btInstrumentName = System.Text.Encoding.ASCII.GetBytes(CCommonConstants.TAPO_INSTRUMENT);
+                    btInstrumentName = System.Text.Encoding.ASCII.GetBytes(CLMEConstants.INFOFEED_INSTRUMENT_TAPO);
                     break;
                 case 'W':
-                    btInstrumentName = System.Text.Encoding.ASCII.GetBytes(CCommonConstants.WAREHOUSE_INSTRUMENT);
+                    btInstrumentName = System.Text.Encoding.ASCII.GetBytes(CLMEConstants.INFOFEED_INSTRUMENT_WAREHOUSE);
                     break;
                 case 'S':
-                    btInstrumentName = System.Text.Encoding.ASCII.GetBytes(CCommonConstants.SPREAD_3M_INSTRUMENT);
+                    btInstrumentName = System.Text.Encoding.ASCII.GetBytes(CLMEConstants.INFOFEED_INSTRUMENT_SPREAD3M);
                     break;
                 case 'E':
-                    btInstrumentName = System.Text.Encoding.ASCII.GetBytes(CCommonConstants.SPREAD_INSTRUMENT);
+                    btInstrumentName = System.Text.Encoding.ASCII.GetBytes(CLMEConstants.INFOFEED_INSTRUMENT_SPREADS);
                     break;
             }
             }

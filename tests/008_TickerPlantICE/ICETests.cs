@@ -1,0 +1,180 @@
+using System;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Text;
+using TickerPlant_Common;
+using TickerPlant_ICE;
+using Xunit;
+
+namespace Tests.ICE
+{
+    public class ICETests
+    {
+        private static byte[] Bytes(string f_str, int f_nLength)
+        {
+            byte[] bt = new byte[f_nLength];
+            Encoding.ASCII.GetBytes(f_str, 0, f_str.Length, bt, 0);
+            return bt;
+        }
+
+        private static CTickerPlantICEFutureScripInfo Scrip(int f_nFTCode, string f_strSymbol, string f_strExchangeSymbol, int f_nExpiry)
+        {
+            CTickerPlantICEFutureScripInfo obj = new CTickerPlantICEFutureScripInfo();
+            obj.m_objTickerPlantMsgHeader.m_nSegmentId = 46;
+            obj.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
+            CTickerPlantICEFutureScripDetail objDetail = obj.m_objTickerPlantICEFutureScripDetail;
+            objDetail.m_nFTCode = f_nFTCode;
+            objDetail.m_btSymbol = Bytes(f_strSymbol, 21);
+            objDetail.m_btExchangeSymbol = Bytes(f_strExchangeSymbol, 21);
+            objDetail.m_btOptionType = Bytes("XX", 3);
+            objDetail.m_btDisplaySymbol = Bytes(f_strSymbol + " FUT", 51);
+            objDetail.m_nExpiryDate = f_nExpiry;
+            objDetail.m_nInstrumentId = 1;          // future
+            objDetail.m_nSessionIndicator = 1;
+            objDetail.m_nRealTimeProcessFlag = 1;
+            objDetail.m_nStrikePriceMultiplier = 2.0;
+            return obj;
+        }
+
+        /// <summary>
+        /// The master is written through the file class, which opens it under the current folder;
+        /// the data-info class checks that it exists under the startup path (on the terminal both
+        /// name one file): the bytes are put at the startup-path spelling too.
+        /// </summary>
+        private static void WriteMaster(params CTickerPlantICEFutureScripInfo[] f_objScrips)
+        {
+            Directory.CreateDirectory("MarketViewTerminalMasters");
+            CGetICEFAOScripFromFile objFile = CGetICEFAOScripFromFile.GetObj_CGetICEFAOScripFromFile();
+            objFile.l_ReadFileICEFAO.SetLength(0);
+            for (int i = 0; i < f_objScrips.Length; i++)
+            {
+                objFile.WriteStructureFromFileStream(i + 1, f_objScrips[i]);
+            }
+            objFile.l_ReadFileICEFAO.Flush();
+
+            byte[] btFile = new byte[objFile.l_ReadFileICEFAO.Length];
+            objFile.l_ReadFileICEFAO.Seek(0, SeekOrigin.Begin);
+            objFile.l_ReadFileICEFAO.Read(btFile, 0, btFile.Length);
+            Directory.CreateDirectory(CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters");
+            File.WriteAllBytes(CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\ICEFuturesScripMaster.dat", btFile);
+        }
+
+        [Fact]
+        public void ScripMasterWrittenThroughFileClassIsLoadedAndLookedUpByCodeAndQuickWatch()
+        {
+            WriteMaster(Scrip(101, "BRN", "F:BRN\\Z24", 1500), Scrip(101, "BRN", "F:BRN\\H25", 1600));
+            CICEDataInfo objData = new CICEDataInfo();
+            Assert.Equal(0, objData.InitialiseICEFAOScripMasterFileInfo("ICEFuturesScripMaster.dat"));
+
+            CTickerPlantICEFutureScripInfo objOut = new CTickerPlantICEFutureScripInfo();
+            Assert.Equal(0, objData.GetICEFAOScripInfo(101, Bytes("F:BRN\\H25", 21), objOut));
+            Assert.Equal("BRN", CCommonFunctions.RemoveTrailingNullChar(objOut.m_objTickerPlantICEFutureScripDetail.m_btSymbol));
+            Assert.Equal("BRN FUT", CCommonFunctions.RemoveTrailingNullChar(objOut.m_objTickerPlantICEFutureScripDetail.m_btDisplaySymbol));
+            Assert.Equal(1600, objOut.m_objTickerPlantICEFutureScripDetail.m_nExpiryDate);
+            Assert.Equal(2.0, objOut.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier);
+            Assert.Equal(2, objOut.m_objTickerPlantICEFutureScripDetail.m_nRecordNo);
+            Assert.Equal(46, objOut.m_objTickerPlantMsgHeader.m_nSegmentId);
+
+            // Quick watch by "symbol stem": the expiry picks one of the two contracts.
+            CTickerPlantICEFutureScripInfo objQuick = new CTickerPlantICEFutureScripInfo();
+            Assert.Equal(0, objData.GetICEFAOQuickWatch("FUTURE", "BRN BRN", "", "", 1500, 1, ref objQuick));
+            Assert.Equal("F:BRN\\Z24", CCommonFunctions.RemoveTrailingNullChar(objQuick.m_objTickerPlantICEFutureScripDetail.m_btExchangeSymbol));
+
+            // An unknown code, a known code under another exchange symbol and an unknown symbol miss.
+            Assert.Equal(-1, objData.GetICEFAOScripInfo(999, Bytes("F:BRN\\H25", 21), new CTickerPlantICEFutureScripInfo()));
+            Assert.Equal(-1, objData.GetICEFAOScripInfo(101, Bytes("F:BRN\\M25", 21), new CTickerPlantICEFutureScripInfo()));
+            CTickerPlantICEFutureScripInfo objNone = new CTickerPlantICEFutureScripInfo();
+            Assert.Equal(-1, objData.GetICEFAOQuickWatch("FUTURE", "WTI WTI", "", "", 1500, 1, ref objNone));
+        }
+
+        [Fact]
+        public void MissingMasterLoadsNothingAndAPartialRecordFailsTheSizeCheck()
+        {
+            File.Delete(CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\ICEFuturesScripMaster.dat");
+            CICEDataInfo objData = new CICEDataInfo();
+            Assert.Equal(0, objData.InitialiseICEFAOScripMasterFileInfo("ICEFuturesScripMaster.dat"));
+            Assert.Equal(-1, objData.GetICEFAOScripInfo(101, Bytes("F:BRN\\Z24", 21), new CTickerPlantICEFutureScripInfo()));
+
+            int nRecordSize = Marshal.SizeOf(typeof(tagInfoFeedICEFuturesScripInfo));
+            Assert.Equal(0, objData.CheckFileSizeIntegrity(3 * nRecordSize));
+            Assert.Equal(-1, objData.CheckFileSizeIntegrity(3 * nRecordSize + 5));
+        }
+
+        private static tagInfoFeedICEFuturesTouchline Touchline(int f_nInstrumentType, int f_nHigh, int f_nLow)
+        {
+            tagInfoFeedICEFuturesTouchline st = new tagInfoFeedICEFuturesTouchline();
+            st.InfoFeedMsgHeader.SegmentId = 46;
+            st.InfoFeedMsgHeader.InstrumentType = f_nInstrumentType;
+            st.InfoFeedMsgHeader.MsgCode = 77;
+            st.FTCode = 101;
+            st.Symbol = Bytes("FEED", 21);
+            st.ExchangeSymbol = Bytes("F:BRN\\Z24", 21);
+            st.OptionType = Bytes("XX", 3);
+            st.LastTradedRate = 1510;
+            st.InfoFeedICEFuturesOHLC.HighRate = f_nHigh;
+            st.InfoFeedICEFuturesOHLC.LowRate = f_nLow;
+            st.InfoFeedICEFuturesBestBidAskExtended = new tagInfoFeedICEFuturesBestBidAsk[6];
+            st.InfoFeedICEFuturesBestBidAskExtended[0].BidRate = 1505;
+            st.InfoFeedICEFuturesBestBidAskExtended[4].AskRate = 1530;
+            return st;
+        }
+
+        [Fact]
+        public void TouchlineMergedWithAdditionalIsStoredReadBackAndDeleted()
+        {
+            CICEDataInfo objData = new CICEDataInfo();
+            CTickerPlantICEFuturesAdditional objAdditional = new CTickerPlantICEFuturesAdditional();
+            objAdditional.m_objTickerPlantMsgHeader.m_nSegmentId = 46;
+            objAdditional.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
+            objAdditional.m_nFTCode = 101;
+            objAdditional.m_btExchangeSymbol = Bytes("F:BRN\\Z24", 21);
+            objAdditional.m_btSymbol = Bytes("BRN", 21);
+            objAdditional.m_nWeek52HighPrice = 1500;
+            objAdditional.m_nLifeTimeHighPrice = 2000;
+            objAdditional.m_nWeek52LowPrice = 1200;
+            objAdditional.m_nPrevSettlementPrice = 1490;
+            Assert.Equal(0, objData.AddOrUpdateICEAdditionalInfo(objAdditional));
+
+            CTickerPlantICEFuturesTouchline objIn = new CTickerPlantICEFuturesTouchline();
+            Assert.Equal(0, objData.ConvertStructToClassInfo(Touchline(1, 1520, 1180), objIn));
+            Assert.Equal(1, objIn.m_objTickerPlantMsgHeader.m_nMsgCode);
+            Assert.Equal(0, objData.AddOrUpdateICETouchlineInfo(objIn));
+
+            CTickerPlantICEFuturesTouchline objOut = new CTickerPlantICEFuturesTouchline();
+            Assert.Equal(0, objData.GetICEFAOTouchlineRecord(101, Bytes("F:BRN\\Z24", 21), objOut));
+            Assert.Equal(1510, objOut.m_nLastTradedRate);
+            Assert.Equal(1505, objOut.m_objTickerPlantICEFuturesBestBidAskExtended[0].m_nBidRate);
+            Assert.Equal(1530, objOut.m_objTickerPlantICEFuturesBestBidAskExtended[4].m_nAskRate);
+            // The symbol comes from the stored additional record; the day's high raises the 52-week
+            // high but not the higher lifetime high; the day's low lowers the 52-week low.
+            Assert.Equal("BRN", CCommonFunctions.RemoveTrailingNullChar(objOut.m_btSymbol));
+            Assert.Equal(1520, objOut.m_nWeek52HighPrice);
+            Assert.Equal(2000, objOut.m_nLifeTimeHighPrice);
+            Assert.Equal(1180, objOut.m_nWeek52LowPrice);
+            Assert.Equal(1490, objOut.m_nPrevSettlementPrice);
+
+            // Another market's store, an unknown code and an unknown instrument type are refused.
+            Assert.Equal(-1, objData.GetICECommodityTouchlineRecord(101, Bytes("F:BRN\\Z24", 21), new CTickerPlantICEFuturesTouchline()));
+            Assert.Equal(-1, objData.GetICEFAOTouchlineRecord(102, Bytes("F:BRN\\Z24", 21), new CTickerPlantICEFuturesTouchline()));
+            CTickerPlantICEFuturesTouchline objUnknown = new CTickerPlantICEFuturesTouchline();
+            objData.ConvertStructToClassInfo(Touchline(9, 0, 0), objUnknown);
+            Assert.Equal(-1, objData.AddOrUpdateICETouchlineInfo(objUnknown));
+
+            Assert.Equal(0, objData.DeleteICEFAOTouchlineRecord(101, Bytes("F:BRN\\Z24", 21)));
+            Assert.Equal(-1, objData.GetICEFAOTouchlineRecord(101, Bytes("F:BRN\\Z24", 21), new CTickerPlantICEFuturesTouchline()));
+        }
+
+        [Fact]
+        public void TouchlineWithoutStoredAdditionalKeepsZeroExtremes()
+        {
+            // With no stored record a fresh one is used: zero means unknown, so the day's high and
+            // low do not seed the 52-week values.
+            CICEDataInfo objData = new CICEDataInfo();
+            CTickerPlantICEFuturesTouchline objIn = new CTickerPlantICEFuturesTouchline();
+            Assert.Equal(0, objData.ConvertStructToClassInfo(Touchline(1, 1520, 1180), objIn));
+            Assert.Equal(0, objIn.m_nWeek52HighPrice);
+            Assert.Equal(0, objIn.m_nWeek52LowPrice);
+            Assert.Equal("", CCommonFunctions.RemoveTrailingNullChar(objIn.m_btSymbol));
+        }
+    }
+}

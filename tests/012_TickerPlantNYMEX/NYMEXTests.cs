@@ -1,0 +1,142 @@
+using System;
+using System.IO;
+using System.Text;
+using System.Runtime.InteropServices;
+using TickerPlant_Common;
+using TickerPlant_NYMEX;
+using Xunit;
+
+namespace Tests.NYMEX
+{
+    public class NYMEXTests
+    {
+        private static byte[] Bytes(string f_strText, int f_nLen)
+        {
+            byte[] btBuf = new byte[f_nLen];
+            Encoding.ASCII.GetBytes(f_strText).CopyTo(btBuf, 0);
+            return btBuf;
+        }
+
+        private static tagInfoFeedMsgHeader Header()
+        {
+            tagInfoFeedMsgHeader stHeader = new tagInfoFeedMsgHeader();
+            stHeader.SegmentId = 8;
+            stHeader.InstrumentType = 1;
+            stHeader.MsgVersion = new byte[12];
+            return stHeader;
+        }
+
+        private static void StoreAdditional(CNYMEXDataInfo f_objDataInfo, int f_nFTCode, string f_strExchSymbol)
+        {
+            tagInfoFeedNYMEXAdditionalInfo st = new tagInfoFeedNYMEXAdditionalInfo();
+            st.InfoFeedMsgHeader = Header();
+            st.FTCode = f_nFTCode;
+            st.Symbol = Bytes("CRUDE OIL", 21);
+            st.ExchangeSymbol = Bytes(f_strExchSymbol, 21);
+            st.OptionType = Bytes("XX", 3);
+            st.Week52HighPrice = 9000;
+            st.Week52LowPrice = 6000;
+            st.PrevOpenInterest = 1234;
+            CTickerPlantNYMEXAdditional objAdditional = new CTickerPlantNYMEXAdditional();
+            Assert.Equal(0, f_objDataInfo.ConvertStructToClassInfo(st, objAdditional));
+            Assert.Equal(0, f_objDataInfo.AddNYMEXFAOAdditionalInfo(objAdditional));
+        }
+
+        [Fact]
+        public void TouchlineStoredWithItsAdditionalIsReadBackWithItsDepth()
+        {
+            CNYMEXDataInfo objDataInfo = new CNYMEXDataInfo();
+            StoreAdditional(objDataInfo, 801, "FCLZ6");
+
+            tagInfoFeedNYMEXTouchline st = new tagInfoFeedNYMEXTouchline();
+            st.InfoFeedMsgHeader = Header();
+            st.FTCode = 801;
+            st.Symbol = Bytes("CL", 21);
+            st.ExchangeSymbol = Bytes("FCLZ6", 21);
+            st.OptionType = Bytes("XX", 3);
+            st.LastTradedRate = 7150;
+            st.InfoFeedNYMEXOHLC.HighRate = 9100;
+            st.InfoFeedNYMEXOHLC.LowRate = 7000;
+            st.InfoFeedNYMEXBestBidAsk = new tagInfoFeedNYMEXBestBidAsk[10];
+            st.InfoFeedNYMEXBestBidAsk[3].BidRate = 7146;
+            CTickerPlantNYMEXTouchline objTouchline = new CTickerPlantNYMEXTouchline();
+            Assert.Equal(0, objDataInfo.ConvertStructToClassInfo(st, objTouchline));
+            Assert.Equal(0, objDataInfo.AddOrUpdateNYMEXFAOTouchlineInfo(objTouchline));
+
+            CTickerPlantNYMEXTouchline objRead = new CTickerPlantNYMEXTouchline();
+            Assert.Equal(0, objDataInfo.GetNYMEXFAOTouchlineInfo(801, Bytes("FCLZ6", 21), objRead));
+            Assert.Equal(7150, objRead.m_nLastTradedRate);
+            Assert.Equal(7146, objRead.m_objTickerPlantNYMEXBestBidAsk[3].m_nBidRate);
+            Assert.Equal(9100, objRead.m_nWeek52HighPrice);
+            Assert.Equal(6000, objRead.m_nWeek52LowPrice);
+            Assert.Equal(1234, objRead.m_nPrevOpenInterest);
+            Assert.Equal("CRUDE OIL", CCommonFunctions.RemoveTrailingNullChar(objRead.m_btSymbol));
+
+            Assert.Equal(0, objDataInfo.DeleteNYMEXAdditionalInfo(8, 1, 801, Bytes("FCLZ6", 21)));
+            Assert.Equal(-1, objDataInfo.DeleteNYMEXAdditionalInfo(8, 1, 801, Bytes("FCLZ6", 21)));
+        }
+
+        [Fact]
+        public void NoDepthTouchlineFillsTheFirstLevelAndUnknownOrDeletedContractsAreNotFound()
+        {
+            CNYMEXDataInfo objDataInfo = new CNYMEXDataInfo();
+            tagInfoFeedNYMEXNOMDTouchline st = new tagInfoFeedNYMEXNOMDTouchline();
+            st.InfoFeedMsgHeader = Header();
+            st.FTCode = 802;
+            st.Symbol = Bytes("NG", 21);
+            st.ExchangeSymbol = Bytes("FNGZ6", 21);
+            st.OptionType = Bytes("XX", 3);
+            st.LastTradedRate = 3120;
+            st.InfoFeedNYMEXBestBidAsk.AskRate = 3122;
+            CTickerPlantNYMEXTouchline objTouchline = new CTickerPlantNYMEXTouchline();
+            Assert.Equal(0, objDataInfo.ConvertStructToClassInfo(st, objTouchline));
+            Assert.Equal(0, objDataInfo.AddOrUpdateNYMEXFAOTouchlineInfo(objTouchline));
+
+            CTickerPlantNYMEXTouchline objRead = new CTickerPlantNYMEXTouchline();
+            Assert.Equal(0, objDataInfo.GetNYMEXFAOTouchlineInfo(802, Bytes("FNGZ6", 21), objRead));
+            Assert.Equal(3122, objRead.m_objTickerPlantNYMEXBestBidAsk[0].m_nAskRate);
+            // With no additional info stored, the 52-week range stays unknown (0).
+            Assert.Equal(0, objRead.m_nWeek52HighPrice);
+
+            Assert.Equal(-1, objDataInfo.GetNYMEXFAOTouchlineInfo(803, Bytes("FNGZ6", 21), objRead));
+            Assert.Equal(-1, objDataInfo.GetNYMEXFAOTouchlineInfo(802, Bytes("FNGF7", 21), objRead));
+            Assert.Equal(0, objDataInfo.DeleteNYMEXFAOTouchlineInfo(802, Bytes("FNGZ6", 21)));
+            Assert.Equal(-1, objDataInfo.GetNYMEXFAOTouchlineInfo(802, Bytes("FNGZ6", 21), objRead));
+            Assert.Equal(-1, objDataInfo.DeleteNYMEXFAOTouchlineInfo(802, Bytes("FNGZ6", 21)));
+        }
+
+        [Fact]
+        public void ScripMasterChecksAndLookUpsWithoutTheScripDatabaseFail()
+        {
+            CNYMEXDataInfo objDataInfo = new CNYMEXDataInfo();
+            int nRecord = Marshal.SizeOf(typeof(tagInfoFeedNYMEXScripInfo));
+            Assert.Equal(0, objDataInfo.CheckFileSizeIntegrity(4 * nRecord));
+            Assert.Equal(-1, objDataInfo.CheckFileSizeIntegrity(4 * nRecord + 3));
+
+            CTickerPlantNYMEXScripInfo objRead = new CTickerPlantNYMEXScripInfo();
+            Assert.Equal(-1, objDataInfo.GetNYMEXFAOScripInfo(0, Bytes("FCLZ6", 21), ref objRead));
+            Assert.Equal(-1, objDataInfo.GetNYMEXFAOScripInfo(801, Bytes("FCLZ6", 21), ref objRead));
+            Assert.Equal(-1, objDataInfo.InitializeFAOScripMasterFileInfoForSymbolSearch("NoSuchNYMEXScripMaster" + Guid.NewGuid()));
+
+            // A downloaded master is read record by record; without the scrip database its first
+            // record cannot be applied, so the update fails after reading it.
+            tagInfoFeedNYMEXScripInfo stRecord = new tagInfoFeedNYMEXScripInfo();
+            stRecord.InfoFeedMsgHeader = Header();
+            stRecord.ScripDetail.FTCode = 801;
+            stRecord.ScripDetail.Symbol = Bytes("CL", 21);
+            stRecord.ScripDetail.ExchangeSymbol = Bytes("FCLZ6", 21);
+            stRecord.ScripDetail.OptionType = Bytes("XX", 3);
+            stRecord.ScripDetail.LastUpdateTime = 123456;
+            byte[] btBuf = new byte[nRecord];
+            IntPtr ptr = Marshal.AllocCoTaskMem(nRecord);
+            Marshal.StructureToPtr(stRecord, ptr, false);
+            Marshal.Copy(ptr, btBuf, 0, nRecord);
+            Marshal.FreeCoTaskMem(ptr);
+            string strName = "NYMEXDownload.dat";
+            Directory.CreateDirectory("MarketViewTerminalMasters");
+            File.WriteAllBytes("MarketViewTerminalMasters\\" + strName, btBuf);
+            Assert.Equal(-1, objDataInfo.UpdateScripMasterIncrementalFileInfo(strName));
+            Assert.Equal(123456, objDataInfo.GetTempMaxLastUpdateTime());
+        }
+    }
+}
