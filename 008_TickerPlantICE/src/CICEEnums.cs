@@ -5,7 +5,7 @@ namespace TickerPlant_ICE
     /// <summary>
     /// Message code the touchline conversions put in the header (the ICE touchline code, 1).
     /// </summary>
-    public enum TickerPlantMsgCode
+    internal enum TickerPlantMsgCode
     {
         TP_TOUCHLINE = 1
     }
@@ -15,7 +15,7 @@ namespace TickerPlant_ICE
     /// stores key them: US FX and index 1, US commodity 2, Europe FX and index 3, Europe
     /// commodity 4.
     /// </summary>
-    public enum TickerPlantICEInstrumentType
+    internal enum TickerPlantICEInstrumentType
     {
         ICEFAOFUTURES = 1,
         ICECommodityFutures = 2,
@@ -26,7 +26,7 @@ namespace TickerPlant_ICE
     /// <summary>
     /// The same four instrument types under the names CICEDataInfo switches on.
     /// </summary>
-    public enum EICEInstrumentType
+    internal enum EICEInstrumentType
     {
         FUTCUR = 1,
         COMDTY = 2,
@@ -37,7 +37,7 @@ namespace TickerPlant_ICE
     /// <summary>
     /// Log flag the touchline router hands to CErrorLog.WriteLog on failure: 31, the ICE log.
     /// </summary>
-    public enum ReturnCode
+    internal enum ReturnCode
     {
         FAILURE = 31
     }
@@ -45,7 +45,7 @@ namespace TickerPlant_ICE
     /// <summary>
     /// Return codes and IsKeyExist answers of the ICE commodity store.
     /// </summary>
-    public class ErrorCodes
+    internal class ErrorCodes
     {
         public enum ERROR_CODE
         {
@@ -60,7 +60,7 @@ namespace TickerPlant_ICE
     /// Values of the ICE commodity store: its log flag (31, the ICE log), the instrument type it
     /// keys its scrips under (2, US commodity) and the instrument ids of its contracts.
     /// </summary>
-    public class Enumerators
+    internal class Enumerators
     {
         public enum ERROR_LEVEL
         {
@@ -83,7 +83,7 @@ namespace TickerPlant_ICE
     /// <summary>
     /// Log flag of the ICE FAO store's failures: 31, the ICE log.
     /// </summary>
-    public enum ENUM_LOGING_LEVEL
+    internal enum ENUM_LOGING_LEVEL
     {
         LOG_WARN = 31
     }
@@ -91,7 +91,7 @@ namespace TickerPlant_ICE
     /// <summary>
     /// Answers of the ICE FAO store's IsKeyExist methods.
     /// </summary>
-    public enum ENUM_EXISTENCE_STATUS
+    internal enum ENUM_EXISTENCE_STATUS
     {
         ENUM_KEY_DOES_NOT_EXISTS = 0,
         ENUM_KEY_EXISTS = 1
@@ -100,7 +100,7 @@ namespace TickerPlant_ICE
     /// <summary>
     /// Instrument ids of ICE contracts (as CICEConstants.INFOFEED_ICE_INTRUMENT_ID_X numbers them).
     /// </summary>
-    public enum ENUM_INSTRUMENT_ID
+    internal enum ENUM_INSTRUMENT_ID
     {
         ENUM_INSTRUMENT_ID_FUTURE = 1,
         ENUM_INSTRUMENT_ID_OPTION = 2,
@@ -110,7 +110,7 @@ namespace TickerPlant_ICE
     /// <summary>
     /// The first list index (0) and the record number of a record that has none (-1).
     /// </summary>
-    public enum ENUM_GENERICS
+    internal enum ENUM_GENERICS
     {
         ENUM_GENERICS_INVALID = -1,
         ENUM_GENERICS_ZERO = 0
@@ -120,7 +120,7 @@ namespace TickerPlant_ICE
     /// What CCommonFunctions.CheckForExpiry hands back in its flag: 0 once the contract has
     /// expired, 1 while it is active.
     /// </summary>
-    public enum ENUM_EXPIRY_STATUS
+    internal enum ENUM_EXPIRY_STATUS
     {
         ENUM_EXPIRY_STATUS_TRUE = 0,
         ENUM_EXPIRY_STATUS_FALSE = 1
@@ -129,7 +129,7 @@ namespace TickerPlant_ICE
     /// <summary>
     /// Separator of the parts of the ICE FAO store's keys.
     /// </summary>
-    public class EnumsSettings
+    internal class EnumsSettings
     {
         public enum ENUM_SEPARATOR
         {
@@ -140,7 +140,7 @@ namespace TickerPlant_ICE
     /// <summary>
     /// Log flag of the ICE Europe commodity store's failures: 31, the ICE log.
     /// </summary>
-    public enum CERROR_VALUES
+    internal enum CERROR_VALUES
     {
         FUNCTION_FAILURE = 31
     }
@@ -148,7 +148,7 @@ namespace TickerPlant_ICE
     /// <summary>
     /// Masters folder and the ICE Europe FAO scrip master file (and its temporary copy).
     /// </summary>
-    public class CONSTANTS
+    internal class CONSTANTS
     {
         public const string MARKETVIEW_TERMINAL_MASTERS = "MarketViewTerminalMasters";
         public const string FILENAME_ICE_INFEED_SCRIP_MSTR = "ICEFuturesEURScripMaster.dat";

@@ -1,165 +1,211 @@
 using System;
 using System.Collections;
 using System.Data;
-using System.IO;
-using System.Runtime.InteropServices;
+using System.Data.OleDb;
+using System.Text;
 using TickerPlant_Common;
 
 namespace TickerPlant_MCX_SE
 {
     /// <summary>
-    /// MCXSE equity index master: the records of the index master file
-    /// (tagInfoFeedMCXSEEQIndexMasterInfo one after another, in MarketViewTerminalMasters like the
-    /// scrip masters), kept by segment|instrument type|FT code for the symbol search and look-ups.
-    /// Every method returns 0 on success and -1 on failure.
+    /// MCX-SX equity index master: the table MCXSXIndexMaster (nFTCode, sIndexName, nLstUpdTim)
+    /// of the masters' data folder, read through the data layer like the FT code link and market
+    /// breadth masters. Its records are keyed 34|3|FTCode. Every method returns 0 on success and
+    /// -1 on failure.
     /// </summary>
     internal class CMCXSE_EQIndexMasterInfo
     {
-        private Hashtable m_objMCXSEEQIndexHashtable = new Hashtable();
-        private int m_nMaxLastUpdateTime = 0;
+        private string m_strQueryString = "";
+        private OleDbDataReader m_objDataReader;
+        private CDataLayer m_objDataLayer = CDataLayer.DataLayer;
+        /// <summary>
+        /// Records found by code, keyed like CreateKey; a cache hit hands back the stored object.
+        /// </summary>
+        private Hashtable m_objScripInfoHashtable = new Hashtable();
+
+        public static short CreateKey(int f_nSegmentId, int f_nInstrumentType, int f_nFTCode, ref string f_strMCXSEEQIndexKey)
+        {
+            f_strMCXSEEQIndexKey = f_nSegmentId.ToString() + '|' + f_nInstrumentType.ToString() + '|' + f_nFTCode.ToString();
+            return 0;
+        }
 
         public int GetMaxLastUpdateTime()
         {
-            return m_nMaxLastUpdateTime;
+            int nMaxLastUpdateTime = 0;
+            m_strQueryString = "select max(nLstUpdTim) as maxtime from MCXSXIndexMaster";
+            m_objDataReader = (OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
+            if (m_objDataReader != null)
+            {
+                while (m_objDataReader.Read())
+                {
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+                    {
+                        nMaxLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+                    }
+                }
+                m_objDataReader.Close();
+                m_objDataReader.Dispose();
+            }
+            return nMaxLastUpdateTime;
         }
 
         /// <summary>
-        /// Loads every whole record of the index master file; a missing file is created empty.
+        /// Adds each index of the master to the symbol search as "NAME.SX", valued with its key
+        /// and "@@2"; -1 when the master's file is missing.
         /// </summary>
         public short InitializeMCXSEEQIndexMasterFileInfoForSymbolSearch(string f_strFileName)
         {
-            FileStream objFileStream = null;
-            try
+            if (-1 == CCommonFunctions.CheckFileExists(f_strFileName))
             {
-                string strMasterPath = "MarketViewTerminalMasters";
-                if (!Directory.Exists(strMasterPath))
-                {
-                    Directory.CreateDirectory(strMasterPath);
-                }
-                string strFilePath = strMasterPath + @"\" + f_strFileName;
-                if (!File.Exists(strFilePath))
-                {
-                    objFileStream = new FileStream(strFilePath, FileMode.CreateNew);
-                    objFileStream.Close();
-                }
-                objFileStream = new FileStream(strFilePath, FileMode.Open, FileAccess.Read);
-                int nRecordSize = Marshal.SizeOf(typeof(tagInfoFeedMCXSEEQIndexMasterInfo));
-                byte[] btRecord = new byte[nRecordSize];
-                while (objFileStream.Read(btRecord, 0, nRecordSize) == nRecordSize)
-                {
-                    IntPtr ptrRecord = Marshal.AllocCoTaskMem(nRecordSize);
-                    Marshal.Copy(btRecord, 0, ptrRecord, nRecordSize);
-                    tagInfoFeedMCXSEEQIndexMasterInfo stIndexMasterInfo = (tagInfoFeedMCXSEEQIndexMasterInfo)Marshal.PtrToStructure(ptrRecord, typeof(tagInfoFeedMCXSEEQIndexMasterInfo));
-                    Marshal.FreeCoTaskMem(ptrRecord);
-
-                    CTickerPlantMCXSEEQIndexMasterInfo objIndexMasterInfo = new CTickerPlantMCXSEEQIndexMasterInfo();
-                    objIndexMasterInfo.m_objTickerPlantMsgHeader.m_nSegmentId = stIndexMasterInfo.InfoFeedMsgHeader.SegmentId;
-                    objIndexMasterInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = stIndexMasterInfo.InfoFeedMsgHeader.InstrumentType;
-                    objIndexMasterInfo.m_objTickerPlantMsgHeader.m_nMsgCode = stIndexMasterInfo.InfoFeedMsgHeader.MsgCode;
-                    objIndexMasterInfo.m_objTickerPlantMsgHeader.m_nMsgCategory = stIndexMasterInfo.InfoFeedMsgHeader.MsgCategory;
-                    objIndexMasterInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp = stIndexMasterInfo.InfoFeedMsgHeader.MsgTimeStamp;
-                    objIndexMasterInfo.m_objTickerPlantMsgHeader.m_nMsgLength = stIndexMasterInfo.InfoFeedMsgHeader.MsgLength;
-                    objIndexMasterInfo.m_objIndexMasterRecord.m_nFTCode = stIndexMasterInfo.IndexMasterRecord.FTCode;
-                    Buffer.BlockCopy(stIndexMasterInfo.IndexMasterRecord.IndexName, 0, objIndexMasterInfo.m_objIndexMasterRecord.m_btIndexName, 0, 13);
-                    objIndexMasterInfo.m_objIndexMasterRecord.m_nLastUpdateTime = stIndexMasterInfo.IndexMasterRecord.LastUpdateTime;
-
-                    if (stIndexMasterInfo.IndexMasterRecord.LastUpdateTime > m_nMaxLastUpdateTime)
-                    {
-                        m_nMaxLastUpdateTime = stIndexMasterInfo.IndexMasterRecord.LastUpdateTime;
-                    }
-                    m_objMCXSEEQIndexHashtable[CreateKey(stIndexMasterInfo.InfoFeedMsgHeader.SegmentId, stIndexMasterInfo.InfoFeedMsgHeader.InstrumentType, stIndexMasterInfo.IndexMasterRecord.FTCode)] = objIndexMasterInfo;
-                }
-            }
-            catch (Exception ex)
-            {
-                CErrorLog.WriteLog("MCXSE_EQIndexMasterInfo.cs", "InitializeMCXSEEQIndexMasterFileInfoForSymbolSearch()", "Failed. Exception : " + ex.Message, (short)10);
+                CErrorLog.WriteLog("MCXSEIndexMasterInfo.cs", " InitializeMCXSEEQIndexMasterFileInfoForSymbolSearch()", " CheckFileExists() Failed.", 17);
                 return -1;
             }
-            finally
+            string strKey = "";
+            m_strQueryString = "select * from MCXSXIndexMaster ";
+            m_objDataReader = (OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
+            if (m_objDataReader != null)
             {
-                if (objFileStream != null)
+                while (m_objDataReader.Read())
                 {
-                    objFileStream.Close();
+                    int nFTCode = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nFTCode"));
+                    string strIndexName = m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sIndexName")).ToString().Trim();
+                    CreateKey(34, 3, nFTCode, ref strKey);
+                    if (CCommonFunctions.m_objSymbolDescrAllEquity != null && strIndexName != "")
+                    {
+                        CCommonFunctions.m_objSymbolDescrAllEquity.AddOrUpdateNode(strIndexName + ".SX", strKey + "@@" + 2);
+                    }
                 }
+                m_objDataReader.Close();
+                m_objDataReader.Dispose();
             }
             return 0;
         }
 
         public short GetMCXSEEQIndexNames(ArrayList f_ArrayListMCXSEIndexMaster)
         {
-            foreach (CTickerPlantMCXSEEQIndexMasterInfo objIndexMasterInfo in m_objMCXSEEQIndexHashtable.Values)
+            m_strQueryString = "select distinct(sIndexName) as IndexName from MCXSXIndexMaster ";
+            m_objDataReader = (OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
+            if (m_objDataReader != null)
             {
-                string strIndexName = CCommonFunctions.RemoveTrailingNullChar(objIndexMasterInfo.m_objIndexMasterRecord.m_btIndexName);
-                if ("" != strIndexName)
+                while (m_objDataReader.Read())
                 {
-                    f_ArrayListMCXSEIndexMaster.Add(strIndexName);
+                    f_ArrayListMCXSEIndexMaster.Add(m_objDataReader.GetValue(m_objDataReader.GetOrdinal("IndexName")).ToString().Trim());
                 }
+                m_objDataReader.Close();
+                m_objDataReader.Dispose();
             }
             return 0;
         }
 
         public short GetMCXSEEQIndexDataSet(ref DataSet f_DataSetMCXSEIndexMaster)
         {
-            DataTable objDataTable = new DataTable("MCXSEEQIndexMaster");
+            DataTable objDataTable = new DataTable("MCXSXIndexMaster");
             objDataTable.Columns.Add("FTCode");
             objDataTable.Columns.Add("IndexName");
-            foreach (CTickerPlantMCXSEEQIndexMasterInfo objIndexMasterInfo in m_objMCXSEEQIndexHashtable.Values)
+            m_strQueryString = "select * from MCXSXIndexMaster ";
+            m_objDataReader = (OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
+            if (m_objDataReader != null)
             {
-                objDataTable.Rows.Add(objIndexMasterInfo.m_objIndexMasterRecord.m_nFTCode, CCommonFunctions.RemoveTrailingNullChar(objIndexMasterInfo.m_objIndexMasterRecord.m_btIndexName));
+                while (m_objDataReader.Read())
+                {
+                    objDataTable.Rows.Add(m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nFTCode")),
+                                          m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sIndexName")).ToString().Trim());
+                }
+                m_objDataReader.Close();
+                m_objDataReader.Dispose();
             }
             f_DataSetMCXSEIndexMaster.Tables.Add(objDataTable);
             return 0;
         }
 
         /// <summary>
-        /// Copies the record whose index name is the symbol; -1 when none is.
+        /// Fills the record whose index name is the symbol; the record is left as it was when
+        /// none is.
         /// </summary>
         public short GetMCXSEIndexMasterRecord(string f_strSymbol, ref CTickerPlantMCXSEEQIndexMasterInfo f_objTickerPlantMCXSEEQIndexMasterInfo)
         {
-            foreach (CTickerPlantMCXSEEQIndexMasterInfo objIndexMasterInfo in m_objMCXSEEQIndexHashtable.Values)
+            m_strQueryString = "select * from MCXSXIndexMaster where sIndexName = ?";
+            m_objDataReader = (OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString, f_strSymbol);
+            if (m_objDataReader != null)
             {
-                if (f_strSymbol == CCommonFunctions.RemoveTrailingNullChar(objIndexMasterInfo.m_objIndexMasterRecord.m_btIndexName))
+                while (m_objDataReader.Read())
                 {
-                    f_objTickerPlantMCXSEEQIndexMasterInfo.CopyFrom(objIndexMasterInfo);
-                    return 0;
+                    FillRecord(f_objTickerPlantMCXSEEQIndexMasterInfo);
                 }
+                m_objDataReader.Close();
+                m_objDataReader.Dispose();
             }
-            return -1;
-        }
-
-        public short GetMCXSEIndexMasterRecord(int f_nSegmentId, int f_nInstrumenttype, int f_nFTCode, ref CTickerPlantMCXSEEQIndexMasterInfo f_objTickerPlantMCXSEEQIndexMasterInfo)
-        {
-            CTickerPlantMCXSEEQIndexMasterInfo objIndexMasterInfo = (CTickerPlantMCXSEEQIndexMasterInfo)m_objMCXSEEQIndexHashtable[CreateKey(f_nSegmentId, f_nInstrumenttype, f_nFTCode)];
-            if (null == objIndexMasterInfo)
-            {
-                return -1;
-            }
-            f_objTickerPlantMCXSEEQIndexMasterInfo.CopyFrom(objIndexMasterInfo);
             return 0;
         }
 
         /// <summary>
-        /// Adds to the list a copy of each record whose index name starts with the portfolio's
+        /// Fills the record of the FT code (segment 34, instrument type 3); -1 when the master
+        /// holds none.
+        /// </summary>
+        public short GetMCXSEIndexMasterRecord(int f_nSegmentId, int f_nInstrumenttype, int f_nFTCode, ref CTickerPlantMCXSEEQIndexMasterInfo f_objTickerPlantMCXSEEQIndexMasterInfo)
+        {
+            short nStatus = 0;
+            string strKey = "";
+            CreateKey(34, 3, f_nFTCode, ref strKey);
+            if (m_objScripInfoHashtable.Contains(strKey))
+            {
+                nStatus = 1;
+                f_objTickerPlantMCXSEEQIndexMasterInfo = (CTickerPlantMCXSEEQIndexMasterInfo)m_objScripInfoHashtable[strKey];
+            }
+            else
+            {
+                m_strQueryString = "select * from MCXSXIndexMaster where nFTCode = ?";
+                m_objDataReader = (OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString, f_nFTCode);
+                if (m_objDataReader != null)
+                {
+                    while (m_objDataReader.Read())
+                    {
+                        FillRecord(f_objTickerPlantMCXSEEQIndexMasterInfo);
+                        nStatus = 1;
+                        if (!m_objScripInfoHashtable.Contains(strKey))
+                        {
+                            m_objScripInfoHashtable.Add(strKey, f_objTickerPlantMCXSEEQIndexMasterInfo);
+                        }
+                    }
+                    m_objDataReader.Close();
+                    m_objDataReader.Dispose();
+                }
+            }
+            return (short)((1 == nStatus) ? 0 : -1);
+        }
+
+        /// <summary>
+        /// Adds to the list a new record for each index whose name starts with the portfolio's
         /// symbol.
         /// </summary>
         public short GetMCXSEIndexMasterInfo(CTickerPlantPortFolioInfo f_objTickerPlantPortFolioInfo, CLINKLIST f_objLinkListMCXSEEQIndexMaster)
         {
             string strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btCodeSymbol);
-            foreach (CTickerPlantMCXSEEQIndexMasterInfo objIndexMasterInfo in m_objMCXSEEQIndexHashtable.Values)
+            m_strQueryString = "select * from MCXSXIndexMaster where sIndexName like ?";
+            m_objDataReader = (OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString, strSymbol + "%");
+            if (m_objDataReader != null)
             {
-                if (CCommonFunctions.RemoveTrailingNullChar(objIndexMasterInfo.m_objIndexMasterRecord.m_btIndexName).StartsWith(strSymbol))
+                while (m_objDataReader.Read())
                 {
-                    CTickerPlantMCXSEEQIndexMasterInfo objCopy = new CTickerPlantMCXSEEQIndexMasterInfo();
-                    objCopy.CopyFrom(objIndexMasterInfo);
-                    f_objLinkListMCXSEEQIndexMaster.AddNode(objCopy);
+                    CTickerPlantMCXSEEQIndexMasterInfo objIndexMasterInfo = new CTickerPlantMCXSEEQIndexMasterInfo();
+                    FillRecord(objIndexMasterInfo);
+                    f_objLinkListMCXSEEQIndexMaster.AddNode(objIndexMasterInfo);
                 }
+                m_objDataReader.Close();
+                m_objDataReader.Dispose();
             }
             return 0;
         }
 
-        private static string CreateKey(int f_nSegmentId, int f_nInstrumentType, int f_nFTCode)
+        private void FillRecord(CTickerPlantMCXSEEQIndexMasterInfo f_objIndexMasterInfo)
         {
-            return f_nSegmentId.ToString() + '|' + f_nInstrumentType.ToString() + '|' + f_nFTCode.ToString();
+            f_objIndexMasterInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 34;
+            f_objIndexMasterInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 3;
+            f_objIndexMasterInfo.m_objIndexMasterRecord.m_nFTCode = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nFTCode"));
+            f_objIndexMasterInfo.m_objIndexMasterRecord.m_nLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nLstUpdTim"));
+            byte[] btIndexName = Encoding.ASCII.GetBytes(m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sIndexName")).ToString().Trim());
+            Array.Clear(f_objIndexMasterInfo.m_objIndexMasterRecord.m_btIndexName, 0, f_objIndexMasterInfo.m_objIndexMasterRecord.m_btIndexName.Length);
+            Buffer.BlockCopy(btIndexName, 0, f_objIndexMasterInfo.m_objIndexMasterRecord.m_btIndexName, 0, Math.Min(btIndexName.Length, f_objIndexMasterInfo.m_objIndexMasterRecord.m_btIndexName.Length));
         }
     }
 }

@@ -157,4 +157,75 @@ namespace TickerPlant_MCX_SE
         public Int32 LifeTimeLowPrice;
         public Int32 LifeTimeLowYield;
     }
+
+    /// <summary>
+    /// One bond of the MCX-SX debt scrip master (segment 34, instrument type 5) as the scrip master
+    /// file holds it, record after record. The fields are those the file class stores, in the
+    /// order of CTickerPlantMCXSEDEBTScripDetail, with its text widths (13, 3, 26, 21).
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public struct tagInfoFeedMCXSEDEBTScripDetail
+    {
+        public Int32 FTCode;
+        public Int32 UniqueInstrumentIdentifier;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 13, ArraySubType = UnmanagedType.U1)]
+        public byte[] InstrumentCode;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 3, ArraySubType = UnmanagedType.U1)]
+        public byte[] InstrumentSeries;
+        public Int16 ExchangeInstrumentType;
+        public Int16 PermitTrading;
+        public Int32 ProductStartDate;
+        public Int32 LotSize;
+        public Int32 TickSize;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 26, ArraySubType = UnmanagedType.U1)]
+        public byte[] InstrumentDescription;
+        public Int16 Trade2TradeIndicator;
+        public Int16 FeedFlag;
+        public Int32 LastModifiedDate;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 2, ArraySubType = UnmanagedType.U1)]
+        public byte[] InstrumentStatusFlag;
+        public Int16 MinimumLot;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 26, ArraySubType = UnmanagedType.U1)]
+        public byte[] UnderlyingAssetGroup;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 13, ArraySubType = UnmanagedType.U1)]
+        public byte[] NameofUnderlyingAsset;
+        public Int64 UnderlyingUniqueIdentifier;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 11, ArraySubType = UnmanagedType.U1)]
+        public byte[] InstrumentName;
+        public Int32 MaturityDate;
+        public Int32 ExchangeSegmentId;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 21, ArraySubType = UnmanagedType.U1)]
+        public byte[] PriceQuoteUnit;
+        public Int16 TermsofDailyPriceRange;
+        public double UpperDailyPriceRange;
+        public double LowerDailyPriceRange;
+        public Int16 SettlementMethod;
+        public Int32 BasePrice;
+        public Int32 MaximumSingleTransactionQuantity;
+        public double MaximumSingleTransactionValue;
+        public Int16 InstrumentClass;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 101, ArraySubType = UnmanagedType.U1)]
+        public byte[] Specification;
+        public double PriceDenominator;
+        public double GeneralNumerator;
+        public double GeneralDenominator;
+        public double LotNumerator;
+        public double LotDenominator;
+        public double DecimalLocator;
+        public Int32 FaceValue;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 13, ArraySubType = UnmanagedType.U1)]
+        public byte[] ISINNumber;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 13, ArraySubType = UnmanagedType.U1)]
+        public byte[] CreditRating;
+        public double BuySpecialMarginRate;
+        public double SellSpecialMarginRate;
+        public Int32 LastUpdateTime;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public struct tagInfoFeedMCXSEDEBTScripInfo
+    {
+        public tagInfoFeedMsgHeader InfoFeedMsgHeader;
+        public tagInfoFeedMCXSEDEBTScripDetail ScripDetail;
+    }
 }

@@ -7,7 +7,7 @@ namespace TickerPlant_BURSAMALAYSIA
     /// of InfoFeddBURSAMALAYSIAInstrumentType): commodity futures 1, commodity spreads 2,
     /// financial futures 3, financial spreads 4.
     /// </summary>
-    public class EnumBURSAMALAYSIA
+    internal class EnumBURSAMALAYSIA
     {
         public enum EnumBURSAMALAYSIAIdentifier
         {
@@ -21,7 +21,7 @@ namespace TickerPlant_BURSAMALAYSIA
     /// <summary>
     /// The same four instrument types under the names CBURSAMALAYSIADataInfo switches on.
     /// </summary>
-    public enum ENInstrumentTypes
+    internal enum ENInstrumentTypes
     {
         NBFUTIDX_COMMODITY = 1,
         NBFUTSPD_COMMODITY = 2,
@@ -33,7 +33,7 @@ namespace TickerPlant_BURSAMALAYSIA
     /// Message code the financial spread touchline conversion puts in the header (the touchline
     /// code, 1).
     /// </summary>
-    public enum InfoFeedMsgType
+    internal enum InfoFeedMsgType
     {
         Touchline = 1
     }
@@ -41,7 +41,7 @@ namespace TickerPlant_BURSAMALAYSIA
     /// <summary>
     /// Answers of the financial spread store's IsKeyExist methods.
     /// </summary>
-    public enum CFUNCTIONS_RETURN_TYPE
+    internal enum CFUNCTIONS_RETURN_TYPE
     {
         TP_KEY_DOES_NOT_EXIST = 0,
         TP_KEY_ALREADY_EXIST = 1
@@ -50,7 +50,7 @@ namespace TickerPlant_BURSAMALAYSIA
     /// <summary>
     /// Log flag of the financial spread store's failures: 35, the Bursa Malaysia error log.
     /// </summary>
-    public enum CERROR_LOG_LEVELS
+    internal enum CERROR_LOG_LEVELS
     {
         LEVEL_2 = 35
     }
@@ -58,7 +58,7 @@ namespace TickerPlant_BURSAMALAYSIA
     /// <summary>
     /// Log flag of the touchline router's failures: 35, the Bursa Malaysia error log.
     /// </summary>
-    public enum LOG_LEVEL_BURSAMALAYSIA
+    internal enum LOG_LEVEL_BURSAMALAYSIA
     {
         LOG_BURSAMALAYSIA_FLOW = 35
     }
@@ -67,7 +67,7 @@ namespace TickerPlant_BURSAMALAYSIA
     /// Log flag of the financial spread touchline store's failures: 35, the Bursa Malaysia error
     /// log.
     /// </summary>
-    public class LOG_MESSAGETYPES
+    internal class LOG_MESSAGETYPES
     {
         public const short BSE_OPTIONS_TOUCHLINE_INFO = 35;
     }

@@ -38,6 +38,15 @@ namespace TickerPlant_Common
         public const int INSTRUMENT_TYPE_FOREX_TDR = 6;
 
         /// <summary>
+        /// Return codes of the stores (SUCCESS 0, FAILURE -1) and the answers of their IsKeyExist
+        /// (KEY_EXIST 1, KEY_DOESNOT_EXIST 0).
+        /// </summary>
+        public const short SUCCESS = 0;
+        public const short FAILURE = -1;
+        public const short KEY_EXIST = 1;
+        public const short KEY_DOESNOT_EXIST = 0;
+
+        /// <summary>
         /// Return codes of the CME IRD scrip store.
         /// </summary>
         public enum enumErrorCodes
@@ -120,5 +129,16 @@ namespace TickerPlant_Common
         /// </summary>
         public const string CREATE_KEY_FAIL = " CreateKey() Failed.";
         public const string CREATE_GROUP_CODE_KEY_FAIL = " CreateGradeCodeKey() Failed.";
+
+        /// <summary>
+        /// MCX-SX derivatives: the futures and options scrip master tables, and the place of a
+        /// future among its symbol's expiries (near 1, next 2, far 3) as the symbol search keys
+        /// write it after ':'.
+        /// </summary>
+        public const string SX_MCXSE_SX_DER_FUTURE = "MCXSXDERFuturesScripMaster";
+        public const string SX_MCXSE_SX_DER_OPTION = "MCXSXDEROptionsScripMaster";
+        public const int EXPIRY_SERIES_NEAR = 1;
+        public const int EXPIRY_SERIES_NEXT = 2;
+        public const int EXPIRY_SERIES_FAR = 3;
     }
 }

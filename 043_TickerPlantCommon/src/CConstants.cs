@@ -10,6 +10,8 @@ namespace TickerPlant_Common
     {
         public const Int16 LARGE_RECSIZE_ERRORLOG = 1;
         public const Int16 VERY_LARGE_RECSIZE_ERRORLOG = 1;
+        public const Int16 ERROR_LOG = 1;
+        public const Int16 FEED_ERROR_LOG = 1;
 
         /// <summary>
         /// Return codes of the stores (SUCCESS/FAILURE) and the answers of their IsKeyExist
@@ -20,6 +22,19 @@ namespace TickerPlant_Common
         public const Int16 TRUE = 1;
         public const Int16 FALSE = 0;
         public const Int16 ERROR = -1;
+
+        /// <summary>
+        /// MCX-SX stores: the same codes and answers under their C_ and YES/NO names, the zero the
+        /// 52-week rules compare prices with, and the depth of a touchline (5 bids, 5 asks).
+        /// </summary>
+        public const Int16 C_SUCCESS = 0;
+        public const Int16 C_FAILURE = -1;
+        public const Int16 C_TRUE = 1;
+        public const Int16 C_FALSE = 0;
+        public const Int16 YES = 1;
+        public const Int16 NO = 0;
+        public const Int32 C_MCXSE_ZERO = 0;
+        public const Int32 C_MCXSE_NUMBER_OF_BEST_LINE = 5;
 
         /// <summary>
         /// Segment (35) and instrument type (1) the NCX FAO touchline store keys its contracts under.

@@ -34,5 +34,14 @@ namespace TickerPlant_Common
         public const Int16 TP_SUCCESS = 0;
         public const Int16 TP_FAILURE = -1;
         public const Int16 ERROR_LEVEL_DEBUGLOG = 14;
+        /// <summary>
+        /// Return codes of the MCX-SX IRD touchline store.
+        /// </summary>
+        public const Int16 ERROR_SUCCESS = 0;
+        public const Int16 ERROR_FAILURE = -1;
+        /// <summary>
+        /// Failure code of the global indices scrip store (its success is SUCCESS).
+        /// </summary>
+        public const Int16 ERROR = -1;
     }
 }

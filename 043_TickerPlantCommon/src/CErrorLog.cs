@@ -75,6 +75,38 @@ namespace TickerPlant_Common
 			ERROR_ERROR = 2
 		}
 
+		/// <summary>
+		/// Error id handed (as short) to WriteLog by the NSECOM scrip store: SQL_ERROR goes to the
+		/// application log (flag 1).
+		/// </summary>
+		public enum ERROR_ID
+		{
+			SQL_ERROR = 1
+		}
+
+		/// <summary>
+		/// Log flags of the global indices stores: the scrip detail store (SCRIP_DETAIL) and the
+		/// touchline store (TradeLogLevel.Info) write to the global indices log (flag 26).
+		/// </summary>
+		public enum LOGTYPES
+		{
+			SCRIP_DETAIL = 26
+		}
+
+		public enum TradeLogLevel
+		{
+			Info = 26
+		}
+
+		/// <summary>
+		/// Log flags by source file of the ticker spread and custom index stores: they write to the
+		/// ticker spread log (flag 45).
+		/// </summary>
+		public enum EnumErrorFileIdTP
+		{
+			FILE_TERMINAL_SPREAD_SYMBOL_INFO_CPP = 45
+		}
+
         private string m_strErrorLogPath;
 
 		private string ErrorLogPath

@@ -13,10 +13,11 @@ namespace TickerPlant_Common
 
     /// <summary>
     /// Instrument types of the feed as CInstrumentType.X (BURSA MALAYSIA's financial spreads are
-    /// instrument type 4).
+    /// instrument type 4; the NSECOM futures that the NSECOM touchline store keys are type 1).
     /// </summary>
     public class CInstrumentType
     {
         public const int FINANCIALSPREAD = 4;
+        public const int FUTIDX = 1;
     }
 }

@@ -34,7 +34,9 @@ namespace TickerPlant_Common
         FAO = 1,
         SPOT = 2,
         INSTRTYP_BSE_EQ = 1,                // BSE equities
-        INSTRTYP_BSE_ANNOUNCEMENT = 4       // BSE announcements (what CTerminalBSEAnnouncementMsg reports)
+        INSTRTYP_BSE_ANNOUNCEMENT = 4,      // BSE announcements (what CTerminalBSEAnnouncementMsg reports)
+        FUTURES_OPTIONS_TYPE = 1,           // MCX-SX currency futures and options
+        INTEREST_RATE_FUTURES_OPTIONS_TYPE = 2  // MCX-SX interest rate futures (IRD)
     }
 
     public enum InstrumentType
@@ -92,6 +94,7 @@ namespace TickerPlant_Common
     public enum ENUM_MSG_CODE
     {
         E_MSG_FD_TOUCHLINE = 1,
+        TICKERPLANT_UPDATE_MSG = 1,         // mutual fund touchline (the feed's fund info message, code 1)
         E_MSG_LIFFE_INFOFEED_ADDITIONAL_DETAIL = 90033
     }
 }

@@ -43,4 +43,41 @@ namespace TickerPlant_Common
     {
         ISL_C255_FAILURE = 1
     }
+
+    /// <summary>
+    /// What the MCX-SX equity touchline reports for the terminal's dispatch: segment 34, the
+    /// equity (normal market) instrument type 3 and the touchline message code 1.
+    /// </summary>
+    public enum enumTickerPlantSegmentId
+    {
+        TSI_MCXSE = 34
+    }
+
+    public enum enumTickerPlantMCXEQSegmentMktType
+    {
+        TP_MKT_MCXSE_NORMAL = 3
+    }
+
+    public enum enumTickerPlantMsgCode
+    {
+        TP_MCXSE_TOUCHLINE_MESSAGE = 1
+    }
+
+    /// <summary>
+    /// Instrument types as the header carries them: FUTINDEX is the MCX-SX currency futures and
+    /// options (1).
+    /// </summary>
+    public enum enumInstrumentTypes
+    {
+        FUTINDEX = 1
+    }
+
+    /// <summary>
+    /// Segment id of the info feed's global indices (42, the segment the global indices scrip
+    /// store keys by).
+    /// </summary>
+    public enum TickerPlantSegment
+    {
+        ENUM_INFOFUTIDX = 42
+    }
 }

@@ -16,6 +16,13 @@ namespace TickerPlant_Common
         public byte[] m_btMsgVersion;
         public int m_nMsgLength;
 
+        /// <summary>
+        /// Segment id of MCX-SX (34) and its derivatives instrument type (4), as the headers of
+        /// its derivative scrips carry them.
+        /// </summary>
+        public const int TICKERPLANT_SEGMENT_MCXSE = 34;
+        public const int INSTRUMENT_TYPE_DERIVATIVES = 4;
+
         public CTickerPlantMsgHeader()
         {
             // The version is a fixed 12-byte buffer owned by each header.

@@ -66,5 +66,25 @@ namespace TickerPlant_Common
         public const int FAR_MONTH = 3;
         public const short CRITICAL = 7;
         public const short MAJOR = 7;
+
+        /// <summary>
+        /// MCX-SX index store: its return codes, the answers of its IsKeyExist (YES 1, NO 0),
+        /// the segment (34) and instrument type (debt, 5) of its keys, the separator of their
+        /// parts and the log flag of its failures (the MCX-SX log, flag 17).
+        /// </summary>
+        public const Int16 SUCCESS = 0;
+        public const Int16 FAILURE = -1;
+        public const Int16 YES = 1;
+        public const Int16 NO = 0;
+        public const int MCXSE_SEGMENTID = 34;
+        public const int MCXSE_DEBT_INSTRUMENT_TYPE = 5;
+        public const char KEY_SEPERATOR = '|';
+        public const short LOG_ERROR = 17;
+
+        /// <summary>
+        /// Answers of the ECOIND world scrip store's IsKeyExist (it returns SUCCESS/FAILURE too).
+        /// </summary>
+        public const Int16 IS_KEY_PRESENT = 1;
+        public const Int16 IS_KEY_NOT_PRESENT = 0;
     }
 }

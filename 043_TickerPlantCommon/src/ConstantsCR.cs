@@ -149,6 +149,13 @@ namespace TickerPlant_Common
         TR_TYPE_ONDEMAND_NREC = FULL,
         InitDownLoadRequest = FULL,
         TransferType_UpLoad = FULL,
+        // Global indices: a full load numbers the records from 1 (Full), a delta zeroes them
+        // (Delta).
+        Full = REBUILD,
+        Delta = CALCULATE,
+        // ECOIND world: a whole-file load numbers the records from 1, a partial one zeroes them.
+        WHOLE_FILE = REBUILD,
+        PARTIAL = CALCULATE,
     }
 
     /// <summary>

@@ -15,4 +15,22 @@ namespace TickerPlant_Common
         LOG_DEBUG = 1,
         LOG_WARNING = 1
     }
+
+    /// <summary>
+    /// Log flag handed (as short) to CErrorLog.WriteLog as enumLogType.X; CRITICAL is the MCX-SX
+    /// FAO touchline store's, the MCX-SX log (flag 17).
+    /// </summary>
+    public enum enumLogType
+    {
+        CRITICAL = 17
+    }
+
+    /// <summary>
+    /// Log flag handed to CErrorLog.WriteLog as CErrorSeverity.X; MEDIUM_SEVERITY is the MCX-SX
+    /// derivative scrip store's, the MCX-SX log (flag 17).
+    /// </summary>
+    public class CErrorSeverity
+    {
+        public const short MEDIUM_SEVERITY = 17;
+    }
 }

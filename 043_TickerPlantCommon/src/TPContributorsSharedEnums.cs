@@ -8,7 +8,9 @@ namespace TickerPlant_Common
     public enum enumRetCode
     {
         E_RET_OK = 0,
-        E_RET_NOK = -1
+        E_RET_NOK = -1,
+        SUCCESS = 0,                        // MCX-SX FAO and IRD touchline stores
+        FAILURE = -1
     }
 
     /// <summary>
@@ -43,7 +45,8 @@ namespace TickerPlant_Common
 
     public enum enumSegmentId
     {
-        SEGMENT_ID_FOREX = 17
+        SEGMENT_ID_FOREX = 17,
+        MCXSEFAO = 34                       // MCX-SX (the FAO touchline store's keys)
     }
 
     /// <summary>

@@ -628,10 +628,7 @@ namespace TickerPlant_NSEL
             f_objTickerPlantNSELTouchline.m_nStrikePrice = f_stInfoFeedNSELTouchline.StrikePrice;
             f_objTickerPlantNSELTouchline.m_nLastTradedRate = f_stInfoFeedNSELTouchline.LastTradedRate;
             f_objTickerPlantNSELTouchline.m_nLastTradedVolume = f_stInfoFeedNSELTouchline.LastTradedVolume;
-            // AverageTradedRate is written into the total-volume field and then overwritten by
-            // TotalVolumeTraded on the next line, so the stored total volume is always the
-            // packet's TotalVolumeTraded.
-            f_objTickerPlantNSELTouchline.m_nTotalVolumeTraded = f_stInfoFeedNSELTouchline.AverageTradedRate;//Changed for forward
+            f_objTickerPlantNSELTouchline.m_nAverageTradedRate = f_stInfoFeedNSELTouchline.AverageTradedRate;//Changed for forward
             f_objTickerPlantNSELTouchline.m_nTotalVolumeTraded = f_stInfoFeedNSELTouchline.TotalVolumeTraded;
             f_objTickerPlantNSELTouchline.m_nOpenInterest = f_stInfoFeedNSELTouchline.OpenInterest;
             f_objTickerPlantNSELTouchline.m_nValue = f_stInfoFeedNSELTouchline.Value;
@@ -713,10 +710,7 @@ namespace TickerPlant_NSEL
                 f_objTickerPlantNSELTouchline.m_nStrikePrice = f_stInfoFeedNSELTouchline.StrikePrice;
                 f_objTickerPlantNSELTouchline.m_nLastTradedRate = f_stInfoFeedNSELTouchline.LastTradedRate;
                 f_objTickerPlantNSELTouchline.m_nLastTradedVolume = f_stInfoFeedNSELTouchline.LastTradedVolume;
-                // AverageTradedRate is written into the total-volume field and then overwritten by
-                // TotalVolumeTraded on the next line, so the stored total volume is always the
-                // packet's TotalVolumeTraded.
-                f_objTickerPlantNSELTouchline.m_nTotalVolumeTraded = f_stInfoFeedNSELTouchline.AverageTradedRate;//Changed for forward
+                f_objTickerPlantNSELTouchline.m_nAverageTradedRate = f_stInfoFeedNSELTouchline.AverageTradedRate;//Changed for forward
                 f_objTickerPlantNSELTouchline.m_nTotalVolumeTraded = f_stInfoFeedNSELTouchline.TotalVolumeTraded;
                 f_objTickerPlantNSELTouchline.m_nOpenInterest = f_stInfoFeedNSELTouchline.OpenInterest;
                 f_objTickerPlantNSELTouchline.m_nValue = f_stInfoFeedNSELTouchline.Value;
