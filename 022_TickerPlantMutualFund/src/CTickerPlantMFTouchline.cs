@@ -45,7 +45,7 @@ namespace TickerPlant_MutualFund
 			m_btISINCode = new byte[(int)ENUM_MF.TICKERPLANT_MAX_MF_ISIN_CODE + 1];
 		}
 		/// <summary>
-		/// Mutual fund quotes report the cash market segment, not a segment of their own.
+		/// Mutual fund quotes report the feed's mutual fund segment (28), the one their stores key on.
 		/// </summary>
 		public override int GetSegmentId()
 		{

@@ -17,6 +17,15 @@ namespace TickerPlant_Common
         public const Int16 FAILURE1 = -1;
 
         /// <summary>
+        /// Return codes of the insurance stores (SUCCESS 0, FAILED -1) and the answers of their
+        /// key checks (TRUE 1, FALSE 0).
+        /// </summary>
+        public const short SUCCESS = 0;
+        public const short FAILED = -1;
+        public const short TRUE = 1;
+        public const short FALSE = 0;
+
+        /// <summary>
         /// Return codes of the scrip stores: NOERROR 0, GENERALERROR -1.
         /// </summary>
         public enum COMMONERROR

@@ -821,6 +821,9 @@ namespace TickerPlant_ECOIND
             f_stInfoFeedECONDayScripinfo.ScripDetail.FootNotes = new Byte[201];
             Buffer.BlockCopy(f_objTickerPlantECONDayScripInfo.m_objTickerPlantECONDayScripDetail.m_btFootNotes, 0, f_stInfoFeedECONDayScripinfo.ScripDetail.FootNotes, 0, 201);
 
+            f_stInfoFeedECONDayScripinfo.ScripDetail.UniqueSymbol = new Byte[51];
+            Buffer.BlockCopy(f_objTickerPlantECONDayScripInfo.m_objTickerPlantECONDayScripDetail.m_btUniqueSymbol, 0, f_stInfoFeedECONDayScripinfo.ScripDetail.UniqueSymbol, 0, 51);
+
             return Constants.SUCCESS;
         }
 

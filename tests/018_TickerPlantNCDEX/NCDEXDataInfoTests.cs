@@ -169,7 +169,8 @@ namespace Tests.NCDEX
             Directory.CreateDirectory("MarketViewTerminalMasters");
             File.Delete("MarketViewTerminalMasters\\NCDEXMissing.dbf");
             Assert.Equal(-1, l_objDataInfo.InitializeFAOScripMasterFileInfoForSymbolSearch("NCDEXMissing"));
-            Assert.Equal(-1, l_objDataInfo.InitializeSpotScripMasterFileInfoForSymbolSearch("NCDEXMissing"));
+            // A missing spot master is only logged: the symbol search goes on without spot scrips.
+            Assert.Equal(0, l_objDataInfo.InitializeSpotScripMasterFileInfoForSymbolSearch("NCDEXMissing"));
             Assert.Equal(-1, l_objDataInfo.InitializeNCDEXIndexMasterFileInfoForSymbolSearch("NCDEXMissing"));
         }
     }
