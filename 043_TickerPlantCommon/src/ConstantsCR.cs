@@ -156,6 +156,13 @@ namespace TickerPlant_Common
         // ECOIND world: a whole-file load numbers the records from 1, a partial one zeroes them.
         WHOLE_FILE = REBUILD,
         PARTIAL = CALCULATE,
+        // CSE: the data-info class loads a file as LOCAL_COPY and merges as MEMORY_COPY; the index
+        // store reads them as FULL_REFRESH (records numbered from 1) and REFRESH_PENDING (numbers
+        // zeroed), the scrip store reads the merge as INCREMENTAL.
+        LOCAL_COPY = REBUILD,
+        MEMORY_COPY = CALCULATE,
+        FULL_REFRESH = REBUILD,
+        REFRESH_PENDING = CALCULATE,
     }
 
     /// <summary>

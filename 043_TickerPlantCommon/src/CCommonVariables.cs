@@ -1,0 +1,14 @@
+namespace TickerPlant_Common
+{
+    /// <summary>
+    /// Instrument types of the general feed segment (47) as its scrip masters are keyed: the
+    /// RBI reference rates are its forex instruments (4), money markets 5, commodities 8
+    /// (CGeneralFeedConstants.InfoFeedGeneralFeedInstrumentTypes).
+    /// </summary>
+    public class CCommonVariables
+    {
+        public const int g_nInstGeneralFEEDTYPERBIREFRATE = 4;
+        public const int g_nInstGeneralFEEDTYPEMM = 5;
+        public const int g_nInstGeneralFEEDTYPECOMMODITY = 8;
+    }
+}
