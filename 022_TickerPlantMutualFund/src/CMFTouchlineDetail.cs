@@ -16,7 +16,7 @@ namespace TickerPlant_MutualFund
         /// Builds "segment|instrumentType|ftCode|schemeCode" with trailing nulls stripped from the
         /// scheme code, so padded and unpadded codes give one key.
         /// </summary>
-        public static short CreateKey(int f_nSegmentId, int f_nInstrumentType, int f_nFTCode, byte[] f_btTPSchemeCode, out string f_strMFTouchlineKey)
+        public static short CreateKey(int f_nSegmentId, int f_nInstrumentType, int f_nFTCode, byte[] f_btTPSchemeCode, ref string f_strMFTouchlineKey)
         {
             f_strMFTouchlineKey = f_nSegmentId.ToString() + '|' +
                                   f_nInstrumentType.ToString() + '|' +
@@ -30,9 +30,9 @@ namespace TickerPlant_MutualFund
         /// </summary>
         public short UpdateMFTouchlineDetail(CTickerPlantMFTouchline f_objTickerPlantMFTouchline)
         {
-            string strKey;
+            string strKey = "";
             if (-1 == CreateKey((int)CMarketSegment.MFSCHEME, (int)CInstrumentName.INSTR_MUTUALFUND,
-                                f_objTickerPlantMFTouchline.m_nFTCode, f_objTickerPlantMFTouchline.m_btTPSchemeCode, out strKey))
+                                f_objTickerPlantMFTouchline.m_nFTCode, f_objTickerPlantMFTouchline.m_btTPSchemeCode, ref strKey))
             {
                 CErrorLog.WriteLog(CMutualFundConstants.TERMINAL_MF_TOUCHLINE_FILE_NAME, " UpdateMFTouchlineDetail()", " CreateKey() Failed.", (short)ENUM_CODES.syserror);
                 return -1;
@@ -54,8 +54,8 @@ namespace TickerPlant_MutualFund
         /// </summary>
         public short GetMFTouchlineDetail(int f_nFTCode, byte[] f_btTPSchemeCode, CTickerPlantMFTouchline f_objTickerPlantMFTouchline)
         {
-            string strKey;
-            CreateKey((int)CMarketSegment.MFSCHEME, (int)CInstrumentName.INSTR_MUTUALFUND, f_nFTCode, f_btTPSchemeCode, out strKey);
+            string strKey = "";
+            CreateKey((int)CMarketSegment.MFSCHEME, (int)CInstrumentName.INSTR_MUTUALFUND, f_nFTCode, f_btTPSchemeCode, ref strKey);
 
             CMFTouchline objMFTouchline = (CMFTouchline)m_objMFTouchlineDetailHashtable[strKey];
             if (null == objMFTouchline)
@@ -70,8 +70,8 @@ namespace TickerPlant_MutualFund
         /// </summary>
         public short DeleteMFTouchlineDetail(int f_nFTCode, byte[] f_btTPSchemeCode)
         {
-            string strKey;
-            CreateKey((int)CMarketSegment.MFSCHEME, (int)CInstrumentName.INSTR_MUTUALFUND, f_nFTCode, f_btTPSchemeCode, out strKey);
+            string strKey = "";
+            CreateKey((int)CMarketSegment.MFSCHEME, (int)CInstrumentName.INSTR_MUTUALFUND, f_nFTCode, f_btTPSchemeCode, ref strKey);
 
             if (false == m_objMFTouchlineDetailHashtable.ContainsKey(strKey))
             {

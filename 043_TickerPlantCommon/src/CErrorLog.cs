@@ -38,6 +38,11 @@ namespace TickerPlant_Common
 		public const short SEVERITY_LOGICAL_ERROR = 31;
 
 		/// <summary>
+		/// Log flag of the general feed money-market store's failures: 30, the general feed log.
+		/// </summary>
+		public const short NO_LEVEL_ERROR = 30;
+
+		/// <summary>
 		/// Severity passed as the log flag: eERROR goes to the common error log (flag 2),
 		/// E_IMPORTANT to the application log (flag 1).
 		/// </summary>

@@ -23,7 +23,8 @@ namespace TickerPlant_Common
     public enum ENUM_SEGMENT_ID
     {
         SEGMENT_ID_MCXFAO = 2,
-        E_SEGMENT_LIFFE_FUTCUR = 54         // LIFFE futures (the segment its scrip master and stores key on)
+        E_SEGMENT_LIFFE_FUTCUR = 54,        // LIFFE futures (the segment its scrip master and stores key on)
+        GENERAL_FEED = 47                   // general feed (the segment its touchline store keys on)
     }
 
     /// <summary>
