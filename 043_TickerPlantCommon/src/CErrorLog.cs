@@ -38,6 +38,13 @@ namespace TickerPlant_Common
 		public const short SEVERITY_LOGICAL_ERROR = 31;
 
 		/// <summary>
+		/// Log flags of the USE data-info class's failures (reading and changing its stores): 42,
+		/// the USE error log.
+		/// </summary>
+		public const short ACCESS_DATA_FAILURE = 42;
+		public const short DATA_MODIFICATION_FAILURE = 42;
+
+		/// <summary>
 		/// Log flag of the general feed money-market store's failures: 30, the general feed log.
 		/// </summary>
 		public const short NO_LEVEL_ERROR = 30;

@@ -110,10 +110,9 @@ namespace mRiskBL
                                     DataTable dvStartingCurve2 = dtSwapsCurve.Clone();
                                     foreach (DataRowView v in dvStartingCurve)
                                     {   
-                                        // Values are added by position, so this order must match
-                                        // the column order of dtSwapsCurve. SimpleMaturity is
-                                        // written into both the second and the fifth column.
-                                        dvStartingCurve2.Rows.Add(new object[] { v["UPLOAD_DATE"], v["SimpleMaturity"], v["YIELD"], v["ISOURCEID"], v["SimpleMaturity"] });
+                                        // The row is copied whole, so it keeps the columns of
+                                        // dtSwapsCurve (Date, Source, Maturity, Yield).
+                                        dvStartingCurve2.Rows.Add(v.Row.ItemArray);
                                     }
                                     // The tenor counts each reset month as 30 days over a 365-day
                                     // year. Example: a reset frequency giving 3 months produces
