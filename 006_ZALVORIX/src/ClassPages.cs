@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
-using ZALVORIX.Mime;
 using ZALVORIX.mht;
-using ADODB;
 
 namespace ZALVORIX
 {

@@ -140,8 +140,9 @@ namespace TickerPlant_Global
                 // set to just before the first node.
                 objContractInfoMasterInfo = (CTerminalContractInfoMasterInfo)f_objContractInfoMasterList.GetNextNode();
 
-                // Only segments 2, 9 and 4 build a key; for others the key from the previous
-                // record is reused, or the empty string if none came before.
+                // Only segments 2, 9 and 4 build a key; for others the key stays empty, so their
+                // records do not overwrite the expiry of the contract read before them.
+                strContractInfoKey = "";
                 switch (objContractInfoMasterInfo.m_nSegmentId)
                 {
                     case 2: //MCX

@@ -711,7 +711,7 @@ namespace TickerPlant_Global
             Monitor.Enter(objectLock = m_objMRECompanyMaster);
             try
             {
-                num = this.m_objCompanyCatalogMasterInfo.GetCompanyCatalogTempMinLastUpdateTime();
+                num = this.m_objCompanyMasterInfo.GetCompanyMasterTempMinLastUpdateTime();
             }
             finally
             {

@@ -28,7 +28,7 @@ namespace TickerPlant_Global
             int nMaxLastUpdateTime = 0;
             //query to get the maximum last update time of the sector records.
             m_strQueryString = "select max(Nlstupdtim) as maxtime from SectorMaster";
-            m_objDataReader = m_objDataLayer.ExecuteQuery(m_strQueryString);
+            m_objDataReader = (OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
             if (m_objDataReader != null)
             {
                 while (m_objDataReader.Read())
@@ -46,7 +46,7 @@ namespace TickerPlant_Global
             int nMinLastUpdateTime = 0;
             //query to get the minimum last update time of the sector records.
             m_strQueryString = "select min(nLstUpdTim) as mintime from SectorMaster";
-            m_objDataReader = m_objDataLayer.ExecuteQuery(m_strQueryString);
+            m_objDataReader = (OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
             if (m_objDataReader != null)
             {
                 while (m_objDataReader.Read())
@@ -66,7 +66,7 @@ namespace TickerPlant_Global
             string strSecLName;
             //query to get the sector records.
             m_strQueryString = "select * from SectorMaster ";
-            m_objDataReader = m_objDataLayer.ExecuteQuery(m_strQueryString);
+            m_objDataReader = (OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
             if (m_objDataReader != null)
             {
                 while (m_objDataReader.Read())
@@ -103,7 +103,7 @@ namespace TickerPlant_Global
             {
                 //query to get the sector name for the sector code.
                 m_strQueryString = "select * from SectorMaster where nSecCode= " + f_nSectorCode;
-                m_objDataReader = m_objDataLayer.ExecuteQuery(m_strQueryString);
+                m_objDataReader = (OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
                 // If no row matches, the name is left unchanged and nothing is cached, so the next
                 // call queries again.
                 if (m_objDataReader != null)
@@ -133,7 +133,7 @@ namespace TickerPlant_Global
             // Doubling single quotes keeps the name inside the SQL string literal.
             string strSectorName = (f_strSectorName == null) ? "" : f_strSectorName.Replace("'", "''");
             m_strQueryString = "select * from SectorMaster where  sSeclName ='" + strSectorName + "'";
-            m_objDataReader = m_objDataLayer.ExecuteQuery(m_strQueryString);
+            m_objDataReader = (OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
             if (m_objDataReader != null)
             {
                 // If several rows share the name the last one read wins; with none, the code is

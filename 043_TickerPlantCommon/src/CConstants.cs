@@ -14,6 +14,24 @@ namespace TickerPlant_Common
         public const Int16 FEED_ERROR_LOG = 1;
 
         /// <summary>
+        /// DCE scrip store: its segment (57) and FAO instrument type (1), the instrument names and
+        /// the "XX" option type of its portfolio keys, the session (2) of the latest-scrip search,
+        /// and its log flag (44, the DCE error log).
+        /// </summary>
+        public const int DCE_SEGMENT_ID = 57;
+        public const int DCE_FAO_INSTRUMENT_TYPE = 1;
+        public const string FUTURE_INSTRUMENT = "FUTURE";
+        public const string OPTION_INSTRUMENT = "OPTION";
+        public const string OPTION_TYPE_XX = "XX";
+        public const int VALUE_2 = 2;
+        public const Int16 NSE_CLOSE_FILES = 44;
+
+        /// <summary>
+        /// Length of the header's message version that the ACE touchline copies (12 bytes).
+        /// </summary>
+        public const int c_BUFFER12 = 12;
+
+        /// <summary>
         /// Return codes of the stores (SUCCESS/FAILURE) and the answers of their IsKeyExist
         /// (TRUE/FALSE), with the values of CErrorCodes.
         /// </summary>

@@ -16,7 +16,8 @@ namespace TickerPlant_Common
     public enum Segment
     {
         INTL_FOREX = 12,
-        ICE_COMMODITY = 46                  // the ICE segment (the ICE commodity store's keys)
+        ICE_COMMODITY = 46,                 // the ICE segment (the ICE commodity store's keys)
+        FAO = 60                            // the ACE segment (the ACE FAO scrip store's keys)
     }
 
     /// <summary>

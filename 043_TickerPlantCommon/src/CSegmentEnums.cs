@@ -69,7 +69,8 @@ namespace TickerPlant_Common
     /// </summary>
     public enum enumInstrumentTypes
     {
-        FUTINDEX = 1
+        FUTINDEX = 1,
+        P_INSTRUMENT_ACE_FAO = 1            // the ACE FAO instrument (InfoFeedACEInstrumentTypes)
     }
 
     /// <summary>

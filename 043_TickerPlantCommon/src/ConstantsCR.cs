@@ -163,6 +163,25 @@ namespace TickerPlant_Common
         MEMORY_COPY = CALCULATE,
         FULL_REFRESH = REBUILD,
         REFRESH_PENDING = CALCULATE,
+        // DCE: the data-info class loads a file as RECORD_ORIGINAL, a download into the temporary
+        // store as RECORD_TEMPORARY and merges as RECORD_MODIFIED; the scrip store reads the
+        // first and the last as FULL_TRANSFER (records numbered from 1) and INCREMENTAL_TRANSFER
+        // (numbers zeroed).
+        RECORD_ORIGINAL = REBUILD,
+        RECORD_TEMPORARY = Temp,
+        RECORD_MODIFIED = CALCULATE,
+        FULL_TRANSFER = REBUILD,
+        INCREMENTAL_TRANSFER = CALCULATE,
+        // ACE: the data-info class loads a file as P_TEMP_TO_MAIN_RECORDS_TRANSFER, a download as
+        // P_MAIN_TO_TEMP_RECORDS_TRANSFER and merges as P_FTP_TO_TEMP_RECORDS_TRANSFER; the scrip
+        // store reads the first as TransferData (records numbered from 1) and the merge as
+        // MergingOfData (numbers zeroed); its temporary store is always fed as delta.
+        P_TEMP_TO_MAIN_RECORDS_TRANSFER = REBUILD,
+        P_MAIN_TO_TEMP_RECORDS_TRANSFER = Temp,
+        P_FTP_TO_TEMP_RECORDS_TRANSFER = CALCULATE,
+        TransferData = REBUILD,
+        MergingOfData = CALCULATE,
+        delta = CALCULATE,
     }
 
     /// <summary>

@@ -13,7 +13,8 @@ namespace TickerPlant_Common
         LOG_INFORMATIONAL = 1,
         LOG_ERROR = 1,
         LOG_DEBUG = 1,
-        LOG_WARNING = 1
+        LOG_WARNING = 1,
+        ApplicationLogLevel2 = 1
     }
 
     /// <summary>

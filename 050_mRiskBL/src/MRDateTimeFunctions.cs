@@ -185,7 +185,8 @@ namespace mRiskBL
 
         /// <summary>
         /// The coupon dates still to come, rolled back from maturity one period at a time while
-        /// they fall after the valuation date and after the start date: the maturity first, the
+        /// they fall after the valuation date and, moved off a weekend, after the start date (a
+        /// start on Friday 30 Aug stands for the roll date Saturday 31 Aug): the maturity first, the
         /// next coupon last. Each date's reset date is the date itself in arrears, else one reset
         /// period before it.
         /// </summary>
@@ -197,7 +198,7 @@ namespace mRiskBL
             {
                 int nMonths = NumberOfMonthInFrequency(nCouponFreq);
                 DateTime dCouponDate = dMatDate;
-                while (dCouponDate > dValuationDate && dCouponDate > dStartDate)
+                while (dCouponDate > dValuationDate && GetMDCBusinessDate(dCouponDate, null, null, strErrorLogPath) > dStartDate)
                 {
                     MrCashFlowDates objDates = new MrCashFlowDates();
                     objDates.CouponDate = dCouponDate;
@@ -229,7 +230,8 @@ namespace mRiskBL
 
         /// <summary>
         /// Next interest payment date: the first coupon date of the schedule rolled back from
-        /// maturity that falls after the reference date (the maturity when none comes before it).
+        /// maturity that falls after the reference date and the start date (the maturity when none
+        /// comes before it).
         /// </summary>
         public static DateTime GetNIPDate(DateTime dMatDate, DateTime dStartDate, int nCouponFreq, DateTime dRefDate)
         {
@@ -238,7 +240,7 @@ namespace mRiskBL
             if (nMonths > 0)
             {
                 DateTime dPrevious = AddMonth360(dNIPDate, -nMonths, dMatDate);
-                while (dPrevious > dRefDate && dPrevious > dStartDate)
+                while (dPrevious > dRefDate && GetMDCBusinessDate(dPrevious, null, null, null) > dStartDate)
                 {
                     dNIPDate = dPrevious;
                     dPrevious = AddMonth360(dNIPDate, -nMonths, dMatDate);

@@ -155,9 +155,10 @@ namespace Tests.mRiskBL
             Assert.Equal(1000000, arrH1[2][0], 4);
             Assert.Equal(2.0, arrH1[2][1], 8);
             double[][] arrM1 = objRun.Flows("M1");
-            // 30 Aug 2024 to 29 Aug 2025: 364 days, from the valuation date 168 days
+            // one coupon, 30 Aug 2024 to 29 Aug 2025: 364 days, paid 532 days after 15 Mar 2024
             Assert.Equal(100000 * 364 / 365.0, arrM1[0][0], 4);
-            Assert.Equal(168 / 365.0, arrM1[0][1], 8);
+            Assert.Equal(532 / 365.0, arrM1[0][1], 8);
+            Assert.Equal(1000000, arrM1[1][0], 4);
         }
 
         [Fact]

@@ -1,6 +1,6 @@
 using System;
 
-namespace TickerPlant_ZENRILIN
+namespace TickerPlant_GBOT
 {
     /// <summary>
     /// Additional price history for one contract: previous-session prices, weekly, monthly, 52-week

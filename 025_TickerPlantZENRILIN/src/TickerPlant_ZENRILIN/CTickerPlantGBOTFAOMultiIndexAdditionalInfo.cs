@@ -1,4 +1,4 @@
-namespace TickerPlant_ZENRILIN
+namespace TickerPlant_GBOT
 {
     /// <summary>
     /// Holds up to 10 index additional-info records; m_nNumberOfRecords gives how many are valid.
@@ -7,16 +7,16 @@ namespace TickerPlant_ZENRILIN
     {
         private TickerPlant_Common.CTickerPlantMsgHeader m_objTickerPlantInfoFeedMsgHeader = null;
         public int m_nNumberOfRecords;        
-        public CTickerPlantZENRILINIndexAdditionalInfo[] m_objGBOTXIndexAdditionalInfo;
+        public CTickerPlantGBOTIndexAdditionalInfo[] m_objGBOTXIndexAdditionalInfo;
         public CTickerPlantGBOTFAOMultiIndexAdditionalInfo()
         {
             m_objTickerPlantInfoFeedMsgHeader = new TickerPlant_Common.CTickerPlantMsgHeader();
             // All 10 entries are created up front, so slots are never null and the capacity is
             // fixed at 10.
-            m_objGBOTXIndexAdditionalInfo = new CTickerPlantZENRILINIndexAdditionalInfo[10];
+            m_objGBOTXIndexAdditionalInfo = new CTickerPlantGBOTIndexAdditionalInfo[10];
             for (int i = 0; i < 10; i++)
             {
-                m_objGBOTXIndexAdditionalInfo[i] = new CTickerPlantZENRILINIndexAdditionalInfo();
+                m_objGBOTXIndexAdditionalInfo[i] = new CTickerPlantGBOTIndexAdditionalInfo();
             }
         }
     }

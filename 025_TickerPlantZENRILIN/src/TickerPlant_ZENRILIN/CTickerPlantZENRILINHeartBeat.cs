@@ -1,12 +1,12 @@
-namespace TickerPlant_ZENRILIN
+namespace TickerPlant_GBOT
 {
     /// <summary>
     /// Heartbeat carries only the message header.
     /// </summary>
-    public class CTickerPlantZENRILINHeartBeat
+    public class CTickerPlantGBOTHeartBeat
     {
         public TickerPlant_Common.CTickerPlantMsgHeader m_objTickerPlantMsgHeader = null;
-        public CTickerPlantZENRILINHeartBeat()
+        public CTickerPlantGBOTHeartBeat()
         {
             m_objTickerPlantMsgHeader = new TickerPlant_Common.CTickerPlantMsgHeader();
         }

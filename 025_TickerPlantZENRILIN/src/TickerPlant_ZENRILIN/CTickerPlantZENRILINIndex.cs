@@ -1,11 +1,11 @@
 using System;
 
-namespace TickerPlant_ZENRILIN
+namespace TickerPlant_GBOT
 {
     /// <summary>
     /// Index quote message: last traded value, OHLC, previous-session prices and 52-week extremes.
     /// </summary>
-    public class CTickerPlantZENRILINIndex : TickerPlant_Common.CGeneralMessage    
+    public class CTickerPlantGBOTIndex : TickerPlant_Common.CGeneralMessage    
     {
         public TickerPlant_Common.CTickerPlantMsgHeader m_objTickerPlantMsgHeader = null;
         public int m_nFTCode;
@@ -48,7 +48,7 @@ namespace TickerPlant_ZENRILIN
         /// Name lengths 51 and 7 are exactly what CopyFrom copies; both arrays must stay at least
         /// that long.
         /// </summary>
-        public CTickerPlantZENRILINIndex()
+        public CTickerPlantGBOTIndex()
         {
             m_objTickerPlantMsgHeader = new TickerPlant_Common.CTickerPlantMsgHeader();
             m_objTickerPlantGBOTOHLC = new CTickerPlantGBOTOHLC();
@@ -58,39 +58,39 @@ namespace TickerPlant_ZENRILIN
         /// <summary>
         /// Copies into existing objects so the target keeps its own header, OHLC and name buffers.
         /// </summary>
-        public void CopyFrom(CTickerPlantZENRILINIndex f_objTickerPlantZENRILINIndex)
+        public void CopyFrom(CTickerPlantGBOTIndex f_objTickerPlantGBOTIndex)
         {
-            this.m_objTickerPlantMsgHeader.m_nInstrumentType = f_objTickerPlantZENRILINIndex.m_objTickerPlantMsgHeader.m_nInstrumentType;
-            this.m_objTickerPlantMsgHeader.m_nMsgCategory = f_objTickerPlantZENRILINIndex.m_objTickerPlantMsgHeader.m_nMsgCategory;
-            this.m_objTickerPlantMsgHeader.m_nMsgCode = f_objTickerPlantZENRILINIndex.m_objTickerPlantMsgHeader.m_nMsgCode;
-            this.m_objTickerPlantMsgHeader.m_nMsgLength = f_objTickerPlantZENRILINIndex.m_objTickerPlantMsgHeader.m_nMsgLength;
-            this.m_objTickerPlantMsgHeader.m_nMsgTimeStamp = f_objTickerPlantZENRILINIndex.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
-            this.m_objTickerPlantMsgHeader.m_nSegmentId = f_objTickerPlantZENRILINIndex.m_objTickerPlantMsgHeader.m_nSegmentId;
-            Buffer.BlockCopy(f_objTickerPlantZENRILINIndex.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, this.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 12);
+            this.m_objTickerPlantMsgHeader.m_nInstrumentType = f_objTickerPlantGBOTIndex.m_objTickerPlantMsgHeader.m_nInstrumentType;
+            this.m_objTickerPlantMsgHeader.m_nMsgCategory = f_objTickerPlantGBOTIndex.m_objTickerPlantMsgHeader.m_nMsgCategory;
+            this.m_objTickerPlantMsgHeader.m_nMsgCode = f_objTickerPlantGBOTIndex.m_objTickerPlantMsgHeader.m_nMsgCode;
+            this.m_objTickerPlantMsgHeader.m_nMsgLength = f_objTickerPlantGBOTIndex.m_objTickerPlantMsgHeader.m_nMsgLength;
+            this.m_objTickerPlantMsgHeader.m_nMsgTimeStamp = f_objTickerPlantGBOTIndex.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
+            this.m_objTickerPlantMsgHeader.m_nSegmentId = f_objTickerPlantGBOTIndex.m_objTickerPlantMsgHeader.m_nSegmentId;
+            Buffer.BlockCopy(f_objTickerPlantGBOTIndex.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, this.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 12);
             // OHLC is copied member by member into this message's own OHLC object rather than
             // sharing the source's instance.
-            this.m_objTickerPlantGBOTOHLC.m_nOpenPrice = f_objTickerPlantZENRILINIndex.m_objTickerPlantGBOTOHLC.m_nOpenPrice;
-            this.m_objTickerPlantGBOTOHLC.m_nHighPrice = f_objTickerPlantZENRILINIndex.m_objTickerPlantGBOTOHLC.m_nHighPrice;
-            this.m_objTickerPlantGBOTOHLC.m_nLowPrice = f_objTickerPlantZENRILINIndex.m_objTickerPlantGBOTOHLC.m_nLowPrice;
-            this.m_objTickerPlantGBOTOHLC.m_nClosePrice = f_objTickerPlantZENRILINIndex.m_objTickerPlantGBOTOHLC.m_nClosePrice;
-            this.m_nInstrumentIdentifier = f_objTickerPlantZENRILINIndex.m_nInstrumentIdentifier;
-            this.m_nFTCode = f_objTickerPlantZENRILINIndex.m_nFTCode;
-            this.m_nLTP = f_objTickerPlantZENRILINIndex.m_nLTP;
-            this.m_nPCI = f_objTickerPlantZENRILINIndex.m_nPCI;
+            this.m_objTickerPlantGBOTOHLC.m_nOpenPrice = f_objTickerPlantGBOTIndex.m_objTickerPlantGBOTOHLC.m_nOpenPrice;
+            this.m_objTickerPlantGBOTOHLC.m_nHighPrice = f_objTickerPlantGBOTIndex.m_objTickerPlantGBOTOHLC.m_nHighPrice;
+            this.m_objTickerPlantGBOTOHLC.m_nLowPrice = f_objTickerPlantGBOTIndex.m_objTickerPlantGBOTOHLC.m_nLowPrice;
+            this.m_objTickerPlantGBOTOHLC.m_nClosePrice = f_objTickerPlantGBOTIndex.m_objTickerPlantGBOTOHLC.m_nClosePrice;
+            this.m_nInstrumentIdentifier = f_objTickerPlantGBOTIndex.m_nInstrumentIdentifier;
+            this.m_nFTCode = f_objTickerPlantGBOTIndex.m_nFTCode;
+            this.m_nLTP = f_objTickerPlantGBOTIndex.m_nLTP;
+            this.m_nPCI = f_objTickerPlantGBOTIndex.m_nPCI;
             // Copies whole fixed-length buffers, so any trailing bytes from the source come along
             // too.
-            Buffer.BlockCopy(f_objTickerPlantZENRILINIndex.m_btIndexName, 0, this.m_btIndexName, 0, 51);
-            Buffer.BlockCopy(f_objTickerPlantZENRILINIndex.m_btInstrumentName, 0, this.m_btInstrumentName, 0, 7);
-            this.m_nPriceMultiplier = f_objTickerPlantZENRILINIndex.m_nPriceMultiplier;
+            Buffer.BlockCopy(f_objTickerPlantGBOTIndex.m_btIndexName, 0, this.m_btIndexName, 0, 51);
+            Buffer.BlockCopy(f_objTickerPlantGBOTIndex.m_btInstrumentName, 0, this.m_btInstrumentName, 0, 7);
+            this.m_nPriceMultiplier = f_objTickerPlantGBOTIndex.m_nPriceMultiplier;
             // m_nInstrumentID and m_nInstrumentIdentifier are separate fields and both are copied.
-            this.m_nInstrumentID = f_objTickerPlantZENRILINIndex.m_nInstrumentID;
-            this.m_nPrevOpenPrice = f_objTickerPlantZENRILINIndex.m_nPrevOpenPrice;
-            this.m_nPrevHighPrice = f_objTickerPlantZENRILINIndex.m_nPrevHighPrice;
-            this.m_nPrevLowPrice = f_objTickerPlantZENRILINIndex.m_nPrevLowPrice;
-            this.m_nWeek52HighPrice = f_objTickerPlantZENRILINIndex.m_nWeek52HighPrice;
-            this.m_nWeek52LowPrice = f_objTickerPlantZENRILINIndex.m_nWeek52LowPrice;
-            this.m_nWeek52HighMsgTimeStamp = f_objTickerPlantZENRILINIndex.m_nWeek52HighMsgTimeStamp;
-            this.m_nWeek52LowMsgTimeStamp = f_objTickerPlantZENRILINIndex.m_nWeek52LowMsgTimeStamp;
+            this.m_nInstrumentID = f_objTickerPlantGBOTIndex.m_nInstrumentID;
+            this.m_nPrevOpenPrice = f_objTickerPlantGBOTIndex.m_nPrevOpenPrice;
+            this.m_nPrevHighPrice = f_objTickerPlantGBOTIndex.m_nPrevHighPrice;
+            this.m_nPrevLowPrice = f_objTickerPlantGBOTIndex.m_nPrevLowPrice;
+            this.m_nWeek52HighPrice = f_objTickerPlantGBOTIndex.m_nWeek52HighPrice;
+            this.m_nWeek52LowPrice = f_objTickerPlantGBOTIndex.m_nWeek52LowPrice;
+            this.m_nWeek52HighMsgTimeStamp = f_objTickerPlantGBOTIndex.m_nWeek52HighMsgTimeStamp;
+            this.m_nWeek52LowMsgTimeStamp = f_objTickerPlantGBOTIndex.m_nWeek52LowMsgTimeStamp;
 
         }
 

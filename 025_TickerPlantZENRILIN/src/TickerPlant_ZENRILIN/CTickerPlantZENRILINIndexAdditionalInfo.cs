@@ -1,12 +1,12 @@
 using System;
 
-namespace TickerPlant_ZENRILIN
+namespace TickerPlant_GBOT
 {
     /// <summary>
     /// Additional history for an index: previous-session prices and week, month, 52-week and
     /// lifetime extremes with their timestamps.
     /// </summary>
-    public class CTickerPlantZENRILINIndexAdditionalInfo
+    public class CTickerPlantGBOTIndexAdditionalInfo
     {
         public TickerPlant_Common.CTickerPlantMsgHeader m_objTickerPlantMsgHeader = null;
         public int m_nFTCode;
@@ -36,7 +36,7 @@ namespace TickerPlant_ZENRILIN
         /// Index name here is 21 bytes, not the 51 used by the index quote and master, so names
         /// cannot be copied between them at full length.
         /// </summary>
-        public CTickerPlantZENRILINIndexAdditionalInfo()
+        public CTickerPlantGBOTIndexAdditionalInfo()
         {
             m_objTickerPlantMsgHeader = new TickerPlant_Common.CTickerPlantMsgHeader();
             m_btIndexName = new Byte[21];
@@ -44,7 +44,7 @@ namespace TickerPlant_ZENRILIN
         /// <summary>
         /// Copies every field into the existing target, keeping its own header and name buffer.
         /// </summary>
-        public void CopyFrom(CTickerPlantZENRILINIndexAdditionalInfo f_objTickerPlantGBOTXIndexAdditionalInfo)
+        public void CopyFrom(CTickerPlantGBOTIndexAdditionalInfo f_objTickerPlantGBOTXIndexAdditionalInfo)
         {
             this.m_objTickerPlantMsgHeader.m_nInstrumentType = f_objTickerPlantGBOTXIndexAdditionalInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
             this.m_objTickerPlantMsgHeader.m_nMsgCategory = f_objTickerPlantGBOTXIndexAdditionalInfo.m_objTickerPlantMsgHeader.m_nMsgCategory;

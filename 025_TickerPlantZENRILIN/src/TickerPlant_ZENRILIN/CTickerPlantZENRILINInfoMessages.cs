@@ -1,23 +1,23 @@
-namespace TickerPlant_ZENRILIN
+namespace TickerPlant_GBOT
 {
     /// <summary>
     /// Download requests carry the header plus the last update time the requester already holds.
     /// </summary>
-    public class CTickerPlantZENRILINScripMasterDownloadReq
+    public class CTickerPlantGBOTScripMasterDownloadReq
     {
         public TickerPlant_Common.CTickerPlantMsgHeader m_objTickerPlantMsgHeader = null;
         public int m_nLastUpdateTime;
-        public CTickerPlantZENRILINScripMasterDownloadReq()
+        public CTickerPlantGBOTScripMasterDownloadReq()
         {
             m_objTickerPlantMsgHeader = new TickerPlant_Common.CTickerPlantMsgHeader();
         }     
     }
 
-    public class CTickerPlantZENRILINIndexMasterDownloadReq
+    public class CTickerPlantGBOTIndexMasterDownloadReq
     {
         public TickerPlant_Common.CTickerPlantMsgHeader m_objTickerPlantMsgHeader = null;
         public int m_nLastUpdateTime;
-        public CTickerPlantZENRILINIndexMasterDownloadReq()
+        public CTickerPlantGBOTIndexMasterDownloadReq()
         {
             m_objTickerPlantMsgHeader = new TickerPlant_Common.CTickerPlantMsgHeader();
         }     
@@ -27,19 +27,19 @@ namespace TickerPlant_ZENRILIN
     /// Holds up to 10 scrip detail records; m_nNumberOfRecords says how many of the slots are in
     /// use.
     /// </summary>
-    public class CTickerPlantZENRILINMultiScripInfo
+    public class CTickerPlantGBOTMultiScripInfo
     {
         public TickerPlant_Common.CTickerPlantMsgHeader m_objTickerPlantMsgHeader = null;
         public int m_nNumberOfRecords;
-        public CTickerPlantZENRILINScripDetail[] m_objTickerPlantScripDetail;
-        public CTickerPlantZENRILINMultiScripInfo()
+        public CTickerPlantGBOTScripDetail[] m_objTickerPlantScripDetail;
+        public CTickerPlantGBOTMultiScripInfo()
         {
             // All 10 slots are filled up front so a reader can write into any slot without a null
             // check; the array is never resized.
-            m_objTickerPlantScripDetail = new CTickerPlantZENRILINScripDetail[10];
+            m_objTickerPlantScripDetail = new CTickerPlantGBOTScripDetail[10];
             for (int i = 0; i < 10; i++)
             {
-                m_objTickerPlantScripDetail[i] = new CTickerPlantZENRILINScripDetail();
+                m_objTickerPlantScripDetail[i] = new CTickerPlantGBOTScripDetail();
             }
         }
     }

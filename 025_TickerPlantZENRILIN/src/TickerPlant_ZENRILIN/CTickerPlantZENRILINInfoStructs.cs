@@ -1,4 +1,4 @@
-namespace TickerPlant_ZENRILIN
+namespace TickerPlant_GBOT
 {
     /// <summary>
     /// Session schedule for one segment and instrument type; only one start/end pair is held.
@@ -29,7 +29,7 @@ namespace TickerPlant_ZENRILIN
         public int SumOfLTPAndLTQ;
     }
 
-    public class CTickerPlantZENRILINPreviousHighLow
+    public class CTickerPlantGBOTPreviousHighLow
     {
         public int High;
         public int Low;
@@ -46,30 +46,30 @@ namespace TickerPlant_ZENRILIN
     public class CTickerPlantGBOTFAOMktMovementInfo
     {
         private CTickerPlantGBOTFAOTouchline m_objGBOTFAOTouchlineInfo = null;
-        private CTickerPlantZENRILINPreviousHighLow m_objGBOTFAOPreviousHighLow = null;
+        private CTickerPlantGBOTPreviousHighLow m_objGBOTFAOPreviousHighLow = null;
         private CTickerPlantGBOTWAPInfo m_objGBOTFAOWAPInfo = null;
    
    
         public CTickerPlantGBOTFAOMktMovementInfo()
         {
             m_objGBOTFAOTouchlineInfo = new CTickerPlantGBOTFAOTouchline();
-            m_objGBOTFAOPreviousHighLow = new CTickerPlantZENRILINPreviousHighLow();
+            m_objGBOTFAOPreviousHighLow = new CTickerPlantGBOTPreviousHighLow();
             m_objGBOTFAOWAPInfo = new CTickerPlantGBOTWAPInfo();
         }
     }
     /// <summary>
     /// Pairs an index quote with its previous high/low, both created at construction.
     /// </summary>
-    public class ZENRILINIndexMktMovementInfo
+    public class GBOTIndexMktMovementInfo
     {
-        private CTickerPlantZENRILINIndex m_objIndexInfo = null;
-        private CTickerPlantZENRILINPreviousHighLow m_objIndexPreviousHighLow = null;
+        private CTickerPlantGBOTIndex m_objIndexInfo = null;
+        private CTickerPlantGBOTPreviousHighLow m_objIndexPreviousHighLow = null;
    
    
-        public ZENRILINIndexMktMovementInfo()
+        public GBOTIndexMktMovementInfo()
         {
-            m_objIndexInfo = new CTickerPlantZENRILINIndex();
-            m_objIndexPreviousHighLow = new CTickerPlantZENRILINPreviousHighLow();
+            m_objIndexInfo = new CTickerPlantGBOTIndex();
+            m_objIndexPreviousHighLow = new CTickerPlantGBOTPreviousHighLow();
         }
     }        
     

@@ -1,12 +1,12 @@
 using System;
 
-namespace TickerPlant_ZENRILIN
+namespace TickerPlant_GBOT
 {
     /// <summary>
     /// Market statistics snapshot for one contract: OHLC, traded quantity and value, open interest,
     /// settlement and underlying details. It has no CopyFrom.
     /// </summary>
-    public class CTickerPlantZENRILINMarketStatistics
+    public class CTickerPlantGBOTMarketStatistics
     {
         public TickerPlant_Common.CTickerPlantMsgHeader m_objTickerPlantMsgHeader = null;
         public int m_nFTCode;
@@ -39,7 +39,7 @@ namespace TickerPlant_ZENRILIN
         /// Symbol here is 11 bytes, not the 16 used by the additional-info message, so the two
         /// symbol arrays cannot be block-copied into each other at full length.
         /// </summary>
-        public CTickerPlantZENRILINMarketStatistics()
+        public CTickerPlantGBOTMarketStatistics()
         {
             m_objTickerPlantMsgHeader = new TickerPlant_Common.CTickerPlantMsgHeader();
             m_objGBOTOHLC = new CTickerPlantGBOTOHLC();

@@ -157,21 +157,21 @@ namespace TickerPlant_Global
             tagInfoFeedFTMasterRecord f_stInfoFeedFTMasterRecord,
             CTickerPlantFTMasterRecord f_objLorvaDexFTMasterRecord)
         {
-            f_objLorvaDexFTMasterRecord.m_objLorvaDexMsgHeader.m_nSegmentId =
+            f_objLorvaDexFTMasterRecord.m_objTickerPlantMsgHeader.m_nSegmentId =
                 f_stInfoFeedFTMasterRecord.InfoFeedMsgHeader.SegmentId;
-            f_objLorvaDexFTMasterRecord.m_objLorvaDexMsgHeader.m_nMsgCategory =
+            f_objLorvaDexFTMasterRecord.m_objTickerPlantMsgHeader.m_nMsgCategory =
                 f_stInfoFeedFTMasterRecord.InfoFeedMsgHeader.MsgCategory;
-            f_objLorvaDexFTMasterRecord.m_objLorvaDexMsgHeader.m_nInstrumentType =
+            f_objLorvaDexFTMasterRecord.m_objTickerPlantMsgHeader.m_nInstrumentType =
                 f_stInfoFeedFTMasterRecord.InfoFeedMsgHeader.InstrumentType;
-            f_objLorvaDexFTMasterRecord.m_objLorvaDexMsgHeader.m_nMsgCode =
+            f_objLorvaDexFTMasterRecord.m_objTickerPlantMsgHeader.m_nMsgCode =
                 f_stInfoFeedFTMasterRecord.InfoFeedMsgHeader.MsgCode;
-            f_objLorvaDexFTMasterRecord.m_objLorvaDexMsgHeader.m_nMsgTimeStamp =
+            f_objLorvaDexFTMasterRecord.m_objTickerPlantMsgHeader.m_nMsgTimeStamp =
                 f_stInfoFeedFTMasterRecord.InfoFeedMsgHeader.MsgTimeStamp;
             // The message version copy uses a fixed 12 bytes.
             Buffer.BlockCopy(f_stInfoFeedFTMasterRecord.InfoFeedMsgHeader.MsgVersion, 0,
-                f_objLorvaDexFTMasterRecord.m_objLorvaDexMsgHeader.m_btMsgVersion,
+                f_objLorvaDexFTMasterRecord.m_objTickerPlantMsgHeader.m_btMsgVersion,
                 0, 12);
-            f_objLorvaDexFTMasterRecord.m_objLorvaDexMsgHeader.m_nMsgLength =
+            f_objLorvaDexFTMasterRecord.m_objTickerPlantMsgHeader.m_nMsgLength =
                 f_stInfoFeedFTMasterRecord.InfoFeedMsgHeader.MsgLength;
 
             f_objLorvaDexFTMasterRecord.m_nFTCode =
@@ -211,8 +211,8 @@ namespace TickerPlant_Global
             string strCommodityCatalogMasterKey = "";
 
             if (-1 == CreateKey(
-                        f_objLorvaDexFTMasterRecord.m_objLorvaDexMsgHeader.m_nSegmentId,
-                        f_objLorvaDexFTMasterRecord.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                        f_objLorvaDexFTMasterRecord.m_objTickerPlantMsgHeader.m_nSegmentId,
+                        f_objLorvaDexFTMasterRecord.m_objTickerPlantMsgHeader.m_nInstrumentType,
                         f_objLorvaDexFTMasterRecord.m_nFTCode,
                         ref strCommodityCatalogMasterKey))
             {

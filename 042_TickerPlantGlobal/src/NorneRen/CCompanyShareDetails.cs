@@ -47,8 +47,8 @@ namespace TickerPlant_Global
             {
                 while (m_objDataReader.Read())
                 {
-                    CLorvaDexCompanyShareDetailsMaster objLorvaDexCompanyShareDetailsMaster =
-                        new CLorvaDexCompanyShareDetailsMaster();
+                    CTickerPlantCompanyShareDetailsMaster objLorvaDexCompanyShareDetailsMaster =
+                        new CTickerPlantCompanyShareDetailsMaster();
 
                     objLorvaDexCompanyShareDetailsMaster.m_nFTCode =
                         m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nFTCode"));

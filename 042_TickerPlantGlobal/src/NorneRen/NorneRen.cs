@@ -210,7 +210,7 @@ namespace TickerPlant_Global
         public tagTerminalMCXSEEQScripMasterTimeInfo TerminalMCXSEEQScripMasterTimeInfo;
         public tagTerminalMCXSEDERScripMasterTimeInfo TerminalMCXSEDERScripMasterTimeInfo;
         public tagTerminalDGCXFNOScripMasterTimeInfo TerminalDGCXFNOScripMasterTimeInfo;
-        public tagTerminalWELNORIXCompanyshareDetailsTimeInfo TerminalWELNORIXCompanyshareDetailsTimeInfo;
+        public tagTerminalTPILCompanyshareDetailsTimeInfo TerminalWELNORIXCompanyshareDetailsTimeInfo;
         public tagTerminalECOINDINDIAScripMasterTimeInfo TerminalECOINDINDIAScripMasterTimeInfo;
         public tagTerminalNSEDEBTScripMasterTimeInfo TerminalNSEDEBTScripMasterTimeInfo;
         public tagTerminalMCXSEDEBTScripMasterTimeInfo TerminalMCXSEDEBTScripMasterTimeInfo;

@@ -1,0 +1,264 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Text;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using Xunit;
+
+namespace Tests.Global
+{
+    public class GlobalTests
+    {
+        private static byte[] Bytes(string f_str, int f_nLength)
+        {
+            byte[] bt = new byte[f_nLength];
+            Encoding.ASCII.GetBytes(f_str, 0, f_str.Length, bt, 0);
+            return bt;
+        }
+
+        /// <summary>
+        /// The bytes of one record as the masters download writes it: the struct marshalled.
+        /// </summary>
+        private static byte[] Record(object f_stRecord)
+        {
+            int nSize = Marshal.SizeOf(f_stRecord);
+            IntPtr ptr = Marshal.AllocHGlobal(nSize);
+            Marshal.StructureToPtr(f_stRecord, ptr, false);
+            byte[] bt = new byte[nSize];
+            Marshal.Copy(ptr, bt, 0, nSize);
+            Marshal.FreeHGlobal(ptr);
+            return bt;
+        }
+
+        private static string MasterFile(string f_strName)
+        {
+            // The masters are read under the start-up path, spelt as the code spells it.
+            string strDir = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters";
+            Directory.CreateDirectory(strDir);
+            return strDir + "\\" + f_strName;
+        }
+
+        private static void WriteRecords(string f_strName, params object[] f_stRecords)
+        {
+            using (FileStream fs = new FileStream(MasterFile(f_strName), FileMode.Create))
+            {
+                foreach (object st in f_stRecords)
+                {
+                    byte[] bt = Record(st);
+                    fs.Write(bt, 0, bt.Length);
+                }
+            }
+        }
+
+        private static tagTerminalContractInfoMasterInfo Contract(int f_nSegment, int f_nInstrument, int f_nFTCode, int f_nUnderlying,
+            int f_nContractType, string f_strSymbol, string f_strReserved, int f_nExpiry, int f_nLastUpdateTime)
+        {
+            tagTerminalContractInfoMasterInfo st = new tagTerminalContractInfoMasterInfo();
+            st.ScripDetail.SegmentId = f_nSegment;
+            st.ScripDetail.InstrumentType = f_nInstrument;
+            st.ScripDetail.FTCode = f_nFTCode;
+            st.ScripDetail.IdentifierOfTheUnderlying = f_nUnderlying;
+            st.ScripDetail.ContractType = f_nContractType;
+            st.ScripDetail.ExchnageSymbol = Bytes(f_strSymbol, 21);
+            st.ScripDetail.ReservedBytes = Bytes(f_strReserved, 21);
+            st.ScripDetail.ExpiryDate = f_nExpiry;
+            st.ScripDetail.LastUpdateTime = f_nLastUpdateTime;
+            return st;
+        }
+
+        [Fact]
+        public void ContractMasterFileIsLoadedAndLooksUpExpiriesAndSymbolLists()
+        {
+            WriteRecords("CommodityContractInfoMaster.dat",
+                Contract(2, 1, 30, 400, 1, "GOLD", "", 20250105, 700),
+                Contract(9, 1, 31, 0, 2, "SOYBEAN", "", 20250220, 900),
+                Contract(4, 2, 32, 0, 1, "", "FUTIDX", 20250327, 800),
+                Contract(7, 1, 33, 0, 0, "CA", "", 0, 100),
+                Contract(7, 1, 34, 0, 0, "CA", "", 0, 100),
+                Contract(7, 3, 35, 0, 0, "FM", "", 0, 100),
+                Contract(3, 1, 36, 0, 0, "", "A", 0, 100),
+                Contract(2, 1, 30, 400, 1, "GOLD", "", 20250205, 750));
+
+            CGlobalDataInfo objGlobal = new CGlobalDataInfo();
+            Assert.Equal(0, objGlobal.InitializeContractInfoMasterFileInfo());
+            Assert.Equal(900, objGlobal.ContractInfoMasterMaxLastUpdateTime);
+
+            // Keys as the windows build them; the last record of a repeated MCX key wins.
+            string strKey = "";
+            int nExpiry = 0;
+            CContractInfoMaster.CreateKeyForMCX(2, 1, 30, 400, 1, ref strKey);
+            Assert.Equal(0, objGlobal.GetContractMasterInfo(strKey, ref nExpiry));
+            Assert.Equal(20250205, nExpiry);
+            CContractInfoMaster.CreateKeyForNCDEX(9, 1, 31, Bytes("SOYBEAN", 21), 2, ref strKey);
+            Assert.Equal(0, objGlobal.GetContractMasterInfo(strKey, ref nExpiry));
+            Assert.Equal(20250220, nExpiry);
+            CContractInfoMaster.CreateKeyForNSE(4, 2, 32, Bytes("FUTIDX", 21), 1, ref strKey);
+            Assert.Equal(0, objGlobal.GetContractMasterInfo(strKey, ref nExpiry));
+            Assert.Equal(20250327, nExpiry);
+            CContractInfoMaster.CreateKeyForMCX(2, 1, 30, 400, 2, ref strKey);
+            Assert.Equal(-1, objGlobal.GetContractMasterInfo(strKey, ref nExpiry));
+
+            ArrayList objMetals = new ArrayList();
+            objGlobal.GetArrayList(7, 1, ref objMetals);
+            Assert.Equal(new object[] { "CA" }, objMetals.ToArray());
+            ArrayList objSteel = new ArrayList();
+            objGlobal.GetArrayList(7, 3, ref objSteel);
+            Assert.Equal(new object[] { "FM" }, objSteel.ToArray());
+            ArrayList objGroups = new ArrayList();
+            objGlobal.GetArrayList(3, 1, ref objGroups);
+            Assert.Equal(new object[] { "A" }, objGroups.ToArray());
+        }
+
+        [Fact]
+        public void CommodityCatalogAndContributorMastersAreLoadedAndLookedUpByCode()
+        {
+            tagInfoFeedFTMasterRecord stGold = new tagInfoFeedFTMasterRecord();
+            stGold.InfoFeedMsgHeader.SegmentId = 1;
+            stGold.InfoFeedMsgHeader.InstrumentType = 1;
+            stGold.InfoFeedMsgHeader.MsgVersion = new byte[12];
+            stGold.FTCode = 501;
+            stGold.FTSymbol = Bytes("GOLD", 21);
+            stGold.FTDescription = Bytes("Gold 995", 101);
+            stGold.Aliases = Bytes("GOLD,MCXGOLD", 513);
+            stGold.ISINCode = Bytes("", 21);
+            WriteRecords("CommodityCatalogMasterData.dat", stGold);
+
+            tagTerminalIntlContributorScripInfo stReuters = Contributor(12, 34, 5, "REUTERS");
+            tagTerminalIntlContributorScripInfo stBankLondon = Contributor(20, 44, 1, "BANK LDN");
+            tagTerminalIntlContributorScripInfo stBankTokyo = Contributor(20, 81, 2, "BANK TKY");
+            WriteRecords("IntlContributorMaster.dat", stReuters, stBankLondon, stBankTokyo);
+
+            CGlobalDataInfo objGlobal = new CGlobalDataInfo();
+            Assert.Equal(0, objGlobal.InitializeCommodityCatalogMasterFileInfo());
+            string strName = "";
+            Assert.Equal(0, objGlobal.m_objCommodityCatalogMasterInfo.GetCommodityName(501, ref strName));
+            Assert.Equal("GOLD", strName);
+            strName = "unchanged";
+            Assert.Equal(0, objGlobal.m_objCommodityCatalogMasterInfo.GetCommodityName(502, ref strName));
+            Assert.Equal("unchanged", strName);
+
+            Assert.Equal(0, objGlobal.InitializeIntlContributorFileInfo());
+            // A code with one record answers whatever city is asked; a code with several answers
+            // by its full key, or by code and city when the region is not given.
+            CTickerPlantIntlContributorScripInfo objOut = null;
+            Assert.Equal(0, objGlobal.GetIntlContributorScripInfo(12, 99, 9, ref objOut));
+            Assert.Equal("REUTERS", CCommonFunctions.RemoveTrailingNullChar(objOut.m_objTerminalIntlContributorScripDetail.m_btSourceName));
+            Assert.Equal(0, objGlobal.GetIntlContributorScripInfo(20, 81, 2, ref objOut));
+            Assert.Equal("BANK TKY", CCommonFunctions.RemoveTrailingNullChar(objOut.m_objTerminalIntlContributorScripDetail.m_btSourceName));
+            Assert.Equal(0, objGlobal.GetIntlContributorScripInfo(20, 44, 0, ref objOut));
+            Assert.Equal("BANK LDN", CCommonFunctions.RemoveTrailingNullChar(objOut.m_objTerminalIntlContributorScripDetail.m_btSourceName));
+            // An unknown code leaves the caller's object as it was.
+            objOut = null;
+            Assert.Equal(0, objGlobal.GetIntlContributorScripInfo(77, 44, 1, ref objOut));
+            Assert.Null(objOut);
+            Hashtable objSources = null;
+            objGlobal.GetIntlContributorScripInfo(ref objSources);
+            Assert.Equal("BANK LDN", objSources["20|44|1"]);
+        }
+
+        private static tagTerminalIntlContributorScripInfo Contributor(int f_nCode, int f_nCity, int f_nRegion, string f_strSource)
+        {
+            tagTerminalIntlContributorScripInfo st = new tagTerminalIntlContributorScripInfo();
+            st.InfoFeedMsgHeader.MsgVersion = new byte[12];
+            st.ScripDetail.ContributorCode = f_nCode;
+            st.ScripDetail.CityCode = f_nCity;
+            st.ScripDetail.RegionCode = f_nRegion;
+            st.ScripDetail.ContributorCodeDescription = Bytes("C" + f_nCode, 11);
+            st.ScripDetail.CityCodeDescription = Bytes("CITY" + f_nCity, 11);
+            st.ScripDetail.RegionCodeDescription = Bytes("R" + f_nRegion, 11);
+            st.ScripDetail.SourceName = Bytes(f_strSource, 101);
+            st.ScripDetail.ShortSourceName = Bytes("SRC", 7);
+            return st;
+        }
+
+        [Fact]
+        public void MissingMasterFilesAreCreatedEmptyAndPartialRecordsFailTheSizeChecks()
+        {
+            File.Delete(MasterFile("CommodityContractInfoMaster.dat"));
+            File.Delete(MasterFile("IntlContributorMaster.dat"));
+
+            CGlobalDataInfo objGlobal = new CGlobalDataInfo();
+            Assert.Equal(0, objGlobal.InitializeContractInfoMasterFileInfo());
+            Assert.Equal(0, objGlobal.InitializeIntlContributorFileInfo());
+            Assert.True(File.Exists(MasterFile("CommodityContractInfoMaster.dat")));
+            Assert.Equal(0L, new FileInfo(MasterFile("IntlContributorMaster.dat")).Length);
+            int nExpiry = 0;
+            Assert.Equal(-1, objGlobal.GetContractMasterInfo("2|1|30|400|1", ref nExpiry));
+
+            int nCatalogSize = Marshal.SizeOf(typeof(tagInfoFeedFTMasterRecord));
+            Assert.Equal(0, objGlobal.CheckCompanyCatalogFileSizeIntegrity(3 * nCatalogSize));
+            Assert.Equal(-1, objGlobal.CheckCompanyCatalogFileSizeIntegrity(3 * nCatalogSize + 2));
+            int nShareSize = Marshal.SizeOf(typeof(tagInfoFeedCompanyShareDetailsScripInfo));
+            Assert.Equal(0, objGlobal.CheckCompanyShareDetailsMasterFileSizeIntegrity(2 * nShareSize));
+            Assert.Equal(-1, objGlobal.CheckCompanyShareDetailsMasterFileSizeIntegrity(2 * nShareSize - 1));
+        }
+
+        [Fact]
+        public void UserPrivilegesFromTheLogonResponseAnswerAllowedSegmentsAndGlobalIndexTypes()
+        {
+            tagInfoFeedUserPrivilageResponseInfo st = new tagInfoFeedUserPrivilageResponseInfo();
+            st.SegmentAllowed = new tagInfoFeedSegmentAllowed[500];
+            st.nNoOfRecord = 4;
+            st.SegmentAllowed[0] = Allowed(4, 2, 0);
+            st.SegmentAllowed[1] = Allowed(42, 1, 15);
+            st.SegmentAllowed[2] = Allowed(42, 3, 0);
+            st.SegmentAllowed[3] = Allowed(4, 2, 30);
+            st.SegmentAllowed[4] = Allowed(9, 1, 0);    // beyond nNoOfRecord: not loaded
+
+            CUserPrivilegesInfo objPrivileges = new CUserPrivilegesInfo();
+            Assert.Equal(0, objPrivileges.LoadUserPrivileges(st));
+            Assert.Equal(1, objPrivileges.IsUserPrivilegesAllowed(4, 2));
+            Assert.Equal(0, objPrivileges.IsUserPrivilegesAllowed(4, 1));
+            Assert.Equal(0, objPrivileges.IsUserPrivilegesAllowed(9, 1));
+
+            // The first delay loaded for a segment and instrument is kept.
+            Hashtable objAll = null;
+            objPrivileges.GetUserPrivileges(ref objAll);
+            Assert.Equal(3, objAll.Count);
+            Assert.Equal("0", objAll["4|2"]);
+
+            Hashtable objIndexTypes = new Hashtable();
+            objPrivileges.GetGlobalIndicesPrivilegeHash(42, ref objIndexTypes);
+            Assert.Equal(2, objIndexTypes.Count);
+            Assert.True(objIndexTypes.ContainsKey(1) && objIndexTypes.ContainsKey(3));
+        }
+
+        private static tagInfoFeedSegmentAllowed Allowed(int f_nSegment, int f_nInstrument, int f_nDelay)
+        {
+            tagInfoFeedSegmentAllowed st = new tagInfoFeedSegmentAllowed();
+            st.SegmentId = f_nSegment;
+            st.InstrumentType = f_nInstrument;
+            st.TimeDelayInterval = f_nDelay;
+            return st;
+        }
+
+        [Fact]
+        public void EquityEventBroadcastGetsTheTerminalEventCode()
+        {
+            CGlobalDataInfo objGlobal = new CGlobalDataInfo();
+            tagInfoFeedEquityEventInfo st = new tagInfoFeedEquityEventInfo();
+            st.InfoFeedMsgHeader.MsgVersion = new byte[12];
+            st.Symbol = Bytes("INFY", 16);
+            st.Series = Bytes("EQ", 3);
+            st.Message = Bytes("52 week high", 129);
+            st.FTCode = 1594;
+            st.ClosePrice = 187500;
+
+            CTickerPlantEventTracker objEvent = new CTickerPlantEventTracker();
+            st.InfoFeedMsgHeader.MsgCode = 80001;
+            objGlobal.ConvertStructToClassInfo(st, objEvent);
+            Assert.Equal(2, objEvent.m_objTickerPlantMsgHeader.m_nMsgCode);
+            Assert.Equal("52 week high", CCommonFunctions.RemoveTrailingNullChar(objEvent.m_btMessage));
+            Assert.Equal(187500, objEvent.m_nClosePrice);
+            st.InfoFeedMsgHeader.MsgCode = 80044;
+            objGlobal.ConvertStructToClassInfo(st, objEvent);
+            Assert.Equal(42, objEvent.m_objTickerPlantMsgHeader.m_nMsgCode);
+            // A code the terminal does not know gets code 0.
+            st.InfoFeedMsgHeader.MsgCode = 80007;
+            objGlobal.ConvertStructToClassInfo(st, objEvent);
+            Assert.Equal(0, objEvent.m_objTickerPlantMsgHeader.m_nMsgCode);
+        }
+    }
+}

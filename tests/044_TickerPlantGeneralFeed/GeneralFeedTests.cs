@@ -1,0 +1,98 @@
+using System;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Text;
+using TickerPlant_Common;
+using TickerPlant_GeneralFeed;
+using Xunit;
+
+namespace Tests.GeneralFeed
+{
+    public class GeneralFeedTests
+    {
+        private static byte[] Bytes(string f_str, int f_nLength)
+        {
+            byte[] bt = new byte[f_nLength];
+            Encoding.ASCII.GetBytes(f_str, 0, f_str.Length, bt, 0);
+            return bt;
+        }
+
+        private static tagInfoFeedGeneralFeedTouchline Touchline(int f_nFTCode, string f_strSymbol, int f_nLastTradedPrice)
+        {
+            tagInfoFeedGeneralFeedTouchline st = new tagInfoFeedGeneralFeedTouchline();
+            st.InfoFeedMsgHeader.SegmentId = 47;
+            st.InfoFeedMsgHeader.InstrumentType = 5;
+            st.InfoFeedMsgHeader.MsgCode = 99;
+            st.FTCode = f_nFTCode;
+            st.Source = Bytes("FIMMDA", 21);
+            st.Symbol = Bytes(f_strSymbol, 26);
+            st.Tenor = Bytes("3M", 21);
+            st.LastTradedPrice = f_nLastTradedPrice;
+            st.BidPrice = f_nLastTradedPrice - 5;
+            st.AskPrice = f_nLastTradedPrice + 5;
+            st.PriceMultiplier = 100;
+            st.InfoFeedGeneralFeedOHLC.HighPrice = f_nLastTradedPrice + 20;
+            return st;
+        }
+
+        [Fact]
+        public void TouchlinesFromTheWireAreStoredPerSymbolUnderTheirCodeReadBackAndDeleted()
+        {
+            CGeneralFeedTouchlineInfo objStore = new CGeneralFeedTouchlineInfo();
+            CTickerPlantGeneralFeedTouchline objIn = new CTickerPlantGeneralFeedTouchline();
+            objStore.ConvertStructToClassInfo(Touchline(301, "MIBOR", 675), objIn);
+            Assert.Equal(1, objIn.m_objTickerPlantMsgHeader.m_nMsgCode);
+            Assert.Equal(0, objStore.AddOrUpdateGeneralFeedTouchlineInfo(objIn, 5));
+            CTickerPlantGeneralFeedTouchline objIn2 = new CTickerPlantGeneralFeedTouchline();
+            objStore.ConvertStructToClassInfo(Touchline(301, "MIBID", 660), objIn2);
+            Assert.Equal(0, objStore.AddOrUpdateGeneralFeedTouchlineInfo(objIn2, 5));
+
+            CTickerPlantGeneralFeedTouchline objOut = new CTickerPlantGeneralFeedTouchline();
+            Assert.Equal(0, objStore.GetGeneralFeedTouchlineInfo(5, 301, Bytes("MIBOR", 26), objOut));
+            Assert.Equal(675, objOut.m_nLastTradedPrice);
+            Assert.Equal(670, objOut.m_nBidPrice);
+            Assert.Equal(695, objOut.m_objTickerPlantGeneralFeedOHLC.m_nHighPrice);
+            Assert.Equal("3M", CCommonFunctions.RemoveTrailingNullChar(objOut.m_btTenor));
+            Assert.Equal(47, objOut.GetSegmentId());
+            Assert.Equal(0, objStore.GetGeneralFeedTouchlineRecord(5, 301, Bytes("MIBID", 26), objOut));
+            Assert.Equal(660, objOut.m_nLastTradedPrice);
+
+            // A symbol, code or instrument type not stored is not found.
+            Assert.Equal(-1, objStore.GetGeneralFeedTouchlineInfo(5, 301, Bytes("LIBOR", 26), new CTickerPlantGeneralFeedTouchline()));
+            Assert.Equal(-1, objStore.GetGeneralFeedTouchlineInfo(5, 302, Bytes("MIBOR", 26), new CTickerPlantGeneralFeedTouchline()));
+            Assert.Equal(-1, objStore.GetGeneralFeedTouchlineInfo(8, 301, Bytes("MIBOR", 26), new CTickerPlantGeneralFeedTouchline()));
+
+            // A repeat broadcast replaces the stored values.
+            objStore.ConvertStructToClassInfo(Touchline(301, "MIBOR", 680), objIn);
+            Assert.Equal(0, objStore.AddOrUpdateGeneralFeedTouchlineInfo(objIn, 5));
+            Assert.Equal(0, objStore.GetGeneralFeedTouchlineInfo(5, 301, Bytes("MIBOR", 26), objOut));
+            Assert.Equal(680, objOut.m_nLastTradedPrice);
+
+            Assert.Equal(0, objStore.DeleteGeneralFeedTouchlineInfo(5, 301, Bytes("MIBOR", 26)));
+            Assert.Equal(-1, objStore.GetGeneralFeedTouchlineInfo(5, 301, Bytes("MIBOR", 26), new CTickerPlantGeneralFeedTouchline()));
+            Assert.Equal(-1, objStore.DeleteGeneralFeedTouchlineInfo(5, 301, Bytes("MIBOR", 26)));
+            Assert.Equal(0, objStore.GetGeneralFeedTouchlineInfo(5, 301, Bytes("MIBID", 26), objOut));
+        }
+
+        [Fact]
+        public void ScripMasterFileChecksMissingIncrementalFileAndCodeZeroAreHandledBeforeTheTable()
+        {
+            // The general feed masters are kept in a table (vfpoledb); what runs here without it:
+            // the record size check, a missing incremental file, and the refusal of code 0.
+            CGeneralFeedScripInfo objStore = new CGeneralFeedScripInfo();
+            int nRecordSize = Marshal.SizeOf(typeof(tagInfoFeedGeneralFeedScripInfo));
+            Assert.Equal(0, objStore.CheckFileSizeIntegrity(5 * nRecordSize));
+            Assert.Equal(-1, objStore.CheckFileSizeIntegrity(5 * nRecordSize + 1));
+
+            File.Delete("MarketViewTerminalMasters\\GeneralFeedTestIncr.dat");
+            Assert.Equal(0, objStore.UpdateScripMasterIncrementalFileInfo("GeneralFeedTestIncr.dat"));
+            Assert.True(File.Exists("MarketViewTerminalMasters\\GeneralFeedTestIncr.dat"));
+            Assert.Equal(0, objStore.GetMoneyMarketTempMaxLastUpdateTime());
+
+            CTickerPlantGeneralFeedScripInfo objOut = new CTickerPlantGeneralFeedScripInfo();
+            Assert.Equal(-1, objStore.GetGeneralFeedMoneyMarketsScripInfo(0, Bytes("MIBOR", 26), ref objOut));
+            Assert.Equal(-1, objStore.GetGeneralFeedRBIRefRateScripInfo(0, Bytes("USDINR", 26), ref objOut));
+            Assert.Equal(-1, objStore.GetGeneralFeedCommodityScripInfo(0, Bytes("GOLD", 26), ref objOut));
+        }
+    }
+}
