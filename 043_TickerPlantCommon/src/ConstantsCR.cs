@@ -182,6 +182,15 @@ namespace TickerPlant_Common
         TransferData = REBUILD,
         MergingOfData = CALCULATE,
         delta = CALCULATE,
+        // GBOT: the data-info class loads a file as UNKNOWN, a download into the temporary store
+        // as TEMP_TRANSFER_TYPE and merges as MAIN_TRANSFER_TYPE; its stores read the load as
+        // PARTIAL_DOWNLOAD_BASE_ON_MODIFICATION_TIME (records numbered from 1) and the merge as
+        // FULL_DOWNLOAD_FROM_ZERO (numbers zeroed).
+        UNKNOWN = REBUILD,
+        TEMP_TRANSFER_TYPE = Temp,
+        MAIN_TRANSFER_TYPE = CALCULATE,
+        PARTIAL_DOWNLOAD_BASE_ON_MODIFICATION_TIME = REBUILD,
+        FULL_DOWNLOAD_FROM_ZERO = CALCULATE,
     }
 
     /// <summary>

@@ -309,18 +309,18 @@ namespace mRiskBL
                         dtError.Rows.Add("Invalid coupon frequency for Deal : '" + sProductionCode + "'");
                     }
 
-                    // A leg with bIsLong false is reported as "Receive" and is passed to the cash
+                    // A leg with bIsLong false is reported as "Paying" and is passed to the cash
                     // flow builders as not long; GetLegWiseData sets false on the paying-side leg
                     // of each deal.
                     if (!bIsLong)
                     {
                         bIsLegLong = false;
-                        strLegType = "Receive";
+                        strLegType = "Paying";
                     }
                     else
                     {
                         bIsLegLong = true;
-                        strLegType = "Paying";
+                        strLegType = "Receive";
                     }
 
                     DataView dvCurveConfig = new DataView(dtCurveConfig, "sCurrency='" + strcurrency +

@@ -2,7 +2,7 @@ using System.Text;
 using Crypt;
 using Xunit;
 
-namespace Tests.Crypt
+namespace Tests.CryptPart
 {
     public class TickerPlantCryptTests
     {

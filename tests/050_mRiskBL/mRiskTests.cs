@@ -4,7 +4,7 @@ using System.Linq;
 using mRiskBL;
 using Xunit;
 
-namespace Tests.mRiskBL
+namespace Tests.RiskEngine
 {
     /// <summary>
     /// Swaps valued through mRisk.ComputeMarketValue, as the derivative pricer calls it, against
@@ -107,6 +107,8 @@ namespace Tests.mRiskBL
             // fixed leg: 80,000 / 1.08 + 1,080,000 / 1.08^2 = 1,000,000 (par), yield 8 %,
             // Macaulay (74,074.07 x 1 + 925,925.93 x 2) / 1,000,000 = 1.9259, modified 1.9259 / 1.08
             DataRow drFixed = dt.Rows[0];
+            Assert.Equal("Receive", drFixed["sLegType"]);
+            Assert.Equal("Paying", dt.Rows[1]["sLegType"]);
             Assert.Equal(1000000.0, (double)drFixed["dblMarketValue"], 2);
             Assert.Equal(0.08, (double)drFixed["dblYTM"], 8);
             Assert.Equal(1.9259, (double)drFixed["dblDuration"], 4);
