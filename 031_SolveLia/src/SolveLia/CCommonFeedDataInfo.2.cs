@@ -10,7 +10,7 @@ namespace TickerPlant_UI
         /// copied, so the source must carry at least one level and m_objBestBuySell must already
         /// hold an element at index 0.
         /// </summary>
-        public void CopyFrom(TickerPlant_COMEX.CLorvaDexCOMEXTouchline f_objLorvaDexCOMEXTouchline)
+        public void CopyFrom(TickerPlant_COMEX.CTickerPlantCOMEXTouchline f_objLorvaDexCOMEXTouchline)
         {
             //Header
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexCOMEXTouchline.m_objLorvaDexMsgHeader);
@@ -163,7 +163,7 @@ namespace TickerPlant_UI
         /// <summary>
         /// Maps a NYMEX touchline in the same way as COMEX, filling level 0 of best buy/sell only.
         /// </summary>
-        public void CopyFrom(TickerPlant_NYMEX.CLorvaDexNYMEXTouchline f_objLorvaDexNYMEXTouchline)
+        public void CopyFrom(TickerPlant_NYMEX.CTickerPlantNYMEXTouchline f_objLorvaDexNYMEXTouchline)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNYMEXTouchline.m_objLorvaDexMsgHeader);//Header
             m_nFTCode = f_objLorvaDexNYMEXTouchline.m_nFTCode;//Feed Code

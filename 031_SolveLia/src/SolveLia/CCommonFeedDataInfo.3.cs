@@ -241,7 +241,7 @@ namespace TickerPlant_UI
         /// Maps a precious metal touchline. Message type and display text are not set here, so they
         /// keep any earlier values on this object.
         /// </summary>
-        public void CopyFrom(TickerPlant_PRECIOUSMETAL.CLorvaDexPreciousMetalTouchline f_objLorvaDexPreciousMetalTouchline)
+        public void CopyFrom(TickerPlant_PRECIOUSMETAL.CTickerPlantPreciousMetalTouchline f_objLorvaDexPreciousMetalTouchline)
         {            
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexPreciousMetalTouchline.m_objLorvaDexMsgHeader);
             m_nFTCode = f_objLorvaDexPreciousMetalTouchline.m_nFTCode;
@@ -350,7 +350,7 @@ namespace TickerPlant_UI
         /// Maps an MCX-SE index. Unlike the other index mappings, the name is copied into a
         /// separate symbol-info buffer instead of aliased.
         /// </summary>
-        public void CopyFrom(TickerPlant_MCX_SE.CLorvaDexMCXSEIndex f_objLorvaDexMCXSEIndex)
+        public void CopyFrom(TickerPlant_MCX_SE.CTickerPlantMCXSEIndex f_objLorvaDexMCXSEIndex)
         {            
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXSEIndex.m_objLorvaDexMsgHeader);
 

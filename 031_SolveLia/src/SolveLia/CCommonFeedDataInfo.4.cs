@@ -292,7 +292,7 @@ namespace TickerPlant_UI
         /// Fills the common quote from a derivatives touchline. The price multiplier comes from the
         /// decimal locator, and the strike uses that multiplier.
         /// </summary>
-        public void CopyFrom(TickerPlant_MCX_SE.CLorvaDexMCXSEDERVTouchline f_objLorvaDexMCXSETouchline)
+        public void CopyFrom(TickerPlant_MCX_SE.CTickerPlantMCXSEDERVTouchline f_objLorvaDexMCXSETouchline)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXSETouchline.m_objLorvaDexMsgHeader);
             m_nIdentifierOfTheUnderlying = f_objLorvaDexMCXSETouchline.m_nUnderlyingUniqueIdentifier;

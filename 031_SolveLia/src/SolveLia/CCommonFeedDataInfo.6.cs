@@ -14,7 +14,7 @@ namespace TickerPlant_UI
 		/// This member merge the Tullett FX Option Touchline msg.
 		/// </summary>
 		/// <param name="f_objLorvaDexTullettFXOptionTouchline">CLorvaDexTullettFXOptionTouchline object.</param>
-		public void CopyFrom( TickerPlant_Tullett.CLorvaDexTullettFXOptionTouchline f_objLorvaDexTullettFXOptionTouchline )
+		public void CopyFrom( TickerPlant_Tullett.CTickerPlantTullettFXOptionTouchline f_objLorvaDexTullettFXOptionTouchline )
 		{
 			// Each overload writes only the fields its feed supplies. Every other field keeps
 			// whatever the previous message left in it, so a reused instance can mix values from
@@ -66,7 +66,7 @@ namespace TickerPlant_UI
 		/// This member merge the Tullett BOND Touchline msg.
 		/// </summary>
 		/// <param name="f_objLorvaDexTullettBondTouchline">CLorvaDexTullettBondTouchline object.</param>
-		public void CopyFrom( TickerPlant_Tullett.CLorvaDexTullettBondTouchline f_objLorvaDexTullettBondTouchline )
+		public void CopyFrom( TickerPlant_Tullett.CTickerPlantTullettBondTouchline f_objLorvaDexTullettBondTouchline )
 		{
 			m_objLorvaDexMsgHeader.CopyFrom( f_objLorvaDexTullettBondTouchline.m_objLorvaDexMsgHeader );
 			m_nCityCode = f_objLorvaDexTullettBondTouchline.m_nCityCode;
@@ -320,7 +320,7 @@ namespace TickerPlant_UI
 		/// This member merge the NSECORPBOND Touchline msg.
 		/// </summary>
 		/// <param name="f_objLorvaDexNSECORPBONDTouchline">CLorvaDexNSECORPBONDTouchline object.</param>
-		public void CopyFrom( TickerPlant_NSE.CLorvaDexNSECORPBONDTouchline f_objLorvaDexNSECORPBONDTouchline )
+		public void CopyFrom( TickerPlant_NSE.CTickerPlantNSECORPBONDTouchline f_objLorvaDexNSECORPBONDTouchline )
 		{
 			m_objLorvaDexMsgHeader.CopyFrom( f_objLorvaDexNSECORPBONDTouchline.m_objLorvaDexMsgHeader );
 			m_nFTCode = f_objLorvaDexNSECORPBONDTouchline.m_nFTCode;

@@ -2411,7 +2411,7 @@ namespace TickerPlant_UI
                 string l_strmessage = "";
                 // The cast assumes every message sent here is an event tracker. Any other type
                 // throws and is logged.
-                TickerPlant_Global.CLorvaDexEventTracker l_objCLorvaDexEventTracker = (TickerPlant_Global.CLorvaDexEventTracker)f_objGeneralMessage;
+                TickerPlant_Global.CTickerPlantEventTracker l_objCLorvaDexEventTracker = (TickerPlant_Global.CTickerPlantEventTracker)f_objGeneralMessage;
                 l_strmessage = System.Text.Encoding.ASCII.GetString(l_objCLorvaDexEventTracker.m_btMessage);
                 l_nSegmentId = l_objCLorvaDexEventTracker.m_objLorvaDexMsgHeader.m_nSegmentId;
                 if (l_nSegmentId != m_nSegmentID)
@@ -2557,7 +2557,7 @@ namespace TickerPlant_UI
         /// of the last snapshot. The message is pipe-separated; the first and last pieces are
         /// skipped. Pieces such as "EQ:A=5\tD=3\tU=2" fill the three rows of that column.
         /// </summary>
-        private void InitilizeTableMCXSXEQ(ref DataSet f_objAdvanceDeclinesDataSet, TickerPlant_Global.CLorvaDexEventTracker f_ObjCLorvaDexEventTracker)
+        private void InitilizeTableMCXSXEQ(ref DataSet f_objAdvanceDeclinesDataSet, TickerPlant_Global.CTickerPlantEventTracker f_ObjCLorvaDexEventTracker)
         {
             try
             {
@@ -2765,7 +2765,7 @@ namespace TickerPlant_UI
         /// the last snapshot, followed by TOTAL. Pieces such as "B A12D4U3" fill group B. A group
         /// not in the snapshot throws on the column lookup and ends the parse.
         /// </summary>
-        public void InitilizeTableBSE(ref DataSet f_objAdvanceDeclinesDataSet, TickerPlant_Global.CLorvaDexEventTracker f_ObjCLorvaDexEventTracker)
+        public void InitilizeTableBSE(ref DataSet f_objAdvanceDeclinesDataSet, TickerPlant_Global.CTickerPlantEventTracker f_ObjCLorvaDexEventTracker)
         {
             try
             {
@@ -2986,7 +2986,7 @@ namespace TickerPlant_UI
         /// parser, but with NIFTY 50 in place of SX40. The columns come from table 0 of the last
         /// snapshot.
         /// </summary>
-        private void InitilizeTableNSE(ref DataSet f_objAdvanceDeclinesDataSet, TickerPlant_Global.CLorvaDexEventTracker f_ObjCLorvaDexEventTracker)
+        private void InitilizeTableNSE(ref DataSet f_objAdvanceDeclinesDataSet, TickerPlant_Global.CTickerPlantEventTracker f_ObjCLorvaDexEventTracker)
         {
             try
             {

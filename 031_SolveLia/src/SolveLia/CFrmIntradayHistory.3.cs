@@ -75,7 +75,7 @@ namespace TickerPlant_UI
                 object node = f_objIntl_FOREXSpotScripInfo.GetNode(i);
                 CTickerPlantIntlFOREXScripInfo info = new CTickerPlantIntlFOREXScripInfo();
                 CTickerPlantTPContributorsFOREXScripInfo info2 = new CTickerPlantTPContributorsFOREXScripInfo();
-                CLorvaDexGeneralFeedScripInfo info3 = new CLorvaDexGeneralFeedScripInfo();
+                CTickerPlantGeneralFeedScripInfo info3 = new CTickerPlantGeneralFeedScripInfo();
                 if (node.GetType() == info.GetType())
                 {
                     info = (CTickerPlantIntlFOREXScripInfo) node;
@@ -110,7 +110,7 @@ namespace TickerPlant_UI
                 }
                 else if (node.GetType() == info3.GetType())
                 {
-                    info3 = (CLorvaDexGeneralFeedScripInfo) node;
+                    info3 = (CTickerPlantGeneralFeedScripInfo) node;
                     if (info3.m_objLorvaDexScripDetail.m_nFTCode != 0)
                     {
                         str2 = CCommonFunctions.RemoveTrailingNullChar(info3.m_objLorvaDexScripDetail.m_btDisplaySymbol);
@@ -301,8 +301,8 @@ namespace TickerPlant_UI
             for (int i = 0; i < f_objLMEMetalScripInfo.GetNoOfNodes(); i++)
             {
                 object node = f_objLMEMetalScripInfo.GetNode(i);
-                CLorvaDexLMEScripInfo info2 = new CLorvaDexLMEScripInfo();
-                info2 = (CLorvaDexLMEScripInfo) node;
+                CTickerPlantLMEScripInfo info2 = new CTickerPlantLMEScripInfo();
+                info2 = (CTickerPlantLMEScripInfo) node;
                 num2 = 0;
                 if (info2.m_objScripDetail.m_nFTCode != 0)
                 {
@@ -447,8 +447,8 @@ namespace TickerPlant_UI
             for (int i = 0; i < f_objLMESteelScripInfo.GetNoOfNodes(); i++)
             {
                 object node = f_objLMESteelScripInfo.GetNode(i);
-                CLorvaDexLMEScripInfo info2 = new CLorvaDexLMEScripInfo();
-                info2 = (CLorvaDexLMEScripInfo) node;
+                CTickerPlantLMEScripInfo info2 = new CTickerPlantLMEScripInfo();
+                info2 = (CTickerPlantLMEScripInfo) node;
                 num2 = 0;
                 if (info2.m_objScripDetail.m_nFTCode != 0)
                 {

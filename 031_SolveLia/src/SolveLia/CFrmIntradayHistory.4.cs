@@ -25,7 +25,7 @@ namespace TickerPlant_UI
 			for (int i = 0; i < f_objLinkListBURSAMALAYSIACOMMODITYFAOScripInfo.GetNoOfNodes(); i++)
 			{
 				object node = f_objLinkListBURSAMALAYSIACOMMODITYFAOScripInfo.GetNode(i);
-				CLorvaDexBURSAMALAYSIAScripInfo scripInfo = new CLorvaDexBURSAMALAYSIAScripInfo();
+				CTickerPlantBURSAMALAYSIAScripInfo scripInfo = new CTickerPlantBURSAMALAYSIAScripInfo();
 				// Both expiry seconds and current-time seconds count from midnight on 1 Jan 1980.
 				// For example, 86400 gives 02JAN1980.
 				DateTime dateTime = new DateTime(1980, 1, 1);
@@ -38,7 +38,7 @@ namespace TickerPlant_UI
 				{
 					this.aae(ref num);
 				}
-				scripInfo = (CLorvaDexBURSAMALAYSIAScripInfo)node;
+				scripInfo = (CTickerPlantBURSAMALAYSIAScripInfo)node;
 				// An option type of "XX" is never copied into the option type column.
 				if (CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btOptionType) != "XX")
 				{
@@ -118,7 +118,7 @@ namespace TickerPlant_UI
 			for (int i = 0; i < f_objLinkListBURSAMALAYSIACOMMODITYSPREADScripInfo.GetNoOfNodes(); i++)
 			{
 				object node = f_objLinkListBURSAMALAYSIACOMMODITYSPREADScripInfo.GetNode(i);
-				CLorvaDexBURSAMALAYSIAScripInfo scripInfo = new CLorvaDexBURSAMALAYSIAScripInfo();
+				CTickerPlantBURSAMALAYSIAScripInfo scripInfo = new CTickerPlantBURSAMALAYSIAScripInfo();
 				DateTime dateTime = new DateTime(1980, 1, 1);
 				DateTime dateTime2 = new DateTime(1980, 1, 1);
 				strExpiry = "";
@@ -127,7 +127,7 @@ namespace TickerPlant_UI
 				{
 					this.aae(ref num);
 				}
-				scripInfo = (CLorvaDexBURSAMALAYSIAScripInfo)node;
+				scripInfo = (CTickerPlantBURSAMALAYSIAScripInfo)node;
 				if (CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btOptionType) != "XX")
 				{
 					data4 = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btOptionType);
@@ -197,7 +197,7 @@ namespace TickerPlant_UI
 			for (int i = 0; i < f_objLinkListBURSAMALAYSIAFINANCIALFAOScripInfo.GetNoOfNodes(); i++)
 			{
 				object node = f_objLinkListBURSAMALAYSIAFINANCIALFAOScripInfo.GetNode(i);
-				CLorvaDexBURSAMALAYSIAScripInfo scripInfo = new CLorvaDexBURSAMALAYSIAScripInfo();
+				CTickerPlantBURSAMALAYSIAScripInfo scripInfo = new CTickerPlantBURSAMALAYSIAScripInfo();
 				DateTime dateTime = new DateTime(1980, 1, 1);
 				DateTime dateTime2 = new DateTime(1980, 1, 1);
 				strExpiry = "";
@@ -206,7 +206,7 @@ namespace TickerPlant_UI
 				{
 					this.aae(ref num);
 				}
-				scripInfo = (CLorvaDexBURSAMALAYSIAScripInfo)node;
+				scripInfo = (CTickerPlantBURSAMALAYSIAScripInfo)node;
 				if (CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btOptionType) != "XX")
 				{
 					data4 = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btOptionType);
@@ -276,7 +276,7 @@ namespace TickerPlant_UI
 			for (int i = 0; i < f_objLinkListBURSAMALAYSIAFINANCIALSPREADScripInfo.GetNoOfNodes(); i++)
 			{
 				object node = f_objLinkListBURSAMALAYSIAFINANCIALSPREADScripInfo.GetNode(i);
-				CLorvaDexBURSAMALAYSIAScripInfo scripInfo = new CLorvaDexBURSAMALAYSIAScripInfo();
+				CTickerPlantBURSAMALAYSIAScripInfo scripInfo = new CTickerPlantBURSAMALAYSIAScripInfo();
 				DateTime dateTime = new DateTime(1980, 1, 1);
 				DateTime dateTime2 = new DateTime(1980, 1, 1);
 				strExpiry = "";
@@ -285,7 +285,7 @@ namespace TickerPlant_UI
 				{
 					this.aae(ref num);
 				}
-				scripInfo = (CLorvaDexBURSAMALAYSIAScripInfo)node;
+				scripInfo = (CTickerPlantBURSAMALAYSIAScripInfo)node;
 				if (CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btOptionType) != "XX")
 				{
 					data4 = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btOptionType);
@@ -353,7 +353,7 @@ namespace TickerPlant_UI
 			for (int i = 0; i < f_objLinkListICEFAOScripInfo.GetNoOfNodes(); i++)
 			{
 				object node = f_objLinkListICEFAOScripInfo.GetNode(i);
-				CLorvaDexICEFutureScripInfo scripInfo = new CLorvaDexICEFutureScripInfo();
+				CTickerPlantICEFutureScripInfo scripInfo = new CTickerPlantICEFutureScripInfo();
 				// This parse of "01/01/1980" gives the same date whether the culture reads
 				// day-first or month-first.
 				DateTime d = Convert.ToDateTime("01/01/1980");
@@ -370,7 +370,7 @@ namespace TickerPlant_UI
 				}
 				// Each node must be a CLorvaDexICEFutureScripInfo, because the cast throws on any
 				// other type.
-				scripInfo = (CLorvaDexICEFutureScripInfo)node;
+				scripInfo = (CTickerPlantICEFutureScripInfo)node;
 				if (CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexICEFutureScripDetail.m_btOptionType) != "XX")
 				{
 					data4 = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexICEFutureScripDetail.m_btOptionType);
@@ -468,7 +468,7 @@ namespace TickerPlant_UI
 			for (int i = 0; i < f_objLinkListICECommodityScripInfo.GetNoOfNodes(); i++)
 			{
 				object node = f_objLinkListICECommodityScripInfo.GetNode(i);
-				CLorvaDexICEFutureScripInfo scripInfo = new CLorvaDexICEFutureScripInfo();
+				CTickerPlantICEFutureScripInfo scripInfo = new CTickerPlantICEFutureScripInfo();
 				DateTime d = Convert.ToDateTime("01/01/1980");
 				DateTime dateTime = Convert.ToDateTime("01/01/1980");
 				string text = "";
@@ -480,7 +480,7 @@ namespace TickerPlant_UI
 				{
 					this.aae(ref num3);
 				}
-				scripInfo = (CLorvaDexICEFutureScripInfo)node;
+				scripInfo = (CTickerPlantICEFutureScripInfo)node;
 				if (CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexICEFutureScripDetail.m_btOptionType) != "XX")
 				{
 					data4 = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexICEFutureScripDetail.m_btOptionType);
@@ -569,7 +569,7 @@ namespace TickerPlant_UI
 			for (int i = 0; i < f_objLinkListICEEUROPEFAOScripInfo.GetNoOfNodes(); i++)
 			{
 				object node = f_objLinkListICEEUROPEFAOScripInfo.GetNode(i);
-				CLorvaDexICEFutureScripInfo scripInfo = new CLorvaDexICEFutureScripInfo();
+				CTickerPlantICEFutureScripInfo scripInfo = new CTickerPlantICEFutureScripInfo();
 				DateTime d = Convert.ToDateTime("01/01/1980");
 				DateTime dateTime = Convert.ToDateTime("01/01/1980");
 				strExpiry = "";
@@ -580,7 +580,7 @@ namespace TickerPlant_UI
 					// If aae is not set, the current date stays at 1 Jan 1980.
 					this.aae(ref num3);
 				}
-				scripInfo = (CLorvaDexICEFutureScripInfo)node;
+				scripInfo = (CTickerPlantICEFutureScripInfo)node;
 				if (CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexICEFutureScripDetail.m_btOptionType) != "XX")
 				{
 					data4 = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexICEFutureScripDetail.m_btOptionType);

@@ -1170,7 +1170,7 @@ namespace TickerPlant_UI
                     // ProcessMessage then updates only that row.
                     if (!m_objHashTable.ContainsKey(m_strKey))
                     {
-                        TickerPlant_Common.CLorvaDexLMEReport l_objLorvaDexLMEReport = new TickerPlant_Common.CLorvaDexLMEReport();
+                        TickerPlant_Common.CTickerPlantLMEReport l_objLorvaDexLMEReport = new TickerPlant_Common.CTickerPlantLMEReport();
                         l_objLorvaDexLMEReport.m_nRowID = i;
                         // These conversions run before the zero blanking below, so the cache holds
                         // the raw loaded values. It relies on the five price and quantity columns
@@ -1239,7 +1239,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                TickerPlant_Common.CLorvaDexLMEReport l_objLorvaDexLMEReport = new TickerPlant_Common.CLorvaDexLMEReport();
+                TickerPlant_Common.CTickerPlantLMEReport l_objLorvaDexLMEReport = new TickerPlant_Common.CTickerPlantLMEReport();
                  string l_strKey = "";
                 CTickerPlantLMETouchline l_objLorvaDexLMETouchline = new CTickerPlantLMETouchline();
                 // The cast throws for any other message type. The catch below then turns that into
@@ -1320,7 +1320,7 @@ namespace TickerPlant_UI
                             // with TrimByteArray. It is this copy that indexes the hashtable and
                             // is compared against the row's Key cell.
                             l_strKeyOuter = l_strSegmentID + Convert.ToString('|') + l_strInstrumentType + Convert.ToString('|') + l_strFTCode + Convert.ToString('|') + l_strExchangeSymbol;
-                            l_objLorvaDexLMEReport = (TickerPlant_Common.CLorvaDexLMEReport)m_objHashTable[l_strKeyOuter];
+                            l_objLorvaDexLMEReport = (TickerPlant_Common.CTickerPlantLMEReport)m_objHashTable[l_strKeyOuter];
                             // m_nRowID is the table row index recorded when the report was loaded.
                             // It is only valid while the grid row order matches the table order.
                             Int16 l_nRowNumber = l_objLorvaDexLMEReport.m_nRowID;
@@ -1861,7 +1861,7 @@ namespace TickerPlant_UI
                 {
                     if (m_bIsCellPaintingAllowed)
                     {
-                        TickerPlant_Common.CLorvaDexLMEReport l_objLorvaDexLMEReport = new TickerPlant_Common.CLorvaDexLMEReport();
+                        TickerPlant_Common.CTickerPlantLMEReport l_objLorvaDexLMEReport = new TickerPlant_Common.CTickerPlantLMEReport();
                         Int16 l_nRowNumber = 0;
                         double l_dLTP = 0;
                         int l_nBidQty = 0;
@@ -1870,11 +1870,11 @@ namespace TickerPlant_UI
                         double l_dpresentAsk = 0;
                         for (int TotalNumberOfRows = 0; TotalNumberOfRows < this.m_dgvGridView.Rows.Count; TotalNumberOfRows++)
                         {
-                            l_objLorvaDexLMEReport = new TickerPlant_Common.CLorvaDexLMEReport();
+                            l_objLorvaDexLMEReport = new TickerPlant_Common.CTickerPlantLMEReport();
                             // The cache entry is found through the row's Key cell. The value cells
                             // are then read at the cached row index, while the last traded price
                             // colour is written to the row being looped.
-                            l_objLorvaDexLMEReport = (TickerPlant_Common.CLorvaDexLMEReport)m_objHashTable[Convert.ToString(this.m_dgvGridView["Key", TotalNumberOfRows].Value)];
+                            l_objLorvaDexLMEReport = (TickerPlant_Common.CTickerPlantLMEReport)m_objHashTable[Convert.ToString(this.m_dgvGridView["Key", TotalNumberOfRows].Value)];
                             l_nRowNumber = l_objLorvaDexLMEReport.m_nRowID;
                             l_dLTP = l_objLorvaDexLMEReport.m_dLTP;
                             l_nBidQty = l_objLorvaDexLMEReport.m_nBidQty;

@@ -1257,7 +1257,7 @@ namespace TickerPlant_UI
 
                 if (!m_objHashTable.ContainsKey(l_strKey))
                 {
-                    TickerPlant_Common.CLorvaDexLMEReport l_objTPLMEReport = new TickerPlant_Common.CLorvaDexLMEReport();
+                    TickerPlant_Common.CTickerPlantLMEReport l_objTPLMEReport = new TickerPlant_Common.CTickerPlantLMEReport();
                     // The row index is stored as a short because l_nTableRows is a short. Tables
                     // with more than 32767 rows would overflow the counter.
                     l_objTPLMEReport.m_nRowID = l_nTableRows;
@@ -1341,7 +1341,7 @@ namespace TickerPlant_UI
                 {
                     return 0;
                 }
-                TickerPlant_Common.CLorvaDexLMEReport l_objTPLMEReport = new TickerPlant_Common.CLorvaDexLMEReport();
+                TickerPlant_Common.CTickerPlantLMEReport l_objTPLMEReport = new TickerPlant_Common.CTickerPlantLMEReport();
                 String l_strKey = "";
 
                 CTickerPlantLMETouchline l_objLorvaDexTouchine = new CTickerPlantLMETouchline();
@@ -1407,7 +1407,7 @@ namespace TickerPlant_UI
                             // The cached entry holds the row index and the previous bid, ask and
                             // close. Those values are the baseline for the tick colours below and
                             // are replaced at the end of this block.
-                            l_objTPLMEReport = (TickerPlant_Common.CLorvaDexLMEReport)(m_objHashTable[l_strKeyValue]);
+                            l_objTPLMEReport = (TickerPlant_Common.CTickerPlantLMEReport)(m_objHashTable[l_strKeyValue]);
                             short l_nRowIndex = l_objTPLMEReport.m_nRowID;
                             double l_dLTP = l_objTPLMEReport.m_dLTP;
                             double l_dBid = l_objTPLMEReport.m_dBid;
@@ -1876,7 +1876,7 @@ namespace TickerPlant_UI
                 {
                     if (m_bIsCellPaintingAllowed)
                     {
-                        TickerPlant_Common.CLorvaDexLMEReport l_objTPLMEReport = new TickerPlant_Common.CLorvaDexLMEReport();
+                        TickerPlant_Common.CTickerPlantLMEReport l_objTPLMEReport = new TickerPlant_Common.CTickerPlantLMEReport();
                         short l_nRowIndex = 0;
 
                         double l_dLTP = 0;
@@ -1885,11 +1885,11 @@ namespace TickerPlant_UI
 
                         for (int l_intLoopCounter = 0; l_intLoopCounter < m_dgvGridView.Rows.Count; l_intLoopCounter++)
                         {
-                            l_objTPLMEReport = new TickerPlant_Common.CLorvaDexLMEReport();
+                            l_objTPLMEReport = new TickerPlant_Common.CTickerPlantLMEReport();
                             // Each grid row must have a Key that is present in m_objHashTable. A
                             // missing key gives null, which throws and is logged, ending the pass
                             // without clearing the flag.
-                            l_objTPLMEReport = (TickerPlant_Common.CLorvaDexLMEReport)(m_objHashTable[System.Convert.ToString(m_dgvGridView["Key", l_intLoopCounter].Value)]);
+                            l_objTPLMEReport = (TickerPlant_Common.CTickerPlantLMEReport)(m_objHashTable[System.Convert.ToString(m_dgvGridView["Key", l_intLoopCounter].Value)]);
                             l_nRowIndex = l_objTPLMEReport.m_nRowID;
                             l_dLTP = l_objTPLMEReport.m_dLTP;
                             l_dBid = l_objTPLMEReport.m_dBid;

@@ -396,8 +396,8 @@ namespace TickerPlant_UI
 
                                     case (int)EMsgCode.CODE_INDEX:
                                         {
-                                            CLorvaDexMCXSEIndex l_objLorvaDexMCXSEIndex = null;
-                                            l_objLorvaDexMCXSEIndex = (CLorvaDexMCXSEIndex)f_objGeneralMessage;
+                                            CTickerPlantMCXSEIndex l_objLorvaDexMCXSEIndex = null;
+                                            l_objLorvaDexMCXSEIndex = (CTickerPlantMCXSEIndex)f_objGeneralMessage;
 
                                             string l_strIndexUniqueKey = "";
 
@@ -422,8 +422,8 @@ namespace TickerPlant_UI
                             //Option
                             case ((int)EInstrumentType.INSTRUMENT_TYPE_OPT):
                                 {
-                                    CLorvaDexMCXSEDERVTouchline l_objLorvaDexMCXSEDERVTouchline = null;
-                                    l_objLorvaDexMCXSEDERVTouchline = (CLorvaDexMCXSEDERVTouchline)f_objGeneralMessage;
+                                    CTickerPlantMCXSEDERVTouchline l_objLorvaDexMCXSEDERVTouchline = null;
+                                    l_objLorvaDexMCXSEDERVTouchline = (CTickerPlantMCXSEDERVTouchline)f_objGeneralMessage;
 
                                     string l_strFAOUniqueKey = "";
 

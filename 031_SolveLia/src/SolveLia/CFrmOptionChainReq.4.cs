@@ -109,7 +109,7 @@ namespace TickerPlant_UI
                             // The underlying is the equity itself. One EQ profile request goes
                             // into l_objNSEEQTouchlineArrayList.
                             l_stInfoFeedNSEEQProfileReq = new TickerPlant_NSE.tagInfoFeedNSEEQProfileReq();
-                            TickerPlant_NSE.CLorvaDexNSEEQScripInfo unused = new TickerPlant_NSE.CLorvaDexNSEEQScripInfo();
+                            TickerPlant_NSE.CTickerPlantNSEEQScripInfo unused = new TickerPlant_NSE.CTickerPlantNSEEQScripInfo();
                             // FTCode comes from TERMINAL_COLUMN_NFTCODE when present. Otherwise it
                             // comes from WELNORIXCode. The same pair of fallbacks is repeated in
                             // every branch below. If neither column exists, FTCode keeps its

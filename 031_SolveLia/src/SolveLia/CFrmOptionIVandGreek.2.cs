@@ -71,15 +71,15 @@ namespace TickerPlant_UI
                         // The key, delete-key and chart columns are added only when missing, so
                         // calling this again reuses them instead of failing on duplicate column
                         // names.
-                        if (!m_objDataSetPutCallValues.Tables[0].Columns.Contains(CLorvaDexConstants.TERMINAL_COLUMN_KEY))
-                            m_objDataSetPutCallValues.Tables[0].Columns.Add(CLorvaDexConstants.TERMINAL_COLUMN_KEY);
-                        if (!m_objDataSetPutCallValues.Tables[0].Columns.Contains(CLorvaDexConstants.TERMINAL_COLUMN_DELKEY))
-                            m_objDataSetPutCallValues.Tables[0].Columns.Add(CLorvaDexConstants.TERMINAL_COLUMN_DELKEY);
+                        if (!m_objDataSetPutCallValues.Tables[0].Columns.Contains(CTickerPlantConstants.TERMINAL_COLUMN_KEY))
+                            m_objDataSetPutCallValues.Tables[0].Columns.Add(CTickerPlantConstants.TERMINAL_COLUMN_KEY);
+                        if (!m_objDataSetPutCallValues.Tables[0].Columns.Contains(CTickerPlantConstants.TERMINAL_COLUMN_DELKEY))
+                            m_objDataSetPutCallValues.Tables[0].Columns.Add(CTickerPlantConstants.TERMINAL_COLUMN_DELKEY);
 
-                        if (!m_objDataSetPutCallValues.Tables[0].Columns.Contains(CLorvaDexConstants.TERMINAL_COLUMN_SYMBOLFORCHART))
-                            m_objDataSetPutCallValues.Tables[0].Columns.Add(CLorvaDexConstants.TERMINAL_COLUMN_SYMBOLFORCHART);
-                        if (!m_objDataSetPutCallValues.Tables[0].Columns.Contains(CLorvaDexConstants.TERMINAL_COLUMN_SERIESFORCHART))
-                            m_objDataSetPutCallValues.Tables[0].Columns.Add(CLorvaDexConstants.TERMINAL_COLUMN_SERIESFORCHART);
+                        if (!m_objDataSetPutCallValues.Tables[0].Columns.Contains(CTickerPlantConstants.TERMINAL_COLUMN_SYMBOLFORCHART))
+                            m_objDataSetPutCallValues.Tables[0].Columns.Add(CTickerPlantConstants.TERMINAL_COLUMN_SYMBOLFORCHART);
+                        if (!m_objDataSetPutCallValues.Tables[0].Columns.Contains(CTickerPlantConstants.TERMINAL_COLUMN_SERIESFORCHART))
+                            m_objDataSetPutCallValues.Tables[0].Columns.Add(CTickerPlantConstants.TERMINAL_COLUMN_SERIESFORCHART);
 
                         // Each row yields one live key built from its current strike and one
                         // delete key built from the strike held in "Strike Price".
@@ -88,20 +88,20 @@ namespace TickerPlant_UI
                             if (m_objDataSetPutCallValues.Tables[0].Columns.Contains("sSymbol"))
                             {
                                 l_strSymbolName = m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter]["sSymbol"].ToString();
-                                m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CLorvaDexConstants.TERMINAL_COLUMN_SYMBOLFORCHART] = l_strSymbolName;
+                                m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CTickerPlantConstants.TERMINAL_COLUMN_SYMBOLFORCHART] = l_strSymbolName;
                             }
-                            if (m_objDataSetPutCallValues.Tables[0].Columns.Contains(CLorvaDexConstants.TERMINAL_COLUMN_SCOMPANY_NAME))
+                            if (m_objDataSetPutCallValues.Tables[0].Columns.Contains(CTickerPlantConstants.TERMINAL_COLUMN_SCOMPANY_NAME))
                             {
-                                l_strCompanyName = m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CLorvaDexConstants.TERMINAL_COLUMN_SCOMPANY_NAME].ToString();
+                                l_strCompanyName = m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CTickerPlantConstants.TERMINAL_COLUMN_SCOMPANY_NAME].ToString();
                             }
                             string m_StrSelectedDataSetRow = l_strSymbolName;
                             // The compared value is taken from this row's own symbol, so this
                             // branch runs for every row.
                             if ((l_strSymbolName.Equals(m_StrSelectedDataSetRow)) || (l_strCompanyName.Equals(m_StrSelectedDataSetRow)))
                             {
-                                if (m_objDataSetPutCallValues.Tables[0].Columns.Contains(CLorvaDexConstants.TERMINAL_COLUMN_NSEGMENTID))
+                                if (m_objDataSetPutCallValues.Tables[0].Columns.Contains(CTickerPlantConstants.TERMINAL_COLUMN_NSEGMENTID))
                                 {
-                                    m_strSegmentId = m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CLorvaDexConstants.TERMINAL_COLUMN_NSEGMENTID].ToString();
+                                    m_strSegmentId = m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CTickerPlantConstants.TERMINAL_COLUMN_NSEGMENTID].ToString();
                                     m_nSegmentID = Convert.ToInt32(m_strSegmentId);
                                     l_nSegmentId = Convert.ToInt32(m_strSegmentId);
                                     // The segment is accepted either as the exchange combo text or
@@ -120,63 +120,63 @@ namespace TickerPlant_UI
                                 // The contract code comes from the NFTCODE column when it exists,
                                 // otherwise from the WELNORIX code column. If neither exists, it
                                 // keeps the value from the previous row.
-                                if (m_objDataSetPutCallValues.Tables[0].Columns.Contains(CLorvaDexConstants.TERMINAL_COLUMN_NFTCODE))
+                                if (m_objDataSetPutCallValues.Tables[0].Columns.Contains(CTickerPlantConstants.TERMINAL_COLUMN_NFTCODE))
                                 {
-                                    l_nfocode = Convert.ToInt32(m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CLorvaDexConstants.TERMINAL_COLUMN_NFTCODE]);
+                                    l_nfocode = Convert.ToInt32(m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CTickerPlantConstants.TERMINAL_COLUMN_NFTCODE]);
                                 }
                                 else if (m_objDataSetPutCallValues.Tables[0].Columns.Contains(CTPUBConstants.TERMINAL_COLUMN_TPILCODE))
                                 {
                                     l_nfocode = Convert.ToInt32(m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CTPUBConstants.TERMINAL_COLUMN_TPILCODE]);
                                 }
 
-                                if (m_objDataSetPutCallValues.Tables[0].Columns.Contains(CLorvaDexConstants.TERMINAL_COLUMN_SINSTRUMENT_NAME))
+                                if (m_objDataSetPutCallValues.Tables[0].Columns.Contains(CTickerPlantConstants.TERMINAL_COLUMN_SINSTRUMENT_NAME))
                                 {
-                                    l_str_Instrument_name = m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CLorvaDexConstants.TERMINAL_COLUMN_SINSTRUMENT_NAME].ToString();
+                                    l_str_Instrument_name = m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CTickerPlantConstants.TERMINAL_COLUMN_SINSTRUMENT_NAME].ToString();
                                 }
 
-                                if (m_objDataSetPutCallValues.Tables[0].Columns.Contains(CLorvaDexConstants.TERMINAL_COLUMN_NSTRIKE_PRICE))
+                                if (m_objDataSetPutCallValues.Tables[0].Columns.Contains(CTickerPlantConstants.TERMINAL_COLUMN_NSTRIKE_PRICE))
                                 {
                                     // A null strike becomes 0. Rows with a zero strike later get a
                                     // chart label of only the expiry.
-                                    if (Convert.IsDBNull(m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CLorvaDexConstants.TERMINAL_COLUMN_NSTRIKE_PRICE]))
+                                    if (Convert.IsDBNull(m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CTickerPlantConstants.TERMINAL_COLUMN_NSTRIKE_PRICE]))
                                     {
                                         l_nStrikePrice = 0;
                                     }
                                     else
                                     {
-                                        double sdsdsd = Convert.ToDouble(m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CLorvaDexConstants.TERMINAL_COLUMN_NSTRIKE_PRICE]);
+                                        double sdsdsd = Convert.ToDouble(m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CTickerPlantConstants.TERMINAL_COLUMN_NSTRIKE_PRICE]);
                                         l_nStrikePrice = sdsdsd;
                                     }
                                 }
                                 else { l_nStrikePrice = 0; }
-                                if (m_objDataSetPutCallValues.Tables[0].Columns.Contains(CLorvaDexConstants.TERMINAL_COLUMN_SEXPIRY_DATE_))
+                                if (m_objDataSetPutCallValues.Tables[0].Columns.Contains(CTickerPlantConstants.TERMINAL_COLUMN_SEXPIRY_DATE_))
                                 {
-                                    l_nEXpiry_Date = Convert.ToInt32(m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CLorvaDexConstants.TERMINAL_COLUMN_SEXPIRY_DATE_]);
+                                    l_nEXpiry_Date = Convert.ToInt32(m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CTickerPlantConstants.TERMINAL_COLUMN_SEXPIRY_DATE_]);
                                 }
                                 else
                                 {
                                     l_nEXpiry_Date = 0;
                                 }
-                                if (m_objDataSetPutCallValues.Tables[0].Columns.Contains(CLorvaDexConstants.TERMINAL_COLUMN_SOPTIONTYPE))
+                                if (m_objDataSetPutCallValues.Tables[0].Columns.Contains(CTickerPlantConstants.TERMINAL_COLUMN_SOPTIONTYPE))
                                 {
-                                    l_strOptionType = m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CLorvaDexConstants.TERMINAL_COLUMN_SOPTIONTYPE].ToString();
+                                    l_strOptionType = m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CTickerPlantConstants.TERMINAL_COLUMN_SOPTIONTYPE].ToString();
                                 }
                                 else
                                 {
                                     // Without an option type column the row is keyed as the XX
                                     // type, the same marker the feed uses for non-option
                                     // contracts.
-                                    l_strOptionType = CLorvaDexConstants.LORVADEX_OPTIONTYPE_XX;
+                                    l_strOptionType = CTickerPlantConstants.LORVADEX_OPTIONTYPE_XX;
                                 }
-                                if (m_objDataSetPutCallValues.Tables[0].Columns.Contains(CLorvaDexConstants.TERMINAL_COLUMN_SEXPIRY_DATE_VALUE))
+                                if (m_objDataSetPutCallValues.Tables[0].Columns.Contains(CTickerPlantConstants.TERMINAL_COLUMN_SEXPIRY_DATE_VALUE))
                                 {
-                                    l_strExpiry = m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CLorvaDexConstants.TERMINAL_COLUMN_SEXPIRY_DATE_VALUE].ToString();
+                                    l_strExpiry = m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CTickerPlantConstants.TERMINAL_COLUMN_SEXPIRY_DATE_VALUE].ToString();
                                 }
 
-                                if (m_objDataSetPutCallValues.Tables[0].Columns.Contains(CLorvaDexConstants.TERMINAL_COLUMN_SERIES))
+                                if (m_objDataSetPutCallValues.Tables[0].Columns.Contains(CTickerPlantConstants.TERMINAL_COLUMN_SERIES))
                                 {
-                                    l_str_Series = m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CLorvaDexConstants.TERMINAL_COLUMN_SERIES].ToString();
-                                    m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CLorvaDexConstants.TERMINAL_COLUMN_SERIESFORCHART] = l_str_Series;
+                                    l_str_Series = m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CTickerPlantConstants.TERMINAL_COLUMN_SERIES].ToString();
+                                    m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CTickerPlantConstants.TERMINAL_COLUMN_SERIESFORCHART] = l_str_Series;
                                 }
 
                                 if (m_objDataSetPutCallValues.Tables[0].Columns.Contains("Strike Price"))
@@ -201,16 +201,16 @@ namespace TickerPlant_UI
                                     if (-1 == CNSEFAOTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentType, l_nfocode, Encoding.ASCII.GetBytes(l_str_Instrument_name), l_nEXpiry_Date, Convert.ToInt32(l_nStrikePrice), Encoding.ASCII.GetBytes(l_strOptionType), ref l_strKey))
                                         return;
 
-                                    m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CLorvaDexConstants.TERMINAL_COLUMN_KEY] = l_strKey;
+                                    m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CTickerPlantConstants.TERMINAL_COLUMN_KEY] = l_strKey;
                                     //Delete key for NSE FAO
                                     if (-1 == CNSEFAOTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentType, l_nfocode, Encoding.ASCII.GetBytes(l_str_Instrument_name), l_nEXpiry_Date, Convert.ToInt32(l_nPreviousStrikePrice), Encoding.ASCII.GetBytes(l_strOptionType), ref l_strDelKey))
                                         return;
-                                    m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CLorvaDexConstants.TERMINAL_COLUMN_DELKEY] = l_strDelKey;
+                                    m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CTickerPlantConstants.TERMINAL_COLUMN_DELKEY] = l_strDelKey;
                                     // Keys are added only once, so rows that resolve to the same
                                     // contract subscribe a single time.
-                                    if (!m_objKeyArrayList.Contains(Convert.ToString(m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CLorvaDexConstants.TERMINAL_COLUMN_KEY])))
+                                    if (!m_objKeyArrayList.Contains(Convert.ToString(m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CTickerPlantConstants.TERMINAL_COLUMN_KEY])))
                                     {
-                                        m_objKeyArrayList.Add(Convert.ToString(m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CLorvaDexConstants.TERMINAL_COLUMN_KEY]));
+                                        m_objKeyArrayList.Add(Convert.ToString(m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CTickerPlantConstants.TERMINAL_COLUMN_KEY]));
                                     }
                                     // Message codes are inserted after each added key. The list is
                                     // passed by ref, so it holds the modified list afterwards.
@@ -222,15 +222,15 @@ namespace TickerPlant_UI
                                     // Option rows are labelled as expiry, strike and type, for
                                     // example expiry plus " 150.00 CE" for a strike of 150.
                                     // Futures and zero-strike rows show only the expiry.
-                                    if ((l_nStrikePrice != 0) && (l_strOptionType != CLorvaDexConstants.LORVADEX_OPTIONTYPE_XX))
+                                    if ((l_nStrikePrice != 0) && (l_strOptionType != CTickerPlantConstants.LORVADEX_OPTIONTYPE_XX))
                                     {
-                                        double ccc = Convert.ToDouble(m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CLorvaDexConstants.TERMINAL_COLUMN_NSTRIKE_PRICE]);
+                                        double ccc = Convert.ToDouble(m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CTickerPlantConstants.TERMINAL_COLUMN_NSTRIKE_PRICE]);
 
-                                        m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CLorvaDexConstants.TERMINAL_COLUMN_SERIESFORCHART] = l_strExpiry + " " + ccc.ToString("0.00") + " " + l_strOptionType.Trim();
+                                        m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CTickerPlantConstants.TERMINAL_COLUMN_SERIESFORCHART] = l_strExpiry + " " + ccc.ToString("0.00") + " " + l_strOptionType.Trim();
                                     }
                                     else
                                     {
-                                        m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CLorvaDexConstants.TERMINAL_COLUMN_SERIESFORCHART] = l_strExpiry;
+                                        m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CTickerPlantConstants.TERMINAL_COLUMN_SERIESFORCHART] = l_strExpiry;
                                     }
                                 }
                                 else if (l_nSegmentId == CNCXConstants.NCX_FAO_SEGMENTID)
@@ -243,14 +243,14 @@ namespace TickerPlant_UI
                                     if (-1 == CNCXFAOTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentType, l_nfocode, Encoding.ASCII.GetBytes(l_str_Instrument_name), l_nEXpiry_Date, Convert.ToInt32(l_nStrikePrice), Encoding.ASCII.GetBytes(l_strOptionType), ref l_strKey))
                                         return;
 
-                                    m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CLorvaDexConstants.TERMINAL_COLUMN_KEY] = l_strKey;
+                                    m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CTickerPlantConstants.TERMINAL_COLUMN_KEY] = l_strKey;
                                     //Delete key for NCX FAO
                                     if (-1 == CNCXFAOTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentType, l_nfocode, Encoding.ASCII.GetBytes(l_str_Instrument_name), l_nEXpiry_Date, Convert.ToInt32(l_nPreviousStrikePrice), Encoding.ASCII.GetBytes(l_strOptionType), ref l_strDelKey))
                                         return;
-                                    m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CLorvaDexConstants.TERMINAL_COLUMN_DELKEY] = l_strDelKey;
-                                    if (!m_objKeyArrayList.Contains(Convert.ToString(m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CLorvaDexConstants.TERMINAL_COLUMN_KEY])))
+                                    m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CTickerPlantConstants.TERMINAL_COLUMN_DELKEY] = l_strDelKey;
+                                    if (!m_objKeyArrayList.Contains(Convert.ToString(m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CTickerPlantConstants.TERMINAL_COLUMN_KEY])))
                                     {
-                                        m_objKeyArrayList.Add(Convert.ToString(m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CLorvaDexConstants.TERMINAL_COLUMN_KEY]));
+                                        m_objKeyArrayList.Add(Convert.ToString(m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CTickerPlantConstants.TERMINAL_COLUMN_KEY]));
 
                                     }
                                     if (m_objKeyArrayList.Count > 0)
@@ -258,14 +258,14 @@ namespace TickerPlant_UI
                                         CUIFunctions.InsertMsgCode(ref m_objKeyArrayList);
                                     }
 
-                                    if ((l_nStrikePrice != 0) && (l_strOptionType != CLorvaDexConstants.LORVADEX_OPTIONTYPE_XX))
+                                    if ((l_nStrikePrice != 0) && (l_strOptionType != CTickerPlantConstants.LORVADEX_OPTIONTYPE_XX))
                                     {
-                                        double ccc1 = Convert.ToDouble(m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CLorvaDexConstants.TERMINAL_COLUMN_NSTRIKE_PRICE]);
-                                        m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CLorvaDexConstants.TERMINAL_COLUMN_SERIESFORCHART] = l_strExpiry + " " + ccc1.ToString("0.00") + " " + l_strOptionType.Trim();
+                                        double ccc1 = Convert.ToDouble(m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CTickerPlantConstants.TERMINAL_COLUMN_NSTRIKE_PRICE]);
+                                        m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CTickerPlantConstants.TERMINAL_COLUMN_SERIESFORCHART] = l_strExpiry + " " + ccc1.ToString("0.00") + " " + l_strOptionType.Trim();
                                     }
                                     else
                                     {
-                                        m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CLorvaDexConstants.TERMINAL_COLUMN_SERIESFORCHART] = l_strExpiry;
+                                        m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CTickerPlantConstants.TERMINAL_COLUMN_SERIESFORCHART] = l_strExpiry;
                                     }
 
                                 }
@@ -273,11 +273,11 @@ namespace TickerPlant_UI
 
                             // Once the keys are built, an XX option type, in upper or lower case,
                             // is cleared to DBNull so the grid shows no type for non-option rows.
-                            if (m_objDataSetPutCallValues.Tables[0].Columns.Contains(CLorvaDexConstants.TERMINAL_COLUMN_SOPTIONTYPE))
+                            if (m_objDataSetPutCallValues.Tables[0].Columns.Contains(CTickerPlantConstants.TERMINAL_COLUMN_SOPTIONTYPE))
                             {
-                                if ((Convert.ToString(m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CLorvaDexConstants.TERMINAL_COLUMN_SOPTIONTYPE]) == CLorvaDexConstants.LORVADEX_OPTIONTYPE_XX) || (Convert.ToString(m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CLorvaDexConstants.TERMINAL_COLUMN_SOPTIONTYPE]) == CLorvaDexConstants.LORVADEX_OPTIONTYPE_XX.ToLower()))
+                                if ((Convert.ToString(m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CTickerPlantConstants.TERMINAL_COLUMN_SOPTIONTYPE]) == CTickerPlantConstants.LORVADEX_OPTIONTYPE_XX) || (Convert.ToString(m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CTickerPlantConstants.TERMINAL_COLUMN_SOPTIONTYPE]) == CTickerPlantConstants.LORVADEX_OPTIONTYPE_XX.ToLower()))
                                 {
-                                    m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CLorvaDexConstants.TERMINAL_COLUMN_SOPTIONTYPE] = System.DBNull.Value;
+                                    m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CTickerPlantConstants.TERMINAL_COLUMN_SOPTIONTYPE] = System.DBNull.Value;
                                 }
                             }
                         }
@@ -290,20 +290,20 @@ namespace TickerPlant_UI
                 {
                     for (int l_nCounter = 0; l_nCounter < m_objDataSetPutCallValues.Tables[0].Rows.Count; l_nCounter++)
                     {
-                        m_strArrayKey[l_nCounter] = m_objDataSetPutCallValues.Tables[0].Rows[l_nCounter][CLorvaDexConstants.TERMINAL_COLUMN_KEY].ToString();
+                        m_strArrayKey[l_nCounter] = m_objDataSetPutCallValues.Tables[0].Rows[l_nCounter][CTickerPlantConstants.TERMINAL_COLUMN_KEY].ToString();
                         // These lists are not cleared before being filled here, so each call
                         // appends every row key again.
-                        m_objNSEFAODeleteKeyArrayList.Add(m_objDataSetPutCallValues.Tables[0].Rows[l_nCounter][CLorvaDexConstants.TERMINAL_COLUMN_KEY].ToString());
-                        m_objArrayListEqFAOBroadCastKeyNSE.Add(m_objDataSetPutCallValues.Tables[0].Rows[l_nCounter][CLorvaDexConstants.TERMINAL_COLUMN_KEY].ToString());
+                        m_objNSEFAODeleteKeyArrayList.Add(m_objDataSetPutCallValues.Tables[0].Rows[l_nCounter][CTickerPlantConstants.TERMINAL_COLUMN_KEY].ToString());
+                        m_objArrayListEqFAOBroadCastKeyNSE.Add(m_objDataSetPutCallValues.Tables[0].Rows[l_nCounter][CTickerPlantConstants.TERMINAL_COLUMN_KEY].ToString());
                     }
                 }
                 else if (m_TPComboBoxExchange.Text == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_THIRD_ITEM_EXCHANGE)
                 {
                     for (int l_nCounter = 0; l_nCounter < m_objDataSetPutCallValues.Tables[0].Rows.Count; l_nCounter++)
                     {
-                        m_strArrayKey[l_nCounter] = m_objDataSetPutCallValues.Tables[0].Rows[l_nCounter][CLorvaDexConstants.TERMINAL_COLUMN_KEY].ToString();
-                        m_objNCXFAODeleteKeyArrayList.Add(m_objDataSetPutCallValues.Tables[0].Rows[l_nCounter][CLorvaDexConstants.TERMINAL_COLUMN_KEY].ToString());
-                        m_objHashTableEqFAOBroadCastKey.Add(m_objDataSetPutCallValues.Tables[0].Rows[l_nCounter][CLorvaDexConstants.TERMINAL_COLUMN_KEY].ToString());
+                        m_strArrayKey[l_nCounter] = m_objDataSetPutCallValues.Tables[0].Rows[l_nCounter][CTickerPlantConstants.TERMINAL_COLUMN_KEY].ToString();
+                        m_objNCXFAODeleteKeyArrayList.Add(m_objDataSetPutCallValues.Tables[0].Rows[l_nCounter][CTickerPlantConstants.TERMINAL_COLUMN_KEY].ToString());
+                        m_objHashTableEqFAOBroadCastKey.Add(m_objDataSetPutCallValues.Tables[0].Rows[l_nCounter][CTickerPlantConstants.TERMINAL_COLUMN_KEY].ToString());
                     }
                 }
 
@@ -316,9 +316,9 @@ namespace TickerPlant_UI
                 // strike throws here, and the outer catch leaves both lists cut short at that row.
                 for (int l_nCount = 0; l_nCount < m_objDataSetPutCallValues.Tables[0].Rows.Count; l_nCount++)
                 {
-                    l_nStrikePriceD = Convert.ToInt32(m_objDataSetPutCallValues.Tables[0].Rows[l_nCount][CLorvaDexConstants.TERMINAL_COLUMN_NSTRIKE_PRICE].ToString());
+                    l_nStrikePriceD = Convert.ToInt32(m_objDataSetPutCallValues.Tables[0].Rows[l_nCount][CTickerPlantConstants.TERMINAL_COLUMN_NSTRIKE_PRICE].ToString());
                     m_strArrayStrikePrice.Add(l_nStrikePriceD);
-                    l_strStrikeKey = m_objDataSetPutCallValues.Tables[0].Rows[l_nCount][CLorvaDexConstants.TERMINAL_COLUMN_KEY].ToString();
+                    l_strStrikeKey = m_objDataSetPutCallValues.Tables[0].Rows[l_nCount][CTickerPlantConstants.TERMINAL_COLUMN_KEY].ToString();
                     m_strArrayListKey.Add(l_strStrikeKey);
 
                 }
@@ -435,7 +435,7 @@ namespace TickerPlant_UI
 
                                             // A key ending with the XX type belongs to a
                                             // non-option contract, so it gets no baseline entry.
-                                            if (l_StrVarKey.EndsWith(CLorvaDexConstants.LORVADEX_OPTIONTYPE_XX))
+                                            if (l_StrVarKey.EndsWith(CTickerPlantConstants.LORVADEX_OPTIONTYPE_XX))
                                             {
 
                                                 AddValuesInGrid(f_objGeneralMessage, f_nOnlineFlag);
@@ -458,7 +458,7 @@ namespace TickerPlant_UI
                                             //touchline is updated only if it is of Strike Type != 0,
                                             //total total traded quantity is changed and Refresh button is clicked.
 
-                                            if (!l_StrVarKey.EndsWith(CLorvaDexConstants.LORVADEX_OPTIONTYPE_XX))
+                                            if (!l_StrVarKey.EndsWith(CTickerPlantConstants.LORVADEX_OPTIONTYPE_XX))
                                             {
                                                 lTempQty = 0;
                                                 m_dicOptionList.TryGetValue(l_StrVarKey, out lTempQty);
@@ -628,7 +628,7 @@ namespace TickerPlant_UI
                                         if (f_nOnlineFlag == CTPUBConstants.OFFLINE)
                                         {
 
-                                            if (l_StrVarKey.EndsWith(CLorvaDexConstants.LORVADEX_OPTIONTYPE_XX))
+                                            if (l_StrVarKey.EndsWith(CTickerPlantConstants.LORVADEX_OPTIONTYPE_XX))
                                             {
 
                                                 AddValuesInGridForNSECUR(f_objGeneralMessage, f_nOnlineFlag);
@@ -651,7 +651,7 @@ namespace TickerPlant_UI
                                             //touchline is updated only if it is of Strike Type != 0,
                                             //total total traded quantity is changed and Refresh button is clicked.
 
-                                            if (l_StrVarKey.EndsWith(CLorvaDexConstants.LORVADEX_OPTIONTYPE_XX))
+                                            if (l_StrVarKey.EndsWith(CTickerPlantConstants.LORVADEX_OPTIONTYPE_XX))
                                             {
 
                                                 // The first online futures quote only resets the
@@ -741,7 +741,7 @@ namespace TickerPlant_UI
                                             // Option rows in NCX follow the same traded-quantity
                                             // rule as NSE, and the NCX spot price is passed along
                                             // for the update.
-                                            if (!l_StrVarKey.EndsWith(CLorvaDexConstants.LORVADEX_OPTIONTYPE_XX))
+                                            if (!l_StrVarKey.EndsWith(CTickerPlantConstants.LORVADEX_OPTIONTYPE_XX))
                                             {
                                                 lTempQty = 0;
                                                 m_dicOptionList.TryGetValue(l_StrVarKey, out lTempQty);

@@ -63,7 +63,7 @@ namespace TickerPlant_UI
 							{
 								l_stInfoFeedNSEEQProfileReq = new tagInfoFeedNSEEQProfileReq();
 
-								CLorvaDexNSEEQScripInfo l_objNSEEQScripInfo = new CLorvaDexNSEEQScripInfo();
+								CTickerPlantNSEEQScripInfo l_objNSEEQScripInfo = new CTickerPlantNSEEQScripInfo();
 
 								// The FT code comes from the first row only. The NFTCODE column
 								// takes precedence over WELNORIXCode. If neither column exists, or

@@ -254,7 +254,7 @@ namespace TickerPlant_UI
 					}
 					case (int)EN_EXCHANGESEGMENTS.PRECIOUSMETAL:	//::::::: [For PRECIOUSMETAL Future: Touchline] ::::::
 					{
-						CLorvaDexPreciousMetalTouchline objTouchline = (CLorvaDexPreciousMetalTouchline)f_objGeneralMessage;
+						CTickerPlantPreciousMetalTouchline objTouchline = (CTickerPlantPreciousMetalTouchline)f_objGeneralMessage;
 						strSymbol =  CCommonFunctions.RemoveTrailingNullChar(objTouchline.m_btExchangeSymbol);
 						nFinancialInstrumentCode =  objTouchline.m_nFTCode;
 						Convert.ToString(nFinancialInstrumentCode);
@@ -292,7 +292,7 @@ namespace TickerPlant_UI
 					}
 					case (int)EN_EXCHANGESEGMENTS.COMEX:	//::::::: [For COMEX Futures: Touchline] ::::::
 					{
-						CLorvaDexCOMEXTouchline objTouchline = (CLorvaDexCOMEXTouchline)f_objGeneralMessage;
+						CTickerPlantCOMEXTouchline objTouchline = (CTickerPlantCOMEXTouchline)f_objGeneralMessage;
 						strSymbol =  CCommonFunctions.RemoveTrailingNullChar(objTouchline.m_btExchangeSymbol);
 						nFinancialInstrumentCode =  objTouchline.m_nFTCode;
 						Convert.ToString(nFinancialInstrumentCode);
@@ -326,7 +326,7 @@ namespace TickerPlant_UI
 
 					case (int)EN_EXCHANGESEGMENTS.NYMEX:	//::::::: [For NYMEX Futures: Touchline] ::::::
 					{
-						CLorvaDexNYMEXTouchline objTouchline = (CLorvaDexNYMEXTouchline)f_objGeneralMessage;
+						CTickerPlantNYMEXTouchline objTouchline = (CTickerPlantNYMEXTouchline)f_objGeneralMessage;
 						strSymbol =  CCommonFunctions.RemoveTrailingNullChar(objTouchline.m_btExchangeSymbol);
 						nFinancialInstrumentCode =  objTouchline.m_nFTCode;
 						Convert.ToString(nFinancialInstrumentCode);
@@ -542,7 +542,7 @@ namespace TickerPlant_UI
 
 					case (int)EN_EXCHANGESEGMENTS.DGCX:	//::::::: [For DGCX Future/Option: Touchline] ::::::
 					{
-						CLorvaDexDGCXFNOTouchline objTouchline = (CLorvaDexDGCXFNOTouchline)f_objGeneralMessage;
+						CTickerPlantDGCXFNOTouchline objTouchline = (CTickerPlantDGCXFNOTouchline)f_objGeneralMessage;
 						nFinancialInstrumentCode =  objTouchline.m_nFTCode;
 						Convert.ToString(nFinancialInstrumentCode);
 						byte[] byINDAIdentifier = objTouchline.m_btUniqueIdentifier;

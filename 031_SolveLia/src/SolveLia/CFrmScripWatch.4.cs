@@ -351,9 +351,9 @@ namespace TickerPlant_UI
                                         if (strCompareKey == strActualKey)
                                         {
                                             CCommonFeedDataInfo objCommonFeedDataInfo;
-                                            CLorvaDexMCXSEDERVTouchline objCLorvaDexMCXSEDERVTouchline;
+                                            CTickerPlantMCXSEDERVTouchline objCLorvaDexMCXSEDERVTouchline;
                                             objCommonFeedDataInfo = new CCommonFeedDataInfo();
-                                            objCLorvaDexMCXSEDERVTouchline = (CLorvaDexMCXSEDERVTouchline)f_objGeneralMessage;
+                                            objCLorvaDexMCXSEDERVTouchline = (CTickerPlantMCXSEDERVTouchline)f_objGeneralMessage;
 
                                             objCommonFeedDataInfo.CopyFrom(objCLorvaDexMCXSEDERVTouchline);
                                             if (objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp != 0)
@@ -444,9 +444,9 @@ namespace TickerPlant_UI
                                         if (strCompareKey == strActualKey)
                                         {
                                             CCommonFeedDataInfo objCommonFeedDataInfo;
-                                            CLorvaDexNYMEXTouchline objNymexFutures;
+                                            CTickerPlantNYMEXTouchline objNymexFutures;
                                             objCommonFeedDataInfo = new CCommonFeedDataInfo();
-                                            objNymexFutures = (CLorvaDexNYMEXTouchline)f_objGeneralMessage;
+                                            objNymexFutures = (CTickerPlantNYMEXTouchline)f_objGeneralMessage;
 
                                             objCommonFeedDataInfo.CopyFrom(objNymexFutures);
                                             if (objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp != 0)
@@ -557,8 +557,8 @@ namespace TickerPlant_UI
                                         }
                                         if (strCompareKey == strActualKey)
                                         {
-                                            CLorvaDexNCDEXOpenInterest objCommonFeedDataInfo;
-                                            objCommonFeedDataInfo = (CLorvaDexNCDEXOpenInterest)f_objGeneralMessage;
+                                            CTickerPlantNCDEXOpenInterest objCommonFeedDataInfo;
+                                            objCommonFeedDataInfo = (CTickerPlantNCDEXOpenInterest)f_objGeneralMessage;
                                             // Stores the OI for later NCDEX touchlines. This is
                                             // the same m_nCurrentOI field used by NSE FAO and NCX.
                                             m_nCurrentOI = objCommonFeedDataInfo.m_nOpenInterest;
@@ -588,9 +588,9 @@ namespace TickerPlant_UI
                                         if (strCompareKey == strActualKey)
                                         {
                                             CCommonFeedDataInfo objCommonFeedDataInfo;
-                                            CLorvaDexCOMEXTouchline objComexFTouchline;
+                                            CTickerPlantCOMEXTouchline objComexFTouchline;
                                             objCommonFeedDataInfo = new CCommonFeedDataInfo();
-                                            objComexFTouchline = (CLorvaDexCOMEXTouchline)f_objGeneralMessage;
+                                            objComexFTouchline = (CTickerPlantCOMEXTouchline)f_objGeneralMessage;
 
                                             objCommonFeedDataInfo.CopyFrom(objComexFTouchline);
                                             if (objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp != 0)
@@ -788,9 +788,9 @@ namespace TickerPlant_UI
                                         if (strCompareKey == strActualKey)
                                         {
                                             CCommonFeedDataInfo objCommonFeedDataInfo;
-                                            CLorvaDexDGCXFNOTouchline objCLorvaDexDGCXFNOTouchline;
+                                            CTickerPlantDGCXFNOTouchline objCLorvaDexDGCXFNOTouchline;
                                             objCommonFeedDataInfo = new CCommonFeedDataInfo();
-                                            objCLorvaDexDGCXFNOTouchline = (CLorvaDexDGCXFNOTouchline)f_objGeneralMessage;
+                                            objCLorvaDexDGCXFNOTouchline = (CTickerPlantDGCXFNOTouchline)f_objGeneralMessage;
 
                                             objCommonFeedDataInfo.CopyFrom(objCLorvaDexDGCXFNOTouchline);
                                             if (objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp != 0)
@@ -852,9 +852,9 @@ namespace TickerPlant_UI
                                         if (strCompareKey == strActualKey)
                                         {
                                             CCommonFeedDataInfo objCommonFeedDataInfo;
-                                            CLorvaDexCBOTTouchline objCBOTFTouchline;
+                                            CTickerPlantCBOTTouchline objCBOTFTouchline;
                                             objCommonFeedDataInfo = new CCommonFeedDataInfo();
-                                            objCBOTFTouchline = (CLorvaDexCBOTTouchline)f_objGeneralMessage;
+                                            objCBOTFTouchline = (CTickerPlantCBOTTouchline)f_objGeneralMessage;
 
                                             objCommonFeedDataInfo.CopyFrom(objCBOTFTouchline);
                                             if (objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp != 0)
@@ -881,9 +881,9 @@ namespace TickerPlant_UI
                                         if (strCompareKey == strActualKey)
                                         {
                                             CCommonFeedDataInfo objCommonFeedDataInfo;
-                                            CLorvaDexCBOTTouchline objLorvaDexCBOTOptionsTouchline;
+                                            CTickerPlantCBOTTouchline objLorvaDexCBOTOptionsTouchline;
                                             objCommonFeedDataInfo = new CCommonFeedDataInfo();
-                                            objLorvaDexCBOTOptionsTouchline = (CLorvaDexCBOTTouchline)f_objGeneralMessage;
+                                            objLorvaDexCBOTOptionsTouchline = (CTickerPlantCBOTTouchline)f_objGeneralMessage;
 
                                             objCommonFeedDataInfo.CopyFrom(objLorvaDexCBOTOptionsTouchline);
                                             if (objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp != 0)
@@ -915,9 +915,9 @@ namespace TickerPlant_UI
                                         if (strCompareKey == strActualKey)
                                         {
                                             CCommonFeedDataInfo objCommonFeedDataInfo;
-                                            CLorvaDexCMETouchline objCMEFTouchline;
+                                            CTickerPlantCMETouchline objCMEFTouchline;
                                             objCommonFeedDataInfo = new CCommonFeedDataInfo();
-                                            objCMEFTouchline = (CLorvaDexCMETouchline)f_objGeneralMessage;
+                                            objCMEFTouchline = (CTickerPlantCMETouchline)f_objGeneralMessage;
 
                                             objCommonFeedDataInfo.CopyFrom(objCMEFTouchline);
                                             if (objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp != 0)
@@ -944,9 +944,9 @@ namespace TickerPlant_UI
                                         if (strCompareKey == strActualKey)
                                         {
                                             CCommonFeedDataInfo objCommonFeedDataInfo;
-                                            CLorvaDexCMETouchline objLorvaDexCMEOptionsTouchline;
+                                            CTickerPlantCMETouchline objLorvaDexCMEOptionsTouchline;
                                             objCommonFeedDataInfo = new CCommonFeedDataInfo();
-                                            objLorvaDexCMEOptionsTouchline = (CLorvaDexCMETouchline)f_objGeneralMessage;
+                                            objLorvaDexCMEOptionsTouchline = (CTickerPlantCMETouchline)f_objGeneralMessage;
 
                                             objCommonFeedDataInfo.CopyFrom(objLorvaDexCMEOptionsTouchline);
                                             if (objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp != 0)
@@ -977,9 +977,9 @@ namespace TickerPlant_UI
                                         if (strCompareKey == strActualKey)
                                         {
                                             CCommonFeedDataInfo objCommonFeedDataInfo;
-                                            CLorvaDexBURSAMALAYSIATouchline objBURSATouchline;
+                                            CTickerPlantBURSAMALAYSIATouchline objBURSATouchline;
                                             objCommonFeedDataInfo = new CCommonFeedDataInfo();
-                                            objBURSATouchline = (CLorvaDexBURSAMALAYSIATouchline)f_objGeneralMessage;
+                                            objBURSATouchline = (CTickerPlantBURSAMALAYSIATouchline)f_objGeneralMessage;
 
                                             objCommonFeedDataInfo.CopyFrom(objBURSATouchline);
                                             if (objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp != 0)
@@ -1013,9 +1013,9 @@ namespace TickerPlant_UI
                                 if (strCompareKey == strActualKey)
                                 {
                                     CCommonFeedDataInfo objCommonFeedDataInfo;
-                                    CLorvaDexMFTouchline objMutualFundTouchline;
+                                    CTickerPlantMFTouchline objMutualFundTouchline;
                                     objCommonFeedDataInfo = new CCommonFeedDataInfo();
-                                    objMutualFundTouchline = (CLorvaDexMFTouchline)f_objGeneralMessage;
+                                    objMutualFundTouchline = (CTickerPlantMFTouchline)f_objGeneralMessage;
 
                                     objCommonFeedDataInfo.CopyFrom(objMutualFundTouchline);
                                     if (objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp != 0)

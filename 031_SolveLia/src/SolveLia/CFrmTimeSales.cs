@@ -81,7 +81,7 @@ namespace TickerPlant_UI
                             if (l_strCompareKeyInfo == KeyInfo)
                             {
                                 CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                CLorvaDexICEXTouchline l_objTPStructInfo = (CLorvaDexICEXTouchline)(f_objGeneralMessage);
+                                CTickerPlantICEXTouchline l_objTPStructInfo = (CTickerPlantICEXTouchline)(f_objGeneralMessage);
 
                                 Comn_objFeedDataInfo.CopyFrom(l_objTPStructInfo);
 
@@ -186,7 +186,7 @@ namespace TickerPlant_UI
                             if (l_strCompareKeyInfo == KeyInfo)
                             {
                                 CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                TickerPlant_COMEX.CLorvaDexCOMEXTouchline l_objEQ_Touchline = (TickerPlant_COMEX.CLorvaDexCOMEXTouchline)(f_objGeneralMessage);
+                                TickerPlant_COMEX.CTickerPlantCOMEXTouchline l_objEQ_Touchline = (TickerPlant_COMEX.CTickerPlantCOMEXTouchline)(f_objGeneralMessage);
 
                                 Comn_objFeedDataInfo.CopyFrom(l_objEQ_Touchline);
 
@@ -205,7 +205,7 @@ namespace TickerPlant_UI
                             if (l_strCompareKeyInfo == KeyInfo)
                             {
                                 CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                TickerPlant_NYMEX.CLorvaDexNYMEXTouchline l_objEQ_Touchline = (TickerPlant_NYMEX.CLorvaDexNYMEXTouchline)(f_objGeneralMessage);
+                                TickerPlant_NYMEX.CTickerPlantNYMEXTouchline l_objEQ_Touchline = (TickerPlant_NYMEX.CTickerPlantNYMEXTouchline)(f_objGeneralMessage);
 
                                 Comn_objFeedDataInfo.CopyFrom(l_objEQ_Touchline);
 
@@ -351,7 +351,7 @@ namespace TickerPlant_UI
                                         if (l_strCompareKeyInfo == KeyInfo)
                                         {
                                             CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                            TickerPlant_MCX_SE.CLorvaDexMCXSEDERVTouchline l_objIRD_Touchline = (TickerPlant_MCX_SE.CLorvaDexMCXSEDERVTouchline)(f_objGeneralMessage);
+                                            TickerPlant_MCX_SE.CTickerPlantMCXSEDERVTouchline l_objIRD_Touchline = (TickerPlant_MCX_SE.CTickerPlantMCXSEDERVTouchline)(f_objGeneralMessage);
 
                                             Comn_objFeedDataInfo.CopyFrom(l_objIRD_Touchline);
 
@@ -433,7 +433,7 @@ namespace TickerPlant_UI
                                 if (l_strCompareKeyInfo == KeyInfo)
                                 {
                                     CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                    TickerPlant_CCIL.CLorvaDexCCILCBLOTouchline l_objCCILDirectMarketInfo = (TickerPlant_CCIL.CLorvaDexCCILCBLOTouchline)(f_objGeneralMessage);
+                                    TickerPlant_CCIL.CTickerPlantCCILCBLOTouchline l_objCCILDirectMarketInfo = (TickerPlant_CCIL.CTickerPlantCCILCBLOTouchline)(f_objGeneralMessage);
 
                                     Comn_objFeedDataInfo.CopyFrom(l_objCCILDirectMarketInfo);
 
@@ -565,7 +565,7 @@ namespace TickerPlant_UI
                             if (l_strCompareKeyInfo == KeyInfo)
                             {
                                 CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                TickerPlant_NMCE.CLorvaDexNMCETouchline l_objTouchline = (TickerPlant_NMCE.CLorvaDexNMCETouchline)(f_objGeneralMessage);
+                                TickerPlant_NMCE.CTickerPlantNMCETouchline l_objTouchline = (TickerPlant_NMCE.CTickerPlantNMCETouchline)(f_objGeneralMessage);
 
                                 Comn_objFeedDataInfo.CopyFrom(l_objTouchline);
 
@@ -591,7 +591,7 @@ namespace TickerPlant_UI
                                     if (l_strCompareKeyInfo == KeyInfo)
                                     {
                                         CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                        TickerPlant_CME.CLorvaDexCMETouchline l_objTouchline = (TickerPlant_CME.CLorvaDexCMETouchline)(f_objGeneralMessage);
+                                        TickerPlant_CME.CTickerPlantCMETouchline l_objTouchline = (TickerPlant_CME.CTickerPlantCMETouchline)(f_objGeneralMessage);
 
                                         Comn_objFeedDataInfo.CopyFrom(l_objTouchline);
 
@@ -606,7 +606,7 @@ namespace TickerPlant_UI
                                     if (l_strCompareKeyInfo == KeyInfo)
                                     {
                                         CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                        TickerPlant_CME.CLorvaDexCMETouchline l_objTouchline = (TickerPlant_CME.CLorvaDexCMETouchline)(f_objGeneralMessage);
+                                        TickerPlant_CME.CTickerPlantCMETouchline l_objTouchline = (TickerPlant_CME.CTickerPlantCMETouchline)(f_objGeneralMessage);
 
                                         Comn_objFeedDataInfo.CopyFrom(l_objTouchline);
 
@@ -633,7 +633,7 @@ namespace TickerPlant_UI
                                     if (l_strCompareKeyInfo == KeyInfo)
                                     {
                                         CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                        TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline l_objTouchline = (TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline)(f_objGeneralMessage);
+                                        TickerPlant_BURSAMALAYSIA.CTickerPlantBURSAMALAYSIATouchline l_objTouchline = (TickerPlant_BURSAMALAYSIA.CTickerPlantBURSAMALAYSIATouchline)(f_objGeneralMessage);
 
                                         Comn_objFeedDataInfo.CopyFrom(l_objTouchline);
 
@@ -652,7 +652,7 @@ namespace TickerPlant_UI
                                     if (l_strCompareKeyInfo == KeyInfo)
                                     {
                                         CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                        TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline l_objTouchline = (TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline)(f_objGeneralMessage);
+                                        TickerPlant_BURSAMALAYSIA.CTickerPlantBURSAMALAYSIATouchline l_objTouchline = (TickerPlant_BURSAMALAYSIA.CTickerPlantBURSAMALAYSIATouchline)(f_objGeneralMessage);
 
                                         Comn_objFeedDataInfo.CopyFrom(l_objTouchline);
 
@@ -671,7 +671,7 @@ namespace TickerPlant_UI
                                     if (l_strCompareKeyInfo == KeyInfo)
                                     {
                                         CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                        TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline l_objTouchline = (TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline)(f_objGeneralMessage);
+                                        TickerPlant_BURSAMALAYSIA.CTickerPlantBURSAMALAYSIATouchline l_objTouchline = (TickerPlant_BURSAMALAYSIA.CTickerPlantBURSAMALAYSIATouchline)(f_objGeneralMessage);
 
                                         Comn_objFeedDataInfo.CopyFrom(l_objTouchline);
 
@@ -690,7 +690,7 @@ namespace TickerPlant_UI
                                     if (l_strCompareKeyInfo == KeyInfo)
                                     {
                                         CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                        TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline l_objTouchline = (TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline)(f_objGeneralMessage);
+                                        TickerPlant_BURSAMALAYSIA.CTickerPlantBURSAMALAYSIATouchline l_objTouchline = (TickerPlant_BURSAMALAYSIA.CTickerPlantBURSAMALAYSIATouchline)(f_objGeneralMessage);
 
                                         Comn_objFeedDataInfo.CopyFrom(l_objTouchline);
 
@@ -756,7 +756,7 @@ namespace TickerPlant_UI
                                     if (l_strCompareKeyInfo == KeyInfo)
                                     {
                                         CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                        TickerPlant_DGCX.CLorvaDexDGCXFNOTouchline l_objFNOTouchlineInfo = (TickerPlant_DGCX.CLorvaDexDGCXFNOTouchline)(f_objGeneralMessage);
+                                        TickerPlant_DGCX.CTickerPlantDGCXFNOTouchline l_objFNOTouchlineInfo = (TickerPlant_DGCX.CTickerPlantDGCXFNOTouchline)(f_objGeneralMessage);
 
                                         Comn_objFeedDataInfo.CopyFrom(l_objFNOTouchlineInfo);
 
@@ -778,7 +778,7 @@ namespace TickerPlant_UI
                             if (l_strCompareKeyInfo == KeyInfo)
                             {
                                 CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                TickerPlant_LIFFE.CLorvaDexLIFFETouchline l_objLiffeTouchline = (TickerPlant_LIFFE.CLorvaDexLIFFETouchline)(f_objGeneralMessage);
+                                TickerPlant_LIFFE.CTickerPlantLIFFETouchline l_objLiffeTouchline = (TickerPlant_LIFFE.CTickerPlantLIFFETouchline)(f_objGeneralMessage);
 
                                 Comn_objFeedDataInfo.CopyFrom(l_objLiffeTouchline);
 
@@ -799,7 +799,7 @@ namespace TickerPlant_UI
                             if (l_strCompareKeyInfo == KeyInfo)
                             {
                                 CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                TickerPlant_BFX.CLorvaDexBFXFAOTouchline l_objFAO_Touchline = (TickerPlant_BFX.CLorvaDexBFXFAOTouchline)(f_objGeneralMessage);
+                                TickerPlant_BFX.CTickerPlantBFXFAOTouchline l_objFAO_Touchline = (TickerPlant_BFX.CTickerPlantBFXFAOTouchline)(f_objGeneralMessage);
 
                                 Comn_objFeedDataInfo.CopyFrom(l_objFAO_Touchline);
 
@@ -820,7 +820,7 @@ namespace TickerPlant_UI
                             if (l_strCompareKeyInfo == KeyInfo)
                             {
                                 CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                TickerPlant_GBOT.CLorvaDexGBOTFAOTouchline l_objFAO_Touchline = (TickerPlant_GBOT.CLorvaDexGBOTFAOTouchline)(f_objGeneralMessage);
+                                TickerPlant_GBOT.CTickerPlantGBOTFAOTouchline l_objFAO_Touchline = (TickerPlant_GBOT.CTickerPlantGBOTFAOTouchline)(f_objGeneralMessage);
 
                                 Comn_objFeedDataInfo.CopyFrom(l_objFAO_Touchline);
 
@@ -845,7 +845,7 @@ namespace TickerPlant_UI
                                     if (l_strCompareKeyInfo == KeyInfo)
                                     {
                                         CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                        TickerPlant_USE.CLorvaDexBCXFAOMarketPictureInfo l_objFAO_MarketPictureInfo = (TickerPlant_USE.CLorvaDexBCXFAOMarketPictureInfo)(f_objGeneralMessage);
+                                        TickerPlant_USE.CTickerPlantBCXFAOMarketPictureInfo l_objFAO_MarketPictureInfo = (TickerPlant_USE.CTickerPlantBCXFAOMarketPictureInfo)(f_objGeneralMessage);
 
                                         Comn_objFeedDataInfo.CopyFrom(l_objFAO_MarketPictureInfo);
 
@@ -869,7 +869,7 @@ namespace TickerPlant_UI
                             if (l_strCompareKeyInfo == KeyInfo)
                             {
                                 CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                TickerPlant_DCE.CLorvaDexDCETouchline l_objTPStructInfo = (TickerPlant_DCE.CLorvaDexDCETouchline)(f_objGeneralMessage);
+                                TickerPlant_DCE.CTickerPlantDCETouchline l_objTPStructInfo = (TickerPlant_DCE.CTickerPlantDCETouchline)(f_objGeneralMessage);
 
                                 Comn_objFeedDataInfo.CopyFrom(l_objTPStructInfo);
 
@@ -901,7 +901,7 @@ namespace TickerPlant_UI
                             if (l_strCompareKeyInfo == KeyInfo)
                             {
                                 CCommonFeedDataInfo Comn_objFeedDataInfo = new CCommonFeedDataInfo();
-                                TickerPlant_CSE.CLorvaDexCSETouchlineInfo l_objTP_TouchlineInfo = (TickerPlant_CSE.CLorvaDexCSETouchlineInfo)(f_objGeneralMessage);
+                                TickerPlant_CSE.CTickerPlantCSETouchlineInfo l_objTP_TouchlineInfo = (TickerPlant_CSE.CTickerPlantCSETouchlineInfo)(f_objGeneralMessage);
 
                                 Comn_objFeedDataInfo.CopyFrom(l_objTP_TouchlineInfo);
 

@@ -188,7 +188,7 @@ namespace TickerPlant_UI
         /// Fills this record from an NMCE touchline. The instrument is always labelled FUTCOM, and
         /// the label always includes an expiry date.
         /// </summary>
-        public void CopyFrom(TickerPlant_NMCE.CLorvaDexNMCETouchline f_objLorvaDexNMCETouchline)
+        public void CopyFrom(TickerPlant_NMCE.CTickerPlantNMCETouchline f_objLorvaDexNMCETouchline)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNMCETouchline.m_objLorvaDexMsgHeader);
 
@@ -258,7 +258,7 @@ namespace TickerPlant_UI
         /// Fills this record from a CBOT touchline. The label is always symbol, exchange symbol and
         /// session joined by single spaces.
         /// </summary>
-        public void CopyFrom(TickerPlant_CBOT.CLorvaDexCBOTTouchline f_objLorvaDexCBOTTouchline)
+        public void CopyFrom(TickerPlant_CBOT.CTickerPlantCBOTTouchline f_objLorvaDexCBOTTouchline)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexCBOTTouchline.m_objLorvaDexMsgHeader);
 
@@ -382,7 +382,7 @@ namespace TickerPlant_UI
         /// Fills this record from a CME touchline. The label comes straight from the feed's symbol
         /// description, not from the symbol or session.
         /// </summary>
-        public void CopyFrom(TickerPlant_CME.CLorvaDexCMETouchline f_objLorvaDexCMETouchline)
+        public void CopyFrom(TickerPlant_CME.CTickerPlantCMETouchline f_objLorvaDexCMETouchline)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexCMETouchline.m_objLorvaDexMsgHeader);
 

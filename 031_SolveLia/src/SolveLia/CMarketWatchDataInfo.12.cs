@@ -11,7 +11,7 @@ namespace TickerPlant_UI
 {
     public partial class CMarketWatchDataInfo
     {
-        public void CopyFrom(TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline f_objLorvaDexBURSAMALAYSIATouchline)
+        public void CopyFrom(TickerPlant_BURSAMALAYSIA.CTickerPlantBURSAMALAYSIATouchline f_objLorvaDexBURSAMALAYSIATouchline)
         {
             // The header is copied first so the record carries the source message's header before
             // the market fields are filled in.
@@ -107,7 +107,7 @@ namespace TickerPlant_UI
             this.m_nSettlementPrice = f_objLorvaDexBURSAMALAYSIATouchline.m_nSettlementPrice;
         }
 
-        public void CopyFrom(TickerPlant_LIFFE.CLorvaDexLIFFETouchline f_objLorvaDexLIFFETouchline)
+        public void CopyFrom(TickerPlant_LIFFE.CTickerPlantLIFFETouchline f_objLorvaDexLIFFETouchline)
         {
             this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexLIFFETouchline.m_objLorvaDexMsgHeader);
             this.m_nFTCode = f_objLorvaDexLIFFETouchline.m_nFTCode;

@@ -14,7 +14,7 @@ namespace TickerPlant_UI
 	   /// </summary>
 	public partial class CMarketWatchDataInfo
 	{
-		public void CopyFrom(TickerPlant_USE.CLorvaDexBCXFAOMarketPictureInfo f_objLorvaDexBCXFAOMarketPictureInfo)
+		public void CopyFrom(TickerPlant_USE.CTickerPlantBCXFAOMarketPictureInfo f_objLorvaDexBCXFAOMarketPictureInfo)
 		{
 			// The header is copied first, so the row reflects this message's header even if a
 			// later step throws.
@@ -159,7 +159,7 @@ namespace TickerPlant_UI
 		}
 
 
-		public void CopyFrom(TickerPlant_USE.CLorvaDexBCXFAOOpenInterestInfo f_objLorvaDexBCXFAOOpenInterestInfo)
+		public void CopyFrom(TickerPlant_USE.CTickerPlantBCXFAOOpenInterestInfo f_objLorvaDexBCXFAOOpenInterestInfo)
 		{
 			this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexBCXFAOOpenInterestInfo.m_objLorvaDexMsgHeader);
 
@@ -209,7 +209,7 @@ namespace TickerPlant_UI
 
 		}
 
-		public void CopyFrom(TickerPlant_ECOIND.CLorvaDexECONDayTouchline f_objLorvaDexECONDayTouchline)
+		public void CopyFrom(TickerPlant_ECOIND.CTickerPlantECONDayTouchline f_objLorvaDexECONDayTouchline)
 		{
 			this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexECONDayTouchline.m_objLorvaDexMsgHeader);
 			this.m_nFTCode = f_objLorvaDexECONDayTouchline.m_nFTCode;
@@ -242,7 +242,7 @@ namespace TickerPlant_UI
 		}
 
 
-		public void CopyFrom(TickerPlant_ECOIND.CLorvaDexECONDayIndianTouchline f_objLorvaDexECONDayTouchline)
+		public void CopyFrom(TickerPlant_ECOIND.CTickerPlantECONDayIndianTouchline f_objLorvaDexECONDayTouchline)
 		{
 			this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexECONDayTouchline.m_objLorvaDexMsgHeader);
 			this.m_nFTCode = f_objLorvaDexECONDayTouchline.m_nFTCode;
@@ -278,7 +278,7 @@ namespace TickerPlant_UI
 			this.m_nMsgType = 1;
 		}
 
-		public void CopyFrom(TickerPlant_DCE.CLorvaDexDCETouchline f_objLorvaDexDCETouchline)
+		public void CopyFrom(TickerPlant_DCE.CTickerPlantDCETouchline f_objLorvaDexDCETouchline)
 		{
 			this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexDCETouchline.m_objLorvaDexMsgHeader);
 
@@ -388,7 +388,7 @@ namespace TickerPlant_UI
 
 		}
 
-		public void CopyFrom(Tickerplant_SpreadSymbol.CLorvaDexTickerSpreadInfo f_objLorvaDexTickerSpreadInfo)
+		public void CopyFrom(Tickerplant_SpreadSymbol.CTickerPlantTickerSpreadInfo f_objLorvaDexTickerSpreadInfo)
 		{
 			this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexTickerSpreadInfo.m_objLorvaDexMsgHeader);
 

@@ -13,7 +13,7 @@ namespace TickerPlant_UI
 		/// Copy BSE INX market picture message to CMarketWatchDataInfo
 		/// </summary>
 		/// <param name="f_objLorvaDexBSEINXMarketPictureInfo">Market picture message to copy from</param>
-		public void CopyFrom(TickerPlant_BSEINX.CLorvaDexBSEINXMarketPictureInfo  f_objLorvaDexBSEINXMarketPictureInfo)
+		public void CopyFrom(TickerPlant_BSEINX.CTickerPlantBSEINXMarketPictureInfo  f_objLorvaDexBSEINXMarketPictureInfo)
 		{
 			this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexMsgHeader);
 			this.m_nFTCode = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nFTCode;
@@ -140,7 +140,7 @@ namespace TickerPlant_UI
 		/// Copy BSE INX open interest message to CMarketWatchDataInfo
 		/// </summary>
 		/// <param name="f_objLorvaDexBSEINXOpenInterestInfo">Open interest message to copy from</param>
-		public void CopyFrom(TickerPlant_BSEINX.CLorvaDexBSEINXOpenInterestInfo  f_objLorvaDexBSEINXOpenInterestInfo)
+		public void CopyFrom(TickerPlant_BSEINX.CTickerPlantBSEINXOpenInterestInfo  f_objLorvaDexBSEINXOpenInterestInfo)
 		{	
 			this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexBSEINXOpenInterestInfo.m_objLorvaDexMsgHeader);
 			this.m_nFTCode = f_objLorvaDexBSEINXOpenInterestInfo.m_nFTCode;

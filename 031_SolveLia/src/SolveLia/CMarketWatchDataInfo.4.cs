@@ -17,7 +17,7 @@ namespace TickerPlant_UI
         /// with fixed counts into existing buffers, so each source and target array must be at
         /// least that long or Buffer.BlockCopy throws.
         /// </summary>
-        public void CopyFrom(TickerPlant_NSE.CLorvaDexNSECORPBONDTouchline f_objLorvaDexNSECORPBONDTouchline)
+        public void CopyFrom(TickerPlant_NSE.CTickerPlantNSECORPBONDTouchline f_objLorvaDexNSECORPBONDTouchline)
         {
 
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSECORPBONDTouchline.m_objLorvaDexMsgHeader);
@@ -350,7 +350,7 @@ namespace TickerPlant_UI
         /// Maps an index message of this segment. The fields are copied as they come, with no
         /// weekly, monthly or average derivation.
         /// </summary>
-        public void CopyFrom(TickerPlant_MCX_SE.CLorvaDexMCXSEIndex f_objLorvaDexMCXSEIndex)
+        public void CopyFrom(TickerPlant_MCX_SE.CTickerPlantMCXSEIndex f_objLorvaDexMCXSEIndex)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXSEIndex.m_objLorvaDexMsgHeader);
             m_nOpenRate = f_objLorvaDexMCXSEIndex.m_objLorvaDexMCXSEOHLC.m_nMCXSEOpenRate;

@@ -195,7 +195,7 @@ namespace TickerPlant_UI
         /// buy/sell table, and the other levels are left untouched. Bid and ask yields, last yield
         /// and previous close yield are taken only on this path.
         /// </summary>
-        public void CopyFrom(TickerPlant_Tullett.CLorvaDexTullettBondTouchline f_objLorvaDexTullettBondTouchline)
+        public void CopyFrom(TickerPlant_Tullett.CTickerPlantTullettBondTouchline f_objLorvaDexTullettBondTouchline)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexTullettBondTouchline.m_objLorvaDexMsgHeader);
             m_nFTCode = f_objLorvaDexTullettBondTouchline.m_nFTCode;
@@ -245,7 +245,7 @@ namespace TickerPlant_UI
         /// This fills the record from a spot forex quote. It does the same field mapping as the
         /// bond path but carries no yield fields, so those keep earlier values.
         /// </summary>
-        public void CopyFrom(TickerPlant_Tullett.CLorvaDexTullettFOREXTouchline f_objLorvaDexTullettFOREXTouchline)
+        public void CopyFrom(TickerPlant_Tullett.CTickerPlantTullettFOREXTouchline f_objLorvaDexTullettFOREXTouchline)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexTullettFOREXTouchline.m_objLorvaDexMsgHeader);
             m_nFTCode = f_objLorvaDexTullettFOREXTouchline.m_nFTCode;
@@ -286,7 +286,7 @@ namespace TickerPlant_UI
         /// This fills the record from a money market quote with the forex field mapping. The yields
         /// are likewise left unchanged.
         /// </summary>
-        public void CopyFrom(TickerPlant_Tullett.CLorvaDexTullettMMTouchline f_objLorvaDexTullettMMTouchline)
+        public void CopyFrom(TickerPlant_Tullett.CTickerPlantTullettMMTouchline f_objLorvaDexTullettMMTouchline)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexTullettMMTouchline.m_objLorvaDexMsgHeader);
             m_nFTCode = f_objLorvaDexTullettMMTouchline.m_nFTCode;
@@ -325,7 +325,7 @@ namespace TickerPlant_UI
         /// This fills the record from a currency option quote with the same mapping as the forex
         /// and money market paths.
         /// </summary>
-        public void CopyFrom(TickerPlant_Tullett.CLorvaDexTullettFXOptionTouchline f_objLorvaDexTullettFXOptionTouchline)
+        public void CopyFrom(TickerPlant_Tullett.CTickerPlantTullettFXOptionTouchline f_objLorvaDexTullettFXOptionTouchline)
         {
             m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexTullettFXOptionTouchline.m_objLorvaDexMsgHeader);
             m_nFTCode = f_objLorvaDexTullettFXOptionTouchline.m_nFTCode;

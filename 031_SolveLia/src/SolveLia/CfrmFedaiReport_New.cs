@@ -663,8 +663,8 @@ namespace TickerPlant_UI
                 }
             }
             
-            FennoRel.CLorvaDexCheckComboBoxItem l_ComboBoxItem;
-            l_ComboBoxItem = new FennoRel.CLorvaDexCheckComboBoxItem(TERMINAL_COMPOSITE_COMBOBOX_SELECT, true);
+            FennoRel.CTickerPlantCheckComboBoxItem l_ComboBoxItem;
+            l_ComboBoxItem = new FennoRel.CTickerPlantCheckComboBoxItem(TERMINAL_COMPOSITE_COMBOBOX_SELECT, true);
             // Added on 09-Apr-2013 to fix 3172
             l_ComboBoxItem.Tag = TERMINAL_COMBOBOX_FIRST_KEY;
             // End on 09-Apr-2013 to fix 3172
@@ -688,7 +688,7 @@ namespace TickerPlant_UI
                     // Items are added by plain code from m_strcurrencies. The item's position must
                     // match the index in m_objArrayListFedaiCurrency, and the Tag set here is not
                     // used after this loop.
-                    l_ComboBoxItem = new FennoRel.CLorvaDexCheckComboBoxItem(System.Convert.ToString(m_strcurrencies[nCount]), true);
+                    l_ComboBoxItem = new FennoRel.CTickerPlantCheckComboBoxItem(System.Convert.ToString(m_strcurrencies[nCount]), true);
                     // Added on 09-Apr-2013 to fix 3172
                     l_ComboBoxItem.Tag = System.Convert.ToString(nCount + 1);
                     // Added on 09-Apr-2013 to fix 3172

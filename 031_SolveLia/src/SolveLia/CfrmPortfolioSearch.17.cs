@@ -84,7 +84,7 @@ namespace TickerPlant_UI
 		/// The master record comes back through the ref parameter. If no handler assigns it, the
 		/// caller keeps whatever instance it passed in.
 		/// </summary>
-		public delegate void m_objGetMCXSEEQIndexMasterRecord(string f_strSymbol , ref TickerPlant_MCX_SE.CLorvaDexMCXSEEQIndexMasterInfo f_objTerminalMCXSEEQIndexMasterInfo);
+		public delegate void m_objGetMCXSEEQIndexMasterRecord(string f_strSymbol , ref TickerPlant_MCX_SE.CTickerPlantMCXSEEQIndexMasterInfo f_objTerminalMCXSEEQIndexMasterInfo);
 		public delegate void m_objGetNSEIndexNames(System.Collections.ArrayList f_ArrayListNSEEQIndexMaster);
 		public delegate void m_objGetNSEEQGroupSeries(ref System.Collections.ArrayList f_objNSEEQGroupSeriesArrayList);
 		public delegate void m_objGetNSEEQIndexMasterRecord(string f_strSymbol , ref TickerPlant_NSE.CTickerPlantNSEEQIndexMasterInfo f_objTerminalNSEEQIndexMasterInfo);

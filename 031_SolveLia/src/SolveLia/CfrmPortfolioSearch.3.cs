@@ -81,7 +81,7 @@ namespace TickerPlant_UI
             for (int nScripInfo = 0; nScripInfo < f_objLinkListMCXFAOScripInfo.GetNoOfNodes(); nScripInfo++)
             {
                 object objNode = f_objLinkListMCXFAOScripInfo.GetNode(nScripInfo);
-                CLorvaDexICEXScripInfo objLorvadexScripInfo = new CLorvaDexICEXScripInfo();
+                CTickerPlantICEXScripInfo objLorvadexScripInfo = new CTickerPlantICEXScripInfo();
 
                 // Nodes of any other type are ignored here. This differs from the MCX and NCDEX
                 // variants, which cast the other type.
@@ -99,7 +99,7 @@ namespace TickerPlant_UI
                     {
                         sz(ref marketWatchLastTime);
                     }
-                    objLorvadexScripInfo = (CLorvaDexICEXScripInfo)objNode;
+                    objLorvadexScripInfo = (CTickerPlantICEXScripInfo)objNode;
                     // An FTCode of 0 marks a record with no usable code. No row is added for it,
                     // and the index does not advance.
                     if (objLorvadexScripInfo.m_objScripDetail.m_nFTCode != 0)
@@ -219,7 +219,7 @@ namespace TickerPlant_UI
             for (int nScripInfo = 0; nScripInfo < f_objLinkListMCXFAOScripInfo.GetNoOfNodes(); nScripInfo++)
             {
                 object objNode = f_objLinkListMCXFAOScripInfo.GetNode(nScripInfo);
-                CLorvaDexICEXScripInfo objLorvadexScripInfo = new CLorvaDexICEXScripInfo();
+                CTickerPlantICEXScripInfo objLorvadexScripInfo = new CTickerPlantICEXScripInfo();
 
                 if (objNode.GetType() == objLorvadexScripInfo.GetType())
                 {
@@ -238,7 +238,7 @@ namespace TickerPlant_UI
                     {
                         sz(ref marketWatchLastTime);
                     }
-                    objLorvadexScripInfo = (CLorvaDexICEXScripInfo)objNode;
+                    objLorvadexScripInfo = (CTickerPlantICEXScripInfo)objNode;
 
                     if (objLorvadexScripInfo.m_objScripDetail.m_nFTCode != 0)
                     {
@@ -363,13 +363,13 @@ namespace TickerPlant_UI
             for (int nScripInfo = 0; nScripInfo < f_objLinkListMCXSpotScripInfo.GetNoOfNodes(); nScripInfo++)
             {
                 object objNode = f_objLinkListMCXSpotScripInfo.GetNode(nScripInfo);
-                CLorvaDexMCXScripInfo objLorvadexScripInfo = new CLorvaDexMCXScripInfo();
+                CTickerPlantMCXScripInfo objLorvadexScripInfo = new CTickerPlantMCXScripInfo();
                 // Any node that is not an MCX scrip record is cast to the index master type. The
                 // list must therefore hold only these two types, or the cast throws
                 // InvalidCastException.
                 if (objNode.GetType() == objLorvadexScripInfo.GetType())
                 {
-                    objLorvadexScripInfo = (CLorvaDexMCXScripInfo)objNode;
+                    objLorvadexScripInfo = (CTickerPlantMCXScripInfo)objNode;
                     if (objLorvadexScripInfo.m_objScripDetail.m_nFTCode != 0)
                     {
                         f_objListView.Items.Add("MCX");
@@ -470,7 +470,7 @@ namespace TickerPlant_UI
             for (int nScripInfo = 0; nScripInfo < f_objLinkListNCDEXFAOScripInfo.GetNoOfNodes(); nScripInfo++)
             {
                 object objNode = f_objLinkListNCDEXFAOScripInfo.GetNode(nScripInfo);
-                CLorvaDexNCDEXScripInfo objLorvadexScripInfo = new CLorvaDexNCDEXScripInfo();
+                CTickerPlantNCDEXScripInfo objLorvadexScripInfo = new CTickerPlantNCDEXScripInfo();
 
                 // Non-scrip nodes are cast to the NCDEX index master type. Any third type in the
                 // list throws InvalidCastException.
@@ -490,7 +490,7 @@ namespace TickerPlant_UI
                     {
                         sz(ref marketWatchLastTime);
                     }
-                    objLorvadexScripInfo = (CLorvaDexNCDEXScripInfo)objNode;
+                    objLorvadexScripInfo = (CTickerPlantNCDEXScripInfo)objNode;
 
                     // An option type of "XX" is kept as a marker here and then blanked just before
                     // display, so "XX" is never shown in the group column.
@@ -616,7 +616,7 @@ namespace TickerPlant_UI
                 {
                     // Index rows skip the expiry filter and leave the expiry, strike and group
                     // columns blank.
-                    CLorvaDexNCDEXIndexMasterInfo objLorvadexIndexInfo = (CLorvaDexNCDEXIndexMasterInfo)objNode;
+                    CTickerPlantNCDEXIndexMasterInfo objLorvadexIndexInfo = (CTickerPlantNCDEXIndexMasterInfo)objNode;
                     if (objLorvadexIndexInfo.m_objNCDEXIndexMasterRecord.m_nFTCode != 0)
                     {
                         f_objListView.Items.Add("NCDEX");

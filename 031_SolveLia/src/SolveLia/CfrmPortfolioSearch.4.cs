@@ -87,7 +87,7 @@ namespace TickerPlant_UI
             int lnItem;
             // Only a placeholder; each node from the list replaces it inside the loop. The method
             // adds MCX-SX F&O rows and skips any node whose FT code is zero.
-            CLorvaDexMCXSEDERScripInfo lobjMCXSEDERScripInfo = new CLorvaDexMCXSEDERScripInfo();
+            CTickerPlantMCXSEDERScripInfo lobjMCXSEDERScripInfo = new CTickerPlantMCXSEDERScripInfo();
 
             // The expiry date is counted in seconds from this base, while the current time from sz
             // is counted from the 1980 base set inside the loop.
@@ -123,7 +123,7 @@ namespace TickerPlant_UI
                 }
                 // This is a direct cast, not "as", so a node of the wrong type throws
                 // InvalidCastException instead of being skipped.
-                lobjMCXSEDERScripInfo = (CLorvaDexMCXSEDERScripInfo)lobjObject;
+                lobjMCXSEDERScripInfo = (CTickerPlantMCXSEDERScripInfo)lobjObject;
                 //=================================
                 //Display McxSx/SEB WindowScrip Info
                 //=================================
@@ -313,7 +313,7 @@ namespace TickerPlant_UI
 
             // This method adds CCIL NDSOM rows. The first two characters of the instrument and of
             // the settlement indicator are required, and Substring throws on a shorter value.
-            CLorvaDexCCILRBINDSOMScripInfo lobjCCILRBINDSOMScripInfo = new CLorvaDexCCILRBINDSOMScripInfo();
+            CTickerPlantCCILRBINDSOMScripInfo lobjCCILRBINDSOMScripInfo = new CTickerPlantCCILRBINDSOMScripInfo();
 
             lnItem = f_objListView.Items.Count;
             string lsName = f_objListView.Name;
@@ -324,7 +324,7 @@ namespace TickerPlant_UI
             for (lnIndex = 0; lnIndex < f_objLinkListCCILRBINDSOMScripInfo.GetNoOfNodes(); lnIndex++)
             {
                 object lobjObject = f_objLinkListCCILRBINDSOMScripInfo.GetNode(lnIndex);
-                lobjCCILRBINDSOMScripInfo = (CLorvaDexCCILRBINDSOMScripInfo)lobjObject;
+                lobjCCILRBINDSOMScripInfo = (CTickerPlantCCILRBINDSOMScripInfo)lobjObject;
                 //=================================
                 //Display CCIL window Scrip Info
                 //=================================
@@ -501,7 +501,7 @@ namespace TickerPlant_UI
             //==========================
             int lnItem;
 
-            CLorvaDexCCILRBINDSCALLMONEYScripInfo lobjCCILRBINDSCALLMONEYScripInfo = new CLorvaDexCCILRBINDSCALLMONEYScripInfo();
+            CTickerPlantCCILRBINDSCALLMONEYScripInfo lobjCCILRBINDSCALLMONEYScripInfo = new CTickerPlantCCILRBINDSCALLMONEYScripInfo();
 
             lnItem = f_objListView.Items.Count;
             string lsName = f_objListView.Name;
@@ -512,7 +512,7 @@ namespace TickerPlant_UI
             for (lnIndex = 0; lnIndex < f_objLinkListCCILRBINDSCALLMONEYScripInfo.GetNoOfNodes(); lnIndex++)
             {
                 object lobjObject = f_objLinkListCCILRBINDSCALLMONEYScripInfo.GetNode(lnIndex);
-                lobjCCILRBINDSCALLMONEYScripInfo = (CLorvaDexCCILRBINDSCALLMONEYScripInfo)lobjObject;
+                lobjCCILRBINDSCALLMONEYScripInfo = (CTickerPlantCCILRBINDSCALLMONEYScripInfo)lobjObject;
                 //=================================
                 //Display CCIL window Scrip Info
                 //=================================
@@ -604,7 +604,7 @@ namespace TickerPlant_UI
             //==========================
             int lnItem;
 
-            CLorvaDexCCILCBLOScripInfo lobjCCILCBLOScripInfo = new CLorvaDexCCILCBLOScripInfo();
+            CTickerPlantCCILCBLOScripInfo lobjCCILCBLOScripInfo = new CTickerPlantCCILCBLOScripInfo();
 
             lnItem = f_objListView.Items.Count;
             string lsName = f_objListView.Name;
@@ -615,7 +615,7 @@ namespace TickerPlant_UI
             for (lnIndex = 0; lnIndex < f_objLinkListCCILCBLOScripInfo.GetNoOfNodes(); lnIndex++)
             {
                 object lobjObject = f_objLinkListCCILCBLOScripInfo.GetNode(lnIndex);
-                lobjCCILCBLOScripInfo = (CLorvaDexCCILCBLOScripInfo)lobjObject;
+                lobjCCILCBLOScripInfo = (CTickerPlantCCILCBLOScripInfo)lobjObject;
                 //=================================
                 //Display CCIL window Scrip Info
                 //=================================
@@ -707,7 +707,7 @@ namespace TickerPlant_UI
             //==========================
             int lnItem;
 
-            CLorvaDexCCILREPOScripInfo lobjCCILREPOScripInfo = new CLorvaDexCCILREPOScripInfo();
+            CTickerPlantCCILREPOScripInfo lobjCCILREPOScripInfo = new CTickerPlantCCILREPOScripInfo();
 
             lnItem = f_objListView.Items.Count;
             string lsName = f_objListView.Name;
@@ -718,7 +718,7 @@ namespace TickerPlant_UI
             for (lnIndex = 0; lnIndex < f_objLinkListCCILREPOScripInfo.GetNoOfNodes(); lnIndex++)
             {
                 object lobjObject = f_objLinkListCCILREPOScripInfo.GetNode(lnIndex);
-                lobjCCILREPOScripInfo = (CLorvaDexCCILREPOScripInfo)lobjObject;
+                lobjCCILREPOScripInfo = (CTickerPlantCCILREPOScripInfo)lobjObject;
                 //=================================
                 //Display CCIL window Scrip Info
                 //=================================
@@ -786,7 +786,7 @@ namespace TickerPlant_UI
             //==========================
             int lnItem;
 
-            CLorvaDexCCILFOREXSpotScripInfo lobjCCILFOREXSpotScripInfo = new CLorvaDexCCILFOREXSpotScripInfo();
+            CTickerPlantCCILFOREXSpotScripInfo lobjCCILFOREXSpotScripInfo = new CTickerPlantCCILFOREXSpotScripInfo();
 
             lnItem = f_objListView.Items.Count;
             string lsName = f_objListView.Name;
@@ -796,7 +796,7 @@ namespace TickerPlant_UI
             for (lnIndex = 0; lnIndex < f_objLinkListCCILFOREXSpotScripInfo.GetNoOfNodes(); lnIndex++)
             {
                 object lobjObject = f_objLinkListCCILFOREXSpotScripInfo.GetNode(lnIndex);
-                lobjCCILFOREXSpotScripInfo = (CLorvaDexCCILFOREXSpotScripInfo)lobjObject;
+                lobjCCILFOREXSpotScripInfo = (CTickerPlantCCILFOREXSpotScripInfo)lobjObject;
                 //=================================
                 //Display CCIL window Scrip Info
                 //=================================
@@ -856,7 +856,7 @@ namespace TickerPlant_UI
             //==========================
             int lnItem;
 
-            CLorvaDexCCILCALLScripInfo lobjCCILCALLScripInfo = new CLorvaDexCCILCALLScripInfo();
+            CTickerPlantCCILCALLScripInfo lobjCCILCALLScripInfo = new CTickerPlantCCILCALLScripInfo();
 
             lnItem = f_objListView.Items.Count;
             string lsName = f_objListView.Name;
@@ -865,7 +865,7 @@ namespace TickerPlant_UI
             for (lnIndex = 0; lnIndex < f_objLinkListCCILCALLScripInfo.GetNoOfNodes(); lnIndex++)
             {
                 object lobjObject = f_objLinkListCCILCALLScripInfo.GetNode(lnIndex);
-                lobjCCILCALLScripInfo = (CLorvaDexCCILCALLScripInfo)lobjObject;
+                lobjCCILCALLScripInfo = (CTickerPlantCCILCALLScripInfo)lobjObject;
                 //=================================
                 //Display CCIL window Scrip Info
                 //=================================

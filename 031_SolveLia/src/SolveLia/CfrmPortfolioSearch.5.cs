@@ -94,8 +94,8 @@ namespace TickerPlant_UI
 
                 object objScrip = f_objLinkListGlobalIndicesScripInfo.GetNode(nChkCnt);
 
-                CLorvaDexGlobalIndicesScripInfo f_objTCGlobalIndicesScripInfo = new CLorvaDexGlobalIndicesScripInfo();
-                f_objTCGlobalIndicesScripInfo = (CLorvaDexGlobalIndicesScripInfo)objScrip;
+                CTickerPlantGlobalIndicesScripInfo f_objTCGlobalIndicesScripInfo = new CTickerPlantGlobalIndicesScripInfo();
+                f_objTCGlobalIndicesScripInfo = (CTickerPlantGlobalIndicesScripInfo)objScrip;
 
                 string strIndexName = CCommonFunctions.RemoveTrailingNullChar(f_objTCGlobalIndicesScripInfo.m_objLorvaDexGlobalIndicesScripDetail.m_btIndexName);
                 // Scrips whose FT code is zero are never listed; nRecentRowIndex stays put so the
@@ -181,7 +181,7 @@ namespace TickerPlant_UI
             {
                 object objScrip = f_objLinkListSGXFAOScripInfo.GetNode(nChkCnt);
 
-                CLorvaDexSGXScripInfo p_objLorvaDexSGXScripInfo = new CLorvaDexSGXScripInfo();
+                CTickerPlantSGXScripInfo p_objLorvaDexSGXScripInfo = new CTickerPlantSGXScripInfo();
                 // Expiry dates and the current time stamp are both counted in seconds from
                 // 01/01/1980; each scrip gets fresh base values because AddSeconds results are
                 // assigned back into p_dtDateAndTimeStart1.
@@ -207,7 +207,7 @@ namespace TickerPlant_UI
                 }
                 // The cast has no type check, so a node of any other type throws
                 // InvalidCastException and stops the loop.
-                p_objLorvaDexSGXScripInfo = (CLorvaDexSGXScripInfo)objScrip;
+                p_objLorvaDexSGXScripInfo = (CTickerPlantSGXScripInfo)objScrip;
 
                 // An option type of "XX" is shown as a blank column; any other value is shown as
                 // it is.
@@ -582,7 +582,7 @@ namespace TickerPlant_UI
             {
                 object objScrip = f_objLinkListLIFFEFAOScripInfo.GetNode(nChkCnt);
 
-                CLorvaDexLIFFEScripInfo p_objLorvaDexLIFFEScripInfo = new CLorvaDexLIFFEScripInfo();
+                CTickerPlantLIFFEScripInfo p_objLorvaDexLIFFEScripInfo = new CTickerPlantLIFFEScripInfo();
                 DateTime p_dtDateAndTimeStart = Convert.ToDateTime("01/01/1980");
                 DateTime p_dtDateAndTimeStart1 = Convert.ToDateTime("01/01/1980");
 
@@ -601,7 +601,7 @@ namespace TickerPlant_UI
                 }
                 // The cast has no type check, as in the SGX list, so a node of another type
                 // throws.
-                p_objLorvaDexLIFFEScripInfo = (CLorvaDexLIFFEScripInfo)objScrip;
+                p_objLorvaDexLIFFEScripInfo = (CTickerPlantLIFFEScripInfo)objScrip;
 
                 if (CCommonFunctions.RemoveTrailingNullChar(p_objLorvaDexLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_btOptionType) != "XX")
                 {

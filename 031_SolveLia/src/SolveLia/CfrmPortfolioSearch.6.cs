@@ -76,9 +76,9 @@ namespace TickerPlant_UI
             for (int lLoop = 0; lLoop < f_objLinkListGeneralFeedCALLScripInfo.GetNoOfNodes(); lLoop++)
             {
                 object poNode1 = f_objLinkListGeneralFeedCALLScripInfo.GetNode(lLoop);
-                CLorvaDexGeneralFeedScripInfo scriptype;
-                scriptype = new CLorvaDexGeneralFeedScripInfo();
-                scriptype = (CLorvaDexGeneralFeedScripInfo)poNode1;
+                CTickerPlantGeneralFeedScripInfo scriptype;
+                scriptype = new CTickerPlantGeneralFeedScripInfo();
+                scriptype = (CTickerPlantGeneralFeedScripInfo)poNode1;
                 string stractualsymbol = CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objLorvaDexScripDetail.m_btSymbol);
                 string strInstrument = CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objLorvaDexScripDetail.m_btInstrument);
                 if (scriptype.m_objLorvaDexScripDetail.m_nFTCode != 0)
@@ -146,9 +146,9 @@ namespace TickerPlant_UI
             for (int lLoop = 0; lLoop < f_objLinkListGeneralFeedRBIRefRateScripInfo.GetNoOfNodes(); lLoop++)
             {
                 object poNode1 = f_objLinkListGeneralFeedRBIRefRateScripInfo.GetNode(lLoop);
-                CLorvaDexGeneralFeedScripInfo scriptype;
-                scriptype = new CLorvaDexGeneralFeedScripInfo();
-                scriptype = (CLorvaDexGeneralFeedScripInfo)poNode1;
+                CTickerPlantGeneralFeedScripInfo scriptype;
+                scriptype = new CTickerPlantGeneralFeedScripInfo();
+                scriptype = (CTickerPlantGeneralFeedScripInfo)poNode1;
                 // The visible symbol is the long description, while the row Name still uses the
                 // short symbol.
                 string strActualSymbol = CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objLorvaDexScripDetail.m_btLongDescription);
@@ -210,9 +210,9 @@ namespace TickerPlant_UI
             for (int lLoop = 0; lLoop < f_objLinkListGeneralFeedCmdtyScripInfo.GetNoOfNodes(); lLoop++)
             {
                 object poNode1 = f_objLinkListGeneralFeedCmdtyScripInfo.GetNode(lLoop);
-                CLorvaDexGeneralFeedScripInfo scriptype;
-                scriptype = new CLorvaDexGeneralFeedScripInfo();
-                scriptype = (CLorvaDexGeneralFeedScripInfo)poNode1;
+                CTickerPlantGeneralFeedScripInfo scriptype;
+                scriptype = new CTickerPlantGeneralFeedScripInfo();
+                scriptype = (CTickerPlantGeneralFeedScripInfo)poNode1;
                 string stractualsymbol = CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objLorvaDexScripDetail.m_btSymbol);
                 string strInstrument = CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objLorvaDexScripDetail.m_btInstrument);
 
@@ -275,7 +275,7 @@ namespace TickerPlant_UI
             for (int lLoop = 0; lLoop < f_objLinkListICEFAOScripInfo.GetNoOfNodes(); lLoop++)
             {
                 object poNode1 = f_objLinkListICEFAOScripInfo.GetNode(lLoop);
-                TickerPlant_ICE.CLorvaDexICEFutureScripInfo scriptype;
+                TickerPlant_ICE.CTickerPlantICEFutureScripInfo scriptype;
                 // This is the base date for both the expiry and the timestamp, counted in seconds.
                 // It is parsed with the current culture, and "01/01/1980" reads the same whether
                 // the day or the month comes first.
@@ -295,8 +295,8 @@ namespace TickerPlant_UI
                 {
                     sz(ref lpszTimeStamp);
                 }
-                scriptype = new TickerPlant_ICE.CLorvaDexICEFutureScripInfo();
-                scriptype = (TickerPlant_ICE.CLorvaDexICEFutureScripInfo)poNode1;
+                scriptype = new TickerPlant_ICE.CTickerPlantICEFutureScripInfo();
+                scriptype = (TickerPlant_ICE.CTickerPlantICEFutureScripInfo)poNode1;
                 // An option type of "XX" leaves the put/call column blank; any other value is
                 // shown as it is.
                 if (CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objLorvaDexICEFutureScripDetail.m_btOptionType) != "XX")
@@ -458,7 +458,7 @@ namespace TickerPlant_UI
             for (int lLoop = 0; lLoop < f_objLinkListICECommodityScripInfo.GetNoOfNodes(); lLoop++)
             {
                 object poNode1 = f_objLinkListICECommodityScripInfo.GetNode(lLoop);
-                TickerPlant_ICE.CLorvaDexICEFutureScripInfo scriptype;
+                TickerPlant_ICE.CTickerPlantICEFutureScripInfo scriptype;
                 DateTime objStartDate = Convert.ToDateTime("01/01/1980");
                 DateTime objActualDate = Convert.ToDateTime("01/01/1980");
                 string strExpiryDate = "";
@@ -475,8 +475,8 @@ namespace TickerPlant_UI
                 {
                     sz(ref lpszTimeStamp);
                 }
-                scriptype = new TickerPlant_ICE.CLorvaDexICEFutureScripInfo();
-                scriptype = (TickerPlant_ICE.CLorvaDexICEFutureScripInfo)poNode1;
+                scriptype = new TickerPlant_ICE.CTickerPlantICEFutureScripInfo();
+                scriptype = (TickerPlant_ICE.CTickerPlantICEFutureScripInfo)poNode1;
                 if (CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objLorvaDexICEFutureScripDetail.m_btOptionType) != "XX")
                 {
                     strPutCall = CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objLorvaDexICEFutureScripDetail.m_btOptionType);

@@ -89,7 +89,7 @@ namespace TickerPlant_UI
                 object l_obj_ICEEUROPEFAOScripInfo;
                 l_obj_ICEEUROPEFAOScripInfo = f_objLinkListICEEUROPEFAOScripInfo.GetNode(l_int_Count);
 
-                CLorvaDexICEFutureScripInfo l_obj_ICEEUROPEFutureScripInfo = new CLorvaDexICEFutureScripInfo();
+                CTickerPlantICEFutureScripInfo l_obj_ICEEUROPEFutureScripInfo = new CTickerPlantICEFutureScripInfo();
                 
                 DateTime l_objDate = Convert.ToDateTime("01/01/1980");
                 DateTime l_objCurrfullDate = Convert.ToDateTime("01/01/1980");
@@ -109,7 +109,7 @@ namespace TickerPlant_UI
                     sz(ref l_nCurrentDate);
                 }
 
-                l_obj_ICEEUROPEFutureScripInfo = (CLorvaDexICEFutureScripInfo)l_obj_ICEEUROPEFAOScripInfo;
+                l_obj_ICEEUROPEFutureScripInfo = (CTickerPlantICEFutureScripInfo)l_obj_ICEEUROPEFAOScripInfo;
 
                 // "XX" is treated as "no option type", so that row shows an empty option column.
                 if (CCommonFunctions.RemoveTrailingNullChar(l_obj_ICEEUROPEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_btOptionType) != "XX")
@@ -269,7 +269,7 @@ namespace TickerPlant_UI
                 object l_obj_ICEEUROPECommodityScripInfo;
                 l_obj_ICEEUROPECommodityScripInfo = f_objLinkListICEEUROPECommodityScripInfo.GetNode(l_int_Count);
 
-                CLorvaDexICEFutureScripInfo l_obj_ICEEUROPEFutureScripInfo = new CLorvaDexICEFutureScripInfo();
+                CTickerPlantICEFutureScripInfo l_obj_ICEEUROPEFutureScripInfo = new CTickerPlantICEFutureScripInfo();
                 
                 DateTime l_objDate = Convert.ToDateTime("01/01/1980");
                 DateTime l_objCurrfullDate = Convert.ToDateTime("01/01/1980");
@@ -287,7 +287,7 @@ namespace TickerPlant_UI
                     sz(ref l_nCurrentDate);
                 }
 
-                l_obj_ICEEUROPEFutureScripInfo = (CLorvaDexICEFutureScripInfo)l_obj_ICEEUROPECommodityScripInfo;
+                l_obj_ICEEUROPEFutureScripInfo = (CTickerPlantICEFutureScripInfo)l_obj_ICEEUROPECommodityScripInfo;
 
                 if (CCommonFunctions.RemoveTrailingNullChar(l_obj_ICEEUROPEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_btOptionType) != "XX")
                 {
@@ -426,7 +426,7 @@ namespace TickerPlant_UI
                 object l_obj_NMCEScripInfo;
                 l_obj_NMCEScripInfo = f_objLinkListNMCEFAOScripInfo.GetNode(l_int_Count);
 
-                CLorvaDexNMCEScripInfo l_obj_NMCEScripInfoDetail = new CLorvaDexNMCEScripInfo();
+                CTickerPlantNMCEScripInfo l_obj_NMCEScripInfoDetail = new CTickerPlantNMCEScripInfo();
                 
                 DateTime l_objDate = Convert.ToDateTime("01/01/1980");
                 DateTime l_objCurrfullDate = Convert.ToDateTime("01/01/1980");
@@ -448,7 +448,7 @@ namespace TickerPlant_UI
                     sz(ref l_nCurrentDate);
                 }
 
-                l_obj_NMCEScripInfoDetail = (CLorvaDexNMCEScripInfo)l_obj_NMCEScripInfo;
+                l_obj_NMCEScripInfoDetail = (CTickerPlantNMCEScripInfo)l_obj_NMCEScripInfo;
 
                 if (CCommonFunctions.RemoveTrailingNullChar(l_obj_NMCEScripInfoDetail.m_objLorvaDexNMCEScripDetail.m_btOptionType) != "XX")
                 {
@@ -594,7 +594,7 @@ namespace TickerPlant_UI
                 object l_obj_NMCEScripInfo;
                 l_obj_NMCEScripInfo = f_objLinkListNMCESpotScripInfo.GetNode(l_int_Count);
 
-                CLorvaDexNMCEScripInfo l_obj_NMCEScripInfoDetail = new CLorvaDexNMCEScripInfo();
+                CTickerPlantNMCEScripInfo l_obj_NMCEScripInfoDetail = new CTickerPlantNMCEScripInfo();
                 
                 DateTime l_objDate = Convert.ToDateTime("01/01/1980");
                 DateTime l_objCurrfullDate = Convert.ToDateTime("01/01/1980");
@@ -612,7 +612,7 @@ namespace TickerPlant_UI
                     sz(ref l_nCurrentDate);
                 }
 
-                l_obj_NMCEScripInfoDetail = (CLorvaDexNMCEScripInfo)l_obj_NMCEScripInfo;
+                l_obj_NMCEScripInfoDetail = (CTickerPlantNMCEScripInfo)l_obj_NMCEScripInfo;
 
                 if (CCommonFunctions.RemoveTrailingNullChar(l_obj_NMCEScripInfoDetail.m_objLorvaDexNMCEScripDetail.m_btOptionType) != "XX")
                 {

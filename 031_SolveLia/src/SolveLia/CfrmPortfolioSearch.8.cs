@@ -40,7 +40,7 @@ namespace TickerPlant_UI
             for (int i = 0; i < f_objLinkListSMXFAOScripInfo.GetNoOfNodes(); i++)
             {
                 Object r_Object = f_objLinkListSMXFAOScripInfo.GetNode(i);
-                TickerPlant_SMX.CLorvaDexSMXScripInfo l_objLorvaDexSMXScrip = new TickerPlant_SMX.CLorvaDexSMXScripInfo();
+                TickerPlant_SMX.CTickerPlantSMXScripInfo l_objLorvaDexSMXScrip = new TickerPlant_SMX.CTickerPlantSMXScripInfo();
                 // Comparing exact runtime types means a subclass of the SMX scrip type is skipped
                 // as well.
                 if (r_Object.GetType() == l_objLorvaDexSMXScrip.GetType())
@@ -61,7 +61,7 @@ namespace TickerPlant_UI
                         sz(ref timeStamp);
                     }
 
-                    l_objLorvaDexSMXScrip = (TickerPlant_SMX.CLorvaDexSMXScripInfo)r_Object;
+                    l_objLorvaDexSMXScrip = (TickerPlant_SMX.CTickerPlantSMXScripInfo)r_Object;
                     // Records with an FT code of 0 produce no row at all.
                     if (l_objLorvaDexSMXScrip.m_objSMXFAOScripDetail.m_nFTCode != 0)
                     {
@@ -254,7 +254,7 @@ namespace TickerPlant_UI
             for (int i = 0; i < f_objLinkListGBOTFAOScripInfo.GetNoOfNodes(); i++)
             {
                 Object r_Object = f_objLinkListGBOTFAOScripInfo.GetNode(i);
-                TickerPlant_GBOT.CLorvaDexGBOTScripInfo l_objLorvaDexGBOTScrip = new TickerPlant_GBOT.CLorvaDexGBOTScripInfo();
+                TickerPlant_GBOT.CTickerPlantGBOTScripInfo l_objLorvaDexGBOTScrip = new TickerPlant_GBOT.CTickerPlantGBOTScripInfo();
                 if (r_Object.GetType() == l_objLorvaDexGBOTScrip.GetType())
                 {
                     // Expiry and server time both count seconds from 1 Jan 1980 here too, and when
@@ -271,7 +271,7 @@ namespace TickerPlant_UI
                         sz(ref timeStamp);
                     }
 
-                    l_objLorvaDexGBOTScrip = (TickerPlant_GBOT.CLorvaDexGBOTScripInfo)r_Object;
+                    l_objLorvaDexGBOTScrip = (TickerPlant_GBOT.CTickerPlantGBOTScripInfo)r_Object;
                     if (l_objLorvaDexGBOTScrip.m_objGBOTFAOScripDetail.m_nFTCode != 0)
                     {
                         switch (l_objLorvaDexGBOTScrip.m_objGBOTFAOScripDetail.m_nInstrumentId)
@@ -407,7 +407,7 @@ namespace TickerPlant_UI
                     // Index rows show "F&O" as the instrument type and the index name as the
                     // symbol. Their key has only four parts, with 3 in the third position where
                     // scrip rows have 1.
-                    TickerPlant_GBOT.CLorvaDexGBOTIndexMasterInfo l_objLorvaDexGBOTIndexInfo = (TickerPlant_GBOT.CLorvaDexGBOTIndexMasterInfo)r_Object;
+                    TickerPlant_GBOT.CTickerPlantGBOTIndexMasterInfo l_objLorvaDexGBOTIndexInfo = (TickerPlant_GBOT.CTickerPlantGBOTIndexMasterInfo)r_Object;
                     if (l_objLorvaDexGBOTIndexInfo.m_objLorvaDexIndexMaster.m_nFTCode != 0)
                     {
                         f_objListView.Items.Add("GBOT");

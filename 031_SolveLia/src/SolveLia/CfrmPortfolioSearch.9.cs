@@ -98,7 +98,7 @@ namespace TickerPlant_UI
             for (Int32 i = 0; i < f_objLinkListDCEFAOScripInfo.GetNoOfNodes(); i++)
             {
                 Object objNode = f_objLinkListDCEFAOScripInfo.GetNode(i);
-                CLorvaDexDCEScripInfo DCEFAOSecurityInfo = new CLorvaDexDCEScripInfo();
+                CTickerPlantDCEScripInfo DCEFAOSecurityInfo = new CTickerPlantDCEScripInfo();
                 DateTime ExpiryDate = Convert.ToDateTime("01/01/1980");
                 DateTime LastTradeDate = Convert.ToDateTime("01/01/1980");
                 string strExpiryDate = "";
@@ -116,7 +116,7 @@ namespace TickerPlant_UI
                     sz(ref nTime);
                 }
 
-                DCEFAOSecurityInfo = (CLorvaDexDCEScripInfo)objNode;
+                DCEFAOSecurityInfo = (CTickerPlantDCEScripInfo)objNode;
                 // An option type of "XX" means no option type, so the column stays empty for such
                 // rows.
                 if (CCommonFunctions.RemoveTrailingNullChar(DCEFAOSecurityInfo.m_objLorvaDexDCEScripDetail.m_btOptionType) != "XX")
@@ -268,11 +268,11 @@ namespace TickerPlant_UI
             for (Int32 i = 0; i < f_objSpreadSymbolInfo.GetNoOfNodes(); i++)
             {
                 Object objNode = f_objSpreadSymbolInfo.GetNode(i);
-                CLorvaDexTickerSpreadInfo cLorvaDexTickerSpreadInfo = new CLorvaDexTickerSpreadInfo();
+                CTickerPlantTickerSpreadInfo cLorvaDexTickerSpreadInfo = new CTickerPlantTickerSpreadInfo();
                 // Nodes of any other type are ignored, so a mixed list adds only spread rows.
                 if (objNode.GetType() == cLorvaDexTickerSpreadInfo.GetType())
                 {
-                    cLorvaDexTickerSpreadInfo = (CLorvaDexTickerSpreadInfo)objNode;
+                    cLorvaDexTickerSpreadInfo = (CTickerPlantTickerSpreadInfo)objNode;
                     // Spread rows fill only five columns, leaving the expiry, strike and option
                     // columns absent.
                     f_objListView.Items.Add("TICKER");
@@ -358,11 +358,11 @@ namespace TickerPlant_UI
             for (Int32 i = 0; i < f_objCustomIndexSymbolInfo.GetNoOfNodes(); i++)
             {
                 Object objNode = f_objCustomIndexSymbolInfo.GetNode(i);
-                CLorvaDexTickerCustomIndexInfo cLorvaDexTickerCustomIndexInfo = new CLorvaDexTickerCustomIndexInfo();
+                CTickerPlantTickerCustomIndexInfo cLorvaDexTickerCustomIndexInfo = new CTickerPlantTickerCustomIndexInfo();
                 // Only custom index nodes are shown; other node types in the list are passed over.
                 if (objNode.GetType() == cLorvaDexTickerCustomIndexInfo.GetType())
                 {
-                    cLorvaDexTickerCustomIndexInfo = (CLorvaDexTickerCustomIndexInfo)objNode;
+                    cLorvaDexTickerCustomIndexInfo = (CTickerPlantTickerCustomIndexInfo)objNode;
                     f_objListView.Items.Add("TICKER");
                     f_objListView.Items[k].SubItems.Add("");
                     f_objListView.Items[k].SubItems.Add(CCommonFunctions.RemoveTrailingNullChar(cLorvaDexTickerCustomIndexInfo.m_objLorvaDexTickerCustomIndexDetail.m_btIndexName));
@@ -429,7 +429,7 @@ namespace TickerPlant_UI
             for (Int32 i = 0; i < f_objLinkListCSEEQScripInfo.GetNoOfNodes(); i++)
             {
                 Object objNode = f_objLinkListCSEEQScripInfo.GetNode(i);
-                CLorvaDexCSEEQScripInfo CSEEQSecurityInfo = new CLorvaDexCSEEQScripInfo();
+                CTickerPlantCSEEQScripInfo CSEEQSecurityInfo = new CTickerPlantCSEEQScripInfo();
                 // nTime is reset every pass so a missing handler never leaves a previous value
                 // behind, although this method does not use it further.
                 nTime = 0;
@@ -439,7 +439,7 @@ namespace TickerPlant_UI
                 }
                 if (objNode.GetType() == CSEEQSecurityInfo.GetType())
                 {
-                    CSEEQSecurityInfo = (CLorvaDexCSEEQScripInfo)objNode;
+                    CSEEQSecurityInfo = (CTickerPlantCSEEQScripInfo)objNode;
                     strSymbol = CCommonFunctions.RemoveTrailingNullChar(CSEEQSecurityInfo.m_objLorvaDexCSEScripDetail.m_btSymbol);
                     strIssueType = CCommonFunctions.RemoveTrailingNullChar(CSEEQSecurityInfo.m_objLorvaDexCSEScripDetail.m_btIssueTypeDescription);
                     // Equity scrips with a zero FT code are not listed.
@@ -554,10 +554,10 @@ namespace TickerPlant_UI
             for (Int32 i = 0; i < f_objLinkListNSELSPOTScripInfo.GetNoOfNodes(); i++)
             {
                 Object objNode = f_objLinkListNSELSPOTScripInfo.GetNode(i);
-                CLorvaDexNSELScripInfo NSELSPOTSecurityInfo = new CLorvaDexNSELScripInfo();
+                CTickerPlantNSELScripInfo NSELSPOTSecurityInfo = new CTickerPlantNSELScripInfo();
                 if (objNode.GetType() == NSELSPOTSecurityInfo.GetType())
                 {
-                    NSELSPOTSecurityInfo = (CLorvaDexNSELScripInfo)objNode;
+                    NSELSPOTSecurityInfo = (CTickerPlantNSELScripInfo)objNode;
                     f_objListView.Items.Add("NSEL");
                     f_objListView.Items[k].SubItems.Add("Spot");
                     f_objListView.Items[k].SubItems.Add(CCommonFunctions.RemoveTrailingNullChar(NSELSPOTSecurityInfo.m_objScripDetail.m_btInstrumentCode));

@@ -326,19 +326,19 @@ namespace TickerPlant_UI
             m_ComboProfile.SelectedText = "NEW";
             if (-1 == InitializeListViewControlColumns(m_ListViewPortfolio))
             {
-                CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "Portfolio_Load()", "InitializeListViewControlColumns() Failed.", (short)TickerPlant_Common.CLorvaDexConstants.EnumErrorLevel.Error);
+                CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "Portfolio_Load()", "InitializeListViewControlColumns() Failed.", (short)TickerPlant_Common.CTickerPlantConstants.EnumErrorLevel.Error);
                 return;
             }
             // This must run before FillProfileCombo because it creates the folder that the saved
             // profiles are listed from.
             if (-1 == CheckUserLogin())
             {
-                CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "Portfolio_Load()", "CheckUserLogin() Failed.", (short)TickerPlant_Common.CLorvaDexConstants.EnumErrorLevel.Error);
+                CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "Portfolio_Load()", "CheckUserLogin() Failed.", (short)TickerPlant_Common.CTickerPlantConstants.EnumErrorLevel.Error);
                 return;
             }
             if (-1 == FillExchangeComboBox())
             {
-                CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "Portfolio_Load()", "FillExchangeComboBox() Failed.", (short)TickerPlant_Common.CLorvaDexConstants.EnumErrorLevel.Error);
+                CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "Portfolio_Load()", "FillExchangeComboBox() Failed.", (short)TickerPlant_Common.CTickerPlantConstants.EnumErrorLevel.Error);
                 return;
             }
             // With no exchanges or no exchange shown, an empty string is passed on to
@@ -356,7 +356,7 @@ namespace TickerPlant_UI
             }
             if (-1 == FillInstrumentType(m_strSelectedExchange))
             {
-                CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "Portfolio_Load()", "FillInstrumentType() Failed.", (short)TickerPlant_Common.CLorvaDexConstants.EnumErrorLevel.Error);
+                CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "Portfolio_Load()", "FillInstrumentType() Failed.", (short)TickerPlant_Common.CTickerPlantConstants.EnumErrorLevel.Error);
                 return;
             }
             // With no instrument types or no type shown, an empty string is passed on to
@@ -375,12 +375,12 @@ namespace TickerPlant_UI
 
             if (-1 == FillInstrument(m_strSelectedExchange, m_strSelectedInstrument))
             {
-                CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "Portfolio_Load()", "FillInstrument() Failed.", (short)TickerPlant_Common.CLorvaDexConstants.EnumErrorLevel.Error);
+                CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "Portfolio_Load()", "FillInstrument() Failed.", (short)TickerPlant_Common.CTickerPlantConstants.EnumErrorLevel.Error);
                 return;
             }
             if (-1 == FillProfileCombo())
             {
-                CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "Portfolio_Load()", "FillProfileCombo() Failed.", (short)TickerPlant_Common.CLorvaDexConstants.EnumErrorLevel.Error);
+                CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "Portfolio_Load()", "FillProfileCombo() Failed.", (short)TickerPlant_Common.CTickerPlantConstants.EnumErrorLevel.Error);
                 return;
             }
             // The profile is chosen only after FillProfileCombo has filled the list. An empty name
@@ -421,7 +421,7 @@ namespace TickerPlant_UI
             }
             else
             {
-                CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "CheckUserLogin()", "User Login not exist.", (short)TickerPlant_Common.CLorvaDexConstants.EnumErrorLevel.Error);
+                CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "CheckUserLogin()", "User Login not exist.", (short)TickerPlant_Common.CTickerPlantConstants.EnumErrorLevel.Error);
                 return (-1);
             }
         }

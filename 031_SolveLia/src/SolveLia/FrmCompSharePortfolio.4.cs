@@ -39,7 +39,7 @@ namespace TickerPlant_UI {
 
 		public delegate void m_objGetMCXSEEQGroupSeries(ref ArrayList f_objMCXSEEQGroupSeriesArrayList);
 
-		public delegate void m_objGetMCXSEEQIndexMasterRecord(string f_strSymbol, ref TickerPlant_MCX_SE.CLorvaDexMCXSEEQIndexMasterInfo f_objTerminalMCXSEEQIndexMasterInfo);
+		public delegate void m_objGetMCXSEEQIndexMasterRecord(string f_strSymbol, ref TickerPlant_MCX_SE.CTickerPlantMCXSEEQIndexMasterInfo f_objTerminalMCXSEEQIndexMasterInfo);
 
 		public delegate void m_objGetMCXSEIndexNames(ArrayList f_ArrayListMCXSEEQIndexMaster);
 

@@ -1337,7 +1337,7 @@ namespace TickerPlant_UI
 
             // f_CommonClass is cast to CLorvaDexNSEEQScripInfo whatever T is, so other types throw
             // here.
-            if (!f_objNiftyFTArrayList.Contains(((CLorvaDexNSEEQScripInfo)(object)f_CommonClass).m_objScripDetail.m_nFTCode))
+            if (!f_objNiftyFTArrayList.Contains(((CTickerPlantNSEEQScripInfo)(object)f_CommonClass).m_objScripDetail.m_nFTCode))
             {
                 MessageBox.Show("Symbol does not exist in NIFTY 50");
                 return;
@@ -1394,9 +1394,9 @@ namespace TickerPlant_UI
 
                         if (f_nInstrumentType == 1)
                         {
-                            if (typeof(T) == typeof(CLorvaDexNSEEQScripInfo))
+                            if (typeof(T) == typeof(CTickerPlantNSEEQScripInfo))
                             {
-                                m_stFilterCriteria.m_nFTCode = ((CLorvaDexNSEEQScripInfo)(object)f_CommonClass).m_objScripDetail.m_nFTCode;
+                                m_stFilterCriteria.m_nFTCode = ((CTickerPlantNSEEQScripInfo)(object)f_CommonClass).m_objScripDetail.m_nFTCode;
                             }
                             f_strFilter += "1019=" + m_stFilterCriteria.m_nFTCode + '|';
                         }
