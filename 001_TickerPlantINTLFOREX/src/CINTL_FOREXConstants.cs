@@ -68,7 +68,8 @@ namespace TickerPlant_INTL_FOREX
             /// <summary>
             /// GetMsgCode on the touchline always returns this value.
             /// </summary>
-            TERMINAL_INTL_FOREX_TOUCHLINE_MSG_CODE = 1
+            TERMINAL_INTL_FOREX_TOUCHLINE_MSG_CODE = 1,
+            INTL_FOREX = TERMINAL_INTL_FOREX_TOUCHLINE_MSG_CODE
         }
 
         public enum TerminalINTL_FOREXAdditionalMsgTypes
@@ -99,6 +100,13 @@ namespace TickerPlant_INTL_FOREX
          */
         public const int INFOFEED_INTL_FOREX_LAST_TRADED_TIME_LEN = 25;
        
+        /// <summary>
+        /// Message codes that the UI writes into its real-time (Excel) keys for this exchange (CUIFunctions.GetMsgCode); one number each.
+        /// </summary>
+        public enum TerminalINTL_FOREXMsgCodes
+        {
+            INTL_FOREXMC = 1
+        }
     }
    
 }

@@ -60,7 +60,8 @@ namespace TickerPlant_ACE
 
 		public enum TerminalACEMsgTypes     
 		{
-			TERMINAL_ACE_TOUCHLINE_MSG_CODE					= 1   
+			TERMINAL_ACE_TOUCHLINE_MSG_CODE					= 1,
+			LTP_ONLY = TERMINAL_ACE_TOUCHLINE_MSG_CODE   
 		}
 	
 		public enum TerminalACEAdditionalMsgTypes     
@@ -92,6 +93,13 @@ namespace TickerPlant_ACE
 		public const short TICKERPLANT_SECURITY_TYPE_FAO		= 1	;
 		public const short TICKERPLANT_SECURITY_TYPE_SPOT		= 0	;
 		public const short TICKERPLANT_SECURITY_TYPE_SPREAD		= 2	;
+        /// <summary>
+        /// Message codes that the UI writes into its real-time (Excel) keys for this exchange (CUIFunctions.GetMsgCode); one number each.
+        /// </summary>
+        public enum TerminalACEMsgCodes
+        {
+            ACE_FUT_OI = 1
+        }
 	}
 	// end of CACEConstants
 }

@@ -90,5 +90,20 @@ namespace TickerPlant_CME
 
         public const int TERMINAL_INSTRUMENT_CME_CUR_FAO        = 1;
         public const int TERMINAL_INSTRUMENT_CME_CUR_IRD        = 2;
+        /// <summary>
+        /// Message type of the ticks that the UI's real-time keys name: the touchline (1).
+        /// </summary>
+        public enum TerminalCMEMsgTypes
+        {
+            TICK_TYPE1 = 1
+        }
+        /// <summary>
+        /// Message codes that the UI writes into its real-time (Excel) keys for this exchange (CUIFunctions.GetMsgCode); one number each.
+        /// </summary>
+        public enum TerminalCMEMsgCodes
+        {
+            TER_CMEMC_FUT_OI = 1,
+            TER_CMEMC_SPOT_OI = 2
+        }
     }
 }

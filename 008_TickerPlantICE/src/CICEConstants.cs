@@ -102,5 +102,15 @@ namespace TickerPlant_ICE
             /// </summary>
             INFOFEED_USER_ICE_FUTURES_ADDITIONAL_INFO_MSG_CODE = 90035
         }
+        /// <summary>
+        /// Message codes that the UI writes into its real-time (Excel) keys for this exchange (CUIFunctions.GetMsgCode); one number each.
+        /// </summary>
+        public enum InfoFeedICEMsgCodes
+        {
+            ICE_QUOTE = 1,
+            ICE_SPOT_QUOTE = 2,
+            ICE_TENOR_QUOTE = 3,
+            ICE_TENOR_SPOT_QUOTE = 4
+        }
     }
 }

@@ -57,6 +57,10 @@ namespace TickerPlant_ICE
         public int m_nWeek52LowPrice;
         public int m_nLifeTimeHighPrice;
         public int m_nLifeTimeLowPrice;
+        // Instrument id (1 future, 2 option, 3 spread) and display precision of the contract's
+        // scrip, which the main program copies in from the scrip detail (same types) for the UI.
+        public int m_nInstrumentId;
+        public short m_nTPPrecision;
 
         public CTickerPlantICEFuturesTouchline()
         {
@@ -127,6 +131,8 @@ namespace TickerPlant_ICE
             m_nWeek52LowPrice = f_objTickerPlantICEFuturesTouchline.m_nWeek52LowPrice;
             m_nLifeTimeHighPrice = f_objTickerPlantICEFuturesTouchline.m_nLifeTimeHighPrice;
             m_nLifeTimeLowPrice = f_objTickerPlantICEFuturesTouchline.m_nLifeTimeLowPrice;
+            m_nInstrumentId = f_objTickerPlantICEFuturesTouchline.m_nInstrumentId;
+            m_nTPPrecision = f_objTickerPlantICEFuturesTouchline.m_nTPPrecision;
         }
 
         public override int GetSegmentId()

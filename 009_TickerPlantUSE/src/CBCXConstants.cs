@@ -62,7 +62,8 @@ namespace TickerPlant_USE
             TERMINAL_BCX_FAO_SCRIP_HELP_MSG_CODE,
             TERMINAL_BCX_FAO_SCRIP_MASTER_MSG_CODE,
             TERMINAL_BCX_FAO_MULTI_SCRIP_HELP_MSG_CODE,
-            TERMINAL_BCX_FAO_MULTI_SESSION_CHANGE_MSG_CODE
+            TERMINAL_BCX_FAO_MULTI_SESSION_CHANGE_MSG_CODE,
+            TICK_TYPE1 = TERMINAL_BCX_FAO_MARKET_PICTURE_MSG_CODE
         };
 
         public enum TerminalBCXFAOAdditionalMsgTypes
@@ -119,5 +120,26 @@ namespace TickerPlant_USE
         public const int INFOFEED_BCX_OPTION_INSTRUMENT_ID = 2;
         public const int INFOFEED_BCX_SPREAD_INSTRUMENT_ID = 3;	
 
+        /// <summary>
+        /// Message codes that the UI writes into its real-time (Excel) keys for this exchange (CUIFunctions.GetMsgCode); one number each.
+        /// </summary>
+        public enum TerminalBCXFAOMsgCodes
+        {
+            TER_USEMC_FUT_OI = 1
+        }
+        /// <summary>
+        /// Message type of the BCX futures ticks that the UI's real-time keys name (the touchline, 1).
+        /// </summary>
+        public enum TerminalBCXFOMsgTypes
+        {
+            TICK_TYPE1 = 1
+        }
+        /// <summary>
+        /// Message codes that the UI writes into its real-time (Excel) keys for this exchange (CUIFunctions.GetMsgCode); one number each.
+        /// </summary>
+        public enum TerminalBCXFOMsgCodes
+        {
+            TER_BCXMC_FUT_OI = 1
+        }
     }
 }

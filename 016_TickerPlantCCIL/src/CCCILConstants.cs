@@ -251,7 +251,22 @@ namespace TickerPlant_CCIL
             INFOFEED_CCIL_CROMS_SCRIP_MASTER_MSG_CODE = 26,
             INFOFEED_CCIL_CROMS_EOD_MSG_CODE = 27,
             INFOFEED_CCIL_CROMS_WITHOUT_DEPTH_TOUCHLINE_MSG_CODE = 28,
-            INFOFEED_CCIL_RBINDSCALLMONEY_WITHOUT_DEPTH_TOUCHLINE_MSG_CODE = 29
+            INFOFEED_CCIL_RBINDSCALLMONEY_WITHOUT_DEPTH_TOUCHLINE_MSG_CODE = 29,
+            CCIL_MC = INFOFEED_CCIL_RBINDSOM_TOUCHLINE_MSG_CODE
+        }
+        /// <summary>
+        /// Message type of the CCIL rates that the UI's real-time keys name (1).
+        /// </summary>
+        public enum InfoFeedCCILMsgTypes
+        {
+            CCIL_RATE = 1
+        }
+        /// <summary>
+        /// Message codes that the UI writes into its real-time (Excel) keys for this exchange (CUIFunctions.GetMsgCode); one number each.
+        /// </summary>
+        public enum InfoFeedCCILMsgCodes
+        {
+            CCIL_RATE = 1
         }
     }
 

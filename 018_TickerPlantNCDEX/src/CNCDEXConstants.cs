@@ -47,7 +47,9 @@ namespace TickerPlant_NCDEX
         {
 	        TERMINAL_NCDEX_TOUCHLINE_MSG_CODE										= 1,
 	        TERMINAL_NCDEX_INDEX_MSG_CODE											= 2,
-	        TERMINAL_NCDEX_OPEN_INTEREST_MSG_CODE									= 3
+	        TERMINAL_NCDEX_OPEN_INTEREST_MSG_CODE									= 3,
+	        TICK_TYPE1 = TERMINAL_NCDEX_TOUCHLINE_MSG_CODE,
+	        TICK_TYPE2 = TERMINAL_NCDEX_INDEX_MSG_CODE
         };
 
         public enum TerminalNCDEXAdditionalMsgTypes
@@ -124,5 +126,13 @@ namespace TickerPlant_NCDEX
 	
         public const string TERMINAL_NCDEX_INDEX_FUTEXAGRI						=	"FUTEXAGRI";
         public const string TERMINAL_NCDEX_INDEX_NCDEXAGRI					    =	"NCDEXAGRI";
+        /// <summary>
+        /// Message codes that the UI writes into its real-time (Excel) keys for this exchange (CUIFunctions.GetMsgCode); one number each.
+        /// </summary>
+        public enum TerminalNCDEXMsgCodes
+        {
+            TER_NCDEXMC_FUT_OI = 1,
+            TER_NCDEXMC_FUT_OI_TICKERINDEX = 2
+        }
 	}
 }

@@ -98,11 +98,19 @@ namespace TickerPlant_CSE
         {
             TERMINAL_CSE_EQ_TOUCHLINE_MSG_CODE = 1,
             TERMINAL_CSEEQ_INDEX_INFORMATION_MSG_CODE,
+            TICK_TYPE1 = TERMINAL_CSE_EQ_TOUCHLINE_MSG_CODE
         }
 
         public enum TerminalCSEEQIndexAdditionalMsgCode
         {
             TERMINAL_CSE_EQ_INDEX_ADDITIONAL_INFO_MSG_CODE = 90031
+        }
+        /// <summary>
+        /// Message codes that the UI writes into its real-time (Excel) keys for this exchange (CUIFunctions.GetMsgCode); one number each.
+        /// </summary>
+        public enum TerminalCSEMsgCodes
+        {
+            TER_CSEMC_FUT_OI = 1
         }
     } //Class CCSEEQConstants Ends
 }

@@ -188,7 +188,8 @@ namespace TickerPlant_LME
             INFOFEED_LME_TOUCHLINE_MSG_CODE = 1,
             INFOFEED_LME_SCRIP_MASTER_MSG_CODE = 2,
             INFOFEED_LME_SYMBOL_RESET_MSG_CODE = 3,
-            INFOFEED_LME_NOMD_TOUCHLINE_MSG_CODE=4
+            INFOFEED_LME_NOMD_TOUCHLINE_MSG_CODE=4,
+            LME_SETTLEMENTLTP = 5
         };
 
         /// <summary>

@@ -44,7 +44,8 @@ namespace TickerPlant_DCE
         public enum TerminalDCEMsgTypes
         {
             TERMINAL_DCE_TOUCHLINE_MSG_CODE = 1,
-            TERMINAL_DCE_INDEX_MSG_CODE = 2
+            TERMINAL_DCE_INDEX_MSG_CODE = 2,
+            TICK_TYPE1 = TERMINAL_DCE_TOUCHLINE_MSG_CODE
         }
 
         /// <summary>
@@ -100,5 +101,12 @@ namespace TickerPlant_DCE
         public const string TERMINAL_FILE_NAME_DCEADDITIONLINFO = "DCEAdditionalInfo.cs";
 
         #endregion
+        /// <summary>
+        /// Message codes that the UI writes into its real-time (Excel) keys for this exchange (CUIFunctions.GetMsgCode); one number each.
+        /// </summary>
+        public enum TerminalDCEMsgCodes
+        {
+            TER_DCEMC_FUT_OI = 1
+        }
     }
 }

@@ -27,6 +27,13 @@ namespace TickerPlant_TPContributors
             TP_INSTRUMENT_TYPE_INDEX_CROSS_RATE = 3,
             TP_INSTRUMENT_TYPE_INDEX_MIFOR = 4
         }
+        /// <summary>
+        /// Message code of the contributors' forex touchline that the UI's real-time keys name (1, the touchline).
+        /// </summary>
+        public enum InfoFeedTPCONTRIBUTORSFOREXMsgCode
+        {
+            FOREX_MC = 1
+        }
     }
 
     /// <summary>

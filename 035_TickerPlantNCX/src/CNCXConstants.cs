@@ -24,6 +24,7 @@ namespace TickerPlant_NCX
         {
             TERMINAL_NCX_TOUCHLINE_MSG_CODE = 1,
             TERMINAL_NCXFAO_OPEN_INTEREST_INFO_MSG_CODE = 2,
+            TICK_TYPE1 = TERMINAL_NCX_TOUCHLINE_MSG_CODE
         }
 
         public enum TerminalNCXAdditionalMsgTypes : int
@@ -198,5 +199,13 @@ namespace TickerPlant_NCX
         #endregion
 
         #endregion
+        /// <summary>
+        /// Message codes that the UI writes into its real-time (Excel) keys for this exchange (CUIFunctions.GetMsgCode); one number each.
+        /// </summary>
+        public enum TerminalNCXMsgCodes
+        {
+            TER_NCXMC_FUT_OI = 1,
+            TER_NCXMC_OPT_OI = 2
+        }
     }
 }

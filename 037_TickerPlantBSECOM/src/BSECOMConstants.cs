@@ -80,7 +80,8 @@ namespace TickerPlant_BSECOM
 		public enum TerminalBSECOMMsgTypes
 		{
 			TERMINAL_BSECOM_TOUCHLINE_MSG_CODE				= 1,
-			TERMINAL_BSECOM_OPEN_INTEREST_INFO_MSG_CODE		= 2
+			TERMINAL_BSECOM_OPEN_INTEREST_INFO_MSG_CODE		= 2,
+			TICK_TYPE1 = TERMINAL_BSECOM_TOUCHLINE_MSG_CODE
 		}
 		
 		// Message types for Additional Information
@@ -104,5 +105,12 @@ namespace TickerPlant_BSECOM
 		public const string TERMINAL_FILE_NAME_BSECOM_DATA_INFO = "BSECOMDataInfo.cs";
 		public const string TERMINAL_FILE_NAME_BSECOM_SCRIP_INFO = "BSECOMScripInfo.cs";
 
+        /// <summary>
+        /// Message codes that the UI writes into its real-time (Excel) keys for this exchange (CUIFunctions.GetMsgCode); one number each.
+        /// </summary>
+        public enum TerminalBSECOMMsgCodes
+        {
+            TER_BSECOMMC_FUT_OI = 1
+        }
 	}
 }

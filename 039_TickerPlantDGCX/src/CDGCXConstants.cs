@@ -159,6 +159,7 @@ namespace TickerPlant_DGCX
             TERMINAL_DGCX_INDEX_MASTER_MSG_CODE = 6,
             TERMINAL_DGCX_FNO_TOUCHLINE_MSG_CODE = 7,
             TERMINAL_DGCX_FNO_NOMD_TOUCHLINE_MSG_CODE = 8,
+            TICK_TYPE1 = TERMINAL_DGCX_FAO_TOUCHLINE_MSG_CODE
         }
         //Instrument Types
 
@@ -166,6 +167,14 @@ namespace TickerPlant_DGCX
         {
             INFOFEED_DGCX_FAO_INST = 1,
             INFOFEED_DGCX_FNO_INST = 2
+        }
+        /// <summary>
+        /// Message codes that the UI writes into its real-time (Excel) keys for this exchange (CUIFunctions.GetMsgCode); one number each.
+        /// </summary>
+        public enum TerminalDGCXMsgCodes
+        {
+            DGCX_FUT_OI = 1,
+            DGCX_SPOT_OI = 2
         }
     }
 }

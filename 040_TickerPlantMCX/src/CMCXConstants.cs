@@ -153,7 +153,9 @@ namespace TickerPlant_MCX
 		public enum TerminalMCXMsgTypes
 		{
 			TERMINAL_MCX_TOUCHLINE_MSG_CODE  = 1,		// 1		-- Touchline Broadcast
-			TERMINAL_MCX_INDEX_MSG_CODE      = 2        // 2        -- Index
+			TERMINAL_MCX_INDEX_MSG_CODE      = 2,  // 2        -- Index
+			TICK_TYPE1 = TERMINAL_MCX_TOUCHLINE_MSG_CODE,
+			TICK_TYPE2 = TERMINAL_MCX_INDEX_MSG_CODE
 		}
 
 		public enum TerminalMCXReqResMsgTypes
@@ -175,5 +177,13 @@ namespace TickerPlant_MCX
 
 		
 	
+        /// <summary>
+        /// Message codes that the UI writes into its real-time (Excel) keys for this exchange (CUIFunctions.GetMsgCode); one number each.
+        /// </summary>
+        public enum TerminalMCXMsgCodes
+        {
+            TER_MCX_FUT_OI = 1,
+            TER_MCX_FUT_OI_TICKERINDEX = 2
+        }
 	}
 }

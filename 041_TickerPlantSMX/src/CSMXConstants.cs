@@ -28,6 +28,7 @@ namespace TickerPlant_SMX
             INFOFEED_SMX_MARKETSTATISTICS_MSG_CODE = 4,
             INFOFEED_SMX_SCRIP_MASTER_MSG_CODE = 5,
             INFOFEED_SMX_INDEX_MASTER_MSG_CODE = 6,
+            SMX_MC = INFOFEED_SMX_TOUCHLINE_MSG_CODE
         };
 
         public enum InfoFeedSMXInstrumentTypes
@@ -118,5 +119,19 @@ namespace TickerPlant_SMX
         public const string TERMINAL_FILE_NAME_SMX_FAO_ADDITIONALINFO = "SMXFAOAdditionalInfo.cs";
 
         public const int INFOFEED_SMX_LAST_UPDATED_TIME_LEN = 20;
+        /// <summary>
+        /// Message type of the SMX ticks that the UI's real-time keys name (the touchline, 1).
+        /// </summary>
+        public enum InfoFeedSMXMsgTypes
+        {
+            LAST_TICK = 1
+        }
+        /// <summary>
+        /// Message codes that the UI writes into its real-time (Excel) keys for this exchange (CUIFunctions.GetMsgCode); one number each.
+        /// </summary>
+        public enum InfoFeedSMXMsgCodes
+        {
+            SMX_LAST_TICK = 1
+        }
     }
 }

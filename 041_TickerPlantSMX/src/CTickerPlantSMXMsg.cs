@@ -107,7 +107,31 @@ namespace TickerPlant_SMX
     }
 
     /// <summary>
-    /// In-memory SMX FAO touchline: the fields its store keys it by.
+    /// Open, high, low and close of an SMX FAO touchline.
+    /// </summary>
+    public class CTickerPlantSMXOHLC
+    {
+        public int m_nOpenPrice;
+        public int m_nHighPrice;
+        public int m_nLowPrice;
+        public int m_nClosePrice;
+    }
+
+    /// <summary>
+    /// One of the five best buy/sell levels of an SMX FAO touchline.
+    /// </summary>
+    public class CTickerPlantSMXBestBuySell
+    {
+        public int m_nBuyQty;
+        public int m_nBuyPrice;
+        public int m_nSellQty;
+        public int m_nSellPrice;
+    }
+
+    /// <summary>
+    /// In-memory SMX FAO touchline: the fields its store keys it by, and the quote, five-level
+    /// depth and descriptive fields that the UI's watch, depth and common stores copy from it (the
+    /// fields of the wire touchline, laid out as the DGCX touchline's).
     /// </summary>
     public class CTickerPlantSMXFAOTouchline
     {
@@ -118,8 +142,56 @@ namespace TickerPlant_SMX
         public int m_nStrikePrice;
         public byte[] m_btOptionType = new byte[3];
 
+        public int m_nInstrumentIdentifier;
+        public int m_nInstrumentId;
+        public int m_nContractType;
+        public short m_nPriceMultiplier;
+        public short m_nTPPrecision;
+        public long m_nTotalBidQty;
+        public long m_nTotalAskQty;
+        public int m_nNumberOfTrades;
+        public int m_nLTP;
+        public int m_nLTQ;
+        public int m_nATP;
+        public int m_nTTQ;
+        public int m_nOI;
+        public int m_nPreviousOI;
+        public long m_nValue;
+        public long m_nQL;
+        public int m_nPCP;
+        public int m_nUnderlyingExpiryDate;
+        public int m_nIsSpreadToken;
+        public int m_nMarketLot;
+        public int m_nWeek52HighPrice;
+        public int m_nWeek52LowPrice;
+        public int m_nPrevOpen;
+        public int m_nPrevHigh;
+        public int m_nPrevLow;
+        public int m_nPrevVolume;
+        public CTickerPlantSMXOHLC m_objTickerPlantSMXOHLC = new CTickerPlantSMXOHLC();
+        public CTickerPlantSMXBestBuySell[] m_objTickerPlantSMXBestBuySell = NewBestBuySell();
+        public byte[] m_btDescription = new byte[101];
+        public byte[] m_btDisplaySymbol = new byte[31];
+        public byte[] m_btLTT = new byte[21];
+        public byte[] m_btPQU = new byte[21];
+        public byte[] m_btSeries = new byte[3];
+        public byte[] m_btUnderlyingContract = new byte[21];
+        public byte[] m_btUnderlyingGroup = new byte[26];
+        public byte[] m_btContractMonth = new byte[11];
+        public byte[] m_btInstrumentName = new byte[7];
+
+        private static CTickerPlantSMXBestBuySell[] NewBestBuySell()
+        {
+            CTickerPlantSMXBestBuySell[] l_objBestBuySell = new CTickerPlantSMXBestBuySell[5];
+            for (int i = 0; i < 5; i++)
+            {
+                l_objBestBuySell[i] = new CTickerPlantSMXBestBuySell();
+            }
+            return l_objBestBuySell;
+        }
+
         /// <summary>
-        /// Copies every field into this instance's own header and array.
+        /// Copies every field into this instance's own header, objects and arrays.
         /// </summary>
         public void CopyFrom(CTickerPlantSMXFAOTouchline f_objTickerPlantSMXFAOTouchline)
         {
@@ -129,6 +201,53 @@ namespace TickerPlant_SMX
             m_nExpiryDate = f_objTickerPlantSMXFAOTouchline.m_nExpiryDate;
             m_nStrikePrice = f_objTickerPlantSMXFAOTouchline.m_nStrikePrice;
             Buffer.BlockCopy(f_objTickerPlantSMXFAOTouchline.m_btOptionType, 0, m_btOptionType, 0, 3);
+
+            m_nInstrumentIdentifier = f_objTickerPlantSMXFAOTouchline.m_nInstrumentIdentifier;
+            m_nInstrumentId = f_objTickerPlantSMXFAOTouchline.m_nInstrumentId;
+            m_nContractType = f_objTickerPlantSMXFAOTouchline.m_nContractType;
+            m_nPriceMultiplier = f_objTickerPlantSMXFAOTouchline.m_nPriceMultiplier;
+            m_nTPPrecision = f_objTickerPlantSMXFAOTouchline.m_nTPPrecision;
+            m_nTotalBidQty = f_objTickerPlantSMXFAOTouchline.m_nTotalBidQty;
+            m_nTotalAskQty = f_objTickerPlantSMXFAOTouchline.m_nTotalAskQty;
+            m_nNumberOfTrades = f_objTickerPlantSMXFAOTouchline.m_nNumberOfTrades;
+            m_nLTP = f_objTickerPlantSMXFAOTouchline.m_nLTP;
+            m_nLTQ = f_objTickerPlantSMXFAOTouchline.m_nLTQ;
+            m_nATP = f_objTickerPlantSMXFAOTouchline.m_nATP;
+            m_nTTQ = f_objTickerPlantSMXFAOTouchline.m_nTTQ;
+            m_nOI = f_objTickerPlantSMXFAOTouchline.m_nOI;
+            m_nPreviousOI = f_objTickerPlantSMXFAOTouchline.m_nPreviousOI;
+            m_nValue = f_objTickerPlantSMXFAOTouchline.m_nValue;
+            m_nQL = f_objTickerPlantSMXFAOTouchline.m_nQL;
+            m_nPCP = f_objTickerPlantSMXFAOTouchline.m_nPCP;
+            m_nUnderlyingExpiryDate = f_objTickerPlantSMXFAOTouchline.m_nUnderlyingExpiryDate;
+            m_nIsSpreadToken = f_objTickerPlantSMXFAOTouchline.m_nIsSpreadToken;
+            m_nMarketLot = f_objTickerPlantSMXFAOTouchline.m_nMarketLot;
+            m_nWeek52HighPrice = f_objTickerPlantSMXFAOTouchline.m_nWeek52HighPrice;
+            m_nWeek52LowPrice = f_objTickerPlantSMXFAOTouchline.m_nWeek52LowPrice;
+            m_nPrevOpen = f_objTickerPlantSMXFAOTouchline.m_nPrevOpen;
+            m_nPrevHigh = f_objTickerPlantSMXFAOTouchline.m_nPrevHigh;
+            m_nPrevLow = f_objTickerPlantSMXFAOTouchline.m_nPrevLow;
+            m_nPrevVolume = f_objTickerPlantSMXFAOTouchline.m_nPrevVolume;
+            m_objTickerPlantSMXOHLC.m_nOpenPrice = f_objTickerPlantSMXFAOTouchline.m_objTickerPlantSMXOHLC.m_nOpenPrice;
+            m_objTickerPlantSMXOHLC.m_nHighPrice = f_objTickerPlantSMXFAOTouchline.m_objTickerPlantSMXOHLC.m_nHighPrice;
+            m_objTickerPlantSMXOHLC.m_nLowPrice = f_objTickerPlantSMXFAOTouchline.m_objTickerPlantSMXOHLC.m_nLowPrice;
+            m_objTickerPlantSMXOHLC.m_nClosePrice = f_objTickerPlantSMXFAOTouchline.m_objTickerPlantSMXOHLC.m_nClosePrice;
+            for (int i = 0; i < 5; i++)
+            {
+                m_objTickerPlantSMXBestBuySell[i].m_nBuyQty = f_objTickerPlantSMXFAOTouchline.m_objTickerPlantSMXBestBuySell[i].m_nBuyQty;
+                m_objTickerPlantSMXBestBuySell[i].m_nBuyPrice = f_objTickerPlantSMXFAOTouchline.m_objTickerPlantSMXBestBuySell[i].m_nBuyPrice;
+                m_objTickerPlantSMXBestBuySell[i].m_nSellQty = f_objTickerPlantSMXFAOTouchline.m_objTickerPlantSMXBestBuySell[i].m_nSellQty;
+                m_objTickerPlantSMXBestBuySell[i].m_nSellPrice = f_objTickerPlantSMXFAOTouchline.m_objTickerPlantSMXBestBuySell[i].m_nSellPrice;
+            }
+            Buffer.BlockCopy(f_objTickerPlantSMXFAOTouchline.m_btDescription, 0, m_btDescription, 0, 101);
+            Buffer.BlockCopy(f_objTickerPlantSMXFAOTouchline.m_btDisplaySymbol, 0, m_btDisplaySymbol, 0, 31);
+            Buffer.BlockCopy(f_objTickerPlantSMXFAOTouchline.m_btLTT, 0, m_btLTT, 0, 21);
+            Buffer.BlockCopy(f_objTickerPlantSMXFAOTouchline.m_btPQU, 0, m_btPQU, 0, 21);
+            Buffer.BlockCopy(f_objTickerPlantSMXFAOTouchline.m_btSeries, 0, m_btSeries, 0, 3);
+            Buffer.BlockCopy(f_objTickerPlantSMXFAOTouchline.m_btUnderlyingContract, 0, m_btUnderlyingContract, 0, 21);
+            Buffer.BlockCopy(f_objTickerPlantSMXFAOTouchline.m_btUnderlyingGroup, 0, m_btUnderlyingGroup, 0, 26);
+            Buffer.BlockCopy(f_objTickerPlantSMXFAOTouchline.m_btContractMonth, 0, m_btContractMonth, 0, 11);
+            Buffer.BlockCopy(f_objTickerPlantSMXFAOTouchline.m_btInstrumentName, 0, m_btInstrumentName, 0, 7);
         }
     }
 

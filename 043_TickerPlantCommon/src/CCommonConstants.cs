@@ -27,6 +27,137 @@ namespace TickerPlant_Common
         }
 
         /// <summary>
+        /// Segment ids as the UI's keys and message headers carry them (CUIFunctions turns the
+        /// exchange names into these): the feed's segment ids 1 to 60 (NorbeRa's InfoFeedSegmentId),
+        /// BSE currency 64 and FBIL 67 (their scrip stores), BSE commodity 69 (BSECOM_SEGMENTID).
+        /// The interbank rates other than LIBOR (SIBOR, EURIBOR ...) come on the LIBOR segment.
+        /// </summary>
+        public enum TerminalMessageSegment
+        {
+            TER_MSGSEGMENT_MCXEQ = 2,
+            TER_MSGSEGMENT_BSEEQ = 3,
+            TER_MSGSEGMENT_NSEEQ = 4,
+            TER_MSGSEGMENT_COMEX = 5,
+            TER_MSGSEGMENT_DJ = 6,
+            TER_MSGSEGMENT_LME = 7,
+            TER_MSGSEGMENT_NYMEX = 8,
+            TER_MSGSEGMENT_NCDEX = 9,
+            TER_MSGSEGMENT_DGCX = 10,
+            TER_MSGSEGMENT_FOREX = 12,
+            TER_MSGSEGMENT_INTLSPOT = 13,
+            TER_MSGSEGMENT_NMCE = 15,
+            TER_MSGSEGMENT_TPCONTRIBUTORS = 17,
+            TER_MSGSEGMENT_CCIL = 24,
+            TER_MSGSEGMENT_FIMMDA = 26,
+            TER_MSGSEGMENT_LIBOR = 27,
+            TER_MSGSEGMENT_FIMBOR = 27,
+            TER_MSGSEGMENT_RBI = 31,
+            TER_MSGSEGMENT_MCXSE = 34,
+            TER_MSGSEGMENT_NCX = 35,
+            TER_MSGSEGMENT_USE = 36,
+            TER_MSGSEGMENT_NSEL = 40,
+            TER_MSGSEGMENT_GLOBALINDICES = 42,
+            TER_MSGSEGMENT_SGX = 45,
+            TER_MSGSEGMENT_ICEFUT = 46,
+            TER_MSGSEGMENT_GENERALFEED = 47,
+            TER_MSGSEGMENT_CBOT = 48,
+            TER_MSGSEGMENT_CME = 49,
+            TER_MSGSEGMENT_SMX = 52,
+            TER_MSGSEGMENT_LIFFE = 54,
+            TER_MSGSEGMENT_GBOT = 55,
+            TER_MSGSEGMENT_BFX = 56,
+            TER_MSGSEGMENT_DCE = 57,
+            TER_MSGSEGMENT_CSE = 59,
+            TER_MSGSEGMENT_ACE = 60,
+            TER_MSGSEGMENT_BSEINX = 64,
+            TER_MSGSEGMENT_FBIL = 67,
+            TER_MSGSEGMENT_BSECOM = 69
+        }
+
+        /// <summary>
+        /// Instrument types of the UI's keys, as the feed numbers them within a segment: NSE/BSE
+        /// equity 1, NSE F&amp;O 2, indices 3, NSE WDM 4; commodity future 1 and spot 2 (MCX,
+        /// NCDEX); option 2, interest rate future 3 (USE); currency futures 1; the spot of the
+        /// instrument ids (4).
+        /// </summary>
+        public enum InstrumentType
+        {
+            EQUITY = 1,
+            FUTUREOPTION = 2,
+            INDEXES = 3,
+            WDM = 4,
+            FUTURE = 1,
+            SPOT = 2,
+            OPTION = 2,
+            FUTIRT = 3,
+            CURRENCYFUTURES = 1,
+            INSTRUMENT_SPOT = 4
+        }
+
+        /// <summary>
+        /// Log flag handed (as short) to CErrorLog.WriteLog: ERROR goes to the application log (1).
+        /// </summary>
+        public enum ErrorCodes
+        {
+            ERROR = 1
+        }
+
+        /// <summary>
+        /// Place of a contract among the expiries of its symbol: near 1, mid (next) 2, far 3, as the
+        /// Excel row ids write them (N1, N2, N3).
+        /// </summary>
+        public enum ContractType
+        {
+            NEARMONTH_CONTRACT = 1,
+            MIDMONTH_CONTRACT = 2,
+            FARMONTH_CONTRACT = 3
+        }
+
+        /// <summary>
+        /// Setting codes of the chart parameter string (CUIFunctions.GetChartParamString and
+        /// GetExcelString write "code~value").
+        /// </summary>
+        public enum TerminalChartRelatedSettings
+        {
+            BACKTEST_YES = 1,
+            EXPORTTOEXCELFORMATCONTINOUSDATA = 2
+        }
+
+        /// <summary>
+        /// Attributes of the back-test settings; the chart parameter string carries them by name
+        /// ("COLOR_BUY_STOCKVIEW|argb~...").
+        /// </summary>
+        public enum BackTestAttributes
+        {
+            COLOR_BUY_STOCKVIEW = 1,
+            COLOR_SELL_STOCKVIEW,
+            COLOR_SHORT,
+            COLOR_EXITSHORT,
+            COLOR_PROFIT_STOPS,
+            COLOR_STOPLOSSBKTEST,
+            COLOR_TRAILING_STOPS,
+            COLOR_INACTIVITY_STOPS,
+            COLOR_COMMENTS,
+            TRADING_SIGNALS
+        }
+
+        /// <summary>
+        /// Which change colours a row: 1 the net change (the default), as the watch windows keep it.
+        /// </summary>
+        public enum NetChgColorEnableFlag
+        {
+            NET_COL = 1
+        }
+
+        /// <summary>
+        /// Instrument type of the FIMMDA bonds (1).
+        /// </summary>
+        public enum InfoFeedFIMMDAInstruments
+        {
+            FIMMDA_BONDS = 1
+        }
+
+        /// <summary>
         /// Instrument types of the TP Contributors segment (17): spot 1 (kept as EQUITY),
         /// forwards 2, cross currency 3, MIFOR 4, MIOIS 5, TDR 6.
         /// </summary>
@@ -140,5 +271,12 @@ namespace TickerPlant_Common
         public const int EXPIRY_SERIES_NEAR = 1;
         public const int EXPIRY_SERIES_NEXT = 2;
         public const int EXPIRY_SERIES_FAR = 3;
+
+        /// <summary>
+        /// Offset, in seconds, of the user's time zone from the feed's (Indian) time: 0 means the
+        /// terminal shows Indian time (the windows then label times "IST"). The main program sets
+        /// it at logon; it starts at 0 (as NorbeRa's copy of this class holds it).
+        /// </summary>
+        public static int TICKERPLANT_TIME_ZONE_OFFSET = 0;
     }
 }

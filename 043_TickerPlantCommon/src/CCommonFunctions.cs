@@ -220,6 +220,30 @@ namespace TickerPlant_Common
             return m_objSymbolDescrAllEquity;
         }
 
+        [System.Runtime.InteropServices.DllImport("user32.dll")]
+        private static extern uint GetWindowThreadProcessId(IntPtr hWnd, out uint lpdwProcessId);
+
+        /// <summary>
+        /// The id of the process that owns the window f_hWnd, into f_nProcessID (user32's
+        /// GetWindowThreadProcessId); returns the id of the window's thread. With no window (a zero
+        /// handle) it returns 0 and leaves f_nProcessID as it was. The UI's export to Excel finds the
+        /// Excel process through its main window this way.
+        /// </summary>
+        public static uint GetWindowThreadProcessIdApplication(IntPtr f_hWnd, ref uint f_nProcessID)
+        {
+            if (f_hWnd == IntPtr.Zero)
+            {
+                return 0;
+            }
+            uint l_nProcessID;
+            uint l_nThreadID = GetWindowThreadProcessId(f_hWnd, out l_nProcessID);
+            if (l_nThreadID != 0)
+            {
+                f_nProcessID = l_nProcessID;
+            }
+            return l_nThreadID;
+        }
+
         /// <summary>
         /// Cuts at the first NUL, not only trailing ones, so text after an embedded NUL is dropped.
         /// A null array gives "". Bytes are read as ASCII, so any byte above 127 becomes '?'.
@@ -743,7 +767,7 @@ namespace TickerPlant_Common
                         break;
                 }
 
-                l_objExpDatesAll = (System.Data.DataTable)CDataLayer.DataLayer.ExecuteQueryWithAdapter(l_strQuery);
+                l_objExpDatesAll = (CDataLayer.DataLayer.ExecuteQueryWithAdapter(l_strQuery) as System.Data.DataSet)?.Tables[0];
 
                 if (l_objExpDatesAll != null && l_objExpDatesAll.Rows.Count > 0)
                 {

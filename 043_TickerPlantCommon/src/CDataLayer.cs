@@ -148,7 +148,7 @@ namespace TickerPlant_Common
         }
 
         /// <summary>
-        /// Returns a filled DataTable, or null on any failure; messages containing "does not"
+        /// Returns a filled DataSet, or null on any failure; messages containing "does not"
         /// return null without being logged.
         /// </summary>
         public object ExecuteQueryWithAdapter(string f_strQueryString)
@@ -161,9 +161,9 @@ namespace TickerPlant_Common
                     lock (m_objMREDataLayer)
                     {
                         OleDbDataAdapter objDataAdapter = new OleDbDataAdapter(f_strQueryString, m_objOleDbConnection);
-                        DataTable objDataTable = new DataTable();
-                        objDataAdapter.Fill(objDataTable);
-                        ExecuteQueryWithAdapterRetVal = objDataTable;
+                        DataSet objDataSet = new DataSet();
+                        objDataAdapter.Fill(objDataSet);
+                        ExecuteQueryWithAdapterRetVal = objDataSet;
                         return ExecuteQueryWithAdapterRetVal;
                     }
                 }

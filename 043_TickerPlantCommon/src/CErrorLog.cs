@@ -75,7 +75,9 @@ namespace TickerPlant_Common
 		/// </summary>
 		public enum LOGLEVEL
 		{
-			SEVERE = 14
+			SEVERE = 14,
+			// The preferences dialog's load failures: the UI log (flag 3).
+			PROD_LOG = 3
 		}
 
 		/// <summary>
@@ -117,6 +119,25 @@ namespace TickerPlant_Common
 		public enum EnumErrorFileIdTP
 		{
 			FILE_TERMINAL_SPREAD_SYMBOL_INFO_CPP = 45
+		}
+
+		/// <summary>
+		/// Log flags handed to WriteLog as CErrorLog.enmErrorType.X by the UI's windows and stores
+		/// and by the main program's windows, some with a cast and some without (hence constants):
+		/// all go to the UI log (flag 3).
+		/// </summary>
+		public class enmErrorType
+		{
+			public const short ERROR = 3;
+			public const short Error = 3;
+			public const short ERROR_TYPE_ERROR = 3;
+			public const short ERROR_TYPE_WARNING = 3;
+			public const short Fatal = 3;
+			public const short INTERNALERROR = 3;
+			public const short Info = 3;
+			public const short Information = 3;
+			public const short SINGLE_LOG = 3;
+			public const short Warning = 3;
 		}
 
         private string m_strErrorLogPath;

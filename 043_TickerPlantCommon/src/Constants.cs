@@ -86,5 +86,119 @@ namespace TickerPlant_Common
         /// </summary>
         public const Int16 IS_KEY_PRESENT = 1;
         public const Int16 IS_KEY_NOT_PRESENT = 0;
+
+        /// <summary>
+        /// Segment and instrument-type names that the UI's segment privileges
+        /// (TickerPlant_UI.CLorvaDexSegmentAllowed) list for the exchange and instrument-type combos,
+        /// and the return code of its methods. They are the names CTerminalConstants gives each
+        /// segment and instrument type, the text the windows' combos test.
+        /// </summary>
+        public const short CONSTSUCCESS = 0;
+        public const string CONSTBSECOM = CTerminalConstants.LORVADEX_SEGMENT_BSECOM;
+        public const string CONSTNSECOM = CTerminalConstants.LORVADEX_SEGMENT_NSECOM;
+        public const string CONSTICEX = CTerminalConstants.LORVADEX_SEGMENT_ICEX;
+        public const string CONSTMCX = CTerminalConstants.LORVADEX_SEGMENT_MCX;
+        public const string CONSTBSE = CTerminalConstants.LORVADEX_SEGMENT_BSE;
+        public const string CONSTNSE = CTerminalConstants.LORVADEX_SEGMENT_NSE;
+        public const string CONSTNSECUR = CTerminalConstants.LORVADEX_SEGMENT_NCX;
+        public const string CONSTCOMEX = CTerminalConstants.LORVADEX_SEGMENT_COMEX;
+        public const string CONSTDJNEWS = CTerminalConstants.LORVADEX_SEGMENT_DJ;
+        public const string CONSTLME = CTerminalConstants.LORVADEX_SEGMENT_LME;
+        public const string CONSTNYMEX = CTerminalConstants.LORVADEX_SEGMENT_NYMEX;
+        public const string CONSTNCDEX = CTerminalConstants.LORVADEX_SEGMENT_NCDEX;
+        public const string CONSTDGCX = "DGCX";
+        public const string CONSTTICKERWIRE = CTerminalConstants.LORVADEX_SEGMENT_TICKERWIRE;
+        public const string CONSTTICKERWIRECOMP = CTerminalConstants.LORVADEX_SEGMENT_TPCONTENTS;
+        public const string CONSTCMOTSNEWSFEED = CTerminalConstants.LORVADEX_SEGMENT_CMOTS_NEWS;
+        public const string CONSTFOREX = CTerminalConstants.LORVADEX_SEGMENT_FOREX;
+        public const string CONSTINTL_SPOT = CTerminalConstants.LORVADEX_SEGMENT_PRECIOUSMETAL;
+        public const string CONSTCMOTS = CTerminalConstants.LORVADEX_SEGMENT_CORPORATEDATABASE;
+        public const string CONSTNMCE = CTerminalConstants.LORVADEX_SEGMENT_NMCE;
+        public const string CONSTDFM = CTerminalConstants.LORVADEX_SEGMENT_DFM;
+        public const string CONSTDOMESTICFOREX = CTerminalConstants.LORVADEX_SEGMENT_DOMESTICFOREX;
+        public const string CONSTBUSINESSSTANDARD = CTerminalConstants.LORVADEX_SEGMENT_BUSINESSSTANDARD;
+        public const string CONSTPREMIUM_FEATURES = CTerminalConstants.LORVADEX_SEGMENT_PREMIUMFEATURES;
+        public const string CONSTREUTERS = CTerminalConstants.LORVADEX_SEGMENT_REUTERS;
+        public const string CONSTPTI = CTerminalConstants.LORVADEX_SEGMENT_PTI;
+        public const string CONSTCOMTRENDZ = CTerminalConstants.LORVADEX_SEGMENT_COMTRENDZ;
+        public const string CONSTADSM = CTerminalConstants.LORVADEX_SEGMENT_ADSM;
+        public const string CONSTCCIL = CTerminalConstants.LORVADEX_SEGMENT_CCIL;
+        public const string CONSTAGRIWATCH = CTerminalConstants.LORVADEX_SEGMENT_AGRIWATCH;
+        public const string CONSTMCXSX = CTerminalConstants.LORVADEX_SEGMENT_MCX_SE;
+        public const string CONSTMoneyMkt = CTerminalConstants.LORVADEX_SEGMENT_MONEY_MARKET;
+        public const string CONSTGeneralFeed = CTerminalConstants.LORVADEX_SEGMENT_GENERAL_FEED;
+        public const string CONSTTULLETT = CTerminalConstants.LORVADEX_SEGMENT_TULLETT;
+        public const string CONSTFIMMDA = CTerminalConstants.LORVADEX_SEGMENT_FIMMDA;
+        public const string CONSTFBIL = CTerminalConstants.LORVADEX_SEGMENT_FBIL;
+        public const string CONSTGLOBALIDX = CTerminalConstants.LORVADEX_SEGMENT_GLOBAL_INDICES;
+        public const string CONSTSGX = CTerminalConstants.LORVADEX_SEGMENT_SGX;
+        public const string CONSTICE = CTerminalConstants.LORVADEX_SEGMENT_ICE;
+        public const string CONSTCBOT = CTerminalConstants.LORVADEX_SEGMENT_CBOT;
+        public const string CONSTCME = CTerminalConstants.LORVADEX_SEGMENT_CME;
+        public const string CONSTBURSAMALAYSIA = CTerminalConstants.LORVADEX_SEGMENT_BURSA_MALAYSIA;
+        public const string CONSTLIFFE = CTerminalConstants.LORVADEX_SEGMENT_LIFFE;
+        public const string CONSTSMX = CTerminalConstants.LORVADEX_SEGMENT_SMX;
+        public const string CONSTINSURANCE = CTerminalConstants.LORVADEX_SEGMENT_INSURANCE;
+        public const string CONSTGBOT = "GBOT";
+        public const string CONSTMUTUALFUND = CTerminalConstants.LORVADEX_SEGMENT_MUTUAL_FUND;
+        public const string CONSTBFX = "BFX";
+        public const string CONSTBSECUR = CTerminalConstants.LORVADEX_SEGMENT_BCX;
+        public const string CONSTECOIND = CTerminalConstants.LORVADEX_SEGMENT_ECOIND;
+        public const string CONSTDCE = CTerminalConstants.LORVADEX_SEGMENT_DCE;
+        public const string CONSTCSE = CTerminalConstants.LORVADEX_SEGMENT_CSE;
+        public const string CONSTCMDTY = CTerminalConstants.LORVADEX_SEGMENT_GENERAL;
+        public const string CONSTACE = CTerminalConstants.LORVADEX_SEGMENT_ACE;
+        public const string CONSTNSEL = CTerminalConstants.LORVADEX_SEGMENT_NSEL;
+        public const string CONSTBSE_INX = CTerminalConstants.LORVADEX_SEGMENT_BSEINX;
+
+        public const string CONSTInstTypeFANDO = CTerminalConstants.LORVADEX_INSTRUMENT_NSE_NSEDERIVATIVES;
+        public const string CONSTInstTypeSpot = CTerminalConstants.LORVADEX_INSTRUMENT_FOREX_FOREXSPOT;
+        public const string CONSTInstTypeEquity = CTerminalConstants.LORVADEX_INSTRUMENT_NSE_NSEEQUITY;
+        public const string CONSTInstTypeEQ = "EQ";
+        public const string CONSTInstTypeSPREAD = CTerminalConstants.LORVADEX_INSTRUMENT_NSE_NSEDERIVATIVESSPREAD;
+        public const string CONSTInstTypeSpread = CTerminalConstants.LORVADEX_INSTRUMENT_ACE_SPREAD;
+        public const string CONSTInstTypeWDM = CTerminalConstants.LORVADEX_INSTRUMENT_NSE_WDM_INST;
+        public const string CONSTInstTypeDEBT = CTerminalConstants.LORVADEX_INSTRUMENT_NSE_NSEDEBT;
+        public const string CONSTInstTypeCorpBond = CTerminalConstants.LORVADEX_INSTRUMENT_NSE_CORPBONDBCAST_INST;
+        public const string CONSTInstTypeDebentures = CTerminalConstants.LORVADEX_INSTRUMENT_NSE_NSEDEBENTURES;
+        public const string CONSTInstTypeWarrants = CTerminalConstants.LORVADEX_INSTRUMENT_NSE_NSEWARRANTS;
+        public const string CONSTInstTypePREFERENCE = CTerminalConstants.LORVADEX_INSTRUMENT_NSE_NSEPREFERENCE;
+        public const string CONSTInstTypeIRD = CTerminalConstants.LORVADEX_INSTRUMENT_MCX_SE_IRD;
+        public const string CONSTInstTypeCDS = "CDS";
+        public const string CONSTInstTypeFWD = CTerminalConstants.LORVADEX_INSTRUMENT_FOREX_FOREXFORWARDINST;
+        public const string CONSTInstTypeTDR = CTerminalConstants.LORVADEX_INSTRUMENT_FOREX_TDR_INST;
+        public const string CONSTInstTypeMETAL = CTerminalConstants.LORVADEX_INSTRUMENT_LME_METAL;
+        public const string CONSTInstTypeSTEEL = CTerminalConstants.LORVADEX_INSTRUMENT_LME_STEEL;
+        public const string CONSTInstTypeNews = "NEWS";
+        public const string CONSTInstTypeReport = "REPORT";
+        public const string CONSTInstTypeMONEY = "MONEY";
+        public const string CONSTInstTypeOIS = "OIS";
+        public const string CONSTInstTypeBOND = "BOND";
+        public const string CONSTInstTypeMM = "MM";
+        public const string CONSTInstTypeFXOption = "FX OPTION";
+        public const string CONSTInstTypeNDSOM = CTerminalConstants.LORVADEX_INSTRUMENT_CCIL_RBI_NDS_OM;
+        public const string CONSTInstTypeNDSCALL = CTerminalConstants.LORVADEX_INSTRUMENT_CCIL_RBI_NDS_CALL_MONEY;
+        public const string CONSTInstTypeTREPS = CTerminalConstants.LORVADEX_INSTRUMENT_CCIL_CBLO;
+        public const string CONSTInstTypeREPO = CTerminalConstants.LORVADEX_INSTRUMENT_CCIL_REPO;
+        public const string CONSTInstTypeCALL = CTerminalConstants.LORVADEX_INSTRUMENT_CCIL_CALL;
+        public const string CONSTInstTypeForex = CTerminalConstants.LORVADEX_INSTRUMENT_CCIL_FOREX;
+        public const string CONSTInstTypeCROMS = CTerminalConstants.LORVADEX_INSTRUMENT_CCIL_CROMS;
+        public const string CONSTInstTypeBenchmarkIndex = "Benchmark Index";
+        public const string CONSTInstTypeIndices = "INDICES";
+        public const string CONSTInstTypeCOMMODITYEUR = CTerminalConstants.LORVADEX_INSTRUMENT_ICE_EUROPE_COMMODITY;
+        public const string CONSTInstTypeFXIDX = CTerminalConstants.LORVADEX_INSTRUMENT_CBOT_FX_IDX;
+        public const string CONSTInstTypeCOMMODITY = CTerminalConstants.LORVADEX_INSTRUMENT_CBOT_COMMODITY;
+        public const string CONSTInstTypeFINANCIAL = "FINANCIAL";
+        public const string CONSTInstTypeCURFAO = CTerminalConstants.LORVADEX_INSTRUMENT_CME_CURFAO;
+        public const string CONSTInstTypeCURIRD = CTerminalConstants.LORVADEX_INSTRUMENT_CME_CURIRD;
+        public const string CONSTInstTypeWORLD = "WORLD";
+        public const string CONSTInstTypeINDIA = "INDIA";
+        // The DGCX-style books (DGCX, SMX, GBOT, BFX) name their instruments with a trailing dot.
+        public const string CONSTInstTypeFUTURE = "FUTURE.";
+        public const string CONSTInstTypeOPTION = "OPTION.";
+        public const string CONSTInstTypeSPOT = "SPOT.";
+        // Instruments within the Bursa Malaysia instrument types.
+        public const string CONSTInstFUTURE = "FUTURE";
+        public const string CONSTInstSPREAD = "SPREAD";
     }
 }

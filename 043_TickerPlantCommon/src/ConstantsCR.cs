@@ -8,6 +8,8 @@ namespace TickerPlant_Common
     {
         TERMINAL_NEWS_SEARCHTYPE_MULTIPLE = 1,
         TERMINAL_NEWS_SEARCHTYPE_SINGLE = 2,
+        // The name the preferences dialog reads it under.
+        MULTIPLE_WORDS = TERMINAL_NEWS_SEARCHTYPE_MULTIPLE,
     }
 
     /// <summary>
@@ -40,6 +42,11 @@ namespace TickerPlant_Common
         READING_PANE_RIGHT = 1,
         READING_PANE_BOTTOM = 2,
         READING_PANE_OFF = 3,
+        // The names the preferences dialog and the news windows read them under.
+        RIGHT = READING_PANE_RIGHT,
+        ReadingPaneRightSide = READING_PANE_RIGHT,
+        BOTTOM = READING_PANE_BOTTOM,
+        OFF = READING_PANE_OFF,
     }
 
     /// <summary>

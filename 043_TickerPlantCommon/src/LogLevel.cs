@@ -34,4 +34,14 @@ namespace TickerPlant_Common
     {
         public const short MEDIUM_SEVERITY = 17;
     }
+
+    /// <summary>
+    /// Log flags handed (uncast) to CErrorLog.WriteLog as LogLevels.X by the UI's market-watch
+    /// thread and DalvaRix's report windows: both go to the UI log (flag 3).
+    /// </summary>
+    public class LogLevels
+    {
+        public const short logERROR = 3;
+        public const short logINFORMATION = 3;
+    }
 }

@@ -164,7 +164,8 @@ namespace TickerPlant_GeneralFeed
             /// numbering schemes.
             /// </summary>
             TERMINAL_GENERAL_FEED_TOUCHLINE_MSG_CODE = 1,
-            TERMINAL_GENERAL_FEED_INDEX_MSG_CODE
+            TERMINAL_GENERAL_FEED_INDEX_MSG_CODE,
+            INDEX = TERMINAL_GENERAL_FEED_INDEX_MSG_CODE
         };
 
         //******** Terminal Debt Master
@@ -173,5 +174,12 @@ namespace TickerPlant_GeneralFeed
         public const string TERMINAL_FILE_NAME_GENERAL_FEED_SCRIPINFO = "GeneralFeedScripInfo.cs";
 
         public const string TERMINAL_FILE_NAME_GENERAL_FEED_DATAINFO = "GeneralFeedDataInfo.cs";
+        /// <summary>
+        /// Message codes that the UI writes into its real-time (Excel) keys for this exchange (CUIFunctions.GetMsgCode); one number each.
+        /// </summary>
+        public enum TerminalGeneralFeedMsgCodes
+        {
+            TER_GENFEED_INDEX = 1
+        }
     }
 }

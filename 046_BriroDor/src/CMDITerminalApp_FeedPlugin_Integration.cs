@@ -26,7 +26,7 @@ namespace BriroDor
         private PlugInInterfaceThreadCallback m_objPlugInInterfaceThreadCallback;
 
         private Stack m_objRequestKeyStackPlugInInterface;
-        private TPILDataWebServiceAPI m_objDataWebServiceForPlugInInterface;
+        private WELNORIXDataWebServiceAPI m_objDataWebServiceForPlugInInterface;
         System.Threading.ManualResetEvent CancelEvent;
         #endregion Private declarations
 
@@ -54,8 +54,8 @@ namespace BriroDor
                 // handler is attached only once.
                 if (m_objDataWebServiceForPlugInInterface == null)
                 {
-                    m_objDataWebServiceForPlugInInterface = new TPILDataWebServiceAPI();
-                    m_objDataWebServiceForPlugInInterface.GetTPILDataCompleted += new GetTPILDataCompletedEventHandler(m_objDataWebServiceForPlugInInterface_GetTPILDataCompleted);
+                    m_objDataWebServiceForPlugInInterface = new WELNORIXDataWebServiceAPI();
+                    m_objDataWebServiceForPlugInInterface.GetWELNORIXDataCompleted += new GetWELNORIXDataCompletedEventHandler(m_objDataWebServiceForPlugInInterface_GetTPILDataCompleted);
                 }
 
                 string strProxyUserId = m_stProxyRegistryValuesStructure.ProxyUserIdRegistryValue.Trim();
@@ -98,7 +98,7 @@ namespace BriroDor
                 objWebServiceStruc.l_btFilterCriteria = f_stWebRequestStructure.l_btFilterCriteria;
 
                 TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FEEDPLUGININTERFACE_TERMINAL_APP, "GetMessageFromDataWebServicePlugInInterface()", " Before DataWebService called", 36);
-                m_objDataWebServiceForPlugInInterface.GetTPILDataAsync(objWebServiceStruc, null);
+                m_objDataWebServiceForPlugInInterface.GetWELNORIXDataAsync(objWebServiceStruc, null);
 
             }
             catch (Exception ex)
@@ -111,18 +111,18 @@ namespace BriroDor
             return 0;
         }
 
-        private void m_objDataWebServiceForPlugInInterface_GetTPILDataCompleted(object sender, GetTPILDataCompletedEventArgs e)
+        private void m_objDataWebServiceForPlugInInterface_GetTPILDataCompleted(object sender, GetWELNORIXDataCompletedEventArgs e)
         {
             try
             {
                 
                 // A reply without data leaves its request key on the stack, so the next reply will
                 // pop it.
-                if (e.f_btDataSetTPILData != null)
+                if (e.f_btDataSetWELNORIXData != null)
                 {
                     int n = 0;
                     
-                    MemoryStream m = new MemoryStream(e.f_btDataSetTPILData);
+                    MemoryStream m = new MemoryStream(e.f_btDataSetWELNORIXData);
                     m.Seek(0, SeekOrigin.Begin);
                     // The third argument leaves the memory stream open when the deflate stream is
                     // closed; the payload is read in full before the stream is flushed and closed.
@@ -132,7 +132,7 @@ namespace BriroDor
                     df.Close();
                     // The raw reply is decompressed a second time here only to log the row count
                     // of its first table; an exception here skips delivery for this reply.
-                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FEEDPLUGININTERFACE_TERMINAL_APP, "m_objDataWebServiceForPlugInInterface_GetTPILDataCompleted", "DataWebService Result = " + DecompressDataSet(e.f_btDataSetTPILData, out n).Tables[0].Rows.Count.ToString(), 36);
+                    TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FEEDPLUGININTERFACE_TERMINAL_APP, "m_objDataWebServiceForPlugInInterface_GetTPILDataCompleted", "DataWebService Result = " + DecompressDataSet(e.f_btDataSetWELNORIXData, out n).Tables[0].Rows.Count.ToString(), 36);
                     // Only the decompressed bytes are forwarded, and only when the reply carried
                     // data; a null payload produces no delivery and no log entry.
                     ProcessDataForPlugInInterfaceMutualFund(r);

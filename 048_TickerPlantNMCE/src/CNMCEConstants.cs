@@ -52,6 +52,7 @@ namespace TickerPlant_NMCE
 			INFOFEED_NMCE_SPOT_TOUCHLINE_MSG_CODE		=	2,
 			INFOFEED_NMCE_SCRIP_MASTER_MSG_CODE		=	3,
 			INFOFEED_NMCE_MARKET_STATISTICS_MSG_CODE	=	4,
+			TICK_TYPE1 = INFOFEED_NMCE_FAO_TOUCHLINE_MSG_CODE
 		};
 		#endregion
 
@@ -86,6 +87,14 @@ namespace TickerPlant_NMCE
 		public const int	TERMINAL_NMCE_SESSION_REMARKS_LEN		=256;
 		#endregion
 
+        /// <summary>
+        /// Message codes that the UI writes into its real-time (Excel) keys for this exchange (CUIFunctions.GetMsgCode); one number each.
+        /// </summary>
+        public enum TerminalNMCEMsgCodes
+        {
+            TER_NMCEMC_FUT_OI = 1,
+            TER_NMCEMC_SPOT_OI = 2
+        }
 	}
 	//	namespace end
 }

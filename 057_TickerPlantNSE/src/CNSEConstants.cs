@@ -399,7 +399,10 @@ namespace TickerPlant_NSE
             /// </summary>
             TERMINAL_NSE_TOUCHLINE_MSG_CODE = 1,
             TERMINAL_NSE_INDEX_MSG_CODE,
-            TERMINAL_NSEFAO_OPEN_INTEREST_INFO_MSG_CODE
+            TERMINAL_NSEFAO_OPEN_INTEREST_INFO_MSG_CODE,
+            TICK = TERMINAL_NSE_TOUCHLINE_MSG_CODE,
+            INDEX = TERMINAL_NSE_INDEX_MSG_CODE,
+            TICKER_INDEX = 4
         };
 
         public enum InfoFeedNSEEQBcastMsgCode
@@ -535,6 +538,15 @@ namespace TickerPlant_NSE
         public const string INFOFEED_NSE_PORTFOLIO_DEBENTURES = "DEBENTURES";
 
         #endregion
+        /// <summary>
+        /// Message codes that the UI writes into its real-time (Excel) keys for this exchange (CUIFunctions.GetMsgCode); one number each.
+        /// </summary>
+        public enum TerminalNSEMsgCodes
+        {
+            TER_NSEMC_TICK = 1,
+            TER_NSEMC_EQ_TICKERINDEX = 2,
+            TER_NSEMC_FO_TICKERINDEX = 3
+        }
     }
 
     

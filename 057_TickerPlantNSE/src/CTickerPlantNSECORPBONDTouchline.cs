@@ -27,6 +27,9 @@ namespace TickerPlant_NSE
         public byte[] m_btFIMSymbol;
         public byte[] m_btISIN;
         public byte[] m_btDescriptor;
+        // The FIM symbol description of the bond's scrip, which the main program copies in from
+        // the scrip master (CTickerPlantNSECORPBONDScripDetail, same width) and the UI shows.
+        public byte[] m_btFIMSymbolDescription;
 
         public CTickerPlantNSECORPBONDTouchline()
         {
@@ -36,6 +39,7 @@ namespace TickerPlant_NSE
             m_btFIMSymbol = new byte[30 + 1];
             m_btISIN = new byte[25 + 1];
             m_btDescriptor = new byte[150 + 1];
+            m_btFIMSymbolDescription = new byte[100 + 1];
         }
 
         public override int GetSegmentId() { return 4; }
@@ -70,6 +74,7 @@ namespace TickerPlant_NSE
             Buffer.BlockCopy(f_objTickerPlantNSECORPBONDTouchline.m_btFIMSymbol, 0, this.m_btFIMSymbol, 0, 31);
             Buffer.BlockCopy(f_objTickerPlantNSECORPBONDTouchline.m_btISIN, 0, this.m_btISIN, 0, 26);
             Buffer.BlockCopy(f_objTickerPlantNSECORPBONDTouchline.m_btDescriptor, 0, this.m_btDescriptor, 0, 151);
+            Buffer.BlockCopy(f_objTickerPlantNSECORPBONDTouchline.m_btFIMSymbolDescription, 0, this.m_btFIMSymbolDescription, 0, 101);
         }
     }
 }

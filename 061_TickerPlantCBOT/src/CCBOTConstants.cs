@@ -13,7 +13,8 @@ namespace TickerPlant_CBOT
             /* Terminal scrip master msg code */
             TERMINAL_CBOT_SCRIP_MASTER_MSG_CODE = 2,
             /* Terminal symbol reset msg code */
-            TERMINAL_CBOT_SYMBOL_RESET_MSG_CODE = 3
+            TERMINAL_CBOT_SYMBOL_RESET_MSG_CODE = 3,
+            TICK_TYPE1 = TERMINAL_CBOT_TOUCHLINE_MSG_CODE
         }
 
         /* Terminal additional info msg code in terminal constants*/
@@ -81,5 +82,13 @@ namespace TickerPlant_CBOT
 
         public const string INFOFEED_CBOT_OPTION_TYPE_CA = "CA";
         public const string INFOFEED_CBOT_OPTION_TYPE_PA = "PA";
+        /// <summary>
+        /// Message codes that the UI writes into its real-time (Excel) keys for this exchange (CUIFunctions.GetMsgCode); one number each.
+        /// </summary>
+        public enum TerminalCBOTMsgCodes
+        {
+            TER_CBOTMC_FUT_OI = 1,
+            TER_CBOTMC_SPOT_OI = 2
+        }
     }
 }

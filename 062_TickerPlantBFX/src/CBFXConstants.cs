@@ -112,6 +112,20 @@ namespace TickerPlant_BFX
         public const string TERMINAL_FILE_NAME_BFX_FAO_ADDITIONALINFO = "BFXFAOAdditionalInfo.cs";
         public const string TERMINAL_FILE_NAME_BFX_FAO_INDEX_ADDITIONALINFO = "BFXFAOIndexAdditionalInfo.cs";
         public const string TERMINAL_FILE_NAME_BFX_FAO_INDEXMASTERINFO = "BFXIndexMasterInfo.cs";
+        /// <summary>
+        /// Message type of the ticks that the UI's real-time keys name: the touchline (1).
+        /// </summary>
+        public enum TerminalBFXMsgTypes
+        {
+            TICK_TYPE1 = 1
+        }
+        /// <summary>
+        /// Message codes that the UI writes into its real-time (Excel) keys for this exchange (CUIFunctions.GetMsgCode); one number each.
+        /// </summary>
+        public enum TerminalBFXMsgCodes
+        {
+            TER_BFXMC_FUT_OI = 1
+        }
     }
 
 }

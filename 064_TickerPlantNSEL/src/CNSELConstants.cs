@@ -71,6 +71,14 @@ namespace TickerPlant_NSEL
         public enum TerminalNSELMsgTypes
         {
             TERMINAL_NSEL_TOUCHLINE_MSG_CODE = 1,
+            LTP_ONLY = TERMINAL_NSEL_TOUCHLINE_MSG_CODE
+        }
+        /// <summary>
+        /// Message codes that the UI writes into its real-time (Excel) keys for this exchange (CUIFunctions.GetMsgCode); one number each.
+        /// </summary>
+        public enum TerminalNSELMsgCodes
+        {
+            NSEL_SPOT_OI = 1
         }
     }
 }

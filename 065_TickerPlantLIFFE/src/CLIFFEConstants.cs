@@ -17,7 +17,8 @@ namespace TickerPlant_LIFFE
             INFOFEED_LIFFE_TOUCHLINE_MSG_CODE = (byte) 1,
             INFOFEED_LIFFE_SCRIP_MASTER_MSG_CODE = 2,
             INFOFEED_LIFFE_SYMBOL_RESET_MSG_CODE = 3,
-            INFOFEED_LIFFE_NOMD_TOUCHLINE_MSG_CODE = 4
+            INFOFEED_LIFFE_NOMD_TOUCHLINE_MSG_CODE = 4,
+            LIFFE_MC = INFOFEED_LIFFE_TOUCHLINE_MSG_CODE
         }
 
         /// <summary>
@@ -198,5 +199,19 @@ namespace TickerPlant_LIFFE
         public const string INFOFEED_LIFFE_SESSION_INDICATOR_ETH = "ETH";
         public const string INFOFEED_LIFFE_SESSION_INDICATOR_RTH = "RTH";
 
+        /// <summary>
+        /// Message type of the LIFFE ticks that the UI's real-time keys name (the touchline, 1).
+        /// </summary>
+        public enum InfoFeedLIFFEMsgTypes
+        {
+            LIFFE_TICKDATA = 1
+        }
+        /// <summary>
+        /// Message codes that the UI writes into its real-time (Excel) keys for this exchange (CUIFunctions.GetMsgCode); one number each.
+        /// </summary>
+        public enum InfoFeedLIFFEMsgCodes
+        {
+            LIFFE_TICKDATA = 1
+        }
 	}
 }

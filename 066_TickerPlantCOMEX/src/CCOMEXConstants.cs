@@ -97,7 +97,8 @@ namespace TickerPlant_COMEX
         public enum TerminalCOMEXMsgTypes
         {
             TERMINAL_COMEX_TOUCHLINE_MSG_CODE = 1,
-            TERMINAL_COMEX_INDEX_MSG_CODE = 2
+            TERMINAL_COMEX_INDEX_MSG_CODE = 2,
+            TICK_TYPE1 = TERMINAL_COMEX_TOUCHLINE_MSG_CODE
         };
 
         //
@@ -120,6 +121,13 @@ namespace TickerPlant_COMEX
             /// message code the inbound header carried.
             /// </summary>
             INFOFEED_USER_COMEX_FAO_ADDITIONAL_INFO_MSG_CODE = 90029,
+        }
+        /// <summary>
+        /// Message codes that the UI writes into its real-time (Excel) keys for this exchange (CUIFunctions.GetMsgCode); one number each.
+        /// </summary>
+        public enum TerminalCOMEXMsgCodes
+        {
+            TER_COMEXMC_FUT_OI = 1
         }
     }
 }

@@ -98,5 +98,19 @@ namespace TickerPlant_FIMMDA
         public const string INFOFEED_FIMMDA_INDEX_NAME_GOI = "GOI";
         public const int INFOFEED_FIMMDA_GOI_FTCODE = 6186;
         
+        /// <summary>
+        /// Message type of the FIMMDA closing quotes that the UI's real-time keys name: the touchline (5).
+        /// </summary>
+        public enum InfoFeedFIMMDAMsgTypes
+        {
+            FIMMDA_CLOSING_QUOTE = 5
+        }
+        /// <summary>
+        /// Message codes that the UI writes into its real-time (Excel) keys for this exchange (CUIFunctions.GetMsgCode); one number each.
+        /// </summary>
+        public enum InfoFeedFIMMDAMsgCodes
+        {
+            FIMMDA_CLOSING_QUOTE = 1
+        }
     }
 }

@@ -106,8 +106,10 @@ namespace Tests.NYMEX
         }
 
         [Fact]
-        public void ScripMasterChecksAndLookUpsWithoutTheScripDatabaseFail()
+        public void ScripMasterChecksAndLookUpsWithoutTheScripTableFail()
         {
+            // The masters folder is open as at start-up, but holds no NYMEX scrip table.
+            Assert.Equal(0, CDataLayer.InitializeDataLayer("MarketViewTerminalMasters"));
             CNYMEXDataInfo objDataInfo = new CNYMEXDataInfo();
             int nRecord = Marshal.SizeOf(typeof(tagInfoFeedNYMEXScripInfo));
             Assert.Equal(0, objDataInfo.CheckFileSizeIntegrity(4 * nRecord));
@@ -118,8 +120,8 @@ namespace Tests.NYMEX
             Assert.Equal(-1, objDataInfo.GetNYMEXFAOScripInfo(801, Bytes("FCLZ6", 21), ref objRead));
             Assert.Equal(-1, objDataInfo.InitializeFAOScripMasterFileInfoForSymbolSearch("NoSuchNYMEXScripMaster" + Guid.NewGuid()));
 
-            // A downloaded master is read record by record; without the scrip database its first
-            // record cannot be applied, so the update fails after reading it.
+            // A downloaded master is read record by record; without the scrip table its records
+            // are not applied, and the update still succeeds with the file's times noted.
             tagInfoFeedNYMEXScripInfo stRecord = new tagInfoFeedNYMEXScripInfo();
             stRecord.InfoFeedMsgHeader = Header();
             stRecord.ScripDetail.FTCode = 801;
@@ -135,7 +137,7 @@ namespace Tests.NYMEX
             string strName = "NYMEXDownload.dat";
             Directory.CreateDirectory("MarketViewTerminalMasters");
             File.WriteAllBytes("MarketViewTerminalMasters\\" + strName, btBuf);
-            Assert.Equal(-1, objDataInfo.UpdateScripMasterIncrementalFileInfo(strName));
+            Assert.Equal(0, objDataInfo.UpdateScripMasterIncrementalFileInfo(strName));
             Assert.Equal(123456, objDataInfo.GetTempMaxLastUpdateTime());
         }
     }

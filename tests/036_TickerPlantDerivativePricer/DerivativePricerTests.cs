@@ -9,8 +9,8 @@ namespace Tests.DerivativePricer
     /// <summary>
     /// The deal file writers as the derivative pricer window gets them from FileIOFactory, and the
     /// valuation handed to mRiskBL.dll (loaded from the startup folder) through CRiskDLLReader.
-    /// The DBF writer's reads and writes go through the Windows VFP OLE DB provider, which Mono
-    /// does not have, so only the checks made before a connection is opened run here.
+    /// The DBF writer's table, saved and read back through OleDb, is tested with the scrip masters
+    /// (tests/OleDb); here, the checks it makes before a connection is opened.
     /// </summary>
     public class DerivativePricerTests
     {

@@ -148,5 +148,19 @@ namespace TickerPlant_GBOT
         public const string INFOFEED_GBOT_OPTION_TYPE_CE = "CE";
         public const string INFOFEED_GBOT_OPTION_TYPE_PE = "PE";	
 
+        /// <summary>
+        /// Message type of the ticks that the UI's real-time keys name: the touchline (1).
+        /// </summary>
+        public enum TerminalGBOTMsgTypes
+        {
+            TICK_TYPE1 = 1
+        }
+        /// <summary>
+        /// Message codes that the UI writes into its real-time (Excel) keys for this exchange (CUIFunctions.GetMsgCode); one number each.
+        /// </summary>
+        public enum TerminalGBOTMsgCodes
+        {
+            TER_GBOTMC_FUT_OI = 1
+        }
     }
 }

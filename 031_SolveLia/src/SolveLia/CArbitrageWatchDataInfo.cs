@@ -255,36 +255,36 @@ namespace TickerPlant_UI
     {
       // Both conditions must hold for BSE to take slot 1. Any other segment or instrument puts NSE
       // first.
-      if (f_nFirstSegment == (int)ENLorvaDexSegments.ACRONYMBSEEQ && f_nFirstInstrument == (int)ENInstrumentType.INSTRUMENTTYPEEQ)
+      if (f_nFirstSegment == (int)ENTickerPlantSegments.ACRONYMBSEEQ && f_nFirstInstrument == (int)ENInstrumentType.INSTRUMENTTYPEEQ)
       {
 
         if (f_objLorvaDexBSEEQMarketPictureInfo != null)
         {
           // Header, code and description are overwritten by each non-null source in turn. When
           // both sources are present, the one processed second wins, which is NSE here.
-          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexMsgHeader);
-          m_nFTCode = f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nFTCode;
+          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantMsgHeader);
+          m_nFTCode = f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_nFTCode;
           // Copies exactly 101 bytes. BlockCopy throws if the source description array is shorter
           // than that.
-          Buffer.BlockCopy(f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_btFTDescription, 0, m_btFTDescription, 0, 101);
+          Buffer.BlockCopy(f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_btFTDescription, 0, m_btFTDescription, 0, 101);
           m_nMsgType = (int)ENMessageAction.NEWSNAPSHOTMSG;
           // Only the first depth entry, index 0, is taken as best buy and best sell. Feed prices
           // are integers in hundredths, so 123456 becomes 1234.56, rounded to two places.
-          m_nBid1 = Math.Round(f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_objLorvaDexBSEEQBestBuySell[0].m_nBuyRate / 100.0, 2);
-          m_nAsk1 = Math.Round(f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_objLorvaDexBSEEQBestBuySell[0].m_nSellRate / 100.0, 2);
-          m_nLTP1 = Math.Round(f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_objLorvaDexBSEEQOHLC.m_nCloseRate / 100.0, 2);
+          m_nBid1 = Math.Round(f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_objTickerPlantBSEEQBestBuySell[0].m_nBuyRate / 100.0, 2);
+          m_nAsk1 = Math.Round(f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_objTickerPlantBSEEQBestBuySell[0].m_nSellRate / 100.0, 2);
+          m_nLTP1 = Math.Round(f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_objTickerPlantBSEEQOHLC.m_nCloseRate / 100.0, 2);
           // Volume is copied as is, with no scaling.
-          m_nVol1 = f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nTradedVolume;
+          m_nVol1 = f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_nTradedVolume;
         }
         if (f_objLorvaDexNSEEQTouchline != null)
         {
-          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEEQTouchline.m_objLorvaDexMsgHeader);
+          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEEQTouchline.m_objTickerPlantMsgHeader);
           m_nFTCode = f_objLorvaDexNSEEQTouchline.m_nFTCode;
           Buffer.BlockCopy(f_objLorvaDexNSEEQTouchline.m_btFTDescription, 0, m_btFTDescription, 0, 101);
           m_nMsgType = (int)ENMessageAction.NEWSNAPSHOTMSG;
-          m_nBid2 = Math.Round(f_objLorvaDexNSEEQTouchline.m_objLorvaDexNSEEQBestBuySell.m_nBestBuyOrderPrice / 100.0, 2);
-          m_nAsk2 = Math.Round(f_objLorvaDexNSEEQTouchline.m_objLorvaDexNSEEQBestBuySell.m_nBestSellOrderPrice / 100.0, 2);
-          m_nLTP2 = Math.Round(f_objLorvaDexNSEEQTouchline.m_objLorvaDexNSEEQOHLC.m_nClosingPrice / 100.0, 2);
+          m_nBid2 = Math.Round(f_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQBestBuySell.m_nBestBuyOrderPrice / 100.0, 2);
+          m_nAsk2 = Math.Round(f_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQBestBuySell.m_nBestSellOrderPrice / 100.0, 2);
+          m_nLTP2 = Math.Round(f_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQOHLC.m_nClosingPrice / 100.0, 2);
           m_nVol2 = f_objLorvaDexNSEEQTouchline.m_nTotalTradedQty;
         }
       }
@@ -292,26 +292,26 @@ namespace TickerPlant_UI
       {
         if (f_objLorvaDexNSEEQTouchline != null)
         {
-          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEEQTouchline.m_objLorvaDexMsgHeader);
+          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEEQTouchline.m_objTickerPlantMsgHeader);
           m_nFTCode = f_objLorvaDexNSEEQTouchline.m_nFTCode;
           Buffer.BlockCopy(f_objLorvaDexNSEEQTouchline.m_btFTDescription, 0, m_btFTDescription, 0, 101);
           m_nMsgType = (int)ENMessageAction.NEWSNAPSHOTMSG;
-          m_nBid1 = Math.Round(f_objLorvaDexNSEEQTouchline.m_objLorvaDexNSEEQBestBuySell.m_nBestBuyOrderPrice / 100.0, 2);
-          m_nAsk1 = Math.Round(f_objLorvaDexNSEEQTouchline.m_objLorvaDexNSEEQBestBuySell.m_nBestSellOrderPrice / 100.0, 2);
-          m_nLTP1 = Math.Round(f_objLorvaDexNSEEQTouchline.m_objLorvaDexNSEEQOHLC.m_nClosingPrice / 100.0, 2);
+          m_nBid1 = Math.Round(f_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQBestBuySell.m_nBestBuyOrderPrice / 100.0, 2);
+          m_nAsk1 = Math.Round(f_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQBestBuySell.m_nBestSellOrderPrice / 100.0, 2);
+          m_nLTP1 = Math.Round(f_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQOHLC.m_nClosingPrice / 100.0, 2);
           m_nVol1 = f_objLorvaDexNSEEQTouchline.m_nTotalTradedQty;
         }
 
         if (f_objLorvaDexBSEEQMarketPictureInfo != null)
         {
-          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexMsgHeader);
-          m_nFTCode = f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nFTCode;
-          Buffer.BlockCopy(f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_btFTDescription, 0, m_btFTDescription, 0, 101);
+          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantMsgHeader);
+          m_nFTCode = f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_nFTCode;
+          Buffer.BlockCopy(f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_btFTDescription, 0, m_btFTDescription, 0, 101);
           m_nMsgType = (int)ENMessageAction.NEWSNAPSHOTMSG;
-          m_nBid2 = Math.Round(f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_objLorvaDexBSEEQBestBuySell[0].m_nBuyRate / 100.0, 2);
-          m_nAsk2 = Math.Round(f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_objLorvaDexBSEEQBestBuySell[0].m_nSellRate / 100.0, 2);
-          m_nLTP2 = Math.Round(f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_objLorvaDexBSEEQOHLC.m_nCloseRate / 100.0, 2);
-          m_nVol2 = f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nTradedVolume;
+          m_nBid2 = Math.Round(f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_objTickerPlantBSEEQBestBuySell[0].m_nBuyRate / 100.0, 2);
+          m_nAsk2 = Math.Round(f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_objTickerPlantBSEEQBestBuySell[0].m_nSellRate / 100.0, 2);
+          m_nLTP2 = Math.Round(f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_objTickerPlantBSEEQOHLC.m_nCloseRate / 100.0, 2);
+          m_nVol2 = f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_nTradedVolume;
         }
       }
       // Spreads are computed only when both sides arrived in this call. If one side is null, the
@@ -370,43 +370,43 @@ namespace TickerPlant_UI
       // The flags choose the direction of the differences. When NSE equity is first, each spread
       // is equity minus future. Otherwise each spread is future minus equity, divided by the
       // future price.
-      if (f_nFirstSegment == (int)ENLorvaDexSegments.ACRONYMNSEEQ && f_nFirstInstrument == (int)ENInstrumentType.INSTRUMENTTYPEEQ)
+      if (f_nFirstSegment == (int)ENTickerPlantSegments.ACRONYMNSEEQ && f_nFirstInstrument == (int)ENInstrumentType.INSTRUMENTTYPEEQ)
       {
 
         if (f_objLorvaDexNSEEQTouchline != null)
         {
-          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEEQTouchline.m_objLorvaDexMsgHeader);
+          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEEQTouchline.m_objTickerPlantMsgHeader);
           m_nFTCode = f_objLorvaDexNSEEQTouchline.m_nFTCode;
           Buffer.BlockCopy(f_objLorvaDexNSEEQTouchline.m_btFTDescription, 0, m_btFTDescription, 0, 101);
           m_nMsgType = (int)ENMessageAction.NEWSNAPSHOTMSG;
-          m_nBid1 = Math.Round(f_objLorvaDexNSEEQTouchline.m_objLorvaDexNSEEQBestBuySell.m_nBestBuyOrderPrice / 100.0, 2);
-          m_nAsk1 = Math.Round(f_objLorvaDexNSEEQTouchline.m_objLorvaDexNSEEQBestBuySell.m_nBestSellOrderPrice / 100.0, 2);
-          m_nLTP1 = Math.Round(f_objLorvaDexNSEEQTouchline.m_objLorvaDexNSEEQOHLC.m_nClosingPrice / 100.0, 2);
+          m_nBid1 = Math.Round(f_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQBestBuySell.m_nBestBuyOrderPrice / 100.0, 2);
+          m_nAsk1 = Math.Round(f_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQBestBuySell.m_nBestSellOrderPrice / 100.0, 2);
+          m_nLTP1 = Math.Round(f_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQOHLC.m_nClosingPrice / 100.0, 2);
           m_nVol1 = f_objLorvaDexNSEEQTouchline.m_nTotalTradedQty;
         }
         // Near-month data goes to slot 2. The next-month block below goes to slot 3.
         if (f_objLorvaDexNSEFAOTouchline1M != null)
         {
-          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEFAOTouchline1M.m_objLorvaDexMsgHeader);
+          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEFAOTouchline1M.m_objTickerPlantMsgHeader);
           m_nFTCode = f_objLorvaDexNSEFAOTouchline1M.m_nFTCode;
           Buffer.BlockCopy(f_objLorvaDexNSEFAOTouchline1M.m_btFTDescription, 0, m_btFTDescription, 0, 101);
           m_nMsgType = (int)ENMessageAction.NEWSNAPSHOTMSG;
-          m_nBid2 = Math.Round(f_objLorvaDexNSEFAOTouchline1M.m_objLorvaDexNSEFAOBestBuySell.m_nBestBuyOrderPrice / 100.0, 2);
-          m_nAsk2 = Math.Round(f_objLorvaDexNSEFAOTouchline1M.m_objLorvaDexNSEFAOBestBuySell.m_nBestSellOrderPrice / 100.0, 2);
-          m_nLTP2 = Math.Round(f_objLorvaDexNSEFAOTouchline1M.m_objLorvaDexNSEFAOOHLC.m_nClosingPrice / 100.0, 2);
+          m_nBid2 = Math.Round(f_objLorvaDexNSEFAOTouchline1M.m_objTickerPlantNSEFAOBestBuySell.m_nBestBuyOrderPrice / 100.0, 2);
+          m_nAsk2 = Math.Round(f_objLorvaDexNSEFAOTouchline1M.m_objTickerPlantNSEFAOBestBuySell.m_nBestSellOrderPrice / 100.0, 2);
+          m_nLTP2 = Math.Round(f_objLorvaDexNSEFAOTouchline1M.m_objTickerPlantNSEFAOOHLC.m_nClosingPrice / 100.0, 2);
           m_nVol2 = f_objLorvaDexNSEFAOTouchline1M.m_nTotalTradedQty;
         }
         // Whichever of the three sources is non-null and processed last supplies the header, the
         // code and the description.
         if (f_objLorvaDexNSEFAOTouchline2M != null)
         {
-          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEFAOTouchline2M.m_objLorvaDexMsgHeader);
+          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEFAOTouchline2M.m_objTickerPlantMsgHeader);
           m_nFTCode = f_objLorvaDexNSEFAOTouchline2M.m_nFTCode;
           Buffer.BlockCopy(f_objLorvaDexNSEFAOTouchline2M.m_btFTDescription, 0, m_btFTDescription, 0, 101);
           m_nMsgType = (int)ENMessageAction.NEWSNAPSHOTMSG;
-          m_nBid3 = Math.Round(f_objLorvaDexNSEFAOTouchline2M.m_objLorvaDexNSEFAOBestBuySell.m_nBestBuyOrderPrice / 100.0, 2);
-          m_nAsk3 = Math.Round(f_objLorvaDexNSEFAOTouchline2M.m_objLorvaDexNSEFAOBestBuySell.m_nBestSellOrderPrice / 100.0, 2);
-          m_nLTP3 = Math.Round(f_objLorvaDexNSEFAOTouchline2M.m_objLorvaDexNSEFAOOHLC.m_nClosingPrice / 100.0, 2);
+          m_nBid3 = Math.Round(f_objLorvaDexNSEFAOTouchline2M.m_objTickerPlantNSEFAOBestBuySell.m_nBestBuyOrderPrice / 100.0, 2);
+          m_nAsk3 = Math.Round(f_objLorvaDexNSEFAOTouchline2M.m_objTickerPlantNSEFAOBestBuySell.m_nBestSellOrderPrice / 100.0, 2);
+          m_nLTP3 = Math.Round(f_objLorvaDexNSEFAOTouchline2M.m_objTickerPlantNSEFAOOHLC.m_nClosingPrice / 100.0, 2);
           m_nVol3 = f_objLorvaDexNSEFAOTouchline2M.m_nTotalTradedQty;
         }
         // In this equity-first branch the suffix 1 fields are equity minus near month, with equity
@@ -493,35 +493,35 @@ namespace TickerPlant_UI
       {
         if (f_objLorvaDexNSEEQTouchline != null)
         {
-          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEEQTouchline.m_objLorvaDexMsgHeader);
+          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEEQTouchline.m_objTickerPlantMsgHeader);
           m_nFTCode = f_objLorvaDexNSEEQTouchline.m_nFTCode;
           Buffer.BlockCopy(f_objLorvaDexNSEEQTouchline.m_btFTDescription, 0, m_btFTDescription, 0, 101);
           m_nMsgType = (int)ENMessageAction.NEWSNAPSHOTMSG;
-          m_nBid1 = Math.Round(f_objLorvaDexNSEEQTouchline.m_objLorvaDexNSEEQBestBuySell.m_nBestBuyOrderPrice / 100.0, 2);
-          m_nAsk1 = Math.Round(f_objLorvaDexNSEEQTouchline.m_objLorvaDexNSEEQBestBuySell.m_nBestSellOrderPrice / 100.0, 2);
-          m_nLTP1 = Math.Round(f_objLorvaDexNSEEQTouchline.m_objLorvaDexNSEEQOHLC.m_nClosingPrice / 100.0, 2);
+          m_nBid1 = Math.Round(f_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQBestBuySell.m_nBestBuyOrderPrice / 100.0, 2);
+          m_nAsk1 = Math.Round(f_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQBestBuySell.m_nBestSellOrderPrice / 100.0, 2);
+          m_nLTP1 = Math.Round(f_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQOHLC.m_nClosingPrice / 100.0, 2);
           m_nVol1 = f_objLorvaDexNSEEQTouchline.m_nTotalTradedQty;
         }
         if (f_objLorvaDexNSEFAOTouchline1M != null)
         {
-          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEFAOTouchline1M.m_objLorvaDexMsgHeader);
+          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEFAOTouchline1M.m_objTickerPlantMsgHeader);
           m_nFTCode = f_objLorvaDexNSEFAOTouchline1M.m_nFTCode;
           Buffer.BlockCopy(f_objLorvaDexNSEFAOTouchline1M.m_btFTDescription, 0, m_btFTDescription, 0, 101);
           m_nMsgType = (int)ENMessageAction.NEWSNAPSHOTMSG;
-          m_nBid2 = Math.Round(f_objLorvaDexNSEFAOTouchline1M.m_objLorvaDexNSEFAOBestBuySell.m_nBestBuyOrderPrice / 100.0, 2);
-          m_nAsk2 = Math.Round(f_objLorvaDexNSEFAOTouchline1M.m_objLorvaDexNSEFAOBestBuySell.m_nBestSellOrderPrice / 100.0, 2);
-          m_nLTP2 = Math.Round(f_objLorvaDexNSEFAOTouchline1M.m_objLorvaDexNSEFAOOHLC.m_nClosingPrice / 100.0, 2);
+          m_nBid2 = Math.Round(f_objLorvaDexNSEFAOTouchline1M.m_objTickerPlantNSEFAOBestBuySell.m_nBestBuyOrderPrice / 100.0, 2);
+          m_nAsk2 = Math.Round(f_objLorvaDexNSEFAOTouchline1M.m_objTickerPlantNSEFAOBestBuySell.m_nBestSellOrderPrice / 100.0, 2);
+          m_nLTP2 = Math.Round(f_objLorvaDexNSEFAOTouchline1M.m_objTickerPlantNSEFAOOHLC.m_nClosingPrice / 100.0, 2);
           m_nVol2 = f_objLorvaDexNSEFAOTouchline1M.m_nTotalTradedQty;
         }
         if (f_objLorvaDexNSEFAOTouchline2M != null)
         {
-          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEFAOTouchline2M.m_objLorvaDexMsgHeader);
+          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEFAOTouchline2M.m_objTickerPlantMsgHeader);
           m_nFTCode = f_objLorvaDexNSEFAOTouchline2M.m_nFTCode;
           Buffer.BlockCopy(f_objLorvaDexNSEFAOTouchline2M.m_btFTDescription, 0, m_btFTDescription, 0, 101);
           m_nMsgType = (int)ENMessageAction.NEWSNAPSHOTMSG;
-          m_nBid3 = Math.Round(f_objLorvaDexNSEFAOTouchline2M.m_objLorvaDexNSEFAOBestBuySell.m_nBestBuyOrderPrice / 100.0, 2);
-          m_nAsk3 = Math.Round(f_objLorvaDexNSEFAOTouchline2M.m_objLorvaDexNSEFAOBestBuySell.m_nBestSellOrderPrice / 100.0, 2);
-          m_nLTP3 = Math.Round(f_objLorvaDexNSEFAOTouchline2M.m_objLorvaDexNSEFAOOHLC.m_nClosingPrice / 100.0, 2);
+          m_nBid3 = Math.Round(f_objLorvaDexNSEFAOTouchline2M.m_objTickerPlantNSEFAOBestBuySell.m_nBestBuyOrderPrice / 100.0, 2);
+          m_nAsk3 = Math.Round(f_objLorvaDexNSEFAOTouchline2M.m_objTickerPlantNSEFAOBestBuySell.m_nBestSellOrderPrice / 100.0, 2);
+          m_nLTP3 = Math.Round(f_objLorvaDexNSEFAOTouchline2M.m_objTickerPlantNSEFAOOHLC.m_nClosingPrice / 100.0, 2);
           m_nVol3 = f_objLorvaDexNSEFAOTouchline2M.m_nTotalTradedQty;
         }
         // In this branch the operands are reversed compared with the equity-first branch, so
@@ -672,42 +672,42 @@ namespace TickerPlant_UI
     /// </summary>
     public void CopyFrom(CTickerPlantBSEEQMarketPictureInfo f_objLorvaDexBSEEQMarketPictureInfo, CTickerPlantNSEFAOTouchline f_objLorvaDexNSEFAOTouchline1M, CTickerPlantNSEFAOTouchline f_objLorvaDexNSEFAOTouchline2M, int f_nFirstSegment, int f_nFirstInstrument)
     {
-      if (f_nFirstSegment == (int)ENLorvaDexSegments.ACRONYMBSEEQ && f_nFirstInstrument == (int)ENInstrumentType.INSTRUMENTTYPEEQ)
+      if (f_nFirstSegment == (int)ENTickerPlantSegments.ACRONYMBSEEQ && f_nFirstInstrument == (int)ENInstrumentType.INSTRUMENTTYPEEQ)
       {
 
         if (f_objLorvaDexBSEEQMarketPictureInfo != null)
         {
-          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexMsgHeader);
-          m_nFTCode = f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nFTCode;
-          Buffer.BlockCopy(f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_btFTDescription, 0, m_btFTDescription, 0, 101);
+          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantMsgHeader);
+          m_nFTCode = f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_nFTCode;
+          Buffer.BlockCopy(f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_btFTDescription, 0, m_btFTDescription, 0, 101);
           m_nMsgType = (int)ENMessageAction.NEWSNAPSHOTMSG;
           // BSE prices are read from depth entry 0 of the best-buy/sell array and from the OHLC
           // close rate, all in hundredths.
-          m_nBid1 = Math.Round(f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_objLorvaDexBSEEQBestBuySell[0].m_nBuyRate / 100.0, 2);
-          m_nAsk1 = Math.Round(f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_objLorvaDexBSEEQBestBuySell[0].m_nSellRate / 100.0, 2);
-          m_nLTP1 = Math.Round(f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_objLorvaDexBSEEQOHLC.m_nCloseRate / 100.0, 2);
-          m_nVol1 = f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nTradedVolume;
+          m_nBid1 = Math.Round(f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_objTickerPlantBSEEQBestBuySell[0].m_nBuyRate / 100.0, 2);
+          m_nAsk1 = Math.Round(f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_objTickerPlantBSEEQBestBuySell[0].m_nSellRate / 100.0, 2);
+          m_nLTP1 = Math.Round(f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_objTickerPlantBSEEQOHLC.m_nCloseRate / 100.0, 2);
+          m_nVol1 = f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_nTradedVolume;
         }
         if (f_objLorvaDexNSEFAOTouchline1M != null)
         {
-          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEFAOTouchline1M.m_objLorvaDexMsgHeader);
+          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEFAOTouchline1M.m_objTickerPlantMsgHeader);
           m_nFTCode = f_objLorvaDexNSEFAOTouchline1M.m_nFTCode;
           Buffer.BlockCopy(f_objLorvaDexNSEFAOTouchline1M.m_btFTDescription, 0, m_btFTDescription, 0, 101);
           m_nMsgType = (int)ENMessageAction.NEWSNAPSHOTMSG;
-          m_nBid2 = Math.Round(f_objLorvaDexNSEFAOTouchline1M.m_objLorvaDexNSEFAOBestBuySell.m_nBestBuyOrderPrice / 100.0, 2);
-          m_nAsk2 = Math.Round(f_objLorvaDexNSEFAOTouchline1M.m_objLorvaDexNSEFAOBestBuySell.m_nBestSellOrderPrice / 100.0, 2);
-          m_nLTP2 = Math.Round(f_objLorvaDexNSEFAOTouchline1M.m_objLorvaDexNSEFAOOHLC.m_nClosingPrice / 100.0, 2);
+          m_nBid2 = Math.Round(f_objLorvaDexNSEFAOTouchline1M.m_objTickerPlantNSEFAOBestBuySell.m_nBestBuyOrderPrice / 100.0, 2);
+          m_nAsk2 = Math.Round(f_objLorvaDexNSEFAOTouchline1M.m_objTickerPlantNSEFAOBestBuySell.m_nBestSellOrderPrice / 100.0, 2);
+          m_nLTP2 = Math.Round(f_objLorvaDexNSEFAOTouchline1M.m_objTickerPlantNSEFAOOHLC.m_nClosingPrice / 100.0, 2);
           m_nVol2 = f_objLorvaDexNSEFAOTouchline1M.m_nTotalTradedQty;
         }
         if (f_objLorvaDexNSEFAOTouchline2M != null)
         {
-          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEFAOTouchline2M.m_objLorvaDexMsgHeader);
+          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEFAOTouchline2M.m_objTickerPlantMsgHeader);
           m_nFTCode = f_objLorvaDexNSEFAOTouchline2M.m_nFTCode;
           Buffer.BlockCopy(f_objLorvaDexNSEFAOTouchline2M.m_btFTDescription, 0, m_btFTDescription, 0, 101);
           m_nMsgType = (int)ENMessageAction.NEWSNAPSHOTMSG;
-          m_nBid3 = Math.Round(f_objLorvaDexNSEFAOTouchline2M.m_objLorvaDexNSEFAOBestBuySell.m_nBestBuyOrderPrice / 100.0, 2);
-          m_nAsk3 = Math.Round(f_objLorvaDexNSEFAOTouchline2M.m_objLorvaDexNSEFAOBestBuySell.m_nBestSellOrderPrice / 100.0, 2);
-          m_nLTP3 = Math.Round(f_objLorvaDexNSEFAOTouchline2M.m_objLorvaDexNSEFAOOHLC.m_nClosingPrice / 100.0, 2);
+          m_nBid3 = Math.Round(f_objLorvaDexNSEFAOTouchline2M.m_objTickerPlantNSEFAOBestBuySell.m_nBestBuyOrderPrice / 100.0, 2);
+          m_nAsk3 = Math.Round(f_objLorvaDexNSEFAOTouchline2M.m_objTickerPlantNSEFAOBestBuySell.m_nBestSellOrderPrice / 100.0, 2);
+          m_nLTP3 = Math.Round(f_objLorvaDexNSEFAOTouchline2M.m_objTickerPlantNSEFAOOHLC.m_nClosingPrice / 100.0, 2);
           m_nVol3 = f_objLorvaDexNSEFAOTouchline2M.m_nTotalTradedQty;
         }
         // When BSE equity is first, the spread is equity minus future, divided by the equity
@@ -795,35 +795,35 @@ namespace TickerPlant_UI
       {
         if (f_objLorvaDexBSEEQMarketPictureInfo != null)
         {
-          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexMsgHeader);
-          m_nFTCode = f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nFTCode;
-          Buffer.BlockCopy(f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_btFTDescription, 0, m_btFTDescription, 0, 101);
+          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantMsgHeader);
+          m_nFTCode = f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_nFTCode;
+          Buffer.BlockCopy(f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_btFTDescription, 0, m_btFTDescription, 0, 101);
           m_nMsgType = (int)ENMessageAction.NEWSNAPSHOTMSG;
-          m_nBid1 = Math.Round(f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_objLorvaDexBSEEQBestBuySell[0].m_nBuyRate / 100.0, 2);
-          m_nAsk1 = Math.Round(f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_objLorvaDexBSEEQBestBuySell[0].m_nSellRate / 100.0, 2);
-          m_nLTP1 = Math.Round(f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_objLorvaDexBSEEQOHLC.m_nCloseRate / 100.0, 2);
-          m_nVol1 = f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nTradedVolume;
+          m_nBid1 = Math.Round(f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_objTickerPlantBSEEQBestBuySell[0].m_nBuyRate / 100.0, 2);
+          m_nAsk1 = Math.Round(f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_objTickerPlantBSEEQBestBuySell[0].m_nSellRate / 100.0, 2);
+          m_nLTP1 = Math.Round(f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_objTickerPlantBSEEQOHLC.m_nCloseRate / 100.0, 2);
+          m_nVol1 = f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_nTradedVolume;
         }
         if (f_objLorvaDexNSEFAOTouchline1M != null)
         {
-          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEFAOTouchline1M.m_objLorvaDexMsgHeader);
+          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEFAOTouchline1M.m_objTickerPlantMsgHeader);
           m_nFTCode = f_objLorvaDexNSEFAOTouchline1M.m_nFTCode;
           Buffer.BlockCopy(f_objLorvaDexNSEFAOTouchline1M.m_btFTDescription, 0, m_btFTDescription, 0, 101);
           m_nMsgType = (int)ENMessageAction.NEWSNAPSHOTMSG;
-          m_nBid2 = Math.Round(f_objLorvaDexNSEFAOTouchline1M.m_objLorvaDexNSEFAOBestBuySell.m_nBestBuyOrderPrice / 100.0, 2);
-          m_nAsk2 = Math.Round(f_objLorvaDexNSEFAOTouchline1M.m_objLorvaDexNSEFAOBestBuySell.m_nBestSellOrderPrice / 100.0, 2);
-          m_nLTP2 = Math.Round(f_objLorvaDexNSEFAOTouchline1M.m_objLorvaDexNSEFAOOHLC.m_nClosingPrice / 100.0, 2);
+          m_nBid2 = Math.Round(f_objLorvaDexNSEFAOTouchline1M.m_objTickerPlantNSEFAOBestBuySell.m_nBestBuyOrderPrice / 100.0, 2);
+          m_nAsk2 = Math.Round(f_objLorvaDexNSEFAOTouchline1M.m_objTickerPlantNSEFAOBestBuySell.m_nBestSellOrderPrice / 100.0, 2);
+          m_nLTP2 = Math.Round(f_objLorvaDexNSEFAOTouchline1M.m_objTickerPlantNSEFAOOHLC.m_nClosingPrice / 100.0, 2);
           m_nVol2 = f_objLorvaDexNSEFAOTouchline1M.m_nTotalTradedQty;
         }
         if (f_objLorvaDexNSEFAOTouchline2M != null)
         {
-          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEFAOTouchline2M.m_objLorvaDexMsgHeader);
+          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEFAOTouchline2M.m_objTickerPlantMsgHeader);
           m_nFTCode = f_objLorvaDexNSEFAOTouchline2M.m_nFTCode;
           Buffer.BlockCopy(f_objLorvaDexNSEFAOTouchline2M.m_btFTDescription, 0, m_btFTDescription, 0, 101);
           m_nMsgType = (int)ENMessageAction.NEWSNAPSHOTMSG;
-          m_nBid3 = Math.Round(f_objLorvaDexNSEFAOTouchline2M.m_objLorvaDexNSEFAOBestBuySell.m_nBestBuyOrderPrice / 100.0, 2);
-          m_nAsk3 = Math.Round(f_objLorvaDexNSEFAOTouchline2M.m_objLorvaDexNSEFAOBestBuySell.m_nBestSellOrderPrice / 100.0, 2);
-          m_nLTP3 = Math.Round(f_objLorvaDexNSEFAOTouchline2M.m_objLorvaDexNSEFAOOHLC.m_nClosingPrice / 100.0, 2);
+          m_nBid3 = Math.Round(f_objLorvaDexNSEFAOTouchline2M.m_objTickerPlantNSEFAOBestBuySell.m_nBestBuyOrderPrice / 100.0, 2);
+          m_nAsk3 = Math.Round(f_objLorvaDexNSEFAOTouchline2M.m_objTickerPlantNSEFAOBestBuySell.m_nBestSellOrderPrice / 100.0, 2);
+          m_nLTP3 = Math.Round(f_objLorvaDexNSEFAOTouchline2M.m_objTickerPlantNSEFAOOHLC.m_nClosingPrice / 100.0, 2);
           m_nVol3 = f_objLorvaDexNSEFAOTouchline2M.m_nTotalTradedQty;
         }
         // When BSE equity is not first, the operands are reversed, so each spread is future minus
@@ -971,11 +971,11 @@ namespace TickerPlant_UI
       // new and some old values, and the caller gets no signal.
       try
       {
-        if (f_nFirstSegment == (int)ENLorvaDexSegments.ACRONYMMCXFAO && f_nFirstInstrument == (int)ENInstrumentType.INSTRUMENTTYPEFUTIDX)
+        if (f_nFirstSegment == (int)ENTickerPlantSegments.ACRONYMMCXFAO && f_nFirstInstrument == (int)ENInstrumentType.INSTRUMENTTYPEFUTIDX)
         {
           if (f_objLorvaDexMCXFAOTouchline1M != null)
           {
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXFAOTouchline1M.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXFAOTouchline1M.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objLorvaDexMCXFAOTouchline1M.m_nFTCode;
             m_nIdentifierOfTheUnderlying = f_objLorvaDexMCXFAOTouchline1M.m_nIdentifierOfTheUnderlying;
             // MCX descriptions are copied as 21 bytes into the 101-byte buffer. The trailing bytes
@@ -984,9 +984,9 @@ namespace TickerPlant_UI
             m_nMsgType = (int)ENMessageAction.NEWSNAPSHOTMSG;
             // Bid and ask come from the first entry of the separate best-bid and best-ask arrays.
             // Prices are in hundredths, so 5432100 becomes 54321.00.
-            m_nBid2 = Math.Round(f_objLorvaDexMCXFAOTouchline1M.m_objLorvaDexMCXBestBid[0].m_nBestBidRate / 100.0, 2);
-            m_nAsk2 = Math.Round(f_objLorvaDexMCXFAOTouchline1M.m_objLorvaDexMCXBestAsk[0].m_nBestAskRate / 100.0, 2);
-            m_nLTP2 = Math.Round(f_objLorvaDexMCXFAOTouchline1M.m_objLorvaDexMCXOHLC.m_nMCXCloseRate / 100.0, 2);
+            m_nBid2 = Math.Round(f_objLorvaDexMCXFAOTouchline1M.m_objTickerPlantMCXBestBid[0].m_nBestBidRate / 100.0, 2);
+            m_nAsk2 = Math.Round(f_objLorvaDexMCXFAOTouchline1M.m_objTickerPlantMCXBestAsk[0].m_nBestAskRate / 100.0, 2);
+            m_nLTP2 = Math.Round(f_objLorvaDexMCXFAOTouchline1M.m_objTickerPlantMCXOHLC.m_nMCXCloseRate / 100.0, 2);
             m_nVol2 = f_objLorvaDexMCXFAOTouchline1M.m_nMCXTotalVolumeTraded;
             // Near-month open interest goes to OpenInterest1 even though its prices sit in slot 2.
             m_nOpenInterest1 = f_objLorvaDexMCXFAOTouchline1M.m_nMCXOpenInterest;
@@ -999,9 +999,9 @@ namespace TickerPlant_UI
             m_nIdentifierOfTheUnderlying = f_objLorvaDexMCXFAOTouchline2M.m_nIdentifierOfTheUnderlying;
             Buffer.BlockCopy(f_objLorvaDexMCXFAOTouchline2M.m_btFTDescription, 0, m_btFTDescription, 0, 21);
             m_nMsgType = (int)ENMessageAction.NEWSNAPSHOTMSG;
-            m_nBid3 = Math.Round(f_objLorvaDexMCXFAOTouchline2M.m_objLorvaDexMCXBestBid[0].m_nBestBidRate / 100.0, 2);
-            m_nAsk3 = Math.Round(f_objLorvaDexMCXFAOTouchline2M.m_objLorvaDexMCXBestAsk[0].m_nBestAskRate / 100.0, 2);
-            m_nLTP3 = Math.Round(f_objLorvaDexMCXFAOTouchline2M.m_objLorvaDexMCXOHLC.m_nMCXCloseRate / 100.0, 2);
+            m_nBid3 = Math.Round(f_objLorvaDexMCXFAOTouchline2M.m_objTickerPlantMCXBestBid[0].m_nBestBidRate / 100.0, 2);
+            m_nAsk3 = Math.Round(f_objLorvaDexMCXFAOTouchline2M.m_objTickerPlantMCXBestAsk[0].m_nBestAskRate / 100.0, 2);
+            m_nLTP3 = Math.Round(f_objLorvaDexMCXFAOTouchline2M.m_objTickerPlantMCXOHLC.m_nMCXCloseRate / 100.0, 2);
             m_nVol3 = f_objLorvaDexMCXFAOTouchline2M.m_nMCXTotalVolumeTraded;
             m_nOpenInterest2 = f_objLorvaDexMCXFAOTouchline2M.m_nMCXOpenInterest;
           }
@@ -1070,19 +1070,19 @@ namespace TickerPlant_UI
     /// </summary>
     public void CopyFrom(CTickerPlantNCDEXFAOTouchline f_objLorvaDexNCDEXFAOTouchline1M, CTickerPlantNCDEXFAOTouchline f_objLorvaDexNCDEXFAOTouchline2M, int f_nFirstSegment, int f_nFirstInstrument)
     {
-      if (f_nFirstSegment == (int)ENLorvaDexSegments.ACRONYMNCDEXFAO && f_nFirstInstrument == (int)ENInstrumentType.INSTRUMENTTYPEFUTIDX)
+      if (f_nFirstSegment == (int)ENTickerPlantSegments.ACRONYMNCDEXFAO && f_nFirstInstrument == (int)ENInstrumentType.INSTRUMENTTYPEFUTIDX)
       {
         if (f_objLorvaDexNCDEXFAOTouchline1M != null)
         {
-          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNCDEXFAOTouchline1M.m_objLorvaDexMsgHeader);
+          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNCDEXFAOTouchline1M.m_objTickerPlantMsgHeader);
           m_nFTCode = f_objLorvaDexNCDEXFAOTouchline1M.m_nFTCode;
           // NCDEX descriptions are copied as 11 bytes. The source array must be at least that
           // long, or BlockCopy throws.
           Buffer.BlockCopy(f_objLorvaDexNCDEXFAOTouchline1M.m_btFTDescription, 0, m_btFTDescription, 0, 11);
           m_nMsgType = (int)ENMessageAction.NEWSNAPSHOTMSG;
-          m_nBid2 = Math.Round(f_objLorvaDexNCDEXFAOTouchline1M.m_objLorvaDexNCDEXBestBuySell.m_nBestBuyOrderPrice / 100.0, 2);
-          m_nAsk2 = Math.Round(f_objLorvaDexNCDEXFAOTouchline1M.m_objLorvaDexNCDEXBestBuySell.m_nBestSellOrderPrice / 100.0, 2);
-          m_nLTP2 = Math.Round(f_objLorvaDexNCDEXFAOTouchline1M.m_objLorvaDexNCDEXOHLC.m_nClosingPrice / 100.0, 2);
+          m_nBid2 = Math.Round(f_objLorvaDexNCDEXFAOTouchline1M.m_objTickerPlantNCDEXBestBuySell.m_nBestBuyOrderPrice / 100.0, 2);
+          m_nAsk2 = Math.Round(f_objLorvaDexNCDEXFAOTouchline1M.m_objTickerPlantNCDEXBestBuySell.m_nBestSellOrderPrice / 100.0, 2);
+          m_nLTP2 = Math.Round(f_objLorvaDexNCDEXFAOTouchline1M.m_objTickerPlantNCDEXOHLC.m_nClosingPrice / 100.0, 2);
           m_nVol2 = f_objLorvaDexNCDEXFAOTouchline1M.m_nTotalTradedQty;
         }
         // As in the MCX overload, only the near-month source updates the header.
@@ -1091,9 +1091,9 @@ namespace TickerPlant_UI
           m_nFTCode = f_objLorvaDexNCDEXFAOTouchline2M.m_nFTCode;
           Buffer.BlockCopy(f_objLorvaDexNCDEXFAOTouchline2M.m_btFTDescription, 0, m_btFTDescription, 0, 11);
           m_nMsgType = (int)ENMessageAction.NEWSNAPSHOTMSG;
-          m_nBid3 = Math.Round(f_objLorvaDexNCDEXFAOTouchline2M.m_objLorvaDexNCDEXBestBuySell.m_nBestBuyOrderPrice / 100.0, 2);
-          m_nAsk3 = Math.Round(f_objLorvaDexNCDEXFAOTouchline2M.m_objLorvaDexNCDEXBestBuySell.m_nBestSellOrderPrice / 100.0, 2);
-          m_nLTP3 = Math.Round(f_objLorvaDexNCDEXFAOTouchline2M.m_objLorvaDexNCDEXOHLC.m_nClosingPrice / 100.0, 2);
+          m_nBid3 = Math.Round(f_objLorvaDexNCDEXFAOTouchline2M.m_objTickerPlantNCDEXBestBuySell.m_nBestBuyOrderPrice / 100.0, 2);
+          m_nAsk3 = Math.Round(f_objLorvaDexNCDEXFAOTouchline2M.m_objTickerPlantNCDEXBestBuySell.m_nBestSellOrderPrice / 100.0, 2);
+          m_nLTP3 = Math.Round(f_objLorvaDexNCDEXFAOTouchline2M.m_objTickerPlantNCDEXOHLC.m_nClosingPrice / 100.0, 2);
           m_nVol3 = f_objLorvaDexNCDEXFAOTouchline2M.m_nTotalTradedQty;
         }
         if (f_objLorvaDexNCDEXFAOTouchline1M != null && f_objLorvaDexNCDEXFAOTouchline2M != null)
@@ -1167,22 +1167,22 @@ namespace TickerPlant_UI
         // MCX next, NCDEX near, NCDEX next. The length copied, 21 or 11, follows the source type.
         if (f_objLorvaDexMCXFAOTouchline1M != null)
         {
-          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXFAOTouchline1M.m_objLorvaDexMsgHeader);
+          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXFAOTouchline1M.m_objTickerPlantMsgHeader);
           Buffer.BlockCopy(f_objLorvaDexMCXFAOTouchline1M.m_btFTDescription, 0, m_btFTDescription, 0, 21);
         }
         else if (f_objLorvaDexMCXFAOTouchline2M != null)
         {
-          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXFAOTouchline2M.m_objLorvaDexMsgHeader);
+          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXFAOTouchline2M.m_objTickerPlantMsgHeader);
           Buffer.BlockCopy(f_objLorvaDexMCXFAOTouchline2M.m_btFTDescription, 0, m_btFTDescription, 0, 21);
         }
         else if (f_objLorvaDexNCDEXFAOTouchline1M != null)
         {
-          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNCDEXFAOTouchline1M.m_objLorvaDexMsgHeader);
+          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNCDEXFAOTouchline1M.m_objTickerPlantMsgHeader);
           Buffer.BlockCopy(f_objLorvaDexNCDEXFAOTouchline1M.m_btFTDescription, 0, m_btFTDescription, 0, 11);
         }
         else if (f_objLorvaDexNCDEXFAOTouchline2M != null)
         {
-          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNCDEXFAOTouchline2M.m_objLorvaDexMsgHeader);
+          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNCDEXFAOTouchline2M.m_objTickerPlantMsgHeader);
           Buffer.BlockCopy(f_objLorvaDexNCDEXFAOTouchline2M.m_btFTDescription, 0, m_btFTDescription, 0, 11);
         }
 
@@ -1194,9 +1194,9 @@ namespace TickerPlant_UI
           m_nFTCode = f_objLorvaDexMCXFAOTouchline1M.m_nFTCode;
           m_nIdentifierOfTheUnderlying = f_objLorvaDexMCXFAOTouchline1M.m_nIdentifierOfTheUnderlying;
           m_nMsgType = (int)ENMessageAction.NEWSNAPSHOTMSG;
-          m_nBid1 = Math.Round(f_objLorvaDexMCXFAOTouchline1M.m_objLorvaDexMCXBestBid[0].m_nBestBidRate / 100.0, 2);
-          m_nAsk1 = Math.Round(f_objLorvaDexMCXFAOTouchline1M.m_objLorvaDexMCXBestAsk[0].m_nBestAskRate / 100.0, 2);
-          m_nLTP1 = Math.Round(f_objLorvaDexMCXFAOTouchline1M.m_objLorvaDexMCXOHLC.m_nMCXCloseRate / 100.0, 2);
+          m_nBid1 = Math.Round(f_objLorvaDexMCXFAOTouchline1M.m_objTickerPlantMCXBestBid[0].m_nBestBidRate / 100.0, 2);
+          m_nAsk1 = Math.Round(f_objLorvaDexMCXFAOTouchline1M.m_objTickerPlantMCXBestAsk[0].m_nBestAskRate / 100.0, 2);
+          m_nLTP1 = Math.Round(f_objLorvaDexMCXFAOTouchline1M.m_objTickerPlantMCXOHLC.m_nMCXCloseRate / 100.0, 2);
           m_nVol1 = f_objLorvaDexMCXFAOTouchline1M.m_nMCXTotalVolumeTraded;
           m_nOpenInterest1 = f_objLorvaDexMCXFAOTouchline1M.m_nMCXOpenInterest;
         }
@@ -1205,9 +1205,9 @@ namespace TickerPlant_UI
           m_nFTCode = f_objLorvaDexMCXFAOTouchline2M.m_nFTCode;
           m_nIdentifierOfTheUnderlying = f_objLorvaDexMCXFAOTouchline2M.m_nIdentifierOfTheUnderlying;
           m_nMsgType = (int)ENMessageAction.NEWSNAPSHOTMSG;
-          m_nBid2 = Math.Round(f_objLorvaDexMCXFAOTouchline2M.m_objLorvaDexMCXBestBid[0].m_nBestBidRate / 100.0, 2);
-          m_nAsk2 = Math.Round(f_objLorvaDexMCXFAOTouchline2M.m_objLorvaDexMCXBestAsk[0].m_nBestAskRate / 100.0, 2);
-          m_nLTP2 = Math.Round(f_objLorvaDexMCXFAOTouchline2M.m_objLorvaDexMCXOHLC.m_nMCXCloseRate / 100.0, 2);
+          m_nBid2 = Math.Round(f_objLorvaDexMCXFAOTouchline2M.m_objTickerPlantMCXBestBid[0].m_nBestBidRate / 100.0, 2);
+          m_nAsk2 = Math.Round(f_objLorvaDexMCXFAOTouchline2M.m_objTickerPlantMCXBestAsk[0].m_nBestAskRate / 100.0, 2);
+          m_nLTP2 = Math.Round(f_objLorvaDexMCXFAOTouchline2M.m_objTickerPlantMCXOHLC.m_nMCXCloseRate / 100.0, 2);
           m_nVol2 = f_objLorvaDexMCXFAOTouchline2M.m_nMCXTotalVolumeTraded;
           m_nOpenInterest2 = f_objLorvaDexMCXFAOTouchline2M.m_nMCXOpenInterest;
         }
@@ -1215,24 +1215,24 @@ namespace TickerPlant_UI
         {
           m_nFTCode = f_objLorvaDexNCDEXFAOTouchline1M.m_nFTCode;
           m_nMsgType = (int)ENMessageAction.NEWSNAPSHOTMSG;
-          m_nBid3 = Math.Round(f_objLorvaDexNCDEXFAOTouchline1M.m_objLorvaDexNCDEXBestBuySell.m_nBestBuyOrderPrice / 100.0, 2);
-          m_nAsk3 = Math.Round(f_objLorvaDexNCDEXFAOTouchline1M.m_objLorvaDexNCDEXBestBuySell.m_nBestSellOrderPrice / 100.0, 2);
-          m_nLTP3 = Math.Round(f_objLorvaDexNCDEXFAOTouchline1M.m_objLorvaDexNCDEXOHLC.m_nClosingPrice / 100.0, 2);
+          m_nBid3 = Math.Round(f_objLorvaDexNCDEXFAOTouchline1M.m_objTickerPlantNCDEXBestBuySell.m_nBestBuyOrderPrice / 100.0, 2);
+          m_nAsk3 = Math.Round(f_objLorvaDexNCDEXFAOTouchline1M.m_objTickerPlantNCDEXBestBuySell.m_nBestSellOrderPrice / 100.0, 2);
+          m_nLTP3 = Math.Round(f_objLorvaDexNCDEXFAOTouchline1M.m_objTickerPlantNCDEXOHLC.m_nClosingPrice / 100.0, 2);
           m_nVol3 = f_objLorvaDexNCDEXFAOTouchline1M.m_nTotalTradedQty;
         }
         if (f_objLorvaDexNCDEXFAOTouchline2M != null)
         {
           m_nFTCode = f_objLorvaDexNCDEXFAOTouchline2M.m_nFTCode;
           m_nMsgType = (int)ENMessageAction.NEWSNAPSHOTMSG;
-          m_nBid4 = Math.Round(f_objLorvaDexNCDEXFAOTouchline2M.m_objLorvaDexNCDEXBestBuySell.m_nBestBuyOrderPrice / 100.0, 2);
-          m_nAsk4 = Math.Round(f_objLorvaDexNCDEXFAOTouchline2M.m_objLorvaDexNCDEXBestBuySell.m_nBestSellOrderPrice / 100.0, 2);
-          m_nLTP4 = Math.Round(f_objLorvaDexNCDEXFAOTouchline2M.m_objLorvaDexNCDEXOHLC.m_nClosingPrice / 100.0, 2);
+          m_nBid4 = Math.Round(f_objLorvaDexNCDEXFAOTouchline2M.m_objTickerPlantNCDEXBestBuySell.m_nBestBuyOrderPrice / 100.0, 2);
+          m_nAsk4 = Math.Round(f_objLorvaDexNCDEXFAOTouchline2M.m_objTickerPlantNCDEXBestBuySell.m_nBestSellOrderPrice / 100.0, 2);
+          m_nLTP4 = Math.Round(f_objLorvaDexNCDEXFAOTouchline2M.m_objTickerPlantNCDEXOHLC.m_nClosingPrice / 100.0, 2);
           m_nVol4 = f_objLorvaDexNCDEXFAOTouchline2M.m_nTotalTradedQty;
         }
         // MCX first: suffix 1 is MCX near against NCDEX near, suffix 2 is MCX next against NCDEX
         // near, suffix 3 is MCX near against NCDEX next, and suffix 4 is MCX next against NCDEX
         // next. The MCX price is always the minuend and the divisor.
-        if (f_nFirstSegment == (int)ENLorvaDexSegments.ACRONYMMCXFAO && f_nFirstInstrument == (int)ENInstrumentType.INSTRUMENTTYPEFUTIDX)
+        if (f_nFirstSegment == (int)ENTickerPlantSegments.ACRONYMMCXFAO && f_nFirstInstrument == (int)ENInstrumentType.INSTRUMENTTYPEFUTIDX)
         {
           if (f_objLorvaDexMCXFAOTouchline1M != null && f_objLorvaDexNCDEXFAOTouchline1M != null)
           {
@@ -1390,7 +1390,7 @@ namespace TickerPlant_UI
         // NCDEX first: the same four pairings go into suffixes 5 to 8, each written as NCDEX minus
         // MCX and divided by the NCDEX price. Each guard checks the same two prices the formula
         // uses, though it lists them in MCX-first order.
-        if (f_nFirstSegment == (int)ENLorvaDexSegments.ACRONYMNCDEXFAO && f_nFirstInstrument == (int)ENInstrumentType.INSTRUMENTTYPEFUTIDX)
+        if (f_nFirstSegment == (int)ENTickerPlantSegments.ACRONYMNCDEXFAO && f_nFirstInstrument == (int)ENInstrumentType.INSTRUMENTTYPEFUTIDX)
         {
           if (f_objLorvaDexMCXFAOTouchline1M != null && f_objLorvaDexNCDEXFAOTouchline1M != null)
           {
@@ -1561,7 +1561,7 @@ namespace TickerPlant_UI
     {
       // The check uses OR, so matching the segment alone or the instrument alone is enough to put
       // the forex leg first.
-      if (f_nFirstSegment == (int)ENLorvaDexSegments.ACRONYMCSTI || f_nFirstInstrument == (int)ENInstrumentType.INSTRUMENTTYPEOPTCUR)
+      if (f_nFirstSegment == (int)ENTickerPlantSegments.ACRONYMCSTI || f_nFirstInstrument == (int)ENInstrumentType.INSTRUMENTTYPEOPTCUR)
       {
         if (f_objLorvaDexTPContributorsFOREXTouchline != null)
         {
@@ -1572,7 +1572,7 @@ namespace TickerPlant_UI
           m_nMsgType = (int)ENMessageAction.NEWSNAPSHOTMSG;
           // Prices are set only for CSTI messages that are not currency futures. Other forex
           // messages update the header and symbol but leave slot 1 prices unchanged.
-          if (f_objLorvaDexTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId == (int)ENLorvaDexSegments.ACRONYMCSTI &&
+          if (f_objLorvaDexTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId == (int)ENTickerPlantSegments.ACRONYMCSTI &&
              f_objLorvaDexTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType != (int)ENInstrumentType.INSTRUMENTTYPEFUTCUR)
           {
             // The composite price is the forex leg's value in millionths plus the spot value from
@@ -1596,7 +1596,7 @@ namespace TickerPlant_UI
           string l_strMCXSECODE = CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexMCXSETouchline.m_btMCXSEDisplaySymbol);
           string l_strMCXSEExpiryDate = origin.AddSeconds(f_objLorvaDexMCXSETouchline.m_nMCXSEContractExpiry).ToString("ddMMMyyyy").ToUpper();
           string m_strTPExpiryDateWithMCXSECode = l_strMCXSECODE + " " + l_strMCXSEExpiryDate;
-          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXSETouchline.m_objLorvaDexMsgHeader);
+          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXSETouchline.m_objTickerPlantMsgHeader);
           m_nFTCode = f_objLorvaDexMCXSETouchline.m_nFTCode;
           m_nMsgType = (int)ENMessageAction.NEWSNAPSHOTMSG;
           // Replaces the 101-byte buffer with a new array holding "symbol EXPIRY" in ASCII. Any
@@ -1605,9 +1605,9 @@ namespace TickerPlant_UI
           m_nExpiryDate = f_objLorvaDexMCXSETouchline.m_nMCXSEContractExpiry;
           // MCX-SE prices are in ten-thousandths, so 745125 becomes 74.5125, rounded to four
           // places.
-          m_nBid2 = Math.Round(f_objLorvaDexMCXSETouchline.m_objLorvaDexMCXSEBestBid[0].m_nBestBidRate / 10000.0, 4);
-          m_nAsk2 = Math.Round(f_objLorvaDexMCXSETouchline.m_objLorvaDexMCXSEBestAsk[0].m_nBestAskRate / 10000.0, 4);
-          m_nLTP2 = Math.Round(f_objLorvaDexMCXSETouchline.m_objLorvaDexMCXSEOHLC.m_nMCXSECloseRate / 10000.0, 4);
+          m_nBid2 = Math.Round(f_objLorvaDexMCXSETouchline.m_objTickerPlantMCXSEBestBid[0].m_nBestBidRate / 10000.0, 4);
+          m_nAsk2 = Math.Round(f_objLorvaDexMCXSETouchline.m_objTickerPlantMCXSEBestAsk[0].m_nBestAskRate / 10000.0, 4);
+          m_nLTP2 = Math.Round(f_objLorvaDexMCXSETouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSECloseRate / 10000.0, 4);
           m_nVol2 = f_objLorvaDexMCXSETouchline.m_nMCXSETotalVolumeTraded;
         }
       }
@@ -1619,14 +1619,14 @@ namespace TickerPlant_UI
           string l_strMCXSECODE = CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexMCXSETouchline.m_btMCXSEDisplaySymbol);
           string l_strMCXSEExpiryDate = origin.AddSeconds(f_objLorvaDexMCXSETouchline.m_nMCXSEContractExpiry).ToString("ddMMMyyyy").ToUpper();
           string m_strTPExpiryDateWithMCXSECode = l_strMCXSECODE + " " + l_strMCXSEExpiryDate;
-          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXSETouchline.m_objLorvaDexMsgHeader);
+          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXSETouchline.m_objTickerPlantMsgHeader);
           m_nFTCode = f_objLorvaDexMCXSETouchline.m_nFTCode;
           m_nMsgType = (int)ENMessageAction.NEWSNAPSHOTMSG;
           m_btFTDescription = UTF8Encoding.ASCII.GetBytes(m_strTPExpiryDateWithMCXSECode);
           m_nExpiryDate = f_objLorvaDexMCXSETouchline.m_nMCXSEContractExpiry;
-          m_nBid1 = Math.Round(f_objLorvaDexMCXSETouchline.m_objLorvaDexMCXSEBestBid[0].m_nBestBidRate / 10000.0, 4);
-          m_nAsk1 = Math.Round(f_objLorvaDexMCXSETouchline.m_objLorvaDexMCXSEBestAsk[0].m_nBestAskRate / 10000.0, 4);
-          m_nLTP1 = Math.Round(f_objLorvaDexMCXSETouchline.m_objLorvaDexMCXSEOHLC.m_nMCXSECloseRate / 10000.0, 4);
+          m_nBid1 = Math.Round(f_objLorvaDexMCXSETouchline.m_objTickerPlantMCXSEBestBid[0].m_nBestBidRate / 10000.0, 4);
+          m_nAsk1 = Math.Round(f_objLorvaDexMCXSETouchline.m_objTickerPlantMCXSEBestAsk[0].m_nBestAskRate / 10000.0, 4);
+          m_nLTP1 = Math.Round(f_objLorvaDexMCXSETouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSECloseRate / 10000.0, 4);
           m_nVol1 = f_objLorvaDexMCXSETouchline.m_nMCXSETotalVolumeTraded;
         }
         if (f_objLorvaDexTPContributorsFOREXTouchline != null)
@@ -1639,9 +1639,9 @@ namespace TickerPlant_UI
           // When MCX-SE is first, the forex leg is priced for CSTI non-futures messages and also
           // for MCX-SE currency-futures messages. Any other combination leaves the slot 2 prices
           // as they were.
-          if ((f_objLorvaDexTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId == (int)ENLorvaDexSegments.ACRONYMCSTI &&
+          if ((f_objLorvaDexTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId == (int)ENTickerPlantSegments.ACRONYMCSTI &&
              f_objLorvaDexTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType != (int)ENInstrumentType.INSTRUMENTTYPEFUTCUR) ||
-             (f_objLorvaDexTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId == (int)ENLorvaDexSegments.ACRONYMMCXSE &&
+             (f_objLorvaDexTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId == (int)ENTickerPlantSegments.ACRONYMMCXSE &&
              f_objLorvaDexTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType == (int)ENInstrumentType.INSTRUMENTTYPEFUTCUR))
           {
             m_nBid2 = Math.Round((f_objLorvaDexTPContributorsFOREXTouchline.m_nBestBuyOrderPrice / 1000000.0) + (((CLorvaDexTPContributorsFOREXTouchline)m_objTPContributeForexSpotHash[l_strFOREXFAOKeyInfo]).m_nBestBuyOrderPrice / 10000.0), 4);
@@ -1713,7 +1713,7 @@ namespace TickerPlant_UI
                           CTickerPlantNCXFAOTouchline f_objLorvaDexNCXTouchline, Hashtable m_objTPContributeForexSpotHash, string l_strFOREXFAOKeyInfo, 
                           int f_nFirstSegment, int f_nFirstInstrument)
     {
-      if (f_nFirstSegment == (int)ENLorvaDexSegments.ACRONYMCSTI || f_nFirstInstrument == (int)ENInstrumentType.INSTRUMENTTYPEOPTCUR)
+      if (f_nFirstSegment == (int)ENTickerPlantSegments.ACRONYMCSTI || f_nFirstInstrument == (int)ENInstrumentType.INSTRUMENTTYPEOPTCUR)
       {
         if (f_objLorvaDexTPContributorsFOREXTouchline != null)
         {
@@ -1739,16 +1739,16 @@ namespace TickerPlant_UI
           string l_strNCX_Code = CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNCXTouchline.m_btSymbol);
           string l_strNCXExpiryDate = origin.AddSeconds(f_objLorvaDexNCXTouchline.m_nExpiryDate).ToString("ddMMMyyyy").ToUpper();
           string m_strTPExpiryDateWithNCX_Code = l_strNCX_Code + " " + l_strNCXExpiryDate;
-          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNCXTouchline.m_objLorvaDexMsgHeader);
+          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNCXTouchline.m_objTickerPlantMsgHeader);
           m_nFTCode = f_objLorvaDexNCXTouchline.m_nFTCode;
           m_nMsgType = (int)ENMessageAction.NEWSNAPSHOTMSG;
           m_btFTDescription = UTF8Encoding.ASCII.GetBytes(m_strTPExpiryDateWithNCX_Code);
           m_nExpiryDate = f_objLorvaDexNCXTouchline.m_nExpiryDate;
           // NCX bid and ask come from entry 0 of separate best-buy and best-sell arrays, in
           // ten-thousandths.
-          m_nBid2 = Math.Round(f_objLorvaDexNCXTouchline.m_objLorvaDexNCXFAOBestBuy[0].m_nBestBuyOrderPrice / 10000.0, 4);
-          m_nAsk2 = Math.Round(f_objLorvaDexNCXTouchline.m_objLorvaDexNCXFAOBestSell[0].m_nBestSellOrderPrice / 10000.0, 4);
-          m_nLTP2 = Math.Round(f_objLorvaDexNCXTouchline.m_objLorvaDexNCXFAOOHLC.m_nClosingPrice / 10000.0, 4);
+          m_nBid2 = Math.Round(f_objLorvaDexNCXTouchline.m_objTickerPlantNCXFAOBestBuy[0].m_nBestBuyOrderPrice / 10000.0, 4);
+          m_nAsk2 = Math.Round(f_objLorvaDexNCXTouchline.m_objTickerPlantNCXFAOBestSell[0].m_nBestSellOrderPrice / 10000.0, 4);
+          m_nLTP2 = Math.Round(f_objLorvaDexNCXTouchline.m_objTickerPlantNCXFAOOHLC.m_nClosingPrice / 10000.0, 4);
           m_nVol2 = f_objLorvaDexNCXTouchline.m_nTotalTradedQty;
         }
       }
@@ -1760,14 +1760,14 @@ namespace TickerPlant_UI
           string l_strNCX_Code = CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNCXTouchline.m_btSymbol);
           string l_strNCXExpiryDate = origin.AddSeconds(f_objLorvaDexNCXTouchline.m_nExpiryDate).ToString("ddMMMyyyy").ToUpper();
           string m_strTPExpiryDateWithNCX_Code = l_strNCX_Code + " " + l_strNCXExpiryDate;
-          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNCXTouchline.m_objLorvaDexMsgHeader);
+          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNCXTouchline.m_objTickerPlantMsgHeader);
           m_nFTCode = f_objLorvaDexNCXTouchline.m_nFTCode;
           m_nMsgType = (int)ENMessageAction.NEWSNAPSHOTMSG;
           m_btFTDescription = UTF8Encoding.ASCII.GetBytes(m_strTPExpiryDateWithNCX_Code);
           m_nExpiryDate = f_objLorvaDexNCXTouchline.m_nExpiryDate;
-          m_nBid1 = Math.Round(f_objLorvaDexNCXTouchline.m_objLorvaDexNCXFAOBestBuy[0].m_nBestBuyOrderPrice / 10000.0, 4);
-          m_nAsk1 = Math.Round(f_objLorvaDexNCXTouchline.m_objLorvaDexNCXFAOBestSell[0].m_nBestSellOrderPrice / 10000.0, 4);
-          m_nLTP1 = Math.Round(f_objLorvaDexNCXTouchline.m_objLorvaDexNCXFAOOHLC.m_nClosingPrice / 10000.0, 4);
+          m_nBid1 = Math.Round(f_objLorvaDexNCXTouchline.m_objTickerPlantNCXFAOBestBuy[0].m_nBestBuyOrderPrice / 10000.0, 4);
+          m_nAsk1 = Math.Round(f_objLorvaDexNCXTouchline.m_objTickerPlantNCXFAOBestSell[0].m_nBestSellOrderPrice / 10000.0, 4);
+          m_nLTP1 = Math.Round(f_objLorvaDexNCXTouchline.m_objTickerPlantNCXFAOOHLC.m_nClosingPrice / 10000.0, 4);
           m_nVol1 = f_objLorvaDexNCXTouchline.m_nTotalTradedQty;
         }
         if (f_objLorvaDexTPContributorsFOREXTouchline != null)
@@ -1841,7 +1841,7 @@ namespace TickerPlant_UI
     /// </summary>
     public void CopyFrom( CTickerPlantMCXSETouchline f_objLorvaDexMCXSETouchline,CTickerPlantNCXFAOTouchline f_objLorvaDexNCXTouchline, int f_nFirstSegment, int f_nFirstInstrument)
     {
-      if (f_nFirstSegment == (int)ENLorvaDexSegments.ACRONYMMCXSE && f_nFirstInstrument == (int)ENInstrumentType.INSTRUMENTTYPEFUTCUR)
+      if (f_nFirstSegment == (int)ENTickerPlantSegments.ACRONYMMCXSE && f_nFirstInstrument == (int)ENInstrumentType.INSTRUMENTTYPEFUTCUR)
       {
         if (f_objLorvaDexMCXSETouchline != null)
         {
@@ -1849,15 +1849,15 @@ namespace TickerPlant_UI
           string l_strMCXSECODE = CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexMCXSETouchline.m_btMCXSEDisplaySymbol);
           string l_strMCXSEExpiryDate = origin.AddSeconds(f_objLorvaDexMCXSETouchline.m_nMCXSEContractExpiry).ToString("ddMMMyyyy").ToUpper();
           string m_strTPExpiryDateWithMCXSECode = l_strMCXSECODE + " " + l_strMCXSEExpiryDate;
-          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXSETouchline.m_objLorvaDexMsgHeader);
+          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXSETouchline.m_objTickerPlantMsgHeader);
           m_nFTCode = f_objLorvaDexMCXSETouchline.m_nFTCode;
           m_nMsgType = (int)ENMessageAction.NEWSNAPSHOTMSG;
           // The description is rebuilt from the MCX-SE symbol and expiry. If NCX data also
           // arrives, the NCX block that runs next replaces it.
           m_btFTDescription = UTF8Encoding.ASCII.GetBytes(m_strTPExpiryDateWithMCXSECode);
-          m_nBid1 = Math.Round(f_objLorvaDexMCXSETouchline.m_objLorvaDexMCXSEBestBid[0].m_nBestBidRate / 10000.0, 4);
-          m_nAsk1 = Math.Round(f_objLorvaDexMCXSETouchline.m_objLorvaDexMCXSEBestAsk[0].m_nBestAskRate / 10000.0, 4);
-          m_nLTP1 = Math.Round(f_objLorvaDexMCXSETouchline.m_objLorvaDexMCXSEOHLC.m_nMCXSECloseRate / 10000.0, 4);
+          m_nBid1 = Math.Round(f_objLorvaDexMCXSETouchline.m_objTickerPlantMCXSEBestBid[0].m_nBestBidRate / 10000.0, 4);
+          m_nAsk1 = Math.Round(f_objLorvaDexMCXSETouchline.m_objTickerPlantMCXSEBestAsk[0].m_nBestAskRate / 10000.0, 4);
+          m_nLTP1 = Math.Round(f_objLorvaDexMCXSETouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSECloseRate / 10000.0, 4);
           m_nVol1 = f_objLorvaDexMCXSETouchline.m_nMCXSETotalVolumeTraded;
         }
         if (f_objLorvaDexNCXTouchline != null)
@@ -1867,13 +1867,13 @@ namespace TickerPlant_UI
           string l_strNCX_Code = CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNCXTouchline.m_btSymbol);
           string l_strNCXExpiryDate = origin.AddSeconds(f_objLorvaDexNCXTouchline.m_nExpiryDate).ToString("ddMMMyyyy").ToUpper();
           string m_strTPExpiryDateWithNCX_Code = l_strNCX_Code + " " + l_strNCXExpiryDate;
-          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNCXTouchline.m_objLorvaDexMsgHeader);
+          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNCXTouchline.m_objTickerPlantMsgHeader);
           m_nFTCode = f_objLorvaDexNCXTouchline.m_nFTCode;
           m_nMsgType = (int)ENMessageAction.NEWSNAPSHOTMSG;
           m_btFTDescription = UTF8Encoding.ASCII.GetBytes(m_strTPExpiryDateWithNCX_Code);
-          m_nBid2 = Math.Round(f_objLorvaDexNCXTouchline.m_objLorvaDexNCXFAOBestBuy[0].m_nBestBuyOrderPrice / 10000.0, 4);
-          m_nAsk2 = Math.Round(f_objLorvaDexNCXTouchline.m_objLorvaDexNCXFAOBestSell[0].m_nBestSellOrderPrice / 10000.0, 4);
-          m_nLTP2 = Math.Round(f_objLorvaDexNCXTouchline.m_objLorvaDexNCXFAOOHLC.m_nClosingPrice / 10000.0, 4);
+          m_nBid2 = Math.Round(f_objLorvaDexNCXTouchline.m_objTickerPlantNCXFAOBestBuy[0].m_nBestBuyOrderPrice / 10000.0, 4);
+          m_nAsk2 = Math.Round(f_objLorvaDexNCXTouchline.m_objTickerPlantNCXFAOBestSell[0].m_nBestSellOrderPrice / 10000.0, 4);
+          m_nLTP2 = Math.Round(f_objLorvaDexNCXTouchline.m_objTickerPlantNCXFAOOHLC.m_nClosingPrice / 10000.0, 4);
           m_nVol2 = f_objLorvaDexNCXTouchline.m_nTotalTradedQty;
         }
       }
@@ -1885,13 +1885,13 @@ namespace TickerPlant_UI
           string l_strNCX_Code = CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNCXTouchline.m_btSymbol);
           string l_strNCXExpiryDate = origin.AddSeconds(f_objLorvaDexNCXTouchline.m_nExpiryDate).ToString("ddMMMyyyy").ToUpper();
           string m_strTPExpiryDateWithNCX_Code = l_strNCX_Code + " " + l_strNCXExpiryDate;
-          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNCXTouchline.m_objLorvaDexMsgHeader);
+          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNCXTouchline.m_objTickerPlantMsgHeader);
           m_nFTCode = f_objLorvaDexNCXTouchline.m_nFTCode;
           m_nMsgType = (int)ENMessageAction.NEWSNAPSHOTMSG;
           m_btFTDescription = UTF8Encoding.ASCII.GetBytes(m_strTPExpiryDateWithNCX_Code);
-          m_nBid1 = Math.Round(f_objLorvaDexNCXTouchline.m_objLorvaDexNCXFAOBestBuy[0].m_nBestBuyOrderPrice / 10000.0, 4);
-          m_nAsk1 = Math.Round(f_objLorvaDexNCXTouchline.m_objLorvaDexNCXFAOBestSell[0].m_nBestSellOrderPrice / 10000.0, 4);
-          m_nLTP1 = Math.Round(f_objLorvaDexNCXTouchline.m_objLorvaDexNCXFAOOHLC.m_nClosingPrice / 10000.0, 4);
+          m_nBid1 = Math.Round(f_objLorvaDexNCXTouchline.m_objTickerPlantNCXFAOBestBuy[0].m_nBestBuyOrderPrice / 10000.0, 4);
+          m_nAsk1 = Math.Round(f_objLorvaDexNCXTouchline.m_objTickerPlantNCXFAOBestSell[0].m_nBestSellOrderPrice / 10000.0, 4);
+          m_nLTP1 = Math.Round(f_objLorvaDexNCXTouchline.m_objTickerPlantNCXFAOOHLC.m_nClosingPrice / 10000.0, 4);
           m_nVol1 = f_objLorvaDexNCXTouchline.m_nTotalTradedQty;
         }
         if (f_objLorvaDexMCXSETouchline != null)
@@ -1900,13 +1900,13 @@ namespace TickerPlant_UI
           string l_strMCXSECODE = CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexMCXSETouchline.m_btMCXSEDisplaySymbol);
           string l_strMCXSEExpiryDate = origin.AddSeconds(f_objLorvaDexMCXSETouchline.m_nMCXSEContractExpiry).ToString("ddMMMyyyy").ToUpper();
           string m_strTPExpiryDateWithMCXSECode = l_strMCXSECODE + " " + l_strMCXSEExpiryDate;
-          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXSETouchline.m_objLorvaDexMsgHeader);
+          m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXSETouchline.m_objTickerPlantMsgHeader);
           m_nFTCode = f_objLorvaDexMCXSETouchline.m_nFTCode;
           m_nMsgType = (int)ENMessageAction.NEWSNAPSHOTMSG;
           m_btFTDescription = UTF8Encoding.ASCII.GetBytes(m_strTPExpiryDateWithMCXSECode);
-          m_nBid2 = Math.Round(f_objLorvaDexMCXSETouchline.m_objLorvaDexMCXSEBestBid[0].m_nBestBidRate / 10000.0, 4);
-          m_nAsk2 = Math.Round(f_objLorvaDexMCXSETouchline.m_objLorvaDexMCXSEBestAsk[0].m_nBestAskRate / 10000.0, 4);
-          m_nLTP2 = Math.Round(f_objLorvaDexMCXSETouchline.m_objLorvaDexMCXSEOHLC.m_nMCXSECloseRate / 10000.0, 4);
+          m_nBid2 = Math.Round(f_objLorvaDexMCXSETouchline.m_objTickerPlantMCXSEBestBid[0].m_nBestBidRate / 10000.0, 4);
+          m_nAsk2 = Math.Round(f_objLorvaDexMCXSETouchline.m_objTickerPlantMCXSEBestAsk[0].m_nBestAskRate / 10000.0, 4);
+          m_nLTP2 = Math.Round(f_objLorvaDexMCXSETouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSECloseRate / 10000.0, 4);
           m_nVol2 = f_objLorvaDexMCXSETouchline.m_nMCXSETotalVolumeTraded;
         }
       }

@@ -13,7 +13,7 @@ namespace TickerPlant_UI
         public void CopyFrom(TickerPlant_COMEX.CTickerPlantCOMEXTouchline f_objLorvaDexCOMEXTouchline)
         {
             //Header
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexCOMEXTouchline.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexCOMEXTouchline.m_objTickerPlantMsgHeader);
 
             //Feed Code
             m_nFTCode = f_objLorvaDexCOMEXTouchline.m_nFTCode;
@@ -22,16 +22,16 @@ namespace TickerPlant_UI
             System.Buffer.BlockCopy(f_objLorvaDexCOMEXTouchline.m_btSymbol, 0, m_btSymbol, 0, 21);
 
             //OHLC Details
-            m_nHighRate = f_objLorvaDexCOMEXTouchline.m_objLorvaDexCOMEXOHLC.m_nHighRate;
-            m_nLowRate = f_objLorvaDexCOMEXTouchline.m_objLorvaDexCOMEXOHLC.m_nLowRate;
-            m_nOpenRate = f_objLorvaDexCOMEXTouchline.m_objLorvaDexCOMEXOHLC.m_nOpenRate;
-            m_nCloseRate = f_objLorvaDexCOMEXTouchline.m_objLorvaDexCOMEXOHLC.m_nCloseRate;
+            m_nHighRate = f_objLorvaDexCOMEXTouchline.m_objTickerPlantCOMEXOHLC.m_nHighRate;
+            m_nLowRate = f_objLorvaDexCOMEXTouchline.m_objTickerPlantCOMEXOHLC.m_nLowRate;
+            m_nOpenRate = f_objLorvaDexCOMEXTouchline.m_objTickerPlantCOMEXOHLC.m_nOpenRate;
+            m_nCloseRate = f_objLorvaDexCOMEXTouchline.m_objTickerPlantCOMEXOHLC.m_nCloseRate;
 
             //O.I Details
             m_nOpenInterest = f_objLorvaDexCOMEXTouchline.m_nOpenInterest;
 
             //Last Traded Details
-            m_nLastTradeRate = f_objLorvaDexCOMEXTouchline.m_objLorvaDexCOMEXOHLC.m_nCloseRate;
+            m_nLastTradeRate = f_objLorvaDexCOMEXTouchline.m_objTickerPlantCOMEXOHLC.m_nCloseRate;
 
             //Previous Close Details
             m_nPreviousCloseRate = f_objLorvaDexCOMEXTouchline.m_nPreviousCloseRate;
@@ -40,14 +40,14 @@ namespace TickerPlant_UI
             m_nLastTradedQty = f_objLorvaDexCOMEXTouchline.m_nLastTradedVolume;
 
             //Net Change - Adding based on percentage Change
-            m_nNetChange = f_objLorvaDexCOMEXTouchline.m_objLorvaDexCOMEXOHLC.m_nCloseRate - f_objLorvaDexCOMEXTouchline.m_nPreviousCloseRate;
+            m_nNetChange = f_objLorvaDexCOMEXTouchline.m_objTickerPlantCOMEXOHLC.m_nCloseRate - f_objLorvaDexCOMEXTouchline.m_nPreviousCloseRate;
             if (f_objLorvaDexCOMEXTouchline.m_nPreviousCloseRate != 0)
             {
                 // Runs only when the previous close is non-zero, so a zero previous close never
                 // divides by zero; m_nPercentageChange then keeps whatever value it held before.
                 // The change is divided by the previous close with no factor of 100, so it is a
                 // fraction, not a percent.
-                m_nPercentageChange = System.Convert.ToInt64((f_objLorvaDexCOMEXTouchline.m_objLorvaDexCOMEXOHLC.m_nCloseRate - f_objLorvaDexCOMEXTouchline.m_nPreviousCloseRate) / f_objLorvaDexCOMEXTouchline.m_nPreviousCloseRate);
+                m_nPercentageChange = System.Convert.ToInt64((f_objLorvaDexCOMEXTouchline.m_objTickerPlantCOMEXOHLC.m_nCloseRate - f_objLorvaDexCOMEXTouchline.m_nPreviousCloseRate) / f_objLorvaDexCOMEXTouchline.m_nPreviousCloseRate);
             }
 
             //Option Type
@@ -72,12 +72,12 @@ namespace TickerPlant_UI
             m_nStrikePriceMultiplier = f_objLorvaDexCOMEXTouchline.m_nStrikePriceMultiplier;
 
             //Best Buy - Buy
-            m_objBestBuySell[0].m_nBuyQty = f_objLorvaDexCOMEXTouchline.m_objLorvaDexCOMEXBestBidAsk[0].m_nBidVolume;
-            m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexCOMEXTouchline.m_objLorvaDexCOMEXBestBidAsk[0].m_nBidRate;
+            m_objBestBuySell[0].m_nBuyQty = f_objLorvaDexCOMEXTouchline.m_objTickerPlantCOMEXBestBidAsk[0].m_nBidVolume;
+            m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexCOMEXTouchline.m_objTickerPlantCOMEXBestBidAsk[0].m_nBidRate;
 
             //Best Buy - Sell
-            m_objBestBuySell[0].m_nSellQty = f_objLorvaDexCOMEXTouchline.m_objLorvaDexCOMEXBestBidAsk[0].m_nAskVolume;
-            m_objBestBuySell[0].m_nSellRate = f_objLorvaDexCOMEXTouchline.m_objLorvaDexCOMEXBestBidAsk[0].m_nAskRate;
+            m_objBestBuySell[0].m_nSellQty = f_objLorvaDexCOMEXTouchline.m_objTickerPlantCOMEXBestBidAsk[0].m_nAskVolume;
+            m_objBestBuySell[0].m_nSellRate = f_objLorvaDexCOMEXTouchline.m_objTickerPlantCOMEXBestBidAsk[0].m_nAskRate;
 
             //Last Traded Time
             DateTime tmefromOrgTime = new DateTime(1980, 01, 01);
@@ -165,15 +165,15 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(TickerPlant_NYMEX.CTickerPlantNYMEXTouchline f_objLorvaDexNYMEXTouchline)
         {
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNYMEXTouchline.m_objLorvaDexMsgHeader);//Header
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNYMEXTouchline.m_objTickerPlantMsgHeader);//Header
             m_nFTCode = f_objLorvaDexNYMEXTouchline.m_nFTCode;//Feed Code
             System.Buffer.BlockCopy(f_objLorvaDexNYMEXTouchline.m_btSymbol, 0, m_btSymbol, 0, 21);//Token (Symbol)
-            m_nHighRate = f_objLorvaDexNYMEXTouchline.m_objLorvaDexNYMEXOHLC.m_nHighRate;//OHLC Details
-            m_nOpenRate = f_objLorvaDexNYMEXTouchline.m_objLorvaDexNYMEXOHLC.m_nOpenRate;//OHLC Details
-            m_nLowRate = f_objLorvaDexNYMEXTouchline.m_objLorvaDexNYMEXOHLC.m_nLowRate;//OHLC Details
-            m_nCloseRate = f_objLorvaDexNYMEXTouchline.m_objLorvaDexNYMEXOHLC.m_nCloseRate;//OHLC Details
+            m_nHighRate = f_objLorvaDexNYMEXTouchline.m_objTickerPlantNYMEXOHLC.m_nHighRate;//OHLC Details
+            m_nOpenRate = f_objLorvaDexNYMEXTouchline.m_objTickerPlantNYMEXOHLC.m_nOpenRate;//OHLC Details
+            m_nLowRate = f_objLorvaDexNYMEXTouchline.m_objTickerPlantNYMEXOHLC.m_nLowRate;//OHLC Details
+            m_nCloseRate = f_objLorvaDexNYMEXTouchline.m_objTickerPlantNYMEXOHLC.m_nCloseRate;//OHLC Details
             m_nOpenInterest = f_objLorvaDexNYMEXTouchline.m_nOpenInterest;//O.I Details
-            m_nLastTradeRate = f_objLorvaDexNYMEXTouchline.m_objLorvaDexNYMEXOHLC.m_nCloseRate;//Last Traded Details
+            m_nLastTradeRate = f_objLorvaDexNYMEXTouchline.m_objTickerPlantNYMEXOHLC.m_nCloseRate;//Last Traded Details
             m_nPreviousCloseRate = f_objLorvaDexNYMEXTouchline.m_nPreviousCloseRate;//Previous Close Details
             System.Buffer.BlockCopy(f_objLorvaDexNYMEXTouchline.m_btOptionType, 0, m_btOptionType, 0, 3);//Option Type
             m_nContractExpiry = f_objLorvaDexNYMEXTouchline.m_nContractExpiry;//Contract Expiry
@@ -186,20 +186,20 @@ namespace TickerPlant_UI
             m_nStrikePriceMultiplier = f_objLorvaDexNYMEXTouchline.m_nStrikePriceMultiplier;//Strike Price Multiplier
 
             //Net Change - Adding based on percentage Change
-            m_nNetChange = f_objLorvaDexNYMEXTouchline.m_objLorvaDexNYMEXOHLC.m_nCloseRate - f_objLorvaDexNYMEXTouchline.m_nPreviousCloseRate;
+            m_nNetChange = f_objLorvaDexNYMEXTouchline.m_objTickerPlantNYMEXOHLC.m_nCloseRate - f_objLorvaDexNYMEXTouchline.m_nPreviousCloseRate;
             if (f_objLorvaDexNYMEXTouchline.m_nPreviousCloseRate != 0)
             {
                 // Same rule as the COMEX overload: skipped when the previous close is zero,
                 // leaving the earlier m_nPercentageChange in place. The result is the change over
                 // previous close with no Convert.ToInt64 around it, so its rounding follows the
                 // operand types. Example: close 105, previous close 100 gives 5 / 100.
-                m_nPercentageChange = ((f_objLorvaDexNYMEXTouchline.m_objLorvaDexNYMEXOHLC.m_nCloseRate - f_objLorvaDexNYMEXTouchline.m_nPreviousCloseRate) / f_objLorvaDexNYMEXTouchline.m_nPreviousCloseRate);
+                m_nPercentageChange = ((f_objLorvaDexNYMEXTouchline.m_objTickerPlantNYMEXOHLC.m_nCloseRate - f_objLorvaDexNYMEXTouchline.m_nPreviousCloseRate) / f_objLorvaDexNYMEXTouchline.m_nPreviousCloseRate);
             }
 
-            m_objBestBuySell[0].m_nBuyQty = f_objLorvaDexNYMEXTouchline.m_objLorvaDexNYMEXBestBidAsk[0].m_nBidVolume;//Best Buy - Buy
-            m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexNYMEXTouchline.m_objLorvaDexNYMEXBestBidAsk[0].m_nBidRate;//Best Buy - Buy
-            m_objBestBuySell[0].m_nSellQty = f_objLorvaDexNYMEXTouchline.m_objLorvaDexNYMEXBestBidAsk[0].m_nAskVolume;//Best Buy - Sell
-            m_objBestBuySell[0].m_nSellRate = f_objLorvaDexNYMEXTouchline.m_objLorvaDexNYMEXBestBidAsk[0].m_nAskRate;//Best Buy - Sell
+            m_objBestBuySell[0].m_nBuyQty = f_objLorvaDexNYMEXTouchline.m_objTickerPlantNYMEXBestBidAsk[0].m_nBidVolume;//Best Buy - Buy
+            m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexNYMEXTouchline.m_objTickerPlantNYMEXBestBidAsk[0].m_nBidRate;//Best Buy - Buy
+            m_objBestBuySell[0].m_nSellQty = f_objLorvaDexNYMEXTouchline.m_objTickerPlantNYMEXBestBidAsk[0].m_nAskVolume;//Best Buy - Sell
+            m_objBestBuySell[0].m_nSellRate = f_objLorvaDexNYMEXTouchline.m_objTickerPlantNYMEXBestBidAsk[0].m_nAskRate;//Best Buy - Sell
             m_nVWAP = f_objLorvaDexNYMEXTouchline.m_nVWAP;
 
             //Last Traded Time
@@ -271,7 +271,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(TickerPlant_NSE.CTickerPlantNSEEQTouchline f_objLorvaDexNSEEQTouchline)
         {
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEEQTouchline.m_objLorvaDexMsgHeader);//Header
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEEQTouchline.m_objTickerPlantMsgHeader);//Header
             m_nFTCode = f_objLorvaDexNSEEQTouchline.m_nFTCode;//Feed Code
             m_btMarketType = f_objLorvaDexNSEEQTouchline.m_btMarketType;//MarketType
             // Block copies take fixed counts: 3 for series, 11 for symbol, 26 for description.
@@ -282,18 +282,18 @@ namespace TickerPlant_UI
             System.Buffer.BlockCopy(f_objLorvaDexNSEEQTouchline.m_btSecurityDescr, 0, m_btSecurityDescr, 0, 26);//SecurityDescr
             m_btSecurityStatus = f_objLorvaDexNSEEQTouchline.m_btSecurityStatus;                       /** Security Status */
             m_nOnlineIndex = f_objLorvaDexNSEEQTouchline.m_nOnlineIndex;                               //OnlineIndex
-            m_nHighRate = f_objLorvaDexNSEEQTouchline.m_objLorvaDexNSEEQOHLC.m_nHighPrice;//High Price      
-            m_nLowRate = f_objLorvaDexNSEEQTouchline.m_objLorvaDexNSEEQOHLC.m_nLowPrice;//Low Price      
-            m_nCloseRate = f_objLorvaDexNSEEQTouchline.m_objLorvaDexNSEEQOHLC.m_nClosingPrice;//Closing Price      
-            m_nOpenRate = f_objLorvaDexNSEEQTouchline.m_objLorvaDexNSEEQOHLC.m_nOpeningPrice;//Opening Price      
+            m_nHighRate = f_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQOHLC.m_nHighPrice;//High Price      
+            m_nLowRate = f_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQOHLC.m_nLowPrice;//Low Price      
+            m_nCloseRate = f_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQOHLC.m_nClosingPrice;//Closing Price      
+            m_nOpenRate = f_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQOHLC.m_nOpeningPrice;//Opening Price      
             // Last traded rate mirrors the closing price, as in the commodity overloads.
-            m_nLastTradeRate = f_objLorvaDexNSEEQTouchline.m_objLorvaDexNSEEQOHLC.m_nClosingPrice;   //Last Traded Details  
+            m_nLastTradeRate = f_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQOHLC.m_nClosingPrice;   //Last Traded Details  
             m_nPreviousCloseRate = f_objLorvaDexNSEEQTouchline.m_nPreviousClosePrice;         //Previous Close Price
             m_nTradedVolume = f_objLorvaDexNSEEQTouchline.m_nTotalTradedQty;               /** Traded Volume of the Token    */
-            m_objBestBuySell[0].m_nBuyQty = f_objLorvaDexNSEEQTouchline.m_objLorvaDexNSEEQBestBuySell.m_nBestBuyOrderQty;       /** Best Buy Order Qty   **/
-            m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexNSEEQTouchline.m_objLorvaDexNSEEQBestBuySell.m_nBestBuyOrderPrice;     /** Best Buy Order Price	**/
-            m_objBestBuySell[0].m_nSellQty = f_objLorvaDexNSEEQTouchline.m_objLorvaDexNSEEQBestBuySell.m_nBestSellOrderQty;      /** Best Sell Order Qty **/
-            m_objBestBuySell[0].m_nSellRate = f_objLorvaDexNSEEQTouchline.m_objLorvaDexNSEEQBestBuySell.m_nBestSellOrderPrice;    /** Best Sell Order Price**/
+            m_objBestBuySell[0].m_nBuyQty = f_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQBestBuySell.m_nBestBuyOrderQty;       /** Best Buy Order Qty   **/
+            m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQBestBuySell.m_nBestBuyOrderPrice;     /** Best Buy Order Price	**/
+            m_objBestBuySell[0].m_nSellQty = f_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQBestBuySell.m_nBestSellOrderQty;      /** Best Sell Order Qty **/
+            m_objBestBuySell[0].m_nSellRate = f_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQBestBuySell.m_nBestSellOrderPrice;    /** Best Sell Order Price**/
 
             string sAppendedSymbolInfo = "";
             // Series and description are read from this object's own buffers after the block

@@ -15,7 +15,7 @@ namespace TickerPlant_UI
     public void CopyFrom(TickerPlant_NSE.CTickerPlantNSEFAOTouchline f_objLorvaDexNSEFAOTouchline)
         {
                        
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEFAOTouchline.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEFAOTouchline.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objLorvaDexNSEFAOTouchline.m_nFTCode;
             
             Buffer.BlockCopy(f_objLorvaDexNSEFAOTouchline.m_btInstrument, 0, m_btInstrument, 0, 7);
@@ -30,13 +30,13 @@ namespace TickerPlant_UI
             // seconds value.
             m_nContractExpiry = m_nExpiryDate;
 
-            m_nHighRate = f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nHighPrice;
-            m_nLowRate = f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nLowPrice;
-            m_nCloseRate = f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nClosingPrice;
-            m_nOpenRate = f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nOpeningPrice;
+            m_nHighRate = f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nHighPrice;
+            m_nLowRate = f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nLowPrice;
+            m_nCloseRate = f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nClosingPrice;
+            m_nOpenRate = f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nOpeningPrice;
             // No separate last-trade field is read here. The closing price doubles as last traded
             // rate, so alerts on last price fire on the close.
-            m_nLastTradeRate = f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nClosingPrice;
+            m_nLastTradeRate = f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nClosingPrice;
             // The feed sends strike in paise-like hundredths. For example, 1850000 becomes
             // 18500.00 after dividing by 100 and rounding to two decimals.
             m_nStrikePrice = Math.Round(f_objLorvaDexNSEFAOTouchline.m_nStrikePrice /100.0,2);
@@ -45,10 +45,10 @@ namespace TickerPlant_UI
 
             m_nTradedVolume = f_objLorvaDexNSEFAOTouchline.m_nTotalTradedQty;
 
-            m_objBestBuySell[0].m_nBuyQty = f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOBestBuySell.m_nBestBuyOrderQty;
-            m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOBestBuySell.m_nBestBuyOrderPrice;
-            m_objBestBuySell[0].m_nSellQty = f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOBestBuySell.m_nBestSellOrderQty;
-            m_objBestBuySell[0].m_nSellRate = f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOBestBuySell.m_nBestSellOrderPrice;
+            m_objBestBuySell[0].m_nBuyQty = f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOBestBuySell.m_nBestBuyOrderQty;
+            m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOBestBuySell.m_nBestBuyOrderPrice;
+            m_objBestBuySell[0].m_nSellQty = f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOBestBuySell.m_nBestSellOrderQty;
+            m_objBestBuySell[0].m_nSellRate = f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOBestBuySell.m_nBestSellOrderPrice;
 
 
             string l_strSymbolInfo = "";
@@ -139,7 +139,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(TickerPlant_NSE.CTickerPlantNSEFAOSpreadTouchline f_objLorvaDexNSEFAOTouchline)
         {                                                       
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEFAOTouchline.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEFAOTouchline.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objLorvaDexNSEFAOTouchline.m_nFTCode1;
             m_nFTCode2 = f_objLorvaDexNSEFAOTouchline.m_nFTCode2;
 
@@ -212,7 +212,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(TickerPlant_BSE.CTerminalBSEEQIndicesInfo f_objTerminalBSEEQIndicesInfo)
         {
-            m_objLorvaDexMsgHeader.CopyFrom(f_objTerminalBSEEQIndicesInfo.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTerminalBSEEQIndicesInfo.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objTerminalBSEEQIndicesInfo.m_objTerminalBSEEQIndicesInfoReply.m_nFTCode;
 
             Buffer.BlockCopy(f_objTerminalBSEEQIndicesInfo.m_objTerminalBSEEQIndicesInfoReply.m_btIndexName, 0, m_btSymbol, 0, 25);
@@ -243,28 +243,28 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(TickerPlant_PRECIOUSMETAL.CTickerPlantPreciousMetalTouchline f_objLorvaDexPreciousMetalTouchline)
         {            
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexPreciousMetalTouchline.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexPreciousMetalTouchline.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objLorvaDexPreciousMetalTouchline.m_nFTCode;
             
-            m_nCloseRate = f_objLorvaDexPreciousMetalTouchline.m_objLorvaDexPreciousMetalOHLC.m_nCloseRate;
-            m_nOpenRate = f_objLorvaDexPreciousMetalTouchline.m_objLorvaDexPreciousMetalOHLC.m_nOpenRate;
-            m_nHighRate = f_objLorvaDexPreciousMetalTouchline.m_objLorvaDexPreciousMetalOHLC.m_nHighRate;
-            m_nLowRate = f_objLorvaDexPreciousMetalTouchline.m_objLorvaDexPreciousMetalOHLC.m_nLowRate;
+            m_nCloseRate = f_objLorvaDexPreciousMetalTouchline.m_objTickerPlantPreciousMetalOHLC.m_nCloseRate;
+            m_nOpenRate = f_objLorvaDexPreciousMetalTouchline.m_objTickerPlantPreciousMetalOHLC.m_nOpenRate;
+            m_nHighRate = f_objLorvaDexPreciousMetalTouchline.m_objTickerPlantPreciousMetalOHLC.m_nHighRate;
+            m_nLowRate = f_objLorvaDexPreciousMetalTouchline.m_objTickerPlantPreciousMetalOHLC.m_nLowRate;
 
             // Net change is close minus previous close and is computed before the previous close
             // field is overwritten.
-            m_nNetChange = f_objLorvaDexPreciousMetalTouchline.m_objLorvaDexPreciousMetalOHLC.m_nCloseRate - f_objLorvaDexPreciousMetalTouchline.m_nPreviousCloseRate;
+            m_nNetChange = f_objLorvaDexPreciousMetalTouchline.m_objTickerPlantPreciousMetalOHLC.m_nCloseRate - f_objLorvaDexPreciousMetalTouchline.m_nPreviousCloseRate;
             if (f_objLorvaDexPreciousMetalTouchline.m_nPreviousCloseRate != 0) 
             {
                 // The change is a fraction of the previous close, not multiplied by 100. For
                 // example, close 105 against previous 100 gives 0.05. A zero previous close skips
                 // this and leaves the old value.
-                m_nPercentageChange = (f_objLorvaDexPreciousMetalTouchline.m_objLorvaDexPreciousMetalOHLC.m_nCloseRate -  f_objLorvaDexPreciousMetalTouchline.m_nPreviousCloseRate) / f_objLorvaDexPreciousMetalTouchline.m_nPreviousCloseRate;
+                m_nPercentageChange = (f_objLorvaDexPreciousMetalTouchline.m_objTickerPlantPreciousMetalOHLC.m_nCloseRate -  f_objLorvaDexPreciousMetalTouchline.m_nPreviousCloseRate) / f_objLorvaDexPreciousMetalTouchline.m_nPreviousCloseRate;
             }
             m_nPreviousCloseRate = f_objLorvaDexPreciousMetalTouchline.m_nPreviousCloseRate;
 
             m_nPriceMultiplier = f_objLorvaDexPreciousMetalTouchline.m_nPriceMultiplier;
-            m_nLastTradeRate = f_objLorvaDexPreciousMetalTouchline.m_objLorvaDexPreciousMetalOHLC.m_nCloseRate;
+            m_nLastTradeRate = f_objLorvaDexPreciousMetalTouchline.m_objTickerPlantPreciousMetalOHLC.m_nCloseRate;
 
             m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexPreciousMetalTouchline.m_nBidRate;
             m_objBestBuySell[0].m_nSellRate = f_objLorvaDexPreciousMetalTouchline.m_nAskRate;
@@ -279,16 +279,16 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(TickerPlant_MCX.CTickerPlantMCXIndex f_objLorvaDexMCXIndex)
         {
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXIndex.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXIndex.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objLorvaDexMCXIndex.m_nFTCode;
             
             Buffer.BlockCopy(f_objLorvaDexMCXIndex.m_btMCXIndexName, 0, m_btSymbol, 0, 21);
-            m_nLastTradeRate = f_objLorvaDexMCXIndex.m_objLorvaDexMCXOHLC.m_nMCXCloseRate;
+            m_nLastTradeRate = f_objLorvaDexMCXIndex.m_objTickerPlantMCXOHLC.m_nMCXCloseRate;
             m_nPreviousCloseRate = f_objLorvaDexMCXIndex.m_nMCXPreviousClosingIndex;
-            m_nOpenRate = f_objLorvaDexMCXIndex.m_objLorvaDexMCXOHLC.m_nMCXOpenRate;
-            m_nCloseRate = f_objLorvaDexMCXIndex.m_objLorvaDexMCXOHLC.m_nMCXCloseRate;
-            m_nHighRate = f_objLorvaDexMCXIndex.m_objLorvaDexMCXOHLC.m_nMCXHighRate;
-            m_nLowRate = f_objLorvaDexMCXIndex.m_objLorvaDexMCXOHLC.m_nMCXLowRate;
+            m_nOpenRate = f_objLorvaDexMCXIndex.m_objTickerPlantMCXOHLC.m_nMCXOpenRate;
+            m_nCloseRate = f_objLorvaDexMCXIndex.m_objTickerPlantMCXOHLC.m_nMCXCloseRate;
+            m_nHighRate = f_objLorvaDexMCXIndex.m_objTickerPlantMCXOHLC.m_nMCXHighRate;
+            m_nLowRate = f_objLorvaDexMCXIndex.m_objTickerPlantMCXOHLC.m_nMCXLowRate;
             // This aliases the symbol array rather than copying it, as in the other index
             // mappings.
             m_btSymbolInfo = m_btSymbol;
@@ -304,7 +304,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(TickerPlant_NCDEX.CTickerPlantNCDEXIndex f_objLorvaDexNCDEXIndex)
         {
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNCDEXIndex.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNCDEXIndex.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objLorvaDexNCDEXIndex.m_nFTCode;
             Buffer.BlockCopy(f_objLorvaDexNCDEXIndex.m_btSymbol, 0, m_btSymbol, 0, 11);
             m_nLastTradeRate = (int)f_objLorvaDexNCDEXIndex.m_nIndexClosePrice;
@@ -325,7 +325,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(TickerPlant_NSE.CTickerPlantNSEEQMultipleIndicesBcast f_objLorvaDexNSEEQMultipleIndicesBcast)
         {
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEEQMultipleIndicesBcast.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEEQMultipleIndicesBcast.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objLorvaDexNSEEQMultipleIndicesBcast.m_nFTCode;
 
             Buffer.BlockCopy(f_objLorvaDexNSEEQMultipleIndicesBcast.m_btIndexName, 0, m_btSymbol, 0, 18);
@@ -352,15 +352,15 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(TickerPlant_MCX_SE.CTickerPlantMCXSEIndex f_objLorvaDexMCXSEIndex)
         {            
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXSEIndex.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXSEIndex.m_objTickerPlantMsgHeader);
 
-            m_nOpenRate = f_objLorvaDexMCXSEIndex.m_objLorvaDexMCXSEOHLC.m_nMCXSEOpenRate;
-            m_nCloseRate = f_objLorvaDexMCXSEIndex.m_objLorvaDexMCXSEOHLC.m_nMCXSECloseRate;
+            m_nOpenRate = f_objLorvaDexMCXSEIndex.m_objTickerPlantMCXSEOHLC.m_nMCXSEOpenRate;
+            m_nCloseRate = f_objLorvaDexMCXSEIndex.m_objTickerPlantMCXSEOHLC.m_nMCXSECloseRate;
             m_nFTCode = f_objLorvaDexMCXSEIndex.m_nFTCode;
             m_nPreviousCloseRate = f_objLorvaDexMCXSEIndex.PCP;
-            m_nHighRate = f_objLorvaDexMCXSEIndex.m_objLorvaDexMCXSEOHLC.m_nMCXSEHighRate;
-            m_nLowRate = f_objLorvaDexMCXSEIndex.m_objLorvaDexMCXSEOHLC.m_nMCXSELowRate;           
-            m_nLastTradeRate = f_objLorvaDexMCXSEIndex.m_objLorvaDexMCXSEOHLC.m_nMCXSECloseRate;
+            m_nHighRate = f_objLorvaDexMCXSEIndex.m_objTickerPlantMCXSEOHLC.m_nMCXSEHighRate;
+            m_nLowRate = f_objLorvaDexMCXSEIndex.m_objTickerPlantMCXSEOHLC.m_nMCXSELowRate;           
+            m_nLastTradeRate = f_objLorvaDexMCXSEIndex.m_objTickerPlantMCXSEOHLC.m_nMCXSECloseRate;
 
             Buffer.BlockCopy(f_objLorvaDexMCXSEIndex.m_btIndexName, 0, m_btSymbol, 0, 13);
             Buffer.BlockCopy(f_objLorvaDexMCXSEIndex.m_btIndexName, 0, m_btSymbolInfo, 0, 13);
@@ -380,28 +380,28 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(TickerPlant_INTL_FOREX.CTickerPlantIntlFOREXTouchline f_objLorvaDexIntlFOREXTouchline)
         {            
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexIntlFOREXTouchline.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexIntlFOREXTouchline.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objLorvaDexIntlFOREXTouchline.m_nFTCode;
 
             Buffer.BlockCopy(f_objLorvaDexIntlFOREXTouchline.m_btSymbol, 0, m_btSymbol, 0, 21);
-            m_nHighRate = f_objLorvaDexIntlFOREXTouchline.m_objLorvaDexIntlFOREXOHLC.m_nHighRate;
-            m_nLowRate = f_objLorvaDexIntlFOREXTouchline.m_objLorvaDexIntlFOREXOHLC.m_nLowRate;
-            m_nCloseRate = f_objLorvaDexIntlFOREXTouchline.m_objLorvaDexIntlFOREXOHLC.m_nCloseRate;
-            m_nOpenRate = f_objLorvaDexIntlFOREXTouchline.m_objLorvaDexIntlFOREXOHLC.m_nOpenRate;
+            m_nHighRate = f_objLorvaDexIntlFOREXTouchline.m_objTickerPlantIntlFOREXOHLC.m_nHighRate;
+            m_nLowRate = f_objLorvaDexIntlFOREXTouchline.m_objTickerPlantIntlFOREXOHLC.m_nLowRate;
+            m_nCloseRate = f_objLorvaDexIntlFOREXTouchline.m_objTickerPlantIntlFOREXOHLC.m_nCloseRate;
+            m_nOpenRate = f_objLorvaDexIntlFOREXTouchline.m_objTickerPlantIntlFOREXOHLC.m_nOpenRate;
             m_nCityCode = f_objLorvaDexIntlFOREXTouchline.m_nCityCode;
             m_nContributorCode = f_objLorvaDexIntlFOREXTouchline.m_nContributorCode;
             m_nRegionCode = f_objLorvaDexIntlFOREXTouchline.m_nRegionCode;
-            m_nLastTradeRate = f_objLorvaDexIntlFOREXTouchline.m_objLorvaDexIntlFOREXOHLC.m_nCloseRate;
+            m_nLastTradeRate = f_objLorvaDexIntlFOREXTouchline.m_objTickerPlantIntlFOREXOHLC.m_nCloseRate;
             m_nLastTradedTime = f_objLorvaDexIntlFOREXTouchline.m_nLastTradedTime;
             m_nPreviousCloseRate = f_objLorvaDexIntlFOREXTouchline.m_nPreviousCloseRate;
             Buffer.BlockCopy(f_objLorvaDexIntlFOREXTouchline.m_btExchangeSymbol, 0, m_btExchangeSymbol, 0, f_objLorvaDexIntlFOREXTouchline.m_btExchangeSymbol.Length);
             // The feed sends the number of decimal places, which becomes a scale factor. For
             // example, 4 gives 1 / 10^4 = 0.0001.
             m_nPriceMultiplier = 1 / Math.Pow(10, f_objLorvaDexIntlFOREXTouchline.m_nPriceMultiplier);
-            m_nNetChange = (int)f_objLorvaDexIntlFOREXTouchline.m_objLorvaDexIntlFOREXOHLC.m_nCloseRate - (int)f_objLorvaDexIntlFOREXTouchline.m_nPreviousCloseRate;
+            m_nNetChange = (int)f_objLorvaDexIntlFOREXTouchline.m_objTickerPlantIntlFOREXOHLC.m_nCloseRate - (int)f_objLorvaDexIntlFOREXTouchline.m_nPreviousCloseRate;
             if (f_objLorvaDexIntlFOREXTouchline.m_nPreviousCloseRate != 0)
             {
-                m_nPercentageChange = ((int)f_objLorvaDexIntlFOREXTouchline.m_objLorvaDexIntlFOREXOHLC.m_nCloseRate - (int)f_objLorvaDexIntlFOREXTouchline.m_nPreviousCloseRate) / (int)f_objLorvaDexIntlFOREXTouchline.m_nPreviousCloseRate;
+                m_nPercentageChange = ((int)f_objLorvaDexIntlFOREXTouchline.m_objTickerPlantIntlFOREXOHLC.m_nCloseRate - (int)f_objLorvaDexIntlFOREXTouchline.m_nPreviousCloseRate) / (int)f_objLorvaDexIntlFOREXTouchline.m_nPreviousCloseRate;
             }
 
             m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexIntlFOREXTouchline.m_nBidRate;
@@ -409,7 +409,7 @@ namespace TickerPlant_UI
 
             // Instrument type 1 writes "FUTCOM" over the first six bytes of m_btInstrument. Bytes
             // after those keep their previous contents.
-            if (f_objLorvaDexIntlFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType == 1)
+            if (f_objLorvaDexIntlFOREXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType == 1)
             {
                 byte[] l_btInstrumentName = System.Text.Encoding.ASCII.GetBytes("FUTCOM");
                 Buffer.BlockCopy(l_btInstrumentName, 0, m_btInstrument, 0, l_btInstrumentName.Length);

@@ -73,16 +73,16 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(TickerPlant_LME.CTickerPlantLMETouchline f_objLorvaDexLMETouchline)
         {
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexLMETouchline.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexLMETouchline.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objLorvaDexLMETouchline.m_nFTCode;
             Buffer.BlockCopy(f_objLorvaDexLMETouchline.m_btSymbol, 0, m_btSymbol, 0, 21);
             Buffer.BlockCopy(f_objLorvaDexLMETouchline.m_btExchangeSymbol, 0, m_btExchangeSymbol, 0, f_objLorvaDexLMETouchline.m_btExchangeSymbol.Length);
             Buffer.BlockCopy(f_objLorvaDexLMETouchline.m_btOptionType, 0, m_btOptionType, 0, 3);
-            m_nCloseRate = f_objLorvaDexLMETouchline.m_objLorvaDexLMEOHLC.m_nCloseRate;
+            m_nCloseRate = f_objLorvaDexLMETouchline.m_objTickerPlantLMEOHLC.m_nCloseRate;
 
-            m_nHighRate = f_objLorvaDexLMETouchline.m_objLorvaDexLMEOHLC.m_nHighRate;
-            m_nLowRate = f_objLorvaDexLMETouchline.m_objLorvaDexLMEOHLC.m_nLowRate;
-            m_nOpenRate = f_objLorvaDexLMETouchline.m_objLorvaDexLMEOHLC.m_nOpenRate;
+            m_nHighRate = f_objLorvaDexLMETouchline.m_objTickerPlantLMEOHLC.m_nHighRate;
+            m_nLowRate = f_objLorvaDexLMETouchline.m_objTickerPlantLMEOHLC.m_nLowRate;
+            m_nOpenRate = f_objLorvaDexLMETouchline.m_objTickerPlantLMEOHLC.m_nOpenRate;
             m_nPercentNetChange = f_objLorvaDexLMETouchline.m_nPercentNetChange;
             m_nPreviousCloseRate = f_objLorvaDexLMETouchline.m_nPreviousCloseRate;
             // The feed sends a decimal exponent, so 2 gives 1 / 10^2 = 0.01.
@@ -91,7 +91,7 @@ namespace TickerPlant_UI
             m_nStrikePriceMultiplier = f_objLorvaDexLMETouchline.m_nStrikePriceMultiplier;
             m_nStrikePrice = f_objLorvaDexLMETouchline.m_nStrikePrice;
             m_nTradedVolume = f_objLorvaDexLMETouchline.m_nTotalVolumeTraded;
-            m_nLastTradeRate = f_objLorvaDexLMETouchline.m_objLorvaDexLMEOHLC.m_nCloseRate;
+            m_nLastTradeRate = f_objLorvaDexLMETouchline.m_objTickerPlantLMEOHLC.m_nCloseRate;
             m_nLastTradedTime = f_objLorvaDexLMETouchline.m_nLastTradedTime;
             m_nLastTradedQty = f_objLorvaDexLMETouchline.m_nLastTradedVolume;
 
@@ -99,16 +99,16 @@ namespace TickerPlant_UI
             // percentage keep their earlier values.
             if (f_objLorvaDexLMETouchline.m_nPreviousCloseRate != 0)
             {
-                m_nNetChange = (f_objLorvaDexLMETouchline.m_objLorvaDexLMEOHLC.m_nCloseRate - f_objLorvaDexLMETouchline.m_nPreviousCloseRate);
+                m_nNetChange = (f_objLorvaDexLMETouchline.m_objTickerPlantLMEOHLC.m_nCloseRate - f_objLorvaDexLMETouchline.m_nPreviousCloseRate);
                 // This percentage is a plain ratio of the change to the previous close, with no
                 // scaling to hundredths.
-                m_nPercentageChange = ((f_objLorvaDexLMETouchline.m_objLorvaDexLMEOHLC.m_nCloseRate - f_objLorvaDexLMETouchline.m_nPreviousCloseRate) / f_objLorvaDexLMETouchline.m_nPreviousCloseRate);
+                m_nPercentageChange = ((f_objLorvaDexLMETouchline.m_objTickerPlantLMEOHLC.m_nCloseRate - f_objLorvaDexLMETouchline.m_nPreviousCloseRate) / f_objLorvaDexLMETouchline.m_nPreviousCloseRate);
             }
 
-            m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexLMETouchline.m_objLorvaDexLMEBestBidAsk[0].m_nBidRate;
-            m_objBestBuySell[0].m_nBuyQty = f_objLorvaDexLMETouchline.m_objLorvaDexLMEBestBidAsk[0].m_nBidVolume;
-            m_objBestBuySell[0].m_nSellRate = f_objLorvaDexLMETouchline.m_objLorvaDexLMEBestBidAsk[0].m_nAskRate;
-            m_objBestBuySell[0].m_nSellQty = f_objLorvaDexLMETouchline.m_objLorvaDexLMEBestBidAsk[0].m_nAskVolume;
+            m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexLMETouchline.m_objTickerPlantLMEBestBidAsk[0].m_nBidRate;
+            m_objBestBuySell[0].m_nBuyQty = f_objLorvaDexLMETouchline.m_objTickerPlantLMEBestBidAsk[0].m_nBidVolume;
+            m_objBestBuySell[0].m_nSellRate = f_objLorvaDexLMETouchline.m_objTickerPlantLMEBestBidAsk[0].m_nAskRate;
+            m_objBestBuySell[0].m_nSellQty = f_objLorvaDexLMETouchline.m_objTickerPlantLMEBestBidAsk[0].m_nAskVolume;
             m_btTrend = f_objLorvaDexLMETouchline.m_btTickIndicator;
             m_nOpenInterest = f_objLorvaDexLMETouchline.m_nOpenInterest;
 
@@ -164,16 +164,16 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(TickerPlant_MCX_SE.CTickerPlantMCXSETouchline f_objLorvaDexMCXSETouchline)
         {
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXSETouchline.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXSETouchline.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objLorvaDexMCXSETouchline.m_nFTCode;
             Buffer.BlockCopy(f_objLorvaDexMCXSETouchline.m_btMCXSESymbol, 0, m_btSymbol, 0, 21);
 
-            m_nHighRate = f_objLorvaDexMCXSETouchline.m_objLorvaDexMCXSEOHLC.m_nMCXSEHighRate;
+            m_nHighRate = f_objLorvaDexMCXSETouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSEHighRate;
             m_nOpenInterest = f_objLorvaDexMCXSETouchline.m_nMCXSEOpenInterest;
-            m_nLowRate = f_objLorvaDexMCXSETouchline.m_objLorvaDexMCXSEOHLC.m_nMCXSELowRate;
-            m_nCloseRate = f_objLorvaDexMCXSETouchline.m_objLorvaDexMCXSEOHLC.m_nMCXSECloseRate;
-            m_nOpenRate = f_objLorvaDexMCXSETouchline.m_objLorvaDexMCXSEOHLC.m_nMCXSEOpenRate;
-            m_nLastTradeRate = f_objLorvaDexMCXSETouchline.m_objLorvaDexMCXSEOHLC.m_nMCXSECloseRate;
+            m_nLowRate = f_objLorvaDexMCXSETouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSELowRate;
+            m_nCloseRate = f_objLorvaDexMCXSETouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSECloseRate;
+            m_nOpenRate = f_objLorvaDexMCXSETouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSEOpenRate;
+            m_nLastTradeRate = f_objLorvaDexMCXSETouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSECloseRate;
             m_nOpenInterest = f_objLorvaDexMCXSETouchline.m_nMCXSEOpenInterest;
 
             m_nPreviousCloseRate = f_objLorvaDexMCXSETouchline.m_nMCXSEPreviousCloseRate;
@@ -205,10 +205,10 @@ namespace TickerPlant_UI
             m_nTotalBuyQty = Convert.ToInt32(f_objLorvaDexMCXSETouchline.m_nTotalBidQty);
             m_nTotalSellQty = Convert.ToInt32(f_objLorvaDexMCXSETouchline.m_nTotalAskQty);
 
-            m_objBestBuySell[0].m_nBuyQty = f_objLorvaDexMCXSETouchline.m_objLorvaDexMCXSEBestBid[0].m_nBestBidVolume;
-            m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexMCXSETouchline.m_objLorvaDexMCXSEBestBid[0].m_nBestBidRate;
-            m_objBestBuySell[0].m_nSellQty = f_objLorvaDexMCXSETouchline.m_objLorvaDexMCXSEBestAsk[0].m_nBestAskVolume;
-            m_objBestBuySell[0].m_nSellRate = f_objLorvaDexMCXSETouchline.m_objLorvaDexMCXSEBestAsk[0].m_nBestAskRate;
+            m_objBestBuySell[0].m_nBuyQty = f_objLorvaDexMCXSETouchline.m_objTickerPlantMCXSEBestBid[0].m_nBestBidVolume;
+            m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexMCXSETouchline.m_objTickerPlantMCXSEBestBid[0].m_nBestBidRate;
+            m_objBestBuySell[0].m_nSellQty = f_objLorvaDexMCXSETouchline.m_objTickerPlantMCXSEBestAsk[0].m_nBestAskVolume;
+            m_objBestBuySell[0].m_nSellRate = f_objLorvaDexMCXSETouchline.m_objTickerPlantMCXSEBestAsk[0].m_nBestAskRate;
 
             m_nPriceMultiplier = .0001;
             string strOption = "", strStrike = "";
@@ -294,7 +294,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(TickerPlant_MCX_SE.CTickerPlantMCXSEDERVTouchline f_objLorvaDexMCXSETouchline)
         {
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXSETouchline.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXSETouchline.m_objTickerPlantMsgHeader);
             m_nIdentifierOfTheUnderlying = f_objLorvaDexMCXSETouchline.m_nUnderlyingUniqueIdentifier;
             m_nFTCode = f_objLorvaDexMCXSETouchline.m_nFTCode;
             m_nContractType = f_objLorvaDexMCXSETouchline.m_nContractType;
@@ -329,10 +329,10 @@ namespace TickerPlant_UI
             m_nDecimalLocator = f_objLorvaDexMCXSETouchline.m_nDecimalLocator;
             m_btSymbolInfo = Encoding.ASCII.GetBytes(strData4);
 
-            m_nHighRate = f_objLorvaDexMCXSETouchline.m_objLorvaDexMCXSEOHLC.m_nMCXSEHighRate;
-            m_nOpenRate = f_objLorvaDexMCXSETouchline.m_objLorvaDexMCXSEOHLC.m_nMCXSEOpenRate;
-            m_nLowRate = f_objLorvaDexMCXSETouchline.m_objLorvaDexMCXSEOHLC.m_nMCXSELowRate;
-            m_nCloseRate = f_objLorvaDexMCXSETouchline.m_objLorvaDexMCXSEOHLC.m_nMCXSECloseRate;
+            m_nHighRate = f_objLorvaDexMCXSETouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSEHighRate;
+            m_nOpenRate = f_objLorvaDexMCXSETouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSEOpenRate;
+            m_nLowRate = f_objLorvaDexMCXSETouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSELowRate;
+            m_nCloseRate = f_objLorvaDexMCXSETouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSECloseRate;
             // Turnover is the raw value divided by 10,000,000, so 25,000,000 becomes 2.5.
             m_nTotalTurnover = (Convert.ToDouble(f_objLorvaDexMCXSETouchline.m_nValue) / 10000000.00);
             m_nMinimumLotQuantity = Convert.ToInt32(f_objLorvaDexMCXSETouchline.m_nQL);
@@ -356,7 +356,7 @@ namespace TickerPlant_UI
             m_nAverageTradedPrice = f_objLorvaDexMCXSETouchline.m_nATP;
             m_nLastTradedQty = f_objLorvaDexMCXSETouchline.m_nLTQ;
 
-            m_nLastTradeRate = f_objLorvaDexMCXSETouchline.m_objLorvaDexMCXSEOHLC.m_nMCXSECloseRate;
+            m_nLastTradeRate = f_objLorvaDexMCXSETouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSECloseRate;
 
             m_nTotalTradeQuantity = f_objLorvaDexMCXSETouchline.m_nTTQ;
             m_nWeek52HighPrice = f_objLorvaDexMCXSETouchline.m_nWeek52HighPrice;
@@ -366,10 +366,10 @@ namespace TickerPlant_UI
             m_nNoOfTrades = f_objLorvaDexMCXSETouchline.m_nNumberOfTrades;
 
 
-            m_objBestBuySell[0].m_nBuyQty = f_objLorvaDexMCXSETouchline.m_objLorvaDexMCXSEBestBid[0].m_nBestBidVolume;
-            m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexMCXSETouchline.m_objLorvaDexMCXSEBestBid[0].m_nBestBidRate;
-            m_objBestBuySell[0].m_nSellQty = f_objLorvaDexMCXSETouchline.m_objLorvaDexMCXSEBestAsk[0].m_nBestAskVolume;
-            m_objBestBuySell[0].m_nSellRate = f_objLorvaDexMCXSETouchline.m_objLorvaDexMCXSEBestAsk[0].m_nBestAskRate;
+            m_objBestBuySell[0].m_nBuyQty = f_objLorvaDexMCXSETouchline.m_objTickerPlantMCXSEBestBid[0].m_nBestBidVolume;
+            m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexMCXSETouchline.m_objTickerPlantMCXSEBestBid[0].m_nBestBidRate;
+            m_objBestBuySell[0].m_nSellQty = f_objLorvaDexMCXSETouchline.m_objTickerPlantMCXSEBestAsk[0].m_nBestAskVolume;
+            m_objBestBuySell[0].m_nSellRate = f_objLorvaDexMCXSETouchline.m_objTickerPlantMCXSEBestAsk[0].m_nBestAskRate;
             Buffer.BlockCopy(f_objLorvaDexMCXSETouchline.m_btInstrumentName, 0, m_btInstrument, 0, 7);
             m_nPrevHigh = f_objLorvaDexMCXSETouchline.m_nPrevHigh;
             m_nPrevLow = f_objLorvaDexMCXSETouchline.m_nPrevLow;

@@ -19,8 +19,11 @@ namespace TickerPlant_UI
     /// arrays must already be allocated before a CopyFrom call, because every overload writes into
     /// them in place.
     /// </summary>
-    public class CCommonFeedDataInfo
+    public partial class CCommonFeedDataInfo
     {
+        // These fields repeat the ones of SolveLia/CCommonFeedDataInfo.cs, which holds the fuller
+        // set (same names and types) and the constructor: left out here, the CopyFrom overloads below stay.
+#if CCOMMONFEEDDATAINFO_5_FIELDS
         public CTickerPlantMsgHeader m_objLorvaDexMsgHeader;
         public int m_nFTCode;
         public byte[] m_btSymbolInfo;
@@ -96,22 +99,23 @@ namespace TickerPlant_UI
         public int m_nNetChangeInOI;
         public long m_nCumOIForAllExp;
         public long m_nCumVolForAllExp;
+#endif
 
         public void CopyFrom(CTickerPlantMCXSEIRDTouchline f_objLorvaDexMCXSEIRDTouchline)
         {
-            this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXSEIRDTouchline.m_objLorvaDexMsgHeader);
+            this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXSEIRDTouchline.m_objTickerPlantMsgHeader);
 
             this.m_nFTCode = f_objLorvaDexMCXSEIRDTouchline.m_nFTCode;
 
             System.Buffer.BlockCopy(f_objLorvaDexMCXSEIRDTouchline.m_btMCXSESymbol, 0, this.m_btSymbol, 0, 21);
-            this.m_nHighRate = f_objLorvaDexMCXSEIRDTouchline.m_objLorvaDexMCXSEIRDOHLC.m_nMCXSEHighRate;
+            this.m_nHighRate = f_objLorvaDexMCXSEIRDTouchline.m_objTickerPlantMCXSEIRDOHLC.m_nMCXSEHighRate;
             this.m_nOpenInterest = f_objLorvaDexMCXSEIRDTouchline.m_nMCXSEOpenInterest;
-            this.m_nLowRate = f_objLorvaDexMCXSEIRDTouchline.m_objLorvaDexMCXSEIRDOHLC.m_nMCXSELowRate;
-            this.m_nCloseRate = f_objLorvaDexMCXSEIRDTouchline.m_objLorvaDexMCXSEIRDOHLC.m_nMCXSECloseRate;
-            this.m_nOpenRate = f_objLorvaDexMCXSEIRDTouchline.m_objLorvaDexMCXSEIRDOHLC.m_nMCXSEOpenRate;
+            this.m_nLowRate = f_objLorvaDexMCXSEIRDTouchline.m_objTickerPlantMCXSEIRDOHLC.m_nMCXSELowRate;
+            this.m_nCloseRate = f_objLorvaDexMCXSEIRDTouchline.m_objTickerPlantMCXSEIRDOHLC.m_nMCXSECloseRate;
+            this.m_nOpenRate = f_objLorvaDexMCXSEIRDTouchline.m_objTickerPlantMCXSEIRDOHLC.m_nMCXSEOpenRate;
             // The last trade rate is taken from the close rate, because this touchline has no
             // separate last-price field.
-            this.m_nLastTradeRate = f_objLorvaDexMCXSEIRDTouchline.m_objLorvaDexMCXSEIRDOHLC.m_nMCXSECloseRate;
+            this.m_nLastTradeRate = f_objLorvaDexMCXSEIRDTouchline.m_objTickerPlantMCXSEIRDOHLC.m_nMCXSECloseRate;
             this.m_nOpenInterest = f_objLorvaDexMCXSEIRDTouchline.m_nMCXSEOpenInterest;
             this.m_nPreviousCloseRate = f_objLorvaDexMCXSEIRDTouchline.m_nMCXSEPreviousCloseRate;
 
@@ -139,10 +143,10 @@ namespace TickerPlant_UI
             this.m_nTotalSellQty = Convert.ToInt32(f_objLorvaDexMCXSEIRDTouchline.m_nTotalAskQty);
 
             // Only the first bid and ask level of the MCX-SE touchline is copied into level 0.
-            this.m_objBestBuySell[0].m_nBuyQty = f_objLorvaDexMCXSEIRDTouchline.m_objLorvaDexMCXSEIRDBestBid[0].m_nBestBidVolume;
-            this.m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexMCXSEIRDTouchline.m_objLorvaDexMCXSEIRDBestBid[0].m_nBestBidRate;
-            this.m_objBestBuySell[0].m_nSellQty = f_objLorvaDexMCXSEIRDTouchline.m_objLorvaDexMCXSEIRDBestAsk[0].m_nBestAskVolume;
-            this.m_objBestBuySell[0].m_nSellRate = f_objLorvaDexMCXSEIRDTouchline.m_objLorvaDexMCXSEIRDBestAsk[0].m_nBestAskRate;
+            this.m_objBestBuySell[0].m_nBuyQty = f_objLorvaDexMCXSEIRDTouchline.m_objTickerPlantMCXSEIRDBestBid[0].m_nBestBidVolume;
+            this.m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexMCXSEIRDTouchline.m_objTickerPlantMCXSEIRDBestBid[0].m_nBestBidRate;
+            this.m_objBestBuySell[0].m_nSellQty = f_objLorvaDexMCXSEIRDTouchline.m_objTickerPlantMCXSEIRDBestAsk[0].m_nBestAskVolume;
+            this.m_objBestBuySell[0].m_nSellRate = f_objLorvaDexMCXSEIRDTouchline.m_objTickerPlantMCXSEIRDBestAsk[0].m_nBestAskRate;
 
             // Prices on this feed are scaled integers. Multiply by 0.0001 to display them, so a
             // raw 10250 shows as 1.025.
@@ -171,7 +175,7 @@ namespace TickerPlant_UI
             byte[] btNCXSymInfo;
             // Only instrument type 1 sets the instrument tag. For any other type, m_btInstrument
             // keeps its earlier bytes.
-            if (f_objLorvaDexMCXSEIRDTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType == 1)
+            if (f_objLorvaDexMCXSEIRDTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType == 1)
             {
                 btNCXSymInfo = Encoding.ASCII.GetBytes("FUTCUR");
                 // Copies six bytes over the start of m_btInstrument. Any bytes after them are left
@@ -197,7 +201,7 @@ namespace TickerPlant_UI
 
         public void CopyFrom(CTickerPlantNCXFAOTouchline f_objLorvaDexNCXFAOTouchline)
         {
-            this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNCXFAOTouchline.m_objLorvaDexMsgHeader);
+            this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNCXFAOTouchline.m_objTickerPlantMsgHeader);
 
             this.m_nFTCode = f_objLorvaDexNCXFAOTouchline.m_nFTCode;
             // Fixed field widths (7, 3, 11) follow the feed layout. The destination arrays must be
@@ -209,11 +213,11 @@ namespace TickerPlant_UI
             this.m_btSecurityStatus = f_objLorvaDexNCXFAOTouchline.m_btSecurityStatus;
             this.m_nExpiryDate = f_objLorvaDexNCXFAOTouchline.m_nExpiryDate;
             this.m_nContractExpiry = m_nExpiryDate;
-            this.m_nHighRate = f_objLorvaDexNCXFAOTouchline.m_objLorvaDexNCXFAOOHLC.m_nHighPrice;
-            this.m_nLowRate = f_objLorvaDexNCXFAOTouchline.m_objLorvaDexNCXFAOOHLC.m_nLowPrice;
-            this.m_nCloseRate = f_objLorvaDexNCXFAOTouchline.m_objLorvaDexNCXFAOOHLC.m_nClosingPrice;
-            this.m_nOpenRate = f_objLorvaDexNCXFAOTouchline.m_objLorvaDexNCXFAOOHLC.m_nOpeningPrice;
-            this.m_nLastTradeRate = f_objLorvaDexNCXFAOTouchline.m_objLorvaDexNCXFAOOHLC.m_nClosingPrice;
+            this.m_nHighRate = f_objLorvaDexNCXFAOTouchline.m_objTickerPlantNCXFAOOHLC.m_nHighPrice;
+            this.m_nLowRate = f_objLorvaDexNCXFAOTouchline.m_objTickerPlantNCXFAOOHLC.m_nLowPrice;
+            this.m_nCloseRate = f_objLorvaDexNCXFAOTouchline.m_objTickerPlantNCXFAOOHLC.m_nClosingPrice;
+            this.m_nOpenRate = f_objLorvaDexNCXFAOTouchline.m_objTickerPlantNCXFAOOHLC.m_nOpeningPrice;
+            this.m_nLastTradeRate = f_objLorvaDexNCXFAOTouchline.m_objTickerPlantNCXFAOOHLC.m_nClosingPrice;
             // The strike price arrives scaled by 10000. A raw value of 12345000 becomes 1234.5.
             this.m_nStrikePrice = Math.Round((double)(f_objLorvaDexNCXFAOTouchline.m_nStrikePrice / (double)10000), 4);
 
@@ -225,13 +229,13 @@ namespace TickerPlant_UI
             // at least five entries or this indexing throws.
             for (int nLevelIndex = 0; nLevelIndex < 5; nLevelIndex++)
             {
-                this.m_objBestBuySell[nLevelIndex].m_nBuyQty = f_objLorvaDexNCXFAOTouchline.m_objLorvaDexNCXFAOBestBuy[nLevelIndex].m_nBestBuyOrderQty;
-                this.m_objBestBuySell[nLevelIndex].m_nBuyRate = f_objLorvaDexNCXFAOTouchline.m_objLorvaDexNCXFAOBestBuy[nLevelIndex].m_nBestBuyOrderPrice;
+                this.m_objBestBuySell[nLevelIndex].m_nBuyQty = f_objLorvaDexNCXFAOTouchline.m_objTickerPlantNCXFAOBestBuy[nLevelIndex].m_nBestBuyOrderQty;
+                this.m_objBestBuySell[nLevelIndex].m_nBuyRate = f_objLorvaDexNCXFAOTouchline.m_objTickerPlantNCXFAOBestBuy[nLevelIndex].m_nBestBuyOrderPrice;
             }
             for (int nLevelIndex = 0; nLevelIndex < 5; nLevelIndex++)
             {
-                this.m_objBestBuySell[nLevelIndex].m_nSellQty = f_objLorvaDexNCXFAOTouchline.m_objLorvaDexNCXFAOBestSell[nLevelIndex].m_nBestSellOrderQty;
-                this.m_objBestBuySell[nLevelIndex].m_nSellRate = f_objLorvaDexNCXFAOTouchline.m_objLorvaDexNCXFAOBestSell[nLevelIndex].m_nBestSellOrderPrice;
+                this.m_objBestBuySell[nLevelIndex].m_nSellQty = f_objLorvaDexNCXFAOTouchline.m_objTickerPlantNCXFAOBestSell[nLevelIndex].m_nBestSellOrderQty;
+                this.m_objBestBuySell[nLevelIndex].m_nSellRate = f_objLorvaDexNCXFAOTouchline.m_objTickerPlantNCXFAOBestSell[nLevelIndex].m_nBestSellOrderPrice;
             }
 
             this.m_nTotalBuyQty = f_objLorvaDexNCXFAOTouchline.m_nTotalBuyQty;
@@ -283,7 +287,7 @@ namespace TickerPlant_UI
 
         public void CopyFrom(CTickerPlantNSECOMFAOTouchline f_objLorvaDexNSECOMFAOTouchline)
         {
-            this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSECOMFAOTouchline.m_objLorvaDexMsgHeader);
+            this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSECOMFAOTouchline.m_objTickerPlantMsgHeader);
 
             this.m_nFTCode = f_objLorvaDexNSECOMFAOTouchline.m_nFTCode;
             System.Buffer.BlockCopy(f_objLorvaDexNSECOMFAOTouchline.m_btInstrument, 0, this.m_btInstrument, 0, 7);
@@ -292,11 +296,11 @@ namespace TickerPlant_UI
             System.Buffer.BlockCopy(f_objLorvaDexNSECOMFAOTouchline.m_btSymbol, 0, this.m_btSymbol, 0, 11);
             this.m_nExpiryDate = f_objLorvaDexNSECOMFAOTouchline.m_nExpiryDate;
             this.m_nContractExpiry = m_nExpiryDate;
-            this.m_nHighRate = f_objLorvaDexNSECOMFAOTouchline.m_objLorvaDexNSECOMFAOOHLC.m_nHighPrice;
-            this.m_nLowRate = f_objLorvaDexNSECOMFAOTouchline.m_objLorvaDexNSECOMFAOOHLC.m_nLowPrice;
-            this.m_nCloseRate = f_objLorvaDexNSECOMFAOTouchline.m_objLorvaDexNSECOMFAOOHLC.m_nClosingPrice;
-            this.m_nOpenRate = f_objLorvaDexNSECOMFAOTouchline.m_objLorvaDexNSECOMFAOOHLC.m_nOpeningPrice;
-            this.m_nLastTradeRate = f_objLorvaDexNSECOMFAOTouchline.m_objLorvaDexNSECOMFAOOHLC.m_nClosingPrice;
+            this.m_nHighRate = f_objLorvaDexNSECOMFAOTouchline.m_objTickerPlantNSECOMFAOOHLC.m_nHighPrice;
+            this.m_nLowRate = f_objLorvaDexNSECOMFAOTouchline.m_objTickerPlantNSECOMFAOOHLC.m_nLowPrice;
+            this.m_nCloseRate = f_objLorvaDexNSECOMFAOTouchline.m_objTickerPlantNSECOMFAOOHLC.m_nClosingPrice;
+            this.m_nOpenRate = f_objLorvaDexNSECOMFAOTouchline.m_objTickerPlantNSECOMFAOOHLC.m_nOpeningPrice;
+            this.m_nLastTradeRate = f_objLorvaDexNSECOMFAOTouchline.m_objTickerPlantNSECOMFAOOHLC.m_nClosingPrice;
             this.m_nStrikePrice = Math.Round((double)(f_objLorvaDexNSECOMFAOTouchline.m_nStrikePrice / 10000d), 4);
 
             this.m_nPreviousCloseRate = f_objLorvaDexNSECOMFAOTouchline.m_nPreviousClosePrice;
@@ -304,11 +308,11 @@ namespace TickerPlant_UI
 
             // The NSECOM touchline carries a single best buy and best sell level, so only level 0
             // is written. Levels 1 to 4 keep their earlier values.
-            this.m_objBestBuySell[0].m_nBuyQty = f_objLorvaDexNSECOMFAOTouchline.m_objLorvaDexNSECOMFAOBestBuy.m_nBestBuyOrderQty;
-            this.m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexNSECOMFAOTouchline.m_objLorvaDexNSECOMFAOBestBuy.m_nBestBuyOrderPrice;
+            this.m_objBestBuySell[0].m_nBuyQty = f_objLorvaDexNSECOMFAOTouchline.m_objTickerPlantNSECOMFAOBestBuy.m_nBestBuyOrderQty;
+            this.m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexNSECOMFAOTouchline.m_objTickerPlantNSECOMFAOBestBuy.m_nBestBuyOrderPrice;
 
-            this.m_objBestBuySell[0].m_nSellQty = f_objLorvaDexNSECOMFAOTouchline.m_objLorvaDexNSECOMFAOBestSell.m_nBestSellOrderQty;
-            this.m_objBestBuySell[0].m_nSellRate = f_objLorvaDexNSECOMFAOTouchline.m_objLorvaDexNSECOMFAOBestSell.m_nBestSellOrderPrice;
+            this.m_objBestBuySell[0].m_nSellQty = f_objLorvaDexNSECOMFAOTouchline.m_objTickerPlantNSECOMFAOBestSell.m_nBestSellOrderQty;
+            this.m_objBestBuySell[0].m_nSellRate = f_objLorvaDexNSECOMFAOTouchline.m_objTickerPlantNSECOMFAOBestSell.m_nBestSellOrderPrice;
 
             this.m_nTotalBuyQty = f_objLorvaDexNSECOMFAOTouchline.m_nTotalBuyQty;
             this.m_nTotalSellQty = f_objLorvaDexNSECOMFAOTouchline.m_nTotalSellQty;
@@ -345,15 +349,15 @@ namespace TickerPlant_UI
 
         public void CopyFrom(CTickerPlantMoneyMarketTouchline f_objLorvaDexMoneyMarketTouchline)
         {
-            this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMoneyMarketTouchline.m_objLorvaDexMsgHeader);
+            this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMoneyMarketTouchline.m_objTickerPlantMsgHeader);
             this.m_nCityCode = f_objLorvaDexMoneyMarketTouchline.m_nCityCode;
             this.m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexMoneyMarketTouchline.m_nBidRate;
             this.m_objBestBuySell[0].m_nSellRate = f_objLorvaDexMoneyMarketTouchline.m_nAskRate;
             this.m_nContributorCode = f_objLorvaDexMoneyMarketTouchline.m_nContributorCode;
             this.m_nFTCode = f_objLorvaDexMoneyMarketTouchline.m_nFTCode;
-            this.m_nLastTradeRate = f_objLorvaDexMoneyMarketTouchline.m_objLorvaDexMoneyMarketsOHLC.m_nCloseRate;
+            this.m_nLastTradeRate = f_objLorvaDexMoneyMarketTouchline.m_objTickerPlantMoneyMarketsOHLC.m_nCloseRate;
             this.m_nLastTradedTime = f_objLorvaDexMoneyMarketTouchline.m_nLastTradedTime;
-            this.m_nNetChange = f_objLorvaDexMoneyMarketTouchline.m_objLorvaDexMoneyMarketsOHLC.m_nCloseRate - f_objLorvaDexMoneyMarketTouchline.m_nPreviousCloseRate;
+            this.m_nNetChange = f_objLorvaDexMoneyMarketTouchline.m_objTickerPlantMoneyMarketsOHLC.m_nCloseRate - f_objLorvaDexMoneyMarketTouchline.m_nPreviousCloseRate;
             // Integer division by zero would throw here, unlike the double arithmetic used for the
             // other feeds.
             if (f_objLorvaDexMoneyMarketTouchline.m_nPreviousCloseRate != 0)
@@ -362,17 +366,17 @@ namespace TickerPlant_UI
                 // previous close gives 0. For example, (510 - 500) / 500 = 0. The zero guard above
                 // only prevents a DivideByZeroException; when it is skipped, m_nPercentageChange
                 // keeps its earlier value.
-                this.m_nPercentageChange = (f_objLorvaDexMoneyMarketTouchline.m_objLorvaDexMoneyMarketsOHLC.m_nCloseRate - f_objLorvaDexMoneyMarketTouchline.m_nPreviousCloseRate) / f_objLorvaDexMoneyMarketTouchline.m_nPreviousCloseRate;
+                this.m_nPercentageChange = (f_objLorvaDexMoneyMarketTouchline.m_objTickerPlantMoneyMarketsOHLC.m_nCloseRate - f_objLorvaDexMoneyMarketTouchline.m_nPreviousCloseRate) / f_objLorvaDexMoneyMarketTouchline.m_nPreviousCloseRate;
             }
             // The net and percentage change above read the previous close straight from the feed,
             // so setting this field after them does not change their results.
             this.m_nPreviousCloseRate = f_objLorvaDexMoneyMarketTouchline.m_nPreviousCloseRate;
             this.m_nPriceMultiplier = f_objLorvaDexMoneyMarketTouchline.m_nPriceMultiplier;
             this.m_nRegionCode = f_objLorvaDexMoneyMarketTouchline.m_nRegionCode;
-            this.m_nOpenRate = f_objLorvaDexMoneyMarketTouchline.m_objLorvaDexMoneyMarketsOHLC.m_nOpenRate;
-            this.m_nHighRate = f_objLorvaDexMoneyMarketTouchline.m_objLorvaDexMoneyMarketsOHLC.m_nHighRate;
-            this.m_nLowRate = f_objLorvaDexMoneyMarketTouchline.m_objLorvaDexMoneyMarketsOHLC.m_nLowRate;
-            this.m_nCloseRate = f_objLorvaDexMoneyMarketTouchline.m_objLorvaDexMoneyMarketsOHLC.m_nCloseRate;
+            this.m_nOpenRate = f_objLorvaDexMoneyMarketTouchline.m_objTickerPlantMoneyMarketsOHLC.m_nOpenRate;
+            this.m_nHighRate = f_objLorvaDexMoneyMarketTouchline.m_objTickerPlantMoneyMarketsOHLC.m_nHighRate;
+            this.m_nLowRate = f_objLorvaDexMoneyMarketTouchline.m_objTickerPlantMoneyMarketsOHLC.m_nLowRate;
+            this.m_nCloseRate = f_objLorvaDexMoneyMarketTouchline.m_objTickerPlantMoneyMarketsOHLC.m_nCloseRate;
 
             // This replaces the array reference rather than copying into it. Any other holder of
             // the old array does not see "MONEY".
@@ -387,7 +391,7 @@ namespace TickerPlant_UI
 
         public void CopyFrom(CTickerPlantCCILRBINDSCALLMONEYTouchline f_objLorvaDexCCILRBINDSCALLMONEYTouchline)
         {
-            this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objLorvaDexMsgHeader);
+            this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objTickerPlantMsgHeader);
 
             this.m_nFTCode = f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_nFTCode;
 
@@ -405,24 +409,24 @@ namespace TickerPlant_UI
             // Rates are rounded to integers here through Convert.ToInt32, which rounds halves to
             // even. They throw on overflow.
             this.m_nLastTradedYieldRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_nLastTradedRate);
-            this.m_nLastTradeRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objLorvaDexCCILRBINDSCALLMONEYTradeOHLC.m_nCloseTradeRate);
-            this.m_nLastTradePrice = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objLorvaDexCCILRBINDSCALLMONEYTradeOHLC.m_nCloseTradeRate);
+            this.m_nLastTradeRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objTickerPlantCCILRBINDSCALLMONEYTradeOHLC.m_nCloseTradeRate);
+            this.m_nLastTradePrice = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objTickerPlantCCILRBINDSCALLMONEYTradeOHLC.m_nCloseTradeRate);
             this.m_nLastTradedQty = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_nLastTradedQuantity);
             this.m_nLastTradedTime = f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_nLastTradeTimeStamp;
             this.m_nMaturityDate = f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_nMaturityDate;
             this.m_nWeightedAvgYieldRate = f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_nWeightAverageTradeRate;
 
-            this.m_nOpenRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objLorvaDexCCILRBINDSCALLMONEYTradeOHLC.m_nOpenTradeRate);
-            this.m_nCloseRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objLorvaDexCCILRBINDSCALLMONEYTradeOHLC.m_nCloseTradeRate);
-            this.m_nHighRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objLorvaDexCCILRBINDSCALLMONEYTradeOHLC.m_nHighTradeRate);
-            this.m_nLowRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objLorvaDexCCILRBINDSCALLMONEYTradeOHLC.m_nLowTradeRate);
+            this.m_nOpenRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objTickerPlantCCILRBINDSCALLMONEYTradeOHLC.m_nOpenTradeRate);
+            this.m_nCloseRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objTickerPlantCCILRBINDSCALLMONEYTradeOHLC.m_nCloseTradeRate);
+            this.m_nHighRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objTickerPlantCCILRBINDSCALLMONEYTradeOHLC.m_nHighTradeRate);
+            this.m_nLowRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objTickerPlantCCILRBINDSCALLMONEYTradeOHLC.m_nLowTradeRate);
             this.m_nContractSeqNumber = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_nContractSeqNumber);
-            System.Buffer.BlockCopy(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objLorvaDexCCILRBINDSCALLMONEYMarketByRate.m_btBorrowLendIndicator, 0, this.m_btBorrowLendIndicator, 0, 5);
+            System.Buffer.BlockCopy(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objTickerPlantCCILRBINDSCALLMONEYMarketByRate.m_btBorrowLendIndicator, 0, this.m_btBorrowLendIndicator, 0, 5);
             System.Buffer.BlockCopy(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_btSettlementIndicator, 0, this.m_btSettlementIndicator, 0, 5);
             System.Buffer.BlockCopy(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_btInstrumentIndicator, 0, this.m_btInstrumentIndicator, 0, 5);
             System.Buffer.BlockCopy(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_btInstrumentIdentity, 0, this.m_btInstrumentIdentity, 0, 21);
             System.Buffer.BlockCopy(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_btSettlementIndicator, 0, this.m_btSettlementIndicator, 0, 5);
-            this.m_nRateSerialNumber = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objLorvaDexCCILRBINDSCALLMONEYMarketByRate.m_nRateSerialNumber);
+            this.m_nRateSerialNumber = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objTickerPlantCCILRBINDSCALLMONEYMarketByRate.m_nRateSerialNumber);
             this.m_nTotalLendQty = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_nTotalLendQuantity);
             // Borrow and lend are mapped onto the common buy and sell sides: total lend becomes
             // the sell quantity and total borrow the buy quantity. The best five below follow the
@@ -438,14 +442,14 @@ namespace TickerPlant_UI
             // Substring(0, 2) throws when the trimmed settlement indicator is shorter than two
             // characters, for example when it is empty.
             String strSettlementIndicator = CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_btSettlementIndicator).Substring(0, 2);
-            this.m_objBestBuySell[0].m_nBuyQty = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objLorvaDexCCILRBINDSCALLMONEYMarketByRate.m_objLorvaDexCCILRBINDSCALLMONEYBestFive[0].m_nBestBorrowQuantity);
+            this.m_objBestBuySell[0].m_nBuyQty = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objTickerPlantCCILRBINDSCALLMONEYMarketByRate.m_objTickerPlantCCILRBINDSCALLMONEYBestFive[0].m_nBestBorrowQuantity);
             // The double copy of each quantity keeps the full value for display even where the int
             // copy is rounded.
-            this.m_objBestBuySell[0].m_nBuyQty_CCIL = Convert.ToDouble(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objLorvaDexCCILRBINDSCALLMONEYMarketByRate.m_objLorvaDexCCILRBINDSCALLMONEYBestFive[0].m_nBestBorrowQuantity);
-            this.m_objBestBuySell[0].m_nBuyRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objLorvaDexCCILRBINDSCALLMONEYMarketByRate.m_objLorvaDexCCILRBINDSCALLMONEYBestFive[0].m_nBestBorrowRate);
-            this.m_objBestBuySell[0].m_nSellQty = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objLorvaDexCCILRBINDSCALLMONEYMarketByRate.m_objLorvaDexCCILRBINDSCALLMONEYBestFive[0].m_nBestLendQuantity);
-            this.m_objBestBuySell[0].m_nSellQty_CCIL = Convert.ToDouble(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objLorvaDexCCILRBINDSCALLMONEYMarketByRate.m_objLorvaDexCCILRBINDSCALLMONEYBestFive[0].m_nBestLendQuantity);
-            this.m_objBestBuySell[0].m_nSellRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objLorvaDexCCILRBINDSCALLMONEYMarketByRate.m_objLorvaDexCCILRBINDSCALLMONEYBestFive[0].m_nBestLendRate);
+            this.m_objBestBuySell[0].m_nBuyQty_CCIL = Convert.ToDouble(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objTickerPlantCCILRBINDSCALLMONEYMarketByRate.m_objTickerPlantCCILRBINDSCALLMONEYBestFive[0].m_nBestBorrowQuantity);
+            this.m_objBestBuySell[0].m_nBuyRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objTickerPlantCCILRBINDSCALLMONEYMarketByRate.m_objTickerPlantCCILRBINDSCALLMONEYBestFive[0].m_nBestBorrowRate);
+            this.m_objBestBuySell[0].m_nSellQty = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objTickerPlantCCILRBINDSCALLMONEYMarketByRate.m_objTickerPlantCCILRBINDSCALLMONEYBestFive[0].m_nBestLendQuantity);
+            this.m_objBestBuySell[0].m_nSellQty_CCIL = Convert.ToDouble(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objTickerPlantCCILRBINDSCALLMONEYMarketByRate.m_objTickerPlantCCILRBINDSCALLMONEYBestFive[0].m_nBestLendQuantity);
+            this.m_objBestBuySell[0].m_nSellRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objTickerPlantCCILRBINDSCALLMONEYMarketByRate.m_objTickerPlantCCILRBINDSCALLMONEYBestFive[0].m_nBestLendRate);
 
             String strInstrumentIndicator = CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_btInstrumentIndicator);
             String strInstrumentIdentifier = CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_btInstrumentIdentity);

@@ -19,13 +19,13 @@ namespace TickerPlant_UI
 			// Each overload writes only the fields its feed supplies. Every other field keeps
 			// whatever the previous message left in it, so a reused instance can mix values from
 			// different feeds.
-			m_objLorvaDexMsgHeader.CopyFrom( f_objLorvaDexTullettFXOptionTouchline.m_objLorvaDexMsgHeader );
+			m_objLorvaDexMsgHeader.CopyFrom( f_objLorvaDexTullettFXOptionTouchline.m_objTickerPlantMsgHeader );
 			m_nCityCode = f_objLorvaDexTullettFXOptionTouchline.m_nCityCode;
 			m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexTullettFXOptionTouchline.m_nBidRate;
 			m_objBestBuySell[0].m_nSellRate = f_objLorvaDexTullettFXOptionTouchline.m_nAskRate;
 			m_nContributorCode = f_objLorvaDexTullettFXOptionTouchline.m_nContributorCode;
 			m_nFTCode = f_objLorvaDexTullettFXOptionTouchline.m_nFTCode;
-			m_nLastTradeRate = f_objLorvaDexTullettFXOptionTouchline.m_objLorvaDexTullettOHLC.m_nCloseRate;
+			m_nLastTradeRate = f_objLorvaDexTullettFXOptionTouchline.m_objTickerPlantTullettOHLC.m_nCloseRate;
 			m_nLastTradedTime = f_objLorvaDexTullettFXOptionTouchline.m_nLastTradedTime;
 			m_nPreviousCloseRate = f_objLorvaDexTullettFXOptionTouchline.m_nPreviousCloseRate;
 			// The feed sends a power-of-ten exponent, and it is stored as a scale factor. For
@@ -33,17 +33,17 @@ namespace TickerPlant_UI
 			// 1.025.
 			m_nPriceMultiplier = 1 / Math.Pow( 10, f_objLorvaDexTullettFXOptionTouchline.m_nPriceMultiplier );
 			m_nRegionCode = f_objLorvaDexTullettFXOptionTouchline.m_nRegionCode;
-			m_nOpenRate = f_objLorvaDexTullettFXOptionTouchline.m_objLorvaDexTullettOHLC.m_nOpenRate;
-			m_nHighRate = f_objLorvaDexTullettFXOptionTouchline.m_objLorvaDexTullettOHLC.m_nHighRate;
-			m_nLowRate = f_objLorvaDexTullettFXOptionTouchline.m_objLorvaDexTullettOHLC.m_nLowRate;
-			m_nCloseRate = f_objLorvaDexTullettFXOptionTouchline.m_objLorvaDexTullettOHLC.m_nCloseRate;
+			m_nOpenRate = f_objLorvaDexTullettFXOptionTouchline.m_objTickerPlantTullettOHLC.m_nOpenRate;
+			m_nHighRate = f_objLorvaDexTullettFXOptionTouchline.m_objTickerPlantTullettOHLC.m_nHighRate;
+			m_nLowRate = f_objLorvaDexTullettFXOptionTouchline.m_objTickerPlantTullettOHLC.m_nLowRate;
+			m_nCloseRate = f_objLorvaDexTullettFXOptionTouchline.m_objTickerPlantTullettOHLC.m_nCloseRate;
 
 			// Both values must be nonzero. Otherwise the net change and percent change are not
 			// updated and keep their earlier values. The previous-close check also keeps the
 			// division below from hitting zero.
-			if( f_objLorvaDexTullettFXOptionTouchline.m_objLorvaDexTullettOHLC.m_nCloseRate != 0 && f_objLorvaDexTullettFXOptionTouchline.m_nPreviousCloseRate != 0 )
+			if( f_objLorvaDexTullettFXOptionTouchline.m_objTickerPlantTullettOHLC.m_nCloseRate != 0 && f_objLorvaDexTullettFXOptionTouchline.m_nPreviousCloseRate != 0 )
 			{
-				m_nNetChange = f_objLorvaDexTullettFXOptionTouchline.m_objLorvaDexTullettOHLC.m_nCloseRate - f_objLorvaDexTullettFXOptionTouchline.m_nPreviousCloseRate;
+				m_nNetChange = f_objLorvaDexTullettFXOptionTouchline.m_objTickerPlantTullettOHLC.m_nCloseRate - f_objLorvaDexTullettFXOptionTouchline.m_nPreviousCloseRate;
 				// This uses the member fields assigned above, so the close and previous-close
 				// assignments must stay before this line. The int cast truncates toward zero. For
 				// example, close 10250 and previous 10000 give a net change of 250 and (250 /
@@ -68,44 +68,44 @@ namespace TickerPlant_UI
 		/// <param name="f_objLorvaDexTullettBondTouchline">CLorvaDexTullettBondTouchline object.</param>
 		public void CopyFrom( TickerPlant_Tullett.CTickerPlantTullettBondTouchline f_objLorvaDexTullettBondTouchline )
 		{
-			m_objLorvaDexMsgHeader.CopyFrom( f_objLorvaDexTullettBondTouchline.m_objLorvaDexMsgHeader );
+			m_objLorvaDexMsgHeader.CopyFrom( f_objLorvaDexTullettBondTouchline.m_objTickerPlantMsgHeader );
 			m_nCityCode = f_objLorvaDexTullettBondTouchline.m_nCityCode;
 			m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexTullettBondTouchline.m_nBidRate;
 			m_objBestBuySell[0].m_nSellRate = f_objLorvaDexTullettBondTouchline.m_nAskRate;
 			m_nContributorCode = f_objLorvaDexTullettBondTouchline.m_nContributorCode;
 			m_nFTCode = f_objLorvaDexTullettBondTouchline.m_nFTCode;
-			m_nLastTradeRate = f_objLorvaDexTullettBondTouchline.m_objLorvaDexTullettOHLC.m_nCloseRate;
+			m_nLastTradeRate = f_objLorvaDexTullettBondTouchline.m_objTickerPlantTullettOHLC.m_nCloseRate;
 			m_nLastTradedTime = f_objLorvaDexTullettBondTouchline.m_nLastTradedTime;
 			m_nPreviousCloseRate = f_objLorvaDexTullettBondTouchline.m_nPreviousCloseRate;
 			// The exponent is converted the same way as in the FX option overload. For example, 2
 			// gives 0.01.
 			m_nPriceMultiplier = 1 / Math.Pow( 10, f_objLorvaDexTullettBondTouchline.m_nPriceMultiplier );
 			m_nRegionCode = f_objLorvaDexTullettBondTouchline.m_nRegionCode;
-			m_nOpenRate = f_objLorvaDexTullettBondTouchline.m_objLorvaDexTullettOHLC.m_nOpenRate;
-			m_nHighRate = f_objLorvaDexTullettBondTouchline.m_objLorvaDexTullettOHLC.m_nHighRate;
-			m_nLowRate = f_objLorvaDexTullettBondTouchline.m_objLorvaDexTullettOHLC.m_nLowRate;
-			m_nCloseRate = f_objLorvaDexTullettBondTouchline.m_objLorvaDexTullettOHLC.m_nCloseRate;
-			m_nOpenYield = f_objLorvaDexTullettBondTouchline.m_objLorvaDexTullettYieldOHLC.m_nOpenYield;
-			m_nHighYield = f_objLorvaDexTullettBondTouchline.m_objLorvaDexTullettYieldOHLC.m_nHighYield;
-			m_nLowYield = f_objLorvaDexTullettBondTouchline.m_objLorvaDexTullettYieldOHLC.m_nLowYield;
-			m_nCloseYield = f_objLorvaDexTullettBondTouchline.m_objLorvaDexTullettYieldOHLC.m_nCloseYield;
+			m_nOpenRate = f_objLorvaDexTullettBondTouchline.m_objTickerPlantTullettOHLC.m_nOpenRate;
+			m_nHighRate = f_objLorvaDexTullettBondTouchline.m_objTickerPlantTullettOHLC.m_nHighRate;
+			m_nLowRate = f_objLorvaDexTullettBondTouchline.m_objTickerPlantTullettOHLC.m_nLowRate;
+			m_nCloseRate = f_objLorvaDexTullettBondTouchline.m_objTickerPlantTullettOHLC.m_nCloseRate;
+			m_nOpenYield = f_objLorvaDexTullettBondTouchline.m_objTickerPlantTullettYieldOHLC.m_nOpenYield;
+			m_nHighYield = f_objLorvaDexTullettBondTouchline.m_objTickerPlantTullettYieldOHLC.m_nHighYield;
+			m_nLowYield = f_objLorvaDexTullettBondTouchline.m_objTickerPlantTullettYieldOHLC.m_nLowYield;
+			m_nCloseYield = f_objLorvaDexTullettBondTouchline.m_objTickerPlantTullettYieldOHLC.m_nCloseYield;
 			m_nLastTradedYieldRate = f_objLorvaDexTullettBondTouchline.m_nLastTradeYield;
 			m_nPreviousCloseYieldRate = f_objLorvaDexTullettBondTouchline.m_nPreviousCloseYield;
 
 			// The price change follows the same rule as the FX option overload. It is skipped, and
 			// the old values are kept, when either rate is zero.
-			if( f_objLorvaDexTullettBondTouchline.m_objLorvaDexTullettOHLC.m_nCloseRate != 0 && f_objLorvaDexTullettBondTouchline.m_nPreviousCloseRate != 0 )
+			if( f_objLorvaDexTullettBondTouchline.m_objTickerPlantTullettOHLC.m_nCloseRate != 0 && f_objLorvaDexTullettBondTouchline.m_nPreviousCloseRate != 0 )
 			{
-				m_nNetChange = f_objLorvaDexTullettBondTouchline.m_objLorvaDexTullettOHLC.m_nCloseRate - f_objLorvaDexTullettBondTouchline.m_nPreviousCloseRate;
+				m_nNetChange = f_objLorvaDexTullettBondTouchline.m_objTickerPlantTullettOHLC.m_nCloseRate - f_objLorvaDexTullettBondTouchline.m_nPreviousCloseRate;
 				m_nPercentNetChange = ( int )( ( ( m_nCloseRate - m_nPreviousCloseRate ) / ( double )( m_nPreviousCloseRate ) ) * 100 );
 			}
 
 			double dYieldChange, dPrevYield;
 			// The yield change is only computed when both the close yield and the previous close
 			// yield are nonzero. Otherwise both yield change fields keep their earlier values.
-			if( f_objLorvaDexTullettBondTouchline.m_objLorvaDexTullettYieldOHLC.m_nCloseYield != 0 && f_objLorvaDexTullettBondTouchline.m_nPreviousCloseYield != 0 )
+			if( f_objLorvaDexTullettBondTouchline.m_objTickerPlantTullettYieldOHLC.m_nCloseYield != 0 && f_objLorvaDexTullettBondTouchline.m_nPreviousCloseYield != 0 )
 			{
-				m_nYiledNetChange = ( f_objLorvaDexTullettBondTouchline.m_objLorvaDexTullettYieldOHLC.m_nCloseYield - f_objLorvaDexTullettBondTouchline.m_nPreviousCloseYield );
+				m_nYiledNetChange = ( f_objLorvaDexTullettBondTouchline.m_objTickerPlantTullettYieldOHLC.m_nCloseYield - f_objLorvaDexTullettBondTouchline.m_nPreviousCloseYield );
 				dYieldChange = 0;
 				if( m_nCloseYield != 0 && m_nPreviousCloseYieldRate != 0 )
 				{
@@ -145,7 +145,7 @@ namespace TickerPlant_UI
 		/// <param name="f_objLorvaDexFIMMDATouchline">CLorvaDexFIMMDATouchline object.</param>
 		public void CopyFrom( TickerPlant_FIMMDA.CTickerPlantFIMMDATouchline f_objLorvaDexFIMMDATouchline )
 		{
-			m_objLorvaDexMsgHeader.CopyFrom( f_objLorvaDexFIMMDATouchline.m_objLorvaDexMsgHeader );
+			m_objLorvaDexMsgHeader.CopyFrom( f_objLorvaDexFIMMDATouchline.m_objTickerPlantMsgHeader );
 			m_nFTCode = f_objLorvaDexFIMMDATouchline.m_nFTCode;
 			// The fixed widths copied here (26, 101, 11, 11 bytes) set the minimum lengths of both
 			// the source and destination arrays.
@@ -155,7 +155,7 @@ namespace TickerPlant_UI
 			Buffer.BlockCopy( f_objLorvaDexFIMMDATouchline.m_btTenor, 0, m_btTenor, 0, 11 );
 			m_objBestBuySell[0].m_nSellRate = f_objLorvaDexFIMMDATouchline.m_nAskPrice;
 			m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexFIMMDATouchline.m_nBidPrice;
-			m_nLastTradeRate = f_objLorvaDexFIMMDATouchline.m_objLorvaDexFIMMDAOHLC.m_nCloseRate;
+			m_nLastTradeRate = f_objLorvaDexFIMMDATouchline.m_objTickerPlantFIMMDAOHLC.m_nCloseRate;
 			m_nMaturityDate = f_objLorvaDexFIMMDATouchline.m_nMaturityDate;
 			m_nCouponRate = f_objLorvaDexFIMMDATouchline.m_nCouponRate;
 			m_nLastTradePrice = f_objLorvaDexFIMMDATouchline.m_nLastTradedPrice;
@@ -163,10 +163,10 @@ namespace TickerPlant_UI
 			// number, with ties to even, rather than truncating. A value outside the long range
 			// throws OverflowException.
 			m_nLastTradedYieldRate = Convert.ToInt64( f_objLorvaDexFIMMDATouchline.m_nLastTradedYield );
-			m_nCloseRate = f_objLorvaDexFIMMDATouchline.m_objLorvaDexFIMMDAOHLC.m_nCloseRate;
-			m_nOpenRate = f_objLorvaDexFIMMDATouchline.m_objLorvaDexFIMMDAOHLC.m_nOpenRate;
-			m_nHighRate = f_objLorvaDexFIMMDATouchline.m_objLorvaDexFIMMDAOHLC.m_nHighRate;
-			m_nLowRate = f_objLorvaDexFIMMDATouchline.m_objLorvaDexFIMMDAOHLC.m_nLowRate;
+			m_nCloseRate = f_objLorvaDexFIMMDATouchline.m_objTickerPlantFIMMDAOHLC.m_nCloseRate;
+			m_nOpenRate = f_objLorvaDexFIMMDATouchline.m_objTickerPlantFIMMDAOHLC.m_nOpenRate;
+			m_nHighRate = f_objLorvaDexFIMMDATouchline.m_objTickerPlantFIMMDAOHLC.m_nHighRate;
+			m_nLowRate = f_objLorvaDexFIMMDATouchline.m_objTickerPlantFIMMDAOHLC.m_nLowRate;
 			// The net change and percent change are taken from the feed as sent and are not
 			// recomputed from the close and previous close.
 			m_nNetChange = Convert.ToInt64( f_objLorvaDexFIMMDATouchline.m_nNetChange );
@@ -197,7 +197,7 @@ namespace TickerPlant_UI
 		/// <param name="f_objLorvaDexFBILTouchline">CLorvaDexFBILTouchline object.</param>
 		public void CopyFrom( TickerPlant_FBIL.CTickerPlantFBILTouchline f_objLorvaDexFBILTouchline )
 		{
-			m_objLorvaDexMsgHeader.CopyFrom( f_objLorvaDexFBILTouchline.m_objLorvaDexMsgHeader );
+			m_objLorvaDexMsgHeader.CopyFrom( f_objLorvaDexFBILTouchline.m_objTickerPlantMsgHeader );
 			m_nFTCode = f_objLorvaDexFBILTouchline.m_nFTCode;
 			Buffer.BlockCopy( f_objLorvaDexFBILTouchline.m_btSymbol, 0, m_btSymbol, 0, 26 );
 			Buffer.BlockCopy( f_objLorvaDexFBILTouchline.m_btSymbolDescription, 0, m_btSymbolDescription, 0, 101 );
@@ -205,16 +205,16 @@ namespace TickerPlant_UI
 			Buffer.BlockCopy( f_objLorvaDexFBILTouchline.m_btTenor, 0, m_btTenor, 0, 11 );
 			m_objBestBuySell[0].m_nSellRate = f_objLorvaDexFBILTouchline.m_nAskPrice;
 			m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexFBILTouchline.m_nBidPrice;
-			m_nLastTradeRate = f_objLorvaDexFBILTouchline.m_objLorvaDexFBILOHLC.m_nCloseRate;
+			m_nLastTradeRate = f_objLorvaDexFBILTouchline.m_objTickerPlantFBILOHLC.m_nCloseRate;
 			m_nMaturityDate = f_objLorvaDexFBILTouchline.m_nMaturityDate;
 			m_nCouponRate = f_objLorvaDexFBILTouchline.m_nCouponRate;
 			m_nLastTradePrice = f_objLorvaDexFBILTouchline.m_nLastTradedPrice;
 			// Values with a fraction are rounded by Convert.ToInt64 (ties to even), not truncated.
 			m_nLastTradedYieldRate = Convert.ToInt64( f_objLorvaDexFBILTouchline.m_nLastTradedYield );
-			m_nCloseRate = f_objLorvaDexFBILTouchline.m_objLorvaDexFBILOHLC.m_nCloseRate;
-			m_nOpenRate = f_objLorvaDexFBILTouchline.m_objLorvaDexFBILOHLC.m_nOpenRate;
-			m_nHighRate = f_objLorvaDexFBILTouchline.m_objLorvaDexFBILOHLC.m_nHighRate;
-			m_nLowRate = f_objLorvaDexFBILTouchline.m_objLorvaDexFBILOHLC.m_nLowRate;
+			m_nCloseRate = f_objLorvaDexFBILTouchline.m_objTickerPlantFBILOHLC.m_nCloseRate;
+			m_nOpenRate = f_objLorvaDexFBILTouchline.m_objTickerPlantFBILOHLC.m_nOpenRate;
+			m_nHighRate = f_objLorvaDexFBILTouchline.m_objTickerPlantFBILOHLC.m_nHighRate;
+			m_nLowRate = f_objLorvaDexFBILTouchline.m_objTickerPlantFBILOHLC.m_nLowRate;
 			// The net change and percent change come from the feed and are not derived here.
 			m_nNetChange = Convert.ToInt64( f_objLorvaDexFBILTouchline.m_nNetChange );
 			m_nPercentNetChange = Convert.ToInt64( f_objLorvaDexFBILTouchline.m_nPercentNetChange );
@@ -242,7 +242,7 @@ namespace TickerPlant_UI
 		/// <param name="f_objLorvaDexGlobalIndicesTouchline">CLorvaDexGlobalIndicesTouchline object.</param>
 		public void CopyFrom( TickerPlant_GlobalIndices.CTickerPlantGlobalIndicesTouchline f_objLorvaDexGlobalIndicesTouchline )
 		{
-			m_objLorvaDexMsgHeader.CopyFrom( f_objLorvaDexGlobalIndicesTouchline.m_objLorvaDexMsgHeader );
+			m_objLorvaDexMsgHeader.CopyFrom( f_objLorvaDexGlobalIndicesTouchline.m_objTickerPlantMsgHeader );
 			// The last trade rate is set to the closing index value, so both fields show the same
 			// figure.
 			m_nCloseRate = f_objLorvaDexGlobalIndicesTouchline.m_nCloseIndexValue;
@@ -271,7 +271,7 @@ namespace TickerPlant_UI
 		/// <param name="f_objLorvaDexNSEWDMTouchline">CLorvaDexNSEWDMTouchline object.</param>
 		public void CopyFrom( TickerPlant_NSE.CTickerPlantNSEWDMTouchline f_objLorvaDexNSEWDMTouchline )
 		{
-			m_objLorvaDexMsgHeader.CopyFrom( f_objLorvaDexNSEWDMTouchline.m_objLorvaDexMsgHeader );
+			m_objLorvaDexMsgHeader.CopyFrom( f_objLorvaDexNSEWDMTouchline.m_objTickerPlantMsgHeader );
 			m_nFTCode = f_objLorvaDexNSEWDMTouchline.m_nFTCode;
 			// The fixed widths (26, 3, 4 bytes) set the minimum lengths of the source and
 			// destination arrays.
@@ -279,11 +279,11 @@ namespace TickerPlant_UI
 			m_nSettlementDays = f_objLorvaDexNSEWDMTouchline.m_nSettlementDays;
 			Buffer.BlockCopy( f_objLorvaDexNSEWDMTouchline.m_btTradeType, 0, m_btTradeType, 0, 3 );
 			Buffer.BlockCopy( f_objLorvaDexNSEWDMTouchline.m_btRepoTerm, 0, m_btRepoTerm, 0, 4 );
-			m_nLastTradeRate = f_objLorvaDexNSEWDMTouchline.m_objLorvaDexNSEWDMOHLC.m_nClosePrice;
-			m_nCloseRate = f_objLorvaDexNSEWDMTouchline.m_objLorvaDexNSEWDMOHLC.m_nClosePrice;
-			m_nOpenRate = f_objLorvaDexNSEWDMTouchline.m_objLorvaDexNSEWDMOHLC.m_nOpenPrice;
-			m_nHighRate = f_objLorvaDexNSEWDMTouchline.m_objLorvaDexNSEWDMOHLC.m_nHighPrice;
-			m_nLowRate = f_objLorvaDexNSEWDMTouchline.m_objLorvaDexNSEWDMOHLC.m_nLowPrice;
+			m_nLastTradeRate = f_objLorvaDexNSEWDMTouchline.m_objTickerPlantNSEWDMOHLC.m_nClosePrice;
+			m_nCloseRate = f_objLorvaDexNSEWDMTouchline.m_objTickerPlantNSEWDMOHLC.m_nClosePrice;
+			m_nOpenRate = f_objLorvaDexNSEWDMTouchline.m_objTickerPlantNSEWDMOHLC.m_nOpenPrice;
+			m_nHighRate = f_objLorvaDexNSEWDMTouchline.m_objTickerPlantNSEWDMOHLC.m_nHighPrice;
+			m_nLowRate = f_objLorvaDexNSEWDMTouchline.m_objTickerPlantNSEWDMOHLC.m_nLowPrice;
 			m_nLastTradePrice = f_objLorvaDexNSEWDMTouchline.m_nLastTradedPrice;
 			m_nPreviousCloseRate = f_objLorvaDexNSEWDMTouchline.m_nPreviousClosePrice;
 			m_nTradedVolume = f_objLorvaDexNSEWDMTouchline.m_nTotalTradedValue;
@@ -322,7 +322,7 @@ namespace TickerPlant_UI
 		/// <param name="f_objLorvaDexNSECORPBONDTouchline">CLorvaDexNSECORPBONDTouchline object.</param>
 		public void CopyFrom( TickerPlant_NSE.CTickerPlantNSECORPBONDTouchline f_objLorvaDexNSECORPBONDTouchline )
 		{
-			m_objLorvaDexMsgHeader.CopyFrom( f_objLorvaDexNSECORPBONDTouchline.m_objLorvaDexMsgHeader );
+			m_objLorvaDexMsgHeader.CopyFrom( f_objLorvaDexNSECORPBONDTouchline.m_objTickerPlantMsgHeader );
 			m_nFTCode = f_objLorvaDexNSECORPBONDTouchline.m_nFTCode;
 			m_btMessageCode = f_objLorvaDexNSECORPBONDTouchline.m_btMessageCode;
 			// The destination symbol array must hold at least 31 bytes here, which is more than
@@ -332,10 +332,10 @@ namespace TickerPlant_UI
 			// 101 bytes.
 			Buffer.BlockCopy( f_objLorvaDexNSECORPBONDTouchline.m_btFIMSymbolDescription, 0, m_btSymbolInfo, 0, 101 );
 			Buffer.BlockCopy( f_objLorvaDexNSECORPBONDTouchline.m_btDescriptor, 0, m_btDescriptor, 0, 151 );
-			m_nOpenRate = f_objLorvaDexNSECORPBONDTouchline.m_objLorvaDexNSECORPBONDOHLC.m_nOpen;
-			m_nHighRate = f_objLorvaDexNSECORPBONDTouchline.m_objLorvaDexNSECORPBONDOHLC.m_nHigh;
-			m_nLowRate = f_objLorvaDexNSECORPBONDTouchline.m_objLorvaDexNSECORPBONDOHLC.m_nLow;
-			m_nCloseRate = f_objLorvaDexNSECORPBONDTouchline.m_objLorvaDexNSECORPBONDOHLC.m_nClose;
+			m_nOpenRate = f_objLorvaDexNSECORPBONDTouchline.m_objTickerPlantNSECORPBONDOHLC.m_nOpen;
+			m_nHighRate = f_objLorvaDexNSECORPBONDTouchline.m_objTickerPlantNSECORPBONDOHLC.m_nHigh;
+			m_nLowRate = f_objLorvaDexNSECORPBONDTouchline.m_objTickerPlantNSECORPBONDOHLC.m_nLow;
+			m_nCloseRate = f_objLorvaDexNSECORPBONDTouchline.m_objTickerPlantNSECORPBONDOHLC.m_nClose;
 			m_nWeighttedAverageTradePrice = f_objLorvaDexNSECORPBONDTouchline.m_nWeightedAveragePrice;
 			m_nWeightedAvgYieldRate = f_objLorvaDexNSECORPBONDTouchline.m_nWeightedAverageYield;
 			// The cast to long truncates any fraction toward zero.

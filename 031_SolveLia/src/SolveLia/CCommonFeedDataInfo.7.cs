@@ -31,7 +31,6 @@ using TickerPlant_FBIL;
 using TickerPlant_LIFFE;
 using TickerPlant_Insurance;
 using TickerPlant_CSE;
-using LorvaDex_Forex;
 using TickerPlant_MutualFund;
 using TickerPlant_BSECOM;
 using TickerPlant_DCE;
@@ -40,13 +39,11 @@ using TickerPlant_DowJonesNews;
 using TickerPlant_NorviNor;
 using TickerPlant_TPContentsNews;
 using TickerPlant_GeneralFeed;
-using Spread_Symbol;
 using TickerPlant_TPContributors;
 using FennoRel;
 using TickerPlant_INTL_FOREX;
 using TickerPlant_MoneyMarket;
 using TickerPlant_PRECIOUSMETAL;
-using Generic_List;
 namespace TickerPlant_UI
 {
     public partial class CCommonFeedDataInfo
@@ -58,7 +55,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantNSEDEBTTouchline f_objLorvaDexNSEDEBTTouchline)
         {
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEDEBTTouchline.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEDEBTTouchline.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objLorvaDexNSEDEBTTouchline.m_nFTCode;
             // Seven bytes of instrument and eleven of symbol are copied. Bytes past those counts
             // in the target keep whatever they held before.
@@ -71,17 +68,17 @@ namespace TickerPlant_UI
             m_btMarketType = f_objLorvaDexNSEDEBTTouchline.m_btMarketType;
             // Only level 0 of the best buy and sell is taken from this feed. Deeper levels in
             // m_objBestBuySell are left untouched.
-            m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexNSEDEBTTouchline.m_objLorvaDexNSEDEBTBestBuy[0].m_nBestBuyOrderPrice;
-            m_objBestBuySell[0].m_nBuyQty = f_objLorvaDexNSEDEBTTouchline.m_objLorvaDexNSEDEBTBestBuy[0].m_nBestBuyOrderQty;
-            m_objBestBuySell[0].m_nSellRate = f_objLorvaDexNSEDEBTTouchline.m_objLorvaDexNSEDEBTBestSell[0].m_nBestSellOrderPrice;
-            m_objBestBuySell[0].m_nSellQty = f_objLorvaDexNSEDEBTTouchline.m_objLorvaDexNSEDEBTBestSell[0].m_nBestSellOrderQty;
+            m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexNSEDEBTTouchline.m_objTickerPlantNSEDEBTBestBuy[0].m_nBestBuyOrderPrice;
+            m_objBestBuySell[0].m_nBuyQty = f_objLorvaDexNSEDEBTTouchline.m_objTickerPlantNSEDEBTBestBuy[0].m_nBestBuyOrderQty;
+            m_objBestBuySell[0].m_nSellRate = f_objLorvaDexNSEDEBTTouchline.m_objTickerPlantNSEDEBTBestSell[0].m_nBestSellOrderPrice;
+            m_objBestBuySell[0].m_nSellQty = f_objLorvaDexNSEDEBTTouchline.m_objTickerPlantNSEDEBTBestSell[0].m_nBestSellOrderQty;
             m_nLastTradedPrice = f_objLorvaDexNSEDEBTTouchline.m_nLastTradedPrice;
             m_nTotalTradedQty = f_objLorvaDexNSEDEBTTouchline.m_nTotalTradedQty;
             m_btSecurityStatus = f_objLorvaDexNSEDEBTTouchline.m_btSecurityStatus;
-            m_nOpenRate = f_objLorvaDexNSEDEBTTouchline.m_objLorvaDexNSEDEBTOHLC.m_nOpenPrice;
-            m_nHighRate = f_objLorvaDexNSEDEBTTouchline.m_objLorvaDexNSEDEBTOHLC.m_nHighPrice;
-            m_nLowRate = f_objLorvaDexNSEDEBTTouchline.m_objLorvaDexNSEDEBTOHLC.m_nLowPrice;
-            m_nCloseRate = f_objLorvaDexNSEDEBTTouchline.m_objLorvaDexNSEDEBTOHLC.m_nClosePrice;
+            m_nOpenRate = f_objLorvaDexNSEDEBTTouchline.m_objTickerPlantNSEDEBTOHLC.m_nOpenPrice;
+            m_nHighRate = f_objLorvaDexNSEDEBTTouchline.m_objTickerPlantNSEDEBTOHLC.m_nHighPrice;
+            m_nLowRate = f_objLorvaDexNSEDEBTTouchline.m_objTickerPlantNSEDEBTOHLC.m_nLowPrice;
+            m_nCloseRate = f_objLorvaDexNSEDEBTTouchline.m_objTickerPlantNSEDEBTOHLC.m_nClosePrice;
             m_nAverageTradedPrice = f_objLorvaDexNSEDEBTTouchline.m_nAverageTradedPrice;
             m_nTotalBuyQty = f_objLorvaDexNSEDEBTTouchline.m_nTotalBuyQty;
             m_nTotalSellQty = f_objLorvaDexNSEDEBTTouchline.m_nTotalSellQty;
@@ -137,7 +134,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantGeneralFeedTouchline f_objLorvaDexGeneralFeedTouchline)
         {
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexGeneralFeedTouchline.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexGeneralFeedTouchline.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objLorvaDexGeneralFeedTouchline.m_nFTCode;
             Buffer.BlockCopy(f_objLorvaDexGeneralFeedTouchline.m_btSource, 0, m_btSource, 0, 21);
             Buffer.BlockCopy(f_objLorvaDexGeneralFeedTouchline.m_btSymbol, 0, m_btSymbol, 0, 26);
@@ -156,10 +153,10 @@ namespace TickerPlant_UI
             m_nBidVolume = f_objLorvaDexGeneralFeedTouchline.m_nBidVolume;
             m_nAskVolume = f_objLorvaDexGeneralFeedTouchline.m_nAskVolume;
 
-            m_nOpenRate = f_objLorvaDexGeneralFeedTouchline.m_objLorvaDexGeneralFeedOHLC.m_nOpenPrice;
-            m_nHighRate = f_objLorvaDexGeneralFeedTouchline.m_objLorvaDexGeneralFeedOHLC.m_nHighPrice;
-            m_nLowRate = f_objLorvaDexGeneralFeedTouchline.m_objLorvaDexGeneralFeedOHLC.m_nLowPrice;
-            m_nCloseRate = f_objLorvaDexGeneralFeedTouchline.m_objLorvaDexGeneralFeedOHLC.m_nClosePrice;
+            m_nOpenRate = f_objLorvaDexGeneralFeedTouchline.m_objTickerPlantGeneralFeedOHLC.m_nOpenPrice;
+            m_nHighRate = f_objLorvaDexGeneralFeedTouchline.m_objTickerPlantGeneralFeedOHLC.m_nHighPrice;
+            m_nLowRate = f_objLorvaDexGeneralFeedTouchline.m_objTickerPlantGeneralFeedOHLC.m_nLowPrice;
+            m_nCloseRate = f_objLorvaDexGeneralFeedTouchline.m_objTickerPlantGeneralFeedOHLC.m_nClosePrice;
             m_nLastTradePrice = f_objLorvaDexGeneralFeedTouchline.m_nLastTradedPrice;
             m_nLastTradeRate = f_objLorvaDexGeneralFeedTouchline.m_nLastTradedPrice;
             m_nLastTradedQty = f_objLorvaDexGeneralFeedTouchline.m_nLastTradedVolume;
@@ -195,7 +192,7 @@ namespace TickerPlant_UI
             m_nMsgType = 1;
             // Net change is computed from close minus previous close in raw feed units, with no
             // multiplier applied. For example, close 10550 and previous close 10500 give 50.
-            m_nNetChange_GeneralFeed = f_objLorvaDexGeneralFeedTouchline.m_objLorvaDexGeneralFeedOHLC.m_nClosePrice - f_objLorvaDexGeneralFeedTouchline.m_nPreviousClosePrice;
+            m_nNetChange_GeneralFeed = f_objLorvaDexGeneralFeedTouchline.m_objTickerPlantGeneralFeedOHLC.m_nClosePrice - f_objLorvaDexGeneralFeedTouchline.m_nPreviousClosePrice;
             m_nLastTradedYieldRate = f_objLorvaDexGeneralFeedTouchline.m_nLastTradeYield;
         }
 
@@ -205,18 +202,18 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantSGXTouchline f_objLorvaDexSGXTouchline)
         {
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexSGXTouchline.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexSGXTouchline.m_objTickerPlantMsgHeader);
 
             m_nFTCode = f_objLorvaDexSGXTouchline.m_nFTCode;
             Buffer.BlockCopy(f_objLorvaDexSGXTouchline.m_btSymbol, 0, m_btSymbol, 0, 21);
-            m_nOpenRate = f_objLorvaDexSGXTouchline.m_objLorvaDexSGXOHLC.m_nOpenRate;
-            m_nHighRate = f_objLorvaDexSGXTouchline.m_objLorvaDexSGXOHLC.m_nHighRate;
-            m_nLowRate = f_objLorvaDexSGXTouchline.m_objLorvaDexSGXOHLC.m_nLowRate;
-            m_nCloseRate = f_objLorvaDexSGXTouchline.m_objLorvaDexSGXOHLC.m_nCloseRate;
+            m_nOpenRate = f_objLorvaDexSGXTouchline.m_objTickerPlantSGXOHLC.m_nOpenRate;
+            m_nHighRate = f_objLorvaDexSGXTouchline.m_objTickerPlantSGXOHLC.m_nHighRate;
+            m_nLowRate = f_objLorvaDexSGXTouchline.m_objTickerPlantSGXOHLC.m_nLowRate;
+            m_nCloseRate = f_objLorvaDexSGXTouchline.m_objTickerPlantSGXOHLC.m_nCloseRate;
             m_nOpenInterest = f_objLorvaDexSGXTouchline.m_nOpenInterest;
             // The last traded rate is taken from the OHLC close, not from a separate last-trade
             // field.
-            m_nLastTradeRate = f_objLorvaDexSGXTouchline.m_objLorvaDexSGXOHLC.m_nCloseRate;
+            m_nLastTradeRate = f_objLorvaDexSGXTouchline.m_objTickerPlantSGXOHLC.m_nCloseRate;
             m_nPreviousCloseRate = f_objLorvaDexSGXTouchline.m_nPreviousCloseRate;
             Buffer.BlockCopy(f_objLorvaDexSGXTouchline.m_btOptionType, 0, m_btOptionType, 0, 3);
             m_nContractExpiry = f_objLorvaDexSGXTouchline.m_nContractExpiry;
@@ -229,15 +226,15 @@ namespace TickerPlant_UI
             m_nStrikePriceMultiplier = 1.0 / (Math.Pow(10, f_objLorvaDexSGXTouchline.m_nStrikePriceMultiplier));
             // Raw difference with no scaling. A negative result means the close is below the
             // previous close.
-            m_nNetChange = f_objLorvaDexSGXTouchline.m_objLorvaDexSGXOHLC.m_nCloseRate - f_objLorvaDexSGXTouchline.m_nPreviousCloseRate;
+            m_nNetChange = f_objLorvaDexSGXTouchline.m_objTickerPlantSGXOHLC.m_nCloseRate - f_objLorvaDexSGXTouchline.m_nPreviousCloseRate;
             // When the previous close is zero, both percentage fields keep their earlier values
             // instead of dividing by zero.
             if (f_objLorvaDexSGXTouchline.m_nPreviousCloseRate != 0)
             {
                 // This is a ratio, not multiplied by 100. Close 105 and previous close 100 give
                 // 0.05.
-                m_nPercentNetChange = (f_objLorvaDexSGXTouchline.m_objLorvaDexSGXOHLC.m_nCloseRate - f_objLorvaDexSGXTouchline.m_nPreviousCloseRate) / (f_objLorvaDexSGXTouchline.m_nPreviousCloseRate);
-                m_nPercentageChange = (f_objLorvaDexSGXTouchline.m_objLorvaDexSGXOHLC.m_nCloseRate - f_objLorvaDexSGXTouchline.m_nPreviousCloseRate) / (f_objLorvaDexSGXTouchline.m_nPreviousCloseRate);
+                m_nPercentNetChange = (f_objLorvaDexSGXTouchline.m_objTickerPlantSGXOHLC.m_nCloseRate - f_objLorvaDexSGXTouchline.m_nPreviousCloseRate) / (f_objLorvaDexSGXTouchline.m_nPreviousCloseRate);
+                m_nPercentageChange = (f_objLorvaDexSGXTouchline.m_objTickerPlantSGXOHLC.m_nCloseRate - f_objLorvaDexSGXTouchline.m_nPreviousCloseRate) / (f_objLorvaDexSGXTouchline.m_nPreviousCloseRate);
             }
             m_objBestBuySell[0].m_nBuyQty = f_objLorvaDexSGXTouchline.m_nBidVolume;
             m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexSGXTouchline.m_nBidRate;
@@ -302,16 +299,16 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantICEFuturesTouchline f_objLorvaDexICEFuturesTouchline)
         {
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexICEFuturesTouchline.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexICEFuturesTouchline.m_objTickerPlantMsgHeader);
 
             m_nFTCode = f_objLorvaDexICEFuturesTouchline.m_nFTCode;
             Buffer.BlockCopy(f_objLorvaDexICEFuturesTouchline.m_btSymbol, 0, m_btSymbol, 0, 21);
-            m_nOpenRate = f_objLorvaDexICEFuturesTouchline.m_objLorvaDexICEFuturesOHLC.m_nOpenRate;
-            m_nHighRate = f_objLorvaDexICEFuturesTouchline.m_objLorvaDexICEFuturesOHLC.m_nHighRate;
-            m_nLowRate = f_objLorvaDexICEFuturesTouchline.m_objLorvaDexICEFuturesOHLC.m_nLowRate;
-            m_nCloseRate = f_objLorvaDexICEFuturesTouchline.m_objLorvaDexICEFuturesOHLC.m_nCloseRate;
+            m_nOpenRate = f_objLorvaDexICEFuturesTouchline.m_objTickerPlantICEFuturesOHLC.m_nOpenRate;
+            m_nHighRate = f_objLorvaDexICEFuturesTouchline.m_objTickerPlantICEFuturesOHLC.m_nHighRate;
+            m_nLowRate = f_objLorvaDexICEFuturesTouchline.m_objTickerPlantICEFuturesOHLC.m_nLowRate;
+            m_nCloseRate = f_objLorvaDexICEFuturesTouchline.m_objTickerPlantICEFuturesOHLC.m_nCloseRate;
             m_nOpenInterest = f_objLorvaDexICEFuturesTouchline.m_nOpenInterest;
-            m_nLastTradeRate = f_objLorvaDexICEFuturesTouchline.m_objLorvaDexICEFuturesOHLC.m_nCloseRate;
+            m_nLastTradeRate = f_objLorvaDexICEFuturesTouchline.m_objTickerPlantICEFuturesOHLC.m_nCloseRate;
             m_nPreviousCloseRate = f_objLorvaDexICEFuturesTouchline.m_nPreviousCloseRate;
             Buffer.BlockCopy(f_objLorvaDexICEFuturesTouchline.m_btOptionType, 0, m_btOptionType, 0, 3);
             m_nContractExpiry = f_objLorvaDexICEFuturesTouchline.m_nContractExpiry;
@@ -326,19 +323,19 @@ namespace TickerPlant_UI
             // unchanged. Otherwise the result is a plain ratio, so 98 against 100 gives -0.02.
             if (f_objLorvaDexICEFuturesTouchline.m_nPreviousCloseRate != 0)
             {
-                m_nPercentageChange = (f_objLorvaDexICEFuturesTouchline.m_objLorvaDexICEFuturesOHLC.m_nCloseRate - f_objLorvaDexICEFuturesTouchline.m_nPreviousCloseRate) / (f_objLorvaDexICEFuturesTouchline.m_nPreviousCloseRate);
-                m_nPercentNetChange = (f_objLorvaDexICEFuturesTouchline.m_objLorvaDexICEFuturesOHLC.m_nCloseRate - f_objLorvaDexICEFuturesTouchline.m_nPreviousCloseRate) / (f_objLorvaDexICEFuturesTouchline.m_nPreviousCloseRate);
+                m_nPercentageChange = (f_objLorvaDexICEFuturesTouchline.m_objTickerPlantICEFuturesOHLC.m_nCloseRate - f_objLorvaDexICEFuturesTouchline.m_nPreviousCloseRate) / (f_objLorvaDexICEFuturesTouchline.m_nPreviousCloseRate);
+                m_nPercentNetChange = (f_objLorvaDexICEFuturesTouchline.m_objTickerPlantICEFuturesOHLC.m_nCloseRate - f_objLorvaDexICEFuturesTouchline.m_nPreviousCloseRate) / (f_objLorvaDexICEFuturesTouchline.m_nPreviousCloseRate);
             }
             // Five depth levels are copied. Both m_objBestBuySell and the source extended array
             // must hold at least five entries, or indexing throws.
             for (int nIndex = 0; nIndex < 5; nIndex++)
             {
-                m_objBestBuySell[nIndex].m_nBuyQty = f_objLorvaDexICEFuturesTouchline.m_objLorvaDexICEFuturesBestBidAskExtended[nIndex].m_nBidVolume;
-                m_objBestBuySell[nIndex].m_nBuyRate = f_objLorvaDexICEFuturesTouchline.m_objLorvaDexICEFuturesBestBidAskExtended[nIndex].m_nBidRate;
-                m_objBestBuySell[nIndex].m_nSellQty = f_objLorvaDexICEFuturesTouchline.m_objLorvaDexICEFuturesBestBidAskExtended[nIndex].m_nAskVolume;
-                m_objBestBuySell[nIndex].m_nSellRate = f_objLorvaDexICEFuturesTouchline.m_objLorvaDexICEFuturesBestBidAskExtended[nIndex].m_nAskRate;
+                m_objBestBuySell[nIndex].m_nBuyQty = f_objLorvaDexICEFuturesTouchline.m_objTickerPlantICEFuturesBestBidAskExtended[nIndex].m_nBidVolume;
+                m_objBestBuySell[nIndex].m_nBuyRate = f_objLorvaDexICEFuturesTouchline.m_objTickerPlantICEFuturesBestBidAskExtended[nIndex].m_nBidRate;
+                m_objBestBuySell[nIndex].m_nSellQty = f_objLorvaDexICEFuturesTouchline.m_objTickerPlantICEFuturesBestBidAskExtended[nIndex].m_nAskVolume;
+                m_objBestBuySell[nIndex].m_nSellRate = f_objLorvaDexICEFuturesTouchline.m_objTickerPlantICEFuturesBestBidAskExtended[nIndex].m_nAskRate;
             }
-            m_nNetChange = f_objLorvaDexICEFuturesTouchline.m_objLorvaDexICEFuturesOHLC.m_nCloseRate - f_objLorvaDexICEFuturesTouchline.m_nPreviousCloseRate;
+            m_nNetChange = f_objLorvaDexICEFuturesTouchline.m_objTickerPlantICEFuturesOHLC.m_nCloseRate - f_objLorvaDexICEFuturesTouchline.m_nPreviousCloseRate;
 
             // The contract expiry is counted in seconds from 1 January 1980. That date string
             // reads the same whether day or month comes first.
@@ -387,7 +384,7 @@ namespace TickerPlant_UI
             // Header instrument types 1 and 2 take the kind from the exchange symbol's first
             // letter. Types 3 and 4 use m_nInstrumentId. Any other type, or an unlisted id, leaves
             // m_btInstrument as it was.
-            if (f_objLorvaDexICEFuturesTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType == 1 || f_objLorvaDexICEFuturesTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType == 2)
+            if (f_objLorvaDexICEFuturesTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType == 1 || f_objLorvaDexICEFuturesTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType == 2)
             {
                 if (CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexICEFuturesTouchline.m_btExchangeSymbol).StartsWith("F"))
                    
@@ -401,7 +398,7 @@ namespace TickerPlant_UI
                     m_btInstrument = Encoding.ASCII.GetBytes("OPTION");
                 }
             }
-            else if (f_objLorvaDexICEFuturesTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType == 3 || f_objLorvaDexICEFuturesTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType == 4)
+            else if (f_objLorvaDexICEFuturesTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType == 3 || f_objLorvaDexICEFuturesTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType == 4)
             {
                 // Ids 1, 2 and 3 map to FUTURE, OPTION and SPREAD. Other ids fall through without
                 // a change.

@@ -15,7 +15,7 @@ namespace TickerPlant_UI
         public void CopyFrom(CTickerPlantMCXSEEQTouchline f_objLorvaDexMCXSEEQTouchline)
         {
             //  Message Header.
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXSEEQTouchline.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXSEEQTouchline.m_objTickerPlantMsgHeader);
 
             // Feed Type
             m_nFTCode = f_objLorvaDexMCXSEEQTouchline.m_nFTCode;
@@ -46,16 +46,16 @@ namespace TickerPlant_UI
             {
                 // Exactly five levels are copied. Both the source arrays and m_objBestBuySell must
                 // hold at least five entries, or an IndexOutOfRangeException is thrown.
-                m_objBestBuySell[nBestBottomBuyFeedCount].m_nBuyQty = f_objLorvaDexMCXSEEQTouchline.m_objLorvaDexMCXSEBestBid[nBestBottomBuyFeedCount].m_nBestBidVolume;
-                m_objBestBuySell[nBestBottomBuyFeedCount].m_nBuyRate = f_objLorvaDexMCXSEEQTouchline.m_objLorvaDexMCXSEBestBid[nBestBottomBuyFeedCount].m_nBestBidRate;
+                m_objBestBuySell[nBestBottomBuyFeedCount].m_nBuyQty = f_objLorvaDexMCXSEEQTouchline.m_objTickerPlantMCXSEBestBid[nBestBottomBuyFeedCount].m_nBestBidVolume;
+                m_objBestBuySell[nBestBottomBuyFeedCount].m_nBuyRate = f_objLorvaDexMCXSEEQTouchline.m_objTickerPlantMCXSEBestBid[nBestBottomBuyFeedCount].m_nBestBidRate;
             }
             // Best Sell Feeds.
             for (Int32 nBestBottomSellFeedCount = 0; nBestBottomSellFeedCount < 5; nBestBottomSellFeedCount++)
             {
                 // Sell values go into the same level entries that already hold the buy values, so
                 // each entry pairs the bid and ask at that depth.
-                m_objBestBuySell[nBestBottomSellFeedCount].m_nSellQty = f_objLorvaDexMCXSEEQTouchline.m_objLorvaDexMCXSEBestAsk[nBestBottomSellFeedCount].m_nBestAskVolume;
-                m_objBestBuySell[nBestBottomSellFeedCount].m_nSellRate = f_objLorvaDexMCXSEEQTouchline.m_objLorvaDexMCXSEBestAsk[nBestBottomSellFeedCount].m_nBestAskRate;
+                m_objBestBuySell[nBestBottomSellFeedCount].m_nSellQty = f_objLorvaDexMCXSEEQTouchline.m_objTickerPlantMCXSEBestAsk[nBestBottomSellFeedCount].m_nBestAskVolume;
+                m_objBestBuySell[nBestBottomSellFeedCount].m_nSellRate = f_objLorvaDexMCXSEEQTouchline.m_objTickerPlantMCXSEBestAsk[nBestBottomSellFeedCount].m_nBestAskRate;
             }
             // Create Symbol Information.
             string strSymbolInfo = "";
@@ -105,13 +105,13 @@ namespace TickerPlant_UI
             m_nTradedVolume = (Int32)m_nTotalTradeQuantity;
 
             // Day High Low Close Open.
-            m_nHighRate = f_objLorvaDexMCXSEEQTouchline.m_objLorvaDexMCXSEOHLC.m_nMCXSEHighRate;
-            m_nLowRate = f_objLorvaDexMCXSEEQTouchline.m_objLorvaDexMCXSEOHLC.m_nMCXSELowRate;
-            m_nCloseRate = f_objLorvaDexMCXSEEQTouchline.m_objLorvaDexMCXSEOHLC.m_nMCXSECloseRate;
-            m_nOpenRate = f_objLorvaDexMCXSEEQTouchline.m_objLorvaDexMCXSEOHLC.m_nMCXSEOpenRate;
+            m_nHighRate = f_objLorvaDexMCXSEEQTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSEHighRate;
+            m_nLowRate = f_objLorvaDexMCXSEEQTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSELowRate;
+            m_nCloseRate = f_objLorvaDexMCXSEEQTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSECloseRate;
+            m_nOpenRate = f_objLorvaDexMCXSEEQTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSEOpenRate;
             // The last trade rate is filled from the OHLC close rate, not from a separate
             // last-rate field.
-            m_nLastTradeRate = f_objLorvaDexMCXSEEQTouchline.m_objLorvaDexMCXSEOHLC.m_nMCXSECloseRate;
+            m_nLastTradeRate = f_objLorvaDexMCXSEEQTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSECloseRate;
             // Turnover is the traded value divided by 10,000,000, so a value of 50,000,000 gives
             // 5.
             m_nTotalTurnover = f_objLorvaDexMCXSEEQTouchline.m_nValue / 10000000;
@@ -167,7 +167,7 @@ namespace TickerPlant_UI
         public void CopyFrom(CTickerPlantMCXSEDEBTTouchline f_objLorvaDexMCXSEDEBTTouchline)
         {
             //  Message Header.
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXSEDEBTTouchline.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXSEDEBTTouchline.m_objTickerPlantMsgHeader);
 
             // Feed Type
             m_nFTCode = f_objLorvaDexMCXSEDEBTTouchline.m_nFTCode;
@@ -236,12 +236,12 @@ namespace TickerPlant_UI
             m_nTradedVolume = (Int32)m_nTotalTradeQuantity;
 
             // Day High Low Close Open.
-            m_nHighRate = f_objLorvaDexMCXSEDEBTTouchline.m_objLorvaDexMCXSEOHLC.m_nHighPrice;
-            m_nLowRate = f_objLorvaDexMCXSEDEBTTouchline.m_objLorvaDexMCXSEOHLC.m_nLowPrice;
-            m_nCloseRate = f_objLorvaDexMCXSEDEBTTouchline.m_objLorvaDexMCXSEOHLC.m_nClosePrice;
-            m_nOpenRate = f_objLorvaDexMCXSEDEBTTouchline.m_objLorvaDexMCXSEOHLC.m_nOpenPrice;
+            m_nHighRate = f_objLorvaDexMCXSEDEBTTouchline.m_objTickerPlantMCXSEOHLC.m_nHighPrice;
+            m_nLowRate = f_objLorvaDexMCXSEDEBTTouchline.m_objTickerPlantMCXSEOHLC.m_nLowPrice;
+            m_nCloseRate = f_objLorvaDexMCXSEDEBTTouchline.m_objTickerPlantMCXSEOHLC.m_nClosePrice;
+            m_nOpenRate = f_objLorvaDexMCXSEDEBTTouchline.m_objTickerPlantMCXSEOHLC.m_nOpenPrice;
             // As in the equity overload, the last trade rate mirrors the close price.
-            m_nLastTradeRate = f_objLorvaDexMCXSEDEBTTouchline.m_objLorvaDexMCXSEOHLC.m_nClosePrice;
+            m_nLastTradeRate = f_objLorvaDexMCXSEDEBTTouchline.m_objTickerPlantMCXSEOHLC.m_nClosePrice;
             // This uses the same ten-million scaling of the traded value as the equity touchline.
             m_nTotalTurnover = f_objLorvaDexMCXSEDEBTTouchline.m_nValue / 10000000;
 
@@ -300,7 +300,7 @@ namespace TickerPlant_UI
         public void CopyFrom(CTickerPlantBSECOMMarketPictureDetail f_objLorvaDexBSECOMMarketPictureInfo)
         {
             //  Copy market Picture Info.
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexBSECOMMarketPictureInfo.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexBSECOMMarketPictureInfo.m_objTickerPlantMsgHeader);
 
             //  Copy Symbol , Option Type, Instrument Type and Feed Code Info.
             m_nFTCode = f_objLorvaDexBSECOMMarketPictureInfo.m_nFTCode;
@@ -309,10 +309,10 @@ namespace TickerPlant_UI
             Buffer.BlockCopy(f_objLorvaDexBSECOMMarketPictureInfo.m_btSymbol, 0, m_btSymbol, 0, 13);
 
             // Copy High , Low , Close and Open rate.
-            m_nHighRate = f_objLorvaDexBSECOMMarketPictureInfo.m_objLorvaDexBSECOMOHLC.m_nHighRate;
-            m_nLowRate = f_objLorvaDexBSECOMMarketPictureInfo.m_objLorvaDexBSECOMOHLC.m_nLowRate;
-            m_nCloseRate = f_objLorvaDexBSECOMMarketPictureInfo.m_objLorvaDexBSECOMOHLC.m_nCloseRate;
-            m_nOpenRate = f_objLorvaDexBSECOMMarketPictureInfo.m_objLorvaDexBSECOMOHLC.m_nOpenRate;
+            m_nHighRate = f_objLorvaDexBSECOMMarketPictureInfo.m_objTickerPlantBSECOMOHLC.m_nHighRate;
+            m_nLowRate = f_objLorvaDexBSECOMMarketPictureInfo.m_objTickerPlantBSECOMOHLC.m_nLowRate;
+            m_nCloseRate = f_objLorvaDexBSECOMMarketPictureInfo.m_objTickerPlantBSECOMOHLC.m_nCloseRate;
+            m_nOpenRate = f_objLorvaDexBSECOMMarketPictureInfo.m_objTickerPlantBSECOMOHLC.m_nOpenRate;
 
             // copy last trade rate.
             m_nLastTradeRate = f_objLorvaDexBSECOMMarketPictureInfo.m_nLastTradeRate;
@@ -360,17 +360,17 @@ namespace TickerPlant_UI
             for (Int32 nFiveBuySellLevelCount = 0; nFiveBuySellLevelCount < 5; nFiveBuySellLevelCount++)
             {
                 // Feed for buy rate and Quantity.
-                m_objBestBuySell[nFiveBuySellLevelCount].m_nBuyQty = f_objLorvaDexBSECOMMarketPictureInfo.m_objLorvaDexBSECOMBestBuyBestSell[nFiveBuySellLevelCount].m_nBuyQty;
+                m_objBestBuySell[nFiveBuySellLevelCount].m_nBuyQty = f_objLorvaDexBSECOMMarketPictureInfo.m_objTickerPlantBSECOMBestBuyBestSell[nFiveBuySellLevelCount].m_nBuyQty;
                 // One source array supplies both sides of each level, together with the order
                 // counts at that price.
-                m_objBestBuySell[nFiveBuySellLevelCount].m_nBuyRate = f_objLorvaDexBSECOMMarketPictureInfo.m_objLorvaDexBSECOMBestBuyBestSell[nFiveBuySellLevelCount].m_nBuyRate;
+                m_objBestBuySell[nFiveBuySellLevelCount].m_nBuyRate = f_objLorvaDexBSECOMMarketPictureInfo.m_objTickerPlantBSECOMBestBuyBestSell[nFiveBuySellLevelCount].m_nBuyRate;
 
                 //Added for BSECOM functionality
-                m_objBestBuySell[nFiveBuySellLevelCount].m_nNoOfBuyOrders_USE = f_objLorvaDexBSECOMMarketPictureInfo.m_objLorvaDexBSECOMBestBuyBestSell[nFiveBuySellLevelCount].m_nNoOfBuyAtPrice;
-                m_objBestBuySell[nFiveBuySellLevelCount].m_nNoOfSellOrders_USE = f_objLorvaDexBSECOMMarketPictureInfo.m_objLorvaDexBSECOMBestBuyBestSell[nFiveBuySellLevelCount].m_nNoOfAskAtPrice;
+                m_objBestBuySell[nFiveBuySellLevelCount].m_nNoOfBuyOrders_USE = f_objLorvaDexBSECOMMarketPictureInfo.m_objTickerPlantBSECOMBestBuyBestSell[nFiveBuySellLevelCount].m_nNoOfBuyAtPrice;
+                m_objBestBuySell[nFiveBuySellLevelCount].m_nNoOfSellOrders_USE = f_objLorvaDexBSECOMMarketPictureInfo.m_objTickerPlantBSECOMBestBuyBestSell[nFiveBuySellLevelCount].m_nNoOfAskAtPrice;
                 // Feed for sell rate and Quantity.
-                m_objBestBuySell[nFiveBuySellLevelCount].m_nSellQty = f_objLorvaDexBSECOMMarketPictureInfo.m_objLorvaDexBSECOMBestBuyBestSell[nFiveBuySellLevelCount].m_nSellQty;
-                m_objBestBuySell[nFiveBuySellLevelCount].m_nSellRate = f_objLorvaDexBSECOMMarketPictureInfo.m_objLorvaDexBSECOMBestBuyBestSell[nFiveBuySellLevelCount].m_nSellRate;
+                m_objBestBuySell[nFiveBuySellLevelCount].m_nSellQty = f_objLorvaDexBSECOMMarketPictureInfo.m_objTickerPlantBSECOMBestBuyBestSell[nFiveBuySellLevelCount].m_nSellQty;
+                m_objBestBuySell[nFiveBuySellLevelCount].m_nSellRate = f_objLorvaDexBSECOMMarketPictureInfo.m_objTickerPlantBSECOMBestBuyBestSell[nFiveBuySellLevelCount].m_nSellRate;
             }
 			
 			// Copy Traded Quantity and Value.
@@ -399,7 +399,7 @@ namespace TickerPlant_UI
         public void CopyFrom(CTickerPlantBSECOMOpenInterestDetail f_objLorvaDexBSECOMOpenInterestInfo)
         {
             // Message Header.
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexBSECOMOpenInterestInfo.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexBSECOMOpenInterestInfo.m_objTickerPlantMsgHeader);
 
             // Feed Type.
             m_nFTCode = f_objLorvaDexBSECOMOpenInterestInfo.m_nFTCode;

@@ -11,7 +11,7 @@ namespace TickerPlant_UI
     /// feed that uses them, and most are left at their defaults for other feeds. Prices are raw
     /// integers as sent by the feed unless a copy method scales them.
     /// </summary>
-    public class CCommonFeedDataInfo
+    public partial class CCommonFeedDataInfo
     {
         // For all TP
         public CTickerPlantMsgHeader    m_objLorvaDexMsgHeader;
@@ -598,46 +598,46 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantBSEEQMarketPictureInfo f_objLorvaDexBSEEQMarketPictureInfo)
         {
-            this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexMsgHeader);
+            this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantMsgHeader);
 
-            m_nFTCode                = (int)f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nFTCode;
+            m_nFTCode                = (int)f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_nFTCode;
             // Only the first 13 bytes of the scrip id are copied. The source must hold at least 13
             // bytes or BlockCopy throws. The rest of m_btSymbol keeps whatever an earlier copy
             // left there, so a shorter id can sit next to stale bytes unless they are zero.
-            Buffer.BlockCopy(f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_btScripId, 0, m_btSymbol, 0, 13);
+            Buffer.BlockCopy(f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_btScripId, 0, m_btSymbol, 0, 13);
             // Copies exactly 3 bytes of group name into the 26-byte buffer. The same length rule
             // and the same stale-tail behaviour apply as for the symbol.
-            Buffer.BlockCopy(f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_btGroupName, 0, m_btGroupName, 0, (int)3);
+            Buffer.BlockCopy(f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_btGroupName, 0, m_btGroupName, 0, (int)3);
             string strSymbolInfo = "";
             // Symbol info is "ScripId ScripCode GroupName", for example "ABC 500001 A", built only
             // when the trimmed scrip id is non-empty.
-            if (CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_btScripId) != "")
-                strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_btScripId) + " " + f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nScripCode.ToString() + " " + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_btGroupName);
+            if (CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_btScripId) != "")
+                strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_btScripId) + " " + f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_nScripCode.ToString() + " " + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_btGroupName);
             // m_btSymbolInfo is replaced with a new array sized to the text, so the 151-byte
             // buffer from the constructor is not kept. When the scrip id is empty after trimming
             // trailing nulls, the array is empty rather than holding code and group.
             m_btSymbolInfo = System.Text.Encoding.ASCII.GetBytes(strSymbolInfo);
-            m_nScripCode            = (int)f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nScripCode;
-            m_nOpenRate             = (int)f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_objLorvaDexBSEEQOHLC.m_nOpenRate;
-            m_nHighRate             = (int)f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_objLorvaDexBSEEQOHLC.m_nHighRate;
-            m_nLowRate              = (int)f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_objLorvaDexBSEEQOHLC.m_nLowRate;
-            m_nCloseRate            = (int)f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_objLorvaDexBSEEQOHLC.m_nCloseRate;
-            m_nNoOfTrades           = (int)f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nNoOfTrades;
-            m_nTradedVolume         = (int)f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nTradedVolume;
-            m_nTradedValue          = (long)f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nTradedValue;
+            m_nScripCode            = (int)f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_nScripCode;
+            m_nOpenRate             = (int)f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_objTickerPlantBSEEQOHLC.m_nOpenRate;
+            m_nHighRate             = (int)f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_objTickerPlantBSEEQOHLC.m_nHighRate;
+            m_nLowRate              = (int)f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_objTickerPlantBSEEQOHLC.m_nLowRate;
+            m_nCloseRate            = (int)f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_objTickerPlantBSEEQOHLC.m_nCloseRate;
+            m_nNoOfTrades           = (int)f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_nNoOfTrades;
+            m_nTradedVolume         = (int)f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_nTradedVolume;
+            m_nTradedValue          = (long)f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_nTradedValue;
             // Last trade rate is taken from the close rate of the OHLC block, not from a separate
             // last-price field, so it always equals m_nCloseRate after this copy.
-            m_nLastTradeRate        = (int)f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_objLorvaDexBSEEQOHLC.m_nCloseRate;
-            m_nTotalBuyQty          = (long)f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nTotalBuyQty;
-            m_nTotalSellQty         = (long)f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nTotalSellQty;
-            m_btTrend               = (byte)f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_btTrend;
-            m_nLowerCircuitLimit    = (int)f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nLowerCircuitLimit;
-            m_nUpperCircuitLimit    = (int)f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nUpperCircuitLimit;
-            m_nWeightedAverage      = (int)f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nWeightedAverage;
-            m_nPreviousCloseRate    = (long)f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nPreviousCloseRate;
+            m_nLastTradeRate        = (int)f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_objTickerPlantBSEEQOHLC.m_nCloseRate;
+            m_nTotalBuyQty          = (long)f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_nTotalBuyQty;
+            m_nTotalSellQty         = (long)f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_nTotalSellQty;
+            m_btTrend               = (byte)f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_btTrend;
+            m_nLowerCircuitLimit    = (int)f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_nLowerCircuitLimit;
+            m_nUpperCircuitLimit    = (int)f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_nUpperCircuitLimit;
+            m_nWeightedAverage      = (int)f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_nWeightedAverage;
+            m_nPreviousCloseRate    = (long)f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_nPreviousCloseRate;
             // Net change is today's close minus previous close, kept in the same raw integer units
             // as the feed prices, with no scaling.
-            m_nNetChange            = f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_objLorvaDexBSEEQOHLC.m_nCloseRate - f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nPreviousCloseRate;
+            m_nNetChange            = f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_objTickerPlantBSEEQOHLC.m_nCloseRate - f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_nPreviousCloseRate;
             // Percent change in hundredths of a percent: close 10500, previous close 10000 gives
             // (500 / 10000) * 100 * 100 = 500, shown as 5.00%. The division is done in double, so
             // a previous close of zero yields infinity or NaN before the cast to int, not an
@@ -648,30 +648,30 @@ namespace TickerPlant_UI
             // five entries. The destination array always has five, from the constructor.
             for (int i = 0; i < 5; i++)
             {
-                m_objBestBuySell[i].m_nBuyQty = f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_objLorvaDexBSEEQBestBuySell[i].m_nBuyQty;
-                m_objBestBuySell[i].m_nSellQty = (long)f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_objLorvaDexBSEEQBestBuySell[i].m_nSellQty;
-                m_objBestBuySell[i].m_nBuyRate = (int)f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_objLorvaDexBSEEQBestBuySell[i].m_nBuyRate;
-                m_objBestBuySell[i].m_nSellRate = (int)f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_objLorvaDexBSEEQBestBuySell[i].m_nSellRate;
+                m_objBestBuySell[i].m_nBuyQty = f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_objTickerPlantBSEEQBestBuySell[i].m_nBuyQty;
+                m_objBestBuySell[i].m_nSellQty = (int)f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_objTickerPlantBSEEQBestBuySell[i].m_nSellQty;
+                m_objBestBuySell[i].m_nBuyRate = (int)f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_objTickerPlantBSEEQBestBuySell[i].m_nBuyRate;
+                m_objBestBuySell[i].m_nSellRate = (int)f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_objTickerPlantBSEEQBestBuySell[i].m_nSellRate;
             }
 
-                m_nWeek52HighPrice		=(int)	f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nWeek52HighPrice;
-                m_nWeek52LowPrice		=(int)	f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nWeek52LowPrice;
-                m_nLifeTimeHighPrice	=(int)	f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nLifeTimeHighPrice;
-                m_nLifeTimeLowPrice		=(int)	f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nLifeTimeLowPrice;
+                m_nWeek52HighPrice		=(int)	f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_nWeek52HighPrice;
+                m_nWeek52LowPrice		=(int)	f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_nWeek52LowPrice;
+                m_nLifeTimeHighPrice	=(int)	f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_nLifeTimeHighPrice;
+                m_nLifeTimeLowPrice		=(int)	f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_nLifeTimeLowPrice;
 		        // Previous high and low are cast to int before being stored in doubles, so any
 		        // fractional part in the source is dropped.
-		        m_nPrevHigh				=(int)	f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nPrevHigh;
-                m_nPrevLow				=(int)	f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nPrevLow;
+		        m_nPrevHigh				=(int)	f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_nPrevHigh;
+                m_nPrevLow				=(int)	f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_nPrevLow;
 
             // Message type 1 marks data that came from this equity snapshot path.
             m_nMsgType = 1;
-            m_nLastTradedQty     =(double)     f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nLastTradeQty;
+            m_nLastTradedQty     =(double)     f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_nLastTradeQty;
             // Average traded price reuses the weighted average from the feed, so it always equals
             // m_nWeightedAverage here.
-            m_nAverageTradedPrice=(int)        f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nWeightedAverage;
-            m_btTradeValueFlag   =(byte)       f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_btTradeValueFlag;
-            m_nBuyVolume         = f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nBuyVolume;
-            m_nSellVolume        = f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nSellVolume;
+            m_nAverageTradedPrice=(int)        f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_nWeightedAverage;
+            m_btTradeValueFlag   =(byte)       f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_btTradeValueFlag;
+            m_nBuyVolume         = f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_nBuyVolume;
+            m_nSellVolume        = f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_nSellVolume;
 
 
             // The trade value flag selects the unit of m_nTradedValue. 'C' multiplies by 10, 'L'
@@ -695,9 +695,9 @@ namespace TickerPlant_UI
 
             // Face value arrives in hundredths and is rounded to two decimals: 1000 becomes 10.00,
             // and 1 becomes 0.01.
-            this.m_nFaceValue = System.Math.Round(f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nFaceValue/100.0,2);
+            this.m_nFaceValue = System.Math.Round(f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_nFaceValue/100.0,2);
             // The market lot is stored as the minimum lot quantity.
-            this.m_nMinimumLotQuantity  =(int)       f_objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nMarketLot;
+            this.m_nMinimumLotQuantity  =(int)       f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_nMarketLot;
 
         }
 

@@ -300,11 +300,11 @@ namespace TickerPlant_UI
             }
             CUIFunctions.ChartType = IsChartContinuous ? (short)UISettingsCommonEnums.CHARTPAGE_TYPE.CHARTPAGE_CONTINUOUS_TYPE : (short)UISettingsCommonEnums.CHARTPAGE_TYPE.CHARTPAGE_SESSION_TYPE;
 
-            // The callback n runs after every global value has been assigned, so handlers see the
+            // m_eventPreferencesSettingProcess runs after every global value has been assigned, so handlers see the
             // new settings; it is skipped when nothing is attached.
-            if (n != null)
+            if (m_eventPreferencesSettingProcess != null)
             {
-                n();
+                m_eventPreferencesSettingProcess();
             }
 
             Close();

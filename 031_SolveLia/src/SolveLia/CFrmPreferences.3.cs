@@ -1194,7 +1194,7 @@ namespace TickerPlant_UI
                     CTPCheckComboBoxItemMVT list = (CTPCheckComboBoxItemMVT)m_TPComboBoxDumpForexReport.Items[Itemindex];
                     // Each report item is matched with a substring test of its Tag against the
                     // whole '|'-joined string, not against the split list built earlier.
-                    if (strSelectedForexExcelDumpreports.Contains(list.Tag))
+                    if (strSelectedForexExcelDumpreports.Contains((string)list.Tag))
                     {
                         m_TPComboBoxDumpForexReport.SetItemChecked(list.Value, true);
                     }
@@ -1509,7 +1509,7 @@ namespace TickerPlant_UI
             {
                 // The outer catch logs only the exception message. Controls set before the failure
                 // keep their new values, and the caller gets -1.
-                CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREFERENCES, "LoadPreferencesSettings()", ex.Message, CErrorLog.LOGLEVEL.PROD_LOG);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREFERENCES, "LoadPreferencesSettings()", ex.Message, (short)CErrorLog.LOGLEVEL.PROD_LOG);
                 return -1;
             }
             return 0;

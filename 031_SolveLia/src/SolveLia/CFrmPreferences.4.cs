@@ -6,7 +6,6 @@ using System.IO;
 using System.Security.Cryptography;
 using System.Xml;
 using System.Net.Mail;
-using TickerPlantTypes;
 using TickerPlant_Common;
 
 
@@ -503,9 +502,9 @@ namespace TickerPlant_UI
         /// </summary>
         private void CFrmPreferences_FormClosed(object sender, FormClosedEventArgs e)
         {
-            if (m_PreferencesWindowClosing != null)
+            if (m_eventProcessMenutItemWindow != null)
             {
-                m_PreferencesWindowClosing(false);
+                m_eventProcessMenutItemWindow(false);
             }
         }
 
@@ -531,9 +530,9 @@ namespace TickerPlant_UI
         /// </summary>
         private void m_ChkLargeIcons_CheckedChanged(object sender, EventArgs e)
         {
-            if (CIconSizeChanged != null)
+            if (m_eventProcessToolBarProperties != null)
             {
-                CIconSizeChanged(m_ChkLargeIcons.Checked, "Icon Size");
+                m_eventProcessToolBarProperties(m_ChkLargeIcons.Checked, "Icon Size");
             }
             // Focus returns to the form after the change, so form key handling such as Escape
             // keeps working.
@@ -545,19 +544,19 @@ namespace TickerPlant_UI
 
         private void m_ListViewToolBars_ItemChecked(object sender, ItemCheckedEventArgs e)
         {
-            if (CVisibilityToolBarChanged != null)
+            if (m_eventProcessToolBarPreferences != null)
             {
                 // The toolbar is identified by the list item's Name, not its Text, so item names
                 // must match the toolbar keys the handler expects.
-                CVisibilityToolBarChanged(e.Item.Checked, e.Item.Name);
+                m_eventProcessToolBarPreferences(e.Item.Checked, e.Item.Name);
             }
         }
 
         private void m_ChkToolTips_CheckedChanged(object sender, EventArgs e)
         {
-            if (CIconSizeChanged != null)
+            if (m_eventProcessToolBarProperties != null)
             {
-                CIconSizeChanged(m_ChkToolTips.Checked, "ToolTips");
+                m_eventProcessToolBarProperties(m_ChkToolTips.Checked, "ToolTips");
             }
             Focus();
         }
@@ -779,9 +778,9 @@ namespace TickerPlant_UI
         /// </summary>
         private void m_CheckBoxSaveLastWrkSpace_CheckedChanged(object sender, EventArgs e)
         {
-            if (CLastUsedWrkSpaceChanged != null)
+            if (m_eventLastWorkSpaceSave != null)
             {
-                CLastUsedWrkSpaceChanged(m_CheckBoxSaveLastWrkSpace.Checked);
+                m_eventLastWorkSpaceSave(m_CheckBoxSaveLastWrkSpace.Checked);
             }
         }
 

@@ -30,7 +30,6 @@ namespace TickerPlant_UI
     using TickerPlant_BSEINX;
     using TickerPlant_COMEX;
     using TickerPlant_NYMEX;
-    using TorveZo;
     using TickerPlant_CSE;
     using TickerPlant_NSEL;
     using TickerPlant_PRECIOUSMETAL;

@@ -5,11 +5,9 @@ using System.Windows.Forms;
 using FennoRel;
 using System.Drawing;
 using System.Runtime.InteropServices;
-using FennoRel.Enums;
 using TickerPlant_Global;
 using System.Collections;
 using System.Data;
-using TickerPlant_Global.Arbitrage;
 using TickerPlant_CBOT;
 using TickerPlant_CMOTSNews;
 

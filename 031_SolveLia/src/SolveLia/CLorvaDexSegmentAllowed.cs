@@ -1328,7 +1328,7 @@ namespace TickerPlant_UI
 					nSegmentId = m_stInfoFeedSegmentAllowed[i].SegmentId;
 					switch (nSegmentId)
 					{
-						case (int)ENUM_LORVADEX_SEGMENT_ID.NSE:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.NSE:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1359,7 +1359,7 @@ namespace TickerPlant_UI
 									break;
 							}
 							break;
-						case (int)ENUM_LORVADEX_SEGMENT_ID.NSECurrency:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.NSECurrency:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1371,7 +1371,7 @@ namespace TickerPlant_UI
 									break;
 							}
 							break;
-						case (int)ENUM_LORVADEX_SEGMENT_ID.BSE:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.BSE:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1383,7 +1383,7 @@ namespace TickerPlant_UI
 									break;
 							}
 							break;
-						case (int)ENUM_LORVADEX_SEGMENT_ID.MCX:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.MCX:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1395,14 +1395,14 @@ namespace TickerPlant_UI
 									break;
 							}
 							break;
-						case (int)ENUM_LORVADEX_SEGMENT_ID.COMEX:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.COMEX:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							if (nInstrumentType == (int)ENUM_COMEX_INSTRUMENTTYPE.EQUITY_FAO)
 							{
 								COMEXFAOAllowed = true;
 							}
 							break;
-						case (int)ENUM_LORVADEX_SEGMENT_ID.DJNEWS:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.DJNEWS:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1417,7 +1417,7 @@ namespace TickerPlant_UI
 									break;
 							}
 							break;
-						case (int)ENUM_LORVADEX_SEGMENT_ID.LME:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.LME:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1432,14 +1432,14 @@ namespace TickerPlant_UI
 									break;
 							}
 							break;
-						case (int)ENUM_LORVADEX_SEGMENT_ID.NYMEX:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.NYMEX:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							if (nInstrumentType == (int)ENUM_NYMEX_INSTRUMENTTYPE.EQUITY_FAO)
 							{
 								NYMEX_NYMEXFAOAllowed = true;
 							}
 							break;
-						case (int)ENUM_LORVADEX_SEGMENT_ID.NCDEX:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.NCDEX:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1451,7 +1451,7 @@ namespace TickerPlant_UI
 									break;
 							}
 							break;
-						case (int)ENUM_LORVADEX_SEGMENT_ID.DGCX:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.DGCX:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1463,7 +1463,7 @@ namespace TickerPlant_UI
 									break;
 							}
 							break;
-						case (int)ENUM_LORVADEX_SEGMENT_ID.TICKERWIRE:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.TICKERWIRE:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1479,7 +1479,7 @@ namespace TickerPlant_UI
 									break;
 							}
 							break;
-						case (int)ENUM_LORVADEX_SEGMENT_ID.TICKERWIRECOMP:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.TICKERWIRECOMP:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1492,7 +1492,7 @@ namespace TickerPlant_UI
 									break;
 							}
 							break;
-						case (int)ENUM_LORVADEX_SEGMENT_ID.INTLForex:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.INTLForex:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1504,14 +1504,14 @@ namespace TickerPlant_UI
 									break;
 							}
 							break;
-						case (int)ENUM_LORVADEX_SEGMENT_ID.INTLSPOT:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.INTLSPOT:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							if (nInstrumentType == (int)ENUM_INTLSPOT_INSTRUMENTTYPE.PRECIOUS_METAL)
 							{
 								PRECIOUSMETAL_SPOT_INSTAllowed = true;
 							}
 							break;
-						case (int)ENUM_LORVADEX_SEGMENT_ID.CMOTS:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.CMOTS:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1523,7 +1523,7 @@ namespace TickerPlant_UI
 									break;
 							}
 							break;
-						case (int)ENUM_LORVADEX_SEGMENT_ID.NMCE:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.NMCE:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1536,7 +1536,7 @@ namespace TickerPlant_UI
 							}
 							break;
 
-						case (int)ENUM_LORVADEX_SEGMENT_ID.DFM:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.DFM:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							if (nInstrumentType == (int)ENUM_DFM_INSTRUMENTTYPE.EQUITY)
 							{
@@ -1544,7 +1544,7 @@ namespace TickerPlant_UI
 							}
 							break;
 
-						case (int)ENUM_LORVADEX_SEGMENT_ID.DOMESTICFOREX:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.DOMESTICFOREX:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1569,7 +1569,7 @@ namespace TickerPlant_UI
 							}
 							break;
 
-						case (int)ENUM_LORVADEX_SEGMENT_ID.BUSINESSSTANDARD:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.BUSINESSSTANDARD:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							if (nInstrumentType == (int)ENUM_BUSINESSSTANDARD_CATEGORY.EQUITY)
 							{
@@ -1577,7 +1577,7 @@ namespace TickerPlant_UI
 							}
 							break;
 
-						case (int)ENUM_LORVADEX_SEGMENT_ID.PREMIUM_FEATURES:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.PREMIUM_FEATURES:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1596,7 +1596,7 @@ namespace TickerPlant_UI
 							}
 							break;
 
-						case (int)ENUM_LORVADEX_SEGMENT_ID.REUTERS:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.REUTERS:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1609,7 +1609,7 @@ namespace TickerPlant_UI
 							}
 							break;
 
-						case (int)ENUM_LORVADEX_SEGMENT_ID.PTI:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.PTI:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1622,7 +1622,7 @@ namespace TickerPlant_UI
 							}
 							break;
 
-						case (int)ENUM_LORVADEX_SEGMENT_ID.COMTREND:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.COMTREND:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1638,7 +1638,7 @@ namespace TickerPlant_UI
 							}
 							break;
 
-						case (int)ENUM_LORVADEX_SEGMENT_ID.CCIL:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.CCIL:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1669,7 +1669,7 @@ namespace TickerPlant_UI
 							}
 							break;
 
-						case (int)ENUM_LORVADEX_SEGMENT_ID.AGRIWATCH:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.AGRIWATCH:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1685,7 +1685,7 @@ namespace TickerPlant_UI
 							}
 							break;
 
-						case (int)ENUM_LORVADEX_SEGMENT_ID.MCXSX:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.MCXSX:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1707,7 +1707,7 @@ namespace TickerPlant_UI
 							}
 							break;
 
-						case (int)ENUM_LORVADEX_SEGMENT_ID.MONEYMARKET:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.MONEYMARKET:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							if (nInstrumentType == (int)ENUM_MONEYMARKET_INSTRUMENTTYPE.FOVALUE)
 							{
@@ -1715,7 +1715,7 @@ namespace TickerPlant_UI
 							}
 							break;
 
-						case (int)ENUM_LORVADEX_SEGMENT_ID.Tullett:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.Tullett:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1737,7 +1737,7 @@ namespace TickerPlant_UI
 							}
 							break;
 
-						case (int)ENUM_LORVADEX_SEGMENT_ID.FIMMDA:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.FIMMDA:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1750,7 +1750,7 @@ namespace TickerPlant_UI
 							}
 							break;
 
-						case (int)ENUM_LORVADEX_SEGMENT_ID.FBIL:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.FBIL:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1760,11 +1760,11 @@ namespace TickerPlant_UI
 							}
 							break;
 
-						case (int)ENUM_LORVADEX_SEGMENT_ID.GlobalIndices:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.GlobalIndices:
 							m_bGlobalIndicesAllowed = true;
 							break;
 
-						case (int)ENUM_LORVADEX_SEGMENT_ID.SGX:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.SGX:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							if (nInstrumentType == (int)ENUM_SGX_INSTRUMENTTYPE.FAO)
 							{
@@ -1772,7 +1772,7 @@ namespace TickerPlant_UI
 							}
 							break;
 
-						case (int)ENUM_LORVADEX_SEGMENT_ID.GeneralFeed:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.GeneralFeed:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1788,7 +1788,7 @@ namespace TickerPlant_UI
 							}
 							break;
 
-						case (int)ENUM_LORVADEX_SEGMENT_ID.ICE:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.ICE:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1807,7 +1807,7 @@ namespace TickerPlant_UI
 							}
 							break;
 
-						case (int)ENUM_LORVADEX_SEGMENT_ID.CBOT:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.CBOT:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1820,7 +1820,7 @@ namespace TickerPlant_UI
 							}
 							break;
 
-						case (int)ENUM_LORVADEX_SEGMENT_ID.CME:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.CME:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1833,7 +1833,7 @@ namespace TickerPlant_UI
 							}
 							break;
 
-						case (int)ENUM_LORVADEX_SEGMENT_ID.BURSAMALAYSIA:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.BURSAMALAYSIA:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1851,7 +1851,7 @@ namespace TickerPlant_UI
 									break;
 							}
 							break;
-						case (int)ENUM_LORVADEX_SEGMENT_ID.LIFFE:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.LIFFE:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1866,7 +1866,7 @@ namespace TickerPlant_UI
 									break;
 							}
 							break;
-						case (int)ENUM_LORVADEX_SEGMENT_ID.SMX:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.SMX:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1875,7 +1875,7 @@ namespace TickerPlant_UI
 									break;
 							}
 							break;
-						case (int)ENUM_LORVADEX_SEGMENT_ID.INSURANCE:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.INSURANCE:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1884,7 +1884,7 @@ namespace TickerPlant_UI
 									break;
 							}
 							break;
-						case (int)ENUM_LORVADEX_SEGMENT_ID.MUTUALFUND:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.MUTUALFUND:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1893,7 +1893,7 @@ namespace TickerPlant_UI
 									break;
 							}
 							break;
-						case (int)ENUM_LORVADEX_SEGMENT_ID.GBOT:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.GBOT:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1902,7 +1902,7 @@ namespace TickerPlant_UI
 									break;
 							}
 							break;
-						case (int)ENUM_LORVADEX_SEGMENT_ID.BFX:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.BFX:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1911,7 +1911,7 @@ namespace TickerPlant_UI
 									break;
 							}
 							break;
-						case (int)ENUM_LORVADEX_SEGMENT_ID.USE:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.USE:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1920,7 +1920,7 @@ namespace TickerPlant_UI
 									break;
 							}
 							break;
-						case (int)ENUM_LORVADEX_SEGMENT_ID.ECOIND:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.ECOIND:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1932,7 +1932,7 @@ namespace TickerPlant_UI
 									break;
 							}
 							break;
-						case (int)ENUM_LORVADEX_SEGMENT_ID.DCE:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.DCE:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1941,7 +1941,7 @@ namespace TickerPlant_UI
 									break;
 							}
 							break;
-						case (int)ENUM_LORVADEX_SEGMENT_ID.CSE:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.CSE:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1950,7 +1950,7 @@ namespace TickerPlant_UI
 									break;
 							}
 							break;
-						case (int)ENUM_LORVADEX_SEGMENT_ID.ACE:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.ACE:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1959,7 +1959,7 @@ namespace TickerPlant_UI
 									break;
 							}
 							break;
-						case (int)ENUM_LORVADEX_SEGMENT_ID.NSEL:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.NSEL:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1968,7 +1968,7 @@ namespace TickerPlant_UI
 									break;
 							}
 							break;
-						case (int)ENUM_LORVADEX_SEGMENT_ID.CMOTSNEWS:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.CMOTSNEWS:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1977,7 +1977,7 @@ namespace TickerPlant_UI
 									break;
 							}
 							break;
-						case (int)ENUM_LORVADEX_SEGMENT_ID.BSEINX:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.BSEINX:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1986,7 +1986,7 @@ namespace TickerPlant_UI
 									break;
 							}
 							break;
-						case (int)ENUM_LORVADEX_SEGMENT_ID.ICEX:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.ICEX:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -1998,7 +1998,7 @@ namespace TickerPlant_UI
 									break;
 							}
 							break;
-						case (int)ENUM_LORVADEX_SEGMENT_ID.NSECOM:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.NSECOM:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -2008,7 +2008,7 @@ namespace TickerPlant_UI
 									break;
 							}
 							break;
-						case (int)ENUM_LORVADEX_SEGMENT_ID.BSECOM:
+						case (int)ENUM_TICKERPLANT_SEGMENT_ID.BSECOM:
 							nInstrumentType = m_stInfoFeedSegmentAllowed[i].InstrumentType;
 							switch (nInstrumentType)
 							{
@@ -2721,7 +2721,7 @@ namespace TickerPlant_UI
 		{
 			switch (Convert.ToInt32(f_strSegemntId))
 			{
-				case (int)ENUM_LORVADEX_SEGMENT_ID.NSE:
+				case (int)ENUM_TICKERPLANT_SEGMENT_ID.NSE:
                     switch (Convert.ToInt32(f_strInstrumentType))
 					{
 						case (int)ENUM_NSE_INSTRUMENTTYPE.EQUITY:
@@ -2738,7 +2738,7 @@ namespace TickerPlant_UI
                             return NSEINDEXAllowed;
 					}
 					break;
-				case (int)ENUM_LORVADEX_SEGMENT_ID.BSE:
+				case (int)ENUM_TICKERPLANT_SEGMENT_ID.BSE:
                     switch (Convert.ToInt32(f_strInstrumentType))
 					{
 						case (int)ENUM_BSE_INSTRUMENTTYPE.EQUITY:
@@ -2747,7 +2747,7 @@ namespace TickerPlant_UI
                             return BSEEQIndexAllowed;
 					}
 					break;
-				case (int)ENUM_LORVADEX_SEGMENT_ID.MCX:
+				case (int)ENUM_TICKERPLANT_SEGMENT_ID.MCX:
 					switch (Convert.ToInt32(f_strInstrumentType))
 					{
 						case (int)ENUM_MCX_CATEGORY.FUTURE:
@@ -2756,13 +2756,13 @@ namespace TickerPlant_UI
 							return MCXSPOTAllowed;
 					}
 					break;
-				case (int)ENUM_LORVADEX_SEGMENT_ID.COMEX:
+				case (int)ENUM_TICKERPLANT_SEGMENT_ID.COMEX:
 					if (Convert.ToInt32(f_strInstrumentType) == (int)ENUM_COMEX_INSTRUMENTTYPE.EQUITY_FAO)
 					{
 						return COMEXFAOAllowed;
 					}
 					break;
-				case (int)ENUM_LORVADEX_SEGMENT_ID.DJNEWS:
+				case (int)ENUM_TICKERPLANT_SEGMENT_ID.DJNEWS:
                     switch (Convert.ToInt32(f_strInstrumentType))
 					{
 						case (int)ENUM_DJNEWS_INSTRUMENTTYPE.SAR:
@@ -2773,7 +2773,7 @@ namespace TickerPlant_UI
 							return DJNEWS_BANKERSAllowed;
 					}
 					break;
-				case (int)ENUM_LORVADEX_SEGMENT_ID.LME:
+				case (int)ENUM_TICKERPLANT_SEGMENT_ID.LME:
 					switch (Convert.ToInt32(f_strInstrumentType))
 					{
 						case (int)ENUM_LME_INSTRUMENTTYPE.METALS:
@@ -2784,13 +2784,13 @@ namespace TickerPlant_UI
 							return LME_STEELAllowed;
 					}
 					break;
-				case (int)ENUM_LORVADEX_SEGMENT_ID.NYMEX:
+				case (int)ENUM_TICKERPLANT_SEGMENT_ID.NYMEX:
 					if (Convert.ToInt32(f_strInstrumentType) == (int)ENUM_NYMEX_INSTRUMENTTYPE.EQUITY_FAO)
 					{
 						return NYMEX_NYMEXFAOAllowed;
 					}
 					break;
-				case (int)ENUM_LORVADEX_SEGMENT_ID.NCDEX:
+				case (int)ENUM_TICKERPLANT_SEGMENT_ID.NCDEX:
 					switch (Convert.ToInt32(f_strInstrumentType))
 					{
 						case (int)ENUM_NCDEX_CATEGORY.FUTURE:
@@ -2799,9 +2799,9 @@ namespace TickerPlant_UI
 							return NCDEXSPOTAllowed;
 					}
 					break;
-				case (int)ENUM_LORVADEX_SEGMENT_ID.DGCX:
+				case (int)ENUM_TICKERPLANT_SEGMENT_ID.DGCX:
 					return DGCXFAOAllowed;
-				case (int)ENUM_LORVADEX_SEGMENT_ID.TICKERWIRE:
+				case (int)ENUM_TICKERPLANT_SEGMENT_ID.TICKERWIRE:
 					switch (Convert.ToInt32(f_strInstrumentType))
 					{
 						case (int)ENUM_TICKERWIRE_INSTRUMENTTYPE.EQUITY:
@@ -2810,7 +2810,7 @@ namespace TickerPlant_UI
 							return TICKERWIRE_COMMODITYAllowed;
 					}
 					break;
-				case (int)ENUM_LORVADEX_SEGMENT_ID.FOREX:
+				case (int)ENUM_TICKERPLANT_SEGMENT_ID.FOREX:
 					switch (Convert.ToInt32(f_strInstrumentType))
 					{
 						case (int)ENUM_INTLFOREX_CATEGORY.SPOT:
@@ -2819,13 +2819,13 @@ namespace TickerPlant_UI
 							return FOREXFORWARDINSTAllowed;
 					}
 					break;
-				case (int)ENUM_LORVADEX_SEGMENT_ID.INTLSPOT:
+				case (int)ENUM_TICKERPLANT_SEGMENT_ID.INTLSPOT:
 					if (Convert.ToInt32(f_strInstrumentType) == (int)ENUM_INTLSPOT_INSTRUMENTTYPE.PRECIOUS_METAL)
 					{
 						return PRECIOUSMETAL_SPOT_INSTAllowed;
 					}
 					break;
-				case (int)ENUM_LORVADEX_SEGMENT_ID.CMOTS:
+				case (int)ENUM_TICKERPLANT_SEGMENT_ID.CMOTS:
 					switch (Convert.ToInt32(f_strInstrumentType))
 					{
 						case (int)ENUM_CMOTS_INSTRUMENTTYPE.EQUITY:
@@ -2834,7 +2834,7 @@ namespace TickerPlant_UI
 							return CORPORATEDATABASE_COMMODITYAllowed;
 					}
 					break;
-				case (int)ENUM_LORVADEX_SEGMENT_ID.NMCE:
+				case (int)ENUM_TICKERPLANT_SEGMENT_ID.NMCE:
 					switch (Convert.ToInt32(f_strInstrumentType))
 					{
 						case (int)ENUM_NMCE_INSTRUMENTTYPE.FAO:
@@ -2843,13 +2843,13 @@ namespace TickerPlant_UI
 							return NMCESPOTAllowed;
 					}
 					break;
-				case (int)ENUM_LORVADEX_SEGMENT_ID.DFM:
+				case (int)ENUM_TICKERPLANT_SEGMENT_ID.DFM:
 					if (Convert.ToInt32(f_strInstrumentType) == (int)ENUM_DFM_INSTRUMENTTYPE.EQUITY)
 					{
 						return DFMAllowed;
 					}
 					break;
-				case (int)ENUM_LORVADEX_SEGMENT_ID.DOMESTICFOREX:
+				case (int)ENUM_TICKERPLANT_SEGMENT_ID.DOMESTICFOREX:
 					switch (Convert.ToInt32(f_strInstrumentType))
 					{
 						case (int)ENUM_DOMESTICFOREX_INSTRUMENTTYPE.SPOT:
@@ -2862,13 +2862,13 @@ namespace TickerPlant_UI
 							return DOMESTICFOREX_FOREX_MIOIS_Allowed;
 					}
 					break;
-				case (int)ENUM_LORVADEX_SEGMENT_ID.BUSINESSSTANDARD:
+				case (int)ENUM_TICKERPLANT_SEGMENT_ID.BUSINESSSTANDARD:
 					if (Convert.ToInt32(f_strInstrumentType) == (int)ENUM_BUSINESSSTANDARD_CATEGORY.EQUITY)
 					{
 						return BUSINESSSTANDARD_EQUITYAllowed;
 					}
 					break;
-				case (int)ENUM_LORVADEX_SEGMENT_ID.PREMIUM_FEATURES:
+				case (int)ENUM_TICKERPLANT_SEGMENT_ID.PREMIUM_FEATURES:
 					switch (Convert.ToInt32(f_strInstrumentType))
 					{
 						case (int)ENUM_PREMIUM_FEATURES_INSTRUMENTTYPE.CHART_LINKER:
@@ -2881,7 +2881,7 @@ namespace TickerPlant_UI
 							return PREMIUMFEATURES_WORLD_INDICESAllowed;
 					}
 					break;
-				case (int)ENUM_LORVADEX_SEGMENT_ID.REUTERS:
+				case (int)ENUM_TICKERPLANT_SEGMENT_ID.REUTERS:
 					switch (Convert.ToInt32(f_strInstrumentType))
 					{
 						case (int)ENUM_REUTERS_INSTRUMENTTYPE.EQUITY:
@@ -2890,7 +2890,7 @@ namespace TickerPlant_UI
 							return REUTERS_COMMODITYAllowed;
 					}
 					break;
-				case (int)ENUM_LORVADEX_SEGMENT_ID.PTI:
+				case (int)ENUM_TICKERPLANT_SEGMENT_ID.PTI:
 					switch (Convert.ToInt32(f_strInstrumentType))
 					{
 						case (int)ENUM_PTI_INSTRUMENTTYPE.EQUITY:
@@ -2900,7 +2900,7 @@ namespace TickerPlant_UI
 					}
 					break;
 					
-				case (int)ENUM_LORVADEX_SEGMENT_ID.COMTREND:
+				case (int)ENUM_TICKERPLANT_SEGMENT_ID.COMTREND:
 					switch (Convert.ToInt32(f_strInstrumentType))
 					{
 						case (int)ENUM_COMTREND_CATEGORY.EQUITY:
@@ -2911,7 +2911,7 @@ namespace TickerPlant_UI
 							return COMTRENDZ_FOREXAllowed;
 					}
 					break;
-				case (int)ENUM_LORVADEX_SEGMENT_ID.CCIL:
+				case (int)ENUM_TICKERPLANT_SEGMENT_ID.CCIL:
 					switch (Convert.ToInt32(f_strInstrumentType))
 					{
 						case (int)ENUM_CCIL_INSTRUMENTTYPE.NDS_OM:
@@ -2930,7 +2930,7 @@ namespace TickerPlant_UI
 							return CCIL_CROMSAllowed;
 					}
 					break;
-				case (int)ENUM_LORVADEX_SEGMENT_ID.AGRIWATCH:
+				case (int)ENUM_TICKERPLANT_SEGMENT_ID.AGRIWATCH:
 					switch (Convert.ToInt32(f_strInstrumentType))
 					{
 						case (int)ENUM_AGRIWATCH_INSTRUMENTTYPE.SPOT:
@@ -2942,7 +2942,7 @@ namespace TickerPlant_UI
 					}
 					break;
 
-				case (int)ENUM_LORVADEX_SEGMENT_ID.MCXSX:
+				case (int)ENUM_TICKERPLANT_SEGMENT_ID.MCXSX:
 					switch (Convert.ToInt32(f_strInstrumentType))
 					{
 						case (int)ENUM_MCXSE_INSTRUMENTTYPE.FAO:
@@ -2953,14 +2953,14 @@ namespace TickerPlant_UI
 							return MCXSE_DebtTAllowed;
 					}
 					break;
-				case (int)ENUM_LORVADEX_SEGMENT_ID.MONEYMARKET:
+				case (int)ENUM_TICKERPLANT_SEGMENT_ID.MONEYMARKET:
 					if (Convert.ToInt32(f_strInstrumentType) == (int)ENUM_MONEYMARKET_INSTRUMENTTYPE.FOVALUE)
 					{
 						return MONEYMARKETAllowed;
 					}
 					break;
 
-				case (int)ENUM_LORVADEX_SEGMENT_ID.Tullett:
+				case (int)ENUM_TICKERPLANT_SEGMENT_ID.Tullett:
 					switch (Convert.ToInt32(f_strInstrumentType))
 					{
 						case (int)ENUM_Tullett_INSTRUMENTTYPE.BOND:
@@ -2976,13 +2976,13 @@ namespace TickerPlant_UI
 					}
 					break;
 
-				case (int)ENUM_LORVADEX_SEGMENT_ID.SGX:
+				case (int)ENUM_TICKERPLANT_SEGMENT_ID.SGX:
 					if (Convert.ToInt32(f_strInstrumentType) == (int)ENUM_SGX_INSTRUMENTTYPE.FAO)
 					{
 						return SGX_FAOAllowed;
 					}
 					break;
-				case (int)ENUM_LORVADEX_SEGMENT_ID.GeneralFeed:
+				case (int)ENUM_TICKERPLANT_SEGMENT_ID.GeneralFeed:
 					switch (Convert.ToInt32(f_strInstrumentType))
 					{
 						case (int)ENUM_GENERALFEED_INSTRUMENTTYPE.MONEYMARKETS:
@@ -2991,7 +2991,7 @@ namespace TickerPlant_UI
 							return GENERALFEEDCMDTYAllowed;
 					}
 					break;
-				case (int)ENUM_LORVADEX_SEGMENT_ID.ICE:
+				case (int)ENUM_TICKERPLANT_SEGMENT_ID.ICE:
 					switch (Convert.ToInt32(f_strInstrumentType))
 					{
 						case (int)ENUM_ICE_INSTRUMENTTYPE.FAO:
@@ -3004,7 +3004,7 @@ namespace TickerPlant_UI
 							return ICE_EUROPE_CommodityAllowed;
 					}
 					break;
-				case (int)ENUM_LORVADEX_SEGMENT_ID.CBOT:
+				case (int)ENUM_TICKERPLANT_SEGMENT_ID.CBOT:
 					switch (Convert.ToInt32(f_strInstrumentType))
 					{
 						case (int)ENUM_CBOT_INSTRUMENTTYPE.FXIDX:
@@ -3013,7 +3013,7 @@ namespace TickerPlant_UI
 							return CBOT_COMMODITYAllowed;
 					}
 					break;
-				case (int)ENUM_LORVADEX_SEGMENT_ID.CME:
+				case (int)ENUM_TICKERPLANT_SEGMENT_ID.CME:
 					switch (Convert.ToInt32(f_strInstrumentType))
 					{
 						case (int)ENUM_CME_INSTRUMENTTYPE.CURFAO:
@@ -3022,7 +3022,7 @@ namespace TickerPlant_UI
 							return CME_CURIRDAllowed;
 					}
 					break;
-				case (int)ENUM_LORVADEX_SEGMENT_ID.BURSAMALAYSIA:
+				case (int)ENUM_TICKERPLANT_SEGMENT_ID.BURSAMALAYSIA:
 					switch (Convert.ToInt32(f_strInstrumentType))
 					{
 						case (int)ENUM_BURSAMALAYSIA_INSTRUMENTTYPE.COMMODITYFAO:
@@ -3035,7 +3035,7 @@ namespace TickerPlant_UI
 							return BURSAMALAYSIAFINANCIALSPREADAllowed;
 					}
 					break;
-				case (int)ENUM_LORVADEX_SEGMENT_ID.LIFFE:
+				case (int)ENUM_TICKERPLANT_SEGMENT_ID.LIFFE:
 					switch (Convert.ToInt32(f_strInstrumentType))
 					{
 						case (int)ENUM_LIFFE_INSTRUMENTTYPE.FAO:
@@ -3046,35 +3046,35 @@ namespace TickerPlant_UI
 							return LIFFE_IRD_Allowed;
 					}
 					break;
-				case (int)ENUM_LORVADEX_SEGMENT_ID.SMX:
+				case (int)ENUM_TICKERPLANT_SEGMENT_ID.SMX:
 					switch (Convert.ToInt32(f_strInstrumentType))
 					{
 						case (int)ENUM_SMX_INSTRUMENTTYPE.FAO:
 							return SMX_FAO_Allowed;
 					}
 					break;
-				case (int)ENUM_LORVADEX_SEGMENT_ID.INSURANCE:
+				case (int)ENUM_TICKERPLANT_SEGMENT_ID.INSURANCE:
 					switch (Convert.ToInt32(f_strInstrumentType))
 					{
 						case (int)ENUM_INSURANCE_INSTRUMENTTYPE.INSURANCE:
 							return INSURANCE_Allowed;
 					}
 					break;
-				case (int)ENUM_LORVADEX_SEGMENT_ID.MUTUALFUND:
+				case (int)ENUM_TICKERPLANT_SEGMENT_ID.MUTUALFUND:
 					switch (Convert.ToInt32(f_strInstrumentType))
 					{
 						case (int)ENUM_MUTUALFUND_INSTRUMENTTYPE.MUTUALFUND:
 							return MUTUALFUND_Allowed;
 					}
 					break;
-				case (int)ENUM_LORVADEX_SEGMENT_ID.GBOT:
+				case (int)ENUM_TICKERPLANT_SEGMENT_ID.GBOT:
 					switch (Convert.ToInt32(f_strInstrumentType))
 					{
 						case (int)ENUM_GBOT_INSTRUMENTTYPE.FAO:
 							return GBOT_FAO_Allowed;
 					}
 					break;
-				case (int)ENUM_LORVADEX_SEGMENT_ID.BFX:
+				case (int)ENUM_TICKERPLANT_SEGMENT_ID.BFX:
 					switch (Convert.ToInt32(f_strInstrumentType))
 					{
 						case (int)ENUM_BFX_INSTRUMENTTYPE.FAO:
@@ -3089,104 +3089,104 @@ namespace TickerPlant_UI
 			switch (f_strSegmentId)
 			{
 				case Constants.CONSTICEX:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.ICEX;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.ICEX;
 				case Constants.CONSTBSE:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.BSE;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.BSE;
 				case Constants.CONSTMCX:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.MCX;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.MCX;
 				case Constants.CONSTNSE:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.NSE;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.NSE;
 				case Constants.CONSTCOMEX:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.COMEX;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.COMEX;
 				case Constants.CONSTDJNEWS:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.DJNEWS;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.DJNEWS;
 				case Constants.CONSTDGCX:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.DGCX;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.DGCX;
 				case Constants.CONSTLME:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.LME;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.LME;
 				case Constants.CONSTNYMEX:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.NYMEX;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.NYMEX;
 				case Constants.CONSTTICKERWIRE:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.TICKERWIRE;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.TICKERWIRE;
 				case Constants.CONSTFOREX:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.FOREX;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.FOREX;
 				case Constants.CONSTINTL_SPOT:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.INTLSPOT;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.INTLSPOT;
 				case Constants.CONSTCMOTS:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.CMOTS;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.CMOTS;
 				case Constants.CONSTNMCE:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.NMCE;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.NMCE;
 				case Constants.CONSTNCDEX:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.NCDEX;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.NCDEX;
 				case Constants.CONSTDFM:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.DFM;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.DFM;
 				case Constants.CONSTDOMESTICFOREX:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.DOMESTICFOREX;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.DOMESTICFOREX;
 				case Constants.CONSTBUSINESSSTANDARD:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.BUSINESSSTANDARD;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.BUSINESSSTANDARD;
 				case Constants.CONSTPREMIUM_FEATURES:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.PREMIUM_FEATURES;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.PREMIUM_FEATURES;
 				case Constants.CONSTREUTERS:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.REUTERS;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.REUTERS;
 				case Constants.CONSTPTI:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.PTI;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.PTI;
 				case Constants.CONSTCOMTRENDZ:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.COMTREND;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.COMTREND;
 				case Constants.CONSTCCIL:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.CCIL;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.CCIL;
 				case Constants.CONSTAGRIWATCH:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.AGRIWATCH;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.AGRIWATCH;
 				case Constants.CONSTMCXSX:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.MCXSX;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.MCXSX;
 				case Constants.CONSTMoneyMkt:
 				case Constants.CONSTGeneralFeed:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.MONEYMARKET;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.MONEYMARKET;
 				case Constants.CONSTTULLETT:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.Tullett;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.Tullett;
 				case Constants.CONSTFIMMDA:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.FIMMDA;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.FIMMDA;
 				case Constants.CONSTGLOBALIDX:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.GlobalIndices;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.GlobalIndices;
 				case Constants.CONSTSGX:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.SGX;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.SGX;
 				case Constants.CONSTICE:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.ICE;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.ICE;
 				case Constants.CONSTCBOT:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.CBOT;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.CBOT;
 				case Constants.CONSTCME:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.CME;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.CME;
 				case Constants.CONSTBURSAMALAYSIA:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.BURSAMALAYSIA;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.BURSAMALAYSIA;
 				case Constants.CONSTLIFFE:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.LIFFE;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.LIFFE;
 				case Constants.CONSTSMX:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.SMX;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.SMX;
 				case Constants.CONSTINSURANCE:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.INSURANCE;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.INSURANCE;
                 case Constants.CONSTMUTUALFUND:
-                    return (int)ENUM_LORVADEX_SEGMENT_ID.MUTUALFUND;
+                    return (int)ENUM_TICKERPLANT_SEGMENT_ID.MUTUALFUND;
                 case Constants.CONSTBFX:
-                    return (int)ENUM_LORVADEX_SEGMENT_ID.BFX;
+                    return (int)ENUM_TICKERPLANT_SEGMENT_ID.BFX;
                 case Constants.CONSTGBOT:
-                    return (int)ENUM_LORVADEX_SEGMENT_ID.GBOT;
+                    return (int)ENUM_TICKERPLANT_SEGMENT_ID.GBOT;
                 case Constants.CONSTBSECUR:
-                    return (int)ENUM_LORVADEX_SEGMENT_ID.USE;
+                    return (int)ENUM_TICKERPLANT_SEGMENT_ID.USE;
 				case Constants.CONSTECOIND:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.ECOIND;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.ECOIND;
 				case Constants.CONSTDCE:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.DCE;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.DCE;
 				case Constants.CONSTCSE:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.CSE;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.CSE;
 				case Constants.CONSTCMDTY:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.GeneralFeed;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.GeneralFeed;
 				case Constants.CONSTACE:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.ACE;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.ACE;
 				case Constants.CONSTNSEL:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.NSEL;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.NSEL;
 				case Constants.CONSTBSE_INX:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.BSEINX;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.BSEINX;
 				default:
-					return (int)ENUM_LORVADEX_SEGMENT_ID.INVD_SEGMENT_ID;
+					return (int)ENUM_TICKERPLANT_SEGMENT_ID.INVD_SEGMENT_ID;
 			}
 		}
 	}

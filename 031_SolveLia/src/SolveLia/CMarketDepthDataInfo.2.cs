@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using System.Web;
 using System;
 using System.Data;
-using Excel = Microsoft.Office.Interop.Excel;
-using Microsoft.Office.Interop.Excel;
 using FennoRel;
 using TickerPlant_Common;
 using TickerPlant_BSE;
@@ -68,7 +66,7 @@ namespace TickerPlant_UI
             // A fresh buffer is allocated on every call, so a record copied earlier does not share
             // this array.
             m_btLastTradedTime = new byte[31];
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexACETouchline.m_objLorvaDexMsgHeader);
+            m_objTickerPlantMsgHeader.CopyFrom(f_objLorvaDexACETouchline.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objLorvaDexACETouchline.m_nFTCode;
             // Fixed-length copies need both source and destination arrays to hold at least 31
             // bytes. A shorter array makes BlockCopy throw ArgumentException.
@@ -91,10 +89,10 @@ namespace TickerPlant_UI
             m_nTradedVolume = f_objLorvaDexACETouchline.m_nACETotalVolumeTraded;
             m_nOpenIntrest = f_objLorvaDexACETouchline.m_nACEOpenInterest;
             m_nTradedValue = f_objLorvaDexACETouchline.m_nACEValue;
-            m_nHighRate = f_objLorvaDexACETouchline.m_objLorvaDexACEOHLC.m_nACEHighRate;
-            m_nOpenRate = f_objLorvaDexACETouchline.m_objLorvaDexACEOHLC.m_nACEOpenRate;
-            m_nLowRate = f_objLorvaDexACETouchline.m_objLorvaDexACEOHLC.m_nACELowRate;
-            m_nCloseRate = f_objLorvaDexACETouchline.m_objLorvaDexACEOHLC.m_nACECloseRate;
+            m_nHighRate = f_objLorvaDexACETouchline.m_objTickerPlantACEOHLC.m_nACEHighRate;
+            m_nOpenRate = f_objLorvaDexACETouchline.m_objTickerPlantACEOHLC.m_nACEOpenRate;
+            m_nLowRate = f_objLorvaDexACETouchline.m_objTickerPlantACEOHLC.m_nACELowRate;
+            m_nCloseRate = f_objLorvaDexACETouchline.m_objTickerPlantACEOHLC.m_nACECloseRate;
             m_nValue = f_objLorvaDexACETouchline.m_nACEValue;
             m_nHighestBidPrice = f_objLorvaDexACETouchline.m_nHighestBidPrice;
             m_nLowestAskPrice = f_objLorvaDexACETouchline.m_nLowestAskPrice;
@@ -110,13 +108,13 @@ namespace TickerPlant_UI
             // have at least five elements, and each destination slot must already be constructed.
             for (int i = 0; i < 5; i++)
             {
-                m_objInfoFeedACEBestBid[i].BestBidVolume = f_objLorvaDexACETouchline.m_objLorvaDexACEBestBid[i].m_nBestBidVolume;
-                m_objInfoFeedACEBestBid[i].BestBidRate = f_objLorvaDexACETouchline.m_objLorvaDexACEBestBid[i].m_nBestBidRate;
+                m_objInfoFeedACEBestBid[i].BestBidVolume = f_objLorvaDexACETouchline.m_objTickerPlantACEBestBid[i].m_nBestBidVolume;
+                m_objInfoFeedACEBestBid[i].BestBidRate = f_objLorvaDexACETouchline.m_objTickerPlantACEBestBid[i].m_nBestBidRate;
             }
             for (int i = 0; i < 5; i++)
             {
-                m_objInfoFeedACEBestAsk[i].BestAskVolume = f_objLorvaDexACETouchline.m_objLorvaDexACEBestAsk[i].m_nBestAskVolume;
-                m_objInfoFeedACEBestAsk[i].BestAskRate = f_objLorvaDexACETouchline.m_objLorvaDexACEBestAsk[i].m_nBestAskRate;
+                m_objInfoFeedACEBestAsk[i].BestAskVolume = f_objLorvaDexACETouchline.m_objTickerPlantACEBestAsk[i].m_nBestAskVolume;
+                m_objInfoFeedACEBestAsk[i].BestAskRate = f_objLorvaDexACETouchline.m_objTickerPlantACEBestAsk[i].m_nBestAskRate;
             }
             m_n52WeekHighPrice = f_objLorvaDexACETouchline.m_nWeek52HighPrice;
             m_n52WeekLowPrice = f_objLorvaDexACETouchline.m_nWeek52LowPrice;
@@ -150,13 +148,13 @@ namespace TickerPlant_UI
         }
         public void CopyFrom(CTickerPlantCCILRBINDSOMTouchline f_objLorvaDexCCILRBINDSOMTouchline)
         {
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexMsgHeader);
+            m_objTickerPlantMsgHeader.CopyFrom(f_objLorvaDexCCILRBINDSOMTouchline.m_objTickerPlantMsgHeader);
             // Convert.ToInt32 throws OverflowException when the source value is outside the Int32
             // range. This applies to every narrowing conversion in these methods.
-            m_nHighRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexCCILRBINDSOMTradeOHLC.m_nHighTradePrice);
-            m_nOpenRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexCCILRBINDSOMTradeOHLC.m_nOpenTradePrice);
-            m_nLowRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexCCILRBINDSOMTradeOHLC.m_nLowTradePrice);
-            m_nCloseRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexCCILRBINDSOMTradeOHLC.m_nCloseTradePrice);
+            m_nHighRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_objTickerPlantCCILRBINDSOMTradeOHLC.m_nHighTradePrice);
+            m_nOpenRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_objTickerPlantCCILRBINDSOMTradeOHLC.m_nOpenTradePrice);
+            m_nLowRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_objTickerPlantCCILRBINDSOMTradeOHLC.m_nLowTradePrice);
+            m_nCloseRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_objTickerPlantCCILRBINDSOMTradeOHLC.m_nCloseTradePrice);
             m_nFTCode = f_objLorvaDexCCILRBINDSOMTouchline.m_nFTCode;
             m_btISIN = f_objLorvaDexCCILRBINDSOMTouchline.m_btISIN;
             Buffer.BlockCopy(f_objLorvaDexCCILRBINDSOMTouchline.m_btISIN, 0, m_btISIN, 0, 101);
@@ -193,8 +191,8 @@ namespace TickerPlant_UI
             m_nPreviousCloseRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_nPreviousClosePrice);
             // The buy and sell yield fields take only level 0 of the best-five books, which is the
             // top of each side.
-            m_nTotalSellYieldRate = f_objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexCCILRBINDOMMarketByPrice.m_objLorvaDexCCILRBINDOMSellBestFive[0].m_nSellYieldRate;
-            m_nTotalBuyYieldRate = f_objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexCCILRBINDOMMarketByPrice.m_objLorvaDexCCILRBINDOMBuyBestFive[0].m_nBuyYieldRate;
+            m_nTotalSellYieldRate = f_objLorvaDexCCILRBINDSOMTouchline.m_objTickerPlantCCILRBINDOMMarketByPrice.m_objTickerPlantCCILRBINDOMSellBestFive[0].m_nSellYieldRate;
+            m_nTotalBuyYieldRate = f_objLorvaDexCCILRBINDSOMTouchline.m_objTickerPlantCCILRBINDOMMarketByPrice.m_objTickerPlantCCILRBINDOMBuyBestFive[0].m_nBuyYieldRate;
             // Net change is (last - previous close) scaled by the incoming multiplier, not by the
             // defaulted m_nPriceMultiplier. For example, with last 1005000, previous close 1000000
             // and multiplier 0.0001, the result is 0.5. A zero incoming multiplier gives a net
@@ -212,11 +210,11 @@ namespace TickerPlant_UI
             m_btSymbolType = f_objLorvaDexCCILRBINDSOMTouchline.m_btSymbolType;
             m_nMaturityDate = f_objLorvaDexCCILRBINDSOMTouchline.m_nMaturityDate;
             m_nTradedVolume_CCIL = f_objLorvaDexCCILRBINDSOMTouchline.m_nTotalTradeQuantity;
-            m_btBuySellIndicator = f_objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexCCILRBINDOMMarketByPrice.m_btBuySellIndicator;
-            Buffer.BlockCopy(f_objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexCCILRBINDOMMarketByPrice.m_btBuySellIndicator, 0, m_btBuySellIndicator, 0, 5);
-            m_btMBPType = f_objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexCCILRBINDOMMarketByPrice.m_btMBPType;
-            Buffer.BlockCopy(f_objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexCCILRBINDOMMarketByPrice.m_btMBPType, 0, m_btMBPType, 0, 5);
-            m_nPriceQNo = f_objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexCCILRBINDOMMarketByPrice.m_nPriceSeqNumber;
+            m_btBuySellIndicator = f_objLorvaDexCCILRBINDSOMTouchline.m_objTickerPlantCCILRBINDOMMarketByPrice.m_btBuySellIndicator;
+            Buffer.BlockCopy(f_objLorvaDexCCILRBINDSOMTouchline.m_objTickerPlantCCILRBINDOMMarketByPrice.m_btBuySellIndicator, 0, m_btBuySellIndicator, 0, 5);
+            m_btMBPType = f_objLorvaDexCCILRBINDSOMTouchline.m_objTickerPlantCCILRBINDOMMarketByPrice.m_btMBPType;
+            Buffer.BlockCopy(f_objLorvaDexCCILRBINDSOMTouchline.m_objTickerPlantCCILRBINDOMMarketByPrice.m_btMBPType, 0, m_btMBPType, 0, 5);
+            m_nPriceQNo = f_objLorvaDexCCILRBINDSOMTouchline.m_objTickerPlantCCILRBINDOMMarketByPrice.m_nPriceSeqNumber;
             // The short description is the base of both the symbol and the display label, with
             // trailing null characters removed.
             string strInstrumentShortDescription = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILRBINDSOMTouchline.m_btInstrumentShortDescription);
@@ -284,12 +282,12 @@ namespace TickerPlant_UI
             // Quantities are stored as double, and prices and yields as Int32.
             for (int i = 0; i < 5; i++)
             {
-                m_objBestBuySell[i].m_nBuyQty_CCIL = Convert.ToDouble(f_objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexCCILRBINDOMMarketByPrice.m_objLorvaDexCCILRBINDOMBuyBestFive[i].m_nBuyQuantity);
-                m_objBestBuySell[i].m_nBuyRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexCCILRBINDOMMarketByPrice.m_objLorvaDexCCILRBINDOMBuyBestFive[i].m_nBuyPrice);
-                m_objBestBuySell[i].m_nBuyYieldRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexCCILRBINDOMMarketByPrice.m_objLorvaDexCCILRBINDOMBuyBestFive[i].m_nBuyYieldRate);
-                m_objBestBuySell[i].m_nSellQty_CCIL = Convert.ToDouble(f_objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexCCILRBINDOMMarketByPrice.m_objLorvaDexCCILRBINDOMSellBestFive[i].m_nSellQuantity);
-                m_objBestBuySell[i].m_nSellRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexCCILRBINDOMMarketByPrice.m_objLorvaDexCCILRBINDOMSellBestFive[i].m_nSellPrice);
-                m_objBestBuySell[i].m_nSellYieldRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexCCILRBINDOMMarketByPrice.m_objLorvaDexCCILRBINDOMSellBestFive[i].m_nSellYieldRate);
+                m_objBestBuySell[i].m_nBuyQty_CCIL = Convert.ToDouble(f_objLorvaDexCCILRBINDSOMTouchline.m_objTickerPlantCCILRBINDOMMarketByPrice.m_objTickerPlantCCILRBINDOMBuyBestFive[i].m_nBuyQuantity);
+                m_objBestBuySell[i].m_nBuyRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_objTickerPlantCCILRBINDOMMarketByPrice.m_objTickerPlantCCILRBINDOMBuyBestFive[i].m_nBuyPrice);
+                m_objBestBuySell[i].m_nBuyYieldRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_objTickerPlantCCILRBINDOMMarketByPrice.m_objTickerPlantCCILRBINDOMBuyBestFive[i].m_nBuyYieldRate);
+                m_objBestBuySell[i].m_nSellQty_CCIL = Convert.ToDouble(f_objLorvaDexCCILRBINDSOMTouchline.m_objTickerPlantCCILRBINDOMMarketByPrice.m_objTickerPlantCCILRBINDOMSellBestFive[i].m_nSellQuantity);
+                m_objBestBuySell[i].m_nSellRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_objTickerPlantCCILRBINDOMMarketByPrice.m_objTickerPlantCCILRBINDOMSellBestFive[i].m_nSellPrice);
+                m_objBestBuySell[i].m_nSellYieldRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_objTickerPlantCCILRBINDOMMarketByPrice.m_objTickerPlantCCILRBINDOMSellBestFive[i].m_nSellYieldRate);
             }
             // Both CCIL handlers set message type 1.
             m_nMsgType = 1;
@@ -305,10 +303,10 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantCCILRBINDSCALLMONEYTouchline f_objLorvaDexCCILRBINDSCALLMONEYTouchline)
         {
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objLorvaDexMsgHeader);
-            m_nHighRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objLorvaDexCCILRBINDSCALLMONEYTradeOHLC.m_nHighTradeRate);
-            m_nOpenRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objLorvaDexCCILRBINDSCALLMONEYTradeOHLC.m_nOpenTradeRate);
-            m_nLowRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objLorvaDexCCILRBINDSCALLMONEYTradeOHLC.m_nLowTradeRate);
+            m_objTickerPlantMsgHeader.CopyFrom(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objTickerPlantMsgHeader);
+            m_nHighRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objTickerPlantCCILRBINDSCALLMONEYTradeOHLC.m_nHighTradeRate);
+            m_nOpenRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objTickerPlantCCILRBINDSCALLMONEYTradeOHLC.m_nOpenTradeRate);
+            m_nLowRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objTickerPlantCCILRBINDSCALLMONEYTradeOHLC.m_nLowTradeRate);
             m_nFTCode = f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_nFTCode;
             m_nMaturityDate = f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_nMaturityDate;
             m_nSettlementDate = f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_nSettlementDate;
@@ -323,7 +321,7 @@ namespace TickerPlant_UI
             // Both weighted-average members take the same weighted-average trade rate.
             m_nWeightedAvgYieldRate = Convert.ToInt64(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_nWeightAverageTradeRate);
             m_nWeighttedAverageTradePrice = Convert.ToInt64(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_nWeightAverageTradeRate);
-            m_nLastTradePrice = f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objLorvaDexCCILRBINDSCALLMONEYTradeOHLC.m_nCloseTradeRate;
+            m_nLastTradePrice = f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objTickerPlantCCILRBINDSCALLMONEYTradeOHLC.m_nCloseTradeRate;
             // Buy and sell counts are filled from borrow and lend quantities. Borrow maps to the
             // buy side and lend maps to the sell side throughout this method.
             m_nTotalBuyCount = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_nTotalBorrowQuantity);
@@ -335,7 +333,7 @@ namespace TickerPlant_UI
             m_nTotalBorrowQuantity = f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_nTotalBorrowQuantity;
             m_nTotalLendQuantity = f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_nTotalLendQuantity;
             m_nPreviousCloseRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_nPreviousCloseRate);
-            m_nCloseRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objLorvaDexCCILRBINDSCALLMONEYTradeOHLC.m_nCloseTradeRate);
+            m_nCloseRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objTickerPlantCCILRBINDSCALLMONEYTradeOHLC.m_nCloseTradeRate);
             m_nTradedVolume_CCIL = f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_nTotalTradeQuantity;
             m_nMsgType = 1;
             string strSymbol = "NDS CALL MONEY";
@@ -364,18 +362,18 @@ namespace TickerPlant_UI
             // money records share one symbol.
             m_btSymbol = Encoding.ASCII.GetBytes(strSymbol);
             m_btInstrument = Encoding.ASCII.GetBytes(strInstrumentIndicator);
-            m_nRateSerialNumber = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objLorvaDexCCILRBINDSCALLMONEYMarketByRate.m_nRateSerialNumber);
-            Buffer.BlockCopy(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objLorvaDexCCILRBINDSCALLMONEYMarketByRate.m_btBorrowLendIndicator, 0, m_btBorrowLendIndicator, 0, 5);
+            m_nRateSerialNumber = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objTickerPlantCCILRBINDSCALLMONEYMarketByRate.m_nRateSerialNumber);
+            Buffer.BlockCopy(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objTickerPlantCCILRBINDSCALLMONEYMarketByRate.m_btBorrowLendIndicator, 0, m_btBorrowLendIndicator, 0, 5);
             // Rates are copied into both the rate and yield slots of each level, because call
             // money quotes only a rate.
             for (int i = 0; i < 5; i++)
             {
-                m_objBestBuySell[i].m_nBuyQty_CCIL = Convert.ToDouble(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objLorvaDexCCILRBINDSCALLMONEYMarketByRate.m_objLorvaDexCCILRBINDSCALLMONEYBestFive[i].m_nBestBorrowQuantity);
-                m_objBestBuySell[i].m_nBuyRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objLorvaDexCCILRBINDSCALLMONEYMarketByRate.m_objLorvaDexCCILRBINDSCALLMONEYBestFive[i].m_nBestBorrowRate);
-                m_objBestBuySell[i].m_nBuyYieldRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objLorvaDexCCILRBINDSCALLMONEYMarketByRate.m_objLorvaDexCCILRBINDSCALLMONEYBestFive[i].m_nBestBorrowRate);
-                m_objBestBuySell[i].m_nSellQty_CCIL = Convert.ToDouble(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objLorvaDexCCILRBINDSCALLMONEYMarketByRate.m_objLorvaDexCCILRBINDSCALLMONEYBestFive[i].m_nBestLendQuantity);
-                m_objBestBuySell[i].m_nSellRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objLorvaDexCCILRBINDSCALLMONEYMarketByRate.m_objLorvaDexCCILRBINDSCALLMONEYBestFive[i].m_nBestLendRate);
-                m_objBestBuySell[i].m_nSellYieldRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objLorvaDexCCILRBINDSCALLMONEYMarketByRate.m_objLorvaDexCCILRBINDSCALLMONEYBestFive[i].m_nBestLendRate);
+                m_objBestBuySell[i].m_nBuyQty_CCIL = Convert.ToDouble(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objTickerPlantCCILRBINDSCALLMONEYMarketByRate.m_objTickerPlantCCILRBINDSCALLMONEYBestFive[i].m_nBestBorrowQuantity);
+                m_objBestBuySell[i].m_nBuyRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objTickerPlantCCILRBINDSCALLMONEYMarketByRate.m_objTickerPlantCCILRBINDSCALLMONEYBestFive[i].m_nBestBorrowRate);
+                m_objBestBuySell[i].m_nBuyYieldRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objTickerPlantCCILRBINDSCALLMONEYMarketByRate.m_objTickerPlantCCILRBINDSCALLMONEYBestFive[i].m_nBestBorrowRate);
+                m_objBestBuySell[i].m_nSellQty_CCIL = Convert.ToDouble(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objTickerPlantCCILRBINDSCALLMONEYMarketByRate.m_objTickerPlantCCILRBINDSCALLMONEYBestFive[i].m_nBestLendQuantity);
+                m_objBestBuySell[i].m_nSellRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objTickerPlantCCILRBINDSCALLMONEYMarketByRate.m_objTickerPlantCCILRBINDSCALLMONEYBestFive[i].m_nBestLendRate);
+                m_objBestBuySell[i].m_nSellYieldRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSCALLMONEYTouchline.m_objTickerPlantCCILRBINDSCALLMONEYMarketByRate.m_objTickerPlantCCILRBINDSCALLMONEYBestFive[i].m_nBestLendRate);
             }
 
         }

@@ -18,7 +18,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantCCILCALLTouchline f_objLorvaDexCCILCALLTouchline)
         {
-            this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexCCILCALLTouchline.m_objLorvaDexMsgHeader);
+            this.m_objTickerPlantMsgHeader.CopyFrom(f_objLorvaDexCCILCALLTouchline.m_objTickerPlantMsgHeader);
             this.m_nFTCode = f_objLorvaDexCCILCALLTouchline.m_nFTCode;
             // A zero multiplier in the message is replaced by 0.0001. Without this, every scaled
             // rate shown from this record would collapse to zero.
@@ -59,15 +59,15 @@ namespace TickerPlant_UI
                 this.m_nPercentageChange = 0;
             }
             this.m_nTradedVolume_CCIL = f_objLorvaDexCCILCALLTouchline.m_nVolume;
-            this.m_nLastTradePrice = f_objLorvaDexCCILCALLTouchline.m_objLorvaDexCCILCALLOHLC.m_nCloseYieldRate;
+            this.m_nLastTradePrice = f_objLorvaDexCCILCALLTouchline.m_objTickerPlantCCILCALLOHLC.m_nCloseYieldRate;
             this.m_nWeightedAvgYieldRate = f_objLorvaDexCCILCALLTouchline.m_nWeightAverageYieldRate;
             // Exactly 5 bytes are copied. Both arrays must hold at least 5 bytes, or
             // Buffer.BlockCopy throws ArgumentException.
             Buffer.BlockCopy(f_objLorvaDexCCILCALLTouchline.m_btCCILSymbol, 0, this.m_btCCILSymbol, 0, 5);
             this.m_nCloseRate = Convert.ToInt32(f_objLorvaDexCCILCALLTouchline.m_nPreviousDayCloseYieldRate);
-            this.m_nHighRate = Convert.ToInt32(f_objLorvaDexCCILCALLTouchline.m_objLorvaDexCCILCALLOHLC.m_nHighYieldRate);
-            this.m_nLowRate = Convert.ToInt32(f_objLorvaDexCCILCALLTouchline.m_objLorvaDexCCILCALLOHLC.m_nLowYieldRate);
-            this.m_nOpenRate = Convert.ToInt32(f_objLorvaDexCCILCALLTouchline.m_objLorvaDexCCILCALLOHLC.m_nOpenYieldRate);
+            this.m_nHighRate = Convert.ToInt32(f_objLorvaDexCCILCALLTouchline.m_objTickerPlantCCILCALLOHLC.m_nHighYieldRate);
+            this.m_nLowRate = Convert.ToInt32(f_objLorvaDexCCILCALLTouchline.m_objTickerPlantCCILCALLOHLC.m_nLowYieldRate);
+            this.m_nOpenRate = Convert.ToInt32(f_objLorvaDexCCILCALLTouchline.m_objTickerPlantCCILCALLOHLC.m_nOpenYieldRate);
             this.m_nTotalTradeQuantity = f_objLorvaDexCCILCALLTouchline.m_nVolume;
             string str = "";
             // The caption is the symbol with trailing NUL characters removed, encoded as ASCII.
@@ -83,11 +83,11 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantCCILCROMSTouchline f_objLorvaDexCCILCROMSTouchline)
         {
-            this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexCCILCROMSTouchline.m_objLorvaDexMsgHeader);
-            this.m_nHighRate = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_objLorvaDexCCILCROMSTradeOHLC.m_nHighTradePrice);
-            this.m_nOpenRate = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_objLorvaDexCCILCROMSTradeOHLC.m_nOpenTradePrice);
-            this.m_nLowRate = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_objLorvaDexCCILCROMSTradeOHLC.m_nLowTradePrice);
-            this.m_nCloseRate = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_objLorvaDexCCILCROMSTradeOHLC.m_nCloseTradePrice);
+            this.m_objTickerPlantMsgHeader.CopyFrom(f_objLorvaDexCCILCROMSTouchline.m_objTickerPlantMsgHeader);
+            this.m_nHighRate = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_objTickerPlantCCILCROMSTradeOHLC.m_nHighTradePrice);
+            this.m_nOpenRate = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_objTickerPlantCCILCROMSTradeOHLC.m_nOpenTradePrice);
+            this.m_nLowRate = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_objTickerPlantCCILCROMSTradeOHLC.m_nLowTradePrice);
+            this.m_nCloseRate = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_objTickerPlantCCILCROMSTradeOHLC.m_nCloseTradePrice);
             this.m_nFTCode = f_objLorvaDexCCILCROMSTouchline.m_nFTCode;
             this.m_btInstrumentShortDescription = f_objLorvaDexCCILCROMSTouchline.m_btInstrumentIdentifier;
             // Copies 0x15 (21) bytes. The source and destination must each hold at least that
@@ -126,8 +126,8 @@ namespace TickerPlant_UI
             this.m_btMarketTypes_CCIL = f_objLorvaDexCCILCROMSTouchline.m_btMarketIndicator;
             this.m_nPreviousCloseRate = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_nPreviousClosePrice);
             // Only the top level (index 0) of each side supplies the total yield rates.
-            this.m_nTotalSellYieldRate = f_objLorvaDexCCILCROMSTouchline.m_objLorvaDexCCILCROMSMarketByPrice.m_objLorvaDexCCILCROMSSellBestFive[0].m_nSellRepoRate;
-            this.m_nTotalBuyYieldRate = f_objLorvaDexCCILCROMSTouchline.m_objLorvaDexCCILCROMSMarketByPrice.m_objlorvadexCCILCROMSBuyBestFive[0].m_nBuyRepoRate;
+            this.m_nTotalSellYieldRate = f_objLorvaDexCCILCROMSTouchline.m_objTickerPlantCCILCROMSMarketByPrice.m_objTickerPlantCCILCROMSSellBestFive[0].m_nSellRepoRate;
+            this.m_nTotalBuyYieldRate = f_objLorvaDexCCILCROMSTouchline.m_objTickerPlantCCILCROMSMarketByPrice.m_objtickerplantCCILCROMSBuyBestFive[0].m_nBuyRepoRate;
             // The net change is (last - previous close) scaled by the raw message multiplier.
             // Example: (10150 - 10000) * 0.01 = 1.5.
             this.m_nCCILNetChange = ((f_objLorvaDexCCILCROMSTouchline.m_nLastTradePrice - f_objLorvaDexCCILCROMSTouchline.m_nPreviousClosePrice) * f_objLorvaDexCCILCROMSTouchline.m_nPriceMultiplier);
@@ -139,9 +139,9 @@ namespace TickerPlant_UI
             this.m_btSymbolType = f_objLorvaDexCCILCROMSTouchline.m_btSymbolType;
             this.m_nMaturityDate = f_objLorvaDexCCILCROMSTouchline.m_nMaturityDate;
             this.m_nTradedVolume_CCIL = f_objLorvaDexCCILCROMSTouchline.m_nTotalTradeQuantity;
-            this.m_btBuySellIndicator = f_objLorvaDexCCILCROMSTouchline.m_objLorvaDexCCILCROMSMarketByPrice.m_btBuySellIndicator;
-            Buffer.BlockCopy(f_objLorvaDexCCILCROMSTouchline.m_objLorvaDexCCILCROMSMarketByPrice.m_btBuySellIndicator, 0, this.m_btBuySellIndicator, 0, 5);
-            this.m_nPriceQNo = f_objLorvaDexCCILCROMSTouchline.m_objLorvaDexCCILCROMSMarketByPrice.PriceSerialNumber;
+            this.m_btBuySellIndicator = f_objLorvaDexCCILCROMSTouchline.m_objTickerPlantCCILCROMSMarketByPrice.m_btBuySellIndicator;
+            Buffer.BlockCopy(f_objLorvaDexCCILCROMSTouchline.m_objTickerPlantCCILCROMSMarketByPrice.m_btBuySellIndicator, 0, this.m_btBuySellIndicator, 0, 5);
+            this.m_nPriceQNo = f_objLorvaDexCCILCROMSTouchline.m_objTickerPlantCCILCROMSMarketByPrice.PriceSerialNumber;
             string str = CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILCROMSTouchline.m_btInstrumentIdentifier);
             this.m_nLastTradeRate = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_nLastTradePrice);
             string str2 = "CROMS";
@@ -196,12 +196,12 @@ namespace TickerPlant_UI
             // at least five entries, or an IndexOutOfRangeException is thrown.
             for (int i = 0; i < 5; i++)
             {
-                this.m_objBestBuySell[i].m_nBuyQty_CCIL = Convert.ToDouble(f_objLorvaDexCCILCROMSTouchline.m_objLorvaDexCCILCROMSMarketByPrice.m_objlorvadexCCILCROMSBuyBestFive[i].m_nBuyQuantity);
-                this.m_objBestBuySell[i].m_nBuyRate = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_objLorvaDexCCILCROMSMarketByPrice.m_objlorvadexCCILCROMSBuyBestFive[i].m_nBuyPrice);
-                this.m_objBestBuySell[i].m_nBuyYieldRate = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_objLorvaDexCCILCROMSMarketByPrice.m_objlorvadexCCILCROMSBuyBestFive[i].m_nBuyRepoRate);
-                this.m_objBestBuySell[i].m_nSellQty_CCIL = Convert.ToDouble(f_objLorvaDexCCILCROMSTouchline.m_objLorvaDexCCILCROMSMarketByPrice.m_objLorvaDexCCILCROMSSellBestFive[i].m_nSellQuantity);
-                this.m_objBestBuySell[i].m_nSellRate = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_objLorvaDexCCILCROMSMarketByPrice.m_objLorvaDexCCILCROMSSellBestFive[i].m_nSellPrice);
-                this.m_objBestBuySell[i].m_nSellYieldRate = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_objLorvaDexCCILCROMSMarketByPrice.m_objLorvaDexCCILCROMSSellBestFive[i].m_nSellRepoRate);
+                this.m_objBestBuySell[i].m_nBuyQty_CCIL = Convert.ToDouble(f_objLorvaDexCCILCROMSTouchline.m_objTickerPlantCCILCROMSMarketByPrice.m_objtickerplantCCILCROMSBuyBestFive[i].m_nBuyQuantity);
+                this.m_objBestBuySell[i].m_nBuyRate = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_objTickerPlantCCILCROMSMarketByPrice.m_objtickerplantCCILCROMSBuyBestFive[i].m_nBuyPrice);
+                this.m_objBestBuySell[i].m_nBuyYieldRate = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_objTickerPlantCCILCROMSMarketByPrice.m_objtickerplantCCILCROMSBuyBestFive[i].m_nBuyRepoRate);
+                this.m_objBestBuySell[i].m_nSellQty_CCIL = Convert.ToDouble(f_objLorvaDexCCILCROMSTouchline.m_objTickerPlantCCILCROMSMarketByPrice.m_objTickerPlantCCILCROMSSellBestFive[i].m_nSellQuantity);
+                this.m_objBestBuySell[i].m_nSellRate = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_objTickerPlantCCILCROMSMarketByPrice.m_objTickerPlantCCILCROMSSellBestFive[i].m_nSellPrice);
+                this.m_objBestBuySell[i].m_nSellYieldRate = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_objTickerPlantCCILCROMSMarketByPrice.m_objTickerPlantCCILCROMSSellBestFive[i].m_nSellRepoRate);
             }
             // Line 169 sets m_nTotalTradeQuantity again, replacing the last trade quantity
             // assigned at line 96 with the total.
@@ -215,7 +215,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantLMETouchline f_objLorvaDexLMETouchline)
         {
-            this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexLMETouchline.m_objLorvaDexMsgHeader);
+            this.m_objTickerPlantMsgHeader.CopyFrom(f_objLorvaDexLMETouchline.m_objTickerPlantMsgHeader);
             this.m_nFTCode = f_objLorvaDexLMETouchline.m_nFTCode;
             Buffer.BlockCopy(f_objLorvaDexLMETouchline.m_btSymbol, 0, this.m_btSymbol, 0, 0x15);
             // The length comes from the source array, so the destination must be at least as long
@@ -225,10 +225,10 @@ namespace TickerPlant_UI
             Buffer.BlockCopy(f_objLorvaDexLMETouchline.m_btInstrumentName, 0, this.m_btInstrument, 0, 0x1a);
             // Copies 0xc9 (201) bytes of symbol detail text. This text later becomes the caption.
             Buffer.BlockCopy(f_objLorvaDexLMETouchline.m_btSymbolDetailInfo, 0, this.m_btSymbolDetailInfo, 0, 0xc9);
-            this.m_nCloseRate = f_objLorvaDexLMETouchline.m_objLorvaDexLMEOHLC.m_nCloseRate;
-            this.m_nHighRate = f_objLorvaDexLMETouchline.m_objLorvaDexLMEOHLC.m_nHighRate;
-            this.m_nLowRate = f_objLorvaDexLMETouchline.m_objLorvaDexLMEOHLC.m_nLowRate;
-            this.m_nOpenRate = f_objLorvaDexLMETouchline.m_objLorvaDexLMEOHLC.m_nOpenRate;
+            this.m_nCloseRate = f_objLorvaDexLMETouchline.m_objTickerPlantLMEOHLC.m_nCloseRate;
+            this.m_nHighRate = f_objLorvaDexLMETouchline.m_objTickerPlantLMEOHLC.m_nHighRate;
+            this.m_nLowRate = f_objLorvaDexLMETouchline.m_objTickerPlantLMEOHLC.m_nLowRate;
+            this.m_nOpenRate = f_objLorvaDexLMETouchline.m_objTickerPlantLMEOHLC.m_nOpenRate;
             this.m_nPreviousCloseRate = f_objLorvaDexLMETouchline.m_nPreviousCloseRate;
             // Turns the decimal exponent into a factor. Example: 2 gives 1 / 10^2 = 0.01, and 0
             // gives 1.0.
@@ -243,13 +243,13 @@ namespace TickerPlant_UI
             this.m_nContractExpiry = f_objLorvaDexLMETouchline.m_nContractExpiry;
             // The net change is taken from the close rate, not the last traded rate. Both values
             // are unscaled.
-            this.m_nNetChange = f_objLorvaDexLMETouchline.m_objLorvaDexLMEOHLC.m_nCloseRate - f_objLorvaDexLMETouchline.m_nPreviousCloseRate;
+            this.m_nNetChange = f_objLorvaDexLMETouchline.m_objTickerPlantLMEOHLC.m_nCloseRate - f_objLorvaDexLMETouchline.m_nPreviousCloseRate;
             for (int i = 0; i < 5; i++)
             {
-                this.m_objBestBuySell[i].m_nBuyRate = f_objLorvaDexLMETouchline.m_objLorvaDexLMEBestBidAsk[i].m_nBidRate;
-                this.m_objBestBuySell[i].m_nBuyQty = f_objLorvaDexLMETouchline.m_objLorvaDexLMEBestBidAsk[i].m_nBidVolume;
-                this.m_objBestBuySell[i].m_nSellRate = f_objLorvaDexLMETouchline.m_objLorvaDexLMEBestBidAsk[i].m_nAskRate;
-                this.m_objBestBuySell[i].m_nSellQty = f_objLorvaDexLMETouchline.m_objLorvaDexLMEBestBidAsk[i].m_nAskVolume;
+                this.m_objBestBuySell[i].m_nBuyRate = f_objLorvaDexLMETouchline.m_objTickerPlantLMEBestBidAsk[i].m_nBidRate;
+                this.m_objBestBuySell[i].m_nBuyQty = f_objLorvaDexLMETouchline.m_objTickerPlantLMEBestBidAsk[i].m_nBidVolume;
+                this.m_objBestBuySell[i].m_nSellRate = f_objLorvaDexLMETouchline.m_objTickerPlantLMEBestBidAsk[i].m_nAskRate;
+                this.m_objBestBuySell[i].m_nSellQty = f_objLorvaDexLMETouchline.m_objTickerPlantLMEBestBidAsk[i].m_nAskVolume;
             }
             this.m_btTrend = f_objLorvaDexLMETouchline.m_btTickIndicator;
             this.m_nOpenIntrest = f_objLorvaDexLMETouchline.m_nOpenInterest;
@@ -287,13 +287,13 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantSMXFAOTouchline f_objLorvaDexSMXFAOTouchline)
         {
-            this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexSMXFAOTouchline.m_objLorvaDexMsgHeader);
+            this.m_objTickerPlantMsgHeader.CopyFrom(f_objLorvaDexSMXFAOTouchline.m_objTickerPlantMsgHeader);
             this.m_nFTCode = f_objLorvaDexSMXFAOTouchline.m_nFTCode;
-            this.m_nHighRate = f_objLorvaDexSMXFAOTouchline.m_objLorvaDexSMXOHLC.m_nHighPrice;
-            this.m_nOpenRate = f_objLorvaDexSMXFAOTouchline.m_objLorvaDexSMXOHLC.m_nOpenPrice;
-            this.m_nLowRate = f_objLorvaDexSMXFAOTouchline.m_objLorvaDexSMXOHLC.m_nLowPrice;
-            this.m_nCloseRate = f_objLorvaDexSMXFAOTouchline.m_objLorvaDexSMXOHLC.m_nClosePrice;
-            this.m_nLastTradeRate = f_objLorvaDexSMXFAOTouchline.m_objLorvaDexSMXOHLC.m_nClosePrice;
+            this.m_nHighRate = f_objLorvaDexSMXFAOTouchline.m_objTickerPlantSMXOHLC.m_nHighPrice;
+            this.m_nOpenRate = f_objLorvaDexSMXFAOTouchline.m_objTickerPlantSMXOHLC.m_nOpenPrice;
+            this.m_nLowRate = f_objLorvaDexSMXFAOTouchline.m_objTickerPlantSMXOHLC.m_nLowPrice;
+            this.m_nCloseRate = f_objLorvaDexSMXFAOTouchline.m_objTickerPlantSMXOHLC.m_nClosePrice;
+            this.m_nLastTradeRate = f_objLorvaDexSMXFAOTouchline.m_objTickerPlantSMXOHLC.m_nClosePrice;
             this.m_nPreviousCloseRate = f_objLorvaDexSMXFAOTouchline.m_nPCP;
             // This is the same exponent-to-factor rule as the LME mapping. Example: 4 gives
             // 0.0001.
@@ -334,10 +334,10 @@ namespace TickerPlant_UI
             }
             for (int i = 0; i < 5; i++)
             {
-                this.m_objBestBuySell[i].m_nBuyQty = f_objLorvaDexSMXFAOTouchline.m_objLorvaDexSMXBestBuySell[i].m_nBuyQty;
-                this.m_objBestBuySell[i].m_nBuyRate = f_objLorvaDexSMXFAOTouchline.m_objLorvaDexSMXBestBuySell[i].m_nBuyPrice;
-                this.m_objBestBuySell[i].m_nSellQty = f_objLorvaDexSMXFAOTouchline.m_objLorvaDexSMXBestBuySell[i].m_nSellQty;
-                this.m_objBestBuySell[i].m_nSellRate = f_objLorvaDexSMXFAOTouchline.m_objLorvaDexSMXBestBuySell[i].m_nSellPrice;
+                this.m_objBestBuySell[i].m_nBuyQty = f_objLorvaDexSMXFAOTouchline.m_objTickerPlantSMXBestBuySell[i].m_nBuyQty;
+                this.m_objBestBuySell[i].m_nBuyRate = f_objLorvaDexSMXFAOTouchline.m_objTickerPlantSMXBestBuySell[i].m_nBuyPrice;
+                this.m_objBestBuySell[i].m_nSellQty = f_objLorvaDexSMXFAOTouchline.m_objTickerPlantSMXBestBuySell[i].m_nSellQty;
+                this.m_objBestBuySell[i].m_nSellRate = f_objLorvaDexSMXFAOTouchline.m_objTickerPlantSMXBestBuySell[i].m_nSellPrice;
             }
             string str = "";
             str = CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexSMXFAOTouchline.m_btDescription);
@@ -353,13 +353,13 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantDGCXTouchline f_objLorvaDexDGCXFAOTouchline)
         {
-            this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexDGCXFAOTouchline.m_objLorvaDexMsgHeader);
+            this.m_objTickerPlantMsgHeader.CopyFrom(f_objLorvaDexDGCXFAOTouchline.m_objTickerPlantMsgHeader);
             this.m_nFTCode = f_objLorvaDexDGCXFAOTouchline.m_nFTCode;
-            this.m_nHighRate = f_objLorvaDexDGCXFAOTouchline.m_objLorvaDexDGCXOHLC.m_nHighRate;
-            this.m_nOpenRate = f_objLorvaDexDGCXFAOTouchline.m_objLorvaDexDGCXOHLC.m_nOpenRate;
-            this.m_nLowRate = f_objLorvaDexDGCXFAOTouchline.m_objLorvaDexDGCXOHLC.m_nLowRate;
-            this.m_nCloseRate = f_objLorvaDexDGCXFAOTouchline.m_objLorvaDexDGCXOHLC.m_nCloseRate;
-            this.m_nLastTradeRate = f_objLorvaDexDGCXFAOTouchline.m_objLorvaDexDGCXOHLC.m_nCloseRate;
+            this.m_nHighRate = f_objLorvaDexDGCXFAOTouchline.m_objTickerPlantDGCXOHLC.m_nHighRate;
+            this.m_nOpenRate = f_objLorvaDexDGCXFAOTouchline.m_objTickerPlantDGCXOHLC.m_nOpenRate;
+            this.m_nLowRate = f_objLorvaDexDGCXFAOTouchline.m_objTickerPlantDGCXOHLC.m_nLowRate;
+            this.m_nCloseRate = f_objLorvaDexDGCXFAOTouchline.m_objTickerPlantDGCXOHLC.m_nCloseRate;
+            this.m_nLastTradeRate = f_objLorvaDexDGCXFAOTouchline.m_objTickerPlantDGCXOHLC.m_nCloseRate;
             this.m_nPreviousCloseRate = f_objLorvaDexDGCXFAOTouchline.m_nPCP;
             Buffer.BlockCopy(f_objLorvaDexDGCXFAOTouchline.m_btDisplaySymbol, 0, this.m_btSymbol, 0, 0x1f);
             Buffer.BlockCopy(f_objLorvaDexDGCXFAOTouchline.m_btDisplaySymbol, 0, this.m_btDisplaySymbol, 0, 0x1f);
@@ -396,10 +396,10 @@ namespace TickerPlant_UI
             // Exactly five levels. Both arrays need at least five elements.
             for (int i = 0; i < 5; i++)
             {
-                this.m_objBestBuySell[i].m_nBuyQty = f_objLorvaDexDGCXFAOTouchline.m_objLorvaDexDGCXBestBuySell[i].m_nBuyQty;
-                this.m_objBestBuySell[i].m_nBuyRate = f_objLorvaDexDGCXFAOTouchline.m_objLorvaDexDGCXBestBuySell[i].m_nBuyPrice;
-                this.m_objBestBuySell[i].m_nSellQty = f_objLorvaDexDGCXFAOTouchline.m_objLorvaDexDGCXBestBuySell[i].m_nSellQty;
-                this.m_objBestBuySell[i].m_nSellRate = f_objLorvaDexDGCXFAOTouchline.m_objLorvaDexDGCXBestBuySell[i].m_nSellPrice;
+                this.m_objBestBuySell[i].m_nBuyQty = f_objLorvaDexDGCXFAOTouchline.m_objTickerPlantDGCXBestBuySell[i].m_nBuyQty;
+                this.m_objBestBuySell[i].m_nBuyRate = f_objLorvaDexDGCXFAOTouchline.m_objTickerPlantDGCXBestBuySell[i].m_nBuyPrice;
+                this.m_objBestBuySell[i].m_nSellQty = f_objLorvaDexDGCXFAOTouchline.m_objTickerPlantDGCXBestBuySell[i].m_nSellQty;
+                this.m_objBestBuySell[i].m_nSellRate = f_objLorvaDexDGCXFAOTouchline.m_objTickerPlantDGCXBestBuySell[i].m_nSellPrice;
             }
             string str = "";
             this.m_n52WeekHighPrice = f_objLorvaDexDGCXFAOTouchline.m_nWeek52HighPrice;

@@ -14,7 +14,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantNSEEQTouchline f_objLorvaDexNSEEQTouchline)
         {
-            this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEEQTouchline.m_objLorvaDexMsgHeader);
+            this.m_objTickerPlantMsgHeader.CopyFrom(f_objLorvaDexNSEEQTouchline.m_objTickerPlantMsgHeader);
             // Every overload sets message type 1, so consumers cannot tell the sources apart by
             // this field.
             this.m_nMsgType = 1;
@@ -22,26 +22,26 @@ namespace TickerPlant_UI
             // BlockCopy needs both the source and destination arrays to hold at least 11 bytes, or
             // it throws ArgumentException.
             Buffer.BlockCopy(f_objLorvaDexNSEEQTouchline.m_btSymbol, 0, (this.m_btSymbol), 0, 11);
-            this.m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexNSEEQTouchline.m_objLorvaDexNSEEQBestBuySell.m_nBestBuyOrderPrice;
-            this.m_objBestBuySell[0].m_nBuyQty = f_objLorvaDexNSEEQTouchline.m_objLorvaDexNSEEQBestBuySell.m_nBestBuyOrderQty;
-            this.m_objBestBuySell[0].m_nSellRate = f_objLorvaDexNSEEQTouchline.m_objLorvaDexNSEEQBestBuySell.m_nBestSellOrderPrice;
-            this.m_objBestBuySell[0].m_nSellQty = f_objLorvaDexNSEEQTouchline.m_objLorvaDexNSEEQBestBuySell.m_nBestSellOrderQty;
+            this.m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQBestBuySell.m_nBestBuyOrderPrice;
+            this.m_objBestBuySell[0].m_nBuyQty = f_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQBestBuySell.m_nBestBuyOrderQty;
+            this.m_objBestBuySell[0].m_nSellRate = f_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQBestBuySell.m_nBestSellOrderPrice;
+            this.m_objBestBuySell[0].m_nSellQty = f_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQBestBuySell.m_nBestSellOrderQty;
             // Level 0 comes from the best buy/sell block. Levels 1 to 19 come from extended
             // entries 0 to 18, giving 20 levels in all. The destination needs at least 20 entries
             // and the extended array at least 19.
             for (int i = 1; i <= 19; i++)
             {
-                this.m_objBestBuySell[i].m_nBuyRate = f_objLorvaDexNSEEQTouchline.m_objLorvaDexNSEEQBestBuySellExtended[i - 1].m_nBestBuyOrderPrice;
-                this.m_objBestBuySell[i].m_nBuyQty = f_objLorvaDexNSEEQTouchline.m_objLorvaDexNSEEQBestBuySellExtended[i - 1].m_nBestBuyOrderQty;
-                this.m_objBestBuySell[i].m_nSellRate = f_objLorvaDexNSEEQTouchline.m_objLorvaDexNSEEQBestBuySellExtended[i - 1].m_nBestSellOrderPrice;
-                this.m_objBestBuySell[i].m_nSellQty = f_objLorvaDexNSEEQTouchline.m_objLorvaDexNSEEQBestBuySellExtended[i - 1].m_nBestSellOrderQty;
+                this.m_objBestBuySell[i].m_nBuyRate = f_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQBestBuySellExtended[i - 1].m_nBestBuyOrderPrice;
+                this.m_objBestBuySell[i].m_nBuyQty = f_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQBestBuySellExtended[i - 1].m_nBestBuyOrderQty;
+                this.m_objBestBuySell[i].m_nSellRate = f_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQBestBuySellExtended[i - 1].m_nBestSellOrderPrice;
+                this.m_objBestBuySell[i].m_nSellQty = f_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQBestBuySellExtended[i - 1].m_nBestSellOrderQty;
             }
             this.m_nLastTradePrice = f_objLorvaDexNSEEQTouchline.m_nLastTradedPrice;
             this.m_nTradedVolume = f_objLorvaDexNSEEQTouchline.m_nTotalTradedQty;
-            this.m_nOpenRate = f_objLorvaDexNSEEQTouchline.m_objLorvaDexNSEEQOHLC.m_nOpeningPrice;
-            this.m_nHighRate = f_objLorvaDexNSEEQTouchline.m_objLorvaDexNSEEQOHLC.m_nHighPrice;
-            this.m_nLowRate = f_objLorvaDexNSEEQTouchline.m_objLorvaDexNSEEQOHLC.m_nLowPrice;
-            this.m_nCloseRate = f_objLorvaDexNSEEQTouchline.m_objLorvaDexNSEEQOHLC.m_nClosingPrice;
+            this.m_nOpenRate = f_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQOHLC.m_nOpeningPrice;
+            this.m_nHighRate = f_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQOHLC.m_nHighPrice;
+            this.m_nLowRate = f_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQOHLC.m_nLowPrice;
+            this.m_nCloseRate = f_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQOHLC.m_nClosingPrice;
             this.m_nWeightedAverage = f_objLorvaDexNSEEQTouchline.m_nAverageTradedPrice;
             this.m_nTotalBuyQty = f_objLorvaDexNSEEQTouchline.m_nTotalBuyQty;
             this.m_nTotalSellQty = f_objLorvaDexNSEEQTouchline.m_nTotalSellQty;
@@ -89,31 +89,31 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantNSEFAOTouchline f_objLorvaDexNSEFAOTouchline)
         {
-            this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEFAOTouchline.m_objLorvaDexMsgHeader);
+            this.m_objTickerPlantMsgHeader.CopyFrom(f_objLorvaDexNSEFAOTouchline.m_objTickerPlantMsgHeader);
             this.m_nMsgType = 1;
             this.m_nFTCode = f_objLorvaDexNSEFAOTouchline.m_nFTCode;
             Buffer.BlockCopy(f_objLorvaDexNSEFAOTouchline.m_btSymbol, 0, this.m_btSymbol, 0, 11);
             // The option type is a 3-byte field, and both buffers must hold at least 3 bytes.
             Buffer.BlockCopy(f_objLorvaDexNSEFAOTouchline.m_btOptionType, 0, this.m_btOptionType, 0, 3);
-            this.m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOBestBuySell.m_nBestBuyOrderPrice;
-            this.m_objBestBuySell[0].m_nBuyQty = f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOBestBuySell.m_nBestBuyOrderQty;
-            this.m_objBestBuySell[0].m_nSellRate = f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOBestBuySell.m_nBestSellOrderPrice;
-            this.m_objBestBuySell[0].m_nSellQty = f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOBestBuySell.m_nBestSellOrderQty;
+            this.m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOBestBuySell.m_nBestBuyOrderPrice;
+            this.m_objBestBuySell[0].m_nBuyQty = f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOBestBuySell.m_nBestBuyOrderQty;
+            this.m_objBestBuySell[0].m_nSellRate = f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOBestBuySell.m_nBestSellOrderPrice;
+            this.m_objBestBuySell[0].m_nSellQty = f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOBestBuySell.m_nBestSellOrderQty;
             // This uses the same mapping as the equity touchline: level i reads extended entry
             // i-1, giving 20 levels in all.
             for (int i = 1; i <= 19; i++)
             {
-                this.m_objBestBuySell[i].m_nBuyRate = f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOBestBuySellExtended[i - 1].m_nBestBuyOrderPrice;
-                this.m_objBestBuySell[i].m_nBuyQty = f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOBestBuySellExtended[i - 1].m_nBestBuyOrderQty;
-                this.m_objBestBuySell[i].m_nSellRate = f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOBestBuySellExtended[i - 1].m_nBestSellOrderPrice;
-                this.m_objBestBuySell[i].m_nSellQty = f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOBestBuySellExtended[i - 1].m_nBestSellOrderQty;
+                this.m_objBestBuySell[i].m_nBuyRate = f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOBestBuySellExtended[i - 1].m_nBestBuyOrderPrice;
+                this.m_objBestBuySell[i].m_nBuyQty = f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOBestBuySellExtended[i - 1].m_nBestBuyOrderQty;
+                this.m_objBestBuySell[i].m_nSellRate = f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOBestBuySellExtended[i - 1].m_nBestSellOrderPrice;
+                this.m_objBestBuySell[i].m_nSellQty = f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOBestBuySellExtended[i - 1].m_nBestSellOrderQty;
             }
             this.m_nLastTradePrice = f_objLorvaDexNSEFAOTouchline.m_nLastTradedPrice;
             this.m_nTradedVolume = f_objLorvaDexNSEFAOTouchline.m_nTotalTradedQty;
-            this.m_nOpenRate = f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nOpeningPrice;
-            this.m_nHighRate = f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nHighPrice;
-            this.m_nLowRate = f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nLowPrice;
-            this.m_nCloseRate = f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nClosingPrice;
+            this.m_nOpenRate = f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nOpeningPrice;
+            this.m_nHighRate = f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nHighPrice;
+            this.m_nLowRate = f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nLowPrice;
+            this.m_nCloseRate = f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nClosingPrice;
             this.m_nWeightedAverage = f_objLorvaDexNSEFAOTouchline.m_nAverageTradedPrice;
             this.m_nTotalBuyQty = f_objLorvaDexNSEFAOTouchline.m_nTotalBuyQty;
             this.m_nTotalSellQty = f_objLorvaDexNSEFAOTouchline.m_nTotalSellQty;
@@ -151,7 +151,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantNSEFAOOpenInterestInfo f_objLorvaDexNSEFAOOpenIntrestInfo)
         {
-            this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEFAOOpenIntrestInfo.m_objLorvaDexMsgHeader);
+            this.m_objTickerPlantMsgHeader.CopyFrom(f_objLorvaDexNSEFAOOpenIntrestInfo.m_objTickerPlantMsgHeader);
             this.m_nMsgType = 1;
             this.m_nFTCode = f_objLorvaDexNSEFAOOpenIntrestInfo.m_nFTCode;
             Buffer.BlockCopy(f_objLorvaDexNSEFAOOpenIntrestInfo.m_btSymbol, 0, this.m_btSymbol, 0, 11);
@@ -173,19 +173,19 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantICEFuturesTouchline f_objLorvaDexICEFuturesTouchline)
         {
-            this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexICEFuturesTouchline.m_objLorvaDexMsgHeader);
+            this.m_objTickerPlantMsgHeader.CopyFrom(f_objLorvaDexICEFuturesTouchline.m_objTickerPlantMsgHeader);
             this.m_nFTCode = f_objLorvaDexICEFuturesTouchline.m_nFTCode;
             // ICE symbols use 21 bytes, where NSE symbols use 11. Both buffers must hold at least
             // 21 bytes, or BlockCopy throws.
             Buffer.BlockCopy(f_objLorvaDexICEFuturesTouchline.m_btSymbol, 0, this.m_btSymbol, 0, 21);
-            this.m_nOpenRate = f_objLorvaDexICEFuturesTouchline.m_objLorvaDexICEFuturesOHLC.m_nOpenRate;
-            this.m_nHighRate = f_objLorvaDexICEFuturesTouchline.m_objLorvaDexICEFuturesOHLC.m_nHighRate;
-            this.m_nLowRate = f_objLorvaDexICEFuturesTouchline.m_objLorvaDexICEFuturesOHLC.m_nLowRate;
-            this.m_nCloseRate = f_objLorvaDexICEFuturesTouchline.m_objLorvaDexICEFuturesOHLC.m_nCloseRate;
+            this.m_nOpenRate = f_objLorvaDexICEFuturesTouchline.m_objTickerPlantICEFuturesOHLC.m_nOpenRate;
+            this.m_nHighRate = f_objLorvaDexICEFuturesTouchline.m_objTickerPlantICEFuturesOHLC.m_nHighRate;
+            this.m_nLowRate = f_objLorvaDexICEFuturesTouchline.m_objTickerPlantICEFuturesOHLC.m_nLowRate;
+            this.m_nCloseRate = f_objLorvaDexICEFuturesTouchline.m_objTickerPlantICEFuturesOHLC.m_nCloseRate;
             this.m_nOpenIntrest = f_objLorvaDexICEFuturesTouchline.m_nOpenInterest;
             // The last trade rate is taken from the close rate in the OHLC block, not from a
             // separate trade field.
-            this.m_nLastTradeRate = f_objLorvaDexICEFuturesTouchline.m_objLorvaDexICEFuturesOHLC.m_nCloseRate;
+            this.m_nLastTradeRate = f_objLorvaDexICEFuturesTouchline.m_objTickerPlantICEFuturesOHLC.m_nCloseRate;
             this.m_nPreviousCloseRate = f_objLorvaDexICEFuturesTouchline.m_nPreviousCloseRate;
             this.m_nPrevOI = f_objLorvaDexICEFuturesTouchline.m_nPrevOpenInterest;
             Buffer.BlockCopy(f_objLorvaDexICEFuturesTouchline.m_btOptionType, 0, this.m_btOptionType, 0, 3);
@@ -203,7 +203,7 @@ namespace TickerPlant_UI
             this.m_nStrikePriceMultiplier = 1 / Math.Pow(10, f_objLorvaDexICEFuturesTouchline.m_nStrikePriceMultiplier);
             // Net change is in raw feed units. It is scaled by the price multiplier only when
             // displayed.
-            this.m_nNetChange = f_objLorvaDexICEFuturesTouchline.m_objLorvaDexICEFuturesOHLC.m_nCloseRate - f_objLorvaDexICEFuturesTouchline.m_nPreviousCloseRate;
+            this.m_nNetChange = f_objLorvaDexICEFuturesTouchline.m_objTickerPlantICEFuturesOHLC.m_nCloseRate - f_objLorvaDexICEFuturesTouchline.m_nPreviousCloseRate;
             // This guard keeps the division from running with a zero divisor.
             if (f_objLorvaDexICEFuturesTouchline.m_nPreviousCloseRate != 0)
             {
@@ -211,14 +211,14 @@ namespace TickerPlant_UI
                 // previous close of 100 gives a net change of 5 and a ratio of 5/100. When the
                 // previous close is zero, this is skipped and the percentage keeps whatever value
                 // the record already held.
-                this.m_nPercentageChange = (f_objLorvaDexICEFuturesTouchline.m_objLorvaDexICEFuturesOHLC.m_nCloseRate - f_objLorvaDexICEFuturesTouchline.m_nPreviousCloseRate) / f_objLorvaDexICEFuturesTouchline.m_nPreviousCloseRate;
+                this.m_nPercentageChange = (f_objLorvaDexICEFuturesTouchline.m_objTickerPlantICEFuturesOHLC.m_nCloseRate - f_objLorvaDexICEFuturesTouchline.m_nPreviousCloseRate) / f_objLorvaDexICEFuturesTouchline.m_nPreviousCloseRate;
             }
-            this.m_objICEFuturesBestBidAsk[0].BidVolume = f_objLorvaDexICEFuturesTouchline.m_objLorvaDexICEFuturesBestBidAskExtended[0].m_nBidVolume;
-            this.m_objICEFuturesBestBidAsk[0].BidRate = f_objLorvaDexICEFuturesTouchline.m_objLorvaDexICEFuturesBestBidAskExtended[0].m_nBidRate;
-            this.m_objICEFuturesBestBidAsk[0].AskVolume = f_objLorvaDexICEFuturesTouchline.m_objLorvaDexICEFuturesBestBidAskExtended[0].m_nAskVolume;
-            this.m_objICEFuturesBestBidAsk[0].AskRate = f_objLorvaDexICEFuturesTouchline.m_objLorvaDexICEFuturesBestBidAskExtended[0].m_nAskRate;
-            this.m_objICEFuturesBestBidAsk[0].BidOrder = f_objLorvaDexICEFuturesTouchline.m_objLorvaDexICEFuturesBestBidAskExtended[0].m_nBidOrder;
-            this.m_objICEFuturesBestBidAsk[0].AskOrder = f_objLorvaDexICEFuturesTouchline.m_objLorvaDexICEFuturesBestBidAskExtended[0].m_nAskOrder;
+            this.m_objICEFuturesBestBidAsk[0].BidVolume = f_objLorvaDexICEFuturesTouchline.m_objTickerPlantICEFuturesBestBidAskExtended[0].m_nBidVolume;
+            this.m_objICEFuturesBestBidAsk[0].BidRate = f_objLorvaDexICEFuturesTouchline.m_objTickerPlantICEFuturesBestBidAskExtended[0].m_nBidRate;
+            this.m_objICEFuturesBestBidAsk[0].AskVolume = f_objLorvaDexICEFuturesTouchline.m_objTickerPlantICEFuturesBestBidAskExtended[0].m_nAskVolume;
+            this.m_objICEFuturesBestBidAsk[0].AskRate = f_objLorvaDexICEFuturesTouchline.m_objTickerPlantICEFuturesBestBidAskExtended[0].m_nAskRate;
+            this.m_objICEFuturesBestBidAsk[0].BidOrder = f_objLorvaDexICEFuturesTouchline.m_objTickerPlantICEFuturesBestBidAskExtended[0].m_nBidOrder;
+            this.m_objICEFuturesBestBidAsk[0].AskOrder = f_objLorvaDexICEFuturesTouchline.m_objTickerPlantICEFuturesBestBidAskExtended[0].m_nAskOrder;
             try
             {
                 // Five bid/ask levels are copied by the same index. Any exception in the loop is
@@ -226,12 +226,12 @@ namespace TickerPlant_UI
                 // their old ones.
                 for (int i = 0; i < 5; i++)
                 {
-                    this.m_objICEFuturesBestBidAsk[i].BidVolume = f_objLorvaDexICEFuturesTouchline.m_objLorvaDexICEFuturesBestBidAskExtended[i].m_nBidVolume;
-                    this.m_objICEFuturesBestBidAsk[i].BidRate = f_objLorvaDexICEFuturesTouchline.m_objLorvaDexICEFuturesBestBidAskExtended[i].m_nBidRate;
-                    this.m_objICEFuturesBestBidAsk[i].AskVolume = f_objLorvaDexICEFuturesTouchline.m_objLorvaDexICEFuturesBestBidAskExtended[i].m_nAskVolume;
-                    this.m_objICEFuturesBestBidAsk[i].AskRate = f_objLorvaDexICEFuturesTouchline.m_objLorvaDexICEFuturesBestBidAskExtended[i].m_nAskRate;
-                    this.m_objICEFuturesBestBidAsk[i].BidOrder = f_objLorvaDexICEFuturesTouchline.m_objLorvaDexICEFuturesBestBidAskExtended[i].m_nBidOrder;
-                    this.m_objICEFuturesBestBidAsk[i].AskOrder = f_objLorvaDexICEFuturesTouchline.m_objLorvaDexICEFuturesBestBidAskExtended[i].m_nAskOrder;
+                    this.m_objICEFuturesBestBidAsk[i].BidVolume = f_objLorvaDexICEFuturesTouchline.m_objTickerPlantICEFuturesBestBidAskExtended[i].m_nBidVolume;
+                    this.m_objICEFuturesBestBidAsk[i].BidRate = f_objLorvaDexICEFuturesTouchline.m_objTickerPlantICEFuturesBestBidAskExtended[i].m_nBidRate;
+                    this.m_objICEFuturesBestBidAsk[i].AskVolume = f_objLorvaDexICEFuturesTouchline.m_objTickerPlantICEFuturesBestBidAskExtended[i].m_nAskVolume;
+                    this.m_objICEFuturesBestBidAsk[i].AskRate = f_objLorvaDexICEFuturesTouchline.m_objTickerPlantICEFuturesBestBidAskExtended[i].m_nAskRate;
+                    this.m_objICEFuturesBestBidAsk[i].BidOrder = f_objLorvaDexICEFuturesTouchline.m_objTickerPlantICEFuturesBestBidAskExtended[i].m_nBidOrder;
+                    this.m_objICEFuturesBestBidAsk[i].AskOrder = f_objLorvaDexICEFuturesTouchline.m_objTickerPlantICEFuturesBestBidAskExtended[i].m_nAskOrder;
                 }
             }
             catch (Exception)
@@ -290,7 +290,7 @@ namespace TickerPlant_UI
             // For header instrument types 1 and 2, the kind comes from the first letter of the
             // exchange symbol. For types 3 and 4, it comes from the instrument id. Any other type,
             // letter or id leaves m_btInstrument as it was.
-            if (f_objLorvaDexICEFuturesTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType == 1 || f_objLorvaDexICEFuturesTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType == 2)
+            if (f_objLorvaDexICEFuturesTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType == 1 || f_objLorvaDexICEFuturesTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType == 2)
             {
                 if (CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexICEFuturesTouchline.m_btExchangeSymbol).StartsWith("F"))
                 {
@@ -301,7 +301,7 @@ namespace TickerPlant_UI
                     this.m_btInstrument = Encoding.ASCII.GetBytes("OPTION");
                 }
             }
-            else if (f_objLorvaDexICEFuturesTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType == 3 || f_objLorvaDexICEFuturesTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType == 4)
+            else if (f_objLorvaDexICEFuturesTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType == 3 || f_objLorvaDexICEFuturesTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType == 4)
             {
                 switch (f_objLorvaDexICEFuturesTouchline.m_nInstrumentId)
                 {

@@ -56,7 +56,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantFIMMDATouchline f_objLorvaDexFIMMDATouchline)
         {
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexFIMMDATouchline.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexFIMMDATouchline.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objLorvaDexFIMMDATouchline.m_nFTCode;
             Buffer.BlockCopy(f_objLorvaDexFIMMDATouchline.m_btSymbol, 0, m_btSymbol, 0, 26);
             Buffer.BlockCopy(f_objLorvaDexFIMMDATouchline.m_btSymbolDescription, 0, m_btSymbolDescription, 0, 101);
@@ -100,10 +100,10 @@ namespace TickerPlant_UI
             m_nCouponRate = f_objLorvaDexFIMMDATouchline.m_nCouponRate;
             m_nLastTradePrice = f_objLorvaDexFIMMDATouchline.m_nLastTradedPrice;
             m_nLastTradeYieldRate = f_objLorvaDexFIMMDATouchline.m_nLastTradedYield;
-            m_nCloseRate = f_objLorvaDexFIMMDATouchline.m_objLorvaDexFIMMDAOHLC.m_nCloseRate;
-            m_nOpenRate = f_objLorvaDexFIMMDATouchline.m_objLorvaDexFIMMDAOHLC.m_nOpenRate;
-            m_nHighRate = f_objLorvaDexFIMMDATouchline.m_objLorvaDexFIMMDAOHLC.m_nHighRate;
-            m_nLowRate = f_objLorvaDexFIMMDATouchline.m_objLorvaDexFIMMDAOHLC.m_nLowRate;
+            m_nCloseRate = f_objLorvaDexFIMMDATouchline.m_objTickerPlantFIMMDAOHLC.m_nCloseRate;
+            m_nOpenRate = f_objLorvaDexFIMMDATouchline.m_objTickerPlantFIMMDAOHLC.m_nOpenRate;
+            m_nHighRate = f_objLorvaDexFIMMDATouchline.m_objTickerPlantFIMMDAOHLC.m_nHighRate;
+            m_nLowRate = f_objLorvaDexFIMMDATouchline.m_objTickerPlantFIMMDAOHLC.m_nLowRate;
             m_nPreviousCloseRate = f_objLorvaDexFIMMDATouchline.m_nPreviousClosePrice;
             m_nNetChange = f_objLorvaDexFIMMDATouchline.m_nNetChange;
             m_nPercentNetChange = f_objLorvaDexFIMMDATouchline.m_nPercentNetChange;
@@ -146,7 +146,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantFBILTouchline f_objLorvaDexFBILTouchline)
         {
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexFBILTouchline.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexFBILTouchline.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objLorvaDexFBILTouchline.m_nFTCode;
             Buffer.BlockCopy(f_objLorvaDexFBILTouchline.m_btSymbol, 0, m_btSymbol, 0, 26);
             Buffer.BlockCopy(f_objLorvaDexFBILTouchline.m_btSymbolDescription, 0, m_btSymbolDescription, 0, 101);
@@ -189,10 +189,10 @@ namespace TickerPlant_UI
             m_nCouponRate = f_objLorvaDexFBILTouchline.m_nCouponRate;
             m_nLastTradePrice = f_objLorvaDexFBILTouchline.m_nLastTradedPrice;
             m_nLastTradeYieldRate = f_objLorvaDexFBILTouchline.m_nLastTradedYield;
-            m_nCloseRate = f_objLorvaDexFBILTouchline.m_objLorvaDexFBILOHLC.m_nCloseRate;
-            m_nOpenRate = f_objLorvaDexFBILTouchline.m_objLorvaDexFBILOHLC.m_nOpenRate;
-            m_nHighRate = f_objLorvaDexFBILTouchline.m_objLorvaDexFBILOHLC.m_nHighRate;
-            m_nLowRate = f_objLorvaDexFBILTouchline.m_objLorvaDexFBILOHLC.m_nLowRate;
+            m_nCloseRate = f_objLorvaDexFBILTouchline.m_objTickerPlantFBILOHLC.m_nCloseRate;
+            m_nOpenRate = f_objLorvaDexFBILTouchline.m_objTickerPlantFBILOHLC.m_nOpenRate;
+            m_nHighRate = f_objLorvaDexFBILTouchline.m_objTickerPlantFBILOHLC.m_nHighRate;
+            m_nLowRate = f_objLorvaDexFBILTouchline.m_objTickerPlantFBILOHLC.m_nLowRate;
             m_nPreviousCloseRate = f_objLorvaDexFBILTouchline.m_nPreviousClosePrice;
             m_nNetChange = f_objLorvaDexFBILTouchline.m_nNetChange;
             m_nPercentNetChange = f_objLorvaDexFBILTouchline.m_nPercentNetChange;
@@ -222,7 +222,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantGlobalIndicesTouchline f_objLorvaDexGlobalIndicesTouchline)
         {
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexGlobalIndicesTouchline.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexGlobalIndicesTouchline.m_objTickerPlantMsgHeader);
             // Global index values always use a fixed scale of 0.0001, whatever the header carries.
             // For example, 185001234 displays as 18500.1234.
             m_nPriceMultiplier = .0001;
@@ -258,7 +258,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantGeneralFeedTouchline f_objLorvaDexGeneralFeedTouchline)
         {
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexGeneralFeedTouchline.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexGeneralFeedTouchline.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objLorvaDexGeneralFeedTouchline.m_nFTCode;
             Buffer.BlockCopy(f_objLorvaDexGeneralFeedTouchline.m_btSource, 0, m_btSource, 0, 21);
             Buffer.BlockCopy(f_objLorvaDexGeneralFeedTouchline.m_btSymbol, 0, m_btSymbol, 0, 26);
@@ -283,17 +283,17 @@ namespace TickerPlant_UI
             m_nPriceMultiplier = 1 / Math.Pow(10, f_objLorvaDexGeneralFeedTouchline.m_nPriceMultiplier);
             m_nBidVolume = f_objLorvaDexGeneralFeedTouchline.m_nBidVolume;
             m_nAskVolume = f_objLorvaDexGeneralFeedTouchline.m_nAskVolume;
-            m_nOpenRate = f_objLorvaDexGeneralFeedTouchline.m_objLorvaDexGeneralFeedOHLC.m_nOpenPrice;
-            m_nHighRate = f_objLorvaDexGeneralFeedTouchline.m_objLorvaDexGeneralFeedOHLC.m_nHighPrice;
-            m_nLowRate = f_objLorvaDexGeneralFeedTouchline.m_objLorvaDexGeneralFeedOHLC.m_nLowPrice;
-            m_nCloseRate = f_objLorvaDexGeneralFeedTouchline.m_objLorvaDexGeneralFeedOHLC.m_nClosePrice;
+            m_nOpenRate = f_objLorvaDexGeneralFeedTouchline.m_objTickerPlantGeneralFeedOHLC.m_nOpenPrice;
+            m_nHighRate = f_objLorvaDexGeneralFeedTouchline.m_objTickerPlantGeneralFeedOHLC.m_nHighPrice;
+            m_nLowRate = f_objLorvaDexGeneralFeedTouchline.m_objTickerPlantGeneralFeedOHLC.m_nLowPrice;
+            m_nCloseRate = f_objLorvaDexGeneralFeedTouchline.m_objTickerPlantGeneralFeedOHLC.m_nClosePrice;
             m_nLastTradePrice = f_objLorvaDexGeneralFeedTouchline.m_nLastTradedPrice;
             m_nLastTradeQty = f_objLorvaDexGeneralFeedTouchline.m_nLastTradedVolume;
             m_nLastTradedTime = f_objLorvaDexGeneralFeedTouchline.m_nLastTradedTime;
             m_nNetChange = f_objLorvaDexGeneralFeedTouchline.m_nNetChange;
             m_nPercentNetChange = f_objLorvaDexGeneralFeedTouchline.m_nPercentNetChange;
             // The last traded yield is filled from the OHLC close price, not from a yield field.
-            m_nLastTradeYieldRate = f_objLorvaDexGeneralFeedTouchline.m_objLorvaDexGeneralFeedOHLC.m_nClosePrice;
+            m_nLastTradeYieldRate = f_objLorvaDexGeneralFeedTouchline.m_objTickerPlantGeneralFeedOHLC.m_nClosePrice;
             m_nMidYield = f_objLorvaDexGeneralFeedTouchline.m_nMidYield;
             m_nPreviousCloseRate = f_objLorvaDexGeneralFeedTouchline.m_nPreviousClosePrice;
             m_nPreviousCloseYield = f_objLorvaDexGeneralFeedTouchline.m_nPreviousCloseYield;
@@ -323,7 +323,7 @@ namespace TickerPlant_UI
             m_btSymbolDetailInfo = f_objLorvaDexGeneralFeedTouchline.m_btShortSymbol;
             Buffer.BlockCopy(f_objLorvaDexGeneralFeedTouchline.m_btRatings, 0, m_btCreditRatings, 0, 51);
             // For instrument type 5, the last traded time field also serves as the effective date.
-            if (f_objLorvaDexGeneralFeedTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType == 5)
+            if (f_objLorvaDexGeneralFeedTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType == 5)
             {
                 m_nEffectiveDate = f_objLorvaDexGeneralFeedTouchline.m_nLastTradedTime;
             }
@@ -354,14 +354,14 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantSGXTouchline f_objLorvaDexSGXTouchline)
         {
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexSGXTouchline.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexSGXTouchline.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objLorvaDexSGXTouchline.m_nFTCode;
             // SGX symbols copy 21 bytes, not the 26 used by the other feeds.
             Buffer.BlockCopy(f_objLorvaDexSGXTouchline.m_btSymbol, 0, m_btSymbol, 0, 21);
-            m_nOpenRate = f_objLorvaDexSGXTouchline.m_objLorvaDexSGXOHLC.m_nOpenRate;
-            m_nHighRate = f_objLorvaDexSGXTouchline.m_objLorvaDexSGXOHLC.m_nHighRate;
-            m_nLowRate = f_objLorvaDexSGXTouchline.m_objLorvaDexSGXOHLC.m_nLowRate;
-            m_nCloseRate = f_objLorvaDexSGXTouchline.m_objLorvaDexSGXOHLC.m_nCloseRate;
+            m_nOpenRate = f_objLorvaDexSGXTouchline.m_objTickerPlantSGXOHLC.m_nOpenRate;
+            m_nHighRate = f_objLorvaDexSGXTouchline.m_objTickerPlantSGXOHLC.m_nHighRate;
+            m_nLowRate = f_objLorvaDexSGXTouchline.m_objTickerPlantSGXOHLC.m_nLowRate;
+            m_nCloseRate = f_objLorvaDexSGXTouchline.m_objTickerPlantSGXOHLC.m_nCloseRate;
             m_nOpenInterest = f_objLorvaDexSGXTouchline.m_nOpenInterest;
             m_nLastTradeRate = f_objLorvaDexSGXTouchline.m_nLastTradedRate;
             m_nPreviousCloseRate = f_objLorvaDexSGXTouchline.m_nPreviousCloseRate;

@@ -16,17 +16,17 @@ namespace TickerPlant_UI
         {
             // The header is copied first because the instrument-type test further down reads that
             // header.
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexICEFuturesTouchline.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexICEFuturesTouchline.m_objTickerPlantMsgHeader);
 
             m_nFTCode = f_objLorvaDexICEFuturesTouchline.m_nFTCode;
             // Buffer.BlockCopy throws ArgumentException if either array holds fewer than 21 bytes.
             // The fixed counts here (21 for symbols, 3 for option type, 11 for units) require both
             // sides to be allocated at least that large.
             Buffer.BlockCopy(f_objLorvaDexICEFuturesTouchline.m_btSymbol, 0, m_btSymbol, 0, 21);
-            m_nOpenRate = f_objLorvaDexICEFuturesTouchline.m_objLorvaDexICEFuturesOHLC.m_nOpenRate;
-            m_nHighRate = f_objLorvaDexICEFuturesTouchline.m_objLorvaDexICEFuturesOHLC.m_nHighRate;
-            m_nLowRate = f_objLorvaDexICEFuturesTouchline.m_objLorvaDexICEFuturesOHLC.m_nLowRate;
-            m_nCloseRate = f_objLorvaDexICEFuturesTouchline.m_objLorvaDexICEFuturesOHLC.m_nCloseRate;
+            m_nOpenRate = f_objLorvaDexICEFuturesTouchline.m_objTickerPlantICEFuturesOHLC.m_nOpenRate;
+            m_nHighRate = f_objLorvaDexICEFuturesTouchline.m_objTickerPlantICEFuturesOHLC.m_nHighRate;
+            m_nLowRate = f_objLorvaDexICEFuturesTouchline.m_objTickerPlantICEFuturesOHLC.m_nLowRate;
+            m_nCloseRate = f_objLorvaDexICEFuturesTouchline.m_objTickerPlantICEFuturesOHLC.m_nCloseRate;
             m_nOpenInterest = f_objLorvaDexICEFuturesTouchline.m_nOpenInterest;
             m_nLastTradeRate = f_objLorvaDexICEFuturesTouchline.m_nLastTradedRate;
             m_nPreviousCloseRate = f_objLorvaDexICEFuturesTouchline.m_nPreviousCloseRate;
@@ -50,12 +50,12 @@ namespace TickerPlant_UI
 
             // Only the top level (index 0) of the best bid and ask is filled. Deeper levels keep
             // whatever they held before.
-            m_objBestBuySell[0].m_nAskOrder = f_objLorvaDexICEFuturesTouchline.m_objLorvaDexICEFuturesBestBidAskExtended[0].m_nAskOrder;
-            m_objBestBuySell[0].m_nBidOrder = f_objLorvaDexICEFuturesTouchline.m_objLorvaDexICEFuturesBestBidAskExtended[0].m_nBidOrder;
-            m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexICEFuturesTouchline.m_objLorvaDexICEFuturesBestBidAskExtended[0].m_nBidRate;
-            m_objBestBuySell[0].m_nBuyQty = f_objLorvaDexICEFuturesTouchline.m_objLorvaDexICEFuturesBestBidAskExtended[0].m_nBidVolume;
-            m_objBestBuySell[0].m_nSellQty = f_objLorvaDexICEFuturesTouchline.m_objLorvaDexICEFuturesBestBidAskExtended[0].m_nAskVolume;
-            m_objBestBuySell[0].m_nSellRate = f_objLorvaDexICEFuturesTouchline.m_objLorvaDexICEFuturesBestBidAskExtended[0].m_nAskRate;
+            m_objBestBuySell[0].m_nAskOrder = f_objLorvaDexICEFuturesTouchline.m_objTickerPlantICEFuturesBestBidAskExtended[0].m_nAskOrder;
+            m_objBestBuySell[0].m_nBidOrder = f_objLorvaDexICEFuturesTouchline.m_objTickerPlantICEFuturesBestBidAskExtended[0].m_nBidOrder;
+            m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexICEFuturesTouchline.m_objTickerPlantICEFuturesBestBidAskExtended[0].m_nBidRate;
+            m_objBestBuySell[0].m_nBuyQty = f_objLorvaDexICEFuturesTouchline.m_objTickerPlantICEFuturesBestBidAskExtended[0].m_nBidVolume;
+            m_objBestBuySell[0].m_nSellQty = f_objLorvaDexICEFuturesTouchline.m_objTickerPlantICEFuturesBestBidAskExtended[0].m_nAskVolume;
+            m_objBestBuySell[0].m_nSellRate = f_objLorvaDexICEFuturesTouchline.m_objTickerPlantICEFuturesBestBidAskExtended[0].m_nAskRate;
 
             m_nContractExpiry = f_objLorvaDexICEFuturesTouchline.m_nContractExpiry;
             // Contract expiry is a count of seconds from 1 January 1980. The string has 01 for
@@ -109,7 +109,7 @@ namespace TickerPlant_UI
             // For header instrument types 1 and 2, futures and options are told apart by the first
             // letter of the exchange symbol. For types 3 and 4 the numeric instrument id decides.
             // Any other combination leaves m_btInstrument as it was.
-            if (f_objLorvaDexICEFuturesTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType == 1 || f_objLorvaDexICEFuturesTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType == 2)
+            if (f_objLorvaDexICEFuturesTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType == 1 || f_objLorvaDexICEFuturesTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType == 2)
             {
                 if (TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexICEFuturesTouchline.m_btExchangeSymbol).StartsWith("F"))
                 {
@@ -121,7 +121,7 @@ namespace TickerPlant_UI
                 }
             }
             
-            else if (f_objLorvaDexICEFuturesTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType == 3 || f_objLorvaDexICEFuturesTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType == 4)
+            else if (f_objLorvaDexICEFuturesTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType == 3 || f_objLorvaDexICEFuturesTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType == 4)
             {
                 // Ids outside 1 to 3 leave the previous instrument text unchanged.
                 switch (f_objLorvaDexICEFuturesTouchline.m_nInstrumentId)
@@ -190,7 +190,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(TickerPlant_NMCE.CTickerPlantNMCETouchline f_objLorvaDexNMCETouchline)
         {
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNMCETouchline.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNMCETouchline.m_objTickerPlantMsgHeader);
 
             LifeTimeHighPrice = f_objLorvaDexNMCETouchline.m_nLifeTimeHighPrice;
             LifeTimeLowPrice = f_objLorvaDexNMCETouchline.m_nLifeTimeLowPrice;
@@ -202,7 +202,7 @@ namespace TickerPlant_UI
             m_nInstrumentIdentifier = f_objLorvaDexNMCETouchline.m_nInstrumentIdentifier;
             // The last traded rate is taken from the OHLC close, not from a separate last-trade
             // field.
-            m_nLastTradeRate = f_objLorvaDexNMCETouchline.m_objLorvaDexNMCEOHLC.m_nCloseRate;
+            m_nLastTradeRate = f_objLorvaDexNMCETouchline.m_objTickerPlantNMCEOHLC.m_nCloseRate;
             m_nLastTradedQty = f_objLorvaDexNMCETouchline.m_nLastTradedQty;
             // NMCE prices are fixed at two implied decimals, so a raw value of 4550 displays as
             // 45.50. No exponent is read from the feed.
@@ -221,10 +221,10 @@ namespace TickerPlant_UI
             // 25.
             m_nTotalTurnover = Convert.ToDouble(f_objLorvaDexNMCETouchline.m_nTotalTradedValue) / 1000000;
 
-            m_nCloseRate = f_objLorvaDexNMCETouchline.m_objLorvaDexNMCEOHLC.m_nCloseRate;
-            m_nOpenRate = f_objLorvaDexNMCETouchline.m_objLorvaDexNMCEOHLC.m_nOpenRate;
-            m_nHighRate = f_objLorvaDexNMCETouchline.m_objLorvaDexNMCEOHLC.m_nHighRate;
-            m_nLowRate = f_objLorvaDexNMCETouchline.m_objLorvaDexNMCEOHLC.m_nLowRate;
+            m_nCloseRate = f_objLorvaDexNMCETouchline.m_objTickerPlantNMCEOHLC.m_nCloseRate;
+            m_nOpenRate = f_objLorvaDexNMCETouchline.m_objTickerPlantNMCEOHLC.m_nOpenRate;
+            m_nHighRate = f_objLorvaDexNMCETouchline.m_objTickerPlantNMCEOHLC.m_nHighRate;
+            m_nLowRate = f_objLorvaDexNMCETouchline.m_objTickerPlantNMCEOHLC.m_nLowRate;
 
             Buffer.BlockCopy(f_objLorvaDexNMCETouchline.m_btOptionType, 0, m_btOptionType, 0, 3);
             Buffer.BlockCopy(f_objLorvaDexNMCETouchline.m_btPriceQuotationUnit, 0, m_btPriceQuotationUnit, 0, 11);
@@ -260,14 +260,14 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(TickerPlant_CBOT.CTickerPlantCBOTTouchline f_objLorvaDexCBOTTouchline)
         {
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexCBOTTouchline.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexCBOTTouchline.m_objTickerPlantMsgHeader);
 
             m_nFTCode = f_objLorvaDexCBOTTouchline.m_nFTCode;
             Buffer.BlockCopy(f_objLorvaDexCBOTTouchline.m_btSymbol, 0, m_btSymbol, 0, 21);
-            m_nOpenRate = f_objLorvaDexCBOTTouchline.m_objLorvaDexCBOTOHLC.m_nOpenRate;
-            m_nHighRate = f_objLorvaDexCBOTTouchline.m_objLorvaDexCBOTOHLC.m_nHighRate;
-            m_nLowRate = f_objLorvaDexCBOTTouchline.m_objLorvaDexCBOTOHLC.m_nLowRate;
-            m_nCloseRate = f_objLorvaDexCBOTTouchline.m_objLorvaDexCBOTOHLC.m_nCloseRate;
+            m_nOpenRate = f_objLorvaDexCBOTTouchline.m_objTickerPlantCBOTOHLC.m_nOpenRate;
+            m_nHighRate = f_objLorvaDexCBOTTouchline.m_objTickerPlantCBOTOHLC.m_nHighRate;
+            m_nLowRate = f_objLorvaDexCBOTTouchline.m_objTickerPlantCBOTOHLC.m_nLowRate;
+            m_nCloseRate = f_objLorvaDexCBOTTouchline.m_objTickerPlantCBOTOHLC.m_nCloseRate;
             m_nOpenInterest = f_objLorvaDexCBOTTouchline.m_nOpenInterest;
             m_nLastTradeRate = f_objLorvaDexCBOTTouchline.m_nLastTradedRate;
             m_nPreviousCloseRate = f_objLorvaDexCBOTTouchline.m_nPreviousCloseRate;
@@ -384,14 +384,14 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(TickerPlant_CME.CTickerPlantCMETouchline f_objLorvaDexCMETouchline)
         {
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexCMETouchline.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexCMETouchline.m_objTickerPlantMsgHeader);
 
             m_nFTCode = f_objLorvaDexCMETouchline.m_nFTCode;
             Buffer.BlockCopy(f_objLorvaDexCMETouchline.m_btSymbol, 0, m_btSymbol, 0, 21);
-            m_nOpenRate = f_objLorvaDexCMETouchline.m_objLorvaDexCMEOHLC.m_nOpenRate;
-            m_nHighRate = f_objLorvaDexCMETouchline.m_objLorvaDexCMEOHLC.m_nHighRate;
-            m_nLowRate = f_objLorvaDexCMETouchline.m_objLorvaDexCMEOHLC.m_nLowRate;
-            m_nCloseRate = f_objLorvaDexCMETouchline.m_objLorvaDexCMEOHLC.m_nCloseRate;
+            m_nOpenRate = f_objLorvaDexCMETouchline.m_objTickerPlantCMEOHLC.m_nOpenRate;
+            m_nHighRate = f_objLorvaDexCMETouchline.m_objTickerPlantCMEOHLC.m_nHighRate;
+            m_nLowRate = f_objLorvaDexCMETouchline.m_objTickerPlantCMEOHLC.m_nLowRate;
+            m_nCloseRate = f_objLorvaDexCMETouchline.m_objTickerPlantCMEOHLC.m_nCloseRate;
             m_nOpenInterest = f_objLorvaDexCMETouchline.m_nOpenInterest;
             m_nLastTradeRate = f_objLorvaDexCMETouchline.m_nLastTradedRate;
             m_nPreviousCloseRate = f_objLorvaDexCMETouchline.m_nPreviousCloseRate;

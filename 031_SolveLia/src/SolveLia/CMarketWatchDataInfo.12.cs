@@ -15,17 +15,17 @@ namespace TickerPlant_UI
         {
             // The header is copied first so the record carries the source message's header before
             // the market fields are filled in.
-            this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexBURSAMALAYSIATouchline.m_objLorvaDexMsgHeader);
+            this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexBURSAMALAYSIATouchline.m_objTickerPlantMsgHeader);
             this.m_nFTCode = f_objLorvaDexBURSAMALAYSIATouchline.m_nFTCode;
             // The fixed-length copies below require both the source and the destination arrays to
             // be at least the given byte count long, or else Buffer.BlockCopy throws
             // ArgumentException. Only one best-price level is filled from this feed, so levels 1
             // to 4 keep any values they already had.
             System.Buffer.BlockCopy(f_objLorvaDexBURSAMALAYSIATouchline.m_btSymbol, 0, this.m_btSymbol, 0, 21);
-            this.m_nOpenRate = f_objLorvaDexBURSAMALAYSIATouchline.m_objLorvaDexBURSAMALAYSIAOHLC.m_nOpenRate;
-            this.m_nHighRate = f_objLorvaDexBURSAMALAYSIATouchline.m_objLorvaDexBURSAMALAYSIAOHLC.m_nHighRate;
-            this.m_nLowRate = f_objLorvaDexBURSAMALAYSIATouchline.m_objLorvaDexBURSAMALAYSIAOHLC.m_nLowRate;
-            this.m_nCloseRate = f_objLorvaDexBURSAMALAYSIATouchline.m_objLorvaDexBURSAMALAYSIAOHLC.m_nCloseRate;
+            this.m_nOpenRate = f_objLorvaDexBURSAMALAYSIATouchline.m_objTickerPlantBURSAMALAYSIAOHLC.m_nOpenRate;
+            this.m_nHighRate = f_objLorvaDexBURSAMALAYSIATouchline.m_objTickerPlantBURSAMALAYSIAOHLC.m_nHighRate;
+            this.m_nLowRate = f_objLorvaDexBURSAMALAYSIATouchline.m_objTickerPlantBURSAMALAYSIAOHLC.m_nLowRate;
+            this.m_nCloseRate = f_objLorvaDexBURSAMALAYSIATouchline.m_objTickerPlantBURSAMALAYSIAOHLC.m_nCloseRate;
             this.m_nOpenInterest = f_objLorvaDexBURSAMALAYSIATouchline.m_nOpenInterest;
             this.m_nLastTradeRate = f_objLorvaDexBURSAMALAYSIATouchline.m_nLastTradedRate;
             this.m_nPreviousCloseRate = f_objLorvaDexBURSAMALAYSIATouchline.m_nPreviousCloseRate;
@@ -109,7 +109,7 @@ namespace TickerPlant_UI
 
         public void CopyFrom(TickerPlant_LIFFE.CTickerPlantLIFFETouchline f_objLorvaDexLIFFETouchline)
         {
-            this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexLIFFETouchline.m_objLorvaDexMsgHeader);
+            this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexLIFFETouchline.m_objTickerPlantMsgHeader);
             this.m_nFTCode = f_objLorvaDexLIFFETouchline.m_nFTCode;
 
             System.Buffer.BlockCopy(f_objLorvaDexLIFFETouchline.m_btSymbol, 0, this.m_btSymbol, 0, 21);
@@ -130,20 +130,20 @@ namespace TickerPlant_UI
             this.m_nOpenInterest = f_objLorvaDexLIFFETouchline.m_nOpenInterest;
             this.m_nPreviousCloseRate = f_objLorvaDexLIFFETouchline.m_nPreviousCloseRate;
             this.m_nContractType = f_objLorvaDexLIFFETouchline.m_nContractType;
-            this.m_nOpenRate = f_objLorvaDexLIFFETouchline.m_objLorvaDexLIFFEOHLC.m_nOpenRate;
-            this.m_nHighRate = f_objLorvaDexLIFFETouchline.m_objLorvaDexLIFFEOHLC.m_nHighRate;
-            this.m_nLowRate = f_objLorvaDexLIFFETouchline.m_objLorvaDexLIFFEOHLC.m_nLowRate;
-            this.m_nCloseRate = f_objLorvaDexLIFFETouchline.m_objLorvaDexLIFFEOHLC.m_nCloseRate;
+            this.m_nOpenRate = f_objLorvaDexLIFFETouchline.m_objTickerPlantLIFFEOHLC.m_nOpenRate;
+            this.m_nHighRate = f_objLorvaDexLIFFETouchline.m_objTickerPlantLIFFEOHLC.m_nHighRate;
+            this.m_nLowRate = f_objLorvaDexLIFFETouchline.m_objTickerPlantLIFFEOHLC.m_nLowRate;
+            this.m_nCloseRate = f_objLorvaDexLIFFETouchline.m_objTickerPlantLIFFEOHLC.m_nCloseRate;
             // All five depth levels are copied, so both m_objBestBuySell and the source bid/ask
             // array must hold at least five non-null entries.
             for (int l_nBestBidAskCount = 0;
                  l_nBestBidAskCount < 5;
                  l_nBestBidAskCount++)
             {
-                this.m_objBestBuySell[l_nBestBidAskCount].m_nBuyRate = f_objLorvaDexLIFFETouchline.m_objLorvaDexLIFFEBestBidAsk[l_nBestBidAskCount].m_nBidRate;
-                this.m_objBestBuySell[l_nBestBidAskCount].m_nBuyQty = f_objLorvaDexLIFFETouchline.m_objLorvaDexLIFFEBestBidAsk[l_nBestBidAskCount].m_nBidVolume;
-                this.m_objBestBuySell[l_nBestBidAskCount].m_nSellRate = f_objLorvaDexLIFFETouchline.m_objLorvaDexLIFFEBestBidAsk[l_nBestBidAskCount].m_nAskRate;
-                this.m_objBestBuySell[l_nBestBidAskCount].m_nSellQty = f_objLorvaDexLIFFETouchline.m_objLorvaDexLIFFEBestBidAsk[l_nBestBidAskCount].m_nAskVolume;
+                this.m_objBestBuySell[l_nBestBidAskCount].m_nBuyRate = f_objLorvaDexLIFFETouchline.m_objTickerPlantLIFFEBestBidAsk[l_nBestBidAskCount].m_nBidRate;
+                this.m_objBestBuySell[l_nBestBidAskCount].m_nBuyQty = f_objLorvaDexLIFFETouchline.m_objTickerPlantLIFFEBestBidAsk[l_nBestBidAskCount].m_nBidVolume;
+                this.m_objBestBuySell[l_nBestBidAskCount].m_nSellRate = f_objLorvaDexLIFFETouchline.m_objTickerPlantLIFFEBestBidAsk[l_nBestBidAskCount].m_nAskRate;
+                this.m_objBestBuySell[l_nBestBidAskCount].m_nSellQty = f_objLorvaDexLIFFETouchline.m_objTickerPlantLIFFEBestBidAsk[l_nBestBidAskCount].m_nAskVolume;
             }
             this.m_nSettlementDate = f_objLorvaDexLIFFETouchline.m_nSettlementDate;
             this.m_nSettlementPrice = f_objLorvaDexLIFFETouchline.m_nSettlementPrice;
@@ -194,7 +194,7 @@ namespace TickerPlant_UI
 
         public void CopyFrom(TickerPlant_SMX.CTickerPlantSMXFAOTouchline f_objLorvaDexSMXFAOTouchline)
         {
-            this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexSMXFAOTouchline.m_objLorvaDexMsgHeader);
+            this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexSMXFAOTouchline.m_objTickerPlantMsgHeader);
             this.m_nFTCode = f_objLorvaDexSMXFAOTouchline.m_nFTCode;
             //Assigning values
             this.m_nInstrumentIdentifier = f_objLorvaDexSMXFAOTouchline.m_nInstrumentIdentifier;
@@ -224,21 +224,21 @@ namespace TickerPlant_UI
             this.m_nUnderlyingExpiryDate = f_objLorvaDexSMXFAOTouchline.m_nUnderlyingExpiryDate;
             this.m_nIsSpreadToken = f_objLorvaDexSMXFAOTouchline.m_nIsSpreadToken;
             this.m_nContractType = f_objLorvaDexSMXFAOTouchline.m_nContractType;
-            this.m_nHighRate = f_objLorvaDexSMXFAOTouchline.m_objLorvaDexSMXOHLC.m_nHighPrice;
-            this.m_nLowRate = f_objLorvaDexSMXFAOTouchline.m_objLorvaDexSMXOHLC.m_nLowPrice;
-            this.m_nCloseRate = f_objLorvaDexSMXFAOTouchline.m_objLorvaDexSMXOHLC.m_nClosePrice;
+            this.m_nHighRate = f_objLorvaDexSMXFAOTouchline.m_objTickerPlantSMXOHLC.m_nHighPrice;
+            this.m_nLowRate = f_objLorvaDexSMXFAOTouchline.m_objTickerPlantSMXOHLC.m_nLowPrice;
+            this.m_nCloseRate = f_objLorvaDexSMXFAOTouchline.m_objTickerPlantSMXOHLC.m_nClosePrice;
             this.m_nPreviousCloseRate = f_objLorvaDexSMXFAOTouchline.m_nPCP;
-            this.m_nOpenRate = f_objLorvaDexSMXFAOTouchline.m_objLorvaDexSMXOHLC.m_nOpenPrice;
+            this.m_nOpenRate = f_objLorvaDexSMXFAOTouchline.m_objTickerPlantSMXOHLC.m_nOpenPrice;
             // Five levels are copied, so the source and destination arrays each need at least five
             // entries, or an IndexOutOfRangeException or a NullReferenceException follows.
             for (int l_nBestBidAskCount = 0;
                  l_nBestBidAskCount < 5;
                  l_nBestBidAskCount++)
             {
-                this.m_objBestBuySell[l_nBestBidAskCount].m_nBuyQty = f_objLorvaDexSMXFAOTouchline.m_objLorvaDexSMXBestBuySell[l_nBestBidAskCount].m_nBuyQty;
-                this.m_objBestBuySell[l_nBestBidAskCount].m_nBuyRate = f_objLorvaDexSMXFAOTouchline.m_objLorvaDexSMXBestBuySell[l_nBestBidAskCount].m_nBuyPrice;
-                this.m_objBestBuySell[l_nBestBidAskCount].m_nSellQty = f_objLorvaDexSMXFAOTouchline.m_objLorvaDexSMXBestBuySell[l_nBestBidAskCount].m_nSellQty;
-                this.m_objBestBuySell[l_nBestBidAskCount].m_nSellRate = f_objLorvaDexSMXFAOTouchline.m_objLorvaDexSMXBestBuySell[l_nBestBidAskCount].m_nSellPrice;
+                this.m_objBestBuySell[l_nBestBidAskCount].m_nBuyQty = f_objLorvaDexSMXFAOTouchline.m_objTickerPlantSMXBestBuySell[l_nBestBidAskCount].m_nBuyQty;
+                this.m_objBestBuySell[l_nBestBidAskCount].m_nBuyRate = f_objLorvaDexSMXFAOTouchline.m_objTickerPlantSMXBestBuySell[l_nBestBidAskCount].m_nBuyPrice;
+                this.m_objBestBuySell[l_nBestBidAskCount].m_nSellQty = f_objLorvaDexSMXFAOTouchline.m_objTickerPlantSMXBestBuySell[l_nBestBidAskCount].m_nSellQty;
+                this.m_objBestBuySell[l_nBestBidAskCount].m_nSellRate = f_objLorvaDexSMXFAOTouchline.m_objTickerPlantSMXBestBuySell[l_nBestBidAskCount].m_nSellPrice;
             }
             this.m_nTradedVolume = f_objLorvaDexSMXFAOTouchline.m_nTTQ;
             string l_strDescription = "";
@@ -282,7 +282,7 @@ namespace TickerPlant_UI
 
         public void CopyFrom(TickerPlant_DGCX.CTickerPlantDGCXTouchline f_objLorvaDexDGCXFAOTouchline)
         {
-            this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexDGCXFAOTouchline.m_objLorvaDexMsgHeader);
+            this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexDGCXFAOTouchline.m_objTickerPlantMsgHeader);
             this.m_nFTCode = f_objLorvaDexDGCXFAOTouchline.m_nFTCode;
             //Assigning Values
             this.m_nTPPrecision = f_objLorvaDexDGCXFAOTouchline.m_nTPPrecision;
@@ -308,10 +308,10 @@ namespace TickerPlant_UI
             this.m_nUnderlyingExpiryDate = f_objLorvaDexDGCXFAOTouchline.m_nUnderlyingExpiryDate;
             this.m_nIsSpreadToken = f_objLorvaDexDGCXFAOTouchline.m_nIsSpreadToken;
             this.m_nContractType = f_objLorvaDexDGCXFAOTouchline.m_nContractType;
-            this.m_nHighRate = f_objLorvaDexDGCXFAOTouchline.m_objLorvaDexDGCXOHLC.m_nHighRate;
-            this.m_nLowRate = f_objLorvaDexDGCXFAOTouchline.m_objLorvaDexDGCXOHLC.m_nLowRate;
-            this.m_nCloseRate = f_objLorvaDexDGCXFAOTouchline.m_objLorvaDexDGCXOHLC.m_nCloseRate;
-            this.m_nOpenRate = f_objLorvaDexDGCXFAOTouchline.m_objLorvaDexDGCXOHLC.m_nOpenRate;
+            this.m_nHighRate = f_objLorvaDexDGCXFAOTouchline.m_objTickerPlantDGCXOHLC.m_nHighRate;
+            this.m_nLowRate = f_objLorvaDexDGCXFAOTouchline.m_objTickerPlantDGCXOHLC.m_nLowRate;
+            this.m_nCloseRate = f_objLorvaDexDGCXFAOTouchline.m_objTickerPlantDGCXOHLC.m_nCloseRate;
+            this.m_nOpenRate = f_objLorvaDexDGCXFAOTouchline.m_objTickerPlantDGCXOHLC.m_nOpenRate;
             // The turnover is in millions and rounded to two places, the same as on the SMX path.
             // A raw value of 5000000 gives 5.00.
             this.m_nTotalTurnover =  Math.Round(f_objLorvaDexDGCXFAOTouchline.m_nValue / 1000000.0, 2);
@@ -322,10 +322,10 @@ namespace TickerPlant_UI
                  l_nBestBidAskCount < 5;
                  l_nBestBidAskCount++)
             {
-                this.m_objBestBuySell[l_nBestBidAskCount].m_nBuyQty = f_objLorvaDexDGCXFAOTouchline.m_objLorvaDexDGCXBestBuySell[l_nBestBidAskCount].m_nBuyQty;
-                this.m_objBestBuySell[l_nBestBidAskCount].m_nBuyRate = f_objLorvaDexDGCXFAOTouchline.m_objLorvaDexDGCXBestBuySell[l_nBestBidAskCount].m_nBuyPrice;
-                this.m_objBestBuySell[l_nBestBidAskCount].m_nSellQty = f_objLorvaDexDGCXFAOTouchline.m_objLorvaDexDGCXBestBuySell[l_nBestBidAskCount].m_nSellQty;
-                this.m_objBestBuySell[l_nBestBidAskCount].m_nSellRate = f_objLorvaDexDGCXFAOTouchline.m_objLorvaDexDGCXBestBuySell[l_nBestBidAskCount].m_nSellPrice;
+                this.m_objBestBuySell[l_nBestBidAskCount].m_nBuyQty = f_objLorvaDexDGCXFAOTouchline.m_objTickerPlantDGCXBestBuySell[l_nBestBidAskCount].m_nBuyQty;
+                this.m_objBestBuySell[l_nBestBidAskCount].m_nBuyRate = f_objLorvaDexDGCXFAOTouchline.m_objTickerPlantDGCXBestBuySell[l_nBestBidAskCount].m_nBuyPrice;
+                this.m_objBestBuySell[l_nBestBidAskCount].m_nSellQty = f_objLorvaDexDGCXFAOTouchline.m_objTickerPlantDGCXBestBuySell[l_nBestBidAskCount].m_nSellQty;
+                this.m_objBestBuySell[l_nBestBidAskCount].m_nSellRate = f_objLorvaDexDGCXFAOTouchline.m_objTickerPlantDGCXBestBuySell[l_nBestBidAskCount].m_nSellPrice;
             }
             this.m_nTradedVolume = f_objLorvaDexDGCXFAOTouchline.m_nTTQ;
             string l_strDescription = "";

@@ -18,46 +18,46 @@ namespace TickerPlant_UI
 		{
 			// The header is copied first, so the row reflects this message's header even if a
 			// later step throws.
-			this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexMsgHeader);
+			this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantMsgHeader);
 
-			this.m_nFTCode = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nFTCode;
+			this.m_nFTCode = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nFTCode;
 
 			// Exactly three bytes are copied. Both option type buffers must be at least that long,
 			// or BlockCopy throws.
-			Buffer.BlockCopy(f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_btOptionType, 0, this.m_btOptionType, 0, 3);
-			this.m_nHighRate = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_objLorvaDexBCXFAOOHLC.m_nHighRate;
-			this.m_nLowRate = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_objLorvaDexBCXFAOOHLC.m_nLowRate;
-			this.m_nCloseRate = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_objLorvaDexBCXFAOOHLC.m_nCloseRate;
-			this.m_nContractType = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nContractType;
-			this.m_nOpenRate = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_objLorvaDexBCXFAOOHLC.m_nOpenRate;
-			this.m_nLastTradeRate = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nLastTradeRate;
-			this.m_nPreviousCloseRate = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nPreviousCloseRate;
-			this.m_nContractExpiry = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nExpiryDate;
-			this.m_nSeriesId = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nAssetToken;
-			this.m_nBuyDepth = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nBuyDepth;
-			this.m_nBuyWeightedAveragePrice = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nBuyWeightedAveragePrice;
-			this.m_nLastTradeQty = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nLastTradeQty;
-			this.m_nStrikePrice = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nStrikePrice;
-			this.m_nSellWeightedAveragePrice = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nSellWeightedAveragePrice;
-			this.m_nTradedVolume = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nTradedVolume;
-			this.m_nLastTradedQty = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nLastTradeQty;
-			this.m_nNoOfTrades = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nNoOfTrades;
-			this.m_nTotalBuyQty = Convert.ToInt32(f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nBuyDepth);
-			this.m_nTotalSellQty = Convert.ToInt32(f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nSellDepth);
-			this.m_nValue = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nTradedValue;
-			this.m_nInstrumentId = Convert.ToInt32(f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nInstrumentId);
+			Buffer.BlockCopy(f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_btOptionType, 0, this.m_btOptionType, 0, 3);
+			this.m_nHighRate = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_objTickerPlantBCXFAOOHLC.m_nHighRate;
+			this.m_nLowRate = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_objTickerPlantBCXFAOOHLC.m_nLowRate;
+			this.m_nCloseRate = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_objTickerPlantBCXFAOOHLC.m_nCloseRate;
+			this.m_nContractType = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nContractType;
+			this.m_nOpenRate = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_objTickerPlantBCXFAOOHLC.m_nOpenRate;
+			this.m_nLastTradeRate = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nLastTradeRate;
+			this.m_nPreviousCloseRate = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nPreviousCloseRate;
+			this.m_nContractExpiry = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nExpiryDate;
+			this.m_nSeriesId = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nAssetToken;
+			this.m_nBuyDepth = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nBuyDepth;
+			this.m_nBuyWeightedAveragePrice = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nBuyWeightedAveragePrice;
+			this.m_nLastTradeQty = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nLastTradeQty;
+			this.m_nStrikePrice = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nStrikePrice;
+			this.m_nSellWeightedAveragePrice = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nSellWeightedAveragePrice;
+			this.m_nTradedVolume = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nTradedVolume;
+			this.m_nLastTradedQty = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nLastTradeQty;
+			this.m_nNoOfTrades = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nNoOfTrades;
+			this.m_nTotalBuyQty = Convert.ToInt32(f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nBuyDepth);
+			this.m_nTotalSellQty = Convert.ToInt32(f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nSellDepth);
+			this.m_nValue = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nTradedValue;
+			this.m_nInstrumentId = Convert.ToInt32(f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nInstrumentId);
 
 
 			// This copies exactly five depth levels. Both best buy/sell arrays must hold at least
 			// five entries, or indexing throws.
 			for (int loop = 0; loop < 5; loop++)
 			{
-				this.m_objBestBuySell[loop].m_nBuyQty = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_objLorvaDexBCXFAOBestBuySell[loop].m_nBuyQty;
-				this.m_objBestBuySell[loop].m_nBuyRate = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_objLorvaDexBCXFAOBestBuySell[loop].m_nBuyRate;
-				this.m_objBestBuySell[loop].m_nNoOfBuyOrders_USE = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_objLorvaDexBCXFAOBestBuySell[loop].m_nNoOfBuyAtPrice;
-				this.m_objBestBuySell[loop].m_nNoOfSellOrders_USE = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_objLorvaDexBCXFAOBestBuySell[loop].m_nNoOfAskAtPrice;
-				this.m_objBestBuySell[loop].m_nSellQty = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_objLorvaDexBCXFAOBestBuySell[loop].m_nSellQty;
-				this.m_objBestBuySell[loop].m_nSellRate = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_objLorvaDexBCXFAOBestBuySell[loop].m_nSellRate;
+				this.m_objBestBuySell[loop].m_nBuyQty = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_objTickerPlantBCXFAOBestBuySell[loop].m_nBuyQty;
+				this.m_objBestBuySell[loop].m_nBuyRate = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_objTickerPlantBCXFAOBestBuySell[loop].m_nBuyRate;
+				this.m_objBestBuySell[loop].m_nNoOfBuyOrders_USE = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_objTickerPlantBCXFAOBestBuySell[loop].m_nNoOfBuyAtPrice;
+				this.m_objBestBuySell[loop].m_nNoOfSellOrders_USE = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_objTickerPlantBCXFAOBestBuySell[loop].m_nNoOfAskAtPrice;
+				this.m_objBestBuySell[loop].m_nSellQty = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_objTickerPlantBCXFAOBestBuySell[loop].m_nSellQty;
+				this.m_objBestBuySell[loop].m_nSellRate = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_objTickerPlantBCXFAOBestBuySell[loop].m_nSellRate;
 			}
 
 			// Prices in this feed are fixed at four implied decimals, so each rate is multiplied
@@ -71,27 +71,27 @@ namespace TickerPlant_UI
 
 			// The instrument name array is shared by reference, not copied. The product code below
 			// also refers to the same array.
-			m_btInstrument = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_btInstrumentTypeName;
+			m_btInstrument = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_btInstrumentTypeName;
 
 			// An option type of "XX" marks a non-option contract. It is left as an empty string so
 			// the description below takes the short form.
-			if (CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_btOptionType) != "XX")
+			if (CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_btOptionType) != "XX")
 			{
-				l_btOptionType = CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_btOptionType);
+				l_btOptionType = CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_btOptionType);
 			}
-			m_btSymbol = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_btSymbol;
+			m_btSymbol = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_btSymbol;
 			if (m_nStrikePrice != 0)
 			{
 				// The strike price is in units of 1/10000. For example, 1234500 is formatted as
 				// "123.4500". When the strike is zero, the text stays empty, so a future's
 				// description carries no strike.
-				l_strStrikePrice = Math.Round(f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nStrikePrice / 10000d, 4).ToString("0.0000");
+				l_strStrikePrice = Math.Round(f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nStrikePrice / 10000d, 4).ToString("0.0000");
 			}
 			DateTime referenceDt = new System.DateTime(1980, 1, 1);
 			// The expiry is a count of seconds after 1 January 1980. For example, 86400 gives
 			// "02JAN1980". The month abbreviation comes from the current culture and is then
 			// upper-cased.
-			strFormatedExpiryDate = referenceDt.AddSeconds(f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nExpiryDate).ToString("ddMMMyyyy").ToUpper();
+			strFormatedExpiryDate = referenceDt.AddSeconds(f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nExpiryDate).ToString("ddMMMyyyy").ToUpper();
 
 
 
@@ -100,12 +100,12 @@ namespace TickerPlant_UI
 			// type, for example "SYM 31JAN2025 123.4500 CE".
 			if (l_btOptionType == "" || l_btOptionType == "XX")
 			{
-				str = CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_btSymbol) + " " +
+				str = CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_btSymbol) + " " +
 					strFormatedExpiryDate;
 			}
 			else
 			{
-				str = CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_btSymbol) + " " +
+				str = CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_btSymbol) + " " +
 					strFormatedExpiryDate + " " +
 					l_strStrikePrice + " " +
 					l_btOptionType;
@@ -113,55 +113,55 @@ namespace TickerPlant_UI
 
 			// The same 24-byte series code fills both the display symbol and the series code. Both
 			// destinations and the source need at least 24 bytes.
-			Buffer.BlockCopy(f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_btSeriesCode, 0, this.m_btDisplaySymbol, 0, 24);
-			Buffer.BlockCopy(f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_btSeriesCode, 0, this.m_btSeriesCode, 0, 24);
+			Buffer.BlockCopy(f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_btSeriesCode, 0, this.m_btDisplaySymbol, 0, 24);
+			Buffer.BlockCopy(f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_btSeriesCode, 0, this.m_btSeriesCode, 0, 24);
 
 			// The description is ASCII-encoded, so any non-ASCII character in the symbol becomes
 			// '?'. The array is replaced, so its length follows the text.
 			this.m_btSymbolInfo = Encoding.ASCII.GetBytes(str);
 
-			this.m_btProductCode = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_btInstrumentTypeName;
+			this.m_btProductCode = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_btInstrumentTypeName;
 
 
-			this.Week52HighPrice = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nWeek52HighPrice;
-			this.Week52LowPrice = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nWeek52LowPrice;
-			this.m_nWeek52HighMsgTimeStamp = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nWeek52HighMsgTimeStamp;
-			this.m_nWeek52LowMsgTimeStamp = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nWeek52LowMsgTimeStamp;
+			this.Week52HighPrice = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nWeek52HighPrice;
+			this.Week52LowPrice = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nWeek52LowPrice;
+			this.m_nWeek52HighMsgTimeStamp = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nWeek52HighMsgTimeStamp;
+			this.m_nWeek52LowMsgTimeStamp = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nWeek52LowMsgTimeStamp;
 
-			this.m_nPreviousOpenInterest = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nPrevOpenInterest;
-			this.m_nPrevHigh = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nPrevHighPrice;
-			this.m_nPrevLow = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nPrevLowPrice;
-			this.m_nPrevOpen = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nPrevOpenPrice;
-			this.m_nWeekClosePrice = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nWeekClosePrice;
-			this.m_nWeekHighPrice = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nWeekHighPrice;
-			this.m_nWeekLowPrice = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nWeekLowPrice;
-			this.m_nWeekTotalTradedQty = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nWeekTotalTradedQty;
-			this.m_nWeekTotalTradeValue = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nWeekTotalTradeValue;
+			this.m_nPreviousOpenInterest = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nPrevOpenInterest;
+			this.m_nPrevHigh = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nPrevHighPrice;
+			this.m_nPrevLow = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nPrevLowPrice;
+			this.m_nPrevOpen = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nPrevOpenPrice;
+			this.m_nWeekClosePrice = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nWeekClosePrice;
+			this.m_nWeekHighPrice = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nWeekHighPrice;
+			this.m_nWeekLowPrice = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nWeekLowPrice;
+			this.m_nWeekTotalTradedQty = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nWeekTotalTradedQty;
+			this.m_nWeekTotalTradeValue = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nWeekTotalTradeValue;
 
 			// Turnover here is the traded value divided by 100 and rounded to 4 places. For
 			// example, 987654 gives 9876.54. m_nTradedValue below keeps the raw figure.
-			this.m_nTotalTurnover = Math.Round(f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nTradedValue / 100d, 4);
-			this.m_nPrevVolume = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nPrevTotalTradedQty;
+			this.m_nTotalTurnover = Math.Round(f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nTradedValue / 100d, 4);
+			this.m_nPrevVolume = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nPrevTotalTradedQty;
 			// The strike uses the same four implied decimals, which matches the /10000 scaling
 			// applied to the strike text above.
 			this.m_nStrikePriceMultiplier = 0.0001;
-			this.m_nNoOfTrades = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nNoOfTrades;
-			this.m_nTradedValue = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nTradedValue;
-			this.m_nTradedVolume = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nTradedVolume;
+			this.m_nNoOfTrades = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nNoOfTrades;
+			this.m_nTradedValue = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nTradedValue;
+			this.m_nTradedVolume = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nTradedVolume;
 			// A message type of 1 is set by every handler in this class, whatever the source feed.
 			this.m_nMsgType = 1;
 			// The symbol reference is assigned again here. It is the same source array used
 			// earlier in this method.
-			m_btSymbol = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_btSymbol;
-			m_nMarketLot = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nMarketLot;
-			m_nExpiryDate = f_objLorvaDexBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nExpiryDate;
+			m_btSymbol = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_btSymbol;
+			m_nMarketLot = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nMarketLot;
+			m_nExpiryDate = f_objLorvaDexBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nExpiryDate;
 
 		}
 
 
 		public void CopyFrom(TickerPlant_USE.CTickerPlantBCXFAOOpenInterestInfo f_objLorvaDexBCXFAOOpenInterestInfo)
 		{
-			this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexBCXFAOOpenInterestInfo.m_objLorvaDexMsgHeader);
+			this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexBCXFAOOpenInterestInfo.m_objTickerPlantMsgHeader);
 
 			this.m_nFTCode = f_objLorvaDexBCXFAOOpenInterestInfo.m_nFTCode;
 			this.m_nSeriesId = f_objLorvaDexBCXFAOOpenInterestInfo.m_nAssetToken;
@@ -211,7 +211,7 @@ namespace TickerPlant_UI
 
 		public void CopyFrom(TickerPlant_ECOIND.CTickerPlantECONDayTouchline f_objLorvaDexECONDayTouchline)
 		{
-			this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexECONDayTouchline.m_objLorvaDexMsgHeader);
+			this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexECONDayTouchline.m_objTickerPlantMsgHeader);
 			this.m_nFTCode = f_objLorvaDexECONDayTouchline.m_nFTCode;
 			this.m_nLastTradePrice = f_objLorvaDexECONDayTouchline.m_nEventActual;
 			// An economic event has no trading, so its actual value stands in as the last price
@@ -227,7 +227,7 @@ namespace TickerPlant_UI
 			Buffer.BlockCopy(f_objLorvaDexECONDayTouchline.m_btEventFrequencyName, 0, this.m_btEventFrequencyName, 0, 51);
 			Buffer.BlockCopy(f_objLorvaDexECONDayTouchline.m_btEventCountryName, 0, this.m_btCountryName, 0, 51);
 			Buffer.BlockCopy(f_objLorvaDexECONDayTouchline.m_btEventUnitName, 0, this.m_btEventUnitName, 0, 51);
-			Buffer.BlockCopy(f_objLorvaDexECONDayTouchline.m_objLorvaDexRestEconDay.m_btEventPeriodName, 0, this.m_btEventPeriodName, 0, 31);
+			Buffer.BlockCopy(f_objLorvaDexECONDayTouchline.m_objTickerPlantRestEconDay.m_btEventPeriodName, 0, this.m_btEventPeriodName, 0, 31);
 			Buffer.BlockCopy(f_objLorvaDexECONDayTouchline.m_btUniqueSymbol, 0, this.m_btSymbol, 0, 51);
 
 			String l_strEventInfo = "";
@@ -244,7 +244,7 @@ namespace TickerPlant_UI
 
 		public void CopyFrom(TickerPlant_ECOIND.CTickerPlantECONDayIndianTouchline f_objLorvaDexECONDayTouchline)
 		{
-			this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexECONDayTouchline.m_objLorvaDexMsgHeader);
+			this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexECONDayTouchline.m_objTickerPlantMsgHeader);
 			this.m_nFTCode = f_objLorvaDexECONDayTouchline.m_nFTCode;
 			this.m_nLastTradePrice = f_objLorvaDexECONDayTouchline.m_nIndicatorActual;
 			this.m_nCloseRate = f_objLorvaDexECONDayTouchline.m_nIndicatorActual;
@@ -280,14 +280,14 @@ namespace TickerPlant_UI
 
 		public void CopyFrom(TickerPlant_DCE.CTickerPlantDCETouchline f_objLorvaDexDCETouchline)
 		{
-			this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexDCETouchline.m_objLorvaDexMsgHeader);
+			this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexDCETouchline.m_objTickerPlantMsgHeader);
 
 			this.m_nFTCode = f_objLorvaDexDCETouchline.m_nFTCode;
 			Buffer.BlockCopy(f_objLorvaDexDCETouchline.m_btSymbol, 0, this.m_btSymbol, 0, 21);
-			this.m_nHighRate = f_objLorvaDexDCETouchline.m_objLorvaDexDCEOHLC.m_nHighRate;
-			this.m_nLowRate = f_objLorvaDexDCETouchline.m_objLorvaDexDCEOHLC.m_nLowRate;
-			this.m_nOpenRate = f_objLorvaDexDCETouchline.m_objLorvaDexDCEOHLC.m_nOpenRate;
-			this.m_nCloseRate = f_objLorvaDexDCETouchline.m_objLorvaDexDCEOHLC.m_nCloseRate;
+			this.m_nHighRate = f_objLorvaDexDCETouchline.m_objTickerPlantDCEOHLC.m_nHighRate;
+			this.m_nLowRate = f_objLorvaDexDCETouchline.m_objTickerPlantDCEOHLC.m_nLowRate;
+			this.m_nOpenRate = f_objLorvaDexDCETouchline.m_objTickerPlantDCEOHLC.m_nOpenRate;
+			this.m_nCloseRate = f_objLorvaDexDCETouchline.m_objTickerPlantDCEOHLC.m_nCloseRate;
 
 			this.m_nOpenInterest = f_objLorvaDexDCETouchline.m_nOpenInterest;
 			this.m_nLastTradeRate = f_objLorvaDexDCETouchline.m_nLastTradedRate;
@@ -390,22 +390,22 @@ namespace TickerPlant_UI
 
 		public void CopyFrom(Tickerplant_SpreadSymbol.CTickerPlantTickerSpreadInfo f_objLorvaDexTickerSpreadInfo)
 		{
-			this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexTickerSpreadInfo.m_objLorvaDexMsgHeader);
+			this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexTickerSpreadInfo.m_objTickerPlantMsgHeader);
 
-			this.m_nFTCode = f_objLorvaDexTickerSpreadInfo.m_objLorvaDexTickerSpreadDetail.m_nFTCode;
+			this.m_nFTCode = f_objLorvaDexTickerSpreadInfo.m_objTickerPlantTickerSpreadDetail.m_nFTCode;
 			// The copy length follows the destination. The spread symbol source must be at least
 			// as long as m_btSymbol, or BlockCopy throws.
-			Buffer.BlockCopy(f_objLorvaDexTickerSpreadInfo.m_objLorvaDexTickerSpreadDetail.m_btSpreadSymbol, 0, this.m_btSymbol, 0, this.m_btSymbol.Length);
-			String str = CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexTickerSpreadInfo.m_objLorvaDexTickerSpreadDetail.m_btSpreadSymbol);
+			Buffer.BlockCopy(f_objLorvaDexTickerSpreadInfo.m_objTickerPlantTickerSpreadDetail.m_btSpreadSymbol, 0, this.m_btSymbol, 0, this.m_btSymbol.Length);
+			String str = CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexTickerSpreadInfo.m_objTickerPlantTickerSpreadDetail.m_btSpreadSymbol);
 			this.m_btSymbolInfo = Encoding.ASCII.GetBytes(str);
 
 			this.m_nMsgType = 1;
 
-			this.m_nCol1 = f_objLorvaDexTickerSpreadInfo.m_objLorvaDexTickerSpreadDetail.m_nColumn1;
-			this.m_nCol2 = f_objLorvaDexTickerSpreadInfo.m_objLorvaDexTickerSpreadDetail.m_nColumn2;
-			this.m_nCol3 = f_objLorvaDexTickerSpreadInfo.m_objLorvaDexTickerSpreadDetail.m_nColumn3;
-			this.m_nCol4 = f_objLorvaDexTickerSpreadInfo.m_objLorvaDexTickerSpreadDetail.m_nColumn4;
-			this.m_nCol5 = f_objLorvaDexTickerSpreadInfo.m_objLorvaDexTickerSpreadDetail.m_nColumn5;
+			this.m_nCol1 = f_objLorvaDexTickerSpreadInfo.m_objTickerPlantTickerSpreadDetail.m_nColumn1;
+			this.m_nCol2 = f_objLorvaDexTickerSpreadInfo.m_objTickerPlantTickerSpreadDetail.m_nColumn2;
+			this.m_nCol3 = f_objLorvaDexTickerSpreadInfo.m_objTickerPlantTickerSpreadDetail.m_nColumn3;
+			this.m_nCol4 = f_objLorvaDexTickerSpreadInfo.m_objTickerPlantTickerSpreadDetail.m_nColumn4;
+			this.m_nCol5 = f_objLorvaDexTickerSpreadInfo.m_objTickerPlantTickerSpreadDetail.m_nColumn5;
 		}
 	}
 }

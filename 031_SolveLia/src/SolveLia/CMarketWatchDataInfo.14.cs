@@ -15,74 +15,74 @@ namespace TickerPlant_UI
 		/// <param name="f_objLorvaDexBSEINXMarketPictureInfo">Market picture message to copy from</param>
 		public void CopyFrom(TickerPlant_BSEINX.CTickerPlantBSEINXMarketPictureInfo  f_objLorvaDexBSEINXMarketPictureInfo)
 		{
-			this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexMsgHeader);
-			this.m_nFTCode = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nFTCode;
+			this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantMsgHeader);
+			this.m_nFTCode = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nFTCode;
 			// Exactly 3 option-type bytes are copied. Both arrays must be at least 3 long, or
 			// BlockCopy throws.
-			System.Buffer.BlockCopy(f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_btOptionType,0,this.m_btOptionType,0,3);
-			m_nHighRate = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_objLorvaDexBSEINXOHLC.m_nHighRate;
-			m_nLowRate = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_objLorvaDexBSEINXOHLC.m_nLowRate;
-			m_nCloseRate = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_objLorvaDexBSEINXOHLC.m_nCloseRate;
-			this.m_nContractType = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nContractTokenNo;
-			this.m_nOpenRate = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_objLorvaDexBSEINXOHLC.m_nOpenRate;
-			this.m_nLastTradeRate = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nLastTradeRate;
-			this.m_nPreviousCloseRate = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nPreviousCloseRate;
+			System.Buffer.BlockCopy(f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_btOptionType,0,this.m_btOptionType,0,3);
+			m_nHighRate = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_objTickerPlantBSEINXOHLC.m_nHighRate;
+			m_nLowRate = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_objTickerPlantBSEINXOHLC.m_nLowRate;
+			m_nCloseRate = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_objTickerPlantBSEINXOHLC.m_nCloseRate;
+			this.m_nContractType = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nContractTokenNo;
+			this.m_nOpenRate = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_objTickerPlantBSEINXOHLC.m_nOpenRate;
+			this.m_nLastTradeRate = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nLastTradeRate;
+			this.m_nPreviousCloseRate = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nPreviousCloseRate;
 			
-			this.m_nContractExpiry = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nExpiaryDate;
-			this.m_nSeriesId = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nAssetCode;
-			this.m_nLastTradeQty = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nLastTradeQty;
-			this.m_nStrikePrice = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nStrikePrice;
-			this.m_nTradedVolume = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nTradedVolume;
-			this.m_nLastTradedQty = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nLastTradeQty;
-			this.m_nNoOfTrades = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nNoOfTrades;
-			this.m_nValue = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nTradedValue;
+			this.m_nContractExpiry = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nExpiaryDate;
+			this.m_nSeriesId = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nAssetCode;
+			this.m_nLastTradeQty = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nLastTradeQty;
+			this.m_nStrikePrice = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nStrikePrice;
+			this.m_nTradedVolume = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nTradedVolume;
+			this.m_nLastTradedQty = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nLastTradeQty;
+			this.m_nNoOfTrades = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nNoOfTrades;
+			this.m_nValue = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nTradedValue;
 			int	l_nLoop;
 			// Five depth levels are copied. Both best buy/sell arrays must hold at least five
 			// entries.
 			for(l_nLoop = 0; l_nLoop < 5; l_nLoop++)
 			{
-				m_objBestBuySell[l_nLoop].m_nBuyQty = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_objLorvaDexBSEINXBestBuySell[l_nLoop].m_nBuyQty;
-				m_objBestBuySell[l_nLoop].m_nBuyRate = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_objLorvaDexBSEINXBestBuySell[l_nLoop].m_nBuyRate;
-                m_objBestBuySell[l_nLoop].m_nNoOfBuyOrders_USE = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_objLorvaDexBSEINXBestBuySell[l_nLoop].m_nNoOfBuyAtPrice;
-                m_objBestBuySell[l_nLoop].m_nNoOfSellOrders_USE = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_objLorvaDexBSEINXBestBuySell[l_nLoop].m_nNoOfAskAtPrice;
-				m_objBestBuySell[l_nLoop].m_nSellQty = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_objLorvaDexBSEINXBestBuySell[l_nLoop].m_nSellQty;
-				m_objBestBuySell[l_nLoop].m_nSellRate = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_objLorvaDexBSEINXBestBuySell[l_nLoop].m_nSellRate;
+				m_objBestBuySell[l_nLoop].m_nBuyQty = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_objTickerPlantBSEINXBestBuySell[l_nLoop].m_nBuyQty;
+				m_objBestBuySell[l_nLoop].m_nBuyRate = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_objTickerPlantBSEINXBestBuySell[l_nLoop].m_nBuyRate;
+                m_objBestBuySell[l_nLoop].m_nNoOfBuyOrders_USE = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_objTickerPlantBSEINXBestBuySell[l_nLoop].m_nNoOfBuyAtPrice;
+                m_objBestBuySell[l_nLoop].m_nNoOfSellOrders_USE = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_objTickerPlantBSEINXBestBuySell[l_nLoop].m_nNoOfAskAtPrice;
+				m_objBestBuySell[l_nLoop].m_nSellQty = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_objTickerPlantBSEINXBestBuySell[l_nLoop].m_nSellQty;
+				m_objBestBuySell[l_nLoop].m_nSellRate = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_objTickerPlantBSEINXBestBuySell[l_nLoop].m_nSellRate;
 			}
-			this.m_nPriceMultiplier	= f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nPriceMultiplier;
+			this.m_nPriceMultiplier	= f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nPriceMultiplier;
 				
 			string l_strSymbol			= "",
 				l_strOptionType			= "",
 				l_strStrikePriceValue	= "",
 				l_strExpiryDate			= "";
-			m_btInstrument = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_btInstrumentName;
-			l_strOptionType		= CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_btOptionType);
-			m_btSymbol = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_btAssetSymbol;
+			m_btInstrument = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_btInstrumentName;
+			l_strOptionType		= CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_btOptionType);
+			m_btSymbol = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_btAssetSymbol;
 			if(m_nStrikePrice != 0)
 			{
 				// The market-picture strike is scaled by 10000 and shown to four decimals. For
 				// example, 1234500 becomes "123.4500". A zero strike leaves the text empty, so the
 				// symbol gets an empty strike part.
-				l_strStrikePriceValue = Math.Round((double)f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nStrikePrice/10000,4).ToString("0.0000");
+				l_strStrikePriceValue = Math.Round((double)f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nStrikePrice/10000,4).ToString("0.0000");
 			}
 			System.DateTime l_dtReference	= new System.DateTime(1980, 1, 1);
 			// Expiry arrives as seconds since 1 Jan 1980. For example, 86400 becomes 02JAN1980
 			// after ToUpper. The same base date is used again in the open-interest copy and in
 			// FormatExchangeSymbol, so all three must stay in step.
-			l_strExpiryDate			= l_dtReference.AddSeconds(f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nExpiaryDate).ToString("ddMMMyyyy").ToUpper();
+			l_strExpiryDate			= l_dtReference.AddSeconds(f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nExpiaryDate).ToString("ddMMMyyyy").ToUpper();
 
 			// Option type "XX" builds the symbol from the asset and expiry only, as in "ABC
 			// 02JAN1980", with no strike or option type.
 			if(l_strOptionType == "XX")
 			{
-				l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_btAssetSymbol) +
+				l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_btAssetSymbol) +
 					" " + l_strExpiryDate;
 			}
 			else
 			{
 				// The EQUITY instrument ignores expiry and strike and only appends " EQ".
-				if(CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_btInstrumentName) == "EQUITY")
+				if(CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_btInstrumentName) == "EQUITY")
 				{
-					l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_btAssetSymbol) + " EQ";
+					l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_btAssetSymbol) + " EQ";
 				}
 				else
 				{
@@ -90,50 +90,50 @@ namespace TickerPlant_UI
 					// symbol.
 					if(l_strOptionType == "")
 					{
-						l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_btAssetSymbol);
+						l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_btAssetSymbol);
 					}
 					else
 					{
 						// Full form is asset, expiry, four-decimal strike and option type,
 						// separated by single spaces.
-						l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_btAssetSymbol) + " " 
+						l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_btAssetSymbol) + " " 
 							+ l_strExpiryDate + " " + l_strStrikePriceValue + " " + l_strOptionType;
 					}
 				}
 			}
 			// ASCII encoding turns any non-ASCII character into '?'.
 			m_btSymbolInfo	= System.Text.ASCIIEncoding.ASCII.GetBytes(l_strSymbol);
-			m_btProductCode = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_btInstrumentName;
-			this.Week52HighPrice = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nWeek52HighPrice;
-			this.Week52LowPrice = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nWeek52LowPrice;
-			this.m_nPreviousOpenInterest	= f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nPrevOpenInterest;
-			this.m_nPrevHigh = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nPrevHighPrice;
-			this.m_nPrevLow = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nPrevLowPrice;
-			this.m_nPrevOpen = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nPrevOpenPrice;
-			this.m_nWeekClosePrice = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nWeekClosePrice;
-			this.m_nWeekHighPrice = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nWeekHighPrice;
-			this.m_nWeekLowPrice = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nWeekLowPrice;
-			this.m_nWeekTotalTradedQty = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nWeekTotalTradedQty;
-			this.m_nWeekTotalTradeValue = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nWeekTotalTradedValue;
+			m_btProductCode = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_btInstrumentName;
+			this.Week52HighPrice = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nWeek52HighPrice;
+			this.Week52LowPrice = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nWeek52LowPrice;
+			this.m_nPreviousOpenInterest	= f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nPrevOpenInterest;
+			this.m_nPrevHigh = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nPrevHighPrice;
+			this.m_nPrevLow = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nPrevLowPrice;
+			this.m_nPrevOpen = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nPrevOpenPrice;
+			this.m_nWeekClosePrice = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nWeekClosePrice;
+			this.m_nWeekHighPrice = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nWeekHighPrice;
+			this.m_nWeekLowPrice = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nWeekLowPrice;
+			this.m_nWeekTotalTradedQty = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nWeekTotalTradedQty;
+			this.m_nWeekTotalTradeValue = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nWeekTotalTradedValue;
 			// Turnover is the traded value divided by 100, rounded to four places. For example,
 			// 123456 gives 1234.56.
-			this.m_nTotalTurnover = Math.Round(f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nTradedValue/100.00,4);
-			this.m_nPrevVolume = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nPrevTotalTradedQty;
-            this.LifeTimeHighPrice = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nLifeTimeHighPrice;
-            this.LifeTimeLowPrice = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nLifeTimeLowPrice;
-			this.m_nPrevWAP = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nPrevWAP;
+			this.m_nTotalTurnover = Math.Round(f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nTradedValue/100.00,4);
+			this.m_nPrevVolume = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nPrevTotalTradedQty;
+            this.LifeTimeHighPrice = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nLifeTimeHighPrice;
+            this.LifeTimeLowPrice = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nLifeTimeLowPrice;
+			this.m_nPrevWAP = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nPrevWAP;
 			// This 0.0001 matches the division by 10000 used for the strike text above. Change
 			// both together.
 			this.m_nStrikePriceMultiplier = 0.0001; //For BSE INAX.
-			this.m_nNoOfTrades = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nNoOfTrades;
-			this.m_nTradedValue = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nTradedValue;
-			this.m_nTradedVolume = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nTradedVolume;
+			this.m_nNoOfTrades = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nNoOfTrades;
+			this.m_nTradedValue = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nTradedValue;
+			this.m_nTradedVolume = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nTradedVolume;
 			// Message type 1 marks a market-picture record. The open-interest copy sets the same
 			// value.
 			this.m_nMsgType = 1; //For Market Picture Message.
-			this.m_btSymbol = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_btAssetSymbol;
-			this.m_nMarketLot = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nMarketLot;
-			this.m_nExpiryDate = f_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nExpiaryDate;
+			this.m_btSymbol = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_btAssetSymbol;
+			this.m_nMarketLot = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nMarketLot;
+			this.m_nExpiryDate = f_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nExpiaryDate;
 		}
 
 		/// <summary>
@@ -142,7 +142,7 @@ namespace TickerPlant_UI
 		/// <param name="f_objLorvaDexBSEINXOpenInterestInfo">Open interest message to copy from</param>
 		public void CopyFrom(TickerPlant_BSEINX.CTickerPlantBSEINXOpenInterestInfo  f_objLorvaDexBSEINXOpenInterestInfo)
 		{	
-			this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexBSEINXOpenInterestInfo.m_objLorvaDexMsgHeader);
+			this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexBSEINXOpenInterestInfo.m_objTickerPlantMsgHeader);
 			this.m_nFTCode = f_objLorvaDexBSEINXOpenInterestInfo.m_nFTCode;
 			this.m_nSeriesId = f_objLorvaDexBSEINXOpenInterestInfo.m_nAssetCode;
 			System.Buffer.BlockCopy(f_objLorvaDexBSEINXOpenInterestInfo.m_btOptionType,0,this.m_btOptionType,0,3);

@@ -1,6 +1,4 @@
 using TickerPlant_Common;
-using TickerPlant_Common.Market_Watch;
-using TickerPlant_Common.Structures;
 
 namespace TickerPlant_UI
 {

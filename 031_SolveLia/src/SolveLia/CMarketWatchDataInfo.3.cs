@@ -14,7 +14,7 @@ namespace TickerPlant_UI
 		/// <param name="f_objLorvaDexMCXSEEQTouchline">Equity touchline</param>
 		public void CopyFrom(CTickerPlantMCXSEEQTouchline f_objLorvaDexMCXSEEQTouchline)
 		{
-			m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXSEEQTouchline.m_objLorvaDexMsgHeader);
+			m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXSEEQTouchline.m_objTickerPlantMsgHeader);
 			m_nFTCode = f_objLorvaDexMCXSEEQTouchline.m_nFTCode;
             m_nMarketType = f_objLorvaDexMCXSEEQTouchline.m_nMarketType;
 			// The copy lengths match the fixed field sizes. Each destination array must be at
@@ -23,23 +23,23 @@ namespace TickerPlant_UI
 			System.Buffer.BlockCopy(f_objLorvaDexMCXSEEQTouchline.m_btSymbol, 0, m_btMCXSEDisplaySymbol, 0, 13);
             System.Buffer.BlockCopy(f_objLorvaDexMCXSEEQTouchline.m_btSeries, 0, m_btGroupName, 0, 3);
 			System.Buffer.BlockCopy(f_objLorvaDexMCXSEEQTouchline.m_btSymbol, 0, m_btSymbol, 0, 13);
-			m_nHighRate = f_objLorvaDexMCXSEEQTouchline.m_objLorvaDexMCXSEOHLC.m_nMCXSEHighRate;
-			m_nLowRate = f_objLorvaDexMCXSEEQTouchline.m_objLorvaDexMCXSEOHLC.m_nMCXSELowRate;
-			m_nCloseRate = f_objLorvaDexMCXSEEQTouchline.m_objLorvaDexMCXSEOHLC.m_nMCXSECloseRate;
-			m_nOpenRate = f_objLorvaDexMCXSEEQTouchline.m_objLorvaDexMCXSEOHLC.m_nMCXSEOpenRate;
+			m_nHighRate = f_objLorvaDexMCXSEEQTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSEHighRate;
+			m_nLowRate = f_objLorvaDexMCXSEEQTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSELowRate;
+			m_nCloseRate = f_objLorvaDexMCXSEEQTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSECloseRate;
+			m_nOpenRate = f_objLorvaDexMCXSEEQTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSEOpenRate;
 			m_nMarketLot = (int)f_objLorvaDexMCXSEEQTouchline.m_nQL;
 			// Exactly five depth levels are copied, so both the source arrays and m_objBestBuySell
 			// must hold at least five entries.
 			for (int nLoopCounter = 0; nLoopCounter < 5; nLoopCounter++)
 			{
-				m_objBestBuySell[nLoopCounter].m_nSellQty = f_objLorvaDexMCXSEEQTouchline.m_objLorvaDexMCXSEBestAsk[nLoopCounter].m_nBestAskVolume;
-				m_objBestBuySell[nLoopCounter].m_nSellRate = f_objLorvaDexMCXSEEQTouchline.m_objLorvaDexMCXSEBestAsk[nLoopCounter].m_nBestAskRate;
+				m_objBestBuySell[nLoopCounter].m_nSellQty = f_objLorvaDexMCXSEEQTouchline.m_objTickerPlantMCXSEBestAsk[nLoopCounter].m_nBestAskVolume;
+				m_objBestBuySell[nLoopCounter].m_nSellRate = f_objLorvaDexMCXSEEQTouchline.m_objTickerPlantMCXSEBestAsk[nLoopCounter].m_nBestAskRate;
 			}
 
 			for (int nLooper = 0; nLooper < 5; nLooper++)
 			{
-				m_objBestBuySell[nLooper].m_nBuyQty = f_objLorvaDexMCXSEEQTouchline.m_objLorvaDexMCXSEBestBid[nLooper].m_nBestBidVolume;
-				m_objBestBuySell[nLooper].m_nBuyRate = f_objLorvaDexMCXSEEQTouchline.m_objLorvaDexMCXSEBestBid[nLooper].m_nBestBidRate;
+				m_objBestBuySell[nLooper].m_nBuyQty = f_objLorvaDexMCXSEEQTouchline.m_objTickerPlantMCXSEBestBid[nLooper].m_nBestBidVolume;
+				m_objBestBuySell[nLooper].m_nBuyRate = f_objLorvaDexMCXSEEQTouchline.m_objTickerPlantMCXSEBestBid[nLooper].m_nBestBidRate;
 			}
 
 			Buffer.BlockCopy(f_objLorvaDexMCXSEEQTouchline.m_btInstrumentName, 0, m_btInstrument, 0, 11);
@@ -97,7 +97,7 @@ namespace TickerPlant_UI
 			if ((f_objLorvaDexMCXSEEQTouchline.m_nEPSTTM != 0) && f_objLorvaDexMCXSEEQTouchline.m_nEPSTTM > 0)
 			{
 				m_nEPSTTM = System.Math.Round(f_objLorvaDexMCXSEEQTouchline.m_nEPSTTM / 10000.0, 2);
-				m_nPERatio = System.Math.Round((f_objLorvaDexMCXSEEQTouchline.m_objLorvaDexMCXSEOHLC.m_nMCXSECloseRate / 100.0 / (f_objLorvaDexMCXSEEQTouchline.m_nEPSTTM / 10000.0)), 2);
+				m_nPERatio = System.Math.Round((f_objLorvaDexMCXSEEQTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSECloseRate / 100.0 / (f_objLorvaDexMCXSEEQTouchline.m_nEPSTTM / 10000.0)), 2);
 			}
 			// Net sales arrive scaled by 10000. The PS ratio is only worked out when the share
 			// count is non-zero.
@@ -105,20 +105,20 @@ namespace TickerPlant_UI
 			{
 				m_nNetSalesTTM = System.Math.Round(f_objLorvaDexMCXSEEQTouchline.m_nNetSalesTTM / 10000.0, 2);
 				if (m_nNoOfShares != 0)
-					m_nPSRatio = System.Math.Round((f_objLorvaDexMCXSEEQTouchline.m_objLorvaDexMCXSEOHLC.m_nMCXSECloseRate / 100.0 * f_objLorvaDexMCXSEEQTouchline.m_nNoOfShare / (f_objLorvaDexMCXSEEQTouchline.m_nNetSalesTTM / 10000.0 * 10000000.0)), 2);
+					m_nPSRatio = System.Math.Round((f_objLorvaDexMCXSEEQTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSECloseRate / 100.0 * f_objLorvaDexMCXSEEQTouchline.m_nNoOfShare / (f_objLorvaDexMCXSEEQTouchline.m_nNetSalesTTM / 10000.0 * 10000000.0)), 2);
 			}
 			// Book value arrives scaled by 10000. Price to book is close / 100 divided by that
 			// value. Example: 250 / 50 gives 5.00.
 			if (f_objLorvaDexMCXSEEQTouchline.m_nBookValue != 0)
 			{
 				m_nBookValue = System.Math.Round(f_objLorvaDexMCXSEEQTouchline.m_nBookValue / 10000.0, 2);
-				m_nPriceBook = System.Math.Round((f_objLorvaDexMCXSEEQTouchline.m_objLorvaDexMCXSEOHLC.m_nMCXSECloseRate / 100.0 / (f_objLorvaDexMCXSEEQTouchline.m_nBookValue / 10000.0)), 2);
+				m_nPriceBook = System.Math.Round((f_objLorvaDexMCXSEEQTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSECloseRate / 100.0 / (f_objLorvaDexMCXSEEQTouchline.m_nBookValue / 10000.0)), 2);
 			}
 			if (f_objLorvaDexMCXSEEQTouchline.m_nNoOfShare != 0.0)
 			{
 				// Market cap is close / 100 times shares, reported in millions. Example: 250 *
 				// 2,000,000 / 1,000,000 gives 500.00.
-				m_nMarketCap = System.Math.Round((f_objLorvaDexMCXSEEQTouchline.m_objLorvaDexMCXSEOHLC.m_nMCXSECloseRate / 100.0 * f_objLorvaDexMCXSEEQTouchline.m_nNoOfShare / 1000000.0), 2);
+				m_nMarketCap = System.Math.Round((f_objLorvaDexMCXSEEQTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSECloseRate / 100.0 * f_objLorvaDexMCXSEEQTouchline.m_nNoOfShare / 1000000.0), 2);
 			}
 			// Message type 1 is set for every touchline source in this file.
 			m_nMsgType = 1;
@@ -134,18 +134,18 @@ namespace TickerPlant_UI
 				// Only indicators with a non-zero value contribute. A value of -1 is turned into
 				// 0, so the subtraction below uses the whole day's total. The change is written
 				// back into the source touchline.
-				if (f_objLorvaDexMCXSEEQTouchline.m_objLorvaDexIndicatorValues[nIndex].m_nIndicatorValues != 0.0)
+				if (f_objLorvaDexMCXSEEQTouchline.m_objTickerPlantIndicatorValues[nIndex].m_nIndicatorValues != 0.0)
 				{
-					if (f_objLorvaDexMCXSEEQTouchline.m_objLorvaDexIndicatorValues[nIndex].m_nIndicatorValues == -1.0)
-						f_objLorvaDexMCXSEEQTouchline.m_objLorvaDexIndicatorValues[nIndex].m_nIndicatorValues = 0.0;
+					if (f_objLorvaDexMCXSEEQTouchline.m_objTickerPlantIndicatorValues[nIndex].m_nIndicatorValues == -1.0)
+						f_objLorvaDexMCXSEEQTouchline.m_objTickerPlantIndicatorValues[nIndex].m_nIndicatorValues = 0.0;
 
-					switch (f_objLorvaDexMCXSEEQTouchline.m_objLorvaDexIndicatorValues[nIndex].m_nIndicatorType)
+					switch (f_objLorvaDexMCXSEEQTouchline.m_objTickerPlantIndicatorValues[nIndex].m_nIndicatorType)
 					{
 						case 1:
 							// The period volume is the day's traded quantity minus the indicator
 							// value. It is stored only when positive, so a stale or larger
 							// indicator never gives a negative volume.
-							l_dLast30MinVolume = f_objLorvaDexMCXSEEQTouchline.m_nTTQ - f_objLorvaDexMCXSEEQTouchline.m_objLorvaDexIndicatorValues[nIndex].m_nIndicatorValues;
+							l_dLast30MinVolume = f_objLorvaDexMCXSEEQTouchline.m_nTTQ - f_objLorvaDexMCXSEEQTouchline.m_objTickerPlantIndicatorValues[nIndex].m_nIndicatorValues;
 							if (l_dLast30MinVolume > 0.0)
 								m_nLast30MinVol = l_dLast30MinVolume;
 							break;
@@ -153,15 +153,15 @@ namespace TickerPlant_UI
 							// The period value is the day's traded value (quantity times average
 							// price) minus the indicator value, divided by 100. Types 1/2 pair up
 							// for 30 minutes and 4/5 for one hour.
-							l_dLast30MinValue = (Convert.ToDouble(f_objLorvaDexMCXSEEQTouchline.m_nTTQ) * Convert.ToDouble(f_objLorvaDexMCXSEEQTouchline.m_nATP) - f_objLorvaDexMCXSEEQTouchline.m_objLorvaDexIndicatorValues[nIndex].m_nIndicatorValues) / 100.0;
+							l_dLast30MinValue = (Convert.ToDouble(f_objLorvaDexMCXSEEQTouchline.m_nTTQ) * Convert.ToDouble(f_objLorvaDexMCXSEEQTouchline.m_nATP) - f_objLorvaDexMCXSEEQTouchline.m_objTickerPlantIndicatorValues[nIndex].m_nIndicatorValues) / 100.0;
 							break;
 						case 4:
-							l_dLastOneHourVolume = f_objLorvaDexMCXSEEQTouchline.m_nTTQ - f_objLorvaDexMCXSEEQTouchline.m_objLorvaDexIndicatorValues[nIndex].m_nIndicatorValues;
+							l_dLastOneHourVolume = f_objLorvaDexMCXSEEQTouchline.m_nTTQ - f_objLorvaDexMCXSEEQTouchline.m_objTickerPlantIndicatorValues[nIndex].m_nIndicatorValues;
 							if (l_dLastOneHourVolume > 0.0)
 								m_nLastOneHourVol = l_dLastOneHourVolume;
 							break;
 						case 5:
-							l_dLastOneHourValue = (Convert.ToDouble(f_objLorvaDexMCXSEEQTouchline.m_nTTQ) * Convert.ToDouble(f_objLorvaDexMCXSEEQTouchline.m_nATP) - f_objLorvaDexMCXSEEQTouchline.m_objLorvaDexIndicatorValues[nIndex].m_nIndicatorValues) / 100.0;
+							l_dLastOneHourValue = (Convert.ToDouble(f_objLorvaDexMCXSEEQTouchline.m_nTTQ) * Convert.ToDouble(f_objLorvaDexMCXSEEQTouchline.m_nATP) - f_objLorvaDexMCXSEEQTouchline.m_objTickerPlantIndicatorValues[nIndex].m_nIndicatorValues) / 100.0;
 							break;
 					}
 				}
@@ -228,16 +228,16 @@ namespace TickerPlant_UI
 			// Any exception during the copy is swallowed, so the row can end up partly updated.
 			try
 			{
-				m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXSEDEBTTouchline.m_objLorvaDexMsgHeader);
+				m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXSEDEBTTouchline.m_objTickerPlantMsgHeader);
 				m_nFTCode = f_objLorvaDexMCXSEDEBTTouchline.m_nFTCode;
 				System.Buffer.BlockCopy(f_objLorvaDexMCXSEDEBTTouchline.m_btSeries, 0, m_btSeries, 0, 3);
 				System.Buffer.BlockCopy(f_objLorvaDexMCXSEDEBTTouchline.m_btSymbol, 0, m_btMCXSEDisplaySymbol, 0, 13);
 				System.Buffer.BlockCopy(f_objLorvaDexMCXSEDEBTTouchline.m_btSeries, 0, m_btGroupName, 0, 3);
 				System.Buffer.BlockCopy(f_objLorvaDexMCXSEDEBTTouchline.m_btSymbol, 0, m_btSymbol, 0, 13);
-				m_nHighRate = f_objLorvaDexMCXSEDEBTTouchline.m_objLorvaDexMCXSEOHLC.m_nHighPrice;
-				m_nLowRate = f_objLorvaDexMCXSEDEBTTouchline.m_objLorvaDexMCXSEOHLC.m_nLowPrice;
-				m_nCloseRate = f_objLorvaDexMCXSEDEBTTouchline.m_objLorvaDexMCXSEOHLC.m_nClosePrice;
-				m_nOpenRate = f_objLorvaDexMCXSEDEBTTouchline.m_objLorvaDexMCXSEOHLC.m_nOpenPrice;
+				m_nHighRate = f_objLorvaDexMCXSEDEBTTouchline.m_objTickerPlantMCXSEOHLC.m_nHighPrice;
+				m_nLowRate = f_objLorvaDexMCXSEDEBTTouchline.m_objTickerPlantMCXSEOHLC.m_nLowPrice;
+				m_nCloseRate = f_objLorvaDexMCXSEDEBTTouchline.m_objTickerPlantMCXSEOHLC.m_nClosePrice;
+				m_nOpenRate = f_objLorvaDexMCXSEDEBTTouchline.m_objTickerPlantMCXSEOHLC.m_nOpenPrice;
 				m_nMarketLot = (int)f_objLorvaDexMCXSEDEBTTouchline.m_nQL;
 				m_nMaturityDate = f_objLorvaDexMCXSEDEBTTouchline.m_nMaturityDate;
 				// Debt depth also carries a yield for each level, next to the quantity and price.
@@ -317,17 +317,17 @@ namespace TickerPlant_UI
 		/// <param name="f_objLorvaDexNSEWDMTouchline">Wholesale debt market touchline</param>
 		public void CopyFrom(CTickerPlantNSEWDMTouchline f_objLorvaDexNSEWDMTouchline)
 		{
-			m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEWDMTouchline.m_objLorvaDexMsgHeader);
+			m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEWDMTouchline.m_objTickerPlantMsgHeader);
 			m_nFTCode = f_objLorvaDexNSEWDMTouchline.m_nFTCode;
 			m_nSettlementDays = f_objLorvaDexNSEWDMTouchline.m_nSettlementDays;
 			Buffer.BlockCopy(f_objLorvaDexNSEWDMTouchline.m_btTradeType, 0, m_btTradeType, 0, 3);
 			Buffer.BlockCopy(f_objLorvaDexNSEWDMTouchline.m_btSymbol, 0, m_btSymbol, 0, 26);
 			Buffer.BlockCopy(f_objLorvaDexNSEWDMTouchline.m_btRepoTerm, 0, m_btRepoTerm, 0, 4);
 			m_btSecurityStatus = f_objLorvaDexNSEWDMTouchline.m_btSecurityStatus;
-			m_nHighRate = f_objLorvaDexNSEWDMTouchline.m_objLorvaDexNSEWDMOHLC.m_nHighPrice;
-			m_nLowRate = f_objLorvaDexNSEWDMTouchline.m_objLorvaDexNSEWDMOHLC.m_nLowPrice;
-			m_nCloseRate = f_objLorvaDexNSEWDMTouchline.m_objLorvaDexNSEWDMOHLC.m_nClosePrice;
-			m_nOpenRate = f_objLorvaDexNSEWDMTouchline.m_objLorvaDexNSEWDMOHLC.m_nOpenPrice;
+			m_nHighRate = f_objLorvaDexNSEWDMTouchline.m_objTickerPlantNSEWDMOHLC.m_nHighPrice;
+			m_nLowRate = f_objLorvaDexNSEWDMTouchline.m_objTickerPlantNSEWDMOHLC.m_nLowPrice;
+			m_nCloseRate = f_objLorvaDexNSEWDMTouchline.m_objTickerPlantNSEWDMOHLC.m_nClosePrice;
+			m_nOpenRate = f_objLorvaDexNSEWDMTouchline.m_objTickerPlantNSEWDMOHLC.m_nOpenPrice;
 			m_nLastTradeRate = f_objLorvaDexNSEWDMTouchline.m_nLastTradedPrice;
 			m_nPreviousCloseRate = f_objLorvaDexNSEWDMTouchline.m_nPreviousClosePrice;
 			// For this market, both traded volume and turnover are filled from the total traded

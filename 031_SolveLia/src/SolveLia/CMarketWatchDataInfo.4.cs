@@ -20,7 +20,7 @@ namespace TickerPlant_UI
         public void CopyFrom(TickerPlant_NSE.CTickerPlantNSECORPBONDTouchline f_objLorvaDexNSECORPBONDTouchline)
         {
 
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSECORPBONDTouchline.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSECORPBONDTouchline.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objLorvaDexNSECORPBONDTouchline.m_nFTCode;
             m_btMessageCode = f_objLorvaDexNSECORPBONDTouchline.m_btMessageCode;
             Buffer.BlockCopy(f_objLorvaDexNSECORPBONDTouchline.m_btFIMSymbol, 0, m_btSymbol, 0, 31);
@@ -43,10 +43,10 @@ namespace TickerPlant_UI
             }
             Buffer.BlockCopy(f_objLorvaDexNSECORPBONDTouchline.m_btISIN, 0, m_btISIN, 0, 26);
             Buffer.BlockCopy(f_objLorvaDexNSECORPBONDTouchline.m_btDescriptor, 0, m_btDescriptor, 0, 151);
-            m_nOpenRate = f_objLorvaDexNSECORPBONDTouchline.m_objLorvaDexNSECORPBONDOHLC.m_nOpen;
-            m_nHighRate = f_objLorvaDexNSECORPBONDTouchline.m_objLorvaDexNSECORPBONDOHLC.m_nHigh;
-            m_nLowRate = f_objLorvaDexNSECORPBONDTouchline.m_objLorvaDexNSECORPBONDOHLC.m_nLow;
-            m_nCloseRate = f_objLorvaDexNSECORPBONDTouchline.m_objLorvaDexNSECORPBONDOHLC.m_nClose;
+            m_nOpenRate = f_objLorvaDexNSECORPBONDTouchline.m_objTickerPlantNSECORPBONDOHLC.m_nOpen;
+            m_nHighRate = f_objLorvaDexNSECORPBONDTouchline.m_objTickerPlantNSECORPBONDOHLC.m_nHigh;
+            m_nLowRate = f_objLorvaDexNSECORPBONDTouchline.m_objTickerPlantNSECORPBONDOHLC.m_nLow;
+            m_nCloseRate = f_objLorvaDexNSECORPBONDTouchline.m_objTickerPlantNSECORPBONDOHLC.m_nClose;
             m_nWeighttedAverageTradePrice = f_objLorvaDexNSECORPBONDTouchline.m_nWeightedAveragePrice;
             m_nWeightedAvgYieldRate = f_objLorvaDexNSECORPBONDTouchline.m_nWeightedAverageYield;
             // The total trade value is cast to long, so any fractional part is dropped.
@@ -69,7 +69,7 @@ namespace TickerPlant_UI
         public void CopyFrom(TickerPlant_NSE.CTickerPlantNSEDEBTTouchline f_objLorvaDexNSEDEBTTouchline)
         {
 
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEDEBTTouchline.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEDEBTTouchline.m_objTickerPlantMsgHeader);
             // This is set first here, but the value matches the corporate bond mapping, so the
             // order does not matter.
             m_nMsgType = 1;
@@ -82,17 +82,17 @@ namespace TickerPlant_UI
             m_btMarketType = f_objLorvaDexNSEDEBTTouchline.m_btMarketType;
             // Only the first depth level is copied. Other entries in m_objBestBuySell keep
             // whatever they held before.
-            m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexNSEDEBTTouchline.m_objLorvaDexNSEDEBTBestBuy[0].m_nBestBuyOrderPrice;
-            m_objBestBuySell[0].m_nBuyQty = f_objLorvaDexNSEDEBTTouchline.m_objLorvaDexNSEDEBTBestBuy[0].m_nBestBuyOrderQty;
-            m_objBestBuySell[0].m_nSellRate = f_objLorvaDexNSEDEBTTouchline.m_objLorvaDexNSEDEBTBestSell[0].m_nBestSellOrderPrice;
-            m_objBestBuySell[0].m_nSellQty = f_objLorvaDexNSEDEBTTouchline.m_objLorvaDexNSEDEBTBestSell[0].m_nBestSellOrderQty;
+            m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexNSEDEBTTouchline.m_objTickerPlantNSEDEBTBestBuy[0].m_nBestBuyOrderPrice;
+            m_objBestBuySell[0].m_nBuyQty = f_objLorvaDexNSEDEBTTouchline.m_objTickerPlantNSEDEBTBestBuy[0].m_nBestBuyOrderQty;
+            m_objBestBuySell[0].m_nSellRate = f_objLorvaDexNSEDEBTTouchline.m_objTickerPlantNSEDEBTBestSell[0].m_nBestSellOrderPrice;
+            m_objBestBuySell[0].m_nSellQty = f_objLorvaDexNSEDEBTTouchline.m_objTickerPlantNSEDEBTBestSell[0].m_nBestSellOrderQty;
             m_nLastTradePrice = f_objLorvaDexNSEDEBTTouchline.m_nLastTradedPrice;
             m_nTradedVolume = f_objLorvaDexNSEDEBTTouchline.m_nTotalTradedQty;
             m_btSecurityStatus = f_objLorvaDexNSEDEBTTouchline.m_btSecurityStatus;
-            m_nOpenRate = f_objLorvaDexNSEDEBTTouchline.m_objLorvaDexNSEDEBTOHLC.m_nOpenPrice;
-            m_nHighRate = f_objLorvaDexNSEDEBTTouchline.m_objLorvaDexNSEDEBTOHLC.m_nHighPrice;
-            m_nLowRate = f_objLorvaDexNSEDEBTTouchline.m_objLorvaDexNSEDEBTOHLC.m_nLowPrice;
-            m_nCloseRate = f_objLorvaDexNSEDEBTTouchline.m_objLorvaDexNSEDEBTOHLC.m_nClosePrice;
+            m_nOpenRate = f_objLorvaDexNSEDEBTTouchline.m_objTickerPlantNSEDEBTOHLC.m_nOpenPrice;
+            m_nHighRate = f_objLorvaDexNSEDEBTTouchline.m_objTickerPlantNSEDEBTOHLC.m_nHighPrice;
+            m_nLowRate = f_objLorvaDexNSEDEBTTouchline.m_objTickerPlantNSEDEBTOHLC.m_nLowPrice;
+            m_nCloseRate = f_objLorvaDexNSEDEBTTouchline.m_objTickerPlantNSEDEBTOHLC.m_nClosePrice;
             m_nAverageTradedPrice = f_objLorvaDexNSEDEBTTouchline.m_nAverageTradedPrice;
             m_nTotalBuyQty = f_objLorvaDexNSEDEBTTouchline.m_nTotalBuyQty;
             m_nTotalSellQty = f_objLorvaDexNSEDEBTTouchline.m_nTotalSellQty;
@@ -149,7 +149,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(TickerPlant_BSE.CTerminalBSEEQIndicesInfo f_objTerminalBSEEQIndicesInfo)
         {
-            m_objLorvaDexMsgHeader.CopyFrom(f_objTerminalBSEEQIndicesInfo.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTerminalBSEEQIndicesInfo.m_objTickerPlantMsgHeader);
             m_nOpenRate = f_objTerminalBSEEQIndicesInfo.m_objTerminalBSEEQIndicesInfoReply.m_nOpenIndexValue;
             // Close and last trade rate both take the current index value. An index has no
             // separate trade price.
@@ -352,16 +352,16 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(TickerPlant_MCX_SE.CTickerPlantMCXSEIndex f_objLorvaDexMCXSEIndex)
         {
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXSEIndex.m_objLorvaDexMsgHeader);
-            m_nOpenRate = f_objLorvaDexMCXSEIndex.m_objLorvaDexMCXSEOHLC.m_nMCXSEOpenRate;
-            m_nCloseRate = f_objLorvaDexMCXSEIndex.m_objLorvaDexMCXSEOHLC.m_nMCXSECloseRate;
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXSEIndex.m_objTickerPlantMsgHeader);
+            m_nOpenRate = f_objLorvaDexMCXSEIndex.m_objTickerPlantMCXSEOHLC.m_nMCXSEOpenRate;
+            m_nCloseRate = f_objLorvaDexMCXSEIndex.m_objTickerPlantMCXSEOHLC.m_nMCXSECloseRate;
             m_nFTCode = f_objLorvaDexMCXSEIndex.m_nFTCode;
             // PCP is used as received for the previous close.
             m_nPreviousCloseRate = f_objLorvaDexMCXSEIndex.PCP;
-            m_nHighRate = f_objLorvaDexMCXSEIndex.m_objLorvaDexMCXSEOHLC.m_nMCXSEHighRate;
-            m_nLowRate = f_objLorvaDexMCXSEIndex.m_objLorvaDexMCXSEOHLC.m_nMCXSELowRate;
+            m_nHighRate = f_objLorvaDexMCXSEIndex.m_objTickerPlantMCXSEOHLC.m_nMCXSEHighRate;
+            m_nLowRate = f_objLorvaDexMCXSEIndex.m_objTickerPlantMCXSEOHLC.m_nMCXSELowRate;
             // The last trade rate is taken from the close rate, as for the other index mapping.
-            m_nLastTradeRate = f_objLorvaDexMCXSEIndex.m_objLorvaDexMCXSEOHLC.m_nMCXSECloseRate;
+            m_nLastTradeRate = f_objLorvaDexMCXSEIndex.m_objTickerPlantMCXSEOHLC.m_nMCXSECloseRate;
             // The 13-byte index name fills the symbol, the display symbol and the symbol info
             // alike.
             Buffer.BlockCopy(f_objLorvaDexMCXSEIndex.m_btIndexName, 0, m_btSymbol, 0, 13);

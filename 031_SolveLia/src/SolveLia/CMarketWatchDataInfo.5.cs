@@ -21,7 +21,7 @@ namespace TickerPlant_UI
             // OHLC and best bid/ask, builds the display name, then derives week and month
             // extremes, 30-minute and one-hour volume, average price and open interest, put/call
             // ratios and the moving-average sums.
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEFAOTouchline.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEFAOTouchline.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objLorvaDexNSEFAOTouchline.m_nFTCode;
             // The fixed lengths passed to BlockCopy (7, 3, 11, 101) must not exceed either array's
             // length, or BlockCopy throws ArgumentException.
@@ -33,19 +33,19 @@ namespace TickerPlant_UI
             m_btSecurityStatus = f_objLorvaDexNSEFAOTouchline.m_btSecurityStatus;
             m_nExpiryDate = f_objLorvaDexNSEFAOTouchline.m_nExpiryDate;
             m_nContractExpiry = m_nExpiryDate;
-            m_nHighRate = f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nHighPrice;
-            m_nLowRate = f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nLowPrice;
-            m_nCloseRate = f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nClosingPrice;
-            m_nOpenRate = f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nOpeningPrice;
+            m_nHighRate = f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nHighPrice;
+            m_nLowRate = f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nLowPrice;
+            m_nCloseRate = f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nClosingPrice;
+            m_nOpenRate = f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nOpeningPrice;
             m_nLastTradeRate = f_objLorvaDexNSEFAOTouchline.m_nLastTradedPrice;
             // Strike arrives scaled by 100; 1234550 becomes 12345.50.
             m_nStrikePrice = Math.Round(f_objLorvaDexNSEFAOTouchline.m_nStrikePrice / 100d, 2);
             m_nPreviousCloseRate = f_objLorvaDexNSEFAOTouchline.m_nPreviousClosePrice;
             m_nTradedVolume = f_objLorvaDexNSEFAOTouchline.m_nTotalTradedQty;
-            m_objBestBuySell[0].m_nBuyQty = f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOBestBuySell.m_nBestBuyOrderQty;
-            m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOBestBuySell.m_nBestBuyOrderPrice;
-            m_objBestBuySell[0].m_nSellQty = f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOBestBuySell.m_nBestSellOrderQty;
-            m_objBestBuySell[0].m_nSellRate = f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOBestBuySell.m_nBestSellOrderPrice;
+            m_objBestBuySell[0].m_nBuyQty = f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOBestBuySell.m_nBestBuyOrderQty;
+            m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOBestBuySell.m_nBestBuyOrderPrice;
+            m_objBestBuySell[0].m_nSellQty = f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOBestBuySell.m_nBestSellOrderQty;
+            m_objBestBuySell[0].m_nSellRate = f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOBestBuySell.m_nBestSellOrderPrice;
             string l_strSymbol = "";
             string l_strOption = "";
             string l_strStrike = "";
@@ -80,11 +80,11 @@ namespace TickerPlant_UI
 
             // The week high is the greater of the feed's week high and today's high, with today's
             // high used only when it is positive.
-            if (f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nHighPrice > 0)
+            if (f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nHighPrice > 0)
             {
-                if (f_objLorvaDexNSEFAOTouchline.m_nWeekHigh < f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nHighPrice)
+                if (f_objLorvaDexNSEFAOTouchline.m_nWeekHigh < f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nHighPrice)
                 {
-                    m_nCalnWkHighPrice = f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nHighPrice;
+                    m_nCalnWkHighPrice = f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nHighPrice;
                 }
                 else
                 {
@@ -98,11 +98,11 @@ namespace TickerPlant_UI
             
             // The week low takes the smaller of the feed's week low and today's low, skipping any
             // side that is zero, so a zero week low with a positive day low gives the day low.
-            if (f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nLowPrice > 0)
+            if (f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nLowPrice > 0)
             {
-                if (f_objLorvaDexNSEFAOTouchline.m_nWeekLow > f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nLowPrice)
+                if (f_objLorvaDexNSEFAOTouchline.m_nWeekLow > f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nLowPrice)
                 {
-                    m_nCalnWkLowPrice = f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nLowPrice;
+                    m_nCalnWkLowPrice = f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nLowPrice;
                 }
                 else if (f_objLorvaDexNSEFAOTouchline.m_nWeekLow != 0)
                 {
@@ -110,7 +110,7 @@ namespace TickerPlant_UI
                 }
                 else
                 {
-                    m_nCalnWkLowPrice = f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nLowPrice;
+                    m_nCalnWkLowPrice = f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nLowPrice;
                 }
             }
             else if (f_objLorvaDexNSEFAOTouchline.m_nWeekLow != 0)
@@ -119,16 +119,16 @@ namespace TickerPlant_UI
             }
             else
             {
-                m_nCalnWkLowPrice = f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nLowPrice;
+                m_nCalnWkLowPrice = f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nLowPrice;
             }
 
             // Month high and low follow the same rule as the week values, but a zero month value
             // is never compared, so a positive day price is used on its own.
-            if (f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nHighPrice > 0)
+            if (f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nHighPrice > 0)
             {
-                if (f_objLorvaDexNSEFAOTouchline.m_nMonthHigh != 0 && f_objLorvaDexNSEFAOTouchline.m_nMonthHigh < f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nHighPrice)
+                if (f_objLorvaDexNSEFAOTouchline.m_nMonthHigh != 0 && f_objLorvaDexNSEFAOTouchline.m_nMonthHigh < f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nHighPrice)
                 {
-                    m_nMonthHighPrice = f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nHighPrice;
+                    m_nMonthHighPrice = f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nHighPrice;
                 }
                 else if (f_objLorvaDexNSEFAOTouchline.m_nMonthHigh != 0)
                 {
@@ -136,7 +136,7 @@ namespace TickerPlant_UI
                 }
                 else
                 {
-                    m_nMonthHighPrice = f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nHighPrice;
+                    m_nMonthHighPrice = f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nHighPrice;
                 }
             }
             else if (f_objLorvaDexNSEFAOTouchline.m_nMonthHigh != 0)
@@ -145,14 +145,14 @@ namespace TickerPlant_UI
             }
             else
             {
-                m_nMonthHighPrice = f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nHighPrice;
+                m_nMonthHighPrice = f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nHighPrice;
             }
 
-            if (f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nLowPrice > 0)
+            if (f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nLowPrice > 0)
             {
-                if (f_objLorvaDexNSEFAOTouchline.m_nMonthLow != 0 && f_objLorvaDexNSEFAOTouchline.m_nMonthLow > f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nLowPrice)
+                if (f_objLorvaDexNSEFAOTouchline.m_nMonthLow != 0 && f_objLorvaDexNSEFAOTouchline.m_nMonthLow > f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nLowPrice)
                 {
-                    m_nMonthLowPrice = f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nLowPrice;
+                    m_nMonthLowPrice = f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nLowPrice;
                 }
                 else if (f_objLorvaDexNSEFAOTouchline.m_nMonthLow != 0)
                 {
@@ -160,7 +160,7 @@ namespace TickerPlant_UI
                 }
                 else
                 {
-                    m_nMonthLowPrice = f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nLowPrice;
+                    m_nMonthLowPrice = f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nLowPrice;
                 }
             }
             else if (f_objLorvaDexNSEFAOTouchline.m_nMonthLow != 0)
@@ -169,7 +169,7 @@ namespace TickerPlant_UI
             }
             else
             {
-                m_nMonthLowPrice = f_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nLowPrice;
+                m_nMonthLowPrice = f_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nLowPrice;
             }
 
             m_nTotalBuyQty = f_objLorvaDexNSEFAOTouchline.m_nTotalBuyQty;
@@ -203,40 +203,40 @@ namespace TickerPlant_UI
             // so the fields they would set keep their earlier values.
             for (int i = 0; i < f_objLorvaDexNSEFAOTouchline.m_nNoOfRecords; i++)
             {
-                if (f_objLorvaDexNSEFAOTouchline.m_objLorvaDexIndicatorValues[i].m_nIndicatorValues != 0)
+                if (f_objLorvaDexNSEFAOTouchline.m_objTickerPlantIndicatorValues[i].m_nIndicatorValues != 0)
                 {
-                    if (f_objLorvaDexNSEFAOTouchline.m_objLorvaDexIndicatorValues[i].m_nIndicatorValues == -1)
+                    if (f_objLorvaDexNSEFAOTouchline.m_objTickerPlantIndicatorValues[i].m_nIndicatorValues == -1)
                     {
-                        f_objLorvaDexNSEFAOTouchline.m_objLorvaDexIndicatorValues[i].m_nIndicatorValues = 0;
+                        f_objLorvaDexNSEFAOTouchline.m_objTickerPlantIndicatorValues[i].m_nIndicatorValues = 0;
                     }
-                    switch (f_objLorvaDexNSEFAOTouchline.m_objLorvaDexIndicatorValues[i].m_nIndicatorType)
+                    switch (f_objLorvaDexNSEFAOTouchline.m_objTickerPlantIndicatorValues[i].m_nIndicatorType)
                     {
                         case (int)eNSEFONetworkIndicatorType.NumberOfLast30Minutes:
                             // The indicator value is the cumulative quantity at the start of the
                             // window, so the window volume is total traded quantity minus it: 5000
                             // - 3800 gives 1200.
-                            m_nLast30MinVol = f_objLorvaDexNSEFAOTouchline.m_nTotalTradedQty - f_objLorvaDexNSEFAOTouchline.m_objLorvaDexIndicatorValues[i].m_nIndicatorValues;
+                            m_nLast30MinVol = f_objLorvaDexNSEFAOTouchline.m_nTotalTradedQty - f_objLorvaDexNSEFAOTouchline.m_objTickerPlantIndicatorValues[i].m_nIndicatorValues;
                             break;
                         case (int)eNSEFONetworkIndicatorType.TurnoverLast30Minutes:
                             // Window turnover is total quantity times average price, less the
                             // indicator value, over 100: (1000 * 250 - 150000) / 100 gives 1000.
-                            l_dblOneHourTurnover = ((Convert.ToDouble(f_objLorvaDexNSEFAOTouchline.m_nTotalTradedQty) * Convert.ToDouble(f_objLorvaDexNSEFAOTouchline.m_nAverageTradedPrice)) - f_objLorvaDexNSEFAOTouchline.m_objLorvaDexIndicatorValues[i].m_nIndicatorValues) / 100;
+                            l_dblOneHourTurnover = ((Convert.ToDouble(f_objLorvaDexNSEFAOTouchline.m_nTotalTradedQty) * Convert.ToDouble(f_objLorvaDexNSEFAOTouchline.m_nAverageTradedPrice)) - f_objLorvaDexNSEFAOTouchline.m_objTickerPlantIndicatorValues[i].m_nIndicatorValues) / 100;
                             break;
                         case (int)eNSEFONetworkIndicatorType.OpenInterestLast30Minutes:
-                            m_nLast30MinOI = f_objLorvaDexNSEFAOTouchline.m_objLorvaDexIndicatorValues[i].m_nIndicatorValues;
+                            m_nLast30MinOI = f_objLorvaDexNSEFAOTouchline.m_objTickerPlantIndicatorValues[i].m_nIndicatorValues;
                             // An open interest of 0 is kept as -1.
-                            if (f_objLorvaDexNSEFAOTouchline.m_objLorvaDexIndicatorValues[i].m_nIndicatorValues == 0)
+                            if (f_objLorvaDexNSEFAOTouchline.m_objTickerPlantIndicatorValues[i].m_nIndicatorValues == 0)
                                 m_nLast30MinOI = -1;
                             break;
                         case (int)eNSEFONetworkIndicatorType.NumberOfLastOneHour:
-                            m_nLastOneHourVol = f_objLorvaDexNSEFAOTouchline.m_nTotalTradedQty - f_objLorvaDexNSEFAOTouchline.m_objLorvaDexIndicatorValues[i].m_nIndicatorValues;                        
+                            m_nLastOneHourVol = f_objLorvaDexNSEFAOTouchline.m_nTotalTradedQty - f_objLorvaDexNSEFAOTouchline.m_objTickerPlantIndicatorValues[i].m_nIndicatorValues;                        
                             break;
                         case (int)eNSEFONetworkIndicatorType.TurnoverLastOneHour:
-                            l_dblSinceOpenTurnOver = ((Convert.ToDouble(f_objLorvaDexNSEFAOTouchline.m_nTotalTradedQty) * Convert.ToDouble(f_objLorvaDexNSEFAOTouchline.m_nAverageTradedPrice)) - f_objLorvaDexNSEFAOTouchline.m_objLorvaDexIndicatorValues[i].m_nIndicatorValues) / 100;
+                            l_dblSinceOpenTurnOver = ((Convert.ToDouble(f_objLorvaDexNSEFAOTouchline.m_nTotalTradedQty) * Convert.ToDouble(f_objLorvaDexNSEFAOTouchline.m_nAverageTradedPrice)) - f_objLorvaDexNSEFAOTouchline.m_objTickerPlantIndicatorValues[i].m_nIndicatorValues) / 100;
                             break;
                         case (int)eNSEFONetworkIndicatorType.OpenInterestLastOneHour:
-                            m_nLastOneHourOI = f_objLorvaDexNSEFAOTouchline.m_objLorvaDexIndicatorValues[i].m_nIndicatorValues;
-                            if (f_objLorvaDexNSEFAOTouchline.m_objLorvaDexIndicatorValues[i].m_nIndicatorValues == 0)
+                            m_nLastOneHourOI = f_objLorvaDexNSEFAOTouchline.m_objTickerPlantIndicatorValues[i].m_nIndicatorValues;
+                            if (f_objLorvaDexNSEFAOTouchline.m_objTickerPlantIndicatorValues[i].m_nIndicatorValues == 0)
                                 m_nLastOneHourOI = -1;
                             break;
                     }
@@ -356,7 +356,7 @@ namespace TickerPlant_UI
         {
             // Fills this row from a calendar-spread touchline: contract fields come from the first
             // leg and the price fields are the spread differences.
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEFAOTouchline.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEFAOTouchline.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objLorvaDexNSEFAOTouchline.m_nFTCode1;
             Buffer.BlockCopy(f_objLorvaDexNSEFAOTouchline.m_btInstrument1, 0, m_btInstrument, 0, 7);
             Buffer.BlockCopy(f_objLorvaDexNSEFAOTouchline.m_btOptionType1, 0, m_btOptionType, 0, 3);
@@ -425,7 +425,7 @@ namespace TickerPlant_UI
             // and leaves the row partly filled.
             try
             {
-                m_objLorvaDexMsgHeader.CopyFrom(l_objLorvaDexBSECOMMarketPictureDetail.m_objLorvaDexMsgHeader);
+                m_objLorvaDexMsgHeader.CopyFrom(l_objLorvaDexBSECOMMarketPictureDetail.m_objTickerPlantMsgHeader);
 
                 m_nFTCode = l_objLorvaDexBSECOMMarketPictureDetail.m_nFTCode;
                 m_nScripCode = l_objLorvaDexBSECOMMarketPictureDetail.m_nScripCode;
@@ -437,11 +437,11 @@ namespace TickerPlant_UI
                 Buffer.BlockCopy(l_objLorvaDexBSECOMMarketPictureDetail.m_btSymbol, 0, m_btSymbol, 0, 13);
                 m_nExpiryDate = l_objLorvaDexBSECOMMarketPictureDetail.m_nExpiryDate;
                 m_nContractExpiry = m_nExpiryDate;
-                m_nHighRate = l_objLorvaDexBSECOMMarketPictureDetail.m_objLorvaDexBSECOMOHLC.m_nHighRate;
+                m_nHighRate = l_objLorvaDexBSECOMMarketPictureDetail.m_objTickerPlantBSECOMOHLC.m_nHighRate;
                 m_nAverageTradedPrice = l_objLorvaDexBSECOMMarketPictureDetail.m_nWeightedAverage;
-                m_nLowRate = l_objLorvaDexBSECOMMarketPictureDetail.m_objLorvaDexBSECOMOHLC.m_nLowRate;
-                m_nCloseRate = l_objLorvaDexBSECOMMarketPictureDetail.m_objLorvaDexBSECOMOHLC.m_nCloseRate;
-                m_nOpenRate = l_objLorvaDexBSECOMMarketPictureDetail.m_objLorvaDexBSECOMOHLC.m_nOpenRate;
+                m_nLowRate = l_objLorvaDexBSECOMMarketPictureDetail.m_objTickerPlantBSECOMOHLC.m_nLowRate;
+                m_nCloseRate = l_objLorvaDexBSECOMMarketPictureDetail.m_objTickerPlantBSECOMOHLC.m_nCloseRate;
+                m_nOpenRate = l_objLorvaDexBSECOMMarketPictureDetail.m_objTickerPlantBSECOMOHLC.m_nOpenRate;
                 m_nLastTradeRate = l_objLorvaDexBSECOMMarketPictureDetail.m_nLastTradeRate;
                 // Dividing by 1 leaves the strike unscaled; the name below shows it divided by
                 // 10000 to 4 decimals, so 1234500 is shown as 123.4500.
@@ -479,10 +479,10 @@ namespace TickerPlant_UI
                 m_nTotalTurnover = l_objLorvaDexBSECOMMarketPictureDetail.m_nTradedValue;
                 m_nPrevVolume = l_objLorvaDexBSECOMMarketPictureDetail.m_nPrevTotalTradedQty;
                 // Only the first best bid/ask level is copied.
-                m_objBestBuySell[0].m_nBuyQty = l_objLorvaDexBSECOMMarketPictureDetail.m_objLorvaDexBSECOMBestBuyBestSell[0].m_nBuyQty;
-                m_objBestBuySell[0].m_nSellQty = l_objLorvaDexBSECOMMarketPictureDetail.m_objLorvaDexBSECOMBestBuyBestSell[0].m_nSellQty;
-                m_objBestBuySell[0].m_nSellRate = l_objLorvaDexBSECOMMarketPictureDetail.m_objLorvaDexBSECOMBestBuyBestSell[0].m_nSellRate;
-                m_objBestBuySell[0].m_nBuyRate = l_objLorvaDexBSECOMMarketPictureDetail.m_objLorvaDexBSECOMBestBuyBestSell[0].m_nBuyRate;
+                m_objBestBuySell[0].m_nBuyQty = l_objLorvaDexBSECOMMarketPictureDetail.m_objTickerPlantBSECOMBestBuyBestSell[0].m_nBuyQty;
+                m_objBestBuySell[0].m_nSellQty = l_objLorvaDexBSECOMMarketPictureDetail.m_objTickerPlantBSECOMBestBuyBestSell[0].m_nSellQty;
+                m_objBestBuySell[0].m_nSellRate = l_objLorvaDexBSECOMMarketPictureDetail.m_objTickerPlantBSECOMBestBuyBestSell[0].m_nSellRate;
+                m_objBestBuySell[0].m_nBuyRate = l_objLorvaDexBSECOMMarketPictureDetail.m_objTickerPlantBSECOMBestBuyBestSell[0].m_nBuyRate;
                 string strSymbol = "";
                 string strOption = "";
                 string strStrike = "";

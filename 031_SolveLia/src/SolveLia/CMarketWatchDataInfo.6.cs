@@ -1,8 +1,6 @@
 using System;
 using System.Text;
 using TickerPlant_Common;
-using TPInlineStructures;
-using TPInterfaceStructures;
 using System.Xml.Serialization;
 using System.Data;
 using TickerPlant_BSE;
@@ -36,7 +34,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSECOMFAOTouchline.m_objLorvaDexMsgHeader);
+                m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSECOMFAOTouchline.m_objTickerPlantMsgHeader);
                 m_nFTCode = f_objLorvaDexNSECOMFAOTouchline.m_nFTCode;
                 // Each fixed-width field is copied at a set byte count: 7 for the instrument, 3
                 // for the option type, 24 for the specs and 11 for the symbol. Buffer.BlockCopy
@@ -50,10 +48,10 @@ namespace TickerPlant_UI
                 // The contract expiry always mirrors the expiry date in this message, so both
                 // fields hold the same raw seconds value.
                 m_nContractExpiry = m_nExpiryDate;
-                m_nHighRate = f_objLorvaDexNSECOMFAOTouchline.m_objLorvaDexNSECOMFAOOHLC.m_nHighPrice;
-                m_nLowRate = f_objLorvaDexNSECOMFAOTouchline.m_objLorvaDexNSECOMFAOOHLC.m_nLowPrice;
-                m_nCloseRate = f_objLorvaDexNSECOMFAOTouchline.m_objLorvaDexNSECOMFAOOHLC.m_nClosingPrice;
-                m_nOpenRate = f_objLorvaDexNSECOMFAOTouchline.m_objLorvaDexNSECOMFAOOHLC.m_nOpeningPrice;
+                m_nHighRate = f_objLorvaDexNSECOMFAOTouchline.m_objTickerPlantNSECOMFAOOHLC.m_nHighPrice;
+                m_nLowRate = f_objLorvaDexNSECOMFAOTouchline.m_objTickerPlantNSECOMFAOOHLC.m_nLowPrice;
+                m_nCloseRate = f_objLorvaDexNSECOMFAOTouchline.m_objTickerPlantNSECOMFAOOHLC.m_nClosingPrice;
+                m_nOpenRate = f_objLorvaDexNSECOMFAOTouchline.m_objTickerPlantNSECOMFAOOHLC.m_nOpeningPrice;
                
                 m_nLastTradeRate = f_objLorvaDexNSECOMFAOTouchline.m_nLastTradedPrice;
                 m_nLastTradePrice = f_objLorvaDexNSECOMFAOTouchline.m_nLastTradedPrice;
@@ -100,10 +98,10 @@ namespace TickerPlant_UI
 
                 // This message gives only one level of depth, so only slot 0 of the best buy/sell
                 // array is written. The other slots keep whatever they held before.
-                m_objBestBuySell[0].m_nBuyQty = f_objLorvaDexNSECOMFAOTouchline.m_objLorvaDexNSECOMFAOBestBuy.m_nBestBuyOrderQty;
-                m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexNSECOMFAOTouchline.m_objLorvaDexNSECOMFAOBestBuy.m_nBestBuyOrderPrice;
-                m_objBestBuySell[0].m_nSellQty = f_objLorvaDexNSECOMFAOTouchline.m_objLorvaDexNSECOMFAOBestSell.m_nBestSellOrderQty;
-                m_objBestBuySell[0].m_nSellRate = f_objLorvaDexNSECOMFAOTouchline.m_objLorvaDexNSECOMFAOBestSell.m_nBestSellOrderPrice;
+                m_objBestBuySell[0].m_nBuyQty = f_objLorvaDexNSECOMFAOTouchline.m_objTickerPlantNSECOMFAOBestBuy.m_nBestBuyOrderQty;
+                m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexNSECOMFAOTouchline.m_objTickerPlantNSECOMFAOBestBuy.m_nBestBuyOrderPrice;
+                m_objBestBuySell[0].m_nSellQty = f_objLorvaDexNSECOMFAOTouchline.m_objTickerPlantNSECOMFAOBestSell.m_nBestSellOrderQty;
+                m_objBestBuySell[0].m_nSellRate = f_objLorvaDexNSECOMFAOTouchline.m_objTickerPlantNSECOMFAOBestSell.m_nBestSellOrderPrice;
 
                 #region Symbol
                 // Expiry is sent as seconds counted from 1 January 1980. It is shown as ddMMMyyyy
@@ -124,7 +122,7 @@ namespace TickerPlant_UI
                 // two spaces appear together in the name.
                 if (m_nStrikePrice != 0)
                 {
-                    double l_StrikePriceTemp = Math.Round((f_objLorvaDexNSECOMFAOTouchline.m_nStrikePrice / 10000), 4); 
+                    double l_StrikePriceTemp = Math.Round((f_objLorvaDexNSECOMFAOTouchline.m_nStrikePrice / 10000.0), 4); 
                     l_StrikePrice = l_StrikePriceTemp.ToString("0.0000");
                 }
                 // The readable name is symbol, expiry, strike and option type, separated by single
@@ -148,13 +146,13 @@ namespace TickerPlant_UI
                     // A zero entry is skipped, so the stored indicator keeps its earlier value. A
                     // value of -1 is rewritten to 0 in the incoming message itself. After that, a
                     // volume delta equals the full traded quantity.
-                    if (f_objLorvaDexNSECOMFAOTouchline.m_objLorvaDexIndicatorValues[Indicator].m_nIndicatorValues != 0)
+                    if (f_objLorvaDexNSECOMFAOTouchline.m_objTickerPlantIndicatorValues[Indicator].m_nIndicatorValues != 0)
                     {
-                        if (f_objLorvaDexNSECOMFAOTouchline.m_objLorvaDexIndicatorValues[Indicator].m_nIndicatorValues == -1)
+                        if (f_objLorvaDexNSECOMFAOTouchline.m_objTickerPlantIndicatorValues[Indicator].m_nIndicatorValues == -1)
                         {
-                            f_objLorvaDexNSECOMFAOTouchline.m_objLorvaDexIndicatorValues[Indicator].m_nIndicatorValues = 0.0;
+                            f_objLorvaDexNSECOMFAOTouchline.m_objTickerPlantIndicatorValues[Indicator].m_nIndicatorValues = 0.0;
                         }
-                        switch (f_objLorvaDexNSECOMFAOTouchline.m_objLorvaDexIndicatorValues[Indicator].m_nIndicatorType)
+                        switch (f_objLorvaDexNSECOMFAOTouchline.m_objTickerPlantIndicatorValues[Indicator].m_nIndicatorType)
                         {
                             // Types 1 and 4 hold the traded quantity at the start of the 30-minute
                             // and one-hour windows. For example, a total of 5000 with a window
@@ -162,7 +160,7 @@ namespace TickerPlant_UI
                             // when the delta is positive, so a zero or negative delta leaves the
                             // last shown value unchanged.
                             case 1:
-                                Delta_Volume = (f_objLorvaDexNSECOMFAOTouchline.m_nTotalTradedQty - f_objLorvaDexNSECOMFAOTouchline.m_objLorvaDexIndicatorValues[Indicator].m_nIndicatorValues);
+                                Delta_Volume = (f_objLorvaDexNSECOMFAOTouchline.m_nTotalTradedQty - f_objLorvaDexNSECOMFAOTouchline.m_objTickerPlantIndicatorValues[Indicator].m_nIndicatorValues);
                                 if (Delta_Volume > 0)
                                 {
                                     m_nLast30MinVol = Delta_Volume;
@@ -174,20 +172,20 @@ namespace TickerPlant_UI
                             // scaled down by 10000.
                             case 2:
                                 Delta_Value = ((Convert.ToDouble(f_objLorvaDexNSECOMFAOTouchline.m_nTotalTradedQty) * Convert.ToDouble(f_objLorvaDexNSECOMFAOTouchline.m_nAverageTradedPrice))
-                                    - f_objLorvaDexNSECOMFAOTouchline.m_objLorvaDexIndicatorValues[Indicator].m_nIndicatorValues) / 10000;
+                                    - f_objLorvaDexNSECOMFAOTouchline.m_objTickerPlantIndicatorValues[Indicator].m_nIndicatorValues) / 10000;
                                 break;
                             // Types 3 and 6 carry open interest directly. A zero here is stored as
                             // -1, which keeps a real zero apart from a field that was never
                             // filled.
                             case 3:
-                                m_nLast30MinOI = f_objLorvaDexNSECOMFAOTouchline.m_objLorvaDexIndicatorValues[Indicator].m_nIndicatorValues;
+                                m_nLast30MinOI = f_objLorvaDexNSECOMFAOTouchline.m_objTickerPlantIndicatorValues[Indicator].m_nIndicatorValues;
                                 if (m_nLast30MinOI == 0)
                                 {
                                     m_nLast30MinOI = -1;
                                 }
                                 break;
                             case 4:
-                                Delta_OneHourVol = (f_objLorvaDexNSECOMFAOTouchline.m_nTotalTradedQty - f_objLorvaDexNSECOMFAOTouchline.m_objLorvaDexIndicatorValues[Indicator].m_nIndicatorValues);
+                                Delta_OneHourVol = (f_objLorvaDexNSECOMFAOTouchline.m_nTotalTradedQty - f_objLorvaDexNSECOMFAOTouchline.m_objTickerPlantIndicatorValues[Indicator].m_nIndicatorValues);
                                 if (Delta_OneHourVol > 0)
                                 {
                                     m_nLastOneHourVol = Delta_OneHourVol;
@@ -195,10 +193,10 @@ namespace TickerPlant_UI
                                 break;
                             case 5:
                                 Delta_Value = ((Convert.ToDouble(f_objLorvaDexNSECOMFAOTouchline.m_nTotalTradedQty) * Convert.ToDouble(f_objLorvaDexNSECOMFAOTouchline.m_nAverageTradedPrice))
-                                    - f_objLorvaDexNSECOMFAOTouchline.m_objLorvaDexIndicatorValues[Indicator].m_nIndicatorValues) / 10000;
+                                    - f_objLorvaDexNSECOMFAOTouchline.m_objTickerPlantIndicatorValues[Indicator].m_nIndicatorValues) / 10000;
                                 break;
                             case 6:
-                                m_nLastOneHourOI = f_objLorvaDexNSECOMFAOTouchline.m_objLorvaDexIndicatorValues[Indicator].m_nIndicatorValues;
+                                m_nLastOneHourOI = f_objLorvaDexNSECOMFAOTouchline.m_objTickerPlantIndicatorValues[Indicator].m_nIndicatorValues;
                                 if (m_nLastOneHourOI == 0)
                                 {
                                     m_nLastOneHourOI = -1;
@@ -226,7 +224,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantNSECOMFAOOpenInterestInfo f_objLorvaDexNSECOMFAOOpenInterestInfo)
         {
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSECOMFAOOpenInterestInfo.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSECOMFAOOpenInterestInfo.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objLorvaDexNSECOMFAOOpenInterestInfo.m_nFTCode;
             Buffer.BlockCopy(f_objLorvaDexNSECOMFAOOpenInterestInfo.m_btSymbol, 0, m_btSymbol, 0, 11);
             Buffer.BlockCopy(f_objLorvaDexNSECOMFAOOpenInterestInfo.m_btInstrument, 0, m_btInstrument, 0, 7);
@@ -252,7 +250,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantBSECOMOpenInterestDetail f_objLorvaDexBSECOMOpenInterestInfo)
         {
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexBSECOMOpenInterestInfo.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexBSECOMOpenInterestInfo.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objLorvaDexBSECOMOpenInterestInfo.m_nFTCode;
             // The symbol here is 13 bytes wide, not the 11 used by the other feeds, so m_btSymbol
             // must hold at least 13 bytes.
@@ -278,7 +276,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantNCXFAOTouchline f_objLorvaDexNCXFAOTouchline)
         {
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNCXFAOTouchline.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNCXFAOTouchline.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objLorvaDexNCXFAOTouchline.m_nFTCode;
             Buffer.BlockCopy(f_objLorvaDexNCXFAOTouchline.m_btInstrument, 0, m_btInstrument, 0, 7);
             m_btMarketType = f_objLorvaDexNCXFAOTouchline.m_btMarketType;
@@ -287,10 +285,10 @@ namespace TickerPlant_UI
             m_btSecurityStatus = f_objLorvaDexNCXFAOTouchline.m_btSecurityStatus;
             m_nExpiryDate = f_objLorvaDexNCXFAOTouchline.m_nExpiryDate;
             m_nContractExpiry = m_nExpiryDate;
-            m_nHighRate = f_objLorvaDexNCXFAOTouchline.m_objLorvaDexNCXFAOOHLC.m_nHighPrice;
-            m_nLowRate = f_objLorvaDexNCXFAOTouchline.m_objLorvaDexNCXFAOOHLC.m_nLowPrice;
-            m_nCloseRate = f_objLorvaDexNCXFAOTouchline.m_objLorvaDexNCXFAOOHLC.m_nClosingPrice;
-            m_nOpenRate = f_objLorvaDexNCXFAOTouchline.m_objLorvaDexNCXFAOOHLC.m_nOpeningPrice;
+            m_nHighRate = f_objLorvaDexNCXFAOTouchline.m_objTickerPlantNCXFAOOHLC.m_nHighPrice;
+            m_nLowRate = f_objLorvaDexNCXFAOTouchline.m_objTickerPlantNCXFAOOHLC.m_nLowPrice;
+            m_nCloseRate = f_objLorvaDexNCXFAOTouchline.m_objTickerPlantNCXFAOOHLC.m_nClosingPrice;
+            m_nOpenRate = f_objLorvaDexNCXFAOTouchline.m_objTickerPlantNCXFAOOHLC.m_nOpeningPrice;
                        
             m_nLastTradeRate = f_objLorvaDexNCXFAOTouchline.m_nLastTradedPrice;
             m_nStrikePrice = Math.Round((f_objLorvaDexNCXFAOTouchline.m_nStrikePrice / 1.0000), 4);
@@ -325,14 +323,14 @@ namespace TickerPlant_UI
             // least five entries, and so must m_objBestBuySell.
             for (int i = 0; i < 5; i++)
             {
-                m_objBestBuySell[i].m_nBuyQty = f_objLorvaDexNCXFAOTouchline.m_objLorvaDexNCXFAOBestBuy[i].m_nBestBuyOrderQty;
-                m_objBestBuySell[i].m_nBuyRate = f_objLorvaDexNCXFAOTouchline.m_objLorvaDexNCXFAOBestBuy[i].m_nBestBuyOrderPrice;
+                m_objBestBuySell[i].m_nBuyQty = f_objLorvaDexNCXFAOTouchline.m_objTickerPlantNCXFAOBestBuy[i].m_nBestBuyOrderQty;
+                m_objBestBuySell[i].m_nBuyRate = f_objLorvaDexNCXFAOTouchline.m_objTickerPlantNCXFAOBestBuy[i].m_nBestBuyOrderPrice;
             }
 
             for (int i = 0; i < 5; i++)
             {
-                m_objBestBuySell[i].m_nSellQty = f_objLorvaDexNCXFAOTouchline.m_objLorvaDexNCXFAOBestSell[i].m_nBestSellOrderQty;
-                m_objBestBuySell[i].m_nSellRate = f_objLorvaDexNCXFAOTouchline.m_objLorvaDexNCXFAOBestSell[i].m_nBestSellOrderPrice;
+                m_objBestBuySell[i].m_nSellQty = f_objLorvaDexNCXFAOTouchline.m_objTickerPlantNCXFAOBestSell[i].m_nBestSellOrderQty;
+                m_objBestBuySell[i].m_nSellRate = f_objLorvaDexNCXFAOTouchline.m_objTickerPlantNCXFAOBestSell[i].m_nBestSellOrderPrice;
             }
             m_btPriceQuotationUnit = f_objLorvaDexNCXFAOTouchline.m_btPriceQuotationUnit;
 
@@ -348,7 +346,7 @@ namespace TickerPlant_UI
 
             if (m_nStrikePrice != 0)
             {
-                double l_StrikePriceTemp = Math.Round((f_objLorvaDexNCXFAOTouchline.m_nStrikePrice / 10000), 4);
+                double l_StrikePriceTemp = Math.Round((f_objLorvaDexNCXFAOTouchline.m_nStrikePrice / 10000.0), 4);
                 l_StrikePrice = l_StrikePriceTemp.ToString("0.0000");
             }
             l_SymbolInfo = CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNCXFAOTouchline.m_btSymbol) + " " + l_BaseDate.AddSeconds(f_objLorvaDexNCXFAOTouchline.m_nExpiryDate).ToString("ddMMMyyyy").ToUpper() + " " + l_StrikePrice + " " + l_OptionType;
@@ -367,16 +365,16 @@ namespace TickerPlant_UI
 
             for (int Indicator = 0; Indicator < f_objLorvaDexNCXFAOTouchline.m_nNoOfRecords; Indicator++)
             {
-                if (f_objLorvaDexNCXFAOTouchline.m_objLorvaDexIndicatorValues[Indicator].m_nIndicatorValues != 0)
+                if (f_objLorvaDexNCXFAOTouchline.m_objTickerPlantIndicatorValues[Indicator].m_nIndicatorValues != 0)
                 {
-                    if (f_objLorvaDexNCXFAOTouchline.m_objLorvaDexIndicatorValues[Indicator].m_nIndicatorValues == -1)
+                    if (f_objLorvaDexNCXFAOTouchline.m_objTickerPlantIndicatorValues[Indicator].m_nIndicatorValues == -1)
                     {
-                        f_objLorvaDexNCXFAOTouchline.m_objLorvaDexIndicatorValues[Indicator].m_nIndicatorValues = 0.0;
+                        f_objLorvaDexNCXFAOTouchline.m_objTickerPlantIndicatorValues[Indicator].m_nIndicatorValues = 0.0;
                     }
-                    switch (f_objLorvaDexNCXFAOTouchline.m_objLorvaDexIndicatorValues[Indicator].m_nIndicatorType)
+                    switch (f_objLorvaDexNCXFAOTouchline.m_objTickerPlantIndicatorValues[Indicator].m_nIndicatorType)
                     {
                         case 1:
-                            Delta_Volume = (f_objLorvaDexNCXFAOTouchline.m_nTotalTradedQty - f_objLorvaDexNCXFAOTouchline.m_objLorvaDexIndicatorValues[Indicator].m_nIndicatorValues);
+                            Delta_Volume = (f_objLorvaDexNCXFAOTouchline.m_nTotalTradedQty - f_objLorvaDexNCXFAOTouchline.m_objTickerPlantIndicatorValues[Indicator].m_nIndicatorValues);
                             if (Delta_Volume > 0)
                             {
                                 m_nLast30MinVol = Delta_Volume;
@@ -384,17 +382,17 @@ namespace TickerPlant_UI
                             break;
                         case 2:
                              Delta_Value = ((Convert.ToDouble(f_objLorvaDexNCXFAOTouchline.m_nTotalTradedQty) * Convert.ToDouble(f_objLorvaDexNCXFAOTouchline.m_nAverageTradedPrice))
-                                 - f_objLorvaDexNCXFAOTouchline.m_objLorvaDexIndicatorValues[Indicator].m_nIndicatorValues) / 10000;
+                                 - f_objLorvaDexNCXFAOTouchline.m_objTickerPlantIndicatorValues[Indicator].m_nIndicatorValues) / 10000;
                             break;
                         case 3:
-                            m_nLast30MinOI = f_objLorvaDexNCXFAOTouchline.m_objLorvaDexIndicatorValues[Indicator].m_nIndicatorValues;
+                            m_nLast30MinOI = f_objLorvaDexNCXFAOTouchline.m_objTickerPlantIndicatorValues[Indicator].m_nIndicatorValues;
                             if (m_nLast30MinOI == 0)
                             {
                                 m_nLast30MinOI = -1;
                             }
                             break;
                         case 4:
-                            Delta_OneHourVol = (f_objLorvaDexNCXFAOTouchline.m_nTotalTradedQty - f_objLorvaDexNCXFAOTouchline.m_objLorvaDexIndicatorValues[Indicator].m_nIndicatorValues);
+                            Delta_OneHourVol = (f_objLorvaDexNCXFAOTouchline.m_nTotalTradedQty - f_objLorvaDexNCXFAOTouchline.m_objTickerPlantIndicatorValues[Indicator].m_nIndicatorValues);
                             if (Delta_OneHourVol > 0)
                             {
                                 m_nLastOneHourVol = Delta_OneHourVol;
@@ -405,10 +403,10 @@ namespace TickerPlant_UI
                         // window value by its own window volume.
                         case 5:
                             Delta_OneHourValue = ((Convert.ToDouble(f_objLorvaDexNCXFAOTouchline.m_nTotalTradedQty) * Convert.ToDouble(f_objLorvaDexNCXFAOTouchline.m_nAverageTradedPrice))
-                                - f_objLorvaDexNCXFAOTouchline.m_objLorvaDexIndicatorValues[Indicator].m_nIndicatorValues) / 10000;
+                                - f_objLorvaDexNCXFAOTouchline.m_objTickerPlantIndicatorValues[Indicator].m_nIndicatorValues) / 10000;
                             break;
                         case 6:
-                            m_nLastOneHourOI = f_objLorvaDexNCXFAOTouchline.m_objLorvaDexIndicatorValues[Indicator].m_nIndicatorValues;
+                            m_nLastOneHourOI = f_objLorvaDexNCXFAOTouchline.m_objTickerPlantIndicatorValues[Indicator].m_nIndicatorValues;
                             if (m_nLastOneHourOI == 0)
                             {
                                 m_nLastOneHourOI = -1;
@@ -481,7 +479,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantNCXFAOOpenInterestInfo f_objLorvaDexNCXFAOOpenInterestInfo)
         {
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNCXFAOOpenInterestInfo.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNCXFAOOpenInterestInfo.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objLorvaDexNCXFAOOpenInterestInfo.m_nFTCode;
             Buffer.BlockCopy(f_objLorvaDexNCXFAOOpenInterestInfo.m_btSymbol, 0, m_btSymbol, 0, 11);
             Buffer.BlockCopy(f_objLorvaDexNCXFAOOpenInterestInfo.m_btInstrument, 0, m_btInstrument, 0, 7);
@@ -503,13 +501,13 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantMCXIndex f_objLorvaDexMCXIndex)
         {
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXIndex.m_objLorvaDexMsgHeader);
-            m_nOpenRate = f_objLorvaDexMCXIndex.m_objLorvaDexMCXOHLC.m_nMCXOpenRate;
-            m_nCloseRate = f_objLorvaDexMCXIndex.m_objLorvaDexMCXOHLC.m_nMCXCloseRate;
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXIndex.m_objTickerPlantMsgHeader);
+            m_nOpenRate = f_objLorvaDexMCXIndex.m_objTickerPlantMCXOHLC.m_nMCXOpenRate;
+            m_nCloseRate = f_objLorvaDexMCXIndex.m_objTickerPlantMCXOHLC.m_nMCXCloseRate;
             m_nFTCode = f_objLorvaDexMCXIndex.m_nFTCode;
             m_nPreviousCloseRate = f_objLorvaDexMCXIndex.m_nMCXPreviousClosingIndex;
-            m_nHighRate = f_objLorvaDexMCXIndex.m_objLorvaDexMCXOHLC.m_nMCXHighRate;
-            m_nLowRate = f_objLorvaDexMCXIndex.m_objLorvaDexMCXOHLC.m_nMCXLowRate;
+            m_nHighRate = f_objLorvaDexMCXIndex.m_objTickerPlantMCXOHLC.m_nMCXHighRate;
+            m_nLowRate = f_objLorvaDexMCXIndex.m_objTickerPlantMCXOHLC.m_nMCXLowRate;
             m_nLastTradeRate = f_objLorvaDexMCXIndex.m_nMCXLastTradedPrice;
             // 21 bytes of the index name go into both the symbol and the display name, so both
             // arrays must hold at least 21 bytes.

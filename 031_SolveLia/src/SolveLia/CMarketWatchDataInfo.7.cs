@@ -18,7 +18,7 @@ namespace TickerPlant_UI
         public void CopyFrom(CTickerPlantNCDEXIndex f_objLorvaDexNCDEXIndex)
         {
             ///*MSGHeader*/
-            this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNCDEXIndex.m_objLorvaDexMsgHeader);
+            this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNCDEXIndex.m_objTickerPlantMsgHeader);
             this.m_nCloseRate = f_objLorvaDexNCDEXIndex.m_nIndexClosePrice;
             this.m_nFTCode = f_objLorvaDexNCDEXIndex.m_nFTCode;
             this.m_nPreviousCloseRate = f_objLorvaDexNCDEXIndex.m_nIndexPreviousClosePrice;
@@ -35,7 +35,7 @@ namespace TickerPlant_UI
         public void CopyFrom(CTickerPlantNSEEQMultipleIndicesBcast f_objLorvaDexNSEEQMultipleIndicesBcast)
         {
             ///*MSGHeader*/
-            this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEEQMultipleIndicesBcast.m_objLorvaDexMsgHeader);
+            this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexNSEEQMultipleIndicesBcast.m_objTickerPlantMsgHeader);
             this.m_nCloseRate = f_objLorvaDexNSEEQMultipleIndicesBcast.m_nCloseIndexValue;
             this.m_nFTCode = f_objLorvaDexNSEEQMultipleIndicesBcast.m_nFTCode;
             this.m_nPreviousCloseRate = f_objLorvaDexNSEEQMultipleIndicesBcast.m_nPreviousClosingIndex;
@@ -237,13 +237,13 @@ namespace TickerPlant_UI
         public void CopyFrom(CTickerPlantIntlFOREXTouchline f_objLorvaDexIntlFOREXTouchline)
         {
             /*MSGHeader*/
-            this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexIntlFOREXTouchline.m_objLorvaDexMsgHeader);
+            this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexIntlFOREXTouchline.m_objTickerPlantMsgHeader);
             this.m_nFTCode = f_objLorvaDexIntlFOREXTouchline.m_nFTCode;
             Buffer.BlockCopy(f_objLorvaDexIntlFOREXTouchline.m_btSymbol, 0, this.m_btSymbol, 0, 21);
-            this.m_nHighRate = f_objLorvaDexIntlFOREXTouchline.m_objLorvaDexIntlFOREXOHLC.m_nHighRate;
-            this.m_nLowRate = f_objLorvaDexIntlFOREXTouchline.m_objLorvaDexIntlFOREXOHLC.m_nLowRate;
-            this.m_nCloseRate = f_objLorvaDexIntlFOREXTouchline.m_objLorvaDexIntlFOREXOHLC.m_nCloseRate;
-            this.m_nOpenRate = f_objLorvaDexIntlFOREXTouchline.m_objLorvaDexIntlFOREXOHLC.m_nOpenRate;
+            this.m_nHighRate = f_objLorvaDexIntlFOREXTouchline.m_objTickerPlantIntlFOREXOHLC.m_nHighRate;
+            this.m_nLowRate = f_objLorvaDexIntlFOREXTouchline.m_objTickerPlantIntlFOREXOHLC.m_nLowRate;
+            this.m_nCloseRate = f_objLorvaDexIntlFOREXTouchline.m_objTickerPlantIntlFOREXOHLC.m_nCloseRate;
+            this.m_nOpenRate = f_objLorvaDexIntlFOREXTouchline.m_objTickerPlantIntlFOREXOHLC.m_nOpenRate;
             this.m_nLastTradeRate = f_objLorvaDexIntlFOREXTouchline.m_nLastTradedRate;
             this.m_nLastTradedTime = f_objLorvaDexIntlFOREXTouchline.m_nLastTradedTime;
             this.m_nPreviousCloseRate = f_objLorvaDexIntlFOREXTouchline.m_nPreviousCloseRate;
@@ -296,11 +296,11 @@ namespace TickerPlant_UI
         public void CopyFrom(CTickerPlantLMETouchline f_objLorvaDexLMETouchline)
         {
             ///*MSGHeader*/
-            this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexLMETouchline.m_objLorvaDexMsgHeader);
-            this.m_nCloseRate = f_objLorvaDexLMETouchline.m_objLorvaDexLMEOHLC.m_nCloseRate;
-            this.m_nHighRate = f_objLorvaDexLMETouchline.m_objLorvaDexLMEOHLC.m_nHighRate;
-            this.m_nLowRate = f_objLorvaDexLMETouchline.m_objLorvaDexLMEOHLC.m_nLowRate;
-            this.m_nOpenRate = f_objLorvaDexLMETouchline.m_objLorvaDexLMEOHLC.m_nOpenRate;
+            this.m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexLMETouchline.m_objTickerPlantMsgHeader);
+            this.m_nCloseRate = f_objLorvaDexLMETouchline.m_objTickerPlantLMEOHLC.m_nCloseRate;
+            this.m_nHighRate = f_objLorvaDexLMETouchline.m_objTickerPlantLMEOHLC.m_nHighRate;
+            this.m_nLowRate = f_objLorvaDexLMETouchline.m_objTickerPlantLMEOHLC.m_nLowRate;
+            this.m_nOpenRate = f_objLorvaDexLMETouchline.m_objTickerPlantLMEOHLC.m_nOpenRate;
             this.m_nFTCode = f_objLorvaDexLMETouchline.m_nFTCode;
 
             this.m_nLastTradeRate = f_objLorvaDexLMETouchline.m_nLastTradedRate;
@@ -327,10 +327,10 @@ namespace TickerPlant_UI
             // or an IndexOutOfRangeException is thrown.
             for (int lnI = 0; lnI < 5; lnI++)
             {
-                this.m_objBestBuySell[lnI].m_nBuyRate = f_objLorvaDexLMETouchline.m_objLorvaDexLMEBestBidAsk[lnI].m_nBidRate;
-                this.m_objBestBuySell[lnI].m_nSellRate = f_objLorvaDexLMETouchline.m_objLorvaDexLMEBestBidAsk[lnI].m_nAskRate;
-                this.m_objBestBuySell[lnI].m_nBuyQty = f_objLorvaDexLMETouchline.m_objLorvaDexLMEBestBidAsk[lnI].m_nBidVolume;
-                this.m_objBestBuySell[lnI].m_nSellQty = f_objLorvaDexLMETouchline.m_objLorvaDexLMEBestBidAsk[lnI].m_nAskVolume;
+                this.m_objBestBuySell[lnI].m_nBuyRate = f_objLorvaDexLMETouchline.m_objTickerPlantLMEBestBidAsk[lnI].m_nBidRate;
+                this.m_objBestBuySell[lnI].m_nSellRate = f_objLorvaDexLMETouchline.m_objTickerPlantLMEBestBidAsk[lnI].m_nAskRate;
+                this.m_objBestBuySell[lnI].m_nBuyQty = f_objLorvaDexLMETouchline.m_objTickerPlantLMEBestBidAsk[lnI].m_nBidVolume;
+                this.m_objBestBuySell[lnI].m_nSellQty = f_objLorvaDexLMETouchline.m_objTickerPlantLMEBestBidAsk[lnI].m_nAskVolume;
             }
             Buffer.BlockCopy(f_objLorvaDexLMETouchline.m_btSymbol, 0, this.m_btSymbol, 0, 21);
             Buffer.BlockCopy(f_objLorvaDexLMETouchline.m_btExchangeSymbol, 0, this.m_btExchangeSymbol, 0, 21);
@@ -541,7 +541,7 @@ namespace TickerPlant_UI
                     dtInR = GetValidSpotDate(System.DateTime.Today, m_strHolidayList);
                     // The spot date is moved by the fixed time zone offset, in seconds, before the
                     // next-day dates are derived from it.
-                    dtInR = dtInR.AddSeconds((double)CCommonConstants.LORVADEX_TIME_ZONE_OFFSET);
+                    dtInR = dtInR.AddSeconds((double)CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET);
                     dtPfX = dtInR;
                     indianList = dtInR.AddDays(1);
                     dtUs = GetValidDate(indianList, m_strHolidayList);

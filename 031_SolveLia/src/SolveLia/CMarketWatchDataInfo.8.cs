@@ -10,8 +10,11 @@ namespace TickerPlant_UI
     /// fields its feed carries, so fields from an earlier message stay in place. The byte arrays
     /// and m_objBestBuySell must be allocated before any CopyFrom call.
     /// </summary>
-    public class CMarketWatchDataInfo
+    public partial class CMarketWatchDataInfo
     {
+        // These fields repeat the ones of SolveLia/CMarketWatchDataInfo.cs, which holds the fuller
+        // set (same names and types) and the constructor: left out here, the CopyFrom overloads below stay.
+#if CMARKETWATCHDATAINFO_8_FIELDS
         public CTickerPlantMsgHeader m_objLorvaDexMsgHeader;
         public int m_nFTCode;
         public byte[] m_btSymbolInfo;
@@ -103,6 +106,7 @@ namespace TickerPlant_UI
         public double m_nDatedColumn3;
         public double m_nDatedColumn4;
         public double m_nDatedColumn5;
+#endif
 
         /// <summary>
         /// Fills the row from an interest-rate futures touchline. It builds a display symbol from
@@ -110,16 +114,16 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantMCXSEIRDTouchline f_objLorvaDexMCXSEIRDTouchline)
         {
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXSEIRDTouchline.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXSEIRDTouchline.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objLorvaDexMCXSEIRDTouchline.m_nFTCode;
             // BlockCopy with fixed lengths throws unless both arrays hold at least that many
             // bytes.
             System.Buffer.BlockCopy(f_objLorvaDexMCXSEIRDTouchline.m_btMCXSESymbol, 0, m_btSymbol, 0, 21);
-            m_nHighRate = f_objLorvaDexMCXSEIRDTouchline.m_objLorvaDexMCXSEIRDOHLC.m_nMCXSEHighRate;
+            m_nHighRate = f_objLorvaDexMCXSEIRDTouchline.m_objTickerPlantMCXSEIRDOHLC.m_nMCXSEHighRate;
             m_nOpenInterest = f_objLorvaDexMCXSEIRDTouchline.m_nMCXSEOpenInterest;
-            m_nLowRate = f_objLorvaDexMCXSEIRDTouchline.m_objLorvaDexMCXSEIRDOHLC.m_nMCXSELowRate;
-            m_nCloseRate = f_objLorvaDexMCXSEIRDTouchline.m_objLorvaDexMCXSEIRDOHLC.m_nMCXSECloseRate;
-            m_nOpenRate = f_objLorvaDexMCXSEIRDTouchline.m_objLorvaDexMCXSEIRDOHLC.m_nMCXSEOpenRate;
+            m_nLowRate = f_objLorvaDexMCXSEIRDTouchline.m_objTickerPlantMCXSEIRDOHLC.m_nMCXSELowRate;
+            m_nCloseRate = f_objLorvaDexMCXSEIRDTouchline.m_objTickerPlantMCXSEIRDOHLC.m_nMCXSECloseRate;
+            m_nOpenRate = f_objLorvaDexMCXSEIRDTouchline.m_objTickerPlantMCXSEIRDOHLC.m_nMCXSEOpenRate;
             m_nLastTradeRate = f_objLorvaDexMCXSEIRDTouchline.m_nMCXSELastTradedRate;
             m_nOpenInterest = f_objLorvaDexMCXSEIRDTouchline.m_nMCXSEOpenInterest;
             m_nPreviousCloseRate = f_objLorvaDexMCXSEIRDTouchline.m_nMCXSEPreviousCloseRate;
@@ -146,13 +150,13 @@ namespace TickerPlant_UI
             // five entries.
             for (int l_nLoop = 0; l_nLoop < 5; l_nLoop++)
             {
-                m_objBestBuySell[l_nLoop].m_nBuyQty = f_objLorvaDexMCXSEIRDTouchline.m_objLorvaDexMCXSEIRDBestBid[l_nLoop].m_nBestBidVolume;
-                m_objBestBuySell[l_nLoop].m_nBuyRate = f_objLorvaDexMCXSEIRDTouchline.m_objLorvaDexMCXSEIRDBestBid[l_nLoop].m_nBestBidRate;
+                m_objBestBuySell[l_nLoop].m_nBuyQty = f_objLorvaDexMCXSEIRDTouchline.m_objTickerPlantMCXSEIRDBestBid[l_nLoop].m_nBestBidVolume;
+                m_objBestBuySell[l_nLoop].m_nBuyRate = f_objLorvaDexMCXSEIRDTouchline.m_objTickerPlantMCXSEIRDBestBid[l_nLoop].m_nBestBidRate;
             }
             for (int l_nLoop = 0; l_nLoop < 5; l_nLoop++)
             {
-                m_objBestBuySell[l_nLoop].m_nSellQty = f_objLorvaDexMCXSEIRDTouchline.m_objLorvaDexMCXSEIRDBestAsk[l_nLoop].m_nBestAskVolume;
-                m_objBestBuySell[l_nLoop].m_nSellRate = f_objLorvaDexMCXSEIRDTouchline.m_objLorvaDexMCXSEIRDBestAsk[l_nLoop].m_nBestAskRate;
+                m_objBestBuySell[l_nLoop].m_nSellQty = f_objLorvaDexMCXSEIRDTouchline.m_objTickerPlantMCXSEIRDBestAsk[l_nLoop].m_nBestAskVolume;
+                m_objBestBuySell[l_nLoop].m_nSellRate = f_objLorvaDexMCXSEIRDTouchline.m_objTickerPlantMCXSEIRDBestAsk[l_nLoop].m_nBestAskRate;
             }
             // This feed always uses a fixed multiplier of 0.0001, regardless of the message.
             m_nPriceMultiplier = 0.0001;
@@ -174,7 +178,7 @@ namespace TickerPlant_UI
             m_btSymbolInfo = System.Text.Encoding.ASCII.GetBytes(l_strSymbol);
             // The instrument name is written only for this instrument type. Other types keep the
             // bytes already in m_btInstrument.
-            if (f_objLorvaDexMCXSEIRDTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType == (int)MCXSE_INS_TYPE.MCXSECOMMODITY_INSTRUMENTTYPE_FUTIRD)
+            if (f_objLorvaDexMCXSEIRDTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType == (int)MCXSE_INS_TYPE.MCXSECOMMODITY_INSTRUMENTTYPE_FUTIRD)
             {
                 byte[] l_btTemp = System.Text.Encoding.ASCII.GetBytes("FUTIRD");
                 System.Buffer.BlockCopy(l_btTemp, 0, m_btInstrument, 0, l_btTemp.Length);
@@ -210,7 +214,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantMoneyMarketTouchline f_objLorvaDexMoneyMarketTouchline)
         {
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMoneyMarketTouchline.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMoneyMarketTouchline.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objLorvaDexMoneyMarketTouchline.m_nFTCode;
             m_nASKRate = f_objLorvaDexMoneyMarketTouchline.m_nAskRate;
             m_nBIDRate = f_objLorvaDexMoneyMarketTouchline.m_nBidRate;
@@ -220,7 +224,7 @@ namespace TickerPlant_UI
             m_nLastTradedTime = f_objLorvaDexMoneyMarketTouchline.m_nLastTradedTime;
             // Net change and percent change update only when a close rate is present. A zero close
             // keeps the row's previous change values.
-            if (f_objLorvaDexMoneyMarketTouchline.m_objLorvaDexMoneyMarketsOHLC.m_nCloseRate != 0)
+            if (f_objLorvaDexMoneyMarketTouchline.m_objTickerPlantMoneyMarketsOHLC.m_nCloseRate != 0)
             {
                 m_nNetChange = f_objLorvaDexMoneyMarketTouchline.m_nNetChange;
                 m_nPercentNetChange = f_objLorvaDexMoneyMarketTouchline.m_nPercentNetChange;
@@ -228,10 +232,10 @@ namespace TickerPlant_UI
             m_nPreviousCloseRate = f_objLorvaDexMoneyMarketTouchline.m_nPreviousCloseRate;
             m_nPriceMultiplier = f_objLorvaDexMoneyMarketTouchline.m_nPriceMultiplier;
             m_nRegionCode = f_objLorvaDexMoneyMarketTouchline.m_nRegionCode;
-            m_nCloseRate = f_objLorvaDexMoneyMarketTouchline.m_objLorvaDexMoneyMarketsOHLC.m_nCloseRate;
-            m_nHighRate = f_objLorvaDexMoneyMarketTouchline.m_objLorvaDexMoneyMarketsOHLC.m_nHighRate;
-            m_nLowRate = f_objLorvaDexMoneyMarketTouchline.m_objLorvaDexMoneyMarketsOHLC.m_nLowRate;
-            m_nOpenRate = f_objLorvaDexMoneyMarketTouchline.m_objLorvaDexMoneyMarketsOHLC.m_nOpenRate;
+            m_nCloseRate = f_objLorvaDexMoneyMarketTouchline.m_objTickerPlantMoneyMarketsOHLC.m_nCloseRate;
+            m_nHighRate = f_objLorvaDexMoneyMarketTouchline.m_objTickerPlantMoneyMarketsOHLC.m_nHighRate;
+            m_nLowRate = f_objLorvaDexMoneyMarketTouchline.m_objTickerPlantMoneyMarketsOHLC.m_nLowRate;
+            m_nOpenRate = f_objLorvaDexMoneyMarketTouchline.m_objTickerPlantMoneyMarketsOHLC.m_nOpenRate;
             // This feed has a single quote level, so only slot 0 of the book is filled. Slots 1 to
             // 4 keep whatever they held before.
             m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexMoneyMarketTouchline.m_nBidRate;
@@ -254,16 +258,16 @@ namespace TickerPlant_UI
         public void CopyFrom(CTickerPlantCCILRBINDSOMTouchline f_objLorvaDexCCILRBINDSOMTouchline)
         {
             //Header Part
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexCCILRBINDSOMTouchline.m_objTickerPlantMsgHeader);
             //OHLC Part
-            m_nHighRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexCCILRBINDSOMTradeOHLC.m_nHighTradePrice);
+            m_nHighRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_objTickerPlantCCILRBINDSOMTradeOHLC.m_nHighTradePrice);
             // Symbol type is "Y" for yield-quoted or "P" for price-quoted. The comparisons below
             // are made against this null-trimmed text.
             string l_SymbolType = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILRBINDSOMTouchline.m_btSymbolType); 
            
-            m_nOpenRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexCCILRBINDSOMTradeOHLC.m_nOpenTradePrice);
-            m_nLowRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexCCILRBINDSOMTradeOHLC.m_nLowTradePrice);
-            m_nCloseRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexCCILRBINDSOMTradeOHLC.m_nCloseTradePrice);
+            m_nOpenRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_objTickerPlantCCILRBINDSOMTradeOHLC.m_nOpenTradePrice);
+            m_nLowRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_objTickerPlantCCILRBINDSOMTradeOHLC.m_nLowTradePrice);
+            m_nCloseRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_objTickerPlantCCILRBINDSOMTradeOHLC.m_nCloseTradePrice);
             //Trade Variables Part
             m_nFTCode = f_objLorvaDexCCILRBINDSOMTouchline.m_nFTCode;
             System.Buffer.BlockCopy(f_objLorvaDexCCILRBINDSOMTouchline.m_btISIN, 0, m_btISIN, 0, 101);
@@ -333,9 +337,9 @@ namespace TickerPlant_UI
             //For various trade information part
             m_nAverageTradedPrice = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_nWeighttedAverageTradePrice);
             //M-B-P Part
-            System.Buffer.BlockCopy(f_objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexCCILRBINDOMMarketByPrice.m_btBuySellIndicator, 0, m_btBuySellIndicator, 0, 5);
-            System.Buffer.BlockCopy(f_objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexCCILRBINDOMMarketByPrice.m_btMBPType, 0, m_btMBPType, 0, 5);
-            m_nPriceQNo = f_objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexCCILRBINDOMMarketByPrice.m_nPriceSeqNumber;
+            System.Buffer.BlockCopy(f_objLorvaDexCCILRBINDSOMTouchline.m_objTickerPlantCCILRBINDOMMarketByPrice.m_btBuySellIndicator, 0, m_btBuySellIndicator, 0, 5);
+            System.Buffer.BlockCopy(f_objLorvaDexCCILRBINDSOMTouchline.m_objTickerPlantCCILRBINDOMMarketByPrice.m_btMBPType, 0, m_btMBPType, 0, 5);
+            m_nPriceQNo = f_objLorvaDexCCILRBINDSOMTouchline.m_objTickerPlantCCILRBINDOMMarketByPrice.m_nPriceSeqNumber;
             m_nNoOfTrades = f_objLorvaDexCCILRBINDSOMTouchline.m_nTotalTradedCount;
             m_nMsgType = (int)CDSConstants.EN_ADD_MOD_DEL.AD;
             string l_strInstrument = "NDSOM";
@@ -414,14 +418,14 @@ namespace TickerPlant_UI
             // elements.
             for (int l_nloop = 0; l_nloop < 5; l_nloop++)
             {
-                m_objBestBuySell[l_nloop].m_nBuyQty_CCIL = Convert.ToDouble(f_objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexCCILRBINDOMMarketByPrice.m_objLorvaDexCCILRBINDOMBuyBestFive[l_nloop].m_nBuyQuantity);
-                m_objBestBuySell[l_nloop].m_nBuyRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexCCILRBINDOMMarketByPrice.m_objLorvaDexCCILRBINDOMBuyBestFive[l_nloop].m_nBuyPrice);
+                m_objBestBuySell[l_nloop].m_nBuyQty_CCIL = Convert.ToDouble(f_objLorvaDexCCILRBINDSOMTouchline.m_objTickerPlantCCILRBINDOMMarketByPrice.m_objTickerPlantCCILRBINDOMBuyBestFive[l_nloop].m_nBuyQuantity);
+                m_objBestBuySell[l_nloop].m_nBuyRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_objTickerPlantCCILRBINDOMMarketByPrice.m_objTickerPlantCCILRBINDOMBuyBestFive[l_nloop].m_nBuyPrice);
                 // Bid and ask yield always come from level 0, not the loop index. Repeating them
                 // on each pass does not change the result.
-                m_nBidYield = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexCCILRBINDOMMarketByPrice.m_objLorvaDexCCILRBINDOMBuyBestFive[0].m_nBuyYieldRate);
-                m_objBestBuySell[l_nloop].m_nSellQty_CCIL = Convert.ToDouble(f_objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexCCILRBINDOMMarketByPrice.m_objLorvaDexCCILRBINDOMSellBestFive[l_nloop].m_nSellQuantity);
-                m_objBestBuySell[l_nloop].m_nSellRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexCCILRBINDOMMarketByPrice.m_objLorvaDexCCILRBINDOMSellBestFive[l_nloop].m_nSellPrice);
-                m_nAskYield = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexCCILRBINDOMMarketByPrice.m_objLorvaDexCCILRBINDOMSellBestFive[0].m_nSellYieldRate);
+                m_nBidYield = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_objTickerPlantCCILRBINDOMMarketByPrice.m_objTickerPlantCCILRBINDOMBuyBestFive[0].m_nBuyYieldRate);
+                m_objBestBuySell[l_nloop].m_nSellQty_CCIL = Convert.ToDouble(f_objLorvaDexCCILRBINDSOMTouchline.m_objTickerPlantCCILRBINDOMMarketByPrice.m_objTickerPlantCCILRBINDOMSellBestFive[l_nloop].m_nSellQuantity);
+                m_objBestBuySell[l_nloop].m_nSellRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_objTickerPlantCCILRBINDOMMarketByPrice.m_objTickerPlantCCILRBINDOMSellBestFive[l_nloop].m_nSellPrice);
+                m_nAskYield = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_objTickerPlantCCILRBINDOMMarketByPrice.m_objTickerPlantCCILRBINDOMSellBestFive[0].m_nSellYieldRate);
             }
             // l_strSymbolInfo is filled only when the maturity date is nonzero. Otherwise
             // m_btSymbolInfo and m_nCouponRate keep the values from the previous message.

@@ -13,15 +13,15 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(TickerPlant_CCIL.CTickerPlantCCILCROMSTouchline f_objLorvaDexCCILCROMSTouchline)
         {
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexCCILCROMSTouchline.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexCCILCROMSTouchline.m_objTickerPlantMsgHeader);
             // Convert.ToInt32 and Convert.ToInt64 throw OverflowException when a feed value is
             // outside the target range. Fractional doubles are rounded to the nearest value, with
             // ties going to even.
-            m_nHighRate = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_objLorvaDexCCILCROMSTradeOHLC.m_nHighTradePrice);
+            m_nHighRate = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_objTickerPlantCCILCROMSTradeOHLC.m_nHighTradePrice);
             TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexCCILCROMSTouchline.m_btSymbolType);
-            m_nOpenRate = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_objLorvaDexCCILCROMSTradeOHLC.m_nOpenTradePrice);
-            m_nLowRate = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_objLorvaDexCCILCROMSTradeOHLC.m_nLowTradePrice);
-            m_nCloseRate = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_objLorvaDexCCILCROMSTradeOHLC.m_nCloseTradePrice);
+            m_nOpenRate = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_objTickerPlantCCILCROMSTradeOHLC.m_nOpenTradePrice);
+            m_nLowRate = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_objTickerPlantCCILCROMSTradeOHLC.m_nLowTradePrice);
+            m_nCloseRate = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_objTickerPlantCCILCROMSTradeOHLC.m_nCloseTradePrice);
             m_nFTCode = f_objLorvaDexCCILCROMSTouchline.m_nFTCode;
             // Every Buffer.BlockCopy here copies a fixed count. Both source and destination must
             // be at least that long, or ArgumentException is thrown.
@@ -92,8 +92,8 @@ namespace TickerPlant_UI
             // 5,250,000.
             m_nTotalTurnover = f_objLorvaDexCCILCROMSTouchline.m_nTotalTradedValue * 1000;
             m_nAverageTradedPrice = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_nWeightAverageTradeRate);
-            Buffer.BlockCopy(f_objLorvaDexCCILCROMSTouchline.m_objLorvaDexCCILCROMSMarketByPrice.m_btBuySellIndicator, 0, m_btBuySellIndicator, 0, 5);
-            m_nPriceQNo = f_objLorvaDexCCILCROMSTouchline.m_objLorvaDexCCILCROMSMarketByPrice.PriceSerialNumber;
+            Buffer.BlockCopy(f_objLorvaDexCCILCROMSTouchline.m_objTickerPlantCCILCROMSMarketByPrice.m_btBuySellIndicator, 0, m_btBuySellIndicator, 0, 5);
+            m_nPriceQNo = f_objLorvaDexCCILCROMSTouchline.m_objTickerPlantCCILCROMSMarketByPrice.PriceSerialNumber;
             // Every CopyFrom path sets the same message type.
             m_nMsgType = 1;
 
@@ -156,12 +156,12 @@ namespace TickerPlant_UI
             // come from level 0, the best price, whatever the loop index.
             for (l_nIndex = 0; l_nIndex < 5; ++l_nIndex)
             {
-                m_objBestBuySell[l_nIndex].m_nBuyQty_CCIL = Convert.ToDouble(f_objLorvaDexCCILCROMSTouchline.m_objLorvaDexCCILCROMSMarketByPrice.m_objlorvadexCCILCROMSBuyBestFive[l_nIndex].m_nBuyQuantity);
-                m_objBestBuySell[l_nIndex].m_nBuyRate = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_objLorvaDexCCILCROMSMarketByPrice.m_objlorvadexCCILCROMSBuyBestFive[l_nIndex].m_nBuyPrice);
-                m_nBidYield = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_objLorvaDexCCILCROMSMarketByPrice.m_objlorvadexCCILCROMSBuyBestFive[0].m_nBuyRepoRate);
-                m_objBestBuySell[l_nIndex].m_nSellQty_CCIL = Convert.ToDouble(f_objLorvaDexCCILCROMSTouchline.m_objLorvaDexCCILCROMSMarketByPrice.m_objLorvaDexCCILCROMSSellBestFive[l_nIndex].m_nSellQuantity);
-                m_objBestBuySell[l_nIndex].m_nSellRate = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_objLorvaDexCCILCROMSMarketByPrice.m_objLorvaDexCCILCROMSSellBestFive[l_nIndex].m_nSellPrice);
-                m_nAskYield = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_objLorvaDexCCILCROMSMarketByPrice.m_objLorvaDexCCILCROMSSellBestFive[0].m_nSellRepoRate);
+                m_objBestBuySell[l_nIndex].m_nBuyQty_CCIL = Convert.ToDouble(f_objLorvaDexCCILCROMSTouchline.m_objTickerPlantCCILCROMSMarketByPrice.m_objtickerplantCCILCROMSBuyBestFive[l_nIndex].m_nBuyQuantity);
+                m_objBestBuySell[l_nIndex].m_nBuyRate = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_objTickerPlantCCILCROMSMarketByPrice.m_objtickerplantCCILCROMSBuyBestFive[l_nIndex].m_nBuyPrice);
+                m_nBidYield = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_objTickerPlantCCILCROMSMarketByPrice.m_objtickerplantCCILCROMSBuyBestFive[0].m_nBuyRepoRate);
+                m_objBestBuySell[l_nIndex].m_nSellQty_CCIL = Convert.ToDouble(f_objLorvaDexCCILCROMSTouchline.m_objTickerPlantCCILCROMSMarketByPrice.m_objTickerPlantCCILCROMSSellBestFive[l_nIndex].m_nSellQuantity);
+                m_objBestBuySell[l_nIndex].m_nSellRate = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_objTickerPlantCCILCROMSMarketByPrice.m_objTickerPlantCCILCROMSSellBestFive[l_nIndex].m_nSellPrice);
+                m_nAskYield = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_objTickerPlantCCILCROMSMarketByPrice.m_objTickerPlantCCILCROMSSellBestFive[0].m_nSellRepoRate);
             }
 
             if (l_strSymbolInfo != "" && l_strSymbolInfo != null)
@@ -197,7 +197,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(TickerPlant_Tullett.CTickerPlantTullettBondTouchline f_objLorvaDexTullettBondTouchline)
         {
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexTullettBondTouchline.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexTullettBondTouchline.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objLorvaDexTullettBondTouchline.m_nFTCode;
             m_nASKRate = f_objLorvaDexTullettBondTouchline.m_nAskRate;
             m_nBIDRate = f_objLorvaDexTullettBondTouchline.m_nBidRate;
@@ -210,15 +210,15 @@ namespace TickerPlant_UI
             m_nPriceMultiplier = 1 / Math.Pow(10, f_objLorvaDexTullettBondTouchline.m_nPriceMultiplier);
             // Net change is updated only when both close and previous close are nonzero. Otherwise
             // the earlier net change stays as it was.
-            if (f_objLorvaDexTullettBondTouchline.m_objLorvaDexTullettOHLC.m_nCloseRate != 0 && f_objLorvaDexTullettBondTouchline.m_nPreviousCloseRate != 0)
-                m_nNetChange = f_objLorvaDexTullettBondTouchline.m_objLorvaDexTullettOHLC.m_nCloseRate - f_objLorvaDexTullettBondTouchline.m_nPreviousCloseRate;
+            if (f_objLorvaDexTullettBondTouchline.m_objTickerPlantTullettOHLC.m_nCloseRate != 0 && f_objLorvaDexTullettBondTouchline.m_nPreviousCloseRate != 0)
+                m_nNetChange = f_objLorvaDexTullettBondTouchline.m_objTickerPlantTullettOHLC.m_nCloseRate - f_objLorvaDexTullettBondTouchline.m_nPreviousCloseRate;
 
             m_nPreviousCloseRate = f_objLorvaDexTullettBondTouchline.m_nPreviousCloseRate;
             m_nRegionCode = f_objLorvaDexTullettBondTouchline.m_nRegionCode;
-            m_nCloseRate = f_objLorvaDexTullettBondTouchline.m_objLorvaDexTullettOHLC.m_nCloseRate;
-            m_nHighRate = f_objLorvaDexTullettBondTouchline.m_objLorvaDexTullettOHLC.m_nHighRate;
-            m_nLowRate = f_objLorvaDexTullettBondTouchline.m_objLorvaDexTullettOHLC.m_nLowRate;
-            m_nOpenRate = f_objLorvaDexTullettBondTouchline.m_objLorvaDexTullettOHLC.m_nOpenRate;
+            m_nCloseRate = f_objLorvaDexTullettBondTouchline.m_objTickerPlantTullettOHLC.m_nCloseRate;
+            m_nHighRate = f_objLorvaDexTullettBondTouchline.m_objTickerPlantTullettOHLC.m_nHighRate;
+            m_nLowRate = f_objLorvaDexTullettBondTouchline.m_objTickerPlantTullettOHLC.m_nLowRate;
+            m_nOpenRate = f_objLorvaDexTullettBondTouchline.m_objTickerPlantTullettOHLC.m_nOpenRate;
             m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexTullettBondTouchline.m_nBidRate;
             m_objBestBuySell[0].m_nSellRate = f_objLorvaDexTullettBondTouchline.m_nAskRate;
             m_nLastTradeYieldRate = f_objLorvaDexTullettBondTouchline.m_nLastTradeYield;
@@ -247,7 +247,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(TickerPlant_Tullett.CTickerPlantTullettFOREXTouchline f_objLorvaDexTullettFOREXTouchline)
         {
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexTullettFOREXTouchline.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexTullettFOREXTouchline.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objLorvaDexTullettFOREXTouchline.m_nFTCode;
             m_nASKRate = f_objLorvaDexTullettFOREXTouchline.m_nAskRate;
             m_nBIDRate = f_objLorvaDexTullettFOREXTouchline.m_nBidRate;
@@ -257,16 +257,16 @@ namespace TickerPlant_UI
             m_nLastTradedTime = f_objLorvaDexTullettFOREXTouchline.m_nLastTradedTime;
             // Only a zero close skips the update here, so a zero previous close makes net change
             // equal to the full close.
-            if (f_objLorvaDexTullettFOREXTouchline.m_objLorvaDexTullettOHLC.m_nCloseRate != 0)
-                m_nNetChange = f_objLorvaDexTullettFOREXTouchline.m_objLorvaDexTullettOHLC.m_nCloseRate - f_objLorvaDexTullettFOREXTouchline.m_nPreviousCloseRate;
+            if (f_objLorvaDexTullettFOREXTouchline.m_objTickerPlantTullettOHLC.m_nCloseRate != 0)
+                m_nNetChange = f_objLorvaDexTullettFOREXTouchline.m_objTickerPlantTullettOHLC.m_nCloseRate - f_objLorvaDexTullettFOREXTouchline.m_nPreviousCloseRate;
             
             m_nPreviousCloseRate = f_objLorvaDexTullettFOREXTouchline.m_nPreviousCloseRate;
             m_nPriceMultiplier = 1 / Math.Pow(10, f_objLorvaDexTullettFOREXTouchline.m_nPriceMultiplier);
             m_nRegionCode = f_objLorvaDexTullettFOREXTouchline.m_nRegionCode;
-            m_nCloseRate = f_objLorvaDexTullettFOREXTouchline.m_objLorvaDexTullettOHLC.m_nCloseRate;
-            m_nHighRate = f_objLorvaDexTullettFOREXTouchline.m_objLorvaDexTullettOHLC.m_nHighRate;
-            m_nLowRate = f_objLorvaDexTullettFOREXTouchline.m_objLorvaDexTullettOHLC.m_nLowRate;
-            m_nOpenRate = f_objLorvaDexTullettFOREXTouchline.m_objLorvaDexTullettOHLC.m_nOpenRate;
+            m_nCloseRate = f_objLorvaDexTullettFOREXTouchline.m_objTickerPlantTullettOHLC.m_nCloseRate;
+            m_nHighRate = f_objLorvaDexTullettFOREXTouchline.m_objTickerPlantTullettOHLC.m_nHighRate;
+            m_nLowRate = f_objLorvaDexTullettFOREXTouchline.m_objTickerPlantTullettOHLC.m_nLowRate;
+            m_nOpenRate = f_objLorvaDexTullettFOREXTouchline.m_objTickerPlantTullettOHLC.m_nOpenRate;
             m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexTullettFOREXTouchline.m_nBidRate;
             m_objBestBuySell[0].m_nSellRate = f_objLorvaDexTullettFOREXTouchline.m_nAskRate;
             Buffer.BlockCopy(f_objLorvaDexTullettFOREXTouchline.m_btExchangeSymbol, 0, m_btExchangeSymbol, 0, 21);
@@ -288,7 +288,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(TickerPlant_Tullett.CTickerPlantTullettMMTouchline f_objLorvaDexTullettMMTouchline)
         {
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexTullettMMTouchline.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexTullettMMTouchline.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objLorvaDexTullettMMTouchline.m_nFTCode;
             m_nASKRate = f_objLorvaDexTullettMMTouchline.m_nAskRate;
             m_nBIDRate = f_objLorvaDexTullettMMTouchline.m_nBidRate;
@@ -297,15 +297,15 @@ namespace TickerPlant_UI
             m_nLastTradeRate = f_objLorvaDexTullettMMTouchline.m_nLastTradedRate;
             m_nLastTradedTime = f_objLorvaDexTullettMMTouchline.m_nLastTradedTime;
             // Only a nonzero close refreshes net change, and a zero close keeps the old value.
-            if (f_objLorvaDexTullettMMTouchline.m_objLorvaDexTullettOHLC.m_nCloseRate != 0)
-                m_nNetChange = f_objLorvaDexTullettMMTouchline.m_objLorvaDexTullettOHLC.m_nCloseRate - f_objLorvaDexTullettMMTouchline.m_nPreviousCloseRate;
+            if (f_objLorvaDexTullettMMTouchline.m_objTickerPlantTullettOHLC.m_nCloseRate != 0)
+                m_nNetChange = f_objLorvaDexTullettMMTouchline.m_objTickerPlantTullettOHLC.m_nCloseRate - f_objLorvaDexTullettMMTouchline.m_nPreviousCloseRate;
             m_nPreviousCloseRate = f_objLorvaDexTullettMMTouchline.m_nPreviousCloseRate;
             m_nPriceMultiplier = 1 / Math.Pow(10, f_objLorvaDexTullettMMTouchline.m_nPriceMultiplier);
             m_nRegionCode = f_objLorvaDexTullettMMTouchline.m_nRegionCode;
-            m_nCloseRate = f_objLorvaDexTullettMMTouchline.m_objLorvaDexTullettOHLC.m_nCloseRate;
-            m_nHighRate = f_objLorvaDexTullettMMTouchline.m_objLorvaDexTullettOHLC.m_nHighRate;
-            m_nLowRate = f_objLorvaDexTullettMMTouchline.m_objLorvaDexTullettOHLC.m_nLowRate;
-            m_nOpenRate = f_objLorvaDexTullettMMTouchline.m_objLorvaDexTullettOHLC.m_nOpenRate;
+            m_nCloseRate = f_objLorvaDexTullettMMTouchline.m_objTickerPlantTullettOHLC.m_nCloseRate;
+            m_nHighRate = f_objLorvaDexTullettMMTouchline.m_objTickerPlantTullettOHLC.m_nHighRate;
+            m_nLowRate = f_objLorvaDexTullettMMTouchline.m_objTickerPlantTullettOHLC.m_nLowRate;
+            m_nOpenRate = f_objLorvaDexTullettMMTouchline.m_objTickerPlantTullettOHLC.m_nOpenRate;
             m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexTullettMMTouchline.m_nBidRate;
             m_objBestBuySell[0].m_nSellRate = f_objLorvaDexTullettMMTouchline.m_nAskRate;
             Buffer.BlockCopy(f_objLorvaDexTullettMMTouchline.m_btExchangeSymbol, 0, m_btExchangeSymbol, 0, 21);
@@ -327,7 +327,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(TickerPlant_Tullett.CTickerPlantTullettFXOptionTouchline f_objLorvaDexTullettFXOptionTouchline)
         {
-            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexTullettFXOptionTouchline.m_objLorvaDexMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexTullettFXOptionTouchline.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objLorvaDexTullettFXOptionTouchline.m_nFTCode;
             m_nASKRate = f_objLorvaDexTullettFXOptionTouchline.m_nAskRate;
             m_nBIDRate = f_objLorvaDexTullettFXOptionTouchline.m_nBidRate;
@@ -337,15 +337,15 @@ namespace TickerPlant_UI
             m_nLastTradedTime = f_objLorvaDexTullettFXOptionTouchline.m_nLastTradedTime;
             // This follows the same rule as the other broker quote paths: net change moves only
             // when the close is nonzero.
-            if (f_objLorvaDexTullettFXOptionTouchline.m_objLorvaDexTullettOHLC.m_nCloseRate != 0)
-                m_nNetChange = f_objLorvaDexTullettFXOptionTouchline.m_objLorvaDexTullettOHLC.m_nCloseRate - f_objLorvaDexTullettFXOptionTouchline.m_nPreviousCloseRate;
+            if (f_objLorvaDexTullettFXOptionTouchline.m_objTickerPlantTullettOHLC.m_nCloseRate != 0)
+                m_nNetChange = f_objLorvaDexTullettFXOptionTouchline.m_objTickerPlantTullettOHLC.m_nCloseRate - f_objLorvaDexTullettFXOptionTouchline.m_nPreviousCloseRate;
             m_nPreviousCloseRate = f_objLorvaDexTullettFXOptionTouchline.m_nPreviousCloseRate;
             m_nPriceMultiplier = 1 / Math.Pow(10, f_objLorvaDexTullettFXOptionTouchline.m_nPriceMultiplier);
             m_nRegionCode = f_objLorvaDexTullettFXOptionTouchline.m_nRegionCode;
-            m_nCloseRate = f_objLorvaDexTullettFXOptionTouchline.m_objLorvaDexTullettOHLC.m_nCloseRate;
-            m_nHighRate = f_objLorvaDexTullettFXOptionTouchline.m_objLorvaDexTullettOHLC.m_nHighRate;
-            m_nLowRate = f_objLorvaDexTullettFXOptionTouchline.m_objLorvaDexTullettOHLC.m_nLowRate;
-            m_nOpenRate = f_objLorvaDexTullettFXOptionTouchline.m_objLorvaDexTullettOHLC.m_nOpenRate;
+            m_nCloseRate = f_objLorvaDexTullettFXOptionTouchline.m_objTickerPlantTullettOHLC.m_nCloseRate;
+            m_nHighRate = f_objLorvaDexTullettFXOptionTouchline.m_objTickerPlantTullettOHLC.m_nHighRate;
+            m_nLowRate = f_objLorvaDexTullettFXOptionTouchline.m_objTickerPlantTullettOHLC.m_nLowRate;
+            m_nOpenRate = f_objLorvaDexTullettFXOptionTouchline.m_objTickerPlantTullettOHLC.m_nOpenRate;
             m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexTullettFXOptionTouchline.m_nBidRate;
             m_objBestBuySell[0].m_nSellRate = f_objLorvaDexTullettFXOptionTouchline.m_nAskRate;
             Buffer.BlockCopy(f_objLorvaDexTullettFXOptionTouchline.m_btExchangeSymbol, 0, m_btExchangeSymbol, 0, 21);

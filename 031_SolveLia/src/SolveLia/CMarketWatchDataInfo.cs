@@ -113,6 +113,9 @@ namespace TickerPlant_UI
         public double m_nPrevNetChange;
         public double m_nPercentNetChange;
         public byte[] m_btSeries;
+        // Series name of an ECOIND row, which the main program's time and sales request reads; no
+        // CopyFrom fills it, so it stays null.
+        public byte[] m_btSeriesName;
         public byte m_btSecurityStatus;
         //BSEINX Variables
         public Int32 m_nOnlineIndex;

@@ -51,15 +51,12 @@ using TickerPlant_NSECOM;
 using TickerPlant_ICE;
 using TickerPlant_Insurance;
 using TickerPlant_MutualFund;
-using LorvaDex_Money_Market;
 using TickerPlant_TPContributors;
 using TickerPlant_GeneralFeed;
 using NorviNor = TickerPlant_NorviNor;
 using TickerPlant_TPContentsNews;
-using TorveZo;
 
 using FennoRel;
-using SolveLia_MarketWatch;
 using System.Xml;
 
 using Excel = Microsoft.Office.Interop.Excel;
@@ -3512,8 +3509,8 @@ namespace TickerPlant_UI
                         case (int)CCommonConstants.InstrumentType.FUTIRT:
                             switch (f_nMsgType)
                             {
-                                case (int)CTPContributorsConstants.InfoFeedTPCONTRIBUTORSFOREXMsgCode.FOREX_MC:
-                                    f_nMsgCode = (int)CTPContributorsConstants.InfoFeedTPCONTRIBUTORSFOREXMsgCode.FOREX_MC;
+                                case (int)CTPConstant.InfoFeedTPCONTRIBUTORSFOREXMsgCode.FOREX_MC:
+                                    f_nMsgCode = (int)CTPConstant.InfoFeedTPCONTRIBUTORSFOREXMsgCode.FOREX_MC;
                                     break;
                             }
                             break;
@@ -3700,8 +3697,8 @@ namespace TickerPlant_UI
                         case (int)CCommonConstants.InstrumentType.FUTURE:
                             switch (f_nMsgType)
                             {
-                                case (int)CCSEConstants.TerminalCSEMsgTypes.TICK_TYPE1:
-                                    f_nMsgCode = (int)CCSEConstants.TerminalCSEMsgCodes.TER_CSEMC_FUT_OI;
+                                case (int)CCSEEQConstants.TerminalCSEMsgTypes.TICK_TYPE1:
+                                    f_nMsgCode = (int)CCSEEQConstants.TerminalCSEMsgCodes.TER_CSEMC_FUT_OI;
                                     break;
                             }
                             break;
@@ -3837,7 +3834,7 @@ namespace TickerPlant_UI
                 }
                 else if (nSegmentId == (int)CCommonConstants.TerminalMessageSegment.TER_MSGSEGMENT_TPCONTRIBUTORS)
                 {
-                    nMsgType = (int)CTPContributorsConstants.InfoFeedTPCONTRIBUTORSFOREXMsgCode.FOREX_MC;
+                    nMsgType = (int)CTPConstant.InfoFeedTPCONTRIBUTORSFOREXMsgCode.FOREX_MC;
                 }
                 else if (nSegmentId == (int)CCommonConstants.TerminalMessageSegment.TER_MSGSEGMENT_MCXSE)
                 {

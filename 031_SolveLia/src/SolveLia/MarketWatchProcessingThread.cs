@@ -4,7 +4,7 @@ using System.Threading;
 using TickerPlant_Common;
 namespace TickerPlant_UI
 {
-    public delegate void ThreadCallbackMarketWatch(System.Windows.Forms.Form f_objWndTo, object[] f_objValArr);
+    // ThreadCallbackMarketWatch(Form, object[]) is declared once, in InfoFeedHelper.cs (same shape).
 
     /// <summary>
     /// Runs queued market-watch callbacks one at a time on a single background thread, in the order

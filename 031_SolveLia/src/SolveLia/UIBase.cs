@@ -8,8 +8,7 @@ namespace TickerPlant_UI
     /// <summary>
     /// Delegate declarations
     /// </summary>
-    public delegate void ExecuteFunctionAsync();
-    public delegate void CrossThreadDeleGate();
+    // ExecuteFunctionAsync and CrossThreadDeleGate: declared once, in InfoFeedHelper.cs (this file repeated them)
     
     /// <summary>
     /// Base class of all the link request classes when Asynchronous base UI impletation

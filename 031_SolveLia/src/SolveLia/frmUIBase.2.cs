@@ -3,13 +3,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Xml.XPath;
-using LorvaDex.Common;
 using Excel = Microsoft.Office.Interop.Excel;
 
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
-using LorvaDex.Global;
-using FileMonitor;
 
 
 namespace TickerPlant_UI
@@ -19,7 +16,7 @@ namespace TickerPlant_UI
         public const string TERMINAL_COLUMN_ATTACHMENT              = "Attachment";
         public const string TERMINAL_COLUMN_DISPLAY_NAME_DATETIME   = "DateTime";
 
-        public static Excel.Worksheet m_objWorkSheet;
+        // m_objWorkSheet: declared once, in frmUIBase_Export_to_Excel_Methods.cs (this piece repeated it)
 
         private static void SetFooterInExcelSheet(string f_strFooter)
         {

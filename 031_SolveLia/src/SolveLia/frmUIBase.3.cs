@@ -37,7 +37,6 @@ using TickerPlant_INTL_FOREX;
 
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Runtime.InteropServices;
-using System.Windows.Forms.DataVisualization.Charting;
 using TickerPlant_PRECIOUSMETAL;
 using TickerPlant_MoneyMarket;
 using TickerPlant_Tullett;
@@ -48,7 +47,6 @@ using System.Data.SqlClient;
 using TickerPlant_Common;
 using TickerPlant_FBIL;
 using TickerPlant_GlobalIndices;
-using LorvaDex_WealthPro;
 using TickerPlant_SGX;
 using TickerPlant_NMCE;
 using TickerPlant_CBOT;
@@ -59,27 +57,19 @@ using TickerPlant_Insurance;
 using TickerPlant_MutualFund;
 using TickerPlant_DowJonesNews;
 using TickerPlant_ECOIND;
-using DAO;
 using TickerPlant_DCE;
 
 
 using System.Web;
 using System.Collections.Concurrent;
 using ZALVORIX;
-using Spreadsheet_Symbol;
-using UtilityGrid;
 using System.Data.Common;
 using System.IO.Compression;
-using ICSharpCode.SharpZipLib.Zip;
 using System.Runtime.Remoting.Contexts;
 using System.Runtime.CompilerServices;
 using System.Runtime.ConstrainedExecution;
 using System.Security.Permissions;
 using TickerPlant_NorviNor;
-using TPContentsNews;
-using Newtonsoft.Json.Linq;
-using CMOTSNews;
-using TorveZo;
 using Microsoft.Office;
 
 

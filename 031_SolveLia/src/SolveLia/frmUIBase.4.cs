@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using Excel = Microsoft.Office.Interop.Excel;
 
 using FennoRel;
 using TickerPlant_Common;
@@ -53,7 +54,6 @@ using TickerPlant_DowJonesNews;
 using Tickerplant_SpreadSymbol;
 using TickerPlant_NorviNor;
 using TickerPlant_TPContentsNews;
-using TorveZo;
 using ZALVORIX;
 using TickerPlant_CMOTSNews;
 
@@ -61,10 +61,10 @@ namespace TickerPlant_UI
 {
     public partial class frmUIBase : System.Windows.Forms.Form
     {
-        public const string TERMINAL_FILE_NAME_UI_FUNCTIONS = "frmUIBase.cs";
-        public static Excel.Application m_objExcelApplication;
-        public static Excel.Worksheet m_objWorkSheet;
-        public static bool m_bIsExcelInProcess;
+        // TERMINAL_FILE_NAME_UI_FUNCTIONS: declared once, in frmUIBase_Export_to_Excel_Methods.cs (this piece repeated it)
+        // m_objExcelApplication: declared once, in frmUIBase.9.cs (this piece repeated it)
+        // m_objWorkSheet: declared once, in frmUIBase_Export_to_Excel_Methods.cs (this piece repeated it)
+        // m_bIsExcelInProcess: declared once, in frmUIBase_Export_to_Excel_Methods.cs (this piece repeated it)
         public static bool m_bIsExcelInProcessFWDCalc;
         public static int m_nRowFWDCalc;
         #region Methods

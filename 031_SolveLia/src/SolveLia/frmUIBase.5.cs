@@ -54,7 +54,6 @@ using TickerPlant_CME;
 using Tickerplant_SpreadSymbol;
 using TickerPlant_NorviNor;
 using ZedGraph;
-using TorveZo;
 namespace TickerPlant_UI
 {
     /// <summary>

@@ -4,13 +4,14 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Drawing;
 using TickerPlant_Common;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace TickerPlant_UI
 {
     public partial class frmUIBase : Form
     {
         #region Cls_FileNames_UI_FunctionsAndConstants
-        public const string TERMINAL_FILE_NAME_UI_FUNCTIONS = "frmUIBase.cs";
+        // TERMINAL_FILE_NAME_UI_FUNCTIONS: declared once, in frmUIBase_Export_to_Excel_Methods.cs (this piece repeated it)
         #endregion Cls_FileNames_UI_FunctionsAndConstants
 
         #region Cls_GlobalVariables
@@ -18,9 +19,9 @@ namespace TickerPlant_UI
         /// These statics are shared by every form derived from this class, so all forms use one
         /// Excel instance and one target sheet.
         /// </summary>
-        public static Excel.Application m_objExcelApplication;
-        public static Excel.Worksheet m_objWorkSheet;
-        public static bool m_bIsExcelInProcess = false;
+        // m_objExcelApplication: declared once, in frmUIBase.9.cs (this piece repeated it)
+        // m_objWorkSheet: declared once, in frmUIBase_Export_to_Excel_Methods.cs (this piece repeated it)
+        // m_bIsExcelInProcess: declared once, in frmUIBase_Export_to_Excel_Methods.cs (this piece repeated it)
         public static bool m_bIsExcelInProcessFourGridViews = false;
         #endregion Cls_GlobalVariables
         /// <summary>

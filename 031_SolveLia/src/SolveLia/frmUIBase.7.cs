@@ -7,6 +7,7 @@ using System.Data.OleDb;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using TickerPlant_Common;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace TickerPlant_UI
 {
@@ -29,16 +30,16 @@ namespace TickerPlant_UI
 
         #endregion
 
-        public const string TERMINAL_FILE_NAME_UI_FUNCTIONS = "frmUIBase.cs";
+        // TERMINAL_FILE_NAME_UI_FUNCTIONS: declared once, in frmUIBase_Export_to_Excel_Methods.cs (this piece repeated it)
         #endregion
 
         #region Global Variables
 
-        protected int m_nWidth;
-        public static Excel.Application m_objExcelApplication;
-        public static Excel.Workbook m_objWorkbook;
-        public static Excel.Worksheet m_objWorkSheet;
-        public static Boolean m_bIsExcelInProcess = false;
+        // m_nWidth: declared once, in TickerPlant_UI/frmUIBase.3.cs (this piece repeated it)
+        // m_objExcelApplication: declared once, in frmUIBase.9.cs (this piece repeated it)
+        // m_objWorkbook: declared once, in frmUIBase_Export_to_Excel_Methods.cs (this piece repeated it)
+        // m_objWorkSheet: declared once, in frmUIBase_Export_to_Excel_Methods.cs (this piece repeated it)
+        // m_bIsExcelInProcess: declared once, in frmUIBase_Export_to_Excel_Methods.cs (this piece repeated it)
 
         #endregion
 

@@ -63,7 +63,6 @@ using TickerPlant_TPContentsNews;
 using TickerPlant_CMOTSNews;
 
 using ZALVORIX;
-using TorveZo;
 
 namespace TickerPlant_UI
 {

@@ -26,10 +26,7 @@ namespace TickerPlant_UI
         /// </summary>
         public const string TERMINAL_FILE_NAME_UI_FUNCTIONS = "frmUIBase.cs";
 
-        /// <summary>
-        /// Excel Application for Export to Excel
-        /// </summary>
-        public static Excel.Application m_objExcelApplication = null;
+        // m_objExcelApplication (the Excel application of the export): declared once, in frmUIBase.9.cs (this piece repeated it)
         /// <summary>
         /// Workbook
         /// </summary>

@@ -17,7 +17,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantNCXFAOOpenInterestInfo f_objTickerPlantNCXFAOOpenInterest)
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantNCXFAOOpenInterest.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantNCXFAOOpenInterest.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objTickerPlantNCXFAOOpenInterest.m_nFTCode;
             // Fixed-width fields are copied at their wire sizes: instrument 7, option type 3 and
             // symbol 11 bytes. The target arrays must be at least that long.
@@ -68,7 +68,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantNSECOMFAOOpenInterestInfo f_objTickerPlantNSECOMFAOOpenInterest)
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantNSECOMFAOOpenInterest.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantNSECOMFAOOpenInterest.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objTickerPlantNSECOMFAOOpenInterest.m_nFTCode;
             // The same fixed wire widths apply as on the other commodity open-interest message: 7,
             // 3 and 11 bytes.
@@ -117,7 +117,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantCCILCBLOTouchline f_objTickerPlantCCILCBLOTouchline)
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantCCILCBLOTouchline.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantCCILCBLOTouchline.m_objTickerPlantMsgHeader);
             m_nHighRate = Convert.ToInt32(f_objTickerPlantCCILCBLOTouchline.m_objTickerPlantCCILCBLOTradeYieldOHLC.m_nHighTradeYieldRate);
             m_nLowRate = Convert.ToInt32(f_objTickerPlantCCILCBLOTouchline.m_objTickerPlantCCILCBLOTradeYieldOHLC.m_nLowTradeYieldRate);
             m_nCloseRate = Convert.ToInt32(f_objTickerPlantCCILCBLOTouchline.m_objTickerPlantCCILCBLOTradeYieldOHLC.m_nCloseTradeYieldRate);
@@ -200,7 +200,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantCCILREPOTouchline f_objTickerPlantCCILREPOTouchline)
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantCCILREPOTouchline.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantCCILREPOTouchline.m_objTickerPlantMsgHeader);
             m_nCloseRate = Convert.ToInt32(f_objTickerPlantCCILREPOTouchline.m_objTickerPlantCCILREPOOHLC.m_nCloseYieldRatep);
             m_nHighRate = Convert.ToInt32(f_objTickerPlantCCILREPOTouchline.m_objTickerPlantCCILREPOOHLC.m_nHighYieldRate);
             m_nLowRate = Convert.ToInt32(f_objTickerPlantCCILREPOTouchline.m_objTickerPlantCCILREPOOHLC.m_nLowYieldRate);
@@ -253,7 +253,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantCCILFOREXSpotTouchline f_objTickerPlantCCILFOREXSpotTouchline)
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantCCILFOREXSpotTouchline.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantCCILFOREXSpotTouchline.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objTickerPlantCCILFOREXSpotTouchline.m_nFTCode;
             m_btSource = f_objTickerPlantCCILFOREXSpotTouchline.m_btSource;
             m_btTradeType = f_objTickerPlantCCILFOREXSpotTouchline.m_btTradeType;
@@ -296,7 +296,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantCCILCALLTouchline f_objTickerPlantCCILCALLTouchline)
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantCCILCALLTouchline.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantCCILCALLTouchline.m_objTickerPlantMsgHeader);
             m_nCloseRate = Convert.ToInt32(f_objTickerPlantCCILCALLTouchline.m_objTickerPlantCCILCALLOHLC.m_nCloseYieldRate);
             m_nHighRate = Convert.ToInt32(f_objTickerPlantCCILCALLTouchline.m_objTickerPlantCCILCALLOHLC.m_nHighYieldRate);
             m_nLowRate = Convert.ToInt32(f_objTickerPlantCCILCALLTouchline.m_objTickerPlantCCILCALLOHLC.m_nLowYieldRate);
@@ -348,7 +348,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantTullettFOREXTouchline f_objTickerPlantTullettFOREXTouchline)
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantTullettFOREXTouchline.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantTullettFOREXTouchline.m_objTickerPlantMsgHeader);
             m_nCityCode = f_objTickerPlantTullettFOREXTouchline.m_nCityCode;
             // Only the top level of the best buy/sell table is used; bid maps to buy and ask to
             // sell.
@@ -390,7 +390,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantTullettMMTouchline f_objTickerPlantTullettMMTouchline)
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantTullettMMTouchline.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantTullettMMTouchline.m_objTickerPlantMsgHeader);
             m_nCityCode = f_objTickerPlantTullettMMTouchline.m_nCityCode;
             // Only the first best buy/sell slot is filled, from bid and ask.
             m_objBestBuySell[0].m_nBuyRate = f_objTickerPlantTullettMMTouchline.m_nBidRate;;

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using TickerPlant_Common;
-using TickerPlant_ZALVITRO;
 using TickerPlant_NSE;
 using TickerPlant_MCX_SE;
 using TickerPlant_NCX;
@@ -48,7 +47,6 @@ using TickerPlant_NorviNor;
 using TickerPlant_TPContentsNews;
 using TickerPlant_CMOTSNews;
 using ZALVORIX;
-using TorveZo;
 
 namespace TickerPlant_UI
 {
@@ -62,7 +60,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantNMCETouchline f_objTickerPlantNMCETouchline )
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantNMCETouchline.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantNMCETouchline.m_objTickerPlantMsgHeader);
             m_nLifeTimeHighPrice = f_objTickerPlantNMCETouchline.m_nLifeTimeHighPrice;
             m_nLifeTimeLowPrice = f_objTickerPlantNMCETouchline.m_nLifeTimeLowPrice;
             m_objBestBuySell[0].m_nBuyRate = f_objTickerPlantNMCETouchline.m_nBuyPrice;
@@ -132,7 +130,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantCBOTTouchline f_objTickerPlantCBOTTouchline)
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantCBOTTouchline.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantCBOTTouchline.m_objTickerPlantMsgHeader);
 
             m_nFTCode = f_objTickerPlantCBOTTouchline.m_nFTCode;
             Buffer.BlockCopy(f_objTickerPlantCBOTTouchline.m_btSymbol, 0, m_btSymbol, 0, 21);
@@ -265,7 +263,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantCMETouchline f_objTickerPlantCMETouchline)
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantCMETouchline.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantCMETouchline.m_objTickerPlantMsgHeader);
 
             m_nFTCode = f_objTickerPlantCMETouchline.m_nFTCode;
             Buffer.BlockCopy(f_objTickerPlantCMETouchline.m_btSymbol, 0, m_btSymbol, 0, 21);
@@ -369,7 +367,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantBURSAMALAYSIATouchline f_objTickerPlantBURSAMALAYSIATouchline)
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantBURSAMALAYSIATouchline.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantBURSAMALAYSIATouchline.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objTickerPlantBURSAMALAYSIATouchline.m_nFTCode;
             Buffer.BlockCopy(f_objTickerPlantBURSAMALAYSIATouchline.m_btSymbol, 0, m_btSymbol, 0, 21);
             m_nOpenRate = f_objTickerPlantBURSAMALAYSIATouchline.m_objTickerPlantBURSAMALAYSIAOHLC.m_nOpenRate;

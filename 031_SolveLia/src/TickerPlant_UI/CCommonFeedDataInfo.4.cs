@@ -9,7 +9,7 @@ namespace TickerPlant_UI
 
         public void CopyFrom(TickerPlant_LIFFE.CTickerPlantLIFFETouchline f_objTickerPlantLIFFETouchline)
         {
-            this.m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantLIFFETouchline.m_objTickerPlantMsgHeader);
+            this.m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantLIFFETouchline.m_objTickerPlantMsgHeader);
             this.m_nFTCode = f_objTickerPlantLIFFETouchline.m_nFTCode;
             // Buffer.BlockCopy throws if either array is shorter than the count. The fixed sizes
             // below (21, 3) therefore set a minimum length for both sides.
@@ -96,7 +96,7 @@ namespace TickerPlant_UI
 
         public void CopyFrom(TickerPlant_SMX.CTickerPlantSMXFAOTouchline f_objTickerPlantSMXFAOTouchline)
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantSMXFAOTouchline.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantSMXFAOTouchline.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objTickerPlantSMXFAOTouchline.m_nFTCode;
 
             m_nHighRate = f_objTickerPlantSMXFAOTouchline.m_objTickerPlantSMXOHLC.m_nHighPrice;
@@ -173,7 +173,7 @@ namespace TickerPlant_UI
 
         public void CopyFrom(TickerPlant_DGCX.CTickerPlantDGCXTouchline f_objTickerPlantDGCXTouchline)
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantDGCXTouchline.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantDGCXTouchline.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objTickerPlantDGCXTouchline.m_nFTCode;
 
             m_nHighRate = f_objTickerPlantDGCXTouchline.m_objTickerPlantDGCXOHLC.m_nHighRate;
@@ -254,7 +254,7 @@ namespace TickerPlant_UI
 
         public void CopyFrom(TickerPlant_DGCX.CTickerPlantDGCXFNOTouchline f_objTickerPlantDGCXTouchline)
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantDGCXTouchline.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantDGCXTouchline.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objTickerPlantDGCXTouchline.m_nFTCode;
             m_nOrderBookId = f_objTickerPlantDGCXTouchline.m_nOrderBookId;
             m_nContractExpiry = f_objTickerPlantDGCXTouchline.m_nExpiryDate;
@@ -359,7 +359,7 @@ namespace TickerPlant_UI
 
         public void CopyFrom(TickerPlant_Insurance.CTickerPlantINSURANCETouchline f_objTickerPlantINSURANCETouchline)
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantINSURANCETouchline.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantINSURANCETouchline.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objTickerPlantINSURANCETouchline.m_nFTCode;
 
             m_nLastTradePrice = f_objTickerPlantINSURANCETouchline.m_nCurrentNAV;
@@ -396,7 +396,7 @@ namespace TickerPlant_UI
 
         public void CopyFrom(TickerPlant_MutualFund.CTickerPlantMFTouchline f_objTickerPlantMFTouchline)
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantMFTouchline.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantMFTouchline.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objTickerPlantMFTouchline.m_nFTCode;
 
             // Name fields are taken by reference, not copied, so they stay tied to the source

@@ -11,7 +11,7 @@ namespace TickerPlant_UI
     {
         public void CopyFrom(CTickerPlantGBOTFAOTouchline f_objTickerPlantGBOTFAOTouchline)
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantGBOTFAOTouchline.m_objTickerPlantMsgHeader);//Done
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantGBOTFAOTouchline.m_objTickerPlantMsgHeader);//Done
 
             m_nFTCode = f_objTickerPlantGBOTFAOTouchline.m_nFTCode;//Done
 
@@ -93,7 +93,7 @@ namespace TickerPlant_UI
 
         public void CopyFrom(CTickerPlantBFXFAOTouchline f_objTickerPlantBFXFAOTouchline)
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantBFXFAOTouchline.m_objTickerPlantMsgHeader);//Done
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantBFXFAOTouchline.m_objTickerPlantMsgHeader);//Done
 
             m_nFTCode = f_objTickerPlantBFXFAOTouchline.m_nFTCode;//Done
 
@@ -164,7 +164,7 @@ namespace TickerPlant_UI
         //Index Update
         public void CopyFrom(CTickerPlantBFXIndex f_objTickerPlantBFXIndex)
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantBFXIndex.m_objTickerPlantMsgHeader);//Done
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantBFXIndex.m_objTickerPlantMsgHeader);//Done
             m_nFTCode = f_objTickerPlantBFXIndex.m_nFTCode;//Done
             m_nInstrumentIdentifier = f_objTickerPlantBFXIndex.m_nInstrumentIdentifier;//Done		
             //++Symbol,IndexName
@@ -198,7 +198,7 @@ namespace TickerPlant_UI
 
         public void CopyFrom(CTickerPlantGBOTIndex f_objTickerPlantGBOTIndex)
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantGBOTIndex.m_objTickerPlantMsgHeader);//Done
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantGBOTIndex.m_objTickerPlantMsgHeader);//Done
             m_nFTCode = f_objTickerPlantGBOTIndex.m_nFTCode;//Done
             m_nInstrumentIdentifier = f_objTickerPlantGBOTIndex.m_nInstrumentIdentifier;//Done		
             //++Symbol,IndexName
@@ -230,7 +230,7 @@ namespace TickerPlant_UI
 
         public void CopyFrom(CTickerPlantBCXFAOMarketPictureInfo f_objTickerPlantBCXFAOMarketPictureInfo)
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantBCXFAOMarketPictureInfo.m_objTickerPlantMsgHeader);//Done
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantBCXFAOMarketPictureInfo.m_objTickerPlantMsgHeader);//Done
             m_nFTCode = f_objTickerPlantBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nFTCode;//Done
             Buffer.BlockCopy(f_objTickerPlantBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_btOptionType, 0, m_btOptionType, 0, 3);//Done
             m_nHighRate = f_objTickerPlantBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_objTickerPlantBCXFAOOHLC.m_nHighRate;//Done

@@ -13,7 +13,7 @@ namespace TickerPlant_UI
 	{
         public void CopyFrom(CTickerPlantBCXFAOOpenInterestInfo f_objTickerPlantBCXFAOOpenInterestInfo)
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantBCXFAOOpenInterestInfo.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantBCXFAOOpenInterestInfo.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objTickerPlantBCXFAOOpenInterestInfo.m_nFTCode;
             m_nAssetToken = f_objTickerPlantBCXFAOOpenInterestInfo.m_nAssetToken;
             Buffer.BlockCopy(f_objTickerPlantBCXFAOOpenInterestInfo.m_btOptionType, 0, m_btOptionType, 0, 3);
@@ -59,7 +59,7 @@ namespace TickerPlant_UI
 		/// </summary>
 		public void	 CopyFrom(CTickerPlantECONDayTouchline f_objTickerPlantECONDayTouchline)
 		{
-			m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantECONDayTouchline.m_objTickerPlantMsgHeader);
+			m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantECONDayTouchline.m_objTickerPlantMsgHeader);
 			m_nFTCode					=f_objTickerPlantECONDayTouchline.m_nFTCode;
             m_nLastTradePrice			=f_objTickerPlantECONDayTouchline.m_nEventActual;
 			m_nLastTradeRate			=f_objTickerPlantECONDayTouchline.m_nEventActual;
@@ -90,7 +90,7 @@ namespace TickerPlant_UI
 
 		public void	 CopyFrom(CTickerPlantECONDayIndianTouchline f_objTickerPlantECONDayTouchline)
 		{
-			m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantECONDayTouchline.m_objTickerPlantMsgHeader);
+			m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantECONDayTouchline.m_objTickerPlantMsgHeader);
 			m_nFTCode					=f_objTickerPlantECONDayTouchline.m_nFTCode;
             m_nLastTradePrice			=f_objTickerPlantECONDayTouchline.m_nIndicatorActual;
 			m_nLastTradeRate			=f_objTickerPlantECONDayTouchline.m_nIndicatorActual;
@@ -118,7 +118,7 @@ namespace TickerPlant_UI
 		/// </summary>
 		public void  CopyFrom (CTickerPlantDCETouchline f_objTickerPlantDCETouchline)
 		{
-			m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantDCETouchline.m_objTickerPlantMsgHeader);
+			m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantDCETouchline.m_objTickerPlantMsgHeader);
 			m_nFTCode					=f_objTickerPlantDCETouchline.m_nFTCode;
             Buffer.BlockCopy(f_objTickerPlantDCETouchline.m_btSymbol, 0, m_btSymbol, 0, 21);
 			m_nHighRate					=f_objTickerPlantDCETouchline.m_objTickerPlantDCEOHLC.m_nHighRate;
@@ -223,7 +223,7 @@ namespace TickerPlant_UI
 
 		public void CopyFrom(CTickerPlantCSETouchlineInfo f_objTickerPlantCSETouchline)
 		{
-			m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantCSETouchline.m_objTickerPlantMsgHeader);
+			m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantCSETouchline.m_objTickerPlantMsgHeader);
 			m_nFTCode						=f_objTickerPlantCSETouchline.m_nFTCode;
 			Buffer.BlockCopy(f_objTickerPlantCSETouchline.m_btSymbol, 0, m_btSymbol, 0, 26);
 			m_nHighRate						=f_objTickerPlantCSETouchline.m_objTickerPlantCSEEQOHLC.m_nHighPrice;
@@ -269,7 +269,7 @@ namespace TickerPlant_UI
 		
 		public void  CopyFrom (CTickerPlantCSEEQIndexInformation f_objTickerPlantCSEEQIndexInformation)
 		{
-			m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantCSEEQIndexInformation.m_objTickerPlantMsgHeader);
+			m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantCSEEQIndexInformation.m_objTickerPlantMsgHeader);
 			m_nFTCode						=f_objTickerPlantCSEEQIndexInformation.m_nFTCode;
 			Buffer.BlockCopy(f_objTickerPlantCSEEQIndexInformation.m_btIndexName, 0, m_btSymbol, 0, 26);
 			// This copy is superseded shortly after, when m_btSymbolInfo is pointed at m_btSymbol
@@ -300,7 +300,7 @@ namespace TickerPlant_UI
 
 		public void CopyFrom(CTickerPlantACETouchline f_objTickerPlantACETouchline)
 		{
-			m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantACETouchline.m_objTickerPlantMsgHeader);
+			m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantACETouchline.m_objTickerPlantMsgHeader);
 			m_nFTCode									= f_objTickerPlantACETouchline.m_nFTCode;
 			Buffer.BlockCopy(f_objTickerPlantACETouchline.m_btACESymbol, 0, m_btSymbol, 0, 31);
 

@@ -5,8 +5,12 @@ using TickerPlant_BSEINX;
 
 namespace TickerPlant_UI
 {
-    public class CCommonFeedDataInfo
+    public partial class CCommonFeedDataInfo
     {
+        // These fields repeat the ones of SolveLia/CCommonFeedDataInfo.cs, which holds the fuller
+        // set and the constructor (its header field is m_objLorvaDexMsgHeader): left out here,
+        // the CopyFrom overloads below stay.
+#if CCOMMONFEEDDATAINFO_7_FIELDS
         public CTickerPlantMsgHeader m_objTickerPlantMsgHeader;
         public int m_nFTCode;
         public byte[] m_btSymbolInfo;
@@ -54,13 +58,14 @@ namespace TickerPlant_UI
         public int m_nMarketLot;
         public byte[] m_btInstrumentName;
 		public double m_nValue;
+#endif
 
         public void CopyFrom(CTickerPlantBSEINXMarketPictureInfo f_objTickerPlantBSEINXMarketPictureInfo)
         {
             // The header and each of the five entries of m_objBestBuySell are written into
             // existing objects, so the caller must create them before either CopyFrom is called.
             // Otherwise a NullReferenceException is thrown here.
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantBSEINXMarketPictureInfo.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantBSEINXMarketPictureInfo.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objTickerPlantBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nFTCode;
             // m_btOptionType must already hold at least 3 bytes. Only the first 3 bytes of the
             // feed's option type are copied; any later bytes in the target keep their earlier
@@ -189,7 +194,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantBSEINXOpenInterestInfo f_objTickerPlantBSEINXOpenInterestInfo)
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantBSEINXOpenInterestInfo.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantBSEINXOpenInterestInfo.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objTickerPlantBSEINXOpenInterestInfo.m_nFTCode;
             m_nAssetToken = f_objTickerPlantBSEINXOpenInterestInfo.m_nAssetCode;
             Buffer.BlockCopy(f_objTickerPlantBSEINXOpenInterestInfo.m_btOptionType, 0, m_btOptionType, 0, 3);

@@ -51,7 +51,7 @@ namespace TickerPlant_UI
     {
 		public void CopyFrom(CTickerPlantCCILRBINDSOMTouchline f_objTickerPlantCCILRBINDSOMTouchline)
 		{
-			m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantCCILRBINDSOMTouchline.m_objTickerPlantMsgHeader);
+			m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantCCILRBINDSOMTouchline.m_objTickerPlantMsgHeader);
 			m_nHighRate = Convert.ToInt32(f_objTickerPlantCCILRBINDSOMTouchline.m_objTickerPlantCCILRBINDSOMTradeOHLC.m_nHighTradePrice);
 			m_nOpenRate = Convert.ToInt32(f_objTickerPlantCCILRBINDSOMTouchline.m_objTickerPlantCCILRBINDSOMTradeOHLC.m_nOpenTradePrice);
 			m_nLowRate = Convert.ToInt32(f_objTickerPlantCCILRBINDSOMTouchline.m_objTickerPlantCCILRBINDSOMTradeOHLC.m_nLowTradePrice);
@@ -164,7 +164,7 @@ namespace TickerPlant_UI
 
 		public void CopyFrom(CTickerPlantCCILCROMSTouchline f_objTickerPlantCCILCROMSTouchline)
 		{
-			m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantCCILCROMSTouchline.m_objTickerPlantMsgHeader);
+			m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantCCILCROMSTouchline.m_objTickerPlantMsgHeader);
 			m_nHighRate = Convert.ToInt32(f_objTickerPlantCCILCROMSTouchline.m_objTickerPlantCCILCROMSTradeOHLC.m_nHighTradePrice);
 			m_nOpenRate = Convert.ToInt32(f_objTickerPlantCCILCROMSTouchline.m_objTickerPlantCCILCROMSTradeOHLC.m_nOpenTradePrice);
 			m_nLowRate = Convert.ToInt32(f_objTickerPlantCCILCROMSTouchline.m_objTickerPlantCCILCROMSTradeOHLC.m_nLowTradePrice);
@@ -257,7 +257,7 @@ namespace TickerPlant_UI
 
 		public void CopyFrom(CTickerPlantNCDEXOpenInterest f_objTickerPlantNCDEXOpenInterest)
 		{
-			m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantNCDEXOpenInterest.m_objTickerPlantMsgHeader);
+			m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantNCDEXOpenInterest.m_objTickerPlantMsgHeader);
 			m_btMarketType = f_objTickerPlantNCDEXOpenInterest.m_btMarketType;
 			m_nContractExpiry = f_objTickerPlantNCDEXOpenInterest.m_nExpiryDate;
 			m_nFTCode	= f_objTickerPlantNCDEXOpenInterest.m_nFTCode;
@@ -279,7 +279,7 @@ namespace TickerPlant_UI
 
 		public void CopyFrom(CTickerPlantNSEFAOOpenInterestInfo f_objTickerPlantNSEFAOOpenInterestInfo)
 		{
-			m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantNSEFAOOpenInterestInfo.m_objTickerPlantMsgHeader);
+			m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantNSEFAOOpenInterestInfo.m_objTickerPlantMsgHeader);
 			m_nFTCode	= f_objTickerPlantNSEFAOOpenInterestInfo.m_nFTCode;
 			Buffer.BlockCopy(f_objTickerPlantNSEFAOOpenInterestInfo.m_btInstrument, 0, m_btInstrument, 0, 7);
 			m_btMarketType = f_objTickerPlantNSEFAOOpenInterestInfo.m_btMarketType;

@@ -11,7 +11,7 @@ namespace TickerPlant_UI
 
        public void CopyFrom(TickerPlant_ICEX.CTickerPlantICEXTouchline f_objTickerPlantICEXTouchline)
        {
-           m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantICEXTouchline.m_objTickerPlantMsgHeader);
+           m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantICEXTouchline.m_objTickerPlantMsgHeader);
            m_nFTCode = f_objTickerPlantICEXTouchline.m_nFTCode;
            // Both arrays must hold at least 31 bytes or BlockCopy throws ArgumentException. The
            // same rule applies to every fixed-length copy below: source and destination must each
@@ -75,7 +75,7 @@ namespace TickerPlant_UI
            {
                // The feed strike is scaled by 100, so 250000 becomes "2500.00". The field is then
                // replaced with the scaled value, and later readers see the divided figure.
-               strStrike = Math.Round((f_objTickerPlantICEXTouchline.m_nStrikePrice / 100), 2).ToString("0.00");
+               strStrike = Math.Round((f_objTickerPlantICEXTouchline.m_nStrikePrice / 100.0), 2).ToString("0.00");
                m_nStrikePrice = Convert.ToDouble(strStrike);
            }
 
@@ -133,7 +133,7 @@ namespace TickerPlant_UI
 
        public void CopyFrom(TickerPlant_MCX.CTickerPlantMCXTouchline f_objTickerPlantMCXTouchline)
        {
-           m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantMCXTouchline.m_objTickerPlantMsgHeader);
+           m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantMCXTouchline.m_objTickerPlantMsgHeader);
            m_nFTCode = f_objTickerPlantMCXTouchline.m_nFTCode;
            // MCX and NSEL symbols are 21 bytes, against 31 for ICEX and 11 for NCDEX.
            Buffer.BlockCopy(f_objTickerPlantMCXTouchline.m_btMCXSymbol, 0, m_btSymbol, 0, 21);
@@ -160,7 +160,7 @@ namespace TickerPlant_UI
            m_nWeightedAverage = f_objTickerPlantMCXTouchline.m_nMCXAverageTradedRate;
            m_nAverageTradedPrice = f_objTickerPlantMCXTouchline.m_nMCXAverageTradedRate;
            m_nTradedValue = f_objTickerPlantMCXTouchline.m_nMCXValue;
-           m_nTotalTurnover = Math.Round(f_objTickerPlantMCXTouchline.m_nMCXValue / 1000000, 2);
+           m_nTotalTurnover = Math.Round(f_objTickerPlantMCXTouchline.m_nMCXValue / 1000000.0, 2);
            m_nTradedVolume = f_objTickerPlantMCXTouchline.m_nMCXTotalVolumeTraded;
            // Net change uses the last traded rate, but the percentage below uses the close rate.
            // The two agree only when the close equals the last trade.
@@ -193,7 +193,7 @@ namespace TickerPlant_UI
 
            if (m_nStrikePrice != 0)
            {
-               strStrike = Math.Round((f_objTickerPlantMCXTouchline.m_nMCXStrikePrice / 100), 2).ToString("0.00");
+               strStrike = Math.Round((f_objTickerPlantMCXTouchline.m_nMCXStrikePrice / 100.0), 2).ToString("0.00");
                m_nStrikePrice = Convert.ToDouble(strStrike);
            }
 
@@ -285,7 +285,7 @@ namespace TickerPlant_UI
        /// </summary>
        public void CopyFrom(TickerPlant_NSEL.CTickerPlantNSELTouchline f_objTickerPlantNSELTouchline)
        {
-           m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantNSELTouchline.m_objTickerPlantMsgHeader);
+           m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantNSELTouchline.m_objTickerPlantMsgHeader);
            m_nFTCode = f_objTickerPlantNSELTouchline.m_nFTCode;
            m_nInstrumentIdentifier = f_objTickerPlantNSELTouchline.m_nInstrumentIdentifier;
            Buffer.BlockCopy(f_objTickerPlantNSELTouchline.m_btSymbol, 0, m_btSymbol, 0, 21);
@@ -309,7 +309,7 @@ namespace TickerPlant_UI
            m_nWeightedAverage = f_objTickerPlantNSELTouchline.m_nAverageTradedRate;
            m_nAverageTradedPrice = f_objTickerPlantNSELTouchline.m_nAverageTradedRate;
            m_nTradedValue = f_objTickerPlantNSELTouchline.m_nValue;
-           m_nTotalTurnover = Math.Round(f_objTickerPlantNSELTouchline.m_nValue / 1000000, 2);
+           m_nTotalTurnover = Math.Round(f_objTickerPlantNSELTouchline.m_nValue / 1000000.0, 2);
            m_nTradedVolume = f_objTickerPlantNSELTouchline.m_nTotalVolumeTraded;
            m_nNetChange = f_objTickerPlantNSELTouchline.m_nLastTradedRate - f_objTickerPlantNSELTouchline.m_nPreviousCloseRate;
            m_nLastTradedQty = f_objTickerPlantNSELTouchline.m_nLastTradedVolume;
@@ -351,7 +351,7 @@ namespace TickerPlant_UI
        /// </summary>
        public void CopyFrom(TickerPlant_NCDEX.CTickerPlantNCDEXFAOTouchline f_objTickerPlantNCDEXFAOTouchline)
        {
-           m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantNCDEXFAOTouchline.m_objTickerPlantMsgHeader);
+           m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantNCDEXFAOTouchline.m_objTickerPlantMsgHeader);
            m_btCommodityStatus = f_objTickerPlantNCDEXFAOTouchline.m_btCommodityStatus;
            m_btMarketType = f_objTickerPlantNCDEXFAOTouchline.m_btMarketType;
            m_nCloseRate = f_objTickerPlantNCDEXFAOTouchline.m_objTickerPlantNCDEXOHLC.m_nClosingPrice;
@@ -388,7 +388,7 @@ namespace TickerPlant_UI
 
            if (m_nStrikePrice != 0)
            {
-               strStrike = Math.Round((f_objTickerPlantNCDEXFAOTouchline.m_nStrikePrice / 100), 2).ToString("0.00");
+               strStrike = Math.Round((f_objTickerPlantNCDEXFAOTouchline.m_nStrikePrice / 100.0), 2).ToString("0.00");
                m_nStrikePrice = Convert.ToDouble(strStrike);
            }
 
@@ -433,7 +433,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(TickerPlant_NCDEX.CTickerPlantNCDEXSpotTouchline f_objTickerPlantNCDEXSpotTouchline)
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantNCDEXSpotTouchline.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantNCDEXSpotTouchline.m_objTickerPlantMsgHeader);
             m_btMarketType = f_objTickerPlantNCDEXSpotTouchline.m_btMarketType;
             m_nCloseRate = f_objTickerPlantNCDEXSpotTouchline.m_nSpotPrice;
             m_nFTCode = f_objTickerPlantNCDEXSpotTouchline.m_nFTCode;

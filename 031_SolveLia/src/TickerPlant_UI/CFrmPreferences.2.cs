@@ -164,7 +164,7 @@ namespace TickerPlant_UI
 
             // If the allowed segments cannot be read, the combo stays empty, without even the
             // "NONE" entry, and the method still returns 0.
-            if (-1 == m_objTickerPlantSegmentAllowed.GetSegmentAllowed(l_objLinkList)) 
+            if (-1 == m_objLorvaDexSegmentAllowed.GetSegmentAllowed(l_objLinkList)) 
             {
                 return 0;                
             }
@@ -308,7 +308,7 @@ namespace TickerPlant_UI
             m_ComboPreferredExchangeForCorpInfo.Items.Clear();
             // If the allowed segments cannot be read, the combo is left empty and no default
             // exchange is chosen.
-            if (-1 == m_objTickerPlantSegmentAllowed.GetSegmentAllowed(l_objLinkList))
+            if (-1 == m_objLorvaDexSegmentAllowed.GetSegmentAllowed(l_objLinkList))
             {
                 return 0;
             }

@@ -182,8 +182,8 @@ namespace TickerPlant_UI
 		/// </summary>
 		private void m_ChkToolBarLocked_CheckedChanged(object sender, System.EventArgs e)
 		{
-            if (ParentForwardDelegate != null)
-			    ParentForwardDelegate(m_ChkToolBarLocked.Checked, "ToolBar Locked");
+            if (m_eventProcessToolBarProperties != null)
+			    m_eventProcessToolBarProperties(m_ChkToolBarLocked.Checked, "ToolBar Locked");
 			this.Focus();
 		}
 
@@ -248,7 +248,7 @@ namespace TickerPlant_UI
 				m_ContextMenuMultipleSource.Items.Clear();
 
 				CLINKLIST lLinkListSegments = new CLINKLIST();
-				if( m_objTickerPlantSegmentAllowed.GetSegmentAllowed(lLinkListSegments) == -1 ) 
+				if( m_objLorvaDexSegmentAllowed.GetSegmentAllowed(lLinkListSegments) == -1 ) 
 				{
 					return 0;
 				}

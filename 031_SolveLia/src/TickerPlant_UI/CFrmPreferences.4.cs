@@ -261,9 +261,9 @@ namespace TickerPlant_UI
             m_TPlblStatus.Text = "Loading historical data ...";
             SaveHistoricalInfoPreferences();  
         
-            // The call is skipped when r is null. The preferences are still saved.
-            if (r != null)
-                r();
+            // The call is skipped when m_eventCallHistoricalEOD has no handler. The preferences are still saved.
+            if (m_eventCallHistoricalEOD != null)
+                m_eventCallHistoricalEOD();
 
         }
 
@@ -434,11 +434,11 @@ namespace TickerPlant_UI
         {
             if (((RadioButton)sender).Checked)
             {                             
-                cTickerPlantDateTimePickerColumn1.Enabled = true;
+                cLorvaDexDateTimePickerColumn1.Enabled = true;
             }
             else
             {
-                cTickerPlantDateTimePickerColumn1.Enabled = false;
+                cLorvaDexDateTimePickerColumn1.Enabled = false;
             }
         }
 
@@ -496,14 +496,14 @@ namespace TickerPlant_UI
         {
             // Disabling the button first blocks repeat clicks while the request is checked. Each
             // early return below turns it back on. After a successful start it stays disabled.
-            cTickerPlantButtonDatedColumnApply.Enabled = false;
+            cLorvaDexButtonDatedColumnApply.Enabled = false;
             // The error is shown only when both privilege checks return 0. One passing check is
             // enough to continue.
             if ((CUIFunctions.IsUserPrivilegesAllowed(4, 1) == 0) &&
                 (CUIFunctions.IsUserPrivilegesAllowed(24, 1) == 0))
             {
                 m_LabelDatedColumn.Text = "Data is Not Availbale for NSE EQ and CCIL NDSOM";
-                cTickerPlantButtonDatedColumnApply.Enabled = true;
+                cLorvaDexButtonDatedColumnApply.Enabled = true;
                 return;
 
             }
@@ -511,16 +511,16 @@ namespace TickerPlant_UI
             // back on so the user can correct the input and try again.
             if (SaveColumnInfoPreferences() == -1)
             {
-                cTickerPlantButtonDatedColumnApply.Enabled = true;
+                cLorvaDexButtonDatedColumnApply.Enabled = true;
                 return;
             }
 
             m_LabelDatedColumn.Text = "Loading historical data ...";
 
-            // The call is skipped when t is null. The status label already reads "Loading" by
+            // The call is skipped when m_eventCallDatedColumn has no handler. The status label already reads "Loading" by
             // then.
-            if (t != null)
-                t();
+            if (m_eventCallDatedColumn != null)
+                m_eventCallDatedColumn();
         }
 
         private void m_TextBox1_TextChanged(object sender, EventArgs e)
@@ -634,11 +634,11 @@ namespace TickerPlant_UI
         {
             if (((RadioButton)sender).Checked)
             {            
-                cTickerPlantDateTimePickerColumn2.Enabled = true;
+                cLorvaDexDateTimePickerColumn2.Enabled = true;
             }
             else
             {
-                cTickerPlantDateTimePickerColumn2.Enabled = false;
+                cLorvaDexDateTimePickerColumn2.Enabled = false;
             }
         }
 
@@ -646,11 +646,11 @@ namespace TickerPlant_UI
         {
             if (((RadioButton)sender).Checked)
             {
-                cTickerPlantDateTimePickerColumn3.Enabled = true;
+                cLorvaDexDateTimePickerColumn3.Enabled = true;
             }
             else
             {
-                cTickerPlantDateTimePickerColumn3.Enabled = false;
+                cLorvaDexDateTimePickerColumn3.Enabled = false;
             }
         }
 
@@ -658,11 +658,11 @@ namespace TickerPlant_UI
         {
             if (((RadioButton)sender).Checked)
             {
-                cTickerPlantDateTimePickerColumn4.Enabled = true;
+                cLorvaDexDateTimePickerColumn4.Enabled = true;
             }
             else
             {
-                cTickerPlantDateTimePickerColumn4.Enabled = false;
+                cLorvaDexDateTimePickerColumn4.Enabled = false;
             }
         }
 
@@ -670,11 +670,11 @@ namespace TickerPlant_UI
         {
             if (((RadioButton)sender).Checked)
             {
-                cTickerPlantDateTimePickerColumn5.Enabled = true;
+                cLorvaDexDateTimePickerColumn5.Enabled = true;
             }
             else
             {
-                cTickerPlantDateTimePickerColumn5.Enabled = false;
+                cLorvaDexDateTimePickerColumn5.Enabled = false;
             }
         }       
 

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using TickerPlant.Common;
-using TickerPlant.UI.Common;
 
 namespace TickerPlant_UI
 {
@@ -344,14 +342,14 @@ namespace TickerPlant_UI
             // 
             // m_GroupBoxDatedColumn
             // 
-            this.m_GroupBoxDatedColumn.Controls.Add(this.cTickerPlantCheckBoxAutoLoad);
+            this.m_GroupBoxDatedColumn.Controls.Add(this.cLorvaDexCheckBoxAutoLoad);
             this.m_GroupBoxDatedColumn.Controls.Add(this.m_LabelDatedColumn);
             this.m_GroupBoxDatedColumn.Controls.Add(this.groupBox10);
             this.m_GroupBoxDatedColumn.Controls.Add(this.groupBox9);
             this.m_GroupBoxDatedColumn.Controls.Add(this.groupBox8);
             this.m_GroupBoxDatedColumn.Controls.Add(this.groupBox7);
             this.m_GroupBoxDatedColumn.Controls.Add(this.groupBox6);
-            this.m_GroupBoxDatedColumn.Controls.Add(this.cTickerPlantButtonDatedColumnApply);
+            this.m_GroupBoxDatedColumn.Controls.Add(this.cLorvaDexButtonDatedColumnApply);
             this.m_GroupBoxDatedColumn.Location = new System.Drawing.Point(13, 6);
             this.m_GroupBoxDatedColumn.Name = "m_GroupBoxDatedColumn";
             this.m_GroupBoxDatedColumn.Size = new System.Drawing.Size(398, 343);
@@ -373,7 +371,7 @@ namespace TickerPlant_UI
             // 
             // groupBox10
             // 
-            this.groupBox10.Controls.Add(this.cTickerPlantDateTimePickerColumn1);
+            this.groupBox10.Controls.Add(this.cLorvaDexDateTimePickerColumn1);
             this.groupBox10.Controls.Add(this.m_comboBox1);
             this.groupBox10.Controls.Add(this.m_radioButton1);
             this.groupBox10.Controls.Add(this.m_RadioButtonT1);
@@ -387,12 +385,12 @@ namespace TickerPlant_UI
             // 
             // cTickerPlantDateTimePickerColumn1
             // 
-            this.cTickerPlantDateTimePickerColumn1.CustomFormat = "dd/MM/yyyy";
-            this.cTickerPlantDateTimePickerColumn1.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-            this.cTickerPlantDateTimePickerColumn1.Location = new System.Drawing.Point(152, 16);
-            this.cTickerPlantDateTimePickerColumn1.Name = "cTickerPlantDateTimePickerColumn1";
-            this.cTickerPlantDateTimePickerColumn1.Size = new System.Drawing.Size(103, 21);
-            this.cTickerPlantDateTimePickerColumn1.TabIndex = 35;
+            this.cLorvaDexDateTimePickerColumn1.CustomFormat = "dd/MM/yyyy";
+            this.cLorvaDexDateTimePickerColumn1.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.cLorvaDexDateTimePickerColumn1.Location = new System.Drawing.Point(152, 16);
+            this.cLorvaDexDateTimePickerColumn1.Name = "cTickerPlantDateTimePickerColumn1";
+            this.cLorvaDexDateTimePickerColumn1.Size = new System.Drawing.Size(103, 21);
+            this.cLorvaDexDateTimePickerColumn1.TabIndex = 35;
             // 
             // m_comboBox1
             // 
@@ -449,7 +447,7 @@ namespace TickerPlant_UI
             // 
             // groupBox9
             // 
-            this.groupBox9.Controls.Add(this.cTickerPlantDateTimePickerColumn2);
+            this.groupBox9.Controls.Add(this.cLorvaDexDateTimePickerColumn2);
             this.groupBox9.Controls.Add(this.m_comboBox2);
             this.groupBox9.Controls.Add(this.m_radioButton2);
             this.groupBox9.Controls.Add(this.m_RadioButtonT2);
@@ -463,12 +461,12 @@ namespace TickerPlant_UI
             // 
             // cTickerPlantDateTimePickerColumn2
             // 
-            this.cTickerPlantDateTimePickerColumn2.CustomFormat = "dd/MM/yyyy";
-            this.cTickerPlantDateTimePickerColumn2.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-            this.cTickerPlantDateTimePickerColumn2.Location = new System.Drawing.Point(152, 15);
-            this.cTickerPlantDateTimePickerColumn2.Name = "cTickerPlantDateTimePickerColumn2";
-            this.cTickerPlantDateTimePickerColumn2.Size = new System.Drawing.Size(103, 21);
-            this.cTickerPlantDateTimePickerColumn2.TabIndex = 40;
+            this.cLorvaDexDateTimePickerColumn2.CustomFormat = "dd/MM/yyyy";
+            this.cLorvaDexDateTimePickerColumn2.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.cLorvaDexDateTimePickerColumn2.Location = new System.Drawing.Point(152, 15);
+            this.cLorvaDexDateTimePickerColumn2.Name = "cTickerPlantDateTimePickerColumn2";
+            this.cLorvaDexDateTimePickerColumn2.Size = new System.Drawing.Size(103, 21);
+            this.cLorvaDexDateTimePickerColumn2.TabIndex = 40;
             // 
             // m_comboBox2
             // 
@@ -524,7 +522,7 @@ namespace TickerPlant_UI
             // 
             // groupBox8
             // 
-            this.groupBox8.Controls.Add(this.cTickerPlantDateTimePickerColumn3);
+            this.groupBox8.Controls.Add(this.cLorvaDexDateTimePickerColumn3);
             this.groupBox8.Controls.Add(this.m_comboBox3);
             this.groupBox8.Controls.Add(this.m_radioButton3);
             this.groupBox8.Controls.Add(this.m_RadioButtonT3);
@@ -538,12 +536,12 @@ namespace TickerPlant_UI
             // 
             // cTickerPlantDateTimePickerColumn3
             // 
-            this.cTickerPlantDateTimePickerColumn3.CustomFormat = "dd/MM/yyyy";
-            this.cTickerPlantDateTimePickerColumn3.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-            this.cTickerPlantDateTimePickerColumn3.Location = new System.Drawing.Point(152, 16);
-            this.cTickerPlantDateTimePickerColumn3.Name = "cTickerPlantDateTimePickerColumn3";
-            this.cTickerPlantDateTimePickerColumn3.Size = new System.Drawing.Size(103, 21);
-            this.cTickerPlantDateTimePickerColumn3.TabIndex = 41;
+            this.cLorvaDexDateTimePickerColumn3.CustomFormat = "dd/MM/yyyy";
+            this.cLorvaDexDateTimePickerColumn3.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.cLorvaDexDateTimePickerColumn3.Location = new System.Drawing.Point(152, 16);
+            this.cLorvaDexDateTimePickerColumn3.Name = "cTickerPlantDateTimePickerColumn3";
+            this.cLorvaDexDateTimePickerColumn3.Size = new System.Drawing.Size(103, 21);
+            this.cLorvaDexDateTimePickerColumn3.TabIndex = 41;
             // 
             // m_comboBox3
             // 
@@ -599,7 +597,7 @@ namespace TickerPlant_UI
             // 
             // groupBox7
             // 
-            this.groupBox7.Controls.Add(this.cTickerPlantDateTimePickerColumn4);
+            this.groupBox7.Controls.Add(this.cLorvaDexDateTimePickerColumn4);
             this.groupBox7.Controls.Add(this.m_ComboBox4);
             this.groupBox7.Controls.Add(this.m_radioButton4);
             this.groupBox7.Controls.Add(this.m_RadioButtonT4);
@@ -613,12 +611,12 @@ namespace TickerPlant_UI
             // 
             // cTickerPlantDateTimePickerColumn4
             // 
-            this.cTickerPlantDateTimePickerColumn4.CustomFormat = "dd/MM/yyyy";
-            this.cTickerPlantDateTimePickerColumn4.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-            this.cTickerPlantDateTimePickerColumn4.Location = new System.Drawing.Point(152, 16);
-            this.cTickerPlantDateTimePickerColumn4.Name = "cTickerPlantDateTimePickerColumn4";
-            this.cTickerPlantDateTimePickerColumn4.Size = new System.Drawing.Size(103, 21);
-            this.cTickerPlantDateTimePickerColumn4.TabIndex = 42;
+            this.cLorvaDexDateTimePickerColumn4.CustomFormat = "dd/MM/yyyy";
+            this.cLorvaDexDateTimePickerColumn4.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.cLorvaDexDateTimePickerColumn4.Location = new System.Drawing.Point(152, 16);
+            this.cLorvaDexDateTimePickerColumn4.Name = "cTickerPlantDateTimePickerColumn4";
+            this.cLorvaDexDateTimePickerColumn4.Size = new System.Drawing.Size(103, 21);
+            this.cLorvaDexDateTimePickerColumn4.TabIndex = 42;
             // 
             // m_ComboBox4
             // 
@@ -674,7 +672,7 @@ namespace TickerPlant_UI
             // 
             // groupBox6
             // 
-            this.groupBox6.Controls.Add(this.cTickerPlantDateTimePickerColumn5);
+            this.groupBox6.Controls.Add(this.cLorvaDexDateTimePickerColumn5);
             this.groupBox6.Controls.Add(this.m_TextBox5);
             this.groupBox6.Controls.Add(this.m_comboBox5);
             this.groupBox6.Controls.Add(this.m_radioButton5);
@@ -688,12 +686,12 @@ namespace TickerPlant_UI
             // 
             // cTickerPlantDateTimePickerColumn5
             // 
-            this.cTickerPlantDateTimePickerColumn5.CustomFormat = "dd/MM/yyyy";
-            this.cTickerPlantDateTimePickerColumn5.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-            this.cTickerPlantDateTimePickerColumn5.Location = new System.Drawing.Point(152, 15);
-            this.cTickerPlantDateTimePickerColumn5.Name = "cTickerPlantDateTimePickerColumn5";
-            this.cTickerPlantDateTimePickerColumn5.Size = new System.Drawing.Size(103, 21);
-            this.cTickerPlantDateTimePickerColumn5.TabIndex = 43;
+            this.cLorvaDexDateTimePickerColumn5.CustomFormat = "dd/MM/yyyy";
+            this.cLorvaDexDateTimePickerColumn5.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.cLorvaDexDateTimePickerColumn5.Location = new System.Drawing.Point(152, 15);
+            this.cLorvaDexDateTimePickerColumn5.Name = "cTickerPlantDateTimePickerColumn5";
+            this.cLorvaDexDateTimePickerColumn5.Size = new System.Drawing.Size(103, 21);
+            this.cLorvaDexDateTimePickerColumn5.TabIndex = 43;
             // 
             // m_TextBox5
             // 
@@ -750,29 +748,29 @@ namespace TickerPlant_UI
             // 
             // cTickerPlantButtonDatedColumnApply
             // 
-            this.cTickerPlantButtonDatedColumnApply.BackColor = System.Drawing.SystemColors.ButtonFace;
-            this.cTickerPlantButtonDatedColumnApply.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.cTickerPlantButtonDatedColumnApply.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.cTickerPlantButtonDatedColumnApply.Location = new System.Drawing.Point(158, 281);
-            this.cTickerPlantButtonDatedColumnApply.Name = "cTickerPlantButtonDatedColumnApply";
-            this.cTickerPlantButtonDatedColumnApply.Size = new System.Drawing.Size(67, 25);
-            this.cTickerPlantButtonDatedColumnApply.TabIndex = 42;
-            this.cTickerPlantButtonDatedColumnApply.Text = "&Apply";
-            this.m_PreferencestoolTip.SetToolTip(this.cTickerPlantButtonDatedColumnApply, "OK");
-            this.cTickerPlantButtonDatedColumnApply.UseVisualStyleBackColor = true;
-            this.cTickerPlantButtonDatedColumnApply.Click += new System.EventHandler(this.cTickerPlantButtonDatedColumnApply_Click);
+            this.cLorvaDexButtonDatedColumnApply.BackColor = System.Drawing.SystemColors.ButtonFace;
+            this.cLorvaDexButtonDatedColumnApply.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.cLorvaDexButtonDatedColumnApply.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cLorvaDexButtonDatedColumnApply.Location = new System.Drawing.Point(158, 281);
+            this.cLorvaDexButtonDatedColumnApply.Name = "cTickerPlantButtonDatedColumnApply";
+            this.cLorvaDexButtonDatedColumnApply.Size = new System.Drawing.Size(67, 25);
+            this.cLorvaDexButtonDatedColumnApply.TabIndex = 42;
+            this.cLorvaDexButtonDatedColumnApply.Text = "&Apply";
+            this.m_PreferencestoolTip.SetToolTip(this.cLorvaDexButtonDatedColumnApply, "OK");
+            this.cLorvaDexButtonDatedColumnApply.UseVisualStyleBackColor = true;
+            this.cLorvaDexButtonDatedColumnApply.Click += new System.EventHandler(this.cTickerPlantButtonDatedColumnApply_Click);
             // 
             // cTickerPlantLabel1
             // 
-            this.cTickerPlantLabel1.AutoSize = true;
-            this.cTickerPlantLabel1.BackColor = System.Drawing.Color.Transparent;
-            this.cTickerPlantLabel1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.cTickerPlantLabel1.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.cTickerPlantLabel1.Location = new System.Drawing.Point(157, 57);
-            this.cTickerPlantLabel1.Name = "cTickerPlantLabel1";
-            this.cTickerPlantLabel1.Size = new System.Drawing.Size(81, 13);
-            this.cTickerPlantLabel1.TabIndex = 26;
-            this.cTickerPlantLabel1.Text = "* 24 hrs format";
+            this.cLorvaDexLabel1.AutoSize = true;
+            this.cLorvaDexLabel1.BackColor = System.Drawing.Color.Transparent;
+            this.cLorvaDexLabel1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.cLorvaDexLabel1.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cLorvaDexLabel1.Location = new System.Drawing.Point(157, 57);
+            this.cLorvaDexLabel1.Name = "cTickerPlantLabel1";
+            this.cLorvaDexLabel1.Size = new System.Drawing.Size(81, 13);
+            this.cLorvaDexLabel1.TabIndex = 26;
+            this.cLorvaDexLabel1.Text = "* 24 hrs format";
             // 
             // m_LabelSelectDateTime1
             // 

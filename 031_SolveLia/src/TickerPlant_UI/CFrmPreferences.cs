@@ -43,7 +43,7 @@ namespace TickerPlant_UI
         public CFrmPreferences( tagInfoFeedUserLogOnResponse f_stInfoFeedUserLogOnResponse)
         {
             m_stInfoFeedLogOnResponse = f_stInfoFeedUserLogOnResponse;
-            m_objTickerPlantSegmentAllowed = new CLorvaDexSegmentAllowed(m_stInfoFeedLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed, 
+            m_objLorvaDexSegmentAllowed = new CLorvaDexSegmentAllowed(m_stInfoFeedLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed, 
                                                m_stInfoFeedLogOnResponse.UserPrivilegesResponseInfo.nNoOfRecord);
 
             // With no user id the constructor stops here. The folder paths stay at the startup
@@ -625,8 +625,8 @@ namespace TickerPlant_UI
             // yesterday shows as yesterday. Historical dates can only be picked up to the day
             // before today.
             m_TPDTNSEFAODate.MaxDate = m_TPDTNCXFAODate.MaxDate = m_TPDTMCXDate.MaxDate = DateTime.Today.AddDays(-1);
-            this.cTickerPlantDateTimePickerColumn1.MaxDate = this.cTickerPlantDateTimePickerColumn2.MaxDate = this.cTickerPlantDateTimePickerColumn3.MaxDate =
-                   this.cTickerPlantDateTimePickerColumn4.MaxDate = this.cTickerPlantDateTimePickerColumn5.MaxDate = DateTime.Today.AddDays(-1);
+            this.cLorvaDexDateTimePickerColumn1.MaxDate = this.cLorvaDexDateTimePickerColumn2.MaxDate = this.cLorvaDexDateTimePickerColumn3.MaxDate =
+                   this.cLorvaDexDateTimePickerColumn4.MaxDate = this.cLorvaDexDateTimePickerColumn5.MaxDate = DateTime.Today.AddDays(-1);
 
             m_TPlblStatus.Text = "Click Apply to load historical data";
             m_LabelDatedColumn.Text = "Click Apply to load historical data";
@@ -845,7 +845,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void setDataStatusForHistoricalDatedColumn(string f_strDataStatus)
         {
-            cTickerPlantButtonDatedColumnApply.Enabled = true;
+            cLorvaDexButtonDatedColumnApply.Enabled = true;
             if (f_strDataStatus == "")
             {
                 f_strDataStatus = "Data is Loaded";

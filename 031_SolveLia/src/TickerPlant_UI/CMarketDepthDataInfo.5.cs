@@ -30,7 +30,7 @@ namespace TickerPlant_UI
             Buffer.BlockCopy(f_objTickerPlantDGCXFNOTouchline.m_btOptionType, 0, m_btOptionType, 0, 3);
             Buffer.BlockCopy(f_objTickerPlantDGCXFNOTouchline.m_btUniqueIdentifier, 0, m_btUniqueIdentifier_DGCX, 0, 65);
             m_nContractExpiry = f_objTickerPlantDGCXFNOTouchline.m_nExpiryDate;
-            m_nTotalBuyQty = f_objTickerPlantDGCXFNOTouchline.m_nTotalBidQty;
+            m_nTotalBuyQty = (long)f_objTickerPlantDGCXFNOTouchline.m_nTotalBidQty;
             // Turns the feed's decimal-place count into a scale factor: a count of 2 gives 1 /
             // 10^2 = 0.01, so a raw price of 12345 reads as 123.45.
             m_nPriceMultiplier = (1 / (Math.Pow(10, f_objTickerPlantDGCXFNOTouchline.m_nPriceMultiplier)));
@@ -46,12 +46,12 @@ namespace TickerPlant_UI
             {
                 m_nAdditionalPriceMultiplier = (1 / (Math.Pow(10, f_objTickerPlantDGCXFNOTouchline.m_nPriceMultiplier)));
             }
-            m_nTotalSellQty = f_objTickerPlantDGCXFNOTouchline.m_nTotalAskQty;
+            m_nTotalSellQty = (long)f_objTickerPlantDGCXFNOTouchline.m_nTotalAskQty;
             m_nNoOfTrades = f_objTickerPlantDGCXFNOTouchline.m_nNumberOfTrades;
             m_nStrikePrice = f_objTickerPlantDGCXFNOTouchline.m_nStrikePrice;
             m_nWeightedAverage = f_objTickerPlantDGCXFNOTouchline.m_nATP;
             m_nWeighttedAverageTradePrice = f_objTickerPlantDGCXFNOTouchline.m_nATP;
-            m_nTradedValue = f_objTickerPlantDGCXFNOTouchline.m_nValue;
+            m_nTradedValue = (long)f_objTickerPlantDGCXFNOTouchline.m_nValue;
             m_nOpenIntrest = f_objTickerPlantDGCXFNOTouchline.m_nOI;
             m_nPrevOI = f_objTickerPlantDGCXFNOTouchline.m_nPrevOpenInterest;										//from DGCX response
             m_nTradedVolume = f_objTickerPlantDGCXFNOTouchline.m_nTTQ;

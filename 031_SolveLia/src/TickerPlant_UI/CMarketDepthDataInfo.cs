@@ -15,7 +15,7 @@ namespace TickerPlant_UI
     /// message carries, and all other fields keep their values from earlier calls, so one instance
     /// reused across sources can mix data from both.
     /// </summary>
-    class CMarketDepthDataInfo
+    partial class CMarketDepthDataInfo
     {
         public CTickerPlantMsgHeader m_objTickerPlantMsgHeader;
         public int m_nFTCode;

@@ -8,7 +8,7 @@ namespace TickerPlant_UI
     {
         public void CopyFrom(TickerPlant_MCX.CTickerPlantMCXTouchline f_objTickerPlantMCXTouchline)
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantMCXTouchline.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantMCXTouchline.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objTickerPlantMCXTouchline.m_nFTCode;
             Buffer.BlockCopy(f_objTickerPlantMCXTouchline.m_btMCXSymbol, 0, m_btSymbol, 0, 21);
             m_nHighRate = f_objTickerPlantMCXTouchline.m_objTickerPlantMCXOHLC.m_nMCXHighRate;
@@ -357,7 +357,7 @@ namespace TickerPlant_UI
         }
         public void CopyFrom(TickerPlant_ICEX.CTickerPlantICEXTouchline f_objTickerPlantICEXTouchline)
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantICEXTouchline.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantICEXTouchline.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objTickerPlantICEXTouchline.m_nFTCode;
             // ICEX fields are up to 31 bytes wide, unlike MCX's 21. The target buffers must be at
             // least that size.
@@ -461,7 +461,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(TickerPlant_PRECIOUSMETAL.CTickerPlantPreciousMetalTouchline f_objTickerPlantPreciousMetalTouchline)
         {
-            this.m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantPreciousMetalTouchline.m_objTickerPlantMsgHeader);
+            this.m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantPreciousMetalTouchline.m_objTickerPlantMsgHeader);
             this.m_objBestBuySell[0].m_nBuyRate = f_objTickerPlantPreciousMetalTouchline.m_nBidRate;
             this.m_objBestBuySell[0].m_nSellRate = f_objTickerPlantPreciousMetalTouchline.m_nAskRate;
             this.m_nFTCode = f_objTickerPlantPreciousMetalTouchline.m_nFTCode;
@@ -477,7 +477,7 @@ namespace TickerPlant_UI
  
             Buffer.BlockCopy(f_objTickerPlantPreciousMetalTouchline.m_btExchangeSymbol, 0, m_btExchangeSymbol, 0, 21);
             Buffer.BlockCopy(f_objTickerPlantPreciousMetalTouchline.m_btSymbol, 0, m_btSymbol, 0, 21);
-            Buffer.BlockCopy(f_objTickerPlantPreciousMetalTouchline.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 12);
+            Buffer.BlockCopy(f_objTickerPlantPreciousMetalTouchline.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, m_objLorvaDexMsgHeader.m_btMsgVersion, 0, 12);
             string l_strSymbolInfo = "";
             // The label comes directly from the feed's description, not a built format.
             l_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPreciousMetalTouchline.m_btSymbolDescription);

@@ -16,7 +16,7 @@ namespace TickerPlant_UI
         public void CopyFrom(TickerPlant_NCDEX.CTickerPlantNCDEXFAOTouchline f_objTickerPlantNCDEXFAOTouchline)
         {
             //Header
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantNCDEXFAOTouchline.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantNCDEXFAOTouchline.m_objTickerPlantMsgHeader);
             m_btCommodityStatus = f_objTickerPlantNCDEXFAOTouchline.m_btCommodityStatus;
             m_btMarketType = f_objTickerPlantNCDEXFAOTouchline.m_btMarketType;
             m_nCloseRate = f_objTickerPlantNCDEXFAOTouchline.m_objTickerPlantNCDEXOHLC.m_nClosingPrice;
@@ -266,7 +266,7 @@ namespace TickerPlant_UI
         public void CopyFrom(TickerPlant_NCDEX.CTickerPlantNCDEXSpotTouchline f_objTickerPlantNCDEXSpotTouchline)
         {
             //Header
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantNCDEXSpotTouchline.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantNCDEXSpotTouchline.m_objTickerPlantMsgHeader);
             m_btMarketType = f_objTickerPlantNCDEXSpotTouchline.m_btMarketType;
             // For spot quotes the spot price fills the close rate, so it appears in the same
             // column as futures closes.
@@ -374,7 +374,7 @@ namespace TickerPlant_UI
         public void CopyFrom(TickerPlant_COMEX.CTickerPlantCOMEXTouchline f_objTickerPlantCOMEXTouchline)
         {
             //Header
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantCOMEXTouchline.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantCOMEXTouchline.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objTickerPlantCOMEXTouchline.m_nFTCode;
             //Scalar Fields
             Buffer.BlockCopy(f_objTickerPlantCOMEXTouchline.m_btSymbol, 0, m_btSymbol, 0, 21);
@@ -464,7 +464,7 @@ namespace TickerPlant_UI
         public void CopyFrom(TickerPlant_NYMEX.CTickerPlantNYMEXTouchline f_objTickerPlantNYMEXTouchline)
         {
             //Header
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantNYMEXTouchline.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantNYMEXTouchline.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objTickerPlantNYMEXTouchline.m_nFTCode;
             //Scalar Fields
             Buffer.BlockCopy(f_objTickerPlantNYMEXTouchline.m_btSymbol, 0, m_btSymbol, 0, 21);

@@ -11,7 +11,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantNSEEQTouchline f_objTickerPlantNSEEQTouchline)
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantNSEEQTouchline.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantNSEEQTouchline.m_objTickerPlantMsgHeader);
 
             m_nFTCode = f_objTickerPlantNSEEQTouchline.m_nFTCode;
             m_btMarketType = f_objTickerPlantNSEEQTouchline.m_btMarketType;

@@ -47,7 +47,7 @@ namespace TickerPlant_UI
     {
         public void CopyFrom(CTickerPlantNSEFAOOpenInterestInfo f_objTickerPlantNSEFAOOpenInterestInfo)
         {
-            this.m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantNSEFAOOpenInterestInfo.m_objTickerPlantMsgHeader);
+            this.m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantNSEFAOOpenInterestInfo.m_objTickerPlantMsgHeader);
             this.m_nExpiryDate = f_objTickerPlantNSEFAOOpenInterestInfo.m_nExpiryDate;
             this.m_nFTCode = f_objTickerPlantNSEFAOOpenInterestInfo.m_nFTCode;
             this.m_nOpenInterest = f_objTickerPlantNSEFAOOpenInterestInfo.m_nOpenInterest;
@@ -62,18 +62,18 @@ namespace TickerPlant_UI
             // The strike prices of the highest and second-highest open interest arrive scaled by
             // 100. Dividing by 100 and rounding to two places turns, for example, 1850000 into
             // 18500.00.
-            this.m_nHighestCEStrikePrice = Math.Round(f_objTickerPlantNSEFAOOpenInterestInfo.m_nHighestCEStrikePrice / 100, 2);
+            this.m_nHighestCEStrikePrice = Math.Round(f_objTickerPlantNSEFAOOpenInterestInfo.m_nHighestCEStrikePrice / 100.0, 2);
             this.m_nSecondHighestCEOpenInterest = f_objTickerPlantNSEFAOOpenInterestInfo.m_nSecondHighestCEOpenInterest;
-            this.m_nSecondHighestCEStrikePrice = Math.Round(f_objTickerPlantNSEFAOOpenInterestInfo.m_nSecondHighestCEStrikePrice / 100, 2);
+            this.m_nSecondHighestCEStrikePrice = Math.Round(f_objTickerPlantNSEFAOOpenInterestInfo.m_nSecondHighestCEStrikePrice / 100.0, 2);
             this.m_nHighestPEOpenInterest = f_objTickerPlantNSEFAOOpenInterestInfo.m_nHighestPEOpenInterest;
-            this.m_nHighestPEStrikePrice = Math.Round(f_objTickerPlantNSEFAOOpenInterestInfo.m_nHighestPEStrikePrice / 100, 2);
+            this.m_nHighestPEStrikePrice = Math.Round(f_objTickerPlantNSEFAOOpenInterestInfo.m_nHighestPEStrikePrice / 100.0, 2);
             this.m_nSecondHighestPEOpenInterest = f_objTickerPlantNSEFAOOpenInterestInfo.m_nSecondHighestPEOpenInterest;
-            this.m_nsecondHighestPEStrikePrice = Math.Round(f_objTickerPlantNSEFAOOpenInterestInfo.m_nsecondHighestPEStrikePrice / 100, 2);
+            this.m_nsecondHighestPEStrikePrice = Math.Round(f_objTickerPlantNSEFAOOpenInterestInfo.m_nsecondHighestPEStrikePrice / 100.0, 2);
         }
 
         public void CopyFrom(CTickerPlantNCDEXOpenInterest f_objTickerPlantNCDEXOpenInterest)
         {
-            this.m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantNCDEXOpenInterest.m_objTickerPlantMsgHeader);
+            this.m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantNCDEXOpenInterest.m_objTickerPlantMsgHeader);
             this.m_nExpiryDate = f_objTickerPlantNCDEXOpenInterest.m_nExpiryDate;
             this.m_nFTCode = f_objTickerPlantNCDEXOpenInterest.m_nFTCode;
             this.m_nOpenInterest = f_objTickerPlantNCDEXOpenInterest.m_nOpenInterest;
@@ -86,7 +86,7 @@ namespace TickerPlant_UI
 
         public void CopyFrom(CTickerPlantMCXSETouchline f_objTickerPlantMCXSETouchline)
         {
-            this.m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantMCXSETouchline.m_objTickerPlantMsgHeader);
+            this.m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantMCXSETouchline.m_objTickerPlantMsgHeader);
             this.m_nFTCode = f_objTickerPlantMCXSETouchline.m_nFTCode;
             // The display symbol is copied at 21 bytes. The derivative overload copies 13, so
             // m_btSymbol must be able to hold the larger length.
@@ -148,7 +148,7 @@ namespace TickerPlant_UI
             {
                 // The strike is scaled by 10000 and always shown with four decimals. A strike of
                 // 25005000 gives "2500.5000".
-                lStrickePrice = (Math.Round(f_objTickerPlantMCXSETouchline.m_nMCXSEStrikePrice / 10000, 4)).ToString("0.0000");
+                lStrickePrice = (Math.Round(f_objTickerPlantMCXSETouchline.m_nMCXSEStrikePrice / 10000.0, 4)).ToString("0.0000");
             }
 
             // Expiry is counted in seconds from 1970-01-01. A non-zero expiry builds a name like
@@ -325,7 +325,7 @@ namespace TickerPlant_UI
 
         public void CopyFrom(CTickerPlantMCXSEDERVTouchline f_objTickerPlantMCXSETouchline)
         {
-            this.m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantMCXSETouchline.m_objTickerPlantMsgHeader);
+            this.m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantMCXSETouchline.m_objTickerPlantMsgHeader);
             this.m_nFTCode = f_objTickerPlantMCXSETouchline.m_nFTCode;
             // Derivative messages carry a 13-byte symbol, and that symbol is reused as the display
             // symbol below.
@@ -396,7 +396,7 @@ namespace TickerPlant_UI
                 // The strike is scaled by the strike multiplier and shown with two decimals. With
                 // a locator of 100, 250050 gives "2500.50". Dividing by 1 only converts the value
                 // before rounding.
-                lStrickePrice = ((Math.Round(f_objTickerPlantMCXSETouchline.m_nStrikePrice / 1, 4)) * this.m_nStrikePriceMultiplier).ToString("0.00");
+                lStrickePrice = ((Math.Round(f_objTickerPlantMCXSETouchline.m_nStrikePrice / 1.0, 4)) * this.m_nStrikePriceMultiplier).ToString("0.00");
             }
 
             // This builds the name the same way as the cash overload, but uses the raw symbol and

@@ -15,7 +15,7 @@ namespace TickerPlant_UI
         public void CopyFrom(CTickerPlantCCILRBINDSCALLMONEYTouchline f_objTickerPlantCCILRBINDSCALLMONEYTouchline)
         {
             // The header is copied first in every overload, before any instrument-specific field.
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantCCILRBINDSCALLMONEYTouchline.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantCCILRBINDSCALLMONEYTouchline.m_objTickerPlantMsgHeader);
             // Convert.ToInt32 on a floating value rounds to the nearest integer, with halves going
             // to the even neighbour. It throws OverflowException when the value is outside the
             // Int32 range. The same rule holds for every Convert.ToInt32 and Convert.ToInt64 call
@@ -96,7 +96,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantCCILCBLOTouchline f_objTickerPlantCCILCBLOTouchline)
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantCCILCBLOTouchline.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantCCILCBLOTouchline.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objTickerPlantCCILCBLOTouchline.m_nFTCode;
             // A zero multiplier on the wire is replaced with 0.0001 so that scaled values in the
             // row never all collapse to zero. For example, a rate of 65000 scaled by 0.0001 shows
@@ -180,7 +180,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantCCILREPOTouchline f_objTickerPlantCCILREPOTouchline)
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantCCILREPOTouchline.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantCCILREPOTouchline.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objTickerPlantCCILREPOTouchline.m_nFTCode;
             // Same zero-multiplier fallback as the other overloads. Only the stored multiplier
             // gets the fallback; expressions below that read the message's multiplier use the raw
@@ -236,7 +236,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantCCILFOREXSpotTouchline f_objTickerPlantCCILFOREXSpotTouchline)
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantCCILFOREXSpotTouchline.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantCCILFOREXSpotTouchline.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objTickerPlantCCILFOREXSpotTouchline.m_nFTCode;
             m_btCCILSource = f_objTickerPlantCCILFOREXSpotTouchline.m_btSource;
             m_btTradeType = f_objTickerPlantCCILFOREXSpotTouchline.m_btTradeType;
@@ -275,7 +275,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantCCILCALLTouchline f_objTickerPlantCCILCALLTouchline)
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantCCILCALLTouchline.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantCCILCALLTouchline.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objTickerPlantCCILCALLTouchline.m_nFTCode;
             // Zero multiplier falls back to 0.0001, matching the other instrument overloads.
             if (f_objTickerPlantCCILCALLTouchline.m_nPriceMultiplier == 0.0)

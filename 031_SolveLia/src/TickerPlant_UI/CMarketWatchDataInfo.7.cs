@@ -55,7 +55,7 @@ namespace TickerPlant_UI
         //DGCX
         public void CopyFrom(CTickerPlantDGCXFNOTouchline f_objTickerPlantDGCXFNOTouchline)
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantDGCXFNOTouchline.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantDGCXFNOTouchline.m_objTickerPlantMsgHeader);
 
             m_nFTCode = f_objTickerPlantDGCXFNOTouchline.m_nFTCode;
             m_nOrderBookId = f_objTickerPlantDGCXFNOTouchline.m_nOrderBookId;
@@ -170,7 +170,7 @@ namespace TickerPlant_UI
         //INSURANCE
         public void CopyFrom(CTickerPlantINSURANCETouchline f_objTickerPlantINSURANCETouchline)
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantINSURANCETouchline.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantINSURANCETouchline.m_objTickerPlantMsgHeader);
 
             m_nFTCode = f_objTickerPlantINSURANCETouchline.m_nFTCode;
             // A NAV has no trade, so the current NAV serves as both last trade price and close
@@ -200,7 +200,7 @@ namespace TickerPlant_UI
         //MutualFund
         public void CopyFrom(CTickerPlantMFTouchline f_objTickerPlantMFTouchline)
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantMFTouchline.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantMFTouchline.m_objTickerPlantMsgHeader);
 
             m_nFTCode = f_objTickerPlantMFTouchline.m_nFTCode;
             // As with insurance, the current NAV stands in for both the last trade price and the
@@ -229,7 +229,7 @@ namespace TickerPlant_UI
         //GBOT
         public void CopyFrom(CTickerPlantGBOTFAOTouchline f_objTickerPlantGBOTFAOTouchline)
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantGBOTFAOTouchline.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantGBOTFAOTouchline.m_objTickerPlantMsgHeader);
 
             m_nFTCode = f_objTickerPlantGBOTFAOTouchline.m_nFTCode;
             m_nInstrumentIdentifier = f_objTickerPlantGBOTFAOTouchline.m_nInstrumentIdentifier;
@@ -309,14 +309,14 @@ namespace TickerPlant_UI
             m_nInstrumentId = f_objTickerPlantGBOTFAOTouchline.m_nInstrumentId;
 
             //TTV - Total Turn Over
-            m_nTotalTurnover = Math.Round(f_objTickerPlantGBOTFAOTouchline.m_nValue / 1000000, 2);
+            m_nTotalTurnover = Math.Round(f_objTickerPlantGBOTFAOTouchline.m_nValue / 1000000.0, 2);
             m_nMarketLot = f_objTickerPlantGBOTFAOTouchline.m_nMarketLot;
         }
 
         //BFX
         public void CopyFrom(CTickerPlantBFXFAOTouchline f_objTickerPlantBFXFAOTouchline)
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantBFXFAOTouchline.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantBFXFAOTouchline.m_objTickerPlantMsgHeader);
 
             m_nFTCode = f_objTickerPlantBFXFAOTouchline.m_nFTCode;
             m_nInstrumentIdentifier = f_objTickerPlantBFXFAOTouchline.m_nInstrumentIdentifier;
@@ -394,14 +394,14 @@ namespace TickerPlant_UI
             m_nInstrumentId = f_objTickerPlantBFXFAOTouchline.m_nInstrumentId;
 
             //TTV - Total Turn Over
-            m_nTotalTurnover = Math.Round(f_objTickerPlantBFXFAOTouchline.m_nValue / 1000000, 2);
+            m_nTotalTurnover = Math.Round(f_objTickerPlantBFXFAOTouchline.m_nValue / 1000000.0, 2);
             m_nMarketLot = f_objTickerPlantBFXFAOTouchline.m_nMarketLot;
         }
 
         //for Index
         public void CopyFrom(CTickerPlantBFXIndex f_objTickerPlantBFXIndex)
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantBFXIndex.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantBFXIndex.m_objTickerPlantMsgHeader);
 
             m_nFTCode = f_objTickerPlantBFXIndex.m_nFTCode;
             m_nInstrumentIdentifier = f_objTickerPlantBFXIndex.m_nInstrumentIdentifier;
@@ -437,7 +437,7 @@ namespace TickerPlant_UI
         //for Index
         public void CopyFrom(CTickerPlantGBOTIndex f_objTickerPlantGBOTIndex)
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantGBOTIndex.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantGBOTIndex.m_objTickerPlantMsgHeader);
 
             m_nFTCode = f_objTickerPlantGBOTIndex.m_nFTCode;
             m_nInstrumentIdentifier = f_objTickerPlantGBOTIndex.m_nInstrumentIdentifier;

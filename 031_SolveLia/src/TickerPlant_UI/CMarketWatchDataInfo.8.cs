@@ -16,7 +16,7 @@ namespace TickerPlant_UI
         /// <param name="f_objTickerPlantTickerCustomIndex">Ticker Plant Ticker CustomeIndex</param>
         public void CopyFrom(Tickerplant_CustomIndex.CTickerPlantTickerCustomIndexInfo f_objTickerPlantTickerCustomIndex)
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantTickerCustomIndex.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantTickerCustomIndex.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objTickerPlantTickerCustomIndex.m_objTickerPlantTickerCustomIndexDetail.m_nFTCode;
             // This copies m_btSymbol.Length bytes from the index name. The source array must be at
             // least that long, or Buffer.BlockCopy throws.
@@ -48,7 +48,7 @@ namespace TickerPlant_UI
             #region "EQOHLC"
             string l_strSymbl = "";
             string l_sSymb = "";
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantCSETouchline.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantCSETouchline.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objTickerPlantCSETouchline.m_nFTCode;
             // This copies a fixed 26 bytes. The source symbol array and m_btSymbol must both hold
             // at least 26 bytes.
@@ -185,7 +185,7 @@ namespace TickerPlant_UI
         /// <param name="f_objTickerPlantCSEEQIndexInformation">Ticker Plant CSE EQ Index Information</param>
         public void CopyFrom(TickerPlant_CSE.CTickerPlantCSEEQIndexInformation f_objTickerPlantCSEEQIndexInformation)
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantCSEEQIndexInformation.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantCSEEQIndexInformation.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objTickerPlantCSEEQIndexInformation.m_nFTCode;
             Buffer.BlockCopy(f_objTickerPlantCSEEQIndexInformation.m_btIndexName, 0, this.m_btSymbol, 0, 26);
             // This copies 26 bytes into the current m_btSymbolInfo, which needs at least 26 bytes.
@@ -223,7 +223,7 @@ namespace TickerPlant_UI
         /// <param name="f_objTickerPlantACETouchline">Ticker Plant ACE Touchline</param>
         public void CopyFrom(TickerPlant_ACE.CTickerPlantACETouchline f_objTickerPlantACETouchline)
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantACETouchline.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantACETouchline.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objTickerPlantACETouchline.m_nFTCode;
             Buffer.BlockCopy(f_objTickerPlantACETouchline.m_btACESymbol, 0, m_btSymbol, 0, 31);
             m_nHighRate = f_objTickerPlantACETouchline.m_objTickerPlantACEOHLC.m_nACEHighRate;
@@ -340,7 +340,7 @@ namespace TickerPlant_UI
         /// <param name="f_objTickerPlantNSELTouchline">Ticker Plant NSEL Tocuhline</param>
         public void CopyFrom(TickerPlant_NSEL.CTickerPlantNSELTouchline f_objTickerPlantNSELTouchline)
         {
-            m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantNSELTouchline.m_objTickerPlantMsgHeader);
+            m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantNSELTouchline.m_objTickerPlantMsgHeader);
             m_nHighRate = f_objTickerPlantNSELTouchline.m_objTickerPlantNSELOHLC.m_nNSELHighRate;
             m_nOpenInterest = f_objTickerPlantNSELTouchline.m_nOpenInterest;
             m_nLowRate = f_objTickerPlantNSELTouchline.m_objTickerPlantNSELOHLC.m_nNSELLowRate;

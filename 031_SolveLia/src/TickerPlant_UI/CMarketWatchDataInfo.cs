@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using TorveZo;
 using TickerPlant_Common;
 using FennoRel;
 using TickerPlant_BSE;
@@ -65,7 +64,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CopyFrom(CTickerPlantBSEEQMarketPictureInfo f_objTickerPlantBSEEQMarketPictureInfo)
         {
-            this.m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantBSEEQMarketPictureInfo.m_objTickerPlantMsgHeader);
+            this.m_objLorvaDexMsgHeader.CopyFrom(f_objTickerPlantBSEEQMarketPictureInfo.m_objTickerPlantMsgHeader);
             this.m_nFTCode = f_objTickerPlantBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_nFTCode;
 
             // Fixed-length copies: 13 bytes for the id and 3 for the group. BlockCopy throws

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using TP_Common;
+using TickerPlant_Common;
 
 namespace TickerPlant_UI
 {

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Windows.Forms;
-using TP_Common;
 using FennoRel;
 
 namespace TickerPlant_UI

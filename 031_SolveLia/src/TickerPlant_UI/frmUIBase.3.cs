@@ -12,12 +12,12 @@ namespace TickerPlant_UI
 {
     public partial class frmUIBase : Form
     {
-        public const string TERMINAL_UIBASE_COLUMNINFO = "ColumnInfo";
-        public const string TERMINAL_UIBASE_CONSTANTS = "Constants";
+        // TERMINAL_UIBASE_COLUMNINFO: declared once, in SolveLia/frmUIBase.7.cs (this piece repeated it)
+        // TERMINAL_UIBASE_CONSTANTS: declared once, in SolveLia/frmUIBase.7.cs (this piece repeated it)
         public const string TERMINAL_UIBASE_EVENT_TRACKER = "EventTracker";
         public const string TERMINAL_UIBASE_EVENT_TRACKER_FAO = "EventTrackerFAO";
         public const string TERMINAL_UIBASE_EVENT_TRACKER_EQIDX = "EventTrackerEQIDX";
-        public const string TERMINAL_UIBASE_XML_SETTINGS_XML = "xml";
+        // TERMINAL_UIBASE_XML_SETTINGS_XML: declared once, in SolveLia/frmUIBase.7.cs (this piece repeated it)
         /// <summary>
         /// This is the index of the last field of an event tracker record, and it sets the minimum
         /// field count of nineteen.

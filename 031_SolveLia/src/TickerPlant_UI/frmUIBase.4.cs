@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using TickerPlant_Global;
-using TorveZo;
 using TickerPlant_Common;
 using FennoRel;
 
@@ -21,8 +20,8 @@ namespace TickerPlant_UI
         /// These are the child element names looked up under each screen's section. Renaming them
         /// breaks existing settings files.
         /// </summary>
-        public const string TERMINAL_UIBASE_VISUAL_SETTINGS = "VisualSettings";
-        public const string TERMINAL_UIBASE_LABEL_VISUAL_SETTINGS = "LabelVisualSettings";
+        // TERMINAL_UIBASE_VISUAL_SETTINGS: declared once, in SolveLia/frmUIBase.7.cs (this piece repeated it)
+        // TERMINAL_UIBASE_LABEL_VISUAL_SETTINGS: declared once, in SolveLia/frmUIBase.7.cs (this piece repeated it)
         public const string TERMINAL_UIBASE_BULK_DEAL = "BulkDeal";
         #endregion
 

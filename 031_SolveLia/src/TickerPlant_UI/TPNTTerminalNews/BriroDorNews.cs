@@ -65,10 +65,10 @@ namespace TickerPlant_UI.TPNTTerminalNews {
         }
         
         /// <remarks/>
-        public event GetTPILNewsDataCompletedEventHandler GetTPILNewsDataCompleted;
+        public event GetWELNORIXNewsDataCompletedEventHandler GetTPILNewsDataCompleted;
         
         /// <remarks/>
-        public event GetTPILNewsAttachmentCompletedEventHandler GetTPILNewsAttachmentCompleted;
+        public event GetWELNORIXNewsAttachmentCompletedEventHandler GetTPILNewsAttachmentCompleted;
         
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("BriroDorNews/GetTPILNewsData", RequestNamespace="BriroDorNews", ResponseNamespace="BriroDorNews", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -98,7 +98,7 @@ namespace TickerPlant_UI.TPNTTerminalNews {
         private void OnGetTPILNewsDataOperationCompleted(object arg) {
             if ((this.GetTPILNewsDataCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetTPILNewsDataCompleted(this, new GetTPILNewsDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetTPILNewsDataCompleted(this, new GetWELNORIXNewsDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -130,7 +130,7 @@ namespace TickerPlant_UI.TPNTTerminalNews {
         private void OnGetTPILNewsAttachmentOperationCompleted(object arg) {
             if ((this.GetTPILNewsAttachmentCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetTPILNewsAttachmentCompleted(this, new GetTPILNewsAttachmentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetTPILNewsAttachmentCompleted(this, new GetWELNORIXNewsAttachmentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -1,4 +1,4 @@
-namespace NorbeRa
+namespace TickerPlant_MCX_SE
 {
     public class CMCX_SE_Constants
     {
@@ -237,7 +237,9 @@ namespace NorbeRa
         public enum TerminalMCXSEMsgTypes
         {
             TERMINAL_MCX_SE_TOUCHLINE_MSG_CODE = 1,
-            TERMINAL_MCX_SE_INDEX_MSG_CODE = 2
+            TERMINAL_MCX_SE_INDEX_MSG_CODE = 2,
+            TICK_TYPE1 = TERMINAL_MCX_SE_TOUCHLINE_MSG_CODE,
+            TICKER_INDEX = 3
         }
 
         /// <summary>
@@ -252,5 +254,27 @@ namespace NorbeRa
             INFOFEED_USER_MCXSE_EQ_INDEX_ADDITIONAL_INFO_MSG_CODE = 90038,
 		    INFOFEED_USER_MCXSE_DERIVATIVE_ADDITIONAL_INFO_MSG_CODE = 90039
   		}
+        /// <summary>
+        /// Instrument types of the UI's MCX-SX keys, as the feed numbers them: the currency derivatives (FAO 1, IRD 2), equity 3, the equity derivatives 4 (InfoFeedMCXSEInstrumentTypes).
+        /// </summary>
+        public enum MCXSEInstrumentType
+        {
+            CDS = 1,
+            CURRENCYOPTIONS = 2,
+            EQUITY = 3,
+            FUTUREOPTION = 4
+        }
+        /// <summary>
+        /// Message codes that the UI writes into its real-time (Excel) keys for this exchange (CUIFunctions.GetMsgCode); one number each.
+        /// </summary>
+        public enum TerminalMCXSEMsgCodes
+        {
+            TER_MCXSEMC_CURR = 1,
+            TER_MCXSEMC_CURR_TICKERINDEX = 2,
+            TER_MCXSEMC_TICK_EQTY = 3,
+            TER_MCXSEMC_EQ_TICKERINDEX = 4,
+            TER_MCXSEMC_TICK = 5,
+            TER_MCXSEMC_FO_TICKERINDEX = 6
+        }
     }
 }
