@@ -411,7 +411,7 @@ namespace TickerPlant_DerivativePricer
         /// while "D-1", "D 1" and null fail. Char.IsLetterOrDigit also accepts non-ASCII Unicode
         /// letters and digits.
         /// </summary>
-        private static bool IsTableNamePart(String f_strName)
+        internal static bool IsTableNamePart(String f_strName)
         {
             if (String.IsNullOrEmpty(f_strName))
             {

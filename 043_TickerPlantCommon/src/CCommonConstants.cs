@@ -278,5 +278,15 @@ namespace TickerPlant_Common
         /// it at logon; it starts at 0 (as NorbeRa's copy of this class holds it).
         /// </summary>
         public static int TICKERPLANT_TIME_ZONE_OFFSET = 0;
+
+        // Grid and DataSet columns that the windows of TickerPlant_UI read as CCommonConstants.TERMINAL_COLUMN_*
+        // (the same names in TickerPlant_UI's frmUIBase and CUIConstants hold the same texts).
+        public const string TERMINAL_COLUMN_INSTRUMENT = "Instrument";
+        public const string TERMINAL_COLUMN_KEY = "Key";
+        public const string TERMINAL_COLUMN_SYMBOL = "Symbol";
+        public const string TERMINAL_COLUMN_TPILCODE = "TPILCode";
+        // The chart's symbol and series columns that CFrmWorldCurrenciesInINR adds to its DataSet.
+        public const string TERMINAL_COLUMN_SYMBATCHART = "SYMBATCHART";
+        public const string TERMINAL_COLUMN_SERIESATCHART = "SERIESATCHART";
     }
 }

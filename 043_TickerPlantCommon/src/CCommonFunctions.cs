@@ -76,6 +76,20 @@ namespace TickerPlant_Common
 
         public static Hashtable m_objPrivilege = new Hashtable();
 
+        /// <summary>
+        /// Set by the download window's Cancel button; the main program's master downloads check it
+        /// between files and stop.
+        /// </summary>
+        public static bool CancelDownload;
+
+        /// <summary>
+        /// The value of key f_strKey in the application configuration's appSettings (null when absent).
+        /// </summary>
+        public static string ConfigurationSettings(string f_strKey)
+        {
+            return System.Configuration.ConfigurationManager.AppSettings[f_strKey];
+        }
+
         public static bool ExcelAllowed
         {
             get
@@ -839,6 +853,76 @@ namespace TickerPlant_Common
 
             //file is not locked
             return false;
+        }
+
+        /// <summary>
+        /// Short name of a feed segment id, the text that the exchange combos, titles and symbol
+        /// labels show ("NSE" for 4, "MCX-SX" for 34 ...): the CTerminalConstants segment names,
+        /// the same texts the UI's GetSegmentIdForString turns back into these ids. An unknown
+        /// segment gives "".
+        /// </summary>
+        public static string GetStringForSegment(int f_nSegmentId)
+        {
+            switch (f_nSegmentId)
+            {
+                case 2: return CTerminalConstants.LORVADEX_SEGMENT_MCX;
+                case 3: return CTerminalConstants.LORVADEX_SEGMENT_BSE;
+                case 4: return CTerminalConstants.LORVADEX_SEGMENT_NSE;
+                case 5: return CTerminalConstants.LORVADEX_SEGMENT_COMEX;
+                case 6: return CTerminalConstants.LORVADEX_SEGMENT_DJ;
+                case 7: return CTerminalConstants.LORVADEX_SEGMENT_LME;
+                case 8: return CTerminalConstants.LORVADEX_SEGMENT_NYMEX;
+                case 9: return CTerminalConstants.LORVADEX_SEGMENT_NCDEX;
+                case 10: return CTerminalConstants.LORVADEX_SEGMENT_DGCX;
+                case 11: return CTerminalConstants.LORVADEX_SEGMENT_TICKERWIRE;
+                case 12: return CTerminalConstants.LORVADEX_SEGMENT_FOREX;
+                case 13: return CTerminalConstants.LORVADEX_SEGMENT_PRECIOUSMETAL;
+                case 14: return CTerminalConstants.LORVADEX_SEGMENT_CORPORATEDATABASE;
+                case 15: return CTerminalConstants.LORVADEX_SEGMENT_NMCE;
+                case 16: return CTerminalConstants.LORVADEX_SEGMENT_DFM;
+                case 17: return CTerminalConstants.LORVADEX_SEGMENT_DOMESTICFOREX;
+                case 18: return CTerminalConstants.LORVADEX_SEGMENT_BUSINESSSTANDARD;
+                case 19: return CTerminalConstants.LORVADEX_SEGMENT_PREMIUMFEATURES;
+                case 20: return CTerminalConstants.LORVADEX_SEGMENT_REUTERS;
+                case 21: return CTerminalConstants.LORVADEX_SEGMENT_PTI;
+                case 22: return CTerminalConstants.LORVADEX_SEGMENT_COMTRENDZ;
+                case 24: return CTerminalConstants.LORVADEX_SEGMENT_CCIL;
+                case 26: return CTerminalConstants.LORVADEX_SEGMENT_FIMMDA;
+                case 27: return CTerminalConstants.LORVADEX_SEGMENT_LIBOR;
+                case 28: return CTerminalConstants.LORVADEX_SEGMENT_MUTUAL_FUND;
+                case 29: return CTerminalConstants.LORVADEX_SEGMENT_AGRIWATCH;
+                case 30: return CTerminalConstants.LORVADEX_SEGMENT_MONEY_MARKET;
+                case 31: return CTerminalConstants.LORVADEX_SEGMENT_RBI;
+                case 34: return CTerminalConstants.LORVADEX_SEGMENT_MCX_SE;
+                case 35: return CTerminalConstants.LORVADEX_SEGMENT_NCX;
+                case 36: return "USE";
+                case 38: return CTerminalConstants.LORVADEX_SEGMENT_ECOIND;
+                case 40: return CTerminalConstants.LORVADEX_SEGMENT_NSEL;
+                case 41: return CTerminalConstants.LORVADEX_SEGMENT_TULLETT;
+                case 42: return CTerminalConstants.LORVADEX_SEGMENT_GLOBAL_INDICES;
+                case 43: return CTerminalConstants.LORVADEX_SEGMENT_INSURANCE;
+                case 44: return CTerminalConstants.LORVADEX_SEGMENT_TPCONTENTS;
+                case 45: return CTerminalConstants.LORVADEX_SEGMENT_SGX;
+                case 46: return CTerminalConstants.LORVADEX_SEGMENT_ICE;
+                case 47: return CTerminalConstants.LORVADEX_SEGMENT_GENERAL_FEED;
+                case 48: return CTerminalConstants.LORVADEX_SEGMENT_CBOT;
+                case 49: return CTerminalConstants.LORVADEX_SEGMENT_CME;
+                case 50: return CTerminalConstants.LORVADEX_SEGMENT_BURSA_MALAYSIA;
+                case 52: return CTerminalConstants.LORVADEX_SEGMENT_SMX;
+                case 54: return CTerminalConstants.LORVADEX_SEGMENT_LIFFE;
+                case 55: return CTerminalConstants.LORVADEX_SEGMENT_GBOT;
+                case 56: return CTerminalConstants.LORVADEX_SEGMENT_BFX;
+                case 57: return CTerminalConstants.LORVADEX_SEGMENT_DCE;
+                case 59: return CTerminalConstants.LORVADEX_SEGMENT_CSE;
+                case 60: return CTerminalConstants.LORVADEX_SEGMENT_ACE;
+                case 62: return CTerminalConstants.LORVADEX_SEGMENT_CMOTS_NEWS;
+                case 64: return CTerminalConstants.LORVADEX_SEGMENT_BCX;
+                case 66: return CTerminalConstants.LORVADEX_SEGMENT_ICEX;
+                case 67: return CTerminalConstants.LORVADEX_SEGMENT_FBIL;
+                case 68: return CTerminalConstants.LORVADEX_SEGMENT_NSECOM;
+                case 69: return CTerminalConstants.LORVADEX_SEGMENT_BSECOM;
+                default: return "";
+            }
         }
     }
 }

@@ -123,5 +123,10 @@ namespace TickerPlant_Common
             TICKER_TULLET_BOND_TOUCHLINE_FEED = 3,
             TICKER_TULLET_FX_OPTION_TOUCHLINE_FEED = 6
         }
+
+        // Option chain columns that TickerPlant_UI's CFrmOptionChainReq reads as CConstants.TERMINAL_COLUMN_*
+        // (the same texts as the windows' own names for them).
+        public const string TERMINAL_COLUMN_NSTRIKE_PRICE = "nStrikePrice";
+        public const string TERMINAL_COLUMN_COMMODITY_SPOT_PRICE = "COMMODITY_SPOT_PRICE";
     }
 }

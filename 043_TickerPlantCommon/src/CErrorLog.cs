@@ -50,6 +50,15 @@ namespace TickerPlant_Common
 		public const short NO_LEVEL_ERROR = 30;
 
 		/// <summary>
+		/// Log flags of the workspace windows (load and manager): ERROR_TYPE_ERROR and
+		/// ERROR_LOG_ERROR_LEVEL03 go to the UI log (flag 3), ERROR_LOG_ERROR_LEVEL01 to the
+		/// application log (flag 1).
+		/// </summary>
+		public const short ERROR_TYPE_ERROR = 3;
+		public const short ERROR_LOG_ERROR_LEVEL01 = 1;
+		public const short ERROR_LOG_ERROR_LEVEL03 = 3;
+
+		/// <summary>
 		/// Severity passed as the log flag: eERROR goes to the common error log (flag 2),
 		/// E_IMPORTANT to the application log (flag 1).
 		/// </summary>

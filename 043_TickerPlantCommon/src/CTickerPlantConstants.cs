@@ -31,5 +31,21 @@ namespace TickerPlant_Common
             MEDIUM = 2,
             LOW = 3,
         }
+
+        // DataSet columns of the option chain that TickerPlant_UI's windows read as
+        // CTickerPlantConstants.TERMINAL_COLUMN_* (the same texts as the windows' own names for them).
+        public const string TERMINAL_COLUMN_KEY = "Key";
+        public const string TERMINAL_COLUMN_DELKEY = "DELKEY";
+        public const string TERMINAL_COLUMN_NFTCODE = "nFTCode";
+        public const string TERMINAL_COLUMN_NSEGMENTID = "nSegmentId";
+        public const string TERMINAL_COLUMN_NSTRIKE_PRICE = "nStrikePrice";
+        public const string TERMINAL_COLUMN_SCOMPANY_NAME = "sCompanyName";
+        public const string TERMINAL_COLUMN_SERIES = "Series";
+        public const string TERMINAL_COLUMN_SERIESFORCHART = "SeriesForChart";
+        public const string TERMINAL_COLUMN_SEXPIRY_DATE_ = "sExpiryDate";
+        public const string TERMINAL_COLUMN_SEXPIRY_DATE_VALUE = "sExpiryDateValue";
+        public const string TERMINAL_COLUMN_SINSTRUMENT_NAME = "sInstrumentName";
+        public const string TERMINAL_COLUMN_SOPTIONTYPE = "sOptionType";
+        public const string TERMINAL_COLUMN_SYMBOLFORCHART = "SymbolForChart";
     }
 }

@@ -200,5 +200,18 @@ namespace TickerPlant_Common
         // Instruments within the Bursa Malaysia instrument types.
         public const string CONSTInstFUTURE = "FUTURE";
         public const string CONSTInstSPREAD = "SPREAD";
+
+        // DataSet columns of the LME ring report that TickerPlant_UI reads as Constants.TERMINAL_COLUMN_*
+        // (the same texts as the windows' own names for them).
+        public const string TERMINAL_COLUMN_NCLOSING_PRICE = "nClosingPrice";
+        public const string TERMINAL_COLUMN_NFTCODE = "nFTCode";
+        public const string TERMINAL_COLUMN_NOPENING_PRICE = "nOpeningPrice";
+        public const string TERMINAL_COLUMN_NSEGMENTID = "nSegmentId";
+        public const string TERMINAL_COLUMN_SEXCHANGE = "sExchange";
+        public const string TERMINAL_COLUMN_SEXCHANGE_SYMBOL = "sExchangeSymbol";
+        public const string TERMINAL_COLUMN_SGRADE_CODE = "sGradeCode";
+        public const string TERMINAL_COLUMN_SGRADE_DESCRIPTION = "SGRADE_DESCRIPTION";
+        public const string TERMINAL_COLUMN_SINSTRUMENT = "sInstrument";
+        public const string TERMINAL_COLUMN_STRADINGTYPE = "STRADINGTYPE";
     }
 }

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using TickerPlant_Common;
 using TickerPlant_Global;
 using FennoRel;
-using LorvaDex_Arbitrage;
 using System.Collections.Generic;
 
 namespace TickerPlant_UI

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 
-using FrmSegRateDataController = TickerPlant_UI.SegmentWiseFinalDataController;
-using GnFunc = TickerPlant_Global.GlobalFunctions;
 using CErrLog = TickerPlant_Common.CErrorLog;
 using CTopMsgBox = TickerPlant_Common.CTopMostMessageBox;
 
@@ -184,16 +182,16 @@ namespace TickerPlant_UI
                             }
                         }
 
-                        // Only one key is subscribed at a time. Existing keys are passed to yz
+                        // Only one key is subscribed at a time. Existing keys are passed to SendEventDelBCastRequestEvnt
                         // with 1 and then cleared before the new key is added.
                         if (m_ArrKeys.Count > 0)
                         {
-                            yz(m_ArrKeys, 1);
+                            SendEventDelBCastRequestEvnt(m_ArrKeys, 1);
                             m_ArrKeys.Clear();
                         }
                         m_ArrKeys.Add(m_strActualKeyInfo);
-                        if (yx != null)
-                            m_objArrayListKeyCheck = yx();
+                        if (GetEventBCastRequestEvnt != null)
+                            m_objArrayListKeyCheck = GetEventBCastRequestEvnt();
 
                         // When the check fails, the new key is taken back out of m_ArrKeys so that
                         // the list matches what is actually subscribed.
@@ -204,7 +202,7 @@ namespace TickerPlant_UI
                             if (m_strActualKeyInfo != "")
                             {
                                 // Hashtable.Add throws on a duplicate key. The catch below would
-                                // then log it, and yy would not be called for this key.
+                                // then log it, and SendEventBCastRequestEvnt would not be called for this key.
                                 m_objScripCountHashTable.Add(m_strActualKeyInfo, 1);
 
                                 // The quotes start at 0, so the zero-quote check above skips
@@ -212,7 +210,7 @@ namespace TickerPlant_UI
                                 m_objLTPHashTable.Add(m_strActualKeyInfo, 0);
                                 m_objLTYHashTable.Add(m_strActualKeyInfo, 0);
 
-                                yy(this, m_strActualKeyInfo);
+                                SendEventBCastRequestEvnt(this, m_strActualKeyInfo);
                             }
                         }
                         else
@@ -303,7 +301,7 @@ namespace TickerPlant_UI
          #region Calculation function for all struncture bond
         /// <summary>
         /// Returns the CPN schedule dates as upper-case "dd-MMM-yyyy" strings, so callers can match
-        /// them by string equality. An unset za or an empty schedule gives an empty list. An error
+        /// them by string equality. An unset GetEventBondScheduleInfoEvnt or an empty schedule gives an empty list. An error
         /// part way through returns the dates collected up to that point.
         /// </summary>
         private ArrayList GetScheduleCpnDates(int f_nTPNTCode)
@@ -312,8 +310,8 @@ namespace TickerPlant_UI
             try
             {
                 DataSet l_objDataSet = new DataSet();
-                if (za != null)
-                    za(f_nTPNTCode, out l_objDataSet);
+                if (GetEventBondScheduleInfoEvnt != null)
+                    GetEventBondScheduleInfoEvnt(f_nTPNTCode, ref l_objDataSet);
                 if (l_objDataSet != null && l_objDataSet.Tables.Count > 0)
                 {
                     DataView dataview = l_objDataSet.Tables[0].DefaultView;
@@ -382,8 +380,8 @@ namespace TickerPlant_UI
                 // The flag is cleared first, so an exception later still leaves it false.
                 f_bIsValidCallDate = false;
                 DataSet l_objDataSet = new DataSet();
-                if (za != null)
-                     za(f_nTPNTCode, out l_objDataSet);
+                if (GetEventBondScheduleInfoEvnt != null)
+                     GetEventBondScheduleInfoEvnt(f_nTPNTCode, ref l_objDataSet);
                 if (l_objDataSet != null && l_objDataSet.Tables.Count > 0)
                 {
                     DataView dataview = l_objDataSet.Tables[0].DefaultView;
@@ -429,8 +427,8 @@ namespace TickerPlant_UI
             {
                 f_bIsValidPutDate = false;
                 DataSet l_objDataSet = new DataSet();
-                if (za != null)
-                    za(f_nTPNTCode, out l_objDataSet);
+                if (GetEventBondScheduleInfoEvnt != null)
+                    GetEventBondScheduleInfoEvnt(f_nTPNTCode, ref l_objDataSet);
                 if (l_objDataSet != null && l_objDataSet.Tables.Count > 0)
                 {
                     DataView dataview = l_objDataSet.Tables[0].DefaultView;

@@ -3,8 +3,6 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Windows.Forms;
-using LorvaDex.UICommon;
-using LorvaDex.AppTPBondCalculator;
 #endregion
 namespace TickerPlant_UI
 {

@@ -617,10 +617,10 @@ namespace TickerPlant_UI
 				// Sinking schedules are fetched only when both callbacks exist; the "SNK" filter
 				// keeps only the sinking entries. Rows must already be in date order, because the
 				// loop below stops at the first date after redemption.
-				if(zb != null)
+				if(EventScheduleDateInfoformShowEvnt != null)
 				{
-					if(za != null)
-						za(m_nTPNTCode,ref objTempDataSet);
+					if(GetEventBondScheduleInfoEvnt != null)
+						GetEventBondScheduleInfoEvnt(m_nTPNTCode,ref objTempDataSet);
 					if(objTempDataSet.Tables.Count > 0)
 					{
 						DataView objView=objTempDataSet.Tables[0].DefaultView;

@@ -7,17 +7,8 @@ using System.Drawing;
 using System.Text;
 using System.Threading;
 using System.Drawing.Printing;
-using ApplicationPaths;
 using FennoRel;
-using XMLInterface;
-using InfoFeedInterfaceStructures;
 using TickerPlant_Common;
-using TUtils;
-using TelerikInterface;
-using UIInfoFeedInterface;
-using UIMoverPackageFileSupport;
-using FormSpread;
-using TWExceptionHandler;
 using TickerPlant_UI.Properties;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Web.Services;
@@ -447,6 +438,7 @@ namespace TickerPlant_UI
         private DateTime m_dtNextIPDate;
         private int m_nCouponNumber;
         private int m_nTPNTCode;
+        private int m_nToken;
         private DateTime m_dtStepDate;
         private double m_nStepRate;
 

@@ -10,54 +10,6 @@ namespace TickerPlant_UI
 {
     public partial class CFrmBondCalculator : frmUIBaseAsync, IGeneralUIWindow
     {
-        private const double e = 2.718281828;
-
-        #region GridMenuStrip Controls
-
-        private System.Windows.Forms.Panel m_PanelLabel;
-        private System.Windows.Forms.TextBox m_TxtBoxLabel;
-        private System.Windows.Forms.Panel m_PanelGridView;
-        private FennoRel.DataGridViewControl m_dgvGridView;
-        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemScrollBars;
-        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemScrollBarNone;
-        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemScrollBarHorizontal;
-        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemScrollBarVertical;
-        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemScrollBarBoth;
-        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemLabel;
-        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemExportExcel;
-        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemDelete;
-
-        #endregion
-
-        #region Private Variables
-
-        private FennoRel.tagInfoFeedRequestStructure m_stRequestStructure;
-
-        private int m_nCurrentFont;
-
-        private Color m_UpTickColor;
-        private Color m_DownTickColor;
-        private Color m_RowBackColor;
-        private Color m_AlternatingBackColor;
-        private Color m_RowForeColor;
-        private Color m_UpTickOldColor;
-        private Color m_DownTickOldColor;
-
-        private bool m_bIsRunningWebServiceReq = false;
-
-        #endregion
-
-        #region Extern Variables
-
-        public string m_strFormName;
-
-        #endregion
-
-        #region Private Variable
-
-        private int m_nRowNumberDeleteToolStrip;
-
-        #endregion
 
         /// <summary>
         /// Takes a snapshot of the grid and heading appearance to seed the settings dialog.
@@ -467,13 +419,6 @@ namespace TickerPlant_UI
 
         #region Web Methods
 
-        private int m_nSegmentId;
-        private int m_nInstrumentType;
-        private string m_strKeyInfo;
-        private string m_strSymbol;
-        private string m_strISIN;
-        public DataSet m_objDataSet;
-
         public void ShowInfoFromQuickWatch(int f_nSegmentId, int f_nInstrumentType, string f_strKey)
         {
             try
@@ -585,7 +530,7 @@ namespace TickerPlant_UI
             {
                 string m_strFilter = "";
 
-                m_stRequestStructure = new FennoRel.tagInfoFeedRequestStructure();
+                m_stRequestStructure = new tagInfoFeedRequestStructure();
                 m_stRequestStructure.l_btUserId = null;
                 m_stRequestStructure.l_btUserKey = null;
                 m_stRequestStructure.l_nMsgCode = System.Convert.ToInt16(WebServiceConstant.MsgCode.TERMINAL_BOND_SENSITIVE_ANALYSIS_INFO);

@@ -9,7 +9,7 @@ using TickerPlant_Common;
 
 namespace TickerPlant_UI
 {
-    public partial class CFrmBondCalculator : FennoRel.frmUIBaseAsync, IGeneralUIWindow
+    public partial class CFrmBondCalculator : frmUIBaseAsync, IGeneralUIWindow
     {
         /// <summary>
         /// Macaulay-style duration of a sinking-fund bond whose coupon steps from f_nCpnAmt1 to

@@ -302,7 +302,7 @@ namespace TickerPlant_UI
                     // becomes 7.25.
                     if (nLTY == 0)
                     {
-                        objExcelResult = xl._Evaluate("YIELD(" + lOAConvertedSettDate + "," + lOAConvertedMaturityDate + "," + strAnnualCpnRateInPer + "," + nLTP + ",100," + nCouponFreq + "," + nDayConv + ")");
+                        objExcelResult = m_objExcelApplication._Evaluate("YIELD(" + lOAConvertedSettDate + "," + lOAConvertedMaturityDate + "," + strAnnualCpnRateInPer + "," + nLTP + ",100," + nCouponFreq + "," + nDayConv + ")");
                         objExcelResult = (Convert.ToDouble(objExcelResult) * 100);
                         nLTY = Convert.ToDouble(objExcelResult.ToString());
                     }
@@ -319,7 +319,7 @@ namespace TickerPlant_UI
                     else
                     {
                         // Calculating LTP = MSF with given YTM
-                        objExcelResult = xl._Evaluate("PRICE(" + lOAConvertedSettDate + "," + lOAConvertedMaturityDate + "," + strAnnualCpnRateInPer + "," + nLTY + "%,100," + nCouponFreq + "," + nDayConv + ")");
+                        objExcelResult = m_objExcelApplication._Evaluate("PRICE(" + lOAConvertedSettDate + "," + lOAConvertedMaturityDate + "," + strAnnualCpnRateInPer + "," + nLTY + "%,100," + nCouponFreq + "," + nDayConv + ")");
                         nLTP = Convert.ToDouble(objExcelResult.ToString());
                         m_dgvGridView[TERMINAL_COLUMN_NPRICE, nRowNumber].Value = Math.Round(nLTP, m_nRoundOffConstant);
                         m_objDataTable.Rows[nRowNumber][TERMINAL_COLUMN_NPRICE] = nLTP;
@@ -336,22 +336,22 @@ namespace TickerPlant_UI
 
                     // nLTY * cPVPBf turns the percent yield into the rate the formula expects; the
                     // bump of 0.0001 below is one basis point on that scale.
-                    objExcelResult = xl._Evaluate("DURATION(" + lOAConvertedSettDate + "," + lOAConvertedMaturityDate + "," + strAnnualCpnRateInPer + "," + nLTY * cPVPBf + "," + nCouponFreq + "," + nDayConv + ")");
+                    objExcelResult = m_objExcelApplication._Evaluate("DURATION(" + lOAConvertedSettDate + "," + lOAConvertedMaturityDate + "," + strAnnualCpnRateInPer + "," + nLTY * cPVPBf + "," + nCouponFreq + "," + nDayConv + ")");
                     m_dgvGridView[TERMINAL_COLUMN_DURATION, nRowNumber].Value = Math.Round(Convert.ToDouble(objExcelResult.ToString()), m_nRoundOffConstant);
                     m_objDataTable.Rows[nRowNumber][TERMINAL_COLUMN_DURATION] = Math.Round(Convert.ToDouble(objExcelResult.ToString()), m_nRoundOffConstant);
 
-                    objExcelResult = xl._Evaluate("MDURATION(" + lOAConvertedSettDate + "," + lOAConvertedMaturityDate + "," + strAnnualCpnRateInPer + "," + nLTY * cPVPBf + "," + nCouponFreq + "," + nDayConv + ")");
+                    objExcelResult = m_objExcelApplication._Evaluate("MDURATION(" + lOAConvertedSettDate + "," + lOAConvertedMaturityDate + "," + strAnnualCpnRateInPer + "," + nLTY * cPVPBf + "," + nCouponFreq + "," + nDayConv + ")");
                     m_dgvGridView[TERMINAL_COLUMN_M_DURATION, nRowNumber].Value = Math.Round(Convert.ToDouble(objExcelResult.ToString()), m_nRoundOffConstant);
                     m_objDataTable.Rows[nRowNumber][TERMINAL_COLUMN_M_DURATION] = Math.Round(Convert.ToDouble(objExcelResult.ToString()), m_nRoundOffConstant);
 
-                    objExcelResult = xl._Evaluate("PRICE(" + lOAConvertedSettDate + "," + lOAConvertedMaturityDate + "," + strAnnualCpnRateInPer + "," + (nLTY * cPVPBf + 0.0001) + "," + 100 + "," + nCouponFreq + "," + nDayConv + ")");
+                    objExcelResult = m_objExcelApplication._Evaluate("PRICE(" + lOAConvertedSettDate + "," + lOAConvertedMaturityDate + "," + strAnnualCpnRateInPer + "," + (nLTY * cPVPBf + 0.0001) + "," + 100 + "," + nCouponFreq + "," + nDayConv + ")");
                     // The value of a basis point is taken both ways: the price drop for +1bp and
                     // the price rise for -1bp, averaged below to smooth the curvature.
                     m_nPVPBup = nLTP - Convert.ToDouble(objExcelResult);
                     m_dgvGridView[TERMINAL_COLUMN_PVPB_UP, nRowNumber].Value = Math.Round(m_nPVPBup, m_nRoundOffConstant);
                     m_objDataTable.Rows[nRowNumber][TERMINAL_COLUMN_PVPB_UP] = Math.Round(m_nPVPBup, m_nRoundOffConstant);
 
-                    objExcelResult = xl._Evaluate("PRICE(" + lOAConvertedSettDate + "," + lOAConvertedMaturityDate + "," + strAnnualCpnRateInPer + "," + (nLTY * cPVPBf - 0.0001) + "," + 100 + "," + nCouponFreq + "," + nDayConv + ")");
+                    objExcelResult = m_objExcelApplication._Evaluate("PRICE(" + lOAConvertedSettDate + "," + lOAConvertedMaturityDate + "," + strAnnualCpnRateInPer + "," + (nLTY * cPVPBf - 0.0001) + "," + 100 + "," + nCouponFreq + "," + nDayConv + ")");
                     m_nPVPBdn = -(nLTP - Convert.ToDouble(objExcelResult));
                     m_dgvGridView[TERMINAL_COLUMN_PVPB_DN, nRowNumber].Value = Math.Round(m_nPVPBdn, m_nRoundOffConstant);
                     m_objDataTable.Rows[nRowNumber][TERMINAL_COLUMN_PVPB_DN] = Math.Round(m_nPVPBdn, m_nRoundOffConstant);
@@ -373,16 +373,16 @@ namespace TickerPlant_UI
                     // The base price and both shifted prices all carry the same +0.0001 offset, so
                     // the second difference stays centred on yield + 1bp rather than on the yield
                     // itself.
-                    objExcelResult = xl._Evaluate("PRICE(" + lOAConvertedSettDate + "," + lOAConvertedMaturityDate + "," + strAnnualCpnRateInPer + "," + ((nYTMTemp * cPVPBf) + 0.0001) + ",100," + nCouponFreq + "," + nDayConv + ")");
+                    objExcelResult = m_objExcelApplication._Evaluate("PRICE(" + lOAConvertedSettDate + "," + lOAConvertedMaturityDate + "," + strAnnualCpnRateInPer + "," + ((nYTMTemp * cPVPBf) + 0.0001) + ",100," + nCouponFreq + "," + nDayConv + ")");
                     nPriceTemp = Convert.ToDouble(objExcelResult);
-                    objExcelResult = xl._Evaluate("PRICE(" + lOAConvertedSettDate + "," + lOAConvertedMaturityDate + "," + strAnnualCpnRateInPer + "," + ((nYTMTempPlus * cPVPBf) + 0.0001) + ",100," + nCouponFreq + "," + nDayConv + ")");
+                    objExcelResult = m_objExcelApplication._Evaluate("PRICE(" + lOAConvertedSettDate + "," + lOAConvertedMaturityDate + "," + strAnnualCpnRateInPer + "," + ((nYTMTempPlus * cPVPBf) + 0.0001) + ",100," + nCouponFreq + "," + nDayConv + ")");
                     nPriceTempPlus = Convert.ToDouble(objExcelResult);
-                    objExcelResult = xl._Evaluate("PRICE(" + lOAConvertedSettDate + "," + lOAConvertedMaturityDate + "," + strAnnualCpnRateInPer + "," + ((nYTMTempMinus * cPVPBf) + 0.0001) + ",100," + nCouponFreq + "," + nDayConv + ")");
+                    objExcelResult = m_objExcelApplication._Evaluate("PRICE(" + lOAConvertedSettDate + "," + lOAConvertedMaturityDate + "," + strAnnualCpnRateInPer + "," + ((nYTMTempMinus * cPVPBf) + 0.0001) + ",100," + nCouponFreq + "," + nDayConv + ")");
                     nPriceTempMinus = Convert.ToDouble(objExcelResult);
 
                     // Convexity is (P+ + P- - 2P) / (P * h^2) with h = 0.01%; the result is then
                     // multiplied by 10000 for display.
-                    objExcelResult = xl._Evaluate("=(" + nPriceTempPlus + "+" + nPriceTempMinus + "-(" + nPriceTemp + "*2))/(" + nPriceTemp + "*((0.01%" + ")^2))");
+                    objExcelResult = m_objExcelApplication._Evaluate("=(" + nPriceTempPlus + "+" + nPriceTempMinus + "-(" + nPriceTemp + "*2))/(" + nPriceTemp + "*((0.01%" + ")^2))");
 
                     double nConvexity = Convert.ToDouble(objExcelResult);
                     m_dgvGridView[TERMINAL_COLUMN_CONVEXITY, nRowNumber].Value = Math.Round(nConvexity * 10000, m_nRoundOffConstant);
@@ -410,14 +410,14 @@ namespace TickerPlant_UI
                     m_dgvGridView[TERMINAL_COLUMN_TOT_CPN_PAY, nRowNumber].Value = nTotalCpnPayment;
                     m_objDataTable.Rows[nRowNumber][TERMINAL_COLUMN_TOT_CPN_PAY] = nTotalCpnPayment;
 
-                    objExcelResult = xl._Evaluate("ACCRINT(" + lOAConvertedIssueDate + "," + lOAConvertedFirstCouponDate + "," + lOAConvertedSettDate + ","
+                    objExcelResult = m_objExcelApplication._Evaluate("ACCRINT(" + lOAConvertedIssueDate + "," + lOAConvertedFirstCouponDate + "," + lOAConvertedSettDate + ","
                         + nCouponRate + "%,100," + nCouponFreq + "," + nDayConv + ")");
 
                     m_nAccruedAmt = Convert.ToDouble(objExcelResult.ToString());
                     m_dgvGridView[TERMINAL_COLUMN_ACC_AMT, nRowNumber].Value = Math.Round(m_nAccruedAmt, m_nRoundOffConstant);
                     m_objDataTable.Rows[nRowNumber][TERMINAL_COLUMN_ACC_AMT] = Math.Round(m_nAccruedAmt, m_nRoundOffConstant);
 
-                    objExcelResult = xl._Evaluate("PRICE(" + lOAConvertedSettDate + "," + lOAConvertedMaturityDate + "," + strAnnualCpnRateInPer + "," + nLTY * cPVPBf + "," + 100 + "," + nCouponFreq + "," + nDayConv + ")");
+                    objExcelResult = m_objExcelApplication._Evaluate("PRICE(" + lOAConvertedSettDate + "," + lOAConvertedMaturityDate + "," + strAnnualCpnRateInPer + "," + nLTY * cPVPBf + "," + 100 + "," + nCouponFreq + "," + nDayConv + ")");
                     m_nPrincipal = Convert.ToDouble(objExcelResult.ToString());
                     m_dgvGridView[TERMINAL_COLUMN_PRINCIPAL, nRowNumber].Value = Math.Round(Convert.ToDouble(objExcelResult.ToString()), m_nRoundOffConstant);
                     m_objDataTable.Rows[nRowNumber][TERMINAL_COLUMN_PRINCIPAL] = Math.Round(Convert.ToDouble(objExcelResult.ToString()), m_nRoundOffConstant);

@@ -652,15 +652,15 @@ namespace TickerPlant_UI
 
 				}
 
-				// The schedule is fetched only when both xk and xj are set. Otherwise the empty
+				// The schedule is fetched only when both m_delEventScheduleDateInfoformShow and m_delGetEventBondScheduleInfo are set. Otherwise the empty
 				// data set sends the code to the no-schedule path.
 				l_dtsBondSchedule = new DataSet();
 
-				if (xk != null)
+				if (m_delEventScheduleDateInfoformShow != null)
 				{
-					if (xj != null)
+					if (m_delGetEventBondScheduleInfo != null)
 					{
-						xj(m_nTPNTCode, ref l_dtsBondSchedule);
+						m_delGetEventBondScheduleInfo(m_nTPNTCode, ref l_dtsBondSchedule);
 					}
 
 					if (l_dtsBondSchedule.Tables.Count > 0)

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using TickerPlantConfig;
-using TPQueue;
 using TickerPlant_Common;
 using System.Collections;
 using TorveZo;
@@ -14,9 +12,7 @@ using System.Web.Services.Configuration;
 using TickerPlant_NSE;
 using System.Data.SqlTypes;
 using TickerPlant_NCX;
-using Privotix.OMS;
 using System.Net.NetworkInformation;
-using RT_FTOHTML;
 
 
 

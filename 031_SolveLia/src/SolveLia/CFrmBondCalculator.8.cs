@@ -162,17 +162,17 @@ namespace TickerPlant_UI
         }
         private void m_btnScheduleDateInfo_Click(object sender, EventArgs e)
         {
-            if (xk != null)
+            if (m_delEventScheduleDateInfoformShow != null)
 
             {
                 DataSet l_objScheduleDataSet = new DataSet();
-                if (xj != null)
+                if (m_delGetEventBondScheduleInfo != null)
                 {
-                    xj(m_nTPNTCode, ref l_objScheduleDataSet);
+                    m_delGetEventBondScheduleInfo(m_nTPNTCode, ref l_objScheduleDataSet);
                 }
                 if (l_objScheduleDataSet != null)
                 {
-                    xk(this, l_objScheduleDataSet);
+                    m_delEventScheduleDateInfoformShow(this, l_objScheduleDataSet);
                 }
             }
         }
@@ -478,9 +478,9 @@ namespace TickerPlant_UI
 
                                                 bool l_bIsKeyExist = false;
 
-                                                if (xm != null)
+                                                if (m_delGetEventIsBondScheduleKeyExist != null)
                                                 {
-                                                    xm(strPortFolioKeys, ref l_bIsKeyExist);
+                                                    m_delGetEventIsBondScheduleKeyExist(strPortFolioKeys, ref l_bIsKeyExist);
                                                 }
 
                                                 // Only keys confirmed by the lookup above are added.
@@ -981,7 +981,7 @@ namespace TickerPlant_UI
                     m_objKeyArray.Add(l_StrKeyInfo);
                 }
                 
-                xn(m_dgvGridView.Rows.Count, ref m_objKeyArray);
+                m_delGetBondSearchWindow(m_dgvGridView.Rows.Count, ref m_objKeyArray);
                 
                 m_bIsBondSearch = true;
 

@@ -14,6 +14,8 @@ namespace TickerPlant_UI
 {
     public class CFrmBullionReport: frmUIBaseAsync
     {
+        // The refresh timer that m_objRefreshTimer_Tick handles (no piece of the window declared it).
+        private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();
         object m_nLockVar = new object();
         private Int32 m_nMsgType = 1;
         private string m_strViewType = "CompactChart";
@@ -1668,7 +1670,7 @@ namespace TickerPlant_UI
                 l_strFilter = l_strFilter + '|';
 
                 // Sending time zone offset
-                l_strFilter = l_strFilter + 1221 + "=" + TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET;
+                l_strFilter = l_strFilter + 1221 + "=" + TickerPlant_Common.CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET;
 
                 // The branch order matters: m_bIsFirstTime is tested before m_bIsDetailForm, so a
                 // double-click made before the combo lists arrive still sends a combo-fill
@@ -2074,12 +2076,12 @@ namespace TickerPlant_UI
                                                         // The server time is shifted by the configured
                                                         // offset in seconds, e.g. 09:00 with offset 3600
                                                         // shows as "10:00".
-                                                        m_strLastUpdateTime = (Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["MaxDateTime"].ToString())).AddSeconds(TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
+                                                        m_strLastUpdateTime = (Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["MaxDateTime"].ToString())).AddSeconds(TickerPlant_Common.CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
                                                         m_strLastUpdateTime = " LUT : " + m_strLastUpdateTime;
 
                                                         // The IST suffix is added only when no offset is
                                                         // applied.
-                                                        if (TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
+                                                        if (TickerPlant_Common.CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET == 0)
                                                         {
                                                             m_strLastUpdateTime += " IST";
                                                         }

@@ -3,13 +3,10 @@ using System.Text;
 using System.Windows.Forms;
 
 using TickerPlant_Common;
-using TickerPlant_UI.WebReferenceOption;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
-using TickerPlant_UI.Forms.TicketEntry;
 using System.Data;
-using DataParser;
 using System.Drawing.Text;
 
 namespace TickerPlant_UI
@@ -583,10 +580,10 @@ namespace TickerPlant_UI
                                 {
                                     // The offset is added in seconds; with an offset of 0 the time
                                     // is shown as received and tagged " IST" below.
-                                    DateTime l_dtLastUpdateTime = Convert.ToDateTime(f_objDataSet.Tables[1].Rows[0][TERMINAL_COLUMN_NMSG_TIME_STAMP].ToString()).AddSeconds(CCommonConstants.LORVADEX_TIME_ZONE_OFFSET);
+                                    DateTime l_dtLastUpdateTime = Convert.ToDateTime(f_objDataSet.Tables[1].Rows[0][TERMINAL_COLUMN_NMSG_TIME_STAMP].ToString()).AddSeconds(CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET);
                                     m_strLastUpdateTime = l_dtLastUpdateTime.ToString("dd-MMMM-yyyy HH:mm");
                                     m_strLastUpdateTime = "   LUT : " + m_strLastUpdateTime;
-                                    if (CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
+                                    if (CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET == 0)
                                         m_strLastUpdateTime += " IST";
                                     if (IsTitleVisible)
                                         this.Text = m_strTitle + m_strLastUpdateTime;
@@ -637,7 +634,7 @@ namespace TickerPlant_UI
                     // Tables without the time column are left unchanged.
                     if (f_objDataSet.Tables[0].Columns.Contains(TERMINAL_COLUMN_NAME_TIME))
                     {
-                        f_objDataSet.Tables[0].Rows[i][TERMINAL_COLUMN_NAME_TIME] = Convert.ToDateTime(f_objDataSet.Tables[0].Rows[i][TERMINAL_COLUMN_NAME_TIME]).AddSeconds(CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString(TERMINAL_EVENT_TRACKER_DATE_TIME_COL_FORMAT);
+                        f_objDataSet.Tables[0].Rows[i][TERMINAL_COLUMN_NAME_TIME] = Convert.ToDateTime(f_objDataSet.Tables[0].Rows[i][TERMINAL_COLUMN_NAME_TIME]).AddSeconds(CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET).ToString(TERMINAL_EVENT_TRACKER_DATE_TIME_COL_FORMAT);
                     }
                 }
             }

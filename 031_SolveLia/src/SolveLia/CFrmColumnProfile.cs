@@ -454,11 +454,11 @@ namespace TickerPlant_UI
             m_ListViewSelectedCols.MultiSelect = true;
             m_ListViewAvailableCols.MultiSelect = true;
 
-            if (ce != null)
+            if (m_delProcessMenuItemWindow != null)
             {
-                ce(true);
+                m_delProcessMenuItemWindow(true);
             }
-            if (ci != null)
+            if (m_delGetColumnInfo != null)
             {
                 // Local Variable Declaration.
                 CColumnInfo objColumnInfo = new CColumnInfo();
@@ -548,9 +548,9 @@ namespace TickerPlant_UI
 
         private void CFrmColumnProfile_FormClosed(object sender, FormClosedEventArgs e)
         {
-            if (ce != null)
+            if (m_delProcessMenuItemWindow != null)
             {
-                ce(false);
+                m_delProcessMenuItemWindow(false);
             }
         }
 
@@ -602,11 +602,11 @@ namespace TickerPlant_UI
 
         private void CFrmColumnProfile_Activated(object sender, EventArgs e)
         {
-            cf(this);
+            m_delPictureChange(this);
         }
         private void CFrmColumnProfile_FormClosing(object sender, FormClosingEventArgs e)
         {
-            cg(this);
+            m_delMDIChildrenZOrderChange(this);
         }
         private void m_ComboProfileName_Leave(object sender, EventArgs e)
         {
@@ -680,9 +680,9 @@ namespace TickerPlant_UI
                 // Column ids 142 to 146, inclusive, are never passed on for configuration.
                 if ((nColNum < 142) || (nColNum > 146))
                 {
-                    if (cj != null)
+                    if (m_delConfigureColumn != null)
                     {
-                        cj(nColNum,strColumnName,strColFormula);
+                        m_delConfigureColumn(nColNum,strColumnName,strColFormula);
                     }
                 }
             }

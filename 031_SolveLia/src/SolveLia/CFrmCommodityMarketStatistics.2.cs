@@ -28,15 +28,15 @@ namespace TickerPlant_UI
 
     public partial class CFrmCommodityMarketStatistics : frmUIBaseAsync
     {
-        private CTickerPlantComboBox    m_TPComboBoxExchange;
-        private TickerPlantPagingDataGridView m_dgvGridView;
+        // m_TPComboBoxExchange: declared once, in SolveLia/CFrmCommodityMarketStatistics.Designer.cs (this piece repeated it)
+        // m_dgvGridView: declared once, in SolveLia/CFrmCommodityMarketStatistics.Designer.cs (this piece repeated it)
         private bool                    m_bIsFirstTime = true;
-        private CFrmUISelectFields      m_objFrmUISelectFields; 
+        // m_objFrmUISelectFields: declared once, in SolveLia/CFrmCommodityMarketStatistics.Designer.cs (this piece repeated it)
         private bool                    m_bCheckFormLoad = false;
-        public string                   m_strFormName = "";
-        private DataSet                 m_objDataSet;
-        private ArrayList               m_objArrayKeyCollection;
-        private DataSet                 m_objDataSetFilter;
+        // m_strFormName: declared once, in SolveLia/CFrmCommodityMarketStatistics.cs (this piece repeated it)
+        // m_objDataSet: declared once, in SolveLia/CFrmCommodityMarketStatistics.cs (this piece repeated it)
+        // m_objArrayKeyCollection: declared once, in SolveLia/CFrmCommodityMarketStatistics.cs (this piece repeated it)
+        // m_objDataSetFilter: declared once, in SolveLia/CFrmCommodityMarketStatistics.cs (this piece repeated it)
         
         #region Methods
         

@@ -47,7 +47,7 @@ namespace TickerPlant_UI {
         private System.Windows.Forms.Label m_labelInstrumentName;
         private FennoRel.CTickerPlantComboBox m_TPComboBoxInstrument;
         private FennoRel.TickerPlantPagingDataGridView m_dgvGridView;
-        private bool m_bIsFirstTime;
+        // m_bIsFirstTime: declared once, in SolveLia/CFrmCommodityMarketStatistics.2.cs (this piece repeated it)
         private tagInfoFeedRequestStructure m_stRequestStructure;
         private int m_nCurrentFont;
         private CFrmUISelectFields m_objFrmUISelectFields;
@@ -55,7 +55,7 @@ namespace TickerPlant_UI {
         private System.Drawing.Point l_objLocation;
         public int m_nSegmentId;
         private bool m_bOnlineDataSetFlag;
-        private bool m_bCheckFormLoad;
+        // m_bCheckFormLoad: declared once, in SolveLia/CFrmCommodityMarketStatistics.2.cs (this piece repeated it)
 
         protected override void Dispose(bool disposing ) {
             if (disposing && (components != null)) {

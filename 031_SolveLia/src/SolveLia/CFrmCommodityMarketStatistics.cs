@@ -12,6 +12,8 @@ namespace TickerPlant_UI
 {
     public partial class CFrmCommodityMarketStatistics : frmUIBaseAsync
     {
+        // The refresh timer that m_objRefreshTimer_Tick handles (no piece of the window declared it).
+        private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();
 
         // Parameters
         object m_nLockVar = new Object();

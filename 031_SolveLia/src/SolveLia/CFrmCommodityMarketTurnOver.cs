@@ -19,6 +19,8 @@ namespace TickerPlant_UI
     /// </summary>
     public class CFrmCommodityMarketTurnOver : frmUIBaseAsync
     {
+        // The refresh timer that m_objRefreshTimer_Tick handles (no piece of the window declared it).
+        private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();
         #region Private Variable
         public string m_strFormName = "CFrmCommodityMarketTurnOver";
         private Boolean m_bIsFirstTime;
@@ -2008,13 +2010,13 @@ namespace TickerPlant_UI
                                             if (m_objDataSet.Tables[1].Rows[0][TERMINAL_COLUMN_NMSG_TIME_STAMP].ToString() != "")
                                             {
                                                 // The message time is shifted by
-                                                // LORVADEX_TIME_ZONE_OFFSET seconds and printed as
+                                                // TICKERPLANT_TIME_ZONE_OFFSET seconds and printed as
                                                 // day-month name-year hours:minutes. For example, an
                                                 // offset of 3600 moves 09:15 to 10:15.
-                                                m_strLastUpdateTime = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0][TERMINAL_COLUMN_NMSG_TIME_STAMP].ToString()).AddSeconds(CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
+                                                m_strLastUpdateTime = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0][TERMINAL_COLUMN_NMSG_TIME_STAMP].ToString()).AddSeconds(CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
                                                 // The IST suffix is added only when the offset is
                                                 // zero.
-                                                if (CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
+                                                if (CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET == 0)
                                                 {
                                                     m_strLastUpdateTime = m_strLastUpdateTime + " IST";
                                                 }

@@ -5,10 +5,6 @@ using System.Data;
 using FennoRel;
 
 using TickerPlant_Common;
-using TickerPlant_Common.Attributes;
-using TickerPlant_Common.Enums;
-using TickerPlant_Common.Exports;
-using TickerPlant_Global.Structure;
 
 namespace TickerPlant_UI
 {

@@ -14,6 +14,10 @@ namespace TickerPlant_UI
 {
     public partial class CFrmCommoditySpotPricesReport : frmUIBaseAsync
     {
+        // The refresh timer that m_objRefreshTimer_Tick handles (no piece of the window declared it).
+        private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();
+        // This report's refresh period in ms: no file gives it; the base's LORVADEX_REFRESH_TIMER_FREQUENCY (60000) is taken.
+        protected const long LORVADEX_COMMODITY_SPOT_PRICES_REPORT_REFRESH_TIMER_FREQUENCY = LORVADEX_REFRESH_TIMER_FREQUENCY;
 
         #region Initialization
 
@@ -1046,12 +1050,12 @@ namespace TickerPlant_UI
                 && m_objDataSet.Tables[1].Columns.Contains(TERMINAL_COLUMN_NMSG_TIME_STAMP) && m_objDataSet.Tables[1].Rows[0][TERMINAL_COLUMN_NMSG_TIME_STAMP] != null
                 && m_objDataSet.Tables[1].Rows[0][TERMINAL_COLUMN_NMSG_TIME_STAMP].ToString()!="")
             {
-                m_strLastUpdateTime = (Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0][TERMINAL_COLUMN_NMSG_TIME_STAMP].ToString())).AddSeconds(CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
+                m_strLastUpdateTime = (Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0][TERMINAL_COLUMN_NMSG_TIME_STAMP].ToString())).AddSeconds(CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
                 m_strLastUpdateTime = "   LUT : " + m_strLastUpdateTime;
 
                 // "IST" is appended only when no offset was applied. A shifted time carries no
                 // zone label.
-                if (CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
+                if (CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET == 0)
                 {
                     m_strLastUpdateTime = m_strLastUpdateTime + " IST";
                 }

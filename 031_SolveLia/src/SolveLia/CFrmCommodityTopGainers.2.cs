@@ -6,25 +6,25 @@ using System.Drawing;
 
 namespace TickerPlant_UI
 {
-    public class CFrmCommodityTopGainers : frmUIBaseAsync
+    public partial class CFrmCommodityTopGainers : frmUIBaseAsync
     {
-        private Panel m_panelUpdateTime;
-        private CLorvaDexTextBoxNumeric m_TPTextBoxNoOfRecordsUpdatePanel;
-        private Panel m_panelTradingType;
-        private CLorvaDexTextBoxNumeric m_TPtextBoxNoOfRecordsPanelTrading;
-        private Panel m_panelINstrumentName;
-        private CLorvaDexTextBoxNumeric m_TPtextBoxNoOfRecordsPanelInst;
-        private CTickerPlantComboBox m_TPComboBoxExchange;
-        private DataGridView m_dgvGridView;
-        private ContextMenuStrip m_ContextMenuStrip;
-        private TextBox m_TxtBoxLabel;
-        private ToolStripMenuItem m_ToolStripMenuItemHeader;
-        private ToolStripMenuItem m_ToolStripMenuItemTitle;
-        private ToolStripMenuItem m_ToolStripMenuItemFloat;
-        private ToolStripMenuItem m_ToolStripMenuItemLabel;
-        private bool m_bIsFirstTime;
+        // m_panelUpdateTime: declared once, in SolveLia/CFrmCommodityTopGainers.cs (this piece repeated it)
+        // m_TPTextBoxNoOfRecordsUpdatePanel: declared once, in SolveLia/CFrmCommodityTopGainers.cs (this piece repeated it)
+        // m_panelTradingType: declared once, in SolveLia/CFrmCommodityTopGainers.cs (this piece repeated it)
+        // m_TPtextBoxNoOfRecordsPanelTrading: declared once, in SolveLia/CFrmCommodityTopGainers.cs (this piece repeated it)
+        // m_panelINstrumentName: declared once, in SolveLia/CFrmCommodityTopGainers.cs (this piece repeated it)
+        // m_TPtextBoxNoOfRecordsPanelInst: declared once, in SolveLia/CFrmCommodityTopGainers.cs (this piece repeated it)
+        // m_TPComboBoxExchange: declared once, in SolveLia/CFrmCommodityTopGainers.cs (this piece repeated it)
+        // m_dgvGridView: declared once, in SolveLia/CFrmCommodityTopGainers.cs (this piece repeated it)
+        // m_ContextMenuStrip: declared once, in SolveLia/CFrmCommodityTopGainers.cs (this piece repeated it)
+        // m_TxtBoxLabel: declared once, in SolveLia/CFrmCommodityTopGainers.cs (this piece repeated it)
+        // m_ToolStripMenuItemHeader: declared once, in SolveLia/CFrmCommodityTopGainers.cs (this piece repeated it)
+        // m_ToolStripMenuItemTitle: declared once, in SolveLia/CFrmCommodityTopGainers.cs (this piece repeated it)
+        // m_ToolStripMenuItemFloat: declared once, in SolveLia/CFrmCommodityTopGainers.cs (this piece repeated it)
+        // m_ToolStripMenuItemLabel: declared once, in SolveLia/CFrmCommodityTopGainers.cs (this piece repeated it)
+        // m_bIsFirstTime: declared once, in SolveLia/CFrmCommodityTopGainers.cs (this piece repeated it)
 
-        public string m_strFormName;
+        // m_strFormName: declared once, in SolveLia/CFrmCommodityTopGainersAndTopLosers.cs (this piece repeated it)
 
 
         public void SetAttributes()

@@ -15,6 +15,8 @@ namespace TickerPlant_UI
     /// </summary>
     public partial class CFrmCommodityTopGainers : frmUIBaseAsync
     {
+        // The refresh timer that m_objRefreshTimer_Tick handles (no piece of the window declared it).
+        private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();
         #region Declarations
 
         public event m_objApplyChart m_eventApplyChart

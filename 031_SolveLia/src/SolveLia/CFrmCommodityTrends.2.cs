@@ -7,35 +7,35 @@ namespace TickerPlant_UI
     public partial class CFrmCommodityTrends : TickerPlant_UI.frmUIBaseAsync
     {
         #region GENERIC_VARIABLES
-        private DataGridView m_dgvGridView;
-        private FennoRel.CLorvaDexTextBoxNumeric m_TPtextBoxNoOfRecordsPanelTrading;
-        private FennoRel.CTickerPlantComboBox m_TPcomboBoxTradingTypePanelTrading;
-        private FennoRel.CLorvaDexTextBoxNumeric m_TPtextBoxNoOfRecordsPanelInst;
-        private FennoRel.CTickerPlantComboBox m_TPcomboBoxTradingTypePanelInst;
-        private FennoRel.CTickerPlantComboBox m_TPcomboBoxInstrumentpanel;
-        private FennoRel.CTickerPlantComboBox m_TPComboBoxExchange;
-        private FennoRel.CTickerPlantComboBox m_TPComboBoxInstrument;
-        private FennoRel.CTickerPlantComboBox m_TPComboBoxTrendsPnlTrading;
-        private FennoRel.CTickerPlantComboBox m_TPComboBoxTrendsPnlInst;
-        private FennoRel.CTickerPlantComboBox m_TPComboBoxTrends;
-        private FennoRel.CLorvaDexTextBoxNumeric m_TPTextBoxNoOfRecordsUpdatePanel;
+        // m_dgvGridView: declared once, in SolveLia/CFrmCommodityTrends.cs (this piece repeated it)
+        // m_TPtextBoxNoOfRecordsPanelTrading: declared once, in SolveLia/CFrmCommodityTrends.cs (this piece repeated it)
+        // m_TPcomboBoxTradingTypePanelTrading: declared once, in SolveLia/CFrmCommodityTrends.cs (this piece repeated it)
+        // m_TPtextBoxNoOfRecordsPanelInst: declared once, in SolveLia/CFrmCommodityTrends.cs (this piece repeated it)
+        // m_TPcomboBoxTradingTypePanelInst: declared once, in SolveLia/CFrmCommodityTrends.cs (this piece repeated it)
+        // m_TPcomboBoxInstrumentpanel: declared once, in SolveLia/CFrmCommodityTrends.cs (this piece repeated it)
+        // m_TPComboBoxExchange: declared once, in SolveLia/CFrmCommodityTrends.cs (this piece repeated it)
+        // m_TPComboBoxInstrument: declared once, in SolveLia/CFrmCommodityTrends.cs (this piece repeated it)
+        // m_TPComboBoxTrendsPnlTrading: declared once, in SolveLia/CFrmCommodityTrends.cs (this piece repeated it)
+        // m_TPComboBoxTrendsPnlInst: declared once, in SolveLia/CFrmCommodityTrends.cs (this piece repeated it)
+        // m_TPComboBoxTrends: declared once, in SolveLia/CFrmCommodityTrends.cs (this piece repeated it)
+        // m_TPTextBoxNoOfRecordsUpdatePanel: declared once, in SolveLia/CFrmCommodityTrends.cs (this piece repeated it)
            
 
         /// <summary>
         /// Name passed to every error log entry from this form.
         /// </summary>
-        public string m_strFormName = "";
+        // m_strFormName: declared once, in SolveLia/CFrmCommodityTrends.cs (this piece repeated it)
         /// <summary>
         /// Record count as last read from whichever of the three record text boxes received a key.
         /// </summary>
-        private String m_strNoOfRecords;
+        // m_strNoOfRecords: declared once, in SolveLia/CFrmCommodityTrends.cs (this piece repeated it)
         #endregion
 
         /// <summary>
         /// Set to -1 before each user-triggered request. This file only ever writes the field; it
         /// never reads it.
         /// </summary>
-        long m_nLastUpdateTime = 0;
+        // m_nLastUpdateTime: declared once, in SolveLia/CFrmCommodityTrends.cs (this piece repeated it)
 
         #region FILL_TRADING_TYPE_COMBO
         /// <summary>
@@ -767,12 +767,12 @@ namespace TickerPlant_UI
             {
                 // The Tick handler is attached before Interval is set. If the conversion below
                 // throws, the handler stays attached and only the exception message is logged.
-                this.ab.Tick += new System.EventHandler(this.m_objRefreshTimer_Tick);
+                this.m_objRefreshTimer.Tick += new System.EventHandler(this.m_objRefreshTimer_Tick);
                 
                 // Convert.ToInt32 throws FormatException or OverflowException when
                 // LORVADEX_REFRESH_TIMER_FREQUENCY cannot become an int. The catch below logs it
                 // and leaves Interval unchanged.
-                this.ab.Interval = Convert.ToInt32(LORVADEX_REFRESH_TIMER_FREQUENCY);
+                this.m_objRefreshTimer.Interval = Convert.ToInt32(LORVADEX_REFRESH_TIMER_FREQUENCY);
 
             }
             catch (Exception e)

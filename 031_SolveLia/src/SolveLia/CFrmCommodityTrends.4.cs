@@ -3,16 +3,11 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using LorvaDex_GlobalApp;
 using TickerPlant_Global;
 using FennoRel;
-using LorvaDex_Services;
 using TickerPlant_Common;
-using LorvaDex;
 using System.Web.Services.Protocols;
-using LorvaDex_GlobalUI;
 using TickerPlant_UI;
-using TickerPlantPortfolio.BSEINX;
 using TorveZo;
 
 namespace TickerPlant_UI

@@ -13,6 +13,8 @@ namespace TickerPlant_UI
 {
     public partial class CFrmCommodityTrends : frmUIBaseAsync
     {
+        // The refresh timer that m_objRefreshTimer_Tick handles (no piece of the window declared it).
+        private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();
         /// <summary>
         /// Lock object for this window. No lock is taken on it in this file.
         /// </summary>

@@ -17,6 +17,8 @@ namespace TickerPlant_UI
 {
     public class CFrmCommodityUnderlying : frmUIBaseAsync
     {
+        // The refresh timer that m_objRefreshTimer_Tick handles (no piece of the window declared it).
+        private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();
         public string m_strFormName = "CFrmCommodityUnderlying";
         #region Member variables
         private DataSet m_objDataSet = new DataSet();
@@ -378,7 +380,7 @@ namespace TickerPlant_UI
                 // from VisibleChanged or after a reply. Each call adds another Tick handler, so
                 // calling this more than once would fire duplicate requests.
                 m_objRefreshTimer.Tick += new EventHandler(m_objRefreshTimer_Tick);
-                m_objRefreshTimer.Interval = Convert.ToInt32(CUIConstants.LORVADEX_REFRESH_TIMER_FREQUENCY);
+                m_objRefreshTimer.Interval = Convert.ToInt32(LORVADEX_REFRESH_TIMER_FREQUENCY);
             }
             catch (Exception e)
             {
@@ -1690,10 +1692,10 @@ namespace TickerPlant_UI
                                         // The server time is shifted by the configured offset in
                                         // seconds before it is shown. With an offset of 3600,
                                         // 10:00 is shown as 11:00.
-                                        m_strLastUpdateTime = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["MaxDateTime"].ToString()).AddSeconds((double)CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
+                                        m_strLastUpdateTime = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["MaxDateTime"].ToString()).AddSeconds((double)CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
                                         m_strLastUpdateTime =  "   LUT : " + m_strLastUpdateTime;
                                         // The IST suffix is added only when no offset is applied.
-                                        if (CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
+                                        if (CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET == 0)
                                         {
                                             m_strLastUpdateTime += " IST";
                                         }

@@ -844,7 +844,7 @@ namespace TickerPlant_UI
 			// Attaches the tick handler and sets the interval but does not start the timer. Each
 			// call adds one more handler.
 			this.m_objRefreshTimer.Tick += new EventHandler(this.m_objRefreshTimer_Tick);
-			this.m_objRefreshTimer.Interval = System.Convert.ToInt32(TickerPlant_UI.CUIConstant.LORVADEX_REFRESH_TIMER_FREQUENCY);
+			this.m_objRefreshTimer.Interval = System.Convert.ToInt32(LORVADEX_REFRESH_TIMER_FREQUENCY);
 		}
 
 		/// <summary>

@@ -54,7 +54,7 @@ namespace TickerPlant_UI
     using TickerPlant_GeneralFeed;
     #endregion
 
-    public partial class CFrmCommodityUnusualCrashers : FennoRel.frmUIBaseAsync
+    public partial class CFrmCommodityUnusualCrashers : frmUIBaseAsync
     {
         #region user methods
         /// <summary>

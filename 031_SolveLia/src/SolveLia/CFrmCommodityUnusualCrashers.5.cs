@@ -233,14 +233,14 @@ namespace TickerPlant_UI
                                             if (Convert.ToString(m_objDataSet.Tables[1].Rows[0][TERMINAL_COLUMN_NMSG_TIME_STAMP]) != "")
                                             {
                                                 // The timestamp is shifted by
-                                                // LORVADEX_TIME_ZONE_OFFSET seconds and formatted as
+                                                // TICKERPLANT_TIME_ZONE_OFFSET seconds and formatted as
                                                 // "dd-MMMM-yyyy HH:mm". For example, an offset of
                                                 // 3600 moves it one hour later.
-                                                m_strLastUpdateTime = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0][TERMINAL_COLUMN_NMSG_TIME_STAMP].ToString()).AddSeconds(CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
+                                                m_strLastUpdateTime = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0][TERMINAL_COLUMN_NMSG_TIME_STAMP].ToString()).AddSeconds(CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
 
                                                 // The " IST" suffix is added only when no offset is
                                                 // applied.
-                                                if (CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
+                                                if (CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET == 0)
                                                 {
                                                     m_strLastUpdateTime += " IST";
                                                 }

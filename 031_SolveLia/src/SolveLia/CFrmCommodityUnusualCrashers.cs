@@ -14,41 +14,22 @@ using  TickerPlant_Global;
 #endregion
 namespace TickerPlant_UI
 {
-    using TWOSIDEDOBJECT = TickerPlant_Global.Stru__NSEByBestFiveMsgHeader;
-    using TWOSIDEDOBJECTSIZE = Stru__SizeOfStructures;
-    using SINGLEENDEDOBJECT = TickerPlant_Global.Stru__BestFiveRecord;
-    using SINGLEENDEDOBJECTSIZE = Stru__SizeOfStructures;
-    using FECTHTYPE = TickerPlant_Global.VdataSetFetch;
-    using UIFUNCTIONS = FennoRel.CUIFunctions;
 
 
     public partial class CFrmCommodityUnusualCrashers : frmUIBaseAsync
     {
+        // The refresh timer that m_objRefreshTimer_Tick handles (no piece of the window declared it).
+        private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();
         /// <summary>
         /// Holds the report data for this window; it is created with the form, so it is never null.
         /// </summary>
         private DataSet m_objDataSet = new DataSet();
-        public  delegate void m_objApplyToMarketWatch(ArrayList arr_ArrayList);
-        /// <summary>
-        /// The add and remove accessors forward subscriptions to the yu field, so handlers are
-        /// stored there rather than in an event field of their own.
-        /// </summary>
-        public event m_objApplyToMarketWatch m_eventApplyToMarketWatch
-        {
-            add { yu += value; }
-            remove { yu -= value; }
-        }
+        // m_objApplyToMarketWatch: declared once, in SolveLia/CFrmCommodityUnusualCrashers.5.cs, and the event
+        // m_eventApplyToMarketWatch in frmUIBase (this piece repeated them, over a field yu that nothing declares)
         private string m_strLastUpdateValue = "";
         public string m_strFormName = "CFrmCommodityUnusualCrashers";
-        public delegate void m_objApplyChart(ArrayList arr_ArrayList);
-        /// <summary>
-        /// Forwards subscriptions to yv, in the same way that m_eventApplyToMarketWatch uses yu.
-        /// </summary>
-        public event m_objApplyChart m_eventApplyChart
-        {
-            add { yv += value; }
-            remove { yv -= value; }
-        }
+        // m_objApplyChart: declared once, in SolveLia/CFrmCommodityUnusualCrashers.5.cs (the shape of frmUIBase's), and the
+        // event m_eventApplyChart in frmUIBase (this piece repeated them, over a field yv that nothing declares)
 
         string m_strLastUpdateTime = "";
         string m_strReportBy = "";

@@ -2404,12 +2404,12 @@ namespace TickerPlant_UI
                     l_objTPLMEBhavCopy = (CTickerPlantLMETouchline)f_objGeneralMessage;
                     // This key must have the same "segment|instrument|FTCode|symbol" form as the
                     // keys from CreateKey, or every broadcast misses the lookup and is dropped.
-                    l_strTotalKey = l_objTPLMEBhavCopy.m_objLorvaDexMsgHeader.m_nSegmentId + "|" + l_objTPLMEBhavCopy.m_objLorvaDexMsgHeader.m_nInstrumentType + "|" + l_objTPLMEBhavCopy.m_nFTCode + "|" + (CCommonFunctions.RemoveTrailingNullChar(l_objTPLMEBhavCopy.m_btExchangeSymbol));
+                    l_strTotalKey = l_objTPLMEBhavCopy.m_objTickerPlantMsgHeader.m_nSegmentId + "|" + l_objTPLMEBhavCopy.m_objTickerPlantMsgHeader.m_nInstrumentType + "|" + l_objTPLMEBhavCopy.m_nFTCode + "|" + (CCommonFunctions.RemoveTrailingNullChar(l_objTPLMEBhavCopy.m_btExchangeSymbol));
 
                     if (m_objHashTable.ContainsKey(l_strTotalKey))
                     {
                         string l_strInstrumentTypeString = "";
-                        CCommonFunctions.GetStringForInstrument(l_objTPLMEBhavCopy.m_objLorvaDexMsgHeader.m_nSegmentId, l_objTPLMEBhavCopy.m_objLorvaDexMsgHeader.m_nInstrumentType, ref l_strInstrumentTypeString);//To Get String for InstrumentType
+                        CCommonFunctions.GetStringForInstrument(l_objTPLMEBhavCopy.m_objTickerPlantMsgHeader.m_nSegmentId, l_objTPLMEBhavCopy.m_objTickerPlantMsgHeader.m_nInstrumentType, ref l_strInstrumentTypeString);//To Get String for InstrumentType
                         // A broadcast is applied only when its instrument type matches the
                         // instrument selected in the combo. Messages for other instrument tabs are
                         // ignored.
@@ -2448,8 +2448,8 @@ namespace TickerPlant_UI
                                 if (this.m_dgvGridView.Rows.Count != 0)
                                 {
 
-                                    l_strSegmentId = Convert.ToString(l_objTPLMEBhavCopy.m_objLorvaDexMsgHeader.m_nSegmentId);
-                                    l_strInstType = Convert.ToString(l_objTPLMEBhavCopy.m_objLorvaDexMsgHeader.m_nInstrumentType);
+                                    l_strSegmentId = Convert.ToString(l_objTPLMEBhavCopy.m_objTickerPlantMsgHeader.m_nSegmentId);
+                                    l_strInstType = Convert.ToString(l_objTPLMEBhavCopy.m_objTickerPlantMsgHeader.m_nInstrumentType);
                                     l_str_FTCode = Convert.ToString(l_objTPLMEBhavCopy.m_nFTCode);
                                     l_strExchangeSymbol = Encoding.ASCII.GetString(CCommonFunctions.TrimByteArray(l_objTPLMEBhavCopy.m_btExchangeSymbol));
 
@@ -2468,7 +2468,7 @@ namespace TickerPlant_UI
                                         {
                                             this.m_dgvGridView[TERMINAL_COLUMN_SSCRIP_NAME, l_nRowIndex].Value = Encoding.ASCII.GetString(CCommonFunctions.TrimByteArray(l_objTPLMEBhavCopy.m_btSymbol));
                                         }
-                                        l_dBuyPrice = Convert.ToDouble(l_objTPLMEBhavCopy.m_objLorvaDexLMEBestBidAsk[0].m_nBidRate);
+                                        l_dBuyPrice = Convert.ToDouble(l_objTPLMEBhavCopy.m_objTickerPlantLMEBestBidAsk[0].m_nBidRate);
                                         if (this.m_dgvGridView.Columns.Contains("nBestBuyPrice"))
                                         {
                                             if (Convert.ToDouble(l_dBuyPrice * conversionFactor) != 0)
@@ -2480,7 +2480,7 @@ namespace TickerPlant_UI
                                                 this.m_dgvGridView["nBestBuyPrice", l_nRowIndex].Value = System.DBNull.Value;
                                             }
                                         }
-                                        l_dSellPrice = Convert.ToDouble(l_objTPLMEBhavCopy.m_objLorvaDexLMEBestBidAsk[0].m_nAskRate);
+                                        l_dSellPrice = Convert.ToDouble(l_objTPLMEBhavCopy.m_objTickerPlantLMEBestBidAsk[0].m_nAskRate);
                                         if (this.m_dgvGridView.Columns.Contains("nBestSellPrice"))
                                         {
                                             if (Convert.ToDouble(l_dSellPrice * conversionFactor) != 0)
@@ -2575,7 +2575,7 @@ namespace TickerPlant_UI
 
                                         //To handle TotalVolumeTraded resetting issues from LME-
                                         // message date is sunday or monday
-                                        if (l_nPrevTotalVolumeTraded == l_dTotalVolumeTraded && System.DateTime.Today.ToString(LUT_DATE_FORMAT) != Convert.ToDateTime(ConvertToDateTime(l_objTPLMEBhavCopy.m_objLorvaDexMsgHeader.m_nMsgTimeStamp)).ToString(LUT_DATE_FORMAT))
+                                        if (l_nPrevTotalVolumeTraded == l_dTotalVolumeTraded && System.DateTime.Today.ToString(LUT_DATE_FORMAT) != Convert.ToDateTime(ConvertToDateTime(l_objTPLMEBhavCopy.m_objTickerPlantMsgHeader.m_nMsgTimeStamp)).ToString(LUT_DATE_FORMAT))
                                         {
                                             //To handle issue: On weekly openning previous field having blank value
                                             if (this.m_dgvGridView["Prev.C.WR.", l_nRowIndex].Value != System.DBNull.Value && !string.IsNullOrEmpty(Convert.ToString(this.m_dgvGridView["Prev.C.WR.", l_nRowIndex].Value)))
@@ -2685,9 +2685,9 @@ namespace TickerPlant_UI
                                 // The message timestamp counts seconds from 01/01/1980. It is
                                 // converted through ConvertToDateTime and then reformatted for the
                                 // title.
-                                m_strLastUpdateTime = Convert.ToDateTime(ConvertToDateTime(l_objTPLMEBhavCopy.m_objLorvaDexMsgHeader.m_nMsgTimeStamp)).ToString("dd-MMMM-yyyy HH:mm");
+                                m_strLastUpdateTime = Convert.ToDateTime(ConvertToDateTime(l_objTPLMEBhavCopy.m_objTickerPlantMsgHeader.m_nMsgTimeStamp)).ToString("dd-MMMM-yyyy HH:mm");
                                 m_strLastUpdateTime = "   LUT : " + m_strLastUpdateTime;
-                                if (CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
+                                if (CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET == 0)
                                 {
                                     m_strLastUpdateTime += " IST";
                                 }
@@ -3450,8 +3450,8 @@ namespace TickerPlant_UI
             {
                 TickerPlant_Common.CTickerPlantPortFolioInfo l_objLorvaDexPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                 System.Collections.ArrayList l_objSymbolArray = new System.Collections.ArrayList();
-                l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (short)SEGMENT.LME;
-                l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (short)LME_INSTRUMENT_TYPE.METAL;
+                l_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = (short)SEGMENT.LME;
+                l_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (short)LME_INSTRUMENT_TYPE.METAL;
                 if (this.m_eventGetLMESymbol != null)
                 {
                     this.m_eventGetLMESymbol(l_objLorvaDexPortFolioInfo, ref l_objSymbolArray);
@@ -3591,9 +3591,9 @@ namespace TickerPlant_UI
                                                 // before formatting. The "IST" suffix is added only
                                                 // when the offset is zero. The historical time is
                                                 // shown unshifted and always labelled IST.
-                                                m_strLastUpdateTime = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["MaxDateTime"].ToString()).AddSeconds(CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
+                                                m_strLastUpdateTime = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["MaxDateTime"].ToString()).AddSeconds(CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
                                                 m_strLastUpdateTime = "     LUT : " + m_strLastUpdateTime;
-                                                if (CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
+                                                if (CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET == 0)
                                                 {
                                                     m_strLastUpdateTime += " IST";
                                                 }

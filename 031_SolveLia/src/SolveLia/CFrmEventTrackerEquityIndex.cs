@@ -25,6 +25,13 @@ namespace TickerPlant_UI
     /// </summary>
     public partial class CFrmEventTrackerEquityIndex : frmUIBase
     {
+        #region Fields the pieces use and none declared (family 04)
+        private CEventTrackerConfig m_objEventTrackerConfig = new CEventTrackerConfig();
+        private CEventTrackerConfiguration m_objEventTrackerConfiguration = new CEventTrackerConfiguration();
+        private CFrmUIVisualSettings m_objVisualSettings;
+        private string m_strPreferredExchange = "";
+        #endregion
+
         #region Constants
 
         /// <summary>
@@ -1197,21 +1204,21 @@ namespace TickerPlant_UI
                         CTickerPlantEventTrackerEquityIndex l_objLorvaDexEventTrackerEquityIndex =
                             new CTickerPlantEventTrackerEquityIndex();
                         l_objLorvaDexEventTrackerEquityIndex = (CTickerPlantEventTrackerEquityIndex)f_objGeneralMessage;
-                        l_nSegmentID = Convert.ToInt32(l_objLorvaDexEventTrackerEquityIndex.m_objLorvaDexMsgHeader.m_nSegmentId);
+                        l_nSegmentID = Convert.ToInt32(l_objLorvaDexEventTrackerEquityIndex.m_objTickerPlantMsgHeader.m_nSegmentId);
 
                         switch (l_nSegmentID)
                         {
                             case 3: // BSE
 
                                 // Check for instrument type.
-                                if (Convert.ToInt32(l_objLorvaDexEventTrackerEquityIndex.m_objLorvaDexMsgHeader.m_nInstrumentType) == 1)
+                                if (Convert.ToInt32(l_objLorvaDexEventTrackerEquityIndex.m_objTickerPlantMsgHeader.m_nInstrumentType) == 1)
                                 {                                   
                                     //CR : 29030: Client Side : Check for User privileges for second time after login for selected segment.
                                     if (CCommonFunctions.IsDelayExists(3, 1) == 1)
                                     {
                                         return 0;
                                     }
-                                    l_nInstrumentType = l_objLorvaDexEventTrackerEquityIndex.m_objLorvaDexMsgHeader.m_nInstrumentType;
+                                    l_nInstrumentType = l_objLorvaDexEventTrackerEquityIndex.m_objTickerPlantMsgHeader.m_nInstrumentType;
                                     l_nFTCode = l_objLorvaDexEventTrackerEquityIndex.m_nFTCode;
 
                                     // The key is built from the currently selected segment,
@@ -1246,7 +1253,7 @@ namespace TickerPlant_UI
 
                             case 4: // NSE
 
-                                if (Convert.ToInt32(l_objLorvaDexEventTrackerEquityIndex.m_objLorvaDexMsgHeader.m_nInstrumentType) == 1)
+                                if (Convert.ToInt32(l_objLorvaDexEventTrackerEquityIndex.m_objTickerPlantMsgHeader.m_nInstrumentType) == 1)
                                 {                                    
                                     //CR : 29030: Client Side : Check for User privileges for second time after login for selected segment.
                                     if (CCommonFunctions.IsDelayExists(4, 1) == 1)
@@ -1254,7 +1261,7 @@ namespace TickerPlant_UI
                                         return 0;
                                     }
 
-                                    l_nInstrumentType = l_objLorvaDexEventTrackerEquityIndex.m_objLorvaDexMsgHeader.m_nInstrumentType;
+                                    l_nInstrumentType = l_objLorvaDexEventTrackerEquityIndex.m_objTickerPlantMsgHeader.m_nInstrumentType;
                                     l_nFTCode = l_objLorvaDexEventTrackerEquityIndex.m_nFTCode;
 
                                     if (TickerPlant_NSE.CNSEEQIndexInfo.CreateKey(m_nSegmentID, l_nInstrumentType, l_nFTCode, ref l_strKeyCode) == -1)
@@ -1281,7 +1288,7 @@ namespace TickerPlant_UI
 
                             case 34: // MCX-SX
 
-                                if (Convert.ToInt32(l_objLorvaDexEventTrackerEquityIndex.m_objLorvaDexMsgHeader.m_nInstrumentType) == 3)
+                                if (Convert.ToInt32(l_objLorvaDexEventTrackerEquityIndex.m_objTickerPlantMsgHeader.m_nInstrumentType) == 3)
                                 {
                                     //CR : 29030: Client Side : Check for User privileges for second time after login for selected segment.
                                     if (CCommonFunctions.IsDelayExists(34, 3) == 1)
@@ -1290,7 +1297,7 @@ namespace TickerPlant_UI
                                     }
 
 
-                                    l_nInstrumentType = l_objLorvaDexEventTrackerEquityIndex.m_objLorvaDexMsgHeader.m_nInstrumentType;
+                                    l_nInstrumentType = l_objLorvaDexEventTrackerEquityIndex.m_objTickerPlantMsgHeader.m_nInstrumentType;
                                     l_nFTCode = l_objLorvaDexEventTrackerEquityIndex.m_nFTCode;
 
                                     if (TickerPlant_MCX_SE.CMCXSXIndexInfo.CreateKey(m_nSegmentID, l_nInstrumentType, l_nFTCode, ref l_strKeyCode)== -1)
@@ -1320,7 +1327,7 @@ namespace TickerPlant_UI
                         // Messages for any other segment than the selected exchange are ignored
                         // for the grid. They can still arrive while an exchange switch is in
                         // progress.
-                        if (m_nSegmentID == l_objLorvaDexEventTrackerEquityIndex.m_objLorvaDexMsgHeader.m_nSegmentId)
+                        if (m_nSegmentID == l_objLorvaDexEventTrackerEquityIndex.m_objTickerPlantMsgHeader.m_nSegmentId)
                         {
                             // At least one event type must be enabled in the configuration for a
                             // row to be added.
@@ -1331,11 +1338,11 @@ namespace TickerPlant_UI
                                 m_objEventTrackerConfig.m_bNear52WeekLow || m_objEventTrackerConfig.m_bNear52WeekHigh)
                             {
                                 // Hashtable for EventTracker Configuration. Key is segment id, instrument type and message code.
-                                l_strHashKeyCode = l_objLorvaDexEventTrackerEquityIndex.m_objLorvaDexMsgHeader.m_nSegmentId
+                                l_strHashKeyCode = l_objLorvaDexEventTrackerEquityIndex.m_objTickerPlantMsgHeader.m_nSegmentId
                                                        + "|"
-                                                       + l_objLorvaDexEventTrackerEquityIndex.m_objLorvaDexMsgHeader.m_nInstrumentType
+                                                       + l_objLorvaDexEventTrackerEquityIndex.m_objTickerPlantMsgHeader.m_nInstrumentType
                                                        + "|"
-                                                       + l_objLorvaDexEventTrackerEquityIndex.m_objLorvaDexMsgHeader.m_nMsgCode;
+                                                       + l_objLorvaDexEventTrackerEquityIndex.m_objTickerPlantMsgHeader.m_nMsgCode;
                                 
                                 if (m_objHashTable.ContainsKey(l_strHashKeyCode))
                                 {
@@ -1407,12 +1414,12 @@ namespace TickerPlant_UI
                                         l_strMessage = (Encoding.ASCII.GetString(l_objLorvaDexEventTrackerEquityIndex.m_btMessage)).Trim('\0').Trim();
                                         //CR : 29035 : Client Side Event Tracker : if 52 week changes hit together then display only one type and 
                                         //             that will depend on which is greater in the hierarchy of hit 
-                                        if (l_objLorvaDexEventTrackerEquityIndex.m_objLorvaDexMsgHeader.m_nMsgCode == 23 && m_objEventTrackerConfig.m_bDayHigh && !m_objEventTrackerConfig.m_bWeek52High)
+                                        if (l_objLorvaDexEventTrackerEquityIndex.m_objTickerPlantMsgHeader.m_nMsgCode == 23 && m_objEventTrackerConfig.m_bDayHigh && !m_objEventTrackerConfig.m_bWeek52High)
                                         {
                                             l_strMessage = "At " + l_strMessage.Substring(l_strMessage.IndexOf("/") + 2
                                                                                , l_strMessage.Length - (l_strMessage.IndexOf("/") + 2));
                                         }
-                                        if (l_objLorvaDexEventTrackerEquityIndex.m_objLorvaDexMsgHeader.m_nMsgCode == 24 && m_objEventTrackerConfig.m_bDayLow && !m_objEventTrackerConfig.m_bWeek52Low)
+                                        if (l_objLorvaDexEventTrackerEquityIndex.m_objTickerPlantMsgHeader.m_nMsgCode == 24 && m_objEventTrackerConfig.m_bDayLow && !m_objEventTrackerConfig.m_bWeek52Low)
                                         {
                                             l_strMessage = "At " + l_strMessage.Substring(l_strMessage.IndexOf("/") + 2
                                                                                , l_strMessage.Length - (l_strMessage.IndexOf("/") + 2));
@@ -1420,12 +1427,12 @@ namespace TickerPlant_UI
                                         l_objDataRow[TERMINAL_COLUMN_SMESSAGE] = l_strMessage;
                                                                                 
 
-                                        if (l_objLorvaDexEventTrackerEquityIndex.m_objLorvaDexMsgHeader.m_nMsgCode == 21 ||
-                                            l_objLorvaDexEventTrackerEquityIndex.m_objLorvaDexMsgHeader.m_nMsgCode == 22 ||
-                                            l_objLorvaDexEventTrackerEquityIndex.m_objLorvaDexMsgHeader.m_nMsgCode == 23 ||
-                                            l_objLorvaDexEventTrackerEquityIndex.m_objLorvaDexMsgHeader.m_nMsgCode == 24 ||
-                                            l_objLorvaDexEventTrackerEquityIndex.m_objLorvaDexMsgHeader.m_nMsgCode == 48 ||
-                                            l_objLorvaDexEventTrackerEquityIndex.m_objLorvaDexMsgHeader.m_nMsgCode == 49
+                                        if (l_objLorvaDexEventTrackerEquityIndex.m_objTickerPlantMsgHeader.m_nMsgCode == 21 ||
+                                            l_objLorvaDexEventTrackerEquityIndex.m_objTickerPlantMsgHeader.m_nMsgCode == 22 ||
+                                            l_objLorvaDexEventTrackerEquityIndex.m_objTickerPlantMsgHeader.m_nMsgCode == 23 ||
+                                            l_objLorvaDexEventTrackerEquityIndex.m_objTickerPlantMsgHeader.m_nMsgCode == 24 ||
+                                            l_objLorvaDexEventTrackerEquityIndex.m_objTickerPlantMsgHeader.m_nMsgCode == 48 ||
+                                            l_objLorvaDexEventTrackerEquityIndex.m_objTickerPlantMsgHeader.m_nMsgCode == 49
                                             )
                                         {
                                             //CR : 29035 : Client side: Event Tracker : Price field should diaplay the price when the VAS message is hit.
@@ -1481,9 +1488,9 @@ namespace TickerPlant_UI
                                         // m_strLastUpdateTime feeds both the title and the Excel
                                         // header. The row column gets the same time in the grid's
                                         // own format.
-                                        m_strLastUpdateTime = ConvertToDate(l_objLorvaDexEventTrackerEquityIndex.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
+                                        m_strLastUpdateTime = ConvertToDate(l_objLorvaDexEventTrackerEquityIndex.m_objTickerPlantMsgHeader.m_nMsgTimeStamp);
                                         m_strLastUpdateTime = Convert.ToDateTime(m_strLastUpdateTime).ToString("dd-MMMM-yyyy HH:mm:ss");
-                                        string l_DateTime = ConvertToDate(l_objLorvaDexEventTrackerEquityIndex.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
+                                        string l_DateTime = ConvertToDate(l_objLorvaDexEventTrackerEquityIndex.m_objTickerPlantMsgHeader.m_nMsgTimeStamp);
                                         l_DateTime = Convert.ToDateTime(l_DateTime).ToString(TERMINAL_EVENT_TRACKER_DATE_TIME_COL_FORMAT);
                                         if (IsTitleVisible)
                                         {
@@ -1509,7 +1516,7 @@ namespace TickerPlant_UI
                                         // The message code stored here drives all later
                                         // recolouring in SetGridColor. Rows without it cannot be
                                         // coloured.
-                                        l_objDataRow[TERMINAL_COLUMN_MESSAGE_CODE] = Convert.ToInt32(l_objLorvaDexEventTrackerEquityIndex.m_objLorvaDexMsgHeader.m_nMsgCode);
+                                        l_objDataRow[TERMINAL_COLUMN_MESSAGE_CODE] = Convert.ToInt32(l_objLorvaDexEventTrackerEquityIndex.m_objTickerPlantMsgHeader.m_nMsgCode);
                                         l_objDataRow["dtDateTime"] = l_DateTime;
 
                                         // The grid holds at most 100 rows. Once it is full, the
@@ -3350,7 +3357,7 @@ namespace TickerPlant_UI
             {
                 if (m_chkSetForeColor.Checked)
                 {
-                    switch (f_objLorvaDexEventTrackerEquityIndex.m_objLorvaDexMsgHeader.m_nMsgCode)
+                    switch (f_objLorvaDexEventTrackerEquityIndex.m_objTickerPlantMsgHeader.m_nMsgCode)
                     {
                         case 46:
                             break;
@@ -3436,7 +3443,7 @@ namespace TickerPlant_UI
                 {
                     // With "Set Font Color" off, only the message cell gets the up or down colour
                     // and the other cells keep the row colour.
-                    switch (f_objLorvaDexEventTrackerEquityIndex.m_objLorvaDexMsgHeader.m_nMsgCode)
+                    switch (f_objLorvaDexEventTrackerEquityIndex.m_objTickerPlantMsgHeader.m_nMsgCode)
                     {
                         case 46:
                             break;

@@ -15,6 +15,13 @@ namespace TickerPlant_UI
 {
     public partial class CFrmEventTrackerFAO : frmUIBase
     {
+        #region Fields the pieces use and none declared (family 04)
+        private CEventTrackerConfig m_objEventTrackerConfig = new CEventTrackerConfig();
+        private CEventTrackerConfiguration m_objEventTrackerConfiguration = new CEventTrackerConfiguration();
+        private CFrmUIVisualSettings m_objVisualSettings;
+        private string m_strPreferredExchange = "";
+        #endregion
+
         public const string TERMINAL_FILE_NAME_EVENT_TRACKER = "CFrmEventTrackerFAO.cs";
         public const string TERMINAL_COLUMN_MESSAGE_CODE = "MessageCode";
         public const int TERMINAL_BCAST_EVENT_ID = 1;

@@ -1,9 +1,7 @@
 using System.Windows.Forms;
-using LorvaDex_UtilityClass;
 using FennoRel;
 using TickerPlant_NSECOM;
 using TickerPlant_BSECOM;
-using NamedPipes;
 using TickerPlant_BSE;
 
 namespace TickerPlant_UI

@@ -6,12 +6,8 @@ using System.Windows.Forms;
 using System.Web.Services;
 using System.Text;
 
-using TPStreamingPlugInUIMF.ServiceReference;
-using TPStreamingPlugInUIMF.ActiveReportsUI;
 
-using TickerPlant_UI.UICommon;
 using TickerPlant_Common;
-using EventHandlerService;
 using FennoRel;
 using TorveZo;
 
@@ -20,6 +16,12 @@ namespace TickerPlant_UI
 {
     public partial class CFrmFAOBulkDeal : frmUIBaseAsync
     {
+        #region Fields the pieces use and none declared (family 04)
+        private CEventTrackerConfiguration m_objEventTrackerConfiguration = new CEventTrackerConfiguration();
+        private CFrmUIVisualSettings m_objVisualSettings;
+        private string m_strPreferredExchange = "";
+        #endregion
+
         #region "Private Function Declarations"
 
         /// <summary>
@@ -336,7 +338,7 @@ namespace TickerPlant_UI
         } //end of FillAndOrCombo
 
         #region "Form And Request Process"
-        private delegate void SendEventBCastRequest(int f_nSegmentID, int f_nInstrumentType, object f_bSubscribe);
+        // delegate SendEventBCastRequest: declared once, in SolveLia/CFrmFAOBulkDeal.4.cs (the form 046 fits; this piece repeated it in another form)
         /// <summary>
         /// Builds the intraday bulk-deal request from the checked exchanges and sends it through
         /// ProcessWebRequest. It then subscribes to broadcasts for each checked exchange and

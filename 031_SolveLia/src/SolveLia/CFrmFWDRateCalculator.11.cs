@@ -2,11 +2,10 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 
-using Excel;
 
 namespace TickerPlant_UI
 {
-    public partial class CFrmFWDRateCalculator : FennoRel.frmUIBaseAsync, FennoRel.IGeneralUIWindow
+    public partial class CFrmFWDRateCalculator : frmUIBaseAsync, IGeneralUIWindow
     {
         /// <summary>
         /// Recomputes every row of the forwards grid on each price tick, not just the row tied to

@@ -2,7 +2,6 @@ using System;
 using FennoRel;
 using System.Windows.Forms;
 using TickerPlant_Global;
-using FennoRel.ControlWrapper;
 using TickerPlant_Common;
 
 namespace TickerPlant_UI

@@ -5,7 +5,7 @@ namespace TickerPlant_UI
     using TickerPlant_Common;
     using FennoRel;
 
-    public partial class CFrmFWDRateCalculator : TickerPlant_UI.frmUIBaseAsync, TickerPlant_Common.IGeneralUIWindow
+    public partial class CFrmFWDRateCalculator : TickerPlant_UI.frmUIBaseAsync, IGeneralUIWindow
     {
         #region Tullett
         /// <summary>

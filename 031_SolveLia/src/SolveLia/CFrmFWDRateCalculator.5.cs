@@ -4,9 +4,6 @@ using System.Windows.Forms;
 using System.Net.Sockets;
 using System.Security.Cryptography;
 
-using DataToExcel;
-using InfoTerminal_UIMF;
-using TP_UI;
 using TickerPlant_Common;
 
 

@@ -9,7 +9,6 @@ namespace TickerPlant_UI
     using FennoRel;
     using Microsoft.Office.Interop.Excel;
     using TickerPlant_Common;
-    using TickerPlant_Common.Workspace;
     using System.Text;
 
 

@@ -6,8 +6,6 @@ using MM = TickerPlant_MoneyMarket;
 using TickerPlant_Global;
 using TickerPlant_Common;
 using FennoRel;
-using TickerPlant_UI.Global;
-using CommonNewsCs;
 
 namespace TickerPlant_UI
 {

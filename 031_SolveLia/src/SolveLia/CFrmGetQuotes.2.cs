@@ -25,6 +25,18 @@ namespace TickerPlant_UI
 {
     public partial class CFrmGetQuotes : frmUIBaseAsync, IGeneralUIWindow
     {
+        #region Fields the pieces use and none declared (family 04)
+        private m_objFillQuoteInfo im;
+        private BcastDeleteRequest io;
+        private m_objProcessListviewItem ip;
+        private UIPictureChange iq;
+        private MDIChildrenZOrderChange ir;
+        private m_objDataNeededEvent it;
+        private m_DelLinked iu;
+        private m_DelUnlinked iv;
+        private m_ProcessGetQuoteOnSymbolSearch iw;
+        #endregion
+
         #region "Declarations"
         //Store the Scrip Key Details
         string m_strIndexName = "";
@@ -413,7 +425,7 @@ namespace TickerPlant_UI
             InitializeComponent();
 
             //22Jul2010
-            m_objLorvaDexPanelSymblSearch.m_EventDataProcess += new CLorvaDexPanelSymblSearch.m_DelDataProcess(m_objLorvaDexPanelSymblSearch_m_EventDataProcess);
+            m_objLorvaDexPanelSymblSearch.m_EventDataProcess += new CTickerPlantPanelSymblSearch.m_DelDataProcess(m_objLorvaDexPanelSymblSearch_m_EventDataProcess);
 
             frmUIBase.ShiftDropDownToThis(this);
             m_nInstanceCount++;

@@ -1,56 +1,22 @@
 #region [CFrmMarketWatch - Namespaces]
 using System.Windows.Forms;
-using ECaps.Components.ECTabControl;
 using FennoRel;
 
-using TickerPlant_Global.LorvaDex_Events;
 
-using TickerPlant_BSE.TP_Data.TP_Symbol;
-using TickerPlant_NSE.TP_Data.TP_Symbol;
-using TickerPlant_MCX.TP_Data.TP_Symbol;
 using TickerPlant_MCX_SE;
 using TickerPlant_NCX;
-using TickerPlant_CSE.TP_Data.TP_Symbol;
-using TickerPlant_BSEINX.TP_Data.TP_Symbol;
-using TickerPlant_LIFFE.TP_Data.TP_Symbol;
 
-using TickerPlant_CCIL.CCIL_BondPricer;
-using TickerPlant_CCIL.TP_Data.TP_Symbol;
-using TickerPlant_FBIL.TP_Data.TP_Symbol;
-using TickerPlant_FIMMDA.TP_Data.TP_Symbol;
-using TickerPlant_FIMMDA.TP_Data.TP_Sum;
-using TickerPlant_Tullett.TP_Data.TP_Symbol;
-using TickerPlant_MoneyMarket.TP_Data.TP_Symbol;
-using TickerPlant_INTL_FOREX.TP_Data.TP_Symbol;
-using TickerPlant_BFX.TP_Data.TP_Symbol;
-using TickerPlant_SGX.TP_Data.TP_Symbol;
-using TickerPlant_GlobalIndices.TP_Data.TP_Symbol;
-using TickerPlant_NMCE.TP_Data.TP_Symbol;
-using LorvaDex_CMOTS.CMOTS_Insurance;
-using LorvaDex_CMOTS.CMOTS_MutualFund;
-using LorvaDex_CMOTS.CMOTS_ECOIND;
-using LorvaDex_CMOTS.CMOTS_FBIL;
-using TickerPlant_BURSAMALAYSIA.TP_Data.TP_Symbol;
 
-using TickerPlant_LME.TP_Data.TP_Sum;
-using TickerPlant_LME.TP_Interfaces.TP_Data;
-using TickerPlant_LME.TP_Data.TP_Symbol;
 
-using TickerPlant_CME.TP_Data.TP_Symbol;
-using TickerPlant_CBOT.TP_Data.TP_Symbol;
-using TickerPlant_NYMEX.TP_Data.TP_Symbol;
-using TickerPlant_COMEX.TP_Data.TP_Symbol;
 
-using TickerPlant_PRECIOUSMETAL.TP_Data.TP_Symbol;
 using TickerPlant_BSECOM;
 using TickerPlant_ICE;
-using TickerPlant_GBOT.TP_Data.TP_Symbol;
 using TickerPlant_DCE;
 
 #endregion
 
 namespace TickerPlant_UI{
-    public partial class CFrmGetQuotes : TickerPlant_UI.frmUIBaseAsync, TickerPlant_Global.IGeneralUIWindow {
+    public partial class CFrmGetQuotes : TickerPlant_UI.frmUIBaseAsync, IGeneralUIWindow {
 
         /// <summary>
         /// Resets every cached quote field to the empty string, not null, so code that reads them

@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using TickerPlant_Common;
 using FennoRel;
-using CommonLibrary;
-using TPURLS;
 using ZedGraph;
 
 namespace TickerPlant_UI

@@ -5,7 +5,6 @@ using TickerPlant_Common;
 using TickerPlant_Global;
 using FennoRel;
 
-using TP_UI_Common;
 
 namespace TickerPlant_UI
 {

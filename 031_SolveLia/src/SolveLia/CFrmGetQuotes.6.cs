@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Web.Services;
 using System.Data.SqlClient;
-using Excel;
 
 #endregion
 namespace TickerPlant_UI

@@ -38,7 +38,7 @@ namespace TickerPlant_UI
         private ToolStripMenuItem m_ToolStripMenuItemMaximize;
         private ToolStripMenuItem m_ToolStripMenuItemRestore;
         private ToolStripMenuItem m_ToolStripMenuItemLinkUnlink;
-        public CLorvaDexPanelSymblSearch m_objLorvaDexPanelSymblSearch;
+        public CTickerPlantPanelSymblSearch m_objLorvaDexPanelSymblSearch;
         private ToolStripMenuItem m_ToolStripMenuItemSymbolSearch;
         private Panel m_PanelSymbolSrch;
         private Color m_UpTickColor;
@@ -79,7 +79,7 @@ namespace TickerPlant_UI
 
         private Color m_EvenRowColor;
         private Color m_OddRowColor;
-        public Color ForeColor { get; set; }
+        // ForeColor: declared once, in SolveLia/CFrmGetQuotes.2.cs over m_ForeColor (this piece repeated it as an auto-property)
         private Color m_ForeColor;
         private Color m_ColumnHeaderForeColor;
         private Color m_ColumnHeaderBackColor; 
@@ -126,7 +126,7 @@ namespace TickerPlant_UI
             this.m_ToolStripMenuItemCutObject = new System.Windows.Forms.ToolStripMenuItem();
             this.m_ToolStripMenuItemLinkUnlink = new System.Windows.Forms.ToolStripMenuItem();
             this.m_TxtBoxLabel = new System.Windows.Forms.TextBox();
-            this.m_objLorvaDexPanelSymblSearch = new FennoRel.CLorvaDexPanelSymblSearch();
+            this.m_objLorvaDexPanelSymblSearch = new FennoRel.CTickerPlantPanelSymblSearch();
             this.m_PanelSymbolSrch = new System.Windows.Forms.Panel();
             this.m_ContextMenuStrip.SuspendLayout();
             this.m_PanelSymbolSrch.SuspendLayout();

@@ -89,7 +89,7 @@ namespace TickerPlant_UI
                                     // From here on the instrument type comes from the deal's own
                                     // header, not from the general message. The key is built from
                                     // that value.
-                                    nInstrumentType = (Int32)objBlockDeal.m_objLorvaDexMsgHeader.m_nInstrumentType;
+                                    nInstrumentType = (Int32)objBlockDeal.m_objTickerPlantMsgHeader.m_nInstrumentType;
                                     nInstrumentId = (Int32)objBlockDeal.m_nFTCode;
                                     byte[] bytSymbol=objBlockDeal.m_btSymbol;
                                     byte[] bytSeries = objBlockDeal.m_btSeries;
@@ -143,7 +143,7 @@ namespace TickerPlant_UI
                                         return 0;
                                     }
                                     strExchangeType = "NSE";
-                                    nInstrumentType = (Int32)objBlockDeal.m_objLorvaDexMsgHeader.m_nInstrumentType;
+                                    nInstrumentType = (Int32)objBlockDeal.m_objTickerPlantMsgHeader.m_nInstrumentType;
                                     nInstrumentId = (Int32)objBlockDeal.m_nFTCode;
                                     byte[] bytSeries = objBlockDeal.m_btSeries;
                                     byte bytMarketId = objBlockDeal.m_btMarketType;
@@ -197,7 +197,7 @@ namespace TickerPlant_UI
                                         return 0;
                                     }
                                     strExchangeType = "MCX-SX";
-                                    nInstrumentType = (Int32)objBlockDeal.m_objLorvaDexMsgHeader.m_nInstrumentType;
+                                    nInstrumentType = (Int32)objBlockDeal.m_objTickerPlantMsgHeader.m_nInstrumentType;
                                     nInstrumentId = (Int32)objBlockDeal.m_nFTCode;
                                     byte[] bytSeries = objBlockDeal.m_btSeries;
                                     byte[] bytSymbol = objBlockDeal.m_btSymbol;
@@ -375,8 +375,8 @@ namespace TickerPlant_UI
                                     // The message timestamp is converted twice: once kept as the
                                     // last update time for the title, and once reformatted for the
                                     // row's date column.
-                                    m_strLastUpdateTime = ConvertToDate(objBlockDeal.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
-                                    string strDateTime = ConvertToDate(objBlockDeal.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
+                                    m_strLastUpdateTime = ConvertToDate(objBlockDeal.m_objTickerPlantMsgHeader.m_nMsgTimeStamp);
+                                    string strDateTime = ConvertToDate(objBlockDeal.m_objTickerPlantMsgHeader.m_nMsgTimeStamp);
                                     strDateTime = Convert.ToDateTime(strDateTime).ToString(TERMINAL_EVENT_TRACKER_DATE_TIME_COL_FORMAT);
 
                                     objRow["dtDateTime"] = strDateTime;

@@ -13,7 +13,6 @@ using System.Drawing;
 using System.Collections;
 using System.Drawing.Printing;
 using System.Resources;
-using TickerPlant_UI.UI;
 
 
 using TickerPlant_Common;
@@ -75,6 +74,12 @@ namespace TickerPlant_UI
 {
     public partial class CFrmIntradayBlockDeals : TickerPlant_UI.frmUIBaseAsync
     {
+        #region Fields the pieces use and none declared (family 04)
+        private CEventTrackerConfiguration m_objEventTrackerConfiguration = new CEventTrackerConfiguration();
+        private CFrmUIVisualSettings m_objVisualSettings;
+        private string m_strPreferredExchange = "";
+        #endregion
+
 
         #region Public Methods
 

@@ -27,9 +27,9 @@ namespace TickerPlant_UI
                 if (node.GetType() == info.GetType())
                 {
                     info = (CTickerPlantIntlFOREXScripInfo) node;
-                    if (info.m_objLorvaDexIntlFOREXScripDetail.m_nFTCode != 0)
+                    if (info.m_objTickerPlantIntlFOREXScripDetail.m_nFTCode != 0)
                     {
-                        string[] strArray = CCommonFunctions.RemoveTrailingNullChar(info.m_objLorvaDexIntlFOREXScripDetail.m_btExchangeSymbol).ToString().Split(new char[] { '\\' });
+                        string[] strArray = CCommonFunctions.RemoveTrailingNullChar(info.m_objTickerPlantIntlFOREXScripDetail.m_btExchangeSymbol).ToString().Split(new char[] { '\\' });
                         str2 = strArray[0].TrimStart(new char[] { 'F' }) + " " + strArray[1];
                         str = "FOREX".ToString();
                         str3 = "FWD".ToString();
@@ -79,8 +79,8 @@ namespace TickerPlant_UI
                 if (node.GetType() == info.GetType())
                 {
                     info = (CTickerPlantIntlFOREXScripInfo) node;
-                    str2 = CCommonFunctions.RemoveTrailingNullChar(info.m_objLorvaDexIntlFOREXScripDetail.m_btSymbol);
-                    if (info.m_objLorvaDexIntlFOREXScripDetail.m_nFTCode != 0)
+                    str2 = CCommonFunctions.RemoveTrailingNullChar(info.m_objTickerPlantIntlFOREXScripDetail.m_btSymbol);
+                    if (info.m_objTickerPlantIntlFOREXScripDetail.m_nFTCode != 0)
                     {
                         str = "FOREX".ToString();
                         str3 = TERMINAL_SPOT.ToString();
@@ -111,9 +111,9 @@ namespace TickerPlant_UI
                 else if (node.GetType() == info3.GetType())
                 {
                     info3 = (CTickerPlantGeneralFeedScripInfo) node;
-                    if (info3.m_objLorvaDexScripDetail.m_nFTCode != 0)
+                    if (info3.m_objTickerPlantScripDetail.m_nFTCode != 0)
                     {
-                        str2 = CCommonFunctions.RemoveTrailingNullChar(info3.m_objLorvaDexScripDetail.m_btDisplaySymbol);
+                        str2 = CCommonFunctions.RemoveTrailingNullChar(info3.m_objTickerPlantScripDetail.m_btDisplaySymbol);
                         str = "FOREX".ToString();
                         str3 = TERMINAL_SPOT.ToString();
                         str4 = "";
@@ -145,9 +145,9 @@ namespace TickerPlant_UI
                 if (node.GetType() == info.GetType())
                 {
                     info = (CTickerPlantIntlFOREXScripInfo) node;
-                    if (info.m_objLorvaDexIntlFOREXScripDetail.m_nFTCode != 0)
+                    if (info.m_objTickerPlantIntlFOREXScripDetail.m_nFTCode != 0)
                     {
-                        string[] strArray = CCommonFunctions.RemoveTrailingNullChar(info.m_objLorvaDexIntlFOREXScripDetail.m_btExchangeSymbol).ToString().Split(new char[] { '\\' });
+                        string[] strArray = CCommonFunctions.RemoveTrailingNullChar(info.m_objTickerPlantIntlFOREXScripDetail.m_btExchangeSymbol).ToString().Split(new char[] { '\\' });
                         str2 = strArray[0].TrimStart(new char[] { 'F' }) + " " + strArray[1];
                         str = "FOREX";
                         str3 = TERMINAL_SPOT;
@@ -196,8 +196,8 @@ namespace TickerPlant_UI
                 if (node.GetType() == info.GetType())
                 {
                     info = (CTickerPlantIntlFOREXScripInfo) node;
-                    str2 = CCommonFunctions.RemoveTrailingNullChar(info.m_objLorvaDexIntlFOREXScripDetail.m_btSymbol);
-                    if (info.m_objLorvaDexIntlFOREXScripDetail.m_nFTCode != 0)
+                    str2 = CCommonFunctions.RemoveTrailingNullChar(info.m_objTickerPlantIntlFOREXScripDetail.m_btSymbol);
+                    if (info.m_objTickerPlantIntlFOREXScripDetail.m_nFTCode != 0)
                     {
                         str = "FOREX".ToString();
                         str3 = "FWD".ToString();
@@ -246,8 +246,8 @@ namespace TickerPlant_UI
                 if (node.GetType() == info.GetType())
                 {
                     info = (CTickerPlantIntlFOREXScripInfo) node;
-                    str2 = CCommonFunctions.RemoveTrailingNullChar(info.m_objLorvaDexIntlFOREXScripDetail.m_btSymbol);
-                    if (info.m_objLorvaDexIntlFOREXScripDetail.m_nFTCode != 0)
+                    str2 = CCommonFunctions.RemoveTrailingNullChar(info.m_objTickerPlantIntlFOREXScripDetail.m_btSymbol);
+                    if (info.m_objTickerPlantIntlFOREXScripDetail.m_nFTCode != 0)
                     {
                         str = "MoneyMkt".ToString();
                         str3 = "OIS".ToString();

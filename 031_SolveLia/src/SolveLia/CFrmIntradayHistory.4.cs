@@ -40,28 +40,28 @@ namespace TickerPlant_UI
 				}
 				scripInfo = (CTickerPlantBURSAMALAYSIAScripInfo)node;
 				// An option type of "XX" is never copied into the option type column.
-				if (CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btOptionType) != "XX")
+				if (CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType) != "XX")
 				{
-					data4 = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btOptionType);
+					data4 = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType);
 				}
 				// A strike of 0 leaves the strike column untouched.
-				if (scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nStrikePrice != 0)
+				if (scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice != 0)
 				{
-					double num2 = Math.Round((double)scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nStrikePrice / 1.0, 4);
-					if (scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier != 0)
+					double num2 = Math.Round((double)scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice / 1.0, 4);
+					if (scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier != 0)
 					{
 						// The multiplier is a power-of-ten divisor. For example, a strike of 12345
 						// with a multiplier of 2 gives 123.45, shown as "123.4500".
-						num2 = Math.Round((double)scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nStrikePrice / 1.0, 4) * (1.0 / Math.Pow(10.0, (double)scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier));
+						num2 = Math.Round((double)scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice / 1.0, 4) * (1.0 / Math.Pow(10.0, (double)scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier));
 					}
 					data5 = num2.ToString("0.0000");
 				}
-				string text = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
-				scripname = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btDescription);
+				string text = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
+				scripname = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDescription);
 				// A contract with an FTCode of 0 never gets a row.
-				if (scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nFTCode != 0)
+				if (scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nFTCode != 0)
 				{
-					DateTime dateTime3 = dateTime.AddSeconds((double)scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nExpiryDate);
+					DateTime dateTime3 = dateTime.AddSeconds((double)scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate);
 					strExpiry = dateTime3.ToString("ddMMMyyyy").ToUpper();
 					// Parsing the formatted text back gives a date with no time part. The parse
 					// uses the current culture, so it depends on the upper-case month abbreviation
@@ -74,12 +74,12 @@ namespace TickerPlant_UI
 					if (num5 < 0 || num5 == 0)
 					{
 						data = "BURSAMALAYSIA".ToString();
-						scripname = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btDescription);
+						scripname = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDescription);
 						data3 = "COMMODITYFAO".ToString();
 						data2 = "";
-						if (CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btOptionType) != "XX")
+						if (CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType) != "XX")
 						{
-							data4 = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btOptionType);
+							data4 = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType);
 						}
 						// The column order is exchange, name, segment, an empty column, expiry,
 						// strike and option type. It must match the order of the table's columns.
@@ -128,26 +128,26 @@ namespace TickerPlant_UI
 					this.aae(ref num);
 				}
 				scripInfo = (CTickerPlantBURSAMALAYSIAScripInfo)node;
-				if (CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btOptionType) != "XX")
+				if (CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType) != "XX")
 				{
-					data4 = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btOptionType);
+					data4 = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType);
 				}
-				if (scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nStrikePrice != 0)
+				if (scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice != 0)
 				{
-					double num2 = Math.Round((double)scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nStrikePrice / 1.0, 4);
-					if (scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier != 0)
+					double num2 = Math.Round((double)scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice / 1.0, 4);
+					if (scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier != 0)
 					{
-						num2 = Math.Round((double)scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nStrikePrice / 1.0, 4) * (1.0 / Math.Pow(10.0, (double)scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier));
+						num2 = Math.Round((double)scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice / 1.0, 4) * (1.0 / Math.Pow(10.0, (double)scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier));
 					}
 					data5 = num2.ToString("0.0000");
 				}
-				string text = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
-				scripname = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btDescription);
+				string text = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
+				scripname = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDescription);
 				// Only contracts with a non-zero FTCode and an expiry on or after the current date
 				// are added.
-				if (scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nFTCode != 0)
+				if (scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nFTCode != 0)
 				{
-					DateTime dateTime3 = dateTime.AddSeconds((double)scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nExpiryDate);
+					DateTime dateTime3 = dateTime.AddSeconds((double)scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate);
 					strExpiry = dateTime3.ToString("ddMMMyyyy").ToUpper();
 					DateTime d = Convert.ToDateTime(strExpiry);
 					dateTime2 = dateTime2.AddSeconds((double)num);
@@ -156,12 +156,12 @@ namespace TickerPlant_UI
 					if (num5 < 0 || num5 == 0)
 					{
 						data = "BURSAMALAYSIA".ToString();
-						scripname = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btDescription);
+						scripname = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDescription);
 						data3 = "COMMODITYSPREAD".ToString();
 						data2 = "";
-						if (CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btOptionType) != "XX")
+						if (CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType) != "XX")
 						{
-							data4 = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btOptionType);
+							data4 = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType);
 						}
 						this.m_objDataTable.Rows.Add(new object[]
 						{
@@ -207,28 +207,28 @@ namespace TickerPlant_UI
 					this.aae(ref num);
 				}
 				scripInfo = (CTickerPlantBURSAMALAYSIAScripInfo)node;
-				if (CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btOptionType) != "XX")
+				if (CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType) != "XX")
 				{
-					data4 = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btOptionType);
+					data4 = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType);
 				}
-				if (scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nStrikePrice != 0)
+				if (scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice != 0)
 				{
-					double num2 = Math.Round((double)scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nStrikePrice / 1.0, 4);
-					if (scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier != 0)
+					double num2 = Math.Round((double)scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice / 1.0, 4);
+					if (scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier != 0)
 					{
 						// For example, a strike of 500 with a multiplier of 1 gives 50, shown as
 						// "50.0000".
-						num2 = Math.Round((double)scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nStrikePrice / 1.0, 4) * (1.0 / Math.Pow(10.0, (double)scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier));
+						num2 = Math.Round((double)scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice / 1.0, 4) * (1.0 / Math.Pow(10.0, (double)scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier));
 					}
 					data5 = num2.ToString("0.0000");
 					
 				}
 
-				string text = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
-				scripname = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btDescription);
-				if (scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nFTCode != 0)
+				string text = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
+				scripname = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDescription);
+				if (scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nFTCode != 0)
 				{
-					DateTime dateTime3 = dateTime.AddSeconds((double)scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nExpiryDate);
+					DateTime dateTime3 = dateTime.AddSeconds((double)scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate);
 					strExpiry = dateTime3.ToString("ddMMMyyyy").ToUpper();
 					DateTime d = Convert.ToDateTime(strExpiry);
 					dateTime2 = dateTime2.AddSeconds((double)num);
@@ -236,12 +236,12 @@ namespace TickerPlant_UI
 					if (num5 < 0 || num5 == 0)
 					{
 						data = "BURSAMALAYSIA".ToString();
-						scripname = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btDescription);
+						scripname = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDescription);
 						data3 = "FINANCIALFAO".ToString();
 						data2 = "";
-						if (CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btOptionType) != "XX")
+						if (CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType) != "XX")
 						{
-							data4 = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btOptionType);
+							data4 = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType);
 						}
 						this.m_objDataTable.Rows.Add(new object[]
 						{
@@ -286,24 +286,24 @@ namespace TickerPlant_UI
 					this.aae(ref num);
 				}
 				scripInfo = (CTickerPlantBURSAMALAYSIAScripInfo)node;
-				if (CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btOptionType) != "XX")
+				if (CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType) != "XX")
 				{
-					data4 = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btOptionType);
+					data4 = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType);
 				}
-				if (scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nStrikePrice != 0)
+				if (scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice != 0)
 				{
-					double num2 = Math.Round((double)scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nStrikePrice / 1.0, 4);
-					if (scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier != 0)
+					double num2 = Math.Round((double)scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice / 1.0, 4);
+					if (scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier != 0)
 					{
-						num2 = Math.Round((double)scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nStrikePrice / 1.0, 4) * (1.0 / Math.Pow(10.0, (double)scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier));
+						num2 = Math.Round((double)scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice / 1.0, 4) * (1.0 / Math.Pow(10.0, (double)scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier));
 					}
 					data5 = num2.ToString("0.0000");
 				}
-				string text = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
-				scripname = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btDescription);
-				if (scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nFTCode != 0)
+				string text = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
+				scripname = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDescription);
+				if (scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nFTCode != 0)
 				{
-					DateTime dateTime3 = dateTime.AddSeconds((double)scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nExpiryDate);
+					DateTime dateTime3 = dateTime.AddSeconds((double)scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate);
 					strExpiry = dateTime3.ToString("ddMMMyyyy").ToUpper();
 					DateTime d = Convert.ToDateTime(strExpiry);
 					dateTime2 = dateTime2.AddSeconds((double)num);
@@ -313,12 +313,12 @@ namespace TickerPlant_UI
 					if (num5 < 0 || num5 == 0)
 					{
 						data = "BURSAMALAYSIA".ToString();
-						scripname = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btDescription);
+						scripname = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDescription);
 						data3 = "FINANCIALSPREAD".ToString();
 						data2 = "";
-						if (CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btOptionType) != "XX")
+						if (CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType) != "XX")
 						{
-							data4 = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btOptionType);
+							data4 = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType);
 						}
 						this.m_objDataTable.Rows.Add(new object[]
 						{
@@ -371,22 +371,22 @@ namespace TickerPlant_UI
 				// Each node must be a CLorvaDexICEFutureScripInfo, because the cast throws on any
 				// other type.
 				scripInfo = (CTickerPlantICEFutureScripInfo)node;
-				if (CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexICEFutureScripDetail.m_btOptionType) != "XX")
+				if (CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantICEFutureScripDetail.m_btOptionType) != "XX")
 				{
-					data4 = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexICEFutureScripDetail.m_btOptionType);
+					data4 = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantICEFutureScripDetail.m_btOptionType);
 				}
-				if (scripInfo.m_objLorvaDexICEFutureScripDetail.m_nStrikePrice != 0)
+				if (scripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice != 0)
 				{
-					num2 = Math.Round((double)scripInfo.m_objLorvaDexICEFutureScripDetail.m_nStrikePrice / 1.0, 4);
-					if (scripInfo.m_objLorvaDexICEFutureScripDetail.m_nStrikePriceMultiplier != 0.0)
+					num2 = Math.Round((double)scripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice / 1.0, 4);
+					if (scripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier != 0.0)
 					{
 						// Here the multiplier is a double, so it is used in Math.Pow as it stands.
 						// A multiplier of 2 turns 12345 into 123.45.
-						num2 = Math.Round((double)scripInfo.m_objLorvaDexICEFutureScripDetail.m_nStrikePrice / 1.0, 4) / Math.Pow(10.0, scripInfo.m_objLorvaDexICEFutureScripDetail.m_nStrikePriceMultiplier);
+						num2 = Math.Round((double)scripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice / 1.0, 4) / Math.Pow(10.0, scripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier);
 					}
 					data5 = num2.ToString("0.0000");
 				}
-				int sessionIndicator = (int)scripInfo.m_objLorvaDexICEFutureScripDetail.m_nSessionIndicator;
+				int sessionIndicator = (int)scripInfo.m_objTickerPlantICEFutureScripDetail.m_nSessionIndicator;
 				// Session 1 is tagged RTH, 2 is ETH and 3 is COMP. Any other value leaves the tag
 				// empty, so the built name ends in a space.
 				switch (sessionIndicator)
@@ -401,18 +401,18 @@ namespace TickerPlant_UI
 						text = "COMP";
 						break;
 				}
-				string s_strFeedStatus = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexICEFutureScripDetail.m_btExchangeSymbol);
+				string s_strFeedStatus = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantICEFutureScripDetail.m_btExchangeSymbol);
 				// Only the text after the last ':' is kept. With no ':', LastIndexOf returns -1,
 				// so the whole string is kept. For example, "A:B\C" becomes "B C" after the next
 				// line.
 				s_strFeedStatus = s_strFeedStatus.Substring(s_strFeedStatus.LastIndexOf(':')+1);
 				s_strFeedStatus = s_strFeedStatus.Replace("\\", " ");
-				scripname = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexICEFutureScripDetail.m_btSymbol);
+				scripname = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantICEFutureScripDetail.m_btSymbol);
 				// The result has the form "symbol exchangepart tag", such as "XYZ B C RTH".
 				scripname = scripname + " " + s_strFeedStatus + " " + text;
-				if (scripInfo.m_objLorvaDexICEFutureScripDetail.m_nFTCode != 0)
+				if (scripInfo.m_objTickerPlantICEFutureScripDetail.m_nFTCode != 0)
 				{
-					DateTime dateTime2 = d.AddSeconds(scripInfo.m_objLorvaDexICEFutureScripDetail.m_nExpiryDate);
+					DateTime dateTime2 = d.AddSeconds(scripInfo.m_objTickerPlantICEFutureScripDetail.m_nExpiryDate);
 					// Unlike the Bursa methods, this expiry text has spaces, such as "02 JAN
 					// 1980".
 					strExpiry = dateTime2.ToString("dd MMM yyyy").ToUpper();
@@ -430,9 +430,9 @@ namespace TickerPlant_UI
 						data = "ICE".ToString();
 						data3 = "FXIDX-US";
 						data2 = "";
-						if (CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexICEFutureScripDetail.m_btOptionType) != "XX")
+						if (CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantICEFutureScripDetail.m_btOptionType) != "XX")
 						{
-							data4 = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexICEFutureScripDetail.m_btOptionType);
+							data4 = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantICEFutureScripDetail.m_btOptionType);
 						}
 					this.m_objDataTable.Rows.Add(new object[]
 						{
@@ -481,21 +481,21 @@ namespace TickerPlant_UI
 					this.aae(ref num3);
 				}
 				scripInfo = (CTickerPlantICEFutureScripInfo)node;
-				if (CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexICEFutureScripDetail.m_btOptionType) != "XX")
+				if (CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantICEFutureScripDetail.m_btOptionType) != "XX")
 				{
-					data4 = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexICEFutureScripDetail.m_btOptionType);
+					data4 = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantICEFutureScripDetail.m_btOptionType);
 				}
-				if (scripInfo.m_objLorvaDexICEFutureScripDetail.m_nStrikePrice != 0)
+				if (scripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice != 0)
 				{
-					num2 = Math.Round((double)scripInfo.m_objLorvaDexICEFutureScripDetail.m_nStrikePrice / 1.0, 4);
-					if (scripInfo.m_objLorvaDexICEFutureScripDetail.m_nStrikePriceMultiplier != 0.0)
+					num2 = Math.Round((double)scripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice / 1.0, 4);
+					if (scripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier != 0.0)
 					{
-						num2 = Math.Round((double)scripInfo.m_objLorvaDexICEFutureScripDetail.m_nStrikePrice / 1.0, 4) / Math.Pow(10.0, scripInfo.m_objLorvaDexICEFutureScripDetail.m_nStrikePriceMultiplier);
+						num2 = Math.Round((double)scripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice / 1.0, 4) / Math.Pow(10.0, scripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier);
 					}
 					data5 = num2.ToString("0.0000");
 				}
 				int sessionIndicator;
-				sessionIndicator = (int)scripInfo.m_objLorvaDexICEFutureScripDetail.m_nSessionIndicator;
+				sessionIndicator = (int)scripInfo.m_objTickerPlantICEFutureScripDetail.m_nSessionIndicator;
 				// Session 1 is RTH, 2 is ETH and 3 is COMP. Any other value leaves the tag empty.
 				switch (sessionIndicator)
 				{
@@ -509,16 +509,16 @@ namespace TickerPlant_UI
 						text = "COMP";
 						break;
 				}
-				string s_strFeedStatus = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexICEFutureScripDetail.m_btExchangeSymbol);
+				string s_strFeedStatus = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantICEFutureScripDetail.m_btExchangeSymbol);
 					// The text after the last ':' is kept and backslashes become spaces. With no
 					// ':', the whole symbol is kept.
 					s_strFeedStatus = s_strFeedStatus.Substring(s_strFeedStatus.LastIndexOf(':')+1);
 					s_strFeedStatus = s_strFeedStatus.Replace("\\", " ");
-					scripname = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexICEFutureScripDetail.m_btSymbol);
+					scripname = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantICEFutureScripDetail.m_btSymbol);
 					scripname = scripname + " " + s_strFeedStatus + " " + text;
-					if (scripInfo.m_objLorvaDexICEFutureScripDetail.m_nFTCode != 0)
+					if (scripInfo.m_objTickerPlantICEFutureScripDetail.m_nFTCode != 0)
 				{
-					DateTime dateTime2 = d.AddSeconds(scripInfo.m_objLorvaDexICEFutureScripDetail.m_nExpiryDate);
+					DateTime dateTime2 = d.AddSeconds(scripInfo.m_objTickerPlantICEFutureScripDetail.m_nExpiryDate);
 					strExpiry = dateTime2.ToString("dd MMM yyyy").ToUpper();
 					DateTime d2 = Convert.ToDateTime(strExpiry);
 					dateTime = dateTime.AddSeconds((double)num3);
@@ -532,9 +532,9 @@ namespace TickerPlant_UI
 						data = "ICE".ToString();
 						data3 = "COMDTY-US";
 						data2 = "";
-						if (CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexICEFutureScripDetail.m_btOptionType) != "XX")
+						if (CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantICEFutureScripDetail.m_btOptionType) != "XX")
 						{
-							data4 = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexICEFutureScripDetail.m_btOptionType);
+							data4 = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantICEFutureScripDetail.m_btOptionType);
 						}
 						this.m_objDataTable.Rows.Add(new object[]
 						{
@@ -581,27 +581,27 @@ namespace TickerPlant_UI
 					this.aae(ref num3);
 				}
 				scripInfo = (CTickerPlantICEFutureScripInfo)node;
-				if (CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexICEFutureScripDetail.m_btOptionType) != "XX")
+				if (CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantICEFutureScripDetail.m_btOptionType) != "XX")
 				{
-					data4 = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexICEFutureScripDetail.m_btOptionType);
+					data4 = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantICEFutureScripDetail.m_btOptionType);
 				}
-				if (scripInfo.m_objLorvaDexICEFutureScripDetail.m_nStrikePrice != 0)
+				if (scripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice != 0)
 				{
-					num2 = Math.Round((double)scripInfo.m_objLorvaDexICEFutureScripDetail.m_nStrikePrice / 1.0, 4);
-					if (scripInfo.m_objLorvaDexICEFutureScripDetail.m_nStrikePriceMultiplier != 0.0)
+					num2 = Math.Round((double)scripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice / 1.0, 4);
+					if (scripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier != 0.0)
 					{
 						// For example, a strike of 7500 with a multiplier of 2 gives 75, shown as
 						// "75.0000".
-						num2 = Math.Round((double)scripInfo.m_objLorvaDexICEFutureScripDetail.m_nStrikePrice / 1.0, 4) / Math.Pow(10.0, scripInfo.m_objLorvaDexICEFutureScripDetail.m_nStrikePriceMultiplier);
+						num2 = Math.Round((double)scripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice / 1.0, 4) / Math.Pow(10.0, scripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier);
 					}
 					data5 = num2.ToString("0.0000");
 				}
-				string s_strFeedStatus = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexICEFutureScripDetail.m_btExchangeSymbol);
-				scripname = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexICEFutureScripDetail.m_btDescription);
+				string s_strFeedStatus = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantICEFutureScripDetail.m_btExchangeSymbol);
+				scripname = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantICEFutureScripDetail.m_btDescription);
 				// A contract with an FTCode of 0 never gets a row.
-				if (scripInfo.m_objLorvaDexICEFutureScripDetail.m_nFTCode != 0)
+				if (scripInfo.m_objTickerPlantICEFutureScripDetail.m_nFTCode != 0)
 				{
-					DateTime dateTime2 = d.AddSeconds(scripInfo.m_objLorvaDexICEFutureScripDetail.m_nExpiryDate);
+					DateTime dateTime2 = d.AddSeconds(scripInfo.m_objTickerPlantICEFutureScripDetail.m_nExpiryDate);
 					strExpiry = dateTime2.ToString("dd MMM yyyy").ToUpper();
 					DateTime d2 = Convert.ToDateTime(strExpiry);
 					dateTime = dateTime.AddSeconds((double)num3);
@@ -616,9 +616,9 @@ namespace TickerPlant_UI
 						data = "ICE".ToString();
 						data3 = "FXIDX-EUR";
 						data2 = "";
-						if (CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexICEFutureScripDetail.m_btOptionType) != "XX")
+						if (CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantICEFutureScripDetail.m_btOptionType) != "XX")
 						{
-							data4 = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objLorvaDexICEFutureScripDetail.m_btOptionType);
+							data4 = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantICEFutureScripDetail.m_btOptionType);
 						}
 						this.m_objDataTable.Rows.Add(new object[]
 						{

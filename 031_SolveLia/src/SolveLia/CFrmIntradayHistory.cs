@@ -10,7 +10,6 @@ using System.Xml;
 using System.Security.Cryptography;
 using TickerPlant_Common;
 using FennoRel;
-using System.Web.Services.Ticker_MVT.WebServiceProxy;
 using System.Web.Services;
 using System.Web.Services.Protocols;
 #endregion
@@ -19,13 +18,13 @@ namespace TickerPlant_UI
     public partial class CFrmIntradayHistory : frmUIBase
     {
         #region EVENT DELEGATES
-        public delegate void m_objGetProfileData();
+        // delegate m_objGetProfileData: declared once, in TickerPlant_UI/CFrmIntradayHistory.4.cs (the form 046 fits; this piece repeated it in another form)
         public event m_objGetProfileData m_objEventGetProfileData;
        
-        public delegate void m_objGetTimeStamp(ref Int32 par_nTimeStamp);
+        // delegate m_objGetTimeStamp: declared once, in TickerPlant_UI/CFrmIntradayHistory.4.cs (the form 046 fits; this piece repeated it in another form)
         public event m_objGetTimeStamp m_eventGetTimeStamp;
 
-        public delegate void m_objEnableIntraDayHistoryToolStrip();
+        // delegate m_objEnableIntraDayHistoryToolStrip: declared once, in TickerPlant_UI/CFrmIntradayHistory.4.cs (the form 046 fits; this piece repeated it in another form)
         public event m_objEnableIntraDayHistoryToolStrip m_eventEnableIntraDayHistoryToolStrip;
         #endregion       
         #region VARIABLES

@@ -777,7 +777,7 @@ namespace TickerPlant_UI
 
         #region Broadcast Request Process
 
-        private void l_objCommodityWareHouseDetails_m_objEventProcessRequest(object f_objWindow, TickerPlant_Common.tagInfoFeedRequestStructure f_stInfoFeedRequestStructure, ref DataSet m_objDataSet)
+        private void l_objCommodityWareHouseDetails_m_objEventProcessRequest(object f_objWindow, tagInfoFeedRequestStructure f_stInfoFeedRequestStructure, ref DataSet m_objDataSet)
         {
             try
             {
@@ -1465,14 +1465,14 @@ namespace TickerPlant_UI
                 // This key must match, character for character, the keys built by
                 // CLMEMetalTouchlineDetail.CreateKey in CreateKey. Trailing null characters are
                 // removed from the fixed-width symbol bytes so the lookup matches.
-                l_strKey = System.Convert.ToString(l_objLorvaDexMessage.m_objLorvaDexMsgHeader.m_nSegmentId) + '|' + 
-                    System.Convert.ToString(l_objLorvaDexMessage.m_objLorvaDexMsgHeader.m_nInstrumentType) + '|' + 
+                l_strKey = System.Convert.ToString(l_objLorvaDexMessage.m_objTickerPlantMsgHeader.m_nSegmentId) + '|' + 
+                    System.Convert.ToString(l_objLorvaDexMessage.m_objTickerPlantMsgHeader.m_nInstrumentType) + '|' + 
                     System.Convert.ToString(l_objLorvaDexMessage.m_nFTCode) + '|' + CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexMessage.m_btExchangeSymbol);
 
                 if (m_objHashTable.ContainsKey(l_strKey))
                 {
                     string l_strInstrument = "";
-                    TickerPlant_Common.CCommonFunctions.GetStringForInstrument(l_objLorvaDexMessage.m_objLorvaDexMsgHeader.m_nSegmentId,l_objLorvaDexMessage.m_objLorvaDexMsgHeader.m_nInstrumentType, ref l_strInstrument);
+                    TickerPlant_Common.CCommonFunctions.GetStringForInstrument(l_objLorvaDexMessage.m_objTickerPlantMsgHeader.m_nSegmentId,l_objLorvaDexMessage.m_objTickerPlantMsgHeader.m_nInstrumentType, ref l_strInstrument);
                     string l_strKey1 = "";
                     string nSegmentId = "";
                     string nIsntrumentType = "";
@@ -1496,8 +1496,8 @@ namespace TickerPlant_UI
                     // skipped. The label time below is still refreshed.
                     if (m_dgvGridView.Rows.Count != 0)
                     {
-                        nSegmentId = Convert.ToString(l_objLorvaDexMessage.m_objLorvaDexMsgHeader.m_nSegmentId);
-                        nIsntrumentType = Convert.ToString(l_objLorvaDexMessage.m_objLorvaDexMsgHeader.m_nInstrumentType);
+                        nSegmentId = Convert.ToString(l_objLorvaDexMessage.m_objTickerPlantMsgHeader.m_nSegmentId);
+                        nIsntrumentType = Convert.ToString(l_objLorvaDexMessage.m_objTickerPlantMsgHeader.m_nInstrumentType);
                         nFTcode = Convert.ToString(l_objLorvaDexMessage.m_nFTCode);
                         lsScripName = Encoding.ASCII.GetString(CCommonFunctions.TrimByteArray(l_objLorvaDexMessage.m_btExchangeSymbol));
                         l_strKey1 = nSegmentId + Convert.ToString('|') + nIsntrumentType + Convert.ToString('|') + nFTcode + Convert.ToString('|') + lsScripName;
@@ -1507,13 +1507,13 @@ namespace TickerPlant_UI
                         l_objCLMECashPriceReport = ((CLMECashPriceReport)m_objHashTable[l_strKey1]);
                         short m_nRowID = l_objCLMECashPriceReport.m_nRowID;
                         double l_dOldValue = 0;
-                        l_dBid = Convert.ToDouble(l_objLorvaDexMessage.m_objLorvaDexLMEBestBidAsk[0].m_nBidRate);
-                        l_dAsk = Convert.ToDouble(l_objLorvaDexMessage.m_objLorvaDexLMEBestBidAsk[0].m_nAskRate);
-                        l_dOpen = Convert.ToDouble(l_objLorvaDexMessage.m_objLorvaDexLMEOHLC.m_nOpenRate);
-                        l_dHigh = Convert.ToDouble(l_objLorvaDexMessage.m_objLorvaDexLMEOHLC.m_nHighRate);
-                        l_dLow = Convert.ToDouble(l_objLorvaDexMessage.m_objLorvaDexLMEOHLC.m_nLowRate);
+                        l_dBid = Convert.ToDouble(l_objLorvaDexMessage.m_objTickerPlantLMEBestBidAsk[0].m_nBidRate);
+                        l_dAsk = Convert.ToDouble(l_objLorvaDexMessage.m_objTickerPlantLMEBestBidAsk[0].m_nAskRate);
+                        l_dOpen = Convert.ToDouble(l_objLorvaDexMessage.m_objTickerPlantLMEOHLC.m_nOpenRate);
+                        l_dHigh = Convert.ToDouble(l_objLorvaDexMessage.m_objTickerPlantLMEOHLC.m_nHighRate);
+                        l_dLow = Convert.ToDouble(l_objLorvaDexMessage.m_objTickerPlantLMEOHLC.m_nLowRate);
                         l_dClose = Convert.ToDouble(l_objLorvaDexMessage.m_nPreviousCloseRate);
-                        l_dLtp = Convert.ToDouble(l_objLorvaDexMessage.m_objLorvaDexLMEOHLC.m_nCloseRate);
+                        l_dLtp = Convert.ToDouble(l_objLorvaDexMessage.m_objTickerPlantLMEOHLC.m_nCloseRate);
 
                         // Each report row is stored under two keys, one per leg. The message
                         // updates only the leg whose key it matches, leg 1 or leg 2. The same
@@ -1763,7 +1763,7 @@ namespace TickerPlant_UI
                         {
                             // The message timestamp is counted in seconds from 01/01/1980. See
                             // ConvertToDateTime.
-                            m_dgvGridView[TERMINAL_COLUMN_TIMESTAMP, m_nRowID].Value = Convert.ToDateTime(ConvertToDateTime((double)l_objLorvaDexMessage.m_objLorvaDexMsgHeader.m_nMsgTimeStamp)).ToString(TERMINAL_EVENT_TRACKER_DATE_TIME_COL_FORMAT);
+                            m_dgvGridView[TERMINAL_COLUMN_TIMESTAMP, m_nRowID].Value = Convert.ToDateTime(ConvertToDateTime((double)l_objLorvaDexMessage.m_objTickerPlantMsgHeader.m_nMsgTimeStamp)).ToString(TERMINAL_EVENT_TRACKER_DATE_TIME_COL_FORMAT);
                         }
 
                         l_objCLMECashPriceReport.m_nRowID = m_nRowID;
@@ -1785,10 +1785,10 @@ namespace TickerPlant_UI
                     }
                     // "LUT" is the last update time shown for the window. The " IST" suffix is
                     // added only when the configured time-zone offset is 0.
-                    m_strLastUpdateTime = Convert.ToDateTime(ConvertToDateTime((double)l_objLorvaDexMessage.m_objLorvaDexMsgHeader.m_nMsgTimeStamp)).ToString("dd-MMMM-yyyy HH:mm");
+                    m_strLastUpdateTime = Convert.ToDateTime(ConvertToDateTime((double)l_objLorvaDexMessage.m_objTickerPlantMsgHeader.m_nMsgTimeStamp)).ToString("dd-MMMM-yyyy HH:mm");
                     m_strLastUpdateTime = "   LUT : " + m_strLastUpdateTime;
 
-                    if (CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
+                    if (CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET == 0)
                     {
                         m_strLastUpdateTime = m_strLastUpdateTime + " IST";
                     }
@@ -2316,8 +2316,8 @@ namespace TickerPlant_UI
             {
                 CTickerPlantPortFolioInfo l_objPortfolioInfo = new CTickerPlantPortFolioInfo();
                 ArrayList l_objArraySymbol = new ArrayList();
-                l_objPortfolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 7;
-                l_objPortfolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
+                l_objPortfolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 7;
+                l_objPortfolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
                 if (m_eventGetLMESymbol != null)
                     m_eventGetLMESymbol(l_objPortfolioInfo, ref l_objArraySymbol);
             }

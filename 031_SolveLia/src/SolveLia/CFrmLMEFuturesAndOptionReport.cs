@@ -988,16 +988,16 @@ namespace TickerPlant_UI
                                     // The stored time is shifted by the offset in seconds and
                                     // shown as day-month-year hour:minute. " IST" is appended only
                                     // when the offset is 0.
-                                    this.Text = m_strMenuItemName + "  LUT : " + Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["LastUpdateTime"].ToString()).AddSeconds(TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
-                                    if (TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
+                                    this.Text = m_strMenuItemName + "  LUT : " + Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["LastUpdateTime"].ToString()).AddSeconds(TickerPlant_Common.CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
+                                    if (TickerPlant_Common.CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET == 0)
                                     {
                                         this.Text = this.Text + " IST";
                                     }
                                 }
                                 // Tag gets the same title even while the title is hidden, so
                                 // showing it again displays the latest update time.
-                                this.Tag = m_strMenuItemName + "  LUT : " + Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["LastUpdateTime"].ToString()).AddSeconds(TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
-                                if (TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
+                                this.Tag = m_strMenuItemName + "  LUT : " + Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["LastUpdateTime"].ToString()).AddSeconds(TickerPlant_Common.CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
+                                if (TickerPlant_Common.CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET == 0)
                                 {
                                     this.Tag = this.Tag + " IST";
                                 }
@@ -1102,8 +1102,8 @@ namespace TickerPlant_UI
                         {
                             if (m_objDataSet.Tables[1].Rows[0][0].ToString() != "")
                             {
-                                l_strHeader = l_strHeader + " >> LUT : " + Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["LastUpdateTime"].ToString()).AddSeconds(TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
-                                if (TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
+                                l_strHeader = l_strHeader + " >> LUT : " + Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["LastUpdateTime"].ToString()).AddSeconds(TickerPlant_Common.CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
+                                if (TickerPlant_Common.CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET == 0)
                                 {
                                     l_strHeader = l_strHeader + " IST";
                                 }
@@ -1159,8 +1159,8 @@ namespace TickerPlant_UI
                         {
                             if (m_objDataSet.Tables[1].Rows[0][0].ToString() != "")
                             {
-                                l_strHeader = l_strHeader + " >> LUT : " + Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["LastUpdateTime"].ToString()).AddSeconds(TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
-                                if (TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
+                                l_strHeader = l_strHeader + " >> LUT : " + Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["LastUpdateTime"].ToString()).AddSeconds(TickerPlant_Common.CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
+                                if (TickerPlant_Common.CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET == 0)
                                 {
                                     l_strHeader = l_strHeader + " IST";
                                 }
@@ -1215,8 +1215,8 @@ namespace TickerPlant_UI
                 {
                     if (m_objDataSet.Tables[1].Rows[0][0].ToString() != "")
                     {
-                        l_strHeader = l_strHeader + " >> LUT : " + Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["LastUpdateTime"].ToString()).AddSeconds(TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
-                        if (TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
+                        l_strHeader = l_strHeader + " >> LUT : " + Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["LastUpdateTime"].ToString()).AddSeconds(TickerPlant_Common.CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
+                        if (TickerPlant_Common.CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET == 0)
                         {
                             l_strHeader = l_strHeader + " IST";
                         }

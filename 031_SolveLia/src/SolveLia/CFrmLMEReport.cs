@@ -1251,14 +1251,14 @@ namespace TickerPlant_UI
                 // example, segment 5, type 1, FT code 12 and symbol "CA" give "5|1|12|CA". A
                 // message is acted on only when this string matches a key stored by CreateKey, so
                 // both places must build it the same way.
-                l_strKey = Convert.ToString(l_objLorvaDexLMETouchline.m_objLorvaDexMsgHeader.m_nSegmentId) + '|' + Convert.ToString(l_objLorvaDexLMETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType) + '|' + Convert.ToString(l_objLorvaDexLMETouchline.m_nFTCode) + '|' + CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexLMETouchline.m_btExchangeSymbol);
+                l_strKey = Convert.ToString(l_objLorvaDexLMETouchline.m_objTickerPlantMsgHeader.m_nSegmentId) + '|' + Convert.ToString(l_objLorvaDexLMETouchline.m_objTickerPlantMsgHeader.m_nInstrumentType) + '|' + Convert.ToString(l_objLorvaDexLMETouchline.m_nFTCode) + '|' + CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexLMETouchline.m_btExchangeSymbol);
 
                 // The hashtable holds only the keys of the currently loaded report. Broadcasts for
                 // symbols this window no longer shows fall through without touching the grid.
                 if (m_objHashTable.ContainsKey(l_strKey))
                 {
                     string l_sInstrumentType="";
-                    CCommonFunctions.GetStringForInstrument(l_objLorvaDexLMETouchline.m_objLorvaDexMsgHeader.m_nSegmentId,l_objLorvaDexLMETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType,ref l_sInstrumentType);
+                    CCommonFunctions.GetStringForInstrument(l_objLorvaDexLMETouchline.m_objTickerPlantMsgHeader.m_nSegmentId,l_objLorvaDexLMETouchline.m_objTickerPlantMsgHeader.m_nInstrumentType,ref l_sInstrumentType);
                     // Only METAL instruments are painted here. Other instrument strings leave the
                     // row and the last update time as they are.
                     if("METAL" == l_sInstrumentType.ToUpper())
@@ -1312,8 +1312,8 @@ namespace TickerPlant_UI
                             {
                                 m_objDataSet.Tables[0].Columns.Add("SeriesForChart");
                             }
-                            l_strSegmentID = Convert.ToString(l_objLorvaDexLMETouchline.m_objLorvaDexMsgHeader.m_nSegmentId);
-                            l_strInstrumentType = Convert.ToString((l_objLorvaDexLMETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType));
+                            l_strSegmentID = Convert.ToString(l_objLorvaDexLMETouchline.m_objTickerPlantMsgHeader.m_nSegmentId);
+                            l_strInstrumentType = Convert.ToString((l_objLorvaDexLMETouchline.m_objTickerPlantMsgHeader.m_nInstrumentType));
                             l_strFTCode = Convert.ToString(l_objLorvaDexLMETouchline.m_nFTCode);
                             l_strExchangeSymbol = System.Text.Encoding.ASCII.GetString(CCommonFunctions.TrimByteArray(l_objLorvaDexLMETouchline.m_btExchangeSymbol));
                             // This rebuilds the same key as l_strKey, but trims the symbol bytes
@@ -1351,9 +1351,9 @@ namespace TickerPlant_UI
                                 {
                                     // A zero volume is shown as an empty cell rather than 0,
                                     // matching how CreateKey blanks zero cells in the loaded data.
-                                    if (Convert.ToDouble(l_objLorvaDexLMETouchline.m_objLorvaDexLMEBestBidAsk[0].m_nBidVolume) != 0)
+                                    if (Convert.ToDouble(l_objLorvaDexLMETouchline.m_objTickerPlantLMEBestBidAsk[0].m_nBidVolume) != 0)
                                     {
-                                        this.m_dgvGridView["nBestBuyQty", l_nRowNumber].Value = Convert.ToDouble(l_objLorvaDexLMETouchline.m_objLorvaDexLMEBestBidAsk[0].m_nBidVolume);
+                                        this.m_dgvGridView["nBestBuyQty", l_nRowNumber].Value = Convert.ToDouble(l_objLorvaDexLMETouchline.m_objTickerPlantLMEBestBidAsk[0].m_nBidVolume);
                                     }
                                     else
                                     {
@@ -1367,11 +1367,11 @@ namespace TickerPlant_UI
                                     // message or the initial load. A rise uses the up-tick colour,
                                     // a fall the down-tick colour, and no change resets to the row
                                     // fore colour.
-                                    if (pastPresentBidQty < l_objLorvaDexLMETouchline.m_objLorvaDexLMEBestBidAsk[0].m_nBidVolume)
+                                    if (pastPresentBidQty < l_objLorvaDexLMETouchline.m_objTickerPlantLMEBestBidAsk[0].m_nBidVolume)
                                     {
                                         this.m_dgvGridView["nBestBuyQty", l_nRowNumber].Style.ForeColor = this.m_UpTickColor;
                                     }
-                                    else if (pastPresentBidQty > l_objLorvaDexLMETouchline.m_objLorvaDexLMEBestBidAsk[0].m_nBidVolume)
+                                    else if (pastPresentBidQty > l_objLorvaDexLMETouchline.m_objTickerPlantLMEBestBidAsk[0].m_nBidVolume)
                                     {
                                         this.m_dgvGridView["nBestBuyQty", l_nRowNumber].Style.ForeColor = this.m_DownTickColor;
                                     }
@@ -1380,7 +1380,7 @@ namespace TickerPlant_UI
                                         this.m_dgvGridView["nBestBuyQty", l_nRowNumber].Style.ForeColor = this.m_dgvGridView.RowsDefaultCellStyle.ForeColor;
                                     }
                                 }
-                                l_dpresentBid = Convert.ToDouble(l_objLorvaDexLMETouchline.m_objLorvaDexLMEBestBidAsk[0].m_nBidRate);
+                                l_dpresentBid = Convert.ToDouble(l_objLorvaDexLMETouchline.m_objTickerPlantLMEBestBidAsk[0].m_nBidRate);
                                 if (this.m_dgvGridView.Columns.Contains("nBestBuyPrice"))
                                 {
                                     // A zero price is shown blank. Non-zero prices are written as
@@ -1414,7 +1414,7 @@ namespace TickerPlant_UI
                                         this.m_dgvGridView["nBestBuyPrice", l_nRowNumber].Style.ForeColor = this.m_dgvGridView.RowsDefaultCellStyle.ForeColor;
                                     }
                                 }
-                                l_dpresentAsk = Convert.ToDouble(l_objLorvaDexLMETouchline.m_objLorvaDexLMEBestBidAsk[0].m_nAskRate);
+                                l_dpresentAsk = Convert.ToDouble(l_objLorvaDexLMETouchline.m_objTickerPlantLMEBestBidAsk[0].m_nAskRate);
                                 if (this.m_dgvGridView.Columns.Contains("nBestSellPrice"))
                                 {
                                     if (Convert.ToDouble(l_dpresentAsk * l_dPriceDipslayFactor) != 0)
@@ -1443,9 +1443,9 @@ namespace TickerPlant_UI
                                 }
                                 if (this.m_dgvGridView.Columns.Contains("nBestSellQty"))
                                 {
-                                    if (Convert.ToDouble(l_objLorvaDexLMETouchline.m_objLorvaDexLMEBestBidAsk[0].m_nAskVolume) != 0)
+                                    if (Convert.ToDouble(l_objLorvaDexLMETouchline.m_objTickerPlantLMEBestBidAsk[0].m_nAskVolume) != 0)
                                     {
-                                        this.m_dgvGridView["nBestSellQty", l_nRowNumber].Value = Convert.ToDouble(l_objLorvaDexLMETouchline.m_objLorvaDexLMEBestBidAsk[0].m_nAskVolume);
+                                        this.m_dgvGridView["nBestSellQty", l_nRowNumber].Value = Convert.ToDouble(l_objLorvaDexLMETouchline.m_objTickerPlantLMEBestBidAsk[0].m_nAskVolume);
                                     }
                                     else
                                     {
@@ -1454,11 +1454,11 @@ namespace TickerPlant_UI
                                 }
                                 if (this.m_dgvGridView.Columns.Contains("nBestSellQty"))
                                 {
-                                    if (pastPresentAskQty < l_objLorvaDexLMETouchline.m_objLorvaDexLMEBestBidAsk[0].m_nAskVolume)
+                                    if (pastPresentAskQty < l_objLorvaDexLMETouchline.m_objTickerPlantLMEBestBidAsk[0].m_nAskVolume)
                                     {
                                         this.m_dgvGridView["nBestSellQty", l_nRowNumber].Style.ForeColor = this.m_UpTickColor;
                                     }
-                                    else if (pastPresentAskQty > l_objLorvaDexLMETouchline.m_objLorvaDexLMEBestBidAsk[0].m_nAskVolume)
+                                    else if (pastPresentAskQty > l_objLorvaDexLMETouchline.m_objTickerPlantLMEBestBidAsk[0].m_nAskVolume)
                                     {
                                         this.m_dgvGridView["nBestSellQty", l_nRowNumber].Style.ForeColor = this.m_DownTickColor;
                                     }
@@ -1469,7 +1469,7 @@ namespace TickerPlant_UI
                                 }
                                 // The last traded price is taken from the OHLC close rate of the
                                 // message, not from a separate field.
-                                l_dLTP = Convert.ToDouble(l_objLorvaDexLMETouchline.m_objLorvaDexLMEOHLC.m_nCloseRate);
+                                l_dLTP = Convert.ToDouble(l_objLorvaDexLMETouchline.m_objTickerPlantLMEOHLC.m_nCloseRate);
                                 if (this.m_dgvGridView.Columns.Contains("nLastTradedPrice"))
                                 {
                                     if (Convert.ToDouble(l_dLTP * l_dPriceDipslayFactor) != 0)
@@ -1507,9 +1507,9 @@ namespace TickerPlant_UI
                                 // Values are stored scaled, so later comparisons and CellPainting
                                 // work in display units.
                                 l_objLorvaDexLMEReport.m_dLTP = l_dLTP * l_dPriceDipslayFactor;
-                                l_objLorvaDexLMEReport.m_nBidQty = l_objLorvaDexLMETouchline.m_objLorvaDexLMEBestBidAsk[0].m_nBidVolume;
+                                l_objLorvaDexLMEReport.m_nBidQty = l_objLorvaDexLMETouchline.m_objTickerPlantLMEBestBidAsk[0].m_nBidVolume;
                                 l_objLorvaDexLMEReport.m_dBid = l_dpresentBid * l_dPriceDipslayFactor;
-                                l_objLorvaDexLMEReport.m_nAskQty = l_objLorvaDexLMETouchline.m_objLorvaDexLMEBestBidAsk[0].m_nAskVolume;
+                                l_objLorvaDexLMEReport.m_nAskQty = l_objLorvaDexLMETouchline.m_objTickerPlantLMEBestBidAsk[0].m_nAskVolume;
                                 l_objLorvaDexLMEReport.m_dAsk = l_dpresentAsk * l_dPriceDipslayFactor; ;
                                 m_objHashTable[l_strKeyOuter] = l_objLorvaDexLMEReport;
 
@@ -1554,7 +1554,7 @@ namespace TickerPlant_UI
                                         this.m_dgvGridView["nTradedVolume", l_nRowNumber].Value = DBNull.Value; 
                                     }
                                 }
-                                l_dOpen = Convert.ToDouble(l_objLorvaDexLMETouchline.m_objLorvaDexLMEOHLC.m_nOpenRate);
+                                l_dOpen = Convert.ToDouble(l_objLorvaDexLMETouchline.m_objTickerPlantLMEOHLC.m_nOpenRate);
                                 if (this.m_dgvGridView.Columns.Contains(TERMINAL_COLUMN_NOPENING_PRICE))
                                 {
                                     if (Convert.ToDouble(l_dOpen * l_dPriceDipslayFactor) != 0)
@@ -1566,7 +1566,7 @@ namespace TickerPlant_UI
                                         this.m_dgvGridView[TERMINAL_COLUMN_NOPENING_PRICE, l_nRowNumber].Value = DBNull.Value; 
                                     }
                                 }
-                                l_dHigh = Convert.ToDouble(l_objLorvaDexLMETouchline.m_objLorvaDexLMEOHLC.m_nHighRate);
+                                l_dHigh = Convert.ToDouble(l_objLorvaDexLMETouchline.m_objTickerPlantLMEOHLC.m_nHighRate);
                                 if (this.m_dgvGridView.Columns.Contains("nHighPrice"))
                                 {
                                     if (Convert.ToDouble(l_dHigh * l_dPriceDipslayFactor) != 0)
@@ -1578,7 +1578,7 @@ namespace TickerPlant_UI
                                         this.m_dgvGridView["nHighPrice", l_nRowNumber].Value = DBNull.Value; 
                                     }
                                 }
-                                l_dLow = Convert.ToDouble(l_objLorvaDexLMETouchline.m_objLorvaDexLMEOHLC.m_nLowRate);
+                                l_dLow = Convert.ToDouble(l_objLorvaDexLMETouchline.m_objTickerPlantLMEOHLC.m_nLowRate);
                                 if (this.m_dgvGridView.Columns.Contains("nLowPrice"))
                                 {
                                     if (Convert.ToDouble(l_dLow * l_dPriceDipslayFactor) != 0)
@@ -1625,8 +1625,8 @@ namespace TickerPlant_UI
                         }
                         // The highest timestamp seen is kept. An older message arriving late
                         // therefore never moves the last update time backwards.
-                        if (m_nMsgTimeStamp < l_objLorvaDexLMETouchline.m_objLorvaDexMsgHeader.m_nMsgTimeStamp)
-                            m_nMsgTimeStamp = l_objLorvaDexLMETouchline.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
+                        if (m_nMsgTimeStamp < l_objLorvaDexLMETouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp)
+                            m_nMsgTimeStamp = l_objLorvaDexLMETouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
 
                         // The seconds value is first turned into a text date by ConvertToDateTime.
                         // It is then parsed back with Convert.ToDateTime under the current culture
@@ -1635,7 +1635,7 @@ namespace TickerPlant_UI
                         m_strLastUpdateTime = "   LUT : " + m_strLastUpdateTime;
                         // The "IST" suffix is added only when the configured time zone offset is
                         // zero. With any other offset, no zone is shown.
-                        if (CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
+                        if (CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET == 0)
                         {
                             m_strLastUpdateTime = m_strLastUpdateTime + " IST";
                         }
@@ -2243,9 +2243,9 @@ namespace TickerPlant_UI
                                         // The configured offset is added in seconds before
                                         // formatting. For example, an offset of 19800 moves 09:00
                                         // to 14:30.
-                                        m_strLastUpdateTime = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["MaxDateTime"].ToString()).AddSeconds(CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
+                                        m_strLastUpdateTime = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["MaxDateTime"].ToString()).AddSeconds(CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
                                         m_strLastUpdateTime = "     LUT : " + m_strLastUpdateTime;
-                                        if (CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
+                                        if (CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET == 0)
                                         {
                                             m_strLastUpdateTime = m_strLastUpdateTime + " IST";
                                         }

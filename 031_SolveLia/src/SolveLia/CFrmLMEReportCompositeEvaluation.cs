@@ -1628,11 +1628,11 @@ namespace TickerPlant_UI
                     // Live-update key, built as segment|instrumentType|FTCode|exchangeSymbol. It
                     // must match the keys stored in m_objHashTable by CreateKey, or the update is
                     // ignored.
-                    l_strKey = Convert.ToString(l_CommodityWareHouseReportMessagePtr.m_objLorvaDexMsgHeader.m_nSegmentId) + (Char)(124) + Convert.ToString(l_CommodityWareHouseReportMessagePtr.m_objLorvaDexMsgHeader.m_nInstrumentType) + (Char)(124) + Convert.ToString(l_CommodityWareHouseReportMessagePtr.m_nFTCode) + (Char)(124) + (String)CCommonFunctions.RemoveTrailingNullChar(l_CommodityWareHouseReportMessagePtr.m_btExchangeSymbol);
+                    l_strKey = Convert.ToString(l_CommodityWareHouseReportMessagePtr.m_objTickerPlantMsgHeader.m_nSegmentId) + (Char)(124) + Convert.ToString(l_CommodityWareHouseReportMessagePtr.m_objTickerPlantMsgHeader.m_nInstrumentType) + (Char)(124) + Convert.ToString(l_CommodityWareHouseReportMessagePtr.m_nFTCode) + (Char)(124) + (String)CCommonFunctions.RemoveTrailingNullChar(l_CommodityWareHouseReportMessagePtr.m_btExchangeSymbol);
                     if (this.m_objHashTable.ContainsKey(l_strKey))
                     {
                         String l_strInstrument = "";
-                        CCommonFunctions.GetStringForInstrument(l_CommodityWareHouseReportMessagePtr.m_objLorvaDexMsgHeader.m_nSegmentId, l_CommodityWareHouseReportMessagePtr.m_objLorvaDexMsgHeader.m_nInstrumentType, ref l_strInstrument);
+                        CCommonFunctions.GetStringForInstrument(l_CommodityWareHouseReportMessagePtr.m_objTickerPlantMsgHeader.m_nSegmentId, l_CommodityWareHouseReportMessagePtr.m_objTickerPlantMsgHeader.m_nInstrumentType, ref l_strInstrument);
                         // Applies the update only when its instrument matches the instrument
                         // selected in the combo, compared in upper case.
                         if (Convert.ToString(this.m_TPInstrumentComboBox.SelectedItem) == l_strInstrument.ToUpper())
@@ -1664,8 +1664,8 @@ namespace TickerPlant_UI
 
                             if (this.m_dgvGridView.Rows.Count != 0)
                             {
-                                l_strSegmentId = Convert.ToString(l_CommodityWareHouseReportMessagePtr.m_objLorvaDexMsgHeader.m_nSegmentId);
-                                l_strInsType = Convert.ToString(l_CommodityWareHouseReportMessagePtr.m_objLorvaDexMsgHeader.m_nInstrumentType);
+                                l_strSegmentId = Convert.ToString(l_CommodityWareHouseReportMessagePtr.m_objTickerPlantMsgHeader.m_nSegmentId);
+                                l_strInsType = Convert.ToString(l_CommodityWareHouseReportMessagePtr.m_objTickerPlantMsgHeader.m_nInstrumentType);
                                 l_strFTCode = Convert.ToString(l_CommodityWareHouseReportMessagePtr.m_nFTCode);
                                 l_strExchangeSymbol = Encoding.ASCII.GetString(CCommonFunctions.TrimByteArray(l_CommodityWareHouseReportMessagePtr.m_btExchangeSymbol));
                                 l_strKey = l_strSegmentId + Convert.ToString((char)(124)) + l_strInsType + Convert.ToString((char)(124)) + l_strFTCode + Convert.ToString((char)(124)) + l_strExchangeSymbol;
@@ -1682,7 +1682,7 @@ namespace TickerPlant_UI
                                     {
                                         this.m_dgvGridView[TERMINAL_COLUMN_SSCRIP_NAME, l_nRowIndex].Value = Encoding.ASCII.GetString(CCommonFunctions.TrimByteArray(l_CommodityWareHouseReportMessagePtr.m_btSymbol));
                                     }
-                                    l_dBestBuyPrice = Convert.ToDouble(l_CommodityWareHouseReportMessagePtr.m_objLorvaDexLMEBestBidAsk[0].m_nBidRate);
+                                    l_dBestBuyPrice = Convert.ToDouble(l_CommodityWareHouseReportMessagePtr.m_objTickerPlantLMEBestBidAsk[0].m_nBidRate);
                                     if (this.m_dgvGridView.Columns.Contains("nBestBuyPrice"))
                                     {
                                         if (Convert.ToDouble((l_dBestBuyPrice * l_dMultiplier)) != 0)
@@ -1694,7 +1694,7 @@ namespace TickerPlant_UI
                                             this.m_dgvGridView["nBestBuyPrice", l_nRowIndex].Value = DBNull.Value;
                                         }
                                     }
-                                    l_dBestSellPrice = Convert.ToDouble(l_CommodityWareHouseReportMessagePtr.m_objLorvaDexLMEBestBidAsk[0].m_nAskRate);
+                                    l_dBestSellPrice = Convert.ToDouble(l_CommodityWareHouseReportMessagePtr.m_objTickerPlantLMEBestBidAsk[0].m_nAskRate);
                                     if (this.m_dgvGridView.Columns.Contains("nBestSellPrice"))
                                     {
                                         if (Convert.ToDouble((l_dBestSellPrice * l_dMultiplier)) != 0)
@@ -1834,11 +1834,11 @@ namespace TickerPlant_UI
 
                             // Message timestamps are seconds since 01/01/1980, converted by
                             // ConvertToDateTime.
-                            m_strLastUpdateTime = Convert.ToDateTime(ConvertToDateTime(l_CommodityWareHouseReportMessagePtr.m_objLorvaDexMsgHeader.m_nMsgTimeStamp)).ToString("dd-MMMM-yyyy HH:mm");
+                            m_strLastUpdateTime = Convert.ToDateTime(ConvertToDateTime(l_CommodityWareHouseReportMessagePtr.m_objTickerPlantMsgHeader.m_nMsgTimeStamp)).ToString("dd-MMMM-yyyy HH:mm");
                             m_strLastUpdateTime = "   LUT : " + m_strLastUpdateTime;
                             // The IST suffix is added only when the configured time-zone offset is
                             // 0.
-                            if (TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
+                            if (TickerPlant_Common.CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET == 0)
                             {
                                 m_strLastUpdateTime = m_strLastUpdateTime + " IST";
                             }
@@ -2489,8 +2489,8 @@ namespace TickerPlant_UI
                 TickerPlant_Common.CTickerPlantPortFolioInfo l_objLorvaDexportfolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                 ArrayList l_objSymbol = new ArrayList();
 
-                l_objLorvaDexportfolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (byte)enSegmentName.LME;
-                l_objLorvaDexportfolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (byte)enInstrumentType.ALLINSTRUMENT;
+                l_objLorvaDexportfolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = (byte)enSegmentName.LME;
+                l_objLorvaDexportfolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (byte)enInstrumentType.ALLINSTRUMENT;
                 if (null != m_eventGetLMESymbol)
                 {
                     m_eventGetLMESymbol(l_objLorvaDexportfolioInfo, ref l_objSymbol);
@@ -2615,17 +2615,17 @@ namespace TickerPlant_UI
                                         if (m_objDataSet.Tables[1].Rows[0]["MaxDateTime"].ToString() != "")
                                         {
                                             // Both branches add the offset, so the displayed time
-                                            // always includes LORVADEX_TIME_ZONE_OFFSET seconds.
-                                            if (0 == CCommonConstants.LORVADEX_TIME_ZONE_OFFSET)
+                                            // always includes TICKERPLANT_TIME_ZONE_OFFSET seconds.
+                                            if (0 == CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET)
                                             {
-                                                m_strLastUpdateTime = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["MaxDateTime"].ToString()).AddSeconds(CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
+                                                m_strLastUpdateTime = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["MaxDateTime"].ToString()).AddSeconds(CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
                                             }
                                             else
                                             {
-                                                m_strLastUpdateTime = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["MaxDateTime"].ToString()).AddSeconds(CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
+                                                m_strLastUpdateTime = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["MaxDateTime"].ToString()).AddSeconds(CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
                                             }
                                             m_strLastUpdateTime = "     LUT : " + m_strLastUpdateTime;
-                                            if (TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
+                                            if (TickerPlant_Common.CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET == 0)
                                             {
                                                 m_strLastUpdateTime = m_strLastUpdateTime + " IST";
                                             }
@@ -2641,13 +2641,13 @@ namespace TickerPlant_UI
                                         // GetFilteredReportTypeInfo then requires a date.
                                         if (m_bIsFirstTime == true)
                                         {
-                                            if (0 == TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET)
+                                            if (0 == TickerPlant_Common.CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET)
                                             {
-                                                m_TPTextBoxFromDate.Text = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["MaxDateTime"].ToString()).AddSeconds(CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString("ddMMMyyyy").ToUpper();
+                                                m_TPTextBoxFromDate.Text = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["MaxDateTime"].ToString()).AddSeconds(CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET).ToString("ddMMMyyyy").ToUpper();
                                             }
                                             else
                                             {
-                                                m_TPTextBoxFromDate.Text = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["MaxDateTime"].ToString()).AddSeconds(CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString("ddMMMyyyy").ToUpper();
+                                                m_TPTextBoxFromDate.Text = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["MaxDateTime"].ToString()).AddSeconds(CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET).ToString("ddMMMyyyy").ToUpper();
                                             }
                                             m_bIsFirstTime = false;
                                             m_stFilterCriteria.m_strFromdate = m_TPTextBoxFromDate.Text;
@@ -2660,27 +2660,27 @@ namespace TickerPlant_UI
                             {
                                 if (m_objDataSet.Tables[1].Rows[0]["MaxDateTime"].ToString() != "")
                                 {
-                                    if (0 == CCommonConstants.LORVADEX_TIME_ZONE_OFFSET)
+                                    if (0 == CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET)
                                     {
-                                        m_strLastUpdateTime = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["MaxDateTime"].ToString()).AddSeconds(CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
+                                        m_strLastUpdateTime = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["MaxDateTime"].ToString()).AddSeconds(CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
                                     }
                                     else
                                     {
-                                        m_strLastUpdateTime = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["MaxDateTime"].ToString()).AddSeconds(CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
+                                        m_strLastUpdateTime = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["MaxDateTime"].ToString()).AddSeconds(CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET).ToString("dd-MMMM-yyyy HH:mm");
                                     }
 
                                     m_strLastUpdateTime = "     LUT : " + m_strLastUpdateTime;
-                                    if (TickerPlant_Common.CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
+                                    if (TickerPlant_Common.CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET == 0)
                                     {
                                         m_strLastUpdateTime = m_strLastUpdateTime + " IST";
                                     }
-                                    if (0 == CCommonConstants.LORVADEX_TIME_ZONE_OFFSET)
+                                    if (0 == CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET)
                                     {
-                                        m_TPTextBoxFromDate.Text = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["MaxDateTime"].ToString()).AddSeconds(CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString("ddMMMyyyy").ToUpper();
+                                        m_TPTextBoxFromDate.Text = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["MaxDateTime"].ToString()).AddSeconds(CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET).ToString("ddMMMyyyy").ToUpper();
                                     }
                                     else
                                     {
-                                        m_TPTextBoxFromDate.Text = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["MaxDateTime"].ToString()).AddSeconds(CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString("ddMMMyyyy").ToUpper();
+                                        m_TPTextBoxFromDate.Text = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["MaxDateTime"].ToString()).AddSeconds(CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET).ToString("ddMMMyyyy").ToUpper();
                                     }
                                 }
                                 if (m_objDataSet.Tables[1].Rows[0]["MaxDateTime"].ToString() == "")

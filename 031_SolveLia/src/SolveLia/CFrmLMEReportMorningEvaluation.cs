@@ -95,7 +95,7 @@ namespace TickerPlant_UI
 
             try
             {
-                int nEpochSeconds = CCommonConstants.LORVADEX_ACTUAL_SERVER_TIME_STAMP;
+                int nEpochSeconds = CCommonConstants.TICKERPLANT_ACTUAL_SERVER_TIME_STAMP;
                 // DateTime.Parse uses the current culture. "01-01-1980" reads the same under
                 // day-first and month-first cultures.
                 System.DateTime dtEpochDate = System.DateTime.Parse("01-01-1980");
@@ -686,7 +686,7 @@ namespace TickerPlant_UI
                 // The server clock is an offset in seconds from 01-01-1980. For example, 86400
                 // gives 02-Jan-1980. The result is formatted with the short date pattern so it
                 // compares equal to the picker date below.
-                int nEpochSeconds = CCommonConstants.LORVADEX_ACTUAL_SERVER_TIME_STAMP;
+                int nEpochSeconds = CCommonConstants.TICKERPLANT_ACTUAL_SERVER_TIME_STAMP;
                 System.DateTime dtEpochDate = System.DateTime.Parse("01-01-1980");
                 dtEpochDate = dtEpochDate.AddSeconds(nEpochSeconds);
                 string l_strWebHttpServerDate = dtEpochDate.ToString("d");
@@ -1352,15 +1352,15 @@ namespace TickerPlant_UI
                 // CreateKey stores per row, for example "7|1|123|CU". The message is matched to a
                 // row only when this key is in m_objHashTable, so both key builders must use the
                 // same format.
-                l_strKey = System.Convert.ToString(l_objLorvaDexTouchine.m_objLorvaDexMsgHeader.m_nSegmentId) + '|'
-                        + System.Convert.ToString(l_objLorvaDexTouchine.m_objLorvaDexMsgHeader.m_nInstrumentType) + '|'
+                l_strKey = System.Convert.ToString(l_objLorvaDexTouchine.m_objTickerPlantMsgHeader.m_nSegmentId) + '|'
+                        + System.Convert.ToString(l_objLorvaDexTouchine.m_objTickerPlantMsgHeader.m_nInstrumentType) + '|'
                         + System.Convert.ToString(l_objLorvaDexTouchine.m_nFTCode) + '|'
                         + CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexTouchine.m_btExchangeSymbol);
 
                 if (m_objHashTable.ContainsKey(l_strKey))
                 {
                     String l_strInstrumentType = "";
-                    CCommonFunctions.GetStringForInstrument(l_objLorvaDexTouchine.m_objLorvaDexMsgHeader.m_nSegmentId, l_objLorvaDexTouchine.m_objLorvaDexMsgHeader.m_nInstrumentType, ref l_strInstrumentType);
+                    CCommonFunctions.GetStringForInstrument(l_objLorvaDexTouchine.m_objTickerPlantMsgHeader.m_nSegmentId, l_objLorvaDexTouchine.m_objTickerPlantMsgHeader.m_nInstrumentType, ref l_strInstrumentType);
                     // Only instruments that resolve to "METAL" update the grid. Other instrument
                     // strings are skipped even when their key matches.
                     if ("METAL" == l_strInstrumentType.ToUpper())
@@ -1397,8 +1397,8 @@ namespace TickerPlant_UI
                             {
                                 m_objDataSet.Tables[0].Columns.Add("SeriesForChart");
                             }
-                            SegId = Convert.ToString(l_objLorvaDexTouchine.m_objLorvaDexMsgHeader.m_nSegmentId);
-                            l_strInst = Convert.ToString(l_objLorvaDexTouchine.m_objLorvaDexMsgHeader.m_nInstrumentType);
+                            SegId = Convert.ToString(l_objLorvaDexTouchine.m_objTickerPlantMsgHeader.m_nSegmentId);
+                            l_strInst = Convert.ToString(l_objLorvaDexTouchine.m_objTickerPlantMsgHeader.m_nInstrumentType);
                             l_nFTCode = Convert.ToString(l_objLorvaDexTouchine.m_nFTCode);
                             l_strExch = System.Text.Encoding.ASCII.GetString(CCommonFunctions.TrimByteArray(l_objLorvaDexTouchine.m_btExchangeSymbol));
 
@@ -1429,7 +1429,7 @@ namespace TickerPlant_UI
                                      m_dgvGridView["sDescription", l_nRowIndex].Value = l_objTPLMEReport.m_strSymbolInfo;
                                  }
 
-                                l_dBidRate = System.Convert.ToDouble(l_objLorvaDexTouchine.m_objLorvaDexLMEBestBidAsk[0].m_nBidRate);
+                                l_dBidRate = System.Convert.ToDouble(l_objLorvaDexTouchine.m_objTickerPlantLMEBestBidAsk[0].m_nBidRate);
                                 if (m_dgvGridView.Columns.Contains("nBestBuyPrice"))
                                 {
                                     // A zero price is shown as an empty cell rather than 0.0000,
@@ -1465,7 +1465,7 @@ namespace TickerPlant_UI
                                 }
 
 
-                                l_dAskRate = System.Convert.ToDouble(l_objLorvaDexTouchine.m_objLorvaDexLMEBestBidAsk[0].m_nAskRate);
+                                l_dAskRate = System.Convert.ToDouble(l_objLorvaDexTouchine.m_objTickerPlantLMEBestBidAsk[0].m_nAskRate);
                                 if (m_dgvGridView.Columns.Contains("nBestSellPrice"))
                                 {
                                     if (System.Convert.ToDouble(l_dAskRate * l_dMultiplier) != 0)
@@ -1493,7 +1493,7 @@ namespace TickerPlant_UI
                                         m_dgvGridView["nBestSellPrice", l_nRowIndex].Style.ForeColor = m_dgvGridView.RowsDefaultCellStyle.ForeColor;
                                     }
                                 }
-                                l_dCloseRate = System.Convert.ToDouble(l_objLorvaDexTouchine.m_objLorvaDexLMEOHLC.m_nCloseRate);
+                                l_dCloseRate = System.Convert.ToDouble(l_objLorvaDexTouchine.m_objTickerPlantLMEOHLC.m_nCloseRate);
 
                                 if (m_dgvGridView.Columns.Contains("nLastTradedPrice"))
                                 {
@@ -1564,9 +1564,9 @@ namespace TickerPlant_UI
                         // The message time stamp is shifted by the time-zone offset, and
                         // m_nMsgTimeStamp only moves forward, so an older message arriving late
                         // never winds back the "LUT" shown.
-                        if (m_nMsgTimeStamp < (l_objLorvaDexTouchine.m_objLorvaDexMsgHeader.m_nMsgTimeStamp - CCommonConstants.LORVADEX_TIME_ZONE_OFFSET))
+                        if (m_nMsgTimeStamp < (l_objLorvaDexTouchine.m_objTickerPlantMsgHeader.m_nMsgTimeStamp - CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET))
                         {
-                            m_nMsgTimeStamp = (l_objLorvaDexTouchine.m_objLorvaDexMsgHeader.m_nMsgTimeStamp - CCommonConstants.LORVADEX_TIME_ZONE_OFFSET);
+                            m_nMsgTimeStamp = (l_objLorvaDexTouchine.m_objTickerPlantMsgHeader.m_nMsgTimeStamp - CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET);
                         }
 
 
@@ -1812,8 +1812,8 @@ namespace TickerPlant_UI
                 TickerPlant_Common.CTickerPlantPortFolioInfo l_objLorvaDexPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                 ArrayList l_nArraySymbol = new ArrayList();
 
-                l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 7;
-                l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
+                l_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 7;
+                l_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
                 if (m_eventGetLMESymbol != null)
                     m_eventGetLMESymbol(l_objLorvaDexPortFolioInfo, ref l_nArraySymbol);
                 m_TPSymbolComboBox.Items.Clear();

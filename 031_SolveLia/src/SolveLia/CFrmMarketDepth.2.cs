@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using FennoRel;
 using TickerPlant_Common;
 using TickerPlant_Global;
-using TickerPlant_UI.Data_Structure;
 
 namespace TickerPlant_UI
 {

@@ -7,16 +7,12 @@ using TickerPlant_UI.Properties;
 using TickerPlant_Common;
 using FennoRel;
 using TickerPlant_Global;
-using DBGrid;
 using TickerPlant_DerivativePricer;
 using TickerPlant_GeneralFeed;
 using TickerPlant_ICE;
 using TickerPlant_MCX;
 using System.Linq;
 using System.Collections.Concurrent;
-using Common;
-using LorvaDex_PriorityQueue;
-using LorvaDex_Adapters;
 using System.Runtime.Remoting.Messaging;
 
 namespace TickerPlant_UI

@@ -187,67 +187,67 @@ namespace TickerPlant_UI
         /// Window-level requests such as profile search, workspace save, float, copy, cut and link
         /// are raised as events. The owning frame is the one that carries them out.
         /// </summary>
-        public delegate void m_objMarketDepthProfileSearch(string m_strProfileName);
+        // delegate m_objMarketDepthProfileSearch: declared once, in SolveLia/CFrmMarketDepth.4.cs (the form 046 fits; this piece repeated it in another form)
         public event m_objMarketDepthProfileSearch m_eventMarketDepthProfileSearch;
-        public delegate void m_objProcessMenuItemSaveWorkSpace(int nType, string m_strAddress);
+        // delegate m_objProcessMenuItemSaveWorkSpace: declared once, in SolveLia/CFrmMarketDepth.4.cs (the form 046 fits; this piece repeated it in another form)
         public event m_objProcessMenuItemSaveWorkSpace m_eventProcessMenuItemSaveWorkSpace;
-        public delegate void m_objProcessMenuItemWindow(string m_strMenuItemName);
+        // delegate m_objProcessMenuItemWindow: declared once, in SolveLia/CFrmMarketDepth.4.cs (the form 046 fits; this piece repeated it in another form)
         public event m_objProcessMenuItemWindow m_eventProcessMenutItemWindow;
 
-        public delegate void MarketDepthBcastDeleteRequest(CBcastDeleteRequest f_objBcastDeleteRequest);
+        // delegate MarketDepthBcastDeleteRequest: declared once, in SolveLia/CFrmMarketDepth.4.cs (the form 046 fits; this piece repeated it in another form)
         public event MarketDepthBcastDeleteRequest MarketDepthBcastDeleteRequestEvent;
 
-        public delegate void m_objGetSymbolFromQuickWatch(string m_bInstrumentName);
+        // delegate m_objGetSymbolFromQuickWatch: declared once, in SolveLia/CFrmMarketDepth.4.cs (the form 046 fits; this piece repeated it in another form)
         public event m_objGetSymbolFromQuickWatch m_eventGetSymbolFromQuickWatch;
-        public delegate void UIPictureChange(Keys f_objKeys);
+        // delegate UIPictureChange: declared once, in SolveLia/CFrmMarketDepth.4.cs (the form 046 fits; this piece repeated it in another form)
         public event UIPictureChange OnUIPictureChangeEvent;
 
-        public delegate void MDIChildrenZOrderChange(int m_nMDIItemName, FennoRel.frmUIBase objMDIChildWindow);
+        // delegate MDIChildrenZOrderChange: declared once, in SolveLia/CFrmMarketDepth.4.cs (the form 046 fits; this piece repeated it in another form)
         public event MDIChildrenZOrderChange MDIChildrenZOrderChangeEvent;
 
-        public delegate void BcastDeleteRequest(CBcastDeleteRequest objBcastDeleteRequest);
+        // delegate BcastDeleteRequest: declared once, in SolveLia/CFrmMarketDepth.4.cs (the form 046 fits; this piece repeated it in another form)
         public event BcastDeleteRequest BcastDeleteRequestevent;
         private TickerPlant_Global.tagInfoFeedUserLogOnResponse m_stInfoFeedLogOnResponse;
 
-        public delegate void m_objCCILGetSettlementTypeForMarketDepth(int m_nSegmentId, int m_nSettlementTypeCode);
+        // delegate m_objCCILGetSettlementTypeForMarketDepth: declared once, in SolveLia/CFrmMarketDepth.4.cs (the form 046 fits; this piece repeated it in another form)
         public event m_objCCILGetSettlementTypeForMarketDepth m_eventCCILGetSettlementType;
 
-        public delegate void m_objCCILGetMaturityDateForMarketDepth(int m_nSegmentId, int m_nInstrumentType, int m_nMaturityDateCode);
+        // delegate m_objCCILGetMaturityDateForMarketDepth: declared once, in SolveLia/CFrmMarketDepth.4.cs (the form 046 fits; this piece repeated it in another form)
         public event m_objCCILGetMaturityDateForMarketDepth m_eventCCILGetMaturityDate;
-        public delegate void MaximizeWindow();
+        // delegate MaximizeWindow: declared once, in SolveLia/CFrmMarketDepth.4.cs (the form 046 fits; this piece repeated it in another form)
         public event MaximizeWindow MaximizeWindowEvent;
 
-        public delegate void m_objMCXSEGetExpiryDate(int m_nSegmentId, int m_nInstrumentType, int m_nExpiryDate);
+        // delegate m_objMCXSEGetExpiryDate: declared once, in SolveLia/CFrmMarketDepth.4.cs (the form 046 fits; this piece repeated it in another form)
         public event m_objMCXSEGetExpiryDate m_eventMCXSEGetExpiryDate;
 
-        public delegate void m_objMCXGetExpiryDate(int m_nSegmentId, int m_nInstrumentType, int m_nExpiryDate);
+        // delegate m_objMCXGetExpiryDate: declared once, in SolveLia/CFrmMarketDepth.4.cs (the form 046 fits; this piece repeated it in another form)
         public event m_objMCXGetExpiryDate m_eventMCXGetExpiryDate;
 
-        public delegate void m_objGetLMESymbolUniqueInfo(string m_strNTUniqueInfo);
+        // delegate m_objGetLMESymbolUniqueInfo: declared once, in SolveLia/CFrmMarketDepth.4.cs (the form 046 fits; this piece repeated it in another form)
         public event m_objGetLMESymbolUniqueInfo m_eventGetLMESymbolUniqueInfo;
 
 
-        public delegate void m_objGetLMEExpiryDate(int m_nSegmentId, int m_nInstrumentType, CDateData objDateData);
+        // delegate m_objGetLMEExpiryDate: declared once, in SolveLia/CFrmMarketDepth.4.cs (the form 046 fits; this piece repeated it in another form)
         public event m_objGetLMEExpiryDate m_eventGetLMEExpiryDate;
 
-        public delegate void m_objFloatWindow(Keys f_objKeys, FennoRel.frmUIBase m_objWindow);
+        // delegate m_objFloatWindow: declared once, in SolveLia/CFrmMarketDepth.4.cs (the form 046 fits; this piece repeated it in another form)
         public event m_objFloatWindow m_eventFloatWindow;
 
         // Event for Copy.
-        public delegate void m_objCopyObject(string strSymbol, FennoRel.frmUIBase m_objWindow);
+        // delegate m_objCopyObject: declared once, in SolveLia/CFrmMarketDepth.4.cs (the form 046 fits; this piece repeated it in another form)
         public event m_objCopyObject m_eventCopyObject;
 
         // Event for Cut.
-        public delegate void m_objCutObject(string strSymbol, FennoRel.frmUIBase m_objWindow);
+        // delegate m_objCutObject: declared once, in SolveLia/CFrmMarketDepth.4.cs (the form 046 fits; this piece repeated it in another form)
         public event m_objCutObject m_eventCutObject;
 
-        public delegate void m_objUnFloatWindow(string strMenuItem);
+        // delegate m_objUnFloatWindow: declared once, in SolveLia/CFrmMarketDepth.4.cs (the form 046 fits; this piece repeated it in another form)
         public event m_objUnFloatWindow m_eventUnFloatWindow;
         /// <summary>
         /// Sends the chosen precision, bid/ask highlight and number of depth levels for a symbol to
         /// the subscribers.
         /// </summary>
-        public delegate void m_objMarketDepthVisualSettingsProcess(string strSymbol, bool m_bIsMarketDepthPrecision, bool m_bIsMarketDepthHighlightBidAsk, int f_nNumberOfLevels);
+        // delegate m_objMarketDepthVisualSettingsProcess: declared once, in SolveLia/CFrmMarketDepth.4.cs (the form 046 fits; this piece repeated it in another form)
         public event m_objMarketDepthVisualSettingsProcess m_eventMarketDepthVisualSettingsProcess;
 
         #endregion
@@ -256,7 +256,7 @@ namespace TickerPlant_UI
         /// <summary>
         /// Delegate used to process MarketDepth on Link Symbol
         /// </summary>
-        public delegate void m_DelLinked(CUIControlsInfo objUIControlsInfo, int m_nLinkId);
+        // delegate m_DelLinked: declared once, in SolveLia/CFrmMarketDepth.4.cs (the form 046 fits; this piece repeated it in another form)
         /// <summary>
         /// Event for MarketDepth on Link Symbol
         /// </summary>
@@ -264,12 +264,12 @@ namespace TickerPlant_UI
         /// <summary>
         /// Delegate used to perform Delete operation for MarketDepth on UnLink Symbol
         /// </summary>
-        public delegate void m_DelUnlinked(string f_strInstrumentIdentifier, int nQuestId);
+        // delegate m_DelUnlinked: declared once, in SolveLia/CFrmMarketDepth.4.cs (the form 046 fits; this piece repeated it in another form)
         public event m_DelUnlinked m_eventUnlinked;
-        public delegate void m_DelProcessMktDepthOnDragDrop(string f_strKeyInfo, string f_strInstrumentType, bool f_bIsShowOrder);
+        // delegate m_DelProcessMktDepthOnDragDrop: declared once, in SolveLia/CFrmMarketDepth.4.cs (the form 046 fits; this piece repeated it in another form)
         public event m_DelProcessMktDepthOnDragDrop m_EvntProcessMktDepthOnDragDrop;
 
-        public delegate void m_ProcessMktDepthOnSymbolSearch(string strKeyInfo, bool bIsShowOrder);
+        // delegate m_ProcessMktDepthOnSymbolSearch: declared once, in SolveLia/CFrmMarketDepth.4.cs (the form 046 fits; this piece repeated it in another form)
         public event m_ProcessMktDepthOnSymbolSearch m_eventProcessMktDepthOnSymbolSearch;
         #endregion
         public bool m_bQuickWatch;
@@ -347,7 +347,7 @@ namespace TickerPlant_UI
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemLinkUnlink;
         private System.Windows.Forms.Panel m_PanelFilter;
         private FennoRel.CTickerPlantButton m_ButtonLinkUnlink;
-        public FennoRel.CLorvaDexPanelSymblSearch m_objLorvaDexPanelSymblSearch;
+        public FennoRel.CTickerPlantPanelSymblSearch m_objLorvaDexPanelSymblSearch;
         private System.Windows.Forms.ToolStripMenuItem m_MenuItemBidAskLabel;
         private CListViewControl m_SingleListViewBid;
         private CListViewControl m_SingleListViewAsk;
@@ -439,7 +439,7 @@ namespace TickerPlant_UI
 
             // Subscribes to the symbol search panel. A search result made there is then passed
             // back into this window for processing.
-            m_objLorvaDexPanelSymblSearch.m_EventDataProcess += new FennoRel.CLorvaDexPanelSymblSearch.m_DelDataProcess(m_objLorvaDexPanelSymblSearch_m_EventDataProcess);
+            m_objLorvaDexPanelSymblSearch.m_EventDataProcess += new FennoRel.CTickerPlantPanelSymblSearch.m_DelDataProcess(m_objLorvaDexPanelSymblSearch_m_EventDataProcess);
 
 
             // Runs the shared base helper on this form. It has to come after InitializeComponent

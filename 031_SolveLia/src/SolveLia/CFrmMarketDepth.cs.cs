@@ -4,7 +4,6 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
-using UserInterface;
 using System.Security.Policy;
 using System.Xml.Schema;
 using System.Drawing.Text;
@@ -17,10 +16,7 @@ using FennoRel;
 using ZedGraph;
 using Excel = Microsoft.Office.Interop.Excel;
 
-using UserSettings;
 
-using LorvaDex_Conversion;
-using ReadRTF;
 
 namespace TickerPlant_UI
 {

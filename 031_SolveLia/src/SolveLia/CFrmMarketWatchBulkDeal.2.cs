@@ -16,6 +16,17 @@ namespace TickerPlant_UI
 
     public partial class CFrmMarketWatchBulkDeal : TickerPlant_UI.frmUIBaseAsync
     {
+        #region Fields the pieces use and none declared (family 04)
+        private m_DelLinked qs;
+        private m_DelUnlinked qt;
+        private m_objDelegateMarketWatchBulkDealProfileProcessFromQuickWatch qu;
+        private m_DelProcessMarketWatchBulkDealOnDragDrop qv;
+        private SendEventBCastRequest qw;
+        private SendEventDelBCastRequest qx;
+        private SendEventBCastRequestForEQ qy;
+        private SendEventDelBCastRequestForEQ qz;
+        #endregion
+
         /// <summary>
         /// Each accessor is synchronised on the instance, so adds and removes from other threads
         /// don't lose handlers.

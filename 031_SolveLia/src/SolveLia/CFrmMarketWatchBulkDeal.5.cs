@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using RTF_To_HTML;
 using TickerPlant_BFX;
 using TickerPlant_BSE;
 using TickerPlant_BSECOM;
@@ -37,7 +36,6 @@ using FennoRel;
 using TickerPlant_Common;
 using TickerPlant_BURSAMALAYSIA;
 using TickerPlant_CMOTSNews;
-using LorvaDex_CSV;
 using TickerPlant_DCE;
 using TickerPlant_DerivativePricer;
 using TickerPlant_DowJonesNews;
@@ -45,7 +43,6 @@ using TickerPlant_FBIL;
 using TickerPlant_FIMMDA;
 using TickerPlant_GlobalIndices;
 using TickerPlant_Insurance;
-using LorvaDex_LogOut;
 using TickerPlant_NCX;
 using TickerPlant_NSEL;
 using TickerPlant_TPContentsNews;
@@ -79,11 +76,11 @@ namespace TickerPlant_UI
 
                 // Any deal whose segment, instrument type or FT code differs from the watched key
                 // is ignored. In that case the return is 0, not -1.
-                if (lnSegmentID == f_objLorvaDexBlockDealInfo.m_objLorvaDexMsgHeader.m_nSegmentId && lnInstrumentType == f_objLorvaDexBlockDealInfo.m_objLorvaDexMsgHeader.m_nInstrumentType && lnFTCode == f_objLorvaDexBlockDealInfo.m_nFTCode)
+                if (lnSegmentID == f_objLorvaDexBlockDealInfo.m_objTickerPlantMsgHeader.m_nSegmentId && lnInstrumentType == f_objLorvaDexBlockDealInfo.m_objTickerPlantMsgHeader.m_nInstrumentType && lnFTCode == f_objLorvaDexBlockDealInfo.m_nFTCode)
                 {
                     // A second segment check against m_nSegmentID is made here. A deal can match
                     // the key and still be skipped if m_nSegmentID holds another segment.
-                    if (m_objDataSet.Tables.Count > 0 && m_nSegmentID == f_objLorvaDexBlockDealInfo.m_objLorvaDexMsgHeader.m_nSegmentId)
+                    if (m_objDataSet.Tables.Count > 0 && m_nSegmentID == f_objLorvaDexBlockDealInfo.m_objTickerPlantMsgHeader.m_nSegmentId)
                     {
                         // The thresholds are reset for every message. When no config branch below
                         // matches, both stay 0, so every deal passes the size filter.
@@ -107,7 +104,7 @@ namespace TickerPlant_UI
                                 {
                                     return 0;
                                 }
-                                lnInstrumentType = f_objLorvaDexBlockDealInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+                                lnInstrumentType = f_objLorvaDexBlockDealInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
                                 lnFTCode = f_objLorvaDexBlockDealInfo.m_nFTCode;
                                 lbySymbol = f_objLorvaDexBlockDealInfo.m_btSymbol;
                                 lbySeries = f_objLorvaDexBlockDealInfo.m_btSeries;
@@ -126,7 +123,7 @@ namespace TickerPlant_UI
                                 {
                                     return 0;
                                 }
-                                lnInstrumentType = f_objLorvaDexBlockDealInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+                                lnInstrumentType = f_objLorvaDexBlockDealInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
                                 lnFTCode = f_objLorvaDexBlockDealInfo.m_nFTCode;
                                 lbySeries = f_objLorvaDexBlockDealInfo.m_btSeries;
                                 lbyMarketType = f_objLorvaDexBlockDealInfo.m_btMarketType;
@@ -249,7 +246,7 @@ namespace TickerPlant_UI
                                     drNewRow["nAverage"] = (Convert.ToDouble(f_objLorvaDexBlockDealInfo.m_nAvgPrice) / 100).ToString("0.00");
                                     // The timestamp is converted twice, once for the LUT title
                                     // text and once for the row's own format.
-                                    m_strLastUpdateTime = ConvertToDate(f_objLorvaDexBlockDealInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
+                                    m_strLastUpdateTime = ConvertToDate(f_objLorvaDexBlockDealInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp);
                                     m_strLastUpdateTime = Convert.ToDateTime(m_strLastUpdateTime).ToString("dd-MMMM-yyyy HH:mm");
                                     m_strLastUpdateTime = "   LUT : " + m_strLastUpdateTime;
                                     // " IST" is appended only when the configured time-zone offset
@@ -258,7 +255,7 @@ namespace TickerPlant_UI
                                     {
                                         m_strLastUpdateTime = m_strLastUpdateTime + " IST";
                                     }
-                                    String lszDateTime = ConvertToDate(f_objLorvaDexBlockDealInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
+                                    String lszDateTime = ConvertToDate(f_objLorvaDexBlockDealInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp);
                                     lszDateTime = Convert.ToDateTime(lszDateTime).ToString(TERMINAL_EVENT_TRACKER_DATE_TIME_COL_FORMAT);
                                     drNewRow["dtDateTime"] = lszDateTime;
                                     drNewRow["nHighPrice"] = (Convert.ToDouble(f_objLorvaDexBlockDealInfo.m_nHighPrice) / 100).ToString("0.00");

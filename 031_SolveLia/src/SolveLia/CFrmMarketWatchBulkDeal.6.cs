@@ -5,8 +5,6 @@ using System.Windows.Forms;
 
 using TickerPlant_Global;
 using TickerPlant_Common;
-using TickerPlant_UI.Common;
-using TickerPlant_UI.WebReference;
 using TickerPlant_NSE;
 using TickerPlant_NCDEX;
 using TickerPlant_MCX;
@@ -82,7 +80,7 @@ namespace TickerPlant_UI
                 // Every field must match, including the ones the branch above left at their
                 // defaults. A key that set no instrument name therefore matches only messages
                 // whose instrument is empty after trailing NULs are removed.
-                if (nSegmentID == f_objLorvaDexFAOBlockDealInfo.m_objLorvaDexMsgHeader.m_nSegmentId && nInstrumentType == f_objLorvaDexFAOBlockDealInfo.m_objLorvaDexMsgHeader.m_nInstrumentType &&
+                if (nSegmentID == f_objLorvaDexFAOBlockDealInfo.m_objTickerPlantMsgHeader.m_nSegmentId && nInstrumentType == f_objLorvaDexFAOBlockDealInfo.m_objTickerPlantMsgHeader.m_nInstrumentType &&
                     nTokenNumber == f_objLorvaDexFAOBlockDealInfo.m_nFTCode && nIdentifierOfTheUnderlying == f_objLorvaDexFAOBlockDealInfo.m_nIdentifierOfTheUnderlying &&
                     nExpiryDate == f_objLorvaDexFAOBlockDealInfo.m_nExpiryDate && nStrikePrice == f_objLorvaDexFAOBlockDealInfo.m_nStrikePrice &&
                     strInstrument == CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexFAOBlockDealInfo.m_btInstrument) &&
@@ -91,7 +89,7 @@ namespace TickerPlant_UI
 
                     // The message must also belong to the segment this window was opened for
                     // (m_nSegmentID), not only to the key's segment.
-                    if (m_objDataSet.Tables.Count > 0 && m_nSegmentID == f_objLorvaDexFAOBlockDealInfo.m_objLorvaDexMsgHeader.m_nSegmentId)
+                    if (m_objDataSet.Tables.Count > 0 && m_nSegmentID == f_objLorvaDexFAOBlockDealInfo.m_objTickerPlantMsgHeader.m_nSegmentId)
                     {
                         // The limits are reset on every message so a segment with no configured
                         // limits compares against 0. With limits of 0, any deal with a positive
@@ -116,7 +114,7 @@ namespace TickerPlant_UI
                                 nPriceConversionRate = 100;
                                 nVolumeConversionRate = 1;
                                 strPriceFormatter = "0.00";
-                                nInstrumentType = f_objLorvaDexFAOBlockDealInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+                                nInstrumentType = f_objLorvaDexFAOBlockDealInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
                                 nTokenNumber = f_objLorvaDexFAOBlockDealInfo.m_nFTCode;
                                 btInstrument = f_objLorvaDexFAOBlockDealInfo.m_btInstrument;
                                 nExpiryDate = f_objLorvaDexFAOBlockDealInfo.m_nExpiryDate;
@@ -134,7 +132,7 @@ namespace TickerPlant_UI
                                 nPriceConversionRate = 100;
                                 nVolumeConversionRate = 1;
                                 strPriceFormatter = "0.00";
-                                nInstrumentType = f_objLorvaDexFAOBlockDealInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+                                nInstrumentType = f_objLorvaDexFAOBlockDealInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
                                 nTokenNumber = f_objLorvaDexFAOBlockDealInfo.m_nFTCode;
                                 nIdentifierOfTheUnderlying = Convert.ToInt32(f_objLorvaDexFAOBlockDealInfo.m_nIdentifierOfTheUnderlying);
                                 nExpiryDate = f_objLorvaDexFAOBlockDealInfo.m_nExpiryDate;
@@ -151,7 +149,7 @@ namespace TickerPlant_UI
                                 nPriceConversionRate = 100;
                                 nVolumeConversionRate = 1;
                                 strPriceFormatter = "0.00";
-                                nInstrumentType = f_objLorvaDexFAOBlockDealInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+                                nInstrumentType = f_objLorvaDexFAOBlockDealInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
                                 nTokenNumber = f_objLorvaDexFAOBlockDealInfo.m_nFTCode;
                                 btInstrument = f_objLorvaDexFAOBlockDealInfo.m_btInstrument;
                                 nExpiryDate = f_objLorvaDexFAOBlockDealInfo.m_nExpiryDate;
@@ -173,7 +171,7 @@ namespace TickerPlant_UI
                                 nPriceConversionRate = 10000;
                                 nVolumeConversionRate *= 1000;
                                 strPriceFormatter = "0.0000";
-                                nInstrumentType = f_objLorvaDexFAOBlockDealInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+                                nInstrumentType = f_objLorvaDexFAOBlockDealInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
                                 nTokenNumber = f_objLorvaDexFAOBlockDealInfo.m_nFTCode;
                                 nIdentifierOfTheUnderlying = Convert.ToInt32(f_objLorvaDexFAOBlockDealInfo.m_nIdentifierOfTheUnderlying);
                                 btOptionType = f_objLorvaDexFAOBlockDealInfo.m_btOptionType;
@@ -190,7 +188,7 @@ namespace TickerPlant_UI
                                 nPriceConversionRate = 10000;
                                 nVolumeConversionRate *= 1000;
                                 strPriceFormatter = "0.0000";
-                                nInstrumentType = f_objLorvaDexFAOBlockDealInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+                                nInstrumentType = f_objLorvaDexFAOBlockDealInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
                                 nTokenNumber = f_objLorvaDexFAOBlockDealInfo.m_nFTCode;
                                 btInstrument = f_objLorvaDexFAOBlockDealInfo.m_btInstrument;
                                 nExpiryDate = f_objLorvaDexFAOBlockDealInfo.m_nExpiryDate;
@@ -397,7 +395,7 @@ namespace TickerPlant_UI
                             }
 
 
-                            m_strLastUpdateTime = ConvertToDateTime(f_objLorvaDexFAOBlockDealInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
+                            m_strLastUpdateTime = ConvertToDateTime(f_objLorvaDexFAOBlockDealInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp);
                             // ConvertToDateTime always uses the 1980 epoch, even for MCX segments,
                             // and its string is parsed back here to reformat it.
                             m_strLastUpdateTime = (Convert.ToDateTime(m_strLastUpdateTime)).ToString("dd-MMMM-yyyy HH:mm");
@@ -406,7 +404,7 @@ namespace TickerPlant_UI
                             if (CCommonConstants.LORVADEX_TIME_ZONE_OFFSET == 0)
                                 m_strLastUpdateTime = m_strLastUpdateTime + " IST";
 
-                            string strDateTimeFormat = ConvertToDateTime(f_objLorvaDexFAOBlockDealInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
+                            string strDateTimeFormat = ConvertToDateTime(f_objLorvaDexFAOBlockDealInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp);
                             strDateTimeFormat = Convert.ToDateTime(strDateTimeFormat).ToString(TERMINAL_EVENT_TRACKER_DATE_TIME_COL_FORMAT);
                             drow["dtDateTime"] = strDateTimeFormat;
 

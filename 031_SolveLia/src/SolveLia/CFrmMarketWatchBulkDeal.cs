@@ -48,7 +48,6 @@ using TickerPlant_CME;
 using TickerPlant_BURSAMALAYSIA;
 using TickerPlant_LIFFE;
 using TickerPlant_Insurance;
-using TickerPlant_Insurance.ReportFormat;
 using TickerPlant_MutualFund;
 using TickerPlant_ECOIND;
 using TickerPlant_DCE;

@@ -15,10 +15,10 @@ namespace TickerPlant_UI
     public partial class CFrmOnlineBulkDeal : frmUIBase
     {
         #region Membervariable
-        delegate void m_objFilteredScripPortfolioProcess(Control Sender, object source, string m_strTitle, EventArgs e);
-        private delegate void SendEventDelBCastRequest(System.Int32 f_nBCastTypeID, System.Int32 ExchangeID, System.Int32 f_shPreOpenIndicator);
-        public delegate void m_DelLinked(CFrmOnlineBulkDeal Lform);
-        public delegate void m_DelUnlinked(CFrmOnlineBulkDeal Lform);
+        // delegate m_objFilteredScripPortfolioProcess: declared once, in TickerPlant_UI/CFrmOnlineBulkDeal.6.cs (the form 046 fits; this piece repeated it in another form)
+        // delegate SendEventDelBCastRequest: declared once, in TickerPlant_UI/CFrmOnlineBulkDeal.6.cs (the form 046 fits; this piece repeated it in another form)
+        // delegate m_DelLinked: declared once, in TickerPlant_UI/CFrmOnlineBulkDeal.6.cs (the form 046 fits; this piece repeated it in another form)
+        // delegate m_DelUnlinked: declared once, in TickerPlant_UI/CFrmOnlineBulkDeal.6.cs (the form 046 fits; this piece repeated it in another form)
 
         #endregion
 

@@ -52,13 +52,9 @@ using TickerPlant_CME;
 using TickerPlant_BURSAMALAYSIA;
 using TickerPlant_LIFFE;
 using TickerPlant_DowJonesNews;
-using NorviNorCommon;
 using TickerPlant_NorviNor;
 using TickerPlant_TPContentsNews;
-using LorvaDex_InsuranceNews;
-using LorvaDex_GlobalIndicesNews;
 using TickerPlant_CMOTSNews;
-using LorvaDex_MutualFundNews;
 using ZALVORIX;
 using System.Data.SqlClient;
 

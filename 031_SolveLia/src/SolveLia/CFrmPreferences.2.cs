@@ -337,12 +337,12 @@ namespace TickerPlant_UI
             // A result of zero means the privilege is missing: without BSE real-time intraday the
             // corporate info default falls back to NSE, and without NSE as well the selection is
             // cleared.
-            if (CUIFunctions.IsUserPrivilegesAllowed((short)CUISettingsCommonEnums.INTRADAY_PRIVILEGES.BSE_REAL_TIME_INTRADAY, (short)TorveZo.clsEnums.UIMF_PRIVILEGES.MENU_ITEM_VISIBLE)
+            if (CUIFunctions.IsUserPrivilegesAllowed((short)UISettingsCommonEnums.INTRADAY_PRIVILEGES.BSE_REAL_TIME_INTRADAY, (short)TorveZo.clsEnums.UIMF_PRIVILEGES.MENU_ITEM_VISIBLE)
                     == 0)
             {
                 m_ComboPreferredExchangeForCorpInfo.Text = "NSE";
 
-                if (CUIFunctions.IsUserPrivilegesAllowed((short)CUISettingsCommonEnums.INTRADAY_PRIVILEGES.NSE_REAL_TIME_INTRADAY, (short)TorveZo.clsEnums.UIMF_PRIVILEGES.MENU_ITEM_VISIBLE)
+                if (CUIFunctions.IsUserPrivilegesAllowed((short)UISettingsCommonEnums.INTRADAY_PRIVILEGES.NSE_REAL_TIME_INTRADAY, (short)TorveZo.clsEnums.UIMF_PRIVILEGES.MENU_ITEM_VISIBLE)
                     == 0)
                 {
                     m_ComboPreferredExchangeForCorpInfo.SelectedIndex = -1;

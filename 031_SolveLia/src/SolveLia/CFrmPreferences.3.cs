@@ -86,7 +86,7 @@ namespace TickerPlant_UI
 
                     // XmlDocument.Load throws on malformed XML or an unreadable file; that lands
                     // in the outer catch and the method returns -1.
-                    UserPreferences.Load(m_strPreferencesFilePath);
+                    LoadPreferencesDocument(UserPreferences);
                     XmlElement root = UserPreferences.DocumentElement;
 
                     // With an empty root element the switch is skipped, but the code after it
@@ -1137,7 +1137,7 @@ namespace TickerPlant_UI
                 // through Convert.ToDateTime, which throws on bad text and ends the load with -1.
                 if (strExcelDumpTime.Equals("") || strExcelDumpTime.Equals(null))
                 {
-                    m_TPDateTimeExcelDump.Text = DateTime.Now.ToString("HH:mm");
+                    m_TPDateTimeExcelDump.Value = Convert.ToDateTime(DateTime.Now.ToString("HH:mm"));
                 }
                 else
                 {
@@ -1146,7 +1146,7 @@ namespace TickerPlant_UI
                 //RMS 3 time
                 if (strExcelDumpTime1.Equals("") || strExcelDumpTime1.Equals(null))
                 {
-                    m_TPDateTimeExcelDumpfirst.Text = DateTime.Now.ToString("HH:mm");
+                    m_TPDateTimeExcelDumpfirst.Value = Convert.ToDateTime(DateTime.Now.ToString("HH:mm"));
                 }
                 else
                 {
@@ -1154,7 +1154,7 @@ namespace TickerPlant_UI
                 }
                 if (strExcelDumpTime2.Equals("") || strExcelDumpTime2.Equals(null))
                 {
-                    m_TPDateTimeExcelDumpsecond.Text = DateTime.Now.ToString("HH:mm");
+                    m_TPDateTimeExcelDumpsecond.Value = Convert.ToDateTime(DateTime.Now.ToString("HH:mm"));
                 }
                 else
                 {
@@ -1162,7 +1162,7 @@ namespace TickerPlant_UI
                 }
                 if (strExcelDumpTime3.Equals("") || strExcelDumpTime3.Equals(null))
                 {
-                    m_TPDateTimeExcelDumpthird.Text = DateTime.Now.ToString("HH:mm");
+                    m_TPDateTimeExcelDumpthird.Value = Convert.ToDateTime(DateTime.Now.ToString("HH:mm"));
                 }
                 else
                 {
@@ -1170,7 +1170,7 @@ namespace TickerPlant_UI
                 }
                 if (strExcelDumpTime4.Equals("") || strExcelDumpTime4.Equals(null))
                 {
-                    m_TPDateTimeExcelDumpforth.Text = DateTime.Now.ToString("HH:mm");
+                    m_TPDateTimeExcelDumpforth.Value = Convert.ToDateTime(DateTime.Now.ToString("HH:mm"));
                 }
                 else
                 {

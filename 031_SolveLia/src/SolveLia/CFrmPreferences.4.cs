@@ -195,7 +195,7 @@ namespace TickerPlant_UI
                 }
                 else
                 {
-                    xmlDoc.Load(m_strPreferencesFilePath);
+                    LoadPreferencesDocument(xmlDoc);
                     XmlElement ele = xmlDoc.DocumentElement;
                     XmlAttribute xmlNode;
                     XmlNode elem1 = ele.SelectSingleNode("DatedColumnInfo");
@@ -292,7 +292,7 @@ namespace TickerPlant_UI
 
 
 
-                xmlDoc.Load(m_strPreferencesFilePath);
+                LoadPreferencesDocument(xmlDoc);
 
 
                 XmlAttribute xmlNode;
@@ -361,7 +361,7 @@ namespace TickerPlant_UI
                 return 0;
             }
 
-            doc.Load(m_strPreferencesFilePath);
+            LoadPreferencesDocument(doc);
 
             doc.GetElementsByTagName("Mail");
             // Child elements are read from the document's first node, which is expected to be the
@@ -655,14 +655,14 @@ namespace TickerPlant_UI
             m_DomainUpDownFontSize.Text = "9";
             m_DomainUpDownDeatilNewsHeaderFontSize.Text = "9";
             m_DomainUpDownDeatilNewsBodyFontSize.Text = "9";
-            m_BtnNewsHeadlineEvenColor.BackColor = CUIConstants.LORVADEX_FILTERED_NEWSBUZZ_DEFAULT_HEADLINE_EVEN_COLOR;
-            m_BtnNewsHeadlineOddColor.BackColor = CUIConstants.LORVADEX_FILTERED_NEWSBUZZ_DEFAULT_HEADLINE_ODD_COLOR;
-            m_BtnNewsBackgroundEvenColor.BackColor = CUIConstants.LORVADEX_FILTERED_NEWSBUZZ_DEFAULT_BACKGROUND_EVEN_COLOR;
-            m_BtnNewsBackgroundOddColor.BackColor = CUIConstants.LORVADEX_FILTERED_NEWSBUZZ_DEFAULT_DBACKGROUND_ODD_COLOR;
-            m_BtnFlashNewsFontColor.BackColor = CUIConstants.LORVADEX_FILTERED_NEWSBUZZ_DEFAULT_FLASH_NEWS_FONT_COLOR;
-            m_BtnFlashNewsBackColor.BackColor = CUIConstants.LORVADEX_FILTERED_NEWSBUZZ_DEFAULT_FLASH_NEWS_BACK_COLOR;
-            m_BtnSpecialNewsFontColor.BackColor = CUIConstants.LORVADEX_FILTERED_NEWSBUZZ_DEFAULT_SPECIAL_NEWS_FONT_COLOR;
-            m_BtnSpecialNewsBackColor.BackColor = CUIConstants.LORVADEX_FILTERED_NEWSBUZZ_DEFAULT_SPECIAL_NEWS_BACK_COLOR;
+            m_BtnNewsHeadlineEvenColor.BackColor = CUIConstants.TICKERPLANT_FILTERED_NEWSBUZZ_DEFAULT_HEADLINE_EVEN_COLOR;
+            m_BtnNewsHeadlineOddColor.BackColor = CUIConstants.TICKERPLANT_FILTERED_NEWSBUZZ_DEFAULT_HEADLINE_ODD_COLOR;
+            m_BtnNewsBackgroundEvenColor.BackColor = CUIConstants.TICKERPLANT_FILTERED_NEWSBUZZ_DEFAULT_BACKGROUND_EVEN_COLOR;
+            m_BtnNewsBackgroundOddColor.BackColor = CUIConstants.TICKERPLANT_FILTERED_NEWSBUZZ_DEFAULT_DBACKGROUND_ODD_COLOR;
+            m_BtnFlashNewsFontColor.BackColor = CUIConstants.TICKERPLANT_FILTERED_NEWSBUZZ_DEFAULT_FLASH_NEWS_FONT_COLOR;
+            m_BtnFlashNewsBackColor.BackColor = CUIConstants.TICKERPLANT_FILTERED_NEWSBUZZ_DEFAULT_FLASH_NEWS_BACK_COLOR;
+            m_BtnSpecialNewsFontColor.BackColor = CUIConstants.TICKERPLANT_FILTERED_NEWSBUZZ_DEFAULT_SPECIAL_NEWS_FONT_COLOR;
+            m_BtnSpecialNewsBackColor.BackColor = CUIConstants.TICKERPLANT_FILTERED_NEWSBUZZ_DEFAULT_SPECIAL_NEWS_BACK_COLOR;
             m_BtnNewsLabelFont.Text = "Tahoma";
             // The style value 1 converts to FontStyle.Bold, giving 12 pt bold Tahoma for the news
             // label.

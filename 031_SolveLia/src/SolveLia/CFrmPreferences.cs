@@ -255,8 +255,11 @@ namespace TickerPlant_UI
         /// <summary>
         /// Public like the checkboxes above, so other classes may fill or read the toolbar list
         /// directly.
+        /// The toolbar list is a plain ListView while the base's CListViewControl stays out with the
+        /// market watch family (03) whose windows it casts its parent to; its reorder and sort
+        /// settings in InitializeComponentPart3 wait for it.
         /// </summary>
-        public CListViewControl m_ListViewToolBars;
+        public System.Windows.Forms.ListView m_ListViewToolBars;
         private System.Windows.Forms.Label m_LabelToolBars;
         private CTickerPlantCheckBox m_ChkAlertNotification;
         private System.Windows.Forms.TabPage m_TabPageNewsSettings;

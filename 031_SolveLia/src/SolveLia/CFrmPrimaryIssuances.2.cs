@@ -11,54 +11,6 @@ namespace TickerPlant_UI
 {
     public partial class CFrmPrimaryIssuances : frmUIBaseAsync
     {
-        #region Member Variable
-
-        private bool m_bIsFilter;
-        private bool m_bIsNSEWDMRequest;
-        private tagInfoFeedRequestStructure m_stRequestStructure;
-        private CFrmUISelectFields m_objFrmUISelectFields;
-        private int m_nCurrentFont;
-        public bool m_bBuyer;
-        private bool m_bFirstTime;
-
-        //Form Header
-        private System.Windows.Forms.Panel m_PanelHeader;
-        private CTickerPlantComboBox m_TPComboBoxExchange;
-        private CTickerPlantComboBox m_TPComboBoxInstrumentType;
-
-        // Grid View
-        private DataGridViewControl m_dgvGridView;
-
-        //Context Menu
-        //tool strip Items
-        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemExportExcel;
-        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemScrollBars;
-        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemScrollBarNone;
-        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemScrollBarHorizontal;
-        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemScrollBarVertical;
-        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemScrollBarBoth;
-        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemExportToMarketWatcht;
-        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemChart;
-        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemGetQuote;
-        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemTimeAndSales;
-        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemHeader;
-        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemTitle;
-        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemFloat;
-        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemBondSensitivity;
-
-        //Date
-        private CTickerPlantDateTimePicker m_DateTimeDealtDate;
-        private CTickerPlantDateTimePicker m_DateTimeDealtToDate;
-
-        private PictureBox m_picBoxLoading1;
-        public string m_strFormName = "";
-        private DataSet m_objDataSet;
-        private string m_strLastUpdateTime;
-        private string m_strExchangeName = string.Empty;
-        private string m_strInstrumentName = string.Empty;
-        private string m_strInstrumentType = string.Empty;
-        private bool m_bRefreshTimer;
-        #endregion
 
         #region Event Handlers
         private void CFrmPrimaryIssuances_Load(object sender, EventArgs e)

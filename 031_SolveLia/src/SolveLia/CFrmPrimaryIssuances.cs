@@ -133,6 +133,7 @@ namespace TickerPlant_UI
         string m_strTitle = " FI&MM - Primary Issuances ";
 
         bool m_bRefreshTimer = true;
+        System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();
         #endregion
 
         #region Controls

@@ -170,7 +170,7 @@ namespace TickerPlant_UI
             StreamWriter l_FilePrintContent;
             // DocumentCompleted can fire once per frame; the file is written only once the hidden
             // textbox exists, taken as the sign the news page has fully loaded.
-            if (m_WebBrowserNewsDetail.Document.GetElementById(CUIConstants.LORVADEX_HIDDEN_TEXTBOX_ID) != null)
+            if (m_WebBrowserNewsDetail.Document.GetElementById(CUIConstants.TICKERPLANT_HIDDEN_TEXTBOX_ID) != null)
             {
                 string l_strPrintText = "";
                 HtmlElement objHeadElement = m_WebBrowserNewsDetail.Document.GetElementById("m_DivSubCategorySeparate");

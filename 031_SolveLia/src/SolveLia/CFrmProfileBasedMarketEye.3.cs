@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using LorvaDex;
 using FennoRel;
 using TickerPlant_Common;
 using TickerPlant_BSE;

@@ -57,7 +57,6 @@ using System.Windows.Forms;
 using TickerPlant_DowJonesNews;
 
 using Tickerplant_SpreadSymbol;
-using TPTicker = TickerPlant_Common.CLorvaDexCommon;
 using System.Net.Mail;
 using System.Net.Sockets;
 using System.Security.Cryptography.X509Certificates;

@@ -40,7 +40,6 @@ using TickerPlant_Tullett;
 using TickerPlant_FIMMDA;
 using TickerPlant_FBIL;
 using TickerPlant_GlobalIndices;
-using FennoRel.calendar;
 using TickerPlant_SGX;
 using TickerPlant_NMCE;
 using TickerPlant_CBOT;

@@ -32,7 +32,6 @@ using TickerPlant_NYMEX;
 using TickerPlant_CSE;
 using TickerPlant_NSEL;
 using TickerPlant_PRECIOUSMETAL;
-using LorvaDex_INTL_Forex;
 using TickerPlant_MoneyMarket;
 using TickerPlant_Tullett;
 using TickerPlant_FIMMDA;

@@ -60,8 +60,8 @@ namespace TickerPlant_UI
     public partial class CFrmSelectFields : Form, IGeneralUIWindow
     {
         /// <summary>
-        /// Raised with the window that changed its picture; only the delegate type is declared in
-        /// this file.
+        /// Raised with the window that changed its picture (the main program's z-order handlers take
+        /// it as an object).
         /// </summary>
         public delegate void UIPictureChange(object f_objWindow);
         public delegate void MDIChildrenZOrderChange(object f_objWindow);
@@ -159,13 +159,15 @@ namespace TickerPlant_UI
         }
         private void CFrmSelectFields_Activated(object sender, EventArgs e)
         {
-            // Activation and closing both hand the form to mv and mw.
-            mv(this);
+            // Activation and closing both hand the form to the main program's z-order handlers.
+            if (OnUIPictureChangeEvent != null)
+                OnUIPictureChangeEvent(this);
         }
 
         private void CFrmSelectFields_FormClosing(object sender, FormClosingEventArgs e)
         {
-            mw(this);
+            if (MDIChildrenZOrderChangeEvent != null)
+                MDIChildrenZOrderChangeEvent(this);
         }
         #endregion
 

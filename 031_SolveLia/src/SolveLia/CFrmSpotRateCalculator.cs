@@ -637,18 +637,18 @@ namespace TickerPlant_UI
         {
             try
             {
-                // The docked location is saved in p before the form leaves its MDI parent, and it
+                // The docked location is saved in bb before the form leaves its MDI parent, and it
                 // is restored when the form is docked again.
                 if (m_ToolStripMenuItemFloat.Checked)
                 {
-                    p = this.Location;
+                    bb = this.Location;
                     this.MdiParent = null;
                     m_bIsFloatWindow = true;
                     FloatChildWindow(true);
                 }
                 else
                 {
-                    this.Location = p;
+                    this.Location = bb;
                     m_bIsFloatWindow = false;
                     FloatChildWindow(false);
                 }

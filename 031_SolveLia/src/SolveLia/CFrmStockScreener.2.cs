@@ -21,125 +21,125 @@ namespace TickerPlant_UI
         /// Label text for each filter in the export. Each label is followed directly by the
         /// filter's bound, so the space or colon at the end of a label is the only separator.
         /// </summary>
-        private const string STOCK_SCREENER_FILTER_MIN_LTP_VALUE = "LTP (Min) :";
-        private const string STOCK_SCREENER_FILTER_MAX_LTP_VALUE = "LTP (Max) :";
-        private const string STOCK_SCREENER_FILTER_MIN_MCAP_VALUE = "Market Cap(Min) :";
-        private const string STOCK_SCREENER_FILTER_MAX_MCAP_VALUE = "Market Cap(Max) :";
-        private const string STOCK_SCREENER_FILTER_MIN_NETSALES_TTM_VALUE = "Net Sales TTM(Min) :";
-        private const string STOCK_SCREENER_FILTER_MAX_NETSALES_TTM_VALUE = "Net Sales TTM(Max) :";
-        private const string STOCK_SCREENER_FILTER_MIN_ESP_VALUE = "ESP (Min) :";
-        private const string STOCK_SCREENER_FILTER_MAX_ESP_VALUE = "ESP (Max) :";
-        private const string STOCK_SCREENER_FILTER_MIN_PE_VALUE = "PE Ratio(Min) :";
-        private const string STOCK_SCREENER_FILTER_MAX_PE_VALUE = "PE Ratio(Max) :";
-        private const string STOCK_SCREENER_FILTER_MIN_PB_VALUE = "PB Ratio(Min) :";
-        private const string STOCK_SCREENER_FILTER_MAX_PB_VALUE = "PB Ratio(Max) :";
-        private const string STOCK_SCREENER_FILTER_MIN_PS_VALUE = "PS Ratio(Min) :";
-        private const string STOCK_SCREENER_FILTER_MAX_PS_VALUE = "PS Ratio(Max) :";
-        private const string STOCK_SCREENER_FILTER_MIN_FACE_VALUE = "Face Value(Min) :";
-        private const string STOCK_SCREENER_FILTER_MAX_FACE_VALUE = "Face Value(Max) :";
-        private const string STOCK_SCREENER_FILTER_MIN_BOOK_VALUE = "Book Value(Min) :";
-        private const string STOCK_SCREENER_FILTER_MAX_BOOK_VALUE = "Book Value(Max) :";
-        private const string STOCK_SCREENER_FILTER_MIN_DEBT_EQUITY_RATIO_VALUE = "Debt Equity Ratio(Min) :";
-        private const string STOCK_SCREENER_FILTER_MAX_DEBT_EQUITY_RATIO_VALUE = "Debt Equity Ratio(Max) :";
-        private const string STOCK_SCREENER_FILTER_MIN_OP_MARGIN_VALUE = "OP Margin(Min) :";
-        private const string STOCK_SCREENER_FILTER_MAX_OP_MARGIN_VALUE = "OP Margin(Max) :";
-        private const string STOCK_SCREENER_FILTER_MIN_NPM_VALUE = "NPM(Min) :";
-        private const string STOCK_SCREENER_FILTER_MAX_NPM_VALUE = "NPM(Max) :";
-        private const string STOCK_SCREENER_FILTER_MIN_RONW_VALUE = "RONW(Min) :";
-        private const string STOCK_SCREENER_FILTER_MAX_RONW_VALUE = "RONW(Max) :";
-        private const string STOCK_SCREENER_FILTER_MIN_NET_SAELS_QOQ_VALUE = "Net Sales(QOQ)(Min) :";
-        private const string STOCK_SCREENER_FILTER_MAX_NET_SAELS_QOQ_VALUE = "Net Sales(QOQ)(Max) :";
-        private const string STOCK_SCREENER_FILTER_MIN_NET_PROFIT_AFTER_TAX_QOQ_VALUE = "Net Profit After Tax(QOQ)(Min) :";
-        private const string STOCK_SCREENER_FILTER_MAX_NET_PROFIT_AFTER_TAX_QOQ_VALUE = "Net Profit After Tax(QOQ)(Max) :";
-        private const string STOCK_SCREENER_FILTER_MIN_NET_SAELS_YOY_VALUE = "Net Sales(YOY)(Min) :";
-        private const string STOCK_SCREENER_FILTER_MAX_NET_SAELS_YOY_VALUE = "Net Sales(YOY)(Max) :";
-        private const string STOCK_SCREENER_FILTER_MIN_NET_PROFIT_AFTER_TAX_YOY_VALUE = "Net Profit After Tax(YOY)(Min) :";
-        private const string STOCK_SCREENER_FILTER_MAX_NET_PROFIT_AFTER_TAX_YOY_VALUE = "Net Profit After Tax(YOY)(Max) :";
-        private const string STOCK_SCREENER_FILTER_MIN_PERCENT_CHANGE_VALUE = "% Change(Min):";
-        private const string STOCK_SCREENER_FILTER_MAX_PERCENT_CHANGE_VALUE = "% Change(Max):";
-        private const string STOCK_SCREENER_FILTER_MIN_IND_FRGN_PROMO_VALUE = "Indian/Foreign(Min):";
-        private const string STOCK_SCREENER_FILTER_MAX_IND_FRGN_PROMO_VALUE = "Indian/Foreign(Max):";
-        private const string STOCK_SCREENER_FILTER_MIN_INST_VALUE = "Institutional(Min):";
-        private const string STOCK_SCREENER_FILTER_MAX_INST_VALUE = "Institutional(Max):";
-        private const string STOCK_SCREENER_FILTER_MIN_CORP_VALUE = "Corporate(Min):";
-        private const string STOCK_SCREENER_FILTER_MAX_CORP_VALUE = "Corporate(Max):";
-        private const string STOCK_SCREENER_FILTER_MIN_FRGN_VALUE = "Foreign(Min):";
-        private const string STOCK_SCREENER_FILTER_MAX_FRGN_VALUE = "Foreign(Max):";
-        private const string STOCK_SCREENER_FILTER_MIN_GOVT_VALUE = "Govt.(Min):";
-        private const string STOCK_SCREENER_FILTER_MAX_GOVT_VALUE = "Govt.(Max):";
-        private const string STOCK_SCREENER_FILTER_MIN_PUBLIC_VALUE = "Public(Min):";
-        private const string STOCK_SCREENER_FILTER_MAX_PUBLIC_VALUE = "Public(Max):";
-        private const string STOCK_SCREENER_FILTER_MIN_CURR_VALUE = "Current(Min):";
-        private const string STOCK_SCREENER_FILTER_MAX_CURR_VALUE = "Current(Max):";
-        private const string STOCK_SCREENER_FILTER_MIN_52WHIGH_VALUE = "52 Week High(Min):";
-        private const string STOCK_SCREENER_FILTER_MAX_52WHIGH_VALUE = "52 Week High(Max):";
-        private const string STOCK_SCREENER_FILTER_MIN_52WLOW_VALUE = "52 Week Low(Min):";
-        private const string STOCK_SCREENER_FILTER_MAX_52WLOW_VALUE = "52 Week Low(Max):";
+        // STOCK_SCREENER_FILTER_MIN_LTP_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MAX_LTP_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MIN_MCAP_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MAX_MCAP_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MIN_NETSALES_TTM_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MAX_NETSALES_TTM_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MIN_ESP_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MAX_ESP_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MIN_PE_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MAX_PE_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MIN_PB_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MAX_PB_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MIN_PS_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MAX_PS_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MIN_FACE_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MAX_FACE_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MIN_BOOK_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MAX_BOOK_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MIN_DEBT_EQUITY_RATIO_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MAX_DEBT_EQUITY_RATIO_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MIN_OP_MARGIN_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MAX_OP_MARGIN_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MIN_NPM_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MAX_NPM_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MIN_RONW_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MAX_RONW_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MIN_NET_SAELS_QOQ_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MAX_NET_SAELS_QOQ_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MIN_NET_PROFIT_AFTER_TAX_QOQ_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MAX_NET_PROFIT_AFTER_TAX_QOQ_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MIN_NET_SAELS_YOY_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MAX_NET_SAELS_YOY_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MIN_NET_PROFIT_AFTER_TAX_YOY_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MAX_NET_PROFIT_AFTER_TAX_YOY_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MIN_PERCENT_CHANGE_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MAX_PERCENT_CHANGE_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MIN_IND_FRGN_PROMO_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MAX_IND_FRGN_PROMO_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MIN_INST_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MAX_INST_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MIN_CORP_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MAX_CORP_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MIN_FRGN_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MAX_FRGN_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MIN_GOVT_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MAX_GOVT_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MIN_PUBLIC_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MAX_PUBLIC_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MIN_CURR_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MAX_CURR_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MIN_52WHIGH_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MAX_52WHIGH_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MIN_52WLOW_VALUE: declared in CFrmStockScreener.cs
+        // STOCK_SCREENER_FILTER_MAX_52WLOW_VALUE: declared in CFrmStockScreener.cs
 
         /// <summary>
         /// Main result set of the screener. It is passed as the data source of the export.
         /// </summary>
-        private DataSet m_objDataSetMain;
+        // m_objDataSetMain: declared in CFrmStockScreener.cs
 
         #region Filter Variables
         /// <summary>
         /// Numeric bounds of the fundamental filters. The export prints them only when the matching
         /// config string is non-empty. Fields that are never assigned keep the Double default of 0.
         /// </summary>
-        private Double m_dLTPMin;
-        private Double m_dLTPMax;
-        private Double m_dMarketCapMin;
-        private Double m_dMarketCapMax;
-        private Double m_dNetSalesMin;
-        private Double m_dNetSalesMax;
-        private Double m_dPERatioMin;
-        private Double m_dPERatioMax;
-        private Double m_dPBRatioMin;
-        private Double m_dPBRatioMax;
-        private Double m_dPSRatioMin;
-        private Double m_dPSRatioMax;
-        private Double m_dFaceValueMin;
-        private Double m_dFaceValueMax;
-        private Double m_dESPMin;
-        private Double m_dESPMax;
-        private Double m_dBookValueMin;
-        private Double m_dBookValueMax;
-        private Double m_dDebtEquityRatioMin;
-        private Double m_dDebtEquityRatioMax;
-        private Double m_dOPMarginMin;
-        private Double m_dOPMarginMax;
-        private Double m_dNPMMin;
-        private Double m_dNPMMax;
-        private Double m_dRONWMin;
-        private Double m_dRONWMax;
-        private Double m_dNetSalesQOQMin;
-        private Double m_dNetSalesQOQMax;
-        private Double m_dNetProfitAfterTaxQOQMin;
-        private Double m_dNetProfitAfterTaxQOQMax;
-        private Double m_dNetSalesYOYMin;
-        private Double m_dNetSalesYOYMax;
-        private Double m_dNetProfitAfterTaxYOYMin;
-        private Double m_dNetProfitAfterTaxYOYMax;
-        private Double m_dPercentChangeMin;
-        private Double m_dPercentChangeMax;
-        private Double m_dIndFrgnInvstMin;
-        private Double m_dIndFrgnInvstMax;
-        private Double m_dFrgnMin;
-        private Double m_dFrgnMax;
-        private Double m_dInstMin;
-        private Double m_dInstMax;
-        private Double m_dGovMin;
-        private Double m_dGovMax;
-        private Double m_dCorpMin;
-        private Double m_dCorpMax;
-        private Double m_dPublicMin;
-        private Double m_dPublicMax;
-        private Double m_dCurrentMin;
-        private Double m_dCurrentMax;
-        private Double m_d52WHighMin;
-        private Double m_d52WHighMax;
-        private Double m_d52WLowMin;
-        private Double m_d52WLowMax;
+        // m_dLTPMin: declared in CFrmStockScreener.cs
+        // m_dLTPMax: declared in CFrmStockScreener.cs
+        // m_dMarketCapMin: declared in CFrmStockScreener.cs
+        // m_dMarketCapMax: declared in CFrmStockScreener.cs
+        // m_dNetSalesMin: declared in CFrmStockScreener.cs
+        // m_dNetSalesMax: declared in CFrmStockScreener.cs
+        // m_dPERatioMin: declared in CFrmStockScreener.cs
+        // m_dPERatioMax: declared in CFrmStockScreener.cs
+        // m_dPBRatioMin: declared in CFrmStockScreener.cs
+        // m_dPBRatioMax: declared in CFrmStockScreener.cs
+        // m_dPSRatioMin: declared in CFrmStockScreener.cs
+        // m_dPSRatioMax: declared in CFrmStockScreener.cs
+        // m_dFaceValueMin: declared in CFrmStockScreener.cs
+        // m_dFaceValueMax: declared in CFrmStockScreener.cs
+        // m_dESPMin: declared in CFrmStockScreener.cs
+        // m_dESPMax: declared in CFrmStockScreener.cs
+        // m_dBookValueMin: declared in CFrmStockScreener.cs
+        // m_dBookValueMax: declared in CFrmStockScreener.cs
+        // m_dDebtEquityRatioMin: declared in CFrmStockScreener.cs
+        // m_dDebtEquityRatioMax: declared in CFrmStockScreener.cs
+        // m_dOPMarginMin: declared in CFrmStockScreener.cs
+        // m_dOPMarginMax: declared in CFrmStockScreener.cs
+        // m_dNPMMin: declared in CFrmStockScreener.cs
+        // m_dNPMMax: declared in CFrmStockScreener.cs
+        // m_dRONWMin: declared in CFrmStockScreener.cs
+        // m_dRONWMax: declared in CFrmStockScreener.cs
+        // m_dNetSalesQOQMin: declared in CFrmStockScreener.cs
+        // m_dNetSalesQOQMax: declared in CFrmStockScreener.cs
+        // m_dNetProfitAfterTaxQOQMin: declared in CFrmStockScreener.cs
+        // m_dNetProfitAfterTaxQOQMax: declared in CFrmStockScreener.cs
+        // m_dNetSalesYOYMin: declared in CFrmStockScreener.cs
+        // m_dNetSalesYOYMax: declared in CFrmStockScreener.cs
+        // m_dNetProfitAfterTaxYOYMin: declared in CFrmStockScreener.cs
+        // m_dNetProfitAfterTaxYOYMax: declared in CFrmStockScreener.cs
+        // m_dPercentChangeMin: declared in CFrmStockScreener.cs
+        // m_dPercentChangeMax: declared in CFrmStockScreener.cs
+        // m_dIndFrgnInvstMin: declared in CFrmStockScreener.cs
+        // m_dIndFrgnInvstMax: declared in CFrmStockScreener.cs
+        // m_dFrgnMin: declared in CFrmStockScreener.cs
+        // m_dFrgnMax: declared in CFrmStockScreener.cs
+        // m_dInstMin: declared in CFrmStockScreener.cs
+        // m_dInstMax: declared in CFrmStockScreener.cs
+        // m_dGovMin: declared in CFrmStockScreener.cs
+        // m_dGovMax: declared in CFrmStockScreener.cs
+        // m_dCorpMin: declared in CFrmStockScreener.cs
+        // m_dCorpMax: declared in CFrmStockScreener.cs
+        // m_dPublicMin: declared in CFrmStockScreener.cs
+        // m_dPublicMax: declared in CFrmStockScreener.cs
+        // m_dCurrentMin: declared in CFrmStockScreener.cs
+        // m_dCurrentMax: declared in CFrmStockScreener.cs
+        // m_d52WHighMin: declared in CFrmStockScreener.cs
+        // m_d52WHighMax: declared in CFrmStockScreener.cs
+        // m_d52WLowMin: declared in CFrmStockScreener.cs
+        // m_d52WLowMax: declared in CFrmStockScreener.cs
 
         #endregion
 
@@ -147,21 +147,21 @@ namespace TickerPlant_UI
         /// <summary>
         /// Exchange selector. Its text becomes the third part of the export title.
         /// </summary>
-        private FennoRel.CTickerPlantComboBox m_TPComboExchange;
-        private System.Windows.Forms.Label m_LabelCompanyInitials;
+        // m_TPComboExchange: declared in CFrmStockScreener.cs
+        // m_LabelCompanyInitials: declared in CFrmStockScreener.cs
         /// <summary>
         /// Company-initials selector. Its text goes into the title only when it is non-empty.
         /// </summary>
-        private FennoRel.CTickerPlantComboBox m_TPComboCompanyInitials;
+        // m_TPComboCompanyInitials: declared in CFrmStockScreener.cs
         /// <summary>
         /// Paging grid. Its inner grid view is the one handed to the export.
         /// </summary>
-        private FennoRel.TickerPlantPagingDataGridView m_dgvGridView;
+        // m_dgvGridView: declared in CFrmStockScreener.cs
         /// <summary>
         /// Last update time shown in the title. It is appended as the final part whatever its
         /// value.
         /// </summary>
-        private String m_strLastUpdate;
+        // m_strLastUpdate: declared in CFrmStockScreener.cs
         #endregion
         #endregion
 

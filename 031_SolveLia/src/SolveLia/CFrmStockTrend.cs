@@ -410,97 +410,97 @@ namespace TickerPlant_UI
         #region Controls
 
         private IContainer components;
-        private DataGridViewControl m_dgvGridView;
-        private Panel m_PanelDataGrid;
-        private ContextMenuStrip m_ContextMenuStrip;
-        private ToolStripMenuItem m_ToolStripMenuItemPrintPreview;
-        private ToolStripMenuItem m_ToolStripMenuItemPrint;
-        private ToolStripMenuItem m_ToolStripMenuItemVisualSettings;
-        private ToolStripMenuItem m_ToolStripMenuItemExportExcel;
-        private ToolStripMenuItem m_ToolStripMenuItemSelectFields;
-        private ToolStripMenuItem m_ToolStripMenuItemSaveColumnProfile;
-        private ToolStripMenuItem m_ToolStripMenuItemScrollBars;
-        private ToolStripMenuItem m_ToolStripMenuItemScrollBarNone;
-        private ToolStripMenuItem m_ToolStripMenuItemScrollBarHorizontal;
-        private ToolStripMenuItem m_ToolStripMenuItemScrollBarVertical;
-        private ToolStripMenuItem m_ToolStripMenuItemScrollBarBoth;
-        private Panel m_PanelLabel;
-        private TextBox m_TxtBoxLabel;
-        private Panel m_PanelBody;
-        private ToolStripMenuItem m_ToolStripMenuItemExportToMarketWatch;
-        private ToolStripMenuItem m_ToolStripMenuItemChart;
-        private ToolStripMenuItem m_ToolStripMenuItemGetQuote;
-        private ToolStripMenuItem m_ToolStripMenuItemTimeAndSales;
-        private ToolStripMenuItem m_ToolStripMenuItemShowHide;
-        private ToolStripMenuItem m_ToolStripMenuItemHeader;
-        private ToolStripMenuItem m_ToolStripMenuItemTitle;
-        private ToolStripMenuItem m_ToolStripMenuItemFloat;
-        private ToolStripMenuItem m_ToolStripMenuItemLabel;
-        private ToolStripMenuItem m_ToolStripMenuItemWindowOption;
-        private ToolStripMenuItem m_ToolStripMenuItemClose;
-        private ToolStripMenuItem m_ToolStripMenuItemMinimize;
-        private ToolStripMenuItem m_ToolStripMenuItemMaximize;
-        private ToolStripMenuItem m_ToolStripMenuItemRestore;
-        private ToolStripMenuItem m_ToolStripMenuItemManageObject;
-        private ToolStripMenuItem m_ToolStripMenuItemCopyObject;
-        private ToolStripMenuItem m_ToolStripMenuItemCutObject;
-        private Panel m_PanelHeader;
-        private Panel m_panelCircuitLimit;
-        private CTickerPlantLabel m_lblCircuitRange;
-        private CTickerPlantComboBox m_ComboCircuitRangeValue;
-        private Panel m_panelOpenGapRange;
-        private Label m_LabelRange;
-        private Panel m_PanelDefault;
-        private CTickerPlantButton m_ButtonLinkUnlink;
-        private TextBox m_TxtBoxDefault;
-        private Label m_LabelDefaultPercent;
-        private CTickerPlantComboBox m_ComboBoxRange;
-        private Panel m_PanelBetween;
-        private TextBox m_TxtBoxTo;
-        private TextBox m_TxtBoxFrom;
-        private Label m_LabelToPercent;
-        private Label m_LabelFromPercent;
-        private Label m_LabelAnd;
-        private CTickerPlantComboBox m_TPStockTrendCombo;
-        private Label m_LabelStockTrend;
-        private Button m_btnZoomOut;
-        private Button m_btnZoomIn;
-        private Label m_LabelExchange;
-        private CTickerPlantComboBox m_TPExchangeComboBox;
-        private CTickerPlantComboBox m_TPGroupComboBox;
-        private CLorvaDexTextBoxNumeric m_TPTextBoxNoOfRecords;
-        private Label m_LabelGroup;
-        private Label m_LabelSector;
-        private CTickerPlantComboBox m_TPIndexComboBox;
-        private CTickerPlantComboBox m_TPSectorComboBox;
-        private Label m_LabelIndex;
-        private Label m_LabelNoOfRecords;
-        private CTickerPlantLabel m_LabelPortfolio;
-        private Button m_BtnPortfolio;
-        private CTickerPlantComboBox m_TPComboBoxPortfolio;
-        private ContextMenuStrip m_ContextMenuStripPortfolio;
-        private ToolStripMenuItem m_MenuItemUserDefined;
-        private Button m_BtnApply;
-        private Label m_LabelX;
-        private TextBox m_TPTextBoxX;
-        private CTickerPlantLabel m_LabelOpenAndReversal;
-        private CTickerPlantLabel m_LabelLow;
-        private TextBox m_txtboxReversal;
-        private Panel m_panelOpenLowRev;
-        private CTickerPlantLabel m_LabelHigh;
-        private Panel m_panelHigh;
-        private TextBox m_txtboxValueX;
-        private TextBox m_txtboxReversalhigh;
-        private CTickerPlantLabel m_LabelOpenAndReversalHigh;
-        private TextBox m_txtBoxX;
-        private Label label1;
-        private Label label4;
-        private Label label3;
-        private Panel m_panelreversalLow;
-        private CTickerPlantLabel m_labelReversalOpenLowFormula;
-        private Label label2;
-        private Panel m_reversalPanelHigh;
-        private CTickerPlantLabel m_labelReversalOpenHighFormula;
+        // m_dgvGridView: declared in CFrmStockTrend.6.cs
+        // m_PanelDataGrid: declared in CFrmStockTrend.6.cs
+        // m_ContextMenuStrip: declared in CFrmStockTrend.6.cs
+        // m_ToolStripMenuItemPrintPreview: declared in CFrmStockTrend.6.cs
+        // m_ToolStripMenuItemPrint: declared in CFrmStockTrend.6.cs
+        // m_ToolStripMenuItemVisualSettings: declared in CFrmStockTrend.6.cs
+        // m_ToolStripMenuItemExportExcel: declared in CFrmStockTrend.6.cs
+        // m_ToolStripMenuItemSelectFields: declared in CFrmStockTrend.6.cs
+        // m_ToolStripMenuItemSaveColumnProfile: declared in CFrmStockTrend.6.cs
+        // m_ToolStripMenuItemScrollBars: declared in CFrmStockTrend.6.cs
+        // m_ToolStripMenuItemScrollBarNone: declared in CFrmStockTrend.6.cs
+        // m_ToolStripMenuItemScrollBarHorizontal: declared in CFrmStockTrend.6.cs
+        // m_ToolStripMenuItemScrollBarVertical: declared in CFrmStockTrend.6.cs
+        // m_ToolStripMenuItemScrollBarBoth: declared in CFrmStockTrend.6.cs
+        // m_PanelLabel: declared in CFrmStockTrend.6.cs
+        // m_TxtBoxLabel: declared in CFrmStockTrend.6.cs
+        // m_PanelBody: declared in CFrmStockTrend.6.cs
+        // m_ToolStripMenuItemExportToMarketWatch: declared in CFrmStockTrend.6.cs
+        // m_ToolStripMenuItemChart: declared in CFrmStockTrend.6.cs
+        // m_ToolStripMenuItemGetQuote: declared in CFrmStockTrend.6.cs
+        // m_ToolStripMenuItemTimeAndSales: declared in CFrmStockTrend.6.cs
+        // m_ToolStripMenuItemShowHide: declared in CFrmStockTrend.6.cs
+        // m_ToolStripMenuItemHeader: declared in CFrmStockTrend.6.cs
+        // m_ToolStripMenuItemTitle: declared in CFrmStockTrend.6.cs
+        // m_ToolStripMenuItemFloat: declared in CFrmStockTrend.6.cs
+        // m_ToolStripMenuItemLabel: declared in CFrmStockTrend.6.cs
+        // m_ToolStripMenuItemWindowOption: declared in CFrmStockTrend.6.cs
+        // m_ToolStripMenuItemClose: declared in CFrmStockTrend.6.cs
+        // m_ToolStripMenuItemMinimize: declared in CFrmStockTrend.6.cs
+        // m_ToolStripMenuItemMaximize: declared in CFrmStockTrend.6.cs
+        // m_ToolStripMenuItemRestore: declared in CFrmStockTrend.6.cs
+        // m_ToolStripMenuItemManageObject: declared in CFrmStockTrend.6.cs
+        // m_ToolStripMenuItemCopyObject: declared in CFrmStockTrend.6.cs
+        // m_ToolStripMenuItemCutObject: declared in CFrmStockTrend.6.cs
+        // m_PanelHeader: declared in CFrmStockTrend.6.cs
+        // m_panelCircuitLimit: declared in CFrmStockTrend.6.cs
+        // m_lblCircuitRange: declared in CFrmStockTrend.6.cs
+        // m_ComboCircuitRangeValue: declared in CFrmStockTrend.6.cs
+        // m_panelOpenGapRange: declared in CFrmStockTrend.6.cs
+        // m_LabelRange: declared in CFrmStockTrend.6.cs
+        // m_PanelDefault: declared in CFrmStockTrend.6.cs
+        // m_ButtonLinkUnlink: declared in CFrmStockTrend.6.cs
+        // m_TxtBoxDefault: declared in CFrmStockTrend.6.cs
+        // m_LabelDefaultPercent: declared in CFrmStockTrend.6.cs
+        // m_ComboBoxRange: declared in CFrmStockTrend.6.cs
+        // m_PanelBetween: declared in CFrmStockTrend.6.cs
+        // m_TxtBoxTo: declared in CFrmStockTrend.6.cs
+        // m_TxtBoxFrom: declared in CFrmStockTrend.6.cs
+        // m_LabelToPercent: declared in CFrmStockTrend.6.cs
+        // m_LabelFromPercent: declared in CFrmStockTrend.6.cs
+        // m_LabelAnd: declared in CFrmStockTrend.6.cs
+        // m_TPStockTrendCombo: declared in CFrmStockTrend.6.cs
+        // m_LabelStockTrend: declared in CFrmStockTrend.6.cs
+        // m_btnZoomOut: declared in CFrmStockTrend.6.cs
+        // m_btnZoomIn: declared in CFrmStockTrend.6.cs
+        // m_LabelExchange: declared in CFrmStockTrend.6.cs
+        // m_TPExchangeComboBox: declared in CFrmStockTrend.6.cs
+        // m_TPGroupComboBox: declared in CFrmStockTrend.6.cs
+        // m_TPTextBoxNoOfRecords: declared in CFrmStockTrend.6.cs
+        // m_LabelGroup: declared in CFrmStockTrend.6.cs
+        // m_LabelSector: declared in CFrmStockTrend.6.cs
+        // m_TPIndexComboBox: declared in CFrmStockTrend.6.cs
+        // m_TPSectorComboBox: declared in CFrmStockTrend.6.cs
+        // m_LabelIndex: declared in CFrmStockTrend.6.cs
+        // m_LabelNoOfRecords: declared in CFrmStockTrend.6.cs
+        // m_LabelPortfolio: declared in CFrmStockTrend.6.cs
+        // m_BtnPortfolio: declared in CFrmStockTrend.6.cs
+        // m_TPComboBoxPortfolio: declared in CFrmStockTrend.6.cs
+        // m_ContextMenuStripPortfolio: declared in CFrmStockTrend.6.cs
+        // m_MenuItemUserDefined: declared in CFrmStockTrend.6.cs
+        // m_BtnApply: declared in CFrmStockTrend.6.cs
+        // m_LabelX: declared in CFrmStockTrend.6.cs
+        // m_TPTextBoxX: declared in CFrmStockTrend.6.cs
+        // m_LabelOpenAndReversal: declared in CFrmStockTrend.6.cs
+        // m_LabelLow: declared in CFrmStockTrend.6.cs
+        // m_txtboxReversal: declared in CFrmStockTrend.6.cs
+        // m_panelOpenLowRev: declared in CFrmStockTrend.6.cs
+        // m_LabelHigh: declared in CFrmStockTrend.6.cs
+        // m_panelHigh: declared in CFrmStockTrend.6.cs
+        // m_txtboxValueX: declared in CFrmStockTrend.6.cs
+        // m_txtboxReversalhigh: declared in CFrmStockTrend.6.cs
+        // m_LabelOpenAndReversalHigh: declared in CFrmStockTrend.6.cs
+        // m_txtBoxX: declared in CFrmStockTrend.6.cs
+        // label1: declared in CFrmStockTrend.6.cs
+        // label4: declared in CFrmStockTrend.6.cs
+        // label3: declared in CFrmStockTrend.6.cs
+        // m_panelreversalLow: declared in CFrmStockTrend.6.cs
+        // m_labelReversalOpenLowFormula: declared in CFrmStockTrend.6.cs
+        // label2: declared in CFrmStockTrend.6.cs
+        // m_reversalPanelHigh: declared in CFrmStockTrend.6.cs
+        // m_labelReversalOpenHighFormula: declared in CFrmStockTrend.6.cs
 
         #endregion
 

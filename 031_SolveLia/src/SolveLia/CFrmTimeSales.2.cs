@@ -562,6 +562,20 @@ namespace TickerPlant_UI
             }
         }
 
+        /// <summary>
+        /// Runs on the window's thread once ProcessFunctionAsync has filled m_objDataSet: hides the
+        /// loading panel and shows the ticks, as the column-selection handler does (no piece held it).
+        /// </summary>
+        public override void CallBackOnMainThread()
+        {
+            m_PanelFront.Visible = false;
+            if (m_objDataSet.Tables.Count > 0)
+            {
+                m_dgvGridView.DataSource = m_objDataSet.Tables[0];
+                SetZeroToBlank();
+            }
+        }
+
         private void alwaysToolStripMenuItem_CheckedChanged(object sender, EventArgs e)
         {
             if (m_toolstrimMenuItemAlwaysOnTop.Checked)

@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using TickerPlant_Common;
 using TickerPlant_UI;
-using EnumTouchLineGeneration = FennoRel.CCommonFunction.EnumTouchLineGeneration;
-using SolveLiaLib;
 using FennoRel;
 using TickerPlant_Global;
 

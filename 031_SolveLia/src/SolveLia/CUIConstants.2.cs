@@ -8,6 +8,26 @@ namespace TickerPlant_UI
     {
         #region Enums
 
+        /// <summary>
+        /// Exchanges of the corporate information, by segment id: BSE 3 and NSE 4, the numbers the
+        /// preferences dialog stores in PreferredExchangeForCorpInfo.
+        /// </summary>
+        public enum MARKETTYPE
+        {
+            BSE = 3,
+            NSE = 4
+        }
+
+        /// <summary>
+        /// Instrument type of a segment privilege (the second number of IsUserPrivilegesAllowed) that
+        /// lets the corporate-info exchange be chosen: 1, as the preferences dialog's own
+        /// default (FillPreferredExchangeForCorpInfoCombo) tests it.
+        /// </summary>
+        public enum PRIVILAGES_TYPE
+        {
+            MARKET_DEPTH = 1
+        }
+
         // Market Movement Forecast Enum
         public enum MarketMovementFrequeny
         {

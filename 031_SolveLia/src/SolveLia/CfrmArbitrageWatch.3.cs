@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using TickerPlant_Common;
 using FennoRel;
 using TickerPlant_GeneralFeed;
-using ComConstant = TickerPlant_Common.MessageStructures;
-using UICommonAPI = FennoRel.CUICommonAPI;
 
 
 namespace TickerPlant_UI

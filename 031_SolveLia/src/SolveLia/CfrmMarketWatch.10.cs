@@ -5,27 +5,17 @@ using System.Windows.Forms;
 using System.Net.Mail;
 using System.Security.Principal;
 
-using UTOFrameWork.FrameWorkActiveXControls;
-using UTOFrameWork.FrameworkWindowingControls;
-using UtoFrameWork.FrameworkMessageDialog;
 using TickerPlant_Global;
-using UTOFrameWork.FrameworkCircularMessageQueueV2;
-using UTOFrameWork;
 
-using TickerPlant_UI.MarketWatch;
-using TickerPlant_UI.AddRatios;
 using System.Xml.Serialization;
 
-using LorvaDex_Interop.LorvaDexInterop;
 
 
 
 
 using ZedGraph;
-using TickerPlant_UI.Common;
 
 
-using LorvaDex_SAGE;
 using TickerPlant_BSE;
 using TickerPlant_NSE;
 using TickerPlant_NCX;
@@ -37,10 +27,6 @@ using TickerPlant_MCX;
 using TickerPlant_CCIL;
 
 
-using LorvaDex_3PSeriousRelbByTech;
-using LorvaDex_3PArcFlyer;
-using LorvaDex_3PRelbByTech;
-using LorvaDex_SPQ;
 using TickerPlant_BSEINX;
 
 using TickerPlant_LME;
@@ -60,7 +46,6 @@ using TickerPlant_USE;
 using TickerPlant_COMEX;
 using TickerPlant_NYMEX;
 
-using NorviNor;
 using TickerPlant_PRECIOUSMETAL;
 using TickerPlant_Tullett;
 using TickerPlant_MoneyMarket;
@@ -70,49 +55,28 @@ using TickerPlant_GlobalIndices;
 
 
 
-using AtiCatalog_UI;
 
-using TickerPlant_UI.Common.CommonOptionChain;
-using TickerPlant_UI.Common.RSSFeeds;
-using TickerPlant_UI.FBILPopUp;
-using TickerPlant_UI.Common.FinanceCalculations.MaturityCalculator;
 
-using BinaryTree;
 using TickerPlant_Common;
 
-using SOEControl;
 
-using TickerPlant_UI.Broadcast;
 
-using LogsAndExceptionCatalogWinUi;
-using TPInterface;
-using GoldenOptions.Elixir;
 
-using UTOFrameWork.FrameworkTable;
-using UTOFrameWork.FrameworkPropertyGrid;
 
 
 
 using FennoRel;
 
-using GoldenOptions.Elixir.Core;
-using WeifenLuo.WinFormsUI.Docking;
 
-using DGCXDataContract.DGCXMessages;
 
-using TickerPlant_UI.Service;
-using TickerPlant_UI.IdeasManagement;
-using TickerPlant_UI.TTAlertManagement;
 
 
 
 using TickerPlant_TPContributors;
 
 
-using THOMSON_REUTERS_STATUS=TPLDLL_THOMSONREUTERS.TP_THOMSONREUTERS_STATUS;
 
 
-using TickerPlant_UI.Application;
 using TickerPlant_CMOTSNews;
 using TickerPlant_BFX;
 using TickerPlant_CBOT;
@@ -126,10 +90,8 @@ using TickerPlant_DowJonesNews;
 using TickerPlant_NorviNor;
 using TickerPlant_TPContentsNews;
 using TickerPlant_GeneralFeed;
-using GridColumnContants = FennoRel.CGridColumnContants;
 using DataFormat = System.Windows.Forms.DataFormats;
 
-using CCil_SessionStatus = Lorvadex.EncodeDecode.TPLDLL_CCIL.CcilSessionStatus;
 
 namespace TickerPlant_UI
 {

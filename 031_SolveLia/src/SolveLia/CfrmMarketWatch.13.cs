@@ -6,7 +6,6 @@ using TickerPlant_BSE;
 using TickerPlant_NSE;
 using TickerPlant_NCX;
 using System.Text;
-using LorvaDex_Spread;
 using TickerPlant_UI;
 using TickerPlant_GeneralFeed;
 

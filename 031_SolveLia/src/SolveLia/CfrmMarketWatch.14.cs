@@ -4,11 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using TickerPlant_GeneralFeed;
 using TickerPlant_UI;
-using TickerPlant_UI.DataSet;
 using FennoRel;
-using RTFTOHTML;
-using Model;
-using Common;
 namespace TickerPlant_UI
 {
 	/// <summary>

@@ -9,7 +9,6 @@ using Microsoft.Win32;
 
 using System.Windows.Forms;
 
-using LorvaDex_GlobalUI;
 using FennoRel;
 using TickerPlant_Global;
 using TickerPlant_Common;

@@ -10,9 +10,7 @@ using Microsoft.Win32;
 using TickerPlant_Common;
 using TickerPlant_Global;
 using FennoRel;
-using TickerPlantGraph;
 
-using LorvaDex_UMF;
 
 namespace TickerPlant_UI
 {

@@ -4,11 +4,7 @@ using System.Windows.Forms;
 using System.Collections;
 using FennoRel;
 using TickerPlant_Common;
-using TPILDMS_UIMF;
-using CommonFunctions;
 using TickerPlant_Global;
-using TPILDMS_BCaster;
-using TPILDMS_Do;
 
 namespace TickerPlant_UI
 {

@@ -5,10 +5,8 @@ using System.Windows.Forms;
 using FennoRel;
 using TickerPlant_Common;
 
-using INXPortfolioManager;
 using global::TickerPlant_Global;
 using TickerPlant_GeneralFeed;
-using LorvaDex_ZEDGraph;
 
 
 namespace TickerPlant_UI

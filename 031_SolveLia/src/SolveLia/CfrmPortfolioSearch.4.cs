@@ -15,7 +15,6 @@ using TickerPlant_NCX;
 using TickerPlant_MCX;
 using TickerPlant_NCDEX;
 using TickerPlant_CCIL;
-using LorvaDex_MCXCOM;
 using TickerPlant_DerivativePricer;
 using TickerPlant_NSECOM;
 using TickerPlant_BSECOM;
@@ -27,8 +26,6 @@ using TickerPlant_DGCX;
 
 using TickerPlant_BFX;
 using TickerPlant_USE;
-using LorvaDex_DJNEWS;
-using LorvaDex_TPNEWS;
 using TickerPlant_TPContentsNews;
 
 using TickerPlant_GBOT;
@@ -53,7 +50,6 @@ using TickerPlant_BURSAMALAYSIA;
 
 using TickerPlant_LIFFE;
 
-using LorvaDex_PAKDGE;
 using TickerPlant_Insurance;
 using TickerPlant_CMOTSNews;
 
@@ -62,11 +58,9 @@ using TickerPlant_MutualFund;
 using TickerPlant_ECOIND;
 
 using TickerPlant_DCE;
-using LorvaDex_CMDS;
 using ZALVORIX;
 using Tickerplant_SpreadSymbol;
 using TickerPlant_GeneralFeed;
-using LorvaDex_MCDEX;
 
 
 namespace TickerPlant_UI

@@ -6,24 +6,8 @@ using TickerPlant_Global;
 using FennoRel;
 using TickerPlant_Common;
 
-using TickerPlant_BSE.BSE_Indices;
-using TickerPlant_NSE.NSE_Indices;
-using TickerPlant_MCX_SE.MCXSE_Indices;
-using TickerPlant_TPContributors.TPContributors_Sector;
 
-using TickerPlant_BSE.BSE_Strategy;
-using TickerPlant_NSE.NSE_Strategy;
-using TickerPlant_MCX_SE.MCXSE_Strategy;
-using TickerPlant_TPContributors.TPContributors_Sector_Strategy;
-using FennoRel.Setup;
-using TickerPlant_BSE.BSE_Group;
-using TickerPlant_BSE.BSE_Group_Strategy;
-using TickerPlant_NSE.NSE_Series_Strategy;
-using TickerPlant_NSE.NSE_Series;
-using TickerPlant_MCX_SE.MCXSE_Series_Strategy;
-using TickerPlant_MCX_SE.MCXSE_Series;
 using TickerPlant_TPContributors;
-using FennoRel.FormBase_For_GapLiner;
 
 
 namespace TickerPlant_UI

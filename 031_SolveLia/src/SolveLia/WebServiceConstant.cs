@@ -359,6 +359,20 @@ namespace TickerPlant_UI
         }
 
         /// <summary>
+        /// Tags of the "|tag=value|" pairs of the ticker audio request (FrmSelectAudio): the clip
+        /// names or category numbers, the last update time stamp, the operation (1 list, 2 one
+        /// clip) and the clip size. No file gives the numbers: 1 to 4 in the order the request
+        /// lists them.
+        /// </summary>
+        public enum GridBasicColumnEquivalentInfoFeedTagValue
+        {
+            TP_TERMINAL_AUDIO_FILE_NAME = 1,
+            TP_AUDIO_LAST_UPDATE_TIMESTEMP = 2,
+            TP_QUERY_OPERATION = 3,
+            TP_AUDIO_FILE_SIZE = 4
+        }
+
+        /// <summary>
         /// Report and message type codes, numbered from 1 to 326 with no gaps. Zero is not a
         /// member, so default(MsgCode) and an unset field have no name. That makes an unset code
         /// easy to tell apart from any real report.

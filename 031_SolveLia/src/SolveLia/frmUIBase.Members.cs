@@ -35,6 +35,41 @@ namespace TickerPlant_UI
 
         #endregion
 
+        #region Window state the derived windows share (used by the windows of the families, by 046 through the public ones)
+
+        /// <summary>
+        /// The window's filter (tagFilterCriteria, frmUIBase.10.cs) and its column profile, read back by the
+        /// workspace code of the main program.
+        /// </summary>
+        public tagFilterCriteria m_stFilterCriteria;
+        public CUIColumnInfo m_objColumnInfo;
+        protected CVisualSettingStructure m_objVisualSetting;
+        protected bool m_bMaximize;
+        protected bool m_bMinimize;
+        protected Point m_objLocation;
+        protected Size m_objRestoreSize;
+        protected Size m_objDefaultSize;
+        protected Point m_objDefaultLocation;
+        protected string m_strLabel;
+        protected bool m_bIsSortingAllowed;
+        protected int m_nGridViewStartYLocation;
+        protected int m_nHeight;
+
+        /// <summary>
+        /// The window's size as last saved (the zoom, title and header toggles of the windows put it back) and
+        /// its MDI position before it floats (restored when it docks again); the windows name them bd and bb.
+        /// </summary>
+        protected Size bd;
+        protected Point bb;
+
+        /// <summary>
+        /// Period of the windows' offline refresh timers, in milliseconds (Timer.Interval); one minute, as
+        /// CFrmBangladeshReport's own refresh timer.
+        /// </summary>
+        protected const long LORVADEX_REFRESH_TIMER_FREQUENCY = 60000;
+
+        #endregion
+
         #region Fields behind the properties of frmUIBase.cs
 
         protected ScrollBars m_objScrollBars;

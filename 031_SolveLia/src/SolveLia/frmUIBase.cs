@@ -837,6 +837,18 @@ namespace TickerPlant_UI
         //Event to Register the Web Service Data to to DataGridCalss
         public event GetWebServiceData GetWebServiceDataEvent;
 
+        /// <summary>
+        /// Hands the request to whoever registered GetWebServiceDataEvent (the main program's web
+        /// service client), which fills f_objDataSet by reference; with no subscriber the DataSet is left as it is.
+        /// </summary>
+        protected void RaiseBaseEvent(object f_objWindow, tagInfoFeedRequestStructure f_stWebRequestStructure, ref System.Data.DataSet f_objDataSet)
+        {
+            if (GetWebServiceDataEvent != null)
+            {
+                GetWebServiceDataEvent(f_objWindow, f_stWebRequestStructure, ref f_objDataSet);
+            }
+        }
+
         //Process the Status of the Window.
         protected void ProcessWindowStatus(Object f_objthis)
         {

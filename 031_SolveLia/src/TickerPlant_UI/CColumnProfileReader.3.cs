@@ -254,6 +254,16 @@ namespace TickerPlant_UI
             100, 101, 102, 103, 104, 105, 106, 107, 108, 109, 110, 111, 135, 112, 113, 114, 115, 116, 117, 118, 119
         };
 
+        /// <summary>
+        /// The width a column gets when no width was saved for it (0 for an unknown id); the column
+        /// profile window fills its column info with it.
+        /// </summary>
+        internal static int GetDefaultWidth(int f_nColumnId)
+        {
+            CColumnDefinition l_objDefinition = FindColumn(f_nColumnId);
+            return l_objDefinition == null ? 0 : l_objDefinition.m_nDefaultWidth;
+        }
+
         private static CColumnDefinition FindColumn(int f_nColumnId)
         {
             foreach (CColumnDefinition l_objDefinition in m_objColumnDefinitions)
@@ -270,7 +280,7 @@ namespace TickerPlant_UI
         /// Writes column f_nColumnId into slot f_nSlot: header, alignment, type and id, and sets its
         /// position field to f_nSlot + 1 (positions count from 1). An unknown id only gets its id.
         /// </summary>
-        private static void SetColumn(CColumnInfo f_objColumnInfo, int f_nSlot, int f_nColumnId)
+        internal static void SetColumn(CColumnInfo f_objColumnInfo, int f_nSlot, int f_nColumnId)
         {
             CColumnAttributes l_objAttributes = f_objColumnInfo.m_objColumnAttr[f_nSlot];
             l_objAttributes.m_nColoumnId = f_nColumnId;

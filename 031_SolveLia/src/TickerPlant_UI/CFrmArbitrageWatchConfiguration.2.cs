@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using FennoRel;
-using TPCommonLib;
 
 namespace TickerPlant_UI
 {

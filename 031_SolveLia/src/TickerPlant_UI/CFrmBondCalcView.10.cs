@@ -72,9 +72,9 @@ namespace TickerPlant_UI
                             }
                             // The delegate sets bIsBondKeyExist; if none is attached the flag
                             // stays false and the row is marked "BM/NLA" below.
-                            if (null != zc)
+                            if (null != GetEventIsBondScheduleKeyExistEvnt)
                             {
-                                zc(strBondKey, ref bIsBondKeyExist);
+                                GetEventIsBondScheduleKeyExistEvnt(strBondKey, ref bIsBondKeyExist);
                             }
                             // For "SB" entries the stored price or yield is moved into the hash
                             // tables and blanked out of the row key, so the key rebuilt at the end
@@ -146,13 +146,13 @@ namespace TickerPlant_UI
                                     }
                                     else
                                     {
-                                        // yz is called with the keys gathered so far, then the
+                                        // SendEventDelBCastRequestEvnt is called with the keys gathered so far, then the
                                         // list is cleared, so m_ArrKeys holds at most one key per
                                         // pass here; duplicates are detected only against that one
                                         // key.
                                         if (m_ArrKeys.Count > 0)
                                         {
-                                            yz(m_ArrKeys, 1);
+                                            SendEventDelBCastRequestEvnt(m_ArrKeys, 1);
                                             m_ArrKeys.Clear();
                                         }
                                         m_ArrKeys.Add(strBondKey);
@@ -463,11 +463,11 @@ namespace TickerPlant_UI
                     }
                     if (m_ArrKeys.Count > 0)
                     {
-                        // yx refreshes m_objArrayListKeyCheck, which IsHashKeyExist uses to decide
+                        // GetEventBCastRequestEvnt refreshes m_objArrayListKeyCheck, which IsHashKeyExist uses to decide
                         // whether a subscription request is needed.
-                        if (null != yx)
+                        if (null != GetEventBCastRequestEvnt)
                         {
-                            m_objArrayListKeyCheck = yx();
+                            m_objArrayListKeyCheck = GetEventBCastRequestEvnt();
                         }
                         bool bistoReqest;
                         bistoReqest = IsHashKeyExist(m_ArrKeys);
@@ -477,7 +477,7 @@ namespace TickerPlant_UI
                             {
                                 string strSubscribeStringValue;
                                 strSubscribeStringValue = Convert.ToString(m_ArrKeys[nTempIndex]);
-                                yy(this, strSubscribeStringValue);
+                                SendEventBCastRequestEvnt(this, strSubscribeStringValue);
                             }
                         }
                     }
@@ -552,21 +552,21 @@ namespace TickerPlant_UI
             }
         }
         /// <summary>
-        /// The schedule window opens only if a handler is attached; za fills the data set using the
+        /// The schedule window opens only if a handler is attached; GetEventBondScheduleInfoEvnt fills the data set using the
         /// schedule code from the last loaded coupon bond.
         /// </summary>
         private void m_btnScheduleDateInfo_Click(object sender, EventArgs e)
         {
-            if (null != zb)
+            if (null != EventScheduleDateInfoformShowEvnt)
             {
                 DataSet m_objScheduleDataSet = new DataSet();
-                if (null != za)
+                if (null != GetEventBondScheduleInfoEvnt)
                 {
-                    za(m_nTPNTCode, ref m_objScheduleDataSet);
+                    GetEventBondScheduleInfoEvnt(m_nTPNTCode, ref m_objScheduleDataSet);
                 }
                 if ((null != m_objScheduleDataSet))
                 {
-                    zb(this, m_objScheduleDataSet);
+                    EventScheduleDateInfoformShowEvnt(this, m_objScheduleDataSet);
                 }
             }
 
@@ -664,8 +664,8 @@ namespace TickerPlant_UI
                 {
                     m_objKeyArray.Add(m_objkey);
                 }
-                // ze may change the key list; the loop below uses the list it returns.
-                ze(0, ref m_objKeyArray);
+                // m_eventGetBondViewSearchWindow may change the key list; the loop below uses the list it returns.
+                m_eventGetBondViewSearchWindow(0, ref m_objKeyArray);
                 m_bIsBondSearch = true;
                 m_nTempCount = 0;
                 foreach (string m_strKeyOfForm in m_objKeyArray)
@@ -683,13 +683,13 @@ namespace TickerPlant_UI
                     }
                     if (m_nSegmentId == 26)
                     {
-                        bt = Convert.ToInt32(m_strKeyInfo1[2]);
+                        m_nToken = Convert.ToInt32(m_strKeyInfo1[2]);
                         m_strSymbol = m_strKeyInfo1[3];
                         m_strKeyInfo = m_strKeyOfForm;
                     }
                     if (m_nSegmentId == 4)
                     {
-                        bt = Convert.ToInt32(m_strKeyInfo1[2]);
+                        m_nToken = Convert.ToInt32(m_strKeyInfo1[2]);
                         m_strSymbol = m_strKeyInfo1[3];
                         m_strKeyInfo = m_strKeyOfForm;
                     }

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Data.Odbc;
 
-using ECOTerminalLibrary;
 using TickerPlant_UI;
 using TickerPlant_Common;
 using FennoRel;

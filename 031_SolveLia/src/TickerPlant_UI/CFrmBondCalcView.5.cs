@@ -6,7 +6,7 @@ using System.Collections;
 
 namespace TickerPlant_UI
 {
-    public partial class CFrmBondCalcView : FennoRel.frmUIBaseAsync, FennoRel.IGeneralUIWindow
+    public partial class CFrmBondCalcView : frmUIBaseAsync, IGeneralUIWindow
     {
         #region Methods
 

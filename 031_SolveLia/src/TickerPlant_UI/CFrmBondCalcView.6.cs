@@ -239,9 +239,9 @@ namespace TickerPlant_UI
                 // Only schedule rows of type 'SNK' are the principal sink instalments. The
                 // filtered view is copied into a new DataSet so later row indexes count sink rows
                 // only.
-                if (zb != null)
+                if (EventScheduleDateInfoformShowEvnt != null)
                 {
-                    if (za != null) za(nIPFrequency, ref objWSinkData);
+                    if (GetEventBondScheduleInfoEvnt != null) GetEventBondScheduleInfoEvnt(nIPFrequency, ref objWSinkData);
                     if (objWSinkData.Tables.Count > 0) //Schedule info
                     {
                         System.Data.DataView objDV = objWSinkData.Tables[0].DefaultView;

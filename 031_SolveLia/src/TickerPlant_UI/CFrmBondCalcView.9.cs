@@ -35,11 +35,8 @@ namespace TickerPlant_UI
 
     public partial class CFrmBondCalcView : frmUIBaseAsync, IGeneralUIWindow
     {
-        #region Private Dataday_ConventionTypes
 
-        Double m_nStepRate;
 
-        #endregion Private Dataday_ConventionTypes
 
 
         #region IGeneralUIWindow Members
@@ -499,21 +496,21 @@ namespace TickerPlant_UI
         #endregion IGeneralUIWindow Members
 
         /// <summary>
-        /// On close, every watched key is passed to yz with a delete action, so the keys the window
+        /// On close, every watched key is passed to SendEventDelBCastRequestEvnt with a delete action, so the keys the window
         /// subscribed to are not left behind.
         /// </summary>
         public void CFrmBondCalcView_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (m_ArrKeys.Count > 0)
             {
-                yz(m_ArrKeys, (int)ACTION_TYPE.ACTION_DELETE);
+                SendEventDelBCastRequestEvnt(m_ArrKeys, (int)ACTION_TYPE.ACTION_DELETE);
             }
         }
 
         /// <summary>
         /// This deletes the currently selected row. Rows with terminal "UMY" or "UMP" share a
         /// broadcast key, and a per-key count tracks how many rows use it. Only when the last row
-        /// for a key goes are its caches cleared and the key passed to yz for deletion. Other rows
+        /// for a key goes are its caches cleared and the key passed to SendEventDelBCastRequestEvnt for deletion. Other rows
         /// are simply removed.
         /// </summary>
         private void DeleteRowInGridView()
@@ -576,7 +573,7 @@ namespace TickerPlant_UI
 
                         if (l_ArrLst.Count > 0)
                         {
-                            yz(l_ArrLst, (int)ACTION_TYPE.ACTION_DELETE);
+                            SendEventDelBCastRequestEvnt(l_ArrLst, (int)ACTION_TYPE.ACTION_DELETE);
                         }
                     }
                     else

@@ -9,9 +9,6 @@ using System.Configuration;
 using TickerPlant_Global;
 using TickerPlant_Common;
 using FennoRel;
-using FennoRel.WebReferences.DataServices;
-using FennoRel.WebReferences.IndexServices;
-using FennoRel.UICommon;
 #endregion
 
 namespace TickerPlant_UI
@@ -253,13 +250,13 @@ namespace TickerPlant_UI
                                     m_TPComboBoxDayConvention.SelectedIndex = 0;
                                 }
                                 int tempTime = 0;
-                                if(yw != null)
+                                if(m_eventGetTimeStamp != null)
                                 {
-                                    yw(ref tempTime);
+                                    m_eventGetTimeStamp(ref tempTime);
                                 }
                                 
                                 // The base date is 01/01/1980, and the returned value is added to
-                                // it as seconds. When yw is null, tempTime stays 0, so the
+                                // it as seconds. When m_eventGetTimeStamp is null, tempTime stays 0, so the
                                 // settlement base is 01/01/1980 itself. Day and month are equal in
                                 // this literal, so the result is the same whichever order the
                                 // culture reads them in.

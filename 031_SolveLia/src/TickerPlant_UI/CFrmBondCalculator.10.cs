@@ -404,11 +404,11 @@ namespace TickerPlant_UI
               int nSinkScheduleCount = 0;
               DataSet objScheduledInfo = new DataSet();
 
-              if (xk != null)
+              if (m_delEventScheduleDateInfoformShow != null)
                 {
-                    if (xj != null)
+                    if (m_delGetEventBondScheduleInfo != null)
                     {
-                        xj(Multiplier, ref objScheduledInfo);
+                        m_delGetEventBondScheduleInfo(Multiplier, ref objScheduledInfo);
                     }
 
                     // get the SINKABLE value only...

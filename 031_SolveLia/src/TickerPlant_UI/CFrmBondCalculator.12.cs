@@ -858,7 +858,7 @@ namespace TickerPlant_UI
             // Runs only when the window holds at least one key.
             if (m_ArrKeys.Count > 0)
             {
-                xi(m_ArrKeys, 1);
+                m_delSendEventDelBCastRequest(m_ArrKeys, 1);
             }
         }
         #endregion

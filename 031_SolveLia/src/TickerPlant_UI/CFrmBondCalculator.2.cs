@@ -11,7 +11,7 @@ using Excel = Microsoft.Office.Interop.Excel;
 
 namespace TickerPlant_UI
 {
-    public partial class CFrmBondCalculator : FennoRel.frmUIBaseAsync, IGeneralUIWindow
+    public partial class CFrmBondCalculator : frmUIBaseAsync, IGeneralUIWindow
     {
         #region " Private Members  "
 
@@ -154,12 +154,12 @@ namespace TickerPlant_UI
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                xm = (GetEventIsBondScheduleKeyExist)Delegate.Combine(xm, value);
+                m_delGetEventIsBondScheduleKeyExist = (GetEventIsBondScheduleKeyExist)Delegate.Combine(m_delGetEventIsBondScheduleKeyExist, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                xm = (GetEventIsBondScheduleKeyExist)Delegate.Remove(xm, value);
+                m_delGetEventIsBondScheduleKeyExist = (GetEventIsBondScheduleKeyExist)Delegate.Remove(m_delGetEventIsBondScheduleKeyExist, value);
             }
         }
 
@@ -168,12 +168,12 @@ namespace TickerPlant_UI
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                xn = (GetBondSearchWindow)Delegate.Combine(xn, value);
+                m_delGetBondSearchWindow = (GetBondSearchWindow)Delegate.Combine(m_delGetBondSearchWindow, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                xn = (GetBondSearchWindow)Delegate.Remove(xn, value);
+                m_delGetBondSearchWindow = (GetBondSearchWindow)Delegate.Remove(m_delGetBondSearchWindow, value);
             }
         }
 
@@ -182,12 +182,12 @@ namespace TickerPlant_UI
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                xj = (GetEventBondScheduleInfo)Delegate.Combine(xj, value);
+                m_delGetEventBondScheduleInfo = (GetEventBondScheduleInfo)Delegate.Combine(m_delGetEventBondScheduleInfo, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                xj = (GetEventBondScheduleInfo)Delegate.Remove(xj, value);
+                m_delGetEventBondScheduleInfo = (GetEventBondScheduleInfo)Delegate.Remove(m_delGetEventBondScheduleInfo, value);
             }
         }
 
@@ -196,12 +196,12 @@ namespace TickerPlant_UI
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                xk = (EventScheduleDateInfoformShow)Delegate.Combine(xk, value);
+                m_delEventScheduleDateInfoformShow = (EventScheduleDateInfoformShow)Delegate.Combine(m_delEventScheduleDateInfoformShow, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                xk = (EventScheduleDateInfoformShow)Delegate.Remove(xk, value);
+                m_delEventScheduleDateInfoformShow = (EventScheduleDateInfoformShow)Delegate.Remove(m_delEventScheduleDateInfoformShow, value);
             }
         }
         public event GetEventBCastRequest GetEventBCastRequestEvnt
@@ -209,12 +209,12 @@ namespace TickerPlant_UI
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                xg = (GetEventBCastRequest)Delegate.Combine(xg, value);
+                m_delGetEventBCastRequest = (GetEventBCastRequest)Delegate.Combine(m_delGetEventBCastRequest, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                xg = (GetEventBCastRequest)Delegate.Remove(xg, value);
+                m_delGetEventBCastRequest = (GetEventBCastRequest)Delegate.Remove(m_delGetEventBCastRequest, value);
             }
         }
 
@@ -223,12 +223,12 @@ namespace TickerPlant_UI
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                xf = (m_objGetTimeStamp)Delegate.Combine(xf, value);
+                m_delGetTimeStamp = (m_objGetTimeStamp)Delegate.Combine(m_delGetTimeStamp, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                xf = (m_objGetTimeStamp)Delegate.Remove(xf, value);
+                m_delGetTimeStamp = (m_objGetTimeStamp)Delegate.Remove(m_delGetTimeStamp, value);
             }
         }
 
@@ -237,12 +237,12 @@ namespace TickerPlant_UI
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                xh = (SendEventBCastRequest)Delegate.Combine(xh, value);
+                m_delSendEventBCastRequest = (SendEventBCastRequest)Delegate.Combine(m_delSendEventBCastRequest, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                xh = (SendEventBCastRequest)Delegate.Remove(xh, value);
+                m_delSendEventBCastRequest = (SendEventBCastRequest)Delegate.Remove(m_delSendEventBCastRequest, value);
             }
         }
 
@@ -251,12 +251,12 @@ namespace TickerPlant_UI
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                xi = (SendEventDelBCastRequest)Delegate.Combine(xi, value);
+                m_delSendEventDelBCastRequest = (SendEventDelBCastRequest)Delegate.Combine(m_delSendEventDelBCastRequest, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                xi = (SendEventDelBCastRequest)Delegate.Remove(xi, value);
+                m_delSendEventDelBCastRequest = (SendEventDelBCastRequest)Delegate.Remove(m_delSendEventDelBCastRequest, value);
             }
         }
 
@@ -433,11 +433,11 @@ namespace TickerPlant_UI
                 bd = this.Size;
 
                 // Excel automation is started only when the Excel ProgID is registered. Without
-                // Excel, xl stays unset, so any code that uses it has to allow for that.
+                // Excel, m_objExcelApplication stays unset, so any code that uses it has to allow for that.
                 officeType = Type.GetTypeFromProgID("Excel.Application");
                 if (officeType != null)
                 {
-                    this.xl = new Excel.ApplicationClass();
+                    this.m_objExcelApplication = new Excel.ApplicationClass();
                 }
                 // A workspace load applies its own saved attributes, so SetAttributes runs only
                 // for a fresh window. The flag is cleared afterwards so that a later Load does not
@@ -524,7 +524,7 @@ namespace TickerPlant_UI
                 // so incoming data has a table to land in.
                 FormAndProcessRequest(0);
                 this.ContextMenuStrip = m_ContextMenuStrip;
-                m_ToolStripMenuItemHeader.Checked = ac;
+                m_ToolStripMenuItemHeader.Checked = m_bIsHeaderVisible;
                 m_ToolStripMenuItemTitle.Checked = m_bIsTitileVisible;
                 m_ToolStripMenuItemFloat.Checked = m_bIsFloatWindow;
                 SetScrollBars(ScrollBars);
@@ -604,14 +604,14 @@ namespace TickerPlant_UI
                 if (m_ToolStripMenuItemHeader.Checked == true)
                 {
                     m_PanelHeader.Visible = true;
-                    // ac mirrors whether the header is visible, and SetAttributes reads it to
+                    // m_bIsHeaderVisible mirrors whether the header is visible, and SetAttributes reads it to
                     // restore the check state.
-                    ac = true;
+                    m_bIsHeaderVisible = true;
                 }
                 else
                 {
                     m_PanelHeader.Visible = false;
-                    ac = false;
+                    m_bIsHeaderVisible = false;
                 }
 
 
@@ -626,6 +626,8 @@ namespace TickerPlant_UI
         private int m_nSegmentId = 4;
 
         private int m_nInstrumentType = 4;
+
+        private int m_nToken;
 
         private string m_strKeyInfo = "";
 

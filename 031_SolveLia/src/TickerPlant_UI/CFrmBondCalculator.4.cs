@@ -1,6 +1,5 @@
 namespace TickerPlant_UI
 {
-    using Excel;
     using System;
     using System.Collections;
     using System.Data;
@@ -103,9 +102,9 @@ namespace TickerPlant_UI
                                     this.m_TPComboBoxDayConvention.SelectedIndex = 0;
                                 }
                                 int f_nCSTs = 0;
-                                if (this.xf != null)
+                                if (this.m_delGetTimeStamp != null)
                                 {
-                                    this.xf(ref f_nCSTs);
+                                    this.m_delGetTimeStamp(ref f_nCSTs);
                                 }
                                 // f_nCSTs holds a count of seconds from 01/01/1980. It stays 0,
                                 // giving that date itself, when no delegate is set. The same date

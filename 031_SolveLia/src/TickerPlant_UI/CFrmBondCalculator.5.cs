@@ -54,7 +54,6 @@ using TickerPlant_MutualFund;
 using TickerPlant_ECOIND;
 using TickerPlant_DCE;
 using TickerPlant_DowJonesNews;
-using TickerPLant_SpreadSymbol;
 using TickerPlant_NorviNor;
 using TickerPlant_TPContentsNews;
 using TickerPlant_CMOTSNews;
@@ -201,9 +200,9 @@ namespace TickerPlant_UI
                         // On the first sight of a key, no calculation is queued in this call. The
                         // key is only registered and seeded.
                         m_ArrKeys.Add(m_strActualKeyInfo);
-                        if (xg != null)
+                        if (m_delGetEventBCastRequest != null)
                         {
-                            m_objArrayListKeyCheck = xg();
+                            m_objArrayListKeyCheck = m_delGetEventBCastRequest();
                         }
                         // The key is already in m_ArrKeys when this check runs, so the check
                         // counts it against the limit. On failure the key is removed again so that
@@ -223,7 +222,7 @@ namespace TickerPlant_UI
                                 // as "no tick yet".
                                 m_objLTPHashTable.Add(m_strActualKeyInfo, 0);
                                 m_objLTYHashTable.Add(m_strActualKeyInfo, 0);
-                                xh(this, m_strActualKeyInfo);
+                                m_delSendEventBCastRequest(this, m_strActualKeyInfo);
                             }
                         }
                         else//message box
@@ -315,8 +314,8 @@ namespace TickerPlant_UI
             try
             {
                 DataSet objCpnDatesDataSet = new DataSet();
-                if (xj != null)
-                    xj(f_nTPNTCode, ref objCpnDatesDataSet);
+                if (m_delGetEventBondScheduleInfo != null)
+                    m_delGetEventBondScheduleInfo(f_nTPNTCode, ref objCpnDatesDataSet);
                 if (objCpnDatesDataSet != null && objCpnDatesDataSet.Tables.Count > 0)
                 {
                     DataView dvSchedule = objCpnDatesDataSet.Tables[0].DefaultView;
@@ -377,8 +376,8 @@ namespace TickerPlant_UI
             {
                 f_bIsValidCallDate = false;
                 DataSet objCpnDatesDataSet = new DataSet();
-                if (xj != null)
-                    xj(f_nTPNTCode, ref objCpnDatesDataSet);
+                if (m_delGetEventBondScheduleInfo != null)
+                    m_delGetEventBondScheduleInfo(f_nTPNTCode, ref objCpnDatesDataSet);
                 if (objCpnDatesDataSet != null && objCpnDatesDataSet.Tables.Count > 0)
                 {
                     DataView dvSchedule = objCpnDatesDataSet.Tables[0].DefaultView;
@@ -421,8 +420,8 @@ namespace TickerPlant_UI
             {
                 f_bIsValidPutDate = false;
                 DataSet objCpnDatesDataSet = new DataSet();
-                if (xj != null)
-                    xj(f_nTPNTCode, ref objCpnDatesDataSet);
+                if (m_delGetEventBondScheduleInfo != null)
+                    m_delGetEventBondScheduleInfo(f_nTPNTCode, ref objCpnDatesDataSet);
                 if (objCpnDatesDataSet != null && objCpnDatesDataSet.Tables.Count > 0)
                 {
                     DataView dvSchedule = objCpnDatesDataSet.Tables[0].DefaultView;

@@ -8,7 +8,7 @@ using TickerPlant_Global;
 
 namespace TickerPlant_UI
 {
-    public partial class CFrmBondCalculator : frmUIBaseAsync, TickerPlant_Common.IGeneralUIWindow
+    public partial class CFrmBondCalculator : frmUIBaseAsync, IGeneralUIWindow
     {
         #region Method used by CalcMain
 

@@ -3,15 +3,8 @@ using System.Collections.Generic;
 using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
-using DaldeLin_PriceDataSvc;
-using TickerPlant_GlobalData;
-using TickerPlant_UI.frmUIBaseAsyncAndSqLite;
 using FennoRel;
-using FennoRel.Classes;
-using TickerPlant_ADOMD;
 using TickerPlant_Common;
-using FennoRel.Datagridview;
-using TickerPlant_UI.frmUIBaseAsync;
 
 namespace TickerPlant_UI
 {

@@ -1425,7 +1425,7 @@ namespace TickerPlant_UI
         private FennoRel.CTickerPlantCheckBox m_ChkUseProxy;
         private System.Windows.Forms.Label m_LabelEg;
         private System.Windows.Forms.GroupBox m_GroupBoxAuthentication;
-        private FennoRel.CTickerPlantTextBoxProxyUserName m_TxtBoxUserName;
+        private FennoRel.CLorvaDexTextBoxProxyUserName m_TxtBoxUserName;
         private System.Windows.Forms.Label m_LabelPassword;
         private System.Windows.Forms.Label m_LabelUsername;
         private FennoRel.CLorvaDexTextBoxNumeric m_TxtBoxPort;
@@ -1466,7 +1466,7 @@ namespace TickerPlant_UI
         private FennoRel.CTickerPlantRadioButton m_RdBtnDefaultVersion;
         private System.Windows.Forms.Label m_lblPathVersion;
         private FennoRel.CTickerPlantTextBoxIPAddr m_txtBoxIPAddressVersion;
-        private FennoRel.CTickerPlantTextBoxProxyPassword m_TxtBoxPassword;
+        private FennoRel.CLorvaDexTextBoxProxyPassword m_TxtBoxPassword;
         private System.Windows.Forms.CheckBox m_chkFTP;
         private System.Windows.Forms.TabPage m_tabPageLeaseLine;
         private System.Windows.Forms.GroupBox m_GrpBoxLeaseLic;
@@ -1532,8 +1532,8 @@ namespace TickerPlant_UI
             this.m_BtnProxyCancel = new FennoRel.CTickerPlantButton();
             this.m_BtnProxyOk = new FennoRel.CTickerPlantButton();
             this.m_GroupBoxAuthentication = new System.Windows.Forms.GroupBox();
-            this.m_TxtBoxPassword = new FennoRel.CTickerPlantTextBoxProxyPassword();
-            this.m_TxtBoxUserName = new FennoRel.CTickerPlantTextBoxProxyUserName();
+            this.m_TxtBoxPassword = new FennoRel.CLorvaDexTextBoxProxyPassword();
+            this.m_TxtBoxUserName = new FennoRel.CLorvaDexTextBoxProxyUserName();
             this.m_LabelPassword = new System.Windows.Forms.Label();
             this.m_LabelUsername = new System.Windows.Forms.Label();
             this.m_ChkUseProxy = new FennoRel.CTickerPlantCheckBox();

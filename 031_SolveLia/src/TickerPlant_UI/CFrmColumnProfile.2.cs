@@ -25,11 +25,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                ce += value;
+                m_delProcessMenuItemWindow += value;
             }
             remove
             {
-                ce -= value;
+                m_delProcessMenuItemWindow -= value;
             }
         }
         //<summary>
@@ -39,11 +39,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                cf += value;
+                m_delPictureChange += value;
             }
             remove
             {
-                cf -= value;
+                m_delPictureChange -= value;
             }
         }
         //<summary>
@@ -53,11 +53,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                cg += value;
+                m_delMDIChildrenZOrderChange += value;
             }
             remove
             {
-                cg -= value;
+                m_delMDIChildrenZOrderChange -= value;
             }
         }
         //<summary>
@@ -74,11 +74,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                ch += value;
+                m_delColumnProfileProcess += value;
             }
             remove
             {
-                ch -= value;
+                m_delColumnProfileProcess -= value;
             }
         }
         //<summary>
@@ -88,11 +88,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                ci += value;
+                m_delGetColumnInfo += value;
             }
             remove
             {
-                ci -= value;
+                m_delGetColumnInfo -= value;
             }
         }
         //<summary>
@@ -102,11 +102,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                cj += value;
+                m_delConfigureColumn += value;
             }
             remove
             {
-                cj -= value;
+                m_delConfigureColumn -= value;
             }
         }
         #endregion
@@ -385,9 +385,9 @@ namespace TickerPlant_UI
                 return;
             }
             //event to implement column profile configuration                  
-            if (ch != null)
+            if (m_delColumnProfileProcess != null)
             {
-                ch(this, ProfileName, null);
+                m_delColumnProfileProcess(this, ProfileName, null);
             }
         }
         //<summary>
@@ -734,14 +734,14 @@ namespace TickerPlant_UI
                 {
                     //event to implement column profile configuration
                     //To update server server message is repeated after delete profile.
-                    if (ch != null)
+                    if (m_delColumnProfileProcess != null)
                     {
                         m_strProfileName = strSelectedProfile;
-                        // The flag and name are set before ch is raised, so the listener can tell
+                        // The flag and name are set before m_delColumnProfileProcess is raised, so the listener can tell
                         // a delete from an ordinary Apply. The dialog then closes, because the
                         // profile it showed no longer exists.
                         m_bCheckDeleteProfile = true;
-                        ch(this, ProfileName, null);
+                        m_delColumnProfileProcess(this, ProfileName, null);
                     }
                     this.Close();
                 }

@@ -12,29 +12,29 @@ namespace TickerPlant_UI
 {
     public partial class CFrmCommodityMarketStatistics : frmUIBaseAsync
     {
-        private FennoRel.CTickerPlantComboBox m_TPComboBoxExchange;
-        private ContextMenuStrip m_ContextMenuStrip;
-        private ToolStripMenuItem m_ToolStripMenuItemExportExcel;
-        private ToolStripMenuItem m_ToolStripMenuItemScrollBars;
-        private ToolStripMenuItem m_ToolStripMenuItemScrollBarNone;
-        private ToolStripMenuItem m_ToolStripMenuItemScrollBarHorizontal;
-        private ToolStripMenuItem m_ToolStripMenuItemScrollBarVertical;
-        private ToolStripMenuItem m_ToolStripMenuItemScrollBarBoth;
-        private TextBox m_TxtBoxLabel;
-        private ToolStripMenuItem m_ToolStripMenuItemGetQuote;
-        private ToolStripMenuItem m_ToolStripMenuItemTimeSales;
-        private ToolStripMenuItem m_ToolStripMenuItemHeader;
-        private ToolStripMenuItem m_ToolStripMenuItemTitle;
-        private ToolStripMenuItem m_ToolStripMenuItemFloat;
-        private ToolStripMenuItem m_ToolStripMenuItemLabel;
-        private FennoRel.CTickerPlantComboBox m_TPComboBoxInstrument;
-        private TickerPlantPagingDataGridView m_dgvGridView;
-        private bool m_bIsFirstTime = false;
-        private int m_nCurrentFont;
-        private bool m_bCheckFormLoad = false;
-        public string m_strFormName = null;
-        private string m_strFontNamePainting;
-        private float m_nFontSizePainting;
+        // m_TPComboBoxExchange: declared once, in SolveLia/CFrmCommodityMarketStatistics.Designer.cs (this piece repeated it)
+        // m_ContextMenuStrip: declared once, in SolveLia/CFrmCommodityMarketStatistics.Designer.cs (this piece repeated it)
+        // m_ToolStripMenuItemExportExcel: declared once, in SolveLia/CFrmCommodityMarketStatistics.Designer.cs (this piece repeated it)
+        // m_ToolStripMenuItemScrollBars: declared once, in SolveLia/CFrmCommodityMarketStatistics.Designer.cs (this piece repeated it)
+        // m_ToolStripMenuItemScrollBarNone: declared once, in SolveLia/CFrmCommodityMarketStatistics.Designer.cs (this piece repeated it)
+        // m_ToolStripMenuItemScrollBarHorizontal: declared once, in SolveLia/CFrmCommodityMarketStatistics.Designer.cs (this piece repeated it)
+        // m_ToolStripMenuItemScrollBarVertical: declared once, in SolveLia/CFrmCommodityMarketStatistics.Designer.cs (this piece repeated it)
+        // m_ToolStripMenuItemScrollBarBoth: declared once, in SolveLia/CFrmCommodityMarketStatistics.Designer.cs (this piece repeated it)
+        // m_TxtBoxLabel: declared once, in SolveLia/CFrmCommodityMarketStatistics.Designer.cs (this piece repeated it)
+        // m_ToolStripMenuItemGetQuote: declared once, in SolveLia/CFrmCommodityMarketStatistics.Designer.cs (this piece repeated it)
+        // m_ToolStripMenuItemTimeSales: declared once, in SolveLia/CFrmCommodityMarketStatistics.Designer.cs (this piece repeated it)
+        // m_ToolStripMenuItemHeader: declared once, in SolveLia/CFrmCommodityMarketStatistics.Designer.cs (this piece repeated it)
+        // m_ToolStripMenuItemTitle: declared once, in SolveLia/CFrmCommodityMarketStatistics.Designer.cs (this piece repeated it)
+        // m_ToolStripMenuItemFloat: declared once, in SolveLia/CFrmCommodityMarketStatistics.Designer.cs (this piece repeated it)
+        // m_ToolStripMenuItemLabel: declared once, in SolveLia/CFrmCommodityMarketStatistics.Designer.cs (this piece repeated it)
+        // m_TPComboBoxInstrument: declared once, in SolveLia/CFrmCommodityMarketStatistics.Designer.cs (this piece repeated it)
+        // m_dgvGridView: declared once, in SolveLia/CFrmCommodityMarketStatistics.Designer.cs (this piece repeated it)
+        // m_bIsFirstTime: declared once, in SolveLia/CFrmCommodityMarketStatistics.2.cs (this piece repeated it)
+        // m_nCurrentFont: declared once, in SolveLia/CFrmCommodityMarketStatistics.Designer.cs (this piece repeated it)
+        // m_bCheckFormLoad: declared once, in SolveLia/CFrmCommodityMarketStatistics.2.cs (this piece repeated it)
+        // m_strFormName: declared once, in SolveLia/CFrmCommodityMarketStatistics.cs (this piece repeated it)
+        // m_strFontNamePainting: declared once, in SolveLia/CFrmCommodityMarketStatistics.cs (this piece repeated it)
+        // m_nFontSizePainting: declared once, in SolveLia/CFrmCommodityMarketStatistics.cs (this piece repeated it)
 
         /// <summary>
         /// This captures the grid's current columns and stores them under the form's Name. The same
@@ -136,7 +136,7 @@ namespace TickerPlant_UI
             try
             {
                 this.m_objRefreshTimer.Tick += new EventHandler(m_objRefreshTimer_Tick);
-                this.m_objRefreshTimer.Interval = Convert.ToInt32(TICKERPLANT_REFRESH_TIMER_FREQUENCY);
+                this.m_objRefreshTimer.Interval = Convert.ToInt32(LORVADEX_REFRESH_TIMER_FREQUENCY);
             }
             catch (Exception ex)
             {

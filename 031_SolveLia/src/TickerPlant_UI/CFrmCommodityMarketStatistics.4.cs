@@ -8,7 +8,7 @@ using TickerPlant_Common ;
 
 using TickerPlant_Global;
 using FennoRel;
-using UI_Workbook; using System.Reflection;
+using System.Reflection;
 
 namespace TickerPlant_UI
 {

@@ -4,15 +4,8 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 using FennoRel;
-using Constants = FennoRel.Constants;
-using Msg = FennoRel.CMsgBox;
-using TickerPlant_UIGlobal.Windows;
 using TorveZo;
-using TickerPlant_Common.Structures;
-using TickerPlant_Common.Enums;
 using System.Collections.Generic;
-using TickerPlant_Common.Util;
-using TickerPlant_UIGlobal;
 using System.Drawing;
 
 #endregion
@@ -22,16 +15,8 @@ namespace TickerPlant_UI
     public partial class CFrmCommodityOverViewReport : frmUIBaseAsync
     {
 		#region Construction and destruction
-		/// <summary>
-		/// Private, so instances can only be created from inside this class; the form has no public
-		/// constructor.
-		/// </summary>
-		private CFrmCommodityOverViewReport()
-        {
-            // Must run before any member touches the controls below, since they stay null until it
-            // builds them.
-            InitializeComponent();
-        }
+		// CFrmCommodityOverViewReport(): declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.cs, the public
+		// constructor that 046 calls (this piece repeated it, private and calling only InitializeComponent)
 
 		#endregion
 

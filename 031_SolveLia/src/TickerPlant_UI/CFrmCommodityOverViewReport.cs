@@ -33,7 +33,7 @@ namespace TickerPlant_UI
 
         private DataSet m_objDataSet = null;                                                //For storing the local copy of the dataset contents.
 
-        private CGeneralFeedDataInfo m_objGeneralFeedDataInfo;                           //For the requested dataset
+        private CGeneralFeedDataInfo m_objGeneralFeedDataInfo = new CGeneralFeedDataInfo();                           //For the requested dataset
 
         private int m_nCounter;
         private string[] m_strInputs;
@@ -83,45 +83,45 @@ namespace TickerPlant_UI
         #endregion
 
         #region Init Control
-        IContainer components;
-        private Panel m_PanelHeader;
-        private ContextMenuStrip m_ContextMenuStrip;
-        private ToolStripMenuItem m_ToolStripMenuItemPrintPreview;
-        private ToolStripMenuItem m_ToolStripMenuItemPint;
-        private ToolStripMenuItem m_ToolStripMenuItemVisualSettings;
-        private ToolStripMenuItem m_ToolStripMenuItemExportExcel;
-        private ToolStripMenuItem m_ToolStripMenuItemSelectField;
-        private ToolStripMenuItem m_ToolStripMenuItemSaveColumnProfile;
-        private ToolStripMenuItem m_ToolStripMenuItemScrollBars;
-        private ToolStripMenuItem m_ToolStripMenuItemScrollBarNone;
-        private ToolStripMenuItem m_ToolStripMenuItemScrollBarHorizontal;
-        private ToolStripMenuItem m_ToolStripMenuItemScrollBarVertical;
-        private ToolStripMenuItem m_ToolStripMenuItemScrollBarBoth;
-        private Panel m_PanelLabel;
-        private Panel m_PanelBody;
-        private Panel m_PanelGridView;
-        private TextBox m_TxtBoxLabel;
-        private ToolStripMenuItem m_ToolStripMenuItemExportToMarketWatch;
+        // components: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // m_PanelHeader: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // m_ContextMenuStrip: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // m_ToolStripMenuItemPrintPreview: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // m_ToolStripMenuItemPint: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // m_ToolStripMenuItemVisualSettings: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // m_ToolStripMenuItemExportExcel: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // m_ToolStripMenuItemSelectField: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // m_ToolStripMenuItemSaveColumnProfile: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // m_ToolStripMenuItemScrollBars: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // m_ToolStripMenuItemScrollBarNone: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // m_ToolStripMenuItemScrollBarHorizontal: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // m_ToolStripMenuItemScrollBarVertical: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // m_ToolStripMenuItemScrollBarBoth: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // m_PanelLabel: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // m_PanelBody: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // m_PanelGridView: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // m_TxtBoxLabel: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // m_ToolStripMenuItemExportToMarketWatch: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
 
-        private ToolStripMenuItem m_ToolStripMenuItemChart;
-        private ToolStripMenuItem m_ToolStripMenuItemGetQuote;
-        private ToolStripMenuItem m_ToolStripMenuItemTimeSales;
-        private ToolStripMenuItem m_ToolStripMenuItemShowHide;
-        private ToolStripMenuItem m_ToolStripMenuItemHeader;
-        private ToolStripMenuItem m_ToolStripMenuItemTitle;
-        private ToolStripMenuItem m_ToolStripMenuItemFloat;
-        private ToolStripMenuItem m_ToolStripMenuItemLabel;
-        private ToolStripMenuItem m_ToolStripMenuItemWindowOption;
-        private ToolStripMenuItem m_ToolStripMenuItemClose;
-        private ToolStripMenuItem m_ToolStripMenuItemMinimize;
-        private ToolStripMenuItem m_ToolStripMenuItemMaximize;
-        private ToolStripMenuItem m_ToolStripMenuItemRestore;
+        // m_ToolStripMenuItemChart: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // m_ToolStripMenuItemGetQuote: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // m_ToolStripMenuItemTimeSales: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // m_ToolStripMenuItemShowHide: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // m_ToolStripMenuItemHeader: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // m_ToolStripMenuItemTitle: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // m_ToolStripMenuItemFloat: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // m_ToolStripMenuItemLabel: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // m_ToolStripMenuItemWindowOption: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // m_ToolStripMenuItemClose: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // m_ToolStripMenuItemMinimize: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // m_ToolStripMenuItemMaximize: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // m_ToolStripMenuItemRestore: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
 
-        private ToolStripMenuItem m_ToolStripMenuItemManageObject;
-        private ToolStripMenuItem m_ToolStripMenuItemCopyObject;
-        private ToolStripMenuItem m_ToolStripMenuItemCutObject; private Label m_LabelMandi;
-        private ComboBox m_ComboBoxViewType;
-        private DataGridViewControl m_dgvGridView;
+        // m_ToolStripMenuItemManageObject: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // m_ToolStripMenuItemCopyObject: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // m_ToolStripMenuItemCutObject, m_LabelMandi: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated them)
+        // m_ComboBoxViewType: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // m_dgvGridView: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
 
         private System.Collections.ArrayList f_objLinkListMandiScripMaster = new System.Collections.ArrayList();
         private string m_strSearchGrid = "";
@@ -171,18 +171,18 @@ namespace TickerPlant_UI
         public string m_strChartWebURL = "";
         public string m_strChartTemplateURL = "";
         private ToolTip m_objToolTip = new ToolTip();
-        private DataGridView m_dvgFirstContractView;
-        private DataGridView m_dgvSecondContractView;
-        private DataGridView m_dgvThirdContractView;
-        private Label label1;
-        private DateTimePicker dtFromDate;
-        private Label label2;
-        private DateTimePicker dtToDate;
-        private Button btnApply;
-        private TabControl tbTabularView;
-        private TabPage tabPage1;
-        private TabPage tabPage2;
-        private TabPage tabPage3;
+        // m_dvgFirstContractView: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // m_dgvSecondContractView: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // m_dgvThirdContractView: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // label1: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // dtFromDate: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // label2: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // dtToDate: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // btnApply: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // tbTabularView: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // tabPage1: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // tabPage2: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
+        // tabPage3: declared once, in TickerPlant_UI/CFrmCommodityOverViewReport.5.cs (this piece repeated it)
 
         /// <summary>
         /// Initializes the form, its grids and the chart paths.

@@ -426,7 +426,7 @@ namespace TickerPlant_UI
             {
                 this.m_objRefreshTimer.Tick += new EventHandler(this.m_objRefreshTimer_Tick);
                 // The interval is in milliseconds, as Windows Forms timers require.
-                this.m_objRefreshTimer.Interval = Convert.ToInt32(TICKERPLANT_REFRESH_TIMER_FREQUENCY);
+                this.m_objRefreshTimer.Interval = Convert.ToInt32(LORVADEX_REFRESH_TIMER_FREQUENCY);
             }
             catch (Exception objException)
             {

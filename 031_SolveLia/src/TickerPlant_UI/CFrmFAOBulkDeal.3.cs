@@ -404,7 +404,7 @@ namespace TickerPlant_UI
                         // The expiry filter does not apply to segment 0 or segment 34. For every
                         // other segment the outer if controls the whole if/else chain below,
                         // because the inner if has no braces.
-                        if (f_objGeneralMessage.m_objTickerPlantMsgHeader.m_nSegmentId != 0 && f_objGeneralMessage.m_objTickerPlantMsgHeader.m_nSegmentId != 34)
+                        if (f_objGeneralMessage.m_objLorvaDexMsgHeader.m_nSegmentId != 0 && f_objGeneralMessage.m_objLorvaDexMsgHeader.m_nSegmentId != 34)
                             if (!m_ArrReqFilterList.Contains((int)eExpiryType.FUTURE) && nStrikePrice != 0)
                             {
                                 return 0;

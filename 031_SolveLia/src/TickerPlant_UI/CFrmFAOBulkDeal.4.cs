@@ -5,10 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using TickerPlant_UI.Properties;
 using FennoRel;
-using FennoRel.Grid;
 using TickerPlant_Common;
-using FennoRel.Forms;
-using TickerPlant_Exchange;
 namespace TickerPlant_UI
 {
     public partial class CFrmFAOBulkDeal : frmUIBaseAsync

@@ -165,9 +165,9 @@ namespace TickerPlant_UI
 
         #region Event Declarations
 
-        public delegate void SendEventBCastRequest(tagInfoFeedRequestStructure f_stRequestStructure);
-        public delegate void SendEventDelBCastRequest(tagInfoFeedRequestStructure f_stRequestStructure);
-        public delegate void GetDelEventExpiryListForNearNextFar(ctrMarkerTerminal.dlgtDelegateRequestMessageToTerminal f_objRequestMarkerTerminal, int f_nSegmentID, int f_nInstrumentID, bool f_bNear, bool f_bNext, bool f_bFar);
+        // delegate SendEventBCastRequest: declared once, in SolveLia/CFrmFAOBulkDeal.4.cs (the form 046 fits; this piece repeated it in another form)
+        // delegate SendEventDelBCastRequest: declared once, in SolveLia/CFrmFAOBulkDeal.4.cs (the form 046 fits; this piece repeated it in another form)
+        // delegate GetDelEventExpiryListForNearNextFar: declared once, in SolveLia/CFrmFAOBulkDeal.4.cs (the form 046 fits; this piece repeated it in another form)
 
         #endregion
 

@@ -4,13 +4,11 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using TickerPlant_Common;
 using FennoRel;
-using TickerPlant_UserWindow;
 using System.Drawing;
 using System.Resources;
 using System.Runtime.Serialization.Formatters.Binary;
 using ZedGraph;
 using TickerPlant_Global;
-using TickerPlant_UI.UserInterface.UserWindows.MoneyMarket;
 namespace TickerPlant_UI
 {
     public partial class CFrmFWDRateCalculator : frmUIBaseAsync, IGeneralUIWindow
@@ -70,8 +68,8 @@ namespace TickerPlant_UI
         }
         public void CFrmFWDRateCalculator_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // The keys held by this window are passed to jq with 1 when the form closes.
-            jq(m_arrKeys, 1);
+            // The keys held by this window are passed to SendEventDelBCastRequestEvnt with 1 when the form closes.
+            SendEventDelBCastRequestEvnt(m_arrKeys, 1);
         }
         public bool IsKeyExist(string f_strKey)
         {
@@ -135,10 +133,10 @@ namespace TickerPlant_UI
 
         private void CFrmFWDRateCalculator_Activated(object sender, EventArgs e)
         {
-            // js is an optional callback, and it is raised only when something has subscribed.
-            if (js!=null)
+            // MDIChildrenZOrderChangeEvent is an optional callback, and it is raised only when something has subscribed.
+            if (MDIChildrenZOrderChangeEvent!=null)
             {
-                js(this);
+                MDIChildrenZOrderChangeEvent(this);
             }
         }
         #endregion Events
@@ -203,7 +201,7 @@ namespace TickerPlant_UI
                     this.UpdateColumnProfileInGridView(m_objColumnInfoSelected, m_objColumnInfo);
                 }
                 this.ContextMenuStrip = m_ContextMenuStrip;
-                this.m_ToolStripMenuItemHeader.Checked = this.ac;
+                this.m_ToolStripMenuItemHeader.Checked = this.m_bIsHeaderVisible;
                 this.m_ToolStripMenuItemTitle.Checked = this.m_bIsTitileVisible;
                 this.m_ToolStripMenuItemFloat.Checked = this.m_bIsFloatWindow;
                 if (CheckWorkSpaceLoad == true)

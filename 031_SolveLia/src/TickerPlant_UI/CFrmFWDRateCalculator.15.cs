@@ -52,11 +52,11 @@ namespace TickerPlant_UI
                     m_TPComboBoxMonthRates.Enabled = false;
                 }
 
-                // jq is skipped when there are no keys. FormAndProcessRequest still runs either
+                // SendEventDelBCastRequestEvnt is skipped when there are no keys. FormAndProcessRequest still runs either
                 // way.
                 if (m_arrKeys.Count > 0)
                 {
-                    jq(m_arrKeys, 1);
+                    SendEventDelBCastRequestEvnt(m_arrKeys, 1);
                 }
                 FormAndProcessRequest();
             }

@@ -2,15 +2,10 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using TickerPlant_Common;
-using TickerPlant_ConvertXML;
 using System.Net.Sockets;
 using System.Resources;
-using TickerPlant_UI.TP_UI_Helper_Forms;
 using TickerPlant_UI;
-using System.Deployment.Application;
-using TickerPlant_Enums;
 using ZedGraph;
-using TickerPlant_CallBacks;
 using FennoRel;
 
 namespace TickerPlant_UI

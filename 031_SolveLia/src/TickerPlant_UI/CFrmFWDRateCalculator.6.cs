@@ -10,51 +10,6 @@ namespace TickerPlant_UI
 {
     public partial class CFrmFWDRateCalculator : frmUIBaseAsync,IGeneralUIWindow
     {
-        #region Private Member
-        private const string TERMINAL_FWDCALCULATOR_APP_FILENAME  = "FrmFWDRateCalculator.cs";
-        private Color m_UpTickOldColor;
-        private Color m_DownTickOldColor;
-        private Color m_DefaultColor = Color.LightGray;
-        private Color m_DefaultOldColor;
-        
-        private ToolStripMenuItem m_ToolStripMenuItemScrollBars;
-        private ToolStripMenuItem m_ToolStripMenuItemScrollBarNone;
-        private ToolStripMenuItem m_ToolStripMenuItemScrollBarHorizontal;
-        private ToolStripMenuItem m_ToolStripMenuItemScrollBarVertical;
-        private ToolStripMenuItem m_ToolStripMenuItemScrollBarBoth;
-
-        private Panel               m_PanelLabel;
-        private TextBox             m_TxtBoxLabel;
-
-        /// <summary>
-        /// built in grid user control to display and manipulate table data
-        /// </summary>
-        private DataGridView m_dgvGridView;
-
-        private CTickerPlantComboBox m_TPComboBoxCurrencyName;
-        private CTickerPlantComboBox m_TPComboBoxMonthRates;
-        private ToolStripMenuItem m_ToolStripMenuItemTitle;
-        private ToolStripMenuItem m_ToolStripMenuItemFloat;
-
-        private CTickerPlantComboBox m_TPComboBoxFormat;
-
-        private DataGridView m_dgvGridViewCalculator;
-
-        private DataGridView m_dgvGridViewForwards;
-        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItembrokenFwd;
-        private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemfwdFwd;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Date;
-
-        private delegate void DelegateOpenExcelFWDCalc(String f_TPWindowName, DataGridView f_DataGridViewOne, 
-            DataGridView f_DataGridViewTwo, DataGridView f_DataGridViewThree, bool f_bIsOpenBrokenFwd, bool f_bIsOpenFwdFwd);
-
-        private DelegateOpenExcelFWDCalc m_objDelegateOpenExcelFWDCalc;
-
-        private Color m_UpTickColor = Color.Lime;
-        private Color m_DownTickColor = Color.Red;
-
-        private bool m_bIsBrokenDateGridAddLastRow;
-        #endregion
         #region Visaul_Setting
         /// <summary>
         /// Open Visual Settings

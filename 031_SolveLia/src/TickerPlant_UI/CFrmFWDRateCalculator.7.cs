@@ -305,7 +305,7 @@ namespace TickerPlant_UI
                                                 m_dtUSDINRCOMPmonthEndDataTable.Rows[0]["Source"] = strSourceName;
                                                 m_dtUSDINRCOMPmonthEndDataTable.Rows[0][TERMINAL_COLUMN_TIMESTAMP] = strTimeStamp;
 
-                                                // The forward keys are added to m_arrKeys before jo
+                                                // The forward keys are added to m_arrKeys before SendEventBCastRequestEvnt
                                                 // is called, so forward quotes that arrive
                                                 // afterwards pass the m_arrKeys filter. Because this
                                                 // runs only while both rate cells are empty, the
@@ -318,7 +318,7 @@ namespace TickerPlant_UI
                                                     m_arrKeys.Add(m_arrFwdKey[i]);
                                                 }
 
-                                                jo(this, m_arrFwdKey);
+                                                SendEventBCastRequestEvnt(this, m_arrFwdKey);
                                             }
                                             else
                                             {
@@ -429,7 +429,7 @@ namespace TickerPlant_UI
                                                 m_arrKeys.Add(m_arrFwdKey[i]);
                                             }
 
-                                            jo(this, m_arrFwdKey);
+                                            SendEventBCastRequestEvnt(this, m_arrFwdKey);
                                         }
                                         else if (m_TPComboBoxMonthRates.Text == "Month End Rates")
                                         {
@@ -561,7 +561,7 @@ namespace TickerPlant_UI
                                         m_arrKeys.Add(m_arrFwdKey[i]);
                                     }
 
-                                    jo(this, m_arrFwdKey);
+                                    SendEventBCastRequestEvnt(this, m_arrFwdKey);
                                 }
                                 else
                                 {
@@ -701,7 +701,7 @@ namespace TickerPlant_UI
                                                 m_arrKeys.Add(m_arrFwdKey[i]);
                                             }
 
-                                            jo(this, m_arrFwdKey);
+                                            SendEventBCastRequestEvnt(this, m_arrFwdKey);
 
                                         }
                                         else

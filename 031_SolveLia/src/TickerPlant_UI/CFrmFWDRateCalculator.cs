@@ -33,19 +33,14 @@ namespace TickerPlant_UI
 
         #region Public Delegates & Events
 
-        public delegate bool SendEventBCastRequest(CFrmFWDRateCalculator f_objSnapQuote, tagBCastRequest f_objMktWatchBCastRequest);
         public event SendEventBCastRequest SendEventBCastRequestEvnt;
 
-        public delegate void GetEventBCastRequest(CFrmFWDRateCalculator CFrmFWDRateCalculator, tagBCastRequest f_objBCastRequest);
         public event GetEventBCastRequest GetEventBCastRequestEvnt;
 
-        public delegate bool SendEventDelBCastRequest(tagBCastRequest f_objMktWatchBCastRequest);
         public event SendEventDelBCastRequest SendEventDelBCastRequestEvnt;
 
-        public delegate void MDIChildrenZOrderChange(object sender);
         public event MDIChildrenZOrderChange MDIChildrenZOrderChangeEvent;
 
-        public delegate void UIPictureChange(object sender);
         public event UIPictureChange OnUIPictureChangeEvent;
 
         #endregion

@@ -2,9 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using GoldenQuotes.Common;
-using GoldenQuotes.ExceptionHandling;
-using GoldenQuotes.UICommon;
 using System.Security.Cryptography;
 using System.Runtime.CompilerServices;
 

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using TickerPlant_Common;
-using TickerPlant_UIInterface;
-using TP_GlobalStructure;
 
 namespace TickerPlant_UI
 {

@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using Excel = Microsoft.Office.Interop.Excel;  
 using TickerPlant_Global;
-using TickerPlant.Renmetro.Infotech.UI.Common;
 using TickerPlant_Common;
-using TickerPlant.Renmetro.Infotech.UI;
 
 #endregion
 
@@ -14,6 +12,10 @@ namespace TickerPlant_UI
 {
 	public partial class CFrmGetQuotes : frmUIBaseAsync, IGeneralUIWindow
 	{
+        #region Fields the pieces use and none declared (family 04)
+        private CFrmUIVisualSettings m_objVisualSettings;
+        #endregion
+
 		/// <summary>
 		/// Zero in either argument means the figure is not known. The method always returns 0.
 		/// </summary>

@@ -40,7 +40,6 @@ using TickerPlant_GBOT;
 using TickerPlant_ICEX;
 using TickerPlant_INTL_FOREX;
 using TickerPlant_MutualFund;
-using TickerPlant_DERIVATIVEPRICER;
 using TickerPlant_NorviNor;
 using TickerPlant_BURSAMALAYSIA;
 using TickerPlant_ECOIND;

@@ -7,7 +7,7 @@ namespace TickerPlant_UI
         /// <summary>
         /// Required designer variable.
         /// </summary>
-        private System.ComponentModel.IContainer components = null;
+        // components: declared once, in TickerPlant_UI/CFrmIntradayHistory.2.Designer.cs (this piece repeated it)
 
         private System.Windows.Forms.Panel m_PanelHeader;
         private System.Windows.Forms.Panel m_PanelGridView;

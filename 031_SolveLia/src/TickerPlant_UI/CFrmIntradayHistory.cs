@@ -56,6 +56,10 @@ namespace TickerPlant_UI
 
     public partial class CFrmIntradayHistory : frmUIBase
     {
+        #region Fields the pieces use and none declared (family 04)
+        private CFrmUIVisualSettings m_objVisualSettings;
+        #endregion
+
         /// <summary>
         /// Event to use on Seect of watchgroup combobox 
         /// </summary>

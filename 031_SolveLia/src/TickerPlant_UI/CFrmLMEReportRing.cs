@@ -14,7 +14,6 @@ namespace TickerPlant_UI
     using TickerPlant_Global;
     using TickerPlant_LME;
     using FennoRel;
-    using ZedGraph;
 
     public class CFrmLMEReportRing : frmUIBaseAsync, IGeneralUIWindow
     {

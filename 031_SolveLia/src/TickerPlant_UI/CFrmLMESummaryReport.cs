@@ -14,8 +14,6 @@ namespace TickerPlant_UI
     using System.Text.RegularExpressions;
     using TickerPlant_Common;
     using FennoRel;
-    using TickerPlant_CMOTS;
-    using TickerPlant_TLB;
     using TickerPlant_Tullett;
     using System.Web.Services.Protocols;
     using TickerPlant_LME;

@@ -108,7 +108,7 @@ namespace TickerPlant_UI
         /// </summary>
         private System.Data.DataSet m_objDataSet;
 
-        private CGeneralFeedDataInfo m_objGeneralFeedDataInfo;
+        private CGeneralFeedDataInfo m_objGeneralFeedDataInfo = new CGeneralFeedDataInfo();
 
         private int m_nCounter;
         private string[] m_strInputs;

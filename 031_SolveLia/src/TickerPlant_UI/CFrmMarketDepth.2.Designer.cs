@@ -127,7 +127,7 @@ namespace TickerPlant_UI
             this.m_LabelHighPrice = new CTickerPlantLabel();
             this.m_LabelNetChange = new CTickerPlantLabel();
             this.m_PanelFilter = new System.Windows.Forms.Panel();
-            this.m_objTickerPlantPanelSymblSearch = new CTickerPlantPanelSymblSearch();
+            this.m_objLorvaDexPanelSymblSearch = new CTickerPlantPanelSymblSearch();
             this.m_ButtonLinkUnlink = new CTickerPlantButton();
             this.m_ToolTip = new System.Windows.Forms.ToolTip(this.components);
             this.m_ContextMenuStripMarketDepth.SuspendLayout();
@@ -1497,7 +1497,7 @@ namespace TickerPlant_UI
             // m_PanelFilter
             // 
             this.m_PanelFilter.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.m_PanelFilter.Controls.Add(this.m_objTickerPlantPanelSymblSearch);
+            this.m_PanelFilter.Controls.Add(this.m_objLorvaDexPanelSymblSearch);
             this.m_PanelFilter.Controls.Add(this.m_ButtonLinkUnlink);
             this.m_PanelFilter.Dock = System.Windows.Forms.DockStyle.Top;
             this.m_PanelFilter.Location = new System.Drawing.Point(0, 0);
@@ -1507,11 +1507,11 @@ namespace TickerPlant_UI
             // 
             // m_objTickerPlantPanelSymblSearch
             // 
-            this.m_objTickerPlantPanelSymblSearch.LabelHeight_ParentForm = 0;
-            this.m_objTickerPlantPanelSymblSearch.Location = new System.Drawing.Point(2, 0);
-            this.m_objTickerPlantPanelSymblSearch.Name = "m_objTickerPlantPanelSymblSearch";
-            this.m_objTickerPlantPanelSymblSearch.Size = new System.Drawing.Size(278, 22);
-            this.m_objTickerPlantPanelSymblSearch.TabIndex = 16;
+            this.m_objLorvaDexPanelSymblSearch.LabelHeight_ParentForm = 0;
+            this.m_objLorvaDexPanelSymblSearch.Location = new System.Drawing.Point(2, 0);
+            this.m_objLorvaDexPanelSymblSearch.Name = "m_objTickerPlantPanelSymblSearch";
+            this.m_objLorvaDexPanelSymblSearch.Size = new System.Drawing.Size(278, 22);
+            this.m_objLorvaDexPanelSymblSearch.TabIndex = 16;
             // 
             // m_ButtonLinkUnlink
             // 

@@ -6,13 +6,8 @@ using System.Runtime.InteropServices;
 using System.Threading;
 
 
-using TickerPlant_GlobalHandler;
 using FennoRel;
-using TPLegacyContributors;
 using TickerPlant_Common;
-using MarketMessages;
-using SymbolMapping;
-using DataCommonCode;
 
 
 namespace TickerPlant_UI

@@ -13,6 +13,11 @@ namespace TickerPlant_UI
 {
     public partial class CFrmMarketWatchBulkDeal : frmUIBaseAsync
     {
+        #region Fields the pieces use and none declared (family 04)
+        private CBulkDealConfig m_objBulkDealConfig = new CBulkDealConfig();
+        private CFrmUIVisualSettings m_objVisualSettings;
+        #endregion
+
         private int FillDefaultProfile(string f_strFormName, ref CUIColumnInfo f_objColumnInfo)
         {
             try

@@ -14,11 +14,21 @@ namespace TickerPlant_UI
 {
     public partial class CFrmOnlineBulkDeal : frmUIBase
     {
+        #region Fields the pieces use and none declared (family 04)
+        private m_objFilteredScripPortfolioProcess vn;
+        private m_objApplyProfile vo;
+        private GetDelEventExpiryListForNearNextFar vr;
+        private SendEventBCastRequest vp;
+        private SendEventDelBCastRequest vq;
+        private m_DelLinked vs;
+        private m_DelUnlinked vt;
+        #endregion
+
         #region //..Declarations..//
 
         #region Master_Add_Del
 
-        public delegate void m_objFilteredScripPortfolioProcess(CFilteredScripStructure f_objFilteredScripStructure, CUIColumnInfo f_objColumnInfo);
+        // delegate m_objFilteredScripPortfolioProcess: declared once, in TickerPlant_UI/CFrmOnlineBulkDeal.6.cs (the form 046 fits; this piece repeated it in another form)
 
         public event m_objFilteredScripPortfolioProcess m_eventFilteredScripPortfolioProcess
         {
@@ -28,7 +38,7 @@ namespace TickerPlant_UI
             remove { vn -= value; }
         }
 
-        public delegate void m_objApplyProfile(CFilteredScripStructure f_objFilteredScripStructure, CUIColumnInfo f_objColumnInfo);
+        // delegate m_objApplyProfile: declared once, in TickerPlant_UI/CFrmOnlineBulkDeal.6.cs (the form 046 fits; this piece repeated it in another form)
 
         public event m_objApplyProfile m_eventApplyProfile
         {

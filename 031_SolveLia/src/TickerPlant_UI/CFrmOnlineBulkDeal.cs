@@ -13,6 +13,12 @@ namespace TickerPlant_UI
 {
     public partial class CFrmOnlineBulkDeal : frmUIBase
     {
+        #region Fields the pieces use and none declared (family 04)
+        private CEventTrackerConfiguration m_objEventTrackerConfiguration = new CEventTrackerConfiguration();
+        private CBulkDealConfig m_objBulkDealConfig = new CBulkDealConfig();
+        private CFrmUIVisualSettings m_objVisualSettings;
+        #endregion
+
         #region Constants
 
         /// <summary>

@@ -186,8 +186,8 @@ namespace TickerPlant_UI
                         this.Tag = m_strTitle + " " + m_strLastUpdateTime;
                     }
                 }
-                // Restarts ab after both paths.
-                ab.Start();
+                // Restarts m_objRefreshTimer after both paths.
+                m_objRefreshTimer.Start();
             }
             catch (Exception)
             {

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Runtime.Remoting;
 
-using TP_Messages;
 using TickerPlant_Common;
 using FennoRel;
 

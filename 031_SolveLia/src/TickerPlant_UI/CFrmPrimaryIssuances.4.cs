@@ -3,9 +3,6 @@ using System.Data;
 using System.Collections;
 using System.Windows.Forms;
 
-using TickerPlant.UICommon;
-using TickerPlant.Common;
-using TickerPlant.GenericFeed;
 namespace TickerPlant_UI
 {
     public partial class CFrmPrimaryIssuances : frmUIBaseAsync

@@ -15,23 +15,23 @@ namespace TickerPlant_UI
         /// Signature used to open the portfolio views. It carries the requesting control, an
         /// optional tab page and the text of the chosen view.
         /// </summary>
-        public delegate void m_objFilteredScripPortfolioProcess(object sender, Control sourceTabPage, string selectedTabText, EventArgs e);
+        // delegate m_objFilteredScripPortfolioProcess: declared once, in TickerPlant_UI/CFrmProfileBasedMarketEye.5.cs (the form 046 fits; this piece repeated it in another form)
 
         /// <summary>
         /// Signature for sending one broadcast request. It takes the broadcast code, the message
         /// code, the event code and a count, and returns whether the request was sent.
         /// </summary>
-        public delegate bool SendEventDelBCastRequest(int f_nBroadCastCode, int f_nMessageCode, int f_nEventCode, long f_nProcessedRecieved);
+        // delegate SendEventDelBCastRequest: declared once, in TickerPlant_UI/CFrmProfileBasedMarketEye.5.cs (the form 046 fits; this piece repeated it in another form)
 
         /// <summary>
         /// Raised with this window as the sender when it becomes linked.
         /// </summary>
-        public delegate void m_DelLinked(object f_objSender);
+        // delegate m_DelLinked: declared once, in TickerPlant_UI/CFrmProfileBasedMarketEye.5.cs (the form 046 fits; this piece repeated it in another form)
 
         /// <summary>
         /// Raised with this window as the sender when it becomes unlinked.
         /// </summary>
-        public delegate void m_DelUnlinked(object f_objSender);
+        // delegate m_DelUnlinked: declared once, in TickerPlant_UI/CFrmProfileBasedMarketEye.5.cs (the form 046 fits; this piece repeated it in another form)
         #endregion
 
         #region CondOrDeleteBCastRequest()

@@ -13,6 +13,14 @@ namespace TickerPlant_UI
 
     public partial class CFrmProfileBasedMarketEye : frmUIBase
     {
+        #region Fields the pieces use and none declared (family 04)
+        private CEventTrackerConfig m_objEventTrackerConfigEQ = new CEventTrackerConfig();
+        private CEventTrackerConfig m_objEventTrackerConfigFAO = new CEventTrackerConfig();
+        private CEventTrackerConfig m_objEventTrackerConfigEQIDX = new CEventTrackerConfig();
+        private CEventTrackerConfiguration m_objEventTrackerConfiguration = new CEventTrackerConfiguration();
+        private CFrmUIVisualSettings m_objVisualSettings;
+        #endregion
+
         public const string TERMINAL_FILE_NAME_EVENT_TRACKER = "CFrmProfileBasedMarketEye.cs";
         public const string TERMINAL_COLUMN_MESSAGE_CODE = "MessageCode";
         public const int TERMINAL_BCAST_EVENT_ID = 1;

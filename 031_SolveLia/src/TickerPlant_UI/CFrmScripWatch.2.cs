@@ -7,7 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 
 using TickerPlant_Global;
-using TickerPlant_Global.IO;
 using TickerPlant_Common;
 using FennoRel;
 

@@ -4,14 +4,10 @@ using System.Runtime.InteropServices; // Dll Import
 // Windows
 using Microsoft.Win32;
 
-using TickerPlant.UICommunicationProvider;
 
 using TickerPlant; // For MyOwnDataGridView
-using TickerPlant.TickerConstant;
-using TickerPlant.TickerLicenseChk;
 
 // For UIHashing...
-using TickerPlant.UIHashTable;
 
 
 namespace TickerPlant_UI

@@ -1,7 +1,6 @@
 using FennoRel;
 using TickerPlant_Global;
 using System.Windows.Forms;
-using TPILDMS_RTFConverter;
 using System.Data;
 using TickerPlant_Common;
 using TickerPlant_TPContributors;
@@ -9,8 +8,6 @@ using System.ComponentModel;
 using System.Data.SqlClient;
 using TickerPlant_PRECIOUSMETAL;
 using TickerPlant_MoneyMarket;
-using TickerPlant_TPContents;
-using TickerPlant_Forex;
 using TickerPlant_MutualFund;
 namespace TickerPlant_UI
 {

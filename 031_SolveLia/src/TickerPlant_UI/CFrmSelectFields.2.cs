@@ -10,15 +10,15 @@ namespace TickerPlant_UI
     {
         #region Event Handlers
         /// <summary>
-        /// Gathers the chosen columns for the waiting window only when mx is set, but the changed
+        /// Gathers the chosen columns for the waiting window only when m_eventSelectFieldsProcess is set, but the changed
         /// flag is applied either way.
         /// </summary>
         private void m_BtnOK_Click(object sender, EventArgs e)
         {
-            if (mx != null)
+            if (m_eventSelectFieldsProcess != null)
             {
                 CColumnInfo objColumnInfo = FillSelectFields();
-                mx.Invoke(this, objColumnInfo, m_objMarketWatchAttribute);
+                m_eventSelectFieldsProcess.Invoke(this, objColumnInfo, m_objMarketWatchAttribute);
             }
             // The changed flag goes on the attribute after the callback has run.
             if (m_bColumnsChanged)

@@ -8,9 +8,7 @@ namespace TickerPlant_UI
 {
     public partial class CFrmSelectFields : Form, IGeneralUIWindow
     {
-        public delegate void UIPictureChange(Image objImage);
         public event UIPictureChange OnUIPictureChangeEvent;
-        public delegate void MDIChildrenZOrderChange(CFrmSelectFields selectFieldsFormObj);
         public event MDIChildrenZOrderChange MDIChildrenZOrderChangeEvent;
         public event m_objSelectFieldsProcess m_eventSelectFieldsProcess;
 

@@ -111,45 +111,45 @@ namespace TickerPlant_UI
         #endregion
 
         #region Local Variables
-        private System.ComponentModel.IContainer components;
-        private System.Windows.Forms.Panel m_PanelHeader;
-        private Button m_btnZoomOut;
-        private Button m_btnZoomIn;
-        private Label m_LabelExchange;
-        private CTickerPlantComboBox m_TPComboExchange;
-        private Label m_LabelCompanyInitials;
-        private CTickerPlantComboBox m_TPComboCompanyInitials;
-        private TickerPlantPagingDataGridView m_dgvGridView;
-        private ContextMenuStrip m_ContextMenuStrip;
-        private ToolStripMenuItem m_ToolStripMenuItemPrintPreview;
-        private ToolStripMenuItem m_ToolStripMenuItemPrint;
-        private ToolStripMenuItem m_ToolStripMenuItemVisualSettings;
-        private ToolStripMenuItem m_ToolStripMenuItemExportExcel;
-        private ToolStripMenuItem m_ToolStripMenuItemSelectField;
-        private ToolStripMenuItem m_ToolStripMenuItemSaveColumnProfile;
-        private ToolStripMenuItem m_ToolStripMenuItemScrollBars;
-        private ToolStripMenuItem m_ToolStripMenuItemScrollBarNone;
-        private ToolStripMenuItem m_ToolStripMenuItemScrollBarHorizontal;
-        private ToolStripMenuItem m_ToolStripMenuItemScrollBarVertical;
-        private ToolStripMenuItem m_ToolStripMenuItemScrollBarBoth;
-        private ToolTip m_ToolTipCompareFunds;
-        private Button m_BtnApply;
-        private Panel m_PanelGridView;
-        private Panel m_PanelBody;
-        private Panel m_PanelLabel;
-        private TextBox m_TxtBoxLabel;
-        private ToolStripMenuItem m_ToolStripMenuItemShowHide;
-        private ToolStripMenuItem m_ToolStripMenuItemHeader;
-        private ToolStripMenuItem m_ToolStripMenuItemTitle;
-        private ToolStripMenuItem m_ToolStripMenuItemFloat;
-        private ToolStripMenuItem m_ToolStripMenuItemLabel;
-        private ToolStripMenuItem m_ToolStripMenuItemWindowOption;
-        private ToolStripMenuItem m_ToolStripMenuItemClose;
-        private ToolStripMenuItem m_ToolStripMenuItemMinimize;
-        private ToolStripMenuItem m_ToolStripMenuItemMaximize;
-        private ToolStripMenuItem m_ToolStripMenuItemRestore;
-        private ToolStripMenuItem m_ToolStripMenuItemChart;
-        private Button m_btnFilters;
+        // components: declared in CFrmStockScreener.Designer.cs
+        // m_PanelHeader: declared in CFrmStockScreener.Designer.cs
+        // m_btnZoomOut: declared in CFrmStockScreener.Designer.cs
+        // m_btnZoomIn: declared in CFrmStockScreener.Designer.cs
+        // m_LabelExchange: declared in CFrmStockScreener.Designer.cs
+        // m_TPComboExchange: declared in CFrmStockScreener.Designer.cs
+        // m_LabelCompanyInitials: declared in CFrmStockScreener.Designer.cs
+        // m_TPComboCompanyInitials: declared in CFrmStockScreener.Designer.cs
+        // m_dgvGridView: declared in CFrmStockScreener.Designer.cs
+        // m_ContextMenuStrip: declared in CFrmStockScreener.Designer.cs
+        // m_ToolStripMenuItemPrintPreview: declared in CFrmStockScreener.Designer.cs
+        // m_ToolStripMenuItemPrint: declared in CFrmStockScreener.Designer.cs
+        // m_ToolStripMenuItemVisualSettings: declared in CFrmStockScreener.Designer.cs
+        // m_ToolStripMenuItemExportExcel: declared in CFrmStockScreener.Designer.cs
+        // m_ToolStripMenuItemSelectField: declared in CFrmStockScreener.Designer.cs
+        // m_ToolStripMenuItemSaveColumnProfile: declared in CFrmStockScreener.Designer.cs
+        // m_ToolStripMenuItemScrollBars: declared in CFrmStockScreener.Designer.cs
+        // m_ToolStripMenuItemScrollBarNone: declared in CFrmStockScreener.Designer.cs
+        // m_ToolStripMenuItemScrollBarHorizontal: declared in CFrmStockScreener.Designer.cs
+        // m_ToolStripMenuItemScrollBarVertical: declared in CFrmStockScreener.Designer.cs
+        // m_ToolStripMenuItemScrollBarBoth: declared in CFrmStockScreener.Designer.cs
+        // m_ToolTipCompareFunds: declared in CFrmStockScreener.Designer.cs
+        // m_BtnApply: declared in CFrmStockScreener.Designer.cs
+        // m_PanelGridView: declared in CFrmStockScreener.Designer.cs
+        // m_PanelBody: declared in CFrmStockScreener.Designer.cs
+        // m_PanelLabel: declared in CFrmStockScreener.Designer.cs
+        // m_TxtBoxLabel: declared in CFrmStockScreener.Designer.cs
+        // m_ToolStripMenuItemShowHide: declared in CFrmStockScreener.Designer.cs
+        // m_ToolStripMenuItemHeader: declared in CFrmStockScreener.Designer.cs
+        // m_ToolStripMenuItemTitle: declared in CFrmStockScreener.Designer.cs
+        // m_ToolStripMenuItemFloat: declared in CFrmStockScreener.Designer.cs
+        // m_ToolStripMenuItemLabel: declared in CFrmStockScreener.Designer.cs
+        // m_ToolStripMenuItemWindowOption: declared in CFrmStockScreener.Designer.cs
+        // m_ToolStripMenuItemClose: declared in CFrmStockScreener.Designer.cs
+        // m_ToolStripMenuItemMinimize: declared in CFrmStockScreener.Designer.cs
+        // m_ToolStripMenuItemMaximize: declared in CFrmStockScreener.Designer.cs
+        // m_ToolStripMenuItemRestore: declared in CFrmStockScreener.Designer.cs
+        // m_ToolStripMenuItemChart: declared in CFrmStockScreener.Designer.cs
+        // m_btnFilters: declared in CFrmStockScreener.Designer.cs
 
         private bool m_bRefreshTimer;
         private int m_nCurrentFont;
@@ -246,8 +246,8 @@ namespace TickerPlant_UI
         public string m_strChartWebURL = "";
         public string m_strChartTemplateURL = "";
         private bool m_bIsLinkStockScreener;
-        private ToolStripMenuItem m_ToolStripMenuItemExportToMarketWatch;
-        private CTickerPlantButton m_ButtonLinkUnlink;
+        // m_ToolStripMenuItemExportToMarketWatch: declared in CFrmStockScreener.Designer.cs
+        // m_ButtonLinkUnlink: declared in CFrmStockScreener.Designer.cs
 
         #endregion
 

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 
 using TickerPlant_Common;
-using TickerPlant_UI.Message_Format;
 using TickerPlant_UI.Properties;
 using FennoRel;
 
@@ -15,6 +14,23 @@ namespace TickerPlant_UI
 {
     public partial class CFrmTimeSales : frmUIBaseAsync, IGeneralUIWindow
     {
+        #region Fields the pieces use and none declared (family 04)
+        private CFrmUIVisualSettings m_objVisualSettings;
+        #endregion
+
+        #region Delegate Declaration
+        // The types of the events below (no piece of the class held them); their shapes follow the
+        // handlers 046 attaches (CMDITerminalApp.77.cs, .414.cs, .282.cs) and the raise in ActivateWindow.
+        public delegate void m_objProcessMenuItemWindow(bool f_bActive);
+        public delegate void UIPictureChange(Object f_objWindow);
+        public delegate void MDIChildrenZOrderChange(Object f_objWindow);
+        public delegate void m_objDeleteTimeSellsHashTable(string f_strKey);
+        public delegate void m_objTimeSellsRaiseEventForWebService(Object f_objWindow);
+        public delegate void BcastDeleteRequest(string[] f_strArrayKeyCollection, short f_nControlBCastType);
+        public delegate void m_DelProcessTimeSalesOnDragDrop(Form f_objForm, string f_strKey, Int32 f_nContractType);
+        public delegate void m_objGetCSVString(object[] f_objValue, ref string f_strCSVString);
+        #endregion
+
         #region Event Declaration
         /// <summary>
         /// Event raised when Windows menu is opened to populate the current opened window list

@@ -5,8 +5,6 @@ using TickerPlant_Common;
 using System.Data.Odbc;
 using System.Data.SqlClient;
 using TickerPlant_UI;
-using TickerPlant_UI.SubClasses;
-using goldmine;
 using System.Web;
 
 namespace TickerPlant_UI

@@ -51,8 +51,6 @@ using TickerPlant_NorviNor;
 using TickerPlant_TPContentsNews;
 using TickerPlant_CMOTSNews;
 using TickerPlant_DCE;
-using DataSetTickerPlantUI;
-using DataSetTickerPlantUITableAdapters;
 namespace TickerPlant_UI
 {
     public partial class CFrmTimeSales : TickerPlant_UI.frmUIBaseAsync, IGeneralUIWindow

@@ -6,11 +6,7 @@ using System.Drawing;
 using TickerPlant_Global;
 using TickerPlant_Common;
 using FennoRel;
-using Global1;
 using Utility;
-using TPLogSetup;
-using TPWorkSpace;
-using TPException;
 
 namespace TickerPlant_UI
 {

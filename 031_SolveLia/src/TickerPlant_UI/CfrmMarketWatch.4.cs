@@ -53,7 +53,6 @@ using TickerPlant_NorviNor;
 using TickerPlant_TPContentsNews;
 using TickerPlant_CMOTSNews;
 using System.Security.AccessControl;
-using net.drateno.uimf;
 
 namespace TickerPlant_UI
 {

@@ -6,15 +6,8 @@ using Excel = Microsoft.Office.Interop.Excel;
 using System.Runtime.InteropServices;
 
 using TickerPlant_Common;
-using TickerPlant_Common.Utility;
-using TickerPlant_Common.TickerPlant;
-using TickerPlant_Common.TickerPlant.NSEFO;
-using TickerPlant_Common.TickerPlant.NSEFO.NSEX_UDP.Generic;
-using TickerPlant_Common.Enums;
 
 
-using FennoRel.Utility;
-using FennoRel.Graph;
 
 using ZedGraph;
 

@@ -20,7 +20,6 @@ using TickerPlant_BSECOM;
 
 using TickerPlant_TPContributors;
 using FennoRel;
-using CommonFunctions = FennoRel.CCommonFuncs;
 using TickerPlant_GeneralFeed;
 namespace TickerPlant_UI
 {

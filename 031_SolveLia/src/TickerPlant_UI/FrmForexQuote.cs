@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using Tick_Snap;
 using ZedGraph;
 
 namespace TickerPlant_UI
@@ -18,6 +17,10 @@ namespace TickerPlant_UI
     /// </summary>
     public class FrmForexQuote : frmUIBase, IGeneralUIWindow                                                     
 	{
+        #region Fields the pieces use and none declared (family 04)
+        private CFrmUIVisualSettings m_objVisualSettings;
+        #endregion
+
         public delegate void BcastDeleteRequest(string[] f_strArrayKeyCollection, short f_nControlBCastType);
         public delegate void MDIChildrenZOrderChange(Object f_objWindow);
         public delegate void DataNeeded(System.Collections.ArrayList f_strKey, int f_nMsgType, Object f_objForexQuote);
@@ -687,12 +690,12 @@ namespace TickerPlant_UI
             //---------- Read VisualSettings from profile -------------
             if (VisualSettings != null)
             {
-                TickerPlant_Common.CVisualSettingStructure objVisualSettings = m_objVisualSettingWorkSpace;
+                CVisualSettingStructure objVisualSettings = m_objVisualSettingWorkSpace;
                 SetVisualSetting(objVisualSettings);
             }
             else
             {
-				m_objVisualSetting = new TickerPlant_Common.CVisualSettingStructure();
+				m_objVisualSetting = new CVisualSettingStructure();
 
                 ReadWebVisualSettings(this.Name, ref m_objVisualSetting);
 
@@ -853,7 +856,7 @@ namespace TickerPlant_UI
                                             objTouchlineCompFwd = (TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline)f_objGeneralMessage;
                                             strKeyCompFwd = "";
                                             
-                                            if (-1 == TickerPlant_TPContributors.CTPContributorFWDTouchlineDetail.CreateKey(objTouchlineCompFwd.m_objTickerPlantMsgHeader.m_nSegmentId, objTouchlineCompFwd.m_objTickerPlantMsgHeader.m_nInstrumentType, objTouchlineCompFwd.m_nFTCode, objTouchlineCompFwd.m_btCompositeSymbol, ref strKeyCompFwd))
+                                            if (-1 == TickerPlant_TPContributors.CTPContributorFWDTouchlineDetail.CreateKey(objTouchlineCompFwd.m_objLorvaDexMsgHeader.m_nSegmentId, objTouchlineCompFwd.m_objLorvaDexMsgHeader.m_nInstrumentType, objTouchlineCompFwd.m_nFTCode, objTouchlineCompFwd.m_btCompositeSymbol, ref strKeyCompFwd))
                                             {
                                                 TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FOREX_QUOTE, "ProcessMessage()", "CTPContributorFWDTouchlineDetail.CreateKey() Failed.", (Int16)TickerPlant_Common.EnumErrorLevel.WARNING);
                                                 return -1;
@@ -888,7 +891,7 @@ namespace TickerPlant_UI
                                             objTouchlineCompSpot = (TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline)f_objGeneralMessage;
                                             strKeyCompSpot = "";
                                     
-                                             if (-1 == TickerPlant_TPContributors.CTPContributorSpotTouchlineDetail.CreateKey(objTouchlineCompSpot.m_objTickerPlantMsgHeader.m_nSegmentId, objTouchlineCompSpot.m_objTickerPlantMsgHeader.m_nInstrumentType, objTouchlineCompSpot.m_nFTCode, objTouchlineCompSpot.m_btCompositeSymbol, ref strKeyCompSpot))
+                                             if (-1 == TickerPlant_TPContributors.CTPContributorSpotTouchlineDetail.CreateKey(objTouchlineCompSpot.m_objLorvaDexMsgHeader.m_nSegmentId, objTouchlineCompSpot.m_objLorvaDexMsgHeader.m_nInstrumentType, objTouchlineCompSpot.m_nFTCode, objTouchlineCompSpot.m_btCompositeSymbol, ref strKeyCompSpot))
                                              {
                                                  TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FOREX_QUOTE, "ProcessMessage()", "CTPContributorSpotTouchlineDetail.CreateKey() Failed.", (Int16)TickerPlant_Common.EnumErrorLevel.WARNING);
                                                  return -1;
@@ -923,7 +926,7 @@ namespace TickerPlant_UI
                                             objTouchlineCCCompSpot = (TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline)f_objGeneralMessage;
                                             strKeyCCCompSpot = "";
                                     
-                                              if (-1 == TickerPlant_TPContributors.CTPContributorSpotTouchlineDetail.CreateKey(objTouchlineCCCompSpot.m_objTickerPlantMsgHeader.m_nSegmentId, objTouchlineCCCompSpot.m_objTickerPlantMsgHeader.m_nInstrumentType, objTouchlineCCCompSpot.m_nFTCode, objTouchlineCCCompSpot.m_btCompositeSymbol, ref strKeyCCCompSpot))
+                                              if (-1 == TickerPlant_TPContributors.CTPContributorSpotTouchlineDetail.CreateKey(objTouchlineCCCompSpot.m_objLorvaDexMsgHeader.m_nSegmentId, objTouchlineCCCompSpot.m_objLorvaDexMsgHeader.m_nInstrumentType, objTouchlineCCCompSpot.m_nFTCode, objTouchlineCCCompSpot.m_btCompositeSymbol, ref strKeyCCCompSpot))
                                               {
                                                   TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FOREX_QUOTE, "ProcessMessage()", "CTPContributorSpotTouchlineDetail.CreateKey() Failed.", (Int16)TickerPlant_Common.EnumErrorLevel.WARNING);
                                                   return -1;
@@ -958,7 +961,7 @@ namespace TickerPlant_UI
                                             objTouchlineMocompFrn = (TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline)f_objGeneralMessage;
                                             strKeyMocompFrn = "";
 
-                                            if (-1 == TickerPlant_TPContributors.CTPContributorFOREXMIOISTouchlineDetail.CreateKey(objTouchlineMocompFrn.m_objTickerPlantMsgHeader.m_nSegmentId, objTouchlineMocompFrn.m_objTickerPlantMsgHeader.m_nInstrumentType, objTouchlineMocompFrn.m_nFTCode, objTouchlineMocompFrn.m_btCompositeSymbol, ref strKeyMocompFrn))
+                                            if (-1 == TickerPlant_TPContributors.CTPContributorFOREXMIOISTouchlineDetail.CreateKey(objTouchlineMocompFrn.m_objLorvaDexMsgHeader.m_nSegmentId, objTouchlineMocompFrn.m_objLorvaDexMsgHeader.m_nInstrumentType, objTouchlineMocompFrn.m_nFTCode, objTouchlineMocompFrn.m_btCompositeSymbol, ref strKeyMocompFrn))
                                             {
                                                 TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FOREX_QUOTE, "ProcessMessage()", "CTPContributorFOREXMIOISTouchlineDetail.CreateKey() Failed.", (Int16)TickerPlant_Common.EnumErrorLevel.WARNING);
                                                 return -1;
@@ -998,7 +1001,7 @@ namespace TickerPlant_UI
                                             objTickerPlantMarketWatchDataMocompFor = new CMarketWatchDataInfo();
                                             objTouchlineMocompFor = (TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline)f_objGeneralMessage;
                                             strKeyMocompFor = "";
-                                            if (-1 == TickerPlant_TPContributors.CTPContributorFOREXMIFORTouchlineDetail.CreateKey(objTouchlineMocompFor.m_objTickerPlantMsgHeader.m_nSegmentId, objTouchlineMocompFor.m_objTickerPlantMsgHeader.m_nInstrumentType, objTouchlineMocompFor.m_nFTCode, objTouchlineMocompFor.m_btCompositeSymbol, ref strKeyMocompFor))
+                                            if (-1 == TickerPlant_TPContributors.CTPContributorFOREXMIFORTouchlineDetail.CreateKey(objTouchlineMocompFor.m_objLorvaDexMsgHeader.m_nSegmentId, objTouchlineMocompFor.m_objLorvaDexMsgHeader.m_nInstrumentType, objTouchlineMocompFor.m_nFTCode, objTouchlineMocompFor.m_btCompositeSymbol, ref strKeyMocompFor))
                                             {
                                                 TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FOREX_QUOTE, "ProcessMessage()", "CTPContributorFOREXMIFORTouchlineDetail.CreateKey() Failed.", (Int16)TickerPlant_Common.EnumErrorLevel.WARNING);
                                                 return -1;
@@ -1047,7 +1050,7 @@ namespace TickerPlant_UI
             try
             {
                 int nSegmentId = -1;
-                TickerPlant_Common.CCommonFunctions.GetStringForSegment(f_objTickerPlantMarketWatchData.m_objTickerPlantMsgHeader.m_nSegmentId);
+                TickerPlant_Common.CCommonFunctions.GetStringForSegment(f_objTickerPlantMarketWatchData.m_objLorvaDexMsgHeader.m_nSegmentId);
 
                 int nColumnCount = m_ListViewFOREXQuotes.GetNoOfColoumns();
 
@@ -1541,7 +1544,7 @@ namespace TickerPlant_UI
             m_objVisualSettings.ShowDialog();
         }
 
-        private void SetVisualSetting(TickerPlant_Common.CVisualSettingStructure f_objVisualSettings)
+        private void SetVisualSetting(CVisualSettingStructure f_objVisualSettings)
         {
             System.Drawing.Font objNewFont  = new Font(f_objVisualSettings.m_strFontName, f_objVisualSettings.m_nFontSize, f_objVisualSettings.m_nFontStyle);
 
@@ -1586,9 +1589,9 @@ namespace TickerPlant_UI
             m_TxtBoxLabel.ForeColor = f_objVisualSettings.m_stLblForeColor;
             m_TxtBoxLabel.Font = new Font(f_objVisualSettings.m_strLblFontName, f_objVisualSettings.m_nLblFontSize, f_objVisualSettings.m_nLblFontStyle);
         }
-        private TickerPlant_Common.CVisualSettingStructure FillSettingStructure()
+        private CVisualSettingStructure FillSettingStructure()
         {
-            TickerPlant_Common.CVisualSettingStructure objVisualSetting = new TickerPlant_Common.CVisualSettingStructure();
+            CVisualSettingStructure objVisualSetting = new CVisualSettingStructure();
 
             objVisualSetting.m_strFontName = m_ListViewFOREXQuotes.Font.Name;
             objVisualSetting.m_nFontSize = m_ListViewFOREXQuotes.Font.Size;
@@ -1617,7 +1620,7 @@ namespace TickerPlant_UI
         /// nothing is saved and the dialog stays open. m_strKeyInfo must then hold "segment|message
         /// type|...", or the parse throws.
         /// </summary>
-        private void m_objVisualSettings_IntializeNewVisualSettings(TickerPlant_Common.CVisualSettingStructure f_objVisualSettings, bool f_bSave)
+        private void m_objVisualSettings_IntializeNewVisualSettings(CVisualSettingStructure f_objVisualSettings, bool f_bSave)
         {
             this.EvenRow = f_objVisualSettings.m_stColorEvenColor;
             this.OddRow = f_objVisualSettings.m_stColorOddColor;
@@ -2224,11 +2227,11 @@ namespace TickerPlant_UI
                         }
                         else
                         if ((TickerPlant_Common.CCommonFunctions.GetStringForSegment(
-                           ((CMarketWatchDataInfo)m_objMarketPictureHash[strKey]).m_objTickerPlantMsgHeader.m_nSegmentId)).ToString()
+                           ((CMarketWatchDataInfo)m_objMarketPictureHash[strKey]).m_objLorvaDexMsgHeader.m_nSegmentId)).ToString()
                            != "")
                         {
                             segname = TickerPlant_Common.CCommonFunctions.GetStringForSegment(
-                               ((CMarketWatchDataInfo)m_objMarketPictureHash[strKey]).m_objTickerPlantMsgHeader.m_nSegmentId);
+                               ((CMarketWatchDataInfo)m_objMarketPictureHash[strKey]).m_objLorvaDexMsgHeader.m_nSegmentId);
 
                             
 

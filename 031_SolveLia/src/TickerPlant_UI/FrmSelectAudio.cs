@@ -142,6 +142,8 @@ namespace TickerPlant_UI
         private Label lbl_DisplayLabelSync;
         private Label lbl_DisplayLabelStream;
         public string m_strActualKeyInfo = "";
+        // Polls the server for new clips (StartRefreshTimer sets it up; Bind and BindAudioFiles restart it).
+        private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();
 
         #endregion Variables
         #region Windows Form Designer generated code
@@ -704,7 +706,7 @@ namespace TickerPlant_UI
                             // length in seconds turned into milliseconds. For example, nDuration
                             // "12" gives 12000, so the next poll comes about when the clip ends. A
                             // non-numeric duration throws here, which skips the rest of the rows.
-                            ab.Interval = Convert.ToInt32(m_nDuration) * 1000;
+                            m_objRefreshTimer.Interval = Convert.ToInt32(m_nDuration) * 1000;
                             s.Play();
 
                             l_nCount = l_nCount + 1;
@@ -721,7 +723,7 @@ namespace TickerPlant_UI
             {
                 // This runs in every case, including empty tables and errors, so the timer always
                 // starts again and polling never stops after a download.
-                ab.Start();
+                m_objRefreshTimer.Start();
                 // Putting the code back to "1" means the next callback is treated as a list answer
                 // and goes to BindAudioFiles, not to Bind.
                 m_strOperationCode = "1";
@@ -774,7 +776,7 @@ namespace TickerPlant_UI
                     // to be started here or polling would stop.
                     if (m_boolTimerFlag != true)
                     {
-                        ab.Start();
+                        m_objRefreshTimer.Start();
                     }
                     // The flag is cleared so that the next list answer is judged by its own rows.
                     m_boolTimerFlag = false;
@@ -815,8 +817,8 @@ namespace TickerPlant_UI
             {
                 // This hooks the Tick handler but does not start the timer. The first start comes
                 // from Bind or BindAudioFiles after the first answer.
-                ab.Tick += new EventHandler(m_objRefreshTimer_Tick);
-                ab.Interval = Convert.ToInt32(CTPAudioConstants.TICKERPLANT_TOOLS_AUDIO_REFRESH_TIMER_FREQUENCY);
+                m_objRefreshTimer.Tick += new EventHandler(m_objRefreshTimer_Tick);
+                m_objRefreshTimer.Interval = Convert.ToInt32(CTPAudioConstants.TICKERPLANT_TOOLS_AUDIO_REFRESH_TIMER_FREQUENCY);
             }
             catch (Exception)
             {
@@ -833,10 +835,10 @@ namespace TickerPlant_UI
         {
             try
             {
-                ab.Interval = Convert.ToInt32(CTPAudioConstants.TICKERPLANT_TOOLS_AUDIO_REFRESH_TIMER_FREQUENCY);
+                m_objRefreshTimer.Interval = Convert.ToInt32(CTPAudioConstants.TICKERPLANT_TOOLS_AUDIO_REFRESH_TIMER_FREQUENCY);
                 // The timer is stopped while a request is in flight, so ticks do not stack up.
                 // Whichever callback handles the answer starts it again.
-                ab.Stop();
+                m_objRefreshTimer.Stop();
                 lbl_DisplayLabelStream.Visible = false;
                 lbl_DisplayLabelSync.Visible = true;
                 FormAndProcessRequest(out m_stRequestStructure, null);
@@ -868,7 +870,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                ab.Stop();
+                m_objRefreshTimer.Stop();
                 // s stays null until a clip has been played, so closing the form before that
                 // throws inside the try, which is then swallowed.
                 s.Stop();

@@ -53,6 +53,14 @@ namespace TickerPlant_UI
         [DllImport("user32.dll", CharSet = CharSet.Auto)]
         static extern IntPtr SendMessage(IntPtr hWnd, uint Msg, IntPtr w, IntPtr l);
 
+        /// <summary>
+        /// States PBM_SETSTATE takes: 1 normal (green); 3, paused (yellow), is passed as a number.
+        /// </summary>
+        public static class STATE
+        {
+            public const int GREEN = 1;
+        }
+
         public static void SetState(ProgressBar pBar, int state)
         {
             // 1040 is PBM_SETSTATE (WM_USER + 16). Reading Handle creates the native control if it

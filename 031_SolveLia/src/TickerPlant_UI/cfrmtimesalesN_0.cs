@@ -5,7 +5,7 @@ namespace TickerPlant_UI
     //
     // Sales and Trades Screen
     //
-    public partial class CFrmTimeSales : TickerPlant_UI.frmUIBaseAsync, FennoRel.IGeneralUIWindow
+    public partial class CFrmTimeSales : TickerPlant_UI.frmUIBaseAsync, IGeneralUIWindow
     {
         //
         // Builds the sales request for the instrument described by the key and sends it

@@ -1,0 +1,14 @@
+namespace TickerPlant_Global
+{
+    /// <summary>
+    /// Exchange codes as the web service's contract rows give them (column 0 of the expiry rows the
+    /// preferences dialog reads): the feed's segment ids, MCX 2, NSE cash/F&amp;O 4 and NSE currency
+    /// derivatives 35.
+    /// </summary>
+    public enum Exchange
+    {
+        MCX = 2,
+        NSECM = 4,
+        NCSECD = 35
+    }
+}

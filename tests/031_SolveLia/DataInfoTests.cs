@@ -1,0 +1,130 @@
+using System;
+using System.Collections;
+using System.Text;
+using TickerPlant_Common;
+using TickerPlant_NSE;
+using TickerPlant_UI;
+using Xunit;
+
+namespace Tests.SolveLia
+{
+    // The market watch and depth rows of the UI library, filled as the main program fills them: an NSE broadcast
+    // goes into the NSE part's store (CNSEDataInfo), BroadCastApp reads the scrip's touchline back from it and hands
+    // it to the window, whose row (CMarketWatchDataInfo / CMarketDepthDataInfo) copies it; the market watch keeps
+    // its rows under the key the part's CreateKey builds.
+    public class DataInfoTests
+    {
+        private static byte[] Bytes(string f_str, int f_nSize)
+        {
+            byte[] bt = new byte[f_nSize];
+            Encoding.ASCII.GetBytes(f_str, 0, f_str.Length, bt, 0);
+            return bt;
+        }
+
+        private static tagInfoFeedMsgHeader Header()
+        {
+            return new tagInfoFeedMsgHeader { SegmentId = 4, InstrumentType = 1, MsgCode = 1, MsgVersion = new byte[12] };
+        }
+
+        private static tagInfoFeedNSEEQBestBuySell Level(int f_nBid, int f_nAsk)
+        {
+            return new tagInfoFeedNSEEQBestBuySell { BestBuyOrderPrice = f_nBid, BestBuyOrderQty = 10, BestSellOrderPrice = f_nAsk, BestSellOrderQty = 20 };
+        }
+
+        // Reads the scrip's stored touchline back from the part's store, as BroadCastApp does before it hands it on.
+        private static CTickerPlantNSEEQTouchline Stored(CNSEDataInfo f_objNSEDataInfo, int f_nFTCode)
+        {
+            CTickerPlantNSEEQTouchline objTouchline = new CTickerPlantNSEEQTouchline();
+            Assert.Equal(0, f_objNSEDataInfo.GetNSEEQTouchlineRecord(f_nFTCode, Bytes("EQ", 3), (byte)'N', objTouchline));
+            return objTouchline;
+        }
+
+        [Fact]
+        public void EquityTouchlineRowIsReadBackUnderTheMarketWatchKey()
+        {
+            CNSEDataInfo objNSEDataInfo = new CNSEDataInfo();
+            Hashtable objMarketPictureHash = new Hashtable();
+            foreach (int nLTP in new int[] { 152000, 152500 })
+            {
+                tagInfoFeedNSEEQTouchline st = new tagInfoFeedNSEEQTouchline
+                {
+                    InfoFeedMsgHeader = Header(), FTCode = 1594, Symbol = Bytes("INFY", 11), Series = Bytes("EQ", 3), MarketType = (byte)'N',
+                    InfoFeedNSEEQBestBuySell = Level(nLTP - 5, nLTP + 5), LastTradedPrice = nLTP, PreviousClosePrice = 150000, TotalTurnover = 98760,
+                    InfoFeedNSEEQOHLC = new tagInfoFeedNSEEQOHLC { OpeningPrice = 151000, HighPrice = 153000, LowPrice = 150500, ClosingPrice = nLTP }
+                };
+                CTickerPlantNSEEQTouchline objTouchline = new CTickerPlantNSEEQTouchline();
+                Assert.Equal(0, objNSEDataInfo.ConvertStructToClassInfo(st, objTouchline));
+                Assert.Equal(0, objNSEDataInfo.AddOrUpdateNSEEQTouchlineInfo(objTouchline));
+
+                CTickerPlantNSEEQTouchline objStored = Stored(objNSEDataInfo, 1594);
+                // BroadCastApp puts the scrip master's symbol on the touchline before it hands it on.
+                Buffer.BlockCopy(Bytes("INFY", 11), 0, objStored.m_btSymbol, 0, 11);
+                string strKey = "";
+                CNSEEQTouchlineDetail.CreateKey(objStored.m_objTickerPlantMsgHeader.m_nSegmentId, objStored.m_objTickerPlantMsgHeader.m_nInstrumentType,
+                                                objStored.m_nFTCode, objStored.m_btSeries, objStored.m_btMarketType, ref strKey);
+                CMarketWatchDataInfo objRow = new CMarketWatchDataInfo();
+                objRow.CopyFrom(objStored);
+                objMarketPictureHash[strKey] = objRow;
+            }
+
+            Assert.Single(objMarketPictureHash);
+            CMarketWatchDataInfo objRead = (CMarketWatchDataInfo)objMarketPictureHash["4|1|1594|EQ|N"];
+            Assert.Equal(152500, objRead.m_nLastTradeRate);
+            Assert.Equal(152500, objRead.m_nCloseRate);
+            Assert.Equal(150000, objRead.m_nPreviousCloseRate);
+            Assert.Equal(153000, objRead.m_nHighRate);
+            Assert.Equal(152495, objRead.m_objBestBuySell[0].m_nBuyRate);
+            Assert.Equal(20, objRead.m_objBestBuySell[0].m_nSellQty);
+            Assert.Equal(9876.0, objRead.m_nTotalTurnover);
+            Assert.Equal(1, objRead.m_nMsgType);
+            Assert.Equal(4, objRead.m_objLorvaDexMsgHeader.m_nSegmentId);
+            // The row's caption is "SYMBOL SERIES" for the common series.
+            Assert.Equal("INFY EQ", Encoding.ASCII.GetString(objRead.m_btSymbolInfo));
+            Assert.Equal("EQ", CCommonFunctions.RemoveTrailingNullChar(objRead.m_btGroupName));
+        }
+
+        // The depth row is internal to the library (only its depth window holds one), so it is reached by reflection.
+        private static object Field(object f_objTarget, string f_strName)
+        {
+            return f_objTarget.GetType().GetField(f_strName).GetValue(f_objTarget);
+        }
+
+        [Fact]
+        public void TwentyLevelDepthUpdateReplacesTheDepthRow()
+        {
+            CNSEDataInfo objNSEDataInfo = new CNSEDataInfo();
+            Type typDepth = typeof(CMarketWatchDataInfo).Assembly.GetType("TickerPlant_UI.CMarketDepthDataInfo");
+            object objDepth = Activator.CreateInstance(typDepth);
+            foreach (int nBase in new int[] { 100000, 200000 })
+            {
+                tagInfoFeedNSEEQBestBuySell[] arrExtended = new tagInfoFeedNSEEQBestBuySell[19];
+                for (int nLevel = 0; nLevel < 19; nLevel++)
+                {
+                    arrExtended[nLevel] = Level(nBase - 5 * (nLevel + 1), nBase + 5 * (nLevel + 1));
+                }
+                tagInfoFeedNSEEQMD20Touchline st = new tagInfoFeedNSEEQMD20Touchline
+                {
+                    InfoFeedMsgHeader = Header(), FTCode = 1594, Symbol = Bytes("INFY", 11), Series = Bytes("EQ", 3), MarketType = (byte)'N',
+                    InfoFeedNSEEQBestBuySell = Level(nBase, nBase + 1), InfoFeedNSEEQBestBuySellExtended = arrExtended, LastTradedPrice = nBase,
+                    TotalTradedQty = 5000, TBQ20 = 700, TAQ20 = 900, InfoFeedNSEEQOHLC = new tagInfoFeedNSEEQOHLC { ClosingPrice = nBase }
+                };
+                CTickerPlantNSEEQTouchline objTouchline = new CTickerPlantNSEEQTouchline();
+                Assert.Equal(0, objNSEDataInfo.ConvertStructToClassInfo(st, objTouchline));
+                Assert.Equal(0, objNSEDataInfo.AddOrUpdateNSEEQTouchlineInfo(objTouchline));
+                typDepth.GetMethod("CopyFrom", new Type[] { typeof(CTickerPlantNSEEQTouchline) }).Invoke(objDepth, new object[] { Stored(objNSEDataInfo, 1594) });
+            }
+
+            // Level 0 is the best bid/ask, levels 1 to 19 the extended ones, all from the second update.
+            CTickerPlantBestBuySell[] arrLevels = (CTickerPlantBestBuySell[])Field(objDepth, "m_objBestBuySell");
+            Assert.Equal(200000, arrLevels[0].m_nBuyRate);
+            Assert.Equal(200001, arrLevels[0].m_nSellRate);
+            Assert.Equal(199995, arrLevels[1].m_nBuyRate);
+            Assert.Equal(200095, arrLevels[19].m_nSellRate);
+            Assert.Equal(20, arrLevels[19].m_nSellQty);
+            Assert.Equal(200000.0, Field(objDepth, "m_nLastTradePrice"));
+            Assert.Equal(5000, Field(objDepth, "m_nTradedVolume"));
+            Assert.Equal(700, Field(objDepth, "m_nTBQ20"));
+            Assert.Equal(900, Field(objDepth, "m_nTAQ20"));
+        }
+    }
+}
