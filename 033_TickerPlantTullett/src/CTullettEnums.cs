@@ -69,7 +69,9 @@ namespace TickerPlant_Tullett
 
     public enum EnumErrorType
     {
-        STOP = 24
+        STOP = 24,
+        // the level CFrmOnlineBulkDeal (TickerPlant_UI) logs its routine errors with: the Tullett log, as STOP
+        SUB_ROUTINE_ERROR = 24
     }
 
     public enum EnumExceptionType

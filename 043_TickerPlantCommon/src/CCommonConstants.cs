@@ -8,6 +8,21 @@ namespace TickerPlant_Common
     public class CCommonConstants
     {
         /// <summary>
+        /// Answers of the UI's privilege check (CUIFunctions.IsUserPrivilegesAllowed: TRUE 1, FALSE 0) under the
+        /// names the forex windows compare them with.
+        /// </summary>
+        public const short LORVADEX_ENTITLED = 1;
+        public const short LORVADEX_NONENTITLED = 0;
+        /// <summary>
+        /// The label text a window's heading box shows until the user types a heading; compared upper-cased.
+        /// </summary>
+        public const string LORVADEX_INDICES_ENTER_HEADING_HERE = "Enter Heading Here";
+        /// <summary>
+        /// The value a filter gives a field to mean every item ("ALL" checked in the forex source list).
+        /// </summary>
+        public const string INT_ALL = "ALL";
+
+        /// <summary>
         /// The server's time, in seconds from the segment's baseline, as the feed last sent it.
         /// </summary>
         public static int TICKERPLANT_ACTUAL_SERVER_TIME_STAMP = 0;
@@ -17,6 +32,11 @@ namespace TickerPlant_Common
         /// first used; scrip master files are kept under it.
         /// </summary>
         public static readonly string TERMINAL_APP_STARTUP_PATH = System.Windows.Forms.Application.StartupPath;
+        /// <summary>
+        /// Seconds added to the feed's time stamps before they are shown (as 045 NorbeRa's copy of this class
+        /// keeps it): 0 until something assigns it.
+        /// </summary>
+        public static int LORVADEX_TIME_ZONE_OFFSET = 0;
 
         /// <summary>
         /// Segment ids of the feed (the same numbers as the segment id in the message header).
@@ -101,6 +121,11 @@ namespace TickerPlant_Common
         {
             ERROR = 1
         }
+
+        // Log flags the mandi spot and other UI windows hand to CErrorLog.WriteLog as CCommonConstants.ERROR and
+        // CCommonConstants.CALLSTACK (uncast); no file gives them: the UI log (flag 3), as CErrorLog.enmErrorType.
+        public const short ERROR = 3;
+        public const short CALLSTACK = 3;
 
         /// <summary>
         /// Place of a contract among the expiries of its symbol: near 1, mid (next) 2, far 3, as the

@@ -13,6 +13,14 @@ namespace TickerPlant_Common
     /// </summary>
     public class CCommonFunctions
     {
+        /// <summary>
+        /// The news headline configuration the main program loads (CNewsHeadLineConfigData of the UI): news
+        /// records keyed by FT code, economic-calendar records keyed by their key. The headline filter window
+        /// lists and removes them; the market watch reads them.
+        /// </summary>
+        public static Hashtable m_objHashNewsConfigRecords = new Hashtable();
+        public static Hashtable m_objHashEconNewsConfigRecords = new Hashtable();
+
         public const Int16 SUCCESS1 = 0;
         public const Int16 FAILURE1 = -1;
 
@@ -75,6 +83,41 @@ namespace TickerPlant_Common
         public static Hashtable m_objMBSymbolsHashTable = new Hashtable();
 
         public static Hashtable m_objPrivilege = new Hashtable();
+
+        /// <summary>
+        /// The privilege table the main program hands over after logon (CUserPrivilegesInfo's copy:
+        /// key "segment|instrument", value the feed delay as text). It is m_objPrivilege under the
+        /// name the main program writes; null (at logoff) leaves an empty table.
+        /// </summary>
+        public static Hashtable m_objUserPrivilegesHash
+        {
+            get { return m_objPrivilege; }
+            set { m_objPrivilege = value ?? new Hashtable(); }
+        }
+
+        /// <summary>
+        /// The feed delay of a segment and instrument pair as the privilege table holds it; 0 when
+        /// the pair is absent or its delay is not a number.
+        /// </summary>
+        public static int GetDelay(int f_nSegmentId, int f_nInstrumentType)
+        {
+            string l_strKey = "";
+            CreateKey(f_nSegmentId, f_nInstrumentType, ref l_strKey);
+            int l_nDelay = 0;
+            if (m_objPrivilege.ContainsKey(l_strKey) && m_objPrivilege[l_strKey] != null)
+            {
+                int.TryParse(m_objPrivilege[l_strKey].ToString(), out l_nDelay);
+            }
+            return l_nDelay;
+        }
+
+        /// <summary>
+        /// 1 when the pair's feed is delayed (a delay above 0 in the privilege table), else 0.
+        /// </summary>
+        public static short IsDelayExists(int f_nSegmentId, int f_nInstrumentType)
+        {
+            return (short)(GetDelay(f_nSegmentId, f_nInstrumentType) > 0 ? 1 : 0);
+        }
 
         /// <summary>
         /// Set by the download window's Cancel button; the main program's master downloads check it
@@ -861,6 +904,52 @@ namespace TickerPlant_Common
         /// the same texts the UI's GetSegmentIdForString turns back into these ids. An unknown
         /// segment gives "".
         /// </summary>
+        /// <summary>
+        /// Type-to-find in a report grid: the key typed moves the selection to the next row (after the
+        /// current one, wrapping round) whose f_strColumnName cell starts with that character, ignoring case.
+        /// The grid windows call it from their grid's KeyPress handler.
+        /// </summary>
+        public static void SearchSymbolInGrid(System.Windows.Forms.DataGridView f_objGrid, System.Windows.Forms.KeyPressEventArgs e, string f_strColumnName)
+        {
+            if (f_objGrid == null || e == null || char.IsControl(e.KeyChar) || !f_objGrid.Columns.Contains(f_strColumnName) || f_objGrid.Rows.Count == 0)
+                return;
+            string l_strKey = e.KeyChar.ToString();
+            int l_nStart = f_objGrid.CurrentRow != null ? f_objGrid.CurrentRow.Index : -1;
+            int l_nCount = f_objGrid.Rows.Count;
+            for (int i = 1; i <= l_nCount; i++)
+            {
+                System.Windows.Forms.DataGridViewRow l_objRow = f_objGrid.Rows[(l_nStart + i) % l_nCount];
+                object l_objValue = l_objRow.Cells[f_strColumnName].Value;
+                if (l_objRow.Visible && l_objValue != null && l_objValue.ToString().StartsWith(l_strKey, StringComparison.OrdinalIgnoreCase))
+                {
+                    f_objGrid.ClearSelection();
+                    l_objRow.Selected = true;
+                    f_objGrid.CurrentCell = l_objRow.Cells[f_strColumnName].Visible ? l_objRow.Cells[f_strColumnName] : f_objGrid.CurrentCell;
+                    e.Handled = true;
+                    return;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The user-interface name of a segment's instrument: the string that CUIFunctions.GetInstrumentTypeForString
+        /// turns back into the instrument type ("FUTURE" for MCX and NCDEX, "EQUITY" or "F&amp;O" for NSE as the
+        /// instrument type is 1 or 2, "EQUITY" for BSE, "CDS" for MCX-SX); empty for any other segment.
+        /// </summary>
+        public static short GetStringForInstrument(int f_nSegmentId, int f_nInstrumentType, ref string f_strInstrumentType)
+        {
+            switch (f_nSegmentId)
+            {
+                case 2:
+                case 9: f_strInstrumentType = "FUTURE"; break;
+                case 3: f_strInstrumentType = "EQUITY"; break;
+                case 4: f_strInstrumentType = (f_nInstrumentType == 2) ? "F&O" : "EQUITY"; break;
+                case 34: f_strInstrumentType = "CDS"; break;
+                default: f_strInstrumentType = ""; return FAILURE1;
+            }
+            return SUCCESS1;
+        }
+
         public static string GetStringForSegment(int f_nSegmentId)
         {
             switch (f_nSegmentId)

@@ -7,6 +7,10 @@ namespace TickerPlant_Common
 	/// </summary>
 	public class CErrorLog
 	{
+		/// <summary>
+		/// Log flag of the dashboard's medium-severity errors: the UI log (flag 3).
+		/// </summary>
+		public const short ERR_MED = 3;
 
 		/// <summary>
 		/// One shared lock object for all threads, so WriteLog and WriteSuccessLog never write to a
@@ -30,6 +34,34 @@ namespace TickerPlant_Common
 		public enum LOG_LEVEL
 		{
 			ERROR = 1
+		}
+
+		// Levels the windows of TickerPlant_UI pass as (short)CErrorLog.LogLevels.LOW and (short)CErrorLog.eLogErrorType.S:
+		// the application log (flag 1), as EnumErrorLevel.
+		public static class LogLevels
+		{
+			public const short LOW = 1;
+			public const short MEDIUM = 1;
+		}
+
+		// Log flags the fair value calculator hands as (Int16)CErrorLog.SEVERITY.Error / .Informational:
+		// the UI log (flag 3), where the UI's windows log.
+		public enum SEVERITY : short
+		{
+			Error = 3,
+			Informational = 3
+		}
+
+		// Log flag of the FWD rate calculator's live-update errors, handed (uncast) as
+		// SET_ERROR_LEVEL.ERROR_FUNCTION: the UI log (flag 3).
+		public static class SET_ERROR_LEVEL
+		{
+			public const short ERROR_FUNCTION = 3;
+		}
+
+		public enum eLogErrorType
+		{
+			S = 1
 		}
 
 		/// <summary>
@@ -135,6 +167,29 @@ namespace TickerPlant_Common
 		/// and by the main program's windows, some with a cast and some without (hence constants):
 		/// all go to the UI log (flag 3).
 		/// </summary>
+		/// <summary>
+		/// Log flags the UI's windows (the commodity, LME and other report windows) and the main program hand
+		/// to WriteLog as CErrorLog.LogLevel.X, CErrorLog.TICKERPLANT_ERROR_LOG.X and CErrorLog.ERRLOG_*, with or
+		/// without a cast; no file gives their values: as enmErrorType, all go to the UI log (flag 3).
+		/// </summary>
+		public class LogLevel
+		{
+			public const short Error = 3;
+			public const short HIGH = 3;
+		}
+
+		public class TICKERPLANT_ERROR_LOG
+		{
+			public const short ERROR = 3;
+			public const short WARNING = 3;
+		}
+
+		public const short ERRLOG_NORMAL = 3;
+		public const short ERRLOG_DETAILED = 3;
+		public const short ERRLOG_FILE_ONLY = 3;
+		public const short ERRLOG_FILE_AND_SCREEN = 3;
+		public const short ERR_SEVERITY_FATAL = 3;
+
 		public class enmErrorType
 		{
 			public const short ERROR = 3;
@@ -478,6 +533,37 @@ namespace TickerPlant_Common
             }
 			return strFileName;
             
+		}
+
+		/// <summary>
+		/// Writes a table (a header line of column names, then one line a row, tab-separated) to
+		/// &lt;name&gt;.txt in the log folder, replacing an earlier file of that name: the derivative
+		/// pricer keeps there the input tables of its last valuation. A null table writes nothing.
+		/// </summary>
+		public static void WriteDataToFile(System.Data.DataTable f_dtData, string f_strFileName)
+		{
+			try
+			{
+				CErrorLog objLogInstance = new CErrorLog();
+				if (f_dtData == null || string.IsNullOrEmpty(objLogInstance.m_strErrorLogPath) || !System.IO.Directory.Exists(objLogInstance.m_strErrorLogPath))
+				{
+					return;
+				}
+				System.Text.StringBuilder sbText = new System.Text.StringBuilder();
+				for (int nColumn = 0; nColumn < f_dtData.Columns.Count; nColumn++)
+				{
+					sbText.Append(nColumn > 0 ? "\t" : "").Append(f_dtData.Columns[nColumn].ColumnName);
+				}
+				sbText.AppendLine();
+				foreach (System.Data.DataRow drRow in f_dtData.Rows)
+				{
+					sbText.AppendLine(string.Join("\t", System.Array.ConvertAll(drRow.ItemArray, objValue => System.Convert.ToString(objValue))));
+				}
+				System.IO.File.WriteAllText(objLogInstance.ErrorLogPath + f_strFileName + ".txt", sbText.ToString());
+			}
+			catch (Exception)
+			{
+			}
 		}
 	}
 }

@@ -9,6 +9,13 @@ namespace TickerPlant_Common
     public class CExchangeSegments
     {
         public const int FINANCIALSPREAD = 50;
+        /// <summary>
+        /// The cash segments the equity screener asks for: NSE (4), BSE (3) and MCX-SX (34), as the UI's
+        /// ENUM_TICKERPLANT_SEGMENT_ID numbers them.
+        /// </summary>
+        public const int nsecmid = 4;
+        public const int bsecmid = 3;
+        public const int com = 34;
     }
 
     /// <summary>

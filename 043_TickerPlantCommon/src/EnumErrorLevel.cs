@@ -11,5 +11,6 @@ namespace TickerPlant_Common
         public const short MAJOR = 1;
         public const short MINOR = 1;
         public const short PRINT = 1;
+        public const short WARNING = 1;
     }
 }

@@ -16,6 +16,9 @@ namespace TickerPlant_Common
     /// </summary>
     public enum ErrorType
     {
-        System = 1
+        System = 1,
+        // The commodity and LME windows' faults ((int)ErrorType.X): the UI log (flag 3); no file gives them.
+        UnhandledException = 3,
+        Critical = 3
     }
 }

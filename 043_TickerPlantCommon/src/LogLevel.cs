@@ -14,7 +14,9 @@ namespace TickerPlant_Common
         LOG_ERROR = 1,
         LOG_DEBUG = 1,
         LOG_WARNING = 1,
-        ApplicationLogLevel2 = 1
+        ApplicationLogLevel2 = 1,
+        PROGRAM_ERROR = 1,
+        PROGRAM_WARNING = 1
     }
 
     /// <summary>
@@ -23,7 +25,9 @@ namespace TickerPlant_Common
     /// </summary>
     public enum enumLogType
     {
-        CRITICAL = 17
+        CRITICAL = 17,
+        // the FWD rate calculator's live-update errors: the UI log (flag 3)
+        TYPE_ERROR = 3
     }
 
     /// <summary>
@@ -33,6 +37,8 @@ namespace TickerPlant_Common
     public class CErrorSeverity
     {
         public const short MEDIUM_SEVERITY = 17;
+        public const short SeverityLevel1 = 1;
+        public const short SeverityLevel3 = 1;
     }
 
     /// <summary>

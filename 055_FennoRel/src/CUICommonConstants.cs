@@ -10,6 +10,12 @@ namespace FennoRel
         #region --Defining UI Common Constants--
 
         /// <summary>
+        /// Log flag the mandi spot report hands to CErrorLog.WriteLog (uncast); no file gives it: the UI log
+        /// (flag 3), as CErrorLog.enmErrorType.
+        /// </summary>
+        public const short ERROR = 3;
+
+        /// <summary>
         /// These VAL_ASCII_ values are public static fields, not const. Reassigning one at run time
         /// changes every key filter that reads it. 48..57 are the character codes of '0'..'9'.
         /// </summary>

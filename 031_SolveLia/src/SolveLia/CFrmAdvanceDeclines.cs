@@ -21,6 +21,15 @@ namespace TickerPlant_UI
     /// </summary>
     public class CFrmAdvanceDeclines : global::TickerPlant_UI.frmUIBaseAsync
     {
+        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        private bool FormLoadFlag;
+        private bool m_bIsCmbBxVisible;
+        private System.Windows.Forms.Timer m_objFormRefreshTimer = new System.Windows.Forms.Timer();
+
+        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        private CFrmUIVisualSettings m_objVisualSettings;
+        private string m_strPreferredExchange = "";
+
         #region Variable Declaration
         #region Constant
 

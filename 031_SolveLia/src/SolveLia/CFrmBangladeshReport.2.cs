@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using TickerPlant_Common;
 using FennoRel;
-using WebServiceConstant;
 
 namespace TickerPlant_UI
 {

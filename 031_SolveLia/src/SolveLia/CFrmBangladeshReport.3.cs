@@ -3,16 +3,11 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using TickerPlant_UI.LorvaDex_WinForms;
 using System.IO;
 using TickerPlant_Common;
 using FennoRel;
-using TPContributors;
 using System.Web.Services.Protocols;
-using TickerPlant_Global.UIProcessLayer;
-using LorvaDex_WebPageReader;
 using TorveZo;
-using System.Windows.Forms.DataVisualization.Charting;
 using ZALVORIX;
 using ZedGraph;
 

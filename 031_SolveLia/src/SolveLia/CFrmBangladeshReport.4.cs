@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Data;
 using TickerPlant_Global;
 using TickerPlant_Common;
-using InfoFeedApplicationCommon;
 using Excel = Microsoft.Office.Interop.Excel;
 using TickerPlant_BSE;
 using FennoRel;

@@ -24,6 +24,12 @@ namespace TickerPlant_UI
     #endregion
     public partial class CFrmBangladeshReport : frmUIBase
     {
+        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        private Size FormSize;
+        private Point currentWindowLocation;
+        private bool isClickedOnHeader;
+        private bool z;
+
         #region Instance Variables
 
         private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();

@@ -18,6 +18,16 @@ namespace TickerPlant_UI
 {
     public class CFrmDailyPriceTrend : frmUIBaseAsync
     {
+        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        private bool m_bIsHeaderPanelVisible;
+        private Point m_objFormLocation;
+        private Size m_objFormSize;
+
+        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        private CFrmUIVisualSettings m_objVisualSettings;
+        private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();
+        private string m_strPreferredExchange = "";
+
         #region ...... Variables ......
 
         private const string SOLVELIA_LUT = " - LUT : ";
@@ -693,7 +703,7 @@ namespace TickerPlant_UI
                 {
                     m_ToolStripMenuItemExportExcel.Enabled = false;
                 }
-                else if (FennoRel.CUIFunctions.ExportToExcel == true)
+                else if (CUIFunctions.ExportToExcel == true)
                 {
                     m_ToolStripMenuItemExportExcel.Enabled = true;
                 }
@@ -1399,7 +1409,7 @@ namespace TickerPlant_UI
             if (m_MenuItemUserDefined.Checked)
             {
                 //File Path
-                string l_strFilePath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strApplicationName + "\\Portfolio\\Market Watch";
+                string l_strFilePath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + bu + "\\Portfolio\\Market Watch";
 
                 string[] l_strFile = null;
                 string l_strFileName = "";

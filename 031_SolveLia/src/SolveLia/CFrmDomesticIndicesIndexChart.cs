@@ -187,11 +187,11 @@ namespace TickerPlant_UI
                     // The browser is not added to the form until the page has loaded and been
                     // checked.
                     m_objwebIndexChart.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler(m_objwebIndexChart_DocumentCompleted);
-                    m_objwebIndexChart.Navigate(l_strURl + "/CIndexInteractiveChart.aspx" + "?ClientType=" + CUIConstants.LORVADEX_VARIABLE_CLIENTTYPE_TERMINAL + "&SId=" + m_strSessionId);
+                    m_objwebIndexChart.Navigate(l_strURl + "/CIndexInteractiveChart.aspx" + "?ClientType=" + CUIConstants.TICKERPLANT_VARIABLE_CLIENTTYPE_TERMINAL + "&SId=" + m_strSessionId);
                 }
                 else
                 {
-                    m_LabelMessage.Text = CUIConstants.LORVADEX_DATA_NOT_FOUND_MESSAGE;
+                    m_LabelMessage.Text = CUIConstants.TICKERPLANT_DATA_NOT_FOUND_MESSAGE;
                 }
                 m_objRestoreSize = Size;
                 m_objLocation = Location;
@@ -252,7 +252,7 @@ namespace TickerPlant_UI
 
             try
             {
-                if (m_objwebIndexChart.Document.GetElementById(CUIConstants.LORVADEX_HIDDEN_TEXTBOX_ID) != null)
+                if (m_objwebIndexChart.Document.GetElementById(CUIConstants.TICKERPLANT_HIDDEN_TEXTBOX_ID) != null)
                 {
                     m_objwebIndexChart.Parent = this;
                     m_objwebIndexChart.Show();
@@ -261,7 +261,7 @@ namespace TickerPlant_UI
                 }
                 else
                 {
-                    m_LabelMessage.Text = CUIConstants.LORVADEX_DATA_NOT_FOUND_MESSAGE;
+                    m_LabelMessage.Text = CUIConstants.TICKERPLANT_DATA_NOT_FOUND_MESSAGE;
                 }
                 // The handler is removed after the first completed document, so later frame or
                 // page loads are not checked again.

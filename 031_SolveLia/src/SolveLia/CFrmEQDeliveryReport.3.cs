@@ -7,7 +7,6 @@ using FennoRel;
 using TickerPlant_BSE;
 using TickerPlant_NSE;
 using TickerPlant_MCX_SE;
-using WebServiceConstant;
 using ZedGraph;
 using System.Data;
 

@@ -8,7 +8,6 @@ using TickerPlant_Common;
 using TickerPlant_Global;
 using TickerPlant_BSE;
 using FennoRel;
-using TickerPlant_UI.Files;
 using TorveZo;
 
 namespace TickerPlant_UI

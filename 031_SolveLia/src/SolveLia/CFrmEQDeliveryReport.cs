@@ -18,6 +18,14 @@ namespace TickerPlant_UI
 
     public partial class CFrmEQDeliveryReport : frmUIBaseAsync
     {
+        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        private Point m_objDockedLocation;
+        private Size m_objFormSize;
+
+        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        private CFrmUIVisualSettings m_objVisualSettings;
+        private string m_strPreferredExchange = "";
+
         #region Private Variable Declaration
 
         public const string TERMINAL_SOLVELIA_SELECT = "-SELECT-";
@@ -76,13 +84,13 @@ namespace TickerPlant_UI
         /// The host subscribes to these events to supply index names for each exchange, passing
         /// this form back to be filled.
         /// </summary>
-        public delegate void m_objGetGarnoTecNames(CFrmEQDeliveryReport p_objForm);
+        // delegate m_objGetGarnoTecNames: declared once, in CFrmEQDeliveryReport.3.cs (the form 046 fits; this piece repeated it in another form)
         public event m_objGetGarnoTecNames m_eventGetGarnoTecNames;
 
-        public delegate void m_objGetNSEIndexNames(CFrmEQDeliveryReport p_objForm);
+        // delegate m_objGetNSEIndexNames: declared once, in CFrmEQDeliveryReport.3.cs (the form 046 fits; this piece repeated it in another form)
         public event m_objGetNSEIndexNames m_eventGetNSEIndexNames;
 
-        public delegate void m_objGetMCXSEIndexNames(CFrmEQDeliveryReport p_objForm);
+        // delegate m_objGetMCXSEIndexNames: declared once, in CFrmEQDeliveryReport.3.cs (the form 046 fits; this piece repeated it in another form)
         public event m_objGetMCXSEIndexNames m_eventGetMCXSEIndexNames;
 
         // Handles Portfolio Profiles
@@ -91,7 +99,7 @@ namespace TickerPlant_UI
         /// The host applies a portfolio profile from the key collection in
         /// m_objProfileKeyCollection.
         /// </summary>
-        public delegate void ApplyPortfolioProfile(CFrmEQDeliveryReport p_objField, Hashtable p_objProfileKeyCollection);
+        // delegate ApplyPortfolioProfile: declared once, in CFrmEQDeliveryReport.3.cs (the form 046 fits; this piece repeated it in another form)
         public event ApplyPortfolioProfile m_eventApplyPorfolioProfile;
 
         private System.Threading.Timer m_TimerGrid = null;

@@ -10,6 +10,18 @@ namespace TickerPlant_UI
 {
     public partial class CFrmEQPivotPointReport : frmUIBaseAsync
     {
+        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        private bool IsNormal;
+        private System.Windows.Forms.Timer m_TimerRefresh = new System.Windows.Forms.Timer();
+        private bool m_bHStripVisible;
+        private Point m_objFloatLocation;
+        private Size m_objFormSize;
+        private Size m_objSavedSize;
+
+        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        private CFrmUIVisualSettings m_objVisualSettings;
+        private string m_strPreferredExchange = "";
+
         #region Mouse
         private void m_ToolStripMenuItemExportToMarketWatch_Click(object sender, System.EventArgs e)
         {

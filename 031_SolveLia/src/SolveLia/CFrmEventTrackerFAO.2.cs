@@ -526,7 +526,7 @@ namespace TickerPlant_UI
                         if (m_objHashTable.ContainsKey(l_strKey))
                         {
                             m_objHashTable.Remove(l_strKey);
-                            dk(l_nSegmentID, l_nInstrumentType, (int)m_objVASDeleteMessage[l_nLoop], 1);
+                            SendEventDelBCastRequestEvnt(l_nSegmentID, l_nInstrumentType, (int)m_objVASDeleteMessage[l_nLoop], 1);
                         }
                     }
                 }
@@ -567,7 +567,7 @@ namespace TickerPlant_UI
                         {
 
                             m_objHashTable.Add(l_strKey, l_strKey);
-                            dj(l_nSegmentID, l_nInstrumentType, 15, 1);
+                            SendEventBCastRequestEvnt(l_nSegmentID, l_nInstrumentType, 15, 1);
                         }
                     }
                     if (m_objEventTrackerConfig.m_bDownSideGap == true)
@@ -577,7 +577,7 @@ namespace TickerPlant_UI
                         {
 
                             m_objHashTable.Add(l_strKey, l_strKey);
-                            dj(l_nSegmentID, l_nInstrumentType, 16, 1);
+                            SendEventBCastRequestEvnt(l_nSegmentID, l_nInstrumentType, 16, 1);
                         }
                     }
 
@@ -592,28 +592,28 @@ namespace TickerPlant_UI
                         {
 
                             m_objHashTable.Add(l_strKey, l_strKey);
-                            dj(l_nSegmentID, l_nInstrumentType, 17, 1);
+                            SendEventBCastRequestEvnt(l_nSegmentID, l_nInstrumentType, 17, 1);
                         }
                         l_strKey = l_nSegmentID + "|" + l_nInstrumentType + "|" + 54;
                         if (m_objHashTable.ContainsKey(l_strKey) == false)
                         {
 
                             m_objHashTable.Add(l_strKey, l_strKey);
-                            dj(l_nSegmentID, l_nInstrumentType, 54, 1);
+                            SendEventBCastRequestEvnt(l_nSegmentID, l_nInstrumentType, 54, 1);
                         }
                         l_strKey = l_nSegmentID + "|" + l_nInstrumentType + "|" + 56;
                         if (m_objHashTable.ContainsKey(l_strKey) == false)
                         {
 
                             m_objHashTable.Add(l_strKey, l_strKey);
-                            dj(l_nSegmentID, l_nInstrumentType, 56, 1);
+                            SendEventBCastRequestEvnt(l_nSegmentID, l_nInstrumentType, 56, 1);
                         }
                         l_strKey = l_nSegmentID + "|" + l_nInstrumentType + "|" + 50;
                         if (m_objHashTable.ContainsKey(l_strKey) == false)
                         {
 
                             m_objHashTable.Add(l_strKey, l_strKey);
-                            dj(l_nSegmentID, l_nInstrumentType, 50, 1);
+                            SendEventBCastRequestEvnt(l_nSegmentID, l_nInstrumentType, 50, 1);
                         }
                     }
 
@@ -624,28 +624,28 @@ namespace TickerPlant_UI
                         {
 
                             m_objHashTable.Add(l_strKey, l_strKey);
-                            dj(l_nSegmentID, l_nInstrumentType, 18, 1);
+                            SendEventBCastRequestEvnt(l_nSegmentID, l_nInstrumentType, 18, 1);
                         }
                         l_strKey = l_nSegmentID + "|" + l_nInstrumentType + "|" + 55;
                         if (m_objHashTable.ContainsKey(l_strKey) == false)
                         {
 
                             m_objHashTable.Add(l_strKey, l_strKey);
-                            dj(l_nSegmentID, l_nInstrumentType, 55, 1);
+                            SendEventBCastRequestEvnt(l_nSegmentID, l_nInstrumentType, 55, 1);
                         }
                         l_strKey = l_nSegmentID + "|" + l_nInstrumentType + "|" + 57;
                         if (m_objHashTable.ContainsKey(l_strKey) == false)
                         {
 
                             m_objHashTable.Add(l_strKey, l_strKey);
-                            dj(l_nSegmentID, l_nInstrumentType, 57, 1);
+                            SendEventBCastRequestEvnt(l_nSegmentID, l_nInstrumentType, 57, 1);
                         }
                         l_strKey = l_nSegmentID + "|" + l_nInstrumentType + "|" + 51;
                         if (m_objHashTable.ContainsKey(l_strKey) == false)
                         {
 
                             m_objHashTable.Add(l_strKey, l_strKey);
-                            dj(l_nSegmentID, l_nInstrumentType, 51, 1);
+                            SendEventBCastRequestEvnt(l_nSegmentID, l_nInstrumentType, 51, 1);
                         }
                     }
 
@@ -655,7 +655,7 @@ namespace TickerPlant_UI
                         if (m_objHashTable.ContainsKey(l_strKey) == false)
                         {
                             m_objHashTable.Add(l_strKey, l_strKey);
-                            dj(l_nSegmentID, l_nInstrumentType, 10, 1);
+                            SendEventBCastRequestEvnt(l_nSegmentID, l_nInstrumentType, 10, 1);
                         }
 
                     }
@@ -665,7 +665,7 @@ namespace TickerPlant_UI
                         if (m_objHashTable.ContainsKey(l_strKey) == false)
                         {
                             m_objHashTable.Add(l_strKey, l_strKey);
-                            dj(l_nSegmentID, l_nInstrumentType, 9, 1);
+                            SendEventBCastRequestEvnt(l_nSegmentID, l_nInstrumentType, 9, 1);
                         }
 
                     }
@@ -675,7 +675,7 @@ namespace TickerPlant_UI
                         if (m_objHashTable.ContainsKey(l_strKey) == false)
                         {
                             m_objHashTable.Add(l_strKey, l_strKey);
-                            dj(l_nSegmentID, l_nInstrumentType, 50, 1);
+                            SendEventBCastRequestEvnt(l_nSegmentID, l_nInstrumentType, 50, 1);
                         }
                     }
                     if (m_objEventTrackerConfig.m_bWeek52Low == true)
@@ -684,7 +684,7 @@ namespace TickerPlant_UI
                         if (m_objHashTable.ContainsKey(l_strKey) == false)
                         {
                             m_objHashTable.Add(l_strKey, l_strKey);
-                            dj(l_nSegmentID, l_nInstrumentType, 51, 1);
+                            SendEventBCastRequestEvnt(l_nSegmentID, l_nInstrumentType, 51, 1);
                         }
                     }
                     if (m_objEventTrackerConfig.m_bLifetimeHigh == true)
@@ -693,7 +693,7 @@ namespace TickerPlant_UI
                         if (m_objHashTable.ContainsKey(l_strKey) == false)
                         {
                             m_objHashTable.Add(l_strKey, l_strKey);
-                            dj(l_nSegmentID, l_nInstrumentType, 52, 1);
+                            SendEventBCastRequestEvnt(l_nSegmentID, l_nInstrumentType, 52, 1);
                         }
                     }
                     if (m_objEventTrackerConfig.m_bLifetimeLow == true)
@@ -702,7 +702,7 @@ namespace TickerPlant_UI
                         if (m_objHashTable.ContainsKey(l_strKey) == false)
                         {
                             m_objHashTable.Add(l_strKey, l_strKey);
-                            dj(l_nSegmentID, l_nInstrumentType, 53, 1);
+                            SendEventBCastRequestEvnt(l_nSegmentID, l_nInstrumentType, 53, 1);
                         }
                     }
                     // Several flags share codes, so the order of these blocks does not matter.
@@ -714,19 +714,19 @@ namespace TickerPlant_UI
                         {
 
                             m_objHashTable.Add(l_strKey, l_strKey);
-                            dj(l_nSegmentID, l_nInstrumentType, 54, 1);
+                            SendEventBCastRequestEvnt(l_nSegmentID, l_nInstrumentType, 54, 1);
                         }
                         l_strKey = l_nSegmentID + "|" + l_nInstrumentType + "|" + 56;
                         if (m_objHashTable.ContainsKey(l_strKey) == false)
                         {
                             m_objHashTable.Add(l_strKey, l_strKey);
-                            dj(l_nSegmentID, l_nInstrumentType, 56, 1);
+                            SendEventBCastRequestEvnt(l_nSegmentID, l_nInstrumentType, 56, 1);
                         }
                         l_strKey = l_nSegmentID + "|" + l_nInstrumentType + "|" + 50;
                         if (m_objHashTable.ContainsKey(l_strKey) == false)
                         {
                             m_objHashTable.Add(l_strKey, l_strKey);
-                            dj(l_nSegmentID, l_nInstrumentType, 50, 1);
+                            SendEventBCastRequestEvnt(l_nSegmentID, l_nInstrumentType, 50, 1);
                         }
                     }
 
@@ -736,19 +736,19 @@ namespace TickerPlant_UI
                         if (m_objHashTable.ContainsKey(l_strKey) == false)
                         {
                             m_objHashTable.Add(l_strKey, l_strKey);
-                            dj(l_nSegmentID, l_nInstrumentType, 55, 1);
+                            SendEventBCastRequestEvnt(l_nSegmentID, l_nInstrumentType, 55, 1);
                         }
                         l_strKey = l_nSegmentID + "|" + l_nInstrumentType + "|" + 57;
                         if (m_objHashTable.ContainsKey(l_strKey) == false)
                         {
                             m_objHashTable.Add(l_strKey, l_strKey);
-                            dj(l_nSegmentID, l_nInstrumentType, 57, 1);
+                            SendEventBCastRequestEvnt(l_nSegmentID, l_nInstrumentType, 57, 1);
                         }
                         l_strKey = l_nSegmentID + "|" + l_nInstrumentType + "|" + 51;
                         if (m_objHashTable.ContainsKey(l_strKey) == false)
                         {
                             m_objHashTable.Add(l_strKey, l_strKey);
-                            dj(l_nSegmentID, l_nInstrumentType, 51, 1);
+                            SendEventBCastRequestEvnt(l_nSegmentID, l_nInstrumentType, 51, 1);
                         }
                     }
 
@@ -758,13 +758,13 @@ namespace TickerPlant_UI
                         if (m_objHashTable.ContainsKey(l_strKey) == false)
                         {
                             m_objHashTable.Add(l_strKey, l_strKey);
-                            dj(l_nSegmentID, l_nInstrumentType, 56, 1);
+                            SendEventBCastRequestEvnt(l_nSegmentID, l_nInstrumentType, 56, 1);
                         }
                         l_strKey = l_nSegmentID + "|" + l_nInstrumentType + "|" + 50;
                         if (m_objHashTable.ContainsKey(l_strKey) == false)
                         {
                             m_objHashTable.Add(l_strKey, l_strKey);
-                            dj(l_nSegmentID, l_nInstrumentType, 50, 1);
+                            SendEventBCastRequestEvnt(l_nSegmentID, l_nInstrumentType, 50, 1);
                         }
                     }
 
@@ -774,13 +774,13 @@ namespace TickerPlant_UI
                         if (m_objHashTable.ContainsKey(l_strKey) == false)
                         {
                             m_objHashTable.Add(l_strKey, l_strKey);
-                            dj(l_nSegmentID, l_nInstrumentType, 57, 1);
+                            SendEventBCastRequestEvnt(l_nSegmentID, l_nInstrumentType, 57, 1);
                         }
                         l_strKey = l_nSegmentID + "|" + l_nInstrumentType + "|" + 51;
                         if (m_objHashTable.ContainsKey(l_strKey) == false)
                         {
                             m_objHashTable.Add(l_strKey, l_strKey);
-                            dj(l_nSegmentID, l_nInstrumentType, 51, 1);
+                            SendEventBCastRequestEvnt(l_nSegmentID, l_nInstrumentType, 51, 1);
                         }
                     }
                     if (m_objEventTrackerConfig.m_bWeekVolumeCrossOver == true)
@@ -789,7 +789,7 @@ namespace TickerPlant_UI
                         if (m_objHashTable.ContainsKey(l_strKey) == false)
                         {
                             m_objHashTable.Add(l_strKey, l_strKey);
-                            dj(l_nSegmentID, l_nInstrumentType, 58, 1);
+                            SendEventBCastRequestEvnt(l_nSegmentID, l_nInstrumentType, 58, 1);
                         }
 
                     }
@@ -799,7 +799,7 @@ namespace TickerPlant_UI
                         if (m_objHashTable.ContainsKey(l_strKey) == false)
                         {
                             m_objHashTable.Add(l_strKey, l_strKey);
-                            dj(l_nSegmentID, l_nInstrumentType, 59, 1);
+                            SendEventBCastRequestEvnt(l_nSegmentID, l_nInstrumentType, 59, 1);
                         }
                     }
                     if (m_objEventTrackerConfig.m_bNear52WeekLow == true)
@@ -808,7 +808,7 @@ namespace TickerPlant_UI
                         if (m_objHashTable.ContainsKey(l_strKey) == false)
                         {
                             m_objHashTable.Add(l_strKey, l_strKey);
-                            dj(l_nSegmentID, l_nInstrumentType, 60, 1);
+                            SendEventBCastRequestEvnt(l_nSegmentID, l_nInstrumentType, 60, 1);
                         }
                     }
 
@@ -888,7 +888,7 @@ namespace TickerPlant_UI
                     l_nInstrumentType = Convert.ToInt32(l_strData[1]);
                     l_nRecordType = Convert.ToInt32(l_strData[2]);
                     m_objHashTable.Remove(l_strKey);
-                    dk(l_nSegmentID, l_nInstrumentType, l_nRecordType, 1);
+                    SendEventDelBCastRequestEvnt(l_nSegmentID, l_nInstrumentType, l_nRecordType, 1);
                 }
             }
             catch (Exception l_objException)

@@ -449,38 +449,38 @@ namespace TickerPlant_UI
                             case 1:
                                 m_nSegmentID = 4;
                                 m_nInstrumentType = 2;
-                                xz.Invoke(m_nSegmentID, m_nInstrumentType, 1);
+                                SendEventBCastRequestEvnt.Invoke(m_nSegmentID, m_nInstrumentType, 1);
                                 m_objHashRequest.Add(1, "NSE");
                                 break;
                             case 2:
                                 m_nSegmentID = 2;
                                 m_nInstrumentType = 1;
-                                xz.Invoke(m_nSegmentID, m_nInstrumentType, 1);
+                                SendEventBCastRequestEvnt.Invoke(m_nSegmentID, m_nInstrumentType, 1);
                                 m_objHashRequest.Add(2, "MCX");
                                 break;
                             case 4:
                                 m_nSegmentID = 34;
                                 m_nInstrumentType = 1;
-                                xz.Invoke(m_nSegmentID, m_nInstrumentType, 1);
+                                SendEventBCastRequestEvnt.Invoke(m_nSegmentID, m_nInstrumentType, 1);
                                 m_objHashRequest.Add(4, "MCX-SX");
                                 break;
                             case 5:
                                 m_nSegmentID = 34;
                                 m_nInstrumentType = 4;
-                                xz.Invoke(m_nSegmentID, m_nInstrumentType, 1);
+                                SendEventBCastRequestEvnt.Invoke(m_nSegmentID, m_nInstrumentType, 1);
                                 m_objHashRequest.Add(5, "MCX-SX");
                                 break;
                             case 6:
                                 m_nSegmentID = 35;
                                 m_nInstrumentType = 1;
-                                xz.Invoke(m_nSegmentID, m_nInstrumentType, 1);
+                                SendEventBCastRequestEvnt.Invoke(m_nSegmentID, m_nInstrumentType, 1);
                                 m_objHashRequest.Add(6, "NSE-CUR");
                                 break;
 
                             case 3:
                                 m_nSegmentID = 9;
                                 m_nInstrumentType = 1;
-                                xz.Invoke(m_nSegmentID, m_nInstrumentType, 1);
+                                SendEventBCastRequestEvnt.Invoke(m_nSegmentID, m_nInstrumentType, 1);
                                 m_objHashRequest.Add(3, "NCDEX");
                                 break;
                         }

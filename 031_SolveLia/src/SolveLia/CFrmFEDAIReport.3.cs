@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using FennoRel;
-using LorvaDex_DataTypes;
 using TickerPlant_Common;
 using System.Net.Sockets;
 using System.Windows.Forms;

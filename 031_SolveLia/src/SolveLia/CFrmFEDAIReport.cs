@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Threading;
 
 
-using TickerPlant_Global.UI;
 using TickerPlant_Common;
 using FennoRel;
 

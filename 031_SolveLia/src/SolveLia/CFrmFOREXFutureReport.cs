@@ -40,7 +40,7 @@ namespace TickerPlant_UI
 	/// <summary>
 	/// Summary description for CFrmForexFutureReport.
 	/// </summary>
-	public class CFrmFOREXFutureReport : frmUIBaseAsync
+	public partial class CFrmFOREXFutureReport : frmUIBaseAsync
 	{
 
         #region private Member Declarations

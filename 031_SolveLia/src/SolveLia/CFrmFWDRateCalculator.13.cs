@@ -1,4 +1,5 @@
 using System;
+using Excel = Microsoft.Office.Interop.Excel;
 using System.Runtime.Remoting.Contexts;
 using System.Linq;
 using System.Text;

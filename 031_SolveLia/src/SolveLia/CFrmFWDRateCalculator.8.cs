@@ -67,7 +67,7 @@ namespace TickerPlant_UI
                     // Tables[2] and the timestamp in Tables[3]. A pair not listed in any case
                     // falls through with no keys built, and later reaches the subscription step
                     // with an empty key list.
-                    switch (((TPComboBox)m_TPComboBoxCurrencyName).Text)
+                    switch (((CTickerPlantComboBox)m_TPComboBoxCurrencyName).Text)
                     {
                         case "USDINR":
                             // More than four tables are required because this branch reads
@@ -364,7 +364,7 @@ namespace TickerPlant_UI
                                     // is below -11, so only those tenor rows are shown and keyed.
                                     // The pair text goes straight into the filter expression, so a
                                     // quote character in it would break the expression.
-                                    l_objFwdDataView.RowFilter = "sSymbol = '" + ((TPComboBox)m_TPComboBoxCurrencyName).Text + "' AND nOrder < -11";
+                                    l_objFwdDataView.RowFilter = "sSymbol = '" + ((CTickerPlantComboBox)m_TPComboBoxCurrencyName).Text + "' AND nOrder < -11";
                                     fwdDataRow = l_objFwdDataView.Table.NewRow();
                                     // l_objFwdDataView[0] needs at least one row matching the
                                     // filter. With none, the index throws and the method ends in
@@ -410,9 +410,9 @@ namespace TickerPlant_UI
                                     string CurrencySuffix = "";
 
                                     //SECOND PART OF SELECTED CURRENCY IN GRID..ie., INR in USDINR
-                                    string CurrencySubfixString = ((TPComboBox)m_TPComboBoxCurrencyName).Text.Trim().Substring(3, 3);
+                                    string CurrencySubfixString = ((CTickerPlantComboBox)m_TPComboBoxCurrencyName).Text.Trim().Substring(3, 3);
 
-                                    strCurrencyProgram = ((TPComboBox)m_TPComboBoxCurrencyName).Text.Trim().Substring(0, 3);
+                                    strCurrencyProgram = ((CTickerPlantComboBox)m_TPComboBoxCurrencyName).Text.Trim().Substring(0, 3);
                                     //IF Selected Currency is NOT USD, since we need to fetch holiday calendar for 2nd Country
                                     if (strCurrencyProgram != CurrencyPrefix)
                                     {
@@ -810,7 +810,7 @@ namespace TickerPlant_UI
                                     // For the major USD pairs, the rows kept have nOrder below -4,
                                     // except -9, -10 and -11. This is a different tenor set from
                                     // the other USD pairs, which keep only rows below -11.
-                                    l_objFwdDataView.RowFilter = "sSymbol = '" + ((TPComboBox)m_TPComboBoxCurrencyName).Text + "' AND nOrder < -4 AND nOrder <> -11  AND nOrder <> -10  AND nOrder <> -9";
+                                    l_objFwdDataView.RowFilter = "sSymbol = '" + ((CTickerPlantComboBox)m_TPComboBoxCurrencyName).Text + "' AND nOrder < -4 AND nOrder <> -11  AND nOrder <> -10  AND nOrder <> -9";
                                     fwdDataRow = l_objFwdDataView.Table.NewRow();
                                     fwdDataRow["nOrder"] = Convert.ToInt32(l_objFwdDataView[0]["nOrder"]) - 1;
                                     fwdDataRow["sSymbol"] = m_objDataSet.Tables[0].Rows[0]["sSymbol"];
@@ -842,9 +842,9 @@ namespace TickerPlant_UI
                                     string CurrencySuffix = "";
 
                                     //SECOND PART OF SELECTED CURRENCY IN GRID..ie., INR in USDINR
-                                    string CurrencySubfixString = ((TPComboBox)m_TPComboBoxCurrencyName).Text.Trim().Substring(3, 3);
+                                    string CurrencySubfixString = ((CTickerPlantComboBox)m_TPComboBoxCurrencyName).Text.Trim().Substring(3, 3);
 
-                                    strCurrencyProgram = ((TPComboBox)m_TPComboBoxCurrencyName).Text.Trim().Substring(0, 3);
+                                    strCurrencyProgram = ((CTickerPlantComboBox)m_TPComboBoxCurrencyName).Text.Trim().Substring(0, 3);
                                     //IF Selected Currency is NOT USD, since we need to fetch holiday calendar for 2nd Country
                                     if (strCurrencyProgram != CurrencyPrefix)
                                     {
@@ -1192,7 +1192,7 @@ namespace TickerPlant_UI
                             // INR crosses branch again on the rate mode. Any text other than
                             // "Month End Rates" or "Month Wise Rates" builds no keys for these
                             // pairs.
-                            switch (((TPComboBox)m_TPComboBoxMonthRates).Text)
+                            switch (((CTickerPlantComboBox)m_TPComboBoxMonthRates).Text)
                             {
                                 case "Month End Rates":
                                     if (m_objDataSet.Tables.Count > 4)
@@ -1238,7 +1238,7 @@ namespace TickerPlant_UI
                                                 // becomes a third calendar. Its filter is on a third
                                                 // copy, so the USD, INR and base filters do not
                                                 // overwrite each other.
-                                                strCurrencyProgram = ((TPComboBox)m_TPComboBoxCurrencyName).Text.Trim().Substring(0, 3);
+                                                strCurrencyProgram = ((CTickerPlantComboBox)m_TPComboBoxCurrencyName).Text.Trim().Substring(0, 3);
 
                                                 DataSet objCountry1Dataset = new DataSet();
                                                 DataSet objSpreadDataset = new DataSet();
@@ -1339,7 +1339,7 @@ namespace TickerPlant_UI
                                                     // matched against the EURINR texts, so for those
                                                     // pairs only rows with a maturity get a forward
                                                     // date.
-                                                    if (((TPComboBox)m_TPComboBoxCurrencyName).Text == "GBPINR" || ((TPComboBox)m_TPComboBoxCurrencyName).Text == "JPYINR")
+                                                    if (((CTickerPlantComboBox)m_TPComboBoxCurrencyName).Text == "GBPINR" || ((CTickerPlantComboBox)m_TPComboBoxCurrencyName).Text == "JPYINR")
                                                     {
                                                         if (Convert.ToInt32(m_objDataSet.Tables[1].Rows[i]["nOrder"]) < 0)
                                                         {
@@ -1476,7 +1476,7 @@ namespace TickerPlant_UI
                                             strUSDDate = "";
                                             strCurrDate = "";
                                             strCurrency = "";
-                                            strCurrencyProgram = ((TPComboBox)m_TPComboBoxCurrencyName).Text.Trim().Substring(0, 3);
+                                            strCurrencyProgram = ((CTickerPlantComboBox)m_TPComboBoxCurrencyName).Text.Trim().Substring(0, 3);
 
                                             //Copy of m_objDataSet
                                             DataSet objCountry1Dataset = new DataSet();
@@ -1925,9 +1925,9 @@ namespace TickerPlant_UI
                     DateTime dtCalBaseDate = new DateTime();
                     string strForwardSymbol = "";
                     DateTime dtCalForwardDate = new DateTime();
-                    if (this.GetKeyCheckList != null)
+                    if (this.GetEventBCastRequestEvnt != null)
                     {
-                        m_objArrayListKeyCheck = this.GetKeyCheckList();
+                        m_objArrayListKeyCheck = this.GetEventBCastRequestEvnt();
                     }
 
                     // A true result is the case that goes ahead with filling and subscribing. A
@@ -1941,7 +1941,7 @@ namespace TickerPlant_UI
                         // symbol lookups read m_objSymbolAndDateHashTable, which that fill is
                         // expected to have populated.
                         FillGridByWebService();
-                        if (((TPComboBox)m_TPComboBoxMonthRates).Text == "Month End Rates")
+                        if (((CTickerPlantComboBox)m_TPComboBoxMonthRates).Text == "Month End Rates")
                         {
                             if (m_objMonthEndFwdDateDataTable.Rows.Count > 0)
                             {
@@ -2046,7 +2046,7 @@ namespace TickerPlant_UI
                                     // family offers. INR crosses list "1Y" and USD pairs list
                                     // "12M". Without this, setting the combo value to a label it
                                     // does not offer would fail and the row would be skipped.
-                                    switch (((TPComboBox)m_TPComboBoxCurrencyName).Text)
+                                    switch (((CTickerPlantComboBox)m_TPComboBoxCurrencyName).Text)
                                     {
                                         case "EURINR":
                                         case "JPYINR":
@@ -2161,7 +2161,7 @@ namespace TickerPlant_UI
                             //Create Spot Key ArrayList
                             this.m_arrKeys.Clear();
                             this.m_arrKeys.Add(m_arrSpotKey[0]);
-                            this.SubscribeKeys(this, this.m_arrSpotKey);
+                            this.SendEventBCastRequestEvnt(this, this.m_arrSpotKey);
 
                         }
                     }

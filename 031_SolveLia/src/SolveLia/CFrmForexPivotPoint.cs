@@ -8,10 +8,8 @@ using System.Windows.Forms;
 using System.Threading;
 
 
-using GlobalDataAccess;
 using TickerPlant_Common;
 using FennoRel;
-using WCFService;
 
 namespace TickerPlant_UI
 {

@@ -12,7 +12,7 @@ namespace TickerPlant_UI
   using TickerPlant_TPContributors;
   using FennoRel;
 
-  public class CFrmForexReport : frmUIBaseAsync
+  public partial class CFrmForexReport : frmUIBaseAsync
   {
     private const int TERMINAL_FOREX_SYMBOL_POSITION = 3;
     private const string TERMINAL_INTERNATIONAL_TYPE = "International";

@@ -19,6 +19,15 @@ namespace TickerPlant_UI
 {
     public class CFrmIndexBetaValues : frmUIBaseAsync
     {
+        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        private Size b_d;
+        private Point b_mlocation;
+
+        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        private CFrmUIVisualSettings m_objVisualSettings;
+        private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();
+        private string m_strPreferredExchange = "";
+
         #region Variables
 
         #region Form Variable

@@ -21,6 +21,16 @@ namespace TickerPlant_UI
 
     public class CFrmIndexDrivers : frmUIBaseAsync
     {
+        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        private bool m_bIsFirstLoad;
+        private Point m_objFloatLocation;
+        private Size m_objFormSize;
+
+        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();
+        private CFrmUIVisualSettings m_objVisualSettings;
+        private string m_strPreferredExchange = "";
+
         #region DATA MEMBERS
 
         private bool m_bIsFirstTime;

@@ -6,13 +6,20 @@ using System.Windows.Forms;
 using System.Data;
 using TickerPlant_Common;
 using FennoRel;
-using LorvaDex_Tokenizers;
 using System.Drawing;
 
 namespace TickerPlant_UI
 {
     public partial class CFrmIndexWeightageDetails : frmUIBaseAsync
     {
+        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        private System.Windows.Forms.Timer ab = new System.Windows.Forms.Timer();
+        private bool ac;
+
+        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        private CFrmUIVisualSettings m_objVisualSettings;
+        private string m_strPreferredExchange = "";
+
        
 
         #region Public Methods

@@ -5,11 +5,18 @@ using System.Text;
 using System.Windows.Forms;
 using System.Collections;
 using System.Data;
+using TickerPlant_Common;
 
 namespace TickerPlant_UI
 {
     public class CFrmInsuranceHistoricalNAVReport : frmUIBase
     {
+        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        private bool ac;
+
+        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        private CFrmUIVisualSettings m_objVisualSettings;
+
         #region TEMPLATE
         #region Variables
         #region Constant String Declaration

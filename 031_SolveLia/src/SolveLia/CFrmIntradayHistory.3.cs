@@ -292,9 +292,9 @@ namespace TickerPlant_UI
             DateTime time = Convert.ToDateTime("01/01/1980");
             DateTime time2 = Convert.ToDateTime("01/01/1980");
             string s = "";
-            if (this.aae != null)
+            if (this.m_eventGetTimeStamp != null)
             {
-                this.aae(ref dif);
+                this.m_eventGetTimeStamp(ref dif);
             }
             time2 = time2.AddSeconds((double) dif);
             int num2 = 0;
@@ -438,9 +438,9 @@ namespace TickerPlant_UI
             DateTime time = Convert.ToDateTime("01/01/1980");
             DateTime time2 = Convert.ToDateTime("01/01/1980");
             string s = "";
-            if (this.aae != null)
+            if (this.m_eventGetTimeStamp != null)
             {
-                this.aae(ref dif);
+                this.m_eventGetTimeStamp(ref dif);
             }
             time2 = time2.AddSeconds((double) dif);
             int num2 = 0;

@@ -34,9 +34,9 @@ namespace TickerPlant_UI
 				int num = 0;
 				// If aae is not set, num stays 0, so the current date is taken as 1 Jan 1980 and
 				// every contract with a valid expiry passes the filter.
-				if (this.aae != null)
+				if (this.m_eventGetTimeStamp != null)
 				{
-					this.aae(ref num);
+					this.m_eventGetTimeStamp(ref num);
 				}
 				scripInfo = (CTickerPlantBURSAMALAYSIAScripInfo)node;
 				// An option type of "XX" is never copied into the option type column.
@@ -123,9 +123,9 @@ namespace TickerPlant_UI
 				DateTime dateTime2 = new DateTime(1980, 1, 1);
 				strExpiry = "";
 				int num = 0;
-				if (this.aae != null)
+				if (this.m_eventGetTimeStamp != null)
 				{
-					this.aae(ref num);
+					this.m_eventGetTimeStamp(ref num);
 				}
 				scripInfo = (CTickerPlantBURSAMALAYSIAScripInfo)node;
 				if (CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType) != "XX")
@@ -202,9 +202,9 @@ namespace TickerPlant_UI
 				DateTime dateTime2 = new DateTime(1980, 1, 1);
 				strExpiry = "";
 				int num = 0;
-				if (this.aae != null)
+				if (this.m_eventGetTimeStamp != null)
 				{
-					this.aae(ref num);
+					this.m_eventGetTimeStamp(ref num);
 				}
 				scripInfo = (CTickerPlantBURSAMALAYSIAScripInfo)node;
 				if (CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType) != "XX")
@@ -281,9 +281,9 @@ namespace TickerPlant_UI
 				DateTime dateTime2 = new DateTime(1980, 1, 1);
 				strExpiry = "";
 				int num = 0;
-				if (this.aae != null)
+				if (this.m_eventGetTimeStamp != null)
 				{
-					this.aae(ref num);
+					this.m_eventGetTimeStamp(ref num);
 				}
 				scripInfo = (CTickerPlantBURSAMALAYSIAScripInfo)node;
 				if (CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType) != "XX")
@@ -364,9 +364,9 @@ namespace TickerPlant_UI
 				int num3 = 0;
 				string text2 = "";
 				// If aae is not set, num3 stays 0 and the current date is taken as 1 Jan 1980.
-				if (this.aae != null)
+				if (this.m_eventGetTimeStamp != null)
 				{
-					this.aae(ref num3);
+					this.m_eventGetTimeStamp(ref num3);
 				}
 				// Each node must be a CLorvaDexICEFutureScripInfo, because the cast throws on any
 				// other type.
@@ -476,9 +476,9 @@ namespace TickerPlant_UI
 				double num2 = 0.0;
 				int num3 = 0;
 				string text2 = "";
-				if (this.aae != null)
+				if (this.m_eventGetTimeStamp != null)
 				{
-					this.aae(ref num3);
+					this.m_eventGetTimeStamp(ref num3);
 				}
 				scripInfo = (CTickerPlantICEFutureScripInfo)node;
 				if (CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantICEFutureScripDetail.m_btOptionType) != "XX")
@@ -575,10 +575,10 @@ namespace TickerPlant_UI
 				strExpiry = "";
 				double num2 = 0.0;
 				int num3 = 0;
-				if (this.aae != null)
+				if (this.m_eventGetTimeStamp != null)
 				{
 					// If aae is not set, the current date stays at 1 Jan 1980.
-					this.aae(ref num3);
+					this.m_eventGetTimeStamp(ref num3);
 				}
 				scripInfo = (CTickerPlantICEFutureScripInfo)node;
 				if (CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantICEFutureScripDetail.m_btOptionType) != "XX")

@@ -13,11 +13,18 @@ using Microsoft.Win32;
 using System.Runtime.Remoting.Messaging;
 using TickerPlant_Common;
 using FennoRel;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace TickerPlant_UI
 {
     public partial class CFrmLASReport : frmUIBaseAsync
     {
+        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        private bool m_bHeaderVisiable;
+
+        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        private CFrmUIVisualSettings m_objVisualSettings;
+
         //constant for passing portfolio name as equity
         private const string EQUITY_ALL_PORTFOLIO_STRING = "EQ";
         private const string BSE_EQUITY_ALL_PORTFOLIO_STRING = "BSEEQ";
@@ -179,7 +186,7 @@ namespace TickerPlant_UI
                 }
                 // Saved portfolios are read from the user's Market Watch portfolio folder under
                 // the startup path.
-                m_strPortFolioFolderPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserFolderName + "\\Portfolio\\Market Watch";
+                m_strPortFolioFolderPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + bu + "\\Portfolio\\Market Watch";
                 AddInProfileComboBox();
                 // Data is fetched on load only when a workspace supplies both a criterion and a
                 // portfolio.

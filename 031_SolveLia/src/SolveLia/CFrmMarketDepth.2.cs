@@ -101,13 +101,13 @@ namespace TickerPlant_UI
         /// </summary>
         public void CFrmMarketDepth_FormClosing(object sender, FormClosingEventArgs e)
         {
-            zl(this);
+            MDIChildrenZOrderChangeEvent(this);
             DeInitializeMarketDepth();
             m_nInstanceCount--;
             // The null check keeps closing from throwing when no owner is listening.
-            if (aaa != null)
+            if (m_eventUnlinked != null)
             {
-                aaa(this);
+                m_eventUnlinked(this);
             }
         }
 

@@ -1975,8 +1975,8 @@ namespace TickerPlant_UI
                                     // returns -1. Otherwise the method falls through and returns
                                     // the same buffer at the end, so both paths give whatever
                                     // CreateKey wrote.
-                                    if (-1 == CNSEEQTouchlineDetail.CreateKey(l_objLorvaDexNSEEQTouchline.m_objLorvaDexMsgHeader.m_nSegmentId,
-                                                                              l_objLorvaDexNSEEQTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                                    if (-1 == CNSEEQTouchlineDetail.CreateKey(l_objLorvaDexNSEEQTouchline.m_objTickerPlantMsgHeader.m_nSegmentId,
+                                                                              l_objLorvaDexNSEEQTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                                               l_objLorvaDexNSEEQTouchline.m_nFTCode,
                                                                               l_objLorvaDexNSEEQTouchline.m_btSeries,
                                                                               l_objLorvaDexNSEEQTouchline.m_btMarketType,
@@ -1992,8 +1992,8 @@ namespace TickerPlant_UI
                             {
                                 case (int)CCommonConstants.ProjectProtocolMsgCode.PR_PPC_TOUCHLINE:
                                     CTickerPlantNSEFAOTouchline l_objLorvaDexNSEFAOTouchline = (CTickerPlantNSEFAOTouchline)f_objGeneralMessage;
-                                    if (-1 == CNSEFAOTouchlineDetail.CreateKey(l_objLorvaDexNSEFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId,
-                                                                               l_objLorvaDexNSEFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                                    if (-1 == CNSEFAOTouchlineDetail.CreateKey(l_objLorvaDexNSEFAOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId,
+                                                                               l_objLorvaDexNSEFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                                                l_objLorvaDexNSEFAOTouchline.m_nFTCode,
                                                                                l_objLorvaDexNSEFAOTouchline.m_btInstrument,
                                                                                l_objLorvaDexNSEFAOTouchline.m_nExpiryDate,
@@ -2007,8 +2007,8 @@ namespace TickerPlant_UI
 
                                 case (int)CCommonConstants.ProjectProtocolMsgCode.PR_PPC_OPENINTEREST:
                                     CTickerPlantNSEFAOOpenInterestInfo l_objLorvaDexNSEFAOOpenInterestInfo = (CTickerPlantNSEFAOOpenInterestInfo)f_objGeneralMessage;
-                                    if (-1 == CNSEFAOTouchlineDetail.CreateKey(l_objLorvaDexNSEFAOOpenInterestInfo.m_objLorvaDexMsgHeader.m_nSegmentId,
-                                                                               l_objLorvaDexNSEFAOOpenInterestInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                                    if (-1 == CNSEFAOTouchlineDetail.CreateKey(l_objLorvaDexNSEFAOOpenInterestInfo.m_objTickerPlantMsgHeader.m_nSegmentId,
+                                                                               l_objLorvaDexNSEFAOOpenInterestInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                                                l_objLorvaDexNSEFAOOpenInterestInfo.m_nFTCode,
                                                                                l_objLorvaDexNSEFAOOpenInterestInfo.m_btInstrument,
                                                                                l_objLorvaDexNSEFAOOpenInterestInfo.m_nExpiryDate,
@@ -2031,8 +2031,8 @@ namespace TickerPlant_UI
                             {
                                 case (int)CCommonConstants.ProjectProtocolMsgCode.PR_PPC_TOUCHLINE:
                                     CTickerPlantMCXTouchline l_objLorvaDexMCXTouchline = (CTickerPlantMCXTouchline)f_objGeneralMessage;
-                                    if (-1 == CMCXFAOTouchlineDetail.CreateKey(l_objLorvaDexMCXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId,
-                                                                               l_objLorvaDexMCXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                                    if (-1 == CMCXFAOTouchlineDetail.CreateKey(l_objLorvaDexMCXTouchline.m_objTickerPlantMsgHeader.m_nSegmentId,
+                                                                               l_objLorvaDexMCXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                                                l_objLorvaDexMCXTouchline.m_nFTCode,
                                                                                l_objLorvaDexMCXTouchline.m_nIdentifierOfTheUnderlying,
                                                                                l_objLorvaDexMCXTouchline.m_nMCXContractExpiry,
@@ -2050,8 +2050,8 @@ namespace TickerPlant_UI
                             {
                                 case (int)CCommonConstants.ProjectProtocolMsgCode.PR_PPC_TOUCHLINE:
                                     CTickerPlantMCXTouchline l_objLorvaDexMCXTouchline = (CTickerPlantMCXTouchline)f_objGeneralMessage;
-                                    if (-1 == CMCXSpotTouchlineDetail.CreateKey(l_objLorvaDexMCXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId,
-                                                                                l_objLorvaDexMCXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                                    if (-1 == CMCXSpotTouchlineDetail.CreateKey(l_objLorvaDexMCXTouchline.m_objTickerPlantMsgHeader.m_nSegmentId,
+                                                                                l_objLorvaDexMCXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                                                 l_objLorvaDexMCXTouchline.m_nFTCode,
                                                                                 l_objLorvaDexMCXTouchline.m_nInstrumentIdentifier,
                                                                                 ref l_strInstrumentName))

@@ -17,8 +17,17 @@ namespace TickerPlant_UI
     /// ProcessFunctionAsync fills m_objDataSet, then CallBackOnMainThread binds it to the grid and
     /// restarts the refresh timer.
     /// </summary>
-    public class CFrmMarketReport : FennoRel.frmUIBaseAsync
+    public class CFrmMarketReport : frmUIBaseAsync
     {
+        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        private bool m_bIsVisibilityChanged;
+        private Size m_objOldSize;
+        private Point m_objStartLocation;
+
+        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        private CFrmUIVisualSettings m_objVisualSettings;
+        private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();
+
         #region "Declarations"
 
         #region "Designer variable declaration"

@@ -340,7 +340,7 @@ namespace TickerPlant_UI
             catch (Exception ep)
             {
                 CErrorLog.WriteLog(m_strFormName, "m_dgvGridView_CellPainting()",
-                            ep.Message, EnumErrorType.SUB_ROUTINE_ERROR);
+                            ep.Message, (short)EnumErrorType.SUB_ROUTINE_ERROR);
             }
         } //End of m_dgvGridView_CellPainting()
 
@@ -370,7 +370,7 @@ namespace TickerPlant_UI
             catch (Exception ep)
             {
                 CErrorLog.WriteLog(m_strFormName, "m_btnZoomIn_Click()",
-                            ep.Message, EnumErrorType.SUB_ROUTINE_ERROR);
+                            ep.Message, (short)EnumErrorType.SUB_ROUTINE_ERROR);
             }
         } //End of m_btnZoomIn()
 
@@ -396,7 +396,7 @@ namespace TickerPlant_UI
             catch (Exception ep)
             {
                 CErrorLog.WriteLog(m_strFormName, "m_btnZoomOut_Click()",
-                            ep.Message, EnumErrorType.SUB_ROUTINE_ERROR);
+                            ep.Message, (short)EnumErrorType.SUB_ROUTINE_ERROR);
             }
         } //End of m_btnZoomOut_Click()
 
@@ -491,7 +491,7 @@ namespace TickerPlant_UI
             catch (Exception ep)
             {
                 CErrorLog.WriteLog(m_strFormName, "m_ContextMenuStrip_Opening()",
-                    ep.Message, EnumErrorType.SUB_ROUTINE_ERROR);
+                    ep.Message, (short)EnumErrorType.SUB_ROUTINE_ERROR);
             }
         }
 
@@ -509,7 +509,7 @@ namespace TickerPlant_UI
             catch (Exception ep)
             {
                 CErrorLog.WriteLog(m_strFormName, "m_dgvGridView_ColumnWidthChanged()",
-                            ep.Message, EnumErrorType.SUB_ROUTINE_ERROR);
+                            ep.Message, (short)EnumErrorType.SUB_ROUTINE_ERROR);
             }
         }
 
@@ -526,7 +526,7 @@ namespace TickerPlant_UI
             catch (Exception ep)
             {
                 CErrorLog.WriteLog(m_strFormName, "m_dgvGridView_MouseUp()",
-                            ep.Message, EnumErrorType.SUB_ROUTINE_ERROR);
+                            ep.Message, (short)EnumErrorType.SUB_ROUTINE_ERROR);
             }
         } //End of m_dgvGridView_MouseUp()
         /// <summary>
@@ -542,7 +542,7 @@ namespace TickerPlant_UI
             catch (Exception ep)
             {
                 CErrorLog.WriteLog(m_strFormName, "m_PanelHeader_MouseUp()",
-                            ep.Message, EnumErrorType.SUB_ROUTINE_ERROR);
+                            ep.Message, (short)EnumErrorType.SUB_ROUTINE_ERROR);
             }
         } //End of m_PanelHeader_MouseUp()
 
@@ -564,7 +564,7 @@ namespace TickerPlant_UI
             catch (Exception ep)
             {
                 CErrorLog.WriteLog(m_strFormName, "m_contextMenuAlwaysOnTop_Click()",
-                    ep.Message, EnumErrorType.SUB_ROUTINE_ERROR);
+                    ep.Message, (short)EnumErrorType.SUB_ROUTINE_ERROR);
             }
         }
 
@@ -584,7 +584,7 @@ namespace TickerPlant_UI
             catch (Exception ep)
             {
                 CErrorLog.WriteLog(m_strFormName, "m_contextMenuAlwaysOnTop_CheckedChanged()",
-                    ep.Message, EnumErrorType.SUB_ROUTINE_ERROR);
+                    ep.Message, (short)EnumErrorType.SUB_ROUTINE_ERROR);
             }
         }
 
@@ -605,7 +605,7 @@ namespace TickerPlant_UI
             catch (Exception ep)
             {
                 CErrorLog.WriteLog(m_strFormName, "m_dgvGridView_CellClick()",
-                            ep.Message, EnumErrorType.SUB_ROUTINE_ERROR);
+                            ep.Message, (short)EnumErrorType.SUB_ROUTINE_ERROR);
             }
         }//End of m_dgvGridView_CellClick()
 
@@ -677,7 +677,7 @@ namespace TickerPlant_UI
             catch (Exception ep)
             {
                 CErrorLog.WriteLog(m_strFormName, "SetScrollBars()",
-                            ep.Message, EnumErrorType.SUB_ROUTINE_ERROR);
+                            ep.Message, (short)EnumErrorType.SUB_ROUTINE_ERROR);
             }
         }//End of SetScrollBars()
 
@@ -694,7 +694,7 @@ namespace TickerPlant_UI
             catch (Exception ep)
             {
                 CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemScrollBarNone_Click()",
-                            ep.Message, EnumErrorType.SUB_ROUTINE_ERROR);
+                            ep.Message, (short)EnumErrorType.SUB_ROUTINE_ERROR);
             }
         }
         private void m_ToolStripMenuItemScrollBarHorizontal_Click(object sender, EventArgs e)
@@ -706,7 +706,7 @@ namespace TickerPlant_UI
             catch (Exception ep)
             {
                 CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemScrollBarHorizontal_Click()",
-                            ep.Message, EnumErrorType.SUB_ROUTINE_ERROR);
+                            ep.Message, (short)EnumErrorType.SUB_ROUTINE_ERROR);
             }
         }
         private void m_ToolStripMenuItemScrollBarVertical_Click(object sender, EventArgs e)
@@ -718,7 +718,7 @@ namespace TickerPlant_UI
             catch (Exception ep)
             {
                 CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemScrollBarVertical_Click()",
-                            ep.Message, EnumErrorType.SUB_ROUTINE_ERROR);
+                            ep.Message, (short)EnumErrorType.SUB_ROUTINE_ERROR);
             }
         }
         private void m_ToolStripMenuItemScrollBarBoth_Click(object sender, EventArgs e)
@@ -730,7 +730,7 @@ namespace TickerPlant_UI
             catch (Exception ep)
             {
                 CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemScrollBarBoth_Click()",
-                            ep.Message, EnumErrorType.SUB_ROUTINE_ERROR);
+                            ep.Message, (short)EnumErrorType.SUB_ROUTINE_ERROR);
             }
         }
 
@@ -747,7 +747,7 @@ namespace TickerPlant_UI
             catch (Exception ep)
             {
                 CErrorLog.WriteLog(m_strFormName, "m_dgvGridView_ColumnDisplayIndexChanged()",
-                            ep.Message, EnumErrorType.SUB_ROUTINE_ERROR);
+                            ep.Message, (short)EnumErrorType.SUB_ROUTINE_ERROR);
             }
         }
 
@@ -769,7 +769,7 @@ namespace TickerPlant_UI
             catch (Exception ep)
             {
                 CErrorLog.WriteLog(m_strFormName, "CFrmOnlineBulkDeal_FormClosing()",
-                    ep.Message, EnumErrorType.SUB_ROUTINE_ERROR);
+                    ep.Message, (short)EnumErrorType.SUB_ROUTINE_ERROR);
             }
         }
 
@@ -847,7 +847,7 @@ namespace TickerPlant_UI
             catch (Exception ep)
             {
                 CErrorLog.WriteLog(m_strFormName, "m_BtnApply_Click()",
-                            ep.Message, EnumErrorType.SUB_ROUTINE_ERROR);
+                            ep.Message, (short)EnumErrorType.SUB_ROUTINE_ERROR);
             }
         }
 
@@ -874,7 +874,7 @@ namespace TickerPlant_UI
             catch (Exception ep)
             {
                 CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemLabel_CheckedChanged()",
-                            ep.Message, EnumErrorType.SUB_ROUTINE_ERROR);
+                            ep.Message, (short)EnumErrorType.SUB_ROUTINE_ERROR);
             }
         }
 
@@ -887,7 +887,7 @@ namespace TickerPlant_UI
             catch (Exception ep)
             {
                 CErrorLog.WriteLog(m_strFormName, "m_TxtBoxLabel_TextChanged()",
-                            ep.Message, EnumErrorType.SUB_ROUTINE_ERROR);
+                            ep.Message, (short)EnumErrorType.SUB_ROUTINE_ERROR);
             }
         }
         /// <summary>
@@ -912,7 +912,7 @@ namespace TickerPlant_UI
             catch (Exception ep)
             {
                 CErrorLog.WriteLog(m_strFormName, "m_TxtBoxLabel_KeyDown()",
-                            ep.Message, EnumErrorType.SUB_ROUTINE_ERROR);
+                            ep.Message, (short)EnumErrorType.SUB_ROUTINE_ERROR);
             }
         }
         /// <summary>
@@ -934,7 +934,7 @@ namespace TickerPlant_UI
             catch (Exception ep)
             {
                 CErrorLog.WriteLog(m_strFormName, "m_TxtBoxLabel_MouseDown()",
-                            ep.Message, EnumErrorType.SUB_ROUTINE_ERROR);
+                            ep.Message, (short)EnumErrorType.SUB_ROUTINE_ERROR);
             }
         }
         /// <summary>
@@ -952,7 +952,7 @@ namespace TickerPlant_UI
             catch (Exception ep)
             {
                 CErrorLog.WriteLog(m_strFormName, "m_TxtBoxLabel_LostFocus()",
-                            ep.Message, EnumErrorType.SUB_ROUTINE_ERROR);
+                            ep.Message, (short)EnumErrorType.SUB_ROUTINE_ERROR);
             }
         }
         /// <summary>
@@ -994,7 +994,7 @@ namespace TickerPlant_UI
             catch (Exception ep)
             {
                 CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemExportToMarketWatch_Click()",
-                            ep.Message, EnumErrorType.SUB_ROUTINE_ERROR);
+                            ep.Message, (short)EnumErrorType.SUB_ROUTINE_ERROR);
             }
         }
         #endregion

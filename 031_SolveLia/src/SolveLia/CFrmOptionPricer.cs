@@ -17,7 +17,7 @@ using ZedGraph;
 
 namespace TickerPlant_UI
 {
-    public partial class CFrmOptionPricer : FennoRel.frmUIBaseAsync
+    public partial class CFrmOptionPricer : frmUIBaseAsync
     {
         private int m_nLastUpdateTime = -1;
 

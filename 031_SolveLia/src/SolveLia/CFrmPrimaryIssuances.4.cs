@@ -122,7 +122,7 @@ namespace TickerPlant_UI
                                         // A -1 result ends the whole method, not just this row.
                                         // Earlier rows keep their keys. This row and every later
                                         // row get no key, and their zero cells are not blanked.
-                                        if (-1 == CNSEFAOTouchlineDetail.CreateKey(eMarketSegmentId, eInstrType, nToken, Encoding.ASCII.GetBytes(strInstrumentName), nMaturityDate, eSeries, Encoding.ASCII.GetBytes(sSeries), out pKey))
+                                        if (-1 == CNSEFAOTouchlineDetail.CreateKey(eMarketSegmentId, eInstrType, nToken, Encoding.ASCII.GetBytes(strInstrumentName), nMaturityDate, eSeries, Encoding.ASCII.GetBytes(sSeries), ref pKey))
                                         {
                                             return;
                                         }
@@ -205,7 +205,7 @@ namespace TickerPlant_UI
                                                             Encoding.ASCII.GetBytes(msZsMarketType),
                                                             Encoding.ASCII.GetBytes(msZsBookIndicatorName),
                                                             Convert.ToByte(cSymbolType),
-                                                            out pKey))
+                                                            ref pKey))
                                                         {
                                                             return;
                                                         }
@@ -299,7 +299,7 @@ namespace TickerPlant_UI
                                                                 Encoding.ASCII.GetBytes(msZsMarketType),
                                                                 Encoding.ASCII.GetBytes(msZsBookIndicatorName),
                                                                 Convert.ToByte(cSymbolType),
-                                                                out pKey))
+                                                                ref pKey))
                                                         {
                                                             return;
                                                         }
@@ -374,7 +374,7 @@ namespace TickerPlant_UI
                                                         // The key for this case uses only the identifier,
                                                         // the instrument and the settlement indicator. The
                                                         // ISIN and maturity read above are not passed.
-                                                        if (-1 == CCCILRBINDSCALLMONEYTouchlineInfo.CreateKey(eMarketSegmentId, eInstrType, nToken, Encoding.ASCII.GetBytes(msZsInstrumentIdentifierName), Encoding.ASCII.GetBytes(msZsInstrumentName), Encoding.ASCII.GetBytes(msZsSettlementIndicatorName), out pKey))
+                                                        if (-1 == CCCILRBINDSCALLMONEYTouchlineInfo.CreateKey(eMarketSegmentId, eInstrType, nToken, Encoding.ASCII.GetBytes(msZsInstrumentIdentifierName), Encoding.ASCII.GetBytes(msZsInstrumentName), Encoding.ASCII.GetBytes(msZsSettlementIndicatorName), ref pKey))
                                                         {
                                                             return;
                                                         }
@@ -416,7 +416,7 @@ namespace TickerPlant_UI
                                                         }
                                                         // The settlement indicator keeps the previous row's
                                                         // value when its column is absent.
-                                                        if (-1 == CCILCBLOTouchlineInfo.CreateKey(eMarketSegmentId, eInstrType, nToken, Encoding.ASCII.GetBytes(msZsInstrumentName), Encoding.ASCII.GetBytes(msZsSettlementIndicatorName), out pKey))
+                                                        if (-1 == CCILCBLOTouchlineInfo.CreateKey(eMarketSegmentId, eInstrType, nToken, Encoding.ASCII.GetBytes(msZsInstrumentName), Encoding.ASCII.GetBytes(msZsSettlementIndicatorName), ref pKey))
                                                         {
                                                             return;
                                                         }
@@ -441,7 +441,7 @@ namespace TickerPlant_UI
                                                         }
                                                         // The REPO key uses only the segment, type, token
                                                         // and identifier.
-                                                        if (-1 == CCCILREPOTouchlineInfo.CreateKey(eMarketSegmentId, eInstrType, nToken, Encoding.ASCII.GetBytes(msZsInstrumentIdentifierName), out pKey))
+                                                        if (-1 == CCCILREPOTouchlineInfo.CreateKey(eMarketSegmentId, eInstrType, nToken, Encoding.ASCII.GetBytes(msZsInstrumentIdentifierName), ref pKey))
                                                         {
                                                             return;
                                                         }
@@ -465,7 +465,7 @@ namespace TickerPlant_UI
                                                             msZsInstrumentIdentifierName = m_objDataSet.Tables[0].Rows[i][TERMINAL_COLUMN_CCIL_INSTRUMENT_NAME].ToString();
                                                             m_objDataSet.Tables[0].Rows[i]["SymbolForChart"] = msZsInstrumentIdentifierName;
                                                         }
-                                                        if (-1 == CCCILCALLTouchlineInfo.CreateKey(eMarketSegmentId, eInstrType, nToken, Encoding.ASCII.GetBytes(msZsInstrumentIdentifierName), out pKey))
+                                                        if (-1 == CCCILCALLTouchlineInfo.CreateKey(eMarketSegmentId, eInstrType, nToken, Encoding.ASCII.GetBytes(msZsInstrumentIdentifierName), ref pKey))
                                                         {
                                                             return;
                                                         }
@@ -527,7 +527,7 @@ namespace TickerPlant_UI
                                                             Encoding.ASCII.GetBytes(msZsRepoIndicatorName),
                                                             Encoding.ASCII.GetBytes(msZsSettlementIndicatorName),
                                                             Encoding.ASCII.GetBytes(msZsInstrumentName),
-                                                            out pKey))
+                                                            ref pKey))
                                                         {
                                                             return;
                                                         }
@@ -588,7 +588,7 @@ namespace TickerPlant_UI
                                             }
                                             // BSE keys are built from segment, type and token
                                             // only.
-                                            if (-1 == CBSEEQMarketPictureInfo.CreateKey(eMarketSegmentId, eInstrType, nToken, out pKey))
+                                            if (-1 == CBSEEQMarketPictureInfo.CreateKey(eMarketSegmentId, eInstrType, nToken, ref pKey))
                                             {
                                                 return;
                                             }
@@ -611,7 +611,7 @@ namespace TickerPlant_UI
                                         {
                                             msZsInstrumentName = m_objDataSet.Tables[0].Rows[i]["sSymbol"].ToString();
                                         }
-                                        if (-1 == CFIMMDABenchmarkIndexTouchlineDetail.CreateKey(eMarketSegmentId, eInstrType, nToken, Encoding.ASCII.GetBytes(msZsInstrumentName), out pKey))
+                                        if (-1 == CFIMMDABenchmarkIndexTouchlineDetail.CreateKey(eMarketSegmentId, eInstrType, nToken, Encoding.ASCII.GetBytes(msZsInstrumentName), ref pKey))
                                         {
                                             return;
                                         }

@@ -216,6 +216,9 @@ namespace TickerPlant_UI
                 m_nGridViewStartYLocation = m_dgvGridView.Location.Y;
 
                 bd = Size;
+                // Its built-in columns (ReturnPrimaryIssuancesDefaultProfile) are the default profile that
+                // SetAttributes reads under the window's Name.
+                RegisterDefaultProfile();
               
             }
             catch (Exception ex)

@@ -151,7 +151,7 @@ namespace TickerPlant_UI
 					m_objEventTrackerConfigWorkSpaceFAO = m_objEventTrackerConfigFAO;
 					m_objEventTrackerConfigWorkSpaceEQIDX = m_objEventTrackerConfigEQIDX;
 				}
-				m_ToolStripMenuItemHeader.Checked = ac;
+				m_ToolStripMenuItemHeader.Checked = m_bIsHeaderVisible;
 				m_ToolStripMenuItemTitle.Checked = m_bIsTitileVisible;
 				m_ToolStripMenuItemFloat.Checked = m_bIsFloatWindow;
 				

@@ -203,7 +203,7 @@ namespace TickerPlant_UI
                                                 // cs is called for every id in the list whether or
                                                 // not the key was present, so it runs even when
                                                 // nothing was removed from the table.
-                                                cs(Convert.ToInt32(l_strArray[0]), Convert.ToInt32(l_strArray[1]), Convert.ToInt32(m_objVASDeleteMessageEQ[l_nCnt]), 1);
+                                                SendEventDelBCastRequestEvnt(Convert.ToInt32(l_strArray[0]), Convert.ToInt32(l_strArray[1]), Convert.ToInt32(m_objVASDeleteMessageEQ[l_nCnt]), 1);
                                             }
                                             break;
                                         case 3:
@@ -213,7 +213,7 @@ namespace TickerPlant_UI
                                                 {
                                                     m_objHashTable.Remove(Convert.ToInt32(l_strArray[0]) + "|" + Convert.ToInt32(l_strArray[1]) + "|" + Convert.ToInt32(m_objVASDeleteMessageEQIDX[l_nCnt]));
                                                 }
-                                                cs(Convert.ToInt32(l_strArray[0]), Convert.ToInt32(l_strArray[1]), Convert.ToInt32(m_objVASDeleteMessageEQIDX[l_nCnt]), 1);
+                                                SendEventDelBCastRequestEvnt(Convert.ToInt32(l_strArray[0]), Convert.ToInt32(l_strArray[1]), Convert.ToInt32(m_objVASDeleteMessageEQIDX[l_nCnt]), 1);
                                             }
                                             break;
                                     }
@@ -234,7 +234,7 @@ namespace TickerPlant_UI
                                                         {
                                                             m_objHashTable.Remove(Convert.ToInt32(l_strArray[0]) + "|" + Convert.ToInt32(l_strArray[1]) + "|" + Convert.ToInt32(m_objVASDeleteMessageEQ[l_nCnt]));
                                                         }
-                                                        cs(Convert.ToInt32(l_strArray[0]), Convert.ToInt32(l_strArray[1]), Convert.ToInt32(m_objVASDeleteMessageEQ[l_nCnt]), 1);
+                                                        SendEventDelBCastRequestEvnt(Convert.ToInt32(l_strArray[0]), Convert.ToInt32(l_strArray[1]), Convert.ToInt32(m_objVASDeleteMessageEQ[l_nCnt]), 1);
                                                     }
                                                     break;
                                                 case 2:
@@ -244,7 +244,7 @@ namespace TickerPlant_UI
                                                         {
                                                             m_objHashTable.Remove(Convert.ToInt32(l_strArray[0]) + "|" + Convert.ToInt32(l_strArray[1]) + "|" + Convert.ToInt32(m_objVASDeleteMessageEQIDX[l_nCnt]));
                                                         }
-                                                        cs(Convert.ToInt32(l_strArray[0]), Convert.ToInt32(l_strArray[1]), Convert.ToInt32(m_objVASDeleteMessageEQIDX[l_nCnt]), 1);
+                                                        SendEventDelBCastRequestEvnt(Convert.ToInt32(l_strArray[0]), Convert.ToInt32(l_strArray[1]), Convert.ToInt32(m_objVASDeleteMessageEQIDX[l_nCnt]), 1);
                                                     }
                                                     break;
                                             }
@@ -256,7 +256,7 @@ namespace TickerPlant_UI
                                                 {
                                                     m_objHashTable.Remove(Convert.ToInt32(l_strArray[0]) + "|" + Convert.ToInt32(l_strArray[1]) + "|" + Convert.ToInt32(m_objVASDeleteMessageFAO[l_nCnt]));
                                                 }
-                                                cs(Convert.ToInt32(l_strArray[0]), Convert.ToInt32(l_strArray[1]), Convert.ToInt32(m_objVASDeleteMessageFAO[l_nCnt]), 1);
+                                                SendEventDelBCastRequestEvnt(Convert.ToInt32(l_strArray[0]), Convert.ToInt32(l_strArray[1]), Convert.ToInt32(m_objVASDeleteMessageFAO[l_nCnt]), 1);
                                             }
                                             break;
 
@@ -269,7 +269,7 @@ namespace TickerPlant_UI
                                         {
                                             m_objHashTable.Remove(Convert.ToInt32(l_strArray[0]) + "|" + Convert.ToInt32(l_strArray[1]) + "|" + Convert.ToInt32(m_objVASDeleteMessageFAO[l_nCnt]));
                                         }
-                                        cs(Convert.ToInt32(l_strArray[0]), Convert.ToInt32(l_strArray[1]),Convert.ToInt32( m_objVASDeleteMessageFAO[l_nCnt]), 1);
+                                        SendEventDelBCastRequestEvnt(Convert.ToInt32(l_strArray[0]), Convert.ToInt32(l_strArray[1]),Convert.ToInt32( m_objVASDeleteMessageFAO[l_nCnt]), 1);
                                     }
                                     break;
                                 case 9:
@@ -279,7 +279,7 @@ namespace TickerPlant_UI
                                         {
                                             m_objHashTable.Remove(Convert.ToInt32(l_strArray[0]) + "|" + Convert.ToInt32(l_strArray[1]) + "|" + Convert.ToInt32(m_objVASDeleteMessageFAO[l_nCnt]));
                                         }
-                                        cs(Convert.ToInt32(l_strArray[0]), Convert.ToInt32(l_strArray[1]), Convert.ToInt32(m_objVASDeleteMessageFAO[l_nCnt]), 1);
+                                        SendEventDelBCastRequestEvnt(Convert.ToInt32(l_strArray[0]), Convert.ToInt32(l_strArray[1]), Convert.ToInt32(m_objVASDeleteMessageFAO[l_nCnt]), 1);
                                     }
                                     break;
 
@@ -299,7 +299,7 @@ namespace TickerPlant_UI
                                                         {
                                                             m_objHashTable.Remove(Convert.ToInt32(l_strArray[0]) + "|" + Convert.ToInt32(l_strArray[1]) + "|" + Convert.ToInt32(m_objVASDeleteMessageEQ[l_nCnt]));
                                                         }
-                                                        cs(Convert.ToInt32(l_strArray[0]), Convert.ToInt32(l_strArray[1]), Convert.ToInt32(m_objVASDeleteMessageEQ[l_nCnt]), 1);
+                                                        SendEventDelBCastRequestEvnt(Convert.ToInt32(l_strArray[0]), Convert.ToInt32(l_strArray[1]), Convert.ToInt32(m_objVASDeleteMessageEQ[l_nCnt]), 1);
                                                     }
                                                     break;
                                                 case 2:
@@ -309,7 +309,7 @@ namespace TickerPlant_UI
                                                         {
                                                             m_objHashTable.Remove(Convert.ToInt32(l_strArray[0]) + "|" + Convert.ToInt32(l_strArray[1]) + "|" + Convert.ToInt32(m_objVASDeleteMessageEQIDX[l_nCnt]));
                                                         }
-                                                        cs(Convert.ToInt32(l_strArray[0]), Convert.ToInt32(l_strArray[1]), Convert.ToInt32(m_objVASDeleteMessageEQIDX[l_nCnt]), 1);
+                                                        SendEventDelBCastRequestEvnt(Convert.ToInt32(l_strArray[0]), Convert.ToInt32(l_strArray[1]), Convert.ToInt32(m_objVASDeleteMessageEQIDX[l_nCnt]), 1);
                                                     }
                                                     break;
                                             }
@@ -321,7 +321,7 @@ namespace TickerPlant_UI
                                                 {
                                                     m_objHashTable.Remove(Convert.ToInt32(l_strArray[0]) + "|" + Convert.ToInt32(l_strArray[1]) + "|" + Convert.ToInt32(m_objVASDeleteMessageFAO[l_nCnt]));
                                                 }
-                                                cs(Convert.ToInt32(l_strArray[0]), Convert.ToInt32(l_strArray[1]), Convert.ToInt32(m_objVASDeleteMessageFAO[l_nCnt]), 1);
+                                                SendEventDelBCastRequestEvnt(Convert.ToInt32(l_strArray[0]), Convert.ToInt32(l_strArray[1]), Convert.ToInt32(m_objVASDeleteMessageFAO[l_nCnt]), 1);
                                             }
                                             break;
                                         case 1:
@@ -331,7 +331,7 @@ namespace TickerPlant_UI
                                                 {
                                                     m_objHashTable.Remove(Convert.ToInt32(l_strArray[0]) + "|" + Convert.ToInt32(l_strArray[1]) + "|" + Convert.ToInt32(m_objVASDeleteMessageFAO[l_nCnt]));
                                                 }
-                                                cs(Convert.ToInt32(l_strArray[0]), Convert.ToInt32(l_strArray[1]), Convert.ToInt32(m_objVASDeleteMessageFAO[l_nCnt]), 1);
+                                                SendEventDelBCastRequestEvnt(Convert.ToInt32(l_strArray[0]), Convert.ToInt32(l_strArray[1]), Convert.ToInt32(m_objVASDeleteMessageFAO[l_nCnt]), 1);
                                             }
                                             break;
                                     }
@@ -343,7 +343,7 @@ namespace TickerPlant_UI
                                         {
                                             m_objHashTable.Remove(Convert.ToInt32(l_strArray[0]) + "|" + Convert.ToInt32(l_strArray[1]) + "|" + Convert.ToInt32(m_objVASDeleteMessageFAO[l_nCnt]));
                                         }
-                                        cs(Convert.ToInt32(l_strArray[0]), Convert.ToInt32(l_strArray[1]), Convert.ToInt32(m_objVASDeleteMessageFAO[l_nCnt]), 1);
+                                        SendEventDelBCastRequestEvnt(Convert.ToInt32(l_strArray[0]), Convert.ToInt32(l_strArray[1]), Convert.ToInt32(m_objVASDeleteMessageFAO[l_nCnt]), 1);
                                     }
                                     break;
                             }

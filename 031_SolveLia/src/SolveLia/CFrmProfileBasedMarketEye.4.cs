@@ -360,7 +360,7 @@ namespace TickerPlant_UI
                                                 // already in m_objHashTable. Calling this method
                                                 // again therefore sends the requests again, and only
                                                 // the table entry is deduplicated.
-                                                cr(Convert.ToInt32(strMessage[0]), Convert.ToInt32(strMessage[1]), Convert.ToInt32(objEQEventArrLst[i]), 1);
+                                                SendEventBCastRequestEvnt(Convert.ToInt32(strMessage[0]), Convert.ToInt32(strMessage[1]), Convert.ToInt32(objEQEventArrLst[i]), 1);
                                             }
                                             break;
                                         case 3:
@@ -369,7 +369,7 @@ namespace TickerPlant_UI
                                                 if (!m_objHashTable.ContainsKey(Convert.ToInt32(strMessage[0]) + "|" + Convert.ToInt32(strMessage[1]) + "|" + Convert.ToInt32(objEQIDXEventArrLst[i])))
                                                     m_objHashTable.Add(Convert.ToInt32(strMessage[0]) + "|" + Convert.ToInt32(strMessage[1]) + "|" + Convert.ToInt32(objEQIDXEventArrLst[i]),
                                                         Convert.ToInt32(strMessage[0]) + "|" + Convert.ToInt32(strMessage[1]) + "|" + Convert.ToInt32(objEQIDXEventArrLst[i]));
-                                                cr(Convert.ToInt32(strMessage[0]), Convert.ToInt32(strMessage[1]), Convert.ToInt32(objEQIDXEventArrLst[i]), 1);
+                                                SendEventBCastRequestEvnt(Convert.ToInt32(strMessage[0]), Convert.ToInt32(strMessage[1]), Convert.ToInt32(objEQIDXEventArrLst[i]), 1);
                                             }
                                             break;
                                     }
@@ -394,7 +394,7 @@ namespace TickerPlant_UI
                                                         if (!m_objHashTable.ContainsKey(Convert.ToInt32(strMessage[0]) + "|" + Convert.ToInt32(strMessage[1]) + "|" + Convert.ToInt32(objEQEventArrLst[i])))
                                                             m_objHashTable.Add(Convert.ToInt32(strMessage[0]) + "|" + Convert.ToInt32(strMessage[1]) + "|" + Convert.ToInt32(objEQEventArrLst[i]),
                                                                 Convert.ToInt32(strMessage[0]) + "|" + Convert.ToInt32(strMessage[1]) + "|" + Convert.ToInt32(objEQEventArrLst[i]));
-                                                        cr(Convert.ToInt32(strMessage[0]), Convert.ToInt32(strMessage[1]), Convert.ToInt32(objEQEventArrLst[i]), 1);
+                                                        SendEventBCastRequestEvnt(Convert.ToInt32(strMessage[0]), Convert.ToInt32(strMessage[1]), Convert.ToInt32(objEQEventArrLst[i]), 1);
                                                     }
                                                     break;
                                                 case 2:
@@ -403,7 +403,7 @@ namespace TickerPlant_UI
                                                         if (!m_objHashTable.ContainsKey(Convert.ToInt32(strMessage[0]) + "|" + Convert.ToInt32(strMessage[1]) + "|" + Convert.ToInt32(objEQIDXEventArrLst[i])))
                                                             m_objHashTable.Add(Convert.ToInt32(strMessage[0]) + "|" + Convert.ToInt32(strMessage[1]) + "|" + Convert.ToInt32(objEQIDXEventArrLst[i]),
                                                                 Convert.ToInt32(strMessage[0]) + "|" + Convert.ToInt32(strMessage[1]) + "|" + Convert.ToInt32(objEQIDXEventArrLst[i]));
-                                                        cr(Convert.ToInt32(strMessage[0]), Convert.ToInt32(strMessage[1]), Convert.ToInt32(objEQIDXEventArrLst[i]), 1);
+                                                        SendEventBCastRequestEvnt(Convert.ToInt32(strMessage[0]), Convert.ToInt32(strMessage[1]), Convert.ToInt32(objEQIDXEventArrLst[i]), 1);
                                                     }
                                                     break;
                                             }
@@ -416,7 +416,7 @@ namespace TickerPlant_UI
                                                 if (!m_objHashTable.ContainsKey(Convert.ToInt32(strMessage[0]) + "|" + Convert.ToInt32(strMessage[1]) + "|" + Convert.ToInt32(objFOEventArrLst[i])))
                                                     m_objHashTable.Add(Convert.ToInt32(strMessage[0]) + "|" + Convert.ToInt32(strMessage[1]) + "|" + Convert.ToInt32(objFOEventArrLst[i]),
                                                         Convert.ToInt32(strMessage[0]) + "|" + Convert.ToInt32(strMessage[1]) + "|" + Convert.ToInt32(objFOEventArrLst[i]));
-                                                cr(Convert.ToInt32(strMessage[0]), Convert.ToInt32(strMessage[1]), Convert.ToInt32(objFOEventArrLst[i]), 1);
+                                                SendEventBCastRequestEvnt(Convert.ToInt32(strMessage[0]), Convert.ToInt32(strMessage[1]), Convert.ToInt32(objFOEventArrLst[i]), 1);
                                             }
                                             break;
                                     }
@@ -430,7 +430,7 @@ namespace TickerPlant_UI
                                         if (!m_objHashTable.ContainsKey(Convert.ToInt32(strMessage[0]) + "|" + Convert.ToInt32(strMessage[1]) + "|" + Convert.ToInt32(objFOEventArrLst[i])))
                                             m_objHashTable.Add(Convert.ToInt32(strMessage[0]) + "|" + Convert.ToInt32(strMessage[1]) + "|" + Convert.ToInt32(objFOEventArrLst[i]),
                                                 Convert.ToInt32(strMessage[0]) + "|" + Convert.ToInt32(strMessage[1]) + "|" + Convert.ToInt32(objFOEventArrLst[i]));
-                                        cr(Convert.ToInt32(strMessage[0]), Convert.ToInt32(strMessage[1]), Convert.ToInt32(objFOEventArrLst[i]), 1);
+                                        SendEventBCastRequestEvnt(Convert.ToInt32(strMessage[0]), Convert.ToInt32(strMessage[1]), Convert.ToInt32(objFOEventArrLst[i]), 1);
                                     }
                                     break;
                                 case 9:
@@ -439,7 +439,7 @@ namespace TickerPlant_UI
                                         if (!m_objHashTable.ContainsKey(Convert.ToInt32(strMessage[0]) + "|" + Convert.ToInt32(strMessage[1]) + "|" + Convert.ToInt32(objFOEventArrLst[i])))
                                             m_objHashTable.Add(Convert.ToInt32(strMessage[0]) + "|" + Convert.ToInt32(strMessage[1]) + "|" + Convert.ToInt32(objFOEventArrLst[i]),
                                                 Convert.ToInt32(strMessage[0]) + "|" + Convert.ToInt32(strMessage[1]) + "|" + Convert.ToInt32(objFOEventArrLst[i]));
-                                        cr(Convert.ToInt32(strMessage[0]), Convert.ToInt32(strMessage[1]), Convert.ToInt32(objFOEventArrLst[i]), 1);
+                                        SendEventBCastRequestEvnt(Convert.ToInt32(strMessage[0]), Convert.ToInt32(strMessage[1]), Convert.ToInt32(objFOEventArrLst[i]), 1);
                                     }
                                     break;
                                 // Under case 34, a second field of 3 is split by the third field
@@ -457,7 +457,7 @@ namespace TickerPlant_UI
                                                         if (!m_objHashTable.ContainsKey(Convert.ToInt32(strMessage[0]) + "|" + Convert.ToInt32(strMessage[1]) + "|" + Convert.ToInt32(objEQEventArrLst[i])))
                                                             m_objHashTable.Add(Convert.ToInt32(strMessage[0]) + "|" + Convert.ToInt32(strMessage[1]) + "|" + Convert.ToInt32(objEQEventArrLst[i]),
                                                                 Convert.ToInt32(strMessage[0]) + "|" + Convert.ToInt32(strMessage[1]) + "|" + Convert.ToInt32(objEQEventArrLst[i]));
-                                                        cr(Convert.ToInt32(strMessage[0]), Convert.ToInt32(strMessage[1]), Convert.ToInt32(objEQEventArrLst[i]), 1);
+                                                        SendEventBCastRequestEvnt(Convert.ToInt32(strMessage[0]), Convert.ToInt32(strMessage[1]), Convert.ToInt32(objEQEventArrLst[i]), 1);
                                                     }
                                                     break;
                                                 case 2:
@@ -466,7 +466,7 @@ namespace TickerPlant_UI
                                                         if (!m_objHashTable.ContainsKey(Convert.ToInt32(strMessage[0]) + "|" + Convert.ToInt32(strMessage[1]) + "|" + Convert.ToInt32(objEQIDXEventArrLst[i])))
                                                             m_objHashTable.Add(Convert.ToInt32(strMessage[0]) + "|" + Convert.ToInt32(strMessage[1]) + "|" + Convert.ToInt32(objEQIDXEventArrLst[i]),
                                                                 Convert.ToInt32(strMessage[0]) + "|" + Convert.ToInt32(strMessage[1]) + "|" + Convert.ToInt32(objEQIDXEventArrLst[i]));
-                                                        cr(Convert.ToInt32(strMessage[0]), Convert.ToInt32(strMessage[1]), Convert.ToInt32(objEQIDXEventArrLst[i]), 1);
+                                                        SendEventBCastRequestEvnt(Convert.ToInt32(strMessage[0]), Convert.ToInt32(strMessage[1]), Convert.ToInt32(objEQIDXEventArrLst[i]), 1);
                                                     }
                                                     break;
                                             }
@@ -477,7 +477,7 @@ namespace TickerPlant_UI
                                                 if (!m_objHashTable.ContainsKey(Convert.ToInt32(strMessage[0]) + "|" + Convert.ToInt32(strMessage[1]) + "|" + Convert.ToInt32(objFOEventArrLst[i])))
                                                     m_objHashTable.Add(Convert.ToInt32(strMessage[0]) + "|" + Convert.ToInt32(strMessage[1]) + "|" + Convert.ToInt32(objFOEventArrLst[i]),
                                                         Convert.ToInt32(strMessage[0]) + "|" + Convert.ToInt32(strMessage[1]) + "|" + Convert.ToInt32(objFOEventArrLst[i]));
-                                                cr(Convert.ToInt32(strMessage[0]), Convert.ToInt32(strMessage[1]), Convert.ToInt32(objFOEventArrLst[i]), 1);
+                                                SendEventBCastRequestEvnt(Convert.ToInt32(strMessage[0]), Convert.ToInt32(strMessage[1]), Convert.ToInt32(objFOEventArrLst[i]), 1);
                                             }
                                             break;
                                         // This branch does the same as case 4 above it. Both are
@@ -488,7 +488,7 @@ namespace TickerPlant_UI
                                                 if (!m_objHashTable.ContainsKey(Convert.ToInt32(strMessage[0]) + "|" + Convert.ToInt32(strMessage[1]) + "|" + Convert.ToInt32(objFOEventArrLst[i])))
                                                     m_objHashTable.Add(Convert.ToInt32(strMessage[0]) + "|" + Convert.ToInt32(strMessage[1]) + "|" + Convert.ToInt32(objFOEventArrLst[i]),
                                                         Convert.ToInt32(strMessage[0]) + "|" + Convert.ToInt32(strMessage[1]) + "|" + Convert.ToInt32(objFOEventArrLst[i]));
-                                                cr(Convert.ToInt32(strMessage[0]), Convert.ToInt32(strMessage[1]), Convert.ToInt32(objFOEventArrLst[i]), 1);
+                                                SendEventBCastRequestEvnt(Convert.ToInt32(strMessage[0]), Convert.ToInt32(strMessage[1]), Convert.ToInt32(objFOEventArrLst[i]), 1);
                                             }
                                             break;
                                     }
@@ -499,7 +499,7 @@ namespace TickerPlant_UI
                                         if (!m_objHashTable.ContainsKey(Convert.ToInt32(strMessage[0]) + "|" + Convert.ToInt32(strMessage[1]) + "|" + Convert.ToInt32(objFOEventArrLst[i])))
                                             m_objHashTable.Add(Convert.ToInt32(strMessage[0]) + "|" + Convert.ToInt32(strMessage[1]) + "|" + Convert.ToInt32(objFOEventArrLst[i]),
                                                 Convert.ToInt32(strMessage[0]) + "|" + Convert.ToInt32(strMessage[1]) + "|" + Convert.ToInt32(objFOEventArrLst[i]));
-                                        cr(Convert.ToInt32(strMessage[0]), Convert.ToInt32(strMessage[1]), Convert.ToInt32(objFOEventArrLst[i]), 1);
+                                        SendEventBCastRequestEvnt(Convert.ToInt32(strMessage[0]), Convert.ToInt32(strMessage[1]), Convert.ToInt32(objFOEventArrLst[i]), 1);
                                     }
                                     break;
                             }

@@ -82,7 +82,7 @@ namespace TickerPlant_UI
         /// its code also lands there, because each cast throws InvalidCastException. The
         /// f_OnlineFlag argument is not read here.
         /// </summary>
-        public override short ProcessMessage(CGeneralMessage f_objGeneralMessage, short f_OnlineFlag)
+        public short ProcessMessage(CGeneralMessage f_objGeneralMessage, short f_OnlineFlag)
         {
             Int32 nSegmentId = 0;
             Int32 nInstrumentId = 0;

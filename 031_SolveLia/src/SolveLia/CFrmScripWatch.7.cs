@@ -103,8 +103,8 @@ namespace TickerPlant_UI
         private bool m_bIsFilterCollapsed;
         private bool m_ChkGridFilter;
         private bool m_ChkExcelFilter;
-        public string m_strFormName;
-        private string m_strActualKeyInfo;
+        // repeats m_strFormName of SolveLia/CFrmScripWatch.2.cs: public string m_strFormName;
+        // repeats m_strActualKeyInfo of SolveLia/CFrmScripWatch.2.cs: private string m_strActualKeyInfo;
         /// <summary>
         /// Day-choice values that start at 1.
         /// </summary>
@@ -142,9 +142,9 @@ namespace TickerPlant_UI
 
         #endregion
 
-        private CNSEDataInfo m_objNSEDataInfo;
-        private CMCXDataInfo m_objMCXDataInfo;
-        private CNCDEXDataInfo m_objNCDEXDataInfo;
+        // repeats m_objNSEDataInfo of SolveLia/CFrmScripWatch.2.cs: private CNSEDataInfo m_objNSEDataInfo;
+        // repeats m_objMCXDataInfo of SolveLia/CFrmScripWatch.2.cs: private CMCXDataInfo m_objMCXDataInfo;
+        // repeats m_objNCDEXDataInfo of SolveLia/CFrmScripWatch.2.cs: private CNCDEXDataInfo m_objNCDEXDataInfo;
 
 
         #region events

@@ -4,8 +4,6 @@ using System.Collections;
 using System.Data;
 using System.Windows.Forms;
 
-using FennoRel.Base;
-using FennoRel.Conetrols;
 using TickerPlant_Common;
 
 namespace TickerPlant_UI

@@ -12,6 +12,18 @@ namespace TickerPlant_UI
 {
     public partial class CFrmStockScreener : frmUIBaseAsync
     {
+        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        private bool m_IsFormStartup;
+        private Point m_ptLocationOrig;
+        private Size m_sizeOrig;
+        private bool z;
+
+        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        private CStockScreenerConfig m_objStockScreenerConfig;
+        private CFrmUIVisualSettings m_objVisualSettings;
+        private string m_strPreferredExchange = "";
+        private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();
+
         private void m_btnFilters_Click(object sender, EventArgs e)
         {
             // When no config exists yet, a fresh one is built with every range bound set to an

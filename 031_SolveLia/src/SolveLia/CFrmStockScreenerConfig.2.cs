@@ -764,7 +764,7 @@ namespace TickerPlant_UI
             this.cLorvaDexButton1.TabIndex = 72;
             this.cLorvaDexButton1.Text = "Clear";
             this.cLorvaDexButton1.UseVisualStyleBackColor = true;
-            this.cLorvaDexButton1.Click += new System.EventHandler(this.cLorvaDexButton1_Click);
+            this.cLorvaDexButton1.Click += new System.EventHandler(this.cTickerPlantButton1_Click);
             // 
             // m_btnCancel
             // 

@@ -50,7 +50,6 @@ using TickerPlant_ECOIND;
 using TickerPlant_TPContributors;
 using TickerPlant_MutualFund;
 using TickerPlant_Tullett;
-using Excel;
 using System.Linq;
 
 namespace TickerPlant_UI

@@ -12,10 +12,8 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using LorvaDex_Attachment;
 using TickerPlant_BFX;
 using TickerPlant_BSE;
-using TickerPlant_BSE.InfoDealFields;
 using TickerPlant_BSECOM;
 using TickerPlant_BSEINX;
 using TickerPlant_BURSAMALAYSIA;
@@ -23,14 +21,10 @@ using TickerPlant_CBOT;
 using TickerPlant_CCIL;
 using TickerPlant_CME;
 using TickerPlant_CMOTSNews;
-using LorvaDex_CommodityAndDerivatives.CoreDataStructure;
-using LorvaDex_CommodityAndDerivatives.Messages;
 using TickerPlant_COMEX;
 using TickerPlant_Common;
 using TickerPlant_CSE;
-using LorvaDex_DataTransfer;
 using TickerPlant_DCE;
-using LorvaDex_DDF;
 using TickerPlant_DerivativePricer;
 using TickerPlant_DGCX;
 using TickerPlant_DowJonesNews;
@@ -48,9 +42,7 @@ using TickerPlant_LIFFE;
 using TickerPlant_LME;
 using TickerPlant_MCX;
 using TickerPlant_MCX_SE;
-using TickerPlant_MCX_SE.InfoDealFields;
 using TickerPlant_MoneyMarket;
-using TickerPlant_MoneyMarket.eInfoDealFields;
 using TickerPlant_MutualFund;
 using TickerPlant_NCDEX;
 using TickerPlant_NCX;
@@ -60,16 +52,12 @@ using TickerPlant_NSEL;
 using TickerPlant_NSECOM;
 using TickerPlant_NYMEX;
 using TickerPlant_PRECIOUSMETAL;
-using TickerPlant_PRECIOUSMETAL.InfoDealFields;
 using TickerPlant_SGX;
 using TickerPlant_NorviNor;
 using TickerPlant_Tullett;
-using TickerPlant_Tullett.InfoDealFields;
 using TickerPlant_TPContentsNews;
 using TickerPlant_TPContributors;
 using FennoRel;
-using TorveZo.CompositeForm.UI;
-using TorveZo.Forms;
 using TickerPlant_USE;
 using Excel = Microsoft.Office.Interop.Excel;
 
@@ -79,6 +67,17 @@ namespace TickerPlant_UI
 {
     public partial class CFrmStockTrend : frmUIBaseAsync
     {
+        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        private Point OriginalLocation;
+        private System.Windows.Forms.Timer ab = new System.Windows.Forms.Timer();
+        private Size m_DesigntimeSize;
+        private bool z;
+
+        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        private CFrmUIVisualSettings m_objVisualSettings;
+        private string m_strPreferredExchange = "";
+        private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();
+
         #region Private Variables
 
         #region Constants

@@ -20,6 +20,15 @@ namespace TickerPlant_UI
 {
     public partial class CFrmTechnical : frmUIBaseAsync
     {
+        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        private Point m_objLocationPrevLocWorkSpace;
+        private Size m_objSizePrevWorkSpace;
+
+        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        private CFrmUIVisualSettings m_objVisualSettings;
+        private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();
+        private string m_strPreferredExchange = "";
+
         #region MemberDeclarations
 
             #region Const

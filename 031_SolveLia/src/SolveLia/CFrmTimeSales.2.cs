@@ -198,12 +198,12 @@ namespace TickerPlant_UI
         {
             if (m_ToolStripMenuItemHeader.Checked)
             {
-                ac = true;
+                m_bIsHeaderVisible = true;
                 m_panelForHeader.Visible = true;
             }
             else
             {
-                ac = false;
+                m_bIsHeaderVisible = false;
                 m_panelForHeader.Visible = false;
             }
          }
@@ -364,7 +364,7 @@ namespace TickerPlant_UI
                 string strOutputString = "";
                 // gn fills strOutputString by reference. An empty result leaves the sheet with
                 // headers only.
-                gn.Invoke(new object[] { strRequestString, m_strKeyInfo, strALLColumns, strFromDate, strToDate }, ref strOutputString);
+                m_objEventGetCSVString.Invoke(new object[] { strRequestString, m_strKeyInfo, strALLColumns, strFromDate, strToDate }, ref strOutputString);
 
                 if (strOutputString != "")
                 {
@@ -405,14 +405,14 @@ namespace TickerPlant_UI
         public void CFrmTimeSales_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The gg and gm callbacks are given the form before the key request is sent.
-            if (gg != null)
+            if (MDIChildrenZOrderChangeEvent != null)
             {
-                gg.Invoke(this);
+                MDIChildrenZOrderChangeEvent.Invoke(this);
             }
 
-            if (gm != null)
+            if (m_eventUnlinked != null)
             {
-                gm.Invoke(this);
+                m_eventUnlinked.Invoke(this);
             }
 
             // The key is copied before m_strKeyInfo is cleared, so the request still carries it.
@@ -423,17 +423,17 @@ namespace TickerPlant_UI
             strRequest[0] = m_strKeyInfo.ToString();
             m_strKeyInfo = "";
 
-            if (gj != null && strRequest[0].Trim().Length > 0)
+            if (BcastDeleteRequestevent != null && strRequest[0].Trim().Length > 0)
             {
-                gj.Invoke(strRequest, 1);
+                BcastDeleteRequestevent.Invoke(strRequest, 1);
             }
         }
 
         private void CFrmTimeSales_Activated(object sender, EventArgs e)
         {
-            if (gf != null)
+            if (OnUIPictureChangeEvent != null)
             {
-                gf.Invoke(this);
+                OnUIPictureChangeEvent.Invoke(this);
             }
         }
 

@@ -40,7 +40,7 @@ namespace TickerPlant_UI
 				{
 					// The flag is set before gl is raised so handlers see the new linked state.
 					IsLinkTimeSales = true;
-					if (gl != null) gl(this);
+					if (m_eventLinked != null) m_eventLinked(this);
 
 					m_ButtonLinkUnlink.BackgroundImage = Properties.Resources.Unlink;
 					m_ButtonLinkUnlink.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
@@ -49,7 +49,7 @@ namespace TickerPlant_UI
 				else if ((IsLinkTimeSales))
 				{
 					IsLinkTimeSales = false;
-					if (gm != null) gm(this);
+					if (m_eventUnlinked != null) m_eventUnlinked(this);
 
 					m_ButtonLinkUnlink.BackgroundImage = Properties.Resources.Link;
 					m_ButtonLinkUnlink.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
@@ -109,7 +109,7 @@ namespace TickerPlant_UI
 				}
 
 				///send the data for processing 
-				if (gk != null) gk(this, m_strSearchString, m_iDecimalPrecision);
+				if (m_EvntProcessTimeSalesOnDragDrop != null) m_EvntProcessTimeSalesOnDragDrop(this, m_strSearchString, m_iDecimalPrecision);
 
 				this.BringToFront();
 			}

@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 //UIs
 using TickerPlant_UI;
-using SolveLiaPreference;
 //LorvaDex Lib's
 using TickerPlant_Common;
 using TickerPlant_Global;

@@ -15,6 +15,13 @@ namespace TickerPlant_UI
 {
     public partial class CFrmWorldIndices : frmUIBaseAsync
     {
+        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them):
+        // z is set while the window loads or resizes itself, so that the refresh tick skips one request; ac is the header's
+        // visibility.
+        private bool z;
+        private bool ac;
+        private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();
+        private CFrmUIVisualSettings m_objVisualSettings;
 
         private ListSortDirection m_objSortDirection = ListSortDirection.Ascending;
         private Boolean m_bIsSortApply = false;

@@ -28,6 +28,16 @@ namespace TickerPlant_UI
             MARKET_DEPTH = 1
         }
 
+        /// <summary>
+        /// The privilege (group, item) that the ADR prices window checks before its Excel export. No file gives
+        /// the numbers: the equity group as the equity segment elsewhere (1), the window as its first item (1).
+        /// </summary>
+        public enum USER_PREFERENCE_PRIVILEGES
+        {
+            EQUITY = 1,
+            ADR_PRICES = 1
+        }
+
         // Market Movement Forecast Enum
         public enum MarketMovementFrequeny
         {

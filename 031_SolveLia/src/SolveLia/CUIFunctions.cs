@@ -66,6 +66,73 @@ namespace TickerPlant_UI
 {
     public class CUIFunctions
     {
+        /// <summary>
+        /// Export-to-Excel privilege (IsUserPrivilegesAllowed(segment, instrument)) as the alert history and the FEDAI
+        /// report ask it: the premium-features segment 19, its export instrument 5 (as WebServiceConstant.Privilege);
+        /// the check answers FALSE 0 when the user may not export.
+        /// </summary>
+        public const int EXPORT_TO_EXCEL = 19;
+        public const int PRIVILEGE_INDEX_EXPORT_TO_EXCEL = 5;
+        public enum USER_PRIVILEGES { EXPORT_TO_EXCEL = 19 }
+        public enum USER_PRILEVEGS_SUBTYPE { EXPORT_TO_EXCEL_IN_EXCHNAGE_WATCH = 5 }
+        public enum USER_PRIVILEGES_RETRUN_TYPE { SUCCESS_USER_NOT_ALLOWED = 0 }
+
+        /// <summary>
+        /// Module and right of a privilege check (IsUserPrivilegesAllowed takes the module as the group, the
+        /// right as the item); the statistical analysis window checks its export with them. No file gives the
+        /// numbers: each is the first of its list.
+        /// </summary>
+        public enum Modules
+        {
+            Statistical_Analysis = 1
+        }
+        public enum Rights
+        {
+            MANAGE_SPLIT = 1
+        }
+
+        /// <summary>
+        /// Fields of a debt chart key (instrument | segment | ...) as the debt windows (primary issuances,
+        /// DalvaRix's debt statistics) build and read them, and the BSE commodity columns and the
+        /// conversion-error code their filters and logs use; numbered in the order the windows list them.
+        /// </summary>
+        public enum enumInstrumentType
+        {
+            NSEWDM = 1,
+            FIMMDA = 2,
+            NDS = 3,
+            BSECOM = 4,
+            WDM = 5,
+            CORPORATE_BONDS = 6,
+            CORPORATE_BONDS_NSE = 7,
+            CORPORATE_BONDS_BSE = 8
+        }
+
+        public enum enumSegment
+        {
+            NSEWDM_DEPOSITS = 1,
+            NSEWDM_NSEWDM = 2,
+            FIMMDA_FIMMDA = 3,
+            NDS_OM_DEPOSIT = 4,
+            NDS_OM_PRIMARY = 5,
+            NDS_OM_SECONDERY_PRIMARYMARKET = 6,
+            NDS_OM_CURRENCY_OPTION = 7,
+            NDS_OM_SPCL_COUPON = 8,
+            NDS_OM_NCD_DEBT = 9
+        }
+
+        public enum enumColName
+        {
+            BSECOM_COL_ScripId = 1,
+            BSECOM_COL_ScripGroup = 2,
+            BSECOM_COL_VI_INTERNATIONALISIN_NO = 3
+        }
+
+        public enum enumNSEFOMessages
+        {
+            INFO_FEED_ERROR_IN_CONVERSION = -1
+        }
+
         #region VARIABLE DECLARATION
         public const string TERMINAL_FILE_NAME_UI_FUNCTIONS = "UIFunctions.cs";
 

@@ -461,9 +461,9 @@ namespace TickerPlant_UI
                     // stopped on a match with break; once MoveNext has returned false, Value
                     // throws.
                     TickerPlant_BSE.CTickerPlantBSEEQMarketPictureInfo eBSEEQ = (TickerPlant_BSE.CTickerPlantBSEEQMarketPictureInfo)objBSEEQ.Value;
-                    strName = System.Text.Encoding.ASCII.GetString(eBSEEQ.m_objLorvaDexBSEEQMarketPictureDetail.m_btScripId).Trim('\0').Trim();
-                    strScripCode = eBSEEQ.m_objLorvaDexBSEEQMarketPictureDetail.m_nScripCode.ToString().Trim('\0').Trim();
-                    strGroupName = System.Text.Encoding.ASCII.GetString(eBSEEQ.m_objLorvaDexBSEEQMarketPictureDetail.m_btGroupName).Trim('\0').Trim();
+                    strName = System.Text.Encoding.ASCII.GetString(eBSEEQ.m_objTickerPlantBSEEQMarketPictureDetail.m_btScripId).Trim('\0').Trim();
+                    strScripCode = eBSEEQ.m_objTickerPlantBSEEQMarketPictureDetail.m_nScripCode.ToString().Trim('\0').Trim();
+                    strGroupName = System.Text.Encoding.ASCII.GetString(eBSEEQ.m_objTickerPlantBSEEQMarketPictureDetail.m_btGroupName).Trim('\0').Trim();
 
                     // The title is built as exchange, name, scrip code, group and the column text,
                     // then stripped of operator characters so it cannot be mistaken for an

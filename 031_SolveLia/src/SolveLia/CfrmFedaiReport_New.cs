@@ -18,7 +18,7 @@ namespace TickerPlant_UI
     /// from a snapshot of the full reply, so ticking or unticking one code does not trigger a new
     /// request.
     /// </summary>
-    public class CfrmFedaiReport_New : frmUIBaseAsync
+    public partial class CfrmFedaiReport_New : frmUIBaseAsync
     {
         private const string TERMINAL_COMPOSITE_COMBOBOX_SELECT = "Select";
         private const string TERMINAL_FEDAI_APP_FILENAME = "FrmFedaiReport_New.cs";
@@ -865,7 +865,7 @@ namespace TickerPlant_UI
         /// never hidden. Names are compared case-insensitively and a tooltip is added for each
         /// known tenor.
         /// </summary>
-        private void m_objFrmUISelectFields_m_eventApplySelectFields(FennoRel.CUIColumnInfo f_objColumnInfo)
+        private void m_objFrmUISelectFields_m_eventApplySelectFields(CUIColumnInfo f_objColumnInfo)
         {
             try
             {

@@ -379,7 +379,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                m_objLorvaDexPanelSymblSearch.SymbolSearchListView.Visible = false;
+                m_objTickerPlantPanelSymblSearch.SymbolSearchListView.Visible = false;
                 if (f_strKey == "")
                 {
                     return;
@@ -496,7 +496,7 @@ namespace TickerPlant_UI
                     }
                 }
 
-                m_objLorvaDexPanelSymblSearch.SymbolSearchTextBox.Focus();
+                m_objTickerPlantPanelSymblSearch.SymbolSearchTextBox.Focus();
                 // Keys already in the list are selected and scrolled into view rather than added
                 // twice.
                 if (m_ListViewControl.Items.IndexOfKey(f_strKey) >= 0)
@@ -586,20 +586,20 @@ namespace TickerPlant_UI
         {
             if (m_ToolStripMenuItemSymbolSearch.Checked)
             {
-                m_objLorvaDexPanelSymblSearch.SymbolSearchTextBox.Visible = true;
+                m_objTickerPlantPanelSymblSearch.SymbolSearchTextBox.Visible = true;
                 // Placeholder text is written when the panel is shown. Hiding clears it and also
                 // closes the result list.
-                m_objLorvaDexPanelSymblSearch.SymbolSearchTextBox.Text = "Symbol Search";
-                m_objLorvaDexPanelSymblSearch.SymbolSearchTextBox.Focus();
+                m_objTickerPlantPanelSymblSearch.SymbolSearchTextBox.Text = "Symbol Search";
+                m_objTickerPlantPanelSymblSearch.SymbolSearchTextBox.Focus();
                 m_PanelSymbolSearch.Visible = true;
                 m_ButtonDisplaySymbolBox.BackgroundImage = Properties.Resources.toggle;
                 this.IsSymblSrchPanelVisible = true;
             }
             else
             {
-                m_objLorvaDexPanelSymblSearch.SymbolSearchTextBox.Text = "";
-                m_objLorvaDexPanelSymblSearch.SymbolSearchTextBox.Visible = false;
-                m_objLorvaDexPanelSymblSearch.SymbolSearchListView.Visible = false;
+                m_objTickerPlantPanelSymblSearch.SymbolSearchTextBox.Text = "";
+                m_objTickerPlantPanelSymblSearch.SymbolSearchTextBox.Visible = false;
+                m_objTickerPlantPanelSymblSearch.SymbolSearchListView.Visible = false;
                 m_PanelSymbolSearch.Visible = false;
                 m_ButtonDisplaySymbolBox.BackgroundImage = Properties.Resources.toggle_expand;
                 this.IsSymblSrchPanelVisible = false;
@@ -613,7 +613,7 @@ namespace TickerPlant_UI
         /// <param name="e"></param>
         private void m_PanelItems_MouseClick(object sender, MouseEventArgs e)
         {
-            m_objLorvaDexPanelSymblSearch.SymbolSearchListView.Visible = false;
+            m_objTickerPlantPanelSymblSearch.SymbolSearchListView.Visible = false;
         }
 
         /// <summary>

@@ -129,7 +129,7 @@ namespace TickerPlant_UI
             this.m_PanelListView = new System.Windows.Forms.Panel();
             this.m_ListViewControl = new CListViewControl();
             this.m_PanelSymbolSearch = new System.Windows.Forms.Panel();
-            this.m_objLorvaDexPanelSymblSearch = new FennoRel.CLorvaDexPanelSymblSearch();
+            this.m_objTickerPlantPanelSymblSearch = new FennoRel.CLorvaDexPanelSymblSearch();
             this.m_PanelItems = new System.Windows.Forms.Panel();
             this.m_ButtonDisplaySymbolBox = new System.Windows.Forms.Button();
             this.m_ButtonLinkUnlink = new FennoRel.CTickerPlantButton();
@@ -1103,7 +1103,7 @@ namespace TickerPlant_UI
             // m_PanelSymbolSearch
             // 
             this.m_PanelSymbolSearch.BackColor = System.Drawing.SystemColors.Control;
-            this.m_PanelSymbolSearch.Controls.Add(this.m_objLorvaDexPanelSymblSearch);
+            this.m_PanelSymbolSearch.Controls.Add(this.m_objTickerPlantPanelSymblSearch);
             this.m_PanelSymbolSearch.Dock = System.Windows.Forms.DockStyle.Top;
             this.m_PanelSymbolSearch.Location = new System.Drawing.Point(0, 30);
             this.m_PanelSymbolSearch.Name = "m_PanelSymbolSearch";
@@ -1112,11 +1112,11 @@ namespace TickerPlant_UI
             // 
             // m_objLorvaDexPanelSymblSearch
             // 
-            this.m_objLorvaDexPanelSymblSearch.LabelHeight_ParentForm = 0;
-            this.m_objLorvaDexPanelSymblSearch.Location = new System.Drawing.Point(3, -1);
-            this.m_objLorvaDexPanelSymblSearch.Name = "m_objLorvaDexPanelSymblSearch";
-            this.m_objLorvaDexPanelSymblSearch.Size = new System.Drawing.Size(283, 28);
-            this.m_objLorvaDexPanelSymblSearch.TabIndex = 1;
+            this.m_objTickerPlantPanelSymblSearch.LabelHeight_ParentForm = 0;
+            this.m_objTickerPlantPanelSymblSearch.Location = new System.Drawing.Point(3, -1);
+            this.m_objTickerPlantPanelSymblSearch.Name = "m_objTickerPlantPanelSymblSearch";
+            this.m_objTickerPlantPanelSymblSearch.Size = new System.Drawing.Size(283, 28);
+            this.m_objTickerPlantPanelSymblSearch.TabIndex = 1;
             // 
             // m_PanelItems
             // 

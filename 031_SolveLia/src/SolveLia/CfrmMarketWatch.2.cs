@@ -134,7 +134,7 @@ namespace TickerPlant_UI
 
             InitializeComponent();
 
-            m_objLorvaDexPanelSymblSearch.m_EventDataProcess += new CLorvaDexPanelSymblSearch.m_DelDataProcess(m_objLorvaDexPanelSymblSearch_m_EventDataProcess);
+            m_objTickerPlantPanelSymblSearch.m_EventDataProcess += new CTickerPlantPanelSymblSearch.m_DelDataProcess(m_objTickerPlantPanelSymblSearch_m_EventDataProcess);
             frmUIBase.ShiftDropDownToThis(this);
             // The window takes a clone of the shared preference table, not the table itself.
             // Entries added to or removed from this window's table do not change the shared one.

@@ -39,15 +39,15 @@ namespace TickerPlant_UI
         public int m_nLTPChange;
        
         private ImageList m_ImageList;
-        public bool TickColorForBackGround { get; set; }
-        public bool ZoomSelectedRow { get; set; }
+        // repeats TickColorForBackGround of SolveLia/CfrmMarketWatch.cs: public bool TickColorForBackGround { get; set; }
+        // repeats ZoomSelectedRow of SolveLia/CfrmMarketWatch.cs: public bool ZoomSelectedRow { get; set; }
 
         CListViewControl m_ListViewControl;
         Panel m_PanelHeading;
         TextBox m_TxtBoxHeading;
-        public Hashtable m_objMarketPictureHash = new Hashtable();
-        public Hashtable m_objMarketPictureHashforOwnerDraw = new Hashtable();
-        public CMarketWatchAttribute m_objMarketWatchAttribute;
+        // repeats m_objMarketPictureHash of SolveLia/CfrmMarketWatch.2.cs: public Hashtable m_objMarketPictureHash = new Hashtable();
+        // repeats m_objMarketPictureHashforOwnerDraw of SolveLia/CfrmMarketWatch.2.cs: public Hashtable m_objMarketPictureHashforOwnerDraw = new Hashtable();
+        // repeats m_objMarketWatchAttribute of SolveLia/CfrmMarketWatch.2.cs: public CMarketWatchAttribute m_objMarketWatchAttribute;
         #region "Visual Settings"
         //Sets the visual settings for the application
         public void SetVisualSettings(CFrmVisualSettings f_objFrmVisualSettings)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
+using Excel = Microsoft.Office.Interop.Excel;
 using TorveZo;
 namespace TickerPlant_UI
 {

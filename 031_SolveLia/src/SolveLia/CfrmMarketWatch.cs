@@ -881,8 +881,8 @@ namespace TickerPlant_UI
                             // maximized bounds cannot be changed by hand.
                             if (this.m_bMaximize == true)
                             {
-                                if (this.m_objLorvaDexPanelSymblSearch.SymbolSearchListView.Visible == true)
-                                    this.m_objLorvaDexPanelSymblSearch.SymbolSearchListView.Visible = false;
+                                if (this.m_objTickerPlantPanelSymblSearch.SymbolSearchListView.Visible == true)
+                                    this.m_objTickerPlantPanelSymblSearch.SymbolSearchListView.Visible = false;
                                 return;
                             }
                             // Coming back from minimized by a drag or resize puts back the
@@ -905,8 +905,8 @@ namespace TickerPlant_UI
                                 this.m_objLocation = this.Location;
                             }
 
-                            if (this.m_objLorvaDexPanelSymblSearch.SymbolSearchListView.Visible == true)
-                                this.m_objLorvaDexPanelSymblSearch.SymbolSearchListView.Visible = false;
+                            if (this.m_objTickerPlantPanelSymblSearch.SymbolSearchListView.Visible == true)
+                                this.m_objTickerPlantPanelSymblSearch.SymbolSearchListView.Visible = false;
                             break;
 
                         case SC_MINIMIZE:
@@ -918,8 +918,8 @@ namespace TickerPlant_UI
                             }
 
                             this.m_bMaximize = false;
-                            if (this.m_objLorvaDexPanelSymblSearch.SymbolSearchListView.Visible == true)
-                                this.m_objLorvaDexPanelSymblSearch.SymbolSearchListView.Visible = false;
+                            if (this.m_objTickerPlantPanelSymblSearch.SymbolSearchListView.Visible == true)
+                                this.m_objTickerPlantPanelSymblSearch.SymbolSearchListView.Visible = false;
                             break;
 
                         case SC_MAXIMIZE:
@@ -980,8 +980,8 @@ namespace TickerPlant_UI
                                 // The workspace flag is cleared on every path, so it affects at
                                 // most one maximize.
                                 this.m_bIscomingFromWorkSpace = false;
-                                if (this.m_objLorvaDexPanelSymblSearch.SymbolSearchListView.Visible == true)
-                                    this.m_objLorvaDexPanelSymblSearch.SymbolSearchListView.Visible = false;
+                                if (this.m_objTickerPlantPanelSymblSearch.SymbolSearchListView.Visible == true)
+                                    this.m_objTickerPlantPanelSymblSearch.SymbolSearchListView.Visible = false;
                             }
                             // Returning here skips base.WndProc, so Windows never sees the
                             // maximize. The window stays in Normal state and its bounds are
@@ -1118,8 +1118,8 @@ namespace TickerPlant_UI
                         case SC_MINIMIZE:
                         case SC_MAXIMIZE:
                         case SC_RESTORE_CAPTION:
-                            if (this.m_objLorvaDexPanelSymblSearch.SymbolSearchListView.Visible == true)
-                                this.m_objLorvaDexPanelSymblSearch.SymbolSearchListView.Visible = false;
+                            if (this.m_objTickerPlantPanelSymblSearch.SymbolSearchListView.Visible == true)
+                                this.m_objTickerPlantPanelSymblSearch.SymbolSearchListView.Visible = false;
                             break;
                     }
                 }

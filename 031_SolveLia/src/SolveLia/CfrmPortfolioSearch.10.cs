@@ -531,7 +531,7 @@ namespace TickerPlant_UI
                             // A -1 from the segment lookup ends the fill early and returns 0, not
                             // -1. The caller cannot tell this apart from success, and the combo
                             // stays empty.
-                            if (-1 == m_objLorvaDexSegmentAllowed.GetInstrument(f_strSegmentID, f_strInstrumentType, nInstrument))
+                            if (-1 == m_objTickerPlantSegmentAllowed.GetInstrument(f_strSegmentID, f_strInstrumentType, nInstrument))
                                 return 0;
                             if (nInstrument.GetNoOfNodes() > 0)
                             {
@@ -699,8 +699,8 @@ namespace TickerPlant_UI
 			m_objSymbolAndInfoHashTable = new Hashtable();
             m_ComboSymbol.Items.Clear();
 
-                int nSegmentID = f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                int nInstrumentType = f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+                int nSegmentID = f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                int nInstrumentType = f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
                 switch (nSegmentID)
                 {
                     // In segment 24, instrument types 1, 2, 3, 4, 5, 7 and 8 all go through the
@@ -839,7 +839,7 @@ namespace TickerPlant_UI
         {
             m_ComboSymbol.Items.Clear();
             CLINKLIST nInstrument_GlobalIdx = new CLINKLIST();
-            if (-1 == m_objLorvaDexSegmentAllowed.GetInstrumentTypes("Global IDX", nInstrument_GlobalIdx))
+            if (-1 == m_objTickerPlantSegmentAllowed.GetInstrumentTypes("Global IDX", nInstrument_GlobalIdx))
                 return 0;
             // The placeholder is added before the nodes. Because the combo is sorted afterwards,
             // its final position depends on sort order, not on the order items were added.

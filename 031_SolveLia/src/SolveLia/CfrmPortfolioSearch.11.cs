@@ -131,7 +131,7 @@ namespace TickerPlant_UI
             m_ComboInstrumentType.Items.Clear();
             CLINKLIST objInstrumentTypeLinklist = new CLINKLIST();
 
-            if (-1 == m_objLorvaDexSegmentAllowed.GetInstrumentTypes(f_strSegmentId, objInstrumentTypeLinklist))
+            if (-1 == m_objTickerPlantSegmentAllowed.GetInstrumentTypes(f_strSegmentId, objInstrumentTypeLinklist))
             {
                 return 0;
             }
@@ -415,8 +415,8 @@ namespace TickerPlant_UI
             // method.
             string strSymbol = m_ComboSymbol.Text;
             ArrayList arrSettlementDealType = new ArrayList();
-            int nSegmentId = f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-            int nInstrumentType = f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+            int nSegmentId = f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+            int nInstrumentType = f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
 
             switch (f_strInstrumentType)
             {

@@ -88,18 +88,18 @@ namespace TickerPlant_UI
                 m_objLorvaDexPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                 if ( m_ComboInstrumentType.Text == "OIS" )
                 {                    
-                    m_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = TickerPlant_Common.CSegment.MONEY_MKT_OIS;
-                    m_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = TickerPlant_Common.CInstrumentType.MONEY_MKT_OIS; 
+                    m_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = TickerPlant_Common.CSegment.MONEY_MKT_OIS;
+                    m_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = TickerPlant_Common.CInstrumentType.MONEY_MKT_OIS; 
                 }
                 else if ( m_ComboInstrumentType.Text == "MONEY" )
                 {                    
-                    m_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = TickerPlant_Common.CSegment.MONEY_MKT_BENCHMARK;
-                    m_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = TickerPlant_Common.CInstrumentType.MONEY_MKT_BENCHMARK; 
+                    m_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = TickerPlant_Common.CSegment.MONEY_MKT_BENCHMARK;
+                    m_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = TickerPlant_Common.CInstrumentType.MONEY_MKT_BENCHMARK; 
                 }
                 else
                 {                    
-                    m_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = TickerPlant_Common.CSegment.MONEY_MKT_NDS;
-                    m_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = TickerPlant_Common.CInstrumentType.MONEY_MKT_NDS; 
+                    m_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = TickerPlant_Common.CSegment.MONEY_MKT_NDS;
+                    m_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = TickerPlant_Common.CInstrumentType.MONEY_MKT_NDS; 
                 }
 
                 if ( -1 == this.FillComboSymbol( m_objLorvaDexPortFolioInfo ) )
@@ -111,13 +111,13 @@ namespace TickerPlant_UI
             {
                 #region "FIMMDA"
                 this.m_objLorvaDexPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
-                this.m_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = TickerPlant_Common.CSegment.FIMMDA;
+                this.m_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = TickerPlant_Common.CSegment.FIMMDA;
                 // Only "Benchmark Index" sets an instrument type here. Any other text leaves the
                 // default value of a newly created object.
                 switch( m_ComboInstrumentType.Text )
                 {
                     case "Benchmark Index":
-                        this.m_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = TickerPlant_Common.CInstrumentType.FIMMDA_BENCHMARK;
+                        this.m_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = TickerPlant_Common.CInstrumentType.FIMMDA_BENCHMARK;
                         break;
                 }
                 
@@ -131,13 +131,13 @@ namespace TickerPlant_UI
             {
                 #region "FBIL (Financial Bench Mark)"
                 this.m_objLorvaDexPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
-                this.m_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = TickerPlant_Common.CSegment.FBIL;
+                this.m_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = TickerPlant_Common.CSegment.FBIL;
                 // As with FIMMDA, only "Benchmark Index" assigns a type. Other values keep the
                 // default.
                 switch( m_ComboInstrumentType.Text )
                 {
                     case "Benchmark Index":
-                        this.m_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = TickerPlant_Common.CInstrumentType.FBIL_BENCHMARK;
+                        this.m_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = TickerPlant_Common.CInstrumentType.FBIL_BENCHMARK;
                         break;
                 }
 
@@ -152,7 +152,7 @@ namespace TickerPlant_UI
             {
                 #region "Global IDX 2008-09-22"
                 this.m_objLorvaDexPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
-                this.m_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = TickerPlant_Common.CSegment.GLOBAL_INDEX;
+                this.m_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = TickerPlant_Common.CSegment.GLOBAL_INDEX;
 
                 if ( -1 == this.FillComboSymbol( m_objLorvaDexPortFolioInfo ) )
                 {
@@ -259,8 +259,8 @@ namespace TickerPlant_UI
 				TickerPlant_Common.CTickerPlantPortFolioInfo f_objTempLorvaDexPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
 				ArrayList f_arlDescription = new ArrayList();
 
-				f_objTempLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId    = TickerPlant_Common.CSegment.CCIL;
-				f_objTempLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = TickerPlant_Common.CInstrumentType.CCIL_CROMS_GCSEC;
+				f_objTempLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId    = TickerPlant_Common.CSegment.CCIL;
+				f_objTempLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = TickerPlant_Common.CInstrumentType.CCIL_CROMS_GCSEC;
 				
 				// The byte fields are filled only when an instrument is selected. Otherwise the
 				// query carries just the CCIL segment and the CROMS instrument type.

@@ -708,8 +708,8 @@ namespace TickerPlant_UI
 			// Only segment 24 with instrument types 1 or 2 loads symbols; every other case leaves
 			// the combo with just the " -SELECT- " placeholder. The return of FillPortfolioInfo is
 			// ignored here.
-			short l_nInsType =(short) l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-            short l_nMWInstruType = (short)l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+			short l_nInsType =(short) l_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+            short l_nMWInstruType = (short)l_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
             switch (l_nInsType)
 			{
 				case 24:

@@ -140,8 +140,8 @@ namespace TickerPlant_UI
                         // record, where index rows use 2), FTCode, unique identifier, symbol, raw
                         // expiry seconds, raw strike and option type. Code that splits this key
                         // depends on this field order.
-                        f_objListView.Items[nItemIndex].Name = objLorvadexScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|' +
-                                    objLorvadexScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString() + '|' + 1.ToString() + '|' +
+                        f_objListView.Items[nItemIndex].Name = objLorvadexScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|' +
+                                    objLorvadexScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString() + '|' + 1.ToString() + '|' +
                                     objLorvadexScripInfo.m_objScripDetail.m_nFTCode.ToString() + '|' +
                                     CCommonFunctions.RemoveTrailingNullChar(objLorvadexScripInfo.m_objScripDetail.m_btUniqueIdentifier) + '|' +
                                     CCommonFunctions.RemoveTrailingNullChar(objLorvadexScripInfo.m_objScripDetail.m_btSymbol) + '|' +
@@ -291,8 +291,8 @@ namespace TickerPlant_UI
                             }
                             // The key has the same field order as the spot rows. The 1 in the
                             // third field marks a scrip record.
-                            f_objListView.Items[nItemIndex].Name = objLorvadexScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|' +
-                                        objLorvadexScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString() + '|' + 1.ToString() + '|' +
+                            f_objListView.Items[nItemIndex].Name = objLorvadexScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|' +
+                                        objLorvadexScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString() + '|' + 1.ToString() + '|' +
                                         objLorvadexScripInfo.m_objScripDetail.m_nFTCode.ToString() + '|' +
                                         CCommonFunctions.RemoveTrailingNullChar(objLorvadexScripInfo.m_objScripDetail.m_btUniqueIdentifier) + '|' +
                                         CCommonFunctions.RemoveTrailingNullChar(objLorvadexScripInfo.m_objScripDetail.m_btSymbol) + '|' +
@@ -381,8 +381,8 @@ namespace TickerPlant_UI
                         f_objListView.Items[nItemIndex].SubItems.Add("");
                         // The scrip key is shorter: segment, instrument type, 1, FTCode and
                         // instrument identifier. No expiry or strike fields are included.
-                        f_objListView.Items[nItemIndex].Name = objLorvadexScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|' +
-                                    objLorvadexScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString() + '|' + 1.ToString() + '|' +
+                        f_objListView.Items[nItemIndex].Name = objLorvadexScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|' +
+                                    objLorvadexScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString() + '|' + 1.ToString() + '|' +
                                     objLorvadexScripInfo.m_objScripDetail.m_nFTCode.ToString() + '|' +
                                     objLorvadexScripInfo.m_objScripDetail.m_nInstrumentIdentifier.ToString();
                         if (lvName == "m_ListViewCreatePortfolio")
@@ -423,8 +423,8 @@ namespace TickerPlant_UI
                         f_objListView.Items[nItemIndex].SubItems.Add("");
                         // Index keys use 2 in the third field and end after FTCode. This lets a
                         // reader of the key tell an index row from a scrip row.
-                        f_objListView.Items[nItemIndex].Name = objLorvadexIndexInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|' +
-                                    objLorvadexIndexInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString() + '|' + 2.ToString() + '|' +
+                        f_objListView.Items[nItemIndex].Name = objLorvadexIndexInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|' +
+                                    objLorvadexIndexInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString() + '|' + 2.ToString() + '|' +
                                     objLorvadexIndexInfo.m_objTerminalMCXIndexMaster.m_nFTCode.ToString();
                         if (lvName == "m_ListViewCreatePortfolio")
                         {
@@ -494,9 +494,9 @@ namespace TickerPlant_UI
 
                     // An option type of "XX" is kept as a marker here and then blanked just before
                     // display, so "XX" is never shown in the group column.
-                    if (CCommonFunctions.RemoveTrailingNullChar(objLorvadexScripInfo.m_objLorvaDexSCripDetail.m_btOptionType) != "XX")
+                    if (CCommonFunctions.RemoveTrailingNullChar(objLorvadexScripInfo.m_objTickerPlantSCripDetail.m_btOptionType) != "XX")
                     {
-                        strGroup = CCommonFunctions.RemoveTrailingNullChar(objLorvadexScripInfo.m_objLorvaDexSCripDetail.m_btOptionType);
+                        strGroup = CCommonFunctions.RemoveTrailingNullChar(objLorvadexScripInfo.m_objTickerPlantSCripDetail.m_btOptionType);
                     }
                     else
                     {
@@ -505,16 +505,16 @@ namespace TickerPlant_UI
 
                     // The strike is stored scaled by 100. For example, 12345 becomes 123.45 and is
                     // shown as "123.45". A strike of 0 leaves the strike column blank.
-                    if (objLorvadexScripInfo.m_objLorvaDexSCripDetail.m_nStrikePrice != 0)
+                    if (objLorvadexScripInfo.m_objTickerPlantSCripDetail.m_nStrikePrice != 0)
                     {
-                        iStrikePrice = Math.Round(((double)objLorvadexScripInfo.m_objLorvaDexSCripDetail.m_nStrikePrice / 100), 4);
+                        iStrikePrice = Math.Round(((double)objLorvadexScripInfo.m_objTickerPlantSCripDetail.m_nStrikePrice / 100), 4);
                         sStrikePrice = iStrikePrice.ToString("0.00");
                     }
-                    if (objLorvadexScripInfo.m_objLorvaDexSCripDetail.m_nFTCode != 0)
+                    if (objLorvadexScripInfo.m_objTickerPlantSCripDetail.m_nFTCode != 0)
                     {
                         // This uses the same seconds-from-1980 conversion as ICEX. For example,
                         // 86400 gives 02JAN1980.
-                        DateTime curDate = gregdtRefDateTime.AddSeconds(objLorvadexScripInfo.m_objLorvaDexSCripDetail.m_nExpiryDate);
+                        DateTime curDate = gregdtRefDateTime.AddSeconds(objLorvadexScripInfo.m_objTickerPlantSCripDetail.m_nExpiryDate);
                         expiryinDate = curDate.ToString("ddMMMyyyy").ToUpper();
 
 
@@ -532,7 +532,7 @@ namespace TickerPlant_UI
                         {
                             f_objListView.Items.Add("NCDEX");
                             f_objListView.Items[nItemIndex].SubItems.Add("F&O");
-                            f_objListView.Items[nItemIndex].SubItems.Add(CCommonFunctions.RemoveTrailingNullChar(objLorvadexScripInfo.m_objLorvaDexSCripDetail.m_btSymbol));
+                            f_objListView.Items[nItemIndex].SubItems.Add(CCommonFunctions.RemoveTrailingNullChar(objLorvadexScripInfo.m_objTickerPlantSCripDetail.m_btSymbol));
                             f_objListView.Items[nItemIndex].SubItems.Add("");
                             f_objListView.Items[nItemIndex].SubItems.Add(expiryinDate);
                             // Here position 5 holds the strike text instead of a blank. Position 4
@@ -560,14 +560,14 @@ namespace TickerPlant_UI
                             // instrument type, 1, FTCode, instrument name, expiry seconds, raw
                             // unscaled strike, option type, the letter N, then symbol. Parsers
                             // must handle this layout separately.
-                            f_objListView.Items[nItemIndex].Name = objLorvadexScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|' +
-                                        objLorvadexScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString() + '|' + 1.ToString() + '|' +
-                                        objLorvadexScripInfo.m_objLorvaDexSCripDetail.m_nFTCode.ToString() + '|' +
-                                        CCommonFunctions.RemoveTrailingNullChar(objLorvadexScripInfo.m_objLorvaDexSCripDetail.m_btInstrumentName) + '|' +
-                                        objLorvadexScripInfo.m_objLorvaDexSCripDetail.m_nExpiryDate.ToString() + '|' +
-                                        objLorvadexScripInfo.m_objLorvaDexSCripDetail.m_nStrikePrice.ToString() + '|' +
-                                        CCommonFunctions.RemoveTrailingNullChar(objLorvadexScripInfo.m_objLorvaDexSCripDetail.m_btOptionType) + '|' +
-                                        'N' + '|' + CCommonFunctions.RemoveTrailingNullChar(objLorvadexScripInfo.m_objLorvaDexSCripDetail.m_btSymbol);
+                            f_objListView.Items[nItemIndex].Name = objLorvadexScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|' +
+                                        objLorvadexScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString() + '|' + 1.ToString() + '|' +
+                                        objLorvadexScripInfo.m_objTickerPlantSCripDetail.m_nFTCode.ToString() + '|' +
+                                        CCommonFunctions.RemoveTrailingNullChar(objLorvadexScripInfo.m_objTickerPlantSCripDetail.m_btInstrumentName) + '|' +
+                                        objLorvadexScripInfo.m_objTickerPlantSCripDetail.m_nExpiryDate.ToString() + '|' +
+                                        objLorvadexScripInfo.m_objTickerPlantSCripDetail.m_nStrikePrice.ToString() + '|' +
+                                        CCommonFunctions.RemoveTrailingNullChar(objLorvadexScripInfo.m_objTickerPlantSCripDetail.m_btOptionType) + '|' +
+                                        'N' + '|' + CCommonFunctions.RemoveTrailingNullChar(objLorvadexScripInfo.m_objTickerPlantSCripDetail.m_btSymbol);
 
                             if (strGroup == "XX")
                             {
@@ -628,8 +628,8 @@ namespace TickerPlant_UI
                         f_objListView.Items[nItemIndex].SubItems.Add("");
                         // As with MCX, the 2 in the third field marks an index row, and the key
                         // ends at FTCode.
-                        f_objListView.Items[nItemIndex].Name = objLorvadexIndexInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|' +
-                                    objLorvadexIndexInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString() + '|' + 2.ToString() + '|' +
+                        f_objListView.Items[nItemIndex].Name = objLorvadexIndexInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|' +
+                                    objLorvadexIndexInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString() + '|' + 2.ToString() + '|' +
                                     objLorvadexIndexInfo.m_objNCDEXIndexMasterRecord.m_nFTCode.ToString();
                         if (lvName == "m_ListViewCreatePortfolio")
                         {

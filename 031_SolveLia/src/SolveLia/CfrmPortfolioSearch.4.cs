@@ -220,8 +220,8 @@ namespace TickerPlant_UI
 
                             //Value to be added to portfolio/watchlist window
                             //Segment Id+InstrumentType+Unique Item+Financial Instrument Code +Expiry Date+Strike price
-                            f_objListView.Items[lnItem].Name = lobjMCXSEDERScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + "|" +
-                                                                               lobjMCXSEDERScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString() + "|" +
+                            f_objListView.Items[lnItem].Name = lobjMCXSEDERScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + "|" +
+                                                                               lobjMCXSEDERScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString() + "|" +
                                                                                (1).ToString() + "|" +
                                                                                lobjMCXSEDERScripInfo.m_objScripDetail.m_nFTCode.ToString() + "|" +
                                                                                lobjMCXSEDERScripInfo.m_objScripDetail.m_nUnderlyingUniqueIdentifier + "|" +
@@ -324,17 +324,17 @@ namespace TickerPlant_UI
                 //=================================
 
                 //Display ScripDetail window Scrip Info
-                if (lobjCCILRBINDSOMScripInfo.m_objLorvaDexCCILRBINDSOMScripDetail.m_nFTCode != 0)
+                if (lobjCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_nFTCode != 0)
                 {
                     f_objListView.Items.Add("CCIL");
                     f_objListView.Items[lnItem].SubItems.Add("NDSOM");
                     // This throws ArgumentOutOfRangeException when the trimmed instrument is
                     // shorter than two characters.
-                    string lsCompositesymbol = CCommonFunctions.RemoveTrailingNullChar(lobjCCILRBINDSOMScripInfo.m_objLorvaDexCCILRBINDSOMScripDetail.m_btInstrument).Substring(0, 2);
+                    string lsCompositesymbol = CCommonFunctions.RemoveTrailingNullChar(lobjCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btInstrument).Substring(0, 2);
                     // Despite the variable name, maturity is counted from the 1980 base.
                     DateTime lTime1970 = Convert.ToDateTime("01/01/1980");
                     long value;
-                    value = lobjCCILRBINDSOMScripInfo.m_objLorvaDexCCILRBINDSOMScripDetail.m_nMaturityDate;
+                    value = lobjCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_nMaturityDate;
                     // A value with fewer than ten digits, for example 23000000, is read as minutes
                     // and multiplied by 60. Ten digits or more is taken as seconds, and zero is
                     // left unscaled at the base date.
@@ -348,13 +348,13 @@ namespace TickerPlant_UI
                     //FOR DESCRIPTION
 
                     string lDescription;
-                    lDescription = CCommonFunctions.RemoveTrailingNullChar(lobjCCILRBINDSOMScripInfo.m_objLorvaDexCCILRBINDSOMScripDetail.m_btInstrumentShortDescription);
+                    lDescription = CCommonFunctions.RemoveTrailingNullChar(lobjCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btInstrumentShortDescription);
                     ////========
                     //CONTRACT TYPE
                     int lContractType;
                     // Instrument type 1 is labelled NDSOM and 2 NDS CALL MONEY. Any other type
                     // leaves the label empty, and the symbol then carries a double space.
-                    lContractType = (int)lobjCCILRBINDSOMScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+                    lContractType = (int)lobjCCILRBINDSOMScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
                     string lContractTypeString = "";
                     switch (lContractType)
                     {
@@ -373,17 +373,17 @@ namespace TickerPlant_UI
                     //========
                     //TYPE OF MARKET
                     string lTypeOfMarket;
-                    lTypeOfMarket = CCommonFunctions.RemoveTrailingNullChar(lobjCCILRBINDSOMScripInfo.m_objLorvaDexCCILRBINDSOMScripDetail.m_btTypeOfMarket);
+                    lTypeOfMarket = CCommonFunctions.RemoveTrailingNullChar(lobjCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btTypeOfMarket);
                     //======
                     //BOOK INDICATOR
                     string lBookIndicator;
-                    lBookIndicator = CCommonFunctions.RemoveTrailingNullChar(lobjCCILRBINDSOMScripInfo.m_objLorvaDexCCILRBINDSOMScripDetail.m_btBookIndicator);
+                    lBookIndicator = CCommonFunctions.RemoveTrailingNullChar(lobjCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btBookIndicator);
                     //SETTLEMENT INDICATOR
                     string lSettIndicator;
                     // Only the first two characters are compared, so a longer indicator still maps
                     // to "T+1" and the like. An unknown code gives an empty value, and the symbol
                     // then omits it.
-                    lSettIndicator = CCommonFunctions.RemoveTrailingNullChar(lobjCCILRBINDSOMScripInfo.m_objLorvaDexCCILRBINDSOMScripDetail.m_btSettlementIndicator).Substring(0,2);
+                    lSettIndicator = CCommonFunctions.RemoveTrailingNullChar(lobjCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btSettlementIndicator).Substring(0,2);
                     if (lSettIndicator == "T1")
                     {
                         lSettIndicator = "T+1";
@@ -403,7 +403,7 @@ namespace TickerPlant_UI
                     //*****************
                     //SYMBOL TYPE
                     string lSymbolType;
-                    lSymbolType = CCommonFunctions.RemoveTrailingNullChar(lobjCCILRBINDSOMScripInfo.m_objLorvaDexCCILRBINDSOMScripDetail.m_btSymbolType);
+                    lSymbolType = CCommonFunctions.RemoveTrailingNullChar(lobjCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btSymbolType);
 
                     ///FOR SYMBOL
 
@@ -448,17 +448,17 @@ namespace TickerPlant_UI
 
                     //Value to be added to portfolio/watchlist window
                     //Segment Id+InstrumentType+Unique Item+Financial Instrument Code+ISIN
-                    f_objListView.Items[lnItem].Name = lobjCCILRBINDSOMScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + "|" +
-                                                                       lobjCCILRBINDSOMScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString() + "|" +
+                    f_objListView.Items[lnItem].Name = lobjCCILRBINDSOMScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + "|" +
+                                                                       lobjCCILRBINDSOMScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString() + "|" +
                                                                        (2).ToString() + "|" +
-                                                                       lobjCCILRBINDSOMScripInfo.m_objLorvaDexCCILRBINDSOMScripDetail.m_nFTCode.ToString() + "|" +
-                                                                       CCommonFunctions.RemoveTrailingNullChar(lobjCCILRBINDSOMScripInfo.m_objLorvaDexCCILRBINDSOMScripDetail.m_btISIN) + "|" +
-                                                                       CCommonFunctions.RemoveTrailingNullChar(lobjCCILRBINDSOMScripInfo.m_objLorvaDexCCILRBINDSOMScripDetail.m_btInstrument) + "|" +
-                                                                       CCommonFunctions.RemoveTrailingNullChar(lobjCCILRBINDSOMScripInfo.m_objLorvaDexCCILRBINDSOMScripDetail.m_btSettlementIndicator) + "|" +
-                                                                       CCommonFunctions.RemoveTrailingNullChar(lobjCCILRBINDSOMScripInfo.m_objLorvaDexCCILRBINDSOMScripDetail.m_btInstrumentShortDescription) + "|" +
-                                                                       CCommonFunctions.RemoveTrailingNullChar(lobjCCILRBINDSOMScripInfo.m_objLorvaDexCCILRBINDSOMScripDetail.m_btTypeOfMarket) + "|" +
-                                                                       CCommonFunctions.RemoveTrailingNullChar(lobjCCILRBINDSOMScripInfo.m_objLorvaDexCCILRBINDSOMScripDetail.m_btBookIndicator) + "|" +
-                                                                       CCommonFunctions.RemoveTrailingNullChar(lobjCCILRBINDSOMScripInfo.m_objLorvaDexCCILRBINDSOMScripDetail.m_btSymbolType);
+                                                                       lobjCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_nFTCode.ToString() + "|" +
+                                                                       CCommonFunctions.RemoveTrailingNullChar(lobjCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btISIN) + "|" +
+                                                                       CCommonFunctions.RemoveTrailingNullChar(lobjCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btInstrument) + "|" +
+                                                                       CCommonFunctions.RemoveTrailingNullChar(lobjCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btSettlementIndicator) + "|" +
+                                                                       CCommonFunctions.RemoveTrailingNullChar(lobjCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btInstrumentShortDescription) + "|" +
+                                                                       CCommonFunctions.RemoveTrailingNullChar(lobjCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btTypeOfMarket) + "|" +
+                                                                       CCommonFunctions.RemoveTrailingNullChar(lobjCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btBookIndicator) + "|" +
+                                                                       CCommonFunctions.RemoveTrailingNullChar(lobjCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btSymbolType);
 
                     if (lsName == "m_ListViewCreatePortfolio" && m_strProfileType == "Alerts")
                     {
@@ -556,8 +556,8 @@ namespace TickerPlant_UI
                     f_objListView.Items[lnItem].SubItems.Add("");
                     //Value to be added to portfolio/watchlist window
                     //Segment Id+InstrumentType+Unique Item+Financial Instrument Code+Instrument Identity
-                    f_objListView.Items[lnItem].Name = lobjCCILRBINDSCALLMONEYScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + "|" +
-                                                                       lobjCCILRBINDSCALLMONEYScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString() + "|" +
+                    f_objListView.Items[lnItem].Name = lobjCCILRBINDSCALLMONEYScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + "|" +
+                                                                       lobjCCILRBINDSCALLMONEYScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString() + "|" +
                                                                        (6).ToString() + "|" +
                                                                        lobjCCILRBINDSCALLMONEYScripInfo.m_objScripDetail.m_nFTCode.ToString() + "|" +
                                                                        CCommonFunctions.RemoveTrailingNullChar(lobjCCILRBINDSCALLMONEYScripInfo.m_objScripDetail.m_btInstrumentIdentity) + "|" +
@@ -661,8 +661,8 @@ namespace TickerPlant_UI
                     f_objListView.Items[lnItem].SubItems.Add("");
                     //Value to be added to portfolio/watchlist window
                     //SegmentId+InstrumentType+UniqueItem+FTCode+CBLOID+SettlementIndicator
-                    f_objListView.Items[lnItem].Name = lobjCCILCBLOScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + "|" +
-                                                                       lobjCCILCBLOScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString() + "|" +
+                    f_objListView.Items[lnItem].Name = lobjCCILCBLOScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + "|" +
+                                                                       lobjCCILCBLOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString() + "|" +
                                                                        (10).ToString() + "|" +
                                                                        lobjCCILCBLOScripInfo.m_objScripDetail.m_nFTCode.ToString() + "|" +
                                                                        CCommonFunctions.RemoveTrailingNullChar(lobjCCILCBLOScripInfo.m_objScripDetail.m_btCBLOID) + "|" +
@@ -732,8 +732,8 @@ namespace TickerPlant_UI
                     f_objListView.Items[lnItem].SubItems.Add("");
                     f_objListView.Items[lnItem].SubItems.Add("");
                     //Value to be added to portfolio/watchlist window
-                    f_objListView.Items[lnItem].Name = lobjCCILREPOScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + "|" +
-                                                                       lobjCCILREPOScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString() + "|" +
+                    f_objListView.Items[lnItem].Name = lobjCCILREPOScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + "|" +
+                                                                       lobjCCILREPOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString() + "|" +
                                                                        (13).ToString() + "|" +
                                                                        lobjCCILREPOScripInfo.m_objScripDetail.m_nFTCode.ToString()+ "|"+
                                                                        CCommonFunctions.RemoveTrailingNullChar(lobjCCILREPOScripInfo.m_objScripDetail.m_btCCILSymbol);
@@ -796,11 +796,11 @@ namespace TickerPlant_UI
                 //=================================
 
                 //Display ScripDetail window Scrip Info
-                if (lobjCCILFOREXSpotScripInfo.m_objLorvaDexScripDetail.m_nFTCode != 0)
+                if (lobjCCILFOREXSpotScripInfo.m_objTickerPlantScripDetail.m_nFTCode != 0)
                 {
                     f_objListView.Items.Add("CCIL");
                     f_objListView.Items[lnItem].SubItems.Add("FOREX");
-                    string lsPS = CCommonFunctions.RemoveTrailingNullChar(lobjCCILFOREXSpotScripInfo.m_objLorvaDexScripDetail.m_btCompositeSymbol);
+                    string lsPS = CCommonFunctions.RemoveTrailingNullChar(lobjCCILFOREXSpotScripInfo.m_objTickerPlantScripDetail.m_btCompositeSymbol);
 
                     string lsPortfolioWatchListString = lsPS;
 
@@ -811,11 +811,11 @@ namespace TickerPlant_UI
                     f_objListView.Items[lnItem].SubItems.Add("");
 
                     //Value to be added to portfolio/watchlist window
-                    f_objListView.Items[lnItem].Name = lobjCCILFOREXSpotScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + "|" +
-                                                                       lobjCCILFOREXSpotScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString() + "|" +
+                    f_objListView.Items[lnItem].Name = lobjCCILFOREXSpotScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + "|" +
+                                                                       lobjCCILFOREXSpotScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString() + "|" +
                                                                        (20).ToString() + "|" +
-                                                                       lobjCCILFOREXSpotScripInfo.m_objLorvaDexScripDetail.m_nFTCode.ToString() + "|" +
-                                                                       CCommonFunctions.RemoveTrailingNullChar(lobjCCILFOREXSpotScripInfo.m_objLorvaDexScripDetail.m_btCompositeSymbol);
+                                                                       lobjCCILFOREXSpotScripInfo.m_objTickerPlantScripDetail.m_nFTCode.ToString() + "|" +
+                                                                       CCommonFunctions.RemoveTrailingNullChar(lobjCCILFOREXSpotScripInfo.m_objTickerPlantScripDetail.m_btCompositeSymbol);
 
                     if (lsName == "m_ListViewCreatePortfolio" && m_strProfileType == "Alerts")
                     {
@@ -880,8 +880,8 @@ namespace TickerPlant_UI
                     f_objListView.Items[lnItem].SubItems.Add("");
                     f_objListView.Items[lnItem].SubItems.Add("");
                     //Value to be added to portfolio/watchlist window
-                    f_objListView.Items[lnItem].Name = lobjCCILCALLScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + "|" +
-                                                                       lobjCCILCALLScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString() + "|" +
+                    f_objListView.Items[lnItem].Name = lobjCCILCALLScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + "|" +
+                                                                       lobjCCILCALLScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString() + "|" +
                                                                        (15).ToString() + "|" +
                                                                        lobjCCILCALLScripInfo.m_objCCILCALLScripDetail.m_nFTCode.ToString() + "|" +
                                                                        CCommonFunctions.RemoveTrailingNullChar(lobjCCILCALLScripInfo.m_objCCILCALLScripDetail.m_btCCILSymbol);

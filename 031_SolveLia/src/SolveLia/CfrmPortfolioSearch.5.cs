@@ -97,10 +97,10 @@ namespace TickerPlant_UI
                 CTickerPlantGlobalIndicesScripInfo f_objTCGlobalIndicesScripInfo = new CTickerPlantGlobalIndicesScripInfo();
                 f_objTCGlobalIndicesScripInfo = (CTickerPlantGlobalIndicesScripInfo)objScrip;
 
-                string strIndexName = CCommonFunctions.RemoveTrailingNullChar(f_objTCGlobalIndicesScripInfo.m_objLorvaDexGlobalIndicesScripDetail.m_btIndexName);
+                string strIndexName = CCommonFunctions.RemoveTrailingNullChar(f_objTCGlobalIndicesScripInfo.m_objTickerPlantGlobalIndicesScripDetail.m_btIndexName);
                 // Scrips whose FT code is zero are never listed; nRecentRowIndex stays put so the
                 // next accepted scrip takes the same row slot.
-                if (f_objTCGlobalIndicesScripInfo.m_objLorvaDexGlobalIndicesScripDetail.m_nFTCode != CConstants.ZERO)
+                if (f_objTCGlobalIndicesScripInfo.m_objTickerPlantGlobalIndicesScripDetail.m_nFTCode != CConstants.ZERO)
                 {
                     f_objListView.Items.Add("Global IDX");
                     f_objListView.Items[nRecentRowIndex].SubItems.Add("INDICES");
@@ -111,11 +111,11 @@ namespace TickerPlant_UI
                     // The row Name is the pipe-separated key segment|instrument type|1|FT
                     // code|index code; the alert button below copies it into AccessibleName, so
                     // both must be built from the same string.
-                    f_objListView.Items[nRecentRowIndex].Name = f_objTCGlobalIndicesScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|' +
-                                                    f_objTCGlobalIndicesScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString() + '|' +
+                    f_objListView.Items[nRecentRowIndex].Name = f_objTCGlobalIndicesScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|' +
+                                                    f_objTCGlobalIndicesScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString() + '|' +
                                                     1.ToString() + '|' +
-                                                    f_objTCGlobalIndicesScripInfo.m_objLorvaDexGlobalIndicesScripDetail.m_nFTCode.ToString() + '|' +
-                                                    f_objTCGlobalIndicesScripInfo.m_objLorvaDexGlobalIndicesScripDetail.m_nIndexCode;
+                                                    f_objTCGlobalIndicesScripInfo.m_objTickerPlantGlobalIndicesScripDetail.m_nFTCode.ToString() + '|' +
+                                                    f_objTCGlobalIndicesScripInfo.m_objTickerPlantGlobalIndicesScripDetail.m_nIndexCode;
 
                     // This extra empty sub-item is added after Name is set, giving the row the
                     // same column count as rows from the other exchanges.
@@ -211,23 +211,23 @@ namespace TickerPlant_UI
 
                 // An option type of "XX" is shown as a blank column; any other value is shown as
                 // it is.
-                if (CCommonFunctions.RemoveTrailingNullChar(p_objLorvaDexSGXScripInfo.m_objLorvaDexSGXScripDetail.m_btOptionType) != "XX")
+                if (CCommonFunctions.RemoveTrailingNullChar(p_objLorvaDexSGXScripInfo.m_objTickerPlantSGXScripDetail.m_btOptionType) != "XX")
                 {
-                    p_strDisplayOptionType = CCommonFunctions.RemoveTrailingNullChar(p_objLorvaDexSGXScripInfo.m_objLorvaDexSGXScripDetail.m_btOptionType);
+                    p_strDisplayOptionType = CCommonFunctions.RemoveTrailingNullChar(p_objLorvaDexSGXScripInfo.m_objTickerPlantSGXScripDetail.m_btOptionType);
                 }
-                if (p_objLorvaDexSGXScripInfo.m_objLorvaDexSGXScripDetail.m_nStrikePrice != 0)
+                if (p_objLorvaDexSGXScripInfo.m_objTickerPlantSGXScripDetail.m_nStrikePrice != 0)
                 {
                     // A zero strike keeps the strike column blank. Otherwise the raw strike is
                     // scaled down by 10 to the power of the multiplier, for example 125000 with
                     // multiplier 3 gives 125.0000.
-                    p_dStrikePrice = Math.Round((p_objLorvaDexSGXScripInfo.m_objLorvaDexSGXScripDetail.m_nStrikePrice / 1.0), 4);
-                    if (p_objLorvaDexSGXScripInfo.m_objLorvaDexSGXScripDetail.m_nStrikePriceMultiplier != 0)
+                    p_dStrikePrice = Math.Round((p_objLorvaDexSGXScripInfo.m_objTickerPlantSGXScripDetail.m_nStrikePrice / 1.0), 4);
+                    if (p_objLorvaDexSGXScripInfo.m_objTickerPlantSGXScripDetail.m_nStrikePriceMultiplier != 0)
                     {
-                        p_dStrikePrice = Math.Round((p_objLorvaDexSGXScripInfo.m_objLorvaDexSGXScripDetail.m_nStrikePrice / 1.0), 4) * (1.0 / Math.Pow(10, p_objLorvaDexSGXScripInfo.m_objLorvaDexSGXScripDetail.m_nStrikePriceMultiplier));
+                        p_dStrikePrice = Math.Round((p_objLorvaDexSGXScripInfo.m_objTickerPlantSGXScripDetail.m_nStrikePrice / 1.0), 4) * (1.0 / Math.Pow(10, p_objLorvaDexSGXScripInfo.m_objTickerPlantSGXScripDetail.m_nStrikePriceMultiplier));
                     }
                     p_strDisplayStrikePrice = p_dStrikePrice.ToString("0.0000");
                 }
-                int nSessionIndicator = p_objLorvaDexSGXScripInfo.m_objLorvaDexSGXScripDetail.m_nSessionIndicator;
+                int nSessionIndicator = p_objLorvaDexSGXScripInfo.m_objTickerPlantSGXScripDetail.m_nSessionIndicator;
                 // A session indicator outside ETH, RTH and COMP leaves the suffix empty, so the
                 // symbol ends with a trailing space.
                 switch (nSessionIndicator)
@@ -242,20 +242,20 @@ namespace TickerPlant_UI
                         p_strDisPlaysessionIndicator = "COMP";
                         break;
                 }
-                p_strExcHgeSymbol = CCommonFunctions.RemoveTrailingNullChar(p_objLorvaDexSGXScripInfo.m_objLorvaDexSGXScripDetail.m_btExchangeSymbol);
+                p_strExcHgeSymbol = CCommonFunctions.RemoveTrailingNullChar(p_objLorvaDexSGXScripInfo.m_objTickerPlantSGXScripDetail.m_btExchangeSymbol);
                 // Only the part after the last ':' of the exchange symbol is kept, backslashes
                 // become spaces, and a symbol with no ':' is kept whole because LastIndexOf
                 // returns -1.
                 p_strExcHgeSymbol = p_strExcHgeSymbol.Substring(p_strExcHgeSymbol.LastIndexOf(':') + 1);
                 p_strExcHgeSymbol = p_strExcHgeSymbol.Replace("\\", " ");
-                p_strDisplaySymbol = CCommonFunctions.RemoveTrailingNullChar(p_objLorvaDexSGXScripInfo.m_objLorvaDexSGXScripDetail.m_btSymbol) + " " + p_strExcHgeSymbol + " " + p_strDisPlaysessionIndicator;
+                p_strDisplaySymbol = CCommonFunctions.RemoveTrailingNullChar(p_objLorvaDexSGXScripInfo.m_objTickerPlantSGXScripDetail.m_btSymbol) + " " + p_strExcHgeSymbol + " " + p_strDisPlaysessionIndicator;
 
 
-                if (p_objLorvaDexSGXScripInfo.m_objLorvaDexSGXScripDetail.m_nFTCode != CConstants.ZERO)
+                if (p_objLorvaDexSGXScripInfo.m_objTickerPlantSGXScripDetail.m_nFTCode != CConstants.ZERO)
                 {
                     // The expiry is written as "dd MMM yyyy" and parsed back with the current
                     // culture, so only its date part is compared with today's date.
-                    DateTime oDateTime = p_dtDateAndTimeStart.AddSeconds(p_objLorvaDexSGXScripInfo.m_objLorvaDexSGXScripDetail.m_nExpiryDate);
+                    DateTime oDateTime = p_dtDateAndTimeStart.AddSeconds(p_objLorvaDexSGXScripInfo.m_objTickerPlantSGXScripDetail.m_nExpiryDate);
                     p_strDateNTime = oDateTime.ToString("dd MMM yyyy").ToUpper();
                     DateTime currentDay = Convert.ToDateTime(p_strDateNTime);
                     p_dtDateAndTimeStart1 = p_dtDateAndTimeStart1.AddSeconds(p_nCurrentTimeStamp);
@@ -267,7 +267,7 @@ namespace TickerPlant_UI
                     int compareDay = p_dtDateAndTimeStart1.Date.CompareTo(currentDay.Date);
                     // A zero m_nCheckExpiryFlag bypasses the expiry test and shows the scrip
                     // whatever its expiry date.
-                    if ((compareDay < 0) || (compareDay == 0) || (p_objLorvaDexSGXScripInfo.m_objLorvaDexSGXScripDetail.m_nCheckExpiryFlag == 0))
+                    if ((compareDay < 0) || (compareDay == 0) || (p_objLorvaDexSGXScripInfo.m_objTickerPlantSGXScripDetail.m_nCheckExpiryFlag == 0))
                     {
                         f_objListView.Items.Add("SGX");
                         f_objListView.Items[nRecentRowIndex].SubItems.Add("F&O");
@@ -276,7 +276,7 @@ namespace TickerPlant_UI
                         // The expiry column is filled only when the expiry is checked; otherwise
                         // it stays blank, because the decoded date is not meaningful for those
                         // scrips.
-                        if (p_objLorvaDexSGXScripInfo.m_objLorvaDexSGXScripDetail.m_nCheckExpiryFlag == 1)
+                        if (p_objLorvaDexSGXScripInfo.m_objTickerPlantSGXScripDetail.m_nCheckExpiryFlag == 1)
                         {
                             f_objListView.Items[nRecentRowIndex].SubItems.Add(p_strDateNTime);
                         }
@@ -303,11 +303,11 @@ namespace TickerPlant_UI
                         }
                         // SGX rows use the untrimmed exchange symbol as the last key field, not
                         // the shortened display form built above.
-                        f_objListView.Items[nRecentRowIndex].Name = p_objLorvaDexSGXScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|' +
-                                                              p_objLorvaDexSGXScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString() + '|' +
+                        f_objListView.Items[nRecentRowIndex].Name = p_objLorvaDexSGXScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|' +
+                                                              p_objLorvaDexSGXScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString() + '|' +
                                                               1.ToString() + '|' +
-                                                              p_objLorvaDexSGXScripInfo.m_objLorvaDexSGXScripDetail.m_nFTCode.ToString() + '|' +
-                                                              CCommonFunctions.RemoveTrailingNullChar(p_objLorvaDexSGXScripInfo.m_objLorvaDexSGXScripDetail.m_btExchangeSymbol);
+                                                              p_objLorvaDexSGXScripInfo.m_objTickerPlantSGXScripDetail.m_nFTCode.ToString() + '|' +
+                                                              CCommonFunctions.RemoveTrailingNullChar(p_objLorvaDexSGXScripInfo.m_objTickerPlantSGXScripDetail.m_btExchangeSymbol);
 
                         // For a portfolio that is not an alert profile, the Tag holds ContractType
                         // as a string, not the int used for "PortfolioSearch".
@@ -603,28 +603,28 @@ namespace TickerPlant_UI
                 // throws.
                 p_objLorvaDexLIFFEScripInfo = (CTickerPlantLIFFEScripInfo)objScrip;
 
-                if (CCommonFunctions.RemoveTrailingNullChar(p_objLorvaDexLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_btOptionType) != "XX")
+                if (CCommonFunctions.RemoveTrailingNullChar(p_objLorvaDexLIFFEScripInfo.m_objTickerPlantLIFFEScripDetail.m_btOptionType) != "XX")
                 {
-                    p_strDisplayOptionType = CCommonFunctions.RemoveTrailingNullChar(p_objLorvaDexLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_btOptionType);
+                    p_strDisplayOptionType = CCommonFunctions.RemoveTrailingNullChar(p_objLorvaDexLIFFEScripInfo.m_objTickerPlantLIFFEScripDetail.m_btOptionType);
                 }
-                if (p_objLorvaDexLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_nStrikePrice != 0)
+                if (p_objLorvaDexLIFFEScripInfo.m_objTickerPlantLIFFEScripDetail.m_nStrikePrice != 0)
                 {
-                    p_dStrikePrice = Math.Round((p_objLorvaDexLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_nStrikePrice / 1.0), 4);
-                    if (p_objLorvaDexLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_nStrikePriceMultiplier != 0)
+                    p_dStrikePrice = Math.Round((p_objLorvaDexLIFFEScripInfo.m_objTickerPlantLIFFEScripDetail.m_nStrikePrice / 1.0), 4);
+                    if (p_objLorvaDexLIFFEScripInfo.m_objTickerPlantLIFFEScripDetail.m_nStrikePriceMultiplier != 0)
                     {
-                        p_dStrikePrice = Math.Round((p_objLorvaDexLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_nStrikePrice / 1.0), 4) * (1.0 / Math.Pow(10, p_objLorvaDexLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_nStrikePriceMultiplier));
+                        p_dStrikePrice = Math.Round((p_objLorvaDexLIFFEScripInfo.m_objTickerPlantLIFFEScripDetail.m_nStrikePrice / 1.0), 4) * (1.0 / Math.Pow(10, p_objLorvaDexLIFFEScripInfo.m_objTickerPlantLIFFEScripDetail.m_nStrikePriceMultiplier));
                     }
                     p_strDisplayStrikePrice = p_dStrikePrice.ToString("0.0000");
                 }
                 // The trimmed exchange symbol is worked out but not shown; the row shows the
                 // description, while the key uses the untrimmed exchange symbol.
-                p_strDisplaySymbol = CCommonFunctions.RemoveTrailingNullChar(p_objLorvaDexLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_btExchangeSymbol);
+                p_strDisplaySymbol = CCommonFunctions.RemoveTrailingNullChar(p_objLorvaDexLIFFEScripInfo.m_objTickerPlantLIFFEScripDetail.m_btExchangeSymbol);
                 p_strDisplaySymbol = p_strDisplaySymbol.Substring(p_strDisplaySymbol.LastIndexOf(':') + 1);
                 p_strDisplaySymbol = p_strDisplaySymbol.Replace("\\", " ");
-                p_strDisplayDescription = CCommonFunctions.RemoveTrailingNullChar(p_objLorvaDexLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_btDescription);
-                if (p_objLorvaDexLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_nFTCode != CConstants.ZERO)
+                p_strDisplayDescription = CCommonFunctions.RemoveTrailingNullChar(p_objLorvaDexLIFFEScripInfo.m_objTickerPlantLIFFEScripDetail.m_btDescription);
+                if (p_objLorvaDexLIFFEScripInfo.m_objTickerPlantLIFFEScripDetail.m_nFTCode != CConstants.ZERO)
                 {
-                    DateTime oDateTime = p_dtDateAndTimeStart.AddSeconds(p_objLorvaDexLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_nExpiryDate);
+                    DateTime oDateTime = p_dtDateAndTimeStart.AddSeconds(p_objLorvaDexLIFFEScripInfo.m_objTickerPlantLIFFEScripDetail.m_nExpiryDate);
                     p_strDateNTime = oDateTime.ToString("dd MMM yyyy").ToUpper();
                     DateTime currentDay = Convert.ToDateTime(p_strDateNTime);
                     p_dtDateAndTimeStart1 = p_dtDateAndTimeStart1.AddSeconds(p_nCurrentTimeStamp);
@@ -654,11 +654,11 @@ namespace TickerPlant_UI
                                 f_objListView.Items[nRecentRowIndex].Tag = Convert.ToInt32(CCommonConstants.ContractType.NEXT);
                             }
                         }
-                        f_objListView.Items[nRecentRowIndex].Name = p_objLorvaDexLIFFEScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|' +
-                                                              p_objLorvaDexLIFFEScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString() + '|' +
+                        f_objListView.Items[nRecentRowIndex].Name = p_objLorvaDexLIFFEScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|' +
+                                                              p_objLorvaDexLIFFEScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString() + '|' +
                                                               1.ToString() + '|' +
-                                                              p_objLorvaDexLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_nFTCode.ToString() + '|' +
-                                                              CCommonFunctions.RemoveTrailingNullChar(p_objLorvaDexLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_btExchangeSymbol);
+                                                              p_objLorvaDexLIFFEScripInfo.m_objTickerPlantLIFFEScripDetail.m_nFTCode.ToString() + '|' +
+                                                              CCommonFunctions.RemoveTrailingNullChar(p_objLorvaDexLIFFEScripInfo.m_objTickerPlantLIFFEScripDetail.m_btExchangeSymbol);
 
                         if ((strScripSearch == "m_ListViewCreatePortfolio") && (m_strProfileType != "Alerts"))
                         {

@@ -79,9 +79,9 @@ namespace TickerPlant_UI
                 CTickerPlantGeneralFeedScripInfo scriptype;
                 scriptype = new CTickerPlantGeneralFeedScripInfo();
                 scriptype = (CTickerPlantGeneralFeedScripInfo)poNode1;
-                string stractualsymbol = CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objLorvaDexScripDetail.m_btSymbol);
-                string strInstrument = CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objLorvaDexScripDetail.m_btInstrument);
-                if (scriptype.m_objLorvaDexScripDetail.m_nFTCode != 0)
+                string stractualsymbol = CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objTickerPlantScripDetail.m_btSymbol);
+                string strInstrument = CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objTickerPlantScripDetail.m_btInstrument);
+                if (scriptype.m_objTickerPlantScripDetail.m_nFTCode != 0)
                 {
                     f_objListView.Items.Add("MoneyMkt");
                     f_objListView.Items[lListCount].SubItems.Add(strInstrument);
@@ -92,11 +92,11 @@ namespace TickerPlant_UI
 
                     // The row Name is "segment|instrumentType|1|FTCode|symbol". The alert button
                     // reads it back through AccessibleName.
-                    f_objListView.Items[lListCount].Name = scriptype.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|' +
-                                                            scriptype.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString() +
+                    f_objListView.Items[lListCount].Name = scriptype.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|' +
+                                                            scriptype.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString() +
                                                             '|' + 1.ToString() + '|' +
-                                                             scriptype.m_objLorvaDexScripDetail.m_nFTCode + '|' +
-                                                             CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objLorvaDexScripDetail.m_btSymbol);
+                                                             scriptype.m_objTickerPlantScripDetail.m_nFTCode + '|' +
+                                                             CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objTickerPlantScripDetail.m_btSymbol);
 
                     f_objListView.Items[lListCount].SubItems.Add("");
                     // Alert buttons are added only in the create-portfolio list when the profile
@@ -151,9 +151,9 @@ namespace TickerPlant_UI
                 scriptype = (CTickerPlantGeneralFeedScripInfo)poNode1;
                 // The visible symbol is the long description, while the row Name still uses the
                 // short symbol.
-                string strActualSymbol = CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objLorvaDexScripDetail.m_btLongDescription);
-                string strInstrument = CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objLorvaDexScripDetail.m_btInstrument);
-                if (scriptype.m_objLorvaDexScripDetail.m_nFTCode != 0)
+                string strActualSymbol = CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objTickerPlantScripDetail.m_btLongDescription);
+                string strInstrument = CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objTickerPlantScripDetail.m_btInstrument);
+                if (scriptype.m_objTickerPlantScripDetail.m_nFTCode != 0)
                 {
                     f_objListView.Items.Add("FOREX");
                     f_objListView.Items[lListCount].SubItems.Add(strInstrument);
@@ -162,11 +162,11 @@ namespace TickerPlant_UI
                     f_objListView.Items[lListCount].SubItems.Add("");
                     f_objListView.Items[lListCount].SubItems.Add("");
 
-                    f_objListView.Items[lListCount].Name = scriptype.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|' +
-                                                            scriptype.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString() +
+                    f_objListView.Items[lListCount].Name = scriptype.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|' +
+                                                            scriptype.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString() +
                                                             '|' + 1.ToString() + '|' +
-                                                             scriptype.m_objLorvaDexScripDetail.m_nFTCode + '|' +
-                                                             CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objLorvaDexScripDetail.m_btSymbol);
+                                                             scriptype.m_objTickerPlantScripDetail.m_nFTCode + '|' +
+                                                             CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objTickerPlantScripDetail.m_btSymbol);
 
                     f_objListView.Items[lListCount].SubItems.Add("");
                     if (strListViewName == "m_ListViewCreatePortfolio" && m_strProfileType == "Alerts")
@@ -213,10 +213,10 @@ namespace TickerPlant_UI
                 CTickerPlantGeneralFeedScripInfo scriptype;
                 scriptype = new CTickerPlantGeneralFeedScripInfo();
                 scriptype = (CTickerPlantGeneralFeedScripInfo)poNode1;
-                string stractualsymbol = CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objLorvaDexScripDetail.m_btSymbol);
-                string strInstrument = CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objLorvaDexScripDetail.m_btInstrument);
+                string stractualsymbol = CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objTickerPlantScripDetail.m_btSymbol);
+                string strInstrument = CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objTickerPlantScripDetail.m_btInstrument);
 
-                if (scriptype.m_objLorvaDexScripDetail.m_nFTCode != 0)
+                if (scriptype.m_objTickerPlantScripDetail.m_nFTCode != 0)
                 {
                     f_objListView.Items.Add("CMDTY");
                     f_objListView.Items[lListCount].SubItems.Add(strInstrument);
@@ -225,11 +225,11 @@ namespace TickerPlant_UI
                     f_objListView.Items[lListCount].SubItems.Add("");
                     f_objListView.Items[lListCount].SubItems.Add("");
 
-                    f_objListView.Items[lListCount].Name = scriptype.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|' +
-                                                            scriptype.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString() +
+                    f_objListView.Items[lListCount].Name = scriptype.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|' +
+                                                            scriptype.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString() +
                                                             '|' + 1.ToString() + '|' +
-                                                             scriptype.m_objLorvaDexScripDetail.m_nFTCode + '|' +
-                                                             CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objLorvaDexScripDetail.m_btSymbol);
+                                                             scriptype.m_objTickerPlantScripDetail.m_nFTCode + '|' +
+                                                             CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objTickerPlantScripDetail.m_btSymbol);
 
                     f_objListView.Items[lListCount].SubItems.Add("");
                     if (strListViewName == "m_ListViewCreatePortfolio" && m_strProfileType == "Alerts")
@@ -299,24 +299,24 @@ namespace TickerPlant_UI
                 scriptype = (TickerPlant_ICE.CTickerPlantICEFutureScripInfo)poNode1;
                 // An option type of "XX" leaves the put/call column blank; any other value is
                 // shown as it is.
-                if (CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objLorvaDexICEFutureScripDetail.m_btOptionType) != "XX")
+                if (CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objTickerPlantICEFutureScripDetail.m_btOptionType) != "XX")
                 {
-                    strPutCall = CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objLorvaDexICEFutureScripDetail.m_btOptionType);
+                    strPutCall = CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objTickerPlantICEFutureScripDetail.m_btOptionType);
                 }
-                if (scriptype.m_objLorvaDexICEFutureScripDetail.m_nStrikePrice != 0)
+                if (scriptype.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice != 0)
                 {
                     // The strike is m_nStrikePrice divided by 10 to the power
                     // m_nStrikePriceMultiplier. For example, 12345 with a multiplier of 2 gives
                     // 123.4500, and with a multiplier of 0 it gives 12345.0000. A strike of 0
                     // leaves the column blank, so futures show no strike.
-                    strStrikePriced = Math.Round((scriptype.m_objLorvaDexICEFutureScripDetail.m_nStrikePrice) / 1.0000, 4);
-                    if (scriptype.m_objLorvaDexICEFutureScripDetail.m_nStrikePriceMultiplier != 0)
+                    strStrikePriced = Math.Round((scriptype.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice) / 1.0000, 4);
+                    if (scriptype.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier != 0)
                     {
-                        strStrikePriced = Math.Round((scriptype.m_objLorvaDexICEFutureScripDetail.m_nStrikePrice) / 1.0000, 4) / Math.Pow(10.0000, scriptype.m_objLorvaDexICEFutureScripDetail.m_nStrikePriceMultiplier);
+                        strStrikePriced = Math.Round((scriptype.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice) / 1.0000, 4) / Math.Pow(10.0000, scriptype.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier);
                     }
                     strStrikePrice = strStrikePriced.ToString("0.0000");
                 }
-                psztoken = scriptype.m_objLorvaDexICEFutureScripDetail.m_nSessionIndicator;
+                psztoken = scriptype.m_objTickerPlantICEFutureScripDetail.m_nSessionIndicator;
                 // Session indicator 1 maps to RTH, 2 to ETH and 3 to COMP. Any other value leaves
                 // the session suffix empty, and the symbol then ends in a trailing space.
                 switch (psztoken)
@@ -331,25 +331,25 @@ namespace TickerPlant_UI
                         strSessionStatus = "COMP";
                         break;
                 }
-                string stractualsymbol = CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objLorvaDexICEFutureScripDetail.m_btExchangeSymbol);
+                string stractualsymbol = CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objTickerPlantICEFutureScripDetail.m_btExchangeSymbol);
                 // This keeps only the text after the last ':'. When there is no ':', LastIndexOf
                 // returns -1, so the whole string is kept. Backslashes then become spaces so the
                 // symbol reads as separate words.
                 stractualsymbol = stractualsymbol.Substring(stractualsymbol.LastIndexOf(':') + 1);
                 stractualsymbol = stractualsymbol.Replace('\\', ' ');
-                strListItemSymbol = CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objLorvaDexICEFutureScripDetail.m_btSymbol);
+                strListItemSymbol = CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objTickerPlantICEFutureScripDetail.m_btSymbol);
                 // The displayed symbol is the scrip symbol, the trimmed exchange symbol and the
                 // session, joined by spaces. The row Name below uses the untrimmed exchange symbol
                 // instead.
                 strListItemSymbol = strListItemSymbol + ' ' + stractualsymbol + ' ' + strSessionStatus;
 
                 // Rows with an FTCode of 0 are never listed, and their expiry is not evaluated.
-                if (scriptype.m_objLorvaDexICEFutureScripDetail.m_nFTCode != 0)
+                if (scriptype.m_objTickerPlantICEFutureScripDetail.m_nFTCode != 0)
                 {
                     // Expiry and the current timestamp are both seconds counted from 01/01/1980.
                     // For example, 86400 seconds gives 02 JAN 1980. Both values must use this same
                     // base for the comparison below to hold.
-                    objActualDate = objStartDate.AddSeconds(scriptype.m_objLorvaDexICEFutureScripDetail.m_nExpiryDate);
+                    objActualDate = objStartDate.AddSeconds(scriptype.m_objTickerPlantICEFutureScripDetail.m_nExpiryDate);
                     strExpiryDate = objActualDate.ToString("dd MMM yyyy").ToUpper();
                     DateTime expiryDate = Convert.ToDateTime(strExpiryDate);
 
@@ -392,11 +392,11 @@ namespace TickerPlant_UI
                         // The row Name is "segment|instrumentType|1|FTCode|exchangeSymbol". The
                         // alert button copies it into AccessibleName, so the two must stay the
                         // same format.
-                        f_objListView.Items[lListCount].Name = scriptype.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|' +
-                                                                    scriptype.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString() +
+                        f_objListView.Items[lListCount].Name = scriptype.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|' +
+                                                                    scriptype.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString() +
                                                                     '|' + 1.ToString() + '|' +
-                                                                     scriptype.m_objLorvaDexICEFutureScripDetail.m_nFTCode + '|' +
-                                                                     CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objLorvaDexICEFutureScripDetail.m_btExchangeSymbol);
+                                                                     scriptype.m_objTickerPlantICEFutureScripDetail.m_nFTCode + '|' +
+                                                                     CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objTickerPlantICEFutureScripDetail.m_btExchangeSymbol);
 
                         if (strListViewName == "m_ListViewCreatePortfolio" && m_strProfileType != "Alerts")
                         {
@@ -477,22 +477,22 @@ namespace TickerPlant_UI
                 }
                 scriptype = new TickerPlant_ICE.CTickerPlantICEFutureScripInfo();
                 scriptype = (TickerPlant_ICE.CTickerPlantICEFutureScripInfo)poNode1;
-                if (CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objLorvaDexICEFutureScripDetail.m_btOptionType) != "XX")
+                if (CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objTickerPlantICEFutureScripDetail.m_btOptionType) != "XX")
                 {
-                    strPutCall = CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objLorvaDexICEFutureScripDetail.m_btOptionType);
+                    strPutCall = CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objTickerPlantICEFutureScripDetail.m_btOptionType);
                 }
                 // The strike is m_nStrikePrice / 10^multiplier. For example, 500 with a multiplier
                 // of 1 gives 50.0000.
-                if (scriptype.m_objLorvaDexICEFutureScripDetail.m_nStrikePrice != 0)
+                if (scriptype.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice != 0)
                 {
-                    strStrikePriced = Math.Round((scriptype.m_objLorvaDexICEFutureScripDetail.m_nStrikePrice) / 1.0000, 4);
-                    if (scriptype.m_objLorvaDexICEFutureScripDetail.m_nStrikePriceMultiplier != 0)
+                    strStrikePriced = Math.Round((scriptype.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice) / 1.0000, 4);
+                    if (scriptype.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier != 0)
                     {
-                        strStrikePriced = Math.Round((scriptype.m_objLorvaDexICEFutureScripDetail.m_nStrikePrice) / 1.0000, 4) / Math.Pow(10.0000, scriptype.m_objLorvaDexICEFutureScripDetail.m_nStrikePriceMultiplier);
+                        strStrikePriced = Math.Round((scriptype.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice) / 1.0000, 4) / Math.Pow(10.0000, scriptype.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier);
                     }
                     strStrikePrice = strStrikePriced.ToString("0.0000");
                 }
-                psztoken = scriptype.m_objLorvaDexICEFutureScripDetail.m_nSessionIndicator;
+                psztoken = scriptype.m_objTickerPlantICEFutureScripDetail.m_nSessionIndicator;
                 switch (psztoken)
                 {
                     case 2:
@@ -505,17 +505,17 @@ namespace TickerPlant_UI
                         strSessionStatus = "COMP";
                         break;
                 }
-                string stractualsymbol = CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objLorvaDexICEFutureScripDetail.m_btExchangeSymbol);
+                string stractualsymbol = CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objTickerPlantICEFutureScripDetail.m_btExchangeSymbol);
                 // Only the text after the last ':' is kept, or the whole string if there is none.
                 // Backslashes become spaces.
                 stractualsymbol = stractualsymbol.Substring(stractualsymbol.LastIndexOf(':') + 1);
                 stractualsymbol = stractualsymbol.Replace('\\', ' ');
-                strListItemSymbol = CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objLorvaDexICEFutureScripDetail.m_btSymbol);
+                strListItemSymbol = CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objTickerPlantICEFutureScripDetail.m_btSymbol);
                 strListItemSymbol = strListItemSymbol + ' ' + stractualsymbol + ' ' + strSessionStatus;
 
-                if (scriptype.m_objLorvaDexICEFutureScripDetail.m_nFTCode != 0)
+                if (scriptype.m_objTickerPlantICEFutureScripDetail.m_nFTCode != 0)
                 {
-                    objActualDate = objStartDate.AddSeconds(scriptype.m_objLorvaDexICEFutureScripDetail.m_nExpiryDate);
+                    objActualDate = objStartDate.AddSeconds(scriptype.m_objTickerPlantICEFutureScripDetail.m_nExpiryDate);
                     strExpiryDate = objActualDate.ToString("dd MMM yyyy").ToUpper();
                     DateTime expiryDate = Convert.ToDateTime(strExpiryDate);
 
@@ -554,11 +554,11 @@ namespace TickerPlant_UI
                                 f_objListView.Items[lListCount].Tag = Convert.ToInt32(CCommonConstants.ContractType.FAR);
                         }
 
-                        f_objListView.Items[lListCount].Name = scriptype.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|' +
-                                                                    scriptype.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString() +
+                        f_objListView.Items[lListCount].Name = scriptype.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|' +
+                                                                    scriptype.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString() +
                                                                     '|' + 1.ToString() + '|' +
-                                                                     scriptype.m_objLorvaDexICEFutureScripDetail.m_nFTCode + '|' +
-                                                                     CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objLorvaDexICEFutureScripDetail.m_btExchangeSymbol);
+                                                                     scriptype.m_objTickerPlantICEFutureScripDetail.m_nFTCode + '|' +
+                                                                     CCommonFunctions.RemoveTrailingNullChar(scriptype.m_objTickerPlantICEFutureScripDetail.m_btExchangeSymbol);
 
                         // The create-portfolio list stores a string Tag here, while the search
                         // list stores an int.

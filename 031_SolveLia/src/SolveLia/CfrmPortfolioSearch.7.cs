@@ -112,25 +112,25 @@ namespace TickerPlant_UI
                 l_obj_ICEEUROPEFutureScripInfo = (CTickerPlantICEFutureScripInfo)l_obj_ICEEUROPEFAOScripInfo;
 
                 // "XX" is treated as "no option type", so that row shows an empty option column.
-                if (CCommonFunctions.RemoveTrailingNullChar(l_obj_ICEEUROPEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_btOptionType) != "XX")
+                if (CCommonFunctions.RemoveTrailingNullChar(l_obj_ICEEUROPEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_btOptionType) != "XX")
                 {
-                    l_strOptionType = CCommonFunctions.RemoveTrailingNullChar(l_obj_ICEEUROPEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_btOptionType);
+                    l_strOptionType = CCommonFunctions.RemoveTrailingNullChar(l_obj_ICEEUROPEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_btOptionType);
                 }
                 // A strike of 0 leaves the strike column empty. It does not show "0.0000".
-                if (l_obj_ICEEUROPEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nStrikePrice != 0)
+                if (l_obj_ICEEUROPEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice != 0)
                 {
-                    l_nStrikePrice = Math.Round((double)((double)l_obj_ICEEUROPEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nStrikePrice / (double)1), 4);
-                    if (l_obj_ICEEUROPEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nStrikePriceMultiplier != 0)
+                    l_nStrikePrice = Math.Round((double)((double)l_obj_ICEEUROPEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice / (double)1), 4);
+                    if (l_obj_ICEEUROPEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier != 0)
                     {
                         // The raw strike is scaled down by a power of ten. For example, 123450
                         // with a multiplier of 2 gives 1234.5, shown as "1234.5000". With a
                         // multiplier of 0 the raw value is kept as it is.
-                        l_nStrikePrice = Math.Round((double)((double)l_obj_ICEEUROPEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nStrikePrice / (double)1), 4) / (Math.Pow(10, l_obj_ICEEUROPEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nStrikePriceMultiplier));
+                        l_nStrikePrice = Math.Round((double)((double)l_obj_ICEEUROPEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice / (double)1), 4) / (Math.Pow(10, l_obj_ICEEUROPEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier));
                     }
                     l_strStrikePrice = l_nStrikePrice.ToString("0.0000");
                 }
 
-                l_nSessionIndicator = l_obj_ICEEUROPEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nSessionIndicator;
+                l_nSessionIndicator = l_obj_ICEEUROPEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nSessionIndicator;
 
                 switch (l_nSessionIndicator)
                 {
@@ -149,17 +149,17 @@ namespace TickerPlant_UI
 
                 }
 
-                l_str_UDC = CCommonFunctions.RemoveTrailingNullChar(l_obj_ICEEUROPEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_btDisplaySymbol);
+                l_str_UDC = CCommonFunctions.RemoveTrailingNullChar(l_obj_ICEEUROPEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_btDisplaySymbol);
                
                 // Rows with an FT code of 0 are never listed. The FT code is also part of the row
                 // key built below.
-                if (l_obj_ICEEUROPEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nFTCode != 0)
+                if (l_obj_ICEEUROPEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nFTCode != 0)
                 {
 
                     // The expiry is counted in seconds from 01/01/1980. For example, 86400 gives
                     // "02 JAN 1980". The text is upper-cased for display and then parsed back, so
                     // the expiry column and the comparison use the same day.
-                    l_strExpiryDate = l_objDate.AddSeconds(l_obj_ICEEUROPEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nExpiryDate).ToString("dd MMM yyyy").ToUpper();
+                    l_strExpiryDate = l_objDate.AddSeconds(l_obj_ICEEUROPEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nExpiryDate).ToString("dd MMM yyyy").ToUpper();
 
                     DateTime l_objDte = Convert.ToDateTime(l_strExpiryDate);
 
@@ -199,10 +199,10 @@ namespace TickerPlant_UI
                         // The row key is segment|instrument type|1|FT code|exchange symbol. The
                         // alert button carries this same string, which is how a click can be
                         // matched to its row.
-                        f_objListView.Items[l_nCountFamilyCode].Name = l_obj_ICEEUROPEFutureScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|' +
-                                                                        l_obj_ICEEUROPEFutureScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString() + '|' + "1" + '|' +
-                                                                        l_obj_ICEEUROPEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nFTCode.ToString() + '|' +
-                                                                        CCommonFunctions.RemoveTrailingNullChar(l_obj_ICEEUROPEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_btExchangeSymbol);
+                        f_objListView.Items[l_nCountFamilyCode].Name = l_obj_ICEEUROPEFutureScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|' +
+                                                                        l_obj_ICEEUROPEFutureScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString() + '|' + "1" + '|' +
+                                                                        l_obj_ICEEUROPEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nFTCode.ToString() + '|' +
+                                                                        CCommonFunctions.RemoveTrailingNullChar(l_obj_ICEEUROPEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_btExchangeSymbol);
                         // In the portfolio-building list, when the profile is not an alert
                         // profile, the tag is a string. The search list uses an int tag instead.
                         if (l_strSearchName == "m_ListViewCreatePortfolio" && m_strProfileType != "Alerts")
@@ -289,24 +289,24 @@ namespace TickerPlant_UI
 
                 l_obj_ICEEUROPEFutureScripInfo = (CTickerPlantICEFutureScripInfo)l_obj_ICEEUROPECommodityScripInfo;
 
-                if (CCommonFunctions.RemoveTrailingNullChar(l_obj_ICEEUROPEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_btOptionType) != "XX")
+                if (CCommonFunctions.RemoveTrailingNullChar(l_obj_ICEEUROPEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_btOptionType) != "XX")
                 {
-                    l_strOptionType = CCommonFunctions.RemoveTrailingNullChar(l_obj_ICEEUROPEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_btOptionType);
+                    l_strOptionType = CCommonFunctions.RemoveTrailingNullChar(l_obj_ICEEUROPEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_btOptionType);
                 }
                 // A zero strike leaves the column empty. Otherwise the raw value is divided by 10
                 // to the power of the multiplier. For example, 5000 with a multiplier of 1 gives
                 // "500.0000".
-                if (l_obj_ICEEUROPEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nStrikePrice != 0)
+                if (l_obj_ICEEUROPEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice != 0)
                 {
-                    l_nStrikePrice = Math.Round((double)((double)l_obj_ICEEUROPEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nStrikePrice / (double)1), 4);
-                    if (l_obj_ICEEUROPEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nStrikePriceMultiplier != 0)
+                    l_nStrikePrice = Math.Round((double)((double)l_obj_ICEEUROPEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice / (double)1), 4);
+                    if (l_obj_ICEEUROPEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier != 0)
                     {
-                        l_nStrikePrice = Math.Round((double)((double)l_obj_ICEEUROPEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nStrikePrice / (double)1), 4) / (Math.Pow(10, l_obj_ICEEUROPEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nStrikePriceMultiplier));
+                        l_nStrikePrice = Math.Round((double)((double)l_obj_ICEEUROPEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice / (double)1), 4) / (Math.Pow(10, l_obj_ICEEUROPEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier));
                     }
                     l_strStrikePrice = l_nStrikePrice.ToString("0.0000");
                 }
 
-                l_nSessionIndicator = l_obj_ICEEUROPEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nSessionIndicator;
+                l_nSessionIndicator = l_obj_ICEEUROPEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nSessionIndicator;
 
                 switch (l_nSessionIndicator)
                 {
@@ -325,14 +325,14 @@ namespace TickerPlant_UI
 
                 }
 
-                l_str_UDC = CCommonFunctions.RemoveTrailingNullChar(l_obj_ICEEUROPEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_btDisplaySymbol);
+                l_str_UDC = CCommonFunctions.RemoveTrailingNullChar(l_obj_ICEEUROPEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_btDisplaySymbol);
                 
-                if (l_obj_ICEEUROPEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nFTCode != 0)
+                if (l_obj_ICEEUROPEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nFTCode != 0)
                 {
 
                     // The expiry is seconds since 01/01/1980, shown as "dd MMM yyyy" in upper case
                     // and then parsed back for the comparison.
-                    l_strExpiryDate = l_objDate.AddSeconds(l_obj_ICEEUROPEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nExpiryDate).ToString("dd MMM yyyy").ToUpper();
+                    l_strExpiryDate = l_objDate.AddSeconds(l_obj_ICEEUROPEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nExpiryDate).ToString("dd MMM yyyy").ToUpper();
 
                     DateTime l_objDte = Convert.ToDateTime(l_strExpiryDate);
 
@@ -363,10 +363,10 @@ namespace TickerPlant_UI
 
                         // The key has the same layout as for currency-index rows, with 1 in the
                         // third field.
-                        f_objListView.Items[l_nCountFamilyCode].Name = l_obj_ICEEUROPEFutureScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|' +
-                                                                   l_obj_ICEEUROPEFutureScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString() + '|' + "1" + '|' +
-                                                                   l_obj_ICEEUROPEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nFTCode.ToString() + '|' +
-                                                                   CCommonFunctions.RemoveTrailingNullChar(l_obj_ICEEUROPEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_btExchangeSymbol);
+                        f_objListView.Items[l_nCountFamilyCode].Name = l_obj_ICEEUROPEFutureScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|' +
+                                                                   l_obj_ICEEUROPEFutureScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString() + '|' + "1" + '|' +
+                                                                   l_obj_ICEEUROPEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nFTCode.ToString() + '|' +
+                                                                   CCommonFunctions.RemoveTrailingNullChar(l_obj_ICEEUROPEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_btExchangeSymbol);
                         if (l_strSearchName == "m_ListViewCreatePortfolio" && m_strProfileType != "Alerts")
                         {
                             f_objListView.Items[l_nCountFamilyCode].Tag = ContractType.ToString();
@@ -450,9 +450,9 @@ namespace TickerPlant_UI
 
                 l_obj_NMCEScripInfoDetail = (CTickerPlantNMCEScripInfo)l_obj_NMCEScripInfo;
 
-                if (CCommonFunctions.RemoveTrailingNullChar(l_obj_NMCEScripInfoDetail.m_objLorvaDexNMCEScripDetail.m_btOptionType) != "XX")
+                if (CCommonFunctions.RemoveTrailingNullChar(l_obj_NMCEScripInfoDetail.m_objTickerPlantNMCEScripDetail.m_btOptionType) != "XX")
                 {
-                    l_strOptionType = CCommonFunctions.RemoveTrailingNullChar(l_obj_NMCEScripInfoDetail.m_objLorvaDexNMCEScripDetail.m_btOptionType);
+                    l_strOptionType = CCommonFunctions.RemoveTrailingNullChar(l_obj_NMCEScripInfoDetail.m_objTickerPlantNMCEScripDetail.m_btOptionType);
                 }
                 else
                 {
@@ -461,14 +461,14 @@ namespace TickerPlant_UI
                     l_strOptionType = "XX";
                 }
 
-                if (l_obj_NMCEScripInfoDetail.m_objLorvaDexNMCEScripDetail.m_nStrikePrice != 0)
+                if (l_obj_NMCEScripInfoDetail.m_objTickerPlantNMCEScripDetail.m_nStrikePrice != 0)
                 {
-                    l_nStrikePrice = Math.Round((double)((double)l_obj_NMCEScripInfoDetail.m_objLorvaDexNMCEScripDetail.m_nStrikePrice / (double)1), 4);
-                    if (l_obj_NMCEScripInfoDetail.m_objLorvaDexNMCEScripDetail.m_nPriceMultiplier != 0)
+                    l_nStrikePrice = Math.Round((double)((double)l_obj_NMCEScripInfoDetail.m_objTickerPlantNMCEScripDetail.m_nStrikePrice / (double)1), 4);
+                    if (l_obj_NMCEScripInfoDetail.m_objTickerPlantNMCEScripDetail.m_nPriceMultiplier != 0)
                     {
                         // The strike is scaled by a power of ten. For example, 250000 with a
                         // multiplier of 2 gives "2500.0000".
-                        l_nStrikePrice = Math.Round((double)((double)l_obj_NMCEScripInfoDetail.m_objLorvaDexNMCEScripDetail.m_nStrikePrice / (double)1), 4) / (Math.Pow(10, l_obj_NMCEScripInfoDetail.m_objLorvaDexNMCEScripDetail.m_nPriceMultiplier));
+                        l_nStrikePrice = Math.Round((double)((double)l_obj_NMCEScripInfoDetail.m_objTickerPlantNMCEScripDetail.m_nStrikePrice / (double)1), 4) / (Math.Pow(10, l_obj_NMCEScripInfoDetail.m_objTickerPlantNMCEScripDetail.m_nPriceMultiplier));
                     }
                     l_strStrikePrice = l_nStrikePrice.ToString("0.0000");
                 }
@@ -479,21 +479,21 @@ namespace TickerPlant_UI
                     l_strStrikePrice = Convert.ToString(l_nStrikePrice);
                 }
 
-                l_str_UDC = CCommonFunctions.RemoveTrailingNullChar(l_obj_NMCEScripInfoDetail.m_objLorvaDexNMCEScripDetail.m_btSymbol);
-                l_strAssertId = Convert.ToString(l_obj_NMCEScripInfoDetail.m_objLorvaDexNMCEScripDetail.m_nAssertId);
-                CCommonFunctions.RemoveTrailingNullChar(l_obj_NMCEScripInfoDetail.m_objLorvaDexNMCEScripDetail.m_btSeriesCode);
-                l_strSeriesId = Convert.ToString(l_obj_NMCEScripInfoDetail.m_objLorvaDexNMCEScripDetail.m_nSeriesId);
-                l_strSeriesType = CCommonFunctions.RemoveTrailingNullChar(l_obj_NMCEScripInfoDetail.m_objLorvaDexNMCEScripDetail.m_btSeriesType);
+                l_str_UDC = CCommonFunctions.RemoveTrailingNullChar(l_obj_NMCEScripInfoDetail.m_objTickerPlantNMCEScripDetail.m_btSymbol);
+                l_strAssertId = Convert.ToString(l_obj_NMCEScripInfoDetail.m_objTickerPlantNMCEScripDetail.m_nAssertId);
+                CCommonFunctions.RemoveTrailingNullChar(l_obj_NMCEScripInfoDetail.m_objTickerPlantNMCEScripDetail.m_btSeriesCode);
+                l_strSeriesId = Convert.ToString(l_obj_NMCEScripInfoDetail.m_objTickerPlantNMCEScripDetail.m_nSeriesId);
+                l_strSeriesType = CCommonFunctions.RemoveTrailingNullChar(l_obj_NMCEScripInfoDetail.m_objTickerPlantNMCEScripDetail.m_btSeriesType);
                 // The raw expiry seconds value goes into the key unformatted. The display uses the
                 // formatted date instead.
-                l_strSeriesEpiry = Convert.ToString(l_obj_NMCEScripInfoDetail.m_objLorvaDexNMCEScripDetail.m_nSeriesExpiryDate);
+                l_strSeriesEpiry = Convert.ToString(l_obj_NMCEScripInfoDetail.m_objTickerPlantNMCEScripDetail.m_nSeriesExpiryDate);
                 
                 // Rows with an FT code of 0 are skipped.
-                if (l_obj_NMCEScripInfoDetail.m_objLorvaDexNMCEScripDetail.m_nFTCode != 0)
+                if (l_obj_NMCEScripInfoDetail.m_objTickerPlantNMCEScripDetail.m_nFTCode != 0)
                 {
                     // The expiry is seconds from 01/01/1980 and is formatted as, for example, "02
                     // JAN 1980" for 86400.
-                    l_strExpiryDate = l_objDate.AddSeconds(l_obj_NMCEScripInfoDetail.m_objLorvaDexNMCEScripDetail.m_nSeriesExpiryDate).ToString("dd MMM yyyy").ToUpper();
+                    l_strExpiryDate = l_objDate.AddSeconds(l_obj_NMCEScripInfoDetail.m_objTickerPlantNMCEScripDetail.m_nSeriesExpiryDate).ToString("dd MMM yyyy").ToUpper();
 
                     DateTime l_objDte = Convert.ToDateTime(l_strExpiryDate);
 
@@ -532,10 +532,10 @@ namespace TickerPlant_UI
                         // The key here is longer: segment|instrument|1|FT code|series id|asset
                         // id|symbol|raw expiry seconds|strike text|option type|series type. The
                         // strike text is "0" or four-decimal, and the option type may be "XX".
-                        f_objListView.Items[l_nCountFamilyCode].Name = l_obj_NMCEScripInfoDetail.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|' +
-                                                                        l_obj_NMCEScripInfoDetail.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString() + '|' + "1" + '|' +
-                                                                        l_obj_NMCEScripInfoDetail.m_objLorvaDexNMCEScripDetail.m_nFTCode.ToString() + '|' +
-                                                                        l_strSeriesId + '|' + l_strAssertId + '|' + CCommonFunctions.RemoveTrailingNullChar(l_obj_NMCEScripInfoDetail.m_objLorvaDexNMCEScripDetail.m_btSymbol) + '|' + l_strSeriesEpiry + '|' +
+                        f_objListView.Items[l_nCountFamilyCode].Name = l_obj_NMCEScripInfoDetail.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|' +
+                                                                        l_obj_NMCEScripInfoDetail.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString() + '|' + "1" + '|' +
+                                                                        l_obj_NMCEScripInfoDetail.m_objTickerPlantNMCEScripDetail.m_nFTCode.ToString() + '|' +
+                                                                        l_strSeriesId + '|' + l_strAssertId + '|' + CCommonFunctions.RemoveTrailingNullChar(l_obj_NMCEScripInfoDetail.m_objTickerPlantNMCEScripDetail.m_btSymbol) + '|' + l_strSeriesEpiry + '|' +
                                                                         l_strStrikePrice + '|' + l_strOptionType + '|' + l_strSeriesType;
                         if (l_strSearchName == "m_ListViewCreatePortfolio" && m_strProfileType != "Alerts")
                         {
@@ -614,30 +614,30 @@ namespace TickerPlant_UI
 
                 l_obj_NMCEScripInfoDetail = (CTickerPlantNMCEScripInfo)l_obj_NMCEScripInfo;
 
-                if (CCommonFunctions.RemoveTrailingNullChar(l_obj_NMCEScripInfoDetail.m_objLorvaDexNMCEScripDetail.m_btOptionType) != "XX")
+                if (CCommonFunctions.RemoveTrailingNullChar(l_obj_NMCEScripInfoDetail.m_objTickerPlantNMCEScripDetail.m_btOptionType) != "XX")
                 {
-                    l_strOptionType = CCommonFunctions.RemoveTrailingNullChar(l_obj_NMCEScripInfoDetail.m_objLorvaDexNMCEScripDetail.m_btOptionType);
+                    l_strOptionType = CCommonFunctions.RemoveTrailingNullChar(l_obj_NMCEScripInfoDetail.m_objTickerPlantNMCEScripDetail.m_btOptionType);
                 }
                 // A zero strike leaves the column empty. Otherwise the value is divided by 10 to
                 // the power of the price multiplier.
-                if (l_obj_NMCEScripInfoDetail.m_objLorvaDexNMCEScripDetail.m_nStrikePrice != 0)
+                if (l_obj_NMCEScripInfoDetail.m_objTickerPlantNMCEScripDetail.m_nStrikePrice != 0)
                 {
-                    l_nStrikePrice = Math.Round((double)((double)l_obj_NMCEScripInfoDetail.m_objLorvaDexNMCEScripDetail.m_nStrikePrice / (double)1), 4);
-                    if (l_obj_NMCEScripInfoDetail.m_objLorvaDexNMCEScripDetail.m_nPriceMultiplier != 0)
+                    l_nStrikePrice = Math.Round((double)((double)l_obj_NMCEScripInfoDetail.m_objTickerPlantNMCEScripDetail.m_nStrikePrice / (double)1), 4);
+                    if (l_obj_NMCEScripInfoDetail.m_objTickerPlantNMCEScripDetail.m_nPriceMultiplier != 0)
                     {
-                        l_nStrikePrice = Math.Round((double)((double)l_obj_NMCEScripInfoDetail.m_objLorvaDexNMCEScripDetail.m_nStrikePrice / (double)1), 4) / (Math.Pow(10, l_obj_NMCEScripInfoDetail.m_objLorvaDexNMCEScripDetail.m_nPriceMultiplier));
+                        l_nStrikePrice = Math.Round((double)((double)l_obj_NMCEScripInfoDetail.m_objTickerPlantNMCEScripDetail.m_nStrikePrice / (double)1), 4) / (Math.Pow(10, l_obj_NMCEScripInfoDetail.m_objTickerPlantNMCEScripDetail.m_nPriceMultiplier));
                     }
                     l_strStrikePrice = l_nStrikePrice.ToString("0.0000");
                 }
                
-                l_str_UDC = CCommonFunctions.RemoveTrailingNullChar(l_obj_NMCEScripInfoDetail.m_objLorvaDexNMCEScripDetail.m_btSymbol);
+                l_str_UDC = CCommonFunctions.RemoveTrailingNullChar(l_obj_NMCEScripInfoDetail.m_objTickerPlantNMCEScripDetail.m_btSymbol);
                
                 // Rows with an FT code of 0 are skipped. Spot rows are also filtered by the series
                 // expiry.
-                if (l_obj_NMCEScripInfoDetail.m_objLorvaDexNMCEScripDetail.m_nFTCode != 0)
+                if (l_obj_NMCEScripInfoDetail.m_objTickerPlantNMCEScripDetail.m_nFTCode != 0)
                 {
 
-                    l_strExpiryDate = l_objDate.AddSeconds(l_obj_NMCEScripInfoDetail.m_objLorvaDexNMCEScripDetail.m_nSeriesExpiryDate).ToString("dd MMM yyyy").ToUpper();
+                    l_strExpiryDate = l_objDate.AddSeconds(l_obj_NMCEScripInfoDetail.m_objTickerPlantNMCEScripDetail.m_nSeriesExpiryDate).ToString("dd MMM yyyy").ToUpper();
 
                     DateTime l_objDte = Convert.ToDateTime(l_strExpiryDate);
 
@@ -668,10 +668,10 @@ namespace TickerPlant_UI
 
                         // The third key field is 2 here, where the futures and ICE rows use 1. The
                         // key ends with the symbol.
-                        f_objListView.Items[l_nCountFamilyCode].Name = l_obj_NMCEScripInfoDetail.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|' +
-                                                                        l_obj_NMCEScripInfoDetail.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString() + '|' + "2" + '|' +
-                                                                        l_obj_NMCEScripInfoDetail.m_objLorvaDexNMCEScripDetail.m_nFTCode.ToString() + '|' +
-                                                                        CCommonFunctions.RemoveTrailingNullChar(l_obj_NMCEScripInfoDetail.m_objLorvaDexNMCEScripDetail.m_btSymbol);
+                        f_objListView.Items[l_nCountFamilyCode].Name = l_obj_NMCEScripInfoDetail.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|' +
+                                                                        l_obj_NMCEScripInfoDetail.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString() + '|' + "2" + '|' +
+                                                                        l_obj_NMCEScripInfoDetail.m_objTickerPlantNMCEScripDetail.m_nFTCode.ToString() + '|' +
+                                                                        CCommonFunctions.RemoveTrailingNullChar(l_obj_NMCEScripInfoDetail.m_objTickerPlantNMCEScripDetail.m_btSymbol);
                         if (l_strSearchName == "m_ListViewCreatePortfolio" && m_strProfileType != "Alerts")
                         {
                             f_objListView.Items[l_nCountFamilyCode].Tag = ContractType.ToString();

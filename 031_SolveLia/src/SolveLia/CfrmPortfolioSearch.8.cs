@@ -151,7 +151,7 @@ namespace TickerPlant_UI
                             // underlying id, raw expiry seconds, raw strike and option type,
                             // joined by '|'. The alert button's AccessibleName copies it below, so
                             // the button and its row share one key.
-                            f_objListView.Items[l_nItemCount].Name = l_objLorvaDexSMXScrip.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|' + l_objLorvaDexSMXScrip.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString()
+                            f_objListView.Items[l_nItemCount].Name = l_objLorvaDexSMXScrip.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|' + l_objLorvaDexSMXScrip.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString()
                             + '|' + 1.ToString() + '|' + l_objLorvaDexSMXScrip.m_objSMXFAOScripDetail.m_nFTCode.ToString() + '|'
                             + l_objLorvaDexSMXScrip.m_objSMXFAOScripDetail.m_nUnderlyingUniqueIdentifier.ToString()
                             + '|' + l_objLorvaDexSMXScrip.m_objSMXFAOScripDetail.m_nContractExpiry.ToString() + '|' + l_objLorvaDexSMXScrip.m_objSMXFAOScripDetail.m_nStrikePrice.ToString() + '|' + CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexSMXScrip.m_objSMXFAOScripDetail.m_btOptionType);
@@ -194,7 +194,7 @@ namespace TickerPlant_UI
                             f_objListView.Items[l_nItemCount].SubItems.Add("");
                             f_objListView.Items[l_nItemCount].SubItems.Add("");
                             f_objListView.Items[l_nItemCount].SubItems.Add("");
-                            f_objListView.Items[l_nItemCount].Name = l_objLorvaDexSMXScrip.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|' + l_objLorvaDexSMXScrip.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString()
+                            f_objListView.Items[l_nItemCount].Name = l_objLorvaDexSMXScrip.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|' + l_objLorvaDexSMXScrip.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString()
                             + '|' + 1.ToString() + '|' + l_objLorvaDexSMXScrip.m_objSMXFAOScripDetail.m_nFTCode.ToString() + '|'
                             + l_objLorvaDexSMXScrip.m_objSMXFAOScripDetail.m_nUnderlyingUniqueIdentifier.ToString()
                             + '|' + l_objLorvaDexSMXScrip.m_objSMXFAOScripDetail.m_nContractExpiry.ToString() + '|' + l_objLorvaDexSMXScrip.m_objSMXFAOScripDetail.m_nStrikePrice.ToString() + '|' + CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexSMXScrip.m_objSMXFAOScripDetail.m_btOptionType);
@@ -342,7 +342,7 @@ namespace TickerPlant_UI
                                     f_objListView.Items[l_nItemCount].Tag = Convert.ToInt32((CCommonConstants.ContractType)CCommonConstants.ContractType.ENUM_FAR);
                                 }
                             }
-                            f_objListView.Items[l_nItemCount].Name = l_objLorvaDexGBOTScrip.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|' + l_objLorvaDexGBOTScrip.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString()
+                            f_objListView.Items[l_nItemCount].Name = l_objLorvaDexGBOTScrip.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|' + l_objLorvaDexGBOTScrip.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString()
                             + '|' + 1.ToString() + '|' + l_objLorvaDexGBOTScrip.m_objGBOTFAOScripDetail.m_nFTCode.ToString() + '|'
                             + l_objLorvaDexGBOTScrip.m_objGBOTFAOScripDetail.m_nUnderlyingUniqueIdentifier.ToString()
                             + '|' + l_objLorvaDexGBOTScrip.m_objGBOTFAOScripDetail.m_nContractExpiry.ToString() + '|' + l_objLorvaDexGBOTScrip.m_objGBOTFAOScripDetail.m_nStrikePrice.ToString() + '|' + CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexGBOTScrip.m_objGBOTFAOScripDetail.m_btOptionType);
@@ -378,7 +378,7 @@ namespace TickerPlant_UI
                             f_objListView.Items[l_nItemCount].SubItems.Add("");
                             f_objListView.Items[l_nItemCount].SubItems.Add("");
                             f_objListView.Items[l_nItemCount].SubItems.Add("");
-                            f_objListView.Items[l_nItemCount].Name = l_objLorvaDexGBOTScrip.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|' + l_objLorvaDexGBOTScrip.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString()
+                            f_objListView.Items[l_nItemCount].Name = l_objLorvaDexGBOTScrip.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|' + l_objLorvaDexGBOTScrip.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString()
                             + '|' + 1.ToString() + '|' + l_objLorvaDexGBOTScrip.m_objGBOTFAOScripDetail.m_nFTCode.ToString() + '|'
                             + l_objLorvaDexGBOTScrip.m_objGBOTFAOScripDetail.m_nUnderlyingUniqueIdentifier.ToString()
                             + '|' + l_objLorvaDexGBOTScrip.m_objGBOTFAOScripDetail.m_nContractExpiry.ToString() + '|' + l_objLorvaDexGBOTScrip.m_objGBOTFAOScripDetail.m_nStrikePrice.ToString() + '|' + CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexGBOTScrip.m_objGBOTFAOScripDetail.m_btOptionType);
@@ -408,17 +408,17 @@ namespace TickerPlant_UI
                     // symbol. Their key has only four parts, with 3 in the third position where
                     // scrip rows have 1.
                     TickerPlant_GBOT.CTickerPlantGBOTIndexMasterInfo l_objLorvaDexGBOTIndexInfo = (TickerPlant_GBOT.CTickerPlantGBOTIndexMasterInfo)r_Object;
-                    if (l_objLorvaDexGBOTIndexInfo.m_objLorvaDexIndexMaster.m_nFTCode != 0)
+                    if (l_objLorvaDexGBOTIndexInfo.m_objTickerPlantIndexMaster.m_nFTCode != 0)
                     {
                         f_objListView.Items.Add("GBOT");
                         f_objListView.Items[l_nItemCount].SubItems.Add("F&O");
-                        f_objListView.Items[l_nItemCount].SubItems.Add(CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexGBOTIndexInfo.m_objLorvaDexIndexMaster.m_btIndexName));
+                        f_objListView.Items[l_nItemCount].SubItems.Add(CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexGBOTIndexInfo.m_objTickerPlantIndexMaster.m_btIndexName));
                         f_objListView.Items[l_nItemCount].SubItems.Add("");
                         f_objListView.Items[l_nItemCount].SubItems.Add("");
                         f_objListView.Items[l_nItemCount].SubItems.Add("");
                         f_objListView.Items[l_nItemCount].SubItems.Add("");
-                        f_objListView.Items[l_nItemCount].Name = l_objLorvaDexGBOTIndexInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|' + l_objLorvaDexGBOTIndexInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString()
-                        + '|' + 3.ToString() + '|' + l_objLorvaDexGBOTIndexInfo.m_objLorvaDexIndexMaster.m_nFTCode.ToString();
+                        f_objListView.Items[l_nItemCount].Name = l_objLorvaDexGBOTIndexInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|' + l_objLorvaDexGBOTIndexInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString()
+                        + '|' + 3.ToString() + '|' + l_objLorvaDexGBOTIndexInfo.m_objTickerPlantIndexMaster.m_nFTCode.ToString();
                         if (l_strListViewName == "m_ListViewCreatePortfolio" && m_strProfileType == "Alerts")
                         {
                             Button l_BtnSet = new Button();

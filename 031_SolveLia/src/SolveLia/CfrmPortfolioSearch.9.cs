@@ -119,32 +119,32 @@ namespace TickerPlant_UI
                 DCEFAOSecurityInfo = (CTickerPlantDCEScripInfo)objNode;
                 // An option type of "XX" means no option type, so the column stays empty for such
                 // rows.
-                if (CCommonFunctions.RemoveTrailingNullChar(DCEFAOSecurityInfo.m_objLorvaDexDCEScripDetail.m_btOptionType) != "XX")
+                if (CCommonFunctions.RemoveTrailingNullChar(DCEFAOSecurityInfo.m_objTickerPlantDCEScripDetail.m_btOptionType) != "XX")
                 {
-                    strOptiontType = CCommonFunctions.RemoveTrailingNullChar(DCEFAOSecurityInfo.m_objLorvaDexDCEScripDetail.m_btOptionType);
+                    strOptiontType = CCommonFunctions.RemoveTrailingNullChar(DCEFAOSecurityInfo.m_objTickerPlantDCEScripDetail.m_btOptionType);
                 }
                 // A zero strike leaves the strike column empty, which is how futures rows show no
                 // strike.
-                if (DCEFAOSecurityInfo.m_objLorvaDexDCEScripDetail.m_nStrikePrice != 0)
+                if (DCEFAOSecurityInfo.m_objTickerPlantDCEScripDetail.m_nStrikePrice != 0)
                 {
-                    Strikepirec = DCEFAOSecurityInfo.m_objLorvaDexDCEScripDetail.m_nStrikePrice;
-                    if (DCEFAOSecurityInfo.m_objLorvaDexDCEScripDetail.m_nStrikePriceMultiplier != 0)
+                    Strikepirec = DCEFAOSecurityInfo.m_objTickerPlantDCEScripDetail.m_nStrikePrice;
+                    if (DCEFAOSecurityInfo.m_objTickerPlantDCEScripDetail.m_nStrikePriceMultiplier != 0)
                     {
                         // Strike is scaled down by ten to the multiplier, rounded to four places
                         // first; for example 1250000 with multiplier 4 gives 125.00 in the strike
                         // column.
-                        Strikepirec = (Math.Round((Convert.ToDouble(DCEFAOSecurityInfo.m_objLorvaDexDCEScripDetail.m_nStrikePrice) / 1.0000), 4)) * 1.0000 / (Math.Pow(10, Convert.ToDouble(DCEFAOSecurityInfo.m_objLorvaDexDCEScripDetail.m_nStrikePriceMultiplier)));
+                        Strikepirec = (Math.Round((Convert.ToDouble(DCEFAOSecurityInfo.m_objTickerPlantDCEScripDetail.m_nStrikePrice) / 1.0000), 4)) * 1.0000 / (Math.Pow(10, Convert.ToDouble(DCEFAOSecurityInfo.m_objTickerPlantDCEScripDetail.m_nStrikePriceMultiplier)));
                     }
                     strStrikepirce = Strikepirec.ToString("0.00");
                 }
-                CCommonFunctions.RemoveTrailingNullChar(DCEFAOSecurityInfo.m_objLorvaDexDCEScripDetail.m_btExchangeSymbol);
-                strDescription = CCommonFunctions.RemoveTrailingNullChar(DCEFAOSecurityInfo.m_objLorvaDexDCEScripDetail.m_btDescription);
+                CCommonFunctions.RemoveTrailingNullChar(DCEFAOSecurityInfo.m_objTickerPlantDCEScripDetail.m_btExchangeSymbol);
+                strDescription = CCommonFunctions.RemoveTrailingNullChar(DCEFAOSecurityInfo.m_objTickerPlantDCEScripDetail.m_btDescription);
                 // Rows with a zero FT code are skipped entirely and never shown.
-                if (DCEFAOSecurityInfo.m_objLorvaDexDCEScripDetail.m_nFTCode != 0)
+                if (DCEFAOSecurityInfo.m_objTickerPlantDCEScripDetail.m_nFTCode != 0)
                 {
                     // Expiry is stored as seconds from 01/01/1980, the same base used for nTime
                     // below, so the two dates compare on one scale.
-                    ExpiryDate = ExpiryDate.AddSeconds(DCEFAOSecurityInfo.m_objLorvaDexDCEScripDetail.m_nExpiryDate);
+                    ExpiryDate = ExpiryDate.AddSeconds(DCEFAOSecurityInfo.m_objTickerPlantDCEScripDetail.m_nExpiryDate);
                     strExpiryDate = ExpiryDate.ToString("MMM yyyy").ToUpper();
 
                     string strtExpiryDate;
@@ -193,9 +193,9 @@ namespace TickerPlant_UI
                         // The item name is a pipe-joined key of segment, instrument type, a fixed
                         // 1, FT code and symbol; the alert button copies it as its AccessibleName,
                         // so both must be built before the button.
-                        f_objListView.Items[k].Name = (DCEFAOSecurityInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|' + DCEFAOSecurityInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString()
-                            + '|' + 1.ToString() + '|' + DCEFAOSecurityInfo.m_objLorvaDexDCEScripDetail.m_nFTCode.ToString() + '|'
-                            + CCommonFunctions.RemoveTrailingNullChar(DCEFAOSecurityInfo.m_objLorvaDexDCEScripDetail.m_btExchangeSymbol));
+                        f_objListView.Items[k].Name = (DCEFAOSecurityInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|' + DCEFAOSecurityInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString()
+                            + '|' + 1.ToString() + '|' + DCEFAOSecurityInfo.m_objTickerPlantDCEScripDetail.m_nFTCode.ToString() + '|'
+                            + CCommonFunctions.RemoveTrailingNullChar(DCEFAOSecurityInfo.m_objTickerPlantDCEScripDetail.m_btExchangeSymbol));
                         // In non-alert profiles the row tag takes the form's contract type as
                         // text, unlike the integer tag set in the search window.
                         if ((strListName == "m_ListViewCreatePortfolio") && (m_strProfileType != "Alerts"))
@@ -277,14 +277,14 @@ namespace TickerPlant_UI
                     // columns absent.
                     f_objListView.Items.Add("TICKER");
                     f_objListView.Items[k].SubItems.Add("");
-                    f_objListView.Items[k].SubItems.Add(CCommonFunctions.RemoveTrailingNullChar(cLorvaDexTickerSpreadInfo.m_objLorvaDexTickerSpreadDetail.m_btSpreadSymbol));
+                    f_objListView.Items[k].SubItems.Add(CCommonFunctions.RemoveTrailingNullChar(cLorvaDexTickerSpreadInfo.m_objTickerPlantTickerSpreadDetail.m_btSpreadSymbol));
                     f_objListView.Items[k].SubItems.Add("");
                     f_objListView.Items[k].SubItems.Add("");
                     // Unlike the scrip rows, the third key field here is the header message code
                     // instead of a fixed 1.
-                    f_objListView.Items[k].Name = (cLorvaDexTickerSpreadInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|' + cLorvaDexTickerSpreadInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString()
-                        + '|' + cLorvaDexTickerSpreadInfo.m_objLorvaDexMsgHeader.m_nMsgCode.ToString() + '|' + cLorvaDexTickerSpreadInfo.m_objLorvaDexTickerSpreadDetail.m_nFTCode.ToString() + '|'
-                        + CCommonFunctions.RemoveTrailingNullChar(cLorvaDexTickerSpreadInfo.m_objLorvaDexTickerSpreadDetail.m_btSpreadSymbol));
+                    f_objListView.Items[k].Name = (cLorvaDexTickerSpreadInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|' + cLorvaDexTickerSpreadInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString()
+                        + '|' + cLorvaDexTickerSpreadInfo.m_objTickerPlantMsgHeader.m_nMsgCode.ToString() + '|' + cLorvaDexTickerSpreadInfo.m_objTickerPlantTickerSpreadDetail.m_nFTCode.ToString() + '|'
+                        + CCommonFunctions.RemoveTrailingNullChar(cLorvaDexTickerSpreadInfo.m_objTickerPlantTickerSpreadDetail.m_btSpreadSymbol));
 
                     if ((strListName == "m_ListViewCreatePortfolio") && (m_strProfileType == "Alerts"))
                     {
@@ -365,14 +365,14 @@ namespace TickerPlant_UI
                     cLorvaDexTickerCustomIndexInfo = (CTickerPlantTickerCustomIndexInfo)objNode;
                     f_objListView.Items.Add("TICKER");
                     f_objListView.Items[k].SubItems.Add("");
-                    f_objListView.Items[k].SubItems.Add(CCommonFunctions.RemoveTrailingNullChar(cLorvaDexTickerCustomIndexInfo.m_objLorvaDexTickerCustomIndexDetail.m_btIndexName));
+                    f_objListView.Items[k].SubItems.Add(CCommonFunctions.RemoveTrailingNullChar(cLorvaDexTickerCustomIndexInfo.m_objTickerPlantTickerCustomIndexDetail.m_btIndexName));
                     f_objListView.Items[k].SubItems.Add("");
                     f_objListView.Items[k].SubItems.Add("");
                     // The key uses the header message code as its third field, matching spread
                     // rows.
-                    f_objListView.Items[k].Name = (cLorvaDexTickerCustomIndexInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|' + cLorvaDexTickerCustomIndexInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString()
-                        + '|' + cLorvaDexTickerCustomIndexInfo.m_objLorvaDexMsgHeader.m_nMsgCode.ToString() + '|' + cLorvaDexTickerCustomIndexInfo.m_objLorvaDexTickerCustomIndexDetail.m_nFTCode.ToString() + '|'
-                        + CCommonFunctions.RemoveTrailingNullChar(cLorvaDexTickerCustomIndexInfo.m_objLorvaDexTickerCustomIndexDetail.m_btIndexName));
+                    f_objListView.Items[k].Name = (cLorvaDexTickerCustomIndexInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|' + cLorvaDexTickerCustomIndexInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString()
+                        + '|' + cLorvaDexTickerCustomIndexInfo.m_objTickerPlantMsgHeader.m_nMsgCode.ToString() + '|' + cLorvaDexTickerCustomIndexInfo.m_objTickerPlantTickerCustomIndexDetail.m_nFTCode.ToString() + '|'
+                        + CCommonFunctions.RemoveTrailingNullChar(cLorvaDexTickerCustomIndexInfo.m_objTickerPlantTickerCustomIndexDetail.m_btIndexName));
 
                     k++;
                 }
@@ -440,10 +440,10 @@ namespace TickerPlant_UI
                 if (objNode.GetType() == CSEEQSecurityInfo.GetType())
                 {
                     CSEEQSecurityInfo = (CTickerPlantCSEEQScripInfo)objNode;
-                    strSymbol = CCommonFunctions.RemoveTrailingNullChar(CSEEQSecurityInfo.m_objLorvaDexCSEScripDetail.m_btSymbol);
-                    strIssueType = CCommonFunctions.RemoveTrailingNullChar(CSEEQSecurityInfo.m_objLorvaDexCSEScripDetail.m_btIssueTypeDescription);
+                    strSymbol = CCommonFunctions.RemoveTrailingNullChar(CSEEQSecurityInfo.m_objTickerPlantCSEScripDetail.m_btSymbol);
+                    strIssueType = CCommonFunctions.RemoveTrailingNullChar(CSEEQSecurityInfo.m_objTickerPlantCSEScripDetail.m_btIssueTypeDescription);
                     // Equity scrips with a zero FT code are not listed.
-                    if (CSEEQSecurityInfo.m_objLorvaDexCSEScripDetail.m_nFTCode != 0)
+                    if (CSEEQSecurityInfo.m_objTickerPlantCSEScripDetail.m_nFTCode != 0)
                     {
                         f_objListView.Items.Add("CSE");
                         f_objListView.Items[k].SubItems.Add("EQ");
@@ -454,7 +454,7 @@ namespace TickerPlant_UI
                         f_objListView.Items[k].SubItems.Add("");
                         // Equity keys use a fixed 1 as the third field, while index rows below use
                         // 2 and carry no symbol part.
-                        f_objListView.Items[k].Name = (CSEEQSecurityInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|' + CSEEQSecurityInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString() + '|' + 1.ToString() + '|' + CSEEQSecurityInfo.m_objLorvaDexCSEScripDetail.m_nFTCode.ToString() + '|' + CCommonFunctions.RemoveTrailingNullChar(CSEEQSecurityInfo.m_objLorvaDexCSEScripDetail.m_btSymbol));
+                        f_objListView.Items[k].Name = (CSEEQSecurityInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|' + CSEEQSecurityInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString() + '|' + 1.ToString() + '|' + CSEEQSecurityInfo.m_objTickerPlantCSEScripDetail.m_nFTCode.ToString() + '|' + CCommonFunctions.RemoveTrailingNullChar(CSEEQSecurityInfo.m_objTickerPlantCSEScripDetail.m_btSymbol));
 
                         if ((strListName == "m_ListViewCreatePortfolio") && (m_strProfileType != "Alerts"))
                         {
@@ -495,7 +495,7 @@ namespace TickerPlant_UI
                     f_objListView.Items[k].SubItems.Add("");
                     // This key has only four fields, with no trailing symbol, unlike the scrip
                     // keys.
-                    f_objListView.Items[k].Name = (cseterminalIndex.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|' + cseterminalIndex.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString() + '|' + 2.ToString() + '|' + cseterminalIndex.m_objTerminalCSEEQIndexMaster.m_nFTCode.ToString());
+                    f_objListView.Items[k].Name = (cseterminalIndex.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|' + cseterminalIndex.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString() + '|' + 2.ToString() + '|' + cseterminalIndex.m_objTerminalCSEEQIndexMaster.m_nFTCode.ToString());
                     if ((strListName == "m_ListViewCreatePortfolio") && (m_strProfileType == "Alerts"))
                     {
                         lBtn = new Button();
@@ -567,8 +567,8 @@ namespace TickerPlant_UI
                     f_objListView.Items[k].SubItems.Add("");
                     // Spot keys carry an extra instrument identifier before the code, giving six
                     // fields instead of five.
-                    f_objListView.Items[k].Name = (NSELSPOTSecurityInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|'
-                        + NSELSPOTSecurityInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString() + '|'
+                    f_objListView.Items[k].Name = (NSELSPOTSecurityInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|'
+                        + NSELSPOTSecurityInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString() + '|'
                         + 1.ToString() + '|' + NSELSPOTSecurityInfo.m_objScripDetail.m_nFTCode.ToString() + '|'
                         + NSELSPOTSecurityInfo.m_objScripDetail.m_nInstrumentIdentifier.ToString() + '|'
                         + CCommonFunctions.RemoveTrailingNullChar(NSELSPOTSecurityInfo.m_objScripDetail.m_btInstrumentCode));

@@ -226,7 +226,7 @@ namespace TickerPlant_UI
             m_stInfoFeedLogOnResponse = f_stInfoFeedUserLogOnResponse;
             // The segment object is built before the null checks, so it exists even when the
             // constructor returns early.
-            m_objLorvaDexSegmentAllowed = new CLorvaDexSegmentAllowed(m_stInfoFeedLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed, m_stInfoFeedLogOnResponse.UserPrivilegesResponseInfo.nNoOfRecord);
+            m_objTickerPlantSegmentAllowed = new CLorvaDexSegmentAllowed(m_stInfoFeedLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed, m_stInfoFeedLogOnResponse.UserPrivilegesResponseInfo.nNoOfRecord);
             // A null user id or null profile name ends construction here. The folder paths stay at
             // the startup path, LoadProfileData is skipped, and the panels and icon below are left
             // as the designer set them.

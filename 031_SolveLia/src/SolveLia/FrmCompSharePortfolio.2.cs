@@ -14,10 +14,10 @@ namespace TickerPlant_UI
     {
 
         #region PortFolio Variables
-        public delegate void m_objProfileSearch(CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo, EventArgs e);
-        public delegate void m_objGetProfileData(System.Collections.ArrayList arr);
-        public delegate bool m_objCustomIndexApplied(string profile);
-        public delegate void m_objFillCustomIndex(string profile);
+        // repeats m_objProfileSearch of SolveLia/FrmCompSharePortfolio.4.cs: public delegate void m_objProfileSearch(CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo, EventArgs e);
+        // repeats m_objGetProfileData of SolveLia/FrmCompSharePortfolio.4.cs: public delegate void m_objGetProfileData(System.Collections.ArrayList arr);
+        // repeats m_objCustomIndexApplied of SolveLia/FrmCompSharePortfolio.4.cs: public delegate bool m_objCustomIndexApplied(string profile);
+        // repeats m_objFillCustomIndex of SolveLia/FrmCompSharePortfolio.4.cs: public delegate void m_objFillCustomIndex(string profile);
         #endregion
 
 
@@ -469,12 +469,12 @@ namespace TickerPlant_UI
                     }
                     // ViewType is set to "Create" before dz is called, so the resulting FillData
                     // run does not show the search-only "no records" warning.
-                    if (dz != null)
+                    if (m_delGetProfileData != null)
                     {
                         ViewType = "Create";
                         if (arr.Count > 0)
                         {
-                            dz(arr);
+                            m_delGetProfileData(arr);
                         }
 
                     }
@@ -697,10 +697,10 @@ namespace TickerPlant_UI
                 }
                 // ViewType is set to "Search" before the search delegate runs so that empty
                 // results produce the warning. Exceptions from this handler are swallowed.
-                if (dy != null)
+                if (m_delProfileSearch != null)
                 {
                     ViewType = "Search";
-                    dy(objLorvaDexPortFolioInfo, e);
+                    m_delProfileSearch(objLorvaDexPortFolioInfo, e);
                 }
             }
             catch (Exception)
@@ -725,9 +725,9 @@ namespace TickerPlant_UI
                                             + ".idx";
                     // es reports whether the profile is currently applied. Applied profiles cannot
                     // be deleted.
-                    if (es != null)
+                    if (m_delCustomIndexApplied != null)
                     {
-                        isIndexApplied = es(profile);
+                        isIndexApplied = m_delCustomIndexApplied(profile);
                     }
                     if (isIndexApplied)
                     {
@@ -744,9 +744,9 @@ namespace TickerPlant_UI
                                 // The combo item is removed before et is called, so et receives
                                 // the selection as it stands after the removal.
                                 m_ComboProfile.Items.Remove((string)m_ComboProfile.SelectedItem);
-                                if (et != null)
+                                if (m_delFillCustomIndex != null)
                                 {
-                                    et((string)m_ComboProfile.SelectedItem);
+                                    m_delFillCustomIndex((string)m_ComboProfile.SelectedItem);
                                 }
                             }
                         }

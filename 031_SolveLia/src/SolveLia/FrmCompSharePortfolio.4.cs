@@ -124,13 +124,13 @@ namespace TickerPlant_UI {
 							// A new profile raises et and an updated one raises er, and each
 							// handler receives the profile name.
 							if (m_bUpdate == false) {
-								if (et != null) {
-									et(m_strProfileName);
+								if (m_delFillCustomIndex != null) {
+									m_delFillCustomIndex(m_strProfileName);
 								}
 							}
 							else {
-								if (er != null) {
-									er(m_strProfileName);
+								if (m_delUpdateCustomIndex != null) {
+									m_delUpdateCustomIndex(m_strProfileName);
 								}
 							}
 

@@ -813,7 +813,7 @@ namespace TickerPlant_UI
             {
                 m_objRefreshTimer.Tick -= new EventHandler(m_objRefreshTimer_Tick);
                 m_objRefreshTimer.Tick += new EventHandler(m_objRefreshTimer_Tick);
-                m_objRefreshTimer.Interval = Convert.ToInt32(LORVADEX_DASHBOARD_REFRESH_TIMER_FREQUENCY);
+                m_objRefreshTimer.Interval = Convert.ToInt32(TICKERPLANT_DASHBOARD_REFRESH_TIMER_FREQUENCY);
             }
             catch (Exception ex)
             {

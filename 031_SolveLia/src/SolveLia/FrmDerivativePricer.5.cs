@@ -1,16 +1,15 @@
 using System;
 using System.Web;
 using System.Windows.Forms;
-using LorvaDex_Window;
 using System.Timers;
 using TickerPlant_Common;
 using System.Drawing;
 using TickerPlant_Global;
-using Windows_TickerPlant;
 using TickerPlant_DerivativePricer;
 using ZedGraph;
 using FennoRel;
 using System.Data.SqlClient;
+using Excel = Microsoft.Office.Interop.Excel;
 
 
 

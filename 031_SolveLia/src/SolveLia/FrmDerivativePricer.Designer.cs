@@ -4,7 +4,6 @@ using System;
 using System.Collections.Concurrent;
 using System.Windows.Forms;
 using TickerPlant_Global;
-using TickerPlant_Common.SortOrder;
 using TickerPlant_PRECIOUSMETAL;
 using TickerPlant_DerivativePricer;
 using Excel = Microsoft.Office.Interop.Excel;

@@ -7,12 +7,20 @@ using System.Drawing;
 using System.Text; 
 using TickerPlant_Common;
 using FennoRel;
-using WebServiceConstant;
 
 namespace TickerPlant_UI
 {
     public partial class FrmDhakaStockExchange : frmUIBaseAsync   
     {
+        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        private Point base_FloatLocation;
+        private bool base_FormLoad;
+        private bool base_HeaderVisible;
+        private Size base_WindowSize;
+
+        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        private CFrmUIVisualSettings m_objVisualSettings;
+
         public string m_strFormName = "FrmDhakaStockExchange";        
         string m_strLastUpdateTime = "";//Added m_nLastUpdateTime Time in window title
         ArrayList m_objArrayKeyCollection = new ArrayList();

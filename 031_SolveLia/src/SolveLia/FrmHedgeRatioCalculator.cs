@@ -16,11 +16,9 @@ using TickerPlant_MCX;
 //NCDEX
 using TickerPlant_NCDEX;
 
-using TickerPlant_UI.CloseButton;
 
 using System.Diagnostics;
 
-using TickerPlant_UI.FundamentalGraph;
 
 
 namespace TickerPlant_UI
@@ -29,7 +27,7 @@ namespace TickerPlant_UI
     /// This class is used to create the Hedge Ratio Calculator window.
     /// </summary>
     /// 
-    public partial class FrmHedgeRatioCalculator : FennoRel.frmUIBaseAsync
+    public partial class FrmHedgeRatioCalculator : frmUIBaseAsync
     {
         #region variables
         public int m_nTextBoxLength = 5;

@@ -26,6 +26,11 @@ namespace TickerPlant_UI
 {
     public class FrmStatisticAnalysis : frmUIBaseAsync
     {
+        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        private bool m_bIsResizable;
+        private Size m_objFormSize;
+        private Point m_objRestoreLocation;
+
         #region Variables
         public int m_nContinuousContractType = 1;
         int m_nIndexFTCode = -1;
@@ -1327,7 +1332,7 @@ namespace TickerPlant_UI
             ArrayList f_objNiftyFTArrayList = new ArrayList();
             CLINKLIST l_LinkList;
             l_LinkList = new CLINKLIST();
-            if (m_objNSEDataInfo.GetNSEIndexFTCodeLinkMasterList(Convert.ToInt32(CNSEConstant.INDEX_NAME.NIFTY50), ref l_LinkList) == 0)
+            if (m_objNSEDataInfo.GetNSEIndexFTCodeLinkMasterList(CNSEConstants.INFOFEED_NSE_EQ_NIFTY_INDEX_FTCODE, ref l_LinkList) == 0)
             {
                 for (int h = 0; h < l_LinkList.GetNoOfNodes(); h++)
                 {

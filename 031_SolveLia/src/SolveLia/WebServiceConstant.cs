@@ -13,6 +13,28 @@ namespace TickerPlant_UI
 
         }
         /// <summary>
+        /// Segment ids (ENUM_TICKERPLANT_SEGMENT_ID) of the currency derivative markets the forex F&amp;O statistics ask for:
+        /// MCX-SX 34, NSE currency 35, BSE currency (the USE feed) 36.
+        /// </summary>
+        public enum MarketType { MCDX = 34, NSE_CURR = 35, BSE_CURR = 36 }
+        /// <summary>
+        /// First argument of CUIFunctions.IsUserPrivilegesAllowed: the segment ids above (and BSE 3, NSE 4); the
+        /// tools' export privilege under the premium-features segment 19.
+        /// </summary>
+        public enum Privilege { BSE_EQUITY = 3, NSE_EQUITY = 4, MCXSX = 34, NSE_CURR = 35, BSE_CURR = 36, EXPORT = 19, TOOLS = 19, VIEW = 1, EXPORT_EXCEL = 5 }
+        /// <summary>
+        /// Second argument of IsUserPrivilegesAllowed: viewing a segment's first instrument type, exporting statistics.
+        /// </summary>
+        public enum Privilege_Permission { VIEW = 1, MARKET_STATISTICS = 5 }
+        /// <summary>
+        /// IsUserPrivilegesAllowed's answers (CGlobalVariables.TRUE 1, FALSE 0).
+        /// </summary>
+        public enum Permission_Flag { DENIED = 0, GRANTED = 1 }
+        /// <summary>
+        /// Report type of a FEDAI report request (the fldReportType filter): today's rates, or those of a past date.
+        /// </summary>
+        public enum ReportType { FEDAI_REPORT = 1, FEDAI_REPORT_HISTORICAL = 2 }
+        /// <summary>
         /// Keys for the filter parameters a request can carry. Every member has an explicit value,
         /// so declaration order does not matter, but the numbers are what the service sees.
         /// Changing an existing value changes which parameter the service reads. A new member needs
@@ -370,6 +392,58 @@ namespace TickerPlant_UI
             TP_AUDIO_LAST_UPDATE_TIMESTEMP = 2,
             TP_QUERY_OPERATION = 3,
             TP_AUDIO_FILE_SIZE = 4
+        }
+
+        /// <summary>
+        /// Tags of the "|tag=value|" pairs of the derivative pricer's request (FrmDerivativePricer):
+        /// the deal type, reference, maturity and issue dates, the operation code, the request type
+        /// and the currency pair. No file gives the numbers: 1 to 7 in the order the request lists them.
+        /// </summary>
+        public enum RequestTags
+        {
+            ANALYTICS_DEALTYPE = 1,
+            ANALYTICS_REFDATE = 2,
+            ANALYTICS_MATURITYDATE = 3,
+            ANALYTICS_ISSUEDATE = 4,
+            ANALYTICS_OPERATION_CODE = 5,
+            ANALYTICS_REQUEST_TYPE = 6,
+            ANALYTICS_EXCHANGE_CURRENCY = 7
+        }
+
+        /// <summary>
+        /// Message type a window hands with its chart request (fireApplychartevent): the main program checks the
+        /// key as a scrip for 1 and as an index for 2. No file gives the numbers: the technical window charts
+        /// scrips (1), the key indices window indices (2).
+        /// </summary>
+        public enum MsgType
+        {
+            TERMINAL_TECHNICAL_COMPACT = 1,
+            AddAndApply = 2
+        }
+
+        /// <summary>
+        /// Segment, instrument and exchange the key indices request and its chart keys carry, and the privilege
+        /// type of its export. No file gives the numbers: BSE's feed segment (3) for the segment and exchange, 1
+        /// for the instrument and for the export privilege.
+        /// </summary>
+        public enum FTSegmentId
+        {
+            BSENSENational = 3
+        }
+
+        public enum FTInstrumentType
+        {
+            KeyIndicesEquity = 1
+        }
+
+        public enum ExchangeIDEnum
+        {
+            BSESENSE = 3
+        }
+
+        public enum MsgCodePrivilegesType
+        {
+            ExportToExcel = 1
         }
 
         /// <summary>

@@ -42,7 +42,17 @@ namespace TickerPlant_UI
         /// workspace code of the main program.
         /// </summary>
         public tagFilterCriteria m_stFilterCriteria;
+
+        /// <summary>
+        /// Clears the window's filter back to its defaults (null strings, zero numbers); the windows call it when
+        /// the user changes exchange or index, but not while a workspace is restoring its saved filter.
+        /// </summary>
+        protected void ResetFilterCriteria()
+        {
+            m_stFilterCriteria = new tagFilterCriteria();
+        }
         public CUIColumnInfo m_objColumnInfo;
+        public CUIColumnInfo m_objColumnInfoSelected;
         protected CVisualSettingStructure m_objVisualSetting;
         protected bool m_bMaximize;
         protected bool m_bMinimize;
@@ -63,10 +73,30 @@ namespace TickerPlant_UI
         protected Point bb;
 
         /// <summary>
+        /// The logged-on user's folder name under the startup path (CUIFunctions.GetUserId), where the windows
+        /// keep their profiles (Portfolio\Market Eye, Portfolio\Bulk Deals …); the windows name it bu.
+        /// </summary>
+        protected string bu
+        {
+            get
+            {
+                string l_strUserId = "";
+                CUIFunctions.GetUserId(ref l_strUserId);
+                return l_strUserId;
+            }
+        }
+
+        /// <summary>
         /// Period of the windows' offline refresh timers, in milliseconds (Timer.Interval); one minute, as
         /// CFrmBangladeshReport's own refresh timer.
         /// </summary>
         protected const long LORVADEX_REFRESH_TIMER_FREQUENCY = 60000;
+
+        /// <summary>
+        /// Date-time format of the windows' time columns and date-time pickers (day, month name, year and
+        /// 24-hour time to the second).
+        /// </summary>
+        public const string TERMINAL_EVENT_TRACKER_DATE_TIME_COL_FORMAT = "dd-MMM-yyyy HH:mm:ss";
 
         #endregion
 

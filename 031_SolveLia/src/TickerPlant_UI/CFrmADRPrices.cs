@@ -14,6 +14,16 @@ namespace TickerPlant_UI
 {
     public partial class CFrmADRPrices : frmUIBaseAsync
     {
+        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        private bool m_bIsLoading;
+        private Point m_objFloatLocation;
+        private Size m_objFormSize;
+
+        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();
+        private CFrmUIVisualSettings m_objVisualSettings;
+        private string m_strPreferredExchange = "";
+
         private object m_nLockVar = new object();
 
         public String m_strFormName = "CFrmADRPrices";
@@ -207,7 +217,7 @@ namespace TickerPlant_UI
                 // every tick send several requests. SetAttributes is the only caller shown.
                 // Starting the timer is left to the callback and VisibleChanged.
                 this.m_objRefreshTimer.Tick += new EventHandler(this.m_objRefreshTimer_Tick);
-                this.m_objRefreshTimer.Interval = Convert.ToInt32(TICKERPLANT_REFRESH_TIMER_FREQUENCY);
+                this.m_objRefreshTimer.Interval = Convert.ToInt32(LORVADEX_REFRESH_TIMER_FREQUENCY);
             }
             catch (Exception l_objException)
             {

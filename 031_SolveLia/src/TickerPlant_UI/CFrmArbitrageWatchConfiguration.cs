@@ -18,7 +18,7 @@ namespace TickerPlant_UI
         private bool m_bNSECURFAOPrivilege = true;
         private bool m_bUSDINRCOMPPrivilege = true;
 
-        public delegate void m_objConfigurationFieldsProcess(string[] f_arrNewConfiguration, CColumnInfo m_objColumnInfo);
+        // another form of the delegate of TickerPlant_UI/CFrmArbitrageWatchConfiguration.3.cs, the one 046 subscribes with: public delegate void m_objConfigurationFieldsProcess(string[] f_arrNewConfiguration, CColumnInfo m_objColumnInfo);
         public event m_objConfigurationFieldsProcess m_eventConfigurationFieldsProcess
         {
             add

@@ -5,12 +5,6 @@ using TickerPlant_Common;
 using FennoRel;
 using Excel = Microsoft.Office.Interop.Excel;
 
-using TPC_BSE;
-using TPC_NSE;
-using TPC_MCX_SX;
-using TPC_MCX;
-using TPC_NCDX;
-using TPC_NCX;
 
 namespace TickerPlant_UI
 {

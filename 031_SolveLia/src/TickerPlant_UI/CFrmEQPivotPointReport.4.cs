@@ -1,10 +1,6 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using Tp_CFrmEQPivotPointReport = DataModule.TpCMemoryTable<TickerPlant_UI.CFrmEQPivotPointReport.EQPivotPointReport>;
-using Tp_CFrmEQPivotPointReport_Band = DataModule.TpCMemoryTable<TickerPlant_UI.CFrmEQPivotPointReport.EQPivotPointReport.BandDetails>;
-using Tp_CTotalCache = CacheLibrary.TpIndex_GetLimitedRows<TickerPlant_UI.CFrmEQPivotPointReport.EQPivotPointReport>;
-using Tp_CCache = CacheLibrary.TpConcurrentDictionary_GetLimitedRows<TickerPlant_UI.CFrmEQPivotPointReport.EQPivotPointReport.BandDetails>;
 
 namespace TickerPlant_UI
 {

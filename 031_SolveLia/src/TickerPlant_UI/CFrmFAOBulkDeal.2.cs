@@ -65,12 +65,12 @@ namespace TickerPlant_UI
             if (m_ToolStripMenuItemHeader.Checked == true)
             {
                 m_PanelHeader.Visible = true;
-                ac = true;
+                m_bIsHeaderVisible = true;
             }
             else
             {
                 m_PanelHeader.Visible = false;
-                ac = false;
+                m_bIsHeaderVisible = false;
 
             }
         }
@@ -198,11 +198,11 @@ namespace TickerPlant_UI
                 // subscription to release.
                 if (m_nSegmentID != 0)
                 {
-                    if (ya != null)
+                    if (SendEventDelBCastRequestEvnt != null)
                     {
                         //here we are sending the previous segment and instrument for the request of data
                         //to unregister to those snapshot to live token
-                        ya(m_nSegmentID, m_nInstrumentType, 1);
+                        SendEventDelBCastRequestEvnt(m_nSegmentID, m_nInstrumentType, 1);
                     }
                 }
 
@@ -242,7 +242,7 @@ namespace TickerPlant_UI
                 ProcessWebRequest(this, m_stRequestStructure);
                 // Subscribes to live updates for the new pair, matching the call that released the
                 // previous pair.
-                xz(m_nSegmentID, m_nInstrumentType, 1);
+                SendEventBCastRequestEvnt(m_nSegmentID, m_nInstrumentType, 1);
 
             }
             catch (Exception ex)

@@ -552,27 +552,27 @@ namespace TickerPlant_UI
         {
             if (m_objHashRequest.ContainsKey((int)eExchange.eNSE))
             {
-                ya.Invoke((int)TPINFOFEED_MSG_TYPES.TI_INSTRUMENT_MSG, 2, 1);
+                SendEventDelBCastRequestEvnt.Invoke((int)TPINFOFEED_MSG_TYPES.TI_INSTRUMENT_MSG, 2, 1);
             }
             if (m_objHashRequest.ContainsKey((int)eExchange.eMCX))
             {
-                ya.Invoke((int)TPINFOFEED_MSG_TYPES.TI_SYMBOL_MSG, (int)FUNCTION_CALL.TP_SUBSCRIBE, 1);
+                SendEventDelBCastRequestEvnt.Invoke((int)TPINFOFEED_MSG_TYPES.TI_SYMBOL_MSG, (int)FUNCTION_CALL.TP_SUBSCRIBE, 1);
             }
             if (m_objHashRequest.ContainsKey((int)eExchange.eNCDEX))
             {
-                ya.Invoke((int)TPINFOFEED_MSG_TYPES.TI_CONTRACT_MSG, (int)FUNCTION_CALL.TP_SUBSCRIBE, 1);
+                SendEventDelBCastRequestEvnt.Invoke((int)TPINFOFEED_MSG_TYPES.TI_CONTRACT_MSG, (int)FUNCTION_CALL.TP_SUBSCRIBE, 1);
             }
             if (m_objHashRequest.ContainsKey((int)eExchange.eMCX_SX_F))
             {
-                ya.Invoke(35, (int)FUNCTION_CALL.TP_SUBSCRIBE, 1);
+                SendEventDelBCastRequestEvnt.Invoke(35, (int)FUNCTION_CALL.TP_SUBSCRIBE, 1);
             }
             if (m_objHashRequest.ContainsKey((int)eExchange.eMCX_SX_CDS))
             {
-                ya.Invoke((int)TPINFOFEED_MSG_TYPES.TI_EXCHANGE_MSG, 4, 1);
+                SendEventDelBCastRequestEvnt.Invoke((int)TPINFOFEED_MSG_TYPES.TI_EXCHANGE_MSG, 4, 1);
             }
             if (m_objHashRequest.ContainsKey((int)eExchange.eNSE_CURRENCY))
             {
-                ya.Invoke((int)TPINFOFEED_MSG_TYPES.TI_EXCHANGE_MSG, (int)FUNCTION_CALL.TP_SUBSCRIBE, 1);
+                SendEventDelBCastRequestEvnt.Invoke((int)TPINFOFEED_MSG_TYPES.TI_EXCHANGE_MSG, (int)FUNCTION_CALL.TP_SUBSCRIBE, 1);
             }
         }
         /// <summary>

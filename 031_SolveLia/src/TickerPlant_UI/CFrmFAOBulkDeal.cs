@@ -289,7 +289,7 @@ namespace TickerPlant_UI
                 this.FillAndOrCombo();
                 this.FillFilter();                
                 this.FillExchangeComboBox();
-                this.m_ToolStripMenuItemHeader.Checked = this.ac;
+                this.m_ToolStripMenuItemHeader.Checked = this.m_bIsHeaderVisible;
                 this.m_ToolStripMenuItemTitle.Checked = m_bIsTitileVisible;
                 this.m_ToolStripMenuItemFloat.Checked = m_bIsFloatWindow;
 

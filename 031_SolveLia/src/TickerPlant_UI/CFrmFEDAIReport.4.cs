@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using TickerPlant_Common;
 using FennoRel;
-using TickerPlant_UIFMP;
 using TorveZo;
 
 namespace TickerPlant_UI

@@ -5,7 +5,7 @@ namespace TickerPlant_UI
         /// <summary>
         /// Required designer variable.
         /// </summary>
-        private System.ComponentModel.IContainer components = null;
+        // repeats components of SolveLia/CFrmFEDAIReport.Designer.cs: private System.ComponentModel.IContainer components = null;
 
         private void InitializeComponent()
         {

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.ComponentModel.Design;
+using TickerPlant_Common;
 namespace TickerPlant_UI
 {
 #region FEDAI Report

@@ -594,7 +594,7 @@ namespace TickerPlant_UI
             }
             catch (Exception lv_Exception)
             {
-                CErrorLog.WriteLog(TERMINAL_FWDCALCULATOR_APP_FILENAME, "LiveUpdateDateSelectGridForIntlForex()", lv_Exception.Message, TickerPlant_Global.LogLevel.Level3);
+                CErrorLog.WriteLog(TERMINAL_FWDCALCULATOR_APP_FILENAME, "LiveUpdateDateSelectGridForIntlForex()", lv_Exception.Message, TickerPlant_Common.LogLevels.logERROR);
             }
         }
 

@@ -355,7 +355,7 @@ namespace TickerPlant_UI
 
             // The current size is recorded each time the menu opens, so the stored window size
             // follows the latest layout.
-            WindowSize = Size;
+            bd = Size;
         }// m_ContextMenuStrip_Opening()
 
         /// <summary>
@@ -366,17 +366,17 @@ namespace TickerPlant_UI
         /// <returns>void</returns>
         private void m_ToolStripMenuItemHeader_CheckedChanged(object sender, EventArgs e)
         {
-            // IsHeaderTagChecked mirrors the panel's visibility, so the header state can be read
+            // IsHeaderVisible mirrors the panel's visibility, so the header state can be read
             // back without querying the control.
             if (m_ToolStripMenuItemHeader.Checked)
             {
                 m_PanelHeader.Visible = true;
-                IsHeaderTagChecked = true;
+                IsHeaderVisible = true;
             }
             else
             {
                 m_PanelHeader.Visible = false;
-                IsHeaderTagChecked = false;
+                IsHeaderVisible = false;
             }
         }// m_ToolStripMenuItemHeader_CheckedChanged()
 

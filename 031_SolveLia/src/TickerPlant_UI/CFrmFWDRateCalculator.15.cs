@@ -21,30 +21,30 @@ namespace TickerPlant_UI
                         m_TPComboBoxCurrencyName.Text == "GBPINR" || m_TPComboBoxCurrencyName.Text == "JPYINR")
                 {
 
-                    m_dtUSDINRCOMPmonthEndDataTable.Columns.Add(BRIRODOR.TERMINAL_COLUMN_SR_NO);
+                    m_dtUSDINRCOMPmonthEndDataTable.Columns.Add(TERMINAL_COLUMN_SR_NO);
 
-                    m_dtUSDINRCOMPmonthEndDataTable.Columns.Add(BRIRODOR.TERMINAL_COLUMN_SEXCHANGE_SYMBOL_CAL);
-                    m_dtUSDINRCOMPmonthEndDataTable.Columns.Add(BRIRODOR.TERMINAL_COLUMN_NBID_RATE); //BID
-                    m_dtUSDINRCOMPmonthEndDataTable.Columns.Add(BRIRODOR.TERMINAL_COLUMN_NASK_RATE); //ASK
-                    m_dtUSDINRCOMPmonthEndDataTable.Columns.Add(BRIRODOR.TERMINAL_COLUMN_BID_PERCENT);
-                    m_dtUSDINRCOMPmonthEndDataTable.Columns.Add(BRIRODOR.TERMINAL_COLUMN_ASK_PERCENT);
+                    m_dtUSDINRCOMPmonthEndDataTable.Columns.Add(TERMINAL_COLUMN_SEXCHANGE_SYMBOL_CAL);
+                    m_dtUSDINRCOMPmonthEndDataTable.Columns.Add(TERMINAL_COLUMN_NBID_RATE); //BID
+                    m_dtUSDINRCOMPmonthEndDataTable.Columns.Add(TERMINAL_COLUMN_NASK_RATE); //ASK
+                    m_dtUSDINRCOMPmonthEndDataTable.Columns.Add(TERMINAL_COLUMN_BID_PERCENT);
+                    m_dtUSDINRCOMPmonthEndDataTable.Columns.Add(TERMINAL_COLUMN_ASK_PERCENT);
 
-                    m_dtUSDINRCOMPmonthEndDataTable.Columns.Add(BRIRODOR.TERMINAL_COLUMN_SLAST_FORWARD_DATE); // Date
+                    m_dtUSDINRCOMPmonthEndDataTable.Columns.Add(TERMINAL_COLUMN_SLAST_FORWARD_DATE); // Date
 
-                    m_dtUSDINRCOMPmonthEndDataTable.Columns.Add(BRIRODOR.TERMINAL_COLUMN_FORWARD_BID); //BID
-                    m_dtUSDINRCOMPmonthEndDataTable.Columns.Add(BRIRODOR.TERMINAL_COLUMN_FORWARD_ASK); //ASK
-                    m_dtUSDINRCOMPmonthEndDataTable.Columns.Add(BRIRODOR.TERMINAL_COLUMN_MID);
+                    m_dtUSDINRCOMPmonthEndDataTable.Columns.Add(TERMINAL_COLUMN_FORWARD_BID); //BID
+                    m_dtUSDINRCOMPmonthEndDataTable.Columns.Add(TERMINAL_COLUMN_FORWARD_ASK); //ASK
+                    m_dtUSDINRCOMPmonthEndDataTable.Columns.Add(TERMINAL_COLUMN_MID);
 
-                    m_dtUSDINRCOMPmonthEndDataTable.Columns.Add(BRIRODOR.TERMINAL_COLUMN_NOPEN); //OPEN
-                    m_dtUSDINRCOMPmonthEndDataTable.Columns.Add(BRIRODOR.TERMINAL_COLUMN_NHIGH_RATE); //HIGH
-                    m_dtUSDINRCOMPmonthEndDataTable.Columns.Add(BRIRODOR.TERMINAL_COLUMN_NLOW_RATE); //LOW
-                    m_dtUSDINRCOMPmonthEndDataTable.Columns.Add(BRIRODOR.TERMINAL_COLUMN_NCLOSERATE); //CLOSE
+                    m_dtUSDINRCOMPmonthEndDataTable.Columns.Add(TERMINAL_COLUMN_NOPEN); //OPEN
+                    m_dtUSDINRCOMPmonthEndDataTable.Columns.Add(TERMINAL_COLUMN_NHIGH_RATE); //HIGH
+                    m_dtUSDINRCOMPmonthEndDataTable.Columns.Add(TERMINAL_COLUMN_NLOW_RATE); //LOW
+                    m_dtUSDINRCOMPmonthEndDataTable.Columns.Add(TERMINAL_COLUMN_NCLOSERATE); //CLOSE
 
                     // "Source" is added as a literal name, not a terminal constant. The drag
                     // handlers compare header text against the same literal, so the two must stay
                     // the same.
                     m_dtUSDINRCOMPmonthEndDataTable.Columns.Add("Source");
-                    m_dtUSDINRCOMPmonthEndDataTable.Columns.Add(BRIRODOR.TERMINAL_COLUMN_TIMESTAMP);
+                    m_dtUSDINRCOMPmonthEndDataTable.Columns.Add(TERMINAL_COLUMN_TIMESTAMP);
 
                 }
                 else
@@ -105,7 +105,7 @@ namespace TickerPlant_UI
                         {
                             // Dragging a symbol cell exports the whole row. It builds one RTD
                             // formula for every column except "Key" and joins them with ";".
-                            if (m_dgvGridView.Columns[hitTestInfo.ColumnIndex].Name == BRIRODOR.TERMINAL_COLUMN_SEXCHANGE_SYMBOL_CAL)
+                            if (m_dgvGridView.Columns[hitTestInfo.ColumnIndex].Name == TERMINAL_COLUMN_SEXCHANGE_SYMBOL_CAL)
                             {
                                 for (int i = 0; i < m_dgvGridView.Columns.Count; i++)
                                 {
@@ -113,9 +113,9 @@ namespace TickerPlant_UI
                                     {
                                         //check for static fields
 
-                                        if (m_dgvGridView.Columns[i].HeaderText == BRIRODOR.TERMINAL_COLUMN_DISPLAY_NAME_DESC ||
-                                            m_dgvGridView.Columns[i].HeaderText == BRIRODOR.TERMINAL_COLUMN_DISPLAY_NAME_PILLAR_DATE ||
-                                            m_dgvGridView.Columns[i].HeaderText == BRIRODOR.TERMINAL_COLUMN_DISPLAY_NAME_MONTH_DATE ||
+                                        if (m_dgvGridView.Columns[i].HeaderText == TERMINAL_COLUMN_DISPLAY_NAME_DESC ||
+                                            m_dgvGridView.Columns[i].HeaderText == TERMINAL_COLUMN_DISPLAY_NAME_PILLAR_DATE ||
+                                            m_dgvGridView.Columns[i].HeaderText == TERMINAL_COLUMN_DISPLAY_NAME_MONTH_DATE ||
                                             m_dgvGridView.Columns[i].HeaderText == "Source" || m_dgvGridView.Columns[i].HeaderText == "Time")
                                         {
                                             // The header text and row index are joined with no
@@ -145,9 +145,9 @@ namespace TickerPlant_UI
                             }
                             else
                             {
-                                if (m_dgvGridView.Columns[hitTestInfo.ColumnIndex].HeaderText == BRIRODOR.TERMINAL_COLUMN_DISPLAY_NAME_DESC ||
-                                    m_dgvGridView.Columns[hitTestInfo.ColumnIndex].HeaderText == BRIRODOR.TERMINAL_COLUMN_DISPLAY_NAME_PILLAR_DATE ||
-                                    m_dgvGridView.Columns[hitTestInfo.ColumnIndex].HeaderText == BRIRODOR.TERMINAL_COLUMN_DISPLAY_NAME_MONTH_DATE ||
+                                if (m_dgvGridView.Columns[hitTestInfo.ColumnIndex].HeaderText == TERMINAL_COLUMN_DISPLAY_NAME_DESC ||
+                                    m_dgvGridView.Columns[hitTestInfo.ColumnIndex].HeaderText == TERMINAL_COLUMN_DISPLAY_NAME_PILLAR_DATE ||
+                                    m_dgvGridView.Columns[hitTestInfo.ColumnIndex].HeaderText == TERMINAL_COLUMN_DISPLAY_NAME_MONTH_DATE ||
                                     m_dgvGridView.Columns[hitTestInfo.ColumnIndex].HeaderText == "Source" || m_dgvGridView.Columns[hitTestInfo.ColumnIndex].HeaderText == "Time")
                                 {
                                     strKeyToBePassed = "FWRC1#" + m_TPComboBoxCurrencyName.Text + "#" + m_TPComboBoxMonthRates.Text + "#" + irequest + "#S#" + m_dgvGridView.Columns[hitTestInfo.ColumnIndex].HeaderText + hitTestInfo.RowIndex;

@@ -78,13 +78,13 @@ namespace TickerPlant_UI
                         // ConvertToDate. It is first turned into a parseable date string and then
                         // reformatted for the title.
                         m_strLastUpdateTime = ConvertToDate((double)objTickerTPContributorsFOREXTouchLine.
-                            m_objTickerPlantMsgHeader.m_nMsgTimeStamp);
+                            m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
                         m_strLastUpdateTime = Convert.ToDateTime(m_strLastUpdateTime).
                             ToString("dd-MMMM-yyyy HH:mm:ss");
                         // The same header time stamp is formatted a second time with the grid's
                         // date-time column format for the TimeStamp cell, so the title and the
                         // grid can use different layouts.
-                        strTimeStamp = ConvertToDate((double)objTickerTPContributorsFOREXTouchLine.m_objTickerPlantMsgHeader.m_nMsgTimeStamp);
+                        strTimeStamp = ConvertToDate((double)objTickerTPContributorsFOREXTouchLine.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
                         strTimeStamp = Convert.ToDateTime(strTimeStamp).ToString(TERMINAL_EVENT_TRACKER_DATE_TIME_COL_FORMAT);
 
                         // Trailing null characters from the fixed-size byte field are removed
@@ -121,16 +121,16 @@ namespace TickerPlant_UI
                                     m_nBestSellOrderPrice;
 
                                 nOpenRate = objTickerTPContributorsFOREXTouchLine.
-                                    m_objTickerPlantTPContributorsFOREXOHLC.m_nOpenPrice;
+                                    m_objLorvaDexTPContributorsFOREXOHLC.m_nOpenPrice;
 
                                 nHighRate = objTickerTPContributorsFOREXTouchLine.
-                                    m_objTickerPlantTPContributorsFOREXOHLC.m_nHighPrice;
+                                    m_objLorvaDexTPContributorsFOREXOHLC.m_nHighPrice;
 
                                 nLowRate = objTickerTPContributorsFOREXTouchLine.
-                                    m_objTickerPlantTPContributorsFOREXOHLC.m_nLowPrice;
+                                    m_objLorvaDexTPContributorsFOREXOHLC.m_nLowPrice;
 
                                 nCloseRate = objTickerTPContributorsFOREXTouchLine.
-                                    m_objTickerPlantTPContributorsFOREXOHLC.m_nClosePrice;
+                                    m_objLorvaDexTPContributorsFOREXOHLC.m_nClosePrice;
 
 
                                 // Segment 17 prices are fixed-point integers with four implied
@@ -203,16 +203,16 @@ namespace TickerPlant_UI
                                     m_nBestSellOrderPrice;
 
                                 int nnOpenPrice = objTickerTPContributorsFOREXTouchLine.
-                                    m_objTickerPlantTPContributorsFOREXOHLC.m_nOpenPrice;
+                                    m_objLorvaDexTPContributorsFOREXOHLC.m_nOpenPrice;
 
                                 int nnHighPrice = objTickerTPContributorsFOREXTouchLine.
-                                    m_objTickerPlantTPContributorsFOREXOHLC.m_nHighPrice;
+                                    m_objLorvaDexTPContributorsFOREXOHLC.m_nHighPrice;
 
                                 int nnLowPrice = objTickerTPContributorsFOREXTouchLine.
-                                    m_objTickerPlantTPContributorsFOREXOHLC.m_nLowPrice;
+                                    m_objLorvaDexTPContributorsFOREXOHLC.m_nLowPrice;
 
                                 int nnClosePrice = objTickerTPContributorsFOREXTouchLine.
-                                    m_objTickerPlantTPContributorsFOREXOHLC.m_nClosePrice;
+                                    m_objLorvaDexTPContributorsFOREXOHLC.m_nClosePrice;
 
                                 // The raw integers are checked for zero here, before scaling. The
                                 // result is the same as checking the scaled values, because only a
@@ -355,16 +355,16 @@ namespace TickerPlant_UI
                                     m_nBestSellOrderPrice;
 
                                 int nnnOpenPrice = objTickerTPContributorsFOREXTouchLine.
-                                    m_objTickerPlantTPContributorsFOREXOHLC.m_nOpenPrice;
+                                    m_objLorvaDexTPContributorsFOREXOHLC.m_nOpenPrice;
 
                                 int nnnHighPrice = objTickerTPContributorsFOREXTouchLine.
-                                    m_objTickerPlantTPContributorsFOREXOHLC.m_nHighPrice;
+                                    m_objLorvaDexTPContributorsFOREXOHLC.m_nHighPrice;
 
                                 int nnnLowPrice = objTickerTPContributorsFOREXTouchLine.
-                                    m_objTickerPlantTPContributorsFOREXOHLC.m_nLowPrice;
+                                    m_objLorvaDexTPContributorsFOREXOHLC.m_nLowPrice;
 
                                 int nnnClosePrice = objTickerTPContributorsFOREXTouchLine.
-                                    m_objTickerPlantTPContributorsFOREXOHLC.m_nClosePrice;
+                                    m_objLorvaDexTPContributorsFOREXOHLC.m_nClosePrice;
 
 
                                 // Zero raw bid or ask means no price, so the message is skipped

@@ -848,7 +848,7 @@ namespace TickerPlant_UI
             try
             {
                 m_objRefreshTimer.Tick += new EventHandler(m_objRefreshTimer_Tick);
-                m_objRefreshTimer.Interval = Convert.ToInt32(TICKERPLANT_REFRESH_TIMER_FREQUENCY);
+                m_objRefreshTimer.Interval = Convert.ToInt32(LORVADEX_REFRESH_TIMER_FREQUENCY);
             }
             catch (Exception l_objException)
             {

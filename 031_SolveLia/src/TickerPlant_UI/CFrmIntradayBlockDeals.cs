@@ -224,7 +224,7 @@ namespace TickerPlant_UI
                 FillAndOrCombo();
                 FillExchangeComboBox();
 
-                this.m_ToolStripMenuItemHeader.Checked = this.ac;
+                this.m_ToolStripMenuItemHeader.Checked = this.m_bIsHeaderVisible;
                 this.m_ToolStripMenuItemTitle.Checked = this.m_bIsTitileVisible;
                 this.m_ToolStripMenuItemFloat.Checked = this.m_bIsFloatWindow;
 

@@ -176,8 +176,8 @@ namespace TickerPlant_UI
                     int nTimeStamp = 0;
 
                     string btnull = "";
-                    if (aae != null)
-                        aae(ref nTimeStamp);
+                    if (m_eventGetTimeStamp != null)
+                        m_eventGetTimeStamp(ref nTimeStamp);
 
                     CTickerPlantNCDEXScripInfo objTickerPlantScripInfo =
                         (CTickerPlantNCDEXScripInfo)objData;
@@ -364,8 +364,8 @@ namespace TickerPlant_UI
                 string btnull = "";
                 // If aae is null, the reference date stays 1 Jan 1980 and every contract passes
                 // the expiry filter.
-                if (aae != null)
-                    aae(ref nTimeStamp);
+                if (m_eventGetTimeStamp != null)
+                    m_eventGetTimeStamp(ref nTimeStamp);
 
                 CTickerPlantCOMEXScripInfo objTickerPlantScripInfo =
                     (CTickerPlantCOMEXScripInfo)objData;
@@ -483,8 +483,8 @@ namespace TickerPlant_UI
                 string btnull = "";
                 // If aae is null, nTimeStamp is 0 and the reference date is 1 Jan 1980, so nothing
                 // is filtered out as expired.
-                if (aae != null)
-                    aae(ref nTimeStamp);
+                if (m_eventGetTimeStamp != null)
+                    m_eventGetTimeStamp(ref nTimeStamp);
 
                 CTickerPlantNYMEXScripInfo objTickerPlantScripInfo =
                     (CTickerPlantNYMEXScripInfo)objData;
@@ -745,8 +745,8 @@ namespace TickerPlant_UI
                 int nTimeStamp = 0;
 
                 string btnull = "";
-                if (aae != null)
-                    aae(ref nTimeStamp);
+                if (m_eventGetTimeStamp != null)
+                    m_eventGetTimeStamp(ref nTimeStamp);
 
                 CTickerPlantMCXSEDERScripInfo objTickerPlantScripInfo =
                     (CTickerPlantMCXSEDERScripInfo)objData;
@@ -856,8 +856,8 @@ namespace TickerPlant_UI
                 string btnull = "";
                 // If aae is null, the reference date is 1 Jan 1980 and no contract is dropped as
                 // expired.
-                if (aae != null)
-                    aae(ref nTimeStamp);
+                if (m_eventGetTimeStamp != null)
+                    m_eventGetTimeStamp(ref nTimeStamp);
 
                 CTickerPlantNSEFAOScripInfo objTickerPlantScripInfo =
                     (CTickerPlantNSEFAOScripInfo)objData;
@@ -1004,8 +1004,8 @@ namespace TickerPlant_UI
                 int nTimeStamp = 0;
 
                 string btnull = "";
-                if (aae != null)
-                    aae(ref nTimeStamp);
+                if (m_eventGetTimeStamp != null)
+                    m_eventGetTimeStamp(ref nTimeStamp);
 
                 CTickerPlantPreciousMetalScripInfo objTickerPlantScripInfo =
                     (CTickerPlantPreciousMetalScripInfo)objData;
@@ -1074,8 +1074,8 @@ namespace TickerPlant_UI
                 string btnull = "";
                 // If aae is null, the reference date stays 1 Jan 1980 and every contract passes
                 // the expiry filter.
-                if (aae != null)
-                    aae(ref nTimeStamp);
+                if (m_eventGetTimeStamp != null)
+                    m_eventGetTimeStamp(ref nTimeStamp);
 
                 CTickerPlantNCXFAOScripInfo objTickerPlantScripInfo =
                     (CTickerPlantNCXFAOScripInfo)objData;

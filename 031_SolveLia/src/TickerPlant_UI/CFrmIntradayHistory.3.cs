@@ -23,9 +23,9 @@ namespace TickerPlant_UI
 
             string v_strLTTDate = "";
 
-            if (aae != null)
+            if (m_eventGetTimeStamp != null)
             {
-                aae(ref v_nPacketTime);
+                m_eventGetTimeStamp(ref v_nPacketTime);
             }
 
             v_dtLTT = v_dtLTT.AddSeconds(v_nPacketTime);
@@ -275,9 +275,9 @@ namespace TickerPlant_UI
                     int v_nPacketTime = 0;
                     string v_strLTTDate = "";
 
-                    if (aae != null)
+                    if (m_eventGetTimeStamp != null)
                     {
-                        aae(ref v_nPacketTime);
+                        m_eventGetTimeStamp(ref v_nPacketTime);
                     }
 
                     v_objTickerPlantMCXSEScripInfo = (TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo)nTempData;

@@ -37,9 +37,9 @@ namespace TickerPlant_UI
                 // With no timestamp delegate hooked up, nTimeStamp stays 0 and the "today" date
                 // becomes the base date itself, so every contract expiring on or after it counts
                 // as unexpired.
-                if (aae != null)
+                if (m_eventGetTimeStamp != null)
                 {
-                    aae(ref nTimeStamp);
+                    m_eventGetTimeStamp(ref nTimeStamp);
                 }
                 // A direct cast with no type check: a node of any other type throws
                 // InvalidCastException here, unlike the CSE loop, which skips such nodes.
@@ -158,7 +158,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void CFrmIntradayHistory_FormClosing(object sender, FormClosingEventArgs e)
         {
-            aaf();
+            m_eventEnableIntraDayHistoryToolStrip();
         }
 
         /// <summary>

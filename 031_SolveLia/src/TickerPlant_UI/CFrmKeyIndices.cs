@@ -21,6 +21,14 @@ namespace TickerPlant_UI
         private const string TERMINAL_INDICES_COMBOBOX_FIRST_KEY = "0";
 
         #region Private Variables
+        // Members the other pieces of this window use and that no piece declared (as the other report windows declare
+        // them): the flag that the refresh tick skips one request while the window sets itself up, the size and the
+        // MDI position kept across zoom, header and float changes, the refresh timer and the visual settings dialog.
+        private bool m_bIsFormAndProcessCalled;
+        private Size objSize;
+        private Point objSourceLocation;
+        private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();
+        private CFrmUIVisualSettings m_objVisualSettings;
         private bool m_bIsSortApply;
         private int m_nLastUpdateTime = -1;
         private double m_nClickCount = 0;
@@ -228,7 +236,7 @@ namespace TickerPlant_UI
                 // each tick run more than once. The timer is not started here;
                 // CallBackOnMainThread starts it after each response.
                 m_objRefreshTimer.Tick += new EventHandler(m_objRefreshTimer_Tick);
-                m_objRefreshTimer.Interval = Convert.ToInt32(TICKERPLANT_REFRESH_TIMER_FREQUENCY);
+                m_objRefreshTimer.Interval = Convert.ToInt32(LORVADEX_REFRESH_TIMER_FREQUENCY);
             }
             catch (Exception objException)
             {

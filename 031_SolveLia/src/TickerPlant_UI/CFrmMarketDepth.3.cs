@@ -114,9 +114,9 @@ namespace TickerPlant_UI
             string[] l_strArray = new string[l_nArraySize];           
             l_strArray[0] = m_strPrevKeyInfo.ToString();
             m_strPrevKeyInfo = "";
-            if (zm != null)
+            if (BcastDeleteRequestevent != null)
             {
-                zm(l_strArray, 3);
+                BcastDeleteRequestevent(l_strArray, 3);
             }
             m_strKeyInfo = "";
             Clear();
@@ -133,9 +133,9 @@ namespace TickerPlant_UI
                 string[] l_strArray = new string[l_nArraySize];
                 l_strArray[0] = m_strPrevKeyInfo.ToString();
                 m_strPrevKeyInfo = "";          
-                if (zm != null)
+                if (BcastDeleteRequestevent != null)
                 {
-                    zm(l_strArray, 3);
+                    BcastDeleteRequestevent(l_strArray, 3);
                 }
                 m_strKeyInfo = "";
                 Clear();
@@ -208,14 +208,14 @@ namespace TickerPlant_UI
         /// </summary>
         private void CFrmMarketDepth_FormClosed(object sender, FormClosedEventArgs e)
         {          
-            if (zh != null)
+            if (m_eventProcessMenutItemWindow != null)
             {
-                zh(false);
+                m_eventProcessMenutItemWindow(false);
             }
 
-            if (zg != null)
+            if (m_eventUnFloatWindow != null)
             {
-                zg(this);
+                m_eventUnFloatWindow(this);
             }
         }
 
@@ -350,9 +350,9 @@ namespace TickerPlant_UI
                                     m_bMinimize = false;
                                 }
                                 m_bMaximize = true;
-                                if (zp != null)
+                                if (MaximizeWindowEvent != null)
                                 {
-                                    zp(this);
+                                    MaximizeWindowEvent(this);
                                 }
                             }
                             else
@@ -380,9 +380,9 @@ namespace TickerPlant_UI
                                     m_bMinimize = false;
                                 }
                                 m_bMaximize = true;
-                                if (zp != null)
+                                if (MaximizeWindowEvent != null)
                                 {
-                                    zp(this);
+                                    MaximizeWindowEvent(this);
                                 }
                             }
                             else
@@ -510,7 +510,7 @@ namespace TickerPlant_UI
 
         private void CFrmMarketDepth_Activated(object sender, EventArgs e)
         {
-            zk(this);
+            OnUIPictureChangeEvent(this);
 
         }
 

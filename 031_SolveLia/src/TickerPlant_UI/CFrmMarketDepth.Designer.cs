@@ -48,8 +48,8 @@ namespace TickerPlant_UI
 
 				if (CUIFunctions.IsUserPrivilegesAllowed(l_nInstrumentType, l_nBoardLotQty) == 0) return;
 
-				if (aac != null)
-					aac(this, f_strKey);
+				if (m_eventProcessMktDepthOnSymbolSearch != null)
+					m_eventProcessMktDepthOnSymbolSearch(this, f_strKey);
 			}
 			private void m_ListViewAsk_RetrieveVirtualItem(object sender, System.Windows.Forms.RetrieveVirtualItemEventArgs e)
 			{

@@ -110,9 +110,9 @@ namespace TickerPlant_UI
             }
 
             // zh is optional; when it is null the call is skipped.
-            if (zh != null)
+            if (m_eventProcessMenutItemWindow != null)
             {
-                zh(true);
+                m_eventProcessMenutItemWindow(true);
             }
 
             // KeyInfo is a pipe-separated string whose first field must be an integer segment id;
@@ -157,9 +157,9 @@ namespace TickerPlant_UI
                 m_objToolTip.SetToolTip(m_ButtonLinkUnlink, "Unlink");
                 // zz is optional and is called only for a linked window, with this form as
                 // argument.
-                if (zz != null)
+                if (m_eventLinked != null)
                 {
-                    zz(this);
+                    m_eventLinked(this);
                 }
             }
             else

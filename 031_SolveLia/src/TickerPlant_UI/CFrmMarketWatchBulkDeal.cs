@@ -14,6 +14,10 @@ namespace TickerPlant_UI
     public partial class CFrmMarketWatchBulkDeal : frmUIBaseAsync
     {
         #region Fields the pieces use and none declared (family 04)
+        private Size bc; // the window's size when it floated (set by the float toggle)
+        #endregion
+
+        #region Fields the pieces use and none declared (family 04)
         private CBulkDealConfig m_objBulkDealConfig = new CBulkDealConfig();
         private CFrmUIVisualSettings m_objVisualSettings;
         #endregion
@@ -300,12 +304,12 @@ namespace TickerPlant_UI
                 this.ContextMenuStrip = m_ContextMenuStrip;
                 // The menu check states are set from the stored flags. Setting Checked can raise
                 // the matching CheckedChanged handlers, which apply the same visibility again.
-                m_ToolStripMenuItemHeader.Checked = ac;
+                m_ToolStripMenuItemHeader.Checked = m_bIsHeaderVisible;
                 m_ToolStripMenuItemTitle.Checked = m_bIsTitileVisible;
                 m_ToolStripMenuItemFloat.Checked = m_bIsFloatWindow;
                 m_TxtBoxHeading.Text = m_strLabel;
                 m_ToolStripMenuItemLabel.Checked = m_bIsLabelVisible;
-                if (ac == false) m_PanelHeader.Visible = false;
+                if (m_bIsHeaderVisible == false) m_PanelHeader.Visible = false;
                 this.SetScrollBars(ScrollBars);
 
                 // A linked window shows the Unlink image, because clicking it unlinks. The qs
@@ -422,13 +426,13 @@ namespace TickerPlant_UI
                 if (m_ToolStripMenuItemHeader.Checked == true)
                 {
                     m_PanelHeader.Visible = true;
-                    ac = true;
+                    m_bIsHeaderVisible = true;
                     m_ToolStripMenuItemHeader.Checked = true;
                 }
                 else
                 {
                     m_PanelHeader.Visible = false;
-                    ac = false;
+                    m_bIsHeaderVisible = false;
                     m_ToolStripMenuItemHeader.Checked = false;
                 }
             }

@@ -205,13 +205,13 @@ namespace TickerPlant_UI
                 {
                     m_PanelHeader.Visible = true;
                     // The header visibility flag is kept in step with the panel.
-                    ac = true;
+                    m_bIsHeaderVisible = true;
 
                 }
                 else
                 {
                     m_PanelHeader.Visible = false;
-                    ac = false;
+                    m_bIsHeaderVisible = false;
 
                 }
             }

@@ -316,7 +316,7 @@ namespace TickerPlant_UI
 				// The refresh timer starts before the visual settings and filters are in place.
 				StartRefreshTimer();  
 				
-				m_ToolStripMenuItemHeader.Checked = m_bShowBlotter;
+				m_ToolStripMenuItemHeader.Checked = m_bIsHeaderVisible;
 				m_ToolStripMenuItemTitle.Checked=m_bIsTitileVisible;
 				m_ToolStripMenuItemFloat.Checked=m_bIsFloatWindow;
 				if(VisualSettings !=null)

@@ -468,9 +468,9 @@ namespace TickerPlant_UI
 					}
 					m_strFilters = m_strB.ToString();
 
-					if (this.cq != null)
+					if (this.m_eventApplyProfile != null)
 					{
-						this.cq(m_ComboBoxProfiles.Text, this);
+						this.m_eventApplyProfile(m_ComboBoxProfiles.Text, this);
 					}
 					m_stFilterCriteria.m_strDescr = m_ComboBoxProfiles.Text;
 					PortfolioName = m_ComboBoxProfiles.Text;
@@ -541,7 +541,7 @@ namespace TickerPlant_UI
 					l_nTokenNumber = Convert.ToInt32(l_strArr[1]);
 					l_nInstrumentType = Convert.ToInt32(l_strArr[2]);
 					m_objHashTable.Remove(l_strString);
-					cs(l_nSegmentID, l_nTokenNumber, l_nInstrumentType, (int)CUIEnums.eBCastRequestType.UNSUBSCRIBE);
+					SendEventDelBCastRequestEvnt(l_nSegmentID, l_nTokenNumber, l_nInstrumentType, (int)CUIEnums.eBCastRequestType.UNSUBSCRIBE);
 				}
 			}
 			catch (Exception Ex)
@@ -715,9 +715,9 @@ namespace TickerPlant_UI
 			{
 				// The delete broadcast request is sent before the cv callback runs.
 				SendDeleteBCastRequestToServer();
-				if (cv != null)
+				if (m_eventUnlinked != null)
 				{
-					cv(this);
+					m_eventUnlinked(this);
 				}
 			}
 			catch (Exception Ex)

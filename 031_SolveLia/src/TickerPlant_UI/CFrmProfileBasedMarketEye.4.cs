@@ -448,13 +448,13 @@ namespace TickerPlant_UI
                                         case 1: //EQ
                                             for (int a_nCntr = 0; a_nCntr < a_objEq.Count; a_nCntr++)
                                             {
-                                                cs(System.Convert.ToInt32(items[0]), System.Convert.ToInt32(items[1]), System.Convert.ToInt32(a_objEq[a_nCntr]), 1);
+                                                SendEventDelBCastRequestEvnt(System.Convert.ToInt32(items[0]), System.Convert.ToInt32(items[1]), System.Convert.ToInt32(a_objEq[a_nCntr]), 1);
                                             }
                                             break;
                                         case 3: //EQIdx
                                             for (int a_nCntr = 0; a_nCntr < a_objEqIdx.Count; a_nCntr++)
                                             {
-                                                cs(System.Convert.ToInt32(items[0]), System.Convert.ToInt32(items[1]), System.Convert.ToInt32(a_objEqIdx[a_nCntr]), 1);
+                                                SendEventDelBCastRequestEvnt(System.Convert.ToInt32(items[0]), System.Convert.ToInt32(items[1]), System.Convert.ToInt32(a_objEqIdx[a_nCntr]), 1);
                                             }
                                             break;
                                     }                                    
@@ -472,13 +472,13 @@ namespace TickerPlant_UI
                                                 case 1:
                                                     for (int a_nCntr = 0; a_nCntr < a_objEq.Count; a_nCntr++)
                                                     {
-                                                        cs(System.Convert.ToInt32(items[0]), System.Convert.ToInt32(items[1]), System.Convert.ToInt32(a_objEq[a_nCntr]), 1);
+                                                        SendEventDelBCastRequestEvnt(System.Convert.ToInt32(items[0]), System.Convert.ToInt32(items[1]), System.Convert.ToInt32(a_objEq[a_nCntr]), 1);
                                                     }
                                                     break;
                                                 case 2:
                                                     for (int a_nCntr = 0; a_nCntr < a_objEqIdx.Count; a_nCntr++)
                                                     {
-                                                        cs(System.Convert.ToInt32(items[0]), System.Convert.ToInt32(items[1]), System.Convert.ToInt32(a_objEqIdx[a_nCntr]), 1);
+                                                        SendEventDelBCastRequestEvnt(System.Convert.ToInt32(items[0]), System.Convert.ToInt32(items[1]), System.Convert.ToInt32(a_objEqIdx[a_nCntr]), 1);
                                                     }
                                                     break;
                                             }
@@ -487,7 +487,7 @@ namespace TickerPlant_UI
                                         case (int)VAS_Serializer.EbtConstants.DAYHIGH://FAO
                                             for (int a_nCntr = 0; a_nCntr < a_objFao.Count; a_nCntr++)
                                             {
-                                                cs(System.Convert.ToInt32(items[0]), System.Convert.ToInt32(items[1]), System.Convert.ToInt32(a_objFao[a_nCntr]), 1);
+                                                SendEventDelBCastRequestEvnt(System.Convert.ToInt32(items[0]), System.Convert.ToInt32(items[1]), System.Convert.ToInt32(a_objFao[a_nCntr]), 1);
                                             }
                                             break;
                                     }
@@ -495,14 +495,14 @@ namespace TickerPlant_UI
                                 case (int)CGlobalConstants.TerminalVASBroadcastTypes.TERMINAL_BC_TYPE_DERIVATIVE_SHOCKER_HIT_INDIVIDUAL://FAO
                                     for (int a_nCntr = 0; a_nCntr < a_objFao.Count; a_nCntr++)
                                     {
-                                        cs(System.Convert.ToInt32(items[0]), System.Convert.ToInt32(items[1]), System.Convert.ToInt32(a_objFao[a_nCntr]), 1);
+                                        SendEventDelBCastRequestEvnt(System.Convert.ToInt32(items[0]), System.Convert.ToInt32(items[1]), System.Convert.ToInt32(a_objFao[a_nCntr]), 1);
                                     }
 
                                     break;
                                 case (int)CGlobalConstants.TerminalVASBroadcastTypes.TERMINAL_BC_TYPE_OI_UP_SHOCKER_HIT_INDIVIDUAL_UP://FAO
                                     for (int a_nCntr = 0; a_nCntr < a_objFao.Count; a_nCntr++)
                                     {
-                                        cs(System.Convert.ToInt32(items[0]), System.Convert.ToInt32(items[1]), System.Convert.ToInt32(a_objFao[a_nCntr]), 1);
+                                        SendEventDelBCastRequestEvnt(System.Convert.ToInt32(items[0]), System.Convert.ToInt32(items[1]), System.Convert.ToInt32(a_objFao[a_nCntr]), 1);
                                     }
                                     break;                                    
                                 case (int)CGlobalConstants.TerminalVASBroadcastTypes.NON_SIGNIFICANT_FUTURE_EOD_DATA:
@@ -517,13 +517,13 @@ namespace TickerPlant_UI
                                                 case 3:
                                                     for (int a_nCntr = 0; a_nCntr < a_objEq.Count; a_nCntr++)
                                                     {
-                                                        cs(System.Convert.ToInt32(items[0]), System.Convert.ToInt32(items[1]), System.Convert.ToInt32(a_objEq[a_nCntr]), 1);
+                                                        SendEventDelBCastRequestEvnt(System.Convert.ToInt32(items[0]), System.Convert.ToInt32(items[1]), System.Convert.ToInt32(a_objEq[a_nCntr]), 1);
                                                     }
                                                     break;
                                                 case 2:
                                                     for (int a_nCntr = 0; a_nCntr < a_objEqIdx.Count; a_nCntr++)
                                                     {
-                                                        cs(System.Convert.ToInt32(items[0]), System.Convert.ToInt32(items[1]), System.Convert.ToInt32(a_objEqIdx[a_nCntr]), 1);
+                                                        SendEventDelBCastRequestEvnt(System.Convert.ToInt32(items[0]), System.Convert.ToInt32(items[1]), System.Convert.ToInt32(a_objEqIdx[a_nCntr]), 1);
                                                     }
                                                     break;
                                             }
@@ -531,13 +531,13 @@ namespace TickerPlant_UI
                                         case (int)VAS_Serializer.VASMessageCodes.FAO_MESSAGE_CODE_FAO_DAY_LOW:
                                             for (int a_nCntr = 0; a_nCntr < a_objFao.Count; a_nCntr++)
                                             {
-                                                cs(System.Convert.ToInt32(items[0]), System.Convert.ToInt32(items[1]), System.Convert.ToInt32(a_objFao[a_nCntr]), 1);
+                                                SendEventDelBCastRequestEvnt(System.Convert.ToInt32(items[0]), System.Convert.ToInt32(items[1]), System.Convert.ToInt32(a_objFao[a_nCntr]), 1);
                                             }
                                             break;
                                         case (int)VAS_Serializer.VASMessageCodes.FAO_MESSAGE_CODE_FAO_UPIDE_VOLUME_SHOCKER:
                                             for (int a_nCntr = 0; a_nCntr < a_objFao.Count; a_nCntr++)
                                             {
-                                                cs(System.Convert.ToInt32(items[0]), System.Convert.ToInt32(items[1]), System.Convert.ToInt32(a_objFao[a_nCntr]), 1);
+                                                SendEventDelBCastRequestEvnt(System.Convert.ToInt32(items[0]), System.Convert.ToInt32(items[1]), System.Convert.ToInt32(a_objFao[a_nCntr]), 1);
                                             }
                                             break;                                           
                                     }
@@ -547,7 +547,7 @@ namespace TickerPlant_UI
                                 case 35:
                                     for (int a_nCntr = 0; a_nCntr < a_objFao.Count; a_nCntr++)
                                     {
-                                        cs(System.Convert.ToInt32(items[0]), System.Convert.ToInt32(items[1]), System.Convert.ToInt32(a_objFao[a_nCntr]), 1);
+                                        SendEventDelBCastRequestEvnt(System.Convert.ToInt32(items[0]), System.Convert.ToInt32(items[1]), System.Convert.ToInt32(a_objFao[a_nCntr]), 1);
                                     }
                                     break;
                             }
@@ -572,11 +572,11 @@ namespace TickerPlant_UI
         {
             try
             {
-                if (cp != null)
+                if (m_eventFilteredScripPortfolioProcess != null)
                 {
                     // No tab page is passed. The text "Market Eye" tells the receiver which view
                     // was asked for.
-                    cp.Invoke(this, null, "Market Eye", new System.EventArgs());
+                    m_eventFilteredScripPortfolioProcess.Invoke(this, null, "Market Eye", new System.EventArgs());
                 }
             }
             catch (Exception ex)
@@ -589,13 +589,13 @@ namespace TickerPlant_UI
         {
             try
             {
-                if (cp != null)
+                if (m_eventFilteredScripPortfolioProcess != null)
                 {
                     // The window is activated before cp is invoked, and the portfolio name is read
                     // back afterwards. The combo box, the filter description and the title then
                     // show the name as it is after the call.
                     this.Activate();
-                    cp.Invoke(this, null, "Predefined Market Eye", new System.EventArgs());
+                    m_eventFilteredScripPortfolioProcess.Invoke(this, null, "Predefined Market Eye", new System.EventArgs());
                     m_ComboBoxProfiles.Text = PortfolioName;
 
                     #region Set the Portfolio
@@ -681,9 +681,9 @@ namespace TickerPlant_UI
             if (IsLinkProfileBasedMarketEye == false)
             {
                 IsLinkProfileBasedMarketEye = true;
-                if (cu != null)
+                if (m_eventLinked != null)
                 {
-                    cu(this);
+                    m_eventLinked(this);
                 }
                 // The button image and tooltip show the action the next click will take, not the
                 // current state.
@@ -694,9 +694,9 @@ namespace TickerPlant_UI
             else if (IsLinkProfileBasedMarketEye == true)
             {
                 IsLinkProfileBasedMarketEye = false;
-                if (cv != null)
+                if (m_eventUnlinked != null)
                 {
-                    cv(this);
+                    m_eventUnlinked(this);
                 }
                 m_ButtonLinkUnlink.BackgroundImage = Properties.Resources.Link;
                 m_ButtonLinkUnlink.BackgroundImageLayout = ImageLayout.Stretch;

@@ -380,11 +380,11 @@ namespace TickerPlant_UI
             get { return m_nContractInfo; }
             set { m_nContractInfo = value; }
         }
-        public int ContinuousContractType
-        {
-            get { return m_nContinuousContractType; }
-            set { m_nContinuousContractType = value; }
-        }
+        // repeats ContinuousContractType of SolveLia/CFrmScripWatch.7.cs (whose apply handler sets its field): public int ContinuousContractType
+        // {
+            // get { return m_nContinuousContractType; }
+            // set { m_nContinuousContractType = value; }
+        // }
 
         public string FromDateTimeFilter
         {

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices; // Dll Import
 using Microsoft.Win32;
 
 
-using TickerPlant; // For MyOwnDataGridView
+
 
 // For UIHashing...
 

@@ -76,7 +76,7 @@ namespace TickerPlant_UI
         private int m_nSegmentID;
         private System.ComponentModel.IContainer components;
         private FennoRel.DataGridViewControl m_dgvGridView;
-        private System.Windows.Forms.Panel m_PanelHeader;
+        // repeats m_PanelHeader of SolveLia/CFrmScripWatch.7.cs: private System.Windows.Forms.Panel m_PanelHeader;
         private System.Windows.Forms.Panel m_PanelDataGrid;
         private ContextMenuStrip m_ContextMenuStrip;
         private ToolStripMenuItem m_ToolStripMenuItemPrintPreview;
@@ -107,9 +107,9 @@ namespace TickerPlant_UI
         /// <summary>
         /// Distinct from m_nSegmentID above despite differing only in letter case.
         /// </summary>
-        private int m_nSegmentId;
-        private int m_nInstrumentType;
-        private int m_nMsgType;
+        // repeats m_nSegmentId of SolveLia/CFrmScripWatch.7.cs: private int m_nSegmentId;
+        // repeats m_nInstrumentType of SolveLia/CFrmScripWatch.7.cs: private int m_nInstrumentType;
+        // repeats m_nMsgType of SolveLia/CFrmScripWatch.7.cs: private int m_nMsgType;
         private Panel m_PanelBody;
         private CCommonFeedDataInfo m_objPrevCommonFeedDataInfo;
         private ToolStripMenuItem m_ToolStripMenuItemExportToMarketWatch;
@@ -142,7 +142,7 @@ namespace TickerPlant_UI
         private CLorvaDexTextBoxNumeric m_TPTextBoxNoOfRecords;
         private Label m_LabelNoOfRecords;
         private CheckBox m_CheckBoxIsOnline;
-        private CTickerPlantComboBox m_ComboBoxDays;
+        // repeats m_ComboBoxDays of SolveLia/CFrmScripWatch.7.cs: private CTickerPlantComboBox m_ComboBoxDays;
         private bool m_bIsRunningWebServiceReq;
         /// <summary>
         /// Paging state. The current page is expected to stay between the first and the last page,
@@ -163,24 +163,24 @@ namespace TickerPlant_UI
         private CLorvaDexTextBoxNumeric m_TPTextBoxDuration;
         private CTickerPlantComboBox m_TPComboBoxDuration;
         private Label m_labelDuration;
-        private Button m_BtnMultipleSource;
-        private CTickerPlantRadioButton m_RadioBtnContractData;
-        private CTickerPlantRadioButton m_RadioBtnContinuousData;
+        // repeats m_BtnMultipleSource of SolveLia/CFrmScripWatch.7.cs: private Button m_BtnMultipleSource;
+        // repeats m_RadioBtnContractData of SolveLia/CFrmScripWatch.7.cs: private CTickerPlantRadioButton m_RadioBtnContractData;
+        // repeats m_RadioBtnContinuousData of SolveLia/CFrmScripWatch.7.cs: private CTickerPlantRadioButton m_RadioBtnContinuousData;
         private int m_nDurationValue;
-        private Button m_BtnApply;
-        private FennoRel.CTickerPlantDateTimePicker m_TPDateTimePickerFilterFromDate;
-        private Label m_labelFilterStartDate;
-        private CheckBox m_CheckBoxFilter;
+        // repeats m_BtnApply of SolveLia/CFrmScripWatch.7.cs: private Button m_BtnApply;
+        // repeats m_TPDateTimePickerFilterFromDate of SolveLia/CFrmScripWatch.7.cs: private FennoRel.CTickerPlantDateTimePicker m_TPDateTimePickerFilterFromDate;
+        // repeats m_labelFilterStartDate of SolveLia/CFrmScripWatch.7.cs: private Label m_labelFilterStartDate;
+        // repeats m_CheckBoxFilter of SolveLia/CFrmScripWatch.7.cs: private CheckBox m_CheckBoxFilter;
         /// <summary>
         /// Tracks whether the date filter area is currently collapsed, so that toggling the filter
         /// check box can restore the previous layout.
         /// </summary>
-        private bool m_bIsFilterCollapsed;
-        private CTickerPlantDateTimePicker m_TPDateTimePickerFilterToDate;
-        private Label m_LabelFilterTo;
-        private CheckBox m_TPCheckBoxGridFilter;
-        private bool m_ChkGridFilter;
-        private bool m_ChkExcelFilter;
+        // repeats m_bIsFilterCollapsed of SolveLia/CFrmScripWatch.7.cs: private bool m_bIsFilterCollapsed;
+        // repeats m_TPDateTimePickerFilterToDate of SolveLia/CFrmScripWatch.7.cs: private CTickerPlantDateTimePicker m_TPDateTimePickerFilterToDate;
+        // repeats m_LabelFilterTo of SolveLia/CFrmScripWatch.7.cs: private Label m_LabelFilterTo;
+        // repeats m_TPCheckBoxGridFilter of SolveLia/CFrmScripWatch.7.cs: private CheckBox m_TPCheckBoxGridFilter;
+        // repeats m_ChkGridFilter of SolveLia/CFrmScripWatch.7.cs: private bool m_ChkGridFilter;
+        // repeats m_ChkExcelFilter of SolveLia/CFrmScripWatch.7.cs: private bool m_ChkExcelFilter;
         
         //For labels to appear which days filter options are applied
         private Label m_lblApplyTo;

@@ -20,7 +20,7 @@ namespace TickerPlant_UI
 		/// key columns and the optional shareholding and dividend yield columns. The footer panel
 		/// is enabled only when more than those two hidden columns end up in the grid.
 		/// </summary>
-		private void UpdateColumnProfileInGridView(TorveZo.CUIColumnInfo f_objColumnInfo)
+		private void UpdateColumnProfileInGridView(CUIColumnInfo f_objColumnInfo)
         {
             try
             {

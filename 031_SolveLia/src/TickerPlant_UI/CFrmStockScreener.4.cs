@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using TickerPlant_Global;
-using TickerPlant_Exchange;
 using TickerPlant_Common;
 using FennoRel;
 

@@ -58,8 +58,6 @@ using TickerPlant_NorviNor;
 using TickerPlant_TPContentsNews;
 using TickerPlant_CMOTSNews;
 
-using RTFTOHTML;
-using MA.UI;
 
 namespace TickerPlant_UI
 {

@@ -5,8 +5,6 @@ using TickerPlant_Global;
 using TickerPlant_Common;
 using FennoRel;
 
-using TickerPlant_UIMessageFilter;
-using TickerPlant_UIffManager;
 
 
 namespace TickerPlant_UI

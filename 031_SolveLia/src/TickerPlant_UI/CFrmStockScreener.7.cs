@@ -17,28 +17,14 @@ using System.Data.OleDb;
 
 using TickerPlant_Common;
 
-using TP_UI_Utilities;
-using hWebSvc = TickerPlant_UI.WebReference;
-using THR = TickerPlant_UI.TP_UI_Utilities.CUIFunctions;
 #region namespaces for money market
 
 
-using hMM = TickerPlant_UI.WebReference;
-using hFIMMDA = TickerPlant_UI.WebReference;
-using hACE = TickerPlant_UI.WebReference;
-using hTP_INTL_FOREX = TickerPlant_UI.WebReference;
-using hFBIL = TickerPlant_UI.WebReference;
-using hPreciousMetal = TickerPlant_UI.WebReference;
-using hPostBack = TickerPlant_UI.WebReference;
-using hTULLETT = TickerPlant_UI.WebReference;
 #endregion
 
-using hCSE = TickerPlant_UI.WebReference;
-using hPHILDSE = TickerPlant_UI.WebReference;
 
 
 using Microsoft.Office.Interop.Excel;
-using TP_UI_Utilities.WS_TPGENERALFEED;
 
 namespace TickerPlant_UI
 {

@@ -262,6 +262,25 @@ namespace TickerPlant_UI
         }
         #endregion
 
+        /// <summary>
+        /// The designer wires the grid's double click here: as the other report grids do, a double click on a
+        /// row is handed to the main program (frmUIBase.m_DgvControl_DoubleClick) only while the window is linked.
+        /// </summary>
+        private void m_dgvGridView_DoubleClick(object sender, EventArgs e)
+        {
+            try
+            {
+                if (IsLinkStockScreener)
+                {
+                    m_DgvControl_DoubleClick(sender, e);
+                }
+            }
+            catch (Exception e1)
+            {
+                CErrorLog.WriteLog("CFrmStockScreener", "m_dgvGridView_DoubleClick()", e1.Message, 3);
+            }
+        }
+
         #region Function IsLinkStockScreener
         /// <summary>
         /// This flag is separate from the base-class IsLink property that the constructor sets.
@@ -290,7 +309,7 @@ namespace TickerPlant_UI
             // InitializeComponent must run first, because it creates the paging grid whose inner
             // m_dgvGridView is configured here.
             SetGridProperties(m_dgvGridView.m_dgvGridView, true);
-            SetUIChartAndMarketWatchProperties(true, true, true, true, true);
+            SetUIChartAndMarketWatchProperties(true, true, true, true);
             IsLink = true;
             // The grid's starting Y position is read after SetGridProperties, so it reflects the
             // layout that call leaves behind.

@@ -138,7 +138,7 @@ namespace TickerPlant_UI
                 {
                     this.Size = new Size(513, 385);
                     this.m_btnOK.Location = new Point(171, 324);
-                    this.cTickerPlantButton1.Location = new Point(214, 324);
+                    this.cLorvaDexButton1.Location = new Point(214, 324);
                     this.m_btnCancel.Location = new Point(260, 324);
                     this.m_LabellDYCollapse.Location = new Point(95, 326);
                     this.m_LabelDY.Location = new Point(9, 326);
@@ -152,7 +152,7 @@ namespace TickerPlant_UI
                     this.m_PanelDY.Location = new Point(5, 340);
                     this.Size = new Size(513, 475);
                     this.m_btnOK.Location = new Point(171, 415);
-                    this.cTickerPlantButton1.Location = new Point(214, 415);
+                    this.cLorvaDexButton1.Location = new Point(214, 415);
                     this.m_btnCancel.Location = new Point(260, 415);
                 }
                 
@@ -165,7 +165,7 @@ namespace TickerPlant_UI
                 // is then overridden below, moving that panel up into the space holdings used.
                 this.Size = new Size(513, 310);
                 this.m_btnOK.Location = new Point(171, 250);
-                this.cTickerPlantButton1.Location = new Point(214, 250);
+                this.cLorvaDexButton1.Location = new Point(214, 250);
                 this.m_btnCancel.Location = new Point(260, 250);
                 this.m_LabelDY.Location = new Point(9, 235);
                 this.m_LabellDYCollapse.Location = new Point(93, 235);
@@ -173,7 +173,7 @@ namespace TickerPlant_UI
                 {
                     this.Size = new Size(513, 385);
                     this.m_btnOK.Location = new Point(171, 324);
-                    this.cTickerPlantButton1.Location = new Point(214, 324);
+                    this.cLorvaDexButton1.Location = new Point(214, 324);
                     this.m_btnCancel.Location = new Point(260, 324);
                     this.m_PanelDY.Location = new Point(5, 250);
                 }
@@ -313,7 +313,7 @@ namespace TickerPlant_UI
                 {
                     this.Size = new Size(513, 385);
                     this.m_btnOK.Location = new Point(171, 324);
-                    this.cTickerPlantButton1.Location = new Point(214, 324);
+                    this.cLorvaDexButton1.Location = new Point(214, 324);
                     this.m_btnCancel.Location = new Point(260, 324);
                     // With holdings collapsed, the dividend-yield panel takes the holdings panel's
                     // slot at 250.
@@ -327,7 +327,7 @@ namespace TickerPlant_UI
                     this.m_PanelDY.Location = new Point(5, 340);
                     this.Size = new Size(513, 475);
                     this.m_btnOK.Location = new Point(171, 415);
-                    this.cTickerPlantButton1.Location = new Point(214, 415);
+                    this.cLorvaDexButton1.Location = new Point(214, 415);
                     this.m_btnCancel.Location = new Point(260, 415);
                 }
 
@@ -340,7 +340,7 @@ namespace TickerPlant_UI
                 {
                     this.Size = new Size(513, 310);
                     this.m_btnOK.Location = new Point(171, 250);
-                    this.cTickerPlantButton1.Location = new Point(214, 250);
+                    this.cLorvaDexButton1.Location = new Point(214, 250);
                     this.m_btnCancel.Location = new Point(260, 250);
                     this.m_LabelDY.Location = new Point(9, 235);
                     this.m_LabellDYCollapse.Location = new Point(93, 235);
@@ -355,7 +355,7 @@ namespace TickerPlant_UI
                     // The button row stays 60 pixels above the form's bottom edge here, matching
                     // the fixed layouts (250 against 310, 324 against 385, 415 against 475).
                     this.m_btnOK.Location = new Point(171, 250 + this.m_PanelHoldings.Height + 12);
-                    this.cTickerPlantButton1.Location = new Point(214, 250 + this.m_PanelHoldings.Height + 12);
+                    this.cLorvaDexButton1.Location = new Point(214, 250 + this.m_PanelHoldings.Height + 12);
                     this.m_btnCancel.Location = new Point(260, 250 + this.m_PanelHoldings.Height + 12);
                 }
                 

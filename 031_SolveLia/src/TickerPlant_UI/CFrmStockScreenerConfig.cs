@@ -148,7 +148,7 @@ namespace TickerPlant_UI
                 // 250 for the buttons and 235 for the labels, moved with it.
                 this.Size = new Size(513, 310);
                 m_btnOK.Location = new System.Drawing.Point(171, 250);
-                cTickerPlantButton1.Location = new System.Drawing.Point(214, 250);
+                cLorvaDexButton1.Location = new System.Drawing.Point(214, 250);
                 m_btnCancel.Location = new System.Drawing.Point(260, 250);
                 m_LabelDY.Location = new System.Drawing.Point(9, 235);
                 m_LabellDYCollapse.Location = new System.Drawing.Point(93, 235);

@@ -1,6 +1,4 @@
 using System;
-using SmartXFeedEnums;
-using SMARTX_FEED_DATAType;
 using System.Data;
 using System.Windows.Forms;
 using FennoRel;

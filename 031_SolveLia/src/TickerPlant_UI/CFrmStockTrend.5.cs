@@ -9,16 +9,10 @@ using TickerPlant_CCIL;
 using TickerPlant_CME;
 using TickerPlant_CSE;
 using TickerPlant_DGCX;
-using TickerPlant_DataStoreManager;
 using TickerPlant_DerivativePricer;
-using TickerPlant_DERIVATIVE_WATCH;
-using TickerPlant_DUAL_ASSET_WATCH;
-using TickerPlant_DUALASSET;
 using TickerPlant_ECOIND;
 using TickerPlant_FBIL;
 using TickerPlant_FIMMDA;
-using TickerPlant_FixedIncome;
-using TickerPlant_FixedIncomeHistoricalDataRetreival;
 using TickerPlant_Global;
 using TickerPlant_LIFFE;
 using TickerPlant_MCX;
@@ -28,16 +22,10 @@ using TickerPlant_NCX;
 using TickerPlant_NSE;
 using TickerPlant_NSEL;
 using TickerPlant_NYMEX;
-using TickerPlant_SPANCALC;
 using TickerPlant_TPContributors;
 using TickerPlant_Tullett;
 using FennoRel;
 using TorveZo;
-using TickerPlant_YankeeBond;
-using TickerPlant_YBONDMATHLIB;
-using TickerPlant_ZedGraph;
-using Market_Depth;
-using Tail_Light_Status;
 
 namespace TickerPlant_UI
 {

@@ -362,7 +362,7 @@ namespace TickerPlant_UI
                 this.m_objRefreshTimer.Tick += new System.EventHandler(m_objRefreshTimer_Tick);
                 // Convert.ToInt32 throws if the frequency constant is not numeric. The interval is
                 // in milliseconds, so 1000 means one request a second.
-                this.m_objRefreshTimer.Interval = Convert.ToInt32(TICKERPLANT_REFRESH_TIMER_FREQUENCY);
+                this.m_objRefreshTimer.Interval = Convert.ToInt32(LORVADEX_REFRESH_TIMER_FREQUENCY);
                 m_bRefreshTimer = true;
             }
             catch (Exception objException)

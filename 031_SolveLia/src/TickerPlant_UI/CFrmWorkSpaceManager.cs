@@ -746,7 +746,8 @@ namespace TickerPlant_UI
                     ArrayList objAryLstWorkSheetFiles = new ArrayList();
                     String strWorkSpacePath = arrDirectoryPath[i];
                     string[] filesInDir = Directory.GetFiles(strWorkSpacePath);
-                    string[] arrPathSplit = strWorkSpacePath.Split('\\');
+                    // The last part of the path, whichever separator the system gives it with.
+                    string[] arrPathSplit = strWorkSpacePath.Split('\\', '/');
                     bool bDefaultWSP = false;
                     strWorkSpaceName = arrPathSplit[arrPathSplit.Length - 1];
                     if (strWorkSpaceName != "")
@@ -795,7 +796,7 @@ namespace TickerPlant_UI
                         }
                         arrSplitPath = null;
                         strWorkSheetName = "";
-                        arrSplitPath = filesInDir[j].Split('\\');
+                        arrSplitPath = filesInDir[j].Split('\\', '/');
                         strSplitPath = arrSplitPath[arrSplitPath.Length - 1];
                         string[] arrDoc;
                         arrDoc = strSplitPath.Split('.');

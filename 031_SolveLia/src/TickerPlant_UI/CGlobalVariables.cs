@@ -23,5 +23,13 @@ namespace TickerPlant_UI
         {
             public const short Critical = 3;
         }
+
+        /// <summary>
+        /// Log flag by message type (the FWD rate calculator's web service errors): ERROR goes to the UI log (flag 3).
+        /// </summary>
+        public static class MessageType
+        {
+            public const short ERROR = 3;
+        }
     }
 }

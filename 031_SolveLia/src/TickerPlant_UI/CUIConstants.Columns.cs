@@ -21,6 +21,7 @@ namespace TickerPlant_UI
         public const string TERMINAL_COLUMN_DISPLAY_NAME_DAILY = "Daily"; // as in CFrmStrategyBuilder.16.cs
         public const string TERMINAL_COLUMN_DISPLAY_NAME_TITLE = "Title"; // as in CFrmAUMReport.Designer.cs
         public const string TERMINAL_COLUMN_FTCODE = "FTCode"; // as in CInsuranceScripInfo.cs
+        public const string INFOFEED_AT_THE_MONEY = "ATM"; // as in CCommonOptionCalFunctions.cs
         public const string TERMINAL_COLUMN_INSTRUMENT = "Instrument"; // as in CFrmNAVReport.cs
         public const string TERMINAL_COLUMN_KEY = "Key"; // as in CFrmMutualFundScreener.2.cs
         public const string TERMINAL_COLUMN_MAXDATETIME = "MaxDateTime"; // as in CFrmMutualFundRankingsLaggards.cs

@@ -8,7 +8,7 @@ namespace TickerPlant_UI
 {
     public partial class CfrmArbitrageWatch : Form,IGeneralUIWindow
     {
-        System.ComponentModel.IContainer components;
+        // repeats components of TickerPlant_UI/CfrmArbitrageWatch.cs: System.ComponentModel.IContainer components;
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();

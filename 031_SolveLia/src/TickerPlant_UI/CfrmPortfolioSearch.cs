@@ -106,17 +106,17 @@ namespace TickerPlant_UI
         public event m_objGeneralFeedCommodityInstrumentName m_eventGetGeneralFeedCommodityInstrumentName;
         public event m_objGetInsuranceCompanyNames m_eventGetInsuranceCompanyNames;
         public event m_objGetInsurancePloicyNames m_eventGetInsurancePolicyNames;
-        public event m_objGetMFCompanyNames m_eventGetMFCompanyNames;
-        public event m_objGetMFSchemeNames m_eventGetMFSchemeNames;
-        public event m_objGetTullettCountry m_eventGetTullettCountry;
-        public event m_objGetTullettProductCode m_eventGetTullettProductCode;
-        public event m_objGetTullettInstrCodeDescr m_eventGetTullettInstrCodeDescr;
-        public event m_objGetTullettLongDescription m_eventGetTullettLongDescription;
-        public event m_objGetECOINDCountry m_eventGetECOINDCountry;
-        public event m_objGetFrequencyName m_eventGetFrequencyName;
-        public event m_objGetECOINDEventName m_eventGetECOINDEventName;
-        public event m_objGetECOINDIndicator m_eventGetECOINDIndicator;
-        public event m_objGetECOINDIndiaFrequencyName m_eventGetECOINDIndiaFrequencyName;
+        // repeats m_eventGetMFCompanyNames of SolveLia/CfrmPortfolioSearch.cs: public event m_objGetMFCompanyNames m_eventGetMFCompanyNames;
+        // repeats m_eventGetMFSchemeNames of SolveLia/CfrmPortfolioSearch.cs: public event m_objGetMFSchemeNames m_eventGetMFSchemeNames;
+        // repeats m_eventGetTullettCountry of SolveLia/CfrmPortfolioSearch.cs: public event m_objGetTullettCountry m_eventGetTullettCountry;
+        // repeats m_eventGetTullettProductCode of SolveLia/CfrmPortfolioSearch.cs: public event m_objGetTullettProductCode m_eventGetTullettProductCode;
+        // repeats m_eventGetTullettInstrCodeDescr of SolveLia/CfrmPortfolioSearch.cs: public event m_objGetTullettInstrCodeDescr m_eventGetTullettInstrCodeDescr;
+        // repeats m_eventGetTullettLongDescription of SolveLia/CfrmPortfolioSearch.cs: public event m_objGetTullettLongDescription m_eventGetTullettLongDescription;
+        // repeats m_eventGetECOINDCountry of SolveLia/CfrmPortfolioSearch.cs: public event m_objGetECOINDCountry m_eventGetECOINDCountry;
+        // repeats m_eventGetFrequencyName of SolveLia/CfrmPortfolioSearch.cs: public event m_objGetFrequencyName m_eventGetFrequencyName;
+        // repeats m_eventGetECOINDEventName of SolveLia/CfrmPortfolioSearch.cs: public event m_objGetECOINDEventName m_eventGetECOINDEventName;
+        // repeats m_eventGetECOINDIndicator of SolveLia/CfrmPortfolioSearch.cs: public event m_objGetECOINDIndicator m_eventGetECOINDIndicator;
+        // repeats m_eventGetECOINDIndiaFrequencyName of SolveLia/CfrmPortfolioSearch.cs: public event m_objGetECOINDIndiaFrequencyName m_eventGetECOINDIndiaFrequencyName;
         string m_strProfileType;
         CFrmCreateAlerts m_objFrmCreateAlerts;
         /// <summary>

@@ -37,188 +37,188 @@ namespace TickerPlant_UI
         #endregion
 		#region Delegates Declaration
 
-		public delegate void m_objProcessMenuItemWindow	(bool IsChild);
+		// another form of m_objProcessMenuItemWindow of SolveLia/FrmCompSharePortfolio.4.cs, the one 046 binds its handlers to: public delegate void m_objProcessMenuItemWindow	(bool IsChild);
 		public event m_objProcessMenuItemWindow m_eventProcessMenutItemWindow
 		{
-			add { dx += value; }
-			remove { dx -= value; }
+			add { m_delProcessMenuItemWindow += value; }
+			remove { m_delProcessMenuItemWindow -= value; }
 		}
 
-		public delegate int m_objProfileSearch(CProfileSearchInfo f_objProfileSearchInfo);
+		// another form of m_objProfileSearch of SolveLia/FrmCompSharePortfolio.4.cs, the one 046 binds its handlers to: public delegate int m_objProfileSearch(CProfileSearchInfo f_objProfileSearchInfo);
 		public event m_objProfileSearch m_eventProfileSearch
 		{
-			add { dy += value; }
-			remove { dy -= value; }
+			add { m_delProfileSearch += value; }
+			remove { m_delProfileSearch -= value; }
 		}
 
-		public delegate string m_objGetProfileData(string m_strProfileName);
+		// another form of m_objGetProfileData of SolveLia/FrmCompSharePortfolio.4.cs, the one 046 binds its handlers to: public delegate string m_objGetProfileData(string m_strProfileName);
 		public event m_objGetProfileData m_objEventGetProfileData
 		{
-			add { dz += value; }
-			remove { dz -= value; }
+			add { m_delGetProfileData += value; }
+			remove { m_delGetProfileData -= value; }
 		}
 
-		public delegate string m_objGetTimeStamp();
+		// another form of m_objGetTimeStamp of SolveLia/FrmCompSharePortfolio.4.cs, the one 046 binds its handlers to: public delegate string m_objGetTimeStamp();
 		public event m_objGetTimeStamp m_eventGetTimeStamp
 		{
-			add { ea += value; }
-			remove { ea -= value; }
+			add { m_delGetTimeStamp += value; }
+			remove { m_delGetTimeStamp -= value; }
 		}
 
-		public delegate void m_objGetGarnoTecNames();
+		// another form of m_objGetGarnoTecNames of SolveLia/FrmCompSharePortfolio.4.cs, the one 046 binds its handlers to: public delegate void m_objGetGarnoTecNames();
 		public event m_objGetGarnoTecNames m_eventGetGarnoTecNames
 		{
-			add { eb += value; }
-			remove { eb -= value; }
+			add { m_delGetGarnoTecNames += value; }
+			remove { m_delGetGarnoTecNames -= value; }
 		}
    
-		public delegate void m_objGetNSEIndexNames();
+		// another form of m_objGetNSEIndexNames of SolveLia/FrmCompSharePortfolio.4.cs, the one 046 binds its handlers to: public delegate void m_objGetNSEIndexNames();
 		public event m_objGetNSEIndexNames m_eventGetNSEIndexNames
 		{
-			add { ec += value; }
-			remove { ec -= value; }
+			add { m_delGetNSEIndexNames += value; }
+			remove { m_delGetNSEIndexNames -= value; }
 		}
    
-		public delegate void m_objGetMCXSEIndexNames();
+		// another form of m_objGetMCXSEIndexNames of SolveLia/FrmCompSharePortfolio.4.cs, the one 046 binds its handlers to: public delegate void m_objGetMCXSEIndexNames();
 		public event m_objGetMCXSEIndexNames m_eventGetMCXSEIndexNames
 		{
-			add { ed += value; }
-			remove { ed -= value; }
+			add { m_delGetMCXSEIndexNames += value; }
+			remove { m_delGetMCXSEIndexNames -= value; }
 		}
    
-		public delegate void m_objGetSectorName();
+		// another form of m_objGetSectorName of SolveLia/FrmCompSharePortfolio.4.cs, the one 046 binds its handlers to: public delegate void m_objGetSectorName();
 		public event m_objGetSectorName m_eventGetSectorName
 		{
-			add { ee += value; }
-			remove { ee -= value; }
+			add { m_delGetSectorName += value; }
+			remove { m_delGetSectorName -= value; }
 		}
 
-		public delegate void m_objGetBSEGroupSeries();
+		// another form of m_objGetBSEGroupSeries of SolveLia/FrmCompSharePortfolio.4.cs, the one 046 binds its handlers to: public delegate void m_objGetBSEGroupSeries();
 		public event m_objGetBSEGroupSeries m_eventGetBSEGroupSeries
 		{
-			add { ef += value; }
-			remove { ef -= value; }
+			add { m_delGetBSEGroupSeries += value; }
+			remove { m_delGetBSEGroupSeries -= value; }
 		}
    
-		public delegate void m_objGetGarnoTecMasterRecord(string f_strIndex,ref CTerminalGarnoTecMasterInfo f_objGarnoTecMasterRecord);
+		// another form of m_objGetGarnoTecMasterRecord of SolveLia/FrmCompSharePortfolio.4.cs, the one 046 binds its handlers to: public delegate void m_objGetGarnoTecMasterRecord(string f_strIndex,ref CTerminalGarnoTecMasterInfo f_objGarnoTecMasterRecord);
 		public event m_objGetGarnoTecMasterRecord m_eventGetGarnoTecMasterRecord
 		{
-			add { eg += value; }
-			remove { eg -= value; }
+			add { m_delGetGarnoTecMasterRecord += value; }
+			remove { m_delGetGarnoTecMasterRecord -= value; }
 		}
    
-		public delegate void m_objGetNSEEQIndexMasterRecord(string f_strIndex,ref TickerPlant_NSE.CTickerPlantNSEEQIndexMasterInfo f_objBSEEQIndexMasterRecord);
+		// another form of m_objGetNSEEQIndexMasterRecord of SolveLia/FrmCompSharePortfolio.4.cs, the one 046 binds its handlers to: public delegate void m_objGetNSEEQIndexMasterRecord(string f_strIndex,ref TickerPlant_NSE.CTickerPlantNSEEQIndexMasterInfo f_objBSEEQIndexMasterRecord);
 		public event m_objGetNSEEQIndexMasterRecord m_eventGetNSEEQIndexMasterRecord
 		{
-			add { eh += value; }
-			remove { eh -= value; }
+			add { m_delGetNSEEQIndexMasterRecord += value; }
+			remove { m_delGetNSEEQIndexMasterRecord -= value; }
 		}
    
-		public delegate void m_objGetMCXSEEQIndexMasterRecord(string f_strIndex,ref TickerPlant_MCX_SE.CTickerPlantMCXSEEQIndexMasterInfo f_objMCXSEEQIndexMasterRecord);
+		// another form of m_objGetMCXSEEQIndexMasterRecord of SolveLia/FrmCompSharePortfolio.4.cs, the one 046 binds its handlers to: public delegate void m_objGetMCXSEEQIndexMasterRecord(string f_strIndex,ref TickerPlant_MCX_SE.CTickerPlantMCXSEEQIndexMasterInfo f_objMCXSEEQIndexMasterRecord);
 		public event m_objGetMCXSEEQIndexMasterRecord m_eventGetMCXSEEQIndexMasterRecord
 		{
-			add { ei += value; }
-			remove { ei -= value; }
+			add { m_delGetMCXSEEQIndexMasterRecord += value; }
+			remove { m_delGetMCXSEEQIndexMasterRecord -= value; }
 		}
    
-		public delegate void m_objGetNSEEQGroupSeries();
+		// another form of m_objGetNSEEQGroupSeries of SolveLia/FrmCompSharePortfolio.4.cs, the one 046 binds its handlers to: public delegate void m_objGetNSEEQGroupSeries();
 		public event m_objGetNSEEQGroupSeries m_eventGetNSEEQGroupSeries
 		{
-			add { ej += value; }
-			remove { ej -= value; }
+			add { m_delGetNSEEQGroupSeries += value; }
+			remove { m_delGetNSEEQGroupSeries -= value; }
 		}
    
-		public delegate void m_objGetMCXSEEQGroupSeries();
+		// another form of m_objGetMCXSEEQGroupSeries of SolveLia/FrmCompSharePortfolio.4.cs, the one 046 binds its handlers to: public delegate void m_objGetMCXSEEQGroupSeries();
 		public event m_objGetMCXSEEQGroupSeries m_eventGetMCXSEEQGroupSeries
 		{
-			add { ek += value; }
-			remove { ek -= value; }
+			add { m_delGetMCXSEEQGroupSeries += value; }
+			remove { m_delGetMCXSEEQGroupSeries -= value; }
 		}
    
-		public delegate void m_objGetSectorCode(string f_strSectorName,ref int f_nSecCode);
+		// another form of m_objGetSectorCode of SolveLia/FrmCompSharePortfolio.4.cs, the one 046 binds its handlers to: public delegate void m_objGetSectorCode(string f_strSectorName,ref int f_nSecCode);
 		public event m_objGetSectorCode m_eventGetSectorCode
 		{
-			add { el += value; }
-			remove { el -= value; }
+			add { m_delGetSectorCode += value; }
+			remove { m_delGetSectorCode -= value; }
 		}
 
-		public delegate void	UIPictureChange (System.Windows.Forms.Form f_objSender);
+		// another form of UIPictureChange of SolveLia/FrmCompSharePortfolio.4.cs, the one 046 binds its handlers to: public delegate void	UIPictureChange (System.Windows.Forms.Form f_objSender);
 		public event UIPictureChange OnUIPictureChangeEvent
 		{
-			add { em += value; }
-			remove { em -= value; }
+			add { m_delUIPictureChange += value; }
+			remove { m_delUIPictureChange -= value; }
 		}
 
-		public delegate void	MDIChildrenZOrderChange (FennoRel.CTickerPlantForm f_objMDIChild);
+		// another form of MDIChildrenZOrderChange of SolveLia/FrmCompSharePortfolio.4.cs, the one 046 binds its handlers to: public delegate void	MDIChildrenZOrderChange (FennoRel.CTickerPlantForm f_objMDIChild);
 		public event MDIChildrenZOrderChange MDIChildrenZOrderChangeEvent
 		{
-			add { en += value; }
-			remove { en -= value; }
+			add { m_delMDIChildrenZOrderChange += value; }
+			remove { m_delMDIChildrenZOrderChange -= value; }
 		}
 
-		public delegate void m_objProcessAlertProfile(CProfileSearchInfo f_objProfileSearchInfo);
+		// another form of m_objProcessAlertProfile of SolveLia/FrmCompSharePortfolio.4.cs, the one 046 binds its handlers to: public delegate void m_objProcessAlertProfile(CProfileSearchInfo f_objProfileSearchInfo);
 		public event m_objProcessAlertProfile m_eventProcessAlertProfile
 		{
-			add { eo += value; }
-			remove { eo -= value; }
+			add { m_delProcessAlertProfile += value; }
+			remove { m_delProcessAlertProfile -= value; }
 		}
 
-		public delegate void m_objProcessRecordData (CRecordData f_objAlertData);
+		// another form of m_objProcessRecordData of SolveLia/FrmCompSharePortfolio.4.cs, the one 046 binds its handlers to: public delegate void m_objProcessRecordData (CRecordData f_objAlertData);
 		public event m_objProcessRecordData m_eventProcessRecordData
 		{
-			add { ep += value; }
-			remove { ep -= value; }
+			add { m_delProcessRecordData += value; }
+			remove { m_delProcessRecordData -= value; }
 		}
 
-		public delegate void	m_objWriteAlertData	(CAlertProfile f_AlertProfile);
+		// another form of m_objWriteAlertData of SolveLia/FrmCompSharePortfolio.4.cs, the one 046 binds its handlers to: public delegate void	m_objWriteAlertData	(CAlertProfile f_AlertProfile);
 		public event m_objWriteAlertData m_eventWriteAlertData
 		{
-			add { eq += value; }
-			remove { eq -= value; }
+			add { m_delWriteAlertData += value; }
+			remove { m_delWriteAlertData -= value; }
 		}
 
-		public delegate bool	m_objUpdateCustomIndex	(ref ArrayList f_arrCustomIndexInfo,CListViewControl f_objListViewPortfolio);
+		// another form of m_objUpdateCustomIndex of SolveLia/FrmCompSharePortfolio.4.cs, the one 046 binds its handlers to: public delegate bool	m_objUpdateCustomIndex	(ref ArrayList f_arrCustomIndexInfo,CListViewControl f_objListViewPortfolio);
 		public event m_objUpdateCustomIndex m_eventUpdateCustomIndex
 		{
-			add { er += value; }
-			remove { er -= value; }
+			add { m_delUpdateCustomIndex += value; }
+			remove { m_delUpdateCustomIndex -= value; }
 		}
 
-		public delegate short m_objCustomIndexApplied	(string f_strYear,TickerPlant_NSE.tagIndexMasterRecord f_objIndexMasterRecord,TickerPlant_NSE.CPortFolioInfo f_objNSEPortFolioInfo);
+		// another form of m_objCustomIndexApplied of SolveLia/FrmCompSharePortfolio.4.cs, the one 046 binds its handlers to: public delegate short m_objCustomIndexApplied	(string f_strYear,TickerPlant_NSE.tagIndexMasterRecord f_objIndexMasterRecord,TickerPlant_NSE.CPortFolioInfo f_objNSEPortFolioInfo);
 		public event m_objCustomIndexApplied m_eventCustomIndexApplied
 		{
-			add { es += value; }
-			remove { es -= value; }
+			add { m_delCustomIndexApplied += value; }
+			remove { m_delCustomIndexApplied -= value; }
 		}
 
-		public delegate void	m_objFillCustomIndex (
-					string			f_strCustomIndexName,
-					string			f_strBaseDate ,
-					string			f_strExchange ,
-					string			f_strSeries  ,
-					string			f_strIndustryTypeName ,
-					string			f_strMCapOn ,
-					ListViewControl		f_objPortfolioListView,
-					ArrayList		f_objArr,
-					TickerPlant_NSE.CPortFolioInfo f_objCNSEPortFolioInfo);
+		// another form of m_objFillCustomIndex of SolveLia/FrmCompSharePortfolio.4.cs, the one 046 binds its handlers to: public delegate void	m_objFillCustomIndex (
+		// string			f_strCustomIndexName,
+		// string			f_strBaseDate ,
+		// string			f_strExchange ,
+		// string			f_strSeries  ,
+		// string			f_strIndustryTypeName ,
+		// string			f_strMCapOn ,
+		// ListViewControl		f_objPortfolioListView,
+		// ArrayList		f_objArr,
+		// TickerPlant_NSE.CPortFolioInfo f_objCNSEPortFolioInfo);
 		public event m_objFillCustomIndex m_eventFillCustomIndex
 		{
-			add { et += value; }
-			remove { et -= value; }
+			add { m_delFillCustomIndex += value; }
+			remove { m_delFillCustomIndex -= value; }
 		}
 
-		public delegate int m_objCheckIntegrity ();
+		// another form of m_objCheckIntegrity of SolveLia/FrmCompSharePortfolio.4.cs, the one 046 binds its handlers to: public delegate int m_objCheckIntegrity ();
 		public event m_objCheckIntegrity m_eventCheckIntegrity
 		{
-			add { eu += value; }
-			remove { eu -= value; }
+			add { m_delCheckIntegrity += value; }
+			remove { m_delCheckIntegrity -= value; }
 		}
 
-        public delegate void m_objGetCustomIndexWebService(int f_nCustomIndexID, ref List<TickerPlant_ASP_CustomIndex.tagCIMasterResponse> f_stCIMasterResponse, out string f_strErrorDescription);
+        // another form of m_objGetCustomIndexWebService of SolveLia/FrmCompSharePortfolio.4.cs, the one 046 binds its handlers to: public delegate void m_objGetCustomIndexWebService(int f_nCustomIndexID, ref List<TickerPlant_ASP_CustomIndex.tagCIMasterResponse> f_stCIMasterResponse, out string f_strErrorDescription);
         public event m_objGetCustomIndexWebService m_eventGetCustomIndexWebService
         {
-            add { ev += value; }
-            remove { ev -= value; }
+            add { m_delGetCustomIndexWebService += value; }
+            remove { m_delGetCustomIndexWebService -= value; }
         }
 
 		#endregion
@@ -283,9 +283,9 @@ namespace TickerPlant_UI
 			m_strUserId			= TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedLogOnResponse.UserId);
 
             // Tells the subscriber this window is a child before any list or combo is filled.
-            if (dx != null)
+            if (m_delProcessMenuItemWindow != null)
             {
-                dx(true);
+                m_delProcessMenuItemWindow(true);
             }
 
 			this.StartPosition		= System.Windows.Forms.FormStartPosition.CenterScreen;
@@ -477,21 +477,21 @@ namespace TickerPlant_UI
                                         strIndex = m_ComboIndex.Text;
                                         CTerminalGarnoTecMasterInfo	objGarnoTecMasterRecord;
                                         objGarnoTecMasterRecord = new CTerminalGarnoTecMasterInfo();
-                                        if(eg != null)
+                                        if(m_delGetGarnoTecMasterRecord != null)
                                         {
-                                            eg(strIndex,ref objGarnoTecMasterRecord);
+                                            m_delGetGarnoTecMasterRecord(strIndex,ref objGarnoTecMasterRecord);
                                             int nIndexFTCode = objGarnoTecMasterRecord.m_objTerminalGarnoTecMaster.m_nFTCode;
                                             f_objTickerPlantPortFolioInfo.m_nIndexFTCode = nIndexFTCode;
                                         }
                                     }
                                     if(m_ComboSector.Text != "ALL")
                                     {
-                                        if(null != el)
+                                        if(null != m_delGetSectorCode)
                                         {
                                             // Stays -1 if the handler leaves the code unchanged,
                                             // and that value is sent as the sector code.
                                             int nSecCode	= -1;
-                                            el(m_ComboSector.Text,ref nSecCode);
+                                            m_delGetSectorCode(m_ComboSector.Text,ref nSecCode);
                                             f_objTickerPlantPortFolioInfo.m_nSecCode = nSecCode;
                                         }
                                     } 
@@ -521,19 +521,19 @@ namespace TickerPlant_UI
                                         string		strIndex;
                                         strIndex = m_ComboIndex.Text;
                                         TickerPlant_NSE.CTickerPlantNSEEQIndexMasterInfo objNSEEQIndexMasterRecord = new TickerPlant_NSE.CTickerPlantNSEEQIndexMasterInfo();
-                                        if(eh != null)
+                                        if(m_delGetNSEEQIndexMasterRecord != null)
                                         {
-                                            eh(strIndex,ref objNSEEQIndexMasterRecord);
+                                            m_delGetNSEEQIndexMasterRecord(strIndex,ref objNSEEQIndexMasterRecord);
                                             int nIndexFTCode = objNSEEQIndexMasterRecord.m_objIndexMasterRecord.m_nFTCode;
                                             f_objTickerPlantPortFolioInfo.m_nIndexFTCode = nIndexFTCode;
                                         }
                                     }
                                     if(m_ComboSector.Text != "ALL")
                                     {
-                                        if(null != el)
+                                        if(null != m_delGetSectorCode)
                                         {
                                             int nSecCode	= -1;
-                                            el(m_ComboSector.Text,ref nSecCode);
+                                            m_delGetSectorCode(m_ComboSector.Text,ref nSecCode);
                                             f_objTickerPlantPortFolioInfo.m_nSecCode = nSecCode;
                                         }
                                     } 
@@ -562,19 +562,19 @@ namespace TickerPlant_UI
                                         string		strIndex;
                                         strIndex = m_ComboIndex.Text;
                                         TickerPlant_MCX_SE.CTickerPlantMCXSEEQIndexMasterInfo objMCXEQIndexMasterRecord = new TickerPlant_MCX_SE.CTickerPlantMCXSEEQIndexMasterInfo();
-                                        if(ei != null)
+                                        if(m_delGetMCXSEEQIndexMasterRecord != null)
                                         {
-                                            ei(strIndex,ref objMCXEQIndexMasterRecord);
+                                            m_delGetMCXSEEQIndexMasterRecord(strIndex,ref objMCXEQIndexMasterRecord);
                                             int nIndexFTCode = objMCXEQIndexMasterRecord.m_objIndexMasterRecord.m_nFTCode;
                                             f_objTickerPlantPortFolioInfo.m_nIndexFTCode = nIndexFTCode;
                                         }
                                     }
                                     if(m_ComboSector.Text != "ALL")
                                     {
-                                        if(null != el)
+                                        if(null != m_delGetSectorCode)
                                         {
                                             int nSecCode	= -1;
-                                            el(m_ComboSector.Text,ref nSecCode);
+                                            m_delGetSectorCode(m_ComboSector.Text,ref nSecCode);
                                             f_objTickerPlantPortFolioInfo.m_nSecCode = nSecCode;
                                         }
                                     } 

@@ -430,8 +430,8 @@ namespace TickerPlant_UI
                     string strCreatedDate = "";
                     double nStrikePrice = 0;
 
-                    if (ea != null){
-                        ea(ref nCreatedDate);
+                    if (m_delGetTimeStamp != null){
+                        m_delGetTimeStamp(ref nCreatedDate);
                     }
                 
                     objCTickerPlantMCXSEScripInfo = (CTickerPlantMCXSEScripInfo)objCTickerPlantScripInfo;

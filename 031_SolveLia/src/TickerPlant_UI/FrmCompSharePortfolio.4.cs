@@ -267,7 +267,7 @@ namespace TickerPlant_UI
                 // The request runs asynchronously. m_objDataSet is passed by ref and the result is
                 // handled in CallBackAsync. This method returns 0 as soon as the call is started,
                 // not when the data arrives.
-                ev.BeginInvoke(this, m_stRequestStructure, ref m_objDataSet, new AsyncCallback(CallBackAsync), null);
+                m_delGetCustomIndexWebService.BeginInvoke(this, m_stRequestStructure, ref m_objDataSet, new AsyncCallback(CallBackAsync), null);
 
             }
             catch (Exception ex)

@@ -13,32 +13,32 @@ namespace TickerPlant_UI
     public partial class FrmDashBoard : frmUIBaseAsync
     {
 
-        public const int MAX_NO_OF_CANDLES = 300;
+        // repeats MAX_NO_OF_CANDLES of FrmDashBoard.cs: public const int MAX_NO_OF_CANDLES = 300;
 
-        private DataGridViewControl m_dgvGridView = null;
-        private CFrmUISelectFields m_objFrmUISelectFields = null;
-        private bool m_bOnlineflag = false;
-        public int m_nUpArrowCount = 0;
-        public int m_nDownArrowCount = 0;
-        private bool m_boolFlgIsAcceptChanges = false;
+        // repeats m_dgvGridView of FrmDashBoard.cs: private DataGridViewControl m_dgvGridView = null;
+        // repeats m_objFrmUISelectFields of FrmDashBoard.cs: private CFrmUISelectFields m_objFrmUISelectFields = null;
+        // repeats m_bOnlineflag of FrmDashBoard.cs: private bool m_bOnlineflag = false;
+        // repeats m_nUpArrowCount of FrmDashBoard.cs: public int m_nUpArrowCount = 0;
+        // repeats m_nDownArrowCount of FrmDashBoard.cs: public int m_nDownArrowCount = 0;
+        // repeats m_boolFlgIsAcceptChanges of FrmDashBoard.cs: private bool m_boolFlgIsAcceptChanges = false;
 
-        private int m_n5MinUpCount = 0;
-        private int m_n10MinUpCount = 0;
-        private int m_n15MinUpCount = 0;
-        private int m_n30MinUpCount = 0;
-        private int m_n1HourUpCount = 0;
-        private int m_nDailyUpCount = 0;
-        private int m_nWeeklyUpCount = 0;
-        private int m_n5MinDownCount = 0;
-        private int m_n10MinDownCount = 0;
-        private int m_n15MinDownCount = 0;
-        private int m_n30MinDownCount = 0;
-        private int m_n1HourDownCount = 0;
-        private int m_nDailyDownCount = 0;
-        private int m_nWeeklyDownCount = 0;
-        private DataTable m_objDataTablePeriodCount;
+        // repeats m_n5MinUpCount of FrmDashBoard.cs: private int m_n5MinUpCount = 0;
+        // repeats m_n10MinUpCount of FrmDashBoard.cs: private int m_n10MinUpCount = 0;
+        // repeats m_n15MinUpCount of FrmDashBoard.cs: private int m_n15MinUpCount = 0;
+        // repeats m_n30MinUpCount of FrmDashBoard.cs: private int m_n30MinUpCount = 0;
+        // repeats m_n1HourUpCount of FrmDashBoard.cs: private int m_n1HourUpCount = 0;
+        // repeats m_nDailyUpCount of FrmDashBoard.cs: private int m_nDailyUpCount = 0;
+        // repeats m_nWeeklyUpCount of FrmDashBoard.cs: private int m_nWeeklyUpCount = 0;
+        // repeats m_n5MinDownCount of FrmDashBoard.cs: private int m_n5MinDownCount = 0;
+        // repeats m_n10MinDownCount of FrmDashBoard.cs: private int m_n10MinDownCount = 0;
+        // repeats m_n15MinDownCount of FrmDashBoard.cs: private int m_n15MinDownCount = 0;
+        // repeats m_n30MinDownCount of FrmDashBoard.cs: private int m_n30MinDownCount = 0;
+        // repeats m_n1HourDownCount of FrmDashBoard.cs: private int m_n1HourDownCount = 0;
+        // repeats m_nDailyDownCount of FrmDashBoard.cs: private int m_nDailyDownCount = 0;
+        // repeats m_nWeeklyDownCount of FrmDashBoard.cs: private int m_nWeeklyDownCount = 0;
+        // repeats m_objDataTablePeriodCount of FrmDashBoard.cs: private DataTable m_objDataTablePeriodCount;
 
-        private DelgateSetImage m_DelSetImage;
+        // repeats m_DelSetImage of FrmDashBoard.cs: private DelgateSetImage m_DelSetImage;
 
         #region ADX + Min Di CALCULATION
         public void CalculateADX_MINDIResults(ref DataGridViewRow f_objDataRow, DataTable f_dtCandle, int f_nDuration, int f_nMovingAvg1, int f_nMovingAvg2)

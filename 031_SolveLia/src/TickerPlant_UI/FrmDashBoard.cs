@@ -151,7 +151,8 @@ namespace TickerPlant_UI
         /// Delegate used to hand a dropped column over to the dashboard handler, so the work can be
         /// marshalled onto the UI thread when needed.
         /// </summary>
-        delegate void m_DelProcessDashBoardOnDragDrop(CUIColumn o_objColumn);
+        // repeats m_DelProcessDashBoardOnDragDrop of SolveLia/FrmDashBoard.7.cs (whose form the call jt(this, key, index) fits):
+        // delegate void m_DelProcessDashBoardOnDragDrop(CUIColumn o_objColumn);
         private System.Data.DataTable m_objDataTablePeriodCount;
         m_DelProcessDashBoardOnDragDrop jt;
         FrmDashBoardConfig.DashBoardIndicators l_DashBoardIndicators;

@@ -48,7 +48,7 @@ namespace TickerPlant_UI
         private DateTime l_dtToDate;
         private double m_nRecvDaysDifference;
         private double m_nReceivingDaysDifference;
-        private TickerPlant_DerivativePricer.FileType m_nFileType;
+        private TickerPlant_DerivativePricer.FileType m_nFileType = TickerPlant_DerivativePricer.FileType.BINARY;
         private TickerPlant_DerivativePricer.FileIOFactory m_objFileIOFactory;
         private TickerPlant_DerivativePricer.CDealInfo l_objCDealInfo;
         private int m_nPayingTenor;

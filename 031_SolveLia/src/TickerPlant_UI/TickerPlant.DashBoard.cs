@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using TickerPlant_Common;
 using Microsoft.Office.Interop.Excel;
 using FennoRel;
-using TickerPlant_Controls;
 namespace TickerPlant_UI
 {
     public partial class FrmDashBoard : frmUIBaseAsync

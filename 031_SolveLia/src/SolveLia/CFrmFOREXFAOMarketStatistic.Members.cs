@@ -1,0 +1,16 @@
+using System;
+
+namespace TickerPlant_UI
+{
+    // Fields this window's pieces use and none declares (its siblings, e.g. CFrmStockScreener, CFrmSectorLosers,
+    // declare the same ones for themselves).
+    public partial class CFrmFOREXFAOMarketStatistic
+    {
+        private const string LUT_DATE_FORMAT = "dd-MMM-yyyy HH:mm:ss";
+        private static readonly string[] TERMINAL_COLUMN_SYMBOLS = { "Symbol", "Series", "Expiry", "Total" };
+        private bool ac = true;
+        private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();
+        private CFrmUIVisualSettings m_objVisualSettings;
+        private string m_strPreferredExchange = "";
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace TickerPlant_UI
+{
+    // Fields this window's pieces use and none declares (its siblings, e.g. CFrmStockScreener, CFrmSectorLosers,
+    // declare the same ones for themselves).
+    public partial class CFrmForexReport
+    {
+        private const string TERMINAL_SPOT = "SPOT";
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+
+namespace TickerPlant_UI
+{
+    // Fields this window's pieces use and none declares (its siblings, e.g. CFrmStockScreener, CFrmSectorLosers,
+    // declare the same ones for themselves).
+    public partial class CFrmWorldCurrencyForwards
+    {
+        private const string TERMINAL_COLUIMN_UNDERLYING_UNIQUE_IDENTIFIER = "nUnderlyingUniqueIdentifier";
+        private const string TERMINAL_UIBASE_COLUMNINFO_DISPLAY_NAME = "sDisplayName";
+        private bool m_bHeader = true;
+        private System.Drawing.Point m_objFloatLocation;
+        private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();
+        private System.Drawing.Size m_objStoredSize;
+        private CFrmUIVisualSettings m_objVisualSettings;
+    }
+}

@@ -1,0 +1,129 @@
+namespace TickerPlant_UI
+{
+    // Log flags that the bond and rate calculator windows (family 06) hand to CErrorLog.WriteLog under
+    // these names, cast or not: each is 3, the UI error log (UIErrorLog.log), where the UI's windows log.
+
+    public static class eLogLevel
+    {
+        public const short eMedium = 3;
+        public const short LOG_FATAL = 3;
+        public const short LOG_MAX = 3;
+    }
+
+    public static class eLogType
+    {
+        public const short L_ERROR_LOG_TYPE = 3;
+    }
+
+    public static class enumExceptionMsgTypes
+    {
+        public const short NORMAL = 3;
+    }
+
+    public static class enumErrorLevel
+    {
+        public const short HIGH = 3;
+        public const short RELEASE = 3;
+        public const short ERROR = 3;
+    }
+
+    public static class CCommonErrorCodes
+    {
+        public const short ERROR_GENERAL = 3;
+    }
+
+    public static class ETPApplMsgLogLevel
+    {
+        public const short eTP_MSG_LEVEL_MAJOR = 3;
+    }
+
+    public static class enumErrorType
+    {
+        public const short GENERAL = 3;
+    }
+
+    public static class CERROR_LEVEL
+    {
+        public const short LEVEL_CRITICAL = 3;
+    }
+
+    public static class enmTTLog
+    {
+        public const short Exception = 3;
+    }
+
+    public static class ErrorLogMessageType
+    {
+        public const short PROCESSERROR = 3;
+    }
+
+    public static class EnumSeverity
+    {
+        public const short EXCEPTION = 3;
+    }
+
+    public static class ERROR_LEVELS
+    {
+        public const short Error = 3;
+    }
+
+    public static class LogPriorityTypes
+    {
+        public const short Error = 3;
+    }
+
+    public static class EnumErrLvl
+    {
+        public const short TP_PRO_ERR_LEVEL_ERR = 3;
+    }
+
+    public static class EN_ERROR_SEVERITY
+    {
+        public const short SEVERITY_MAJOR = 3;
+    }
+
+    public static class ENUM_ERROR_SEVERITY
+    {
+        public const short ERROR_CONTINUE = 3;
+        public const short ENUM_ERROR_MAJOR = 3;
+    }
+
+    public static class TWEnums
+    {
+        public const short pwGeneralErr = 3;
+    }
+
+    public static class CRunTypes
+    {
+        public const short LOG_FILE = 3;
+    }
+
+    public static class eMessageType
+    {
+        public const short GENERAL_1 = 3;
+    }
+
+    public static class ErrorLogger
+    {
+        public static class LogLevel
+        {
+            public const short Exception = 3;
+        }
+    }
+
+    public static class Enumerations
+    {
+        public static class ErrorLevel
+        {
+            public const short Error = 3;
+        }
+    }
+
+    public static class CEConstants
+    {
+        public static class eErrorType
+        {
+            public const short Severe = 3;
+        }
+    }
+}

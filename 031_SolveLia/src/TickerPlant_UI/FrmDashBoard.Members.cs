@@ -1,0 +1,12 @@
+using System;
+
+namespace TickerPlant_UI
+{
+    // Fields this window's pieces use and none declares (its siblings, e.g. CFrmStockScreener, CFrmSectorLosers,
+    // declare the same ones for themselves).
+    public partial class FrmDashBoard
+    {
+        private bool m_bUIOnlineflag;
+        private System.Drawing.Size m_objInitialSize;
+    }
+}

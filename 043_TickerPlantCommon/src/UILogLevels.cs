@@ -1,0 +1,35 @@
+using System;
+
+namespace TickerPlant_Common
+{
+    /// <summary>
+    /// Level arguments that the windows of TickerPlant_UI pass to CErrorLog.WriteLog, with or without a cast
+    /// ((short)LOG_TYPE.ERROR, EDebugLevel.HIGH, (short)CErrorStatus.MessageStatus.ERROR …). Like EnumErrorLevel,
+    /// every level writes to the application log (flag 1).
+    /// </summary>
+    public static class EDebugLevel
+    {
+        public const short HIGH = 1;
+    }
+
+    public static class ECRITICALNESS
+    {
+        public const short HIGH = 1;
+        public const short MEDIUM = 1;
+    }
+
+    public static class LOG_TYPE
+    {
+        public const short ERROR = 1;
+        public const short EXCEPTION = 1;
+    }
+
+    public class CErrorStatus
+    {
+        public static class MessageStatus
+        {
+            public const short ERROR = 1;
+            public const short OTHERS = 1;
+        }
+    }
+}
