@@ -37,6 +37,8 @@ namespace TickerPlant_INTL_FOREX
   //************************************************************************ 
   public class CINTL_FOREXFwdTouchlineDetail
   {
+        // The instrument type this class keys its lines under, as FrmForexQuote (TickerPlant_UI) matches it.
+        public const int m_nINTL_FOREXFW_EVENT_INSTRUMENT_TYPE = (int)CINTL_FOREXConstants.InfoFeedINTL_FOREXInstrumentTypes.INFOFEED_INTL_FOREX_FORWARD_INST;
     //Member Variables
     private Hashtable m_objIntlFOREXFwdTouchlineDetailHashtable = new Hashtable();
 
@@ -375,6 +377,8 @@ namespace TickerPlant_INTL_FOREX
   //************************************************************************ 
   public class CINTL_FOREXSpotTouchlineDetail
   {
+        // The instrument type this class keys its lines under, as FrmForexQuote (TickerPlant_UI) matches it.
+        public const int m_nINTL_FOREXSPOT_EVENT_INSTRUMENT_TYPE = (int)CINTL_FOREXConstants.InfoFeedINTL_FOREXInstrumentTypes.INFOFEED_INTL_FOREX_SPOT_INST;
     //Member Variables
     private Hashtable m_objIntlFOREXSpotTouchlineDetailHashtable = new Hashtable();
 

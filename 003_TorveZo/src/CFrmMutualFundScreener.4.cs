@@ -12,71 +12,71 @@ namespace TorveZo
 {
 	public partial class CFrmMutualFundScreener : frmUIBaseAsync
 	{
-		private const string TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM = "Select All";
-		private const string TICKERPLANT_MF_ORDER_BY_COMBO_FIRST_ITEM = "Scheme Name";
-		private const string TICKERPLANT_MF_ORDER_BY_COMBO_SECOND_ITEM = "Latest NAV";
-		private const string TICKERPLANT_MF_ORDER_BY_COMBO_THIRD_ITEM = "Chg on 1 Wk";
-		private const string TICKERPLANT_MF_ORDER_BY_COMBO_FOURTH_ITEM = "Chg on 1 Month";
-		private const string TICKERPLANT_MF_ORDER_BY_COMBO_FIFTH_ITEM = "Chg on 3 Month";
-		private const string TICKERPLANT_MF_ORDER_BY_COMBO_SIXTH_ITEM = "Chg on 6 Month";
-		private const string TICKERPLANT_MF_ORDER_BY_COMBO_SEVENTH_ITEM = "Chg on 1 Year";
-		private const string TICKERPLANT_MF_ORDER_BY_COMBO_EIGHT_ITEM = "Chg on 3 Year";
-		private const string TICKERPLANT_MF_ORDER_BY_COMBO_NINE_ITEM = "Chg on 5 Year";
-		private const string TICKERPLANT_MF_ORDER_BY_COMBO_TEN_ITEM = "Chg on 10 Year";
-		private const string TICKERPLANT_MF_ORDER_BY_COMBO_ELEVEN_ITEM = "Chg on 15 Year";
-		private const string TICKERPLANT_MF_ORDER_BY_COMBO_TWELVE_ITEM = "Chg on 20 Year";
-		private const string TICKERPLANT_MF_ORDER_BY_COMBO_ONE_DAY = "Chg on 1 Day";
-		private const string TICKERPLANT_MF_ORDER_BY_COMBO_THREE_DAY = "Chg on 3 Day";
-		private TickerPlantPagingDataGridView m_dgvGridView;
-		private CTickerPlantComboBox m_TPComboBoxOrderBy;
-		private CTickerPlantComboBox m_TPComboBoxMainSchemeCategory;
-		private bool m_bIsComingFromWorkSpace;
-		private string m_strMainSchemeCategory;
-		private ArrayList m_CategoryArrayList;
-		private ArrayList m_SubAllCategoryArrayList;
-		private ArrayList m_SubEquityCategoryArrayList;
-		private ArrayList m_SubHybridCategoryArrayList;
-		private ArrayList m_SubDebtCategoryArrayList;
-		private ArrayList m_SubSolutionOrientedCategoryArrayList;
-		private ArrayList m_SubOtherCategoryArrayList;
-		private double m_dLatestNAVFrom;
-		private double m_dLatestNAVTo;
-		private double m_d1WFrom;
-		private double m_d1WTo;
-		private double m_d1MFrom;
-		private double m_d1MTo;
-		private double m_d3MFrom;
-		private double m_d3MTo;
-		private double m_d6MFrom;
-		private double m_d6MTo;
-		private double m_d1YFrom;
-		private double m_d1YTo;
-		private double m_d3YFrom;
-		private double m_d3YTo;
-		private double m_d5YFrom;
-		private double m_d5YTo;
-		private double m_d10YFrom;
-		private double m_d10YTo;
-		private double m_d15YFrom;
-		private double m_d15YTo;
-		private double m_d20YFrom;
-		private double m_d20YTo;
-		private double m_d1DFrom;
-		private double m_d1DTo;
-		private double m_d3DFrom;
-		private double m_d3DTo;
-		private double m_dAUMFrom;
-		private double m_dAUMTo;
-		private DataSet m_objDataSetFilter;
-		private string m_strOrderBy;
-		private DataSet m_objDataSet;
-		private string m_strMutualFundNames;
-		private string m_strSchemeCategoryName;
-		private string m_strPlan;
-		private string m_strSchemeNameTextBox;
-		private string m_strSchemeType;
-		private string m_strLastUpdate;
-		private string m_strTitle;
+		// TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// TICKERPLANT_MF_ORDER_BY_COMBO_FIRST_ITEM: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// TICKERPLANT_MF_ORDER_BY_COMBO_SECOND_ITEM: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// TICKERPLANT_MF_ORDER_BY_COMBO_THIRD_ITEM: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// TICKERPLANT_MF_ORDER_BY_COMBO_FOURTH_ITEM: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// TICKERPLANT_MF_ORDER_BY_COMBO_FIFTH_ITEM: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// TICKERPLANT_MF_ORDER_BY_COMBO_SIXTH_ITEM: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// TICKERPLANT_MF_ORDER_BY_COMBO_SEVENTH_ITEM: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// TICKERPLANT_MF_ORDER_BY_COMBO_EIGHT_ITEM: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// TICKERPLANT_MF_ORDER_BY_COMBO_NINE_ITEM: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// TICKERPLANT_MF_ORDER_BY_COMBO_TEN_ITEM: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// TICKERPLANT_MF_ORDER_BY_COMBO_ELEVEN_ITEM: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// TICKERPLANT_MF_ORDER_BY_COMBO_TWELVE_ITEM: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// TICKERPLANT_MF_ORDER_BY_COMBO_ONE_DAY: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// TICKERPLANT_MF_ORDER_BY_COMBO_THREE_DAY: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_dgvGridView: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_TPComboBoxOrderBy: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_TPComboBoxMainSchemeCategory: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_bIsComingFromWorkSpace: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_strMainSchemeCategory: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_CategoryArrayList: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_SubAllCategoryArrayList: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_SubEquityCategoryArrayList: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_SubHybridCategoryArrayList: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_SubDebtCategoryArrayList: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_SubSolutionOrientedCategoryArrayList: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_SubOtherCategoryArrayList: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_dLatestNAVFrom: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_dLatestNAVTo: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_d1WFrom: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_d1WTo: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_d1MFrom: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_d1MTo: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_d3MFrom: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_d3MTo: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_d6MFrom: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_d6MTo: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_d1YFrom: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_d1YTo: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_d3YFrom: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_d3YTo: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_d5YFrom: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_d5YTo: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_d10YFrom: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_d10YTo: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_d15YFrom: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_d15YTo: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_d20YFrom: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_d20YTo: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_d1DFrom: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_d1DTo: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_d3DFrom: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_d3DTo: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_dAUMFrom: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_dAUMTo: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_objDataSetFilter: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_strOrderBy: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_objDataSet: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_strMutualFundNames: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_strSchemeCategoryName: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_strPlan: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_strSchemeNameTextBox: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_strSchemeType: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_strLastUpdate: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+		// m_strTitle: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
 		/// <summary>
 		/// Runs on the UI thread once the data set has arrived. It rebuilds the grid and the
 		/// category lists and writes the last update time into the title. Any exception is

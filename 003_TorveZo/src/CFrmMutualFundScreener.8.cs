@@ -11,29 +11,25 @@ namespace TorveZo
     public partial class CFrmMutualFundScreener : frmUIBaseAsync
     {
 
-        private CTickerPlantCheckComboBoxMVT m_TPCheckComboBoxPlan;
-        private CTickerPlantComboBox m_TPComboBoxMainSchemeCategory;
-        private CTickerPlantCheckComboBoxMVT m_TPCheckComboBoxSchemeCategory;
-        private bool m_bCheckRequestNAVReportLoad = false;
-        /// <summary>
-        /// This text is both the label of item 0 in every check list and the marker that is
-        /// filtered out of the joined criteria strings.
-        /// </summary>
-        private const String TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM = "Select All";
-        private bool m_bIsComingFromWorkSpace = false;
-        private String m_strMainSchemeCategory = "";
-        private ArrayList m_PlanArrayListCheck;
-        private ArrayList m_SubAllCategoryArrayList;
-        private ArrayList m_SubEquityCategoryArrayList;
-        private ArrayList m_SubHybridCategoryArrayList;
-        private ArrayList m_SubDebtCategoryArrayList;
-        private ArrayList m_SubSolutionOrientedCategoryArrayList;
-        private ArrayList m_SubOtherCategoryArrayList;
-        private ArrayList m_SchemeCategoryArrayListCheck;
-        private DataSet m_objDataSet = null;
-        private string m_strSchemeCategoryName = "";
-        private string m_strPlan = "";
-        public String ItemCheck { get;  set; }
+        // m_TPCheckComboBoxPlan: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+        // m_TPComboBoxMainSchemeCategory: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+        // m_TPCheckComboBoxSchemeCategory: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+        // m_bCheckRequestNAVReportLoad: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+        // TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+        // m_bIsComingFromWorkSpace: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+        // m_strMainSchemeCategory: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+        // m_PlanArrayListCheck: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+        // m_SubAllCategoryArrayList: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+        // m_SubEquityCategoryArrayList: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+        // m_SubHybridCategoryArrayList: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+        // m_SubDebtCategoryArrayList: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+        // m_SubSolutionOrientedCategoryArrayList: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+        // m_SubOtherCategoryArrayList: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+        // m_SchemeCategoryArrayListCheck: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+        // m_objDataSet: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+        // m_strSchemeCategoryName: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+        // m_strPlan: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
+        // ItemCheck: declared once, in CFrmMutualFundScreener.cs (this piece repeated it)
 
         private Int16 FillSubSchemeCategoryComboBoxAtLoad()
         {

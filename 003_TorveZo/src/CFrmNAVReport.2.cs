@@ -3,10 +3,7 @@ using System;
 using System.Windows.Forms;
 using TickerPlant_UI;
 using FennoRel;
-using FennoRel.Data;
-using LorvaDex_AppConstant;
 using TickerPlant_Common;
-using NETExcelSCSD = FennoRel.NETExcelSCSD;
 using Microsoft.VisualBasic;
 #endregion
 

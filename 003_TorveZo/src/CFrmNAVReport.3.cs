@@ -8,7 +8,6 @@ using System.Collections;
 using FennoRel;
 using TickerPlant_UI;
 using TickerPlant_Common;
-using TorveZo.Global_Variables;
 
 namespace TorveZo
 {

@@ -73,4 +73,14 @@ namespace TickerPlant_MCX_SE
     {
         public const string ERROR_CREATE_KEY = " CreateKey() Failed.";
     }
+
+    /// <summary>
+    /// Market type of an MCX-SX equity key (CMCXSEEQTouchlineDetail.CreateKey's f_nMarketType), as the UI's
+    /// intraday block deals window builds the chart key of a cash-market deal: the normal (cash) market is 1,
+    /// as CCommonConstants.NORMAL_MARKET.
+    /// </summary>
+    public enum MCX_Market_Type
+    {
+        CASH = 1
+    }
 }

@@ -9,6 +9,8 @@ namespace TickerPlant_TPContributors
     /// </summary>
     public class CTPContributorFWDTouchlineDetail
     {
+        // The instrument type this class keys its lines under, as FrmForexQuote (TickerPlant_UI) matches it.
+        public const int m_nTPCONTRIBUTOR_INSTRUMENT_TYPE = (int)CTPConstant.TP_INSTRUMENT_TYPE_INDEX.TP_INSTRUMENT_TYPE_INDEX_FORWARD;
         /// <summary>
         /// Maps each key built by CreateKey to a CTPContributorFWDTouchline.
         /// </summary>
@@ -418,6 +420,8 @@ namespace TickerPlant_TPContributors
     /// </summary>
     public class CTPContributorCrossCurrencyTouchlineDetail
     {
+        // The instrument type this class keys its lines under, as FrmForexQuote (TickerPlant_UI) matches it.
+        public const int m_nTPCONTRIBUTOR_INSTRUMENT_TYPE = (int)CTPConstant.TP_INSTRUMENT_TYPE_INDEX.TP_INSTRUMENT_TYPE_INDEX_CROSS_RATE;
         Hashtable m_objTPContributorCrossCurrencyTouchlineDetailHashTable = new Hashtable();
 
         /// <summary>
@@ -788,6 +792,8 @@ namespace TickerPlant_TPContributors
     /// </summary>
     public class CTPContributorFOREXMIFORTouchlineDetail
     {
+        // The instrument type this class keys its lines under, as FrmForexQuote (TickerPlant_UI) matches it.
+        public const int m_nTPCONTRIBUTOR_INSTRUMENT_TYPE = (int)CTPConstant.TP_INSTRUMENT_TYPE_INDEX.TP_INSTRUMENT_TYPE_INDEX_MIFOR;
         Hashtable m_objTPContributorFOREXMIFORTouchlineDetailHashTable = new Hashtable();
 
         /// <summary>

@@ -35,6 +35,8 @@ namespace TickerPlant_TPContributors
 	/// </summary>
 	public class CTPContributorSpotTouchlineDetail
 	{
+        // The instrument type this class keys its lines under, as FrmForexQuote (TickerPlant_UI) matches it.
+        public const int m_nTPCONTRIBUTOR_INSTRUMENT_TYPE = (int)INSTRUMENTTYPE.FOREX_SPOT;
 		#region private data memebers
 		private Hashtable m_objTPContributorSpotTouchlineDetailHashTable = new Hashtable();
 		#endregion

@@ -199,6 +199,8 @@ namespace TickerPlant_TPContributors
 	/// </summary>
 	public class CTPContributorFOREXMIOISTouchlineDetail
 	{
+        // The instrument type this class keys its lines under, as FrmForexQuote (TickerPlant_UI) matches it.
+        public const int m_nTPCONTRIBUTOR_INSTRUMENT_TYPE = 5; // CreateKey(17, 5, …) below
 		private Hashtable m_objTPContributorFOREXMIOISTouchlineDetailHashTable = new Hashtable();
 		private short AddOrUpdateTPContributorFOREXMIOISTouchlineDetail(CLorvaDexTPContributorsFOREXTouchline f_objTPContributorsFOREXMIOISTouchline)
 		{	

@@ -113,7 +113,11 @@ namespace TickerPlant_MCX
           /// These values are stored in nInstType and used in queries.
           /// </summary>
           INFOFEED_MCX_FUTURE_INST                = 1,      // 1
-          INFOFEED_MCX_SPOT_INST                  = 2       // 2
+          INFOFEED_MCX_SPOT_INST                  = 2,      // 2
+          // The mandi spot report's and the commodity overview's requests name the spot instrument so (no file
+          // gives them another value).
+          MCXCOM                                  = 2,
+          COMMODITY                               = 2
 
       }
 

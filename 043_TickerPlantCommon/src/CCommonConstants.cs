@@ -127,6 +127,17 @@ namespace TickerPlant_Common
         public const short ERROR = 3;
         public const short CALLSTACK = 3;
 
+        // The commodity windows of TickerPlant_UI: the volume and price filter tags of the pivot point request
+        // (1203 and 1202, as the names read), the chart message type of the warehouse report (the compact chart 1,
+        // as the windows' m_nMsgType starts), the segment of the mandi spot and commodity overview requests (the
+        // general feed, 47, whose store holds the mandi scrips) and the instrument type of the international spot
+        // source list (1). No file gives them.
+        public const int MARKETWATCH_ONETWOZEROTWO = 1202;
+        public const int MARKETWATCH_ONETWOZEROTHREE = 1203;
+        public enum eMSG_TYPES { CSH_TYPE = 1 }
+        public enum InfoFeedSegmentId { MCX = 2, SPOT = 47 }
+        public enum InfoFeedGlobalInstrumentTypes { GBL_INSTRUMENT_TYPE_INTL_SPOT = 1 }
+
         /// <summary>
         /// Place of a contract among the expiries of its symbol: near 1, mid (next) 2, far 3, as the
         /// Excel row ids write them (N1, N2, N3).

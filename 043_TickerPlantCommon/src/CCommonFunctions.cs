@@ -13,6 +13,31 @@ namespace TickerPlant_Common
     /// </summary>
     public class CCommonFunctions
     {
+        // The LME cash price report's segment names (the feed's LME segment, 7).
+        public enum enumSegment { LME = 7 }
+
+        /// <summary>
+        /// The tooltip a minimized child window shows over its caption (market watch, arbitrage watch, market
+        /// depth, charts): m_tool is the shared one, off (Active false) until a caption tip is on show;
+        /// m_Tooltiphandler, started through BeginInvoke, shows the window's text in the fresh tip it is
+        /// handed, beside the cursor in the MDI parent, for the given milliseconds.
+        /// </summary>
+        public delegate void m_DelShowToolTip(string f_strText, int f_nDuration, System.Windows.Forms.Form f_objParent, ExToolTip f_objToolTip);
+        public static ExToolTip m_tool = new ExToolTip() { Active = false };
+        public static m_DelShowToolTip m_Tooltiphandler = ShowToolTip;
+
+        private static void ShowToolTip(string f_strText, int f_nDuration, System.Windows.Forms.Form f_objParent, ExToolTip f_objToolTip)
+        {
+            if (f_objParent == null || f_objToolTip == null || f_objParent.IsDisposed)
+                return;
+            f_objParent.BeginInvoke((System.Windows.Forms.MethodInvoker)delegate
+            {
+                m_tool.Active = true;
+                f_objToolTip.m_ToolTipText = f_strText;
+                f_objToolTip.Show(f_strText, f_objParent, f_objParent.PointToClient(System.Windows.Forms.Cursor.Position), f_nDuration);
+            });
+        }
+
         /// <summary>
         /// The news headline configuration the main program loads (CNewsHeadLineConfigData of the UI): news
         /// records keyed by FT code, economic-calendar records keyed by their key. The headline filter window
@@ -948,6 +973,26 @@ namespace TickerPlant_Common
                 default: f_strInstrumentType = ""; return FAILURE1;
             }
             return SUCCESS1;
+        }
+
+        /// <summary>
+        /// The bytes of a fixed-size feed field (an exchange symbol) up to its first NUL, so that the ASCII string
+        /// made of them carries no padding: the LME windows key their touchlines with it.
+        /// </summary>
+        public static byte[] TrimByteArray(byte[] f_btArray)
+        {
+            if (f_btArray == null)
+            {
+                return new byte[0];
+            }
+            int l_nLength = Array.IndexOf(f_btArray, (byte)0);
+            if (l_nLength < 0)
+            {
+                l_nLength = f_btArray.Length;
+            }
+            byte[] l_btTrimmed = new byte[l_nLength];
+            Buffer.BlockCopy(f_btArray, 0, l_btTrimmed, 0, l_nLength);
+            return l_btTrimmed;
         }
 
         public static string GetStringForSegment(int f_nSegmentId)

@@ -8,6 +8,33 @@ namespace TickerPlant_Common
     /// </summary>
     public class CConstants
     {
+        // The commodity windows of TickerPlant_UI (market turnover, spot prices): the segment ids of the commodity
+        // exchanges (as CCommonConstants.TerminalMessageSegment gives them), the separator of a request's filter
+        // pairs ("|", as every filter string writes it) and the true/false that IsUserPrivilegesAllowed returns.
+        public const int SEGMENT_MCX = 2;
+        public const int SEGMENT_NCDEX = 9;
+        public const int SEGMENT_NMCE = 15;
+        public const int SEGMENT_BSECOM = 69;
+        public const char SPILT_STRG_FILTEER = '|';
+        public enum ENUM_BOOL
+        {
+            FALSE = 0,
+            TRUE = 1
+        }
+        // The market turnover report's instrument (futures, 1 as CCommonConstants' commodity future) and report
+        // types (its rows: commodity-wise 1, commodity-group-wise 2; no file gives them), and the export privilege
+        // it checks (the export feature 19 and its Excel action 5, as WebServiceConstant.Privilege; the check stays).
+        public enum ENUM_INSTRUMENT_TYPE_MCX { FO_TYPE = 1 }
+        public enum ENUM_INSTRUMENT_TYPE_NCDEX { FO_TYPE = 1 }
+        public enum ENUM_INSTRUMENT_TYPE_NMCE { FO_TYPE = 1 }
+        public enum ENUM_INSTRUMENT_TYPE_BSECOM { FO_TYPE = 1 }
+        public enum ENUM_REPORT_TYPE_MCX { COMMODITY_WISE_SUMMARY = 1, COMMODITY_GROUP_WISE_SUMMARY_SUMMARY = 2 }
+        public enum ENUM_REPORT_TYPE_NCDEX { COMMODITY_WISE_SUMMARY = 1 }
+        public enum ENUM_REPORT_TYPE_NMCE { COMMODITY_WISE_SUMMARY = 1 }
+        public enum ENUM_REPORT_TYPE_BSECOM { COMMODITY_WISE_SUMMARY = 1 }
+        public static class ENUM_PRIVILEGES_TYPE { public const int CPT_TYPE_ALLOW_CHANGE_WORKSPACE = 19; }
+        public static class ENUM_ALLOW_CHANGE_WORKSPACE { public const int CAW_EXPORT_IN_EXCEL = 5; }
+
         public const Int16 LARGE_RECSIZE_ERRORLOG = 1;
         public const Int16 VERY_LARGE_RECSIZE_ERRORLOG = 1;
         public const Int16 ERROR_LOG = 1;

@@ -59,6 +59,18 @@ namespace TickerPlant_Common
 			public const short ERROR_FUNCTION = 3;
 		}
 
+		// Log flags of the bond calculators' failures, handed (as short) as eLogPriority.High and
+		// LogTypeConst.Exception: the UI log (flag 3), where the UI's windows log.
+		public enum eLogPriority
+		{
+			High = 3
+		}
+
+		public enum LogTypeConst
+		{
+			Exception = 3
+		}
+
 		public enum eLogErrorType
 		{
 			S = 1

@@ -23,6 +23,7 @@ namespace TickerPlant_Common
     public enum ENUM_SEGMENT_ID
     {
         SEGMENT_ID_MCXFAO = 2,
+        COMMODITY = 2,                      // the commodity segment of a get-quote key (MCX)
         E_SEGMENT_LIFFE_FUTCUR = 54,        // LIFFE futures (the segment its scrip master and stores key on)
         GENERAL_FEED = 47                   // general feed (the segment its touchline store keys on)
     }

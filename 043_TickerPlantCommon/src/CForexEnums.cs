@@ -7,7 +7,11 @@ namespace TickerPlant_Common
     /// </summary>
     public enum SEGMENT_ID
     {
-        INTL_FOREX = 12
+        INTL_FOREX = 12,
+        // The sector gainers window: the NSE cash segment (4), and the terminal tools group of its export
+        // privilege (19, the UI privilege group).
+        INT_NSECM = 4,
+        INT_TERMINAL_TOOLS = 19
     }
 
     /// <summary>
@@ -30,7 +34,12 @@ namespace TickerPlant_Common
         FUTIDX = 1,
         IRD = 2,
         // TP Contributors: its TDR store keys its records under instrument type 6.
-        FOREX = 6
+        FOREX = 6,
+        // The sector gainers window: NSE cash (1) and futures (2), and the export item of the terminal
+        // tools group (1, the first of its list).
+        INT_NSECM_CASH = 1,
+        INT_NSECM_FUTURE = 2,
+        INT_TERMINAL_TOOLS_WINDOW_EXPORT_TO_EXCEL = 1
     }
 
     /// <summary>

@@ -8,6 +8,11 @@ namespace TickerPlant_Common
     public class Constants
     {
         /// <summary>
+        /// Separator of a dashboard key from its message type ("key@@type"), as CTerminalConstants.LORVADEX_SEPERATOR_DOUBLEAT.
+        /// </summary>
+        public const string CONSTANT_DoubleAt = "@@";
+
+        /// <summary>
         /// Segment ids of the feed (the segment id of the message header).
         /// </summary>
         public enum enSegmentId

@@ -35,6 +35,9 @@ namespace TickerPlant_Common
         TERMINAL_COMMODITY_ACTIVECONTRACT = 15,
         TERMINAL_COMMODITY_TOPGAINERS = 16,
         TERMINAL_COMMODITY_TOPLOSERS = 17,
+        // The code the index trend window puts first in the keys of its Excel export (contract details); no
+        // file gives it, so it takes the next value.
+        CONTRACT_DETAILS = 18,
     }
 
     public enum ReadingPane

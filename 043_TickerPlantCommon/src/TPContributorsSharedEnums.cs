@@ -40,7 +40,8 @@ namespace TickerPlant_Common
     public enum SEGMENT
     {
         SEGMENT_FOREX = 17,
-        LME = 7                             // LME (the segment its scrip master stamps on its records)
+        LME = 7,                            // LME (the segment its scrip master stamps on its records)
+        UI_PRESENTATIONS = 19               // the export feature the warehouse report checks (WebServiceConstant.Privilege.EXPORT)
     }
 
     public enum enumSegmentId

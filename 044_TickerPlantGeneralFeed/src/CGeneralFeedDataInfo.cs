@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Data;
 
 namespace TickerPlant_GeneralFeed
@@ -31,6 +32,36 @@ namespace TickerPlant_GeneralFeed
         public DataTable GetMandiSourceScripInfo(string f_Category, string f_Commodity, string f_Variety, string f_State, string f_Mandi, string f_strMandiSource)
         {
             return m_objGeneralFeedScripInfo.GetMandiSourceScripInfo(f_Category, f_Commodity, f_Variety, f_State, f_Mandi, f_strMandiSource);
+        }
+
+        /// <summary>
+        /// The mandi categories (f_strInstrument "All" for every one), then, narrowing down as the mandi spot report's
+        /// combos are chosen, the commodities, varieties, states and mandis of the scrip master; each adds names to
+        /// the list and returns 0, or -1 when the store cannot be read.
+        /// </summary>
+        public short GetMandiScripInfo(string f_strInstrument, ref ArrayList f_objList)
+        {
+            return m_objGeneralFeedScripInfo.GetMandiScripInfo(f_strInstrument, ref f_objList);
+        }
+
+        public short GetMandiCommodityScripInfo(string f_strCategory, ref ArrayList f_objList)
+        {
+            return m_objGeneralFeedScripInfo.GetMandiCommodityScripInfo(f_strCategory, ref f_objList);
+        }
+
+        public short GetMandiVarietyScripInfo(string f_strCategory, string f_strCommodity, ref ArrayList f_objList)
+        {
+            return m_objGeneralFeedScripInfo.GetMandiVarietyScripInfo(f_strCategory, f_strCommodity, ref f_objList);
+        }
+
+        public short GetMandiStateScripInfo(string f_strCategory, string f_strCommodity, string f_strVariety, ref ArrayList f_objList)
+        {
+            return m_objGeneralFeedScripInfo.GetMandiStateScripInfo(f_strCategory, f_strCommodity, f_strVariety, ref f_objList);
+        }
+
+        public short GetMandiNameScripInfo(string f_strCategory, string f_strCommodity, string f_strVariety, string f_strState, ref ArrayList f_objList)
+        {
+            return m_objGeneralFeedScripInfo.GetMandiNameScripInfo(f_strCategory, f_strCommodity, f_strVariety, f_strState, ref f_objList);
         }
     }
 }

@@ -31,6 +31,12 @@ namespace Microsoft.Office.Interop.Excel
             get { return 0; }
         }
 
+        // Computes a formula as a cell would (see Evaluate.cs for what it knows); Excel's error value on failure.
+        public object _Evaluate(object Name)
+        {
+            return CFormulaEvaluator.Evaluate(Convert.ToString(Name));
+        }
+
         // Closes every workbook without saving, as Quit does once DisplayAlerts is off.
         public void Quit()
         {

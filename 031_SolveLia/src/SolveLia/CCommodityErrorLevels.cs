@@ -47,10 +47,7 @@ namespace TickerPlant_UI
         public const short LOGANDDISPLAY = 3;
     }
 
-    public static class eLogLevel
-    {
-        public const short LOG_HIGH = 3;
-    }
+    // eLogLevel (LOG_HIGH): in TickerPlant_UI/CUILogFlags.cs with the other families' levels.
 
     public static class TP_ERROR_LEVEL
     {

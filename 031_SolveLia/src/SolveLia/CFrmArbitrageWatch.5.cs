@@ -329,9 +329,9 @@ namespace TickerPlant_UI
 
         private void CfrmArbitrageWatch_Activated(object sender, EventArgs e)
         {
-            if (lv != null)
+            if (m_MDIChildrenZOrderChangeHandler != null)
             {
-                lv(this);
+                m_MDIChildrenZOrderChangeHandler(this);
             }
         }
 
@@ -510,12 +510,12 @@ namespace TickerPlant_UI
             }
             if (m_strSelectedConfiguration.Trim() != "")
             {
-                if (mc != null)
+                if (m_eventApplyProfile != null)
                 {
                     if (m_ComboBoxProfiles.Text.StartsWith('#'.ToString()))
                         return;
 
-                    mc(m_ComboBoxProfiles.Text, this);
+                    m_eventApplyProfile(m_ComboBoxProfiles.Text, this);
                     m_bPortfolioChanged = false;
                     // After applying, the box shows the name set by the applied profile, not the
                     // text that was typed.
@@ -542,9 +542,9 @@ namespace TickerPlant_UI
              if (IsLinkArbitrageWatch == false)
              {
                  IsLinkArbitrageWatch = true;
-                 if (mm != null)
+                 if (m_eventLinked != null)
                  {
-                     mm(this);
+                     m_eventLinked(this);
                  }
                  m_ButtonLinkUnlink.BackgroundImage = Properties.Resources.Unlink;
                  m_ButtonLinkUnlink.BackgroundImageLayout = ImageLayout.Stretch;
@@ -553,9 +553,9 @@ namespace TickerPlant_UI
              else if (IsLinkArbitrageWatch)
              {
                  IsLinkArbitrageWatch = false;
-                 if (mn != null)
+                 if (m_eventUnlinked != null)
                  {
-                     mn(this);
+                     m_eventUnlinked(this);
                  }
 
                  m_ButtonLinkUnlink.BackgroundImage = Properties.Resources.Link;
@@ -679,18 +679,18 @@ namespace TickerPlant_UI
                 MdiParent = null;
                 m_bIsFloat = true;
 
-                if (lz != null)
+                if (m_eventFloatWindow != null)
                 {
-                    lz(this);
+                    m_eventFloatWindow(this);
                 }
             }
             else
             {
                 Location = m_objDockLocation;
                 m_bIsFloat = false;
-                if (ma != null)
+                if (m_eventUnFloatWindow != null)
                 {
-                    ma(this);
+                    m_eventUnFloatWindow(this);
                 }
                 
             }
@@ -721,7 +721,7 @@ namespace TickerPlant_UI
             // cleared. The restore target becomes the default size and location.
             if (m_bIscomingFromWorkSpace)
             {
-                if (lw != null)
+                if (m_MaximizeWindowHandler != null)
                 {
                     Maximise(this);
                 }
@@ -745,7 +745,7 @@ namespace TickerPlant_UI
                     m_bMinimize = false;
                 }
                 m_bMaximize = true;
-                if (lw != null)
+                if (m_MaximizeWindowHandler != null)
                 {
                     Maximise(this);
                     m_bIsMaximized = true;
@@ -794,7 +794,7 @@ namespace TickerPlant_UI
                     m_bMinimize = false;
                 }
                 m_bMaximize = true;
-                if (lw != null)
+                if (m_MaximizeWindowHandler != null)
                 {
                     Maximise(this);
                     m_bIsMaximized = true;
@@ -821,7 +821,7 @@ namespace TickerPlant_UI
 
         public void Maximise(object f_objGeneralWindow)
         {
-            lw(f_objGeneralWindow);
+            m_MaximizeWindowHandler(f_objGeneralWindow);
         }
 
         #endregion
@@ -855,9 +855,9 @@ namespace TickerPlant_UI
         private void m_btnConfiguration_Click(object sender, EventArgs e)
         {
             CColumnInfo l_objColInfo=FillSelectFields();
-            if (mf != null)
+            if (m_eventArbitrageWatchConfiguration != null)
             {
-                mf(m_objMarketWatchAttribute, m_strSelectedConfiguration, l_objColInfo, this, m_nArbitrageWatchType);
+                m_eventArbitrageWatchConfiguration(m_objMarketWatchAttribute, m_strSelectedConfiguration, l_objColInfo, this, m_nArbitrageWatchType);
                 if (PortfolioName != "")
                 {
                     m_ComboBoxProfiles.Text = PortfolioName;

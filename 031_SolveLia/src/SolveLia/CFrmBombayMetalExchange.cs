@@ -16,7 +16,7 @@ namespace TickerPlant_UI
     /// This is a gridview-container used to show bombay metal exchange data
     /// Inherits functionality from frmUIBaseAsync
     /// </summary>
-    public class  CFrmBombayMetalExchange : frmUIBaseAsync
+    public partial class CFrmBombayMetalExchange : frmUIBaseAsync
     {
         #region Designer Variables
         private System.ComponentModel.IContainer components;

@@ -12,7 +12,7 @@ using FennoRel;
 
 namespace TickerPlant_UI
 {
-    public class CFrmBullionReport: frmUIBaseAsync
+    public partial class CFrmBullionReport: frmUIBaseAsync
     {
         // The refresh timer that m_objRefreshTimer_Tick handles (no piece of the window declared it).
         private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();

@@ -151,7 +151,11 @@ namespace TickerPlant_UI
 
             try
             {
-                m_objXmlDocReadFormProfile.Load(strColumnProfileFilePath);
+                // Through a stream: the path names the file File.Exists saw, which Load(string) would take as a URL.
+                using (FileStream objStream = new FileStream(strColumnProfileFilePath, FileMode.Open, FileAccess.Read))
+                {
+                    m_objXmlDocReadFormProfile.Load(objStream);
+                }
 
                 if (m_objXmlDocReadFormProfile.HasChildNodes)
                 {

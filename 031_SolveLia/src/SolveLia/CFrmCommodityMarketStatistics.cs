@@ -14,6 +14,8 @@ namespace TickerPlant_UI
     {
         // The refresh timer that m_objRefreshTimer_Tick handles (no piece of the window declared it).
         private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();
+        // The spot instrument's name in the instrument combo (as the forex windows' own TERMINAL_SPOT).
+        private const string TERMINAL_SPOT = "SPOT";
 
         // Parameters
         object m_nLockVar = new Object();

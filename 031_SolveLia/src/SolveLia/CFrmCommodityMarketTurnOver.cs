@@ -17,7 +17,7 @@ namespace TickerPlant_UI
     /// This class displays data of Commodity - Market TurnOver.
     /// This is inherited from frmUIBaseAsync.
     /// </summary>
-    public class CFrmCommodityMarketTurnOver : frmUIBaseAsync
+    public partial class CFrmCommodityMarketTurnOver : frmUIBaseAsync
     {
         // The refresh timer that m_objRefreshTimer_Tick handles (no piece of the window declared it).
         private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();

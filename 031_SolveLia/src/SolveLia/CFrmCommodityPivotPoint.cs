@@ -62,7 +62,7 @@ using TickerPlant_CMOTSNews;
 
 namespace TickerPlant_UI
 {
-    public class CFrmCommodityPivotPoint : frmUIBaseAsync
+    public partial class CFrmCommodityPivotPoint : frmUIBaseAsync
     {
         #region CONSTANTS
 

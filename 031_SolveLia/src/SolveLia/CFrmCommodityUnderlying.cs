@@ -15,7 +15,7 @@ using TickerPlant_NCDEX;
 
 namespace TickerPlant_UI
 {
-    public class CFrmCommodityUnderlying : frmUIBaseAsync
+    public partial class CFrmCommodityUnderlying : frmUIBaseAsync
     {
         // The refresh timer that m_objRefreshTimer_Tick handles (no piece of the window declared it).
         private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();
@@ -686,7 +686,7 @@ namespace TickerPlant_UI
             try
             {
                 CUIColumnInfo l_objFrmUISelectFieldsUnselectedColumn = new CUIColumnInfo();
-                FillColumnProfile(m_dgvGridView, out l_objFrmUISelectFieldsUnselectedColumn);
+                FillColumnProfile(m_dgvGridView, ref l_objFrmUISelectFieldsUnselectedColumn);
                 m_objColumnInfo = l_objFrmUISelectFieldsUnselectedColumn;
 
                 CUIColumnInfo l_objFrmUISelectFieldsDefaultColumn = new CUIColumnInfo();
@@ -709,10 +709,10 @@ namespace TickerPlant_UI
             try
             {
                 CUIColumnInfo l_objUnselectedColumns = new CUIColumnInfo();
-                FillColumnProfile(m_dgvGridView, out l_objUnselectedColumns);
+                FillColumnProfile(m_dgvGridView, ref l_objUnselectedColumns);
                 m_objColumnInfo = l_objUnselectedColumns;
                 WriteXmlUISettings(this.Name, m_objColumnInfo);
-                CTopMostMessageBox.Show(CUIConstants.SOLVELIA_COLUMN_PROFILE_SAVE,
+                CTopMostMessageBox.Show(SOLVELIA_COLUMN_PROFILE_SAVE,
                                         "Ticker MVT™",
                                         MessageBoxButtons.OK,
                                         MessageBoxIcon.Information);
@@ -974,7 +974,7 @@ namespace TickerPlant_UI
             try
             {
                 CUIColumnInfo l_objUnselectedColumns = new CUIColumnInfo();
-                FillColumnProfile(m_dgvGridView, out l_objUnselectedColumns);
+                FillColumnProfile(m_dgvGridView, ref l_objUnselectedColumns);
                 m_objColumnInfo = l_objUnselectedColumns;
             }
             catch (Exception l)
@@ -1002,7 +1002,7 @@ namespace TickerPlant_UI
                 if (m_objColumnInfo == null)
                 {
                     m_objColumnInfo = new CUIColumnInfo();
-                    ReadWebUISettings(this.Name, out m_objColumnInfo);
+                    ReadWebUISettings(this.Name, ref m_objColumnInfo);
                 }
                 else
                 {
@@ -1025,7 +1025,7 @@ namespace TickerPlant_UI
                 else
                 {
                     m_objVisualSetting = new CVisualSettingStructure();
-                    ReadWebVisualSettings(this.Name, out m_objVisualSetting);
+                    ReadWebVisualSettings(this.Name, ref m_objVisualSetting);
                     m_objVisualSettingWorkSpace = m_objVisualSetting;
                     SetVisualSetting(m_objVisualSetting);
                 }
@@ -1128,7 +1128,7 @@ namespace TickerPlant_UI
                 int l_nSegment = 0;
                 int l_nInstrumentType = 0;
                 string l_strInstrument = "";
-                string l_strKey;
+                string l_strKey = "";
 
                 int l_lStrikePrice;
                 int l_nFTCode = 0;
@@ -1326,7 +1326,7 @@ namespace TickerPlant_UI
                                 // If CreateKey fails on any row, the whole method returns. Rows
                                 // after it keep no Key, and the zero-blanking pass does not run
                                 // for them.
-                                if (-1 == CMCXSpotTouchlineDetail.CreateKey(l_nSegment, l_nInstrumentType, l_nFTCode, l_lInstrumentIdentifier, out l_strKey))
+                                if (-1 == CMCXSpotTouchlineDetail.CreateKey(l_nSegment, l_nInstrumentType, l_nFTCode, l_lInstrumentIdentifier, ref l_strKey))
                                     return;
 
                                 m_objDataSet.Tables[0].Rows[l_nRowIndex]["Key"] = l_strKey;
@@ -1338,7 +1338,7 @@ namespace TickerPlant_UI
                                 l_nInstrumentType = (int)CNCDEX.enmInstrumentType.FUTCOM;
                                 // For NCDEX, the key is built from the symbol bytes rather than
                                 // from the instrument identifier and expiry.
-                                if (-1 == CNCDEXSpotTouchlineDetail.CreateKey(l_nSegment, l_nInstrumentType, l_nFTCode, Encoding.ASCII.GetBytes(l_strSymbol), out l_strKey))
+                                if (-1 == CNCDEXSpotTouchlineDetail.CreateKey(l_nSegment, l_nInstrumentType, l_nFTCode, Encoding.ASCII.GetBytes(l_strSymbol), ref l_strKey))
                                     return;
 
                                 m_objDataSet.Tables[0].Rows[l_nRowIndex]["Key"] = l_strKey;
@@ -1351,7 +1351,7 @@ namespace TickerPlant_UI
                                 // For NSE, the key takes the instrument name, expiry seconds,
                                 // scaled strike and option type. "XX" stands in when the option
                                 // type is blank or the column is missing.
-                                if (-1 == CNSEFAOTouchlineDetail.CreateKey(l_nSegment, l_nInstrumentType, l_nFTCode, Encoding.ASCII.GetBytes(l_strInstrument), l_lExpiryDate, l_lStrikePrice, Encoding.ASCII.GetBytes(l_lOptionTypeChar), out l_strKey))
+                                if (-1 == CNSEFAOTouchlineDetail.CreateKey(l_nSegment, l_nInstrumentType, l_nFTCode, Encoding.ASCII.GetBytes(l_strInstrument), l_lExpiryDate, l_lStrikePrice, Encoding.ASCII.GetBytes(l_lOptionTypeChar), ref l_strKey))
                                     return;
                                 m_objDataSet.Tables[0].Rows[l_nRowIndex]["Key"] = l_strKey;
                                 strDate = l_strSymbol.Trim() + " " + l_strSpotKey;
@@ -1637,7 +1637,7 @@ namespace TickerPlant_UI
             {
                 // The request structure was built before StartAsyncProcess. Its 1195 filter
                 // carries the last MaxTimeStamp the server sent, or -1 for a full load.
-                RaiseBaseEvent(this, m_stRequestStructure, out m_objDataSet);
+                RaiseBaseEvent(this, m_stRequestStructure, ref m_objDataSet);
                 if (m_objDataSet.Tables.Count != 0)
                 {
                     CreateChartKey();

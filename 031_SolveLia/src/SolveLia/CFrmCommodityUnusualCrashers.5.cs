@@ -395,7 +395,7 @@ namespace TickerPlant_UI
 
                         // This runs only when nothing above threw; any exception in this block
                         // skips it and the flag below.
-                        ab.Start();
+                        m_objRefreshTimer.Start();
                         m_bRefreshTimer = true;
                     }
                 }
@@ -595,12 +595,12 @@ namespace TickerPlant_UI
                     if (z == false)
                     {
                         FormAndProcessRequest();
-                        ab.Start();
+                        m_objRefreshTimer.Start();
                     }
                 }
                 else
                 {
-                    ab.Stop();
+                    m_objRefreshTimer.Stop();
                 }
                 // z is reset on every visibility change, so a true value suppresses only the next
                 // show.

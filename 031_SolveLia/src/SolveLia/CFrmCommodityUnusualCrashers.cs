@@ -323,7 +323,7 @@ namespace TickerPlant_UI
                             // list always shows the literal "FUTURE".
                             TickerPlant_Common.CCommonFunctions.GetStringForInstrument((int)CExchange.NCDEX,
                                                           (int)CExchangeInstrument.NCDEX_FUTURE,
-                                                          out szInstrumentName);
+                                                          ref szInstrumentName);
                             m_TPComboBoxMCXInstrumentType.Items.Add("FUTURE");
                         }
                        
@@ -355,7 +355,7 @@ namespace TickerPlant_UI
                         {
                             TickerPlant_Common.CCommonFunctions.GetStringForInstrument((int)CExchange.BSECOM,
                                                           (int)CExchangeInstrument.BSECOM_FUTURE,
-                                                          out szInstrumentName);
+                                                          ref szInstrumentName);
                             m_TPComboBoxMCXInstrumentType.Items.Add("FUTURE");
                         }
                        
@@ -388,7 +388,7 @@ namespace TickerPlant_UI
                             // added.
                             TickerPlant_Common.CCommonFunctions.GetStringForInstrument((int)CExchange.NMCE,
                                                           (int)CExchangeInstrument.NCDEX_FUTURE,
-                                                          out szInstrumentName);
+                                                          ref szInstrumentName);
                             m_TPComboBoxMCXInstrumentType.Items.Add("FUTURE");
                         }
                        

@@ -18,7 +18,7 @@ namespace TickerPlant_UI
     /// <summary>
     /// This window is used for displaying the warehouse report details.
     /// </summary>
-    public class CFrmCommodityWareHouseReport : frmUIBaseAsync, IGeneralUIWindow
+    public partial class CFrmCommodityWareHouseReport : frmUIBaseAsync, IGeneralUIWindow
     {
         #region private variables
         private object m_nLockVar = new object();
@@ -846,7 +846,7 @@ namespace TickerPlant_UI
                 }
                 else
                 {
-                    this.m_TxtBoxLabel.BackColor = FennoRel.CUIConstants.Terminal_MarketWatch_Default_LblBackColor;
+                    this.m_TxtBoxLabel.BackColor = CUIConstants.Terminal_MarketWatch_Default_LblBackColor;
                 }
                 if (!f_objVisualSettings.m_stLblForeColor.IsEmpty)
                 {
@@ -854,7 +854,7 @@ namespace TickerPlant_UI
                 }
                 else
                 {
-                    this.m_TxtBoxLabel.ForeColor = FennoRel.CUIConstants.Terminal_MarketWatch_Default_LblForeColor;
+                    this.m_TxtBoxLabel.ForeColor = CUIConstants.Terminal_MarketWatch_Default_LblForeColor;
                 }
                 if (f_objVisualSettings.m_strLblFontName == null || f_objVisualSettings.m_nLblFontSize == 0)
                 {
@@ -1671,7 +1671,7 @@ namespace TickerPlant_UI
                 // Export requires the privilege, data rows, more columns than the fixed link
                 // count, and the global export switch. Any missing condition disables the menu
                 // item.
-                if (FennoRel.CUIFunctions.IsUserPrivilegesAllowed((int)SEGMENT.UI_PRESENTATIONS, (int)PresentationChildSegment_InstrumentType.EXPORT_EXCEL) == (short)USER_PRIVILEGES.NOT_ALLOWED)
+                if (CUIFunctions.IsUserPrivilegesAllowed((int)SEGMENT.UI_PRESENTATIONS, (int)PresentationChildSegment_InstrumentType.EXPORT_EXCEL) == (short)USER_PRIVILEGES.NOT_ALLOWED)
                 {
                     m_ToolStripMenuItemExportExcel.Enabled = false;
                 }
@@ -2807,7 +2807,7 @@ namespace TickerPlant_UI
                 l_objSymbolToMarketWatch = (ArrayList)m_objKey.Clone();
                 if (l_objSymbolToMarketWatch.Count != 0)
                 {
-                    FennoRel.CUIFunctions.InsertMsgCode(ref l_objSymbolToMarketWatch);
+                    CUIFunctions.InsertMsgCode(ref l_objSymbolToMarketWatch);
                     fireEventExportToMarketWatch(l_objSymbolToMarketWatch);
                     l_objSymbolToMarketWatch.Clear();
                 }

@@ -14,7 +14,7 @@ using TickerPlant_Common;
 
 namespace TickerPlant_UI
 {
-    public class CFrmCottonAssociationIndia : frmUIBaseAsync
+    public partial class CFrmCottonAssociationIndia : frmUIBaseAsync
     {
         private const int TERMINAL_KEY_CONSTANT_FOR_INDEX = 1;
 

@@ -81,8 +81,8 @@ namespace TickerPlant_UI
         public const string TERMINAL_EQUITY_DELIVERY_REPORT_NEG_FIFTY_GR_EQ_NEG_THIRTY = "-50>=-30";
 
         /// <summary>
-        /// The host subscribes to these events to supply index names for each exchange, passing
-        /// this form back to be filled.
+        /// The host subscribes to these events to supply index names for each exchange, handing
+        /// the names over in an ArrayList.
         /// </summary>
         // delegate m_objGetGarnoTecNames: declared once, in CFrmEQDeliveryReport.3.cs (the form 046 fits; this piece repeated it in another form)
         public event m_objGetGarnoTecNames m_eventGetGarnoTecNames;

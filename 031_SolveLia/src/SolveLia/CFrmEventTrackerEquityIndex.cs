@@ -30,6 +30,9 @@ namespace TickerPlant_UI
         private CEventTrackerConfiguration m_objEventTrackerConfiguration = new CEventTrackerConfiguration();
         private CFrmUIVisualSettings m_objVisualSettings;
         private string m_strPreferredExchange = "";
+        private Size m_objResizeSize;        // the size before a maximise/float, put back after it
+        private Point m_objFloatLocation;    // the MDI position before the window floats
+        private bool m_bIsPanelHeaderVisible;
         #endregion
 
         #region Constants

@@ -12,5 +12,6 @@ namespace TickerPlant_UI
         private System.Drawing.Point m_prevLocation;
         private System.Drawing.Size m_size;
         private string m_strPreferredExchange = "";
+        private System.Windows.Forms.Timer m_objUpdateTimer = new System.Windows.Forms.Timer();
     }
 }

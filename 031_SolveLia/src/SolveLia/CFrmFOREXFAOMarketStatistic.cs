@@ -751,7 +751,7 @@ namespace TickerPlant_UI
                 }
 
                 // If CreateKey returns -1, the method returns and leaves the Key cell unchanged.
-                if (-1 == TickerPlant_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(l_nExchange, l_ninstNameCode, l_nFTCode, l_nIdentifierOfUnderline, Encoding.ASCII.GetBytes(l_strOptionType), l_nExpiryDate, l_nStrikePrice, out l_strBroadcatString))
+                if (-1 == TickerPlant_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(l_nExchange, l_ninstNameCode, l_nFTCode, l_nIdentifierOfUnderline, Encoding.ASCII.GetBytes(l_strOptionType), l_nExpiryDate, l_nStrikePrice, ref l_strBroadcatString))
                 {
                     return;
                 }
@@ -780,7 +780,7 @@ namespace TickerPlant_UI
                     l_nExpiryDate = (int)l_Span.TotalSeconds;
                 }
 
-                if (-1 == TickerPlant_NCX.CNCXFAOTouchlineDetail.CreateKey(l_nExchange, l_ninstNameCode, l_nFTCode, Encoding.ASCII.GetBytes(l_strInstrumentName), l_nExpiryDate, l_nStrikePrice, Encoding.ASCII.GetBytes(l_strOptionType), out l_strBroadcatString))
+                if (-1 == TickerPlant_NCX.CNCXFAOTouchlineDetail.CreateKey(l_nExchange, l_ninstNameCode, l_nFTCode, Encoding.ASCII.GetBytes(l_strInstrumentName), l_nExpiryDate, l_nStrikePrice, Encoding.ASCII.GetBytes(l_strOptionType), ref l_strBroadcatString))
                 {
                     return;
                 }
@@ -1494,7 +1494,7 @@ namespace TickerPlant_UI
                                 l_nExpiryDate = 0;
                             }
 
-                            if (-1 == TickerPlant_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(l_nExchange, l_ninstNameCode, l_nFTCode, l_nIdentifierOfUnderline, Encoding.ASCII.GetBytes(l_strOptionType), l_nExpiryDate, l_nStrikePrice, out l_strBroadcatString))
+                            if (-1 == TickerPlant_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(l_nExchange, l_ninstNameCode, l_nFTCode, l_nIdentifierOfUnderline, Encoding.ASCII.GetBytes(l_strOptionType), l_nExpiryDate, l_nStrikePrice, ref l_strBroadcatString))
                             {
                                 // If any row fails CreateKey, the whole method ends there. Later
                                 // rows keep empty keys, and the symbol and expiry lists stay
@@ -1534,7 +1534,7 @@ namespace TickerPlant_UI
                                 l_nExpiryDate = (int)l_Span.TotalSeconds;
                             }
 
-                            if (-1 == TickerPlant_NCX.CNCXFAOTouchlineDetail.CreateKey(l_nExchange, l_ninstNameCode, l_nFTCode, Encoding.ASCII.GetBytes(l_strInstrumentName), l_nExpiryDate, l_nStrikePrice, Encoding.ASCII.GetBytes(l_strOptionType), out l_strBroadcatString))
+                            if (-1 == TickerPlant_NCX.CNCXFAOTouchlineDetail.CreateKey(l_nExchange, l_ninstNameCode, l_nFTCode, Encoding.ASCII.GetBytes(l_strInstrumentName), l_nExpiryDate, l_nStrikePrice, Encoding.ASCII.GetBytes(l_strOptionType), ref l_strBroadcatString))
                             {
                                 return;
                             }

@@ -382,7 +382,7 @@ namespace TickerPlant_UI
 			this.m_LabelExchange.Name = "m_LabelExchange";
 			this.m_LabelExchange.Size = new System.Drawing.Size(54, 13);
 			this.m_LabelExchange.TabIndex = 0;
-			this.m_LabelExchange.Text = this.TERMINAL_COLUMN_TOOL_TIP_EXCHANGE;
+			this.m_LabelExchange.Text = TERMINAL_COLUMN_TOOL_TIP_EXCHANGE;
 			// 
 			// m_ContextMenuStrip
 			// 
@@ -507,7 +507,7 @@ namespace TickerPlant_UI
 			this.m_ToolStripMenuItemTitle.CheckState = System.Windows.Forms.CheckState.Checked;
 			this.m_ToolStripMenuItemTitle.Name = "m_ToolStripMenuItemTitle";
 			this.m_ToolStripMenuItemTitle.Size = new System.Drawing.Size(112, 22);
-			this.m_ToolStripMenuItemTitle.Text = this.TERMINAL_COLUMN_DISPLAY_NAME_TITLE;
+			this.m_ToolStripMenuItemTitle.Text = TERMINAL_COLUMN_DISPLAY_NAME_TITLE;
 			this.m_ToolStripMenuItemTitle.CheckedChanged += new System.EventHandler(this.m_ToolStripMenuItemTitle_CheckedChanged);
 			// 
 			// m_ToolStripMenuItemFloat

@@ -7,6 +7,7 @@ namespace TickerPlant_UI
     public partial class CFrmForexPivotPoint
     {
         private System.Drawing.Size ReSize;
+        private bool LoadFlag;
         private const string TERMINAL_UIBASE_COLUMNINFO_FORMULA = "Formula";
         private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();
         private CFrmUIVisualSettings m_objVisualSettings;

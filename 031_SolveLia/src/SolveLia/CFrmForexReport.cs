@@ -645,11 +645,11 @@ namespace TickerPlant_UI
         CUIColumnInfo l_objUserColumnInfo = new CUIColumnInfo();
         // The current on-screen layout becomes the user profile shown in the dialog, next to the
         // default profile for this form name.
-        this.FillColumnProfile(this.m_dgvGridView, out l_objUserColumnInfo);
+        this.FillColumnProfile(this.m_dgvGridView, ref l_objUserColumnInfo);
         this.m_objColumnInfo = l_objUserColumnInfo;
 
         CUIColumnInfo l_objDefaultColumnInfo = new CUIColumnInfo();
-        this.ReturnDefaultProfile(out l_objDefaultColumnInfo, this.Name);
+        this.ReturnDefaultProfile(ref l_objDefaultColumnInfo, this.Name);
         this.m_objFrmUISelectFields = new CFrmUISelectFields(l_objDefaultColumnInfo, this.m_objColumnInfo);
         this.m_objFrmUISelectFields.m_eventApplySelectFields += new CFrmUISelectFields.m_objApplySelectFields(this.m_objFrmUISelectFields_m_eventApplySelectFields);
         this.m_objFrmUISelectFields.TopMost = true;
@@ -666,7 +666,7 @@ namespace TickerPlant_UI
       try
       {
         CUIColumnInfo l_objUserColumnInfo = new CUIColumnInfo();
-        this.FillColumnProfile(this.m_dgvGridView, out l_objUserColumnInfo);
+        this.FillColumnProfile(this.m_dgvGridView, ref l_objUserColumnInfo);
         this.m_objColumnInfo = l_objUserColumnInfo;
         WriteXmlUISettings(this.Name, m_objColumnInfo);
         CTopMostMessageBox.Show(SOLVELIA_COLUMN_PROFILE_SAVE, "Ticker MVT™", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -1214,7 +1214,7 @@ namespace TickerPlant_UI
         // Reordering columns rebuilds the profile from the grid, so Select Fields and saving see
         // the new order.
         CUIColumnInfo l_objUserColumnInfo = new CUIColumnInfo();
-        this.FillColumnProfile(this.m_dgvGridView, out l_objUserColumnInfo);
+        this.FillColumnProfile(this.m_dgvGridView, ref l_objUserColumnInfo);
         this.m_objColumnInfo = l_objUserColumnInfo;
       }
       catch (Exception ex)
@@ -1272,7 +1272,7 @@ namespace TickerPlant_UI
     /// </summary>
     public void l_objForexSourceList_m_objEventProcessRequest(object f_objWindow, tagInfoFeedRequestStructure f_stInfoFeedRequestStructure, ref DataSet m_objDataSet)
         {
-            this.RaiseBaseEvent(f_objWindow, f_stInfoFeedRequestStructure, out m_objDataSet);
+            this.RaiseBaseEvent(f_objWindow, f_stInfoFeedRequestStructure, ref m_objDataSet);
         }
 
     private void m_dgvGridView_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
@@ -1570,7 +1570,7 @@ namespace TickerPlant_UI
                 {
                   // The key is built from the Symbol value before its leading S or F is stripped
                   // below, so the strip must stay after key creation.
-                  if (-1 == CINTL_FOREXSpotTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentType, l_nExchangeInstCode, System.Text.ASCIIEncoding.ASCII.GetBytes(l_strInstrumentName), out l_Key))
+                  if (-1 == CINTL_FOREXSpotTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentType, l_nExchangeInstCode, System.Text.ASCIIEncoding.ASCII.GetBytes(l_strInstrumentName), ref l_Key))
                   {
                     return;
                   }
@@ -1578,7 +1578,7 @@ namespace TickerPlant_UI
                 }
                 else if (l_nSegmentId == 17)
                 {
-                  if (-1 == CTPContributorSpotTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentType, l_nExchangeInstCode, System.Text.ASCIIEncoding.ASCII.GetBytes(l_strInstrumentName), out l_Key))
+                  if (-1 == CTPContributorSpotTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentType, l_nExchangeInstCode, System.Text.ASCIIEncoding.ASCII.GetBytes(l_strInstrumentName), ref l_Key))
                   {
                     return;
                   }
@@ -1973,7 +1973,7 @@ namespace TickerPlant_UI
         {
           // The report data set is replaced by the response, so nothing from the previous report
           // survives a refresh.
-          this.RaiseBaseEvent(this, this.m_stRequestStructure, out this.m_objDataSet);
+          this.RaiseBaseEvent(this, this.m_stRequestStructure, ref this.m_objDataSet);
           if (this.m_objDataSet != null)
           {
             if (this.m_objDataSet.Tables.Count > 0)
@@ -1988,7 +1988,7 @@ namespace TickerPlant_UI
           // A fresh data set is created for every description request, so the callback never sees
           // tables from an earlier response.
           this.m_objDataSetSymbolDesc = new DataSet();
-          this.RaiseBaseEvent(this, this.m_stRequestStructure, out this.m_objDataSetSymbolDesc);
+          this.RaiseBaseEvent(this, this.m_stRequestStructure, ref this.m_objDataSetSymbolDesc);
         }
       }
     }

@@ -8,6 +8,20 @@ namespace TickerPlant_UI
 {
     public partial class CFrmIntradayBlockDeals : frmUIBaseAsync
     {
+        #region Fields the pieces use and none declared (family 04)
+        // Segment ids and instrument types the deals are sorted by (the TER_MSGSEGMENT_* ids of CCommonConstants; equity
+        // is instrument type 1 on BSE and NSE, as the delay checks (IsDelayExists(3, 1), (4, 1)) have it, 3 on MCX-SX
+        // (CMCX_SE_Constants.MCXSEInstrumentType.EQUITY)).
+        private enum SegmentId { BSEEQ = 3, NSEEQ = 4, MCX_SX = 34 }
+        private enum eExchangeCode { BSE = 3, NSE = 4, MCX_SX = 34 }
+        private new enum InstrumentType { EQUITY = 1, MCX_SX_EQUITY = 3 }
+        private enum enumERROR_TYPES { SystemError = 3 } // the UI error log (flag 3)
+        private System.Drawing.Size m_objOldSize;          // size before the window is maximised
+        private System.Drawing.Point m_objMDIOldLocation;  // MDI position before the window floats
+        private System.Drawing.Size m_objCurrentSize;
+        private Form m_DataForm;            // no piece assigns it: closing sends no delete request (see report)
+        #endregion
+
         #region Delegates
 
         /// <summary>

@@ -9,7 +9,7 @@ using TickerPlant_Common;
 
 namespace TickerPlant_UI
 {
-    public class CFrmLMECashPriceReport : frmUIBaseAsync, IGeneralUIWindow
+    public partial class CFrmLMECashPriceReport : frmUIBaseAsync, IGeneralUIWindow
     {
         private const int TERMINAL_WAREHOUSE_REPORT_METAL_BCAST_COUNT = 10;
         private const int TERMINAL_WAREHOUSE_REPORT_PLASTIC_BCAST_COUNT = 2;

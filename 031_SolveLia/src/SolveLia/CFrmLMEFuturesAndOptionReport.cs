@@ -1353,7 +1353,7 @@ namespace TickerPlant_UI
                 }
 
                 m_bMaximize = true;
-                frmUIBase.Maximise(this);
+                Maximise(this);
             }
             else
             {
@@ -1382,7 +1382,7 @@ namespace TickerPlant_UI
                     {
                         m_bMinimize = false;
                         m_bMaximize = true;
-                        frmUIBase.Maximise(this);
+                        Maximise(this);
                     }
                 }
                 else

@@ -24,7 +24,7 @@ namespace TickerPlant_UI
     /// Report window for LME metal quotes. It loads the report asynchronously, subscribes to
     /// broadcasts for each row's key, and updates and colours rows as touchline messages arrive.
     /// </summary>
-    public class CFrmLMEReport : frmUIBaseAsync, IGeneralUIWindow
+    public partial class CFrmLMEReport : frmUIBaseAsync, IGeneralUIWindow
     {
         #region Variable Declaration
       

@@ -24,7 +24,7 @@ namespace TickerPlant_UI
     /// -	Provides utility to Maximize, Minimize, Restore, Export to MarketWatch, Chart.
     /// -	Provides utility to Set/Reset grid column.
     /// </summary>
-    public class CFrmLMEReportMorningEvaluation : frmUIBaseAsync, IGeneralUIWindow
+    public partial class CFrmLMEReportMorningEvaluation : frmUIBaseAsync, IGeneralUIWindow
     {
         #region Local Variables
 

@@ -352,7 +352,7 @@ namespace TickerPlant_UI
                         // for saving.
                         if (m_stMarketDepthVisualSetting.m_bIsSaveTrue)
                         {
-                            EventMarketDepth_VS_List(m_stMarketDepthVisualSetting);
+                            m_eventMarketDepthVisualSettingsProcess(m_stMarketDepthVisualSetting);
                         }
                         if (!m_bIsMarketDepthHighlightBidAsk && m_SingleListViewBid.Height == m_stMarketDepthVisualSetting.m_nFontSize)
                         {
@@ -462,7 +462,7 @@ namespace TickerPlant_UI
                 m_objDockLocation = this.Location;
                 this.MdiParent = null;
                 m_bIsFloat = true;
-                EventMarketDepthMDI(this);
+                m_eventFloatWindow(this);
 
             }
             else
@@ -471,8 +471,8 @@ namespace TickerPlant_UI
                 // can move the window.
                 this.Location = m_objDockLocation;
                 m_bIsFloat = false;
-                if (EventMarketDepthMDI != null)
-                    m_EventMarketDepthChildMDi(this);
+                if (m_eventUnFloatWindow != null)
+                    m_eventUnFloatWindow(this);
                 this.Location = m_objDockLocation;
                 this.Size = m_objDockSize;
             }
@@ -751,8 +751,8 @@ namespace TickerPlant_UI
         /// <param name="f_objWindow">This is the Windows Reference</param>
         public void fireEventCopyObject(object f_objWindow)
         {
-            if (EventCopyObject != null)
-                EventCopyObject(f_objWindow);
+            if (m_eventCopyObject != null)
+                m_eventCopyObject(f_objWindow);
         }
 
         /// <summary>
@@ -762,8 +762,8 @@ namespace TickerPlant_UI
         /// <param name="f_objWindow">This is the Windows Reference</param>
         public void fireEventCutObject(object f_objWindow)
         {
-            if (EventCutObject != null)
-                EventCutObject(f_objWindow);
+            if (m_eventCutObject != null)
+                m_eventCutObject(f_objWindow);
         }
 
         /// <summary>
@@ -867,8 +867,8 @@ namespace TickerPlant_UI
             if (!IsLinkMktDepth)
             {
                 IsLinkMktDepth = true;
-                if (EventCallBooksMarketByOrder != null)
-                    EventCallBooksMarketByOrder(this);
+                if (m_eventLinked != null)
+                    m_eventLinked(this);
                 m_ButtonLinkUnlink.BackgroundImage = Resources.Unlink;
                 m_ButtonLinkUnlink.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 
@@ -878,8 +878,8 @@ namespace TickerPlant_UI
             else if (IsLinkMktDepth)
             {
                 IsLinkMktDepth = false;
-                if (EventUnlinkBooksMarketByOrder != null)
-                    EventUnlinkBooksMarketByOrder(this);
+                if (m_eventUnlinked != null)
+                    m_eventUnlinked(this);
 
                 m_ButtonLinkUnlink.BackgroundImage = Resources.Link;
                 m_ButtonLinkUnlink.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
@@ -954,8 +954,8 @@ namespace TickerPlant_UI
                 string strHdDragItemSource = (string)e.Data.GetData(typeof(String).ToString());
                 string[] strHdDragItemSourceSplit = strHdDragItemSource.Split(';');
                 string strToken = strHdDragItemSourceSplit[3];
-                if (EventIntializeSym_MD != null)
-                    EventIntializeSym_MD(this, (strHdDragItemKey), (strHdDragItemTag));
+                if (m_EvntProcessMktDepthOnDragDrop != null)
+                    m_EvntProcessMktDepthOnDragDrop(this, (strHdDragItemKey), (strHdDragItemTag));
                 // The window is brought to the front so the newly loaded symbol is in view.
                 this.BringToFront();
             }

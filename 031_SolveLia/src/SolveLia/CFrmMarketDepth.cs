@@ -439,7 +439,7 @@ namespace TickerPlant_UI
 
             // Subscribes to the symbol search panel. A search result made there is then passed
             // back into this window for processing.
-            m_objLorvaDexPanelSymblSearch.m_EventDataProcess += new FennoRel.CTickerPlantPanelSymblSearch.m_DelDataProcess(m_objLorvaDexPanelSymblSearch_m_EventDataProcess);
+            m_objLorvaDexPanelSymblSearch.m_EventDataProcess += new FennoRel.CTickerPlantPanelSymblSearch.m_DelDataProcess(m_objTickerPlantPanelSymblSearch_m_EventDataProcess);
 
 
             // Runs the shared base helper on this form. It has to come after InitializeComponent

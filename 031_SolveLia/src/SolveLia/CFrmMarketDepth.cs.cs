@@ -22,6 +22,13 @@ namespace TickerPlant_UI
 {
     public partial class CFrmMarketDepth : Form, IGeneralUIWindow
     {
+        #region Fields the pieces use and none declared (family 04)
+        // Segment ids the depth window's labels switch on: the exchanges the feed numbers (CCommonConstants.TerminalMessageSegment)
+        // keep those ids; the ones no file numbers get ids from 101 up, one each, so each case stays apart.
+        private enum enumSegmentNames { MCX = 2, COMEX = 5, DJINDICES = 6, LMEOTC = 7, NYMEX = 8, NCDEX = 9, INTLFOREX = 12, NMCE = 15, GLOBAL_INDICES = 42, SGX = 45, ICEU = 46, CBOT = 48, CME = 49, LIFFE = 54, GBOT = 55, DCE = 57,
+            MCXCOM = 101, MCXBFX = 102, MCXIRD = 103, MCXALU = 104, MCXCPR = 105, MCXENE = 106, NSECDX = 107, KCBT = 108, CBOE = 109, GLOBECOM = 110, DJFOREX = 111, CMOTS = 112, BURSAMALAYSIA = 113 }
+        #endregion
+
         #region Methods
 
         /// <summary>

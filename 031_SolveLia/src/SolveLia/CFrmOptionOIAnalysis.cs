@@ -30,7 +30,7 @@ using System.Data;
 
 namespace TickerPlant_UI
 {
-    public class CFrmOptionOIAnalysis : frmUIBase, IGeneralUIWindow
+    public partial class CFrmOptionOIAnalysis : frmUIBase, IGeneralUIWindow
     {
         #region Constants
 
@@ -1670,7 +1670,7 @@ namespace TickerPlant_UI
                     EnableDisableGridContent();
                 }
                 ContextMenuStrip = m_ContextMenuStrip;
-                m_ToolStripMenuItemHeader.Checked = ac;
+                m_ToolStripMenuItemHeader.Checked = m_bIsHeaderVisible;
                 m_ToolStripMenuItemTitle.Checked = m_bIsTitileVisible;
                 m_ToolStripMenuItemFloat.Checked = m_bIsFloatWindow;
                 m_ToolStripMenuItemLabel.Checked = m_bIsLabelVisible;
@@ -1934,12 +1934,12 @@ namespace TickerPlant_UI
             if (m_ToolStripMenuItemHeader.Checked == true)
             {
                 m_PanelHeader.Visible = true;
-                ac = true;
+                m_bIsHeaderVisible = true;
             }
             else
             {
                 m_PanelHeader.Visible = false;
-                ac = false;
+                m_bIsHeaderVisible = false;
             }
         }
         private void m_dgvGridView_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)

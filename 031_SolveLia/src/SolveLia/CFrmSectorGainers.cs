@@ -860,7 +860,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                if (CUIFunctions.IsUserPrivilegesAllowed((int)TickerPlant_Global.SEGMENT_ID.INT_TERMINAL_TOOLS, (int)INSTRUMENT_TYPE.INT_TERMINAL_TOOLS_WINDOW_EXPORT_TO_EXCEL) == 0)
+                if (CUIFunctions.IsUserPrivilegesAllowed((int)SEGMENT_ID.INT_TERMINAL_TOOLS, (int)INSTRUMENT_TYPE.INT_TERMINAL_TOOLS_WINDOW_EXPORT_TO_EXCEL) == 0)
                 {
                     m_ToolStripMenuItemExportExcel.Enabled = false;
                 }

@@ -128,7 +128,7 @@ namespace TickerPlant_UI
                 m_nGridViewStartYLocation = m_dgvGridView.Location.Y;
 
                 this.Size = new System.Drawing.Size(m_nWidth, m_nHeight);
-                m_nMinimizeWindowSize = this.Size;
+                bd = this.Size;
 
                 m_objDataTable = new DataTable();
                 m_objDataTable.Columns.Add("Description");
@@ -179,7 +179,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                m_nMinimizeWindowSize = this.Size;
+                bd = this.Size;
                 if (!CheckWorkSpaceLoad)
                 {
                     SetAttributes();
@@ -676,7 +676,7 @@ namespace TickerPlant_UI
                 }
                 // Changing ControlBox and Text alters the window frame, so the size captured when
                 // the context menu opened is put back.
-                Size = m_nMinimizeWindowSize;
+                Size = bd;
             }
             catch (System.Exception ex)
             {
@@ -1047,7 +1047,7 @@ namespace TickerPlant_UI
 
                         // Both branches stamp the last-update text from the message header. The
                         // stamp is then shown in the title and used in the Excel export heading.
-                        nMsgTimeStamp = objLorvaDexIntlFOREXTouchline.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
+                        nMsgTimeStamp = objLorvaDexIntlFOREXTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
                         dtTime = ConvertTimeStampToDate(nMsgTimeStamp);
                         m_strLastUpdateTime = dtTime.ToString("dd-MMMM-yyyy hh:mm");
                         if (m_strLastUpdateTime != "")
@@ -1067,15 +1067,15 @@ namespace TickerPlant_UI
                                 objvaluesArrayList.Add(dbBidVol); //Add Bid Price
                                 dbAskVol = Convert.ToDouble(objLorvaDexIntlFOREXTouchline.m_nAskRate * objLorvaDexIntlFOREXTouchline.m_nPriceMultiplier);
                                 objvaluesArrayList.Add(dbAskVol); //Add Ask Price
-                                dbCurrentPrice = Convert.ToDouble(objLorvaDexIntlFOREXTouchline.m_objLorvaDexIntlFOREXOHLC.m_nCloseRate * objLorvaDexIntlFOREXTouchline.m_nPriceMultiplier);
+                                dbCurrentPrice = Convert.ToDouble(objLorvaDexIntlFOREXTouchline.m_objTickerPlantIntlFOREXOHLC.m_nCloseRate * objLorvaDexIntlFOREXTouchline.m_nPriceMultiplier);
                                 objvaluesArrayList.Add(dbCurrentPrice); //Add Current Price
                                 dbPreviousClosePrice = Convert.ToDouble(objLorvaDexIntlFOREXTouchline.m_nPreviousCloseRate * objLorvaDexIntlFOREXTouchline.m_nPriceMultiplier);
                                 objvaluesArrayList.Add(dbPreviousClosePrice); //Add Previous Close Price
                                 dbNetChange = Convert.ToDouble(objLorvaDexIntlFOREXTouchline.m_nNetChange * objLorvaDexIntlFOREXTouchline.m_nPriceMultiplier);
                                 dbPercentNetChg = Convert.ToDouble(objLorvaDexIntlFOREXTouchline.m_nPercentNetChange / 100);
-                                dbHighPrice = Convert.ToDouble(objLorvaDexIntlFOREXTouchline.m_objLorvaDexIntlFOREXOHLC.m_nHighRate * objLorvaDexIntlFOREXTouchline.m_nPriceMultiplier);
+                                dbHighPrice = Convert.ToDouble(objLorvaDexIntlFOREXTouchline.m_objTickerPlantIntlFOREXOHLC.m_nHighRate * objLorvaDexIntlFOREXTouchline.m_nPriceMultiplier);
                                 objvaluesArrayList.Add(dbHighPrice); //Add High Price
-                                dbLowPrice = Convert.ToDouble(objLorvaDexIntlFOREXTouchline.m_objLorvaDexIntlFOREXOHLC.m_nLowRate * objLorvaDexIntlFOREXTouchline.m_nPriceMultiplier);
+                                dbLowPrice = Convert.ToDouble(objLorvaDexIntlFOREXTouchline.m_objTickerPlantIntlFOREXOHLC.m_nLowRate * objLorvaDexIntlFOREXTouchline.m_nPriceMultiplier);
                                 objvaluesArrayList.Add(dbLowPrice); //Add Low Price
 
                                 // The latest cross values are cached under the contract key, so a
@@ -1660,7 +1660,7 @@ namespace TickerPlant_UI
         /// </summary>
         private void m_ContextMenuStrip_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            m_nMinimizeWindowSize = this.Size;
+            bd = this.Size;
         }
         #endregion
     }

@@ -21,6 +21,23 @@ namespace TickerPlant_UI
     public partial class CFrmTechnical : frmUIBaseAsync
     {
         // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        // Header tooltips of the indicator columns (no file gives their texts: each names its indicator).
+        private const string TERMINAL_TOOLTIP_COLUMN_20_DMA = "20 Day Moving Average";
+        private const string TERMINAL_TOOLTIP_COLUMN_50_DMA = "50 Day Moving Average";
+        private const string TERMINAL_TOOLTIP_COLUMN_100_DMA = "100 Day Moving Average";
+        private const string TERMINAL_TOOLTIP_COLUMN_200_DMA = "200 Day Moving Average";
+        private const string TERMINAL_TOOLTIP_COLUMN_20_EMA = "20 Day Exponential Moving Average";
+        private const string TERMINAL_TOOLTIP_COLUMN_50_EMA = "50 Day Exponential Moving Average";
+        private const string TERMINAL_TOOLTIP_COLUMN_100_EMA = "100 Day Exponential Moving Average";
+        private const string TERMINAL_TOOLTIP_COLUMN_200_EMA = "200 Day Exponential Moving Average";
+        private const string TERMINAL_TOOLTIP_COLUMN_ADX = "Average Directional Index";
+        private const string TERMINAL_TOOLTIP_COLUMN_MACD = "Moving Average Convergence Divergence";
+        private const string TERMINAL_TOOLTIP_COLUMN_MACD_SIGNAL = "MACD Signal Line";
+        private const string TERMINAL_TOOLTIP_COLUMN_RSI = "Relative Strength Index";
+        private const string TERMINAL_TOOLTIP_COLUMN_PSAR = "Parabolic SAR";
+        private const string TERMINAL_TOOLTIP_COLUMN_SUPER_TREND = "Super Trend";
+
+        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
         private Point m_objLocationPrevLocWorkSpace;
         private Size m_objSizePrevWorkSpace;
 
@@ -1461,7 +1478,7 @@ namespace TickerPlant_UI
             // left out of the list.
             if (m_MenuItemUserDefined.Checked == true)
             {
-                string strPortfolioFolder = CCommonConstants.TERMINAL_APP_STARTUP_PATH + TERMINAL_SEPERATOR_DOUBLE_BACK_SLASH + m_strUserName + TERMINAL_SEPERATOR_DOUBLE_BACK_SLASH + @"Portfolio\Market Watch";
+                string strPortfolioFolder = CCommonConstants.TERMINAL_APP_STARTUP_PATH + TERMINAL_SEPERATOR_DOUBLE_BACK_SLASH + bu + TERMINAL_SEPERATOR_DOUBLE_BACK_SLASH + @"Portfolio\Market Watch";
 
                 strIniFileName = null;
                 strIniFileNameWithExtension = "";

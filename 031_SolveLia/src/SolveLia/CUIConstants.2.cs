@@ -38,6 +38,15 @@ namespace TickerPlant_UI
             ADR_PRICES = 1
         }
 
+        /// <summary>
+        /// Menu capabilities, the item of a privilege check whose group is 19 (the index drivers window's export).
+        /// No file gives the number: the first of the list.
+        /// </summary>
+        public enum MenuCapabilities
+        {
+            TICKER_ORIGINAL_MENU_CAPABILITIES_VIEW_EXPORT_TO_EXCEL = 1
+        }
+
         // Market Movement Forecast Enum
         public enum MarketMovementFrequeny
         {

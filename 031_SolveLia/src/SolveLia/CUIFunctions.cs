@@ -76,6 +76,12 @@ namespace TickerPlant_UI
         public enum USER_PRIVILEGES { EXPORT_TO_EXCEL = 19 }
         public enum USER_PRILEVEGS_SUBTYPE { EXPORT_TO_EXCEL_IN_EXCHNAGE_WATCH = 5 }
         public enum USER_PRIVILEGES_RETRUN_TYPE { SUCCESS_USER_NOT_ALLOWED = 0 }
+        // The same export check (19, 5; 0 not allowed) as the bullion report detail and the warehouse details name it.
+        public enum EFormModuleType { UFMReportExcel = 19 }
+        public enum EUserPrivileges { OpenForm = 5 }
+        public enum EPrivilegeStatus { NotAllowed = 0 }
+        public enum ENUM_EXCHANGE_TYPE { ENUM_AGGREGATED = 19 }
+        public enum USER_RIGHTS { TERMINAL_EXPORT = 5 }
 
         /// <summary>
         /// Module and right of a privilege check (IsUserPrivilegesAllowed takes the module as the group, the

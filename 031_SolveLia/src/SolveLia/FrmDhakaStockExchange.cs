@@ -119,7 +119,7 @@ namespace TickerPlant_UI
                 m_stRequestStructure = new tagInfoFeedRequestStructure();
                 m_stRequestStructure.l_btUserId = null;
                 m_stRequestStructure.l_btUserKey = null;
-                m_stRequestStructure.l_nMsgCode = Convert.ToInt16((int)(MsgCode.TERMINAL_DSE_INFO));
+                m_stRequestStructure.l_nMsgCode = Convert.ToInt16((int)(WebServiceConstant.MsgCode.TERMINAL_DSE_INFO));
                 m_stRequestStructure.l_nSegmentId = l_nMarketSegmentId;
                 m_stRequestStructure.l_nInstrumentType = l_nContract;
 

@@ -13,10 +13,41 @@ namespace TickerPlant_UI
 
         }
         /// <summary>
+        /// Filter fields of the bond calculators' "tag=value|" request for a bond's details: the symbol, the request
+        /// parameter (0 default, 1 add, 2 refresh, 3 modify), and for BSE currency derivatives the symbol and ISIN.
+        /// No file gives the numbers: 1 to 4 in the order the requests list them.
+        /// </summary>
+        public enum FIELD { SYMBOL = 1, REQUEST_TYPE = 2, ISIN_NUMBER = 3, EXCHANGE_SYMBOL = 4 }
+        /// <summary>Request parameter of a bond calculator's refresh (its REFRESH_REQUEST_PARAMETER, 2).</summary>
+        public enum ACTION_TYPES { REFRESH = 2 }
+        /// <summary>Request parameter whose answer replaces the selected row: the modify request (3).</summary>
+        public enum RequestType { STRING_QUERY = 3 }
+        /// <summary>
         /// Segment ids (ENUM_TICKERPLANT_SEGMENT_ID) of the currency derivative markets the forex F&amp;O statistics ask for:
         /// MCX-SX 34, NSE currency 35, BSE currency (the USE feed) 36.
         /// </summary>
         public enum MarketType { MCDX = 34, NSE_CURR = 35, BSE_CURR = 36 }
+
+        /// <summary>
+        /// Exchange and segment of a get-quote key, by feed segment id (ENUM_TICKERPLANT_SEGMENT_ID); NSE's
+        /// futures and options are its derivatives instrument (2, InstrumentType.FUTIDX_FUTSTK_OPTIDX_OPTSTK).
+        /// No file gives the CCIL segments: the number each name carries.
+        /// </summary>
+        public enum Exchange { EXCHANGE_BSE = 3, EXCHANGE_NSE = 4, EXCHANGE_CCIL = 24, EXCHANGE_FIMMDA = 26, EXCHANGE_TULLETT = 41 }
+        public enum Segment { NSE = 4 }
+        public enum NSE_Segment { INSTRUMENTTYPE_FUTIDX = 2, INSTRUMENTTYPE_FUTSTK = 2, INSTRUMENTTYPE_OPTIDX = 2, INSTRUMENTTYPE_OPTSTK = 2 }
+        public enum eInstrumentType { INSTRUMENTTYPE_FUTIDX = 2 }
+        public enum CCIL_Segment { SEGMENTID_T_BILLS_51 = 51, SEGMENTID_G_SEC_174 = 174, SEGMENTID_G_SEC_260 = 260, SEGMENTID_SDL_181 = 181, SEGMENTID_T_BILLS_204 = 204 }
+
+        // The LME report windows' request segment and instrument (the LME segment 7, metal 1), the LME brokers'
+        // quote filter tag of a broker (the exchange symbol tag), and their Excel export privilege (the export
+        // feature 19 and its Excel action 5, as Privilege). No file gives them.
+        public enum SegmentId { LME = 7 }
+        public enum SegmentID { LME = 7 }
+        public enum InstrumentType { METAL = 1 }
+        public enum TouchlineDetailResponseId { LME_BROKER_NAME = (int)FilterCriteria.TERMINAL_COMMODITY_EXCHANGE_SYMBOL }
+        public enum ModuleCodeStructLocal { TERMINAL_PRT_EXCELADDIN_MODULE_CODE = 19 }
+        public enum FeatureCodeStructLocal { TERMINAL_FEATURE_EXCEL_CODE = 5 }
         /// <summary>
         /// First argument of CUIFunctions.IsUserPrivilegesAllowed: the segment ids above (and BSE 3, NSE 4); the
         /// tools' export privilege under the premium-features segment 19.
@@ -444,6 +475,17 @@ namespace TickerPlant_UI
         public enum MsgCodePrivilegesType
         {
             ExportToExcel = 1
+        }
+
+        /// <summary>
+        /// The equity exchange a report window picks first (the technicals window's preferred exchange), by
+        /// its feed segment id: BSE 3, NSE 4, MCX-SX 34.
+        /// </summary>
+        public enum ExchangeSegment
+        {
+            BSE_EQ = 3,
+            NSE_EQ = 4,
+            MCXSE_SX = 34
         }
 
         /// <summary>

@@ -87,6 +87,63 @@ namespace TickerPlant_UI
         }
 
         /// <summary>
+        /// Asks the main program (m_eventGetScripCode, wired by 046 to its GetScripCode) for a symbol's scrip code
+        /// and group; with no handler the ref arguments keep what the caller put in them.
+        /// </summary>
+        public void GetScripCodeData(string f_strSymbol, ref int f_nScripCode, ref string f_strGroup)
+        {
+            if (m_eventGetScripCode != null)
+            {
+                m_eventGetScripCode(f_strSymbol, ref f_nScripCode, ref f_strGroup);
+            }
+        }
+
+        /// <summary>
+        /// Moves the dropdown list of each symbol-search panel on the window (FennoRel's CTickerPlantPanelSymblSearch)
+        /// from the panel onto the window itself, at the same place, so the list can open over the window's other
+        /// controls instead of being clipped by the panel (the panel then sizes and places it against the window:
+        /// AddItemsInDropDownListView). The windows with a search box call it once, after InitializeComponent.
+        /// </summary>
+        public static void ShiftDropDownToThis(Form f_objForm)
+        {
+            ArrayList l_objPanels = new ArrayList();
+            FindSymbolSearchPanels(f_objForm, l_objPanels);
+            foreach (FennoRel.CTickerPlantPanelSymblSearch l_objPanel in l_objPanels)
+            {
+                ListView l_objList = l_objPanel.SymbolSearchListView;
+                if (l_objList == null || l_objList.Parent == null || l_objList.Parent == f_objForm)
+                {
+                    continue;
+                }
+                // The list's place in window coordinates: its own offset plus that of each container up to the window.
+                Point l_objLocation = l_objList.Location;
+                for (Control l_objParent = l_objList.Parent; l_objParent != null && l_objParent != f_objForm; l_objParent = l_objParent.Parent)
+                {
+                    l_objLocation.Offset(l_objParent.Left, l_objParent.Top);
+                }
+                l_objList.Parent.Controls.Remove(l_objList);
+                f_objForm.Controls.Add(l_objList);
+                l_objList.Location = l_objLocation;
+                l_objList.BringToFront();
+            }
+        }
+
+        private static void FindSymbolSearchPanels(Control f_objControl, ArrayList f_objPanels)
+        {
+            foreach (Control l_objChild in f_objControl.Controls)
+            {
+                if (l_objChild is FennoRel.CTickerPlantPanelSymblSearch)
+                {
+                    f_objPanels.Add(l_objChild);
+                }
+                else
+                {
+                    FindSymbolSearchPanels(l_objChild, f_objPanels);
+                }
+            }
+        }
+
+        /// <summary>
         /// Period of the windows' offline refresh timers, in milliseconds (Timer.Interval); one minute, as
         /// CFrmBangladeshReport's own refresh timer.
         /// </summary>
@@ -112,7 +169,9 @@ namespace TickerPlant_UI
         protected Point m_objDockLocation;
         protected Size m_objDockSize;
         protected bool m_bIsForexDetail;
-        protected bool m_bIsHeaderVisible;
+        // A window opens with its header shown, as its designer checks the Header menu item; the main program
+        // sets IsHeaderVisible from the workspace when it restores one.
+        protected bool m_bIsHeaderVisible = true;
         protected bool m_bIsTitileVisible;
         protected bool m_bIsStaticPanelVisible;
         protected bool m_bIsFloatWindow;

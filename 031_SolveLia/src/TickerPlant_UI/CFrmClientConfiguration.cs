@@ -203,7 +203,11 @@ namespace TickerPlant_UI
 
                 if( objSender == m_BtnOk )
                 {
-                    objXMLDoc.Load(m_strConfigFilePath);
+                    // Through a stream, as the file was written: Load(string) would take the path as a URL.
+                    using (FileStream objStream = new FileStream(m_strConfigFilePath, FileMode.Open, FileAccess.Read))
+                    {
+                        objXMLDoc.Load(objStream);
+                    }
 
                     if (objXMLDoc.DocumentElement.ChildNodes.Count != 0)
                     {
@@ -290,7 +294,10 @@ namespace TickerPlant_UI
                     }
                     XmlDocument objXMLDocLocal = new XmlDocument();
                     objXMLDocLocal.XmlResolver = null;
-                    objXMLDocLocal.Load(m_strLocalClientConfigFilePath);
+                    using (FileStream objStream = new FileStream(m_strLocalClientConfigFilePath, FileMode.Open, FileAccess.Read))
+                    {
+                        objXMLDocLocal.Load(objStream);
+                    }
                     XmlElement objRootXMLElement = objXMLDocLocal.DocumentElement;
 
                     XmlNode objXMLNode = objRootXMLElement.SelectSingleNode("DownloadMasters");
@@ -676,7 +683,10 @@ namespace TickerPlant_UI
             }
             else
             {
-                objXMLDocLocal.Load(m_strLocalClientConfigFilePath);
+                using (FileStream objStream = new FileStream(m_strLocalClientConfigFilePath, FileMode.Open, FileAccess.Read))
+                {
+                    objXMLDocLocal.Load(objStream);
+                }
                 XmlElement objRootXMLElement = objXMLDocLocal.DocumentElement;
 
                 XmlNode objXMLNode = objRootXMLElement.SelectSingleNode("MastersLocalSettings");
@@ -787,7 +797,11 @@ namespace TickerPlant_UI
                 DataSet dsConfigSettings = new DataSet();
                 try
                 {
-                    dsConfigSettings.ReadXml(m_strConfigFilePath);
+                    // Through a stream, as the file was written: ReadXml(string) would take the path as a URL.
+                    using (FileStream objStream = new FileStream(m_strConfigFilePath, FileMode.Open, FileAccess.Read))
+                    {
+                        dsConfigSettings.ReadXml(objStream);
+                    }
                     if (dsConfigSettings.Tables.Count != 0 && dsConfigSettings.Tables[0].Rows.Count != 0)
                     {
                         m_stRegistryValuesStructure.LBSRegistryValue = dsConfigSettings.Tables[0].Rows[0]["LBS"].ToString();

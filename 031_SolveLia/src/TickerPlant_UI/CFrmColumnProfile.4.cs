@@ -195,8 +195,12 @@ namespace TickerPlant_UI
             objXmlWriter.WriteStartElement(m_strProfileName);
             objXmlWriter.WriteEndElement();
             objXmlWriter.Close();
-            //load in in xmldoc..
-            m_objXMLDocReadFormFile.Load(strPath);
+            //load in in xmldoc.. (through a stream: the path names the file the writer above made, which
+            // Load(string) would take as a URL)
+            using (FileStream objStream = new FileStream(strPath, FileMode.Open, FileAccess.Read))
+            {
+                m_objXMLDocReadFormFile.Load(objStream);
+            }
             if (-1 == WriteToXML(iColumnId, strPath))
             {
                 CErrorLog.WriteLog(TERMINAL_COLUMN_PROFILE_FILENAME, "SaveColumnProfile()", "Error while Writing in Column Profile XML file.", enumMessageType.MSG_ERR);

@@ -37,11 +37,11 @@ namespace TickerPlant_UI
 		private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemTitle;
 		private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemFloat;
 		/// <summary>
-		/// Created with the form rather than on demand, so the visual settings and field selection
-		/// kept here outlive each menu use.
+		/// Created with the form rather than on demand, so the visual settings kept here outlive each
+		/// menu use.
 		/// </summary>
 		private CUIVisualSettings m_objUIVisualSettings = new CUIVisualSettings();
-		private CFrmUISelectFields m_objFrmUISelectFields = new CFrmUISelectFields();
+		private CFrmUISelectFields m_objFrmUISelectFields; // made by the Select Fields menu handler (CFrmUISelectFields has no constructor without column profiles)
 		private System.Windows.Forms.Panel m_PanelHeaderLME;
 		private System.Windows.Forms.Panel m_PanelHeaderMCX;
 		private System.Windows.Forms.Panel m_PanelHeaderComexNymex;

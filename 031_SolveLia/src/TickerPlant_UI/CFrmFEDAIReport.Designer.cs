@@ -1023,7 +1023,7 @@ namespace TickerPlant_UI
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CFrmFEDAIReport_KeyDown);
             this.MaximumSizeChanged += new System.EventHandler(this.CFrmFEDAIReport_MaximumSizeChanged);
             this.MaximizedBoundsChanged += new System.EventHandler(this.CFrmFEDAIReport_MaximizedBoundsChanged);
-            this.MaximizeWindowEvent += new FennoRel.frmUIBase.MaximizeWindow(this.CFrmFEDAIReport_MaximizeWindowEvent);
+            this.MaximizeWindowEvent += new frmUIBase.MaximizeWindow(this.CFrmFEDAIReport_MaximizeWindowEvent);
             this.m_PanelLabel.ResumeLayout(false);
             this.m_PanelLabel.PerformLayout();
             this.m_PanelBody.ResumeLayout(false);

@@ -176,7 +176,7 @@ namespace TickerPlant_UI
                
                 // These menu checks mirror the stored flags. Setting them raises the
                 // CheckedChanged handlers, which in turn apply the panel, title and float state.
-                this.m_ToolStripMenuItemHeader.Checked = m_bIsHeadeVisible;
+                this.m_ToolStripMenuItemHeader.Checked = m_bIsHeaderVisible;
                 this.m_ToolStripMenuItemTitle.Checked = m_bIsTitileVisible;
                 this.m_ToolStripMenuItemFloat.Checked = m_bIsFloatWindow;
                 SetScrollBars(this.ScrollBars);
@@ -1065,12 +1065,12 @@ namespace TickerPlant_UI
                 if (this.m_ToolStripMenuItemHeader.Checked)
                 {
                     m_PanelHeader.Visible = true;
-                    m_bIsHeadeVisible = true;
+                    m_bIsHeaderVisible = true;
                 }
                 else
                 {
                     m_PanelHeader.Visible = false;
-                    m_bIsHeadeVisible = false;
+                    m_bIsHeaderVisible = false;
                 }
             }
             catch (Exception ex)

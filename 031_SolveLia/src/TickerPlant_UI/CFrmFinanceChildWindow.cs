@@ -151,7 +151,7 @@ namespace TickerPlant_UI
             else
             {
                 m_LabelMessage.Visible = true;
-                m_LabelMessage.Text = FennoRel.CUIConstants.TICKERPLANT_DATA_NOT_FOUND_MESSAGE; 
+                m_LabelMessage.Text = CUIConstants.TICKERPLANT_DATA_NOT_FOUND_MESSAGE; 
             }
 
             // Runs for both outcomes, so the body styling is applied even when the data-not-found

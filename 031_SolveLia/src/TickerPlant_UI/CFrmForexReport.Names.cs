@@ -172,6 +172,8 @@ namespace TickerPlant_UI
     public enum enumUserPrivileges { EXPORT_EXCEL = 5 }
     public enum enumSegmentCodes { FOREX = 12 }
     public enum enumWebServicesFileNames { CFrmWorldCurrencyForwards }
+    // CINTL_FOREXSpotTouchlineDetail.CreateKey answers -1 when it cannot build the key
+    public enum enumOPTR_INTL_FOREX_KeyCreateionValues { ERROR_IN_KEY_CREATION = -1 }
     public enum enumOPTR_INTL_FOREX_InstrumentType { FORWARDS = ENUM_INTLFOREX_CATEGORY.FORWARD }
 
     public static class CCommonMessage
@@ -195,5 +197,9 @@ namespace TickerPlant_UI
     {
         public const int ZERO = 0;
         public const int THREE = 3;
+        // the default label font of the world currencies window (its designer's Tahoma 8.25, regular)
+        public const string TERMINAL_MARKETWATCH_DEFAULT_LBLFONTNAME = "Tahoma";
+        public const float TERMINAL_MARKETWATCH_DEFAULT_LBLFONTSIZE = 8.25F;
+        public const int TERMINAL_MARKETWATCH_DEFAULT_LBLFONTSTYLE = 0;
     }
 }

@@ -515,7 +515,7 @@ namespace TickerPlant_UI
                 FillColumnProfile(m_dgvGridView, ref objColumnInfoCurrent);
                 this.m_objColumnInfo = objColumnInfoCurrent;
                 WriteXmlUISettings(this.Name, this.m_objColumnInfo);
-                CTopMostMessageBox.Show(CUIConstants.TICKERPLANT_UI_COLUMN_PROFILE_SAVE, "Ticker MVT™", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                CTopMostMessageBox.Show(SOLVELIA_COLUMN_PROFILE_SAVE, "Ticker MVT™", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             catch (System.Exception ex)
             {

@@ -8,6 +8,10 @@ namespace TickerPlant_UI
 {
     public partial class CFrmIntradayBulkDealsDetails : frmUIBase
     {
+        #region Fields the pieces use and none declared (family 04)
+        private CFrmUIVisualSettings m_objVisualSettings;
+        #endregion
+
         private string l_strExchangeName    = "";
         private string l_strSectorName      = "";
         private string l_strCompanyName     = "";

@@ -17,7 +17,7 @@ namespace TickerPlant_UI
   /// the symbol combo box. Rows come from a web request; live touchline messages then update prices
   /// in place and colour each tick up or down.
   /// </summary>
-  public class CFrmLMEReport24HrsBrokersQuote : frmUIBaseAsync, IGeneralUIWindow
+  public partial class CFrmLMEReport24HrsBrokersQuote : frmUIBaseAsync, IGeneralUIWindow
   {
     private object m_nLockVar = new object();
     /// <summary>

@@ -1103,15 +1103,15 @@ namespace TickerPlant_UI
                                 // If key creation fails for a row, the whole method returns. Rows
                                 // already handled keep their keys and hash entries, and later rows
                                 // get none.
-                                if (-1 == CLMEMetalTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentType, l_nFTCode, ASCIIEncoding.ASCII.GetBytes(l_strexchangeSymbol), out l_strKey))
+                                if (-1 == CLMEMetalTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentType, l_nFTCode, ASCIIEncoding.ASCII.GetBytes(l_strexchangeSymbol), ref l_strKey))
                                     return;
                                 break;
                             case (int)TickerPlant_Common.CGlobalVariables.enumInstrumentType.PLASTICS:
-                                if (-1 == CLMEPlasticTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentType, l_nFTCode, ASCIIEncoding.ASCII.GetBytes(l_strexchangeSymbol), out l_strKey))
+                                if (-1 == CLMEPlasticTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentType, l_nFTCode, ASCIIEncoding.ASCII.GetBytes(l_strexchangeSymbol), ref l_strKey))
                                     return;
                                 break;
                             case (int)TickerPlant_Common.CGlobalVariables.enumInstrumentType.AGRICULTURE:
-                                if (-1 == CLMEPlasticTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentType, l_nFTCode, ASCIIEncoding.ASCII.GetBytes(l_strexchangeSymbol), out l_strKey))
+                                if (-1 == CLMEPlasticTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentType, l_nFTCode, ASCIIEncoding.ASCII.GetBytes(l_strexchangeSymbol), ref l_strKey))
                                     return;
                                 // Agriculture keys are built with the plastics key routine.
                                 break;
@@ -1213,7 +1213,7 @@ namespace TickerPlant_UI
                                     Convert.ToString(l_objClassMessage.m_nFTCode) + '|' +
                                     CCommonFunctions.RemoveTrailingNullChar(l_objClassMessage.m_btExchangeSymbol);
                 string l_strInstrumentType = "";
-                CCommonFunctions.GetStringForInstrument(l_objClassMessage.m_objTickerPlantMsgHeader.m_nSegmentId, l_objClassMessage.m_objTickerPlantMsgHeader.m_nInstrumentType, out l_strInstrumentType);
+                CCommonFunctions.GetStringForInstrument(l_objClassMessage.m_objTickerPlantMsgHeader.m_nSegmentId, l_objClassMessage.m_objTickerPlantMsgHeader.m_nInstrumentType, ref l_strInstrumentType);
                 // Only metal instruments update this grid. Other instrument types return 0 without
                 // changes.
                 if ((l_strInstrumentType.ToUpper() == "METAL"))
@@ -1436,7 +1436,7 @@ namespace TickerPlant_UI
                                     }
                                 }
                                 //end
-                                l_objTickerPlantLMEvalue.m_nRowID = l_nRowID;
+                                l_objTickerPlantLMEvalue.m_nRowID = (short)l_nRowID;
                                 //code for update the hashtabble
                                 l_objTickerPlantLMEvalue.m_dLTP = l_dblltp * l_dblPriceMultiplier;
                                 l_objTickerPlantLMEvalue.m_nBidQty = l_objClassMessage.m_objTickerPlantLMEBestBidAsk[0].m_nBidVolume;
@@ -2152,7 +2152,7 @@ namespace TickerPlant_UI
             // under the same lock.
             lock (m_objDataSet)
             {
-                RaiseBaseEvent(this, m_stRequestStructure, out m_objDataSet);
+                RaiseBaseEvent(this, m_stRequestStructure, ref m_objDataSet);
                 if (m_objDataSet.Tables.Count > 0)
                 {
                     CreateKey();

@@ -14,7 +14,7 @@ using System.Threading;
 
 namespace TickerPlant_UI
 {
-    public class CFrmLMEReportEveningEvaluation : frmUIBaseAsync, IGeneralUIWindow
+    public partial class CFrmLMEReportEveningEvaluation : frmUIBaseAsync, IGeneralUIWindow
     {
         #region Constants
         private const int TERMINAL_LME_REPORT_METAL_BCAST_COUNT = 8;

@@ -6,7 +6,7 @@ using TickerPlant_LME;
 
 namespace TickerPlant_UI
 {
-    public class CFrmLMEReportPromptDates : frmUIBaseAsync,IGeneralUIWindow 
+    public partial class CFrmLMEReportPromptDates : frmUIBaseAsync,IGeneralUIWindow 
     {
         #region Public Delegate and Events
         public delegate void m_objGetLMESymbolForMarketDepth(CTickerPlantPortFolioInfo f_objTickerPlantPortfolioInfo,ref System.Collections.ArrayList f_nArraySymbol);

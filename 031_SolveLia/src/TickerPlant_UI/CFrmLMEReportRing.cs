@@ -15,7 +15,7 @@ namespace TickerPlant_UI
     using TickerPlant_LME;
     using FennoRel;
 
-    public class CFrmLMEReportRing : frmUIBaseAsync, IGeneralUIWindow
+    public partial class CFrmLMEReportRing : frmUIBaseAsync, IGeneralUIWindow
     {
         private object m_nLockVar = new object();
         public string m_strFormName = "CFrmLMEReportRing";
@@ -279,7 +279,7 @@ namespace TickerPlant_UI
             this.m_ToolStripMenuItemTitle.CheckState = System.Windows.Forms.CheckState.Checked;
             this.m_ToolStripMenuItemTitle.Name = "m_ToolStripMenuItemTitle";
             this.m_ToolStripMenuItemTitle.Size = new System.Drawing.Size(120, 22);
-            this.m_ToolStripMenuItemTitle.Text = TickerPlant_Global.Constants.TERMINAL_COLUMN_DISPLAY_NAME_TITLE;
+            this.m_ToolStripMenuItemTitle.Text = CUIConstants.TERMINAL_COLUMN_DISPLAY_NAME_TITLE;
             this.m_ToolStripMenuItemTitle.CheckedChanged += new System.EventHandler(this.m_ToolStripMenuItemTitle_CheckedChanged);
             // m_ToolStripMenuItemFloat
             this.m_ToolStripMenuItemFloat.CheckOnClick = true;
@@ -470,7 +470,7 @@ namespace TickerPlant_UI
 
         /// <summary>
         /// The base size, grid properties and chart or market-watch options are set after
-        /// InitializeComponent. Size1 records the starting size for the title toggle.
+        /// InitializeComponent. bd records the starting size for the title toggle.
         /// </summary>
         public CFrmLMEReportRing()
         {
@@ -481,7 +481,7 @@ namespace TickerPlant_UI
                 base.SetGridProperties(this.m_dgvGridView, false);
                 base.SetUIChartAndMarketWatchProperties(true, true, true, true);
                 base.m_nGridViewStartYLocation = this.m_dgvGridView.Location.Y;
-                this.Size1 = base.Size;
+                this.bd = base.Size;
             }
             catch (Exception ex)
             {
@@ -510,12 +510,12 @@ namespace TickerPlant_UI
             {
                 if (this.m_dgvGridView != null)
                 {
-                    base.m_objVisualSettings = new CFrmUIVisualSettings();
-                    base.m_objVisualSettings.Owner = this;
-                    base.m_objVisualSettings.SetVisualSettings(this.FillSettingStructure());
-                    base.m_objVisualSettings.IntializeNewVisualSettings += new CFrmUIVisualSettings.ApplyNewVisualSettings(this.m_objVisualSettings_SetNewVisualSettings);
-                    base.m_objVisualSettings.TopMost = true;
-                    base.m_objVisualSettings.ShowDialog();
+                    m_objVisualSettings = new CFrmUIVisualSettings();
+                    m_objVisualSettings.Owner = this;
+                    m_objVisualSettings.SetVisualSettings(this.FillSettingStructure());
+                    m_objVisualSettings.IntializeNewVisualSettings += new CFrmUIVisualSettings.ApplyNewVisualSettings(this.m_objVisualSettings_SetNewVisualSettings);
+                    m_objVisualSettings.TopMost = true;
+                    m_objVisualSettings.ShowDialog();
                 }
             }
             catch (Exception exception)
@@ -662,7 +662,7 @@ namespace TickerPlant_UI
                 this.m_PanelLabel.Height = this.m_TxtBoxLabel.Height;
                 this.GridColorChange();
                 base.m_objVisualSettingWorkSpace = f_objVisualSettings;
-                base.m_objVisualSettings.Close();
+                m_objVisualSettings.Close();
                 // This lets the next CellPainting run recolour all rows once with the new colours.
                 this.m_bIsCellPaintingAllowed = true;
                 if (f_bSave)
@@ -734,7 +734,7 @@ namespace TickerPlant_UI
                 base.FillColumnProfile(this.m_dgvGridView, ref structure);
                 base.m_objColumnInfo = structure;
                 this.WriteXmlUISettings(base.Name, base.m_objColumnInfo);
-                CTopMostMessageBox.Show(Constants.TICKERPLANT_UI_COLUMN_PROFILE_SAVE, "Ticker MVT™", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                CTopMostMessageBox.Show(TICKERPLANT_UI_COLUMN_PROFILE_SAVE, "Ticker MVT™", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             catch (Exception exception)
             {
@@ -854,7 +854,7 @@ namespace TickerPlant_UI
         }
 
         /// <summary>
-        /// Hiding the title clears the text and the control box. Size1 is then restored because
+        /// Hiding the title clears the text and the control box. bd is then restored because
         /// changing the control box can resize the form.
         /// </summary>
         private void m_ToolStripMenuItemTitle_CheckedChanged(object sender, EventArgs e)
@@ -871,9 +871,9 @@ namespace TickerPlant_UI
                 this.ControlBox = false;
                 base.m_bIsTitileVisible = false;
             }
-            // Size1 is refreshed on load and on menu opening, so this restores the size from just
+            // bd is refreshed on load and on menu opening, so this restores the size from just
             // before the toggle.
-            base.Size = this.Size1;
+            base.Size = this.bd;
         }
 
         private void m_ToolStripMenuItemHeader_CheckedChanged(object sender, EventArgs e)
@@ -899,7 +899,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                this.Size1 = base.Size;
+                this.bd = base.Size;
                 if (!base.CheckWorkSpaceLoad)
                 {
                     this.SetAttributes();
@@ -1048,7 +1048,7 @@ namespace TickerPlant_UI
 
         /// <summary>
         /// Export to Excel is enabled only when the user privilege check passes and the grid has
-        /// rows and more than two columns. Size1 is refreshed here so the title toggle can restore
+        /// rows and more than two columns. bd is refreshed here so the title toggle can restore
         /// the current size.
         /// </summary>
         private void m_ContextMenuStrip_Opening(object sender, CancelEventArgs e)
@@ -1067,7 +1067,7 @@ namespace TickerPlant_UI
             {
                 this.m_ToolStripMenuItemExportExcel.Enabled = true;
             }
-            this.Size1 = base.Size;
+            this.bd = base.Size;
         }
 
         /// <summary>

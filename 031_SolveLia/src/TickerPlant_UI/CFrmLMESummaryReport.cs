@@ -21,7 +21,7 @@ namespace TickerPlant_UI
     /// <summary>
     /// Creates a Window to display LME Summary Report
     /// </summary>
-    public class CFrmLMESummaryReport : frmUIBaseAsync, IGeneralUIWindow
+    public partial class CFrmLMESummaryReport : frmUIBaseAsync, IGeneralUIWindow
     {
         private object m_nLockVar = new object( );
 

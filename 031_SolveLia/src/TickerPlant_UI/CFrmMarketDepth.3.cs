@@ -312,7 +312,7 @@ namespace TickerPlant_UI
                             // resize never reaches the system and the maximized bounds stay put.
                             if (m_bMaximize == true)
                             {
-                                m_objTickerPlantPanelSymblSearch.SymbolSearchListView.Visible = false;
+                                m_objLorvaDexPanelSymblSearch.SymbolSearchListView.Visible = false;
                                 return;
                             }
                             // The current bounds are saved as the restore bounds only when the
@@ -323,7 +323,7 @@ namespace TickerPlant_UI
                                 m_objRestoreSize = this.Size;
                                 m_objLocation = this.Location;
                             }
-                            m_objTickerPlantPanelSymblSearch.SymbolSearchListView.Visible = false;
+                            m_objLorvaDexPanelSymblSearch.SymbolSearchListView.Visible = false;
                             break;
                      
                         case SC_MINIMIZE:
@@ -334,7 +334,7 @@ namespace TickerPlant_UI
                             }
                             m_bMaximize = false;
 
-                            m_objTickerPlantPanelSymblSearch.SymbolSearchListView.Visible = false;
+                            m_objLorvaDexPanelSymblSearch.SymbolSearchListView.Visible = false;
 
                             break;
 
@@ -364,7 +364,7 @@ namespace TickerPlant_UI
                                 this.BringToFront();
                             }
 
-                            m_objTickerPlantPanelSymblSearch.SymbolSearchListView.Visible = false;
+                            m_objLorvaDexPanelSymblSearch.SymbolSearchListView.Visible = false;
 
                             return;
 
@@ -396,7 +396,7 @@ namespace TickerPlant_UI
                                 m_bMaximize = false;
                             }
 
-                            m_objTickerPlantPanelSymblSearch.SymbolSearchListView.Visible = false;
+                            m_objLorvaDexPanelSymblSearch.SymbolSearchListView.Visible = false;
 
 
                             return;
@@ -492,7 +492,7 @@ namespace TickerPlant_UI
                         case SC_MINIMIZE:
                         case SC_MAXIMIZE:
                         case SC_RESTORE_CAPTION:
-                            m_objTickerPlantPanelSymblSearch.SymbolSearchListView.Visible = false;
+                            m_objLorvaDexPanelSymblSearch.SymbolSearchListView.Visible = false;
                             break;
 
                     }

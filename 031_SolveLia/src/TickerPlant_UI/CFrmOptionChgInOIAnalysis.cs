@@ -1056,7 +1056,7 @@ namespace TickerPlant_UI
                     EnableDisableGridContent();
                 }
                 ContextMenuStrip = m_ContextMenuStrip;
-                m_ToolStripMenuItemHeader.Checked = ac;
+                m_ToolStripMenuItemHeader.Checked = m_bIsHeaderVisible;
                 m_ToolStripMenuItemTitle.Checked = m_bIsTitileVisible;
                 m_ToolStripMenuItemFloat.Checked = m_bIsFloatWindow;
                 m_ToolStripMenuItemLabel.Checked = m_bIsLabelVisible;
@@ -1313,12 +1313,12 @@ namespace TickerPlant_UI
             if (m_ToolStripMenuItemHeader.Checked)
             {
                 m_PanelHeader.Visible = true;
-                ac = true;
+                m_bIsHeaderVisible = true;
             }
             else
             {
                 m_PanelHeader.Visible = false;
-                ac = false;
+                m_bIsHeaderVisible = false;
             }
         }
 

@@ -45,15 +45,16 @@ namespace TickerPlant_UI
         private enum enumApiReturnCodes { FUNCTION_SUCCESS = 0 }
 
         /// <summary>
-        /// Lays the grid out after BindGridView: the selected column profile when there is one (its
-        /// columns, headers and widths), and the lookup columns (Key, SymbolForChart, SeriesForChart)
-        /// kept hidden.
+        /// Lays the grid out after BindGridView: the selected column profile (its columns, headers and
+        /// widths) when the grid has no columns yet (SetAttributes lays them out when the window opens, and
+        /// rebuilding them under bound rows would empty the cells), and the lookup columns (Key,
+        /// SymbolForChart, SeriesForChart) kept hidden.
         /// </summary>
         private void CheckVisibility()
         {
             try
             {
-                if (m_objColumnInfoSelected != null && m_objColumnInfoSelected.ColumnProperites.m_nNoOfSelectedColumns > 0)
+                if (m_dgvGridView.Columns.Count == 0 && m_objColumnInfoSelected != null && m_objColumnInfoSelected.ColumnProperites.m_nNoOfSelectedColumns > 0)
                 {
                     UpdateColumnProfileInGridView(m_objColumnInfoSelected);
                 }

@@ -5,6 +5,11 @@ namespace TickerPlant_UI
 {
     public partial class CUIConstants
     {
+        // Request parameters of the bond calculator's bond request (its ADD_REQUEST_PARAMETER, 1): a bond added
+        // from the list, or picked with the search button, is asked for as an add.
+        public enum Action_Type { ADD = 1 }
+        public enum Search_Request_Type { BUTTON = 1 }
+
         /// <summary>
         /// TICKERPLANT_VARIABLE_HIGHVOLUME and TICKERPLANT_VARIABLE_LOWPRICE are static readonly,
         /// so they are fixed after type load, while most other constants here are plain statics

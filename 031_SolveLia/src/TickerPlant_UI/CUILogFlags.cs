@@ -8,11 +8,13 @@ namespace TickerPlant_UI
         public const short eMedium = 3;
         public const short LOG_FATAL = 3;
         public const short LOG_MAX = 3;
+        public const short LOG_HIGH = 3;
     }
 
     public static class eLogType
     {
         public const short L_ERROR_LOG_TYPE = 3;
+        public const short LOG_EXCEPTION = 3;
     }
 
     public static class enumExceptionMsgTypes
@@ -25,6 +27,7 @@ namespace TickerPlant_UI
         public const short HIGH = 3;
         public const short RELEASE = 3;
         public const short ERROR = 3;
+        public const short INFORMATION = 3;
     }
 
     public static class CCommonErrorCodes
@@ -98,9 +101,23 @@ namespace TickerPlant_UI
         public const short LOG_FILE = 3;
     }
 
+    // The commodity and LME windows' (family 09) names for the same flag.
+    public static class LogType
+    {
+        public const short APPLICATION_LOG = 3;
+    }
+
+    public static class CErrorType
+    {
+        public const short Error = 3;
+        public const short In_Valid_Data = 3;
+        public const short Information = 3;
+    }
+
     public static class eMessageType
     {
         public const short GENERAL_1 = 3;
+        public const short INFORMATIONAL = 3;
     }
 
     public static class ErrorLogger

@@ -453,6 +453,12 @@ namespace TickerPlant_UI
 
         }
 
+        // The handlers these four events keep, which the other pieces raise and no piece declared.
+        private BcastDeleteRequest m_BcastDeleteRequestHandler;
+        private MDIChildrenZOrderChange m_MDIChildrenZOrderChangeHandler;
+        private UIPictureChange m_UIPictureChangeHandler;
+        private MaximizeWindow m_MaximizeWindowHandler;
+
         public event BcastDeleteRequest BcastDeleteRequestevent { add { m_BcastDeleteRequestHandler += value; } remove { m_BcastDeleteRequestHandler -= value; } }
         public event MDIChildrenZOrderChange MDIChildrenZOrderChangeEvent { add { m_MDIChildrenZOrderChangeHandler += value; } remove { m_MDIChildrenZOrderChangeHandler -= value; } }
         public event UIPictureChange OnUIPictureChangeEvent { add { m_UIPictureChangeHandler += value; } remove { m_UIPictureChangeHandler -= value; } }

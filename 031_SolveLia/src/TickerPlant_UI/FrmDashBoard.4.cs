@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using TickerPlant_UI.Properties;
 using TickerPlant_Global;
 using FennoRel;
+using TickerPlant_Common;
 using System.Collections;
 namespace TickerPlant_UI
 {

@@ -8,5 +8,7 @@ namespace TickerPlant_UI
     {
         private bool m_bUIOnlineflag;
         private System.Drawing.Size m_objInitialSize;
+        private CFrmUIVisualSettings m_objVisualSettings;
+        private System.Drawing.Size m_objWindowSize;
     }
 }

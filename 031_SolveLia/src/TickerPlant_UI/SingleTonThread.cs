@@ -116,7 +116,7 @@ namespace TickerPlant_UI
 		/// <param name="f_objCallBackToProcessTask"></param>
 		/// <param name="f_objForm"></param>
 		/// <param name="f_objValueArr"></param>
-		public void AddTaskToThreadProcess(ThreadCallback f_objCallBackToProcessTask,Form f_objForm,Object[] f_objValueArr)
+		public void AddTaskToThreadProcess(ThreadCallback f_objCallBackToProcessTask,Form f_objForm,params Object[] f_objValueArr)
 		{
 			ThrdProcessParam objThrdProcessParam=new ThrdProcessParam();
 			objThrdProcessParam.FunctionName=f_objCallBackToProcessTask;

@@ -19,49 +19,6 @@ namespace Tests.SolveLia
     /// </summary>
     public class DerivativePricerWindowTests
     {
-        // Picks the queued dates in each calendar the window opens, as the user clicks a day.
-        private sealed class CalendarPicker : IDisposable
-        {
-            private readonly Timer m_objTimer = new Timer { Interval = 50 };
-            public readonly Queue<DateTime> Dates = new Queue<DateTime>();
-
-            public CalendarPicker()
-            {
-                m_objTimer.Tick += (s, e) =>
-                {
-                    foreach (Form objForm in new List<Form>(Application.OpenForms.Cast()))
-                    {
-                        if (objForm is CFrmCalender && objForm.Visible && Dates.Count > 0)
-                        {
-                            DateTime dtDay = Dates.Dequeue();
-                            objForm.GetType().GetMethod("m_MonthCalender_DateSelected", BindingFlags.Instance | BindingFlags.NonPublic)
-                                .Invoke(objForm, new object[] { null, new DateRangeEventArgs(dtDay, dtDay) });
-                        }
-                    }
-                };
-                m_objTimer.Start();
-            }
-
-            public void Dispose()
-            {
-                m_objTimer.Dispose();
-            }
-        }
-
-        private static void Click(Form f_objWindow, string f_strButton)
-        {
-            FormFields.Get<Button>(f_objWindow, f_strButton).PerformClick();
-        }
-
-        private static void Wait(Func<bool> f_fnDone)
-        {
-            for (DateTime dtEnd = DateTime.Now.AddSeconds(20); !f_fnDone() && DateTime.Now < dtEnd; )
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
-        }
-
         // The curves of the reference date as the web service returns them: table 0 the MIFOR curves (flat at 8 %),
         // table 1 the holidays.
         private static DataSet CurveReply(DateTime f_dtRefDate)
@@ -128,7 +85,7 @@ namespace Tests.SolveLia
                 objWindow.Show();
 
                 // a deal with no deal ID is refused before anything is asked of the service
-                Click(objWindow, "m_btnCompute");
+                WindowDriver.Click(objWindow, "m_btnCompute");
                 Assert.Contains("Please Enter all the details", objBoxes.Texts);
                 Assert.Empty(lstRequests);
 
@@ -138,11 +95,11 @@ namespace Tests.SolveLia
                 FormFields.Get<ComboBox>(objWindow, "m_ComboPayingCurrencyCode").SelectedItem = "INR";
                 FormFields.Get<ComboBox>(objWindow, "m_ComboReceivingCurrencyCode").SelectedItem = "INR";
                 objPicker.Dates.Enqueue(dtDay);
-                Click(objWindow, "m_TickerbtnIssueDate");
+                WindowDriver.Click(objWindow, "m_TickerbtnIssueDate");
                 objPicker.Dates.Enqueue(dtDay);
-                Click(objWindow, "m_TickerbtnDealDate");
+                WindowDriver.Click(objWindow, "m_TickerbtnDealDate");
                 objPicker.Dates.Enqueue(dtDay.AddYears(2));
-                Click(objWindow, "m_TickerbtnMaturityDate");
+                WindowDriver.Click(objWindow, "m_TickerbtnMaturityDate");
                 FormFields.Get<TextBox>(objWindow, "m_txtPayingNotionalAmt").Text = "1000000";
                 FormFields.Get<TextBox>(objWindow, "m_txtReceivingNotionalAmt").Text = "1000000";
                 FormFields.Get<TextBox>(objWindow, "m_txtPayingLegIntRate").Text = "8";
@@ -152,9 +109,9 @@ namespace Tests.SolveLia
                 FormFields.Get<ComboBox>(objWindow, "m_comboPayingTenor").SelectedItem = "30/360";
                 FormFields.Get<ComboBox>(objWindow, "m_comboReceivingTenor").SelectedItem = "30/360";
 
-                Click(objWindow, "m_btnCompute");
+                WindowDriver.Click(objWindow, "m_btnCompute");
                 DataGridView dgvValues = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
-                Wait(() => dgvValues.DataSource is DataTable && ((DataTable)dgvValues.DataSource).Rows.Count == 2);
+                WindowDriver.Wait(() => dgvValues.DataSource is DataTable && ((DataTable)dgvValues.DataSource).Rows.Count == 2);
                 Assert.Equal((short)WebServiceConstant.MsgCode.TERMINAL_CURRENCY_DERIVATIVE_PRICER, lstRequests[lstRequests.Count - 1].l_nMsgCode);
 
                 // +(90,000 / 1.08 + 1,090,000 / 1.08^2) on the receiving leg, -1,000,000 (par) on the paying one
@@ -165,22 +122,12 @@ namespace Tests.SolveLia
 
                 // the designer keeps Save hidden (Visible = false); shown here to reach the window's save path
                 FormFields.Get<Button>(objWindow, "m_btnSave").Visible = true;
-                Click(objWindow, "m_btnSave");
+                WindowDriver.Click(objWindow, "m_btnSave");
                 Assert.Contains("File Saved Successfully", objBoxes.Texts);
                 Assert.False(FormFields.Get<Button>(objWindow, "m_btnSave").Enabled);
                 DataTable dtSaved = FormFields.Get<DataTable>(objWindow, "m_dtListOfDealInfoFromFile");
-                Assert.Equal("IRS9", Assert.Single(dtSaved.Rows.Cast()).ItemArray[0]);
-            }
-        }
-    }
-
-    internal static class DataRowCollectionExtensions
-    {
-        public static IEnumerable<DataRow> Cast(this DataRowCollection f_objRows)
-        {
-            foreach (DataRow objRow in f_objRows)
-            {
-                yield return objRow;
+                Assert.Equal(1, dtSaved.Rows.Count);
+                Assert.Equal("IRS9", dtSaved.Rows[0]["DealID"]);
             }
         }
     }

@@ -53,11 +53,10 @@ namespace Tests.SolveLia.RateCalculators
                 objForm.Show();
 
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
-                PumpUntil(() => dgvGrid.Rows.Count == 2);
+                PumpUntil(() => dgvGrid.Rows.Count == 2 && Convert.ToString(dgvGrid.Rows[1].Cells["NAMOUNT"].Value) != "");
 
                 // The first market (CP) and its first instrument (NBFC) were asked for, and both issues are shown,
                 // their report dates turned into the terminal's dd-MMM-yyyy.
-                Console.WriteLine("DBG cols=" + dgvGrid.Columns.Count + " auto=" + dgvGrid.AutoGenerateColumns + " ds=" + (dgvGrid.DataSource==null?"null":dgvGrid.DataSource.GetType().Name) + " req=" + objFilters.Count + " ex=" + FormFields.Get<ComboBox>(objForm, "m_TPComboBoxExchange").Text);
                 Assert.Contains("|1129=2|", objFilters[0]);
                 Assert.Contains("|1002=NBFC|", objFilters[0]);
                 Assert.Equal(2, dgvGrid.Rows.Count);

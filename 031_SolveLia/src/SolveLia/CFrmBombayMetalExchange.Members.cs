@@ -1,0 +1,14 @@
+using System;
+
+namespace TickerPlant_UI
+{
+    // Fields this window's pieces use and none declares (the other report windows declare the same ones for
+    // themselves): the visual settings dialog it opens, its saved sizes and locations, its flags, timers and formats.
+    public partial class CFrmBombayMetalExchange
+    {
+        private CFrmUIVisualSettings m_objVisualSettings;
+        private bool IsHeaderAreaVisible;
+        private const string LUT_DATE_FORMAT = "dd-MMMM-yyyy HH:mm";
+        private System.Windows.Forms.Timer ab = new System.Windows.Forms.Timer();
+    }
+}

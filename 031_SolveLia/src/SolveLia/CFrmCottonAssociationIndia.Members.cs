@@ -1,0 +1,15 @@
+using System;
+
+namespace TickerPlant_UI
+{
+    // Fields this window's pieces use and none declares (the other report windows declare the same ones for
+    // themselves): the visual settings dialog it opens, its saved sizes and locations, its flags, timers and formats.
+    public partial class CFrmCottonAssociationIndia
+    {
+        private CFrmUIVisualSettings m_objVisualSettings;
+        private System.Drawing.Size m_objFormSize;
+        private System.Drawing.Point m_objFloatLocation;
+        private const string LUT_DATE_FORMAT = "dd-MMMM-yyyy HH:mm";
+        private System.Windows.Forms.Timer m_objTimer = new System.Windows.Forms.Timer();
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+
+namespace TickerPlant_UI
+{
+    // Fields this window's pieces use and none declares (the other report windows declare the same ones for
+    // themselves): the visual settings dialog it opens, its saved sizes and locations, its flags, timers and formats.
+    public partial class CFrmLMEFuturesAndOptionReport
+    {
+        private CFrmUIVisualSettings m_objVisualSettings;
+        private System.Drawing.Size m_objRefSizeOfChildWindow;
+        private System.Drawing.Point m_pLocation;
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+
+namespace TickerPlant_UI
+{
+    // Fields this window's pieces use and none declares (the other report windows declare the same ones for
+    // themselves): the visual settings dialog it opens, its saved sizes and locations, its flags, timers and formats.
+    public partial class CFrmMandiSpotMarketReport
+    {
+        // Whether the header area is shown (the Header menu item shows it checked).
+        private bool Header;
+        private CFrmUIVisualSettings m_objVisualSettings;
+        private bool ac;
+        private bool z;
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+
+namespace TickerPlant_UI
+{
+    // Fields this window's pieces use and none declares (the other report windows declare the same ones for
+    // themselves): the visual settings dialog it opens, its saved sizes and locations, its flags, timers and formats.
+    public partial class CFrmLMESummaryReport
+    {
+        private CFrmUIVisualSettings m_objVisualSettings;
+        private bool z;
+        private bool ac;
+        private const string INFOFEED_TRADE_DATE_FORMAT = "dd-MMM-yyyy HH:mm:ss";
+    }
+}
