@@ -158,7 +158,7 @@ namespace TorveZo
             m_stRequestStructure = new tagInfoFeedRequestStructure();
             m_stRequestStructure.l_btUserId = null;
             m_stRequestStructure.l_btUserKey = null;
-            m_stRequestStructure.l_nMsgCode = Convert.ToInt16(WebServiceConstant.MsgCode.MFPAUMReport);
+            m_stRequestStructure.l_nMsgCode = Convert.ToInt16(WebServiceConstant.MsgCode.TERMINAL_MUTUALFUND_AUM_REPORT);
             m_stRequestStructure.l_nSegmentId = Convert.ToInt16(WebServiceConstant.Segments.ALL);
             m_stRequestStructure.l_nInstrumentType = Convert.ToInt16(WebServiceConstant.MarketType.Market);
 
@@ -167,7 +167,7 @@ namespace TorveZo
             // used, so "Dec2010-Feb2011" becomes "Dec-2010". For a quarter, the request carries
             // its first month.
             strMonthYear = strMonthYear.Substring(0, 3) + "-" + strMonthYear.Substring(3, 4);
-            string strFilterCriteria = "|" + (int)WebServiceConstant.FilterCriteria.AUMMonthYear + "=" + strMonthYear + "|";
+            string strFilterCriteria = "|" + (int)WebServiceConstant.FilterCriteria.TERMINAL_MF_AUM_MONTH_YEAR + "=" + strMonthYear + "|";
             m_stRequestStructure.l_btFilterCriteria = System.Text.ASCIIEncoding.ASCII.GetBytes(strFilterCriteria);
 
             ProcessWebRequest(this, m_stRequestStructure);
@@ -753,10 +753,10 @@ namespace TorveZo
                     m_strMonthYear = m_strMonthYear.Substring(0, 3) + "-" + m_strMonthYear.Substring(3, 4);
                     // The filter packs two criteria, the fund id and the "Mmm-yyyy" period, each
                     // as "|code=value|".
-                    string strMonthYearNo = "|" + Convert.ToInt16(WebServiceConstant.FilterCriteria.FundOfFund) + "=" + nMutualFunID + "|" + (int)WebServiceConstant.FilterCriteria.AUMMonthYear + "=" + m_strMonthYear + "|";
+                    string strMonthYearNo = "|" + Convert.ToInt16(WebServiceConstant.FilterCriteria.TERMINAL_MF_ID) + "=" + nMutualFunID + "|" + (int)WebServiceConstant.FilterCriteria.TERMINAL_MF_AUM_MONTH_YEAR + "=" + m_strMonthYear + "|";
                     m_stRequestStructure.l_btUserId = null;
                     m_stRequestStructure.l_btUserKey = null;
-                    m_stRequestStructure.l_nMsgCode = Convert.ToInt16(WebServiceConstant.MsgCode.MFPAUMMonthYearDetailsReport);
+                    m_stRequestStructure.l_nMsgCode = Convert.ToInt16(WebServiceConstant.MsgCode.TERMINAL_MUTUALFUND_SCHEME_WISE_AUM);
                     m_stRequestStructure.l_nSegmentId = Convert.ToInt16(WebServiceConstant.Segments.ALL);
                     m_stRequestStructure.l_nInstrumentType = Convert.ToInt16(WebServiceConstant.MarketType.Market);
                     m_stRequestStructure.l_btFilterCriteria = System.Text.ASCIIEncoding.ASCII.GetBytes(strMonthYearNo);

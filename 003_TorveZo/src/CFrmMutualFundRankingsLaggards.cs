@@ -93,7 +93,7 @@ namespace TorveZo
             m_stRequestStructure = new tagInfoFeedRequestStructure();
             m_stRequestStructure.l_btUserId = null;
             m_stRequestStructure.l_btUserKey = null;
-            m_stRequestStructure.l_nMsgCode = Convert.ToInt16(WebServiceConstant.MsgCode.f_GenericMFSnapshot);
+            m_stRequestStructure.l_nMsgCode = Convert.ToInt16(WebServiceConstant.MsgCode.TERMINAL_MUTUALFUND_LAGGARDS);
             m_stRequestStructure.l_nSegmentId = 28;
             m_stRequestStructure.l_nInstrumentType = 1;
             FillFilterCriteria(ref l_strFilterCriteria);

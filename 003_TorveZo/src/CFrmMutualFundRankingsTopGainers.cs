@@ -77,7 +77,7 @@ namespace TorveZo
             m_stRequestStructure = new tagInfoFeedRequestStructure();
             m_stRequestStructure.l_btUserId = null;
             m_stRequestStructure.l_btUserKey = null;
-            m_stRequestStructure.l_nMsgCode = Convert.ToInt16(WebServiceConstant.MsgCode.MSG_GET_RANKING_MUTUAL_FUNDS_SNAPSHOT);
+            m_stRequestStructure.l_nMsgCode = Convert.ToInt16(WebServiceConstant.MsgCode.TERMINAL_MUTUALFUND_TOPGAINERS);
             m_stRequestStructure.l_nSegmentId = 28;
             m_stRequestStructure.l_nInstrumentType = 1;
 

@@ -141,7 +141,7 @@ namespace TorveZo
             CUIFunctions.m_objExcelApplication.Visible = true;
             CUIFunctions.m_objWorkbook = CUIFunctions.m_objExcelApplication.Workbooks.Add(System.Type.Missing);
             CUIFunctions.m_objWorkSheets = CUIFunctions.m_objWorkbook.Sheets;
-            CUIFunctions.m_objWorkSheet = (Excel.Worksheet)CUIFunctions.m_objWorkSheets.get_Item(1);
+            CUIFunctions.m_objWorkSheet = (Excel.Worksheet)CUIFunctions.m_objWorkSheets[1];
 
             // A sheet name longer than 30 characters is not used; the fixed name "Sheet1" stands
             // in for it.
@@ -178,7 +178,7 @@ namespace TorveZo
             // 0, so the Substring below yields an empty string.
             if (-1 == CUIFunctions.GetHTMLTableIndex(strContent, ref iStartIndex, ref iEndIndex))
             {
-                CErrorLog.WriteLog(TERMINAL_FILE_NAME_NAV_DETAILS_REPORT, "OpenExcel()", "CUIFunctions.GetHTMLTableIndex() Failed.", CErrorLog.enumERROR_TYPE.ERROR_DATABASE);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_NAV_DETAILS_REPORT, "OpenExcel()", "CUIFunctions.GetHTMLTableIndex() Failed.", (short)CErrorLog.enumERROR_TYPE.ERROR_DATABASE);
             }
             
             String[] strarrHeaderRow; 
@@ -332,7 +332,7 @@ namespace TorveZo
             this.m_BtnExcel.FlatAppearance.BorderColor = System.Drawing.Color.White;
             this.m_BtnExcel.FlatAppearance.BorderSize = 0;
             this.m_BtnExcel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_BtnExcel.Image = global::TorveZo.Properties.Resources.SmallExcel;
+            this.m_BtnExcel.Image = global::TickerPlant_UI.Properties.Resources.excel;
             this.m_BtnExcel.Location = new System.Drawing.Point(679, 5);
             this.m_BtnExcel.Name = "m_BtnExcel";
             this.m_BtnExcel.Size = new System.Drawing.Size(24, 17);
@@ -348,7 +348,7 @@ namespace TorveZo
             this.m_BtnPrint.FlatAppearance.BorderSize = 0;
             this.m_BtnPrint.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.m_BtnPrint.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_BtnPrint.Image = global::TorveZo.Properties.Resources.print;
+            this.m_BtnPrint.Image = global::TickerPlant_UI.Properties.Resources.print;
             this.m_BtnPrint.Location = new System.Drawing.Point(650, 5);
             this.m_BtnPrint.Margin = new System.Windows.Forms.Padding(0, 3, 3, 3);
             this.m_BtnPrint.Name = "m_BtnPrint";

@@ -54,7 +54,7 @@ namespace TorveZo
                 m_stRequestStructure.l_btFilterCriteria   = System.Text.Encoding.ASCII.GetBytes(strWhereClause);
                 m_stRequestStructure.l_btUserId           = null;
                 m_stRequestStructure.l_btUserKey          = null;
-                m_stRequestStructure.l_nMsgCode           = Convert.ToInt16(WebServiceConstant.MsgCode.MFS_SCREENER);
+                m_stRequestStructure.l_nMsgCode           = Convert.ToInt16(WebServiceConstant.MsgCode.TERMINAL_MUTUAL_FUND_MF_SCREENER);
                 m_stRequestStructure.l_nSegmentId         = 28;
                 m_stRequestStructure.l_nInstrumentType    = 1;
 
@@ -134,7 +134,7 @@ namespace TorveZo
                 m_stRequestStructure.l_btFilterCriteria   = System.Text.Encoding.ASCII.GetBytes(strWhereClause);
                 m_stRequestStructure.l_btUserId           = null;
                 m_stRequestStructure.l_btUserKey          = null;
-                m_stRequestStructure.l_nMsgCode           = Convert.ToInt16(WebServiceConstant.MsgCode.MFS_MF_SCHEME_DETAILS);
+                m_stRequestStructure.l_nMsgCode           = Convert.ToInt16(WebServiceConstant.MsgCode.TERMINAL_MUTUAL_FUND_NAV_REPORT_DETAILS);
                 m_stRequestStructure.l_nSegmentId         = 28;
                 m_stRequestStructure.l_nInstrumentType    = 1;
 

@@ -573,10 +573,10 @@ namespace TorveZo
                 // holds only the two plan entries.
                 if (!CheckWorkSpaceLoad)
                 {
-                    m_PlanArrayList.Add(LORVADEX_MF_PLAN_COMBO_FIRST_ITEM);
+                    m_PlanArrayList.Add(TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM);
                 }
-                m_PlanArrayList.Add(LORVADEX_MF_PLAN_COMBO_SECOND_ITEM);
-                m_PlanArrayList.Add(LORVADEX_MF_PLAN_COMBO_THIRD_ITEM);
+                m_PlanArrayList.Add(TICKERPLANT_MF_PLAN_COMBO_SECOND_ITEM);
+                m_PlanArrayList.Add(TICKERPLANT_MF_PLAN_COMBO_THIRD_ITEM);
 
                 // The visible items are cleared and rebuilt from m_PlanArrayList on every call.
                 m_TPCheckComboBoxPlan.Items.Clear();
@@ -598,9 +598,9 @@ namespace TorveZo
                             // first entry, or if it has as many entries as m_PlanArrayList. In
                             // that case the first entry is added once, checked, and
                             // sAppendSelectAll makes every later plan checked too.
-                            if (((split[0].ToString().Replace("'", "") == LORVADEX_MF_PLAN_COMBO_FIRST_ITEM) || (m_PlanArrayList.Count == split.Length)) && !sAppendSelectAll)
+                            if (((split[0].ToString().Replace("'", "") == TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM) || (m_PlanArrayList.Count == split.Length)) && !sAppendSelectAll)
                             {
-                                m_TPCheckComboBoxPlan.Items.Add(new CTPCheckComboBoxItemMVT(LORVADEX_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxPlan.Items.Count));
+                                m_TPCheckComboBoxPlan.Items.Add(new CTPCheckComboBoxItemMVT(TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxPlan.Items.Count));
                                 m_TPCheckComboBoxPlan.SetItemChecked(m_TPCheckComboBoxPlan.Items.Count - 1, true);
 
                                 m_TPCheckComboBoxPlan.Items.Add(new CTPCheckComboBoxItemMVT(m_PlanArrayList[i].ToString(), m_TPCheckComboBoxPlan.Items.Count));
@@ -633,7 +633,7 @@ namespace TorveZo
                                 // at the top, unchecked.
                                 if (i == 0)
                                 {
-                                    m_TPCheckComboBoxPlan.Items.Add(new CTPCheckComboBoxItemMVT(LORVADEX_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxPlan.Items.Count));
+                                    m_TPCheckComboBoxPlan.Items.Add(new CTPCheckComboBoxItemMVT(TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxPlan.Items.Count));
                                 }
                                 // A plan is checked only if one of the saved names matches it
                                 // exactly once the quotes are removed.
@@ -680,7 +680,7 @@ namespace TorveZo
                         // the first entry.
                         if (m_PlanArrayList.Count > 0)
                         {
-                            m_TPCheckComboBoxPlan.Items.Add(new CTPCheckComboBoxItemMVT(LORVADEX_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxPlan.Items.Count));
+                            m_TPCheckComboBoxPlan.Items.Add(new CTPCheckComboBoxItemMVT(TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxPlan.Items.Count));
                             for (int i = 0; i < m_PlanArrayList.Count; i++)
                             {
                                 if (m_PlanArrayList[i].ToString().Contains("&"))

@@ -27,7 +27,7 @@ namespace TorveZo
             string strMainSchemeCategory = m_strMainSchemeCategory;
             m_TPCheckComboBoxSchemeCategory.Items.Clear();
 
-            if ((strMainSchemeCategory == LORVADEX_MF_PLAN_COMBO_FIRST_ITEM) && (!m_bIsComingFromWorkSpace))
+            if ((strMainSchemeCategory == TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM) && (!m_bIsComingFromWorkSpace))
             {
                 // Only the first-item choice takes the load-time fill, without the leading entry
                 // added here.
@@ -38,7 +38,7 @@ namespace TorveZo
                 // The first item is added before the subcategories, so it always sits at index 0
                 // and subcategories start at index 1. The second argument is the item's position,
                 // taken from the count before the add.
-                m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(LORVADEX_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeCategory.Items.Count));
+                m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeCategory.Items.Count));
 
                 for (int i = 0; i < m_SubEquityCategoryArrayList.Count; i++)
                 {
@@ -62,7 +62,7 @@ namespace TorveZo
             {
                 // "Balanced" and "Hybrid" both read m_SubHybridCategoryArrayList. Switching
                 // between them still re-escapes the same stored entries.
-                m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(LORVADEX_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeCategory.Items.Count));
+                m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeCategory.Items.Count));
                 for (int i = 0; i < m_SubHybridCategoryArrayList.Count; i++)
                 {
                     if (m_SubHybridCategoryArrayList[i].ToString().Contains("&"))
@@ -77,7 +77,7 @@ namespace TorveZo
             }
             else if ((strMainSchemeCategory == "Hybrid") && (!m_bIsComingFromWorkSpace))
             {
-                m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(LORVADEX_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeCategory.Items.Count));
+                m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeCategory.Items.Count));
                 for (int i = 0; i < m_SubHybridCategoryArrayList.Count; i++)
                 {
                     if (m_SubHybridCategoryArrayList[i].ToString().Contains("&"))
@@ -92,7 +92,7 @@ namespace TorveZo
             }
             else if ((strMainSchemeCategory == "Debt") && (!m_bIsComingFromWorkSpace))
             {
-                m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(LORVADEX_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeCategory.Items.Count));
+                m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeCategory.Items.Count));
                 for (int i = 0; i < m_SubDebtCategoryArrayList.Count; i++)
                 {
                     if (m_SubDebtCategoryArrayList[i].ToString().Contains("&"))
@@ -107,7 +107,7 @@ namespace TorveZo
             }
             else if ((strMainSchemeCategory == "SolutionOriented") && (!m_bIsComingFromWorkSpace))
             {
-                m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(LORVADEX_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeCategory.Items.Count));
+                m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeCategory.Items.Count));
                 for (int i = 0; i < m_SubSolutionOrientedCategoryArrayList.Count; i++)
                 {
                     if (m_SubSolutionOrientedCategoryArrayList[i].ToString().Contains("&"))
@@ -122,7 +122,7 @@ namespace TorveZo
             }
             else if ((strMainSchemeCategory == "Other") && (!m_bIsComingFromWorkSpace))
             {
-                m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(LORVADEX_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeCategory.Items.Count));
+                m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeCategory.Items.Count));
                 for (int i = 0; i < m_SubOtherCategoryArrayList.Count; i++)
                 {
                     if (m_SubOtherCategoryArrayList[i].ToString().Contains("&"))

@@ -320,7 +320,7 @@ namespace TorveZo
             base.Size = new Size(m_nWidth, m_nHeight);
 
             base.SetGridProperties(m_dgvGridView.m_dgvGridView, true);
-            base.SetUIChartAndMarketWatchProperties(true, false, false, false, false);
+            base.SetUIChartAndMarketWatchProperties(true, false, false, false);
 
             // The grid's starting Y position is recorded before any header or label panels are
             // toggled. Layout code can then restore the grid to this offset.
@@ -584,7 +584,7 @@ namespace TorveZo
 
                 // The message code selects the NAV report. The segment and instrument values below
                 // are fixed for this screen.
-                m_stRequestStructure.l_nMsgCode = Convert.ToInt16(WebServiceConstant.MsgCode.NAV_REPORT_71);
+                m_stRequestStructure.l_nMsgCode = Convert.ToInt16(WebServiceConstant.MsgCode.TERMINAL_MUTUALFUND_NAV_REPORT);
 
                 m_stRequestStructure.l_nSegmentId = 28;
 

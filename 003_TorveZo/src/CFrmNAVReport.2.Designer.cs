@@ -562,7 +562,7 @@ namespace TorveZo {
             this.m_BtnLastPosition.Cursor = System.Windows.Forms.Cursors.Hand;
             this.m_BtnLastPosition.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.m_BtnLastPosition.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_BtnLastPosition.Image = global::TorveZo.Properties.Resources.buttonLast;
+            this.m_BtnLastPosition.Image = global::TickerPlant_UI.Properties.Resources.buttonLast;
             this.m_BtnLastPosition.Location = new System.Drawing.Point(195, 13);
             this.m_BtnLastPosition.Name = "m_BtnLastPosition";
             this.m_BtnLastPosition.Size = new System.Drawing.Size(20, 21);
@@ -588,7 +588,7 @@ namespace TorveZo {
             this.m_BtnFirstPosition.Cursor = System.Windows.Forms.Cursors.Hand;
             this.m_BtnFirstPosition.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.m_BtnFirstPosition.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_BtnFirstPosition.Image = global::TorveZo.Properties.Resources.buttonFirst;
+            this.m_BtnFirstPosition.Image = global::TickerPlant_UI.Properties.Resources.buttonFirst;
             this.m_BtnFirstPosition.Location = new System.Drawing.Point(6, 13);
             this.m_BtnFirstPosition.Name = "m_BtnFirstPosition";
             this.m_BtnFirstPosition.Size = new System.Drawing.Size(20, 21);
@@ -604,7 +604,7 @@ namespace TorveZo {
             this.m_BtnPrevious.FlatAppearance.BorderSize = 2;
             this.m_BtnPrevious.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.m_BtnPrevious.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_BtnPrevious.Image = global::TorveZo.Properties.Resources.buttonPrevious;
+            this.m_BtnPrevious.Image = global::TickerPlant_UI.Properties.Resources.buttonPrevious;
             this.m_BtnPrevious.Location = new System.Drawing.Point(26, 13);
             this.m_BtnPrevious.Name = "m_BtnPrevious";
             this.m_BtnPrevious.Size = new System.Drawing.Size(20, 21);
@@ -620,7 +620,7 @@ namespace TorveZo {
             this.m_BtnNext.FlatAppearance.BorderSize = 2;
             this.m_BtnNext.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.m_BtnNext.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.m_BtnNext.Image = global::TorveZo.Properties.Resources.buttonNext;
+            this.m_BtnNext.Image = global::TickerPlant_UI.Properties.Resources.buttonNext;
             this.m_BtnNext.Location = new System.Drawing.Point(175, 13);
             this.m_BtnNext.Name = "m_BtnNext";
             this.m_BtnNext.Size = new System.Drawing.Size(20, 21);

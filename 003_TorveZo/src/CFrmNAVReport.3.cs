@@ -37,9 +37,9 @@ namespace TorveZo
                             // selected": Select All and every category are then added checked.
                             // With 5 categories and a saved list of 5 names, all 6 rows come out
                             // checked.
-                            if ((stringArrayTypeCheck[0] == TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM || m_SubAllCategoryArrayList.Count == stringArrayTypeCheck.Length) && !bCaseCheck)
+                            if ((stringArrayTypeCheck[0] == LORVADEX_MF_PLAN_COMBO_FIRST_ITEM || m_SubAllCategoryArrayList.Count == stringArrayTypeCheck.Length) && !bCaseCheck)
                             {
-                                m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeCategory.Items.Count));
+                                m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(LORVADEX_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeCategory.Items.Count));
                                 m_TPCheckComboBoxSchemeCategory.SetItemChecked(m_TPCheckComboBoxSchemeCategory.Items.Count - 1, true);
                                 m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(m_SubAllCategoryArrayList[i].ToString(), m_TPCheckComboBoxSchemeCategory.Items.Count));
                                 m_TPCheckComboBoxSchemeCategory.SetItemChecked(m_TPCheckComboBoxSchemeCategory.Items.Count - 1, true);
@@ -83,7 +83,7 @@ namespace TorveZo
                                 // was saved.
                                 if (i == 0)
                                 {
-                                    m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeCategory.Items.Count));
+                                    m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(LORVADEX_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeCategory.Items.Count));
                                 }
 
                                 // The saved names are compared before "&" is doubled in this
@@ -132,7 +132,7 @@ namespace TorveZo
                         // Select All first only when there is at least one category.
                         if (m_SubAllCategoryArrayList.Count > 0)
                         {
-                            m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeCategory.Items.Count));
+                            m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(LORVADEX_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeCategory.Items.Count));
 
                             for (int i = 0; i < m_SubAllCategoryArrayList.Count; i++)
                             {
@@ -156,7 +156,7 @@ namespace TorveZo
                 {
                     // On a fresh open Select All is always added, even when no categories loaded,
                     // and nothing starts checked.
-                    m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeCategory.Items.Count));
+                    m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(LORVADEX_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeCategory.Items.Count));
 
                     for (int i = 0; i < m_SubAllCategoryArrayList.Count; i++)
                     {
@@ -214,7 +214,7 @@ namespace TorveZo
                                 foreach (Object objItem in m_TPComboBoxMutualFundName.CheckedItems)
                                 {
                                     CTPCheckComboBoxItemMVT objCbItemtemp = (CTPCheckComboBoxItemMVT)objItem;
-                                    if (objCbItemtemp.Name != TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM)
+                                    if (objCbItemtemp.Name != LORVADEX_MF_PLAN_COMBO_FIRST_ITEM)
                                         m_ArrayListCheck.Add(objCbItemtemp.Name.Replace("&&", "&"));
                                 }
                             }
@@ -287,7 +287,7 @@ namespace TorveZo
                                 foreach (Object objItem in m_TPCheckComboBoxSchemeCategory.CheckedItems)
                                 {
                                     CTPCheckComboBoxItemMVT objCbItemtemp = (CTPCheckComboBoxItemMVT)objItem;
-                                    if (objCbItemtemp.Name != TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM)
+                                    if (objCbItemtemp.Name != LORVADEX_MF_PLAN_COMBO_FIRST_ITEM)
                                         m_SchemeCategoryArrayListCheck.Add(objCbItemtemp.Name.Replace("&&", "&"));
                                 }
                             }
@@ -354,8 +354,8 @@ namespace TorveZo
                                 foreach (Object objItem in m_TPCheckComboBoxPlan.CheckedItems)
                                 {
                                     CTPCheckComboBoxItemMVT objCbItemtemp = (CTPCheckComboBoxItemMVT)objItem;
-                                    if (objCbItemtemp.Name != TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM)
-                                        if (objCbItemtemp.Name != TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM)
+                                    if (objCbItemtemp.Name != LORVADEX_MF_PLAN_COMBO_FIRST_ITEM)
+                                        if (objCbItemtemp.Name != LORVADEX_MF_PLAN_COMBO_FIRST_ITEM)
                                             m_PlanArrayListCheck.Add(objCbItemtemp.Name.Replace("&&", "&"));
                                 }
                             }
@@ -637,9 +637,9 @@ namespace TorveZo
                             // Same restore rules as the scheme-category fill: a saved Select All,
                             // or a saved list as long as the full one, checks everything, and
                             // otherwise only the names that match exactly are checked.
-                            if ((stringArrayTypeCheck[0] == TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM || m_objArrayList.Count == stringArrayTypeCheck.Length) && !bCaseCheck)
+                            if ((stringArrayTypeCheck[0] == LORVADEX_MF_PLAN_COMBO_FIRST_ITEM || m_objArrayList.Count == stringArrayTypeCheck.Length) && !bCaseCheck)
                             {
-                                m_TPComboBoxMutualFundName.Items.Add(new CTPCheckComboBoxItemMVT(TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM, m_TPComboBoxMutualFundName.Items.Count));
+                                m_TPComboBoxMutualFundName.Items.Add(new CTPCheckComboBoxItemMVT(LORVADEX_MF_PLAN_COMBO_FIRST_ITEM, m_TPComboBoxMutualFundName.Items.Count));
                                 m_TPComboBoxMutualFundName.SetItemChecked(m_TPComboBoxMutualFundName.Items.Count - 1, true);
                                 m_TPComboBoxMutualFundName.Items.Add(new CTPCheckComboBoxItemMVT(m_objArrayList[i].ToString(), m_TPComboBoxMutualFundName.Items.Count));
                                 m_TPComboBoxMutualFundName.SetItemChecked(m_TPComboBoxMutualFundName.Items.Count - 1, true);
@@ -669,7 +669,7 @@ namespace TorveZo
                                 // first fund house, and is left unchecked.
                                 if (i == 0)
                                 {
-                                    m_TPComboBoxMutualFundName.Items.Add(new CTPCheckComboBoxItemMVT(TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM, m_TPComboBoxMutualFundName.Items.Count));
+                                    m_TPComboBoxMutualFundName.Items.Add(new CTPCheckComboBoxItemMVT(LORVADEX_MF_PLAN_COMBO_FIRST_ITEM, m_TPComboBoxMutualFundName.Items.Count));
                                 }
 
                                 for (int j = 0; j < stringArrayTypeCheck.Length; j++)
@@ -709,7 +709,7 @@ namespace TorveZo
                         // added only when the list is not empty.
                         if (m_objArrayList.Count > 0)
                         {
-                            m_TPComboBoxMutualFundName.Items.Add(new CTPCheckComboBoxItemMVT(TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM, m_TPComboBoxMutualFundName.Items.Count));
+                            m_TPComboBoxMutualFundName.Items.Add(new CTPCheckComboBoxItemMVT(LORVADEX_MF_PLAN_COMBO_FIRST_ITEM, m_TPComboBoxMutualFundName.Items.Count));
 
                             for (int i = 0; i < m_objArrayList.Count; i++)
                             {
@@ -730,7 +730,7 @@ namespace TorveZo
                 {
                     if (m_objArrayList.Count > 0)
                     {
-                        m_TPComboBoxMutualFundName.Items.Add(new CTPCheckComboBoxItemMVT(TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM, m_TPComboBoxMutualFundName.Items.Count));
+                        m_TPComboBoxMutualFundName.Items.Add(new CTPCheckComboBoxItemMVT(LORVADEX_MF_PLAN_COMBO_FIRST_ITEM, m_TPComboBoxMutualFundName.Items.Count));
 
                         for (int i = 0; i < m_objArrayList.Count; i++)
                         {

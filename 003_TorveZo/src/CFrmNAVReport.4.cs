@@ -31,7 +31,7 @@ namespace TorveZo
                 //Fill UserId = Empty & UserKey = Empty
                 m_stRequestStructure.l_btUserId = null;
                 m_stRequestStructure.l_btUserKey = null;
-                m_stRequestStructure.l_nMsgCode = Convert.ToInt16(WebServiceConstant.MsgCode.MFNAVREPORT_REQUEST);
+                m_stRequestStructure.l_nMsgCode = Convert.ToInt16(WebServiceConstant.MsgCode.TERMINAL_MUTUALFUND_NAV_REPORT);
 
                 m_stRequestStructure.l_nSegmentId = (int)CWebProtocolConstants.MarketSegment.MF;//Segment --mf of mf
                 m_stRequestStructure.l_nInstrumentType = (int)CWebProtocolConstants.InstrumentType.NONE;
@@ -428,9 +428,9 @@ namespace TorveZo
                             // by storing as many names as there are types, this branch runs once.
                             // It adds the checked "all" item and then the first type, and every
                             // later type is added checked by the next branch.
-                            if ((MFSchemeTypeName[0] == TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM || m_SchemeTypeArrayList.Count == MFSchemeTypeName.Length) && !bMFSchemeTypeAllCheck)
+                            if ((MFSchemeTypeName[0] == LORVADEX_MF_PLAN_COMBO_FIRST_ITEM || m_SchemeTypeArrayList.Count == MFSchemeTypeName.Length) && !bMFSchemeTypeAllCheck)
                             {
-                                m_TPCheckComboBoxSchemeType.Items.Add(new CTPCheckComboBoxItemMVT(TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeType.Items.Count));
+                                m_TPCheckComboBoxSchemeType.Items.Add(new CTPCheckComboBoxItemMVT(LORVADEX_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeType.Items.Count));
                                 m_TPCheckComboBoxSchemeType.SetItemChecked(m_TPCheckComboBoxSchemeType.Items.Count - 1, true);
                                 m_TPCheckComboBoxSchemeType.Items.Add(new CTPCheckComboBoxItemMVT(m_SchemeTypeArrayList[nDataSetIndex].ToString(), m_TPCheckComboBoxSchemeType.Items.Count));
                                 m_TPCheckComboBoxSchemeType.SetItemChecked(m_TPCheckComboBoxSchemeType.Items.Count - 1, true);
@@ -461,7 +461,7 @@ namespace TorveZo
                                 // once, before the first type, so it stays at index 0.
                                 if (nDataSetIndex == 0)
                                 {
-                                    m_TPCheckComboBoxSchemeType.Items.Add(new CTPCheckComboBoxItemMVT(TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeType.Items.Count));
+                                    m_TPCheckComboBoxSchemeType.Items.Add(new CTPCheckComboBoxItemMVT(LORVADEX_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeType.Items.Count));
                                 }
                                 // A type is checked only when its name equals one of the saved
                                 // names exactly.
@@ -502,7 +502,7 @@ namespace TorveZo
                     else
                     {
                         // An empty saved choice gives the full list with nothing checked.
-                        m_TPCheckComboBoxSchemeType.Items.Add(new CTPCheckComboBoxItemMVT(TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeType.Items.Count));
+                        m_TPCheckComboBoxSchemeType.Items.Add(new CTPCheckComboBoxItemMVT(LORVADEX_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeType.Items.Count));
                         for (int nDataSetIndex = 0; nDataSetIndex < m_SchemeTypeArrayList.Count; nDataSetIndex++)
                         {
                             if (m_SchemeTypeArrayList[nDataSetIndex].ToString().Contains("&"))
@@ -523,7 +523,7 @@ namespace TorveZo
                     // only when the dataset has a table.
                     if (m_objDataSetSchemeType.Tables.Count != 0)
                     {
-                        m_TPCheckComboBoxSchemeType.Items.Add(new CTPCheckComboBoxItemMVT(TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeType.Items.Count));
+                        m_TPCheckComboBoxSchemeType.Items.Add(new CTPCheckComboBoxItemMVT(LORVADEX_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeType.Items.Count));
                         for (int nDataSetIndex = 0; nDataSetIndex < m_SchemeTypeArrayList.Count; nDataSetIndex++)
                         {
                             if (m_SchemeTypeArrayList[nDataSetIndex].ToString().Contains("&"))
@@ -560,10 +560,10 @@ namespace TorveZo
                 // only the two real plans are compared against the saved choices.
                 if (!CheckWorkSpaceLoad)
                 {
-                    m_PlanArrayList.Add(TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM);
+                    m_PlanArrayList.Add(LORVADEX_MF_PLAN_COMBO_FIRST_ITEM);
                 }
-                m_PlanArrayList.Add(TICKERPLANT_MF_PLAN_COMBO_SECOND_ITEM);
-                m_PlanArrayList.Add(TICKERPLANT_MF_PLAN_COMBO_THIRD_ITEM);
+                m_PlanArrayList.Add(LORVADEX_MF_PLAN_COMBO_SECOND_ITEM);
+                m_PlanArrayList.Add(LORVADEX_MF_PLAN_COMBO_THIRD_ITEM);
 
                 m_TPCheckComboBoxPlan.Items.Clear();
                 if (m_bIsComingFromWorkSpace)
@@ -579,9 +579,9 @@ namespace TorveZo
                             bool MFPlanMatched = false;
                             // Either a saved "all" item first or as many saved entries as there
                             // are plans means every plan is checked, along with the "all" item.
-                            if ((MFPlan[0] == TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM || m_PlanArrayList.Count == MFPlan.Length) && !bMFPlanAllCheck)
+                            if ((MFPlan[0] == LORVADEX_MF_PLAN_COMBO_FIRST_ITEM || m_PlanArrayList.Count == MFPlan.Length) && !bMFPlanAllCheck)
                             {
-                                m_TPCheckComboBoxPlan.Items.Add(new CTPCheckComboBoxItemMVT(TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxPlan.Items.Count));
+                                m_TPCheckComboBoxPlan.Items.Add(new CTPCheckComboBoxItemMVT(LORVADEX_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxPlan.Items.Count));
                                 m_TPCheckComboBoxPlan.SetItemChecked(m_TPCheckComboBoxPlan.Items.Count - 1, true);
                                 m_TPCheckComboBoxPlan.Items.Add(new CTPCheckComboBoxItemMVT(m_PlanArrayList[nDataSetIndex].ToString(), m_TPCheckComboBoxPlan.Items.Count));
                                 m_TPCheckComboBoxPlan.SetItemChecked(m_TPCheckComboBoxPlan.Items.Count - 1, true);
@@ -607,7 +607,7 @@ namespace TorveZo
                             {
                                 if (nDataSetIndex == 0)
                                 {
-                                    m_TPCheckComboBoxPlan.Items.Add(new CTPCheckComboBoxItemMVT(TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxPlan.Items.Count));
+                                    m_TPCheckComboBoxPlan.Items.Add(new CTPCheckComboBoxItemMVT(LORVADEX_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxPlan.Items.Count));
                                 }
                                 for (int nPlanIndex = 0; nPlanIndex < MFPlan.Length; nPlanIndex++)
                                 {
@@ -646,7 +646,7 @@ namespace TorveZo
                         // "all" item.
                         if (m_PlanArrayList.Count > 0)
                         {
-                            m_TPCheckComboBoxPlan.Items.Add(new CTPCheckComboBoxItemMVT(TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxPlan.Items.Count));
+                            m_TPCheckComboBoxPlan.Items.Add(new CTPCheckComboBoxItemMVT(LORVADEX_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxPlan.Items.Count));
                             for (int nDataSetIndex = 0; nDataSetIndex < m_PlanArrayList.Count; nDataSetIndex++)
                             {
                                 if (m_PlanArrayList[nDataSetIndex].ToString().Contains("&"))
@@ -718,7 +718,7 @@ namespace TorveZo
                                 foreach (object obj in m_TPCheckComboBoxSchemeType.CheckedItems)
                                 {
                                     CTPCheckComboBoxItemMVT checkedTPCheckComboBoxItem = (CTPCheckComboBoxItemMVT)obj;
-                                    if (checkedTPCheckComboBoxItem.Name != TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM)
+                                    if (checkedTPCheckComboBoxItem.Name != LORVADEX_MF_PLAN_COMBO_FIRST_ITEM)
                                         m_SchemeTypeArrayListCheck.Add(checkedTPCheckComboBoxItem.Name.Replace("&&", "&"));
                                 }
                             }

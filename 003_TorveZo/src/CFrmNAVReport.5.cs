@@ -52,7 +52,7 @@ namespace TorveZo
                             strMutualFundPlan = m_ArrayListCheck[nCheckCounter].ToString();
                         else
                         {
-                            if (m_ArrayListCheck[nCheckCounter].ToString() != TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM)
+                            if (m_ArrayListCheck[nCheckCounter].ToString() != LORVADEX_MF_PLAN_COMBO_FIRST_ITEM)
                                 strMutualFundPlan = strMutualFundPlan + ":" + m_ArrayListCheck[nCheckCounter].ToString();
                         }
                     }
@@ -65,7 +65,7 @@ namespace TorveZo
                             strPlanName = m_PlanArrayListCheck[nCheckCounter].ToString();
                         else
                         {
-                            if (m_PlanArrayListCheck[nCheckCounter].ToString() != TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM)
+                            if (m_PlanArrayListCheck[nCheckCounter].ToString() != LORVADEX_MF_PLAN_COMBO_FIRST_ITEM)
                                 strPlanName = strPlanName + ":" + m_PlanArrayListCheck[nCheckCounter].ToString();
                         }
                     }
@@ -80,7 +80,7 @@ namespace TorveZo
                                 strSchemeName = m_SchemeCategoryArrayListCheck[nCheckCounter].ToString();
                             else
                             {
-                                if (m_SchemeCategoryArrayListCheck[nCheckCounter].ToString() != TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM)
+                                if (m_SchemeCategoryArrayListCheck[nCheckCounter].ToString() != LORVADEX_MF_PLAN_COMBO_FIRST_ITEM)
                                     strSchemeName = strSchemeName + ":" + m_SchemeCategoryArrayListCheck[nCheckCounter].ToString();
                             }
                         }
@@ -101,7 +101,7 @@ namespace TorveZo
                                 strSchemeCategoryName = m_SchemeTypeArrayListCheck[nCheckCounter].ToString();
                             else
                             {
-                                if (m_SchemeTypeArrayListCheck[nCheckCounter].ToString() != TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM)
+                                if (m_SchemeTypeArrayListCheck[nCheckCounter].ToString() != LORVADEX_MF_PLAN_COMBO_FIRST_ITEM)
                                     strSchemeCategoryName = strSchemeCategoryName + ":" + m_SchemeTypeArrayListCheck[nCheckCounter].ToString();
                             }
                         }
@@ -181,7 +181,7 @@ namespace TorveZo
                                     {
 
                                         CTPCheckComboBoxItemMVT l_objCheckedComboBoxItemMVT = (CTPCheckComboBoxItemMVT)item;
-                                        if (l_objCheckedComboBoxItemMVT.Name != TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM)
+                                        if (l_objCheckedComboBoxItemMVT.Name != LORVADEX_MF_PLAN_COMBO_FIRST_ITEM)
                                             m_SchemeCategoryArrayListCheck.Add(l_objCheckedComboBoxItemMVT.Name.Replace("&&", "&"));
                                     }
                                 }
@@ -250,7 +250,7 @@ namespace TorveZo
             m_TPCheckComboBoxSchemeCategory.Items.Clear();
             // When the flag set while restoring a workspace is true, no branch matches and the
             // sub-category combo stays empty; Apply resets the flag to false.
-            if (l_strSchemeCategory == TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM && !m_bIsComingFromWorkSpace)
+            if (l_strSchemeCategory == LORVADEX_MF_PLAN_COMBO_FIRST_ITEM && !m_bIsComingFromWorkSpace)
             {
                 FillSubSchemeCategoryComboBoxAtLoad();
             }
@@ -258,7 +258,7 @@ namespace TorveZo
             {
                 // The first item is always added at index 0 so the ItemCheck handler can treat
                 // index 0 as "select all".
-                m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeCategory.Items.Count));
+                m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(LORVADEX_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeCategory.Items.Count));
                 for (int l_nSubCategoryCounter = 0; l_nSubCategoryCounter < m_SubEquityCategoryArrayList.Count; l_nSubCategoryCounter++)
                 {
                     // In a Windows Forms item text a single "&" is read as a mnemonic prefix, so
@@ -280,7 +280,7 @@ namespace TorveZo
             else if (l_strSchemeCategory == "Balanced" && !m_bIsComingFromWorkSpace)
             {
                 // "Balanced" and "Hybrid" both fill from the same hybrid sub-category list.
-                m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeCategory.Items.Count));
+                m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(LORVADEX_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeCategory.Items.Count));
                 for (int l_nSubCategoryCounter = 0; l_nSubCategoryCounter < m_SubHybridCategoryArrayList.Count; l_nSubCategoryCounter++)
                 {
                     if (m_SubHybridCategoryArrayList[l_nSubCategoryCounter].ToString().Contains("&"))
@@ -296,7 +296,7 @@ namespace TorveZo
             }
             else if (l_strSchemeCategory == "Hybrid" && !m_bIsComingFromWorkSpace)
             {
-                m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeCategory.Items.Count));
+                m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(LORVADEX_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeCategory.Items.Count));
                 for (int l_nSubCategoryCounter = 0; l_nSubCategoryCounter < m_SubHybridCategoryArrayList.Count; l_nSubCategoryCounter++)
                 {
                     if (m_SubHybridCategoryArrayList[l_nSubCategoryCounter].ToString().Contains("&"))
@@ -312,7 +312,7 @@ namespace TorveZo
             }
             else if (l_strSchemeCategory == "Debt" && !m_bIsComingFromWorkSpace)
             {
-                m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeCategory.Items.Count));
+                m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(LORVADEX_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeCategory.Items.Count));
                 for (int l_nSubCategoryCounter = 0; l_nSubCategoryCounter < m_SubDebtCategoryArrayList.Count; l_nSubCategoryCounter++)
                 {
                     if (m_SubDebtCategoryArrayList[l_nSubCategoryCounter].ToString().Contains("&"))
@@ -328,7 +328,7 @@ namespace TorveZo
             }
             else if (l_strSchemeCategory == "SolutionOriented" && !m_bIsComingFromWorkSpace)
             {
-                m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeCategory.Items.Count));
+                m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(LORVADEX_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeCategory.Items.Count));
                 for (int l_nSubCategoryCounter = 0; l_nSubCategoryCounter < m_SubSolutionOrientedCategoryArrayList.Count; l_nSubCategoryCounter++)
                 {
                     if (m_SubSolutionOrientedCategoryArrayList[l_nSubCategoryCounter].ToString().Contains("&"))
@@ -344,7 +344,7 @@ namespace TorveZo
             }
             else if (l_strSchemeCategory == "Other" && !m_bIsComingFromWorkSpace)
             {
-                m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeCategory.Items.Count));
+                m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(LORVADEX_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeCategory.Items.Count));
                 for (int l_nSubCategoryCounter = 0; l_nSubCategoryCounter < m_SubOtherCategoryArrayList.Count; l_nSubCategoryCounter++)
                 {
                     if (m_SubOtherCategoryArrayList[l_nSubCategoryCounter].ToString().Contains("&"))

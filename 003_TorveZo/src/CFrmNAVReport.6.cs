@@ -53,7 +53,7 @@ namespace TorveZo
                 m_stRequestStructure.l_btUserId = null;
                 m_stRequestStructure.l_btUserKey = null;
 
-                m_stRequestStructure.l_nMsgCode = Convert.ToInt16(WebServiceConstant.MsgCode.REQ_MF_LIST_SCHEME_AUX_DETAIL);
+                m_stRequestStructure.l_nMsgCode = Convert.ToInt16(WebServiceConstant.MsgCode.TERMINAL_MUTUAL_FUND_NAV_REPORT_DETAILS);
                 m_stRequestStructure.l_nSegmentId = Convert.ToInt16(WebServiceConstant.SegmentId.MF_SEGMENT);
                 m_stRequestStructure.l_nInstrumentType = Convert.ToInt16(WebServiceConstant.InstrumentType.INSTRUMENT_TYPE_EQ);
 
@@ -99,7 +99,7 @@ namespace TorveZo
                             // ASCII encoding turns any non-ASCII character in a fund or scheme
                             // name into '?' before it is sent.
                             m_stRequestStructure.l_btFilterCriteria = System.Text.ASCIIEncoding.ASCII.GetBytes(strFilterCriteria);
-                            this.RaiseBaseEvent(this, m_stRequestStructure, out objDetailDataSet);
+                            this.RaiseBaseEvent(this, m_stRequestStructure, ref objDetailDataSet);
 
                             // An empty detail reply ends the handler here, and the portfolio
                             // request is never sent.
@@ -122,7 +122,7 @@ namespace TorveZo
                 m_stRequestStructure.l_btUserId = null;
                 m_stRequestStructure.l_btUserKey = null;
 
-                m_stRequestStructure.l_nMsgCode = Convert.ToInt16(WebServiceConstant.MsgCode.REQ_MF_AMC_MF_SCHEME_BY_TPSCHEME);
+                m_stRequestStructure.l_nMsgCode = Convert.ToInt16(WebServiceConstant.MsgCode.TERMINAL_MUTUALFUND_PORTFOLIO);
                 m_stRequestStructure.l_nSegmentId = Convert.ToInt16(WebServiceConstant.SegmentId.MF_SEGMENT);
                 m_stRequestStructure.l_nInstrumentType = Convert.ToInt16(WebServiceConstant.InstrumentType.INSTRUMENT_TYPE_EQ);
 
@@ -131,7 +131,7 @@ namespace TorveZo
                 SchemeQueyr = Convert.ToString('|') + 1146 + "=" + Convert.ToString(m_objDataSet.Tables[0].Rows[e.RowIndex]["TPSchemeCode"]) + Convert.ToString('|');
 
                 m_stRequestStructure.l_btFilterCriteria = System.Text.ASCIIEncoding.ASCII.GetBytes(SchemeQueyr);
-                this.RaiseBaseEvent(this, m_stRequestStructure, out objPortfolioDataSet);
+                this.RaiseBaseEvent(this, m_stRequestStructure, ref objPortfolioDataSet);
 
                 // With no portfolio tables there is nothing to show in any of the three sections,
                 // so the dialog is skipped.
@@ -609,7 +609,7 @@ namespace TorveZo
                 // The profile is filled into a local first and only replaces m_objColumnInfo once
                 // FillColumnProfile returns. If it throws, the error is logged and the old profile
                 // is kept.
-                base.FillColumnProfile(m_dgvGridView, out objUIColumnInfo);
+                base.FillColumnProfile(m_dgvGridView, ref objUIColumnInfo);
                 m_objColumnInfo = objUIColumnInfo;
             }
             catch (Exception ex)

@@ -12,7 +12,7 @@ using FennoRel;
 using TickerPlant_Common;
 namespace TorveZo
 {
-    public class CFrmNAVReportDetails: frmUIBase
+    public partial class CFrmNAVReportDetails: frmUIBase
     {
 
     #region UIMS Constants

@@ -10,7 +10,7 @@ using TickerPlant_UI;
 using TickerPlant_Common;
 namespace TorveZo
 {
-    public class CFrmNewFundOffer :frmUIBaseAsync
+    public partial class CFrmNewFundOffer :frmUIBaseAsync
     {
 
         # region static members
@@ -99,11 +99,11 @@ namespace TorveZo
             m_stRequestStructure = new tagInfoFeedRequestStructure();
             m_stRequestStructure.l_btUserId = null;
             m_stRequestStructure.l_btUserKey = null;
-            m_stRequestStructure.l_nMsgCode =  System.Convert.ToInt16(WebServiceConstant.MsgCode.MC_RESET_BACKOFFICE_DATA);
+            m_stRequestStructure.l_nMsgCode =  System.Convert.ToInt16(WebServiceConstant.MsgCode.TERMINAL_MUTUALFUND_NEW_FUND_OFFER);
 
             m_stRequestStructure.l_nSegmentId = l_nSegmentId;
             m_stRequestStructure.l_nInstrumentType = l_nInstrumentType;
-            string l_strFilterCriteria = "|" + System.Convert.ToInt16 (WebServiceConstant.FilterCriteria.FC_RDT_CATEGORY_TYPE_ID)
+            string l_strFilterCriteria = "|" + System.Convert.ToInt16 (WebServiceConstant.FilterCriteria.TERMINAL_MF_SCHEME_CATEGORY)
                                             + "=" + 15 + '|';
             m_stRequestStructure.l_btFilterCriteria = System.Text.Encoding.ASCII.GetBytes(l_strFilterCriteria);
 

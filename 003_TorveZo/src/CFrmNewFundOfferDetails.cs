@@ -15,7 +15,7 @@ namespace TorveZo
     /// Grid window for new fund offers that blanks zero cells, applies saved colours and fonts, and
     /// offers print, print preview and Excel export from its context menu.
     /// </summary>
-    public class CFrmNewFundOfferDetails : TickerPlant_UI.frmUIBase
+    public partial class CFrmNewFundOfferDetails : TickerPlant_UI.frmUIBase
     {
         private DataSet m_objDataSet = new DataSet();
         public string m_strFormName = "CFrmNewFundOffer";

@@ -20,7 +20,7 @@ namespace TorveZo
     /// fetched asynchronously through the base form and refreshed every 90 seconds while the window
     /// is visible.
     /// </summary>
-    public class CFrmProfileBasedMutualFund : frmUIBaseAsync
+    public partial class CFrmProfileBasedMutualFund : frmUIBaseAsync
     {
         #region Private Members
 
@@ -335,7 +335,7 @@ namespace TorveZo
 
                 m_stRequestStructure.l_btUserId = null; //returned by response end
                 m_stRequestStructure.l_btUserKey = null;
-                m_stRequestStructure.l_nMsgCode = Convert.ToInt16(WebServiceConstant.MsgCode.INFO_PB_MUTUAL_FUND_PORTFOLIO);
+                m_stRequestStructure.l_nMsgCode = Convert.ToInt16(WebServiceConstant.MsgCode.TERMINAL_MUTUALFUND_PORTFOLIO);
                 m_stRequestStructure.l_nSegmentId = (int)IEnumSegmentName.SegmentName.MUTUAL_FUND;
                 m_stRequestStructure.l_nInstrumentType = (int)IEnumInstrType.InstrType.EQUITY;
 
@@ -585,15 +585,15 @@ namespace TorveZo
                         // Each pair is "code=value" and pairs are separated by '|'. The scheme
                         // part begins with a separator, while the timestamp part that follows
                         // relies on this trailing '|'.
-                        strFilter = "|" + ((int)WebServiceConstant.FilterCriteria.SCHEME_PLAN_CODE).ToString() + "=" + m_nOperationCode + "|" + ((int)WebServiceConstant.FilterCriteria.SCHEME_PLAN_CODE_COL).ToString() + "=" + strSchemeCodes + "|";
+                        strFilter = "|" + ((int)WebServiceConstant.FilterCriteria.TERMINAL_MF_OPERATIONCODE).ToString() + "=" + m_nOperationCode + "|" + ((int)WebServiceConstant.FilterCriteria.TERMINAL_MF_SCHEME_CODE).ToString() + "=" + strSchemeCodes + "|";
                     }
                 }
                 // The TIME_STAMP and TIME_ZONE_OFFSET pairs are always appended, even when there
                 // are no scheme codes. With codes, the filter reads
                 // "|<SCHEME_PLAN_CODE>=<IN>|<SCHEME_PLAN_CODE_COL>=''S1''~''S2''|<TIME_STAMP>=-1|<TIME_ZONE_OFFSET>=<offset>|".
                 // The timestamp is -1 after Apply and the last MaxTimeStamp after that.
-                strFilter = strFilter + ((int)WebServiceConstant.FilterCriteria.TIME_STAMP).ToString() + "=" + m_nLastUpdateTime + "|";
-                strFilter = strFilter + ((int)WebServiceConstant.FilterCriteria.TIME_ZONE_OFFSET).ToString() + "=" + CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET + "|";
+                strFilter = strFilter + ((int)WebServiceConstant.FilterCriteria.TERMINAL_MAX_TIMESTAMP_FOR_REPORTS).ToString() + "=" + m_nLastUpdateTime + "|";
+                strFilter = strFilter + ((int)WebServiceConstant.FilterCriteria.TERMINAL_TIME_OFFSET).ToString() + "=" + CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET + "|";
                 f_strFilter = strFilter;
             }
             catch (Exception Ex)
@@ -626,7 +626,7 @@ namespace TorveZo
             try
             {
                 // Saved portfolios are read from <startup path>\<user id>\Portfolio\Market Watch.
-                m_strPortFolioFolderPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserId + "\\Portfolio\\Market Watch";
+                m_strPortFolioFolderPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + bu + "\\Portfolio\\Market Watch";
                 this.Text = m_strTitle;
                 this.Tag = m_strTitle;
 
@@ -710,7 +710,7 @@ namespace TorveZo
                     m_ComboBoxProfiles.Text = Descr;
                 }
             }
-            string strPortFolioFolderPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserId + "\\Portfolio\\Market Watch";
+            string strPortFolioFolderPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + bu + "\\Portfolio\\Market Watch";
             if (Directory.Exists(strPortFolioFolderPath))
             {
                 string[] lobjFiles = Directory.GetFiles(strPortFolioFolderPath);

@@ -302,4 +302,20 @@ namespace TickerPlant_NCX
         public tagInfoFeedMsgHeader InfoFeedMsgHeader;
         public tagInfoFeedNCXFAOScripDetail ScripDetail;
     }
+
+    /// <summary>
+    /// One FAO contract the UI asks the feed for (or to stop): the NSE request's shape, used by the option windows.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public struct tagInfoFeedNCXFAOProfileReq
+    {
+        public Int32 FTCode;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 7, ArraySubType = UnmanagedType.U1)]
+        public byte[] Instrument;
+        public Int32 ExpiryDate;
+        public Int32 StrikePrice;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 3, ArraySubType = UnmanagedType.U1)]
+        public byte[] OptionType;
+        public byte MarketType;
+    }
 }

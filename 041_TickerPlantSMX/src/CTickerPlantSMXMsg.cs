@@ -133,9 +133,14 @@ namespace TickerPlant_SMX
     /// depth and descriptive fields that the UI's watch, depth and common stores copy from it (the
     /// fields of the wire touchline, laid out as the DGCX touchline's).
     /// </summary>
-    public class CTickerPlantSMXFAOTouchline
+    public class CTickerPlantSMXFAOTouchline : CGeneralMessage
     {
         public CTickerPlantMsgHeader m_objTickerPlantMsgHeader = new CTickerPlantMsgHeader();
+
+        // Handed to the UI windows' ProcessMessage as the other exchanges' touchlines are: the codes of its header.
+        public override int GetSegmentId() { return m_objTickerPlantMsgHeader.m_nSegmentId; }
+        public override int GetInstrumentType() { return m_objTickerPlantMsgHeader.m_nInstrumentType; }
+        public override int GetMsgCode() { return m_objTickerPlantMsgHeader.m_nMsgCode; }
         public int m_nFTCode;
         public int m_nIdentifierOfTheUnderlying;
         public int m_nExpiryDate;

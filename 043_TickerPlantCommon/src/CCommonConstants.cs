@@ -136,7 +136,10 @@ namespace TickerPlant_Common
         public const int MARKETWATCH_ONETWOZEROTHREE = 1203;
         public enum eMSG_TYPES { CSH_TYPE = 1 }
         public enum InfoFeedSegmentId { MCX = 2, SPOT = 47 }
-        public enum InfoFeedGlobalInstrumentTypes { GBL_INSTRUMENT_TYPE_INTL_SPOT = 1 }
+        public enum InfoFeedGlobalInstrumentTypes { GBL_INSTRUMENT_TYPE_INTL_SPOT = 1, InfoFeedGlobalInstrumentTypes_INDEX = 1 }
+        // The NAV report's chart key of a mutual fund row: the feed's mutual fund segment (28, CMarketSegment.MFSCHEME),
+        // and the index instrument type above (1). No file gives them.
+        public enum InfoFeedGlobalSegmentTypes { InfoFeedGlobalSegmentTypes_MUTUALFUND = 28 }
 
         /// <summary>
         /// Place of a contract among the expiries of its symbol: near 1, mid (next) 2, far 3, as the

@@ -106,6 +106,12 @@ namespace TickerPlant_Common
         /// known.
         /// </summary>
         public const Int32 NSECM = 46;
+
+        // Feed segments whose time and sales history the UI asks the data source for by date: NSE currency
+        // (35), ICEX (66) and CCIL (24).
+        public const Int32 m_intRTPSEGMENT_35 = 35;
+        public const Int32 m_intRTPSEGMENT_66 = 66;
+        public const Int32 m_intRTPSEGMENT_24 = 24;
         public const Int32 INSTRUMENTTYPE_FUTIDX = 3;
         public const Int32 FIRST = 0;
         public const Int32 FUTURE = 1;

@@ -134,12 +134,13 @@ namespace TickerPlant_Common
 		}
 
 		/// <summary>
-		/// Kind of error handed (as short) to WriteLog: ERROR_ERROR goes to the common error log
-		/// (flag 2).
+		/// Kind of error handed (as short) to WriteLog: ERROR_ERROR and ERROR_DATABASE (the mutual-fund scheme
+		/// details' export) go to the common error log (flag 2).
 		/// </summary>
 		public enum enumERROR_TYPE
 		{
-			ERROR_ERROR = 2
+			ERROR_ERROR = 2,
+			ERROR_DATABASE = 2
 		}
 
 		/// <summary>

@@ -12,5 +12,6 @@ namespace TickerPlant_Common
         public const short MINOR = 1;
         public const short PRINT = 1;
         public const short WARNING = 1;
+        public const short SEVERE = 1;
     }
 }

@@ -205,7 +205,7 @@ namespace WebServicesStandIn
                 {
                     l_nRead += l_objStream.Read(l_btChunk, l_nRead, l_nLength - l_nRead);
                 }
-                short l_nDownloadCompleted = (short)(1);
+                short l_nDownloadCompleted = (short)(l_nOffset + l_nLength >= l_nFileSize ? 1 : 0);
                 return new object[] { (short)0, "f_btDataSetWELNORIXData", l_btChunk, "f_nFileSize", l_nFileSize, "f_nDownloadCompleted", l_nDownloadCompleted };
             }
         }

@@ -65,9 +65,11 @@ namespace TickerPlant_UI
     }
 
     /// <summary>
-    /// Zoom limits (font sizes) and the default heading of the label box, as the other windows write them.
+    /// Zoom limits (font sizes) and the default heading of the label box, as the other windows write them; the
+    /// segment and instrument codes of the Global part's CGlobal come with it (the time and sales window reads
+    /// them under either name).
     /// </summary>
-    public static class CGlobal
+    public class CGlobal : TickerPlant_Global.CGlobal
     {
         public const string DEFAULT_LABEL = "Enter Heading Here";
         public const int MAX_ZOOM = 20;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using FennoRel;
-using TickerPlant_Common.WorkSpace;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Data.Odbc;
 

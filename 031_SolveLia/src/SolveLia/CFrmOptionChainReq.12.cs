@@ -6,7 +6,7 @@ using System.Security.Principal;
 using System.Security.AccessControl;
 namespace TickerPlant_UI
 {
-	public partial class CFrmOptionChainReq : TP_UI_MarketWatch.frmUIBaseAsync, IGeneralUIWindow
+	public partial class CFrmOptionChainReq : frmUIBaseAsync, IGeneralUIWindow
 	{
 		/// <summary>
 		/// Strike prices travel in one ArrayList and keys in another; nothing here ties their

@@ -30,7 +30,7 @@ namespace TickerPlant_UI
                 }
 
                 this.ContextMenuStrip = m_ContextMenuStrip;
-                m_ToolStripMenuItemHeader.Checked = m_bIsHeader;
+                m_ToolStripMenuItemHeader.Checked = m_bIsHeaderVisible;
                 m_ToolStripMenuItemTitle.Checked = m_bIsTitileVisible;
                 m_ToolStripMenuItemFloat.Checked = m_bIsFloatWindow;
                 m_ToolStripMenuItemLabel.Checked = m_bIsLabelVisible;
@@ -69,7 +69,7 @@ namespace TickerPlant_UI
                 //to delete the future broadcast key,if already exists.
                 m_objNCXFUTUREHashTable.Clear();
                 m_objMCXFUTUREHashTable.Clear();
-                if (m_TPComboBoxExchange.Text == UIConstants.LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_EXCHANGE)
+                if (m_TPComboBoxExchange.Text == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_EXCHANGE)
                 {
                     m_TPLabelCurrentValue.Visible = true;
                     m_TPLabelCurrentValueNCX.Visible = false;
@@ -78,7 +78,7 @@ namespace TickerPlant_UI
                     m_btnApplyValueLabelChangeNCX = false;
                     m_objArrayListEqFAOBroadCastKeyNSE.Clear();
                 }
-                else if (m_TPComboBoxExchange.Text == UIConstants.LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_THIRD_ITEM_EXCHANGE || m_TPComboBoxExchange.Text == UIConstants.LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_SECOND_ITEM_EXCHANGE)
+                else if (m_TPComboBoxExchange.Text == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_THIRD_ITEM_EXCHANGE || m_TPComboBoxExchange.Text == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_SECOND_ITEM_EXCHANGE)
                 {
                     m_TPLabelCurrentValueNCXFirstTime.Visible = false;
                     m_TPLabelCurrentValueNCX.Visible = true;
@@ -173,7 +173,7 @@ namespace TickerPlant_UI
                 // the other.
                 if (m_txtGap.Text == "")                
                 {
-                    if (m_TPComboBoxExchange.Text == UIConstants.LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_THIRD_ITEM_EXCHANGE || m_TPComboBoxExchange.Text == UIConstants.LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_SECOND_ITEM_EXCHANGE)
+                    if (m_TPComboBoxExchange.Text == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_THIRD_ITEM_EXCHANGE || m_TPComboBoxExchange.Text == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_SECOND_ITEM_EXCHANGE)
 
                     {
                         l_nGap = (double)0;
@@ -501,17 +501,17 @@ namespace TickerPlant_UI
                 int l_nSegmentId = 0;
                 int l_nInstrumentType = 0;
 
-                if (m_TPComboBoxExchange.Text == UIConstants.LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_EXCHANGE)
+                if (m_TPComboBoxExchange.Text == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_EXCHANGE)
                 {
                     l_nSegmentId = 4;
                     l_nInstrumentType = 2;
                 }
-                else if (m_TPComboBoxExchange.Text == UIConstants.LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_THIRD_ITEM_EXCHANGE)
+                else if (m_TPComboBoxExchange.Text == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_THIRD_ITEM_EXCHANGE)
                 {
                     l_nSegmentId = 35;
                     l_nInstrumentType = 1;
                 }
-                else if (m_TPComboBoxExchange.Text == UIConstants.LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_SECOND_ITEM_EXCHANGE)
+                else if (m_TPComboBoxExchange.Text == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_SECOND_ITEM_EXCHANGE)
                 {
                     l_nSegmentId = 2;
                     l_nInstrumentType = 1;
@@ -540,7 +540,7 @@ namespace TickerPlant_UI
                 // of operands here matters.
                 l_strBinaryFilterCriteria = '|' + Convert.ToInt16(WebServiceConstant.FilterCriteria.TERMINAL_COMMODITY_EXCHANGE_SYMBOL).ToString() + '=' + l_nSegmentId + '|' + Convert.ToInt16(WebServiceConstant.FilterCriteria.TERMINAL_INSTRUMENT_TYPE) + '=' + l_strInstType + '|' + Convert.ToInt16(WebServiceConstant.FilterCriteria.TERMINAL_DERIVATIVE_CALL_PUT_EXPIRY) + '=' + l_nExpiryDate + '|' + Convert.ToInt16(WebServiceConstant.FilterCriteria.TERMINAL_STOCK_TRENDS_OPENGAP_DEFAULT) + '=' + l_nGap + '|' + Convert.ToInt16(WebServiceConstant.FilterCriteria.TERMINAL_FTCODE) + '=' + l_nFTCode + '|' + Convert.ToInt16(WebServiceConstant.FilterCriteria.TERMINAL_NUMBER_OF_RECOREDS) + '=' + cLorvaDexComboBoxNoRecords.Text.ToString() + '|';
 
-                if (m_TPComboBoxExchange.Text == UIConstants.LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_SECOND_ITEM_EXCHANGE)
+                if (m_TPComboBoxExchange.Text == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_SECOND_ITEM_EXCHANGE)
                 {
                     // Only this exchange also sends the symbol text. The trailing '|' keeps the
                     // list terminated the same way as the base criteria.
@@ -588,7 +588,7 @@ namespace TickerPlant_UI
                 // cleared just before the broadcast keys are created. Moving either call across
                 // this boundary changes which mode they run in.
                 m_bBroadcastFlag = true;
-                if (m_TPComboBoxExchange.Text == UIConstants.LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_THIRD_ITEM_EXCHANGE)
+                if (m_TPComboBoxExchange.Text == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_THIRD_ITEM_EXCHANGE)
                 {
                     DateTime dt = Convert.ToDateTime(m_TPComboBoxExpiry.Text);
                     string strDay = dt.ToShortDateString();

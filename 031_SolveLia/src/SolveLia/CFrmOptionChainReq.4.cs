@@ -4,8 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using TickerPlant_Global;
-using LorvaDex_DataCache;
-using LorvaDex_DataDAL;
 using TickerPlant_Common;
 using TickerPlant_BSE;
 using TickerPlant_NSE;
@@ -18,7 +16,6 @@ using TickerPlant_NCDEX;
 using TickerPlant_CCIL;
 using ZedGraph;
 using TickerPlant_PRECIOUSMETAL;
-using LorvaDex_NSECurrency;
 using TickerPlant_LME;
 
 using TickerPlant_DerivativePricer;
@@ -44,7 +41,6 @@ using TickerPlant_CSE;
 
 using TickerPlant_Tullett;
 using TickerPlant_FIMMDA;
-using LORVADEX_FBIL;
 using TickerPlant_GlobalIndices;
 using TickerPlant_Insurance;
 using TickerPlant_MutualFund;
@@ -55,14 +51,10 @@ using TickerPlant_NMCE;
 using TickerPlant_CBOT;
 using TickerPlant_CME;
 
-using LorvaDex_BURSA;
 
 using TickerPlant_LIFFE;
-using DowJonesContributors;
 using Tickerplant_SpreadSymbol;
-using LorvaDex_NorviNorContributor;
 using TickerPlant_TPContentsNews;
-using LorvaDex_CMOTSNewsContributor;
 using ZALVORIX;
 
 using TorveZo;

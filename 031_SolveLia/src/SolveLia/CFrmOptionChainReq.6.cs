@@ -32,7 +32,6 @@ using TickerPlant_SMX;
 using TickerPlant_ICEX;
 using TickerPlant_BSEINX;
 using TickerPlant_ACE;
-using LorvaDex_NSELCX;
 using TickerPlant_ICE;
 using TickerPlant_GBOT;
 using TickerPlant_NYMEX;
@@ -50,9 +49,7 @@ using TickerPlant_Insurance;
 using TickerPlant_MutualFund;
 using TickerPlant_ECOIND;
 
-using SolveLiaRepository;
 using Tickerplant_SpreadSymbol;
-using DowJonesNews;
 using TickerPlant_NorviNor;
 using TickerPlant_TPContentsNews;
 using TickerPlant_CMOTSNews;
@@ -61,10 +58,8 @@ using ZedGraph;
 
 
 
-using Message = SolveLiaRepository.Message;
 using TickerPlant_TPContributors;
 using TickerPlant_GeneralFeed;
-using LorvaDex_BSECOM_Eq;
 using TickerPlant_DerivativePricer;
 
 namespace TickerPlant_UI
@@ -99,11 +94,6 @@ namespace TickerPlant_UI
         private System.Data.DataTable m_dtOptionChainmergCall = null;
         private System.Data.DataTable m_dtOptionChainmergPut = null;
 
-        /// <summary>
-        /// Keyed by the strike price's unscaled ToString() text, not by the /100 value shown to the
-        /// user.
-        /// </summary>
-        public Hashtable m_objStrikepriceKeyValue = null;
 
         #region Update Touch Line Data in Grid
 

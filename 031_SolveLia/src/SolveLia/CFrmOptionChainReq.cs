@@ -49,10 +49,6 @@ namespace TickerPlant_UI
         /// </summary>
         private const string LORVADEX_OPTION_CHAIN_FTCode = "FTCode";
         private const string LORVADEX_OPTION_CHAIN_Symbol = "Symbol";
-        /// <summary>
-        /// Option-type code for puts. It has no matching call constant here.
-        /// </summary>
-        private const string LORVADEX_OPTION_CHAIN_ORDER_BY_PUT = "PE";
         private const string m_strFormTitle = "Option Chain";
 
         /// <summary>
@@ -92,10 +88,6 @@ namespace TickerPlant_UI
         /// The <see cref="FTCode"/> of the object.
         /// </summary>
         private int m_nFTCode;
-        /// <summary>
-        /// The <see cref="ExpiryDate"/> of the object.
-        /// </summary>
-        private int m_nExpiryDate;
 
         /// <summary>
         /// The <see cref="SegmentID"/> of the object.
@@ -236,10 +228,6 @@ namespace TickerPlant_UI
         /// </summary>
         public bool m_bBroadcastFlag;
 
-        /// <summary>
-        /// The <see cref="m_nSpotPrice"/> of the object.
-        /// </summary>
-        public double m_nSpotPrice;
 
         /// <summary>
         /// The <see cref="m_nSpotPrice"/> of the object.
@@ -250,10 +238,6 @@ namespace TickerPlant_UI
         /// The <see cref="m_nSpotPrice"/> of the object.
         /// </summary>
         public double m_nSpotPriceMCX;
-        /// <summary>
-        /// The <see cref="APPLYBUTTONEVENT"/> of the object.
-        /// </summary>     
-        public bool m_bApplyButton;
 
         /// <summary>
         /// Property to get the Underlyin Price 
@@ -274,16 +258,6 @@ namespace TickerPlant_UI
         }
        
         private CFrmUISelectFields m_objFrmUISelectFields;
-        /// <summary>
-        /// Kept apart from m_nUnderLyingPrice, so a value typed into the underlying box and the
-        /// price held by the UnderLyingPrice property can differ.
-        /// </summary>
-        private double m_nUnderLyingPriceTextBoxValue;
-        /// <summary>
-        /// Bool with the same base name as the double above. The two are separate fields and are
-        /// not set together by the language.
-        /// </summary>
-        private bool m_bUnderLyingPriceTextBoxValue;
        
         private bool m_btnApplyValueLabelChange;
         private bool m_btnApplyValueLabelChangeNCX;
@@ -309,7 +283,6 @@ namespace TickerPlant_UI
         /// </summary>
         private byte[] m_bOptionType;
         private byte[] m_bInstrument;
-        private int m_nGlobalCountToVerify;
         /// <summary>
         /// Created where it is declared, so it is never null, even in code that runs before the
         /// constructor body. The same holds for the next two lists.
@@ -325,14 +298,7 @@ namespace TickerPlant_UI
         #endregion
 
         #region<DataTable Variables>
-        /// <summary>
-        /// Call rows and put rows have separate tables, each with a matching "merg" table, which
-        /// makes four tables in all.
-        /// </summary>
-        private DataTable m_dtOptionChain;
         private DataTable m_dtOptionChainPut;
-        private DataTable m_dtOptionChainmergCall;
-        private DataTable m_dtOptionChainmergPut;
         private DataColumn m_dcSegment;
         private DataColumn m_dcDescription;
         private DataColumn m_dcSpotPrice;
@@ -376,66 +342,6 @@ namespace TickerPlant_UI
         #endregion< DataTable Variables>
 
         #region<Controls>
-        private IContainer components;
-        private Panel m_PanelLabel;
-        private TextBox m_TxtBoxLabel;
-        private Panel m_PanelBody;
-        private Panel m_PanelHeader;
-        private Label m_LabelInstrument;
-        private CTickerPlantComboBox m_TPComboBoxInstrument;
-        private Button m_BtnApply;
-        private Label m_LabelExchangeName;
-        private CTickerPlantComboBox m_TPComboBoxExchange;
-        private Label m_LabelSymbol;
-        private CTickerPlantComboBox m_TPComboBoxSymbol;
-        private Label m_LabelExpiry;
-        private CTickerPlantComboBox m_TPComboBoxExpiry;
-        private CTickerPlantComboBox m_TPComboBoxMini;
-        private Label m_LabelStrikePrice;
-        private Label m_LabelMin;
-        private CTickerPlantComboBox m_TPComboBoxMax;
-        private Label m_LabelMax;
-        private Label m_LabelGap;
-        private CLorvaDexTextBoxDecimal m_txtGap;
-        private CheckBox m_chkBoxChart;
-        private Panel panel_Base;
-        private Panel panel_Strike_Put;
-        private Panel panel_Put;
-        private Panel panel_StrikePrice;
-        private Panel panel_Call;
-        private DataGridView m_dgvGridView_Call;
-        private DataGridView m_dgvGridView_Put;
-        private DataGridView m_dgvGridView_StrikePrice;
-        private CTickerPlantLabel m_tpLableTitle;
-        private ToolStripMenuItem m_ToolStripMenuItemShowHide;
-        private ToolStripMenuItem m_ToolStripMenuItemHeader;
-        private ToolStripMenuItem m_ToolStripMenuItemTitle;
-        private ToolStripMenuItem m_ToolStripMenuItemFloat;
-        private ToolStripMenuItem m_ToolStripMenuItemLabel;
-        private ToolStripMenuItem m_ToolStripMenuItemExportExcel;
-        private ContextMenuStrip m_ContextMenuStrip;
-        private GroupBox groupBox1;
-        private Panel m_PanelCallPutLabel;
-        private TableLayoutPanel tableLayoutPanel2;
-        private Panel m_PanelPutLabel;
-        private CTickerPlantLabel m_TPLabelCE;
-        private Panel m_PanelCallLabel;
-        private CTickerPlantLabel m_TPLabelPE;
-        private Panel panel1;
-        private Label label1;
-        private CTickerPlantLabel m_LabelCondition;
-        private Panel m_panelCurrentPriceandConditionLabel;
-        private Panel m_panelCurrentPrice;
-        private Panel m_panelConditionLabel;
-        private CLorvaDexTextBoxDecimal m_txtUnderlying;
-        private CheckBox m_chkBoxUnderlying;
-        private CTickerPlantLabel m_TPLabelCurrentValue;
-        private CTickerPlantLabel m_TPLabelCurrentValueNCX;
-        private CTickerPlantLabel m_TPLabelCurrentValueNCXFirstTime;
-        private Label m_LabelCount;
-        private CTickerPlantComboBox cLorvaDexComboBoxNoRecords;
-        private Button m_btnZoomOut;
-        private Button m_btnZoomIn;
         #endregion<Controls>
 
         #endregion<Variables>

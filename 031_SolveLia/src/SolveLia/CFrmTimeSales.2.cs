@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using TickerPlant_Common;
 using FennoRel;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace TickerPlant_UI
 {

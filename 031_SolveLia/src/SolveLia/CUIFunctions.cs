@@ -114,6 +114,11 @@ namespace TickerPlant_UI
             CORPORATE_BONDS_BSE = 8
         }
 
+        // The privilege the bond calculator asks before exporting to Excel: the export group and its Excel item, as
+        // WebServiceConstant.Privilege numbers them (EXPORT 19, EXPORT_EXCEL 5).
+        public enum EnumPrivileges { WARS = (int)WebServiceConstant.Privilege.EXPORT }
+        public enum EnumWARSDataExport { QW_ExportToExcel = (int)WebServiceConstant.Privilege.EXPORT_EXCEL }
+
         public enum enumSegment
         {
             NSEWDM_DEPOSITS = 1,

@@ -129,7 +129,7 @@ namespace TickerPlant_UI
             this.m_PanelListView = new System.Windows.Forms.Panel();
             this.m_ListViewControl = new CListViewControl();
             this.m_PanelSymbolSearch = new System.Windows.Forms.Panel();
-            this.m_objTickerPlantPanelSymblSearch = new FennoRel.CLorvaDexPanelSymblSearch();
+            this.m_objTickerPlantPanelSymblSearch = new FennoRel.CTickerPlantPanelSymblSearch();
             this.m_PanelItems = new System.Windows.Forms.Panel();
             this.m_ButtonDisplaySymbolBox = new System.Windows.Forms.Button();
             this.m_ButtonLinkUnlink = new FennoRel.CTickerPlantButton();

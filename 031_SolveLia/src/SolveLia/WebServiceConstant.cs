@@ -26,7 +26,7 @@ namespace TickerPlant_UI
         /// Segment ids (ENUM_TICKERPLANT_SEGMENT_ID) of the currency derivative markets the forex F&amp;O statistics ask for:
         /// MCX-SX 34, NSE currency 35, BSE currency (the USE feed) 36.
         /// </summary>
-        public enum MarketType { MCDX = 34, NSE_CURR = 35, BSE_CURR = 36 }
+        public enum MarketType { MCDX = 34, NSE_CURR = 35, BSE_CURR = 36, Market = 0 }
 
         /// <summary>
         /// Exchange and segment of a get-quote key, by feed segment id (ENUM_TICKERPLANT_SEGMENT_ID); NSE's
@@ -42,11 +42,22 @@ namespace TickerPlant_UI
         // The LME report windows' request segment and instrument (the LME segment 7, metal 1), the LME brokers'
         // quote filter tag of a broker (the exchange symbol tag), and their Excel export privilege (the export
         // feature 19 and its Excel action 5, as Privilege). No file gives them.
-        public enum SegmentId { LME = 7 }
+        public enum SegmentId { LME = 7, MF_SEGMENT = 28 }
         public enum SegmentID { LME = 7 }
-        public enum InstrumentType { METAL = 1 }
+        public enum InstrumentType { METAL = 1, INSTRUMENT_TYPE_EQ = 1 }
         public enum TouchlineDetailResponseId { LME_BROKER_NAME = (int)FilterCriteria.TERMINAL_COMMODITY_EXCHANGE_SYMBOL }
         public enum ModuleCodeStructLocal { TERMINAL_PRT_EXCELADDIN_MODULE_CODE = 19 }
+
+        // The mutual-fund windows' (003) request segment and instrument (the feed's mutual fund segment 28 and its mutual
+        // fund info instrument 1, as TickerPlant_Common.CMarketSegment and CInstrumentName), the AUM report's "all
+        // segments" request (segment 0, market 0), the operation code of the portfolio's scheme-code filter (IN, 1) and
+        // their Excel export check (the Excel export's module 19 and action 5, as above). No file gives them.
+        public enum Segments { ALL = 0 }
+        public enum FilterCriteriaOperationType { IN = 1 }
+        public enum AdminApplicationModule { CommonAndMore = 19 }
+        public enum AdminWindowModule { ExportToExcel = 5 }
+        public enum UserPermissionCode { MARKETWATCH = 19 }
+        public enum UserSubPermissionCode { EXPORT_EXCEL = 5 }
         public enum FeatureCodeStructLocal { TERMINAL_FEATURE_EXCEL_CODE = 5 }
         /// <summary>
         /// First argument of CUIFunctions.IsUserPrivilegesAllowed: the segment ids above (and BSE 3, NSE 4); the

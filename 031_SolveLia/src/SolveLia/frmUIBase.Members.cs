@@ -28,6 +28,11 @@ namespace TickerPlant_UI
         /// </summary>
         protected PrintDocument m_printDocForGridView;
 
+        /// <summary>
+        /// Whether the window shows a date column: the field chooser (CFrmUISelectFields) offers the date field only then.
+        /// </summary>
+        public bool m_bShowDateColumn;
+
         public frmUIBase()
         {
             InitializeComponent();

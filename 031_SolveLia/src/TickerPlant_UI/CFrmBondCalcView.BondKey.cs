@@ -16,7 +16,7 @@ namespace TickerPlant_UI
             COLUMN_FACEVALUE = 7,
             COLUMN_ISSUEDATE = 8,
             COLUMN_SETTLEMENTDATE = 9,
-            COLUMN_SETTLEMENT_FROM_DATE = 10,
+            COLUMN_REDEMPTIONDATE = 10,
             COLUMN_LAST_IP_DATE = 11,
             COLUMN_NEXT_IP_DATE = 12,
             COLUMN_ISIN = 13,

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using TickerPlant_Common;
 using FennoRel;
-using FennoRel.Components;
 using TickerPlant_MCX;
 using TickerPlant_NCX;
 using TickerPlant_NSE;
@@ -645,7 +644,7 @@ namespace TickerPlant_UI
         {
             // Only the first exchange item clears the equity and index lists. The index list is
             // passed on only when it has entries.
-            if (m_TPComboBoxExchange.Text == TICKERPLANT_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_EXCHANGE)
+            if (m_TPComboBoxExchange.Text == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_EXCHANGE)
             {
                 kh(l_objNSEEQDeleteTouchlineArrayList, 1);
                 kf(m_objNSEFAODeleteKeyArrayList, 1);
@@ -653,7 +652,7 @@ namespace TickerPlant_UI
                     ki(l_objNSEFAODeleteFUTIDX, 2);
                 m_objArrayListEqFAOBroadCastKeyNSE.Clear();
             }
-            else if (m_TPComboBoxExchange.Text == TICKERPLANT_OPTION_CHAIN_ORDER_BY_COMBO_THIRD_ITEM_EXCHANGE)
+            else if (m_TPComboBoxExchange.Text == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_THIRD_ITEM_EXCHANGE)
             {
                 kl(m_objNCXFAODeleteKeyArrayList, 1);//Using NCX Variable in NSE
                 kn(m_objNCXFUTUREDelKeyArraylist, 1);//Using NCX Variable in NSE
@@ -664,7 +663,7 @@ namespace TickerPlant_UI
                     CCommonFunctions.m_objHashTableSpotPriceNSECUR.Remove(l_str_FUTKey);
 
             }
-            else if(m_TPComboBoxExchange.Text == TICKERPLANT_OPTION_CHAIN_ORDER_BY_COMBO_SECOND_ITEM_EXCHANGE)
+            else if(m_TPComboBoxExchange.Text == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_SECOND_ITEM_EXCHANGE)
             {
                 ka(m_objMCXFAODeleteKeyArrayList, 1);
                 kb(m_objMCXFUTUREDelKeyArraylist, 1);

@@ -389,7 +389,7 @@ namespace TickerPlant_UI
                         string expirydate = m_TPComboBoxExpiry.Text;
                         string[] arrExpiryDate = (m_TPComboBoxExpiry.Text).Split(' ');
                         // get all expiry date in m_ObjExpiryDateNCXFuture
-                        GetExpiryDatesFromSubscribeList(TICKERPLANT_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_NCX_FUTURE_INSTRUMENT, m_TPComboBoxSymbol.Text, out m_ObjExpiryDateNCXFuture);
+                        GetExpiryDatesFromSubscribeList(LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_NCX_FUTURE_INSTRUMENT, m_TPComboBoxSymbol.Text, out m_ObjExpiryDateNCXFuture);
                         // fill m_objExpiryDateFuture for NCX Future 
                         FillExpiry(35, m_ObjExpiryDateNCXFuture, ref m_objExpiryDateFuture);
                         // find the expiry date of the Future
@@ -419,7 +419,7 @@ namespace TickerPlant_UI
                     int nCaloption = 1;
                     string strUnderlyingKey = "";
                     string strinputParameter = "";
-                    if (m_TPComboBoxExchange.Text == TICKERPLANT_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_EXCHANGE)
+                    if (m_TPComboBoxExchange.Text == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_EXCHANGE)
                     {
                         m_objKeyFAOInfo.Clear();
                         m_objInputParameter.Clear();
@@ -498,7 +498,7 @@ namespace TickerPlant_UI
                             {
                                 objInPutParaList.Add(objInputParaArrayList[i].ToString());
                             }
-                            else if (strCPOption[6].ToString() == TICKERPLANT_OPTION_CHAIN_ORDER_BY_PUT)
+                            else if (strCPOption[6].ToString() == LORVADEX_OPTION_CHAIN_ORDER_BY_PUT)
                             {
                                 objInputParaListCall.Add(objInputParaArrayList[i].ToString());
                             }
@@ -525,9 +525,9 @@ namespace TickerPlant_UI
                             }
                         }
                     }
-                    else if (m_TPComboBoxExchange.Text == TICKERPLANT_OPTION_CHAIN_ORDER_BY_COMBO_THIRD_ITEM_EXCHANGE)
+                    else if (m_TPComboBoxExchange.Text == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_THIRD_ITEM_EXCHANGE)
                     {
-                        byte[] btCompSymbol = System.Text.Encoding.ASCII.GetBytes(TICKERPLANT_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_NCX_FUTURE_INSTRUMENT);
+                        byte[] btCompSymbol = System.Text.Encoding.ASCII.GetBytes(LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_NCX_FUTURE_INSTRUMENT);
                         int BlankCompSeries = 0;
                         byte[] btSeries = System.Text.Encoding.ASCII.GetBytes("XX");
 
@@ -596,7 +596,7 @@ namespace TickerPlant_UI
                             {
                                 objInPutParaList.Add(objInputParaArrayList[i].ToString());
                             }
-                            else if (strCPOption[6].ToString() == TICKERPLANT_OPTION_CHAIN_ORDER_BY_PUT)
+                            else if (strCPOption[6].ToString() == LORVADEX_OPTION_CHAIN_ORDER_BY_PUT)
                             {
                                 objInputParaListCall.Add(objInputParaArrayList[i].ToString());
                             }
@@ -695,14 +695,14 @@ namespace TickerPlant_UI
                         // Index 6 of the parameter string is the CE/PE option type carried inside
                         // the Key.
                         string strOptionCalcMethod = strKeyInputPara1Array[6];
-                        if (m_TPComboBoxExchange.Text == TICKERPLANT_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_EXCHANGE)
+                        if (m_TPComboBoxExchange.Text == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_EXCHANGE)
                         {
                             // Field 5 of the Key is scaled by exchange. For example, 1850000
                             // becomes 18500 here and 185 on the third exchange, where the divisor
                             // is 10000.
                             dblUnderLyingPrice = Convert.ToDouble(strKeyInputPara1Array[5]) / 100;
                         }
-                        else if (m_TPComboBoxExchange.Text == TICKERPLANT_OPTION_CHAIN_ORDER_BY_COMBO_THIRD_ITEM_EXCHANGE)
+                        else if (m_TPComboBoxExchange.Text == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_THIRD_ITEM_EXCHANGE)
                         {
                             dblUnderLyingPrice = Convert.ToDouble(strKeyInputPara1Array[5]) / 10000;
                         }
@@ -754,15 +754,15 @@ namespace TickerPlant_UI
 
                         // Position 3 of the composite Key chooses the message-code rule. An
                         // unmatched instrument leaves the code at 0 and the series at "EQ".
-                        if (arrayForCompositeKey[3].ToString() == TICKERPLANT_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_INSTRUMENT)
+                        if (arrayForCompositeKey[3].ToString() == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_INSTRUMENT)
                         {
                             GetMsgCode(nSegmentId, nInstrumenttype, strWorkSpaceKeyNo, ref nMsgCode, ref strseries);
                         }
-                        else if (arrayForCompositeKey[3].ToString() == TICKERPLANT_OPTION_CHAIN_ORDER_BY_COMBO_SECOND_ITEM_INSTRUMENT)
+                        else if (arrayForCompositeKey[3].ToString() == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_SECOND_ITEM_INSTRUMENT)
                         {
                             GetMsgCode(nSegmentId, nInstrumenttype, strWorkSpaceKeyNo, ref nMsgCode, ref strseries, arrayForCompositeKey[3].ToString());
                         }
-                        else if (arrayForCompositeKey[3].ToString() == TICKERPLANT_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_NCX_INSTRUMENT)
+                        else if (arrayForCompositeKey[3].ToString() == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_NCX_INSTRUMENT)
                         {
                             GetMsgCode(nSegmentId, nInstrumenttype, strWorkSpaceKeyNo, ref nMsgCode, ref strseries, arrayForCompositeKey[3].ToString());
                         }
@@ -882,7 +882,7 @@ namespace TickerPlant_UI
                     {
                         // Only segment 4 and segment 35 are handled. Any other segment leaves the
                         // code and series unchanged.
-                        if (l_strInstrumentType == TICKERPLANT_OPTION_CHAIN_ORDER_BY_COMBO_SECOND_ITEM_INSTRUMENT)
+                        if (l_strInstrumentType == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_SECOND_ITEM_INSTRUMENT)
                         {
                             f_nMsgCode = 1;  //user privilage Msgcoed =1
                         }
@@ -896,7 +896,7 @@ namespace TickerPlant_UI
                     {
                         f_nMsgCode = 1;
                         // Only NCX future keys override the series, using field 3.
-                        if (f_strEqKey.Contains(TICKERPLANT_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_NCX_FUTURE_INSTRUMENT))
+                        if (f_strEqKey.Contains(LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_NCX_FUTURE_INSTRUMENT))
                         {
                             l_strSeries = f_strEqKey.Split('|')[3];
                         }

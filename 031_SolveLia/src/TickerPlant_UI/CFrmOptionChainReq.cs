@@ -1,6 +1,5 @@
 using System;
 using System.Resources;
-using RTFControlHTMLConvert;
 using System.Windows.Forms;
 using TickerPlant_TPContributors;
 using TickerPlant_Common;
@@ -21,7 +20,7 @@ namespace TickerPlant_UI
                 DateTime l_dtMsgTimeStampStart = new DateTime(1980, 1, 1, 0, 0, 0);
                 // The epoch depends on the exchange combo's current text, so the same date yields
                 // different stamps per exchange.
-                if (this.m_TPComboBoxExchange.Text == TICKERPLANT_OPTION_CHAIN_ORDER_BY_COMBO_SECOND_ITEM_EXCHANGE)
+                if (this.m_TPComboBoxExchange.Text == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_SECOND_ITEM_EXCHANGE)
                     l_dtMsgTimeStampStart = new DateTime(1970, 1, 1, 0, 0, 0);
                 Int64 l_slMsgBSETimeStamp = 0;
 

@@ -46,7 +46,7 @@ namespace TickerPlant_UI
 
           dr[CConstants.TERMINAL_COLUMN_NSTRIKE_PRICE] = objTickerPlantNCXFAOTouchline.m_nStrikePrice.ToString();
           // sScript holds the option type with trailing null characters removed, so it can be
-          // compared against TICKERPLANT_OPTION_CHAIN_ORDER_BY_PUT further down.
+          // compared against LORVADEX_OPTION_CHAIN_ORDER_BY_PUT further down.
           sScript = CCommonFunctions.RemoveTrailingNullChar(objTickerPlantNCXFAOTouchline.m_btOptionType);
           dr["sOptionType"] = CCommonFunctions.RemoveTrailingNullChar(objTickerPlantNCXFAOTouchline.m_btOptionType);
           double nClosePrice = objTickerPlantNCXFAOTouchline.m_objTickerPlantNCXFAOOHLC.m_nClosingPrice;
@@ -192,7 +192,7 @@ namespace TickerPlant_UI
 
           // Any option type other than the put constant, including an empty one, is filed as a
           // call.
-          if (sOptionType == TICKERPLANT_OPTION_CHAIN_ORDER_BY_PUT)
+          if (sOptionType == LORVADEX_OPTION_CHAIN_ORDER_BY_PUT)
           {
             // Add, merge, then clear: m_dtOptionChain holds exactly one row at the time of the
             // merge. Clearing afterwards stops the next merge from carrying this row into the
@@ -355,7 +355,7 @@ namespace TickerPlant_UI
 
           string sOptionType = sScript;
 
-          if (sOptionType == TICKERPLANT_OPTION_CHAIN_ORDER_BY_PUT)
+          if (sOptionType == LORVADEX_OPTION_CHAIN_ORDER_BY_PUT)
           {
             // The single staged row is merged and then cleared, so m_dtOptionChain is empty again
             // before the next quote arrives.
@@ -522,7 +522,7 @@ namespace TickerPlant_UI
           string sOptionType = sScript;
 
             // Anything other than the put constant is filed as a call.
-            if (sOptionType == TICKERPLANT_OPTION_CHAIN_ORDER_BY_PUT)
+            if (sOptionType == LORVADEX_OPTION_CHAIN_ORDER_BY_PUT)
             {
               m_dtOptionChain.Rows.Add(dr);
               m_dtOptionChainmergPut.Merge(m_dtOptionChain);
@@ -673,7 +673,7 @@ namespace TickerPlant_UI
 
           string sOptionType = sScript;
           
-            if (sOptionType == TICKERPLANT_OPTION_CHAIN_ORDER_BY_PUT)
+            if (sOptionType == LORVADEX_OPTION_CHAIN_ORDER_BY_PUT)
             {
               // After the merge, the staging table is cleared so it holds no rows between quotes.
               m_dtOptionChain.Rows.Add(dr);

@@ -14,7 +14,7 @@ namespace TickerPlant_UI
     public static class eLogType
     {
         public const short L_ERROR_LOG_TYPE = 3;
-        public const short LOG_EXCEPTION = 3;
+        public const short LOG_EXCEPTION = 3;        public const short CARE_FOR_ATTENTION = 3;
     }
 
     public static class enumExceptionMsgTypes
@@ -142,5 +142,27 @@ namespace TickerPlant_UI
         {
             public const short Severe = 3;
         }
+    }
+
+    // The mutual-fund windows' (003 TorveZo) names for the same flag.
+    public static class Severity
+    {
+        public const short Exception = 3;
+    }
+
+    public static class enuErrorStatus
+    {
+        public const short ERROR = 3;
+    }
+
+    public static class eUILogEnumList
+    {
+        public const short LOG_FILE_ERROR = 3;
+        public const short LOG_FILE_CONDITIONAL = 3;
+    }
+
+    public static class enError
+    {
+        public const short ERROR_E = 3;
     }
 }

@@ -51,6 +51,7 @@ namespace TickerPlant_UI
         ERROR_MAJOR = 3,
         ERROR_CRITICAL = 3,
         GUI_PROBLEM = 3,
-        FATAL = 3
+        FATAL = 3,
+        EXCEPTION_ERROR = 3
     }
 }

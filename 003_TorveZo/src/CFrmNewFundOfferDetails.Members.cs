@@ -1,0 +1,11 @@
+using TickerPlant_UI;
+
+namespace TorveZo
+{
+    // Fields this window's pieces use and none declares (031's report windows declare the same ones for themselves):
+    // the visual settings dialog it opens, its title size, its refresh timer.
+    partial class CFrmNewFundOfferDetails
+    {
+        private CFrmUIVisualSettings m_objVisualSettings;
+    }
+}
