@@ -212,7 +212,9 @@ namespace TickerPlant_MCX_SE
             INFOFEED_MCXSE_FAO_INST = 1,
             INFOFEED_MCXSE_IRD_INST = 2,
             INFOFEED_MCXSE_EQ_INST = 3,
-		    INFOFEED_MCXSE_DERIVATIVE_INST = 4
+		    INFOFEED_MCXSE_DERIVATIVE_INST = 4,
+            // the EQ delivery report (031) asks for MCX-SX equity under this name: the equity instrument (3)
+            INST_REPO = INFOFEED_MCXSE_EQ_INST
         }
 
         /// <summary>

@@ -6,6 +6,15 @@ namespace TickerPlant_CCIL
 {
     public class CCCILRBINDSOMTouchlineInfo
     {
+        // Sizes of the touchline's text fields, as CTickerPlantCCILRBINDSOMTouchline allocates them (the feed's
+        // lengths in CCCILConstants plus the closing null): the bond calculator copies them into buffers of its own.
+        public const int VAL_SIZE_ISIN = CCCILConstants.INFOFEED_CCIL_RBINDSOM_ISIN_LEN + 1;
+        public const int VAL_SIZE_INST_SHORT_DESC = CCCILConstants.INFOFEED_CCIL_RBINDSOM_INSTRUMENT_SHORT_DESCRIPTION_LEN + 1;
+        public const int VAL_SIZE_INSTRUMENT = CCCILConstants.INFOFEED_CCIL_RBINDSOM_INSTRUMENT_LEN + 1;
+        public const int VAL_SIZE_SETT_INDICATOR = 5;
+        public const int VAL_SIZE_MARKET_TYPE = CCCILConstants.INFOFEED_CCIL_RBINDSOM_MARKET_TYPE_LEN + 1;
+        public const int VAL_SIZE_BOOK_INDICATOR = CCCILConstants.INFOFEED_CCIL_RBINDSOM_BOOK_INDICATOR_LEN + 1;
+
         Hashtable m_objCCILRBINDSOMTouchlineInfoHashTable = new Hashtable();
      
         /// <summary>

@@ -135,7 +135,10 @@ namespace TickerPlant_Common
         public const int MARKETWATCH_ONETWOZEROTWO = 1202;
         public const int MARKETWATCH_ONETWOZEROTHREE = 1203;
         public enum eMSG_TYPES { CSH_TYPE = 1 }
-        public enum InfoFeedSegmentId { MCX = 2, SPOT = 47 }
+        // The EQ delivery report (031) also names the cash segments: BSE 3, NSE 4, MCX-SX 34 (the feed's segment ids).
+        public enum InfoFeedSegmentId { MCX = 2, SPOT = 47, BSE = 3, NSE = 4, EXCHANGE_ID_MCX_SX = 34 }
+        // The log flag the EQ delivery report (031) hands as TP_ERROR_ENUM_TYPE.TP_ERROR_CLIENT_SEVERITY: the UI log (flag 3).
+        public static class TP_ERROR_ENUM_TYPE { public const short TP_ERROR_CLIENT_SEVERITY = 3; }
         public enum InfoFeedGlobalInstrumentTypes { GBL_INSTRUMENT_TYPE_INTL_SPOT = 1, InfoFeedGlobalInstrumentTypes_INDEX = 1 }
         // The NAV report's chart key of a mutual fund row: the feed's mutual fund segment (28, CMarketSegment.MFSCHEME),
         // and the index instrument type above (1). No file gives them.
@@ -149,7 +152,11 @@ namespace TickerPlant_Common
         {
             NEARMONTH_CONTRACT = 1,
             MIDMONTH_CONTRACT = 2,
-            FARMONTH_CONTRACT = 3
+            FARMONTH_CONTRACT = 3,
+            // The same places under the names the market watch, arbitrage watch and portfolio search (031) use.
+            NEAR_MONTH = 1,
+            NEXT_MONTH = 2,
+            FAR_MONTH = 3
         }
 
         /// <summary>

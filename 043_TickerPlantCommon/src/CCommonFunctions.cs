@@ -106,6 +106,12 @@ namespace TickerPlant_Common
         public static object m_objExcelSynchLock = (Int32)1;
         private static string m_strUniqueSymbolPrefrdAsstCls = "";
         public static Hashtable m_objMBSymbolsHashTable = new Hashtable();
+        /// <summary>
+        /// Last spot (future close) price of each MCX / NSE currency underlying, by its future's key, that the option
+        /// chain keeps while its touchlines come in and reads back for the chain's spot.
+        /// </summary>
+        public static Hashtable m_objHashTableSpotPriceMCX = new Hashtable();
+        public static Hashtable m_objHashTableSpotPriceNSECUR = new Hashtable();
 
         public static Hashtable m_objPrivilege = new Hashtable();
 

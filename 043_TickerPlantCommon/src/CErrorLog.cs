@@ -33,7 +33,9 @@ namespace TickerPlant_Common
 		/// </summary>
 		public enum LOG_LEVEL
 		{
-			ERROR = 1
+			ERROR = 1,
+			// the EQ delivery report (031): the application log, as ERROR
+			LOG_MSG_IMP_SEVERE_ERROR_ERR = 1
 		}
 
 		// Levels the windows of TickerPlant_UI pass as (short)CErrorLog.LogLevels.LOW and (short)CErrorLog.eLogErrorType.S:
@@ -50,6 +52,12 @@ namespace TickerPlant_Common
 		{
 			Error = 3,
 			Informational = 3
+		}
+
+		// Log flag the option chain hands as (Int16)CErrorLog.enumerrorType.CATCH_PARAM_EXCEPTION: the UI log (flag 3).
+		public enum enumerrorType : short
+		{
+			CATCH_PARAM_EXCEPTION = 3
 		}
 
 		// Log flag of the FWD rate calculator's live-update errors, handed (uncast) as

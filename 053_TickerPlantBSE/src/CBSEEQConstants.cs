@@ -8,6 +8,11 @@ namespace TickerPlant_BSE
     public class CBSEEQConstants
     {
         /// <summary>
+        /// The EQ delivery report (031) asks for BSE equity as BSE_NORMAL: the equity instrument type (1).
+        /// </summary>
+        public enum BSEInstrumentType { BSE_NORMAL = 1 }
+
+        /// <summary>
         /// Message types: the touchline (1), the index (2) and the ticker index line (4).
         /// </summary>
         public enum TerminalBSEMsgTypes

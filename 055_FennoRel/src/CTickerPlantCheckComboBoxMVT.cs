@@ -18,9 +18,11 @@ namespace FennoRel
             m_strName = f_strName;
             m_nValue = f_nValue;
         }
+        // The text the list shows (ToString); the event tracker windows rename an item after creating it.
         public string Name
         {
             get { return m_strName; }
+            set { m_strName = value; }
         }
         /// <summary>
         /// The index the item was given when added; callers pass it to SetItemChecked.

@@ -244,7 +244,9 @@ namespace TickerPlant_NSE
             INFOFEED_NSE_CORPORATE_BONDS_INST,  // 5
             INFOFEED_NSE_DEBT_INST,             // 6
             INFOFEED_NSE_INDEX_INST,            // 7
-            INFOFEED_NSE_DERV_SPREAD_INST
+            INFOFEED_NSE_DERV_SPREAD_INST,
+            // the EQ delivery report (031) names the cash market's equity as CASH
+            CASH = INFOFEED_NSE_EQUITY_INST
         };
         #endregion
 

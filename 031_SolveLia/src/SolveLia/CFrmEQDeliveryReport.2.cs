@@ -157,7 +157,7 @@ namespace TickerPlant_UI
                 FillFrequencyComboBox();
                 FillFilterComboBox();
                 
-                m_ToolStripMenuItemHeader.Checked = ac;
+                m_ToolStripMenuItemHeader.Checked = m_bIsHeaderVisible;
                 m_ToolStripMenuItemTitle.Checked = m_bIsTitileVisible;
                 m_ToolStripMenuItemFloat.Checked = m_bIsFloatWindow;
                 SetScrollBars(ScrollBars);

@@ -397,7 +397,7 @@ namespace TickerPlant_UI
                 // User id and key are left null in this request.
                 m_stRequestStructure.l_btUserId = null;
                 m_stRequestStructure.l_btUserKey = null;
-                m_stRequestStructure.l_nMsgCode = (Convert.ToInt16(MsgCode.TERMINAL_EQ_DELIVERY_REPORT_DATA_MSG_CODE));
+                m_stRequestStructure.l_nMsgCode = (Convert.ToInt16(WebServiceConstant.MsgCode.TERMINAL_EQ_DELIVERY_REPORT_DATA_MSG_CODE));
 
                 // Columns are rebuilt before the request is filled in, so the grid layout is ready
                 // for the data that the fetch returns.

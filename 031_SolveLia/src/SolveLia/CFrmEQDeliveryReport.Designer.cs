@@ -259,7 +259,7 @@ namespace TickerPlant_UI
         public void FillKeyInArrayList()
         {
             ArrayList objArrayList = new ArrayList();
-            wg(this, m_strPortfolioName, ref objArrayList);
+            m_eventApplyPorfolioProfile(this, m_strPortfolioName, ref objArrayList);
         }
         public string getFTCodesFromUserDefinedPortHash()
         {

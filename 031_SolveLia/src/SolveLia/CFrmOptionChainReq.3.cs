@@ -577,7 +577,7 @@ namespace TickerPlant_UI
                     l_objDataTableReq2.Rows.Add(l_objDataRow);
                     // Maps each strike to its row position. A duplicate strike in the reply makes
                     // Add throw, and the rest of the refresh is skipped.
-                    m_objStrikepriceKeyValue.Add(l_objDataTableReq1.Rows[l_nCount][UIConstants.TERMINAL_COLUMN_NSTRIKE_PRICE].ToString(), l_nCount);
+                    m_objStrikepriceKeyValue.Add(l_objDataTableReq1.Rows[l_nCount][CUIConstants.TERMINAL_COLUMN_NSTRIKE_PRICE].ToString(), l_nCount);
                 }
                 if (l_objDataTableReq1.Rows.Count > 0)
                 {
@@ -616,7 +616,7 @@ namespace TickerPlant_UI
                         {
                             // The table must be renamed before SetRatesForNSECUR, because that
                             // method chooses its lookup rule by TableName.
-                            m_objDatasetFIMMDARates.Tables[0].TableName = UIConstants.INFOFEED_TABLE_NAME_FIMMDARATE;
+                            m_objDatasetFIMMDARates.Tables[0].TableName = CUIConstants.INFOFEED_TABLE_NAME_FIMMDARATE;
                             m_TxtBoxInterestRatePercent = Convert.ToDouble(SetRatesForNSECUR(m_objDatasetFIMMDARates.Tables[0]));
                         }
                     }
@@ -626,7 +626,7 @@ namespace TickerPlant_UI
                         RaiseBaseEvent(this, l_stFutruereqstructure, ref m_objDatasetLIBORRates);
                         if (m_objDatasetLIBORRates.Tables.Count > 0)
                         {
-                            m_objDatasetLIBORRates.Tables[0].TableName = UIConstants.INFOFEED_TABLE_NAME_LIBORRATE;
+                            m_objDatasetLIBORRates.Tables[0].TableName = CUIConstants.INFOFEED_TABLE_NAME_LIBORRATE;
                             m_TxtboxDividendYieldPercent = Convert.ToDouble(SetRatesForNSECUR(m_objDatasetLIBORRates.Tables[0]));
                         }
                     }
@@ -674,7 +674,7 @@ namespace TickerPlant_UI
                 int l_nNoOfDays = l_nDiff.Days;
                 if (f_objdtRates.Rows.Count > 0)
                 {
-                    if (f_objdtRates.TableName == UIConstants.INFOFEED_TABLE_NAME_FIMMDARATE)
+                    if (f_objdtRates.TableName == CUIConstants.INFOFEED_TABLE_NAME_FIMMDARATE)
                     {
                         // The first row is the fallback rate. Every later row whose day count does
                         // not exceed the days to expiry overwrites it, so with ascending rows the
@@ -683,7 +683,7 @@ namespace TickerPlant_UI
                         l_nIndexRate1 = Convert.ToDouble(f_objdtRates.Rows[0]["nIndexRate"]);
                         for (int I1 = 0; I1 < f_objdtRates.Rows.Count; I1++)
                         {
-                            l_nNoOfDaysCount = Convert.ToDouble(f_objdtRates.Rows[I1][UIConstants.INFOFEED_COLUMN_NAME_NOOFDAYS]);
+                            l_nNoOfDaysCount = Convert.ToDouble(f_objdtRates.Rows[I1][CUIConstants.INFOFEED_COLUMN_NAME_NOOFDAYS]);
 
                             if (l_nNoOfDaysCount <= l_nNoOfDays)
                             {
@@ -691,12 +691,12 @@ namespace TickerPlant_UI
                             }
                         }
                     }
-                    else if (f_objdtRates.TableName == UIConstants.INFOFEED_TABLE_NAME_LIBORRATE)
+                    else if (f_objdtRates.TableName == CUIConstants.INFOFEED_TABLE_NAME_LIBORRATE)
                     {
                         for (int I1 = 0; I1 < f_objdtRates.Rows.Count; I1++)
                         {
 
-                            l_nNoOfDaysCount = Convert.ToDouble(f_objdtRates.Rows[I1][UIConstants.INFOFEED_COLUMN_NAME_NOOFDAYS]);
+                            l_nNoOfDaysCount = Convert.ToDouble(f_objdtRates.Rows[I1][CUIConstants.INFOFEED_COLUMN_NAME_NOOFDAYS]);
 
                             // Integer division buckets the days into whole 30-day months. For
                             // example, 45 days gives 1, so the middle branch runs, and 400 days

@@ -157,7 +157,7 @@ namespace TickerPlant_UI
                         i_DataRow["sOptionType"] = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSEFAOTouchline.m_btOptionType);
 
                         i_DataRow["sDescription"] = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSEFAOTouchline.m_btFTDescription);
-                        nPreviousClose = objLorvaDexBSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nClosingPrice;
+                        nPreviousClose = objLorvaDexBSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nClosingPrice;
                         // The feed sends prices in hundredths, so 1250000 becomes a strike of
                         // 12500. This scaled strike is the one passed to the pricing calls.
                         nStrikePrice1 = objLorvaDexBSEFAOTouchline.m_nStrikePrice / 100;
@@ -168,12 +168,12 @@ namespace TickerPlant_UI
                         // rather than throwing.
                         Int32 nIndex = Convert.ToInt32(m_objStrikepriceKeyValue[strPriceVal]);
 
-                        nBuyQuantity = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objLorvaDexNSEFAOBestBuySell.m_nBestBuyOrderQty);
-                        nSellQuantity = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objLorvaDexNSEFAOBestBuySell.m_nBestSellOrderQty);
+                        nBuyQuantity = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objTickerPlantNSEFAOBestBuySell.m_nBestBuyOrderQty);
+                        nSellQuantity = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objTickerPlantNSEFAOBestBuySell.m_nBestSellOrderQty);
                         // The bid and ask are scaled the same way, so 10550 becomes 105.5.
-                        nBestBuyRate = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objLorvaDexNSEFAOBestBuySell.m_nBestBuyOrderPrice) / 100;
-                        nBestSellRate = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objLorvaDexNSEFAOBestBuySell.m_nBestSellOrderPrice) / 100;
-                        nLTP = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nClosingPrice) / 100;
+                        nBestBuyRate = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objTickerPlantNSEFAOBestBuySell.m_nBestBuyOrderPrice) / 100;
+                        nBestSellRate = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objTickerPlantNSEFAOBestBuySell.m_nBestSellOrderPrice) / 100;
+                        nLTP = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nClosingPrice) / 100;
 
                         nTotalTradedQty = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_nTotalTradedQty);
                         nVwapPrice = objLorvaDexBSEFAOTouchline.m_nLastTradedPrice / 100;
@@ -182,15 +182,15 @@ namespace TickerPlant_UI
                         nStrikePrice2 = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_nStrikePrice);
                         nPrevOI = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_nPreviousOI);
 
-                        nBuyQuantity = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objLorvaDexNSEFAOBestBuySell.m_nBestBuyOrderQty);
-                        nSellQuantity = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objLorvaDexNSEFAOBestBuySell.m_nBestSellOrderQty);
-                        nBestBuyRate = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objLorvaDexNSEFAOBestBuySell.m_nBestBuyOrderPrice) / 100;
-                        nBestSellRate = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objLorvaDexNSEFAOBestBuySell.m_nBestSellOrderPrice) / 100;
-                        nLTP = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nClosingPrice) / 100;
+                        nBuyQuantity = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objTickerPlantNSEFAOBestBuySell.m_nBestBuyOrderQty);
+                        nSellQuantity = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objTickerPlantNSEFAOBestBuySell.m_nBestSellOrderQty);
+                        nBestBuyRate = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objTickerPlantNSEFAOBestBuySell.m_nBestBuyOrderPrice) / 100;
+                        nBestSellRate = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objTickerPlantNSEFAOBestBuySell.m_nBestSellOrderPrice) / 100;
+                        nLTP = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nClosingPrice) / 100;
                         // This reassignment replaces the unscaled close read earlier. It must stay
                         // ahead of CalculateImpliedVolatility, which takes nPreviousClose as the
                         // option's market price.
-                        nPreviousClose = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nClosingPrice) / 100;
+                        nPreviousClose = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nClosingPrice) / 100;
                         nTotalTradedQty = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_nTotalTradedQty);
                         nLocalStrikePrice = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_nStrikePrice);
                         String strStrikePrice1 = objLorvaDexBSEFAOTouchline.m_nStrikePrice.ToString();
@@ -200,7 +200,7 @@ namespace TickerPlant_UI
                         // Feed timestamps and dates count seconds from this base date. Every later
                         // difference is measured from it.
                         DateTime dtDayCountFromDate = new DateTime(1980, 1, 1);
-                        string sDayCount = ConvertToDate(objLorvaDexBSEFAOTouchline.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
+                        string sDayCount = ConvertToDate(objLorvaDexBSEFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp);
 
                         // An empty converted timestamp leaves the day count at 0 instead of
                         // failing the parse.
@@ -217,7 +217,7 @@ namespace TickerPlant_UI
                         // guarded. Convert.ToDateTime throws here, and the method returns -1.
                         DateTime dtExpirationDate = Convert.ToDateTime(ConvertToDate(objLorvaDexBSEFAOTouchline.m_nExpiryDate));
 
-                        nMsgTimestamp = objLorvaDexBSEFAOTouchline.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
+                        nMsgTimestamp = objLorvaDexBSEFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
 
                         TimeSpan tsExpirationDateTimeSeconds = dtExpirationDate - dtDayCountFromDate;
                         double nExpirationDateTimeSeconds = tsExpirationDateTimeSeconds.TotalSeconds;
@@ -390,7 +390,7 @@ namespace TickerPlant_UI
                         i_DataRow["sOptionType"] = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSEFAOTouchline.m_btOptionType);
 
                         i_DataRow["sDescription"] = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSEFAOTouchline.m_btFTDescription);
-                        nPreviousClose = objLorvaDexBSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nClosingPrice;
+                        nPreviousClose = objLorvaDexBSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nClosingPrice;
                         // The feed's hundredths scaling applies here too, so 1250000 becomes
                         // 12500.
                         nStrikePrice1 = objLorvaDexBSEFAOTouchline.m_nStrikePrice / 100;
@@ -398,11 +398,11 @@ namespace TickerPlant_UI
                         strPriceVal = objLorvaDexBSEFAOTouchline.m_nStrikePrice.ToString();
                         Int32 nIndex = Convert.ToInt32(m_objStrikepriceKeyValue[strPriceVal]);
 
-                        nBuyQuantity = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objLorvaDexNSEFAOBestBuySell.m_nBestBuyOrderQty);
-                        nSellQuantity = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objLorvaDexNSEFAOBestBuySell.m_nBestSellOrderQty);
-                        nBestBuyRate = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objLorvaDexNSEFAOBestBuySell.m_nBestBuyOrderPrice) / 100;
-                        nBestSellRate = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objLorvaDexNSEFAOBestBuySell.m_nBestSellOrderPrice) / 100;
-                        nLTP = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nClosingPrice) / 100;
+                        nBuyQuantity = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objTickerPlantNSEFAOBestBuySell.m_nBestBuyOrderQty);
+                        nSellQuantity = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objTickerPlantNSEFAOBestBuySell.m_nBestSellOrderQty);
+                        nBestBuyRate = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objTickerPlantNSEFAOBestBuySell.m_nBestBuyOrderPrice) / 100;
+                        nBestSellRate = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objTickerPlantNSEFAOBestBuySell.m_nBestSellOrderPrice) / 100;
+                        nLTP = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nClosingPrice) / 100;
 
                         nTotalTradedQty = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_nTotalTradedQty);
                         nVwapPrice = objLorvaDexBSEFAOTouchline.m_nLastTradedPrice / 100;
@@ -411,14 +411,14 @@ namespace TickerPlant_UI
                         nStrikePrice2 = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_nStrikePrice);
                         nPrevOI = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_nPreviousOI);
 
-                        nBuyQuantity = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objLorvaDexNSEFAOBestBuySell.m_nBestBuyOrderQty);
-                        nSellQuantity = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objLorvaDexNSEFAOBestBuySell.m_nBestSellOrderQty);
-                        nBestBuyRate = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objLorvaDexNSEFAOBestBuySell.m_nBestBuyOrderPrice) / 100;
-                        nBestSellRate = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objLorvaDexNSEFAOBestBuySell.m_nBestSellOrderPrice) / 100;
-                        nLTP = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nClosingPrice) / 100;
+                        nBuyQuantity = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objTickerPlantNSEFAOBestBuySell.m_nBestBuyOrderQty);
+                        nSellQuantity = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objTickerPlantNSEFAOBestBuySell.m_nBestSellOrderQty);
+                        nBestBuyRate = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objTickerPlantNSEFAOBestBuySell.m_nBestBuyOrderPrice) / 100;
+                        nBestSellRate = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objTickerPlantNSEFAOBestBuySell.m_nBestSellOrderPrice) / 100;
+                        nLTP = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nClosingPrice) / 100;
                         // As in the spot branch, this replaces the unscaled close before it is
                         // used as the option's market price for IV.
-                        nPreviousClose = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nClosingPrice) / 100;
+                        nPreviousClose = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nClosingPrice) / 100;
                         nTotalTradedQty = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_nTotalTradedQty);
                         nLocalStrikePrice = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_nStrikePrice);
                         String strStrikePrice1 = objLorvaDexBSEFAOTouchline.m_nStrikePrice.ToString();
@@ -427,7 +427,7 @@ namespace TickerPlant_UI
 
                         // Same 1980 base for seconds as in the spot branch.
                         DateTime dtDayCountFromDate = new DateTime(1980, 1, 1);
-                        string sDayCount = ConvertToDate(objLorvaDexBSEFAOTouchline.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
+                        string sDayCount = ConvertToDate(objLorvaDexBSEFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp);
 
                         if (sDayCount != "")
                         {
@@ -441,7 +441,7 @@ namespace TickerPlant_UI
                         // Throws on an empty or unparseable expiry; the catch then returns -1.
                         DateTime dtExpirationDate = Convert.ToDateTime(ConvertToDate(objLorvaDexBSEFAOTouchline.m_nExpiryDate));
 
-                        nMsgTimestamp = objLorvaDexBSEFAOTouchline.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
+                        nMsgTimestamp = objLorvaDexBSEFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
 
                         TimeSpan tsExpirationDateTimeSeconds = dtExpirationDate - dtDayCountFromDate;
                         double nExpirationDateTimeSeconds = tsExpirationDateTimeSeconds.TotalSeconds;

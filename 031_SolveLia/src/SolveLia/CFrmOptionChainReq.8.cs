@@ -106,15 +106,15 @@ namespace TickerPlant_UI
 					dblTouchPrevOpenInterest = Convert.ToDouble(objtplMCX.m_nPreviousOI);
 					// Only level 0 of the bid and ask depth is read, so both arrays must hold at
 					// least one entry.
-					dblBuyQty = Convert.ToDouble(objtplMCX.m_objLorvaDexMCXBestBid[0].m_nBestBidVolume);
-					dblSellQty = Convert.ToDouble(objtplMCX.m_objLorvaDexMCXBestAsk[0].m_nBestAskVolume);
-					dblBuyPrice = Convert.ToDouble(objtplMCX.m_objLorvaDexMCXBestBid[0].m_nBestBidRate) / dblcontactPerUnits;
-					dblSellPrice = Convert.ToDouble(objtplMCX.m_objLorvaDexMCXBestAsk[0].m_nBestAskRate) / dblcontactPerUnits;
-					dblTouchLTP = Convert.ToDouble(objtplMCX.m_objLorvaDexMCXOHLC.m_nMCXCloseRate) / dblcontactPerUnits;
+					dblBuyQty = Convert.ToDouble(objtplMCX.m_objTickerPlantMCXBestBid[0].m_nBestBidVolume);
+					dblSellQty = Convert.ToDouble(objtplMCX.m_objTickerPlantMCXBestAsk[0].m_nBestAskVolume);
+					dblBuyPrice = Convert.ToDouble(objtplMCX.m_objTickerPlantMCXBestBid[0].m_nBestBidRate) / dblcontactPerUnits;
+					dblSellPrice = Convert.ToDouble(objtplMCX.m_objTickerPlantMCXBestAsk[0].m_nBestAskRate) / dblcontactPerUnits;
+					dblTouchLTP = Convert.ToDouble(objtplMCX.m_objTickerPlantMCXOHLC.m_nMCXCloseRate) / dblcontactPerUnits;
 					// The scaled close rate is reused as the option premium that
 					// CalculateImpliedVolatility inverts. Despite its name, dblPutIV holds a
 					// price, not a volatility.
-					dblPutIV = Convert.ToDouble(objtplMCX.m_objLorvaDexMCXOHLC.m_nMCXCloseRate) / dblcontactPerUnits;
+					dblPutIV = Convert.ToDouble(objtplMCX.m_objTickerPlantMCXOHLC.m_nMCXCloseRate) / dblcontactPerUnits;
 					dblTouchVolumeTraded = Convert.ToDouble(objtplMCX.m_nMCXTotalVolumeTraded);
 
 					// The row lookup key is the raw, unscaled strike text. It must match the form
@@ -158,7 +158,7 @@ namespace TickerPlant_UI
 						// Timestamps and expiries are measured in seconds from 1980-01-01, the
 						// epoch this feed's times are counted from.
 						DateTime m_dtDateTime = new DateTime(1980, 1, 1, 0, 0, 0);
-						string str_Time = ConvertToDate(objtplMCX.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
+						string str_Time = ConvertToDate(objtplMCX.m_objTickerPlantMsgHeader.m_nMsgTimeStamp);
 
 						// An empty converted timestamp leaves the message time at the epoch
 						// itself, which makes days to expiry very large.
@@ -190,7 +190,7 @@ namespace TickerPlant_UI
 							bIsExpiredOption = false;
 						}
 
-						double dblMsgTime = objtplMCX.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
+						double dblMsgTime = objtplMCX.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
 
 						// With dblBaseTime at 0, the message time is always dblTime, except when
 						// dblTime would be negative.
@@ -1043,16 +1043,16 @@ namespace TickerPlant_UI
 					dblStrikePrice = Convert.ToDouble(objtplMCX.m_nMCXStrikePrice);
 
 					dblTouchPrevOpenInterest = Convert.ToDouble(objtplMCX.m_nPreviousOI);
-					nBestBuyQty = Convert.ToDouble(objtplMCX.m_objLorvaDexMCXBestBid[0].m_nBestBidVolume);
-					nBestSellQty = Convert.ToDouble(objtplMCX.m_objLorvaDexMCXBestAsk[0].m_nBestAskVolume);
+					nBestBuyQty = Convert.ToDouble(objtplMCX.m_objTickerPlantMCXBestBid[0].m_nBestBidVolume);
+					nBestSellQty = Convert.ToDouble(objtplMCX.m_objTickerPlantMCXBestAsk[0].m_nBestAskVolume);
 					// In this branch rates are divided by 10000. For example, 12345 becomes
 					// 1.2345, which is then shown as 1.23.
-					dblBuyPrice = Convert.ToDouble(objtplMCX.m_objLorvaDexMCXBestBid[0].m_nBestBidRate) / 10000;
-					dblSellPrice = Convert.ToDouble(objtplMCX.m_objLorvaDexMCXBestAsk[0].m_nBestAskRate) / 10000;
-					dblTouchLTP = Convert.ToDouble(objtplMCX.m_objLorvaDexMCXOHLC.m_nMCXCloseRate) / 10000;
+					dblBuyPrice = Convert.ToDouble(objtplMCX.m_objTickerPlantMCXBestBid[0].m_nBestBidRate) / 10000;
+					dblSellPrice = Convert.ToDouble(objtplMCX.m_objTickerPlantMCXBestAsk[0].m_nBestAskRate) / 10000;
+					dblTouchLTP = Convert.ToDouble(objtplMCX.m_objTickerPlantMCXOHLC.m_nMCXCloseRate) / 10000;
 					// As in branch one, the scaled close rate is the option premium passed to the
 					// IV solver.
-					dblPutIV = Convert.ToDouble(objtplMCX.m_objLorvaDexMCXOHLC.m_nMCXCloseRate) / 10000;
+					dblPutIV = Convert.ToDouble(objtplMCX.m_objTickerPlantMCXOHLC.m_nMCXCloseRate) / 10000;
 					dblTouchVolumeTraded = Convert.ToDouble(objtplMCX.m_nMCXTotalVolumeTraded);
 					dblTouchOpenInterest = Convert.ToDouble(objtplMCX.m_nMCXOpenInterest);
 					// The lookup key is again the raw strike text. The scaled strike is used only
@@ -1074,7 +1074,7 @@ namespace TickerPlant_UI
 						// A raw strike of 520000 again gives 5200.00 for pricing.
 						dblStrikePrice = objtplMCX.m_nMCXStrikePrice * 0.01;
 						DateTime m_dtDateTime = new DateTime(1980, 1, 1, 0, 0, 0);
-						string str_Time = ConvertToDate(objtplMCX.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
+						string str_Time = ConvertToDate(objtplMCX.m_objTickerPlantMsgHeader.m_nMsgTimeStamp);
 
 						if (str_Time == "")
 						{
@@ -1101,7 +1101,7 @@ namespace TickerPlant_UI
 						{
 							bIsExpiredOption = false;
 						}
-						double dblMsgTime = objtplMCX.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
+						double dblMsgTime = objtplMCX.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
 						if (dblBaseTime > dblTime)
 						{
 							dblMsgTime = dblBaseTime;

@@ -6,6 +6,9 @@ namespace TickerPlant_UI
 {
     public partial class CUIConstants
     {
+        /// <summary>Log flag of the UI's error log (CErrorLog.WriteLog flag 3, UIErrorLog.log).</summary>
+        public const short sERROR_FLAG_3 = 3;
+
         #region Enums
 
         /// <summary>

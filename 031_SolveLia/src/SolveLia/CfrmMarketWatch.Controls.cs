@@ -104,9 +104,7 @@ namespace TickerPlant_UI
         private ToolStripMenuItem m_ToolStripMenuItemGrid;
         private ColorDialog m_ColorDialog;
         private FontDialog m_FontDialog;
-        private ImageList m_ImageList;
         private ToolTip m_ToolTip;
-        private TextBox m_TxtBoxHeading;
         private FennoRel.CTickerPlantComboBox m_ComboBoxProfiles;
         private Timer m_objTimer;
         private Panel m_PanelBody;
@@ -119,7 +117,6 @@ namespace TickerPlant_UI
         private Button m_buttonFontPositive;
         private Button m_buttonFontNegative;
         private FennoRel.CTickerPlantButton m_buttonApply;
-        private Panel m_PanelHeading;
         private ToolTip m_ProfileToolTip;
         private ContextMenuStrip m_ContextMenuColHeader;
         private ToolStripMenuItem m_ToolStripMenuItemInsertColumn;

@@ -79,7 +79,7 @@ namespace TickerPlant_UI
                                     string l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objNSEWDMTBLine.m_btSymbol);
                                     int l_nFTCode = l_objNSEWDMTBLine.m_nFTCode;
 
-                                    CNSEWDMTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentType, l_nFTCode, System.Text.Encoding.ASCII.GetBytes(l_strSymbol), out l_strKey);
+                                    CNSEWDMTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentType, l_nFTCode, System.Text.Encoding.ASCII.GetBytes(l_strSymbol), ref l_strKey);
 
                                     if (m_ArrKeys.Contains(l_strKey))
                                     {
@@ -160,7 +160,7 @@ namespace TickerPlant_UI
                                     string l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objNSECORPBONDTouchline.m_btFIMSymbol);
                                     int l_nFTCode = l_objNSECORPBONDTouchline.m_nFTCode;
 
-                                    CNSECORPBONDTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentType, l_nFTCode, System.Text.Encoding.ASCII.GetBytes(l_strSymbol), out l_strKey);
+                                    CNSECORPBONDTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentType, l_nFTCode, System.Text.Encoding.ASCII.GetBytes(l_strSymbol), ref l_strKey);
 
                                     if (m_ArrKeys.Contains(l_strKey))
                                     {
@@ -272,7 +272,7 @@ namespace TickerPlant_UI
                                     int l_nFTCode = l_objFTBenchmarkIndex.m_nFTCode;
 
                                     //SegmentId | InstrumentType | FTCode | Symbol | Key
-                                    CFIMMDABenchmarkIndexTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentType, l_nFTCode, System.Text.Encoding.ASCII.GetBytes(l_strSymbol), out l_strKey);
+                                    CFIMMDABenchmarkIndexTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentType, l_nFTCode, System.Text.Encoding.ASCII.GetBytes(l_strSymbol), ref l_strKey);
 
                                     if (m_ArrKeys.Contains(l_strKey))
                                     {
@@ -404,7 +404,7 @@ namespace TickerPlant_UI
                                     // is logged.
                                     if (-1 == CCCILRBINDSOMTouchlineInfo.CreateKey(l_nSegmentId, l_nInstrumentType, l_nFTCode, l_btISIN, l_btInstrument,
                                                                                 l_btSettlementIndicator, l_btInstrumentShortDescription,
-                                                                                l_btMarketType, l_btBookIndicator, l_btSymbolType, out l_strKey))
+                                                                                l_btMarketType, l_btBookIndicator, l_btSymbolType, ref l_strKey))
                                     {
                                         return -1;
                                     }

@@ -424,7 +424,7 @@ namespace TickerPlant_UI
 						m_TPComboboxSymbol.Items.Clear ();
 						// Index 0 is always the "select" placeholder, and the companies follow in
 						// grid order.
-						m_TPComboboxSymbol.Items.Add(TERMINAL_TICKER_PLANT_UI_SELECT);
+						m_TPComboboxSymbol.Items.Add(TERMINAL_SOLVELIA_SELECT);
 						for (int l_nColumnNames=0;l_nColumnNames <l_objDataView.ToTable().Rows.Count ;l_nColumnNames++)
 						{ 
 							m_TPComboboxSymbol.Items.Add (l_objDataView.ToTable().Rows[l_nColumnNames][TERMINAL_COLUMN_COMPANY].ToString());
@@ -478,7 +478,7 @@ namespace TickerPlant_UI
 						m_dgvGridView.DataSource = m_objDataSetDeliveryQty.Tables[0].DefaultView;
 						m_TPComboboxSymbol.DataSource = null ;
 						m_TPComboboxSymbol.Items.Clear ();
-						m_TPComboboxSymbol.Items.Add(TERMINAL_TICKER_PLANT_UI_SELECT);
+						m_TPComboboxSymbol.Items.Add(TERMINAL_SOLVELIA_SELECT);
 						for (int l_nColumnNames=0;l_nColumnNames < m_objDataSetDeliveryQty.Tables[0].Rows.Count ;l_nColumnNames++)
 						{ 
 							m_TPComboboxSymbol.Items.Add (m_objDataSetDeliveryQty.Tables[0].Rows[l_nColumnNames][TERMINAL_COLUMN_COMPANY].ToString());

@@ -325,7 +325,7 @@ namespace TickerPlant_UI
                     }
                     strTitle += " >> Filter on: " + m_strFilter;
 
-                    strTitle += " >> Symbol: " + m_SpreadSymbol + " >> " + m_strLastUpdateTime;
+                    strTitle += " >> Symbol: " + m_strSymbol + " >> " + m_strLastUpdateTime;
                     // This collapses empty segments left by blank values. For example, "A >>  >>
                     // B" becomes "A >>  B" after the first Replace, then "A >> B" after the double
                     // space is removed.

@@ -38,7 +38,7 @@ namespace TickerPlant_UI
                  nRiskFreeInterestRatePer = 0, nStrikePrice = 0, nDelta = 0, nGamma = 0 , nTheta = 0,
                  nVolatility = 0, nSpotPrice = 0, nOptionClosePrice = 0, nPriceDifference = 0;
           bool bNegativeFlag = false;
-          string sMethod = FennoRel.CConstants.INFOFEED_CALCULATION_METHOD_BLACK_SCHOLES;
+          string sMethod = INFOFEED_CALCULATION_METHOD_BLACK_SCHOLES;
 
           // The row comes from m_dtOptionChain so it has that table's columns; it is staged there
           // only long enough to be merged into the put or call table.
@@ -139,7 +139,7 @@ namespace TickerPlant_UI
           DateTime dtCurrentDate1 = dtNETimeStart.AddSeconds(nEntryTime);
           DateTime dtDayEnd = dtCurrentDate1;
           // strTradeTime is formatted here but nothing below reads it.
-          string strTradeTime = dtDayEnd.ToString(FennoRel.CConstants.INFOFEED_TRADE_DATE_FORMAT).ToUpper();
+          string strTradeTime = dtDayEnd.ToString(INFOFEED_TRADE_DATE_FORMAT).ToUpper();
           string strCalExpiry = dtExDate.ToString();
           // This takes the date part by splitting the culture-formatted DateTime on the first
           // space. It relies on the date pattern containing no spaces and the time following after
@@ -231,7 +231,7 @@ namespace TickerPlant_UI
                  nRiskFreeInterestRatePer = 0, nStrikePrice = 0, nDelta = 0, nGamma = 0, nTheta = 0,
                  nVolatility = 0, nSpotPrice = 0, nOptionClosePrice = 0, nPriceDifference = 0;
           bool bNegativeFlag = false;
-          string sMethod = FennoRel.CConstants.INFOFEED_CALCULATION_METHOD_BLACK_SCHOLES;
+          string sMethod = INFOFEED_CALCULATION_METHOD_BLACK_SCHOLES;
 
           DataRow dr = m_dtOptionChain.NewRow();
 
@@ -308,7 +308,7 @@ namespace TickerPlant_UI
 
           DateTime dtCurrentDate1 = dtNETimeStart.AddSeconds(nEntryTime);
           DateTime dtDayEnd = dtCurrentDate1;
-          string strTradeTime = dtDayEnd.ToString(FennoRel.CConstants.INFOFEED_TRADE_DATE_FORMAT).ToUpper();
+          string strTradeTime = dtDayEnd.ToString(INFOFEED_TRADE_DATE_FORMAT).ToUpper();
           string strCalExpiry = dtExDate.ToString();
           string[] aryexpirydate = strCalExpiry.Split(' ');
 
@@ -399,7 +399,7 @@ namespace TickerPlant_UI
                  nRiskFreeInterestRatePer = 0, nStrikePrice = 0, nDelta = 0, nGamma = 0 , nTheta = 0,
                  nVolatility = 0, nSpotPrice = 0, nOptionClosePrice = 0, nPriceDifference = 0;
           bool bNegativeFlag = false;
-          string sMethod = FennoRel.CConstants.INFOFEED_CALCULATION_METHOD_BLACK_SCHOLES;
+          string sMethod = INFOFEED_CALCULATION_METHOD_BLACK_SCHOLES;
 
           DataRow dr = m_dtOptionChain.NewRow();
 
@@ -476,7 +476,7 @@ namespace TickerPlant_UI
 
           DateTime dtCurrentDate1 = dtNETimeStart.AddSeconds(nEntryTime);
           DateTime dtDayEnd = dtCurrentDate1;
-          string strTradeTime = dtDayEnd.ToString(FennoRel.CConstants.INFOFEED_TRADE_DATE_FORMAT).ToUpper();
+          string strTradeTime = dtDayEnd.ToString(INFOFEED_TRADE_DATE_FORMAT).ToUpper();
           string strCalExpiry = dtExDate.ToString();
           string[] aryexpirydate = strCalExpiry.Split(' ');
 
@@ -555,7 +555,7 @@ namespace TickerPlant_UI
                  nRiskFreeInterestRatePer = 0, nStrikePrice = 0, nDelta = 0, nGamma = 0, nTheta = 0,
                  nVolatility = 0, nSpotPrice = 0, nOptionClosePrice = 0, nPriceDifference = 0;
           bool bNegativeFlag = false;
-          string sMethod = FennoRel.CConstants.INFOFEED_CALCULATION_METHOD_BLACK_SCHOLES;
+          string sMethod = INFOFEED_CALCULATION_METHOD_BLACK_SCHOLES;
 
           DataRow dr = m_dtOptionChain.NewRow();
 
@@ -628,7 +628,7 @@ namespace TickerPlant_UI
 
           DateTime dtCurrentDate1 = dtNETimeStart.AddSeconds(nEntryTime);
           DateTime dtDayEnd = dtCurrentDate1;
-          string strTradeTime = dtDayEnd.ToString(FennoRel.CConstants.INFOFEED_TRADE_DATE_FORMAT).ToUpper();
+          string strTradeTime = dtDayEnd.ToString(INFOFEED_TRADE_DATE_FORMAT).ToUpper();
           string strCalExpiry = dtExDate.ToString();
           string[] aryexpirydate = strCalExpiry.Split(' ');
 

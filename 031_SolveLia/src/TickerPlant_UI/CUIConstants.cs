@@ -207,6 +207,15 @@ namespace TickerPlant_UI
         public static  readonly int TERMINAL_VARIABLE_DOWJONES_NEWS_EQUITY_VALUE = 2;
         public static  readonly int TERMINAL_VARIABLE_DOWJONES_NEWS_COMMODITY_VALUE = 1;
         public static  readonly int TERMINAL_VARIABLE_DOWJONES_NEWS_BANKERS_VALUE = 3;
+        /// <summary>
+        /// The option chain's rate tables: it names each rate table it gets from the web service with one of these
+        /// and then picks its look-up rule by that name; the days column is the one 046's filters read ("nNoOfDays").
+        /// The expiry format is the one the chain's expiry combo box shows.
+        /// </summary>
+        public const string INFOFEED_TABLE_NAME_FIMMDARATE = "FIMMDARATE";
+        public const string INFOFEED_TABLE_NAME_LIBORRATE = "LIBORRATE";
+        public const string INFOFEED_COLUMN_NAME_NOOFDAYS = "nNoOfDays";
+        public const string INFOFEED_EXPIRY_DATE_FORMAT = "dd MMM yyyy";
         #endregion
 
     }

@@ -58,8 +58,8 @@ namespace TickerPlant_UI
                         // every other segment uses m_objBestBuySell. Only the first entry, the top
                         // level, is shown. The same split is repeated for Bid, Ask Qty and Ask and
                         // must be kept consistent across all four.
-                        if (f_objMarketWatchDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == 5 ||
-                            f_objMarketWatchDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == 8)
+                        if (f_objMarketWatchDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == 5 ||
+                            f_objMarketWatchDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == 8)
                         {
                             // The break inside the if ends the switch case, so the generic best
                             // buy/sell line below runs only for the other segments.
@@ -69,8 +69,8 @@ namespace TickerPlant_UI
                         lsValue = ((double)f_objMarketWatchDataInfo.m_objBestBuySell[0].m_nBuyQty).ToString();
                         break;
                     case "Bid":
-                        if (f_objMarketWatchDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == 5 ||
-                            f_objMarketWatchDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == 8)
+                        if (f_objMarketWatchDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == 5 ||
+                            f_objMarketWatchDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == 8)
                         {
                             lsValue = (f_objMarketWatchDataInfo.m_objInfofeedCOMEXNYMEXBestBidAsk[0].BidRate * lDivideByNumber).ToString();
                             break;
@@ -78,8 +78,8 @@ namespace TickerPlant_UI
                         lsValue = (f_objMarketWatchDataInfo.m_objBestBuySell[0].m_nBuyRate * lDivideByNumber).ToString();
                         break;
                     case "Ask Qty":
-                        if (f_objMarketWatchDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == 5 ||
-                            f_objMarketWatchDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == 8)
+                        if (f_objMarketWatchDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == 5 ||
+                            f_objMarketWatchDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == 8)
                         {
                             lsValue = ((double)f_objMarketWatchDataInfo.m_objInfofeedCOMEXNYMEXBestBidAsk[0].AskVolume).ToString();
                             break;
@@ -87,8 +87,8 @@ namespace TickerPlant_UI
                         lsValue = ((double)f_objMarketWatchDataInfo.m_objBestBuySell[0].m_nSellQty).ToString();
                         break;
                     case "Ask":
-                        if (f_objMarketWatchDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == 5 ||
-                            f_objMarketWatchDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == 8)
+                        if (f_objMarketWatchDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == 5 ||
+                            f_objMarketWatchDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == 8)
                         {
                             lsValue = (f_objMarketWatchDataInfo.m_objInfofeedCOMEXNYMEXBestBidAsk[0].AskRate * lDivideByNumber).ToString();
                             break;
@@ -115,23 +115,23 @@ namespace TickerPlant_UI
                         // For the segments listed here the feed supplies the net change directly,
                         // and it is shown with four decimals, unscaled by the price multiplier.
                         // All other segments fall through to the computation below.
-                        if (f_objMarketWatchDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == 34 ||
-                            f_objMarketWatchDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == 35 ||
-                            f_objMarketWatchDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == 24 ||
-                            f_objMarketWatchDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == 26 ||
-                            f_objMarketWatchDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == 67 ||
-                            f_objMarketWatchDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == 47 ||
-                            f_objMarketWatchDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == 49 ||
-                            f_objMarketWatchDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == 50 ||
-                            f_objMarketWatchDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == 10 ||
-                            f_objMarketWatchDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == 54 ||
-                            f_objMarketWatchDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == 52 ||
-                            f_objMarketWatchDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == 28 ||
-                            f_objMarketWatchDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == 55 ||
-                            f_objMarketWatchDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == 56 ||
-                            f_objMarketWatchDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == 36 ||
-                            f_objMarketWatchDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == 38 ||
-                            f_objMarketWatchDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == 57)
+                        if (f_objMarketWatchDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == 34 ||
+                            f_objMarketWatchDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == 35 ||
+                            f_objMarketWatchDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == 24 ||
+                            f_objMarketWatchDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == 26 ||
+                            f_objMarketWatchDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == 67 ||
+                            f_objMarketWatchDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == 47 ||
+                            f_objMarketWatchDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == 49 ||
+                            f_objMarketWatchDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == 50 ||
+                            f_objMarketWatchDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == 10 ||
+                            f_objMarketWatchDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == 54 ||
+                            f_objMarketWatchDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == 52 ||
+                            f_objMarketWatchDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == 28 ||
+                            f_objMarketWatchDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == 55 ||
+                            f_objMarketWatchDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == 56 ||
+                            f_objMarketWatchDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == 36 ||
+                            f_objMarketWatchDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == 38 ||
+                            f_objMarketWatchDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == 57)
                         {
                             lNetChange = f_objMarketWatchDataInfo.m_nNetChange;
                             lsValue = lNetChange.ToString("0.0000");

@@ -246,7 +246,7 @@ namespace TickerPlant_UI
                         {
                             // Assumes m_objMarketPictureHash holds a CMarketWatchDataInfo under
                             // this exact Name. A missing entry yields null and throws here.
-                            l_strExchangeAbbrv = CCommonFunctions.GetStringForSegment(((CMarketWatchDataInfo)m_objMarketPictureHash[l_strMarketWatchItemName]).m_objTickerPlantMsgHeader.m_nSegmentId);
+                            l_strExchangeAbbrv = CCommonFunctions.GetStringForSegment(((CMarketWatchDataInfo)m_objMarketPictureHash[l_strMarketWatchItemName]).m_objLorvaDexMsgHeader.m_nSegmentId);
                         }
 
                         l_strSelectedTokenNo = CCommonFunctions.RemoveTrailingNullChar(((CMarketWatchDataInfo)m_objMarketPictureHash[l_strMarketWatchItemName]).m_btSymbolInfo);

@@ -6,6 +6,7 @@ using Excel = Microsoft.Office.Interop.Excel;
 using System.Runtime.InteropServices;
 
 using TickerPlant_Common;
+using TickerPlant_Common.TickerPlant.NSEFO;
 
 
 

@@ -1,0 +1,235 @@
+namespace TickerPlant_Common.TickerPlant.NSEFO
+{
+    /// <summary>
+    /// The market watch columns the market watch's Excel link (031 CfrmMarketWatch.GenerateExcelKey) keys cells by. No part
+    /// held this namespace: each value is the market watch column id (031 GlobalDefines.RD_*, CMarketWatchGlobals) of the
+    /// column whose label the case writes into the key (TPL_CLOSE_COL keys "#Close", RD_CLOSEPRICE 119). The two
+    /// "BlankCell" columns have no label of their own: they take the two ids no other case uses (181, 199), in the order
+    /// the switch gives them.
+    /// </summary>
+    public enum EMarketWatchColumns
+    {
+        TPL_DESCRIPTION_COL = 102, // RD_DESCRIPTION
+        TPL_ISM_COL = 101, // RD_INST
+        TPL_LTT_COL = 104, // RD_TIME_HHMMSSTT
+        TPL_MULTIPLIER_COL = 105, // RD_SCRIPCODE
+        TPL_PER_CHG_COL = 106, // RD_GROUP
+        TPL_BID_SIZE_COL = 107, // RD_ORDERQTY
+        TPL_BID_PRICE_COL = 108, // RD_BIDPRICE
+        TPL_ASK_PRICE_COL = 109, // RD_ASKPRICE
+        TPL_ASK_SIZE_COL = 110, // RD_ASKORDQTY
+        TPL_LTP_COL = 111, // RD_LATPRICE
+        TPL_YIELD_COL = 135, // RD_LTPLTY
+        TPL_NETCHG_COL = 112, // RD_LTPVOLNETCHG
+        TPL_PERCHG_COL = 113, // RD_LTPPERCENTCHG
+        TPL_VOLUME_COL = 114, // RD_TRADEDQTY
+        TPL_OPEN_INT_COL = 115, // RD_OPENINTRESTQTY
+        TPL_OPEN_COL = 116, // RD_OPENPRICE
+        TPL_HIGH_COL = 117, // RD_HIGHPRICE
+        TPL_LOW_COL = 118, // RD_LOWPRICE
+        TPL_CLOSE_COL = 119, // RD_CLOSEPRICE
+        TPL_BLANK_COL = 120, // RD_MATURITYDATE
+        TPL_EXTRA_COL = 121, // RD_STRIKEPRICE
+        TPL_CODE_COL = 123, // COL_INSTRUMENTIDENTIFIER, "Instrument Identifier"
+        TPL_AVG_COL = 126, // RD_QUOTATIONUNIT
+        TPL_LTBT_COL = 125, // RD_TIMESTAMP1
+        TPL_TICKSYMBOL_COL = 127, // RD_INSTDESC
+        TPL_TICKER_SYMBOL = 103, // RD_SYMBOL
+        TPL_TOKEN = 124, // COL_IDENTIFIEROFUNDERLYING, "Identifier of Underlying"
+        TPL_CALLPUTFLAG_INT = 122, // RD_OPTIONTYPE
+        TPL_COLUMN_1_COL = 130, // RD_EXTERNALCOLUMN1
+        TPL_COLUMN_2_COL = 131, // RD_EXTERNALCOLUMN2
+        TPL_COLUMN_3_COL = 132, // RD_EXTERNALCOLUMN3
+        TPL_COLUMN_4_COL = 133, // RD_EXTERNALCOLUMN4
+        TPL_COLUMN_5_COL = 134, // RD_EXTERNALCOLUMN5
+        TPL_COLUMN_6_COL = 296, // RD_EXTERNALCOLUMN6
+        TPL_COLUMN_7_COL = 297, // RD_EXTERNALCOLUMN7
+        TPL_COLUMN_8_COL = 298, // RD_EXTERNALCOLUMN8
+        TPL_COLUMN_9_COL = 299, // RD_EXTERNALCOLUMN9
+        TPL_COLUMN_10_COL = 300, // RD_EXTERNALCOLUMN10
+        TPL_INDEX_HIGH_COL = 136, // RD_52WeekHigh
+        TPL_INDEX_LOW_COL = 137, // RD_52WeekLow
+        TPL_PREV_OPEN_INT_COL = 138, // RD_PREVOPENINTEREST
+        TPL_OPEN_INT_CHG_COL = 139, // RD_NETCHGOI
+        TPL_OPEN_INT_PERCHG_COL = 140, // RD_PERCENTCHGOI
+        TPL_LTD_COL = 141, // RD_TIMESTAMP
+        TPL_LOT_SIZE = 147, // RD_COUPONRATE
+        TPL_REDEMPTION_DATE = 148, // RD_MATURITYDATE1
+        TPL_SYMBOL_SOURCE = 149, // RD_SOURCE
+        TPL_STRIKE_SYMBOL = 150, // RD_SSYMBOL
+        TPL_STRIKE_SOURCE = 151, // RD_SSOURCE
+        TPL_YIELDASK_COL = 152, // RD_YTM_ASK
+        TPL_YIELDBID_COL = 153, // RD_YTM_BID
+        TPL_ATP_COL = 154, // RD_AVGTRADED
+        TPL_VALUE_IN_MLN_COL = 155, // RD_VALUE
+        TPL_LTQ_COL = 156, // RD_TRADEDQTYLTQ
+        TPL_PREV_OPEN_COL = 157, // RD_PREVOPEN
+        TPL_PREV_HIGH_COL = 158, // RD_PREVHIGH
+        TPL_PREV_LOW_COL = 159, // RD_PREVLOW
+        TPL_BCA_COL = 160, // RD_PREVVOLUME
+        TPL_REDEMPTION_PRICE = 161, // RD_FACE_VALUE
+        TPL_HOME_BID = 162, // RD_ISSUE_DATE
+        TPL_DAY_IP = 163, // RD_LAST_IP_DATE
+        TPL_TOTAL_OUTSTANDING = 164, // RD_NEXT_IP_DATE
+        TPL_HOME_BID_SIZE = 165, // RD_ISIN
+        TPL_DAY_HIGH = 166, // RD_RATING
+        TPL_DAY_LOW = 167, // RD_COUPON_FREQUENCY
+        TPL_DAY_AVERAGE_PRICE = 168, // RD_CALC_VWAP
+        TPL_Typical_Price = 169, // RD_CALC_TYP_PRICE
+        TPL_Median_Price = 170, // RD_CALC_MEDIAN_PRICE
+        TPL_BASEPRICE_COL = 171, // RD_CALC_PE_TTM
+        TPL_SOCP_COL = 172, // RD_CALC_NS_TTM
+        TPL_IOPV_COL = 173, // RD_NO_OF_SHARES
+        TPL_SPLWL_COL = 174, // RD_ACTUAL_BVPS
+        TPL_WKHI_DATE_COL = 175, // RD_52WEEK_HIGH_DATE
+        TPL_WKLO_DATE_COL = 176, // RD_52WEEK_LOW_DATE
+        TPL_LL_COL = 177, // RD_CALC_PE_RATIO
+        TPL_UL_COL = 178, // RD_CALC_P_TO_S_RATIO
+        TPL_BC_COL = 179, // RD_CALC_P_TO_B_RATIO
+        TPL_OC_COL = 180, // RD_MARKET_CAP
+        TPL_TRD_MOV_DET_COL = 182, // RD_TENOR
+        TPL_BLANK_COL1 = 184, // RD_MID_PRICE
+        TPL_BLANK_COL2 = 183, // RD_YTM_MID
+        TPL_EXCHANGE_COL = 100, // RD_EXCH
+        TPL_SEPERATOR_COL_ONE = 142, // RD_SEPARATORCOLUMN1
+        TPL_SEPERATOR_COL_TWO = 143, // RD_SEPARATORCOLUMN2
+        TPL_SEPERATOR_COL_THREE = 144, // RD_SEPARATORCOLUMN3
+        TPL_SEPERATOR_COL_FOUR = 145, // RD_SEPARATORCOLUMN4
+        TPL_SEPERATOR_COL_FIVE = 146, // RD_SEPARATORCOLUMN5
+        TPL_COLUMN_BLANK = 181, // no label: the one id left, RD_CF_News
+        TPL_SETTLEMENT_DATE = 185, // RD_SET_DATE
+        TPL_SETTLEMENT_PRICE = 186, // RD_SET_PRICE
+        TPL_PRODUCT_MONTH = 187, // RD_PRODUCT_MONTH
+        TPL_MARKET_LOT = 188, // RD_MARKETPRICERATE
+        TPL_WAP = 189, // RD_WAP
+        TPL_WAY = 190, // RD_WAY
+        TPL_SPREAD_OVER_GS = 191, // RD_SPREADOVERGSEC
+        TPL_GS_BASE_YIELD = 192, // RD_GSECBASEYIELD
+        TPL_COUNTRY = 193, // RD_COUNTRYCODE
+        TPL_Forecast = 194, // RD_FORECAST
+        TPL_EventTime = 195, // RD_EVENTTIMESTAMP
+        TPL_EffectiveDate = 196, // RD_EFFDATE
+        TPL_COMPANY = 197, // RD_COMPANY
+        TPL_INDUSTRY_CODE = 208, // RD_COMPANYINDUSTRY
+        TPL_TOTAL_TRADES = 198, // RD_TRADEDQTY_TRADES
+        TPL_COLUMN_BLANK_1 = 199, // no label: the one id left, RD_EX_HEADLINE
+        TPL_PREV_SETTLEMENT_PRICE_COL = 200, // RD_PREV_SET_PRICE
+        TPL_PREV_ATP_COL = 201, // RD_PREVATP
+        TPL_PREV_VALUE_IN_MLN_COL = 202, // RD_PREVTRADEVALUE
+        TPL_PREV_OI_COL = 203, // RD_PREVTOPREVOI
+        TPL_PREV_OI_NET_CHNG_COL = 204, // RD_PREVNETCHGOI
+        TPL_PREV_OI_PERCENT_CHG_COL = 205, // RD_PREVPERCENTCHGOI
+        TPL_PREV_NET_CHG_COL = 206, // RD_PREVNETCHG
+        TPL_PREV_PERCENT_CHANGE_COL = 207, // RD_PREVPERCENTCHG
+        TPL_LAST_30_MINS_VOLUME = 209, // RD_LAST30MINS_VOLUME
+        TPL_LAST_30_MINS_ATP = 210, // RD_LAST30MINS_ATP
+        TPL_LAST_30_MINS_OI = 211, // RD_LAST30MINS_OI
+        TPL_LAST_1HR_VOLUME = 212, // RD_LASTONEHOUR_VOLUME
+        TPL_LAST_1HR_ATP = 213, // RD_LASTONEHOUR_ATP
+        TPL_LAST_1HR_OI = 214, // RD_LASTONEHOUR_OI
+        TPL_PREV_Del_Column = 215, // RD_PREV_DELIVERABLE_QTY
+        TPL_PREV_Beta_Column = 216, // RD_LAST_REC_BETA
+        TPL_TBQ_COL = 217, // RD_TOTAL_BUY_QTY
+        TPL_TAQ_COL = 218, // RD_TOTAL_ASK_QTY
+        TPL_BUY_VOL = 223, // RD_BUY_TRADE_VOLUME
+        TPL_SELL_VOL = 224, // RD_SELL_TRADE_VOLUME
+        TPL_LIFE_TIME_HIGH = 219, // RD_LIFE_TIME_HIGH
+        TPL_LIFE_TIME_LOW = 220, // RD_LIFE_TIME_LOW
+        TPL_LIFE_TIME_HIGH_DATE = 221, // RD_LIFE_TIME_HIGH_DATE
+        TPL_LIFE_TIME_LOW_DATE = 222, // RD_LIFE_TIME_LOW_DATE
+        TPL_PREV_PREV_CLOSE = 225, // RD_PREV_TO_PREV_CLOSE
+        TPL_HIST_LTP = 226, // RD_HIST_LTP
+        TPL_HIST_OI = 227, // RD_HIST_OI
+        TPL_DIV_IND_EX_DATE = 228, // RD_DIV_EX_DATE
+        TPL_DIV_RECORD_DATE = 229, // RD_DIV_RECORD_DATE
+        TPL_DIV_DECLARED_DATE = 230, // RD_DIV_DECLARED_DATE
+        TPL_ANNUAL_DPS = 231, // RD_ANNUAL_DPS
+        TPL_LAST_DPS = 232, // RD_LAST_DPS
+        TPL_NEXT_CORP_TYPE = 233, // RD_NXT_CORP_TYPE
+        TPL_NEXT_CORP_DT = 234, // RD_NXT_CORP_DATE
+        TPL_NP_JAN_MAR = 235, // RD_Q1NP
+        TPL_NP_APR_JUN = 236, // RD_Q2NP
+        TPL_NP_JUL_SEP = 237, // RD_Q3NP
+        TPL_NP_OCT_DEC = 238, // RD_Q4NP
+        TPL_Q_GPM_JAN_MAR = 239, // RD_Q1GMP
+        TPL_Q_GPM_APR_JUN = 240, // RD_Q2GMP
+        TPL_Q_GPM_JUL_SEP = 241, // RD_Q3GMP
+        TPL_Q_GPM_OCT_DEC = 242, // RD_Q4GMP
+        TPL_Q_NPM_JAN_MAR = 243, // RD_Q1NPM
+        TPL_Q_NPM_APR_JUN = 244, // RD_Q2NPM
+        TPL_Q_NPM_JUL_SEP = 245, // RD_Q3NPM
+        TPL_Q_NPM_OCT_DEC = 246, // RD_Q4NPM
+        TPL_NS_JAN_MAR = 247, // RD_Q1NS
+        TPL_NS_APR_JUN = 248, // RD_Q2NS
+        TPL_NS_JUL_SEP = 249, // RD_Q3NS
+        TPL_NS_OCT_DEC = 250, // RD_Q4NS
+        TPL_EPS_JAN_MAR = 251, // RD_Q1EPS
+        TPL_EPS_APR_JUN = 252, // RD_Q2EPS
+        TPL_EPS_JUL_SEP = 253, // RD_Q3EPS
+        TPL_EPS_OCT_DEC = 254, // RD_Q4EPS
+        TPL_SHP_Promoter = 255, // RD_PROMOTER
+        TPL_SHP_Institutions = 256, // RD_INSTITUTIONS
+        TPL_SHP_MF = 257, // RD_MF
+        TPL_SHP_Insurance = 258, // RD_INSURANCE
+        TPL_SHP_GOI = 259, // RD_GOI
+        TPL_SHP_FII = 260, // RD_FII
+        TPL_SHP_Individual = 261, // RD_INDIVIDUAL
+        TPL_SHP_Corporates = 262, // RD_CORPORATES
+        TPL_SHP_NRIOCB = 263, // RD_NRI
+        TPL_SHP_FDI = 264, // RD_FDI
+        TPL_SHP_Custodians = 265, // RD_CUSTODIANS
+        TPL_SHP_Other = 266, // RD_OTHER
+        TPL_DIV_PAY_DATE = 267, // RD_DIV_PAY_DATE
+        TPL_WKOPEN_COL = 268, // RD_WKOPEN
+        TPL_WKHIGH_COL = 269, // RD_WKHIGH
+        TPL_WKLOW_COL = 270, // RD_WKLOW
+        TPL_PREV_WKCLOSE_COL = 271, // RD_PREV_WKCLOSE
+        TPL_MTHOPEN_COL = 272, // RD_MTHOPEN
+        TPL_PREV_MTHCLOSE_COL = 275, // RD_PREV_MTHCLOSE
+        TPL_MTHHIGH_COL = 273, // RD_MTHHIGH
+        TPL_MTHLOW_COL = 274, // RD_MTHLOW
+        TPL_PC_RATIO_CURRENT_VOLUME = 276, // RD_PCRATIO
+        TPL_PC_RATIO_CUMULATIVE_VOLUME = 277, // RD_PCRATIO_CUM
+        TPL_DATED_COLUMN_COL1 = 278, // RD_DATED_COLUMN1
+        TPL_DATED_COLUMN_COL2 = 279, // RD_DATED_COLUMN2
+        TPL_DATED_COLUMN_COL3 = 280, // RD_DATED_COLUMN3
+        TPL_DATED_COLUMN_COL4 = 281, // RD_DATED_COLUMN4
+        TPL_DATED_COLUMN_COL5 = 282, // RD_DATED_COLUMN5
+        TPL_20DMAC = 283, // RD_DMA20
+        TPL_50DMAC = 284, // RD_DMA50
+        TPL_100DMAC = 285, // RD_DMA100
+        TPL_200DMAC = 286, // RD_DMA200
+        TPL_VARPERC_COL = 287, // RD_VAR
+        TPL_CE_OI_COL = 288, // RD_HIGHESTCEOI
+        TPL_CE_PRICE_COL = 289, // RD_HIGHESTCESTKPRICE
+        TPL_2_CE_OI_COL = 290, // RD_SECONDHIGHESTCEOI
+        TPL_2_CE_PRICE_COL = 291, // RD_SECONDHIGHESTCESTKPRICE
+        TPL_PE_OI_COL = 292, // RD_HIGHESTPEOI
+        TPL_PE_PRICE_COL = 293, // RD_HIGHESTPESTKPRICE
+        TPL_2_PE_OI_COL = 294, // RD_SECONDHIGHESTPEOI
+        TPL_2_PE_PRICE_COL = 295, // RD_SECONDHIGHESTPESTKPRICE
+        TPL_RSI_14_COL = 301, // RD_RSI1
+        TPL_PREV_WKHIGH_COL = 302, // RD_PREVWKHIGH
+        TPL_PREV_WKLOW_COL = 303, // RD_PREVWKLOW
+        TPL_PREV_MTHHIGH_COL = 304, // RD_PREVMTHHIGH
+        TPL_PREV_MTHLOW_COL = 305, // RD_PREVMTHLOW
+        TPL_WEEK_VOLUME_COL = 306, // RD_VOLUME5DAYSAVG
+    }
+
+    /// <summary>
+    /// Segments that GenerateExcelKey tests field 0 of a row id against. No file gives them: MIXED is 0 and INTERNATIONAL
+    /// -1, ids no exchange segment has (CCommonFunctions.GetStringForSegment names 1 to 69), so every market watch row
+    /// takes the ordinary key.
+    /// </summary>
+    public enum EMarketSegments
+    {
+        MIXED = 0,
+        INTERNATIONAL = -1
+    }
+
+    /// <summary>Sub-segment of INTERNATIONAL rows that GenerateExcelKey tests (no file gives it).</summary>
+    public enum InternationalBonds
+    {
+        GLOBAL = 1
+    }
+}
