@@ -585,7 +585,7 @@ namespace TickerPlant_INTL_FOREX
                         	Out Parameters	:	void
                         	Purpose			:	Cleaning up
                         ------------------------------------------------------------------------------*/
-        internal void CleanUpSpot()
+        public void CleanUpSpot()
         {
             // Cleans only the main spot store. Unlike CleanUpFwd, this is internal to the
             // assembly.

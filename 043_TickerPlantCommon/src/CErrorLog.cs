@@ -38,6 +38,12 @@ namespace TickerPlant_Common
 			LOG_MSG_IMP_SEVERE_ERROR_ERR = 1
 		}
 
+		// Level the Excel add-in (045) hands as (int)CErrorLog.dbglvls.DBGLVL_INFO: the application log (flag 1).
+		public enum dbglvls
+		{
+			DBGLVL_INFO = 1
+		}
+
 		// Levels the windows of TickerPlant_UI pass as (short)CErrorLog.LogLevels.LOW and (short)CErrorLog.eLogErrorType.S:
 		// the application log (flag 1), as EnumErrorLevel.
 		public static class LogLevels

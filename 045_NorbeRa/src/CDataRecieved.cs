@@ -184,7 +184,7 @@ namespace NorbeRa
                     }
                     // A failure here is only logged. Master loading still goes ahead with whatever
                     // state InitializeLorvaDexApp left behind.
-                    if (LorvaDexInitialize.InitializeLorvaDexApp(CGlobal.m_strMastersPath) == -1)
+                    if (TickerPlantInitialize.InitializeTickerPlantApp(CGlobal.m_strMastersPath) == -1)
                     {
                         CErrorLog.WriteLog("CDataReceived.cs", "InitializeLorvaDexApp", "InitializeLorvaDexApp() Failed", 1);
                     }
@@ -1657,42 +1657,42 @@ namespace NorbeRa
                 {
                     while (this.m_objDataReader.Read())
                     {
-                        CLorvaDexNYMEXScripInfo info = new CLorvaDexNYMEXScripInfo();
-                        info.m_objLorvaDexMsgHeader.m_nSegmentId = 8;
-                        info.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
-                        info.m_objLorvaDexNYMEXScripDetail.m_nFTCode = this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nFTCode"));
+                        CTickerPlantNYMEXScripInfo info = new CTickerPlantNYMEXScripInfo();
+                        info.m_objTickerPlantMsgHeader.m_nSegmentId = 8;
+                        info.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
+                        info.m_objTickerPlantNYMEXScripDetail.m_nFTCode = this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nFTCode"));
                         // The copy length is the trimmed string length, so a value longer than the
                         // fixed field throws. That exception makes the method return -1.
-                        Buffer.BlockCopy(Encoding.ASCII.GetBytes(this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sSymbol")).ToString().Trim()), 0, info.m_objLorvaDexNYMEXScripDetail.m_btSymbol, 0, this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sSymbol")).ToString().Trim().Length);
-                        Buffer.BlockCopy(Encoding.ASCII.GetBytes(this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sExchSymbl")).ToString().Trim()), 0, info.m_objLorvaDexNYMEXScripDetail.m_btExchangeSymbol, 0, this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sExchSymbl")).ToString().Trim().Length);
-                        info.m_objLorvaDexNYMEXScripDetail.m_nSettleDateLast = this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nSetDatLst"));
-                        info.m_objLorvaDexNYMEXScripDetail.m_nExpiryDate = this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nExpryDate"));
-                        info.m_objLorvaDexNYMEXScripDetail.m_nStrikePrice = this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nStrkPrice"));
-                        Buffer.BlockCopy(Encoding.ASCII.GetBytes(this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sOptType")).ToString().Trim()), 0, info.m_objLorvaDexNYMEXScripDetail.m_btOptionType, 0, this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sOptType")).ToString().Trim().Length);
-                        info.m_objLorvaDexNYMEXScripDetail.m_nCurrencyCode = this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nCurrCode"));
-                        info.m_objLorvaDexNYMEXScripDetail.m_nLastUpdateTime = this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nLstUpdTim"));
-                        info.m_objLorvaDexNYMEXScripDetail.m_nStrikePriceMultiplier = this.m_objDataReader.GetDouble(this.m_objDataReader.GetOrdinal("nStrPrcMul"));
-                        info.m_objLorvaDexNYMEXScripDetail.m_nSessionIndicator = (short)this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nSesnIndi"));
-                        info.m_objLorvaDexNYMEXScripDetail.m_nFirstDeliveryDate = this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nFstDelDat"));
-                        info.m_objLorvaDexNYMEXScripDetail.m_nLastDeliveryDate = this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nLstDelDat"));
-                        info.m_objLorvaDexNYMEXScripDetail.m_nTPPrecision = (short)this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nTPPrecisn"));
-                        info.m_objLorvaDexNYMEXScripDetail.m_nIsBenchMarkContract = (short)this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nIsBenCont"));
+                        Buffer.BlockCopy(Encoding.ASCII.GetBytes(this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sSymbol")).ToString().Trim()), 0, info.m_objTickerPlantNYMEXScripDetail.m_btSymbol, 0, this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sSymbol")).ToString().Trim().Length);
+                        Buffer.BlockCopy(Encoding.ASCII.GetBytes(this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sExchSymbl")).ToString().Trim()), 0, info.m_objTickerPlantNYMEXScripDetail.m_btExchangeSymbol, 0, this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sExchSymbl")).ToString().Trim().Length);
+                        info.m_objTickerPlantNYMEXScripDetail.m_nSettleDateLast = this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nSetDatLst"));
+                        info.m_objTickerPlantNYMEXScripDetail.m_nExpiryDate = this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nExpryDate"));
+                        info.m_objTickerPlantNYMEXScripDetail.m_nStrikePrice = this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nStrkPrice"));
+                        Buffer.BlockCopy(Encoding.ASCII.GetBytes(this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sOptType")).ToString().Trim()), 0, info.m_objTickerPlantNYMEXScripDetail.m_btOptionType, 0, this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sOptType")).ToString().Trim().Length);
+                        info.m_objTickerPlantNYMEXScripDetail.m_nCurrencyCode = this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nCurrCode"));
+                        info.m_objTickerPlantNYMEXScripDetail.m_nLastUpdateTime = this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nLstUpdTim"));
+                        info.m_objTickerPlantNYMEXScripDetail.m_nStrikePriceMultiplier = this.m_objDataReader.GetDouble(this.m_objDataReader.GetOrdinal("nStrPrcMul"));
+                        info.m_objTickerPlantNYMEXScripDetail.m_nSessionIndicator = (short)this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nSesnIndi"));
+                        info.m_objTickerPlantNYMEXScripDetail.m_nFirstDeliveryDate = this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nFstDelDat"));
+                        info.m_objTickerPlantNYMEXScripDetail.m_nLastDeliveryDate = this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nLstDelDat"));
+                        info.m_objTickerPlantNYMEXScripDetail.m_nTPPrecision = (short)this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nTPPrecisn"));
+                        info.m_objTickerPlantNYMEXScripDetail.m_nIsBenchMarkContract = (short)this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nIsBenCont"));
                         string str8 = "";
                         // The key is built before the expiry check, so expired rows still cost a
                         // key build before they are skipped.
-                        if (CreateKeyForNYMEX(8, 1, info.m_objLorvaDexNYMEXScripDetail.m_nFTCode, info.m_objLorvaDexNYMEXScripDetail.m_btExchangeSymbol, ref str8) == -1)
+                        if (CreateKeyForNYMEX(8, 1, info.m_objTickerPlantNYMEXScripDetail.m_nFTCode, info.m_objTickerPlantNYMEXScripDetail.m_btExchangeSymbol, ref str8) == -1)
                         {
                             this.m_objDataReader.Close();
                             this.m_objDataReader.Dispose();
                             return -1;
                         }
                         short f_sIsExpired = 1;
-                        CCommonFunctions.CheckForExpiry(8, info.m_objLorvaDexNYMEXScripDetail.m_nExpiryDate, ref f_sIsExpired);
+                        CCommonFunctions.CheckForExpiry(8, info.m_objTickerPlantNYMEXScripDetail.m_nExpiryDate, ref f_sIsExpired);
                         if (f_sIsExpired != 1)
                         {
                             continue;
                         }
-                        str5 = CCommonFunctions.RemoveTrailingNullChar(info.m_objLorvaDexNYMEXScripDetail.m_btExchangeSymbol);
+                        str5 = CCommonFunctions.RemoveTrailingNullChar(info.m_objTickerPlantNYMEXScripDetail.m_btExchangeSymbol);
                         // Keeps the text after the first ':' and turns backslashes into spaces.
                         // With no ':', IndexOf returns -1 and the whole symbol is kept. For
                         // example, "AB:XYZ1" becomes "XYZ1", with root "XY".
@@ -1708,18 +1708,18 @@ namespace NorbeRa
                         // Session 1 is labelled RTH and 2 is ETH. Any other value keeps the
                         // previous row's label, and the first such row falls through the switch
                         // below without adding anything.
-                        if (info.m_objLorvaDexNYMEXScripDetail.m_nSessionIndicator == 1)
+                        if (info.m_objTickerPlantNYMEXScripDetail.m_nSessionIndicator == 1)
                         {
                             str4 = "RTH";
                         }
-                        else if (info.m_objLorvaDexNYMEXScripDetail.m_nSessionIndicator == 2)
+                        else if (info.m_objTickerPlantNYMEXScripDetail.m_nSessionIndicator == 2)
                         {
                             str4 = "ETH";
                         }
                         // The description "symbol name session" is appended after '|' in every
                         // node value, so it has to stay free of that separator's meaning for
                         // readers of the value.
-                        str6 = CCommonFunctions.RemoveTrailingNullChar(info.m_objLorvaDexNYMEXScripDetail.m_btSymbol) + " " + str5 + " " + str4;
+                        str6 = CCommonFunctions.RemoveTrailingNullChar(info.m_objTickerPlantNYMEXScripDetail.m_btSymbol) + " " + str5 + " " + str4;
                         if ((str5 != "") && (CTerminalConstants.m_objSymbolDescrAllCommodity != null))
                         {
                             switch (str4)
@@ -1732,7 +1732,7 @@ namespace NorbeRa
                                     // Rolling NEAR, NEXT and FAR names are added only for
                                     // benchmark contracts. All three point to this row's key, so
                                     // the last benchmark row with a given root wins.
-                                    if (CCommonFunctions.RemoveTrailingNullChar(info.m_objLorvaDexNYMEXScripDetail.m_btExchangeSymbol).StartsWith("F") && (info.m_objLorvaDexNYMEXScripDetail.m_nIsBenchMarkContract == 1))
+                                    if (CCommonFunctions.RemoveTrailingNullChar(info.m_objTickerPlantNYMEXScripDetail.m_btExchangeSymbol).StartsWith("F") && (info.m_objTickerPlantNYMEXScripDetail.m_nIsBenchMarkContract == 1))
                                     {
                                         str3 = str7 + " NEAR.NYMEX";
                                         CTerminalConstants.m_objSymbolDescrAllCommodity.AddOrUpdateNode(str3.ToUpper(), str8 + "@@" + 1 + ':' + 1 + '|' + str6);
@@ -1746,7 +1746,7 @@ namespace NorbeRa
                                 case "RTH":
                                     str3 = str5 + " " + str4 + ".NYMEX";
                                     CTerminalConstants.m_objSymbolDescrAllCommodity.AddOrUpdateNode(str3.ToUpper(), str8 + "@@" + 1 + ':' + "0" + '|' + str6);
-                                    if (CCommonFunctions.RemoveTrailingNullChar(info.m_objLorvaDexNYMEXScripDetail.m_btExchangeSymbol).StartsWith("F") && (info.m_objLorvaDexNYMEXScripDetail.m_nIsBenchMarkContract == 1))
+                                    if (CCommonFunctions.RemoveTrailingNullChar(info.m_objTickerPlantNYMEXScripDetail.m_btExchangeSymbol).StartsWith("F") && (info.m_objTickerPlantNYMEXScripDetail.m_nIsBenchMarkContract == 1))
                                     {
                                         str3 = str7 + " " + str4 + " NEAR.NYMEX";
                                         CTerminalConstants.m_objSymbolDescrAllCommodity.AddOrUpdateNode(str3.ToUpper(), str8 + "@@" + 1 + ':' + 1 + '|' + str6);
@@ -1789,51 +1789,51 @@ namespace NorbeRa
                 {
                     while (this.m_objDataReader.Read())
                     {
-                        CLorvaDexCOMEXScripInfo info = new CLorvaDexCOMEXScripInfo();
-                        info.m_objLorvaDexMsgHeader.m_nSegmentId = 5;
-                        info.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
-                        info.m_objLorvaDexCOMEXScripDetail.m_nFTCode = this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nFTCode"));
-                        Buffer.BlockCopy(Encoding.ASCII.GetBytes(this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sSymbol")).ToString().Trim()), 0, info.m_objLorvaDexCOMEXScripDetail.m_btSymbol, 0, this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sSymbol")).ToString().Trim().Length);
-                        Buffer.BlockCopy(Encoding.ASCII.GetBytes(this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sExchSymbl")).ToString().Trim()), 0, info.m_objLorvaDexCOMEXScripDetail.m_btExchangeSymbol, 0, this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sExchSymbl")).ToString().Trim().Length);
-                        info.m_objLorvaDexCOMEXScripDetail.m_nSettleDateLast = this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nSetDatLst"));
-                        info.m_objLorvaDexCOMEXScripDetail.m_nExpiryDate = this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nExpryDate"));
-                        info.m_objLorvaDexCOMEXScripDetail.m_nStrikePrice = this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nStrkPrice"));
-                        Buffer.BlockCopy(Encoding.ASCII.GetBytes(this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sOptType")).ToString().Trim()), 0, info.m_objLorvaDexCOMEXScripDetail.m_btOptionType, 0, this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sOptType")).ToString().Trim().Length);
-                        info.m_objLorvaDexCOMEXScripDetail.m_nCurrencyCode = this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nCurrCode"));
-                        info.m_objLorvaDexCOMEXScripDetail.m_nLastUpdateTime = this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nLstUpdTim"));
-                        info.m_objLorvaDexCOMEXScripDetail.m_nStrikePriceMultiplier = this.m_objDataReader.GetDouble(this.m_objDataReader.GetOrdinal("nStrPrcMul"));
-                        info.m_objLorvaDexCOMEXScripDetail.m_nSessionIndicator = (short)this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nSesnIndi"));
-                        info.m_objLorvaDexCOMEXScripDetail.m_nFirstDeliveryDate = this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nFstDelDat"));
-                        info.m_objLorvaDexCOMEXScripDetail.m_nLastDeliveryDate = this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nLstDelDat"));
-                        info.m_objLorvaDexCOMEXScripDetail.m_nTPPrecision = (short)this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nTPPrecisn"));
-                        info.m_objLorvaDexCOMEXScripDetail.m_nIsBenchMarkContract = (short)this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nIsBenCont"));
+                        CTickerPlantCOMEXScripInfo info = new CTickerPlantCOMEXScripInfo();
+                        info.m_objTickerPlantMsgHeader.m_nSegmentId = 5;
+                        info.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
+                        info.m_objTickerPlantCOMEXScripDetail.m_nFTCode = this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nFTCode"));
+                        Buffer.BlockCopy(Encoding.ASCII.GetBytes(this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sSymbol")).ToString().Trim()), 0, info.m_objTickerPlantCOMEXScripDetail.m_btSymbol, 0, this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sSymbol")).ToString().Trim().Length);
+                        Buffer.BlockCopy(Encoding.ASCII.GetBytes(this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sExchSymbl")).ToString().Trim()), 0, info.m_objTickerPlantCOMEXScripDetail.m_btExchangeSymbol, 0, this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sExchSymbl")).ToString().Trim().Length);
+                        info.m_objTickerPlantCOMEXScripDetail.m_nSettleDateLast = this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nSetDatLst"));
+                        info.m_objTickerPlantCOMEXScripDetail.m_nExpiryDate = this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nExpryDate"));
+                        info.m_objTickerPlantCOMEXScripDetail.m_nStrikePrice = this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nStrkPrice"));
+                        Buffer.BlockCopy(Encoding.ASCII.GetBytes(this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sOptType")).ToString().Trim()), 0, info.m_objTickerPlantCOMEXScripDetail.m_btOptionType, 0, this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sOptType")).ToString().Trim().Length);
+                        info.m_objTickerPlantCOMEXScripDetail.m_nCurrencyCode = this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nCurrCode"));
+                        info.m_objTickerPlantCOMEXScripDetail.m_nLastUpdateTime = this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nLstUpdTim"));
+                        info.m_objTickerPlantCOMEXScripDetail.m_nStrikePriceMultiplier = this.m_objDataReader.GetDouble(this.m_objDataReader.GetOrdinal("nStrPrcMul"));
+                        info.m_objTickerPlantCOMEXScripDetail.m_nSessionIndicator = (short)this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nSesnIndi"));
+                        info.m_objTickerPlantCOMEXScripDetail.m_nFirstDeliveryDate = this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nFstDelDat"));
+                        info.m_objTickerPlantCOMEXScripDetail.m_nLastDeliveryDate = this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nLstDelDat"));
+                        info.m_objTickerPlantCOMEXScripDetail.m_nTPPrecision = (short)this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nTPPrecisn"));
+                        info.m_objTickerPlantCOMEXScripDetail.m_nIsBenchMarkContract = (short)this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nIsBenCont"));
                         string str8 = "";
-                        if (CreateKeyForCOMEX(5, 1, info.m_objLorvaDexCOMEXScripDetail.m_nFTCode, info.m_objLorvaDexCOMEXScripDetail.m_btExchangeSymbol, ref str8) == -1)
+                        if (CreateKeyForCOMEX(5, 1, info.m_objTickerPlantCOMEXScripDetail.m_nFTCode, info.m_objTickerPlantCOMEXScripDetail.m_btExchangeSymbol, ref str8) == -1)
                         {
                             return -1;
                         }
                         short f_sIsExpired = 1;
-                        CCommonFunctions.CheckForExpiry(5, info.m_objLorvaDexCOMEXScripDetail.m_nExpiryDate, ref f_sIsExpired);
+                        CCommonFunctions.CheckForExpiry(5, info.m_objTickerPlantCOMEXScripDetail.m_nExpiryDate, ref f_sIsExpired);
                         if (f_sIsExpired != 1)
                         {
                             continue;
                         }
-                        str5 = CCommonFunctions.RemoveTrailingNullChar(info.m_objLorvaDexCOMEXScripDetail.m_btExchangeSymbol);
+                        str5 = CCommonFunctions.RemoveTrailingNullChar(info.m_objTickerPlantCOMEXScripDetail.m_btExchangeSymbol);
                         str5 = str5.Substring(str5.IndexOf(':') + 1);
                         str5 = str5.Replace(@"\", " ");
                         if (str5.Length > 2)
                         {
                             str7 = str5.Substring(0, 2);
                         }
-                        if (info.m_objLorvaDexCOMEXScripDetail.m_nSessionIndicator == 1)
+                        if (info.m_objTickerPlantCOMEXScripDetail.m_nSessionIndicator == 1)
                         {
                             str4 = "RTH";
                         }
-                        else if (info.m_objLorvaDexCOMEXScripDetail.m_nSessionIndicator == 2)
+                        else if (info.m_objTickerPlantCOMEXScripDetail.m_nSessionIndicator == 2)
                         {
                             str4 = "ETH";
                         }
-                        str6 = CCommonFunctions.RemoveTrailingNullChar(info.m_objLorvaDexCOMEXScripDetail.m_btSymbol) + " " + str5 + " " + str4;
+                        str6 = CCommonFunctions.RemoveTrailingNullChar(info.m_objTickerPlantCOMEXScripDetail.m_btSymbol) + " " + str5 + " " + str4;
                         if ((str5 != "") && (CTerminalConstants.m_objSymbolDescrAllCommodity != null))
                         {
                             switch (str4)
@@ -1841,7 +1841,7 @@ namespace NorbeRa
                                 case "ETH":
                                     str3 = str5 + ".COMEX";
                                     CTerminalConstants.m_objSymbolDescrAllCommodity.AddOrUpdateNode(str3.ToUpper(), str8 + "@@" + 1 + ':' + "0" + '|' + str6);
-                                    if (CCommonFunctions.RemoveTrailingNullChar(info.m_objLorvaDexCOMEXScripDetail.m_btExchangeSymbol).StartsWith("F") && (info.m_objLorvaDexCOMEXScripDetail.m_nIsBenchMarkContract == 1))
+                                    if (CCommonFunctions.RemoveTrailingNullChar(info.m_objTickerPlantCOMEXScripDetail.m_btExchangeSymbol).StartsWith("F") && (info.m_objTickerPlantCOMEXScripDetail.m_nIsBenchMarkContract == 1))
                                     {
                                         str3 = str7 + " NEAR.COMEX";
                                         CTerminalConstants.m_objSymbolDescrAllCommodity.AddOrUpdateNode(str3.ToUpper(), str8 + "@@" + 1 + ':' + 1 + '|' + str6);
@@ -1855,7 +1855,7 @@ namespace NorbeRa
                                 case "RTH":
                                     str3 = str5 + " " + str4 + ".COMEX";
                                     CTerminalConstants.m_objSymbolDescrAllCommodity.AddOrUpdateNode(str3.ToUpper(), str8 + "@@" + 1 + ':' + "0" + '|' + str6);
-                                    if (CCommonFunctions.RemoveTrailingNullChar(info.m_objLorvaDexCOMEXScripDetail.m_btExchangeSymbol).StartsWith("F") && (info.m_objLorvaDexCOMEXScripDetail.m_nIsBenchMarkContract == 1))
+                                    if (CCommonFunctions.RemoveTrailingNullChar(info.m_objTickerPlantCOMEXScripDetail.m_btExchangeSymbol).StartsWith("F") && (info.m_objTickerPlantCOMEXScripDetail.m_nIsBenchMarkContract == 1))
                                     {
                                         str3 = str7 + " " + str4 + " NEAR.COMEX";
                                         CTerminalConstants.m_objSymbolDescrAllCommodity.AddOrUpdateNode(str3.ToUpper(), str8 + "@@" + 1 + ':' + 1 + '|' + str6);
@@ -1892,7 +1892,7 @@ namespace NorbeRa
                     CErrorLog.WriteLog("CDataReceived.cs", "InitializeTPContributorsScripMasterFileInfoForSymbolSearch", "InitializeTPContributorsScripMasterFileInfoForSymbolSearch() Failed", 14);
                     return -1;
                 }
-                if (this.m_objTPContributorsSpotScripInfo.LoadTPContributorSpotScripMasterFileInfo(plstFilePaths, CCommonConstants.TransferType.Main) == -1)
+                if (this.m_objTPContributorsSpotScripInfo.LoadTPContributorSpotScripMasterFileInfo(plstFilePaths, TransferType.Main) == -1)
                 {
                     CErrorLog.WriteLog("CDataReceived.cs", "LoadTPContributorSpotScripMasterFileInfo", "LoadTPContributorSpotScripMasterFileInfo() Failed", 14);
                     return -1;
@@ -1917,7 +1917,7 @@ namespace NorbeRa
                 CErrorLog.WriteLog("CDataReceived.cs", "InitializeTPContributorsFwdScripMasterFileInfoForSymbolSearch", "InitializeTPContributorsFwdScripMasterFileInfoForSymbolSearch() Failed", 14);
                 return -1;
             }
-            if (this.m_objTPContributorsFWDScripInfo.LoadTPContributorsFWDScripMasterFileInfo(plstFilePaths, CCommonConstants.TransferType.Main) == -1)
+            if (this.m_objTPContributorsFWDScripInfo.LoadTPContributorsFWDScripMasterFileInfo(plstFilePaths, TransferType.Main) == -1)
             {
                 CErrorLog.WriteLog("CDataReceived.cs", "LoadTPContributorsFWDScripMasterFileInfo", "LoadTPContributorsFWDScripMasterFileInfo() Failed", 14);
                 return -1;
@@ -1936,7 +1936,7 @@ namespace NorbeRa
             {
                 return -1;
             }
-            if (this.m_objIntlFOREXScripInfo.LoadIntlFOREXFwdScripMasterFileInfo(plstFilePaths, CCommonConstants.TransferType.Main) == -1)
+            if (this.m_objIntlFOREXScripInfo.LoadIntlFOREXFwdScripMasterFileInfo(plstFilePaths, TransferType.Main) == -1)
             {
                 return -1;
             }
@@ -1950,7 +1950,7 @@ namespace NorbeRa
             {
                 return -1;
             }
-            if (this.m_objIntlFOREXScripInfo.LoadIntlFOREXSpotScripMasterFileInfo(plstFilePaths, CCommonConstants.TransferType.Main) == -1)
+            if (this.m_objIntlFOREXScripInfo.LoadIntlFOREXSpotScripMasterFileInfo(plstFilePaths, TransferType.Main) == -1)
             {
                 return -1;
             }

@@ -47,6 +47,13 @@ namespace NorbeRa
         {
             this.c_ExcelApp = c_ExcelApp;
             this.m_objExcelMenu = m_objExcelMenu;
+
+            // The menu's buttons are made without a handler; their clicks come here.
+            foreach (CommandBarButton l_objButton in m_objExcelMenu.c_CustomMenuItem)
+            {
+                if (l_objButton != null)
+                    l_objButton.Click += ExcelCustomMenuItem_Click;
+            }
         }
 
         /// <summary>
@@ -116,7 +123,7 @@ namespace NorbeRa
                         if (!m_FrmQW.Visible)
                         {
                             // To reset the SearchTextBox 
-                            m_FrmQW.m_objTickerPlantPanelSymblSearch.SymbolSearchTextBox.Clear();
+                            m_FrmQW.m_objLorvaDexPanelSymblSearch.SymbolSearchTextBox.Clear();
                             // Index 0 requires the combo box to hold at least one item, or setting
                             // it throws.
                             m_FrmQW.ComboSelectField.SelectedIndex = 0; // Reset The WatchList Flag
@@ -127,7 +134,7 @@ namespace NorbeRa
                 else if (m_FrmQW != null && !m_FrmQW.Visible)
                 {
                     // To reset the SearchTextBox 
-                    m_FrmQW.m_objTickerPlantPanelSymblSearch.SymbolSearchTextBox.Clear();
+                    m_FrmQW.m_objLorvaDexPanelSymblSearch.SymbolSearchTextBox.Clear();
                     m_FrmQW.ComboSelectField.SelectedIndex = 0;
 
                     // A window without a handle cannot be shown by setting Visible here, so its

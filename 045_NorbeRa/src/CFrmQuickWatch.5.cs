@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using TalleZo;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace NorbeRa

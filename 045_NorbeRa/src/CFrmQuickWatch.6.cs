@@ -22,10 +22,8 @@ namespace NorbeRa
         }
         #endregion
 
-        /// <summary>
-        /// A handler result of -1 tells the submit handler to stop without clearing the selection.
-        /// </summary>
-        public delegate short onEnterPress(QuickWatchEventArgs objKey);
+        // onEnterPress is declared in CFrmQuickWatch.cs (a handler result of -1 tells the submit handler to stop
+        // without clearing the selection).
 
         #endregion
 
@@ -58,6 +56,7 @@ namespace NorbeRa
 
         private void m_btnSubmit_Click(object sender, System.EventArgs e)
         {
+            onEnterPress h = onEnterPressEvent;
             try
             {
                 bool l_blnEqytObj = m_objLorvaDexPanelSymblSearch.EquityPrivilege;

@@ -79,7 +79,7 @@ namespace NorbeRa
             {
                 return -1;
             }
-            if (-1 == m_objIntlFOREXScripInfo.LoadIntlFOREXFwdScripMasterFileInfo(objLINKLIST, CCommonConstants.TransferType.Main))
+            if (-1 == m_objIntlFOREXScripInfo.LoadIntlFOREXFwdScripMasterFileInfo(objLINKLIST, TransferType.Main))
             {
                return -1;
             }
@@ -95,13 +95,13 @@ namespace NorbeRa
             {
                 return -1;
             }
-            if (-1 == m_objIntlFOREXScripInfo.LoadIntlFOREXSpotScripMasterFileInfo(objLINKLIST, CCommonConstants.TransferType.Main))
+            if (-1 == m_objIntlFOREXScripInfo.LoadIntlFOREXSpotScripMasterFileInfo(objLINKLIST, TransferType.Main))
             {
                 return -1;
             }
             // The same parsed list feeds both the scrip store and the spot scrip store, so it must
             // not be emptied until both loads have run.
-            if (-1 == m_objIntlFOREXSpotScripInfo.LoadIntlFOREXScripMasterFileInfo(objLINKLIST, CCommonConstants.TransferType.Main))
+            if (-1 == m_objIntlFOREXSpotScripInfo.LoadIntlFOREXScripMasterFileInfo(objLINKLIST, TransferType.Main))
             {
                 return -1;
             }
@@ -307,7 +307,7 @@ namespace NorbeRa
             // The parsed rows are copied into the temp list before the time parameters are
             // modified, so the pending merge keeps the rows as read from the file.
             m_objLinkListForTempIntlFOREXFwdRecords.CopyList(objLINKLIST);
-            if (-1 == m_objIntlFOREXScripInfo.ModifyTimeParamForDownLoadIntlFOREXFwdScripMasterFileInfo(objLINKLIST, CCommonConstants.TransferType.Temp))
+            if (-1 == m_objIntlFOREXScripInfo.ModifyTimeParamForDownLoadIntlFOREXFwdScripMasterFileInfo(objLINKLIST, TransferType.Temp))
             {
                 return -1;
             }
@@ -329,7 +329,7 @@ namespace NorbeRa
             // Same order as the forward download: copy into the temp list first, then adjust the
             // time parameters on the local list.
             m_objLinkListForTempIntlFOREXSpotRecords.CopyList(objLINKLIST);
-            if (-1 == m_objIntlFOREXScripInfo.ModifyTimeParamForDownLoadIntlFOREXSpotScripMasterFileInfo(objLINKLIST, CCommonConstants.TransferType.Temp))
+            if (-1 == m_objIntlFOREXScripInfo.ModifyTimeParamForDownLoadIntlFOREXSpotScripMasterFileInfo(objLINKLIST, TransferType.Temp))
             {
                 return -1;
             }
@@ -346,7 +346,7 @@ namespace NorbeRa
             {
                 return -1;
             }
-            if (-1 == m_objIntlFOREXScripInfo.LoadIntlFOREXFwdScripMasterFileInfo(m_objLinkListForTempIntlFOREXFwdRecords, CCommonConstants.TransferType.TempToMain))
+            if (-1 == m_objIntlFOREXScripInfo.LoadIntlFOREXFwdScripMasterFileInfo(m_objLinkListForTempIntlFOREXFwdRecords, TransferType.TempToMain))
             {
                 return -1;
             }
@@ -362,7 +362,7 @@ namespace NorbeRa
             {
                 return -1;
             }
-            if (-1 == m_objIntlFOREXScripInfo.LoadIntlFOREXSpotScripMasterFileInfo(m_objLinkListForTempIntlFOREXSpotRecords, CCommonConstants.TransferType.TempToMain))
+            if (-1 == m_objIntlFOREXScripInfo.LoadIntlFOREXSpotScripMasterFileInfo(m_objLinkListForTempIntlFOREXSpotRecords, TransferType.TempToMain))
             {
                 return -1;
             }

@@ -7,10 +7,10 @@ using System.Collections.Generic;
 using Extensibility;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using TPWindowsFormWrapper;
 using System.Diagnostics;
 using System.Reflection;
 using Microsoft.Win32;
+using Excel = Microsoft.Office.Interop.Excel;
 
 #endregion
 
@@ -623,6 +623,30 @@ namespace NorbeRa
             }
         }
         #region IDTExtensibility2 Members
+        /// <summary>
+        /// Excel hands over its application object when it loads the add-in. The add-in keeps it (for the RTD
+        /// server's GetExcelInstance and the drop actions), puts its menu on the worksheet menu bar and wires the
+        /// menu's clicks; the data channel to the terminal was opened by the constructor.
+        /// </summary>
+        public void OnConnection(object application, Extensibility.ext_ConnectMode connectMode, object addInInst, ref Array custom)
+        {
+            try
+            {
+                applicationObject = application;
+                addInInstance = addInInst;
+                m_objExcelApplication = (Excel.Application)application;
+                CGlobal.m_objExcelApplication = m_objExcelApplication;
+
+                m_objExcelMenu = new CExcelMenu(m_objExcelApplication);
+                m_objExcelMenu.CreateExcelMenu();
+                m_objExcelMenuHandler = new CExcelMenuHandler(m_objExcelApplication, m_objExcelMenu);
+            }
+            catch (Exception excep)
+            {
+                CErrorLog.WriteLog("Connect", "OnConnection()", excep.Message, 1);
+            }
+        }
+
         public void OnDisconnection(Extensibility.ext_DisconnectMode disconnectMode, ref Array custom)
         {
             try
@@ -673,7 +697,7 @@ namespace NorbeRa
 
                             // Set before Close so the form closes rather than cancelling the
                             // close.
-                            TPWindowsFormWrapper.CFrmQuickWatch.m_bCloseForcefully = true;
+                            CFrmQuickWatch.m_bCloseForcefully = true;
                             this.m_objExcelMenuHandler.m_FrmQW.Close();
                             this.m_objExcelMenuHandler.m_FrmQW = null;
                         };
@@ -682,7 +706,7 @@ namespace NorbeRa
                     else
                     {
                         this.m_objLorvaDexPanelSymblSearch.SymbolSearchTextBox.Focus(); // TSSD-REG
-                        TPWindowsFormWrapper.CFrmQuickWatch.m_bCloseForcefully = true;
+                        CFrmQuickWatch.m_bCloseForcefully = true;
                         this.m_objExcelMenuHandler.m_FrmQW.Close();
                         this.m_objExcelMenuHandler.m_FrmQW = null;
                     }

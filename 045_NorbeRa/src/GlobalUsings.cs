@@ -9,3 +9,5 @@ global using TickerPlant_NCDEX;
 global using TickerPlant_NCX;
 global using TickerPlant_NSE;
 global using TickerPlant_MutualFund;
+global using TickerPlant_UI;
+global using TickerPlant_NYMEX;

@@ -1,6 +1,7 @@
 using System;
 using System.Threading;
-using Excel;
+using Microsoft.Office.Interop.Excel;
+using Excel = Microsoft.Office.Interop.Excel;
 using System.Diagnostics;
 using System.Data;
 using System.Collections;

@@ -7,7 +7,7 @@ using System.Collections.Generic;
 
 namespace Microsoft.Office.Interop.Excel
 {
-    public class Application
+    public partial class Application
     {
         private readonly Workbooks m_objWorkbooks;
 
@@ -35,6 +35,14 @@ namespace Microsoft.Office.Interop.Excel
         public object _Evaluate(object Name)
         {
             return CFormulaEvaluator.Evaluate(Convert.ToString(Name));
+        }
+
+        private readonly Microsoft.Office.Core.CommandBars m_objCommandBars = new Microsoft.Office.Core.CommandBars();
+
+        // Excel's menu and tool bars (see stubs/Office), where an add-in puts its buttons.
+        public Microsoft.Office.Core.CommandBars CommandBars
+        {
+            get { return m_objCommandBars; }
         }
 
         // Closes every workbook without saving, as Quit does once DisplayAlerts is off.

@@ -15,7 +15,7 @@ namespace Microsoft.Office.Interop.Excel
         void Close(object SaveChanges, object Filename, object RouteWorkbook);
     }
 
-    public class Workbook : _Workbook
+    public partial class Workbook : _Workbook
     {
         private readonly Application m_objApplication;
         private readonly Sheets m_objSheets;

@@ -11,7 +11,7 @@ using System.Text;
 
 namespace Microsoft.Office.Interop.Excel
 {
-    public class Worksheet
+    public partial class Worksheet : _Worksheet
     {
         // Excel's sheet size since Excel 2007.
         internal const int MAX_ROWS = 1048576;
@@ -136,7 +136,7 @@ namespace Microsoft.Office.Interop.Excel
         }
     }
 
-    public class Range
+    public partial class Range
     {
         private readonly Worksheet m_objWorksheet;
         private readonly int m_nFirstRow;

@@ -9,7 +9,6 @@ namespace TickerPlant_UI
         private CFrmUIVisualSettings m_objVisualSettings;
         private System.Drawing.Size m_ObjResize;
         private bool m_bIsvisibleFirstTime;
-        private bool m_bShowDateColumn;
         private const string LUT_DATE_FORMAT = "dd-MMMM-yyyy HH:mm";
         private const string INFOFEED_TRADE_DATE_FORMAT = "dd-MMM-yyyy HH:mm:ss";
     }

@@ -5,6 +5,50 @@ namespace TickerPlant_UI
     /// </summary>
     public partial class CFrmEQDeliveryReport
     {
+        /// <summary>
+        /// The window's built-in columns for every report but the plain delivery one (whose columns its own
+        /// CheckColumnVisibility lays out) go among the base's default profiles under its Name: no file gives
+        /// them, so they are the columns its callback fills (company, deliverable and traded quantity, the
+        /// delivery ratio, its change and the traded quantity's change over the previous period; the headers
+        /// UpdateColumnProfileInGridView gives them) and the hidden Key. Company and Key take the ids its delivery
+        /// layout gives them (1632, 1272); the five quantity ids (1633-1637) have no source.
+        /// </summary>
+        static CFrmEQDeliveryReport()
+        {
+            lock (m_objDefaultColumnProfiles)
+            {
+                if (!m_objDefaultColumnProfiles.ContainsKey("CFrmEQDeliveryReport"))
+                {
+                    CUIColumnInfo l_objDefault = new CUIColumnInfo();
+                    int nCnt = 0;
+                    l_objDefault.m_objColumnPos.TERMINAL_COLUMN_COMPANY = nCnt;
+                    AddDefaultColumn(l_objDefault, ref nCnt, TERMINAL_COLUMN_COMPANY, 1632, "Company", System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft, 200);
+                    AddDefaultColumn(l_objDefault, ref nCnt, TERMINAL_COLUMN_NDELIVERABLE_QTY, 1633, "Deliverable Qty", System.Windows.Forms.DataGridViewContentAlignment.MiddleRight, 100);
+                    AddDefaultColumn(l_objDefault, ref nCnt, TERMINAL_COLUMN_NTRADED_QTY, 1634, "Traded Qty", System.Windows.Forms.DataGridViewContentAlignment.MiddleRight, 100);
+                    AddDefaultColumn(l_objDefault, ref nCnt, TERMINAL_COLUMN_NDELIVERABLE_TO_TRADED_QTY, 1635, "% Dly Qty To Trd Qty", System.Windows.Forms.DataGridViewContentAlignment.MiddleRight, 120);
+                    AddDefaultColumn(l_objDefault, ref nCnt, TERMINAL_COLUMN_NDELIVERABLE_RATIO_VS_PREV, 1636, "Chg in Dly Ratio Vs Prev Day", System.Windows.Forms.DataGridViewContentAlignment.MiddleRight, 150);
+                    AddDefaultColumn(l_objDefault, ref nCnt, TERMINAL_COLUMN_NTRADED_QTY_OVER_PREV, 1637, "% Chg in Trd Qty over Prev Day", System.Windows.Forms.DataGridViewContentAlignment.MiddleRight, 150);
+                    l_objDefault.m_objColumnPos.TERMINAL_COLUMN_KEY = nCnt;
+                    AddDefaultColumn(l_objDefault, ref nCnt, "Key", 1272, "Key", System.Windows.Forms.DataGridViewContentAlignment.MiddleRight, 80);
+                    l_objDefault.ColumnProperites.m_nNoOfColumns = nCnt;
+                    l_objDefault.ColumnProperites.m_nNoOfSelectedColumns = nCnt;
+                    l_objDefault.ColumnProperites.m_nNoOfMandatoryColumns = 1;
+                    l_objDefault.ColumnProperites.m_nMinNoOfColumnsToSelect = 1;
+                    m_objDefaultColumnProfiles["CFrmEQDeliveryReport"] = l_objDefault;
+                }
+            }
+        }
+
+        private static void AddDefaultColumn(CUIColumnInfo f_objColumnInfo, ref int f_nCnt, string f_strName, int f_nColumnId, string f_strDisplayName, System.Windows.Forms.DataGridViewContentAlignment f_objAlignment, int f_nWidth)
+        {
+            f_objColumnInfo.m_objColumnAttr[f_nCnt].m_btName = System.Text.Encoding.ASCII.GetBytes(f_strName);
+            f_objColumnInfo.m_objColumnAttr[f_nCnt].m_nColoumnId = f_nColumnId;
+            f_objColumnInfo.m_objColumnAttr[f_nCnt].m_btDisplayName = System.Text.Encoding.ASCII.GetBytes(f_strDisplayName);
+            f_objColumnInfo.m_objColumnAttr[f_nCnt].m_Alignment = f_objAlignment;
+            f_objColumnInfo.m_objColumnAttr[f_nCnt].m_nWidth = f_nWidth;
+            f_nCnt++;
+        }
+
         // The last update time as the other report windows show it (day, full month, year, hours and minutes).
         private const string LUT_DATE_FORMAT = "dd-MMMM-yyyy HH:mm";
 

@@ -9,7 +9,6 @@ namespace TickerPlant_UI
         private CFrmUIVisualSettings m_objVisualSettings;
         private bool ac;
         private bool z;
-        private bool m_bShowDateColumn;
         private const string INFOFEED_TRADE_DATE_FORMAT = "dd-MMM-yyyy HH:mm:ss";
     }
 }

@@ -9,7 +9,6 @@ namespace TickerPlant_UI
         private CFrmUIVisualSettings m_objVisualSettings;
         private System.Drawing.Size ReportWindowSize;
         private bool m_bIsLoad;
-        private bool m_bShowDateColumn;
         private System.Drawing.Point prevlocation;
         private const string INFOFEED_TRADE_DATE_FORMAT = "dd-MMM-yyyy HH:mm:ss";
     }

@@ -114,8 +114,8 @@ namespace TickerPlant_UI
                             // The key fields follow the layout this detail class expects. The same
                             // key must be produced wherever the underlying or contract is
                             // selected, or updates will never match a stored entry.
-                            if(-1 == CNSEFAOTouchlineDetail.CreateKey(l_objLorvaDexNSEFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId,
-                                                                      l_objLorvaDexNSEFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                            if(-1 == CNSEFAOTouchlineDetail.CreateKey(l_objLorvaDexNSEFAOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId,
+                                                                      l_objLorvaDexNSEFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                                       l_objLorvaDexNSEFAOTouchline.m_nFTCode,
                                                                       l_objLorvaDexNSEFAOTouchline.m_btInstrument,
                                                                       l_objLorvaDexNSEFAOTouchline.m_nExpiryDate,
@@ -135,18 +135,18 @@ namespace TickerPlant_UI
                             {
                                 // This stores the close price from the OHLC block, not a last
                                 // traded price, together with the message timestamp.
-                                AddorUpdateEqData(l_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nClosingPrice,
+                                AddorUpdateEqData(l_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nClosingPrice,
                                                     l_objLorvaDexNSEFAOTouchline.m_nFTCode,
-                                                    l_objLorvaDexNSEFAOTouchline.m_objLorvaDexMsgHeader.m_nMsgTimeStamp,
+                                                    l_objLorvaDexNSEFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp,
                                                     l_strFAOUniqueKey);
 
                             }
                             else
                             {
                                 AddorUpdateFAOOrIndicseData(l_objLorvaDexNSEFAOTouchline.m_nStrikePrice,
-                                                            l_objLorvaDexNSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nClosingPrice,
+                                                            l_objLorvaDexNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nClosingPrice,
                                                             l_objLorvaDexNSEFAOTouchline.m_nFTCode,
-                                                            l_objLorvaDexNSEFAOTouchline.m_objLorvaDexMsgHeader.m_nMsgTimeStamp,
+                                                            l_objLorvaDexNSEFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp,
                                                             l_strFAOUniqueKey);
 
                             }
@@ -169,8 +169,8 @@ namespace TickerPlant_UI
                                             l_objLorvaDexNSEEQTouchline = (CTickerPlantNSEEQTouchline)(f_objGeneralMessage);
 
                                             string l_strEqUniqueKey = "";
-                                            if (-1 == CNSEEQTouchlineDetail.CreateKey(l_objLorvaDexNSEEQTouchline.m_objLorvaDexMsgHeader.m_nSegmentId,
-                                                                                      l_objLorvaDexNSEEQTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                                            if (-1 == CNSEEQTouchlineDetail.CreateKey(l_objLorvaDexNSEEQTouchline.m_objTickerPlantMsgHeader.m_nSegmentId,
+                                                                                      l_objLorvaDexNSEEQTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                                                       l_objLorvaDexNSEEQTouchline.m_nFTCode,
                                                                                       l_objLorvaDexNSEEQTouchline.m_btSeries,
                                                                                       l_objLorvaDexNSEEQTouchline.m_btMarketType,
@@ -180,9 +180,9 @@ namespace TickerPlant_UI
                                                 return -1;
                                             }
 
-                                            AddorUpdateEqData(l_objLorvaDexNSEEQTouchline.m_objLorvaDexNSEEQOHLC.m_nClosingPrice,
+                                            AddorUpdateEqData(l_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQOHLC.m_nClosingPrice,
                                                                 l_objLorvaDexNSEEQTouchline.m_nFTCode,
-                                                                l_objLorvaDexNSEEQTouchline.m_objLorvaDexMsgHeader.m_nMsgTimeStamp,
+                                                                l_objLorvaDexNSEEQTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp,
                                                                 l_strEqUniqueKey);
                                             break;
 
@@ -197,8 +197,8 @@ namespace TickerPlant_UI
                                             // and code only. The index then lands in the same
                                             // underlying store as equities, through
                                             // AddorUpdateEqData.
-                                            if (-1 == CNSEEQMultipleIndicesBcast.CreateKey(l_objLorvaDexNSEEQMultiIndicesBcast.m_objLorvaDexMsgHeader.m_nSegmentId,
-                                                                                           l_objLorvaDexNSEEQMultiIndicesBcast.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                                            if (-1 == CNSEEQMultipleIndicesBcast.CreateKey(l_objLorvaDexNSEEQMultiIndicesBcast.m_objTickerPlantMsgHeader.m_nSegmentId,
+                                                                                           l_objLorvaDexNSEEQMultiIndicesBcast.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                                                            l_objLorvaDexNSEEQMultiIndicesBcast.m_nFTCode, 
                                                                                            out l_strIndexUniqueKey))
                                             {
@@ -213,7 +213,7 @@ namespace TickerPlant_UI
                                             // the underlying close price.
                                             AddorUpdateEqData(l_objLorvaDexNSEEQMultiIndicesBcast.m_nCloseIndexValue,
                                                                 l_objLorvaDexNSEEQMultiIndicesBcast.m_nFTCode,
-                                                                l_objLorvaDexNSEEQMultiIndicesBcast.m_objLorvaDexMsgHeader.m_nMsgTimeStamp,
+                                                                l_objLorvaDexNSEEQMultiIndicesBcast.m_objTickerPlantMsgHeader.m_nMsgTimeStamp,
                                                                 l_strIndexUniqueKey);
 
                                             break;
@@ -236,8 +236,8 @@ namespace TickerPlant_UI
 
                                 string l_strFAOUniqueKey = "";
 
-                                if (-1 == CNCXFAOTouchlineDetail.CreateKey(l_objLorvaDexNCXFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId,
-                                                                            l_objLorvaDexNCXFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                                if (-1 == CNCXFAOTouchlineDetail.CreateKey(l_objLorvaDexNCXFAOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId,
+                                                                            l_objLorvaDexNCXFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                                             l_objLorvaDexNCXFAOTouchline.m_nFTCode,
                                                                             l_objLorvaDexNCXFAOTouchline.m_btInstrument,
                                                                             l_objLorvaDexNCXFAOTouchline.m_nExpiryDate,
@@ -255,17 +255,17 @@ namespace TickerPlant_UI
                                 if (l_strFAOUniqueKey.EndsWith("XX"))
                                 {
 
-                                    AddorUpdateEqData(l_objLorvaDexNCXFAOTouchline.m_objLorvaDexNCXFAOOHLC.m_nClosingPrice,
+                                    AddorUpdateEqData(l_objLorvaDexNCXFAOTouchline.m_objTickerPlantNCXFAOOHLC.m_nClosingPrice,
                                                         l_objLorvaDexNCXFAOTouchline.m_nFTCode,
-                                                        l_objLorvaDexNCXFAOTouchline.m_objLorvaDexMsgHeader.m_nMsgTimeStamp,
+                                                        l_objLorvaDexNCXFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp,
                                                         l_strFAOUniqueKey);
                                 }
                                 else
                                 {
                                     AddorUpdateFAOOrIndicseData(l_objLorvaDexNCXFAOTouchline.m_nStrikePrice,
-                                                           l_objLorvaDexNCXFAOTouchline.m_objLorvaDexNCXFAOOHLC.m_nClosingPrice,
+                                                           l_objLorvaDexNCXFAOTouchline.m_objTickerPlantNCXFAOOHLC.m_nClosingPrice,
                                                            l_objLorvaDexNCXFAOTouchline.m_nFTCode,
-                                                           l_objLorvaDexNCXFAOTouchline.m_objLorvaDexMsgHeader.m_nMsgTimeStamp,
+                                                           l_objLorvaDexNCXFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp,
                                                            l_strFAOUniqueKey);
                                 }
 
@@ -293,8 +293,8 @@ namespace TickerPlant_UI
                                 // The key still uses the instrument type from the message header,
                                 // not the overwritten local value. The stored key therefore
                                 // reflects the header.
-                                if (-1 == CTPContributorSpotTouchlineDetail.CreateKey(l_objLorvaDexTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId,
-                                                                                      l_objLorvaDexTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                                if (-1 == CTPContributorSpotTouchlineDetail.CreateKey(l_objLorvaDexTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nSegmentId,
+                                                                                      l_objLorvaDexTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                                                       l_objLorvaDexTPContributorsFOREXTouchline.m_nFTCode,
                                                                                       l_objLorvaDexTPContributorsFOREXTouchline.m_btCompositeSymbol,
                                                                                       out l_strTPContributorsForexUniqueKey))
@@ -308,9 +308,9 @@ namespace TickerPlant_UI
 
                                 // A forex spot close is stored as an underlying price, so it can
                                 // serve as the underlying for the calculator.
-                                AddorUpdateEqData(l_objLorvaDexTPContributorsFOREXTouchline.m_objLorvaDexTPContributorsFOREXOHLC.m_nClosePrice,
+                                AddorUpdateEqData(l_objLorvaDexTPContributorsFOREXTouchline.m_objTickerPlantTPContributorsFOREXOHLC.m_nClosePrice,
                                                     l_objLorvaDexTPContributorsFOREXTouchline.m_nFTCode,
-                                                    l_objLorvaDexTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nMsgTimeStamp,
+                                                    l_objLorvaDexTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp,
                                                     l_strTPContributorsForexUniqueKey);
 
                                 break;
@@ -334,8 +334,8 @@ namespace TickerPlant_UI
                                     // The argument order differs from the other FAO keys:
                                     // underlying id, then option type, expiry and strike. It must
                                     // match what CMCXSEFAOTouchlineDetail.CreateKey expects.
-                                    if (-1 == CMCXSEFAOTouchlineDetail.CreateKey(l_objLorvaDexMCXSETouchline.m_objLorvaDexMsgHeader.m_nSegmentId,
-                                                                            l_objLorvaDexMCXSETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                                    if (-1 == CMCXSEFAOTouchlineDetail.CreateKey(l_objLorvaDexMCXSETouchline.m_objTickerPlantMsgHeader.m_nSegmentId,
+                                                                            l_objLorvaDexMCXSETouchline.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                                             l_objLorvaDexMCXSETouchline.m_nFTCode,
                                                                             l_objLorvaDexMCXSETouchline.m_nIdentifierOfTheUnderlying,
                                                                             l_objLorvaDexMCXSETouchline.m_btMCXSEOptionType,
@@ -347,9 +347,9 @@ namespace TickerPlant_UI
                                         return -1;
                                     }
 
-                                    AddorUpdateEqData(l_objLorvaDexMCXSETouchline.m_objLorvaDexMCXSEOHLC.m_nMCXSECloseRate,
+                                    AddorUpdateEqData(l_objLorvaDexMCXSETouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSECloseRate,
                                                                l_objLorvaDexMCXSETouchline.m_nFTCode,
-                                                               l_objLorvaDexMCXSETouchline.m_objLorvaDexMsgHeader.m_nMsgTimeStamp,
+                                                               l_objLorvaDexMCXSETouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp,
                                                                l_strFAOUniqueKey);
                                 }
                                 break;
@@ -373,8 +373,8 @@ namespace TickerPlant_UI
 
                                             string l_strEqUniqueKey = "";
 
-                                            if (-1 == CMCXSEEQTouchlineDetail.CreateKey(l_objLorvaDexMCXSEEQTouchline.m_objLorvaDexMsgHeader.m_nSegmentId,
-                                                                                        l_objLorvaDexMCXSEEQTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                                            if (-1 == CMCXSEEQTouchlineDetail.CreateKey(l_objLorvaDexMCXSEEQTouchline.m_objTickerPlantMsgHeader.m_nSegmentId,
+                                                                                        l_objLorvaDexMCXSEEQTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                                                         l_objLorvaDexMCXSEEQTouchline.m_nFTCode,
                                                                                         l_objLorvaDexMCXSEEQTouchline.m_btSeries,
                                                                                         l_objLorvaDexMCXSEEQTouchline.m_nMarketType,
@@ -387,9 +387,9 @@ namespace TickerPlant_UI
                                             // Equities here take their close from the MCXSE OHLC
                                             // close rate, so it is the same field name as for
                                             // futures in this segment.
-                                            AddorUpdateEqData(l_objLorvaDexMCXSEEQTouchline.m_objLorvaDexMCXSEOHLC.m_nMCXSECloseRate,
+                                            AddorUpdateEqData(l_objLorvaDexMCXSEEQTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSECloseRate,
                                                                 l_objLorvaDexMCXSEEQTouchline.m_nFTCode,
-                                                                l_objLorvaDexMCXSEEQTouchline.m_objLorvaDexMsgHeader.m_nMsgTimeStamp,
+                                                                l_objLorvaDexMCXSEEQTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp,
                                                                 l_strEqUniqueKey);
                                             break;
                                         }
@@ -401,8 +401,8 @@ namespace TickerPlant_UI
 
                                             string l_strIndexUniqueKey = "";
 
-                                            if (-1 == CMCXSXIndexInfo.CreateKey(l_objLorvaDexMCXSEIndex.m_objLorvaDexMsgHeader.m_nSegmentId,
-                                                                                l_objLorvaDexMCXSEIndex.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                                            if (-1 == CMCXSXIndexInfo.CreateKey(l_objLorvaDexMCXSEIndex.m_objTickerPlantMsgHeader.m_nSegmentId,
+                                                                                l_objLorvaDexMCXSEIndex.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                                                 l_objLorvaDexMCXSEIndex.m_nFTCode,
                                                                                 out l_strIndexUniqueKey))
                                             {
@@ -410,9 +410,9 @@ namespace TickerPlant_UI
                                                 return -1;
                                             }
 
-                                            AddorUpdateEqData(l_objLorvaDexMCXSEIndex.m_objLorvaDexMCXSEOHLC.m_nMCXSECloseRate,
+                                            AddorUpdateEqData(l_objLorvaDexMCXSEIndex.m_objTickerPlantMCXSEOHLC.m_nMCXSECloseRate,
                                                                             l_objLorvaDexMCXSEIndex.m_nFTCode,
-                                                                            l_objLorvaDexMCXSEIndex.m_objLorvaDexMsgHeader.m_nMsgTimeStamp,
+                                                                            l_objLorvaDexMCXSEIndex.m_objTickerPlantMsgHeader.m_nMsgTimeStamp,
                                                                             l_strIndexUniqueKey);
                                             break;
                                         }
@@ -427,8 +427,8 @@ namespace TickerPlant_UI
 
                                     string l_strFAOUniqueKey = "";
 
-                                    if (-1 == CMCXSEDERVTouchlineDetail.CreateKey(l_objLorvaDexMCXSEDERVTouchline.m_objLorvaDexMsgHeader.m_nSegmentId,
-                                                                            l_objLorvaDexMCXSEDERVTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                                    if (-1 == CMCXSEDERVTouchlineDetail.CreateKey(l_objLorvaDexMCXSEDERVTouchline.m_objTickerPlantMsgHeader.m_nSegmentId,
+                                                                            l_objLorvaDexMCXSEDERVTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                                             l_objLorvaDexMCXSEDERVTouchline.m_nFTCode,
                                                                             l_objLorvaDexMCXSEDERVTouchline.m_nUnderlyingUniqueIdentifier,
                                                                             l_objLorvaDexMCXSEDERVTouchline.m_btOptionType,
@@ -441,9 +441,9 @@ namespace TickerPlant_UI
                                     }
 
                                     AddorUpdateFAOOrIndicseData(l_objLorvaDexMCXSEDERVTouchline.m_nStrikePrice,
-                                                           l_objLorvaDexMCXSEDERVTouchline.m_objLorvaDexMCXSEOHLC.m_nMCXSECloseRate,
+                                                           l_objLorvaDexMCXSEDERVTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSECloseRate,
                                                            l_objLorvaDexMCXSEDERVTouchline.m_nFTCode,
-                                                           l_objLorvaDexMCXSEDERVTouchline.m_objLorvaDexMsgHeader.m_nMsgTimeStamp,
+                                                           l_objLorvaDexMCXSEDERVTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp,
                                                            l_strFAOUniqueKey);
                                 }
 
@@ -465,8 +465,8 @@ namespace TickerPlant_UI
 
                                     string l_strFAOUniqueKey = "";
 
-                                    if (-1 == CMCXFAOTouchlineDetail.CreateKey(l_objLorvaDexMCXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId,
-                                                                            l_objLorvaDexMCXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                                    if (-1 == CMCXFAOTouchlineDetail.CreateKey(l_objLorvaDexMCXTouchline.m_objTickerPlantMsgHeader.m_nSegmentId,
+                                                                            l_objLorvaDexMCXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                                             l_objLorvaDexMCXTouchline.m_nFTCode,
                                                                             l_objLorvaDexMCXTouchline.m_nIdentifierOfTheUnderlying,
                                                                             l_objLorvaDexMCXTouchline.m_nMCXContractExpiry,
@@ -482,17 +482,17 @@ namespace TickerPlant_UI
                                     if (l_strFAOUniqueKey.EndsWith("XX"))
                                     {
 
-                                        AddorUpdateEqData(l_objLorvaDexMCXTouchline.m_objLorvaDexMCXOHLC.m_nMCXCloseRate,
+                                        AddorUpdateEqData(l_objLorvaDexMCXTouchline.m_objTickerPlantMCXOHLC.m_nMCXCloseRate,
                                                             l_objLorvaDexMCXTouchline.m_nFTCode,
-                                                            l_objLorvaDexMCXTouchline.m_objLorvaDexMsgHeader.m_nMsgTimeStamp,
+                                                            l_objLorvaDexMCXTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp,
                                                             l_strFAOUniqueKey);
                                     }
                                     else
                                     {
                                         AddorUpdateFAOOrIndicseData(l_objLorvaDexMCXTouchline.m_nMCXStrikePrice,
-                                                               l_objLorvaDexMCXTouchline.m_objLorvaDexMCXOHLC.m_nMCXCloseRate,
+                                                               l_objLorvaDexMCXTouchline.m_objTickerPlantMCXOHLC.m_nMCXCloseRate,
                                                                l_objLorvaDexMCXTouchline.m_nFTCode,
-                                                               l_objLorvaDexMCXTouchline.m_objLorvaDexMsgHeader.m_nMsgTimeStamp,
+                                                               l_objLorvaDexMCXTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp,
                                                                l_strFAOUniqueKey);
                                     }
 
@@ -515,8 +515,8 @@ namespace TickerPlant_UI
                                     // This key adds market type and symbol to the usual FAO
                                     // fields. That changes its layout, so the suffix test below
                                     // looks at one field instead of the key's end.
-                                    if (-1 == CNCDEXFAOTouchlineDetail.CreateKey(l_objLorvaDexNCDEXFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId,
-                                                                            l_objLorvaDexNCDEXFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                                    if (-1 == CNCDEXFAOTouchlineDetail.CreateKey(l_objLorvaDexNCDEXFAOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId,
+                                                                            l_objLorvaDexNCDEXFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                                             l_objLorvaDexNCDEXFAOTouchline.m_nFTCode,
                                                                             l_objLorvaDexNCDEXFAOTouchline.m_btInstrument,
                                                                             l_objLorvaDexNCDEXFAOTouchline.m_nExpiryDate,
@@ -539,17 +539,17 @@ namespace TickerPlant_UI
                                     if (l_strFAOUniqueKey.Split('|')[6].Contains("XX"))
                                     {
 
-                                        AddorUpdateEqData(l_objLorvaDexNCDEXFAOTouchline.m_objLorvaDexNCDEXOHLC.m_nClosingPrice,
+                                        AddorUpdateEqData(l_objLorvaDexNCDEXFAOTouchline.m_objTickerPlantNCDEXOHLC.m_nClosingPrice,
                                                             l_objLorvaDexNCDEXFAOTouchline.m_nFTCode,
-                                                            l_objLorvaDexNCDEXFAOTouchline.m_objLorvaDexMsgHeader.m_nMsgTimeStamp,
+                                                            l_objLorvaDexNCDEXFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp,
                                                             l_strFAOUniqueKey);
                                     }
                                     else
                                     {
                                         AddorUpdateFAOOrIndicseData(l_objLorvaDexNCDEXFAOTouchline.m_nStrikePrice,
-                                                               l_objLorvaDexNCDEXFAOTouchline.m_objLorvaDexNCDEXOHLC.m_nClosingPrice,
+                                                               l_objLorvaDexNCDEXFAOTouchline.m_objTickerPlantNCDEXOHLC.m_nClosingPrice,
                                                                l_objLorvaDexNCDEXFAOTouchline.m_nFTCode,
-                                                               l_objLorvaDexNCDEXFAOTouchline.m_objLorvaDexMsgHeader.m_nMsgTimeStamp,
+                                                               l_objLorvaDexNCDEXFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp,
                                                                l_strFAOUniqueKey);
                                     }
 

@@ -10,12 +10,7 @@ using TickerPlant_GeneralFeed;
 using FennoRel;
 
 using TickerPlant_Common;
-using TickerPlant_Common.Common;
-using TickerPlant_Common.Data;
-using TickerPlant_Common.Communication.Shared;
 
-using TickerPlant_UI.Shared;
-using TickerPlant_UI.Classes;
 
 namespace TickerPlant_UI
 {

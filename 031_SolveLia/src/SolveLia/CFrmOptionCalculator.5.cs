@@ -13,9 +13,7 @@ namespace TickerPlant_UI
     {
         #region Constants
 
-        private const string m_strFormTitle = "Option Calculator";
        
-        private const string INFOFEED_VALIDATE_SPOT_PRICE = "Please enter correct Spot Price";
         #endregion
 
         #region Globals
@@ -24,8 +22,6 @@ namespace TickerPlant_UI
 
         #region Calender Controls
 
-        CFrmCalender m_objFrmCalenderCalculationDate;
-        CFrmCalender m_objFrmCalenderExpirationDate;
 
         #endregion
      
@@ -35,15 +31,9 @@ namespace TickerPlant_UI
       
 
 
-        CLorvaDexTextBoxNumeric m_TxtBoxSpotPrice;
 
-        DataGridViewControl m_dgvGridView;
-        CLorvaDexTextBoxCaps m_TxtBoxExpDate;
-        CLorvaDexTextBoxCaps m_TxtBoxCalDate;
 
        
-        CTickerPlantButton m_TPBtnExpDate;
-        CTickerPlantButton m_TPBtnCalDate;
         #endregion
 
         #endregion

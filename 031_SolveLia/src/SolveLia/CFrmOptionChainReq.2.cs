@@ -452,15 +452,15 @@ namespace TickerPlant_UI
                 }
                 else if (l_strInstrument == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_NCX_INSTRUMENT)
                 {
-                    GetNCXFAOSymbol(l_strInstrument, ref l_strSymbolHashtable);
+                    m_eventCallNCXSymbol(l_strInstrument, ref l_strSymbolHashtable);
                 }
                 else if (l_strInstrument == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_NCX_INSTRUMENT)
                 {
-                    GetNCXFAOSymbol(l_strInstrument, ref l_strSymbolHashtable);
+                    m_eventCallNCXSymbol(l_strInstrument, ref l_strSymbolHashtable);
                 }
                 else if (l_strInstrument == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_MCX_INSTRUMENT)
                 {
-                    GetMCXFAOSymbol(l_strInstrument, ref l_strSymbolMCXArrayList);
+                    m_eventCallMCXSymbol(l_strInstrument, ref l_strSymbolMCXArrayList);
                 }
 
                 // This item is lost right away, because binding the DataSource below replaces the
@@ -536,7 +536,7 @@ namespace TickerPlant_UI
                 l_nArrayExpiryDates.Clear();
                 m_TPComboBoxMini.Items.Clear();
                 m_TPComboBoxMax.Items.Clear();
-                m_objNCXDataInfo.GetNCXExpiryDates(l_strInstrumentNCX, l_strSymbolNCX, l_strProductType, ref l_nArrayExpiryDates);
+                m_objNCXDataInfo.GetNCXExpiryDateForOptionChain(l_strInstrumentNCX, l_strSymbolNCX, l_strProductType, ref l_nArrayExpiryDates);
 
 
 
@@ -567,7 +567,7 @@ namespace TickerPlant_UI
                 l_nArrayExpiryDates.Clear();
                 m_TPComboBoxMini.Items.Clear();
                 m_TPComboBoxMax.Items.Clear();
-                m_objMCXDataInfo.GetMCXExpiryDate(l_strInstrumentMCX, l_strSymbolMCX, l_strProductType, ref l_nArrayExpiryDates);
+                m_objMCXDataInfo.GetMCXExpiryDateForOptionChain(l_strInstrumentMCX, l_strSymbolMCX, l_strProductType, ref l_nArrayExpiryDates);
                 m_TPComboBoxExpiry.Items.AddRange(l_nArrayExpiryDates.ToArray());
                 FillExpiryDate(2, l_nArrayExpiryDates);
                 m_TPComboBoxExpiry.SelectedIndex = 0;

@@ -118,27 +118,27 @@ namespace TickerPlant_UI
                 // previous symbol would keep arriving into the cleared grids.
                 if (m_objNSEFAODeleteKeyArrayList.Count != 0)
                 {
-                    InvokeNSEFAODeleteRequest(m_objNSEFAODeleteKeyArrayList, 1);
+                    m_eventOptionchainDelcast(m_objNSEFAODeleteKeyArrayList, 1);
                 }
                 if (l_objNSEEQDeleteTouchlineArrayList.Count != 0)
                 {
-                    InvokeNSEEQDeleteTouchlineRequest(l_objNSEEQDeleteTouchlineArrayList, 1);
+                    m_eventOptionchainEQDelcast(l_objNSEEQDeleteTouchlineArrayList, 1);
                 }
                 if (l_objNSEFAODeleteFUTIDX.Count != 0)
                 {
-                    InvokeNSEFAOInstLevelRequest(l_objNSEFAODeleteFUTIDX, 2);
+                    m_eventOptionchainEQIndicesDelcast(l_objNSEFAODeleteFUTIDX, 2);
                 }
 
                 if (m_objNCXFAODeleteKeyArrayList.Count != 0)
                 {
-                    InvokeNCXFAODeleteRequest(m_objNCXFAODeleteKeyArrayList, 1);
-                    InvokeNCXFUTUREDeleteRequest(m_objNCXFUTUREDelKeyArraylist, 1);
+                    m_eventOptionChainDelBcastNSECUR(m_objNCXFAODeleteKeyArrayList, 1);
+                    m_eventOptionChainDelBcastNSECURFUT(m_objNCXFUTUREDelKeyArraylist, 1);
                 }
 
                 if (m_objMCXFAODeleteKeyArrayList.Count != 0)
                 {
-                    InvokeMCXFAODeleteRequest(m_objMCXFAODeleteKeyArrayList, 1);
-                    InvokeMCXFUTUREDeleteRequest(m_objMCXFUTUREDelKeyArraylist, 1);
+                    m_eventOptionChainDelBcastMCX(m_objMCXFAODeleteKeyArrayList, 1);
+                    m_eventOptionChainDelBcastMCXFUT(m_objMCXFUTUREDelKeyArraylist, 1);
                 }
                 m_objCallOIKeyValue.Clear();
                 m_objPUTOIKeyValue.Clear();
@@ -435,7 +435,7 @@ namespace TickerPlant_UI
                 // it as a mnemonic marker.
                 m_strClintName = m_strClintName.Replace("&", "&&");
 
-                InvokeChartRequestInfoFeed(m_strArrayListKey, m_strArrayStrikePrice, f_nExpDate, m_strInstrument, m_strClintName, nInstType, nNsegmentId);
+                GetEventStrategyDetailsEvnt(m_strArrayListKey, m_strArrayStrikePrice, f_nExpDate, m_strInstrument, m_strClintName, nInstType, nNsegmentId);
 
 
             }

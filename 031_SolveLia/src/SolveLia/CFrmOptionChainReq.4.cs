@@ -162,14 +162,14 @@ namespace TickerPlant_UI
                                 // The delete list is emptied before either path, so each call
                                 // starts from no stored underlying key.
                                 l_objNSEEQDeleteTouchlineArrayList.Clear();
-                                Invoke_DeleteTouchLineDelegate.Invoke(l_objNSEEQDeleteTouchlineArrayList, 1);
+                                m_eventOptionchainEQDelcast(l_objNSEEQDeleteTouchlineArrayList, 1);
                             }
 
                             else
                             {
                                 l_objNSEEQDeleteTouchlineArrayList.Clear();
 
-                                Invoke_NSEEQTouchlineDelegate.Invoke(l_objNSEEQTouchlineArrayList, 1);
+                                m_eventOptionchainEQBcast(l_objNSEEQTouchlineArrayList, 1);
                             }
                             // The key is built even when no subscription was sent, so the delete
                             // list always holds this underlying's key. If it returns -1, the whole
@@ -258,11 +258,11 @@ namespace TickerPlant_UI
                             // requested with mode 2.
                             if (m_bUnderLyingPriceTextBoxValue && ((System.Windows.Forms.Control)m_txtUnderlying).Text != "")
                             {
-                                Invoke_DeleteTouchLineDelegate.Invoke(l_objNSEEQDeleteTouchlineArrayList, 1);
+                                m_eventOptionchainEQDelcast(l_objNSEEQDeleteTouchlineArrayList, 1);
                             }
                             else
                             {
-                                Invoke_NSEFUTIDXTouchlineDelegate.Invoke(nInstrumentDetail, 2);
+                                m_eventOptionchainBcastEQIndex(nInstrumentDetail, 2);
                             }
                             // As with the equity key, -1 aborts before the option rows. On success
                             // the key is kept for the later unsubscribe.
@@ -377,7 +377,7 @@ namespace TickerPlant_UI
                                     // cleared in this method.
                                     m_objNSEEQTouchlineDeleteBroadcastArrayList.Add(m_stInfoFeedNSEFAOProfileReqDeleteBroadcast);
                                 }
-                                Invoke_NSEFAOTouchlineDelegate.Invoke(m_objNSEFAOTouchlineArrayList, 1);
+                                m_eventOptionchainBcast(m_objNSEFAOTouchlineArrayList, 1);
                             }
 
                             // Table 1 is read only when the set has fewer than three tables.
@@ -425,7 +425,7 @@ namespace TickerPlant_UI
                                     m_objNSEEQTouchlineDeleteBroadcastArrayList.Add(m_stInfoFeedNSEFAOProfileReq);
                                 }
                                 // Second batch, sent separately from the table 0 batch.
-                                Invoke_NSEFAOTouchlineDelegate.Invoke(m_objNSEFAOTouchlineArrayList, 1);
+                                m_eventOptionchainBcast(m_objNSEFAOTouchlineArrayList, 1);
                             }
                         }
                     }
@@ -465,7 +465,7 @@ namespace TickerPlant_UI
                             {
                                 String sExpDate = ((System.Windows.Forms.Control)m_TPComboBoxExpiry).Text;
                                 String[] arrayExpDate = ((System.Windows.Forms.Control)m_TPComboBoxExpiry).Text.Split(' ');
-                                Invoke_ExpiryDate(LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_NCX_FUTURE_INSTRUMENT, ((System.Windows.Forms.Control)m_TPComboBoxSymbol).Text, ref m_ObjExpiryDateNCXFuture);
+                                m_eventNCXFutureExpiry(LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_NCX_FUTURE_INSTRUMENT, ((System.Windows.Forms.Control)m_TPComboBoxSymbol).Text, ref m_ObjExpiryDateNCXFuture);
                                 FillExpiry(35, m_ObjExpiryDateNCXFuture, ref m_objExpiryDateFuture);
                                 for (int j = 0; j < m_objExpiryDateFuture.Count; j++)
                                 {
@@ -514,7 +514,7 @@ namespace TickerPlant_UI
                             // pending list and old delete keys are cleared only on that path.
                             if (!m_bUnderLyingPriceTextBoxValue || ((System.Windows.Forms.Control)m_txtUnderlying).Text == "")
                             {
-                                Invoke_NCXFUTURETouchlineDelegate.Invoke(l_objNCXFUTURETouchlineArrayList, 1);
+                                m_eventOptionChainBcastNSECURFUT(l_objNCXFUTURETouchlineArrayList, 1);
                                 l_objNCXFUTURETouchlineArrayList.Clear();
                                 m_objNCXFUTUREDelKeyArraylist.Clear();
                             }
@@ -615,7 +615,7 @@ namespace TickerPlant_UI
                                         // m_objNCXFAODelKeyArrayList. It is not cleared here.
                                         m_objNCXFAODelKeyArrayList.Add(m_stInfoFeedNCXFAOProfileReqDeleteBroadcast);
                                     }
-                                    Invoke_NCXFAOTouchlineDelegate.Invoke(m_objNCXFAOTouchlineArrayList, 1);
+                                    m_eventOptionChainBcastNSECUR(m_objNCXFAOTouchlineArrayList, 1);
                                 }
                                 
                                 // Same fewer-than-three-tables rule as above. Unlike the first
@@ -681,7 +681,7 @@ namespace TickerPlant_UI
                                         m_objNCXFAOTouchlineArrayList.Add(m_stInfoFeedNCXFAOProfileReq);
                                         m_objNCXFAODelKeyArrayList.Add(m_stInfoFeedNCXFAOProfileReqDeleteBroadcast);
                                     }
-                                    Invoke_NCXFAOTouchlineDelegate.Invoke(m_objNCXFAOTouchlineArrayList, 1);
+                                    m_eventOptionChainBcastNSECUR(m_objNCXFAOTouchlineArrayList, 1);
                                 }
                             }
                         }
@@ -709,7 +709,7 @@ namespace TickerPlant_UI
                         if (m_ObjExpiryDateMCXFuture.Count > 0)
                             m_ObjExpiryDateMCXFuture.Clear();
 
-                        Invoke_MCXExpiryDate(((System.Windows.Forms.Control)m_TPComboBoxSymbol).Text, true, ref m_ObjExpiryDateMCXFuture);
+                        m_eventMCXFutureExpiry(((System.Windows.Forms.Control)m_TPComboBoxSymbol).Text, true, ref m_ObjExpiryDateMCXFuture);
 
                         if (m_objExpiryDateFuture.Count > 0)
                             m_objExpiryDateFuture.Clear();
@@ -750,13 +750,13 @@ namespace TickerPlant_UI
                         // cleared. Either way, the new key is added next.
                         if (m_bUnderLyingPriceTextBoxValue && ((System.Windows.Forms.Control)m_txtUnderlying).Text != "")
                         {
-                            Invoke_MCXFUTUREDeleteTouchLineDelegate.Invoke(m_objMCXFUTUREDelKeyArraylist, 1);
+                            m_eventOptionChainDelBcastMCXFUT(m_objMCXFUTUREDelKeyArraylist, 1);
                             m_objMCXFUTUREDelKeyArraylist.Clear();
                         }
 
                         else
                         {
-                            Invoke_MCXFUTURETouchlineDelegate.Invoke(l_objMCXFUTURETouchlineArrayList, 1);
+                            m_eventOptionChainBcastMCX(l_objMCXFUTURETouchlineArrayList, 1);
                             l_objMCXFUTURETouchlineArrayList.Clear();
                             m_objMCXFUTUREDelKeyArraylist.Clear();
                         }
@@ -838,7 +838,7 @@ namespace TickerPlant_UI
                                 }
                                 // The option rows are sent through the future touchline delegate
                                 // used for the underlying future.
-                                Invoke_MCXFUTURETouchlineDelegate.Invoke(m_objMCXFAOTouchlineArrayList, 1);
+                                m_eventOptionChainBcastMCX(m_objMCXFAOTouchlineArrayList, 1);
                             }
                             // Same fewer-than-three-tables rule. Table 1 rows get the same two
                             // records as table 0.
@@ -894,7 +894,7 @@ namespace TickerPlant_UI
                                     m_objMCXFAOTouchlineArrayList.Add(m_stInfoFeedMCXFAOProfileReq);
                                     m_objMCXFAODelKeyArrayList.Add(m_stInfoFeedMCXFAOProfileReqDeleteBroadcast);
                                 }
-                                Invoke_MCXFUTURETouchlineDelegate.Invoke(m_objMCXFAOTouchlineArrayList, 1);
+                                m_eventOptionChainBcastMCX(m_objMCXFAOTouchlineArrayList, 1);
                             }
 
                         }

@@ -105,7 +105,7 @@ namespace TickerPlant_UI
                                     nInstrumentType = 1;
                                 }
                                 // The row's values go out through kj, in this argument order.
-                                kj(this, nSeriesserNumber, arrInstrumentName, j, a, arrOptionType, nInstrumentType);
+                                m_eventOptionchaintouchlineData(this, nSeriesserNumber, arrInstrumentName, j, a, arrOptionType, nInstrumentType);
                             }
                             else if (m_TPComboBoxExchange.Text == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_THIRD_ITEM_EXCHANGE)
                             {
@@ -153,7 +153,7 @@ namespace TickerPlant_UI
                                     nInstrumentType = 1;
                                 }
                                 // The row's values go out through ko, in the same order as for kj.
-                                ko(this, nSeriesserNumber, arrInstrumentName, j, a, arrOptionType, nInstrumentType);
+                                m_eventOptionChainNSECURTouchlineData(this, nSeriesserNumber, arrInstrumentName, j, a, arrOptionType, nInstrumentType);
                             }
                             else if (m_TPComboBoxExchange.Text == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_SECOND_ITEM_EXCHANGE)
                             {
@@ -200,7 +200,7 @@ namespace TickerPlant_UI
                                 }
                                 // The row's values go out through kp, with an empty string as the
                                 // last argument.
-                                kp(this, nSeriesserNumber, Identifier, j, a, arrOptionType, nInstrumentType, "");
+                                m_eventOptionChainMCXTouchlineData(this, nSeriesserNumber, Identifier, j, a, arrOptionType, nInstrumentType, "");
                             }
                         }
 

@@ -19,3 +19,28 @@ namespace TickerPlant_UI
         private TickerPlant_NCX.CNCXDataInfo m_objNCXDataInfo = new TickerPlant_NCX.CNCXDataInfo();
     }
 }
+
+namespace TickerPlant_UI
+{
+    public partial class CGlobalVariables
+    {
+        /// <summary>
+        /// The flag CCommonFunctions.CheckForExpiry sets: 1 while the contract has not expired, 0 after.
+        /// </summary>
+        public enum enumContractFlag : short
+        {
+            EXPIRED = 0,
+            ACTIVE = 1
+        }
+    }
+
+    /// <summary>
+    /// Names the option chain's chart-key step reads: the symbol whose rows get chart keys (the at-the-money call's
+    /// symbol; nothing sets it yet, so it stays empty) and the strike column of the web service's option table.
+    /// </summary>
+    public static class CVariablesList
+    {
+        public static string m_strAtmCallData = string.Empty;
+        public static string m_strStrikePriceData = CUIConstants.TERMINAL_COLUMN_NSTRIKE_PRICE;
+    }
+}

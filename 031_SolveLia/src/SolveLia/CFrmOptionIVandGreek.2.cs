@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using TickerPlant_UI.CmePUCServiceNameSpace;
 using TickerPlant_Common;
 using TickerPlant_NSE;
 using TickerPlant_NCX;
@@ -405,7 +404,7 @@ namespace TickerPlant_UI
 
                                         // Open interest rows are matched to grid rows by the same
                                         // key shape that CreateChartKey writes.
-                                        if (-1 == CNSEFAOTouchlineDetail.CreateKey(l_objLorvaDexNSEOpenInterestInfo.m_objLorvaDexMsgHeader.m_nSegmentId, l_objLorvaDexNSEOpenInterestInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                                        if (-1 == CNSEFAOTouchlineDetail.CreateKey(l_objLorvaDexNSEOpenInterestInfo.m_objTickerPlantMsgHeader.m_nSegmentId, l_objLorvaDexNSEOpenInterestInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                                               l_objLorvaDexNSEOpenInterestInfo.m_nFTCode, l_objLorvaDexNSEOpenInterestInfo.m_btInstrument, l_objLorvaDexNSEOpenInterestInfo.m_nExpiryDate,
                                                                               l_objLorvaDexNSEOpenInterestInfo.m_nStrikePrice, l_objLorvaDexNSEOpenInterestInfo.m_btOptionType, ref l_StrVarOIKey))
                                         {
@@ -420,7 +419,7 @@ namespace TickerPlant_UI
                                         l_objLorvaDexNSEFAOTouchline = (CTickerPlantNSEFAOTouchline)(f_objGeneralMessage);
                                         double lTempQty;
                                         l_StrVarKey = "";
-                                        if (-1 == CNSEFAOTouchlineDetail.CreateKey(l_objLorvaDexNSEFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, l_objLorvaDexNSEFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                                        if (-1 == CNSEFAOTouchlineDetail.CreateKey(l_objLorvaDexNSEFAOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, l_objLorvaDexNSEFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                                               l_objLorvaDexNSEFAOTouchline.m_nFTCode, l_objLorvaDexNSEFAOTouchline.m_btInstrument, l_objLorvaDexNSEFAOTouchline.m_nExpiryDate,
                                                                               l_objLorvaDexNSEFAOTouchline.m_nStrikePrice, l_objLorvaDexNSEFAOTouchline.m_btOptionType, ref l_StrVarKey))
                                         {
@@ -615,7 +614,7 @@ namespace TickerPlant_UI
                                         double lTempQty;
                                         l_StrVarKey = "";
 
-                                        if (-1 == CNCXFAOTouchlineDetail.CreateKey(l_objLorvaDexNSEFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, l_objLorvaDexNSEFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                                        if (-1 == CNCXFAOTouchlineDetail.CreateKey(l_objLorvaDexNSEFAOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, l_objLorvaDexNSEFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                                               l_objLorvaDexNSEFAOTouchline.m_nFTCode, l_objLorvaDexNSEFAOTouchline.m_btInstrument, l_objLorvaDexNSEFAOTouchline.m_nExpiryDate,
                                                                               l_objLorvaDexNSEFAOTouchline.m_nStrikePrice, l_objLorvaDexNSEFAOTouchline.m_btOptionType, ref l_StrVarKey))
                                         {
@@ -674,11 +673,11 @@ namespace TickerPlant_UI
                                                         {
                                                             // NCX closing prices are in ten-thousandths, so
                                                             // 834500 gives 83.4500.
-                                                            CCommonFunctions.m_objHashTableSpotPriceNSECUR.Add(l_str_FUTKey, l_objLorvaDexNSEFAOTouchline.m_objLorvaDexNCXFAOOHLC.m_nClosingPrice * 0.0001);
+                                                            CCommonFunctions.m_objHashTableSpotPriceNSECUR.Add(l_str_FUTKey, l_objLorvaDexNSEFAOTouchline.m_objTickerPlantNCXFAOOHLC.m_nClosingPrice * 0.0001);
                                                         }
                                                         else
                                                         {
-                                                            CCommonFunctions.m_objHashTableSpotPriceNSECUR[l_str_FUTKey] = (l_objLorvaDexNSEFAOTouchline.m_objLorvaDexNCXFAOOHLC.m_nClosingPrice * 0.0001);
+                                                            CCommonFunctions.m_objHashTableSpotPriceNSECUR[l_str_FUTKey] = (l_objLorvaDexNSEFAOTouchline.m_objTickerPlantNCXFAOOHLC.m_nClosingPrice * 0.0001);
                                                         }
                                                     }
                                                 }
@@ -698,11 +697,11 @@ namespace TickerPlant_UI
                                                             {
                                                                 if (!CCommonFunctions.m_objHashTableSpotPriceNSECUR.ContainsKey(l_str_FUTKey))
                                                                 {
-                                                                    CCommonFunctions.m_objHashTableSpotPriceNSECUR.Add(l_str_FUTKey, l_objLorvaDexNSEFAOTouchline.m_objLorvaDexNCXFAOOHLC.m_nClosingPrice * 0.0001);
+                                                                    CCommonFunctions.m_objHashTableSpotPriceNSECUR.Add(l_str_FUTKey, l_objLorvaDexNSEFAOTouchline.m_objTickerPlantNCXFAOOHLC.m_nClosingPrice * 0.0001);
                                                                 }
                                                                 else
                                                                 {
-                                                                    CCommonFunctions.m_objHashTableSpotPriceNSECUR[l_str_FUTKey] = (l_objLorvaDexNSEFAOTouchline.m_objLorvaDexNCXFAOOHLC.m_nClosingPrice * 0.0001);
+                                                                    CCommonFunctions.m_objHashTableSpotPriceNSECUR[l_str_FUTKey] = (l_objLorvaDexNSEFAOTouchline.m_objTickerPlantNCXFAOOHLC.m_nClosingPrice * 0.0001);
                                                                 }
                                                             }
 
@@ -759,7 +758,7 @@ namespace TickerPlant_UI
                                         CTickerPlantNCXFAOOpenInterestInfo l_objLorvaDexNSEOpenInterestInfo;
                                         l_objLorvaDexNSEOpenInterestInfo = (CTickerPlantNCXFAOOpenInterestInfo)(f_objGeneralMessage);
 
-                                        if (-1 == CNCXFAOTouchlineDetail.CreateKey(l_objLorvaDexNSEOpenInterestInfo.m_objLorvaDexMsgHeader.m_nSegmentId, l_objLorvaDexNSEOpenInterestInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                                        if (-1 == CNCXFAOTouchlineDetail.CreateKey(l_objLorvaDexNSEOpenInterestInfo.m_objTickerPlantMsgHeader.m_nSegmentId, l_objLorvaDexNSEOpenInterestInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                                               l_objLorvaDexNSEOpenInterestInfo.m_nFTCode, l_objLorvaDexNSEOpenInterestInfo.m_btInstrument, l_objLorvaDexNSEOpenInterestInfo.m_nExpiryDate,
                                                                               l_objLorvaDexNSEOpenInterestInfo.m_nStrikePrice, l_objLorvaDexNSEOpenInterestInfo.m_btOptionType, ref l_StrVarOIKey))
                                         {
@@ -779,7 +778,7 @@ namespace TickerPlant_UI
                         l_objLorvaDexTPContributorsFOREXTouchline = (CLorvaDexTPContributorsFOREXTouchline)(f_objGeneralMessage);
                         String l_StrVarKeyFOREX = "";
 
-                        if (-1 == CTPContributorSpotTouchlineDetail.CreateKey(l_objLorvaDexTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, l_objLorvaDexTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                        if (-1 == CTPContributorSpotTouchlineDetail.CreateKey(l_objLorvaDexTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, l_objLorvaDexTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                               l_objLorvaDexTPContributorsFOREXTouchline.m_nFTCode, l_objLorvaDexTPContributorsFOREXTouchline.m_btCompositeSymbol, ref l_StrVarKeyFOREX))
                         {
                             CErrorLog.WriteLog("CFrmOptionCalculator", "ProcessMessage()",
@@ -788,12 +787,12 @@ namespace TickerPlant_UI
                             return -1;
                         }
 
-                        if ((m_txtUnderlying.Text == "") && (l_objLorvaDexTPContributorsFOREXTouchline.m_objLorvaDexTPContributorsFOREXOHLC.m_nClosePrice != 0) && (l_nChartFtCode == l_objLorvaDexTPContributorsFOREXTouchline.m_nFTCode))
+                        if ((m_txtUnderlying.Text == "") && (l_objLorvaDexTPContributorsFOREXTouchline.m_objTickerPlantTPContributorsFOREXOHLC.m_nClosePrice != 0) && (l_nChartFtCode == l_objLorvaDexTPContributorsFOREXTouchline.m_nFTCode))
                         {
                             // The forex close is scaled by 0.0001, so 834500 gives 83.4500. The
                             // label uses the composite symbol with trailing null characters
                             // removed.
-                            m_nSpotPriceNCX = (Convert.ToDouble(l_objLorvaDexTPContributorsFOREXTouchline.m_objLorvaDexTPContributorsFOREXOHLC.m_nClosePrice) * 0.0001);
+                            m_nSpotPriceNCX = (Convert.ToDouble(l_objLorvaDexTPContributorsFOREXTouchline.m_objTickerPlantTPContributorsFOREXOHLC.m_nClosePrice) * 0.0001);
                             m_TPLabelCurrentValue.Text = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexTPContributorsFOREXTouchline.m_btCompositeSymbol) + " : " + m_nSpotPriceNCX.ToString("0.0000");
                         }
                         break;

@@ -47,8 +47,8 @@ namespace TickerPlant_UI
                     // The feed carries prices as whole numbers scaled by 100. For example, 12345
                     // becomes 123.45. The same value is kept twice: one copy goes to the LTP cell
                     // and the other goes into the IV calculation.
-                    l_dClsPrice = Convert.ToDouble(l_objNSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nClosingPrice) / 100;
-                    l_nStockClosePrice = Convert.ToDouble(l_objNSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nClosingPrice) / 100;
+                    l_dClsPrice = Convert.ToDouble(l_objNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nClosingPrice) / 100;
+                    l_nStockClosePrice = Convert.ToDouble(l_objNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nClosingPrice) / 100;
                     // This holds the total traded quantity, not a price. It is the volume written
                     // into m_dicOptionList below.
                     l_dClsPriceAllProduct = Convert.ToDouble(l_objNSEFAOTouchline.m_nTotalTradedQty);
@@ -133,7 +133,7 @@ namespace TickerPlant_UI
                         // timestamp is assumed to use the same base, because dEpoch.AddSeconds is
                         // applied to it directly further down.
                         DateTime dEpoch = new DateTime(1980, 1, 1);
-                        String l_dTradeTime = ConvertToDate(l_objNSEFAOTouchline.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
+                        String l_dTradeTime = ConvertToDate(l_objNSEFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp);
                         // If the timestamp cannot be converted, the header time becomes 0, which
                         // means the start of the base date, 1980-01-01.
                         if (l_dTradeTime == "")
@@ -161,7 +161,7 @@ namespace TickerPlant_UI
                         }
 
                         double l_dNDaystoExpiry = 0, l_dNDaysCalendarDate = 0, l_dResult = 0;
-                        l_dLastTradelTime = l_objNSEFAOTouchline.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
+                        l_dLastTradelTime = l_objNSEFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
                         TimeSpan tradeSecCalendar = expCalendarDate - dEpoch;
                         l_dNDaysCalendarDate = tradeSecCalendar.TotalSeconds;
                         // l_ndays is never assigned in this method and stays 0. The result is
@@ -216,7 +216,7 @@ namespace TickerPlant_UI
                         // either is zero, every Greek and the timestamp cell are cleared below.
                         if (m_nSpotPrice != 0 && l_nStockClosePrice != 0)
                         {
-                            l_strDate = dEpoch.AddSeconds(l_objNSEFAOTouchline.m_objLorvaDexMsgHeader.m_nMsgTimeStamp).ToString(TERMINAL_EVENT_TRACKER_DATE_TIME_COL_FORMAT);
+                            l_strDate = dEpoch.AddSeconds(l_objNSEFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp).ToString(TERMINAL_EVENT_TRACKER_DATE_TIME_COL_FORMAT);
                             // Implied volatility is solved only for contracts that have not
                             // expired. When it is not solved, volatility stays 0, and the Greeks
                             // below are still computed using a volatility of 0.
@@ -514,8 +514,8 @@ namespace TickerPlant_UI
                     TickerPlant_NSE.CTickerPlantNSEFAOTouchline l_objNSEFAOTouchline = (TickerPlant_NSE.CTickerPlantNSEFAOTouchline)f_objGeneralMessage;
                     l_nStrikePrice = Convert.ToDouble(l_objNSEFAOTouchline.m_nStrikePrice);
                     l_dLastTradePreFixed = Convert.ToDouble(l_objNSEFAOTouchline.m_nPreviousOI);
-                    l_dClsPrice = Convert.ToDouble(l_objNSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nClosingPrice) / 100;
-                    l_nStockClosePrice = Convert.ToDouble(l_objNSEFAOTouchline.m_objLorvaDexNSEFAOOHLC.m_nClosingPrice) / 100;
+                    l_dClsPrice = Convert.ToDouble(l_objNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nClosingPrice) / 100;
+                    l_nStockClosePrice = Convert.ToDouble(l_objNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nClosingPrice) / 100;
                     l_dClsPriceAllProduct = Convert.ToDouble(l_objNSEFAOTouchline.m_nTotalTradedQty);
                     string l_sStrikePrice = l_objNSEFAOTouchline.m_nStrikePrice.ToString();
                     l_strOptionType = CCommonFunctions.RemoveTrailingNullChar(l_objNSEFAOTouchline.m_btOptionType);
@@ -577,7 +577,7 @@ namespace TickerPlant_UI
                         l_nOptionPrice = Convert.ToDouble(l_objNSEFAOTouchline.m_nStrikePrice) / 100;
 
                         DateTime dEpoch = new DateTime(1980, 1, 1);
-                        String l_dTradeTime = ConvertToDate(l_objNSEFAOTouchline.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
+                        String l_dTradeTime = ConvertToDate(l_objNSEFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp);
                         if (l_dTradeTime == "")
                         {
                             l_ndaystoexpHeader = 0;
@@ -603,7 +603,7 @@ namespace TickerPlant_UI
 
 
                         double l_dNDaystoExpiry = 0, l_dNDaysCalendarDate = 0, l_dResult = 0;
-                        l_dLastTradelTime = l_objNSEFAOTouchline.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
+                        l_dLastTradelTime = l_objNSEFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
                         TimeSpan tradeSecCalendar = expCalendarDate - dEpoch;
                         l_dNDaysCalendarDate = tradeSecCalendar.TotalSeconds;
                         // l_ndays stays 0 here as well, so the expired flag depends only on the
@@ -650,7 +650,7 @@ namespace TickerPlant_UI
                         // passed to the implied volatility routine as the market price.
                         if (m_nUnderLyingPriceTextBoxValue != 0)
                         {
-                            l_strDate = dEpoch.AddSeconds(l_objNSEFAOTouchline.m_objLorvaDexMsgHeader.m_nMsgTimeStamp).ToString(TERMINAL_EVENT_TRACKER_DATE_TIME_COL_FORMAT);
+                            l_strDate = dEpoch.AddSeconds(l_objNSEFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp).ToString(TERMINAL_EVENT_TRACKER_DATE_TIME_COL_FORMAT);
                             if (l_bOptionExpire == false)
                             {
                                 l_dCalcIV = CalculateImpliedVolatility(m_nUnderLyingPriceTextBoxValue,

@@ -6,11 +6,8 @@ using FennoRel;
 
 using TP_ClassCommon = TickerPlant_Common;
 using TPNSXRouteManager = TickerPlant_NSE;
-using LorvaDex_Const;
 using TickerPlant_Common;
-using LorvaDex_Structure;
 using TPBSEXRouteManager = TickerPlant_BSE;
-using TPGlobalFuture = LorvaDex_GlobalFuture;
 using NSECMtouchline = TickerPlant_NSE;
 using TPMCMXRouteManager = TickerPlant_MCX;
 using TPSCXXRouteManager = TickerPlant_MCX_SE;

@@ -393,7 +393,6 @@ namespace TickerPlant_UI
         private System.Windows.Forms.Button m_BtnApply;
         private FennoRel.CTickerPlantLabel m_tpLableTitle;
         private System.Windows.Forms.Panel panel_Call;
-        private System.Windows.Forms.DataGridView m_dgvGridView_Call;
         private System.Windows.Forms.ContextMenuStrip m_ContextMenuStrip;
         private System.Windows.Forms.DataGridView m_dgvGridView_StrikePrice;
         private System.Windows.Forms.Panel panel_StrikePrice;

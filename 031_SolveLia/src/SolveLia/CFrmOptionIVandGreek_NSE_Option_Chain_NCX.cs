@@ -15,9 +15,7 @@ using TickerPlant_Global;
 using TickerPlant_Common;
 using FennoRel;
 using TickerPlant_NCDEX;
-using TickerPlant_NCDEX.LorvaDex.NCDEX.Processor;
 using TickerPlant_DGCX;
-using TickerPlant_GeneralFeed.Enum;
 using ZedGraph;
 
 namespace TickerPlant_UI

@@ -20,7 +20,7 @@ namespace TickerPlant_UI
         /// Formatting of the Columns to the Grid View.
         /// </summary>
         /// <param name="f_objColumnInfo">Column profile to apply to the put grid.</param>
-        private void UpdateColumnProfileInGridViewPut(TickerPlant_Global.CUIColumnInfo f_objColumnInfo)
+        private void UpdateColumnProfileInGridViewPut(CUIColumnInfo f_objColumnInfo)
         {
             try
             {

@@ -618,7 +618,7 @@ namespace TickerPlant_UI
                                             
                                             // A key that cannot be built rejects the message with
                                             // -1 before any state changes.
-                                            if (-1 == CNSEFAOTouchlineDetail.CreateKey(l_objOpenInterest.m_objLorvaDexMsgHeader.m_nSegmentId, l_objOpenInterest.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objOpenInterest.m_nFTCode, l_objOpenInterest.m_btInstrument, l_objOpenInterest.m_nExpiryDate, l_objOpenInterest.m_nStrikePrice, l_objOpenInterest.m_btOptionType, ref l_strUniqueID))
+                                            if (-1 == CNSEFAOTouchlineDetail.CreateKey(l_objOpenInterest.m_objTickerPlantMsgHeader.m_nSegmentId, l_objOpenInterest.m_objTickerPlantMsgHeader.m_nInstrumentType, l_objOpenInterest.m_nFTCode, l_objOpenInterest.m_btInstrument, l_objOpenInterest.m_nExpiryDate, l_objOpenInterest.m_nStrikePrice, l_objOpenInterest.m_btOptionType, ref l_strUniqueID))
                                             {
                                                 return -1;
                                             }
@@ -647,7 +647,7 @@ namespace TickerPlant_UI
                                             string l_strUniqueID = "";                                            
                                             
                                             {
-                                                if (-1 == CNSEFAOTouchlineDetail.CreateKey(l_objOptionChain.m_objLorvaDexMsgHeader.m_nSegmentId, l_objOptionChain.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objOptionChain.m_nFTCode, l_objOptionChain.m_btInstrument, l_objOptionChain.m_nExpiryDate, l_objOptionChain.m_nStrikePrice, l_objOptionChain.m_btOptionType, ref l_strUniqueID))
+                                                if (-1 == CNSEFAOTouchlineDetail.CreateKey(l_objOptionChain.m_objTickerPlantMsgHeader.m_nSegmentId, l_objOptionChain.m_objTickerPlantMsgHeader.m_nInstrumentType, l_objOptionChain.m_nFTCode, l_objOptionChain.m_btInstrument, l_objOptionChain.m_nExpiryDate, l_objOptionChain.m_nStrikePrice, l_objOptionChain.m_btOptionType, ref l_strUniqueID))
                                                 {
                                                     return -1;
                                                 }
@@ -750,7 +750,7 @@ namespace TickerPlant_UI
                                             //variable to hold OpenInterest
                                             CTickerPlantNCXFAOOpenInterestInfo l_objOpenInterest = (CTickerPlantNCXFAOOpenInterestInfo)f_objGeneralMessage;
                                             
-                                            if (-1 == CNCXFAOTouchlineDetail.CreateKey(l_objOpenInterest.m_objLorvaDexMsgHeader.m_nSegmentId, l_objOpenInterest.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objOpenInterest.m_nFTCode, l_objOpenInterest.m_btInstrument, l_objOpenInterest.m_nExpiryDate, l_objOpenInterest.m_nStrikePrice, l_objOpenInterest.m_btOptionType, ref l_strUniqueID))
+                                            if (-1 == CNCXFAOTouchlineDetail.CreateKey(l_objOpenInterest.m_objTickerPlantMsgHeader.m_nSegmentId, l_objOpenInterest.m_objTickerPlantMsgHeader.m_nInstrumentType, l_objOpenInterest.m_nFTCode, l_objOpenInterest.m_btInstrument, l_objOpenInterest.m_nExpiryDate, l_objOpenInterest.m_nStrikePrice, l_objOpenInterest.m_btOptionType, ref l_strUniqueID))
                                             {
                                                 return -1;
                                             }
@@ -775,7 +775,7 @@ namespace TickerPlant_UI
                                             CTickerPlantNCXFAOTouchline l_objOptionChain = (CTickerPlantNCXFAOTouchline)f_objGeneralMessage;
                                             string l_strUniqueID = "";                                                
                                                 //Form Key
-                                                if (-1 == CNCXFAOTouchlineDetail.CreateKey(l_objOptionChain.m_objLorvaDexMsgHeader.m_nSegmentId, l_objOptionChain.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objOptionChain.m_nFTCode, l_objOptionChain.m_btInstrument, l_objOptionChain.m_nExpiryDate, l_objOptionChain.m_nStrikePrice, l_objOptionChain.m_btOptionType, ref l_strUniqueID))
+                                                if (-1 == CNCXFAOTouchlineDetail.CreateKey(l_objOptionChain.m_objTickerPlantMsgHeader.m_nSegmentId, l_objOptionChain.m_objTickerPlantMsgHeader.m_nInstrumentType, l_objOptionChain.m_nFTCode, l_objOptionChain.m_btInstrument, l_objOptionChain.m_nExpiryDate, l_objOptionChain.m_nStrikePrice, l_objOptionChain.m_btOptionType, ref l_strUniqueID))
                                                 {
                                                     return -1;
                                                 }
@@ -823,11 +823,11 @@ namespace TickerPlant_UI
                                     {
                                         #region Touchline
                                         CLorvaDexTPContributorsFOREXTouchline l_objOptionChain = (CLorvaDexTPContributorsFOREXTouchline)f_objGeneralMessage;
-                                        if (l_objOptionChain.m_nFTCode == l_nFTCode && l_objOptionChain.m_objLorvaDexTPContributorsFOREXOHLC.m_nClosePrice != 0)
+                                        if (l_objOptionChain.m_nFTCode == l_nFTCode && l_objOptionChain.m_objTickerPlantTPContributorsFOREXOHLC.m_nClosePrice != 0)
                                         {
                                             // The forex close price is in ten-thousandths. For
                                             // example, 831250 becomes 83.1250.
-                                            m_nSpotPrice = Convert.ToDouble(l_objOptionChain.m_objLorvaDexTPContributorsFOREXOHLC.m_nClosePrice) * 0.0001;
+                                            m_nSpotPrice = Convert.ToDouble(l_objOptionChain.m_objTickerPlantTPContributorsFOREXOHLC.m_nClosePrice) * 0.0001;
                                         }
                                         #endregion
                                     }
@@ -892,9 +892,9 @@ namespace TickerPlant_UI
                 // Currency strikes and prices are in ten-thousandths. For example, 835000 becomes
                 // 83.5.
                 l_nStrikePrice = Convert.ToDouble(l_objTouchline.m_nStrikePrice) / 10000;
-                l_nClosingPrice = Convert.ToDouble(l_objTouchline.m_objLorvaDexNCXFAOOHLC.m_nClosingPrice) / 10000;
+                l_nClosingPrice = Convert.ToDouble(l_objTouchline.m_objTickerPlantNCXFAOOHLC.m_nClosingPrice) / 10000;
                 l_strOptionType = CCommonFunctions.RemoveTrailingNullChar(l_objTouchline.m_btOptionType);
-                l_nMsgTimeStamp = (Int32)l_objTouchline.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
+                l_nMsgTimeStamp = (Int32)l_objTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
                 l_nVolume = Convert.ToDouble(l_objTouchline.m_nTotalTradedQty);
                 //Considered Prevoius day OI to create IV for intial stage
                 l_nOI = Convert.ToDouble(l_objTouchline.m_nPreviousOI);
@@ -936,9 +936,9 @@ namespace TickerPlant_UI
                 // Index and stock strikes and prices are in hundredths. For example, 1800000
                 // becomes 18000.
                 l_nStrikePrice = Convert.ToDouble(l_objTouchline.m_nStrikePrice) / 100;
-                l_nClosingPrice = Convert.ToDouble(l_objTouchline.m_objLorvaDexNSEFAOOHLC.m_nClosingPrice) / 100;
+                l_nClosingPrice = Convert.ToDouble(l_objTouchline.m_objTickerPlantNSEFAOOHLC.m_nClosingPrice) / 100;
                 l_strOptionType = CCommonFunctions.RemoveTrailingNullChar(l_objTouchline.m_btOptionType);
-                l_nMsgTimeStamp = l_objTouchline.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;                
+                l_nMsgTimeStamp = l_objTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;                
                 l_nVolume = Convert.ToDouble(l_objTouchline.m_nTotalTradedQty);
                 //Considered Prevoius day OI to create IV for intial stage
                 l_nOI = Convert.ToDouble(l_objTouchline.m_nPreviousOI);
@@ -1266,9 +1266,9 @@ namespace TickerPlant_UI
             int l_nMsgTimeStamp;
             CTickerPlantNCXFAOTouchline l_objTouchline = (CTickerPlantNCXFAOTouchline)f_objGeneralMessage;
             l_nStrikePrice = Convert.ToDouble(l_objTouchline.m_nStrikePrice) * 1.0 / 10000;
-            l_nClosingPrice = Convert.ToDouble(l_objTouchline.m_objLorvaDexNCXFAOOHLC.m_nClosingPrice) / 10000;
+            l_nClosingPrice = Convert.ToDouble(l_objTouchline.m_objTickerPlantNCXFAOOHLC.m_nClosingPrice) / 10000;
             l_strOptionType = CCommonFunctions.RemoveTrailingNullChar(l_objTouchline.m_btOptionType);
-            l_nMsgTimeStamp = (Int32)l_objTouchline.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;            
+            l_nMsgTimeStamp = (Int32)l_objTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;            
             l_nVolume = Convert.ToDouble(l_objTouchline.m_nTotalTradedQty);
             l_nOI = Convert.ToDouble(l_objTouchline.m_nPreviousOI);
             double l_nExptime = CalculateExpirationTime((int)l_nMsgTimeStamp, m_strCalenderDate, m_nExpiry);
@@ -1508,11 +1508,11 @@ namespace TickerPlant_UI
             int l_nMsgTimeStamp;
             CTickerPlantNSEFAOTouchline l_objTouchline = (CTickerPlantNSEFAOTouchline)f_objGeneralMessage;
             l_nStrikePrice = Convert.ToDouble(l_objTouchline.m_nStrikePrice) / 100;
-            l_nClosingPrice = Convert.ToDouble(l_objTouchline.m_objLorvaDexNSEFAOOHLC.m_nClosingPrice) / 100;
+            l_nClosingPrice = Convert.ToDouble(l_objTouchline.m_objTickerPlantNSEFAOOHLC.m_nClosingPrice) / 100;
             l_strOptionType = CCommonFunctions.RemoveTrailingNullChar(l_objTouchline.m_btOptionType);
             // Timestamps are seconds since 1 January 1980. They are used as the trade time for
             // time to expiry.
-            l_nMsgTimeStamp = l_objTouchline.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;            
+            l_nMsgTimeStamp = l_objTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;            
             l_nVolume = Convert.ToDouble(l_objTouchline.m_nTotalTradedQty);
             // Previous-day open interest seeds the change-in-OI baseline for this strike and
             // option type.

@@ -137,7 +137,7 @@ namespace TickerPlant_UI
 
             InitializeComponent();
 
-            m_objTickerPlantPanelSymblSearch.m_EventDataProcess += new CTickerPlantPanelSymblSearch.m_DelDataProcess(m_objTickerPlantPanelSymblSearch_m_EventDataProcess);
+            m_objTickerPlantPanelSymblSearch.m_EventDataProcess += new CTickerPlantPanelSymblSearch.m_DelDataProcess(m_objLorvaDexPanelSymblSearch_m_EventDataProcess);
             frmUIBase.ShiftDropDownToThis(this);
             // The window takes a clone of the shared preference table, not the table itself.
             // Entries added to or removed from this window's table do not change the shared one.
@@ -414,15 +414,15 @@ namespace TickerPlant_UI
             m_objWindowTitleSize = this.Size;
             m_objDockSize = this.Size;
             m_ToolStripMenuItemTopMostWindow.Enabled = false;
-            if (onInitialiseMktWatch != null)
+            if (nl != null)
             {
-                onInitialiseMktWatch(true);
+                nl(true);
             }
-            if (onGetUserID != null)
+            if (m_eventGetUserId != null)
             {
-                onGetUserID(ref m_strUserID);
+                m_eventGetUserId(ref m_strUserID);
             }
-            // All three paths depend on the user ID returned by onGetUserID. If nobody handles
+            // All three paths depend on the user ID returned by m_eventGetUserId. If nobody handles
             // that event, the user ID keeps its current value and the paths are built from it.
             m_strColumnProfileFolderPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserID + "\\COLUMNPROFILE";
             m_strDefaultProfileFilePath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserID + "\\Default.dat";
@@ -628,14 +628,14 @@ namespace TickerPlant_UI
                     {
                         m_bIsMarketWatchMinimised = false;
                         m_bIsMDIMaximised = true;
-                        if (onSubscribeData != null)
+                        if (nr != null)
                         {
                             ArrayList ls = new ArrayList();
                             // The symbol keys are copied into a new list so that InsertMsgCode can
                             // add to the list without changing the hashtable's key collection.
                             ls.AddRange(m_objMarketPictureHashforOwnerDraw.Keys);
                             InsertMsgCode(ref ls);
-                            onSubscribeData(this, ls);
+                            nr(this, ls);
                         }
                     }
                 }
@@ -769,7 +769,7 @@ namespace TickerPlant_UI
         {
             // This call is made without checking for subscribers, so it throws
             // NullReferenceException if no handler is attached.
-            onDataNeeded(f_strKey, f_nMsgType, this);
+            DataNeededEvent(f_strKey, f_nMsgType, this);
         }
         #endregion
 
@@ -792,7 +792,7 @@ namespace TickerPlant_UI
         #region MENU TOOL STRIP EVENTS
         private void m_ToolStripMenuItemScripPortfolio_Click(object sender, EventArgs e)
         {
-            if (onInvokeMarketWatch != null)
+            if (m_eventFilteredScripPortfolioProcess != null)
             {
                 Activate();
                 // Unsaved portfolio edits are offered for saving before another watch is opened.
@@ -813,7 +813,7 @@ namespace TickerPlant_UI
                         m_bPortfolioChanged = false;
                     }
                 }
-                onInvokeMarketWatch(this, null, "Market Watch", new System.EventArgs());
+                m_eventFilteredScripPortfolioProcess(this, null, "Market Watch", new System.EventArgs());
                 m_bAutoFitChanged = false;
                 m_ToolStripMenuItemSizeTofit.Checked = false;
             }

@@ -74,7 +74,9 @@ namespace TickerPlant_UI
         public event m_objMarketWatchVisualSettingsProcess m_eventMarketWatchVisualSettingsProcess { add { np += value; } remove { np -= value; } }
         private m_objGetTouchLine nr;
         public event m_objGetTouchLine m_eventGetTouchLine { add { nr += value; } remove { nr -= value; } }
-        // Attached by 046, raised by no body.
+        // Attached by 046; raised under these names (DataNeededEvent, m_eventGetUserId, m_eventFilteredScripPortfolioProcess,
+        // m_eventFloatWindow, m_eventUnFloatWindow, OnUIPictureChangeEvent) where the bodies named them onDataNeeded,
+        // onGetUserID, onInvokeMarketWatch, m_CallBackPredefinedMarketWatch, m_CallBackWindowFloated/Docked, m_CallBackNetIndication.
         public event DataNeeded DataNeededEvent;
         public event m_objFilteredScripPortfolioProcess m_eventFilteredScripPortfolioProcess;
         public event UIPictureChange OnUIPictureChangeEvent;

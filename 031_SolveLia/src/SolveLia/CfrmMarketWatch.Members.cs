@@ -11,6 +11,17 @@ namespace TickerPlant_UI
         // The log file name CErrorLog.WriteLog is given, in the form CFrmMarketDepth gives TERMINAL_FILE_NAME_MARKET_DEPTH.
         public const string TERMINAL_FILE_NAME_MARKET_WATCH = "FrmMarketWatch.cs";
 
+        // Column width floor and empty-selection count of CFrmMarketWatch.6.cs, by their names.
+        private const int COUNT_THREE = 3;
+        private const int ZERO_COUNT = 0;
+
+        // The first field of a row's Tag: 1 for the rows whose deletes go to the ordinary broadcast delete
+        // (ProcessItemDeleteOperation sends Tag 1 there and the others to the indices' delete).
+        public enum enumNseExchanges
+        {
+            NONINDEX = 1
+        }
+
         // Shared by every market watch (InstanceCount is static).
         private static int m_nInstanceCount;
 
@@ -48,6 +59,8 @@ namespace TickerPlant_UI
         private bool m_bEnableTPPrecision;
         private int m_nCopiedItemIndex;
         private bool m_bIsItemCut;
+        private int m_nBlankCounter;
+        private System.Collections.Hashtable m_objFormulaHash;
 
         // Profiles and files.
         private CFrmProfileDetails m_objFrmProfileDetails;

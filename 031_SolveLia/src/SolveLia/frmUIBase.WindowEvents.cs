@@ -109,6 +109,13 @@ namespace TickerPlant_UI
             m_bIsTimeNSell = f_bIsTimeNSell;
         }
 
+        // The same with the performance chart action (the market watch bulk deal window offers all five).
+        public void SetUIChartAndMarketWatchProperties(bool f_bIsChartApply, bool f_bIsExportToMarketWatch, bool f_bIsGetQuote, bool f_bIsTimeNSell, bool f_bIsPerfChartApply)
+        {
+            SetUIChartAndMarketWatchProperties(f_bIsChartApply, f_bIsExportToMarketWatch, f_bIsGetQuote, f_bIsTimeNSell);
+            m_bIsPerfChartApply = f_bIsPerfChartApply;
+        }
+
         /// <summary>
         /// The look shared by the windows' grids: read-only, whole rows selected, no row headers, no rows
         /// added or deleted by the user; the columns sort on a header click only when sorting is allowed.

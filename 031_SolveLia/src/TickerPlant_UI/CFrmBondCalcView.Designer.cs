@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
+using FennoRel;
 
 namespace TickerPlant_UI
 {

@@ -13,7 +13,6 @@ using System.Drawing.Drawing2D;
 
 using FennoRel;
 using TickerPlant_Common;
-using WebServiceConstant;
 using TickerPlant_NSECOM;
 
 using TickerPlant_BSE;

@@ -140,7 +140,7 @@ namespace TickerPlant_UI
         //when form is activated
         private void CfrmMarketWatch_Activated(object sender, System.EventArgs e)
         {
-            m_CallBackNetIndication.Invoke(this);
+            OnUIPictureChangeEvent.Invoke(this);
         }
 
         private void m_ComboBoxProfiles_SelectedIndexChanged(object sender, EventArgs e)
@@ -483,7 +483,7 @@ namespace TickerPlant_UI
 
             }
 
-            if (m_CallBackChangePortfolioProfile != null)
+            if (of != null)
             {
 
                 // Profile names starting with '#' are never loaded.
@@ -492,7 +492,7 @@ namespace TickerPlant_UI
                     return;
                 }
 
-                m_CallBackChangePortfolioProfile.Invoke(m_ComboBoxProfiles.Text, this);
+                of.Invoke(m_ComboBoxProfiles.Text, this);
             }
 
         }
@@ -596,10 +596,10 @@ namespace TickerPlant_UI
         /// <param name="e"></param>
         private void m_ToolStripMenuItemPredefinedPortfolio_Click(object sender, EventArgs e)
         {
-            if (m_CallBackPredefinedMarketWatch != null)
+            if (m_eventFilteredScripPortfolioProcess != null)
             {
                 Activate();
-                m_CallBackPredefinedMarketWatch(this, null, "Predefined Market Watch", new EventArgs());
+                m_eventFilteredScripPortfolioProcess(this, null, "Predefined Market Watch", new EventArgs());
                 m_bAutoFitChanged = false;
                 m_ToolStripMenuItemSizeTofit.Checked = false;
             }
@@ -613,13 +613,13 @@ namespace TickerPlant_UI
         /// <param name="e"></param>
         private void m_ToolStripMenuItemCorpInfo_Click(object sender, EventArgs e)
         {
-            if (m_CallBackCorpAction != null)
+            if (oi != null)
             {
                 if (m_ListViewControl.SelectedIndices.Count == ZERO_COUNT)
                 {
                     // With no row selected the callback gets 0. With several rows selected it is
                     // not called at all.
-                    m_CallBackCorpAction(0);
+                    oi(0);
                 }
                 else if (m_ListViewControl.SelectedIndices.Count == 1)
                 {
@@ -627,7 +627,7 @@ namespace TickerPlant_UI
 
                     //scrip code is the third part of the key
                     int iScripCode = Convert.ToInt32(Key.Split('|')[2]);
-                    m_CallBackCorpAction(iScripCode);
+                    oi(iScripCode);
                 }
             }
         }
@@ -763,10 +763,10 @@ namespace TickerPlant_UI
         {
             try
             {
-                if (m_CallBackCopyObject != null)
+                if (og != null)
                 {
 
-                    m_CallBackCopyObject(this);
+                    og(this);
                 }
 
 
@@ -785,10 +785,10 @@ namespace TickerPlant_UI
         {
             try
             {
-                if (m_CallBackCutObject != null)
+                if (oh != null)
                 {
 
-                    m_CallBackCutObject(this);
+                    oh(this);
                 }
 
 
@@ -811,7 +811,7 @@ namespace TickerPlant_UI
                 m_objDockLocation = Location;
                 MdiParent = null;
                 m_bIsFloat = true;
-                m_CallBackWindowFloated(this);
+                m_eventFloatWindow(this);
                 m_ToolStripMenuItemTopMostWindow.Enabled = true;
             }
             else
@@ -819,9 +819,9 @@ namespace TickerPlant_UI
                 Location = m_objDockLocation;
                 m_bIsFloat = false;
                 // This null check guards a different callback from the one it invokes.
-                if (m_CallBackWindowFloated != null)
+                if (m_eventFloatWindow != null)
                 {
-                    m_CallBackWindowDocked(this);
+                    m_eventUnFloatWindow(this);
                 }
                 m_ToolStripMenuItemTopMostWindow.Checked = false;
                 m_ToolStripMenuItemTopMostWindow.Enabled = false;
@@ -860,7 +860,7 @@ namespace TickerPlant_UI
             // afterwards returns it to the default size and location.
             if (m_bIscomingFromWorkSpace)
             {
-                if (m_CallBackMaximise != null)
+                if (nj != null)
                 {
                     Maximise(this);
                 }
@@ -882,7 +882,7 @@ namespace TickerPlant_UI
                     }
                     m_bMaximize = true;
 
-                    if (m_CallBackMaximise != null)
+                    if (nj != null)
                     {
                         Maximise(this);
                         m_bIsMaximized = true;
@@ -932,7 +932,7 @@ namespace TickerPlant_UI
                     }
                     m_bMaximize = true;
 
-                    if (m_CallBackMaximise != null)
+                    if (nj != null)
                     {
                         Maximise(this);
                         m_bIsMaximized = true;
@@ -960,7 +960,7 @@ namespace TickerPlant_UI
 
         public void Maximise(object f_objGeneralWindow)
         {
-            m_CallBackMaximise(f_objGeneralWindow);
+            nj(f_objGeneralWindow);
         }
 
         /// <summary>
@@ -1291,7 +1291,7 @@ namespace TickerPlant_UI
 
                 // The entry is removed after launching, so a second click on another button with
                 // the same code skips launching and only removes buttons.
-                m_NewsLaunchWindow (strDateTime, strContent, strHeading, this);
+                ol (strDateTime, strContent, strHeading, this);
 
                     // news closed ,removing  its entry
                     m_objHashTableNewsKey.Remove(strKey);
@@ -1325,9 +1325,9 @@ namespace TickerPlant_UI
                 string strKey = m_ListViewControl.Items[m_ListViewControl.SelectedIndices[0]].Name;
                 // The row Tag starts with the code before ':', which must be an integer.
                 int fcode = Convert.ToInt32(m_ListViewControl.Items[m_ListViewControl.SelectedIndices[0]].Tag.ToString().Split(':')[0].ToString());
-                if (m_CallBackViewContract != null)
+                if (op != null)
                 {
-                    m_CallBackViewContract(this, strKey, fcode, (int)CCommonConstants.ContractType.NEAR_MONTH_FUTURES);
+                    op(this, strKey, fcode, (int)CCommonConstants.ContractType.NEAR_MONTH);
                 }
                 m_bAddingFutureScrip = false;
             }

@@ -7,7 +7,6 @@ using System.Data;
 using TickerPlant_Common;
 
 using FennoRel;
-using TickerPlant_BSECOM.BSECOM_Controls;
 
 #endregion
 

@@ -646,16 +646,16 @@ namespace TickerPlant_UI
             // passed on only when it has entries.
             if (m_TPComboBoxExchange.Text == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_EXCHANGE)
             {
-                kh(l_objNSEEQDeleteTouchlineArrayList, 1);
-                kf(m_objNSEFAODeleteKeyArrayList, 1);
+                m_eventOptionchainEQDelcast(l_objNSEEQDeleteTouchlineArrayList, 1);
+                m_eventOptionchainDelcast(m_objNSEFAODeleteKeyArrayList, 1);
                 if (l_objNSEFAODeleteFUTIDX.Count != 0)
-                    ki(l_objNSEFAODeleteFUTIDX, 2);
+                    m_eventOptionchainEQIndicesDelcast(l_objNSEFAODeleteFUTIDX, 2);
                 m_objArrayListEqFAOBroadCastKeyNSE.Clear();
             }
             else if (m_TPComboBoxExchange.Text == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_THIRD_ITEM_EXCHANGE)
             {
-                kl(m_objNCXFAODeleteKeyArrayList, 1);//Using NCX Variable in NSE
-                kn(m_objNCXFUTUREDelKeyArraylist, 1);//Using NCX Variable in NSE
+                m_eventOptionChainDelBcastNSECUR(m_objNCXFAODeleteKeyArrayList, 1);//Using NCX Variable in NSE
+                m_eventOptionChainDelBcastNSECURFUT(m_objNCXFUTUREDelKeyArraylist, 1);//Using NCX Variable in NSE
                 m_objHashTableEqFAOBroadCastKey.Clear();
                 // The shared spot table is checked before removal, so a window that never stored a
                 // price removes nothing.
@@ -665,8 +665,8 @@ namespace TickerPlant_UI
             }
             else if(m_TPComboBoxExchange.Text == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_SECOND_ITEM_EXCHANGE)
             {
-                ka(m_objMCXFAODeleteKeyArrayList, 1);
-                kb(m_objMCXFUTUREDelKeyArraylist, 1);
+                m_eventOptionChainDelBcastMCX(m_objMCXFAODeleteKeyArrayList, 1);
+                m_eventOptionChainDelBcastMCXFUT(m_objMCXFUTUREDelKeyArraylist, 1);
                 m_objHashTableEqFAOBroadCastKeyMCX.Clear();
                 if (CCommonFunctions.m_objHashTableSpotPriceMCX.ContainsKey(l_str_FUTKey))
                     CCommonFunctions.m_objHashTableSpotPriceMCX.Remove(l_str_FUTKey);

@@ -389,7 +389,7 @@ namespace TickerPlant_UI
                         string expirydate = m_TPComboBoxExpiry.Text;
                         string[] arrExpiryDate = (m_TPComboBoxExpiry.Text).Split(' ');
                         // get all expiry date in m_ObjExpiryDateNCXFuture
-                        GetExpiryDatesFromSubscribeList(LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_NCX_FUTURE_INSTRUMENT, m_TPComboBoxSymbol.Text, out m_ObjExpiryDateNCXFuture);
+                        m_eventNCXFutureExpiry(LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_NCX_FUTURE_INSTRUMENT, m_TPComboBoxSymbol.Text, ref m_ObjExpiryDateNCXFuture);
                         // fill m_objExpiryDateFuture for NCX Future 
                         FillExpiry(35, m_ObjExpiryDateNCXFuture, ref m_objExpiryDateFuture);
                         // find the expiry date of the Future

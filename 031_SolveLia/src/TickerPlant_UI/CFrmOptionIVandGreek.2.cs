@@ -299,7 +299,7 @@ namespace TickerPlant_UI
                     // Each row is staged in the shared m_dtOptionChain, merged into the put or
                     // call table, and then cleared. The table must be empty again before the next
                     // touchline, or an earlier row would be merged a second time.
-                    if (m_strOptionType == TICKERPLANT_OPTION_CHAIN_ORDER_BY_PUT)
+                    if (m_strOptionType == LORVADEX_OPTION_CHAIN_ORDER_BY_PUT)
                     {
                         m_dtOptionChain.Rows.Add(m_objDataRow);
                         m_dtOptionChainmergPut.Merge(m_dtOptionChain);
@@ -522,7 +522,7 @@ namespace TickerPlant_UI
                     date1 = Convert.ToDateTime(m_TPComboBoxExpiry.Text);
                     ConvertDateTimeToMsgTimeStamp(date1);
 
-                    if (m_TPComboBoxExchange.Text == TICKERPLANT_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_EXCHANGE)
+                    if (m_TPComboBoxExchange.Text == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_EXCHANGE)
                     {
 
                         m_objKeyFAOInfo.Clear();
@@ -605,7 +605,7 @@ namespace TickerPlant_UI
                                 oBjArrayListOneInput.Add(oBjArrayListInput[count].ToString());
 
                             }
-                            else if (strArray[6].ToString() == TICKERPLANT_OPTION_CHAIN_ORDER_BY_PUT)
+                            else if (strArray[6].ToString() == LORVADEX_OPTION_CHAIN_ORDER_BY_PUT)
                             {
                                 oBjArrayListTwoInput.Add(oBjArrayListInput[count].ToString());
                             }
@@ -678,7 +678,7 @@ namespace TickerPlant_UI
                         // Call and Put
                         string[] strBseOrNseStrikePrice = strPreClose.Split(new char[] { '|' });
                         string strCallPut = strBseOrNseStrikePrice[6];
-                        if (m_TPComboBoxExchange.Text == TICKERPLANT_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_EXCHANGE)
+                        if (m_TPComboBoxExchange.Text == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_EXCHANGE)
                         {
                             // Field 5 of the instrument key is read as a value scaled by 100 and
                             // is placed in the descriptive label. For example, 8250 becomes 82.5.
@@ -731,9 +731,9 @@ namespace TickerPlant_UI
                         string Series = "EQ";
                         // Only the two known instrument types set a message code and series. Any
                         // other type keeps code 0 and series "EQ".
-                        if (strK2Array[3].ToString() == TICKERPLANT_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_INSTRUMENT)
+                        if (strK2Array[3].ToString() == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_INSTRUMENT)
                             GetMsgCode(segmentId, instrumenttype, strK1, ref nMsgCode, ref Series);
-                        else if (strK2Array[3].ToString() == TICKERPLANT_OPTION_CHAIN_ORDER_BY_COMBO_SECOND_ITEM_INSTRUMENT)
+                        else if (strK2Array[3].ToString() == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_SECOND_ITEM_INSTRUMENT)
                             GetMsgCode(segmentId, instrumenttype, strK1, ref nMsgCode, ref Series, strK2Array[3].ToString());
 
                         string strKey = segmentId.ToString() + "|" + instrumenttype.ToString() + "|" + onlineFlg.ToString();
@@ -768,7 +768,7 @@ namespace TickerPlant_UI
                                 }
                             }
                         }
-                        if (strCallPut == TICKERPLANT_OPTION_CHAIN_ORDER_BY_PUT)
+                        if (strCallPut == LORVADEX_OPTION_CHAIN_ORDER_BY_PUT)
                         {
                             for (int count = 0; count < m_dgvGridView_Put.Columns.Count; count++)
                             {
@@ -843,7 +843,7 @@ namespace TickerPlant_UI
             {
                 case 4:
                     {
-                        if (l_strInstrumentType == TICKERPLANT_OPTION_CHAIN_ORDER_BY_COMBO_SECOND_ITEM_INSTRUMENT)
+                        if (l_strInstrumentType == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_SECOND_ITEM_INSTRUMENT)
                         {
                             f_nMsgCode = 1;
                         }

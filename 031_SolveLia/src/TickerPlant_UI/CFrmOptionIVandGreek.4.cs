@@ -281,7 +281,7 @@ namespace TickerPlant_UI
                 FillCalculationMethodCombo();
                 // The underlying-price checkbox is only usable for the first exchange entry. Other
                 // exchanges disable it.
-                if (m_TPComboBoxExchange.Text == TICKERPLANT_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_EXCHANGE)
+                if (m_TPComboBoxExchange.Text == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_EXCHANGE)
                 {
                     m_chkBoxUnderlying.Enabled = true;
                 }
@@ -300,14 +300,14 @@ namespace TickerPlant_UI
                 m_TPComboBoxInstrument.Items.Clear();
                 string l_strExchange = m_TPComboBoxExchange.Text;
                 //for NSE-FAO
-                if (m_TPComboBoxExchange.Text == TICKERPLANT_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_EXCHANGE)
+                if (m_TPComboBoxExchange.Text == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_EXCHANGE)
                 {
-                    m_TPComboBoxInstrument.Items.Add(TICKERPLANT_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_INSTRUMENT);
-                    m_TPComboBoxInstrument.Items.Add(TICKERPLANT_OPTION_CHAIN_ORDER_BY_COMBO_SECOND_ITEM_INSTRUMENT);
+                    m_TPComboBoxInstrument.Items.Add(LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_INSTRUMENT);
+                    m_TPComboBoxInstrument.Items.Add(LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_SECOND_ITEM_INSTRUMENT);
                 }
-                else if (m_TPComboBoxExchange.Text == TICKERPLANT_OPTION_CHAIN_ORDER_BY_COMBO_THIRD_ITEM_EXCHANGE)
+                else if (m_TPComboBoxExchange.Text == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_THIRD_ITEM_EXCHANGE)
                 {
-                    m_TPComboBoxInstrument.Items.Add(TICKERPLANT_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_NCX_INSTRUMENT);
+                    m_TPComboBoxInstrument.Items.Add(LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_NCX_INSTRUMENT);
                 }
                 //will select the first item automatically
                 m_TPComboBoxInstrument.SelectedIndex = 0;
@@ -324,7 +324,7 @@ namespace TickerPlant_UI
                 //first clearing all the items present in combobox
                 m_TPComboBoxExchange.Items.Clear();
                 //Now adding item to the CMB
-                m_TPComboBoxExchange.Items.Add(TICKERPLANT_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_EXCHANGE);
+                m_TPComboBoxExchange.Items.Add(LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_EXCHANGE);
                 //will select the first item automatically
                 m_TPComboBoxExchange.SelectedIndex = 0;
             }
@@ -351,7 +351,7 @@ namespace TickerPlant_UI
                 m_TPComboBoxMini.Items.Clear();
                 m_TPComboBoxMax.Items.Clear();
 
-                if (l_strInstrument == TICKERPLANT_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_INSTRUMENT || l_strInstrument == TICKERPLANT_OPTION_CHAIN_ORDER_BY_COMBO_SECOND_ITEM_INSTRUMENT)
+                if (l_strInstrument == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_INSTRUMENT || l_strInstrument == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_SECOND_ITEM_INSTRUMENT)
                 {
                     int l_nRetVal = m_objNSEDataInfo.GetNSEFAOSymbolforOptionChain(l_strInstrument, ref l_strSymbolHashtable);
 
@@ -359,7 +359,7 @@ namespace TickerPlant_UI
                     {
                     }
                 }
-                else if (l_strInstrument == TICKERPLANT_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_NCX_INSTRUMENT)
+                else if (l_strInstrument == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_NCX_INSTRUMENT)
                 {
                     int l_nRetVal = -1;
                     l_nRetVal = m_objNCXDataInfo.GetNCXSymbolForOptionChain(l_strInstrument, ref l_strSymbolHashtable);
@@ -495,7 +495,7 @@ namespace TickerPlant_UI
                 string l_strIntruments = m_TPComboBoxInstrument.Text;
                 // Expiry dates are always fetched for the put side, on the assumption that calls
                 // share the same expiries.
-                string l_strOptionType = TICKERPLANT_OPTION_CHAIN_ORDER_BY_PUT;
+                string l_strOptionType = LORVADEX_OPTION_CHAIN_ORDER_BY_PUT;
                 l_nArrayExpiryDates.Clear();
                 m_TPComboBoxExpiry.DataSource = null;
                 m_TPComboBoxExpiry.Items.Clear();
@@ -523,7 +523,7 @@ namespace TickerPlant_UI
                 string l_strSymbol = f_strSymbol;
                 string l_strIntruments = f_strInstrument;
 
-                string l_strOptionType = TICKERPLANT_OPTION_CHAIN_ORDER_BY_PUT;
+                string l_strOptionType = LORVADEX_OPTION_CHAIN_ORDER_BY_PUT;
                 m_TPComboBoxExpiry.Items.Clear();
                 l_nArrayExpiryDates.Clear();
                 m_TPComboBoxMini.Items.Clear();
@@ -545,11 +545,11 @@ namespace TickerPlant_UI
         {
             string l_strTempInstrument = m_TPComboBoxInstrument.Text;
             string l_strTempSymbol = m_TPComboBoxSymbol.Text;
-            if (l_strTempInstrument == TICKERPLANT_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_INSTRUMENT || l_strTempInstrument == TICKERPLANT_OPTION_CHAIN_ORDER_BY_COMBO_SECOND_ITEM_INSTRUMENT)
+            if (l_strTempInstrument == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_INSTRUMENT || l_strTempInstrument == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_SECOND_ITEM_INSTRUMENT)
             {
                 FillExpiryComboBox();
             }
-            else if (l_strTempInstrument == TICKERPLANT_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_NCX_INSTRUMENT)
+            else if (l_strTempInstrument == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_NCX_INSTRUMENT)
             {
                 m_TPComboBoxExpiry.Items.Clear();
                 // The placeholder text is compared literally here, and nothing is fetched while it
@@ -609,13 +609,13 @@ namespace TickerPlant_UI
 
                 m_objNCXFUTUREHashTable.Clear();
 
-                if (m_TPComboBoxExchange.Text == TICKERPLANT_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_EXCHANGE)
+                if (m_TPComboBoxExchange.Text == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_EXCHANGE)
                 {
                     m_TPLabelCurrentValue.Visible = true;
                     m_btnApplyValueLabelChange = true;
                     m_objHashTableEqFAOBroadCastKey.Clear();
                 }
-                else if (m_TPComboBoxExchange.Text == TICKERPLANT_OPTION_CHAIN_ORDER_BY_COMBO_THIRD_ITEM_EXCHANGE)
+                else if (m_TPComboBoxExchange.Text == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_THIRD_ITEM_EXCHANGE)
                 {
                     m_btnApplyValueLabelChangeNCX = true;
                     m_objArrayListEqFAOBroadCastKeyNSE.Clear();

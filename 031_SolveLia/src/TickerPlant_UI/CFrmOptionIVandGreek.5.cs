@@ -6,9 +6,7 @@ using System.Windows.Forms;
 
 using TickerPlant_Common;
 
-using TPLogin_UI;
 
-using TickerPlantMarketForum;
 using TorveZo;
 
 namespace TickerPlant_UI

@@ -11,8 +11,6 @@ namespace TickerPlant_UI
 {
     public partial class CFrmOptionIVandGreek : frmUIBaseAsync, IGeneralUIWindow
     {
-        public double m_nSpotPrice = 0;
-        public bool m_bApplyButton = false;
 
         /// <summary>
         /// Writes the latest open interest of one option into its call or put row and, once a
@@ -513,7 +511,7 @@ namespace TickerPlant_UI
                          // merged into the put or call table, and then cleared. Without the clear,
                          // the next merge would bring earlier rows in again. Each merged row
                          // increments m_nGlobalCountToVerify.
-                         if (l_option_Type == TICKERPLANT_OPTION_CHAIN_ORDER_BY_PUT)
+                         if (l_option_Type == LORVADEX_OPTION_CHAIN_ORDER_BY_PUT)
                         {
                            m_dtOptionChain.Rows.Add(objOptionChainRow);
                            m_dtOptionChainmergPut.Merge(m_dtOptionChain);
@@ -808,7 +806,7 @@ namespace TickerPlant_UI
 
                             // The same staging rule applies: add, merge into put or call, count,
                             // then clear the one-row table.
-                            if (l_strOptionType == TICKERPLANT_OPTION_CHAIN_ORDER_BY_PUT)
+                            if (l_strOptionType == LORVADEX_OPTION_CHAIN_ORDER_BY_PUT)
                         {
 
                             m_dtOptionChain.Rows.Add(objOptionChainRow);

@@ -107,9 +107,18 @@ namespace TickerPlant_UI
         public const short APPLICATION_LOG = 3;
     }
 
+    // The market watch's (family 03) names for the same flag.
+    public static class ErrorTypes
+    {
+        public const short WARNING = 3;
+        public const short NORMAL = 3;
+    }
+
     public static class CErrorType
     {
         public const short Error = 3;
+        // The market watch (family 03) logs its failures as CErrorType.Critical.
+        public const short Critical = 3;
         public const short In_Valid_Data = 3;
         public const short Information = 3;
     }

@@ -19,7 +19,7 @@ namespace TickerPlant_UI
         public const string TERMINAL_COLUMN_BULLISH = "sBullish"; // sBullish.Name in FrmDashBoard.Designer.cs
         public const string TERMINAL_COLUMN_BUYVOLUME = "BuyVolume"; // as in CFrmSelectFields.2.cs
         public const string TERMINAL_COLUMN_CMARKETTYPE = "cMarketType"; // as in CFrmStrategyReport.4.cs
-        public const string TERMINAL_COLUMN_COMPANY = "Company"; // as in CFrmFilteredNewsBuzz.11.cs
+        public const string TERMINAL_COLUMN_COMPANY = "sCompany"; // as the EQ delivery report (its one user) sorts on it
         public const string TERMINAL_COLUMN_CPN_RATE = "CpnRate"; // as in FrmBondSearch.cs
         public const string TERMINAL_COLUMN_DAILY = "sDaily"; // sDaily.Name in FrmDashBoard.Designer.cs
         public const string TERMINAL_COLUMN_DATE_TIME = "Date-Time"; // as in CFrmConfigureColumn.cs
@@ -424,9 +424,11 @@ namespace TickerPlant_UI
         public const string TERMINAL_COLUMN_NBETA_VALUES = "NBETA_VALUES";
         public const string TERMINAL_COLUMN_NCLOSE_INDEXVALUE = "NCLOSE_INDEXVALUE";
         public const string TERMINAL_COLUMN_NC_DT = "NC_DT";
-        public const string TERMINAL_COLUMN_NDELIVERABLE_QTY = "NDELIVERABLE_QTY";
-        public const string TERMINAL_COLUMN_NDELIVERABLE_RATIO_VS_PREV = "NDELIVERABLE_RATIO_VS_PREV";
-        public const string TERMINAL_COLUMN_NDELIVERABLE_TO_TRADED_QTY = "NDELIVERABLE_TO_TRADED_QTY";
+        // The EQ delivery report (their one user) sorts its rows on nDeliverableToTradedQty, nTradedQtyOverPrevious
+        // and nDeliverableRatioVsPrevious; its quantities are named the same way.
+        public const string TERMINAL_COLUMN_NDELIVERABLE_QTY = "nDeliverableQty";
+        public const string TERMINAL_COLUMN_NDELIVERABLE_RATIO_VS_PREV = "nDeliverableRatioVsPrevious";
+        public const string TERMINAL_COLUMN_NDELIVERABLE_TO_TRADED_QTY = "nDeliverableToTradedQty";
         public const string TERMINAL_COLUMN_NDIFF_IN_VOLUME = "NDIFF_IN_VOLUME";
         public const string TERMINAL_COLUMN_NDIFF_VOLUME = "NDIFF_VOLUME";
         public const string TERMINAL_COLUMN_NEXPIRY_DATE_VALUE = "NEXPIRY_DATE_VALUE";
@@ -446,8 +448,8 @@ namespace TickerPlant_UI
         public const string TERMINAL_COLUMN_NSESSIONINDICATOR = "NSESSIONINDICATOR";
         public const string TERMINAL_COLUMN_NSTORYID = "NSTORYID";
         public const string TERMINAL_COLUMN_NTODAYMKTCAP = "NTODAYMKTCAP";
-        public const string TERMINAL_COLUMN_NTRADED_QTY = "NTRADED_QTY";
-        public const string TERMINAL_COLUMN_NTRADED_QTY_OVER_PREV = "NTRADED_QTY_OVER_PREV";
+        public const string TERMINAL_COLUMN_NTRADED_QTY = "nTradedQty";
+        public const string TERMINAL_COLUMN_NTRADED_QTY_OVER_PREV = "nTradedQtyOverPrevious";
         public const string TERMINAL_COLUMN_NUNDERLYING_VALUE = "NUNDERLYING_VALUE";
         public const string TERMINAL_COLUMN_NWEIGHTAGE = "NWEIGHTAGE";
         public const string TERMINAL_COLUMN_NXT_CPN_PAY = "NXT_CPN_PAY";

@@ -54,8 +54,9 @@ namespace Tests.SolveLia.EquityReports
                 TextBox txtCounter = FormFields.Get<TextBox>(objForm, "m_TextBoxCounter");
                 PumpUntil(() => objFilters.Count >= 1 && txtCounter.Text != "");
 
-                // NSE, on exact dates (2), under the daily price trend message code.
-                Assert.Equal("|10043=2|", objFilters[0]);
+                // NSE, under the daily price trend message code (its date basis is checked below, on the user's Apply:
+                // under Xvfb the focus may check the first radio button while the window opens).
+                Assert.StartsWith("|10043=", objFilters[0]);
                 Assert.Equal((short)WebServiceConstant.MsgCode.TERMINAL_EQUITY_DAILY_PRICE_TREND, objRequests[0].l_nMsgCode);
                 Assert.Equal(4, objRequests[0].l_nSegmentId);
                 Assert.Equal(1, objRequests[0].l_nInstrumentType);

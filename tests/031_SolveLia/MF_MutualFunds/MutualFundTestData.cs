@@ -13,6 +13,15 @@ namespace Tests.SolveLia.MutualFunds
     {
         public static void StoreMasters()
         {
+            // The visual defaults 046 sets at logon when the preferences hold none (CMDITerminalApp.LoadPreferences).
+            CUIFunctions.EvenRowVS = CUIConstants.Terminal_frmUIBase_EvenRowColor;
+            CUIFunctions.OddRowVS = CUIConstants.Terminal_frmUIBase_OddRowColor;
+            CUIFunctions.ForecolorVS = CUIConstants.Terminal_MarketWatch_Default_ForeColor;
+            CUIFunctions.ButtonFontVS = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular);
+            CUIFunctions.GridcolorVS = CUIConstants.Terminal_frmUIBase_GridColor;
+            CUIFunctions.LblBackcolorVS = CUIConstants.Terminal_MarketWatch_Default_LblBackColor;
+            CUIFunctions.LblForecolorVS = CUIConstants.Terminal_MarketWatch_Default_LblForeColor;
+
             DataSet objTypes = new DataSet();
             DataTable objType = objTypes.Tables.Add("SchemeType");
             objType.Columns.Add("SchemeTypeName");
@@ -34,8 +43,8 @@ namespace Tests.SolveLia.MutualFunds
         public sealed class Request
         {
             public short MsgCode;
-            public short SegmentId;
-            public short InstrumentType;
+            public int SegmentId;
+            public int InstrumentType;
             public string Filter;
         }
 
@@ -73,6 +82,20 @@ namespace Tests.SolveLia.MutualFunds
             objTime.Columns.Add("MaxDateTime");
             objTime.Rows.Add(f_strMaxDateTime);
             return objDataSet;
+        }
+
+        // A column profile as the field chooser (CFrmUISelectFields) hands it back on Apply: (name, display name) pairs.
+        public static CUIColumnInfo Columns(params string[] f_arrNames)
+        {
+            CUIColumnInfo objInfo = new CUIColumnInfo();
+            for (int i = 0; i < f_arrNames.Length / 2; i++)
+            {
+                objInfo.m_objColumnAttr[i].m_btName = Encoding.ASCII.GetBytes(f_arrNames[2 * i]);
+                objInfo.m_objColumnAttr[i].m_btDisplayName = Encoding.ASCII.GetBytes(f_arrNames[2 * i + 1]);
+                objInfo.m_objColumnAttr[i].m_nWidth = 100;
+            }
+            objInfo.ColumnProperites.m_nNoOfSelectedColumns = f_arrNames.Length / 2;
+            return objInfo;
         }
 
         public static void PumpUntil(Func<bool> f_objDone)
