@@ -1,3 +1,11 @@
+using TickerPlant_DGCX;
+using TickerPlant_INTL_FOREX;
+using TickerPlant_TPContributors;
+using TickerPlant_COMEX;
+using TickerPlant_Common;
+using TickerPlant_MutualFund;
+using TickerPlant_NCX;
+using TickerPlant_NYMEX;
 namespace NorbeRa
 {
     using System;

@@ -3,6 +3,7 @@ using Excel = Microsoft.Office.Interop.Excel;
 using System.Windows.Forms;
 using Microsoft.Office.Core;
 using System.Collections.Generic;
+using TickerPlant_Common;
 namespace NorbeRa
 {
 	/// <summary>

@@ -7,6 +7,7 @@ using Excel = Microsoft.Office.Interop.Excel;
 
 using Office = Microsoft.Office.Core;
 using System.Windows.Forms;
+using TickerPlant_Common;
 
 namespace NorbeRa
 {

@@ -3,6 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
+using TickerPlant_Common;
+using TickerPlant_UI;
 
 namespace NorbeRa
 {

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Collections;
 using System.Collections.Generic;
 using Excel = Microsoft.Office.Interop.Excel ;
+using TickerPlant_Common;
 
 
 namespace NorbeRa

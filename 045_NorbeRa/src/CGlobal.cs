@@ -1,6 +1,7 @@
 using System.Linq;
 using NorbeRa;
 using Excel = Microsoft.Office.Interop.Excel;
+using TickerPlant_Common;
 
 
 

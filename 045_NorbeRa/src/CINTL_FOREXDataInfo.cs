@@ -1,5 +1,7 @@
 using System.Data;
 using System.Collections;
+using TickerPlant_Common;
+using TickerPlant_INTL_FOREX;
 
 namespace NorbeRa
 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using System.Drawing;
+using TickerPlant_Common;
 
 namespace NorbeRa {
     public class CLorvaDexPanelSymblSearch : UserControl {

@@ -1,5 +1,7 @@
 using System;
 using System.Collections;
+using TickerPlant_Common;
+using TickerPlant_TPContributors;
 
 
 namespace NorbeRa

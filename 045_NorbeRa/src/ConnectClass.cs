@@ -11,6 +11,7 @@ using System.Diagnostics;
 using System.Reflection;
 using Microsoft.Win32;
 using Excel = Microsoft.Office.Interop.Excel;
+using TickerPlant_Common;
 
 #endregion
 

@@ -11,6 +11,7 @@ using System.Runtime.InteropServices;
 using System.Reflection;
 using office = Microsoft.Office.Core;
 using System.Collections.Generic;
+using TickerPlant_Common;
 
 
 namespace NorbeRa

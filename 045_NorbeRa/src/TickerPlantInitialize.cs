@@ -1,4 +1,5 @@
 using System;
+using TickerPlant_Common;
 
 namespace NorbeRa
 {

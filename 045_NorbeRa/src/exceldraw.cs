@@ -5,6 +5,7 @@ using System.Windows.Forms;
 //include excel
 using System.Runtime.InteropServices;
 using Excel=Microsoft.Office.Interop.Excel;
+using TickerPlant_Common;
 
 namespace NorbeRa
 {
