@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.IO.Compression;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -48,18 +49,13 @@ namespace Tests.Updater
             Directory.Delete(m_strRoot, true);
         }
 
-        // A zip of one entry, through ZipArchive taken by reflection (tests.csproj does not reference System.IO.Compression).
+        // A zip of one entry, as the download service serves the files.
         private void ServeZip(string f_strZipName, string f_strEntryName, string f_strContent)
         {
-            Type typZipArchive = Type.GetType("System.IO.Compression.ZipArchive, System.IO.Compression, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089", true);
-            using (IDisposable objZip = (IDisposable)Activator.CreateInstance(typZipArchive, File.Create(Path.Combine(m_strServer, f_strZipName)),
-                Enum.Parse(typZipArchive.Assembly.GetType("System.IO.Compression.ZipArchiveMode"), "Create")))
+            using (ZipArchive objZip = new ZipArchive(File.Create(Path.Combine(m_strServer, f_strZipName)), ZipArchiveMode.Create))
+            using (StreamWriter objWriter = new StreamWriter(objZip.CreateEntry(f_strEntryName).Open()))
             {
-                object objEntry = typZipArchive.GetMethod("CreateEntry", new Type[] { typeof(string) }).Invoke(objZip, new object[] { f_strEntryName });
-                using (StreamWriter objWriter = new StreamWriter((Stream)objEntry.GetType().GetMethod("Open").Invoke(objEntry, null)))
-                {
-                    objWriter.Write(f_strContent);
-                }
+                objWriter.Write(f_strContent);
             }
         }
 
