@@ -15,4 +15,13 @@ namespace TickerPlant_PRECIOUSMETAL
             PRECIOUSMETAL_MC = 1
         }
     }
+
+    /// <summary>
+    /// Instrument type of the international spot prices (1, the type the precious metal stores key on:
+    /// CreateKey(13, 1, ...)), as the UI's international spot market report names it.
+    /// </summary>
+    public enum CPPRECIOUSMETALGlobalInstrumentTypes
+    {
+        infotech_INTL_SPOT_PRICES_INSTRUMENT_INTLSPTOT = 1
+    }
 }

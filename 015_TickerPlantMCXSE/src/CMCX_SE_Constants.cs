@@ -214,7 +214,13 @@ namespace TickerPlant_MCX_SE
             INFOFEED_MCXSE_EQ_INST = 3,
 		    INFOFEED_MCXSE_DERIVATIVE_INST = 4,
             // the EQ delivery report (031) asks for MCX-SX equity under this name: the equity instrument (3)
-            INST_REPO = INFOFEED_MCXSE_EQ_INST
+            INST_REPO = INFOFEED_MCXSE_EQ_INST,
+            // the EQ pivot point report (031) asks for MCX-SX equity under this name (its comment gives 3), the stock
+            // trend (031) under the next: the equity instrument (3)
+            CURRENCY_FUTURES = INFOFEED_MCXSE_EQ_INST,
+            INSTRUMENT_OPTIONS = INFOFEED_MCXSE_EQ_INST,
+            // the F&O pivot point report (031) names the currency futures its rows carry (keyed as FAO touchlines) so
+            MCXSE_DERs_INSTRUMENTTYPE_FUTCUR = INFOFEED_MCXSE_FAO_INST
         }
 
         /// <summary>
@@ -241,7 +247,53 @@ namespace TickerPlant_MCX_SE
             TERMINAL_MCX_SE_TOUCHLINE_MSG_CODE = 1,
             TERMINAL_MCX_SE_INDEX_MSG_CODE = 2,
             TICK_TYPE1 = TERMINAL_MCX_SE_TOUCHLINE_MSG_CODE,
-            TICKER_INDEX = 3
+            TICKER_INDEX = 3,
+            // the event (VAS) message codes the portfolio market eye (031 CFrmProfileBasedMarketEye) switches on; the numbers of
+            // TickerPlant_Global's CGlobalConstants.TerminalVASMessageTypes, which its event requests send
+            TICKERPLANT_MCXSE_TOUCHLINE = TERMINAL_MCX_SE_TOUCHLINE_MSG_CODE,
+            TICKERPLANT_MCXSE_UPSIDE_GAP = 2,
+            TICKERPLANT_MCXSE_DOWNSIDE_GAP = 3,
+            TICKERPLANT_MCXSE_DAY_HIGH = 4,
+            TICKERPLANT_MCXSE_DAY_LOW = 5,
+            TICKERPLANT_MCXSE_WEEK52_HIGH = 6,
+            TICKERPLANT_MCXSE_WEEK52_LOW = 7,
+            TICKERPLANT_MCXSE_VOLUME_CROSS_OVER = 14,
+            TICKERPLANT_MCXSE_WEEK_HIGH = 37,
+            TICKERPLANT_MCXSE_WEEK_LOW = 38,
+            TICKERPLANT_MCXSE_MONTH_HIGH = 39,
+            TICKERPLANT_MCXSE_MONTH_LOW = 40,
+            TICKERPLANT_MCXSE_WEEK_VOLUME_CROSS_OVER = 41,
+            TICKERPLANT_MCXSE_NEAR_WEEK52_HIGH = 42,
+            TICKERPLANT_MCXSE_NEAR_WEEK52_LOW = 43,
+            TICKERPLANT_MCXSE_LIFE_TIME_HIGH = 46,
+            TICKERPLANT_MCXSE_LIFE_TIME_LOW = 47,
+            TICKERPLANT_MCXSE_INDEX_UPSIDE_GAP = 19,
+            TICKERPLANT_MCXSE_INDEX_DOWNSIDE_GAP = 20,
+            TICKERPLANT_MCXSE_INDEX_DAY_HIGH = 21,
+            TICKERPLANT_MCXSE_INDEX_DAY_LOW = 22,
+            TICKERPLANT_MCXSE_INDEX_WEEK52_HIGH = 23,
+            TICKERPLANT_MCXSE_INDEX_WEEK52_LOW = 24,
+            TICKERPLANT_MCXSE_INDEX_NEAR_WEEK52_HIGH = 44,
+            TICKERPLANT_MCXSE_INDEX_NEAR_WEEK52_LOW = 45,
+            TICKERPLANT_MCXSE_INDEX_LIFE_TIME_HIGH = 48,
+            TICKERPLANT_MCXSE_INDEX_LIFE_TIME_LOW = 49,
+            TICKERPLANT_MCXSE_FO_VOLUME_CROSS_OVER = 9,
+            TICKERPLANT_MCXSE_FO_OI_CROSS_OVER = 10,
+            TICKERPLANT_MCXSE_FO_UPSIDE_GAP = 15,
+            TICKERPLANT_MCXSE_FO_DOWNSIDE_GAP = 16,
+            TICKERPLANT_MCXSE_FO_DAY_HIGH = 17,
+            TICKERPLANT_MCXSE_FO_DAY_LOW = 18,
+            TICKERPLANT_MCXSE_FO_WEEK52_HIGH = 50,
+            TICKERPLANT_MCXSE_FO_WEEK52_LOW = 51,
+            TICKERPLANT_MCXSE_FO_LIFE_TIME_HIGH = 52,
+            TICKERPLANT_MCXSE_FO_LIFE_TIME_LOW = 53,
+            TICKERPLANT_MCXSE_FO_WEEK_HIGH = 54,
+            TICKERPLANT_MCXSE_FO_WEEK_LOW = 55,
+            TICKERPLANT_MCXSE_FO_MONTH_HIGH = 56,
+            TICKERPLANT_MCXSE_FO_MONTH_LOW = 57,
+            TICKERPLANT_MCXSE_FO_WEEK_VOLUME_CROSS_OVER = 58,
+            TICKERPLANT_MCXSE_FO_NEAR_WEEK52_HIGH = 59,
+            TICKERPLANT_MCXSE_FO_NEAR_WEEK52_LOW = 60
         }
 
         /// <summary>

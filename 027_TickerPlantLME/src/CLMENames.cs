@@ -67,4 +67,20 @@ namespace TickerPlant_LME
         public const int DATA_SIZE_THIRTY_ONE = 31;
         public const int DATA_SIZE_FIFTY_ONE = 51;
     }
+
+    /// <summary>
+    /// Session indicator of an LME scrip, as the feed numbers it (the intraday history window (031) and
+    /// the main program's LME toolbar read the same numbers: ring kerb 1, select 2, inter office 3,
+    /// report 4, administration (official) 5, ring (unofficial) 6, kerb 7).
+    /// </summary>
+    public enum LME_SessionTypes
+    {
+        LME_UnOfficial_Ring_Kerb = 1,
+        LME_SELECT = 2,
+        LME_Inter_Office = 3,
+        LME_REPORT = 4,
+        LME_Official = 5,
+        LME_Unofficial = 6,
+        LME_UnOfficial_Kerb = 7
+    }
 }

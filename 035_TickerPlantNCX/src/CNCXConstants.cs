@@ -24,7 +24,27 @@ namespace TickerPlant_NCX
         {
             TERMINAL_NCX_TOUCHLINE_MSG_CODE = 1,
             TERMINAL_NCXFAO_OPEN_INTEREST_INFO_MSG_CODE = 2,
-            TICK_TYPE1 = TERMINAL_NCX_TOUCHLINE_MSG_CODE
+            TICK_TYPE1 = TERMINAL_NCX_TOUCHLINE_MSG_CODE,
+            // the event (VAS) message codes the portfolio market eye (031 CFrmProfileBasedMarketEye) switches on; the numbers of
+            // TickerPlant_Global's CGlobalConstants.TerminalVASMessageTypes, which its event requests send
+            TICKERPLANT_NCX_TOUCHLINE = TERMINAL_NCX_TOUCHLINE_MSG_CODE,
+            TICKERPLANT_NCX_FO_VOLUME_CROSS_OVER = 9,
+            TICKERPLANT_NCX_FO_OI_CROSS_OVER = 10,
+            TICKERPLANT_NCX_FO_UPSIDE_GAP = 15,
+            TICKERPLANT_NCX_FO_DOWNSIDE_GAP = 16,
+            TICKERPLANT_NCX_FO_DAY_HIGH = 17,
+            TICKERPLANT_NCX_FO_DAY_LOW = 18,
+            TICKERPLANT_NCX_FO_WEEK52_HIGH = 50,
+            TICKERPLANT_NCX_FO_WEEK52_LOW = 51,
+            TICKERPLANT_NCX_FO_LIFE_TIME_HIGH = 52,
+            TICKERPLANT_NCX_FO_LIFE_TIME_LOW = 53,
+            TICKERPLANT_NCX_FO_WEEK_HIGH = 54,
+            TICKERPLANT_NCX_FO_WEEK_LOW = 55,
+            TICKERPLANT_NCX_FO_MONTH_HIGH = 56,
+            TICKERPLANT_NCX_FO_MONTH_LOW = 57,
+            TICKERPLANT_NCX_FO_WEEK_VOLUME_CROSS_OVER = 58,
+            TICKERPLANT_NCX_FO_NEAR_WEEK52_HIGH = 59,
+            TICKERPLANT_NCX_FO_NEAR_WEEK52_LOW = 60
         }
 
         public enum TerminalNCXAdditionalMsgTypes : int

@@ -12,7 +12,9 @@ namespace TickerPlant_BSECOM
 		public enum InfoFeedBSECOMInstrumentTypes
 		{
 			INFOFEED_BSECOM_FAO_INST 		=		1,
-			INFOFEED_BSECOM_SPOT_INST		=		2			
+			INFOFEED_BSECOM_SPOT_INST		=		2,
+			// The futures and options type under the name the portfolio search (031) gives it.
+			InfoFeedBSECOMInstrumentTypes_FUT = INFOFEED_BSECOM_FAO_INST
 		}
 		/// <summary>
 		/// Message codes 1 to 12 as carried in the feed. Changing a value breaks matching against

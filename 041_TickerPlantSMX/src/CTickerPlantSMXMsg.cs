@@ -267,6 +267,11 @@ namespace TickerPlant_SMX
         public int m_nStrikePrice;
         public byte[] m_btOptionType = new byte[3];
         public int m_nRecordNo;
+        // The contract's instrument id, underlying group and display symbol that the portfolio search (031)
+        // lists, sized as the SMX touchline carries them (31 and 26 bytes).
+        public int m_nInstrumentId;
+        public byte[] m_btUnderlyingGroup = new byte[26];
+        public byte[] m_btDisplaySymbol = new byte[31];
     }
 
     /// <summary>
@@ -288,6 +293,9 @@ namespace TickerPlant_SMX
             m_objSMXFAOScripDetail.m_nContractExpiry = f_objTickerPlantSMXScripInfo.m_objSMXFAOScripDetail.m_nContractExpiry;
             m_objSMXFAOScripDetail.m_nStrikePrice = f_objTickerPlantSMXScripInfo.m_objSMXFAOScripDetail.m_nStrikePrice;
             m_objSMXFAOScripDetail.m_nRecordNo = f_objTickerPlantSMXScripInfo.m_objSMXFAOScripDetail.m_nRecordNo;
+            m_objSMXFAOScripDetail.m_nInstrumentId = f_objTickerPlantSMXScripInfo.m_objSMXFAOScripDetail.m_nInstrumentId;
+            Buffer.BlockCopy(f_objTickerPlantSMXScripInfo.m_objSMXFAOScripDetail.m_btUnderlyingGroup, 0, m_objSMXFAOScripDetail.m_btUnderlyingGroup, 0, 26);
+            Buffer.BlockCopy(f_objTickerPlantSMXScripInfo.m_objSMXFAOScripDetail.m_btDisplaySymbol, 0, m_objSMXFAOScripDetail.m_btDisplaySymbol, 0, 31);
             Buffer.BlockCopy(f_objTickerPlantSMXScripInfo.m_objSMXFAOScripDetail.m_btOptionType, 0, m_objSMXFAOScripDetail.m_btOptionType, 0, 3);
         }
     }

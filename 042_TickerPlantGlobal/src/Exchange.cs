@@ -9,6 +9,12 @@ namespace TickerPlant_Global
     {
         MCX = 2,
         NSECM = 4,
-        NCSECD = 35
+        NCSECD = 35,
+        // The option strategy window's (031 CFrmOptionStrategy) names: NSE F&O 4 and NSE currency 35 (the ids its
+        // exchange combo sets), DGCX 10 and ACE 60 (ENUM_TICKERPLANT_SEGMENT_ID).
+        NSEFO = 4,
+        NSECUR = 35,
+        DGCX = 10,
+        AC = 60
     }
 }

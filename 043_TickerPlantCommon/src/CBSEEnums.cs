@@ -26,7 +26,13 @@ namespace TickerPlant_Common
     /// </summary>
     public enum EnumInstrumentId
     {
-        EQINDEX = 1
+        EQINDEX = 1,
+        // A DGCX contract's instrument id as the portfolio search (031) names it: futures 1 (the id the DGCX
+        // store takes for futures); no file gives the others: options 2, spot 3, spread 4.
+        FUTURES = 1,
+        OPTIONS = 2,
+        SPOT = 3,
+        SPREAD = 4
     }
 
     /// <summary>

@@ -114,6 +114,28 @@ namespace TickerPlant_Common
             INSTRUMENT_SPOT = 4
         }
 
+        // Instrument types of the arbitrage watch's keys, as the feed numbers them within a segment (InstrumentType above):
+        // NSE/BSE cash 1, NSE stock and index futures 2, currency futures 1 (MCX-SX, NSE currency); on the TP contributors'
+        // segment the spot 1 and the forward 2 (CTPContributorsConstants.TP_INSTRUMENT_TYPE_INDEX_FORWARD).
+        public enum InstrumentTypes
+        {
+            CAPITAL_MKT = 1,
+            FUTSTK = 2,
+            FUTIDX = 2,
+            FUTCUR = 1,
+            SPOT_ME = 1,
+            FWD_ME = 2
+        }
+
+        // Message codes the arbitrage watch checks, as the exchange parts number them: the touchline 1 and the open
+        // interest 3 (TERMINAL_NSEFAO_OPEN_INTEREST_INFO_MSG_CODE, TERMINAL_NCDEX_OPEN_INTEREST_MSG_CODE).
+        public enum MESSAGE_CODE
+        {
+            TT_TOUCHLINE_REC = 1,
+            TT_NSE_OPEN_INTEREST = 3,
+            TT_NCDEX_OPEN_INTEREST = 3
+        }
+
         /// <summary>
         /// Log flag handed (as short) to CErrorLog.WriteLog: ERROR goes to the application log (1).
         /// </summary>
@@ -135,14 +157,63 @@ namespace TickerPlant_Common
         public const int MARKETWATCH_ONETWOZEROTWO = 1202;
         public const int MARKETWATCH_ONETWOZEROTHREE = 1203;
         public enum eMSG_TYPES { CSH_TYPE = 1 }
+        // Log flags the market watch (031) hands as CCommonConstants.LOGLEVEL.ERROR / INFO: the UI log (flag 3).
+        public enum LOGLEVEL { ERROR = 3, INFO = 3 }
         // The EQ delivery report (031) also names the cash segments: BSE 3, NSE 4, MCX-SX 34 (the feed's segment ids).
-        public enum InfoFeedSegmentId { MCX = 2, SPOT = 47, BSE = 3, NSE = 4, EXCHANGE_ID_MCX_SX = 34 }
+        // BSE_CASH, NSE_CASH, MCX_SX_CDS: the EQ pivot point report's (031) names of its three exchanges' segments (the
+        // segments its exchange combo lists: 3, 4, 34); BSE_EQUITIES, NSE_CAPITAL, MCX_SX_EQUITIES: the stock trend's.
+        public enum InfoFeedSegmentId { MCX = 2, SPOT = 47, BSE = 3, NSE = 4, EXCHANGE_ID_MCX_SX = 34,
+            BSE_CASH = BSE, NSE_CASH = NSE, MCX_SX_CDS = EXCHANGE_ID_MCX_SX, BSE_EQUITIES = BSE, NSE_CAPITAL = NSE, MCX_SX_EQUITIES = EXCHANGE_ID_MCX_SX,
+            // The market watch's (031) NSE currency derivatives segment (35, TER_MSGSEGMENT_NCX), whose OPTFUT rows keep their key.
+            CDS = 35,
+            // The NSE and BSE commodity segments (68, 69) under the names the portfolio search (031) gives them.
+            InfoFeedNSECOMFAOSegmentID = 68, InfoFeedBSECOMFAOSegmentId = 69,
+            // The option calculator's (031) names of the segments of its keys: NSE (4), NSE currency (35), MCX-SX (34) and
+            // NCDEX (9). Its NFO keys (nine fields, the contract at the ninth) are of no segment this feed sends (the NSE
+            // F&O keys of this feed come on 4, with seven fields): no file gives its id, -4 matches no message.
+            NSE_EQ = NSE, NFO = -4, NSE_CDS = CDS, MCX_SX = EXCHANGE_ID_MCX_SX, NCX_NCDEX = 9,
+            // The F&O pivot point report's (031) names of its two exchanges' segments: NSE F&O (4) and MCX-SX (34).
+            SEGMENTID_NSE = NSE, SEGMENTID_MCX_SE_FNO = EXCHANGE_ID_MCX_SX }
+        // The F&O pivot point report's (031) request: its market filter (tag 1040, as the pivot windows send it: live 1,
+        // historical 2), and the export privilege it checks (19, 5: CUIFunctions' export check). No file gives them.
+        public enum InfoFeedCommonFilterDescriptors { COMMON_FILTER_MARKET = 1040 }
+        public enum InfoFeedMarkets { INFOFEED_NSE_EQ_REALTIME = 1, INFOFEED_NSE_EQ_BHAV = 2 }
+        public enum UserPrivilegeStatus { UMPC_PRIVILEGE_CTCL = 19 }
+        public enum UIUserPrivilegeMapIds { UMPC_PRIVILEGE_TERMINAL_EXPORT_OPTION_ALLOWED = 5 }
         // The log flag the EQ delivery report (031) hands as TP_ERROR_ENUM_TYPE.TP_ERROR_CLIENT_SEVERITY: the UI log (flag 3).
         public static class TP_ERROR_ENUM_TYPE { public const short TP_ERROR_CLIENT_SEVERITY = 3; }
-        public enum InfoFeedGlobalInstrumentTypes { GBL_INSTRUMENT_TYPE_INTL_SPOT = 1, InfoFeedGlobalInstrumentTypes_INDEX = 1 }
+        public enum InfoFeedGlobalInstrumentTypes { GBL_INSTRUMENT_TYPE_INTL_SPOT = 1, InfoFeedGlobalInstrumentTypes_INDEX = 1, infotech_GLOBALINTERNET_INSTRUMENT_INTLSPOT_INTLMARKETREPORT = GBL_INSTRUMENT_TYPE_INTL_SPOT }
         // The NAV report's chart key of a mutual fund row: the feed's mutual fund segment (28, CMarketSegment.MFSCHEME),
         // and the index instrument type above (1). No file gives them.
         public enum InfoFeedGlobalSegmentTypes { InfoFeedGlobalSegmentTypes_MUTUALFUND = 28 }
+
+        // The international spot market report's request: the international spot segment (13, TER_MSGSEGMENT_INTLSPOT)
+        // and its filter field for the newest time stamp of the last reply (1195, as every report sends it).
+        public const int infotech_SEGMENT_INTLSPOT = (int)TerminalMessageSegment.TER_MSGSEGMENT_INTLSPOT;
+        public enum InfoFeedGlobalFilterParameters { IN_NCDEXSB_QUOTES_inLastUpdateTime = 1195 }
+
+        // The equity market turnover window's segments and instruments (the feed's: NSE 4, BSE 3, NSE currency 35;
+        // equity 1, NSE F&O 2, BSE index 5, currency futures 1); no file gives the NSE currency "equity" type, taken
+        // as the currency futures' 1. Its log flag (NONFATAL: the UI log, 3, as TickerPlant_UI's ERROR_TYPE) and the
+        // heading placeholder and message box caption the other windows write out ("Enter Heading Here", "Ticker MVT™").
+        public enum SEGMENT_TYPE
+        {
+            BSE_CAPITAL_MARKET = TerminalMessageSegment.TER_MSGSEGMENT_BSEEQ,
+            NSE_CAPITAL_MARKET = TerminalMessageSegment.TER_MSGSEGMENT_NSEEQ,
+            NSE_CURRENCY = TerminalMessageSegment.TER_MSGSEGMENT_NCX
+        }
+        public enum INSTRUMENT_TYPE
+        {
+            INSTRUMENT_TYPE_NSE_CAPITAL_MARKET_EQUITY = InstrumentType.EQUITY,
+            INSTRUMENT_TYPE_NSE_CAPITAL_MARKET_FNO = InstrumentType.FUTUREOPTION,
+            INSTRUMENT_TYPE_BSE_CAPITAL_MARKET_EQUITY = InstrumentType.EQUITY,
+            INSTRUMENT_TYPE_BSE_CAPITAL_MARKET_INDEX = 5,
+            INSTRUMENT_TYPE_NSE_CURRENCY_EQUITY = InstrumentType.CURRENCYFUTURES,
+            INSTRUMENT_TYPE_NSE_CURRENCY_FUTURE = InstrumentType.CURRENCYFUTURES
+        }
+        public enum ERROR_TYPE { NONFATAL = 3 }
+        public const string ENTERHEADING = "Enter Heading Here";
+        public const string TICKERPLACE_MVT = "Ticker MVT™";
 
         /// <summary>
         /// Place of a contract among the expiries of its symbol: near 1, mid (next) 2, far 3, as the
@@ -156,8 +227,117 @@ namespace TickerPlant_Common
             // The same places under the names the market watch, arbitrage watch and portfolio search (031) use.
             NEAR_MONTH = 1,
             NEXT_MONTH = 2,
-            FAR_MONTH = 3
+            FAR_MONTH = 3,
+            // The arbitrage watch (031) names the near and mid month MID_MONTH, and the two months of its open
+            // interest columns (1M OI, 2M OI) CurrentMonthContractClosePrice and NextMonthContractClosePrice.
+            MID_MONTH = 2,
+            CurrentMonthContractClosePrice = 1,
+            NextMonthContractClosePrice = 2,
+            // The same places as the volume profile, scrip watch and portfolio search (031) name them.
+            CURRENT = 1,
+            NEXT = 2,
+            FURTHER = 3,
+            // A single option contract: the market watch's (031) Excel keys mark it N3; no file gives it: a value of its own,
+            // past the three expiries.
+            OPTIONS_SINGLE = 4,
+            // The volume profile (031) also reads the feed's segment ids and their instrument types under this
+            // name, as the exchange parts number them: NSE 4 (equity 1, derivatives 2), BSE 3 (equity 1),
+            // MCX 2 (futures 1, spot 2), NCDEX 9, COMEX 5, NYMEX 8 (futures 1), CBOT 48 (commodity futures 2),
+            // NCX 35 (FAO 1; options 2: no file gives it), MCX-SX 34 (FAO 1, derivatives 4), DGCX 10 (FNO 2),
+            // CME 49 (FAO 1; options 2: no file gives it).
+            NSEEQ = 4,
+            NSEEQ_INSTRU = 1,
+            NSEEQ_FUTURE = 2,
+            BSEEQ = 3,
+            BSEEQ_INSTRU = 1,
+            MCXFO = 2,
+            MCXFO_FUTURE = 1,
+            MCXFO_SPOT = 2,
+            NCDEXFO = 9,
+            NCDEXFO_FUTURE = 1,
+            COMEXFO = 5,
+            COMEXFO_FUTURE = 1,
+            NYMEXFO = 8,
+            NYMEXFO_FUTURE = 1,
+            CBOTFO = 48,
+            CBOTFO_FUTURE = 2,
+            NCEXFO = 35,
+            NCEXFO_FUTURE = 1,
+            NCEXFO_OPTION = 2,
+            MCXSE = 34,
+            MCXSEFO_FUTURE = 1,
+            MCXSE_DERIVATIVE = 4,
+            DGCXFO = 10,
+            DGCXFO_FUTURE = 2,
+            CMEFO = 49,
+            CMEFO_FUTURE = 1,
+            CMEFO_OPTION = 2,
+            // The near, next and far places under the other names the portfolio search (031) gives them.
+            NEAR = 1, FAR = 3,
+            Near = 1, Next = 2, Far = 3,
+            NearContract = 1, NextContract = 2, FarContract = 3,
+            NEARCONTRACT = 1, NEXTCONTRACT = 2, FARCONTRACT = 3,
+            ContractType_Near = 1, ContractType_Next = 2, ContractType_Far = 3,
+            CONTRACT_NEAR = 1, CONTRACT_NEXT = 2, CONTRACT_FAR = 3,
+            CONTRACT_TYPE_NEAR = 1, CONTRACT_TYPE_NEXT = 2, CONTRACT_TYPE_FAR = 3,
+            ENUM_NEAR = 1, ENUM_NEXT = 2, ENUM_FAR = 3,
+            // The composite share portfolio (031) names the three places after the contracts it keeps them for
+            // (no file gives the pairing: near, next, far in that order).
+            futidx = 1, optidx = 2, optstk = 3
         }
+
+        // The portfolio search's (031) names. Its list columns' data type (only a tag: no file gives numbers).
+        public enum DataType { CHAR = 0, FLOAT = 1 }
+        // The third field of a list row's key, as every scrip row writes 1 and every index row 2: BSE F&O,
+        // BCX, BSE-INX scrips 1, BFX indices 2; DGCX FNO scrips 1, its underlyings 2.
+        public enum CALLER_TYPE { BSEFO = 1, BCXFO = 1, BSEINX = 1, BFXINDEX = 2 }
+        public enum EnumInstrumentType { DGCX_DGCXFNOSCRIPINFO = 1, DGCX_DGCXFNOUNDERLYINGSCRIPS = 2 }
+        // A BFX contract's instrument id: future 1, option 2, spot (FX index) 3, spread 4, as EnumInstrumentId
+        // numbers the DGCX ones (no file gives them).
+        public enum INSTRUMENT_STATES
+        {
+            INSTRUMENT_STATES_BFX_FUTIDX = 1,
+            INSTRUMENT_STATES_BFX_INDOPT = 2,
+            INSTRUMENT_STATES_BFX_FXIDX = 3,
+            INSTRUMENT_STATES_BFX_SPOT = 3,
+            INSTRUMENT_STATES_BFX_SPDIDX = 4
+        }
+        // An ICE Europe contract's session indicator (no file gives the numbers; the list shows nothing of it).
+        public enum TP_ICEEUROPE_SESSIONINDICATOR
+        {
+            TP_ICEEUROPE_PHYSICAL_SETTELMENT = 1,
+            TP_ICEEUROPE_CASH_SETTELMENT = 2,
+            TP_ICEEUROPE_BASIS = 3
+        }
+        // The market type an MCX-SX breadth row's key carries in a scrip key's place: the normal market (1).
+        public enum FeedMarketType { eMCXSE = 1 }
+        // What a profile file's MarketWatch/Ticker attribute is set to when the profile named there is removed.
+        public const string NONE = "NONE";
+
+        // Return codes of the volume profile's (031) own steps: success 0, failure -1, as SUCCESS/FAILURE below.
+        public const short LORVADEX_RETURN_SUCCESS = 0;
+        public const short LORVADEX_RETURN_FAILURE = -1;
+
+        // Message codes the volume profile (031) checks on a broadcast: the touchline 1 and the open interest 3,
+        // as MESSAGE_CODE gives them.
+        public enum ProjectProtocolMsgCode
+        {
+            PR_PPC_TOUCHLINE = 1,
+            PR_PPC_OPENINTEREST = 3
+        }
+
+        // The volume profile's (031) always-on-top state kept in its saved tab index: on 0, off 1 (its
+        // SetAttributes reads 0 as checked, 1 as cleared).
+        public enum HighLightStatus
+        {
+            YES = 0,
+            NO = 1
+        }
+
+        // Key values the volume profile (031) hands the NCDEX futures key: no strike (0, futures carry none)
+        // and the normal market type 'N', the market type the NCDEX scrip store builds its keys with.
+        public const int PREDEFINE_VALUE_FOR_NO_STRIKE_PRICE = 0;
+        public const byte PREDEFINE_VALUE_FOR_NORMAL_INSTRUMENT_TYPE = (byte)'N';
 
         /// <summary>
         /// Setting codes of the chart parameter string (CUIFunctions.GetChartParamString and
@@ -324,6 +504,48 @@ namespace TickerPlant_Common
         /// it at logon; it starts at 0 (as NorbeRa's copy of this class holds it).
         /// </summary>
         public static int TICKERPLANT_TIME_ZONE_OFFSET = 0;
+
+        // The segments and instrument types of the EQ pivot point report's (031) reply rows, as it requests them (the
+        // InfoFeedSegmentId above and the equity instrument of each): NSE 4 / 1, BSE 3 / 1, MCX-SX 34 / 3. Each row's key
+        // is made as an equity touchline's of that exchange.
+        public enum TICKERPLANT_EXCHANGE_SEGMENT { BSECM = 3, NSEFO = 4, MCXSX = 34 }
+        public enum TICKERPLANT_INSTRUMENT_TYPE { NSEFUTSTK = 1, BSEEQUITY = 1, MCXSX_EQ_FUT = 3 }
+
+        // The bulk deal windows (031 CFrmOnlineBulkDeal, CFrmFAOBulkDeal). Their keys start with the feed's segment id
+        // (MajorTag: MCX 2, BSE cash 3, NSE cash 4, NCDEX 9, MCX-SX 34, NSE currency 35) and its instrument type (the
+        // minor tag: NSE equity 1, derivatives 2; MCX-SX currency futures 1, equity 3, derivatives 4), as 046 builds
+        // them with the exchange parts' CreateKey. eFilterMode and eExpiry_Type are the codes of their filter lists,
+        // in the list's order (the online window's FillFilter reads a saved 0..5 in this order); near, next and far
+        // are 0, 1, 2 as the main program's expiry lookup numbers a contract's place among its symbol's expiries.
+        // eTP_Generic_Exchanges: the F&O window's exchange numbers (1 NSE, 2 MCX, 3 NCDEX, 6 NSE currency; 4 and 5
+        // are the two MCX-SX lists). TICKERPLANT_SEGMENT_IDS / TICKERPLANT_INST_SUB_TYPES: the F&O window's unwired
+        // single-exchange selector; the feed's segments (NSE 4, MCX-SX 34, NSE currency 35, ICEX 66 as EnumExchange); MCX-SX
+        // F&O stands beside MCX-SX currency as a case of its own, and no file gives it a segment: a number no
+        // segment uses. Its instrument types are MCX-SX's (currency futures 1, derivatives 4); options: no file gives it, 2.
+        public enum MajorTag { MCX = 2, BSECM = 3, NSECM = 4, NCDEX = 9, MCXSX = 34, NSECD = 35 }
+        public static class NSECM { public enum eMinorTag { TICK_BY_TICK = 1, OPEN_INTEREST = 2 } }
+        public static class MCXSX { public enum eMinorTag { TICK_BY_TICK_USD = 1, TICK_BY_TICK = 3, OPEN_INTEREST = 4 } }
+        public enum eFilterMode { NEAR = 0, NEXT = 1, FAR = 2, FUTURE = 3, OPTION = 4, Equity = 5 }
+        public enum eExpiry_Type { TP_EXPIRY_NEAR = 0, TP_EXPIRY_NEXT = 1, TP_EXPIRY_FAR = 2, TP_EXPIRY_FUTURE = 3, TP_EXPIRY_OPTION = 4 }
+        public enum eTP_Generic_Exchanges { TP_NSE = 1, TP_MCX = 2, TP_NCDEX = 3, TP_NSE_CURRENCY = 6 }
+        public enum TICKERPLANT_SEGMENT_IDS { SEGMENT_ID_NSEFO = 4, SEGMENT_ID_MCXSXCURFO = 34, SEGMENT_ID_NCXFO = 35, SEGMENT_ID_ICEXFO = 66, SEGMENT_ID_MCXSXFO = -34 }
+        public enum TICKERPLANT_INST_SUB_TYPES { INST_FEED_FUTURE = 1, INST_FEED_OPTION = 2, INST_FEED_FUTURE_OPTION = 4 }
+
+        // The scrip watch's (031) segments and instrument types of the futures keys it moves to the near, next or far
+        // contract, as the feed numbers them (InfoFeedSegmentId): NSE 4 (F&O 2), MCX 2 (futures 1), NCDEX 9 (futures 1),
+        // COMEX 5 and NYMEX 8 (futures 1), NCX 35 (futures 1), DGCX 10 (FNO 2), CME 49 (FAO 1, IRD 2), MCX-SX 34 (FAO 1,
+        // IRD 2). No file gives the CME IRD segment apart from the CME's: -49, as SEGMENT_ID_MCXSXFO (-34) stands apart
+        // from MCX-SX. SEGMENT_ID_NCSNADL, the fourth segment whose tick watch history is asked for by date: no file
+        // gives it; -1, which no segment id matches.
+        public enum Segment { NSECM = 4, MCX = 2, NCDEX = 9, COMEX = 5, NYMEX = 8, NCX = 35, DGCX = 10, CME = 49, CME_IRD = -49, MCX_SX = 34 }
+        public enum EquityInstrumentType { DEFAULT = 2 }
+        public enum MCXInstrumentType { DEFAULT = 1, IRD = 2 }
+        public enum NCDEXInstrumentType { DEFAULT = 1 }
+        public enum CommodityInstrumentType { DEFAULT = 1 }
+        public enum NCXInstrumentType { DEFAULT = 1 }
+        public enum DGCXInstrumentType { FUTURE = 2 }
+        public enum CMEInstrumentType { FAO = 1, IRD = 2 }
+        public const int SEGMENT_ID_NCSNADL = -1;
 
         // Grid and DataSet columns that the windows of TickerPlant_UI read as CCommonConstants.TERMINAL_COLUMN_*
         // (the same names in TickerPlant_UI's frmUIBase and CUIConstants hold the same texts).

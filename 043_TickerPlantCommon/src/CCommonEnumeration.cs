@@ -24,5 +24,13 @@ namespace TickerPlant_Common
             INST_TYPE_BOND = 4,
             INST_TYPE_FX_OPTION = 5
         }
+
+        /// <summary>
+        /// Log flag the option calculator (031) hands for a failure: the UI log (flag 3), where the windows log.
+        /// </summary>
+        public enum enumLOGTYPE
+        {
+            EXCEPTION = 3
+        }
     }
 }

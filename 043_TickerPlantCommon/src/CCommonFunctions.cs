@@ -936,6 +936,16 @@ namespace TickerPlant_Common
         /// segment gives "".
         /// </summary>
         /// <summary>
+        /// A server file path as the attachment download services take it in their query string (the research
+        /// report's ReportsAttachmentPath, the news windows' AttachmentPath): its ASCII bytes encrypted with the
+        /// product's TickerPlantCrypt, in Base64, escaped for a URL.
+        /// </summary>
+        public static string Encrypt(string f_strText)
+        {
+            return Uri.EscapeDataString(Convert.ToBase64String(Crypt.TickerPlantCrypt.Encrypt(Encoding.ASCII.GetBytes(f_strText))));
+        }
+
+        /// <summary>
         /// Type-to-find in a report grid: the key typed moves the selection to the next row (after the
         /// current one, wrapping round) whose f_strColumnName cell starts with that character, ignoring case.
         /// The grid windows call it from their grid's KeyPress handler.

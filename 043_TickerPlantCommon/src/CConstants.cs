@@ -16,6 +16,42 @@ namespace TickerPlant_Common
         public const int SEGMENT_NMCE = 15;
         public const int SEGMENT_BSECOM = 69;
         public const char SPILT_STRG_FILTEER = '|';
+        // The parity calculator (TickerPlant_UI): the small numbers it counts and compares with, the separator of
+        // its saved gold and silver constants ("|" between the two, "-" between the values of one).
+        public const int INT_MINUS_ONE = -1;
+        public const int INT_ZERO = 0;
+        public const int INT_ONE = 1;
+        public const int INT_TWO = 2;
+        public const int INT_THREE = 3;
+        public const int INT_FOUR = 4;
+        public const string PIPE = "|";
+        public const string STR_HIPHEN = "-";
+        // The commodity active contracts window (TickerPlant_UI): its request's "|field=value|" pairs (as every filter
+        // string writes them), the instrument names of its rows (FUTCOM for MCX and NMCE, FUTURE for COMEX, CBOT and
+        // DCE, as the scrip stores and the unusual-crashers window name them) and the feed instrument types of the keys
+        // it builds (1 for futures; LME metal 1, plastic 2, steel 3, as ENUM_LME_INSTRUMENTTYPE of TickerPlant_UI).
+        public const char TERMINAL_FIELD_TERMINATOR = '|';
+        public const char TERMINAL_EQUALTO = '=';
+        public const string TERMINAL_MCX_INSTRUMENT_FUTCOM_BUSINESS_NAME = "FUTCOM";
+        public const string TERMINAL_NMCE_INSTRUMENT_FUTCOM_BUSINESS_NAME = "FUTCOM";
+        public const string TERMINAL_COMEX_INSTRUMENT_FAO_BUSINESS_NAME = "FUTURE";
+        public const string TERMINAL_CBOT_INSTRUMENT_FUTURE_BUSINESS_NAME = "FUTURE";
+        public const string TERMINAL_DCE_INSTRUMENT_FAO_BUSINESS_NAME = "FUTURE";
+        public const int TERMINAL_MCX_INSTRUMENT_TYPE_FUTCOM = 1;
+        public const int ENUM_LORVADEX_FEED_INSTRTYPE_NCDEX_FUT = 1;
+        public const int ENUM_LORVADEX_FEED_INSTRTYPE_IDX = 1;
+        public const int ENUM_LORVADEX_FEED_INSTRTYPE_NMCE_FUTCOM = 1;
+        public const int ENUM_LORVADEX_FEED_INSTRTYPE_CBOT_FUTURE = 1;
+        public const int ENUM_LORVADEX_FEED_INSTRTYPE_ACE_FUT = 1;
+        public const int ENUM_LORVADEX_FEED_INSTRTYPE_LME_METAL = 1;
+        public const int ENUM_LORVADEX_FEED_INSTRTYPE_LME_PLASTIC = 2;
+        public const int ENUM_LORVADEX_FEED_INSTRTYPE_LME_STEEL = 3;
+        // The stock trend's (TickerPlant_UI) log flags: the UI log (flag 3), where the UI's windows log.
+        public static class ERROR_LEVELS
+        {
+            public const short LEVEL_LOW = 3;
+            public const short LEVEL_MEDIUM = 3;
+        }
         public enum ENUM_BOOL
         {
             FALSE = 0,
@@ -39,6 +75,9 @@ namespace TickerPlant_Common
         public const Int16 VERY_LARGE_RECSIZE_ERRORLOG = 1;
         public const Int16 ERROR_LOG = 1;
         public const Int16 FEED_ERROR_LOG = 1;
+        // The option calculator's (TickerPlant_UI) log flags: the UI log (flag 3), where the UI's windows log.
+        public const Int16 VAL_FUNCTION_LEV_1 = 3;
+        public const Int16 VAL_FUNCTION_LEV_3 = 3;
 
         /// <summary>
         /// DCE scrip store: its segment (57) and FAO instrument type (1), the instrument names and
@@ -67,6 +106,13 @@ namespace TickerPlant_Common
         public const Int16 TRUE = 1;
         public const Int16 FALSE = 0;
         public const Int16 ERROR = -1;
+
+        // The market watch (031): the first field of a row's Tag, 1 for the ordinary rows (BUY, the ones whose depth opens)
+        // and 2 for the others (SELL), as its row kinds (CGlobalVariables.enumListViewType NORMAL 1, COMPACT 2) number them;
+        // and the log flag of its own and the main program's failures (LOG_ERROR): the application log (flag 1).
+        public const int BUY = 1;
+        public const int SELL = 2;
+        public const Int16 LOG_ERROR = 1;
 
         /// <summary>
         /// MCX-SX stores: the same codes and answers under their C_ and YES/NO names, the zero the
@@ -161,5 +207,7 @@ namespace TickerPlant_Common
         // (the same texts as the windows' own names for them).
         public const string TERMINAL_COLUMN_NSTRIKE_PRICE = "nStrikePrice";
         public const string TERMINAL_COLUMN_COMMODITY_SPOT_PRICE = "COMMODITY_SPOT_PRICE";
+        // The portfolio search's (TickerPlant_UI) zero: the FT code of an empty record and its success return.
+        public const int ZERO = 0;
     }
 }

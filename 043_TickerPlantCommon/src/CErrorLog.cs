@@ -13,6 +13,16 @@ namespace TickerPlant_Common
 		public const short ERR_MED = 3;
 
 		/// <summary>
+		/// Log flag of the Bangladesh report's (031) request failures: the application log (flag 1), as its other catches write.
+		/// </summary>
+		public const short ERR_FROM_PROGRAM = 1;
+
+		/// <summary>
+		/// Log flag of the volume profile's (031) and the main program's data-layer failures: the UI log (flag 3).
+		/// </summary>
+		public const short LOG_LEVEL_ERROR = 3;
+
+		/// <summary>
 		/// One shared lock object for all threads, so WriteLog and WriteSuccessLog never write to a
 		/// file at the same time.
 		/// </summary>
@@ -52,6 +62,17 @@ namespace TickerPlant_Common
 			public const short MEDIUM = 1;
 		}
 
+		// The same level as the bulk deal windows (031 family 04) name it: ERROR_LEVEL.HIGH, Levels.m_LEV_ERROR.
+		public static class ERROR_LEVEL
+		{
+			public const short HIGH = 1;
+		}
+
+		public static class Levels
+		{
+			public const short m_LEV_ERROR = 1;
+		}
+
 		// Log flags the fair value calculator hands as (Int16)CErrorLog.SEVERITY.Error / .Informational:
 		// the UI log (flag 3), where the UI's windows log.
 		public enum SEVERITY : short
@@ -85,6 +106,25 @@ namespace TickerPlant_Common
 			Exception = 3
 		}
 
+		// Log flag of the scrip watch's (031) failures, handed (as short) as SeverityLevel.VERY_ERROR_1: the UI
+		// log (flag 3), where the UI's windows log.
+		public enum SeverityLevel
+		{
+			VERY_ERROR_1 = 3
+		}
+
+		// Log flag of the parity calculator's (031) failures, handed (as short) as ErrorLogType.Error and
+		// MessageTypeShortCode.Error: the UI log (flag 3), where the UI's windows log.
+		public enum ErrorLogType
+		{
+			Error = 3
+		}
+
+		public enum MessageTypeShortCode
+		{
+			Error = 3
+		}
+
 		public enum eLogErrorType
 		{
 			S = 1
@@ -116,6 +156,11 @@ namespace TickerPlant_Common
 		public const short ERROR_LOG_ERROR_LEVEL01 = 1;
 		public const short ERROR_LOG_ERROR_LEVEL03 = 3;
 
+		// The same two levels as the bank (LAS) report names them: _nErrLevel1 the application log (flag 1),
+		// _nErrLevel3 the UI log (flag 3).
+		public const short _nErrLevel1 = 1;
+		public const short _nErrLevel3 = 3;
+
 		/// <summary>
 		/// Severity passed as the log flag: eERROR goes to the common error log (flag 2),
 		/// E_IMPORTANT to the application log (flag 1).
@@ -134,6 +179,31 @@ namespace TickerPlant_Common
 		{
 			TERMINAL_LOG = 1,
 			TRADE_LOG = 12
+		}
+
+		// Log flags the EQ pivot point report (031) hands (as short) for its failures: the UI log (flag 3).
+		public enum ENUM_ERROR_TYPE
+		{
+			ERROR_NORMAL_REPORT = 3,
+			ERROR_DASHBOARD_HEADLINES = 3
+		}
+
+		// Log flags of the arbitrage watch's and stock trend's failures, handed (as short) as CErrorLog.ERRORTYPE.*:
+		// the UI log (flag 3), where the UI's windows log.
+		public enum ERRORTYPE
+		{
+			ERROR = 3,
+			EXCEPTION = 3,
+			Error = 3,
+			Warning = 3
+		}
+
+		// Log flags handed (as short) as CErrorLog.ErrorType.*: the market watch's menu failures (Critical) to the UI
+		// log (flag 3); the main program's broadcast-request failures (LOG_ERROR) to the application log (flag 1).
+		public enum ErrorType
+		{
+			Critical = 3,
+			LOG_ERROR = 1
 		}
 
 		/// <summary>

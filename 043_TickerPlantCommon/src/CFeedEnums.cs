@@ -38,7 +38,9 @@ namespace TickerPlant_Common
         INSTRTYP_BSE_EQ = 1,                // BSE equities
         INSTRTYP_BSE_ANNOUNCEMENT = 4,      // BSE announcements (what CTerminalBSEAnnouncementMsg reports)
         FUTURES_OPTIONS_TYPE = 1,           // MCX-SX currency futures and options
-        INTEREST_RATE_FUTURES_OPTIONS_TYPE = 2  // MCX-SX interest rate futures (IRD)
+        INTEREST_RATE_FUTURES_OPTIONS_TYPE = 2, // MCX-SX interest rate futures (IRD)
+        INSTRUMENT_TYPE_FUTURES = 1,        // futures (the arbitrage watch, 031), as FAO
+        INSTRUMENT_TYPE_CDS = 1             // currency futures, as InstrumentType.FUTCUR
     }
 
     public enum InstrumentType
@@ -53,7 +55,11 @@ namespace TickerPlant_Common
         SPOT = 2,                           // ICEX spot
         INSTRUMENT_TYPE_METAL = 1,          // LME metal, plastic and steel
         INSTRUMENT_TYPE_PLASTIC = 2,
-        INSTRUMENT_TYPE_STEEL = 3
+        INSTRUMENT_TYPE_STEEL = 3,
+        // CCIL's government securities (its NDS-OM type, 1) and treasury bills (its CROMS type, 8), as the
+        // portfolio search (031) labels them.
+        INST_GS = 1,
+        INST_TB = 8
     }
 
     /// <summary>

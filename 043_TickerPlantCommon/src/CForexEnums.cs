@@ -39,7 +39,15 @@ namespace TickerPlant_Common
         // tools group (1, the first of its list).
         INT_NSECM_CASH = 1,
         INT_NSECM_FUTURE = 2,
-        INT_TERMINAL_TOOLS_WINDOW_EXPORT_TO_EXCEL = 1
+        INT_TERMINAL_TOOLS_WINDOW_EXPORT_TO_EXCEL = 1,
+        // The arbitrage watch (031) saves each leg of a mixed pair under its segment, the first field the main
+        // program reads back when it loads the portfolio: MCX 2, NCDEX 9, TP contributors' forwards 17,
+        // MCX-SX 34, NSE currency (NCX) 35, as CTickerPlantExchangeConstants numbers them.
+        MCX_FUTCOM = 2,
+        NCX_FUTCOM = 9,
+        FUTCMX_DATA = 17,
+        MSE_FUTCUR = 34,
+        NSECUR_FUTCUR = 35
     }
 
     /// <summary>

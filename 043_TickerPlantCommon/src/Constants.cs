@@ -13,6 +13,22 @@ namespace TickerPlant_Common
         public const string CONSTANT_DoubleAt = "@@";
 
         /// <summary>
+        /// Answers of the market watch's (031) IsKeyExistsInMarketWatch: 1 when the key is in the watch, as the main
+        /// program tests it (1 == IsKeyExistsInMarketWatch(...)), 0 when not.
+        /// </summary>
+        public const short enumOK = 1;
+        public const short enumNotOK = 0;
+
+        /// <summary>
+        /// The control-broadcast type of the delete requests the market watch raises on clearing: 1, as 046 hands its
+        /// own deletes to GeneralWindow_BcastDeleteRequestevent.
+        /// </summary>
+        public enum enumNseDepthMode
+        {
+            DELETE_BCAST = 1
+        }
+
+        /// <summary>
         /// Segment ids of the feed (the segment id of the message header).
         /// </summary>
         public enum enSegmentId

@@ -8,6 +8,10 @@ namespace TickerPlant_Common
     /// </summary>
     public enum ENUM_MARKET_SEGMENT
     {
-        ENUM_MARKET_SEGMENT_ICE_FAO = 46
+        ENUM_MARKET_SEGMENT_ICE_FAO = 46,
+        // The instrument types the arbitrage configuration (031) checks a privilege for: cash 1 and
+        // futures 2, as an exchange's equity and F&O instrument types (CCommonConstants.InstrumentType).
+        CASH = 1,
+        FUTURE = 2
     }
 }

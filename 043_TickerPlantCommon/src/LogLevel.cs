@@ -20,6 +20,15 @@ namespace TickerPlant_Common
     }
 
     /// <summary>
+    /// Log flag handed (through Convert.ToInt16) to CErrorLog.WriteLog as TickerPlant_Common.LogType.X by the market
+    /// watch (031): the UI log (flag 3).
+    /// </summary>
+    public enum LogType
+    {
+        ERRORLOG = 3
+    }
+
+    /// <summary>
     /// Log flag handed (as short) to CErrorLog.WriteLog as enumLogType.X; CRITICAL is the MCX-SX
     /// FAO touchline store's, the MCX-SX log (flag 17).
     /// </summary>

@@ -22,6 +22,7 @@ namespace TickerPlant_Common
     {
         public const short ERROR = 1;
         public const short EXCEPTION = 1;
+        public const short MAJOR_LEVEL = 1;   // the option IV and Greeks window (031 family 05)
     }
 
     public class CErrorStatus
@@ -30,6 +31,7 @@ namespace TickerPlant_Common
         {
             public const short ERROR = 1;
             public const short OTHERS = 1;
+            public const short SCRIP_LIST = 1;   // the online bulk deal window's configuration dialog (031 family 04)
         }
     }
 }

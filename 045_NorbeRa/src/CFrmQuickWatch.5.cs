@@ -543,7 +543,7 @@ namespace NorbeRa
                 m_TextBoxDuration.Clear();
                 m_TextBoxDuration.Enabled = false;
 
-                m_DateTimePickerFromDate.Text = DateTime.Now.ToString("dd-MMM-yyyy");
+                m_DateTimePickerFromDate.Value = DateTime.Now.Date;
                 m_DateTimePickerFromDate.Enabled = false;
 
                 m_lblFrom.Enabled = false;
@@ -601,7 +601,7 @@ namespace NorbeRa
                 m_TextBoxDuration.Clear();
                 m_TextBoxDuration.Enabled = false;
 
-                m_DateTimePickerFromDate.Text = DateTime.Now.ToString("dd-MMM-yyyy");
+                m_DateTimePickerFromDate.Value = DateTime.Now.Date;
                 m_DateTimePickerFromDate.Enabled = false;
 
                 m_lblFrom.Enabled = false;
@@ -778,7 +778,7 @@ namespace NorbeRa
                 if (l_iComp < 0)
                 {
                     //Current Date Set
-                    m_DateTimePickerFromDate.Text = DateTime.Now.ToString("dd-MMM-yyyy");
+                    m_DateTimePickerFromDate.Value = DateTime.Now.Date;
                     //Show Massgae Box
                     MessageBox.Show("Selected Date Should Not Be Greater Than Current Date");
                     return -1;
@@ -1263,14 +1263,14 @@ namespace NorbeRa
             {
                 m_TextBoxDuration.Text = "";
                 m_TextBoxDuration.Enabled = false;
-                m_DateTimePickerFromDate.Text = DateTime.Now.ToString("dd-MMM-yyyy");
+                m_DateTimePickerFromDate.Value = DateTime.Now.Date;
             }
             else
             {
                 m_TextBoxDuration.Enabled = true;
                 // For Minutes, the default date is today shifted by the configured time-zone
                 // offset in seconds. A large offset can move it to a different calendar day.
-                m_DateTimePickerFromDate.Text = DateTime.Now.AddSeconds(CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString("dd-MMM-yyyy");
+                m_DateTimePickerFromDate.Value = DateTime.Now.AddSeconds(CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).Date;
             }
         }
         #endregion Private Functions

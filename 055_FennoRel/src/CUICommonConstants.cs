@@ -24,8 +24,14 @@ namespace FennoRel
         public static int VAL_ASCII_a = 97;
         public static int VAL_ASCII_z = 122;
         public static int VAL_ASCII_0 = 48;
+        public static int VAL_ASCII_1 = 49;
         public static int VAL_ASCII_2 = 50;
+        public static int VAL_ASCII_3 = 51;
+        public static int VAL_ASCII_4 = 52;
+        public static int VAL_ASCII_5 = 53;
         public static int VAL_ASCII_6 = 54;
+        public static int VAL_ASCII_7 = 55;
+        public static int VAL_ASCII_8 = 56;
         public static int VAL_ASCII_9 = 57;
         public static int VAL_ASCII_BACKSPACE = 8;
         public static int VAL_ASCII_OPEN_ARROW = 60;

@@ -246,9 +246,29 @@ namespace TickerPlant_NSE
             INFOFEED_NSE_INDEX_INST,            // 7
             INFOFEED_NSE_DERV_SPREAD_INST,
             // the EQ delivery report (031) names the cash market's equity as CASH
-            CASH = INFOFEED_NSE_EQUITY_INST
+            CASH = INFOFEED_NSE_EQUITY_INST,
+            // the EQ pivot point report (031; its comment gives 1) and the stock trend (031) name it so
+            OTHER_EQ_RELATED = INFOFEED_NSE_EQUITY_INST,
+            INSTRUMENT_EQ = INFOFEED_NSE_EQUITY_INST,
+            // the F&O pivot point report (031) names the futures its rows carry (keyed as F&O touchlines) so
+            NSE_EQ_INSTRUMENTTYPE_NSETC = INFOFEED_NSE_DERV_INST
         };
         #endregion
+
+        /// <summary>
+        /// The F&amp;O pivot point report's (031) names: NSE F&amp;O's segment (the feed's NSE segment, 4, that its
+        /// rows carry), and the filter tags of its request (formula 1228, historical date 1128, instrument name
+        /// 1120, volume 1203, price 1202, as the other pivot windows and the web service's filter list number them).
+        /// </summary>
+        public enum InfoFeedNSESegments { NSE_FO = 4 }
+        public enum InfoFeedNSEFilterDescriptors
+        {
+            NSE_EQ_FILTER_PIVOTPOINT_FORMULA = 1228,
+            NSE_EQ_FILTER_HISTORICAL_DATE = 1128,
+            NSE_EQ_FILTER_INSTRUMENT = 1120,
+            NSE_EQ_FILTER_VOLUME = 1203,
+            NSE_EQ_FILTER_PRICE = 1202
+        }
 
         #region Message Code
 
@@ -404,7 +424,53 @@ namespace TickerPlant_NSE
             TERMINAL_NSEFAO_OPEN_INTEREST_INFO_MSG_CODE,
             TICK = TERMINAL_NSE_TOUCHLINE_MSG_CODE,
             INDEX = TERMINAL_NSE_INDEX_MSG_CODE,
-            TICKER_INDEX = 4
+            TICKER_INDEX = 4,
+            // the event (VAS) message codes the portfolio market eye (031 CFrmProfileBasedMarketEye) switches on; the numbers of
+            // TickerPlant_Global's CGlobalConstants.TerminalVASMessageTypes, which its event requests send
+            TICKERPLANT_NSE_TOUCHLINE = TERMINAL_NSE_TOUCHLINE_MSG_CODE,
+            TICKERPLANT_NSE_UPSIDE_GAP = 2,
+            TICKERPLANT_NSE_DOWNSIDE_GAP = 3,
+            TICKERPLANT_NSE_DAY_HIGH = 4,
+            TICKERPLANT_NSE_DAY_LOW = 5,
+            TICKERPLANT_NSE_WEEK52_HIGH = 6,
+            TICKERPLANT_NSE_WEEK52_LOW = 7,
+            TICKERPLANT_NSE_VOLUME_CROSS_OVER = 14,
+            TICKERPLANT_NSE_WEEK_HIGH = 37,
+            TICKERPLANT_NSE_WEEK_LOW = 38,
+            TICKERPLANT_NSE_MONTH_HIGH = 39,
+            TICKERPLANT_NSE_MONTH_LOW = 40,
+            TICKERPLANT_NSE_WEEK_VOLUME_CROSS_OVER = 41,
+            TICKERPLANT_NSE_NEAR_WEEK52_HIGH = 42,
+            TICKERPLANT_NSE_NEAR_WEEK52_LOW = 43,
+            TICKERPLANT_NSE_LIFE_TIME_HIGH = 46,
+            TICKERPLANT_NSE_LIFE_TIME_LOW = 47,
+            TICKERPLANT_NSE_INDEX_UPSIDE_GAP = 19,
+            TICKERPLANT_NSE_INDEX_DOWNSIDE_GAP = 20,
+            TICKERPLANT_NSE_INDEX_DAY_HIGH = 21,
+            TICKERPLANT_NSE_INDEX_DAY_LOW = 22,
+            TICKERPLANT_NSE_INDEX_WEEK52_HIGH = 23,
+            TICKERPLANT_NSE_INDEX_WEEK52_LOW = 24,
+            TICKERPLANT_NSE_INDEX_NEAR_WEEK52_HIGH = 44,
+            TICKERPLANT_NSE_INDEX_NEAR_WEEK52_LOW = 45,
+            TICKERPLANT_NSE_INDEX_LIFE_TIME_HIGH = 48,
+            TICKERPLANT_NSE_INDEX_LIFE_TIME_LOW = 49,
+            TICKERPLANT_NSE_FO_VOLUME_CROSS_OVER = 9,
+            TICKERPLANT_NSE_FO_OI_CROSS_OVER = 10,
+            TICKERPLANT_NSE_FO_UPSIDE_GAP = 15,
+            TICKERPLANT_NSE_FO_DOWNSIDE_GAP = 16,
+            TICKERPLANT_NSE_FO_DAY_HIGH = 17,
+            TICKERPLANT_NSE_FO_DAY_LOW = 18,
+            TICKERPLANT_NSE_FO_WEEK52_HIGH = 50,
+            TICKERPLANT_NSE_FO_WEEK52_LOW = 51,
+            TICKERPLANT_NSE_FO_LIFE_TIME_HIGH = 52,
+            TICKERPLANT_NSE_FO_LIFE_TIME_LOW = 53,
+            TICKERPLANT_NSE_FO_WEEK_HIGH = 54,
+            TICKERPLANT_NSE_FO_WEEK_LOW = 55,
+            TICKERPLANT_NSE_FO_MONTH_HIGH = 56,
+            TICKERPLANT_NSE_FO_MONTH_LOW = 57,
+            TICKERPLANT_NSE_FO_WEEK_VOLUME_CROSS_OVER = 58,
+            TICKERPLANT_NSE_FO_NEAR_WEEK52_HIGH = 59,
+            TICKERPLANT_NSE_FO_NEAR_WEEK52_LOW = 60
         };
 
         public enum InfoFeedNSEEQBcastMsgCode

@@ -50,7 +50,7 @@ namespace TickerPlant_UI
             }
             catch (Exception objException)
             {
-                CErrorLog.WriteLog(m_strFormName, "CFrmActiveContract()", objException.Message, (short)EnumLorvaDexErrorCodes.GENERAL_ERROR);
+                CErrorLog.WriteLog(m_strFormName, "CFrmActiveContract()", objException.Message, (short)EnumTickerPlantErrorCodes.GENERAL_ERROR);
             }
         }
 
@@ -100,7 +100,7 @@ namespace TickerPlant_UI
             }
             catch (Exception objException)
             {
-                CErrorLog.WriteLog(m_strFormName, "CFrmActiveContract_Load()", objException.Message, (short)EnumLorvaDexErrorCodes.GENERAL_ERROR); 
+                CErrorLog.WriteLog(m_strFormName, "CFrmActiveContract_Load()", objException.Message, (short)EnumTickerPlantErrorCodes.GENERAL_ERROR); 
             }
         }
 
@@ -121,127 +121,127 @@ namespace TickerPlant_UI
                 
                 short nPreferExchangeId = -1;
                 string strSegMentName = ""; 
-                if (1 == CUIFunctions.IsExchangePrivilegeAllowed((short)EnumLorvaDexSegments.MCX))
+                if (1 == CUIFunctions.IsExchangePrivilegeAllowed((short)ENUM_TICKERPLANT_SEGMENT_ID.MCX))
                 {
-                    strSegMentName = CCommonFunctions.GetStringForSegment((short)EnumLorvaDexSegments.MCX);
+                    strSegMentName = CCommonFunctions.GetStringForSegment((short)ENUM_TICKERPLANT_SEGMENT_ID.MCX);
                     m_TPExchangeComboBox.Items.Add(strSegMentName );
 
                     if (strSegMentName.CompareTo(m_strPreferredExchange) == 0)
                     {
-                        nPreferExchangeId = (short)EnumLorvaDexSegments.MCX;
+                        nPreferExchangeId = (short)ENUM_TICKERPLANT_SEGMENT_ID.MCX;
                     }
                 }
-                if (1 == CUIFunctions.IsExchangePrivilegeAllowed((short)EnumLorvaDexSegments.NCDEX))
+                if (1 == CUIFunctions.IsExchangePrivilegeAllowed((short)ENUM_TICKERPLANT_SEGMENT_ID.NCDEX))
                 {
-                    strSegMentName = CCommonFunctions.GetStringForSegment((short)EnumLorvaDexSegments.NCDEX);
+                    strSegMentName = CCommonFunctions.GetStringForSegment((short)ENUM_TICKERPLANT_SEGMENT_ID.NCDEX);
                     m_TPExchangeComboBox.Items.Add(strSegMentName );
 
                     if (strSegMentName.CompareTo(m_strPreferredExchange) == 0)
                     {
-                        nPreferExchangeId = (short)EnumLorvaDexSegments.NCDEX;
+                        nPreferExchangeId = (short)ENUM_TICKERPLANT_SEGMENT_ID.NCDEX;
                     }
                 }
-                if (1 == CUIFunctions.IsExchangePrivilegeAllowed((short)EnumLorvaDexSegments.BSECOM))
+                if (1 == CUIFunctions.IsExchangePrivilegeAllowed((short)ENUM_TICKERPLANT_SEGMENT_ID.BSECOM))
                 {
-                    strSegMentName = CCommonFunctions.GetStringForSegment((short)EnumLorvaDexSegments.BSECOM);
+                    strSegMentName = CCommonFunctions.GetStringForSegment((short)ENUM_TICKERPLANT_SEGMENT_ID.BSECOM);
                     m_TPExchangeComboBox.Items.Add(strSegMentName );
 
                     if (strSegMentName.CompareTo(m_strPreferredExchange) == 0)
                     {
-                        nPreferExchangeId = (short)EnumLorvaDexSegments.BSECOM;
+                        nPreferExchangeId = (short)ENUM_TICKERPLANT_SEGMENT_ID.BSECOM;
                     }
                 }
-                if (1 == CUIFunctions.IsExchangePrivilegeAllowed((short)EnumLorvaDexSegments.COMEX))
+                if (1 == CUIFunctions.IsExchangePrivilegeAllowed((short)ENUM_TICKERPLANT_SEGMENT_ID.COMEX))
                 {
-                    strSegMentName = CCommonFunctions.GetStringForSegment((short)EnumLorvaDexSegments.COMEX);
+                    strSegMentName = CCommonFunctions.GetStringForSegment((short)ENUM_TICKERPLANT_SEGMENT_ID.COMEX);
                     m_TPExchangeComboBox.Items.Add(strSegMentName );
 
                     if (strSegMentName.CompareTo(m_strPreferredExchange) == 0)
                     {
-                        nPreferExchangeId = (short)EnumLorvaDexSegments.COMEX;
+                        nPreferExchangeId = (short)ENUM_TICKERPLANT_SEGMENT_ID.COMEX;
                     }
                 }
-                if (1 == CUIFunctions.IsExchangePrivilegeAllowed((short)EnumLorvaDexSegments.LME))
+                if (1 == CUIFunctions.IsExchangePrivilegeAllowed((short)ENUM_TICKERPLANT_SEGMENT_ID.LME))
                 {
-                    strSegMentName = CCommonFunctions.GetStringForSegment((short)EnumLorvaDexSegments.LME);
+                    strSegMentName = CCommonFunctions.GetStringForSegment((short)ENUM_TICKERPLANT_SEGMENT_ID.LME);
                     m_TPExchangeComboBox.Items.Add(strSegMentName );
 
                     if (strSegMentName.CompareTo(m_strPreferredExchange) == 0)
                     {
-                        nPreferExchangeId = (short)EnumLorvaDexSegments.LME;
+                        nPreferExchangeId = (short)ENUM_TICKERPLANT_SEGMENT_ID.LME;
                     }
                 }
-                if (1 == CUIFunctions.IsExchangePrivilegeAllowed((short)EnumLorvaDexSegments.NYMEX))
+                if (1 == CUIFunctions.IsExchangePrivilegeAllowed((short)ENUM_TICKERPLANT_SEGMENT_ID.NYMEX))
                 {
-                    strSegMentName = CCommonFunctions.GetStringForSegment((short)EnumLorvaDexSegments.NYMEX);
+                    strSegMentName = CCommonFunctions.GetStringForSegment((short)ENUM_TICKERPLANT_SEGMENT_ID.NYMEX);
                     m_TPExchangeComboBox.Items.Add(strSegMentName );
 
                     if (strSegMentName.CompareTo(m_strPreferredExchange) == 0)
                     {
-                        nPreferExchangeId = (short)EnumLorvaDexSegments.NYMEX ;
+                        nPreferExchangeId = (short)ENUM_TICKERPLANT_SEGMENT_ID.NYMEX ;
                     }
                 }
-                if (1 == CUIFunctions.IsExchangePrivilegeAllowed((short)EnumLorvaDexSegments.NMCE))
+                if (1 == CUIFunctions.IsExchangePrivilegeAllowed((short)ENUM_TICKERPLANT_SEGMENT_ID.NMCE))
                 {
-                    strSegMentName = CCommonFunctions.GetStringForSegment((short)EnumLorvaDexSegments.NMCE);
+                    strSegMentName = CCommonFunctions.GetStringForSegment((short)ENUM_TICKERPLANT_SEGMENT_ID.NMCE);
                     m_TPExchangeComboBox.Items.Add(strSegMentName );
 
                     if (strSegMentName.CompareTo(m_strPreferredExchange) == 0)
                     {
-                        nPreferExchangeId = (short)EnumLorvaDexSegments.NMCE ;
+                        nPreferExchangeId = (short)ENUM_TICKERPLANT_SEGMENT_ID.NMCE ;
                     }
                 }
-                if (1 == CUIFunctions.IsExchangePrivilegeAllowed((short)EnumLorvaDexSegments.CBOT))
+                if (1 == CUIFunctions.IsExchangePrivilegeAllowed((short)ENUM_TICKERPLANT_SEGMENT_ID.CBOT))
                 {
-                    strSegMentName = CCommonFunctions.GetStringForSegment((short)EnumLorvaDexSegments.CBOT);
+                    strSegMentName = CCommonFunctions.GetStringForSegment((short)ENUM_TICKERPLANT_SEGMENT_ID.CBOT);
                     m_TPExchangeComboBox.Items.Add(strSegMentName );
 
                     if (strSegMentName.CompareTo(m_strPreferredExchange) == 0)
                     {
-                        nPreferExchangeId = (short)EnumLorvaDexSegments.CBOT;
+                        nPreferExchangeId = (short)ENUM_TICKERPLANT_SEGMENT_ID.CBOT;
                     }
                 }
-                if (1 == CUIFunctions.IsExchangePrivilegeAllowed((short)EnumLorvaDexSegments.DGCX))
+                if (1 == CUIFunctions.IsExchangePrivilegeAllowed((short)ENUM_TICKERPLANT_SEGMENT_ID.DGCX))
                 {
-                    strSegMentName = CCommonFunctions.GetStringForSegment((short)EnumLorvaDexSegments.DGCX);
+                    strSegMentName = CCommonFunctions.GetStringForSegment((short)ENUM_TICKERPLANT_SEGMENT_ID.DGCX);
                     m_TPExchangeComboBox.Items.Add(strSegMentName);
 
                     if (strSegMentName.CompareTo(m_strPreferredExchange) == 0)
                     {
-                        nPreferExchangeId = (short)EnumLorvaDexSegments.DGCX;
+                        nPreferExchangeId = (short)ENUM_TICKERPLANT_SEGMENT_ID.DGCX;
                     }
                 }
-                if (1 == CUIFunctions.IsExchangePrivilegeAllowed((short)EnumLorvaDexSegments.DCE))
+                if (1 == CUIFunctions.IsExchangePrivilegeAllowed((short)ENUM_TICKERPLANT_SEGMENT_ID.DCE))
                 {
-                    strSegMentName = CCommonFunctions.GetStringForSegment((short)EnumLorvaDexSegments.DCE);
+                    strSegMentName = CCommonFunctions.GetStringForSegment((short)ENUM_TICKERPLANT_SEGMENT_ID.DCE);
                     m_TPExchangeComboBox.Items.Add(strSegMentName);
 
                     if (strSegMentName.CompareTo(m_strPreferredExchange) == 0)
                     {
-                        nPreferExchangeId = (short)EnumLorvaDexSegments.DCE;
+                        nPreferExchangeId = (short)ENUM_TICKERPLANT_SEGMENT_ID.DCE;
                     }
                 }
-                if (1 == CUIFunctions.IsExchangePrivilegeAllowed((short)EnumLorvaDexSegments.ACE))
+                if (1 == CUIFunctions.IsExchangePrivilegeAllowed((short)ENUM_TICKERPLANT_SEGMENT_ID.ACE))
                 {
-                    strSegMentName = CCommonFunctions.GetStringForSegment((short)EnumLorvaDexSegments.ACE);
+                    strSegMentName = CCommonFunctions.GetStringForSegment((short)ENUM_TICKERPLANT_SEGMENT_ID.ACE);
                     m_TPExchangeComboBox.Items.Add(strSegMentName);
 
                     if (strSegMentName.CompareTo(m_strPreferredExchange) == 0)
                     {
-                        nPreferExchangeId = (short)EnumLorvaDexSegments.ACE;
+                        nPreferExchangeId = (short)ENUM_TICKERPLANT_SEGMENT_ID.ACE;
                     }
                 }
 
                 // IsICEPriviledge is static, so setting it affects every instance of this form,
                 // including ones opened later.
-                if (m_bIsICEPriviledge && 1 == CUIFunctions.IsExchangePrivilegeAllowed((short)EnumLorvaDexSegments.ICE))
+                if (m_bIsICEPriviledge && 1 == CUIFunctions.IsExchangePrivilegeAllowed((short)ENUM_TICKERPLANT_SEGMENT_ID.ICE))
                 {
-                    strSegMentName = CCommonFunctions.GetStringForSegment((short)EnumLorvaDexSegments.ICE);
+                    strSegMentName = CCommonFunctions.GetStringForSegment((short)ENUM_TICKERPLANT_SEGMENT_ID.ICE);
                     m_TPExchangeComboBox.Items.Add(strSegMentName);
 
                     if (strSegMentName.CompareTo(m_strPreferredExchange) == 0)
                     {
-                        nPreferExchangeId = (short)EnumLorvaDexSegments.ICE;
+                        nPreferExchangeId = (short)ENUM_TICKERPLANT_SEGMENT_ID.ICE;
                     }
                 }
 
@@ -277,7 +277,7 @@ namespace TickerPlant_UI
             }
             catch (Exception objException)
             {
-                CErrorLog.WriteLog(m_strFormName, "FillExchangeComboBox()", objException.Message, (short)EnumLorvaDexErrorCodes.GENERAL_ERROR); 
+                CErrorLog.WriteLog(m_strFormName, "FillExchangeComboBox()", objException.Message, (short)EnumTickerPlantErrorCodes.GENERAL_ERROR); 
                 return -1;
             }
             return 0;
@@ -422,7 +422,7 @@ namespace TickerPlant_UI
             }
             catch (Exception objException)
             {
-                CErrorLog.WriteLog(m_strFormName, "m_TPExchangeComboBox_SelectedIndexChanged()", objException.Message, (short)EnumLorvaDexErrorCodes.GENERAL_ERROR);
+                CErrorLog.WriteLog(m_strFormName, "m_TPExchangeComboBox_SelectedIndexChanged()", objException.Message, (short)EnumTickerPlantErrorCodes.GENERAL_ERROR);
             }
         }
 
@@ -567,12 +567,12 @@ namespace TickerPlant_UI
                             }
 
                             //Add the Instrument Types
-                            if (1 == CUIFunctions.IsUserPrivilegesAllowed((short)EnumLorvaDexSegments.LME, (int)EnumLorvaDexPrivilegeType.NSE_MOST_ACTIVE_INDEX))
+                            if (1 == CUIFunctions.IsUserPrivilegesAllowed((short)ENUM_TICKERPLANT_SEGMENT_ID.LME, (int)EnumTickerPlantPrivilegeType.NSE_MOST_ACTIVE_INDEX))
                             {
                                 m_TPInstrumentTypeComboBox.Items.Add("METAL");
                             }
 
-                            if (1 == CUIFunctions.IsUserPrivilegesAllowed((short)EnumLorvaDexSegments.LME, (int)EnumLorvaDexPrivilegeType.NSE_MOST_ACTIVE_STOCK_IN_VALUE))
+                            if (1 == CUIFunctions.IsUserPrivilegesAllowed((short)ENUM_TICKERPLANT_SEGMENT_ID.LME, (int)EnumTickerPlantPrivilegeType.NSE_MOST_ACTIVE_STOCK_IN_VALUE))
                             {
                                 m_TPInstrumentTypeComboBox.Items.Add("STEEL");
                             }
@@ -698,7 +698,7 @@ namespace TickerPlant_UI
             }
             catch (Exception objException)
             {
-                CErrorLog.WriteLog(m_strFormName, "FillComboBoxes()", objException.Message, (short)EnumLorvaDexErrorCodes.GENERAL_ERROR); 
+                CErrorLog.WriteLog(m_strFormName, "FillComboBoxes()", objException.Message, (short)EnumTickerPlantErrorCodes.GENERAL_ERROR); 
                 return -1;
             }
             return 0;
@@ -737,7 +737,7 @@ namespace TickerPlant_UI
             }
             catch (Exception objException)
             {
-                CErrorLog.WriteLog(m_strFormName, "m_TPTradingTypeComboBox_SelectedIndexChanged()", objException.Message, (short)EnumLorvaDexErrorCodes.GENERAL_ERROR); 
+                CErrorLog.WriteLog(m_strFormName, "m_TPTradingTypeComboBox_SelectedIndexChanged()", objException.Message, (short)EnumTickerPlantErrorCodes.GENERAL_ERROR); 
             }
             
         }
@@ -777,7 +777,7 @@ namespace TickerPlant_UI
             }
             catch (Exception objException)
             {
-                CErrorLog.WriteLog(m_strFormName, "m_TPTradingTypeLMEComboBox_SelectedIndexChanged()", objException.Message, (short)EnumLorvaDexErrorCodes.GENERAL_ERROR); 
+                CErrorLog.WriteLog(m_strFormName, "m_TPTradingTypeLMEComboBox_SelectedIndexChanged()", objException.Message, (short)EnumTickerPlantErrorCodes.GENERAL_ERROR); 
             }
         }
 
@@ -814,7 +814,7 @@ namespace TickerPlant_UI
             }
             catch (Exception objException)
             {
-                CErrorLog.WriteLog(m_strFormName, "m_TPInstrumentTypeComboBox_SelectedIndexChanged()", objException.Message, (short)EnumLorvaDexErrorCodes.GENERAL_ERROR); 
+                CErrorLog.WriteLog(m_strFormName, "m_TPInstrumentTypeComboBox_SelectedIndexChanged()", objException.Message, (short)EnumTickerPlantErrorCodes.GENERAL_ERROR); 
             }
         }
 
@@ -849,7 +849,7 @@ namespace TickerPlant_UI
             }
             catch (Exception objException)
             {
-                CErrorLog.WriteLog(m_strFormName, "m_TPInstrumentNameComboBox_SelectedIndexChanged()", objException.Message, (short)EnumLorvaDexErrorCodes.GENERAL_ERROR); 
+                CErrorLog.WriteLog(m_strFormName, "m_TPInstrumentNameComboBox_SelectedIndexChanged()", objException.Message, (short)EnumTickerPlantErrorCodes.GENERAL_ERROR); 
             }
         }
 
@@ -893,32 +893,32 @@ namespace TickerPlant_UI
                         {
                             //Form request string
                             strFilterCriteria = strFieldTerminator;
-                            strFilterCriteria = strFilterCriteria + (int)EnumLorvaDexFields.TERMINAL_FIELD_SESSION_INDICATOR;
+                            strFilterCriteria = strFilterCriteria + (int)EnumTickerPlantFields.TERMINAL_FIELD_SESSION_INDICATOR;
                             strFilterCriteria = strFilterCriteria + CConstants.TERMINAL_EQUALTO;
-                            strPleaseSelect = ((int)EnumLorvaDexFilterType.ENUM_LORVADEX_FILTER_TYPE_MCX_FUTURE_CONTRACT).ToString();
+                            strPleaseSelect = ((int)EnumTickerPlantFilterType.ENUM_LORVADEX_FILTER_TYPE_MCX_FUTURE_CONTRACT).ToString();
                             strFilterCriteria = strFilterCriteria + strPleaseSelect;
                             strFilterCriteria = strFilterCriteria + (char)CConstants.TERMINAL_FIELD_TERMINATOR;
-                            nInstrumentType = (short)EnumLorvaDexInstrumentType.ENUM_LORVADEX_FEED_INSTRTYPE_MCX_FUT;
+                            nInstrumentType = (short)EnumTickerPlantInstrumentType.ENUM_LORVADEX_FEED_INSTRTYPE_MCX_FUT;
                             break;
                         }
                     case "DGCX":
                         {
                             //Form request string
                             strFilterCriteria = strFieldTerminator;
-                            strFilterCriteria = strFilterCriteria + (int)EnumLorvaDexFields.TERMINAL_FIELD_SESSION_INDICATOR;
+                            strFilterCriteria = strFilterCriteria + (int)EnumTickerPlantFields.TERMINAL_FIELD_SESSION_INDICATOR;
                             strFilterCriteria = strFilterCriteria + CConstants.TERMINAL_EQUALTO;
-                            strPleaseSelect = ((int)EnumLorvaDexFilterType.ENUM_LORVADEX_FILTER_TYPE_MCX_FUTURE_CONTRACT).ToString();
+                            strPleaseSelect = ((int)EnumTickerPlantFilterType.ENUM_LORVADEX_FILTER_TYPE_MCX_FUTURE_CONTRACT).ToString();
                             strFilterCriteria = strFilterCriteria + strPleaseSelect;
                             strFilterCriteria = strFilterCriteria + (char)CConstants.TERMINAL_FIELD_TERMINATOR;
 
                             //Check whether the user hs the privilages to view the data in list form
-                            if (1 == CUIFunctions.IsUserPrivilegesAllowed((short)EnumLorvaDexSegments.DGCX, (int)EnumLorvaDexPrivilegeType.DGCX_MOST_ACTIVE_CONTRACT))
+                            if (1 == CUIFunctions.IsUserPrivilegesAllowed((short)ENUM_TICKERPLANT_SEGMENT_ID.DGCX, (int)EnumTickerPlantPrivilegeType.DGCX_MOST_ACTIVE_CONTRACT))
                             {
-                                nInstrumentType = (short)EnumLorvaDexInstrumentType.ENUM_LORVADEX_FEED_INSTRTYPE_NCDEX_FUT;
+                                nInstrumentType = (short)EnumTickerPlantInstrumentType.ENUM_LORVADEX_FEED_INSTRTYPE_NCDEX_FUT;
                             }
-                            else if (1 == CUIFunctions.IsUserPrivilegesAllowed((short)EnumLorvaDexSegments.DGCX, (int)EnumLorvaDexPrivilegeType.DGCX_MOST_ACTIVE_OPTION_CONTRACT))
+                            else if (1 == CUIFunctions.IsUserPrivilegesAllowed((short)ENUM_TICKERPLANT_SEGMENT_ID.DGCX, (int)EnumTickerPlantPrivilegeType.DGCX_MOST_ACTIVE_OPTION_CONTRACT))
                             {
-                                nInstrumentType = (short)EnumLorvaDexInstrumentType.ENUM_LORVADEX_FEED_INSTRTYPE_DGCX_OPT;
+                                nInstrumentType = (short)EnumTickerPlantInstrumentType.ENUM_LORVADEX_FEED_INSTRTYPE_DGCX_OPT;
                             }
                             break;
                         }
@@ -927,36 +927,36 @@ namespace TickerPlant_UI
                         {
                             //Form request string
                             strFilterCriteria = strFieldTerminator;
-                            strFilterCriteria = strFilterCriteria + (int)EnumLorvaDexFields.TERMINAL_FIELD_SESSION_INDICATOR;
+                            strFilterCriteria = strFilterCriteria + (int)EnumTickerPlantFields.TERMINAL_FIELD_SESSION_INDICATOR;
                             strFilterCriteria = strFilterCriteria + CConstants.TERMINAL_EQUALTO;
-                            strPleaseSelect = ((int)EnumLorvaDexFilterType.ENUM_LORVADEX_FILTER_TYPE_MCX_FUTURE_CONTRACT).ToString();
+                            strPleaseSelect = ((int)EnumTickerPlantFilterType.ENUM_LORVADEX_FILTER_TYPE_MCX_FUTURE_CONTRACT).ToString();
                             strFilterCriteria = strFilterCriteria + strPleaseSelect;
                             strFilterCriteria = strFilterCriteria + (char)CConstants.TERMINAL_FIELD_TERMINATOR;
-                            nInstrumentType = (short)EnumLorvaDexInstrumentType.ENUM_LORVADEX_FEED_INSTRTYPE_NCDEX_FUT;
+                            nInstrumentType = (short)EnumTickerPlantInstrumentType.ENUM_LORVADEX_FEED_INSTRTYPE_NCDEX_FUT;
                             break;
                         }
                     case "NCDEX":
                         {
                             //Form request string
                             strFilterCriteria = strFieldTerminator;
-                            strFilterCriteria = strFilterCriteria + (int)EnumLorvaDexFields.TERMINAL_FIELD_SESSION_INDICATOR;
+                            strFilterCriteria = strFilterCriteria + (int)EnumTickerPlantFields.TERMINAL_FIELD_SESSION_INDICATOR;
                             strFilterCriteria = strFilterCriteria + CConstants.TERMINAL_EQUALTO;
-                            strPleaseSelect = ((int)EnumLorvaDexFilterType.ENUM_LORVADEX_FILTER_TYPE_MCX_FUTURE_CONTRACT).ToString();
+                            strPleaseSelect = ((int)EnumTickerPlantFilterType.ENUM_LORVADEX_FILTER_TYPE_MCX_FUTURE_CONTRACT).ToString();
                             strFilterCriteria = strFilterCriteria + strPleaseSelect;
                             strFilterCriteria = strFilterCriteria + (char)CConstants.TERMINAL_FIELD_TERMINATOR;
-                            nInstrumentType = (short)EnumLorvaDexInstrumentType.ENUM_LORVADEX_FEED_INSTRTYPE_NCDEX_FUT;
+                            nInstrumentType = (short)EnumTickerPlantInstrumentType.ENUM_LORVADEX_FEED_INSTRTYPE_NCDEX_FUT;
                             break;
                         }
                     case "BSECOM":
                         {
                             //Form request string
                             strFilterCriteria = strFieldTerminator;
-                            strFilterCriteria = strFilterCriteria + (int)EnumLorvaDexFields.TERMINAL_FIELD_SESSION_INDICATOR;
+                            strFilterCriteria = strFilterCriteria + (int)EnumTickerPlantFields.TERMINAL_FIELD_SESSION_INDICATOR;
                             strFilterCriteria = strFilterCriteria + CConstants.TERMINAL_EQUALTO;
-                            strPleaseSelect = ((int)EnumLorvaDexFilterType.ENUM_LORVADEX_FILTER_TYPE_MCX_FUTURE_CONTRACT).ToString();
+                            strPleaseSelect = ((int)EnumTickerPlantFilterType.ENUM_LORVADEX_FILTER_TYPE_MCX_FUTURE_CONTRACT).ToString();
                             strFilterCriteria = strFilterCriteria + strPleaseSelect;
                             strFilterCriteria = strFilterCriteria + (char)CConstants.TERMINAL_FIELD_TERMINATOR;
-                            nInstrumentType = (short)EnumLorvaDexInstrumentType.ENUM_LORVADEX_FEED_INSTRTYPE_NCDEX_FUT;
+                            nInstrumentType = (short)EnumTickerPlantInstrumentType.ENUM_LORVADEX_FEED_INSTRTYPE_NCDEX_FUT;
                             break;
                         }
                     // COMEX and NYMEX add a commodity session-indicator clause before the generic
@@ -964,25 +964,25 @@ namespace TickerPlant_UI
                     case "COMEX":
                         {
                             //Form request string
-                            nInstrumentType = (short)EnumLorvaDexInstrumentType.ENUM_LORVADEX_FEED_INSTRTYPE_MD_FUT;
+                            nInstrumentType = (short)EnumTickerPlantInstrumentType.ENUM_LORVADEX_FEED_INSTRTYPE_MD_FUT;
                             strTradingType = m_TPTradingTypeComboBox.Text;
                             if (strTradingType == "RTH")
                             {
-                                nSessionIndicator = (short)EnumLorvaDexSessionIndicator.TERMINAL_COMMODITY_SESSION_INDICATOR_RTH;
+                                nSessionIndicator = (short)EnumTickerPlantSessionIndicator.TERMINAL_COMMODITY_SESSION_INDICATOR_RTH;
                             }
                             else
                             {
-                                nSessionIndicator = (short)EnumLorvaDexSessionIndicator.TERMINAL_COMMODITY_SESSION_INDICATOR_ETH;
+                                nSessionIndicator = (short)EnumTickerPlantSessionIndicator.TERMINAL_COMMODITY_SESSION_INDICATOR_ETH;
                             }
                             strFilterCriteria = strFieldTerminator;
-                            strFilterCriteria = strFilterCriteria + (int)EnumLorvaDexFields.TERMINAL_FIELD_COMMODITY_SESSION_INDICATOR;
+                            strFilterCriteria = strFilterCriteria + (int)EnumTickerPlantFields.TERMINAL_FIELD_COMMODITY_SESSION_INDICATOR;
                             strFilterCriteria = strFilterCriteria + CConstants.TERMINAL_EQUALTO;
                             strPleaseSelect = nSessionIndicator.ToString();
                             strFilterCriteria = strFilterCriteria + strPleaseSelect;
                             strFilterCriteria = strFilterCriteria + (char)CConstants.TERMINAL_FIELD_TERMINATOR;
-                            strFilterCriteria = strFilterCriteria + (int)EnumLorvaDexFields.TERMINAL_FIELD_SESSION_INDICATOR;
+                            strFilterCriteria = strFilterCriteria + (int)EnumTickerPlantFields.TERMINAL_FIELD_SESSION_INDICATOR;
                             strFilterCriteria = strFilterCriteria + CConstants.TERMINAL_EQUALTO;
-                            strPleaseSelect = ((int)EnumLorvaDexFilterType.ENUM_LORVADEX_FILTER_TYPE_MCX_FUTURE_CONTRACT).ToString();
+                            strPleaseSelect = ((int)EnumTickerPlantFilterType.ENUM_LORVADEX_FILTER_TYPE_MCX_FUTURE_CONTRACT).ToString();
                             strFilterCriteria = strFilterCriteria + strPleaseSelect;
                             strFilterCriteria = strFilterCriteria + (char)CConstants.TERMINAL_FIELD_TERMINATOR;
                             break;
@@ -994,20 +994,20 @@ namespace TickerPlant_UI
                             //Form request string
                             strFilterCriteria = strFieldTerminator;
                             strInstrumentName = m_TPInstrumentNameComboBox.Text ;
-                            strFilterCriteria = strFilterCriteria + (int)EnumLorvaDexFields.TERMINAL_FIELD_UNIQUE_IDENTIFIER;
+                            strFilterCriteria = strFilterCriteria + (int)EnumTickerPlantFields.TERMINAL_FIELD_UNIQUE_IDENTIFIER;
                             strFilterCriteria = strFilterCriteria + CConstants.TERMINAL_EQUALTO;
                             strPleaseSelect = strInstrumentName;
                             strFilterCriteria = strFilterCriteria + strPleaseSelect;
                             strFilterCriteria = strFilterCriteria + (char)CConstants.TERMINAL_FIELD_TERMINATOR;
-                            strFilterCriteria = strFilterCriteria + (int)EnumLorvaDexFields.TERMINAL_FIELD_COMMODITY_TRADING_TYPE;
+                            strFilterCriteria = strFilterCriteria + (int)EnumTickerPlantFields.TERMINAL_FIELD_COMMODITY_TRADING_TYPE;
                             strFilterCriteria = strFilterCriteria + CConstants.TERMINAL_EQUALTO;
                             strTradingType = m_TPTradingTypeLMEComboBox.Text;
                             strPleaseSelect = strTradingType;
                             strFilterCriteria = strFilterCriteria + strPleaseSelect;
                             strFilterCriteria = strFilterCriteria + (char)CConstants.TERMINAL_FIELD_TERMINATOR;
-                            strFilterCriteria = strFilterCriteria + (int)EnumLorvaDexFields.TERMINAL_FIELD_SESSION_INDICATOR;
+                            strFilterCriteria = strFilterCriteria + (int)EnumTickerPlantFields.TERMINAL_FIELD_SESSION_INDICATOR;
                             strFilterCriteria = strFilterCriteria + CConstants.TERMINAL_EQUALTO;
-                            strPleaseSelect = ((int)EnumLorvaDexFilterType.ENUM_LORVADEX_FILTER_TYPE_MCX_FUTURE_CONTRACT).ToString();
+                            strPleaseSelect = ((int)EnumTickerPlantFilterType.ENUM_LORVADEX_FILTER_TYPE_MCX_FUTURE_CONTRACT).ToString();
                             strFilterCriteria = strFilterCriteria + strPleaseSelect;
                             strFilterCriteria = strFilterCriteria + (char)CConstants.TERMINAL_FIELD_TERMINATOR;
                             // The instrument type follows the LME type combo. FillComboBoxes only
@@ -1016,16 +1016,16 @@ namespace TickerPlant_UI
                             // type stays 0.
                             if (m_TPInstrumentTypeComboBox.Text == "METAL")
                             {
-                                nInstrumentType = (short)EnumLorvaDexInstrumentType.ENUM_LORVADEX_FEED_INSTRTYPE_LME_METAL;
+                                nInstrumentType = (short)EnumTickerPlantInstrumentType.ENUM_LORVADEX_FEED_INSTRTYPE_LME_METAL;
                             }
                             else if (m_TPInstrumentTypeComboBox.Text == "PLASTIC")
                             {
-                                nInstrumentType = (short)EnumLorvaDexInstrumentType.ENUM_LORVADEX_FEED_INSTRTYPE_LME_PLASTIC;
+                                nInstrumentType = (short)EnumTickerPlantInstrumentType.ENUM_LORVADEX_FEED_INSTRTYPE_LME_PLASTIC;
                             }
 
                             else if (m_TPInstrumentTypeComboBox.Text == "STEEL")
                             {
-                                nInstrumentType = (short)EnumLorvaDexInstrumentType.ENUM_LORVADEX_FEED_INSTRTYPE_LME_STEEL;
+                                nInstrumentType = (short)EnumTickerPlantInstrumentType.ENUM_LORVADEX_FEED_INSTRTYPE_LME_STEEL;
                             }
                             break;
                         }
@@ -1033,12 +1033,12 @@ namespace TickerPlant_UI
                         {
                             //Form request string
                             strFilterCriteria = strFieldTerminator;
-                            strFilterCriteria = strFilterCriteria + (int)EnumLorvaDexFields.TERMINAL_FIELD_SESSION_INDICATOR;
+                            strFilterCriteria = strFilterCriteria + (int)EnumTickerPlantFields.TERMINAL_FIELD_SESSION_INDICATOR;
                             strFilterCriteria = strFilterCriteria + CConstants.TERMINAL_EQUALTO;
-                            strPleaseSelect = ((int)EnumLorvaDexFilterType.ENUM_LORVADEX_FILTER_TYPE_MCX_FUTURE_CONTRACT).ToString();
+                            strPleaseSelect = ((int)EnumTickerPlantFilterType.ENUM_LORVADEX_FILTER_TYPE_MCX_FUTURE_CONTRACT).ToString();
                             strFilterCriteria = strFilterCriteria + strPleaseSelect;
                             strFilterCriteria = strFilterCriteria + (char)CConstants.TERMINAL_FIELD_TERMINATOR;
-                            nInstrumentType = (short)EnumLorvaDexInstrumentType.ENUM_LORVADEX_FEED_INSTRTYPE_NMCE_FUT;
+                            nInstrumentType = (short)EnumTickerPlantInstrumentType.ENUM_LORVADEX_FEED_INSTRTYPE_NMCE_FUT;
                             break;
                         }
 
@@ -1048,24 +1048,24 @@ namespace TickerPlant_UI
 
                             if (m_TPTradingTypeComboBox.Text == "RTH")
                             {
-                                nSessionIndicator = (short)EnumLorvaDexSessionIndicator.TERMINAL_COMMODITY_SESSION_INDICATOR_RTH;
+                                nSessionIndicator = (short)EnumTickerPlantSessionIndicator.TERMINAL_COMMODITY_SESSION_INDICATOR_RTH;
                             }
                             else
                             {
-                                nSessionIndicator = (short)EnumLorvaDexSessionIndicator.TERMINAL_COMMODITY_SESSION_INDICATOR_ETH;
+                                nSessionIndicator = (short)EnumTickerPlantSessionIndicator.TERMINAL_COMMODITY_SESSION_INDICATOR_ETH;
                             }
                             strFilterCriteria = strFieldTerminator;
-                            strFilterCriteria = strFilterCriteria + (int)EnumLorvaDexFields.TERMINAL_FIELD_COMMODITY_SESSION_INDICATOR;
+                            strFilterCriteria = strFilterCriteria + (int)EnumTickerPlantFields.TERMINAL_FIELD_COMMODITY_SESSION_INDICATOR;
                             strFilterCriteria = strFilterCriteria + CConstants.TERMINAL_EQUALTO;
                             strPleaseSelect = nSessionIndicator.ToString();
                             strFilterCriteria = strFilterCriteria + strPleaseSelect;
                             strFilterCriteria = strFilterCriteria + (char)CConstants.TERMINAL_FIELD_TERMINATOR;
-                            strFilterCriteria = strFilterCriteria + (int)EnumLorvaDexFields.TERMINAL_FIELD_SESSION_INDICATOR;
+                            strFilterCriteria = strFilterCriteria + (int)EnumTickerPlantFields.TERMINAL_FIELD_SESSION_INDICATOR;
                             strFilterCriteria = strFilterCriteria + CConstants.TERMINAL_EQUALTO;
-                            strPleaseSelect = ((int)EnumLorvaDexFilterType.ENUM_LORVADEX_FILTER_TYPE_MCX_FUTURE_CONTRACT).ToString();
+                            strPleaseSelect = ((int)EnumTickerPlantFilterType.ENUM_LORVADEX_FILTER_TYPE_MCX_FUTURE_CONTRACT).ToString();
                             strFilterCriteria = strFilterCriteria + strPleaseSelect;
                             strFilterCriteria = strFilterCriteria + (char)CConstants.TERMINAL_FIELD_TERMINATOR;
-                            nInstrumentType = (short)EnumLorvaDexInstrumentType.ENUM_LORVADEX_FEED_INSTRTYPE_MD_FUT;
+                            nInstrumentType = (short)EnumTickerPlantInstrumentType.ENUM_LORVADEX_FEED_INSTRTYPE_MD_FUT;
                             break;
                         }
 
@@ -1075,24 +1075,24 @@ namespace TickerPlant_UI
                         {
                             //Form request string
                             strFilterCriteria = strFieldTerminator;
-                            strFilterCriteria = strFilterCriteria + (int)EnumLorvaDexFields.TERMINAL_FIELD_SESSION_INDICATOR;
+                            strFilterCriteria = strFilterCriteria + (int)EnumTickerPlantFields.TERMINAL_FIELD_SESSION_INDICATOR;
                             strFilterCriteria = strFilterCriteria + CConstants.TERMINAL_EQUALTO;
-                            strPleaseSelect = ((int)EnumLorvaDexFilterType.ENUM_LORVADEX_FILTER_TYPE_MCX_FUTURE_CONTRACT).ToString();
+                            strPleaseSelect = ((int)EnumTickerPlantFilterType.ENUM_LORVADEX_FILTER_TYPE_MCX_FUTURE_CONTRACT).ToString();
                             strFilterCriteria = strFilterCriteria + strPleaseSelect;
                             strFilterCriteria = strFilterCriteria + (char)CConstants.TERMINAL_FIELD_TERMINATOR;
-                            nInstrumentType = (short)EnumLorvaDexInstrumentType.ENUM_LORVADEX_FEED_INSTRTYPE_DCE_FUTCOM;
+                            nInstrumentType = (short)EnumTickerPlantInstrumentType.ENUM_LORVADEX_FEED_INSTRTYPE_DCE_FUTCOM;
                             break;
                         }
                     case "ACE":
                         {
                             //Form request string
                             strFilterCriteria = strFieldTerminator;
-                            strFilterCriteria = strFilterCriteria + (int)EnumLorvaDexFields.TERMINAL_FIELD_SESSION_INDICATOR;
+                            strFilterCriteria = strFilterCriteria + (int)EnumTickerPlantFields.TERMINAL_FIELD_SESSION_INDICATOR;
                             strFilterCriteria = strFilterCriteria + CConstants.TERMINAL_EQUALTO;
-                            strPleaseSelect = ((int)EnumLorvaDexFilterType.ENUM_LORVADEX_FILTER_TYPE_MCX_FUTURE_CONTRACT).ToString();
+                            strPleaseSelect = ((int)EnumTickerPlantFilterType.ENUM_LORVADEX_FILTER_TYPE_MCX_FUTURE_CONTRACT).ToString();
                             strFilterCriteria = strFilterCriteria + strPleaseSelect;
                             strFilterCriteria = strFilterCriteria + (char)CConstants.TERMINAL_FIELD_TERMINATOR;
-                            nInstrumentType = (short)EnumLorvaDexInstrumentType.ENUM_LORVADEX_FEED_INSTRTYPE_ACE_FUT;
+                            nInstrumentType = (short)EnumTickerPlantInstrumentType.ENUM_LORVADEX_FEED_INSTRTYPE_ACE_FUT;
                             break;
                         }
 
@@ -1100,12 +1100,12 @@ namespace TickerPlant_UI
                         {
                             //Form request string
                             strFilterCriteria = strFieldTerminator;
-                            strFilterCriteria = strFilterCriteria + (int)EnumLorvaDexFields.TERMINAL_FIELD_SESSION_INDICATOR;
+                            strFilterCriteria = strFilterCriteria + (int)EnumTickerPlantFields.TERMINAL_FIELD_SESSION_INDICATOR;
                             strFilterCriteria = strFilterCriteria + CConstants.TERMINAL_EQUALTO;
-                            strPleaseSelect = ((int)EnumLorvaDexFilterType.ENUM_LORVADEX_FILTER_TYPE_MCX_FUTURE_CONTRACT).ToString();
+                            strPleaseSelect = ((int)EnumTickerPlantFilterType.ENUM_LORVADEX_FILTER_TYPE_MCX_FUTURE_CONTRACT).ToString();
                             strFilterCriteria = strFilterCriteria + strPleaseSelect;
                             strFilterCriteria = strFilterCriteria + (char)CConstants.TERMINAL_FIELD_TERMINATOR;
-                            nInstrumentType = (short)EnumLorvaDexInstrumentType.ENUM_LORVADEX_FEED_INSTRTYPE_ICE_FUT;
+                            nInstrumentType = (short)EnumTickerPlantInstrumentType.ENUM_LORVADEX_FEED_INSTRTYPE_ICE_FUT;
 
                             break;
                         }
@@ -1116,7 +1116,7 @@ namespace TickerPlant_UI
                 // full set; any other value asks only for rows newer than the MaxTimeStamp taken
                 // from the previous reply. Every filter change therefore sets m_nLastUpdateTime to
                 // -1 before calling this method.
-                strFilterCriteria = strFilterCriteria + (int)EnumLorvaDexFields.TERMINAL_FIELD_LAST_UPDATE_TIME;
+                strFilterCriteria = strFilterCriteria + (int)EnumTickerPlantFields.TERMINAL_FIELD_LAST_UPDATE_TIME;
                 strFilterCriteria = strFilterCriteria + CConstants.TERMINAL_EQUALTO;
                 strFilterCriteria = strFilterCriteria + m_nLastUpdateTime;
                 strFilterCriteria = strFilterCriteria + ((char)CConstants.TERMINAL_FIELD_TERMINATOR).ToString();
@@ -1132,7 +1132,7 @@ namespace TickerPlant_UI
             }
             catch (Exception objException)
             {
-                CErrorLog.WriteLog(m_strFormName, "FormAndProcessRequest()", objException.Message, (short)EnumLorvaDexErrorCodes.GENERAL_ERROR); 
+                CErrorLog.WriteLog(m_strFormName, "FormAndProcessRequest()", objException.Message, (short)EnumTickerPlantErrorCodes.GENERAL_ERROR); 
             }
         }
 
@@ -1170,7 +1170,7 @@ namespace TickerPlant_UI
             }
             catch (Exception objException)
             {
-                CErrorLog.WriteLog(m_strFormName, "ProcessWebRequest()", objException.Message, (short)EnumLorvaDexErrorCodes.GENERAL_ERROR); 
+                CErrorLog.WriteLog(m_strFormName, "ProcessWebRequest()", objException.Message, (short)EnumTickerPlantErrorCodes.GENERAL_ERROR); 
             }
             
         }
@@ -1202,7 +1202,7 @@ namespace TickerPlant_UI
             }
             catch (Exception objException)
             {
-                CErrorLog.WriteLog("CFrmActiveContract", "CFrmActiveContract_KeyDown()", objException.Message, (short)EnumLorvaDexErrorCodes.ERROR);
+                CErrorLog.WriteLog("CFrmActiveContract", "CFrmActiveContract_KeyDown()", objException.Message, (short)EnumTickerPlantErrorCodes.ERROR);
                 
             }
 
@@ -1237,7 +1237,7 @@ namespace TickerPlant_UI
             }
             catch (Exception objException)
             {
-                CErrorLog.WriteLog(m_strFormName, "m_objRefreshTimer_Tick()", objException.Message, (short)EnumLorvaDexErrorCodes.GENERAL_ERROR); 
+                CErrorLog.WriteLog(m_strFormName, "m_objRefreshTimer_Tick()", objException.Message, (short)EnumTickerPlantErrorCodes.GENERAL_ERROR); 
             }
         }
 
@@ -1366,7 +1366,7 @@ namespace TickerPlant_UI
             }
             catch (Exception objException)
             {
-                CErrorLog.WriteLog(m_strFormName, "UpdateColumnProfileInGridView()", objException.Message, (short)EnumLorvaDexErrorCodes.GENERAL_ERROR); 
+                CErrorLog.WriteLog(m_strFormName, "UpdateColumnProfileInGridView()", objException.Message, (short)EnumTickerPlantErrorCodes.GENERAL_ERROR); 
             }
         }
 
@@ -1478,7 +1478,7 @@ namespace TickerPlant_UI
             }
             catch (Exception objException)
             {
-                CErrorLog.WriteLog(m_strFormName, "m_MenuItemSelectFields_Click()", objException.Message, (short)EnumLorvaDexErrorCodes.GENERAL_ERROR); 
+                CErrorLog.WriteLog(m_strFormName, "m_MenuItemSelectFields_Click()", objException.Message, (short)EnumTickerPlantErrorCodes.GENERAL_ERROR); 
             }
         }
 
@@ -1503,7 +1503,7 @@ namespace TickerPlant_UI
             }
             catch (Exception objException)
             {
-                CErrorLog.WriteLog(m_strFormName, "m_MenuItemSaveColumnProfile_Click()", objException.Message, (short)EnumLorvaDexErrorCodes.GENERAL_ERROR); 
+                CErrorLog.WriteLog(m_strFormName, "m_MenuItemSaveColumnProfile_Click()", objException.Message, (short)EnumTickerPlantErrorCodes.GENERAL_ERROR); 
             }
         }
 
@@ -1553,7 +1553,7 @@ namespace TickerPlant_UI
             }
             catch (Exception objException)
             {
-                CErrorLog.WriteLog(m_strFormName, "m_objFrmUISelectFields_m_eventApplySelectFields()", objException.Message, (short)EnumLorvaDexErrorCodes.GENERAL_ERROR); 
+                CErrorLog.WriteLog(m_strFormName, "m_objFrmUISelectFields_m_eventApplySelectFields()", objException.Message, (short)EnumTickerPlantErrorCodes.GENERAL_ERROR); 
             }
         }
 
@@ -1592,7 +1592,7 @@ namespace TickerPlant_UI
             }
             catch (Exception objException)
             {
-                CErrorLog.WriteLog(m_strFormName, "exportToExcelToolStripMenuItem_Click()", objException.Message, (short)EnumLorvaDexErrorCodes.GENERAL_ERROR);
+                CErrorLog.WriteLog(m_strFormName, "exportToExcelToolStripMenuItem_Click()", objException.Message, (short)EnumTickerPlantErrorCodes.GENERAL_ERROR);
             }
 
 
@@ -1621,7 +1621,7 @@ namespace TickerPlant_UI
             }
             catch (Exception objException)
             {
-                CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemVisualSettings_Click()", objException.Message, (short)EnumLorvaDexErrorCodes.GENERAL_ERROR);
+                CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemVisualSettings_Click()", objException.Message, (short)EnumTickerPlantErrorCodes.GENERAL_ERROR);
             }
         }
 
@@ -1691,7 +1691,7 @@ namespace TickerPlant_UI
             }
             catch (Exception objException)
             {
-                CErrorLog.WriteLog(m_strFormName, "SetVisualSetting()", objException.Message, (short)EnumLorvaDexErrorCodes.GENERAL_ERROR);
+                CErrorLog.WriteLog(m_strFormName, "SetVisualSetting()", objException.Message, (short)EnumTickerPlantErrorCodes.GENERAL_ERROR);
             }
 
 
@@ -1727,7 +1727,7 @@ namespace TickerPlant_UI
             }
             catch (Exception objException)
             {
-                CErrorLog.WriteLog(m_strFormName, "FillSettingStructure()", objException.Message, (short)EnumLorvaDexErrorCodes.GENERAL_ERROR);
+                CErrorLog.WriteLog(m_strFormName, "FillSettingStructure()", objException.Message, (short)EnumTickerPlantErrorCodes.GENERAL_ERROR);
             }
             return objVisualSettings;
         }
@@ -1774,7 +1774,7 @@ namespace TickerPlant_UI
             }
             catch (Exception objException)
             {
-                CErrorLog.WriteLog(m_strFormName, "m_objVisualSettings_SetNewVisualSettings()", objException.Message, (short)EnumLorvaDexErrorCodes.GENERAL_ERROR); 
+                CErrorLog.WriteLog(m_strFormName, "m_objVisualSettings_SetNewVisualSettings()", objException.Message, (short)EnumTickerPlantErrorCodes.GENERAL_ERROR); 
             }
         }
 
@@ -1801,7 +1801,7 @@ namespace TickerPlant_UI
             }
             catch (Exception objException)
             {
-                CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemPrintPreview_Click()", objException.Message, (short)EnumLorvaDexErrorCodes.GENERAL_ERROR); 
+                CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemPrintPreview_Click()", objException.Message, (short)EnumTickerPlantErrorCodes.GENERAL_ERROR); 
             }
         }
 
@@ -1823,7 +1823,7 @@ namespace TickerPlant_UI
             }
             catch (Exception objException)
             {
-                CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemPrint_Click()", objException.Message, (short)EnumLorvaDexErrorCodes.GENERAL_ERROR); 
+                CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemPrint_Click()", objException.Message, (short)EnumTickerPlantErrorCodes.GENERAL_ERROR); 
             }
         }
 
@@ -1876,12 +1876,12 @@ namespace TickerPlant_UI
             if (m_ToolStripMenuItemHeader.Checked == true)
             {
                 this.m_PanelHeader.Visible = true;
-                this.m_bIsHeader = true;
+                this.m_bIsHeaderVisible = true;
             }
             else
             {
                 this.m_PanelHeader.Visible = false;
-                this.m_bIsHeader = false;
+                this.m_bIsHeaderVisible = false;
             }
         }
 
@@ -1909,7 +1909,7 @@ namespace TickerPlant_UI
             }
             catch (Exception objException)
             {
-                CErrorLog.WriteLog(m_strFormName, "m_btnZoomIn_Click()", objException.Message, (short)EnumLorvaDexErrorCodes.GENERAL_ERROR); 
+                CErrorLog.WriteLog(m_strFormName, "m_btnZoomIn_Click()", objException.Message, (short)EnumTickerPlantErrorCodes.GENERAL_ERROR); 
             }
         }
 
@@ -1933,7 +1933,7 @@ namespace TickerPlant_UI
             }
             catch (Exception objException)
             {
-                CErrorLog.WriteLog(m_strFormName, "m_btnZoomOut_Click()", objException.Message, (short)EnumLorvaDexErrorCodes.GENERAL_ERROR); 
+                CErrorLog.WriteLog(m_strFormName, "m_btnZoomOut_Click()", objException.Message, (short)EnumTickerPlantErrorCodes.GENERAL_ERROR); 
             }
         }
 
@@ -2004,7 +2004,7 @@ namespace TickerPlant_UI
             }
             catch (Exception objException)
             {
-                CErrorLog.WriteLog(m_strFormName, "m_ContextMenuStrip_Opening()", objException.Message, (short)EnumLorvaDexErrorCodes.GENERAL_ERROR);
+                CErrorLog.WriteLog(m_strFormName, "m_ContextMenuStrip_Opening()", objException.Message, (short)EnumTickerPlantErrorCodes.GENERAL_ERROR);
             }
         }
 
@@ -2077,7 +2077,7 @@ namespace TickerPlant_UI
             }
             catch (Exception objException)
             {
-                CErrorLog.WriteLog(m_strFormName, "SetScrollBars()", objException.Message, (short)EnumLorvaDexErrorCodes.GENERAL_ERROR);
+                CErrorLog.WriteLog(m_strFormName, "SetScrollBars()", objException.Message, (short)EnumTickerPlantErrorCodes.GENERAL_ERROR);
             }
         }
 
@@ -2122,7 +2122,7 @@ namespace TickerPlant_UI
             }
             catch (Exception objException)
             {
-                CErrorLog.WriteLog(m_strFormName, "m_dgvGridView_ColumnDisplayIndexChanged()", objException.Message, (short)EnumLorvaDexErrorCodes.GENERAL_ERROR);
+                CErrorLog.WriteLog(m_strFormName, "m_dgvGridView_ColumnDisplayIndexChanged()", objException.Message, (short)EnumTickerPlantErrorCodes.GENERAL_ERROR);
             }
         }
 
@@ -2157,7 +2157,7 @@ namespace TickerPlant_UI
                 StartRefreshTimer();
 
                 //Set the header flag
-                this.m_ToolStripMenuItemHeader.Checked = this.m_bIsHeader;
+                this.m_ToolStripMenuItemHeader.Checked = this.m_bIsHeaderVisible;
 
                 //Set the Title bar flag
                 this.m_ToolStripMenuItemTitle.Checked = m_bIsTitileVisible;
@@ -2217,7 +2217,7 @@ namespace TickerPlant_UI
             }
             catch (Exception objException)
             {
-                CErrorLog.WriteLog(m_strFormName, "SetAttributes()", objException.Message, (short)EnumLorvaDexErrorCodes.GENERAL_ERROR);
+                CErrorLog.WriteLog(m_strFormName, "SetAttributes()", objException.Message, (short)EnumTickerPlantErrorCodes.GENERAL_ERROR);
             }
         }
 
@@ -2310,9 +2310,9 @@ namespace TickerPlant_UI
                                 // segment already remembered from an earlier row. Because of the
                                 // second test, a row with an empty Segment inherits the previous
                                 // row's segment.
-                                if ((strExchange == "MCX") || (nSegmentID == (int)EnumLorvaDexSegments.MCX))
+                                if ((strExchange == "MCX") || (nSegmentID == (int)ENUM_TICKERPLANT_SEGMENT_ID.MCX))
                                 {
-                                    nSegmentID = (int)EnumLorvaDexSegments.MCX;
+                                    nSegmentID = (int)ENUM_TICKERPLANT_SEGMENT_ID.MCX;
                                     if (m_objDataSet.Tables[0].Columns.Contains("ExpiryDate"))
                                     {
                                         strExpDate = Convert.ToString(m_objDataSet.Tables[0].Rows[i]["ExpiryDate"]);
@@ -2334,17 +2334,17 @@ namespace TickerPlant_UI
                                     }
 
                                 }
-                                else if ((strExchange == "NSE") || (nSegmentID == (int)EnumLorvaDexSegments.NSE))
+                                else if ((strExchange == "NSE") || (nSegmentID == (int)ENUM_TICKERPLANT_SEGMENT_ID.NSE))
                                 {
-                                    nSegmentID = (int)EnumLorvaDexSegments.NSE;
+                                    nSegmentID = (int)ENUM_TICKERPLANT_SEGMENT_ID.NSE;
                                 }
-                                else if ((strExchange == "CBOT") || (nSegmentID == (int)EnumLorvaDexSegments.CBOT))
+                                else if ((strExchange == "CBOT") || (nSegmentID == (int)ENUM_TICKERPLANT_SEGMENT_ID.CBOT))
                                 {
-                                    nSegmentID = (int)EnumLorvaDexSegments.CBOT;
+                                    nSegmentID = (int)ENUM_TICKERPLANT_SEGMENT_ID.CBOT;
                                 }
-                                else if ((strExchange == "NCDEX") || (nSegmentID == (int)EnumLorvaDexSegments.NCDEX))
+                                else if ((strExchange == "NCDEX") || (nSegmentID == (int)ENUM_TICKERPLANT_SEGMENT_ID.NCDEX))
                                 {
-                                    nSegmentID = (int)EnumLorvaDexSegments.NCDEX;
+                                    nSegmentID = (int)ENUM_TICKERPLANT_SEGMENT_ID.NCDEX;
                                     if (m_objDataSet.Tables[0].Columns.Contains("Symbol"))
                                     {
                                         strLTP = Convert.ToString(m_objDataSet.Tables[0].Rows[i]["sSymbol"]);
@@ -2352,22 +2352,22 @@ namespace TickerPlant_UI
                                     }
 
                                 }
-                                else if ((strExchange == "BSECOM") || (nSegmentID == (int)EnumLorvaDexSegments.BSECOM))
+                                else if ((strExchange == "BSECOM") || (nSegmentID == (int)ENUM_TICKERPLANT_SEGMENT_ID.BSECOM))
                                 {
                                     if (m_objDataSet.Tables[0].Columns.Contains("Symbol"))
                                     {
                                         strLTP = Convert.ToString(m_objDataSet.Tables[0].Rows[i]["sSymbol"]);
                                         m_objDataSet.Tables[0].Rows[i]["sSymbol"] = strLTP;
                                     }
-                                    nSegmentID = (int)EnumLorvaDexSegments.BSECOM;
+                                    nSegmentID = (int)ENUM_TICKERPLANT_SEGMENT_ID.BSECOM;
                                     // The direct cast needs nScripCode to be present as a boxed
                                     // int in BSECOM rows. Any other type throws, and the outer
                                     // catch then ends the whole pass.
                                     nScripCode = (int)m_objDataSet.Tables[0].Rows[i]["nScripCode"];
                                 }
-                                else if ((strExchange == "COMEX") || (nSegmentID == (int)EnumLorvaDexSegments.COMEX))
+                                else if ((strExchange == "COMEX") || (nSegmentID == (int)ENUM_TICKERPLANT_SEGMENT_ID.COMEX))
                                 {
-                                    nSegmentID = (int)EnumLorvaDexSegments.COMEX;
+                                    nSegmentID = (int)ENUM_TICKERPLANT_SEGMENT_ID.COMEX;
                                     if (m_objDataSet.Tables[0].Columns.Contains("Symbol"))
                                     {
                                         strLTP = Convert.ToString(m_objDataSet.Tables[0].Rows[i]["sSymbol"]);
@@ -2376,9 +2376,9 @@ namespace TickerPlant_UI
                                 
 
                                 }
-                                else if ((strExchange == "NYMEX") || (nSegmentID == (int)EnumLorvaDexSegments.NYMEX))
+                                else if ((strExchange == "NYMEX") || (nSegmentID == (int)ENUM_TICKERPLANT_SEGMENT_ID.NYMEX))
                                 {
-                                    nSegmentID = (int)EnumLorvaDexSegments.NYMEX;
+                                    nSegmentID = (int)ENUM_TICKERPLANT_SEGMENT_ID.NYMEX;
                                     if (m_objDataSet.Tables[0].Columns.Contains("Symbol"))
                                     {
                                         strLTP = Convert.ToString(m_objDataSet.Tables[0].Rows[i]["sSymbol"]);
@@ -2387,19 +2387,19 @@ namespace TickerPlant_UI
 
                                 }
 
-                                else if ((strExchange == "LME") || (nSegmentID == (int)EnumLorvaDexSegments.LME))
+                                else if ((strExchange == "LME") || (nSegmentID == (int)ENUM_TICKERPLANT_SEGMENT_ID.LME))
                                 {
-                                    nSegmentID = (int)EnumLorvaDexSegments.LME;
+                                    nSegmentID = (int)ENUM_TICKERPLANT_SEGMENT_ID.LME;
 
                                 }
-                                else if ((strExchange == "DCE") || (nSegmentID == (int)EnumLorvaDexSegments.DCE))
+                                else if ((strExchange == "DCE") || (nSegmentID == (int)ENUM_TICKERPLANT_SEGMENT_ID.DCE))
                                 {
-                                    nSegmentID = (int)EnumLorvaDexSegments.DCE;
+                                    nSegmentID = (int)ENUM_TICKERPLANT_SEGMENT_ID.DCE;
 
                                 }
-                                else if ((strExchange == "NMCE") || (nSegmentID == (int)EnumLorvaDexSegments.NMCE))
+                                else if ((strExchange == "NMCE") || (nSegmentID == (int)ENUM_TICKERPLANT_SEGMENT_ID.NMCE))
                                 {
-                                    nSegmentID = (int)EnumLorvaDexSegments.NMCE;
+                                    nSegmentID = (int)ENUM_TICKERPLANT_SEGMENT_ID.NMCE;
                                     if (m_objDataSet.Tables[0].Columns.Contains("ExpiryDate"))
                                     {
                                         strExpDate = Convert.ToString(m_objDataSet.Tables[0].Rows[i]["ExpiryDate"]);
@@ -2418,9 +2418,9 @@ namespace TickerPlant_UI
                                     }
 
                                 }
-                                else if ((strExchange == "ACE") || (nSegmentID == (int)EnumLorvaDexSegments.ACE))
+                                else if ((strExchange == "ACE") || (nSegmentID == (int)ENUM_TICKERPLANT_SEGMENT_ID.ACE))
                                 {
-                                    nSegmentID = (int)EnumLorvaDexSegments.ACE;
+                                    nSegmentID = (int)ENUM_TICKERPLANT_SEGMENT_ID.ACE;
                                     if (m_objDataSet.Tables[0].Columns.Contains("Symbol"))
                                     {
                                         strLTP = Convert.ToString(m_objDataSet.Tables[0].Rows[i]["sSymbol"]);
@@ -2531,7 +2531,7 @@ namespace TickerPlant_UI
                             }
                             // Non-MCX rows use the 1980 epoch here. MCX recomputes its expiry
                             // further down with the 1970 epoch.
-                            if (nSegmentID != (int)EnumLorvaDexSegments.MCX)
+                            if (nSegmentID != (int)ENUM_TICKERPLANT_SEGMENT_ID.MCX)
                             {
                                 if (m_objDataSet.Tables[0].Columns.Contains("ExpiryDate"))
                                 {
@@ -2551,7 +2551,7 @@ namespace TickerPlant_UI
                             // This goes to the NCDEX and NMCE key builders as a fixed 'N'. It is
                             // reset here for every row.
                             cPutCallInd = 'N';
-                            if ((nSegmentID == (int)EnumLorvaDexSegments.MCX))
+                            if ((nSegmentID == (int)ENUM_TICKERPLANT_SEGMENT_ID.MCX))
                             {
                                 if (strScripName == CConstants.TERMINAL_MCX_INSTRUMENT_FUTCOM_BUSINESS_NAME)
                                 {
@@ -2586,7 +2586,7 @@ namespace TickerPlant_UI
                                 m_objDataSet.Tables[0].Rows[i]["SeriesForChart"] = strChartTitle;
 
                             }
-                            else if ((nSegmentID == (int)EnumLorvaDexSegments.NCDEX))
+                            else if ((nSegmentID == (int)ENUM_TICKERPLANT_SEGMENT_ID.NCDEX))
                             {
                                 nInstrumentType = CConstants.ENUM_LORVADEX_FEED_INSTRTYPE_NCDEX_FUT;
                                 if (-1 == TickerPlant_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(nSegmentID, nInstrumentType, nMarketType, Encoding.ASCII.GetBytes(strScripName), nExpDate, nStrikePrice, Encoding.ASCII.GetBytes(strOptionType), Convert.ToByte(cPutCallInd), Encoding.ASCII.GetBytes(strLTP), ref strKey))
@@ -2598,7 +2598,7 @@ namespace TickerPlant_UI
                                 m_objDataSet.Tables[0].Rows[i]["SeriesForChart"] = strChartTitle;
 
                             }
-                            else if ((nSegmentID == (int)EnumLorvaDexSegments.BSECOM))
+                            else if ((nSegmentID == (int)ENUM_TICKERPLANT_SEGMENT_ID.BSECOM))
                             {
                                 nInstrumentType = CConstants.ENUM_LORVADEX_FEED_INSTRTYPE_NCDEX_FUT;
                                 if (-1 == TickerPlant_BSECOM.CBSECOMMarketPictureDetail.CreateKey(nSegmentID, nInstrumentType, nMarketType, nScripCode, Encoding.ASCII.GetBytes(strScripName), Encoding.ASCII.GetBytes(strLTP),nExpDate, nStrikePrice, Encoding.ASCII.GetBytes(strOptionType), ref strKey))
@@ -2612,7 +2612,7 @@ namespace TickerPlant_UI
                             }
 
 
-                            else if ((nSegmentID == (int)EnumLorvaDexSegments.COMEX))
+                            else if ((nSegmentID == (int)ENUM_TICKERPLANT_SEGMENT_ID.COMEX))
                             {
                                 if (strScripName == CConstants.TERMINAL_COMEX_INSTRUMENT_FAO_BUSINESS_NAME)
                                 {
@@ -2628,7 +2628,7 @@ namespace TickerPlant_UI
                                     // A COMEX key is built only for FAO rows whose session is RTH
                                     // or ETH. For any other row, strKey still holds the previous
                                     // row's key when it is written below.
-                                    if ((nSessionIndicator == (int)EnumLorvaDexSessionIndicator.TERMINAL_MCX_SESSION_INDICATOR_RTH) || (nSessionIndicator == (int)EnumLorvaDexSessionIndicator.TERMINAL_MCX_SESSION_INDICATOR_ETH))
+                                    if ((nSessionIndicator == (int)EnumTickerPlantSessionIndicator.TERMINAL_MCX_SESSION_INDICATOR_RTH) || (nSessionIndicator == (int)EnumTickerPlantSessionIndicator.TERMINAL_MCX_SESSION_INDICATOR_ETH))
                                     {
                                         if (-1 == TickerPlant_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(nSegmentID, nInstrumentType, nMarketType, Encoding.ASCII.GetBytes(strSemExchangeSymbol), ref strKey))
                                         {
@@ -2653,7 +2653,7 @@ namespace TickerPlant_UI
                                 m_objDataSet.Tables[0].Rows[i]["SeriesForChart"] = strChartTitle;
 
                             }
-                            else if ((nSegmentID == (int)EnumLorvaDexSegments.NYMEX))
+                            else if ((nSegmentID == (int)ENUM_TICKERPLANT_SEGMENT_ID.NYMEX))
                             {
                                 if (strScripName == CConstants.TERMINAL_COMEX_INSTRUMENT_FAO_BUSINESS_NAME)
                                 {
@@ -2667,7 +2667,7 @@ namespace TickerPlant_UI
 
                                         strSemExchangeSymbol = Convert.ToString(m_objDataSet.Tables[0].Rows[i]["Symbol"]);
                                     }
-                                    if ((nSessionIndicator == (int)EnumLorvaDexSessionIndicator.TERMINAL_MCX_SESSION_INDICATOR_RTH) || (nSessionIndicator == (int)EnumLorvaDexSessionIndicator.TERMINAL_MCX_SESSION_INDICATOR_ETH))
+                                    if ((nSessionIndicator == (int)EnumTickerPlantSessionIndicator.TERMINAL_MCX_SESSION_INDICATOR_RTH) || (nSessionIndicator == (int)EnumTickerPlantSessionIndicator.TERMINAL_MCX_SESSION_INDICATOR_ETH))
                                     {
                                         if (-1 == TickerPlant_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(nSegmentID, nInstrumentType, nMarketType, Encoding.ASCII.GetBytes(strSemExchangeSymbol), ref strKey))
                                         {
@@ -2690,7 +2690,7 @@ namespace TickerPlant_UI
                             }
 
 
-                            else if ((nSegmentID == (int)EnumLorvaDexSegments.LME))
+                            else if ((nSegmentID == (int)ENUM_TICKERPLANT_SEGMENT_ID.LME))
                             {
                                 string strTradingType = "";
                                 if (m_objDataSet.Tables[0].Columns.Contains(TERMINAL_COLUMN_SSCRIP_NAME))
@@ -2751,7 +2751,7 @@ namespace TickerPlant_UI
                                         }
                                 }
                             }
-                            else if ((nSegmentID == (int)EnumLorvaDexSegments.NMCE))
+                            else if ((nSegmentID == (int)ENUM_TICKERPLANT_SEGMENT_ID.NMCE))
                             {
                                 if (strScripName == CConstants.TERMINAL_NMCE_INSTRUMENT_FUTCOM_BUSINESS_NAME)
                                 {
@@ -2780,7 +2780,7 @@ namespace TickerPlant_UI
                                 m_objDataSet.Tables[0].Rows[i]["SeriesForChart"] = strChartTitle;
 
                             }
-                            else if ((nSegmentID == (int)EnumLorvaDexSegments.CBOT))
+                            else if ((nSegmentID == (int)ENUM_TICKERPLANT_SEGMENT_ID.CBOT))
                             {
                                 string strTradingType = "";
                                 if (strScripName == CConstants.TERMINAL_CBOT_INSTRUMENT_FUTURE_BUSINESS_NAME)
@@ -2832,7 +2832,7 @@ namespace TickerPlant_UI
                                 m_objDataSet.Tables[0].Rows[i]["SeriesForChart"] = strChartTitle;
 
                             }
-                            else if ((nSegmentID == (int)EnumLorvaDexSegments.DCE))
+                            else if ((nSegmentID == (int)ENUM_TICKERPLANT_SEGMENT_ID.DCE))
                             {
                                 string strTradingType = "";
                                 if (strScripName == CConstants.TERMINAL_DCE_INSTRUMENT_FAO_BUSINESS_NAME)
@@ -2850,7 +2850,7 @@ namespace TickerPlant_UI
                                     {
                                         strTradingType = Convert.ToString(m_objDataSet.Tables[0].Rows[i][TERMINAL_COLUMN_SEXCHANGE_SYMBOL_DESCRIPTION]);
                                     }
-                                    if ((nSessionIndicator == (int)EnumLorvaDexSessionIndicator.TERMINAL_MCX_SESSION_INDICATOR_RTH) || (nSessionIndicator == (int)EnumLorvaDexSessionIndicator.TERMINAL_MCX_SESSION_INDICATOR_ETH))
+                                    if ((nSessionIndicator == (int)EnumTickerPlantSessionIndicator.TERMINAL_MCX_SESSION_INDICATOR_RTH) || (nSessionIndicator == (int)EnumTickerPlantSessionIndicator.TERMINAL_MCX_SESSION_INDICATOR_ETH))
                                     {
                                         if (-1 == TickerPlant_DCE.CDCEFAOTouchlineDetail.CreateKey(nSegmentID, nInstrumentType, nMarketType, Encoding.ASCII.GetBytes(strSemExchangeSymbol), ref strKey))
                                         {
@@ -2872,7 +2872,7 @@ namespace TickerPlant_UI
 
                             // This is a separate if, not part of the else chain, so an ACE row is
                             // also checked after the chain above.
-                            if ((nSegmentID == (int)EnumLorvaDexSegments.ACE))
+                            if ((nSegmentID == (int)ENUM_TICKERPLANT_SEGMENT_ID.ACE))
                             {
                                 nInstrumentType = CConstants.ENUM_LORVADEX_FEED_INSTRTYPE_ACE_FUT;
                                 if (m_objDataSet.Tables[0].Columns.Contains("ExpiryDate"))
@@ -2925,7 +2925,7 @@ namespace TickerPlant_UI
             }
             catch (Exception objException)
             {
-                CErrorLog.WriteLog(m_strFormName, "CreateChartKey()", objException.Message, (short)EnumLorvaDexErrorCodes.GENERAL_ERROR); 
+                CErrorLog.WriteLog(m_strFormName, "CreateChartKey()", objException.Message, (short)EnumTickerPlantErrorCodes.GENERAL_ERROR); 
             }
         }
 
@@ -2966,7 +2966,7 @@ namespace TickerPlant_UI
             }
             catch (Exception objException)
             {
-                CErrorLog.WriteLog(m_strFormName, "SetZeroToBlank()", objException.Message, (short)EnumLorvaDexErrorCodes.GENERAL_ERROR);
+                CErrorLog.WriteLog(m_strFormName, "SetZeroToBlank()", objException.Message, (short)EnumTickerPlantErrorCodes.GENERAL_ERROR);
             }
         }
 
@@ -2984,7 +2984,7 @@ namespace TickerPlant_UI
             }
             catch (Exception objException)
             {
-                CErrorLog.WriteLog(m_strFormName, "m_TxtBoxLabel_LostFocus()", objException.Message, (short)EnumLorvaDexErrorCodes.GENERAL_ERROR);
+                CErrorLog.WriteLog(m_strFormName, "m_TxtBoxLabel_LostFocus()", objException.Message, (short)EnumTickerPlantErrorCodes.GENERAL_ERROR);
             }
         }
 
@@ -3088,8 +3088,8 @@ namespace TickerPlant_UI
 
                         switch (nSegmentId)
                         {
-                            case (int)EnumLorvaDexSegments.COMEX:
-                            case (int)EnumLorvaDexSegments.NYMEX:
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.COMEX:
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.NYMEX:
                                 {
                                     strSymbol = Convert.ToString(m_dgvGridView.Rows[nSelectedRowIndex].Cells["sSymbol"].Value);
                                     strUnderLyingValue = strKeySplitArray[3].ToString();
@@ -3097,7 +3097,7 @@ namespace TickerPlant_UI
                                     strTradingType = m_TPTradingTypeComboBox.Text;
                                     break;
                                 }
-                            case (int)EnumLorvaDexSegments.MCX:
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.MCX:
                                 {
                                     strSymbol = m_dgvGridView.Rows[nSelectedRowIndex].Cells["SymbolForChart"].Value.ToString();
                                     // For MCX and NCDEX, field 4 of the key is the expiry in
@@ -3114,7 +3114,7 @@ namespace TickerPlant_UI
                                     }
                                     break;
                                 }
-                            case (int)EnumLorvaDexSegments.NCDEX:
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.NCDEX:
                                 {
                                     strSymbol = Convert.ToString(m_dgvGridView.Rows[nSelectedRowIndex].Cells["SymbolForChart"].Value);
                                     strExpDate = strKeySplitArray[4].ToString();
@@ -3127,8 +3127,8 @@ namespace TickerPlant_UI
                                     }
                                     break;
                                 }
-                            case (int)EnumLorvaDexSegments.BSECOM:
-                            case (int)EnumLorvaDexSegments.NMCE:
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.BSECOM:
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.NMCE:
                                 {
                                     strSymbol = Convert.ToString(m_dgvGridView.Rows[nSelectedRowIndex].Cells["SymbolForChart"].Value);
                                     // BSECOM and NMCE keys carry the expiry in field 6, not field
@@ -3143,13 +3143,13 @@ namespace TickerPlant_UI
                                     }
                                     break;
                                 }
-                            case (int)EnumLorvaDexSegments.LME:
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.LME:
                                 {
                                     strSymbol = Convert.ToString(m_dgvGridView.Rows[nSelectedRowIndex].Cells["sSymbol"].Value);
                                     strUnderLyingValue = strKeySplitArray[3].ToString();
                                     break;
                                 }
-                            case (int)EnumLorvaDexSegments.CBOT:
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.CBOT:
                                 {
                                     strSymbol = m_dgvGridView.Rows[nSelectedRowIndex].Cells["SymbolForChart"].Value.ToString();
                                     // For CBOT, the expiry comes from the grid cell rather than
@@ -3174,7 +3174,7 @@ namespace TickerPlant_UI
                                     }
                                     break;
                                 }
-                            case (int)EnumLorvaDexSegments.DGCX:
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.DGCX:
                                 {
                                     // Instrument type 2 in the key gets an option-style title:
                                     // expiry cell, strike price with two decimals (omitted when
@@ -3211,13 +3211,13 @@ namespace TickerPlant_UI
                                     }
                                     break;
                                 }
-                            case (int)EnumLorvaDexSegments.DCE:
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.DCE:
                                 {
                                     strSymbol = Convert.ToString(m_dgvGridView.Rows[nSelectedRowIndex].Cells[TERMINAL_COLUMN_SEXCHANGE_SYMBOL_DESCRIPTION].Value);
                                     strUnderLyingValue = strKeySplitArray[3].ToString();
                                     break;
                                 }
-                            case (int)EnumLorvaDexSegments.ACE:
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.ACE:
                                 {
                                     strSymbol = m_dgvGridView.Rows[nSelectedRowIndex].Cells["SymbolForChart"].Value.ToString();
                                     strACESeries = m_dgvGridView.Rows[nSelectedRowIndex].Cells["SeriesForChart"].Value.ToString();
@@ -3227,7 +3227,7 @@ namespace TickerPlant_UI
                     }
                     catch (Exception objException)
                     {
-                        CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemChart_Click()", objException.Message, (short)EnumLorvaDexErrorCodes.GENERAL_ERROR);
+                        CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemChart_Click()", objException.Message, (short)EnumTickerPlantErrorCodes.GENERAL_ERROR);
                     }
                 }
 
@@ -3303,7 +3303,7 @@ namespace TickerPlant_UI
             }
             catch (Exception objException)
             {
-                CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemChart_Click()", objException.Message, (short)EnumLorvaDexErrorCodes.GENERAL_ERROR);
+                CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemChart_Click()", objException.Message, (short)EnumTickerPlantErrorCodes.GENERAL_ERROR);
             }
         }
 
@@ -3339,7 +3339,7 @@ namespace TickerPlant_UI
             }
             catch (Exception objException)
             {
-                CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemExportToMarketWatch_Click()", objException.Message, (short)EnumLorvaDexErrorCodes.GENERAL_ERROR);
+                CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemExportToMarketWatch_Click()", objException.Message, (short)EnumTickerPlantErrorCodes.GENERAL_ERROR);
             }
         }
         #endregion
@@ -3416,7 +3416,7 @@ namespace TickerPlant_UI
             }
             catch (Exception objException)
             {
-                CErrorLog.WriteLog(m_strFormName, "m_dgvGridView_MouseDown()", objException.Message, (short)EnumLorvaDexErrorCodes.GENERAL_ERROR);
+                CErrorLog.WriteLog(m_strFormName, "m_dgvGridView_MouseDown()", objException.Message, (short)EnumTickerPlantErrorCodes.GENERAL_ERROR);
             }
         }
 
@@ -3487,7 +3487,7 @@ namespace TickerPlant_UI
             }
             catch (Exception objException)
             {
-                CErrorLog.WriteLog(m_strFormName, "m_dgvGridView_ColumnWidthChanged()", objException.Message, (short)EnumLorvaDexErrorCodes.ERROR);
+                CErrorLog.WriteLog(m_strFormName, "m_dgvGridView_ColumnWidthChanged()", objException.Message, (short)EnumTickerPlantErrorCodes.ERROR);
             }
         }
         private void m_ToolStripMenuItemClose_Click(object sender, EventArgs e)
@@ -3591,7 +3591,7 @@ namespace TickerPlant_UI
             }
             catch (Exception objException)
             {
-                CErrorLog.WriteLog("CFrmActiveContract", "m_ToolStripMenuItemCopyObject_Click()", objException.Message, (short)EnumLorvaDexErrorCodes.ERROR);
+                CErrorLog.WriteLog("CFrmActiveContract", "m_ToolStripMenuItemCopyObject_Click()", objException.Message, (short)EnumTickerPlantErrorCodes.ERROR);
             }
         }
 
@@ -3603,7 +3603,7 @@ namespace TickerPlant_UI
             }
             catch (Exception objException)
             {
-                CErrorLog.WriteLog("CFrmActiveContract", "m_ToolStripMenuItemCutObject_Click()", objException.Message, (short)EnumLorvaDexErrorCodes.ERROR);
+                CErrorLog.WriteLog("CFrmActiveContract", "m_ToolStripMenuItemCutObject_Click()", objException.Message, (short)EnumTickerPlantErrorCodes.ERROR);
             }
         }
 
@@ -3654,6 +3654,8 @@ namespace TickerPlant_UI
                             {
                                 SetZeroToBlank();
                             }
+                            // The window's own columns: laid out again only on the first reply after an exchange change.
+                            CheckColumns();
                             // Rebinding can bring back data columns that the column profile did
                             // not create, so the helper columns are hidden again after every bind.
                             m_dgvGridView.DataSource = m_objDataSet.Tables[0];
@@ -3801,7 +3803,7 @@ namespace TickerPlant_UI
 
             //Added new fields
             m_objColumnInfo.m_objColumnAttr[colCount].m_btName = System.Text.Encoding.ASCII.GetBytes(TERMINAL_COLUMN_SINSTRUMENT_NAME);
-            m_objColumnInfo.m_objColumnAttr[colCount].m_nColoumnId = (int)EnumLorvaDexFields.TERMINAL_FIELD_INSTRUMENT_NAME;
+            m_objColumnInfo.m_objColumnAttr[colCount].m_nColoumnId = (int)EnumTickerPlantFields.TERMINAL_FIELD_INSTRUMENT_NAME;
             m_objColumnInfo.m_objColumnAttr[colCount].m_btDisplayName = System.Text.Encoding.ASCII.GetBytes(TERMINAL_COLUMN_DISPLAY_NAME_INSTRUMENT_NAME);
             m_objColumnInfo.m_objColumnAttr[colCount].m_Alignment = DataGridViewContentAlignment.MiddleLeft;
             m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_SINSTRUMENT_NAME = colCount;
@@ -3809,7 +3811,7 @@ namespace TickerPlant_UI
 
             colCount++;
             m_objColumnInfo.m_objColumnAttr[colCount].m_btName = System.Text.Encoding.ASCII.GetBytes("sSymbol");
-            m_objColumnInfo.m_objColumnAttr[colCount].m_nColoumnId = (int)EnumLorvaDexFields.TERMINAL_SYMBOL;
+            m_objColumnInfo.m_objColumnAttr[colCount].m_nColoumnId = (int)EnumTickerPlantFields.TERMINAL_SYMBOL;
             m_objColumnInfo.m_objColumnAttr[colCount].m_btDisplayName = System.Text.Encoding.ASCII.GetBytes("Symbol");
             m_objColumnInfo.m_objColumnAttr[colCount].m_Alignment = DataGridViewContentAlignment.MiddleLeft;
             m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_SSYMBOL = colCount;
@@ -3819,7 +3821,7 @@ namespace TickerPlant_UI
 
             colCount++;
             m_objColumnInfo.m_objColumnAttr[colCount].m_btName = System.Text.Encoding.ASCII.GetBytes(TERMINAL_COLUMN_SEXCHANGE_SYMBOL_DESCRIPTION);
-            m_objColumnInfo.m_objColumnAttr[colCount].m_nColoumnId = (int)EnumLorvaDexFields.TERMINAL_FIELD_DESCRIPTION;
+            m_objColumnInfo.m_objColumnAttr[colCount].m_nColoumnId = (int)EnumTickerPlantFields.TERMINAL_FIELD_DESCRIPTION;
             m_objColumnInfo.m_objColumnAttr[colCount].m_btDisplayName = System.Text.Encoding.ASCII.GetBytes("Descr.");
             m_objColumnInfo.m_objColumnAttr[colCount].m_Alignment = DataGridViewContentAlignment.MiddleLeft;
             m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_SDESCRIPTION = colCount;
@@ -3827,7 +3829,7 @@ namespace TickerPlant_UI
 
             colCount++;
             m_objColumnInfo.m_objColumnAttr[colCount].m_btName = System.Text.Encoding.ASCII.GetBytes(TERMINAL_COLUMN_SEXPIRY_DATE_VALUE);
-            m_objColumnInfo.m_objColumnAttr[colCount].m_nColoumnId = (int)EnumLorvaDexFields.TERMINAL_FIELD_EXPIRY_DATE;
+            m_objColumnInfo.m_objColumnAttr[colCount].m_nColoumnId = (int)EnumTickerPlantFields.TERMINAL_FIELD_EXPIRY_DATE;
             m_objColumnInfo.m_objColumnAttr[colCount].m_btDisplayName = System.Text.Encoding.ASCII.GetBytes(TERMINAL_COLUMN_DISPLAY_NAME_EXPIRY);
             m_objColumnInfo.m_objColumnAttr[colCount].m_Alignment = DataGridViewContentAlignment.MiddleLeft;
             m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_SEXPIRY_DATE_VALUE = colCount;
@@ -3835,7 +3837,7 @@ namespace TickerPlant_UI
 
             colCount++;
             m_objColumnInfo.m_objColumnAttr[colCount].m_btName = System.Text.Encoding.ASCII.GetBytes("nTradedVolume");
-            m_objColumnInfo.m_objColumnAttr[colCount].m_nColoumnId = (int)EnumLorvaDexFields.TERMINAL_FIELD_TRADEDVOLUME;
+            m_objColumnInfo.m_objColumnAttr[colCount].m_nColoumnId = (int)EnumTickerPlantFields.TERMINAL_FIELD_TRADEDVOLUME;
             m_objColumnInfo.m_objColumnAttr[colCount].m_btDisplayName = System.Text.Encoding.ASCII.GetBytes("Volume");
             m_objColumnInfo.m_objColumnAttr[colCount].m_Alignment = DataGridViewContentAlignment.MiddleRight;
             m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_NTRADED_VOLUME = colCount;
@@ -3843,7 +3845,7 @@ namespace TickerPlant_UI
 
             colCount++;
             m_objColumnInfo.m_objColumnAttr[colCount].m_btName = System.Text.Encoding.ASCII.GetBytes("nContractsTraded");
-            m_objColumnInfo.m_objColumnAttr[colCount].m_nColoumnId = (int)EnumLorvaDexFields.TERMINAL_FIELD_CONTRACTSTRADED;
+            m_objColumnInfo.m_objColumnAttr[colCount].m_nColoumnId = (int)EnumTickerPlantFields.TERMINAL_FIELD_CONTRACTSTRADED;
             m_objColumnInfo.m_objColumnAttr[colCount].m_btDisplayName = System.Text.Encoding.ASCII.GetBytes("ContractsTraded");
             m_objColumnInfo.m_objColumnAttr[colCount].m_Alignment = DataGridViewContentAlignment.MiddleRight;
             m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_NCONTRACTS_TRADED = colCount;
@@ -3853,7 +3855,7 @@ namespace TickerPlant_UI
             if (this.m_TPExchangeComboBox.Text == "COMEX" || this.m_TPExchangeComboBox.Text == "NYMEX")
             {
                 m_objColumnInfo.m_objColumnAttr[colCount].m_btName = System.Text.Encoding.ASCII.GetBytes(TERMINAL_COLUMN_NTRADED_VALUE);
-                m_objColumnInfo.m_objColumnAttr[colCount].m_nColoumnId = (int)EnumLorvaDexFields.TERMINAL_FIELD_TRADEDVALUE;
+                m_objColumnInfo.m_objColumnAttr[colCount].m_nColoumnId = (int)EnumTickerPlantFields.TERMINAL_FIELD_TRADEDVALUE;
                 m_objColumnInfo.m_objColumnAttr[colCount].m_btDisplayName = System.Text.Encoding.ASCII.GetBytes("Value");
                 m_objColumnInfo.m_objColumnAttr[colCount].m_Alignment = DataGridViewContentAlignment.MiddleRight;
                 m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_NTRADED_VALUE = colCount;
@@ -3863,7 +3865,7 @@ namespace TickerPlant_UI
             else
             {
                 m_objColumnInfo.m_objColumnAttr[colCount].m_btName = System.Text.Encoding.ASCII.GetBytes(TERMINAL_COLUMN_NTRADED_VALUE);
-                m_objColumnInfo.m_objColumnAttr[colCount].m_nColoumnId = (int)EnumLorvaDexFields.TERMINAL_FIELD_TRADEDVALUE;
+                m_objColumnInfo.m_objColumnAttr[colCount].m_nColoumnId = (int)EnumTickerPlantFields.TERMINAL_FIELD_TRADEDVALUE;
                 m_objColumnInfo.m_objColumnAttr[colCount].m_btDisplayName = System.Text.Encoding.ASCII.GetBytes("Value(Crs)");
                 m_objColumnInfo.m_objColumnAttr[colCount].m_Alignment = DataGridViewContentAlignment.MiddleRight;
                 m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_NTRADED_VALUE = colCount;
@@ -3871,7 +3873,7 @@ namespace TickerPlant_UI
                 colCount++;
             }
             m_objColumnInfo.m_objColumnAttr[colCount].m_btName = System.Text.Encoding.ASCII.GetBytes("nLastTradedPrice");
-            m_objColumnInfo.m_objColumnAttr[colCount].m_nColoumnId = (int)EnumLorvaDexFields.TERMINAL_FIELD_LAST_TRADED_PRICE;
+            m_objColumnInfo.m_objColumnAttr[colCount].m_nColoumnId = (int)EnumTickerPlantFields.TERMINAL_FIELD_LAST_TRADED_PRICE;
             m_objColumnInfo.m_objColumnAttr[colCount].m_btDisplayName = System.Text.Encoding.ASCII.GetBytes("LTP");
             m_objColumnInfo.m_objColumnAttr[colCount].m_Alignment = DataGridViewContentAlignment.MiddleRight;
             m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_NLTP = colCount;
@@ -3879,7 +3881,7 @@ namespace TickerPlant_UI
 
             colCount++;
             m_objColumnInfo.m_objColumnAttr[colCount].m_btName = System.Text.Encoding.ASCII.GetBytes(TERMINAL_COLUMN_NUNDERLYING_VALUE);
-            m_objColumnInfo.m_objColumnAttr[colCount].m_nColoumnId = (int)EnumLorvaDexFields.TERMINAL_FIELD_UNDERLYING_VALUE;
+            m_objColumnInfo.m_objColumnAttr[colCount].m_nColoumnId = (int)EnumTickerPlantFields.TERMINAL_FIELD_UNDERLYING_VALUE;
             m_objColumnInfo.m_objColumnAttr[colCount].m_btDisplayName = System.Text.Encoding.ASCII.GetBytes(TERMINAL_COLUMN_DISPLAY_NAME_UNDERLYINGVALUE);
             m_objColumnInfo.m_objColumnAttr[colCount].m_Alignment = DataGridViewContentAlignment.MiddleRight;
             m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_NUNDERLYING_VALUE = colCount;
@@ -3887,7 +3889,7 @@ namespace TickerPlant_UI
 
             colCount++;
             m_objColumnInfo.m_objColumnAttr[colCount].m_btName = System.Text.Encoding.ASCII.GetBytes(TERMINAL_COLUMN_NOPENING_PRICE);
-            m_objColumnInfo.m_objColumnAttr[colCount].m_nColoumnId = (int)EnumLorvaDexFields.TERMINAL_FIELD_OPENING_PRICE;
+            m_objColumnInfo.m_objColumnAttr[colCount].m_nColoumnId = (int)EnumTickerPlantFields.TERMINAL_FIELD_OPENING_PRICE;
             m_objColumnInfo.m_objColumnAttr[colCount].m_btDisplayName = System.Text.Encoding.ASCII.GetBytes("Open");
             m_objColumnInfo.m_objColumnAttr[colCount].m_Alignment = DataGridViewContentAlignment.MiddleRight;
             m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_NOPENING_PRICE = colCount;
@@ -3895,7 +3897,7 @@ namespace TickerPlant_UI
 
             colCount++;
             m_objColumnInfo.m_objColumnAttr[colCount].m_btName = System.Text.Encoding.ASCII.GetBytes("nLowPrice");
-            m_objColumnInfo.m_objColumnAttr[colCount].m_nColoumnId = (int)EnumLorvaDexFields.TERMINAL_FIELD_LOW_PRICE;
+            m_objColumnInfo.m_objColumnAttr[colCount].m_nColoumnId = (int)EnumTickerPlantFields.TERMINAL_FIELD_LOW_PRICE;
             m_objColumnInfo.m_objColumnAttr[colCount].m_btDisplayName = System.Text.Encoding.ASCII.GetBytes("Low");
             m_objColumnInfo.m_objColumnAttr[colCount].m_Alignment = DataGridViewContentAlignment.MiddleRight;
             m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_NLOW_PRICE = colCount;
@@ -3903,7 +3905,7 @@ namespace TickerPlant_UI
 
             colCount++;
             m_objColumnInfo.m_objColumnAttr[colCount].m_btName = System.Text.Encoding.ASCII.GetBytes("nHighPrice");
-            m_objColumnInfo.m_objColumnAttr[colCount].m_nColoumnId = (int)EnumLorvaDexFields.TERMINAL_FIELD_HIGH_PRICE;
+            m_objColumnInfo.m_objColumnAttr[colCount].m_nColoumnId = (int)EnumTickerPlantFields.TERMINAL_FIELD_HIGH_PRICE;
             m_objColumnInfo.m_objColumnAttr[colCount].m_btDisplayName = System.Text.Encoding.ASCII.GetBytes("High");
             m_objColumnInfo.m_objColumnAttr[colCount].m_Alignment = DataGridViewContentAlignment.MiddleRight;
             m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_NHIGH_PRICE = colCount;
@@ -3911,7 +3913,7 @@ namespace TickerPlant_UI
 
             colCount++;
             m_objColumnInfo.m_objColumnAttr[colCount].m_btName = System.Text.Encoding.ASCII.GetBytes(TERMINAL_COLUMN_NSTRIKE_PRICE);
-            m_objColumnInfo.m_objColumnAttr[colCount].m_nColoumnId = (int)EnumLorvaDexFields.TERMINAL_FIELD_STRIKE_PRICE;
+            m_objColumnInfo.m_objColumnAttr[colCount].m_nColoumnId = (int)EnumTickerPlantFields.TERMINAL_FIELD_STRIKE_PRICE;
             m_objColumnInfo.m_objColumnAttr[colCount].m_btDisplayName = System.Text.Encoding.ASCII.GetBytes(TERMINAL_COLUMN_DISPLAY_NAME_STRIKEPRICE);
             m_objColumnInfo.m_objColumnAttr[colCount].m_Alignment = DataGridViewContentAlignment.MiddleRight;
             // This entry writes the strike column's index into the high-price position slot, which
@@ -3921,7 +3923,7 @@ namespace TickerPlant_UI
 
             colCount++;
             m_objColumnInfo.m_objColumnAttr[colCount].m_btName = System.Text.Encoding.ASCII.GetBytes("sOptionType");
-            m_objColumnInfo.m_objColumnAttr[colCount].m_nColoumnId = (int)EnumLorvaDexFields.TERMINAL_FIELD_OPTION_TYPE;
+            m_objColumnInfo.m_objColumnAttr[colCount].m_nColoumnId = (int)EnumTickerPlantFields.TERMINAL_FIELD_OPTION_TYPE;
             m_objColumnInfo.m_objColumnAttr[colCount].m_btDisplayName = System.Text.Encoding.ASCII.GetBytes(TERMINAL_COLUMN_DISPLAY_NAME_OPTIONTYPE);
             m_objColumnInfo.m_objColumnAttr[colCount].m_Alignment = DataGridViewContentAlignment.MiddleRight;
             m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_OPTION_TYPE = colCount;
@@ -3929,7 +3931,7 @@ namespace TickerPlant_UI
 
             colCount++;
             m_objColumnInfo.m_objColumnAttr[colCount].m_btName = System.Text.Encoding.ASCII.GetBytes("Key");
-            m_objColumnInfo.m_objColumnAttr[colCount].m_nColoumnId = (int)EnumLorvaDexFields.TERMINAL_FIELD_KEY;
+            m_objColumnInfo.m_objColumnAttr[colCount].m_nColoumnId = (int)EnumTickerPlantFields.TERMINAL_FIELD_KEY;
             m_objColumnInfo.m_objColumnAttr[colCount].m_btDisplayName = System.Text.Encoding.ASCII.GetBytes("Key");
             m_objColumnInfo.m_objColumnAttr[colCount].m_Alignment = DataGridViewContentAlignment.MiddleRight;
             m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_KEY = colCount;
@@ -3937,7 +3939,7 @@ namespace TickerPlant_UI
 
             colCount++;
             m_objColumnInfo.m_objColumnAttr[colCount].m_btName = System.Text.Encoding.ASCII.GetBytes("SymbolForChart");
-            m_objColumnInfo.m_objColumnAttr[colCount].m_nColoumnId = (int)EnumLorvaDexFields.TERMINAL_FIELD_SYMBOL_NAME_FOR_CHART;
+            m_objColumnInfo.m_objColumnAttr[colCount].m_nColoumnId = (int)EnumTickerPlantFields.TERMINAL_FIELD_SYMBOL_NAME_FOR_CHART;
             m_objColumnInfo.m_objColumnAttr[colCount].m_btDisplayName = System.Text.Encoding.ASCII.GetBytes("SymbolForChart");
             m_objColumnInfo.m_objColumnAttr[colCount].m_Alignment = DataGridViewContentAlignment.MiddleRight;
             m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_SYMBOL_FOR_CHART = colCount;
@@ -3945,7 +3947,7 @@ namespace TickerPlant_UI
 
             colCount++;
             m_objColumnInfo.m_objColumnAttr[colCount].m_btName = System.Text.Encoding.ASCII.GetBytes("SeriesForChart");
-            m_objColumnInfo.m_objColumnAttr[colCount].m_nColoumnId = (int)EnumLorvaDexFields.TERMINAL_FIELD_SERIES_FOR_CHART;
+            m_objColumnInfo.m_objColumnAttr[colCount].m_nColoumnId = (int)EnumTickerPlantFields.TERMINAL_FIELD_SERIES_FOR_CHART;
             m_objColumnInfo.m_objColumnAttr[colCount].m_btDisplayName = System.Text.Encoding.ASCII.GetBytes("SeriesForChart");
             m_objColumnInfo.m_objColumnAttr[colCount].m_Alignment = DataGridViewContentAlignment.MiddleRight;
             m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_SERIES_FOR_CHART = colCount;

@@ -19,7 +19,7 @@ namespace TickerPlant_UI
     /// reloads snapshots on a form refresh timer; online it loads one snapshot, then registers for
     /// broadcasts and rebuilds the grid from each message.
     /// </summary>
-    public class CFrmAdvanceDeclines : global::TickerPlant_UI.frmUIBaseAsync
+    public partial class CFrmAdvanceDeclines : global::TickerPlant_UI.frmUIBaseAsync
     {
         // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
         private bool FormLoadFlag;
@@ -289,44 +289,44 @@ namespace TickerPlant_UI
             {
                 switch (f_nSegmentId)
                 {
-                    case (int)tagLorvaDexExchangeSegments.NSE:
+                    case (int)tagTickerPlantExchangeSegments.NSE:
                         //fill NSE related instrument
                         if (1 == CUIFunctions.IsUserPrivilegesAllowed(
-                            (int)tagLorvaDexExchangeSegments.NSE, (int)tagNSEInstrumentType.EQ))
+                            (int)tagTickerPlantExchangeSegments.NSE, (int)tagNSEInstrumentType.EQ))
                         {
                             CCommonFunctions.GetStringForInstrument(
-                                (int)tagLorvaDexExchangeSegments.NSE, (int)tagNSEInstrumentType.EQ,
+                                (int)tagTickerPlantExchangeSegments.NSE, (int)tagNSEInstrumentType.EQ,
                                 ref l_strInstrumentType);
                             // The string from GetStringForInstrument is replaced by this fixed
                             // name. The later lookup by name depends on it.
                             l_strInstrumentType = "EQUITY";
                         }
                         else if (1 == CUIFunctions.IsUserPrivilegesAllowed(
-                            (int)tagLorvaDexExchangeSegments.NSE, (int)tagNSEInstrumentType.FO))
+                            (int)tagTickerPlantExchangeSegments.NSE, (int)tagNSEInstrumentType.FO))
                         {
                             CCommonFunctions.GetStringForInstrument(
-                                (int)tagLorvaDexExchangeSegments.NSE, (int)tagNSEInstrumentType.FO,
+                                (int)tagTickerPlantExchangeSegments.NSE, (int)tagNSEInstrumentType.FO,
                                 ref l_strInstrumentType);
                             l_strInstrumentType = "F&O";
                         }
                         break;
-                    case (int)tagLorvaDexExchangeSegments.BSE:
+                    case (int)tagTickerPlantExchangeSegments.BSE:
                         //fill BSE related instrument
                         if (1 == CUIFunctions.IsUserPrivilegesAllowed(
-                            (int)tagLorvaDexExchangeSegments.BSE, (int)tagBSEInstrumentType.EQ))
+                            (int)tagTickerPlantExchangeSegments.BSE, (int)tagBSEInstrumentType.EQ))
                         {
                             CCommonFunctions.GetStringForInstrument(
-                                (int)tagLorvaDexExchangeSegments.BSE, (int)tagBSEInstrumentType.EQ,
+                                (int)tagTickerPlantExchangeSegments.BSE, (int)tagBSEInstrumentType.EQ,
                                 ref l_strInstrumentType);
                             l_strInstrumentType = "EQUITY";
                         }
                         break;
-                    case (int)tagLorvaDexExchangeSegments.MCX_SX:
+                    case (int)tagTickerPlantExchangeSegments.MCX_SX:
                         if (1 == CUIFunctions.IsUserPrivilegesAllowed(
-                            (int)tagLorvaDexExchangeSegments.MCX_SX, (int)tagMCXSEInstrumentType.EQ))
+                            (int)tagTickerPlantExchangeSegments.MCX_SX, (int)tagMCXSEInstrumentType.EQ))
                         {
                             CCommonFunctions.GetStringForInstrument(
-                               (int)tagLorvaDexExchangeSegments.MCX_SX, (int)tagMCXSEInstrumentType.EQ,
+                               (int)tagTickerPlantExchangeSegments.MCX_SX, (int)tagMCXSEInstrumentType.EQ,
                                ref l_strInstrumentType);
                             l_strInstrumentType = "EQUITY";
                         }
@@ -396,13 +396,13 @@ namespace TickerPlant_UI
                 Int16 nPreferredSegmentId = -1;
                 string strSegment = "";
                 //fill NSE related instrument
-                if (1 == CUIFunctions.IsUserPrivilegesAllowed((int)tagLorvaDexExchangeSegments.NSE, (int)
+                if (1 == CUIFunctions.IsUserPrivilegesAllowed((int)tagTickerPlantExchangeSegments.NSE, (int)
                         tagNSEInstrumentType.EQ))
                 {
-                    strSegment = CCommonFunctions.GetStringForSegment((int)tagLorvaDexExchangeSegments.NSE);
+                    strSegment = CCommonFunctions.GetStringForSegment((int)tagTickerPlantExchangeSegments.NSE);
                     if (this.m_bOnlineflag)
                     {
-                        if (CCommonFunctions.IsDelayExists(((int)tagLorvaDexExchangeSegments.NSE), (int)(tagNSEInstrumentType.EQ)) == 0)
+                        if (CCommonFunctions.IsDelayExists(((int)tagTickerPlantExchangeSegments.NSE), (int)(tagNSEInstrumentType.EQ)) == 0)
                         {
                             this.m_TPComboBoxExchange.Items.Add(strSegment);
                         }
@@ -415,17 +415,17 @@ namespace TickerPlant_UI
                     // delay. Setting Text to a missing item then leaves nothing selected.
                     if (strSegment.CompareTo(this.m_strPreferredExchange) == 0)
                     {
-                        nPreferredSegmentId = (int)tagLorvaDexExchangeSegments.NSE;
+                        nPreferredSegmentId = (int)tagTickerPlantExchangeSegments.NSE;
                     }
                 }
                 ////fill BSE related instrument
-                if (1 == CUIFunctions.IsUserPrivilegesAllowed((int)tagLorvaDexExchangeSegments.BSE, (int)
+                if (1 == CUIFunctions.IsUserPrivilegesAllowed((int)tagTickerPlantExchangeSegments.BSE, (int)
                     tagBSEInstrumentType.EQ))
                 {
-                    strSegment = CCommonFunctions.GetStringForSegment((int)tagLorvaDexExchangeSegments.BSE);
+                    strSegment = CCommonFunctions.GetStringForSegment((int)tagTickerPlantExchangeSegments.BSE);
                     if (this.m_bOnlineflag)
                     {
-                        if (CCommonFunctions.IsDelayExists(((int)tagLorvaDexExchangeSegments.BSE), (int)(tagBSEInstrumentType.EQ)) == 0)
+                        if (CCommonFunctions.IsDelayExists(((int)tagTickerPlantExchangeSegments.BSE), (int)(tagBSEInstrumentType.EQ)) == 0)
                         {
                             this.m_TPComboBoxExchange.Items.Add(strSegment);
                         }
@@ -436,18 +436,18 @@ namespace TickerPlant_UI
                     }
                     if (strSegment.CompareTo(this.m_strPreferredExchange) == 0)
                     {
-                        nPreferredSegmentId = (int)tagLorvaDexExchangeSegments.BSE;
+                        nPreferredSegmentId = (int)tagTickerPlantExchangeSegments.BSE;
                     }
                 }
                 //fill MCXSX related instrument
-                if (1 == CUIFunctions.IsUserPrivilegesAllowed((int)tagLorvaDexExchangeSegments.MCX_SX, (int)
+                if (1 == CUIFunctions.IsUserPrivilegesAllowed((int)tagTickerPlantExchangeSegments.MCX_SX, (int)
                     tagMCXSEInstrumentType.EQ))
                 {
 
-                    strSegment = CCommonFunctions.GetStringForSegment((int)tagLorvaDexExchangeSegments.MCX_SX);
+                    strSegment = CCommonFunctions.GetStringForSegment((int)tagTickerPlantExchangeSegments.MCX_SX);
                     if (this.m_bOnlineflag)
                     {
-                        if (CCommonFunctions.IsDelayExists(((int)tagLorvaDexExchangeSegments.MCX_SX), (int)(tagMCXSEInstrumentType.EQ)) == 0)
+                        if (CCommonFunctions.IsDelayExists(((int)tagTickerPlantExchangeSegments.MCX_SX), (int)(tagMCXSEInstrumentType.EQ)) == 0)
                         {
                             this.m_TPComboBoxExchange.Items.Add(strSegment);
                         }
@@ -458,7 +458,7 @@ namespace TickerPlant_UI
                     }
                     if (strSegment.CompareTo(this.m_strPreferredExchange) == 0)
                     {
-                        nPreferredSegmentId = (int)tagLorvaDexExchangeSegments.MCX_SX;
+                        nPreferredSegmentId = (int)tagTickerPlantExchangeSegments.MCX_SX;
                     }
                 }
 
@@ -2153,7 +2153,7 @@ namespace TickerPlant_UI
                 {
                     try
                     {
-                        if (m_stRequestStructure.l_nSegmentId == (int)(tagLorvaDexExchangeSegments.NSE))
+                        if (m_stRequestStructure.l_nSegmentId == (int)(tagTickerPlantExchangeSegments.NSE))
                         {
                             if (m_objDataSet.Tables.Count != 0)
                             {
@@ -2199,10 +2199,6 @@ namespace TickerPlant_UI
                                     this.Tag = TERMINAL_COLUMN_DISPLAY_NAME_EQ_ADVANCE_DECLINES + m_strLastUpdateTime;
                                 }
                                 BindNSETable(m_objDataSet, ref f_DataTblAdvanceDecline);
-                                // The grid is unbound first, so rebinding to a table with a
-                                // different schema does not keep stale column bindings.
-                                this.m_dgvGridView.DataSource = null;
-                                this.m_dgvGridView.DataSource = f_DataTblAdvanceDecline;
                                 List<string> f_StrColumnCollection = new List<string>();
                                 foreach (DataColumn f_DataColumn in f_DataTblAdvanceDecline.Columns)
                                 {
@@ -2215,6 +2211,12 @@ namespace TickerPlant_UI
                                 {
                                     UpdateColumnProfileInGridView(m_objADColumnInfo, f_StrColumnCollection);
                                 }
+                                // The columns are laid out before the table is bound: Mono binds only the columns the grid holds
+                                // when its DataSource is set.
+                                // The grid is unbound first, so rebinding to a table with a
+                                // different schema does not keep stale column bindings.
+                                this.m_dgvGridView.DataSource = null;
+                                this.m_dgvGridView.DataSource = f_DataTblAdvanceDecline;
 
                                 m_objColumnInfo = m_objADColumnInfo;
                                 if (this.m_dgvGridView.Columns.Contains(LORVADEX_ADVANCE_DECLINE_COLUMN_BLANK))
@@ -2225,7 +2227,7 @@ namespace TickerPlant_UI
                             }
                         }
                         else
-                            if (m_stRequestStructure.l_nSegmentId == (int)(tagLorvaDexExchangeSegments.BSE))
+                            if (m_stRequestStructure.l_nSegmentId == (int)(tagTickerPlantExchangeSegments.BSE))
                             {
                                 if (m_objDataSet.Tables.Count != 0)
                                 {
@@ -2266,8 +2268,6 @@ namespace TickerPlant_UI
                                         this.Tag = TERMINAL_COLUMN_DISPLAY_NAME_EQ_ADVANCE_DECLINES + m_strLastUpdateTime;
                                     }
                                     BindBSETable(m_objDataSet, ref f_DataTbladvancedecine);
-                                    this.m_dgvGridView.DataSource = null;
-                                    this.m_dgvGridView.DataSource = f_DataTbladvancedecine;
                                     List<string> f_StrColumnCollection = new List<string>();
                                     foreach (DataColumn f_DataColumn in f_DataTbladvancedecine.Columns)
                                     {
@@ -2277,6 +2277,10 @@ namespace TickerPlant_UI
                                     {
                                         UpdateColumnProfileInGridView(m_objADColumnInfo, f_StrColumnCollection);
                                     }
+                                    // The columns are laid out before the table is bound: Mono binds only the columns the grid holds
+                                    // when its DataSource is set.
+                                    this.m_dgvGridView.DataSource = null;
+                                    this.m_dgvGridView.DataSource = f_DataTbladvancedecine;
                                     if (this.m_dgvGridView.Columns.Contains(LORVADEX_ADVANCE_DECLINE_COLUMN_BLANK))
                                     {
                                         this.m_dgvGridView.Columns[LORVADEX_ADVANCE_DECLINE_COLUMN_BLANK].HeaderText = "";
@@ -2285,7 +2289,7 @@ namespace TickerPlant_UI
                                 }
                             }
                             else
-                                if (m_stRequestStructure.l_nSegmentId == (int)(tagLorvaDexExchangeSegments.MCX_SX))
+                                if (m_stRequestStructure.l_nSegmentId == (int)(tagTickerPlantExchangeSegments.MCX_SX))
                                 {
                                     if (m_objDataSet.Tables.Count != 0)
                                     {
@@ -2324,8 +2328,6 @@ namespace TickerPlant_UI
                                             this.Tag = TERMINAL_COLUMN_DISPLAY_NAME_EQ_ADVANCE_DECLINES + m_strLastUpdateTime;
                                         }
                                         BindMCXSETable(m_objDataSet, ref f_DataTblAdvanceDecline);
-                                        this.m_dgvGridView.DataSource = null;
-                                        this.m_dgvGridView.DataSource = f_DataTblAdvanceDecline;
                                         List<string> f_StrColumnCollection = new List<string>();
                                         foreach (DataColumn f_DataColumn in f_DataTblAdvanceDecline.Columns)
                                         {
@@ -2335,6 +2337,10 @@ namespace TickerPlant_UI
                                         {
                                             UpdateColumnProfileInGridView(m_objADColumnInfo, f_StrColumnCollection);
                                         }
+                                        // The columns are laid out before the table is bound: Mono binds only the columns the grid holds
+                                        // when its DataSource is set.
+                                        this.m_dgvGridView.DataSource = null;
+                                        this.m_dgvGridView.DataSource = f_DataTblAdvanceDecline;
                                         if (this.m_dgvGridView.Columns.Contains(LORVADEX_ADVANCE_DECLINE_COLUMN_BLANK))
                                         {
                                             this.m_dgvGridView.Columns[LORVADEX_ADVANCE_DECLINE_COLUMN_BLANK].HeaderText = "";
@@ -2422,7 +2428,7 @@ namespace TickerPlant_UI
                 // throws and is logged.
                 TickerPlant_Global.CTickerPlantEventTracker l_objCLorvaDexEventTracker = (TickerPlant_Global.CTickerPlantEventTracker)f_objGeneralMessage;
                 l_strmessage = System.Text.Encoding.ASCII.GetString(l_objCLorvaDexEventTracker.m_btMessage);
-                l_nSegmentId = l_objCLorvaDexEventTracker.m_objLorvaDexMsgHeader.m_nSegmentId;
+                l_nSegmentId = l_objCLorvaDexEventTracker.m_objTickerPlantMsgHeader.m_nSegmentId;
                 if (l_nSegmentId != m_nSegmentID)
                 {
                     return 0;
@@ -2430,12 +2436,12 @@ namespace TickerPlant_UI
 
                 switch (l_nSegmentId)
                 {
-                    case (int)tagLorvaDexExchangeSegments.BSE:
-                        if (1 == CCommonFunctions.IsDelayExists((int)tagLorvaDexExchangeSegments.BSE, (int)tagBSEInstrumentType.EQ))
+                    case (int)tagTickerPlantExchangeSegments.BSE:
+                        if (1 == CCommonFunctions.IsDelayExists((int)tagTickerPlantExchangeSegments.BSE, (int)tagBSEInstrumentType.EQ))
                         {
                             return 0;
                         }
-                        l_nInstrumentType = l_objCLorvaDexEventTracker.m_objLorvaDexMsgHeader.m_nInstrumentType;
+                        l_nInstrumentType = l_objCLorvaDexEventTracker.m_objTickerPlantMsgHeader.m_nInstrumentType;
                         l_nFToken = l_objCLorvaDexEventTracker.m_nFTCode;
                         l_btSeries = l_objCLorvaDexEventTracker.m_btSeries;
                         String l_strSymbol1 = "BSE" + " " + CCommonFunctions.RemoveTrailingNullChar(l_objCLorvaDexEventTracker.m_btSymbol);
@@ -2465,13 +2471,13 @@ namespace TickerPlant_UI
                         // every field.
                         InitilizeTableBSE(ref this.m_objDataSet, l_objCLorvaDexEventTracker);
                         break;
-                    case (int)tagLorvaDexExchangeSegments.NSE:
+                    case (int)tagTickerPlantExchangeSegments.NSE:
                     {
-                         if (1 == CCommonFunctions.IsDelayExists((int)tagLorvaDexExchangeSegments.NSE, (int)tagNSEInstrumentType.EQ))
+                         if (1 == CCommonFunctions.IsDelayExists((int)tagTickerPlantExchangeSegments.NSE, (int)tagNSEInstrumentType.EQ))
                         {
                             return 0;
                         }
-                        l_nInstrumentType = l_objCLorvaDexEventTracker.m_objLorvaDexMsgHeader.m_nInstrumentType;
+                        l_nInstrumentType = l_objCLorvaDexEventTracker.m_objTickerPlantMsgHeader.m_nInstrumentType;
                         l_nFToken = l_objCLorvaDexEventTracker.m_nFTCode;
                         l_btSeries = l_objCLorvaDexEventTracker.m_btSeries;
                         String l_strSeries = CCommonFunctions.RemoveTrailingNullChar(l_btSeries);
@@ -2500,12 +2506,12 @@ namespace TickerPlant_UI
 
                         break;
                     }
-                    case (int)tagLorvaDexExchangeSegments.MCX_SX:
-                        if (1 == CCommonFunctions.IsDelayExists((int)tagLorvaDexExchangeSegments.MCX_SX, (int)tagMCXSEInstrumentType.EQ))
+                    case (int)tagTickerPlantExchangeSegments.MCX_SX:
+                        if (1 == CCommonFunctions.IsDelayExists((int)tagTickerPlantExchangeSegments.MCX_SX, (int)tagMCXSEInstrumentType.EQ))
                         {
                             return 0;
                         }
-                        l_nInstrumentType = l_objCLorvaDexEventTracker.m_objLorvaDexMsgHeader.m_nInstrumentType;
+                        l_nInstrumentType = l_objCLorvaDexEventTracker.m_objTickerPlantMsgHeader.m_nInstrumentType;
                         l_nFToken = l_objCLorvaDexEventTracker.m_nFTCode;
                         l_btSeries = l_objCLorvaDexEventTracker.m_btSeries;
                         String l_strSeries2 = CCommonFunctions.RemoveTrailingNullChar(l_btSeries);
@@ -2539,7 +2545,7 @@ namespace TickerPlant_UI
 
                 // m_nMsgTimeStamp counts seconds from 1 January 1980. For example, 86400 gives
                 // 02-January-1980 00:00. The title is updated only when it is visible.
-                string l_strTimeStamp = Convert.ToString(l_objCLorvaDexEventTracker.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
+                string l_strTimeStamp = Convert.ToString(l_objCLorvaDexEventTracker.m_objTickerPlantMsgHeader.m_nMsgTimeStamp);
 
                 if (IsTitleVisible)
                 {
@@ -3248,7 +3254,7 @@ namespace TickerPlant_UI
      
             switch (f_nSegmentID)
             {
-                case (int)tagLorvaDexExchangeSegments.NSE:
+                case (int)tagTickerPlantExchangeSegments.NSE:
 
                     for (int j = 0; j < this.m_objColumnInfo.ColumnProperites.m_nNoOfSelectedColumns; j++)
                     {
@@ -3266,7 +3272,7 @@ namespace TickerPlant_UI
                         }
                     }
                     break;
-                case (int)tagLorvaDexExchangeSegments.BSE:
+                case (int)tagTickerPlantExchangeSegments.BSE:
 
                     for (int j = 0; j < this.m_objColumnInfo.ColumnProperites.m_nNoOfSelectedColumns; j++)
                     {
@@ -3294,7 +3300,7 @@ namespace TickerPlant_UI
                         }
                     }
                     break;
-                case (int)tagLorvaDexExchangeSegments.MCX_SX:
+                case (int)tagTickerPlantExchangeSegments.MCX_SX:
 
                     for (int j = 0; j < this.m_objColumnInfo.ColumnProperites.m_nNoOfSelectedColumns; j++)
                     {

@@ -329,9 +329,9 @@ namespace TickerPlant_UI
 
         private void CfrmArbitrageWatch_Activated(object sender, EventArgs e)
         {
-            if (m_MDIChildrenZOrderChangeHandler != null)
+            if (m_UIPictureChangeHandler != null)
             {
-                m_MDIChildrenZOrderChangeHandler(this);
+                m_UIPictureChangeHandler(this);
             }
         }
 

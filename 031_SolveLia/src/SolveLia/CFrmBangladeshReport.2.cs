@@ -128,7 +128,7 @@ namespace TickerPlant_UI
                 m_rtxtFooter.BackColor = SystemColors.Control;
                 m_rtxtFooter.ForeColor = SystemColors.WindowText;
                 // The info request goes out only once the workspace load is done.
-                if (CheckWorkSpaceLoad)
+                if (!CheckWorkSpaceLoad)
                 {
                     DataSet dsGrid = new DataSet();
 
@@ -141,7 +141,7 @@ namespace TickerPlant_UI
                     // This gives the same value as the line above.
                     strFilterCriteria = seperator + (Int32)enumFilterCriteriaValue.IS_OPERATION + sign + m_nOperationCode + seperator;
 
-                    Int16 nMsgCode = Convert.ToInt16(MsgCode.TERMINAL_BANGLADESH_REPORT_INFO);
+                    Int16 nMsgCode = Convert.ToInt16(WebServiceConstant.MsgCode.TERMINAL_BANGLADESH_REPORT_INFO);
                     Int16 nSegmentID = (int)ExchangeSegments.BANGLADESH;
                     Int16 nInstrumentType = (int)InstrumentTypes.BANGLADESH;
 

@@ -238,7 +238,7 @@ namespace TickerPlant_UI
                 // The menu checks mirror the restored header, title, float and label visibility
                 // flags so the menu shows the current state.
                 this.ContextMenuStrip = this.m_ContextMenuStrip;
-                m_ToolStripMenuItemHeader.Checked = ac;
+                m_ToolStripMenuItemHeader.Checked = m_bIsHeaderVisible;
                 m_ToolStripMenuItemTitle.Checked = m_bIsTitileVisible;
                 m_ToolStripMenuItemFloat.Checked = m_bIsFloatWindow;
 

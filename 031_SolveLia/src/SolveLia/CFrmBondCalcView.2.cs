@@ -134,7 +134,7 @@ namespace TickerPlant_UI
                                                 // COM ProgID is registered on this machine.
                                                 // Otherwise it falls back to the in-process routine.
                                                 // The lookup runs on every call.
-                                                officeType = Type.GetTypeFromProgID("Excel.Application");
+                                                officeType = CUIFunctions.GetExcelApplicationType();
 
                                                 if ((officeType != null))
                                                 {
@@ -261,7 +261,7 @@ namespace TickerPlant_UI
                                     else
                                         if (m_strCouponType + " " + m_strRedemptionType == "FIXED BULLET" || m_strCouponType + " " + m_strRedemptionType == "FIXED PERP" || m_strCouponType + " " + m_strRedemptionType == "FLOATING BULLET")
                                         {
-                                            officeType = Type.GetTypeFromProgID("Excel.Application");
+                                            officeType = CUIFunctions.GetExcelApplicationType();
 
                                             if ((officeType != null))
                                             {

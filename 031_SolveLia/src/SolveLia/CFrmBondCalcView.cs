@@ -689,7 +689,7 @@ namespace TickerPlant_UI
                 m_objNormalSize = this.Size;
                 // Excel is started only when its ProgID is registered on this machine. Otherwise
                 // the Excel application stays null.
-                officeType = Type.GetTypeFromProgID("Excel.Application");
+                officeType = CUIFunctions.GetExcelApplicationType();
                 if (officeType != null)
                 {
                     xl = new Excel.ApplicationClass();

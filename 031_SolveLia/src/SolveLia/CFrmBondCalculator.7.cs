@@ -1080,7 +1080,7 @@ namespace TickerPlant_UI
                                     // When Excel is registered on the machine the Excel-based
                                     // fixed-rate calculation is used. Otherwise the built-in one
                                     // is used.
-                                    officeType = Type.GetTypeFromProgID("Excel.Application");
+                                    officeType = CUIFunctions.GetExcelApplicationType();
                                     if (officeType != null)
                                     {
                                         m_objThreadCallback = CalculationForFixRateBulletBondForExcel;

@@ -6,6 +6,7 @@ namespace TickerPlant_UI
     // name: each reads the one that is set.
     public partial class CFrmBondCalculator
     {
+        private CFrmUIVisualSettings m_objVisualSettings;
         // The user's folder under the startup path (frmUIBase.bu).
         private string m_strProfilePortfolioFolder { get { return bu; } }
         private string Terminal_Application_Folder_Name { get { return bu; } }

@@ -41,7 +41,7 @@ namespace TickerPlant_UI
             this.m_PanelGridView = new System.Windows.Forms.Panel();
             this.m_PanelHeader = new System.Windows.Forms.Panel();
             this.m_TextBoxScripNameFilter = new System.Windows.Forms.TextBox();
-            this.cLorvaDexLabel1 = new FennoRel.CTickerPlantLabel();
+            this.cTickerPlantLabel1 = new FennoRel.CTickerPlantLabel();
             this.m_TPComboBoxPeriod = new FennoRel.CTickerPlantComboBox();
             this.m_LabelPeriod = new System.Windows.Forms.Label();
             this.m_SelectDateCheckBox = new System.Windows.Forms.CheckBox();
@@ -74,7 +74,7 @@ namespace TickerPlant_UI
             this.m_MenuItemUserDefined = new System.Windows.Forms.ToolStripMenuItem();
             this.m_MenuItemPreDefined = new System.Windows.Forms.ToolStripMenuItem();
             this.m_ResetColorCheckBox = new System.Windows.Forms.CheckBox();
-            this.cLorvaDexLabel2 = new FennoRel.CTickerPlantLabel();
+            this.cTickerPlantLabel2 = new FennoRel.CTickerPlantLabel();
             ((System.ComponentModel.ISupportInitialize)(this.m_dgvGridView)).BeginInit();
             this.m_ContextMenuStrip.SuspendLayout();
             this.m_PanelLabel.SuspendLayout();
@@ -382,10 +382,10 @@ namespace TickerPlant_UI
             // 
             // m_PanelHeader
             // 
-            this.m_PanelHeader.Controls.Add(this.cLorvaDexLabel2);
+            this.m_PanelHeader.Controls.Add(this.cTickerPlantLabel2);
             this.m_PanelHeader.Controls.Add(this.m_ResetColorCheckBox);
             this.m_PanelHeader.Controls.Add(this.m_TextBoxScripNameFilter);
-            this.m_PanelHeader.Controls.Add(this.cLorvaDexLabel1);
+            this.m_PanelHeader.Controls.Add(this.cTickerPlantLabel1);
             this.m_PanelHeader.Controls.Add(this.m_TPComboBoxPeriod);
             this.m_PanelHeader.Controls.Add(this.m_LabelPeriod);
             this.m_PanelHeader.Controls.Add(this.m_SelectDateCheckBox);
@@ -427,15 +427,15 @@ namespace TickerPlant_UI
             // 
             // cLorvaDexLabel1
             // 
-            this.cLorvaDexLabel1.AutoSize = true;
-            this.cLorvaDexLabel1.BackColor = System.Drawing.SystemColors.ActiveBorder;
-            this.cLorvaDexLabel1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.cLorvaDexLabel1.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.cLorvaDexLabel1.Location = new System.Drawing.Point(546, 36);
-            this.cLorvaDexLabel1.Name = "cLorvaDexLabel1";
-            this.cLorvaDexLabel1.Size = new System.Drawing.Size(60, 13);
-            this.cLorvaDexLabel1.TabIndex = 101;
-            this.cLorvaDexLabel1.Text = "Scrip Name";
+            this.cTickerPlantLabel1.AutoSize = true;
+            this.cTickerPlantLabel1.BackColor = System.Drawing.SystemColors.ActiveBorder;
+            this.cTickerPlantLabel1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.cTickerPlantLabel1.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cTickerPlantLabel1.Location = new System.Drawing.Point(546, 36);
+            this.cTickerPlantLabel1.Name = "cLorvaDexLabel1";
+            this.cTickerPlantLabel1.Size = new System.Drawing.Size(60, 13);
+            this.cTickerPlantLabel1.TabIndex = 101;
+            this.cTickerPlantLabel1.Text = "Scrip Name";
             // 
             // m_TPComboBoxPeriod
             // 
@@ -811,15 +811,15 @@ namespace TickerPlant_UI
             // 
             // cLorvaDexLabel2
             // 
-            this.cLorvaDexLabel2.AutoSize = true;
-            this.cLorvaDexLabel2.BackColor = System.Drawing.SystemColors.ActiveBorder;
-            this.cLorvaDexLabel2.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.cLorvaDexLabel2.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.cLorvaDexLabel2.Location = new System.Drawing.Point(759, 34);
-            this.cLorvaDexLabel2.Name = "cLorvaDexLabel2";
-            this.cLorvaDexLabel2.Size = new System.Drawing.Size(63, 13);
-            this.cLorvaDexLabel2.TabIndex = 104;
-            this.cLorvaDexLabel2.Text = "Font Color";
+            this.cTickerPlantLabel2.AutoSize = true;
+            this.cTickerPlantLabel2.BackColor = System.Drawing.SystemColors.ActiveBorder;
+            this.cTickerPlantLabel2.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.cTickerPlantLabel2.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cTickerPlantLabel2.Location = new System.Drawing.Point(759, 34);
+            this.cTickerPlantLabel2.Name = "cLorvaDexLabel2";
+            this.cTickerPlantLabel2.Size = new System.Drawing.Size(63, 13);
+            this.cTickerPlantLabel2.TabIndex = 104;
+            this.cTickerPlantLabel2.Text = "Font Color";
             // 
             // CFrmEQPivotPointReport
             // 

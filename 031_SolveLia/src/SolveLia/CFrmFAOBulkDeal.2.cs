@@ -383,7 +383,7 @@ namespace TickerPlant_UI
 				m_ToolStripMenuItemLinkUnlink.Text = "Link";
 			}
 			// Stores the form size as it was when the menu opened.
-			m_objFormSize = this.Size;
+			bd = this.Size;
 			
 		}
 
@@ -548,11 +548,12 @@ namespace TickerPlant_UI
 		}
 
 		/// <summary>
-		/// The broadcast delete and unlink are sent only when a socket exists.
+		/// The broadcast delete and unlink are sent only when the main program's delete request
+		/// handler is attached (SendDelBCastRequest raises it unchecked).
 		/// </summary>
 		public void CFrmFAOBulkDeal_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
-			if (m_objClientSocket!=null)
+			if (SendEventDelBCastRequestEvnt!=null)
 			{
 				SendDelBCastRequest();
 				AttachUnLinkEvent(this);

@@ -84,9 +84,9 @@ namespace TickerPlant_UI
 							// The time stamp and multiplier columns are internal and are dropped
 							// before export. The multiplier is only needed for the rounding in the
 							// per-instrument path.
-							if (dsndTable.Tables[0].Columns.Contains(FennoRel.CTickerPlantConstants.TERMINAL_COLUMN_NMSG_TIME_STAMP))
+							if (dsndTable.Tables[0].Columns.Contains(TERMINAL_COLUMN_NMSG_TIME_STAMP))
 							{
-								dsndTable.Tables[0].Columns.Remove(FennoRel.CTickerPlantConstants.TERMINAL_COLUMN_NMSG_TIME_STAMP);
+								dsndTable.Tables[0].Columns.Remove(TERMINAL_COLUMN_NMSG_TIME_STAMP);
 							}
 							if (dsndTable.Tables[0].Columns.Contains("nPriceMultiplier"))
 							{
@@ -183,15 +183,15 @@ namespace TickerPlant_UI
 								{
 									m_objDataSet.Tables[i].Columns.Remove("Date");
 								}
-								if (m_objDataSet.Tables[i].Columns.Contains(FennoRel.CTickerPlantConstants.TERMINAL_COLUMN_NMSG_TIME_STAMP))
+								if (m_objDataSet.Tables[i].Columns.Contains(TERMINAL_COLUMN_NMSG_TIME_STAMP))
 								{
-									m_objDataSet.Tables[i].Columns.Remove(FennoRel.CTickerPlantConstants.TERMINAL_COLUMN_NMSG_TIME_STAMP);
+									m_objDataSet.Tables[i].Columns.Remove(TERMINAL_COLUMN_NMSG_TIME_STAMP);
 								}
 								// The exchange is read from the first row, which is taken to stand
 								// for the whole table.
-								if (m_objDataSet.Tables[i].Columns.Contains(FennoRel.CTickerPlantConstants.TERMINAL_COLUMN_TOOL_TIP_EXCHANGE))
+								if (m_objDataSet.Tables[i].Columns.Contains(TERMINAL_COLUMN_TOOL_TIP_EXCHANGE))
 								{
-									strExchange=(m_objDataSet.Tables[i].Rows[0][FennoRel.CTickerPlantConstants.TERMINAL_COLUMN_TOOL_TIP_EXCHANGE].ToString());
+									strExchange=(m_objDataSet.Tables[i].Rows[0][TERMINAL_COLUMN_TOOL_TIP_EXCHANGE].ToString());
 								}
 
 								// Only this exchange's prices are rounded. Other exchanges keep

@@ -362,13 +362,17 @@ namespace TickerPlant_UI
             {
                 string[] strFileSplitName1 = null;
                 string strFileRedirectName = "";
-                strDirFiles = strDirFile.Split('\\');
+                strDirFiles = strDirFile.Split('\\', Path.DirectorySeparatorChar);
                 strFileName = strDirFiles[strDirFiles.Length - 1];
                 strFileSplitName1 = strFileName.Split('.');
                 strFileRedirectName = strFileSplitName1[0];
                 try
                 {
-                    objXmlDocumnet.Load(strDirFile);
+                    // Through a stream: Mono's Load(string) takes a path holding backslashes as a URL.
+                    using (FileStream objStream = new FileStream(strDirFile, FileMode.Open, FileAccess.Read))
+                    {
+                        objXmlDocumnet.Load(objStream);
+                    }
                     m_bIsValidProfile = true;
                 }
                 catch (Exception)           

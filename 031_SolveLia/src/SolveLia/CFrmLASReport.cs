@@ -448,7 +448,7 @@ namespace TickerPlant_UI
                 FillColumnProfile(m_dgvGridView, ref m_objColumnInfo1);
                 m_objColumnInfo = m_objColumnInfo1;
                 WriteXmlUISettings(this.Name, m_objColumnInfo);
-                CTopMostMessageBox.Show(CUIConstants.SOLVELIA_COLUMN_PROFILE_SAVE, "Ticker MVT™", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                CTopMostMessageBox.Show(SOLVELIA_COLUMN_PROFILE_SAVE, "Ticker MVT™", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception f_objException)
             {

@@ -22,7 +22,7 @@ using TickerPlant_CME;
 
 namespace TickerPlant_UI
 {
-    public class CFrmMarketProfile : frmUIBaseAsync, IGeneralUIWindow
+    public partial class CFrmMarketProfile : frmUIBaseAsync, IGeneralUIWindow
     {
         public string m_strFormName = "CFrmMarketProfile";
         private DataSet m_objDataSet = new DataSet();
@@ -2688,7 +2688,7 @@ namespace TickerPlant_UI
                                     }
                                 }
                             }
-                            if (-1 != CCBOTFAOTouchlineDetail.CreateKey(l_nSegId,
+                            if (-1 != CCBOTCommodityTouchlineDetail.CreateKey(l_nSegId,
                                                                     l_nInstruType,
                                                                     l_nExpiryDAte,
                                                                     l_btMarketType1,
@@ -3011,7 +3011,7 @@ namespace TickerPlant_UI
                         }
 
 
-                         if (-1 != TickerPlant_DGCX.CDGCXFAOTouchlineDetail.CreateKey(l_nSegId,
+                         if (-1 != TickerPlant_DGCX.CDGCXFNOTouchlineDetail.CreateKey(l_nSegId,
                                                                                 l_nInstruType,
                                                                                 l_nExpiryDate,
                                                                                 l_btProduct,
@@ -3064,7 +3064,7 @@ namespace TickerPlant_UI
                                 l_btProduct = Encoding.ASCII.GetBytes(((object[])l_objSortedList1[l_nExpiryDAte])[0].ToString());
                             }
                         }
-                        if (-1 != CCMEFAOTouchlineDetail.CreateKey(l_nSegId,
+                        if (-1 != CCMECURFAOTouchlineDetail.CreateKey(l_nSegId,
                                                                 l_nInstruType,
                                                                 l_nExpiryDAte,
                                                                 l_btProduct,
@@ -3133,7 +3133,7 @@ namespace TickerPlant_UI
                                 }
                             }
                         }
-                        if (-1 != CCMEFAOTouchlineDetail.CreateKey(l_nSegId,
+                        if (-1 != CCMECURFAOTouchlineDetail.CreateKey(l_nSegId,
                                                                 l_nInstruType,
                                                                 l_nOptionExpiryDAte,
                                                                 l_btOptionProduct,

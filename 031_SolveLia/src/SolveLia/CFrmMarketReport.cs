@@ -91,7 +91,7 @@ namespace TickerPlant_UI
         private int l_nSegmentId = 0;
         private int l_nInstrumentType = 0;
 
-        private int m_nMsgType = (int)FennoRel.CUIConstants.CHART_MSG_TYPE.LORVADEX_MSG;
+        private int m_nMsgType = (int)CUIConstants.CHART_MSG_TYPE.LORVADEX_MSG;
         private string m_strViewType = "CompactChart";
 
         int m_nCurrentFont = 0;
@@ -407,7 +407,7 @@ namespace TickerPlant_UI
             this.m_ToolStripMenuItemTitle.CheckState = System.Windows.Forms.CheckState.Checked;
             this.m_ToolStripMenuItemTitle.Name = "m_ToolStripMenuItemTitle";
             this.m_ToolStripMenuItemTitle.Size = new System.Drawing.Size(120, 22);
-            this.m_ToolStripMenuItemTitle.Text = FennoRel.CUIConstants.TERMINAL_COLUMN_DISPLAY_NAME_TITLE;
+            this.m_ToolStripMenuItemTitle.Text = CUIConstants.TERMINAL_COLUMN_DISPLAY_NAME_TITLE;
             this.m_ToolStripMenuItemTitle.CheckedChanged += new System.EventHandler(this.m_ToolStripMenuItemTitle_CheckedChanged);
             // 
             // m_ToolStripMenuItemFloat
@@ -673,17 +673,17 @@ namespace TickerPlant_UI
             {
                 Boolean l_bIsFirsttimeWebReq = m_bIsFirstTime;
 
-                if (m_dgvGridView.Columns.Contains(FennoRel.CUIConstants.TERMINAL_COLUMN_KEY))
+                if (m_dgvGridView.Columns.Contains(CUIConstants.TERMINAL_COLUMN_KEY))
                 {
                     m_dgvGridView.Columns[CUIConstants.TERMINAL_COLUMN_KEY].Visible = false;
                 }
 
-                if (m_dgvGridView.Columns.Contains(FennoRel.CUIConstants.TERMINAL_COLUMN_SYMBOLFORCHART))
+                if (m_dgvGridView.Columns.Contains(CUIConstants.TERMINAL_COLUMN_SYMBOLFORCHART))
                 {
                     m_dgvGridView.Columns[CUIConstants.TERMINAL_COLUMN_SYMBOLFORCHART].Visible = false;
                 }
 
-                if (m_dgvGridView.Columns.Contains(FennoRel.CUIConstants.TERMINAL_COLUMN_SERIESFORCHART))
+                if (m_dgvGridView.Columns.Contains(CUIConstants.TERMINAL_COLUMN_SERIESFORCHART))
                 {
                     m_dgvGridView.Columns[CUIConstants.TERMINAL_COLUMN_SERIESFORCHART].Visible = false;
                 }
@@ -737,7 +737,7 @@ namespace TickerPlant_UI
                 // Only the handler and interval are set here; the timer itself is started after
                 // the first response or when the window becomes visible.
                 m_objRefreshTimer.Tick += new EventHandler(m_objRefreshTimer_Tick);
-                m_objRefreshTimer.Interval = Convert.ToInt32(TickerPlant_Common.LorvaDex_Constants.LORVADEX_REFRESH_TIMER_FREQUENCY);
+                m_objRefreshTimer.Interval = Convert.ToInt32(LORVADEX_REFRESH_TIMER_FREQUENCY);
             }
             catch (Exception f_objException)
             {
@@ -906,7 +906,7 @@ namespace TickerPlant_UI
                 FillColumnProfile(m_dgvGridView, ref objCCUIColumnInfo);
                 m_objColumnInfo = objCCUIColumnInfo;
                 WriteXmlUISettings(this.Name, m_objColumnInfo);
-                TickerPlant_Common.CTopMostMessageBox.Show(TickerPlant_Common.CFONumberValidationMessage.SOLVELIA_COLUMN_PROFILE_SAVE, "Ticker MVT™", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                TickerPlant_Common.CTopMostMessageBox.Show(SOLVELIA_COLUMN_PROFILE_SAVE, "Ticker MVT™", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception f_objException)
             {
@@ -931,15 +931,15 @@ namespace TickerPlant_UI
                     m_dgvGridView.DataSource = m_objDataSet.Tables[0];
                 }
 
-                if (m_dgvGridView.Columns.Contains(FennoRel.CUIConstants.TERMINAL_COLUMN_KEY))
+                if (m_dgvGridView.Columns.Contains(CUIConstants.TERMINAL_COLUMN_KEY))
                 {
                     m_dgvGridView.Columns[CUIConstants.TERMINAL_COLUMN_KEY].Visible = false;
                 }
-                if (m_dgvGridView.Columns.Contains(FennoRel.CUIConstants.TERMINAL_COLUMN_SYMBOLFORCHART))
+                if (m_dgvGridView.Columns.Contains(CUIConstants.TERMINAL_COLUMN_SYMBOLFORCHART))
                 {
                     m_dgvGridView.Columns[CUIConstants.TERMINAL_COLUMN_SYMBOLFORCHART].Visible = false;
                 }
-                if (m_dgvGridView.Columns.Contains(FennoRel.CUIConstants.TERMINAL_COLUMN_SERIESFORCHART))
+                if (m_dgvGridView.Columns.Contains(CUIConstants.TERMINAL_COLUMN_SERIESFORCHART))
                 {
                     m_dgvGridView.Columns[CUIConstants.TERMINAL_COLUMN_SERIESFORCHART].Visible = false;
                 }
@@ -1343,15 +1343,15 @@ namespace TickerPlant_UI
 
                 CheckWorkSpaceLoad = false;
 
-                if (m_dgvGridView.Columns.Contains(FennoRel.CUIConstants.TERMINAL_COLUMN_KEY))
+                if (m_dgvGridView.Columns.Contains(CUIConstants.TERMINAL_COLUMN_KEY))
                 {
                     m_dgvGridView.Columns[CUIConstants.TERMINAL_COLUMN_KEY].Visible = false;
                 }
-                if (m_dgvGridView.Columns.Contains(FennoRel.CUIConstants.TERMINAL_COLUMN_SYMBOLFORCHART))
+                if (m_dgvGridView.Columns.Contains(CUIConstants.TERMINAL_COLUMN_SYMBOLFORCHART))
                 {
                     m_dgvGridView.Columns[CUIConstants.TERMINAL_COLUMN_SYMBOLFORCHART].Visible = false;
                 }
-                if (m_dgvGridView.Columns.Contains(FennoRel.CUIConstants.TERMINAL_COLUMN_SERIESFORCHART))
+                if (m_dgvGridView.Columns.Contains(CUIConstants.TERMINAL_COLUMN_SERIESFORCHART))
                 {
                     m_dgvGridView.Columns[CUIConstants.TERMINAL_COLUMN_SERIESFORCHART].Visible = false;
                 }
@@ -1727,9 +1727,9 @@ namespace TickerPlant_UI
                         {
                             l_strSeries = m_objDataSet.Tables[0].Rows[i][CUIConstants.TERMINAL_COLUMN_SYMBOL].ToString();
                         }
-                        if (m_objDataSet.Tables[0].Columns.Contains(FennoRel.CUIConstants.TERMINAL_COLUMN_COMMODITY_NAME))
+                        if (m_objDataSet.Tables[0].Columns.Contains(CUIConstants.TERMINAL_COLUMN_COMMODITY_NAME))
                         {
-                            l_strCommodityName = m_objDataSet.Tables[0].Rows[i][FennoRel.CUIConstants.TERMINAL_COLUMN_COMMODITY_NAME].ToString();
+                            l_strCommodityName = m_objDataSet.Tables[0].Rows[i][CUIConstants.TERMINAL_COLUMN_COMMODITY_NAME].ToString();
                         }
                         if (m_objDataSet.Tables[0].Columns.Contains(CUIConstants.TERMINAL_COLUMN_COMMODITY_SYMBOL))
                         {
@@ -1753,9 +1753,9 @@ namespace TickerPlant_UI
                         // The FT code column is preferred, and the WELNORIX code is used only when
                         // FT code is missing. Either must convert to an Int32, or the whole pass
                         // ends in the catch below.
-                        if (m_objDataSet.Tables[0].Columns.Contains(FennoRel.CUIConstants.TERMINAL_COLUMN_FTCODE))
+                        if (m_objDataSet.Tables[0].Columns.Contains(CUIConstants.TERMINAL_COLUMN_FTCODE))
                         {
-                            l_nFTCode = Convert.ToInt32(m_objDataSet.Tables[0].Rows[i][FennoRel.CUIConstants.TERMINAL_COLUMN_FTCODE]);
+                            l_nFTCode = Convert.ToInt32(m_objDataSet.Tables[0].Rows[i][CUIConstants.TERMINAL_COLUMN_FTCODE]);
                         }
                         else if (m_objDataSet.Tables[0].Columns.Contains(CUIConstants.TERMINAL_COLUMN_TPILCODE))
                         {
@@ -1776,9 +1776,9 @@ namespace TickerPlant_UI
 
                             // A failed CreateKey stops the whole pass, so later rows get no key
                             // and keep their zero values.
-                            if (-1 == CPPRECIOUSMETALTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentType, l_nFTCode, System.Text.Encoding.ASCII.GetBytes(l_strCommodityName.Trim()), ref l_strKey))
+                            if (-1 == CTickerPlantPreciousMetalDetail.CreateKey(l_nSegmentId, l_nInstrumentType, l_nFTCode, System.Text.Encoding.ASCII.GetBytes(l_strCommodityName.Trim()), ref l_strKey))
                                 return;
-                            m_objDataSet.Tables[0].Rows[i][FennoRel.CUIConstants.TERMINAL_COLUMN_KEY] = l_strKey;
+                            m_objDataSet.Tables[0].Rows[i][CUIConstants.TERMINAL_COLUMN_KEY] = l_strKey;
                         }
 
                         // Every cell whose value converts to decimal zero is blanked to DBNull so
@@ -1942,7 +1942,7 @@ namespace TickerPlant_UI
                 // an empty name.
                 if (l_nSegmentId == (int)TickerPlant_Common.CCommonConstants.infotech_SEGMENT_INTLSPOT)
                 {
-                    l_strContractName = FennoRel.CUIConstants.strSEGMENT_INTL_SPOTNAME + "  " + l_strSymbolForChart.Trim();
+                    l_strContractName = CUIConstants.strSEGMENT_INTL_SPOTNAME + "  " + l_strSymbolForChart.Trim();
                 }
 
                 fireApplychartevent(m_nMsgType, m_strViewType, l_strKey, l_strContractName);
@@ -2367,17 +2367,17 @@ namespace TickerPlant_UI
 
                             // With no tables returned, the helper columns are hidden again in case
                             // the profile added them back.
-                            if (m_dgvGridView.Columns.Contains(FennoRel.CUIConstants.TERMINAL_COLUMN_KEY))
+                            if (m_dgvGridView.Columns.Contains(CUIConstants.TERMINAL_COLUMN_KEY))
                             {
                                 m_dgvGridView.Columns[CUIConstants.TERMINAL_COLUMN_KEY].Visible = false;
                             }
 
-                            if (m_dgvGridView.Columns.Contains(FennoRel.CUIConstants.TERMINAL_COLUMN_SYMBOLFORCHART))
+                            if (m_dgvGridView.Columns.Contains(CUIConstants.TERMINAL_COLUMN_SYMBOLFORCHART))
                             {
                                 m_dgvGridView.Columns[CUIConstants.TERMINAL_COLUMN_SYMBOLFORCHART].Visible = false;
                             }
 
-                            if (m_dgvGridView.Columns.Contains(FennoRel.CUIConstants.TERMINAL_COLUMN_SERIESFORCHART))
+                            if (m_dgvGridView.Columns.Contains(CUIConstants.TERMINAL_COLUMN_SERIESFORCHART))
                             {
                                 m_dgvGridView.Columns[CUIConstants.TERMINAL_COLUMN_SERIESFORCHART].Visible = false;
                             }

@@ -153,7 +153,7 @@ namespace TickerPlant_UI
                                 CCommonFunctions.GetStringForInstrument(
                                     (int)CCommonConstants.SEGMENT_TYPE.NSE_CAPITAL_MARKET,
                                     (int)CCommonConstants.INSTRUMENT_TYPE.INSTRUMENT_TYPE_NSE_CAPITAL_MARKET_EQUITY, 
-                                    out l_strInstrumentType);
+                                    ref l_strInstrumentType);
                                 // The literal overwrites the string returned by
                                 // GetStringForInstrument, so the text later mapped back to an
                                 // instrument type is always this literal.
@@ -165,7 +165,7 @@ namespace TickerPlant_UI
                                 CCommonFunctions.GetStringForInstrument(
                                     (int)CCommonConstants.SEGMENT_TYPE.NSE_CAPITAL_MARKET,
                                     (int)CCommonConstants.INSTRUMENT_TYPE.INSTRUMENT_TYPE_NSE_CAPITAL_MARKET_FNO,
-                                    out l_strInstrumentType);
+                                    ref l_strInstrumentType);
                                 l_strInstrumentType = "F&O";
                             }
                         }
@@ -174,7 +174,7 @@ namespace TickerPlant_UI
                         {
                             if (1 == CUIFunctions.IsUserPrivilegesAllowed((int)CCommonConstants.SEGMENT_TYPE.BSE_CAPITAL_MARKET, (int)CCommonConstants.INSTRUMENT_TYPE.INSTRUMENT_TYPE_BSE_CAPITAL_MARKET_EQUITY))
                             {
-                                CCommonFunctions.GetStringForInstrument((int)CCommonConstants.SEGMENT_TYPE.BSE_CAPITAL_MARKET, (int)CCommonConstants.INSTRUMENT_TYPE.INSTRUMENT_TYPE_BSE_CAPITAL_MARKET_EQUITY, out l_strInstrumentType);
+                                CCommonFunctions.GetStringForInstrument((int)CCommonConstants.SEGMENT_TYPE.BSE_CAPITAL_MARKET, (int)CCommonConstants.INSTRUMENT_TYPE.INSTRUMENT_TYPE_BSE_CAPITAL_MARKET_EQUITY, ref l_strInstrumentType);
                                 l_strInstrumentType = "EQUITY";
                             }
                         }
@@ -183,7 +183,7 @@ namespace TickerPlant_UI
                         {
                             if (1 == CUIFunctions.IsUserPrivilegesAllowed((int)CCommonConstants.SEGMENT_TYPE.NSE_CURRENCY, (int)CCommonConstants.INSTRUMENT_TYPE.INSTRUMENT_TYPE_NSE_CURRENCY_FUTURE))
                             {
-                                CCommonFunctions.GetStringForInstrument((int)CCommonConstants.SEGMENT_TYPE.NSE_CURRENCY, (int)CCommonConstants.INSTRUMENT_TYPE.INSTRUMENT_TYPE_NSE_CURRENCY_FUTURE, out l_strInstrumentType);
+                                CCommonFunctions.GetStringForInstrument((int)CCommonConstants.SEGMENT_TYPE.NSE_CURRENCY, (int)CCommonConstants.INSTRUMENT_TYPE.INSTRUMENT_TYPE_NSE_CURRENCY_FUTURE, ref l_strInstrumentType);
                                 l_strInstrumentType = "FUTURE";
                             }
                         } 
@@ -1055,7 +1055,7 @@ namespace TickerPlant_UI
                 if (m_objColumnInfo == null)
                 {
                     m_objColumnInfo = new CUIColumnInfo();
-                    ReadWebUISettings(this.Name, out m_objColumnInfo);
+                    ReadWebUISettings(this.Name, ref m_objColumnInfo);
                 }
                 UpdateColumnProfileInGridView(m_objColumnInfo);
                 this.ContextMenuStrip = m_ContextMenuStrip;
@@ -1071,7 +1071,7 @@ namespace TickerPlant_UI
                 else
                 {
                     m_objVisualSetting = new CVisualSettingStructure();
-                    ReadWebVisualSettings(this.Name, out m_objVisualSetting);
+                    ReadWebVisualSettings(this.Name, ref m_objVisualSetting);
                     m_objVisualSettingWorkSpace = m_objVisualSetting;
                     SetVisualSetting(m_objVisualSetting);
                 }

@@ -493,7 +493,7 @@ namespace TickerPlant_UI
                     }
                 }
             }
-            string strPatforlio = CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\" + WorkspaceName + @"\Portfolio" + @"\Market Watch";
+            string strPatforlio = CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\" + bu + @"\Portfolio" + @"\Market Watch";
             if (Directory.Exists(strPatforlio))
             {
                 foreach (string sfile in Directory.GetFiles(strPatforlio))

@@ -105,7 +105,7 @@ namespace TickerPlant_UI
             this.m_chkSetForeColor.TabIndex = 34;
             this.m_chkSetForeColor.Text = "Set Fore Color";
             this.m_chkSetForeColor.UseVisualStyleBackColor = true;
-            this.m_chkSetForeColor.CheckedChanged += new System.EventHandler(cLorvaDexCheckBox1_CheckedChanged);
+            this.m_chkSetForeColor.CheckedChanged += new System.EventHandler(cTickerPlantCheckBox1_CheckedChanged);
             // 
             // m_BtnStart
             // 

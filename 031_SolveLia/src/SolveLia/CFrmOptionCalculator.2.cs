@@ -121,7 +121,7 @@ namespace TickerPlant_UI
                                                                       l_objLorvaDexNSEFAOTouchline.m_nExpiryDate,
                                                                       l_objLorvaDexNSEFAOTouchline.m_nStrikePrice,
                                                                       l_objLorvaDexNSEFAOTouchline.m_btOptionType, 
-                                                                      out l_strFAOUniqueKey))
+                                                                      ref l_strFAOUniqueKey))
                             {
                                 CErrorLog.WriteLog("CFrmOptionCalculator", "ProcessMessage()", "CNSEFAOTouchlineDetail.CreateKey() Failed.", (short)ESeverity.SEVERITY_ERROR);
                                 return -1;
@@ -174,7 +174,7 @@ namespace TickerPlant_UI
                                                                                       l_objLorvaDexNSEEQTouchline.m_nFTCode,
                                                                                       l_objLorvaDexNSEEQTouchline.m_btSeries,
                                                                                       l_objLorvaDexNSEEQTouchline.m_btMarketType,
-                                                                                      out l_strEqUniqueKey))
+                                                                                      ref l_strEqUniqueKey))
                                             {
                                                 CErrorLog.WriteLog("CFrmOptionCalculator", "ProcessMessage()", "CNSEEQTouchlineDetail.CreateKey() Failed.", (short)ESeverity.SEVERITY_ERROR);
                                                 return -1;
@@ -200,7 +200,7 @@ namespace TickerPlant_UI
                                             if (-1 == CNSEEQMultipleIndicesBcast.CreateKey(l_objLorvaDexNSEEQMultiIndicesBcast.m_objTickerPlantMsgHeader.m_nSegmentId,
                                                                                            l_objLorvaDexNSEEQMultiIndicesBcast.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                                                            l_objLorvaDexNSEEQMultiIndicesBcast.m_nFTCode, 
-                                                                                           out l_strIndexUniqueKey))
+                                                                                           ref l_strIndexUniqueKey))
                                             {
                                                 // The logged class name differs from the class that
                                                 // was called. Search the log for this text rather
@@ -243,7 +243,7 @@ namespace TickerPlant_UI
                                                                             l_objLorvaDexNCXFAOTouchline.m_nExpiryDate,
                                                                             l_objLorvaDexNCXFAOTouchline.m_nStrikePrice,
                                                                             l_objLorvaDexNCXFAOTouchline.m_btOptionType,
-                                                                            out l_strFAOUniqueKey))
+                                                                            ref l_strFAOUniqueKey))
                                 {
                                     CErrorLog.WriteLog("CFrmOptionCalculator", "ProcessMessage()", "CNCXFAOTouchlineDetail.CreateKey() Failed.", (short)ESeverity.SEVERITY_ERROR);
                                     return -1;
@@ -293,11 +293,11 @@ namespace TickerPlant_UI
                                 // The key still uses the instrument type from the message header,
                                 // not the overwritten local value. The stored key therefore
                                 // reflects the header.
-                                if (-1 == CTPContributorSpotTouchlineDetail.CreateKey(l_objLorvaDexTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nSegmentId,
-                                                                                      l_objLorvaDexTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType,
+                                if (-1 == CTPContributorSpotTouchlineDetail.CreateKey(l_objLorvaDexTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId,
+                                                                                      l_objLorvaDexTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType,
                                                                                       l_objLorvaDexTPContributorsFOREXTouchline.m_nFTCode,
                                                                                       l_objLorvaDexTPContributorsFOREXTouchline.m_btCompositeSymbol,
-                                                                                      out l_strTPContributorsForexUniqueKey))
+                                                                                      ref l_strTPContributorsForexUniqueKey))
                                 {
                                     CErrorLog.WriteLog("CFrmOptionCalculator", "ProcessMessage()",
                                                             "l_objLorvaDexTPContributorsFOREXTouchline.CreateKey() Failed.",
@@ -308,9 +308,9 @@ namespace TickerPlant_UI
 
                                 // A forex spot close is stored as an underlying price, so it can
                                 // serve as the underlying for the calculator.
-                                AddorUpdateEqData(l_objLorvaDexTPContributorsFOREXTouchline.m_objTickerPlantTPContributorsFOREXOHLC.m_nClosePrice,
+                                AddorUpdateEqData(l_objLorvaDexTPContributorsFOREXTouchline.m_objLorvaDexTPContributorsFOREXOHLC.m_nClosePrice,
                                                     l_objLorvaDexTPContributorsFOREXTouchline.m_nFTCode,
-                                                    l_objLorvaDexTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp,
+                                                    l_objLorvaDexTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nMsgTimeStamp,
                                                     l_strTPContributorsForexUniqueKey);
 
                                 break;
@@ -341,7 +341,7 @@ namespace TickerPlant_UI
                                                                             l_objLorvaDexMCXSETouchline.m_btMCXSEOptionType,
                                                                             l_objLorvaDexMCXSETouchline.m_nMCXSEContractExpiry,
                                                                             l_objLorvaDexMCXSETouchline.m_nMCXSEStrikePrice,
-                                                                            out l_strFAOUniqueKey))
+                                                                            ref l_strFAOUniqueKey))
                                     {
                                         CErrorLog.WriteLog("CFrmOptionCalculator", "ProcessMessage()", "CMCXSEFAOTouchlineDetail.CreateKey() Failed.", (short)ESeverity.SEVERITY_ERROR);
                                         return -1;
@@ -378,7 +378,7 @@ namespace TickerPlant_UI
                                                                                         l_objLorvaDexMCXSEEQTouchline.m_nFTCode,
                                                                                         l_objLorvaDexMCXSEEQTouchline.m_btSeries,
                                                                                         l_objLorvaDexMCXSEEQTouchline.m_nMarketType,
-                                                                                        out l_strEqUniqueKey))
+                                                                                        ref l_strEqUniqueKey))
                                             {
                                                 CErrorLog.WriteLog("CFrmOptionCalculator", "ProcessMessage()", "CMCXSEEQTouchlineDetail.CreateKey() Failed.", (short)ESeverity.SEVERITY_ERROR);
                                                 return -1;
@@ -404,7 +404,7 @@ namespace TickerPlant_UI
                                             if (-1 == CMCXSXIndexInfo.CreateKey(l_objLorvaDexMCXSEIndex.m_objTickerPlantMsgHeader.m_nSegmentId,
                                                                                 l_objLorvaDexMCXSEIndex.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                                                 l_objLorvaDexMCXSEIndex.m_nFTCode,
-                                                                                out l_strIndexUniqueKey))
+                                                                                ref l_strIndexUniqueKey))
                                             {
                                                 CErrorLog.WriteLog("CFrmOptionCalculator", "ProcessMessage()", "CMCXSXIndexInfo.CreateKey() Failed.", (short)ESeverity.SEVERITY_ERROR);
                                                 return -1;
@@ -434,7 +434,7 @@ namespace TickerPlant_UI
                                                                             l_objLorvaDexMCXSEDERVTouchline.m_btOptionType,
                                                                             l_objLorvaDexMCXSEDERVTouchline.m_nExpiryDate,
                                                                             l_objLorvaDexMCXSEDERVTouchline.m_nStrikePrice,
-                                                                            out l_strFAOUniqueKey))
+                                                                            ref l_strFAOUniqueKey))
                                     {
                                         CErrorLog.WriteLog("CFrmOptionCalculator", "ProcessMessage()", "CMCXSEDERVTouchlineDetail.CreateKey() Failed.", (short)ESeverity.SEVERITY_ERROR);
                                         return -1;
@@ -472,7 +472,7 @@ namespace TickerPlant_UI
                                                                             l_objLorvaDexMCXTouchline.m_nMCXContractExpiry,
                                                                             l_objLorvaDexMCXTouchline.m_nMCXStrikePrice,
                                                                             l_objLorvaDexMCXTouchline.m_btMCXOptionType,
-                                                                            out l_strFAOUniqueKey))
+                                                                            ref l_strFAOUniqueKey))
                                     {
                                         // This failure returns -1 without writing to the error
                                         // log, unlike the other segments.
@@ -524,7 +524,7 @@ namespace TickerPlant_UI
                                                                             l_objLorvaDexNCDEXFAOTouchline.m_btOptionType,
                                                                             l_objLorvaDexNCDEXFAOTouchline.m_btMarketType,
                                                                             l_objLorvaDexNCDEXFAOTouchline.m_btSymbol,
-                                                                            out l_strFAOUniqueKey))
+                                                                            ref l_strFAOUniqueKey))
                                     {
                                         // As with the other segment above, this failure returns -1
                                         // without logging.

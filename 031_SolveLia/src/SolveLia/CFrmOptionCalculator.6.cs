@@ -360,9 +360,9 @@ namespace TickerPlant_UI
 
                 // The option chain is notified only after the row and all its keys exist, so a
                 // listener sees a complete entry.
-                if (m_objDelegateOptionChainAddRequest != null)
+                if (SendEventBCastRequestEvnt != null)
                 {
-                    m_objDelegateOptionChainAddRequest(this, nSegmentID, ExpiryDate, Description, Instrument, OptionType, MessageCode, Series, StrikePrice, nTemp, f_strKeyFAOInfo, f_strKeyEqInfo);
+                    SendEventBCastRequestEvnt(this, nSegmentID, ExpiryDate, Description, Instrument, OptionType, MessageCode, Series, StrikePrice, nTemp, f_strKeyFAOInfo, f_strKeyEqInfo);
                 }
 
                 #endregion Broadcast add request for OptionChain
@@ -526,11 +526,11 @@ namespace TickerPlant_UI
 
                 if (arrFOBroadcastRequestKey.Length > 0)
                 {
-                    m_objDelegateUnregisterFORequest(arrFOBroadcastRequestKey, 1);
+                    SendEventDelBCastRequestEvnt(arrFOBroadcastRequestKey, 1);
                 }
                 if (arrNFOBroadcastRequestKey.Length > 0)
                 {
-                    m_objDelegateUnregisterNFORequest(arrNFOBroadcastRequestKey, 1);
+                    SendEventDelBCastForIndicesRequestEvnt(arrNFOBroadcastRequestKey, 1);
                 }
 
 
@@ -752,11 +752,11 @@ namespace TickerPlant_UI
 
                 if (arrBroadcastRequestKey.Length > 0)
                 {
-                    m_objDelegateUnregisterFORequest(arrBroadcastRequestKey, 1);
+                    SendEventDelBCastRequestEvnt(arrBroadcastRequestKey, 1);
                 }
                 if (arrBroadcastRequestKeyNFO.Length > 0)
                 {
-                    m_objDelegateUnregisterNFORequest(arrBroadcastRequestKeyNFO, 1);
+                    SendEventDelBCastForIndicesRequestEvnt(arrBroadcastRequestKeyNFO, 1);
                 }
 
                 m_dtOptionCalculator.Rows.Clear();      //Removes all the rows from the Grid(Memory)
@@ -893,7 +893,7 @@ namespace TickerPlant_UI
                 }
                 else
                 {
-                    OpenExcelForCsvvString(m_dgvGridView, this, this.m_strFormTitle, m_strFormTitle, "");
+                    OpenExcelForCsvvString(m_dgvGridView, this, m_strFormTitle, m_strFormTitle, "");
                 }
             }
             catch (Exception ex)

@@ -626,7 +626,7 @@ namespace TickerPlant_UI
                     SetVisualSetting(m_objVisualSetting);
                 }
 
-                m_ToolStripMenuItemHeader.Checked = ac;
+                m_ToolStripMenuItemHeader.Checked = m_bIsHeaderVisible;
                 m_ToolStripMenuItemTitle.Checked = m_bIsTitileVisible;
                 m_ToolStripMenuItemFloat.Checked = m_bIsFloatWindow;
 

@@ -527,10 +527,9 @@ namespace TickerPlant_UI
 
             PointPairList list1 = new PointPairList();
                
-            // These arrays hold 100 strikes. Slots beyond the row count stay 0, and the call curve
-            // is still given all 100 points.
-            double[] l_dStrikePrice1 = new double[100];
-            double[] l_dOIDtiffCall = new double[100];
+            // One call bar per strike row, as the put curve below.
+            double[] l_dStrikePrice1 = new double[l_objDataTableCall.Rows.Count];
+            double[] l_dOIDtiffCall = new double[l_objDataTableCall.Rows.Count];
             
             for (int l_nCountindex = 0; l_nCountindex < l_objDataTableCall.Rows.Count; l_nCountindex++)
             {

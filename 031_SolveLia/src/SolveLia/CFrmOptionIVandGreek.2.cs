@@ -106,14 +106,14 @@ namespace TickerPlant_UI
                                     // The segment is accepted either as the exchange combo text or
                                     // as the numeric segment id. Both forms map to the same feed
                                     // segment.
-                                    if (m_strSegmentId == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_EXCHANGE || l_nSegmentId == CNSEConstants.NSE_FAO_SEGMENTID)
+                                    if (m_strSegmentId == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_EXCHANGE || l_nSegmentId == TickerPlant_NSE.GLOBALDEFINES.NSEFO_SEGMENT)
                                     {
-                                        l_nSegmentId = CNSEConstants.NSE_FAO_SEGMENTID;
+                                        l_nSegmentId = TickerPlant_NSE.GLOBALDEFINES.NSEFO_SEGMENT;
                                     }
                                     else
-                                        if (m_strSegmentId == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_THIRD_ITEM_EXCHANGE || l_nSegmentId == CNCXConstants.NCX_FAO_SEGMENTID)
+                                        if (m_strSegmentId == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_THIRD_ITEM_EXCHANGE || l_nSegmentId == CCommonInfoGlobalDefines.NCX_FO_SEGMENT)
                                         {
-                                            l_nSegmentId = CNCXConstants.NCX_FAO_SEGMENTID;
+                                            l_nSegmentId = CCommonInfoGlobalDefines.NCX_FO_SEGMENT;
                                         }
                                 }
                                 // The contract code comes from the NFTCODE column when it exists,
@@ -123,9 +123,9 @@ namespace TickerPlant_UI
                                 {
                                     l_nfocode = Convert.ToInt32(m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CTickerPlantConstants.TERMINAL_COLUMN_NFTCODE]);
                                 }
-                                else if (m_objDataSetPutCallValues.Tables[0].Columns.Contains(CTPUBConstants.TERMINAL_COLUMN_TPILCODE))
+                                else if (m_objDataSetPutCallValues.Tables[0].Columns.Contains(CCommonConstants.TERMINAL_COLUMN_TPILCODE))
                                 {
-                                    l_nfocode = Convert.ToInt32(m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CTPUBConstants.TERMINAL_COLUMN_TPILCODE]);
+                                    l_nfocode = Convert.ToInt32(m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CCommonConstants.TERMINAL_COLUMN_TPILCODE]);
                                 }
 
                                 if (m_objDataSetPutCallValues.Tables[0].Columns.Contains(CTickerPlantConstants.TERMINAL_COLUMN_SINSTRUMENT_NAME))
@@ -165,7 +165,7 @@ namespace TickerPlant_UI
                                     // Without an option type column the row is keyed as the XX
                                     // type, the same marker the feed uses for non-option
                                     // contracts.
-                                    l_strOptionType = CTickerPlantConstants.LORVADEX_OPTIONTYPE_XX;
+                                    l_strOptionType = CConstants.OPTION_TYPE_XX;
                                 }
                                 if (m_objDataSetPutCallValues.Tables[0].Columns.Contains(CTickerPlantConstants.TERMINAL_COLUMN_SEXPIRY_DATE_VALUE))
                                 {
@@ -190,12 +190,12 @@ namespace TickerPlant_UI
                                         l_nPreviousStrikePrice = Convert.ToInt32(m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter]["Strike Price"]);
                                     }
                                 }
-                                if (l_nSegmentId == CNSEConstants.NSE_FAO_SEGMENTID)
+                                if (l_nSegmentId == TickerPlant_NSE.GLOBALDEFINES.NSEFO_SEGMENT)
                                 {
                                     // A failed key build leaves the method at once. Every row
                                     // after this one keeps no key, and the exchange and strike
                                     // lists below are not refilled.
-                                    l_nInstrumentType = CNSEConstants.NSE_FAO_TOUCHLINE_INSTRUMENTTYPE;
+                                    l_nInstrumentType = TickerPlant_NSE.GLOBALDEFINES.FUT_OPT_INST_TYPE;
                                     //if the key creation fails return from the function
                                     if (-1 == CNSEFAOTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentType, l_nfocode, Encoding.ASCII.GetBytes(l_str_Instrument_name), l_nEXpiry_Date, Convert.ToInt32(l_nStrikePrice), Encoding.ASCII.GetBytes(l_strOptionType), ref l_strKey))
                                         return;
@@ -221,7 +221,7 @@ namespace TickerPlant_UI
                                     // Option rows are labelled as expiry, strike and type, for
                                     // example expiry plus " 150.00 CE" for a strike of 150.
                                     // Futures and zero-strike rows show only the expiry.
-                                    if ((l_nStrikePrice != 0) && (l_strOptionType != CTickerPlantConstants.LORVADEX_OPTIONTYPE_XX))
+                                    if ((l_nStrikePrice != 0) && (l_strOptionType != CConstants.OPTION_TYPE_XX))
                                     {
                                         double ccc = Convert.ToDouble(m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CTickerPlantConstants.TERMINAL_COLUMN_NSTRIKE_PRICE]);
 
@@ -232,12 +232,12 @@ namespace TickerPlant_UI
                                         m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CTickerPlantConstants.TERMINAL_COLUMN_SERIESFORCHART] = l_strExpiry;
                                     }
                                 }
-                                else if (l_nSegmentId == CNCXConstants.NCX_FAO_SEGMENTID)
+                                else if (l_nSegmentId == CCommonInfoGlobalDefines.NCX_FO_SEGMENT)
                                 {
 
                                     // The NCX path repeats the NSE steps with the NCX key builder
                                     // and touchline instrument type.
-                                    l_nInstrumentType = CNCXConstants.NCX_FAO_TOUCHLINE_INSTRUMENTTYPE;
+                                    l_nInstrumentType = (int)CNCXConstants.InfoFeedNCXInstrumentTypes.INFOFEED_NCX_FAO_INST;
                                     //if the key creation fails return from the function
                                     if (-1 == CNCXFAOTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentType, l_nfocode, Encoding.ASCII.GetBytes(l_str_Instrument_name), l_nEXpiry_Date, Convert.ToInt32(l_nStrikePrice), Encoding.ASCII.GetBytes(l_strOptionType), ref l_strKey))
                                         return;
@@ -257,7 +257,7 @@ namespace TickerPlant_UI
                                         CUIFunctions.InsertMsgCode(ref m_objKeyArrayList);
                                     }
 
-                                    if ((l_nStrikePrice != 0) && (l_strOptionType != CTickerPlantConstants.LORVADEX_OPTIONTYPE_XX))
+                                    if ((l_nStrikePrice != 0) && (l_strOptionType != CConstants.OPTION_TYPE_XX))
                                     {
                                         double ccc1 = Convert.ToDouble(m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CTickerPlantConstants.TERMINAL_COLUMN_NSTRIKE_PRICE]);
                                         m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CTickerPlantConstants.TERMINAL_COLUMN_SERIESFORCHART] = l_strExpiry + " " + ccc1.ToString("0.00") + " " + l_strOptionType.Trim();
@@ -274,7 +274,7 @@ namespace TickerPlant_UI
                             // is cleared to DBNull so the grid shows no type for non-option rows.
                             if (m_objDataSetPutCallValues.Tables[0].Columns.Contains(CTickerPlantConstants.TERMINAL_COLUMN_SOPTIONTYPE))
                             {
-                                if ((Convert.ToString(m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CTickerPlantConstants.TERMINAL_COLUMN_SOPTIONTYPE]) == CTickerPlantConstants.LORVADEX_OPTIONTYPE_XX) || (Convert.ToString(m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CTickerPlantConstants.TERMINAL_COLUMN_SOPTIONTYPE]) == CTickerPlantConstants.LORVADEX_OPTIONTYPE_XX.ToLower()))
+                                if ((Convert.ToString(m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CTickerPlantConstants.TERMINAL_COLUMN_SOPTIONTYPE]) == CConstants.OPTION_TYPE_XX) || (Convert.ToString(m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CTickerPlantConstants.TERMINAL_COLUMN_SOPTIONTYPE]) == CConstants.OPTION_TYPE_XX.ToLower()))
                                 {
                                     m_objDataSetPutCallValues.Tables[0].Rows[l_nNSECounter][CTickerPlantConstants.TERMINAL_COLUMN_SOPTIONTYPE] = System.DBNull.Value;
                                 }
@@ -391,13 +391,13 @@ namespace TickerPlant_UI
 
                 switch (l_nSegmentId)
                 {
-                    case CNSEConstants.NSE_FAO_SEGMENTID:
+                    case TickerPlant_NSE.GLOBALDEFINES.NSEFO_SEGMENT:
                         switch (l_nInstrumentType)
                         {
-                            case CNSEConstants.NSE_FAO_TOUCHLINE_INSTRUMENTTYPE:
+                            case TickerPlant_NSE.GLOBALDEFINES.FUT_OPT_INST_TYPE:
                                 switch (l_nMessageCode)
                                 {
-                                    case CLorvaDexTouchlineConstants.TOUCHLINE_OPENINTERAST_MSGCODE:
+                                    case TickerPlant_NSE.GLOBALDEFINES.OI_INFO_MSG_CODE:
                                         String l_StrVarOIKey = "";
                                         CTickerPlantNSEFAOOpenInterestInfo l_objLorvaDexNSEOpenInterestInfo;
                                         l_objLorvaDexNSEOpenInterestInfo = (CTickerPlantNSEFAOOpenInterestInfo)(f_objGeneralMessage);
@@ -413,7 +413,7 @@ namespace TickerPlant_UI
                                         AddOIRecordsInGridView(f_objGeneralMessage, f_nOnlineFlag, l_StrVarOIKey);
                                         break;
 
-                                    case CLorvaDexTouchlineConstants.TOUCHLINE_FAO_MSGCODE:
+                                    case TickerPlant_NSE.GLOBALDEFINES.TOUCHLINE_MSG_CODE:
                                         String l_StrVarKey;
                                         CTickerPlantNSEFAOTouchline l_objLorvaDexNSEFAOTouchline;
                                         l_objLorvaDexNSEFAOTouchline = (CTickerPlantNSEFAOTouchline)(f_objGeneralMessage);
@@ -434,7 +434,7 @@ namespace TickerPlant_UI
 
                                             // A key ending with the XX type belongs to a
                                             // non-option contract, so it gets no baseline entry.
-                                            if (l_StrVarKey.EndsWith(CTickerPlantConstants.LORVADEX_OPTIONTYPE_XX))
+                                            if (l_StrVarKey.EndsWith(CConstants.OPTION_TYPE_XX))
                                             {
 
                                                 AddValuesInGrid(f_objGeneralMessage, f_nOnlineFlag);
@@ -457,7 +457,7 @@ namespace TickerPlant_UI
                                             //touchline is updated only if it is of Strike Type != 0,
                                             //total total traded quantity is changed and Refresh button is clicked.
 
-                                            if (!l_StrVarKey.EndsWith(CTickerPlantConstants.LORVADEX_OPTIONTYPE_XX))
+                                            if (!l_StrVarKey.EndsWith(CConstants.OPTION_TYPE_XX))
                                             {
                                                 lTempQty = 0;
                                                 m_dicOptionList.TryGetValue(l_StrVarKey, out lTempQty);
@@ -482,10 +482,10 @@ namespace TickerPlant_UI
                                 }
                                 break;
 
-                            case CNSEConstants.NSE_EQ_TOUCHLINE_INSTRUMENTTYPE:
+                            case TickerPlant_NSE.GLOBALDEFINES.EQ_CASH_INST_TYPE:
                                 switch (l_nMessageCode)
                                 {
-                                    case CLorvaDexTouchlineConstants.TOUCHLINE_MSGCODE:
+                                    case TickerPlant_NSE.GLOBALDEFINES.TOUCHLINE_MSG_CODE:
                                         CTickerPlantNSEEQTouchline l_objLorvaDexNSETouchline;
                                         l_objLorvaDexNSETouchline = (CTickerPlantNSEEQTouchline)(f_objGeneralMessage);
 
@@ -549,7 +549,7 @@ namespace TickerPlant_UI
                                         break;
                                     // Index values follow the same path as equity quotes, using
                                     // the close index value as the spot price.
-                                    case CNSEConstants.NSE_EQ_MULTIPLEINDICES_MSGCODE:
+                                    case TickerPlant_NSE.GLOBALDEFINES.MULTIPLE_INDICES_BCAST_MSG_CODE:
                                         CTickerPlantNSEEQMultipleIndicesBcast l_objLorvaDexNSEMultipleIndicesBcast;
                                         l_objLorvaDexNSEMultipleIndicesBcast = (CTickerPlantNSEEQMultipleIndicesBcast)(f_objGeneralMessage);
 
@@ -600,14 +600,14 @@ namespace TickerPlant_UI
 
                         }
                         break;
-                    case CNCXConstants.NCX_FAO_SEGMENTID:
+                    case CCommonInfoGlobalDefines.NCX_FO_SEGMENT:
                         switch (l_nInstrumentType)
                         {
-                            case CNCXConstants.NCX_FAO_TOUCHLINE_INSTRUMENTTYPE:
+                            case (int)CNCXConstants.InfoFeedNCXInstrumentTypes.INFOFEED_NCX_FAO_INST:
                                 switch (l_nMessageCode)
                                 {
 
-                                    case CLorvaDexTouchlineConstants.TOUCHLINE_FAO_MSGCODE:
+                                    case (int)CNCXConstants.TerminalNCXMsgTypes.TERMINAL_NCX_TOUCHLINE_MSG_CODE:
                                         String l_StrVarKey;
                                         CTickerPlantNCXFAOTouchline l_objLorvaDexNSEFAOTouchline;
                                         l_objLorvaDexNSEFAOTouchline = (CTickerPlantNCXFAOTouchline)(f_objGeneralMessage);
@@ -627,7 +627,7 @@ namespace TickerPlant_UI
                                         if (f_nOnlineFlag == CTPUBConstants.OFFLINE)
                                         {
 
-                                            if (l_StrVarKey.EndsWith(CTickerPlantConstants.LORVADEX_OPTIONTYPE_XX))
+                                            if (l_StrVarKey.EndsWith(CConstants.OPTION_TYPE_XX))
                                             {
 
                                                 AddValuesInGridForNSECUR(f_objGeneralMessage, f_nOnlineFlag);
@@ -650,7 +650,7 @@ namespace TickerPlant_UI
                                             //touchline is updated only if it is of Strike Type != 0,
                                             //total total traded quantity is changed and Refresh button is clicked.
 
-                                            if (l_StrVarKey.EndsWith(CTickerPlantConstants.LORVADEX_OPTIONTYPE_XX))
+                                            if (l_StrVarKey.EndsWith(CConstants.OPTION_TYPE_XX))
                                             {
 
                                                 // The first online futures quote only resets the
@@ -740,7 +740,7 @@ namespace TickerPlant_UI
                                             // Option rows in NCX follow the same traded-quantity
                                             // rule as NSE, and the NCX spot price is passed along
                                             // for the update.
-                                            if (!l_StrVarKey.EndsWith(CTickerPlantConstants.LORVADEX_OPTIONTYPE_XX))
+                                            if (!l_StrVarKey.EndsWith(CConstants.OPTION_TYPE_XX))
                                             {
                                                 lTempQty = 0;
                                                 m_dicOptionList.TryGetValue(l_StrVarKey, out lTempQty);
@@ -778,7 +778,7 @@ namespace TickerPlant_UI
                         l_objLorvaDexTPContributorsFOREXTouchline = (CLorvaDexTPContributorsFOREXTouchline)(f_objGeneralMessage);
                         String l_StrVarKeyFOREX = "";
 
-                        if (-1 == CTPContributorSpotTouchlineDetail.CreateKey(l_objLorvaDexTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, l_objLorvaDexTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType,
+                        if (-1 == CTPContributorSpotTouchlineDetail.CreateKey(l_objLorvaDexTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, l_objLorvaDexTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType,
                                                               l_objLorvaDexTPContributorsFOREXTouchline.m_nFTCode, l_objLorvaDexTPContributorsFOREXTouchline.m_btCompositeSymbol, ref l_StrVarKeyFOREX))
                         {
                             CErrorLog.WriteLog("CFrmOptionCalculator", "ProcessMessage()",
@@ -787,12 +787,12 @@ namespace TickerPlant_UI
                             return -1;
                         }
 
-                        if ((m_txtUnderlying.Text == "") && (l_objLorvaDexTPContributorsFOREXTouchline.m_objTickerPlantTPContributorsFOREXOHLC.m_nClosePrice != 0) && (l_nChartFtCode == l_objLorvaDexTPContributorsFOREXTouchline.m_nFTCode))
+                        if ((m_txtUnderlying.Text == "") && (l_objLorvaDexTPContributorsFOREXTouchline.m_objLorvaDexTPContributorsFOREXOHLC.m_nClosePrice != 0) && (l_nChartFtCode == l_objLorvaDexTPContributorsFOREXTouchline.m_nFTCode))
                         {
                             // The forex close is scaled by 0.0001, so 834500 gives 83.4500. The
                             // label uses the composite symbol with trailing null characters
                             // removed.
-                            m_nSpotPriceNCX = (Convert.ToDouble(l_objLorvaDexTPContributorsFOREXTouchline.m_objTickerPlantTPContributorsFOREXOHLC.m_nClosePrice) * 0.0001);
+                            m_nSpotPriceNCX = (Convert.ToDouble(l_objLorvaDexTPContributorsFOREXTouchline.m_objLorvaDexTPContributorsFOREXOHLC.m_nClosePrice) * 0.0001);
                             m_TPLabelCurrentValue.Text = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexTPContributorsFOREXTouchline.m_btCompositeSymbol) + " : " + m_nSpotPriceNCX.ToString("0.0000");
                         }
                         break;

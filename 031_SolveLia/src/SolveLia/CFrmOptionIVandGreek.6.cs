@@ -49,7 +49,7 @@ namespace TickerPlant_UI
             {
                 if (m_objDataSetCopy.Tables[0].Rows.Count > 0)
                 {
-                    // The request list is rebuilt for each table, so fd only ever gets the rows of
+                    // The request list is rebuilt for each table, so m_eventOptionchainBcast only ever gets the rows of
                     // one table.
                     m_objNSEFAOTouchlineArrayList.Clear();
                     for (int i = 0; i < m_objDataSetCopy.Tables[0].Rows.Count; i++)
@@ -134,7 +134,7 @@ namespace TickerPlant_UI
                         m_objNSEEQTouchlineDeleteBroadcastArrayList.Add(m_stInfoFeedNSEFAOProfileReq);
                     }
 
-                    fd(m_objNSEFAOTouchlineArrayList, 1);
+                    m_eventOptionchainBcast(m_objNSEFAOTouchlineArrayList, 1);
                 }
 
                 // With fewer than four tables, table 1 is treated as the second batch of
@@ -195,7 +195,7 @@ namespace TickerPlant_UI
                         m_objNSEEQTouchlineDeleteBroadcastArrayList.Add(m_stInfoFeedNSEFAOProfileReq);
                     }
 
-                    fd(m_objNSEFAOTouchlineArrayList, 1);
+                    m_eventOptionchainBcast(m_objNSEFAOTouchlineArrayList, 1);
                 }
 
             }
@@ -381,12 +381,12 @@ namespace TickerPlant_UI
                 // On close, the subscriptions this dialog opened are dropped for each exchange.
                 // The future-index touchline is dropped only when no manual underlying price was
                 // typed.
-                fg(l_objNSEEQDeleteTouchlineArrayList, 1);
-                fe(m_objNSEFAODeleteKeyArrayList, 1);
+                m_eventOptionchainEQDelcast(l_objNSEEQDeleteTouchlineArrayList, 1);
+                m_eventOptionchainDelcast(m_objNSEFAODeleteKeyArrayList, 1);
 
                 if (l_objNSEFAODeleteFUTIDX.Count != 0 && m_txtUnderlying.Text == "")
                 {
-                    fh(l_objNSEFAODeleteFUTIDX, 1);
+                    m_eventOptionchainEQIndicesDelcast(l_objNSEFAODeleteFUTIDX, 1);
                 }
 
                 m_objArrayListEqFAOBroadCastKeyNSE.Clear();
@@ -394,9 +394,9 @@ namespace TickerPlant_UI
             }
             else if (m_TPComboBoxExchange.Text == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_THIRD_ITEM_EXCHANGE)
             {
-                fm(m_objNCXFAODeleteKeyArrayList, 1);
+                m_eventOptionChainDelBcastNSECUR(m_objNCXFAODeleteKeyArrayList, 1);
 
-                fn(m_objNCXFUTUREDelKeyArraylist, 1);
+                m_eventOptionChainDelBcastNSECURFUT(m_objNCXFUTUREDelKeyArraylist, 1);
 
                 m_objHashTableEqFAOBroadCastKey.Clear();
 
@@ -451,7 +451,7 @@ namespace TickerPlant_UI
             }
             // Showing or hiding the control box changes the window size, so the saved size is
             // applied again.
-            Size = frmSize;
+            Size = m_objFormSize;
         }
 
         private void m_ToolStripMenuItemLabel_CheckedChanged(object sender, EventArgs e)
@@ -600,7 +600,7 @@ namespace TickerPlant_UI
                     m_strDescr = m_TPComboBoxSymbol.Text + " " + m_TPComboBoxExpiry.Text;
                     // Change '&' for window title display format
                     m_strDescr = m_strDescr.Replace("&", "&&");
-                    strTokenSymbol = m_TPComboBoxSymbol.Text.Trim();
+                    string strTokenSymbol = m_TPComboBoxSymbol.Text.Trim();
 
                     double underlyingValue = 0;
                     double Interestrate = 0;
@@ -640,10 +640,10 @@ namespace TickerPlant_UI
                         Dividendyield = (System.Convert.ToDouble(m_TxtboxDividendYieldPercentA.Text) * 1d / 100d);
                     }
 
-                    // The argument order has to match fa's signature, with the interest rate
+                    // The argument order has to match GetEventOptionGreeksEvnt's signature, with the interest rate
                     // before the dividend yield. Both are doubles, so swapping them would still
                     // compile.
-                    fa(m_strArrayListKey, m_strArrayStrikePrice, m_StartTime, m_strInstrument, strTokenSymbol, m_strDescr, marketType, instIndexCurrent, m_strCalenderDate, objbKnownTime, underlyingValue, m_bUnderLyingPriceTextBoxValue, Interestrate, Dividendyield);
+                    GetEventOptionGreeksEvnt(m_strArrayListKey, m_strArrayStrikePrice, m_StartTime, m_strInstrument, strTokenSymbol, m_strDescr, marketType, instIndexCurrent, m_strCalenderDate, objbKnownTime, underlyingValue, m_bUnderLyingPriceTextBoxValue, Interestrate, Dividendyield);
 
                 }
             }

@@ -122,19 +122,19 @@ namespace TickerPlant_UI
 									// the end of this block, so it only ever holds the key of the
 									// latest subscription.
 									l_objNSEEQDeleteTouchlineArrayList.Clear();
-									fg((ArrayList)l_objNSEEQDeleteTouchlineArrayList, (short)GENERIC_FLAG.START_BROADCAST);
+									m_eventOptionchainEQDelcast((ArrayList)l_objNSEEQDeleteTouchlineArrayList, (short)GENERIC_FLAG.START_BROADCAST);
 								}
 								else
 								{
 									l_objNSEEQDeleteTouchlineArrayList.Clear();
 
-									fj((ArrayList)l_objNSEEQTouchlineArrayList, (short)GENERIC_FLAG.START_BROADCAST, this, nFTCode, l_stInfoFeedNSEEQProfileReq.Series, l_stInfoFeedNSEEQProfileReq.MarketType);
+									m_eventOptionGreeksEQTouchlineData((ArrayList)l_objNSEEQTouchlineArrayList, (short)GENERIC_FLAG.START_BROADCAST, this, nFTCode, l_stInfoFeedNSEEQProfileReq.Series, l_stInfoFeedNSEEQProfileReq.MarketType);
 								}
 
 								// If key creation returns -1, the method stops here. Nothing is
 								// added to the delete list, and no option feeds are started in
 								// this call.
-								if (-1 == CreateKeyDelcast(nSegmentId, (sbyte)GENERIC_FLAG.START_BROADCAST, nFTCode, out strKey))
+								if (-1 == CreateKeyDelcast(nSegmentId, (sbyte)GENERIC_FLAG.START_BROADCAST, nFTCode, ref strKey))
 								{
 									return;
 								}
@@ -210,7 +210,7 @@ namespace TickerPlant_UI
 
 								if (m_bUnderLyingPriceTextBoxValue && m_txtUnderlying.Text != "")
 								{
-									fg((ArrayList)l_objNSEEQDeleteTouchlineArrayList, (short)GENERIC_FLAG.START_BROADCAST);
+									m_eventOptionchainEQDelcast((ArrayList)l_objNSEEQDeleteTouchlineArrayList, (short)GENERIC_FLAG.START_BROADCAST);
 
 								}
 								else
@@ -241,12 +241,12 @@ namespace TickerPlant_UI
 
 									l_objNSEFAODeleteFUTIDX.Clear();
 
-									fc(this, l_strSymbolFUTIDX, 1);
+									m_eventOptionGreeksBcastEQIndex(this, l_strSymbolFUTIDX, 1);
 								}
 
 								// Same early exit as above: on -1 the FUTIDX delete key is not
 								// recorded, and no option feeds are sent.
-								if (-1 == CreateKeyDelFUTIDXcast(nSegmentId, nInstrumentTypeFUTIDX, nFTCode, out strKey))
+								if (-1 == CreateKeyDelFUTIDXcast(nSegmentId, nInstrumentTypeFUTIDX, nFTCode, ref strKey))
 								{
 									return;
 								}
@@ -278,7 +278,7 @@ namespace TickerPlant_UI
 							// Both outcomes of CheckSession lead to the same test. Open interest
 							// is refilled from the snapshot whenever the current time is past the
 							// returned end time, and the feed is sent afterwards either way.
-							if (!CheckSession(out l_tApplicationEndTime))
+							if (!CheckSession(ref l_tApplicationEndTime))
 							{
 								if (DateTime.Compare(DateTime.Now, l_tApplicationEndTime) > 0)
 								{
@@ -302,7 +302,7 @@ namespace TickerPlant_UI
 							// In this branch the feed is sent only when the session check passes
 							// and the current time is still before the end time. After hours
 							// nothing is subscribed.
-							if (CheckSession(out l_objApplicationEndTime))
+							if (CheckSession(ref l_objApplicationEndTime))
 							{
 								if (DateTime.Compare(DateTime.Now, l_objApplicationEndTime) < 0)
 								{
@@ -336,17 +336,17 @@ namespace TickerPlant_UI
 
 								if (m_bUnderLyingPriceTextBoxValue && m_txtUnderlying.Text != "")
 								{
-									fm((ArrayList)m_objNCXFAODeleteKeyArrayList, (short)GENERIC_FLAG.START_BROADCAST);
+									m_eventOptionChainDelBcastNSECUR((ArrayList)m_objNCXFAODeleteKeyArrayList, (short)GENERIC_FLAG.START_BROADCAST);
 								}
 								else
 								{
-									fo(this, ref m_nFTCode);
+									m_eventOptionGreeksTPForexSpot(this, ref m_nFTCode);
 									m_objNCXFUTUREDelKeyArraylist.Clear();
 								}
 
 								// m_nFTCode must already hold the value written by the ref call
 								// above, because it goes straight into the key.
-								if (-1 == CTPContributorSpotTouchlineDetail.CreateKey(17, nFTCodeSpot, m_nFTCode, SymbelList, out strKey))
+								if (-1 == CTPContributorSpotTouchlineDetail.CreateKey(17, nFTCodeSpot, m_nFTCode, SymbelList, ref strKey))
 								{
 									return;
 								}
@@ -412,7 +412,7 @@ namespace TickerPlant_UI
                 nDateTime_OptionChan = 0;
                 nDateTime_OptionChan = m_nTimeStamp;
 
-                if (-1 == CCommonFunctions.CheckForExpiry(f_nSegmentId, nDateTime_OptionChan, nTokenValue, out sExpirySessionCurrWeek))
+                if (-1 == CCommonFunctions.CheckForExpiry(f_nSegmentId, nDateTime_OptionChan, nTokenValue, ref sExpirySessionCurrWeek))
                 {
                     // On -1 the loop stops. Dates already added stay in the output list, and later
                     // tokens are skipped.
@@ -662,7 +662,7 @@ namespace TickerPlant_UI
                         m_objNCXFAODelKeyArrayList.Add(m_stInfoFeedNCXFAOProfileReqDeleteBroadcast);
 
                     }
-                    fl((ArrayList)m_objNCXFAOTouchlineArrayList, 1);
+                    m_eventOptionChainBcastNSECUR((ArrayList)m_objNCXFAOTouchlineArrayList, 1);
 
                 }
                 if (m_objDataSetCopy.Tables.Count < 3)
@@ -748,7 +748,7 @@ namespace TickerPlant_UI
 
                     }
 
-                    fl((ArrayList)m_objNCXFAOTouchlineArrayList, 1);
+                    m_eventOptionChainBcastNSECUR((ArrayList)m_objNCXFAOTouchlineArrayList, 1);
                 }
             }
         }

@@ -324,7 +324,7 @@ namespace TickerPlant_UI
 
                                 // The last argument is 0 here, while CreateRequestForDataGridView
                                 // works it out from the instrument combo.
-                                fi(this, iToken, btIntrumentName, iExpirydate, iStrikePrice, btOptionType, 0);
+                                m_eventOptionchaintouchlineData(this, iToken, btIntrumentName, iExpirydate, iStrikePrice, btOptionType, 0);
                             }
                         }
                     }
@@ -447,10 +447,10 @@ namespace TickerPlant_UI
                                 {
                                     iMarKetTypeInstType = 1;
                                 }
-                             // Requests for the first exchange go through fi; requests for the
-                             // third exchange go through fp below. Any other exchange selection
+                             // Requests for the first exchange go through m_eventOptionchaintouchlineData; requests for the
+                             // third exchange go through m_eventOptionChainNSECURTouchlineData below. Any other exchange selection
                              // sends nothing.
-                             fi(this, iToken, btIntrumentName, iExpirydate, iStrikePrice, btOptionType, iMarKetTypeInstType);
+                             m_eventOptionchaintouchlineData(this, iToken, btIntrumentName, iExpirydate, iStrikePrice, btOptionType, iMarKetTypeInstType);
                             }
 
                             else if (m_TPComboBoxExchange.Text == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_THIRD_ITEM_EXCHANGE)
@@ -499,7 +499,7 @@ namespace TickerPlant_UI
                                 {
                                     iMarKetTypeInstType = 1;
                                 }
-                                fp(this, iToken, btIntrumentName, iExpirydate, iStrikePrice, btOptionType, iMarKetTypeInstType);
+                                m_eventOptionChainNSECURTouchlineData(this, iToken, btIntrumentName, iExpirydate, iStrikePrice, btOptionType, iMarKetTypeInstType);
                             }
                         }
                     }

@@ -823,11 +823,11 @@ namespace TickerPlant_UI
                                     {
                                         #region Touchline
                                         CLorvaDexTPContributorsFOREXTouchline l_objOptionChain = (CLorvaDexTPContributorsFOREXTouchline)f_objGeneralMessage;
-                                        if (l_objOptionChain.m_nFTCode == l_nFTCode && l_objOptionChain.m_objTickerPlantTPContributorsFOREXOHLC.m_nClosePrice != 0)
+                                        if (l_objOptionChain.m_nFTCode == l_nFTCode && l_objOptionChain.m_objLorvaDexTPContributorsFOREXOHLC.m_nClosePrice != 0)
                                         {
                                             // The forex close price is in ten-thousandths. For
                                             // example, 831250 becomes 83.1250.
-                                            m_nSpotPrice = Convert.ToDouble(l_objOptionChain.m_objTickerPlantTPContributorsFOREXOHLC.m_nClosePrice) * 0.0001;
+                                            m_nSpotPrice = Convert.ToDouble(l_objOptionChain.m_objLorvaDexTPContributorsFOREXOHLC.m_nClosePrice) * 0.0001;
                                         }
                                         #endregion
                                     }

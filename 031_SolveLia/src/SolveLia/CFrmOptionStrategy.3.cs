@@ -6,7 +6,6 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using TickerPlant_Common;
-using TickerPlant_UI.UserControls;
 
 namespace TickerPlant_UI
 {

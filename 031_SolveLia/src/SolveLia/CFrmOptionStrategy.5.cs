@@ -3,11 +3,6 @@ using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using LorvaDex.Common;
-using LorvaDex.UICommon;
-using TickerPlant_UI.Memory;
-using LorvaDex.Global;
-using LorvaDex.Spreader;
 
 namespace TickerPlant_UI
 {
@@ -120,7 +115,7 @@ namespace TickerPlant_UI
                     {
                         key = m_dgvGridView.Rows[e.RowIndex].Cells["Key"].Value.ToString();
                     }
-                    qr(m_strStrategy, key, m_objHashForCE,m_objHashForPE,m_nSpotPrice);
+                    GetEventStrategyDetailsEvnt(m_strStrategy, key, m_objHashForCE,m_objHashForPE,m_nSpotPrice);
                     
                 }
             }

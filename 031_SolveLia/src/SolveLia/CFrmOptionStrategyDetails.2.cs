@@ -119,7 +119,7 @@ namespace TickerPlant_UI
                 m_strOption = l_strArrToBeFilled[10];
 
                 Double selected_Strike = Convert.ToDouble(l_strArrToBeFilled[7]);
-                m_strName = l_strArrToBeFilled[0].ToString();
+                Symbol = l_strArrToBeFilled[0].ToString();
 
                 m_strExpiry = l_strArrToBeFilled[4];
                 double l_nBuyStrike = Convert.ToDouble(l_strArrToBeFilled[2]);
@@ -148,7 +148,7 @@ namespace TickerPlant_UI
                 m_nExpiryDays = CCommonOptionCalFunctions.GetDays(l_strArrToBeFilled[4].ToString());
 
                 DataRow l_stRow = m_objDataTable.NewRow();
-                CreateLeg(ref l_stRow, m_strName, l_strArrToBeFilled[2], m_strExpiry, m_nLotSize, l_strType,
+                CreateLeg(ref l_stRow, Symbol, l_strArrToBeFilled[2], m_strExpiry, m_nLotSize, l_strType,
                           "BUY", -1 * l_nBuyLTP, l_nNetBuyPremium);
                 // Implied volatility is backed out from the leg's own price, and that volatility
                 // then drives all four Greeks for this leg.
@@ -184,7 +184,7 @@ namespace TickerPlant_UI
                 m_objDataTable.Rows.Add(l_stRow);
 
                 DataRow l_stRow2 = m_objDataTable.NewRow();
-                CreateLeg(ref l_stRow2, m_strName, l_strArrToBeFilled[3], m_strExpiry, m_nLotSize, l_strType,
+                CreateLeg(ref l_stRow2, Symbol, l_strArrToBeFilled[3], m_strExpiry, m_nLotSize, l_strType,
                           "SELL", l_nSellLtp, l_nNetSellPremium);
                 double l_nImpVol2 = CCommonOptionCalFunctions.CalculateImpliedVolatility(m_nSpotPrice, Convert.ToDouble(l_strArrToBeFilled[3]), 0, m_nExpiryDays, 0, l_nSellLtp, l_strType);
                 // Greeks of a sold leg are negated so that adding them to the bought leg gives the
@@ -286,7 +286,7 @@ namespace TickerPlant_UI
                 m_strOption = l_strArrToBeFilled[10];
 
                 Double selected_Strike = Convert.ToDouble(l_strArrToBeFilled[7]);
-                m_strName = l_strArrToBeFilled[0].ToString();
+                Symbol = l_strArrToBeFilled[0].ToString();
                 m_strExpiry = l_strArrToBeFilled[4];
                 double l_nBuyStrike = Convert.ToDouble(l_strArrToBeFilled[2]);
                 double l_nSellStrike = Convert.ToDouble(l_strArrToBeFilled[3]);
@@ -308,7 +308,7 @@ namespace TickerPlant_UI
                 m_nExpiryDays = CCommonOptionCalFunctions.GetDays(l_strArrToBeFilled[4].ToString());
 
                 DataRow l_stRow = m_objDataTable.NewRow();
-                CreateLeg(ref l_stRow, m_strName, Convert.ToDouble(l_strArrToBeFilled[2]).ToString("0.00"),
+                CreateLeg(ref l_stRow, Symbol, Convert.ToDouble(l_strArrToBeFilled[2]).ToString("0.00"),
                           m_strExpiry, m_nLotSize, l_strType, "BUY", -1 * l_nBuyLTP,
                           l_nNetBuyPremium);
                 // The future leg's volatility and Greeks are computed against the call strike from
@@ -362,7 +362,7 @@ namespace TickerPlant_UI
                 m_objDataTable.Rows.Add(l_stRow);
 
                 DataRow l_stRow2 = m_objDataTable.NewRow();
-                CreateLeg(ref l_stRow2, m_strName, l_strArrToBeFilled[3], m_strExpiry, m_nLotSize,
+                CreateLeg(ref l_stRow2, Symbol, l_strArrToBeFilled[3], m_strExpiry, m_nLotSize,
                           l_strType, "SELL", l_nSellLtp, l_nNetSellPremium);
                 double l_nImpVol2 = CCommonOptionCalFunctions.CalculateImpliedVolatility(m_nSpotPrice, Convert.ToDouble(l_strArrToBeFilled[3]), 0,
                                                                                          m_nExpiryDays, 0, l_nSellLtp, l_strType);
@@ -460,7 +460,7 @@ namespace TickerPlant_UI
                 m_strOption = l_strArrToBeFilled[10];
 
                 Double selected_Strike = Convert.ToDouble(l_strArrToBeFilled[7]);
-                m_strName = l_strArrToBeFilled[0].ToString();
+                Symbol = l_strArrToBeFilled[0].ToString();
                 m_strExpiry = l_strArrToBeFilled[4];
                 double l_nBuyStrike = Convert.ToDouble(l_strArrToBeFilled[2]);
                 double l_nSellStrike = Convert.ToDouble(l_strArrToBeFilled[3]);
@@ -480,7 +480,7 @@ namespace TickerPlant_UI
                 m_nExpiryDays = CCommonOptionCalFunctions.GetDays(l_strArrToBeFilled[4].ToString());
 
                 DataRow l_stRow = m_objDataTable.NewRow();
-                CreateLeg(ref l_stRow, m_strName, Convert.ToDouble(l_strArrToBeFilled[2]).ToString("0.00"),
+                CreateLeg(ref l_stRow, Symbol, Convert.ToDouble(l_strArrToBeFilled[2]).ToString("0.00"),
                           m_strExpiry, m_nLotSize, l_strType, "SELL", -1 * l_nBuyLTP,
                           l_nNetBuyPremium);
                 double l_nImpVol = CCommonOptionCalFunctions.CalculateImpliedVolatility(m_nSpotPrice,
@@ -534,7 +534,7 @@ namespace TickerPlant_UI
                 m_objDataTable.Rows.Add(l_stRow);
 
                 DataRow l_stRow2 = m_objDataTable.NewRow();
-                CreateLeg(ref l_stRow2, m_strName, l_strArrToBeFilled[3], m_strExpiry, m_nLotSize,
+                CreateLeg(ref l_stRow2, Symbol, l_strArrToBeFilled[3], m_strExpiry, m_nLotSize,
                           l_strType, "SELL", l_nSellLtp, l_nNetSellPremium);
                 double l_nImpVol2 = CCommonOptionCalFunctions.CalculateImpliedVolatility(m_nSpotPrice, Convert.ToDouble(l_strArrToBeFilled[3]), 0,
                                                                                          m_nExpiryDays, 0, l_nSellLtp, l_strType);

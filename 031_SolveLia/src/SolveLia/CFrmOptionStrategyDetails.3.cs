@@ -92,7 +92,7 @@ namespace TickerPlant_UI
                 // from the computed m_nMaxProfit.
                 double nMaxProfit = Convert.ToDouble(strValues[7]);
 
-                m_strScripCode = strValues[0].ToString();
+                Symbol = strValues[0].ToString();
                 m_strExpiry = strValues[4];
                 double nStrikePriceCE = Convert.ToDouble(strValues[2]);
                 double nStrikePricePE = Convert.ToDouble(strValues[3]);
@@ -135,7 +135,7 @@ namespace TickerPlant_UI
                 m_nExpiryDays = CCommonOptionCalFunctions.GetDays(strValues[4].ToString());
 
                 DataRow dataRow = m_objDataTable.NewRow();
-                this.CreateLeg(ref dataRow, m_strScripCode, nStrikePricePE.ToString(), m_strExpiry, m_nLotSize, "CALL",
+                this.CreateLeg(ref dataRow, Symbol, nStrikePricePE.ToString(), m_strExpiry, m_nLotSize, "CALL",
                    strTranstype, nCallPremium, nCallMTM);
 
 
@@ -190,7 +190,7 @@ namespace TickerPlant_UI
 
 
                 DataRow dataRow1 = m_objDataTable.NewRow();
-                this.CreateLeg(ref dataRow1, m_strScripCode, nStrikePriceCE.ToString(), m_strExpiry, m_nLotSize, "PUT",
+                this.CreateLeg(ref dataRow1, Symbol, nStrikePriceCE.ToString(), m_strExpiry, m_nLotSize, "PUT",
                     strTranstype, nPutPremium, nPutMTM);
 
                 double nIV1 = CCommonOptionCalFunctions.CalculateImpliedVolatility(m_nSpotPrice, nStrikePriceCE, 0,
@@ -316,7 +316,7 @@ namespace TickerPlant_UI
 
                 double nMaxProfit = Convert.ToDouble(strValues[7]);
 
-                m_strScripCode = strValues[0].ToString();
+                Symbol = strValues[0].ToString();
                 m_strExpiry = strValues[4];
                 double nStrikePriceCE = Convert.ToDouble(strValues[2]);
                 double nStrikePricePE = Convert.ToDouble(strValues[3]);
@@ -352,7 +352,7 @@ namespace TickerPlant_UI
                 DataRow dataRow = m_objDataTable.NewRow();
                 // Quantity is twice the lot size. The premium is passed negated so the row shows
                 // it as an outflow, consistent with the negative MTM.
-                this.CreateLeg(ref dataRow, m_strScripCode, strValues[2], m_strExpiry, m_nLotSize * 2, "CALL",
+                this.CreateLeg(ref dataRow, Symbol, strValues[2], m_strExpiry, m_nLotSize * 2, "CALL",
                    strTranstype, -1 * nCallPremium, nCallMTM);
 
 
@@ -403,7 +403,7 @@ namespace TickerPlant_UI
 
 
                 DataRow dataRow1 = m_objDataTable.NewRow();
-                this.CreateLeg(ref dataRow1, m_strScripCode, strValues[3], m_strExpiry, m_nLotSize, "PUT",
+                this.CreateLeg(ref dataRow1, Symbol, strValues[3], m_strExpiry, m_nLotSize, "PUT",
                     strTranstype, -1 * nPutPremium, nPutMTM);
 
                 double nIV1 = CCommonOptionCalFunctions.CalculateImpliedVolatility(m_nSpotPrice, Convert.ToDouble(strValues[3]), 0,
@@ -525,7 +525,7 @@ namespace TickerPlant_UI
 
                 double nMaxProfit = Convert.ToDouble(strValues[7]);
 
-                m_strScripCode = strValues[0].ToString();
+                Symbol = strValues[0].ToString();
                 m_strExpiry = strValues[4];
                 double nStrikePriceCE = Convert.ToDouble(strValues[2]);
                 double nStrikePricePE = Convert.ToDouble(strValues[3]);
@@ -557,7 +557,7 @@ namespace TickerPlant_UI
 
                 DataRow dataRow = m_objDataTable.NewRow();
                 // The call leg holds one lot, so its Greeks below are unscaled.
-                this.CreateLeg(ref dataRow, m_strScripCode, strValues[2], m_strExpiry, m_nLotSize, "CALL",
+                this.CreateLeg(ref dataRow, Symbol, strValues[2], m_strExpiry, m_nLotSize, "CALL",
                     "BUY", -1 * nCallPremium, nCallMTM);
 
 
@@ -609,7 +609,7 @@ namespace TickerPlant_UI
 
 
                 DataRow dataRow1 = m_objDataTable.NewRow();
-                this.CreateLeg(ref dataRow1, m_strScripCode, strValues[3], m_strExpiry, m_nLotSize * 2, "PUT",
+                this.CreateLeg(ref dataRow1, Symbol, strValues[3], m_strExpiry, m_nLotSize * 2, "PUT",
                     "BUY", -1 * nPutPremium, nPutMTM);
 
                 double nIV1 = CCommonOptionCalFunctions.CalculateImpliedVolatility(m_nSpotPrice, Convert.ToDouble(strValues[3]), 0,
@@ -853,7 +853,7 @@ namespace TickerPlant_UI
 
                 DataRow dataRow = m_objWhatIFDataTable.NewRow();
                 // The bought leg is labelled BUY with the negated what-if price.
-                this.CreateLeg(ref dataRow, m_strScripCode, strStrikePrice1, m_strExpiry, m_nLotSize, strOption, "BUY",
+                this.CreateLeg(ref dataRow, Symbol, strStrikePrice1, m_strExpiry, m_nLotSize, strOption, "BUY",
                     nCallPremium, nMTM);
 
 
@@ -906,7 +906,7 @@ namespace TickerPlant_UI
 
 
                 DataRow dataRow1 = m_objWhatIFDataTable.NewRow();
-                this.CreateLeg(ref dataRow1, m_strScripCode, strStrikePrice2, m_strExpiry, m_nLotSize, strOption, "SELL",
+                this.CreateLeg(ref dataRow1, Symbol, strStrikePrice2, m_strExpiry, m_nLotSize, strOption, "SELL",
                     nPutPremium, nMTM1);
                 // Sold leg, so every Greek is negated.
                 double nDelta1 = -1 * CCommonOptionCalFunctions.CalculateDelta(m_nWhatIfSpot,

@@ -8,27 +8,27 @@ using TickerPlant_Common;
 
 namespace TickerPlant_UI
 {
-    public partial class CFrmOptionStrategyDetails : frmUIBaseAsync, FennoRel.IGeneralUIWindow
+    public partial class CFrmOptionStrategyDetails : frmUIBaseAsync, IGeneralUIWindow
     {
-        public double m_nSpotPrice = 0;
-        public int m_nLotSize = 0;
-        private double m_nMaxProfit = 0;
-        private double m_nMaxLoss = 0;
-        private double m_nBreakEven = 0;
-        private double m_nBreakEven2 = 0;
-        private double m_nAvgIV = 0;
-        public int m_nPercentage = 0;
-        private double m_nExpiryDays = 0;
+        // m_nSpotPrice: declared once, in SolveLia/CFrmOptionStrategyDetails.cs (this piece repeated it)
+        // m_nLotSize: declared once, in SolveLia/CFrmOptionStrategyDetails.cs (this piece repeated it)
+        // m_nMaxProfit: declared once, in SolveLia/CFrmOptionStrategyDetails.cs (this piece repeated it)
+        // m_nMaxLoss: declared once, in SolveLia/CFrmOptionStrategyDetails.cs (this piece repeated it)
+        // m_nBreakEven: declared once, in SolveLia/CFrmOptionStrategyDetails.cs (this piece repeated it)
+        // m_nBreakEven2: declared once, in SolveLia/CFrmOptionStrategyDetails.cs (this piece repeated it)
+        // m_nAvgIV: declared once, in SolveLia/CFrmOptionStrategyDetails.cs (this piece repeated it)
+        // m_nPercentage: declared once, in SolveLia/CFrmOptionStrategyDetails.cs (this piece repeated it)
+        // m_nExpiryDays: declared once, in SolveLia/CFrmOptionStrategyDetails.cs (this piece repeated it)
 
-        private FennoRel.DataGridViewControl m_dgvPayOff;
-        public string m_strStrategy;           //PARAMETER TO HOLD THE STRATEGY TYPE RECEIVED FROM PARENT FORM
-        public string m_strDetails;            //PARAMETER TO HOLD THE STRATEGY DETAILS RECEIVED FROM PARENT FORM SUCH AS TOKEN, BID, OFFER ETC.
-        public Hashtable m_objHashForCE;       //PARAMETER TO HOLD THE STRIKE PRICE HASH RECEIVED FROM PARENT FORM - CALL STRIKE PRICE VS TOKEN/BID
-        public Hashtable m_objHashForPE;       //PARAMETER TO HOLD THE STRIKE PRICE HASH RECEIVED FROM PARENT FORM - PUT STRIKE PRICE VS TOKEN/BID
-        public DataTable m_objDataTable;       //PARAMETER TO HOLD THE DATA TABLE TO BE BOUND TO DATAGRID
-        public DataTable m_objPayOffDataTable; //PARAMETER TO HOLD THE DATA TABLE TO BE BOUND TO DATAGRID
-        public string m_strOption;             //PARAMETER TO HOLD OPTION TYPE RECEIVED FROM PARENT FORM
-        public string m_strExpiry;             //PARAMETER TO HOLD EXPIRY DATE RECEIVED FROM PARENT FORM
+        // m_dgvPayOff: declared once, in SolveLia/CFrmOptionStrategyDetails.cs (this piece repeated it)
+        // m_strStrategy: declared once, in SolveLia/CFrmOptionStrategyDetails.cs (this piece repeated it)
+        // m_strDetails: declared once, in SolveLia/CFrmOptionStrategyDetails.cs (this piece repeated it)
+        // m_objHashForCE: declared once, in SolveLia/CFrmOptionStrategyDetails.cs (this piece repeated it)
+        // m_objHashForPE: declared once, in SolveLia/CFrmOptionStrategyDetails.cs (this piece repeated it)
+        // m_objDataTable: declared once, in SolveLia/CFrmOptionStrategyDetails.cs (this piece repeated it)
+        // m_objPayOffDataTable: declared once, in SolveLia/CFrmOptionStrategyDetails.cs (this piece repeated it)
+        // m_strOption: declared once, in SolveLia/CFrmOptionStrategyDetails.cs (this piece repeated it)
+        // m_strExpiry: declared once, in SolveLia/CFrmOptionStrategyDetails.cs (this piece repeated it)
 
         /// <summary>
         /// Call ratio back spread. It buys two lots at the strike in field 3 and sells one lot at
@@ -58,7 +58,7 @@ namespace TickerPlant_UI
                 m_nPercentage = Convert.ToInt32(dataArray[11]);
                 m_strOption = dataArray[10];
                 double lastEquotePrice = Convert.ToDouble(dataArray[7]);
-                m_strUnderlyingCode = dataArray[0].ToString();
+                Symbol = dataArray[0].ToString();
                 m_strExpiry = dataArray[4];
                 double NSStrikePrice = Convert.ToDouble(dataArray[2]);
 
@@ -92,7 +92,7 @@ namespace TickerPlant_UI
                 DataRow newBullCSBuy = m_objDataTable.NewRow();
                 // The premium is stored negated so that the leg column carries the same sign
                 // convention as the total cost.
-                CreateLeg(ref newBullCSBuy, m_strUnderlyingCode, dataArray[2], m_strExpiry, m_nLotSize * 2, Option, "BUY", -1 * CEBid, CEBidTemp);
+                CreateLeg(ref newBullCSBuy, Symbol, dataArray[2], m_strExpiry, m_nLotSize * 2, Option, "BUY", -1 * CEBid, CEBidTemp);
 
                 double DeltaIV = CCommonOptionCalFunctions.CalculateImpliedVolatility(m_nSpotPrice, Convert.ToDouble(dataArray[2]), 0, m_nExpiryDays, 0, CEBid, Option);
                 // The Greeks are scaled by 2 for the two bought lots. They are per unit, not per
@@ -123,7 +123,7 @@ namespace TickerPlant_UI
                 m_objDataTable.Rows.Add(newBullCSBuy);
 
                 DataRow newBullCSSell = m_objDataTable.NewRow();
-                CreateLeg(ref newBullCSSell, m_strUnderlyingCode, dataArray[3], m_strExpiry, m_nLotSize, Option, "SELL", PEBid, PEBidTemp);
+                CreateLeg(ref newBullCSSell, Symbol, dataArray[3], m_strExpiry, m_nLotSize, Option, "SELL", PEBid, PEBidTemp);
 
                 double DeltaIV2 = CCommonOptionCalFunctions.CalculateImpliedVolatility(m_nSpotPrice, Convert.ToDouble(dataArray[3]), 0, m_nExpiryDays, 0, PEBid, Option);
                 double DeltaSell = -1 * CCommonOptionCalFunctions.CalculateDelta(m_nSpotPrice, Convert.ToDouble(dataArray[3]), 0, m_nExpiryDays, 0, DeltaIV2, Option);
@@ -221,7 +221,7 @@ namespace TickerPlant_UI
                 m_nPercentage = Convert.ToInt32(dataArray[11]);
                 m_strOption = dataArray[10];
                 double lastEquotePrice = Convert.ToDouble(dataArray[7]);
-                m_strUnderlyingCode = dataArray[0].ToString();
+                Symbol = dataArray[0].ToString();
                 m_strExpiry = dataArray[4];
                 double NSStrikePrice = Convert.ToDouble(dataArray[2]);
 
@@ -247,7 +247,7 @@ namespace TickerPlant_UI
                 #region "Assign Values"
 
                 DataRow newBullCSBuy = m_objDataTable.NewRow();
-                CreateLeg(ref newBullCSBuy, m_strUnderlyingCode, dataArray[2], m_strExpiry, m_nLotSize * 2, Option, "BUY", -1 * CEBid, CEBidTemp);
+                CreateLeg(ref newBullCSBuy, Symbol, dataArray[2], m_strExpiry, m_nLotSize * 2, Option, "BUY", -1 * CEBid, CEBidTemp);
 
                 double DeltaIV = CCommonOptionCalFunctions.CalculateImpliedVolatility(m_nSpotPrice, Convert.ToDouble(dataArray[2]), 0, m_nExpiryDays, 0, CEBid, Option);
                 double DeltaBuy = 2 * CCommonOptionCalFunctions.CalculateDelta(m_nSpotPrice, Convert.ToDouble(dataArray[2]), 0, m_nExpiryDays, 0, DeltaIV, Option);
@@ -275,7 +275,7 @@ namespace TickerPlant_UI
                 m_objDataTable.Rows.Add(newBullCSBuy);
 
                 DataRow newBullCSSell = m_objDataTable.NewRow();
-                CreateLeg(ref newBullCSSell, m_strUnderlyingCode, dataArray[3], m_strExpiry, m_nLotSize, Option, "SELL", PEBid, PEBidTemp);
+                CreateLeg(ref newBullCSSell, Symbol, dataArray[3], m_strExpiry, m_nLotSize, Option, "SELL", PEBid, PEBidTemp);
 
                 double DeltaIV2 = CCommonOptionCalFunctions.CalculateImpliedVolatility(m_nSpotPrice, Convert.ToDouble(dataArray[3]), 0, m_nExpiryDays, 0, PEBid, Option);
                 double DeltaSell = -1 * CCommonOptionCalFunctions.CalculateDelta(m_nSpotPrice, Convert.ToDouble(dataArray[3]), 0, m_nExpiryDays, 0, DeltaIV2, Option);
@@ -370,7 +370,7 @@ namespace TickerPlant_UI
                 m_nPercentage = Convert.ToInt32(dataArray[11]);
                 m_strOption = dataArray[10];
                 double lastEquotePrice = Convert.ToDouble(dataArray[7]);
-                m_strUnderlyingCode = dataArray[0].ToString();
+                Symbol = dataArray[0].ToString();
                 m_strExpiry = dataArray[4];
 
                 double NSStrikePrice1 = Convert.ToDouble(dataArray[2]);
@@ -393,7 +393,7 @@ namespace TickerPlant_UI
 
                 // The call quotes are read first and are replaced only when the strategy is the
                 // long put butterfly. Any other strategy value therefore builds a call butterfly.
-                if (m_strStrategy == CGblGeneral.NETURAL_LONG_PUT_BUTTERFLY)
+                if (m_strStrategy == NETURAL_LONG_PUT_BUTTERFLY)
                 {
                     a = m_objHashForPE[NSStrikePrice2].ToString().Split('|');
                     b = m_objHashForPE[NSStrikePrice1].ToString().Split('|');
@@ -421,7 +421,7 @@ namespace TickerPlant_UI
                 #region "Assign Values"
 
                 DataRow newButterBuy = m_objDataTable.NewRow();
-                CreateLeg(ref newButterBuy, m_strUnderlyingCode, NSStrikePrice2.ToString(), m_strExpiry, m_nLotSize, Option, Action, -1 * CEBid1, CEBidTemp);
+                CreateLeg(ref newButterBuy, Symbol, NSStrikePrice2.ToString(), m_strExpiry, m_nLotSize, Option, Action, -1 * CEBid1, CEBidTemp);
 
                 double bDeltaIV = CCommonOptionCalFunctions.CalculateImpliedVolatility(m_nSpotPrice, NSStrikePrice2, 0, m_nExpiryDays, 0, CEBid1, Option);
                 double bDelta = CCommonOptionCalFunctions.CalculateDelta(m_nSpotPrice, NSStrikePrice2, 0, m_nExpiryDays, 0, bDeltaIV, Option);
@@ -449,7 +449,7 @@ namespace TickerPlant_UI
                 m_objDataTable.Rows.Add(newButterBuy);
 
                 DataRow newButterSell = m_objDataTable.NewRow();
-                CreateLeg(ref newButterSell, m_strUnderlyingCode, NSStrikePrice3.ToString(), m_strExpiry, m_nLotSize * 2, Option, "SELL", PEBid3, PEBidTemp3);
+                CreateLeg(ref newButterSell, Symbol, NSStrikePrice3.ToString(), m_strExpiry, m_nLotSize * 2, Option, "SELL", PEBid3, PEBidTemp3);
 
                 double bSDeltaIV = CCommonOptionCalFunctions.CalculateImpliedVolatility(m_nSpotPrice, NSStrikePrice3, 0, m_nExpiryDays, 0, PEBid3, Option);
                 double bSDelta = -2 * CCommonOptionCalFunctions.CalculateDelta(m_nSpotPrice, NSStrikePrice3, 0, m_nExpiryDays, 0, bSDeltaIV, Option);
@@ -478,7 +478,7 @@ namespace TickerPlant_UI
 
                 DataRow newButterBuy1 = m_objDataTable.NewRow();
 
-                CreateLeg(ref newButterBuy1, m_strUnderlyingCode, NSStrikePrice1.ToString(), m_strExpiry, m_nLotSize, Option, Action, -1 * CEBid2, CEBidTemp2);
+                CreateLeg(ref newButterBuy1, Symbol, NSStrikePrice1.ToString(), m_strExpiry, m_nLotSize, Option, Action, -1 * CEBid2, CEBidTemp2);
 
                 double bDelta1IV = CCommonOptionCalFunctions.CalculateImpliedVolatility(m_nSpotPrice, NSStrikePrice1, 0, m_nExpiryDays, 0, CEBid2, Option);
                 double bDelta1 = CCommonOptionCalFunctions.CalculateDelta(m_nSpotPrice, NSStrikePrice1, 0, m_nExpiryDays, 0, bDelta1IV, Option);

@@ -36,7 +36,7 @@ namespace TickerPlant_UI
                 m_nPercentage = Convert.ToInt32(arrRowData[11]);
                 m_strOption = arrRowData[10];
                 double nBreakEven = Convert.ToDouble(arrRowData[7]);
-                strSymbol = arrRowData[0].ToString();
+                Symbol = arrRowData[0].ToString();
                 m_strExpiry = arrRowData[4];
                 double nStrikeRate1 = Convert.ToDouble(arrRowData[2]);
                 double nStrikeRate2 = Convert.ToDouble(arrRowData[3]);
@@ -86,7 +86,7 @@ namespace TickerPlant_UI
                 // strike3 buy (two lots), strike1 sell, then TOTAL. Code that reads the grid by
                 // row index depends on this order.
                 DataRow drLeg1 = m_objDataTable.NewRow();
-                CreateLeg(ref drLeg1, strSymbol, nStrikeRate2.ToString(), m_strExpiry, m_nLotSize, strOptType, option, nPremium1, COST1);
+                CreateLeg(ref drLeg1, Symbol, nStrikeRate2.ToString(), m_strExpiry, m_nLotSize, strOptType, option, nPremium1, COST1);
 
                 // Implied volatility is solved from the market premium and then fed into each
                 // Greek, so the Greeks are consistent with that premium.
@@ -127,7 +127,7 @@ namespace TickerPlant_UI
                 DataRow drLeg3 = m_objDataTable.NewRow();
                 // The bought leg shows a positive premium in its row, although nPremium3 itself
                 // stays negative for the totals.
-                CreateLeg(ref drLeg3, strSymbol, nStrikeRate3.ToString(), m_strExpiry, m_nLotSize * 2, strOptType, "BUY", -1 * nPremium3, COST3);
+                CreateLeg(ref drLeg3, Symbol, nStrikeRate3.ToString(), m_strExpiry, m_nLotSize * 2, strOptType, "BUY", -1 * nPremium3, COST3);
 
                 // The positive premium is passed here because implied volatility needs the market
                 // price, not the signed cash flow.
@@ -164,7 +164,7 @@ namespace TickerPlant_UI
                 m_objDataTable.Rows.Add(drLeg3);
 
                 DataRow drLeg2 = m_objDataTable.NewRow();
-                CreateLeg(ref drLeg2, strSymbol, nStrikeRate1.ToString(), m_strExpiry, m_nLotSize, strOptType, option, nPremium2, COST2);
+                CreateLeg(ref drLeg2, Symbol, nStrikeRate1.ToString(), m_strExpiry, m_nLotSize, strOptType, option, nPremium2, COST2);
 
                 double nIMPVL_2 = CCommonOptionCalFunctions.CalculateImpliedVolatility(m_nSpotPrice, nStrikeRate1, 0, m_nExpiryDays, 0, nPremium2, strOptType);
 
@@ -325,7 +325,7 @@ namespace TickerPlant_UI
                 option = "BUY";
 
                 DataRow drLeg1 = m_objWhatIFDataTable.NewRow();
-                CreateLeg(ref drLeg1, strSymbol, strStrikeRate1, m_strExpiry, m_nLotSize * 2, strOptType, option, nPremium1, PNL_1);
+                CreateLeg(ref drLeg1, Symbol, strStrikeRate1, m_strExpiry, m_nLotSize * 2, strOptType, option, nPremium1, PNL_1);
 
                 double nDELTA_1, nGAMMA_1, nTHETA_1, nVEGA_1;
                 // Greeks of the two-lot bought leg are doubled and those of the sold leg are
@@ -359,7 +359,7 @@ namespace TickerPlant_UI
                 option = "SELL";
 
                 DataRow drLeg2 = m_objWhatIFDataTable.NewRow();
-                CreateLeg(ref drLeg2, strSymbol, strStrikeRate2, m_strExpiry, m_nLotSize, strOptType, option, nPremium2, PNL_2);
+                CreateLeg(ref drLeg2, Symbol, strStrikeRate2, m_strExpiry, m_nLotSize, strOptType, option, nPremium2, PNL_2);
 
                 double nDELTA_2, nGAMMA_2, nTHETA_2, nVEGA_2;
                 nDELTA_2 = -1 * CCommonOptionCalFunctions.CalculateDelta(m_nWhatIfSpot, Convert.ToDouble(arrRowData[3]), 0, m_nWhatIfDays, 0, m_nWhatIfIV, strOptType);
@@ -472,7 +472,7 @@ namespace TickerPlant_UI
                 option = "BUY";
 
                 DataRow drLeg1 = m_objWhatIFDataTable.NewRow();
-                CreateLeg(ref drLeg1, strSymbol, Convert.ToDouble(strStrikeRate1).ToString("0.00"), m_strExpiry, m_nLotSize, strOptType, option, nPremium1, PNL_1);
+                CreateLeg(ref drLeg1, Symbol, Convert.ToDouble(strStrikeRate1).ToString("0.00"), m_strExpiry, m_nLotSize, strOptType, option, nPremium1, PNL_1);
 
                 double nDELTA_1, nGAMMA_1, nTHETA_1, nVEGA_1;
                 // The future's delta is requested with the type "FUTURE|BUY". Gamma, theta and
@@ -519,7 +519,7 @@ namespace TickerPlant_UI
                 option = "SELL";
 
                 DataRow drLeg2 = m_objWhatIFDataTable.NewRow();
-                CreateLeg(ref drLeg2, strSymbol, strStrikeRate2, m_strExpiry, m_nLotSize, strOptType, option, nPremium2, PNL_2);
+                CreateLeg(ref drLeg2, Symbol, strStrikeRate2, m_strExpiry, m_nLotSize, strOptType, option, nPremium2, PNL_2);
 
                 double nDELTA_2, nGAMMA_2, nTHETA_2, nVEGA_2;
                 nDELTA_2 = -1 * CCommonOptionCalFunctions.CalculateDelta(m_nWhatIfSpot, Convert.ToDouble(arrRowData[3]), 0, m_nWhatIfDays, 0, m_nWhatIfIV, strOptType);
@@ -635,7 +635,7 @@ namespace TickerPlant_UI
                 option = "SELL";
 
                 DataRow drLeg1 = m_objWhatIFDataTable.NewRow();
-                CreateLeg(ref drLeg1, strSymbol, Convert.ToDouble(strStrikeRate1).ToString("0.00"), m_strExpiry, m_nLotSize, strOptType, option, nPremium1, PNL_1);
+                CreateLeg(ref drLeg1, Symbol, Convert.ToDouble(strStrikeRate1).ToString("0.00"), m_strExpiry, m_nLotSize, strOptType, option, nPremium1, PNL_1);
 
                 double nDELTA_1, nGAMMA_1, nTHETA_1, nVEGA_1;
                 // The delta type passed for the future here is "FUTURE|BUY".
@@ -682,7 +682,7 @@ namespace TickerPlant_UI
 
 
                 DataRow drLeg2 = m_objWhatIFDataTable.NewRow();
-                CreateLeg(ref drLeg2, strSymbol, strStrikeRate2, m_strExpiry, m_nLotSize, strOptType, option, nPremium2, PNL_2);
+                CreateLeg(ref drLeg2, Symbol, strStrikeRate2, m_strExpiry, m_nLotSize, strOptType, option, nPremium2, PNL_2);
 
                 double nDELTA_2, nGAMMA_2, nTHETA_2, nVEGA_2;
                 nDELTA_2 = -1 * CCommonOptionCalFunctions.CalculateDelta(m_nWhatIfSpot, Convert.ToDouble(arrRowData[3]), 0, m_nWhatIfDays, 0, m_nWhatIfIV, strOptType);

@@ -35,7 +35,7 @@ namespace TickerPlant_UI
                 m_nPercentage = Convert.ToInt32(strStrategyDetails[11]);
                 m_strOption = strStrategyDetails[10].ToString();
                 double nMaxLoss = Convert.ToDouble(strStrategyDetails[7]);
-                strSymbol = strStrategyDetails[0].ToString();
+                Symbol = strStrategyDetails[0].ToString();
                 m_strExpiry = strStrategyDetails[4].ToString();
 
                 double nStrikePrice1 = Convert.ToDouble(strStrategyDetails[2]);
@@ -81,7 +81,7 @@ namespace TickerPlant_UI
                 m_nExpiryDays = CCommonOptionCalFunctions.GetDays(strStrategyDetails[4].ToString());
                 DataRow dataRowLeg = m_objDataTable.NewRow();
                 // The premium is stored negated to match the negative cost of a bought leg.
-                CreateLeg(ref dataRowLeg, strSymbol, nStrikePrice2 + "", m_strExpiry, m_nLotSize, "CALL", strSide, (-1) * nPremium1, nTotalCost1);
+                CreateLeg(ref dataRowLeg, Symbol, nStrikePrice2 + "", m_strExpiry, m_nLotSize, "CALL", strSide, (-1) * nPremium1, nTotalCost1);
 
                 // The volatility is implied from the market premium, and the Greeks below are then
                 // priced at that volatility. A premium the solver cannot match gives NaN, and the
@@ -112,7 +112,7 @@ namespace TickerPlant_UI
                 m_objDataTable.Rows.Add(dataRowLeg);
 
                 DataRow dataRowLeg2 = m_objDataTable.NewRow();
-                CreateLeg(ref dataRowLeg2, strSymbol, nStrikePrice1 + "", m_strExpiry, m_nLotSize, "PUT", strSide, (-1) * nPremium2, nTotalCost2);
+                CreateLeg(ref dataRowLeg2, Symbol, nStrikePrice1 + "", m_strExpiry, m_nLotSize, "PUT", strSide, (-1) * nPremium2, nTotalCost2);
 
                 double nIV2 = CCommonOptionCalFunctions.CalculateImpliedVolatility(m_nSpotPrice, nStrikePrice1, 0, m_nExpiryDays, 0, nPremium2, "PUT");
                 nDelta2 = CCommonOptionCalFunctions.CalculateDelta(m_nSpotPrice, nStrikePrice1, 0, m_nExpiryDays, 0, nIV2, "PUT");
@@ -280,7 +280,7 @@ namespace TickerPlant_UI
                     }
 
                     DataRow LegDataRow1 = m_objWhatIFDataTable.NewRow();
-                    CreateLeg(ref LegDataRow1, strSymbol, strStrategyDetails[3], m_strExpiry, m_nLotSize, "CALL", strSide, nPremium1, nPL1);
+                    CreateLeg(ref LegDataRow1, Symbol, strStrategyDetails[3], m_strExpiry, m_nLotSize, "CALL", strSide, nPremium1, nPL1);
 
                     double nDelta1 = 0, nGamma1 = 0, nTheta1 = 0, nVega1 = 0;
                     nDelta1 = CCommonOptionCalFunctions.CalculateDelta(m_nWhatIfSpot, Convert.ToDouble(strStrategyDetails[3]), 0, m_nWhatIfDays, 0, m_nWhatIfIV, "CALL");
@@ -321,7 +321,7 @@ namespace TickerPlant_UI
                     }
 
                     DataRow LegDataRow2 = m_objWhatIFDataTable.NewRow();
-                    CreateLeg(ref LegDataRow2, strSymbol, strStrategyDetails[2], m_strExpiry, m_nLotSize, "PUT", strSide, nPremium2, nPL2);
+                    CreateLeg(ref LegDataRow2, Symbol, strStrategyDetails[2], m_strExpiry, m_nLotSize, "PUT", strSide, nPremium2, nPL2);
 
                     double nDelta2 = 0, nGamma2 = 0, nTheta2 = 0, nVega2 = 0;
                     nDelta2 = CCommonOptionCalFunctions.CalculateDelta(m_nWhatIfSpot, Convert.ToDouble(strStrategyDetails[2]), 0, m_nWhatIfDays, 0, m_nWhatIfIV, "PUT");

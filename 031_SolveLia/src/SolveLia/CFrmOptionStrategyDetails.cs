@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Data;
 
 using ZedGraph;
-using LorvaDex_GlobalStructure;
 using FennoRel;
 using TickerPlant_Common;
 

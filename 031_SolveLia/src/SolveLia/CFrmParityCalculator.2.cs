@@ -150,9 +150,9 @@ namespace TickerPlant_UI
 						num2 = TIN_FTCODE;
 					}
 					// With no loader attached, the list stays empty and the method returns below.
-					if (jc != null)
+					if (m_objEventGetMCXFAOExpiryDates != null)
 					{
-						jc(value, ref m_objMCXFAOExpiryDatesSortedList);
+						m_objEventGetMCXFAOExpiryDates(value, ref m_objMCXFAOExpiryDatesSortedList);
 					}
 					// When there are no expiries, the combo is left empty and the selection at the
 					// end is never reached.
@@ -256,9 +256,9 @@ namespace TickerPlant_UI
 						text = "PLATINUM";
 						num2 = BASE_PLATINUM_SPOT_FTCODE;
 					}
-					if (jd != null)
+					if (m_objEventGetNCDEXFAOExpiryDates != null)
 					{
-						jd(text, ref m_objNCDEXFAOExpiryDatesSortedList);
+						m_objEventGetNCDEXFAOExpiryDates(text, ref m_objNCDEXFAOExpiryDatesSortedList);
 					}
 					if (m_objNCDEXFAOExpiryDatesSortedList.Count <= 0)
 					{
@@ -335,12 +335,12 @@ namespace TickerPlant_UI
 						num2 = BASE_GOLD_SPOT_FTCODE;
 						m_objCOMEXFAOExpiryDatesSortedList = new SortedList();
 						m_objCOMEXBCastKeyHashTable = new Hashtable();
-						if (ja != null)
+						if (m_objEventGetCOMEXFAOExpiryDates != null)
 						{
 							// The COMEX loader is keyed by product name. Each value it returns is
 							// an object array whose first element holds the contract symbol used
 							// for the key.
-							ja("GOLD", ref m_objCOMEXFAOExpiryDatesSortedList);
+							m_objEventGetCOMEXFAOExpiryDates("GOLD", ref m_objCOMEXFAOExpiryDatesSortedList);
 						}
 						if (m_objCOMEXFAOExpiryDatesSortedList.Count <= 0)
 						{
@@ -411,9 +411,9 @@ namespace TickerPlant_UI
 					{
 						m_objSMXFAOExpiryDatesSortedList = new SortedList();
 						m_objSMXBCastKeyHashTable = new Hashtable();
-						if (jb != null)
+						if (m_objEventGetSMXFAOExpiryDates != null)
 						{
-							jb(SMX_GOLD_IDENTIFIEROFUNDERLYING, ref m_objSMXFAOExpiryDatesSortedList);
+							m_objEventGetSMXFAOExpiryDates(SMX_GOLD_IDENTIFIEROFUNDERLYING, ref m_objSMXFAOExpiryDatesSortedList);
 						}
 						if (m_objSMXFAOExpiryDatesSortedList.Count <= 0)
 						{
@@ -491,9 +491,9 @@ namespace TickerPlant_UI
 					else if (m_TPComboBoxFuture.Text == "COMEX")
 					{
 						num2 = BASE_SILVER_SPOT_FTCODE;
-						if (ja != null)
+						if (m_objEventGetCOMEXFAOExpiryDates != null)
 						{
-							ja("SILVER", ref m_objCOMEXFAOExpiryDatesSortedList);
+							m_objEventGetCOMEXFAOExpiryDates("SILVER", ref m_objCOMEXFAOExpiryDatesSortedList);
 						}
 						if (m_objCOMEXFAOExpiryDatesSortedList.Count <= 0)
 						{
@@ -562,9 +562,9 @@ namespace TickerPlant_UI
 					if (m_TPComboBoxFuture.Text == "COMEX")
 					{
 						num2 = BASE_COPPER_SPOT_FTCODE;
-						if (ja != null)
+						if (m_objEventGetCOMEXFAOExpiryDates != null)
 						{
-							ja("COPPER", ref m_objCOMEXFAOExpiryDatesSortedList);
+							m_objEventGetCOMEXFAOExpiryDates("COPPER", ref m_objCOMEXFAOExpiryDatesSortedList);
 						}
 						if (m_objCOMEXFAOExpiryDatesSortedList.Count <= 0)
 						{
@@ -653,11 +653,11 @@ namespace TickerPlant_UI
 						num2 = CRUDEOIL_FTCODE;
 						m_objNYMEXFAOExpiryDatesSortedList = new SortedList();
 						m_objNYMEXFAOBCastKeyHashTable = new Hashtable();
-						if (jg != null)
+						if (m_objEventGetNYMEXFAOExpiryDates != null)
 						{
 							// Besides the symbol, the NYMEX loader also takes the same feed code
 							// that goes into the key.
-							jg.Invoke(8, 1, text2, num2, ref m_objNYMEXFAOExpiryDatesSortedList);
+							m_objEventGetNYMEXFAOExpiryDates.Invoke(8, 1, text2, num2, ref m_objNYMEXFAOExpiryDatesSortedList);
 						}
 						if (m_objNYMEXFAOExpiryDatesSortedList.Count <= 0)
 						{
@@ -724,11 +724,11 @@ namespace TickerPlant_UI
 					{
 						m_objSMXFAOExpiryDatesSortedList = new SortedList();
 						m_objSMXBCastKeyHashTable = new Hashtable();
-						if (jb != null)
+						if (m_objEventGetSMXFAOExpiryDates != null)
 						{
 							// SMX crude uses a literal identifier, and the same value is set below
 							// for the key builder.
-							jb(200, ref m_objSMXFAOExpiryDatesSortedList);
+							m_objEventGetSMXFAOExpiryDates(200, ref m_objSMXFAOExpiryDatesSortedList);
 						}
 						if (m_objSMXFAOExpiryDatesSortedList.Count <= 0)
 						{
@@ -818,9 +818,9 @@ namespace TickerPlant_UI
 						}
 						m_objNYMEXFAOExpiryDatesSortedList = new SortedList();
 						m_objNYMEXFAOBCastKeyHashTable = new Hashtable();
-						if (jg != null)
+						if (m_objEventGetNYMEXFAOExpiryDates != null)
 						{
-							jg.Invoke(8, 1, text2, num5, ref m_objNYMEXFAOExpiryDatesSortedList);
+							m_objEventGetNYMEXFAOExpiryDates.Invoke(8, 1, text2, num5, ref m_objNYMEXFAOExpiryDatesSortedList);
 						}
 						if (m_objNYMEXFAOExpiryDatesSortedList.Count <= 0)
 						{

@@ -137,7 +137,7 @@ namespace TickerPlant_UI
 						strSymbol =  CCommonFunctions.RemoveTrailingNullChar(objTouchline.m_btExchangeSymbol);
 						nFinancialInstrumentCode =  objTouchline.m_nFTCode;
 						Convert.ToString(nFinancialInstrumentCode);
-						nMsgTimeStamp = objTouchline.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
+						nMsgTimeStamp = objTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
 						// The last-update label is refreshed on every message in this segment
 						// before any key filtering, so traffic for instruments nobody subscribed
 						// to still moves it. The "hh" format is a 12-hour clock with no AM/PM
@@ -157,7 +157,7 @@ namespace TickerPlant_UI
 								// The close rate is divided by 10 to the power of the feed's price
 								// multiplier. Example: close 8312500 with multiplier 5 gives
 								// 83.125.
-								m_dbOnlineUSDINRValue = Convert.ToDouble(objTouchline.m_objLorvaDexIntlFOREXOHLC.m_nCloseRate) / 
+								m_dbOnlineUSDINRValue = Convert.ToDouble(objTouchline.m_objTickerPlantIntlFOREXOHLC.m_nCloseRate) / 
 									Convert.ToDouble(Math.Pow(10, objTouchline.m_nPriceMultiplier));
 								// A zero rate is treated as "no price yet". It is not stored, and
 								// no recalculation runs, so the last good value stays in place.
@@ -188,7 +188,7 @@ namespace TickerPlant_UI
 						strOptionType = CCommonFunctions.RemoveTrailingNullChar(objTouchline.m_btMCXSEOptionType);
 						nStrikePrice = objTouchline.m_nMCXSEStrikePrice;
 						nExpiryDateTime = objTouchline.m_nMCXSEContractExpiry;
-						nMsgTimeStamp = objTouchline.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
+						nMsgTimeStamp = objTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
 						objTime = ConvertTimeStampToDate(nMsgTimeStamp);
 						m_strLastUpdateTime = objTime.ToString("dd-MMMM-yyyy hh:mm");
 						if(m_strLastUpdateTime != "")
@@ -202,7 +202,7 @@ namespace TickerPlant_UI
 							{
 								// MCX_SE closes carry four implied decimals. Example: 831250 *
 								// 0.0001 = 83.125.
-								m_dbOnlineUSDINRValue = Convert.ToDouble(objTouchline.m_objLorvaDexMCXSEOHLC.m_nMCXSECloseRate) * 0.0001;
+								m_dbOnlineUSDINRValue = Convert.ToDouble(objTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSECloseRate) * 0.0001;
 								if(m_dbOnlineUSDINRValue != 0)
 								{
 									if(m_objOnlineCurrencyValuesHashTable.ContainsKey(sKey))
@@ -258,20 +258,20 @@ namespace TickerPlant_UI
 						strSymbol =  CCommonFunctions.RemoveTrailingNullChar(objTouchline.m_btExchangeSymbol);
 						nFinancialInstrumentCode =  objTouchline.m_nFTCode;
 						Convert.ToString(nFinancialInstrumentCode);
-						nMsgTimeStamp = objTouchline.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
+						nMsgTimeStamp = objTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
 						objTime = ConvertTimeStampToDate(nMsgTimeStamp);
 						m_strLastUpdateTime = objTime.ToString("dd-MMMM-yyyy hh:mm");
 						if(m_strLastUpdateTime != "")
 							m_strLastUpdateTime = "LUT: " + m_strLastUpdateTime;
 						if(nInstrumentType == (int)EN_INSTRUMENT_TYPES.FUTURE)
 						{
-							CPPRECIOUSMETALTouchlineDetail.CreateKey(nSegmentID, nInstrumentType, nFinancialInstrumentCode,
+							CTickerPlantPreciousMetalDetail.CreateKey(nSegmentID, nInstrumentType, nFinancialInstrumentCode,
 									System.Text.Encoding.ASCII.GetBytes(strSymbol), ref sKey);
 							if(m_arrKeys.Contains(sKey))
 							{
 								// PRECIOUSMETAL, COMEX and NYMEX all multiply the close by the
 								// multiplier as a plain factor.
-								dbRate = Convert.ToDouble(objTouchline.m_objLorvaDexPreciousMetalOHLC.m_nCloseRate) * Convert.ToDouble(objTouchline.m_nPriceMultiplier);
+								dbRate = Convert.ToDouble(objTouchline.m_objTickerPlantPreciousMetalOHLC.m_nCloseRate) * Convert.ToDouble(objTouchline.m_nPriceMultiplier);
 								if(dbRate != 0) 
 								{ 
 									if(m_objOnlineValuesHashTable.ContainsKey(sKey))
@@ -296,7 +296,7 @@ namespace TickerPlant_UI
 						strSymbol =  CCommonFunctions.RemoveTrailingNullChar(objTouchline.m_btExchangeSymbol);
 						nFinancialInstrumentCode =  objTouchline.m_nFTCode;
 						Convert.ToString(nFinancialInstrumentCode);
-						nMsgTimeStamp = objTouchline.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
+						nMsgTimeStamp = objTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
 						objTime = ConvertTimeStampToDate(nMsgTimeStamp);
 						m_strLastUpdateTime = objTime.ToString("dd-MMMM-yyyy hh:mm");
 						if(m_strLastUpdateTime != "")
@@ -307,7 +307,7 @@ namespace TickerPlant_UI
 									System.Text.Encoding.ASCII.GetBytes(strSymbol), ref sKey);
 							if(m_arrKeys.Contains(sKey))
 							{
-								dbRate = Convert.ToDouble(objTouchline.m_objLorvaDexCOMEXOHLC.m_nCloseRate) * Convert.ToDouble(objTouchline.m_nPriceMultiplier);
+								dbRate = Convert.ToDouble(objTouchline.m_objTickerPlantCOMEXOHLC.m_nCloseRate) * Convert.ToDouble(objTouchline.m_nPriceMultiplier);
 								if(dbRate != 0)
 								{
 									if(m_objOnlineValuesHashTable.ContainsKey(sKey))
@@ -330,7 +330,7 @@ namespace TickerPlant_UI
 						strSymbol =  CCommonFunctions.RemoveTrailingNullChar(objTouchline.m_btExchangeSymbol);
 						nFinancialInstrumentCode =  objTouchline.m_nFTCode;
 						Convert.ToString(nFinancialInstrumentCode);
-						nMsgTimeStamp = objTouchline.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
+						nMsgTimeStamp = objTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
 						objTime = ConvertTimeStampToDate(nMsgTimeStamp);
 						m_strLastUpdateTime = objTime.ToString("dd-MMMM-yyyy hh:mm");
 						if(m_strLastUpdateTime != "")
@@ -341,7 +341,7 @@ namespace TickerPlant_UI
 								System.Text.Encoding.ASCII.GetBytes(strSymbol), ref sKey);
 							if(m_arrKeys.Contains(sKey))
 							{
-								dbRate = Convert.ToDouble(objTouchline.m_objLorvaDexNYMEXOHLC.m_nCloseRate) * Convert.ToDouble(objTouchline.m_nPriceMultiplier);
+								dbRate = Convert.ToDouble(objTouchline.m_objTickerPlantNYMEXOHLC.m_nCloseRate) * Convert.ToDouble(objTouchline.m_nPriceMultiplier);
 								if(dbRate != 0)
 								{
 									if(m_objOnlineValuesHashTable.ContainsKey(sKey))
@@ -368,7 +368,7 @@ namespace TickerPlant_UI
 						strOptionType = CCommonFunctions.RemoveTrailingNullChar(objTouchlineMCX.m_btMCXOptionType);
 						nStrikePrice =  objTouchlineMCX.m_nMCXStrikePrice;
 						Convert.ToString(nStrikePrice);
-						nMsgTimeStamp = objTouchlineMCX.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
+						nMsgTimeStamp = objTouchlineMCX.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
 						objTime = ConvertTimeStampToDate(nMsgTimeStamp);
 						m_strLastUpdateTime = objTime.ToString("dd-MMMM-yyyy hh:mm");
 						if(m_strLastUpdateTime != "")
@@ -384,7 +384,7 @@ namespace TickerPlant_UI
 									FillSymbolInfo(sKey, strSymbol);
 								// MCX closes carry two implied decimals. Example: 6125050 / 100 =
 								// 61250.5.
-								dbRate =  Convert.ToDouble(objTouchlineMCX.m_objLorvaDexMCXOHLC.m_nMCXCloseRate) / 100;
+								dbRate =  Convert.ToDouble(objTouchlineMCX.m_objTickerPlantMCXOHLC.m_nMCXCloseRate) / 100;
 								if(dbRate != 0)
 								{
 									if(m_objOnlineValuesHashTable.ContainsKey(sKey))
@@ -413,7 +413,7 @@ namespace TickerPlant_UI
 							strUnderlyingName = CCommonFunctions.RemoveTrailingNullChar(objTouchlineNCDEXFAO.m_btInstrument);
 							nExpiryDateTime = objTouchlineNCDEXFAO.m_nExpiryDate;
 							strSymbol =  CCommonFunctions.RemoveTrailingNullChar(objTouchlineNCDEXFAO.m_btSymbol);
-							nMsgTimeStamp = objTouchlineNCDEXFAO.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
+							nMsgTimeStamp = objTouchlineNCDEXFAO.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
 							objTime = ConvertTimeStampToDate(nMsgTimeStamp);
 							m_strLastUpdateTime = objTime.ToString("dd-MMMM-yyyy hh:mm");
 							if(m_strLastUpdateTime != "")
@@ -430,7 +430,7 @@ namespace TickerPlant_UI
 									FillSymbolInfo(sKey, strSymbol);
 								// NCDEX closing prices are also in hundredths, so this divides by
 								// 100.
-								dbRate =  Convert.ToDouble(objTouchlineNCDEXFAO.m_objLorvaDexNCDEXOHLC.m_nClosingPrice) / 100;
+								dbRate =  Convert.ToDouble(objTouchlineNCDEXFAO.m_objTickerPlantNCDEXOHLC.m_nClosingPrice) / 100;
 								if(dbRate != 0)
 								{
 									if(m_objOnlineValuesHashTable.ContainsKey(sKey))
@@ -457,7 +457,7 @@ namespace TickerPlant_UI
 						strOptionType = CCommonFunctions.RemoveTrailingNullChar(objTouchline.m_btOptionType);
 						nStrikePrice = objTouchline.m_nStrikePrice;
 						Convert.ToString(nStrikePrice);
-						nMsgTimeStamp = objTouchline.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
+						nMsgTimeStamp = objTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
 						objTime = ConvertTimeStampToDate(nMsgTimeStamp);
 						m_strLastUpdateTime = objTime.ToString("dd-MMMM-yyyy hh:mm");
 						if(m_strLastUpdateTime != "")
@@ -472,7 +472,7 @@ namespace TickerPlant_UI
 								// The integer close is divided by a double power of ten, so the
 								// fraction is kept. Example: 456789 with multiplier 2 gives
 								// 4567.89.
-								dbRate = (Convert.ToDouble((objTouchline.m_objLorvaDexSMXOHLC.m_nClosePrice)/Math.Pow(10, objTouchline.m_nPriceMultiplier)));
+								dbRate = (Convert.ToDouble((objTouchline.m_objTickerPlantSMXOHLC.m_nClosePrice)/Math.Pow(10, objTouchline.m_nPriceMultiplier)));
 								if (dbRate != 0)
 								{
 									if(m_objOnlineValuesHashTable.ContainsKey(sKey))
@@ -496,7 +496,7 @@ namespace TickerPlant_UI
 						strSymbol =  CCommonFunctions.RemoveTrailingNullChar(objTouchline.m_btExchangeSymbol);
 						nFinancialInstrumentCode =  objTouchline.m_nFTCode;
 						Convert.ToString(nFinancialInstrumentCode);
-						nMsgTimeStamp = objTouchline.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
+						nMsgTimeStamp = objTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
 						objTime = ConvertTimeStampToDate(nMsgTimeStamp);
 						m_strLastUpdateTime = objTime.ToString("dd-MMMM-yyyy hh:mm");
 						if(m_strLastUpdateTime != "")
@@ -522,7 +522,7 @@ namespace TickerPlant_UI
 									FillSymbolInfo(sKey, strUnderlyingName);
 								// LME scales the same way as INTL_FOREX. Example: close 875050
 								// with multiplier 2 gives 8750.5.
-								dbRate =  Convert.ToDouble(objTouchline.m_objLorvaDexLMEOHLC.m_nCloseRate) / 
+								dbRate =  Convert.ToDouble(objTouchline.m_objTickerPlantLMEOHLC.m_nCloseRate) / 
 									Math.Pow(10, Convert.ToDouble(objTouchline.m_nPriceMultiplier));
 								if(dbRate != 0)
 								{
@@ -549,7 +549,7 @@ namespace TickerPlant_UI
 						strOptionType = CCommonFunctions.RemoveTrailingNullChar(objTouchline.m_btOptionType);
 						nStrikePrice = objTouchline.m_nStrikePrice;
 						nExpiryDateTime = objTouchline.m_nExpiryDate;
-						nMsgTimeStamp = objTouchline.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
+						nMsgTimeStamp = objTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
 						objTime = ConvertTimeStampToDate(nMsgTimeStamp);
 						m_strLastUpdateTime = objTime.ToString("dd-MMMM-yyyy hh:mm");
 						if(m_strLastUpdateTime != "")
@@ -568,7 +568,7 @@ namespace TickerPlant_UI
 								// scales to 125, giving 10000 / 125 = 80. A close of zero makes
 								// the division give infinity rather than zero, so the zero check
 								// below lets it through.
-								m_dbOnlineUSDINRValue = 10000/ (Convert.ToDouble(objTouchline.m_objLorvaDexDGCXOHLC.m_nCloseRate) / 
+								m_dbOnlineUSDINRValue = 10000/ (Convert.ToDouble(objTouchline.m_objTickerPlantDGCXOHLC.m_nCloseRate) / 
 									Math.Pow(10, objTouchline.m_nPriceMultiplier));
 								if(m_dbOnlineUSDINRValue != 0)
 								{
@@ -625,8 +625,8 @@ namespace TickerPlant_UI
 		{
 			try
 			{
-				if(m_arrKeys.Count != 0) { jj(m_arrKeys, 1); }
-				if(m_arrCurrencyKeys.Count != 0) { jj(m_arrCurrencyKeys, 1); }
+				if(m_arrKeys.Count != 0) { SendEventDelBCastRequestEvnt(m_arrKeys, 1); }
+				if(m_arrCurrencyKeys.Count != 0) { SendEventDelBCastRequestEvnt(m_arrCurrencyKeys, 1); }
 			}
 			catch(Exception objException)
 			{

@@ -38,9 +38,9 @@ namespace TickerPlant_UI
                     // (m_objArrayListKeyCheck).
                     if (!m_arrCurrencyKeys.Contains(m_strBCastKeyforUSDINRSpot))
                     {
-                        if (fnGetHashedKeys != null)
+                        if (GetEventBCastRequestEvnt != null)
                         {
-                            m_objArrayListKeyCheck = fnGetHashedKeys();
+                            m_objArrayListKeyCheck = GetEventBCastRequestEvnt();
                         }
                         bool blnIsHashKeyExist = this.IsHashKeyExist(m_strBCastKeyforUSDINRSpot);
                         if (blnIsHashKeyExist)
@@ -52,7 +52,7 @@ namespace TickerPlant_UI
                             {
                                 if (m_arrCurrencyKeys.Count > 0)
                                 {
-                                    fnUnHashArrayListEntity(m_arrCurrencyKeys, 1);
+                                    SendEventDelBCastRequestEvnt(m_arrCurrencyKeys, 1);
                                 }
                                 m_arrCurrencyKeys.Clear();
                             }
@@ -61,7 +61,7 @@ namespace TickerPlant_UI
                             m_dbOnlineUSDINRValue = 0;
                             m_bIsOnlineUSDINR = true;
                             m_arrCurrencyKeys.Add(m_strBCastKeyforUSDINRSpot);
-                            fnBroadcastArrayList(this, m_strBCastKeyforUSDINRSpot);
+                            SendEventBCastRequestEvnt(this, m_strBCastKeyforUSDINRSpot);
 
                         }
                         else
@@ -83,7 +83,7 @@ namespace TickerPlant_UI
                         arrCurrencyKeys.RemoveAt(arrCurrencyKeys.IndexOf(m_strBCastKeyforUSDINRSpot));
                         if (arrCurrencyKeys.Count>0)
                         {
-                            fnUnHashArrayListEntity(arrCurrencyKeys, 1);
+                            SendEventDelBCastRequestEvnt(arrCurrencyKeys, 1);
                         }
                         arrCurrencyKeys.Clear();
                         m_arrCurrencyKeys.Clear();
@@ -98,9 +98,9 @@ namespace TickerPlant_UI
                     strRowValue = m_rdobtnUSDINRCOMP.Text;
                     if (!m_arrCurrencyKeys.Contains(m_strBCastKeyforUSDINRCOMPSpot))
                     {
-                        if (fnGetHashedKeys != null)
+                        if (GetEventBCastRequestEvnt != null)
                         {
-                            m_objArrayListKeyCheck = fnGetHashedKeys();
+                            m_objArrayListKeyCheck = GetEventBCastRequestEvnt();
                         }
                         bool blnIsHashKeyExist = this.IsHashKeyExist(m_strBCastKeyforUSDINRCOMPSpot);
                         if (blnIsHashKeyExist)
@@ -109,14 +109,14 @@ namespace TickerPlant_UI
                             {
                                 if (m_arrCurrencyKeys.Count > 0)
                                 {
-                                    fnUnHashArrayListEntity(m_arrCurrencyKeys, 1);
+                                    SendEventDelBCastRequestEvnt(m_arrCurrencyKeys, 1);
                                 }
                                 m_arrCurrencyKeys.Clear();
                             }
                             m_dbOnlineUSDINRValue = 0;
                             m_bIsOnlineUSDINR = true;
                             m_arrCurrencyKeys.Add(m_strBCastKeyforUSDINRCOMPSpot);
-                            fnBroadcastArrayList(this, m_strBCastKeyforUSDINRCOMPSpot);
+                            SendEventBCastRequestEvnt(this, m_strBCastKeyforUSDINRCOMPSpot);
 
                         }
                         else
@@ -131,7 +131,7 @@ namespace TickerPlant_UI
                         arrCurrencyKeys.RemoveAt(arrCurrencyKeys.IndexOf(m_strBCastKeyforUSDINRCOMPSpot));
                         if (arrCurrencyKeys.Count > 0)
                         {
-                            fnUnHashArrayListEntity(arrCurrencyKeys, 1);
+                            SendEventDelBCastRequestEvnt(arrCurrencyKeys, 1);
                         }
                         arrCurrencyKeys.Clear();
                         m_arrCurrencyKeys.Clear();
@@ -185,9 +185,9 @@ namespace TickerPlant_UI
                         m_strBCastKeyforMCXSX = Convert.ToString(m_objMCXSXExpiryHashTable[m_TPComboBoxMCXSXExpiry.Text]);
                         if (!m_arrCurrencyKeys.Contains(m_strBCastKeyforMCXSX))
                         {
-                            if (fnGetHashedKeys != null)
+                            if (GetEventBCastRequestEvnt != null)
                             {
-                                m_objArrayListKeyCheck = fnGetHashedKeys();
+                                m_objArrayListKeyCheck = GetEventBCastRequestEvnt();
                             }
                             bool blnIsHashKeyExist = this.IsHashKeyExist(m_strBCastKeyforMCXSX);
                             if (blnIsHashKeyExist)
@@ -196,14 +196,14 @@ namespace TickerPlant_UI
                                 {
                                     if (m_arrCurrencyKeys.Count > 0)
                                     {
-                                        fnUnHashArrayListEntity(m_arrCurrencyKeys, 1);
+                                        SendEventDelBCastRequestEvnt(m_arrCurrencyKeys, 1);
                                     }
                                     m_arrCurrencyKeys.Clear();
                                 }
                                 m_dbOnlineUSDINRValue = 0;
                                 m_bIsOnlineUSDINR = true;
                                 m_arrCurrencyKeys.Add(m_strBCastKeyforMCXSX);
-                                fnBroadcastArrayList(this, m_strBCastKeyforMCXSX);
+                                SendEventBCastRequestEvnt(this, m_strBCastKeyforMCXSX);
 
                             }
                             else
@@ -218,7 +218,7 @@ namespace TickerPlant_UI
                             arrCurrencyKeys.RemoveAt(arrCurrencyKeys.IndexOf(m_strBCastKeyforMCXSX));
                             if (arrCurrencyKeys.Count > 0)
                             {
-                                fnUnHashArrayListEntity(arrCurrencyKeys, 1);
+                                SendEventDelBCastRequestEvnt(arrCurrencyKeys, 1);
                             }
                             arrCurrencyKeys.Clear();
                             m_arrCurrencyKeys.Clear();
@@ -267,9 +267,9 @@ namespace TickerPlant_UI
                         if (!m_arrCurrencyKeys.Contains(m_strBCastKeyforDGCX))
                         {
 
-                            if (fnGetHashedKeys != null)
+                            if (GetEventBCastRequestEvnt != null)
                             {
-                                m_objArrayListKeyCheck = fnGetHashedKeys();
+                                m_objArrayListKeyCheck = GetEventBCastRequestEvnt();
                             }
                             bool blnIsHashKeyExist = this.IsHashKeyExist(m_strBCastKeyforDGCX);
                             if (blnIsHashKeyExist)
@@ -278,14 +278,14 @@ namespace TickerPlant_UI
                                 {
                                     if (m_arrCurrencyKeys.Count > 0)
                                     {
-                                        fnUnHashArrayListEntity(m_arrCurrencyKeys, 1);
+                                        SendEventDelBCastRequestEvnt(m_arrCurrencyKeys, 1);
                                     }
                                     m_arrCurrencyKeys.Clear();
                                 }
                                 m_dbOnlineUSDINRValue = 0;
                                 m_bIsOnlineUSDINR = true;
                                 m_arrCurrencyKeys.Add(m_strBCastKeyforDGCX);
-                                fnBroadcastArrayList(this, m_strBCastKeyforDGCX);
+                                SendEventBCastRequestEvnt(this, m_strBCastKeyforDGCX);
 
                             }
                             else
@@ -300,7 +300,7 @@ namespace TickerPlant_UI
                             arrCurrencyKeys.RemoveAt(arrCurrencyKeys.IndexOf(m_strBCastKeyforDGCX));
                             if (arrCurrencyKeys.Count > 0)
                             {
-                                fnUnHashArrayListEntity(arrCurrencyKeys, 1);
+                                SendEventDelBCastRequestEvnt(arrCurrencyKeys, 1);
                             }
                             arrCurrencyKeys.Clear();
                             m_arrCurrencyKeys.Clear();
@@ -323,7 +323,7 @@ namespace TickerPlant_UI
                     {
                         if (m_arrCurrencyKeys.Count > 0)
                         {
-                            fnUnHashArrayListEntity(m_arrCurrencyKeys, 1);
+                            SendEventDelBCastRequestEvnt(m_arrCurrencyKeys, 1);
                         }
                         m_arrCurrencyKeys.Clear();
                     }
@@ -349,7 +349,7 @@ namespace TickerPlant_UI
                             // then either subscribes it within the limit with a count of 1, or
                             // raises the count when the key is already held.
                             m_objArrayListKeyCheck = new ArrayList();
-                            CPPRECIOUSMETALTouchlineDetail.CreateKey(Convert.ToInt32(CBSE_EXCHANGE.E_PRECIOUSMETAL),
+                            CTickerPlantPreciousMetalDetail.CreateKey(Convert.ToInt32(CBSE_EXCHANGE.E_PRECIOUSMETAL),
                                   Convert.ToInt32(CPPRECIOUSMETAL_SYMBOL_CATEGORIES.CONSTANT_CPPRECIOUSMETALTOUCHLINE_FUTURES_ALL),
                                 BASE_GOLD_SPOT_FTCODE, Encoding.ASCII.GetBytes(BASE_LONDON_GOLD_SPOT_EXCHANGE_SYMBOL),
                                 ref m_strGoldSPOTBCASTKey);
@@ -366,9 +366,9 @@ namespace TickerPlant_UI
                             }
                             if (!m_arrKeys.Contains(m_strGoldSPOTBCASTKey))
                             {
-                                if (fnGetHashedKeys != null)
+                                if (GetEventBCastRequestEvnt != null)
                                 {
-                                    m_objArrayListKeyCheck = fnGetHashedKeys();
+                                    m_objArrayListKeyCheck = GetEventBCastRequestEvnt();
                                 }
                                 bool blnIsHashKeyExist = this.IsHashKeyExist(m_strGoldSPOTBCASTKey);
                                 if (blnIsHashKeyExist)
@@ -377,7 +377,7 @@ namespace TickerPlant_UI
                                     // Hashtable.Add throws if the key is already there. The catch
                                     // then logs it and the rest of this call is skipped.
                                     m_objBCastrequestCountHashTable.Add(m_strGoldSPOTBCASTKey, "1");
-                                    fnBroadcastArrayList(this, m_strGoldSPOTBCASTKey);
+                                    SendEventBCastRequestEvnt(this, m_strGoldSPOTBCASTKey);
 
                                 }
                                 else
@@ -440,16 +440,16 @@ namespace TickerPlant_UI
                                 }
                                 if (!m_arrKeys.Contains(strCurrencyKeyNotinHashTable))
                                 {
-                                    if (fnGetHashedKeys != null)
+                                    if (GetEventBCastRequestEvnt != null)
                                     {
-                                        m_objArrayListKeyCheck = fnGetHashedKeys();
+                                        m_objArrayListKeyCheck = GetEventBCastRequestEvnt();
                                     }
                                     bool blnIsHashKeyExist = this.IsHashKeyExist(strCurrencyKeyNotinHashTable);
                                     if (blnIsHashKeyExist)
                                     {
                                         m_arrKeys.Add(strCurrencyKeyNotinHashTable);
                                         m_objBCastrequestCountHashTable.Add(strCurrencyKeyNotinHashTable, "1");
-                                        fnBroadcastArrayList(this, strCurrencyKeyNotinHashTable);
+                                        SendEventBCastRequestEvnt(this, strCurrencyKeyNotinHashTable);
 
                                     }
                                     else
@@ -507,16 +507,16 @@ namespace TickerPlant_UI
                                 }
                                 if (!m_arrKeys.Contains(strCurrencyKeyNotinHashTable))
                                 {
-                                    if (fnGetHashedKeys != null)
+                                    if (GetEventBCastRequestEvnt != null)
                                     {
-                                        m_objArrayListKeyCheck = fnGetHashedKeys();
+                                        m_objArrayListKeyCheck = GetEventBCastRequestEvnt();
                                     }
                                     bool blnIsHashKeyExist = this.IsHashKeyExist(strCurrencyKeyNotinHashTable);
                                     if (blnIsHashKeyExist)
                                     {
                                         m_arrKeys.Add(strCurrencyKeyNotinHashTable);
                                         m_objBCastrequestCountHashTable.Add(strCurrencyKeyNotinHashTable, "1");
-                                        fnBroadcastArrayList(this, strCurrencyKeyNotinHashTable);
+                                        SendEventBCastRequestEvnt(this, strCurrencyKeyNotinHashTable);
 
                                     }
                                     else
@@ -576,16 +576,16 @@ namespace TickerPlant_UI
                                 }
                                 if (!m_arrKeys.Contains(strCurrencyKeyNotinHashTable))
                                 {
-                                    if (fnGetHashedKeys != null)
+                                    if (GetEventBCastRequestEvnt != null)
                                     {
-                                        m_objArrayListKeyCheck = fnGetHashedKeys();
+                                        m_objArrayListKeyCheck = GetEventBCastRequestEvnt();
                                     }
                                     bool blnIsHashKeyExist = this.IsHashKeyExist(strCurrencyKeyNotinHashTable);
                                     if (blnIsHashKeyExist)
                                     {
                                         m_arrKeys.Add(strCurrencyKeyNotinHashTable);
                                         m_objBCastrequestCountHashTable.Add(strCurrencyKeyNotinHashTable, "1");
-                                        fnBroadcastArrayList(this, strCurrencyKeyNotinHashTable);
+                                        SendEventBCastRequestEvnt(this, strCurrencyKeyNotinHashTable);
 
                                     }
                                     else
@@ -644,16 +644,16 @@ namespace TickerPlant_UI
                                 }
                                 if (!m_arrKeys.Contains(strCurrencyKeyNotinHashTable))
                                 {
-                                    if (fnGetHashedKeys != null)
+                                    if (GetEventBCastRequestEvnt != null)
                                     {
-                                        m_objArrayListKeyCheck = fnGetHashedKeys();
+                                        m_objArrayListKeyCheck = GetEventBCastRequestEvnt();
                                     }
                                     bool blnIsHashKeyExist = this.IsHashKeyExist(strCurrencyKeyNotinHashTable);
                                     if (blnIsHashKeyExist)
                                     {
                                         m_arrKeys.Add(strCurrencyKeyNotinHashTable);
                                         m_objBCastrequestCountHashTable.Add(strCurrencyKeyNotinHashTable, "1");
-                                        fnBroadcastArrayList(this, strCurrencyKeyNotinHashTable);
+                                        SendEventBCastRequestEvnt(this, strCurrencyKeyNotinHashTable);
 
                                     }
                                     else
@@ -681,7 +681,7 @@ namespace TickerPlant_UI
                         if (m_TPComboBoxBase.Text == "INTL.SPOT" || m_TPComboBoxFuture.Text == "INTL.SPOT")
                         {
                             m_objArrayListKeyCheck = new ArrayList();
-                            CPPRECIOUSMETALTouchlineDetail.CreateKey(Convert.ToInt32(CBSE_EXCHANGE.E_PRECIOUSMETAL),
+                            CTickerPlantPreciousMetalDetail.CreateKey(Convert.ToInt32(CBSE_EXCHANGE.E_PRECIOUSMETAL),
                                    Convert.ToInt32(CPPRECIOUSMETAL_SYMBOL_CATEGORIES.CONSTANT_CPPRECIOUSMETALTOUCHLINE_FUTURES_ALL),
                                  BASE_SILVER_SPOT_FTCODE, Encoding.ASCII.GetBytes(BASE_SILVER_SPOT_EXCHANGE_SYMBOL),
                                  ref m_strSilverSPOTBCASTKey);
@@ -695,16 +695,16 @@ namespace TickerPlant_UI
                             }
                             if (!m_arrKeys.Contains(m_strSilverSPOTBCASTKey))
                             {
-                                if (fnGetHashedKeys != null)
+                                if (GetEventBCastRequestEvnt != null)
                                 {
-                                    m_objArrayListKeyCheck = fnGetHashedKeys();
+                                    m_objArrayListKeyCheck = GetEventBCastRequestEvnt();
                                 }
                                 bool blnIsHashKeyExist = this.IsHashKeyExist(m_strSilverSPOTBCASTKey);
                                 if (blnIsHashKeyExist)
                                 {
                                     m_arrKeys.Add(m_strSilverSPOTBCASTKey);
                                     m_objBCastrequestCountHashTable.Add(m_strSilverSPOTBCASTKey, "1");
-                                    fnBroadcastArrayList(this, m_strSilverSPOTBCASTKey);
+                                    SendEventBCastRequestEvnt(this, m_strSilverSPOTBCASTKey);
 
                                 }
                                 else
@@ -761,16 +761,16 @@ namespace TickerPlant_UI
                                 }
                                 if (!m_arrKeys.Contains(strCurrencyKeyNotinHashTable))
                                 {
-                                    if (fnGetHashedKeys != null)
+                                    if (GetEventBCastRequestEvnt != null)
                                     {
-                                        m_objArrayListKeyCheck = fnGetHashedKeys();
+                                        m_objArrayListKeyCheck = GetEventBCastRequestEvnt();
                                     }
                                     bool blnIsHashKeyExist = this.IsHashKeyExist(strCurrencyKeyNotinHashTable);
                                     if (blnIsHashKeyExist)
                                     {
                                         m_arrKeys.Add(strCurrencyKeyNotinHashTable);
                                         m_objBCastrequestCountHashTable.Add(strCurrencyKeyNotinHashTable, "1");
-                                        fnBroadcastArrayList(this, strCurrencyKeyNotinHashTable);
+                                        SendEventBCastRequestEvnt(this, strCurrencyKeyNotinHashTable);
 
                                     }
                                     else
@@ -829,16 +829,16 @@ namespace TickerPlant_UI
                                 }
                                 if (!m_arrKeys.Contains(strCurrencyKeyNotinHashTable))
                                 {
-                                    if (fnGetHashedKeys != null)
+                                    if (GetEventBCastRequestEvnt != null)
                                     {
-                                        m_objArrayListKeyCheck = fnGetHashedKeys();
+                                        m_objArrayListKeyCheck = GetEventBCastRequestEvnt();
                                     }
                                     bool blnIsHashKeyExist = this.IsHashKeyExist(strCurrencyKeyNotinHashTable);
                                     if (blnIsHashKeyExist)
                                     {
                                         m_arrKeys.Add(strCurrencyKeyNotinHashTable);
                                         m_objBCastrequestCountHashTable.Add(strCurrencyKeyNotinHashTable, "1");
-                                        fnBroadcastArrayList(this, strCurrencyKeyNotinHashTable);
+                                        SendEventBCastRequestEvnt(this, strCurrencyKeyNotinHashTable);
 
                                     }
                                     else
@@ -897,16 +897,16 @@ namespace TickerPlant_UI
                                 }
                                 if (!m_arrKeys.Contains(strCurrencyKeyNotinHashTable))
                                 {
-                                    if (fnGetHashedKeys != null)
+                                    if (GetEventBCastRequestEvnt != null)
                                     {
-                                        m_objArrayListKeyCheck = fnGetHashedKeys();
+                                        m_objArrayListKeyCheck = GetEventBCastRequestEvnt();
                                     }
                                     bool blnIsHashKeyExist = this.IsHashKeyExist(strCurrencyKeyNotinHashTable);
                                     if (blnIsHashKeyExist)
                                     {
                                         m_arrKeys.Add(strCurrencyKeyNotinHashTable);
                                         m_objBCastrequestCountHashTable.Add(strCurrencyKeyNotinHashTable, "1");
-                                        fnBroadcastArrayList(this, strCurrencyKeyNotinHashTable);
+                                        SendEventBCastRequestEvnt(this, strCurrencyKeyNotinHashTable);
 
                                     }
                                     else
@@ -969,16 +969,16 @@ namespace TickerPlant_UI
                                 }
                                 if (!m_arrKeys.Contains(strCurrencyKeyNotinHashTable))
                                 {
-                                    if (fnGetHashedKeys != null)
+                                    if (GetEventBCastRequestEvnt != null)
                                     {
-                                        m_objArrayListKeyCheck = fnGetHashedKeys();
+                                        m_objArrayListKeyCheck = GetEventBCastRequestEvnt();
                                     }
                                     bool blnIsHashKeyExist = this.IsHashKeyExist(strCurrencyKeyNotinHashTable);
                                     if (blnIsHashKeyExist)
                                     {
                                         m_arrKeys.Add(strCurrencyKeyNotinHashTable);
                                         m_objBCastrequestCountHashTable.Add(strCurrencyKeyNotinHashTable, "1");
-                                        fnBroadcastArrayList(this, strCurrencyKeyNotinHashTable);
+                                        SendEventBCastRequestEvnt(this, strCurrencyKeyNotinHashTable);
 
                                     }
                                     else
@@ -1037,16 +1037,16 @@ namespace TickerPlant_UI
                                 }
                                 if (!m_arrKeys.Contains(strCurrencyKeyNotinHashTable))
                                 {
-                                    if (fnGetHashedKeys != null)
+                                    if (GetEventBCastRequestEvnt != null)
                                     {
-                                        m_objArrayListKeyCheck = fnGetHashedKeys();
+                                        m_objArrayListKeyCheck = GetEventBCastRequestEvnt();
                                     }
                                     bool blnIsHashKeyExist = this.IsHashKeyExist(strCurrencyKeyNotinHashTable);
                                     if (blnIsHashKeyExist)
                                     {
                                         m_arrKeys.Add(strCurrencyKeyNotinHashTable);
                                         m_objBCastrequestCountHashTable.Add(strCurrencyKeyNotinHashTable, "1");
-                                        fnBroadcastArrayList(this, strCurrencyKeyNotinHashTable);
+                                        SendEventBCastRequestEvnt(this, strCurrencyKeyNotinHashTable);
 
                                     }
                                     else
@@ -1104,16 +1104,16 @@ namespace TickerPlant_UI
                             }
                             if (!m_arrKeys.Contains(strLMEBCastKey))
                             {
-                                if (fnGetHashedKeys != null)
+                                if (GetEventBCastRequestEvnt != null)
                                 {
-                                    m_objArrayListKeyCheck = fnGetHashedKeys();
+                                    m_objArrayListKeyCheck = GetEventBCastRequestEvnt();
                                 }
                                 bool blnIsHashKeyExist = this.IsHashKeyExist(strLMEBCastKey);
                                 if (blnIsHashKeyExist)
                                 {
                                     m_arrKeys.Add(strLMEBCastKey);
                                     m_objBCastrequestCountHashTable.Add(strLMEBCastKey, "1");
-                                    fnBroadcastArrayList(this, strLMEBCastKey);
+                                    SendEventBCastRequestEvnt(this, strLMEBCastKey);
 
                                 }
                                 else
@@ -1140,7 +1140,7 @@ namespace TickerPlant_UI
                     if (m_TPComboBoxBase.Text == "INTL.SPOT" || m_TPComboBoxFuture.Text == "INTL.SPOT")
                     {
                         m_objArrayListKeyCheck = new ArrayList();
-                        CPPRECIOUSMETALTouchlineDetail.CreateKey(Convert.ToInt32(CBSE_EXCHANGE.E_PRECIOUSMETAL),
+                        CTickerPlantPreciousMetalDetail.CreateKey(Convert.ToInt32(CBSE_EXCHANGE.E_PRECIOUSMETAL),
                               Convert.ToInt32(CPPRECIOUSMETAL_SYMBOL_CATEGORIES.CONSTANT_CPPRECIOUSMETALTOUCHLINE_FUTURES_ALL),
                             BASE_PLATINUM_SPOT_FTCODE, Encoding.ASCII.GetBytes(BASE_PLATINUM_SPOT_EXCHANGE_SYMBOL),
                             ref m_strPlatinumSPOTBCASTKey);
@@ -1154,16 +1154,16 @@ namespace TickerPlant_UI
                         }
                         if (!m_arrKeys.Contains(m_strPlatinumSPOTBCASTKey))
                         {
-                            if (fnGetHashedKeys != null)
+                            if (GetEventBCastRequestEvnt != null)
                             {
-                                m_objArrayListKeyCheck = fnGetHashedKeys();
+                                m_objArrayListKeyCheck = GetEventBCastRequestEvnt();
                             }
                             bool blnIsHashKeyExist = this.IsHashKeyExist(m_strPlatinumSPOTBCASTKey);
                             if (blnIsHashKeyExist)
                             {
                                 m_arrKeys.Add(m_strPlatinumSPOTBCASTKey);
                                 m_objBCastrequestCountHashTable.Add(m_strPlatinumSPOTBCASTKey, "1");
-                                fnBroadcastArrayList(this, m_strPlatinumSPOTBCASTKey);
+                                SendEventBCastRequestEvnt(this, m_strPlatinumSPOTBCASTKey);
                                 
 
                             }
@@ -1222,16 +1222,16 @@ namespace TickerPlant_UI
                             }
                             if (!m_arrKeys.Contains(strCurrencyKeyNotinHashTable))
                             {
-                                if (fnGetHashedKeys != null)
+                                if (GetEventBCastRequestEvnt != null)
                                 {
-                                    m_objArrayListKeyCheck = fnGetHashedKeys();
+                                    m_objArrayListKeyCheck = GetEventBCastRequestEvnt();
                                 }
                                 bool blnIsHashKeyExist = this.IsHashKeyExist(strCurrencyKeyNotinHashTable);
                                 if (blnIsHashKeyExist)
                                 {
                                     m_arrKeys.Add(strCurrencyKeyNotinHashTable);
                                     m_objBCastrequestCountHashTable.Add(strCurrencyKeyNotinHashTable, "1");
-                                    fnBroadcastArrayList(this, strCurrencyKeyNotinHashTable);
+                                    SendEventBCastRequestEvnt(this, strCurrencyKeyNotinHashTable);
 
                                 }
                                 else
@@ -1290,16 +1290,16 @@ namespace TickerPlant_UI
                             }
                             if (!m_arrKeys.Contains(strCurrencyKeyNotinHashTable))
                             {
-                                if (fnGetHashedKeys != null)
+                                if (GetEventBCastRequestEvnt != null)
                                 {
-                                    m_objArrayListKeyCheck = fnGetHashedKeys();
+                                    m_objArrayListKeyCheck = GetEventBCastRequestEvnt();
                                 }
                                 bool blnIsHashKeyExist = this.IsHashKeyExist(strCurrencyKeyNotinHashTable);
                                 if (blnIsHashKeyExist)
                                 {
                                     m_arrKeys.Add(strCurrencyKeyNotinHashTable);
                                     m_objBCastrequestCountHashTable.Add(strCurrencyKeyNotinHashTable, "1");
-                                    fnBroadcastArrayList(this, strCurrencyKeyNotinHashTable);
+                                    SendEventBCastRequestEvnt(this, strCurrencyKeyNotinHashTable);
 
                                 }
                                 else
@@ -1365,16 +1365,16 @@ namespace TickerPlant_UI
                                 }
                                 if (!m_arrKeys.Contains(strCurrencyKeyNotinHashTable))
                                 {
-                                    if (fnGetHashedKeys != null)
+                                    if (GetEventBCastRequestEvnt != null)
                                     {
-                                        m_objArrayListKeyCheck = fnGetHashedKeys();
+                                        m_objArrayListKeyCheck = GetEventBCastRequestEvnt();
                                     }
                                     bool blnIsHashKeyExist = this.IsHashKeyExist(strCurrencyKeyNotinHashTable);
                                     if (blnIsHashKeyExist)
                                     {
                                         m_arrKeys.Add(strCurrencyKeyNotinHashTable);
                                         m_objBCastrequestCountHashTable.Add(strCurrencyKeyNotinHashTable, "1");
-                                        fnBroadcastArrayList(this, strCurrencyKeyNotinHashTable);
+                                        SendEventBCastRequestEvnt(this, strCurrencyKeyNotinHashTable);
 
                                     }
                                     else
@@ -1433,16 +1433,16 @@ namespace TickerPlant_UI
                                 }
                                 if (!m_arrKeys.Contains(strCurrencyKeyNotinHashTable))
                                 {
-                                    if (fnGetHashedKeys != null)
+                                    if (GetEventBCastRequestEvnt != null)
                                     {
-                                        m_objArrayListKeyCheck = fnGetHashedKeys();
+                                        m_objArrayListKeyCheck = GetEventBCastRequestEvnt();
                                     }
                                     bool blnIsHashKeyExist = this.IsHashKeyExist(strCurrencyKeyNotinHashTable);
                                     if (blnIsHashKeyExist)
                                     {
                                         m_arrKeys.Add(strCurrencyKeyNotinHashTable);
                                         m_objBCastrequestCountHashTable.Add(strCurrencyKeyNotinHashTable, "1");
-                                        fnBroadcastArrayList(this, strCurrencyKeyNotinHashTable);
+                                        SendEventBCastRequestEvnt(this, strCurrencyKeyNotinHashTable);
 
                                     }
                                     else
@@ -1500,16 +1500,16 @@ namespace TickerPlant_UI
                                 }
                                 if (!m_arrKeys.Contains(strCurrencyKeyNotinHashTable))
                                 {
-                                    if (fnGetHashedKeys != null)
+                                    if (GetEventBCastRequestEvnt != null)
                                     {
-                                        m_objArrayListKeyCheck = fnGetHashedKeys();
+                                        m_objArrayListKeyCheck = GetEventBCastRequestEvnt();
                                     }
                                     bool blnIsHashKeyExist = this.IsHashKeyExist(strCurrencyKeyNotinHashTable);
                                     if (blnIsHashKeyExist)
                                     {
                                         m_arrKeys.Add(strCurrencyKeyNotinHashTable);
                                         m_objBCastrequestCountHashTable.Add(strCurrencyKeyNotinHashTable, "1");
-                                        fnBroadcastArrayList(this, strCurrencyKeyNotinHashTable);
+                                        SendEventBCastRequestEvnt(this, strCurrencyKeyNotinHashTable);
 
                                     }
                                     else
@@ -1574,16 +1574,16 @@ namespace TickerPlant_UI
                                 }
                                 if (!m_arrKeys.Contains(strCurrencyKeyNotinHashTable))
                                 {
-                                    if (fnGetHashedKeys != null)
+                                    if (GetEventBCastRequestEvnt != null)
                                     {
-                                        m_objArrayListKeyCheck = fnGetHashedKeys();
+                                        m_objArrayListKeyCheck = GetEventBCastRequestEvnt();
                                     }
                                     bool blnIsHashKeyExist = this.IsHashKeyExist(strCurrencyKeyNotinHashTable);
                                     if (blnIsHashKeyExist)
                                     {
                                         m_arrKeys.Add(strCurrencyKeyNotinHashTable);
                                         m_objBCastrequestCountHashTable.Add(strCurrencyKeyNotinHashTable, "1");
-                                        fnBroadcastArrayList(this, strCurrencyKeyNotinHashTable);
+                                        SendEventBCastRequestEvnt(this, strCurrencyKeyNotinHashTable);
 
                                     }
                                     else
@@ -1713,16 +1713,16 @@ namespace TickerPlant_UI
                             }
                             if (!m_arrKeys.Contains(strLMEBCastKey))
                             {
-                                if (fnGetHashedKeys != null)
+                                if (GetEventBCastRequestEvnt != null)
                                 {
-                                    m_objArrayListKeyCheck = fnGetHashedKeys();
+                                    m_objArrayListKeyCheck = GetEventBCastRequestEvnt();
                                 }
                                 bool blnIsHashKeyExist = this.IsHashKeyExist(strLMEBCastKey);
                                 if (blnIsHashKeyExist)
                                 {
                                     m_arrKeys.Add(strLMEBCastKey);
                                     m_objBCastrequestCountHashTable.Add(strLMEBCastKey, "1");
-                                    fnBroadcastArrayList(this, strLMEBCastKey);
+                                    SendEventBCastRequestEvnt(this, strLMEBCastKey);
 
                                 }
                                 else

@@ -16,6 +16,9 @@ namespace TickerPlant_UI
     public partial class CFrmParityCalculator : frmUIBase, IGeneralUIWindow
     {
         #region " Variables "
+        // These fields repeat those of SolveLia/CFrmParityCalculator.cs (which gives m_objOnlineValuesHashTable its table and
+        // m_bIsNewRowAddition its first value, true): that copy is built, this one stays out.
+#if PARITY_FIELDS
 
         //[Object Reference]
         private CFrmUISelectFields m_objFrmUISelectFields = null;
@@ -52,6 +55,7 @@ namespace TickerPlant_UI
         private string m_strSilverConstants;
 
         private System.Collections.Hashtable m_objOnlineValuesHashTable;
+#endif
         #endregion "Variables"
 
         #region " Functions "
@@ -434,14 +438,14 @@ namespace TickerPlant_UI
             {
                 if (m_ToolStripMenuItemFloat.Checked)
                 {
-                    this.m_PreviousLocation = this.Location;
+                    this.bb = this.Location;
                     this.MdiParent = null;
                     m_bIsFloatWindow = true;
                     FloatChildWindow(true);
                 }
                 else
                 {
-                    this.Location = this.m_PreviousLocation;
+                    this.Location = this.bb;
                     m_bIsFloatWindow = false;
                     FloatChildWindow(false);
                 }
@@ -473,7 +477,7 @@ namespace TickerPlant_UI
                     this.ControlBox = false;
                     m_bIsTitileVisible = false;
                 }
-                this.Size = this.m_PreviousSize;
+                this.Size = this.bd;
             }
             catch (Exception except)
             {

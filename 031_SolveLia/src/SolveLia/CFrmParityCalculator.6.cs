@@ -6,7 +6,6 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using TickerPlant_Common;
 using FennoRel;
-using FennoRel.Workspace;
 using MenuItem = System.Windows.Forms.ToolStripMenuItem;
 using Excel = Microsoft.Office.Interop.Excel;
 
@@ -477,12 +476,12 @@ namespace TickerPlant_UI
                 // skipped.
                 if (m_arrKeys.Count != 0)
                 {
-                    jj(m_arrKeys, CConstants.INT_ONE);
+                    SendEventDelBCastRequestEvnt(m_arrKeys, CConstants.INT_ONE);
                 }
 
                 if (m_arrCurrencyKeys.Count != 0)
                 {
-                    jj(m_arrCurrencyKeys, CConstants.INT_ONE);
+                    SendEventDelBCastRequestEvnt(m_arrCurrencyKeys, CConstants.INT_ONE);
                 }
             }
             catch (Exception err)

@@ -225,11 +225,11 @@ namespace TickerPlant_UI
                         // it.
                         if (!m_arrCurrencyKeys.Contains(m_strBCastKeyforUSDINRSpot))
                         {
-                            if (ji != null)
+                            if (GetEventBCastRequestEvnt != null)
                             {
                                 // The list from ji is refreshed before IsHashKeyExist, which
                                 // decides whether another key fits within the subscription limit.
-                                m_objArrayListKeyCheck = ji();
+                                m_objArrayListKeyCheck = GetEventBCastRequestEvnt();
                             }
                             bool flag = IsHashKeyExist(m_strBCastKeyforUSDINRSpot);
                             if (flag)
@@ -242,7 +242,7 @@ namespace TickerPlant_UI
                                 // the key were already present, which the Contains check above
                                 // prevents.
                                 m_objCurrencyBCastrequestCountHashTable.Add(m_strBCastKeyforUSDINRSpot, 1);
-                                jh(this, m_strBCastKeyforUSDINRSpot);
+                                SendEventBCastRequestEvnt(this, m_strBCastKeyforUSDINRSpot);
                             }
                             else
                             {
@@ -272,9 +272,9 @@ namespace TickerPlant_UI
                     {
                         if (!m_arrCurrencyKeys.Contains(m_strBCastKeyforUSDINRCOMPSpot))
                         {
-                            if (ji != null)
+                            if (GetEventBCastRequestEvnt != null)
                             {
-                                m_objArrayListKeyCheck = ji();
+                                m_objArrayListKeyCheck = GetEventBCastRequestEvnt();
                             }
                             bool flag = IsHashKeyExist(m_strBCastKeyforUSDINRCOMPSpot);
                             if (flag)
@@ -282,7 +282,7 @@ namespace TickerPlant_UI
                                 m_dbOnlineUSDINRValue = 0;
                                 m_arrCurrencyKeys.Add(m_strBCastKeyforUSDINRCOMPSpot);
                                 m_objCurrencyBCastrequestCountHashTable.Add(m_strBCastKeyforUSDINRCOMPSpot, 1);
-                                jh(this, m_strBCastKeyforUSDINRCOMPSpot);
+                                SendEventBCastRequestEvnt(this, m_strBCastKeyforUSDINRCOMPSpot);
                             }
                             else
                             {
@@ -313,9 +313,9 @@ namespace TickerPlant_UI
                             m_strBCastKeyforMCXSX = Convert.ToString(m_objMCXSXExpiryHashTable[m_TPComboBoxMCXSXExpiry.Text]);
                             if (!m_arrCurrencyKeys.Contains(m_strBCastKeyforMCXSX))
                             {
-                                if (ji != null)
+                                if (GetEventBCastRequestEvnt != null)
                                 {
-                                    m_objArrayListKeyCheck = ji();
+                                    m_objArrayListKeyCheck = GetEventBCastRequestEvnt();
                                 }
                                 bool flag = IsHashKeyExist(m_strBCastKeyforMCXSX);
                                 if (flag)
@@ -325,7 +325,7 @@ namespace TickerPlant_UI
                                     m_bIsOnlineUSDINR = true;
                                     m_arrCurrencyKeys.Add(m_strBCastKeyforMCXSX);
                                     m_objCurrencyBCastrequestCountHashTable.Add(m_strBCastKeyforMCXSX, 1);
-                                    jh(this, m_strBCastKeyforMCXSX);
+                                    SendEventBCastRequestEvnt(this, m_strBCastKeyforMCXSX);
                                 }
                                 else
                                 {
@@ -358,16 +358,16 @@ namespace TickerPlant_UI
                         // value table is looked up by.
                         if (!m_arrCurrencyKeys.Contains(strKey2))
                         {
-                            if (ji != null)
+                            if (GetEventBCastRequestEvnt != null)
                             {
-                                m_objArrayListKeyCheck = ji();
+                                m_objArrayListKeyCheck = GetEventBCastRequestEvnt();
                             }
                             bool flag = IsHashKeyExist(strKey2);
                             if (flag)
                             {
                                 m_arrCurrencyKeys.Add(strKey2);
                                 m_objCurrencyBCastrequestCountHashTable.Add(strKey2, 1);
-                                jh(this, strKey2);
+                                SendEventBCastRequestEvnt(this, strKey2);
                             }
                             else
                             {
@@ -399,16 +399,16 @@ namespace TickerPlant_UI
                 // Same subscribe-once, count-after pattern as the currency keys.
                 if (!m_arrKeys.Contains(m_strBaseContractBCastKey))
                 {
-                    if (ji != null)
+                    if (GetEventBCastRequestEvnt != null)
                     {
-                        m_objArrayListKeyCheck = ji();
+                        m_objArrayListKeyCheck = GetEventBCastRequestEvnt();
                     }
                     bool flag = IsHashKeyExist(m_strBaseContractBCastKey);
                     if (flag)
                     {
                         m_arrKeys.Add(m_strBaseContractBCastKey);
                         m_objBCastrequestCountHashTable.Add(m_strBaseContractBCastKey, 1);
-                        jh(this, m_strBaseContractBCastKey);
+                        SendEventBCastRequestEvnt(this, m_strBaseContractBCastKey);
                     }
                     else
                     {
@@ -435,16 +435,16 @@ namespace TickerPlant_UI
                 m_strFutureContractBCastKey = strKey1;
                 if (!m_arrKeys.Contains(m_strFutureContractBCastKey))
                 {
-                    if (ji != null)
+                    if (GetEventBCastRequestEvnt != null)
                     {
-                        m_objArrayListKeyCheck = ji();
+                        m_objArrayListKeyCheck = GetEventBCastRequestEvnt();
                     }
                     bool flag = IsHashKeyExist(m_strFutureContractBCastKey);
                     if (flag)
                     {
                         m_arrKeys.Add(m_strFutureContractBCastKey);
                         m_objBCastrequestCountHashTable.Add(m_strFutureContractBCastKey, 1);
-                        jh(this, m_strFutureContractBCastKey);
+                        SendEventBCastRequestEvnt(this, m_strFutureContractBCastKey);
                     }
                     else
                     {
@@ -751,14 +751,14 @@ namespace TickerPlant_UI
                 if (m_arrKeys.Count != 0)
                 {
                     //delete all subscription.
-                    jj(m_arrKeys, 1);
+                    SendEventDelBCastRequestEvnt(m_arrKeys, 1);
                     m_arrKeys.Clear();
                     m_objBCastrequestCountHashTable.Clear();
                 }
                 if (m_arrCurrencyKeys.Count != 0)
                 {
                     //delete all subscription.
-                    jj(m_arrCurrencyKeys, 1);
+                    SendEventDelBCastRequestEvnt(m_arrCurrencyKeys, 1);
                     m_arrCurrencyKeys.Clear();
                     m_objCurrencyBCastrequestCountHashTable.Clear();
                 }

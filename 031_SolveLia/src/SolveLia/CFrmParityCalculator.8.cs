@@ -118,7 +118,7 @@ namespace TickerPlant_UI
                         // after the row is gone.
                         if (arrKeysToSendBcast.Count > 0)
                         {
-                            jj(arrKeysToSendBcast,1);
+                            SendEventDelBCastRequestEvnt(arrKeysToSendBcast,1);
                         }
                         // When the last row is deleted, every remaining security and currency key
                         // goes to jj. All the lists and count tables are then emptied, so the next
@@ -127,7 +127,7 @@ namespace TickerPlant_UI
                         {
                             if (m_arrKeys.Count > 0)
                             {
-                                jj(m_arrKeys, 1);
+                                SendEventDelBCastRequestEvnt(m_arrKeys, 1);
                                 
                                 for (int i = 0; i < m_arrKeys.Count; i++)
                                 {
@@ -138,7 +138,7 @@ namespace TickerPlant_UI
                             m_arrKeys.Clear();
                             if (m_arrCurrencyKeys.Count > 0)
                             {
-                                jj(m_arrCurrencyKeys, 1);
+                                SendEventDelBCastRequestEvnt(m_arrCurrencyKeys, 1);
                             }
                             m_arrCurrencyKeys.Clear();
                             m_objCurrencyBCastrequestCountHashTable.Clear();
@@ -423,14 +423,14 @@ namespace TickerPlant_UI
                             {
                                 // After rows are cleared, all security and currency keys go to jj
                                 // and the counts are reset, so no stale reference counts remain.
-                                this.jj(this.m_arrKeys, 1);
+                                this.SendEventDelBCastRequestEvnt(this.m_arrKeys, 1);
                                 this.m_arrKeys.Clear();
                                 this.m_objBCastrequestCountHashTable.Clear();
                             }
 
                             if (m_arrCurrencyKeys.Count != 0)
                             {
-                                this.jj(this.m_arrCurrencyKeys, 1);
+                                this.SendEventDelBCastRequestEvnt(this.m_arrCurrencyKeys, 1);
                                 this.m_arrCurrencyKeys.Clear();
                                 this.m_objCurrencyBCastrequestCountHashTable.Clear();
                             }

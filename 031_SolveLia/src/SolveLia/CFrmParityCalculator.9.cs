@@ -6,20 +6,15 @@ using System.Security.Permissions;
 using ZedGraph;
 
 // INDIAN FILES
-using LorvaDex_COMMON;
 using TickerPlant_BSE;
 using TickerPlant_NSE;
 using TickerPlant_MCX_SE;
 using TickerPlant_NCX;
-using LorvaDex_TPCONTRIBUTORS;
 using TickerPlant_GeneralFeed;
-using LorvaDex_MCXBULLIONCONTRIBUTOR;
 using TickerPlant_NCDEX;
 using TickerPlant_CCIL;
-using LorvaDex_GLOBAL;
  
 // MIDDLE EAST
-using LorvaDex_GlobalIndianIndices;
 using TickerPlant_PRECIOUSMETAL;
 using TickerPlant_FBIL;
 using TickerPlant_MoneyMarket;
@@ -33,11 +28,9 @@ using TickerPlant_BSECOM;
 using TickerPlant_ICE;
 using TickerPlant_ACE;
 using TickerPlant_ICEX;
-using LorvaDex_SMXBULLIONCURRENCY;
 using TickerPlant_SMX;
 using TickerPlant_DGCX;
 using TickerPlant_GBOT;
-using LorvaDex_BSEFX;
 using TickerPlant_USE;
 using TickerPlant_BSEINX;
 using TickerPlant_COMEX;
@@ -47,7 +40,6 @@ using TickerPlant_CSE;
 using TickerPlant_Tullett;
 using TickerPlant_NSEL;
 using TickerPlant_FIMMDA;
-using LorvaDex_GlobalCommodities;
 using TickerPlant_INTL_FOREX;
 using TickerPlant_CBOT;
 using TickerPlant_CME;

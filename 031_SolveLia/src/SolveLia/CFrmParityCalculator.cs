@@ -12,7 +12,6 @@ using TickerPlant_Common;
 using FennoRel;
 using TickerPlant_Global;
 
-using TickerPlant_UI.CmpForm;
 
 namespace TickerPlant_UI
 {

@@ -76,7 +76,7 @@ namespace TickerPlant_UI
             this.m_TabPageToolBars = new System.Windows.Forms.TabPage();
             this.m_ChkLargeIcons = new System.Windows.Forms.CheckBox();
             this.m_ChkToolTips = new System.Windows.Forms.CheckBox();
-            this.m_ListViewToolBars = new System.Windows.Forms.ListView();
+            this.m_ListViewToolBars = new CListViewControl();
             this.m_LabelToolBars = new System.Windows.Forms.Label();
             this.m_ChkAlertNotification = new CTickerPlantCheckBox();
             this.m_TabPageNewsSettings = new System.Windows.Forms.TabPage();

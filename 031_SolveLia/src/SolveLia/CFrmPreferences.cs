@@ -259,7 +259,7 @@ namespace TickerPlant_UI
         /// market watch family (03) whose windows it casts its parent to; its reorder and sort
         /// settings in InitializeComponentPart3 wait for it.
         /// </summary>
-        public System.Windows.Forms.ListView m_ListViewToolBars;
+        public CListViewControl m_ListViewToolBars;
         private System.Windows.Forms.Label m_LabelToolBars;
         private CTickerPlantCheckBox m_ChkAlertNotification;
         private System.Windows.Forms.TabPage m_TabPageNewsSettings;

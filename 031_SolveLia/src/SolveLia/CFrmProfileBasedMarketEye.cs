@@ -158,7 +158,7 @@ namespace TickerPlant_UI
                 }
                 // The window size is captured each time the menu opens. The title handler restores
                 // it after toggling ControlBox and Text, which can otherwise resize the form.
-                m_sizeBeforeResizing = this.Size;
+                bd = this.Size;
             }
             catch (Exception ex)
             {
@@ -189,7 +189,7 @@ namespace TickerPlant_UI
                 {
                     // The MDI location is saved before MdiParent is cleared, because detaching
                     // changes the coordinate space. Unfloating restores it.
-                    m_pntMDIParentWindow = this.Location;
+                    bb = this.Location;
                     this.MdiParent = null;
                     m_bIsFloatWindow = true;
                     FloatChildWindow(true);
@@ -197,7 +197,7 @@ namespace TickerPlant_UI
                 else
                 {
                     // Puts the window back where it was before it was floated.
-                    this.Location = m_pntMDIParentWindow;
+                    this.Location = bb;
                     m_bIsFloatWindow = false;
                     FloatChildWindow(false);
                 }
@@ -227,7 +227,7 @@ namespace TickerPlant_UI
                     m_bIsTitileVisible = false;
                 }
                 // Restores the size captured when the context menu opened.
-                this.Size = m_sizeBeforeResizing;
+                this.Size = bd;
             }
             catch (Exception ex)
             {
@@ -242,12 +242,12 @@ namespace TickerPlant_UI
                 if (m_ToolStripMenuItemHeader.Checked == true)
                 {
                     m_PanelHeader.Visible = true;
-                    m_bHeaderVisible = true;
+                    m_bIsHeaderVisible = true;
                 }
                 else
                 {
                     m_PanelHeader.Visible = false;
-                    m_bHeaderVisible = false;
+                    m_bIsHeaderVisible = false;
                 }
             }
             catch (Exception ex)

@@ -129,7 +129,7 @@ namespace TickerPlant_UI
                     if (m_nFormType == 0)
                     {
                         //Default Tick Watch profile
-                        TickerPlant_UI.Function.CFunctions.ReturnTickWatchDefaultProfile(ref m_objColumnInfo);
+                        ReturnTickWatchDefaultProfile(ref m_objColumnInfo);
                         m_TPDateTimePickerFromDate.Value = DateTime.Now.Date;
                         m_TPDateTimePickerToDate.Value = DateTime.Now;
                         m_TPDateTimePickerFilterToDate.Value = DateTime.Now;
@@ -139,7 +139,7 @@ namespace TickerPlant_UI
                     else if (m_nFormType == 1)
                     {
                         //Defalt Market Movement profile
-                        TickerPlant_UI.Function.CFunctions.ReturnMarketMovementDefaultProfile(ref m_objColumnInfo);
+                        ReturnMarketMovementDefaultProfile(ref m_objColumnInfo);
                     }
                 }
 
@@ -304,7 +304,7 @@ namespace TickerPlant_UI
                     // Otherwise the settings are read from the stored web settings for this form
                     // name and kept as the workspace copy, so a later save reuses them.
                     m_objVisualSetting = new CVisualSettingStructure();
-                    CUIFunctions.ReadWebVisualSettings(this.Name, ref m_objVisualSetting);
+                    ReadWebVisualSettings(this.Name, ref m_objVisualSetting);
                     m_objVisualSettingWorkSpace = m_objVisualSetting;
                     SetVisualSetting(m_objVisualSetting);
                 }
@@ -567,7 +567,7 @@ namespace TickerPlant_UI
                 }
                 else
                 {
-                    m_TxtBoxLabel.BackColor = FennoRel.CUIConstants.Terminal_MarketWatch_Default_LblBackColor;
+                    m_TxtBoxLabel.BackColor = CUIConstants.Terminal_MarketWatch_Default_LblBackColor;
                 }
                 if (!f_objVisualSettings.m_stLblForeColor.IsEmpty)
                 {
@@ -575,7 +575,7 @@ namespace TickerPlant_UI
                 }
                 else
                 {
-                    m_TxtBoxLabel.ForeColor = FennoRel.CUIConstants.Terminal_MarketWatch_Default_LblForeColor;
+                    m_TxtBoxLabel.ForeColor = CUIConstants.Terminal_MarketWatch_Default_LblForeColor;
                 }
                 // A label font with no name or zero size falls back to Tahoma 12, style 1.
                 if (f_objVisualSettings.m_strLblFontName == null || f_objVisualSettings.m_nLblFontSize == 0)

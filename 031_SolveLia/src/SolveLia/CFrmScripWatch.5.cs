@@ -58,6 +58,7 @@ using Tickerplant_SpreadSymbol;
 using TickerPlant_NorviNor;
 using TickerPlant_TPContentsNews;
 using TickerPlant_CMOTSNews;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace TickerPlant_UI
 {
@@ -334,7 +335,7 @@ namespace TickerPlant_UI
                     // The marker property is named TICKERMINUTEDATA<id>, and "T<id>" is the short
                     // form used inside the RTD topic. For example, id 57 gives
                     // "TICKERMINUTEDATA57" and "T57".
-                    this.m_objWorkSheet.CustomProperties.Add(l_strCustomName, l_strCustomName);
+                    m_objWorkSheet.CustomProperties.Add(l_strCustomName, l_strCustomName);
 
                     l_strActiveScripInfo = l_strCustomName.Replace("TICKERMINUTEDATA", "T");
 
@@ -385,11 +386,11 @@ namespace TickerPlant_UI
                     // is what links the property to the formulas on the sheet.
                     l_strTemplate = "MINUTE_DATA#" + l_strActiveScripInfo + "#" + "2#1#" + l_nColVisibleCount + "#" + data_type + "#" + m_TEXTBOXNOOFRECORDS + "#" + m_NOOFDAYS + "#" + l_strFormulaField ;
                     l_strTemplate = l_strTemplate.Replace('#', '|');
-                    this.m_objWorkSheet.CustomProperties.Add(l_strTemplate, l_sHeaderInfo + "$" + this.ContinuousContractType);
+                    m_objWorkSheet.CustomProperties.Add(l_strTemplate, l_sHeaderInfo + "$" + this.ContinuousContractType);
 
                     // The formula range spans row 2 from column 1 to the number of visible
                     // columns, matching the array width.
-                    Excel.Range l_objRange1 = this.m_objWorkSheet.get_Range(this.m_objWorkSheet.Cells[2, 1], this.m_objWorkSheet.Cells[2, l_nColVisibleCount]);
+                    Excel.Range l_objRange1 = m_objWorkSheet.get_Range(m_objWorkSheet.Cells[2, 1], m_objWorkSheet.Cells[2, l_nColVisibleCount]);
                     if (m_nFormType == 0)
                     {
                         if (m_CheckBoxFilter.Checked == true)
@@ -476,8 +477,8 @@ namespace TickerPlant_UI
 
                     // Row 3 is the header row in the static export and gets its own background and
                     // text colour.
-                    this.m_objWorkSheet.get_Range("A3", Type.Missing).EntireRow.Interior.Color = ColorTranslator.ToOle(Color.LightYellow);
-                    this.m_objWorkSheet.get_Range("A3", Type.Missing).EntireRow.Font.Color = ColorTranslator.ToOle(Color.Red);
+                    m_objWorkSheet.get_Range("A3", Type.Missing).EntireRow.Interior.Color = ColorTranslator.ToOle(Color.LightYellow);
+                    m_objWorkSheet.get_Range("A3", Type.Missing).EntireRow.Font.Color = ColorTranslator.ToOle(Color.Red);
 
                     // The request key starts with the fixed sheet id "T1", followed by data type,
                     // record count and day code. On form type 0 with the export filter on, the
@@ -522,8 +523,8 @@ namespace TickerPlant_UI
                     // rows 6 and 7.
                     string l_strVersionInfo = "Version  9.0.1.0";
 
-                    ((Excel.Range)this.m_objWorkSheet.Cells[(l_strScripData.Split('\n').Length + 5), 1]).Value2 = l_strVersionInfo;
-                    ((Excel.Range)this.m_objWorkSheet.Cells[(l_strScripData.Split('\n').Length + 6), 1]).Value2 = "LorvaDex Ltd";
+                    ((Excel.Range)m_objWorkSheet.Cells[(l_strScripData.Split('\n').Length + 5), 1]).Value2 = l_strVersionInfo;
+                    ((Excel.Range)m_objWorkSheet.Cells[(l_strScripData.Split('\n').Length + 6), 1]).Value2 = "LorvaDex Ltd";
 
                 }
             }

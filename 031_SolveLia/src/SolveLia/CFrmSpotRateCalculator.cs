@@ -22,6 +22,7 @@ namespace TickerPlant_UI
         #region Global Variables
 
         public string m_strFormName = "CFrmSpotRateCalculator";
+        private CFrmUIVisualSettings m_objVisualSettings;
 
         private CFrmSpotRateCalculator.SendEventBCastRequest m_eventSendEventBCastRequestForms;
         private CFrmSpotRateCalculator.SendEventDelBCastRequest m_eventSendEventDelBCastForms;

@@ -31,7 +31,7 @@ namespace TickerPlant_UI
 			}
 			catch(Exception ex)
 			{
-				CErrorLog.WriteLog("CFrmStockTrend","ProcessWebRequest()",ex.Message,CErrorLog.ERRORTYPE.ERROR);
+				CErrorLog.WriteLog("CFrmStockTrend","ProcessWebRequest()",ex.Message,(short)CErrorLog.ERRORTYPE.ERROR);
 			}
 		}
 		/// <summary>
@@ -66,7 +66,7 @@ namespace TickerPlant_UI
 			}
 			catch(Exception ex)
 			{
-				CErrorLog.WriteLog("CFrmStockTrend","SetScrollBars()",ex.Message,CErrorLog.ERRORTYPE.ERROR);
+				CErrorLog.WriteLog("CFrmStockTrend","SetScrollBars()",ex.Message,(short)CErrorLog.ERRORTYPE.ERROR);
 			}
 		}
 		/// <summary>
@@ -125,7 +125,7 @@ namespace TickerPlant_UI
 			}
 			catch(Exception excep)
 			{
-				CErrorLog.WriteLog("CFrmStockTrend","FillExchangeComboBox()",excep.Message,CErrorLog.ERRORTYPE.ERROR);
+				CErrorLog.WriteLog("CFrmStockTrend","FillExchangeComboBox()",excep.Message,(short)CErrorLog.ERRORTYPE.ERROR);
 				return(-1);
 			}			
 			return(0);
@@ -176,7 +176,7 @@ namespace TickerPlant_UI
 			}
 			catch(Exception excep)
 			{
-				CErrorLog.WriteLog("CFrmStockTrend","FillGroupComboBox()",excep.Message,CErrorLog.ERRORTYPE.ERROR);
+				CErrorLog.WriteLog("CFrmStockTrend","FillGroupComboBox()",excep.Message,(short)CErrorLog.ERRORTYPE.ERROR);
 				return(-1);
 			}
 			return (0);
@@ -222,7 +222,7 @@ namespace TickerPlant_UI
 			}
 			catch(Exception excep)
 			{
-				CErrorLog.WriteLog("CFrmStockTrend","FillSectorComboBox()",excep.Message,CErrorLog.ERRORTYPE.ERROR);
+				CErrorLog.WriteLog("CFrmStockTrend","FillSectorComboBox()",excep.Message,(short)CErrorLog.ERRORTYPE.ERROR);
 				return(-1);
 			}
 			return(0);
@@ -284,7 +284,7 @@ namespace TickerPlant_UI
 			}
 			catch(Exception excep)
 			{
-				CErrorLog.WriteLog("CFrmStockTrend","FillIndexComboBox()",excep.Message,CErrorLog.ERRORTYPE.ERROR);
+				CErrorLog.WriteLog("CFrmStockTrend","FillIndexComboBox()",excep.Message,(short)CErrorLog.ERRORTYPE.ERROR);
 				return(-1);
 			}
 			return(0);
@@ -355,7 +355,7 @@ namespace TickerPlant_UI
 			}
 			catch(Exception excep)
 			{
-				CErrorLog.WriteLog("CFrmStockTrend","FillStockTrendComboBox()",excep.Message,CErrorLog.ERRORTYPE.ERROR);
+				CErrorLog.WriteLog("CFrmStockTrend","FillStockTrendComboBox()",excep.Message,(short)CErrorLog.ERRORTYPE.ERROR);
 				return(-1);
 			}
 			return(0);
@@ -421,10 +421,10 @@ namespace TickerPlant_UI
 						m_TPComboBoxPortfolio.Items.Clear();
 						m_TPComboBoxPortfolio.Items.Add("-SELECT-");
 						m_TPComboBoxPortfolio.SelectedIndex = 0;
-						if(go != null)
+						if(m_delegateGetGarnoTecNames != null)
 						{
 							ArrayList arrIndices = new ArrayList();
-							go(arrIndices);
+							m_delegateGetGarnoTecNames(arrIndices);
 							arrIndices.Sort();
 							foreach(string strIndexName in arrIndices)
 							{
@@ -439,10 +439,10 @@ namespace TickerPlant_UI
 						m_TPComboBoxPortfolio.Items.Clear();
 						m_TPComboBoxPortfolio.Items.Add("-SELECT-");
 						m_TPComboBoxPortfolio.SelectedIndex = 0;
-						if(gp != null)
+						if(m_delegateGetNSEIndexNames != null)
 						{
 							ArrayList arrIndices = new ArrayList();
-							gp(arrIndices);
+							m_delegateGetNSEIndexNames(arrIndices);
 							arrIndices.Sort();
 							// Near, next and far futures entries are dropped, so only index
 							// portfolios are listed.
@@ -469,10 +469,10 @@ namespace TickerPlant_UI
 						m_TPComboBoxPortfolio.Items.Clear();
 						m_TPComboBoxPortfolio.Items.Add("-SELECT-");
 						m_TPComboBoxPortfolio.SelectedIndex = 0;
-						if(gq != null)
+						if(m_delegateGetMCXSEIndexNames != null)
 						{
 							ArrayList arrIndices = new ArrayList();
-							gq(arrIndices);
+							m_delegateGetMCXSEIndexNames(arrIndices);
 							arrIndices.Sort();
 							if(arrIndices.Contains("MCX FUT NEAR"))
 							{
@@ -496,7 +496,7 @@ namespace TickerPlant_UI
 			}
 			catch(Exception excep)
 			{
-				CErrorLog.WriteLog("CFrmStockTrend","m_TPComboBoxExchange_SelectedIndexChanged()",excep.Message,CErrorLog.ERRORTYPE.ERROR);
+				CErrorLog.WriteLog("CFrmStockTrend","m_TPComboBoxExchange_SelectedIndexChanged()",excep.Message,(short)CErrorLog.ERRORTYPE.ERROR);
 			}
 		}
 		
@@ -553,7 +553,7 @@ namespace TickerPlant_UI
 			}				
 			catch(Exception excep)
 			{
-				CErrorLog.WriteLog("CFrmStockTrend","m_TPGroupComboBox_SelectedIndexChanged()",excep.Message,CErrorLog.ERRORTYPE.ERROR);
+				CErrorLog.WriteLog("CFrmStockTrend","m_TPGroupComboBox_SelectedIndexChanged()",excep.Message,(short)CErrorLog.ERRORTYPE.ERROR);
 			}
 		}
 
@@ -604,7 +604,7 @@ namespace TickerPlant_UI
 			}
 			catch(Exception excep)
 			{
-				CErrorLog.WriteLog("CFrmStockTrend","m_TPIndexComboBox_SelectedIndexChanged()",excep.Message,CErrorLog.ERRORTYPE.ERROR);
+				CErrorLog.WriteLog("CFrmStockTrend","m_TPIndexComboBox_SelectedIndexChanged()",excep.Message,(short)CErrorLog.ERRORTYPE.ERROR);
 			}
 		}
 
@@ -660,7 +660,7 @@ namespace TickerPlant_UI
 			}
 			catch(Exception excep)
 			{
-				CErrorLog.WriteLog("CFrmStockTrend","m_TPSectorComboBox_SelectedIndexChanged()",excep.Message,CErrorLog.ERRORTYPE.ERROR);
+				CErrorLog.WriteLog("CFrmStockTrend","m_TPSectorComboBox_SelectedIndexChanged()",excep.Message,(short)CErrorLog.ERRORTYPE.ERROR);
 			}
 		}
 

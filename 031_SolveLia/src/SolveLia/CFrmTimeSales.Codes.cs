@@ -126,5 +126,5 @@ namespace TickerPlant_UI
 
     // Log levels of the time and sales window's errors: the application log (1, as CCommonConstants.ErrorCodes.ERROR).
     public enum EnumLogLevel { LOG_ERROR = 1 }
-    public enum SeverityLevel { Error = 1 }
+    public enum SeverityLevel { Error = 1, Medium = 1 }   // Medium: the option IV and Greeks window (family 05)
 }

@@ -23,6 +23,12 @@ namespace TickerPlant_UI
             TERMINAL_TIME_ZONE_IST_STRING
         };
 
+        /// <summary>
+        /// The log flag the option calculator hands for a failure, under its two names: the UI log (flag 3).
+        /// </summary>
+        public static class OPTIONS_CONSTANTS { public const short ERROR_TYPE_3_CLEAN_ERROR_QUE = 3; }
+        public static class TERMINAL_CONSTANTS { public const short ERROR_TYPE_3_CLEAN_ERROR_QUE = 3; }
+
         
     }
 

@@ -72,6 +72,9 @@ namespace TickerPlant_UI
         /// the check answers FALSE 0 when the user may not export.
         /// </summary>
         public const int EXPORT_TO_EXCEL = 19;
+        // The instrument type the stock trend (family 07) checks a segment's privilege with: equity 1 (NSE, BSE)
+        // and MCX-SX equity 3, as the other equity reports check them (IsUserPrivilegesAllowed(4, 1), (34, 3)).
+        public enum UserPrivilegeMask { QUERY_ACCESS = 1, Q3_ACCESS_MASK = 3 }
         public const int PRIVILEGE_INDEX_EXPORT_TO_EXCEL = 5;
         public enum USER_PRIVILEGES { EXPORT_TO_EXCEL = 19 }
         public enum USER_PRILEVEGS_SUBTYPE { EXPORT_TO_EXCEL_IN_EXCHNAGE_WATCH = 5 }
@@ -82,6 +85,17 @@ namespace TickerPlant_UI
         public enum EPrivilegeStatus { NotAllowed = 0 }
         public enum ENUM_EXCHANGE_TYPE { ENUM_AGGREGATED = 19 }
         public enum USER_RIGHTS { TERMINAL_EXPORT = 5 }
+        // The market filters of the portfolio market eye, as its FillFilterArray numbers its checked items (NEAR 0,
+        // NEXT 1, FAR 2 are the expiry buckets; FUTURE 3, OPTION 4, Equity 5).
+        public enum EquityFiltersForMarket { Futures = 3, FuturesOptions = 4, Cash = 5 }
+
+        // The feed's segment ids (CCommonConstants.TerminalMessageSegment) of the F&O bulk deal window's exchanges:
+        // MCX and MCX-SX count their times from 1970, the others from 1980.
+        public const int MCX_SEGMENT_ID = 2;
+        public const int NSE_SEGMENT_ID = 4;
+        public const int NCDEX_SEGMENT_ID = 9;
+        public const int MCXSX_SEGMENT_ID = 34;
+        public const int NSECX_SEGMENT_ID = 35;
 
         /// <summary>
         /// Module and right of a privilege check (IsUserPrivilegesAllowed takes the module as the group, the
@@ -118,6 +132,21 @@ namespace TickerPlant_UI
         // WebServiceConstant.Privilege numbers them (EXPORT 19, EXPORT_EXCEL 5).
         public enum EnumPrivileges { WARS = (int)WebServiceConstant.Privilege.EXPORT }
         public enum EnumWARSDataExport { QW_ExportToExcel = (int)WebServiceConstant.Privilege.EXPORT_EXCEL }
+
+        // Excel's Application type by its ProgID, for the bond windows' "is Excel here" test. Mono has no COM
+        // activation (Type.GetTypeFromProgID throws NotImplementedException): there the Excel is the stand-in
+        // the assembly references (stubs/Excel), which computes the bond formulas those windows build.
+        public static Type GetExcelApplicationType()
+        {
+            try
+            {
+                return Type.GetTypeFromProgID("Excel.Application");
+            }
+            catch (NotImplementedException)
+            {
+                return typeof(Excel.ApplicationClass);
+            }
+        }
 
         public enum enumSegment
         {

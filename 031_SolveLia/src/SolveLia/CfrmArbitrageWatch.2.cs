@@ -33,9 +33,9 @@ namespace TickerPlant_UI
 
             // The delegate fills in the user ID by reference; if none is attached, m_strUserID
             // keeps its prior value and the paths below are built from it.
-            if (ly != null)
+            if (m_eventGetUserId != null)
             {
-                ly(ref m_strUserID);
+                m_eventGetUserId(ref m_strUserID);
             }
 
             // The column profile folder, default profile file and portfolio folder all sit under
@@ -122,9 +122,9 @@ namespace TickerPlant_UI
                 m_ButtonLinkUnlink.BackgroundImageLayout = ImageLayout.Stretch;
                 m_objToolTip.SetToolTip(m_ButtonLinkUnlink, "Unlink");
                 // The callback runs only for a linked window, and only if one is attached.
-                if (mm != null)
+                if (m_eventLinked != null)
                 {
-                    mm(this);
+                    m_eventLinked(this);
                 }
             }
             else

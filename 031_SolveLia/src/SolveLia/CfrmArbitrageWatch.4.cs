@@ -136,9 +136,9 @@ namespace TickerPlant_UI
 				{
 					nExp=Convert.ToInt32(Key[2]);
 					int nToken=Convert.ToInt32(Key[3]);
-					if(md!=null && strMarketKey=="")
+					if(m_eventGetSymbol!=null && strMarketKey=="")
 					{
-						md(nExp,nToken,ref strMarketKey);
+						m_eventGetSymbol(nExp,nToken,ref strMarketKey);
 					}
 					// The lookup tries the name built from market key and expiry first. If no item
 					// has that name, it falls back to the raw "expiry|token" name.
@@ -173,9 +173,9 @@ namespace TickerPlant_UI
 					DateTime dt1=new DateTime(1970,1,1);
 					DateTime dt2=dt1.AddSeconds(nOptionType);
 					string strTempOptionType=dt2.ToString("ddMMMyyyy").ToUpper();
-					if(md!=null && strMarketKey=="")
+					if(m_eventGetSymbol!=null && strMarketKey=="")
 					{
-						md(nExp, nToken, ref strMarketKey);
+						m_eventGetSymbol(nExp, nToken, ref strMarketKey);
 					}
 
 					strClubbingKey= nExp + "|" + strMarketKey + " " + strTempOptionType;
@@ -186,7 +186,7 @@ namespace TickerPlant_UI
 				}
 				else if(strMarket== Convert.ToString((int)eTPInfoFeedType.TPINFO_SEGMENT_NSE_CURR_FUT))
 				{
-					// In this branch Key[0] is passed to mi as the instrument type and Key[1] as
+					// In this branch Key[0] is passed to m_eventGetNCXSymbol as the instrument type and Key[1] as
 					// the segment id. This is the reverse of the market and instrument order used
 					// for the other segments.
 					int nInstrumentType=Convert.ToInt32(Key[0]);
@@ -200,9 +200,9 @@ namespace TickerPlant_UI
 					DateTime dt2=dt1.AddSeconds(nMaturityDate);
 					string strTempMaturityDate=dt2.ToString("ddMMMyyyy").ToUpper();
 
-					if(mi!=null && strMarketKey=="")
+					if(m_eventGetNCXSymbol!=null && strMarketKey=="")
 					{
-						mi(nInstrumentType, nSegmentId, nExp, ref strMarketKey);
+						m_eventGetNCXSymbol(nInstrumentType, nSegmentId, nExp, ref strMarketKey);
 					}
 
 					strClubbingKey= nExp + "|" + strMarketKey +  " " + strTempMaturityDate;

@@ -50,7 +50,7 @@ namespace TickerPlant_UI
                 Hashtable objTempCustomChartHashtable = new Hashtable();
                 Hashtable objTempChartCatewiseScriptCount = new Hashtable();
 
-                if (mj != null)
+                if (m_eventCallArbitrageCustomChart != null)
                 {
                     if (m_ListViewControl.SelectedIndices.Count == 1)
                     {
@@ -401,11 +401,11 @@ namespace TickerPlant_UI
                 //Open the arbitrage custom chart
                 if (IsLinkArbitrageWatch && this.m_IsListViewDblClick)
                 {
-                    this.mj(objTempCustomChartHashtable, strSourceSymbolTitle, f_strChartType, nSourceInstrumentType, this.m_objKeyAndContractType, objTempChartCatewiseScriptCount, this);
+                    this.m_eventCallArbitrageCustomChart(objTempCustomChartHashtable, strSourceSymbolTitle, f_strChartType, nSourceInstrumentType, this.m_objKeyAndContractType, objTempChartCatewiseScriptCount, this);
                 }
                 else
                 {
-                    mj(objTempCustomChartHashtable, strSourceSymbolTitle, f_strChartType, nSourceInstrumentType,this.m_objKeyAndContractType, objTempChartCatewiseScriptCount, null);
+                    m_eventCallArbitrageCustomChart(objTempCustomChartHashtable, strSourceSymbolTitle, f_strChartType, nSourceInstrumentType,this.m_objKeyAndContractType, objTempChartCatewiseScriptCount, null);
                 }
 
                 
@@ -874,9 +874,9 @@ namespace TickerPlant_UI
             {
                 // The settings delegate is optional. Any failure inside it is written to the error
                 // log instead of reaching the menu.
-                if (this.mb != null)
+                if (this.m_eventArbitrageWatchVisualSettingsProcess != null)
                 {
-                    this.mb(this);
+                    this.m_eventArbitrageWatchVisualSettingsProcess(this);
                 }
             }
             catch (Exception ex)

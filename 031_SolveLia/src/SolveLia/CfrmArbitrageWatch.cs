@@ -384,7 +384,7 @@ namespace TickerPlant_UI
                         if (m.WParam == new IntPtr(2) &&
                                 this.WindowState == FormWindowState.Minimized && !CCommonFunctions.m_tool.Active)
                         {
-                            CCommonFunctions.m_Tooltiphandler.BeginInvoke(this.Text, 3000, this.MdiParent, this.m_tip, null, null);
+                            CCommonFunctions.m_Tooltiphandler.BeginInvoke(this.Text, 3000, this.MdiParent, m_tip, null, null);
                         }
                         break;
                     // These cases hide the shared tooltip that the minimised-title case shows.

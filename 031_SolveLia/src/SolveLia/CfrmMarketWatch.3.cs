@@ -70,11 +70,11 @@ namespace TickerPlant_UI
             m_stLocalMarketWatchProperties.m_ObjLblFont = f_objFrmVisualSettings.LblButtonFont;
             m_stLocalMarketWatchProperties.m_ObjLblBackColor = f_objFrmVisualSettings.LblBackcolor;
             m_stLocalMarketWatchProperties.m_ObjLblForeColor = f_objFrmVisualSettings.LblForecolor;
-            // The flag is stored as 1/0 in the properties and as a bool for drawing.
+            // The flag is stored in the properties (a bool, as MarketWatchProperties declares it) and for drawing.
             if (f_objFrmVisualSettings.LTPChange == true)
-                m_stLocalMarketWatchProperties.m_nLTPChange = 1;
+                m_stLocalMarketWatchProperties.m_nLTPChange = true;
             else
-                m_stLocalMarketWatchProperties.m_nLTPChange = 0;
+                m_stLocalMarketWatchProperties.m_nLTPChange = false;
             m_bLTPChange = f_objFrmVisualSettings.LTPChange;
             m_stLocalMarketWatchProperties.m_ObjFont = f_objFrmVisualSettings.ButtonFont;
             m_stLocalMarketWatchProperties.m_ObjForeColor = f_objFrmVisualSettings.Forecolor;

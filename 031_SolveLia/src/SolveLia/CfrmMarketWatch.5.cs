@@ -259,7 +259,7 @@ namespace TickerPlant_UI
                     // A failed save is only logged; closing still goes ahead.
                     if (-1 == SavePortfolio())
                     {
-                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MARKET_WATCH, "CfrmMarketWatch_FormClosing()", "SavePortFolio() Failed .", (short)TickerPlant_Common.ESeverity.m_ERROR);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MARKET_WATCH, "CfrmMarketWatch_FormClosing()", "SavePortFolio() Failed .", (short)ESeverity.m_ERROR);
                     }
                 }
                 else 
@@ -277,7 +277,7 @@ namespace TickerPlant_UI
                 {
                     if (-1 == SaveColumnProfile())
                     {
-                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MARKET_WATCH, "CfrmMarketWatch_FormClosing()", "SaveColumnProfile() Failed .", (short)TickerPlant_Common.ESeverity.m_ERROR);
+                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MARKET_WATCH, "CfrmMarketWatch_FormClosing()", "SaveColumnProfile() Failed .", (short)ESeverity.m_ERROR);
                     }
                 }
                 else

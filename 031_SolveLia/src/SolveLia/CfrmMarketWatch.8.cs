@@ -115,7 +115,7 @@ namespace TickerPlant_UI
 					l_strTemp3			= l_strTemp3 + "|" + l_strSplittedValueTemp[i];
 				}
 			}
-			GetMsgCode(Convert.ToInt32(l_strTemp1),Convert.ToInt32(l_strTemp2), l_nIndexOfItem, ref l_nMsgCode);
+			CUIFunctions.GetMsgCode(Convert.ToInt32(l_strTemp1),Convert.ToInt32(l_strTemp2), l_nIndexOfItem, ref l_nMsgCode);
 			// Inserts the message code as the third field. With code 238 the example becomes
 			// "1|1|238|NMCE|GOLD". GenerateExcelRowId relies on this layout, reading field 0 as
 			// the code selector and field 1 as the token id.

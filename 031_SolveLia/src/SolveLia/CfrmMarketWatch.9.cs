@@ -102,7 +102,7 @@ namespace TickerPlant_UI
                         // The third argument is the first ':' field of the row's Tag; a key with
                         // no matching row throws here, is logged, and the key is still written out
                         // with message code 0.
-                        GetMsgCode(Convert.ToInt32(strSegmentId), Convert.ToInt32(strInstrumentType),
+                        CUIFunctions.GetMsgCode(Convert.ToInt32(strSegmentId), Convert.ToInt32(strInstrumentType),
                         Convert.ToInt32(m_ListViewControl.Items[strKey].Tag.ToString().Split(new char[] { ':' })[0].ToString()),
                         ref nMsgCode);
 

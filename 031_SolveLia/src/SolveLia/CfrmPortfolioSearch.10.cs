@@ -712,41 +712,41 @@ namespace TickerPlant_UI
                             {
                                 case 1:
 
-                                    if (ta != null)
-                                        ta(f_objLorvaDexPortFolioInfo, ref f_nArraySymbol);
+                                    if (m_eventCCILGetSymbol != null)
+                                        m_eventCCILGetSymbol(f_objLorvaDexPortFolioInfo, ref f_nArraySymbol);
                                     break;
                                 case 2:
 
-                                    if (ta != null)
-                                        ta(f_objLorvaDexPortFolioInfo, ref f_nArraySymbol);
+                                    if (m_eventCCILGetSymbol != null)
+                                        m_eventCCILGetSymbol(f_objLorvaDexPortFolioInfo, ref f_nArraySymbol);
                                     break;
                                 case 3:
 
-                                    if (ta != null)
-                                        ta(f_objLorvaDexPortFolioInfo, ref f_nArraySymbol);
+                                    if (m_eventCCILGetSymbol != null)
+                                        m_eventCCILGetSymbol(f_objLorvaDexPortFolioInfo, ref f_nArraySymbol);
                                     break;
                                 case 4:
 
-                                    if (ta != null)
-                                        ta(f_objLorvaDexPortFolioInfo, ref f_nArraySymbol);
+                                    if (m_eventCCILGetSymbol != null)
+                                        m_eventCCILGetSymbol(f_objLorvaDexPortFolioInfo, ref f_nArraySymbol);
                                     break;
                                 case 7:
 
-                                    if (ta != null)
-                                        ta(f_objLorvaDexPortFolioInfo, ref f_nArraySymbol);
+                                    if (m_eventCCILGetSymbol != null)
+                                        m_eventCCILGetSymbol(f_objLorvaDexPortFolioInfo, ref f_nArraySymbol);
                                     break;
                                 case 5:
-                                    if (ta != null)
-                                        ta(f_objLorvaDexPortFolioInfo, ref f_nArraySymbol);
+                                    if (m_eventCCILGetSymbol != null)
+                                        m_eventCCILGetSymbol(f_objLorvaDexPortFolioInfo, ref f_nArraySymbol);
                                     break;
                                 case 8:
 
-                                    if (ta != null)
-                                        ta(f_objLorvaDexPortFolioInfo, ref f_nArraySymbol);
+                                    if (m_eventCCILGetSymbol != null)
+                                        m_eventCCILGetSymbol(f_objLorvaDexPortFolioInfo, ref f_nArraySymbol);
                                     break;
 
                             }
-                            // For segment 24 the placeholder is added even when ta is null or
+                            // For segment 24 the placeholder is added even when m_eventCCILGetSymbol is null or
                             // returns nothing. The combo then holds just that entry.
                             m_ComboSymbol.Items.Add(" -SELECT- ");
                             // If any symbol is an empty string, the list is copied one entry at a
@@ -778,12 +778,12 @@ namespace TickerPlant_UI
                             switch (nInstrumentType)
                             {
                                 case 1:
-                                    // The combo is filled only when tz is set. If it is not, the
+                                    // The combo is filled only when m_eventGetSymbol is set. If it is not, the
                                     // combo stays empty and no selection is made.
-                                    if (tz != null)
+                                    if (m_eventGetSymbol != null)
                                     {
                                         ArrayList nArylstGetSymbol = new ArrayList();
-                                        tz(f_objLorvaDexPortFolioInfo, ref nArylstGetSymbol);
+                                        m_eventGetSymbol(f_objLorvaDexPortFolioInfo, ref nArylstGetSymbol);
                                         m_ComboSymbol.Items.AddRange(nArylstGetSymbol.ToArray());
 
                                         // The placeholder is inserted after AddRange so it sits at
@@ -802,10 +802,10 @@ namespace TickerPlant_UI
                             switch (nInstrumentType)
                             {
                                 case 2:
-                                   if (tz != null)
+                                   if (m_eventGetSymbol != null)
                                    {
                                        ArrayList nArylstGetSymbol = new ArrayList();
-                                       tz(f_objLorvaDexPortFolioInfo, ref nArylstGetSymbol);
+                                       m_eventGetSymbol(f_objLorvaDexPortFolioInfo, ref nArylstGetSymbol);
                                        m_ComboSymbol.Items.AddRange(nArylstGetSymbol.ToArray());
 
                                        m_ComboSymbol.Items.Insert(0, " -SELECT- ");

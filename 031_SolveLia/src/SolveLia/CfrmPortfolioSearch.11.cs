@@ -224,15 +224,15 @@ namespace TickerPlant_UI
                 m_ComboInstrumentType.SelectedIndex = 0;
             }
 
-            // MoneyMkt and FOREX entries come from the uj and uk callbacks and are appended after
+            // MoneyMkt and FOREX entries come from the m_eventGetGeneralFeedInstrumentName and m_eventGetFOREXInstrumentName callbacks and are appended after
             // any linked-list entries. If a callback returns an empty list while the combo is also
             // empty, setting SelectedIndex to 0 throws.
             if (f_strSegmentId == "MoneyMkt")
             {
-                if (uj != null)
+                if (m_eventGetGeneralFeedInstrumentName != null)
                 {
                     ArrayList arrInstrumentType = new ArrayList();
-                    uj(ref arrInstrumentType);
+                    m_eventGetGeneralFeedInstrumentName(ref arrInstrumentType);
                     m_ComboInstrumentType.Items.AddRange(arrInstrumentType.ToArray());
                     m_ComboInstrumentType.SelectedIndex = 0;
                 }
@@ -240,10 +240,10 @@ namespace TickerPlant_UI
 
             if (f_strSegmentId == "FOREX")
             {
-                if (uk != null)
+                if (m_eventGetFOREXInstrumentName != null)
                 {
                     ArrayList arrInstrumentType = new ArrayList();
-                    uk(ref arrInstrumentType);
+                    m_eventGetFOREXInstrumentName(ref arrInstrumentType);
                     m_ComboInstrumentType.Items.AddRange(arrInstrumentType.ToArray());
                     m_ComboInstrumentType.SelectedIndex = 0;
                 }
@@ -251,13 +251,13 @@ namespace TickerPlant_UI
 
             if (f_strSegmentId == "CMDTY")
             {
-                if (ul != null)
+                if (m_eventGetGeneralFeedCommodityInstrumentName != null)
                 {
                     // CMDTY replaces the linked-list entries entirely instead of appending, and
                     // only selects when the callback returned something.
                     m_ComboInstrumentType.Items.Clear();
                     ArrayList arrInstrumentType = new ArrayList();
-                    ul(ref arrInstrumentType);
+                    m_eventGetGeneralFeedCommodityInstrumentName(ref arrInstrumentType);
                     m_ComboInstrumentType.Items.AddRange(arrInstrumentType.ToArray());
 
                     if (m_ComboInstrumentType.Items.Count > 0)
@@ -422,24 +422,24 @@ namespace TickerPlant_UI
             {
                 
                 case "NDSOM":
-                    // NDSOM and CROMS check the tb callback for null first. NDS CALL MONEY and
-                    // TREPS call it directly, so they throw NullReferenceException when tb is not
+                    // NDSOM and CROMS check the m_eventCCILGetSettlementType callback for null first. NDS CALL MONEY and
+                    // TREPS call it directly, so they throw NullReferenceException when m_eventCCILGetSettlementType is not
                     // set.
-                    if (tb != null )
+                    if (m_eventCCILGetSettlementType != null )
                     {
-                        tb(f_objLorvaDexPortFolioInfo, strSymbol, ref arrSettlementDealType);
+                        m_eventCCILGetSettlementType(f_objLorvaDexPortFolioInfo, strSymbol, ref arrSettlementDealType);
                     }
                     break;
                 case "NDS CALL MONEY":
-                    tb(f_objLorvaDexPortFolioInfo, strSymbol, ref arrSettlementDealType);
+                    m_eventCCILGetSettlementType(f_objLorvaDexPortFolioInfo, strSymbol, ref arrSettlementDealType);
                     break;
                 case "TREPS":
-                    tb(f_objLorvaDexPortFolioInfo, strSymbol, ref arrSettlementDealType);
+                    m_eventCCILGetSettlementType(f_objLorvaDexPortFolioInfo, strSymbol, ref arrSettlementDealType);
                     break;
                 case "CROMS":
-                    if (tb != null)
+                    if (m_eventCCILGetSettlementType != null)
                     {
-                        tb(f_objLorvaDexPortFolioInfo, strSymbol, ref arrSettlementDealType);
+                        m_eventCCILGetSettlementType(f_objLorvaDexPortFolioInfo, strSymbol, ref arrSettlementDealType);
                     }
                     break;
                 default:
@@ -600,10 +600,10 @@ namespace TickerPlant_UI
 
         private void CfrmPortfolioSearch_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // The sw callback is told the window closed with false. It is skipped when no callback
+            // The m_eventProcessMenutItemWindow callback is told the window closed with false. It is skipped when no callback
             // is registered.
-            if(sw != null)
-                sw(false);           
+            if(m_eventProcessMenutItemWindow != null)
+                m_eventProcessMenutItemWindow(false);           
         }
     }
 }

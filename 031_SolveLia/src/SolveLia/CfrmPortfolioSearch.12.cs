@@ -483,11 +483,11 @@ namespace TickerPlant_UI
         /// </summary>
         public void FillComboIssuer()
         {
-            if (uc != null)
+            if (m_eventIssuerList != null)
             {
                 ArrayList nArrLstIssuer = new ArrayList();
                 m_ComboIssuer.Items.Clear();
-                uc(ref nArrLstIssuer);
+                m_eventIssuerList(ref nArrLstIssuer);
                 nArrLstIssuer.Sort();
                 m_ComboIssuer.Items.AddRange(nArrLstIssuer.ToArray());
                 m_ComboIssuer.Items.Insert(0, "ALL");
@@ -504,11 +504,11 @@ namespace TickerPlant_UI
             
             if (f_strInstrument != "ALL")
             {
-                if (uc != null)
+                if (m_eventIssuerList != null)
                 {
                     ArrayList nArrLstIssuer = new ArrayList();
                     m_ComboIssuerName.Items.Clear();
-                    ug(f_strInstrument, ref nArrLstIssuer);
+                    m_eventNSEDEBTIssuerList(f_strInstrument, ref nArrLstIssuer);
                     nArrLstIssuer.Sort();
                     m_ComboIssuerName.Items.AddRange(nArrLstIssuer.ToArray());
                     m_ComboIssuerName.Items.Insert(0, "ALL");
@@ -517,11 +517,11 @@ namespace TickerPlant_UI
             }
             else
             {
-                if (uc != null)
+                if (m_eventIssuerList != null)
                 {
                     ArrayList nArrLstIssuer = new ArrayList();
                     m_ComboIssuerName.Items.Clear();
-                    ug("ALL", ref nArrLstIssuer);
+                    m_eventNSEDEBTIssuerList("ALL", ref nArrLstIssuer);
                     nArrLstIssuer.Sort();
                     m_ComboIssuerName.Items.AddRange(nArrLstIssuer.ToArray());
                     m_ComboIssuerName.Items.Insert(0, "ALL");
@@ -541,10 +541,10 @@ namespace TickerPlant_UI
             {
                 if (f_strIssuer != "ALL")
                 {
-                    if (uh != null)
+                    if (m_eventIssuerDescList != null)
                     {
                         ArrayList nArrLstIssuerDesc = new ArrayList();
-                        uh(m_ComboIssuerName.Text, f_strInstrument, ref nArrLstIssuerDesc);
+                        m_eventIssuerDescList(m_ComboIssuerName.Text, f_strInstrument, ref nArrLstIssuerDesc);
                         nArrLstIssuerDesc.Sort();
                         m_ComboIssuerDesc.Items.AddRange(nArrLstIssuerDesc.ToArray());
                         m_ComboIssuerDesc.Items.Insert(0, "ALL");
@@ -553,10 +553,10 @@ namespace TickerPlant_UI
                 }
                 else
                 {
-                    if (uh != null)
+                    if (m_eventIssuerDescList != null)
                     {
                         ArrayList nArrLstIssuerDesc = new ArrayList();
-                        uh("ALL", f_strInstrument, ref nArrLstIssuerDesc);
+                        m_eventIssuerDescList("ALL", f_strInstrument, ref nArrLstIssuerDesc);
                         nArrLstIssuerDesc.Sort();
                         m_ComboIssuerDesc.Items.AddRange(nArrLstIssuerDesc.ToArray());
                         m_ComboIssuerDesc.Items.Insert(0, "ALL");
@@ -569,10 +569,10 @@ namespace TickerPlant_UI
 
                 if (f_strIssuer != "ALL")
                 {
-                    if (uh != null)
+                    if (m_eventIssuerDescList != null)
                     {
                         ArrayList nArrLstIssuerDesc = new ArrayList();
-                        uh(m_ComboIssuerName.Text, "ALL", ref nArrLstIssuerDesc);
+                        m_eventIssuerDescList(m_ComboIssuerName.Text, "ALL", ref nArrLstIssuerDesc);
                         nArrLstIssuerDesc.Sort();
                         m_ComboIssuerDesc.Items.AddRange(nArrLstIssuerDesc.ToArray());
                         m_ComboIssuerDesc.Items.Insert(0, "ALL");
@@ -581,10 +581,10 @@ namespace TickerPlant_UI
                 }
                 else
                 {
-                    if (uh != null)
+                    if (m_eventIssuerDescList != null)
                     {
                         ArrayList nArrLstIssuerDesc = new ArrayList();
-                        uh("ALL", "ALL", ref nArrLstIssuerDesc);
+                        m_eventIssuerDescList("ALL", "ALL", ref nArrLstIssuerDesc);
                         nArrLstIssuerDesc.Sort();
                         m_ComboIssuerDesc.Items.AddRange(nArrLstIssuerDesc.ToArray());
                         m_ComboIssuerDesc.Items.Insert(0, "ALL");
@@ -596,10 +596,10 @@ namespace TickerPlant_UI
 
         public void FillNSEDEBTComboInstrument()
         {
-            if (uf != null)
+            if (m_eventNSEDEBTInstrumentList != null)
             {
                 ArrayList nArrLstInstrument = new ArrayList();
-                uf(ref nArrLstInstrument);
+                m_eventNSEDEBTInstrumentList(ref nArrLstInstrument);
                 nArrLstInstrument.Sort();
                 // The instrument combo is not cleared here, so it must be empty before this call
                 // or entries repeat, and "ALL" is placed ahead of everything already in the list.
@@ -618,12 +618,12 @@ namespace TickerPlant_UI
 
             if (f_strIssuer != "ALL")
             {
-                if (ud != null)
+                if (m_eventIssuerTypeList != null)
                 {
                     ArrayList nArrLstIssuerType = new ArrayList();
                     // The lookup uses m_ComboIssuer.Text, not the issuer passed in, which is used
                     // only to choose the branch.
-                    ud(m_ComboIssuer.Text, ref nArrLstIssuerType);
+                    m_eventIssuerTypeList(m_ComboIssuer.Text, ref nArrLstIssuerType);
                     nArrLstIssuerType.Sort();
                     m_ComboIssuerType.Items.AddRange(nArrLstIssuerType.ToArray());
                     m_ComboIssuerType.SelectedIndex = 0;
@@ -631,10 +631,10 @@ namespace TickerPlant_UI
             }
             else
             {
-                if (ue != null)
+                if (m_eventGetIssuerTypeList != null)
                 {
                     ArrayList nArrLstIssuerType = new ArrayList();
-                    ue(ref nArrLstIssuerType);
+                    m_eventGetIssuerTypeList(ref nArrLstIssuerType);
                     nArrLstIssuerType.Sort();
                     m_ComboIssuerType.Items.AddRange(nArrLstIssuerType.ToArray());
                     m_ComboIssuerType.SelectedIndex = 0;

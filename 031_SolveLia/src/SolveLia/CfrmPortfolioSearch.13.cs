@@ -60,8 +60,8 @@ namespace TickerPlant_UI
                     }
 
 
-                    if (eBondSearchCompleted != null)
-                        eBondSearchCompleted(this.m_objLorvaDexPortFolioInfo, this.m_TxtBoxSymbol.Text, ref arlExpiryDates); //Time Consuming Operation
+                    if (m_eventGetExpiry != null)
+                        m_eventGetExpiry(this.m_objLorvaDexPortFolioInfo, this.m_TxtBoxSymbol.Text, ref arlExpiryDates); //Time Consuming Operation
 
                     // The expiry combo is refilled only when the search returned at least one
                     // date. Otherwise it stays empty after the clear above.
@@ -200,12 +200,12 @@ namespace TickerPlant_UI
         {
             // With no subscriber the symbol combo keeps whatever it held before. The clear below
             // only runs when a new list is about to be loaded.
-            if (this.eFillComboSymbol != null)
+            if (this.m_eventGetSymbol != null)
             {
                 ArrayList f_arlDescription = new ArrayList();
                 this.m_ComboSymbol.Items.Clear();
 
-                eFillComboSymbol(f_objLorvaDexPortFolioInfo, ref f_arlDescription);  //Time Consuming Operation
+                m_eventGetSymbol(f_objLorvaDexPortFolioInfo, ref f_arlDescription);  //Time Consuming Operation
                 // Sorting happens before the placeholder is inserted, so " -SELECT- " always stays
                 // at index 0 and the real symbols follow in ascending order.
                 f_arlDescription.Sort();
@@ -239,8 +239,8 @@ namespace TickerPlant_UI
 						return;
 					}
 
-                    if (eBondSearchCompleted != null)
-                        eBondSearchCompleted(f_objTempLorvaDexPortFolioInfo, this.m_TxtBoxSymbol.Text, ref f_alstTemp); //Time Consuming Operation
+                    if (m_eventGetExpiry != null)
+                        m_eventGetExpiry(f_objTempLorvaDexPortFolioInfo, this.m_TxtBoxSymbol.Text, ref f_alstTemp); //Time Consuming Operation
 
 					if( f_alstTemp.Count > 0)
 						FillExpiryDate(m_ComboExchange.Text, f_alstTemp);
@@ -274,8 +274,8 @@ namespace TickerPlant_UI
 					f_objTempLorvaDexPortFolioInfo.m_btREPOIndicator = System.Text.ASCIIEncoding.ASCII.GetBytes( m_ComboInstrument.Text );
 				}
 
-                if (ceFillComboCCILSymbolOR != null)
-                    ceFillComboCCILSymbolOR(f_objTempLorvaDexPortFolioInfo, ref f_arlDescription); //Time Consuming Operation
+                if (m_eventCCILGetSymbol != null)
+                    m_eventCCILGetSymbol(f_objTempLorvaDexPortFolioInfo, ref f_arlDescription); //Time Consuming Operation
 
 				m_ComboSymbol.Items.Add(" -SELECT- ");
 				// When the returned list holds empty strings, only the non-empty entries are
@@ -328,8 +328,8 @@ namespace TickerPlant_UI
 						return;
 					}
 
-                    if (eBondSearchCompleted != null)
-                        eBondSearchCompleted(f_objLorvaDexPortFolioInfo, this.m_TxtBoxSymbol.Text, ref f_arlExpiryDates); //Time Consuming Operation
+                    if (m_eventGetExpiry != null)
+                        m_eventGetExpiry(f_objLorvaDexPortFolioInfo, this.m_TxtBoxSymbol.Text, ref f_arlExpiryDates); //Time Consuming Operation
 
 					if(f_arlExpiryDates.Count>0)
 						FillExpiryDate(m_ComboExchange.Text, f_arlExpiryDates);
@@ -639,8 +639,8 @@ namespace TickerPlant_UI
 						return;
 					}
 
-                    if (eBondSearchCompleted != null)
-                        eBondSearchCompleted(objTemp, this.m_TxtBoxSymbol.Text, ref f_arlExpiryDates); //Time Consuming Operation
+                    if (m_eventGetExpiry != null)
+                        m_eventGetExpiry(objTemp, this.m_TxtBoxSymbol.Text, ref f_arlExpiryDates); //Time Consuming Operation
 
 					if(f_arlExpiryDates.Count>0)
 						FillExpiryDate(m_ComboExchange.Text, f_arlExpiryDates);
@@ -696,12 +696,12 @@ namespace TickerPlant_UI
                 // symbol is chosen, not the placeholder.
                 if(this.m_ComboSymbol.Text != null && this.m_ComboSymbol.Text != " -SELECT- ")
                 {
-                    if(this.ceFillCCILDealTypeInstTypeBondIssuerPortExpiryDt != null)
+                    if(this.m_eventProfileSearch != null)
                     {
                         // ViewType is set to "Search" before the handler is raised, so the handler
                         // sees it during the call.
                         this.ViewType="Search";
-                        this.ceFillCCILDealTypeInstTypeBondIssuerPortExpiryDt(objTemp,e);  //Time Consuming Operation
+                        this.m_eventProfileSearch(objTemp,e);  //Time Consuming Operation
                     }
                 }
             }
@@ -710,8 +710,8 @@ namespace TickerPlant_UI
             else if(this.m_ComboExchange.Text.ToString()=="TULLETT")
 			{
                 ArrayList arlProductCode = new ArrayList();
-                if (this.eFillHNXInstrument != null)
-                    this.eFillHNXInstrument(this.m_ComboInstrumentType.Text, this.m_ComboInstrument.Text, ref arlProductCode);
+                if (this.ur != null)
+                    this.ur(this.m_ComboInstrumentType.Text, this.m_ComboInstrument.Text, ref arlProductCode);
 
                 // Product codes are always cleared. They are added sorted, with the first one
                 // selected, only when the lookup returns any.
@@ -746,7 +746,7 @@ namespace TickerPlant_UI
 
         private void CfrmPortfolioSearch_Activated(object sender, System.EventArgs e)
 		{
-            this.eResetWindowMaximized(this);
+            this.OnUIPictureChangeEvent(this);
 		}
 
 		private void CfrmPortfolioSearch_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
@@ -759,11 +759,11 @@ namespace TickerPlant_UI
             }
 
             // The form raises this close event before the optional OIS close event below.
-            this.eCloseFormSearchWindow(this);
+            this.MDIChildrenZOrderChangeEvent(this);
 
-            if( this.eCloseSearchByCase1OR2orOIS != null)
+            if( this.m_eventWriteAlertData != null)
             {
-                this.eCloseSearchByCase1OR2orOIS();
+                this.m_eventWriteAlertData();
             }
 		}
 

@@ -72,17 +72,17 @@ namespace TickerPlant_UI
             // The button's AccessibleName is used as the key of the list item; an item missing
             // under that key makes the indexer return null and Checked throw.
             string l_strToken = ((Button)sender).AccessibleName;
-            if (SetTokenCheck != null)
-                SetTokenCheck.Invoke(l_strToken, m_ListViewCreatePortfolio.Items[l_strToken].Checked);
+            if (m_eventProcessAlerts != null)
+                m_eventProcessAlerts.Invoke(l_strToken, m_ListViewCreatePortfolio.Items[l_strToken].Checked);
         }
 
         public short SaveProfileData(string f_strPortfolioFilePath)
         {
             bool l_bGetItem = true;
             // Before writing, the current names and checked states are handed to the owner with
-            // true, and GetItemsFromProfile may clear l_bGetItem to skip the file write
+            // true, and m_eventCheckIntegrity may clear l_bGetItem to skip the file write
             // altogether. The method still returns 0 in that case.
-            if (GetItemsFromProfile != null)
+            if (m_eventCheckIntegrity != null)
             {
                 Hashtable l_hashTable = new Hashtable();
                 // Hashtable.Add throws on a duplicate key, so two items with the same Name make
@@ -90,9 +90,9 @@ namespace TickerPlant_UI
                 for (int i = 0; i < m_ListViewCreatePortfolio.Items.Count; i++)
                     l_hashTable.Add(m_ListViewCreatePortfolio.Items[i].Name, 
                         m_ListViewCreatePortfolio.Items[i].Checked);
-                if (SetItemsforCurrentProfile != null)
-                    SetItemsforCurrentProfile.Invoke(l_hashTable, true);
-                GetItemsFromProfile.Invoke(ref l_bGetItem);
+                if (m_eventProcessRecordData != null)
+                    m_eventProcessRecordData.Invoke(l_hashTable, true);
+                m_eventCheckIntegrity.Invoke(ref l_bGetItem);
             }			
             if (l_bGetItem)
             {					
@@ -146,8 +146,8 @@ namespace TickerPlant_UI
                     }
                     l_objDoc.Save(f_strPortfolioFilePath);	
                     
-                    if (SetItemsforCurrentProfile != null)
-                        SetItemsforCurrentProfile.Invoke(l_hashTable, false);
+                    if (m_eventProcessRecordData != null)
+                        m_eventProcessRecordData.Invoke(l_hashTable, false);
                 }
                 catch(Exception ex)
                 {
@@ -218,7 +218,7 @@ namespace TickerPlant_UI
         {
             // The event fires after the check has been applied, so a count of 101 means this item
             // pushed it over. Unchecking it raises ItemChecked again, with a count of 100, and
-            // that second call notifies CheckToken of the uncheck.
+            // that second call notifies m_eventProcessAlertProfile of the uncheck.
             if (m_ListViewCreatePortfolio.CheckedItems.Count > 100)
             {
                 CTopMostMessageBox.Show("Maximum Limit for Enabled Records Exceeded", "Alerts Portfolio", 
@@ -227,10 +227,10 @@ namespace TickerPlant_UI
                 return;
             }
 
-            // Items with an empty Name are not reported to CheckToken, though Save is still
+            // Items with an empty Name are not reported to m_eventProcessAlertProfile, though Save is still
             // enabled for them.
-            if (CheckToken != null && e.Item.Name != "")
-                CheckToken.Invoke(e.Item.Name, e.Item.Checked);
+            if (m_eventProcessAlertProfile != null && e.Item.Name != "")
+                m_eventProcessAlertProfile.Invoke(e.Item.Name, e.Item.Checked);
             m_BtnSave.Enabled = true;
 
         }
@@ -284,7 +284,7 @@ namespace TickerPlant_UI
                     m_ComboExpiryDates.Items.Clear();
                     ArrayList l_ArrExpDates = new ArrayList();
                     // FillPortfolioInfo is called twice when expiry dates are enabled: once to
-                    // build the info for the expiry callback, and again before FillSection.
+                    // build the info for the expiry callback, and again before m_eventProfileSearch.
                     if (-1 == FillPortfolioInfo(l_objLorvaDexPortFolioInfo))
                     {
                         m_ListViewPortfolio.Items.Clear();
@@ -295,8 +295,8 @@ namespace TickerPlant_UI
                         return;
                     }
 
-                    if (CUIExpiryDate != null)
-                        CUIExpiryDate.Invoke(l_objLorvaDexPortFolioInfo, m_TxtBoxSymbol.Text, ref l_ArrExpDates);
+                    if (m_eventGetExpiry != null)
+                        m_eventGetExpiry.Invoke(l_objLorvaDexPortFolioInfo, m_TxtBoxSymbol.Text, ref l_ArrExpDates);
                     if (l_ArrExpDates.Count > 0)
                     {
                         FillExpiryDate(m_ComboExchange.Text, l_ArrExpDates);
@@ -311,12 +311,12 @@ namespace TickerPlant_UI
                         (short)LogMode.ERROR);
                     return;
                 }
-                if (FillSection != null)
+                if (m_eventProfileSearch != null)
                 {
-                    // ViewType is set before FillSection is invoked, presumably so the callback
+                    // ViewType is set before m_eventProfileSearch is invoked, presumably so the callback
                     // can read it.
                     ViewType = "Search";
-                    FillSection.Invoke(l_objLorvaDexPortFolioInfo, e);
+                    m_eventProfileSearch.Invoke(l_objLorvaDexPortFolioInfo, e);
                 }
             }
         }
@@ -349,8 +349,8 @@ namespace TickerPlant_UI
                         return;
                     }
 
-                    if (CUIExpiryDate != null)
-                        CUIExpiryDate.Invoke(l_objLorvaDexPortFolioInfo, m_TxtBoxSymbol.Text, ref l_ArrExpDates);
+                    if (m_eventGetExpiry != null)
+                        m_eventGetExpiry.Invoke(l_objLorvaDexPortFolioInfo, m_TxtBoxSymbol.Text, ref l_ArrExpDates);
                     if (l_ArrExpDates.Count > 0)
                     {
                         FillExpiryDate(m_ComboExchange.Text, l_ArrExpDates);
@@ -365,10 +365,10 @@ namespace TickerPlant_UI
                         (short)LogMode.ERROR);
                     return;
                 }
-                if (FillSection != null)
+                if (m_eventProfileSearch != null)
                 {
                     ViewType = "Search";
-                    FillSection.Invoke(l_objLorvaDexPortFolioInfo, e);
+                    m_eventProfileSearch.Invoke(l_objLorvaDexPortFolioInfo, e);
                 }
             }
         }
@@ -431,8 +431,8 @@ namespace TickerPlant_UI
                                     "FillPortfolioInfo() Failed.", (short)LogMode.ERROR);
                                 return;
                             }
-                            if (CUIExpiryDate != null)
-                                CUIExpiryDate.Invoke(m_objLorvaDexPortFolioInfo, m_TxtBoxSymbol.Text, ref l_ArrExpDates);
+                            if (m_eventGetExpiry != null)
+                                m_eventGetExpiry.Invoke(m_objLorvaDexPortFolioInfo, m_TxtBoxSymbol.Text, ref l_ArrExpDates);
 
                             if (l_ArrExpDates.Count > 0)
                             {
@@ -483,8 +483,8 @@ namespace TickerPlant_UI
                                     "FillPortfolioInfo() Failed.", (short)LogMode.ERROR);
                                 return;
                             }
-                            if (CUIExpiryDate != null)
-                                CUIExpiryDate.Invoke(m_objLorvaDexPortFolioInfo, m_TxtBoxSymbol.Text, ref l_ArrExpDates);
+                            if (m_eventGetExpiry != null)
+                                m_eventGetExpiry.Invoke(m_objLorvaDexPortFolioInfo, m_TxtBoxSymbol.Text, ref l_ArrExpDates);
 
                             if (l_ArrExpDates.Count > 0)
                             {
@@ -515,11 +515,11 @@ namespace TickerPlant_UI
             switch (f_strSegment)
             {
                 case "BSE":
-                    if (UIGetBSSelectedIndices != null)
+                    if (m_eventGetGarnoTecNames != null)
                     {
                         m_ComboIndex.Items.Clear();
                         ArrayList l_ArrIndices = new ArrayList();
-                        UIGetBSSelectedIndices.Invoke(l_ArrIndices);
+                        m_eventGetGarnoTecNames.Invoke(l_ArrIndices);
                         // ArrayList.Sort uses the default comparer, so all callback entries must
                         // be mutually comparable, e.g. all strings. "ALL" is inserted after
                         // sorting so it always stays first.
@@ -530,11 +530,11 @@ namespace TickerPlant_UI
                     }
                     break;
                 case "NSE":
-                    if (UIGetNSNIIndices != null)
+                    if (m_eventGetNSEIndexNames != null)
                     {
                         m_ComboIndex.Items.Clear();
                         ArrayList l_ArrIndices = new ArrayList();
-                        UIGetNSNIIndices.Invoke(l_ArrIndices);
+                        m_eventGetNSEIndexNames.Invoke(l_ArrIndices);
                         l_ArrIndices.Sort();
                         m_ComboIndex.Items.AddRange(l_ArrIndices.ToArray());
                         m_ComboIndex.Items.Insert(0, "ALL");
@@ -542,11 +542,11 @@ namespace TickerPlant_UI
                     }
                     break;
                 case "MCX-SX":
-                    if (UIGetMXASelectedIndices != null)
+                    if (m_eventGetMCXSEIndexNames != null)
                     {
                         m_ComboIndex.Items.Clear();
                         ArrayList l_ArrIndices = new ArrayList();
-                        UIGetMXASelectedIndices.Invoke(l_ArrIndices);
+                        m_eventGetMCXSEIndexNames.Invoke(l_ArrIndices);
                         l_ArrIndices.Sort();
                         m_ComboIndex.Items.AddRange(l_ArrIndices.ToArray());
                         m_ComboIndex.Items.Insert(0, "ALL");
@@ -554,11 +554,11 @@ namespace TickerPlant_UI
                     }
                     break;
                 case "FIMMDA":
-                    if (UIGetFIQUSelectedIndices != null)
+                    if (m_eventGetFIMMDAIndexNames != null)
                     {
                         m_ComboIndex.Items.Clear();
                         ArrayList l_ArrIndices = new ArrayList();
-                        UIGetFIQUSelectedIndices.Invoke(l_ArrIndices);
+                        m_eventGetFIMMDAIndexNames.Invoke(l_ArrIndices);
                         l_ArrIndices.Sort();
                         m_ComboIndex.Items.AddRange(l_ArrIndices.ToArray());
                         m_ComboIndex.Items.Insert(0, "ALL");
@@ -566,11 +566,11 @@ namespace TickerPlant_UI
                     }
                     break;
                 case "FBIL":
-                    if (UIGetFBFBSelectedIndices != null)
+                    if (m_eventGetFBILIndexNames != null)
                     {
                         m_ComboIndex.Items.Clear();
                         ArrayList l_ArrIndices = new ArrayList();
-                        UIGetFBFBSelectedIndices.Invoke(l_ArrIndices);
+                        m_eventGetFBILIndexNames.Invoke(l_ArrIndices);
                         l_ArrIndices.Sort();
                         m_ComboIndex.Items.AddRange(l_ArrIndices.ToArray());
                         m_ComboIndex.Items.Insert(0, "ALL");
@@ -584,12 +584,12 @@ namespace TickerPlant_UI
 
         private short FillSectorCombo()
         {
-            if (BookSectors != null)
+            if (m_eventGetSectorName != null)
             {
                 m_ComboSector.Items.Clear();
                 Hashtable l_hashSectors = new Hashtable();
                 ArrayList l_ArrSectors = new ArrayList();
-                BookSectors.Invoke(ref l_hashSectors);
+                m_eventGetSectorName.Invoke(ref l_hashSectors);
                 // Only the hashtable values (sector names) are shown; the keys are dropped.
                 ICollection l_ArrSectorNamesNames = l_hashSectors.Values;
                 l_ArrSectors.AddRange(l_ArrSectorNamesNames);
@@ -604,10 +604,10 @@ namespace TickerPlant_UI
 
         private short CheckBSEGroupSeries()
         {
-            if (UIGetBSGroups != null)
+            if (m_eventGetBSEGroupSeries != null)
             {
                 ArrayList l_ArrSeries = new ArrayList();
-                UIGetBSGroups.Invoke(ref l_ArrSeries);
+                m_eventGetBSEGroupSeries.Invoke(ref l_ArrSeries);
                 // Sorting does not affect Contains; the lookup is a case-sensitive exact match
                 // against the trimmed text. An empty entry is always accepted.
                 l_ArrSeries.Sort();
@@ -622,10 +622,10 @@ namespace TickerPlant_UI
 
         private short CheckNSEEQGroupSeries()
         {
-            if (UIGetEQGroups != null)
+            if (m_eventGetNSEEQGroupSeries != null)
             {
                 ArrayList l_ArrSeries = new ArrayList();
-                UIGetEQGroups.Invoke(ref l_ArrSeries);
+                m_eventGetNSEEQGroupSeries.Invoke(ref l_ArrSeries);
                 l_ArrSeries.Sort();
                 if (m_TxtBoxGroupSeries.Text.Trim() != "" &&
                     l_ArrSeries.Contains(m_TxtBoxGroupSeries.Text.Trim()) == false)
@@ -638,10 +638,10 @@ namespace TickerPlant_UI
 
         private short CheckMCXSEEQGroupSeries()
         {
-            if (UIGetMXEQGroups != null)
+            if (m_eventGetMCXSEEQGroupSeries != null)
             {
                 ArrayList l_ArrSeries = new ArrayList();
-                UIGetMXEQGroups.Invoke(ref l_ArrSeries);
+                m_eventGetMCXSEEQGroupSeries.Invoke(ref l_ArrSeries);
                 l_ArrSeries.Sort();
                 if (m_TxtBoxGroupSeries.Text.Trim() != "" &&
                     l_ArrSeries.Contains(m_TxtBoxGroupSeries.Text.Trim()) == false)
@@ -655,10 +655,10 @@ namespace TickerPlant_UI
 
         private short CheckMCXSEDEBTGroupSeries()
         {
-            if (UIGetMXDBGroups != null)
+            if (m_eventGetMCXSEDEBTGroupSeries != null)
             {
                 ArrayList l_ArrSeries = new ArrayList();
-                UIGetMXDBGroups.Invoke(ref l_ArrSeries);
+                m_eventGetMCXSEDEBTGroupSeries.Invoke(ref l_ArrSeries);
                 l_ArrSeries.Sort();
                 if (m_TxtBoxGroupSeries.Text.Trim() != "" &&
                     l_ArrSeries.Contains(m_TxtBoxGroupSeries.Text.Trim()) == false)
@@ -717,8 +717,8 @@ namespace TickerPlant_UI
                     {
                         case 1:
                         case 2:
-                            if (UIIsBasketFilter != null)
-                                UIIsBasketFilter.Invoke(l_objLorvaDexPortFolioInfo, ref l_ArrayList);
+                            if (m_eventCCILGetSymbol != null)
+                                m_eventCCILGetSymbol.Invoke(l_objLorvaDexPortFolioInfo, ref l_ArrayList);
                             break;
                     }					
                     break;
@@ -834,8 +834,8 @@ namespace TickerPlant_UI
                     }
 
                     
-                    if (CUIExpiryDate != null)
-                        CUIExpiryDate.Invoke(l_objLorvaDexPortFolioInfo, m_TxtBoxSymbol.Text, ref l_ArrExpDates);
+                    if (m_eventGetExpiry != null)
+                        m_eventGetExpiry.Invoke(l_objLorvaDexPortFolioInfo, m_TxtBoxSymbol.Text, ref l_ArrExpDates);
                     
                     if (l_ArrExpDates.Count > 0)
                     {
@@ -874,17 +874,17 @@ namespace TickerPlant_UI
                 if (m_ComboInsuranceCompany.SelectedIndex > 0)
                 {
                     ArrayList l_ArrPolicynme = new ArrayList();
-                    // For "Mutual Fund" the policy list comes from UIGetPolicies; every other
-                    // exchange uses UIGetInsuranceCompanies. Both callbacks fill the same list.
+                    // For "Mutual Fund" the policy list comes from up; every other
+                    // exchange uses m_eventGetInsurancePolicyNames. Both callbacks fill the same list.
                     if (m_ComboExchange.Text == "Mutual Fund")
                     {
-                        if (UIGetPolicies != null)
-                            UIGetPolicies.Invoke(m_ComboInsuranceCompany.Text, ref l_ArrPolicynme);
+                        if (up != null)
+                            up.Invoke(m_ComboInsuranceCompany.Text, ref l_ArrPolicynme);
                     }
                     else
                     {
-                        if (UIGetInsuranceCompanies != null)
-                            UIGetInsuranceCompanies.Invoke(m_ComboInsuranceCompany.Text, ref l_ArrPolicynme);
+                        if (m_eventGetInsurancePolicyNames != null)
+                            m_eventGetInsurancePolicyNames.Invoke(m_ComboInsuranceCompany.Text, ref l_ArrPolicynme);
                     }
                     // When nothing is returned, no "ALL" entry is added and the policy combo stays
                     // empty.

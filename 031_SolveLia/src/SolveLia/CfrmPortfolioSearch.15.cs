@@ -21,8 +21,8 @@ namespace TickerPlant_UI
             m_ComboInsuranceCompany.Text = "";
             System.Collections.ArrayList f_objInsuranceCompanyarray = new System.Collections.ArrayList();
 
-            if (um != null)
-                um(ref f_objInsuranceCompanyarray);
+            if (m_eventGetInsuranceCompanyNames != null)
+                m_eventGetInsuranceCompanyNames(ref f_objInsuranceCompanyarray);
             // The placeholder is added only when the lookup returns rows; with none the combo
             // stays empty and SelectedIndex is left unset.
             if (f_objInsuranceCompanyarray.Count > 0)

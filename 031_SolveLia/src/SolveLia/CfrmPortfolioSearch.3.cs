@@ -93,11 +93,11 @@ namespace TickerPlant_UI
                     string expiryinDate = "";
                     int marketWatchLastTime = 0;
 
-                    // When sz is null, marketWatchLastTime stays 0. Spot rows do not use it, but
+                    // When m_eventGetTimeStamp is null, marketWatchLastTime stays 0. Spot rows do not use it, but
                     // the F&O variants then compare against 1 Jan 1980.
-                    if (sz != null)
+                    if (m_eventGetTimeStamp != null)
                     {
-                        sz(ref marketWatchLastTime);
+                        m_eventGetTimeStamp(ref marketWatchLastTime);
                     }
                     objLorvadexScripInfo = (CTickerPlantICEXScripInfo)objNode;
                     // An FTCode of 0 marks a record with no usable code. No row is added for it,
@@ -232,11 +232,11 @@ namespace TickerPlant_UI
                     int marketWatchLastTime = 0;
                     string lastTimeDate1 = "";
 
-                    // If sz is null, the cutoff date stays 1 Jan 1980, so every contract with a
+                    // If m_eventGetTimeStamp is null, the cutoff date stays 1 Jan 1980, so every contract with a
                     // later expiry passes the filter.
-                    if (sz != null)
+                    if (m_eventGetTimeStamp != null)
                     {
-                        sz(ref marketWatchLastTime);
+                        m_eventGetTimeStamp(ref marketWatchLastTime);
                     }
                     objLorvadexScripInfo = (CTickerPlantICEXScripInfo)objNode;
 
@@ -486,9 +486,9 @@ namespace TickerPlant_UI
                     double iStrikePrice = 0;
                     string sStrikePrice = "";
 
-                    if (sz != null)
+                    if (m_eventGetTimeStamp != null)
                     {
-                        sz(ref marketWatchLastTime);
+                        m_eventGetTimeStamp(ref marketWatchLastTime);
                     }
                     objLorvadexScripInfo = (CTickerPlantNCDEXScripInfo)objNode;
 

@@ -83,7 +83,7 @@ namespace TickerPlant_UI
             // adds MCX-SX F&O rows and skips any node whose FT code is zero.
             CTickerPlantMCXSEDERScripInfo lobjMCXSEDERScripInfo = new CTickerPlantMCXSEDERScripInfo();
 
-            // The expiry date is counted in seconds from this base, while the current time from sz
+            // The expiry date is counted in seconds from this base, while the current time from m_eventGetTimeStamp
             // is counted from the 1980 base set inside the loop.
             DateTime lsTime1970 = Convert.ToDateTime("01/01/1970");
             DateTime lsTime1980;
@@ -108,12 +108,12 @@ namespace TickerPlant_UI
                 // This is reset on every pass because AddSeconds below returns a new value that is
                 // stored back here. Without the reset, the times of earlier rows would add up.
                 lsTime1980 = Convert.ToDateTime("01/01/1980");
-                // ActualTime stays 0 when sz is null. The current date then falls on the 1980
+                // ActualTime stays 0 when m_eventGetTimeStamp is null. The current date then falls on the 1980
                 // base, so every expiry after it passes the filter.
                 ActualTime = 0;
-                if (sz != null)
+                if (m_eventGetTimeStamp != null)
                 {
-                    sz.Invoke(ref ActualTime);
+                    m_eventGetTimeStamp.Invoke(ref ActualTime);
                 }
                 // This is a direct cast, not "as", so a node of the wrong type throws
                 // InvalidCastException instead of being skipped.
@@ -170,7 +170,7 @@ namespace TickerPlant_UI
                     // Parsing the "dd MMM yyyy" text back depends on the current culture's month
                     // names.
                     DateTime ldate1 = Convert.ToDateTime(lsString);
-                    // The current time from sz is in seconds after the 1980 base.
+                    // The current time from m_eventGetTimeStamp is in seconds after the 1980 base.
                     lsTime1980 = lsTime1980.AddSeconds((double)ActualTime);
 
                     string ValueDate = lsTime1980.Date.ToString();

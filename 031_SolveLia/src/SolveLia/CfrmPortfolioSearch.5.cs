@@ -198,12 +198,12 @@ namespace TickerPlant_UI
                 string p_strCurrentTimeTACSixtyFour = "";
                 double p_dStrikePrice = 0;
                 int p_nCurrentTimeStamp = 0;
-                // When the delegate sz is not set, the current time stamp stays 0 and "today"
+                // When the delegate m_eventGetTimeStamp is not set, the current time stamp stays 0 and "today"
                 // becomes 01/01/1980, so every expiry on or after that date passes the filter
                 // below.
-                if (sz != null)
+                if (m_eventGetTimeStamp != null)
                 {
-                    sz(ref p_nCurrentTimeStamp);
+                    m_eventGetTimeStamp(ref p_nCurrentTimeStamp);
                 }
                 // The cast has no type check, so a node of any other type throws
                 // InvalidCastException and stops the loop.
@@ -384,9 +384,9 @@ namespace TickerPlant_UI
                     int p_nCurrentTimeStamp = 0;
                     string p_strPreCurrentDateNTime = "";
                     double p_dStrikePrice = 0;
-                    if (sz != null)
+                    if (m_eventGetTimeStamp != null)
                     {
-                        sz(ref p_nCurrentTimeStamp);
+                        m_eventGetTimeStamp(ref p_nCurrentTimeStamp);
                     }
                     p_objLorvaDexDGCXScripInfo = (CTickerPlantDGCXScripInfo)objScrip;
                     if (p_objLorvaDexDGCXScripInfo.m_objLorvaDexDGCXScripDetail.m_nFTCode != CConstants.ZERO)
@@ -595,9 +595,9 @@ namespace TickerPlant_UI
                 string p_strCurrentTimeTACSixtyFour = "";
                 double p_dStrikePrice = 0;
                 int p_nCurrentTimeStamp = 0;
-                if (sz != null)
+                if (m_eventGetTimeStamp != null)
                 {
-                    sz(ref p_nCurrentTimeStamp);
+                    m_eventGetTimeStamp(ref p_nCurrentTimeStamp);
                 }
                 // The cast has no type check, as in the SGX list, so a node of another type
                 // throws.

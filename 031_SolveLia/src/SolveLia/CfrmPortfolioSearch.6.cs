@@ -291,9 +291,9 @@ namespace TickerPlant_UI
                 double strStrikePriced = 0;
                 int lpszTimeStamp = 0;
 
-                if (sz != null)
+                if (m_eventGetTimeStamp != null)
                 {
-                    sz(ref lpszTimeStamp);
+                    m_eventGetTimeStamp(ref lpszTimeStamp);
                 }
                 scriptype = new TickerPlant_ICE.CTickerPlantICEFutureScripInfo();
                 scriptype = (TickerPlant_ICE.CTickerPlantICEFutureScripInfo)poNode1;
@@ -353,7 +353,7 @@ namespace TickerPlant_UI
                     strExpiryDate = objActualDate.ToString("dd MMM yyyy").ToUpper();
                     DateTime expiryDate = Convert.ToDateTime(strExpiryDate);
 
-                    // The timestamp comes from sz when it is set. If sz is null, the timestamp
+                    // The timestamp comes from m_eventGetTimeStamp when it is set. If m_eventGetTimeStamp is null, the timestamp
                     // stays 0, "today" becomes 01/01/1980, and no contract with a later expiry is
                     // dropped.
                     objStartDate = objStartDate.AddSeconds(lpszTimeStamp);
@@ -471,9 +471,9 @@ namespace TickerPlant_UI
                 double strStrikePriced = 0;
                 int lpszTimeStamp = 0;
 
-                if (sz != null)
+                if (m_eventGetTimeStamp != null)
                 {
-                    sz(ref lpszTimeStamp);
+                    m_eventGetTimeStamp(ref lpszTimeStamp);
                 }
                 scriptype = new TickerPlant_ICE.CTickerPlantICEFutureScripInfo();
                 scriptype = (TickerPlant_ICE.CTickerPlantICEFutureScripInfo)poNode1;
@@ -519,7 +519,7 @@ namespace TickerPlant_UI
                     strExpiryDate = objActualDate.ToString("dd MMM yyyy").ToUpper();
                     DateTime expiryDate = Convert.ToDateTime(strExpiryDate);
 
-                    // When sz is null, the timestamp of 0 means no contract dated after 01/01/1980
+                    // When m_eventGetTimeStamp is null, the timestamp of 0 means no contract dated after 01/01/1980
                     // is filtered out.
                     objStartDate = objStartDate.AddSeconds(lpszTimeStamp);
                     strDate = (objStartDate.Date).ToString();

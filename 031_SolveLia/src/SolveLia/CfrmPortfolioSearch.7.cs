@@ -102,11 +102,11 @@ namespace TickerPlant_UI
                 double l_nStrikePrice = 0;
                 Int32 l_nCurrentDate = 0;
                 string l_strCurExpDate = "";
-                // When sz is null, l_nCurrentDate stays 0, so "today" becomes 01/01/1980 and every
+                // When m_eventGetTimeStamp is null, l_nCurrentDate stays 0, so "today" becomes 01/01/1980 and every
                 // dated contract passes the expiry test below.
-                if (sz != null)
+                if (m_eventGetTimeStamp != null)
                 {
-                    sz(ref l_nCurrentDate);
+                    m_eventGetTimeStamp(ref l_nCurrentDate);
                 }
 
                 l_obj_ICEEUROPEFutureScripInfo = (CTickerPlantICEFutureScripInfo)l_obj_ICEEUROPEFAOScripInfo;
@@ -281,10 +281,10 @@ namespace TickerPlant_UI
                 double l_nStrikePrice = 0;
                 Int32 l_nCurrentDate = 0;
                 string l_strCurExpDate = "";
-                // When sz is null, today becomes 01/01/1980 and no dated contract is filtered out.
-                if (sz != null)
+                // When m_eventGetTimeStamp is null, today becomes 01/01/1980 and no dated contract is filtered out.
+                if (m_eventGetTimeStamp != null)
                 {
-                    sz(ref l_nCurrentDate);
+                    m_eventGetTimeStamp(ref l_nCurrentDate);
                 }
 
                 l_obj_ICEEUROPEFutureScripInfo = (CTickerPlantICEFutureScripInfo)l_obj_ICEEUROPECommodityScripInfo;
@@ -442,10 +442,10 @@ namespace TickerPlant_UI
                 string l_strSeriesId = "";
                 string l_strSeriesType = "";
                 string l_strSeriesEpiry = "";
-                // When sz is null, today becomes 01/01/1980 and every dated contract is kept.
-                if (sz != null)
+                // When m_eventGetTimeStamp is null, today becomes 01/01/1980 and every dated contract is kept.
+                if (m_eventGetTimeStamp != null)
                 {
-                    sz(ref l_nCurrentDate);
+                    m_eventGetTimeStamp(ref l_nCurrentDate);
                 }
 
                 l_obj_NMCEScripInfoDetail = (CTickerPlantNMCEScripInfo)l_obj_NMCEScripInfo;
@@ -606,10 +606,10 @@ namespace TickerPlant_UI
                 double l_nStrikePrice = 0;
                 Int32 l_nCurrentDate = 0;
                 string l_strCurExpDate = "";
-                // When sz is null, today becomes 01/01/1980.
-                if (sz != null)
+                // When m_eventGetTimeStamp is null, today becomes 01/01/1980.
+                if (m_eventGetTimeStamp != null)
                 {
-                    sz(ref l_nCurrentDate);
+                    m_eventGetTimeStamp(ref l_nCurrentDate);
                 }
 
                 l_obj_NMCEScripInfoDetail = (CTickerPlantNMCEScripInfo)l_obj_NMCEScripInfo;

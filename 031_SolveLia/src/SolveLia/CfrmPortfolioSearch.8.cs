@@ -56,9 +56,9 @@ namespace TickerPlant_UI
 
                     // Without a delegate timeStamp stays 0, server time becomes 1 Jan 1980, and
                     // every contract with a later expiry passes the expiry filter.
-                    if (sz != null)
+                    if (m_eventGetTimeStamp != null)
                     {
-                        sz(ref timeStamp);
+                        m_eventGetTimeStamp(ref timeStamp);
                     }
 
                     l_objLorvaDexSMXScrip = (TickerPlant_SMX.CTickerPlantSMXScripInfo)r_Object;
@@ -258,7 +258,7 @@ namespace TickerPlant_UI
                 if (r_Object.GetType() == l_objLorvaDexGBOTScrip.GetType())
                 {
                     // Expiry and server time both count seconds from 1 Jan 1980 here too, and when
-                    // sz is null the server date stays 1 Jan 1980.
+                    // m_eventGetTimeStamp is null the server date stays 1 Jan 1980.
                     DateTime l_objReferenceDate = new DateTime(1980, 1, 1);
                     DateTime l_objServerTime = new DateTime(1980, 1, 1);
                     string l_strContractDate = "";
@@ -266,9 +266,9 @@ namespace TickerPlant_UI
                     string l_timeStampstr = "";
                     double l_nStrikePrice = 0;
 
-                    if (sz != null)
+                    if (m_eventGetTimeStamp != null)
                     {
-                        sz(ref timeStamp);
+                        m_eventGetTimeStamp(ref timeStamp);
                     }
 
                     l_objLorvaDexGBOTScrip = (TickerPlant_GBOT.CTickerPlantGBOTScripInfo)r_Object;

@@ -109,11 +109,11 @@ namespace TickerPlant_UI
                 Int32 nTime = 0;
                 String lastTradedate = "";
                 Int32 loopcounter;
-                // sz, when set, fills nTime with seconds counted from 01/01/1980; with no handler
+                // m_eventGetTimeStamp, when set, fills nTime with seconds counted from 01/01/1980; with no handler
                 // nTime stays 0 and the cutoff becomes 01/01/1980 itself.
-                if (sz != null)
+                if (m_eventGetTimeStamp != null)
                 {
-                    sz(ref nTime);
+                    m_eventGetTimeStamp(ref nTime);
                 }
 
                 DCEFAOSecurityInfo = (CTickerPlantDCEScripInfo)objNode;
@@ -433,9 +433,9 @@ namespace TickerPlant_UI
                 // nTime is reset every pass so a missing handler never leaves a previous value
                 // behind, although this method does not use it further.
                 nTime = 0;
-                if (sz != null)
+                if (m_eventGetTimeStamp != null)
                 {
-                    sz(ref nTime);
+                    m_eventGetTimeStamp(ref nTime);
                 }
                 if (objNode.GetType() == CSEEQSecurityInfo.GetType())
                 {

@@ -17,6 +17,19 @@ namespace TickerPlant_UI
     {
         #region Public Declarations
 
+        // The delegate fields behind the events below (their add/remove forward here).
+        private m_objGetMFCompanyNames uo;
+        private m_objGetMFSchemeNames up;
+        private m_objGetTullettCountry uq;
+        private m_objGetTullettProductCode ur;
+        private m_objGetTullettInstrCodeDescr us;
+        private m_objGetTullettLongDescription ut;
+        private m_objGetECOINDCountry uu;
+        private m_objGetFrequencyName uv;
+        private m_objGetECOINDEventName uw;
+        private m_objGetECOINDIndicator ux;
+        private m_objGetECOINDIndiaFrequencyName uy;
+
         /// <summary>
         /// Company Name Selected Event
         /// </summary>
@@ -306,9 +319,9 @@ namespace TickerPlant_UI
                 m_ComboBookIndicator.Enabled = false;
             }
             // Listeners are notified only if any are attached.
-            if (sw != null)
+            if (m_eventProcessMenutItemWindow != null)
             {
-                sw(true);
+                m_eventProcessMenutItemWindow(true);
             }
             String m_strSelectedExchange = "";
             String m_strSelectedInstrument = "";

@@ -88,9 +88,9 @@ namespace TickerPlant_UI
 		#endregion FillComboBox
 		private void CfrmPortfolioSearch_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
 		{
-			if (DeactivateEvent != null)
+			if (m_delProcessMenuItemWindow != null)
 			{
-				DeactivateEvent(false);
+				m_delProcessMenuItemWindow(false);
 			}
 		}
 		#region Functions To Enable Or Disable Combo & TextBox
@@ -328,7 +328,7 @@ namespace TickerPlant_UI
 
 		private void CfrmPortfolioSearch_Activated(object sender, System.EventArgs e)
 		{
-			ActivateEvent(this);
+			m_delUIPictureChange(this);
 		}
 
 		private void CfrmPortfolioSearch_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
@@ -396,7 +396,7 @@ namespace TickerPlant_UI
 			// The book-trade write runs first, and its result decides whether the portfolio file
 			// is rewritten at all. Without that handler, bResult stays true and only the file is
 			// written.
-			if(BookTradesWrite!=null)
+			if(m_delCheckIntegrity!=null)
 			{				
 				Hashtable htbleChkList = new Hashtable();
 				for(int iIndex = 0; iIndex < m_ListViewCreatePortfolio.Items.Count ; iIndex++)
@@ -406,8 +406,8 @@ namespace TickerPlant_UI
 					htbleChkList.Add(m_ListViewCreatePortfolio.Items[iIndex].Name,m_ListViewCreatePortfolio.Items[iIndex].Checked);
 				}
 				//Perform the book trades write			
-				if(writeMarketWatchTrades!=null)writeMarketWatchTrades(htbleChkList,true);
-				BookTradesWrite(ref bResult);				
+				if(m_delProcessRecordData!=null)m_delProcessRecordData(htbleChkList,true);
+				m_delCheckIntegrity(ref bResult);				
 			}
 			// When the book-trade write reports failure, the existing file is left untouched. The
 			// method still returns 0, not -1.
@@ -467,7 +467,7 @@ namespace TickerPlant_UI
 				}			
 				xmlProfileDoc.Save(f_strPortfolioFilePath);				
 				//Perform applicable operation.
-				if(writeMarketWatchTrades!=null)writeMarketWatchTrades(htbleClientCheckList,false);				
+				if(m_delProcessRecordData!=null)m_delProcessRecordData(htbleClientCheckList,false);				
 			}
 			catch(Exception e)
 			{
@@ -540,9 +540,9 @@ namespace TickerPlant_UI
 			}
 			// Items with an empty Name are not reported to the alert handler, though Save is still
 			// enabled for them.
-			if(AlertRecordEnabled!=null && e.Item.Name!="")
+			if(m_delProcessAlertProfile!=null && e.Item.Name!="")
 			{
-				AlertRecordEnabled(e.Item.Name,e.Item.Checked);
+				m_delProcessAlertProfile(e.Item.Name,e.Item.Checked);
 			}
 			m_BtnSave.Enabled = true;
 		}
@@ -599,11 +599,11 @@ namespace TickerPlant_UI
 			switch(f_strSegment)
 			{
 				case "BSE":
-					if(FillGarnoTec!=null)
+					if(m_delGetGarnoTecNames!=null)
 					{
 						m_ComboIndex.Items.Clear();
 						ArrayList alstIndexList = new ArrayList();
-						FillGarnoTec(alstIndexList);
+						m_delGetGarnoTecNames(alstIndexList);
 						alstIndexList.Sort();
 						m_ComboIndex.Items.AddRange(alstIndexList.ToArray());
 						// "ALL" is inserted after sorting so it always stays first, and selecting
@@ -613,11 +613,11 @@ namespace TickerPlant_UI
 					}
 					break;
 				case "NSE":
-					if(FillNSEEQIndex!=null)
+					if(m_delGetNSEIndexNames!=null)
 					{
 						m_ComboIndex.Items.Clear();
 						ArrayList alstIndexList = new ArrayList();
-						FillNSEEQIndex(alstIndexList);
+						m_delGetNSEIndexNames(alstIndexList);
 						alstIndexList.Sort();
 						m_ComboIndex.Items.AddRange(alstIndexList.ToArray());
 						m_ComboIndex.Items.Insert(0,"ALL");
@@ -625,11 +625,11 @@ namespace TickerPlant_UI
 					}
 					break;				
 				case "MCX-SX":
-					if(FillMCXSEEQIndex!=null)
+					if(m_delGetMCXSEIndexNames!=null)
 					{
 						m_ComboIndex.Items.Clear();	
 						ArrayList alstIndexList = new ArrayList();
-						FillMCXSEEQIndex(alstIndexList);
+						m_delGetMCXSEIndexNames(alstIndexList);
 						alstIndexList.Sort();
 						m_ComboIndex.Items.AddRange(alstIndexList.ToArray());
 						m_ComboIndex.Items.Insert(0,"ALL");
@@ -642,12 +642,12 @@ namespace TickerPlant_UI
 		
 		private short FillSectorCombo()
 		{			
-			if(FillBSESector!=null)
+			if(m_delGetSectorName!=null)
 			{
 				m_ComboSector.Items.Clear();	
 				Hashtable hstblSector = new Hashtable();
 				ArrayList alstSectorList = new ArrayList();
-				FillBSESector(ref hstblSector);
+				m_delGetSectorName(ref hstblSector);
 				// Only the sector names (the hashtable values) are listed, sorted. The keys are
 				// discarded.
 				System.Collections.ICollection baseCollection = hstblSector.Values;
@@ -664,10 +664,10 @@ namespace TickerPlant_UI
 		#region CheckGroupSeries
 		private short CheckBSEGroupSeries()
 		{
-			if(CheckBSEGroupSeriesValidity!=null)
+			if(m_delGetBSEGroupSeries!=null)
 			{
 				ArrayList alstTempGroupSeries = new ArrayList();
-				CheckBSEGroupSeriesValidity(ref alstTempGroupSeries);
+				m_delGetBSEGroupSeries(ref alstTempGroupSeries);
 				alstTempGroupSeries.Sort();
 				// An empty group/series passes; only a non-empty value missing from the valid list
 				// returns -1. The comparison is exact after trimming, so case must match.
@@ -678,10 +678,10 @@ namespace TickerPlant_UI
 		}
 		private short CheckNSEEQGroupSeries()
 		{
-			if(CheckNSEEQGrpSeriesValidity!=null)
+			if(m_delGetNSEEQGroupSeries!=null)
 			{
 				ArrayList alstTempGroupSeries = new ArrayList();
-				CheckNSEEQGrpSeriesValidity(ref alstTempGroupSeries);
+				m_delGetNSEEQGroupSeries(ref alstTempGroupSeries);
 				alstTempGroupSeries.Sort();
 				if(!m_TxtBoxGroupSeries.Text.Trim().Equals("")&&!alstTempGroupSeries.Contains(m_TxtBoxGroupSeries.Text.Trim()))
 					return -1;
@@ -690,10 +690,10 @@ namespace TickerPlant_UI
 		}
 		private short CheckMCXSEEQGroupSeries()
 		{
-			if(CheckMCXSEEQGrpSeriesValidity!=null)
+			if(m_delGetMCXSEEQGroupSeries!=null)
 			{
 				ArrayList alstTempGroupSeries = new ArrayList();
-				CheckMCXSEEQGrpSeriesValidity(ref alstTempGroupSeries);
+				m_delGetMCXSEEQGroupSeries(ref alstTempGroupSeries);
 				alstTempGroupSeries.Sort();
 				if(!m_TxtBoxGroupSeries.Text.Trim().Equals("")&&!alstTempGroupSeries.Contains(m_TxtBoxGroupSeries.Text.Trim()))
 					return -1;

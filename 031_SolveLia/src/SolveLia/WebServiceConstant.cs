@@ -34,7 +34,14 @@ namespace TickerPlant_UI
         /// No file gives the CCIL segments: the number each name carries.
         /// </summary>
         public enum Exchange { EXCHANGE_BSE = 3, EXCHANGE_NSE = 4, EXCHANGE_CCIL = 24, EXCHANGE_FIMMDA = 26, EXCHANGE_TULLETT = 41 }
-        public enum Segment { NSE = 4 }
+        public enum Segment { NSE = 4, NSECM = 4 }
+        // The composite share portfolio's (FrmCompSharePortfolio) exchanges: the segment id that leads a row's key
+        // (BSE 3, NSE 4, MCX-SX 34, as its FillPortfolioInfo sets them), and its log flags (the UI log, 3).
+        public enum Exchangeid { BCR = 3, NCR = 4, Metro = 34 }
+        public enum enuErrorLogCode { CT_ERROR_LOG_SYSTEM_ERROR = 3, CT_ERROR_LOG_LOGIC_ERROR = 3 }
+        // The rollover report's fixed request instrument (CFrmRolloverReport): no file gives FOREX; NSE's derivatives
+        // instrument 2, the one rollovers are of.
+        public enum Instrument { FOREX = 2 }
         public enum NSE_Segment { INSTRUMENTTYPE_FUTIDX = 2, INSTRUMENTTYPE_FUTSTK = 2, INSTRUMENTTYPE_OPTIDX = 2, INSTRUMENTTYPE_OPTSTK = 2 }
         public enum eInstrumentType { INSTRUMENTTYPE_FUTIDX = 2 }
         public enum CCIL_Segment { SEGMENTID_T_BILLS_51 = 51, SEGMENTID_G_SEC_174 = 174, SEGMENTID_G_SEC_260 = 260, SEGMENTID_SDL_181 = 181, SEGMENTID_T_BILLS_204 = 204 }
@@ -76,6 +83,22 @@ namespace TickerPlant_UI
         /// Report type of a FEDAI report request (the fldReportType filter): today's rates, or those of a past date.
         /// </summary>
         public enum ReportType { FEDAI_REPORT = 1, FEDAI_REPORT_HISTORICAL = 2 }
+        /// <summary>
+        /// Second argument of the option strategy's export check: the Excel export action (5, as Privilege.EXPORT_EXCEL).
+        /// </summary>
+        public enum FEATURES_ID { IdExportExcel = 5 }
+        /// <summary>
+        /// Tags of the option strategy request's "|tag=value|" filter: the symbol, expiry, instrument and P/L ratio,
+        /// as the strategy details window writes them (1054, 1050, 1056, 1217: FilterCriteria's exchange symbol,
+        /// expiry date, instrument and strategy percent).
+        /// </summary>
+        public enum MessageIdentifier
+        {
+            MSG_ID_SSCRIPNAME = (int)FilterCriteria.TERMINAL_TIMES_SALES_EXCHANGE_SYMBOL,
+            MSG_ID_EXPIRYDATE = (int)FilterCriteria.TERMINAL_TIMES_SALES_EXPIRY_DATE,
+            MSG_ID_INSTRUMENTTYPE = (int)FilterCriteria.TERMINAL_TIMES_SALES_INSTRUMENT,
+            MSG_ID_OPSTRATEGY_PLRATIO = (int)FilterCriteria.TERMINAL_STRATEGY_PERCENT_Z
+        }
         /// <summary>
         /// Keys for the filter parameters a request can carry. Every member has an explicit value,
         /// so declaration order does not matter, but the numbers are what the service sees.

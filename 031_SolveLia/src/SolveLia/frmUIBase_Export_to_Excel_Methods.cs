@@ -469,6 +469,21 @@ namespace TickerPlant_UI
             {
             }
         }
+
+        /// <summary>
+        /// Exports one table (the intraday history's and the RBI report's web-service results) to its own sheet
+        /// through OpenExcel(DataSet, ...): a copy of the table goes in, since the table may belong to the
+        /// caller's data set.
+        /// </summary>
+        public void SetExcelDataForProcess(DataTable f_objDataTableToExport, string f_strExcelTitle, string f_strHeader)
+        {
+            m_strFormName = this.Text;
+            using (DataSet l_objDataSet = new DataSet())
+            {
+                l_objDataSet.Tables.Add(f_objDataTableToExport.Copy());
+                OpenExcel(l_objDataSet, f_strExcelTitle, f_strHeader);
+            }
+        }
         #endregion
         /// <summary>
         /// Get Excel worksheet object

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using FennoRel;
+using TickerPlant_Common;
 
 namespace TickerPlant_UI
 {
@@ -302,9 +303,9 @@ namespace TickerPlant_UI
         private void m_BtnOK_Click(object sender, System.EventArgs e)
         {
 
-            // When hl is null, OK does nothing at all: no configuration string is stored and
+            // When m_ConfigurationFieldsProcessHandler is null, OK does nothing at all: no configuration string is stored and
             // nothing is reported.
-            if (null != hl)
+            if (null != m_ConfigurationFieldsProcessHandler)
             {
                 // The first checked button in this chain wins. If no button is checked,
                 // m_strSelectedConfiguration keeps whatever value it had before OK was pressed.
@@ -396,7 +397,7 @@ namespace TickerPlant_UI
                 }
                 // The column info and the attribute object are passed along with the
                 // configuration, even when the configuration has been cleared.
-                hl.Invoke(this, objColumnInfo, m_objArbitrageWatchAttribute, m_strSelectedConfiguration);
+                m_ConfigurationFieldsProcessHandler.Invoke(this, objColumnInfo, m_objArbitrageWatchAttribute, m_strSelectedConfiguration);
             }
         }
     }

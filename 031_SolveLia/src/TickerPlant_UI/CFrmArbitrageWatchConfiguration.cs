@@ -19,15 +19,16 @@ namespace TickerPlant_UI
         private bool m_bUSDINRCOMPPrivilege = true;
 
         // another form of the delegate of TickerPlant_UI/CFrmArbitrageWatchConfiguration.3.cs, the one 046 subscribes with: public delegate void m_objConfigurationFieldsProcess(string[] f_arrNewConfiguration, CColumnInfo m_objColumnInfo);
+        private m_objConfigurationFieldsProcess m_ConfigurationFieldsProcessHandler;
         public event m_objConfigurationFieldsProcess m_eventConfigurationFieldsProcess
         {
             add
             {
-                hl += value;
+                m_ConfigurationFieldsProcessHandler += value;
             }
             remove
             {
-                hl -= value;
+                m_ConfigurationFieldsProcessHandler -= value;
             }
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
+using TickerPlant_Common;
 
 namespace TickerPlant_UI
 {

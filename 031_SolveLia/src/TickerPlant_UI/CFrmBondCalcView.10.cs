@@ -425,7 +425,7 @@ namespace TickerPlant_UI
                                     // The Excel-based routine is chosen when an Excel ProgID is
                                     // registered on the machine; otherwise the built-in routine is
                                     // used.
-                                    officeType = Type.GetTypeFromProgID("Excel.Application");
+                                    officeType = CUIFunctions.GetExcelApplicationType();
                                     if (officeType != null)
                                     {
                                         m_objThreadCallback = CalculationForFixRateBulletBondForExcel;

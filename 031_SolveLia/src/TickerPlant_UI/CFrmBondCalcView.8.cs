@@ -674,7 +674,7 @@ namespace TickerPlant_UI
                                     // ProgID is registered on the machine; otherwise the
                                     // in-process routine is used. The lookup runs again for every
                                     // matching row.
-                                    officeType = Type.GetTypeFromProgID("Excel.Application");
+                                    officeType = CUIFunctions.GetExcelApplicationType();
                                     if (officeType != null)
                                     {
                                         m_objThreadCallback = new ThreadCallback(CalculationForFixRateBulletBondForExcel);

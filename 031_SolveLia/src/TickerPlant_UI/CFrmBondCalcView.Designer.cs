@@ -269,6 +269,10 @@ namespace TickerPlant_UI
             this.m_CheckBoxAutoUpdate.Text = "Auto Update";
             this.m_CheckBoxAutoUpdate.Location = new Point(430, 336);
             this.m_CheckBoxAutoUpdate.Size = new Size(100, 20);
+            // On at opening, as the calculator's designer has it: the bond a window opens on is valued from the feed.
+            this.m_CheckBoxAutoUpdate.Checked = true;
+            this.m_TPTextBoxLTP.Enabled = false;
+            this.m_TPtextBoxYTMValue.Enabled = false;
             this.m_CheckBoxAutoUpdate.CheckedChanged += new System.EventHandler(this.m_CheckBoxAutoUpdate_CheckedChanged);
             this.Controls.Add(this.m_CheckBoxAutoUpdate);
             this.button1.Visible = false;

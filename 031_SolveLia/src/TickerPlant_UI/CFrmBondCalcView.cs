@@ -751,6 +751,8 @@ namespace TickerPlant_UI
                     // newly built row.
                     m_objDataTable.Rows.Clear();
                     m_objDataTable.Rows.InsertAt(l_objDataRow, 0);
+                    // The new row is row 0, the number the calculation and its completion look for.
+                    l_nRow = 0;
                 }
 
                 DataTable l_dataTableTemp = new DataTable();

@@ -423,7 +423,7 @@ namespace TickerPlant_UI
                                     // The Excel ProgID is looked up on every update. When it is
                                     // registered, the Excel-backed calculation is used; otherwise
                                     // the built-in one.
-                                    officeType = Type.GetTypeFromProgID("Excel.Application");
+                                    officeType = CUIFunctions.GetExcelApplicationType();
 
                                     if (officeType != null)
                                         m_objThreadCallback = new ThreadCallback(CalculationForFixRateBulletBondForExcel);

@@ -434,7 +434,7 @@ namespace TickerPlant_UI
 
                 // Excel automation is started only when the Excel ProgID is registered. Without
                 // Excel, m_objExcelApplication stays unset, so any code that uses it has to allow for that.
-                officeType = Type.GetTypeFromProgID("Excel.Application");
+                officeType = CUIFunctions.GetExcelApplicationType();
                 if (officeType != null)
                 {
                     this.m_objExcelApplication = new Excel.ApplicationClass();

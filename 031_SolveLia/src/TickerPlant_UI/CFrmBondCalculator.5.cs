@@ -174,7 +174,7 @@ namespace TickerPlant_UI
 
                             // GetTypeFromProgID returns null when Excel is not registered on the
                             // machine. In that case the non-Excel fixed-rate calculation is used.
-                            officeType = System.Type.GetTypeFromProgID("Excel.Application");
+                            officeType = CUIFunctions.GetExcelApplicationType();
                             if (officeType != null)
                             {
                                 m_objThreadCallback = new ThreadCallback(CalculationForFixRateBulletBondForExcel);
@@ -272,7 +272,7 @@ namespace TickerPlant_UI
                     //if type is Fixed Coupon + Bullet,Floating+Bullet,Fixed+Perp then buallet for bond
                     else if (m_strCouponType + ' ' + m_strRedemptionType == "FIXED BULLET" || m_strCouponType + ' ' + m_strRedemptionType == "FIXED PERP" || m_strCouponType + ' ' + m_strRedemptionType == "FLOATING BULLET")
                     {
-                        officeType = System.Type.GetTypeFromProgID("Excel.Application");
+                        officeType = CUIFunctions.GetExcelApplicationType();
                         if (officeType != null)
                         {
                             m_objThreadCallback = new ThreadCallback(CalculationForFixRateBulletBondForExcel);

@@ -90,7 +90,7 @@ namespace TickerPlant_UI
                                             // the delegate maps this symbol's expiry to one of
                                             // those filter values; if that value is not among the
                                             // selected filters, the row is dropped.
-                                            if (!(m_ArrReqFilterList.Contains(m_delGetEventExpiryListForNearNextFar(System.Text.Encoding.ASCII.GetString(objTickerPlantEventTrackerFAO.m_btSymbol).Trim('\0').Trim(), (int)ESegment.NSECM, nExpiryDate))))
+                                            if (!(m_ArrReqFilterList.Contains(GetEventExpiryListForNearNextFar(System.Text.Encoding.ASCII.GetString(objTickerPlantEventTrackerFAO.m_btSymbol).Trim('\0').Trim(), (int)ESegment.NSECM, nExpiryDate))))
                                                 return 0;
                                         }
                                     }
@@ -151,7 +151,7 @@ namespace TickerPlant_UI
                                     {
                                         if ((!m_ArrReqFilterList.Contains((int)MCXEXPIRIES.MCX_COMPLETEEXPIRYSERIES)) && (nStrikePrice == 0))
                                         {
-                                            if (!(m_ArrReqFilterList.Contains(m_delGetEventExpiryListForNearNextFar(System.Text.Encoding.ASCII.GetString(objTickerPlantEventTrackerFAO.m_btSymbol).Trim('\0').Trim(), (int)ESegment.MCXCOMM, nExpiryDate))))
+                                            if (!(m_ArrReqFilterList.Contains(GetEventExpiryListForNearNextFar(System.Text.Encoding.ASCII.GetString(objTickerPlantEventTrackerFAO.m_btSymbol).Trim('\0').Trim(), (int)ESegment.MCXCOMM, nExpiryDate))))
                                                 return 0;
                                         }
                                     }
@@ -200,7 +200,7 @@ namespace TickerPlant_UI
                                         {
                                             if ((!m_ArrReqFilterList.Contains((int)ENSECMEXPIRIES.ENSECM_COMPLETEEXPIRYSERIES)) && (nStrikePrice == 0))
                                             {
-                                                if (!(m_ArrReqFilterList.Contains(m_delGetEventExpiryListForNearNextFar(System.Text.Encoding.ASCII.GetString(objTickerPlantEventTrackerFAO.m_btSymbol).Trim('\0').Trim(), (int)ESegment.NCDEXCOMM, nExpiryDate))))
+                                                if (!(m_ArrReqFilterList.Contains(GetEventExpiryListForNearNextFar(System.Text.Encoding.ASCII.GetString(objTickerPlantEventTrackerFAO.m_btSymbol).Trim('\0').Trim(), (int)ESegment.NCDEXCOMM, nExpiryDate))))
                                                     return 0;
                                             }
                                         }
@@ -292,7 +292,7 @@ namespace TickerPlant_UI
                                     {
                                         if ((!m_ArrReqFilterList.Contains((int)ENSECMEXPIRIES.ENSECM_COMPLETEEXPIRYSERIES)) && (nStrikePrice == 0))
                                         {
-                                            if (!(m_ArrReqFilterList.Contains(m_delGetEventExpiryListForNearNextFar(System.Text.Encoding.ASCII.GetString(objTickerPlantEventTrackerFAO.m_btSymbol).Trim('\0').Trim(), (int)ESegment.MCXSXCUR, nExpiryDate))))
+                                            if (!(m_ArrReqFilterList.Contains(GetEventExpiryListForNearNextFar(System.Text.Encoding.ASCII.GetString(objTickerPlantEventTrackerFAO.m_btSymbol).Trim('\0').Trim(), (int)ESegment.MCXSXCUR, nExpiryDate))))
                                                 return 0;
                                         }
                                     }

@@ -269,12 +269,12 @@ namespace TickerPlant_UI
                 if (this.m_ToolStripMenuItemHeader.Checked)
                 {
                     m_PanelHeader.Visible = true;
-                    f_header = true;
+                    m_bIsHeaderVisible = true;
                 }
                 else
                 {
                     m_PanelHeader.Visible = false;
-                    f_header = false;
+                    m_bIsHeaderVisible = false;
                 }
             }
             catch (Exception f_Ex)

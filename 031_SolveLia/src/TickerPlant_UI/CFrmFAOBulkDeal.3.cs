@@ -404,7 +404,7 @@ namespace TickerPlant_UI
                         // The expiry filter does not apply to segment 0 or segment 34. For every
                         // other segment the outer if controls the whole if/else chain below,
                         // because the inner if has no braces.
-                        if (f_objGeneralMessage.m_objLorvaDexMsgHeader.m_nSegmentId != 0 && f_objGeneralMessage.m_objLorvaDexMsgHeader.m_nSegmentId != 34)
+                        if (f_objGeneralMessage.GetSegmentId() != 0 && f_objGeneralMessage.GetSegmentId() != 34)
                             if (!m_ArrReqFilterList.Contains((int)eExpiryType.FUTURE) && nStrikePrice != 0)
                             {
                                 return 0;
@@ -419,7 +419,7 @@ namespace TickerPlant_UI
                                 {
                                     if (!m_ArrReqFilterList.Contains((int)eExpiryType.DERIVATIVE) && nStrikePrice == 0)
                                     {
-                                        if (!m_ArrReqFilterList.Contains(m_delGetExpiryListForNearNextFar(Encoding.ASCII.GetString(objBlockDealInfo.m_btSymbol).Trim('\0').Trim(), objBlockDealInfo.m_objTickerPlantMsgHeader.m_nSegmentId, nExpiryDate)))
+                                        if (!m_ArrReqFilterList.Contains(GetEventExpiryListForNearNextFar(Encoding.ASCII.GetString(objBlockDealInfo.m_btSymbol).Trim('\0').Trim(), objBlockDealInfo.m_objTickerPlantMsgHeader.m_nSegmentId, nExpiryDate)))
                                         {
                                             return 0;
                                         }

@@ -562,17 +562,18 @@ namespace TickerPlant_UI
             {
                 SendEventDelBCastRequestEvnt.Invoke((int)TPINFOFEED_MSG_TYPES.TI_CONTRACT_MSG, (int)FUNCTION_CALL.TP_SUBSCRIBE, 1);
             }
+            // Each exchange releases the segment and instrument FormAndProcessRequest subscribed it with.
             if (m_objHashRequest.ContainsKey((int)eExchange.eMCX_SX_F))
-            {
-                SendEventDelBCastRequestEvnt.Invoke(35, (int)FUNCTION_CALL.TP_SUBSCRIBE, 1);
-            }
-            if (m_objHashRequest.ContainsKey((int)eExchange.eMCX_SX_CDS))
             {
                 SendEventDelBCastRequestEvnt.Invoke((int)TPINFOFEED_MSG_TYPES.TI_EXCHANGE_MSG, 4, 1);
             }
-            if (m_objHashRequest.ContainsKey((int)eExchange.eNSE_CURRENCY))
+            if (m_objHashRequest.ContainsKey((int)eExchange.eMCX_SX_CDS))
             {
                 SendEventDelBCastRequestEvnt.Invoke((int)TPINFOFEED_MSG_TYPES.TI_EXCHANGE_MSG, (int)FUNCTION_CALL.TP_SUBSCRIBE, 1);
+            }
+            if (m_objHashRequest.ContainsKey((int)eExchange.eNSE_CURRENCY))
+            {
+                SendEventDelBCastRequestEvnt.Invoke(35, (int)FUNCTION_CALL.TP_SUBSCRIBE, 1);
             }
         }
         /// <summary>

@@ -31,7 +31,7 @@ using System.Collections.Generic;
 
 namespace TickerPlant_UI
 {
-    public class CFrmFAOPivotPointReport : frmUIBaseAsync
+    public partial class CFrmFAOPivotPointReport : frmUIBaseAsync
     {
         #region CONSTANTS
 
@@ -468,7 +468,7 @@ namespace TickerPlant_UI
                 this.m_TPComboBoxPortfolio.Items.Add(TERMINAL_PIVOT_POINT_SELECT);
                 this.m_TPComboBoxPortfolio.SelectedIndex = 0;
                 
-                m_ToolStripMenuItemHeader.Checked = ac;
+                m_ToolStripMenuItemHeader.Checked = m_bIsHeaderVisible;
                 m_ToolStripMenuItemTitle.Checked = m_bIsTitileVisible;
                 m_ToolStripMenuItemFloat.Checked = m_bIsFloatWindow;
                 SetScrollBars(ScrollBars);
@@ -1235,12 +1235,12 @@ namespace TickerPlant_UI
                 if (m_ToolStripMenuItemHeader.Checked)
                 {
                     m_PanelHeader.Visible = true;
-                    ac = true;
+                    m_bIsHeaderVisible = true;
                 }
                 else
                 {
                     m_PanelHeader.Visible = false;
-                    ac = false;
+                    m_bIsHeaderVisible = false;
                 }
             }
             catch (Exception objException)

@@ -30,6 +30,7 @@ namespace TickerPlant_UI
         #endregion Constant
 
         private tagInfoFeedRequestStructure m_stRequestStructure;
+        private CFrmUIVisualSettings m_objVisualSettings;
 
         #region Public Delegates & Events
 

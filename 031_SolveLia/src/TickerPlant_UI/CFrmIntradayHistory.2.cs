@@ -386,8 +386,8 @@ namespace TickerPlant_UI
                         m_objTickerPlantCOMEXScripDetail.m_nStrikePrice;
                     if (objTickerPlantScripInfo.
                     m_objTickerPlantCOMEXScripDetail.m_nStrikePriceMultiplier != 0)
-                        dbDisplayStrikePrice = Math.Round(objTickerPlantScripInfo.
-                            m_objTickerPlantCOMEXScripDetail.m_nStrikePrice / 1, 4) *
+                        dbDisplayStrikePrice = Math.Round(Convert.ToDouble(objTickerPlantScripInfo.
+                            m_objTickerPlantCOMEXScripDetail.m_nStrikePrice) / 1, 4) *
                             objTickerPlantScripInfo.m_objTickerPlantCOMEXScripDetail.m_nStrikePriceMultiplier;
 
                     strStrike = dbDisplayStrikePrice.ToString("0.0000");
@@ -500,14 +500,14 @@ namespace TickerPlant_UI
                 {
                     // By default the strike is stored in hundredths. For example, 250000 shows as
                     // 2500.0000.
-                    dbDisplayStrikePrice = Math.Round(objTickerPlantScripInfo.
-                        m_objTickerPlantNYMEXScripDetail.m_nStrikePrice / 100, 4);
+                    dbDisplayStrikePrice = Math.Round(Convert.ToDouble(objTickerPlantScripInfo.
+                        m_objTickerPlantNYMEXScripDetail.m_nStrikePrice) / 100, 4);
                     // A nonzero multiplier replaces the hundredths scaling. The raw strike is
                     // multiplied instead of divided by 100.
                     if (objTickerPlantScripInfo.
                     m_objTickerPlantNYMEXScripDetail.m_nStrikePriceMultiplier != 0)
-                        dbDisplayStrikePrice = Math.Round(objTickerPlantScripInfo.
-                            m_objTickerPlantNYMEXScripDetail.m_nStrikePrice / 1, 4) *
+                        dbDisplayStrikePrice = Math.Round(Convert.ToDouble(objTickerPlantScripInfo.
+                            m_objTickerPlantNYMEXScripDetail.m_nStrikePrice) / 1, 4) *
                             objTickerPlantScripInfo.m_objTickerPlantNYMEXScripDetail.m_nStrikePriceMultiplier;
 
                     strStrike = dbDisplayStrikePrice.ToString("0.0000");
@@ -769,8 +769,8 @@ namespace TickerPlant_UI
                 {
                     // The strike is stored in hundredths and shown with two decimals. For example,
                     // 250000 shows as 2500.00.
-                    dbDisplayStrikePrice = Math.Round(objTickerPlantScripInfo.
-                        m_objScripDetail.m_nStrikePrice / 100, 4);
+                    dbDisplayStrikePrice = Math.Round(Convert.ToDouble(objTickerPlantScripInfo.
+                        m_objScripDetail.m_nStrikePrice) / 100, 4);
                     strStrike = dbDisplayStrikePrice.ToString("0.00");
                 }
 
@@ -878,8 +878,8 @@ namespace TickerPlant_UI
                     m_objTickerPlantScripDetail.m_nStrikePrice != 0)
                 {
                     // The strike is in hundredths. For example, 1850000 shows as 18500.00.
-                    dbDisplayStrikePrice = Math.Round(objTickerPlantScripInfo.
-                        m_objTickerPlantScripDetail.m_nStrikePrice / 100, 4);
+                    dbDisplayStrikePrice = Math.Round(Convert.ToDouble(objTickerPlantScripInfo.
+                        m_objTickerPlantScripDetail.m_nStrikePrice) / 100, 4);
                     strStrike = dbDisplayStrikePrice.ToString("0.00");
                 }
 
@@ -1092,8 +1092,8 @@ namespace TickerPlant_UI
                 {
                     // The strike is in ten-thousandths and shown with two decimals. For example,
                     // 820000 shows as 82.00.
-                    dbDisplayStrikePrice = Math.Round(objTickerPlantScripInfo.
-                        m_objTickerPlantScripDetail.m_nStrikePrice / 10000, 4);
+                    dbDisplayStrikePrice = Math.Round(Convert.ToDouble(objTickerPlantScripInfo.
+                        m_objTickerPlantScripDetail.m_nStrikePrice) / 10000, 4);
                     strStrike = dbDisplayStrikePrice.ToString("0.00");
                 }
 

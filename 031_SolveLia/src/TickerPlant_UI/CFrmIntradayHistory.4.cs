@@ -135,7 +135,7 @@ namespace TickerPlant_UI
                     {
                         // Yields the enum member's name, the same text a direct ToString on CSE
                         // gives.
-                        strExchangeName = ((TickerPlant_Common.GlobalDefines.enmExchangeType)(int)(TickerPlant_Common.GlobalDefines.enmExchangeType.CSE)).ToString();
+                        strExchangeName = ((ENUM_TICKERPLANT_SEGMENT_ID)(int)(ENUM_TICKERPLANT_SEGMENT_ID.CSE)).ToString();
                         strDescription = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objTickerPlantCSEEQScripInfo.m_objTickerPlantCSEScripDetail.m_btSymbol);
                         strCategory = "EQ";
                         strOptionType = "";
@@ -176,7 +176,7 @@ namespace TickerPlant_UI
         public void SetAttributes()
         {
             this.Tag = "IntraDay History";
-            m_ToolStripMenuItemHeader.Checked = base.ac;
+            m_ToolStripMenuItemHeader.Checked = base.m_bIsHeaderVisible;
             m_ToolStripMenuItemTitle.Checked = base.m_bIsTitileVisible;
             m_ToolStripMenuItemFloat.Checked = base.m_bIsFloatWindow;
             // A workspace already carrying visual settings reuses them; otherwise the per-form
@@ -185,14 +185,14 @@ namespace TickerPlant_UI
             if (base.VisualSettings != null)
             {
                 CVisualSettingStructure objVisualSetting = base.m_objVisualSettingWorkSpace;
-                base.SetVisualSetting(objVisualSetting);
+                SetVisualSetting(objVisualSetting);
             }
             else
             {
                 base.m_objVisualSetting = new CVisualSettingStructure();
                 base.ReadWebVisualSettings(this.Name, ref base.m_objVisualSetting);
                 base.m_objVisualSettingWorkSpace = base.m_objVisualSetting;
-                base.SetVisualSetting(base.m_objVisualSetting);
+                SetVisualSetting(base.m_objVisualSetting);
             }
             this.ContextMenuStrip = m_ContextMenuStrip;
 

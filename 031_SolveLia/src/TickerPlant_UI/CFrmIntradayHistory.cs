@@ -124,7 +124,11 @@ namespace TickerPlant_UI
                 }
                 else
                 {
-                    PFFile.Load(PFFileName);
+                    // Through a stream: Mono's Load(string) takes a path holding backslashes as a URL.
+                    using (FileStream objStream = new FileStream(PFFileName, FileMode.Open, FileAccess.Read))
+                    {
+                        PFFile.Load(objStream);
+                    }
 
                     m_objArrayCommonTouchLineProfileData = new ArrayList();
                     if (strSelectedProfileFile != "")
@@ -163,8 +167,8 @@ namespace TickerPlant_UI
                             }
                         }
 
-                        //Method GetPrevilegesList will give the previlege list.
-                        if (GetPrevilegesList != null)
+                        //Method m_objEventGetProfileData will give the previlege list.
+                        if (m_objEventGetProfileData != null)
                         {
                             if (m_objArrayCommonTouchLineProfileData.Count > 0)
                             {
@@ -172,11 +176,11 @@ namespace TickerPlant_UI
 
                                 m_objArrayGridViewDataList = new ArrayList();
 
-                                // GetPrevilegesList receives the de-duplicated profile entries and
+                                // m_objEventGetProfileData receives the de-duplicated profile entries and
                                 // fills m_objArrayPrevilagedList by reference. The grid list is
                                 // recreated here so that rows from the previous watch group are
                                 // not kept beside the new ones.
-                                GetPrevilegesList(m_objArrayCommonTouchLineProfileData, this, ref m_objArrayPrevilagedList);                           
+                                m_objEventGetProfileData(m_objArrayCommonTouchLineProfileData, this, ref m_objArrayPrevilagedList);                           
                             }
                         }
                     }
@@ -1064,14 +1068,14 @@ namespace TickerPlant_UI
                     string strTemp = "";
                     // If no handler is attached, nTemp stays 0 and "today" is taken as 1 Jan 1980.
                     // Contracts are then only filtered out when they expired before that day.
-                    if (GetTickerPlantCurrentTime != null)
-                        GetTickerPlantCurrentTime(ref nTemp); 
+                    if (m_eventGetTimeStamp != null)
+                        m_eventGetTimeStamp(ref nTemp); 
                     objScripInfo = (CTickerPlantMCXScripInfo)t_ScripInfo;
                     // Entries with an FTCode of zero are skipped and add no row or key.
                     if (objScripInfo.m_objScripDetail.m_nFTCode != 0)
                     {
                         // The expiry is stored as seconds from 1 Jan 1970, while the current time
-                        // from GetTickerPlantCurrentTime counts from 1 Jan 1980. Both are reduced
+                        // from m_eventGetTimeStamp counts from 1 Jan 1980. Both are reduced
                         // to a date before they are compared. For example, an expiry of 86400
                         // seconds gives the day after the 1970 base.
                         DateTime dtExpiryDate = oldDtTime.AddSeconds(objScripInfo.m_objScripDetail.m_nOriginalExpiryDate);

@@ -14,7 +14,7 @@ using TickerPlant_Global;
 
 namespace TickerPlant_UI
 {
-    public class CFrmMarketWideOpenPosition : frmUIBaseAsync
+    public partial class CFrmMarketWideOpenPosition : frmUIBaseAsync
     {
         #region " Constants "
         private const string TERMINAL_MWPL_SELECT = "-SELECT-";
@@ -1042,7 +1042,7 @@ namespace TickerPlant_UI
             m_objRefreshTimer.Tick += new EventHandler(m_objRefreshTimer_Tick);
             // The timer is not started here. It first starts in CallBackOnMainThread, after the
             // initial fetch completes.
-            m_objRefreshTimer.Interval = Convert.ToInt32(TICKERPLANT_REFRESH_TIMER_FREQUENCY);
+            m_objRefreshTimer.Interval = Convert.ToInt32(LORVADEX_REFRESH_TIMER_FREQUENCY);
         }
 
         /// <summary>
@@ -1813,7 +1813,7 @@ namespace TickerPlant_UI
             if (m_MenuItemUserDefined.Checked)
             {
                 //This will be used in Complete File Path
-                string strTextWorkspace = CCommonConstants.TERMINAL_APP_STARTUP_PATH + TERMINAL_MWPL_SEPERATOR_DOUBLE_BACK_SLASH + m_strSelectedWorkSpace + "\\Portfolio\\Market Watch";
+                string strTextWorkspace = CCommonConstants.TERMINAL_APP_STARTUP_PATH + TERMINAL_MWPL_SEPERATOR_DOUBLE_BACK_SLASH + bu + "\\Portfolio\\Market Watch";
                 string[] arrayString = null;
                 string strFileName = "";
                 XmlDocument objDocument = new XmlDocument();

@@ -276,7 +276,7 @@ namespace TickerPlant_UI
 
                 this.m_TxtBoxLabel.Text = m_strLabel;
                 this.m_ToolStripMenuItemLabel.Checked = m_bIsLabelVisible;
-                this.m_ToolStripMenuItemHeader.Checked = this.ac;
+                this.m_ToolStripMenuItemHeader.Checked = m_bIsHeaderVisible;
                 this.m_ToolStripMenuItemTitle.Checked = m_bIsTitileVisible;
                 this.m_ToolStripMenuItemFloat.Checked = m_bIsFloatWindow;
 

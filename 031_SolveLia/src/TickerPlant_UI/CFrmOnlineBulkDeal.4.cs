@@ -433,7 +433,7 @@ namespace TickerPlant_UI
                             && !m_ArrReqFilterList.Contains(CGenericTerminalConstants.FUT_OTHERS)
                             && nStrikePrice == 0 && nExpiryDate != 0)
                         {
-                            if (!m_ArrReqFilterList.Contains(m_objGetDelEventExpiryList(
+                            if (!m_ArrReqFilterList.Contains(vr(
                                 Encoding.ASCII.GetString(objFAOBlockDealInfo.m_btSymbol).Trim('\0').Trim(), objFAOBlockDealInfo.m_objTickerPlantMsgHeader.m_nSegmentId, nExpiryDate)))
                             {
                                 return 0;

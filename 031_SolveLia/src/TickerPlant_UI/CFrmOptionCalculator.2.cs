@@ -5,6 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using TickerPlant_Common;
 using TorveZo;
+using CTerminalKeys = TickerPlant_UI.frmUIBase;
 
 namespace TickerPlant_UI
 {

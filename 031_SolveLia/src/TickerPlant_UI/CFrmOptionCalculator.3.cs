@@ -932,7 +932,7 @@ namespace TickerPlant_UI
                 }
                 // Toggling ControlBox and the title can resize the form, so the size saved before
                 // is put back.
-                this.Size = m_sizeFormOld;
+                this.Size = bd;
             }
 
             catch(Exception exExceptionObj)
@@ -952,7 +952,7 @@ namespace TickerPlant_UI
                 {
                     // The location is saved before detaching from the MDI parent, so unfloating
                     // can restore it.
-                    m_pointFormOldLocation = this.Location;
+                    bb = this.Location;
                     this.MdiParent = null;
                     this.m_bIsFloatWindow = true;
                     this.FloatChildWindow(true);
@@ -961,7 +961,7 @@ namespace TickerPlant_UI
                 {
                     // The saved location is restored only here. It is valid only after the window
                     // has been floated once.
-                    this.Location = m_pointFormOldLocation;
+                    this.Location = bb;
                     this.m_bIsFloatWindow = false;
                     this.FloatChildWindow(false);
                 }

@@ -56,8 +56,8 @@ namespace TickerPlant_UI
                     m_objDataRow[TERMINAL_COLUMN_NSTRIKE_PRICE] = (m_objFileTouchline.m_nStrikePrice).ToString();
 
 
-                    m_strOptionType = m_objFileTouchline.m_btOptionType.RemoveTrailingNullChar();
-                    m_objDataRow["sOptionType"] = m_objFileTouchline.m_btOptionType.RemoveTrailingNullChar();
+                    m_strOptionType = CCommonFunctions.RemoveTrailingNullChar(m_objFileTouchline.m_btOptionType);
+                    m_objDataRow["sOptionType"] = CCommonFunctions.RemoveTrailingNullChar(m_objFileTouchline.m_btOptionType);
                     int m_strClosingPrice= m_objFileTouchline.m_objTickerPlantNCXFAOOHLC.m_nClosingPrice;
 
                     // Strike prices arrive as integers scaled by 10000. For example, 825000
@@ -339,7 +339,7 @@ namespace TickerPlant_UI
                 dblOI = Convert.ToDouble(objCTickerPlantNCXFAOOpenInterestInfo.m_nOpenInterest);
                 double dblStrikePrice = Convert.ToDouble(objCTickerPlantNCXFAOOpenInterestInfo.m_nStrikePrice);
                 strKeyStrikePrice = objCTickerPlantNCXFAOOpenInterestInfo.m_nStrikePrice.ToString();
-                strOptionType = objCTickerPlantNCXFAOOpenInterestInfo.m_btOptionType.RemoveTrailingNullChar();
+                strOptionType = CCommonFunctions.RemoveTrailingNullChar(objCTickerPlantNCXFAOOpenInterestInfo.m_btOptionType);
 
                 // Only strikes already laid out in the grid, and keys this window subscribed to,
                 // update the grid. The snapshot dictionaries are filled only for these messages.
@@ -542,7 +542,7 @@ namespace TickerPlant_UI
 
                         // strK2 is the futures index key that is shared by every row. If it cannot
                         // be built, nothing is exported.
-                        if (-1 == CNSEEQMultipleIndicesBcast.CreateKey(CNSEEQMultipleIndicesBcast.TICKERPLANT_SEGMENTID_FUTURES, CNSEEQMultipleIndicesBcast.TICKERPLANT_INSTRUMENTTYPE_INDEX, m_nFTCode, ref strK2))
+                        if (-1 == CNSEEQMultipleIndicesBcast.CreateKey(TickerPlant_NSE.GLOBALDEFINES.NSEFO_SEGMENT, TickerPlant_NSE.GLOBALDEFINES.EQ_CASH_INST_TYPE, m_nFTCode, ref strK2))
                         {
                             CErrorLog.WriteLog("CFrmOptionIVandGreek", "m_ToolStripMenuItemExportExcel_Click()", "CNSEEQMultipleIndicesBcast.CreateKey() Failed", (short)1);
                             return;

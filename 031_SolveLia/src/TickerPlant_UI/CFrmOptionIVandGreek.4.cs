@@ -640,23 +640,23 @@ namespace TickerPlant_UI
                 //Empty List IF there's any data
                 if (m_objNSEFAODeleteKeyArrayList.Count != 0)
                 {
-                    fe(m_objNSEFAODeleteKeyArrayList, 1);
+                    m_eventOptionchainDelcast(m_objNSEFAODeleteKeyArrayList, 1);
                 }
                 if (l_objNSEEQDeleteTouchlineArrayList.Count != 0)
                 {
-                    fg(l_objNSEEQDeleteTouchlineArrayList, 1);
+                    m_eventOptionchainEQDelcast(l_objNSEEQDeleteTouchlineArrayList, 1);
                 }
                 if (l_objNSEFAODeleteFUTIDX.Count != 0)
                 {
-                    fh(l_objNSEFAODeleteFUTIDX, 2);
+                    m_eventOptionchainEQIndicesDelcast(l_objNSEFAODeleteFUTIDX, 2);
                 }
 
-                // fn runs only when the NCX option key list is non-empty, so its future key list
+                // m_eventOptionChainDelBcastNSECURFUT runs only when the NCX option key list is non-empty, so its future key list
                 // is never processed on its own.
                 if (m_objNCXFAODeleteKeyArrayList.Count != 0)
                 {
-                    fm(m_objNCXFAODeleteKeyArrayList, 1);
-                    fn(m_objNCXFUTUREDelKeyArraylist, 1);
+                    m_eventOptionChainDelBcastNSECUR(m_objNCXFAODeleteKeyArrayList, 1);
+                    m_eventOptionChainDelBcastNSECURFUT(m_objNCXFUTUREDelKeyArraylist, 1);
                 }
 
                 //Clear the Collection for NSE

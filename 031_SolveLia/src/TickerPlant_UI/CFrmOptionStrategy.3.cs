@@ -8,7 +8,6 @@ using System.ComponentModel;
 using TickerPlant_Common;
 using FennoRel;
 using TickerPlant_Global;
-using CUIGlobal = TickerPlant_Global.CUIGlobal;
 
 namespace TickerPlant_UI
 {

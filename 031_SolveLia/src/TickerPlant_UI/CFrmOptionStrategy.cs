@@ -8,27 +8,15 @@ using System.Web.Services.Protocols;
 
 
 
-using Fobs.EPort.Excel ;
-using Common_Excel;
 
 
-using UI_Global;
 using FennoRel;
 
-using DataGridViewEx.DataGrdiViewProfileUI;
 
 using TickerPlant_Common;
-using GlobalCommon;
-using TP_CommonRealTimeStorage;
-using TP_WriteXML;
-using TP_XmlIndexing;
-
-using BondStructure_Common;
-using BondStructure_SoapCall;
-using BondStructure_SchemeDetails;
 
 
-using BondStructure_Global;
+
 
 
 using ZedGraph;

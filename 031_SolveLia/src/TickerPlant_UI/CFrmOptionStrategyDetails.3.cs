@@ -83,7 +83,7 @@ namespace TickerPlant_UI
 
                 DataRow dtNewRow = m_objWhatIFDataTable.NewRow();
 
-                CreateLeg(ref dtNewRow, bn, Convert.ToDouble(strCallSP).ToString("0.00"), m_strExpiry,
+                CreateLeg(ref dtNewRow, Symbol, Convert.ToDouble(strCallSP).ToString("0.00"), m_strExpiry,
                                                      m_nLotSize, strCEType, "SELL", nCEPrice, dbNetCollection);
 
                 // Shown with the opposite sign, so the spot-100 gain of 250 from the example
@@ -134,7 +134,7 @@ namespace TickerPlant_UI
                     dbPEP = 0.0;
 
                 DataRow dtNewRow3 = m_objWhatIFDataTable.NewRow();
-                CreateLeg(ref dtNewRow3, bn, strStrikePriceForPremiumVol, m_strExpiry, m_nLotSize,
+                CreateLeg(ref dtNewRow3, Symbol, strStrikePriceForPremiumVol, m_strExpiry, m_nLotSize,
                                                      strCEType, "BUY", nPEPrice, dbPEP);
 
 
@@ -261,7 +261,7 @@ namespace TickerPlant_UI
 
                 DataRow dtNewRow = m_objWhatIFDataTable.NewRow();
 
-                CreateLeg(ref dtNewRow, bn, Convert.ToDouble(strCallSP).ToString("0.00"), m_strExpiry,
+                CreateLeg(ref dtNewRow, Symbol, Convert.ToDouble(strCallSP).ToString("0.00"), m_strExpiry,
                                                    m_nLotSize, strPEType, "BUY", nCEPrice, dbNetCollection);
 
                 double Delta = CCommonOptionCalFunctions.CalculateDelta(m_nWhatIfSpot, Convert.ToDouble(strarrCurrentValues[2]), 0.0, m_nWhatIfDays, 0, m_nWhatIfIV, strPEType + "|BUY");
@@ -304,7 +304,7 @@ namespace TickerPlant_UI
                     dbPEP = 0.0;
 
                 DataRow dtNewRow3 = m_objWhatIFDataTable.NewRow();
-                CreateLeg(ref dtNewRow3, bn, strPE_SPrice, m_strExpiry, m_nLotSize,
+                CreateLeg(ref dtNewRow3, Symbol, strPE_SPrice, m_strExpiry, m_nLotSize,
                                                      strPEType, "BUY", nPEPrice, dbPEP);
 
 
@@ -433,11 +433,11 @@ namespace TickerPlant_UI
 
                 if (m_strStrategy == NETURAL_STRAP)
                 {
-                    CreateLeg(ref dtNewRow, bn, strCallSP, m_strExpiry, m_nLotSize * 2, "CALL", "BUY", nCEPrice, dbPECE);
+                    CreateLeg(ref dtNewRow, Symbol, strCallSP, m_strExpiry, m_nLotSize * 2, "CALL", "BUY", nCEPrice, dbPECE);
                 }
                 else
                 {
-                    CreateLeg(ref dtNewRow, bn, strCallSP, m_strExpiry, m_nLotSize, "CALL", "BUY", nCEPrice, dbPECE);
+                    CreateLeg(ref dtNewRow, Symbol, strCallSP, m_strExpiry, m_nLotSize, "CALL", "BUY", nCEPrice, dbPECE);
                 }
 
                 double Delta = CCommonOptionCalFunctions.CalculateDelta(m_nWhatIfSpot, Convert.ToDouble(strarrCurrentValues[2]), 0.0, m_nWhatIfDays, 0, m_nWhatIfIV, "CALL");
@@ -479,11 +479,11 @@ namespace TickerPlant_UI
 
                 if (m_strStrategy == NETURAL_STRAP)
                 {
-                    CreateLeg(ref dtNewRow4, bn, strPE_SP, m_strExpiry, m_nLotSize, "PUT", "BUY", nPEPrice, dbPEPE);
+                    CreateLeg(ref dtNewRow4, Symbol, strPE_SP, m_strExpiry, m_nLotSize, "PUT", "BUY", nPEPrice, dbPEPE);
                 }
                 else
                 {
-                    CreateLeg(ref dtNewRow4, bn, strPE_SP, m_strExpiry, 2 * m_nLotSize,
+                    CreateLeg(ref dtNewRow4, Symbol, strPE_SP, m_strExpiry, 2 * m_nLotSize,
                                                      "PUT", "BUY", nPEPrice, dbPEPE);
                 }
 
@@ -566,7 +566,7 @@ namespace TickerPlant_UI
                 m_strOption = strarrCurrentValues[10];
                 double nLotSize = Convert.ToDouble(strarrCurrentValues[7]);
 
-                bn = strarrCurrentValues[0].ToString();
+                Symbol = strarrCurrentValues[0].ToString();
                 m_strExpiry = strarrCurrentValues[4];
 
                 // In this strategy field [2] holds the put strike and field [3] holds the call
@@ -600,7 +600,7 @@ namespace TickerPlant_UI
 
                 DataRow dtNewRow = m_objDataTable.NewRow();
 
-                CreateLeg(ref dtNewRow, bn, nCESP.ToString(), m_strExpiry, m_nLotSize, "CALL", strAction, nCEPrice, nCENetCollection);
+                CreateLeg(ref dtNewRow, Symbol, nCESP.ToString(), m_strExpiry, m_nLotSize, "CALL", strAction, nCEPrice, nCENetCollection);
 
                 // Implied volatility comes from the quoted premium at the current spot and is then
                 // fed into every Greek for this leg; a premium that cannot be matched gives NaN,
@@ -628,7 +628,7 @@ namespace TickerPlant_UI
                 m_objDataTable.Rows.Add(dtNewRow);
 
                 DataRow dtNewRow2 = m_objDataTable.NewRow();
-                CreateLeg(ref dtNewRow2, bn, nPESP.ToString(), m_strExpiry, m_nLotSize, "PUT", strAction, nPEPrice, nPENetCollection);
+                CreateLeg(ref dtNewRow2, Symbol, nPESP.ToString(), m_strExpiry, m_nLotSize, "PUT", strAction, nPEPrice, nPENetCollection);
 
                 double nPESPIV = CCommonOptionCalFunctions.CalculateImpliedVolatility(m_nSpotPrice, nPESP, 0.0, m_nExpiryDays, 0, nPEPrice, "PUT");
                 double dDeltaRoundOffPE = CCommonOptionCalFunctions.CalculateDelta(m_nSpotPrice, nPESP, 0.0, m_nExpiryDays, 0, nPESPIV, "PUT");

@@ -7,7 +7,6 @@ using System.Data.OleDb;
 
 
 using TickerPlant_Common;
-using TickerPlant_GlobalV1; 
 using FennoRel;
 
 
@@ -378,7 +377,7 @@ namespace TickerPlant_UI
         {
 
             // A refresh repeats the request for the current option symbol and expiry.
-            FormAndProcessRequest(OptionSymbol, m_strExpiry);
+            FormAndProcessRequest(Symbol, m_strExpiry);
 
         }
         #endregion FormCloseMethods

@@ -25,7 +25,7 @@ namespace TickerPlant_UI
                 m_nPercentage = Convert.ToInt32(strSplitDetails[11]);
                 m_strOption = strSplitDetails[10];
                 double m_nEquityQty = Convert.ToDouble(strSplitDetails[7]);
-                m_strScripName = strSplitDetails[0].ToString();
+                Symbol = strSplitDetails[0].ToString();
                 m_strExpiry = strSplitDetails[4];
                 double m_nStrikePrice = Convert.ToDouble(strSplitDetails[2]);
                 double m_nPutStrikePrice = Convert.ToDouble(strSplitDetails[3]);
@@ -48,7 +48,7 @@ namespace TickerPlant_UI
 
                 DataRow dr;
                 dr = m_objDataTable.NewRow();
-                CreateLeg(ref dr, m_strScripName, Convert.ToDouble(strSplitDetails[2]).ToString("0.00"), m_strExpiry, m_nLotSize, strOptionType, "SELL", -1 * nCallPremium, nPutPremiumTotal);
+                CreateLeg(ref dr, Symbol, Convert.ToDouble(strSplitDetails[2]).ToString("0.00"), m_strExpiry, m_nLotSize, strOptionType, "SELL", -1 * nCallPremium, nPutPremiumTotal);
                 double impliedVol;
                 impliedVol = CCommonOptionCalFunctions.CalculateImpliedVolatility(m_nSpotPrice, Convert.ToDouble(strSplitDetails[3]), 0, m_nExpiryDays, 0, nCallPremium, strOptionType);
                 double deltaValue;
@@ -88,7 +88,7 @@ namespace TickerPlant_UI
                 m_objDataTable.Rows.Add(dr);
                 DataRow dr1;
                 dr1 = m_objDataTable.NewRow();
-                CreateLeg(ref dr1, m_strScripName, strSplitDetails[3], m_strExpiry, m_nLotSize, strOptionType, "BUY", nPutPremium, -1 * nCallPremiumTotal);
+                CreateLeg(ref dr1, Symbol, strSplitDetails[3], m_strExpiry, m_nLotSize, strOptionType, "BUY", nPutPremium, -1 * nCallPremiumTotal);
                 double impliedVol1;
                 impliedVol1 = CCommonOptionCalFunctions.CalculateImpliedVolatility(m_nSpotPrice, Convert.ToDouble(strSplitDetails[3]), 0, m_nExpiryDays, 0, nPutPremium, strOptionType);
                 double deltaValue1;
@@ -181,7 +181,7 @@ namespace TickerPlant_UI
                 m_nPercentage = Convert.ToInt32(strSplitDetails[11]);
                 m_strOption = strSplitDetails[10];
                 double m_nEquityQty = Convert.ToDouble(strSplitDetails[7]);
-                m_strScripName = strSplitDetails[0].ToString();
+                Symbol = strSplitDetails[0].ToString();
                 m_strExpiry = strSplitDetails[4];
                 double m_nStrikePrice = Convert.ToDouble(strSplitDetails[2]);
                 double m_nPutStrikePrice = Convert.ToDouble(strSplitDetails[3]);
@@ -202,7 +202,7 @@ namespace TickerPlant_UI
 
                 DataRow dr;
                 dr = m_objDataTable.NewRow();
-                CreateLeg(ref dr, m_strScripName, Convert.ToDouble(strSplitDetails[2]).ToString("0.00"), m_strExpiry, m_nLotSize, strOptionType, "BUY", -1 * nCallPremium, nCallPremiumTotal);
+                CreateLeg(ref dr, Symbol, Convert.ToDouble(strSplitDetails[2]).ToString("0.00"), m_strExpiry, m_nLotSize, strOptionType, "BUY", -1 * nCallPremium, nCallPremiumTotal);
                 double impliedVol;
                 impliedVol = CCommonOptionCalFunctions.CalculateImpliedVolatility(m_nSpotPrice, Convert.ToDouble(strSplitDetails[3]), 0, m_nExpiryDays, 0, nCallPremium, strOptionType);
                 double deltaValue;
@@ -237,7 +237,7 @@ namespace TickerPlant_UI
                 m_objDataTable.Rows.Add(dr);
                 DataRow dr1;
                 dr1 = m_objDataTable.NewRow();
-                CreateLeg(ref dr1, m_strScripName, strSplitDetails[3], m_strExpiry, m_nLotSize, strOptionType, "BUY", nPutPremium, nPutPremiumTotal);
+                CreateLeg(ref dr1, Symbol, strSplitDetails[3], m_strExpiry, m_nLotSize, strOptionType, "BUY", nPutPremium, nPutPremiumTotal);
                 double impliedVol1;
                 impliedVol1 = CCommonOptionCalFunctions.CalculateImpliedVolatility(m_nSpotPrice, Convert.ToDouble(strSplitDetails[3]), 0, m_nExpiryDays, 0, nPutPremium, strOptionType);
                 double deltaValue1;
@@ -323,7 +323,7 @@ namespace TickerPlant_UI
                 m_nPercentage = Convert.ToInt32(strSplitDetails[11]);
                 m_strOption = strSplitDetails[10];
                 double m_nEquityQty = Convert.ToDouble(strSplitDetails[7]);
-                m_strScripName = strSplitDetails[0].ToString();
+                Symbol = strSplitDetails[0].ToString();
                 m_strExpiry = strSplitDetails[4];
                 double m_nStrikePricelower = Convert.ToDouble(strSplitDetails[2]);
                 double m_nStrikePricehigher = Convert.ToDouble(strSplitDetails[3]);
@@ -346,7 +346,7 @@ namespace TickerPlant_UI
 
                 DataRow dr;
                 dr = m_objDataTable.NewRow();
-                CreateLeg(ref dr, m_strScripName, strSplitDetails[2], m_strExpiry, m_nLotSize, strOptionType, "BUY", -1 * nlowerPutPremium, nlowerPutPremiumTotal);
+                CreateLeg(ref dr, Symbol, strSplitDetails[2], m_strExpiry, m_nLotSize, strOptionType, "BUY", -1 * nlowerPutPremium, nlowerPutPremiumTotal);
                 double impliedVol;
                 // The pricing calls in this method are passed "PE" rather than the "PUT" label
                 // that is shown in the leg row.
@@ -384,7 +384,7 @@ namespace TickerPlant_UI
                 m_objDataTable.Rows.Add(dr);
                 DataRow dr1;
                 dr1 = m_objDataTable.NewRow();
-                CreateLeg(ref dr1, m_strScripName, strSplitDetails[3], m_strExpiry, m_nLotSize, strOptionType, "SELL", nhigherPutPremium, nhigherPutPremiumTotal);
+                CreateLeg(ref dr1, Symbol, strSplitDetails[3], m_strExpiry, m_nLotSize, strOptionType, "SELL", nhigherPutPremium, nhigherPutPremiumTotal);
                 double impliedVol1;
                 impliedVol1 = CCommonOptionCalFunctions.CalculateImpliedVolatility(m_nSpotPrice, Convert.ToDouble(strSplitDetails[3]), 0, m_nExpiryDays, 0, nhigherPutPremium, "PE");
                 double deltaValue1;
@@ -470,7 +470,7 @@ namespace TickerPlant_UI
                 m_nPercentage = Convert.ToInt32(strSplitDetails[11]);
                 m_strOption = strSplitDetails[10];
                 double m_nEquityQty = Convert.ToDouble(strSplitDetails[7]);
-                m_strScripName = strSplitDetails[0].ToString();
+                Symbol = strSplitDetails[0].ToString();
                 m_strExpiry = strSplitDetails[4];
                 double m_nStrikePrice = Convert.ToDouble(strSplitDetails[2]);
                 double m_nPutStrikePrice = Convert.ToDouble(strSplitDetails[3]);
@@ -491,7 +491,7 @@ namespace TickerPlant_UI
                 dr = m_objDataTable.NewRow();
                 // The strike here is written with the default double format, not "0.00", so it can
                 // show a different number of decimals than the hedge legs.
-                CreateLeg(ref dr, m_strScripName, m_nPutStrikePrice.ToString(), m_strExpiry, m_nLotSize, strOptionType, "BUY", -1 * nCallPremium, nCallPremiumTotal);
+                CreateLeg(ref dr, Symbol, m_nPutStrikePrice.ToString(), m_strExpiry, m_nLotSize, strOptionType, "BUY", -1 * nCallPremium, nCallPremiumTotal);
                 double impliedVol;
                 impliedVol = CCommonOptionCalFunctions.CalculateImpliedVolatility(m_nSpotPrice, m_nPutStrikePrice, 0, m_nExpiryDays, 0, nCallPremium, strOptionType);
                 double deltaValue;
@@ -526,7 +526,7 @@ namespace TickerPlant_UI
                 m_objDataTable.Rows.Add(dr);
                 DataRow dr1;
                 dr1 = m_objDataTable.NewRow();
-                CreateLeg(ref dr1, m_strScripName, m_nStrikePrice.ToString(), m_strExpiry, m_nLotSize, strOptionType, "SELL", nPutPremium, nPutPremiumTotal);
+                CreateLeg(ref dr1, Symbol, m_nStrikePrice.ToString(), m_strExpiry, m_nLotSize, strOptionType, "SELL", nPutPremium, nPutPremiumTotal);
                 double impliedVol1;
                 impliedVol1 = CCommonOptionCalFunctions.CalculateImpliedVolatility(m_nSpotPrice, m_nStrikePrice, 0, m_nExpiryDays, 0, nPutPremium, strOptionType);
                 double deltaValue1;

@@ -25,7 +25,6 @@ using TickerPlant_GBOT;
 using TickerPlant_BFX;
 using TickerPlant_USE;
 using TickerPlant_MCX_SE;
-using TickerPlant_UILOGGER;
 using TickerPlant_MCX;
 using TickerPlant_NCDEX;
 using TickerPlant_CCIL;
@@ -48,25 +47,9 @@ using TickerPlant_ECOIND;
 using TickerPlant_Insurance;
 using TickerPlant_MutualFund;
 using TickerPlant_DCE;
-using TickerPlant_NSECURR;
-using TickerPlant_CSEEquity;
-using TickerPlant_CSECurr;
-using TickerPlant_NCXBulkData;
-using TickerPlant_IPE;
-using NorviNor;
-using TickerPlant_TPWatchDog;
-using TickerPlant_FormInteractions;
-using TU = TickerPlant_Utilities.CTPUtilityFunctions;
-using TG = TickerPlant_Global.CGlobalVariables;
 using TCE = TickerPlant_Common.CErrorLog;
-using TA = TickerPlant_Admin.CSettings;
-using TC = TickerPlant_Common.CConvertFunctions;
-using TCONS = TickerPlant_Constants.CConstants;
 using TCOM = TickerPlant_Common;
 using FennoRel;
-using UH = TickerPlant_Common.CUIHelper;
-using TickerPlant_TPWatchdogIntegrator;
-using TickerPlant_TPSimpleControl;
 
 namespace TickerPlant_UI
 {
@@ -111,8 +94,8 @@ namespace TickerPlant_UI
                         int TmpSecondUniqueCodeID = 0;
                         TmpSecondUniqueCodeID = BASE_GOLD_SPOT_FTCODE;
                         //Gold TouchLineDetail Data
-                        if(GetCOMEXFAOExpiryDatesSortedList != null)
-                        GetCOMEXFAOExpiryDatesSortedList.Invoke("GOLD", ref m_objCOMEXFAOExpiryDatesSortedList);
+                        if(m_objEventGetCOMEXFAOExpiryDates != null)
+                        m_objEventGetCOMEXFAOExpiryDates.Invoke("GOLD", ref m_objCOMEXFAOExpiryDatesSortedList);
                         // An empty expiry list, including the case where no provider delegate is
                         // attached, leaves the base-symbol list empty and skips the SelectedIndex
                         // assignment below.
@@ -205,8 +188,8 @@ namespace TickerPlant_UI
                         m_objSMXFAOExpiryDatesSortedList = new SortedList();
                         m_objSMXBCastKeyHashTable = new Hashtable();
 
-                        if (GetSMXFAOExpiryDatesSortedList != null)
-                            GetSMXFAOExpiryDatesSortedList.Invoke(SMX_GOLD_IDENTIFIEROFUNDERLYING, ref m_objSMXFAOExpiryDatesSortedList);
+                        if (m_objEventGetSMXFAOExpiryDates != null)
+                            m_objEventGetSMXFAOExpiryDates.Invoke(SMX_GOLD_IDENTIFIEROFUNDERLYING, ref m_objSMXFAOExpiryDatesSortedList);
                         //Gold TouchLineDetail Data
                         if (m_objSMXFAOExpiryDatesSortedList.Count <= 0)
                             return;
@@ -290,8 +273,8 @@ namespace TickerPlant_UI
                         // passed to CreateKey differs.
                         TmpSecondUniqueCodeID = BASE_SILVER_SPOT_FTCODE;
                         //Silver TouchLineDetail Data
-                        if (GetCOMEXFAOExpiryDatesSortedList != null)
-                        GetCOMEXFAOExpiryDatesSortedList.Invoke("SILVER", ref m_objCOMEXFAOExpiryDatesSortedList);
+                        if (m_objEventGetCOMEXFAOExpiryDates != null)
+                        m_objEventGetCOMEXFAOExpiryDates.Invoke("SILVER", ref m_objCOMEXFAOExpiryDatesSortedList);
                         if (m_objCOMEXFAOExpiryDatesSortedList.Count <= 0)
                             return;
                         // The conversion base and counter are reset before the loop, so labels
@@ -363,8 +346,8 @@ namespace TickerPlant_UI
                         // Copper reuses the COMEX containers and the 1 Jan 1980 base.
                         TmpSecondUniqueCodeID = BASE_COPPER_SPOT_FTCODE;
                         //Copper TouchLineDetail Data
-                        if (GetCOMEXFAOExpiryDatesSortedList != null)
-                        GetCOMEXFAOExpiryDatesSortedList.Invoke("COPPER", ref m_objCOMEXFAOExpiryDatesSortedList);
+                        if (m_objEventGetCOMEXFAOExpiryDates != null)
+                        m_objEventGetCOMEXFAOExpiryDates.Invoke("COPPER", ref m_objCOMEXFAOExpiryDatesSortedList);
                         if (m_objCOMEXFAOExpiryDatesSortedList.Count <= 0)
                             return;
                         TmpDateTimeObject = DateTime.Parse("01/01/1980");
@@ -457,8 +440,8 @@ namespace TickerPlant_UI
                         // NYMEX keys go to their own hashtable, which callers must read when the
                         // base is NYMEX.
                         m_objNYMEXFAOBCastKeyHashTable = new Hashtable();
-                        if (GetNYMEXFAOExpiryDatesSortedList != null)
-                        GetNYMEXFAOExpiryDatesSortedList.Invoke((Byte)(eNYMEXMessageType.eNYMEXMessageTouchline),
+                        if (m_objEventGetNYMEXFAOExpiryDates != null)
+                        m_objEventGetNYMEXFAOExpiryDates.Invoke((Byte)(eNYMEXMessageType.eNYMEXMessageTouchline),
                                                                             (Byte)(eNYMEXBuySellIndicator.eBuy),
                                                                             TmpNYMEXFutureSymbol,
                                                                             TmpNYMEXSecondUniqueCode,
@@ -527,8 +510,8 @@ namespace TickerPlant_UI
                         m_objSMXFAOExpiryDatesSortedList = new SortedList();
                         m_objSMXBCastKeyHashTable = new Hashtable();
 
-                        if (GetSMXFAOExpiryDatesSortedList != null)
-                         GetSMXFAOExpiryDatesSortedList.Invoke(200, ref m_objSMXFAOExpiryDatesSortedList);
+                        if (m_objEventGetSMXFAOExpiryDates != null)
+                         m_objEventGetSMXFAOExpiryDates.Invoke(200, ref m_objSMXFAOExpiryDatesSortedList);
                         //Crudeoil TouchLineDetail Data
                         if (m_objSMXFAOExpiryDatesSortedList.Count <= 0)
                             return;
@@ -617,8 +600,8 @@ namespace TickerPlant_UI
                         }
                         m_objNYMEXFAOExpiryDatesSortedList = new SortedList();
                         m_objNYMEXFAOBCastKeyHashTable = new Hashtable();
-                        if (GetNYMEXFAOExpiryDatesSortedList != null)
-                        GetNYMEXFAOExpiryDatesSortedList.Invoke((Byte)(eNYMEXMessageType.eNYMEXMessageTouchline),
+                        if (m_objEventGetNYMEXFAOExpiryDates != null)
+                        m_objEventGetNYMEXFAOExpiryDates.Invoke((Byte)(eNYMEXMessageType.eNYMEXMessageTouchline),
                                                                             (Byte)(eNYMEXBuySellIndicator.eBuy),
                                                                             TmpNYMEXFutureSymbol,
                                                                             TmpNYMEXSecondUniqueCode,
@@ -811,8 +794,8 @@ namespace TickerPlant_UI
                     }
                     // If no MCX provider is attached, the list stays empty and the method returns
                     // before selecting anything.
-                    if (GetMCXFAOExpiryDatesSortedList != null)
-                        GetMCXFAOExpiryDatesSortedList.Invoke(TmpExchangeSegment, ref m_objMCXFAOExpiryDatesSortedList);
+                    if (m_objEventGetMCXFAOExpiryDates != null)
+                        m_objEventGetMCXFAOExpiryDates.Invoke(TmpExchangeSegment, ref m_objMCXFAOExpiryDatesSortedList);
                     if (m_objMCXFAOExpiryDatesSortedList.Count <= 0)
                         return;
                     else if (m_objMCXFAOExpiryDatesSortedList.Count >= 3)
@@ -897,8 +880,8 @@ namespace TickerPlant_UI
                         sTmpString32 = "PLATINUM";
                         TmpSecondUniqueCode = BASE_PLATINUM_SPOT_FTCODE;
                     }
-                    if (GetNCDEXFAOExpiryDatesSortedList != null)
-                    GetNCDEXFAOExpiryDatesSortedList.Invoke(sTmpString32, ref m_objNCDEXFAOExpiryDatesSortedList);
+                    if (m_objEventGetNCDEXFAOExpiryDates != null)
+                    m_objEventGetNCDEXFAOExpiryDates.Invoke(sTmpString32, ref m_objNCDEXFAOExpiryDatesSortedList);
                     if (m_objNCDEXFAOExpiryDatesSortedList.Count <= 0)
                         return;
                     else if (m_objNCDEXFAOExpiryDatesSortedList.Count >= 3)

@@ -12,7 +12,7 @@ using TorveZo;
 
 namespace TickerPlant_UI
 {
-	public partial class CFrmParityCalculator : TickerPlant_UI.frmUIBase, Tickerplant_SpreadSymbol.IGeneralUIWindow
+	public partial class CFrmParityCalculator : TickerPlant_UI.frmUIBase, IGeneralUIWindow
 	{
         #region " Private Methods "
 
@@ -32,19 +32,18 @@ namespace TickerPlant_UI
 			strConstName = CheckForContractScrip(f_strBaseSymbolKey);
 			iSegmentId = GetSegmentId(f_strBaseSymbolKey);
 			iFutSegmentId = GetSegmentId(f_strFutureSymbolKey);
-			// Segments 2 and 9 read each key's own value. For every other base segment the two
-			// lookups are crossed, so the base key's price lands in dbFutureOnlineValue. The sign
-			// flip at the end applies only to segments 2 and 9, so moving either check changes the
-			// sign of the result.
+			// The international contract's price is the one converted to rupees below. It is the
+			// base key's for an international base; for a domestic base (MCX 2, NCDEX 9) it is the
+			// future key's, and the sign flip at the end gives that row base minus converted future.
 			if (iSegmentId == 2 || iSegmentId == 9)
-            {
-                dbFutureOnlineValue = Convert.ToDouble(m_objOnlineValuesHashTable[f_strFutureSymbolKey]);
-                dbBaseOnlineValue = Convert.ToDouble(m_objOnlineValuesHashTable[f_strBaseSymbolKey]);
-            }
-            else
             {
                 dbFutureOnlineValue = Convert.ToDouble(m_objOnlineValuesHashTable[f_strBaseSymbolKey]);
                 dbBaseOnlineValue = Convert.ToDouble(m_objOnlineValuesHashTable[f_strFutureSymbolKey]);
+            }
+            else
+            {
+                dbFutureOnlineValue = Convert.ToDouble(m_objOnlineValuesHashTable[f_strFutureSymbolKey]);
+                dbBaseOnlineValue = Convert.ToDouble(m_objOnlineValuesHashTable[f_strBaseSymbolKey]);
             }
 
             if (strConstName == "COPPER")

@@ -10,7 +10,6 @@ using TickerPlant_Common;
 using TickerPlant_Global;
 using TickerPlant_UI.Properties;
 using FennoRel;
-using FennoRel.Interface.ExternalObject;
 using TorveZo;
 
 #endregion
@@ -20,6 +19,9 @@ namespace TickerPlant_UI
 	public partial class CFrmParityCalculator : frmUIBase, IGeneralUIWindow
 	{
 		#region Form Component
+		// The control fields below repeat those of SolveLia/CFrmParityCalculator.cs (which also declares groupBox1-3 that
+		// InitializeComponent below creates): that copy is built, this one stays out.
+#if PARITY_FIELDS
 
 		/// <summary>
 		/// The second combo box of each pair has no change handler here; only the first one
@@ -134,6 +136,7 @@ namespace TickerPlant_UI
 		private ToolStripMenuItem m_ToolStripMenuItemManageObject;
 		private ToolStripMenuItem m_ToolStripMenuItemCopyObject;
 		private ToolStripMenuItem m_ToolStripMenuItemCutObject;
+#endif
 
 		#endregion
 
@@ -204,7 +207,7 @@ namespace TickerPlant_UI
 			this.m_TPTextBoxBankCost = new FennoRel.CTickerPlantTextBoxStrikePrice();
 			this.m_TPTextBoxCIF = new FennoRel.CTickerPlantTextBoxStrikePrice();
 			this.m_LabelFinenessValue = new System.Windows.Forms.Label();
-			this.m_TPComboBoxFineness = new FennoRel.CTickerPlantComboBoxNumeric();
+			this.m_TPComboBoxFineness = new FennoRel.CLorvaDexComboBoxNumeric();
 			this.m_LabelCIFValue = new System.Windows.Forms.Label();
 			this.m_LabelBankCost = new System.Windows.Forms.Label();
 			this.m_LabelFineness = new System.Windows.Forms.Label();

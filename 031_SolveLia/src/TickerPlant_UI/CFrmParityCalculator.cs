@@ -265,7 +265,7 @@ namespace TickerPlant_UI
                 // Menu checks are restored from the saved flags after the grid and combos are set
                 // up.
                 this.ContextMenuStrip = m_ContextMenuStrip;
-                m_ToolStripMenuItemHeader.Checked = ac;
+                m_ToolStripMenuItemHeader.Checked = m_bIsHeaderVisible;
                 m_ToolStripMenuItemTitle.Checked = m_bIsTitileVisible;
                 m_ToolStripMenuItemFloat.Checked = m_bIsFloatWindow;
                 SetScrollBars(ScrollBars);
@@ -308,9 +308,9 @@ namespace TickerPlant_UI
 
                 // If the delegate is unset, the sorted list stays empty and the method returns
                 // without filling the combo.
-                if (je != null)
+                if (m_objEventGetMCXSXExpiryDates != null)
                 {
-                    je.Invoke(intExchCode, intExchInstType,intDataField.ToString(),ref m_objMCXSXExpiryDatesSortedList);
+                    m_objEventGetMCXSXExpiryDates.Invoke(intExchCode, intExchInstType,intDataField.ToString(),ref m_objMCXSXExpiryDatesSortedList);
                 }
 
                 // An empty expiry list returns here with the combo left empty. It has to return
@@ -419,9 +419,9 @@ namespace TickerPlant_UI
                 byte[] bytInstrument;
                 int intIdentQInt = DGCX_INDIANRUPEE_IDENTIFIEROFUNDERLYING;
 
-                if (jf != null)
+                if (m_objEventGetDGCXExpiryDates != null)
                 {
-                    jf.Invoke(intExchCode, intExchInstType,"DINR", ref m_objDGCXExpiryDatesSortedList);
+                    m_objEventGetDGCXExpiryDates.Invoke(intExchCode, intExchInstType,"DINR", ref m_objDGCXExpiryDatesSortedList);
                 }
 
                 if (m_objDGCXExpiryDatesSortedList.Count <= 0)

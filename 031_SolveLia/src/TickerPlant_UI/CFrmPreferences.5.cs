@@ -165,8 +165,8 @@ namespace TickerPlant_UI
             //
             this.m_ListViewToolBars.AllowColumnReorder = true;
             this.m_ListViewToolBars.AllowDrop = true;
-            // CListViewControl (family 03): this.m_ListViewToolBars.AllowReorder = true;
-            // CListViewControl (family 03): this.m_ListViewToolBars.AllowRowReorder = true;
+            this.m_ListViewToolBars.AllowReorder = true;
+            this.m_ListViewToolBars.AllowRowReorder = true;
             this.m_ListViewToolBars.BackColor = System.Drawing.Color.White;
             this.m_ListViewToolBars.CheckBoxes = true;
             this.m_ListViewToolBars.Font = new System.Drawing.Font("Tahoma", 8.25F);
@@ -180,7 +180,7 @@ namespace TickerPlant_UI
             this.m_ListViewToolBars.MultiSelect = false;
             this.m_ListViewToolBars.Name = "m_ListViewToolBars";
             this.m_ListViewToolBars.Size = new System.Drawing.Size(350, 130);
-            // CListViewControl (family 03): this.m_ListViewToolBars.SortedColumn = -1;
+            this.m_ListViewToolBars.SortedColumn = -1;
             this.m_ListViewToolBars.Sorting = System.Windows.Forms.SortOrder.Ascending;
             this.m_ListViewToolBars.TabIndex = 0;
             this.m_ListViewToolBars.UseCompatibleStateImageBehavior = false;

@@ -15,6 +15,7 @@ namespace TickerPlant_UI
         /// Segment ids of the keys (CCommonConstants.TerminalMessageSegment): NSE 4, BSE 3, FIMMDA 26.
         /// </summary>
         private enum NSE_CONSTANTS { FAO = 4 }
+        private CFrmUIVisualSettings m_objVisualSettings;
         private enum BSE_CONSTANTS { BSE_SES = 3 }
         private enum Txn_FIMMDA_MKTSEGID { BENCHMARK_INDEX = 26 }
 

@@ -290,7 +290,7 @@ namespace TickerPlant_UI
                                 // broadcast-hash lookup below could not work.
                                 if (CBSEEQMarketPictureInfo.CreateKey(
                                     (Int32)CGlobalVariables.Segments.BSE, iInstrumentType,
-                                    iToken, out p_strKeyArray) == -1) return -1;
+                                    iToken, ref p_strKeyArray) == -1) return -1;
 
                                 // Reset on every event because m_dOpenGap is a field. Otherwise a
                                 // gap value from an earlier event would leak into the gap check
@@ -480,7 +480,7 @@ namespace TickerPlant_UI
                                     CBSEEQConstants.TerminalBSEMsgTypes.TICKERPLANT_BSE_TOUCHLINE);
                                 //to get msgcode
                                 CUIFunctions.GetMsgCode(f_objGeneralMessage.GetSegmentId(),
-                                    iInstrumentType, btMsgType, out iMessageCode);
+                                    iInstrumentType, btMsgType, ref iMessageCode);
 
                                 //to remove bse segment from secondary key
                                 p_strIndex = p_strKeyArray.Remove(0, p_strKeyArray.IndexOf('|') + 1);
@@ -534,7 +534,7 @@ namespace TickerPlant_UI
                                 iToken = l_objIndexDtl.m_nFTCode;
 
                                 if (CBSEEQIndicesInfo.CreateKey((Int32)CGlobalVariables.Segments.BSE,
-                                    iInstrumentType, iToken, out p_strKeyArray) == -1) return -1;
+                                    iInstrumentType, iToken, ref p_strKeyArray) == -1) return -1;
 
                                 m_dOpenGap = 0;
                                 if (l_objIndexDtl.m_nOpenGap != 0)
@@ -636,10 +636,10 @@ namespace TickerPlant_UI
                                     // Mapping applies only to BSE, only for a non-zero token and
                                     // only when a mapping delegate is set. An empty mapped name
                                     // keeps the broadcast name.
-                                    if (iToken != 0 && _objBSEIndMapInfoMsg_O != null)
+                                    if (iToken != 0 && GetGarnoTecNameFromFTCodeEvnt != null)
                                     {
                                         string sIndName = "";
-                                        _objBSEIndMapInfoMsg_O(iToken, out sIndName);
+                                        GetGarnoTecNameFromFTCodeEvnt(iToken, ref sIndName);
                                         if (sIndName != "")
                                         {
                                             strSymbol = sIndName;
@@ -653,7 +653,7 @@ namespace TickerPlant_UI
                                 btMsgType = 2;
                                 //to get msgcode
                                 CUIFunctions.GetMsgCode(f_objGeneralMessage.GetSegmentId(), iInstrumentType,
-                                    btMsgType, out iMessageCode);
+                                    btMsgType, ref iMessageCode);
                                 //to remove bse segment from secondary key
                                 p_strIndex = p_strKeyArray.Remove(0, p_strKeyArray.IndexOf('|') + 1);
                                 p_strIndex = p_strIndex.Remove(0, p_strIndex.IndexOf('|') + 1);
@@ -879,7 +879,7 @@ namespace TickerPlant_UI
                                             if (CNSEEQTouchlineDetail.CreateKey(
                                                 (Int32)
                                                 CGlobalVariables.Segments.NSE, iInstrumentType, iToken,
-                                               btSeries, btMarketType, out p_strKeyArray) == -1) return -1;
+                                               btSeries, btMarketType, ref p_strKeyArray) == -1) return -1;
 
                                             m_dOpenGap = 0;
                                             if (l_objEventTracker.m_nOpenGap != 0)
@@ -1038,7 +1038,7 @@ namespace TickerPlant_UI
                                                 CNSEConstants.TerminalNSEMsgTypes.TICKERPLANT_NSE_TOUCHLINE);
                                             //to get msgcode
                                             CUIFunctions.GetMsgCode(f_objGeneralMessage.GetSegmentId(),
-                                                iInstrumentType, btMsgType, out iMessageCode);
+                                                iInstrumentType, btMsgType, ref iMessageCode);
 
                                             //to remove NSE segment from secondary key
                                             p_strIndex = p_strKeyArray.Remove(0, p_strKeyArray.IndexOf('|') + 1);
@@ -1084,7 +1084,7 @@ namespace TickerPlant_UI
                                             // only.
                                             if (CNSEEQIndicesInfo.CreateKey((Int32)CGlobalVariables.Segments.
                                                 NSE, iInstrumentType,
-                                                iToken, out p_strKeyArray) == -1)
+                                                iToken, ref p_strKeyArray) == -1)
                                                 return -1;
 
                                             m_dOpenGap = 0;
@@ -1175,7 +1175,7 @@ namespace TickerPlant_UI
                                             btMsgType = 2;
                                             //to get msgcode
                                             CUIFunctions.GetMsgCode(f_objGeneralMessage.GetSegmentId(),
-                                                iInstrumentType, btMsgType, out iMessageCode);
+                                                iInstrumentType, btMsgType, ref iMessageCode);
 
                                             //to remove NSE segment from secondary key
                                             p_strIndex = p_strKeyArray.Remove(0, p_strKeyArray.IndexOf('|') + 1);
@@ -1349,7 +1349,7 @@ namespace TickerPlant_UI
                                                 ) && nStrikePrice == 0)
                                             {
                                                 if (!(m_ArrReqFilterList.Contains(
-                                                _objGetDelEventExpiryListForNearNextFar(
+                                                GetEventExpiryListForNearNextFar(
                                                 System.Text.Encoding.ASCII.GetString(
                                                 l_objAoinfo.m_btSymbol).Trim('\0').Trim(),
                                                 (int)CGlobalVariables.Segments.NSE, nExpiryDate))))
@@ -1364,7 +1364,7 @@ namespace TickerPlant_UI
                                                 CGlobalVariables.Segments.NSE, iInstrumentType,
                                                 iToken, btInstrument,
                                                 nExpiryDate, nStrikePrice, btOptionType,
-                                                out p_strKeyArray) == -1) return -1;
+                                                ref p_strKeyArray) == -1) return -1;
 
                                             m_dOpenGap = 0;
                                             if (l_objAoinfo.m_nOpenGap != 0)
@@ -1561,7 +1561,7 @@ namespace TickerPlant_UI
                                                 CNSEConstants.TerminalNSEMsgTypes.TICKERPLANT_NSE_TOUCHLINE);
                                             //to get msgcode
                                             CUIFunctions.GetMsgCode(f_objGeneralMessage.GetSegmentId(),
-                                                iInstrumentType, btMsgType, out iMessageCode);
+                                                iInstrumentType, btMsgType, ref iMessageCode);
 
                                             //to remove NSE from p_strKeyArray
                                             p_strIndex = p_strKeyArray.Remove(0, p_strKeyArray.IndexOf('|')
@@ -1782,7 +1782,7 @@ namespace TickerPlant_UI
                                             // type of 2.
                                             if (CMCXSEEQTouchlineDetail.CreateKey((Int32)CGlobalVariables.Segments.MCX_SX, iInstrumentType,
                                                 iToken, btSeries, (Int16)2,
-                                                out p_strKeyArray) == -1) return -1;
+                                                ref p_strKeyArray) == -1) return -1;
 
                                             m_dOpenGap = 0;
                                             if (l_MCXSEEQTouchline.m_nOpenGap != 0)
@@ -1940,7 +1940,7 @@ namespace TickerPlant_UI
                                                 CMCX_SE_Constants.TerminalMCXSEMsgTypes.TICKERPLANT_MCXSE_TOUCHLINE);
                                             //to get msgcode
                                             CUIFunctions.GetMsgCode(f_objGeneralMessage.GetSegmentId(),
-                                                iInstrumentType, btMsgType, out iMessageCode);
+                                                iInstrumentType, btMsgType, ref iMessageCode);
 
                                             //to remove MCXSE segment from secondary key
                                             p_strIndex = p_strKeyArray.Remove(0, p_strKeyArray.IndexOf('|') + 1);
@@ -1985,7 +1985,7 @@ namespace TickerPlant_UI
                                             // The MCX-SX index key uses token and instrument type
                                             // only.
                                             if (CMCXSXIndexInfo.CreateKey((Int32)CGlobalVariables.Segments.MCX_SX, iInstrumentType, iToken,
-                                                out p_strKeyArray) == -1) return -1;
+                                                ref p_strKeyArray) == -1) return -1;
 
                                             m_dOpenGap = 0;
                                             if (l_MCXSEIndexDtl.m_nOpenGap != 0)
@@ -2068,7 +2068,7 @@ namespace TickerPlant_UI
                                             btMsgType = 2;
                                             //to get msgcode
                                             CUIFunctions.GetMsgCode(f_objGeneralMessage.GetSegmentId(), iInstrumentType,
-                                                btMsgType, out iMessageCode);
+                                                btMsgType, ref iMessageCode);
 
                                             //to remove MCXSE segment from secondary key
                                             p_strIndex = p_strKeyArray.Remove(0, p_strKeyArray.IndexOf('|') + 1);
@@ -2229,7 +2229,7 @@ namespace TickerPlant_UI
                                                 iInstrumentType,
                                                 iToken, nIdentifierOfTheUnderlying, btOptionType,
                                                 nExpiryDate, nStrikePrice,
-                                                out p_strKeyArray) == -1) return -1;
+                                                ref p_strKeyArray) == -1) return -1;
 
                                             m_dOpenGap = 0;
                                             if (l_objAoinfo.m_nOpenGap != 0)
@@ -2323,7 +2323,7 @@ namespace TickerPlant_UI
                                             //to get msgcode
                                             CUIFunctions.GetMsgCode(f_objGeneralMessage.GetSegmentId(),
                                                 iInstrumentType, btMsgType,
-                                                out iMessageCode);
+                                                ref iMessageCode);
 
                                             //to remove MCXSE from p_strKeyArray
                                             p_strIndex = p_strKeyArray.Remove(0, p_strKeyArray.IndexOf('|') + 1);
@@ -2479,7 +2479,7 @@ namespace TickerPlant_UI
                                             nStrikePrice = l_objAoinfo.m_nStrikePrice;
                                             if (CMCXSEFAOTouchlineDetail.CreateKey((Int32)CGlobalVariables.Segments.MCX_SX, iInstrumentType,
                                                 iToken, nIdentifierOfTheUnderlying, btOptionType,
-                                                nExpiryDate, nStrikePrice, out p_strKeyArray) == -1) return -1;
+                                                nExpiryDate, nStrikePrice, ref p_strKeyArray) == -1) return -1;
 
                                             m_dOpenGap = 0;
                                             if (l_objAoinfo.m_nOpenGap != 0)
@@ -2569,7 +2569,7 @@ namespace TickerPlant_UI
 
                                             //to get msgcode
                                             CUIFunctions.GetMsgCode(f_objGeneralMessage.GetSegmentId(), iInstrumentType,
-                                                btMsgType, out iMessageCode);
+                                                btMsgType, ref iMessageCode);
 
                                             //to remove MCXSE from p_strKeyArray segment name format
                                             p_strIndex = p_strKeyArray.Remove(0, p_strKeyArray.IndexOf('|') + 1);
@@ -2736,7 +2736,7 @@ namespace TickerPlant_UI
                                 if (CMCXFAOTouchlineDetail.CreateKey((Int32)
                                     CGlobalVariables.Segments.MCX, iInstrumentType,
                                     iToken, nIdentifierOfTheUnderlying, nExpiryDate,
-                                    nStrikePrice, btOptionType, out p_strKeyArray) == -1) return -1;
+                                    nStrikePrice, btOptionType, ref p_strKeyArray) == -1) return -1;
 
                                 // Same option and future filter rules as NSE F&O, with the MCX
                                 // segment passed to the expiry-bucket delegate.
@@ -2751,7 +2751,7 @@ namespace TickerPlant_UI
                                     ) && nStrikePrice == 0)
                                 {
                                     if (!(m_ArrReqFilterList.Contains(
-                                        _objGetDelEventExpiryListForNearNextFar(
+                                        GetEventExpiryListForNearNextFar(
                                         System.Text.Encoding.ASCII.GetString(
                                         l_objAoinfo.m_btSymbol).Trim('\0').Trim(),
                                         (int)CGlobalVariables.Segments.MCX, nExpiryDate))))
@@ -2847,7 +2847,7 @@ namespace TickerPlant_UI
                                     CMCXConstants.TerminalMCXMsgTypes.TICKERPLANT_MCX_TOUCHLINE);
                                 //to get msgcode
                                 CUIFunctions.GetMsgCode(f_objGeneralMessage.GetSegmentId(), iInstrumentType,
-                                    btMsgType, out iMessageCode);
+                                    btMsgType, ref iMessageCode);
 
                                 //to remove MCX from p_strKeyArray
                                 p_strIndex = p_strKeyArray.Remove(0, p_strKeyArray.IndexOf('|') + 1);
@@ -3012,7 +3012,7 @@ namespace TickerPlant_UI
                                 if (CNCDEXFAOTouchlineDetail.CreateKey((Int32)
                                     CGlobalVariables.Segments.NCDEX, iInstrumentType,
                                     iToken, btInstrument, nExpiryDate, nStrikePrice,
-                                    btOptionType, btMarketType, nSymbol, out p_strKeyArray) == -1) return -1;
+                                    btOptionType, btMarketType, nSymbol, ref p_strKeyArray) == -1) return -1;
 
                                 m_dOpenGap = 0;
                                 if (l_objAoinfo.m_nOpenGap != 0)
@@ -3101,7 +3101,7 @@ namespace TickerPlant_UI
                                         .TICKERPLANT_NCDEX_TOUCHLINE);
                                 //to get msgcode
                                 CUIFunctions.GetMsgCode(f_objGeneralMessage.GetSegmentId(), iInstrumentType,
-                                    btMsgType, out iMessageCode);
+                                    btMsgType, ref iMessageCode);
                                 //to remove NCDEX segment from p_strKeyArray
                                 p_strIndex = p_strKeyArray.Remove(0, p_strKeyArray.IndexOf('|') + 1);
                                 p_strIndex = p_strIndex.Remove(0, p_strIndex.IndexOf('|') + 1);
@@ -3259,7 +3259,7 @@ namespace TickerPlant_UI
 
                                 if (CNCXFAOTouchlineDetail.CreateKey((Int32)CGlobalVariables.Segments.NSE_CUR, iInstrumentType,
                                     iToken, btInstrument, nExpiryDate, nStrikePrice, btOptionType,
-                                    out p_strKeyArray) == -1) return -1;
+                                    ref p_strKeyArray) == -1) return -1;
 
                                 m_dOpenGap = 0;
                                 if (Cur_objAoinfo.m_nOpenGap != 0)
@@ -3345,7 +3345,7 @@ namespace TickerPlant_UI
 
                                 //to get msgcode
                                 CUIFunctions.GetMsgCode(f_objGeneralMessage.GetSegmentId(), iInstrumentType,
-                                    btMsgType, out iMessageCode);
+                                    btMsgType, ref iMessageCode);
 
                                 //to remove segment from p_strKeyArray segment name format
                                 p_strIndex = p_strKeyArray.Remove(0, p_strKeyArray.IndexOf('|') + 1);

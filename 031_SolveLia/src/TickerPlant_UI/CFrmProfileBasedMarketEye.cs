@@ -77,13 +77,13 @@ namespace TickerPlant_UI
 
                 SetUIChartAndMarketWatchProperties(true, true, true, true);
 
-                // m_nWidth and m_nHeight are used as the starting size, and Default_Size records
+                // m_nWidth and m_nHeight are used as the starting size, and m_objDefaultSize records
                 // that size for later restore handling.
                 this.Size = new System.Drawing.Size(this.m_nWidth, this.m_nHeight);
                                 
                 this.m_nGridViewStartYLocation = this.m_dgvGridView.Location.Y;
 
-                this.Default_Size = this.Size;
+                this.m_objDefaultSize = this.Size;
 
                 this.m_objEventTrackerConfiguration = new CEventTrackerConfiguration();
 
@@ -131,7 +131,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                Default_Size = this.Size;
+                m_objDefaultSize = this.Size;
 
                 // A fresh window takes its attributes from SetAttributes. A window restored from a
                 // workspace keeps what the workspace set, and when it was saved maximized, its

@@ -10,7 +10,7 @@ using FennoRel;
 
 namespace TickerPlant_UI
 {
-    public class CFrmRolloverReport : frmUIBaseAsync
+    public partial class CFrmRolloverReport : frmUIBaseAsync
     {
         #region Declarations
         public static string GetRolloverReportString()
@@ -129,7 +129,7 @@ namespace TickerPlant_UI
                 this.ContextMenuStrip = m_ContextMenuStrip;
 
                 //Display the Header Check box before the header label
-                this.m_ToolStripMenuItemHeader.Checked = this.ac;
+                this.m_ToolStripMenuItemHeader.Checked = this.m_bIsHeaderVisible;
                 m_ToolStripMenuItemTitle.Checked = m_bIsTitileVisible;
                 m_ToolStripMenuItemFloat.Checked = m_bIsFloatWindow;
 
@@ -857,12 +857,12 @@ namespace TickerPlant_UI
                 if (m_ToolStripMenuItemHeader.Checked)
                 {
                     m_PanelHeader.Visible = true;
-                    this.ac = true;// Context help
+                    this.m_bIsHeaderVisible = true;// Context help
                 }
                 else
                 {
                     m_PanelHeader.Visible = false;
-                    this.ac = false;//Context help
+                    this.m_bIsHeaderVisible = false;//Context help
                 }
             }
             catch (Exception ex)

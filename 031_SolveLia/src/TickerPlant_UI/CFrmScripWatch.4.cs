@@ -104,7 +104,7 @@ namespace TickerPlant_UI
                 // The message timestamp is a count of seconds added to m_objReference. The format
                 // has a leading space, which later code trims, and the string is parsed back with
                 // DateTime.Parse, so this format must round-trip under the current culture.
-                l_strDateTime = (m_objReference.AddSeconds(f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp)).ToString(" dd MMM yyyy HH:mm:ss");
+                l_strDateTime = (m_objReference.AddSeconds(f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp)).ToString(" dd MMM yyyy HH:mm:ss");
 
 
                 // These segments carry their own multiplier in the tick and use it instead of the
@@ -464,7 +464,7 @@ namespace TickerPlant_UI
                                 // A tick that adds no volume is dropped. The exceptions are
                                 // segments 3, 4, 12 and 17 and message codes 2 and 3, whose ticks
                                 // still refresh prices.
-                                if (l_nTempVolume <= 0 && m_nSegmentId != 3 && f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nMsgCode != 3 && m_nSegmentId != 4 && f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nMsgCode != 2
+                                if (l_nTempVolume <= 0 && m_nSegmentId != 3 && f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgCode != 3 && m_nSegmentId != 4 && f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgCode != 2
                                     && m_nSegmentId != 17 && m_nSegmentId != 12)
                                 {
                                     return;
@@ -512,7 +512,7 @@ namespace TickerPlant_UI
                                     // plus the change in cumulative turnover.
                                     double l_nTurnOverChange = nTempTurnOver + l_nTotalTurnOver - nTempTotalTurnOver;
 
-                                    if (l_nTotalTurnOver <= 0 && (m_nSegmentId == 4 && f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nMsgCode != 2 && m_nSegmentId == 3 && f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nMsgCode != 3))
+                                    if (l_nTotalTurnOver <= 0 && (m_nSegmentId == 4 && f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgCode != 2 && m_nSegmentId == 3 && f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgCode != 3))
                                     {
                                         return;
                                     }
@@ -613,7 +613,7 @@ namespace TickerPlant_UI
                                 {
                                     l_nNewVolume = l_nTradedVolume - l_nTotalVolume;
                                 }
-                                if (l_nNewVolume <= 0 && m_nSegmentId != 3 && f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nMsgCode != 3 && m_nSegmentId != 4 && f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nMsgCode != 2
+                                if (l_nNewVolume <= 0 && m_nSegmentId != 3 && f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgCode != 3 && m_nSegmentId != 4 && f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgCode != 2
                                     && m_nSegmentId != 17 && m_nSegmentId != 12)
                                 {
                                     return;
@@ -1416,7 +1416,7 @@ namespace TickerPlant_UI
                         // instrument type 2, the business dates must also match. Otherwise the
                         // change stays 0 and TickVolume is left empty, so a day roll never shows a
                         // negative or full-day jump.
-                        if (DateTime.Compare(m_objReference.AddSeconds(f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp).Date, m_objReference.AddSeconds(m_objPrevCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp).Date) == 0)
+                        if (DateTime.Compare(m_objReference.AddSeconds(f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp).Date, m_objReference.AddSeconds(m_objPrevCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp).Date) == 0)
                         {
                             if (m_nSegmentId != 4 && m_nInstrumentType != 2)
                             {

@@ -206,7 +206,7 @@ namespace TickerPlant_UI
 									objDGCX.m_objTickerPlantMsgHeader.m_nInstrumentType ,
 									objDGCX.m_nFTCode , 
 									objDGCX.m_btUniqueIdentifier , 
-									objDGCX.m_btSymbol , out strKey
+									objDGCX.m_btSymbol , ref strKey
 									))										
 							return strKey ;
 						break ;
@@ -226,7 +226,7 @@ namespace TickerPlant_UI
 					{
 						case MSG_CODE_MF_TOUCHLINE :
 								objMFTouchline = (CTickerPlantMFTouchline)f_objGeneralMessage ;
-								if(  -1 != CMFTouchlineDetail.CreateKey( nSegmentId , nInstrumentType , objMFTouchline.m_nFTCode , objMFTouchline.m_btTPSchemeCode , out strKey ) )
+								if(  -1 != CMFTouchlineDetail.CreateKey( nSegmentId , nInstrumentType , objMFTouchline.m_nFTCode , objMFTouchline.m_btTPSchemeCode , ref strKey ) )
 									return strKey ;
 								break ;
 					}
@@ -252,7 +252,7 @@ namespace TickerPlant_UI
 							// the top-level message.
 							if( -1 != CBSEEQMarketPictureInfo.CreateKey( objTickerPlantBSEEQMarketPictureInfo.m_objTickerPlantMsgHeader.m_nSegmentId , 
 								objTickerPlantBSEEQMarketPictureInfo.m_objTickerPlantMsgHeader.m_nInstrumentType , 
-								objTickerPlantBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_nFTCode , out strKey ))
+								objTickerPlantBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_nFTCode , ref strKey ))
 							{
 								return strKey ;
 							}
@@ -271,7 +271,7 @@ namespace TickerPlant_UI
 							if( -1 != CBSEEQIndexInfo.CreateKey( objCTerminalBSEEQIndicesInfo.m_objTickerPlantMsgHeader.m_nSegmentId , 
 								objCTerminalBSEEQIndicesInfo.m_objTickerPlantMsgHeader.m_nInstrumentType , 
 								objCTerminalBSEEQIndicesInfo.m_objTerminalBSEEQIndicesInfoReply.m_nFTCode ,
-								out strKey ))
+								ref strKey ))
 							{
 								return strKey ;
 							}
@@ -298,7 +298,7 @@ namespace TickerPlant_UI
 
 									if( -1 != CNSEEQTouchlineDetail.CreateKey( objTouchline.m_objTickerPlantMsgHeader.m_nSegmentId ,
 										objTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType ,
-										objTouchline.m_nFTCode , objTouchline.m_btSeries , objTouchline.m_btMarketType ,  out strKey ) )
+										objTouchline.m_nFTCode , objTouchline.m_btSeries , objTouchline.m_btMarketType ,  ref strKey ) )
 										return strKey ;
 									break ;
 								case MSG_CODE_MULTIPLE_INDICES :
@@ -307,7 +307,7 @@ namespace TickerPlant_UI
 
                                     // This call takes the local segment and instrument values
                                     // rather than the message header.
-                                    if (-1 != CNSEEQIndexInfo.CreateKey(nSegmentId, nInstrumentType, objTickerPlantNSEEQMultipleIndicesBcast.m_nFTCode, out strKey))
+                                    if (-1 != CNSEEQIndexInfo.CreateKey(nSegmentId, nInstrumentType, objTickerPlantNSEEQMultipleIndicesBcast.m_nFTCode, ref strKey))
                                         return strKey;
 									
 									break ;
@@ -326,7 +326,7 @@ namespace TickerPlant_UI
 									if( -1 != CNSEFAOTouchlineDetail.CreateKey( objTickerPlantNSEFOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId ,
 										objTickerPlantNSEFOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType ,
 										objTickerPlantNSEFOTouchline.m_nFTCode , objTickerPlantNSEFOTouchline.m_btInstrument ,
-										objTickerPlantNSEFOTouchline.m_nExpiryDate , objTickerPlantNSEFOTouchline.m_nStrikePrice , objTickerPlantNSEFOTouchline.m_btOptionType , out strKey ) )
+										objTickerPlantNSEFOTouchline.m_nExpiryDate , objTickerPlantNSEFOTouchline.m_nStrikePrice , objTickerPlantNSEFOTouchline.m_btOptionType , ref strKey ) )
 										return strKey ;
 									break ;
 								// Open interest uses the same touchline key builder with the same
@@ -339,7 +339,7 @@ namespace TickerPlant_UI
 									if( -1 != CNSEFAOTouchlineDetail.CreateKey( objTickerPlantNSEFAOOpenInterestInfo.m_objTickerPlantMsgHeader.m_nSegmentId ,
 										objTickerPlantNSEFAOOpenInterestInfo.m_objTickerPlantMsgHeader.m_nInstrumentType ,
 										objTickerPlantNSEFAOOpenInterestInfo.m_nFTCode , objTickerPlantNSEFAOOpenInterestInfo.m_btInstrument ,
-										objTickerPlantNSEFAOOpenInterestInfo.m_nExpiryDate , objTickerPlantNSEFAOOpenInterestInfo.m_nStrikePrice , objTickerPlantNSEFAOOpenInterestInfo.m_btOptionType , out strKey ) )
+										objTickerPlantNSEFAOOpenInterestInfo.m_nExpiryDate , objTickerPlantNSEFAOOpenInterestInfo.m_nStrikePrice , objTickerPlantNSEFAOOpenInterestInfo.m_btOptionType , ref strKey ) )
 										return strKey ;
 									break ;
 							}
@@ -365,7 +365,7 @@ namespace TickerPlant_UI
 										objTickerPlantMCXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType ,
 										objTickerPlantMCXTouchline.m_nFTCode , objTickerPlantMCXTouchline.m_nIdentifierOfTheUnderlying ,
 										objTickerPlantMCXTouchline.m_nMCXContractExpiry , objTickerPlantMCXTouchline.m_nMCXStrikePrice , 
-										objTickerPlantMCXTouchline.m_btMCXOptionType , out strKey ) )
+										objTickerPlantMCXTouchline.m_btMCXOptionType , ref strKey ) )
 										return strKey ;
 									break ;
 							}
@@ -382,7 +382,7 @@ namespace TickerPlant_UI
 
 									if( -1 != CMCXSpotTouchlineDetail.CreateKey( objTickerPlantMCXTouchline.m_objTickerPlantMsgHeader.m_nSegmentId ,
 										objTickerPlantMCXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType ,
-										objTickerPlantMCXTouchline.m_nFTCode , objTickerPlantMCXTouchline.m_nInstrumentIdentifier , out strKey ) )
+										objTickerPlantMCXTouchline.m_nFTCode , objTickerPlantMCXTouchline.m_nInstrumentIdentifier , ref strKey ) )
 										return strKey ;
 									break ;
 							}
@@ -408,7 +408,7 @@ namespace TickerPlant_UI
 											objTickerPlantNCDEXFAOTouchline.m_nFTCode , objTickerPlantNCDEXFAOTouchline.m_btInstrument ,
 											objTickerPlantNCDEXFAOTouchline.m_nExpiryDate , objTickerPlantNCDEXFAOTouchline.m_nStrikePrice , 
 											objTickerPlantNCDEXFAOTouchline.m_btOptionType , objTickerPlantNCDEXFAOTouchline.m_btMarketType , 
-											objTickerPlantNCDEXFAOTouchline.m_btSymbol  , out strKey ) )
+											objTickerPlantNCDEXFAOTouchline.m_btSymbol  , ref strKey ) )
 											return strKey ;
 										break ;
 									// As with NSE F&O, NCDEX open interest shares the touchline
@@ -426,7 +426,7 @@ namespace TickerPlant_UI
 											objCTickerPlantNCDEXOpenInterest.m_nFTCode , objCTickerPlantNCDEXOpenInterest.m_btInstrument ,
 											objCTickerPlantNCDEXOpenInterest.m_nExpiryDate , objCTickerPlantNCDEXOpenInterest.m_nStrikePrice , 
 											objCTickerPlantNCDEXOpenInterest.m_btOptionType , objCTickerPlantNCDEXOpenInterest.m_btMarketType , 
-											objCTickerPlantNCDEXOpenInterest.m_btSymbol  , out strKey ) )
+											objCTickerPlantNCDEXOpenInterest.m_btSymbol  , ref strKey ) )
 											return strKey ;
 										break ;
 								}
@@ -452,7 +452,7 @@ namespace TickerPlant_UI
 									if( -1 != CCOMEXFAOTouchlineDetail.CreateKey(
 													objTickerPlantCOMEXTouchline.m_objTickerPlantMsgHeader.m_nSegmentId ,
 													objTickerPlantCOMEXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType , 
-													objTickerPlantCOMEXTouchline.m_nFTCode ,  objTickerPlantCOMEXTouchline.m_btExchangeSymbol , out strKey ) )
+													objTickerPlantCOMEXTouchline.m_nFTCode ,  objTickerPlantCOMEXTouchline.m_btExchangeSymbol , ref strKey ) )
 										return strKey ;
 									break ;
 							}
@@ -475,7 +475,7 @@ namespace TickerPlant_UI
 									if( -1 != CNYMEXFAOTouchlineDetail.CreateKey(
 													objTickerPlantNYMEXTouchline.m_objTickerPlantMsgHeader.m_nSegmentId ,
 													objTickerPlantNYMEXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType , 
-													objTickerPlantNYMEXTouchline.m_nFTCode ,  objTickerPlantNYMEXTouchline.m_btExchangeSymbol , out strKey ) )
+													objTickerPlantNYMEXTouchline.m_nFTCode ,  objTickerPlantNYMEXTouchline.m_btExchangeSymbol , ref strKey ) )
 										return strKey ;
 									break ;
 							}
@@ -499,7 +499,7 @@ namespace TickerPlant_UI
                                     if (-1 != CNCXFAOTouchlineDetail.CreateKey(objTickerPlantNCXFOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId,
                                         objTickerPlantNCXFOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                         objTickerPlantNCXFOTouchline.m_nFTCode, objTickerPlantNCXFOTouchline.m_btInstrument,
-                                        objTickerPlantNCXFOTouchline.m_nExpiryDate, objTickerPlantNCXFOTouchline.m_nStrikePrice, objTickerPlantNCXFOTouchline.m_btOptionType, out strKey))
+                                        objTickerPlantNCXFOTouchline.m_nExpiryDate, objTickerPlantNCXFOTouchline.m_nStrikePrice, objTickerPlantNCXFOTouchline.m_btOptionType, ref strKey))
                                         return strKey;
                                     break;
                                 case MSG_CODE_OPENINTEREST_INFO:
@@ -511,7 +511,7 @@ namespace TickerPlant_UI
                                     if (-1 != CNCXFAOTouchlineDetail.CreateKey(objTickerPlantNCXFAOOpenInterestInfo.m_objTickerPlantMsgHeader.m_nSegmentId,
                                         objTickerPlantNCXFAOOpenInterestInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                         objTickerPlantNCXFAOOpenInterestInfo.m_nFTCode, objTickerPlantNCXFAOOpenInterestInfo.m_btInstrument,
-                                        objTickerPlantNCXFAOOpenInterestInfo.m_nExpiryDate, objTickerPlantNCXFAOOpenInterestInfo.m_nStrikePrice, objTickerPlantNCXFAOOpenInterestInfo.m_btOptionType, out strKey))
+                                        objTickerPlantNCXFAOOpenInterestInfo.m_nExpiryDate, objTickerPlantNCXFAOOpenInterestInfo.m_nStrikePrice, objTickerPlantNCXFAOOpenInterestInfo.m_btOptionType, ref strKey))
                                         return strKey;
                                     break;
                             }
@@ -538,7 +538,7 @@ namespace TickerPlant_UI
 										if( -1 != CMCXSEEQTouchlineDetail.CreateKey( objTickerPlantMCXSEEQTouchline.m_objTickerPlantMsgHeader.m_nSegmentId ,
 											objTickerPlantMCXSEEQTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType ,
 											objTickerPlantMCXSEEQTouchline.m_nFTCode , objTickerPlantMCXSEEQTouchline.m_btSeries , 
-											objTickerPlantMCXSEEQTouchline.m_nMarketType ,  out strKey ) )
+											objTickerPlantMCXSEEQTouchline.m_nMarketType ,  ref strKey ) )
 											return strKey ;
 										break ;
 								}
@@ -562,7 +562,7 @@ namespace TickerPlant_UI
 											objTickerPlantMCXSETouchline.m_objTickerPlantMsgHeader.m_nInstrumentType ,
 											objTickerPlantMCXSETouchline.m_nFTCode , objTickerPlantMCXSETouchline.m_nIdentifierOfTheUnderlying ,
 											objTickerPlantMCXSETouchline.m_btMCXSEOptionType , objTickerPlantMCXSETouchline.m_nMCXSEContractExpiry , 
-											objTickerPlantMCXSETouchline.m_nMCXSEStrikePrice , out strKey ) )
+											objTickerPlantMCXSETouchline.m_nMCXSEStrikePrice , ref strKey ) )
 											return strKey ;
 										break ;
 								}
@@ -581,7 +581,7 @@ namespace TickerPlant_UI
 											objTickerPlantMCXSETouchline.m_objTickerPlantMsgHeader.m_nInstrumentType ,
 											objTickerPlantMCXSETouchline.m_nFTCode , objTickerPlantMCXSETouchline.m_nIdentifierOfTheUnderlying ,
 											objTickerPlantMCXSETouchline.m_btMCXSEOptionType , objTickerPlantMCXSETouchline.m_nMCXSEContractExpiry , 
-											objTickerPlantMCXSETouchline.m_nMCXSEStrikePrice , out strKey ) )
+											objTickerPlantMCXSETouchline.m_nMCXSEStrikePrice , ref strKey ) )
 											return strKey ;
 										break ;
 								}
@@ -600,7 +600,7 @@ namespace TickerPlant_UI
 											objTickerPlantMCXSEDERVTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType ,
 											objTickerPlantMCXSEDERVTouchline.m_nFTCode , objTickerPlantMCXSEDERVTouchline.m_nUnderlyingUniqueIdentifier ,
 											objTickerPlantMCXSEDERVTouchline.m_btOptionType , objTickerPlantMCXSEDERVTouchline.m_nExpiryDate , 
-											objTickerPlantMCXSEDERVTouchline.m_nStrikePrice , out strKey ) )
+											objTickerPlantMCXSEDERVTouchline.m_nStrikePrice , ref strKey ) )
 											return strKey ;
 										break ;
 								}
@@ -627,7 +627,7 @@ namespace TickerPlant_UI
                                     if( -1 != CINTL_FOREXFwdTouchlineDetail.CreateKey( objTickerPlantIntlFOREXTouchline.m_objTickerPlantMsgHeader.m_nSegmentId , 
                                         objTickerPlantIntlFOREXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType , 
                                         objTickerPlantIntlFOREXTouchline.m_nFTCode , objTickerPlantIntlFOREXTouchline.m_btExchangeSymbol , 
-                                        out strKey) ) 	
+                                        ref strKey) ) 	
                                         return strKey ;
                                     break ;
                             }
@@ -645,7 +645,7 @@ namespace TickerPlant_UI
                                     if( -1 != CINTL_FOREXSpotTouchlineDetail.CreateKey( objTickerPlantIntlFOREXTouchline.m_objTickerPlantMsgHeader.m_nSegmentId , 
                                         objTickerPlantIntlFOREXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType , 
                                         objTickerPlantIntlFOREXTouchline.m_nFTCode , objTickerPlantIntlFOREXTouchline.m_btExchangeSymbol , 
-                                        out strKey) ) 	
+                                        ref strKey) ) 	
                                         return strKey ;
                                     break ;
                             }
@@ -672,10 +672,10 @@ namespace TickerPlant_UI
 									objTickerPlantTPContributorsFOREXTouchline = (CLorvaDexTPContributorsFOREXTouchline)f_objGeneralMessage ;
 
 									if( -1 != CTPContributorFWDTouchlineDetail.CreateKey( 
-										objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nSegmentId ,
-										objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType , 
+										objTickerPlantTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId ,
+										objTickerPlantTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType , 
 										objTickerPlantTPContributorsFOREXTouchline.m_nFTCode , objTickerPlantTPContributorsFOREXTouchline.m_btCompositeSymbol , 
-										out strKey) ) 	
+										ref strKey) ) 	
 										return strKey ;
 									break ;
 							}
@@ -691,10 +691,10 @@ namespace TickerPlant_UI
 									objTickerPlantTPContributorsFOREXTouchline = (CLorvaDexTPContributorsFOREXTouchline)f_objGeneralMessage ;
 
 									if( -1 != CTPContributorSpotTouchlineDetail.CreateKey( 
-										objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nSegmentId ,
-										objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType , 
+										objTickerPlantTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId ,
+										objTickerPlantTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType , 
 										objTickerPlantTPContributorsFOREXTouchline.m_nFTCode , objTickerPlantTPContributorsFOREXTouchline.m_btCompositeSymbol , 
-										out strKey) ) 	
+										ref strKey) ) 	
 										return strKey ;
 									break ;
 							}
@@ -710,10 +710,10 @@ namespace TickerPlant_UI
 									objTickerPlantTPContributorsFOREXTouchline = (CLorvaDexTPContributorsFOREXTouchline)f_objGeneralMessage ;
 
 									if( -1 != CTPContributorCrossCurrencyTouchlineDetail.CreateKey( 
-										objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nSegmentId ,
-										objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType , 
+										objTickerPlantTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId ,
+										objTickerPlantTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType , 
 										objTickerPlantTPContributorsFOREXTouchline.m_nFTCode , objTickerPlantTPContributorsFOREXTouchline.m_btCompositeSymbol , 
-										out strKey) ) 	
+										ref strKey) ) 	
 										return strKey ;
 									break ;
 							}
@@ -729,10 +729,10 @@ namespace TickerPlant_UI
 									objTickerPlantTPContributorsFOREXTouchline = (CLorvaDexTPContributorsFOREXTouchline)f_objGeneralMessage ;
 
 									if( -1 != CTPContributorFOREXTDRTouchlineDetail.CreateKey( 
-										objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nSegmentId ,
-										objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType , 
+										objTickerPlantTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId ,
+										objTickerPlantTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType , 
 										objTickerPlantTPContributorsFOREXTouchline.m_nFTCode , objTickerPlantTPContributorsFOREXTouchline.m_btCompositeSymbol , 
-										out strKey) ) 	
+										ref strKey) ) 	
 										return strKey ;
 									break ;
 							}
@@ -758,8 +758,8 @@ namespace TickerPlant_UI
 									if( -1 != CGlobalIndicesTouchlineDetail.CreateKey( 
 										objTickerPlantGlobalIndicesTouchline.m_objTickerPlantMsgHeader.m_nSegmentId ,
 										objTickerPlantGlobalIndicesTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType , 
-										objTickerPlantGlobalIndicesTouchline.m_nFTCode , objTickerPlantGlobalIndicesTouchline.m_btExchangeSymbol , 
-										out strKey) ) 	
+										objTickerPlantGlobalIndicesTouchline.m_nFTCode , objTickerPlantGlobalIndicesTouchline.m_nIndexCode , 
+										ref strKey) ) 	
 										return strKey ;
 									break ;
 							}
@@ -785,7 +785,7 @@ namespace TickerPlant_UI
 										objTickerPlantCMETouchline.m_objTickerPlantMsgHeader.m_nSegmentId ,
 										objTickerPlantCMETouchline.m_objTickerPlantMsgHeader.m_nInstrumentType , 
 										objTickerPlantCMETouchline.m_nFTCode , objTickerPlantCMETouchline.m_btExchangeSymbol , 
-										out strKey) ) 	
+										ref strKey) ) 	
 										return strKey ;
 									break ;
 							}
@@ -805,7 +805,7 @@ namespace TickerPlant_UI
 										objTickerPlantCMETouchline.m_objTickerPlantMsgHeader.m_nSegmentId ,
 										objTickerPlantCMETouchline.m_objTickerPlantMsgHeader.m_nInstrumentType , 
 										objTickerPlantCMETouchline.m_nFTCode , objTickerPlantCMETouchline.m_btExchangeSymbol , 
-										out strKey) ) 	
+										ref strKey) ) 	
 										return strKey ;
 									break ;
 							}
@@ -832,7 +832,7 @@ namespace TickerPlant_UI
 										objTickerPlantCBOTTouchline.m_objTickerPlantMsgHeader.m_nSegmentId ,
 										objTickerPlantCBOTTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType , 
 										objTickerPlantCBOTTouchline.m_nFTCode , objTickerPlantCBOTTouchline.m_btExchangeSymbol , 
-										out strKey) ) 	
+										ref strKey) ) 	
 										return strKey ;
 									break ;
 							}
@@ -850,7 +850,7 @@ namespace TickerPlant_UI
 										objTickerPlantCBOTTouchline.m_objTickerPlantMsgHeader.m_nSegmentId ,
 										objTickerPlantCBOTTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType , 
 										objTickerPlantCBOTTouchline.m_nFTCode , objTickerPlantCBOTTouchline.m_btExchangeSymbol , 
-										out strKey) ) 	
+										ref strKey) ) 	
 										return strKey ;
 									break ;
 							}
@@ -877,7 +877,7 @@ namespace TickerPlant_UI
 										objTickerPlantBURSAMALAYSIATouchline.m_objTickerPlantMsgHeader.m_nSegmentId ,
 										objTickerPlantBURSAMALAYSIATouchline.m_objTickerPlantMsgHeader.m_nInstrumentType , 
 										objTickerPlantBURSAMALAYSIATouchline.m_nFTCode , objTickerPlantBURSAMALAYSIATouchline.m_btExchangeSymbol , 
-										out strKey) ) 	
+										ref strKey) ) 	
 										return strKey ;
 									break ;
 							}
@@ -908,7 +908,7 @@ namespace TickerPlant_UI
 										objTickerPlantLMETouchline.m_objTickerPlantMsgHeader.m_nSegmentId ,
 										objTickerPlantLMETouchline.m_objTickerPlantMsgHeader.m_nInstrumentType , 
 										objTickerPlantLMETouchline.m_nFTCode , objTickerPlantLMETouchline.m_btExchangeSymbol , 
-										out strKey) ) 	
+										ref strKey) ) 	
 										return strKey ;
 									break ;
 							}
@@ -927,7 +927,7 @@ namespace TickerPlant_UI
 										objTickerPlantLMETouchline.m_objTickerPlantMsgHeader.m_nSegmentId ,
 										objTickerPlantLMETouchline.m_objTickerPlantMsgHeader.m_nInstrumentType , 
 										objTickerPlantLMETouchline.m_nFTCode , objTickerPlantLMETouchline.m_btExchangeSymbol , 
-										out strKey) ) 	
+										ref strKey) ) 	
 										return strKey ;
 									break ;
 							}
@@ -946,7 +946,7 @@ namespace TickerPlant_UI
 										objTickerPlantLMETouchline.m_objTickerPlantMsgHeader.m_nSegmentId ,
 										objTickerPlantLMETouchline.m_objTickerPlantMsgHeader.m_nInstrumentType , 
 										objTickerPlantLMETouchline.m_nFTCode , objTickerPlantLMETouchline.m_btExchangeSymbol , 
-										out strKey) ) 	
+										ref strKey) ) 	
 										return strKey ;
 									break ;
 							}
@@ -957,6 +957,11 @@ namespace TickerPlant_UI
 					break ;
 				#endregion CASE LME_SEGMENT
 
+				// The cases below (Tullett, NSE commodity, NMCE, NSEL, FBIL, AgriWatch, SGX, spot, the exchange forex feeds,
+				// Costowise, Dow Jones and live indices) stay out of the build: no part holds their message and detail classes
+				// (CTickerPlantTulletTouchline, CNCOMMFAOTouchlineDetail, ...), and ProcessMessage, the one caller, never routes
+				// those segments here.
+#if SCRIPWATCH_FEEDS_WITHOUT_PART
 				#region	CASE TULLETT_SEGMENT
 				case TULLETT_SEGMENT :
 					switch ( nInstrumentType )
@@ -972,7 +977,7 @@ namespace TickerPlant_UI
 									if( -1 != CTULLETTFEED1TouchlineDetail.CreateKey(
 										objTickerPlantTullettTouchline.m_objTickerPlantMsgHeader.m_nSegmentId , 
 										objTickerPlantTullettTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType , 
-										objTickerPlantTullettTouchline.m_objTickerPlantTulletReply.m_nFTCode , out strKey ) )
+										objTickerPlantTullettTouchline.m_objTickerPlantTulletReply.m_nFTCode , ref strKey ) )
 										return strKey ;
 									break ;
 							}
@@ -1001,7 +1006,7 @@ namespace TickerPlant_UI
 									objTickerPlantNCOMMTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType ,
 									objTickerPlantNCOMMTouchline.m_nFTCode , objTickerPlantNCOMMTouchline.m_btInstrument ,
 									objTickerPlantNCOMMTouchline.m_nExpiryDate , objTickerPlantNCOMMTouchline.m_nStrikePrice , objTickerPlantNCOMMTouchline.m_btOptionType , 
-									objTickerPlantNCOMMTouchline.m_btMarketType , objTickerPlantNCOMMTouchline.m_btSymbol , out strKey ) )
+									objTickerPlantNCOMMTouchline.m_btMarketType , objTickerPlantNCOMMTouchline.m_btSymbol , ref strKey ) )
 									return strKey ;
 								break ;
 							case MSG_CODE_OPENINTEREST_INFO :
@@ -1012,7 +1017,7 @@ namespace TickerPlant_UI
 									objTickerPlantNCOMMOpenInterestInfo.m_objTickerPlantMsgHeader.m_nInstrumentType ,
 									objTickerPlantNCOMMOpenInterestInfo.m_nFTCode , objTickerPlantNCOMMOpenInterestInfo.m_btInstrument ,
 									objTickerPlantNCOMMOpenInterestInfo.m_nExpiryDate , objTickerPlantNCOMMOpenInterestInfo.m_nStrikePrice , objTickerPlantNCOMMOpenInterestInfo.m_btOptionType , 
-									objTickerPlantNCOMMOpenInterestInfo.m_btMarketType , objTickerPlantNCOMMOpenInterestInfo.m_btSymbol , out strKey ) )
+									objTickerPlantNCOMMOpenInterestInfo.m_btMarketType , objTickerPlantNCOMMOpenInterestInfo.m_btSymbol , ref strKey ) )
 									return strKey ;
 								break ;
 						}
@@ -1030,7 +1035,7 @@ namespace TickerPlant_UI
 										objTickerPlantNMCETouchline.m_objTickerPlantMsgHeader.m_nInstrumentType,
 										objTickerPlantNMCETouchline.m_nFTCode, objTickerPlantNMCETouchline.m_btInstrument,
 										objTickerPlantNMCETouchline.m_nExpiryDate, objTickerPlantNMCETouchline.m_nStrikePrice, objTickerPlantNMCETouchline.m_btOptionType,
-										objTickerPlantNMCETouchline.m_btMarketType, objTickerPlantNMCETouchline.m_btSymbol, out strKey))
+										objTickerPlantNMCETouchline.m_btMarketType, objTickerPlantNMCETouchline.m_btSymbol, ref strKey))
 										return strKey;
 									break;
 								case MSG_CODE_OPENINTEREST_INFO:
@@ -1041,7 +1046,7 @@ namespace TickerPlant_UI
 										objTickerPlantNMCEOpenInterestInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,
 										objTickerPlantNMCEOpenInterestInfo.m_nFTCode, objTickerPlantNMCEOpenInterestInfo.m_btInstrument,
 										objTickerPlantNMCEOpenInterestInfo.m_nExpiryDate, objTickerPlantNMCEOpenInterestInfo.m_nStrikePrice, objTickerPlantNMCEOpenInterestInfo.m_btOptionType,
-										objTickerPlantNMCEOpenInterestInfo.m_btMarketType, objTickerPlantNMCEOpenInterestInfo.m_btSymbol, out strKey))
+										objTickerPlantNMCEOpenInterestInfo.m_btMarketType, objTickerPlantNMCEOpenInterestInfo.m_btSymbol, ref strKey))
 										return strKey;
 									break;
 							}
@@ -1066,7 +1071,7 @@ namespace TickerPlant_UI
 										objTickerPlantNSELFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType ,
 										objTickerPlantNSELFAOTouchline.m_nFTCode , objTickerPlantNSELFAOTouchline.m_btInstrument ,
 										objTickerPlantNSELFAOTouchline.m_nExpiryDate , objTickerPlantNSELFAOTouchline.m_nStrikePrice , objTickerPlantNSELFAOTouchline.m_btOptionType , 
-										objTickerPlantNSELFAOTouchline.m_btMarketType , objTickerPlantNSELFAOTouchline.m_btSymbol , out strKey ) )
+										objTickerPlantNSELFAOTouchline.m_btMarketType , objTickerPlantNSELFAOTouchline.m_btSymbol , ref strKey ) )
 										return strKey ;
 									break ;
 								case MSG_CODE_OPENINTEREST_INFO :
@@ -1077,7 +1082,7 @@ namespace TickerPlant_UI
 										objTickerPlantNSELOpenInterestInfo.m_objTickerPlantMsgHeader.m_nInstrumentType ,
 										objTickerPlantNSELOpenInterestInfo.m_nFTCode , objTickerPlantNSELOpenInterestInfo.m_btInstrument ,
 										objTickerPlantNSELOpenInterestInfo.m_nExpiryDate , objTickerPlantNSELOpenInterestInfo.m_nStrikePrice , objTickerPlantNSELOpenInterestInfo.m_btOptionType , 
-										objTickerPlantNSELOpenInterestInfo.m_btMarketType , objTickerPlantNSELOpenInterestInfo.m_btSymbol , out strKey ) )
+										objTickerPlantNSELOpenInterestInfo.m_btMarketType , objTickerPlantNSELOpenInterestInfo.m_btSymbol , ref strKey ) )
 										return strKey ;
 									break ;
 							}
@@ -1101,7 +1106,7 @@ namespace TickerPlant_UI
 									if( -1 != CFBILTouchlineDetail.CreateKey(
 										objTickerPlantFBILTouchline.m_objTickerPlantMsgHeader.m_nSegmentId , 
 										objTickerPlantFBILTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType , 
-										objTickerPlantFBILTouchline.m_objTickerPlantFBILReply.m_nFTCode , out strKey ) )
+										objTickerPlantFBILTouchline.m_objTickerPlantFBILReply.m_nFTCode , ref strKey ) )
 										return strKey ;
 									break ;
 							}
@@ -1127,7 +1132,7 @@ namespace TickerPlant_UI
 									if (-1 != CWNGoogleAdsTouchlineDetail.CreateKey(
 												objTickerPlantGoogleAdsWordsTouchline.m_objTickerPlantMsgHeader.m_nSegmentId , 
                                                 objTickerPlantGoogleAdsWordsTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType , 
-                                                objTickerPlantGoogleAdsWordsTouchline.m_objAgriWatchReply.m_nFTCode ,  out strKey)) 
+                                                objTickerPlantGoogleAdsWordsTouchline.m_objAgriWatchReply.m_nFTCode ,  ref strKey)) 
 										return strKey ;
 									break ;
 							}
@@ -1152,7 +1157,7 @@ namespace TickerPlant_UI
                                         objTickerPlantSGXTouchline.m_objTickerPlantMsgHeader.m_nSegmentId ,
                                         objTickerPlantSGXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType , 
                                         objTickerPlantSGXTouchline.m_nFTCode , 
-                                        out strKey) ) 	
+                                        ref strKey) ) 	
                                         return strKey ;
                                     break ;
                             }
@@ -1178,7 +1183,7 @@ namespace TickerPlant_UI
                                         objTickerPlantCDSTouchline.m_objTickerPlantMsgHeader.m_nSegmentId , 
                                         objTickerPlantCDSTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType , 
                                         objTickerPlantCDSTouchline.m_nFTCode , objTickerPlantCDSTouchline.m_btExchangeSymbol ,
-                                        out strKey ) )
+                                        ref strKey ) )
 
                                         return strKey ;
                                     break ;
@@ -1207,7 +1212,7 @@ namespace TickerPlant_UI
 										objTickerPlantExchFwdIntlFOREXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType , 
 										objTickerPlantExchFwdIntlFOREXTouchline.m_nFTCode ,
 										objTickerPlantExchFwdIntlFOREXTouchline.m_plBFXExchSymbol.m_strBFXExchSymbol , 
-										out strKey) ) 	
+										ref strKey) ) 	
 										return strKey ;
 									break ;
 							}
@@ -1226,7 +1231,7 @@ namespace TickerPlant_UI
 										objTickerPlantExchSpotIntlFOREXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType , 
 										objTickerPlantExchSpotIntlFOREXTouchline.m_nFTCode ,
 										objTickerPlantExchSpotIntlFOREXTouchline.m_plBFXExchSymbol.m_strBFXExchSymbol , 
-										out strKey) ) 	
+										ref strKey) ) 	
 										return strKey ;
 									break ;
 							}
@@ -1254,7 +1259,7 @@ namespace TickerPlant_UI
                                         objTickerPlantExchIntlFOREXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType , 
                                         objTickerPlantExchIntlFOREXTouchline.m_nFTCode ,
                                         objTickerPlantExchIntlFOREXTouchline.m_plUSEExchSymbol.m_pBNATradeSymbol ,
-                                        out strKey) ) 	
+                                        ref strKey) ) 	
                                         return strKey ;
                                     break ;
                             }
@@ -1274,7 +1279,7 @@ namespace TickerPlant_UI
                                         objTickerPlantExchIntlFOREXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType , 
                                         objTickerPlantExchIntlFOREXTouchline.m_nFTCode ,
                                         objTickerPlantExchIntlFOREXTouchline.m_plUSEExchSymbol.m_pBNATradeSymbol ,
-                                        out strKey) ) 	
+                                        ref strKey) ) 	
                                         return strKey ;
                                     break ;
                             }
@@ -1294,7 +1299,7 @@ namespace TickerPlant_UI
                                         objTickerPlantExchIntlFOREXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType , 
                                         objTickerPlantExchIntlFOREXTouchline.m_nFTCode ,
                                         objTickerPlantExchIntlFOREXTouchline.m_plUSEExchSymbol.m_pBNATradeSymbol ,
-                                        out strKey) ) 	
+                                        ref strKey) ) 	
                                         return strKey ;
                                     break ;
                             }
@@ -1314,7 +1319,7 @@ namespace TickerPlant_UI
                                         objTickerPlantExchIntlFOREXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType , 
                                         objTickerPlantExchIntlFOREXTouchline.m_nFTCode ,
                                         objTickerPlantExchIntlFOREXTouchline.m_plUSEExchSymbol.m_pBNATradeSymbol ,
-                                        out strKey) ) 	
+                                        ref strKey) ) 	
                                         return strKey ;
                                     break ;
                             }
@@ -1334,7 +1339,7 @@ namespace TickerPlant_UI
                                         objTickerPlantExchIntlFOREXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType , 
                                         objTickerPlantExchIntlFOREXTouchline.m_nFTCode ,
                                         objTickerPlantExchIntlFOREXTouchline.m_plUSEExchSymbol.m_pBNATradeSymbol , 
-                                        out strKey) ) 	
+                                        ref strKey) ) 	
                                         return strKey ;
                                     break ;
                             }
@@ -1364,7 +1369,7 @@ namespace TickerPlant_UI
                                         objTickerPlantCSETouchline.m_objTickerPlantMsgHeader.m_nSegmentId , 
                                         objTickerPlantCSETouchline.m_objTickerPlantMsgHeader.m_nInstrumentType , 
                                         objTickerPlantCSETouchline.m_nFTCode , objTickerPlantCSETouchline.m_btSeries ,
-                                        out strKey , out m_strGroup) )
+                                        ref strKey , out m_strGroup) )
 
                                         return strKey ;
                                     break ;
@@ -1388,7 +1393,7 @@ namespace TickerPlant_UI
 										objTickerPlantDowJonesIndicesTouchline = (CTickerPlantDowJonesIndicesTouchline)f_objGeneralMessage ;
 
 										// Calling by Touchline
-										if( -1 != CDowJonesINDICESTouchlineDetail.CreateKey( objTickerPlantDowJonesIndicesTouchline.m_objDowJonesReply.nLocalFTCode,  out strKey ) )
+										if( -1 != CDowJonesINDICESTouchlineDetail.CreateKey( objTickerPlantDowJonesIndicesTouchline.m_objDowJonesReply.nLocalFTCode,  ref strKey ) )
 											return strKey ;
 										break ;
 								}
@@ -1437,6 +1442,7 @@ namespace TickerPlant_UI
                     }
                     break;
                 #endregion CASE LIVE_INDEX
+#endif
             }
 
 			// This is reached for every message that is unhandled or whose key could not be built.

@@ -28,17 +28,17 @@ namespace TickerPlant_UI
 				
 				// If the exchange text matches none of these, segment and instrument type keep
 				// their defaults from the new structure.
-				if(m_TPExchangeComboBox.Text == TICKERPLANT_EXCHANGE_BSE_EQUITY)
+				if(m_TPExchangeComboBox.Text == LORVADEX_EXCHANGE_BSE_EQUITY)
 				{
 					m_stRequestStructure.l_nSegmentId = Convert.ToInt32 (TickerPlant_Common.CCommonConstants.InfoFeedSegmentId.BSE_EQUITIES);
 					m_stRequestStructure.l_nInstrumentType = Convert.ToInt32 (TickerPlant_BSE.CBSEEQConstants.BSEInstrumentType.BSE_EQ_INSTRUMENT);
 				}
-				else if(m_TPExchangeComboBox.Text == TICKERPLANT_EXCHANGE_NSE_EQUITY)
+				else if(m_TPExchangeComboBox.Text == LORVADEX_EXCHANGE_NSE_EQUITY)
 				{
 					m_stRequestStructure.l_nSegmentId = Convert.ToInt32 (TickerPlant_Common.CCommonConstants.InfoFeedSegmentId.NSE_CAPITAL);
 					m_stRequestStructure.l_nInstrumentType = Convert.ToInt32 (TickerPlant_NSE.CNSEConstants.InfoFeedNSEInstrumentTypes.INSTRUMENT_EQ);
 				}
-                else if (m_TPExchangeComboBox.Text == TICKERPLANT_EXCHANGE_MCXSE_EQUITY)
+                else if (m_TPExchangeComboBox.Text == LORVADEX_EXCHANGE_MCXSE_EQUITY)
                 {
                     m_stRequestStructure.l_nSegmentId = Convert.ToInt32(TickerPlant_Common.CCommonConstants.InfoFeedSegmentId.MCX_SX_EQUITIES);
                     m_stRequestStructure.l_nInstrumentType = Convert.ToInt32(TickerPlant_MCX_SE.CMCX_SE_Constants.InfoFeedMCXSEInstrumentTypes.INSTRUMENT_OPTIONS);

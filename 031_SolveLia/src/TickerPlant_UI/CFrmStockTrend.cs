@@ -35,7 +35,7 @@ namespace TickerPlant_UI
                         // For the BSE equity segment, the series column is shown as the group
                         // column instead. This keys off the combo box text, so the exchange must
                         // be selected before the profile is applied.
-                        if (TICKERPLANT_EXCHANGE_BSE_EQUITY == m_TPExchangeComboBox.Text)
+                        if (LORVADEX_EXCHANGE_BSE_EQUITY == m_TPExchangeComboBox.Text)
                         {
                             // Only the grid column is swapped. The profile slot still names the
                             // series column, so the profile and the grid disagree on this one

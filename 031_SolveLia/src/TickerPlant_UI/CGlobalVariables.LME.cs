@@ -8,7 +8,13 @@ namespace TickerPlant_UI
     public partial class CGlobalVariables
     {
         public enum enumSegments { LME = 7 }
-        public enum enumInstrumentType { METAL = 1 }
+        public enum enumInstrumentType
+        {
+            METAL = 1,
+            // The market watch's metal rows of the CMS and contributors' feeds (its time and sales is blocked for them):
+            // the same metal instrument type.
+            METALS = 1
+        }
         public enum enumMetalSymbolParts { SEGMENTID = 0 }
     }
 }

@@ -9,6 +9,23 @@ namespace TickerPlant_UI
         public const short LOG_FATAL = 3;
         public const short LOG_MAX = 3;
         public const short LOG_HIGH = 3;
+        // The EQ pivot point report's (family 07) names for the same flag.
+        public const short LOW = 3;
+        public const short DEBUG = 3;
+        public const short HIGH = 3;
+    }
+
+    // The stock trend's (family 07) name for the same flag.
+    public static class MESSAGE_TYPE
+    {
+        public const short ERROR = 3;
+    }
+
+    // The research report's (family 07) names for the same flag.
+    public static class freeze
+    {
+        public const short CONSTANT_EXTREAM = 3;
+        public const short CONSTANT_LOW = 3;
     }
 
     public static class eLogType
@@ -105,6 +122,8 @@ namespace TickerPlant_UI
     public static class LogType
     {
         public const short APPLICATION_LOG = 3;
+        // The scrip watch's (family 03) name for the same flag.
+        public const short ErrorLog = 3;
     }
 
     // The market watch's (family 03) names for the same flag.
@@ -121,6 +140,19 @@ namespace TickerPlant_UI
         public const short Critical = 3;
         public const short In_Valid_Data = 3;
         public const short Information = 3;
+        // The scrip watch (family 03) logs its data set failures as CErrorType.FatalError.
+        public const short FatalError = 3;
+    }
+
+    // The scrip watch's (family 03) names for the same flag.
+    public static class CTPSysErrors
+    {
+        public const short EXCEPTION_ERROR = 3;
+    }
+
+    public static class eLOGGER_CATEGORY
+    {
+        public const short ERROR = 3;
     }
 
     public static class eMessageType
@@ -157,6 +189,8 @@ namespace TickerPlant_UI
     public static class Severity
     {
         public const short Exception = 3;
+        // the parity calculator's (family 05) name for it
+        public const short Trace = 3;
     }
 
     public static class enuErrorStatus
@@ -173,5 +207,37 @@ namespace TickerPlant_UI
     public static class enError
     {
         public const short ERROR_E = 3;
+    }
+
+    // The option strategy windows' (family 05, CFrmOptionStrategy and CFrmOptionStrategyDetails) names for the same flag.
+    public static class eErrorType
+    {
+        public const short ERRORLOGTYPE_NEW = 3;
+    }
+
+    public static class CErrorLogDescriptor
+    {
+        public const short ERROR = 3;
+    }
+
+    public static class eLEVEL
+    {
+        public const short FORMAT = 3;
+    }
+
+    public static class ExceptionLogLevel
+    {
+        public const short INFO = 3;
+    }
+
+    // The portfolio market eye's (family 04, CFrmProfileBasedMarketEye) names for the same flag.
+    public static class EnumMessageType
+    {
+        public const short MSGTYPE_ERROR = 3;
+    }
+
+    public static class EErrorType
+    {
+        public const short ERROR = 3;
     }
 }

@@ -952,13 +952,13 @@ namespace TickerPlant_UI
 									}
 
 									// The first time a description is seen, its identifier is
-									// fetched through m_eventGetSymbolIdentifier and cached, so
+									// fetched through m_eventGetIdentifierOfTheUnderlying and cached, so
 									// later NCDEX quotes skip the call.
 									if (CCommonFunctions.RemoveTrailingNullChar(objTickerPlantNCDEXFAOTouchline.m_btFTDescription) != "")
 									{
 										if (!m_objSymbolAndIdentifierUnderlying.Contains(CCommonFunctions.RemoveTrailingNullChar(objTickerPlantNCDEXFAOTouchline.m_btFTDescription)))
 										{
-											m_eventGetSymbolIdentifier(objTickerPlantNCDEXFAOTouchline.m_nFTCode, ref nIdentifierOfUnderlying, CCommonFunctions.RemoveTrailingNullChar(objTickerPlantNCDEXFAOTouchline.m_btFTDescription));
+											m_eventGetIdentifierOfTheUnderlying(objTickerPlantNCDEXFAOTouchline.m_nFTCode, ref nIdentifierOfUnderlying, CCommonFunctions.RemoveTrailingNullChar(objTickerPlantNCDEXFAOTouchline.m_btFTDescription));
 											m_objSymbolAndIdentifierUnderlying.Add(CCommonFunctions.RemoveTrailingNullChar(objTickerPlantNCDEXFAOTouchline.m_btFTDescription), nIdentifierOfUnderlying);
 										}
 									}
@@ -974,9 +974,9 @@ namespace TickerPlant_UI
 									// asked again and its result overwrites the cached entry. If
 									// the handler also returns 0, the MCX legs are looked up under
 									// "FTCode|0".
-									if (nIdentifierOfUnderlying == 0 && m_eventGetSymbolIdentifier != null)
+									if (nIdentifierOfUnderlying == 0 && m_eventGetIdentifierOfTheUnderlying != null)
 									{
-										m_eventGetSymbolIdentifier(objTickerPlantNCDEXFAOTouchline.m_nFTCode, ref nIdentifierOfUnderlying,
+										m_eventGetIdentifierOfTheUnderlying(objTickerPlantNCDEXFAOTouchline.m_nFTCode, ref nIdentifierOfUnderlying,
 											CCommonFunctions.RemoveTrailingNullChar(objTickerPlantNCDEXFAOTouchline.m_btSymbol));
 
 										m_objSymbolAndIdentifierUnderlying[CCommonFunctions.RemoveTrailingNullChar(objTickerPlantNCDEXFAOTouchline.m_btSymbol)] = nIdentifierOfUnderlying;
@@ -1316,16 +1316,16 @@ namespace TickerPlant_UI
 
 										// The MCX-SX expiry list for each symbol is built once and
 										// kept through CUIFunctions. Later messages reuse it
-										// without asking m_eventGetExpiry or dropping expiries
+										// without asking m_eventGetExpiryDate or dropping expiries
 										// again.
 										Hashtable ahsTable = new Hashtable();
 										CUIFunctions.GetMCXSEExpiryDates(ref ahsTable);
 
 										if (!ahsTable.ContainsKey(strSymbol))
 										{
-											if (m_eventGetExpiry != null)
+											if (m_eventGetExpiryDate != null)
 											{
-												m_eventGetExpiry("FUTCUR", strSymbol, "XX", bRecordFilter, ref objArrayListMCXSE);
+												m_eventGetExpiryDate("FUTCUR", strSymbol, "XX", bRecordFilter, ref objArrayListMCXSE);
 											}
 											// The list is sorted ascending, so index 0 is the
 											// nearest expiry still live. Its month rank is what
@@ -1415,9 +1415,9 @@ namespace TickerPlant_UI
 										CUIFunctions.GetNCXExpiryDates(ref ahsTable1);
 										if (!ahsTable1.ContainsKey(strSymbol))
 										{
-											if (m_eventGetNCXExpiry != null)
+											if (m_eventGetNCXExpiryDate != null)
 											{
-												m_eventGetNCXExpiry("FUTCUR", strSymbol, "XX", bRecordFilter, ref objArrayListNCX);
+												m_eventGetNCXExpiryDate("FUTCUR", strSymbol, "XX", bRecordFilter, ref objArrayListNCX);
 											}
 
 											objArrayListNCX.Sort();
@@ -1511,14 +1511,14 @@ namespace TickerPlant_UI
 										}
 
 										// The NCX symbol for an FTCode is fetched once through
-										// m_eventGetLTP and cached under "segment|instrument
+										// m_eventGetNCXSymbol and cached under "segment|instrument
 										// type|FTCode". If no handler is attached, the display
 										// symbol is cached instead.
 										string strSymbolKey = (int)CTickerPlantExchangeConstants.NCX_FAO + "|" + (int)TickerPlant_Common.CCommonConstants.InstrumentTypes.FUTCUR + "|" + objTickerPlantMCXSETouchline.m_nFTCode;
 										if (!m_objSymbolHashTable.Contains(strSymbolKey))
 										{
-											if (m_eventGetLTP != null)
-												m_eventGetLTP((int)CTickerPlantExchangeConstants.NCX_FAO, (int)TickerPlant_Common.CCommonConstants.InstrumentTypes.FUTCUR, (int)objTickerPlantMCXSETouchline.m_nFTCode,
+											if (m_eventGetNCXSymbol != null)
+												m_eventGetNCXSymbol((int)CTickerPlantExchangeConstants.NCX_FAO, (int)TickerPlant_Common.CCommonConstants.InstrumentTypes.FUTCUR, (int)objTickerPlantMCXSETouchline.m_nFTCode,
 															   ref strSymbol);
 											m_objSymbolHashTable.Add(strSymbolKey, strSymbol);
 										}
@@ -1744,8 +1744,8 @@ namespace TickerPlant_UI
 									string strSymbolKey = objTickerPlantNCXTouchline.m_objTickerPlantMsgHeader.m_nSegmentId + "|" + objTickerPlantNCXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType + "|" + objTickerPlantNCXTouchline.m_nFTCode;
 									if (!m_objSymbolHashTable.Contains(strSymbolKey))
 									{
-										if (m_eventGetLTP != null)
-											m_eventGetLTP((int)objTickerPlantNCXTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, (int)objTickerPlantNCXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType,
+										if (m_eventGetNCXSymbol != null)
+											m_eventGetNCXSymbol((int)objTickerPlantNCXTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, (int)objTickerPlantNCXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType,
 												(int)objTickerPlantNCXTouchline.m_nFTCode, ref strSymbol);
 										m_objSymbolHashTable.Add(strSymbolKey, strSymbol);
 									}
@@ -1769,9 +1769,9 @@ namespace TickerPlant_UI
 									CUIFunctions.GetNCXExpiryDates(ref ahsTableNCX);
 									if (!ahsTableNCX.ContainsKey(strSymbol))
 									{
-										if (m_eventGetNCXExpiry != null)
+										if (m_eventGetNCXExpiryDate != null)
 										{
-											m_eventGetNCXExpiry("FUTCUR", strSymbol, "XX", bRecordFilter, ref objArrayListNCX);
+											m_eventGetNCXExpiryDate("FUTCUR", strSymbol, "XX", bRecordFilter, ref objArrayListNCX);
 										}
 										objArrayListNCX.Sort();
 										foreach (int nExpiry in objArrayListNCX)
@@ -1802,9 +1802,9 @@ namespace TickerPlant_UI
 									CUIFunctions.GetMCXSEExpiryDates(ref ahsTableMCXSE);
 									if (!ahsTableMCXSE.ContainsKey(strSymbol))
 									{
-										if (m_eventGetExpiry != null)
+										if (m_eventGetExpiryDate != null)
 										{
-											m_eventGetExpiry("FUTCUR", strSymbol, "XX", bRecordFilter, ref objArrayListMCXSE);
+											m_eventGetExpiryDate("FUTCUR", strSymbol, "XX", bRecordFilter, ref objArrayListMCXSE);
 										}
 										objArrayListMCXSE.Sort();
 										foreach (int nExpiry in objArrayListMCXSE)
@@ -2084,7 +2084,7 @@ namespace TickerPlant_UI
 													// symbol, and forward pairings look it up under
 													// "USDINRCOMP". So only that composite's spot is
 													// ever read.
-													if (-1 == TickerPlant_TPContributors.CTPContributorSpotTouchlineDetail.CreateKey((int)objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, (int)objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType,
+													if (-1 == TickerPlant_TPContributors.CTPContributorSpotTouchlineDetail.CreateKey((int)objTickerPlantTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, (int)objTickerPlantTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType,
 											(int)objTickerPlantTPContributorsFOREXTouchline.m_nFTCode, objTickerPlantTPContributorsFOREXTouchline.m_btCompositeSymbol,
 											ref strMessageKeyFTCodeFwd))
 													{
@@ -2137,7 +2137,7 @@ namespace TickerPlant_UI
 													btFxOptionType = System.Text.Encoding.ASCII.GetBytes("XX");
 													byte[] btOptionType = new byte[7];
 													btOptionType = System.Text.Encoding.ASCII.GetBytes("FUTCUR");
-													int nTimeStamp = objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
+													int nTimeStamp = objTickerPlantTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
 													string strCompositeSymbol = CCommonFunctions.RemoveTrailingNullChar(objTickerPlantTPContributorsFOREXTouchline.m_btCompositeSymbol);
 													TickerPlant_MCX_SE.CTickerPlantMCXSETouchline objTickerPlantMCXSETouchline = null;
 													TickerPlant_NCX.CTickerPlantNCXFAOTouchline objTickerPlantNCXTouchline = null;
@@ -2152,14 +2152,14 @@ namespace TickerPlant_UI
 															return 0;
 													}
 													// The spot key is always the USDINR composite.
-													if (-1 == TickerPlant_TPContributors.CTPContributorSpotTouchlineDetail.CreateKey((int)objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, (int)TickerPlant_Common.CCommonConstants.InstrumentTypes.SPOT_ME,
+													if (-1 == TickerPlant_TPContributors.CTPContributorSpotTouchlineDetail.CreateKey((int)objTickerPlantTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, (int)TickerPlant_Common.CCommonConstants.InstrumentTypes.SPOT_ME,
 											(int)objTickerPlantTPContributorsFOREXTouchline.m_nFTCode, System.Text.Encoding.ASCII.GetBytes("USDINRCOMP"),
 											ref strMessageKeyFTCodeSpotUSDINR))
 													{
 														CErrorLog.WriteLog(TERMINAL_FILE_NAME_ARBITRAGE_WATCH, "ProcessMessage()", "CTPContributorSpotTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.ERRORTYPE.Error);
 														return -1;
 													}
-													if (-1 == TickerPlant_TPContributors.CTPContributorFWDTouchlineDetail.CreateKey((int)objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, (int)objTickerPlantTPContributorsFOREXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType,
+													if (-1 == TickerPlant_TPContributors.CTPContributorFWDTouchlineDetail.CreateKey((int)objTickerPlantTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, (int)objTickerPlantTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType,
 											(int)objTickerPlantTPContributorsFOREXTouchline.m_nFTCode, objTickerPlantTPContributorsFOREXTouchline.m_btCompositeSymbol,
 											ref strMessageKeyFTCode))
 													{
@@ -2178,9 +2178,9 @@ namespace TickerPlant_UI
 													CUIFunctions.GetMCXSEExpiryDates(ref ahsTableSymbol);
 													if (!ahsTableSymbol.ContainsKey(strSymbolNew))
 													{
-														if (m_eventGetExpiry != null)
+														if (m_eventGetExpiryDate != null)
 														{
-															m_eventGetExpiry("FUTCUR", strSymbolNew, "XX", bRecordFilter, ref objArrayListMCXSE);
+															m_eventGetExpiryDate("FUTCUR", strSymbolNew, "XX", bRecordFilter, ref objArrayListMCXSE);
 														}
 														objArrayListMCXSE.Sort();
 														foreach (int nExpiry1 in objArrayListMCXSE)
@@ -2275,8 +2275,8 @@ namespace TickerPlant_UI
 													string strSymbolKey = (int)CTickerPlantExchangeConstants.NCX_FAO + "|" + (int)TickerPlant_Common.CCommonConstants.InstrumentTypes.FUTCUR + "|" + objTickerPlantTPContributorsFOREXTouchline.m_nFTCode;
 													if (!m_objSymbolHashTable.Contains(strSymbolKey))
 													{
-														if (m_eventGetLTP != null)
-															m_eventGetLTP((int)CTickerPlantExchangeConstants.NCX_FAO, (int)TickerPlant_Common.CCommonConstants.InstrumentTypes.FUTCUR, (int)objTickerPlantTPContributorsFOREXTouchline.m_nFTCode,
+														if (m_eventGetNCXSymbol != null)
+															m_eventGetNCXSymbol((int)CTickerPlantExchangeConstants.NCX_FAO, (int)TickerPlant_Common.CCommonConstants.InstrumentTypes.FUTCUR, (int)objTickerPlantTPContributorsFOREXTouchline.m_nFTCode,
 																		   ref strNCXSymbol);
 														m_objSymbolHashTable.Add(strSymbolKey, strNCXSymbol);
 													}
@@ -2289,9 +2289,9 @@ namespace TickerPlant_UI
 													CUIFunctions.GetNCXExpiryDates(ref ahsTable1);
 													if (!ahsTable1.ContainsKey(strNCXSymbol))
 													{
-														if (m_eventGetNCXExpiry != null)
+														if (m_eventGetNCXExpiryDate != null)
 														{
-															m_eventGetNCXExpiry("FUTCUR", strNCXSymbol, "XX", bRecordFilter, ref objArrayListNCX);
+															m_eventGetNCXExpiryDate("FUTCUR", strNCXSymbol, "XX", bRecordFilter, ref objArrayListNCX);
 														}
 
 														objArrayListNCX.Sort();

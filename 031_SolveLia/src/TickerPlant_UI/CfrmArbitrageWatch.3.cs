@@ -282,7 +282,7 @@ namespace TickerPlant_UI
             {
                 // Each row can contribute several feed keys, and an exchange 17 / type 2 key adds
                 // one extra key, so the array is sized at four slots per row. Slots left unused
-                // stay null when the array is passed to lt.
+                // stay null when the array is passed to m_BcastDeleteRequestHandler.
                 string[] strArrRemoveKeys = new string[m_objMarketPictureHashforVirtualMode.Count * 4];
                 string[] strArrRemoveUnlinkedKeys = new string[m_ListViewControl.Items.Count];
 
@@ -314,7 +314,7 @@ namespace TickerPlant_UI
                             {
 
                                 // The number before the first ':' in the row's Tag chooses the
-                                // path: 1 adds the key to the list passed to lt, and any other
+                                // path: 1 adds the key to the list passed to m_BcastDeleteRequestHandler, and any other
                                 // value collects it once in the unlinked array.
                                 if ((Convert.ToInt32(objListViewItem.Tag.ToString().Split(':')[0].ToString())) == 1)
                                 {
@@ -324,7 +324,7 @@ namespace TickerPlant_UI
 
                                     // For exchange 2 with type 1 the last '|' field is cut off.
                                     // For example "2|1|1234|ABC" becomes "2|1|1234", which is the
-                                    // form handed to lt.
+                                    // form handed to m_BcastDeleteRequestHandler.
                                     if (nExch == 2 && nFT == 1)
                                     {
                                         int pos = strKey.LastIndexOf('|');
@@ -356,11 +356,11 @@ namespace TickerPlant_UI
                     }
                 }
 
-                // lt is only called when f_bDeleteBCast is true and a handler is attached. The
+                // m_BcastDeleteRequestHandler is only called when f_bDeleteBCast is true and a handler is attached. The
                 // local maps are cleared below in either case.
-                if (lt != null)
+                if (m_BcastDeleteRequestHandler != null)
                 {
-                    lt(strArrRemoveKeys, 1);
+                    m_BcastDeleteRequestHandler(strArrRemoveKeys, 1);
                 }
             }
 
@@ -406,7 +406,7 @@ namespace TickerPlant_UI
 
         /// <summary>
         /// This removes the focused row, drops its map entries and releases its feed keys through
-        /// lt. Nothing happens when no row has focus.
+        /// m_BcastDeleteRequestHandler. Nothing happens when no row has focus.
         /// </summary>
         public void ProcessItemDeleteOperation()
         {
@@ -428,7 +428,7 @@ namespace TickerPlant_UI
                 ArrayList objArrayBcastKeyInfos = new ArrayList();
                 ArrayList objArr2BcastKeyInfos = new ArrayList();
 
-                // Slot 1 stays null. lt receives this array, null slot included, when the row had
+                // Slot 1 stays null. m_BcastDeleteRequestHandler receives this array, null slot included, when the row had
                 // an exchange 17 / type 2 key.
                 string[] stringtempGetKey = new string[2];
                 stringtempGetKey[0] = "17|1|6069|USDINRCOMP";
@@ -518,14 +518,14 @@ namespace TickerPlant_UI
                         }
 
                         // Rows whose name starts with "Blank" still have their map entries
-                        // removed, but their feeds are never released through lt.
+                        // removed, but their feeds are never released through m_BcastDeleteRequestHandler.
                         if (!(objFocusedItem.Name.StartsWith("Blank")))
                         {
                             if (nExch == 17 && nFT == 2)
                             {
-                                lt(stringtempGetKey, 1);
+                                m_BcastDeleteRequestHandler(stringtempGetKey, 1);
                             }
-                            lt(objArrFreeKeys, 1);
+                            m_BcastDeleteRequestHandler(objArrFreeKeys, 1);
                         }
                         // Any completed delete marks the portfolio as changed and enables Save, so
                         // closing the window will ask to save.
@@ -619,17 +619,17 @@ namespace TickerPlant_UI
                     m_bPortfolioChanged = false;
             }
 
-            // Feeds are released before lu and mn are called, so those handlers see an already
+            // Feeds are released before m_MDIChildrenZOrderChangeHandler and m_eventUnlinked are called, so those handlers see an already
             // emptied window.
             DeInitializeMarketWatch(true);
 
-            if (lu != null)
+            if (m_MDIChildrenZOrderChangeHandler != null)
             {
-                lu(this);
+                m_MDIChildrenZOrderChangeHandler(this);
             }
-            if (mn != null)
+            if (m_eventUnlinked != null)
             {
-                mn(this);
+                m_eventUnlinked(this);
             }
         }
 
@@ -640,9 +640,9 @@ namespace TickerPlant_UI
         private void m_ToolStripMenuItemSelectFields_Click(object sender, EventArgs e)
         {
             CColumnInfo objformArbitrageWatchcolInfo = FillSelectFields();
-            if (mf != null)
+            if (m_eventArbitrageWatchConfiguration != null)
             {
-                mf(m_objMarketWatchAttribute, m_strSelectedConfiguration, objformArbitrageWatchcolInfo, this, m_nArbitrageWatchType);
+                m_eventArbitrageWatchConfiguration(m_objMarketWatchAttribute, m_strSelectedConfiguration, objformArbitrageWatchcolInfo, this, m_nArbitrageWatchType);
             }
             m_bAutoFitChanged = false;
             m_ToolStripMenuItemSizeTofit.Checked = false;

@@ -23,11 +23,11 @@ namespace TickerPlant_UI
         private void CfrmArbitrageWatch_FormClosed( object sender, FormClosedEventArgs e )
         {
             CfrmArbitrageWatch l_objForm	= ( CfrmArbitrageWatch )sender;
-            // The main window is told through lx and passed this form. If no handler is attached,
+            // The main window is told through m_eventProcessMenuItemSaveWorkSpace and passed this form. If no handler is attached,
             // closing simply does nothing more.
-            if( lx != null )
+            if( m_eventProcessMenuItemSaveWorkSpace != null )
             {
-                lx( this );
+                m_eventProcessMenuItemSaveWorkSpace( this );
             }
         }
 
@@ -40,12 +40,12 @@ namespace TickerPlant_UI
             // The first six characters form the underlying, e.g. "USDINR" from "USDINRCOMP Fwd ME
             // 3M". A symbol shorter than six characters makes Substring throw.
             String underlying = f_strSymbol.Substring(0, 6);
-            // If mg has no handler the list stays empty, and any matching case in the switch below
+            // If m_eventGetExpiryDate has no handler the list stays empty, and any matching case in the switch below
             // then throws.
-            if (mg != null)
+            if (m_eventGetExpiryDate != null)
             {
                 // The market-open flag is always passed as true here.
-                mg("FUTCUR", underlying, "XX", IsMarketOpen, ref ExpiryDates);
+                m_eventGetExpiryDate("FUTCUR", underlying, "XX", IsMarketOpen, ref ExpiryDates);
             }
             // The list must be sorted before the past dates are removed and the positions read, so
             // that position 0 is the earliest expiry.
@@ -156,10 +156,10 @@ namespace TickerPlant_UI
             ArrayList ExpiryDates = new ArrayList();
             ArrayList CopyExpiryDates = new ArrayList();
             String underlying = f_strSymbol.Substring(0, 6);
-            // Without an mh handler the list stays empty.
-            if (mh != null)
+            // Without an m_eventGetNCXExpiryDate handler the list stays empty.
+            if (m_eventGetNCXExpiryDate != null)
             {
-                mh("FUTCUR", underlying, "XX", IsMarketOpen, ref ExpiryDates);
+                m_eventGetNCXExpiryDate("FUTCUR", underlying, "XX", IsMarketOpen, ref ExpiryDates);
             }
             // Sort first so that position 0 is the earliest NCX expiry.
             ExpiryDates.Sort();
@@ -263,10 +263,10 @@ namespace TickerPlant_UI
             Boolean IsMarketOpen = true;
             ArrayList ExpiryDates = new ArrayList();
             ArrayList CopyExpiryDates = new ArrayList();
-            if (mg != null)
+            if (m_eventGetExpiryDate != null)
             {
                 // The underlying is always USDINR here, whatever symbol the caller holds.
-                mg("FUTCUR", "USDINR", "XX", IsMarketOpen, ref ExpiryDates);
+                m_eventGetExpiryDate("FUTCUR", "USDINR", "XX", IsMarketOpen, ref ExpiryDates);
             }
             // Sort before filtering so an index here lines up with the month offsets used by
             // FindMCXSEExpiryFromSymbol.
@@ -363,9 +363,9 @@ namespace TickerPlant_UI
             Boolean IsMarketOpen = true;
             ArrayList ExpiryDates = new ArrayList();
             ArrayList CopyExpiryDates = new ArrayList();
-            if (mh != null)
+            if (m_eventGetNCXExpiryDate != null)
             {
-                mh("FUTCUR", "USDINR", "XX", IsMarketOpen, ref ExpiryDates);
+                m_eventGetNCXExpiryDate("FUTCUR", "USDINR", "XX", IsMarketOpen, ref ExpiryDates);
             }
             // Sort before filtering so positions line up with the NCX month offsets.
             ExpiryDates.Sort();

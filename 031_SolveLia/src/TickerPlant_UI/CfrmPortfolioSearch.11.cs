@@ -100,8 +100,8 @@ namespace TickerPlant_UI
                 // If no time delegate is set, this stays 0 and "today" becomes 01/01/1980, so
                 // every contract with a nonzero FT code passes the expiry filter.
                 int l_nCurrentTime = 0;
-                if (sz != null)
-                    sz(ref l_nCurrentTime);
+                if (m_eventGetTimeStamp != null)
+                    m_eventGetTimeStamp(ref l_nCurrentTime);
 
                 objCBOTScripInfo = (CTickerPlantCBOTScripInfo)(objLinkListNode);
 
@@ -281,8 +281,8 @@ namespace TickerPlant_UI
                 int l_nCurrentTime = 0;
                 // Without the delegate, the current time defaults to 01/01/1980, so the expiry
                 // filter passes every contract with a nonzero FT code.
-                if (sz != null)
-                    sz(ref l_nCurrentTime);
+                if (m_eventGetTimeStamp != null)
+                    m_eventGetTimeStamp(ref l_nCurrentTime);
 
                 objCMEScripInfo = (CTickerPlantCMEScripInfo)(objLinkListNode);
 
@@ -428,8 +428,8 @@ namespace TickerPlant_UI
                 double l_nStrikePrice = 0;
 
                 int l_nCurrentTime = 0;
-                if (sz != null)
-                    sz(ref l_nCurrentTime);
+                if (m_eventGetTimeStamp != null)
+                    m_eventGetTimeStamp(ref l_nCurrentTime);
 
                 objCMEScripInfo = (CTickerPlantCMEScripInfo)(objLinkListNode);
 
@@ -576,8 +576,8 @@ namespace TickerPlant_UI
                 double l_nStrikePrice = 0;
 
                 int l_nCurrentTime = 0;
-                if (sz != null)
-                    sz(ref l_nCurrentTime);
+                if (m_eventGetTimeStamp != null)
+                    m_eventGetTimeStamp(ref l_nCurrentTime);
 
                 objCBOTScripInfo = (CTickerPlantCBOTScripInfo)(objLinkListNode);
 

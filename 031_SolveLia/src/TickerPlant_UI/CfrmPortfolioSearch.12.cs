@@ -51,11 +51,11 @@ namespace TickerPlant_UI
                 Int32 l_nCurrentTimeStamp = 0;
                 String l_strDt = "";
 
-                // sz fills the timestamp by ref, and it is called once per node. If it is missing,
+                // m_eventGetTimeStamp fills the timestamp by ref, and it is called once per node. If it is missing,
                 // the timestamp keeps its value of 0.
-                if (null != sz)
+                if (null != m_eventGetTimeStamp)
                 {
-                    sz(ref l_nCurrentTimeStamp);
+                    m_eventGetTimeStamp(ref l_nCurrentTimeStamp);
                 }
 
                 l_objScripInfo = (CTickerPlantBURSAMALAYSIAScripInfo)l_objectScripInfo;
@@ -101,7 +101,7 @@ namespace TickerPlant_UI
                     // parse uses the current culture, just as ToString did.
                     DateTime l_dtScripExpiryDate = Convert.ToDateTime(l_strExpiryDate);
                     // The current time is counted from the same 1980 base as the expiry, so the
-                    // two can be compared directly. If sz is null the timestamp stays 0 and
+                    // two can be compared directly. If m_eventGetTimeStamp is null the timestamp stays 0 and
                     // "today" is 01 JAN 1980, so every contract with a nonzero FT code passes the
                     // filter.
                     l_objCurrentTime = l_objCurrentTime.AddSeconds(l_nCurrentTimeStamp);
@@ -237,9 +237,9 @@ namespace TickerPlant_UI
                 Int32 l_nCurrentTimeStamp = 0;
                 String l_strDt = "";
 
-                if (null != sz)
+                if (null != m_eventGetTimeStamp)
                 {
-                    sz(ref l_nCurrentTimeStamp);
+                    m_eventGetTimeStamp(ref l_nCurrentTimeStamp);
                 }
 
                 l_objScripInfo = (CTickerPlantBURSAMALAYSIAScripInfo)l_objectScripInfo;
@@ -384,9 +384,9 @@ namespace TickerPlant_UI
                 Int32 l_nCurrentTimeStamp = 0;
                 String l_strDt = "";
 
-                if (null != sz)
+                if (null != m_eventGetTimeStamp)
                 {
-                    sz(ref l_nCurrentTimeStamp);
+                    m_eventGetTimeStamp(ref l_nCurrentTimeStamp);
                 }
 
                 l_objScripInfo = (CTickerPlantBURSAMALAYSIAScripInfo)l_objectScripInfo;
@@ -528,9 +528,9 @@ namespace TickerPlant_UI
                 Int32 l_nCurrentTimeStamp = 0;
                 String l_strDt = "";
 
-                if (null != sz)
+                if (null != m_eventGetTimeStamp)
                 {
-                    sz(ref l_nCurrentTimeStamp);
+                    m_eventGetTimeStamp(ref l_nCurrentTimeStamp);
                 }
 
                 l_objScripInfo = (CTickerPlantBURSAMALAYSIAScripInfo)l_objectScripInfo;

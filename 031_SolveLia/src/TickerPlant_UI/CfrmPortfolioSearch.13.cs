@@ -63,11 +63,11 @@ namespace TickerPlant_UI
                     int nTimeStampData = 0;
                     string ExpiryDate = "";
                     double dStrikePrice = 0.0;
-                    // When sz is null, nTimeStampData stays 0, so the comparison date is
+                    // When m_eventGetTimeStamp is null, nTimeStampData stays 0, so the comparison date is
                     // 1980-01-01 and no dated contract counts as expired.
-                    if (sz != null)
+                    if (m_eventGetTimeStamp != null)
                     {
-                        sz(ref nTimeStampData);
+                        m_eventGetTimeStamp(ref nTimeStampData);
                     }
                     objTickerPlantBSEFAOScripInfo = (CTickerPlantBFXScripInfo)(objNode);
                     m_StrikePrice = "";
@@ -311,9 +311,9 @@ namespace TickerPlant_UI
                     int nTimeStampData = 0;
                     string ExpiryDate = "";
                     double dStrikePrice = 0.0;
-                    if (sz != null)
+                    if (m_eventGetTimeStamp != null)
                     {
-                        sz(ref nTimeStampData);
+                        m_eventGetTimeStamp(ref nTimeStampData);
                     }
                     objTickerPlantBCXFAOScripInfo = (CTickerPlantBCXFAOScripInfo)(objNode);
                     // Option type "XX" is kept as "XX" here and blanked only when written to a
@@ -480,9 +480,9 @@ namespace TickerPlant_UI
                     int nTimeStampData = 0;
                     string ExpiryDate = "";
                     double dStrikePrice = 0.0;
-                    if (sz != null)
+                    if (m_eventGetTimeStamp != null)
                     {
-                        sz(ref nTimeStampData);
+                        m_eventGetTimeStamp(ref nTimeStampData);
                     }
                     objTickerPlantBSEINXScripInfo = (CTickerPlantBSEINXScripInfo)(objNode);
                     // Option type "XX" is kept as "XX" here and blanked only when written to a

@@ -111,16 +111,16 @@ namespace TickerPlant_UI
                     DateTime l_TreatAsZeroDtTime = Convert.ToDateTime("01/01/1980");
                     DateTime l_dtScripExpiryDate = Convert.ToDateTime("01/01/1980");
                     string l_strConvertedDate = "";
-                    // Stays 0 when the sz delegate is not set, which makes the business date the
+                    // Stays 0 when the m_eventGetTimeStamp delegate is not set, which makes the business date the
                     // 01/01/1980 base itself and lets every contract with a later expiry pass the
                     // expiry check.
                     int t_nServerTime = 0;
                     string l_strTime = "";
                     double l_dblStrikePrice = 0.00;
                     //to get the time stamp calling delegate
-                    if (sz != null)
+                    if (m_eventGetTimeStamp != null)
                     {
-                        sz(out t_nServerTime);
+                        m_eventGetTimeStamp(ref t_nServerTime);
                     }
                     CTickerPlantDGCXFNOScripInfo l_TickerPlantScrip = new CTickerPlantDGCXFNOScripInfo();
                     

@@ -226,12 +226,12 @@ namespace TickerPlant_UI
                     // The view type is set before the callback so the receiver can tell a profile
                     // load from a search result. The callback only fires when at least one DATA
                     // entry was read.
-                    if (objSetAlert != null)
+                    if (m_objEventGetProfileData != null)
                     {
                         ViewType = CUIConstants.VIEW_TYPE_CREATE;
                         if (arlData.Count > 0)
                         {
-                            objSetAlert(arlData);
+                            m_objEventGetProfileData(arlData);
                         }
                     }
                 }
@@ -433,10 +433,10 @@ namespace TickerPlant_UI
                         "FillPortfolioInfo() Failed .", (Int16)CSocketErrors.UI_ERROR);
                     return;
                 }
-                if (objToolBarOpenRequ != null)
+                if (m_eventProfileSearch != null)
                 {
                     ViewType = CUIConstants.VIEW_TYPE_SEARCH;
-                    objToolBarOpenRequ(objTPPRequ, e);
+                    m_eventProfileSearch(objTPPRequ, e);
                 }
             }
             else
@@ -452,10 +452,10 @@ namespace TickerPlant_UI
                             "FillPortfolioInfo() Failed .", (Int16)CSocketErrors.UI_ERROR);
                         return;
                     }
-                    if (objToolBarOpenRequ != null)
+                    if (m_eventProfileSearch != null)
                     {
                         ViewType = CUIConstants.VIEW_TYPE_SEARCH;
-                        objToolBarOpenRequ(objTPPRequ, e);
+                        m_eventProfileSearch(objTPPRequ, e);
                     }
                 }
                 else if (m_ComboExchange.Text == "INSURANCE" || m_ComboExchange.Text == CUIConstants.ExchangeNames.MF || m_ComboExchange.Text == CUIConstants.ExchangeNames.ECOIND)
@@ -467,10 +467,10 @@ namespace TickerPlant_UI
                             "FillPortfolioInfo() Failed .", (Int16)CSocketErrors.UI_ERROR);
                         return;
                     }
-                    if (objToolBarOpenRequ != null)
+                    if (m_eventProfileSearch != null)
                     {
                         ViewType = CUIConstants.VIEW_TYPE_SEARCH;
-                        objToolBarOpenRequ(objTPPRequ, e);
+                        m_eventProfileSearch(objTPPRequ, e);
                     }
                 }
             }
@@ -963,14 +963,14 @@ namespace TickerPlant_UI
             // callback, the dialog stays open.
             if (m_nCheck == 1)
             {
-                objIsPortfolio(this, strProfileName, e, m_strProfileType);
+                m_eventPortfolioProcess(this, strProfileName, e, m_strProfileType);
                 Close();
             }
             else
             {
-                if (objApply != null)
+                if (m_eventApplyProcess != null)
                 {
-                    objApply(strProfileName, e, m_strProfileType);
+                    m_eventApplyProcess(strProfileName, e, m_strProfileType);
                     Close();
                 }
             }

@@ -68,13 +68,13 @@ namespace TickerPlant_UI
                         CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "m_ComboInstrumentType_SelectedIndexChanged()", "FillPortfolioInfo() Failed.", 3);
                         return;
                     }
-                    // ts is an optional delegate. When it is null, no expiry dates are fetched,
+                    // m_eventGetExpiry is an optional delegate. When it is null, no expiry dates are fetched,
                     // the list stays empty, and only the search below runs.
-                    if (this.ts != null)
+                    if (this.m_eventGetExpiry != null)
                     {
                         // The delegate gets the untrimmed symbol text and fills adtExpiryDates by
                         // reference.
-                        ts(objTPPortFolioInfo, this.m_TxtBoxSymbol.Text, ref adtExpiryDates);
+                        m_eventGetExpiry(objTPPortFolioInfo, this.m_TxtBoxSymbol.Text, ref adtExpiryDates);
                     }
                     // The expiry combo is filled only when dates came back. With no dates it stays
                     // empty, so the next Return tries the lookup again.

@@ -140,9 +140,9 @@ namespace TickerPlant_UI
                     // If no timestamp delegate is attached, nTimeStamp stays 0, the trade date
                     // becomes 1 Jan 1980, and so every contract with a later expiry passes the
                     // check below.
-                    if (this.sz != null)
+                    if (this.m_eventGetTimeStamp != null)
                     {
-                        sz(ref nTimeStamp);
+                        m_eventGetTimeStamp(ref nTimeStamp);
                     }
                     objACEFAOScripInfo = (CTickerPlantACEScripInfo)objTempACEFAOScripInfo;
                     // Scrips with an FT code of 0 never get a row.
@@ -465,9 +465,9 @@ namespace TickerPlant_UI
                     /// To store the time
                     string m_strTimeString = "";
                     // Without a timestamp delegate the trade date is 1 Jan 1980.
-                    if (this.sz != null)
+                    if (this.m_eventGetTimeStamp != null)
                     {
-                        sz(ref m_nTimeStamp);
+                        m_eventGetTimeStamp(ref m_nTimeStamp);
                     }
                     objMCXFAOScripInfo = (CTickerPlantMCXScripInfo)objTempMCXFAOScripInfo;
 
@@ -674,9 +674,9 @@ namespace TickerPlant_UI
                 /// To store the time
                 string strTimeString = "";
                 // Without a timestamp delegate the trade date is 1 Jan 1980.
-                if (this.sz != null)
+                if (this.m_eventGetTimeStamp != null)
                 {
-                    sz(ref nTimeStamp);
+                    m_eventGetTimeStamp(ref nTimeStamp);
                 }
                 // Every node in this list is cast directly to the BSECOM scrip type, with no type
                 // test first.

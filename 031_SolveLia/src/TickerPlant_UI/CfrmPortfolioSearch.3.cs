@@ -171,11 +171,11 @@ namespace TickerPlant_UI
                 Double l_dStrikePrice = 0;
                 int l_nGetTime = 0;
                 string l_strSystmtime = "";
-                // sz is optional. If it is not set, l_nGetTime stays 0, so "now" is the base date
+                // m_eventGetTimeStamp is optional. If it is not set, l_nGetTime stays 0, so "now" is the base date
                 // and no contract counts as expired.
-                if (sz != null)
+                if (m_eventGetTimeStamp != null)
                 {
-                    sz(out l_nGetTime);
+                    m_eventGetTimeStamp(ref l_nGetTime);
                 }
                 l_TickerPlantCOMEXScripInfo = (TickerPlant_COMEX.CTickerPlantCOMEXScripInfo)l_TempObject;
 
@@ -339,11 +339,11 @@ namespace TickerPlant_UI
                 Double l_dStrikePrice = 0;
                 int l_nGetTime = 0;
                 string l_strSystmtime = "";
-                // If sz is not set, "now" stays at the base date and no NYMEX contract is filtered
+                // If m_eventGetTimeStamp is not set, "now" stays at the base date and no NYMEX contract is filtered
                 // out as expired.
-                if (sz != null)
+                if (m_eventGetTimeStamp != null)
                 {
-                    sz(out l_nGetTime);
+                    m_eventGetTimeStamp(ref l_nGetTime);
                 }
                 l_TickerPlantNYMEXScripInfo = (TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo)l_TempObject;
 

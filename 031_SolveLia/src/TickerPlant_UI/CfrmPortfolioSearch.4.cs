@@ -111,9 +111,9 @@ namespace TickerPlant_UI
                 int l_nLongNum = 0;
                 string l_sDate = "";
 
-                if (sz != null)
+                if (m_eventGetTimeStamp != null)
                 {
-                    sz(ref l_nLongNum);
+                    m_eventGetTimeStamp(ref l_nLongNum);
                 }
 
                 // Every node is cast without a type check, so the list must hold only
@@ -191,9 +191,9 @@ namespace TickerPlant_UI
                 int l_nLongNum = 0;
                 string l_sDate = "";
 
-                if (sz != null)
+                if (m_eventGetTimeStamp != null)
                 {
-                    sz(ref l_nLongNum);
+                    m_eventGetTimeStamp(ref l_nLongNum);
                 }
                 
                 // The cast assumes every node is insurance scrip info; any other type throws
@@ -259,9 +259,9 @@ namespace TickerPlant_UI
                 int l_nLongNum = 0;
                 string l_sDate = "";
 
-                if (sz != null)
+                if (m_eventGetTimeStamp != null)
                 {
-                    sz(ref l_nLongNum);
+                    m_eventGetTimeStamp(ref l_nLongNum);
                 }
 
                 // The cast assumes every node is mutual fund scrip info; any other type throws
@@ -327,9 +327,9 @@ namespace TickerPlant_UI
                 int l_nLongNum = 0;
                 string l_sDate = "";
 
-                if (sz != null)
+                if (m_eventGetTimeStamp != null)
                 {
-                    sz(ref l_nLongNum);
+                    m_eventGetTimeStamp(ref l_nLongNum);
                 }
 
                 l_objECOINDScripInfo = (TickerPlant_ECOIND.CTickerPlantECONDayScripInfo)l_objScripInfo;
@@ -398,9 +398,9 @@ namespace TickerPlant_UI
                 int l_nLongNum = 0;
                 string l_sDate = "";
 
-                if (sz != null)
+                if (m_eventGetTimeStamp != null)
                 {
-                    sz(ref l_nLongNum);
+                    m_eventGetTimeStamp(ref l_nLongNum);
                 }
 
                 // The cast assumes every node is Indian indicator scrip info; any other type
@@ -481,9 +481,9 @@ namespace TickerPlant_UI
                 int l_serverCurTime = 0;
                 string l_sCurDate = "";
 
-                if (sz != null)
+                if (m_eventGetTimeStamp != null)
                 {
-                    sz(ref l_serverCurTime);
+                    m_eventGetTimeStamp(ref l_serverCurTime);
                 }
                 
                 // The cast assumes every node is NCX F&O scrip info; any other type throws
@@ -521,7 +521,7 @@ namespace TickerPlant_UI
                     l_sDate = l_onflg.ToString("dd MMM yyyy").ToUpper();
                     DateTime expDate = Convert.ToDateTime(l_sDate);
 
-                    // Server time uses the same 1980 base as the expiry. When sz is null it stays
+                    // Server time uses the same 1980 base as the expiry. When m_eventGetTimeStamp is null it stays
                     // 0, giving 01/01/1980, so no unexpired contract is filtered out.
                     l_currentTime = l_currentTime.AddSeconds(l_serverCurTime);
                     DateTime l_onflg11 = l_currentTime.Date;

@@ -98,11 +98,11 @@ namespace TickerPlant_UI
                 double ldPrice = 0.00;
                 int lExOrgLTT = 0;
                 string lstrLTTConv = "";
-                // When sz is null, lExOrgLTT stays 0. The trade date is then the base date itself,
+                // When m_eventGetTimeStamp is null, lExOrgLTT stays 0. The trade date is then the base date itself,
                 // and every contract with a later expiry passes the filter below.
-                if (sz != null)
+                if (m_eventGetTimeStamp != null)
                 {
-                    sz(ref lExOrgLTT);
+                    m_eventGetTimeStamp(ref lExOrgLTT);
                 }
                 lobjTickerPlantNSECOMScripInfo = (CTickerPlantNSECOMFAOScripInfo)lNode;
                 // "XX" marks a contract with no option type, which is a future. It is kept as "XX"
@@ -252,11 +252,11 @@ namespace TickerPlant_UI
                 double ldPrice = 0.00;
                 int lExOrgLTT = 0;
                 string lstrLTTConv = "";
-                // When sz is null, the trade date stays at the base date, so no expiry is filtered
+                // When m_eventGetTimeStamp is null, the trade date stays at the base date, so no expiry is filtered
                 // out.
-                if (sz != null)
+                if (m_eventGetTimeStamp != null)
                 {
-                    sz(ref lExOrgLTT);
+                    m_eventGetTimeStamp(ref lExOrgLTT);
                 }
                 lobjTickerPlantNCXScripInfo = (CTickerPlantNCXFAOScripInfo)lNode;
                 if (CCommonFunctions.RemoveTrailingNullChar(lobjTickerPlantNCXScripInfo.m_objTickerPlantScripDetail.m_btOptionType) != "XX")

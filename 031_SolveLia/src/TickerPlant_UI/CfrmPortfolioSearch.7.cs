@@ -77,7 +77,7 @@ namespace TickerPlant_UI
             // after each Add.
             int l_nTotalNoOfItems = f_objListView.Items.Count;
             String Name = f_objListView.Name;
-            // Filled by sz as seconds counted from 01 Jan 1980. Despite the variable name below,
+            // Filled by m_eventGetTimeStamp as seconds counted from 01 Jan 1980. Despite the variable name below,
             // both base dates are 1980.
             int NoSecondsFromJan1St1980 = 0;
             DateTime JanFirst1970 = Convert.ToDateTime("01/01/1980");
@@ -85,11 +85,11 @@ namespace TickerPlant_UI
 
             string l_strexpirydate = "";
             string l_strtodaydate = "";
-            if (sz != null)
+            if (m_eventGetTimeStamp != null)
             {
-                // If sz is null the seconds stay 0 and "now" stays 01 Jan 1980. No option or TAPO
+                // If m_eventGetTimeStamp is null the seconds stay 0 and "now" stays 01 Jan 1980. No option or TAPO
                 // with a later expiry then counts as past, so none is left out.
-                sz(ref NoSecondsFromJan1St1980);
+                m_eventGetTimeStamp(ref NoSecondsFromJan1St1980);
             }
             // For example, 86400 seconds gives 02 Jan 1980 00:00:00.
             l_dtTime = l_dtTime.AddSeconds(NoSecondsFromJan1St1980);

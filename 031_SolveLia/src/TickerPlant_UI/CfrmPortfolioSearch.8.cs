@@ -31,10 +31,10 @@ namespace TickerPlant_UI
             String CurrentTime = "";
 
             // Usage of function pointer
-            if (sz != null)
-                sz(ref l_nResult);
+            if (m_eventGetTimeStamp != null)
+                m_eventGetTimeStamp(ref l_nResult);
 
-            // If sz is null, l_nResult stays 0 and the "current" time is the base date itself.
+            // If m_eventGetTimeStamp is null, l_nResult stays 0 and the "current" time is the base date itself.
             // Every nonzero expiry then compares as later, so no option or TAPO is hidden.
             lCurrentTime = lCurrentTime.AddSeconds(l_nResult);
 

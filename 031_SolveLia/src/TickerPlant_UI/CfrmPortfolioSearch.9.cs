@@ -63,10 +63,10 @@ namespace TickerPlant_UI
             string strDateTime = "";
             string strDate = "";
 
-            // When sz is null, ClockTime stays 0 and the clock below is 01/01/1980 at midnight.
-            if (sz != null)
+            // When m_eventGetTimeStamp is null, ClockTime stays 0 and the clock below is 01/01/1980 at midnight.
+            if (m_eventGetTimeStamp != null)
             {
-              sz(ref ClockTime);
+              m_eventGetTimeStamp(ref ClockTime);
             }
 
             // This keeps the time of day, so the OPTION and TAPO checks compare a full timestamp
@@ -495,11 +495,11 @@ namespace TickerPlant_UI
 
                     int ClockTime = 0;
 
-                    // ClockTime is read again for every node. When sz is null it stays 0, which
+                    // ClockTime is read again for every node. When m_eventGetTimeStamp is null it stays 0, which
                     // gives 01/01/1980.
-                    if (sz != null)
+                    if (m_eventGetTimeStamp != null)
                     {
-                        sz(ref ClockTime);
+                        m_eventGetTimeStamp(ref ClockTime);
                     }
 
                     m_objTickerPlantScripInfo = (CTickerPlantMCXSEScripInfo)obj1;
@@ -707,9 +707,9 @@ namespace TickerPlant_UI
 
                     int ClockTime = 0;
 
-                    if (sz != null)
+                    if (m_eventGetTimeStamp != null)
                     {
-                        sz(ref ClockTime);
+                        m_eventGetTimeStamp(ref ClockTime);
                     }
 
                     m_objTickerPlantScripInfo = (CTickerPlantMCXSEScripInfo)obj1;

@@ -244,7 +244,7 @@ namespace TickerPlant_UI
 			m_nCheck			= f_nCheck;
 			m_strProfileType	= f_strProfileType;
 			m_stInfoFeedLogOnResponse = f_stInfoFeedUserLogOnResponse;
-			m_objTickerPlantSegmentAllowed = new CLorvaDexSegmentAllowed(m_stInfoFeedLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed,m_stInfoFeedLogOnResponse.UserPrivilegesResponseInfo.nNoOfRecord);
+			m_objLorvaDexSegmentAllowed = new CLorvaDexSegmentAllowed(m_stInfoFeedLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed,m_stInfoFeedLogOnResponse.UserPrivilegesResponseInfo.nNoOfRecord);
 
 			if(f_stInfoFeedUserLogOnResponse.UserId == null || 
 				f_strProfileName == null)

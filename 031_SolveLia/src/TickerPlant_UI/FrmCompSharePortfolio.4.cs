@@ -451,7 +451,7 @@ namespace TickerPlant_UI
                                 nExchangeID = (int)WebServiceConstant.Exchangeid.BCR;
                                 break;
                             case "MCX-SX":
-                                nExchangeID = (int)TickerPlant_Global.WebServiceConstant.Exchangeid.Metro;
+                                nExchangeID = (int)WebServiceConstant.Exchangeid.Metro;
                                 break;
                         }
                         objScriptXmlNode.InnerText = nExchangeID.ToString();

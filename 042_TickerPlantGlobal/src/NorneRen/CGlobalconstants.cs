@@ -265,6 +265,25 @@ namespace TickerPlant_Global
             TERMINAL_MSG_DOWNSIDE_NEAR_PREV_LOW     = 64,
         };
 
+        /// <summary>
+        /// The first field of a portfolio market eye's saved key (031 CFrmProfileBasedMarketEye), as its delete
+        /// requests name it: the segment ids its add requests switch on (BSE 3, NSE 4, MCX 2, NCDEX 9, MCX-SX 34).
+        /// </summary>
+        public enum TerminalVASBroadcastTypes
+        {
+            TERMINAL_BC_TYPE_CASH_SHOCKER_HIT_INDIVIDUAL        = 3,
+            EVENT_BROADCAST                                     = 4,
+            TERMINAL_BC_TYPE_DERIVATIVE_SHOCKER_HIT_INDIVIDUAL  = 2,
+            TERMINAL_BC_TYPE_OI_UP_SHOCKER_HIT_INDIVIDUAL_UP    = 9,
+            NON_SIGNIFICANT_FUTURE_EOD_DATA                     = 34
+        };
+
+        // The log flag the portfolio market eye (031) hands to CErrorLog.WriteLog: 3, the UI error log.
+        public static class ErrorLevel
+        {
+            public const short EXCEPTION = 3;
+        }
+
         # endregion ENUM_VASMESSAGETYPES
 
         #region BondScheduleInfo

@@ -32,10 +32,10 @@ namespace Tests.SolveLia
                 objSelect.Show();
 
                 ListView objList = FormFields.Get<ListView>(objSelect, "m_ListViewControlSelectFields");
-                Assert.Equal("LTP", objList.Items[0].Text);
-                Assert.True(objList.Items[0].Checked);
-                Assert.Equal("Symbol", objList.Items[1].Text);
-                Assert.True(objList.Items[1].Checked);
+                // Rows are looked up by text: the list view's sorter compares no column, and Mono's unstable sort
+                // (unlike the native control's) may move rows that compare equal.
+                Assert.True(objList.Items.Find("LTP", false)[0].Checked);
+                Assert.True(objList.Items["Symbol"].Checked);
                 Assert.False(objList.Items["Exch."].Checked);
                 // Every other column is offered once, unticked.
                 Assert.Equal(1, objList.Items.Find("LTP", false).Length);

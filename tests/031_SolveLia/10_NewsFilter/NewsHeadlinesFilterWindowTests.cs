@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Windows.Forms;
 using TickerPlant_Common;
@@ -38,21 +39,23 @@ namespace Tests.SolveLia.NewsFilter
                     Application.DoEvents();
                     ListView objList = FormFields.Get<ListView>(objForm, "m_ListViewHeadlines");
 
+                    // The rows' order is the native list view's (it sorts by the text on Windows; the control's own
+                    // sorter compares no column), so the rows are looked up by symbol.
                     Assert.Equal(new[] { "ECON CPI", "NSE INFY", "NSE TCS" },
-                        new[] { objList.Items[0].Text, objList.Items[1].Text, objList.Items[2].Text });
-                    Assert.Equal("dividend", objList.Items[1].SubItems[1].Text);
-                    Assert.Equal("Yes", objList.Items[1].SubItems[2].Text);
-                    Assert.Equal("No", objList.Items[2].SubItems[2].Text);
+                        objList.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t).ToArray());
+                    Assert.Equal("dividend", objList.Items.Cast<ListViewItem>().First(i => i.Text == "NSE INFY").SubItems[1].Text);
+                    Assert.Equal("Yes", objList.Items.Cast<ListViewItem>().First(i => i.Text == "NSE INFY").SubItems[2].Text);
+                    Assert.Equal("No", objList.Items.Cast<ListViewItem>().First(i => i.Text == "NSE TCS").SubItems[2].Text);
 
                     // Delete with nothing selected removes nothing.
                     FormFields.Call(objForm, "m_BtnDelete_Click", objForm, EventArgs.Empty);
                     Assert.Equal(3, objList.Items.Count);
 
                     // An economic filter is found by its key, a news filter by its FT code.
-                    objList.Items[0].Selected = true;
+                    objList.Items.Cast<ListViewItem>().First(i => i.Text == "ECON CPI").Selected = true;
                     FormFields.Call(objForm, "m_BtnDelete_Click", objForm, EventArgs.Empty);
                     Assert.False(CCommonFunctions.m_objHashEconNewsConfigRecords.Contains("ECO|CPI"));
-                    objList.Items[1].Selected = true;
+                    objList.Items.Cast<ListViewItem>().First(i => i.Text == "NSE TCS").Selected = true;
                     FormFields.Call(objForm, "m_BtnDelete_Click", objForm, EventArgs.Empty);
                     Assert.False(CCommonFunctions.m_objHashNewsConfigRecords.Contains(11536));
 

@@ -1,0 +1,100 @@
+using System;
+using System.Drawing;
+using System.Text;
+using System.Windows.Forms;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_SGX;
+using TickerPlant_UI;
+using Xunit;
+
+namespace Tests.SolveLia.MarketWatch
+{
+    // The market watch (046: Markets > Market Watch): opened with the default column profile, it takes the store's
+    // touchline of each scrip being added (ProcessMessage with flag 0) and the broadcasts after it (any other flag),
+    // and shows their values in its cells; a broadcast for a scrip it does not hold adds no row.
+    public class MarketWatchTests
+    {
+        [Fact]
+        public void ShowsTheTouchlinesOfItsScripsAndTheirUpdates()
+        {
+            // As 046's menu handler builds it: the default column profile of the user, the portfolio's attribute and the
+            // visual settings of its preferences.
+            tagInfoFeedUserLogOnResponse stLogOn = new tagInfoFeedUserLogOnResponse();
+            stLogOn.UserId = Encoding.ASCII.GetBytes("mw03\0\0\0\0");
+            CColumnInfo objColumnInfo = new CColumnInfo();
+            new CColumnProfileReader(stLogOn, "").GetColumnInfo("", ref objColumnInfo);
+            CMarketWatchAttribute objAttribute = new CMarketWatchAttribute();
+            objAttribute.ColumnProfileName = "";
+            objAttribute.PortFolioName = "MW03";
+            MarketWatchProperties stProperties = new MarketWatchProperties();
+            stProperties.m_ObjFont = new Font("Tahoma", 8);
+            stProperties.m_ObjBackColor = Color.Black;
+            stProperties.m_ObjForeColor = Color.White;
+            stProperties.m_ObjUpTickColor = Color.Blue;
+            stProperties.m_ObjDownTickColor = Color.Red;
+
+            using (CfrmMarketWatch objForm = new CfrmMarketWatch(objColumnInfo, objAttribute, 0, stProperties))
+            {
+                objForm.Show();
+                Application.DoEvents();
+
+                Assert.Equal(0, objForm.ProcessMessage(SgxTouchline(101, "NK", 1850000, 1800000, 1849500, 1850500), 0));
+                Assert.Equal(0, objForm.ProcessMessage(SgxTouchline(102, "CN", 1200000, 1250000, 1199000, 1201000), 0));
+                Assert.Equal(2, objForm.GetNoOfItemsInMarketWatch());
+
+                CColumnPos objPos = objForm.m_objColumnInfo.m_objColumnPos;
+                Assert.Equal("NK", Cell(objForm, "45|1|101|NK", objPos.MARKETWATCH_SYMBOL_POS));
+                Assert.Equal("18500.00", Cell(objForm, "45|1|101|NK", objPos.MARKETWATCH_LAST_TRADED_PRICE_POS));
+                Assert.Equal("18000.00", Cell(objForm, "45|1|101|NK", objPos.MARKETWATCH_CLOSE_POS));
+                Assert.Equal("500.00", Cell(objForm, "45|1|101|NK", objPos.MARKETWATCH_NETCHANGE_POS));
+                Assert.Equal("2.78", Cell(objForm, "45|1|101|NK", objPos.MARKETWATCH_PERCENTAGECHANGE_POS));
+                Assert.Equal("18495.00", Cell(objForm, "45|1|101|NK", objPos.MARKETWATCH_BUY_PRICE_POS));
+                Assert.Equal("-4.00", Cell(objForm, "45|1|102|CN", objPos.MARKETWATCH_PERCENTAGECHANGE_POS));
+
+                // A broadcast: the row's price moves up, with an up tick.
+                Assert.Equal(0, objForm.ProcessMessage(SgxTouchline(101, "NK", 1860000, 1800000, 1859500, 1860500), 1));
+                Assert.Equal("18600.00", Cell(objForm, "45|1|101|NK", objPos.MARKETWATCH_LAST_TRADED_PRICE_POS));
+                Assert.Equal(1, Cells(objForm, "45|1|101|NK")[objPos.MARKETWATCH_LAST_TRADED_PRICE_POS].value);
+
+                // A broadcast for a scrip the window does not hold adds no row.
+                Assert.Equal(0, objForm.ProcessMessage(SgxTouchline(103, "TW", 500000, 490000, 499000, 501000), 1));
+                Assert.Equal(2, objForm.GetNoOfItemsInMarketWatch());
+                Assert.False(objForm.m_objMarketPictureHash.ContainsKey("45|1|103|TW"));
+            }
+        }
+
+        // An SGX futures touchline (segment 45, instrument type 1, message code 1) as the SGX store hands it; prices
+        // in hundredths (no price multiplier).
+        private static CGeneralMessage SgxTouchline(int f_nFTCode, string f_strSymbol, int f_nLTP, int f_nPreviousClose, int f_nBid, int f_nAsk)
+        {
+            CTickerPlantSGXTouchline objTouchline = new CTickerPlantSGXTouchline();
+            objTouchline.m_objTickerPlantMsgHeader.m_nSegmentId = 45;
+            objTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
+            objTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = 1;
+            objTouchline.m_nFTCode = f_nFTCode;
+            objTouchline.m_nPriceMultiplier = 2;
+            Encoding.ASCII.GetBytes(f_strSymbol).CopyTo(objTouchline.m_btSymbol, 0);
+            Encoding.ASCII.GetBytes(f_strSymbol).CopyTo(objTouchline.m_btExchangeSymbol, 0);
+            objTouchline.m_objTickerPlantSGXOHLC.m_nCloseRate = f_nLTP;
+            objTouchline.m_nLastTradedRate = f_nLTP;
+            objTouchline.m_nPreviousCloseRate = f_nPreviousClose;
+            objTouchline.m_nBidRate = f_nBid;
+            objTouchline.m_nBidVolume = 10;
+            objTouchline.m_nAskRate = f_nAsk;
+            objTouchline.m_nAskVolume = 12;
+            return objTouchline;
+        }
+
+        private static m_stSubitem[] Cells(CfrmMarketWatch f_objForm, string f_strKey)
+        {
+            return (m_stSubitem[])f_objForm.m_objMarketPictureHashforOwnerDraw[f_strKey];
+        }
+
+        private static string Cell(CfrmMarketWatch f_objForm, string f_strKey, int f_nColumnPos)
+        {
+            Assert.True(f_nColumnPos > 0, "column not shown");
+            return Cells(f_objForm, f_strKey)[f_nColumnPos].text;
+        }
+    }
+}

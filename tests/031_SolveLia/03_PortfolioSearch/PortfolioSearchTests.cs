@@ -1,0 +1,117 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using System.Windows.Forms;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_NSE;
+using TickerPlant_UI;
+using Xunit;
+
+namespace Tests.SolveLia.PortfolioSearch
+{
+    // The portfolio search (046: Markets > My Portfolio > Market Watch, LoadPortfolio): the user picks an exchange
+    // and instrument type among the segments the logon allows, types a symbol and searches; the window hands the
+    // request to the main program (m_eventProfileSearch), which answers with the matching scrips of its store
+    // (ProcessProfileSearchInfo); the window lists them, and Add All copies them into the portfolio being built.
+    // A search without a symbol is refused with a message and sends no request.
+    public class PortfolioSearchTests
+    {
+        [Fact]
+        public void SearchesTheExchangeAndListsTheScripsTheMainProgramFinds()
+        {
+            tagInfoFeedUserLogOnResponse stLogOn = new tagInfoFeedUserLogOnResponse();
+            stLogOn.UserId = Encoding.ASCII.GetBytes("ps03\0\0\0\0");
+            stLogOn.UserPrivilegesResponseInfo.SegmentAllowed = new tagInfoFeedSegmentAllowed[500];
+            stLogOn.UserPrivilegesResponseInfo.SegmentAllowed[0].SegmentId = 3;     // BSE equity
+            stLogOn.UserPrivilegesResponseInfo.SegmentAllowed[0].InstrumentType = 1;
+            stLogOn.UserPrivilegesResponseInfo.SegmentAllowed[1].SegmentId = 4;     // NSE equity
+            stLogOn.UserPrivilegesResponseInfo.SegmentAllowed[1].InstrumentType = 1;
+            stLogOn.UserPrivilegesResponseInfo.nNoOfRecord = 2;
+
+            List<string> objRequests = new List<string>();
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (CfrmPortfolioSearch objForm = new CfrmPortfolioSearch(stLogOn, "", 1, "Market Watch"))
+            {
+                // As 046's PortFolioSearch answers: the NSE equity scrips of its store whose symbol starts with the text.
+                objForm.m_eventProfileSearch += delegate (CTickerPlantPortFolioInfo f_objRequest, EventArgs e)
+                {
+                    string strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objRequest.m_btCodeSymbol);
+                    objRequests.Add(f_objRequest.m_objTickerPlantMsgHeader.m_nSegmentId + "|" + f_objRequest.m_objTickerPlantMsgHeader.m_nInstrumentType + "|" + strSymbol);
+                    CLINKLIST objFound = new CLINKLIST();
+                    foreach (string strScrip in new[] { "RELIANCE|2885", "RELINFRA|553", "TCS|11536" })
+                    {
+                        if (strScrip.StartsWith(strSymbol))
+                            objFound.AddNode(NseScrip(strScrip.Split('|')[0], Convert.ToInt32(strScrip.Split('|')[1])));
+                    }
+                    objForm.ProcessProfileSearchInfo(f_objRequest.m_objTickerPlantMsgHeader.m_nSegmentId, f_objRequest.m_objTickerPlantMsgHeader.m_nInstrumentType, objFound);
+                };
+                // The index and sector filters' lists, from 046's masters.
+                objForm.m_eventGetNSEIndexNames += delegate (System.Collections.ArrayList f_objNames) { f_objNames.Add("NIFTY 50"); };
+                objForm.m_eventGetSectorName += delegate (ref System.Collections.Hashtable f_objSectors) { f_objSectors.Add(1, "BANKS"); };
+                objForm.Show();
+                Application.DoEvents();
+
+                ComboBox cmbExchange = FormFields.Get<ComboBox>(objForm, "m_ComboExchange");
+                Assert.Equal(new[] { "BSE", "NSE" }, ItemTexts(cmbExchange.Items));
+                cmbExchange.SelectedItem = "NSE";
+                Application.DoEvents();
+                Assert.Equal("EQUITY", FormFields.Get<ComboBox>(objForm, "m_ComboInstrumentType").Text);
+                Assert.Equal("ALL", FormFields.Get<ComboBox>(objForm, "m_ComboIndex").Text);
+                Assert.Equal("ALL", FormFields.Get<ComboBox>(objForm, "m_ComboSector").Text);
+
+                // No symbol: the window asks for one and sends nothing.
+                TextBox txtSymbol = FormFields.Get<TextBox>(objForm, "m_TxtBoxSymbol");
+                txtSymbol.Text = "";
+                FormFields.Get<Button>(objForm, "m_BtnPortFolioSearch").PerformClick();
+                Assert.Contains("Please Enter Symbol", objBoxes.Texts);
+                Assert.Empty(objRequests);
+
+                txtSymbol.Text = "REL";
+                FormFields.Get<Button>(objForm, "m_BtnPortFolioSearch").PerformClick();
+                Application.DoEvents();
+                Assert.Equal(new[] { "4|1|REL" }, objRequests.ToArray());
+
+                ListView lvwFound = FormFields.Get<ListView>(objForm, "m_ListViewPortfolio");
+                Assert.Equal(2, lvwFound.Items.Count);
+                Assert.Equal(new[] { "NSE", "EQUITY", "RELIANCE", "EQ" }, RowTexts(lvwFound.Items[0], 4));
+                Assert.Equal("RELINFRA", lvwFound.Items[1].SubItems[2].Text);
+                Assert.Equal("4|1|1|2885|EQ|N", lvwFound.Items[0].Name);
+
+                // Add All: both rows go into the portfolio being built, under the same keys.
+                FormFields.Get<Button>(objForm, "m_BtnAddAll").PerformClick();
+                ListView lvwPortfolio = FormFields.Get<ListView>(objForm, "m_ListViewCreatePortfolio");
+                Assert.Equal(2, lvwPortfolio.Items.Count);
+                Assert.Equal("4|1|1|553|EQ|N", lvwPortfolio.Items[1].Name);
+                Assert.Equal("RELINFRA", lvwPortfolio.Items[1].SubItems[2].Text);
+            }
+        }
+
+        private static CTickerPlantNSEEQScripInfo NseScrip(string f_strSymbol, int f_nFTCode)
+        {
+            CTickerPlantNSEEQScripInfo objScrip = new CTickerPlantNSEEQScripInfo();
+            objScrip.m_objTickerPlantMsgHeader.m_nSegmentId = 4;
+            objScrip.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
+            objScrip.m_objScripDetail.m_nFTCode = f_nFTCode;
+            Encoding.ASCII.GetBytes(f_strSymbol).CopyTo(objScrip.m_objScripDetail.m_btSymbol, 0);
+            Encoding.ASCII.GetBytes("EQ").CopyTo(objScrip.m_objScripDetail.m_btSeries, 0);
+            return objScrip;
+        }
+
+        private static string[] ItemTexts(ComboBox.ObjectCollection f_objItems)
+        {
+            List<string> objTexts = new List<string>();
+            foreach (object objItem in f_objItems)
+                objTexts.Add(objItem.ToString());
+            return objTexts.ToArray();
+        }
+
+        private static string[] RowTexts(ListViewItem f_objRow, int f_nCount)
+        {
+            List<string> objTexts = new List<string>();
+            for (int i = 0; i < f_nCount; i++)
+                objTexts.Add(f_objRow.SubItems[i].Text);
+            return objTexts.ToArray();
+        }
+    }
+}

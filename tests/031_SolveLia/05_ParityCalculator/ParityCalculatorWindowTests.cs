@@ -1,0 +1,113 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Text;
+using System.Windows.Forms;
+using TickerPlant_MCX;
+using TickerPlant_NYMEX;
+using TickerPlant_UI;
+using Xunit;
+using static Tests.SolveLia.EquityReports.EquityReportsTestData;
+
+namespace Tests.SolveLia.ParityCalculator
+{
+    // The parity calculator (046: Tools > Calculators > Parity). The user picks a commodity, a base contract (here
+    // NYMEX crude, near month) and a future (MCX crude, near month) and a dollar-rupee rate; Apply subscribes both
+    // contracts through the main program, and each touchline 046 pumps to ProcessMessage updates the row's parity:
+    // the base price in rupees less the future's price. Worked by hand for crude (no unit scaling):
+    //   NYMEX close 72.50 USD x 83.50 = 6053.75 INR; less MCX close 6050.00 = 3.75.
+    public class ParityCalculatorWindowTests
+    {
+        private const int NYMEX_EXPIRY = 1450000000;   // seconds since 1980, as 046's NYMEX store lists them
+        private const int MCX_EXPIRY = 1766000000;     // seconds since 1970, as 046's MCX store lists them
+
+        [Fact]
+        public void ShowsTheParityOfTheBaseInRupeesAgainstTheFutureAndAsksForAMissingRate()
+        {
+            LogOnWith(8, 1, 2, 1);   // NYMEX and MCX futures
+            // The visual defaults 046 sets at log-on when the preferences hold none.
+            CUIFunctions.EvenRowVS = CUIConstants.Terminal_frmUIBase_EvenRowColor;
+            CUIFunctions.OddRowVS = CUIConstants.Terminal_frmUIBase_OddRowColor;
+            CUIFunctions.ForecolorVS = CUIConstants.Terminal_MarketWatch_Default_ForeColor;
+            CUIFunctions.ButtonFontVS = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular);
+            CUIFunctions.GridcolorVS = CUIConstants.Terminal_frmUIBase_GridColor;
+            CUIFunctions.LblBackcolorVS = CUIConstants.Terminal_MarketWatch_Default_LblBackColor;
+            CUIFunctions.LblForecolorVS = CUIConstants.Terminal_MarketWatch_Default_LblForeColor;
+            CUIFunctions.LblButtonFontVS = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
+            List<string> objSubscribed = new List<string>();
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (CFrmParityCalculator objForm = new CFrmParityCalculator())
+            {
+                // What 046 wires: the exchanges' expiry lists and the subscription requests.
+                objForm.m_objEventGetNYMEXFAOExpiryDates += delegate (int f_nSegmentId, int f_nInstrumentType, string f_strSymbol, int f_nFTCode, ref SortedList f_objList)
+                {
+                    f_objList.Add(NYMEX_EXPIRY, new object[] { "CLF6" });
+                };
+                objForm.m_objEventGetMCXFAOExpiryDates += delegate (int f_nIdentifierOfUnderlying, ref SortedList f_objList)
+                {
+                    f_objList.Add(MCX_EXPIRY, MCX_EXPIRY);
+                };
+                objForm.GetEventBCastRequestEvnt += delegate { return new ArrayList { "500", objSubscribed.Count, new Hashtable() }; };
+                objForm.SendEventBCastRequestEvnt += delegate (CFrmParityCalculator f_objWindow, string f_strKey) { objSubscribed.Add(f_strKey); };
+                objForm.SendEventDelBCastRequestEvnt += delegate (ArrayList f_arrKeys, short f_nType) { };
+                objForm.Show();
+                Application.DoEvents();
+
+                Assert.Equal(new[] { "CRUDEOIL", "NATURALGAS", "GASOLINE", "HEATINGOIL" }, Items(objForm, "m_TPComboBoxSymbol"));
+                FormFields.Get<ComboBox>(objForm, "m_TPComboBoxSymbol").SelectedItem = "CRUDEOIL";
+                FormFields.Get<ComboBox>(objForm, "m_TPComboBoxBase").SelectedItem = "NYMEX";
+                FormFields.Get<ComboBox>(objForm, "m_TPComboBoxBaseSymbol").SelectedItem = "NEAR";
+                FormFields.Get<ComboBox>(objForm, "m_TPComboBoxFuture").SelectedItem = "MCX";
+                FormFields.Get<ComboBox>(objForm, "m_TPComboBoxFutureSymbol").SelectedItem = "NEAR";
+                FormFields.Get<RadioButton>(objForm, "m_rdoBtnManualUSDINRValue").Checked = true;
+
+                // No rate typed: the user is asked for it, and nothing is subscribed.
+                FormFields.Get<TextBox>(objForm, "m_TPTextBoxUSDINRValue").Text = "";
+                FormFields.Call(objForm, "m_BtnApply_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "Value should not be blank." }, objBoxes.Texts.ToArray());
+                Assert.Empty(objSubscribed);
+
+                FormFields.Get<TextBox>(objForm, "m_TPTextBoxUSDINRValue").Text = "83.50";
+                FormFields.Call(objForm, "m_BtnApply_Click", null, EventArgs.Empty);
+                string strNYMEXKey = "", strMCXKey = "";
+                CNYMEXFAOTouchlineDetail.CreateKey(8, 1, 4904, Encoding.ASCII.GetBytes("CLF6"), ref strNYMEXKey);
+                CMCXFAOTouchlineDetail.CreateKey(2, 1, 4904, 294, MCX_EXPIRY, 0, Encoding.ASCII.GetBytes("XX"), ref strMCXKey);
+                Assert.Equal(new[] { strMCXKey, strNYMEXKey }, objSubscribed.ToArray());
+
+                // 046 pumps the two touchlines.
+                CTickerPlantNYMEXTouchline objNYMEX = new CTickerPlantNYMEXTouchline();
+                objNYMEX.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
+                objNYMEX.m_nFTCode = 4904;
+                objNYMEX.m_btExchangeSymbol = Encoding.ASCII.GetBytes("CLF6\0");
+                objNYMEX.m_nPriceMultiplier = 0.01;
+                objNYMEX.m_objTickerPlantNYMEXOHLC.m_nCloseRate = 7250;
+                Assert.Equal(0, objForm.ProcessMessage(objNYMEX));
+                CTickerPlantMCXTouchline objMCX = new CTickerPlantMCXTouchline();
+                objMCX.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
+                objMCX.m_nFTCode = 4904;
+                objMCX.m_nIdentifierOfTheUnderlying = 294;
+                objMCX.m_nMCXContractExpiry = MCX_EXPIRY;
+                objMCX.m_btMCXOptionType = Encoding.ASCII.GetBytes("XX");
+                objMCX.m_btMCXSymbol = Encoding.ASCII.GetBytes("CRUDEOIL\0");
+                objMCX.m_objTickerPlantMCXOHLC.m_nMCXCloseRate = 605000;
+                Assert.Equal(0, objForm.ProcessMessage(objMCX));
+                Application.DoEvents();
+
+                DataTable objRows = FormFields.Get<DataTable>(objForm, "m_objDataTable");
+                Assert.Equal(1, objRows.Rows.Count);
+                Assert.Equal(72.5, Convert.ToDouble(objRows.Rows[0][frmUIBase.TERMINAL_COLUMN_BASE_CONTRACT_VALUE]));
+                Assert.Equal(6050.0, Convert.ToDouble(objRows.Rows[0][frmUIBase.TERMINAL_COLUMN_FUTURE_CONTRACT_VALUE]));
+                Assert.Equal(3.75, Convert.ToDouble(objRows.Rows[0]["Parity/DisParity"]), 4);
+            }
+        }
+
+        private static string[] Items(Form f_objForm, string f_strCombo)
+        {
+            List<string> objItems = new List<string>();
+            foreach (object objItem in FormFields.Get<ComboBox>(f_objForm, f_strCombo).Items)
+                objItems.Add(Convert.ToString(objItem));
+            return objItems.ToArray();
+        }
+    }
+}

@@ -1,0 +1,84 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Text;
+using System.Windows.Forms;
+using TickerPlant_UI;
+using Xunit;
+
+namespace Tests.SolveLia.RateCalculators
+{
+    // The bond calculator (046: Bond Sensitivity Analysis): the user picks bonds through the main program's search,
+    // the window asks the data web service for each one's terms and adds a row a calculation to its grid.
+    public class BondCalculatorWindowTests
+    {
+        private static object Cell(DataGridView f_dgvGrid, int f_nRow, string f_strColumn)
+        {
+            return f_dgvGrid[f_strColumn, f_nRow].Value;
+        }
+
+        [Fact]
+        // The step-up bond of BondCalcViewWindowTests, priced at 100.1707: its price at 7% worked by hand
+        // (3/1.035^0.5 + 3/1.035^1.5 + 4/1.035^2.5 + 104/1.035^3.5 - 1.5 accrued), so the yield shown is 7%.
+        public void SolvesTheYieldOfAStepUpBondFromTheTypedPrice()
+        {
+            // The visual defaults 046 sets at log-on when the preferences hold none.
+            CUIFunctions.EvenRowVS = CUIConstants.Terminal_frmUIBase_EvenRowColor;
+            CUIFunctions.OddRowVS = CUIConstants.Terminal_frmUIBase_OddRowColor;
+            CUIFunctions.ForecolorVS = CUIConstants.Terminal_MarketWatch_Default_ForeColor;
+            CUIFunctions.ButtonFontVS = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular);
+            CUIFunctions.GridcolorVS = CUIConstants.Terminal_frmUIBase_GridColor;
+            CUIFunctions.LblBackcolorVS = CUIConstants.Terminal_MarketWatch_Default_LblBackColor;
+            CUIFunctions.LblForecolorVS = CUIConstants.Terminal_MarketWatch_Default_LblForeColor;
+            CUIFunctions.LblButtonFontVS = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
+
+            List<string> objFilters = new List<string>();
+            using (CFrmBondCalculator objForm = new CFrmBondCalculator(""))
+            {
+                // The opening request has no symbol: the service answers with the day conventions and holidays only.
+                objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    string strFilter = Encoding.ASCII.GetString(f_stRequest.l_btFilterCriteria ?? new byte[0]);
+                    lock (objFilters) objFilters.Add(strFilter);
+                    f_objDataSet = BondCalcViewWindowTests.StepBond(strFilter.Contains("STEP29") ? 1 : 0);
+                };
+                objForm.GetEventBondScheduleInfoEvnt += delegate (int f_nTPNTCode, ref DataSet f_objSchedule) { if (f_nTPNTCode == 77) f_objSchedule = BondCalcViewWindowTests.Schedule(); };
+                objForm.m_eventGetTimeStamp += delegate (ref int f_nTime) { f_nTime = BondCalcViewWindowTests.QuoteTime(); };
+                objForm.GetEventBCastRequestEvnt += delegate { return new ArrayList { 500, 0, new Hashtable() }; };
+                objForm.SendEventBCastRequestEvnt += delegate { };
+                objForm.SendEventDelBCastRequestEvnt += delegate { };
+                // 046's search window: the user picks the NSE bond STEP29.
+                objForm.m_eventGetBondSearchWindow += delegate (int f_nCount, ref ArrayList f_objKeys) { f_objKeys = new ArrayList { "4|5|1001|STEP29" }; };
+                objForm.Show();
+                ComboBox objConventions = FormFields.Get<ComboBox>(objForm, "m_TPComboBoxDayConvention");
+                BondCalcViewWindowTests.PumpUntil(() => objConventions.Items.Count > 0);
+
+                FormFields.Call(objForm, "m_btnSearch_Click", null, EventArgs.Empty);
+                Assert.Contains(objFilters, f => f.Contains("=STEP29|"));
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
+                BondCalcViewWindowTests.PumpUntil(() => dgvGrid.Rows.Count == 1);
+                Assert.Equal(1, dgvGrid.Rows.Count);
+
+                // Live update off, the price typed, Apply: a second row, valued from the price.
+                FormFields.Get<CheckBox>(objForm, "m_CheckBoxAutoUpdate").Checked = false;
+                FormFields.Get<TextBox>(objForm, "m_TPTextBoxLTP").Text = "100.1707";
+                FormFields.Call(objForm, "m_BtnApply_Click", null, EventArgs.Empty);
+                BondCalcViewWindowTests.PumpUntil(() => dgvGrid.Rows.Count == 2 && Convert.ToString(Cell(dgvGrid, 1, "ACC_AMT")) != "");
+
+                Assert.Equal(2, dgvGrid.Rows.Count);
+                Assert.Equal(7.0, Convert.ToDouble(Cell(dgvGrid, 1, "nYTM")), 3);
+                Assert.Equal(1.5, Convert.ToDouble(Cell(dgvGrid, 1, "ACC_AMT")), 4);
+
+                // A face value wiped out: the window says so and adds no row.
+                FormFields.Get<TextBox>(objForm, "m_TPTextBoxFaceValue").Text = "";
+                using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+                {
+                    FormFields.Call(objForm, "m_BtnApply_Click", null, EventArgs.Empty);
+                    Assert.Contains("Please enter Face value", objBoxes.Texts);
+                }
+                Assert.Equal(2, dgvGrid.Rows.Count);
+            }
+        }
+    }
+}
