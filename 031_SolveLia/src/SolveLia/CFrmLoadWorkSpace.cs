@@ -148,7 +148,7 @@ namespace TickerPlant_UI
 
                         // For example, "...\WorkSpace\DAY1.wsp" gives "DAY1.wsp", then "DAY1"; the
                         // name stops at the first dot, so "A.B.wsp" lists as "A".
-                        l_arrstring = l_FileName.Split('\\');
+                        l_arrstring = l_FileName.Split('\\', '/');
                         l_szWorkSpaceFullName = l_arrstring[l_arrstring.Length - 1];
 
                         l_arrstring1 = l_szWorkSpaceFullName.Split('.');

@@ -7,7 +7,7 @@ namespace TickerPlant_UI
     public partial class CFrmWorldCurrencyForwards
     {
         private const string TERMINAL_COLUIMN_UNDERLYING_UNIQUE_IDENTIFIER = "nUnderlyingUniqueIdentifier";
-        private const string TERMINAL_UIBASE_COLUMNINFO_DISPLAY_NAME = "sDisplayName";
+        private const string TERMINAL_UIBASE_COLUMNINFO_DISPLAY_NAME = "DisplayName";   // the reply's column, which the window's row filters name
         private bool m_bHeader = true;
         private System.Drawing.Point m_objFloatLocation;
         private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();

@@ -217,9 +217,9 @@ namespace TickerPlant_UI
         public const string TERMINAL_COLUMN_CE_KEY = "CE_KEY";
         public const string TERMINAL_COLUMN_CLOSE_PRICE = "CLOSE_PRICE";
         public const string TERMINAL_COLUMN_COMMODITY_NAME = "COMMODITY_NAME";
-        public const string TERMINAL_COLUMN_COMMODITY_SPOT_GRADE = "COMMODITY_SPOT_GRADE";
-        public const string TERMINAL_COLUMN_COMMODITY_SPOT_GROUP = "COMMODITY_SPOT_GROUP";
-        public const string TERMINAL_COLUMN_COMMODITY_SPOT_LOCATION = "COMMODITY_SPOT_LOCATION";
+        public const string TERMINAL_COLUMN_COMMODITY_SPOT_GRADE = "sGrade"; // the spot prices report filters on these names
+        public const string TERMINAL_COLUMN_COMMODITY_SPOT_GROUP = "sGroup";
+        public const string TERMINAL_COLUMN_COMMODITY_SPOT_LOCATION = "sLocation";
         public const string TERMINAL_COLUMN_COMMODITY_SPOT_PRICE = "COMMODITY_SPOT_PRICE";
         public const string TERMINAL_COLUMN_CONTRACT_VOLUME = "CONTRACT_VOLUME";
         public const string TERMINAL_COLUMN_CONVEXITY = "CONVEXITY";
