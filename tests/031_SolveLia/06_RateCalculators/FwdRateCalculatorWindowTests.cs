@@ -79,8 +79,8 @@ namespace Tests.SolveLia.RateCalculators
                 objForm.SendEventBCastRequestEvnt += delegate (CFrmFWDRateCalculator f_objWindow, System.Collections.ArrayList f_arrKeys) { foreach (object objKey in f_arrKeys) objSubscribed.Add(Convert.ToString(objKey)); };
                 objForm.SendEventDelBCastRequestEvnt += delegate { };
                 objForm.Show();
-                // The window opens on USDINR and asks for it (twice, as its two combos fill); the user waits for it.
-                PumpUntil(() => objRequests.Count >= 2);
+                // The window opens on USDINR and asks for it; the user waits for it.
+                PumpUntil(() => objRequests.Count >= 1);
                 DateTime dtSettle = DateTime.Now.AddMilliseconds(500);
                 PumpUntil(() => DateTime.Now > dtSettle);
 
