@@ -120,23 +120,5 @@ namespace TickerPlant_UI
                 ERRORLOG = 3
             }
         }
-
-        /// <summary>
-        /// The workspace key list's sort: boxed ints in descending order, as 046's BriroDor.myComparerClass (which 031
-        /// cannot reference) sorts them.
-        /// </summary>
-        private class myComparerClass : IComparer
-        {
-            int IComparer.Compare(Object l_objx, Object l_objy)
-            {
-                int l_nx = (int)l_objx;
-                int l_ny = (int)l_objy;
-                if (l_nx > l_ny)
-                {
-                    return (-1);
-                }
-                return (l_nx == l_ny) ? 0 : 1;
-            }
-        }
     }
 }
