@@ -84,6 +84,10 @@ namespace TickerPlant_DowJonesNews
             INFOFEED_DOWJONES_SAR_NEWS_INST = 2,
             // Dow jones instrument type is BankersReportNews
             INFOFEED_DOWJONES_BANKERS_REPORT_NEWS_INST = 3,
+            // The same types under the names the news buzz (010) reads them by: commodity, equity (SaR) and bankers news
+            INFOFEED_DOWJONES_INSTRUMENT_COMMODITY = INFOFEED_DOWJONES_COMMODITY_NEWS_INST,
+            INFOFEED_DOWJONES_INSTRUMENT_EQUITY = INFOFEED_DOWJONES_SAR_NEWS_INST,
+            INFOFEED_DOWJONES_INSTRUMENT_BANKERS = INFOFEED_DOWJONES_BANKERS_REPORT_NEWS_INST,
         };
 
         // The enumeration defines Dow jones messages code identifiers

@@ -78,7 +78,11 @@ namespace DraroNia
                     l_objIndexFileXmlTW.WriteEndElement();
                     l_objIndexFileXmlTW.Close();
                 }
-                l_objXMLDocument.Load(m_strPrevVersionInfoFilePath);
+                // Through a stream, as the file was written: Load(string) would take the path as a URL.
+                using (FileStream l_objStream = new FileStream(m_strPrevVersionInfoFilePath, FileMode.Open, FileAccess.Read))
+                {
+                    l_objXMLDocument.Load(l_objStream);
+                }
 
                 XmlNodeList l_objNodeListM = l_objXMLDocument.GetElementsByTagName("PREVVERSION");
 
@@ -125,7 +129,11 @@ namespace DraroNia
                     l_objIndexFileXmlTW.Close();
                 }
 
-                l_objXMLDocument.Load(m_strPrevVersionInfoFilePath);
+                // Through a stream, as the file was written: Load(string) would take the path as a URL.
+                using (FileStream l_objStream = new FileStream(m_strPrevVersionInfoFilePath, FileMode.Open, FileAccess.Read))
+                {
+                    l_objXMLDocument.Load(l_objStream);
+                }
 
                 XmlNodeList l_objNodeListM = l_objXMLDocument.GetElementsByTagName("PREVVERSION");
 
@@ -1988,7 +1996,11 @@ namespace DraroNia
                     }
                     else
                     {
-                        l_objXMLDocument.Load(l_strLocalConfigPath);
+                        // Through a stream, as for the version file: Load(string) would take the path as a URL.
+                        using (FileStream l_objStream = new FileStream(l_strLocalConfigPath, FileMode.Open, FileAccess.Read))
+                        {
+                            l_objXMLDocument.Load(l_objStream);
+                        }
 
                         XmlElement l_objDocumentElement = l_objXMLDocument.DocumentElement;
 
@@ -2031,7 +2043,7 @@ namespace DraroNia
             f_nDownloadCompleted = 0;
             try
             {
-                TPDownloadWebService.WELNORIXDownloadWebService l_objDownloadWebService = new TickerPlant_UI.TPDownloadWebService.WELNORIXDownloadWebService();
+                TickerPlant_UI.TPDownloadWebService.WELNORIXDownloadWebService l_objDownloadWebService = new TickerPlant_UI.TPDownloadWebService.WELNORIXDownloadWebService();
                 string l_strProxyAddressName = m_stProxyRegistryValuesStructure.ProxyUserIdRegistryValue.Trim();
                 string l_strProxyAddressPassword = m_stProxyRegistryValuesStructure.ProxyUserPasswordRegistryValue.Trim();
                 if (m_stProxyRegistryValuesStructure.ProxyRemoteAddressRegistryValue.Trim() != "")
@@ -2060,7 +2072,7 @@ namespace DraroNia
                     }
                 }
                 l_objDownloadWebService.Url = CCommonFunctions.ConfigurationSettings("DownloadMastersWebService");
-                if (-1 == l_objDownloadWebService.GetDownloadData(f_btFilterCriteria, out f_objData, out f_nFileSize, out f_nDownloadCompleted))
+                if (-1 == l_objDownloadWebService.GetDownloadData(f_btFilterCriteria, ref f_objData, ref f_nFileSize, ref f_nDownloadCompleted))
                 {
                     CErrorLog.WriteLog(TERMINAL_MIGRATOR_FILE_NAME, "GetDownloadDataFromWebServiceInterface", "l_objDownloadWebService.GetDownloadData Failed", 1);
                     return -1;

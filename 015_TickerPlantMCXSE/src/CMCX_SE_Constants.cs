@@ -220,8 +220,22 @@ namespace TickerPlant_MCX_SE
             CURRENCY_FUTURES = INFOFEED_MCXSE_EQ_INST,
             INSTRUMENT_OPTIONS = INFOFEED_MCXSE_EQ_INST,
             // the F&O pivot point report (031) names the currency futures its rows carry (keyed as FAO touchlines) so
-            MCXSE_DERs_INSTRUMENTTYPE_FUTCUR = INFOFEED_MCXSE_FAO_INST
+            MCXSE_DERs_INSTRUMENTTYPE_FUTCUR = INFOFEED_MCXSE_FAO_INST,
+            // the derivatives reports (021) ask for MCX-SX's SX40 index futures and options, and key their rows, under
+            // these names: the derivatives instrument (4); the currency futures under the last: the F&O instrument (1)
+            FUTIDX = INFOFEED_MCXSE_DERIVATIVE_INST, FUTCOM = INFOFEED_MCXSE_DERIVATIVE_INST, INDEX = INFOFEED_MCXSE_DERIVATIVE_INST,
+            MCX_SE_FAO = INFOFEED_MCXSE_DERIVATIVE_INST, INFO_FEED_MCX_SE_CURRFUTTRANS = INFOFEED_MCXSE_FAO_INST
         }
+
+        /// <summary>
+        /// The derivatives reports' (021) names of MCX-SX's segment (34) and of the instrument type its derivatives'
+        /// touchline keys carry (4).
+        /// </summary>
+        public const int InfoFeedMCXSESegmentId = 34;
+        public enum InfoFeedMCXSESegmentName { SX = InfoFeedMCXSESegmentId }
+        public enum InfoFeedMCXSESegments { MCXSE_FNO = InfoFeedMCXSESegmentId }
+        public enum BitIdTypes { FO_CNT = InfoFeedMCXSEInstrumentTypes.INFOFEED_MCXSE_DERIVATIVE_INST }
+        public static class InfoFeedETIInstrumentTypes { public const int OPTFUT = (int)InfoFeedMCXSEInstrumentTypes.INFOFEED_MCXSE_DERIVATIVE_INST; }
 
         /// <summary>
         /// Requests and replies come in pairs, with each reply one higher than its request, for

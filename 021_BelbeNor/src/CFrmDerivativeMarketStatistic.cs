@@ -19,7 +19,7 @@ namespace BelbeNor
 	/// Class  CFrmDerivativeMarketStatistic
 	/// Implements the functionality of Derivatives > Market Statistics
 	/// </summary>
-    public class CFrmDerivativeMarketStatistic : frmUIBaseAsync
+    public partial class CFrmDerivativeMarketStatistic : frmUIBaseAsync
     {
         #region <Variable Declaration>
         private Panel m_PanelHeader;
@@ -1159,9 +1159,9 @@ namespace BelbeNor
                 // index options.
                 if (m_TPComboBoxExchange.Text == CCommonConstants.EXCHANGE_NSE || m_TPComboBoxExchange.Text == "MCX-SX")
                 {
-                    m_TPInstrumentNameComboBox.Items.Add(CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_FUTURE_INDEX);
-                    m_TPInstrumentNameComboBox.Items.Add(CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_FUTURE_STOCK);
-                    m_TPInstrumentNameComboBox.Items.Add(CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_OPTIONS_INDEX);
+                    m_TPInstrumentNameComboBox.Items.Add(CUIConstants.TICKERPLANT_INSTRUMENT_FIELD_ID_FUTURE_INDEX);
+                    m_TPInstrumentNameComboBox.Items.Add(CUIConstants.TICKERPLANT_INSTRUMENT_FIELD_ID_FUTURE_STOCK);
+                    m_TPInstrumentNameComboBox.Items.Add(CUIConstants.TICKERPLANT_INSTRUMENT_FIELD_ID_OPTIONS_INDEX);
                 }
 
                 if (!(m_TPInstrumentNameComboBox.Items.Count > 0))
@@ -1182,7 +1182,7 @@ namespace BelbeNor
                     if (DataSetds.Tables[0].Rows[0].ItemArray[0].ToString() != (-1).ToString())
                     {
                         DataRow l_objDataRow = DataSetds.Tables[0].NewRow();
-                        l_objDataRow["InstrumentName"] = CUIConstants.LORVADEX_CATEGORY_FIELD_ID_ALL;
+                        l_objDataRow["InstrumentName"] = CUIConstants.TICKERPLANT_CATEGORY_FIELD_ID_ALL;
                         l_objDataRow["FTCode"] = -1;
 
                         DataSetds.Tables[0].Rows.InsertAt(l_objDataRow, 0);
@@ -1232,21 +1232,21 @@ namespace BelbeNor
                 {
                     // Futures have no option type, so the combo is locked to a single disabled
                     // ALL.
-                    if (f_strInstrumentName == CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_FUTURE_INDEX)
+                    if (f_strInstrumentName == CUIConstants.TICKERPLANT_INSTRUMENT_FIELD_ID_FUTURE_INDEX)
                     {
                         m_TPOptionComboBox.Enabled = false;
                         m_TPOptionComboBox.Items.Clear();
-                        m_TPOptionComboBox.Items.Add(CUIConstants.LORVADEX_CATEGORY_FIELD_ID_ALL);
-                        m_TPOptionComboBox.Text = CUIConstants.LORVADEX_CATEGORY_FIELD_ID_ALL;
+                        m_TPOptionComboBox.Items.Add(CUIConstants.TICKERPLANT_CATEGORY_FIELD_ID_ALL);
+                        m_TPOptionComboBox.Text = CUIConstants.TICKERPLANT_CATEGORY_FIELD_ID_ALL;
                     }
-                    else if (f_strInstrumentName == CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_FUTURE_STOCK)
+                    else if (f_strInstrumentName == CUIConstants.TICKERPLANT_INSTRUMENT_FIELD_ID_FUTURE_STOCK)
                     {
                         m_TPOptionComboBox.Enabled = false;
                         m_TPOptionComboBox.Items.Clear();
-                        m_TPOptionComboBox.Items.Add(CUIConstants.LORVADEX_CATEGORY_FIELD_ID_ALL);
-                        m_TPOptionComboBox.Text = CUIConstants.LORVADEX_CATEGORY_FIELD_ID_ALL;
+                        m_TPOptionComboBox.Items.Add(CUIConstants.TICKERPLANT_CATEGORY_FIELD_ID_ALL);
+                        m_TPOptionComboBox.Text = CUIConstants.TICKERPLANT_CATEGORY_FIELD_ID_ALL;
                     }
-                    else if (f_strInstrumentName == CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_OPTIONS_INDEX)
+                    else if (f_strInstrumentName == CUIConstants.TICKERPLANT_INSTRUMENT_FIELD_ID_OPTIONS_INDEX)
                     {
                         m_TPOptionComboBox.Enabled = true;
                         m_TPOptionComboBox.Items.Clear();
@@ -1265,7 +1265,7 @@ namespace BelbeNor
                         }
                         #endregion <If workspace is calling>
                     }
-                    else if (f_strInstrumentName == CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_OPTIONS_STOCK)
+                    else if (f_strInstrumentName == CUIConstants.TICKERPLANT_INSTRUMENT_FIELD_ID_OPTIONS_STOCK)
                     {
                         m_TPOptionComboBox.Enabled = true;
                         m_TPOptionComboBox.Items.Clear();
@@ -1664,7 +1664,7 @@ namespace BelbeNor
                 if (m_objDataSet.Tables.Count > 0)
                 {
                     DataView m_objDataView = m_objDataSet.Tables[0].DefaultView;
-                    if (m_TPComboBoxExpiry.Text != CUIConstants.LORVADEX_CATEGORY_FIELD_ID_ALL)
+                    if (m_TPComboBoxExpiry.Text != CUIConstants.TICKERPLANT_CATEGORY_FIELD_ID_ALL)
                     {
                         m_objDataView = FilterOnExpDate(m_objDataView, m_objDataView.ToTable(), m_objDataView.ToTable());
                     }
@@ -2388,9 +2388,9 @@ namespace BelbeNor
                 // stay in the combo.
                 m_objArrryList.Clear();
 
-                if (!m_objArrryList.Contains(CUIConstants.LorvaDex_Filter_Index_Name_ALL))
+                if (!m_objArrryList.Contains(CUIConstants.TickerPlant_Filter_Index_Name_ALL))
                 {
-                    m_objArrryList.Add(CUIConstants.LorvaDex_Filter_Index_Name_ALL);
+                    m_objArrryList.Add(CUIConstants.TickerPlant_Filter_Index_Name_ALL);
                 }
                 if (!m_objArrryList.Contains(CUIConstants.TICKER_MVT_MARKET_WATCH_EXPIRY_NEAR))
                 {
@@ -2593,7 +2593,7 @@ namespace BelbeNor
                         else if (nSeg == (int)CCommonConstants.InfoFeedSegmentId.INFO_FEED_MCX_SE_FO)
                         {
                             nSeg = (int)CCommonConstants.InfoFeedSegmentId.INFO_FEED_MCX_SE_FO;
-                            nSrvrFlg = (int)CMCXSEConstants.BitIdTypes.FO_CNT;
+                            nSrvrFlg = (int)CMCX_SE_Constants.BitIdTypes.FO_CNT;
                             if (-1 == CMCXSEFAOTouchlineDetail.CreateKey(nSeg, nSrvrFlg, nFTCode,
                                 nAsset,
                                 Encoding.ASCII.GetBytes(strOptionType), nExpDT, Convert.ToInt32(nStrikePrice), ref szTchKey))
@@ -3553,7 +3553,7 @@ namespace BelbeNor
                     // Clone copies the schema without rows. Only rows that pass the expiry filter
                     // are imported into it.
                     l_objDataSetFilter = m_objDataSetBKP.Clone();
-                    if (m_TPComboBoxExpiry.Text != CUIConstants.LORVADEX_CATEGORY_FIELD_ID_ALL)
+                    if (m_TPComboBoxExpiry.Text != CUIConstants.TICKERPLANT_CATEGORY_FIELD_ID_ALL)
                     {
                         l_objDataView = FilterOnExpDate(l_objDataView, l_objDataView.ToTable(), l_objDataView.ToTable());
                     }
@@ -3599,7 +3599,7 @@ namespace BelbeNor
             try
             {
                 l_objDataView = f_objDataView;
-                if (m_TPComboBoxExpiry.Text != CUIConstants.LORVADEX_CATEGORY_FIELD_ID_ALL)
+                if (m_TPComboBoxExpiry.Text != CUIConstants.TICKERPLANT_CATEGORY_FIELD_ID_ALL)
                 {
                     ArrayList l_objExpiryDates = new ArrayList();
                     ArrayList l_objExpDates = new ArrayList();

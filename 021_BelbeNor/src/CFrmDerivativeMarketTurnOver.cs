@@ -12,7 +12,7 @@ using FennoRel;
 
 namespace BelbeNor
 {
-    public class CFrmDerivativeMarketTurnOver : frmUIBaseAsync
+    public partial class CFrmDerivativeMarketTurnOver : frmUIBaseAsync
     {
         private const string TICKERPLANT_EXCHANGE_NSE_DERIVATIVE = "NSE";       
         private const string TICKERPLANT_EXCHANGE_MCXSE_DERIVATIVE = "MCXSE";

@@ -489,7 +489,7 @@ namespace BelbeNor
             // leaves the list empty, and the SelectedIndex = 0 below would then throw.
             switch (f_nSegmentId)
             {
-                case (int)TickerPlant_UI.CCommonConstants.MsgSegmentID.msgNSEFAO:
+                case (int)TickerPlant_Common.CCommonConstants.MsgSegmentID.msgNSEFAO:
                     if ((CUIFunctions.IsUserPrivilegesAllowed((int)CCommonConstants.MsgSegmentID.msgNSEFAO, (int)CUIFunctions.PrevUserRightsValues.IsTouchlineAllowed)) == 1)
                     {
                         m_TPInstrumentComboBox.Items.Add("FUTIDX");
@@ -499,8 +499,8 @@ namespace BelbeNor
                     }
                     break;
 
-                case (int)TickerPlant_UI.CCommonConstants.MsgSegmentID.msgMCXSX:
-                    if ((CUIFunctions.IsUserPrivilegesAllowed((int)TickerPlant_UI.CCommonConstants.MsgSegmentID.msgMCXSX, (int)CUIFunctions.PrevUserRightsValues.IsMCATouchlineAllowed)) == 1)
+                case (int)TickerPlant_Common.CCommonConstants.MsgSegmentID.msgMCXSX:
+                    if ((CUIFunctions.IsUserPrivilegesAllowed((int)TickerPlant_Common.CCommonConstants.MsgSegmentID.msgMCXSX, (int)CUIFunctions.PrevUserRightsValues.IsMCATouchlineAllowed)) == 1)
                     {
                         m_TPInstrumentComboBox.Items.Add("FUTIDX");
                         m_TPInstrumentComboBox.Items.Add("FUTSTK");
@@ -549,7 +549,7 @@ namespace BelbeNor
                 m_TpComboBoxReportBy.Items.Clear();
                 switch (f_nSegmentId)
                 {
-                    case (int)TickerPlant_UI.CCommonConstants.MsgSegmentID.msgNSEFAO:
+                    case (int)TickerPlant_Common.CCommonConstants.MsgSegmentID.msgNSEFAO:
                         if ((CUIFunctions.IsUserPrivilegesAllowed((int)CCommonConstants.MsgSegmentID.msgNSEFAO, (int)CUIFunctions.PrevUserRightsValues.IsTouchlineAllowed)) == 1)
                         {
                             m_TpComboBoxReportBy.Items.Add("Volume - Unusual");
@@ -562,8 +562,8 @@ namespace BelbeNor
                         }
                         break;
 
-                    case (int)TickerPlant_UI.CCommonConstants.MsgSegmentID.msgMCXSX:
-                        if ((CUIFunctions.IsUserPrivilegesAllowed((int)TickerPlant_UI.CCommonConstants.MsgSegmentID.msgMCXSX, (int)CUIFunctions.PrevUserRightsValues.IsMCATouchlineAllowed)) == 1)
+                    case (int)TickerPlant_Common.CCommonConstants.MsgSegmentID.msgMCXSX:
+                        if ((CUIFunctions.IsUserPrivilegesAllowed((int)TickerPlant_Common.CCommonConstants.MsgSegmentID.msgMCXSX, (int)CUIFunctions.PrevUserRightsValues.IsMCATouchlineAllowed)) == 1)
                         {
                             m_TpComboBoxReportBy.Items.Add("Volume - Unusual");
                             m_TpComboBoxReportBy.Items.Add("Volume - Crasher");

@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using LorvaDex_UIAccess;
 using TickerPlant_UI;
 using FennoRel;
 using TickerPlant_Common;
@@ -220,7 +219,7 @@ namespace BelbeNor
             // tag>=<time>|". With m_nLastUpdateTime at -1 it ends in "=-1|". After a reply it
             // carries the MaxTimeStamp that reply returned, so each timer refresh sends the last
             // time this window saw.
-            m_stRequestStructure.l_btFilterCriteria = ASCIIEncoding.ASCII.GetBytes('|'.ToString() + (Int16)CCommonConstants.FIXTAGS.UNDERLYING + "=" + (Int16)LorvaDex_UIConstant.CDerivativeValueConstant.DER_UI_INDEXWISE + '|'.ToString() + (Int16)LorvaDex_UIConstant.CDerivativeValueConstant.DER_UI_LASTUPDATETIME + "=" + m_nLastUpdateTime + '|'.ToString());
+            m_stRequestStructure.l_btFilterCriteria = ASCIIEncoding.ASCII.GetBytes('|'.ToString() + (Int16)CCommonConstants.FIXTAGS.UNDERLYING + "=" + (Int16)TickerPlant_UIConstant.CDerivativeValueConstant.DER_UI_INDEXWISE + '|'.ToString() + (Int16)TickerPlant_UIConstant.CDerivativeValueConstant.DER_UI_LASTUPDATETIME + "=" + m_nLastUpdateTime + '|'.ToString());
             ProcessWebRequest(this, m_stRequestStructure);
         }
         private void ProcessWebRequest(object f_objWindow, tagInfoFeedRequestStructure f_stInfoFeedRequestStructure)

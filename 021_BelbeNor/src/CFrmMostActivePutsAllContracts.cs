@@ -1104,15 +1104,15 @@ namespace BelbeNor
                             // A row may carry its segment either as an exchange name string or as
                             // a numeric id. Both forms are folded into one numeric id before the
                             // key-building branch is chosen.
-                            if (m_strSegmentId == CCommonConstants.BSE || nSegmentID == 3)
+                            if (m_strSegmentId == CTerminalConstants.LORVADEX_SEGMENT_BSE || nSegmentID == 3)
                             {
                                 nSegmentID = 3;
                             }
-                            else if (m_strSegmentId == CCommonConstants.NSE || nSegmentID == CNSEConstants.InfoFeedNSESegmentId)
+                            else if (m_strSegmentId == CTerminalConstants.LORVADEX_SEGMENT_NSE || nSegmentID == CNSEConstants.InfoFeedNSESegmentId)
                             {
                                 nSegmentID = CNSEConstants.InfoFeedNSESegmentId;
                             }
-                            else if (m_strSegmentId == CCommonConstants.MCXSX || nSegmentID == CMCX_SE_Constants.InfoFeedMCXSESegmentId)
+                            else if (m_strSegmentId == CTerminalConstants.LORVADEX_SEGMENT_MCX_SE || nSegmentID == CMCX_SE_Constants.InfoFeedMCXSESegmentId)
                             {
                                 nSegmentID = CMCX_SE_Constants.InfoFeedMCXSESegmentId;
                             }
@@ -1455,12 +1455,12 @@ namespace BelbeNor
                 switch (m_nSegmentID)
                 {
                     case 4:
-                        strExchange = CCommonConstants.NSE;
+                        strExchange = CTerminalConstants.LORVADEX_SEGMENT_NSE;
                         strChartSymbol = strExchange + " " + strSymbol.Trim() + " " + strExpDate + " " + strCaluclatedOption + " " + strInstrument;
                         break;
 
                     case 34:
-                        strExchange = CCommonConstants.MCXSX;
+                        strExchange = CTerminalConstants.LORVADEX_SEGMENT_MCX_SE;
                         strChartSymbol = strExchange + " " + strSymbol.Trim() + " " + strExpDate + " " + strCaluclatedOption + " " + strInstrument;
                         break;
                 }

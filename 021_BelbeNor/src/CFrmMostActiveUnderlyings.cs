@@ -16,7 +16,7 @@ using TickerPlant_MCX_SE;
         
 namespace BelbeNor
 {
-    public class CFrmMostActiveUnderlyings : TickerPlant_UI.frmUIBaseAsync
+    public partial class CFrmMostActiveUnderlyings : TickerPlant_UI.frmUIBaseAsync
     {
         private DataGridView m_dgvGridView;
         ContextMenuStrip m_ContextMenuStrip;

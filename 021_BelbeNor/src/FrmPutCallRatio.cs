@@ -17,7 +17,7 @@ using System.ComponentModel;
 
 namespace BelbeNor
 {
-    public class FrmPutCallRatio : frmUIBaseAsync
+    public partial class FrmPutCallRatio : frmUIBaseAsync
     {
         public string m_strFormName = "FrmPutCallRatio";
         public string m_strTitle = "Derivatives - Put Call Ratio";

@@ -14,7 +14,6 @@ using System.Drawing.Printing;
 
 using TickerPlant_UI;
 using TickerPlant_Common;
-using FennoRel.Classes;
 using FennoRel;
 
 #endregion
@@ -26,7 +25,7 @@ namespace TordaVia
     /// plan and fund option, the request runs off the UI thread, and the rows come back one page at
     /// a time.
     /// </summary>
-    public class CFrmInsuranceLatestNAVReport : frmUIBaseAsync
+    public partial class CFrmInsuranceLatestNAVReport : frmUIBaseAsync
      {
         #region Private Member Variables
 
@@ -1834,7 +1833,7 @@ namespace TordaVia
                 m_stRequestStructure.l_nInstrumentType = 1;
                 m_stRequestStructure.l_btUserId = null;
                 m_stRequestStructure.l_btUserKey = null;
-                m_stRequestStructure.l_nMsgCode = Convert.ToInt16(WebServiceConstant.MsgCode.INSURANCE_LATESTNAVREPORT_REQUEST);
+                m_stRequestStructure.l_nMsgCode = Convert.ToInt16(WebServiceConstant.MsgCode.TERMINAL_INSURANCE_NAV_REPORT);
 
                 // Filter string has the form "|id=value|id=value|...|". Each id is the int of a
                 // InsuranceLatestNAVReportMsgFields member, and a leading and trailing '|' wrap

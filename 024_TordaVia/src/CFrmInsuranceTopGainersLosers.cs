@@ -1403,8 +1403,8 @@ namespace TordaVia
                 int nNumberOfRecords = Convert.ToInt32(strNumberOfRecords);
                 
                 m_stRequestStructure = new tagInfoFeedRequestStructure();
-                m_stRequestStructure.l_nSegmentId = (short)CUIConstants.Segment.INSURANCE;
-                m_stRequestStructure.l_nInstrumentType = (int)CUIConstants.InstrumentType.INSURANCE;
+                m_stRequestStructure.l_nSegmentId = (short)ENUM_TICKERPLANT_SEGMENT_ID.INSURANCE;
+                m_stRequestStructure.l_nInstrumentType = 1;
                 m_stRequestStructure.l_btUserId = null;
                 m_stRequestStructure.l_btUserKey = null;
 
@@ -1413,24 +1413,24 @@ namespace TordaVia
                 switch (m_strFormType)
                 {
                     case "Insurance Gainers":
-                        nSegmentID = Convert.ToInt32(CUIConstants.InsurenceOperationCode.INSURANCE);
-                        m_stRequestStructure.l_nMsgCode = Convert.ToInt16(WebServiceConstant.MsgCode.INSURANCE_GAINERS);
+                        nSegmentID = Convert.ToInt32(CUIConstants.InsurenceOperationCode.INSURENCE_TOP_GAINER);
+                        m_stRequestStructure.l_nMsgCode = Convert.ToInt16(WebServiceConstant.MsgCode.TERMINAL_INSURANCE_TOP_GAINERS);
                         m_stFilterCriteria.m_strIndexName = m_strFormType;
                         break;
                     case "Insurance Laggards":
-                        nSegmentID = Convert.ToInt32(CUIConstants.InsurenceOperationCode.INSURANCE_LAGGARDS);
-                        m_stRequestStructure.l_nMsgCode = Convert.ToInt16(WebServiceConstant.MsgCode.INSURANCE_LAGGARDS);
+                        nSegmentID = Convert.ToInt32(CUIConstants.InsurenceOperationCode.INSURENCE_TOP_LOOSER);
+                        m_stRequestStructure.l_nMsgCode = Convert.ToInt16(WebServiceConstant.MsgCode.TERMINAL_INSURANCE_TOP_LOSERS);
                         m_stFilterCriteria.m_strIndexName = m_strFormType;
                         break;
                 }
 
                 // setting request structure
-                strMessage = '|'.ToString() + ((int)CUIConstants.SegmentKeys.INSURANCE_COMPANY_CODE).ToString() + '=' + Convert.ToInt32(m_TPComboBoxCompany.SelectedValue) ;
-                strMessage += '|' + ((int)CUIConstants.SegmentKeys.INSURANCE_PLAN_CODE).ToString() + '=' + Convert.ToString(m_TPComboBoxPlan.SelectedValue);
-                strMessage += '|' + ((int)CUIConstants.SegmentKeys.INSURANCE_FUND_OPTION_CODE).ToString() + '=' + Convert.ToString(m_TPComboBoxFundOption.SelectedValue);
-                strMessage += '|' + ((int)CUIConstants.SegmentKeys.PAGE_NUMBER).ToString() + '=' + m_nPageNumber;
-                strMessage += '|' + ((int)CUIConstants.OperationKeyCode.INSURANCE_REQUEST_OPERATION_CODE).ToString() + '=' + nSegmentID;
-                strMessage += '|' + ((int)CUIConstants.SegmentKeys.NO_OF_RECORDS).ToString() + '=' + nNumberOfRecords;
+                strMessage = '|'.ToString() + ((int)WebServiceConstant.FilterCriteria.TERMINAL_FTCODE).ToString() + '=' + Convert.ToInt32(m_TPComboBoxCompany.SelectedValue) ;
+                strMessage += '|' + ((int)WebServiceConstant.FilterCriteria.TERMINAL_PLAN_NAME).ToString() + '=' + Convert.ToString(m_TPComboBoxPlan.SelectedValue);
+                strMessage += '|' + ((int)WebServiceConstant.FilterCriteria.TERMINAL_FUND_OPTION_NAME).ToString() + '=' + Convert.ToString(m_TPComboBoxFundOption.SelectedValue);
+                strMessage += '|' + ((int)WebServiceConstant.FilterCriteria.TERMINAL_PAGE_NUMBER).ToString() + '=' + m_nPageNumber;
+                strMessage += '|' + ((int)WebServiceConstant.FilterCriteria.TERMINAL_OPERATION_CODE).ToString() + '=' + nSegmentID;
+                strMessage += '|' + ((int)WebServiceConstant.FilterCriteria.TERMINAL_NUMBER_OF_RECOREDS).ToString() + '=' + nNumberOfRecords;
                 strMessage += '|'.ToString();
                 // The filter is sent as ASCII bytes, so any non-ASCII text in a selected value
                 // becomes '?'.

@@ -191,8 +191,8 @@ namespace TordaVia
                 m_stRequestStructure = new tagInfoFeedRequestStructure();
                 m_stRequestStructure.l_btUserId = null;
                 m_stRequestStructure.l_btUserKey = null;
-                m_stRequestStructure.l_nMsgCode = Convert.ToInt16(WebServiceConstant.MsgCode.TYPE_RESEARCH_INSURANCE_FIRST_YEAR_PREMIUM);
-                m_stRequestStructure.l_nSegmentId = (int)CUICommonConstants.eSegmentType.SEG_INSURANCE_MARKET;
+                m_stRequestStructure.l_nMsgCode = Convert.ToInt16(WebServiceConstant.MsgCode.TERMINAL_LIFE_INSURERS_FIRST_YEAR_PPREMIUM_INFO);
+                m_stRequestStructure.l_nSegmentId = (int)ENUM_TICKERPLANT_SEGMENT_ID.INSURANCE;
                 m_stRequestStructure.l_nInstrumentType = 1;
 
                 if (FillFilterCriteria(ref l_strFilterCriteria) == -1)
@@ -1426,7 +1426,7 @@ namespace TordaVia
                 m_objWindowTitleSize = this.Size;
                 // Export is allowed only with the CSV privilege, at least one public row, and the
                 // global export switch turned on.
-                if (0 == CUIFunctions.IsUserPrivilegesAllowed((Int16)CUICommonConstants.tagPrivileges.PRIVILEGE_ALLOW, (Int16)CUIMarketWatchConstants.enumShareMarketFalgs.enumShareMarketCsv))
+                if (0 == CUIFunctions.IsUserPrivilegesAllowed((int)WebServiceConstant.Privilege.EXPORT, (int)WebServiceConstant.Privilege.EXPORT_EXCEL))
                 {
                     m_ToolStripExportToExcelMenuItem.Enabled = false;
                     return;

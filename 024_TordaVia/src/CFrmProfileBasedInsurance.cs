@@ -18,7 +18,7 @@ namespace TordaVia
     /// Docked window that lists market data for the policies of one saved insurance portfolio. It
     /// requests the data asynchronously and re-requests it 90 seconds after each response arrives.
     /// </summary>
-    public class CFrmProfileBasedInsurance : frmUIBaseAsync
+    public partial class CFrmProfileBasedInsurance : frmUIBaseAsync
     {
 
         public const string TERMINAL_COLUMN_MESSAGE_CODE = "MessageCode";
@@ -702,9 +702,9 @@ namespace TordaVia
                 m_stRequestStructure = new tagInfoFeedRequestStructure();
                 m_stRequestStructure.l_btUserId = null;
                 m_stRequestStructure.l_btUserKey = null;
-                m_stRequestStructure.l_nMsgCode = Convert.ToInt16((int)WebServiceConstant.MsgCode.C_IML_CMBLVMARKETWATCH);
-                m_stRequestStructure.l_nSegmentId = (int)WebServiceConstant.Segment.C_NTP_DCE_INSURANCE;
-                m_stRequestStructure.l_nInstrumentType = (int)WebServiceConstant.INSTRUMENT_TYPE.C_NFO;
+                m_stRequestStructure.l_nMsgCode = Convert.ToInt16((int)WebServiceConstant.MsgCode.TERMINAL_INSURANCE_PORTFOLIO);
+                m_stRequestStructure.l_nSegmentId = (int)ENUM_TICKERPLANT_SEGMENT_ID.INSURANCE;
+                m_stRequestStructure.l_nInstrumentType = 1;
                 FillFilterCriteria(ref l_strFilter);
                 // A blank filter clears the grid and the last-update text instead of sending a
                 // request.
@@ -912,8 +912,8 @@ namespace TordaVia
                 string l_strPolicyCodes = GetPolicyCodes();
                 if (l_strPolicyCodes.Trim() != "")
                 {
-                    m_nOperationCode = (int)WebServiceConstant.SpecialFeedRequest.C_ADD;
-                    if (m_nOperationCode == (int)WebServiceConstant.SpecialFeedRequest.C_ADD && l_strPolicyCodes != "")
+                    m_nOperationCode = (int)WebServiceConstant.FilterCriteriaOperationType.IN;
+                    if (m_nOperationCode == (int)WebServiceConstant.FilterCriteriaOperationType.IN && l_strPolicyCodes != "")
                     {
                         l_strFilter = '|' + Convert.ToString((int)CINFOFEED_RESPONSE_TAGNAME.T_OPERATION_TYPE) + "=" + m_nOperationCode + '|' + Convert.ToString((int)CINFOFEED_RESPONSE_TAGNAME.T_POLICY_CODES) + '='
                             + l_strPolicyCodes + '|';
@@ -1032,7 +1032,7 @@ namespace TordaVia
 
                     }
                 }
-                string FolderPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserId + "\\Portfolio\\" + "Market Watch";
+                string FolderPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + bu + "\\Portfolio\\" + "Market Watch";
                 if (Directory.Exists(FolderPath) == true)
                 {
                     string[] MyFiles = Directory.GetFiles(FolderPath);
@@ -1876,7 +1876,7 @@ namespace TordaVia
                 {
                     m_ToolStripMenuItemChart.Enabled = false;
                 }
-                if (0 == CUIFunctions.IsUserPrivilegesAllowed((UInt64)RIGHTS.LV_INSURANCE, (UInt64)RIGHTS.LV_OPEN_INTEREST_SUMMARY_SAVE_DOWNLOAD))
+                if (0 == CUIFunctions.IsUserPrivilegesAllowed((int)WebServiceConstant.Privilege.EXPORT, (int)WebServiceConstant.Privilege.EXPORT_EXCEL))
                 {
                     m_ToolStripMenuItemExportExcel.Enabled = false;
                 }

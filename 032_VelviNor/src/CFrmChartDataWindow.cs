@@ -212,8 +212,10 @@ namespace VelviNor
 
             if (strData != "" && m_richTextBox.Visible)
             {
-                FormatData(strData);
+                // Kept before formatting: the window's height is fitted to the text, and the resize that causes
+                // formats m_strData again (m_richTextBox_Resize); with the old data there it wiped the new text.
                 m_strData = strData;
+                FormatData(strData);
             }
         }
 

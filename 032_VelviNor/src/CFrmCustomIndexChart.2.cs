@@ -115,44 +115,44 @@ namespace VelviNor
 
         public event ChartFormActivated m_eventChartFormActivated
         {
-            add { ci += value; }
-            remove { ci -= value; }
+            add { m_ChartFormActivatedHandler += value; }
+            remove { m_ChartFormActivatedHandler -= value; }
         }
 
         public event m_objFloatWindow m_eventFloatWindow
         {
-            add { cj += value; }
-            remove { cj -= value; }
+            add { m_FloatWindowHandler += value; }
+            remove { m_FloatWindowHandler -= value; }
         }
 
         public event m_objUnFloatWindow m_eventUnFloatWindow
         {
-            add { ck += value; }
-            remove { ck -= value; }
+            add { m_UnFloatWindowHandler += value; }
+            remove { m_UnFloatWindowHandler -= value; }
         }
 
         public event m_objSentAddReqForChart m_objSentAddReqForChartEvent
         {
-            add { cl += value; }
-            remove { cl -= value; }
+            add { m_SentAddReqForChartHandler += value; }
+            remove { m_SentAddReqForChartHandler -= value; }
         }
 
         public event m_DelLinked m_eventLinked
         {
-            add { cm += value; }
-            remove { cm -= value; }
+            add { m_LinkedHandler += value; }
+            remove { m_LinkedHandler -= value; }
         }
 
         public event m_DelUnlinked m_eventUnlinked
         {
-            add { cn += value; }
-            remove { cn -= value; }
+            add { m_UnlinkedHandler += value; }
+            remove { m_UnlinkedHandler -= value; }
         }
 
         public event m_objGetContractType m_objEventGetContractType
         {
-            add { co += value; }
-            remove { co -= value; }
+            add { m_GetContractTypeHandler += value; }
+            remove { m_GetContractTypeHandler -= value; }
         }
 
         /// <summary>
@@ -185,7 +185,7 @@ namespace VelviNor
                             m_bMaximize = true;
                             // The return keeps the default maximize from running, so the layout is
                             // entirely up to the cf handler.
-                            cf.Invoke(this);
+                            MaximizeWindowEvent.Invoke(this);
                             return;
                         }
                         // m_objRestoreSize and m_objLocation were captured when a move or size
@@ -212,7 +212,7 @@ namespace VelviNor
                                 m_bMinimize = false;
                             }
                             m_bMaximize = true;
-                            cf.Invoke(this);
+                            MaximizeWindowEvent.Invoke(this);
                             return;
                         }
                         if (m_bMinimize)
@@ -519,7 +519,7 @@ namespace VelviNor
                 
                 this.m_strSessionId = f_strSessionId;
                 this.m_strUserId = CCommonFunctions.RemoveTrailingNullChar(this.m_stInfoFeedLogOnResponse.UserId);
-                m_objLorvaDexSegmentAllowed = new CLorvaDexSegmentAllowed(this.m_stInfoFeedLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed, this.m_stInfoFeedLogOnResponse.UserPrivilegesResponseInfo.nNoOfRecord);
+                m_objTickerPlantSegmentAllowed = new CLorvaDexSegmentAllowed(this.m_stInfoFeedLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed, this.m_stInfoFeedLogOnResponse.UserPrivilegesResponseInfo.nNoOfRecord);
                
                 m_nInstanceCount++;
 

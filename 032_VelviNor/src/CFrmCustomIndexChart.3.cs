@@ -153,7 +153,7 @@ namespace VelviNor
                         m_bMaximize = true;// MaxToMin
                         // The maximize itself is done by whoever handles this event. The restore
                         // bounds are not touched here, so they still hold the last normal bounds.
-                        m_cFormCustomIndexChartMaximize(this);
+                        MaximizeWindowEvent(this);
                     }
                     else
                     {
@@ -560,14 +560,14 @@ namespace VelviNor
                     // A load is requested only for keys that are not already charted.
                     if (!m_objChartHashTable.Contains(l_strKeyForChartData))
                     {
-                        SendLoadClient(this, l_strKeyForChartData, l_strSymbols);
+                        m_SentAddReqForChartHandler(this, l_strKeyForChartData, l_strSymbols);
                         // The first symbol loaded into an empty window becomes its main title and
                         // key. Later symbols go into the title and contract-type tables instead.
                         if (m_strChartTitle == "")
                         {
                             m_strChartTitle = l_strSymbols;
                             m_strChartKey = l_strKeyForChartData;
-                            // This reads the chart table right after SendLoadClient. The value
+                            // This reads the chart table right after m_SentAddReqForChartHandler. The value
                             // found is whatever the load handler stored by then, or null if
                             // nothing was stored.
                             m_strKeyInfo = (string)m_objChartHashTable[l_strKeyForChartData];
@@ -640,18 +640,18 @@ namespace VelviNor
                         }
                         if (l_nDataTypeIntraDay == 0)//EOD
                         {
-                            if (SendEODCloseWindow != null)
+                            if (BcastDeleteRequestevent != null)
                             {
                                 // The close event receives the stored chart-table value for the
                                 // key, wrapped in a one-element array.
-                                SendEODCloseWindow(l_objMinduration, 1);
+                                BcastDeleteRequestevent(l_objMinduration, 1);
                             }
                         }
                         else if (l_nDataTypeIntraDay == 1)//Intraday
                         {
-                            if (SendIntradayCloseWindow != null)
+                            if (IndicesBcastDeleteRequestevent != null)
                             {
-                                SendIntradayCloseWindow(l_objMinduration, 1);
+                                IndicesBcastDeleteRequestevent(l_objMinduration, 1);
                             }
 
                         }
@@ -726,9 +726,9 @@ namespace VelviNor
                                 }
                             }
 
-                            if (SendLoadClient != null)
+                            if (m_SentAddReqForChartHandler != null)
                             {
-                                SendLoadClient(this, l_strActualKey, "");
+                                m_SentAddReqForChartHandler(this, l_strActualKey, "");
                             }
                         }
                         // After the load, the key is recorded in the chart-type table, so the same
@@ -864,9 +864,9 @@ namespace VelviNor
             m_ToolStripButtonTopMostWindow.Enabled = false;
             m_objDockSize = Size;
             m_objWindowTitleSize = Size;
-            if (DockChanged != null)
+            if (m_eventProcessMenutItemWindow != null)
             {
-                DockChanged(true);
+                m_eventProcessMenutItemWindow(true);
             }
 
             // The current bounds are taken as the restore bounds. When a maximized workspace is
@@ -950,9 +950,9 @@ namespace VelviNor
             {
                 m_ToolStripButtonLinkUnlink.Image = Properties.Resources.Unlink;
                 m_ToolStripButtonLinkUnlink.ToolTipText = "Unlink";
-                if (LinkCustomFormChanged != null)
+                if (m_LinkedHandler != null)
                 {
-                    LinkCustomFormChanged(this);
+                    m_LinkedHandler(this);
                 }
             }
             else

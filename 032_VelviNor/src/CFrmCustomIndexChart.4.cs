@@ -107,9 +107,9 @@ namespace VelviNor
 			double dblVWAP=0;
 			string strVWAP="0";
 
-			nSegmentID = f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
-			nInstrumentType = f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
-			nMsgCode = f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nMsgCode;
+			nSegmentID = f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
+			nInstrumentType = f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+			nMsgCode = f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgCode;
 			nFTCode = f_objCommonFeedDataInfo.m_nFTCode;
 			
 			// Ticks for keys that no open chart maps to stop here. m_objChartHashTable maps chart
@@ -249,7 +249,7 @@ namespace VelviNor
 									// The average-trade-rate filter applies only to the segments
 									// listed here. For any other segment the break is reached with
 									// no check, so every tick goes through.
-									if (f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == (int)CONSTANTS.NSE || f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == (int)CONSTANTS.NSEL || f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == (int)CONSTANTS.NSECD || f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == (int)CONSTANTS.NSECURR || f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == (int)CONSTANTS.BSECURR || f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == (int)CONSTANTS.BSEX || f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == (int)CONSTANTS.BSELD)
+									if (f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == (int)CONSTANTS.NSE || f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == (int)CONSTANTS.NSEL || f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == (int)CONSTANTS.NSECD || f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == (int)CONSTANTS.NSECURR || f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == (int)CONSTANTS.BSECURR || f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == (int)CONSTANTS.BSEX || f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == (int)CONSTANTS.BSELD)
 									{
 										if (((objFeedDataInfo.m_nAverageTradedPrice == f_objCommonFeedDataInfo.m_nAverageTradedPrice && (objFeedDataInfo.m_nTradedVolume == f_objCommonFeedDataInfo.m_nTradedVolume) && (objFeedDataInfo.m_nLastTradedYieldRate == f_objCommonFeedDataInfo.m_nLastTradedYieldRate))))
 										{
@@ -2009,7 +2009,7 @@ namespace VelviNor
 								{
 									// This repeats the case condition, so the else branch below is
 									// never entered.
-									if (f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == (int)CONSTANTS.MSE_REFCODE)
+									if (f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == (int)CONSTANTS.MSE_REFCODE)
 									{
 										switch (nInstrumentType)
 										{
@@ -2733,7 +2733,7 @@ namespace VelviNor
                                 {
                                     // This branch sets no key, so it relies on strChartSymbol from
                                     // the reverse lookup or from an earlier chart type.
-                                    if (f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType == 1)
+                                    if (f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType == 1)
                                     {
                                         dblLTP = Math.Round(f_objCommonFeedDataInfo.m_nLastTradeRate * f_objCommonFeedDataInfo.m_nPriceMultiplier, 4);
                                         GetLTPFromDataInfo(chartTypeNo, f_objCommonFeedDataInfo, ref dblLTP);
@@ -2757,7 +2757,7 @@ namespace VelviNor
 
                             case (int)CONSTANTS.HKFE_SEG:
                             {
-                                if (f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType == 1)
+                                if (f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType == 1)
                                 {
                                         dblLTP = Math.Round(f_objCommonFeedDataInfo.m_nLastTradeRate * f_objCommonFeedDataInfo.m_nPriceMultiplier, 4);
                                         GetLTPFromDataInfo(chartTypeNo, f_objCommonFeedDataInfo, ref dblLTP);
@@ -2781,7 +2781,7 @@ namespace VelviNor
                             
                             case (int)CONSTANTS.PHLX_SEG:
                             {
-                                    if (f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType == 1)
+                                    if (f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType == 1)
                                     {
                                         dblLTP = Math.Round(f_objCommonFeedDataInfo.m_nLastTradeRate * f_objCommonFeedDataInfo.m_nPriceMultiplier, 4);
                                         GetLTPFromDataInfo(chartTypeNo, f_objCommonFeedDataInfo, ref dblLTP);
@@ -2805,7 +2805,7 @@ namespace VelviNor
 
                             case (int)CONSTANTS.DRADARIA_QTDATA:
                             {
-                                    if (f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType == 1)
+                                    if (f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType == 1)
                                     {
                                         // Math.Round with no digit count rounds to a whole number,
                                         // with halves going to even. Open, high, low and close are
@@ -2832,7 +2832,7 @@ namespace VelviNor
 
                             case (int)CONSTANTS.NSEGALTADOR_QTDATA: 
                                 {
-                                    if (f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType == 1)
+                                    if (f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType == 1)
                                     {
                                         dblLTP = Math.Round(f_objCommonFeedDataInfo.m_nLastTradeRate * f_objCommonFeedDataInfo.m_nPriceMultiplier  , 4);
                                         GetLTPFromDataInfo(chartTypeNo, f_objCommonFeedDataInfo, ref dblLTP);
@@ -3241,23 +3241,23 @@ namespace VelviNor
 
 									// A timestamp of 0 or less leaves date and time as "". The
 									// page receives empty strings in those slots.
-									if (f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp > 0)
+									if (f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp > 0)
 									{
 										// This writes back into the caller's header and into the
 										// cached object. Each chart type the loop visits subtracts
 										// the offset again, so with two chart types the second one
 										// sees the time moved twice.
-										f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp = f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp - CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET;
+										f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp = f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp - CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET;
 										// The time is seconds after m_objReference, formatted as
 										// HHmmss and yyyyMMdd. For example, 3661 seconds after a
 										// midnight reference gives "010101".
-										strTime = m_objReference.AddSeconds(f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp).ToString("HHmmss");
-										strDate = m_objReference.AddSeconds(f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp).ToString("yyyyMMdd");
+										strTime = m_objReference.AddSeconds(f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp).ToString("HHmmss");
+										strDate = m_objReference.AddSeconds(f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp).ToString("yyyyMMdd");
 
 										// When m_bNSEFAODuration is set, NSE F&O options take the
 										// date from the business timestamp, so trades after
 										// midnight stay on the trading day.
-										if (f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == (int)CONSTANTS.NSEFAO && f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType == (int)CONSTANTS.OPTION && m_bNSEFAODuration)
+										if (f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == (int)CONSTANTS.NSEFAO && f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType == (int)CONSTANTS.OPTION && m_bNSEFAODuration)
 										{
 											string strBusinessDate = m_objReference.AddSeconds(f_objCommonFeedDataInfo.m_nBusinessTimeStamp).ToString("yyyyMMdd");
 											if (!strBusinessDate.Equals(strDate))
@@ -3285,7 +3285,7 @@ namespace VelviNor
 									// type. All other types send "0" for both.
 									if (chartTypeNo == (int)CONSTANTS.CHART_TYPE_VOLUME_NO)
 									{
-                                        if (f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == (int)CONSTANTS.NSECURR && f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType == (int)CONSTANTS.FUTCUR)
+                                        if (f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == (int)CONSTANTS.NSECURR && f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType == (int)CONSTANTS.FUTCUR)
                                         {
                                             // NSE currency-future volume is scaled by 0.0001, so
                                             // 25000000 is sent as 2500.
@@ -3293,7 +3293,7 @@ namespace VelviNor
 
                                             m_objArg[8] = tradedvolinMill.ToString();
                                         }
-										else if (f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == (int)CONSTANTS.CCIL_CODE)
+										else if (f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == (int)CONSTANTS.CCIL_CODE)
 											m_objArg[8] = f_objCommonFeedDataInfo.m_nTradedVolume_CCIL.ToString();
 										else
 											m_objArg[8] = f_objCommonFeedDataInfo.m_nTradedVolume.ToString();

@@ -598,7 +598,7 @@ namespace VelviNor
                 MdiParent = null;
                 m_bIsFloat = true;
                 // Raised without a null check, unlike the docking branch.
-                cj(this);
+                m_FloatWindowHandler(this);
                 AddPanel();
                 m_ToolStripButtonFloat.ToolTipText = "Dock";
                 if (m_objWebBrowserChart != null)
@@ -613,9 +613,9 @@ namespace VelviNor
                 this.Location = m_objDockLocation;
                 m_bIsFloat = false;
                 RemovePanel();
-                if (cj != null)
+                if (m_FloatWindowHandler != null)
                 {
-                    ck(this);
+                    m_UnFloatWindowHandler(this);
                 }
                 AddPanel();
                 // The location is set again after re-docking, because re-parenting may move the
@@ -736,9 +736,9 @@ namespace VelviNor
                                 m_objContractTypeHashTable.Add(f_strKey, nContractType);
                             }
                         }
-                        if (cl != null)
+                        if (m_SentAddReqForChartHandler != null)
                         {
-                            cl(this, f_strKey, f_strKeyAndTitle[1]);
+                            m_SentAddReqForChartHandler(this, f_strKey, f_strKeyAndTitle[1]);
                         }
                     }
                 }

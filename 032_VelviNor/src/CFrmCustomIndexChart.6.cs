@@ -875,11 +875,11 @@ namespace VelviNor
 
             // Each callback runs only if it is set. Otherwise the removed subscriptions are not
             // reported anywhere.
-            if (cg != null)
-                cg(sArrDeleteTokenDataFOConnected, 1);
+            if (BcastDeleteRequestevent != null)
+                BcastDeleteRequestevent(sArrDeleteTokenDataFOConnected, 1);
 
-            if (ch != null)
-                ch(sArrDeleteTokenDataFOConnectedIndices, 1);
+            if (IndicesBcastDeleteRequestevent != null)
+                IndicesBcastDeleteRequestevent(sArrDeleteTokenDataFOConnectedIndices, 1);
 
             // The teardown and reload happen only if there were subscriptions, so a window with
             // nothing charted keeps its page and template.

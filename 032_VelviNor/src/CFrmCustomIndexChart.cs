@@ -530,38 +530,38 @@ namespace VelviNor
         /// </summary>
         /// <param name="a_psobjFormResizeMinimise"></param>
         /// <param name="p_psobjForm"></param>
-        public delegate void m_objProcessMenuItemWindow(object a_psobjFormResizeMinimise, object p_psobjForm);
+        public delegate void m_objProcessMenuItemWindow(bool f_bActive);
 
-        public delegate void m_objProcessMenuItemSaveWorkSpace();
+        public delegate void m_objProcessMenuItemSaveWorkSpace(object f_objthis);
 
         /// <summary>
         /// This method fires a ZOrder-ChangeEvent notifying the MDI Parent about the change in Mdi Children ZOrder index.
         /// </summary>
-        public delegate void MDIChildrenZOrderChange();
+        public delegate void MDIChildrenZOrderChange(object f_objfrmNormalChart);
 
         /// <summary>
         /// This method Changes the image between Maximize and Restore and fires PictureChange event to MDI Prent.
         /// </summary>
-        public delegate void UIPictureChange();
+        public delegate void UIPictureChange(object f_objWindow);
 
         /// <summary>
         /// This method maximizes all the Mdi Children - consistent with MDI Parent window.
         /// </summary> 
-        public delegate void MaximizeWindow();
+        public delegate void MaximizeWindow(object f_objWindow);
 
         /// <summary>
         /// This method is Invoked when TouchDelete Message is sent by the Server
         /// This method calls the Delete/Refresh Method of the Window 
         /// </summary>
-        public delegate void BcastDeleteRequest(int nInDataTokenDTE);
+        public delegate void BcastDeleteRequest(string[] f_strArrayKeyCollection, short f_nControlBCastType);
 
-        public delegate void IndicesBcastDeleteRequest(int nInDataTokenDTE);
+        public delegate void IndicesBcastDeleteRequest(string[] f_strArrayKeyCollection, short f_nControlBCastType);
 
         #region UI Events
 
         public delegate void ChartFormActivated(Object a_psobjChartForm);
 
-        public delegate void m_objFloatWindow(Object a_psobjChartWindowHandle, Object m_psobjForm);
+        public delegate void m_objFloatWindow(object f_objWindow);
 
         public delegate void m_objUnFloatWindow(Object p_psobjForm);
         #endregion UI Events
@@ -575,16 +575,16 @@ namespace VelviNor
         /// Callback used to send an add request for this chart. It returns false when the request
         /// is not accepted.
         /// </summary>
-        public delegate bool m_objSentAddReqForChart(object m_psobjChartMainWindow, object m_psobHandle, object p_psobjToken);
+        public delegate void m_objSentAddReqForChart(object f_objWindow, string f_strChartKey, string f_strChartTitle);
         m_objSentAddReqForChart m_SentAddReqForChartHandler;
 
         /// <summary>
         /// Linked and unlinked callbacks carry the service type, data token and DTE token of the
         /// instrument being linked or unlinked.
         /// </summary>
-        public delegate bool m_DelLinked(Object p_objChartWindow, int servicaType, int dataToken, string dteToken);
+        public delegate void m_DelLinked(Form m_objForm);
 
-        public delegate bool m_DelUnlinked(Object p_objChartWindow, int servicaType, int dataToken, string dteToken);
+        public delegate void m_DelUnlinked(Form m_objForm);
         m_DelLinked m_LinkedHandler;
         m_DelUnlinked m_UnlinkedHandler;
 

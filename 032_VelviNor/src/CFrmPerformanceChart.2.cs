@@ -126,9 +126,9 @@ namespace VelviNor
                             m_bMinimize = false;
                         }
                         m_bMaximize = true;
-                        if (m_EventMaximizeBtn != null)
+                        if (MaximizeWindowEvent != null)
                         {
-                            m_EventMaximizeBtn(this);
+                            MaximizeWindowEvent(this);
                         }
                     }
                     else
@@ -223,9 +223,9 @@ namespace VelviNor
                             // and contract type tables instead.
                             if (!m_objChartHashTable.Contains(Key) && Key != "")
                             {
-                                if (BeforeAddToWkspace != null)
+                                if (m_objSentAddReqForChartEvent != null)
                                 {
-                                    BeforeAddToWkspace(this, Key, KeyDesc);
+                                    m_objSentAddReqForChartEvent(this, Key, KeyDesc);
                                 }
                                 m_nContractType = Convert.ToInt32(ressult[18]);
                                 if (m_strChartTitle == "")
@@ -472,9 +472,9 @@ namespace VelviNor
                 // branch, but here the key is field 2 and the description field 3.
                 if (!m_objChartHashTable.Contains(Key) && Key != "")
                 {
-                    if (BeforeAddToWkspace != null)
+                    if (m_objSentAddReqForChartEvent != null)
                     {
-                        BeforeAddToWkspace(this, Key, KeyDesc);
+                        m_objSentAddReqForChartEvent(this, Key, KeyDesc);
                     }
                     if (m_strChartTitle == "")
                     {
@@ -560,15 +560,15 @@ namespace VelviNor
                             case 0:
                             case 3:
                             case 4:
-                                if (DelAssetForChart != null)
+                                if (BcastDeleteRequestevent != null)
                                 {
-                                    DelAssetForChart(args, 1);
+                                    BcastDeleteRequestevent(args, 1);
                                 }
                                 break;
                             default:
-                                if (ntype == 1 && m_eventDelChartIndexFromWorkSheet != null)
+                                if (ntype == 1 && IndicesBcastDeleteRequestevent != null)
                                 {
-                                    m_eventDelChartIndexFromWorkSheet(args, 1);
+                                    IndicesBcastDeleteRequestevent(args, 1);
                                 }
                                 break;
                         }
@@ -673,9 +673,9 @@ namespace VelviNor
                                         m_objContractTypeHashTable.Add(Key, 0);
                                     }
                                 }
-                                if (BeforeAddToWkspace != null)
+                                if (m_objSentAddReqForChartEvent != null)
                                 {
-                                    BeforeAddToWkspace(this, Key, "");
+                                    m_objSentAddReqForChartEvent(this, Key, "");
                                 }
                             }
                             // The entry is then added to the key's chart type list, with no
@@ -729,9 +729,9 @@ namespace VelviNor
                                     }
                                 }
 
-                                if (BeforeAddToWkspace != null)
+                                if (m_objSentAddReqForChartEvent != null)
                                 {
-                                    BeforeAddToWkspace(this, Key, "");
+                                    m_objSentAddReqForChartEvent(this, Key, "");
                                 }
                             }
                             if (m_objChartTypeHashTable.Contains(Key))
@@ -829,9 +829,9 @@ namespace VelviNor
             // The dock, title and restore sizes all start from the designer size.
             m_objDockSize = this.Size;
             m_objWindowTitleSize = this.Size;
-            if (EnableDisableMiniBar != null)
+            if (m_eventProcessMenutItemWindow != null)
             {
-                EnableDisableMiniBar(true);
+                m_eventProcessMenutItemWindow(true);
             }
             m_ToolStripButtonTopMostWindow.Enabled = false;
             m_objRestoreSize = this.Size;

@@ -21,17 +21,17 @@ namespace VelviNor
             {
                 if (m_objWebBrowserChart != null)
                 {
-                    if (ax != null)
+                    if (m_eventChartFormActivated != null)
                     {
-                        ax(this);
+                        m_eventChartFormActivated(this);
                     }
                 }
                             
                 else if (m_objWebBrowserChart == null)
                 {
-                    if (this.bb != null)
+                    if (this.MDIChildrenZOrderChangeEvent != null)
                     {
-                        this.bb(this);
+                        this.MDIChildrenZOrderChangeEvent(this);
                     }
                 }
                 // Focus goes to the minimize button and then the maximize button, so the maximize

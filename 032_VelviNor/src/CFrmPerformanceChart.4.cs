@@ -103,9 +103,9 @@ namespace VelviNor
 
 
             l_FT_Code = f_objCommonFeedDataInfo.m_nFTCode;
-            l_SegmentID = f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
-            l_InstrumentType = f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
-            l_MsgType = f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nMsgCode;
+            l_SegmentID = f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
+            l_InstrumentType = f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+            l_MsgType = f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgCode;
 
             int l_iChartCommand = 0;
 
@@ -212,13 +212,13 @@ namespace VelviNor
                             case 7:
                                 // Kind 7 is only ever sent for the listed segment ids. For any
                                 // other segment it is skipped, changed or not.
-                                if ((f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId != 3 &&
-                                   f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId != 4 &&
-                                   f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId != 2 &&
-                                   f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId != 5 &&
-                                   f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId != 8 &&
-                                   f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId != 57 &&
-                                   f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId != 60) || (tempFeedData.m_nAverageTradedPrice == f_objCommonFeedDataInfo.m_nAverageTradedPrice && tempFeedData.m_nTradedVolume == f_objCommonFeedDataInfo.m_nTradedVolume && tempFeedData.m_nLastTradedYieldRate == f_objCommonFeedDataInfo.m_nLastTradedYieldRate))
+                                if ((f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId != 3 &&
+                                   f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId != 4 &&
+                                   f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId != 2 &&
+                                   f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId != 5 &&
+                                   f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId != 8 &&
+                                   f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId != 57 &&
+                                   f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId != 60) || (tempFeedData.m_nAverageTradedPrice == f_objCommonFeedDataInfo.m_nAverageTradedPrice && tempFeedData.m_nTradedVolume == f_objCommonFeedDataInfo.m_nTradedVolume && tempFeedData.m_nLastTradedYieldRate == f_objCommonFeedDataInfo.m_nLastTradedYieldRate))
                                     continue;
                                 m_objFeedDataHashTable[f_strKeyInfo] = f_objCommonFeedDataInfo;
                                 break;
@@ -436,7 +436,7 @@ namespace VelviNor
                                         // The common CCIL key builder is reused. Its first two
                                         // pipe fields are stripped and replaced with this chart's
                                         // segment|type|flag prefix.
-                                        TickerPlant_CCIL.CCCILRBINDSOMTouchlineInfo.CreateKey(f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId, f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, f_objCommonFeedDataInfo.m_nFTCode, f_objCommonFeedDataInfo.m_btISIN, f_objCommonFeedDataInfo.m_btInstrument, f_objCommonFeedDataInfo.m_btSettlementIndicator, f_objCommonFeedDataInfo.m_btInstrumentShortDescription, f_objCommonFeedDataInfo.m_btMarketTypes_CCIL, f_objCommonFeedDataInfo.m_btBookIndicator, f_objCommonFeedDataInfo.m_btSymbolType, ref strKey);
+                                        TickerPlant_CCIL.CCCILRBINDSOMTouchlineInfo.CreateKey(f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId, f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, f_objCommonFeedDataInfo.m_nFTCode, f_objCommonFeedDataInfo.m_btISIN, f_objCommonFeedDataInfo.m_btInstrument, f_objCommonFeedDataInfo.m_btSettlementIndicator, f_objCommonFeedDataInfo.m_btInstrumentShortDescription, f_objCommonFeedDataInfo.m_btMarketTypes_CCIL, f_objCommonFeedDataInfo.m_btBookIndicator, f_objCommonFeedDataInfo.m_btSymbolType, ref strKey);
                                         // Each Remove drops everything up to and including the
                                         // next '|'. "a|b|rest" becomes "b|rest", then "rest". With
                                         // no '|', IndexOf gives -1, so nothing is removed.
@@ -507,7 +507,7 @@ namespace VelviNor
                                 {
                                     case (int)EInstrumentType.eInstrType_CALLMONEY:
                                         string szCCILKey = "";
-                                        TickerPlant_CCIL.CCCILRBINDSCALLMONEYTouchlineInfo.CreateKey(f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId, f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, f_objCommonFeedDataInfo.m_nFTCode, f_objCommonFeedDataInfo.m_btInstrumentIdentity, f_objCommonFeedDataInfo.m_btInstrumentIndicator, f_objCommonFeedDataInfo.m_btSettlementIndicator, ref szCCILKey);
+                                        TickerPlant_CCIL.CCCILRBINDSCALLMONEYTouchlineInfo.CreateKey(f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId, f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, f_objCommonFeedDataInfo.m_nFTCode, f_objCommonFeedDataInfo.m_btInstrumentIdentity, f_objCommonFeedDataInfo.m_btInstrumentIndicator, f_objCommonFeedDataInfo.m_btSettlementIndicator, ref szCCILKey);
                                         szCCILKey = szCCILKey.Remove(0, szCCILKey.IndexOf('|') + 1);
                                         strKey = szCCILKey.Remove(0, szCCILKey.IndexOf('|') + 1);
                                         //add segment id instrument type and  aggression indicator
@@ -536,7 +536,7 @@ namespace VelviNor
                                 {
                                     case (int)EInstrumentType.eInstrType_CBLO:
                                         string szCCILKey = "";
-                                        TickerPlant_CCIL.CCILCBLOTouchlineInfo.CreateKey(f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId, f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, f_objCommonFeedDataInfo.m_nFTCode, f_objCommonFeedDataInfo.m_btCBLOID, f_objCommonFeedDataInfo.m_btSettlementIndicator, ref szCCILKey);
+                                        TickerPlant_CCIL.CCILCBLOTouchlineInfo.CreateKey(f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId, f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, f_objCommonFeedDataInfo.m_nFTCode, f_objCommonFeedDataInfo.m_btCBLOID, f_objCommonFeedDataInfo.m_btSettlementIndicator, ref szCCILKey);
                                         szCCILKey = szCCILKey.Remove(0, szCCILKey.IndexOf('|') + 1);
                                         strKey = szCCILKey.Remove(0, szCCILKey.IndexOf('|') + 1);
                                         strKey = l_SegmentID.ToString() + '|' + l_InstrumentType.ToString() + '|' + "0" + '|' + strKey;
@@ -565,7 +565,7 @@ namespace VelviNor
                                 {
                                     case (int)EInstrumentType.eInstrType_REPO:
                                         string szCCILKey = "";
-                                        TickerPlant_CCIL.CCCILREPOTouchlineInfo.CreateKey(f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId, f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, f_objCommonFeedDataInfo.m_nFTCode, f_objCommonFeedDataInfo.m_btCCILSymbol, ref szCCILKey);
+                                        TickerPlant_CCIL.CCCILREPOTouchlineInfo.CreateKey(f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId, f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, f_objCommonFeedDataInfo.m_nFTCode, f_objCommonFeedDataInfo.m_btCCILSymbol, ref szCCILKey);
                                         szCCILKey = szCCILKey.Remove(0, szCCILKey.IndexOf('|') + 1);
                                         strKey = szCCILKey.Remove(0, szCCILKey.IndexOf('|') + 1);
                                         strKey = l_SegmentID.ToString() + '|' + l_InstrumentType.ToString() + '|' + "0" + '|' + strKey;
@@ -593,7 +593,7 @@ namespace VelviNor
                                 {
                                     case (int)EInstrumentType.eInstrType_SPOT:
                                         string szCCILKey = "";
-                                        TickerPlant_CCIL.CCCILFOREXSpotTouchlineInfo.CreateKey(f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId, f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, f_objCommonFeedDataInfo.m_nFTCode, f_objCommonFeedDataInfo.m_btCompositeSymbol, ref szCCILKey);
+                                        TickerPlant_CCIL.CCCILFOREXSpotTouchlineInfo.CreateKey(f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId, f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, f_objCommonFeedDataInfo.m_nFTCode, f_objCommonFeedDataInfo.m_btCompositeSymbol, ref szCCILKey);
                                         szCCILKey = szCCILKey.Remove(0, szCCILKey.IndexOf('|') + 1);
                                         strKey = szCCILKey.Remove(0, szCCILKey.IndexOf('|') + 1);
                                         strKey = l_SegmentID.ToString() + '|' + l_InstrumentType.ToString() + '|' + "0" + '|' + strKey;
@@ -621,7 +621,7 @@ namespace VelviNor
                                 {
                                     case (int)EInstrumentType.eInstrType_CALLMONEY:
                                         string szCCILKey = "";
-                                        TickerPlant_CCIL.CCCILCALLTouchlineInfo.CreateKey(f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId, f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, f_objCommonFeedDataInfo.m_nFTCode, f_objCommonFeedDataInfo.m_btCCILSymbol, ref szCCILKey);
+                                        TickerPlant_CCIL.CCCILCALLTouchlineInfo.CreateKey(f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId, f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, f_objCommonFeedDataInfo.m_nFTCode, f_objCommonFeedDataInfo.m_btCCILSymbol, ref szCCILKey);
                                         szCCILKey = szCCILKey.Remove(0, szCCILKey.IndexOf('|') + 1);
                                         strKey = szCCILKey.Remove(0, szCCILKey.IndexOf('|') + 1);
                                         strKey = l_SegmentID.ToString() + '|' + l_InstrumentType.ToString() + '|' + "0" + '|' + strKey;
@@ -649,7 +649,7 @@ namespace VelviNor
                                 {
                                     case (int)EInstrumentType.eInstrType_FORWARD:
                                         string szCCILKey = "";
-                                        TickerPlant_CCIL.CCCILCROMSTouchlineInfo.CreateKey(f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId, f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, f_objCommonFeedDataInfo.m_nFTCode, f_objCommonFeedDataInfo.m_btInstrumentShortDescription, f_objCommonFeedDataInfo.m_btCCILREPOIndicator, f_objCommonFeedDataInfo.m_btSettlementIndicator, f_objCommonFeedDataInfo.m_btInstrumentIndicator, ref szCCILKey);
+                                        TickerPlant_CCIL.CCCILCROMSTouchlineInfo.CreateKey(f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId, f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, f_objCommonFeedDataInfo.m_nFTCode, f_objCommonFeedDataInfo.m_btInstrumentShortDescription, f_objCommonFeedDataInfo.m_btCCILREPOIndicator, f_objCommonFeedDataInfo.m_btSettlementIndicator, f_objCommonFeedDataInfo.m_btInstrumentIndicator, ref szCCILKey);
                                         szCCILKey = szCCILKey.Remove(0, szCCILKey.IndexOf('|') + 1);
                                         strKey = szCCILKey.Remove(0, szCCILKey.IndexOf('|') + 1);
                                         strKey = l_SegmentID.ToString() + '|' + l_InstrumentType.ToString() + '|' + "0" + '|' + strKey;
@@ -1191,7 +1191,7 @@ namespace VelviNor
                                         // Events are plotted at their event time. The header
                                         // timestamp is overwritten on the shared input object, and
                                         // the date and time sent to the chart are derived from it.
-                                        f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp = f_objCommonFeedDataInfo.m_nEventTime;
+                                        f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp = f_objCommonFeedDataInfo.m_nEventTime;
                                         break;
                                     case (int)EInstrumentType.eInstrType_COUNTRYBUCKET:
                                         l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btSymbol);
@@ -1211,7 +1211,7 @@ namespace VelviNor
                                         dblPreviousClose = f_objCommonFeedDataInfo.m_nPreviousCloseRate * f_objCommonFeedDataInfo.m_nPriceMultiplier;
                                         strPreviousClose = dblPreviousClose.ToString("0.0000");
 
-                                        f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp = f_objCommonFeedDataInfo.m_nEventTime;
+                                        f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp = f_objCommonFeedDataInfo.m_nEventTime;
                                         break;
                                 }
                                 break;
@@ -1296,7 +1296,7 @@ namespace VelviNor
 
 
 
-                                l_InstrumentType = f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                                l_InstrumentType = f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
                                 if (l_InstrumentType == 1 || l_InstrumentType == 2)
                                 {
                                     l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btSymbol);
@@ -1332,7 +1332,7 @@ namespace VelviNor
                             // for MutualFund
                             case (int)ESegmentCode.eSEGDEF_MutualFund:
 
-                                l_InstrumentType = f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                                l_InstrumentType = f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
                                 if (l_InstrumentType == (int)EInstrumentType.eInstrType_MutualFund)
                                 {
                                     l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btSymbol);
@@ -1414,7 +1414,7 @@ namespace VelviNor
                             case (int)ESegmentCode.eSEGDEF_CSE_FUT:
                             case (int)ESegmentCode.eSEGDEF_ACE_FUT:
                                 {
-                                    l_SegmentID = f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId; // this is useful in case of equity  swap
+                                    l_SegmentID = f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId; // this is useful in case of equity  swap
 
                                     switch (l_InstrumentType)
                                     {
@@ -1450,7 +1450,7 @@ namespace VelviNor
 
                             case (int)ESegmentCode.eSEGDEF_NSECOM_FUT: // custom code
 
-                                l_InstrumentType = f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                                l_InstrumentType = f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
 
                                 switch (l_InstrumentType)
                                 {
@@ -1486,7 +1486,7 @@ namespace VelviNor
 
                             case (int)ESegmentCode.eSEGDEF_NSECOM_OPT: // custom code
 
-                                l_InstrumentType = f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                                l_InstrumentType = f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
 
                                 switch (l_InstrumentType)
                                 {
@@ -1867,7 +1867,7 @@ namespace VelviNor
                                 strPreviousClose = dblPreviousClose.ToString("0.0000");
 
                                 // SGX ticks are plotted at publish time rather than message time.
-                                f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp = f_objCommonFeedDataInfo.m_nPublishTime;
+                                f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp = f_objCommonFeedDataInfo.m_nPublishTime;
                                 break;
                             //end sgx
 
@@ -1932,10 +1932,10 @@ namespace VelviNor
                         // MMLEND G-secs, which keep the values set above.
                         if (iData == 2)
                         {
-                            if (!(f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == (int)ESegmentCode.eSEGDEF_CCIL_CROMS && f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType == (int)EInstrumentType.eInstrType_FORWARD) &&
-                                !(f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == (int)ESegmentCode.eSEGDEF_CCIL_MMLEND && f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType == (int)EInstrumentType.eInstrType_G_SEC))
+                            if (!(f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == (int)ESegmentCode.eSEGDEF_CCIL_CROMS && f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType == (int)EInstrumentType.eInstrType_FORWARD) &&
+                                !(f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == (int)ESegmentCode.eSEGDEF_CCIL_MMLEND && f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType == (int)EInstrumentType.eInstrType_G_SEC))
                             {
-                                if (f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == (int)ESegmentCode.eSEGDEF_NYMEX_FUT && f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType == (int)EInstrumentType.eInstrType_EQUITY)
+                                if (f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == (int)ESegmentCode.eSEGDEF_NYMEX_FUT && f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType == (int)EInstrumentType.eInstrType_EQUITY)
                                 {
                                     // NYMEX equity uses the yield fields, scaled by 0.0001, for
                                     // its OHLC on kind 2.
@@ -1981,18 +1981,18 @@ namespace VelviNor
                                         string strSearchDate = "";
                                         // A zero or negative timestamp sends empty date and time
                                         // strings.
-                                        if (f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp > 0)
+                                        if (f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp > 0)
                                         {
                                             // The feed's zone offset is removed before converting
                                             // seconds from the reference date. This mutates the
                                             // caller's header, so a second chart series on the
                                             // same update subtracts the offset again.
-                                            f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp = f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp - CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET;
-                                            strSearchTime = m_objReference.AddSeconds(f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp).ToString("HHmmss");
-                                            strSearchDate = m_objReference.AddSeconds(f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp).ToString("yyyyMMdd");
+                                            f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp = f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp - CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET;
+                                            strSearchTime = m_objReference.AddSeconds(f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp).ToString("HHmmss");
+                                            strSearchDate = m_objReference.AddSeconds(f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp).ToString("yyyyMMdd");
 
                                             // for FAO we are checking the business time stamp to send the correct date
-                                            if (f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == (int)ESegmentCode.eSEGDEF_NSE_FAO && f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType == (int)EInstrumentType.eInstrType_FUTIDX && m_bNSEFAODuration == true)
+                                            if (f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == (int)ESegmentCode.eSEGDEF_NSE_FAO && f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType == (int)EInstrumentType.eInstrType_FUTIDX && m_bNSEFAODuration == true)
                                             {
                                                 // For NSE FAO index futures, when the FAO duration
                                                 // flag is set, the business date overrides the
@@ -2024,14 +2024,14 @@ namespace VelviNor
                                         // kind (1). Every other kind sends zeros.
                                         if (iData == 1)
                                         {
-                                            if (f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == (int)ESegmentCode.eSEGDEF_NSE_FAO && f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType == (int)EInstrumentType.eInstrType_FUTSTK)
+                                            if (f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == (int)ESegmentCode.eSEGDEF_NSE_FAO && f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType == (int)EInstrumentType.eInstrType_FUTSTK)
                                             {
                                                 // NSE FAO stock futures volume is scaled down by
                                                 // 10000 before plotting, so 50000 becomes 5.
                                                 double traded_Volume = f_objCommonFeedDataInfo.m_nTradedVolume * 0.0001;
                                                 m_objArg[8] = traded_Volume.ToString();
                                             }
-                                            else if (f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == (int)ESegmentCode.eSEGDEF_CCIL_MMLEND)
+                                            else if (f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == (int)ESegmentCode.eSEGDEF_CCIL_MMLEND)
                                             {
                                                 m_objArg[8] = f_objCommonFeedDataInfo.m_nTradedVolume_CCIL.ToString();
                                             }

@@ -95,7 +95,7 @@ namespace VelviNor
                         {
                             // Segments outside both lists carry the rate in hundredths, so a raw
                             // 12345 plots as 123.45.
-                            f_nCommonData = Math.Round((f_objCommonFeedDataInfo.m_objBestBuySell[0].m_nBuyRate/100), 2);
+                            f_nCommonData = Math.Round((f_objCommonFeedDataInfo.m_objBestBuySell[0].m_nBuyRate/100.0), 2);
                         }
                         break;
                     case 4:
@@ -156,7 +156,7 @@ namespace VelviNor
                         else
                         {
                             // The ask is held in hundredths here, as with the bid.
-                            f_nCommonData = Math.Round((f_objCommonFeedDataInfo.m_objBestBuySell[0].m_nSellRate/100), 2);
+                            f_nCommonData = Math.Round((f_objCommonFeedDataInfo.m_objBestBuySell[0].m_nSellRate/100.0), 2);
                         }
                         break;
                     case 2:
@@ -234,7 +234,7 @@ namespace VelviNor
                             {
                                 // Outside segments 5, 8 and 57 the average price is held in
                                 // hundredths, like the bid and ask.
-                                f_nCommonData = Math.Round((f_objCommonFeedDataInfo.m_nAverageTradedPrice/100), 2);
+                                f_nCommonData = Math.Round((f_objCommonFeedDataInfo.m_nAverageTradedPrice/100.0), 2);
                             }
                         }
                         break;
@@ -565,9 +565,9 @@ namespace VelviNor
         /// </summary>
         public void ActivatePerformanceChart()
         {
-            if (ActivateToSelectedChart != null)
+            if (MDIChildrenZOrderChangeEvent != null)
             {
-                ActivateToSelectedChart(this);
+                MDIChildrenZOrderChangeEvent(this);
             }
         }
 
@@ -674,7 +674,7 @@ namespace VelviNor
                 MdiParent = null;
                 m_bIsFloat = true;
                 // This handler is called without a null check and throws if no one has subscribed.
-                FloatingChartClicked(this);
+                m_eventFloatWindow(this);
                 AddPanel();
                 m_ToolStripButtonFloat.ToolTipText = "Dock";
             }
@@ -687,9 +687,9 @@ namespace VelviNor
                 RemovePanel();
                 // The null test is made on the float handler, not on the dock handler that is then
                 // invoked.
-                if (FloatingChartClicked != null)
+                if (m_eventFloatWindow != null)
                 {
-                    DockChartClicked(this);
+                    m_eventUnFloatWindow(this);
                 }
                 AddPanel();
                 Location = m_objDockLocation;
@@ -822,9 +822,9 @@ namespace VelviNor
                             }
                         }
 
-                        if (LoadCompareChart != null)
+                        if (m_objSentAddReqForChartEvent != null)
                         {
-                            LoadCompareChart(this, strChartKey, strKeysArr[1]);
+                            m_objSentAddReqForChartEvent(this, strChartKey, strKeysArr[1]);
                         }
                     }
                 }
@@ -872,11 +872,11 @@ namespace VelviNor
         {
             try
             {
-                Controls.Add(m_objLorvaDexPanelSymblSearch.SymbolSearchListView);
-                Point SymbolSearchListViewLocation = m_objLorvaDexPanelSymblSearch.SymbolSearchListView.Location;
+                Controls.Add(m_objTickerPlantPanelSymblSearch.SymbolSearchListView);
+                Point SymbolSearchListViewLocation = m_objTickerPlantPanelSymblSearch.SymbolSearchListView.Location;
                 // The list is moved into this form's coordinates, offset by 3 and 23 pixels to sit
                 // below the search box.
-                m_objLorvaDexPanelSymblSearch.SymbolSearchListView.Location = new Point(SymbolSearchListViewLocation.X + 3, SymbolSearchListViewLocation.Y + 23);
+                m_objTickerPlantPanelSymblSearch.SymbolSearchListView.Location = new Point(SymbolSearchListViewLocation.X + 3, SymbolSearchListViewLocation.Y + 23);
             }
             catch (Exception ex)
             {

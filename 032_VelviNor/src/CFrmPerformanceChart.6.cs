@@ -355,7 +355,7 @@ namespace VelviNor
                     m_bMinimize = false;
                 }
                 m_bMaximize = true;
-                ay(this);
+                MaximizeWindowEvent(this);
             }
             else
             {
@@ -381,13 +381,13 @@ namespace VelviNor
             if (m_PanelSymbolSearch.Visible == false)
             {
                 m_PanelSymbolSearch.Visible = true;
-                m_objLorvaDexPanelSymblSearch.SymbolSearchTextBox.Visible = true;
-                m_objLorvaDexPanelSymblSearch.SymbolSearchTextBox.Text = "Symbol Search";
-                m_objLorvaDexPanelSymblSearch.SymbolSearchTextBox.SelectAll();
+                m_objTickerPlantPanelSymblSearch.SymbolSearchTextBox.Visible = true;
+                m_objTickerPlantPanelSymblSearch.SymbolSearchTextBox.Text = "Symbol Search";
+                m_objTickerPlantPanelSymblSearch.SymbolSearchTextBox.SelectAll();
                 m_ToolStripBtnSymblSrch.Image = Properties.Resources.toggle;
                 // The panel's height is recorded only while it is open, and it is reset to 0 on
                 // close so the chart takes back the space.
-                m_nSymbolSearchPanelHeight = m_objLorvaDexPanelSymblSearch.Height;
+                m_nSymbolSearchPanelHeight = m_objTickerPlantPanelSymblSearch.Height;
                 IsSymblSrchPanelVisible = true;
             }
             else
@@ -395,9 +395,9 @@ namespace VelviNor
                 // The text is cleared and the result list hidden, so the panel reopens empty. It
                 // is then refilled with the "Symbol Search" prompt, which is selected so the first
                 // keystroke replaces it.
-                m_objLorvaDexPanelSymblSearch.SymbolSearchTextBox.Text = "";
-                m_objLorvaDexPanelSymblSearch.SymbolSearchTextBox.Visible = false;
-                m_objLorvaDexPanelSymblSearch.SymbolSearchListView.Visible = false;
+                m_objTickerPlantPanelSymblSearch.SymbolSearchTextBox.Text = "";
+                m_objTickerPlantPanelSymblSearch.SymbolSearchTextBox.Visible = false;
+                m_objTickerPlantPanelSymblSearch.SymbolSearchListView.Visible = false;
                 m_PanelSymbolSearch.Visible = false;
                 m_ToolStripBtnSymblSrch.Image = Properties.Resources.toggle_expand;
                 m_nSymbolSearchPanelHeight = 0;
@@ -412,7 +412,7 @@ namespace VelviNor
 
         private void m_PanelSymbolSearch_MouseClick(object sender, MouseEventArgs e)
         {
-            m_objLorvaDexPanelSymblSearch.SymbolSearchListView.Visible = false;
+            m_objTickerPlantPanelSymblSearch.SymbolSearchListView.Visible = false;
         }
 
         protected override void Dispose(bool disposing)

@@ -12,7 +12,7 @@ using TickerPlant_Global;
 using TickerPlant_Common;
 using FennoRel;
 using TickerPlant_UI;
-using SpreadSymbol;
+using Tickerplant_SpreadSymbol;
 
 namespace VelviNor
 {
@@ -80,7 +80,7 @@ namespace VelviNor
             this.panel1 = new System.Windows.Forms.Panel();
             this.m_objWebBrowserChart = new System.Windows.Forms.WebBrowser();
             this.m_PanelSymbolSearch = new System.Windows.Forms.Panel();
-            this.m_objLorvaDexPanelSymblSearch = new FennoRel.CLorvaDexPanelSymblSearch();
+            this.m_objTickerPlantPanelSymblSearch = new FennoRel.CTickerPlantPanelSymblSearch();
             this.m_ToolStripChart = new System.Windows.Forms.ToolStrip();
             this.m_ToolStripBtnSymblSrch = new System.Windows.Forms.ToolStripButton();
             this.m_ToolStripButtonFloat = new System.Windows.Forms.ToolStripButton();
@@ -242,7 +242,7 @@ namespace VelviNor
             // 
             // m_PanelSymbolSearch
             // 
-            this.m_PanelSymbolSearch.Controls.Add(this.m_objLorvaDexPanelSymblSearch);
+            this.m_PanelSymbolSearch.Controls.Add(this.m_objTickerPlantPanelSymblSearch);
             this.m_PanelSymbolSearch.Dock = System.Windows.Forms.DockStyle.Top;
             this.m_PanelSymbolSearch.Location = new System.Drawing.Point(0, 25);
             this.m_PanelSymbolSearch.Name = "m_PanelSymbolSearch";
@@ -250,14 +250,14 @@ namespace VelviNor
             this.m_PanelSymbolSearch.TabIndex = 20;
             this.m_PanelSymbolSearch.MouseClick += new System.Windows.Forms.MouseEventHandler(this.m_PanelSymbolSearch_MouseClick);
             // 
-            // m_objLorvaDexPanelSymblSearch
+            // m_objTickerPlantPanelSymblSearch
             // 
-            this.m_objLorvaDexPanelSymblSearch.LabelHeight_ParentForm = 0;
-            this.m_objLorvaDexPanelSymblSearch.Location = new System.Drawing.Point(0, 0);
-            this.m_objLorvaDexPanelSymblSearch.Margin = new System.Windows.Forms.Padding(4);
-            this.m_objLorvaDexPanelSymblSearch.Name = "m_objLorvaDexPanelSymblSearch";
-            this.m_objLorvaDexPanelSymblSearch.Size = new System.Drawing.Size(284, 28);
-            this.m_objLorvaDexPanelSymblSearch.TabIndex = 13;
+            this.m_objTickerPlantPanelSymblSearch.LabelHeight_ParentForm = 0;
+            this.m_objTickerPlantPanelSymblSearch.Location = new System.Drawing.Point(0, 0);
+            this.m_objTickerPlantPanelSymblSearch.Margin = new System.Windows.Forms.Padding(4);
+            this.m_objTickerPlantPanelSymblSearch.Name = "m_objTickerPlantPanelSymblSearch";
+            this.m_objTickerPlantPanelSymblSearch.Size = new System.Drawing.Size(284, 28);
+            this.m_objTickerPlantPanelSymblSearch.TabIndex = 13;
             // 
             // m_ToolStripChart
             // 

@@ -124,7 +124,7 @@ namespace VelviNor
                 m_stInfoFeedLogOnResponse = f_stInfoFeedLogOnResponse;
                 m_strSessionId = f_strSessionId;
                 m_strUserId = CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedLogOnResponse.UserId);
-                m_objTickerPlantSegmentAllowed = new CLorvaDexSegmentAllowed(
+                m_objLorvaDexSegmentAllowed = new CLorvaDexSegmentAllowed(
                 m_stInfoFeedLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed,
                 m_stInfoFeedLogOnResponse.UserPrivilegesResponseInfo.nNoOfRecord);
                 m_strKeyInfo = f_strKey;
@@ -144,7 +144,7 @@ namespace VelviNor
                 if (CCommonFunctions.IsDefaultChartLoadConfig == 0)
                 {
                     m_bWindowLoadCheckForPrev = true;
-                    m_objTickerPlantPanelSymblSearch.m_EventDataProcess += new CTickerPlantPanelSymblSearch.m_DelDataProcess(m_objTickerPlantPanelSymblSearch_m_EventDataProcess);
+                    m_objLorvaDexPanelSymblSearch.m_EventDataProcess += new CTickerPlantPanelSymblSearch.m_DelDataProcess(m_objTickerPlantPanelSymblSearch_m_EventDataProcess);
                     ShiftDropDownToThis();
                     //Getting the chart configuration settings
                     NameValueCollection oAppSettings = ConfigurationManager.AppSettings;
@@ -164,7 +164,7 @@ namespace VelviNor
                         // Repeats the user id and segment setup already done above, with the same
                         // inputs.
                         m_strUserId = CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedLogOnResponse.UserId);
-                        m_objTickerPlantSegmentAllowed = new CLorvaDexSegmentAllowed(
+                        m_objLorvaDexSegmentAllowed = new CLorvaDexSegmentAllowed(
                         m_stInfoFeedLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed,
                         m_stInfoFeedLogOnResponse.UserPrivilegesResponseInfo.nNoOfRecord);
                         InitializeChartComponent();
@@ -227,7 +227,7 @@ namespace VelviNor
         public void InitializeWorksheetChart(string f_strtitle)
         {
             // The handler is added on every call, even when an empty key then returns early.
-            m_objTickerPlantPanelSymblSearch.m_EventDataProcess += new CTickerPlantPanelSymblSearch.m_DelDataProcess(m_objTickerPlantPanelSymblSearch_m_EventDataProcess);
+            m_objLorvaDexPanelSymblSearch.m_EventDataProcess += new CTickerPlantPanelSymblSearch.m_DelDataProcess(m_objTickerPlantPanelSymblSearch_m_EventDataProcess);
             ShiftDropDownToThis();
             //Getting the chart configuration settings
             NameValueCollection oAppSettings = ConfigurationManager.AppSettings;
@@ -240,7 +240,7 @@ namespace VelviNor
                 this.Text = "Chart: Please select scrip from Quick Watch to view chart";
                 this.Tag = "Chart: Please select scrip from Quick Watch to view chart";
                 m_strUserId = CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedLogOnResponse.UserId);
-                m_objTickerPlantSegmentAllowed = new CLorvaDexSegmentAllowed(
+                m_objLorvaDexSegmentAllowed = new CLorvaDexSegmentAllowed(
                 m_stInfoFeedLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed,
                 m_stInfoFeedLogOnResponse.UserPrivilegesResponseInfo.nNoOfRecord);
                 InitializeChartComponent();

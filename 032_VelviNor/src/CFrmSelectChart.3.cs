@@ -164,8 +164,8 @@ namespace VelviNor
                             int iInstType = 0;
                             ArrayList pNSEIndex = new ArrayList();
                             ArrayList pNSEStock = new ArrayList();
-                            string pLink_Scrip = TICKERPLANT_EXCH_FUTSTK;
-                            string pLink_Index = TICKERPLANT_EXCH_FUTIDX;
+                            string pLink_Scrip = LORVADEX_EXCH_FUTSTK;
+                            string pLink_Index = LORVADEX_EXCH_FUTIDX;
 
                             // Loads the stock-future and index-future scrip lists. The scrip code
                             // decides which table and link apply.
@@ -185,7 +185,7 @@ namespace VelviNor
                             if (StrArr.Length > 3)
                             {
                                 strOptType = StrArr[3];
-                                if (strOptType != TICKERPLANT_EXCH_INST_EQ)
+                                if (strOptType != LORVADEX_EXCH_INST_EQ)
                                 {
                                     iStrickPr = Convert.ToInt32(StrArr[5]);
                                     strInsType = StrArr[6];
@@ -193,39 +193,39 @@ namespace VelviNor
                                 else
                                 {
                                     iStrickPr = 0;
-                                    strInsType = TICKERPLANT_EXCH_NSE_OPTION_TYPE;
+                                    strInsType = LORVADEX_EXCH_NSE_OPTION_TYPE;
                                 }
                             }
                             else
                             {
                                 iStrickPr = 0;
-                                strInsType = TICKERPLANT_EXCH_NSE_OPTION_TYPE;
+                                strInsType = LORVADEX_EXCH_NSE_OPTION_TYPE;
                             }
 
                             int IPROC_Func = 0;
                             string strLink = "";
                             if (pNSEStock.Contains(iScripCode))
                             {
-                                strLink = TICKERPLANT_EXCH_FUTSTK;
+                                strLink = LORVADEX_EXCH_FUTSTK;
                                 iIns1 = 2;
                             }
                             else if (pNSEIndex.Contains(iScripCode))
                             {
-                                strLink = TICKERPLANT_EXCH_FUTIDX;
+                                strLink = LORVADEX_EXCH_FUTIDX;
                                 iIns1 = 2;
                             }
 
                             // A request is made only when the scrip was found in one of the future
                             // lists and the key is not an option, meaning a zero strike and the
                             // default option type.
-                            if (iIns1 != 0 && strLink != "" && iStrickPr == 0 && strInsType == TICKERPLANT_EXCH_NSE_OPTION_TYPE)
+                            if (iIns1 != 0 && strLink != "" && iStrickPr == 0 && strInsType == LORVADEX_EXCH_NSE_OPTION_TYPE)
                             {
                                 m_cNSEIndex_GetScripNameBySegID(iScripCode, strLink, ref strPntrExp);
-                                string p_Futstring = TICKERPLANT_EXCH_INST_FUT;
+                                string p_Futstring = LORVADEX_EXCH_INST_FUT;
                                 int p_RecordCount = 1;
-                                string p_Futexpiry = TICKERPLANT_EXCH_NSE_EXPIRY_NEAR;
+                                string p_Futexpiry = LORVADEX_EXCH_NSE_EXPIRY_NEAR;
                                 string p_Strike = "0";
-                                string p_Strikeexpiry = TICKERPLANT_EXCH_NSE_OPTION_TYPE;
+                                string p_Strikeexpiry = LORVADEX_EXCH_NSE_OPTION_TYPE;
                                 int IPROC_Func_For_Pointer = 1;
                                 int iExchInst = 0;
                                 m_cExchIns_GetScripExpCodeFromNSE(iSeg, IPROC_Func_For_Pointer, iIns1, strPntrExp, p_Futstring, p_Futexpiry, strLink, iStrickPr, ref iExchInst);
@@ -257,11 +257,11 @@ namespace VelviNor
                     m_cExchange_GetScripNameBySegID(IScripCode, iStrike, ref strPntrExp);
                     int iIPROC_Func_For_Pointer = 1;
                     int iRecordCount = 1;
-                    string p_Futexpiry = TICKERPLANT_EXCH_NSE_EXPIRY_NEAR;
-                    string p_Futstring = TICKERPLANT_EXCH_INST_FUT;
+                    string p_Futexpiry = LORVADEX_EXCH_NSE_EXPIRY_NEAR;
+                    string p_Futstring = LORVADEX_EXCH_INST_FUT;
                     string p_Fut_option = "FUTCOM";
                     string p_Strike = "0";
-                    string p_Strikeexpiry = TICKERPLANT_EXCH_NSE_OPTION_TYPE;
+                    string p_Strikeexpiry = LORVADEX_EXCH_NSE_OPTION_TYPE;
                     string strChartName = "";
                     int iExchInst = 0;
 
@@ -326,8 +326,8 @@ namespace VelviNor
                             int iInstType = 0;
                             ArrayList pNSEIndex = new ArrayList();
                             ArrayList pNSEStock = new ArrayList();
-                            string pLink_Scrip = TICKERPLANT_EXCH_FUTSTK;
-                            string pLink_Index = TICKERPLANT_EXCH_FUTIDX;
+                            string pLink_Scrip = LORVADEX_EXCH_FUTSTK;
+                            string pLink_Index = LORVADEX_EXCH_FUTIDX;
 
                             m_cNSEIndex_GetTable(pLink_Scrip, ref pNSEStock);
                             m_cNSEIndex_GetTable(pLink_Index, ref pNSEIndex);
@@ -342,7 +342,7 @@ namespace VelviNor
                             if (StrArr.Length > 3)
                             {
                                 strOptType = StrArr[3];
-                                if (strOptType != TICKERPLANT_EXCH_INST_EQ)
+                                if (strOptType != LORVADEX_EXCH_INST_EQ)
                                 {
                                     iStrickPr = Convert.ToInt32(StrArr[5]);
                                     strInsType = StrArr[6];
@@ -350,36 +350,36 @@ namespace VelviNor
                                 else
                                 {
                                     iStrickPr = 0;
-                                    strInsType = TICKERPLANT_EXCH_NSE_OPTION_TYPE;
+                                    strInsType = LORVADEX_EXCH_NSE_OPTION_TYPE;
                                 }
                             }
                             else
                             {
                                 iStrickPr = 0;
-                                strInsType = TICKERPLANT_EXCH_NSE_OPTION_TYPE;
+                                strInsType = LORVADEX_EXCH_NSE_OPTION_TYPE;
                             }
 
                             int IPROC_Func = 0;
                             string strLink = "";
                             if (pNSEStock.Contains(iScripCode))
                             {
-                                strLink = TICKERPLANT_EXCH_FUTSTK;
+                                strLink = LORVADEX_EXCH_FUTSTK;
                                 iIns1 = 2;
                             }
                             else if (pNSEIndex.Contains(iScripCode))
                             {
-                                strLink = TICKERPLANT_EXCH_FUTIDX;
+                                strLink = LORVADEX_EXCH_FUTIDX;
                                 iIns1 = 2;
                             }
 
-                            if (iIns1 != 0 && strLink != "" && iStrickPr == 0 && strInsType == TICKERPLANT_EXCH_NSE_OPTION_TYPE)
+                            if (iIns1 != 0 && strLink != "" && iStrickPr == 0 && strInsType == LORVADEX_EXCH_NSE_OPTION_TYPE)
                             {
                                 m_cNSEIndex_GetScripNameBySegID(iScripCode, strLink, ref strPntrExp);
-                                string p_Futstring = TICKERPLANT_EXCH_INST_FUT;
+                                string p_Futstring = LORVADEX_EXCH_INST_FUT;
                                 int p_RecordCount = 1;
-                                string p_Futexpiry = TICKERPLANT_EXCH_NSE_EXPIRY_NEXT;
+                                string p_Futexpiry = LORVADEX_EXCH_NSE_EXPIRY_NEXT;
                                 string p_Strike = "0";
-                                string p_Strikeexpiry = TICKERPLANT_EXCH_NSE_OPTION_TYPE;
+                                string p_Strikeexpiry = LORVADEX_EXCH_NSE_OPTION_TYPE;
                                 int IPROC_Func_For_Pointer = 2;
                                 int iExchInst = 0;
                                 m_cExchIns_GetScripExpCodeFromNSE(iSeg, IPROC_Func_For_Pointer, iIns1, strPntrExp, p_Futstring, p_Futexpiry, strLink, iStrickPr, ref iExchInst);
@@ -407,11 +407,11 @@ namespace VelviNor
                     m_cExchange_GetScripNameBySegID(IScripCode, iStrike, ref strPntrExp);
                     int iIPROC_Func_For_Pointer = 2;
                     int iRecordCount = 1;
-                    string p_Futexpiry = TICKERPLANT_EXCH_NSE_EXPIRY_NEXT;
-                    string p_Futstring = TICKERPLANT_EXCH_INST_FUT;
+                    string p_Futexpiry = LORVADEX_EXCH_NSE_EXPIRY_NEXT;
+                    string p_Futstring = LORVADEX_EXCH_INST_FUT;
                     string p_Fut_option = "FUTCOM";
                     string p_Strike = "0";
-                    string p_Strikeexpiry = TICKERPLANT_EXCH_NSE_OPTION_TYPE;
+                    string p_Strikeexpiry = LORVADEX_EXCH_NSE_OPTION_TYPE;
                     string strChartName = "";
                     int iExchInst = 0;
 
@@ -473,8 +473,8 @@ namespace VelviNor
                             int iInstType = 0;
                             ArrayList pNSEIndex = new ArrayList();
                             ArrayList pNSEStock = new ArrayList();
-                            string pLink_Scrip = TICKERPLANT_EXCH_FUTSTK;
-                            string pLink_Index = TICKERPLANT_EXCH_FUTIDX;
+                            string pLink_Scrip = LORVADEX_EXCH_FUTSTK;
+                            string pLink_Index = LORVADEX_EXCH_FUTIDX;
 
                             m_cNSEIndex_GetTable(pLink_Scrip, ref pNSEStock);
                             m_cNSEIndex_GetTable(pLink_Index, ref pNSEIndex);
@@ -489,7 +489,7 @@ namespace VelviNor
                             if (StrArr.Length > 3)
                             {
                                 strOptType = StrArr[3];
-                                if (strOptType != TICKERPLANT_EXCH_INST_EQ)
+                                if (strOptType != LORVADEX_EXCH_INST_EQ)
                                 {
                                     iStrickPr = Convert.ToInt32(StrArr[5]);
                                     strInsType = StrArr[6];
@@ -497,36 +497,36 @@ namespace VelviNor
                                 else
                                 {
                                     iStrickPr = 0;
-                                    strInsType = TICKERPLANT_EXCH_NSE_OPTION_TYPE;
+                                    strInsType = LORVADEX_EXCH_NSE_OPTION_TYPE;
                                 }
                             }
                             else
                             {
                                 iStrickPr = 0;
-                                strInsType = TICKERPLANT_EXCH_NSE_OPTION_TYPE;
+                                strInsType = LORVADEX_EXCH_NSE_OPTION_TYPE;
                             }
 
                             int IPROC_Func = 0;
                             string strLink = "";
                             if (pNSEStock.Contains(iScripCode))
                             {
-                                strLink = TICKERPLANT_EXCH_FUTSTK;
+                                strLink = LORVADEX_EXCH_FUTSTK;
                                 iIns1 = 2;
                             }
                             else if (pNSEIndex.Contains(iScripCode))
                             {
-                                strLink = TICKERPLANT_EXCH_FUTIDX;
+                                strLink = LORVADEX_EXCH_FUTIDX;
                                 iIns1 = 2;
                             }
 
-                            if (iIns1 != 0 && strLink != "" && iStrickPr == 0 && strInsType == TICKERPLANT_EXCH_NSE_OPTION_TYPE)
+                            if (iIns1 != 0 && strLink != "" && iStrickPr == 0 && strInsType == LORVADEX_EXCH_NSE_OPTION_TYPE)
                             {
                                 m_cNSEIndex_GetScripNameBySegID(iScripCode, strLink, ref strPntrExp);
-                                string p_Futstring = TICKERPLANT_EXCH_INST_FUT;
+                                string p_Futstring = LORVADEX_EXCH_INST_FUT;
                                 int p_RecordCount = 1;
-                                string p_Futexpiry = TICKERPLANT_EXCH_NSE_EXPIRY_FAR;
+                                string p_Futexpiry = LORVADEX_EXCH_NSE_EXPIRY_FAR;
                                 string p_Strike = "0";
-                                string p_Strikeexpiry = TICKERPLANT_EXCH_NSE_OPTION_TYPE;
+                                string p_Strikeexpiry = LORVADEX_EXCH_NSE_OPTION_TYPE;
                                 int IPROC_Func_For_Pointer = 3;
                                 int iExchInst = 0;
                                 m_cExchIns_GetScripExpCodeFromNSE(iSeg, IPROC_Func_For_Pointer, iIns1, strPntrExp, p_Futstring, p_Futexpiry, strLink, iStrickPr, ref iExchInst);
@@ -554,11 +554,11 @@ namespace VelviNor
                     m_cExchange_GetScripNameBySegID(IScripCode, iStrike, ref strPntrExp);
                     int iIPROC_Func_For_Pointer = 3;
                     int iRecordCount = 1;
-                    string p_Futexpiry = TICKERPLANT_EXCH_NSE_EXPIRY_FAR;
-                    string p_Futstring = TICKERPLANT_EXCH_INST_FUT;
+                    string p_Futexpiry = LORVADEX_EXCH_NSE_EXPIRY_FAR;
+                    string p_Futstring = LORVADEX_EXCH_INST_FUT;
                     string p_Fut_option = "FUTCOM";
                     string p_Strike = "0";
-                    string p_Strikeexpiry = TICKERPLANT_EXCH_NSE_OPTION_TYPE;
+                    string p_Strikeexpiry = LORVADEX_EXCH_NSE_OPTION_TYPE;
                     string strChartName = "";
                     int iExchInst = 0;
 
@@ -609,8 +609,8 @@ namespace VelviNor
 
                 ArrayList pNSEIndex = new ArrayList();
                 ArrayList pNSEStock = new ArrayList();
-                string pLink_Scrip = TICKERPLANT_EXCH_FUTSTK;
-                string pLink_Index = TICKERPLANT_EXCH_FUTIDX;
+                string pLink_Scrip = LORVADEX_EXCH_FUTSTK;
+                string pLink_Index = LORVADEX_EXCH_FUTIDX;
 
                 m_cNSEIndex_GetTable(pLink_Scrip, ref pNSEStock);
                 m_cNSEIndex_GetTable(pLink_Index, ref pNSEIndex);
@@ -627,18 +627,18 @@ namespace VelviNor
                     // instrument 2. If the scrip is in neither list, the link stays empty.
                     if (pNSEStock.Contains(iScripCode))
                     {
-                        pLink = TICKERPLANT_EXCH_NSE_EQ_TABLE_SCRIP;
+                        pLink = LORVADEX_EXCH_NSE_EQ_TABLE_SCRIP;
                         iIns = 1;
                     }
                     else if (pNSEIndex.Contains(iScripCode))
                     {
-                        pLink = TICKERPLANT_EXCH_NSE_EQ_TABLE_SCRIP_INDEX;
+                        pLink = LORVADEX_EXCH_NSE_EQ_TABLE_SCRIP_INDEX;
                         iIns = 2;
                     }
 
-                    string strInstType = TICKERPLANT_EXCH_INST_EQ;
+                    string strInstType = LORVADEX_EXCH_INST_EQ;
                     int iIPROC_Func = 0;
-                    string pStr_InstType = TICKERPLANT_EXCH_INST_EQUITY;
+                    string pStr_InstType = LORVADEX_EXCH_INST_EQUITY;
                     string pN_InstType = "N";
                     int pExchInst = 0;
                     string pOptionType = "";
@@ -648,7 +648,7 @@ namespace VelviNor
                     if (StrArr.Length > 3)
                     {
                         pOptionType = StrArr[3];
-                        if (pOptionType != TICKERPLANT_EXCH_INST_EQ)
+                        if (pOptionType != LORVADEX_EXCH_INST_EQ)
                         {
                             pStrikePrice = Convert.ToInt32(StrArr[5]);
                             pInstType = StrArr[6];
@@ -656,16 +656,16 @@ namespace VelviNor
                         else
                         {
                             pStrikePrice = 0;
-                            pInstType = TICKERPLANT_EXCH_NSE_OPTION_TYPE;
+                            pInstType = LORVADEX_EXCH_NSE_OPTION_TYPE;
                         }
                     }
                     else
                     {
                         pStrikePrice = 0;
-                        pInstType = TICKERPLANT_EXCH_NSE_OPTION_TYPE;
+                        pInstType = LORVADEX_EXCH_NSE_OPTION_TYPE;
                     }
 
-                    if (iIns1 != 0 && pStr_InstType != "" && pStrikePrice == 0 && pInstType == TICKERPLANT_EXCH_NSE_OPTION_TYPE)
+                    if (iIns1 != 0 && pStr_InstType != "" && pStrikePrice == 0 && pInstType == LORVADEX_EXCH_NSE_OPTION_TYPE)
                     {
                         m_cNSEEQ_GetScripNameBySegID(iScripCode, pLink, strInstType, ref strPntrExp);
                         // The new key describes the cash instrument, so the instrument is set to
@@ -776,7 +776,7 @@ namespace VelviNor
                 if (strTitle.Split('|').Length < 6 && iExchangeSegmentCode == 4 && iInstType == 1)
                 {
                     strChartName = arrKeyInfo[3];
-                    strChartName = strChartName.Replace(TICKERPLANT_EXCH_INST_EQ, "");
+                    strChartName = strChartName.Replace(LORVADEX_EXCH_INST_EQ, "");
                 }
                 else if (arrKeyInfo[3].ToString().Contains("S&P") && iExchangeSegmentCode == 3 && iInstType == 1)
                 {

@@ -25,11 +25,11 @@ namespace VelviNor
             // the previous tick's gets through. Ticks with an equal or earlier stamp are dropped.
             if (CCommonFunctions.ChartUpdatePerSecond == 1)
             {
-                l_bReceivedDataRandomly = (f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp > m_nPreviousMsgTimeStamp);
+                l_bReceivedDataRandomly = (f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp > m_nPreviousMsgTimeStamp);
                 // The stored stamp is updated even when the tick is dropped. An out-of-order older
                 // tick therefore lowers the baseline, and the next tick compares against that
                 // older value.
-                m_nPreviousMsgTimeStamp = f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
+                m_nPreviousMsgTimeStamp = f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
                 if (!l_bReceivedDataRandomly) return 0;
             }
 
@@ -58,9 +58,9 @@ namespace VelviNor
             string l_strPriceFormat;
             // The segment id always becomes the first key field. The later filter splits the key
             // and reads its segment back from field 0, so that field must stay a plain integer.
-            int l_nSegmentId = f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
-            int l_nInstrumentType = f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
-            int l_nMsgCode = f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nMsgCode;
+            int l_nSegmentId = f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
+            int l_nInstrumentType = f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+            int l_nMsgCode = f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgCode;
             int l_nFTCode = f_objCommonFeedDataInfo.m_nFTCode;
             #endregion System varibales
             // Keys follow segment|instrumentType|flag|FTCode|identifiers. Flag 0 is a
@@ -1390,7 +1390,7 @@ namespace VelviNor
                         // The header timestamp is replaced with the event time, so the date and
                         // time sent below describe the event. Because the caller's object is
                         // changed in place, the caller sees the new value.
-                        f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp = f_objCommonFeedDataInfo.m_nEventTime;
+                        f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp = f_objCommonFeedDataInfo.m_nEventTime;
                     }
                     break;
                 #endregion ECOCALENDAR
@@ -1495,18 +1495,18 @@ namespace VelviNor
                                 // The feed timestamp minus the time-zone offset is counted in
                                 // seconds from m_objReference. A stamp of 0 or less sends empty
                                 // date and time.
-                                if (f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp > 0)
+                                if (f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp > 0)
                                 {
                                     // This subtraction changes the caller's header in place, so
                                     // the object passed in carries the shifted stamp afterwards.
-                                    f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp -= CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET;
-                                    l_strTime = m_objReference.AddSeconds(f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp).ToString("HHmmss");
-                                    l_strDate = m_objReference.AddSeconds(f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp).ToString("yyyyMMdd");
+                                    f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp -= CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET;
+                                    l_strTime = m_objReference.AddSeconds(f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp).ToString("HHmmss");
+                                    l_strDate = m_objReference.AddSeconds(f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp).ToString("yyyyMMdd");
                                     // For NSE F&O in the mode set by m_bNSEFAODuration, the date
                                     // comes from the business timestamp when it differs. The time
                                     // still comes from the message stamp.
-                                    if (f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == (int)CCommonEnum.enumSegments.NSECM &&
-                                        f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType == (int)CCommonEnum.enumInstrumentType.FUTIDX &&
+                                    if (f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == (int)CCommonEnum.enumSegments.NSECM &&
+                                        f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType == (int)CCommonEnum.enumInstrumentType.FUTIDX &&
                                         m_bNSEFAODuration)
                                     {
                                         l_strDateNew = m_objReference.AddSeconds(f_objCommonFeedDataInfo.m_nBusinessTimeStamp).ToString("yyyyMMdd");
@@ -1540,8 +1540,8 @@ namespace VelviNor
                                 m_objArg[16] = l_nCumOIForAllExp;
                                 m_objArg[17] = l_nCumVolForAllExp;
                                 m_objArg[18] = l_strWeightedAvgTradedRate;
-                                if ((f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == (int)CCommonEnum.enumSegments.NSECM) &&
-                                    (f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType == (int)CCommonEnum.enumInstrumentType.FUTSTK))
+                                if ((f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == (int)CCommonEnum.enumSegments.NSECM) &&
+                                    (f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType == (int)CCommonEnum.enumInstrumentType.FUTSTK))
                                 {
                                     double l_nTradedValue;
                                     // NSECM FUTSTK volume is scaled by 0.0001. For example, 50000
@@ -1549,7 +1549,7 @@ namespace VelviNor
                                     l_nTradedValue = (f_objCommonFeedDataInfo.m_nTradedVolume) * 0.0001;
                                     m_objArg[8] = l_nTradedValue.ToString();
                                 }
-                                else if (f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId == (int)CCommonEnum.enumSegments.CFIXDOMESTIC)
+                                else if (f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == (int)CCommonEnum.enumSegments.CFIXDOMESTIC)
                                 {
                                     // CCIL sends its own volume field instead of the generic one.
                                     m_objArg[8] = f_objCommonFeedDataInfo.m_nTradedVolume_CCIL.ToString();

@@ -114,18 +114,18 @@ namespace VelviNor
                         case (int)EN_SEGMENT_ID.NSE_FO:
                         case (int)EN_SEGMENT_ID.BSE_EQ:
                              
-                                if (OnCloseNseSelChart != null)
+                                if (BcastDeleteRequestevent != null)
                                 {
-                                    OnCloseNseSelChart(sKeyInfo, nParentFormType);
+                                    BcastDeleteRequestevent(sKeyInfo, (short)nParentFormType);
                                 }
 
                                  
                             break;
 
                         case (int)EN_SEGMENT_ID.NCDEX:
-                            if (OnCloseNCDEXSelChart != null)
+                            if (BcastDeleteRequestevent != null)
                             {
-                                OnCloseNCDEXSelChart(sKeyInfo, nParentFormType);
+                                BcastDeleteRequestevent(sKeyInfo, (short)nParentFormType);
                             }
                             break;
 
@@ -247,9 +247,9 @@ namespace VelviNor
         {
             // Resets the saved dock position to the origin, so a later dock places the window at
             // 0,0 unless it is floated again first.
-            if (m_objevtActivateSelectChart != null)
+            if (MDIChildrenZOrderChangeEvent != null)
             {
-                m_objevtActivateSelectChart(this);
+                MDIChildrenZOrderChangeEvent(this);
             }
 
             m_objDockLocation = new Point(0, 0);
@@ -378,9 +378,9 @@ namespace VelviNor
                 RemovePanel();
                 MdiParent = null;
                 m_bIsFloat = true;
-                if (m_objFloatWindow != null)
+                if (m_eventFloatWindow != null)
                 {
-                    m_objFloatWindow(this);
+                    m_eventFloatWindow(this);
                 }
                
                 AddPanel();
@@ -393,9 +393,9 @@ namespace VelviNor
             {
               m_bIsFloat = false;
               RemovePanel();
-              if (m_objDockWindow != null)
+              if (m_eventUnFloatWindow != null)
                  {
-                   m_objDockWindow(this);
+                   m_eventUnFloatWindow(this);
                  }
              
               AddPanel();
@@ -525,8 +525,8 @@ namespace VelviNor
 
                 // The symbol drop-down sits in form coordinates, so it is moved down by the label
                 // height when the label appears.
-                m_objTickerPlantPanelSymblSearch.SymbolSearchListView.Location = new Point(m_objTickerPlantPanelSymblSearch.SymbolSearchListView.Location.X, m_objTickerPlantPanelSymblSearch.SymbolSearchListView.Location.Y + m_PanelLabel.Height);
-                m_objTickerPlantPanelSymblSearch.LabelHeight_ParentForm = m_PanelLabel.Height;
+                m_objLorvaDexPanelSymblSearch.SymbolSearchListView.Location = new Point(m_objLorvaDexPanelSymblSearch.SymbolSearchListView.Location.X, m_objLorvaDexPanelSymblSearch.SymbolSearchListView.Location.Y + m_PanelLabel.Height);
+                m_objLorvaDexPanelSymblSearch.LabelHeight_ParentForm = m_PanelLabel.Height;
                 m_PanelLabel.Visible = true;
 
                 m_nLabelHeight = m_PanelLabel.Height;
@@ -536,8 +536,8 @@ namespace VelviNor
             {
 
                 // Hiding moves the list up by the label height plus 3 px.
-                m_objTickerPlantPanelSymblSearch.SymbolSearchListView.Location = new Point(m_objTickerPlantPanelSymblSearch.SymbolSearchListView.Location.X, m_objTickerPlantPanelSymblSearch.SymbolSearchListView.Location.Y - m_PanelLabel.Height - 3);
-                m_objTickerPlantPanelSymblSearch.LabelHeight_ParentForm = 0;
+                m_objLorvaDexPanelSymblSearch.SymbolSearchListView.Location = new Point(m_objLorvaDexPanelSymblSearch.SymbolSearchListView.Location.X, m_objLorvaDexPanelSymblSearch.SymbolSearchListView.Location.Y - m_PanelLabel.Height - 3);
+                m_objLorvaDexPanelSymblSearch.LabelHeight_ParentForm = 0;
 
                 m_nLabelHeight = 0;
                 m_PanelLabel.Visible = false;
@@ -569,8 +569,8 @@ namespace VelviNor
             {
                 bool isNearMonth = false;
 
-                if (hdlrIsNearMonth != null)
-                    this.hdlrIsNearMonth(m_strChartKey, ref isNearMonth);
+                if (m_objEventGetContractType != null)
+                    this.m_objEventGetContractType(m_strChartKey, ref isNearMonth);
                 return isNearMonth;
             }
             catch (Exception)
@@ -636,9 +636,9 @@ namespace VelviNor
             if (IsLinkSelectChart == false)
             {
                 IsLinkSelectChart = true;
-                if (m_objLinkUnlinkChart != null)
+                if (m_eventLinked != null)
                 {
-                    m_objLinkUnlinkChart(this);
+                    m_eventLinked(this);
                 }
                 m_ToolStripButtonLinkUnlink.Image = Properties.Resources.Unlink;
                 m_ToolStripButtonLinkUnlink.ToolTipText = "Unlink";
@@ -646,9 +646,9 @@ namespace VelviNor
             else if (IsLinkSelectChart == true)
             {
                 IsLinkSelectChart = false;
-                if (m_objUnlinkChart != null)
+                if (m_eventUnlinked != null)
                 {
-                    m_objUnlinkChart(this);
+                    m_eventUnlinked(this);
                 }
 
                 m_ToolStripButtonLinkUnlink.Image = Properties.Resources.Link;
@@ -731,12 +731,12 @@ namespace VelviNor
         // Hide the SYMBOL Search ListView
         private void m_PanelSymbolSearch_MouseClick(object sender, MouseEventArgs e)
         {
-            m_objTickerPlantPanelSymblSearch.SymbolSearchListView.Visible = false;
+            m_objLorvaDexPanelSymblSearch.SymbolSearchListView.Visible = false;
         }
         // Hide the SYMBOL Search ListView
         private void m_ToolStripChart_MouseClick(object sender, MouseEventArgs e)
         {
-            m_objTickerPlantPanelSymblSearch.SymbolSearchListView.Visible = false;
+            m_objLorvaDexPanelSymblSearch.SymbolSearchListView.Visible = false;
         }
         // Got to TOP_MOST to allow SYMBOL Search ListView MouseEvents
         private void ShiftDropDownToThis()
@@ -745,9 +745,9 @@ namespace VelviNor
             {
                 // Reparents the list to the form so it draws above the chart and gets mouse
                 // events. The 3,56 offset moves it from panel coordinates to form coordinates.
-                this.Controls.Add(m_objTickerPlantPanelSymblSearch.SymbolSearchListView);
-                Point objPoint = m_objTickerPlantPanelSymblSearch.SymbolSearchListView.Location;
-                m_objTickerPlantPanelSymblSearch.SymbolSearchListView.Location = new Point(objPoint.X+3, objPoint.Y + 56);
+                this.Controls.Add(m_objLorvaDexPanelSymblSearch.SymbolSearchListView);
+                Point objPoint = m_objLorvaDexPanelSymblSearch.SymbolSearchListView.Location;
+                m_objLorvaDexPanelSymblSearch.SymbolSearchListView.Location = new Point(objPoint.X+3, objPoint.Y + 56);
             }
             catch (Exception ex)
             {
@@ -763,19 +763,19 @@ namespace VelviNor
             if (!m_PanelSymbolSearch.Visible)
             {
                 m_PanelSymbolSearch.Visible = true;
-                m_objTickerPlantPanelSymblSearch.SymbolSearchTextBox.Visible = true;
-                m_objTickerPlantPanelSymblSearch.SymbolSearchTextBox.Text = "Symbol Search";
-                m_objTickerPlantPanelSymblSearch.SymbolSearchTextBox.SelectAll();
+                m_objLorvaDexPanelSymblSearch.SymbolSearchTextBox.Visible = true;
+                m_objLorvaDexPanelSymblSearch.SymbolSearchTextBox.Text = "Symbol Search";
+                m_objLorvaDexPanelSymblSearch.SymbolSearchTextBox.SelectAll();
 
                 m_ToolStripBtnSymblSrch.Image = Properties.Resources.toggle;
-                m_nSymbolSearchPanelHeight = m_objTickerPlantPanelSymblSearch.Height;
+                m_nSymbolSearchPanelHeight = m_objLorvaDexPanelSymblSearch.Height;
                 IsSymblSrchPanelVisible = true;
             }
             else
             {
-                m_objTickerPlantPanelSymblSearch.SymbolSearchTextBox.Text = "";
-                m_objTickerPlantPanelSymblSearch.SymbolSearchTextBox.Visible = false;
-                m_objTickerPlantPanelSymblSearch.SymbolSearchListView.Visible = false;
+                m_objLorvaDexPanelSymblSearch.SymbolSearchTextBox.Text = "";
+                m_objLorvaDexPanelSymblSearch.SymbolSearchTextBox.Visible = false;
+                m_objLorvaDexPanelSymblSearch.SymbolSearchListView.Visible = false;
                 m_PanelSymbolSearch.Visible = false;
 
                 m_ToolStripBtnSymblSrch.Image = Properties.Resources.toggle_expand;
@@ -846,9 +846,9 @@ namespace VelviNor
             }
 
             // Linked windows are notified only after the privilege check passes.
-            if (OnChartLinkKeyChanged != null)
+            if (m_eventProcessChartOnSymbolSearch != null)
             {
-                OnChartLinkKeyChanged(this, f_strKey);
+                m_eventProcessChartOnSymbolSearch(this, f_strKey);
             }
 
            
@@ -1087,7 +1087,7 @@ namespace VelviNor
                     // gives 09:30 on that day.
                     DateTime dtDateTime = new DateTime(1980, 1, 1);
 
-                    dtDateTime = dtDateTime.AddSeconds(f_objCommonFeedDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp);
+                    dtDateTime = dtDateTime.AddSeconds(f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
 
                     string strStruct;
                     strStruct = ChartDaysIgnoredString;  // ignorestartTime|ignoreEndTime|0~0~0~0~0~0~0

@@ -539,7 +539,7 @@ namespace VelviNor
                 // The maximise itself is done by the delegate o. The restore branch uses
                 // m_objRestoreSize and m_objLocation, so these must hold the normal bounds before
                 // maximising.
-                o(this); /*Calls to Object of Delegate Maximize*/
+                MaximizeWindowEvent(this); /*Calls to Object of Delegate Maximize*/
             }
             else
             {

@@ -12,14 +12,12 @@ using System.Collections.Concurrent;
 
 using TickerPlant_BSE;
 using TickerPlant_BSECOM;
-using LorvaDex_BursaMalaysia;
 using TickerPlant_Common;
 using TickerPlant_COMEX;
 using TickerPlant_DGCX;
 using TickerPlant_Global;
 using TickerPlant_ICEX;
 using TickerPlant_INTL_FOREX;
-using LorvaDex_InternationalMoneyMarket;
 using TickerPlant_LME;
 using TickerPlant_MCX;
 using TickerPlant_MoneyMarket;
@@ -32,7 +30,6 @@ using TickerPlant_NYMEX;
 using TickerPlant_PRECIOUSMETAL;
 using TickerPlant_SGX;
 using TickerPlant_SMX;
-using LorvaDex_SpreadSymbol_Wink;
 using TickerPlant_TPContributors;
 using TickerPlant_UI;
 using FennoRel;
@@ -42,13 +39,11 @@ using TickerPlant_CME;
 using TickerPlant_CBOT;
 using TickerPlant_BFX;
 using TickerPlant_GBOT;
-using LorvaDex_NCDEX_COMDEX;
 using TickerPlant_MCX_SE;
 using TickerPlant_ICE;
 using TickerPlant_LIFFE;
 using TickerPlant_BSEINX;
 using TickerPlant_DCE;
-using LorvaDex_SHFE;
 using TickerPlant_CSE;
 using TickerPlant_ACE;
 using TickerPlant_NSEL;
@@ -58,7 +53,6 @@ using TickerPlant_GlobalIndices;
 using TickerPlant_CCIL;
 
 using TickerPlant_ECOIND;
-using LorvaDex_DataEngine;
 
 
 
@@ -68,8 +62,6 @@ namespace VelviNor
     /// <summary>
     /// Chart Form
     /// </summary>
-    [ComVisible(true)]
-
     [PermissionSet(SecurityAction.Demand, Name = "FullTrust")]
     public partial class CFrmSelectChart : Form, IGeneralUIWindow, IChartToolbar
     {
@@ -314,7 +306,7 @@ namespace VelviNor
         private ToolStripButton m_ToolStripDefaultButton;
         private Panel m_PanelSymbolSearch;
         private ToolStripButton m_ToolStripBtnSymblSrch;
-        private CLorvaDexPanelSymblSearch m_objLorvaDexPanelSymblSearch;
+        private FennoRel.CTickerPlantPanelSymblSearch m_objLorvaDexPanelSymblSearch;
         private ToolStripDropDownButton m_ToolStripDropDownButtonTradeLineSaving;
         private ToolStripMenuItem m_ToolStripMenuItemSaveSymbol;
         private ToolStripMenuItem m_ToolStripMenuItemClear;

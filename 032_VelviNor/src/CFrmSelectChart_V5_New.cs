@@ -136,7 +136,7 @@ namespace VelviNor
             this.m_PanelBrowser = new System.Windows.Forms.Panel();
             this.m_objWebBrowserChart = new System.Windows.Forms.WebBrowser();
             this.m_PanelSymbolSearch = new System.Windows.Forms.Panel();
-            this.m_objTickerPlantPanelSymblSearch = new FennoRel.CTickerPlantPanelSymblSearch();
+            this.m_objLorvaDexPanelSymblSearch = new FennoRel.CTickerPlantPanelSymblSearch();
             this.m_ToolStripChart = new System.Windows.Forms.ToolStrip();
             this.m_ToolStripBtnSymblSrch = new System.Windows.Forms.ToolStripButton();
             this.m_ToolStripButtonFloat = new System.Windows.Forms.ToolStripButton();
@@ -295,7 +295,7 @@ namespace VelviNor
             // 
             // m_PanelSymbolSearch
             // 
-            this.m_PanelSymbolSearch.Controls.Add(this.m_objTickerPlantPanelSymblSearch);
+            this.m_PanelSymbolSearch.Controls.Add(this.m_objLorvaDexPanelSymblSearch);
             this.m_PanelSymbolSearch.Dock = System.Windows.Forms.DockStyle.Top;
             this.m_PanelSymbolSearch.Location = new System.Drawing.Point(0, 25);
             this.m_PanelSymbolSearch.Name = "m_PanelSymbolSearch";
@@ -303,13 +303,13 @@ namespace VelviNor
             this.m_PanelSymbolSearch.TabIndex = 4;
             this.m_PanelSymbolSearch.MouseClick += new System.Windows.Forms.MouseEventHandler(this.m_PanelSymbolSearch_MouseClick);
             // 
-            // m_objTickerPlantPanelSymblSearch
+            // m_objLorvaDexPanelSymblSearch
             // 
-            this.m_objTickerPlantPanelSymblSearch.LabelHeight_ParentForm = 0;
-            this.m_objTickerPlantPanelSymblSearch.Location = new System.Drawing.Point(3, 0);
-            this.m_objTickerPlantPanelSymblSearch.Name = "m_objTickerPlantPanelSymblSearch";
-            this.m_objTickerPlantPanelSymblSearch.Size = new System.Drawing.Size(278, 26);
-            this.m_objTickerPlantPanelSymblSearch.TabIndex = 5;
+            this.m_objLorvaDexPanelSymblSearch.LabelHeight_ParentForm = 0;
+            this.m_objLorvaDexPanelSymblSearch.Location = new System.Drawing.Point(3, 0);
+            this.m_objLorvaDexPanelSymblSearch.Name = "m_objLorvaDexPanelSymblSearch";
+            this.m_objLorvaDexPanelSymblSearch.Size = new System.Drawing.Size(278, 26);
+            this.m_objLorvaDexPanelSymblSearch.TabIndex = 5;
             // 
             // m_ToolStripChart
             // 

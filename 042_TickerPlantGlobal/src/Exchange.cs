@@ -15,6 +15,11 @@ namespace TickerPlant_Global
         NSEFO = 4,
         NSECUR = 35,
         DGCX = 10,
-        AC = 60
+        AC = 60,
+        // The custom chart's (032) names for the exchange field of its keys: NSE 4, CME 49 (the feed's CME
+        // segment); ESPEED has no segment in any file (a value of its own).
+        NSE = 4,
+        CME = 49,
+        ESPEED = 1001
     }
 }

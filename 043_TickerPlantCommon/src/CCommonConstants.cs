@@ -5,7 +5,7 @@ namespace TickerPlant_Common
     /// <summary>
     /// Constants and shared settings of the terminal that the parts read as CCommonConstants.
     /// </summary>
-    public class CCommonConstants
+    public partial class CCommonConstants
     {
         /// <summary>
         /// Answers of the UI's privilege check (CUIFunctions.IsUserPrivilegesAllowed: TRUE 1, FALSE 0) under the
@@ -111,8 +111,15 @@ namespace TickerPlant_Common
             OPTION = 2,
             FUTIRT = 3,
             CURRENCYFUTURES = 1,
-            INSTRUMENT_SPOT = 4
+            INSTRUMENT_SPOT = 4,
+            // 005's general feed report asks (and checks its privileges) on the general feed's segment (47,
+            // ENUM_TICKERPLANT_SEGMENT_ID.GENERAL_FEED) under this name.
+            GENERALFEED_INSTRUMENT = 47
         }
+
+        // 005's volume toppers window: the CCIL segment's and NDS-OM instrument's names as its keys and lists show them.
+        public const string LORVADEX_SEGMENT_CCIL_RBI_NDS_OM = CTerminalConstants.LORVADEX_SEGMENT_CCIL;
+        public const string LORVADEX_INSTRUMENT_TYPE_CCIL_RBI_NDS_OM = CTerminalConstants.LORVADEX_INSTRUMENT_CCIL_RBI_NDS_OM;
 
         // Instrument types of the arbitrage watch's keys, as the feed numbers them within a segment (InstrumentType above):
         // NSE/BSE cash 1, NSE stock and index futures 2, currency futures 1 (MCX-SX, NSE currency); on the TP contributors'
@@ -173,7 +180,14 @@ namespace TickerPlant_Common
             // F&O keys of this feed come on 4, with seven fields): no file gives its id, -4 matches no message.
             NSE_EQ = NSE, NFO = -4, NSE_CDS = CDS, MCX_SX = EXCHANGE_ID_MCX_SX, NCX_NCDEX = 9,
             // The F&O pivot point report's (031) names of its two exchanges' segments: NSE F&O (4) and MCX-SX (34).
-            SEGMENTID_NSE = NSE, SEGMENTID_MCX_SE_FNO = EXCHANGE_ID_MCX_SX }
+            SEGMENTID_NSE = NSE, SEGMENTID_MCX_SE_FNO = EXCHANGE_ID_MCX_SX,
+            // The derivatives reports' (021) names: NSE F&O (4), MCX-SX F&O (34), BSE (3).
+            INFO_FEED_NSE_FO = NSE, NSE_FO = NSE, INFO_FEED_MCX_SE_FO = EXCHANGE_ID_MCX_SX, INFO_FEED_BSE_EQ = BSE,
+            // The news windows' (010) names of the exchanges of a news item's companies: BSE (3), NSE (4) and MCX-SX (34)
+            // (the third of the news buzz's company lookups, the MCX-SX one, is named OTC there).
+            BSE_EQ = BSE, BSEEQCASHSEGMENT = BSE, NSEEQCASHSEGMENT = NSE, MCXSXCOMSEGMENT = EXCHANGE_ID_MCX_SX,
+            MARKETDEPTH_EQ_BSE = BSE, MARKETDEPTH_EQ_NSE = NSE, MARKETDEPTH_EQ_MCXSE = EXCHANGE_ID_MCX_SX,
+            BSEIndustryIndex = BSE, NSEIndustryIndex = NSE, OTCIndustryIndex = EXCHANGE_ID_MCX_SX }
         // The F&O pivot point report's (031) request: its market filter (tag 1040, as the pivot windows send it: live 1,
         // historical 2), and the export privilege it checks (19, 5: CUIFunctions' export check). No file gives them.
         public enum InfoFeedCommonFilterDescriptors { COMMON_FILTER_MARKET = 1040 }
@@ -556,5 +570,55 @@ namespace TickerPlant_Common
         // The chart's symbol and series columns that CFrmWorldCurrenciesInINR adds to its DataSet.
         public const string TERMINAL_COLUMN_SYMBATCHART = "SYMBATCHART";
         public const string TERMINAL_COLUMN_SERIESATCHART = "SERIESATCHART";
+
+        // The derivatives reports (021 BelbeNor). INFOFEED_DERIVATIVE_SEGMENT: the exchange a report window is opened for
+        // (its constructor's argument, and the ReportTypeCode a workspace keeps: 2 the second exchange, MCX-SX, else NSE 1).
+        // INFOFEED_UDPSEGMENT_TYPE / MsgSegmentID: the feed's segment ids of their rows (BSE 3, NSE F&O 4, MCX-SX 34), and
+        // InfoFeedInstrumentType the instrument types their touchline keys are made with (NSE derivatives 2, MCX-SX derivatives 4,
+        // as the exchange parts' InfoFeed*InstrumentTypes). FilterCriteria / FIXTAGS / InfoFeedFilterCriteria: the request
+        // filter tags (WebServiceConstant.FilterCriteria's numbers: report type 10001, instrument type 1041, product code
+        // 1214, number of records 1144, the unusual/crasher operation code 1171, the newest time stamp 1195, the put-call
+        // underlying 1153). The privilege groups are the arguments of CUIFunctions.IsUserPrivilegesAllowed: segment and
+        // instrument (NSE derivatives 4 / 2, MCX-SX 34 / 4 as the market statistics window checks them) and the export
+        // privilege 19 / 5 that the other windows check. LogTypes.Exception, TRACE_ERROR: the UI log (flag 3).
+        // No file gives these numbers otherwise.
+        public enum INFOFEED_DERIVATIVE_SEGMENT { NSE = 1, MCXSE = 2, MCX = MCXSE, MCXSX = MCXSE }
+        public enum INFOFEED_UDPSEGMENT_TYPE { BSEFO = 3, NSEFO = 4, MCXSXFO = 34 }
+        public enum MsgSegmentID { msgNSEFAO = 4, msgMCXSX = 34 }
+        public enum InfoFeedInstrumentType { NSE_TOUCHLINE_REQUEST = 2, EXT_REQUEST = 4, InfoFeedIndexFutures = 4 }
+        public enum FilterCriteria { INSTRUMENT_TYPE = 1041, PRODUCT_TYPE = 1214, NO_OF_RECORDS = 1144, UNUSUALCRASHERREPORTBY = 1171, LASTUPDATE = 1195 }
+        public enum FIXTAGS { UNDERLYING = 10001 }
+        public enum InfoFeedFilterCriteria { FILTER_CRITERIA_SESSION_ID = 1153 }
+        public enum SystemSettingsMasterGroups { FUTURES_AND_OPTIONS = 19, NSE_DERIVATIVES = 4, MCX_SX = 34 }
+        public enum FutureAndOptionsGroup { FUTURES_AND_OPTIONS_GROUP_EXCEL_DOWNLOAD = 5 }
+        public enum NSEDerivativesGroup { NSE_DERIVATIVES_ALL_CONTRACTS = 2 }
+        public enum MCXSXGroup { MCX_TURNOVER = 4 }
+        public enum MsgFeatureID { msgDerivativeModule = 19 }
+        public enum LogTypes { Exception = 3 }
+        public const short TRACE_ERROR = 3;
+        // The exchange names the derivatives reports show and compare (the segment names of GetStringForSegment).
+        public const string EXCHANGE_NSE = CTerminalConstants.LORVADEX_SEGMENT_NSE;
+        public const string EXCHANGE_BSE = CTerminalConstants.LORVADEX_SEGMENT_BSE;
+
+        // The economic data windows' (052 MeldaNor) request names for the data web service (segment 38, ECOIND).
+        // Instrument types as 051's InfoFeedECOINDInstrumentTypes: Indian reports 1, world reports 2, the day's
+        // (online) data 3; SEGMENT_ID the ECOIND segment itself. No file gives the other numbers: in order from 1.
+        public enum InfoFeedECOINDInstrumentTypes { wpi = 1, ECOIND_GOI = 1, Group_IFMT = 1, FDI = 1, INSTRUMENT_REPORT = 1, ECOND = 2, NON_FARM_PAYROLL = 2, InfoFeed_ECOIND_Today_Data = 3, SEGMENT_ID = 38 }
+        public enum InfoFeedECOINDInfoFeedField { FeatureType = 1, FTCode = 2, ReportId = 3, PeriodType = 4 }
+        public enum InfoFeedECOINDFilterCriteriaType { FTCodeWiseINDDetails = 1, ReportIdWise = 2, TelecomSubscribers = 3 }
+        public enum InfoFeedECOINDFTCode { WPI = 1 }
+        public enum InfoFeedECOINDReportId { WPI = 1 }
+        public enum InfoFeedFieldListId { INFOFEED_ECON_DATA_REPORTCODE = 1 }
+        // The Global (CPI) window's reports, by country and period.
+        public enum enmEconDataReports { US_CPI = 1, US_PPI, US_GDP_QUARTERLY, US_GDP_YEARLY, CANADA_CPI_MONTHLY, CANADA_CPI_YEARLY, UK_CPI_MONTHLY, UK_CPI_YEARLY,
+            FRANCE_CPI_MONTHLY, FRANCE_CPI_YEARLY, GERMANY_CPI_MONTHLY, GERMANY_CPI_YEARLY, ITALY_CPI_MONTHLY, ITALY_CPI_YEARLY, JAPAN_CPI_MONTHLY, JAPAN_CPI_YEARLY }
+        // Their export privilege (IsUserPrivilegesAllowed(ECO, PriEcoDataExportExcelComm)): the export-to-Excel privilege
+        // of the other report windows (031's CUIFunctions.EXPORT_TO_EXCEL 19, PRIVILEGE_INDEX_EXPORT_TO_EXCEL 5).
+        public enum CompModulesForInitials { ECO = 19 }
+        public enum UTEcoPriv { PriEcoDataExportExcelComm = 5 }
+        // Their log flags: 3, the UI log.
+        public static class MessageType { public const short MSG_CLOSE = 3; }
+        public static class eErrorLevel { public const short Critical = 3; }
+        public static class ErrorLogReportType { public const short ERROR = 3; }
     }
 }

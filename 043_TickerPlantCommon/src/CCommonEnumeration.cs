@@ -5,7 +5,7 @@ namespace TickerPlant_Common
     /// <summary>
     /// Segment and instrument numbers the touchline stores put into their keys.
     /// </summary>
-    public class CCommonEnumeration
+    public partial class CCommonEnumeration
     {
         /// <summary>
         /// Money markets are feed segment 30.

@@ -11,10 +11,28 @@ namespace TickerPlant_Common
     /// Static settings and helpers shared by the add-in. Most methods return SUCCESS1 (0) or
     /// FAILURE1 (-1) rather than throwing.
     /// </summary>
-    public class CCommonFunctions
+    public partial class CCommonFunctions
     {
         // The LME cash price report's segment names (the feed's LME segment, 7).
         public enum enumSegment { LME = 7 }
+
+        /// <summary>
+        /// Chart settings the main program (046) reads from the user's settings file: whether the chart data
+        /// window may be shown (1) and whether a chart opens with the user's default template (not 0). The
+        /// chart windows (032) read them when they start.
+        /// </summary>
+        public static int IsCommonDataWindowAllowed = 0;
+        public static int IsDefaultChartLoadConfig = 0;
+
+        /// <summary>
+        /// Called after a window or chart is closed or reloaded (046, 032) to give memory back: collects and
+        /// finalizes what is no longer used.
+        /// </summary>
+        public static void SetProcessWorkingSetToMinMemory()
+        {
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
 
         /// <summary>
         /// The tooltip a minimized child window shows over its caption (market watch, arbitrage watch, market
@@ -975,7 +993,7 @@ namespace TickerPlant_Common
         /// <summary>
         /// The user-interface name of a segment's instrument: the string that CUIFunctions.GetInstrumentTypeForString
         /// turns back into the instrument type ("FUTURE" for MCX and NCDEX, "EQUITY" or "F&amp;O" for NSE as the
-        /// instrument type is 1 or 2, "EQUITY" for BSE, "CDS" for MCX-SX); empty for any other segment.
+        /// instrument type is 1 or 2, "EQUITY" for BSE, "CDS" for MCX-SX, "NDSOM" for CCIL's NDS-OM); empty for any other segment.
         /// </summary>
         public static short GetStringForInstrument(int f_nSegmentId, int f_nInstrumentType, ref string f_strInstrumentType)
         {
@@ -986,6 +1004,10 @@ namespace TickerPlant_Common
                 case 3: f_strInstrumentType = "EQUITY"; break;
                 case 4: f_strInstrumentType = (f_nInstrumentType == 2) ? "F&O" : "EQUITY"; break;
                 case 34: f_strInstrumentType = "CDS"; break;
+                // CCIL (24): its NDS-OM instrument (1), "NDSOM", as 005's debt and money windows list it.
+                case 24:
+                    if (f_nInstrumentType != CCommonTagConstants.TERMINAL_CCIL_RBI_NDS_OM_INST) { f_strInstrumentType = ""; return FAILURE1; }
+                    f_strInstrumentType = CTerminalConstants.LORVADEX_INSTRUMENT_CCIL_RBI_NDS_OM; break;
                 default: f_strInstrumentType = ""; return FAILURE1;
             }
             return SUCCESS1;
@@ -1043,6 +1065,7 @@ namespace TickerPlant_Common
                 case 29: return CTerminalConstants.LORVADEX_SEGMENT_AGRIWATCH;
                 case 30: return CTerminalConstants.LORVADEX_SEGMENT_MONEY_MARKET;
                 case 31: return CTerminalConstants.LORVADEX_SEGMENT_RBI;
+                case 33: return CTerminalConstants.LORVADEX_SEGMENT_FEDAI;
                 case 34: return CTerminalConstants.LORVADEX_SEGMENT_MCX_SE;
                 case 35: return CTerminalConstants.LORVADEX_SEGMENT_NCX;
                 case 36: return "USE";

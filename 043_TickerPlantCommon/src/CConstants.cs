@@ -26,6 +26,9 @@ namespace TickerPlant_Common
         public const int INT_FOUR = 4;
         public const string PIPE = "|";
         public const string STR_HIPHEN = "-";
+        // The query module's strategy manager (TickerPlant_QueryModule): what its tree filling returns, 0 when done, -1 on failure.
+        public const int TERMINAL_NUMERIC_CONSTANT_ZERO = 0;
+        public const int TERMINAL_NUMERIC_CONSTANT_NEGATIVE_ERROR_ONE = -1;
         // The commodity active contracts window (TickerPlant_UI): its request's "|field=value|" pairs (as every filter
         // string writes them), the instrument names of its rows (FUTCOM for MCX and NMCE, FUTURE for COMEX, CBOT and
         // DCE, as the scrip stores and the unusual-crashers window name them) and the feed instrument types of the keys
@@ -170,6 +173,9 @@ namespace TickerPlant_Common
         {
             CRITICAL = 1
         }
+
+        // Log flag the WPI window (052) hands as CConstants.EnumLogLevel.ERROR, uncast: the UI log (flag 3).
+        public static class EnumLogLevel { public const short ERROR = 3; }
 
         /// <summary>
         /// Log flag of the Tullett files: 24, the Tullett error log.

@@ -5,12 +5,22 @@ namespace TickerPlant_Common
 	/// <summary>
 	/// Description of CErrorLog.
 	/// </summary>
-	public class CErrorLog
+	public partial class CErrorLog
 	{
 		/// <summary>
 		/// Log flag of the dashboard's medium-severity errors: the UI log (flag 3).
 		/// </summary>
 		public const short ERR_MED = 3;
+
+		/// <summary>
+		/// Log flags of 059's corporate-information windows: their failures (ERR_CRITICAL, ERR_NORMAL, enErrLevel.ERROR)
+		/// to the UI log (flag 3), their warnings and notes (WARNING_LOG, INFORMATION_LOG) to the application log (flag 1).
+		/// </summary>
+		public const short ERR_CRITICAL = 3;
+		public const short ERR_NORMAL = 3;
+		public const short WARNING_LOG = 1;
+		public const short INFORMATION_LOG = 1;
+		public enum enErrLevel : short { ERROR = 3 }
 
 		/// <summary>
 		/// Log flag of the Bangladesh report's (031) request failures: the application log (flag 1), as its other catches write.
@@ -45,7 +55,9 @@ namespace TickerPlant_Common
 		{
 			ERROR = 1,
 			// the EQ delivery report (031): the application log, as ERROR
-			LOG_MSG_IMP_SEVERE_ERROR_ERR = 1
+			LOG_MSG_IMP_SEVERE_ERROR_ERR = 1,
+			// the Global (CPI) window (052), as ERROR
+			NORMAL = 1
 		}
 
 		// Level the Excel add-in (045) hands as (int)CErrorLog.dbglvls.DBGLVL_INFO: the application log (flag 1).
@@ -94,6 +106,12 @@ namespace TickerPlant_Common
 			public const short ERROR_FUNCTION = 3;
 		}
 
+		// The performance chart's (032) failures, handed (uncast) as LOG_PRIORITY.LEVEL2: the UI log (flag 3).
+		public static class LOG_PRIORITY
+		{
+			public const short LEVEL2 = 3;
+		}
+
 		// Log flags of the bond calculators' failures, handed (as short) as eLogPriority.High and
 		// LogTypeConst.Exception: the UI log (flag 3), where the UI's windows log.
 		public enum eLogPriority
@@ -123,6 +141,30 @@ namespace TickerPlant_Common
 		public enum MessageTypeShortCode
 		{
 			Error = 3
+		}
+
+		// Log flags of the insurance gainers/laggards window's (024) failures and notes, handed (as short) as
+		// enumErrorMessageType.EnError / EnInformation: the UI log (flag 3), where the UI's windows log.
+		public enum enumErrorMessageType : short
+		{
+			EnError = 3,
+			EnInformation = 3
+		}
+
+		// Log flags of 005's bank deposit and base rate windows, handed as ErrorLevel.X, (short)LOGTYPE.X or
+		// m_enErrorSeverity.X: their failures go to the UI log (flag 3), their low-level notes to the application log (1).
+		public static class ErrorLevel
+		{
+			public const short High = 3;
+			public const short Normal = 3;
+			public const short MinorError = 3;
+			public const short Low = 1;
+		}
+		public enum LOGTYPE : short { ERROR = 3, NETWORK = 3 }
+		public static class m_enErrorSeverity
+		{
+			public const short HIGH = 3;
+			public const short LOW = 1;
 		}
 
 		public enum eLogErrorType
@@ -195,8 +237,18 @@ namespace TickerPlant_Common
 			ERROR = 3,
 			EXCEPTION = 3,
 			Error = 3,
-			Warning = 3
+			Warning = 3,
+			// the economic data windows (052)
+			ERROR_TYPE_ALERT = 3
 		}
+
+		// Log flags the economic data windows (052) hand as CErrorLog.X.Y, cast or not: the UI log (flag 3).
+		public static class LogType { public const short UI = 3; }
+		public static class enErrorType { public const short ColumnProfile = 3; }
+		public static class ELogLevel { public const short ERROR = 3; }
+		public static class LOG_MESSAGE_TYPES { public const short CRITICAL = 3; }
+		public static class ERROR_TYPE { public const short EXCEPTION = 3; }
+		public static class LOG_INFO_SET { public const short MessageBoxError = 3; }
 
 		// Log flags handed (as short) as CErrorLog.ErrorType.*: the market watch's menu failures (Critical) to the UI
 		// log (flag 3); the main program's broadcast-request failures (LOG_ERROR) to the application log (flag 1).

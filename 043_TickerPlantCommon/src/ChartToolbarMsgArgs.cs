@@ -3,8 +3,28 @@ namespace TickerPlant_Common
     /// <summary>
     /// This class has been implemented for sharing information across child forms.
     /// </summary>
+    /// <summary>
+    /// The chart toolbar's messages (the main program's toolbar to the chart windows, 032), under the chart
+    /// windows' two names for them; each maps to one function of the chart page: the period and duration
+    /// (setDataMenuToApp), plot tools (commonToolBar), studies, indicators, chart type, scanner, probability filter.
+    /// </summary>
+    public enum ChartToolbarMessageType
+    {
+        CHANGE_INTERVAL = 1,
+        CHANGE_OVERLAY_STUDIES = 2,
+        CHANGE_STUDIES = 3
+    }
+
     public class ChartToolbarMsgArgs
     {
+        public const int DURATION = (int)ChartToolbarMessageType.CHANGE_INTERVAL;
+        public const int EVENTS = (int)ChartToolbarMessageType.CHANGE_OVERLAY_STUDIES;
+        public const int STUDIES = (int)ChartToolbarMessageType.CHANGE_STUDIES;
+        public const int INDICATORS = 4;
+        public const int CHARTTYPEDATA = 5;
+        public const int SCANER = 6;
+        public const int PROBABILITY_FILTER = 7;
+
         private int m_nMessageType;
         private string m_strChartType;
         private string m_strDuration;

@@ -5,12 +5,65 @@ namespace TickerPlant_Common
     /// <summary>
     /// Segment ids and message codes that the exchange parts name under TickerPlant_Common.Constants.
     /// </summary>
-    public class Constants
+    public partial class Constants
     {
+        /// <summary>
+        /// Column ids of the WPI window's (052) RBI sub-report profiles (m_nColoumnId); no file gives them: distinct
+        /// ids from 2300, apart from the other economic data profiles'.
+        /// </summary>
+        public enum ColumnId
+        {
+            COLUMN_KEY = 2300,
+            COLUMN_NEERExportValue = 2301,
+            COLUMN_NEERExportYValue = 2302,
+            COLUMN_NEERM_Value = 2303,
+            COLUMN_NEERValue = 2304,
+            COLUMN_NEERY_PercentChange = 2305,
+            COLUMN_NEERY_Value = 2306,
+            COLUMN_NEQUIVALENT_AMOUNT = 2307,
+            COLUMN_NFREQUENCY_BASED_NET_CHANGE = 2308,
+            COLUMN_NFREQUENCY_BASED_PERCENT_CHANGE = 2309,
+            COLUMN_NFREQUENCY_BASED_PERIOD = 2310,
+            COLUMN_NFREQUENCY_BASED_VALUE = 2311,
+            COLUMN_NINDEX_VALUE = 2312,
+            COLUMN_NNET_CHANGE = 2313,
+            COLUMN_NPERCENT_CHANGE = 2314,
+            COLUMN_NYEAR_AGO_NET_CHANGE = 2315,
+            COLUMN_NYEAR_AGO_PERCENT_CHANGE = 2316,
+            COLUMN_NYEAR_AGO_VALUE = 2317,
+            COLUMN_REERExportValue = 2318,
+            COLUMN_REERExportYValue = 2319,
+            COLUMN_REERM_Value = 2320,
+            COLUMN_REERValue = 2321,
+            COLUMN_REERY_PercentChange = 2322,
+            COLUMN_REERY_Value = 2323,
+            COLUMN_SBORROWER_NAME = 2324,
+            COLUMN_SDESCRIPTION = 2325,
+            COLUMN_SECB_TYPE = 2326,
+            COLUMN_SMATURITY_PERIOD = 2327,
+            COLUMN_SMONTH = 2328,
+            COLUMN_SPURPOSE = 2329,
+            COLUMN_SYEAR_AGO_DESCR = 2330,
+            COLUMN_SYMBOL_FOR_CHART = 2331,
+            COLUMN_TradeBasedNEERValue = 2332,
+            COLUMN_TradeBasedREERValue = 2333,
+            COLUMN_XSHOW_CHART = 2334
+        }
+
         /// <summary>
         /// Separator of a dashboard key from its message type ("key@@type"), as CTerminalConstants.LORVADEX_SEPERATOR_DOUBLEAT.
         /// </summary>
         public const string CONSTANT_DoubleAt = "@@";
+
+        /// <summary>
+        /// The bulk deals window's (059) request segments and instruments: BSE and NSE cash (segment ids 3 and 4), their
+        /// equity instrument (1); and the log flag of its failures, the UI log (3).
+        /// </summary>
+        public const int BSECM = 3;
+        public const int NSECM = 4;
+        public const int BSEEQTYCASH = 1;
+        public const int NSEEQ = 1;
+        public const short VERBOSE_LEVEL_FATAL_ERROR = 3;
 
         /// <summary>
         /// Answers of the market watch's (031) IsKeyExistsInMarketWatch: 1 when the key is in the watch, as the main
@@ -61,6 +114,30 @@ namespace TickerPlant_Common
         {
             FUTIDX_FUTSTK_OPTIDX_OPTSTK = 2
         }
+
+        /// <summary>
+        /// Privilege pairs 005's volume toppers window checks (CUIFunctions.IsUserPrivilegesAllowed): the CCIL segment (24)
+        /// with its products, and its export and bond view. No file gives the products' numbers: NDS-OM's instrument (1,
+        /// CCommonTagConstants.TERMINAL_CCIL_RBI_NDS_OM_INST) for level 1, then 2 up in the order the window tests them;
+        /// the export the Excel action (5) as the other windows' export checks, the bond view 6.
+        /// </summary>
+        public enum SegmentId { CCIL_RBI_NDS_OM = CSegmentConstants.VAL_SEGMENT_CCIL, CNFS = CSegmentConstants.VAL_SEGMENT_CCIL }
+        public enum ProductType { LEVEL1 = CCommonTagConstants.TERMINAL_CCIL_RBI_NDS_OM_INST, REALTIME = 2, EOD = 3, HISTORICAL = 4, LEVEL2 = 5 }
+        public enum FunctionalityId { EXPORT_TO_EXCEL = 5, BOND_SENSITIVITY_VIEW_CCIL = 6 }
+
+        /// <summary>
+        /// 005's LIBOR report: the result of its date conversions and checks (-1 failed, 0 done), the log flag of its
+        /// failures (the UI log, 3) and the ticks of a second (TimeSpan.TicksPerSecond) its time stamps count in.
+        /// </summary>
+        public const int ERROR_CODE = -1;
+        public const int NO_ERROR = 0;
+        public const short ERROR_FILE = 3;
+        public const short RESTART_FILE = 3;
+        public const long TICKS_PER_SECOND = TimeSpan.TicksPerSecond;
+
+        /// <summary>The separators of 005's debt market statistics' "tag=value|" filter.</summary>
+        public const char CHAR_PIPE = '|';
+        public const char CHAR_EQUAL_TO = '=';
 
         /// <summary>
         /// Place of a contract among the expiries of its symbol, as the symbol lists mark it.

@@ -50,6 +50,7 @@ namespace TickerPlant_Common
         ReadingPaneRightSide = READING_PANE_RIGHT,
         BOTTOM = READING_PANE_BOTTOM,
         OFF = READING_PANE_OFF,
+        Off = READING_PANE_OFF,
     }
 
     /// <summary>

@@ -9,6 +9,8 @@ namespace TickerPlant_Common
     public enum ENUM_ERROR_CODE
     {
         ENUM_SUCCESS = 0,
-        ENUM_FAILED = -1
+        ENUM_FAILED = -1,
+        // the news detail window (010) logs its failures with it, as a log flag: the UI log (3)
+        ENUM_FUNCTIONALITY_SPECIFIC = 3
     }
 }

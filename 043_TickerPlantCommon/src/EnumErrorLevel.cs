@@ -13,5 +13,7 @@ namespace TickerPlant_Common
         public const short PRINT = 1;
         public const short WARNING = 1;
         public const short SEVERE = 1;
+        // the Global (CPI) window's (052) name
+        public const short FATAL = 1;
     }
 }

@@ -19,6 +19,8 @@ namespace TickerPlant_Common
         System = 1,
         // The commodity and LME windows' faults ((int)ErrorType.X): the UI log (flag 3); no file gives them.
         UnhandledException = 3,
-        Critical = 3
+        Critical = 3,
+        // the WPI window's (052) RBI ECB report: the UI log
+        NotDefinedYet = 3
     }
 }

@@ -16,7 +16,9 @@ namespace TickerPlant_Common
         LOG_WARNING = 1,
         ApplicationLogLevel2 = 1,
         PROGRAM_ERROR = 1,
-        PROGRAM_WARNING = 1
+        PROGRAM_WARNING = 1,
+        // the WPI window's (052) FDI reports
+        ERR = 1
     }
 
     /// <summary>
@@ -36,7 +38,10 @@ namespace TickerPlant_Common
     {
         CRITICAL = 17,
         // the FWD rate calculator's live-update errors: the UI log (flag 3)
-        TYPE_ERROR = 3
+        TYPE_ERROR = 3,
+        // 005's LIBOR report: its failures to the UI log (3), its notes to the application log (1)
+        Error = 3,
+        Info = 1
     }
 
     /// <summary>

@@ -141,7 +141,9 @@ namespace TickerPlant_GeneralFeed
             INFOFEED_GENERAL_FEED_MONEY_MARKETS_INST,
             INFOFEED_GENERAL_FEED_EQUITY_INST,
             INFOFEED_GENERAL_FEED_DERIVATIVES_INST,
-            INFOFEED_GENERAL_FEED_COMMODITY_INST
+            INFOFEED_GENERAL_FEED_COMMODITY_INST,
+            // 005's general feed report's name for the money markets instrument (5).
+            INFOFEED_FI_MM_INSTRUMENT_TYPE_MONEYMARKETS = INFOFEED_GENERAL_FEED_MONEY_MARKETS_INST
         };
 
         /// <summary>

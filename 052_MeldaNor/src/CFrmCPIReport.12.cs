@@ -21,30 +21,30 @@ public partial class CFrmCPIReport : frmUIBase
     /// Layouts hold grids that the zoom-out handler resizes together. All three must be created
     /// before it runs, or it throws and the error is only logged.
     /// </summary>
-    DataGridView m_dgvGridView;
+    // m_dgvGridView: declared in CFrmCPIReport.cs
     
-    ToolStripMenuItem m_ToolStripMenuItemChart;
+    // m_ToolStripMenuItemChart: declared in CFrmCPIReport.cs
 
     DataGridView m_dgvGridViewNSA;
     DataGridView m_dgvSingleGridView;
     CUIColumnInfo m_objColumnInfoDefault;
-    public string m_strFormName;
+    // m_strFormName: declared in CFrmCPIReport.2.cs
     /// <summary>
     /// Last font size applied by zoom-out, as a whole number of points.
     /// </summary>
-    int m_nCurrentFont = 0;
-    int m_nMsgType;
-    string m_strViewType;
+    // m_nCurrentFont: declared in CFrmCPIReport.2.cs
+    // m_nMsgType: declared in CFrmCPIReport.2.cs
+    // m_strViewType: declared in CFrmCPIReport.2.cs
     /// <summary>
     /// When set, mouse-up and zoom-out raise this form above other windows. The rate double-click
     /// clears it.
     /// </summary>
-    bool m_bFlag;
+    // m_bFlag: declared in CFrmCPIReport.2.cs
     /// <summary>
     /// Font size the cell-painting handler uses for the rate column. Zero means it takes the single
     /// grid's current font size on the next paint.
     /// </summary>
-    float m_nFontSizePainting;
+    // m_nFontSizePainting: declared in CFrmCPIReport.2.cs
 
     /// <summary>
     /// Shrinks all three grids by 2 points per click and stops once the size is below 10.

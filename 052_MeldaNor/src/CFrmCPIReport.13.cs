@@ -249,10 +249,10 @@ namespace MeldaNor
                     // Convert.ToDateTime throws on unparseable text. The catch below only logs it.
                     DateTime fromDate = Convert.ToDateTime(m_TPTextBoxFromDate.Text);
                     DateTime toDate = Convert.ToDateTime(m_TPTextBoxToDate.Text);
-                    // When b is null, m_nTimeStamp keeps whatever value it already held, and that
+                    // When m_pfnGetCurrentServerTime is null, m_nTimeStamp keeps whatever value it already held, and that
                     // older value is what the current-date check uses.
-                    if (b != null)
-                        b(ref m_nTimeStamp);
+                    if (m_pfnGetCurrentServerTime != null)
+                        m_pfnGetCurrentServerTime(ref m_nTimeStamp);
                     // m_nTimeStamp counts seconds from 1 Jan 1980. For example, 86400 gives 2 Jan
                     // 1980. Only the date part is compared, so a from-date later than today is
                     // rejected. Day and month are both 01, so the parse gives the same date

@@ -144,12 +144,12 @@ namespace MeldaNor
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                b += value;
+                m_pfnGetCurrentServerTime += value;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                b -= value;
+                m_pfnGetCurrentServerTime -= value;
             }
         }
 

@@ -4,10 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 //
-using TickerPlant_Common.CUtility;
-using FennoRel.TableViewAccess;
 using FennoRel;
-using FennoRel.IconMgmt;
 using TickerPlant_UI;
 namespace MeldaNor
 {

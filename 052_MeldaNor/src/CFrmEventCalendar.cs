@@ -1853,7 +1853,7 @@ namespace MeldaNor
                         if (Convert.ToString(m_objMastersDataSet.Tables[0].Rows[0][1]) != "ALL")
                         {
                             DataRow l_newDataRow = m_objMastersDataSet.Tables[0].NewRow();
-                            CLorvaDexCheckComboBoxItem selectItem = new CLorvaDexCheckComboBoxItem("SELECT", true);
+                            CTickerPlantCheckComboBoxItem selectItem = new CTickerPlantCheckComboBoxItem("SELECT", true);
                             selectItem.Tag = "0";
                             m_TPCountryComboBox.Text = "SELECT";
                             m_TPCountryComboBox.MaxDropDownItems = m_objMastersDataSet.Tables[0].Rows.Count + 1;
@@ -1871,7 +1871,7 @@ namespace MeldaNor
 
                         for (int loop = 0; loop < m_objMastersDataSet.Tables[0].Rows.Count; loop++)
                         {
-                            CLorvaDexCheckComboBoxItem item = new CLorvaDexCheckComboBoxItem(Convert.ToString(m_objMastersDataSet.Tables[0].Rows[loop]["sEventCountryName"]), true);
+                            CTickerPlantCheckComboBoxItem item = new CTickerPlantCheckComboBoxItem(Convert.ToString(m_objMastersDataSet.Tables[0].Rows[loop]["sEventCountryName"]), true);
                             // The row index in the table matches the item index in the combo, and
                             // ItemCheck relies on that to map e.Index to Rows[e.Index].
                             item.Tag = Convert.ToString(loop + 1);

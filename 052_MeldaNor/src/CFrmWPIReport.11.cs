@@ -12,32 +12,32 @@ namespace MeldaNor
     public partial class CFrmWPIReport : frmUIBase
     {
         #region Private Data Members
-        private System.Windows.Forms.DataGridView m_dgvGridView;
-        private DataGridView m_dgvGridViewNSA;
-        private DataGridView m_dgvGridViewTDLI;
-        private DataGridView m_dgvCPIFirstGridView;
-        private DataGridView m_dgvCPISecondGridView;
-        private DataGridView m_dgvCPIThirdGridView;
-        private DataGridView m_dgvCPIFourthGridView;
-        private CTickerPlantComboBox m_TPComboBoxRBICurrencyRates;
+        // m_dgvGridView: declared in CFrmWPIReport.cs
+        // m_dgvGridViewNSA: declared in CFrmWPIReport.cs
+        // m_dgvGridViewTDLI: declared in CFrmWPIReport.cs
+        // m_dgvCPIFirstGridView: declared in CFrmWPIReport.cs
+        // m_dgvCPISecondGridView: declared in CFrmWPIReport.cs
+        // m_dgvCPIThirdGridView: declared in CFrmWPIReport.cs
+        // m_dgvCPIFourthGridView: declared in CFrmWPIReport.cs
+        // m_TPComboBoxRBICurrencyRates: declared in CFrmWPIReport.cs
         /// <summary>
         /// Used as the source name in every error-log entry this form writes.
         /// </summary>
-        public string m_strFormName;
-        private ArrayList m_objKeyArrayList;
-        private ArrayList m_objArrayKeyCollection;
+        // m_strFormName: declared in CFrmWPIReport.2.cs
+        // m_objKeyArrayList: declared in CFrmWPIReport.2.cs
+        // m_objArrayKeyCollection: declared in CFrmWPIReport.2.cs
 
-        private string m_strCurrencyRateRBI ;
+        // m_strCurrencyRateRBI: declared in CFrmWPIReport.2.cs
         /// <summary>
         /// Compared against fixed display strings to decide which grids are rebuilt and whether the
         /// timer refreshes. It must hold the exact report name, with the same spacing and brackets.
         /// </summary>
-        private string m_strReportType;
+        // m_strReportType: declared in CFrmWPIReport.2.cs
         /// <summary>
         /// Its Text ("Monthly" or "Yearly") decides, for the IIP reports, whether columns go to the
         /// four CPI grids or to the TDLI and NSA grids.
         /// </summary>
-        private CTickerPlantComboBox m_TPComboBoxTypeForIIP;
+        // m_TPComboBoxTypeForIIP: declared in CFrmWPIReport.cs
         #endregion
 
         #region Private Methods

@@ -12,27 +12,27 @@ namespace MeldaNor
 {
     public partial class CFrmWPIReport : frmUIBase
     {
-        private const string TERMINAL_DESCR_SELECTION_MESSAGE   = "Please select atleast one Index";
-        private const string TERMINAL_DESCR_COMBOBOX_SELECT_ALL = "All";
+        // TERMINAL_DESCR_SELECTION_MESSAGE: declared in CFrmWPIReport.cs
+        // TERMINAL_DESCR_COMBOBOX_SELECT_ALL: declared in CFrmWPIReport.cs
 
-        private DataGridView           m_dgvGridView        = null;
-        private CTickerPlantCheckComboBoxMVT m_TPComboBoxDescr    = null;
-        private CTickerPlantComboBox       m_TPComboBoxSelectYearforWPI  = null;
-        private CTickerPlantComboBox       m_TPComboBoxMonthForWPI = null;
-        private DataSet                    m_objDataSet = null;
+        // m_dgvGridView: declared in CFrmWPIReport.cs
+        // m_TPComboBoxDescr: declared in CFrmWPIReport.cs
+        // m_TPComboBoxSelectYearforWPI: declared in CFrmWPIReport.cs
+        // m_TPComboBoxMonthForWPI: declared in CFrmWPIReport.cs
+        // m_objDataSet: declared in CFrmWPIReport.2.cs
         //this variable is inherited by all childs, so it should be declared as public.
-        public string m_strFormName = null;
-        private string m_strSelectedDate = "";
-        private string m_strPreviousSelectedDate = "";
-        private ArrayList m_objArrayListMonthNames = null;
-        private ArrayList m_ArrayListCheck = new ArrayList();  
-        private string m_strReportType = "";
+        // m_strFormName: declared in CFrmWPIReport.2.cs
+        // m_strSelectedDate: declared in CFrmWPIReport.2.cs
+        // m_strPreviousSelectedDate: declared in CFrmWPIReport.2.cs
+        // m_objArrayListMonthNames: declared in CFrmWPIReport.2.cs
+        // m_ArrayListCheck: declared in CFrmWPIReport.2.cs
+        // m_strReportType: declared in CFrmWPIReport.2.cs
 
-        int m_nCurrentMonth = -1;
-        int m_nCurrentYear = -1;
-        string m_strCurrentFinancialYear = "";
-        string m_strCurrentMonth = "";
-        string m_strRequestDate = "";
+        // m_nCurrentMonth: declared in CFrmWPIReport.2.cs
+        // m_nCurrentYear: declared in CFrmWPIReport.2.cs
+        // m_strCurrentFinancialYear: declared in CFrmWPIReport.2.cs
+        // m_strCurrentMonth: declared in CFrmWPIReport.2.cs
+        // m_strRequestDate: declared in CFrmWPIReport.2.cs
         #region Combo Box_Fill
 
         /// <summary>

@@ -14,32 +14,32 @@ namespace MeldaNor
     {
         #region Constants
 
-        private const string TERMINAL_DESCR_COMBOBOX_SELECT_ALL = "All";
+        // TERMINAL_DESCR_COMBOBOX_SELECT_ALL: declared in CFrmWPIReport.cs
 
         #endregion
 
         #region Variable(s) Declaration
 
-        private DataGridView m_dgvGridView;
-        private Panel m_PanelBody;
-        private RichTextBox m_RichTextBoxWPIFootNotes;
-        private Label m_LabelDescr;
-        private Panel m_PanelBody2;
-        private CTickerPlantComboBox m_TPComboBoxTypeforWPI;
-        private CTickerPlantComboBox m_TPComboBoxSelectYearforWPI;
-        private CTickerPlantComboBox m_TPComboBoxMonthForWPI;
-        private Button m_BtnApply;
-        private DataSet m_objDataSet;
-        public string m_strFormName;
-        private string m_strLastUpdateTime;
-        private ArrayList m_objArrayListMonthNames;
-        private ArrayList m_ArrayListCheck;
-        private string m_strDescription;
-        private string m_strReportTitle;
-        private string m_strFooterText;
-        private string m_strReportType;
-        private string m_strCurrentFinancialYear;
-        private string m_strCurrentMonth;
+        // m_dgvGridView: declared in CFrmWPIReport.cs
+        // m_PanelBody: declared in CFrmWPIReport.cs
+        // m_RichTextBoxWPIFootNotes: declared in CFrmWPIReport.cs
+        // m_LabelDescr: declared in CFrmWPIReport.cs
+        // m_PanelBody2: declared in CFrmWPIReport.cs
+        // m_TPComboBoxTypeforWPI: declared in CFrmWPIReport.cs
+        // m_TPComboBoxSelectYearforWPI: declared in CFrmWPIReport.cs
+        // m_TPComboBoxMonthForWPI: declared in CFrmWPIReport.cs
+        // m_BtnApply: declared in CFrmWPIReport.cs
+        // m_objDataSet: declared in CFrmWPIReport.2.cs
+        // m_strFormName: declared in CFrmWPIReport.2.cs
+        // m_strLastUpdateTime: declared in CFrmWPIReport.2.cs
+        // m_objArrayListMonthNames: declared in CFrmWPIReport.2.cs
+        // m_ArrayListCheck: declared in CFrmWPIReport.2.cs
+        // m_strDescription: declared in CFrmWPIReport.2.cs
+        // m_strReportTitle: declared in CFrmWPIReport.2.cs
+        // m_strFooterText: declared in CFrmWPIReport.2.cs
+        // m_strReportType: declared in CFrmWPIReport.2.cs
+        // m_strCurrentFinancialYear: declared in CFrmWPIReport.2.cs
+        // m_strCurrentMonth: declared in CFrmWPIReport.2.cs
         #endregion
         #region m_dgvGridView Event(s)
         /// <summary>

@@ -160,14 +160,14 @@ namespace MeldaNor
 				// Sizing and grid setup come before the start Y and title size are captured, so
 				// both record the laid-out form.
 				base.Size = new Size(m_nWidth, m_nHeight);
-				SetGridProperties(m_dgvGridView, bReset: false);
-				SetGridProperties(m_dgvGridViewTDLI, bReset: false);
-				SetGridProperties(m_dgvGridViewNSA, bReset: false);
-				SetGridProperties(m_dgvCPIFirstGridView, bReset: false);
-				SetGridProperties(m_dgvCPISecondGridView, bReset: false);
-				SetGridProperties(m_dgvCPIThirdGridView, bReset: false);
-				SetGridProperties(m_dgvCPIFourthGridView, bReset: false);
-				SetUIChartAndMarketWatchProperties(clicked: true, snapShot: true, realTimeOrSnapshot: false, bCollapseUiControl: false);
+				SetGridProperties(m_dgvGridView, false);
+				SetGridProperties(m_dgvGridViewTDLI, false);
+				SetGridProperties(m_dgvGridViewNSA, false);
+				SetGridProperties(m_dgvCPIFirstGridView, false);
+				SetGridProperties(m_dgvCPISecondGridView, false);
+				SetGridProperties(m_dgvCPIThirdGridView, false);
+				SetGridProperties(m_dgvCPIFourthGridView, false);
+				SetUIChartAndMarketWatchProperties(true, true, false, false);
 				// The main grid's starting Y position is kept for later layout changes that move
 				// the grid.
 				m_nGridViewStartYLocation = m_dgvGridView.Location.Y;

@@ -14,48 +14,48 @@ namespace MeldaNor
     /// Report form for economic indicators shown in the NSA and TDLI grids. m_objDataSet supplies
     /// the rows and the chart keys for some report types.
     /// </summary>
-    public class CFrmWPIReport : TickerPlant_UI.frmUIBase
+    public partial class CFrmWPIReport : TickerPlant_UI.frmUIBase
     {
         #region Protected Variables
         /// <summary>
         /// These are suffixes appended to a row description to form a chart title, for example
         /// "Cement - IndexValue".
         /// </summary>
-        private const string TERMINAL_CHART_TITLE_SECTOR = "SectorValue";
-        private const string TERMINAL_CHART_TITLE_INDEX = "IndexValue";
-        private const string TERMINAL_CHART_TITLE_PERCENT = "ChgYoY(%)";
-        private const string TERMINAL_CHART_TITLE_MONTH = "ChgMoM(%)";
+        // TERMINAL_CHART_TITLE_SECTOR: declared in CFrmWPIReport.cs
+        // TERMINAL_CHART_TITLE_INDEX: declared in CFrmWPIReport.cs
+        // TERMINAL_CHART_TITLE_PERCENT: declared in CFrmWPIReport.cs
+        // TERMINAL_CHART_TITLE_MONTH: declared in CFrmWPIReport.cs
         /// <summary>
         /// Column names in the SIAM auto report layout. The value and percent columns each pair
         /// with one symbol column below.
         /// </summary>
-        private const string TERMINAL_COLUMN_SIAM_ITEM = "Items";
-        private const string TERMINAL_COLUMN_SIAM_YEAR_AGO_PERCENT_CHANGE_PRODUCTION = "PercentChangeYearAgoProduction";
-        private const string TERMINAL_COLUMN_SIAM_MAR_DOMESTIC_SALES = "DomesticSales";
-        private const string TERMINAL_COLUMN_SIAM_YEAR_AGO_PERCENT_CHANGE_DOMESTIC_SALES = "PercentChangeYearAgoDomesticSales";
-        private const string TERMINAL_COLUMN_SIAM_MAR_EXPORTS = "EXPORTS";
-        private const string TERMINAL_COLUMN_SIAM_YEAR_AGO_PERCENT_CHANGE_EXPORTS = "PercentChangeYearAgoExports";
+        // TERMINAL_COLUMN_SIAM_ITEM: declared in CFrmWPIReport.cs
+        // TERMINAL_COLUMN_SIAM_YEAR_AGO_PERCENT_CHANGE_PRODUCTION: declared in CFrmWPIReport.cs
+        // TERMINAL_COLUMN_SIAM_MAR_DOMESTIC_SALES: declared in CFrmWPIReport.cs
+        // TERMINAL_COLUMN_SIAM_YEAR_AGO_PERCENT_CHANGE_DOMESTIC_SALES: declared in CFrmWPIReport.cs
+        // TERMINAL_COLUMN_SIAM_MAR_EXPORTS: declared in CFrmWPIReport.cs
+        // TERMINAL_COLUMN_SIAM_YEAR_AGO_PERCENT_CHANGE_EXPORTS: declared in CFrmWPIReport.cs
         /// <summary>
         /// Each of these columns holds a "key@prefix" string that is split when its paired column
         /// is double-clicked.
         /// </summary>
-        private const string TERMINAL_COLUMN_SIAM_SYMBOL_FOR_CHART_DOMESTIC_SALES = "SSymbolForChartDomesticSales";
-        private const string TERMINAL_COLUMN_SIAM_SYMBOL_FOR_CHART_PRODUCTION = "SSymbolForChartProduction";
-        private const string TERMINAL_COLUMN_SIAM_SYMBOL_FOR_CHART_EXPORT = "SSymbolForChartExport";
-        private const string TERMINAL_COLUMN_SIAM_SYMBOL_YEAR_PERCENT_CHANGE_FOR_CHART_PRODUCTION = "SSymbolForChartPercentChangeYearProduction";
-        private const string TERMINAL_COLUMN_SIAM_SYMBOL_YEAR_PERCENT_CHANGE_FOR_CHART_DOMESTIC_SALES = "SSymbolForChartPercentChangeYearDomesticSales";
-        private const string TERMINAL_COLUMN_SIAM_SYMBOL_YEAR_PERCENT_CHANGE_FOR_CHART_EXPORTS = "SSymbolForChartPercentChangeYearExports";
-        DataGridView m_dgvGridViewNSA;
-        DataGridView m_dgvGridViewTDLI;
-        CTickerPlantComboBox m_TPComboBoxTypeForIIP;
-        DataSet m_objDataSet;
-        public string m_strFormName;
-        private int m_nMsgType;
-        private string m_strViewType;
-        private bool m_bFlag = false;
-        private string m_strCurrencyRateRBI = "";
-        private string m_strSubReport = "";
-        private string m_strReportType = "";
+        // TERMINAL_COLUMN_SIAM_SYMBOL_FOR_CHART_DOMESTIC_SALES: declared in CFrmWPIReport.cs
+        // TERMINAL_COLUMN_SIAM_SYMBOL_FOR_CHART_PRODUCTION: declared in CFrmWPIReport.cs
+        // TERMINAL_COLUMN_SIAM_SYMBOL_FOR_CHART_EXPORT: declared in CFrmWPIReport.cs
+        // TERMINAL_COLUMN_SIAM_SYMBOL_YEAR_PERCENT_CHANGE_FOR_CHART_PRODUCTION: declared in CFrmWPIReport.cs
+        // TERMINAL_COLUMN_SIAM_SYMBOL_YEAR_PERCENT_CHANGE_FOR_CHART_DOMESTIC_SALES: declared in CFrmWPIReport.cs
+        // TERMINAL_COLUMN_SIAM_SYMBOL_YEAR_PERCENT_CHANGE_FOR_CHART_EXPORTS: declared in CFrmWPIReport.cs
+        // m_dgvGridViewNSA: declared in CFrmWPIReport.cs
+        // m_dgvGridViewTDLI: declared in CFrmWPIReport.cs
+        // m_TPComboBoxTypeForIIP: declared in CFrmWPIReport.cs
+        // m_objDataSet: declared in CFrmWPIReport.2.cs
+        // m_strFormName: declared in CFrmWPIReport.2.cs
+        // m_nMsgType: declared in CFrmWPIReport.2.cs
+        // m_strViewType: declared in CFrmWPIReport.2.cs
+        // m_bFlag: declared in CFrmWPIReport.2.cs
+        // m_strCurrencyRateRBI: declared in CFrmWPIReport.2.cs
+        // m_strSubReport: declared in CFrmWPIReport.2.cs
+        // m_strReportType: declared in CFrmWPIReport.2.cs
         #endregion
 
 

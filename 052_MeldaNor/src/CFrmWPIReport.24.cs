@@ -404,7 +404,7 @@ namespace MeldaNor
             }
             catch (Exception objException)
             {
-                CErrorLog.WriteLog(m_strFormName, "m_dgvGridViewTDLI_CellPainting()", objException.Message, ErrorLogType.Error);
+                CErrorLog.WriteLog(m_strFormName, "m_dgvGridViewTDLI_CellPainting()", objException.Message, (short)ErrorLogType.Error);
             }
         }
 
@@ -505,7 +505,7 @@ namespace MeldaNor
             }
             catch (Exception objException)
             {
-                CErrorLog.WriteLog(m_strFormName, "m_dgvGridViewTDLI_ColumnDisplayIndexChanged()", objException.Message, ErrorLogType.Error);
+                CErrorLog.WriteLog(m_strFormName, "m_dgvGridViewTDLI_ColumnDisplayIndexChanged()", objException.Message, (short)ErrorLogType.Error);
             }
         }
     

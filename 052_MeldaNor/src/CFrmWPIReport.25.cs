@@ -71,7 +71,7 @@ namespace MeldaNor
 
             catch (Exception f_ex)
             {
-                CErrorLog.WriteLog(m_strFormName, "m_dgvGridViewTDLI_ColumnWidthChanged()", f_ex.Message, CErrorLog.LOG_LEVEL.NORMAL);
+                CErrorLog.WriteLog(m_strFormName, "m_dgvGridViewTDLI_ColumnWidthChanged()", f_ex.Message, (short)CErrorLog.LOG_LEVEL.NORMAL);
             }
         }
 
@@ -83,7 +83,7 @@ namespace MeldaNor
             }
             catch (Exception f_ex)
             {
-                CErrorLog.WriteLog(m_strFormName, "m_dgvGridViewTDLI_KeyDown()", f_ex.Message, CErrorLog.LOG_LEVEL.NORMAL);
+                CErrorLog.WriteLog(m_strFormName, "m_dgvGridViewTDLI_KeyDown()", f_ex.Message, (short)CErrorLog.LOG_LEVEL.NORMAL);
             }
         }
 
@@ -110,7 +110,7 @@ namespace MeldaNor
             }
             catch (Exception f_ex)
             {
-                CErrorLog.WriteLog(m_strFormName, "m_dgvGridViewTDLI_MouseDown()", f_ex.Message, CErrorLog.LOG_LEVEL.NORMAL);
+                CErrorLog.WriteLog(m_strFormName, "m_dgvGridViewTDLI_MouseDown()", f_ex.Message, (short)CErrorLog.LOG_LEVEL.NORMAL);
             }
         }
         private void m_dgvGridViewTDLI_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -335,7 +335,7 @@ namespace MeldaNor
 
             catch (Exception f_ex)
             {
-                CErrorLog.WriteLog(m_strFormName, "ReadECOINDUISettings()", f_ex.Message, CErrorLog.LOG_LEVEL.NORMAL);
+                CErrorLog.WriteLog(m_strFormName, "ReadECOINDUISettings()", f_ex.Message, (short)CErrorLog.LOG_LEVEL.NORMAL);
                 return -1;
             }
             return 0;
@@ -532,14 +532,14 @@ namespace MeldaNor
                 else
                 {
 
-                    // If g is null, m_nTimeStamp keeps its previous value, and on the first use
+                    // If m_eventGetTimeStamp is null, m_nTimeStamp keeps its previous value, and on the first use
                     // the calendar may open at 01/01/1980 itself.
-                    if (g != null)
+                    if (m_eventGetTimeStamp != null)
                     {
-                        g(ref m_nTimeStamp);
+                        m_eventGetTimeStamp(ref m_nTimeStamp);
                     }
 
-                    // The timestamp from g is a count of seconds since 01/01/1980; for example
+                    // The timestamp from m_eventGetTimeStamp is a count of seconds since 01/01/1980; for example
                     // 86400 gives 02/01/1980. DateTime.Parse reads this string with the current
                     // culture, but day and month are both 01 here, so the result is the same in
                     // any culture.
@@ -568,7 +568,7 @@ namespace MeldaNor
             }
             catch (Exception f_ex)
             {
-                CErrorLog.WriteLog(m_strFormName, "m_TPBtnFromDate_Click()", f_ex.Message, CErrorLog.LOG_LEVEL.NORMAL);
+                CErrorLog.WriteLog(m_strFormName, "m_TPBtnFromDate_Click()", f_ex.Message, (short)CErrorLog.LOG_LEVEL.NORMAL);
             }
         }
 
@@ -593,9 +593,9 @@ namespace MeldaNor
                 else
                 {
 
-                    if (g != null)
+                    if (m_eventGetTimeStamp != null)
                     {
-                        g(ref m_nTimeStamp);
+                        m_eventGetTimeStamp(ref m_nTimeStamp);
                     }
 
                     // Same 1980-based seconds timestamp as the From date handler.
@@ -623,7 +623,7 @@ namespace MeldaNor
             }
             catch (Exception f_ex)
             {
-                CErrorLog.WriteLog(m_strFormName, "m_TPBtnToDate_Click()", f_ex.Message, CErrorLog.LOG_LEVEL.NORMAL);
+                CErrorLog.WriteLog(m_strFormName, "m_TPBtnToDate_Click()", f_ex.Message, (short)CErrorLog.LOG_LEVEL.NORMAL);
             }
         }
 
@@ -651,7 +651,7 @@ namespace MeldaNor
             }
             catch (Exception f_ex)
             {
-                CErrorLog.WriteLog(m_strFormName, "m_btnApplyForRBI_Click()", f_ex.Message, CErrorLog.LOG_LEVEL.NORMAL);
+                CErrorLog.WriteLog(m_strFormName, "m_btnApplyForRBI_Click()", f_ex.Message, (short)CErrorLog.LOG_LEVEL.NORMAL);
             }
         }
 
@@ -682,11 +682,11 @@ namespace MeldaNor
                 DateTime dtFromDate = Convert.ToDateTime(m_TPTextBoxFromDate.Text);
                 DateTime dtToDate = Convert.ToDateTime(m_TPTextBoxToDate.Text);
 
-                // When g is null, m_nTimeStamp keeps whatever value it last had, so the
+                // When m_eventGetTimeStamp is null, m_nTimeStamp keeps whatever value it last had, so the
                 // current-date check below runs against that older value rather than failing.
-                if (g != null)
+                if (m_eventGetTimeStamp != null)
                 {
-                    g(ref m_nTimeStamp);
+                    m_eventGetTimeStamp(ref m_nTimeStamp);
                 }
                 // The current date is rebuilt the same way as in the calendar handlers: seconds
                 // from the delegate added to 01/01/1980, compared by date only, so a From date
@@ -721,7 +721,7 @@ namespace MeldaNor
             }
             catch (Exception e)
             {
-                CErrorLog.WriteLog(m_strFormName, "GetFilteredReprtTypeInfo()", e.Message, CErrorLog.LOG_LEVEL.NORMAL);
+                CErrorLog.WriteLog(m_strFormName, "GetFilteredReprtTypeInfo()", e.Message, (short)CErrorLog.LOG_LEVEL.NORMAL);
             }
         }
         #endregion

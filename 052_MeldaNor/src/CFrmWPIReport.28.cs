@@ -1,4 +1,3 @@
-using TickerPlant_VWRetClient;
 using System;
 using System.Data;
 using System.Text;
@@ -8,8 +7,6 @@ using System.Xml.Serialization;
 using TickerPlant_UI;
 using FennoRel;
 using TickerPlant_Common;
-using TickerPlant_VWRetClient.Enums;
-using TickerPlant_VWRetClient.Structures;
 
 namespace MeldaNor
 {

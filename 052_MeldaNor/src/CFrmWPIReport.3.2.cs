@@ -148,11 +148,11 @@ namespace MeldaNor
 
                     if (CUIFunctions.CalenderDate != null)
                     {
-                        if (m_objGetCurrentTimeStamp != null)
+                        if (m_eventGetTimeStamp != null)
                         {
                             // Refreshes the timestamp when a provider is set; otherwise the last
                             // stored value is used.
-                            m_objGetCurrentTimeStamp(ref m_nTimeStamp);
+                            m_eventGetTimeStamp(ref m_nTimeStamp);
                         }
                         // The timestamp counts seconds from 1 Jan 1980, e.g. 86400 gives 2 Jan
                         // 1980. The parse uses the current culture, which reads this string the

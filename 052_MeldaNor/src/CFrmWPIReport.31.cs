@@ -10,26 +10,26 @@ namespace MeldaNor
 {
     public partial class CFrmWPIReport : frmUIBase
     {
-        private Label m_LabelSeasonallyAdjusted;
-        private DataGridView m_dgvGridViewNSA;
-        private Label m_LabelNotSeasonallyAdjusted;
-        private RichTextBox m_RichTextBoxCPIFootNotes;
-        private Label m_LabelCPITopNotes;
-        private DataGridView m_dgvGridViewTDLI;
-        private CTickerPlantComboBox m_TPComboBoxMonth;
-        private DataSet m_objDataSet;
-        public string m_strFormName;
-        private string m_strLastUpdateTime;
-        private ArrayList m_objArrayListMonthNames;
-        private string m_strReportTitle;
-        private int m_nCurrentYear;
-        private string m_strAprToActMonth;
-        private string m_strCurrentFinancialYear;
-        private string m_strPreviousFinancialYear;
-        private string m_strCurrentMonth;
-        private const string TERMINAL_CHART_TITLE_PERCENT = "ChgYoY(%)";
-        private const string TERMINAL_CHART_TITLE_MONTH = "ChgMoM(%)";
-        private const string TERMINAL_COLUMN_SIAM_ITEM = "Items";
+        // m_LabelSeasonallyAdjusted: declared in CFrmWPIReport.cs
+        // m_dgvGridViewNSA: declared in CFrmWPIReport.cs
+        // m_LabelNotSeasonallyAdjusted: declared in CFrmWPIReport.cs
+        // m_RichTextBoxCPIFootNotes: declared in CFrmWPIReport.cs
+        // m_LabelCPITopNotes: declared in CFrmWPIReport.cs
+        // m_dgvGridViewTDLI: declared in CFrmWPIReport.cs
+        // m_TPComboBoxMonth: declared in CFrmWPIReport.cs
+        // m_objDataSet: declared in CFrmWPIReport.2.cs
+        // m_strFormName: declared in CFrmWPIReport.2.cs
+        // m_strLastUpdateTime: declared in CFrmWPIReport.2.cs
+        // m_objArrayListMonthNames: declared in CFrmWPIReport.2.cs
+        // m_strReportTitle: declared in CFrmWPIReport.2.cs
+        // m_nCurrentYear: declared in CFrmWPIReport.2.cs
+        // m_strAprToActMonth: declared in CFrmWPIReport.2.cs
+        // m_strCurrentFinancialYear: declared in CFrmWPIReport.2.cs
+        // m_strPreviousFinancialYear: declared in CFrmWPIReport.2.cs
+        // m_strCurrentMonth: declared in CFrmWPIReport.2.cs
+        // TERMINAL_CHART_TITLE_PERCENT: declared in CFrmWPIReport.cs
+        // TERMINAL_CHART_TITLE_MONTH: declared in CFrmWPIReport.cs
+        // TERMINAL_COLUMN_SIAM_ITEM: declared in CFrmWPIReport.cs
 
         /// <summary>
         /// Fills the monthly grid (m_dgvGridViewTDLI from Tables[0]) and the cumulative

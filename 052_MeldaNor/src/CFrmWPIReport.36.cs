@@ -11,23 +11,23 @@ namespace MeldaNor
 {
    public partial class CFrmWPIReport : frmUIBase
     {
-        public string m_strFormName;
-        private string m_strLastUpdateTime;
-        private bool m_bDataFlag;
-        private const string TERMINAL_CHART_TITLE_PERCENT = "ChgYoY(%)";
-        private const string TERMINAL_CHART_TITLE_MONTH = "ChgMoM(%)";
+        // m_strFormName: declared in CFrmWPIReport.2.cs
+        // m_strLastUpdateTime: declared in CFrmWPIReport.2.cs
+        // m_bDataFlag: declared in CFrmWPIReport.2.cs
+        // TERMINAL_CHART_TITLE_PERCENT: declared in CFrmWPIReport.cs
+        // TERMINAL_CHART_TITLE_MONTH: declared in CFrmWPIReport.cs
 
-        private ArrayList m_objArrayListMonthNames = null;
+        // m_objArrayListMonthNames: declared in CFrmWPIReport.2.cs
 
-        private string m_strReportTitle;
-        private int m_nCurrentYear;
-        private int m_nPreviousYear;
+        // m_strReportTitle: declared in CFrmWPIReport.2.cs
+        // m_nCurrentYear: declared in CFrmWPIReport.2.cs
+        // m_nPreviousYear: declared in CFrmWPIReport.2.cs
 
-        private string m_strAprToActMonth;
-        private string m_strCurrentFinancialYear;
-        private string m_strPreviousFinancialYear;
-        private string m_strCurrentMonth;
-        private string m_strPreviousMonth;
+        // m_strAprToActMonth: declared in CFrmWPIReport.2.cs
+        // m_strCurrentFinancialYear: declared in CFrmWPIReport.2.cs
+        // m_strPreviousFinancialYear: declared in CFrmWPIReport.2.cs
+        // m_strCurrentMonth: declared in CFrmWPIReport.2.cs
+        // m_strPreviousMonth: declared in CFrmWPIReport.2.cs
 
         /// <summary>
         /// Fills the government-finance view: a monthly grid from table 0, a cumulative grid from
@@ -563,26 +563,26 @@ namespace MeldaNor
         }
 
 
-        private DataSet m_objDataSet = null;
+        // m_objDataSet: declared in CFrmWPIReport.2.cs
 
-        private System.Windows.Forms.Label m_LabelSeasonallyAdjusted;
-        private System.Windows.Forms.DataGridView m_dgvGridViewNSA;
-        private System.Windows.Forms.Label m_LabelNotSeasonallyAdjusted;
-        private System.Windows.Forms.RichTextBox m_RichTextBoxCPIFootNotes;
+        // m_LabelSeasonallyAdjusted: declared in CFrmWPIReport.cs
+        // m_dgvGridViewNSA: declared in CFrmWPIReport.cs
+        // m_LabelNotSeasonallyAdjusted: declared in CFrmWPIReport.cs
+        // m_RichTextBoxCPIFootNotes: declared in CFrmWPIReport.cs
 
-        private System.Windows.Forms.Label m_LabelCPITopNotes;
-        private System.Windows.Forms.DataGridView m_dgvGridViewTDLI;
+        // m_LabelCPITopNotes: declared in CFrmWPIReport.cs
+        // m_dgvGridViewTDLI: declared in CFrmWPIReport.cs
 
-        private System.Windows.Forms.Label m_labelCPISecondGridHeader;
-        private System.Windows.Forms.DataGridView m_dgvCPIFirstGridView;
-        private System.Windows.Forms.DataGridView m_dgvCPISecondGridView;
-        private System.Windows.Forms.DataGridView m_dgvCPIThirdGridView;
-        private System.Windows.Forms.DataGridView m_dgvCPIFourthGridView;
-        private System.Windows.Forms.Label m_labelCPIFourthGridHeader;
-        private FennoRel.CTickerPlantComboBox m_TPComboBoxYearForIIP;
-        private FennoRel.CTickerPlantComboBox m_TPComboBoxMonthForIIP;
-        private FennoRel.CTickerPlantComboBox m_TPComboBoxMonth;
-        private FennoRel.CTickerPlantComboBox m_TPComboBoxTypeForIIP;
+        // m_labelCPISecondGridHeader: declared in CFrmWPIReport.cs
+        // m_dgvCPIFirstGridView: declared in CFrmWPIReport.cs
+        // m_dgvCPISecondGridView: declared in CFrmWPIReport.cs
+        // m_dgvCPIThirdGridView: declared in CFrmWPIReport.cs
+        // m_dgvCPIFourthGridView: declared in CFrmWPIReport.cs
+        // m_labelCPIFourthGridHeader: declared in CFrmWPIReport.cs
+        // m_TPComboBoxYearForIIP: declared in CFrmWPIReport.cs
+        // m_TPComboBoxMonthForIIP: declared in CFrmWPIReport.cs
+        // m_TPComboBoxMonth: declared in CFrmWPIReport.cs
+        // m_TPComboBoxTypeForIIP: declared in CFrmWPIReport.cs
         
       
 

@@ -8,129 +8,129 @@ namespace MeldaNor
 {
     public partial class CFrmWPIReport : TickerPlant_UI.frmUIBase
     {
-        private TickerPlant_UI.CUIColumnInfo m_objColumnInfoDefault;
+        // m_objColumnInfoDefault: declared in CFrmWPIReport.cs
 
-        private TickerPlant_UI.CUIColumnInfo m_objColumnInfoDefaultGDP;
+        // m_objColumnInfoDefaultGDP: declared in CFrmWPIReport.cs
 
-        private TickerPlant_UI.CUIColumnInfo m_objColumnInfoDefaultGOI;
+        // m_objColumnInfoDefaultGOI: declared in CFrmWPIReport.cs
 
-        private TickerPlant_UI.CUIColumnInfo m_objColumnInfoDefaultRBI;
+        // m_objColumnInfoDefaultRBI: declared in CFrmWPIReport.cs
 
-        private TickerPlant_UI.CUIColumnInfo m_objColumnInfoGOICalculatedGrid;
+        // m_objColumnInfoGOICalculatedGrid: declared in CFrmWPIReport.cs
 
-        private TickerPlant_UI.CUIColumnInfo m_objColumnInfoGDPCalculatedGrid;
+        // m_objColumnInfoGDPCalculatedGrid: declared in CFrmWPIReport.cs
 
-        private TickerPlant_UI.CUIColumnInfo m_objColumnInfoDefaultINCPI;
+        // m_objColumnInfoDefaultINCPI: declared in CFrmWPIReport.cs
 
-        private TickerPlant_UI.CUIColumnInfo m_objColumnInfoDefaultIFMT;
+        // m_objColumnInfoDefaultIFMT: declared in CFrmWPIReport.cs
 
-        private TickerPlant_UI.CUIColumnInfo m_objColumnInfoDefaultEdibleOilImport;
+        // m_objColumnInfoDefaultEdibleOilImport: declared in CFrmWPIReport.cs
 
-        private TickerPlant_UI.CUIColumnInfo m_objColumnInfoDefaultEdibleOilExport;
+        // m_objColumnInfoDefaultEdibleOilExport: declared in CFrmWPIReport.cs
 
-        private TickerPlant_UI.CUIColumnInfo m_objColumnInfoIFMTCalculatedGrid;
+        // m_objColumnInfoIFMTCalculatedGrid: declared in CFrmWPIReport.cs
 
-        private TickerPlant_UI.CUIColumnInfo m_objColumnInfoEdibleOilImportCalculatedGrid;
+        // m_objColumnInfoEdibleOilImportCalculatedGrid: declared in CFrmWPIReport.cs
 
-        private TickerPlant_UI.CUIColumnInfo m_objColumnInfoEdibleOilExportCalculatedGrid;
+        // m_objColumnInfoEdibleOilExportCalculatedGrid: declared in CFrmWPIReport.cs
 
-        private TickerPlant_UI.CUIColumnInfo m_objColumnInfoFDIEquityInflows;
+        // m_objColumnInfoFDIEquityInflows: declared in CFrmWPIReport.cs
 
-        private TickerPlant_UI.CUIColumnInfo m_objColumnInfoFDIIntlBestPractices;
+        // m_objColumnInfoFDIIntlBestPractices: declared in CFrmWPIReport.cs
 
-        private TickerPlant_UI.CUIColumnInfo m_objColumnInfoIndiaExportOfGemsAndJelellery;
+        // m_objColumnInfoIndiaExportOfGemsAndJelellery: declared in CFrmWPIReport.cs
 
-        private TickerPlant_UI.CUIColumnInfo m_objColumnInfoIndiaExportOfGemsAndJelelleryCumulative;
+        // m_objColumnInfoIndiaExportOfGemsAndJelelleryCumulative: declared in CFrmWPIReport.cs
 
-        private TickerPlant_UI.CUIColumnInfo m_objColumnInfoAutoIndustryOutput;
+        // m_objColumnInfoAutoIndustryOutput: declared in CFrmWPIReport.cs
 
-        private TickerPlant_UI.CUIColumnInfo m_objColumnInfoAutoIndustryOutputCumulative;
+        // m_objColumnInfoAutoIndustryOutputCumulative: declared in CFrmWPIReport.cs
 
-        private TickerPlant_UI.CUIColumnInfo m_objColumnInfoTelecomSubscribersCalculatedGrid;
+        // m_objColumnInfoTelecomSubscribersCalculatedGrid: declared in CFrmWPIReport.cs
 
-        private TickerPlant_UI.CUIColumnInfo m_objColumnInfoDefaultTelecomSubscribers;
+        // m_objColumnInfoDefaultTelecomSubscribers: declared in CFrmWPIReport.cs
 
-        private System.Windows.Forms.DataGridView m_dgvGridView;
+        // m_dgvGridView: declared in CFrmWPIReport.cs
 
-        private System.Windows.Forms.Panel m_PanelBody;
+        // m_PanelBody: declared in CFrmWPIReport.cs
 
-        private System.Windows.Forms.Label m_LabelWPITopNotes;
+        // m_LabelWPITopNotes: declared in CFrmWPIReport.cs
 
-        private System.Windows.Forms.Panel m_PanelBody2;
+        // m_PanelBody2: declared in CFrmWPIReport.cs
 
-        private System.Windows.Forms.SplitContainer m_SplitContainerCPIReport;
+        // m_SplitContainerCPIReport: declared in CFrmWPIReport.cs
 
-        private System.Windows.Forms.DataGridView m_dgvGridViewNSA;
+        // m_dgvGridViewNSA: declared in CFrmWPIReport.cs
 
-        private FennoRel.CTickerPlantCheckComboBoxMVT m_TPIndexCombo;
+        // m_TPIndexCombo: declared in CFrmWPIReport.cs
 
-        private System.Windows.Forms.Label m_LabelCPITopNotes;
+        // m_LabelCPITopNotes: declared in CFrmWPIReport.cs
 
-        private System.Windows.Forms.DataGridView m_dgvGridViewTDLI;
+        // m_dgvGridViewTDLI: declared in CFrmWPIReport.cs
 
-        private System.Windows.Forms.Panel m_PanelUpperPart;
+        // m_PanelUpperPart: declared in CFrmWPIReport.cs
 
-        private System.Windows.Forms.Panel m_PanelLowerPart;
+        // m_PanelLowerPart: declared in CFrmWPIReport.cs
 
-        private System.Windows.Forms.DataGridView m_dgvCPIFirstGridView;
+        // m_dgvCPIFirstGridView: declared in CFrmWPIReport.cs
 
-        private FennoRel.CTickerPlantComboBox m_TPComboBoxMonthForIIP;
+        // m_TPComboBoxMonthForIIP: declared in CFrmWPIReport.cs
 
-        private System.Windows.Forms.Panel m_PanelHeaderGOI;
+        // m_PanelHeaderGOI: declared in CFrmWPIReport.cs
 
-        private System.Windows.Forms.Button m_btnApplyForGOI;
+        // m_btnApplyForGOI: declared in CFrmWPIReport.cs
 
-        private FennoRel.CTickerPlantComboBox m_TPComboBoxYear;
+        // m_TPComboBoxYear: declared in CFrmWPIReport.cs
 
-        private System.Windows.Forms.Label m_LabelYear;
+        // m_LabelYear: declared in CFrmWPIReport.cs
 
-        private FennoRel.CTickerPlantComboBox m_TPComboBoxMonth;
+        // m_TPComboBoxMonth: declared in CFrmWPIReport.cs
 
-        private System.Windows.Forms.Label m_LabelMonth;
+        // m_LabelMonth: declared in CFrmWPIReport.cs
 
-        private System.Windows.Forms.Panel m_PanelRBIHeader;
+        // m_PanelRBIHeader: declared in CFrmWPIReport.cs
 
-        private System.Windows.Forms.Button m_btnNextPage;
+        // m_btnNextPage: declared in CFrmWPIReport.cs
 
-        private System.Windows.Forms.Button m_btnPreviousPage;
+        // m_btnPreviousPage: declared in CFrmWPIReport.cs
 
-        private System.Windows.Forms.Button m_btnGo;
+        // m_btnGo: declared in CFrmWPIReport.cs
 
-        private System.Windows.Forms.Label m_LabelCurrentPage;
+        // m_LabelCurrentPage: declared in CFrmWPIReport.cs
 
-        private FennoRel.CLorvaDexTextBoxNumeric m_TPTextBoxCurrentPage;
+        // m_TPTextBoxCurrentPage: declared in CFrmWPIReport.cs
 
-        private System.Windows.Forms.Panel m_panelHeaderGSMSubscribers;
+        // m_panelHeaderGSMSubscribers: declared in CFrmWPIReport.cs
 
-        private FennoRel.CTickerPlantComboBox m_TPComboBoxMonthGSMSubscribers;
+        // m_TPComboBoxMonthGSMSubscribers: declared in CFrmWPIReport.cs
 
-        private System.Windows.Forms.Panel m_PanelRBIMonthYearHeader;
+        // m_PanelRBIMonthYearHeader: declared in CFrmWPIReport.cs
 
-        private System.Windows.Forms.Panel m_PanelSIAMHeader;
+        // m_PanelSIAMHeader: declared in CFrmWPIReport.cs
 
-        private FennoRel.CTickerPlantComboBox m_TPComboBoxAreawise;
+        // m_TPComboBoxAreawise: declared in CFrmWPIReport.cs
 
-        private System.Windows.Forms.Label m_TPLabelAreawise;
+        // m_TPLabelAreawise: declared in CFrmWPIReport.cs
 
-        private FennoRel.CTickerPlantComboBox m_TPComboBoxAreawiseType;
+        // m_TPComboBoxAreawiseType: declared in CFrmWPIReport.cs
 
-        private System.Windows.Forms.Label m_TPLabelAreawiseType;
+        // m_TPLabelAreawiseType: declared in CFrmWPIReport.cs
 
-        public string m_strFormName;
+        // m_strFormName: declared in CFrmWPIReport.2.cs
 
-        private string m_strSelectedDate;
+        // m_strSelectedDate: declared in CFrmWPIReport.2.cs
 
-        private bool m_bDataFlag;
+        // m_bDataFlag: declared in CFrmWPIReport.2.cs
 
-        private System.Collections.ArrayList m_ArrayListCheck;
+        // m_ArrayListCheck: declared in CFrmWPIReport.2.cs
 
-        private string m_strCurrencyRateRBI;
+        // m_strCurrencyRateRBI: declared in CFrmWPIReport.2.cs
 
-        private string m_strReportTitle;
+        // m_strReportTitle: declared in CFrmWPIReport.2.cs
 
-        private bool m_bShowDefault;
+        // m_bShowDefault: declared in CFrmWPIReport.2.cs
 
-        private string m_strReportType;
+        // m_strReportType: declared in CFrmWPIReport.2.cs
 
         /// <summary>
         /// Sets the screen up for one report title. It first puts every shared header, panel and

@@ -48,7 +48,7 @@ namespace MeldaNor
 			}
 			catch (Exception ex)
 			{
-				CErrorLog.WriteLog(this.m_strFormName, "ProcessRBILAFRRRARReport()", ex.Message, ErrorType.NotDefinedYet);
+				CErrorLog.WriteLog(this.m_strFormName, "ProcessRBILAFRRRARReport()", ex.Message, (short)ErrorType.NotDefinedYet);
 			}
 		}
 		//***************End for RBI ECB******************//		

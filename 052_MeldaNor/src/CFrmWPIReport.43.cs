@@ -34,7 +34,7 @@ namespace MeldaNor
                 {
                     if (this.m_objDataSet.Tables[0].Rows.Count != 0)
                     {
-                        base.CreateChartKeyForRBI();
+                        CreateChartKeyForRBI();
                         // Clearing the source first makes the grid rebind and rebuild its columns,
                         // even if the same table object is assigned again.
                         this.m_dgvGridView.DataSource = null;
@@ -53,7 +53,7 @@ namespace MeldaNor
                         {
                             this.m_dgvGridView.Columns["xShowChart"].Visible = false;
                         }
-                        base.SetZeroToBlank(this.m_dgvGridView);
+                        SetZeroToBlank(this.m_dgvGridView);
                     }
                     if (this.m_objDataSet.Tables.Count > 1)
                     {
@@ -158,7 +158,7 @@ namespace MeldaNor
                 {
                     if (this.m_objDataSet.Tables[0].Rows.Count != 0)
                     {
-                        base.CreateChartKeyForRBI();
+                        CreateChartKeyForRBI();
                         // This flag is set only for this report and only when table 0 has rows.
                         this.m_bShowChartLinkInRBIReport = true;
                         this.m_dgvGridView.DataSource = null;
@@ -175,7 +175,7 @@ namespace MeldaNor
                         {
                             this.m_dgvGridView.Columns["xShowChart"].Visible = false;
                         }
-                        base.SetZeroToBlank(this.m_dgvGridView);
+                        SetZeroToBlank(this.m_dgvGridView);
                     }
                     if (this.m_objDataSet.Tables.Count > 1)
                     {

@@ -6,9 +6,6 @@ using System.Configuration;                             //For App.config File re
 using System.Xml;                                       //For Reading XML and Loading XML in Controls
 using TickerPlant_UI;                                   //For Utility Functions Typically for TickerPlant_UI
 using FennoRel;                             //For TickerPlant specific UI controls
-using UIUtilities = TickerPlant_UI.CUIUtilities;        //For Utilities in Common for Server/Application/Client
-using TPCommon = TickerPlant_UI.CTickerPlant;           //For Common used throughout TickerPlant
-using UICommon = TickerPlant_UI.CUICommon;              //For Utilities used for UI TickerPlant
 
 namespace MeldaNor
 {
@@ -149,11 +146,11 @@ namespace MeldaNor
         private CFrmUISelectFields m_objFrmUISelectFields;
 
         /// <summary>
-        /// A delegate to the Get Time Stamp for the Points on the Graph
+        /// A delegate to the Get Time Stamp: the main window's IST time stamp handler fills it in (seconds
+        /// since 1 Jan 1980), as the calendar buttons read it
         /// </summary>
-        /// <param name="p_intTimeStamp">TimeStamp form the Chart</param>
-        /// <param name="p_decValue">Value at the selected point in Chart</param>
-        public delegate void m_objGetTimeStamp(int p_intTimeStamp, decimal p_decValue);
+        /// <param name="f_nTimeStamp">Time stamp it fills in</param>
+        public delegate void m_objGetTimeStamp(ref int f_nTimeStamp);
 
         /// <summary>
         /// Event to get reference of GetTimeStamp
@@ -301,13 +298,13 @@ namespace MeldaNor
         private Point l_objLocation = new Point(0, 0);
 
         //Selected currency for RBI's Currency Rates
-        private string m_strCurrencyRateRBI = "EURINR";
+        // m_strCurrencyRateRBI: declared in CFrmWPIReport.2.cs
 
         //Report Title
-        private string m_strReportTitle = "All Commodities";
+        // m_strReportTitle: declared in CFrmWPIReport.2.cs
 
         // Subreport which contains cpi report or cpi comondity wise report
-        private string m_strSubReport = "CPI";
+        // m_strSubReport: declared in CFrmWPIReport.2.cs
 
         #endregion
 

@@ -7,7 +7,7 @@ using System.Collections;
 using TickerPlant_Common;
 using FennoRel;
 using TickerPlant_UI;
-using TickerPlant_UI.WebServiceConstant;
+using MsgCode = TickerPlant_UI.WebServiceConstant.MsgCode;
 
 namespace MeldaNor
 {

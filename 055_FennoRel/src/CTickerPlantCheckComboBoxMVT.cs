@@ -25,11 +25,13 @@ namespace FennoRel
             set { m_strName = value; }
         }
         /// <summary>
-        /// The index the item was given when added; callers pass it to SetItemChecked.
+        /// The index the item was given when added; callers pass it to SetItemChecked. 005's bank deposit windows set it
+        /// afterwards to the bank's FT code, which their filters send.
         /// </summary>
         public int Value
         {
             get { return m_nValue; }
+            set { m_nValue = value; }
         }
         public override string ToString()
         {
@@ -118,6 +120,11 @@ namespace FennoRel
         public void SetItemChecked(int f_nIndex, bool f_bChecked)
         {
             m_objCheckedListBox.SetItemChecked(f_nIndex, f_bChecked);
+        }
+        // Whether the item at the index is checked (the news buzz (010) reads its filter list's first item).
+        public bool GetItemChecked(int f_nIndex)
+        {
+            return m_objCheckedListBox.GetItemChecked(f_nIndex);
         }
         public void selectAllItems()
         {

@@ -251,7 +251,11 @@ namespace TickerPlant_NSE
             OTHER_EQ_RELATED = INFOFEED_NSE_EQUITY_INST,
             INSTRUMENT_EQ = INFOFEED_NSE_EQUITY_INST,
             // the F&O pivot point report (031) names the futures its rows carry (keyed as F&O touchlines) so
-            NSE_EQ_INSTRUMENTTYPE_NSETC = INFOFEED_NSE_DERV_INST
+            NSE_EQ_INSTRUMENTTYPE_NSETC = INFOFEED_NSE_DERV_INST,
+            // the derivatives reports (021) ask for NSE F&O, and key its rows, under these names: the derivatives
+            // instrument (2); "none" (0) where no instrument narrows a request
+            FUTIDX = INFOFEED_NSE_DERV_INST, FUTURE = INFOFEED_NSE_DERV_INST, INDEXFUT = INFOFEED_NSE_DERV_INST,
+            NSE_FAO = INFOFEED_NSE_DERV_INST, INFO_FEED_NSE_FO_NSEOPT = INFOFEED_NSE_DERV_INST, InfoFeedInstrumentNONE = 0
         };
         #endregion
 
@@ -260,7 +264,15 @@ namespace TickerPlant_NSE
         /// rows carry), and the filter tags of its request (formula 1228, historical date 1128, instrument name
         /// 1120, volume 1203, price 1202, as the other pivot windows and the web service's filter list number them).
         /// </summary>
-        public enum InfoFeedNSESegments { NSE_FO = 4 }
+        public enum InfoFeedNSESegments { NSE_FO = 4, NSE_FNO = NSE_FO }
+        /// <summary>
+        /// The derivatives reports' (021) names of NSE F&amp;O's segment (4) and of the instrument type its touchline keys
+        /// carry (the derivatives instrument, 2).
+        /// </summary>
+        public const int InfoFeedNSESegmentId = 4;
+        public enum InfoFeedNSESegmentName { FAO = InfoFeedNSESegmentId }
+        public enum BitIdTypes { FO_CNT = InfoFeedNSEInstrumentTypes.INFOFEED_NSE_DERV_INST }
+        public static class InfoFeedETIInstrumentTypes { public const int OPTSTKFNO = (int)InfoFeedNSEInstrumentTypes.INFOFEED_NSE_DERV_INST; }
         public enum InfoFeedNSEFilterDescriptors
         {
             NSE_EQ_FILTER_PIVOTPOINT_FORMULA = 1228,

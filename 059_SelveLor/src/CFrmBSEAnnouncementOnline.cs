@@ -24,7 +24,7 @@ namespace SelveLor
     /// (at most 50 rows). m_objTempDataTable is a copy of the rows on screen, so grid row indexes
     /// map onto it.
     /// </summary>
-    public class CFrmBSEAnnouncementOnline : frmUIBaseAsync
+    public partial class CFrmBSEAnnouncementOnline : frmUIBaseAsync
     {
         #region Constant Declaration
         /// <summary>

@@ -8,7 +8,6 @@ using System.Collections.Specialized;
 using System.Configuration;
 using System.IO;
 using System.Net;
-using TickerPlant_UI.WebServiceConstant;
 using System.Data;
 using TickerPlant_Global;
 using System.Reflection;
@@ -367,7 +366,7 @@ namespace SelveLor
                 m_stRequestStructure = new tagInfoFeedRequestStructure();
                 m_stRequestStructure.l_btUserId = null;
                 m_stRequestStructure.l_btUserKey = null;
-                m_stRequestStructure.l_nMsgCode = Convert.ToInt16(MsgCode.GET_CORPORATE_ANNOUNCEMENTS_ATTACHMENT);
+                m_stRequestStructure.l_nMsgCode = Convert.ToInt16(WebServiceConstant.MsgCode.GET_CORPORATE_ANNOUNCEMENTS_ATTACHMENT);
                 m_stRequestStructure.l_nSegmentId = l_nSegmentId;
                 m_stRequestStructure.l_nInstrumentType = 4;
                 String l_strFilterCriteria = m_strTPServerFilePath;

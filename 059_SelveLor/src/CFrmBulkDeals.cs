@@ -8,7 +8,7 @@ using TickerPlant_Common;
 using TickerPlant_UI;
 namespace SelveLor
 {
-    public class CFrmBulkDeals : frmUIBaseAsync
+    public partial class CFrmBulkDeals : frmUIBaseAsync
     {
         tagInfoFeedRequestStructure m_stRequestStructure;
         public event m_objUnFloatWindow m_eventUnFloatWindow;

@@ -18,7 +18,6 @@ namespace SelveLor
 	/// </summary>
 	public partial class CFrmCorporateInfo : TickerPlant_UI.frmUIBaseAsync
 	{
-        private System.ComponentModel.IContainer components;
         internal System.Windows.Forms.GroupBox m_GrpBoxSearchCtrl;
         internal FennoRel.CTickerPlantLabel m_LabelStartsWith;
         internal System.Windows.Forms.Button m_BtnGO;

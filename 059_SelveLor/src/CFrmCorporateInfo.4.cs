@@ -495,9 +495,9 @@ namespace SelveLor
                 objPortFolioInfo.m_btCodeSymbol = Encoding.ASCII.GetBytes(strSymbol);
                 objPortFolioInfo.m_bStartWith = bStartWith;
 
-                if (x != null)
+                if (m_objEventCorpInfoSearch != null)
                 {
-                    x(objPortFolioInfo);
+                    m_objEventCorpInfoSearch(objPortFolioInfo);
                 }
 
                 // After a search is submitted, the placeholder is put back in the search box.

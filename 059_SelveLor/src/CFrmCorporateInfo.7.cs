@@ -6,7 +6,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-using TickerPlant_ZALVITRO;
 using TickerPlant_Common;
 using TickerPlant_Global;
 using TickerPlant_UI;

@@ -12,7 +12,6 @@ using System.Xml;
 using TickerPlant_Common;
 using TickerPlant_UI;
 using FennoRel;
-using TickerPlant_Global.SharedStructures;
 
 #endregion
 

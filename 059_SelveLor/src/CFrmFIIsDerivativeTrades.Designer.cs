@@ -3,7 +3,7 @@ using System;
 using FennoRel;
 namespace SelveLor
 {
-    public class CFrmFIIsDerivativeTrades : frmUIBaseAsync
+    public partial class CFrmFIIsDerivativeTrades : frmUIBaseAsync
     {
         public string GetWindowName()
         {

@@ -16,7 +16,7 @@ namespace SelveLor
     /// whenever a tab's data arrives. A double-click on a row starts a separate request whose
     /// result is passed out through the events below rather than shown in the grid.
     /// </summary>
-    public class CFrmInitialPublicOffer : frmUIBaseAsync
+    public partial class CFrmInitialPublicOffer : frmUIBaseAsync
     {
         #region VariableDecalartion
 
@@ -202,7 +202,7 @@ namespace SelveLor
 
         private void exportToExcelToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            base.OpenExcelForCsvvString(m_dgvGridView, this, strQuoteWindow: "InitialPublicOffer", strSubject: "Corporate Info>>Initial Public Offer >>" + m_TabControlIPO.SelectedTab.Text, strSubText: "");
+            base.OpenExcelForCsvvString(m_dgvGridView, this, f_strExcelTitle: "InitialPublicOffer", f_strHeader: "Corporate Info>>Initial Public Offer >>" + m_TabControlIPO.SelectedTab.Text, f_strFooter: "");
         }
 
         /// <summary>

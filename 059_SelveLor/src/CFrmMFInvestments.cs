@@ -20,7 +20,7 @@ namespace SelveLor
     /// requests the data asynchronously through frmUIBaseAsync and binds table 0 to the grid. Table
     /// 1 supplies the indicator date and release time stamp, and table 3 the latest available date.
     /// </summary>
-    public class CFrmMFInvestments : frmUIBaseAsync
+    public partial class CFrmMFInvestments : frmUIBaseAsync
     {
         #region "Constants"
 

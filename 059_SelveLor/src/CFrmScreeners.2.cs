@@ -5,10 +5,6 @@ using System.Windows.Forms;
 using TickerPlant_UI;
 using FennoRel;
 
-using TickerPlant_Global.Configuration;
-using FennoRel.Interfaces;
-using TickerPlant_Common.Messages;
-using TickerPlant_Common.Messages.BSE;
 using TickerPlant_BSE;
 
 namespace SelveLor

@@ -16,7 +16,6 @@ namespace SelveLor
     {
         public string m_strFormName = "CFrmScreeners";
 
-        private System.ComponentModel.IContainer components = null;
         public DataSet m_objDataSet = new DataSet();
         private int m_nCurrentFont = 0;
         private int m_nTotalPageCount = 0;

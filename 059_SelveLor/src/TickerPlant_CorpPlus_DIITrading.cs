@@ -14,7 +14,7 @@ namespace SelveLor
     /// <summary>
     /// Summary description for TickerPlant_CorpPlus_DIITrading.
     /// </summary>
-    public class TickerPlant_CorpPlus_DIITrading : TickerPlant_UI.frmUIBaseAsync
+    public partial class TickerPlant_CorpPlus_DIITrading : TickerPlant_UI.frmUIBaseAsync
     {
         /// <summary>
         /// public delegate for floating the window, once it has been removed from the workspace area.

@@ -319,7 +319,7 @@ namespace Microsoft.Office.Interop.Excel
         public object Color { get; set; }
     }
 
-    public class Borders
+    public partial class Borders
     {
         public object Color { get; set; }
     }

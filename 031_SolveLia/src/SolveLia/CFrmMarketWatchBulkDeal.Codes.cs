@@ -12,7 +12,13 @@ namespace TickerPlant_UI
         NSE = (int)ENUM_TICKERPLANT_SEGMENT_ID.NSE,
         NCDEX = (int)ENUM_TICKERPLANT_SEGMENT_ID.NCDEX,
         MCX_SX = (int)ENUM_TICKERPLANT_SEGMENT_ID.MCXSX,
-        NSE_CURRENCY = (int)ENUM_TICKERPLANT_SEGMENT_ID.NSECurrency
+        NSE_CURRENCY = (int)ENUM_TICKERPLANT_SEGMENT_ID.NSECurrency,
+        // The select chart's (032) names for the exchange field of a chart key: NSE F&O and cash (both the NSE
+        // segment; the chart takes NSE equity keys as F&O), MCX-SX, and the commodity futures of MCX.
+        NSE_FO = NSE,
+        NSE_CM = NSE,
+        MCXSX = MCX_SX,
+        COMFUT = MCX
     }
 
     public enum EXCHANGE_SEGMENT
@@ -65,6 +71,10 @@ namespace TickerPlant_UI
         public enum TERMINAL_EXCHANGE_SEGMENTS { BSE = (int)ENUM_TICKERPLANT_SEGMENT_ID.BSE, NSE = ENUM_TICKERPLANT_SEGMENT_ID.NSE }
         public enum TERMINAL_SEGMENTS { BSE_CM = (int)ENUM_BSE_INSTRUMENTTYPE.EQUITY, NSE_CM = ENUM_NSE_INSTRUMENTTYPE.EQUITY }
         public enum ErrorType { Error = 1, Info = 3 }
+        // 005's volume toppers window: the CCIL segment (24) and the label box's prompt, "Enter Heading Here" (the text
+        // the other windows' label boxes test for).
+        public const int Segment_CCIL_RBI_NDS_OM = TickerPlant_Common.CSegmentConstants.VAL_SEGMENT_CCIL;
+        public const string LABELTEXT = "Enter Heading Here";
     }
 
     public enum GLOBAL_ERROR_TYPES { CONVERTER_ERROR = 1 }

@@ -7,7 +7,7 @@ namespace TickerPlant_UI
     /// error log (flag 3, UIErrorLog.log), the log of the UI library's windows.
     /// </summary>
     public static class LOG_TYPES { public const short TP_ERROR = 3; }
-    public static class SEVERITY { public const short LEVEL2 = 3; }
+    public static class SEVERITY { public const short LEVEL2 = 3; public const short LOW = 3; /* LOW: the WPI window (052) */ public const short CRITICAL = 3; /* CRITICAL: the news buzz (010) */ }
     public static class enTraceType { public const short TRACE_ERROR = 3; }
     public static class MESSAGERECEIVERENUM { public const short RECEIVENOTIFICATION = 3; }
 

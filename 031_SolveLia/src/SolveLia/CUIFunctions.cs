@@ -67,6 +67,19 @@ namespace TickerPlant_UI
     public class CUIFunctions
     {
         /// <summary>
+        /// (segment, instrument) privilege pairs 005's debt market statistics window checks: NSE (4) with its WDM (4) and
+        /// corporate bond (5) instruments (ENUM_NSE_INSTRUMENTTYPE), BSE (3) with its equity (1), CCIL (24) with NDS-OM
+        /// (1); its export the premium features' export pair (19, 5) as EXPORT_TO_EXCEL above.
+        /// </summary>
+        public enum PRIVILEGES
+        {
+            REQUEST_FUTIMM = 4, REQUEST_NSE_WDM = 4, REQUEST_NSE_CORP_BOND = 5,
+            REQUEST_BSE_EQ = 3, REQUEST_BSE_CORP_BOND = 1,
+            REQUEST_CCIL = 24, REQUEST_CCIL_CORP_BOND = 1,
+            REQUEST_MAIN_MENU = 19, EXPORT_TO_EXCEL = 5
+        }
+
+        /// <summary>
         /// Export-to-Excel privilege (IsUserPrivilegesAllowed(segment, instrument)) as the alert history and the FEDAI
         /// report ask it: the premium-features segment 19, its export instrument 5 (as WebServiceConstant.Privilege);
         /// the check answers FALSE 0 when the user may not export.
@@ -78,6 +91,10 @@ namespace TickerPlant_UI
         public const int PRIVILEGE_INDEX_EXPORT_TO_EXCEL = 5;
         public enum USER_PRIVILEGES { EXPORT_TO_EXCEL = 19 }
         public enum USER_PRILEVEGS_SUBTYPE { EXPORT_TO_EXCEL_IN_EXCHNAGE_WATCH = 5 }
+        // The derivatives unusuals and crashers (021): the instrument type it checks a segment's view with (NSE
+        // derivatives 2, MCX-SX derivatives 4, as the market statistics check them), and its export check (19, 5 above).
+        public enum PrevUserRightsValues { IsTouchlineAllowed = 2, IsMCATouchlineAllowed = 4 }
+        public enum PrevUserGroupRightValues { ExportCapability = PRIVILEGE_INDEX_EXPORT_TO_EXCEL }
         public enum USER_PRIVILEGES_RETRUN_TYPE { SUCCESS_USER_NOT_ALLOWED = 0 }
         // The same export check (19, 5; 0 not allowed) as the bullion report detail and the warehouse details name it.
         public enum EFormModuleType { UFMReportExcel = 19 }

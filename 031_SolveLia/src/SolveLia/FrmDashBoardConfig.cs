@@ -140,9 +140,9 @@ namespace TickerPlant_UI
                 if (m_TPTextBoxMovAvg2.Enabled == true && l_DashBoardIndicators.l_movAvg2 <= 0)
                     l_indicatorValCheck = true;
 
-                // For every indicator other than the Awesome Oscillator, the third-box check reads
-                // l_multiplier, not l_movAvg3.
-                if (m_TPTextBoxMovAvg3.Enabled == true && l_DashBoardIndicators.l_multiplier <= 0 && !this.Text.Equals("Awesome Oscillator Cross Horizontal Line(5,34)(0)"))
+                // The third box is a period (l_movAvg3) for every indicator but the Awesome
+                // Oscillator, whose horizontal line (l_multiplier) may be zero or negative.
+                if (m_TPTextBoxMovAvg3.Enabled == true && l_DashBoardIndicators.l_movAvg3 <= 0 && !this.Text.Equals("Awesome Oscillator Cross Horizontal Line(5,34)(0)"))
                     l_indicatorValCheck = true;
                 else if (m_TPTextBoxMovAvg3.Enabled == true && string.IsNullOrEmpty(l_DashBoardIndicators.l_multiplier.ToString()) && this.Text.Equals("Awesome Oscillator Cross Horizontal Line(5,34)(0)"))
                     l_indicatorValCheck = true;

@@ -26,7 +26,7 @@ namespace TickerPlant_UI
         /// Segment ids (ENUM_TICKERPLANT_SEGMENT_ID) of the currency derivative markets the forex F&amp;O statistics ask for:
         /// MCX-SX 34, NSE currency 35, BSE currency (the USE feed) 36.
         /// </summary>
-        public enum MarketType { MCDX = 34, NSE_CURR = 35, BSE_CURR = 36, Market = 0 }
+        public enum MarketType { MCDX = 34, NSE_CURR = 35, BSE_CURR = 36, Market = 0, MARKET_TYPE_Capital = 14 }
 
         /// <summary>
         /// Exchange and segment of a get-quote key, by feed segment id (ENUM_TICKERPLANT_SEGMENT_ID); NSE's
@@ -49,9 +49,20 @@ namespace TickerPlant_UI
         // The LME report windows' request segment and instrument (the LME segment 7, metal 1), the LME brokers'
         // quote filter tag of a broker (the exchange symbol tag), and their Excel export privilege (the export
         // feature 19 and its Excel action 5, as Privilege). No file gives them.
-        public enum SegmentId { LME = 7, MF_SEGMENT = 28 }
+        // 005's savings rates window asks on BSE's cash segment (3) for its securities (1).
+        public enum SegmentId { LME = 7, MF_SEGMENT = 28, BSECAPITAL = 3 }
         public enum SegmentID { LME = 7 }
-        public enum InstrumentType { METAL = 1, INSTRUMENT_TYPE_EQ = 1 }
+        public enum InstrumentType { METAL = 1, INSTRUMENT_TYPE_EQ = 1, SECURITY = 1 }
+        /// <summary>
+        /// 005's bank deposit windows: the page size of their paged grid (100 rows), the tags of the savings rates'
+        /// "|tag=value|" filter and of the MCLR's. No file gives the numbers: the tags 1 up, in the order the windows
+        /// write them.
+        /// </summary>
+        public enum GenralConstants { PAGING_NO_OF_RECORDS = 100 }
+        public enum QueryCriteria { REPORT_TYPEID = 1, SECTORNAMES = 2, BANKNAMES = 3, SLABS = 4 }
+        public enum FIELDOPERATOR { REPORTID = 1, SECTOR = 2, BANK = 3 }
+        // The tags of the MCLR detail window's filter, 1 up in the order it writes them.
+        public enum FieldToken { CONST_EXCHANGE_CODE = 1, CONST_SECTOR_CODE = 2, CONST_FTID = 3, CONST_OPERATION_CODE = 4 }
         public enum TouchlineDetailResponseId { LME_BROKER_NAME = (int)FilterCriteria.TERMINAL_COMMODITY_EXCHANGE_SYMBOL }
         public enum ModuleCodeStructLocal { TERMINAL_PRT_EXCELADDIN_MODULE_CODE = 19 }
 
@@ -154,6 +165,9 @@ namespace TickerPlant_UI
             TERMINAL_MF_ID = 1039,
             TERMINAL_EQUITY_OPERATIONCODE = 1040,
             TERMINAL_INSTRUMENT_TYPE = 1041,
+            // the derivatives market statistics' (021) names of the instrument and option type filters (1041, 1016)
+            INSTRUMENT_TYPE_FILTER = TERMINAL_INSTRUMENT_TYPE,
+            OPTION_TYPE_FILTER = TERMINAL_OPTION_TYPE,
             TERMINAL_MF_OPERATIONCODE = 1042,
             TERMINAL_MF_SCHEME_NAME = 1043,
             TERMINAL_WORLD_INDICES_REGION_CODE = 1044,
@@ -442,7 +456,24 @@ namespace TickerPlant_UI
             /// <summary>
             /// Currently the highest filter key. A new member continues from 10067.
             /// </summary>
-            TERMINAL_EQUITY_SYMBOL = 10066
+            TERMINAL_EQUITY_SYMBOL = 10066,
+            /// <summary>
+            /// The names 059's corporate-information and IPO windows write their filters under: the corporate tags above
+            /// (FT code, decimals, units, the kind of date asked, the viewed period and years, the parent row and its
+            /// index) and the IPO tags (FT code, issue time and mode); an IPO request's segment under the segment type tag.
+            /// </summary>
+            FT_CODE = TERMINAL_CORP_FTCODE,
+            PERIOD = TERMINAL_CORP_DECIMAL_UPTO,
+            UNITSIN = TERMINAL_CORP_UNITS,
+            DATE_FLAG = TERMINAL_CORP_DATETIME,
+            FIN_PERIOD = TERMINAL_CORP_VIEWHISTORY_DATE,
+            FIN_YEAR = TERMINAL_CORP_MONTH,
+            PARENT_GROUP_DESC_ID = TERMINAL_CORP_PARENTID,
+            ROW_INDEX = TERMINAL_CORP_PARENT_INDEX,
+            INSTRUMENT = TERMINAL_IPO_FTCODE,
+            ISSUE_TIME = TERMINAL_IPO_ISSUETIME,
+            ISSUE_MODE = TERMINAL_IPO_ISSUEMODE,
+            SEGMENT_ID = TERMINAL_SEGMENT_TYPE
         }
 
         /// <summary>
@@ -527,6 +558,30 @@ namespace TickerPlant_UI
         /// member, so default(MsgCode) and an unset field have no name. That makes an unset code
         /// easy to tell apart from any real report.
         /// </summary>
+        /// <summary>
+        /// The derivatives reports' (021) request filter tags, each one of FilterCriteria's: the put-call ratio's
+        /// operation code (1157, under the four names its four views send it), its volume/OI choice (1156) and the
+        /// newest time stamp of the last reply (1195, as every report sends it); the most active underlyings' expiry
+        /// choice (under the exchange symbol's tag, 1054: no file gives it) and its time stamp, Sorting the expiry it
+        /// asks for (near 0, as CCommonConstants.eExpiry_Type numbers it). The export checks of the market statistics and
+        /// the most active puts (the export privilege 19 / 5 the other windows check) and the puts list's segments (NSE
+        /// derivatives 4, MCX-SX 34).
+        /// </summary>
+        public enum InfoFeedFilterCriteria
+        {
+            FILTER_CRITERIA_HEADER_OPTION = (int)FilterCriteria.TERMINAL_DERIVATIVE_OPERATIONCODE,
+            FILTER_CRITERIA_HEADER_OPTION2 = (int)FilterCriteria.TERMINAL_DERIVATIVE_OPERATIONCODE,
+            FILTER_CRITERIA_HEADER_OPTION3 = (int)FilterCriteria.TERMINAL_DERIVATIVE_OPERATIONCODE,
+            FILTER_CRITERIA_HEADER_OPTION4 = (int)FilterCriteria.TERMINAL_DERIVATIVE_OPERATIONCODE,
+            FILTER_CRITERIA_PUTCALL_BY = (int)FilterCriteria.TERMINAL_DERIVATIVE_CALL_PUT_RATIO,
+            FILTER_CRITERIA_EVENT_NO = (int)FilterCriteria.TERMINAL_MAX_TIMESTAMP_FOR_REPORTS
+        }
+        public enum MdGblCriteria { SYMBOLNAME = (int)FilterCriteria.TERMINAL_TIMES_SALES_EXCHANGE_SYMBOL, LASTUPDATETIME = (int)FilterCriteria.TERMINAL_MAX_TIMESTAMP_FOR_REPORTS }
+        public enum Sorting { NEAR = 0 }
+        public enum TerminalCode { TERMINAL_EQUITY_MARKET_STATISTIC_NSE_NIFTY50_CNX_NIFTY = 19 }
+        public enum PermissionCode { CSV = 5 }
+        public enum eReportsName { eDERIVATIVES = 19, eDERIVATIVES_PUTS = 4, eMCXSX_DERIVATIVES_PUTS = 34 }
+
         public enum MsgCode
         {
             /// <summary>
@@ -900,6 +955,8 @@ namespace TickerPlant_UI
  = 320,
             TERMINAL_MF_AUM_PLUGININTERFACE = 321,
             TERMINAL_RSS_NEWS = 322,
+            // The RSS news window (010) asks for its news list under this name: the RSS news code.
+            MSG_CODE_NEWS_FILTER_REQUEST = TERMINAL_RSS_NEWS,
             TERMINAL_OPTION_OI_ANALYSIS = 323,
             TERMINAL_TI_COMMENTRY = 324,
             TERMINAL_BANGLADESH_REPORT_INFO = 325,
@@ -907,7 +964,194 @@ namespace TickerPlant_UI
             /// Currently the highest code. A new message type takes 327 onward unless a free lower
             /// value is chosen deliberately.
             /// </summary>
-            TERMINAL_DSE_INFO = 326
+            TERMINAL_DSE_INFO = 326,
+            /// <summary>
+            /// The names 005's debt and money windows send their requests under: each the code of its report above (RBI
+            /// report, base rate, MCLR and its bank list (the deposit rate master), savings rates and their master, the
+            /// bank deposit rates and their master, CCIL spread analysis, debt and money top gainers, top losers and volume
+            /// toppers, the general feed report and its detail).
+            /// </summary>
+            BACINFO_REQUEST = TERMINAL_DEBTMONEY_RBI_REPORT,
+            GET_DEBT_MONEY_SINGLE_BPLR = TERMINAL_DEBT_MONEY_BASERATE_REPORT_INFO,
+            BANKDEPOSITRATE = TERMINAL_MVP_BANKDEPOSIT_MCLR,
+            REPORTTYPE = TERMINAL_DEPOSIT_RATE_MASTER,
+            GetBankDepositRates = TERMINAL_BANK_DEPOSIT_RATE_SAVING_RATES,
+            GetMasterHistoricRequestV2 = TERMINAL_DEPOSIT_RATE_MASTER,
+            MSG_CODE_BANK_DEPOSIT_RATES = TERMINAL_DEPOSIT_RATE_INFO,
+            MSG_CODE_BANK_DEPOSIT_RATES_MASTER = TERMINAL_DEPOSIT_RATE_MASTER,
+            SPREAD = TERMINAL_CCIL_NDSOM_SPREAD_ANALYSIS_REPORT,
+            CCIL_RBI_TOP_OF_GAINERS_IS_TOUCHLINE_RESPONSE_MSG = TERMINAL_DEBTANDMONEY_PRICE_ANALYSIS_TOP_GAINERS,
+            REQ_DEBT_MONEY_TOP_LOSERS = TERMINAL_DEBTANDMONEY_PRICE_ANALYSIS_TOP_LOSERS,
+            CNFS_DEBT_SEg_DEBT_TOPPER_MSGCODE = TERMINAL_DEBTANDMONEY_PRICE_ANALYSIS_VOLUME_TOPPERS,
+            FIMM_MESSAGE = TERMINAL_GENERALFEED_REPORT,
+            GENERAL_FEED_REPORT_DETAIL = TERMINAL_GENERALFEED_REPORT,
+            CDR_MSG_CODE_MARKET_BENCHMARK_RATE = TERMINAL_MVP_BANKDEPOSIT_MCLR,
+            // 005's LIBOR report: its rates (the debt and money benchmark rates) and its matrix view.
+            INFO_FIMMDA_LIBOR_REPORT = TERMINAL_DEBTANDMONEY_PRICE_ANALYSIS_BENCHMARK_RATES,
+            INFO_FIMMDA_LIBOR_MATRIX = TERMINAL_DEBTANDMONEY_LIBOR_MATRIX,
+            // 005's debt market statistics.
+            MSG_CODE_MDS_DEBTDATA_SECCURLIST_REQ = TERMINAL_DEBTMONEY_MARKETSTATICTICS_MSG_CODE,
+            /// <summary>
+            /// The names the derivatives reports (021) send their requests under: each the code of its report above (all
+            /// contracts and the index futures/options lists 19-31, 152-155, 221-222; puts 32-38, 148, 149, 223; calls
+            /// 39-45, 150, 151, 224; most active underlyings 18; market statistics 102; turnover 167; put-call ratio 170;
+            /// unusuals and crashers 174).
+            /// </summary>
+            DERIVATIVES_ALL_CONTRACTS = TERMINAL_DERIVATIVES_MOST_ACTIVE_CONTRACTS_ALLCONTRACTS,
+            DERIVATIVES_NIFTY50_FUTURES = TERMINAL_DERIVATIVES_MOST_ACTIVE_CONTRACTS_NIFTY_FUTURES,
+            DERIVATIVES_NIFTY50_OPTIONS = TERMINAL_DERIVATIVES_MOST_ACTIVE_CONTRACTS_NIFTY_OPTIONS,
+            DERIVATIVES_NIFTY_NEXT50_FUTURES = TERMINAL_DERIVATIVES_MOST_ACTIVE_CONTRACTS_CNXNIFTY_JUNIOR_FUTURES,
+            DERIVATIVES_NIFTY_NEXT50_OPTIONS = TERMINAL_DERIVATIVES_MOST_ACTIVE_CONTRACTS_CNXNIFTY_JUNIOR_OPTIONS,
+            DERIVATIVES_NIFTY_IT_FUTURES = TERMINAL_DERIVATIVES_MOST_ACTIVE_CONTRACTS_CNXIT_FUTURES,
+            DERIVATIVES_NIFTY_IT_OPTIONS = TERMINAL_DERIVATIVES_MOST_ACTIVE_CONTRACTS_CNXIT_OPTIONS,
+            DERIVATIVES_NIFTY_BANK_FUTURES = TERMINAL_DERIVATIVES_MOST_ACTIVE_CONTRACTS_BANKNIFTY_FUTURES,
+            DERIVATIVES_NIFTY_BANK_OPTIONS = TERMINAL_DERIVATIVES_MOST_ACTIVE_CONTRACTS_BANKNIFTY_OPTIONS,
+            DERIVATIVES_NIFTY_100_FUTURES = TERMINAL_DERIVATIVES_MOST_ACTIVE_CONTRACTS_CNX100_FUTURES,
+            DERIVATIVES_NIFTY_100_OPTIONS = TERMINAL_DERIVATIVES_MOST_ACTIVE_CONTRACTS_CNX100_OPTIONS,
+            DERIVATIVES_STOCK_FUTURES = TERMINAL_DERIVATIVES_MOST_ACTIVE_CONTRACTS_STOCK_FUTURES,
+            DERIVATIVES_STOCK_OPTIONS = TERMINAL_DERIVATIVES_MOST_ACTIVE_CONTRACTS_STOCK_OPTIONS,
+            DERIVATIVES_NIFTY_MIDCAP50_FUTURES = TERMINAL_DERIVATIVES_MOST_ACTIVE_CONTRACTS_NIFTY_MIDCAP_FIFTY_FUTURES,
+            DERIVATIVES_NIFTY_MIDCAP50_OPTIONS = TERMINAL_DERIVATIVES_MOST_ACTIVE_CONTRACTS_NIFTY_MIDCAP_FIFTY_OPTIONS,
+            DERIVATIVES_MINI_NIFTY_FUTURES = TERMINAL_DERIVATIVES_MOST_ACTIVE_CONTRACTS_MINI_NIFTY_FUTURES,
+            DERIVATIVES_MINI_NIFTY_OPTIONS = TERMINAL_DERIVATIVES_MOST_ACTIVE_CONTRACTS_MINI_NIFTY_OPYIONS,
+            DERIVATIVES_MCXSX40_FUTURES = TERMINAL_DERIVATIVES_MOST_ACTIVE_CONTRACTS_SX_40_FUTURE,
+            DERIVATIVES_MCXSX40_OPTIONS = TERMINAL_DERIVATIVES_MOST_ACTIVE_CONTRACTS_SX_40_OPTION,
+            eNSE_ALL_CONTRACTS_PUTS = TERMINAL_DERIVATIVES_MOST_ACTIVE_PUTS_ALL_CONTRACTS,
+            eNSE_NIFTY50_PUTS = TERMINAL_DERIVATIVES_MOST_ACTIVE_PUTS_NIFTY_PUTS,
+            eNSE_NIFTY_NEXT50_PUTS = TERMINAL_DERIVATIVES_MOST_ACTIVE_PUTS_CNXNIFTY_JUNIOR_PUTS,
+            eNSE_NIFTYIT_PUTS = TERMINAL_DERIVATIVES_MOST_ACTIVE_PUTS_CNXIT_PUTS,
+            eNSE_NIFTYBANK_PUTS = TERMINAL_DERIVATIVES_MOST_ACTIVE_PUTS_BANKNIFTY_PUTS,
+            eNSE_NIFTY100_PUTS = TERMINAL_DERIVATIVES_MOST_ACTIVE_PUTS_CNX100_PUTS,
+            eNSE_NIFTY50STOCK_PUTS = TERMINAL_DERIVATIVES_MOST_ACTIVE_PUTS_STOCK_PUTS,
+            eNSE_NIFTY_MIDCAP_50_PUTS = TERMINAL_DERIVATIVES_MOST_ACTIVE_PUTS_NIFTY_MIDCAP_FIFTY_PUTS,
+            eNSE_MINI_NIFTY_PUTS = TERMINAL_DERIVATIVES_MOST_ACTIVE_PUTS_MINI_NIFTY_PUTS,
+            eMCXSE_SX40_PUTS = TERMINAL_DERIVATIVES_MOST_ACTIVE_PUTS_SX_40_PUTS,
+            MSG_ALL_CONTRACTS_CALLS = TERMINAL_DERIVATIVES_MOST_ACTIVE_CALLS_ALL_CONTRACTS,
+            MSG_NIFTY_CALLS = TERMINAL_DERIVATIVES_MOST_ACTIVE_CALLS_NIFTY_CALLS,
+            MSG_NIFTY_NEXT_50_CALLS = TERMINAL_DERIVATIVES_MOST_ACTIVE_CALLS_CNXNIFTY_JUNIOR_CALLS,
+            MSG_NIFTY_IT_CALLS = TERMINAL_DERIVATIVES_MOST_ACTIVE_CALLS_CNXIT_CALLS,
+            MSG_NIFTY_BANK_CALLS = TERMINAL_DERIVATIVES_MOST_ACTIVE_CALLS_BANKNIFTY_CALLS,
+            MSG_NIFTY100_CALLS = TERMINAL_DERIVATIVES_MOST_ACTIVE_CALLS_CNX100_CALLS,
+            MSG_STOCK_CALLS = TERMINAL_DERIVATIVES_MOST_ACTIVE_CALLS_STOCK_CALLS,
+            MSG_NIFTY_MIDCAP_50_CALLS = TERMINAL_DERIVATIVES_MOST_ACTIVE_CALLS_NIFTY_MIDCAP_FIFTY_CALLS,
+            MSG_MINI_NIFTY_CALLS = TERMINAL_DERIVATIVES_MOST_ACTIVE_CALLS_MINI_NIFTY_PUTS_STOCK_CALLS,
+            MSG_MCX_SX_SENSEX_CALLS = TERMINAL_DERIVATIVES_MOST_ACTIVE_PUTS_SX_40_CALLS,
+            FO_UNDERLYING_SNAPSHOT = TERMINAL_DERIVATIVES_MOST_ACTIVE_UDERLYINGS,
+            DER_MARKET_STATISTCS = TERMINAL_FAO_MARKET_STATISTIC_DATA_MSG_CODE,
+            GetDerivativesMarketTurnOver = TERMINAL_DERIVATIVES_MARKET_TURNOVER,
+            PUTCALL_DETAIL_SNAP_REQ = TERMINAL_DERIVATIVE_CALL_PUT_RATIO,
+            INFOFEED_UNUSUAL_CRASHER_SCRIPS_REQUEST = TERMINAL_DERIVATIVES_UNUSUALS_CRASHERS,
+            /// <summary>
+            /// The names 059's corporate-information windows send their requests under: each the code of the report it asks
+            /// for above. The corporate fundamentals tabs: profile, directors, balance sheet, profit and loss (FT code, decimals
+            /// and units), quarterly and full-year results (with the viewed years and, for a row's break-up, its parent id),
+            /// share holding, ratios; their FillFilterCriteria groups the names the same way. The attachment of a BSE
+            /// announcement has no code above: 327, the next free one.
+            /// </summary>
+            CFRM_COMPANY_PROFILE_INFO = TERMINAL_CORPORATEFUNDAMENTALS_COMPANY_PROFILE,
+            SELECT_TICK_FEED_MARKET_INDICES_COMPANY_PROFILE = TERMINAL_CORPORATEFUNDAMENTALS_COMPANY_PROFILE,
+            CFRM_BOARD_OF_DIRECTORS = TERMINAL_CORPORATEFUNDAMENTALS_BOARD_OF_DIRECTORS,
+            SELECT_QUALITATIVE_HIST = TERMINAL_CORPORATEFUNDAMENTALS_BOARD_OF_DIRECTORS,
+            CFRM_BALANCE_SHEET = TERMINAL_CORPORATEFUNDAMENTALS_BALANCE_SHEET,
+            SELECT_QUALITATIVE_HIST_COMPANY_FINANCIALS_ANNUAL = TERMINAL_CORPORATEFUNDAMENTALS_BALANCE_SHEET,
+            CFRM_PROFIT_AND_LOSS_ACCOUNT = TERMINAL_CORPORATEFUNDAMENTALS_PROFIT_AND_LOSS,
+            SELECT_COMPANY_FINANCIALS = TERMINAL_CORPORATEFUNDAMENTALS_PROFIT_AND_LOSS,
+            CFRM_QUATERLY_RESULT = TERMINAL_CORPORATEFUNDAMENTALS_QUARTERLY_RESULTS,
+            CORPO_WORK_RESULT_QUATERLY = TERMINAL_CORPORATEFUNDAMENTALS_QUARTERLY_RESULTS,
+            eCORP_INFO_WORKING_RESULT_CHILD_QUATERWISE = TERMINAL_CORPORATEFUNDAMENTALS_QUARTERLY_RESULTS,
+            MESG_CODE_CORPINFO_WORKINGQTR = TERMINAL_CORPORATEFUNDAMENTALS_QUARTERLY_RESULTS,
+            SELECT_QUALITATIVE_HIST_COMPANY_FINANCIALS_ANNUAL_SHAREHOLDING = TERMINAL_CORPORATEFUNDAMENTALS_QUARTERLY_RESULTS,
+            CFRM_QUATERLY_FULLYEAR_RESULT = TERMINAL_CORPORATEFUNDAMENTALS_FULL_YEAR_RESULTS,
+            CORPO_WORK_RESULT_ANNUAL = TERMINAL_CORPORATEFUNDAMENTALS_FULL_YEAR_RESULTS,
+            eCORP_INFO_WORKING_RESULT_CHILD_YEARWISE = TERMINAL_CORPORATEFUNDAMENTALS_FULL_YEAR_RESULTS,
+            MESG_CODE_CORPINFO_WORKINGFY = TERMINAL_CORPORATEFUNDAMENTALS_FULL_YEAR_RESULTS,
+            SLELECT_FINANCY = TERMINAL_CORPORATEFUNDAMENTALS_FULL_YEAR_RESULTS,
+            CFRM_SHARE_HOLDING = TERMINAL_CORPORATEFUNDAMENTALS_SHARE_HOLDING_PATTERN,
+            eCORP_INFO_SHAREHOLDING_PATTERN_CHILD = TERMINAL_CORPORATEFUNDAMENTALS_SHARE_HOLDING_PATTERN,
+            SELECT_QUALITATIVE_HIST_COMPANY_FINANCIALS_QUARTERLY_SHARE_HOLDING = TERMINAL_CORPORATEFUNDAMENTALS_SHARE_HOLDING_PATTERN,
+            CFRM_FINANCIAL_RATIO = TERMINAL_CORPORATEFUNDAMENTALS_RATIO_CALCULATION,
+            SELECT_INDIA_ECO_SYMBOL_COMPANYLOOKUP = TERMINAL_CORPORATEFUNDAMENTALS_RATIO_CALCULATION,
+            MSGCODE_SCANWISE = TERMINAL_CORPORATEFUNDAMENTALS_SCREENER,
+            COMPANY_SEARCH = TERMINAL_CREDIT_RATING_COMPANY_SEARCH,
+            QRY_CORPORATE_ANNOUNCEMENTS = TERMINAL_BSE_ANNOUNCEMENTS,
+            BSE_ANNOUNCEMENT = TERMINAL_BSE_ANNOUNCEMENTS_ONLINE,
+            GET_CORPORATE_ANNOUNCEMENTS_ATTACHMENT = 327,
+            MSGCODE_INFOFEED = TERMINAL_BOARD_MEETING_MSG_CODE,
+            SEND = TERMINAL_BOOK_CLOSURE,
+            WebGetBulkDeal = TERMINAL_BULK_DEALS,
+            REQ_MODERATRING_INFO = TERMINAL_CREDIT_RATING,
+            HBASEMSG_SEGMENT_INDICATOR_SEARCH = TERMINAL_FII_INVESTMENTS,
+            TP_MSGCODE_NEW_GET_FII_DERIVATIVES_TRADING = TERMINAL_FIIS_DERIVATIVE_TRADES_MSG_CODE,
+            IPO_OPEN_ISSUES = TERMINAL_IPO_OPEN_ISSUES,
+            IPO_UPCOMING_ISSUES = TERMINAL_IPO_FORTHCOMING_ISSUES,
+            IPO_CLOSED_ISSUES = TERMINAL_IPO_CLOSED_ISSUES,
+            IPO_ISSUE_BIDDING = TERMINAL_IPO_ISSUE_BIDDING_DETAILS,
+            IPO_COMPANY_DATA = TERMINAL_IPO_COMPANY_ISSUE_DETAILS,
+            IPO_COMPANY_PROFILE = TERMINAL_IPO_COMPANY_PROFILE,
+            MFINVESTMENTVIEW_REQUEST = TERMINAL_MF_INVESTMENTS,
+            BSE_MSG_DII_TRADING_REQUEST = TERMINAL_MVP_DII_TRADING,
+            /// <summary>
+            /// The names the economic data windows (052) send their requests under: the India reports (WPI window: its
+            /// indicators, FDI, GOI, IIP and supplementary reports) the ECOIND data code, the Global reports (CPI window)
+            /// the US/world ECOIND code, and the event calendar its masters, events and an event's details.
+            /// </summary>
+            INDICATOR = TERMINAL_ECOIND_DATA_MSG_CODE,
+            InfoFeedRequest = TERMINAL_ECOIND_DATA_MSG_CODE,
+            INFOMSG_ECO_REQ = TERMINAL_ECOIND_DATA_MSG_CODE,
+            IE_ECON_DATA_MSGCODE = TERMINAL_ECOIND_DATA_MSG_CODE,
+            MIN_INDEX_CPI_FINANCIAL_YEAR_HISTORY_CHART = TERMINAL_ECOIND_DATA_MSG_CODE,
+            GET_ECONDATA_REPORT_REQ = TERMINAL_USAECOIND_DATA_MSG_CODE,
+            REQUEST_ECOIND_SINGLE_ROW = TERMINAL_USAECOIND_DATA_MSG_CODE,
+            REQUEST_FOR_MASTER_EVENT_CALANDER = TERMINAL_EVENT_CALANDER_MASTERS,
+            REQUEST_EVENT_CALANDER = TERMINAL_EVENT_CALANDER,
+            REQUEST_EVENT_CALANDER_DETAILS = TERMINAL_EVENT_CALANDER_DETAILS,
+            /// <summary>
+            /// First argument of the BSE announcements' export check (with ModuleCode.EXCEL): the export privilege, as
+            /// Privilege.EXPORT (19).
+            /// </summary>
+            EXCEL_EXPORT_FUNCTION = 19
         }
+        /// <summary>
+        /// Second argument of the BSE announcements' export check: the Excel export action (5, as Privilege.EXPORT_EXCEL).
+        /// </summary>
+        public enum ModuleCode { EXCEL = 5 }
+        /// <summary>
+        /// Tags of the credit rating request's "|tag=value|" filter, in the order the window writes them. No file gives
+        /// the numbers: 1 to 13 in that order.
+        /// </summary>
+        public enum FN_PARAM
+        {
+            FN_PARAM_USER_REQUEST = 1,
+            FN_PARAM_SECID = 2,
+            FN_PARAM_STARTDATE = 3,
+            FN_PARAM_ENDDATE = 4,
+            FN_PARAM_AMOUNTGRTERTHAN = 5,
+            FN_PARAM_AMOUNTLESSTHAN = 6,
+            FN_PARAM_AGENCYCODE = 7,
+            FN_PARAM_RATINGCODE = 8,
+            FN_PARAM_OUTLOOKCODE = 9,
+            FN_PARAM_ACTIONCODE = 10,
+            FN_PARAM_INSTTPYE = 11,
+            FN_PARAM_FG_SECTORCODE = 12,
+            FN_PARAM_PAGE_NUMBER = 13
+        }
+        /// <summary>
+        /// Instrument of the credit rating request: equity (1, as InstrumentType.INSTRUMENT_TYPE_EQ).
+        /// </summary>
+        public enum EnumInstrumentType { EQUITY = 1 }
+        /// <summary>
+        /// Segment and instrument of the MF investments request: the economic indicators' segment (14, the segment the
+        /// corporate fundamentals window sends) and its index instrument (1). No file gives them.
+        /// </summary>
+        /// <summary>
+        /// Filter fields of the economic data windows' (052) requests: the ECOIND report section and the area/labour
+        /// option of the WPI window's GOI, IIP and CPI requests, the instrument type of its indicator requests (handed
+        /// to Convert.ToString as a number), and the report ids of the RBI REER and NEER requests. No file gives them.
+        /// </summary>
+        public enum ECOINDTags { ECOIND_SEGMENTID = 1, INFOMSG_AREAWISE_LABOURWISE = 2 }
+        public static class PriceFieldCodes { public const int InstrumentType = 1; }
+        public enum ReportIdentifier { RBI_REER_AND_NEER_MONTHLY_REPORT = 1, RBI_REER_AND_NEER_YEARLY_REPORT_REPORT = 2, RBI_REER_AND_NEER_36_MONTHLY_REPORT = 3, RBI_REER_AND_NEER_36_YEARLY_REPORT = 4 }
+        public enum enumSegmentId { SEGMENT_ECONMERICINDICATOR = 14 }
+        public enum enumInstrumentType { INSTRUMENT_INDEX = 1 }
     }
 }

@@ -348,6 +348,35 @@ namespace TickerPlant_UI
         protected static Dictionary<string, CUIColumnInfo> m_objDefaultColumnProfiles = new Dictionary<string, CUIColumnInfo>();
 
         /// <summary>
+        /// Registers the built-in profile of the window f_strFormName, once: each column given as { name (the data's
+        /// column), id, caption, alignment, width }, all selected, the first mandatory.
+        /// </summary>
+        protected static void RegisterDefaultProfile(string f_strFormName, object[][] f_arrColumns)
+        {
+            lock (m_objDefaultColumnProfiles)
+            {
+                if (m_objDefaultColumnProfiles.ContainsKey(f_strFormName))
+                {
+                    return;
+                }
+                CUIColumnInfo l_objDefault = new CUIColumnInfo();
+                for (int l_nCount = 0; l_nCount < f_arrColumns.Length; l_nCount++)
+                {
+                    l_objDefault.m_objColumnAttr[l_nCount].m_btName = System.Text.Encoding.ASCII.GetBytes((string)f_arrColumns[l_nCount][0]);
+                    l_objDefault.m_objColumnAttr[l_nCount].m_nColoumnId = (int)f_arrColumns[l_nCount][1];
+                    l_objDefault.m_objColumnAttr[l_nCount].m_btDisplayName = System.Text.Encoding.ASCII.GetBytes((string)f_arrColumns[l_nCount][2]);
+                    l_objDefault.m_objColumnAttr[l_nCount].m_Alignment = (DataGridViewContentAlignment)f_arrColumns[l_nCount][3];
+                    l_objDefault.m_objColumnAttr[l_nCount].m_nWidth = (int)f_arrColumns[l_nCount][4];
+                }
+                l_objDefault.ColumnProperites.m_nNoOfColumns = f_arrColumns.Length;
+                l_objDefault.ColumnProperites.m_nNoOfSelectedColumns = f_arrColumns.Length;
+                l_objDefault.ColumnProperites.m_nNoOfMandatoryColumns = 1;
+                l_objDefault.ColumnProperites.m_nMinNoOfColumnsToSelect = 1;
+                m_objDefaultColumnProfiles[f_strFormName] = l_objDefault;
+            }
+        }
+
+        /// <summary>
         /// Fills f_objColumnInfo with the built-in columns of the window f_strFormName, a copy of its entry in
         /// m_objDefaultColumnProfiles. Returns -1 and leaves it with no selected column when the window has none.
         /// </summary>

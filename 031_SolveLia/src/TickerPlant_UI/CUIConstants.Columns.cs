@@ -59,7 +59,7 @@ namespace TickerPlant_UI
         public const string TERMINAL_COLUMN_BUY_SELL_INDICATOR = "BUY_SELL_INDICATOR";
         public const string TERMINAL_COLUMN_CASH_NASK_RATE = "CASH_NASK_RATE";
         public const string TERMINAL_COLUMN_CASH_NBID_RATE = "CASH_NBID_RATE";
-        public const string TERMINAL_COLUMN_COMMODITY_NAME = "COMMODITY_NAME";
+        public const string TERMINAL_COLUMN_COMMODITY_NAME = "CommodityName";
         public const string TERMINAL_COLUMN_COMMODITY_SYMBOL = "COMMODITY_SYMBOL";
         public const string TERMINAL_COLUMN_DEC1_NASK_RATE = "DEC1_NASK_RATE";
         public const string TERMINAL_COLUMN_DEC1_NBID_RATE = "DEC1_NBID_RATE";
@@ -67,11 +67,11 @@ namespace TickerPlant_UI
         public const string TERMINAL_COLUMN_DEC2_NBID_RATE = "DEC2_NBID_RATE";
         public const string TERMINAL_COLUMN_DEC3_NASK_RATE = "DEC3_NASK_RATE";
         public const string TERMINAL_COLUMN_DEC3_NBID_RATE = "DEC3_NBID_RATE";
-        public const string TERMINAL_COLUMN_DISPLAY_NAME_10MINS = "10MINS";
-        public const string TERMINAL_COLUMN_DISPLAY_NAME_15MINS = "15MINS";
-        public const string TERMINAL_COLUMN_DISPLAY_NAME_1HOUR = "1HOUR";
-        public const string TERMINAL_COLUMN_DISPLAY_NAME_30MINS = "30MINS";
-        public const string TERMINAL_COLUMN_DISPLAY_NAME_5MINS = "5MINS";
+        public const string TERMINAL_COLUMN_DISPLAY_NAME_10MINS = "10 Min";
+        public const string TERMINAL_COLUMN_DISPLAY_NAME_15MINS = "15 Min";
+        public const string TERMINAL_COLUMN_DISPLAY_NAME_1HOUR = "1 Hour";
+        public const string TERMINAL_COLUMN_DISPLAY_NAME_30MINS = "30 Min";
+        public const string TERMINAL_COLUMN_DISPLAY_NAME_5MINS = "5 Min";
         public const string TERMINAL_COLUMN_DISPLAY_NAME_ASKPRICE = "ASKPRICE";
         public const string TERMINAL_COLUMN_DISPLAY_NAME_BEARISH = "BEARISH";
         public const string TERMINAL_COLUMN_DISPLAY_NAME_BIDPRICE = "BIDPRICE";

@@ -142,6 +142,12 @@ namespace TickerPlant_UI
         public const short Information = 3;
         // The scrip watch (family 03) logs its data set failures as CErrorType.FatalError.
         public const short FatalError = 3;
+        // The news buzz (010) logs its failures as CErrorType.ERROR and its traces as CErrorType.TRACE.
+        public const short ERROR = 3;
+        public const short TRACE = 3;
+        // The performance chart (032) logs its failures as CErrorType.eERROR and eEXCEPTION.
+        public const short eERROR = 3;
+        public const short eEXCEPTION = 3;
     }
 
     // The scrip watch's (family 03) names for the same flag.
@@ -213,6 +219,8 @@ namespace TickerPlant_UI
     public static class eErrorType
     {
         public const short ERRORLOGTYPE_NEW = 3;
+        // the WPI window's (052) chart keys
+        public const short ERROR_3 = 3;
     }
 
     public static class CErrorLogDescriptor
@@ -239,5 +247,7 @@ namespace TickerPlant_UI
     public static class EErrorType
     {
         public const short ERROR = 3;
+        // the WPI window's (052) filter criteria
+        public const short ERR_FATALERROR = 3;
     }
 }

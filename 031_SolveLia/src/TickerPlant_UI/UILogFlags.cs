@@ -35,7 +35,12 @@ namespace TickerPlant_UI
     public enum enumLogLevel
     {
         SEVERE = 3,
-        Fatal = 3
+        Fatal = 3,
+        // the Global (CPI) window (052)
+        CRITICAL = 3,
+        // 005's debt market statistics: its failures (and its request notes) to the UI log
+        LOG_HIGH = 3,
+        LOG_LOW = 3
     }
 
     /// <summary>
@@ -45,6 +50,8 @@ namespace TickerPlant_UI
     public enum ERROR_TYPE
     {
         NONFATAL = 3,
+        // the WPI window (052)
+        INFORMATION = 3,
         CRITICAL_ERROR = 3,
         ERROR = 3,
         ADDITIONAL_INFO = 3,

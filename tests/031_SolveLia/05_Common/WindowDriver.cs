@@ -42,6 +42,19 @@ namespace Tests.SolveLia
             FormFields.Get<Button>(f_objWindow, f_strButton).PerformClick();
         }
 
+        // The visual defaults 046 sets at log-on when the preferences hold none (CMDITerminalApp.LoadPreferences).
+        public static void SetVisualDefaults()
+        {
+            TickerPlant_UI.CUIFunctions.EvenRowVS = TickerPlant_UI.CUIConstants.Terminal_frmUIBase_EvenRowColor;
+            TickerPlant_UI.CUIFunctions.OddRowVS = TickerPlant_UI.CUIConstants.Terminal_frmUIBase_OddRowColor;
+            TickerPlant_UI.CUIFunctions.ForecolorVS = TickerPlant_UI.CUIConstants.Terminal_MarketWatch_Default_ForeColor;
+            TickerPlant_UI.CUIFunctions.ButtonFontVS = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular);
+            TickerPlant_UI.CUIFunctions.GridcolorVS = TickerPlant_UI.CUIConstants.Terminal_frmUIBase_GridColor;
+            TickerPlant_UI.CUIFunctions.LblBackcolorVS = TickerPlant_UI.CUIConstants.Terminal_MarketWatch_Default_LblBackColor;
+            TickerPlant_UI.CUIFunctions.LblForecolorVS = TickerPlant_UI.CUIConstants.Terminal_MarketWatch_Default_LblForeColor;
+            TickerPlant_UI.CUIFunctions.LblButtonFontVS = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
+        }
+
         public static void Wait(Func<bool> f_fnDone)
         {
             for (DateTime dtEnd = DateTime.Now.AddSeconds(20); !f_fnDone() && DateTime.Now < dtEnd; )

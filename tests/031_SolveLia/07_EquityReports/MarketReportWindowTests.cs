@@ -19,7 +19,7 @@ namespace Tests.SolveLia.EquityReports
         {
             DataSet objReply = new DataSet();
             DataTable objRows = objReply.Tables.Add("Rows");
-            foreach (string strColumn in new[] { "Symbol", "sDescription", "sSource", "Segment", "Instrument", "FTCode", "COMMODITY_NAME", "nBid", "nAsk" })
+            foreach (string strColumn in new[] { "Symbol", "sDescription", "sSource", "Segment", "Instrument", "FTCode", "CommodityName", "nBid", "nAsk" })
                 objRows.Columns.Add(strColumn);
             objRows.Rows.Add("GOLD", "Gold London AM Fix", "LBMA", "INTL.SPOT", "SPOT", "4021", "GOLD LONDON", "2401.50", "2402.10");
             objRows.Rows.Add("SILVER", "Silver London Fix", "LBMA", "INTL.SPOT", "SPOT", "4031", "SILVER LONDON", "28.41", "28.47");
