@@ -19,7 +19,7 @@ namespace DalvaRix
     /// and slab, then narrows the rows locally by ROI band and min/max interest in
     /// CallBackOnMainThread.
     /// </summary>
-    public class CFrmBankDepositRateSavingsRates : TickerPlant_UI.frmUIBaseAsync
+    public partial class CFrmBankDepositRateSavingsRates : TickerPlant_UI.frmUIBaseAsync
     {
         #region Member Variables
         private IContainer components = null;

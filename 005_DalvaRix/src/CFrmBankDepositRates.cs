@@ -13,7 +13,7 @@ namespace DalvaRix
     /// 2 shows rates without a currency filter, and 3 shows slab-wise term rates with a depositor
     /// type. The filters build a pipe-delimited request, and the reply is shown in m_dgvGridView.
     /// </summary>
-    public class CFrmBankDepositRates : TickerPlant_UI.frmUIBaseAsync
+    public partial class CFrmBankDepositRates : TickerPlant_UI.frmUIBaseAsync
     {
         /// <summary>
         /// This text is both the first item of each check combo and the value sent for "no

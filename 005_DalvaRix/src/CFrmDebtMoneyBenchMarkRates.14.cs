@@ -12,28 +12,8 @@ namespace DalvaRix
     /// SetPrinterParameters and PrintPreview, fed from one of two grids: m_dgvGridView for lists,
     /// m_dgvGridViewLiborMatrix for matrix-style data.
     /// </summary>
-    public class CFrmDebtMoneyBenchMarkRates : frmUIBaseAsync
+    public partial class CFrmDebtMoneyBenchMarkRates : frmUIBaseAsync
     {
-        private CTickerPlantComboBox m_ComboBoxCurrency;
-        private CTickerPlantComboBox m_TPComboBoxPeriod;
-        private Label m_LabelPeriod;
-        private DataGridViewControl m_dgvGridView;
-        private DataGridViewControl m_dgvGridViewLiborMatrix;
-        private CLorvaDexTextBoxCaps m_TPTextBoxFromDate;
-        private CLorvaDexTextBoxCaps m_TPTextBoxToDate;
-        private CLorvaDexTextBoxCaps m_TxtBoxDateDealt;
-        private CTickerPlantComboBox m_TPComboBoxExchange;
-        private CTickerPlantComboBox m_ComboBoxYear;
-        private CTickerPlantComboBox m_ComboBoxMonth;
-        private CTickerPlantComboBox m_TPComboBoxType;
-        private CLorvaDexTextBoxCaps m_TPTextBoxDailyDate;
-        private CTickerPlantComboBox m_ComboMonthlyPeriod;
-        public string m_strFormName = "";
-        private string m_strLastUpdateTime = "";
-        private string m_strFooterText = "";
-        private string m_strTitle = "";
-
-        public short ViewType { get; set; }
 
         /// <summary>
         /// Builds the print header from the chosen exchange and index, and from the date,

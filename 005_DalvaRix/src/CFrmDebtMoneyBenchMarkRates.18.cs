@@ -7,7 +7,6 @@ using System.Xml.XPath;
 using TickerPlant_UI;
 using FennoRel;
 using TickerPlant_Global;
-using TickerPlant_Common.GeneralFeed;
 using TickerPlant_Common;
 
 namespace DalvaRix

@@ -6,7 +6,6 @@ using System.Data;
 
 using TickerPlant_UI;
 using FennoRel;
-using TickerPlant_GlobalSettings;
 using TickerPlant_Common;
 using TickerPlant_CCIL;
 using TickerPlant_FIMMDA;

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using TickerPlant_UI;
-using Global;
 using FennoRel;
 using TickerPlant_Common;
 
@@ -12,7 +11,6 @@ namespace DalvaRix
     public partial class CFrmDebtMoneyBenchMarkRates : frmUIBaseAsync
     {
         #region DELEGATES
-        delegate void GetFIMMDASpreadChartTitle(string f_strInstrType, ref string f_strFuncName);
        
         #endregion
 

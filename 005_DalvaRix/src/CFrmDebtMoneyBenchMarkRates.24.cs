@@ -18,8 +18,6 @@ namespace DalvaRix
     {
         #region [ Member Declaration ]
 
-        // Delegate For Passing Events for Charting //
-        public delegate void GetFIMMDASpreadChartTitle(string strInstrumentID, ref string strTitle);
 
         #endregion
 

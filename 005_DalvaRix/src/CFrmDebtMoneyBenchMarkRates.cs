@@ -383,17 +383,6 @@ namespace DalvaRix
 
 		#region Delegate
 
-		/// <summary>
-		/// Supplies the chart title, default file name, footer and row count for the given window,
-		/// period and currency. All of these are out values, so a handler must assign every one of
-		/// them.
-		/// </summary>
-		public delegate void GetChartTitle(string p_strForName,string p_strPeriod,string p_strCurrency,out string p_strChartTitle, out string p_strDefFileName, out string p_strFooterText, out int p_nNoOfRows);
-		/// <summary>
-		/// Like GetChartTitle, but the handler also renders the spread chart image. It receives the
-		/// target width, height and a font-size factor, and must assign all four out values.
-		/// </summary>
-		public delegate void GetFIMMDASpreadChartTitle(string p_strForName, string p_strPeriod, string p_strCurrency, int p_nWidth, int p_nHeight, float p_nFormSizeFactor, out Image p_objChartImage, out string p_strDefFileName, out string p_strTitle, out string p_strFooterText);
 
 		#endregion
 	}

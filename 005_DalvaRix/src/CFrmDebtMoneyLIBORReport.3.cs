@@ -3,11 +3,9 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using TickerPlant_UI;
-using TickerPlant_UI.GridDataNotification;
 using FennoRel;
 using TickerPlant_Global;
 
-using TickerPlant_CommonDataAccessLayer;
 
 namespace DalvaRix
 {

@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using FennoRel;
 using TickerPlant_Common;
-using TickerPlant_Log_Base;
 
 namespace DalvaRix
 {

@@ -165,7 +165,7 @@ namespace DalvaRix
                                         if (m_dgvGridView.Columns[l_nColIndex].Name == enumLiborBenchMarkColumn.MidRate.ToString())
                                         {
                                             l_strKey = Convert.ToString(m_dgvGridView.Rows[l_nRowIndex].Cells["Key"].Value);
-                                            if (k != null)
+                                            if (m_dgvGridView.Rows[l_nRowIndex].Cells["sTenor"].Value != null)
                                                 l_strWindowTitle = l_strSubMenu1 + " " + m_dgvGridView.Rows[l_nRowIndex].Cells["sTenor"].Value;
                                         }
                                         else if (m_dgvGridView.Columns[l_nColIndex].Name == "25D RR")
@@ -175,13 +175,13 @@ namespace DalvaRix
                                             // tenor "1M" becomes "…|INRRR1M.FBIL". The key needs
                                             // at least one '|', or Remove(-1) throws.
                                             l_strKey = l_strKey.Remove(l_strKey.LastIndexOf('|')) + "|INRRR" + m_dgvGridView.Rows[l_nRowIndex].Cells["sTenor"].Value + ".FBIL";
-                                            if (k != null)
+                                            if (m_dgvGridView.Rows[l_nRowIndex].Cells["sTenor"].Value != null)
                                                 l_strWindowTitle = l_strSubMenu1 + " " + m_dgvGridView.Rows[l_nRowIndex].Cells["sTenor"].Value;
                                         }
                                         else if (m_dgvGridView.Columns[l_nColIndex].Name == "25D STR")
                                         {
                                             l_strKey = l_strKey.Remove(l_strKey.LastIndexOf('|')) + "|INRB" + m_dgvGridView.Rows[l_nRowIndex].Cells["sTenor"].Value + ".FBIL";
-                                            if (k != null)
+                                            if (m_dgvGridView.Rows[l_nRowIndex].Cells["sTenor"].Value != null)
                                                 l_strWindowTitle = l_strSubMenu1 + " " + m_dgvGridView.Rows[l_nRowIndex].Cells["sTenor"].Value;
                                         }
                                     }

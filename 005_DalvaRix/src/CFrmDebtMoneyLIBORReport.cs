@@ -28,10 +28,8 @@ namespace DalvaRix
         bool  m_bisFIMMDAReq = false;
         bool m_bIsShowBenchmark = false;
         Point m_objPoint;
-        public delegate void GetChartTitle(CFrmUIChart f_objCFrmChart, out string f_strChartTitle);
         public event GetChartTitle	m_EventGetChartTitle;
 
-        public delegate void GetFIMMDASpreadChartTitle(CFrmUIChart f_objCFrmFIMMDASpreadChart, out string f_strChartTitle);
         public event GetFIMMDASpreadChartTitle m_EventGetFIMMDASpreadChartTitle;
         DataView m_objDataView = new DataView();
         bool m_bIsNewRequest = false;

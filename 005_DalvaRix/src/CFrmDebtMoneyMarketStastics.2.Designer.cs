@@ -334,7 +334,7 @@ namespace DalvaRix
 										strSymbolForChart=m_objDataSet.Tables[0].Rows[nRow]["InstrumentDescription"].ToString();
 										m_objDataSet.Tables[0].Rows[nRow]["SymbolForChart"] =strSymbolForChart.Trim() ;
 									}
-									if(-1==TickerPlant_NSE.CNSEWDMTouchlineDetail.CreateKey (nExchangeSegment,nInstrumentType,nInstrumentCode,System.Text.Encoding.ASCII.GetBytes (strSymbol),out strKey))
+									if(-1==TickerPlant_NSE.CNSEWDMTouchlineDetail.CreateKey (nExchangeSegment,nInstrumentType,nInstrumentCode,System.Text.Encoding.ASCII.GetBytes (strSymbol),ref strKey))
 									{
 										return;
 									}

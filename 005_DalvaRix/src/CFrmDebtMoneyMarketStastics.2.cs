@@ -113,11 +113,6 @@ namespace DalvaRix
         /// </summary>
         public string m_strFormName = "CFrmDebtMoneyMarketStastics";
         /// <summary>
-        /// Delegate to open the corporate bond detail window
-        /// </summary>
-        /// <param name="junk"></param>
-        public delegate void OpenCorporateBondDetail(string junk, DataSet f_objSectorList, DataSet f_objIssuerType);
-        /// <summary>
         /// event handler to open the corporate bond detail window
         /// </summary>
         public event OpenCorporateBondDetail m_EventCorporateBondDetail;

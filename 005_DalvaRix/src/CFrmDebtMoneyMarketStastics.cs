@@ -88,22 +88,5 @@ namespace DalvaRix
         /// Only the delegate type's name is known from here; this field holds one instance of it.
         /// </summary>
         private CFrmDebtMoneyMarketStastics.OpenCorporateBondDetail j;
-
-        /// <summary>
-        /// Standard designer dispose pattern: managed components are released only when called from
-        /// Dispose, not from the finalizer.
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            // The null check covers a form whose designer never created any components, which
-            // would otherwise throw here.
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            // Base disposal must run last and on both paths so the window handle and any base
-            // resources are still released.
-            base.Dispose(disposing);
-        }
     }
 }

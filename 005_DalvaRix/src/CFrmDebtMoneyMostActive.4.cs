@@ -6,13 +6,9 @@ using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using Microsoft.Win32;
 using TickerPlant_UI;
-using TickerPlant_UIGlobal;
-using TickerPlant_WebPublisher;
-using TickerPlant_MsgPackets;
 using TickerPlant_Global;
 using FennoRel;
 using TickerPlant_Common;
-using ControlExtender;
 
 namespace DalvaRix
 {

@@ -6,7 +6,6 @@ using TickerPlant_UI;
 
 //Terminal Namespace, Contains structures for Market Watch
 using FennoRel;
-using TickerPlant_GlobalMarketData;
 
 //Common Name Space, will common classes like Error Log
 using TickerPlant_Common;

@@ -10,10 +10,6 @@ namespace DalvaRix
 	public partial class CFrmDebtMoneyMostActive : TickerPlant_UI.frmUIBaseAsync
 	{
 		/// <summary>
-		/// strIsin is passed by reference so a handler can return an ISIN to the caller.
-		/// </summary>
-		public delegate void OpenCorporateBondDetail(string strSeriesStatus, string strTicker, int nSegmentID, string strBoardLotQty, string strSeries, string strSecDesc, string strExpiryDate, string strPriceQuote, string strBookType, double nCurrentPrice, ref string strIsin);
-		/// <summary>
 		/// The add and remove accessors are synchronized so handlers can be attached or detached
 		/// from other threads without losing an update to the backing delegate.
 		/// </summary>
@@ -31,11 +27,6 @@ namespace DalvaRix
 			}
 		}
 
-		/// <summary>
-		/// The title is returned through f_strTitle. The short return value is the handler's
-		/// status.
-		/// </summary>
-		public delegate short GetFIMMDAChartTitle(short f_nCurrency, string f_strInstrumentInfo, string f_strMaturityDate, string f_strSymbol, string f_strFormName, short f_nSegment, string f_strSeries, string f_strExchange, ref string f_strTitle);
 		public event GetFIMMDAChartTitle m_EventFIMMDAGetChartTitle
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]

@@ -23,7 +23,7 @@ using System.Text;
 
 namespace DalvaRix
 {
-    public class CFrmDebtMoneyRBIReport : TickerPlant_UI.frmUIBase
+    public partial class CFrmDebtMoneyRBIReport : TickerPlant_UI.frmUIBase
     {
         #region Constructor
 
@@ -2140,7 +2140,7 @@ namespace DalvaRix
                             m_dgvGridView.Rows[e.RowIndex].Cells["DownloadReport"].Style.Font = new Font(m_objVisualSettingWorkSpace.m_strFontName, m_objVisualSettingWorkSpace.m_nFontSize, FontStyle.Underline);
                         }
                         else
-                            if (m_strFontName != "" && m_nFontSizePainting > 0)
+                            if (m_strFontNamePainting != "" && m_nFontSizePainting > 0)
                         {
                             m_dgvGridView.Rows[e.RowIndex].Cells["DownloadReport"].Style.Font = new Font(m_strFontNamePainting, m_nFontSizePainting, FontStyle.Underline);
                         }

@@ -21,7 +21,7 @@ using TickerPlant_FIMMDA;
 
 namespace DalvaRix
 {
-    public class CFrmDebtMoneyTopLosers : frmUIBaseAsync
+    public partial class CFrmDebtMoneyTopLosers : frmUIBaseAsync
     {
         #region GUI Variable
         private System.ComponentModel.IContainer components = null;

@@ -562,7 +562,7 @@ namespace DalvaRix
                 }
 
 
-                l_nInstrumentType = (int)NSE.Constants.InstrumentType.EQUITY;
+                l_nInstrumentType = (int)ENUM_NSE_INSTRUMENTTYPE.EQUITY;
 
                 m_stRequestStructure = new tagInfoFeedRequestStructure();
                 m_stRequestStructure.l_btUserId = null;

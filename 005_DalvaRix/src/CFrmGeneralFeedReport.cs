@@ -16,7 +16,7 @@ using TickerPlant_FIMMDA;
 
 namespace DalvaRix
 {
-    public class CFrmGeneralFeedReport : frmUIBaseAsync
+    public partial class CFrmGeneralFeedReport : frmUIBaseAsync
     {
         #region " Form Variables"
 
@@ -1152,7 +1152,7 @@ namespace DalvaRix
             }
             catch (Exception Ex)
             {
-                CErrorLog.WriteLog(m_strFontName, "FillSectorComboBox()", Ex.Message, 1);
+                CErrorLog.WriteLog(m_strFormName, "FillSectorComboBox()", Ex.Message, 1);
                 return -1;
             }
             return 0;
@@ -1234,7 +1234,7 @@ namespace DalvaRix
             }
             catch (Exception Ex)
             {
-                CErrorLog.WriteLog(m_strFontName, "FillInstrumentNameComboBox()", Ex.Message, 1);
+                CErrorLog.WriteLog(m_strFormName, "FillInstrumentNameComboBox()", Ex.Message, 1);
                 return -1;
             }
             return 0;
@@ -1338,7 +1338,7 @@ namespace DalvaRix
             {
                 if (m_objDataSetInstrumentType != null)
                 {
-                    lock (((System.Collections.ICollection)(m_objDataSetInstrumentType)).SyncRoot)
+                    lock (m_objDataSetInstrumentType)
                     {
                         RaiseBaseEvent(this, m_stRequestStructure, ref m_objDataSetInstrumentType);
                     }
@@ -1348,7 +1348,7 @@ namespace DalvaRix
             {
                 if (m_objDataSetDetails != null)
                 {
-                    lock (((System.Collections.ICollection)(m_objDataSetDetails)).SyncRoot)
+                    lock (m_objDataSetDetails)
                     {
                         RaiseBaseEvent(this, m_stRequestStructure, ref m_objDataSetDetails);
                     }
@@ -1358,7 +1358,7 @@ namespace DalvaRix
             {
                 if (m_objDataSet != null)
                 {
-                    lock (((System.Collections.ICollection)(m_objDataSet)).SyncRoot)
+                    lock (m_objDataSet)
                     {
                         try
                         {
@@ -1468,7 +1468,7 @@ namespace DalvaRix
                     m_bIsCellDoubleClick = false;
                     if (m_objDataSetDetails != null)
                     {
-                        lock (((System.Collections.ICollection)(m_objDataSetDetails)).SyncRoot)
+                        lock (m_objDataSetDetails)
                         {
                             CFrmGeneralFeedReportDetail objCFrmGeneralFeedReportDetail = new CFrmGeneralFeedReportDetail(m_strDescription, m_strSymbol, m_strInstrumentname , m_TPInstrumentTypeCombo.Text.ToString(), m_objDataSetDetails);
                             objCFrmGeneralFeedReportDetail.m_objEventProcessRequest += l_ObjGeneralFeedReportDetail_m_objEventProcessRequest;
@@ -1482,7 +1482,7 @@ namespace DalvaRix
                 {
                     if (m_objDataSet != null)
                     {
-                        lock (((System.Collections.ICollection)(m_objDataSet)).SyncRoot)
+                        lock (m_objDataSet)
                         {
                             if (m_objDataSet.Tables.Count > 0)
                             {
@@ -2146,7 +2146,7 @@ namespace DalvaRix
                 string l_strTextToDisplay = "";
                 int l_nSegmentno, l_nInstrumentTYpe = 0;
 
-                lock ((((System.Collections.ICollection)(m_objDataSet)).SyncRoot))
+                lock (m_objDataSet)
                 {
                     m_objArrayKeyCollection.Clear();
 

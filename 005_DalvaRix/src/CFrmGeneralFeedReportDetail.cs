@@ -18,7 +18,7 @@ namespace DalvaRix
     /// <summary>
     /// Class for CFrmGeneralFeedReport-CFrmGeneralFeedReportDetail
     /// </summary>
-    public class CFrmGeneralFeedReportDetail : frmUIBaseAsync
+    public partial class CFrmGeneralFeedReportDetail : frmUIBaseAsync
     {
         
         public string m_strTitle = "Market Report-Details";

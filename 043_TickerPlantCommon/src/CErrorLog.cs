@@ -33,6 +33,11 @@ namespace TickerPlant_Common
 		public const short LOG_LEVEL_ERROR = 3;
 
 		/// <summary>
+		/// Log flag of the strategy builder's (029) condition checks: 47, the flag its other catches hand.
+		/// </summary>
+		public enum EnumExceptionCode : short { UnManagedException = 47 }
+
+		/// <summary>
 		/// One shared lock object for all threads, so WriteLog and WriteSuccessLog never write to a
 		/// file at the same time.
 		/// </summary>

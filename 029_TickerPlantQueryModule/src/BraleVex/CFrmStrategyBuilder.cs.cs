@@ -2,8 +2,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using TickerPlant_UI;
 using FennoRel;
-using FennoRel.Querying;
-using CommonUtilites;
 
 namespace TickerPlant_QueryModule
 {

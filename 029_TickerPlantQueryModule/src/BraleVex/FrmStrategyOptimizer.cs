@@ -27,42 +27,75 @@ namespace TickerPlant_QueryModule
 
         #region EVENTS
 
+        // delegate m_DelProcessStrategyOptimizerOnDragDrop: declared once, in TickerPlant_QueryModule/frmStrategyOptimizer.9.cs (the form 046 fits); this piece repeated it in another form
+#if OPTIMIZER_DELEGATES_REPEATED
         public delegate void m_DelProcessStrategyOptimizerOnDragDrop(DragEventArgs e, TickerDrapDropClass f_objTickerDrapDropClass);
+#endif
         public event m_DelProcessStrategyOptimizerOnDragDrop m_EvntProcessStrategyOptimizerOnDragDrop;
 
         //Event for opening tick watch for a key
+        // delegate DelegateOpenExcelTickWatch: declared once, in TickerPlant_QueryModule/frmStrategyOptimizer.9.cs (the form 046 fits); this piece repeated it in another form
+#if OPTIMIZER_DELEGATES_REPEATED
         public delegate void DelegateOpenExcelTickWatch(string strKey);
+#endif
         public event DelegateOpenExcelTickWatch m_objDelegateOpenExcelTickWatch;
 
         //Event for seding backcast request
+        // delegate SendEventBCastRequest: declared once, in TickerPlant_QueryModule/frmStrategyOptimizer.9.cs (the form 046 fits); this piece repeated it in another form
+#if OPTIMIZER_DELEGATES_REPEATED
         public delegate void SendEventBCastRequest(object f_objRequestStructure, FormType f_enumFormType);
+#endif
         public event SendEventBCastRequest SendEventBCastRequestEvnt;
 
         // Event for seding delete backcast request
+        // delegate SendEventDelBCastRequest: declared once, in TickerPlant_QueryModule/frmStrategyOptimizer.9.cs (the form 046 fits); this piece repeated it in another form
+#if OPTIMIZER_DELEGATES_REPEATED
         public delegate void SendEventDelBCastRequest(string f_strKeyID, int formType);
+#endif
         public event SendEventDelBCastRequest SendEventDelBCastRequestEvnt;
 
         //Event for gettting symbol detail on key
+        // delegate GetSymbolDetailFromKey: declared once, in TickerPlant_QueryModule/frmStrategyOptimizer.9.cs (the form 046 fits); this piece repeated it in another form
+#if OPTIMIZER_DELEGATES_REPEATED
         public delegate void GetSymbolDetailFromKey(string key, out DataSet f_objDs);
+#endif
         public event GetSymbolDetailFromKey GetEventSymbolDetailFromKey;
 
         //Event for gettting symbol details from BLL
+        // delegate GetEventBCastRequest: declared once, in TickerPlant_QueryModule/frmStrategyOptimizer.9.cs (the form 046 fits); this piece repeated it in another form
+#if OPTIMIZER_DELEGATES_REPEATED
         public delegate void GetEventBCastRequest(string f_strKeyID, int nRecordCount, TickerPlant_Common.CUpdateInfo f_objUpdateInfo, int nEndDate, int nFromTime, int nToTime, int nDayType, FormType f_enumFormType, int nDataPrecision);
+#endif
         public event GetEventBCastRequest GetEventBCastRequestEvnt;
 
+        // delegate m_objGetExpiryDates: declared once, in TickerPlant_QueryModule/frmStrategyOptimizer.9.cs (the form 046 fits); this piece repeated it in another form
+#if OPTIMIZER_DELEGATES_REPEATED
         public delegate Dictionary<string, DateTime> m_objGetExpiryDates(string f_strSymbolAndInstrumentType);
+#endif
         public event m_objGetExpiryDates m_objEventGetExpiryDates;
 
+        // delegate m_objGetSortedExpiryDates: declared once, in TickerPlant_QueryModule/frmStrategyOptimizer.9.cs (the form 046 fits); this piece repeated it in another form
+#if OPTIMIZER_DELEGATES_REPEATED
         public delegate List<string> m_objGetSortedExpiryDates(string strInstType, string f_ddmmmyy, Boolean f_bIsWS);
+#endif
         public event m_objGetSortedExpiryDates m_objEventGetSortedExpiryDates;
 
+        // delegate m_objGetArrExpiryDates: declared once, in TickerPlant_QueryModule/frmStrategyOptimizer.9.cs (the form 046 fits); this piece repeated it in another form
+#if OPTIMIZER_DELEGATES_REPEATED
         public delegate string[] m_objGetArrExpiryDates(string f_strUnderlyingSymbol, string f_strinstrumentType);
+#endif
         public event m_objGetArrExpiryDates m_objEventGetArrExpiryDates;
 
+        // delegate m_objGetCSVString: declared once, in TickerPlant_QueryModule/frmStrategyOptimizer.9.cs (the form 046 fits); this piece repeated it in another form
+#if OPTIMIZER_DELEGATES_REPEATED
         public delegate string m_objGetCSVString(string f_Filepath, int nMsg);
+#endif
         public event m_objGetCSVString m_objEventGetCSVString;
 
+        // delegate m_objGetChartTitle: declared once, in TickerPlant_QueryModule/frmStrategyOptimizer.9.cs (the form 046 fits); this piece repeated it in another form
+#if OPTIMIZER_DELEGATES_REPEATED
         public delegate string m_objGetChartTitle(string f_Formulaname);
+#endif
         public event m_objGetChartTitle m_objEventGetChartTitle;
 
         public string m_strFileNameQueryIndicator = "";

@@ -17,8 +17,11 @@ namespace TickerPlant_QueryModule
         /// <summary>
         /// Delegates to link/unlink option
         /// </summary>
+        // m_DelLinked, m_DelUnlinked: declared once, in CFrmQueryModuleOutput.14.cs (the public Form form that 046's handlers fit); this piece repeated them
+#if QUERY_OUTPUT_DELEGATES_REPEATED
         private delegate void m_DelLinked(CFrmQueryModuleOutput du);
         private delegate void m_DelUnlinked(CFrmQueryModuleOutput du);
+#endif
 
         #region FirstPosition
         private void m_BtnFirstPosition_Click(object sender, System.EventArgs e)

@@ -1,7 +1,6 @@
 using System.Runtime.Remoting;
 using System.Security.Policy;
 using System.Windows.Forms;
-using TickerPlant;
 using TickerPlant_UI;
 using TickerPlant_BSE;
 using TickerPlant_NSE;

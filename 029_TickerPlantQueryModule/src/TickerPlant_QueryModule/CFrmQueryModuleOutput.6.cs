@@ -19,6 +19,9 @@ namespace TickerPlant_QueryModule
     ////TERMINAL QUERY MODULE COMPLETE OUTPUT CLASS
     public partial class CFrmQueryModuleOutput : frmUIBase
     {
+        // These constants and fields repeat those of CFrmQueryModuleOutput.cs (constants, controls, hashes) and CFrmQueryModuleOutput.3.cs
+        // (filters, applied strategies, folder path, which give them their first values): those copies are built, this one stays out.
+#if QUERY_OUTPUT_FIELDS_REPEATED
         #region constants for validation and settings
         /// <summary>
         /// Two-decimal zero. For the LTP filters it also counts as "no limit set", so a saved
@@ -90,6 +93,7 @@ namespace TickerPlant_QueryModule
         /// is missing does not advance the index, so its slot is reused by the next strategy.
         /// </summary>
         private DataSet[] m_objDataSetStrategy = null;
+#endif
         ////ASSIGN THE FREQUENCY BASED ON ITS CORRESPONDING VALUE
         public string GetFrequencyFromCondition(int f_nFrequencyValue)
         {

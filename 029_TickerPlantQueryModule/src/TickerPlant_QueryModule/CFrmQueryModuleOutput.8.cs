@@ -6,14 +6,18 @@
 
  namespace TickerPlant_QueryModule
  {
-    public class CFrmQueryModuleOutput: TickerPlant_UI.frmUIBase
+    public partial class CFrmQueryModuleOutput: TickerPlant_UI.frmUIBase
      {
+        // m_objPaintHash, m_objExpressionHash, m_objConditionHash, m_objKeyStratCondPosHash: declared once, in CFrmQueryModuleOutput.cs;
+        // m_strFormName: declared once, in CFrmQueryModuleOutput.3.cs (with its value); this piece repeated them
+#if QUERY_OUTPUT_HASHES_REPEATED
         private Hashtable m_objPaintHash;
         private Hashtable m_objExpressionHash;
         private Hashtable m_objConditionHash;
         private Hashtable m_objKeyStratCondPosHash;
 
         public string m_strFormName;
+#endif
 
         /// <summary>
         /// Text with a comma is read as four numbers in A, R, G, B order, e.g.

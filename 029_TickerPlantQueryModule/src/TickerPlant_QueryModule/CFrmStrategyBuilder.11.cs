@@ -355,13 +355,13 @@ namespace TickerPlant_QueryModule
                             m_TextBoxMovAvgNoOfBars.Text = m_DataSetConditionNames.Tables[sStudyType].Columns.Contains("NOOFBARS") ? m_DataSetConditionNames.Tables[sStudyType].Rows[0]["NOOFBARS"].ToString() : (1).ToString();
                             // Conditions saved without offsets show an offset of 0.
                             if (m_DataSetConditionNames.Tables[sStudyType].Columns.Contains("OFFSET1"))
-                                cTickerPlantTextBoxOffset1Value1.Text = m_DataSetConditionNames.Tables[sStudyType].Rows[0]["OFFSET1"].ToString();
+                                cLorvaDexTextBoxOffset1Value1.Text = m_DataSetConditionNames.Tables[sStudyType].Rows[0]["OFFSET1"].ToString();
                             else
-                                cTickerPlantTextBoxOffset1Value1.Text = (0).ToString();
+                                cLorvaDexTextBoxOffset1Value1.Text = (0).ToString();
                             if (m_DataSetConditionNames.Tables[sStudyType].Columns.Contains("OFFSET2"))
-                                cTickerPlantTextBoxOffsetValue2.Text = m_DataSetConditionNames.Tables[sStudyType].Rows[0]["OFFSET2"].ToString();
+                                cLorvaDexTextBoxOffsetValue2.Text = m_DataSetConditionNames.Tables[sStudyType].Rows[0]["OFFSET2"].ToString();
                             else
-                                cTickerPlantTextBoxOffsetValue2.Text = (0).ToString();
+                                cLorvaDexTextBoxOffsetValue2.Text = (0).ToString();
 
                             // HA is used directly as the apply-on combo index. Index 0 is the
                             // default for conditions saved without it. A value outside the combo's
@@ -925,9 +925,7 @@ namespace TickerPlant_QueryModule
                                     m_ComboBoxCMOConditions.SelectedItem = "CMO Above Moving Average by Z%";
                                     break;
                                 case (int)CQueryModuleConstants.CONDITIONTYPE.CMOXBELOWMOVAVGBYZPER:
-                                    // This CMO code selects combo text that starts with "RSI". If
-                                    // the CMO combo has no such item, SelectedItem is not changed.
-                                    m_ComboBoxCMOConditions.SelectedItem = "RSI Below Moving Average by Z%";
+                                    m_ComboBoxCMOConditions.SelectedItem = "CMO Below Moving Average by Z%";
                                     break;
                                 case (int)CQueryModuleConstants.CONDITIONTYPE.CMOXABOVEMOVAVGINOVERBOUGHTZONEBYZPER:
                                     m_ComboBoxCMOConditions.SelectedItem = "CMO Above Moving Average in OverBought Zone by Z%";

@@ -192,8 +192,8 @@ namespace TickerPlant_QueryModule
                 Point startPointBoxPercentZ2 = new Point(84, 131);
                 // These defaults are written before the null check. Clearing the selection
                 // therefore still resets both offsets to 0, period Y to 21, Z to 0 and bars to 1.
-                cTickerPlantTextBoxOffset1Value1.Text = 0.ToString();
-                cTickerPlantTextBoxOffsetValue2.Text = 0.ToString();
+                cLorvaDexTextBoxOffset1Value1.Text = 0.ToString();
+                cLorvaDexTextBoxOffsetValue2.Text = 0.ToString();
                 m_TextBoxMovAvgPeriodY.Text = 21.ToString();
                 m_TextBoxMovAvgPercentageZ.Text = 0.ToString();
                 m_TextBoxMovAvgNoOfBars.Text = 1.ToString();
@@ -232,10 +232,10 @@ namespace TickerPlant_QueryModule
                             // Offset2 sits in the right-hand column at the same place for every
                             // condition.
                             m_LabelOffset2.Location = new Point(333, 166);
-                            cTickerPlantTextBoxOffsetValue2.Location = new Point(384, 158);
+                            cLorvaDexTextBoxOffsetValue2.Location = new Point(384, 158);
                             // In cross cases Offset1 goes one row below number of bars, at 175
                             // (153 + 22).
-                            cTickerPlantTextBoxOffset1Value1.Location = new Point(84, 175);
+                            cLorvaDexTextBoxOffset1Value1.Location = new Point(84, 175);
                             m_LabelOffset1.Location = new Point(25, 180);
                             // Offsets are shown only when the apply-on combo is at index 0. Any
                             // other index hides all four offset controls, including −1 when
@@ -247,15 +247,15 @@ namespace TickerPlant_QueryModule
                                 m_LabelOffset2.Text = "Offset2";
                                 m_LabelOffset1.Visible = true;
                                 m_LabelOffset2.Visible = true;
-                                cTickerPlantTextBoxOffsetValue2.Visible = true;
-                                cTickerPlantTextBoxOffset1Value1.Visible = true;
+                                cLorvaDexTextBoxOffsetValue2.Visible = true;
+                                cLorvaDexTextBoxOffset1Value1.Visible = true;
                             }
                             else
                             {
                                 m_LabelOffset1.Visible = false;
                                 m_LabelOffset2.Visible = false;
-                                cTickerPlantTextBoxOffsetValue2.Visible = false;
-                                cTickerPlantTextBoxOffset1Value1.Visible = false;
+                                cLorvaDexTextBoxOffsetValue2.Visible = false;
+                                cLorvaDexTextBoxOffset1Value1.Visible = false;
                             }
                             break;
                         case "X Above Y by Z%":
@@ -289,25 +289,25 @@ namespace TickerPlant_QueryModule
                             m_LabelMovAvgNoOfBars.Location = startPointLabelPercentZ1;
                             m_TextBoxMovAvgNoOfBars.Location = startPointBoxPercentZ1;
                             m_LabelOffset2.Location = new Point(333, 166);
-                            cTickerPlantTextBoxOffsetValue2.Location = new Point(384, 158);
+                            cLorvaDexTextBoxOffsetValue2.Location = new Point(384, 158);
                             // Number of bars is hidden here, so Offset1 moves up into its slot at
                             // 153/157.
-                            cTickerPlantTextBoxOffset1Value1.Location = new Point(84, 153);
+                            cLorvaDexTextBoxOffset1Value1.Location = new Point(84, 153);
                             m_LabelOffset1.Location = new Point(24, 157);
                             if (m_ComboBoxMovAvgTrackerApplyOn.SelectedIndex == 0)
                             {
                                 m_LabelOffset2.Text = "Offset2";
                                 m_LabelOffset1.Visible = true;
                                 m_LabelOffset2.Visible = true;
-                                cTickerPlantTextBoxOffsetValue2.Visible = true;
-                                cTickerPlantTextBoxOffset1Value1.Visible = true;
+                                cLorvaDexTextBoxOffsetValue2.Visible = true;
+                                cLorvaDexTextBoxOffset1Value1.Visible = true;
                             }
                             else
                             {
                                 m_LabelOffset1.Visible = false;
                                 m_LabelOffset2.Visible = false;
-                                cTickerPlantTextBoxOffsetValue2.Visible = false;
-                                cTickerPlantTextBoxOffset1Value1.Visible = false;
+                                cLorvaDexTextBoxOffsetValue2.Visible = false;
+                                cLorvaDexTextBoxOffset1Value1.Visible = false;
                             }
                             break;
 
@@ -332,7 +332,7 @@ namespace TickerPlant_QueryModule
                             m_LabelMovAvgNoOfBars.Location = startPointLabelPercentZ2;
                             m_TextBoxMovAvgNoOfBars.Location = startPointBoxPercentZ2;
                             m_LabelOffset2.Location = new Point(333, 166);
-                            cTickerPlantTextBoxOffsetValue2.Location = new Point(384, 158);
+                            cLorvaDexTextBoxOffsetValue2.Location = new Point(384, 158);
                             // Offset1 is not moved in the OHLC cases; it is only hidden. A later
                             // switch back to an X condition places it again.
                             if (m_ComboBoxMovAvgTrackerApplyOn.SelectedIndex == 0)
@@ -341,16 +341,16 @@ namespace TickerPlant_QueryModule
                                 // visible label drops the "2".
                                 m_LabelOffset2.Text = "Offset";
                                 m_LabelOffset1.Visible = false;
-                                cTickerPlantTextBoxOffset1Value1.Visible = false;
+                                cLorvaDexTextBoxOffset1Value1.Visible = false;
                                 m_LabelOffset2.Visible = true;
-                                cTickerPlantTextBoxOffsetValue2.Visible = true;
+                                cLorvaDexTextBoxOffsetValue2.Visible = true;
                             }
                             else
                             {
                                 m_LabelOffset1.Visible = false;
                                 m_LabelOffset2.Visible = false;
-                                cTickerPlantTextBoxOffsetValue2.Visible = false;
-                                cTickerPlantTextBoxOffset1Value1.Visible = false;
+                                cLorvaDexTextBoxOffsetValue2.Visible = false;
+                                cLorvaDexTextBoxOffset1Value1.Visible = false;
                             }
                             break;
 
@@ -381,21 +381,21 @@ namespace TickerPlant_QueryModule
                             m_LabelMovAvgNoOfBars.Location = startPointLabelPercentZ2;
                             m_TextBoxMovAvgNoOfBars.Location = startPointBoxPercentZ2;
                             m_LabelOffset2.Location = new Point(333, 166);
-                            cTickerPlantTextBoxOffsetValue2.Location = new Point(384, 158);
+                            cLorvaDexTextBoxOffsetValue2.Location = new Point(384, 158);
                             if (m_ComboBoxMovAvgTrackerApplyOn.SelectedIndex == 0)
                             {
                                 m_LabelOffset2.Text = "Offset";
                                 m_LabelOffset1.Visible = false;
-                                cTickerPlantTextBoxOffset1Value1.Visible = false;
+                                cLorvaDexTextBoxOffset1Value1.Visible = false;
                                 m_LabelOffset2.Visible = true;
-                                cTickerPlantTextBoxOffsetValue2.Visible = true;
+                                cLorvaDexTextBoxOffsetValue2.Visible = true;
                             }
                             else
                             {
                                 m_LabelOffset1.Visible = false;
                                 m_LabelOffset2.Visible = false;
-                                cTickerPlantTextBoxOffsetValue2.Visible = false;
-                                cTickerPlantTextBoxOffset1Value1.Visible = false;
+                                cLorvaDexTextBoxOffsetValue2.Visible = false;
+                                cLorvaDexTextBoxOffset1Value1.Visible = false;
                             }
                             break;
                     }

@@ -454,6 +454,8 @@ namespace TickerPlant_QueryModule
         #region Declarations
         #region Ichimoku
         //Ichimoku Condition Controls
+        // The Ichimoku controls below repeat the designer fields of BraleVex/CFrmStrategyBuilder.cs: that copy is built, this one stays out.
+#if STRATEGY_BUILDER_ICHIMOKU_CONTROLS_REPEATED
         private Label m_LabelIchimokuPeriodX2;
         private CLorvaDexTextBoxNumeric m_TextBoxIchimokuPeriodX2;
         private Label m_LabelIchimokuPeriodY1;
@@ -481,6 +483,7 @@ namespace TickerPlant_QueryModule
         private ComboBox m_ComboBoxReportIchimokuX;
         private Label m_LabelReportIchimokuPeriodX;
         private ComboBox m_ComboBoxReportIchimokuConditions;
+#endif
         #endregion
         #endregion        
     }

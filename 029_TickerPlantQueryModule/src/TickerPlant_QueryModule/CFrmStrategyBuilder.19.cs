@@ -10,6 +10,8 @@ namespace TickerPlant_QueryModule
     public partial class CFrmStrategyBuilder : frmUIBase
     {
 
+        // The Stochastic, TRIX and Keltner controls below repeat the designer fields of BraleVex/CFrmStrategyBuilder.cs: that copy is built, this one stays out.
+#if STRATEGY_BUILDER_STOCHASTIC_TRIX_KELTNER_CONTROLS_REPEATED
         private CLorvaDexTextBoxNumeric m_TextBoxStochasticOverSoldZone;
         private CLorvaDexTextBoxNumeric m_TextBoxStochasticOverBoughtZone;
         private Label m_LabelStochasticOBOSZone;
@@ -34,6 +36,7 @@ namespace TickerPlant_QueryModule
         private CLorvaDexTextBoxNumeric m_TextBoxTRIXNoOfBars;
         private CLorvaDexTextBoxNumeric m_TextBoxKeltnerNoOfBars;
         private Label m_LabelKeltnerNoOfBars;
+#endif
 
         private void m_ComboBoxTRIXConditions_SelectedValueChanged(object sender, EventArgs e)
         {

@@ -776,8 +776,8 @@ namespace TickerPlant_QueryModule
                 m_ComboBoxWilliamsDataFreq.SelectedIndex = 0;
                 m_ComboBoxWilliamsMovAvg.SelectedIndex = 0;
                 //Current Candle
-                this.cTickerPlantTextBoxOffset1Value1.Text = 0.ToString();
-                this.cTickerPlantTextBoxOffsetValue2.Text = 0.ToString();
+                this.cLorvaDexTextBoxOffset1Value1.Text = 0.ToString();
+                this.cLorvaDexTextBoxOffsetValue2.Text = 0.ToString();
                 //Pivot Point
                 m_ComboBoxPivotPointFieldType.SelectedIndex = 3;
                 m_ComboBoxPivotPointFormulaType.SelectedIndex = 0;

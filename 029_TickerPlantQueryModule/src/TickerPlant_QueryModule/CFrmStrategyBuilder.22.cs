@@ -204,9 +204,9 @@ namespace TickerPlant_QueryModule
                             }
                             // Offset1 must be between 0 and 20. With the minimum set to 0, this
                             // check accepts a zero offset.
-                            if (!ValidateTextBoxDataDouble(cTickerPlantTextBoxOffset1Value1.Text, "Offset1 cannot be Blank.", true, 20f, "Maximum Offset1 Period Allowed is 20", true, 0f, "Offset1 Period  cannot be zero.", false, ""))
+                            if (!ValidateTextBoxDataDouble(cLorvaDexTextBoxOffset1Value1.Text, "Offset1 cannot be Blank.", true, 20f, "Maximum Offset1 Period Allowed is 20", true, 0f, "Offset1 Period  cannot be zero.", false, ""))
                             {
-                                cTickerPlantTextBoxOffset1Value1.Focus();
+                                cLorvaDexTextBoxOffset1Value1.Focus();
                                 return false;
                             }
                             // Both branches check the same field with the same 0 to 20 range. They
@@ -214,17 +214,17 @@ namespace TickerPlant_QueryModule
                             // currently shown for the second offset.
                             if (OffsetLabels != "Offset")
                             {
-                                if (!ValidateTextBoxDataDouble(cTickerPlantTextBoxOffsetValue2.Text, "Offset2 cannot be Blank.", true, 20f, "Maximum Offset2 Period Allowed is 20", true, 0f, "Offset2 Period  cannot be zero.", false, ""))
+                                if (!ValidateTextBoxDataDouble(cLorvaDexTextBoxOffsetValue2.Text, "Offset2 cannot be Blank.", true, 20f, "Maximum Offset2 Period Allowed is 20", true, 0f, "Offset2 Period  cannot be zero.", false, ""))
                                 {
-                                    cTickerPlantTextBoxOffsetValue2.Focus();
+                                    cLorvaDexTextBoxOffsetValue2.Focus();
                                     return false;
                                 }
                             }
                             else if (OffsetLabels == "Offset")
                             {
-                                if (!ValidateTextBoxDataDouble(cTickerPlantTextBoxOffsetValue2.Text, "offset cannot be blank.", true, 20f, "Maximum Offset Period Allowed is 20", true, 0f, "Offset Period  cannot be zero.", false, ""))
+                                if (!ValidateTextBoxDataDouble(cLorvaDexTextBoxOffsetValue2.Text, "offset cannot be blank.", true, 20f, "Maximum Offset Period Allowed is 20", true, 0f, "Offset Period  cannot be zero.", false, ""))
                                 {
-                                    cTickerPlantTextBoxOffsetValue2.Focus();
+                                    cLorvaDexTextBoxOffsetValue2.Focus();
                                     return false;
                                 }
                             }

@@ -411,15 +411,15 @@ namespace TickerPlant_QueryModule
             {
                 this.m_LabelOffset1.Visible = true;
                 this.m_LabelOffset2.Visible = true;
-                this.cTickerPlantTextBoxOffsetValue2.Visible = true;
-                this.cTickerPlantTextBoxOffset1Value1.Visible = true;
+                this.cLorvaDexTextBoxOffsetValue2.Visible = true;
+                this.cLorvaDexTextBoxOffset1Value1.Visible = true;
             }
             else
             {
                 this.m_LabelOffset1.Visible = false;
                 this.m_LabelOffset2.Visible = false;
-                this.cTickerPlantTextBoxOffsetValue2.Visible = false;
-                this.cTickerPlantTextBoxOffset1Value1.Visible = false;
+                this.cLorvaDexTextBoxOffsetValue2.Visible = false;
+                this.cLorvaDexTextBoxOffset1Value1.Visible = false;
             }
         }
     }

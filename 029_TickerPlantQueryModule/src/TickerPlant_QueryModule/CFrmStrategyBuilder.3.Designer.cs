@@ -778,8 +778,8 @@ namespace TickerPlant_QueryModule
 						| System.Windows.Forms.AnchorStyles.Left) 
 						| System.Windows.Forms.AnchorStyles.Right)));
 			this.m_PanelMovAvg.Controls.Add(this.m_LabelOffset2);
-			this.m_PanelMovAvg.Controls.Add(this.cTickerPlantTextBoxOffsetValue2);
-			this.m_PanelMovAvg.Controls.Add(this.cTickerPlantTextBoxOffset1Value1);
+			this.m_PanelMovAvg.Controls.Add(this.cLorvaDexTextBoxOffsetValue2);
+			this.m_PanelMovAvg.Controls.Add(this.cLorvaDexTextBoxOffset1Value1);
 			this.m_PanelMovAvg.Controls.Add(this.m_LabelOffset1);
 			this.m_PanelMovAvg.Controls.Add(this.m_LabelApplyOnMovAvgTracker);
 			this.m_PanelMovAvg.Controls.Add(this.m_ComboBoxMovAvgTrackerApplyOn);
@@ -819,25 +819,25 @@ namespace TickerPlant_QueryModule
 			this.m_LabelOffset2.Size = new System.Drawing.Size(0, 13);
 			this.m_LabelOffset2.TabIndex = 65;
 			// 
-			// cTickerPlantTextBoxOffsetValue2
+			// cLorvaDexTextBoxOffsetValue2
 			// 
-			this.cTickerPlantTextBoxOffsetValue2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.cTickerPlantTextBoxOffsetValue2.Font = new System.Drawing.Font("Tahoma", 8.25F);
-			this.cTickerPlantTextBoxOffsetValue2.Location = new System.Drawing.Point(384, 158);
-			this.cTickerPlantTextBoxOffsetValue2.MaxLength = 2;
-			this.cTickerPlantTextBoxOffsetValue2.Name = "cTickerPlantTextBoxOffsetValue2";
-			this.cTickerPlantTextBoxOffsetValue2.Size = new System.Drawing.Size(59, 21);
-			this.cTickerPlantTextBoxOffsetValue2.TabIndex = 64;
+			this.cLorvaDexTextBoxOffsetValue2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.cLorvaDexTextBoxOffsetValue2.Font = new System.Drawing.Font("Tahoma", 8.25F);
+			this.cLorvaDexTextBoxOffsetValue2.Location = new System.Drawing.Point(384, 158);
+			this.cLorvaDexTextBoxOffsetValue2.MaxLength = 2;
+			this.cLorvaDexTextBoxOffsetValue2.Name = "cLorvaDexTextBoxOffsetValue2";
+			this.cLorvaDexTextBoxOffsetValue2.Size = new System.Drawing.Size(59, 21);
+			this.cLorvaDexTextBoxOffsetValue2.TabIndex = 64;
 			// 
-			// cTickerPlantTextBoxOffset1Value1
+			// cLorvaDexTextBoxOffset1Value1
 			// 
-			this.cTickerPlantTextBoxOffset1Value1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.cTickerPlantTextBoxOffset1Value1.Font = new System.Drawing.Font("Tahoma", 8.25F);
-			this.cTickerPlantTextBoxOffset1Value1.Location = new System.Drawing.Point(84, 175);
-			this.cTickerPlantTextBoxOffset1Value1.MaxLength = 2;
-			this.cTickerPlantTextBoxOffset1Value1.Name = "cTickerPlantTextBoxOffset1Value1";
-			this.cTickerPlantTextBoxOffset1Value1.Size = new System.Drawing.Size(59, 21);
-			this.cTickerPlantTextBoxOffset1Value1.TabIndex = 63;
+			this.cLorvaDexTextBoxOffset1Value1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.cLorvaDexTextBoxOffset1Value1.Font = new System.Drawing.Font("Tahoma", 8.25F);
+			this.cLorvaDexTextBoxOffset1Value1.Location = new System.Drawing.Point(84, 175);
+			this.cLorvaDexTextBoxOffset1Value1.MaxLength = 2;
+			this.cLorvaDexTextBoxOffset1Value1.Name = "cLorvaDexTextBoxOffset1Value1";
+			this.cLorvaDexTextBoxOffset1Value1.Size = new System.Drawing.Size(59, 21);
+			this.cLorvaDexTextBoxOffset1Value1.TabIndex = 63;
 			// 
 			// m_LabelOffset1
 			// 

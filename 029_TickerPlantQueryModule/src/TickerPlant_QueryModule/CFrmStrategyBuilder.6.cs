@@ -584,7 +584,7 @@ namespace TickerPlant_QueryModule
             this.m_PanelReportWPC.Controls.Add(this.m_TextBoxReportWPCValue);
             this.m_PanelReportWPC.Controls.Add(this.m_TextBoxReportWPCOBZone);
             this.m_PanelReportWPC.Controls.Add(this.m_TextBoxReportWPCOverSoldZone);
-            this.m_PanelReportWPC.Controls.Add(this.cTickerPlantTextBoxStrikePrice3);
+            this.m_PanelReportWPC.Controls.Add(this.cLorvaDexTextBoxStrikePrice3);
             this.m_PanelReportWPC.Controls.Add(this.m_LabelReportWPCOBOSZone);
             this.m_PanelReportWPC.Controls.Add(this.m_ComboBoxReportWPCMovAvg);
             this.m_PanelReportWPC.Controls.Add(this.m_LabelReportWPCMovAvg);
@@ -633,15 +633,15 @@ namespace TickerPlant_QueryModule
             this.m_TextBoxReportWPCOverSoldZone.Size = new System.Drawing.Size(59, 21);
             this.m_TextBoxReportWPCOverSoldZone.TabIndex = 5;
             // 
-            // cTickerPlantTextBoxStrikePrice3
+            // cLorvaDexTextBoxStrikePrice3
             // 
-            this.cTickerPlantTextBoxStrikePrice3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.cTickerPlantTextBoxStrikePrice3.Font = new System.Drawing.Font("Tahoma", 8.25F);
-            this.cTickerPlantTextBoxStrikePrice3.Location = new System.Drawing.Point(84, 86);
-            this.cTickerPlantTextBoxStrikePrice3.MaxLength = 4;
-            this.cTickerPlantTextBoxStrikePrice3.Name = "cTickerPlantTextBoxStrikePrice3";
-            this.cTickerPlantTextBoxStrikePrice3.Size = new System.Drawing.Size(59, 21);
-            this.cTickerPlantTextBoxStrikePrice3.TabIndex = 5;
+            this.cLorvaDexTextBoxStrikePrice3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.cLorvaDexTextBoxStrikePrice3.Font = new System.Drawing.Font("Tahoma", 8.25F);
+            this.cLorvaDexTextBoxStrikePrice3.Location = new System.Drawing.Point(84, 86);
+            this.cLorvaDexTextBoxStrikePrice3.MaxLength = 4;
+            this.cLorvaDexTextBoxStrikePrice3.Name = "cLorvaDexTextBoxStrikePrice3";
+            this.cLorvaDexTextBoxStrikePrice3.Size = new System.Drawing.Size(59, 21);
+            this.cLorvaDexTextBoxStrikePrice3.TabIndex = 5;
             // 
             // m_LabelReportWPCOBOSZone
             // 

@@ -9,17 +9,10 @@ using TickerPlant_MCX;
 using TickerPlant_MCX_SE;
 using TickerPlant_NCX;
 using TickerPlant_TPContributors;
-using TickerPlant_TPContributors.DbAccessLayer;
 using TickerPlant_BSE;
 using TickerPlant_NCDEX;
 using TickerPlant_Common;
-using TickerPlant_NSE.DbAccessLayer;
-using TickerPlant_MCX.DbAccessLayer;
-using TickerPlant_NCX.DbAccessLayer;
-using TickerPlant_BSE.DbAccessLayer;
-using TickerPlant_MCX_SE.DbAccessLayer;
 using TickerPlant_UI;
-using TickerPlant_NCDEX.DbAccessLayer;
 using System.Linq;
 
 namespace TickerPlant_QueryModule

@@ -189,8 +189,8 @@ namespace TickerPlant_QueryModule
             this.m_RBAlligatorRealTime = new System.Windows.Forms.RadioButton();
             this.m_PanelMovAvg = new System.Windows.Forms.Panel();
             this.m_LabelOffset2 = new System.Windows.Forms.Label();
-            this.cTickerPlantTextBoxOffsetValue2 = new FennoRel.CLorvaDexTextBoxNumeric();
-            this.cTickerPlantTextBoxOffset1Value1 = new FennoRel.CLorvaDexTextBoxNumeric();
+            this.cLorvaDexTextBoxOffsetValue2 = new FennoRel.CLorvaDexTextBoxNumeric();
+            this.cLorvaDexTextBoxOffset1Value1 = new FennoRel.CLorvaDexTextBoxNumeric();
             this.m_LabelOffset1 = new System.Windows.Forms.Label();
             this.m_LabelApplyOnMovAvgTracker = new System.Windows.Forms.Label();
             this.m_ComboBoxMovAvgTrackerApplyOn = new System.Windows.Forms.ComboBox();
@@ -751,7 +751,7 @@ namespace TickerPlant_QueryModule
             this.m_TextBoxReportWPCValue = new FennoRel.CTickerPlantTextBoxStrikePrice();
             this.m_TextBoxReportWPCOBZone = new FennoRel.CTickerPlantTextBoxStrikePrice();
             this.m_TextBoxReportWPCOverSoldZone = new FennoRel.CTickerPlantTextBoxStrikePrice();
-            this.cTickerPlantTextBoxStrikePrice3 = new FennoRel.CTickerPlantTextBoxStrikePrice();
+            this.cLorvaDexTextBoxStrikePrice3 = new FennoRel.CTickerPlantTextBoxStrikePrice();
             this.m_LabelReportWPCOBOSZone = new System.Windows.Forms.Label();
             this.m_ComboBoxReportWPCMovAvg = new System.Windows.Forms.ComboBox();
             this.m_LabelReportWPCMovAvg = new System.Windows.Forms.Label();

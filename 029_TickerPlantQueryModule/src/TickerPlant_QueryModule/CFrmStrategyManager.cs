@@ -18,7 +18,7 @@ namespace TickerPlant_QueryModule
 	/// 
 	/// Description: This class is used to maintain the strategy.
 	/// </summary>
-	public class CFrmStrategyManager : TickerPlant_UI.frmUIBase
+	public partial class CFrmStrategyManager : TickerPlant_UI.frmUIBase
 	{
 		
 		#region File/Class Scope Member Variables

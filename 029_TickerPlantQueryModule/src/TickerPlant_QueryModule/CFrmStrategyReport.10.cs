@@ -15,7 +15,6 @@ using TickerPlant_TPContributors;
 using TickerPlant_UI;
 using FennoRel;
 using Microsoft.Win32;
-using TickerPlant_QueryModule.Properties;
 
 namespace TickerPlant_QueryModule
 {

@@ -14,6 +14,9 @@ namespace TickerPlant_QueryModule
 {
     public partial class CFrmStrategyReport : frmUIBaseAsync
     {
+        // These fields and constants repeat those of CFrmStrategyReport.cs (controls, constants, data sets) and BraleVex/CFrmStrategyReport.cs
+        // (filters, flags, form name, the request pacing event): those copies are built, this one stays out.
+#if STRATEGY_REPORT_FIELDS_REPEATED
         private DataSet m_DataSetForTempRelations = null;
         private tagInfoFeedRequestStructure m_stRequestStructure;
         /// <summary>
@@ -112,6 +115,7 @@ namespace TickerPlant_QueryModule
         /// True when no Apply run is in progress; it guards against overlapping runs.
         /// </summary>
         private bool m_bIsProcessCompleted = true;
+#endif
         private void m_BtnApply_Click(object sender, EventArgs e)
         {
             try

@@ -7,9 +7,6 @@ using System.Windows.Forms;
 using System.Threading;
 
 using TickerPlant_Common;
-using TickerPlant_DataModuleInfo;
-using TickerPlant_FO;
-using TickerPlant_EQ;
 using TickerPlant_UI;
 using FennoRel;
 using TickerPlant_BSE;

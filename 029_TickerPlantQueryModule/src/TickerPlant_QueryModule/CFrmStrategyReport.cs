@@ -17,22 +17,37 @@ namespace TickerPlant_QueryModule
 
     public partial class CFrmStrategyReport : frmUIBaseAsync
     {
+        // delegate m_objGetGarnoTecNames: declared once, in CFrmStrategyReport.11.cs (the form 046's handlers fit); this piece repeated it in another form
+#if STRATEGY_REPORT_DELEGATES_REPEATED
         public delegate void m_objGetGarnoTecNames();
+#endif
         public event m_objGetGarnoTecNames m_eventGetGarnoTecNames;
 
+        // delegate m_objGetNSEIndexNames: declared once, in CFrmStrategyReport.11.cs (the form 046's handlers fit); this piece repeated it in another form
+#if STRATEGY_REPORT_DELEGATES_REPEATED
         public delegate void m_objGetNSEIndexNames();
+#endif
         public event m_objGetNSEIndexNames m_eventGetNSEIndexNames;
 
+        // delegate m_objGetMCXSEIndexNames: declared once, in CFrmStrategyReport.11.cs (the form 046's handlers fit); this piece repeated it in another form
+#if STRATEGY_REPORT_DELEGATES_REPEATED
         public delegate void m_objGetMCXSEIndexNames();
+#endif
         public event m_objGetMCXSEIndexNames m_eventGetMCXSEIndexNames;
 
         /// <summary>
         /// The flag tells user-defined portfolios apart from predefined ones with the same name.
         /// </summary>
+        // delegate ApplyPortfolioProfile: declared once, in CFrmStrategyReport.11.cs (the form 046's handlers fit); this piece repeated it in another form
+#if STRATEGY_REPORT_DELEGATES_REPEATED
         public delegate void ApplyPortfolioProfile(bool bUserDefined, string sPortfolioName);
+#endif
         public event ApplyPortfolioProfile m_eventApplyPorfolioProfile;
 
+        // delegate m_objQRGetNSESeriesFromFTCode: declared once, in CFrmStrategyReport.11.cs (the form 046's handlers fit); this piece repeated it in another form
+#if STRATEGY_REPORT_DELEGATES_REPEATED
         public delegate void m_objQRGetNSESeriesFromFTCode(String sFTCode);
+#endif
         public event m_objQRGetNSESeriesFromFTCode m_eventQRGetNSESeriesFromFTCode;
 
         /// <summary>
@@ -40,16 +55,28 @@ namespace TickerPlant_QueryModule
         /// parameters, the selected row and the indices form, so receivers can act on the selection
         /// without reading this form.
         /// </summary>
+        // delegate m_DelLinked: declared once, in CFrmStrategyReport.11.cs (the form 046's handlers fit); this piece repeated it in another form
+#if STRATEGY_REPORT_DELEGATES_REPEATED
         public delegate void m_DelLinked(String sScreenerName, String sParameters, int nScreenerReportTypeValue, int nSelectedRow, String sParameterName, CFrmMarketIndices frmIndices, bool bIsStrategy);
+#endif
         public event m_DelLinked m_eventLinked;
 
+        // delegate m_DelUnlinked: declared once, in CFrmStrategyReport.11.cs (the form 046's handlers fit); this piece repeated it in another form
+#if STRATEGY_REPORT_DELEGATES_REPEATED
         public delegate void m_DelUnlinked();
+#endif
         public event m_DelUnlinked m_eventUnlinked;
 
+        // delegate m_DelChartParameter: declared once, in CFrmStrategyReport.11.cs (the form 046's handlers fit); this piece repeated it in another form
+#if STRATEGY_REPORT_DELEGATES_REPEATED
         public delegate void m_DelChartParameter(String sChartDataFreq);
+#endif
         public event m_DelChartParameter m_eventChartParameter;
 
+        // delegate m_DelisStrategy: declared once, in CFrmStrategyReport.11.cs (the form 046's handlers fit); this piece repeated it in another form
+#if STRATEGY_REPORT_DELEGATES_REPEATED
         public delegate void m_DelisStrategy(bool _isStrategy);
+#endif
         public event m_DelisStrategy m_eventisStrategy;
 
         /// <summary>

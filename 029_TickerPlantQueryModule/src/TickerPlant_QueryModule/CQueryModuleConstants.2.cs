@@ -3,7 +3,7 @@ namespace TickerPlant_QueryModule
     /// <summary>
     /// Holds the positions and codes that both sides of an indicator query must agree on.
     /// </summary>
-    public class CQueryModuleConstants
+    public partial class CQueryModuleConstants
     {
 
         /// <summary>

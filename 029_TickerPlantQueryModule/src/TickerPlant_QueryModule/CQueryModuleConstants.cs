@@ -529,6 +529,8 @@ namespace TickerPlant_QueryModule
             QUERY_INDICATOR = 15,
             NO_OF_BARS = 16
         }
+        // enum InfoFeedQMRSIParamsPos: declared once, in CQueryModuleConstants.2.cs (the fuller one, with FIELD_TYPE, HIGH_VALUE and LOW_VALUE); this piece repeated it
+#if QM_RSI_PARAMS_REPEATED
         public enum InfoFeedQMRSIParamsPos
         {
             SEGMENT_ID = 0,
@@ -545,6 +547,7 @@ namespace TickerPlant_QueryModule
             QUERY_INDICATOR = 11,
             NO_OF_BARS = 12
         }
+#endif
 
         /// <summary>
         /// There is no NO_OF_BARS slot, so the list ends at QUERY_INDICATOR with 12 entries.

@@ -2,7 +2,6 @@ using System;
 using TickerPlant_Common;
 using System.Net.Sockets;
 using System.Windows.Forms;
-using TickerPlant_QueryModuleFilters;
 
 namespace TickerPlant_QueryModule
 {

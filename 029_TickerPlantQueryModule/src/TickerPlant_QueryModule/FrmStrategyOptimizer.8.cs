@@ -8,8 +8,11 @@ using FennoRel;
 
 namespace TickerPlant_QueryModule
 {
-    public class FrmStrategyOptimizer : TickerPlant_UI.frmUIBaseAsync
+    public partial class FrmStrategyOptimizer : TickerPlant_UI.frmUIBaseAsync
     {
+        // These constants and fields repeat those of FrmStrategyOptimizer.cs (the interval constants) and BraleVex/FrmStrategyOptimizer.cs
+        // (data set, segment, duration, the indicator factory, watch and candle, with their first values): those copies are built, this one stays out.
+#if OPTIMIZER_FIELDS_REPEATED
         private const int DEFAULT_NO_OF_RECORDS = 500;
         private DataSet m_objDataSet;
         private int m_nSegmentId;
@@ -24,6 +27,7 @@ namespace TickerPlant_QueryModule
         private Indicators.Factory m_objIndicatorFactory = null;
         private Stopwatch m_objWatch;
         private Indicators.CandleData m_objCandleData;
+#endif
 
         public void CreateCandlefromData()
         {

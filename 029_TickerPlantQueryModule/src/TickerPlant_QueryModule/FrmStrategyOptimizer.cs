@@ -6,30 +6,9 @@ using System.Windows.Forms;
 using TickerPlant_Common;
 using TickerPlant_MCX_SE;
 using TickerPlant_MCX;
-using TickerPlant_MCX_Currency;
-using TickerPlant_BSE_Equity;
-using TickerPlant_BSE_Futures;
-using TickerPlant_BSE_Index;
-using TickerPlant_BSE_OptionSeries;
-using TickerPlant_BSE_Options;
-using TickerPlant_BSE_Oth_Mkt_Wacth;
-using TickerPlant_BSE_Currency;
-using TickerPlant_BSE_ETF;
-using TickerPlant_NCSX.StockDetail;
-using TickerPlant_QueryModule.StrategyOptimizer;
 using TickerPlant_TPContributors;
 using TickerPlant_UI;
 using FennoRel;
-using TickerPlant_NSE_Currency;
-using TickerPlant_NSE_Equity;
-using TickerPlant_NSE_Futures;
-using TickerPlant_NSE_Index;
-using TickerPlant_NSE_IND_Futures;
-using TickerPlant_NSE_OptionSeries;
-using TickerPlant_NSE_Options;
-using TickerPlant_NCDX;
-using TickerPlant_BSE_DividendsBonus;
-using TickerPlant_BSE_Array;
 
 namespace TickerPlant_QueryModule
 {
@@ -182,6 +161,9 @@ namespace TickerPlant_QueryModule
         /// a type declared later in the same class, so these two lines can be reordered freely. The
         /// field stays null until a handler is assigned, so it must be checked before invoking.
         /// </summary>
+        // These delegates (and the fields typed by them, which nothing uses) repeat those of frmStrategyOptimizer.9.cs in another form, on types
+        // no part holds (CStrategyOptimizer, CallbackSetRowData, CFeedDictionary); the .9 forms are the ones 046 and the events fit.
+#if OPTIMIZER_DELEGATES_REPEATED
         m_DelProcessStrategyOptimizerOnDragDrop m_delProcessStrategyOptimizerOnDragDrop;
         public delegate void m_DelProcessStrategyOptimizerOnDragDrop(string strDelToken, CStrategyOptimizer objStrategyOptimizer);
 
@@ -207,6 +189,7 @@ namespace TickerPlant_QueryModule
 
         private delegate string m_objGetChartTitle();
         m_objGetChartTitle m_delGetChartTitle;
+#endif
         #endregion
 
         #region class members
@@ -233,7 +216,10 @@ namespace TickerPlant_QueryModule
         /// <summary>
         /// This Delegate holding Form the Candle Data to Graph.
         /// </summary>
+        // delegate m_objFormCandle: declared once, in frmStrategyOptimizer.9.cs (the void form that BraleVex/frmStrategyOptimizer.3.cs FormCandle fits); this piece repeated it in another form
+#if OPTIMIZER_DELEGATES_REPEATED
         private delegate DataTable m_objFormCandle();
+#endif
         /// <summary>
         /// Null until a candle-building method is assigned. Invoking it before then throws a
         /// NullReferenceException.

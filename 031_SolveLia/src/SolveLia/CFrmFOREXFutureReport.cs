@@ -2610,18 +2610,14 @@ namespace TickerPlant_UI
         #region "Base Event Implemetation"
         /// <summary>
         /// Runs on the worker thread. It fills m_objDataSet under the same lock
-        /// CallBackOnMainThread takes.
+        /// CallBackOnMainThread takes. The reply may be a new DataSet in place of the one locked,
+        /// so the lock is released on the object it was taken on.
         /// </summary>
         public override void ProcessFunctionAsync()
         {
-            System.Threading.Monitor.Enter(m_objDataSet = m_objDataSet);
-            try
+            lock (m_objDataSet)
             {
                 RaiseBaseEvent(this, m_stRequestStructure, ref m_objDataSet);
-            }
-            finally
-            {
-                System.Threading.Monitor.Exit(m_objDataSet);
             }
         }
 

@@ -79,11 +79,13 @@ namespace TickerPlant_UI
         }
 
         /// <summary>
-        /// Asks again for the overview of the dates now chosen (FillFilterCriteria reads them).
+        /// Asks again for the overview of the symbol shown, for the dates now chosen (FillFilterCriteria reads them), as
+        /// the symbol was asked for (FormAndProcessRequest, a copy of the mandi report's, asks for the mandi report).
         /// </summary>
         private void btnApply_Click(object sender, EventArgs e)
         {
-            FormAndProcessRequest(null);
+            ShowInfoFromQuickWatch(Segment, Symbol, OptionType, StrikePrice, MessageCode, FTCode, Instrument,
+                                   DisplayStrikePrice == 0 ? "" : DisplayStrikePrice.ToString(), SegmentId);
         }
     }
 

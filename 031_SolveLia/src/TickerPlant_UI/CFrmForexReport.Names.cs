@@ -57,9 +57,9 @@ namespace TickerPlant_UI
         NSE = 4,
         NCDEX = 9,
         ENUM_FOREX = 12,
-        ENUM_MCXE_FAO = 2,
+        ENUM_MCXE_FAO = 34,     // MCX-SX: the forex market report's exchange "MCX-SX" (GetStringForSegment(34))
         ENUM_BSEC = 36,         // BSE's currency segment (the USE feed)
-        ENUM_NCDEX_FAO = 9,
+        ENUM_NCDEX_FAO = 35,    // the forex market report's "NSE-CUR" (GetStringForSegment(35))
         ENUM_NCDEX_SPOT = 9,
         ENUM_NSE_CD = 35,       // NSE currency derivatives (ENUM_TICKERPLANT_SEGMENT_ID.NSECurrency)
         ENUM_NSEFO_CD = 35

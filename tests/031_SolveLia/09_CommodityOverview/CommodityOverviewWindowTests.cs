@@ -83,8 +83,15 @@ namespace Tests.SolveLia.Commodity
                             Cell(dgvGrid, 2, "FIRST_CONTRACT_HIGH"), Cell(dgvGrid, 2, "FIRST_CONTRACT_LOW"), Cell(dgvGrid, 2, "nOpenInterest") });
                 Assert.Equal("Friday", Cell(dgvGrid, 3, "Day"));
 
-                // NCDEX, which the user may not see: nothing is asked.
+                // Apply asks again for GOLD's overview, with the dates chosen.
                 int nAsked = objRequests.Count;
+                FormFields.Get<Button>(objForm, "btnApply").PerformClick();
+                PumpUntil(() => objRequests.Count > nAsked);
+                Assert.Equal((short)WebServiceConstant.MsgCode.TERMINAL_COMMODITY_OVERVIEW, objRequests[objRequests.Count - 1].l_nMsgCode);
+                Assert.StartsWith("|" + (int)ENUM_RECORD_PARAMETERS.OW_SYMBOL + "=GOLD|", Encoding.ASCII.GetString(objRequests[objRequests.Count - 1].l_btFilterCriteria));
+
+                // NCDEX, which the user may not see: nothing is asked.
+                nAsked = objRequests.Count;
                 objForm.ShowInfoFromQuickWatch("NCDEX", "CHANA", "XX", 0, 296, 45001, "FUTCOM", "0", 9);
                 Pump(300);
                 Assert.Equal(nAsked, objRequests.Count);

@@ -23,7 +23,7 @@ namespace Tests.SolveLia.FedaiReport
             DataTable objRates = objReply.Tables.Add("Rates");
             foreach (string strColumn in COLUMNS)
                 objRates.Columns.Add(strColumn);
-            string strUsdSpot = f_strFilter == "" ? "83.2350" : "82.9100";
+            string strUsdSpot = f_strFilter == "" ? "83.2350" : f_strFilter.EndsWith("-3") ? "82.9100" : "83.0400";
             objRates.Rows.Add("USD", strUsdSpot, "83.41", "83.55", "83.70", "83.84", "83.97", "84.12", "84.26", "84.40", "84.55", "84.95", "5001");
             objRates.Rows.Add("JPY*", "55.6200", "55.88", "56.10", "56.35", "56.59", "56.80", "57.02", "57.25", "57.47", "57.70", "58.30", "5002");
             DataTable objNotes = objReply.Tables.Add("Notes");
@@ -55,6 +55,8 @@ namespace Tests.SolveLia.FedaiReport
                 };
                 objForm.Show();
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
+                // Load makes the grid AutoSize; Mono's grid then resizes itself in every paint, without end.
+                dgvGrid.AutoSize = false;
 
                 PumpUntil(() => dgvGrid.Rows.Count == 2);
                 Assert.Equal((short)WebServiceConstant.MsgCode.TERMINAL_FEDAI_NEW_REPORT + "/47/4|", objRequests[0]);
@@ -65,11 +67,13 @@ namespace Tests.SolveLia.FedaiReport
 
                 // The user turns to March of last year.
                 int nYear = DateTime.Today.Year - 1;
-                FormFields.Get<ComboBox>(objForm, "m_ComboBoxYear").SelectedItem = nYear;
-                Pump(200);
+                int nAsked = objRequests.Count;
+                FormFields.Get<ComboBox>(objForm, "m_ComboBoxYear").SelectedItem = nYear;   // asks for the month shown, in that year
+                PumpUntil(() => objRequests.Count > nAsked);
+                Pump(300);
                 FormFields.Get<ComboBox>(objForm, "m_ComboBoxMonth").SelectedItem = "Mar";
                 PumpUntil(() => Cell(dgvGrid, 0, "SPOT") == "82.9100");
-                Assert.EndsWith("|10059=" + nYear + "-3", objRequests[objRequests.Count - 1]);
+                Assert.Contains((short)WebServiceConstant.MsgCode.TERMINAL_FEDAI_NEW_REPORT + "/47/4|10059=" + nYear + "-3", objRequests);
                 Assert.Equal("USD 82.9100 83.41 84.95", Row(dgvGrid, 0));
             }
         }

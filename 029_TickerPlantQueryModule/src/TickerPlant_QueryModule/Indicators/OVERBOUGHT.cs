@@ -244,8 +244,8 @@ namespace TickerPlant_QueryModule.Indicators
                 // by Step per column.
                 int optimizaionMA = condition.Indicators[0].Min;
                 double level = 0.0, value = 0;
-                // These flags are not reset between columns or levels, so the first row of a
-                // column is judged by the state left by the previous column.
+                // The crossing state of one series at one level; it starts afresh for each series, so the first
+                // row of a column is judged on its own and not by the state the previous column left.
                 bool entering = false, exiting = false;
                 for (int columnCMP = condition.Comaparer2.Columns.IndexOf("EndValue") + 1; columnCMP < condition.Comaparer2.Columns.Count; columnCMP++)
                 {
@@ -256,6 +256,8 @@ namespace TickerPlant_QueryModule.Indicators
                     for (int column = condition.Comaparer1.Columns.IndexOf("EndValue") + 1; column < condition.Comaparer1.Columns.Count; column++)
                     {
                         List<int> indexes = new List<int>();
+                        entering = false;
+                        exiting = false;
                         // Walks rows from the last to the first, so "entering" and "exiting" are
                         // judged in that order. The IDs are listed newest row first.
                         for (int index = condition.Comaparer1.Rows.Count - 1; index >= 0; index--)

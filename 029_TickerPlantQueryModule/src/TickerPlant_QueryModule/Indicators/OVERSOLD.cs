@@ -228,8 +228,8 @@ namespace TickerPlant_QueryModule.Indicators
                 int l_nParam; //Holds parameter value
                 double l_nIterativeParamValue;
                 double l_nParamValue;
-                // The direction flags are not reset between columns or thresholds, so the state
-                // left by one series carries into the next.
+                // The direction flags start afresh for each series and threshold, so no state left by one
+                // series carries into the next.
                 bool l_bIsGreater = false, l_bIsLesser = false;
                 #region Iteration
                 for (int l_nParamRow = l_objResult.Comaparer2.Columns.IndexOf("EndValue") + 1; l_nParamRow < l_objResult.Comaparer2.Columns.Count; l_nParamRow++)
@@ -245,6 +245,8 @@ namespace TickerPlant_QueryModule.Indicators
                     for (int l_nParamCount = l_objResult.Comaparer1.Columns.IndexOf("EndValue") + 1; l_nParamCount < l_objResult.Comaparer1.Columns.Count; l_nParamCount++)
                     {
                         List<int> l_objStampedPoints = new List<int>();
+                        l_bIsGreater = false;
+                        l_bIsLesser = false;
                         for (int l_nCounter = l_objResult.Comaparer1.Rows.Count - 1; l_nCounter >= 0; l_nCounter--)
                         {
                             // Rows with no value in this column are skipped without changing the

@@ -1,0 +1,11 @@
+namespace DalvaRix
+{
+    // Fields this window's pieces use and none of them declares (its sibling CFrmDebtMoneyTopGainers declares the same).
+    public partial class CFrmDebtMoneyMarketStastics
+    {
+        private TickerPlant_UI.CFrmUIVisualSettings m_objVisualSettings;
+        private System.Drawing.Size m_objWindowTitleSize;
+        private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();
+        private bool m_bIsFormLoad = false;
+    }
+}
